@@ -14,16 +14,16 @@
     <input type="hidden" id="txtCatalogo" runat="server" />
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
     <div id="h1TypeOfDocument" runat="server"></div>
-    <asp:Button ID="btnNuevo" runat="server" OnClick="btnNuevo_Click" />
-    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
-    <input type="button" id="btnImprimir" runat="server" />
-    <asp:Button ID="btnSendNotification" runat="server" OnClick="btnSendNotification_Click" />
-    <input type="button" id="btnCerrar" runat="server" />
+    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" />
+    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" />
+    <input type="button" id="btnImprimir" value="Imprimir" runat="server" />
+    <asp:Button ID="btnSendNotification" Text="Send notification" runat="server" OnClick="btnSendNotification_Click" />
+    <input type="button" id="btnCerrar" value="Cerrar" runat="server" />
     <asp:CheckBox ID="chkActivo" runat="server" Checked="true" />
     <asp:Label ID="lblHistorial" runat="server" />
     <input type="text" id="txtReferencia" runat="server" />
     <asp:RequiredFieldValidator ID="reqReferencia" runat="server" ControlToValidate="txtReferencia" />
-    <asp:CheckBox ID="chkVigencia" runat="server" AutoPostBack="true" OnCheckedChanged="chkVigencia_CheckedChanged" />
+    Vigencia <asp:CheckBox ID="chkVigencia" runat="server" AutoPostBack="true" OnCheckedChanged="chkVigencia_CheckedChanged" />
     <input type="hidden" id="txtIdAffidavitOrigen" runat="server" />
     <input type="hidden" id="txtNuevo" runat="server" />
     <input type="hidden" id="txtAffidavitVigencia" runat="server" />
@@ -31,26 +31,26 @@
     <input type="hidden" id="txtEnumAffidavit" runat="server" />
     <table><tr id="trFechas" runat="server"><td></td></tr></table>
     <asp:Label ID="lblFechaInicial" runat="server" />
-    <asp:TextBox ID="txtFechaIni" runat="server" />
+    Fecha ini <asp:TextBox ID="txtFechaIni" runat="server" />
     <dramcale:Calendar ID="cldInitialDate" runat="server" />
     <ajax:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="txtFechaIni" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevInitialDate" runat="server" ControlExtender="meeInitialDate" ControlToValidate="txtFechaIni" />
     <asp:RequiredFieldValidator ID="reqFechaIni" runat="server" ControlToValidate="txtFechaIni" />
     <asp:Label ID="lblFechaFinal" runat="server" />
-    <asp:TextBox ID="txtFechaFin" runat="server" />
+    Fecha fin <asp:TextBox ID="txtFechaFin" runat="server" />
     <dramcale:Calendar ID="cldFinalDate" runat="server" />
     <ajax:MaskedEditExtender ID="meeFinalDate" runat="server" TargetControlID="txtFechaFin" Mask="99/99/9999" MaskType="Date" />
     <asp:CustomValidator ID="FinalDateValidator" runat="server" />
     <ajax:MaskedEditValidator ID="mevFinalDate" runat="server" ControlExtender="meeFinalDate" ControlToValidate="txtFechaFin" />
     <asp:RequiredFieldValidator ID="reqFechaFin" runat="server" ControlToValidate="txtFechaFin" />
     <input type="text" id="txtEntidad" runat="server" />
-    <asp:Button ID="btnDetalleProveedor" runat="server" OnClick="btnDetalleProveedor_Click" />
-    <asp:Button ID="lnkProveedores" runat="server" OnClick="lnkProveedores_Click" />
+    <asp:Button ID="btnDetalleProveedor" Text="Detalle proveedor" runat="server" OnClick="btnDetalleProveedor_Click" />
+    <asp:Button ID="lnkProveedores" Text="Proveedores" runat="server" OnClick="lnkProveedores_Click" />
     <asp:RequiredFieldValidator ID="reqEntidad" runat="server" ControlToValidate="txtEntidad" />
     <input type="hidden" id="txtIdEntidad" runat="server" />
     <div id="lblSupplierName" runat="server"></div>
     <textarea id="txtObserv" runat="server"></textarea>
-    <input type="button" id="btnObserv" runat="server" />
+    <input type="button" id="btnObserv" value="Observ" runat="server" />
     <asp:Label ID="lblRazonSocialExportador" runat="server" />
     <asp:Label ID="lblRFCExportador" runat="server" />
     <asp:Label ID="lblDomicilioExportador" runat="server" />
@@ -58,15 +58,15 @@
     <asp:Label ID="lblCPExportador" runat="server" />
     <asp:Label ID="lblEstadoExportador" runat="server" />
     <asp:Label ID="lblPaisExportador" runat="server" />
-    <asp:TextBox ID="txtFechaFirma" runat="server" />
-    <asp:Button ID="btnSign" runat="server" OnClick="btSign_click_ok" />
+    Fecha firma <asp:TextBox ID="txtFechaFirma" runat="server" />
+    <asp:Button ID="btnSign" Text="Sign" runat="server" OnClick="btSign_click_ok" />
     <asp:Label ID="lblImagen" runat="server" />
-    <input type="button" id="btnImagen" runat="server" />
+    <input type="button" id="btnImagen" value="Imagen" runat="server" />
     <asp:ValidationSummary ID="valError" runat="server" />
     <asp:CustomValidator ID="cusError" runat="server" />
     <asp:Label ID="lblMensajes2" runat="server" />
-    <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
-    <asp:Button ID="btnDetalle" runat="server" OnClick="btnDetalle_Click" />
+    <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnDetalle" Text="Detalle" runat="server" OnClick="btnDetalle_Click" />
     <asp:DataGrid ID="grdCertificadOrigen" runat="server" AutoGenerateColumns="false">
         <Columns>
             <asp:ButtonColumn CommandName="Select" Text="Select" />
@@ -89,21 +89,21 @@
     <asp:DataGrid ID="grdDetalleAffidavit" runat="server" AutoGenerateColumns="false" ShowFooter="true">
         <Columns>
             <asp:BoundColumn DataField="IdAffidavitOriginDetail" />
-            <asp:TemplateColumn><ItemTemplate><%# Eval("CompanyPartNumber") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtNumParte" runat="server" /></FooterTemplate></asp:TemplateColumn>
-            <asp:TemplateColumn><ItemTemplate><%# Eval("SupplierPartNumber") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtFactura" runat="server" /></FooterTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><%# Eval("CompanyPartNumber") %></ItemTemplate><FooterTemplate>Num parte <asp:TextBox ID="txtNumParte" runat="server" /></FooterTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><%# Eval("SupplierPartNumber") %></ItemTemplate><FooterTemplate>Factura <asp:TextBox ID="txtFactura" runat="server" /></FooterTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="PartDescription" />
             <asp:BoundColumn DataField="PartDescriptionEng" />
             <asp:BoundColumn DataField="HTSOrigin" />
             <asp:BoundColumn DataField="HTSDestiny" />
             <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblOriginCountryPrimary" runat="server" /> <asp:Label ID="lblPercentageOriginCountryPrimary" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><asp:DataGrid ID="grdLstOtrosPaises" runat="server" AutoGenerateColumns="false" ShowHeader="false"><Columns><asp:BoundColumn DataField="CountryOrigin" /><asp:BoundColumn DataField="PercentageString" /></Columns></asp:DataGrid></ItemTemplate></asp:TemplateColumn>
-            <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate>Eliminar <asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
         </Columns>
     </asp:DataGrid>
-    <asp:Button ID="btnNuevoDetalle" runat="server" />
-    <asp:Button ID="btnEliminarDetalle" runat="server" OnClick="btnEliminarDetalle_Click" />
-    <asp:Button ID="btnVerTodos" runat="server" />
-    <asp:Button ID="btnCerrarDetalle" runat="server" OnClick="btnCerrarDetalle_Click" />
+    <asp:Button ID="btnNuevoDetalle" Text="Nuevo detalle" runat="server" />
+    <asp:Button ID="btnEliminarDetalle" Text="Eliminar detalle" runat="server" OnClick="btnEliminarDetalle_Click" />
+    <asp:Button ID="btnVerTodos" Text="Ver todos" runat="server" />
+    <asp:Button ID="btnCerrarDetalle" Text="Cerrar detalle" runat="server" OnClick="btnCerrarDetalle_Click" />
     <input type="hidden" id="txtDesplegar" runat="server" />
     <table id="Table1" runat="server"><tr><td></td></tr></table>
     <table><tr id="trExpander" runat="server"><td></td></tr></table>
@@ -123,9 +123,9 @@
     <asp:CompareValidator ID="compFechaInicial" runat="server" ControlToValidate="txtFechaIni" Operator="DataTypeCheck" Type="Date" />
     <asp:CompareValidator ID="comFechas" runat="server" ControlToValidate="txtFechaFin" ControlToCompare="txtFechaIni" Operator="GreaterThanEqual" Type="Date" />
     <asp:CompareValidator ID="compFechaFirma" runat="server" ControlToValidate="txtFechaFirma" Operator="DataTypeCheck" Type="Date" />
-    <input type="button" id="btnFechaIni" runat="server" />
-    <input type="button" id="btnFechaFin" runat="server" />
-    <input type="button" id="btnfechafirma" runat="server" />
+    <input type="button" id="btnFechaIni" value="Fecha ini" runat="server" />
+    <input type="button" id="btnFechaFin" value="Fecha fin" runat="server" />
+    <input type="button" id="btnfechafirma" value="Btnfechafirma" runat="server" />
     <img id="imgFechaInicial" runat="server" alt="" />
     <img id="imgFechaFinal" runat="server" alt="" />
     <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>

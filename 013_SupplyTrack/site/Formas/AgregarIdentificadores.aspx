@@ -6,7 +6,7 @@
 <body>
 <form id="Form1" runat="server">
 <script src="../WEB/Resources/Scripts/SupplyTrack.js" type="text/javascript"></script>
-    <input type="button" id="btnClose" runat="server" />
+    <input type="button" id="btnClose" value="Close" runat="server" />
     <asp:DataGrid ID="grdIdentificadores" runat="server" DataKeyField="IdIdentificador" AutoGenerateColumns="false">
         <Columns>
             <asp:BoundColumn DataField="Clave" />
@@ -14,11 +14,11 @@
             <asp:BoundColumn DataField="Nivel" />
             <asp:BoundColumn DataField="Complemento" />
             <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkImportacion" runat="server" /></ItemTemplate></asp:TemplateColumn>
-            <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkExportacion" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate>Exportacion <asp:CheckBox ID="chkExportacion" runat="server" /></ItemTemplate></asp:TemplateColumn>
         </Columns>
     </asp:DataGrid>
     <asp:CustomValidator ID="cust" runat="server" />
-    <asp:Button ID="btnAgregar" runat="server" OnClick="btnAgregar_Click" />
+    <asp:Button ID="btnAgregar" Text="Agregar" runat="server" OnClick="btnAgregar_Click" />
 </form>
 </body>
 </html>

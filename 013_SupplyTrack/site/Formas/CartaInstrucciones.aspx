@@ -6,16 +6,16 @@
     <asp:ScriptManager ID="scriptManager1" runat="server" />
     <asp:UpdatePanel ID="udpPagina" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
-    <asp:Button ID="btnNuevo" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
-    <input type="button" id="btnConsultar" runat="server" />
+    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
+    <input type="button" id="btnConsultar" value="Consultar" runat="server" />
     <asp:Label ID="lblMessage" runat="server" />
-    <asp:DropDownList ID="cboTipoEntidad" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboTipoEntidad_SelectedIndexChanged" />
+    Tipo entidad <asp:DropDownList ID="cboTipoEntidad" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboTipoEntidad_SelectedIndexChanged" />
     <asp:Label ID="lblNumero" runat="server" />
-    <asp:DropDownList ID="cboEntidad" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboEntidad_SelectedIndexChanged" />
-    <uc:SupplyTrackTimeZoneControl ID="tzcDate" runat="server" />
-    <asp:DropDownList ID="cboUbicacion" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboUbicacion_SelectedIndexChanged" />
+    Entidad <asp:DropDownList ID="cboEntidad" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboEntidad_SelectedIndexChanged" />
+    Tzc date <uc:SupplyTrackTimeZoneControl ID="tzcDate" runat="server" />
+    Ubicacion <asp:DropDownList ID="cboUbicacion" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboUbicacion_SelectedIndexChanged" />
     <asp:CompareValidator ID="compUbicacion" runat="server" ControlToValidate="cboUbicacion" Operator="NotEqual" ValueToCompare="-1" />
-    <asp:DropDownList ID="cboTipo" runat="server" />
+    Tipo <asp:DropDownList ID="cboTipo" runat="server" />
     <asp:CompareValidator ID="compTipo" runat="server" ControlToValidate="cboTipo" Operator="NotEqual" ValueToCompare="-1" />
     <div id="lblDatosUbicacion" runat="server"></div>
     <input type="hidden" id="txtElaboro" runat="server" />
@@ -45,17 +45,17 @@
                     <FooterTemplate><asp:TextBox ID="txtInstruccionNueva" runat="server" TextMode="MultiLine" /></FooterTemplate>
                 </asp:TemplateColumn>
                 <asp:TemplateColumn>
-                    <ItemTemplate><%# DescripcionEstatus(Eval("Estatus")) %> <asp:LinkButton ID="lnkEditar" runat="server" CommandName="Edit" CausesValidation="false" /></ItemTemplate>
-                    <EditItemTemplate><asp:LinkButton ID="lnkActualizar" runat="server" CommandName="Update" CausesValidation="false" /><asp:LinkButton ID="lnkCancelar" runat="server" CommandName="Cancel" CausesValidation="false" /></EditItemTemplate>
-                    <FooterTemplate><asp:LinkButton ID="lnkAgregar" runat="server" CommandName="Agregar" /></FooterTemplate>
+                    <ItemTemplate><%# DescripcionEstatus(Eval("Estatus")) %> <asp:LinkButton ID="lnkEditar" Text="Editar" runat="server" CommandName="Edit" CausesValidation="false" /></ItemTemplate>
+                    <EditItemTemplate><asp:LinkButton ID="lnkActualizar" Text="Actualizar" runat="server" CommandName="Update" CausesValidation="false" /><asp:LinkButton ID="lnkCancelar" Text="Cancelar" runat="server" CommandName="Cancel" CausesValidation="false" /></EditItemTemplate>
+                    <FooterTemplate><asp:LinkButton ID="lnkAgregar" Text="Agregar" runat="server" CommandName="Agregar" /></FooterTemplate>
                 </asp:TemplateColumn>
                 <asp:BoundColumn DataField="Estatus" ReadOnly="true" Visible="false" />
-                <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
+                <asp:TemplateColumn><ItemTemplate>Eliminar <asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
             </Columns>
         </asp:DataGrid>
     </td></tr></table>
-    <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
-    <asp:Button ID="btnEliminar" runat="server" OnClick="btnEliminar_Click" CausesValidation="false" />
+    <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnEliminar" Text="Eliminar" runat="server" OnClick="btnEliminar_Click" CausesValidation="false" />
     <div id="lblProceso" runat="server"></div>
     <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
 </asp:Content>

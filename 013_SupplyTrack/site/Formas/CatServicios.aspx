@@ -11,22 +11,22 @@
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:HiddenField ID="hiddenIdServicio" runat="server" />
-    <asp:Button ID="btnNuevo" runat="server" OnClick="btnNuevo_Click" />
-    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
-    <asp:Button ID="btnCerrar" runat="server" />
-    <asp:TextBox ID="txtNumeroServicio" runat="server" />
+    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" />
+    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
+    <asp:Button ID="btnCerrar" Text="Cerrar" runat="server" />
+    Numero servicio <asp:TextBox ID="txtNumeroServicio" runat="server" />
     <asp:RequiredFieldValidator ID="reqNumeroServicio" runat="server" ControlToValidate="txtNumeroServicio" />
-    <asp:DropDownList ID="cmbLenguaje" runat="server" />
-    <asp:TextBox ID="txtName" runat="server" />
+    Lenguaje <asp:DropDownList ID="cmbLenguaje" runat="server" />
+    Name <asp:TextBox ID="txtName" runat="server" />
     <asp:RequiredFieldValidator ID="rfvName" runat="server" ControlToValidate="txtName" />
-    <asp:TextBox ID="txtDescripcionEs" runat="server" />
+    Descripcion es <asp:TextBox ID="txtDescripcionEs" runat="server" />
     <asp:RequiredFieldValidator ID="reqDescripcion" runat="server" ControlToValidate="txtDescripcionEs" />
-    <asp:DropDownList ID="cmbAnexo" runat="server" />
+    Anexo <asp:DropDownList ID="cmbAnexo" runat="server" />
     <asp:CompareValidator ID="compAnexo" runat="server" ControlToValidate="cmbAnexo" Operator="DataTypeCheck" Type="String" />
-    <asp:DropDownList ID="cmbClasificacion" runat="server" />
-    <asp:DropDownList ID="cmbTipoTransporte" runat="server" />
-    <asp:CheckBoxList ID="chkDocConciliar" runat="server" />
-    <asp:CheckBox ID="chkActivo" runat="server" />
+    Clasificacion <asp:DropDownList ID="cmbClasificacion" runat="server" />
+    Tipo transporte <asp:DropDownList ID="cmbTipoTransporte" runat="server" />
+    Doc conciliar <asp:CheckBoxList ID="chkDocConciliar" runat="server" />
+    Activo <asp:CheckBox ID="chkActivo" runat="server" />
     <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
     <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
     <asp:Label ID="lblMensajes" runat="server" />

@@ -15,18 +15,18 @@
     <input type="hidden" id="hdnExport" runat="server" />
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
     <div id="h1TypeOfDocument" runat="server"></div>
-    <asp:Button ID="btnNuevo" runat="server" OnClick="btnNuevo_Click" />
-    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
-    <input type="button" id="btnImprimir" runat="server" />
-    <asp:Button ID="btnSendNotification" runat="server" OnClick="btnSendNotification_Click" />
-    <input type="button" id="btnCerrar" runat="server" />
+    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" />
+    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" />
+    <input type="button" id="btnImprimir" value="Imprimir" runat="server" />
+    <asp:Button ID="btnSendNotification" Text="Send notification" runat="server" OnClick="btnSendNotification_Click" />
+    <input type="button" id="btnCerrar" value="Cerrar" runat="server" />
     <asp:RadioButtonList ID="rbtnTipoCertifShow" runat="server" Enabled="false"><asp:ListItem Value="Exp" Selected="True" /><asp:ListItem Value="Imp" /></asp:RadioButtonList>
-    <asp:RadioButtonList ID="rbtnTipoCertif" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rbtnTipoCertif_SelectedIndexChanged"><asp:ListItem Value="Exp" Selected="True" /><asp:ListItem Value="Imp" /></asp:RadioButtonList>
-    <asp:CheckBox ID="chkActivo" runat="server" Checked="true" />
+    Tipo certif <asp:RadioButtonList ID="rbtnTipoCertif" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rbtnTipoCertif_SelectedIndexChanged"><asp:ListItem Value="Exp" Selected="True" /><asp:ListItem Value="Imp" /></asp:RadioButtonList>
+    Activo <asp:CheckBox ID="chkActivo" runat="server" Checked="true" />
     <asp:Label ID="lblHistorial" runat="server" />
     <input type="text" id="txtReferencia" runat="server" />
     <asp:RequiredFieldValidator ID="reqReferencia" runat="server" ControlToValidate="txtReferencia" />
-    <asp:CheckBox ID="chkVigencia" runat="server" AutoPostBack="true" OnCheckedChanged="chkVigencia_CheckedChanged" />
+    Vigencia <asp:CheckBox ID="chkVigencia" runat="server" AutoPostBack="true" OnCheckedChanged="chkVigencia_CheckedChanged" />
     <input type="hidden" id="txtIdCertificadoOrigen" runat="server" />
     <input type="hidden" id="txtNuevo" runat="server" />
     <input type="hidden" id="txtCertificadoVigencia" runat="server" />
@@ -46,12 +46,12 @@
     <asp:CustomValidator ID="FinalDateValidator" runat="server" />
     <ajax:MaskedEditValidator ID="mevFinalDate" runat="server" ControlExtender="meeFinalDate" ControlToValidate="txtFechaFin" />
     <asp:RequiredFieldValidator ID="reqFechaFin" runat="server" ControlToValidate="txtFechaFin" />
-    <asp:DropDownList ID="cmbPaisOperacion" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbPaisOperacion_SelectedIndexChanged" />
-    <input type="button" id="btnPaisOperacion" runat="server" />
-    <asp:DropDownList ID="cmbPaisImportacion" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbPaisImportacion_SelectedIndexChanged" />
-    <input type="button" id="btnPaisImportacion" runat="server" />
-    <asp:DropDownList ID="cmbExportador" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbExportador_SelectedIndexChanged" />
-    <input type="button" id="btnExportador" runat="server" />
+    Pais operacion <asp:DropDownList ID="cmbPaisOperacion" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbPaisOperacion_SelectedIndexChanged" />
+    <input type="button" id="btnPaisOperacion" value="Pais operacion" runat="server" />
+    Pais importacion <asp:DropDownList ID="cmbPaisImportacion" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbPaisImportacion_SelectedIndexChanged" />
+    <input type="button" id="btnPaisImportacion" value="Pais importacion" runat="server" />
+    Exportador <asp:DropDownList ID="cmbExportador" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbExportador_SelectedIndexChanged" />
+    <input type="button" id="btnExportador" value="Exportador" runat="server" />
     <asp:CompareValidator ID="compExportador" runat="server" ControlToValidate="cmbExportador" Operator="NotEqual" ValueToCompare="-1" />
     <asp:Label ID="lblNumeroExportador" runat="server" />
     <asp:Label ID="lblRazonSocialExportador" runat="server" />
@@ -63,7 +63,7 @@
     <asp:Label ID="lblPaisExportador" runat="server" />
     <table id="tbImportadoresImportacion" runat="server"><tr><td>
     <asp:DropDownList ID="cmbImportador" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbImportador_SelectedIndexChanged"><asp:ListItem Value="-1">(---)</asp:ListItem></asp:DropDownList>
-    <input type="button" id="btnImportador" runat="server" />
+    <input type="button" id="btnImportador" value="Importador" runat="server" />
     <asp:CompareValidator ID="compImportador" runat="server" ControlToValidate="cmbImportador" Operator="NotEqual" ValueToCompare="-1" />
     <asp:Label ID="lblNumeroImportador" runat="server" />
     <asp:Label ID="lblRazonSocialImportador" runat="server" />
@@ -81,44 +81,44 @@
     </td></tr></table>
     <div id="div1" runat="server"></div>
     
-    <asp:DropDownList ID="cmbTratados" runat="server" />
+    Tratados <asp:DropDownList ID="cmbTratados" runat="server" />
     <asp:RangeValidator ID="ranTratado" runat="server" ControlToValidate="cmbTratados" MinimumValue="0" MaximumValue="999999999" Type="Integer" />
     <asp:Label ID="lblParticipant" runat="server" />
     <div id="divProductores" runat="server"></div>
     <asp:CheckBoxList ID="ChkListProducers" runat="server" />
-    <input type="button" id="btnProductores" runat="server" OnServerClick="btnProductores_ServerClick" CausesValidation="false" />
+    <input type="button" id="btnProductores" value="Productores" runat="server" OnServerClick="btnProductores_ServerClick" CausesValidation="false" />
     <asp:CustomValidator ID="custProductores" runat="server" />
     <textarea id="txtObserv" runat="server"></textarea>
-    <input type="button" id="btnObserv" runat="server" />
-    <asp:CheckBox ID="chkSameAsSupplier" runat="server" />
-    <asp:DropDownList ID="cmbTransportType" runat="server" />
+    <input type="button" id="btnObserv" value="Observ" runat="server" />
+    Same as supplier <asp:CheckBox ID="chkSameAsSupplier" runat="server" />
+    Transport type <asp:DropDownList ID="cmbTransportType" runat="server" />
     <table><tr id="trOriginCertificate_01" runat="server"><td>
-    <asp:TextBox ID="txtRepresLegal" runat="server" />
+    Repres legal <asp:TextBox ID="txtRepresLegal" runat="server" />
     <asp:RequiredFieldValidator ID="reqRepresLegal" runat="server" ControlToValidate="txtRepresLegal" />
-    <asp:TextBox ID="txtEmpresa" runat="server" />
+    Empresa <asp:TextBox ID="txtEmpresa" runat="server" />
     <asp:RequiredFieldValidator ID="reqEmpresa" runat="server" ControlToValidate="txtEmpresa" />
     </td></tr></table>
     
     <table><tr id="trOriginCertificate_02" runat="server"><td>
-    <asp:TextBox ID="txtCargo" runat="server" />
+    Cargo <asp:TextBox ID="txtCargo" runat="server" />
     <asp:RequiredFieldValidator ID="reqCargo" runat="server" ControlToValidate="txtCargo" />
-    <asp:TextBox ID="txtTelefono" runat="server" />
+    Telefono <asp:TextBox ID="txtTelefono" runat="server" />
     </td></tr></table>
     
     <table><tr><td id="tdOriginCertificate_01" runat="server"></td></tr></table>
     <table><tr><td id="tdOriginCertificate_02" runat="server"></td></tr></table>
-    <asp:TextBox ID="txtFax" runat="server" />
-    <asp:TextBox ID="txtFechaFirma" runat="server" />
-    <asp:Button ID="btnSign" runat="server" OnClick="btSign_click_ok" />
+    Fax <asp:TextBox ID="txtFax" runat="server" />
+    Fecha firma <asp:TextBox ID="txtFechaFirma" runat="server" />
+    <asp:Button ID="btnSign" Text="Sign" runat="server" OnClick="btSign_click_ok" />
     <table><tr><td id="tdOriginCertificate_03" runat="server"></td></tr></table>
     <table><tr><td id="tdOriginCertificate_04" runat="server">
-    <asp:TextBox ID="txtNumHojas" runat="server" />
+    Num hojas <asp:TextBox ID="txtNumHojas" runat="server" />
     <asp:RequiredFieldValidator ID="reqCantHojas" runat="server" ControlToValidate="txtNumHojas" />
     <asp:CompareValidator ID="compHojas" runat="server" ControlToValidate="txtNumHojas" Operator="DataTypeCheck" Type="Integer" />
     </td></tr></table>
     
     <asp:Label ID="lblImagen" runat="server" />
-    <input type="button" id="btnImagen" runat="server" />
+    <input type="button" id="btnImagen" value="Imagen" runat="server" />
     <asp:ValidationSummary ID="valError" runat="server" />
     <asp:CustomValidator ID="cusError" runat="server" />
     <asp:Label ID="lblMensajes2" runat="server" />
@@ -163,7 +163,7 @@
         <Columns>
             <asp:BoundColumn DataField="IdCertificadoOrigenDetalle" />
             <asp:TemplateColumn><ItemTemplate><%# Eval("Factura") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtFactura" runat="server" /><input type="button" id="btnFactura" runat="server" value="..." /></FooterTemplate></asp:TemplateColumn>
-            <asp:TemplateColumn><ItemTemplate><%# Eval("PartePlanta") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtNumParte" runat="server" /></FooterTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><%# Eval("PartePlanta") %></ItemTemplate><FooterTemplate>Num parte <asp:TextBox ID="txtNumParte" runat="server" /></FooterTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="ParteProveedor" />
             <asp:BoundColumn DataField="Descripcion" />
             <asp:BoundColumn DataField="Cantidad" />
@@ -174,7 +174,7 @@
             <asp:BoundColumn DataField="MetodoUtilizado" />
             <asp:BoundColumn DataField="PaisOrigen" />
             <asp:BoundColumn DataField="OtrasInstancias" />
-            <asp:TemplateColumn><ItemTemplate><asp:DataGrid ID="grdLstOtrosPaises" runat="server" ShowHeader="false" /><asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:DataGrid ID="grdLstOtrosPaises" runat="server" ShowHeader="false" />Eliminar <asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="RazonSocial" />
             <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblTraceValue" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn />
@@ -203,9 +203,9 @@
     <asp:CompareValidator ID="compFechaInicial" runat="server" ControlToValidate="txtFechaIni" Operator="DataTypeCheck" Type="Date" />
     <asp:CompareValidator ID="comFechas" runat="server" ControlToValidate="txtFechaFin" ControlToCompare="txtFechaIni" Operator="GreaterThanEqual" Type="Date" />
     <asp:CompareValidator ID="compFechaFirma" runat="server" ControlToValidate="txtFechaFirma" Operator="DataTypeCheck" Type="Date" />
-    <input type="button" id="btnFechaIni" runat="server" />
-    <input type="button" id="btnFechaFin" runat="server" />
-    <input type="button" id="btnfechafirma" runat="server" />
+    <input type="button" id="btnFechaIni" value="Fecha ini" runat="server" />
+    <input type="button" id="btnFechaFin" value="Fecha fin" runat="server" />
+    <input type="button" id="btnfechafirma" value="Btnfechafirma" runat="server" />
     <img id="imgFechaInicial" runat="server" alt="" />
     <img id="imgFechaFinal" runat="server" alt="" />
     <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>

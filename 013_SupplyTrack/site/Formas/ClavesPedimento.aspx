@@ -7,38 +7,38 @@
     <asp:ScriptManager ID="scriptManager1" runat="server" />
     <uc:PageLayout ID="pageContent" runat="server" />
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
-    <asp:Button ID="btnNuevo" runat="server" OnClick="btnNuevo_Click" />
-    <asp:Button ID="btnClearFields" runat="server" />
-    <input type="button" id="btnClose" runat="server" />
-    <asp:DropDownList ID="cboPais" runat="server" OnSelectedIndexChanged="cboPais_SelectedIndexChanged" />
+    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" />
+    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" />
+    <input type="button" id="btnClose" value="Close" runat="server" />
+    Pais <asp:DropDownList ID="cboPais" runat="server" OnSelectedIndexChanged="cboPais_SelectedIndexChanged" />
     <asp:CompareValidator ID="compPais" runat="server" ControlToValidate="cboPais" Operator="DataTypeCheck" Type="String" />
     <input type="hidden" id="txtIdClave" runat="server" />
-    <asp:TextBox ID="txtClave" runat="server" />
+    Clave <asp:TextBox ID="txtClave" runat="server" />
     <asp:RequiredFieldValidator ID="reqClave" runat="server" ControlToValidate="txtClave" />
-    <asp:DropDownList ID="cboTipoOperacion" runat="server" />
+    Tipo operacion <asp:DropDownList ID="cboTipoOperacion" runat="server" />
     <asp:CompareValidator ID="compTipoOperacion" runat="server" ControlToValidate="cboTipoOperacion" Operator="DataTypeCheck" Type="String" />
-    <asp:TextBox ID="txtDescripcion" runat="server" />
+    Descripcion <asp:TextBox ID="txtDescripcion" runat="server" />
     <asp:RequiredFieldValidator ID="reqDescripcion" runat="server" ControlToValidate="txtDescripcion" />
-    <asp:TextBox ID="txtDescription" runat="server" />
+    Description <asp:TextBox ID="txtDescription" runat="server" />
     <asp:RequiredFieldValidator ID="reqDescription" runat="server" ControlToValidate="txtDescription" />
     <input type="text" id="txtCantidadTemporalidad" runat="server" />
-    <asp:DropDownList ID="cboPeriodoTemporalidad" runat="server" />
-    <asp:TextBox ID="txtFechaInicial" runat="server" />
+    Periodo temporalidad <asp:DropDownList ID="cboPeriodoTemporalidad" runat="server" />
+    Fecha inicial <asp:TextBox ID="txtFechaInicial" runat="server" />
     <ajax:MaskedEditExtender ID="meeDate" runat="server" TargetControlID="txtFechaInicial" Mask="99/99/9999" MaskType="Date" />
     <dramcale:Calendar ID="calFechaInicial" runat="server" />
     <asp:RequiredFieldValidator ID="reqFechaInicial" runat="server" ControlToValidate="txtFechaInicial" />
     <asp:CompareValidator ID="compFechaInicial" runat="server" ControlToValidate="txtFechaInicial" Operator="DataTypeCheck" Type="String" />
     <ajax:MaskedEditValidator ID="mevDate" runat="server" ControlToValidate="txtFechaInicial" ControlExtender="meeDate" />
-    <asp:TextBox ID="txtFechaFinal" runat="server" />
+    Fecha final <asp:TextBox ID="txtFechaFinal" runat="server" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtFechaFinal" Mask="99/99/9999" MaskType="Date" />
     <dramcale:Calendar ID="Calendar1" runat="server" />
     <asp:CompareValidator ID="compFechaFinal" runat="server" ControlToValidate="txtFechaFinal" Operator="DataTypeCheck" Type="String" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" TargetControlID="txtFechaFinal" Mask="99/99/9999" MaskType="Date" ControlToValidate="txtFechaFinal" ControlExtender="MaskedEditExtender1" />
-    <asp:TextBox ID="txtFundamento" runat="server" />
-    <asp:TextBox ID="txtFundamentoEn" runat="server" />
-    <asp:CheckBoxList ID="chklRegimenes" runat="server" />
+    Fundamento <asp:TextBox ID="txtFundamento" runat="server" />
+    Fundamento en <asp:TextBox ID="txtFundamentoEn" runat="server" />
+    Regimenes <asp:CheckBoxList ID="chklRegimenes" runat="server" />
     <asp:CustomValidator ID="custRegimenes" runat="server" />
-    <asp:CheckBoxList ID="chklAnexos" runat="server" />
+    Anexos <asp:CheckBoxList ID="chklAnexos" runat="server" />
     <asp:CustomValidator ID="custAnexos" runat="server" />
     <asp:UpdatePanel ID="updIdentificadores" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:DataGrid ID="grdIdentificadores" runat="server" OnItemCreated="grdIdentificadores_ItemCreated" OnEditCommand="grdIdentificadores_EditCommand" OnCancelCommand="grdIdentificadores_CancelCommand" OnUpdateCommand="grdIdentificadores_UpdateCommand" OnDeleteCommand="grdIdentificadores_DeleteCommand" AutoGenerateColumns="false">
@@ -56,16 +56,16 @@
             <asp:ButtonColumn CommandName="Delete" Text="Delete" />
         </Columns>
     </asp:DataGrid>
-    <input type="button" id="btnIdentificadores" runat="server" onclick="window.open('AgregarIdentificadores.aspx?IdPais=' + document.getElementById('ctl00_ContentPlaceHolder1_cboPais').value + '&IdClave=' + document.getElementById('ctl00_ContentPlaceHolder1_txtIdClave').value + '&TipoOperacion=' + document.getElementById('ctl00_ContentPlaceHolder1_cboTipoOperacion').value, '_blank', 'width=800,height=600,scrollbars=yes,resizable=yes');" />
+    <input type="button" id="btnIdentificadores" value="Identificadores" runat="server" onclick="window.open('AgregarIdentificadores.aspx?IdPais=' + document.getElementById('ctl00_ContentPlaceHolder1_cboPais').value + '&IdClave=' + document.getElementById('ctl00_ContentPlaceHolder1_txtIdClave').value + '&TipoOperacion=' + document.getElementById('ctl00_ContentPlaceHolder1_cboTipoOperacion').value, '_blank', 'width=800,height=600,scrollbars=yes,resizable=yes');" />
     <asp:CheckBox ID="IdChkNational" runat="server" />
-    <asp:CheckBox ID="chkActivo" runat="server" />
+    Activo <asp:CheckBox ID="chkActivo" runat="server" />
     <asp:ValidationSummary ID="valError" runat="server" />
     <asp:CustomValidator ID="cust" runat="server" />
-    <asp:CheckBox ID="chkVirtual" runat="server" />
-    <asp:CheckBox ID="chkFixedAsset" runat="server" />
-    <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
-    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
-    <asp:Button ID="CargarIdentificadores" runat="server" />
+    Virtual <asp:CheckBox ID="chkVirtual" runat="server" />
+    Fixed asset <asp:CheckBox ID="chkFixedAsset" runat="server" />
+    <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
+    <asp:Button ID="CargarIdentificadores" Text="Cargar identificadores" runat="server" />
     <input type="hidden" id="txtCerrar" runat="server" />
     <asp:Label ID="lblResultado" runat="server" />
     <div id="lnkPerfilesAduaneros" runat="server"></div>

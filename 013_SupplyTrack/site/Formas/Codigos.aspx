@@ -8,32 +8,32 @@
 <script src="../WEB/Resources/Scripts/SupplyTrack.js" type="text/javascript"></script>
     <asp:ScriptManager ID="scriptManager1" runat="server" />
     <asp:Label ID="lblCodigos" runat="server" />
-    <asp:Button ID="btnNuevo" runat="server" OnClick="btnNuevo_Click" />
-    <input type="button" id="btnCerrar" runat="server" />
+    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" />
+    <input type="button" id="btnCerrar" value="Cerrar" runat="server" />
     <asp:UpdatePanel ID="udpFields" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblCatalogo" runat="server" />
     <asp:Label ID="lblNombreCatalogo" runat="server" />
     <table><tr id="trPais" runat="server"><td></td></tr></table>
     <asp:DropDownList ID="cboPais" runat="server" />
     <asp:CompareValidator ID="compPais" runat="server" ControlToValidate="cboPais" Operator="DataTypeCheck" Type="String" />
-    <asp:TextBox ID="txtCodigo" runat="server" />
+    Codigo <asp:TextBox ID="txtCodigo" runat="server" />
     <asp:RequiredFieldValidator ID="reqCodigo" runat="server" ControlToValidate="txtCodigo" />
-    <asp:TextBox ID="txtNombre" runat="server" />
+    Nombre <asp:TextBox ID="txtNombre" runat="server" />
     <asp:RequiredFieldValidator ID="reqNombre" runat="server" ControlToValidate="txtNombre" />
-    <asp:TextBox ID="txtDescripcion" runat="server" />
+    Descripcion <asp:TextBox ID="txtDescripcion" runat="server" />
     <asp:RequiredFieldValidator ID="reqDescripcion" runat="server" ControlToValidate="txtDescripcion" />
-    <asp:TextBox ID="txtName" runat="server" />
+    Name <asp:TextBox ID="txtName" runat="server" />
     <asp:RequiredFieldValidator ID="reqName" runat="server" ControlToValidate="txtName" />
-    <asp:TextBox ID="txtDescription" runat="server" />
+    Description <asp:TextBox ID="txtDescription" runat="server" />
     <asp:RequiredFieldValidator ID="reqDescription" runat="server" ControlToValidate="txtDescription" />
-    <asp:CheckBox ID="chkActivo" runat="server" Checked="true" />
+    Activo <asp:CheckBox ID="chkActivo" runat="server" Checked="true" />
     <asp:Label ID="lblOfficialAnnex22" runat="server" />
-    <asp:CheckBox ID="chkOfficialAnnex22" runat="server" />
+    Official annex 22 <asp:CheckBox ID="chkOfficialAnnex22" runat="server" />
     <asp:UpdatePanel ID="udpMessages" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:ValidationSummary ID="valCatalogos" runat="server" />
     <asp:CustomValidator ID="cust" runat="server" />
-    <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
-    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
+    <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" />
     <asp:UpdatePanel ID="udpGrid" runat="server" OnLoad="udpGrid_Load"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblResultado" runat="server" />
     <asp:DataGrid ID="grdCodigos" runat="server" OnSelectedIndexChanged="grdCodigos_SelectedIndexChanged" OnItemCreated="grdCodigos_ItemCreated" DataKeyField="IdCodigo" AutoGenerateColumns="false" AllowPaging="true">

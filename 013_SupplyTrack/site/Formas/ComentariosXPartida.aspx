@@ -9,10 +9,10 @@
 <form id="Form1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <dramwind:Dialog ID="dlgConfirmarEliminarComentarios" runat="server" />
-    <asp:Button ID="btnCancelDelComm" runat="server" OnClick="btnCancelDelComm_OnClick" />
-    <asp:Button ID="btnContinueDelComm" runat="server" OnClick="btnContinueDelComm_OnClick" />
+    <asp:Button ID="btnCancelDelComm" Text="Cancel del comm" runat="server" OnClick="btnCancelDelComm_OnClick" />
+    <asp:Button ID="btnContinueDelComm" Text="Continue del comm" runat="server" OnClick="btnContinueDelComm_OnClick" />
     <table id="Table2" runat="server"><tr><td></td></tr></table>
-    <input type="button" id="btnClose" runat="server" />
+    <input type="button" id="btnClose" value="Close" runat="server" />
     <table id="tblGrid" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdComentarios" runat="server" AutoGenerateColumns="false">
         <Columns>
@@ -35,7 +35,7 @@
         </Columns>
     </asp:GridView>
     <asp:CustomValidator ID="cust" runat="server" />
-    <asp:Button ID="btnEliminarTodoComentarios" runat="server" />
+    <asp:Button ID="btnEliminarTodoComentarios" Text="Eliminar todo comentarios" runat="server" />
     <uc:ModalProgress ID="ModalProgress1" runat="server" />
 </form>
 </body>

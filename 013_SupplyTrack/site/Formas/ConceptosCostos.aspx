@@ -8,29 +8,29 @@
     <asp:ScriptManager ID="scriptManager1" runat="server" />
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
     <asp:UpdatePanel ID="UpdatePanel1" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnNuevo" runat="server" CausesValidation="false" OnClick="btnNuevo_Click" />
-    <asp:Button ID="btnClearFields" runat="server" CausesValidation="false" OnClick="btnClearFields_Click" />
+    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" CausesValidation="false" OnClick="btnNuevo_Click" />
+    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" CausesValidation="false" OnClick="btnClearFields_Click" />
     <asp:DropDownList ID="cboTipo" runat="server" />
     <asp:CompareValidator ID="compTipo" runat="server" ControlToValidate="cboTipo" ValueToCompare="-1" Operator="NotEqual" Text="*" />
-    <asp:TextBox ID="txtNombre" runat="server" />
+    Nombre <asp:TextBox ID="txtNombre" runat="server" />
     <asp:RequiredFieldValidator ID="reqNombre" runat="server" ControlToValidate="txtNombre" Text="*" />
-    <asp:TextBox ID="txtName" runat="server" />
+    Name <asp:TextBox ID="txtName" runat="server" />
     <asp:RequiredFieldValidator ID="reqName" runat="server" ControlToValidate="txtName" Text="*" />
-    <asp:TextBox ID="txtDescripcion" runat="server" />
+    Descripcion <asp:TextBox ID="txtDescripcion" runat="server" />
     <asp:RequiredFieldValidator ID="reqDescripcion" runat="server" ControlToValidate="txtDescripcion" Text="*" />
-    <asp:TextBox ID="txtDescription" runat="server" />
+    Description <asp:TextBox ID="txtDescription" runat="server" />
     <asp:RequiredFieldValidator ID="reqDescription" runat="server" ControlToValidate="txtDescription" Text="*" />
-    <asp:CheckBox ID="chkActivo" runat="server" />
+    Activo <asp:CheckBox ID="chkActivo" runat="server" />
     <asp:ValidationSummary ID="ValidationSummary" runat="server" />
     <asp:CustomValidator ID="cust" runat="server" />
-    <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
-    <asp:Button ID="btnBuscar" runat="server" CausesValidation="false" OnClick="btnBuscar_Click" />
+    <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" CausesValidation="false" OnClick="btnBuscar_Click" />
     <asp:Label ID="lblResultado" runat="server" />
     <div id="lblProceso" runat="server"></div>
     <table id="tblEncabezado" runat="server"><tr><td></td></tr></table>
     <asp:DataGrid ID="grdConceptos" runat="server" AutoGenerateColumns="false" DataKeyField="IdCatalogo" OnSelectedIndexChanged="grdConceptos_SelectedIndexChanged">
         <Columns>
-            <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:LinkButton Text="Select" runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="StringVar1" />
             <asp:TemplateColumn><ItemTemplate><%# DescripcionTipo(Eval("StringVar1")) %></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="Nombre" />

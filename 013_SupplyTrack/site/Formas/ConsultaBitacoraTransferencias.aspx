@@ -12,18 +12,18 @@
     <asp:UpdatePanel ID="UpdatePanel1" runat="server" OnLoad="UpdatePanel1_Load"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
     <asp:DropDownList ID="cboTipo" runat="server" />
-    <asp:TextBox ID="txtArchivo" runat="server" />
-    <asp:TextBox ID="txtFechaInicial" runat="server" />
+    Archivo <asp:TextBox ID="txtArchivo" runat="server" />
+    Fecha inicial <asp:TextBox ID="txtFechaInicial" runat="server" />
     <dramcale:Calendar ID="CalendarFecIni" runat="server" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtFechaInicial" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlToValidate="txtFechaInicial" ControlExtender="MaskedEditExtender1" />
     <asp:CompareValidator ID="compFechaInicial" runat="server" ControlToValidate="txtFechaInicial" Operator="DataTypeCheck" Type="Date" />
-    <asp:TextBox ID="txtFechaFinal" runat="server" />
+    Fecha final <asp:TextBox ID="txtFechaFinal" runat="server" />
     <dramcale:Calendar ID="CalendarFecFinal" runat="server" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" TargetControlID="txtFechaFinal" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator2" runat="server" ControlToValidate="txtFechaFinal" ControlExtender="MaskedEditExtender2" />
     <asp:CompareValidator ID="compFechaFinal" runat="server" ControlToValidate="txtFechaFinal" Operator="DataTypeCheck" Type="Date" />
-    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
+    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" />
     <asp:Label ID="lblResultado" runat="server" />
     <table id="tblGrid" runat="server"><tr><td></td></tr></table>
     <asp:DataGrid ID="grdBitacora" runat="server" AutoGenerateColumns="false">

@@ -3,15 +3,15 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:DataGrid ID="grdParte" runat="server" />
     <div id="h1Titulo" runat="server"></div>
-    <input type="button" id="btnCerrar" runat="server" />
+    <input type="button" id="btnCerrar" value="Cerrar" runat="server" />
     <table id="tblNuevo" runat="server"><tr><td></td></tr></table>
-    <asp:TextBox ID="txtNombre" runat="server" />
+    Nombre <asp:TextBox ID="txtNombre" runat="server" />
     <asp:RequiredFieldValidator ID="reqNombre" runat="server" ValidationGroup="Nuevo" ControlToValidate="txtNombre" />
-    <asp:TextBox ID="txtDescripcion" runat="server" />
+    Descripcion <asp:TextBox ID="txtDescripcion" runat="server" />
     <asp:RequiredFieldValidator ID="reqDescripcion" runat="server" ValidationGroup="Nuevo" ControlToValidate="txtDescripcion" />
-    <asp:TextBox ID="txtName" runat="server" />
+    Name <asp:TextBox ID="txtName" runat="server" />
     <asp:RequiredFieldValidator ID="reqName" runat="server" ValidationGroup="Nuevo" ControlToValidate="txtName" />
-    <asp:TextBox ID="txtDescription" runat="server" />
+    Description <asp:TextBox ID="txtDescription" runat="server" />
     <asp:RequiredFieldValidator ID="reqDescription" runat="server" ValidationGroup="Nuevo" ControlToValidate="txtDescription" />
     <asp:Button ID="btnAplicar" runat="server" ValidationGroup="Nuevo" OnClick="btnAplicar_Click" />
     <asp:DataGrid ID="grdObservaciones" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanged="grdObservaciones_SelectedIndexChanged">

@@ -8,94 +8,94 @@
     <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
     <div id="lblProceso" runat="server"></div>
     <table><tr id="trInterface" runat="server"><td></td></tr></table>
-    <input type="button" id="lnkNuevo" runat="server" />
-    <input type="button" id="lnkConsultar" runat="server" />
+    <input type="button" id="lnkNuevo" value="Nuevo" runat="server" />
+    <input type="button" id="lnkConsultar" value="Consultar" runat="server" />
     <table><tr id="trTitulo" runat="server"><td></td></tr></table>
     <asp:Label ID="lblTitulo" runat="server" />
-    <asp:Button ID="ButtonNuevo" runat="server" OnClick="ButtonNuevo_Click" />
-    <asp:Button ID="ButtonConsultar" runat="server" OnClick="ButtonConsultar_Click" />
+    <asp:Button ID="ButtonNuevo" Text="Nuevo" runat="server" OnClick="ButtonNuevo_Click" />
+    <asp:Button ID="ButtonConsultar" Text="Consultar" runat="server" OnClick="ButtonConsultar_Click" />
     <table><tr id="trContenido" runat="server"><td></td></tr></table>
     <asp:UpdatePanel ID="udpFields" runat="server" OnLoad="udpFields_Load"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblOrdenesCompraVenta" runat="server" />
-    <asp:Button ID="ButtonNew" runat="server" />
-    <asp:Button ID="btnNuevo" runat="server" OnClick="btnNuevo_Click" />
-    <asp:RadioButtonList ID="rbtnTipoOrden" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rbtnTipoOrden_SelectedIndexChanged"><asp:ListItem Value="Venta" /><asp:ListItem Value="Compra" /></asp:RadioButtonList>
+    <asp:Button ID="ButtonNew" Text="New" runat="server" />
+    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" />
+    Tipo orden <asp:RadioButtonList ID="rbtnTipoOrden" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rbtnTipoOrden_SelectedIndexChanged"><asp:ListItem Value="Venta" /><asp:ListItem Value="Compra" /></asp:RadioButtonList>
     <input type="hidden" id="txtTipoOrden" runat="server" />
-    <asp:CheckBox ID="chkActivo" runat="server" Checked="true" />
+    Activo <asp:CheckBox ID="chkActivo" runat="server" Checked="true" />
     <table><tr id="tdProveedor" runat="server"><td></td></tr></table>
     <asp:Label ID="lblProveedorCliente" runat="server" />
     <input type="hidden" id="txtIdProveedorCliente" runat="server" value="-1" />
     <input type="text" id="txtProveedor" runat="server" />
-    <input type="button" id="btnProveedores" runat="server" />
+    <input type="button" id="btnProveedores" value="Proveedores" runat="server" />
     <asp:Label ID="lblCompradorVendedor" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
+    Auto comp buyer <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
     <table><tr id="tdRangoOrdenD" runat="server"><td></td></tr></table>
-    <asp:TextBox ID="txtOrdenCompra" runat="server" />
-    <input type="button" id="btnOrdenCompra" runat="server" CausesValidation="false" OnServerClick="btnOrdenCompra_ServerClick" />
+    Orden compra <asp:TextBox ID="txtOrdenCompra" runat="server" />
+    <input type="button" id="btnOrdenCompra" value="Orden compra" runat="server" CausesValidation="false" OnServerClick="btnOrdenCompra_ServerClick" />
     <input type="hidden" id="txtIdOrdenCompra" runat="server" />
-    <asp:DropDownList ID="cmbModCreacion" runat="server"><asp:ListItem Value="-1" /></asp:DropDownList>
+    Mod creacion <asp:DropDownList ID="cmbModCreacion" runat="server"><asp:ListItem Value="-1" /></asp:DropDownList>
     <table><tr id="tdFecOrdenIni" runat="server"><td></td></tr></table>
-    <asp:TextBox ID="txtFecOrdenIni" runat="server" />
+    Fec orden ini <asp:TextBox ID="txtFecOrdenIni" runat="server" />
     <dramcale:Calendar ID="CalendarFecOrdenIni" runat="server" DatePickerMode="true" TextBoxId="txtFecOrdenIni" />
     <asp:CompareValidator ID="compFechaOrdenInicial" runat="server" ControlToValidate="txtFecOrdenIni" Operator="DataTypeCheck" Type="Date" />
     <ajaxToolkit:MaskedEditExtender ID="meeOrderDate" runat="server" TargetControlID="txtFecOrdenIni" Mask="99/99/9999" MaskType="Date" />
     <ajaxToolkit:MaskedEditValidator ID="MaskedEditValidatorOrderDate" runat="server" ControlExtender="meeOrderDate" ControlToValidate="txtFecOrdenIni" />
-    <asp:TextBox ID="txtFecOrdenFin" runat="server" />
+    Fec orden fin <asp:TextBox ID="txtFecOrdenFin" runat="server" />
     <dramcale:Calendar ID="CalendarFecOrdenFin" runat="server" DatePickerMode="true" TextBoxId="txtFecOrdenFin" />
     <asp:CompareValidator ID="CompareFecOrden" runat="server" ControlToValidate="txtFecOrdenFin" ControlToCompare="txtFecOrdenIni" Operator="GreaterThanEqual" Type="Date" />
     <ajaxToolkit:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtFecOrdenFin" Mask="99/99/9999" MaskType="Date" />
     <ajaxToolkit:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlExtender="MaskedEditExtender1" ControlToValidate="txtFecOrdenFin" />
-    <asp:DropDownList ID="cmbUbicacionesCompania" runat="server" />
+    Ubicaciones compania <asp:DropDownList ID="cmbUbicacionesCompania" runat="server" />
     <table><tr id="tdTipoOrden" runat="server"><td></td></tr></table>
-    <asp:RadioButtonList ID="rbTipoOrden" runat="server"><asp:ListItem Value="T" Selected="True" /><asp:ListItem Value="A" /><asp:ListItem Value="C" /></asp:RadioButtonList>
-    <asp:RadioButtonList ID="rblSaldo" runat="server" />
+    Tipo orden <asp:RadioButtonList ID="rbTipoOrden" runat="server"><asp:ListItem Value="T" Selected="True" /><asp:ListItem Value="A" /><asp:ListItem Value="C" /></asp:RadioButtonList>
+    Saldo <asp:RadioButtonList ID="rblSaldo" runat="server" />
     <table><tr id="Tr1" runat="server"><td></td></tr></table>
     <asp:Label ID="lblByPartServiceModel" runat="server" />
-    <asp:RadioButtonList ID="rbPartes" runat="server"><asp:ListItem Value="Pr" Selected="True" /><asp:ListItem Value="Pl" /></asp:RadioButtonList>
-    <asp:TextBox ID="txtReleaseNumber" runat="server" />
+    Partes <asp:RadioButtonList ID="rbPartes" runat="server"><asp:ListItem Value="Pr" Selected="True" /><asp:ListItem Value="Pl" /></asp:RadioButtonList>
+    Release number <asp:TextBox ID="txtReleaseNumber" runat="server" />
     <table><tr id="tdOptParteProv" runat="server"><td></td></tr></table>
     <asp:Label ID="lblPartServiceModel" runat="server" />
-    <asp:TextBox ID="txtNumParte" runat="server" />
-    <input type="button" id="btnPartes" runat="server" CausesValidation="false" OnServerClick="btnPartes_ServerClick" />
+    Num parte <asp:TextBox ID="txtNumParte" runat="server" />
+    <input type="button" id="btnPartes" value="Partes" runat="server" CausesValidation="false" OnServerClick="btnPartes_ServerClick" />
     <asp:Label ID="lblRequisition" runat="server" />
-    <asp:TextBox ID="txtRequisition" runat="server" />
+    Requisition <asp:TextBox ID="txtRequisition" runat="server" />
     <table><tr id="tdUnidadN" runat="server"><td></td></tr></table>
-    <asp:TextBox ID="txtUnidadN" runat="server" />
-    <input type="button" id="btnUnidadN" runat="server" CausesValidation="false" OnServerClick="btnUnidadN_ServerClick" />
+    Unidad n <asp:TextBox ID="txtUnidadN" runat="server" />
+    <input type="button" id="btnUnidadN" value="Unidad n" runat="server" CausesValidation="false" OnServerClick="btnUnidadN_ServerClick" />
     <input type="hidden" id="txtIdUnidadN" runat="server" />
-    <asp:DropDownList ID="ddlCostCenter" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlCostCenter_SelectedIndexChanged"><asp:ListItem Value="-1" /></asp:DropDownList>
+    Cost center <asp:DropDownList ID="ddlCostCenter" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlCostCenter_SelectedIndexChanged"><asp:ListItem Value="-1" /></asp:DropDownList>
     <table><tr id="tdFecEntIni" runat="server"><td></td></tr></table>
     <asp:Label ID="lbPorFecEnt" runat="server" />
-    <asp:TextBox ID="txtFecEntIni" runat="server" />
+    Fec ent ini <asp:TextBox ID="txtFecEntIni" runat="server" />
     <dramcale:Calendar ID="CalendarFecEntIni" runat="server" DatePickerMode="true" TextBoxId="txtFecEntIni" />
     <asp:CompareValidator ID="compFechaEntInicial" runat="server" ControlToValidate="txtFecEntIni" Operator="DataTypeCheck" Type="Date" />
     <ajaxToolkit:MaskedEditExtender ID="MaskedEditExtenderFecEntIni" runat="server" TargetControlID="txtFecEntIni" Mask="99/99/9999" MaskType="Date" />
     <ajaxToolkit:MaskedEditValidator ID="MaskedEditValidator2" runat="server" ControlExtender="MaskedEditExtenderFecEntIni" ControlToValidate="txtFecEntIni" />
     <asp:Label ID="lbAl" runat="server" />
-    <asp:TextBox ID="txtFecEntFin" runat="server" />
+    Fec ent fin <asp:TextBox ID="txtFecEntFin" runat="server" />
     <dramcale:Calendar ID="CalendarFecEntFin" runat="server" DatePickerMode="true" TextBoxId="txtFecEntFin" />
     <ajaxToolkit:MaskedEditExtender ID="MaskedEditExtenderFecEntFin" runat="server" TargetControlID="txtFecEntFin" Mask="99/99/9999" MaskType="Date" />
     <ajaxToolkit:MaskedEditValidator ID="MaskedEditValidator3" runat="server" ControlExtender="MaskedEditExtenderFecEntFin" ControlToValidate="txtFecEntFin" />
     <asp:CompareValidator ID="CompareFecEntrada" runat="server" ControlToValidate="txtFecEntFin" ControlToCompare="txtFecEntIni" Operator="GreaterThanEqual" Type="Date" />
-    <asp:DropDownList ID="ddlAccount" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlAccount_SelectedIndexChanged"><asp:ListItem Value="-1" /></asp:DropDownList>
+    Account <asp:DropDownList ID="ddlAccount" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlAccount_SelectedIndexChanged"><asp:ListItem Value="-1" /></asp:DropDownList>
     <asp:Label ID="lblMaterials_Services" runat="server" />
-    <asp:RadioButtonList ID="rblMaterials_Services" runat="server"><asp:ListItem Value="M" /><asp:ListItem Value="S" /></asp:RadioButtonList>
-    <asp:DropDownList ID="ddlSubAccount" runat="server" />
+    Materials services <asp:RadioButtonList ID="rblMaterials_Services" runat="server"><asp:ListItem Value="M" /><asp:ListItem Value="S" /></asp:RadioButtonList>
+    Sub account <asp:DropDownList ID="ddlSubAccount" runat="server" />
     <asp:Label ID="Label1" runat="server" />
-    <asp:TextBox ID="txtArea" runat="server" />
+    Area <asp:TextBox ID="txtArea" runat="server" />
     <asp:Label ID="lblPetitioner" runat="server" />
-    <asp:TextBox ID="txtPetitioner" runat="server" />
+    Petitioner <asp:TextBox ID="txtPetitioner" runat="server" />
     <asp:Label ID="lblFlexField" runat="server" />
-    <asp:TextBox ID="txtFlexField" runat="server" />
+    Flex field <asp:TextBox ID="txtFlexField" runat="server" />
     <table><tr id="tdModoCreacion" runat="server"><td></td></tr></table>
     <asp:CustomValidator ID="custValidator" runat="server" />
-    <asp:Button ID="btnBusqueda" runat="server" OnClick="btnBusqueda_Click" />
+    <asp:Button ID="btnBusqueda" Text="Busqueda" runat="server" OnClick="btnBusqueda_Click" />
     <asp:UpdatePanel ID="udpGrid" runat="server" OnLoad="udpGrid_Load"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblMensajes" runat="server" />
     <asp:DataGrid ID="grdOrdenesCompra" runat="server" AutoGenerateColumns="false" AllowPaging="true" AllowSorting="true" PageSize="20" OnSelectedIndexChanged="grdOrdenesCompra_SelectedIndexChanged">
         <Columns>
             <asp:BoundColumn DataField="IdOrden" Visible="false" />
-            <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnImage" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnImage" Text="Image" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:HyperLinkColumn DataTextField="Numero" DataNavigateUrlField="IdOrden" DataNavigateUrlFormatString="DetalleOrdenCompra.aspx?IdOrden={0}" SortExpression="Numero" />
             <asp:BoundColumn DataField="Tipo" />
             <asp:BoundColumn DataField="FechaOrden" DataFormatString="{0:d}" SortExpression="FechaOrden" />
@@ -106,7 +106,7 @@
             <asp:BoundColumn DataField="FechaEntrega" DataFormatString="{0:d}" />
             <asp:BoundColumn DataField="Comprador" />
             <asp:BoundColumn DataField="Clave" />
-            <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnInvoice" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnInvoice" Text="Invoice" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:ButtonColumn CommandName="Select" DataTextField="Numero" />
         </Columns>
     </asp:DataGrid>

@@ -9,7 +9,7 @@
 <form id="form1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Table ID="Table1" runat="server" />
-    <input type="button" id="btnClose" runat="server" onclick="window.close();" />
+    <input type="button" id="btnClose" value="Close" runat="server" onclick="window.close();" />
     <asp:DataGrid ID="grdParte" runat="server" AutoGenerateColumns="false">
         <Columns>
             <asp:BoundColumn DataField="IdParte" Visible="false" />
@@ -32,7 +32,7 @@
                 <asp:TextBox ID="txtAssignedPercentagePC" runat="server" Text="100" />
             </ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate>
-                <asp:DropDownList ID="cboOtrosPaises" runat="server" DataSource='<%# getLstPaises() %>' DataTextField="Nombre" DataValueField="IdCatalogo" />
+                Otros paises <asp:DropDownList ID="cboOtrosPaises" runat="server" DataSource='<%# getLstPaises() %>' DataTextField="Nombre" DataValueField="IdCatalogo" />
                 <asp:Button ID="btnAddOtherCountry" runat="server" Text="+" OnCommand="btnAddOtherCountry_OnCommand" />
                 <asp:GridView ID="grdDynamicCheckBoxList" runat="server" AutoGenerateColumns="false" ShowHeader="false">
                     <Columns>
@@ -44,13 +44,13 @@
                     </Columns>
                 </asp:GridView>
             </ItemTemplate></asp:TemplateColumn>
-            <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkAgregar" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate>Agregar <asp:CheckBox ID="chkAgregar" runat="server" /></ItemTemplate></asp:TemplateColumn>
         </Columns>
     </asp:DataGrid>
     <asp:ValidationSummary ID="ValidationSummary1" runat="server" />
     <asp:CustomValidator ID="cust" runat="server" />
     <asp:Label ID="lblMessage" runat="server" />
-    <asp:Button ID="btnAgregar" runat="server" OnClick="btnAgregar_Click" />
+    <asp:Button ID="btnAgregar" Text="Agregar" runat="server" OnClick="btnAgregar_Click" />
 </form>
 </body>
 </html>

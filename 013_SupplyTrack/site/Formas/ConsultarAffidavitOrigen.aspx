@@ -9,14 +9,14 @@
 <body>
 <form id="AffidavitOrigen" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
-    <input type="button" id="btnfechafirma" runat="server" />
-    <input type="button" id="btnImagen" runat="server" />
+    <input type="button" id="btnfechafirma" value="Btnfechafirma" runat="server" />
+    <input type="button" id="btnImagen" value="Imagen" runat="server" />
     <img id="imgFechaInicial" runat="server" alt="" />
     <img id="imgFechaFinal" runat="server" alt="" />
     <div id="Encabezado" runat="server"></div>
     <input type="hidden" id="txtCatalogo" runat="server" />
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
-    <asp:Button ID="btnCleanFields" runat="server" OnClick="btnCleanFields_Click" />
+    <asp:Button ID="btnCleanFields" Text="Clean fields" runat="server" OnClick="btnCleanFields_Click" />
     <asp:Label ID="lblTypeAffidavit" runat="server" />
     <asp:RadioButtonList ID="rbtnTipoAffidavit" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rbtnTipoAffidavit_SelectedIndexChanged"><asp:ListItem Value="Exp" /><asp:ListItem Value="Imp" Selected="True" /></asp:RadioButtonList>
     <asp:Label ID="lblFechaInicial" runat="server" />
@@ -33,8 +33,8 @@
     <div id="divProductores" runat="server"></div>
     <asp:DataGrid ID="grdProductores" runat="server" AutoGenerateColumns="false"><Columns><asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkSeleccionado" runat="server" /></ItemTemplate></asp:TemplateColumn><asp:BoundColumn DataField="Pais" /><asp:BoundColumn DataField="RazonSocial" /></Columns></asp:DataGrid>
     <input type="text" id="txtEntidad" runat="server" />
-    <asp:Button ID="btnDetalleProveedor" runat="server" OnClick="btnDetalleProveedor_Click" />
-    <asp:Button ID="lnkProveedores" runat="server" OnClick="lnkProveedores_Click" />
+    <asp:Button ID="btnDetalleProveedor" Text="Detalle proveedor" runat="server" OnClick="btnDetalleProveedor_Click" />
+    <asp:Button ID="lnkProveedores" Text="Proveedores" runat="server" OnClick="lnkProveedores_Click" />
     <asp:RequiredFieldValidator ID="reqEntidad" runat="server" ControlToValidate="txtEntidad" Enabled="false" />
     <asp:Label ID="lblRazonSocialExportador" runat="server" />
     <asp:Label ID="lblRFCExportador" runat="server" />
@@ -73,7 +73,7 @@
     <asp:DataGrid ID="grdDetalleCertificado" runat="server" AutoGenerateColumns="false" ShowFooter="true">
         <Columns>
             <asp:TemplateColumn><ItemTemplate><%# Eval("Factura") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtFactura" runat="server" /></FooterTemplate></asp:TemplateColumn>
-            <asp:TemplateColumn><ItemTemplate><%# Eval("PartePlanta") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtNumParte" runat="server" /></FooterTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><%# Eval("PartePlanta") %></ItemTemplate><FooterTemplate>Num parte <asp:TextBox ID="txtNumParte" runat="server" /></FooterTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="ParteProveedor" />
             <asp:BoundColumn DataField="Descripcion" />
             <asp:BoundColumn DataField="Cantidad" />
@@ -84,11 +84,11 @@
             <asp:BoundColumn DataField="MetodoUtilizado" />
             <asp:BoundColumn DataField="PaisOrigen" />
             <asp:BoundColumn DataField="OtrasInstancias" />
-            <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate>Eliminar <asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="IdCertificadoOrigenDetalle" Visible="false" />
         </Columns>
     </asp:DataGrid>
-    <asp:Button ID="btnNuevoDetalle" runat="server" />
+    <asp:Button ID="btnNuevoDetalle" Text="Nuevo detalle" runat="server" />
     <asp:Button ID="btnEliminarDetalle" runat="server" OnClick="btnEliminarDetalle_Click" />
     <asp:Button ID="btnVerTodos" runat="server" />
     <asp:Button ID="btnCerrarDetalle" runat="server" OnClick="btnCerrarDetalle_Click" />

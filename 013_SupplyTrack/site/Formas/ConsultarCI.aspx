@@ -5,33 +5,33 @@
 <%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
-    <input type="button" id="btnNuevo" runat="server" />
-    <input type="button" id="btnConsultar" runat="server" />
+    <input type="button" id="btnNuevo" value="Nuevo" runat="server" />
+    <input type="button" id="btnConsultar" value="Consultar" runat="server" />
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
     <asp:Label ID="lblTitulo" runat="server" />
-    <input type="button" id="ButtonNuevo" runat="server" />
-    <input type="button" id="ButtonConsultar" runat="server" />
-    <input type="button" id="btnNuevaCI" runat="server" />
-    <asp:Button ID="btnNuevaBusqueda" runat="server" OnClick="btnNuevaBusqueda_Click" />
-    <asp:DropDownList ID="cboTipoEntidad" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboTipoEntidad_SelectedIndexChanged" />
+    <input type="button" id="ButtonNuevo" value="Nuevo" runat="server" />
+    <input type="button" id="ButtonConsultar" value="Consultar" runat="server" />
+    <input type="button" id="btnNuevaCI" value="Nueva CI" runat="server" />
+    <asp:Button ID="btnNuevaBusqueda" Text="Nueva busqueda" runat="server" OnClick="btnNuevaBusqueda_Click" />
+    Tipo entidad <asp:DropDownList ID="cboTipoEntidad" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboTipoEntidad_SelectedIndexChanged" />
     <div id="lblDatosUbicacion" runat="server"></div>
-    <asp:DropDownList ID="cboEntidad" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboEntidad_SelectedIndexChanged" />
-    <asp:DropDownList ID="cboUbicacion" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboUbicacion_SelectedIndexChanged" />
-    <asp:TextBox ID="txtNumero" runat="server" />
+    Entidad <asp:DropDownList ID="cboEntidad" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboEntidad_SelectedIndexChanged" />
+    Ubicacion <asp:DropDownList ID="cboUbicacion" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboUbicacion_SelectedIndexChanged" />
+    Numero <asp:TextBox ID="txtNumero" runat="server" />
     <asp:RegularExpressionValidator ID="regNumero" runat="server" ControlToValidate="txtNumero" ValidationExpression="\d+" />
-    <asp:CheckBoxList ID="chklEstatus" runat="server" />
-    <asp:DropDownList ID="cboTipo" runat="server" />
-    <asp:TextBox ID="txtFechaInicial" runat="server" />
+    Estatus <asp:CheckBoxList ID="chklEstatus" runat="server" />
+    Tipo <asp:DropDownList ID="cboTipo" runat="server" />
+    Fecha inicial <asp:TextBox ID="txtFechaInicial" runat="server" />
     <dramcale:Calendar ID="CalendarFecIni" runat="server" />
     <asp:CompareValidator ID="compFechaInicial" runat="server" ControlToValidate="txtFechaInicial" Operator="DataTypeCheck" Type="Date" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtFechaInicial" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlToValidate="txtFechaInicial" ControlExtender="MaskedEditExtender1" />
-    <asp:TextBox ID="txtFechaFinal" runat="server" />
+    Fecha final <asp:TextBox ID="txtFechaFinal" runat="server" />
     <dramcale:Calendar ID="CalendarFecFin" runat="server" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" TargetControlID="txtFechaFinal" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator2" runat="server" ControlToValidate="txtFechaFinal" ControlExtender="MaskedEditExtender2" />
     <asp:CompareValidator ID="compFechaFinal" runat="server" ControlToValidate="txtFechaFinal" Operator="DataTypeCheck" Type="Date" />
-    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
+    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" />
     <asp:Label ID="lblResultado" runat="server" />
     <asp:DataGrid ID="grdInstruccionesRecibidas" runat="server" AutoGenerateColumns="false" DataKeyField="IdInstruccion">
         <Columns>
@@ -51,7 +51,7 @@
         <Columns>
             <asp:TemplateColumn>
                 <ItemTemplate>
-                    <asp:Label ID="lblInstruccionG" runat="server" Text='<%# Eval("Instruccion") %>' /> <%# DescripcionEstatus(Eval("Estatus")) %> <asp:LinkButton ID="lnkCerrar" runat="server" CommandName="Cerrar" />
+                    <asp:Label ID="lblInstruccionG" runat="server" Text='<%# Eval("Instruccion") %>' /> <%# DescripcionEstatus(Eval("Estatus")) %> <asp:LinkButton ID="lnkCerrar" Text="Cerrar" runat="server" CommandName="Cerrar" />
                     <asp:Repeater ID="repAvancesG" runat="server" DataSource='<%# GetChildView(Container.DataItem, "AvancesGXInstruccion") %>'>
                         <ItemTemplate><div><%# Eval("Fecha") %> <%# Eval("Registro") %> <%# Eval("Avance") %> <%# Eval("Nota") %> <asp:HyperLink ID="lnkReferenciaG" runat="server" Text='<%# Eval("Referencia") %>' NavigateUrl='<%# Eval("IdReferencia") %>' /><input type="hidden" id="txtTipoReferenciaG" runat="server" value='<%# Eval("TipoReferencia") %>' /></div></ItemTemplate>
                     </asp:Repeater>

@@ -12,49 +12,49 @@
     <div id="Encabezado" runat="server"></div>
     <input type="hidden" id="txtCatalogo" runat="server" />
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
-    <asp:Button ID="btnCleanFields" runat="server" OnClick="btnCleanFields_Click" />
+    <asp:Button ID="btnCleanFields" Text="Clean fields" runat="server" OnClick="btnCleanFields_Click" />
     <asp:RadioButtonList ID="rbtnTipoCertifShow" runat="server" Enabled="false"><asp:ListItem Value="Exp" Selected="True" /><asp:ListItem Value="Imp" /></asp:RadioButtonList>
-    <asp:RadioButtonList ID="rbtnTipoCertif" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rbtnTipoCertif_SelectedIndexChanged"><asp:ListItem Value="Exp" Selected="True" /><asp:ListItem Value="Imp" /></asp:RadioButtonList>
+    Tipo certif <asp:RadioButtonList ID="rbtnTipoCertif" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rbtnTipoCertif_SelectedIndexChanged"><asp:ListItem Value="Exp" Selected="True" /><asp:ListItem Value="Imp" /></asp:RadioButtonList>
     <input type="text" id="txtReferencia" runat="server" />
     <asp:Label ID="lblTypeOfDocument" runat="server" />
-    <asp:RadioButtonList ID="rbtnTipoDocumento" runat="server"><asp:ListItem Value="Afi" /><asp:ListItem Value="Cer" Selected="True" /></asp:RadioButtonList>
+    Tipo documento <asp:RadioButtonList ID="rbtnTipoDocumento" runat="server"><asp:ListItem Value="Afi" /><asp:ListItem Value="Cer" Selected="True" /></asp:RadioButtonList>
     <asp:Label ID="lblFechaInicial" runat="server" />
-    <asp:TextBox ID="txtInitialDate" runat="server" />
+    Initial date <asp:TextBox ID="txtInitialDate" runat="server" />
     <dramcale:Calendar ID="cldOrderDate" runat="server" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" TargetControlID="txtInitialDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator2" runat="server" ControlExtender="MaskedEditExtender2" ControlToValidate="txtInitialDate" />
     <asp:Label ID="lblFechaFinal" runat="server" />
-    <asp:TextBox ID="txtFinalDate" runat="server" />
+    Final date <asp:TextBox ID="txtFinalDate" runat="server" />
     <dramcale:Calendar ID="CalendarFinalDate" runat="server" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtFinalDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlExtender="MaskedEditExtender1" ControlToValidate="txtFinalDate" />
     <asp:CompareValidator ID="comFechas" runat="server" ControlToValidate="txtFinalDate" ControlToCompare="txtInitialDate" Operator="GreaterThanEqual" Type="Date" />
-    <asp:DropDownList ID="cmbTratados" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbTratados_SelectedIndexChanged" />
+    Tratados <asp:DropDownList ID="cmbTratados" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbTratados_SelectedIndexChanged" />
     <asp:RangeValidator ID="ranTratado" runat="server" ControlToValidate="cmbTratados" MinimumValue="-1" MaximumValue="999999999" Type="Integer" />
     <div id="divProductores" runat="server"></div>
     <asp:DataGrid ID="grdProductores" runat="server" AutoGenerateColumns="false"><Columns><asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkSeleccionado" runat="server" /></ItemTemplate></asp:TemplateColumn><asp:BoundColumn DataField="Pais" /><asp:BoundColumn DataField="RazonSocial" /><asp:BoundColumn DataField="IdEntidad" Visible="false" /></Columns></asp:DataGrid>
-    <asp:DropDownList ID="cmbPaisOperacion" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbPaisOperacion_SelectedIndexChanged" />
-    <input type="button" id="btnPaisOperacion" runat="server" />
+    Pais operacion <asp:DropDownList ID="cmbPaisOperacion" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbPaisOperacion_SelectedIndexChanged" />
+    <input type="button" id="btnPaisOperacion" value="Pais operacion" runat="server" />
     <input type="hidden" id="txtIdCertificadoOrigen" runat="server" />
     <input type="hidden" id="txtNuevo" runat="server" />
     <input type="hidden" id="txtCertificadoVigencia" runat="server" />
     <input type="hidden" id="txtExportador" runat="server" />
     <input type="hidden" id="txtEnumCertificadoOrigen" runat="server" />
-    <asp:DropDownList ID="cmbPaisImportacion" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbPaisImportacion_SelectedIndexChanged" />
-    <input type="button" id="btnPaisImportacion" runat="server" />
-    <asp:DropDownList ID="cmbExportador" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbExportador_SelectedIndexChanged" />
-    <input type="button" id="btnExportador" runat="server" />
-    <asp:DropDownList ID="cmbImportador" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbImportador_SelectedIndexChanged" />
-    <input type="button" id="btnImportador" runat="server" />
+    Pais importacion <asp:DropDownList ID="cmbPaisImportacion" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbPaisImportacion_SelectedIndexChanged" />
+    <input type="button" id="btnPaisImportacion" value="Pais importacion" runat="server" />
+    Exportador <asp:DropDownList ID="cmbExportador" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbExportador_SelectedIndexChanged" />
+    <input type="button" id="btnExportador" value="Exportador" runat="server" />
+    Importador <asp:DropDownList ID="cmbImportador" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbImportador_SelectedIndexChanged" />
+    <input type="button" id="btnImportador" value="Importador" runat="server" />
     <div id="lstRZExport" runat="server"></div>
-    <asp:DropDownList ID="DropDownListProductores" runat="server" />
-    <input type="button" id="btnProductores" runat="server" />
+    Productores <asp:DropDownList ID="DropDownListProductores" runat="server" />
+    <input type="button" id="btnProductores" value="Productores" runat="server" />
     <asp:CustomValidator ID="custProductores" runat="server" />
     <div id="lstRZImport" runat="server"></div>
     <asp:ValidationSummary ID="valError" runat="server" />
     <asp:CustomValidator ID="cusError" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
+    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" />
     <asp:Label ID="lblMensajes2" runat="server" />
     <table id="tblCertificadoOrigen" runat="server"><tr><td></td></tr></table>
     <asp:DataGrid ID="grdCertificadOrigen" runat="server" AutoGenerateColumns="false" AllowPaging="true" PageSize="20" AllowSorting="true" OnSelectedIndexChanged="grdCertificadOrigen_SelectedIndexChanged">
@@ -85,8 +85,8 @@
     <asp:Label ID="lblDetalleCertificado" runat="server" />
     <asp:DataGrid ID="grdDetalleCertificado" runat="server" AutoGenerateColumns="false" ShowFooter="true">
         <Columns>
-            <asp:TemplateColumn><ItemTemplate><%# Eval("Factura") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtFactura" runat="server" /></FooterTemplate></asp:TemplateColumn>
-            <asp:TemplateColumn><ItemTemplate><%# Eval("PartePlanta") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtNumParte" runat="server" /></FooterTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><%# Eval("Factura") %></ItemTemplate><FooterTemplate>Factura <asp:TextBox ID="txtFactura" runat="server" /></FooterTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><%# Eval("PartePlanta") %></ItemTemplate><FooterTemplate>Num parte <asp:TextBox ID="txtNumParte" runat="server" /></FooterTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="ParteProveedor" />
             <asp:BoundColumn DataField="Descripcion" />
             <asp:BoundColumn DataField="Cantidad" />
@@ -97,18 +97,18 @@
             <asp:BoundColumn DataField="MetodoUtilizado" />
             <asp:BoundColumn DataField="PaisOrigen" />
             <asp:BoundColumn DataField="OtrasInstancias" />
-            <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate>Eliminar <asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="IdCertificadoOrigenDetalle" Visible="false" />
         </Columns>
     </asp:DataGrid>
-    <asp:Button ID="btnNuevoDetalle" runat="server" />
-    <asp:Button ID="btnEliminarDetalle" runat="server" OnClick="btnEliminarDetalle_Click" />
-    <asp:Button ID="btnVerTodos" runat="server" />
-    <asp:Button ID="btnCerrarDetalle" runat="server" OnClick="btnCerrarDetalle_Click" />
+    <asp:Button ID="btnNuevoDetalle" Text="Nuevo detalle" runat="server" />
+    <asp:Button ID="btnEliminarDetalle" Text="Eliminar detalle" runat="server" OnClick="btnEliminarDetalle_Click" />
+    <asp:Button ID="btnVerTodos" Text="Ver todos" runat="server" />
+    <asp:Button ID="btnCerrarDetalle" Text="Cerrar detalle" runat="server" OnClick="btnCerrarDetalle_Click" />
     <div id="lblProceso" runat="server"></div>
     <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
-    <input type="button" id="btnfechafirma" runat="server" />
-    <input type="button" id="btnImagen" runat="server" />
+    <input type="button" id="btnfechafirma" value="Btnfechafirma" runat="server" />
+    <input type="button" id="btnImagen" value="Imagen" runat="server" />
     <img id="imgFechaInicial" runat="server" alt="" />
     <img id="imgFechaFinal" runat="server" alt="" />
 <script type="text/javascript">

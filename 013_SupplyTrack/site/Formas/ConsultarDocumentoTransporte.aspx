@@ -11,23 +11,23 @@
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
     <div id="trOpciones" runat="server"></div>
     <asp:Label ID="lblTitulo" runat="server" />
-    <input type="button" id="ButtonNuevo" runat="server" />
-    <input type="button" id="ButtonNuevoPlantilla" runat="server" />
+    <input type="button" id="ButtonNuevo" value="Nuevo" runat="server" />
+    <input type="button" id="ButtonNuevoPlantilla" value="Nuevo plantilla" runat="server" />
     <input type="button" id="ButtonConsultar" runat="server" />
     <table><tr id="trNuevo" runat="server"><td></td></tr></table>
-    <input type="button" id="btnNuevo3" runat="server" />
-    <input type="button" id="btnConsultar3" runat="server" />
+    <input type="button" id="btnNuevo3" value="Nuevo 3" runat="server" />
+    <input type="button" id="btnConsultar3" value="Consultar 3" runat="server" />
     <asp:DropDownList ID="cmbTiposDocumentoN" runat="server" OnSelectedIndexChanged="cmbTiposDocumentoN_SelectedIndexChanged" />
     <asp:CompareValidator ID="cmvDocumentType" runat="server" ControlToValidate="cmbTiposDocumentoN" Operator="DataTypeCheck" Type="String" />
-    <asp:Button ID="btnLinkCargoRelease" runat="server" OnClick="btnLinkCargoRelease_Click" />
-    <asp:Button ID="lnkCreate" runat="server" OnClick="lnkCreate_Click" />
+    <asp:Button ID="btnLinkCargoRelease" Text="Link cargo release" runat="server" OnClick="btnLinkCargoRelease_Click" />
+    <asp:Button ID="lnkCreate" Text="Create" runat="server" OnClick="lnkCreate_Click" />
     <table><tr id="trConsultar1" runat="server"><td></td></tr></table>
     <asp:Label ID="lblDocumentoTransporte" runat="server" />
     <asp:UpdatePanel ID="udpMenu" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <input type="button" id="btnNuevo2" runat="server" />
-    <input type="button" id="btnNuevoPlantilla2" runat="server" />
-    <input type="button" id="btnSearch2" runat="server" />
-    <asp:Button ID="btnNueva" runat="server" OnClick="btnNueva_Click" />
+    <input type="button" id="btnNuevo2" value="Nuevo 2" runat="server" />
+    <input type="button" id="btnNuevoPlantilla2" value="Nuevo plantilla 2" runat="server" />
+    <input type="button" id="btnSearch2" value="Search 2" runat="server" />
+    <asp:Button ID="btnNueva" Text="Nueva" runat="server" OnClick="btnNueva_Click" />
     <table><tr id="trConsultar" runat="server"><td></td></tr></table>
     <asp:UpdatePanel ID="udpGrid" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="lblExplicacion" runat="server"></div>
@@ -44,65 +44,65 @@
     <table><tr><td id="ConsultaMaster2" runat="server"></td></tr></table>
     <input type="text" id="txtNumeroMaster" runat="server" />
     <table><tr id="Consulta1" runat="server"><td></td></tr></table>
-    <asp:DropDownList ID="cmbTiposTransporte" runat="server" OnSelectedIndexChanged="cmbTiposTransporte_SelectedIndexChanged" />
-    <asp:DropDownList ID="cmbTiposOperacion" runat="server" />
+    Tipos transporte <asp:DropDownList ID="cmbTiposTransporte" runat="server" OnSelectedIndexChanged="cmbTiposTransporte_SelectedIndexChanged" />
+    Tipos operacion <asp:DropDownList ID="cmbTiposOperacion" runat="server" />
     <table><tr id="Consulta3" runat="server"><td></td></tr></table>
     <div id="lblTipoEntidadE" runat="server"></div>
-    <asp:RadioButtonList ID="radTiposEntidadesE" runat="server" OnSelectedIndexChanged="radTiposEntidadesE_SelectedIndexChanged" />
+    Tipos entidades e <asp:RadioButtonList ID="radTiposEntidadesE" runat="server" OnSelectedIndexChanged="radTiposEntidadesE_SelectedIndexChanged" />
     <input type="hidden" id="txtDesplegarEntidadE" runat="server" />
     <input type="hidden" id="txtIdProveedorCliente" runat="server" />
     <input type="text" id="txtEntidad" runat="server" />
-    <input type="button" id="btnEntidades" runat="server" CausesValidation="false" OnServerClick="btnEntidades_ServerClick" />
-    <asp:DropDownList ID="cmbProveedoresTrans" runat="server" />
+    <input type="button" id="btnEntidades" value="Entidades" runat="server" CausesValidation="false" OnServerClick="btnEntidades_ServerClick" />
+    Proveedores trans <asp:DropDownList ID="cmbProveedoresTrans" runat="server" />
     <table><tr id="Consulta4" runat="server"><td></td></tr></table>
     <div id="lblParte" runat="server"></div>
-    <asp:TextBox ID="txtParte" runat="server" />
+    Parte <asp:TextBox ID="txtParte" runat="server" />
     <asp:Label ID="lblFactura" runat="server" />
-    <asp:TextBox ID="txtFactura" runat="server" />
+    Factura <asp:TextBox ID="txtFactura" runat="server" />
     <table><tr id="Consulta11" runat="server"><td></td></tr></table>
-    <asp:TextBox ID="txtSerieInvoice" runat="server" />
-    <asp:TextBox ID="txtInvoiceDate" runat="server" />
+    Serie invoice <asp:TextBox ID="txtSerieInvoice" runat="server" />
+    Invoice date <asp:TextBox ID="txtInvoiceDate" runat="server" />
     <dramcale:Calendar ID="calInvoiceDate" runat="server" />
     <ajax:MaskedEditExtender ID="meeInvoiceDate" runat="server" TargetControlID="txtInvoiceDate" />
     <ajax:MaskedEditValidator ID="mevInvoiceDate" runat="server" ControlToValidate="txtInvoiceDate" ControlExtender="meeInvoiceDate" />
     <table><tr id="Consulta5" runat="server"><td></td></tr></table>
-    <asp:DropDownList ID="cmbEquipos" runat="server" />
+    Equipos <asp:DropDownList ID="cmbEquipos" runat="server" />
     <asp:Label ID="lblEstatus" runat="server" />
-    <asp:DropDownList ID="cmbEstatus" runat="server" />
+    Estatus <asp:DropDownList ID="cmbEstatus" runat="server" />
     <table><tr id="Consulta6" runat="server"><td></td></tr></table>
     <input type="text" id="txtOrigen" runat="server" />
-    <input type="button" id="btnOrigen" runat="server" />
+    <input type="button" id="btnOrigen" value="Origen" runat="server" />
     <input type="text" id="txtDestino" runat="server" />
-    <input type="button" id="btnDestino" runat="server" />
+    <input type="button" id="btnDestino" value="Destino" runat="server" />
     <table><tr id="Consulta7" runat="server"><td></td></tr></table>
     <input type="text" id="txtOrden" runat="server" />
-    <asp:TextBox ID="txtReleaseNumber" runat="server" />
+    Release number <asp:TextBox ID="txtReleaseNumber" runat="server" />
     <table><tr id="ConsultaReleaseReference" runat="server"><td></td></tr></table>
-    <asp:TextBox ID="txtReleaseReference" runat="server" />
+    Release reference <asp:TextBox ID="txtReleaseReference" runat="server" />
     <table><tr id="Consulta9" runat="server"><td></td></tr></table>
-    <asp:TextBox ID="txtFecSalidaIni" runat="server" />
+    Fec salida ini <asp:TextBox ID="txtFecSalidaIni" runat="server" />
     <dramcale:Calendar ID="CalendarFecSalidaIni" runat="server" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtFecSalidaIni" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlToValidate="txtFecSalidaIni" ControlExtender="MaskedEditExtender1" />
-    <asp:TextBox ID="txtFecSalidaFin" runat="server" />
+    Fec salida fin <asp:TextBox ID="txtFecSalidaFin" runat="server" />
     <dramcale:Calendar ID="cldFecSalidaFin" runat="server" />
     <ajax:MaskedEditExtender ID="meeDate" runat="server" TargetControlID="txtFecSalidaFin" />
     <ajax:MaskedEditValidator ID="mevDate" runat="server" ControlToValidate="txtFecSalidaFin" ControlExtender="meeDate" />
     <table><tr id="Consulta10" runat="server"><td></td></tr></table>
-    <asp:TextBox ID="txtFecETAIni" runat="server" />
+    Fec ETA ini <asp:TextBox ID="txtFecETAIni" runat="server" />
     <dramcale:Calendar ID="CalendarFecETAIni" runat="server" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" TargetControlID="txtFecETAIni" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator2" runat="server" ControlToValidate="txtFecETAIni" ControlExtender="MaskedEditExtender2" />
-    <asp:TextBox ID="txtFecETAFin" runat="server" />
+    Fec ETA fin <asp:TextBox ID="txtFecETAFin" runat="server" />
     <dramcale:Calendar ID="CalendarFecETAFin" runat="server" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender3" runat="server" TargetControlID="txtFecETAFin" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator3" runat="server" ControlToValidate="txtFecETAFin" ControlExtender="MaskedEditExtender3" />
     <table><tr id="Consulta8" runat="server"><td></td></tr></table>
-    <asp:CheckBox ID="cheActivo" runat="server" Checked="true" />
-    <asp:CheckBox ID="cheArribanHoy" runat="server" />
+    Activo <asp:CheckBox ID="cheActivo" runat="server" Checked="true" />
+    Arriban hoy <asp:CheckBox ID="cheArribanHoy" runat="server" />
     <input type="hidden" id="txtIdOrigen" runat="server" value="-1" />
     <input type="hidden" id="txtIdDestino" runat="server" value="-1" />
-    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
+    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" />
     <div id="divGrdDT" runat="server"></div>
     <asp:Label ID="lblMensaje" runat="server" />
     <asp:DataGrid ID="grdDocumentos" runat="server" OnSelectedIndexChanged="grdDocumentos_SelectedIndexChanged"  AutoGenerateColumns="false">
@@ -138,10 +138,10 @@
     <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
     <asp:ValidationSummary ID="valError" runat="server" />
     <table id="Table3" runat="server"><tr><td></td></tr></table>
-    <input type="button" id="btnNuevo" runat="server" />
-    <input type="button" id="btnConsultar" runat="server" />
-    <asp:DropDownList ID="cmbCarriers" runat="server" />
-    <input type="button" id="btnNuevoPlantilla" runat="server" />
+    <input type="button" id="btnNuevo" value="Nuevo" runat="server" />
+    <input type="button" id="btnConsultar" value="Consultar" runat="server" />
+    Carriers <asp:DropDownList ID="cmbCarriers" runat="server" />
+    <input type="button" id="btnNuevoPlantilla" value="Nuevo plantilla" runat="server" />
 <script type="text/javascript">
 function Consultar() { document.getElementById('ButtonConsultar').click(); }
 </script>

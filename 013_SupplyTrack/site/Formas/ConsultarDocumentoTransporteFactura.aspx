@@ -13,65 +13,65 @@
     <input type="button" id="ButtonNuevo" runat="server" />
     <input type="button" id="ButtonNuevoPlantilla" runat="server" />
     <input type="button" id="ButtonConsultar" runat="server" />
-    <input type="button" id="btnConsultar2" runat="server" />
+    <input type="button" id="btnConsultar2" value="Consultar 2" runat="server" />
     <asp:DropDownList ID="cmbTiposDocumentoN" runat="server" />
     <asp:Button ID="btnLinkCargoRelease" runat="server" OnClick="btnLinkCargoRelease_Click" />
     <asp:LinkButton ID="lnkCreate" runat="server" OnClick="lnkCreate_Click" />
     <input type="button" id="btnNuevoPlantilla2" runat="server" />
-    <input type="button" id="btnNuevo2" runat="server" />
-    <asp:Button ID="btnNueva" runat="server" />
+    <input type="button" id="btnNuevo2" value="Nuevo 2" runat="server" />
+    <asp:Button ID="btnNueva" Text="Nueva" runat="server" />
     <div id="lblExplicacion" runat="server"></div>
     <input type="radio" id="radGuia" runat="server" />
     <input type="radio" id="radMaster" runat="server" />
     <input type="text" id="txtNumeroGuia" runat="server" />
     <input type="text" id="txtNumeroMaster" runat="server" />
     <asp:UpdatePanel ID="udpTipoTransporte" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:DropDownList ID="cmbTiposTransporte" runat="server" />
-    <asp:DropDownList ID="cmbTiposOperacion" runat="server" />
+    Tipos transporte <asp:DropDownList ID="cmbTiposTransporte" runat="server" />
+    Tipos operacion <asp:DropDownList ID="cmbTiposOperacion" runat="server" />
     <asp:UpdatePanel ID="updEntity" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="Table1" runat="server"><tr><td></td></tr></table>
     <div id="lblTipoEntidadE" runat="server"></div>
-    <asp:RadioButtonList ID="radTiposEntidadesE" runat="server" />
+    Tipos entidades e <asp:RadioButtonList ID="radTiposEntidadesE" runat="server" />
     <input type="hidden" id="txtDesplegarEntidadE" runat="server" />
     <input type="hidden" id="txtIdProveedorCliente" runat="server" />
     <asp:UpdatePanel ID="updEnt" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <input type="text" id="txtEntidad" runat="server" />
     <asp:UpdatePanel ID="udpEntidades" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnEntidades" runat="server" />
-    <asp:Button ID="ConsultarEntidad1" runat="server" />
-    <asp:DropDownList ID="cmbProveedoresTrans" runat="server" />
+    <asp:Button ID="btnEntidades" Text="Entidades" runat="server" />
+    <asp:Button ID="ConsultarEntidad1" Text="Consultar entidad 1" runat="server" />
+    Proveedores trans <asp:DropDownList ID="cmbProveedoresTrans" runat="server" />
     <div id="lblParte" runat="server"></div>
-    <asp:TextBox ID="txtParte" runat="server" />
+    Parte <asp:TextBox ID="txtParte" runat="server" />
     <div id="lblFactura" runat="server"></div>
-    <asp:TextBox ID="txtFactura" runat="server" />
-    <asp:DropDownList ID="cmbEquipos" runat="server" />
+    Factura <asp:TextBox ID="txtFactura" runat="server" />
+    Equipos <asp:DropDownList ID="cmbEquipos" runat="server" />
     <div id="lblEstatus" runat="server"></div>
-    <asp:DropDownList ID="cmbEstatus" runat="server" />
+    Estatus <asp:DropDownList ID="cmbEstatus" runat="server" />
     <asp:UpdatePanel ID="updOrigen" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <input type="text" id="txtOrigen" runat="server" />
-    <input type="button" id="btnOrigen" runat="server" />
+    <input type="button" id="btnOrigen" value="Origen" runat="server" />
     <input type="text" id="txtDestino" runat="server" />
-    <input type="button" id="btnDestino" runat="server" />
+    <input type="button" id="btnDestino" value="Destino" runat="server" />
     <input type="text" id="txtOrden" runat="server" />
-    <asp:TextBox ID="txtReleaseNumber" runat="server" />
-    <asp:TextBox ID="txtFecSalidaIni" runat="server" />
+    Release number <asp:TextBox ID="txtReleaseNumber" runat="server" />
+    Fec salida ini <asp:TextBox ID="txtFecSalidaIni" runat="server" />
     <dramcale:Calendar ID="CalendarFecSalidaIni" runat="server" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtFecSalidaIni" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlToValidate="txtFecSalidaIni" ControlExtender="MaskedEditExtender1" />
-    <asp:TextBox ID="txtFecSalidaFin" runat="server" />
+    Fec salida fin <asp:TextBox ID="txtFecSalidaFin" runat="server" />
     <dramcale:Calendar ID="cldFecSalidaFin" runat="server" />
     <ajax:MaskedEditExtender ID="meeDate" runat="server" TargetControlID="txtFecSalidaFin" />
     <ajax:MaskedEditValidator ID="mevDate" runat="server" ControlToValidate="txtFecSalidaFin" ControlExtender="meeDate" />
-    <asp:TextBox ID="txtFecETAIni" runat="server" />
+    Fec ETA ini <asp:TextBox ID="txtFecETAIni" runat="server" />
     <dramcale:Calendar ID="CalendarFecETAIni" runat="server" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" TargetControlID="txtFecETAIni" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator2" runat="server" ControlToValidate="txtFecETAIni" ControlExtender="MaskedEditExtender2" />
-    <asp:TextBox ID="txtFecETAFin" runat="server" />
+    Fec ETA fin <asp:TextBox ID="txtFecETAFin" runat="server" />
     <dramcale:Calendar ID="CalendarFecETAFin" runat="server" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender3" runat="server" TargetControlID="txtFecETAFin" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator3" runat="server" ControlToValidate="txtFecETAFin" ControlExtender="MaskedEditExtender3" />
-    <asp:CheckBox ID="cheActivo" runat="server" Checked="true" />
-    <asp:CheckBox ID="cheArribanHoy" runat="server" />
+    Activo <asp:CheckBox ID="cheActivo" runat="server" Checked="true" />
+    Arriban hoy <asp:CheckBox ID="cheArribanHoy" runat="server" />
     <input type="hidden" id="txtIdOrigen" runat="server" value="-1" />
     <input type="hidden" id="txtIdDestino" runat="server" value="-1" />
     <asp:Button ID="btnBuscar" runat="server" />
@@ -99,7 +99,7 @@
             <asp:BoundColumn DataField="IdDocumentoTransporte" />
             <asp:HyperLinkColumn DataNavigateUrlField="Liga" DataNavigateUrlFormatString="DocumentoTransporte.aspx?IdDocumentoTransporte={0}" />
             <asp:BoundColumn DataField="Plantilla" />
-            <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbCreateInvoice" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbCreateInvoice" Text="Create invoice" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="BLMasterNumber" />
         </Columns>
     </asp:DataGrid>
@@ -108,7 +108,7 @@
     <asp:GridView ID="grdSelectedBLs" runat="server" AutoGenerateColumns="false" OnRowDeleting="grdSelectedBLs_RowDeleting" OnRowDataBound="grdSelectedBLs_RowDataBound">
         <Columns><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /></Columns>
     </asp:GridView>
-    <asp:Button ID="btnCreateFromBLs" runat="server" OnClick="btnCreateFromBLs_Click" />
+    <asp:Button ID="btnCreateFromBLs" Text="Create from b ls" runat="server" OnClick="btnCreateFromBLs_Click" />
     <div id="lblProceso" runat="server"></div>
     <asp:ValidationSummary ID="valError" runat="server" />
     <input type="hidden" id="txtAreaVisible" runat="server" />

@@ -10,67 +10,67 @@
     <asp:ScriptManager ID="scriptManager1" runat="server" />
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
     <asp:DropDownList ID="cmbTiposDocumentoN" runat="server" OnSelectedIndexChanged="cmbTiposDocumentoN_SelectedIndexChanged" />
-    <asp:Button ID="btnLinkCargoRelease" runat="server" OnClick="btnLinkCargoRelease_Click" />
-    <asp:LinkButton ID="lnkCreate" runat="server" OnClick="lnkCreate_Click" />
-    <input type="button" id="btnConsultar2" runat="server" />
-    <input type="button" id="btnNuevoPlantilla2" runat="server" />
-    <asp:Button ID="btnNueva" runat="server" OnClick="btnNueva_Click" />
+    <asp:Button ID="btnLinkCargoRelease" Text="Link cargo release" runat="server" OnClick="btnLinkCargoRelease_Click" />
+    <asp:LinkButton ID="lnkCreate" Text="Create" runat="server" OnClick="lnkCreate_Click" />
+    <input type="button" id="btnConsultar2" value="Consultar 2" runat="server" />
+    <input type="button" id="btnNuevoPlantilla2" value="Nuevo plantilla 2" runat="server" />
+    <asp:Button ID="btnNueva" Text="Nueva" runat="server" OnClick="btnNueva_Click" />
     <div id="lblExplicacion" runat="server"></div>
     <input type="radio" id="radGuia" runat="server" />
     <input type="radio" id="radMaster" runat="server" />
     <input type="text" id="txtNumeroGuia" runat="server" />
     <input type="text" id="txtNumeroMaster" runat="server" />
-    <asp:DropDownList ID="cmbTiposTransporte" runat="server" OnSelectedIndexChanged="cmbTiposTransporte_SelectedIndexChanged" />
-    <asp:DropDownList ID="cmbTiposOperacion" runat="server" />
+    Tipos transporte <asp:DropDownList ID="cmbTiposTransporte" runat="server" OnSelectedIndexChanged="cmbTiposTransporte_SelectedIndexChanged" />
+    Tipos operacion <asp:DropDownList ID="cmbTiposOperacion" runat="server" />
     <div id="lblTipoEntidadE" runat="server"></div>
-    <asp:RadioButtonList ID="radTiposEntidadesE" runat="server" OnSelectedIndexChanged="radTiposEntidadesE_SelectedIndexChanged" />
+    Tipos entidades e <asp:RadioButtonList ID="radTiposEntidadesE" runat="server" OnSelectedIndexChanged="radTiposEntidadesE_SelectedIndexChanged" />
     <input type="hidden" id="txtDesplegarEntidadE" runat="server" />
     <input type="hidden" id="txtIdProveedorCliente" runat="server" value="-1" />
     <input type="text" id="txtEntidad" runat="server" />
-    <input type="button" id="btnEntidades" runat="server" CausesValidation="false" OnServerClick="btnEntidades_ServerClick" />
-    <asp:DropDownList ID="cmbProveedoresTrans" runat="server" />
+    <input type="button" id="btnEntidades" value="Entidades" runat="server" CausesValidation="false" OnServerClick="btnEntidades_ServerClick" />
+    Proveedores trans <asp:DropDownList ID="cmbProveedoresTrans" runat="server" />
     <div id="lblParte" runat="server"></div>
-    <asp:TextBox ID="txtParte" runat="server" />
+    Parte <asp:TextBox ID="txtParte" runat="server" />
     <div id="Div1" runat="server"></div>
     <div id="lblFactura" runat="server"></div>
-    <asp:TextBox ID="txtFactura" runat="server" />
-    <asp:TextBox ID="txtSerieInvoice" runat="server" />
-    <asp:TextBox ID="txtInvoiceDate" runat="server" />
+    Factura <asp:TextBox ID="txtFactura" runat="server" />
+    Serie invoice <asp:TextBox ID="txtSerieInvoice" runat="server" />
+    Invoice date <asp:TextBox ID="txtInvoiceDate" runat="server" />
     <dramcale:Calendar ID="calInvoiceDate" runat="server" />
     <ajax:MaskedEditExtender ID="meeInvoiceDate" runat="server" TargetControlID="txtInvoiceDate" />
     <ajax:MaskedEditValidator ID="mevInvoiceDate" runat="server" ControlToValidate="txtInvoiceDate" ControlExtender="meeInvoiceDate" />
-    <asp:DropDownList ID="cmbEquipos" runat="server" />
+    Equipos <asp:DropDownList ID="cmbEquipos" runat="server" />
     <div id="Div2" runat="server"></div>
     <div id="lblEstatus" runat="server"></div>
-    <asp:DropDownList ID="cmbEstatus" runat="server" />
+    Estatus <asp:DropDownList ID="cmbEstatus" runat="server" />
     <input type="text" id="txtOrigen" runat="server" />
-    <input type="button" id="btnOrigen" runat="server" />
+    <input type="button" id="btnOrigen" value="Origen" runat="server" />
     <input type="text" id="txtDestino" runat="server" />
-    <input type="button" id="btnDestino" runat="server" />
+    <input type="button" id="btnDestino" value="Destino" runat="server" />
     <input type="text" id="txtOrden" runat="server" />
-    <asp:TextBox ID="txtReleaseNumber" runat="server" />
-    <asp:TextBox ID="txtFecSalidaIni" runat="server" />
+    Release number <asp:TextBox ID="txtReleaseNumber" runat="server" />
+    Fec salida ini <asp:TextBox ID="txtFecSalidaIni" runat="server" />
     <dramcale:Calendar ID="CalendarFecSalidaIni" runat="server" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtFecSalidaIni" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlToValidate="txtFecSalidaIni" ControlExtender="MaskedEditExtender1" />
-    <asp:TextBox ID="txtFecSalidaFin" runat="server" />
+    Fec salida fin <asp:TextBox ID="txtFecSalidaFin" runat="server" />
     <dramcale:Calendar ID="cldFecSalidaFin" runat="server" />
     <ajax:MaskedEditExtender ID="meeDate" runat="server" TargetControlID="txtFecSalidaFin" />
     <ajax:MaskedEditValidator ID="mevDate" runat="server" ControlToValidate="txtFecSalidaFin" ControlExtender="meeDate" />
-    <asp:TextBox ID="txtFecETAIni" runat="server" />
+    Fec ETA ini <asp:TextBox ID="txtFecETAIni" runat="server" />
     <dramcale:Calendar ID="CalendarFecETAIni" runat="server" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" TargetControlID="txtFecETAIni" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator2" runat="server" ControlToValidate="txtFecETAIni" ControlExtender="MaskedEditExtender2" />
-    <asp:TextBox ID="txtFecETAFin" runat="server" />
+    Fec ETA fin <asp:TextBox ID="txtFecETAFin" runat="server" />
     <dramcale:Calendar ID="CalendarFecETAFin" runat="server" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender3" runat="server" TargetControlID="txtFecETAFin" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator3" runat="server" ControlToValidate="txtFecETAFin" ControlExtender="MaskedEditExtender3" />
-    <asp:CheckBox ID="cheActivo" runat="server" Checked="true" />
-    <asp:CheckBox ID="cheArribanHoy" runat="server" />
+    Activo <asp:CheckBox ID="cheActivo" runat="server" Checked="true" />
+    Arriban hoy <asp:CheckBox ID="cheArribanHoy" runat="server" />
     <input type="hidden" id="txtIdOrigen" runat="server" value="-1" />
     <input type="hidden" id="txtIdDestino" runat="server" value="-1" />
-    <input type="button" id="btnNuevo2" runat="server" />
-    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
+    <input type="button" id="btnNuevo2" value="Nuevo 2" runat="server" />
+    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblMensaje" runat="server" />
     <asp:DataGrid ID="grdDocumentos" runat="server" OnSelectedIndexChanged="grdDocumentos_SelectedIndexChanged"  AutoGenerateColumns="false">
@@ -107,13 +107,13 @@
     <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
     <asp:ValidationSummary ID="valError" runat="server" />
     <table id="Table3" runat="server"><tr><td></td></tr></table>
-    <input type="button" id="btnNuevo" runat="server" />
-    <input type="button" id="btnConsultar" runat="server" />
-    <asp:DropDownList ID="cmbCarriers" runat="server" />
-    <input type="button" id="btnNuevoPlantilla" runat="server" />
-    <input type="button" id="ButtonNuevo" runat="server" />
-    <input type="button" id="ButtonConsultar" runat="server" />
-    <input type="button" id="ButtonNuevoPlantilla" runat="server" />
+    <input type="button" id="btnNuevo" value="Nuevo" runat="server" />
+    <input type="button" id="btnConsultar" value="Consultar" runat="server" />
+    Carriers <asp:DropDownList ID="cmbCarriers" runat="server" />
+    <input type="button" id="btnNuevoPlantilla" value="Nuevo plantilla" runat="server" />
+    <input type="button" id="ButtonNuevo" value="Nuevo" runat="server" />
+    <input type="button" id="ButtonConsultar" value="Consultar" runat="server" />
+    <input type="button" id="ButtonNuevoPlantilla" value="Nuevo plantilla" runat="server" />
     <asp:Label ID="lblTitulo" runat="server" />
 </form>
 </body>

@@ -11,42 +11,42 @@
 <script src="../WEB/Resources/Scripts/SupplyTrack.js" type="text/javascript"></script>
     <asp:ScriptManager ID="scriptManager" runat="server" />
     <uc:PageLayout ID="pageContent" runat="server" />
-    <asp:LinkButton ID="lnkNuevo" runat="server" />
-    <asp:LinkButton ID="lnkConsulta" runat="server" />
+    <asp:LinkButton ID="lnkNuevo" Text="Nuevo" runat="server" />
+    <asp:LinkButton ID="lnkConsulta" Text="Consulta" runat="server" />
     <table><tr><td id="tdCeldaIzq" runat="server"></td><td id="tdCeldaDer" runat="server"></td></tr></table>
     <table id="trInterface" runat="server"><tr><td>
         <asp:Label ID="lblTitulo" runat="server" />
-        <asp:Button ID="ButtonNuevo" runat="server" OnClick="ButtonNuevo_Click" CausesValidation="false" />
-        <asp:Button ID="ButtonConsultar" runat="server" OnClick="ButtonConsultar_Click" CausesValidation="false" />
+        <asp:Button ID="ButtonNuevo" Text="Nuevo" runat="server" OnClick="ButtonNuevo_Click" CausesValidation="false" />
+        <asp:Button ID="ButtonConsultar" Text="Consultar" runat="server" OnClick="ButtonConsultar_Click" CausesValidation="false" />
     </td></tr></table>
     <table id="tblContenido" runat="server"><tr><td></td></tr></table>
-        <asp:Button ID="btnNuevo" runat="server" CausesValidation="false" />
-        <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
+        <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" CausesValidation="false" />
+        <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
         <asp:UpdatePanel ID="udpFields" runat="server" OnLoad="udpFields_Load"><ContentTemplate>
-            <asp:RadioButtonList ID="radTipo" runat="server" AutoPostBack="true" OnSelectedIndexChanged="radTipo_SelectedIndexChanged">
+            Tipo <asp:RadioButtonList ID="radTipo" runat="server" AutoPostBack="true" OnSelectedIndexChanged="radTipo_SelectedIndexChanged">
                 <asp:ListItem Value="P" Selected="True" /><asp:ListItem Value="M" /><asp:ListItem Value="S" />
             </asp:RadioButtonList>
             <asp:Label ID="lblNumeroParte" runat="server" />
             <input type="text" id="txtNumeroParte" runat="server" />
             <input type="text" id="txtNumeroParteProvedor" runat="server" />
-            <asp:TextBox ID="txtDescripcionEspanol" runat="server" />
-            <asp:TextBox ID="txtDescripcionIngles" runat="server" />
+            Descripcion espanol <asp:TextBox ID="txtDescripcionEspanol" runat="server" />
+            Descripcion ingles <asp:TextBox ID="txtDescripcionIngles" runat="server" />
             <div id="lbl1" runat="server"></div>
-            <asp:TextBox ID="txtFraccionPlanta" runat="server" />
+            Fraccion planta <asp:TextBox ID="txtFraccionPlanta" runat="server" />
             <div id="lbl2" runat="server"></div>
-            <asp:DropDownList ID="cboPais" runat="server" />
+            Pais <asp:DropDownList ID="cboPais" runat="server" />
             <asp:Label ID="lblProveedorCliente" runat="server" />
             <input type="hidden" id="txtIdProveedorCliente" runat="server" />
-            <asp:TextBox ID="txtProveedor" runat="server" />
+            Proveedor <asp:TextBox ID="txtProveedor" runat="server" />
             <asp:Label ID="lblProveedorNombre" runat="server" />
-            <asp:Button ID="btnValidarProveedor" runat="server" OnClick="buttonValidarEntidad_Click" CausesValidation="false" />
-            <input type="button" id="btnProveedores" runat="server" />
-            <asp:CheckBox ID="chkActivo" runat="server" Checked="true" />
+            <asp:Button ID="btnValidarProveedor" Text="Validar proveedor" runat="server" OnClick="buttonValidarEntidad_Click" CausesValidation="false" />
+            <input type="button" id="btnProveedores" value="Proveedores" runat="server" />
+            Activo <asp:CheckBox ID="chkActivo" runat="server" Checked="true" />
         </ContentTemplate></asp:UpdatePanel>
         <asp:UpdatePanel ID="udpMessages" runat="server"><ContentTemplate>
             <asp:Label ID="lblMensajesEntidad" runat="server" />
         </ContentTemplate></asp:UpdatePanel>
-        <asp:Button ID="btnBusqueda" runat="server" OnClick="btnBusqueda_Click" />
+        <asp:Button ID="btnBusqueda" Text="Busqueda" runat="server" OnClick="btnBusqueda_Click" />
         <asp:CustomValidator ID="custValidator" runat="server" />
         <asp:CustomValidator ID="cusError" runat="server" />
         <asp:ValidationSummary ID="valError" runat="server" />
@@ -59,7 +59,7 @@
                     <asp:BoundColumn DataField="NumeroParteCompania" />
                     <asp:BoundColumn DataField="DescParte" />
                     <asp:BoundColumn DataField="DescParteIngles" />
-                    <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnImage" runat="server" /></ItemTemplate></asp:TemplateColumn>
+                    <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnImage" Text="Image" runat="server" /></ItemTemplate></asp:TemplateColumn>
                 </Columns>
             </asp:DataGrid>
         </ContentTemplate></asp:UpdatePanel>

@@ -7,100 +7,100 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <div id="lblProceso" runat="server"></div>
-    <asp:DropDownList ID="cmbEntidades" runat="server" />
-    <input type="button" id="btnConsultar" runat="server" />
+    Entidades <asp:DropDownList ID="cmbEntidades" runat="server" />
+    <input type="button" id="btnConsultar" value="Consultar" runat="server" />
     <div id="Encabezado" runat="server"></div>
-    <input type="button" id="btnNuevo" runat="server" />
+    <input type="button" id="btnNuevo" value="Nuevo" runat="server" />
     <uc:PageLayout ID="pageContent" runat="server" />
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
     <asp:Label ID="lblTitulo" runat="server" />
-    <input type="button" id="ButtonNuevo" runat="server" />
-    <input type="button" id="ButtonConsultar" runat="server" />
+    <input type="button" id="ButtonNuevo" value="Nuevo" runat="server" />
+    <input type="button" id="ButtonConsultar" value="Consultar" runat="server" />
     <asp:UpdatePanel ID="udpTitle" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <input type="button" id="ButtonConsultar2" runat="server" />
-    <asp:RadioButtonList ID="rblNuevoRectificacion" runat="server" OnSelectedIndexChanged="rblNuevoRectificacion_OnSelectedIndexChanged" />
+    <input type="button" id="ButtonConsultar2" value="Consultar 2" runat="server" />
+    Nuevo rectificacion <asp:RadioButtonList ID="rblNuevoRectificacion" runat="server" OnSelectedIndexChanged="rblNuevoRectificacion_OnSelectedIndexChanged" />
     <asp:UpdatePanel ID="udpNuevo" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="lblConsolidado" runat="server"></div>
-    <asp:CheckBox ID="chkConsolidated" runat="server" />
+    Consolidated <asp:CheckBox ID="chkConsolidated" runat="server" />
     <asp:Label ID="lblTipoOperacion" runat="server" />
-    <asp:DropDownList ID="cmbTipoOperacionNuevo" runat="server" OnSelectedIndexChanged="cmbTipoOperacionNuevo_SelectedIndexChanged"><asp:ListItem Value="-1" /><asp:ListItem Value="1" /><asp:ListItem Value="2" /></asp:DropDownList>
+    Tipo operacion nuevo <asp:DropDownList ID="cmbTipoOperacionNuevo" runat="server" OnSelectedIndexChanged="cmbTipoOperacionNuevo_SelectedIndexChanged"><asp:ListItem Value="-1" /><asp:ListItem Value="1" /><asp:ListItem Value="2" /></asp:DropDownList>
     <asp:UpdatePanel ID="udpRectificacion" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblNumeroPedimentoR1" runat="server" />
-    <asp:TextBox ID="txtNumeroPedimentoR1" runat="server" />
+    Numero pedimento R1 <asp:TextBox ID="txtNumeroPedimentoR1" runat="server" />
     <asp:RequiredFieldValidator ID="reqTxtNumeroPedimentoR1" runat="server" ControlToValidate="txtNumeroPedimentoR1" ValidationGroup="R1" />
     <asp:Label ID="lblPatenteR1" runat="server" />
-    <asp:TextBox ID="txtPatenteR1" runat="server" />
+    Patente R1 <asp:TextBox ID="txtPatenteR1" runat="server" />
     <asp:RequiredFieldValidator ID="reqTxtPatenteR1" runat="server" ControlToValidate="txtPatenteR1" ValidationGroup="R1" />
     <asp:Label ID="lblAduanaR1" runat="server" />
-    <asp:TextBox ID="txtAduanaR1" runat="server" />
+    Aduana R1 <asp:TextBox ID="txtAduanaR1" runat="server" />
     <asp:RequiredFieldValidator ID="reqTxtAduanaR1" runat="server" ControlToValidate="txtAduanaR1" ValidationGroup="R1" />
-    <asp:Button ID="btnRectificar" runat="server" OnClick="btnRectificar_OnClick" ValidationGroup="R1" />
+    <asp:Button ID="btnRectificar" Text="Rectificar" runat="server" OnClick="btnRectificar_OnClick" ValidationGroup="R1" />
     <asp:HiddenField ID="hdfIdPrepedimentoToR1" runat="server" />
     <asp:HiddenField ID="hdfTipoOperacionToR1" runat="server" />
     <asp:Label ID="lblErrorR1" runat="server" />
-    <input type="button" id="btnNuevo2" runat="server" />
-    <asp:Button ID="btnNueva" runat="server" OnClick="btnNueva_Click" CausesValidation="false" />
+    <input type="button" id="btnNuevo2" value="Nuevo 2" runat="server" />
+    <asp:Button ID="btnNueva" Text="Nueva" runat="server" OnClick="btnNueva_Click" CausesValidation="false" />
     <input type="radio" id="radReferencia" name="radBusqueda" runat="server" />
     <input type="text" id="txtReferencia" runat="server" />
     <table><tr id="trCampos6" runat="server"><td></td></tr></table>
-    <asp:TextBox ID="txtNumeroPedimento" runat="server" />
-    <asp:TextBox ID="txtAduanaDespacho" runat="server" />
+    Numero pedimento <asp:TextBox ID="txtNumeroPedimento" runat="server" />
+    Aduana despacho <asp:TextBox ID="txtAduanaDespacho" runat="server" />
     <asp:UpdatePanel ID="udpTipoEntidadD" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="Table3" runat="server"><tr><td></td></tr></table>
     <div id="lblTipoEntidadD" runat="server"></div>
-    <asp:RadioButtonList ID="radTiposEntidadesD" runat="server" OnSelectedIndexChanged="radTiposEntidadesD_SelectedIndexChanged" />
+    Tipos entidades d <asp:RadioButtonList ID="radTiposEntidadesD" runat="server" OnSelectedIndexChanged="radTiposEntidadesD_SelectedIndexChanged" />
     <input type="hidden" id="txtDesplegarEntidadD" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel4" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <input type="text" id="txtEntidad" runat="server" />
     <asp:UpdatePanel ID="udpEntidades" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnEntidades" runat="server" />
-    <asp:Button ID="ConsultarEntidad1" runat="server" />
+    <asp:Button ID="btnEntidades" Text="Entidades" runat="server" />
+    <asp:Button ID="ConsultarEntidad1" Text="Consultar entidad 1" runat="server" />
     <asp:UpdatePanel ID="udpTipoEntidadO" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="Table2" runat="server"><tr><td></td></tr></table>
     <div id="lblTipoEntidadO" runat="server"></div>
-    <asp:RadioButtonList ID="radTiposEntidadesO" runat="server" OnSelectedIndexChanged="radTiposEntidadesO_SelectedIndexChanged" />
+    Tipos entidades o <asp:RadioButtonList ID="radTiposEntidadesO" runat="server" OnSelectedIndexChanged="radTiposEntidadesO_SelectedIndexChanged" />
     <input type="hidden" id="txtDesplegarEntidadO" runat="server" />
     <asp:UpdatePanel ID="udpTipoEntidadO_1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:DropDownList ID="cmbEntidadesO" runat="server" OnSelectedIndexChanged="cmbEntidadesO_SelectedIndexChanged" />
+    Entidades o <asp:DropDownList ID="cmbEntidadesO" runat="server" OnSelectedIndexChanged="cmbEntidadesO_SelectedIndexChanged" />
     <asp:UpdatePanel ID="udpTiposOperación" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:DropDownList ID="cmbTiposOperacion" runat="server" OnSelectedIndexChanged="cmbTiposOperacion_SelectedIndexChanged"><asp:ListItem Value="1" /><asp:ListItem Value="2" /><asp:ListItem Value="-1" Selected="True" /></asp:DropDownList>
+    Tipos operacion <asp:DropDownList ID="cmbTiposOperacion" runat="server" OnSelectedIndexChanged="cmbTiposOperacion_SelectedIndexChanged"><asp:ListItem Value="1" /><asp:ListItem Value="2" /><asp:ListItem Value="-1" Selected="True" /></asp:DropDownList>
     <asp:UpdatePanel ID="udpClavesPedimentos" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:DropDownList ID="cmbClavesPedimentos" runat="server" OnSelectedIndexChanged="cmbClavesPedimentos_SelectedIndexChanged"><asp:ListItem Value="-1" /></asp:DropDownList>
+    Claves pedimentos <asp:DropDownList ID="cmbClavesPedimentos" runat="server" OnSelectedIndexChanged="cmbClavesPedimentos_SelectedIndexChanged"><asp:ListItem Value="-1" /></asp:DropDownList>
     <table><tr id="trCampos7" runat="server"><td></td></tr></table>
     <asp:UpdatePanel ID="udpRegimenes" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:DropDownList ID="cmbRegimenes" runat="server" OnSelectedIndexChanged="cmbRegimenes_SelectedIndexChanged" />
-    <asp:TextBox ID="txtPatente" runat="server" />
-    <asp:CheckBox ID="cheActivo" runat="server" Checked="true" />
-    <asp:TextBox ID="txtFechaInicial" runat="server" />
+    Regimenes <asp:DropDownList ID="cmbRegimenes" runat="server" OnSelectedIndexChanged="cmbRegimenes_SelectedIndexChanged" />
+    Patente <asp:TextBox ID="txtPatente" runat="server" />
+    Activo <asp:CheckBox ID="cheActivo" runat="server" Checked="true" />
+    Fecha inicial <asp:TextBox ID="txtFechaInicial" runat="server" />
     <ajax:MaskedEditExtender ID="meeDate" runat="server" TargetControlID="txtFechaInicial" Mask="99/99/9999" MaskType="Date" />
     <dramcale:Calendar ID="calFechaInicial" runat="server" DatePickerMode="true" TextBoxId="txtFechaInicial" />
     <ajax:MaskedEditValidator ID="mevDate" runat="server" ControlExtender="meeDate" ControlToValidate="txtFechaInicial" />
-    <asp:TextBox ID="txtFechaFinal" runat="server" />
+    Fecha final <asp:TextBox ID="txtFechaFinal" runat="server" />
     <ajax:MaskedEditExtender ID="meeFechaFinal" runat="server" TargetControlID="txtFechaFinal" Mask="99/99/9999" MaskType="Date" />
     <dramcale:Calendar ID="calFechaFinal" runat="server" DatePickerMode="true" TextBoxId="txtFechaFinal" />
     <asp:CompareValidator ID="compFechaFinal" runat="server" ControlToValidate="txtFechaFinal" ControlToCompare="txtFechaInicial" Operator="GreaterThanEqual" Type="Date" />
     <ajax:MaskedEditValidator ID="mevFechaFinal" runat="server" ControlExtender="meeFechaFinal" ControlToValidate="txtFechaFinal" />
-    <asp:DropDownList ID="cmbEstatus" runat="server"><asp:ListItem Value="-1" /></asp:DropDownList>
-    <asp:DropDownList ID="ddlSAAIM3" runat="server" />
-    <asp:DropDownList ID="cboAutorizado" runat="server" />
-    <asp:DropDownList ID="ddlCreatedBy" runat="server" />
-    <asp:DropDownList ID="ddlInvoiceDetails" runat="server" />
+    Estatus <asp:DropDownList ID="cmbEstatus" runat="server"><asp:ListItem Value="-1" /></asp:DropDownList>
+    SAAIM3 <asp:DropDownList ID="ddlSAAIM3" runat="server" />
+    Autorizado <asp:DropDownList ID="cboAutorizado" runat="server" />
+    Created by <asp:DropDownList ID="ddlCreatedBy" runat="server" />
+    Invoice details <asp:DropDownList ID="ddlInvoiceDetails" runat="server" />
     <asp:UpdatePanel ID="udpUbicacionMerc" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <input type="text" id="txtNumUbicacionMerc" runat="server" />
     <input type="hidden" id="txtIdUbicacionMerc" runat="server" />
-    <asp:Button ID="btnValUbicacionMerc" runat="server" OnClick="btnValUbicacionMerc_Click" />
-    <asp:Button ID="DesplegarDatosUbicacionMerc" runat="server" />
-    <input type="button" id="btnUbicacionMercancia" runat="server" />
-    <asp:RadioButtonList ID="rdbMultiLocation" runat="server"><asp:ListItem Value="0" Selected="True" /><asp:ListItem Value="1" /><asp:ListItem Value="2" /></asp:RadioButtonList>
-    <asp:TextBox ID="txtTrackingNumber" runat="server" />
-    <asp:RadioButtonList ID="rdbTypePedimento" runat="server"><asp:ListItem Value="0" Selected="True" /><asp:ListItem Value="1" /><asp:ListItem Value="2" /></asp:RadioButtonList>
-    <asp:CheckBox ID="chkSentToCustomBroker" runat="server" />
+    <asp:Button ID="btnValUbicacionMerc" Text="Val ubicacion merc" runat="server" OnClick="btnValUbicacionMerc_Click" />
+    <asp:Button ID="DesplegarDatosUbicacionMerc" Text="Desplegar datos ubicacion merc" runat="server" />
+    <input type="button" id="btnUbicacionMercancia" value="Ubicacion mercancia" runat="server" />
+    Multi location <asp:RadioButtonList ID="rdbMultiLocation" runat="server"><asp:ListItem Value="0" Selected="True" /><asp:ListItem Value="1" /><asp:ListItem Value="2" /></asp:RadioButtonList>
+    Tracking number <asp:TextBox ID="txtTrackingNumber" runat="server" />
+    Type pedimento <asp:RadioButtonList ID="rdbTypePedimento" runat="server"><asp:ListItem Value="0" Selected="True" /><asp:ListItem Value="1" /><asp:ListItem Value="2" /></asp:RadioButtonList>
+    Sent to custom broker <asp:CheckBox ID="chkSentToCustomBroker" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel2" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="lblDatosUbicacion" runat="server"></div>
     <asp:UpdatePanel ID="UpdatePanel3" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="lblInfoDatosUbicacion" runat="server"></div>
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
+    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
     <asp:UpdatePanel ID="udpGrdResult" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -133,7 +133,7 @@
             <asp:CommandField ShowDeleteButton="true" />
         </Columns>
     </asp:GridView>
-    <asp:Button ID="btnCreateFromPediments" runat="server" />
+    <asp:Button ID="btnCreateFromPediments" Text="Create from pediments" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel5" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:CustomValidator ID="custError" runat="server" />
     <input type="hidden" id="txtAreaVisible" runat="server" />
@@ -142,8 +142,8 @@
     <asp:UpdatePanel ID="udpRectificarPedimento" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgRectificarPedimento" runat="server" />
     <asp:Label ID="lblMessageStatusRectificacion" runat="server" />
-    <asp:Button ID="btnAcceptRectificacion" runat="server" OnClick="btnAcceptRectificacion_OnClick" />
-    <asp:Button ID="btnCancelRectificacion" runat="server" OnClick="btnCancelRectificacion_OnClick" />
+    <asp:Button ID="btnAcceptRectificacion" Text="Accept rectificacion" runat="server" OnClick="btnAcceptRectificacion_OnClick" />
+    <asp:Button ID="btnCancelRectificacion" Text="Cancel rectificacion" runat="server" OnClick="btnCancelRectificacion_OnClick" />
 <script type="text/javascript">
 var ConsultarPrepedimentos = { txtNumUbicacionMerc: document.getElementById('<%= txtNumUbicacionMerc.ClientID %>'), txtAreaVisible: document.getElementById('<%= txtAreaVisible.ClientID %>') };
 </script>

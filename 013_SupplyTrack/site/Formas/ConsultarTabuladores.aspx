@@ -6,9 +6,9 @@
     <uc:PageLayout ID="pageContent" runat="server" />
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
     <asp:UpdatePanel ID="udpPage" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <input type="button" id="btnNuevo" runat="server" />
-    <input type="button" id="btnConsultar" runat="server" />
-    <input type="button" id="btnCerrar" runat="server" />
+    <input type="button" id="btnNuevo" value="Nuevo" runat="server" />
+    <input type="button" id="btnConsultar" value="Consultar" runat="server" />
+    <input type="button" id="btnCerrar" value="Cerrar" runat="server" />
     <asp:Label ID="lblTipoTransporte" runat="server" />
     <asp:Label ID="lblNumero" runat="server" />
     <asp:Label ID="lblDistancia" runat="server" />
@@ -23,26 +23,26 @@
             <asp:BoundColumn DataField="CP" />
         </Columns>
     </asp:DataGrid>
-    <asp:DropDownList ID="cboTipoEntidad" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboTipoEntidad_SelectedIndexChanged" />
-    <asp:DropDownList ID="cboEntidad" runat="server" />
+    Tipo entidad <asp:DropDownList ID="cboTipoEntidad" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboTipoEntidad_SelectedIndexChanged" />
+    Entidad <asp:DropDownList ID="cboEntidad" runat="server" />
     <asp:CustomValidator ID="custEntidad" runat="server" />
     <asp:ValidationSummary ID="Validationsummary1" runat="server" />
-    <asp:Button ID="btnContinuar" runat="server" OnClick="btnContinuar_Click" />
-    <input type="button" id="btnCancelarNuevo" runat="server" />
+    <asp:Button ID="btnContinuar" Text="Continuar" runat="server" OnClick="btnContinuar_Click" />
+    <input type="button" id="btnCancelarNuevo" value="Cancelar nuevo" runat="server" />
     <input type="radio" id="radReferencia" runat="server" />
-    <asp:TextBox ID="txtNumeroReferencia" runat="server" />
-    <asp:DropDownList ID="cboTiposEntidad" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboTiposEntidad_SelectedIndexChanged" />
-    <asp:DropDownList ID="cboEntidades" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboEntidades_SelectedIndexChanged" />
-    <asp:DropDownList ID="cboProveedoresTransporte" runat="server" />
-    <asp:DropDownList ID="cboEquipos" runat="server" />
-    <asp:DropDownList ID="cboTipoCarga" runat="server" />
-    <asp:DropDownList ID="cboServicio" runat="server" />
-    <asp:DropDownList ID="cboMoneda" runat="server" />
+    Numero referencia <asp:TextBox ID="txtNumeroReferencia" runat="server" />
+    Tipos entidad <asp:DropDownList ID="cboTiposEntidad" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboTiposEntidad_SelectedIndexChanged" />
+    Entidades <asp:DropDownList ID="cboEntidades" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboEntidades_SelectedIndexChanged" />
+    Proveedores transporte <asp:DropDownList ID="cboProveedoresTransporte" runat="server" />
+    Equipos <asp:DropDownList ID="cboEquipos" runat="server" />
+    Tipo carga <asp:DropDownList ID="cboTipoCarga" runat="server" />
+    Servicio <asp:DropDownList ID="cboServicio" runat="server" />
+    Moneda <asp:DropDownList ID="cboMoneda" runat="server" />
     <asp:ValidationSummary ID="valError" runat="server" />
-    <input type="button" id="btnNuevoTabulador" runat="server" />
-    <asp:Button ID="btnNuevaBusqueda" runat="server" OnClick="btnNuevaBusqueda_Click" CausesValidation="false" />
-    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
-    <input type="button" id="btnRutas" runat="server" />
+    <input type="button" id="btnNuevoTabulador" value="Nuevo tabulador" runat="server" />
+    <asp:Button ID="btnNuevaBusqueda" Text="Nueva busqueda" runat="server" OnClick="btnNuevaBusqueda_Click" CausesValidation="false" />
+    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" />
+    <input type="button" id="btnRutas" value="Rutas" runat="server" />
     <asp:Label ID="lblResultado" runat="server" />
     <table id="tblTabuladores" runat="server"><tr><td></td></tr></table>
     <asp:DataGrid ID="grdTabuladores" runat="server" AutoGenerateColumns="false" DataKeyField="IdTabulador" AllowPaging="true" OnSelectedIndexChanged="grdTabuladores_SelectedIndexChanged">
@@ -57,6 +57,6 @@
     <asp:CustomValidator ID="cust" runat="server" />
     <input type="hidden" id="txtAreaVisible" runat="server" />
     <input type="hidden" id="txtTipoConsulta" runat="server" />
-    <input type="button" id="btnRuta" runat="server" />
+    <input type="button" id="btnRuta" value="Ruta" runat="server" />
     <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
 </asp:Content>

@@ -3,19 +3,19 @@
 <%-- ConsultarUbicaciones (module 21). --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="scriptManager" runat="server" />
-    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
+    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
     <asp:UpdatePanel ID="updParameters" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:TextBox ID="txtNumero" runat="server" />
-    <asp:TextBox ID="txtRazonSocial" runat="server" />
-    <asp:TextBox ID="txtDescripcion" runat="server" />
-    <asp:TextBox ID="txtCiudad" runat="server" />
-    <asp:TextBox ID="txtEstado" runat="server" />
-    <asp:TextBox ID="txtPais" runat="server" />
+    Numero <asp:TextBox ID="txtNumero" runat="server" />
+    Razon social <asp:TextBox ID="txtRazonSocial" runat="server" />
+    Descripcion <asp:TextBox ID="txtDescripcion" runat="server" />
+    Ciudad <asp:TextBox ID="txtCiudad" runat="server" />
+    Estado <asp:TextBox ID="txtEstado" runat="server" />
+    Pais <asp:TextBox ID="txtPais" runat="server" />
     <asp:UpdatePanel ID="updResults" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:CustomValidator ID="custError" runat="server" />
     <asp:ValidationSummary ID="ValidationSummary1" runat="server" />
     <asp:Label ID="lblMensajes" runat="server" />
-    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
+    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" />
     <obougrid:Grid ID="grdUbicaciones" runat="server" AutoGenerateColumns="false">
       <Columns>
         <obougrid:Column DataField="IdUbicacion" Visible="false" />

@@ -15,39 +15,39 @@
 <form id="Form1" runat="server">
     <asp:ScriptManager ID="scriptManager" runat="server" />
     <asp:CompareValidator ID="compFechaInicial" runat="server" ControlToValidate="txtFechaInicial" Operator="DataTypeCheck" Type="String" />
-    <asp:Button ID="btnNuevo" runat="server" OnClick="btnNuevo_Click" />
-    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
+    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" />
+    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
     <asp:UpdatePanel ID="updData" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblTipoEntidad" runat="server" />
     <asp:Label ID="lblRazonSocial" runat="server" />
     <asp:TextBox ID="txtNumero" runat="server" />
     <asp:RequiredFieldValidator ID="reqNumero" runat="server" ControlToValidate="txtNumero" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
-    <asp:DropDownList ID="cmbIncoterm" runat="server" />
+    Auto comp buyer <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
+    Incoterm <asp:DropDownList ID="cmbIncoterm" runat="server" />
     <table><tr id="trEntregado" runat="server"><td></td></tr></table>
     <table><tr id="trTipoEntidad" runat="server"><td></td></tr></table>
-    <asp:DropDownList ID="cmbTipoEntidad" runat="server" />
+    Tipo entidad <asp:DropDownList ID="cmbTipoEntidad" runat="server" />
     <table><tr id="trEntidad" runat="server"><td></td></tr></table>
     <asp:Label ID="lblEntidad" runat="server" />
     <input type="text" id="txtProveedor" runat="server" />
-    <asp:Button ID="btnDetalleProveedor" runat="server" />
-    <input type="button" id="btnProveedores" runat="server" />
+    <asp:Button ID="btnDetalleProveedor" Text="Detalle proveedor" runat="server" />
+    <input type="button" id="btnProveedores" value="Proveedores" runat="server" />
     <table><tr id="trUbicaciones" runat="server"><td></td></tr></table>
-    <asp:DropDownList ID="cmbUbicacionesCompania" runat="server" />
-    <asp:DropDownList ID="cmbFormaPago" runat="server" />
-    <asp:DropDownList ID="cmbMoneda" runat="server" />
-    <asp:TextBox ID="txtFechaInicial" runat="server" />
+    Ubicaciones compania <asp:DropDownList ID="cmbUbicacionesCompania" runat="server" />
+    Forma pago <asp:DropDownList ID="cmbFormaPago" runat="server" />
+    Moneda <asp:DropDownList ID="cmbMoneda" runat="server" />
+    Fecha inicial <asp:TextBox ID="txtFechaInicial" runat="server" />
     <dramcale:Calendar ID="cldInitialDate" runat="server" />
     <ajax:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="txtFechaInicial" Mask="99/99/9999" MaskType="Date" />
     <asp:RequiredFieldValidator ID="reqFechaInicial" runat="server" ControlToValidate="txtFechaInicial" />
     <ajax:MaskedEditValidator ID="mevInitialDate" runat="server" ControlToValidate="txtFechaInicial" ControlExtender="meeInitialDate" />
-    <asp:TextBox ID="txtFechaFinal" runat="server" />
+    Fecha final <asp:TextBox ID="txtFechaFinal" runat="server" />
     <dramcale:Calendar ID="cldFinalDate" runat="server" />
     <ajax:MaskedEditExtender ID="meeFinalDate" runat="server" TargetControlID="txtFechaFinal" Mask="99/99/9999" MaskType="Date" />
     <asp:RequiredFieldValidator ID="reqFechaFinal" runat="server" ControlToValidate="txtFechaFinal" />
     <ajax:MaskedEditValidator ID="mevFinalDate" runat="server" ControlToValidate="txtFechaFinal" ControlExtender="meeFinalDate" />
     <asp:CompareValidator ID="compFechaFinal" runat="server" ControlToValidate="txtFechaFinal" Operator="DataTypeCheck" Type="String" />
-    <asp:CheckBox ID="chkActivo" runat="server" />
+    Activo <asp:CheckBox ID="chkActivo" runat="server" />
     <asp:Label ID="lbltype" runat="server" />
     <asp:RadioButton ID="rdbBusinnes" runat="server" />
     <asp:RadioButton ID="rdbCorporate" runat="server" />

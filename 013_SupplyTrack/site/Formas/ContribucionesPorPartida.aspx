@@ -6,8 +6,8 @@
 <body>
 <form id="ContribucionesPorPrepedimento" runat="server">
 <script src="../WEB/Resources/Scripts/SupplyTrack.js" type="text/javascript"></script>
-    <asp:Button ID="btnNew" runat="server" OnClick="New_Contribucion" />
-    <input type="button" id="btnCerrar" runat="server" />
+    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="New_Contribucion" />
+    <input type="button" id="btnCerrar" value="Cerrar" runat="server" />
     <div id="EncabezadoGrid" runat="server"></div>
     <asp:GridView ID="grdContribuciones" runat="server" AutoGenerateColumns="false" DataKeyNames="IdContribucionesXPedimento,IdPartida,IdCuota,IdTasasXPedimentoSAAIM3" OnPageIndexChanging="grdContribuciones_PageIndexChanging" OnRowEditing="grdContribuciones_RowEditing" OnRowUpdating="grdContribuciones_RowUpdating" OnRowCancelingEdit="grdContribuciones_RowCancelingEdit" OnRowDeleting="grdContribuciones_RowDeleting" OnRowCommand="grdContribuciones_RowCommand">
       <Columns>
@@ -29,15 +29,15 @@
         <asp:TemplateField><ItemTemplate><%# Eval("TipoTasa") %></ItemTemplate>
           <EditItemTemplate><asp:TextBox ID="txtRateType" runat="server" Text='<%# Eval("TipoTasa") %>' /></EditItemTemplate>
           <FooterTemplate><asp:TextBox ID="txtRateTypeN" runat="server" /></FooterTemplate></asp:TemplateField>
-        <asp:TemplateField><FooterTemplate><asp:LinkButton ID="lnkAddNew" runat="server" CommandName="AddNew" /><asp:LinkButton ID="lnkCancelNew" runat="server" CommandName="CancelNew" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><FooterTemplate><asp:LinkButton ID="lnkAddNew" Text="Add new" runat="server" CommandName="AddNew" /><asp:LinkButton ID="lnkCancelNew" Text="Cancel new" runat="server" CommandName="CancelNew" /></FooterTemplate></asp:TemplateField>
         <asp:CommandField ShowEditButton="true" ShowDeleteButton="true" />
       </Columns>
     </asp:GridView>
     <asp:GridView ID="grdContribucionesEditable" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdContribucionesEditable_RowDataBound" />
     <asp:CustomValidator ID="custError" runat="server" />
     <asp:Label ID="lblMensajes" runat="server" />
-    <asp:Button ID="btnEditarAllContribuciones" runat="server" />
-    <asp:Button ID="btnGuardarContribuciones" runat="server" OnClick="btnGuardarContribuciones_Click" />
+    <asp:Button ID="btnEditarAllContribuciones" Text="Editar all contribuciones" runat="server" />
+    <asp:Button ID="btnGuardarContribuciones" Text="Guardar contribuciones" runat="server" OnClick="btnGuardarContribuciones_Click" />
 </form>
 </body>
 </html>

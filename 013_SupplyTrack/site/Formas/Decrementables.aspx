@@ -13,27 +13,27 @@
     <asp:Panel ID="pnlPopup" runat="server" />
     <asp:UpdatePanel ID="udpTitle" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblTitle" runat="server" />
-    <asp:Button ID="btnClear" runat="server" CausesValidation="false" OnClick="btnClear_OnClick" />
-    <asp:Button ID="btnClose" runat="server" CausesValidation="false" />
+    <asp:Button ID="btnClear" Text="Clear" runat="server" CausesValidation="false" OnClick="btnClear_OnClick" />
+    <asp:Button ID="btnClose" Text="Close" runat="server" CausesValidation="false" />
     <asp:UpdatePanel ID="udpHeader" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblHeader" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblDecrementablesXFletes" runat="server" />
     <asp:TextBox ID="txtDecrementablesXFletes" runat="server" />
     <asp:RegularExpressionValidator ID="regDecrementablesXFletes" runat="server" ControlToValidate="txtDecrementablesXFletes" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblDecrementablesXSeguros" runat="server" />
-    <asp:TextBox ID="txtDecrementablesXSeguros" runat="server" />
+    Decrementables x seguros <asp:TextBox ID="txtDecrementablesXSeguros" runat="server" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidator1" runat="server" ControlToValidate="txtDecrementablesXSeguros" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblDecrementablesXCarga" runat="server" />
-    <asp:TextBox ID="txtDecrementablesXCarga" runat="server" />
+    Decrementables x carga <asp:TextBox ID="txtDecrementablesXCarga" runat="server" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidator2" runat="server" ControlToValidate="txtDecrementablesXCarga" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblDecrementablesXDescarga" runat="server" />
-    <asp:TextBox ID="txtDecrementablesXDescarga" runat="server" />
+    Decrementables x descarga <asp:TextBox ID="txtDecrementablesXDescarga" runat="server" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidator3" runat="server" ControlToValidate="txtDecrementablesXDescarga" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblOtrosDecrementables" runat="server" />
-    <asp:TextBox ID="txtOtrosDecrementables" runat="server" />
+    Otros decrementables <asp:TextBox ID="txtOtrosDecrementables" runat="server" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidator4" runat="server" ControlToValidate="txtOtrosDecrementables" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblInvoiceDate" runat="server" />
-    <asp:TextBox ID="txtDate" runat="server" />
+    Date <asp:TextBox ID="txtDate" runat="server" />
     <dramcale:Calendar ID="calDate" runat="server" DatePickerMode="true" TextBoxId="txtDate" />
     <ajax:MaskedEditExtender ID="meeDate" runat="server" TargetControlID="txtDate" Mask="99/99/9999" MaskType="Date" />
     <asp:RequiredFieldValidator ID="reqFecha" runat="server" ControlToValidate="txtDate" Text="*" />
@@ -42,11 +42,11 @@
     <webc:DropDownListEx ID="cmbCurrency" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbCurrency_SelectedIndexChanged" />
     <asp:CompareValidator ID="compMoneda" runat="server" ControlToValidate="cmbCurrency" Operator="NotEqual" ValueToCompare="-1" Text="*" />
     <asp:Label ID="lblCurrencyConversion" runat="server" />
-    <asp:TextBox ID="txtCurrencyConversion" runat="server" />
+    Currency conversion <asp:TextBox ID="txtCurrencyConversion" runat="server" />
     <asp:RequiredFieldValidator ID="reqFactorMoneda" runat="server" ControlToValidate="txtCurrencyConversion" Text="*" />
     <asp:CompareValidator ID="compFactorMoneda" runat="server" ControlToValidate="txtCurrencyConversion" Operator="DataTypeCheck" Type="Double" Text="*" />
-    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_OnClick" />
-    <asp:Button ID="btnDelete" runat="server" CausesValidation="false" OnClick="btnDelete_OnClick" />
+    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_OnClick" />
+    <asp:Button ID="btnDelete" Text="Delete" runat="server" CausesValidation="false" OnClick="btnDelete_OnClick" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblExceptions" runat="server" />
     <asp:Label ID="lblEjecutivo" runat="server" />
@@ -54,7 +54,7 @@
     <asp:Label ID="lblUserName" runat="server" />
     <asp:Label ID="lblViewLogin" runat="server" />
     <asp:Label ID="lblGuardado" runat="server" />
-    <asp:DropDownList ID="ddlViewLogin" runat="server" />
+    View login <asp:DropDownList ID="ddlViewLogin" runat="server" />
 </form>
 </body>
 </html>

@@ -26,19 +26,19 @@
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
     <asp:UpdatePanel ID="udpButtons" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="lblLogoTipoTransporte" runat="server"></div>
-    <asp:Button ID="btnNuevo" runat="server" />
-    <asp:Button ID="btnConsultar" runat="server" />
-    <input type="button" id="btnImprimir" runat="server" />
-    <input type="button" id="btnViewMapMenu" runat="server" />
-    <asp:Button ID="btnCreateSCMInvoice" runat="server" OnClick="btnCreateSCMInvoice_Click" />
-    <asp:Button ID="btnEnviarNotificacion" runat="server" OnClick="btnEnviarNotificacion_Click" />
-    <asp:Button ID="btnSCMInvoice" runat="server" />
-    <asp:Button ID="btnEventManagement" runat="server" />
+    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" />
+    <asp:Button ID="btnConsultar" Text="Consultar" runat="server" />
+    <input type="button" id="btnImprimir" value="Imprimir" runat="server" />
+    <input type="button" id="btnViewMapMenu" value="View map menu" runat="server" />
+    <asp:Button ID="btnCreateSCMInvoice" Text="Create SCM invoice" runat="server" OnClick="btnCreateSCMInvoice_Click" />
+    <asp:Button ID="btnEnviarNotificacion" Text="Enviar notificacion" runat="server" OnClick="btnEnviarNotificacion_Click" />
+    <asp:Button ID="btnSCMInvoice" Text="SCM invoice" runat="server" />
+    <asp:Button ID="btnEventManagement" Text="Event management" runat="server" />
     <uc:ManualException ID="exception" runat="server" />
     <ajax:HoverMenuExtender ID="hmeSCMInvoice" runat="server" />
     <asp:Panel ID="pnlSCMInvoice" runat="server" />
     <asp:GridView ID="grdSCMInvoice" runat="server" AutoGenerateColumns="true" />
-    <input type="button" id="btnClose" runat="server" />
+    <input type="button" id="btnClose" value="Close" runat="server" />
     <div id="lblGuias" runat="server"></div>
     <div id="Resumen" runat="server"></div>
     <asp:UpdatePanel ID="udpSummary" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -90,7 +90,7 @@
     <div id="lblTipoDocumento" runat="server"></div>
     <asp:Label ID="lblTipoOperacion" runat="server" />
     <uc:SupplyTrackTimeZoneControl ID="tzShipmentDate" runat="server" />
-    <uc:SupplyTrackTimeZoneControl ID="tzETA" runat="server" />
+    ETA <uc:SupplyTrackTimeZoneControl ID="tzETA" runat="server" />
     <input type="text" id="txtFechaRTA" runat="server" />
     <asp:UpdatePanel ID="udpShipperReceiver" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table><tr id="trEmbarcarRecibir" runat="server"><td></td></tr></table>
@@ -98,86 +98,86 @@
     <asp:RadioButton ID="rbtnRecibir" runat="server" OnCheckedChanged="rbtnRecibir_CheckedChanged" />
     <asp:UpdatePanel ID="udpShipperNumber" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <input type="text" id="txtUbicacionEmb" runat="server" />
-    <asp:Button ID="btnValUbicacionEmb" runat="server" OnClick="btnValUbicacionEmb_Click" />
-    <input type="button" id="btnUbicacionEmb" runat="server" />
+    <asp:Button ID="btnValUbicacionEmb" Text="Val ubicacion emb" runat="server" OnClick="btnValUbicacionEmb_Click" />
+    <input type="button" id="btnUbicacionEmb" value="Ubicacion emb" runat="server" />
     <asp:Label ID="lblErrorUbicacionEmb" runat="server" />
     <asp:UpdatePanel ID="udpGrdShippers" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblEmbarcadores" runat="server"><tr><td></td></tr></table>
     <asp:DataGrid ID="grdEmbarcadores" runat="server" OnItemCommand="grdEmbarcadores_ItemCommand"  AutoGenerateColumns="false">
-        <Columns><asp:BoundColumn DataField="NumeroEntidad" /><asp:BoundColumn DataField="TipoEntidad" /><asp:BoundColumn DataField="RazonSocial" /><asp:BoundColumn DataField="NumeroUbicacion" /><asp:BoundColumn DataField="Descripcion" /><asp:BoundColumn DataField="Domicilio" /><asp:BoundColumn DataField="CP" /><asp:BoundColumn DataField="Ciudad" /><asp:BoundColumn DataField="Estado" /><asp:BoundColumn DataField="Pais" /><asp:BoundColumn DataField="IdEntidad" /><asp:BoundColumn DataField="IdUbicacion" /><asp:BoundColumn /><asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate><FooterTemplate><asp:LinkButton ID="lnkEliminar" runat="server" CommandName="Eliminar" /></FooterTemplate></asp:TemplateColumn></Columns>
+        <Columns><asp:BoundColumn DataField="NumeroEntidad" /><asp:BoundColumn DataField="TipoEntidad" /><asp:BoundColumn DataField="RazonSocial" /><asp:BoundColumn DataField="NumeroUbicacion" /><asp:BoundColumn DataField="Descripcion" /><asp:BoundColumn DataField="Domicilio" /><asp:BoundColumn DataField="CP" /><asp:BoundColumn DataField="Ciudad" /><asp:BoundColumn DataField="Estado" /><asp:BoundColumn DataField="Pais" /><asp:BoundColumn DataField="IdEntidad" /><asp:BoundColumn DataField="IdUbicacion" /><asp:BoundColumn /><asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate><FooterTemplate><asp:LinkButton ID="lnkEliminar" Text="Eliminar" runat="server" CommandName="Eliminar" /></FooterTemplate></asp:TemplateColumn></Columns>
     </asp:DataGrid>
     <table><tr id="trContacto1" runat="server"><td></td></tr></table>
     <div id="lblContactoEmisor" runat="server"></div>
     <asp:UpdatePanel ID="udpShipperContact" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:DropDownList ID="cmbContactoEmisor" runat="server" />
+    Contacto emisor <asp:DropDownList ID="cmbContactoEmisor" runat="server" />
     <asp:UpdatePanel ID="udpReceivers" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <input type="text" id="txtUbicacionRec" runat="server" />
-    <asp:Button ID="btnValUbicacionRec" runat="server" OnClick="btnValUbicacionRec_Click" />
-    <input type="button" id="btnUbicacionRec" runat="server" />
+    <asp:Button ID="btnValUbicacionRec" Text="Val ubicacion rec" runat="server" OnClick="btnValUbicacionRec_Click" />
+    <input type="button" id="btnUbicacionRec" value="Ubicacion rec" runat="server" />
     <asp:Label ID="lblErrorUbicacionRec" runat="server" />
     <asp:UpdatePanel ID="udpGrdReceivers" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblReceptores" runat="server"><tr><td></td></tr></table>
     <asp:DataGrid ID="grdReceptores" runat="server" OnItemCommand="grdReceptores_ItemCommand"  AutoGenerateColumns="false">
-        <Columns><asp:BoundColumn DataField="NumeroEntidad" /><asp:BoundColumn DataField="TipoEntidad" /><asp:BoundColumn DataField="RazonSocial" /><asp:BoundColumn DataField="NumeroUbicacion" /><asp:BoundColumn DataField="Descripcion" /><asp:BoundColumn DataField="Domicilio" /><asp:BoundColumn DataField="CP" /><asp:BoundColumn DataField="Ciudad" /><asp:BoundColumn DataField="Estado" /><asp:BoundColumn DataField="Pais" /><asp:BoundColumn DataField="IdEntidad" /><asp:BoundColumn DataField="IdUbicacion" /><asp:BoundColumn /><asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkEliminarReceptor" runat="server" /></ItemTemplate><FooterTemplate><asp:LinkButton ID="lnkEliminarReceptor" runat="server" CommandName="Eliminar" /></FooterTemplate></asp:TemplateColumn></Columns>
+        <Columns><asp:BoundColumn DataField="NumeroEntidad" /><asp:BoundColumn DataField="TipoEntidad" /><asp:BoundColumn DataField="RazonSocial" /><asp:BoundColumn DataField="NumeroUbicacion" /><asp:BoundColumn DataField="Descripcion" /><asp:BoundColumn DataField="Domicilio" /><asp:BoundColumn DataField="CP" /><asp:BoundColumn DataField="Ciudad" /><asp:BoundColumn DataField="Estado" /><asp:BoundColumn DataField="Pais" /><asp:BoundColumn DataField="IdEntidad" /><asp:BoundColumn DataField="IdUbicacion" /><asp:BoundColumn /><asp:TemplateColumn><ItemTemplate>Eliminar receptor <asp:CheckBox ID="chkEliminarReceptor" runat="server" /></ItemTemplate><FooterTemplate><asp:LinkButton ID="lnkEliminarReceptor" Text="Eliminar receptor" runat="server" CommandName="Eliminar" /></FooterTemplate></asp:TemplateColumn></Columns>
     </asp:DataGrid>
     <table><tr id="trContacto2" runat="server"><td></td></tr></table>
     <div id="lblContactoReceptor" runat="server"></div>
     <asp:UpdatePanel ID="udpReceiverContact" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:DropDownList ID="cmbContactoReceptor" runat="server" />
-    <asp:Button ID="btnSiguienteDG" runat="server" />
+    Contacto receptor <asp:DropDownList ID="cmbContactoReceptor" runat="server" />
+    <asp:Button ID="btnSiguienteDG" Text="Siguiente DG" runat="server" />
     <table><tr id="EncabezadoDI" runat="server"><td></td></tr></table>
     <img id="btnDatosInformativos" runat="server" alt="" />
     <asp:Label ID="lblDtInformativos" runat="server" />
-    <asp:TextBox ID="txtPreembarcadoPor" runat="server" />
-    <asp:TextBox ID="txtLugarRecepcion" runat="server" />
-    <asp:TextBox ID="txtLugarEntrega" runat="server" />
-    <asp:TextBox ID="txtNotificar1" runat="server" />
-    <input type="button" id="btnNotificar_1" runat="server" />
-    <asp:TextBox ID="txtNotificar2" runat="server" />
-    <input type="button" id="btnNotificar2" runat="server" />
+    Preembarcado por <asp:TextBox ID="txtPreembarcadoPor" runat="server" />
+    Lugar recepcion <asp:TextBox ID="txtLugarRecepcion" runat="server" />
+    Lugar entrega <asp:TextBox ID="txtLugarEntrega" runat="server" />
+    Notificar 1 <asp:TextBox ID="txtNotificar1" runat="server" />
+    <input type="button" id="btnNotificar_1" value="Notificar 1" runat="server" />
+    Notificar 2 <asp:TextBox ID="txtNotificar2" runat="server" />
+    <input type="button" id="btnNotificar2" value="Notificar 2" runat="server" />
     <table><tr id="trFiltrarPor" runat="server"><td></td></tr></table>
     <table id="Table2" runat="server"><tr><td></td></tr></table>
     <div id="lblFiltrarPor" runat="server"></div>
-    <asp:RadioButtonList ID="radFiltrarPor" runat="server" OnSelectedIndexChanged="radFiltrarPor_SelectedIndexChanged" />
+    Filtrar por <asp:RadioButtonList ID="radFiltrarPor" runat="server" OnSelectedIndexChanged="radFiltrarPor_SelectedIndexChanged" />
     <input type="hidden" id="txtDesplegarFiltrarPor" runat="server" />
     <asp:UpdatePanel ID="udpCarrier" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:DropDownList ID="cmbProveedoresTransporte" runat="server" OnSelectedIndexChanged="cmbProveedoresTransporte_SelectedIndexChanged" />
-    <input type="button" id="btnTransportista" runat="server" />
+    Proveedores transporte <asp:DropDownList ID="cmbProveedoresTransporte" runat="server" OnSelectedIndexChanged="cmbProveedoresTransporte_SelectedIndexChanged" />
+    <input type="button" id="btnTransportista" value="Transportista" runat="server" />
     <asp:Label ID="lblGuia1" runat="server" />
     <asp:TextBox ID="txtGuia1" runat="server" />
     <asp:RegularExpressionValidator ID="revGuia1" runat="server" ControlToValidate="txtGuia1" ValidationExpression=".*" />
     <asp:UpdatePanel ID="udpCurrency" runat="server" OnPreRender="udpCurrency_PreRender"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:DropDownList ID="ddlBLCurrency" runat="server" OnSelectedIndexChanged="ddlBLCurrency_SelectedIndexChanged" />
+    BL currency <asp:DropDownList ID="ddlBLCurrency" runat="server" OnSelectedIndexChanged="ddlBLCurrency_SelectedIndexChanged" />
     <table><tr id="trGuia2" runat="server"><td></td></tr></table>
     <asp:Label ID="lblGuia2" runat="server" />
     <asp:TextBox ID="txtGuia2" runat="server" />
     <asp:Label ID="lblGuia3" runat="server" />
     <asp:TextBox ID="txtGuia3" runat="server" />
-    <asp:TextBox ID="txtNumOriginal" runat="server" />
-    <input type="button" id="btnImagen" runat="server" />
+    Num original <asp:TextBox ID="txtNumOriginal" runat="server" />
+    <input type="button" id="btnImagen" value="Imagen" runat="server" />
     <table><tr id="trIsMaster" runat="server"><td></td></tr></table>
-    <asp:CheckBox ID="chkIsMaster" runat="server" />
+    Is master <asp:CheckBox ID="chkIsMaster" runat="server" />
     <table><tr id="trMaster" runat="server"><td></td></tr></table>
     <asp:Label ID="lblMaster" runat="server" />
-    <asp:TextBox ID="txtMaster" runat="server" />
+    Master <asp:TextBox ID="txtMaster" runat="server" />
     <asp:UpdatePanel ID="udpBLHouse" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:TextBox ID="txtBLHouse" runat="server" />
-    <asp:Button ID="btnBLHouse" runat="server" />
-    <input type="button" id="btnSearchBLHouse" runat="server" />
+    BL house <asp:TextBox ID="txtBLHouse" runat="server" />
+    <asp:Button ID="btnBLHouse" Text="BL house" runat="server" />
+    <input type="button" id="btnSearchBLHouse" value="Search BL house" runat="server" />
     <asp:Label ID="lblBLHouseDescription" runat="server" />
     <asp:UpdatePanel ID="udpCarrierInformation" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="lblDatosTransportista" runat="server"></div>
     <asp:UpdatePanel ID="upCarrier3" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <uc:SupplyTrackSearchCarrier3 ID="searchCarrier3" runat="server" />
+    Carrier 3 <uc:SupplyTrackSearchCarrier3 ID="searchCarrier3" runat="server" />
     <asp:HiddenField ID="hdnBLHouse" runat="server" />
-    <asp:Button ID="btnSiguienteDI" runat="server" />
+    <asp:Button ID="btnSiguienteDI" Text="Siguiente DI" runat="server" />
     <table><tr id="EncabezadoRT" runat="server"><td></td></tr></table>
     <img id="btnRutaTransito" runat="server" alt="" />
     <asp:UpdatePanel ID="udpFinalReceiver" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <input type="text" id="txtUbicacionFinal" runat="server" />
-    <asp:Button ID="btnValUbicacionFinal" runat="server" OnClick="btnValUbicacionFinal_Click" />
-    <input type="button" id="btnUbicacionFinal" runat="server" />
-    <asp:CheckBox ID="ckbSameLocation" runat="server" OnCheckedChanged="ckbSameLocation_CheckedChanged" />
+    <asp:Button ID="btnValUbicacionFinal" Text="Val ubicacion final" runat="server" OnClick="btnValUbicacionFinal_Click" />
+    <input type="button" id="btnUbicacionFinal" value="Ubicacion final" runat="server" />
+    Ckb same location <asp:CheckBox ID="ckbSameLocation" runat="server" OnCheckedChanged="ckbSameLocation_CheckedChanged" />
     <asp:Label ID="lblErrorUbicacionFinal" runat="server" />
     <asp:UpdatePanel ID="udpGrdFinalReceiver" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblUbicacionFinal" runat="server"><tr><td></td></tr></table>
@@ -185,65 +185,65 @@
     <table><tr><td id="trPatentes" runat="server"></td></tr></table>
     <asp:UpdatePanel ID="udpPatents" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="lblPatentesExportacion" runat="server"></div>
-    <asp:DropDownList ID="cmbPatentesExportacion" runat="server" OnSelectedIndexChanged="cmbPatentesExportacion_SelectedIndexChanged"><asp:ListItem Value="-1" /></asp:DropDownList>
+    Patentes exportacion <asp:DropDownList ID="cmbPatentesExportacion" runat="server" OnSelectedIndexChanged="cmbPatentesExportacion_SelectedIndexChanged"><asp:ListItem Value="-1" /></asp:DropDownList>
     <div id="lblAduanasExportacion" runat="server"></div>
-    <asp:DropDownList ID="cmbAduanasExportacion" runat="server"><asp:ListItem Value="-1" /></asp:DropDownList>
+    Aduanas exportacion <asp:DropDownList ID="cmbAduanasExportacion" runat="server"><asp:ListItem Value="-1" /></asp:DropDownList>
     <div id="lblPatentesImportacion" runat="server"></div>
-    <asp:DropDownList ID="cmbPatentesImportacion" runat="server"><asp:ListItem Value="-1" /></asp:DropDownList>
+    Patentes importacion <asp:DropDownList ID="cmbPatentesImportacion" runat="server"><asp:ListItem Value="-1" /></asp:DropDownList>
     <asp:UpdatePanel ID="udpBtnRuta" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <input type="button" id="btnRuta" runat="server" />
     <asp:Button ID="btnRefreshRoute" runat="server" />
     <asp:GridView ID="grdMissingDestinations" runat="server" AutoGenerateColumns="true" />
     <asp:UpdatePanel ID="udpGrdRuta" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblNumeroRuta" runat="server" />
-    <input type="button" id="btnLogisticRouteViewer" runat="server" />
+    <input type="button" id="btnLogisticRouteViewer" value="Logistic route viewer" runat="server" />
     <div id="lblDatosRuta" runat="server"></div>
     <asp:UpdatePanel ID="udpMasterNumber" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblMasterNumber" runat="server"><tr><td></td></tr></table>
     <table><tr id="trDdlMasterNumber" runat="server"><td></td></tr></table>
     <asp:DropDownList ID="ddlMasterNumber" runat="server" OnSelectedIndexChanged="ddlMasterNumber_SelectedIndexChanged" />
     <table><tr id="trSelectMasterBL" runat="server"><td></td></tr></table>
-    <asp:CheckBoxList ID="chlBLMaster" runat="server" />
+    Chl BL master <asp:CheckBoxList ID="chlBLMaster" runat="server" />
     <asp:UpdatePanel ID="udpRouteStatus" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblStatusRuta" runat="server" />
     <asp:UpdatePanel ID="udpBtnRouteStatus" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Button ID="btnStatusRuta" runat="server" />
-    <asp:Button ID="btnSiguienteRT" runat="server" />
+    <asp:Button ID="btnSiguienteRT" Text="Siguiente RT" runat="server" />
     <table><tr id="EncabezadoPL" runat="server"><td></td></tr></table>
     <img id="btnPackingList" runat="server" alt="" />
     <asp:UpdatePanel ID="udpEquipments" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table><tr id="trEquipos0" runat="server"><td></td></tr></table>
     <asp:DropDownList ID="cmbEquipos" runat="server" />
-    <asp:DropDownList ID="cmbTipoPago" runat="server"><asp:ListItem Value="-1" /><asp:ListItem Value="C" /><asp:ListItem Value="P" /></asp:DropDownList>
+    Tipo pago <asp:DropDownList ID="cmbTipoPago" runat="server"><asp:ListItem Value="-1" /><asp:ListItem Value="C" /><asp:ListItem Value="P" /></asp:DropDownList>
     <table><tr id="trImportes" runat="server"><td></td></tr></table>
-    <asp:TextBox ID="txtImporteDeclaradoEquipo" runat="server" />
-    <asp:TextBox ID="txtImporteDeclaradoUSDEquipo" runat="server" />
+    Importe declarado equipo <asp:TextBox ID="txtImporteDeclaradoEquipo" runat="server" />
+    Importe declarado USD equipo <asp:TextBox ID="txtImporteDeclaradoUSDEquipo" runat="server" />
     <table><tr id="trEquipos" runat="server"><td></td></tr></table>
-    <asp:TextBox ID="txtTotalImporteEquipo" runat="server" />
-    <asp:DropDownList ID="cmbMonedas" runat="server" />
-    <asp:TextBox ID="txtTotalImporteUSDEquipo" runat="server" />
+    Total importe equipo <asp:TextBox ID="txtTotalImporteEquipo" runat="server" />
+    Monedas <asp:DropDownList ID="cmbMonedas" runat="server" />
+    Total importe USD equipo <asp:TextBox ID="txtTotalImporteUSDEquipo" runat="server" />
     <table><tr id="trTotal" runat="server"><td></td></tr></table>
-    <asp:TextBox ID="txtNumeroEquipo" runat="server" />
+    Numero equipo <asp:TextBox ID="txtNumeroEquipo" runat="server" />
     <asp:Label ID="lblNumeroSerie" runat="server" />
-    <asp:TextBox ID="txtNumeroSerie" runat="server" />
+    Numero serie <asp:TextBox ID="txtNumeroSerie" runat="server" />
     <table><tr id="trTiposCarga" runat="server"><td></td></tr></table>
-    <asp:DropDownList ID="cmbTiposCarga" runat="server" />
+    Tipos carga <asp:DropDownList ID="cmbTiposCarga" runat="server" />
     <asp:Label ID="lblEntidadFederativa" runat="server" />
-    <asp:TextBox ID="txtEntidadFederativa" runat="server" />
+    Entidad federativa <asp:TextBox ID="txtEntidadFederativa" runat="server" />
     <table><tr id="trTiposCarga2" runat="server"><td></td></tr></table>
-    <asp:DropDownList ID="cmbTiposServicios" runat="server" />
+    Tipos servicios <asp:DropDownList ID="cmbTiposServicios" runat="server" />
     <asp:Label ID="lblBultos" runat="server" />
-    <asp:TextBox ID="txtBultos" runat="server" />
+    Bultos <asp:TextBox ID="txtBultos" runat="server" />
     <asp:RangeValidator ID="ranBultos" runat="server" ControlToValidate="txtBultos" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <div id="lblDatosTabulador" runat="server"></div>
     <table><tr id="trPackingList" runat="server"><td></td></tr></table>
     <div id="lblPackingList" runat="server"></div>
-    <asp:Button ID="btnNuevoEquipo" runat="server" OnClick="btnNuevoEquipo_Click" />
+    <asp:Button ID="btnNuevoEquipo" Text="Nuevo equipo" runat="server" OnClick="btnNuevoEquipo_Click" />
     <asp:Button ID="btnAgregarEquipo" runat="server" OnClick="btnAgregarEquipo_Click" />
-    <asp:Button ID="btnLinkToCargoRelease" runat="server" OnClick="btnLinkToCargoRelease_Click" />
-    <asp:Button ID="btnUpdate" runat="server" OnClick="btnUpdate_Click" />
-    <asp:Button ID="btnRefresh" runat="server" OnClick="btnRefresh_Click" />
-    <asp:Button ID="btnReload" runat="server" />
+    <asp:Button ID="btnLinkToCargoRelease" Text="Link to cargo release" runat="server" OnClick="btnLinkToCargoRelease_Click" />
+    <asp:Button ID="btnUpdate" Text="Update" runat="server" OnClick="btnUpdate_Click" />
+    <asp:Button ID="btnRefresh" Text="Refresh" runat="server" OnClick="btnRefresh_Click" />
+    <asp:Button ID="btnReload" Text="Reload" runat="server" />
     <input type="button" id="btnTabulador" runat="server" />
     <input type="button" id="btnEliminarEquipo" runat="server" />
     <asp:Label ID="lblMensajeEquipos" runat="server" />
@@ -279,7 +279,7 @@
             <asp:BoundColumn DataField="IdTipoServicio" />
         </Columns>
     </asp:DataGrid>
-    <asp:Button ID="btnEliminarEquipos" runat="server" OnClick="btnEliminarEquipos_Click" />
+    <asp:Button ID="btnEliminarEquipos" Text="Eliminar equipos" runat="server" OnClick="btnEliminarEquipos_Click" />
     <table><tr id="trFacturas" runat="server"><td></td></tr></table>
     <asp:LinkButton ID="lnkLigarFactura" runat="server" OnClick="lnkLigarFactura_Click" />
     <asp:DropDownList ID="cmbFacturas" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbFacturas_SelectedIndexChanged" />
@@ -289,7 +289,7 @@
     <table><tr id="trLigarFactura0" runat="server"><td></td></tr></table>
     <asp:DropDownList ID="cmbUbicacionOrigen" runat="server" />
     <table><tr id="trLigarFactura" runat="server"><td></td></tr></table>
-    <asp:DropDownList ID="cmbUbicacionesEntrega" runat="server" />
+    Ubicaciones entrega <asp:DropDownList ID="cmbUbicacionesEntrega" runat="server" />
     <asp:Button ID="btnLigarFactura" runat="server" OnClick="btnLigarFactura_Click" />
     <table><tr id="trLigarFacturaDestinationData" runat="server"><td></td></tr></table>
     <div id="lblUbicacionEntrega" runat="server"></div>
@@ -306,7 +306,7 @@
             <asp:BoundColumn DataField="Proveedor" />
             <asp:BoundColumn DataField="Orden" />
             <asp:TemplateColumn><ItemTemplate> <a id="aRelease" runat="server" href="#"></a> <asp:Label ID="lblNoRelease" runat="server" Visible="false" /> </ItemTemplate></asp:TemplateColumn>
-            <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbMaxMinEvent" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbMaxMinEvent" Text="Max min event" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="NumeroFactura" />
             <asp:BoundColumn DataField="NumeroParte" />
             <asp:BoundColumn DataField="Descripcion" />
@@ -319,24 +319,24 @@
             <asp:ButtonColumn CommandName="Select" />
             <asp:BoundColumn DataField="NumeroFactura" />
             <asp:BoundColumn DataField="IdPartesXOrdenCompra" />
-            <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate>Eliminar <asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="Recibida" />
             <asp:BoundColumn />
-            <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="ckbException" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate>Ckb exception <asp:CheckBox ID="ckbException" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="IdDetalleFactura" />
         </Columns>
     </asp:DataGrid>
-    <input type="button" id="btnEmpaques" runat="server" />
-    <asp:Button ID="btnEliminarPL" runat="server" OnClick="btnEliminarPL_Click" />
-    <asp:Button ID="btnSiguientePL" runat="server" />
+    <input type="button" id="btnEmpaques" value="Empaques" runat="server" />
+    <asp:Button ID="btnEliminarPL" Text="Eliminar PL" runat="server" OnClick="btnEliminarPL_Click" />
+    <asp:Button ID="btnSiguientePL" Text="Siguiente PL" runat="server" />
     <table><tr id="EncabezadoDE" runat="server"><td></td></tr></table>
     <img id="btnDatosEmbarque" runat="server" alt="" />
     <table id="Table3" runat="server"><tr><td></td></tr></table>
     <asp:UpdatePanel ID="udpSurchargesData" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="lblCargosExtra" runat="server"></div>
-    <asp:Button ID="btnNuevoCargo" runat="server" OnClick="btnNuevoCargo_Click" />
-    <asp:Button ID="btnAddService" runat="server" />
-    <asp:Button ID="btnAddServiceOrder" runat="server" />
+    <asp:Button ID="btnNuevoCargo" Text="Nuevo cargo" runat="server" OnClick="btnNuevoCargo_Click" />
+    <asp:Button ID="btnAddService" Text="Add service" runat="server" />
+    <asp:Button ID="btnAddServiceOrder" Text="Add service order" runat="server" />
     <asp:UpdatePanel ID="udpShipmentDataGrid" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblSurcharges" runat="server"><tr><td></td></tr></table>
     <asp:DataGrid ID="grdServices" runat="server" OnEditCommand="grdServices_EditCommand" OnCancelCommand="grdServices_CancelCommand" OnUpdateCommand="grdServices_UpdateCommand" OnDeleteCommand="grdServices_DeleteCommand" OnItemDataBound="grdServices_ItemDataBound"  AutoGenerateColumns="false">
@@ -364,30 +364,30 @@
         </Columns>
     </asp:DataGrid>
     <asp:DataGrid ID="grdCargosExtra" runat="server" OnItemDataBound="grdCargosExtra_ItemDataBound" OnUpdateCommand="grdCargosExtra_UpdateCommand" OnEditCommand="grdCargosExtra_EditCommand" OnDeleteCommand="grdCargosExtra_DeleteCommand" OnCancelCommand="grdCargosExtra_CancelCommand">
-        <Columns><asp:BoundColumn /><asp:TemplateColumn><EditItemTemplate><asp:DropDownList ID="ddlService" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlService_SelectedIndexChanged" /></EditItemTemplate></asp:TemplateColumn><asp:TemplateColumn><EditItemTemplate><asp:DropDownList ID="ddlAnexo" runat="server" /></EditItemTemplate></asp:TemplateColumn></Columns>
+        <Columns><asp:BoundColumn /><asp:TemplateColumn><EditItemTemplate><asp:DropDownList ID="ddlService" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlService_SelectedIndexChanged" /></EditItemTemplate></asp:TemplateColumn><asp:TemplateColumn><EditItemTemplate>Anexo <asp:DropDownList ID="ddlAnexo" runat="server" /></EditItemTemplate></asp:TemplateColumn></Columns>
     </asp:DataGrid>
     <table id="Table1" runat="server"><tr><td></td></tr></table>
     <asp:UpdatePanel ID="udpInsurances" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <input type="button" id="btnAddInsurance" runat="server" />
-    <asp:Button ID="btnRefreshInsurances" runat="server" />
+    <input type="button" id="btnAddInsurance" value="Add insurance" runat="server" />
+    <asp:Button ID="btnRefreshInsurances" Text="Refresh insurances" runat="server" />
     <table id="tblInsurances" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdInsurances" runat="server" AutoGenerateColumns="true" />
-    <asp:TextBox ID="txtDatosEmbarque" runat="server" />
-    <asp:CheckBox ID="cheActivo" runat="server" />
+    Datos embarque <asp:TextBox ID="txtDatosEmbarque" runat="server" />
+    Activo <asp:CheckBox ID="cheActivo" runat="server" />
     <asp:UpdatePanel ID="udpShipmentDataTotals" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:TextBox ID="txtTotalPrepaid" runat="server" />
-    <asp:TextBox ID="txtTotalCollect" runat="server" />
+    Total prepaid <asp:TextBox ID="txtTotalPrepaid" runat="server" />
+    Total collect <asp:TextBox ID="txtTotalCollect" runat="server" />
     <asp:Label ID="lblMoneda" runat="server" />
     <table><tr id="tblMostrarOcultarTodo" runat="server"><td></td></tr></table>
     <asp:UpdatePanel ID="udpButtons2" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
-    <asp:Button ID="btnCloseSend" runat="server" OnClick="btnCloseSend_Click" />
+    <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnCloseSend" Text="Close send" runat="server" OnClick="btnCloseSend_Click" />
     <asp:Button ID="btnRecepción" runat="server" OnClick="btnRecepción_Click" />
-    <input type="button" id="btnRegresarAFactura" runat="server" />
-    <input type="button" id="btnCartaInstrucciones" runat="server" />
-    <asp:Button ID="ButtonCancelBL" runat="server" />
-    <asp:Button ID="btnEEI" runat="server" />
-    <asp:Button ID="btnIssues" runat="server" OnClick="btnIssues_Click" />
+    <input type="button" id="btnRegresarAFactura" value="Regresar a factura" runat="server" />
+    <input type="button" id="btnCartaInstrucciones" value="Carta instrucciones" runat="server" />
+    <asp:Button ID="ButtonCancelBL" Text="Cancel BL" runat="server" />
+    <asp:Button ID="btnEEI" Text="EEI" runat="server" />
+    <asp:Button ID="btnIssues" Text="Issues" runat="server" OnClick="btnIssues_Click" />
     <asp:UpdatePanel ID="udpValidationSummary" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:ValidationSummary ID="valError2" runat="server" />
     <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
@@ -396,12 +396,12 @@
     <asp:UpdatePanel ID="updCriticalForumCreate" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:DropDownList ID="ddlCausa" runat="server" />
     <asp:CompareValidator ID="cmvCausa" runat="server" ControlToValidate="ddlCausa" Operator="DataTypeCheck" Type="String" />
-    <asp:DropDownList ID="DropDownCauseFactor" runat="server" />
+    Cause factor <asp:DropDownList ID="DropDownCauseFactor" runat="server" />
     <asp:CompareValidator ID="CmvCauseFactor" runat="server" ControlToValidate="DropDownCauseFactor" Operator="DataTypeCheck" Type="String" />
     <asp:UpdatePanel ID="UpdForumCreate" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:CheckBox ID="chkForumCreate" runat="server" />
-    <asp:TextBox ID="txtObservations" runat="server" />
-    <asp:Button ID="btnAddForums" runat="server" />
+    Forum create <asp:CheckBox ID="chkForumCreate" runat="server" />
+    Observations <asp:TextBox ID="txtObservations" runat="server" />
+    <asp:Button ID="btnAddForums" Text="Add forums" runat="server" />
     <asp:Label ID="lblMessageCritical" runat="server" />
 <script type="text/javascript">
 function PackIssues(idProvider) { stOpenWindow('../WEB/Forms/Pag_PackIssues.aspx?IdProvider=' + idProvider, 900, 600); }

@@ -10,13 +10,13 @@
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
     <asp:Label ID="lblEntidad" runat="server" />
     <input type="hidden" id="txtConectando" runat="server" />
-    <asp:Button ID="btnNuevo" runat="server" OnClick="btnNuevo_Click" />
-    <asp:Button ID="btnConsultar" runat="server" OnClick="btnConsultar_Click" />
-    <asp:Button ID="bntNuevaBusqueda" runat="server" OnClick="bntNuevaBusqueda_Click" />
-    <input type="button" id="btnClose" runat="server" />
+    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" />
+    <asp:Button ID="btnConsultar" Text="Consultar" runat="server" OnClick="btnConsultar_Click" />
+    <asp:Button ID="bntNuevaBusqueda" Text="Bnt nueva busqueda" runat="server" OnClick="bntNuevaBusqueda_Click" />
+    <input type="button" id="btnClose" value="Close" runat="server" />
     <asp:Label ID="lblError" runat="server" />
     <table><tr id="trTipos" runat="server"><td>
-    <asp:RadioButtonList ID="radlTiposEntidades" runat="server" OnSelectedIndexChanged="radlTiposEntidades_SelectedIndexChanged">
+    Radl tipos entidades <asp:RadioButtonList ID="radlTiposEntidades" runat="server" OnSelectedIndexChanged="radlTiposEntidades_SelectedIndexChanged">
         <asp:ListItem Value="C" />
         <asp:ListItem Value="P" />
         <asp:ListItem Value="L" />
@@ -28,77 +28,77 @@
         <asp:ListItem Value="X" />
     </asp:RadioButtonList>
     </td></tr></table>
-    <asp:TextBox ID="txtNumeroEntidad" runat="server" />
+    Numero entidad <asp:TextBox ID="txtNumeroEntidad" runat="server" />
     <asp:Label ID="lblNumeroEntidad" runat="server" />
     <asp:RequiredFieldValidator ID="reqNumeroEntidad" runat="server" ControlToValidate="txtNumeroEntidad" />
-    <asp:TextBox ID="txtNumeroCorporativo" runat="server" />
+    Numero corporativo <asp:TextBox ID="txtNumeroCorporativo" runat="server" />
     <table><tr id="trNombreCorto" runat="server"><td></td></tr></table>
-    <asp:TextBox ID="txtNombreCorto" runat="server" />
+    Nombre corto <asp:TextBox ID="txtNombreCorto" runat="server" />
     <asp:RequiredFieldValidator ID="reqNombreCorto" runat="server" ControlToValidate="txtNombreCorto" />
     <input type="text" id="txtRazonSocial" runat="server" />
     <asp:RequiredFieldValidator ID="reqRazonSocial" runat="server" ControlToValidate="txtRazonSocial" />
     <table><tr id="tr1" runat="server"><td></td></tr></table>
-    <asp:TextBox ID="txtDir1" runat="server" />
-    <asp:TextBox ID="txtStreet" runat="server" />
+    Dir 1 <asp:TextBox ID="txtDir1" runat="server" />
+    Street <asp:TextBox ID="txtStreet" runat="server" />
     <asp:RequiredFieldValidator ID="rfvStreet" runat="server" ControlToValidate="txtStreet" />
-    <asp:TextBox ID="txtNumExt" runat="server" />
+    Num ext <asp:TextBox ID="txtNumExt" runat="server" />
     <asp:RequiredFieldValidator ID="rfvNumExt" runat="server" ControlToValidate="txtNumExt" />
-    <asp:TextBox ID="txtNumInt" runat="server" />
-    <asp:TextBox ID="txtNeighbord" runat="server" />
+    Num int <asp:TextBox ID="txtNumInt" runat="server" />
+    Neighbord <asp:TextBox ID="txtNeighbord" runat="server" />
     <asp:RequiredFieldValidator ID="reqDir1" runat="server" ControlToValidate="txtDir1" />
     <table><tr id="tr2" runat="server"><td></td></tr></table>
-    <asp:TextBox ID="txtDir2" runat="server" />
+    Dir 2 <asp:TextBox ID="txtDir2" runat="server" />
     <table><tr id="tr3" runat="server"><td></td></tr></table>
-    <asp:DropDownList ID="cboPais" runat="server" OnSelectedIndexChanged="cboPais_SelectedIndexChanged" />
-    <input type="button" id="btnPais" runat="server" />
+    Pais <asp:DropDownList ID="cboPais" runat="server" OnSelectedIndexChanged="cboPais_SelectedIndexChanged" />
+    <input type="button" id="btnPais" value="Pais" runat="server" />
     <asp:CompareValidator ID="compPais" runat="server" ControlToValidate="cboPais" Operator="DataTypeCheck" Type="String" />
     <asp:UpdatePanel ID="updStates" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:DropDownList ID="cboEstado" runat="server" OnSelectedIndexChanged="cboEstado_SelectedIndexChanged" />
-    <input type="button" id="btnEstado" runat="server" />
+    Estado <asp:DropDownList ID="cboEstado" runat="server" OnSelectedIndexChanged="cboEstado_SelectedIndexChanged" />
+    <input type="button" id="btnEstado" value="Estado" runat="server" />
     <asp:CompareValidator ID="compEstado" runat="server" ControlToValidate="cboEstado" Operator="DataTypeCheck" Type="String" />
     <table><tr id="tr4" runat="server"><td></td></tr></table>
     <asp:UpdatePanel ID="updCities" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:DropDownList ID="cboCiudad" runat="server" />
-    <input type="button" id="btnCiudad" runat="server" />
+    Ciudad <asp:DropDownList ID="cboCiudad" runat="server" />
+    <input type="button" id="btnCiudad" value="Ciudad" runat="server" />
     <asp:CompareValidator ID="compCiudad" runat="server" ControlToValidate="cboCiudad" Operator="DataTypeCheck" Type="String" />
-    <asp:TextBox ID="txtCP" runat="server" />
+    CP <asp:TextBox ID="txtCP" runat="server" />
     <table><tr id="tr5" runat="server"><td></td></tr></table>
-    <asp:TextBox ID="txtTelefono1" runat="server" />
+    Telefono 1 <asp:TextBox ID="txtTelefono1" runat="server" />
     <asp:RequiredFieldValidator ID="reqTelefono1" runat="server" ControlToValidate="txtTelefono1" />
-    <asp:TextBox ID="txtTelefono2" runat="server" />
+    Telefono 2 <asp:TextBox ID="txtTelefono2" runat="server" />
     <table><tr id="tr6" runat="server"><td></td></tr></table>
-    <asp:TextBox ID="txtFax" runat="server" />
-    <asp:TextBox ID="txtRFC" runat="server" />
+    Fax <asp:TextBox ID="txtFax" runat="server" />
+    RFC <asp:TextBox ID="txtRFC" runat="server" />
     <asp:RequiredFieldValidator ID="reqRFC" runat="server" ControlToValidate="txtRFC" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidator1" runat="server" ControlToValidate="txtRepresentanteLegal" ValidationExpression=".*" />
     <table><tr id="tr7" runat="server"><td></td></tr></table>
-    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompContacto" runat="server" WebServiceType="UsersUserName" />
-    <asp:TextBox ID="txtContacto" runat="server" />
+    Auto comp contacto <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompContacto" runat="server" WebServiceType="UsersUserName" />
+    Contacto <asp:TextBox ID="txtContacto" runat="server" />
     <asp:RequiredFieldValidator ID="reqContacto" runat="server" ControlToValidate="txtContacto" />
-    <asp:TextBox ID="txtEmail" runat="server" />
+    Email <asp:TextBox ID="txtEmail" runat="server" />
     <asp:RequiredFieldValidator ID="reqEmail" runat="server" ControlToValidate="txtEmail" />
     <asp:RegularExpressionValidator ID="regEmail" runat="server" ControlToValidate="txtEmail" ValidationExpression=".*" />
     <table><tr id="tr13" runat="server"><td></td></tr></table>
-    <asp:TextBox ID="txtRepresentanteLegal" runat="server" />
+    Representante legal <asp:TextBox ID="txtRepresentanteLegal" runat="server" />
     <table><tr id="tr14" runat="server"><td></td></tr></table>
-    <asp:TextBox ID="txtRFCRepresentanteLegal" runat="server" />
+    RFC representante legal <asp:TextBox ID="txtRFCRepresentanteLegal" runat="server" />
     <asp:RegularExpressionValidator ID="RegExpRFCReplegal" runat="server" ControlToValidate="txtRFCRepresentanteLegal" ValidationExpression=".*" />
     <table><tr><td id="tdVinculacion1" runat="server"></td></tr></table>
     <table><tr><td id="tdVinculacion2" runat="server"></td></tr></table>
-    <asp:DropDownList ID="cboVinculacion" runat="server" />
+    Vinculacion <asp:DropDownList ID="cboVinculacion" runat="server" />
     <asp:CompareValidator ID="compVinculacion" runat="server" ControlToValidate="cboVinculacion" Operator="DataTypeCheck" Type="String" />
     <table><tr id="tr8" runat="server"><td></td></tr></table>
-    <asp:TextBox ID="txtPgWeb1" runat="server" />
+    Pg web 1 <asp:TextBox ID="txtPgWeb1" runat="server" />
     <asp:RegularExpressionValidator ID="regPgWeb1" runat="server" ControlToValidate="txtPgWeb1" ValidationExpression=".*" />
-    <asp:TextBox ID="txtPgWeb2" runat="server" />
+    Pg web 2 <asp:TextBox ID="txtPgWeb2" runat="server" />
     <asp:RegularExpressionValidator ID="regPgWeb2" runat="server" ControlToValidate="txtPgWeb2" ValidationExpression=".*" />
     <table><tr id="tr9" runat="server"><td></td></tr></table>
     <input type="text" id="txtURLLogo" runat="server" />
-    <asp:TextBox ID="txtSiglas" runat="server" />
+    Siglas <asp:TextBox ID="txtSiglas" runat="server" />
     <table><tr id="tr10" runat="server"><td></td></tr></table>
-    <asp:TextBox ID="txtCurp" runat="server" />
-    <asp:DropDownList ID="cboGiros" runat="server" />
-    <input type="button" id="btnGiro" runat="server" />
+    Curp <asp:TextBox ID="txtCurp" runat="server" />
+    Giros <asp:DropDownList ID="cboGiros" runat="server" />
+    <input type="button" id="btnGiro" value="Giro" runat="server" />
     <asp:RangeValidator ID="ranGiro" runat="server" ControlToValidate="cboGiros" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <table><tr id="tr15" runat="server"><td></td></tr></table>
     <webc:DropDownListEx ID="ddlTimeZone" runat="server" />
@@ -110,46 +110,46 @@
     <table><tr id="tr12" runat="server"><td></td></tr></table>
     <table><tr><td id="tdEmitsCTMLabel" runat="server"></td></tr></table>
     <table><tr><td id="tdEmitsCTM" runat="server"></td></tr></table>
-    <asp:CheckBox ID="chkBoxEmitsCTM" runat="server" />
+    Emits CTM <asp:CheckBox ID="chkBoxEmitsCTM" runat="server" />
     <div id="lblSector" runat="server"></div>
-    <asp:CheckBoxList ID="chklSectores" runat="server" />
+    Sectores <asp:CheckBoxList ID="chklSectores" runat="server" />
     <table><tr id="trRFC" runat="server"><td></td></tr></table>
     <div id="lblTax" runat="server"></div>
-    <asp:TextBox ID="txtTAXID" runat="server" />
+    TAXID <asp:TextBox ID="txtTAXID" runat="server" />
     <div id="lblNEEC" runat="server"></div>
-    <asp:TextBox ID="txtNEEC" runat="server" />
-    <asp:CheckBox ID="chkActivo" runat="server" />
+    NEEC <asp:TextBox ID="txtNEEC" runat="server" />
+    Activo <asp:CheckBox ID="chkActivo" runat="server" />
     <div id="lblDUNS" runat="server"></div>
-    <asp:TextBox ID="txtDUNSNumber" runat="server" />
-    <asp:CheckBox ID="chkIsDummy" runat="server" />
+    DUNS number <asp:TextBox ID="txtDUNSNumber" runat="server" />
+    Is dummy <asp:CheckBox ID="chkIsDummy" runat="server" />
     <table><tr id="tr11" runat="server"><td></td></tr></table>
     <div id="lblLocation" runat="server"></div>
-    <asp:CheckBox ID="chkUbicacion" runat="server" />
-    <asp:TextBox ID="txtCTPAT" runat="server" />
+    Ubicacion <asp:CheckBox ID="chkUbicacion" runat="server" />
+    CTPAT <asp:TextBox ID="txtCTPAT" runat="server" />
     <table><tr id="trEntityType" runat="server"><td></td></tr></table>
     <div id="Label2" runat="server"></div>
-    <asp:DropDownList ID="ddlEntityType" runat="server" />
+    Entity type <asp:DropDownList ID="ddlEntityType" runat="server" />
     <asp:CompareValidator ID="ddlEntity" runat="server" ControlToValidate="ddlEntityType" Operator="DataTypeCheck" Type="String" />
     <table><tr id="tr16" runat="server"><td></td></tr></table>
     <div id="lblProducer" runat="server"></div>
-    <asp:CheckBox ID="chkProductor" runat="server" />
+    Productor <asp:CheckBox ID="chkProductor" runat="server" />
     <table><tr id="tr17" runat="server"><td></td></tr></table>
     <div id="divLogo" runat="server"></div>
     <table><tr id="tr18" runat="server"><td></td></tr></table>
-    <asp:TextBox ID="txtScac" runat="server" />
+    Scac <asp:TextBox ID="txtScac" runat="server" />
     <asp:Label ID="lblCAAT" runat="server" />
-    <asp:TextBox ID="txtCAAT" runat="server" />
+    CAAT <asp:TextBox ID="txtCAAT" runat="server" />
     <table><tr id="tr20" runat="server"><td></td></tr></table>
-    <asp:CheckBox ID="chkMaterialAndTrasportSupplier" runat="server" />
+    Material and trasport supplier <asp:CheckBox ID="chkMaterialAndTrasportSupplier" runat="server" />
     <asp:Label ID="lblUniqueBadgeNumber" runat="server" />
-    <asp:TextBox ID="txtUniqueBadgeNumber" runat="server" />
+    Unique badge number <asp:TextBox ID="txtUniqueBadgeNumber" runat="server" />
     <asp:UpdatePanel ID="udpMensajes2" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:ValidationSummary ID="valEntidad" runat="server" />
     <asp:CustomValidator ID="cust" runat="server" />
     <input type="hidden" id="txtIdEntidad" runat="server" />
-    <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
-    <asp:Button ID="btnBuscar" runat="server" CausesValidation="false" OnClick="btnBuscar_Click" />
-    <input type="button" id="btnCerrar" runat="server" />
+    <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" CausesValidation="false" OnClick="btnBuscar_Click" />
+    <input type="button" id="btnCerrar" value="Cerrar" runat="server" />
     <asp:UpdatePanel ID="udpMensajes" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblMensajes" runat="server" />
     <div id="lblProceso" runat="server"></div>

@@ -6,20 +6,20 @@
     <asp:ScriptManager ID="scriptManager1" runat="server" />
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
     <asp:UpdatePanel ID="udpFields" runat="server" UpdateMode="Conditional" OnLoad="udpFields_Load"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnNuevo" runat="server" CausesValidation="false" OnClick="btnNuevo_Click" />
-    <asp:Button ID="btnClearFields" runat="server" CausesValidation="false" OnClick="btnClearFields_Click" />
-    <asp:DropDownList ID="cboMoneda" runat="server" />
+    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" CausesValidation="false" OnClick="btnNuevo_Click" />
+    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" CausesValidation="false" OnClick="btnClearFields_Click" />
+    Moneda <asp:DropDownList ID="cboMoneda" runat="server" />
     <asp:CompareValidator ID="compMoneda" runat="server" ControlToValidate="cboMoneda" ValueToCompare="-1" Operator="NotEqual" Text="*" />
-    <asp:TextBox ID="txtFactor" runat="server" />
+    Factor <asp:TextBox ID="txtFactor" runat="server" />
     <asp:RequiredFieldValidator ID="reqFactor" runat="server" ControlToValidate="txtFactor" Text="*" />
     <asp:CompareValidator ID="compFactor" runat="server" ControlToValidate="txtFactor" Operator="DataTypeCheck" Type="String" Text="*" />
-    <asp:TextBox ID="txtFechaInicial" runat="server" />
+    Fecha inicial <asp:TextBox ID="txtFechaInicial" runat="server" />
     <dramcale:Calendar ID="calFecha" runat="server" DatePickerMode="true" TextBoxId="txtFechaInicial" />
     <ajax:MaskedEditExtender ID="meeDate" runat="server" TargetControlID="txtFechaInicial" Mask="99/99/9999" MaskType="Date" />
     <asp:RequiredFieldValidator ID="reqFechaInicial" runat="server" ControlToValidate="txtFechaInicial" Text="*" />
     <asp:CompareValidator ID="compFechaInicial" runat="server" ControlToValidate="txtFechaInicial" Operator="DataTypeCheck" Type="String" Text="*" />
     <ajax:MaskedEditValidator ID="mevDate" runat="server" ControlExtender="meeDate" ControlToValidate="txtFechaInicial" />
-    <asp:TextBox ID="txtFechaFinal" runat="server" />
+    Fecha final <asp:TextBox ID="txtFechaFinal" runat="server" />
     <dramcale:Calendar ID="calFechaFinal" runat="server" DatePickerMode="true" TextBoxId="txtFechaFinal" />
     <ajax:MaskedEditExtender ID="meeFechaFinal" runat="server" TargetControlID="txtFechaFinal" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevFechaFinal" runat="server" ControlExtender="meeFechaFinal" ControlToValidate="txtFechaFinal" />
@@ -27,15 +27,15 @@
     <asp:UpdatePanel ID="udpMessages" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:ValidationSummary ID="ValidationSummary" runat="server" />
     <asp:CustomValidator ID="cust" runat="server" />
-    <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
-    <asp:Button ID="btnEliminar" runat="server" CausesValidation="false" OnClick="btnEliminar_Click" />
-    <asp:Button ID="btnBuscar" runat="server" CausesValidation="false" OnClick="btnBuscar_Click" />
+    <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnEliminar" Text="Eliminar" runat="server" CausesValidation="false" OnClick="btnEliminar_Click" />
+    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" CausesValidation="false" OnClick="btnBuscar_Click" />
     <asp:UpdatePanel ID="udpGrid" runat="server" UpdateMode="Conditional" OnLoad="udpGrid_Load"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblResultado" runat="server" />
     <div id="EncabezadoGrid" runat="server"></div>
     <asp:DataGrid ID="grdFactorMoneda" runat="server" AutoGenerateColumns="false" DataKeyField="IdFactorMoneda" OnSelectedIndexChanged="grdFactorMoneda_SelectedIndexChanged" OnItemCreated="grdFactorMoneda_ItemCreated">
         <Columns>
-            <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:LinkButton Text="Select" runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="IdMoneda" Visible="false" />
             <asp:BoundColumn DataField="Moneda" />
             <asp:BoundColumn DataField="Factor" />

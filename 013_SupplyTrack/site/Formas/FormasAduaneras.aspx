@@ -6,24 +6,24 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server" OnLoad="UpdatePanel1_Load"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
-    <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" />
-    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
-    <asp:DropDownList ID="cboPais" runat="server" />
+    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" />
+    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
+    Pais <asp:DropDownList ID="cboPais" runat="server" />
     <asp:CompareValidator ID="compPais" runat="server" ControlToValidate="cboPais" Operator="DataTypeCheck" Type="String" />
-    <asp:TextBox ID="txtNombre" runat="server" />
+    Nombre <asp:TextBox ID="txtNombre" runat="server" />
     <asp:RequiredFieldValidator ID="reqNombre" runat="server" ControlToValidate="txtNombre" />
-    <asp:DropDownList ID="cboTipoOperacion" runat="server" />
+    Tipo operacion <asp:DropDownList ID="cboTipoOperacion" runat="server" />
     <asp:CompareValidator ID="compTipoOperacion" runat="server" ControlToValidate="cboTipoOperacion" Operator="DataTypeCheck" Type="String" />
-    <asp:TextBox ID="txtDescripcion" runat="server" />
+    Descripcion <asp:TextBox ID="txtDescripcion" runat="server" />
     <asp:RequiredFieldValidator ID="reqDescripcion" runat="server" ControlToValidate="txtDescripcion" />
-    <asp:TextBox ID="txtDescription" runat="server" />
+    Description <asp:TextBox ID="txtDescription" runat="server" />
     <asp:RequiredFieldValidator ID="reqDescription" runat="server" ControlToValidate="txtDescription" />
-    <asp:TextBox ID="txtFechaEntradaVigencia" runat="server" />
+    Fecha entrada vigencia <asp:TextBox ID="txtFechaEntradaVigencia" runat="server" />
     <dramcale:Calendar ID="CalendarFecIni" runat="server" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" TargetControlID="txtFechaEntradaVigencia" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator2" runat="server" ControlToValidate="txtFechaEntradaVigencia" ControlExtender="MaskedEditExtender2" />
-    <asp:TextBox ID="txtURL" runat="server" />
-    <asp:CheckBox ID="chkActivo" runat="server" />
+    URL <asp:TextBox ID="txtURL" runat="server" />
+    Activo <asp:CheckBox ID="chkActivo" runat="server" />
     <asp:RequiredFieldValidator ID="reqFechaEntradaVigencia" runat="server" ControlToValidate="txtFechaEntradaVigencia" />
     <asp:CompareValidator ID="compFechaEntradaVigencia" runat="server" ControlToValidate="txtFechaEntradaVigencia" Operator="DataTypeCheck" Type="String" />
     <asp:ValidationSummary ID="valError" runat="server" />
@@ -46,7 +46,7 @@
             <asp:BoundColumn DataField="FechaEntradaVigencia" />
             <asp:TemplateColumn><ItemTemplate><asp:HyperLink ID="hypURL" runat="server" Text='<%# Eval("URL") %>' NavigateUrl='<%# Eval("URL") %>' /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="Activo" />
-            <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnImage" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnImage" Text="Image" runat="server" /></ItemTemplate></asp:TemplateColumn>
         </Columns>
     </asp:DataGrid>
     <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>

@@ -5,20 +5,20 @@
     <asp:ValidationSummary ID="valError" runat="server" />
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
     <asp:UpdatePanel ID="udpFields" runat="server" OnLoad="udpFields_Load"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" />
-    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
-    <asp:TextBox ID="txtCodigo" runat="server" />
+    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" />
+    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
+    Codigo <asp:TextBox ID="txtCodigo" runat="server" />
     <asp:RequiredFieldValidator ID="reqCodigo" runat="server" ControlToValidate="txtCodigo" />
-    <asp:DropDownList ID="cboTipoTransporte" runat="server" />
+    Tipo transporte <asp:DropDownList ID="cboTipoTransporte" runat="server" />
     <asp:CompareValidator ID="compTipoTransporte" runat="server" ControlToValidate="cboTipoTransporte" Operator="DataTypeCheck" Type="String" />
-    <asp:TextBox ID="txtDescripcion" runat="server" />
+    Descripcion <asp:TextBox ID="txtDescripcion" runat="server" />
     <asp:RequiredFieldValidator ID="reqDescripcion" runat="server" ControlToValidate="txtDescripcion" />
-    <asp:TextBox ID="txtDescription" runat="server" />
+    Description <asp:TextBox ID="txtDescription" runat="server" />
     <asp:RequiredFieldValidator ID="reqDescription" runat="server" ControlToValidate="txtDescription" />
-    <asp:CheckBox ID="chkActivo" runat="server" />
+    Activo <asp:CheckBox ID="chkActivo" runat="server" />
     <asp:CustomValidator ID="cust" runat="server" />
-    <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
-    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
+    <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
     <asp:Label ID="lblResultado" runat="server" />
     <div id="lblProceso" runat="server"></div>
     <asp:UpdatePanel ID="udpGrid" runat="server" OnLoad="udpGrid_Load"><ContentTemplate></ContentTemplate></asp:UpdatePanel>

@@ -7,39 +7,39 @@
     <div id="lblProceso" runat="server"></div>
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
     <asp:UpdatePanel ID="udpPage" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnNuevo" runat="server" OnClick="btnNuevo_Click" />
-    <asp:Button ID="ButtonClearFields" runat="server" OnClick="ButtonClearFields_Click" />
-    <asp:DropDownList ID="cboPais" runat="server" />
+    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" />
+    <asp:Button ID="ButtonClearFields" Text="Clear fields" runat="server" OnClick="ButtonClearFields_Click" />
+    Pais <asp:DropDownList ID="cboPais" runat="server" />
     <asp:CompareValidator ID="compPais" runat="server" ControlToValidate="cboPais" Operator="DataTypeCheck" Type="String" />
-    <asp:TextBox ID="txtClave" runat="server" />
+    Clave <asp:TextBox ID="txtClave" runat="server" />
     <asp:RequiredFieldValidator ID="reqClave" runat="server" ControlToValidate="txtClave" />
-    <asp:DropDownList ID="cboTipo" runat="server" />
-    <asp:TextBox ID="txtDescripcion" runat="server" />
+    Tipo <asp:DropDownList ID="cboTipo" runat="server" />
+    Descripcion <asp:TextBox ID="txtDescripcion" runat="server" />
     <asp:RequiredFieldValidator ID="reqDescripcion" runat="server" ControlToValidate="txtDescripcion" />
-    <asp:TextBox ID="txtDescription" runat="server" />
+    Description <asp:TextBox ID="txtDescription" runat="server" />
     <asp:RequiredFieldValidator ID="reqDescription" runat="server" ControlToValidate="txtDescription" />
-    <asp:CheckBoxList ID="chklNiveles" runat="server" />
+    Niveles <asp:CheckBoxList ID="chklNiveles" runat="server" />
     <asp:CustomValidator ID="custNivel" runat="server" />
-    <asp:TextBox ID="txtComplemento" runat="server" />
-    <asp:TextBox ID="txtComplementoEn" runat="server" />
-    <asp:TextBox ID="txtFechaInicial" runat="server" />
+    Complemento <asp:TextBox ID="txtComplemento" runat="server" />
+    Complemento en <asp:TextBox ID="txtComplementoEn" runat="server" />
+    Fecha inicial <asp:TextBox ID="txtFechaInicial" runat="server" />
     <dramcale:Calendar ID="dteInvoiceDate" runat="server" />
     <ajax:MaskedEditExtender ID="mskDateIni" runat="server" TargetControlID="txtFechaInicial" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="vldDateIni" runat="server" ControlToValidate="txtFechaInicial" ControlExtender="mskDateIni" />
     <asp:RequiredFieldValidator ID="reqFechaInicial" runat="server" ControlToValidate="txtFechaInicial" />
     <asp:CompareValidator ID="compFechaInicial" runat="server" ControlToValidate="txtFechaInicial" Operator="DataTypeCheck" Type="String" />
-    <asp:TextBox ID="txtFechaFinal" runat="server" />
+    Fecha final <asp:TextBox ID="txtFechaFinal" runat="server" />
     <dramcale:Calendar ID="Calendar1" runat="server" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtFechaFinal" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlToValidate="txtFechaFinal" ControlExtender="MaskedEditExtender1" />
     <asp:CompareValidator ID="compFechaFinal" runat="server" ControlToValidate="txtFechaFinal" Operator="DataTypeCheck" Type="String" />
-    <asp:TextBox ID="txtFundamento" runat="server" />
-    <asp:TextBox ID="txtFundamentoEn" runat="server" />
-    <asp:CheckBox ID="chkActivo" runat="server" />
+    Fundamento <asp:TextBox ID="txtFundamento" runat="server" />
+    Fundamento en <asp:TextBox ID="txtFundamentoEn" runat="server" />
+    Activo <asp:CheckBox ID="chkActivo" runat="server" />
     <asp:ValidationSummary ID="valError" runat="server" />
     <asp:CustomValidator ID="cust" runat="server" />
-    <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
-    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
+    <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
     <asp:Label ID="lblResultado" runat="server" />
     <div id="EncabezadoGrid" runat="server"></div>
     <asp:DataGrid ID="grdIdentificadores" runat="server" DataKeyField="IdIdentificador" OnSelectedIndexChanged="grdIdentificadores_SelectedIndexChanged" AutoGenerateColumns="false">

@@ -6,32 +6,32 @@
 <body>
 <form id="Form1" runat="server">
     <table id="Table2" runat="server"><tr><td></td></tr></table>
-    <asp:Button ID="btnClear" runat="server" OnClick="btnClear_Click" />
-    <input type="button" id="btnClose" runat="server" />
+    <asp:Button ID="btnClear" Text="Clear" runat="server" OnClick="btnClear_Click" />
+    <input type="button" id="btnClose" value="Close" runat="server" />
     <div id="divItemControls" runat="server"></div>
     <asp:Label ID="lblItemTitle" runat="server" />
-    <asp:LinkButton ID="lnkSelectAll" runat="server" />
+    <asp:LinkButton ID="lnkSelectAll" Text="Select all" runat="server" />
     <asp:HiddenField ID="hdnChkUnchk" runat="server" />
     <asp:HiddenField ID="hdnCulture" runat="server" />
     <asp:CheckBoxList ID="chlItems" runat="server" DataTextField="Descripcion" DataValueField="IdPartida" />
     <asp:Label ID="lblIdentifierCode" runat="server" />
-    <asp:DropDownList ID="ddlIdentifierCode" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlIdentificador_SelectedIndexChanged" DataTextField="Identificador" DataValueField="IdIdentificador" />
+    Identifier code <asp:DropDownList ID="ddlIdentifierCode" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlIdentificador_SelectedIndexChanged" DataTextField="Identificador" DataValueField="IdIdentificador" />
     <asp:CompareValidator ID="cvIdentifierCode" runat="server" ControlToValidate="ddlIdentifierCode" Operator="DataTypeCheck" Type="String" />
     <asp:Label ID="lblIdentifierDescription" runat="server" />
     <asp:Label ID="lblIdentifierDescriptionStr" runat="server" />
     <asp:Label ID="lblComplemento1" runat="server" />
-    <asp:TextBox ID="txtComplemento1" runat="server" />
+    Complemento 1 <asp:TextBox ID="txtComplemento1" runat="server" />
     <asp:Label ID="lblComplemento2" runat="server" />
-    <asp:TextBox ID="txtComplemento2" runat="server" />
+    Complemento 2 <asp:TextBox ID="txtComplemento2" runat="server" />
     <asp:Label ID="lblComplemento3" runat="server" />
-    <asp:TextBox ID="txtComplemento3" runat="server" />
-    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
+    Complemento 3 <asp:TextBox ID="txtComplemento3" runat="server" />
+    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
     <asp:Label ID="lblMsg" runat="server" />
     <asp:GridView ID="grdIdentificadores" runat="server" AutoGenerateColumns="false" DataKeyNames="IdIdentificadoresXPedimento" OnPageIndexChanging="grdIdentificadores_PageIndexChanging" OnRowEditing="grdIdentificadores_RowEditing" OnRowUpdating="grdIdentificadores_RowUpdating" OnRowCancelingEdit="grdIdentificadores_RowCancelingEdit" OnRowDataBound="grdIdentificadores_RowDataBound">
       <Columns>
         <asp:TemplateField>
           <ItemTemplate><%# Eval("Partida") %></ItemTemplate>
-          <EditItemTemplate><asp:DropDownList ID="ddlItemLevel" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPartida_SelectedIndexChanged" DataSource='<%# lstPartidasXPedimentos() %>' DataTextField="Value" DataValueField="ID" /></EditItemTemplate>
+          <EditItemTemplate>Item level <asp:DropDownList ID="ddlItemLevel" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPartida_SelectedIndexChanged" DataSource='<%# lstPartidasXPedimentos() %>' DataTextField="Value" DataValueField="ID" /></EditItemTemplate>
         </asp:TemplateField>
         <asp:TemplateField>
           <ItemTemplate><asp:HyperLink ID="Fraccion" runat="server" Text='<%# Eval("Fraccion") %>' /></ItemTemplate>
@@ -63,7 +63,7 @@
       </Columns>
     </asp:GridView>
     <asp:CustomValidator ID="cust" runat="server" />
-    <asp:Button ID="btnDelete" runat="server" OnClick="btnDelete_Click" />
+    <asp:Button ID="btnDelete" Text="Delete" runat="server" OnClick="btnDelete_Click" />
     <asp:Label ID="lblModifiedWarning" runat="server" />
 </form>
 </body>

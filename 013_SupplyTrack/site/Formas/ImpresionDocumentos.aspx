@@ -6,17 +6,17 @@
     <asp:ScriptManager ID="scriptManager" runat="server" />
     <asp:CompareValidator ID="compFecha" runat="server" ControlToValidate="cboEmbarcador" Operator="DataTypeCheck" Type="String" />
     <table id="tblImpresionCO" runat="server"><tr><td></td></tr></table>
-    <asp:DropDownList ID="cboIdioma" runat="server" />
-    <asp:DropDownList ID="cboClasificacionArancelaria" runat="server" />
-    <asp:RadioButtonList ID="rdbProducerPrint" runat="server" />
+    Idioma <asp:DropDownList ID="cboIdioma" runat="server" />
+    Clasificacion arancelaria <asp:DropDownList ID="cboClasificacionArancelaria" runat="server" />
+    Producer print <asp:RadioButtonList ID="rdbProducerPrint" runat="server" />
     <asp:Label ID="lbUnKnownImporter" runat="server" />
-    <asp:CheckBox ID="chkUnKnownImporter" runat="server" />
+    Un known importer <asp:CheckBox ID="chkUnKnownImporter" runat="server" />
     <table><tr id="trSelectAutomotiveDefault" runat="server"><td></td></tr></table>
-    <asp:CheckBox ID="chkSelectAutomotiveDefault" runat="server" />
-    <asp:CheckBox ID="chkSignature" runat="server" OnCheckedChange="chkSignature_CheckedChange" />
+    Select automotive default <asp:CheckBox ID="chkSelectAutomotiveDefault" runat="server" />
+    Signature <asp:CheckBox ID="chkSignature" runat="server" OnCheckedChange="chkSignature_CheckedChange" />
     <table id="tblFechaElaboracion" runat="server"><tr><td></td></tr></table>
     <table id="tblFechaCreacion" runat="server"><tr><td></td></tr></table>
-    <asp:TextBox ID="txtFechaElaboracion" runat="server" />
+    Fecha elaboracion <asp:TextBox ID="txtFechaElaboracion" runat="server" />
     <dramcale:Calendar ID="dteIssueDate" runat="server" />
     <ajax:MaskedEditExtender ID="meeIssueDate" runat="server" TargetControlID="txtFechaElaboracion" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevIssueDate" runat="server" ControlToValidate="txtFechaElaboracion" ControlExtender="meeIssueDate" />
@@ -25,8 +25,8 @@
     <asp:RadioButton ID="BaseGravableNo" runat="server" />
     <asp:GridView ID="grdMetodoDistinto" runat="server" AutoGenerateColumns="true" />
     <table id="tblDocumentoTransporte" runat="server"><tr><td></td></tr></table>
-    <asp:DropDownList ID="cboEmbarcador" runat="server" />
-    <asp:DropDownList ID="cboReceptor" runat="server" />
+    Embarcador <asp:DropDownList ID="cboEmbarcador" runat="server" />
+    Receptor <asp:DropDownList ID="cboReceptor" runat="server" />
     <table id="tblFactura" runat="server"><tr><td></td></tr></table>
     <table id="tblFormat" runat="server"><tr><td></td></tr></table>
     <asp:RadioButton ID="rbUSFormat" runat="server" />
@@ -41,40 +41,40 @@
     <asp:Label ID="lblVirtualInvoiceMX" runat="server" />
     <asp:RadioButton ID="rbVirtualInvoiceMX" runat="server" />
     <table id="tblSettings" runat="server"><tr><td></td></tr></table>
-    <asp:CheckBox ID="chkDesglosarImpuestos" runat="server" />
+    Desglosar impuestos <asp:CheckBox ID="chkDesglosarImpuestos" runat="server" />
     <table><tr id="trNoDutiable" runat="server"><td></td></tr></table>
-    <asp:CheckBox ID="cbNonDutiable" runat="server" />
+    Non dutiable <asp:CheckBox ID="cbNonDutiable" runat="server" />
     <table id="tblFiles" runat="server"><tr><td></td></tr></table>
-    <asp:CheckBoxList ID="cbFiles" runat="server" />
+    Files <asp:CheckBoxList ID="cbFiles" runat="server" />
     <table><tr id="trForm" runat="server"><td></td></tr></table>
-    <asp:DropDownList ID="ddlForm" runat="server" />
+    Form <asp:DropDownList ID="ddlForm" runat="server" />
     <table id="tblPackingList" runat="server"><tr><td></td></tr></table>
-    <asp:CheckBox ID="chkIdentifiers" runat="server" />
+    Identifiers <asp:CheckBox ID="chkIdentifiers" runat="server" />
     <table id="tblDeterminacionMetodo" runat="server"><tr><td></td></tr></table>
-    <asp:CheckBox ID="chkResp1Si" runat="server" />
-    <asp:CheckBox ID="chkResp1No" runat="server" />
-    <asp:RadioButtonList ID="rblRespuesta2" runat="server" />
-    <asp:RadioButtonList ID="rblRespuesta3" runat="server" />
-    <asp:RadioButtonList ID="rblRespuesta4" runat="server" />
-    <asp:RadioButtonList ID="rblRespuesta5" runat="server" />
+    Resp 1 si <asp:CheckBox ID="chkResp1Si" runat="server" />
+    Resp 1 no <asp:CheckBox ID="chkResp1No" runat="server" />
+    Respuesta 2 <asp:RadioButtonList ID="rblRespuesta2" runat="server" />
+    Respuesta 3 <asp:RadioButtonList ID="rblRespuesta3" runat="server" />
+    Respuesta 4 <asp:RadioButtonList ID="rblRespuesta4" runat="server" />
+    Respuesta 5 <asp:RadioButtonList ID="rblRespuesta5" runat="server" />
     <table id="tblValorTransaccion" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="Label1" runat="server" />
-    <asp:RadioButtonList ID="rblVTRespuesta" runat="server" />
+    VT respuesta <asp:RadioButtonList ID="rblVTRespuesta" runat="server" />
     <table id="tblMetValAduana" runat="server"><tr><td></td></tr></table>
     <table><tr id="trMetodoV" runat="server"><td></td></tr></table>
     <asp:Label ID="lblMetodoV" runat="server" />
     <table><tr id="trResMetodoV" runat="server"><td></td></tr></table>
-    <asp:RadioButtonList ID="rblMetRespuesta" runat="server" />
+    Met respuesta <asp:RadioButtonList ID="rblMetRespuesta" runat="server" />
     <asp:Label ID="lblUnansweredQuestions" runat="server" />
     <table id="tblImportExportFull" runat="server"><tr><td></td></tr></table>
-    <asp:RadioButtonList ID="rblImportExportFull" runat="server" />
+    Import export full <asp:RadioButtonList ID="rblImportExportFull" runat="server" />
     <table><tr id="trNotExistsRate" runat="server"><td></td></tr></table>
     <asp:Label ID="lblNotExistsRate" runat="server" />
     <asp:HyperLink ID="hlCreateRate" runat="server" />
     <table><tr id="trFormat" runat="server"><td></td></tr></table>
-    <asp:RadioButtonList ID="rblFormat" runat="server" />
+    Format <asp:RadioButtonList ID="rblFormat" runat="server" />
     <asp:UpdatePanel ID="updPage" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnContinuar" runat="server" OnClick="btnContinuar_Click" />
+    <asp:Button ID="btnContinuar" Text="Continuar" runat="server" OnClick="btnContinuar_Click" />
     <asp:CustomValidator ID="cust" runat="server" />
     <asp:ValidationSummary ID="ValidationSummary" runat="server" />
 <script type="text/javascript">

@@ -6,51 +6,51 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblTitle" runat="server" />
-    <asp:Button ID="btnApply" runat="server" />
+    <asp:Button ID="btnApply" Text="Apply" runat="server" />
     <asp:Label ID="lblExceptions" runat="server" />
     <asp:Label ID="lblEjecutivo" runat="server" />
     <asp:Label ID="lblUser" runat="server" />
     <asp:Label ID="lblUserName" runat="server" />
     <asp:Label ID="lblViewLogin" runat="server" />
     <asp:Label ID="lblGuardado" runat="server" />
-    <asp:DropDownList ID="ddlViewLogin" runat="server" />
+    View login <asp:DropDownList ID="ddlViewLogin" runat="server" />
     <asp:UpdatePanel ID="udpPage" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="Table2" runat="server"><tr><td></td></tr></table>
-    <asp:Button ID="btnNew" runat="server" CausesValidation="false" OnClick="btnNew_Click" />
-    <asp:Button ID="btnClearFields" runat="server" CausesValidation="false" OnClick="btnClearFields_Click" />
-    <input type="button" id="btnClose" runat="server" />
-    <asp:DropDownList ID="cboIncrementable" runat="server" />
+    <asp:Button ID="btnNew" Text="New" runat="server" CausesValidation="false" OnClick="btnNew_Click" />
+    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" CausesValidation="false" OnClick="btnClearFields_Click" />
+    <input type="button" id="btnClose" value="Close" runat="server" />
+    Incrementable <asp:DropDownList ID="cboIncrementable" runat="server" />
     <asp:CompareValidator ID="compIncrementable" runat="server" ControlToValidate="cboIncrementable" ValueToCompare="-1" Operator="NotEqual" Text="*" />
-    <asp:TextBox ID="txtInsuranceNumber" runat="server" />
-    <asp:Button ID="btnInsuranceValidation" runat="server" />
-    <asp:TextBox ID="txtDescripcion" runat="server" />
+    Insurance number <asp:TextBox ID="txtInsuranceNumber" runat="server" />
+    <asp:Button ID="btnInsuranceValidation" Text="Insurance validation" runat="server" />
+    Descripcion <asp:TextBox ID="txtDescripcion" runat="server" />
     <asp:Label ID="lblInsuranceDescription" runat="server" />
     <asp:Label ID="lblInsuranceSupplier" runat="server" />
     <asp:Label ID="lblInsuranceType" runat="server" />
     <asp:HiddenField ID="hdnIdIsurance" runat="server" Value="-1" />
-    <asp:TextBox ID="txtFactura" runat="server" />
-    <asp:TextBox ID="txtFecha" runat="server" />
+    Factura <asp:TextBox ID="txtFactura" runat="server" />
+    Fecha <asp:TextBox ID="txtFecha" runat="server" />
     <dramcale:Calendar ID="CalendarFecOrdenIni" runat="server" DatePickerMode="true" TextBoxId="txtFecha" />
     <asp:RequiredFieldValidator ID="reqFecha" runat="server" ControlToValidate="txtFecha" Text="*" />
     <asp:CompareValidator ID="compFecha" runat="server" ControlToValidate="txtFecha" Operator="DataTypeCheck" Type="String" Text="*" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtFecha" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlExtender="MaskedEditExtender1" ControlToValidate="txtFecha" />
-    <asp:TextBox ID="txtImporte" runat="server" />
+    Importe <asp:TextBox ID="txtImporte" runat="server" />
     <asp:RequiredFieldValidator ID="reqImporte" runat="server" ControlToValidate="txtImporte" Text="*" />
     <asp:CompareValidator ID="compImporte" runat="server" ControlToValidate="txtImporte" Operator="DataTypeCheck" Type="String" Text="*" />
-    <asp:DropDownList ID="cboMoneda" runat="server" />
+    Moneda <asp:DropDownList ID="cboMoneda" runat="server" />
     <asp:CompareValidator ID="compMoneda" runat="server" ControlToValidate="cboMoneda" ValueToCompare="-1" Operator="NotEqual" Text="*" />
-    <asp:TextBox ID="txtFactorMoneda" runat="server" />
+    Factor moneda <asp:TextBox ID="txtFactorMoneda" runat="server" />
     <asp:RequiredFieldValidator ID="reqFactorMoneda" runat="server" ControlToValidate="txtFactorMoneda" Text="*" />
     <asp:CompareValidator ID="compFactorMoneda" runat="server" ControlToValidate="txtFactorMoneda" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Label ID="lblImporteUSD" runat="server" />
     <asp:Label ID="lblImporteMN" runat="server" />
     <asp:CustomValidator ID="cust" runat="server" />
     <asp:ValidationSummary ID="valError" runat="server" />
-    <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
-    <asp:Button ID="btnEliminar" runat="server" CausesValidation="false" OnClick="btnEliminar_Click" />
-    <asp:Button ID="btnRegresar" runat="server" OnClick="btnRegresar_Click" />
-    <asp:Button ID="btnImagen" runat="server" OnClick="btnImagen_Click" />
+    <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnEliminar" Text="Eliminar" runat="server" CausesValidation="false" OnClick="btnEliminar_Click" />
+    <asp:Button ID="btnRegresar" Text="Regresar" runat="server" OnClick="btnRegresar_Click" />
+    <asp:Button ID="btnImagen" Text="Imagen" runat="server" OnClick="btnImagen_Click" />
     <table id="tblGrid" runat="server"><tr><td></td></tr></table>
     <div id="EncabezadoGrid" runat="server"></div>
     <asp:DataGrid ID="grdIncrementables" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyField="Id" OnSelectedIndexChanged="grdIncrementables_SelectedIndexChanged">

@@ -7,39 +7,39 @@
     <div id="lblProceso" runat="server"></div>
     <uc:PageLayout ID="pageContent" runat="server" />
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
-    <asp:Button ID="btnNuevo" runat="server" CausesValidation="false" OnClick="btnNuevo_Click" />
-    <asp:Button ID="btnClearFields" runat="server" CausesValidation="false" OnClick="btnClearFields_Click" />
-    <input type="button" id="btnCerrar" runat="server" />
+    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" CausesValidation="false" OnClick="btnNuevo_Click" />
+    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" CausesValidation="false" OnClick="btnClearFields_Click" />
+    <input type="button" id="btnCerrar" value="Cerrar" runat="server" />
     <asp:UpdatePanel ID="udpFields" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:TextBox ID="txtNombre" runat="server" />
+    Nombre <asp:TextBox ID="txtNombre" runat="server" />
     <asp:RequiredFieldValidator ID="reqNombre" runat="server" ControlToValidate="txtNombre" Text="*" />
-    <asp:TextBox ID="txtDescripcion" runat="server" />
+    Descripcion <asp:TextBox ID="txtDescripcion" runat="server" />
     <asp:RequiredFieldValidator ID="reqDescripcion" runat="server" ControlToValidate="txtDescripcion" Text="*" />
-    <asp:TextBox ID="txtName" runat="server" />
+    Name <asp:TextBox ID="txtName" runat="server" />
     <asp:RequiredFieldValidator ID="reqName" runat="server" ControlToValidate="txtName" Text="*" />
-    <asp:TextBox ID="txtDescription" runat="server" />
+    Description <asp:TextBox ID="txtDescription" runat="server" />
     <asp:RequiredFieldValidator ID="reqDescription" runat="server" ControlToValidate="txtDescription" Text="*" />
-    <asp:TextBox ID="txtISONumerico" runat="server" />
-    <asp:TextBox ID="txtISO2" runat="server" />
-    <asp:TextBox ID="txtISO3" runat="server" />
-    <asp:CheckBox ID="chkActivo" runat="server" />
+    ISO numerico <asp:TextBox ID="txtISONumerico" runat="server" />
+    ISO2 <asp:TextBox ID="txtISO2" runat="server" />
+    ISO3 <asp:TextBox ID="txtISO3" runat="server" />
+    Activo <asp:CheckBox ID="chkActivo" runat="server" />
     <asp:UpdatePanel ID="udpCountries" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <oboulist:ListBox ID="lstPaises" runat="server" />
-    <asp:Button ID="btnAgregarPais" runat="server" CausesValidation="false" OnClick="btnAgregarPais_Click" />
-    <asp:Button ID="btnQuitarPais" runat="server" CausesValidation="false" OnClick="btnQuitarPais_Click" />
-    <asp:Button ID="btnQuitarPaises" runat="server" CausesValidation="false" OnClick="btnQuitarPaises_Click" />
+    <asp:Button ID="btnAgregarPais" Text="Agregar pais" runat="server" CausesValidation="false" OnClick="btnAgregarPais_Click" />
+    <asp:Button ID="btnQuitarPais" Text="Quitar pais" runat="server" CausesValidation="false" OnClick="btnQuitarPais_Click" />
+    <asp:Button ID="btnQuitarPaises" Text="Quitar paises" runat="server" CausesValidation="false" OnClick="btnQuitarPaises_Click" />
     <oboulist:ListBox ID="lstPaisesMoneda" runat="server" />
     <asp:UpdatePanel ID="udpMessages" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:ValidationSummary ID="ValidationSummary" runat="server" />
     <asp:CustomValidator ID="cust" runat="server" />
-    <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
-    <asp:Button ID="btnBuscar" runat="server" CausesValidation="false" OnClick="btnBuscar_Click" />
+    <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" CausesValidation="false" OnClick="btnBuscar_Click" />
     <asp:UpdatePanel ID="udpGrdMonedas" runat="server" UpdateMode="Conditional" OnLoad="udpGrdMonedas_Load"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblResultado" runat="server" />
     <div id="EncabezadoGrid" runat="server"></div>
     <asp:DataGrid ID="grdMonedas" runat="server" AutoGenerateColumns="false" DataKeyField="IdCatalogo" OnSelectedIndexChanged="grdMonedas_SelectedIndexChanged" OnItemCreated="grdMonedas_ItemCreated">
         <Columns>
-            <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:LinkButton Text="Select" runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="Nombre" />
             <asp:BoundColumn DataField="Name" />
             <asp:BoundColumn DataField="Descripcion" />

@@ -11,18 +11,18 @@
     <table><tr id="trUbiciones" runat="server"><td></td></tr></table>
     <div id="lblDatosCarrier" runat="server"></div>
     <div id="DIV1" runat="server"></div>
-    <input type="button" id="btnCarrier" runat="server" />
+    <input type="button" id="btnCarrier" value="Carrier" runat="server" />
     <asp:DropDownList ID="DropDownList1" runat="server" />
     <asp:DataGrid ID="grdReceptoreses" runat="server" />
     <uc:PageLayout ID="pageContent" runat="server" />
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
     <div id="lblLogoTipoTransporte" runat="server"></div>
-    <asp:Button ID="btnNuevo" runat="server" />
-    <asp:Button ID="btnConsultar" runat="server" />
-    <asp:Button ID="btnEnviarNotificacionEquipos" runat="server" OnClick="btnEnviarNotificacionEquipos_Click" />
-    <input type="button" id="btnImprimir" runat="server" />
-    <asp:Button ID="btnCreateSCMInvoice" runat="server" OnClick="btnCreateSCMInvoice_Click" />
-    <asp:Button ID="btnEnviarNotificacion" runat="server" OnClick="btnEnviarNotificacion_Click" />
+    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" />
+    <asp:Button ID="btnConsultar" Text="Consultar" runat="server" />
+    <asp:Button ID="btnEnviarNotificacionEquipos" Text="Enviar notificacion equipos" runat="server" OnClick="btnEnviarNotificacionEquipos_Click" />
+    <input type="button" id="btnImprimir" value="Imprimir" runat="server" />
+    <asp:Button ID="btnCreateSCMInvoice" Text="Create SCM invoice" runat="server" OnClick="btnCreateSCMInvoice_Click" />
+    <asp:Button ID="btnEnviarNotificacion" Text="Enviar notificacion" runat="server" OnClick="btnEnviarNotificacion_Click" />
     <div id="lblGuias" runat="server"></div>
     <div id="Resumen" runat="server"></div>
     <asp:Label ID="lblDGE" runat="server" />
@@ -46,7 +46,7 @@
     <asp:Label ID="lblTipoOperacion" runat="server" />
     <input type="hidden" id="txtIdTipoOperacion" runat="server" />
     <input type="text" id="txtFechaS" runat="server" />
-    <input type="button" id="btnFechaS" runat="server" />
+    <input type="button" id="btnFechaS" value="Fecha s" runat="server" />
     <asp:CompareValidator ID="comFechaSalida" runat="server" ControlToValidate="txtFechaS" Operator="DataTypeCheck" Type="String" />
     <input type="text" id="txtHoraS" runat="server" />
     <input type="text" id="txtMinutoS" runat="server" />
@@ -58,23 +58,23 @@
     <asp:RadioButton ID="rbtnEmbarcar" runat="server" OnCheckedChanged="rbtnEmbarcar_CheckedChanged" />
     <asp:RadioButton ID="rbtnRecibir" runat="server" OnCheckedChanged="rbtnRecibir_CheckedChanged" />
     <input type="text" id="txtUbicacionEmb" runat="server" />
-    <asp:Button ID="btnValUbicacionEmb" runat="server" OnClick="btnValUbicacionEmb_Click" />
-    <input type="button" id="btnUbicacionEmb" runat="server" />
+    <asp:Button ID="btnValUbicacionEmb" Text="Val ubicacion emb" runat="server" OnClick="btnValUbicacionEmb_Click" />
+    <input type="button" id="btnUbicacionEmb" value="Ubicacion emb" runat="server" />
     <asp:Label ID="lblErrorUbicacionEmb" runat="server" />
     <asp:DataGrid ID="grdEmbarcadores" runat="server" OnItemCommand="grdEmbarcadores_ItemCommand"  AutoGenerateColumns="false">
         <Columns><asp:BoundColumn DataField="NumeroEntidad" /><asp:BoundColumn DataField="TipoEntidad" /><asp:BoundColumn DataField="RazonSocial" /><asp:BoundColumn DataField="NumeroUbicacion" /><asp:BoundColumn DataField="Descripcion" /><asp:BoundColumn DataField="Domicilio" /><asp:BoundColumn DataField="CP" /><asp:BoundColumn DataField="Ciudad" /><asp:BoundColumn DataField="Estado" /><asp:BoundColumn DataField="Pais" /><asp:BoundColumn DataField="IdEntidad" /><asp:BoundColumn DataField="IdUbicacion" /><asp:BoundColumn /><asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn></Columns>
     </asp:DataGrid>
     <table><tr id="trContacto1" runat="server"><td></td></tr></table>
-    <asp:DropDownList ID="cmbContactoEmisor" runat="server" />
+    Contacto emisor <asp:DropDownList ID="cmbContactoEmisor" runat="server" />
     <input type="text" id="txtUbicacionRec" runat="server" />
-    <asp:Button ID="btnValUbicacionRec" runat="server" OnClick="btnValUbicacionRec_Click" />
-    <input type="button" id="btnUbicacionRec" runat="server" />
+    <asp:Button ID="btnValUbicacionRec" Text="Val ubicacion rec" runat="server" OnClick="btnValUbicacionRec_Click" />
+    <input type="button" id="btnUbicacionRec" value="Ubicacion rec" runat="server" />
     <asp:Label ID="lblErrorUbicacionRec" runat="server" />
     <asp:DataGrid ID="grdReceptores" runat="server" OnItemCommand="grdReceptores_ItemCommand"  AutoGenerateColumns="false">
-        <Columns><asp:BoundColumn DataField="NumeroEntidad" /><asp:BoundColumn DataField="TipoEntidad" /><asp:BoundColumn DataField="RazonSocial" /><asp:BoundColumn DataField="NumeroUbicacion" /><asp:BoundColumn DataField="Descripcion" /><asp:BoundColumn DataField="Domicilio" /><asp:BoundColumn DataField="CP" /><asp:BoundColumn DataField="Ciudad" /><asp:BoundColumn DataField="Estado" /><asp:BoundColumn DataField="Pais" /><asp:BoundColumn DataField="IdEntidad" /><asp:BoundColumn DataField="IdUbicacion" /><asp:BoundColumn /><asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkEliminarReceptor" runat="server" /></ItemTemplate></asp:TemplateColumn></Columns>
+        <Columns><asp:BoundColumn DataField="NumeroEntidad" /><asp:BoundColumn DataField="TipoEntidad" /><asp:BoundColumn DataField="RazonSocial" /><asp:BoundColumn DataField="NumeroUbicacion" /><asp:BoundColumn DataField="Descripcion" /><asp:BoundColumn DataField="Domicilio" /><asp:BoundColumn DataField="CP" /><asp:BoundColumn DataField="Ciudad" /><asp:BoundColumn DataField="Estado" /><asp:BoundColumn DataField="Pais" /><asp:BoundColumn DataField="IdEntidad" /><asp:BoundColumn DataField="IdUbicacion" /><asp:BoundColumn /><asp:TemplateColumn><ItemTemplate>Eliminar receptor <asp:CheckBox ID="chkEliminarReceptor" runat="server" /></ItemTemplate></asp:TemplateColumn></Columns>
     </asp:DataGrid>
     <table><tr id="trContacto2" runat="server"><td></td></tr></table>
-    <asp:DropDownList ID="cmbContactoReceptor" runat="server" />
+    Contacto receptor <asp:DropDownList ID="cmbContactoReceptor" runat="server" />
     <input type="hidden" id="txtTipoTransporte" runat="server" />
     <input type="hidden" id="txtPrimer" runat="server" />
     <asp:Button ID="btnSiguienteDG" runat="server" />
@@ -82,46 +82,46 @@
     <img id="btnDatosInformativos" runat="server" alt="" />
     <asp:Label ID="lblDtInformativos" runat="server" />
     <asp:TextBox ID="txtPreembarcadoPor" runat="server" />
-    <asp:TextBox ID="txtLugarRecepcion" runat="server" />
-    <asp:TextBox ID="txtLugarEntrega" runat="server" />
-    <asp:TextBox ID="txtNotificar1" runat="server" />
-    <input type="button" id="btnNotificar_1" runat="server" />
-    <asp:TextBox ID="txtNotificar2" runat="server" />
-    <input type="button" id="btnNotificar2" runat="server" />
+    Lugar recepcion <asp:TextBox ID="txtLugarRecepcion" runat="server" />
+    Lugar entrega <asp:TextBox ID="txtLugarEntrega" runat="server" />
+    Notificar 1 <asp:TextBox ID="txtNotificar1" runat="server" />
+    <input type="button" id="btnNotificar_1" value="Notificar 1" runat="server" />
+    Notificar 2 <asp:TextBox ID="txtNotificar2" runat="server" />
+    <input type="button" id="btnNotificar2" value="Notificar 2" runat="server" />
     <table><tr id="trFiltrarPor" runat="server"><td></td></tr></table>
     <table id="Table2" runat="server"><tr><td></td></tr></table>
     <div id="lblFiltrarPor" runat="server"></div>
-    <asp:RadioButtonList ID="radFiltrarPor" runat="server" OnSelectedIndexChanged="radFiltrarPor_SelectedIndexChanged" />
+    Filtrar por <asp:RadioButtonList ID="radFiltrarPor" runat="server" OnSelectedIndexChanged="radFiltrarPor_SelectedIndexChanged" />
     <input type="hidden" id="txtDesplegarFiltrarPor" runat="server" />
-    <asp:DropDownList ID="cmbProveedoresTransporte" runat="server" OnSelectedIndexChanged="cmbProveedoresTransporte_SelectedIndexChanged" />
-    <input type="button" id="btnTransportista" runat="server" />
+    Proveedores transporte <asp:DropDownList ID="cmbProveedoresTransporte" runat="server" OnSelectedIndexChanged="cmbProveedoresTransporte_SelectedIndexChanged" />
+    <input type="button" id="btnTransportista" value="Transportista" runat="server" />
     <div id="lblDatosTransportista" runat="server"></div>
     <asp:Label ID="lblGuia1" runat="server" />
     <asp:TextBox ID="txtGuia1" runat="server" />
     <asp:Label ID="lblGuia2" runat="server" />
     <input type="hidden" id="txtIdTransportista" runat="server" />
     <asp:TextBox ID="txtGuia2" runat="server" />
-    <input type="button" id="btnImagen" runat="server" />
+    <input type="button" id="btnImagen" value="Imagen" runat="server" />
     <asp:Label ID="lblGuia3" runat="server" />
     <asp:TextBox ID="txtGuia3" runat="server" />
     <input type="hidden" id="txtIdCarrier" runat="server" />
-    <asp:TextBox ID="txtNumOriginal" runat="server" />
-    <asp:DropDownList ID="ddlBLCurrency" runat="server" OnSelectedIndexChanged="ddlBLCurrency_SelectedIndexChanged" />
+    Num original <asp:TextBox ID="txtNumOriginal" runat="server" />
+    BL currency <asp:DropDownList ID="ddlBLCurrency" runat="server" OnSelectedIndexChanged="ddlBLCurrency_SelectedIndexChanged" />
     <asp:Button ID="btnSiguienteDI" runat="server" />
     <table><tr id="EncabezadoRT" runat="server"><td></td></tr></table>
     <img id="btnRutaTransito" runat="server" alt="" />
     <input type="text" id="txtUbicacionFinal" runat="server" />
-    <asp:Button ID="btnValUbicacionFinal" runat="server" OnClick="btnValUbicacionFinal_Click" />
-    <input type="button" id="btnUbicacionFinal" runat="server" />
-    <asp:CheckBox ID="ckbSameLocation" runat="server" AutoPostBack="true" OnCheckedChanged="ckbSameLocation_CheckedChanged" />
+    <asp:Button ID="btnValUbicacionFinal" Text="Val ubicacion final" runat="server" OnClick="btnValUbicacionFinal_Click" />
+    <input type="button" id="btnUbicacionFinal" value="Ubicacion final" runat="server" />
+    Ckb same location <asp:CheckBox ID="ckbSameLocation" runat="server" AutoPostBack="true" OnCheckedChanged="ckbSameLocation_CheckedChanged" />
     <asp:Label ID="lblErrorUbicacionFinal" runat="server" />
     <asp:DataGrid ID="grdUbicacionFinal" runat="server"  AutoGenerateColumns="false">
         <Columns><asp:BoundColumn DataField="NumeroEntidad" /><asp:BoundColumn DataField="TipoEntidad" /><asp:BoundColumn DataField="RazonSocial" /><asp:BoundColumn DataField="NumeroUbicacion" /><asp:BoundColumn DataField="Descripcion" /><asp:BoundColumn DataField="Domicilio" /><asp:BoundColumn DataField="CP" /><asp:BoundColumn DataField="Ciudad" /><asp:BoundColumn DataField="Estado" /><asp:BoundColumn DataField="Pais" /><asp:BoundColumn DataField="IdEntidad" /><asp:BoundColumn DataField="IdUbicacion" /></Columns>
     </asp:DataGrid>
     <table><tr><td id="trPatentes" runat="server"></td></tr></table>
-    <asp:DropDownList ID="cmbPatentesExportacion" runat="server" OnSelectedIndexChanged="cmbPatentesExportacion_SelectedIndexChanged"><asp:ListItem Value="-1" /></asp:DropDownList>
-    <asp:DropDownList ID="cmbAduanasExportacion" runat="server"><asp:ListItem Value="-1" /></asp:DropDownList>
-    <asp:DropDownList ID="cmbPatentesImportacion" runat="server"><asp:ListItem Value="-1" /></asp:DropDownList>
+    Patentes exportacion <asp:DropDownList ID="cmbPatentesExportacion" runat="server" OnSelectedIndexChanged="cmbPatentesExportacion_SelectedIndexChanged"><asp:ListItem Value="-1" /></asp:DropDownList>
+    Aduanas exportacion <asp:DropDownList ID="cmbAduanasExportacion" runat="server"><asp:ListItem Value="-1" /></asp:DropDownList>
+    Patentes importacion <asp:DropDownList ID="cmbPatentesImportacion" runat="server"><asp:ListItem Value="-1" /></asp:DropDownList>
     <input type="button" id="btnRuta" runat="server" />
     <asp:Label ID="lblNumeroRuta" runat="server" />
     <div id="lblDatosRuta" runat="server"></div>
@@ -138,16 +138,16 @@
     <input type="hidden" id="txtIdEquipo" runat="server" />
     <table><tr id="trEquipos0" runat="server"><td></td></tr></table>
     <asp:DropDownList ID="cmbEquipos" runat="server" />
-    <asp:DropDownList ID="cmbTipoPago" runat="server"><asp:ListItem Value="-1" /><asp:ListItem Value="C" /><asp:ListItem Value="P" /></asp:DropDownList>
+    Tipo pago <asp:DropDownList ID="cmbTipoPago" runat="server"><asp:ListItem Value="-1" /><asp:ListItem Value="C" /><asp:ListItem Value="P" /></asp:DropDownList>
     <table><tr id="trImportes" runat="server"><td></td></tr></table>
-    <asp:TextBox ID="txtImporteDeclaradoEquipo" runat="server" />
-    <asp:TextBox ID="txtImporteDeclaradoUSDEquipo" runat="server" />
+    Importe declarado equipo <asp:TextBox ID="txtImporteDeclaradoEquipo" runat="server" />
+    Importe declarado USD equipo <asp:TextBox ID="txtImporteDeclaradoUSDEquipo" runat="server" />
     <table><tr id="trEquipos" runat="server"><td></td></tr></table>
-    <asp:TextBox ID="txtTotalImporteEquipo" runat="server" />
-    <asp:DropDownList ID="cmbMonedas" runat="server" />
-    <asp:TextBox ID="txtTotalImporteUSDEquipo" runat="server" />
+    Total importe equipo <asp:TextBox ID="txtTotalImporteEquipo" runat="server" />
+    Monedas <asp:DropDownList ID="cmbMonedas" runat="server" />
+    Total importe USD equipo <asp:TextBox ID="txtTotalImporteUSDEquipo" runat="server" />
     <table><tr id="trTotal" runat="server"><td></td></tr></table>
-    <asp:TextBox ID="txtNumeroEquipo" runat="server" />
+    Numero equipo <asp:TextBox ID="txtNumeroEquipo" runat="server" />
     <asp:Label ID="lblNumeroSerie" runat="server" />
     <asp:TextBox ID="txtNumeroSerie" runat="server" />
     <table><tr id="trTiposCarga" runat="server"><td></td></tr></table>
@@ -157,8 +157,8 @@
     <input type="hidden" id="txtIdCall" runat="server" />
     <asp:TextBox ID="txtEntidadFederativa" runat="server" />
     <table><tr id="trTiposCarga2" runat="server"><td></td></tr></table>
-    <asp:DropDownList ID="cmbTiposCarga" runat="server" />
-    <asp:DropDownList ID="cmbTiposServicios" runat="server" />
+    Tipos carga <asp:DropDownList ID="cmbTiposCarga" runat="server" />
+    Tipos servicios <asp:DropDownList ID="cmbTiposServicios" runat="server" />
     <asp:Label ID="lblBultos" runat="server" />
     <asp:TextBox ID="txtBultos" runat="server" />
     <asp:RangeValidator ID="ranBultos" runat="server" ControlToValidate="txtBultos" MinimumValue="0" MaximumValue="999999999" Type="Double" />
@@ -211,9 +211,9 @@
         <Columns><asp:BoundColumn DataField="IdDetalleFactura" /><asp:BoundColumn DataField="Orden" /><asp:BoundColumn DataField="Parte" /><asp:BoundColumn DataField="CantidadFacturada" /><asp:BoundColumn DataField="UMC" /><asp:BoundColumn DataField="CantidadEmbarcada" /><asp:BoundColumn DataField="CantidadPorEmbarcar" /><asp:TemplateColumn><ItemTemplate> <asp:TextBox ID="txtPesoNeto" runat="server" Text='<%# Eval("CantidadPorEmbarcar") %>' /></ItemTemplate></asp:TemplateColumn><asp:BoundColumn DataField="Empaque" /><asp:BoundColumn DataField="CantXEmpaque" /><asp:TemplateColumn><ItemTemplate> <asp:TextBox ID="txtCantidad" runat="server" Text='<%# Eval("Empaques") %>' /></ItemTemplate></asp:TemplateColumn><asp:BoundColumn DataField="IdUMP" /><asp:BoundColumn DataField="Descripcion" /><asp:BoundColumn DataField="IdFactura" /><asp:BoundColumn DataField="CantidadUMP" /><asp:BoundColumn DataField="CostoTotal" /><asp:BoundColumn DataField="PrecioUnitario" /><asp:TemplateColumn><ItemTemplate> <asp:TextBox ID="txtLargo" runat="server" Text='<%# Eval("PesoNeto") %>' /></ItemTemplate></asp:TemplateColumn><asp:TemplateColumn><ItemTemplate> <asp:TextBox ID="txtAncho" runat="server" Text='<%# Eval("PesoBruto") %>' /></ItemTemplate></asp:TemplateColumn><asp:BoundColumn DataField="IdZona" /><asp:TemplateColumn><ItemTemplate> <asp:TextBox ID="txtValorMercancia" runat="server" Text='<%# Eval("PesoUnitario") %>' /></ItemTemplate></asp:TemplateColumn><asp:TemplateColumn><ItemTemplate> <asp:CheckBox ID="chkOk" runat="server" /></ItemTemplate></asp:TemplateColumn><asp:BoundColumn DataField="IdUMC" /><asp:BoundColumn DataField="GrossWeight" /><asp:BoundColumn DataField="TareaEquipo" /><asp:BoundColumn DataField="PesoBrutoEquipo" /><asp:BoundColumn DataField="VolumenEquipo" /></Columns>
     </asp:DataGrid>
     <table><tr id="trLigarFactura0" runat="server"><td></td></tr></table>
-    <asp:DropDownList ID="cmbUbicacionOrigen" runat="server" />
+    Ubicacion origen <asp:DropDownList ID="cmbUbicacionOrigen" runat="server" />
     <table><tr id="trLigarFactura" runat="server"><td></td></tr></table>
-    <asp:DropDownList ID="cmbUbicacionesEntrega" runat="server" />
+    Ubicaciones entrega <asp:DropDownList ID="cmbUbicacionesEntrega" runat="server" />
     <div id="lblUbicacionEntrega" runat="server"></div>
     <asp:Button ID="btnLigarFactura" runat="server" OnClick="btnLigarFactura_Click" />
     <asp:Label ID="lblMensajePackingList" runat="server" />
@@ -258,18 +258,18 @@
     <asp:Button ID="btnNuevoCargo" runat="server" OnClick="btnNuevoCargo_Click" />
     <input type="hidden" id="txtNuevo" runat="server" />
     <asp:DataGrid ID="grdCargosExtra" runat="server" OnUpdateCommand="grdCargosExtra_UpdateCommand" OnEditCommand="grdCargosExtra_EditCommand" OnDeleteCommand="grdCargosExtra_DeleteCommand" OnCancelCommand="grdCargosExtra_CancelCommand" OnItemDataBound="grdCargosExtra_ItemDataBound"  AutoGenerateColumns="false">
-        <Columns><asp:BoundColumn /><asp:TemplateColumn><EditItemTemplate><asp:DropDownList ID="ddlService" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlService_SelectedIndexChanged" /></EditItemTemplate></asp:TemplateColumn><asp:TemplateColumn><EditItemTemplate><asp:DropDownList ID="ddlAnexo" runat="server" /></EditItemTemplate></asp:TemplateColumn><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:TemplateColumn><ItemTemplate><asp:Button ID="btnDelete" runat="server" CommandName="Delete" /></ItemTemplate><EditItemTemplate><asp:Button ID="btnDelete" runat="server" CommandName="Delete" /></EditItemTemplate></asp:TemplateColumn></Columns>
+        <Columns><asp:BoundColumn /><asp:TemplateColumn><EditItemTemplate>Service <asp:DropDownList ID="ddlService" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlService_SelectedIndexChanged" /></EditItemTemplate></asp:TemplateColumn><asp:TemplateColumn><EditItemTemplate>Anexo <asp:DropDownList ID="ddlAnexo" runat="server" /></EditItemTemplate></asp:TemplateColumn><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:TemplateColumn><ItemTemplate><asp:Button ID="btnDelete" Text="Delete" runat="server" CommandName="Delete" /></ItemTemplate><EditItemTemplate><asp:Button ID="btnDelete" Text="Delete" runat="server" CommandName="Delete" /></EditItemTemplate></asp:TemplateColumn></Columns>
     </asp:DataGrid>
-    <asp:TextBox ID="txtDatosEmbarque" runat="server" />
-    <asp:CheckBox ID="cheActivo" runat="server" />
-    <asp:TextBox ID="txtTotalPrepaid" runat="server" />
-    <asp:TextBox ID="txtTotalCollect" runat="server" />
+    Datos embarque <asp:TextBox ID="txtDatosEmbarque" runat="server" />
+    Activo <asp:CheckBox ID="cheActivo" runat="server" />
+    Total prepaid <asp:TextBox ID="txtTotalPrepaid" runat="server" />
+    Total collect <asp:TextBox ID="txtTotalCollect" runat="server" />
     <asp:Label ID="lblMoneda" runat="server" />
     <table><tr id="tblMostrarOcultarTodo" runat="server"><td></td></tr></table>
     <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
     <asp:Button ID="btnRecepción" runat="server" OnClick="btnRecepción_Click" />
     <input type="button" id="btnRegresarAFactura" runat="server" />
-    <input type="button" id="btnCartaInstrucciones" runat="server" />
+    <input type="button" id="btnCartaInstrucciones" value="Carta instrucciones" runat="server" />
     <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
     <input type="hidden" id="txtDesplegarDG" runat="server" />
     <input type="hidden" id="txtDesplegarDI" runat="server" />
@@ -278,7 +278,7 @@
     <input type="hidden" id="txtDesplegarPL" runat="server" />
     <input type="hidden" id="txtUbicacionPagina" runat="server" />
     <input type="hidden" id="txtDesplegarCargosExtra" runat="server" />
-    <asp:Button ID="btnRefresh" runat="server" OnClick="btnRefresh_Click" />
+    <asp:Button ID="btnRefresh" Text="Refresh" runat="server" OnClick="btnRefresh_Click" />
     <asp:ValidationSummary ID="valError2" runat="server" />
 </form>
 </body>

@@ -23,150 +23,150 @@
     <input type="hidden" id="txtConectando" runat="server" />
     <div id="divCatalogos" runat="server"></div>
     <div id="lblNombreCat" runat="server"></div>
-    <asp:Button ID="btnCerrarCat" runat="server" OnClick="btnCerrarCat_Click" />
-    <asp:TextBox ID="txtNomCatEs" runat="server" />
-    <asp:TextBox ID="txtNomCatEn" runat="server" />
-    <asp:TextBox ID="txtDesCatEs" runat="server" />
-    <asp:TextBox ID="txtDesCatEn" runat="server" />
+    <asp:Button ID="btnCerrarCat" Text="Cerrar cat" runat="server" OnClick="btnCerrarCat_Click" />
+    Nom cat es <asp:TextBox ID="txtNomCatEs" runat="server" />
+    Nom cat en <asp:TextBox ID="txtNomCatEn" runat="server" />
+    Des cat es <asp:TextBox ID="txtDesCatEs" runat="server" />
+    Des cat en <asp:TextBox ID="txtDesCatEn" runat="server" />
     <input type="hidden" id="txtIdCatalogo" runat="server" />
-    <asp:Button ID="btnOK" runat="server" OnClick="btnOK_Click" />
+    <asp:Button ID="btnOK" Text="OK" runat="server" OnClick="btnOK_Click" />
     <asp:Label ID="lblMensajes" runat="server" />
     <asp:Label ID="lblFormType" runat="server" />
-    <asp:Button ID="btnNuevo" runat="server" OnClick="btnNuevo_Click" />
-    <asp:Button ID="btnConsultar" runat="server" />
+    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" />
+    <asp:Button ID="btnConsultar" Text="Consultar" runat="server" />
     <asp:Label ID="lblMessageError" runat="server" />
     <asp:Label ID="lblPartNumberMesssage" runat="server" />
     <asp:Label ID="lblNumeroParteCompania" runat="server" />
     <input type="text" id="txtNumeroParte" runat="server" />
     <asp:RequiredFieldValidator ID="reqParte" runat="server" ControlToValidate="txtNumeroParte" />
-    <asp:TextBox ID="txtDescripcionEspanol" runat="server" />
+    Descripcion espanol <asp:TextBox ID="txtDescripcionEspanol" runat="server" />
     <asp:RequiredFieldValidator ID="reqDesEs" runat="server" ControlToValidate="txtDescripcionEspanol" />
-    <asp:TextBox ID="txtDescripcionIngles" runat="server" />
+    Descripcion ingles <asp:TextBox ID="txtDescripcionIngles" runat="server" />
     <asp:RequiredFieldValidator ID="reqDesIngles" runat="server" ControlToValidate="txtDescripcionIngles" />
     <table><tr id="tr1" runat="server"><td>
-    <asp:DropDownList ID="cmbUMP" runat="server" />
-    <input type="button" id="btnUMPS" runat="server" />
+    UMP <asp:DropDownList ID="cmbUMP" runat="server" />
+    <input type="button" id="btnUMPS" value="UMPS" runat="server" />
     <asp:RangeValidator ID="ranUMP" runat="server" ControlToValidate="cmbUMP" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     </td></tr></table>
     <table><tr id="tr2" runat="server"><td></td></tr></table>
-    <asp:DropDownList ID="cmbPaises" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbPaises_SelectedIndexChanged" />
-    <input type="button" id="btnPaises" runat="server" CausesValidation="false" OnServerClick="btnPaises_Click" />
+    Paises <asp:DropDownList ID="cmbPaises" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbPaises_SelectedIndexChanged" />
+    <input type="button" id="btnPaises" value="Paises" runat="server" CausesValidation="false" OnServerClick="btnPaises_Click" />
     <table><tr id="tr3" runat="server"><td></td></tr></table>
     <input type="text" id="txtFraccion" runat="server" />
     <a id="lnkSummaryHTS" runat="server"></a>
     <table><tr id="tr4" runat="server"><td></td></tr></table>
     <div id="lbl_UMT" runat="server"></div>
-    <asp:DropDownList ID="cmbUMT" runat="server" />
+    UMT <asp:DropDownList ID="cmbUMT" runat="server" />
     <table><tr id="tr5" runat="server"><td></td></tr></table>
-    <asp:TextBox ID="txtDescFraccion" runat="server" />
+    Desc fraccion <asp:TextBox ID="txtDescFraccion" runat="server" />
     <table><tr id="tr15" runat="server"><td></td></tr></table>
-    <asp:TextBox ID="txtHeight" runat="server" />
+    Height <asp:TextBox ID="txtHeight" runat="server" />
     <asp:RangeValidator ID="Rangevalidator1" runat="server" ControlToValidate="txtHeight" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <input type="radio" id="rdbInches" runat="server" />
-    <asp:TextBox ID="txtWidth" runat="server" />
+    Width <asp:TextBox ID="txtWidth" runat="server" />
     <asp:RangeValidator ID="Rangevalidator2" runat="server" ControlToValidate="txtWidth" MinimumValue="0" MaximumValue="999999999" Type="Double" />
-    <asp:TextBox ID="txtLength" runat="server" />
+    Length <asp:TextBox ID="txtLength" runat="server" />
     <asp:RangeValidator ID="Rangevalidator3" runat="server" ControlToValidate="txtLength" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <table><tr id="tr6" runat="server"><td></td></tr></table>
-    <asp:TextBox ID="txtPeso" runat="server" />
+    Peso <asp:TextBox ID="txtPeso" runat="server" />
     <asp:RangeValidator ID="ranPeso" runat="server" ControlToValidate="txtPeso" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <input type="hidden" id="txtUnidadPeso" runat="server" />
-    <asp:RadioButtonList ID="radPesos" runat="server" OnSelectedIndexChanged="radPesos_SelectedIndexChanged"><asp:ListItem Value="K" Selected="True" /><asp:ListItem Value="L" /></asp:RadioButtonList>
+    Pesos <asp:RadioButtonList ID="radPesos" runat="server" OnSelectedIndexChanged="radPesos_SelectedIndexChanged"><asp:ListItem Value="K" Selected="True" /><asp:ListItem Value="L" /></asp:RadioButtonList>
     <table><tr id="trPesoNeto" runat="server"><td></td></tr></table>
-    <asp:TextBox ID="txtPesoNeto" runat="server" />
+    Peso neto <asp:TextBox ID="txtPesoNeto" runat="server" />
     <asp:RangeValidator ID="RangeValidator4" runat="server" ControlToValidate="txtPesoNeto" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <table><tr id="trMaterialNonDutiable" runat="server"><td></td></tr></table>
-    <asp:TextBox ID="txtHTSNonDutiable" runat="server" />
-    <asp:TextBox ID="txtNonDutiableUnitValue" runat="server" />
+    HTS non dutiable <asp:TextBox ID="txtHTSNonDutiable" runat="server" />
+    Non dutiable unit value <asp:TextBox ID="txtNonDutiableUnitValue" runat="server" />
     <asp:RangeValidator ID="rngNonDutiableUnitValue" runat="server" ControlToValidate="txtNonDutiableUnitValue" MinimumValue="0" MaximumValue="999999999" Type="Double" />
-    <asp:TextBox ID="txtDutiableUnitValue" runat="server" />
+    Dutiable unit value <asp:TextBox ID="txtDutiableUnitValue" runat="server" />
     <asp:RangeValidator ID="rngDutiableUnitValue" runat="server" ControlToValidate="txtDutiableUnitValue" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <table><tr id="tr7" runat="server"><td></td></tr></table>
-    <asp:DropDownList ID="cmbAnexo" runat="server" />
-    <input type="button" id="btnAnexos" runat="server" CausesValidation="false" OnServerClick="btnAnexos_Click" />
+    Anexo <asp:DropDownList ID="cmbAnexo" runat="server" />
+    <input type="button" id="btnAnexos" value="Anexos" runat="server" CausesValidation="false" OnServerClick="btnAnexos_Click" />
     <table><tr id="tr8" runat="server"><td></td></tr></table>
-    <asp:DropDownList ID="cmbTiposMateriales" runat="server" OnSelectedIndexChanged="cmbTiposMateriales_SelectedIndexChanged" />
-    <input type="button" id="btnTiposMaterial" runat="server" />
+    Tipos materiales <asp:DropDownList ID="cmbTiposMateriales" runat="server" OnSelectedIndexChanged="cmbTiposMateriales_SelectedIndexChanged" />
+    <input type="button" id="btnTiposMaterial" value="Tipos material" runat="server" />
     <table><tr id="tr9" runat="server"><td></td></tr></table>
-    <asp:TextBox ID="txtDescripcionMat" runat="server" />
+    Descripcion mat <asp:TextBox ID="txtDescripcionMat" runat="server" />
     <table><tr id="tr10" runat="server"><td></td></tr></table>
-    <asp:TextBox ID="txtNumeroSerie" runat="server" />
-    <asp:CheckBox ID="chkNumerosSeries" runat="server" />
+    Numero serie <asp:TextBox ID="txtNumeroSerie" runat="server" />
+    Numeros series <asp:CheckBox ID="chkNumerosSeries" runat="server" />
     <table><tr id="tr17" runat="server"><td></td></tr></table>
-    <asp:CheckBox ID="chkVehiculo" runat="server" />
+    Vehiculo <asp:CheckBox ID="chkVehiculo" runat="server" />
     <table><tr id="tr11" runat="server"><td></td></tr></table>
-    <asp:DropDownList ID="cmbProyectos" runat="server" />
-    <input type="button" id="btnProyectos" runat="server" CausesValidation="false" OnServerClick="btnProyectos_Click" />
+    Proyectos <asp:DropDownList ID="cmbProyectos" runat="server" />
+    <input type="button" id="btnProyectos" value="Proyectos" runat="server" CausesValidation="false" OnServerClick="btnProyectos_Click" />
     <input type="hidden" id="txtModelo" runat="server" />
     <table><tr id="tr12" runat="server"><td></td></tr></table>
-    <asp:CheckBoxList ID="chklLineasProduccion" runat="server" />
+    Lineas produccion <asp:CheckBoxList ID="chklLineasProduccion" runat="server" />
     <table><tr id="tr13" runat="server"><td></td></tr></table>
-    <asp:CheckBoxList ID="chklFamilias" runat="server" />
+    Familias <asp:CheckBoxList ID="chklFamilias" runat="server" />
     <table><tr id="trGroup" runat="server"><td></td></tr></table>
     <asp:Literal ID="ltlGroup" runat="server" />
-    <asp:DropDownList ID="ddlGroup" runat="server" />
+    Group <asp:DropDownList ID="ddlGroup" runat="server" />
     <table><tr id="trFamily" runat="server"><td></td></tr></table>
     <asp:Literal ID="ltlFamily" runat="server" />
-    <asp:DropDownList ID="ddlFamily" runat="server" />
+    Family <asp:DropDownList ID="ddlFamily" runat="server" />
     <table><tr id="trCriticalLevel" runat="server"><td></td></tr></table>
     <asp:Literal ID="Literal1" runat="server" />
-    <asp:DropDownList ID="cmbCriticalLevel" runat="server" />
+    Critical level <asp:DropDownList ID="cmbCriticalLevel" runat="server" />
     <table><tr id="trECCN" runat="server"><td></td></tr></table>
     <asp:Literal ID="ltlECCN" runat="server" />
-    <asp:TextBox ID="txtECCN" runat="server" />
+    ECCN <asp:TextBox ID="txtECCN" runat="server" />
     <table><tr id="trTypeLicense" runat="server"><td></td></tr></table>
     <asp:Literal ID="ltlTypeLicense" runat="server" />
-    <asp:DropDownList ID="ddlTypeLicense" runat="server" />
+    Type license <asp:DropDownList ID="ddlTypeLicense" runat="server" />
     <table><tr id="trPartType" runat="server"><td></td></tr></table>
     <asp:Literal ID="Literal3" runat="server" />
-    <asp:DropDownList ID="ddlUSMaterialType" runat="server" />
+    US material type <asp:DropDownList ID="ddlUSMaterialType" runat="server" />
     <table><tr id="ProcurementType" runat="server"><td></td></tr></table>
     <asp:Literal ID="ltlProcurementType" runat="server" />
-    <asp:DropDownList ID="ddlProcurementType" runat="server" />
+    Procurement type <asp:DropDownList ID="ddlProcurementType" runat="server" />
     <table><tr id="tr19" runat="server"><td></td></tr></table>
-    <asp:CheckBox ID="chkAGranel" runat="server" />
+    A granel <asp:CheckBox ID="chkAGranel" runat="server" />
     <table><tr id="tr16" runat="server"><td></td></tr></table>
-    <asp:CheckBox ID="chkCommodity" runat="server" />
+    Commodity <asp:CheckBox ID="chkCommodity" runat="server" />
     <table><tr id="trLineStopper" runat="server"><td></td></tr></table>
     <asp:Literal ID="Literal2" runat="server" />
-    <asp:CheckBox ID="chkLineStopper" runat="server" />
+    Line stopper <asp:CheckBox ID="chkLineStopper" runat="server" />
     <table><tr id="trService" runat="server" visible="false"><td>
-    <asp:TextBox ID="txtName" runat="server" />
+    Name <asp:TextBox ID="txtName" runat="server" />
     <asp:RequiredFieldValidator ID="rfvName" runat="server" ControlToValidate="txtName" />
-    <asp:DropDownList ID="cmbAnexoServicio" runat="server" />
+    Anexo servicio <asp:DropDownList ID="cmbAnexoServicio" runat="server" />
     <asp:CompareValidator ID="compAnexoServicio" runat="server" ControlToValidate="cmbAnexoServicio" Operator="DataTypeCheck" Type="String" />
-    <asp:DropDownList ID="cmbClasificacion" runat="server"><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, OtherCharges %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Fees %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Taxes %>" /></asp:DropDownList>
-    <asp:DropDownList ID="cmbTipoTransporte" runat="server" />
-    <asp:CheckBoxList ID="chkDocConciliar" runat="server" />
+    Clasificacion <asp:DropDownList ID="cmbClasificacion" runat="server"><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, OtherCharges %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Fees %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Taxes %>" /></asp:DropDownList>
+    Tipo transporte <asp:DropDownList ID="cmbTipoTransporte" runat="server" />
+    Doc conciliar <asp:CheckBoxList ID="chkDocConciliar" runat="server" />
     </td></tr></table>
-    <asp:CheckBox ID="chkActivo" runat="server" />
+    Activo <asp:CheckBox ID="chkActivo" runat="server" />
     <asp:Label ID="lblSensitiveMaterial" runat="server" />
-    <asp:CheckBox ID="chkSensitiveMaterial" runat="server" />
+    Sensitive material <asp:CheckBox ID="chkSensitiveMaterial" runat="server" />
     <asp:Label ID="lblRouteLogistic" runat="server" />
-    <uc:SupplyTrackAutoCompleteRoutes ID="AutoCompleteRoutes" runat="server" />
+    Auto complete routes <uc:SupplyTrackAutoCompleteRoutes ID="AutoCompleteRoutes" runat="server" />
     <asp:Label ID="lblInfoRouteLogistic" runat="server" />
     <table><tr id="trReplicateAsModel" runat="server"><td></td></tr></table>
     <asp:Literal ID="ltlReplicateAsModel" runat="server" />
-    <asp:CheckBox ID="chkReplicateAsModel" runat="server" />
+    Replicate as model <asp:CheckBox ID="chkReplicateAsModel" runat="server" />
     <asp:Literal ID="lblHazmat" runat="server" />
-    <asp:CheckBox ID="chkHazmat" runat="server" />
+    Hazmat <asp:CheckBox ID="chkHazmat" runat="server" />
     <table><tr id="tr14" runat="server"><td></td></tr></table>
-    <asp:RadioButtonList ID="radTipo" runat="server" OnSelectedIndexChanged="radTipo_SelectedIndexChanged"><asp:ListItem Value="Part" Selected="True" /><asp:ListItem Value="Model" /><asp:ListItem Value="Service" /></asp:RadioButtonList>
-    <asp:CheckBox ID="cheEquivaleAModelo" runat="server" OnCheckedChanged="cheEquivaleAModelo_CheckedChanged" />
-    <uc:SupplyTrackSearchPartModel ID="searchModel" runat="server" />
+    Tipo <asp:RadioButtonList ID="radTipo" runat="server" OnSelectedIndexChanged="radTipo_SelectedIndexChanged"><asp:ListItem Value="Part" Selected="True" /><asp:ListItem Value="Model" /><asp:ListItem Value="Service" /></asp:RadioButtonList>
+    Equivale a modelo <asp:CheckBox ID="cheEquivaleAModelo" runat="server" OnCheckedChanged="cheEquivaleAModelo_CheckedChanged" />
+    Model <uc:SupplyTrackSearchPartModel ID="searchModel" runat="server" />
     <table id="tblRelaciones" runat="server"><tr><td></td></tr></table>
-    <asp:Button ID="btnProveedor" runat="server" OnClick="btnProveedor_Click" />
-    <input type="button" id="btnProveedorClon" runat="server" />
-    <asp:Button ID="btnUNegocios" runat="server" OnClick="btnUNegocios_Click" />
-    <asp:Button ID="btnCostoEstandar" runat="server" OnClick="btnCostoEstandar_Click" />
-    <asp:Button ID="btnCostoHistorico" runat="server" OnClick="btnCostoHistorico_Click" />
-    <asp:Button ID="btnInspeccion" runat="server" OnClick="btnInspeccion_Click" />
-    <asp:Button ID="btnHistoricHTS" runat="server" OnClick="btnHistoricHTS_Click" />
-    <asp:Button ID="btnPemissions" runat="server" />
-    <asp:Button ID="btnIdentifiers" runat="server" OnClick="btnIdentifiers_Click" />
-    <asp:Button ID="btnFDA" runat="server" OnClick="btnFDA_Click" />
-    <input type="button" id="btnAlmacen" runat="server" />
-    <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnProveedor" Text="Proveedor" runat="server" OnClick="btnProveedor_Click" />
+    <input type="button" id="btnProveedorClon" value="Proveedor clon" runat="server" />
+    <asp:Button ID="btnUNegocios" Text="U negocios" runat="server" OnClick="btnUNegocios_Click" />
+    <asp:Button ID="btnCostoEstandar" Text="Costo estandar" runat="server" OnClick="btnCostoEstandar_Click" />
+    <asp:Button ID="btnCostoHistorico" Text="Costo historico" runat="server" OnClick="btnCostoHistorico_Click" />
+    <asp:Button ID="btnInspeccion" Text="Inspeccion" runat="server" OnClick="btnInspeccion_Click" />
+    <asp:Button ID="btnHistoricHTS" Text="Historic HTS" runat="server" OnClick="btnHistoricHTS_Click" />
+    <asp:Button ID="btnPemissions" Text="Pemissions" runat="server" />
+    <asp:Button ID="btnIdentifiers" Text="Identifiers" runat="server" OnClick="btnIdentifiers_Click" />
+    <asp:Button ID="btnFDA" Text="FDA" runat="server" OnClick="btnFDA_Click" />
+    <input type="button" id="btnAlmacen" value="Almacen" runat="server" />
+    <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
     <input type="hidden" id="txtIdParte" runat="server" />
     <input type="hidden" id="txtIdServicio" runat="server" />
     <asp:CustomValidator ID="cusError" runat="server" />
@@ -189,7 +189,7 @@
         <asp:BoundColumn DataField="IdAnexo" />
         <asp:BoundColumn DataField="NumeroSerie" />
         <asp:BoundColumn DataField="Activo" />
-        <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnImage" runat="server" /></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnImage" Text="Image" runat="server" /></ItemTemplate></asp:TemplateColumn>
         <asp:BoundColumn DataField="Anexo" />
         <asp:BoundColumn DataField="TipoP" />
         <asp:BoundColumn DataField="IdProyecto" />

@@ -7,22 +7,22 @@
 <form id="PatentesEntidad" runat="server">
     <asp:ScriptManager ID="scriptManagr" runat="server" />
     <asp:TextBox ID="TextBox1" runat="server" />
-    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
-    <input type="button" id="btnCerrar" runat="server" />
+    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
+    <input type="button" id="btnCerrar" value="Cerrar" runat="server" />
     <asp:UpdatePanel ID="updData" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblEntidad" runat="server" />
     <input type="hidden" id="txtIdEntidad" runat="server" />
     <input type="hidden" id="txtIdPatente" runat="server" />
     <asp:TextBox ID="txtNumero" runat="server" />
-    <asp:TextBox ID="txtNombre" runat="server" />
-    <asp:TextBox ID="txtRFC" runat="server" />
-    <asp:TextBox ID="txtCURP" runat="server" />
-    <asp:DropDownList ID="cboTipo" runat="server" />
-    <asp:DropDownList ID="cboPais" runat="server" />
+    Nombre <asp:TextBox ID="txtNombre" runat="server" />
+    RFC <asp:TextBox ID="txtRFC" runat="server" />
+    CURP <asp:TextBox ID="txtCURP" runat="server" />
+    Tipo <asp:DropDownList ID="cboTipo" runat="server" />
+    Pais <asp:DropDownList ID="cboPais" runat="server" />
     <input type="hidden" id="txtIdCatalogo" runat="server" />
-    <asp:CheckBox ID="chkActivo" runat="server" />
+    Activo <asp:CheckBox ID="chkActivo" runat="server" />
     <asp:Label ID="lblSendToCustomBroker" runat="server" />
-    <asp:CheckBox ID="chkSendToCustomBroker" runat="server" />
+    Send to custom broker <asp:CheckBox ID="chkSendToCustomBroker" runat="server" />
     <asp:UpdatePanel ID="udpMessages" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:ValidationSummary ID="valError" runat="server" />
     <asp:CustomValidator ID="cust" runat="server" />

@@ -21,17 +21,17 @@
     <uc:PageLayout ID="pageContent" runat="server" />
     <div id="Content1" runat="server"></div>
     <asp:Label ID="lblTitulo" runat="server" />
-    <asp:Button ID="btnNuevo" runat="server" OnClick="btnNuevo_Click" />
-    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
+    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" />
+    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
     <asp:UpdatePanel ID="updData" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <input type="hidden" id="txtIdPatente" runat="server" />
-    <asp:TextBox ID="txtNumero" runat="server" />
+    Numero <asp:TextBox ID="txtNumero" runat="server" />
     <asp:RequiredFieldValidator ID="reqNumero" runat="server" ControlToValidate="txtNumero" />
     <asp:CompareValidator ID="compNumero" runat="server" ControlToValidate="txtNumero" Operator="DataTypeCheck" Type="String" />
-    <asp:DropDownList ID="cboPais" runat="server" />
+    Pais <asp:DropDownList ID="cboPais" runat="server" />
     <asp:CompareValidator ID="compPais" runat="server" ControlToValidate="cboPais" Operator="DataTypeCheck" Type="String" />
     <input type="hidden" id="txtIdCatalogo" runat="server" />
-    <asp:CheckBox ID="chkActivo" runat="server" />
+    Activo <asp:CheckBox ID="chkActivo" runat="server" />
     <asp:Label ID="lblAduanas" runat="server" />
     <table id="tblAduanas" runat="server"><tr><td></td></tr></table>
     <asp:DataGrid ID="grdAduanas" runat="server" DataKeyField="IdAduana" AutoGenerateColumns="false">
@@ -42,16 +42,16 @@
             <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
         </Columns>
     </asp:DataGrid>
-    <input type="button" id="btnAduanas" runat="server" onclick="window.open('AgregarAduanas.aspx?IdPais=' + document.getElementById('ctl00_ContentPlaceHolder1_cboPais').value + '&IdPatente=' + document.getElementById('ctl00_ContentPlaceHolder1_txtIdPatente').value, '_blank', 'width=800,height=600,scrollbars=yes,resizable=yes');" />
+    <input type="button" id="btnAduanas" value="Aduanas" runat="server" onclick="window.open('AgregarAduanas.aspx?IdPais=' + document.getElementById('ctl00_ContentPlaceHolder1_cboPais').value + '&IdPatente=' + document.getElementById('ctl00_ContentPlaceHolder1_txtIdPatente').value, '_blank', 'width=800,height=600,scrollbars=yes,resizable=yes');" />
     <asp:Button ID="btnDelete" runat="server" OnClick="btnDelete_Click" />
     <asp:Label ID="lblSendToCustomBroker" runat="server" />
-    <asp:CheckBox ID="chkSendToCustomBroker" runat="server" />
+    Send to custom broker <asp:CheckBox ID="chkSendToCustomBroker" runat="server" />
     <asp:Label ID="lblConsecutiveNumbersSAAIM3" runat="server" />
-    <asp:Button ID="btnConsecutiveNumbersSAAIM3" runat="server" OnClick="btnConsecutiveNumbersSAAIM3_OnClick" />
+    <asp:Button ID="btnConsecutiveNumbersSAAIM3" Text="Consecutive numbers SAAIM3" runat="server" OnClick="btnConsecutiveNumbersSAAIM3_OnClick" />
     <asp:Label ID="lblConsecutiveNumbersAvisoTraslado" runat="server" />
-    <asp:Button ID="btnConsecutiveNumbersAvisoTraslado" runat="server" OnClick="btnConsecutiveNumbersAvisoTraslado_OnClick" />
+    <asp:Button ID="btnConsecutiveNumbersAvisoTraslado" Text="Consecutive numbers aviso traslado" runat="server" OnClick="btnConsecutiveNumbersAvisoTraslado_OnClick" />
     <asp:Label ID="lblConsecutiveNumberArchivoPago" runat="server" />
-    <asp:Button ID="btnConsecutiveNumberArchivoPago" runat="server" OnClick="btnConsecutiveNumberArchivoPago_OnClick" />
+    <asp:Button ID="btnConsecutiveNumberArchivoPago" Text="Consecutive number archivo pago" runat="server" OnClick="btnConsecutiveNumberArchivoPago_OnClick" />
     <asp:UpdatePanel ID="udpMessages" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:ValidationSummary ID="valError" runat="server" />
     <asp:CustomValidator ID="cust" runat="server" />
@@ -77,11 +77,11 @@
     <asp:TextBox ID="txtConsecutivoInicialSAAIM3" runat="server" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidator" runat="server" ControlToValidate="txtConsecutivoFinalSAAIM3" ValidationExpression=".*" />
     <asp:Label ID="lblConsecutivoFinalSAAIM3" runat="server" />
-    <asp:TextBox ID="txtConsecutivoFinalSAAIM3" runat="server" />
+    Consecutivo final SAAIM3 <asp:TextBox ID="txtConsecutivoFinalSAAIM3" runat="server" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidator1" runat="server" ControlToValidate="txtConsecutivoFinalSAAIM3" ValidationExpression=".*" />
     <asp:Label ID="lblErrorMessageSAAIM3" runat="server" />
-    <asp:Button ID="btnCancelConsecutiveNumbersSAAIM3" runat="server" OnClick="btnCancelConsecutiveNumbersSAAIM3_OnClick" />
-    <asp:Button ID="btnAcceptConsecutiveNumbersSAAIM3" runat="server" OnClick="btnAcceptConsecutiveNumbersSAAIM3_OnClick" />
+    <asp:Button ID="btnCancelConsecutiveNumbersSAAIM3" Text="Cancel consecutive numbers SAAIM3" runat="server" OnClick="btnCancelConsecutiveNumbersSAAIM3_OnClick" />
+    <asp:Button ID="btnAcceptConsecutiveNumbersSAAIM3" Text="Accept consecutive numbers SAAIM3" runat="server" OnClick="btnAcceptConsecutiveNumbersSAAIM3_OnClick" />
     <asp:UpdatePanel ID="udpConsecutiveNumbersAvisoTraslado" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgRangeConsecutiveNumbersAvisoTraslado" runat="server" />
     <asp:Label ID="lblTitledlgRangeConsecutiveNumbersAvisoTraslado" runat="server" />
@@ -89,11 +89,11 @@
     <asp:TextBox ID="txtConsecutivoInicialAvisoTraslado" runat="server" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidator2" runat="server" ControlToValidate="txtConsecutivoFinalSAAIM3" ValidationExpression=".*" />
     <asp:Label ID="lblConsecutivoFinalAvisoTraslado" runat="server" />
-    <asp:TextBox ID="txtConsecutivoFinalAvisoTraslado" runat="server" />
+    Consecutivo final aviso traslado <asp:TextBox ID="txtConsecutivoFinalAvisoTraslado" runat="server" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidator3" runat="server" ControlToValidate="txtConsecutivoFinalSAAIM3" ValidationExpression=".*" />
     <asp:Label ID="lblErrorMessageAvisoTraslado" runat="server" />
-    <asp:Button ID="btnCancelConsecutiveNumbersAvisoTraslado" runat="server" OnClick="btnCancelConsecutiveNumbersAvisoTraslado_OnClick" />
-    <asp:Button ID="btnAcceptConsecutiveNumbersAvisoTraslado" runat="server" OnClick="btnAcceptConsecutiveNumbersAvisoTraslado_OnClick" />
+    <asp:Button ID="btnCancelConsecutiveNumbersAvisoTraslado" Text="Cancel consecutive numbers aviso traslado" runat="server" OnClick="btnCancelConsecutiveNumbersAvisoTraslado_OnClick" />
+    <asp:Button ID="btnAcceptConsecutiveNumbersAvisoTraslado" Text="Accept consecutive numbers aviso traslado" runat="server" OnClick="btnAcceptConsecutiveNumbersAvisoTraslado_OnClick" />
     <asp:UpdatePanel ID="udpConsecutiveNumbersArchivoPago" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgRangeConsecutiveNumbersArchivoPago" runat="server" />
     <asp:Label ID="lblTitledlgRangeConsecutiveNumbersArchivoPago" runat="server" />
@@ -101,11 +101,11 @@
     <asp:TextBox ID="txtConsecutivoInicialArchivoPago" runat="server" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidator4" runat="server" ControlToValidate="txtConsecutivoFinalSAAIM3" ValidationExpression=".*" />
     <asp:Label ID="lblConsecutivoFinalArchivoPago" runat="server" />
-    <asp:TextBox ID="txtConsecutivoFinalArchivoPago" runat="server" />
+    Consecutivo final archivo pago <asp:TextBox ID="txtConsecutivoFinalArchivoPago" runat="server" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidator5" runat="server" ControlToValidate="txtConsecutivoFinalSAAIM3" ValidationExpression=".*" />
     <asp:Label ID="lblErrorMessageArchivoPago" runat="server" />
-    <asp:Button ID="btnCancelConsecutiveNumbersArchivoPago" runat="server" OnClick="btnCancelConsecutiveNumbersArchivoPago_OnClick" />
-    <asp:Button ID="btnAcceptConsecutiveNumbersArchivoPago" runat="server" OnClick="btnAcceptConsecutiveNumbersArchivoPago_OnClick" />
+    <asp:Button ID="btnCancelConsecutiveNumbersArchivoPago" Text="Cancel consecutive numbers archivo pago" runat="server" OnClick="btnCancelConsecutiveNumbersArchivoPago_OnClick" />
+    <asp:Button ID="btnAcceptConsecutiveNumbersArchivoPago" Text="Accept consecutive numbers archivo pago" runat="server" OnClick="btnAcceptConsecutiveNumbersArchivoPago_OnClick" />
 </form>
 </body>
 </html>

@@ -6,24 +6,24 @@
     <asp:ScriptManager ID="scriptManager" runat="server" />
     <asp:Label ID="lblEntidad" runat="server" />
     <asp:Label ID="lblPaisEntidad" runat="server" />
-    <input type="button" id="btnCerrar" runat="server" />
-    <asp:DropDownList ID="cboPerfilAduanero" runat="server" OnSelectedIndexChanged="cboPerfilAduanero_SelectedIndexChanged" />
-    <asp:TextBox ID="txtAutorizacion" runat="server" />
+    <input type="button" id="btnCerrar" value="Cerrar" runat="server" />
+    Perfil aduanero <asp:DropDownList ID="cboPerfilAduanero" runat="server" OnSelectedIndexChanged="cboPerfilAduanero_SelectedIndexChanged" />
+    Autorizacion <asp:TextBox ID="txtAutorizacion" runat="server" />
     <asp:RequiredFieldValidator ID="reqAutorizacion" runat="server" ControlToValidate="txtAutorizacion" />
-    <asp:Button ID="btnNuevo" runat="server" OnClick="btnNuevo_Click" />
-    <asp:TextBox ID="txtFechaAutorizacion" runat="server" />
+    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" />
+    Fecha autorizacion <asp:TextBox ID="txtFechaAutorizacion" runat="server" />
     <dramcale:Calendar ID="cldAuthorizationDate" runat="server" />
     <ajax:MaskedEditExtender ID="meeAuthorizationDate" runat="server" TargetControlID="txtFechaAutorizacion" Mask="99/99/9999" MaskType="Date" />
     <asp:RequiredFieldValidator ID="reqFechaAutorizacion" runat="server" ControlToValidate="txtFechaAutorizacion" />
     <ajax:MaskedEditValidator ID="mevAuthorizationDate" runat="server" ControlToValidate="txtFechaAutorizacion" ControlExtender="meeAuthorizationDate" />
     <table><tr id="trSector" runat="server"><td></td></tr></table>
-    <asp:DropDownList ID="cboSector" runat="server" />
-    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
+    Sector <asp:DropDownList ID="cboSector" runat="server" />
+    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
     <asp:ValidationSummary ID="valError" runat="server" />
     <asp:CustomValidator ID="cust" runat="server" />
-    <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
-    <asp:Button ID="btnEliminar" runat="server" OnClick="btnEliminar_Click" />
-    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
+    <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnEliminar" Text="Eliminar" runat="server" OnClick="btnEliminar_Click" />
+    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
     <asp:UpdatePanel ID="updData" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:UpdatePanel ID="updSector" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:UpdatePanel ID="updGrid" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>

@@ -7,21 +7,21 @@
     <uc:PageLayout ID="pageContent" runat="server" />
     <asp:UpdatePanel ID="udpPage" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
-    <asp:Button ID="btnNuevo" runat="server" OnClick="btnNuevo_Click" />
-    <asp:Button ID="btnClearFields" runat="server" />
-    <input type="button" id="btnClose" runat="server" />
-    <asp:DropDownList ID="cboPais" runat="server" OnSelectedIndexChanged="cboPais_SelectedIndexChanged" />
+    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" />
+    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" />
+    <input type="button" id="btnClose" value="Close" runat="server" />
+    Pais <asp:DropDownList ID="cboPais" runat="server" OnSelectedIndexChanged="cboPais_SelectedIndexChanged" />
     <asp:CompareValidator ID="compPais" runat="server" ControlToValidate="cboPais" Operator="DataTypeCheck" Type="String" />
     <input type="hidden" id="txtIdPerfil" runat="server" />
-    <asp:DropDownList ID="cboIdentificador" runat="server" />
+    Identificador <asp:DropDownList ID="cboIdentificador" runat="server" />
     <asp:CompareValidator ID="compIdentificador" runat="server" ControlToValidate="cboIdentificador" Operator="DataTypeCheck" Type="String" />
-    <asp:TextBox ID="txtNombre" runat="server" />
+    Nombre <asp:TextBox ID="txtNombre" runat="server" />
     <asp:RequiredFieldValidator ID="reqNombre" runat="server" ControlToValidate="txtNombre" />
-    <asp:TextBox ID="txtName" runat="server" />
+    Name <asp:TextBox ID="txtName" runat="server" />
     <asp:RequiredFieldValidator ID="reqName" runat="server" ControlToValidate="txtName" />
-    <asp:TextBox ID="txtDescripcion" runat="server" />
+    Descripcion <asp:TextBox ID="txtDescripcion" runat="server" />
     <asp:RequiredFieldValidator ID="reqDescripcion" runat="server" ControlToValidate="txtDescripcion" />
-    <asp:TextBox ID="txtDescription" runat="server" />
+    Description <asp:TextBox ID="txtDescription" runat="server" />
     <asp:RequiredFieldValidator ID="reqDescription" runat="server" ControlToValidate="txtDescription" />
     <div id="ClavesHeader" runat="server"></div>
     <asp:DataGrid ID="grdClaves" runat="server" DataKeyField="IdClave" AutoGenerateColumns="false">
@@ -31,13 +31,13 @@
             <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
         </Columns>
     </asp:DataGrid>
-    <input type="button" id="btnClaves" runat="server" onclick="window.open('AgregarClavesPedimento.aspx?IdPais=' + document.getElementById('ctl00_ContentPlaceHolder1_cboPais').value + '&IdPerfil=' + document.getElementById('ctl00_ContentPlaceHolder1_txtIdPerfil').value, '_blank', 'width=800,height=600,scrollbars=yes,resizable=yes');" />
-    <asp:CheckBox ID="chkActivo" runat="server" />
+    <input type="button" id="btnClaves" value="Claves" runat="server" onclick="window.open('AgregarClavesPedimento.aspx?IdPais=' + document.getElementById('ctl00_ContentPlaceHolder1_cboPais').value + '&IdPerfil=' + document.getElementById('ctl00_ContentPlaceHolder1_txtIdPerfil').value, '_blank', 'width=800,height=600,scrollbars=yes,resizable=yes');" />
+    Activo <asp:CheckBox ID="chkActivo" runat="server" />
     <asp:ValidationSummary ID="valError" runat="server" />
     <asp:CustomValidator ID="cust" runat="server" />
-    <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
-    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
-    <asp:Button ID="CargarClavesPedimento" runat="server" />
+    <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
+    <asp:Button ID="CargarClavesPedimento" Text="Cargar claves pedimento" runat="server" />
     <asp:Label ID="lblResultado" runat="server" />
     <div id="EncabezadoGrid" runat="server"></div>
     <asp:DataGrid ID="grdPerfiles" runat="server" DataKeyField="IdPerfil" OnSelectedIndexChanged="grdPerfiles_SelectedIndexChanged" AutoGenerateColumns="false">

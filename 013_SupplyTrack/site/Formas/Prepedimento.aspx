@@ -14,16 +14,16 @@
     <uc:PageLayout ID="pageContent" runat="server" />
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
     <asp:Label ID="lblTitulo" runat="server" />
-    <asp:Button ID="lnkNuevo" runat="server" OnClick="lnkNuevo_Click" />
-    <asp:Button ID="lnkConsultar" runat="server" OnClick="lnkConsultar_Click" />
-    <asp:Button ID="btnSendNotification" runat="server" OnClick="btnSendNotification_Click" />
-    <asp:Button ID="btnCreateSCM" runat="server" OnClick="btnCreateSCM_Click" />
-    <asp:Button ID="btnEventManagement" runat="server" />
-    <asp:Button ID="btnSCMInvoice" runat="server" />
+    <asp:Button ID="lnkNuevo" Text="Nuevo" runat="server" OnClick="lnkNuevo_Click" />
+    <asp:Button ID="lnkConsultar" Text="Consultar" runat="server" OnClick="lnkConsultar_Click" />
+    <asp:Button ID="btnSendNotification" Text="Send notification" runat="server" OnClick="btnSendNotification_Click" />
+    <asp:Button ID="btnCreateSCM" Text="Create SCM" runat="server" OnClick="btnCreateSCM_Click" />
+    <asp:Button ID="btnEventManagement" Text="Event management" runat="server" />
+    <asp:Button ID="btnSCMInvoice" Text="SCM invoice" runat="server" />
     <ajax:HoverMenuExtender ID="hmeSCMInvoice" runat="server" />
     <asp:Panel ID="pnlSCMInvoice" runat="server" />
     <asp:GridView ID="grdSCMInvoice" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdSCMInvoice_RowDataBound" />
-    <input type="button" id="btnClose" runat="server" />
+    <input type="button" id="btnClose" value="Close" runat="server" />
     <uc:ManualException ID="exception" runat="server" />
     <table><tr id="trMsgeErrorGLOSA" runat="server"><td></td></tr></table>
     <asp:Label ID="lblMsgErrorFromGLOSA" runat="server" />
@@ -40,26 +40,26 @@
     <asp:Label ID="lblEstatus" runat="server" />
     <asp:UpdatePanel ID="UpdatePaneLink" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <input type="button" id="lnkAutorizadoONo" runat="server" />
-    <input type="button" id="btnImagen" runat="server" />
+    <input type="button" id="btnImagen" value="Imagen" runat="server" />
     <asp:Label ID="lblDatosAutorizacion" runat="server" />
     <table id="tblDatosRectificacion" runat="server"><tr><td></td></tr></table>
     <asp:HyperLink ID="lnkRectificadoPor" runat="server" />
     <asp:HyperLink ID="lnkPedimentoActual" runat="server" />
     <asp:CheckBox ID="chkMultiLocation" runat="server" />
-    <input type="button" id="btnViewAttachedDocs" runat="server" />
+    <input type="button" id="btnViewAttachedDocs" value="View attached docs" runat="server" />
     <asp:Label ID="lblConsolidado" runat="server" />
-    <input type="button" id="btnViewViewDocumentaryAuditReport" runat="server" />
-    <input type="button" id="btnOpenViewResponseValidator" runat="server" />
+    <input type="button" id="btnViewViewDocumentaryAuditReport" value="View view documentary audit report" runat="server" />
+    <input type="button" id="btnOpenViewResponseValidator" value="Open view response validator" runat="server" />
     <asp:UpdatePanel ID="updImportadorExportador" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="Table1" runat="server"><tr><td></td></tr></table>
     <div id="lblImportadorExportador" runat="server"></div>
     <input type="hidden" id="txtDesplegarDatosImportadorExportador" runat="server" />
     <asp:Label ID="lblEntidadOperacion" runat="server" />
     <input type="text" id="txtNumImpoExpo" runat="server" />
-    <asp:Button ID="btnValImpoExpo" runat="server" OnClick="btnValImpoExpo_Click" />
-    <input type="button" id="btnImporExpor" runat="server" />
+    <asp:Button ID="btnValImpoExpo" Text="Val impo expo" runat="server" OnClick="btnValImpoExpo_Click" />
+    <input type="button" id="btnImporExpor" value="Impor expor" runat="server" />
     <input type="hidden" id="txtIdImpoExpo" runat="server" />
-    <asp:Button ID="btnEditarEntidadOperacion" runat="server" OnClick="btnEditEntidadOperacion_Click" />
+    <asp:Button ID="btnEditarEntidadOperacion" Text="Editar entidad operacion" runat="server" OnClick="btnEditEntidadOperacion_Click" />
     <asp:HiddenField ID="hdfTipo" runat="server" />
     <asp:HiddenField ID="hdfEntidadOperacionRazonSocial" runat="server" />
     <asp:HiddenField ID="hdfEntidadOperacionNumeroEntidad" runat="server" />
@@ -80,7 +80,7 @@
     <asp:HiddenField ID="hdfEntidadOperacionCodigoPostal" runat="server" />
     <asp:Label ID="lblUbicacionPedimento" runat="server" />
     <asp:DropDownList ID="cmbUbicacionPedimento" runat="server" OnSelectedIndexChanged="cmbUbicacionPedimento_SelectedIndexChanged" />
-    <asp:Button ID="btnEditarUbicacionPedimento" runat="server" OnClick="btnEditUbicacionPedimento_Click" />
+    <asp:Button ID="btnEditarUbicacionPedimento" Text="Editar ubicacion pedimento" runat="server" OnClick="btnEditUbicacionPedimento_Click" />
     <asp:HiddenField ID="hdfUbicacionPedimentoNumeroUbicacion" runat="server" />
     <asp:HiddenField ID="hdfUbicacionPedimentoTipoUbicacion" runat="server" />
     <asp:HiddenField ID="hdfUbicacionPedimentoDescripcion" runat="server" />
@@ -96,8 +96,8 @@
     <div id="lstUbicacionPedimento" runat="server"></div>
     <input type="text" id="txtNumUbicacionMerc" runat="server" />
     <asp:HiddenField ID="hdnNumUbicacionMerc" runat="server" />
-    <asp:Button ID="btnEditarUbicacionMercancia" runat="server" OnClick="btnEditUbicacionMercancia_Click" />
-    <asp:Button ID="btnValUbicacionMerc" runat="server" OnClick="btnValUbicacionMerc_Click" />
+    <asp:Button ID="btnEditarUbicacionMercancia" Text="Editar ubicacion mercancia" runat="server" OnClick="btnEditUbicacionMercancia_Click" />
+    <asp:Button ID="btnValUbicacionMerc" Text="Val ubicacion merc" runat="server" OnClick="btnValUbicacionMerc_Click" />
     <input type="hidden" id="txtIdUbicacionMerc" runat="server" />
     <asp:Button ID="btnhidenvalidation" runat="server" />
     <asp:RequiredFieldValidator ID="reqTxtNumUbicacionMerc" runat="server" ControlToValidate="txtNumUbicacionMerc" />
@@ -114,9 +114,9 @@
     <input type="text" id="txtNumEntidadDespacho" runat="server" />
     <asp:Button ID="hdnBtnDespacho" runat="server" />
     <asp:HiddenField ID="hdnnumDespacho" runat="server" />
-    <asp:Button ID="btnValEntidadDespacho" runat="server" OnClick="btnValEntidadDespacho_Click" />
+    <asp:Button ID="btnValEntidadDespacho" Text="Val entidad despacho" runat="server" OnClick="btnValEntidadDespacho_Click" />
     <input type="hidden" id="txtIdEntidadDespacho" runat="server" />
-    <asp:Button ID="btnEditarEntidadDespacho" runat="server" OnClick="btnEditEntidadDespacho_Click" />
+    <asp:Button ID="btnEditarEntidadDespacho" Text="Editar entidad despacho" runat="server" OnClick="btnEditEntidadDespacho_Click" />
     <asp:HiddenField ID="hdfEntidadDespachoRazonSocial" runat="server" />
     <asp:HiddenField ID="hdfEntidadDespachoNumeroEntidad" runat="server" />
     <asp:HiddenField ID="hdfEntidadDespachoRFC" runat="server" />
@@ -133,7 +133,7 @@
     <div id="lblDatosUbicacion" runat="server"></div>
     <div id="lblDatosEntidadDespacho" runat="server"></div>
     <asp:Label ID="lblRFCFacturacion" runat="server" />
-    <asp:DropDownList ID="ddlRFCFacturacion" runat="server" />
+    RFC facturacion <asp:DropDownList ID="ddlRFCFacturacion" runat="server" />
     <asp:CompareValidator ID="cvRFCFacturacion" runat="server" ControlToValidate="ddlRFCFacturacion" Operator="DataTypeCheck" Type="String" />
     <div id="Div4" runat="server"></div>
     <table id="Table3" runat="server"><tr><td></td></tr></table>
@@ -146,51 +146,51 @@
     <asp:HiddenField ID="hdTransporteSalida" runat="server" />
     <asp:HiddenField ID="hdAduanaES" runat="server" />
     <asp:HiddenField ID="hdnCopyContainer" runat="server" />
-    <asp:DropDownList ID="cmbAduanas" runat="server" OnSelectedIndexChanged="cmbAduanas_SelectedIndexChanged" />
-    <input type="button" id="btnAduanaDespacho" runat="server" />
+    Aduanas <asp:DropDownList ID="cmbAduanas" runat="server" OnSelectedIndexChanged="cmbAduanas_SelectedIndexChanged" />
+    <input type="button" id="btnAduanaDespacho" value="Aduana despacho" runat="server" />
     <asp:CompareValidator ID="compAduana" runat="server" ControlToValidate="cmbAduanas" Operator="DataTypeCheck" Type="String" />
-    <asp:DropDownList ID="cmbPatentes" runat="server" OnSelectedIndexChanged="cmbPatentes_SelectedIndexChanged" />
-    <input type="button" id="btnPatente" runat="server" />
-    <asp:Button ID="btnEditarAgente" runat="server" OnClick="btnEditAgente_Click" />
+    Patentes <asp:DropDownList ID="cmbPatentes" runat="server" OnSelectedIndexChanged="cmbPatentes_SelectedIndexChanged" />
+    <input type="button" id="btnPatente" value="Patente" runat="server" />
+    <asp:Button ID="btnEditarAgente" Text="Editar agente" runat="server" OnClick="btnEditAgente_Click" />
     <asp:HiddenField ID="hdfAgenteNombre" runat="server" />
     <asp:HiddenField ID="hdfAgenteRFC" runat="server" />
     <asp:HiddenField ID="hdfAgenteCurp" runat="server" />
     <asp:CompareValidator ID="compPatente" runat="server" ControlToValidate="cmbPatentes" Operator="DataTypeCheck" Type="String" />
     <div id="lblNumero" runat="server"></div>
-    <asp:TextBox ID="txtNumero" runat="server" />
+    Numero <asp:TextBox ID="txtNumero" runat="server" />
     <asp:RequiredFieldValidator ID="reqNumero" runat="server" ControlToValidate="txtNumero" />
     <asp:RegularExpressionValidator ID="regNumeroPedimento" runat="server" ControlToValidate="txtNumeroShipmentTrafico" ValidationExpression=".*" />
-    <asp:DropDownList ID="cmbClavesPedimentos" runat="server" OnSelectedIndexChanged="cmbClavesPedimentos_SelectedIndexChanged" />
+    Claves pedimentos <asp:DropDownList ID="cmbClavesPedimentos" runat="server" OnSelectedIndexChanged="cmbClavesPedimentos_SelectedIndexChanged" />
     <asp:CompareValidator ID="compClave" runat="server" ControlToValidate="txtEditCommercialValue" Operator="DataTypeCheck" Type="String" />
     <asp:Label ID="lblRecintoFiscalizado" runat="server" />
-    <asp:DropDownList ID="ddlRecintoFiscalizado" runat="server" />
-    <asp:TextBox ID="txtDestino" runat="server" />
-    <asp:DropDownList ID="ddlComDestino" runat="server" />
-    <input type="button" id="btnDestinoA" runat="server" />
+    Recinto fiscalizado <asp:DropDownList ID="ddlRecintoFiscalizado" runat="server" />
+    Destino <asp:TextBox ID="txtDestino" runat="server" />
+    Com destino <asp:DropDownList ID="ddlComDestino" runat="server" />
+    <input type="button" id="btnDestinoA" value="Destino a" runat="server" />
     <asp:CompareValidator ID="compddlComDestino" runat="server" ControlToValidate="ddlComDestino" Operator="DataTypeCheck" Type="String" />
     <asp:Label ID="lblExchangeRate" runat="server" />
-    <asp:TextBox ID="txtTipoCambio" runat="server" />
+    Tipo cambio <asp:TextBox ID="txtTipoCambio" runat="server" />
     <asp:RequiredFieldValidator ID="reqTipoCambio" runat="server" ControlToValidate="txtTipoCambio" />
     <asp:CompareValidator ID="compTxtTipoCambio" runat="server" ControlToValidate="txtTipoCambio" Operator="DataTypeCheck" Type="String" />
     <asp:Label ID="lblPesoBruto" runat="server" />
-    <asp:TextBox ID="txtPesoBrutoTxt" runat="server" />
+    Peso bruto <asp:TextBox ID="txtPesoBrutoTxt" runat="server" />
     <asp:Label ID="lblRegimen" runat="server" />
-    <asp:DropDownList ID="cmbRegimenes" runat="server" />
-    <input type="button" id="btnRegimen" runat="server" />
+    Regimenes <asp:DropDownList ID="cmbRegimenes" runat="server" />
+    <input type="button" id="btnRegimen" value="Regimen" runat="server" />
     <asp:Label ID="lblBulks" runat="server" />
-    <asp:TextBox ID="txtBulksTxt" runat="server" />
+    Bulks <asp:TextBox ID="txtBulksTxt" runat="server" />
     <asp:Label ID="lblAduanas" runat="server" />
-    <asp:TextBox ID="txtAduanaES" runat="server" />
-    <asp:DropDownList ID="cmbClavesAduanaES" runat="server" />
-    <input type="button" id="btnAduanaES" runat="server" />
+    Aduana ES <asp:TextBox ID="txtAduanaES" runat="server" />
+    Claves aduana ES <asp:DropDownList ID="cmbClavesAduanaES" runat="server" />
+    <input type="button" id="btnAduanaES" value="Aduana ES" runat="server" />
     <asp:Label ID="lblIncrementables" runat="server" />
     <asp:Label ID="lblValoresSAAI" runat="server" />
-    <input type="button" id="btnFacturasXPrepedimento" runat="server" />
+    <input type="button" id="btnFacturasXPrepedimento" value="Facturas x prepedimento" runat="server" />
     <asp:Label ID="lblEntradaSalida" runat="server" />
-    <asp:TextBox ID="txtTransporteEntrada" runat="server" />
-    <asp:DropDownList ID="cmbClavesTransporteEntrada" runat="server" />
-    <asp:Button ID="btnEntradaSalida" runat="server" OnClick="btnEntradaSalida_Click" />
-    <input type="button" id="btnGuias" runat="server" />
+    Transporte entrada <asp:TextBox ID="txtTransporteEntrada" runat="server" />
+    Claves transporte entrada <asp:DropDownList ID="cmbClavesTransporteEntrada" runat="server" />
+    <asp:Button ID="btnEntradaSalida" Text="Entrada salida" runat="server" OnClick="btnEntradaSalida_Click" />
+    <input type="button" id="btnGuias" value="Guias" runat="server" />
     <asp:Label ID="lblFechas" runat="server" />
     <div id="lblSeguros" runat="server"></div>
     <asp:Label ID="lblSegurosTxt" runat="server" />
@@ -198,11 +198,11 @@
     <asp:UpdatePanel ID="updValorDolar" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblValorDolarTxt" runat="server" />
     <asp:TextBox ID="txtTransporteArribo" runat="server" />
-    <asp:DropDownList ID="cmbClavesTransporteArribo" runat="server" />
-    <asp:Button ID="btnArribo" runat="server" OnClick="btnArribo_Click" />
+    Claves transporte arribo <asp:DropDownList ID="cmbClavesTransporteArribo" runat="server" />
+    <asp:Button ID="btnArribo" Text="Arribo" runat="server" OnClick="btnArribo_Click" />
     <asp:CompareValidator ID="compClaTransArribo" runat="server" ControlToValidate="cmbClavesTransporteArribo" Operator="DataTypeCheck" Type="String" />
     <asp:Label ID="lblEntrada" runat="server" />
-    <asp:TextBox ID="txtFechaEntrada" runat="server" />
+    Fecha entrada <asp:TextBox ID="txtFechaEntrada" runat="server" />
     <dramcale:Calendar ID="calFechaEntrada" runat="server" DatePickerMode="true" TextBoxId="txtFechaEntrada" />
     <ajax:MaskedEditExtender ID="meeFechaEntrada" runat="server" TargetControlID="txtFechaEntrada" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevFechaEntrada" runat="server" ControlExtender="meeFechaEntrada" ControlToValidate="txtFechaEntrada" />
@@ -214,10 +214,10 @@
     <asp:HiddenField ID="lblValorComercialhidden" runat="server" />
     <asp:Label ID="lblSalida" runat="server" />
     <asp:TextBox ID="txtTransporteSalida" runat="server" />
-    <asp:DropDownList ID="cmbClavesTransporteSalida" runat="server" />
-    <asp:Button ID="btnSalida" runat="server" OnClick="btnSalida_Click" />
+    Claves transporte salida <asp:DropDownList ID="cmbClavesTransporteSalida" runat="server" />
+    <asp:Button ID="btnSalida" Text="Salida" runat="server" OnClick="btnSalida_Click" />
     <asp:Label ID="lblFPago" runat="server" />
-    <asp:TextBox ID="txtFechaPago" runat="server" />
+    Fecha pago <asp:TextBox ID="txtFechaPago" runat="server" />
     <dramcale:Calendar ID="CalendarFecSalidaIni" runat="server" DatePickerMode="true" TextBoxId="txtFechaPago" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtFechaPago" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlExtender="MaskedEditExtender1" ControlToValidate="txtFechaPago" />
@@ -242,12 +242,12 @@
     <ajax:MaskedEditExtender ID="mskDateOriginal" runat="server" TargetControlID="txtDateOriginal" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="validatorDateOriginal" runat="server" ControlExtender="mskDateOriginal" ControlToValidate="txtDateOriginal" />
     <asp:Label ID="lblValorSeguros" runat="server" />
-    <asp:TextBox ID="txtValorSegurosValue" runat="server" />
-    <asp:LinkButton ID="lnkEditHeaderValues" runat="server" />
+    Valor seguros value <asp:TextBox ID="txtValorSegurosValue" runat="server" />
+    <asp:LinkButton ID="lnkEditHeaderValues" Text="Edit header values" runat="server" />
     <asp:Image ID="imgWarningCurrency" runat="server" />
     <asp:Label ID="lblFechaPagoPedimentoOriginal" runat="server" />
     <table id="tbFechaPagoPedimentoOriginal" runat="server"><tr><td></td></tr></table>
-    <asp:TextBox ID="txtFechaPagoPedimentoOriginal" runat="server" />
+    Fecha pago pedimento original <asp:TextBox ID="txtFechaPagoPedimentoOriginal" runat="server" />
     <dramcale:Calendar ID="cldFechaPagoPedimentoOriginal" runat="server" DatePickerMode="true" TextBoxId="txtFechaPagoPedimentoOriginal" />
     <ajax:MaskedEditExtender ID="mskFechaPagoPedimentoOriginal" runat="server" TargetControlID="txtFechaPagoPedimentoOriginal" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="validatorFechaPagoPedimentoOriginal" runat="server" ControlExtender="mskFechaPagoPedimentoOriginal" ControlToValidate="txtFechaPagoPedimentoOriginal" />
@@ -256,7 +256,7 @@
     <div id="hrBarra" runat="server"></div>
     <div id="lblDateExtraction" runat="server"></div>
     <table id="tblDateExtraction" runat="server"><tr><td></td></tr></table>
-    <asp:TextBox ID="txtDateExtraction" runat="server" />
+    Date extraction <asp:TextBox ID="txtDateExtraction" runat="server" />
     <dramcale:Calendar ID="CalendarExtraction" runat="server" DatePickerMode="true" TextBoxId="txtDateExtraction" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" TargetControlID="txtDateExtraction" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator2" runat="server" ControlExtender="MaskedEditExtender2" ControlToValidate="txtDateExtraction" />
@@ -264,49 +264,49 @@
     <asp:Label ID="lblIncrementablesM3Txt" runat="server" />
     <div id="lblTotalesIncrementablesML" runat="server"></div>
     <asp:Label ID="lblIncrementablesSTTxt" runat="server" />
-    <input type="button" id="btnIncrementables" runat="server" />
+    <input type="button" id="btnIncrementables" value="Incrementables" runat="server" />
     <table><tr id="DecrementalsSection" runat="server"><td></td></tr></table>
     <asp:Label ID="lblTotalDecrementablesM3Value" runat="server" />
     <asp:Label ID="lblTotalDecrementablesMLValue" runat="server" />
-    <input type="button" id="btnDecrementables" runat="server" />
+    <input type="button" id="btnDecrementables" value="Decrementables" runat="server" />
     <div id="lblFactorIncM3_lbl" runat="server"></div>
     <asp:Label ID="lblFactorIncM3" runat="server" />
     <div id="lblFactorIncML" runat="server"></div>
     <asp:Label ID="lblFactorIncST" runat="server" />
     <asp:HiddenField ID="hdCreatedBy" runat="server" />
-    <asp:Button ID="btnTrackingNumber" runat="server" />
+    <asp:Button ID="btnTrackingNumber" Text="Tracking number" runat="server" />
     <table><tr id="trNumeroAcuse" runat="server"><td></td></tr></table>
     <asp:TextBox ID="txtNumAcuseValor" runat="server" />
     <asp:RequiredFieldValidator ID="reqTxtNumAcuseValor" runat="server" ControlToValidate="txtNumAcuseValor" />
     <table><tr id="trElectronicAcknowledgePedComplete" runat="server"><td></td></tr></table>
-    <asp:TextBox ID="tbxElectronicAcknowledgePedComplete" runat="server" />
+    Electronic acknowledge ped complete <asp:TextBox ID="tbxElectronicAcknowledgePedComplete" runat="server" />
     <div id="lblMarcBult" runat="server"></div>
-    <asp:TextBox ID="txtMarcBult" runat="server" />
+    Marc bult <asp:TextBox ID="txtMarcBult" runat="server" />
     <asp:Label ID="lblPartnerPedimentoNumber" runat="server" />
     <asp:TextBox ID="txtPartnerPedimentoNumber" runat="server" />
-    <asp:CheckBox ID="cheActivo" runat="server" />
-    <input type="button" id="btnHeaderIdentifiers" runat="server" />
-    <input type="button" id="btnContribucionesEncabezado" runat="server" />
+    Activo <asp:CheckBox ID="cheActivo" runat="server" />
+    <input type="button" id="btnHeaderIdentifiers" value="Header identifiers" runat="server" />
+    <input type="button" id="btnContribucionesEncabezado" value="Contribuciones encabezado" runat="server" />
     <table id="Table7" runat="server"><tr><td></td></tr></table>
     <div id="divComentarios" runat="server"></div>
-    <asp:TextBox ID="txtObservaciones" runat="server" />
+    Observaciones <asp:TextBox ID="txtObservaciones" runat="server" />
     <input type="hidden" id="txtDesplegarComentarios" runat="server" />
     <div id="div7" runat="server"></div>
-    <asp:Button ID="btnAplicarEncabezado" runat="server" OnClick="btnAplicarEncabezado_Click" />
+    <asp:Button ID="btnAplicarEncabezado" Text="Aplicar encabezado" runat="server" OnClick="btnAplicarEncabezado_Click" />
     <table id="Table4" runat="server"><tr><td></td></tr></table>
     <input type="hidden" id="txtDesplegarContribuciones" runat="server" />
     <table id="tblGrdTasasContribuciones" runat="server"><tr><td></td></tr></table>
     <asp:DataGrid ID="grdTasasContribuciones" runat="server" />
     <table id="tblGrdTotalesContribuciones" runat="server"><tr><td></td></tr></table>
     <asp:DataGrid ID="grdTotalesContribuciones" runat="server" />
-    <asp:CheckBox ID="chkElectronicPayment" runat="server" />
+    Electronic payment <asp:CheckBox ID="chkElectronicPayment" runat="server" />
     <asp:Label ID="lblUseElectronicPayment" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel2" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <input type="button" id="btnCalcularContribuciones" runat="server" OnServerClick="btnCalcularContribuciones_Click" CausesValidation="false" />
+    <input type="button" id="btnCalcularContribuciones" value="Calcular contribuciones" runat="server" OnServerClick="btnCalcularContribuciones_Click" CausesValidation="false" />
     <table id="Table6" runat="server"><tr><td></td></tr></table>
     <img id="btnRectificacion" runat="server" alt="" />
     <input type="hidden" id="txtDesplegarRectificacion" runat="server" />
-    <input type="button" id="btnViewTaxesDifferences" runat="server" />
+    <input type="button" id="btnViewTaxesDifferences" value="View taxes differences" runat="server" />
     <table id="tblGrdHistorialRectification" runat="server"><tr><td></td></tr></table>
     <asp:DataGrid ID="grdHistorialRectificacion" runat="server" AutoGenerateColumns="false">
       <Columns>
@@ -322,35 +322,35 @@
     <table id="tblGrdDiferencias" runat="server"><tr><td></td></tr></table>
     <asp:DataGrid ID="grdDiferencias" runat="server" />
     <table><tr id="trMotivoRectificacion" runat="server"><td></td></tr></table>
-    <asp:TextBox ID="txtMotivoRectificacion" runat="server" />
-    <asp:Button ID="btnAplicarRectificacion" runat="server" OnClick="btnAplicarRectificacion_Click" />
+    Motivo rectificacion <asp:TextBox ID="txtMotivoRectificacion" runat="server" />
+    <asp:Button ID="btnAplicarRectificacion" Text="Aplicar rectificacion" runat="server" OnClick="btnAplicarRectificacion_Click" />
     <table id="tblDescargos" runat="server"><tr><td></td></tr></table>
     <input type="hidden" id="txtDesplegarDescargos" runat="server" />
     <asp:Label ID="txtsinDescargos" runat="server" />
     <table id="tblDescargosInfo" runat="server"><tr><td></td></tr></table>
     <asp:DataGrid ID="grdDescargos" runat="server" />
-    <input type="button" id="btnAddRecord512" runat="server" />
+    <input type="button" id="btnAddRecord512" value="Add record 512" runat="server" />
     <table id="Table2" runat="server"><tr><td></td></tr></table>
     <asp:UpdatePanel ID="updPartidasResumen" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <input type="hidden" id="txtDesplegarPartidas" runat="server" />
     <table id="Table9" runat="server"><tr><td></td></tr></table>
     <div id="lblNumeroTrafico" runat="server"></div>
-    <asp:TextBox ID="txtNumeroShipmentTrafico" runat="server" />
+    Numero shipment trafico <asp:TextBox ID="txtNumeroShipmentTrafico" runat="server" />
     <input type="text" id="txtNumeroTrafico" runat="server" />
-    <asp:Button ID="btnAddShipmentTrafico" runat="server" OnClick="btnAddShipmentTrafico_Click" />
-    <asp:Button ID="btnValNumeroTrafico" runat="server" OnClick="btnValNumeroTrafico_Click" />
-    <input type="button" id="btnNumeroTrafico" runat="server" />
+    <asp:Button ID="btnAddShipmentTrafico" Text="Add shipment trafico" runat="server" OnClick="btnAddShipmentTrafico_Click" />
+    <asp:Button ID="btnValNumeroTrafico" Text="Val numero trafico" runat="server" OnClick="btnValNumeroTrafico_Click" />
+    <input type="button" id="btnNumeroTrafico" value="Numero trafico" runat="server" />
     <input type="hidden" id="txtIdRecepcion" runat="server" />
     <input type="hidden" id="txtIdNumeroTrafico" runat="server" />
     <asp:HiddenField ID="hdnIdPrepedimento" runat="server" />
     <div id="lblFacturas" runat="server"></div>
     <input type="text" id="txtNumeroFactura" runat="server" />
-    <asp:Button ID="btnValFactura" runat="server" OnClick="btnValFactura_Click" />
-    <input type="button" id="btnFactura" runat="server" />
+    <asp:Button ID="btnValFactura" Text="Val factura" runat="server" OnClick="btnValFactura_Click" />
+    <input type="button" id="btnFactura" value="Factura" runat="server" />
     <input type="hidden" id="txtIdFactura" runat="server" />
     <div id="lblNumeroEmbarque" runat="server"></div>
-    <asp:TextBox ID="txtNumeroEmbarque" runat="server" />
-    <asp:Button ID="btnAddEmbarque" runat="server" OnClick="btnAddEmbarque_Click" />
+    Numero embarque <asp:TextBox ID="txtNumeroEmbarque" runat="server" />
+    <asp:Button ID="btnAddEmbarque" Text="Add embarque" runat="server" OnClick="btnAddEmbarque_Click" />
     <asp:HiddenField ID="hdnIdEmbarque" runat="server" Value="-1" />
     <asp:HiddenField ID="hdnIdParteMetodoVal" runat="server" />
     <asp:UpdatePanel ID="upDetails" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -368,7 +368,7 @@
         <asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtCantidadUMC" runat="server" Text='<%# Eval("CantidadUMC") %>' /></ItemTemplate></asp:TemplateColumn>
         <asp:BoundColumn DataField="Descripcion" />
         <asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtCantidadUMCPedimento" runat="server" /></ItemTemplate></asp:TemplateColumn>
-        <asp:TemplateColumn><ItemTemplate><asp:DropDownList ID="cmbUMCPredimento" runat="server" DataSource='<%# ConsultarUnidadesMedida() %>' DataValueField="IdCatalogo" DataTextField="Nombre" /></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate>UMC predimento <asp:DropDownList ID="cmbUMCPredimento" runat="server" DataSource='<%# ConsultarUnidadesMedida() %>' DataValueField="IdCatalogo" DataTextField="Nombre" /></ItemTemplate></asp:TemplateColumn>
         <asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtCantidadUMT" runat="server" Text='<%# Eval("CantidadUMT") %>' /></ItemTemplate></asp:TemplateColumn>
         <asp:TemplateColumn><HeaderTemplate><asp:DropDownList ID="ddlUMTAll" runat="server" Enabled="false" DataSource='<%# ConsultarUnidadesMedida() %>' DataValueField="IdCatalogo" DataTextField="Nombre" /></HeaderTemplate><ItemTemplate><asp:DropDownList ID="cmbUnidadesMedida" runat="server" DataSource='<%# ConsultarUnidadesMedida() %>' DataValueField="IdCatalogo" DataTextField="Nombre" /></ItemTemplate></asp:TemplateColumn>
         <asp:TemplateColumn><ItemTemplate><asp:DropDownList ID="cmbPaises" runat="server" DataSource='<%# ConsultarPaises() %>' DataValueField="IdCatalogo" DataTextField="StringVar2" /></ItemTemplate></asp:TemplateColumn>
@@ -395,7 +395,7 @@
         <asp:BoundColumn DataField="NumeroFactura" />
         <asp:BoundColumn DataField="TipoFactura" />
         <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblOriginalIdUnit" runat="server" /><asp:Label ID="lblOriginalQty" runat="server" /><asp:Label ID="lblUnitSuggested" runat="server" /><asp:Label ID="lblIdParte" runat="server" /><asp:Label ID="lblIdFacturaParaId" runat="server" /><asp:HiddenField ID="hdUpdateSuggested" runat="server" /></ItemTemplate></asp:TemplateColumn>
-        <asp:TemplateColumn><HeaderTemplate><input type="button" id="btnMetodoValoracionAll" runat="server" /></HeaderTemplate><ItemTemplate><asp:DropDownList ID="cmbMetodoValoracion" runat="server" DataSource='<%# ConsultarMetodoValoracion() %>' DataValueField="IdMetodoValoracion" DataTextField="Nombre" /></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><HeaderTemplate><input type="button" id="btnMetodoValoracionAll" value="Metodo valoracion all" runat="server" /></HeaderTemplate><ItemTemplate><asp:DropDownList ID="cmbMetodoValoracion" runat="server" DataSource='<%# ConsultarMetodoValoracion() %>' DataValueField="IdMetodoValoracion" DataTextField="Nombre" /></ItemTemplate></asp:TemplateColumn>
         <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkDetalleFactura" runat="server" /></ItemTemplate></asp:TemplateColumn>
         <asp:BoundColumn DataField="IdMetodoValoracion" />
         <asp:BoundColumn DataField="IdPartialShipmentDetail" />
@@ -403,8 +403,8 @@
     </asp:DataGrid>
     <asp:Label ID="lblerrorMessagesGrid" runat="server" />
     <asp:Label ID="lblLeyendaPS" runat="server" />
-    <asp:Button ID="btnActualizarTasas" runat="server" OnClick="btnActualizarTasas_Click" />
-    <asp:Button ID="btnActualizarUMCPedimento" runat="server" OnClick="btnActualizarUMCPedimento_Click" />
+    <asp:Button ID="btnActualizarTasas" Text="Actualizar tasas" runat="server" OnClick="btnActualizarTasas_Click" />
+    <asp:Button ID="btnActualizarUMCPedimento" Text="Actualizar UMC pedimento" runat="server" OnClick="btnActualizarUMCPedimento_Click" />
     <asp:Label ID="lblMessageConversion" runat="server" />
     <table><tr><td id="tdPartidas" runat="server"></td></tr></table>
     <table id="tblGrdPartidas" runat="server"><tr><td></td></tr></table>
@@ -413,7 +413,7 @@
       <Columns>
         <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
         <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
-        <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lnkFraccion" runat="server" /></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lnkFraccion" Text="Fraccion" runat="server" /></ItemTemplate></asp:TemplateColumn>
         <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
         <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
         <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
@@ -446,23 +446,23 @@
         <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
       </Columns>
     </asp:DataGrid>
-    <input type="button" id="btnVerPartidas" runat="server" />
-    <input type="button" id="btnDetallesContribuciones" runat="server" />
-    <input type="button" id="btnAddIdentificadoresXFraccion" runat="server" />
-    <input type="button" id="btnItemIdentifier" runat="server" />
+    <input type="button" id="btnVerPartidas" value="Ver partidas" runat="server" />
+    <input type="button" id="btnDetallesContribuciones" value="Detalles contribuciones" runat="server" />
+    <input type="button" id="btnAddIdentificadoresXFraccion" value="Add identificadores x fraccion" runat="server" />
+    <input type="button" id="btnItemIdentifier" value="Item identifier" runat="server" />
     <input type="button" id="Button9" runat="server" />
-    <input type="button" id="btnItemPermissions" runat="server" />
-    <input type="button" id="btnComentariosXPartida" runat="server" />
+    <input type="button" id="btnItemPermissions" value="Item permissions" runat="server" />
+    <input type="button" id="btnComentariosXPartida" value="Comentarios x partida" runat="server" />
     <asp:Label ID="lblErrorPartida" runat="server" />
-    <asp:Button ID="btnVerDetalles" runat="server" OnClick="btnVerDetalles_Click" />
-    <asp:Button ID="btnGroupItems" runat="server" />
-    <asp:Button ID="btnAgregarDetalle" runat="server" OnClick="btnAgregarDetalle_Click" />
-    <asp:Button ID="btnApplyLink" runat="server" OnClick="btnApplyLink_Click" />
+    <asp:Button ID="btnVerDetalles" Text="Ver detalles" runat="server" OnClick="btnVerDetalles_Click" />
+    <asp:Button ID="btnGroupItems" Text="Group items" runat="server" />
+    <asp:Button ID="btnAgregarDetalle" Text="Agregar detalle" runat="server" OnClick="btnAgregarDetalle_Click" />
+    <asp:Button ID="btnApplyLink" Text="Apply link" runat="server" OnClick="btnApplyLink_Click" />
     <input type="hidden" id="hiddenSave" runat="server" />
-    <asp:Button ID="btnAplicarPartida" runat="server" OnClick="btnAplicarPartida_Click" />
-    <asp:Button ID="btnCreatePartidas" runat="server" OnClick="btnCreatePartidas_Click" />
-    <asp:Button ID="btnLigarFacturas" runat="server" OnClick="btnLigarFacturas_Click" />
-    <asp:Button ID="btnShowGridPartidas" runat="server" OnClick="btnShowGridPartidas_OnClick" />
+    <asp:Button ID="btnAplicarPartida" Text="Aplicar partida" runat="server" OnClick="btnAplicarPartida_Click" />
+    <asp:Button ID="btnCreatePartidas" Text="Create partidas" runat="server" OnClick="btnCreatePartidas_Click" />
+    <asp:Button ID="btnLigarFacturas" Text="Ligar facturas" runat="server" OnClick="btnLigarFacturas_Click" />
+    <asp:Button ID="btnShowGridPartidas" Text="Show grid partidas" runat="server" OnClick="btnShowGridPartidas_OnClick" />
     <asp:HiddenField ID="hdnResults" runat="server" />
     <asp:HiddenField ID="hdnPedimentoDataStatus" runat="server" />
     <asp:HiddenField ID="hdnXMLResultSIS" runat="server" />
@@ -492,7 +492,7 @@
         <asp:BoundColumn DataField="Tasa" />
         <asp:BoundColumn DataField="Seccion" />
         <asp:BoundColumn DataField="BlockDischarge" />
-        <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnEmbarques" runat="server" OnClick="btnEmbarques_Click" CommandArgument='<%# Eval("IdDetallePrepedimento") %>' /></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnEmbarques" Text="Embarques" runat="server" OnClick="btnEmbarques_Click" CommandArgument='<%# Eval("IdDetallePrepedimento") %>' /></ItemTemplate></asp:TemplateColumn>
         <asp:BoundColumn DataField="FraccionFactura" />
         <asp:BoundColumn DataField="FraccionPartida" />
         <asp:BoundColumn DataField="IdProveedor" />
@@ -501,11 +501,11 @@
       </Columns>
     </asp:DataGrid>
     <asp:Label ID="lblErrorDischarge" runat="server" />
-    <asp:Button ID="btnEliminar" runat="server" OnClick="btnEliminar_Click" />
-    <asp:Button ID="btnLinkInvoices" runat="server" />
-    <asp:Button ID="btnUnLinkInvoices" runat="server" />
-    <asp:Button ID="btnBlockDischarge" runat="server" OnClick="btnBlockDischarge_Click" />
-    <asp:Button ID="btnUnblockDischarge" runat="server" OnClick="btnUnblockDischarge_Click" />
+    <asp:Button ID="btnEliminar" Text="Eliminar" runat="server" OnClick="btnEliminar_Click" />
+    <asp:Button ID="btnLinkInvoices" Text="Link invoices" runat="server" />
+    <asp:Button ID="btnUnLinkInvoices" Text="Un link invoices" runat="server" />
+    <asp:Button ID="btnBlockDischarge" Text="Block discharge" runat="server" OnClick="btnBlockDischarge_Click" />
+    <asp:Button ID="btnUnblockDischarge" Text="Unblock discharge" runat="server" OnClick="btnUnblockDischarge_Click" />
     <asp:UpdatePanel ID="updAuditoriaBrimelor" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblAuditoria" runat="server"><tr><td></td></tr></table>
     <div id="Div1" runat="server"></div>
@@ -515,17 +515,17 @@
     <asp:Label ID="lblValorUSDST" runat="server" />
     <asp:Label ID="lblValorComercialST" runat="server" />
     <asp:Label ID="lblIncrementablesST" runat="server" />
-    <input type="button" id="btnAuditoriaIncrementables" runat="server" />
+    <input type="button" id="btnAuditoriaIncrementables" value="Auditoria incrementables" runat="server" />
     <asp:Label ID="lblValorAduanaST" runat="server" />
     <asp:Label ID="lblAdaValoremST" runat="server" />
-    <asp:Button ID="btnReporteAuditoria" runat="server" OnClick="btnReporteAuditoria_Click" />
+    <asp:Button ID="btnReporteAuditoria" Text="Reporte auditoria" runat="server" OnClick="btnReporteAuditoria_Click" />
     <asp:Label ID="lblValorUSDM3" runat="server" />
     <asp:Label ID="lblValorComercialM3" runat="server" />
     <asp:Label ID="lblIncrementablesM3" runat="server" />
     <asp:Label ID="lblValorAduanaM3" runat="server" />
     <asp:Label ID="lblAdaValoremM3" runat="server" />
-    <input type="button" id="btnAuditoriaTotal" runat="server" />
-    <input type="button" id="btnAuditoriaPartidas" runat="server" />
+    <input type="button" id="btnAuditoriaTotal" value="Auditoria total" runat="server" />
+    <input type="button" id="btnAuditoriaPartidas" value="Auditoria partidas" runat="server" />
     <table id="Table5" runat="server"><tr><td></td></tr></table>
     <div id="Div2" runat="server"></div>
     <input type="hidden" id="txtDesplegarCertificaciones" runat="server" />
@@ -533,9 +533,9 @@
     <asp:Label ID="lblCodBanco" runat="server" />
     <asp:Label ID="lblAduanPrincipal" runat="server" />
     <asp:Label ID="lblCaja" runat="server" />
-    <input type="button" id="btnPaymentRequsition" runat="server" />
-    <asp:Button ID="btnGeneratePaymentRequsition" runat="server" OnClick="btnGeneratePaymentRequsition_Click" />
-    <asp:Button ID="btnPaymentResponse" runat="server" OnClick="btnPaymentResponse_Click" />
+    <input type="button" id="btnPaymentRequsition" value="Payment requsition" runat="server" />
+    <asp:Button ID="btnGeneratePaymentRequsition" Text="Generate payment requsition" runat="server" OnClick="btnGeneratePaymentRequsition_Click" />
+    <asp:Button ID="btnPaymentResponse" Text="Payment response" runat="server" OnClick="btnPaymentResponse_Click" />
     <asp:Label ID="lblOperacion" runat="server" />
     <asp:Label ID="lblRFC" runat="server" />
     <asp:Label ID="lblFechaPBanco" runat="server" />
@@ -549,12 +549,12 @@
     <asp:TextBox ID="txtLineaCaptura" runat="server" />
     <asp:RegularExpressionValidator ID="revLineaCaptura" runat="server" ControlToValidate="txtLineaCaptura" ValidationExpression=".*" />
     <asp:Label ID="lblImportePago" runat="server" />
-    <asp:TextBox ID="txtImportePago" runat="server" />
+    Importe pago <asp:TextBox ID="txtImportePago" runat="server" />
     <asp:RegularExpressionValidator ID="revImportePago" runat="server" ControlToValidate="txtImportePago" ValidationExpression=".*" />
-    <asp:Button ID="btnSaveBankFields" runat="server" OnClick="btnSaveBankFields_Click" />
+    <asp:Button ID="btnSaveBankFields" Text="Save bank fields" runat="server" OnClick="btnSaveBankFields_Click" />
     <dramwind:Dialog ID="dlgSaveBankFields" runat="server" />
-    <asp:Button ID="btnContinueBankFields" runat="server" OnClick="btnContinueBankFields_Click" />
-    <asp:Button ID="btnCancelBankFields" runat="server" OnClick="btnCancelBankFields_Click" />
+    <asp:Button ID="btnContinueBankFields" Text="Continue bank fields" runat="server" OnClick="btnContinueBankFields_Click" />
+    <asp:Button ID="btnCancelBankFields" Text="Cancel bank fields" runat="server" OnClick="btnCancelBankFields_Click" />
     <asp:UpdatePanel ID="updatePanelRemesas" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:CustomValidator ID="cusErrorRemesas" runat="server" />
     <table id="TableRemesas" runat="server"><tr><td></td></tr></table>
@@ -580,28 +580,28 @@
           <EditItemTemplate><asp:DropDownList ID="ddlRecintoFiscalizadoRemesa" runat="server" /></EditItemTemplate></asp:TemplateColumn>
         <asp:BoundColumn DataField="SentCustomBroker" ReadOnly="true" />
         <asp:BoundColumn DataField="EDocument" ReadOnly="true" />
-        <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnRequestCOVERemesa" runat="server" /></ItemTemplate></asp:TemplateColumn>
-        <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chBoxSelectRemesa" runat="server" /><asp:CheckBox ID="chBoxSelectComentarioFactura" runat="server" Enabled="false" Checked='<%# Eval("AgregarComentarioFactura").Equals(true) %>' /></ItemTemplate>
-          <EditItemTemplate><asp:CheckBox ID="chBoxSelectRemesa" runat="server" /><asp:CheckBox ID="chBoxSelectComentarioFactura" runat="server" Checked='<%# Eval("AgregarComentarioFactura").Equals(true) %>' /></EditItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnRequestCOVERemesa" Text="Request COVE remesa" runat="server" /></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate>Select remesa <asp:CheckBox ID="chBoxSelectRemesa" runat="server" />Select comentario factura <asp:CheckBox ID="chBoxSelectComentarioFactura" runat="server" Enabled="false" Checked='<%# Eval("AgregarComentarioFactura").Equals(true) %>' /></ItemTemplate>
+          <EditItemTemplate><asp:CheckBox ID="chBoxSelectRemesa" runat="server" />Select comentario factura <asp:CheckBox ID="chBoxSelectComentarioFactura" runat="server" Checked='<%# Eval("AgregarComentarioFactura").Equals(true) %>' /></EditItemTemplate></asp:TemplateColumn>
         <asp:BoundColumn DataField="Comments" ReadOnly="true" />
-        <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnPrintRemesa" runat="server" /><asp:Button ID="btnRemesaComments" runat="server" /><asp:HiddenField ID="hdnRemesaComment" runat="server" Value='<%# Eval("Comments") %>' />
-            <asp:Button ID="btnBrandsNumbersBulks" runat="server" /><asp:HiddenField ID="hdnBrandsNumbersBulks" runat="server" Value='<%# Eval("BrandsNumbersBulks") %>' />
-            <asp:Button ID="btnEmbarquesRemesas" runat="server" CommandName="Embarques" CommandArgument='<%# Eval("IdRemesa") %>' /></ItemTemplate>
-          <EditItemTemplate><asp:Button ID="btnPrintRemesa" runat="server" /><asp:Button ID="btnRemesaComments" runat="server" /><asp:HiddenField ID="hdnRemesaComment" runat="server" Value='<%# Eval("Comments") %>' />
-            <asp:Button ID="btnBrandsNumbersBulks" runat="server" /><asp:HiddenField ID="hdnBrandsNumbersBulks" runat="server" Value='<%# Eval("BrandsNumbersBulks") %>' /></EditItemTemplate></asp:TemplateColumn>
-        <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnEditRemesa" runat="server" CommandName="Edit" /></ItemTemplate>
-          <EditItemTemplate><asp:Button ID="btnUpdateRemesa" runat="server" CommandName="Update" /><asp:Button ID="btnCancelRemesa" runat="server" CommandName="Cancel" /><asp:Button ID="btnEmbarquesRemesasEdit" runat="server" CommandName="Embarques" /></EditItemTemplate></asp:TemplateColumn>
-        <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnDeleteRemesa" runat="server" CommandName="Delete" /></ItemTemplate>
-          <EditItemTemplate><asp:Button ID="btnDeleteRemesa" runat="server" CommandName="Delete" /></EditItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnPrintRemesa" Text="Print remesa" runat="server" /><asp:Button ID="btnRemesaComments" Text="Remesa comments" runat="server" /><asp:HiddenField ID="hdnRemesaComment" runat="server" Value='<%# Eval("Comments") %>' />
+            <asp:Button ID="btnBrandsNumbersBulks" Text="Brands numbers bulks" runat="server" /><asp:HiddenField ID="hdnBrandsNumbersBulks" runat="server" Value='<%# Eval("BrandsNumbersBulks") %>' />
+            <asp:Button ID="btnEmbarquesRemesas" Text="Embarques remesas" runat="server" CommandName="Embarques" CommandArgument='<%# Eval("IdRemesa") %>' /></ItemTemplate>
+          <EditItemTemplate><asp:Button ID="btnPrintRemesa" Text="Print remesa" runat="server" /><asp:Button ID="btnRemesaComments" Text="Remesa comments" runat="server" /><asp:HiddenField ID="hdnRemesaComment" runat="server" Value='<%# Eval("Comments") %>' />
+            <asp:Button ID="btnBrandsNumbersBulks" Text="Brands numbers bulks" runat="server" /><asp:HiddenField ID="hdnBrandsNumbersBulks" runat="server" Value='<%# Eval("BrandsNumbersBulks") %>' /></EditItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnEditRemesa" Text="Edit remesa" runat="server" CommandName="Edit" /></ItemTemplate>
+          <EditItemTemplate><asp:Button ID="btnUpdateRemesa" Text="Update remesa" runat="server" CommandName="Update" /><asp:Button ID="btnCancelRemesa" Text="Cancel remesa" runat="server" CommandName="Cancel" /><asp:Button ID="btnEmbarquesRemesasEdit" Text="Embarques remesas edit" runat="server" CommandName="Embarques" /></EditItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnDeleteRemesa" Text="Delete remesa" runat="server" CommandName="Delete" /></ItemTemplate>
+          <EditItemTemplate><asp:Button ID="btnDeleteRemesa" Text="Delete remesa" runat="server" CommandName="Delete" /></EditItemTemplate></asp:TemplateColumn>
         <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chBoxSelectModuleRemesa" runat="server" /></ItemTemplate></asp:TemplateColumn>
       </Columns>
     </asp:DataGrid>
     <asp:Label ID="lblNoDataRemesas" runat="server" />
     <asp:Label ID="lblMjeError" runat="server" />
-    <asp:Button ID="btnNewRemesa" runat="server" OnClick="btnNewRemesa_Click" />
-    <asp:Button ID="btnSTCBRemesas" runat="server" OnClick="btnSTCBRemesas_Click" />
-    <asp:Button ID="btnCloseRemesa" runat="server" />
-    <asp:Button ID="btnOpenRemesas" runat="server" />
+    <asp:Button ID="btnNewRemesa" Text="New remesa" runat="server" OnClick="btnNewRemesa_Click" />
+    <asp:Button ID="btnSTCBRemesas" Text="STCB remesas" runat="server" OnClick="btnSTCBRemesas_Click" />
+    <asp:Button ID="btnCloseRemesa" Text="Close remesa" runat="server" />
+    <asp:Button ID="btnOpenRemesas" Text="Open remesas" runat="server" />
     <asp:Label ID="lblInvoiceRemesaDetail" runat="server" />
     <asp:DataGrid ID="grdRemesasDetail" runat="server" AutoGenerateColumns="false" OnItemDataBound="grdRemesaDetail_ItemDataBound"
         OnEditCommand="grdRemesaDetail_Edit" OnCancelCommand="grdRemesaDetail_CancelCommand" OnDeleteCommand="grdRemesaDetail_DeleteCommand" OnUpdateCommand="grdRemesaDetail_UpdateCommand">
@@ -613,7 +613,7 @@
         <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblRemesaDetailNumber" runat="server" Text='<%# Eval("Number") %>' /></ItemTemplate>
           <EditItemTemplate><uc:SupplyTrackAutoCompleteRemesas ID="txtRemesasNumber" runat="server" WebServiceType="RemesasNumber" /></EditItemTemplate></asp:TemplateColumn>
         <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbInvoiceRemesa" runat="server" Text='<%# Eval("NumeroFactura") %>' /></ItemTemplate>
-          <EditItemTemplate><uc:SupplyTrackAutoCompleteRemesas ID="txtInvoiceRemesa" runat="server" WebServiceType="RemesaInvoiceNumber" /></EditItemTemplate></asp:TemplateColumn>
+          <EditItemTemplate>Invoice remesa <uc:SupplyTrackAutoCompleteRemesas ID="txtInvoiceRemesa" runat="server" WebServiceType="RemesaInvoiceNumber" /></EditItemTemplate></asp:TemplateColumn>
         <asp:BoundColumn DataField="eDocument" ReadOnly="true" />
         <asp:BoundColumn DataField="FechaFactura" ReadOnly="true" />
         <asp:BoundColumn DataField="Name" ReadOnly="true" />
@@ -622,43 +622,43 @@
         <asp:BoundColumn DataField="ComercialValue" ReadOnly="true" />
         <asp:BoundColumn DataField="CurrencyName" ReadOnly="true" />
         <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnEditRemesaDetail" runat="server" CommandName="Edit" Visible="false" /></ItemTemplate>
-          <EditItemTemplate><asp:Button ID="btnUpdateRemesaDetail" runat="server" CommandName="Update" /><asp:Button ID="btnCancelRemesaDetail" runat="server" CommandName="Cancel" /></EditItemTemplate></asp:TemplateColumn>
+          <EditItemTemplate><asp:Button ID="btnUpdateRemesaDetail" Text="Update remesa detail" runat="server" CommandName="Update" /><asp:Button ID="btnCancelRemesaDetail" Text="Cancel remesa detail" runat="server" CommandName="Cancel" /></EditItemTemplate></asp:TemplateColumn>
         <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnDeleteRemesaDetail" runat="server" CommandName="Delete" Visible="false" /></ItemTemplate></asp:TemplateColumn>
         <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnOpenPopAddInvoicesToRemesas" runat="server" Visible="false" /></ItemTemplate></asp:TemplateColumn>
       </Columns>
     </asp:DataGrid>
     <asp:Label ID="lblNoDataRemesasDetail" runat="server" />
-    <asp:Button ID="btnAddInvoice" runat="server" OnClick="btnAddInvoice_Click" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtAutocomplete2" runat="server" />
+    <asp:Button ID="btnAddInvoice" Text="Add invoice" runat="server" OnClick="btnAddInvoice_Click" />
+    Autocomplete 2 <uc:SupplyTrackAutocompleteAdd ID="txtAutocomplete2" runat="server" />
     <asp:UpdatePanel ID="udpBotones" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table><tr><td id="tdAutorizar" runat="server"></td></tr></table>
-    <input type="button" id="btnGenerateSAAIM3" runat="server" OnServerClick="GenerateSAAIM3_Click" CausesValidation="false" />
-    <asp:Button ID="btnEspejoSAAIM3" runat="server" OnClick="GenerateEspejoSAAIM3_Click" />
+    <input type="button" id="btnGenerateSAAIM3" value="Generate SAAIM3" runat="server" OnServerClick="GenerateSAAIM3_Click" CausesValidation="false" />
+    <asp:Button ID="btnEspejoSAAIM3" Text="Espejo SAAIM3" runat="server" OnClick="GenerateEspejoSAAIM3_Click" />
     <input type="button" id="btnSendSAAIM3" runat="server" />
-    <asp:Button ID="btnGenerateDesist" runat="server" OnClick="GenerateDesist_Click" />
-    <input type="button" id="btnDesistPedimento" runat="server" />
-    <asp:Button ID="btnGenerateDeleteSignature" runat="server" OnClick="GenerateDeleteSignature_Click" />
-    <input type="button" id="btnDeleteSignature" runat="server" />
-    <input type="button" id="btnRectificate" runat="server" />
-    <input type="button" id="btnAuthorizeOpenFlyout" runat="server" />
+    <asp:Button ID="btnGenerateDesist" Text="Generate desist" runat="server" OnClick="GenerateDesist_Click" />
+    <input type="button" id="btnDesistPedimento" value="Desist pedimento" runat="server" />
+    <asp:Button ID="btnGenerateDeleteSignature" Text="Generate delete signature" runat="server" OnClick="GenerateDeleteSignature_Click" />
+    <input type="button" id="btnDeleteSignature" value="Delete signature" runat="server" />
+    <input type="button" id="btnRectificate" value="Rectificate" runat="server" />
+    <input type="button" id="btnAuthorizeOpenFlyout" value="Authorize open flyout" runat="server" />
     <input type="button" id="btnRechazar" runat="server" />
-    <input type="button" id="btnHojaCalculo" runat="server" />
-    <input type="button" id="btnManifestacionValor" runat="server" />
-    <input type="button" id="btnComplemento" runat="server" />
-    <input type="button" id="btnDocument" runat="server" />
-    <input type="button" id="btnRemesaSimplificada" runat="server" />
-    <input type="button" id="btnSimplified" runat="server" />
-    <input type="button" id="btnPAA" runat="server" />
-    <asp:Button ID="btnRelacionDocumentos" runat="server" />
+    <input type="button" id="btnHojaCalculo" value="Hoja calculo" runat="server" />
+    <input type="button" id="btnManifestacionValor" value="Manifestacion valor" runat="server" />
+    <input type="button" id="btnComplemento" value="Complemento" runat="server" />
+    <input type="button" id="btnDocument" value="Document" runat="server" />
+    <input type="button" id="btnRemesaSimplificada" value="Remesa simplificada" runat="server" />
+    <input type="button" id="btnSimplified" value="Simplified" runat="server" />
+    <input type="button" id="btnPAA" value="PAA" runat="server" />
+    <asp:Button ID="btnRelacionDocumentos" Text="Relacion documentos" runat="server" />
     <uc:SupplyTrackURLDocument ID="btnInegi" runat="server" />
-    <input type="button" id="btnEliminarPrepedimento" runat="server" />
-    <asp:Button ID="btnClosePedimento" runat="server" OnClick="CerrarPedimento_Click" />
-    <asp:Button ID="btnOpenPedimento" runat="server" />
-    <asp:Button ID="btnSTCBPedimentoCompleto" runat="server" OnClick="btnSTCBPedimentoCompleto_Click" />
-    <asp:Button ID="btnSTCBPedimentoConsolidado" runat="server" OnClick="btnSTCBPedimentoConsolidado_Click" />
-    <input type="button" id="btnPagarPedimento" runat="server" />
-    <input type="button" id="btnModularPedimento" runat="server" OnServerClick="btnModular_OnClick" CausesValidation="false" />
-    <asp:Button ID="btnEditarProveedorCompradorDestinatario" runat="server" />
+    <input type="button" id="btnEliminarPrepedimento" value="Eliminar prepedimento" runat="server" />
+    <asp:Button ID="btnClosePedimento" Text="Close pedimento" runat="server" OnClick="CerrarPedimento_Click" />
+    <asp:Button ID="btnOpenPedimento" Text="Open pedimento" runat="server" />
+    <asp:Button ID="btnSTCBPedimentoCompleto" Text="STCB pedimento completo" runat="server" OnClick="btnSTCBPedimentoCompleto_Click" />
+    <asp:Button ID="btnSTCBPedimentoConsolidado" Text="STCB pedimento consolidado" runat="server" OnClick="btnSTCBPedimentoConsolidado_Click" />
+    <input type="button" id="btnPagarPedimento" value="Pagar pedimento" runat="server" />
+    <input type="button" id="btnModularPedimento" value="Modular pedimento" runat="server" OnServerClick="btnModular_OnClick" CausesValidation="false" />
+    <asp:Button ID="btnEditarProveedorCompradorDestinatario" Text="Editar proveedor comprador destinatario" runat="server" />
     <asp:Label ID="lblError" runat="server" />
     <input type="hidden" id="txtIdPrepedimento" runat="server" />
     <input type="hidden" id="hdConsolidado" runat="server" />
@@ -667,30 +667,30 @@
     <dramflyo:Flyout ID="foComments" runat="server" />
     <asp:TextBox ID="txtAuthorizedComments" runat="server" />
     <dramflyo:Flyout ID="Flyout1" runat="server" />
-    <asp:TextBox ID="txtComments" runat="server" />
+    Comments <asp:TextBox ID="txtComments" runat="server" />
     <asp:RequiredFieldValidator ID="vldTxtComents" runat="server" ControlToValidate="txtComments" />
-    <asp:Button ID="btnAuthorizeNotClosed" runat="server" />
-    <asp:Button ID="btnAutorizar" runat="server" OnClick="btnAutorizar_Click" />
+    <asp:Button ID="btnAuthorizeNotClosed" Text="Authorize not closed" runat="server" />
+    <asp:Button ID="btnAutorizar" Text="Autorizar" runat="server" OnClick="btnAutorizar_Click" />
     <dramwind:Dialog ID="dlgPagoPedimento" runat="server" />
-    <asp:TextBox ID="txtFirmaPago" runat="server" />
+    Firma pago <asp:TextBox ID="txtFirmaPago" runat="server" />
     <asp:RegularExpressionValidator ID="REGEXFirmaPago" runat="server" ControlToValidate="txtFirmaPago" ValidationExpression=".*" />
-    <asp:TextBox ID="txtFechaModulacion" runat="server" />
+    Fecha modulacion <asp:TextBox ID="txtFechaModulacion" runat="server" />
     <dramcale:Calendar ID="calModulacionDate" runat="server" DatePickerMode="true" TextBoxId="txtFechaModulacion" />
     <ajax:MaskedEditExtender ID="meeModulacionDate" runat="server" TargetControlID="txtFechaModulacion" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevModulacionDate" runat="server" ControlExtender="meeModulacionDate" ControlToValidate="txtFechaModulacion" />
-    <asp:Button ID="btnContinuarFP" runat="server" OnClick="btnContinuarFP_Click" />
+    <asp:Button ID="btnContinuarFP" Text="Continuar FP" runat="server" OnClick="btnContinuarFP_Click" />
     <dramwind:Dialog ID="dlgIncompleteDocumentation" runat="server" />
     <asp:UpdatePanel ID="upnlIncompleteDocumentation" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnAcceptToClose" runat="server" />
-    <asp:Button ID="btnCancelToClose" runat="server" />
+    <asp:Button ID="btnAcceptToClose" Text="Accept to close" runat="server" />
+    <asp:Button ID="btnCancelToClose" Text="Cancel to close" runat="server" />
     <dramwind:Dialog ID="dlgTopeFraccionAutorizada" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Button ID="Button1" runat="server" />
     <asp:Button ID="Button2" runat="server" />
     <dramwind:Dialog ID="rectificarPanel" runat="server" />
     <asp:Label ID="lblMessageStatusRectificacion" runat="server" />
-    <asp:Button ID="btnUpdateRectificacion" runat="server" />
-    <input type="button" id="btnCancelRectificacion" runat="server" />
+    <asp:Button ID="btnUpdateRectificacion" Text="Update rectificacion" runat="server" />
+    <input type="button" id="btnCancelRectificacion" value="Cancel rectificacion" runat="server" />
     <dramwind:Dialog ID="dlgCalcularContribucion" runat="server" />
     <asp:Label ID="Label1" runat="server" />
     <asp:Button ID="Button3" runat="server" />
@@ -700,169 +700,169 @@
     <input type="button" id="Button6" runat="server" />
     <dramwind:Dialog ID="dlgConfirmSendSAAIM3" runat="server" />
     <asp:Label ID="lblMessageConfirmSendSAAIM3" runat="server" />
-    <asp:Button ID="btnConfirmSendSAAIM3" runat="server" OnClick="btnConfirmSendSAAIM3_Click" />
-    <input type="button" id="btnCancelSendSAAIM3" runat="server" />
+    <asp:Button ID="btnConfirmSendSAAIM3" Text="Confirm send SAAIM3" runat="server" OnClick="btnConfirmSendSAAIM3_Click" />
+    <input type="button" id="btnCancelSendSAAIM3" value="Cancel send SAAIM3" runat="server" />
     <dramwind:Dialog ID="dlgConfirmDesistPedimento" runat="server" />
     <asp:Label ID="lblMessageConfirmDesistPedimento" runat="server" />
-    <asp:Button ID="btnConfirmDesistPedimento" runat="server" OnClick="btnConfirmDesistPedimento_Click" />
+    <asp:Button ID="btnConfirmDesistPedimento" Text="Confirm desist pedimento" runat="server" OnClick="btnConfirmDesistPedimento_Click" />
     <input type="button" id="Button4" runat="server" />
     <dramwind:Dialog ID="dlgConfirmSignatureDelete" runat="server" />
     <asp:Label ID="Label3" runat="server" />
-    <asp:Button ID="Button7" runat="server" OnClick="btnConfirmSignatureDelete_Click" />
+    <asp:Button ID="Button7" Text="Confirm signature delete" runat="server" OnClick="btnConfirmSignatureDelete_Click" />
     <input type="button" id="Button8" runat="server" />
     <dramwind:Dialog ID="dlgConfirmPaymentRequisition" runat="server" />
     <asp:Label ID="dlgMsgConfirmPaymentRequisition" runat="server" />
-    <asp:Button ID="btnConfirmPaymentRequisition" runat="server" OnClick="btnConfirmPaymentRequisition_Click" />
-    <input type="button" id="btnCancelPaymentRequsition" runat="server" />
+    <asp:Button ID="btnConfirmPaymentRequisition" Text="Confirm payment requisition" runat="server" OnClick="btnConfirmPaymentRequisition_Click" />
+    <input type="button" id="btnCancelPaymentRequsition" value="Cancel payment requsition" runat="server" />
     <dramwind:Dialog ID="dlgRemesaComments" runat="server" />
     <asp:Label ID="lblNumeroRemesa_dlg" runat="server" />
-    <asp:TextBox ID="txtCommentRemesa" runat="server" />
+    Comment remesa <asp:TextBox ID="txtCommentRemesa" runat="server" />
     <asp:HiddenField ID="hdnIdRemesaComment" runat="server" />
-    <asp:Button ID="btnAplyRemesaComment" runat="server" OnClick="btnAplyRemesaComment_Click" />
-    <input type="button" id="btnCancelRemesaComment" runat="server" />
+    <asp:Button ID="btnAplyRemesaComment" Text="Aply remesa comment" runat="server" OnClick="btnAplyRemesaComment_Click" />
+    <input type="button" id="btnCancelRemesaComment" value="Cancel remesa comment" runat="server" />
     <dramwind:Dialog ID="dlgPrevalidatorCode" runat="server" />
     <asp:Label ID="Label4" runat="server" />
-    <asp:TextBox ID="txtPrevalidatorCode" runat="server" />
+    Prevalidator code <asp:TextBox ID="txtPrevalidatorCode" runat="server" />
     <asp:RequiredFieldValidator ID="reqtxtPrevalidatorCode" runat="server" ControlToValidate="txtPrevalidatorCode" />
-    <asp:Button ID="btnGeneratePrevalidatorCode" runat="server" />
-    <asp:Button ID="btnClosedlgPrevalidatorCode" runat="server" />
+    <asp:Button ID="btnGeneratePrevalidatorCode" Text="Generate prevalidator code" runat="server" />
+    <asp:Button ID="btnClosedlgPrevalidatorCode" Text="Closedlg prevalidator code" runat="server" />
     <dramwind:Dialog ID="dlgConfirmModulatePedimento" runat="server" />
     <asp:Label ID="ModulatePedimentoMsg" runat="server" />
     <asp:HiddenField ID="hdnIdInvoiceTemplateDlg" runat="server" />
-    <asp:TextBox ID="txtFechaModulacion2" runat="server" />
+    Fecha modulacion 2 <asp:TextBox ID="txtFechaModulacion2" runat="server" />
     <dramcale:Calendar ID="calFechaModulacion2" runat="server" DatePickerMode="true" TextBoxId="txtFechaModulacion2" />
     <ajax:MaskedEditExtender ID="meeModulacionDate2" runat="server" TargetControlID="txtFechaModulacion2" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevModulacionDate2" runat="server" ControlExtender="meeModulacionDate2" ControlToValidate="txtFechaModulacion2" />
-    <asp:Button ID="btnYesPedimento" runat="server" OnClick="btnYesPedimento_Click" />
-    <input type="button" id="btnNoPedimento" runat="server" OnServerClick="btnNoPedimento_Click" CausesValidation="false" />
+    <asp:Button ID="btnYesPedimento" Text="Yes pedimento" runat="server" OnClick="btnYesPedimento_Click" />
+    <input type="button" id="btnNoPedimento" value="No pedimento" runat="server" OnServerClick="btnNoPedimento_Click" CausesValidation="false" />
     <dramwind:Dialog ID="dlgGeneratePaymentRequesition" runat="server" />
     <asp:Label ID="lblCuentasBancarias" runat="server" />
-    <asp:DropDownList ID="ddlCuentasBancarias" runat="server" />
+    Cuentas bancarias <asp:DropDownList ID="ddlCuentasBancarias" runat="server" />
     <asp:CompareValidator ID="compDdlCuentasBancarias" runat="server" ControlToValidate="ddlCuentasBancarias" Operator="DataTypeCheck" Type="String" />
-    <asp:Button ID="btnAceptarPaymentRequisition" runat="server" />
-    <asp:Button ID="btnCancelarPaymentRequisition" runat="server" />
+    <asp:Button ID="btnAceptarPaymentRequisition" Text="Aceptar payment requisition" runat="server" />
+    <asp:Button ID="btnCancelarPaymentRequisition" Text="Cancelar payment requisition" runat="server" />
     <dramwind:Dialog ID="dlgEditarEntidad" runat="server" />
     <asp:Label ID="lblEditarEntidadRazonSocial" runat="server" />
-    <asp:TextBox ID="txtEditarEntidadRazonSocial" runat="server" />
+    Editar entidad razon social <asp:TextBox ID="txtEditarEntidadRazonSocial" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtPrevalidatorCode" />
     <asp:Label ID="lblEditarEntidadNumeroEntidad" runat="server" />
-    <asp:TextBox ID="txtEditarEntidadNumeroEntidad" runat="server" />
+    Editar entidad numero entidad <asp:TextBox ID="txtEditarEntidadNumeroEntidad" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator7" runat="server" ControlToValidate="txtPrevalidatorCode" />
     <asp:Label ID="lblEditarEntidadRFC" runat="server" />
-    <asp:TextBox ID="txtEditarEntidadRFC" runat="server" />
+    Editar entidad RFC <asp:TextBox ID="txtEditarEntidadRFC" runat="server" />
     <table><tr id="trEditarEntidadCurp" runat="server"><td></td></tr></table>
     <asp:Label ID="lblEditarEntidadCurp" runat="server" />
-    <asp:TextBox ID="txtEditarEntidadCurp" runat="server" />
+    Editar entidad curp <asp:TextBox ID="txtEditarEntidadCurp" runat="server" />
     <table><tr id="trEditarEntidadDomicilio" runat="server"><td></td></tr></table>
     <asp:Label ID="lblEditarEntidadDireccion" runat="server" />
-    <asp:TextBox ID="txtEditarEntidadDireccion" runat="server" />
+    Editar entidad direccion <asp:TextBox ID="txtEditarEntidadDireccion" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator2" runat="server" ControlToValidate="txtPrevalidatorCode" />
     <table><tr id="trEditarEntidadStreet" runat="server"><td></td></tr></table>
     <asp:Label ID="lblEditarEntidadStreet" runat="server" />
-    <asp:TextBox ID="txtEditarEntidadStreet" runat="server" />
+    Editar entidad street <asp:TextBox ID="txtEditarEntidadStreet" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator3" runat="server" ControlToValidate="txtPrevalidatorCode" />
     <table><tr id="trEditarEntidadExtNumber" runat="server"><td></td></tr></table>
     <asp:Label ID="lblEditarEntidadExtNumber" runat="server" />
-    <asp:TextBox ID="txtEditarEntidadExtNumber" runat="server" />
+    Editar entidad ext number <asp:TextBox ID="txtEditarEntidadExtNumber" runat="server" />
     <table><tr id="trEditarEntidadIntNumber" runat="server"><td></td></tr></table>
     <asp:Label ID="lblEditarEntidadIntNumber" runat="server" />
-    <asp:TextBox ID="txtEditarEntidadIntNumber" runat="server" />
+    Editar entidad int number <asp:TextBox ID="txtEditarEntidadIntNumber" runat="server" />
     <table><tr id="trEditarEntidadNeighborhood" runat="server"><td></td></tr></table>
     <asp:Label ID="lblEditarEntidadNeighborhood" runat="server" />
-    <asp:TextBox ID="txtEditarEntidadNeighborhood" runat="server" />
+    Editar entidad neighborhood <asp:TextBox ID="txtEditarEntidadNeighborhood" runat="server" />
     <asp:Label ID="lblEditarEntidadTelefono" runat="server" />
-    <asp:TextBox ID="txtEditarEntidadTelefono" runat="server" />
+    Editar entidad telefono <asp:TextBox ID="txtEditarEntidadTelefono" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator6" runat="server" ControlToValidate="txtPrevalidatorCode" />
     <asp:Label ID="lblEditarEntidadContacto" runat="server" />
-    <asp:TextBox ID="txtEditarEntidadContacto" runat="server" />
+    Editar entidad contacto <asp:TextBox ID="txtEditarEntidadContacto" runat="server" />
     <asp:Label ID="lblEditarEntidadEmail" runat="server" />
-    <asp:TextBox ID="txtEditarEntidadEmail" runat="server" />
+    Editar entidad email <asp:TextBox ID="txtEditarEntidadEmail" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator8" runat="server" ControlToValidate="txtPrevalidatorCode" />
     <asp:Label ID="lblEditarEntidadIdPais" runat="server" />
-    <asp:DropDownList ID="dropEditarEntidadIdPais" runat="server" AutoPostBack="true" OnSelectedIndexChanged="dropEntidadIdPais_SelectedIndexChanged" />
+    Editar entidad id pais <asp:DropDownList ID="dropEditarEntidadIdPais" runat="server" AutoPostBack="true" OnSelectedIndexChanged="dropEntidadIdPais_SelectedIndexChanged" />
     <asp:Label ID="lblEditarEntidadIdEstado" runat="server" />
-    <asp:DropDownList ID="dropEditarEntidadIdEstado" runat="server" AutoPostBack="true" OnSelectedIndexChanged="dropEntidadIdEstado_SelectedIndexChanged" />
+    Editar entidad id estado <asp:DropDownList ID="dropEditarEntidadIdEstado" runat="server" AutoPostBack="true" OnSelectedIndexChanged="dropEntidadIdEstado_SelectedIndexChanged" />
     <asp:Label ID="lblEditarEntidadIdCiudad" runat="server" />
-    <asp:DropDownList ID="dropEditarEntidadIdCiudad" runat="server" />
-    <asp:Button ID="btnEditarEntidadAceptar" runat="server" OnClick="btnEditarEntidadAceptar_OnClick" />
-    <asp:Button ID="btnEditarEntidadCancelar" runat="server" OnClick="btnEditarEntidadCancelar_OnClick" />
+    Editar entidad id ciudad <asp:DropDownList ID="dropEditarEntidadIdCiudad" runat="server" />
+    <asp:Button ID="btnEditarEntidadAceptar" Text="Editar entidad aceptar" runat="server" OnClick="btnEditarEntidadAceptar_OnClick" />
+    <asp:Button ID="btnEditarEntidadCancelar" Text="Editar entidad cancelar" runat="server" OnClick="btnEditarEntidadCancelar_OnClick" />
     <dramwind:Dialog ID="dlgEditarUbicacion" runat="server" />
     <asp:Label ID="lblEditarUbicacionNumeroUbicacion" runat="server" />
-    <asp:TextBox ID="txtEditarUbicacionNumeroUbicacion" runat="server" />
+    Editar ubicacion numero ubicacion <asp:TextBox ID="txtEditarUbicacionNumeroUbicacion" runat="server" />
     <asp:Label ID="lblEditarUbicacionTipoUbicacion" runat="server" />
-    <asp:TextBox ID="txtEditarUbicacionTipoUbicacion" runat="server" />
+    Editar ubicacion tipo ubicacion <asp:TextBox ID="txtEditarUbicacionTipoUbicacion" runat="server" />
     <asp:Label ID="lblEditarUbicacionDescripcion" runat="server" />
-    <asp:TextBox ID="txtEditarUbicacionDescripcion" runat="server" />
+    Editar ubicacion descripcion <asp:TextBox ID="txtEditarUbicacionDescripcion" runat="server" />
     <asp:Label ID="lblEditarUbicacionDireccion" runat="server" />
-    <asp:TextBox ID="txtEditarUbicacionDireccion" runat="server" />
+    Editar ubicacion direccion <asp:TextBox ID="txtEditarUbicacionDireccion" runat="server" />
     <asp:Label ID="lblEditarUbicacionCP" runat="server" />
-    <asp:TextBox ID="txtEditarUbicacionCP" runat="server" />
+    Editar ubicacion CP <asp:TextBox ID="txtEditarUbicacionCP" runat="server" />
     <asp:Label ID="lblEditarUbicacionIdPais" runat="server" />
-    <asp:DropDownList ID="dropEditarUbicacionIdPais" runat="server" AutoPostBack="true" OnSelectedIndexChanged="dropUbicacionIdPais_SelectedIndexChanged" />
+    Editar ubicacion id pais <asp:DropDownList ID="dropEditarUbicacionIdPais" runat="server" AutoPostBack="true" OnSelectedIndexChanged="dropUbicacionIdPais_SelectedIndexChanged" />
     <asp:Label ID="lblEditarUbicacionIdEstado" runat="server" />
-    <asp:DropDownList ID="dropEditarUbicacionIdEstado" runat="server" AutoPostBack="true" OnSelectedIndexChanged="dropUbicacionIdEstado_SelectedIndexChanged" />
+    Editar ubicacion id estado <asp:DropDownList ID="dropEditarUbicacionIdEstado" runat="server" AutoPostBack="true" OnSelectedIndexChanged="dropUbicacionIdEstado_SelectedIndexChanged" />
     <asp:Label ID="lblEditarUbicacionIdCiudad" runat="server" />
-    <asp:DropDownList ID="dropEditarUbicacionIdCiudad" runat="server" />
-    <asp:Button ID="btnEditarUbicacionAceptar" runat="server" OnClick="btnEditarUbicacionAceptar_OnClick" />
-    <asp:Button ID="btnEditarUbicacionCancelar" runat="server" OnClick="btnEditarUbicacionCancelar_OnClick" />
+    Editar ubicacion id ciudad <asp:DropDownList ID="dropEditarUbicacionIdCiudad" runat="server" />
+    <asp:Button ID="btnEditarUbicacionAceptar" Text="Editar ubicacion aceptar" runat="server" OnClick="btnEditarUbicacionAceptar_OnClick" />
+    <asp:Button ID="btnEditarUbicacionCancelar" Text="Editar ubicacion cancelar" runat="server" OnClick="btnEditarUbicacionCancelar_OnClick" />
     <dramwind:Dialog ID="PrevalidatorCodeDesist" runat="server" />
     <asp:Label ID="lblPVDCD" runat="server" />
-    <asp:TextBox ID="txtPVDCDDesist" runat="server" />
+    PVDCD desist <asp:TextBox ID="txtPVDCDDesist" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator4" runat="server" ControlToValidate="txtPrevalidatorCode" />
-    <asp:Button ID="btnGenPVDCD" runat="server" />
-    <asp:Button ID="btnClosePV" runat="server" />
+    <asp:Button ID="btnGenPVDCD" Text="Gen PVDCD" runat="server" />
+    <asp:Button ID="btnClosePV" Text="Close PV" runat="server" />
     <dramwind:Dialog ID="dlgElectSigDel" runat="server" />
     <asp:Label ID="lblPrevCod" runat="server" />
-    <asp:TextBox ID="txtPrevCod" runat="server" />
+    Prev cod <asp:TextBox ID="txtPrevCod" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator5" runat="server" ControlToValidate="txtPrevalidatorCode" />
     <asp:Button ID="Button11" runat="server" />
     <asp:Button ID="Button12" runat="server" />
     <asp:UpdatePanel ID="udpDlgAgente" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgEditarAgente" runat="server" />
     <asp:Label ID="lblEditarAgenteNombre" runat="server" />
-    <asp:TextBox ID="txtEditarAgenteNombre" runat="server" />
+    Editar agente nombre <asp:TextBox ID="txtEditarAgenteNombre" runat="server" />
     <asp:Label ID="lblEditarAgenteRFC" runat="server" />
-    <asp:TextBox ID="txtEditarAgenteRFC" runat="server" />
+    Editar agente RFC <asp:TextBox ID="txtEditarAgenteRFC" runat="server" />
     <asp:Label ID="lblEditarAgenteCURP" runat="server" />
-    <asp:TextBox ID="txtEditarAgenteCURP" runat="server" />
-    <asp:Button ID="btnEditarAgenteAceptar" runat="server" OnClick="btnEditarAgenteAceptar_OnClick" />
-    <asp:Button ID="btnEditarAgenteCancelarr" runat="server" OnClick="btnEditarAgenteCancelar_OnClick" />
+    Editar agente CURP <asp:TextBox ID="txtEditarAgenteCURP" runat="server" />
+    <asp:Button ID="btnEditarAgenteAceptar" Text="Editar agente aceptar" runat="server" OnClick="btnEditarAgenteAceptar_OnClick" />
+    <asp:Button ID="btnEditarAgenteCancelarr" Text="Editar agente cancelarr" runat="server" OnClick="btnEditarAgenteCancelar_OnClick" />
     <dramwind:Dialog ID="dlgBrandsNumbersBulks" runat="server" />
     <asp:Label ID="lblNumeroRemesa_dlgBNB" runat="server" />
-    <asp:TextBox ID="txtBrandsNumbersBulks" runat="server" />
+    Brands numbers bulks <asp:TextBox ID="txtBrandsNumbersBulks" runat="server" />
     <asp:HiddenField ID="hdnIdRemesaBNB" runat="server" />
-    <asp:Button ID="btnAplyRemesaBNB" runat="server" OnClick="btnAplyRemesaBNB_Click" />
-    <input type="button" id="btnCancelRemesaBNB" runat="server" />
+    <asp:Button ID="btnAplyRemesaBNB" Text="Aply remesa BNB" runat="server" OnClick="btnAplyRemesaBNB_Click" />
+    <input type="button" id="btnCancelRemesaBNB" value="Cancel remesa BNB" runat="server" />
     <dramwind:Dialog ID="dlgEditHeaderValues" runat="server" />
     <asp:Label ID="lblEditCommercialValue" runat="server" />
-    <asp:TextBox ID="txtEditCommercialValue" runat="server" />
+    Edit commercial value <asp:TextBox ID="txtEditCommercialValue" runat="server" />
     <asp:HiddenField ID="hdnEditCommercialValue" runat="server" />
     <asp:RequiredFieldValidator ID="rfvEditCommercialValue" runat="server" ControlToValidate="txtEditCommercialValue" />
     <asp:CompareValidator ID="cvEditCommercialValue" runat="server" ControlToValidate="txtEditCommercialValue" Operator="DataTypeCheck" Type="String" />
     <asp:Label ID="lblEditCustomsValue" runat="server" />
-    <asp:TextBox ID="txtEditCustomsValue" runat="server" />
+    Edit customs value <asp:TextBox ID="txtEditCustomsValue" runat="server" />
     <asp:HiddenField ID="hdnEditCustomsValue" runat="server" />
     <asp:RequiredFieldValidator ID="rfvEditCustomsValue" runat="server" ControlToValidate="txtEditCustomsValue" />
     <asp:CompareValidator ID="cvEditCustomsValue" runat="server" ControlToValidate="txtEditCustomsValue" Operator="DataTypeCheck" Type="String" />
     <asp:Label ID="lblEditUSDValue" runat="server" />
-    <asp:TextBox ID="txtEditUSDValue" runat="server" />
+    Edit USD value <asp:TextBox ID="txtEditUSDValue" runat="server" />
     <asp:HiddenField ID="hdnEditUSDValue" runat="server" />
     <asp:RequiredFieldValidator ID="rfvEditUSDValue" runat="server" ControlToValidate="txtEditUSDValue" />
     <asp:CompareValidator ID="cvEditUSDValue" runat="server" ControlToValidate="txtEditUSDValue" Operator="DataTypeCheck" Type="String" />
-    <asp:Button ID="btnAcceptEditHeader" runat="server" OnClick="btnAcceptEditHeader_Click" />
-    <asp:Button ID="btnCancelEditHeader" runat="server" />
-    <asp:Button ID="btnResetHeader" runat="server" OnClick="btnResetHeader_Click" />
+    <asp:Button ID="btnAcceptEditHeader" Text="Accept edit header" runat="server" OnClick="btnAcceptEditHeader_Click" />
+    <asp:Button ID="btnCancelEditHeader" Text="Cancel edit header" runat="server" />
+    <asp:Button ID="btnResetHeader" Text="Reset header" runat="server" OnClick="btnResetHeader_Click" />
     <asp:UpdatePanel ID="UpdTrackingNumber" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgTrackingNumber" runat="server" />
     <asp:GridView ID="grdTrackingNumber" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdTrackingNumberXPedimento" OnRowDeleting="grdTrackingNumber_RowDeleting" OnRowEditing="grdTrackingNumber_RowEditing" OnRowCancelingEdit="grdTrackingNumber_RowCancelingEdit" OnRowUpdating="grdTrackingNumber_RowUpdating">
       <Columns>
         <asp:TemplateField><ItemTemplate><asp:Label ID="grdlblTrackingType" runat="server" Text='<%# Eval("TrackingType") %>' /></ItemTemplate>
-          <EditItemTemplate><asp:DropDownList ID="ddlTrackingTypeDlgE" runat="server" /></EditItemTemplate><FooterTemplate><asp:DropDownList ID="ddlTrackingTypeDlg" runat="server" /></FooterTemplate></asp:TemplateField>
+          <EditItemTemplate><asp:DropDownList ID="ddlTrackingTypeDlgE" runat="server" /></EditItemTemplate><FooterTemplate>Tracking type dlg <asp:DropDownList ID="ddlTrackingTypeDlg" runat="server" /></FooterTemplate></asp:TemplateField>
         <asp:TemplateField><ItemTemplate><asp:Label ID="grdlblTrackingNumber" runat="server" Text='<%# Eval("TrackingNumber") %>' /></ItemTemplate>
-          <EditItemTemplate><asp:TextBox ID="grdtxtTrackingNumberE" runat="server" /></EditItemTemplate><FooterTemplate><asp:TextBox ID="grdtxtTrackingNumber" runat="server" /></FooterTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><asp:Button ID="btnEditTrackingNumber" runat="server" CommandName="Edit" /><asp:Button ID="btnDeleteTrackingNumber" runat="server" CommandName="Delete" /></ItemTemplate>
-          <EditItemTemplate><asp:Button ID="btnUpdateTrackingNumber" runat="server" CommandName="Update" /><asp:Button ID="btnCancelTrackingNumber" runat="server" CommandName="Cancel" /></EditItemTemplate>
-          <FooterTemplate><asp:Button ID="btnAddTrackingNumber" runat="server" OnClick="btnAddTrackingNumber_Click" /></FooterTemplate></asp:TemplateField>
+          <EditItemTemplate><asp:TextBox ID="grdtxtTrackingNumberE" runat="server" /></EditItemTemplate><FooterTemplate>Tracking number <asp:TextBox ID="grdtxtTrackingNumber" runat="server" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Button ID="btnEditTrackingNumber" Text="Edit tracking number" runat="server" CommandName="Edit" /><asp:Button ID="btnDeleteTrackingNumber" Text="Delete tracking number" runat="server" CommandName="Delete" /></ItemTemplate>
+          <EditItemTemplate><asp:Button ID="btnUpdateTrackingNumber" Text="Update tracking number" runat="server" CommandName="Update" /><asp:Button ID="btnCancelTrackingNumber" Text="Cancel tracking number" runat="server" CommandName="Cancel" /></EditItemTemplate>
+          <FooterTemplate><asp:Button ID="btnAddTrackingNumber" Text="Add tracking number" runat="server" OnClick="btnAddTrackingNumber_Click" /></FooterTemplate></asp:TemplateField>
       </Columns>
     </asp:GridView>
     <asp:UpdatePanel ID="UpdEmbarques" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -870,12 +870,12 @@
     <asp:HiddenField ID="hdnGrdIdDetallePrepedimento" runat="server" />
     <asp:HiddenField ID="hdnShowDlgEmbarque" runat="server" />
     <asp:GridView ID="grdEmbarques" runat="server" AutoGenerateColumns="true" />
-    <asp:Button ID="btnAplicarEmbarques" runat="server" OnClick="btnAplicarEmbarques_OnClick" />
+    <asp:Button ID="btnAplicarEmbarques" Text="Aplicar embarques" runat="server" OnClick="btnAplicarEmbarques_OnClick" />
     <dramwind:Dialog ID="dlgEmbarquesRemesas" runat="server" />
     <asp:UpdatePanel ID="UpdEmbarquesRemesas" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:HiddenField ID="hdnIdRemesaEmbarques" runat="server" />
     <asp:GridView ID="grdEmbarquesRemesas" runat="server" AutoGenerateColumns="true" />
-    <asp:Button ID="btnAplicarEmbarquesRemesas" runat="server" OnClick="btnAplicarEmbarquesRemesas_OnClick" />
+    <asp:Button ID="btnAplicarEmbarquesRemesas" Text="Aplicar embarques remesas" runat="server" OnClick="btnAplicarEmbarquesRemesas_OnClick" />
     <asp:UpdatePanel ID="UpdShipments" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgShipments" runat="server" />
     <asp:Label ID="Label5" runat="server" />

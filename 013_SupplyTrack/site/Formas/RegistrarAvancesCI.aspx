@@ -15,7 +15,7 @@
             <asp:TemplateColumn>
                 <ItemTemplate><%# Eval("Fecha") %></ItemTemplate>
                 <EditItemTemplate><asp:TextBox ID="txtFecha" runat="server" Text='<%# Eval("FechaCorta") %>' /><asp:TextBox ID="txtHora" runat="server" Text='<%# Eval("Hora") %>' /></EditItemTemplate>
-                <FooterTemplate><asp:TextBox ID="txtFechaNueva" runat="server" /><asp:TextBox ID="txtHoraNueva" runat="server" /></FooterTemplate>
+                <FooterTemplate><asp:TextBox ID="txtFechaNueva" runat="server" />Hora nueva <asp:TextBox ID="txtHoraNueva" runat="server" /></FooterTemplate>
             </asp:TemplateColumn>
             <asp:TemplateColumn>
                 <ItemTemplate><%# Eval("Registro") %></ItemTemplate>
@@ -33,20 +33,20 @@
                 <FooterTemplate><asp:TextBox ID="txtNotaNueva" runat="server" /></FooterTemplate>
             </asp:TemplateColumn>
             <asp:TemplateColumn>
-                <ItemTemplate><%# DescripcionTipoReferencia(Eval("TipoReferencia")) %> <%# Eval("Referencia") %> <asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate>
-                <EditItemTemplate><asp:DropDownList ID="cboTipoReferencia" runat="server" DataSource='<%# dtTiposReferencia() %>' DataValueField="Tipo" DataTextField="Descripcion" /><asp:TextBox ID="txtReferencia" runat="server" Text='<%# Eval("Referencia") %>' /><input type="hidden" id="txtIdReferencia" runat="server" value='<%# Eval("IdReferencia") %>' /><asp:CustomValidator ID="custReferencia" runat="server" /></EditItemTemplate>
+                <ItemTemplate><%# DescripcionTipoReferencia(Eval("TipoReferencia")) %> <%# Eval("Referencia") %> Eliminar <asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate>
+                <EditItemTemplate>Tipo referencia <asp:DropDownList ID="cboTipoReferencia" runat="server" DataSource='<%# dtTiposReferencia() %>' DataValueField="Tipo" DataTextField="Descripcion" /><asp:TextBox ID="txtReferencia" runat="server" Text='<%# Eval("Referencia") %>' /><input type="hidden" id="txtIdReferencia" runat="server" value='<%# Eval("IdReferencia") %>' /><asp:CustomValidator ID="custReferencia" runat="server" /></EditItemTemplate>
                 <FooterTemplate><asp:DropDownList ID="cboTipoReferenciaNuevo" runat="server" DataSource='<%# dtTiposReferencia() %>' DataValueField="Tipo" DataTextField="Descripcion" /><asp:TextBox ID="txtReferenciaNuevo" runat="server" /><input type="hidden" id="txtIdReferenciaNuevo" runat="server" /><asp:CustomValidator ID="custReferenciaNuevo" runat="server" /></FooterTemplate>
             </asp:TemplateColumn>
             <asp:TemplateColumn>
-                <ItemTemplate><asp:LinkButton ID="lnkEditar" runat="server" CommandName="Edit" CausesValidation="false" /></ItemTemplate>
-                <EditItemTemplate><asp:LinkButton ID="lnkActualizar" runat="server" CommandName="Update" /><asp:LinkButton ID="lnkCancelar" runat="server" CommandName="Cancel" CausesValidation="false" /></EditItemTemplate>
-                <FooterTemplate><asp:LinkButton ID="lnkAgregar" runat="server" CommandName="Agregar" /></FooterTemplate>
+                <ItemTemplate><asp:LinkButton ID="lnkEditar" Text="Editar" runat="server" CommandName="Edit" CausesValidation="false" /></ItemTemplate>
+                <EditItemTemplate><asp:LinkButton ID="lnkActualizar" Text="Actualizar" runat="server" CommandName="Update" /><asp:LinkButton ID="lnkCancelar" Text="Cancelar" runat="server" CommandName="Cancel" CausesValidation="false" /></EditItemTemplate>
+                <FooterTemplate><asp:LinkButton ID="lnkAgregar" Text="Agregar" runat="server" CommandName="Agregar" /></FooterTemplate>
             </asp:TemplateColumn>
             <asp:BoundColumn DataField="TipoReferencia" ReadOnly="true" Visible="false" />
         </Columns>
     </asp:DataGrid>
-    <asp:Button ID="btnEliminar" runat="server" OnClick="btnEliminar_Click" />
-    <input type="button" id="btnCerrar" runat="server" onclick="window.close();" />
+    <asp:Button ID="btnEliminar" Text="Eliminar" runat="server" OnClick="btnEliminar_Click" />
+    <input type="button" id="btnCerrar" value="Cerrar" runat="server" onclick="window.close();" />
     <asp:CustomValidator ID="cust" runat="server" />
     <asp:ValidationSummary ID="ValidationSummary" runat="server" />
 </asp:Content>

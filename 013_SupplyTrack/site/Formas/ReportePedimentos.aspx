@@ -5,19 +5,19 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
-    <asp:DropDownList ID="cboTipoOperacion" runat="server" />
-    <asp:TextBox ID="txtPatente" runat="server" />
-    <asp:TextBox ID="txtAduanaDespacho" runat="server" />
-    <asp:TextBox ID="txtRegimen" runat="server" />
-    <asp:TextBox ID="txtClavePedimento" runat="server" />
-    <asp:DropDownList ID="cboEstatus" runat="server" />
-    <asp:DropDownList ID="cboAutorizado" runat="server" />
-    <asp:TextBox ID="txtFechaPagoInicial" runat="server" />
+    Tipo operacion <asp:DropDownList ID="cboTipoOperacion" runat="server" />
+    Patente <asp:TextBox ID="txtPatente" runat="server" />
+    Aduana despacho <asp:TextBox ID="txtAduanaDespacho" runat="server" />
+    Regimen <asp:TextBox ID="txtRegimen" runat="server" />
+    Clave pedimento <asp:TextBox ID="txtClavePedimento" runat="server" />
+    Estatus <asp:DropDownList ID="cboEstatus" runat="server" />
+    Autorizado <asp:DropDownList ID="cboAutorizado" runat="server" />
+    Fecha pago inicial <asp:TextBox ID="txtFechaPagoInicial" runat="server" />
     <dramcale:Calendar ID="CalendarFecIni" runat="server" DatePickerMode="true" TextBoxId="txtFechaPagoInicial" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtFechaPagoInicial" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlExtender="MaskedEditExtender1" ControlToValidate="txtFechaPagoInicial" />
     <asp:CompareValidator ID="compFechaPagoInicial" runat="server" ControlToValidate="txtFechaPagoInicial" Operator="DataTypeCheck" Type="String" />
-    <asp:TextBox ID="txtFechaPagoFinal" runat="server" />
+    Fecha pago final <asp:TextBox ID="txtFechaPagoFinal" runat="server" />
     <dramcale:Calendar ID="CalendarFecFinal" runat="server" DatePickerMode="true" TextBoxId="txtFechaPagoFinal" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" TargetControlID="txtFechaPagoFinal" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator2" runat="server" ControlExtender="MaskedEditExtender2" ControlToValidate="txtFechaPagoFinal" />

@@ -53,52 +53,52 @@
         <asp:ListItem Value="4" Text="Pantalla" />
         <asp:ListItem Value="5" Text="Csv" />
     </st:ItemEnabledRadioButtonList>
-    <asp:RadioButtonList ID="rblImporExportCO" runat="server" />
-    <asp:RadioButtonList ID="rblTypeAff" runat="server" />
-    <asp:RadioButtonList ID="rblTypeCO" runat="server" />
-    <asp:RadioButtonList ID="rblInvoiceAuthorized" runat="server" />
-    <asp:RadioButtonList ID="radioImpExp" runat="server" />
-    <asp:RadioButtonList ID="rblWithoutDetail" runat="server" />
-    <asp:RadioButtonList ID="rblUnitMeasureError" runat="server" />
-    <asp:RadioButtonList ID="rblOBRILIOTransfer" runat="server" />
-    <asp:RadioButtonList ID="rblItemsError" runat="server" />
-    <asp:RadioButtonList ID="rblFractionPartError" runat="server" />
-    <asp:RadioButtonList ID="rblFractionItemsError" runat="server" />
-    <asp:RadioButtonList ID="rblExpensesAccount" runat="server" />
-    <asp:RadioButtonList ID="rblDistinctFractionsError" runat="server" />
-    <asp:DropDownList ID="cmbReportes" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbReportes_SelectedIndexChanged" />
-    <asp:DropDownList ID="ddlCauseException" runat="server" />
-    <asp:DropDownList ID="ddlCausativeException" runat="server" />
-    <asp:DropDownList ID="ddlAuthorizedby" runat="server" />
-    <asp:DropDownList ID="cmbUnitTime" runat="server" />
-    <asp:DropDownList ID="cmbStatusBLUnderOver" runat="server" />
-    <asp:DropDownList ID="cmbModulos" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbModulos_SelectedIndexChanged" />
-    <asp:DropDownList ID="ddlTransportTypeOutgoing" runat="server" />
-    <asp:DropDownList ID="ddlTransportTypeIncoming" runat="server" />
-    <asp:DropDownList ID="cmbStatusCriticalRejectedParts" runat="server" />
-    <asp:DropDownList ID="cmbAuthorizedRejectedCargoRelease" runat="server" />
-    <asp:DropDownList ID="ddlYearsBilling" runat="server" />
-    <asp:DropDownList ID="cmbPurchase" runat="server" />
-    <asp:DropDownList ID="ddlStatusInvoice" runat="server" />
-    <asp:DropDownList ID="cmbActive" runat="server" />
-    <asp:DropDownList ID="ddlOriginCountryPrimaryAffidavit" runat="server" />
-    <asp:DropDownList ID="ddlCauseSpotBuy" runat="server" />
-    <asp:DropDownList ID="ddlCurrency" runat="server" />
-    <asp:DropDownList ID="ddlCriticoException" runat="server" />
-    <asp:DropDownList ID="ddlBandRejectedParts" runat="server" />
-    <asp:DropDownList ID="ddlReleaseType" runat="server" />
-    <asp:DropDownList ID="ddlReleaseStatus" runat="server" />
-    <asp:DropDownList ID="dropDownStatus" runat="server" />
-    <asp:DropDownList ID="ddlSpotBuyOrder" runat="server" />
-    <asp:DropDownList ID="ddlSpotBuy" runat="server" />
-    <asp:DropDownList ID="ddlPOClasificationSpotBuy" runat="server" />
-    <asp:DropDownList ID="ddlOrderTypeSpotBuy" runat="server" />
-    <asp:DropDownList ID="ddlOrderTypeDifference" runat="server" />
-    <asp:DropDownList ID="ddlOrderType" runat="server" />
-    <asp:DropDownList ID="ddlOrderActive" runat="server" />
-    <asp:DropDownList ID="ddlItemsActiveSupplierOrderType" runat="server" />
-    <asp:DropDownList ID="ddlDocumentType" runat="server" />
-    <asp:DropDownList ID="ddlPedOperationType" runat="server" />
+    Impor export CO <asp:RadioButtonList ID="rblImporExportCO" runat="server" />
+    Type aff <asp:RadioButtonList ID="rblTypeAff" runat="server" />
+    Type CO <asp:RadioButtonList ID="rblTypeCO" runat="server" />
+    Invoice authorized <asp:RadioButtonList ID="rblInvoiceAuthorized" runat="server" />
+    Imp exp <asp:RadioButtonList ID="radioImpExp" runat="server" />
+    Without detail <asp:RadioButtonList ID="rblWithoutDetail" runat="server" />
+    Unit measure error <asp:RadioButtonList ID="rblUnitMeasureError" runat="server" />
+    OBRILIO transfer <asp:RadioButtonList ID="rblOBRILIOTransfer" runat="server" />
+    Items error <asp:RadioButtonList ID="rblItemsError" runat="server" />
+    Fraction part error <asp:RadioButtonList ID="rblFractionPartError" runat="server" />
+    Fraction items error <asp:RadioButtonList ID="rblFractionItemsError" runat="server" />
+    Expenses account <asp:RadioButtonList ID="rblExpensesAccount" runat="server" />
+    Distinct fractions error <asp:RadioButtonList ID="rblDistinctFractionsError" runat="server" />
+    Reportes <asp:DropDownList ID="cmbReportes" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbReportes_SelectedIndexChanged" />
+    Cause exception <asp:DropDownList ID="ddlCauseException" runat="server" />
+    Causative exception <asp:DropDownList ID="ddlCausativeException" runat="server" />
+    Authorizedby <asp:DropDownList ID="ddlAuthorizedby" runat="server" />
+    Unit time <asp:DropDownList ID="cmbUnitTime" runat="server" />
+    Status BL under over <asp:DropDownList ID="cmbStatusBLUnderOver" runat="server" />
+    Modulos <asp:DropDownList ID="cmbModulos" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbModulos_SelectedIndexChanged" />
+    Transport type outgoing <asp:DropDownList ID="ddlTransportTypeOutgoing" runat="server" />
+    Transport type incoming <asp:DropDownList ID="ddlTransportTypeIncoming" runat="server" />
+    Status critical rejected parts <asp:DropDownList ID="cmbStatusCriticalRejectedParts" runat="server" />
+    Authorized rejected cargo release <asp:DropDownList ID="cmbAuthorizedRejectedCargoRelease" runat="server" />
+    Years billing <asp:DropDownList ID="ddlYearsBilling" runat="server" />
+    Purchase <asp:DropDownList ID="cmbPurchase" runat="server" />
+    Status invoice <asp:DropDownList ID="ddlStatusInvoice" runat="server" />
+    Active <asp:DropDownList ID="cmbActive" runat="server" />
+    Origin country primary affidavit <asp:DropDownList ID="ddlOriginCountryPrimaryAffidavit" runat="server" />
+    Cause spot buy <asp:DropDownList ID="ddlCauseSpotBuy" runat="server" />
+    Currency <asp:DropDownList ID="ddlCurrency" runat="server" />
+    Critico exception <asp:DropDownList ID="ddlCriticoException" runat="server" />
+    Band rejected parts <asp:DropDownList ID="ddlBandRejectedParts" runat="server" />
+    Release type <asp:DropDownList ID="ddlReleaseType" runat="server" />
+    Release status <asp:DropDownList ID="ddlReleaseStatus" runat="server" />
+    Status <asp:DropDownList ID="dropDownStatus" runat="server" />
+    Spot buy order <asp:DropDownList ID="ddlSpotBuyOrder" runat="server" />
+    Spot buy <asp:DropDownList ID="ddlSpotBuy" runat="server" />
+    PO clasification spot buy <asp:DropDownList ID="ddlPOClasificationSpotBuy" runat="server" />
+    Order type spot buy <asp:DropDownList ID="ddlOrderTypeSpotBuy" runat="server" />
+    Order type difference <asp:DropDownList ID="ddlOrderTypeDifference" runat="server" />
+    Order type <asp:DropDownList ID="ddlOrderType" runat="server" />
+    Order active <asp:DropDownList ID="ddlOrderActive" runat="server" />
+    Items active supplier order type <asp:DropDownList ID="ddlItemsActiveSupplierOrderType" runat="server" />
+    Document type <asp:DropDownList ID="ddlDocumentType" runat="server" />
+    Ped operation type <asp:DropDownList ID="ddlPedOperationType" runat="server" />
     <asp:Label ID="lblMensajes" runat="server" />
     <asp:Label ID="lblGenerarError" runat="server" />
     <asp:Label ID="lblViewHistory" runat="server" />
@@ -110,235 +110,235 @@
     <asp:Label ID="lblFinal" runat="server" />
     <asp:Label ID="lblBanco" runat="server" />
     <asp:TextBox ID="txtCuenta" runat="server" />
-    <asp:TextBox ID="txtFechaInicial" runat="server" />
-    <asp:TextBox ID="txtYear" runat="server" />
-    <asp:TextBox ID="txtToExceptionDate" runat="server" />
-    <asp:TextBox ID="txtFromExceptionDate" runat="server" />
-    <asp:TextBox ID="txtDifferencesRangeTo" runat="server" />
-    <asp:TextBox ID="txtDifferencesRangeFrom" runat="server" />
-    <asp:TextBox ID="txtStartDateBLUnderOver" runat="server" />
-    <asp:TextBox ID="txtInitial" runat="server" />
-    <asp:TextBox ID="txtFinal" runat="server" />
-    <asp:TextBox ID="txtFechaFinal" runat="server" />
-    <asp:TextBox ID="txtEndDateBLUnderOver" runat="server" />
-    <asp:TextBox ID="txtToYMSReception" runat="server" />
-    <asp:TextBox ID="txtToWithOutServiceInvoice" runat="server" />
-    <asp:TextBox ID="txtToWMSReception" runat="server" />
-    <asp:TextBox ID="txtToTermActItemSupply" runat="server" />
-    <asp:TextBox ID="txtToStatusInvoice" runat="server" />
-    <asp:TextBox ID="txtToRelEvent" runat="server" />
-    <asp:TextBox ID="txtToPickupDateEvent" runat="server" />
-    <asp:TextBox ID="txtToOutReception" runat="server" />
-    <asp:TextBox ID="txtToOrderDeliveryDate" runat="server" />
-    <asp:TextBox ID="txtToOrderCreation" runat="server" />
-    <asp:TextBox ID="txtToMaxDate" runat="server" />
-    <asp:TextBox ID="txtToDiferencia" runat="server" />
-    <asp:TextBox ID="txtToDeliveryActItemSupply" runat="server" />
-    <asp:TextBox ID="txtToDateActItemSupply" runat="server" />
-    <asp:TextBox ID="txtTermActItemSupply" runat="server" />
-    <asp:TextBox ID="txtStartUpcomingDeliveries" runat="server" />
-    <asp:TextBox ID="txtStartDateReleaseWithoutInvoice" runat="server" />
-    <asp:TextBox ID="txtStartDateLateEarly" runat="server" />
-    <asp:TextBox ID="txtStartDateCriticalRejectedParts" runat="server" />
-    <asp:TextBox ID="txtStartDateCreated" runat="server" />
-    <asp:TextBox ID="txtStartDateBLIncomming" runat="server" />
-    <asp:TextBox ID="txtStartDateAuthorized" runat="server" />
-    <asp:TextBox ID="txtStartDateAffidavit" runat="server" />
-    <asp:TextBox ID="txtStartDateAccepted" runat="server" />
-    <asp:TextBox ID="txtStartAnnualPurchases" runat="server" />
-    <asp:TextBox ID="txtSeriePremium" runat="server" />
-    <asp:TextBox ID="txtSerieInvoiceWMSReception" runat="server" />
-    <asp:TextBox ID="txtSerieInvoiceStatus" runat="server" />
-    <asp:TextBox ID="txtSerieInvoiceQtyDifference" runat="server" />
-    <asp:TextBox ID="txtSerieInvoiceOutgoing" runat="server" />
-    <asp:TextBox ID="txtSerieInvoiceLateEarly" runat="server" />
-    <asp:TextBox ID="txtSerieInvoiceDiferencia" runat="server" />
-    <asp:TextBox ID="txtSerieInvoiceBLUnderOver" runat="server" />
-    <asp:TextBox ID="txtSerieInvoiceBLIncomming" runat="server" />
-    <asp:TextBox ID="txtPlanner" runat="server" />
-    <asp:TextBox ID="txtNumEquipo" runat="server" />
-    <asp:TextBox ID="txtInvoiceDateWMSReception" runat="server" />
-    <asp:TextBox ID="txtInvoiceDateQtyDifference" runat="server" />
-    <asp:TextBox ID="txtInvoiceDatePremium" runat="server" />
-    <asp:TextBox ID="txtInvoiceDateOutgoing" runat="server" />
-    <asp:TextBox ID="txtInvoiceDateLateEarly" runat="server" />
-    <asp:TextBox ID="txtInvoiceDateDiferencia" runat="server" />
-    <asp:TextBox ID="txtInvoiceDateBLUnderOver" runat="server" />
-    <asp:TextBox ID="txtInvoiceDateBLIncomming" runat="server" />
-    <asp:TextBox ID="txtIniCreacionOrden" runat="server" />
-    <asp:TextBox ID="txtFromYMSReception" runat="server" />
-    <asp:TextBox ID="txtFromWithOutServiceInvoice" runat="server" />
-    <asp:TextBox ID="txtFromWMSReception" runat="server" />
-    <asp:TextBox ID="txtFromStatusInvoice" runat="server" />
-    <asp:TextBox ID="txtFromRelEvent" runat="server" />
-    <asp:TextBox ID="txtFromPickupDateEvent" runat="server" />
-    <asp:TextBox ID="txtFromOutReception" runat="server" />
-    <asp:TextBox ID="txtFromOrderDeliveryDate" runat="server" />
-    <asp:TextBox ID="txtFromOrderCreation" runat="server" />
-    <asp:TextBox ID="txtFromMaxDate" runat="server" />
-    <asp:TextBox ID="txtFromDiferencia" runat="server" />
-    <asp:TextBox ID="txtFinCreacionOrden" runat="server" />
-    <asp:TextBox ID="txtEndUpcomingDeliveries" runat="server" />
-    <asp:TextBox ID="txtEndDateReleaseWithoutInvoice" runat="server" />
-    <asp:TextBox ID="txtEndDateLateEarly" runat="server" />
-    <asp:TextBox ID="txtEndDateCriticalRejectedParts" runat="server" />
-    <asp:TextBox ID="txtEndDateCreated" runat="server" />
-    <asp:TextBox ID="txtEndDateBLIncomming" runat="server" />
-    <asp:TextBox ID="txtEndDateAuthorized" runat="server" />
-    <asp:TextBox ID="txtEndDateAffidavit" runat="server" />
-    <asp:TextBox ID="txtEndDateAccepted" runat="server" />
-    <asp:TextBox ID="txtEndAnnualPurchases" runat="server" />
-    <asp:TextBox ID="txtDeliveryActItemSupply" runat="server" />
-    <asp:TextBox ID="txtDays" runat="server" />
-    <asp:TextBox ID="txtDateActItemSupply" runat="server" />
-    <asp:TextBox ID="TextBoxStartDateLeadTime" runat="server" />
-    <asp:TextBox ID="TextBoxPurchasOrderNo" runat="server" />
-    <asp:TextBox ID="TextBoxInitDatePO" runat="server" />
-    <asp:TextBox ID="TextBoxIniDateRating" runat="server" />
-    <asp:TextBox ID="TextBoxEndDateRating" runat="server" />
-    <asp:TextBox ID="TextBoxEndDatePO" runat="server" />
-    <asp:TextBox ID="TextBoxEndDateLeadTime" runat="server" />
-    <asp:TextBox ID="TextBoxDateMovement" runat="server" />
-    <asp:TextBox ID="txtToDateEntry" runat="server" />
-    <asp:TextBox ID="txtToDate" runat="server" />
-    <asp:TextBox ID="txtToA" runat="server" />
-    <asp:TextBox ID="txtStartDateCO" runat="server" />
-    <asp:TextBox ID="txtPedSAAIM3Date" runat="server" />
-    <asp:TextBox ID="txtPedPresentationDate" runat="server" />
-    <asp:TextBox ID="txtInitialDate" runat="server" />
-    <asp:TextBox ID="txtHTSOriginAffidavit" runat="server" />
-    <asp:TextBox ID="txtHTSDestinyAffidavit" runat="server" />
-    <asp:TextBox ID="txtFromDateEntry" runat="server" />
-    <asp:TextBox ID="txtFromDate" runat="server" />
-    <asp:TextBox ID="txtFromA" runat="server" />
-    <asp:TextBox ID="txtEndDateCO" runat="server" />
-    <asp:TextBox ID="txtEndDate" runat="server" />
-    <asp:TextBox ID="txtSerie" runat="server" />
-    <asp:TextBox ID="txtPedReference" runat="server" />
-    <asp:TextBox ID="txtHTSPlant" runat="server" />
-    <asp:TextBox ID="txtExchangeRateRangeTo" runat="server" />
-    <asp:TextBox ID="txtExchangeRateRangeFrom" runat="server" />
+    Fecha inicial <asp:TextBox ID="txtFechaInicial" runat="server" />
+    Year <asp:TextBox ID="txtYear" runat="server" />
+    To exception date <asp:TextBox ID="txtToExceptionDate" runat="server" />
+    From exception date <asp:TextBox ID="txtFromExceptionDate" runat="server" />
+    Differences range to <asp:TextBox ID="txtDifferencesRangeTo" runat="server" />
+    Differences range from <asp:TextBox ID="txtDifferencesRangeFrom" runat="server" />
+    Start date BL under over <asp:TextBox ID="txtStartDateBLUnderOver" runat="server" />
+    Initial <asp:TextBox ID="txtInitial" runat="server" />
+    Final <asp:TextBox ID="txtFinal" runat="server" />
+    Fecha final <asp:TextBox ID="txtFechaFinal" runat="server" />
+    End date BL under over <asp:TextBox ID="txtEndDateBLUnderOver" runat="server" />
+    To YMS reception <asp:TextBox ID="txtToYMSReception" runat="server" />
+    To with out service invoice <asp:TextBox ID="txtToWithOutServiceInvoice" runat="server" />
+    To WMS reception <asp:TextBox ID="txtToWMSReception" runat="server" />
+    To term act item supply <asp:TextBox ID="txtToTermActItemSupply" runat="server" />
+    To status invoice <asp:TextBox ID="txtToStatusInvoice" runat="server" />
+    To rel event <asp:TextBox ID="txtToRelEvent" runat="server" />
+    To pickup date event <asp:TextBox ID="txtToPickupDateEvent" runat="server" />
+    To out reception <asp:TextBox ID="txtToOutReception" runat="server" />
+    To order delivery date <asp:TextBox ID="txtToOrderDeliveryDate" runat="server" />
+    To order creation <asp:TextBox ID="txtToOrderCreation" runat="server" />
+    To max date <asp:TextBox ID="txtToMaxDate" runat="server" />
+    To diferencia <asp:TextBox ID="txtToDiferencia" runat="server" />
+    To delivery act item supply <asp:TextBox ID="txtToDeliveryActItemSupply" runat="server" />
+    To date act item supply <asp:TextBox ID="txtToDateActItemSupply" runat="server" />
+    Term act item supply <asp:TextBox ID="txtTermActItemSupply" runat="server" />
+    Start upcoming deliveries <asp:TextBox ID="txtStartUpcomingDeliveries" runat="server" />
+    Start date release without invoice <asp:TextBox ID="txtStartDateReleaseWithoutInvoice" runat="server" />
+    Start date late early <asp:TextBox ID="txtStartDateLateEarly" runat="server" />
+    Start date critical rejected parts <asp:TextBox ID="txtStartDateCriticalRejectedParts" runat="server" />
+    Start date created <asp:TextBox ID="txtStartDateCreated" runat="server" />
+    Start date BL incomming <asp:TextBox ID="txtStartDateBLIncomming" runat="server" />
+    Start date authorized <asp:TextBox ID="txtStartDateAuthorized" runat="server" />
+    Start date affidavit <asp:TextBox ID="txtStartDateAffidavit" runat="server" />
+    Start date accepted <asp:TextBox ID="txtStartDateAccepted" runat="server" />
+    Start annual purchases <asp:TextBox ID="txtStartAnnualPurchases" runat="server" />
+    Serie premium <asp:TextBox ID="txtSeriePremium" runat="server" />
+    Serie invoice WMS reception <asp:TextBox ID="txtSerieInvoiceWMSReception" runat="server" />
+    Serie invoice status <asp:TextBox ID="txtSerieInvoiceStatus" runat="server" />
+    Serie invoice qty difference <asp:TextBox ID="txtSerieInvoiceQtyDifference" runat="server" />
+    Serie invoice outgoing <asp:TextBox ID="txtSerieInvoiceOutgoing" runat="server" />
+    Serie invoice late early <asp:TextBox ID="txtSerieInvoiceLateEarly" runat="server" />
+    Serie invoice diferencia <asp:TextBox ID="txtSerieInvoiceDiferencia" runat="server" />
+    Serie invoice BL under over <asp:TextBox ID="txtSerieInvoiceBLUnderOver" runat="server" />
+    Serie invoice BL incomming <asp:TextBox ID="txtSerieInvoiceBLIncomming" runat="server" />
+    Planner <asp:TextBox ID="txtPlanner" runat="server" />
+    Num equipo <asp:TextBox ID="txtNumEquipo" runat="server" />
+    Invoice date WMS reception <asp:TextBox ID="txtInvoiceDateWMSReception" runat="server" />
+    Invoice date qty difference <asp:TextBox ID="txtInvoiceDateQtyDifference" runat="server" />
+    Invoice date premium <asp:TextBox ID="txtInvoiceDatePremium" runat="server" />
+    Invoice date outgoing <asp:TextBox ID="txtInvoiceDateOutgoing" runat="server" />
+    Invoice date late early <asp:TextBox ID="txtInvoiceDateLateEarly" runat="server" />
+    Invoice date diferencia <asp:TextBox ID="txtInvoiceDateDiferencia" runat="server" />
+    Invoice date BL under over <asp:TextBox ID="txtInvoiceDateBLUnderOver" runat="server" />
+    Invoice date BL incomming <asp:TextBox ID="txtInvoiceDateBLIncomming" runat="server" />
+    Ini creacion orden <asp:TextBox ID="txtIniCreacionOrden" runat="server" />
+    From YMS reception <asp:TextBox ID="txtFromYMSReception" runat="server" />
+    From with out service invoice <asp:TextBox ID="txtFromWithOutServiceInvoice" runat="server" />
+    From WMS reception <asp:TextBox ID="txtFromWMSReception" runat="server" />
+    From status invoice <asp:TextBox ID="txtFromStatusInvoice" runat="server" />
+    From rel event <asp:TextBox ID="txtFromRelEvent" runat="server" />
+    From pickup date event <asp:TextBox ID="txtFromPickupDateEvent" runat="server" />
+    From out reception <asp:TextBox ID="txtFromOutReception" runat="server" />
+    From order delivery date <asp:TextBox ID="txtFromOrderDeliveryDate" runat="server" />
+    From order creation <asp:TextBox ID="txtFromOrderCreation" runat="server" />
+    From max date <asp:TextBox ID="txtFromMaxDate" runat="server" />
+    From diferencia <asp:TextBox ID="txtFromDiferencia" runat="server" />
+    Fin creacion orden <asp:TextBox ID="txtFinCreacionOrden" runat="server" />
+    End upcoming deliveries <asp:TextBox ID="txtEndUpcomingDeliveries" runat="server" />
+    End date release without invoice <asp:TextBox ID="txtEndDateReleaseWithoutInvoice" runat="server" />
+    End date late early <asp:TextBox ID="txtEndDateLateEarly" runat="server" />
+    End date critical rejected parts <asp:TextBox ID="txtEndDateCriticalRejectedParts" runat="server" />
+    End date created <asp:TextBox ID="txtEndDateCreated" runat="server" />
+    End date BL incomming <asp:TextBox ID="txtEndDateBLIncomming" runat="server" />
+    End date authorized <asp:TextBox ID="txtEndDateAuthorized" runat="server" />
+    End date affidavit <asp:TextBox ID="txtEndDateAffidavit" runat="server" />
+    End date accepted <asp:TextBox ID="txtEndDateAccepted" runat="server" />
+    End annual purchases <asp:TextBox ID="txtEndAnnualPurchases" runat="server" />
+    Delivery act item supply <asp:TextBox ID="txtDeliveryActItemSupply" runat="server" />
+    Days <asp:TextBox ID="txtDays" runat="server" />
+    Date act item supply <asp:TextBox ID="txtDateActItemSupply" runat="server" />
+    Box start date lead time <asp:TextBox ID="TextBoxStartDateLeadTime" runat="server" />
+    Box purchas order no <asp:TextBox ID="TextBoxPurchasOrderNo" runat="server" />
+    Box init date PO <asp:TextBox ID="TextBoxInitDatePO" runat="server" />
+    Box ini date rating <asp:TextBox ID="TextBoxIniDateRating" runat="server" />
+    Box end date rating <asp:TextBox ID="TextBoxEndDateRating" runat="server" />
+    Box end date PO <asp:TextBox ID="TextBoxEndDatePO" runat="server" />
+    Box end date lead time <asp:TextBox ID="TextBoxEndDateLeadTime" runat="server" />
+    Box date movement <asp:TextBox ID="TextBoxDateMovement" runat="server" />
+    To date entry <asp:TextBox ID="txtToDateEntry" runat="server" />
+    To date <asp:TextBox ID="txtToDate" runat="server" />
+    To a <asp:TextBox ID="txtToA" runat="server" />
+    Start date CO <asp:TextBox ID="txtStartDateCO" runat="server" />
+    Ped SAAIM3 date <asp:TextBox ID="txtPedSAAIM3Date" runat="server" />
+    Ped presentation date <asp:TextBox ID="txtPedPresentationDate" runat="server" />
+    Initial date <asp:TextBox ID="txtInitialDate" runat="server" />
+    HTS origin affidavit <asp:TextBox ID="txtHTSOriginAffidavit" runat="server" />
+    HTS destiny affidavit <asp:TextBox ID="txtHTSDestinyAffidavit" runat="server" />
+    From date entry <asp:TextBox ID="txtFromDateEntry" runat="server" />
+    From date <asp:TextBox ID="txtFromDate" runat="server" />
+    From a <asp:TextBox ID="txtFromA" runat="server" />
+    End date CO <asp:TextBox ID="txtEndDateCO" runat="server" />
+    End date <asp:TextBox ID="txtEndDate" runat="server" />
+    Serie <asp:TextBox ID="txtSerie" runat="server" />
+    Ped reference <asp:TextBox ID="txtPedReference" runat="server" />
+    HTS plant <asp:TextBox ID="txtHTSPlant" runat="server" />
+    Exchange rate range to <asp:TextBox ID="txtExchangeRateRangeTo" runat="server" />
+    Exchange rate range from <asp:TextBox ID="txtExchangeRateRangeFrom" runat="server" />
     <table><tr><td id="tdParametros" runat="server"></td></tr></table>
-    <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplierASP" runat="server" />
-    <uc:SupplyTrackSearchEntity ID="sseSupplierCriticalRejectedParts" runat="server" />
-    <uc:SupplyTrackSearchEntity ID="sseCarrierBLIncomming" runat="server" />
-    <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplierRating" runat="server" />
-    <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplierPO" runat="server" />
-    <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplierEntityLeadTime" runat="server" />
-    <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplierEntity" runat="server" />
-    <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplier" runat="server" />
-    <uc:SupplyTrackSearchEntity ID="CtrlActiveItemsSearchSupplierEntity" runat="server" />
-    <uc:SupplyTrackSearchEntity ID="searchSupplier" runat="server" />
-    <uc:SupplyTrackSearchEntity ID="ctrlSearchVendor" runat="server" />
-    <uc:SupplyTrackSearchEntity ID="ctrlOutgoingCarrier" runat="server" />
-    <uc:SupplyTrackSearchEntity ID="SupplyTrackSearchEntitySupplier" runat="server" />
-    <uc:SupplyTrackSearchEntity ID="CtrlSearchUpcomingSupplierDeliveries" runat="server" />
-    <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplierSpotBuy" runat="server" />
-    <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplierQtyDifference" runat="server" />
-    <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplierCR" runat="server" />
-    <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplierAnnualPurchase" runat="server" />
-    <uc:SupplyTrackSearchEntity ID="CtrlSearchExpeditionSupplier" runat="server" />
-    <uc:SupplyTrackSearchEntity ID="CtrlSearchEntityOutgoing" runat="server" />
-    <uc:SupplyTrackSearchEntity ID="CtrlSearchCarrierQtyDifference" runat="server" />
-    <uc:SupplyTrackSearchEntity ID="ctrlSearchSupplierForecast" runat="server" />
-    <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplierPOMovement" runat="server" />
-    <uc:SupplyTrackSearchEntity ID="SupplyTrackSearchEntityCOImporter" runat="server" />
-    <uc:SupplyTrackSearchEntity ID="SupplyTrackSearchEntityCOExporter" runat="server" />
+    Supplier ASP <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplierASP" runat="server" />
+    Sse supplier critical rejected parts <uc:SupplyTrackSearchEntity ID="sseSupplierCriticalRejectedParts" runat="server" />
+    Sse carrier BL incomming <uc:SupplyTrackSearchEntity ID="sseCarrierBLIncomming" runat="server" />
+    Supplier rating <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplierRating" runat="server" />
+    Supplier PO <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplierPO" runat="server" />
+    Supplier entity lead time <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplierEntityLeadTime" runat="server" />
+    Supplier entity <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplierEntity" runat="server" />
+    Supplier <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplier" runat="server" />
+    Active items search supplier entity <uc:SupplyTrackSearchEntity ID="CtrlActiveItemsSearchSupplierEntity" runat="server" />
+    Supplier <uc:SupplyTrackSearchEntity ID="searchSupplier" runat="server" />
+    Vendor <uc:SupplyTrackSearchEntity ID="ctrlSearchVendor" runat="server" />
+    Outgoing carrier <uc:SupplyTrackSearchEntity ID="ctrlOutgoingCarrier" runat="server" />
+    Supply track search entity supplier <uc:SupplyTrackSearchEntity ID="SupplyTrackSearchEntitySupplier" runat="server" />
+    Upcoming supplier deliveries <uc:SupplyTrackSearchEntity ID="CtrlSearchUpcomingSupplierDeliveries" runat="server" />
+    Supplier spot buy <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplierSpotBuy" runat="server" />
+    Supplier qty difference <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplierQtyDifference" runat="server" />
+    Supplier CR <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplierCR" runat="server" />
+    Supplier annual purchase <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplierAnnualPurchase" runat="server" />
+    Expedition supplier <uc:SupplyTrackSearchEntity ID="CtrlSearchExpeditionSupplier" runat="server" />
+    Entity outgoing <uc:SupplyTrackSearchEntity ID="CtrlSearchEntityOutgoing" runat="server" />
+    Carrier qty difference <uc:SupplyTrackSearchEntity ID="CtrlSearchCarrierQtyDifference" runat="server" />
+    Supplier forecast <uc:SupplyTrackSearchEntity ID="ctrlSearchSupplierForecast" runat="server" />
+    Supplier PO movement <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplierPOMovement" runat="server" />
+    Supply track search entity CO importer <uc:SupplyTrackSearchEntity ID="SupplyTrackSearchEntityCOImporter" runat="server" />
+    Supply track search entity CO exporter <uc:SupplyTrackSearchEntity ID="SupplyTrackSearchEntityCOExporter" runat="server" />
     <uc:SupplyTrackSearchPartModel ID="spmPartModelAffidavit" runat="server" />
-    <uc:SupplyTrackSearchPartModel ID="CtrlSearchPartASP" runat="server" />
-    <uc:SupplyTrackSearchPartModel ID="sspPartModelBLIncomming" runat="server" />
-    <uc:SupplyTrackSearchPartModel ID="spmReleasePartModel" runat="server" />
-    <uc:SupplyTrackSearchPartModel ID="sspTransitLogPartSearch" runat="server" />
-    <uc:SupplyTrackSearchPartModel ID="sspPartModelCriticalRejectedParts" runat="server" />
-    <uc:SupplyTrackSearchPartModel ID="SupplyTrackSearchPartModel1" runat="server" />
-    <uc:SupplyTrackSearchPartModel ID="CtrlSearchPartQtyDifference" runat="server" />
-    <uc:SupplyTrackSearchPartModel ID="CtrlSearchPartModelOutgoing" runat="server" />
-    <uc:SupplyTrackSearchPartModel ID="CtrlSearchPartModelLateEarly" runat="server" />
-    <uc:SupplyTrackSearchPartModel ID="CtrlSearchPartModelCR" runat="server" />
-    <uc:SupplyTrackSearchPartModel ID="CtrlSearchPartLeadTime" runat="server" />
-    <uc:SupplyTrackSearchPartModel ID="CtrlSearchPartAnnualPurchases" runat="server" />
-    <uc:SupplyTrackSearchPartModel ID="CtrlSearchPart" runat="server" />
-    <uc:SupplyTrackSearchPartModel ID="CtrlSearchExpeditionPart" runat="server" />
-    <uc:SupplyTrackSearchPartModel ID="CtrlSearchCostPart" runat="server" />
-    <uc:SupplyTrackSearchPartModel ID="CtrlActiveItemsSearchCostPart" runat="server" />
-    <uc:SupplyTrackSearchPartModel ID="ctrlSearchPartForecast" runat="server" />
-    <uc:SupplyTrackSearchPartModel ID="SupplyTrackSearchPartModelCO" runat="server" />
-    <uc:SupplyTrackSearchOrder ID="ssoOrderBLIncomming" runat="server" />
-    <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplierOrderClasification" runat="server" />
-    <uc:SupplyTrackSearchOrder ID="searchOrder" runat="server" />
-    <uc:SupplyTrackSearchOrder ID="CtrlSearchPurchaseOrder" runat="server" />
-    <uc:SupplyTrackSearchOrder ID="CtrlSearchOrderSpotBuy" runat="server" />
-    <uc:SupplyTrackSearchOrder ID="CtrlSearchOrderQtyDifference" runat="server" />
-    <uc:SupplyTrackSearchOrder ID="CtrlSearchOrderPremium" runat="server" />
-    <uc:SupplyTrackSearchOrder ID="CtrlSearchOrderOutgoing" runat="server" />
-    <uc:SupplyTrackSearchOrder ID="CtrlSearchOrderLateEarly" runat="server" />
-    <uc:SupplyTrackSearchOrder ID="CtrlSearchOrderDIferencia" runat="server" />
-    <uc:SupplyTrackSearchOrder ID="CtrlSearchOrderClasification" runat="server" />
-    <uc:SupplyTrackSearchOrder ID="CtrlSearchCostOrder" runat="server" />
-    <uc:SupplyTrackSearchOrder ID="CtrlActiveItemsSearchCostOrder" runat="server" />
-    <uc:SupplyTrackSearchOrder ID="soReleaseOrder" runat="server" />
-    <uc:SupplyTrackSearchInvoice ID="ssiTemporaryBLUnderOver" runat="server" />
-    <uc:SupplyTrackSearchInvoice ID="ssiInvoiceBLUnderOver" runat="server" />
-    <uc:SupplyTrackSearchInvoice ID="ssiInvoiceBLIncomming" runat="server" />
-    <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplierStatusInvoice" runat="server" />
-    <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplierReleaseWithoutInvoice" runat="server" />
-    <uc:SupplyTrackSearchInvoice ID="ssiTemporaryQtyDifference" runat="server" />
-    <uc:SupplyTrackSearchInvoice ID="ssiTemporaryOutgoing" runat="server" />
-    <uc:SupplyTrackSearchInvoice ID="ssiTemporaryLateEarly" runat="server" />
-    <uc:SupplyTrackSearchInvoice ID="ssiTemporaryInvoiceBLIncomming" runat="server" />
-    <uc:SupplyTrackSearchInvoice ID="CtrlTrackSearchStatusInvoice" runat="server" />
-    <uc:SupplyTrackSearchInvoice ID="CtrlSearchStatusInvoiceTemporary" runat="server" />
-    <uc:SupplyTrackSearchPartModel ID="CtrlSearchPartTransitInvoice" runat="server" />
-    <uc:SupplyTrackSearchPartModel ID="CtrlSearchPartModelReleaseWithoutInvoice" runat="server" />
-    <uc:SupplyTrackSearchInvoice ID="CtrlSearchInvoiceTemporaryPremium" runat="server" />
-    <uc:SupplyTrackSearchInvoice ID="CtrlSearchInvoiceTemporaryDiferencia" runat="server" />
-    <uc:SupplyTrackSearchInvoice ID="CtrlSearchInvoiceQtyDifference" runat="server" />
-    <uc:SupplyTrackSearchInvoice ID="CtrlSearchInvoicePremium" runat="server" />
-    <uc:SupplyTrackSearchInvoice ID="CtrlSearchInvoiceOutgoing" runat="server" />
-    <uc:SupplyTrackSearchInvoice ID="CtrlSearchInvoiceLateEarly" runat="server" />
-    <uc:SupplyTrackSearchInvoice ID="CtrlSearchInvoiceDiferencia" runat="server" />
-    <uc:SupplyTrackSearchBL ID="CtrlSearchBLWithOutServiceInvoice" runat="server" />
-    <uc:SupplyTrackSearchShip ID="sshShipNameBLIncomming" runat="server" />
-    <uc:SupplyTrackSearchShip ID="CtrlSearchShip" runat="server" />
-    <uc:SupplyTrackSearchCargoRelease ID="scrCargoReleaseRejected" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="ddlSpotBuyOrderBuyer" runat="server" WebServiceType="UsersUserName" />
-    <uc:SupplyTrackAutocompleteAdd ID="ddlPlannerQtyDifference" runat="server" WebServiceType="UsersUserName" />
-    <uc:SupplyTrackAutocompleteAdd ID="ddlPedAuthorizedBy" runat="server" WebServiceType="UsersUserName" />
-    <uc:SupplyTrackAutocompleteAdd ID="cmbSearchPlanner" runat="server" WebServiceType="UsersUserName" />
-    <uc:SupplyTrackAutocompleteAdd ID="cmbPlannerDailyBack" runat="server" WebServiceType="UsersUserName" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtSupplier" runat="server" WebServiceType="Supplier" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtInvoiceNumber" runat="server" WebServiceType="PurchaseInvoice" />
-    <uc:SupplyTrackSearchPickupRequest ID="CtrlCarrierTrafficPickupRequest" runat="server" />
-    <uc:SupplyTrackSearchRelease ID="ssrReleaseBLIncomming" runat="server" />
-    <uc:SupplyTrackSearchRelease ID="CtrlSearchReleaseUpcomingDeliveries" runat="server" />
-    <uc:SupplyTrackSearchRelease ID="CtrlSearchReleaseStatus" runat="server" />
-    <uc:SupplyTrackSearchRelease ID="CtrlSearchReleaseQtyDifference" runat="server" />
-    <uc:SupplyTrackSearchRelease ID="CtrlSearchReleaseOutgoing" runat="server" />
-    <uc:SupplyTrackSearchRelease ID="CtrlSearchReleaseLateEarly" runat="server" />
-    <uc:SupplyTrackSearchRelease ID="CtrlSearchExpeditionRelease" runat="server" />
-    <uc:SupplyTrackSearchBL ID="ssbBLIncomming" runat="server" />
-    <uc:SupplyTrackSearchBL ID="CtrlSearchBLPremium" runat="server" />
-    <uc:SupplyTrackSearchBL ID="CtrlSearchBLOutgoing" runat="server" />
-    <uc:SupplyTrackSearchBL ID="CtrlSearchBLLateEarly" runat="server" />
-    <uc:SupplyTrackSearchLocation ID="searchOrigin" runat="server" />
-    <uc:SupplyTrackSearchLocation ID="slReleaseSupplier" runat="server" />
-    <uc:SupplyTrackSearchLocation ID="slReleaseOrigin" runat="server" />
-    <uc:SupplyTrackSearchLocation ID="slReleaseDestination" runat="server" />
-    <uc:SupplyTrackSearchLocation ID="slReleaseCustomer" runat="server" />
-    <uc:SupplyTrackSearchLocation ID="ctrlSearchWarehouse" runat="server" />
-    <uc:SupplyTrackSearchLocation ID="ctrlSearchLocationDailyBack" runat="server" />
-    <uc:SupplyTrackSearchYMSReception ID="CtrlSearchYMSReception" runat="server" />
-    <uc:SupplyTrackSearchWMSReception ID="CtrlSearchWMSReception" runat="server" />
-    <uc:SupplyTrackSearchRelease ID="CtrlSearchReleaseWMSReception" runat="server" />
-    <uc:SupplyTrackSearchWMSReception ID="CtrlSearchReceptionDiferencia" runat="server" />
-    <uc:SupplyTrackSearchPartModel ID="CtrlSearchPartModelWMSReception" runat="server" />
-    <uc:SupplyTrackSearchOrder ID="CtrlSearchOrderWMSReception" runat="server" />
-    <uc:SupplyTrackSearchInvoice ID="CtrlSearchInvoiceWMSReception" runat="server" />
-    <uc:SupplyTrackSearchInvoice ID="CtrlSearchInvoiceTemporaryWMSReception" runat="server" />
-    <uc:SupplyTrackSearchBL ID="CtrlSearchBLWMSReception" runat="server" />
-    <uc:SupplyTrackSearchPedimento ID="CtrlSearchPedimentoWithOutServiceInvoice" runat="server" />
-    <uc:SupplyTrackSearchPedimento ID="ctrlSearchPedimento" runat="server" />
-    <uc:SupplyTrackSearchMaxMinEvent ID="CtrlSearchMaxMinEventLateEarly" runat="server" />
+    Part ASP <uc:SupplyTrackSearchPartModel ID="CtrlSearchPartASP" runat="server" />
+    Ssp part model BL incomming <uc:SupplyTrackSearchPartModel ID="sspPartModelBLIncomming" runat="server" />
+    Release part model <uc:SupplyTrackSearchPartModel ID="spmReleasePartModel" runat="server" />
+    Ssp transit log part search <uc:SupplyTrackSearchPartModel ID="sspTransitLogPartSearch" runat="server" />
+    Ssp part model critical rejected parts <uc:SupplyTrackSearchPartModel ID="sspPartModelCriticalRejectedParts" runat="server" />
+    Supply track search part model 1 <uc:SupplyTrackSearchPartModel ID="SupplyTrackSearchPartModel1" runat="server" />
+    Part qty difference <uc:SupplyTrackSearchPartModel ID="CtrlSearchPartQtyDifference" runat="server" />
+    Part model outgoing <uc:SupplyTrackSearchPartModel ID="CtrlSearchPartModelOutgoing" runat="server" />
+    Part model late early <uc:SupplyTrackSearchPartModel ID="CtrlSearchPartModelLateEarly" runat="server" />
+    Part model CR <uc:SupplyTrackSearchPartModel ID="CtrlSearchPartModelCR" runat="server" />
+    Part lead time <uc:SupplyTrackSearchPartModel ID="CtrlSearchPartLeadTime" runat="server" />
+    Part annual purchases <uc:SupplyTrackSearchPartModel ID="CtrlSearchPartAnnualPurchases" runat="server" />
+    Part <uc:SupplyTrackSearchPartModel ID="CtrlSearchPart" runat="server" />
+    Expedition part <uc:SupplyTrackSearchPartModel ID="CtrlSearchExpeditionPart" runat="server" />
+    Cost part <uc:SupplyTrackSearchPartModel ID="CtrlSearchCostPart" runat="server" />
+    Active items search cost part <uc:SupplyTrackSearchPartModel ID="CtrlActiveItemsSearchCostPart" runat="server" />
+    Part forecast <uc:SupplyTrackSearchPartModel ID="ctrlSearchPartForecast" runat="server" />
+    Supply track search part model CO <uc:SupplyTrackSearchPartModel ID="SupplyTrackSearchPartModelCO" runat="server" />
+    Sso order BL incomming <uc:SupplyTrackSearchOrder ID="ssoOrderBLIncomming" runat="server" />
+    Supplier order clasification <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplierOrderClasification" runat="server" />
+    Order <uc:SupplyTrackSearchOrder ID="searchOrder" runat="server" />
+    Purchase order <uc:SupplyTrackSearchOrder ID="CtrlSearchPurchaseOrder" runat="server" />
+    Order spot buy <uc:SupplyTrackSearchOrder ID="CtrlSearchOrderSpotBuy" runat="server" />
+    Order qty difference <uc:SupplyTrackSearchOrder ID="CtrlSearchOrderQtyDifference" runat="server" />
+    Order premium <uc:SupplyTrackSearchOrder ID="CtrlSearchOrderPremium" runat="server" />
+    Order outgoing <uc:SupplyTrackSearchOrder ID="CtrlSearchOrderOutgoing" runat="server" />
+    Order late early <uc:SupplyTrackSearchOrder ID="CtrlSearchOrderLateEarly" runat="server" />
+    Order d iferencia <uc:SupplyTrackSearchOrder ID="CtrlSearchOrderDIferencia" runat="server" />
+    Order clasification <uc:SupplyTrackSearchOrder ID="CtrlSearchOrderClasification" runat="server" />
+    Cost order <uc:SupplyTrackSearchOrder ID="CtrlSearchCostOrder" runat="server" />
+    Active items search cost order <uc:SupplyTrackSearchOrder ID="CtrlActiveItemsSearchCostOrder" runat="server" />
+    Release order <uc:SupplyTrackSearchOrder ID="soReleaseOrder" runat="server" />
+    Ssi temporary BL under over <uc:SupplyTrackSearchInvoice ID="ssiTemporaryBLUnderOver" runat="server" />
+    Ssi invoice BL under over <uc:SupplyTrackSearchInvoice ID="ssiInvoiceBLUnderOver" runat="server" />
+    Ssi invoice BL incomming <uc:SupplyTrackSearchInvoice ID="ssiInvoiceBLIncomming" runat="server" />
+    Supplier status invoice <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplierStatusInvoice" runat="server" />
+    Supplier release without invoice <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplierReleaseWithoutInvoice" runat="server" />
+    Ssi temporary qty difference <uc:SupplyTrackSearchInvoice ID="ssiTemporaryQtyDifference" runat="server" />
+    Ssi temporary outgoing <uc:SupplyTrackSearchInvoice ID="ssiTemporaryOutgoing" runat="server" />
+    Ssi temporary late early <uc:SupplyTrackSearchInvoice ID="ssiTemporaryLateEarly" runat="server" />
+    Ssi temporary invoice BL incomming <uc:SupplyTrackSearchInvoice ID="ssiTemporaryInvoiceBLIncomming" runat="server" />
+    Track search status invoice <uc:SupplyTrackSearchInvoice ID="CtrlTrackSearchStatusInvoice" runat="server" />
+    Status invoice temporary <uc:SupplyTrackSearchInvoice ID="CtrlSearchStatusInvoiceTemporary" runat="server" />
+    Part transit invoice <uc:SupplyTrackSearchPartModel ID="CtrlSearchPartTransitInvoice" runat="server" />
+    Part model release without invoice <uc:SupplyTrackSearchPartModel ID="CtrlSearchPartModelReleaseWithoutInvoice" runat="server" />
+    Invoice temporary premium <uc:SupplyTrackSearchInvoice ID="CtrlSearchInvoiceTemporaryPremium" runat="server" />
+    Invoice temporary diferencia <uc:SupplyTrackSearchInvoice ID="CtrlSearchInvoiceTemporaryDiferencia" runat="server" />
+    Invoice qty difference <uc:SupplyTrackSearchInvoice ID="CtrlSearchInvoiceQtyDifference" runat="server" />
+    Invoice premium <uc:SupplyTrackSearchInvoice ID="CtrlSearchInvoicePremium" runat="server" />
+    Invoice outgoing <uc:SupplyTrackSearchInvoice ID="CtrlSearchInvoiceOutgoing" runat="server" />
+    Invoice late early <uc:SupplyTrackSearchInvoice ID="CtrlSearchInvoiceLateEarly" runat="server" />
+    Invoice diferencia <uc:SupplyTrackSearchInvoice ID="CtrlSearchInvoiceDiferencia" runat="server" />
+    BL with out service invoice <uc:SupplyTrackSearchBL ID="CtrlSearchBLWithOutServiceInvoice" runat="server" />
+    Ssh ship name BL incomming <uc:SupplyTrackSearchShip ID="sshShipNameBLIncomming" runat="server" />
+    Ship <uc:SupplyTrackSearchShip ID="CtrlSearchShip" runat="server" />
+    Scr cargo release rejected <uc:SupplyTrackSearchCargoRelease ID="scrCargoReleaseRejected" runat="server" />
+    Spot buy order buyer <uc:SupplyTrackAutocompleteAdd ID="ddlSpotBuyOrderBuyer" runat="server" WebServiceType="UsersUserName" />
+    Planner qty difference <uc:SupplyTrackAutocompleteAdd ID="ddlPlannerQtyDifference" runat="server" WebServiceType="UsersUserName" />
+    Ped authorized by <uc:SupplyTrackAutocompleteAdd ID="ddlPedAuthorizedBy" runat="server" WebServiceType="UsersUserName" />
+    Search planner <uc:SupplyTrackAutocompleteAdd ID="cmbSearchPlanner" runat="server" WebServiceType="UsersUserName" />
+    Planner daily back <uc:SupplyTrackAutocompleteAdd ID="cmbPlannerDailyBack" runat="server" WebServiceType="UsersUserName" />
+    Supplier <uc:SupplyTrackAutocompleteAdd ID="txtSupplier" runat="server" WebServiceType="Supplier" />
+    Invoice number <uc:SupplyTrackAutocompleteAdd ID="txtInvoiceNumber" runat="server" WebServiceType="PurchaseInvoice" />
+    Carrier traffic pickup request <uc:SupplyTrackSearchPickupRequest ID="CtrlCarrierTrafficPickupRequest" runat="server" />
+    Ssr release BL incomming <uc:SupplyTrackSearchRelease ID="ssrReleaseBLIncomming" runat="server" />
+    Release upcoming deliveries <uc:SupplyTrackSearchRelease ID="CtrlSearchReleaseUpcomingDeliveries" runat="server" />
+    Release status <uc:SupplyTrackSearchRelease ID="CtrlSearchReleaseStatus" runat="server" />
+    Release qty difference <uc:SupplyTrackSearchRelease ID="CtrlSearchReleaseQtyDifference" runat="server" />
+    Release outgoing <uc:SupplyTrackSearchRelease ID="CtrlSearchReleaseOutgoing" runat="server" />
+    Release late early <uc:SupplyTrackSearchRelease ID="CtrlSearchReleaseLateEarly" runat="server" />
+    Expedition release <uc:SupplyTrackSearchRelease ID="CtrlSearchExpeditionRelease" runat="server" />
+    Ssb BL incomming <uc:SupplyTrackSearchBL ID="ssbBLIncomming" runat="server" />
+    BL premium <uc:SupplyTrackSearchBL ID="CtrlSearchBLPremium" runat="server" />
+    BL outgoing <uc:SupplyTrackSearchBL ID="CtrlSearchBLOutgoing" runat="server" />
+    BL late early <uc:SupplyTrackSearchBL ID="CtrlSearchBLLateEarly" runat="server" />
+    Origin <uc:SupplyTrackSearchLocation ID="searchOrigin" runat="server" />
+    Release supplier <uc:SupplyTrackSearchLocation ID="slReleaseSupplier" runat="server" />
+    Release origin <uc:SupplyTrackSearchLocation ID="slReleaseOrigin" runat="server" />
+    Release destination <uc:SupplyTrackSearchLocation ID="slReleaseDestination" runat="server" />
+    Release customer <uc:SupplyTrackSearchLocation ID="slReleaseCustomer" runat="server" />
+    Warehouse <uc:SupplyTrackSearchLocation ID="ctrlSearchWarehouse" runat="server" />
+    Location daily back <uc:SupplyTrackSearchLocation ID="ctrlSearchLocationDailyBack" runat="server" />
+    YMS reception <uc:SupplyTrackSearchYMSReception ID="CtrlSearchYMSReception" runat="server" />
+    WMS reception <uc:SupplyTrackSearchWMSReception ID="CtrlSearchWMSReception" runat="server" />
+    Release WMS reception <uc:SupplyTrackSearchRelease ID="CtrlSearchReleaseWMSReception" runat="server" />
+    Reception diferencia <uc:SupplyTrackSearchWMSReception ID="CtrlSearchReceptionDiferencia" runat="server" />
+    Part model WMS reception <uc:SupplyTrackSearchPartModel ID="CtrlSearchPartModelWMSReception" runat="server" />
+    Order WMS reception <uc:SupplyTrackSearchOrder ID="CtrlSearchOrderWMSReception" runat="server" />
+    Invoice WMS reception <uc:SupplyTrackSearchInvoice ID="CtrlSearchInvoiceWMSReception" runat="server" />
+    Invoice temporary WMS reception <uc:SupplyTrackSearchInvoice ID="CtrlSearchInvoiceTemporaryWMSReception" runat="server" />
+    BLWMS reception <uc:SupplyTrackSearchBL ID="CtrlSearchBLWMSReception" runat="server" />
+    Pedimento with out service invoice <uc:SupplyTrackSearchPedimento ID="CtrlSearchPedimentoWithOutServiceInvoice" runat="server" />
+    Pedimento <uc:SupplyTrackSearchPedimento ID="ctrlSearchPedimento" runat="server" />
+    Max min event late early <uc:SupplyTrackSearchMaxMinEvent ID="CtrlSearchMaxMinEventLateEarly" runat="server" />
     <table><tr id="trReleaseDemand" runat="server"><td></td></tr></table>
     <table><tr id="trYMSInventory" runat="server"><td></td></tr></table>
     <table><tr id="trWMSReception" runat="server"><td></td></tr></table>
@@ -416,7 +416,7 @@
         <uc:FormResultReport ID="ResultReport" runat="server" Visible="false" />
     </asp:PlaceHolder>
     <asp:CompareValidator ID="cmvPartModel" runat="server" ControlToValidate="spmReleasePartModel" Operator="GreaterThan" ValueToCompare="0" Type="Integer" />
-    <asp:CheckBox ID="ckbHistory" runat="server" />
+    Ckb history <asp:CheckBox ID="ckbHistory" runat="server" />
     <dramcale:Calendar ID="calToExceptionDate" runat="server" />
     <dramcale:Calendar ID="calFromExceptionDate" runat="server" />
     <dramcale:Calendar ID="clrStartUpcomingDeliveries" runat="server" />
@@ -494,8 +494,8 @@
     <input type="radio" id="rdbTypePart" runat="server" />
     <input type="radio" id="rdbTypeModel" runat="server" />
     <asp:Button ID="btnGenerar" runat="server" OnClick="btnGenerar_Click" />
-    <asp:Button ID="btnClear" runat="server" OnClick="btnClear_Click" />
-    <asp:Button ID="btnConsultarCuenta" runat="server" OnClick="btnConsultarCuenta_Click" />
+    <asp:Button ID="btnClear" Text="Clear" runat="server" OnClick="btnClear_Click" />
+    <asp:Button ID="btnConsultarCuenta" Text="Consultar cuenta" runat="server" OnClick="btnConsultarCuenta_Click" />
     <asp:UpdatePanel ID="udpFields" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:RequiredFieldValidator ID="reqCuenta" runat="server" ControlToValidate="txtCuenta" />
     <asp:RadioButton ID="rdbHTSWithout" runat="server" />

@@ -9,8 +9,8 @@
     <td id="tdCeldaIzq" runat="server"></td>
     <td id="tdbtnclose" runat="server" visible="false"></td>
     <td>
-    <input type="button" id="btnNuevo" runat="server" onclick="location.href='ConsultarRutaLogistica.aspx'" />
-    <input type="button" id="btnConsultar" runat="server" onclick="location.href='ConsultarRutaLogistica.aspx'" />
+    <input type="button" id="btnNuevo" value="Nuevo" runat="server" onclick="location.href='ConsultarRutaLogistica.aspx'" />
+    <input type="button" id="btnConsultar" value="Consultar" runat="server" onclick="location.href='ConsultarRutaLogistica.aspx'" />
     <asp:UpdatePanel ID="udpPage" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <asp:Label ID="lblTipoTransporte" runat="server" />
     <input type="hidden" id="txtIdTipoTransporte" runat="server" />
@@ -28,21 +28,21 @@
             <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnDelete" runat="server" CommandName="Delete" Text="X" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
         </Columns>
     </asp:DataGrid>
-    <asp:Button ID="btnAgregarVia" runat="server" OnClick="btnAgregarVia_Click" CausesValidation="false" />
+    <asp:Button ID="btnAgregarVia" Text="Agregar via" runat="server" OnClick="btnAgregarVia_Click" CausesValidation="false" />
     <asp:TextBox ID="txtNumero" runat="server" />
     <asp:RequiredFieldValidator ID="reqNumero" runat="server" ControlToValidate="txtNumero" ErrorMessage="*" />
-    <asp:TextBox ID="txtDistancia" runat="server" />
+    Distancia <asp:TextBox ID="txtDistancia" runat="server" />
     <asp:RequiredFieldValidator ID="reqDistancia" runat="server" ControlToValidate="txtDistancia" ErrorMessage="*" />
     <asp:CompareValidator ID="compDistancia" runat="server" ControlToValidate="txtDistancia" Operator="DataTypeCheck" Type="Double" ErrorMessage="*" />
-    <asp:DropDownList ID="cboUMDistancia" runat="server" />
+    UM distancia <asp:DropDownList ID="cboUMDistancia" runat="server" />
     <asp:CompareValidator ID="compUMDistancia" runat="server" ControlToValidate="cboUMDistancia" Operator="NotEqual" ValueToCompare="-1" ErrorMessage="*" />
-    <asp:TextBox ID="txtTransitTime" runat="server" />
+    Transit time <asp:TextBox ID="txtTransitTime" runat="server" />
     <select id="ddlTimeUnit" runat="server"></select>
     <asp:HiddenField ID="hdnTimeUnit" runat="server" />
-    <asp:CheckBox ID="chkActivo" runat="server" Checked="true" />
-    <asp:CheckBox ID="ckbVisibleForEveryone" runat="server" />
+    Activo <asp:CheckBox ID="chkActivo" runat="server" Checked="true" />
+    Ckb visible for everyone <asp:CheckBox ID="ckbVisibleForEveryone" runat="server" />
     <asp:CustomValidator ID="cust" runat="server" />
-    <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
     <asp:Label ID="lblMessage" runat="server" />
     <asp:ValidationSummary ID="ValidationSummary" runat="server" />
     </ContentTemplate></asp:UpdatePanel>

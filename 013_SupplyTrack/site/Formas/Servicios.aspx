@@ -7,23 +7,23 @@
 <form id="Form1" runat="server">
     <asp:ScriptManager ID="scriptManager" runat="server" />
     <asp:ValidationSummary ID="valServicios" runat="server" />
-    <asp:Button ID="btnNuevo" runat="server" OnClick="btnNuevo_Click" />
-    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
-    <input type="button" id="btnCerrar" runat="server" />
+    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" />
+    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
+    <input type="button" id="btnCerrar" value="Cerrar" runat="server" />
     <asp:UpdatePanel ID="updData" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblRazonSocial" runat="server" />
     <asp:DropDownList ID="cboTipoTransporte" runat="server" />
     <asp:CompareValidator ID="compTipoTransporte" runat="server" ControlToValidate="cboTipoTransporte" Operator="DataTypeCheck" Type="String" />
-    <asp:TextBox ID="txtEjecutivo" runat="server" />
+    Ejecutivo <asp:TextBox ID="txtEjecutivo" runat="server" />
     <asp:RequiredFieldValidator ID="reqEjecutivo" runat="server" ControlToValidate="txtEjecutivo" />
-    <asp:TextBox ID="txtTelefono" runat="server" />
+    Telefono <asp:TextBox ID="txtTelefono" runat="server" />
     <asp:RequiredFieldValidator ID="reqTelefono" runat="server" ControlToValidate="txtTelefono" />
-    <asp:TextBox ID="txtEmail" runat="server" />
+    Email <asp:TextBox ID="txtEmail" runat="server" />
     <asp:RequiredFieldValidator ID="reqEmail" runat="server" ControlToValidate="txtEmail" />
     <asp:RegularExpressionValidator ID="regEmail" runat="server" ControlToValidate="txtEmail" ValidationExpression=".*" />
-    <asp:CheckBox ID="chkActivo" runat="server" />
-    <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
-    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
+    Activo <asp:CheckBox ID="chkActivo" runat="server" />
+    <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" />
     <input type="hidden" id="txtIdServicio" runat="server" />
     <asp:CustomValidator ID="cust" runat="server" />
     <input type="hidden" id="txtBusqueda" runat="server" />

@@ -8,9 +8,9 @@
     <uc:PageLayout ID="pageContent" runat="server" />
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
     <asp:UpdatePanel ID="udpPage" runat="server" UpdateMode="Conditional" OnLoad="udpPage_Load"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <input type="button" id="btnNuevo" runat="server" />
-    <input type="button" id="btnConsultar" runat="server" />
-    <input type="button" id="btnClose" runat="server" />
+    <input type="button" id="btnNuevo" value="Nuevo" runat="server" />
+    <input type="button" id="btnConsultar" value="Consultar" runat="server" />
+    <input type="button" id="btnClose" value="Close" runat="server" />
     <table><tr id="trRuta" runat="server"><td></td></tr></table>
     <img id="btnRuta" runat="server" alt="" />
     <div id="divRuta" runat="server"></div>
@@ -40,45 +40,45 @@
     <input type="hidden" id="txtIdEntidad" runat="server" />
     <asp:Label ID="lblEntidad" runat="server" />
     <input type="hidden" id="txtIdProveedor" runat="server" />
-    <asp:DropDownList ID="cboProveedorTransporte" runat="server" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="cboProveedorTransporte_SelectedIndexChanged" />
-    <input type="button" id="btnProveedores" runat="server" />
+    Proveedor transporte <asp:DropDownList ID="cboProveedorTransporte" runat="server" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="cboProveedorTransporte_SelectedIndexChanged" />
+    <input type="button" id="btnProveedores" value="Proveedores" runat="server" />
     <asp:CustomValidator ID="custProveedor" runat="server" ValidationGroup="Tabulador" OnServerValidate="custProveedor_ServerValidate" />
-    <asp:DropDownList ID="cboEquipo" runat="server" OnSelectedIndexChanged="cboEquipo_SelectedIndexChanged" />
-    <input type="button" id="btnEquipos" runat="server" />
+    Equipo <asp:DropDownList ID="cboEquipo" runat="server" OnSelectedIndexChanged="cboEquipo_SelectedIndexChanged" />
+    <input type="button" id="btnEquipos" value="Equipos" runat="server" />
     <asp:CompareValidator ID="cmvEquipo" runat="server" ValidationGroup="Tabulador" ControlToValidate="cboEquipo" Operator="NotEqual" ValueToCompare="-1" ErrorMessage="*" />
-    <asp:DropDownList ID="cboTipoCarga" runat="server" />
-    <input type="button" id="btnCarga" runat="server" />
+    Tipo carga <asp:DropDownList ID="cboTipoCarga" runat="server" />
+    <input type="button" id="btnCarga" value="Carga" runat="server" />
     <asp:CompareValidator ID="cmvTipoCarga" runat="server" ValidationGroup="Tabulador" ControlToValidate="cboTipoCarga" Operator="NotEqual" ValueToCompare="-1" ErrorMessage="*" />
-    <asp:DropDownList ID="cboTipoUnidadMedida" runat="server" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="cboTipoUnidadMedida_SelectedIndexChanged" />
+    Tipo unidad medida <asp:DropDownList ID="cboTipoUnidadMedida" runat="server" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="cboTipoUnidadMedida_SelectedIndexChanged" />
     <asp:CompareValidator ID="cmvTipoUnidadMedida" runat="server" ValidationGroup="Tabulador" ControlToValidate="cboTipoUnidadMedida" Operator="NotEqual" ValueToCompare="-1" ErrorMessage="*" />
-    <asp:DropDownList ID="cboTipoRuta" runat="server" />
+    Tipo ruta <asp:DropDownList ID="cboTipoRuta" runat="server" />
     <asp:CompareValidator ID="cmvTipoRuta" runat="server" ValidationGroup="Tabulador" ControlToValidate="cboTipoRuta" Operator="NotEqual" ValueToCompare="-1" ErrorMessage="*" />
-    <asp:DropDownList ID="cboUC" runat="server" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="cboUC_SelectedIndexChanged" />
+    UC <asp:DropDownList ID="cboUC" runat="server" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="cboUC_SelectedIndexChanged" />
     <asp:CompareValidator ID="cmvUM" runat="server" ValidationGroup="Tabulador" ControlToValidate="cboUC" Operator="NotEqual" ValueToCompare="-1" ErrorMessage="*" />
-    <asp:Button ID="lnkSiguienteTab" runat="server" ValidationGroup="Tabulador" OnClick="lnkSiguienteTab_Click" />
+    <asp:Button ID="lnkSiguienteTab" Text="Siguiente tab" runat="server" ValidationGroup="Tabulador" OnClick="lnkSiguienteTab_Click" />
     <table><tr id="trCostos" runat="server"><td></td></tr></table>
     <div id="divCostos" runat="server"></div>
-    <asp:TextBox ID="txtNumReferencia" runat="server" />
-    <asp:TextBox ID="txtFecha" runat="server" />
+    Num referencia <asp:TextBox ID="txtNumReferencia" runat="server" />
+    Fecha <asp:TextBox ID="txtFecha" runat="server" />
     <ajax:MaskedEditExtender ID="meeDate" runat="server" TargetControlID="txtFecha" Mask="99/99/9999" MaskType="Date" />
     <dramcale:Calendar ID="cldOrderDate" runat="server" TextBoxId="txtFecha" />
     <ajax:MaskedEditValidator ID="mevDate" runat="server" ControlExtender="meeDate" ControlToValidate="txtFecha" />
     <asp:RequiredFieldValidator ID="reqFecha" runat="server" Enabled="false" ControlToValidate="txtFecha" />
     <asp:CompareValidator ID="compFecha" runat="server" ControlToValidate="txtFecha" Operator="DataTypeCheck" Type="Date" ErrorMessage="*" />
-    <asp:TextBox ID="txtTiempoTransito" runat="server" />
-    <asp:DropDownList ID="cboUMTiempo" runat="server" />
+    Tiempo transito <asp:TextBox ID="txtTiempoTransito" runat="server" />
+    UM tiempo <asp:DropDownList ID="cboUMTiempo" runat="server" />
     <asp:CustomValidator ID="custTiempoTransito" runat="server" OnServerValidate="custTiempoTransito_ServerValidate" />
-    <asp:DropDownList ID="cboTipoServicio" runat="server" />
-    <input type="button" id="btnServicio" runat="server" />
-    <asp:DropDownList ID="cboContrato" runat="server" />
-    <input type="button" id="btnContrato" runat="server" />
+    Tipo servicio <asp:DropDownList ID="cboTipoServicio" runat="server" />
+    <input type="button" id="btnServicio" value="Servicio" runat="server" />
+    Contrato <asp:DropDownList ID="cboContrato" runat="server" />
+    <input type="button" id="btnContrato" value="Contrato" runat="server" />
     <asp:CustomValidator ID="custContrato" runat="server" OnServerValidate="custContrato_ServerValidate" />
-    <asp:DropDownList ID="cboMoneda" runat="server" />
-    <input type="button" id="btnMoneda" runat="server" />
+    Moneda <asp:DropDownList ID="cboMoneda" runat="server" />
+    <input type="button" id="btnMoneda" value="Moneda" runat="server" />
     <asp:CompareValidator ID="cmvMoneda" runat="server" ControlToValidate="cboMoneda" Operator="NotEqual" ValueToCompare="-1" ErrorMessage="*" />
-    <asp:DropDownList ID="cboTipoRango" runat="server" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="cboTipoRango_SelectedIndexChanged" />
+    Tipo rango <asp:DropDownList ID="cboTipoRango" runat="server" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="cboTipoRango_SelectedIndexChanged" />
     <asp:CustomValidator ID="cuvTipoRango" runat="server" OnServerValidate="cuvTipoRango_ServerValidate" />
-    <asp:TextBox ID="txtMontoMinimo" runat="server" />
+    Monto minimo <asp:TextBox ID="txtMontoMinimo" runat="server" />
     <asp:CompareValidator ID="compMontoMinimo" runat="server" ControlToValidate="txtMontoMinimo" Operator="DataTypeCheck" Type="Double" ErrorMessage="*" />
     <asp:HiddenField ID="hdnActive" runat="server" Value="True" />
     <asp:Label ID="lblSelectRangeToAddCost" runat="server" />
@@ -91,7 +91,7 @@
                 <asp:CompareValidator ID="cmvServicio" runat="server" ControlToValidate="cboServicio" Operator="NotEqual" ValueToCompare="-1" ErrorMessage="*" />
             </ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate>
-                <asp:DropDownList ID="cboAnexo" runat="server" />
+                Anexo <asp:DropDownList ID="cboAnexo" runat="server" />
                 <asp:CompareValidator ID="cmvAnexo" runat="server" ControlToValidate="cboAnexo" Operator="NotEqual" ValueToCompare="-1" ErrorMessage="*" />
             </ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtDe" runat="server" Text='<%# Eval("De") %>' /></ItemTemplate></asp:TemplateField>
@@ -103,7 +103,7 @@
             <asp:TemplateField><ItemTemplate><asp:Button ID="btnDelete" runat="server" CommandName="Delete" CausesValidation="false" Text="X" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
-    <asp:Button ID="btnAgregarRango" runat="server" ValidationGroup="AddRange" OnClick="btnAgregarRango_Click" />
+    <asp:Button ID="btnAgregarRango" Text="Agregar rango" runat="server" ValidationGroup="AddRange" OnClick="btnAgregarRango_Click" />
     </td></tr></table>
     <table id="Table2" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdCargosExtra" runat="server" DataSource='<%# Surcharges %>' AutoGenerateColumns="false" OnRowDataBound="grdCargosExtra_RowDataBound" OnRowDeleting="grdCargosExtra_RowDeleting">
@@ -112,9 +112,9 @@
                 <asp:HiddenField ID="hdnID" runat="server" Value='<%# Eval("Id") %>' />
                 <asp:DropDownList ID="cboCargoExtra" runat="server" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="cboCargoExtra_SelectedIndexChanged" />
             </ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:DropDownList ID="cboAnexo" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate>Anexo <asp:DropDownList ID="cboAnexo" runat="server" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate>
-                <asp:DropDownList ID="cboPais" runat="server" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="cboPais_SelectedIndexChanged" />
+                Pais <asp:DropDownList ID="cboPais" runat="server" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="cboPais_SelectedIndexChanged" />
                 <asp:CustomValidator ID="custPuerto" runat="server" />
             </ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtCargoExtra" runat="server" Text='<%# Eval("Costo") %>' /></ItemTemplate></asp:TemplateField>
@@ -123,17 +123,17 @@
             <asp:TemplateField><ItemTemplate><asp:Button ID="btnDelete" runat="server" CommandName="Delete" CausesValidation="false" Text="X" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
-    <asp:Button ID="btnAgregarCargoExtra" runat="server" OnClick="btnAgregarCargoExtra_Click" />
+    <asp:Button ID="btnAgregarCargoExtra" Text="Agregar cargo extra" runat="server" OnClick="btnAgregarCargoExtra_Click" />
     <asp:CheckBox ID="chkActivo" runat="server" />
     <asp:Label ID="lblTotalFlete" runat="server" />
-    <asp:CheckBox ID="chkValida" runat="server" />
+    Valida <asp:CheckBox ID="chkValida" runat="server" />
     <asp:Label ID="lblTotalCargosExtra" runat="server" />
     <asp:Label ID="lblTotal" runat="server" />
-    <asp:Button ID="btnCalcularTotal" runat="server" OnClick="btnCalcularTotal_Click" />
+    <asp:Button ID="btnCalcularTotal" Text="Calcular total" runat="server" OnClick="btnCalcularTotal_Click" />
     <table><tr id="trMostrarOcultarTodo" runat="server"><td></td></tr></table>
     <asp:CustomValidator ID="cust" runat="server" />
-    <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
-    <input type="button" id="btnRutas" runat="server" />
+    <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
+    <input type="button" id="btnRutas" value="Rutas" runat="server" />
     <input type="hidden" id="txtDesplegarTab" runat="server" />
     <input type="hidden" id="txtDesplegarRutas" runat="server" />
     <input type="hidden" id="txtDesplegarCostos" runat="server" />

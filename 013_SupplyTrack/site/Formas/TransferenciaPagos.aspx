@@ -3,9 +3,9 @@
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
     <input type="file" id="txtArchivo" runat="server" />
     <asp:RequiredFieldValidator ID="rfvArchivo" runat="server" ControlToValidate="ddlPaymentType" />
-    <asp:DropDownList ID="ddlPaymentType" runat="server" />
+    Payment type <asp:DropDownList ID="ddlPaymentType" runat="server" />
     <asp:CompareValidator ID="cvPaymentType" runat="server" ControlToValidate="ddlPaymentType" Operator="DataTypeCheck" Type="String" />
-    <asp:Button ID="btnSubirArchivo" runat="server" OnClick="btnSubirArchivo_Click" />
+    <asp:Button ID="btnSubirArchivo" Text="Subir archivo" runat="server" OnClick="btnSubirArchivo_Click" />
     <asp:ValidationSummary ID="ValidationSummary1" runat="server" />
     <asp:CustomValidator ID="cust" runat="server" />
     <div id="lblMensajes" runat="server"></div>

@@ -6,27 +6,27 @@
     <asp:GridView ID="grdPendingLinks" runat="server" AutoGenerateColumns="true" />
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
     <input type="text" id="txtNumEntidadDespacho" runat="server" />
-    <asp:Button ID="btnValEntidadDespacho" runat="server" OnClick="btnValEntidadDespacho_Click" />
-    <input type="button" id="btnEntidadDespacho" runat="server" />
+    <asp:Button ID="btnValEntidadDespacho" Text="Val entidad despacho" runat="server" OnClick="btnValEntidadDespacho_Click" />
+    <input type="button" id="btnEntidadDespacho" value="Entidad despacho" runat="server" />
     <input type="hidden" id="txtIdEntidadDespacho" runat="server" />
     <asp:RequiredFieldValidator ID="reqEntidadDespacho" runat="server" ControlToValidate="txtNumEntidadDespacho" />
     <div id="lblDatosEntidadDespacho" runat="server"></div>
     <asp:UpdatePanel ID="udpPatenteAduana" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblPatente" runat="server" />
-    <asp:DropDownList ID="ddlPatente" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPatente_OnSelectedIndexChanged" />
+    Patente <asp:DropDownList ID="ddlPatente" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPatente_OnSelectedIndexChanged" />
     <asp:CompareValidator ID="cmpDdlPatente" runat="server" Enabled="false" ControlToValidate="ddlPatente" Operator="DataTypeCheck" Type="String" />
     <asp:RequiredFieldValidator ID="reqDdlPatente" runat="server" Enabled="false" ControlToValidate="ddlPatente" />
     <asp:Label ID="lblAduana" runat="server" />
-    <asp:DropDownList ID="ddlAduana" runat="server" />
+    Aduana <asp:DropDownList ID="ddlAduana" runat="server" />
     <asp:CompareValidator ID="cmpDdlAduana" runat="server" Enabled="false" ControlToValidate="ddlAduana" Operator="DataTypeCheck" Type="String" />
     <asp:RequiredFieldValidator ID="reqDdlAduana" runat="server" Enabled="false" ControlToValidate="ddlAduana" />
-    <asp:FileUpload ID="txtUploadFile" runat="server" />
+    Upload file <asp:FileUpload ID="txtUploadFile" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidatorUpload" runat="server" ControlToValidate="txtUploadFile" />
     <asp:Label ID="lblAttachmentType" runat="server" />
-    <asp:DropDownList ID="ddlAttachmentType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlAttachmentType_OnSelectedIndexChanged" />
+    Attachment type <asp:DropDownList ID="ddlAttachmentType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlAttachmentType_OnSelectedIndexChanged" />
     <asp:CompareValidator ID="cvAttachmentType" runat="server" ControlToValidate="ddlAttachmentType" Operator="DataTypeCheck" Type="String" />
-    <asp:Button ID="btnSubirArchivo" runat="server" OnClick="btnSubirArchivo_Click" />
-    <asp:Button ID="btnClearList" runat="server" OnClick="btnClearList_Click" />
+    <asp:Button ID="btnSubirArchivo" Text="Subir archivo" runat="server" OnClick="btnSubirArchivo_Click" />
+    <asp:Button ID="btnClearList" Text="Clear list" runat="server" OnClick="btnClearList_Click" />
     <asp:ValidationSummary ID="ValidationSummary1" runat="server" />
     <asp:CustomValidator ID="cust" runat="server" />
     <asp:UpdatePanel ID="udpResponseValidator" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>

@@ -4,14 +4,14 @@
 <%@ Register TagPrefix="uc" TagName="PageLayout" Src="~/WEB/Sections/PageLayout.ascx" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ValidationSummary ID="valError" runat="server" />
-    <asp:Button ID="btnCancelar" runat="server" CausesValidation="false" />
+    <asp:Button ID="btnCancelar" Text="Cancelar" runat="server" CausesValidation="false" />
     <asp:Label ID="Label7" runat="server" />
     <asp:Label ID="Label8" runat="server" />
-    <asp:RadioButtonList ID="Radiobuttonlist1" runat="server" />
+    Radiobuttonlist 1 <asp:RadioButtonList ID="Radiobuttonlist1" runat="server" />
     <uc:PageLayout ID="pageContent" runat="server" />
     <asp:ValidationSummary ID="custErrorSumary" runat="server" />
     <asp:Label ID="lblTipoDeposito" runat="server" />
-    <asp:DropDownList ID="cmbTipoDeposito" runat="server" />
+    Tipo deposito <asp:DropDownList ID="cmbTipoDeposito" runat="server" />
     <asp:RangeValidator ID="RangeValidator3" runat="server" ControlToValidate="cmbTipoDeposito" MinimumValue="0" MaximumValue="999999999" Type="Integer" />
     <input type="hidden" id="txtIdEmbarcador" runat="server" />
     <input type="hidden" id="IdCliente" runat="server" />
@@ -26,38 +26,38 @@
     <table><tr id="trTiposEntidades" runat="server"><td></td></tr></table>
     <table id="tblTiposEntidadesE" runat="server"><tr><td></td></tr></table>
     <div id="lblTipoEntidadR" runat="server"></div>
-    <asp:RadioButtonList ID="radlTiposEntidadesR" runat="server" AutoPostBack="true" OnSelectedIndexChanged="radlTiposEntidadesR_SelectedIndexChanged" />
+    Radl tipos entidades r <asp:RadioButtonList ID="radlTiposEntidadesR" runat="server" AutoPostBack="true" OnSelectedIndexChanged="radlTiposEntidadesR_SelectedIndexChanged" />
     <table id="tblTiposEntidadesR" runat="server"><tr><td></td></tr></table>
     <div id="lblTipoEntidadE" runat="server"></div>
-    <asp:RadioButtonList ID="radlTiposEntidadesE" runat="server" AutoPostBack="true" OnSelectedIndexChanged="radlTiposEntidadesE_SelectedIndexChanged" />
+    Radl tipos entidades e <asp:RadioButtonList ID="radlTiposEntidadesE" runat="server" AutoPostBack="true" OnSelectedIndexChanged="radlTiposEntidadesE_SelectedIndexChanged" />
     <table><tr id="CombosSeleccion" runat="server"><td></td></tr></table>
-    <asp:DropDownList ID="cmbReceptores" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbReceptores_SelectedIndexChanged" />
-    <asp:DropDownList ID="cmbEmbarcadores" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbEmbarcadores_SelectedIndexChanged" />
+    Receptores <asp:DropDownList ID="cmbReceptores" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbReceptores_SelectedIndexChanged" />
+    Embarcadores <asp:DropDownList ID="cmbEmbarcadores" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbEmbarcadores_SelectedIndexChanged" />
     <div id="lblDatosReceptor" runat="server"></div>
     <div id="lblDatosEmisor" runat="server"></div>
     <asp:Label ID="lblCuentaCompania" runat="server" />
-    <asp:TextBox ID="txtCuentaCliente" runat="server" />
-    <input type="button" id="btnAbrirCuentaCliente" runat="server" />
+    Cuenta cliente <asp:TextBox ID="txtCuentaCliente" runat="server" />
+    <input type="button" id="btnAbrirCuentaCliente" value="Abrir cuenta cliente" runat="server" />
     <asp:Label ID="lblCuentaProveedor" runat="server" />
-    <asp:TextBox ID="txtCuentaProveedor" runat="server" />
-    <input type="button" id="btnAbrirCuentaProveedor" runat="server" />
+    Cuenta proveedor <asp:TextBox ID="txtCuentaProveedor" runat="server" />
+    <input type="button" id="btnAbrirCuentaProveedor" value="Abrir cuenta proveedor" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator3" runat="server" ControlToValidate="txtCuentaProveedor" />
     <asp:Label ID="lblBancoCompania" runat="server" />
-    <asp:DropDownList ID="cmbBancoCompania" runat="server" />
+    Banco compania <asp:DropDownList ID="cmbBancoCompania" runat="server" />
     <asp:Label ID="lblBancoProveedor" runat="server" />
-    <asp:DropDownList ID="cmbBancoProveedor" runat="server" />
+    Banco proveedor <asp:DropDownList ID="cmbBancoProveedor" runat="server" />
     <asp:Label ID="lblSucursalCompania" runat="server" />
-    <asp:TextBox ID="txtSucursalCliente" runat="server" />
+    Sucursal cliente <asp:TextBox ID="txtSucursalCliente" runat="server" />
     <asp:Label ID="lblSucursalProveedor" runat="server" />
-    <asp:TextBox ID="txtSucursalProveedor" runat="server" />
+    Sucursal proveedor <asp:TextBox ID="txtSucursalProveedor" runat="server" />
     <asp:Label ID="lblTitularCuentaCompania" runat="server" />
-    <asp:TextBox ID="txtTitularCliente" runat="server" />
+    Titular cliente <asp:TextBox ID="txtTitularCliente" runat="server" />
     <asp:Label ID="lblTitularCuentaProveedor" runat="server" />
-    <asp:TextBox ID="txtTitularProveedor" runat="server" />
+    Titular proveedor <asp:TextBox ID="txtTitularProveedor" runat="server" />
     <asp:Label ID="Label5" runat="server" />
-    <asp:TextBox ID="txtSaldoCliente" runat="server" />
+    Saldo cliente <asp:TextBox ID="txtSaldoCliente" runat="server" />
     <asp:Label ID="Label6" runat="server" />
-    <asp:TextBox ID="txtSaldoProveedor" runat="server" />
+    Saldo proveedor <asp:TextBox ID="txtSaldoProveedor" runat="server" />
     <input type="hidden" id="txtDesplegarCC" runat="server" />
     <input type="hidden" id="IdCuentaCliente" runat="server" />
     <input type="hidden" id="IdTransferencia" runat="server" />
@@ -82,26 +82,26 @@
         </Columns>
     </asp:DataGrid>
     <asp:Label ID="lblImporteDeclarado" runat="server" />
-    <asp:TextBox ID="txtImporteDeclarado" runat="server" />
+    Importe declarado <asp:TextBox ID="txtImporteDeclarado" runat="server" />
     <asp:CompareValidator ID="validaimporte" runat="server" ControlToValidate="txtImporteDeclarado" Operator="DataTypeCheck" Type="Double" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator4" runat="server" ControlToValidate="txtImporteDeclarado" />
     <asp:Label ID="lblMoneda" runat="server" />
-    <asp:DropDownList ID="cmbMoneda" runat="server" />
+    Moneda <asp:DropDownList ID="cmbMoneda" runat="server" />
     <asp:Label ID="lblFolioOperacion" runat="server" />
-    <asp:TextBox ID="txtFolioOperacion" runat="server" />
+    Folio operacion <asp:TextBox ID="txtFolioOperacion" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtFolioOperacion" />
     <asp:Label ID="lblFecha" runat="server" />
     <input type="text" id="txtFecha" runat="server" />
-    <input type="button" id="btnbtnFechaFechaCPTE" runat="server" />
+    <input type="button" id="btnbtnFechaFechaCPTE" value="Btnbtn fecha fecha CPTE" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator2" runat="server" ControlToValidate="txtFecha" />
     <asp:CompareValidator ID="compFecha" runat="server" ControlToValidate="txtFecha" Operator="DataTypeCheck" Type="Date" />
     <asp:Label ID="lblHoras" runat="server" />
-    <asp:TextBox ID="txtHoras" runat="server" />
-    <asp:TextBox ID="txtMinutos" runat="server" />
+    Horas <asp:TextBox ID="txtHoras" runat="server" />
+    Minutos <asp:TextBox ID="txtMinutos" runat="server" />
     <asp:RangeValidator ID="RangeValidator1" runat="server" ControlToValidate="txtHoras" MinimumValue="0" MaximumValue="23" Type="Integer" />
     <asp:RangeValidator ID="RangeValidator2" runat="server" ControlToValidate="txtMinutos" MinimumValue="0" MaximumValue="59" Type="Integer" />
-    <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
     <asp:Label ID="lblComentarios" runat="server" />
-    <asp:TextBox ID="txtComentarios" runat="server" />
+    Comentarios <asp:TextBox ID="txtComentarios" runat="server" />
     <asp:RequiredFieldValidator ID="custError" runat="server" ControlToValidate="txtCuentaProveedor" />
 </asp:Content>

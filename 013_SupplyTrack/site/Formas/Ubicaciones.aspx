@@ -4,70 +4,70 @@
 <%-- Ubicaciones (module 21). --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
-    <asp:Button ID="btnNuevo" runat="server" OnClick="btnNuevo_Click" />
-    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
-    <input type="button" id="btnCerrar" runat="server" />
+    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" />
+    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
+    <input type="button" id="btnCerrar" value="Cerrar" runat="server" />
     <asp:UpdatePanel ID="updData" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="workdiv1" runat="server"></div>
     <div id="lblIndicacion" runat="server"></div>
     <asp:Label ID="lblMensaje" runat="server" />
     <asp:Label ID="lblTipoEntidad" runat="server" />
     <asp:Label ID="lblRazonSocial" runat="server" />
-    <asp:DropDownList ID="cboTipoUbicacion" runat="server" />
+    Tipo ubicacion <asp:DropDownList ID="cboTipoUbicacion" runat="server" />
     <asp:CompareValidator ID="compTipoUbicacion" runat="server" ControlToValidate="cboTipoUbicacion" Operator="DataTypeCheck" Type="String" />
-    <asp:TextBox ID="txtNumero" runat="server" />
+    Numero <asp:TextBox ID="txtNumero" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtDomicilio" />
-    <asp:CheckBox ID="chkConsecutivo" runat="server" />
-    <asp:TextBox ID="txtDescripcion" runat="server" />
+    Consecutivo <asp:CheckBox ID="chkConsecutivo" runat="server" />
+    Descripcion <asp:TextBox ID="txtDescripcion" runat="server" />
     <asp:RequiredFieldValidator ID="reqDescripcion" runat="server" ControlToValidate="txtDescripcion" />
-    <asp:TextBox ID="txtDomicilio" runat="server" />
-    <asp:TextBox ID="txtStreet" runat="server" />
+    Domicilio <asp:TextBox ID="txtDomicilio" runat="server" />
+    Street <asp:TextBox ID="txtStreet" runat="server" />
     <asp:RequiredFieldValidator ID="rfvStreet" runat="server" ControlToValidate="txtStreet" />
-    <asp:TextBox ID="txtNumExt" runat="server" />
+    Num ext <asp:TextBox ID="txtNumExt" runat="server" />
     <asp:RequiredFieldValidator ID="rfvNumExt" runat="server" ControlToValidate="txtNumExt" />
-    <asp:TextBox ID="txtNumInt" runat="server" />
-    <asp:TextBox ID="txtNeighbord" runat="server" />
-    <asp:DropDownList ID="cboPais" runat="server" OnSelectedIndexChanged="cboPais_SelectedIndexChanged" />
+    Num int <asp:TextBox ID="txtNumInt" runat="server" />
+    Neighbord <asp:TextBox ID="txtNeighbord" runat="server" />
+    Pais <asp:DropDownList ID="cboPais" runat="server" OnSelectedIndexChanged="cboPais_SelectedIndexChanged" />
     <asp:CompareValidator ID="compPais" runat="server" ControlToValidate="cboPais" Operator="DataTypeCheck" Type="String" />
     <asp:UpdatePanel ID="updStates" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:TextBox ID="txtEstado" runat="server" />
-    <asp:DropDownList ID="cboEstado" runat="server" OnSelectedIndexChanged="cboEstado_SelectedIndexChanged" />
+    Estado <asp:TextBox ID="txtEstado" runat="server" />
+    Estado <asp:DropDownList ID="cboEstado" runat="server" OnSelectedIndexChanged="cboEstado_SelectedIndexChanged" />
     <asp:RequiredFieldValidator ID="reqEstado" runat="server" ControlToValidate="txtEstado" />
     <asp:UpdatePanel ID="updCities" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:DropDownList ID="cboCiudad" runat="server" />
+    Ciudad <asp:DropDownList ID="cboCiudad" runat="server" />
     <asp:CompareValidator ID="compCiudad" runat="server" ControlToValidate="cboCiudad" Operator="DataTypeCheck" Type="String" />
-    <asp:TextBox ID="txtCP" runat="server" />
-    <asp:DropDownList ID="cboAduana" runat="server" />
+    CP <asp:TextBox ID="txtCP" runat="server" />
+    Aduana <asp:DropDownList ID="cboAduana" runat="server" />
     <webc:DropDownListEx ID="ddlTimeZone" runat="server" />
-    <asp:CheckBox ID="chkCanReceive" runat="server" OnCheckedChanged="chkCanReceive_CheckedChanged" />
-    <asp:CheckBox ID="chkNacional" runat="server" />
+    Can receive <asp:CheckBox ID="chkCanReceive" runat="server" OnCheckedChanged="chkCanReceive_CheckedChanged" />
+    Nacional <asp:CheckBox ID="chkNacional" runat="server" />
     <table><tr id="trActivateYMS" runat="server"><td></td></tr></table>
-    <asp:CheckBox ID="chkActivateYMS" runat="server" />
-    <asp:TextBox ID="txtTimeLimit" runat="server" />
+    Activate YMS <asp:CheckBox ID="chkActivateYMS" runat="server" />
+    Time limit <asp:TextBox ID="txtTimeLimit" runat="server" />
     <ajax:MaskedEditExtender ID="meeHour" runat="server" TargetControlID="txtTimeLimit" Mask="99:99" MaskType="Time" />
     <ajax:MaskedEditValidator ID="mevHour" runat="server" ControlToValidate="txtTimeLimit" ControlExtender="meeHour" />
-    <asp:CheckBox ID="chkBank" runat="server" />
+    Bank <asp:CheckBox ID="chkBank" runat="server" />
     <table><tr id="trActivateWMS" runat="server"><td></td></tr></table>
-    <asp:CheckBox ID="chkActivateWMS" runat="server" OnCheckedChanged="chkActivateWMS_CheckedChanged" />
-    <asp:CheckBox ID="chkActivo" runat="server" />
+    Activate WMS <asp:CheckBox ID="chkActivateWMS" runat="server" OnCheckedChanged="chkActivateWMS_CheckedChanged" />
+    Activo <asp:CheckBox ID="chkActivo" runat="server" />
     <table><tr id="trAutomaticRelease" runat="server"><td></td></tr></table>
     <asp:Label ID="lblRecintoFiscal" runat="server" />
-    <asp:CheckBox ID="chkRecintoFiscal" runat="server" />
-    <asp:CheckBox ID="chkAutoReleaseConfirmation" runat="server" />
+    Recinto fiscal <asp:CheckBox ID="chkRecintoFiscal" runat="server" />
+    Auto release confirmation <asp:CheckBox ID="chkAutoReleaseConfirmation" runat="server" />
     <table><tr id="trInspection" runat="server"><td></td></tr></table>
-    <asp:CheckBox ID="chkInspection" runat="server" OnCheckedChanged="chkInspection_CheckedChanged" />
+    Inspection <asp:CheckBox ID="chkInspection" runat="server" OnCheckedChanged="chkInspection_CheckedChanged" />
     <input type="hidden" id="txtIdUbicacion" runat="server" />
     <input type="hidden" id="paisentidad" runat="server" />
-    <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
-    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
-    <asp:Button ID="btnInspection" runat="server" OnClick="btnInspection_Click" />
-    <asp:Button ID="btnYMS" runat="server" OnClick="btnYMS_Click" />
-    <asp:Button ID="btnWMS" runat="server" OnClick="btnWMS_Click" />
-    <asp:Button ID="btnStorehouse" runat="server" OnClick="btnStorehouse_Click" />
-    <asp:Button ID="btnAdministradores" runat="server" OnClick="btnAdministradores_Click" />
-    <input type="button" id="btnCaseta" runat="server" />
-    <asp:Button ID="btnMovementNotice" runat="server" />
-    <asp:Button ID="btnShipmentType" runat="server" />
+    <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
+    <asp:Button ID="btnInspection" Text="Inspection" runat="server" OnClick="btnInspection_Click" />
+    <asp:Button ID="btnYMS" Text="YMS" runat="server" OnClick="btnYMS_Click" />
+    <asp:Button ID="btnWMS" Text="WMS" runat="server" OnClick="btnWMS_Click" />
+    <asp:Button ID="btnStorehouse" Text="Storehouse" runat="server" OnClick="btnStorehouse_Click" />
+    <asp:Button ID="btnAdministradores" Text="Administradores" runat="server" OnClick="btnAdministradores_Click" />
+    <input type="button" id="btnCaseta" value="Caseta" runat="server" />
+    <asp:Button ID="btnMovementNotice" Text="Movement notice" runat="server" />
+    <asp:Button ID="btnShipmentType" Text="Shipment type" runat="server" />
     <div id="lblLinkRegreso" runat="server"></div>
     <asp:Label ID="lblMensajes1" runat="server" />
     <asp:CustomValidator ID="cust" runat="server" />
@@ -111,10 +111,10 @@
     <asp:CheckBox ID="Checkbox1" runat="server" />
     <input type="text" id="txtFechaFactura" runat="server" />
     <div id="divmain" runat="server"></div>
-    <asp:TextBox ID="txtNombre" runat="server" />
-    <asp:DropDownList ID="cboTipoAdministrador" runat="server" />
-    <asp:TextBox ID="txtTelefono" runat="server" />
-    <asp:TextBox ID="txtEmail" runat="server" />
+    Nombre <asp:TextBox ID="txtNombre" runat="server" />
+    Tipo administrador <asp:DropDownList ID="cboTipoAdministrador" runat="server" />
+    Telefono <asp:TextBox ID="txtTelefono" runat="server" />
+    Email <asp:TextBox ID="txtEmail" runat="server" />
     <asp:RequiredFieldValidator ID="reqFechaInicial" runat="server" ControlToValidate="txtFechaInicial" />
     <asp:CompareValidator ID="compFechaFinal" runat="server" ControlToValidate="txtFechaFinal" Operator="DataTypeCheck" Type="String" />
     <table><tr><td id="tdMenu" runat="server"></td></tr></table>

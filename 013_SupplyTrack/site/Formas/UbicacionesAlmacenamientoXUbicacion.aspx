@@ -2,19 +2,19 @@
 <%-- UbicacionesAlmacenamientoXUbicacion (module 17). --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:Label ID="lblUbicacion" runat="server" />
-    <asp:TextBox ID="txtClave" runat="server" />
+    Clave <asp:TextBox ID="txtClave" runat="server" />
     <asp:RequiredFieldValidator ID="reqClave" runat="server" ControlToValidate="txtClave" />
-    <asp:TextBox ID="txtDescripcion" runat="server" />
+    Descripcion <asp:TextBox ID="txtDescripcion" runat="server" />
     <asp:RequiredFieldValidator ID="reqDescripcion" runat="server" ControlToValidate="txtDescripcion" />
-    <asp:TextBox ID="txtDescription" runat="server" />
+    Description <asp:TextBox ID="txtDescription" runat="server" />
     <asp:RequiredFieldValidator ID="reqDescription" runat="server" ControlToValidate="txtDescription" />
-    <asp:CheckBox ID="chkActivo" runat="server" />
+    Activo <asp:CheckBox ID="chkActivo" runat="server" />
     <asp:ValidationSummary ID="valError" runat="server" />
     <asp:CustomValidator ID="cust" runat="server" />
-    <asp:Button ID="btnNuevo" runat="server" OnClick="btnNuevo_Click" />
-    <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
-    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
-    <input type="button" id="btnCerrar" runat="server" />
+    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" />
+    <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" />
+    <input type="button" id="btnCerrar" value="Cerrar" runat="server" />
     <asp:Label ID="lblResultado" runat="server" />
     <asp:DataGrid ID="grdUbicacionesAlmacenamiento" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanged="grdUbicacionesAlmacenamiento_SelectedIndexChanged">
       <Columns><asp:ButtonColumn CommandName="Select" DataTextField="IdUbicacionAlmacenamiento" /><asp:BoundColumn DataField="Clave" /><asp:BoundColumn DataField="Descripcion" /><asp:BoundColumn DataField="Description" /></Columns>

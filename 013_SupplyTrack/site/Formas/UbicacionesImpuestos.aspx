@@ -8,15 +8,15 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:UpdatePanel ID="udpGrid" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblTitulo" runat="server" />
-    <asp:Button ID="btnNuevo" runat="server" OnClick="btnNuevo_Click" />
-    <asp:Button ID="btnCerrar" runat="server" />
+    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" />
+    <asp:Button ID="btnCerrar" Text="Cerrar" runat="server" />
     <input type="hidden" id="txtDatosGenerales" runat="server" />
     <asp:Label ID="lblUbicacion" runat="server" />
     <asp:DropDownList ID="cmbAnexos" runat="server" OnSelectedIndexChanged="cmbAnexos_SelectedIndexChanged" />
-    <asp:Button ID="btnEditTaxes" runat="server" />
-    <asp:CheckBox ID="chkDefault" runat="server" />
-    <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
-    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
+    <asp:Button ID="btnEditTaxes" Text="Edit taxes" runat="server" />
+    Default <asp:CheckBox ID="chkDefault" runat="server" />
+    <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" />
     <asp:Label ID="lblMensajes" runat="server" />
     <table id="tblEncabezado" runat="server"><tr><td></td></tr></table>
     <asp:DataGrid ID="grdImpuestoUbicacion" runat="server" OnPageIndexChanged="grdImpuestoUbicacion_PageIndexChanged" OnItemDataBound="grdImpuestoUbicacion_ItemDataBound" OnSelectedIndexChanged="grdImpuestoUbicacion_SelectedIndexChanged" OnUpdateCommand="grdImpuestoUbicacion_UpdateCommand" AutoGenerateColumns="false">
@@ -27,7 +27,7 @@
             <asp:BoundColumn DataField="Rate" />
             <asp:BoundColumn DataField="TaxOverTax" Visible="false" />
             <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkTaxOverTax" runat="server" Enabled="false" /></ItemTemplate></asp:TemplateColumn>
-            <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkDefault" runat="server" Enabled="false" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate>Default <asp:CheckBox ID="chkDefault" runat="server" Enabled="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnDelete" runat="server" CommandName="Update" Text="X" /></ItemTemplate></asp:TemplateColumn>
         </Columns>
     </asp:DataGrid>
@@ -38,10 +38,10 @@
     <asp:CheckBox ID="CheckBox2" runat="server" />
     <table id="Table3" runat="server"><tr><td></td></tr></table>
     <div id="Div5" runat="server"></div>
-    <asp:TextBox ID="Textbox3" runat="server" />
-    <asp:TextBox ID="Textbox4" runat="server" />
-    <asp:CheckBox ID="Checkdbox2" runat="server" />
-    <input type="button" id="btnImpuestos" runat="server" />
+    Textbox 3 <asp:TextBox ID="Textbox3" runat="server" />
+    Textbox 4 <asp:TextBox ID="Textbox4" runat="server" />
+    Checkdbox 2 <asp:CheckBox ID="Checkdbox2" runat="server" />
+    <input type="button" id="btnImpuestos" value="Impuestos" runat="server" />
     <asp:CustomValidator ID="cusError" runat="server" />
 </form>
 </body>

@@ -13,17 +13,17 @@
     <td id="tdCeldaIzq" runat="server" valign="top"></td>
     <td valign="top">
     <asp:Label ID="lblTitulo" runat="server" />
-    <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" CausesValidation="false" />
-    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
-    <input type="button" id="btnCerrar" runat="server" />
-    <input type="button" id="btnInviteCollaborate" runat="server" />
-    <asp:RadioButtonList ID="rbList" runat="server" AutoPostBack="true" RepeatDirection="Horizontal" OnSelectedIndexChanged="rbList_SelectedIndexChanged" />
-    <asp:CheckBox ID="cheActivo" runat="server" AutoPostBack="true" Checked="true" OnCheckedChanged="cheActivo_CheckedChanged" />
-    <asp:Button ID="btnShowFilter" runat="server" OnClick="btnShowFilter_Click" CausesValidation="false" />
-    <asp:Button ID="btnUndoFilter" runat="server" OnClick="btnUndoFilter_Click" CausesValidation="false" />
-    <asp:Button ID="btnVerTodos" runat="server" OnClick="lnkVerTodos_Click" CausesValidation="false" />
-    <asp:Button ID="btnVerUsuariosEntidad" runat="server" OnClick="lnkVerUsuariosEntidad_Click" CausesValidation="false" />
-    <asp:Button ID="btnRegresarUbicacion" runat="server" OnClick="lnkRegresarUbicacion_Click" CausesValidation="false" />
+    <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" CausesValidation="false" />
+    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
+    <input type="button" id="btnCerrar" value="Cerrar" runat="server" />
+    <input type="button" id="btnInviteCollaborate" value="Invite collaborate" runat="server" />
+    List <asp:RadioButtonList ID="rbList" runat="server" AutoPostBack="true" RepeatDirection="Horizontal" OnSelectedIndexChanged="rbList_SelectedIndexChanged" />
+    Activo <asp:CheckBox ID="cheActivo" runat="server" AutoPostBack="true" Checked="true" OnCheckedChanged="cheActivo_CheckedChanged" />
+    <asp:Button ID="btnShowFilter" Text="Show filter" runat="server" OnClick="btnShowFilter_Click" CausesValidation="false" />
+    <asp:Button ID="btnUndoFilter" Text="Undo filter" runat="server" OnClick="btnUndoFilter_Click" CausesValidation="false" />
+    <asp:Button ID="btnVerTodos" Text="Ver todos" runat="server" OnClick="lnkVerTodos_Click" CausesValidation="false" />
+    <asp:Button ID="btnVerUsuariosEntidad" Text="Ver usuarios entidad" runat="server" OnClick="lnkVerUsuariosEntidad_Click" CausesValidation="false" />
+    <asp:Button ID="btnRegresarUbicacion" Text="Regresar ubicacion" runat="server" OnClick="lnkRegresarUbicacion_Click" CausesValidation="false" />
     <input type="hidden" id="txtDesplegar" runat="server" />
     <input type="hidden" id="txtNuevo" runat="server" />
     <input type="hidden" id="txtTodos" runat="server" />
@@ -50,7 +50,7 @@
                 <FooterTemplate><asp:TextBox ID="txtEmail" runat="server" /></FooterTemplate>
             </asp:TemplateColumn>
             <asp:TemplateColumn>
-                <EditItemTemplate><asp:DropDownList ID="drpProfiles" runat="server" /></EditItemTemplate>
+                <EditItemTemplate>Drp profiles <asp:DropDownList ID="drpProfiles" runat="server" /></EditItemTemplate>
             </asp:TemplateColumn>
             <asp:TemplateColumn>
                 <ItemTemplate><%# Eval("descripcion") %></ItemTemplate>
@@ -81,8 +81,8 @@
             <asp:BoundColumn DataField="IdiomaNotificacion" />
             <asp:TemplateColumn>
                 <ItemTemplate><%# Eval("IdiomaNotificacion") %></ItemTemplate>
-                <EditItemTemplate><asp:DropDownList ID="cboIdiomaNotificacion" runat="server"><asp:ListItem Value="es" Text="Español" /><asp:ListItem Value="en" Text="English" /></asp:DropDownList></EditItemTemplate>
-                <FooterTemplate><asp:DropDownList ID="ddlIdiomaNotificacion" runat="server"><asp:ListItem Value="" Text="(---)" /><asp:ListItem Value="es" Text="Español" /><asp:ListItem Value="en" Text="English" /></asp:DropDownList></FooterTemplate>
+                <EditItemTemplate>Idioma notificacion <asp:DropDownList ID="cboIdiomaNotificacion" runat="server"><asp:ListItem Value="es" Text="Español" /><asp:ListItem Value="en" Text="English" /></asp:DropDownList></EditItemTemplate>
+                <FooterTemplate>Idioma notificacion <asp:DropDownList ID="ddlIdiomaNotificacion" runat="server"><asp:ListItem Value="" Text="(---)" /><asp:ListItem Value="es" Text="Español" /><asp:ListItem Value="en" Text="English" /></asp:DropDownList></FooterTemplate>
             </asp:TemplateColumn>
             <asp:TemplateColumn>
                 <ItemTemplate><%# Eval("NumeroEmpleado") %></ItemTemplate>
@@ -94,12 +94,12 @@
                 <ItemTemplate><asp:Button ID="btnEdit" runat="server" CommandName="Edit" CausesValidation="false" Text="..." /></ItemTemplate>
                 <EditItemTemplate><asp:Button ID="Actualizar" runat="server" CommandName="Update" Text="&#10003;" />
                     <asp:Button ID="Cancelar" runat="server" CommandName="Cancel" CausesValidation="false" Text="X" /></EditItemTemplate>
-                <FooterTemplate><asp:LinkButton ID="filtrar" runat="server" CommandName="Filter" CausesValidation="false" /></FooterTemplate>
+                <FooterTemplate><asp:LinkButton ID="filtrar" Text="Filtrar" runat="server" CommandName="Filter" CausesValidation="false" /></FooterTemplate>
             </asp:TemplateColumn>
             <asp:TemplateColumn>
-                <ItemTemplate><asp:LinkButton ID="Desactivar" runat="server" CommandName="Delete" CausesValidation="false" />
+                <ItemTemplate><asp:LinkButton ID="Desactivar" Text="Desactivar" runat="server" CommandName="Delete" CausesValidation="false" />
                     <asp:Button ID="btnDelete" runat="server" CommandName="Delete" CausesValidation="false" Text="X" /></ItemTemplate>
-                <EditItemTemplate><asp:LinkButton ID="Desactivar" runat="server" CommandName="Delete" CausesValidation="false" />
+                <EditItemTemplate><asp:LinkButton ID="Desactivar" Text="Desactivar" runat="server" CommandName="Delete" CausesValidation="false" />
                     <asp:Button ID="btnDelete" runat="server" CommandName="Delete" CausesValidation="false" Text="X" /></EditItemTemplate>
             </asp:TemplateColumn>
             <asp:BoundColumn DataField="NoBorrable" Visible="false" />
@@ -114,30 +114,30 @@
     <table>
         <tr id="trAtributos6" runat="server"><td></td></tr>
         <tr id="trAtributos7" runat="server"><td><asp:ListBox ID="lstRelEntidadesXUsuario" runat="server" AutoPostBack="true" OnSelectedIndexChanged="lstRelEntidadesXUsuario_SelectedIndexChanged" /></td></tr>
-        <tr id="trAtributos8" runat="server"><td><asp:ListBox ID="lstUbicaciones" runat="server" /></td></tr>
+        <tr id="trAtributos8" runat="server"><td>Ubicaciones <asp:ListBox ID="lstUbicaciones" runat="server" /></td></tr>
         <tr id="trAtributos9" runat="server"><td></td></tr>
         <tr id="trAtributos10" runat="server"><td></td></tr>
         <tr id="trAtributos1" runat="server"><td><asp:Label ID="lblGruposUsuarios" runat="server" /></td><td><asp:Label ID="lblGruposUsuariosTiene" runat="server" /></td></tr>
         <tr id="trAtributos2" runat="server">
-            <td><asp:ListBox ID="lstUsuarioGrupo" runat="server" /></td>
+            <td>Usuario grupo <asp:ListBox ID="lstUsuarioGrupo" runat="server" /></td>
             <td><asp:Button ID="btnAgregaUsuarioGrupo" runat="server" Text="&#8594;" OnClick="btnAgregaUsuarioGrupo_Click" CausesValidation="false" />
                 <asp:CustomValidator ID="custValAgregaUsuarioGrupo" runat="server" />
                 <asp:Button ID="btnEliminaUsuariogrupo" runat="server" Text="&#8592;" OnClick="btnEliminaUsuariogrupo_Click" CausesValidation="false" />
                 <asp:CustomValidator ID="cutValEliminaUsuarioGrupo" runat="server" /></td>
-            <td><asp:UpdatePanel ID="updGroups" runat="server"><ContentTemplate><asp:ListBox ID="lstRelUsuarioGrupo" runat="server" /></ContentTemplate></asp:UpdatePanel></td></tr>
-        <tr id="trAtributos3" runat="server"><td><asp:DropDownList ID="dropObjetos" runat="server" AutoPostBack="true" OnSelectedIndexChanged="dropObjetos_SelectedIndexChanged" /></td>
+            <td><asp:UpdatePanel ID="updGroups" runat="server"><ContentTemplate>Rel usuario grupo <asp:ListBox ID="lstRelUsuarioGrupo" runat="server" /></ContentTemplate></asp:UpdatePanel></td></tr>
+        <tr id="trAtributos3" runat="server"><td>Objetos <asp:DropDownList ID="dropObjetos" runat="server" AutoPostBack="true" OnSelectedIndexChanged="dropObjetos_SelectedIndexChanged" /></td>
             <td><asp:Label ID="lblAtributosTiene" runat="server" /></td></tr>
         <tr id="trAtributos4" runat="server">
-            <td><asp:UpdatePanel ID="updObjects" runat="server"><ContentTemplate><asp:ListBox ID="lstObjetos" runat="server" /></ContentTemplate></asp:UpdatePanel></td>
+            <td><asp:UpdatePanel ID="updObjects" runat="server"><ContentTemplate>Objetos <asp:ListBox ID="lstObjetos" runat="server" /></ContentTemplate></asp:UpdatePanel></td>
             <td><asp:Button ID="btnAgregaObjeto" runat="server" Text="&#8594;" OnClick="btnAgregaObjeto_Click" CausesValidation="false" />
                 <asp:CustomValidator ID="custValAgregaObjeto" runat="server" />
                 <asp:Button ID="btnEliminaObjeto" runat="server" Text="&#8592;" OnClick="btnEliminaObjeto_Click" CausesValidation="false" />
                 <asp:CustomValidator ID="custValEliminaObjeto" runat="server" /></td>
-            <td><asp:UpdatePanel ID="updRelatedObjects" runat="server"><ContentTemplate><asp:ListBox ID="lstRelObjetos" runat="server" AutoPostBack="true" OnSelectedIndexChanged="lstRelObjetos_SelectedIndexChanged" /></ContentTemplate></asp:UpdatePanel></td></tr>
+            <td><asp:UpdatePanel ID="updRelatedObjects" runat="server"><ContentTemplate>Rel objetos <asp:ListBox ID="lstRelObjetos" runat="server" AutoPostBack="true" OnSelectedIndexChanged="lstRelObjetos_SelectedIndexChanged" /></ContentTemplate></asp:UpdatePanel></td></tr>
         <tr id="trAtributos5" runat="server"><td>
-            <asp:UpdatePanel ID="updPermissions" runat="server"><ContentTemplate><asp:CheckBoxList ID="chelPermisos" runat="server" AutoPostBack="true" OnSelectedIndexChanged="chelPermisos_SelectedIndexChanged" /></ContentTemplate></asp:UpdatePanel></td></tr>
+            <asp:UpdatePanel ID="updPermissions" runat="server"><ContentTemplate>Chel permisos <asp:CheckBoxList ID="chelPermisos" runat="server" AutoPostBack="true" OnSelectedIndexChanged="chelPermisos_SelectedIndexChanged" /></ContentTemplate></asp:UpdatePanel></td></tr>
         <tr id="trAtributos11" runat="server">
-            <td><asp:ListBox ID="lstTypeTransport" runat="server" /></td>
+            <td>Type transport <asp:ListBox ID="lstTypeTransport" runat="server" /></td>
             <td><asp:Button ID="AgregarUsuarioTipoTransporte" runat="server" Text="&#8594;" OnClick="btnAgregaUsuarioTransporte_Click" CausesValidation="false" />
                 <asp:CustomValidator ID="CustomValidator1" runat="server" />
                 <asp:Button ID="EliminarUsuerioTipoTransporte" runat="server" Text="&#8592;" OnClick="btnEliminaUsuarioTransporte_Click" CausesValidation="false" />

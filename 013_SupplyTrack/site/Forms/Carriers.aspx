@@ -5,29 +5,29 @@
     <asp:ScriptManager ID="scriptManager" runat="server" />
     <uc:PageLayout ID="pageContent" runat="server" />
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
-    <asp:Button ID="btnNuevo" runat="server" OnClick="btnNuevo_Click" />
-    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
-    <input type="button" id="btnCerrar" runat="server" CausesValidation="false" OnServerClick="btnCerrar_ServerClick" />
+    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" />
+    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
+    <input type="button" id="btnCerrar" value="Cerrar" runat="server" CausesValidation="false" OnServerClick="btnCerrar_ServerClick" />
     <asp:UpdatePanel ID="udpData" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:TextBox ID="txtCarrier" runat="server" />
+    Carrier <asp:TextBox ID="txtCarrier" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtCarrier" />
     <input type="hidden" id="txtIdCarrier" runat="server" />
-    <asp:ListBox ID="lstTiposTransportes" runat="server" />
-    <asp:Button ID="btnAgregar" runat="server" OnClick="btnAgregar_Click" />
-    <asp:Button ID="btnAgregarT" runat="server" OnClick="btnAgregarT_Click" />
-    <asp:Button ID="btnQuitar" runat="server" OnClick="btnQuitar_Click" />
-    <asp:ListBox ID="lstTiposTransporteCarrier" runat="server" />
-    <asp:TextBox ID="txtIATA" runat="server" />
-    <asp:DropDownList ID="cmbPaises" runat="server" />
-    <asp:TextBox ID="txtAduana" runat="server" />
-    <asp:TextBox ID="txtURL" runat="server" />
+    Tipos transportes <asp:ListBox ID="lstTiposTransportes" runat="server" />
+    <asp:Button ID="btnAgregar" Text="Agregar" runat="server" OnClick="btnAgregar_Click" />
+    <asp:Button ID="btnAgregarT" Text="Agregar t" runat="server" OnClick="btnAgregarT_Click" />
+    <asp:Button ID="btnQuitar" Text="Quitar" runat="server" OnClick="btnQuitar_Click" />
+    Tipos transporte carrier <asp:ListBox ID="lstTiposTransporteCarrier" runat="server" />
+    IATA <asp:TextBox ID="txtIATA" runat="server" />
+    Paises <asp:DropDownList ID="cmbPaises" runat="server" />
+    Aduana <asp:TextBox ID="txtAduana" runat="server" />
+    URL <asp:TextBox ID="txtURL" runat="server" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidator1" runat="server" ControlToValidate="txtAduana" ValidationExpression=".*" />
-    <asp:TextBox ID="txtLogo" runat="server" />
-    <asp:CheckBox ID="chkActivo" runat="server" />
+    Logo <asp:TextBox ID="txtLogo" runat="server" />
+    Activo <asp:CheckBox ID="chkActivo" runat="server" />
     <table><tr><td id="tdLogo" runat="server"></td></tr></table>
     <asp:ValidationSummary ID="valError" runat="server" />
-    <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
-    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
+    <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" />
     <asp:Label ID="lblResultado" runat="server" />
     <asp:UpdatePanel ID="udpGrid" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:DataGrid ID="grdCarriers" runat="server" OnSelectedIndexChanged="grdCarriers_SelectedIndexChanged" AutoGenerateColumns="false">

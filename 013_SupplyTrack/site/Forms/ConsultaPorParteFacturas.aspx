@@ -2,7 +2,7 @@
 <%-- ConsultaPorParteFacturas (module 10): invoices by part for a certificate of origin (opened from CertificadOrigen). --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
-    <input type="button" id="btnClose" runat="server" />
+    <input type="button" id="btnClose" value="Close" runat="server" />
     <asp:DataGrid ID="grdParte" runat="server" AutoGenerateColumns="false">
         <Columns>
             <asp:BoundColumn DataField="IdDetalleFactura" Visible="false" />
@@ -19,19 +19,19 @@
             <asp:TemplateColumn><ItemTemplate><asp:DropDownList ID="cboProductor" runat="server" DataSource='<%# dtCatalogo(1) %>' DataTextField="Nombre" DataValueField="IdCatalogoCOP" /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><asp:DropDownList ID="cboMetodoCalculo" runat="server" DataSource='<%# dtCatalogo(2) %>' DataTextField="Nombre" DataValueField="IdCatalogoCOP" OnSelectedIndexChanged="cboMetodoCalculo_SelectedIndexChanged" />
                 <table id="tblPeriodo" runat="server"><tr><td><asp:TextBox ID="txtFechaInicial" runat="server" /><asp:RequiredFieldValidator ID="reqFechaInicial" runat="server" ControlToValidate="txtFechaInicial" Enabled="false" /></td>
-                <td><asp:TextBox ID="txtFechaFinal" runat="server" /><asp:RequiredFieldValidator ID="reqFechaFinal" runat="server" ControlToValidate="txtFechaFinal" Enabled="false" /></td></tr></table></ItemTemplate></asp:TemplateColumn>
-            <asp:TemplateColumn><ItemTemplate><asp:DropDownList ID="cboPaisOrigen" runat="server" DataSource='<%# dtCatalogo(3) %>' DataTextField="Nombre" DataValueField="IdCatalogoCOP" AutoPostBack="true" OnSelectedIndexChanged="cboPaisOrigen_SelectedIndexChanged" /></ItemTemplate></asp:TemplateColumn>
+                <td>Fecha final <asp:TextBox ID="txtFechaFinal" runat="server" /><asp:RequiredFieldValidator ID="reqFechaFinal" runat="server" ControlToValidate="txtFechaFinal" Enabled="false" /></td></tr></table></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate>Pais origen <asp:DropDownList ID="cboPaisOrigen" runat="server" DataSource='<%# dtCatalogo(3) %>' DataTextField="Nombre" DataValueField="IdCatalogoCOP" AutoPostBack="true" OnSelectedIndexChanged="cboPaisOrigen_SelectedIndexChanged" /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><asp:DropDownList ID="cboOtrasInstancias" runat="server" DataSource='<%# dtCatalogo(4) %>' DataTextField="Nombre" DataValueField="IdCatalogoCOP" /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><asp:DropDownList ID="cboProductores" runat="server" DataTextField="RazonSocial" DataValueField="IdEntidad" /></ItemTemplate></asp:TemplateColumn>
-            <asp:TemplateColumn><ItemTemplate><asp:CheckBoxList ID="cblOtrosPaises" runat="server" DataTextField="Description" DataValueField="IdCountry" /></ItemTemplate></asp:TemplateColumn>
-            <asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtTraceValue" runat="server" /></ItemTemplate></asp:TemplateColumn>
-            <asp:TemplateColumn><ItemTemplate><asp:DropDownList ID="cmbCurrency" runat="server" /></ItemTemplate></asp:TemplateColumn>
-            <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkAgregar" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate>Otros paises <asp:CheckBoxList ID="cblOtrosPaises" runat="server" DataTextField="Description" DataValueField="IdCountry" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate>Trace value <asp:TextBox ID="txtTraceValue" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate>Currency <asp:DropDownList ID="cmbCurrency" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate>Agregar <asp:CheckBox ID="chkAgregar" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="IdImpoExpo" Visible="false" />
         </Columns>
     </asp:DataGrid>
     <asp:ValidationSummary ID="ValidationSummary1" runat="server" />
     <asp:CustomValidator ID="cust" runat="server" />
-    <asp:Button ID="btnAgregar" runat="server" OnClick="btnAgregar_Click" />
+    <asp:Button ID="btnAgregar" Text="Agregar" runat="server" OnClick="btnAgregar_Click" />
     <asp:Table ID="Table1" runat="server" />
 </asp:Content>

@@ -5,53 +5,53 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Label ID="lblPartePlanta" runat="server" />
-    <asp:Button ID="btnNuevo" runat="server" CausesValidation="false" OnClick="btnNuevo_Click" />
-    <input type="button" id="btnCerrar" runat="server" />
+    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" CausesValidation="false" OnClick="btnNuevo_Click" />
+    <input type="button" id="btnCerrar" value="Cerrar" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server" UpdateMode="Conditional" OnLoad="UpdatePanel1_Load"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:TextBox ID="txtCostoEstandar" runat="server" />
+    Costo estandar <asp:TextBox ID="txtCostoEstandar" runat="server" />
     <asp:RequiredFieldValidator ID="recCostoEstandar" runat="server" ControlToValidate="txtCostoEstandar" Text="*" />
     <asp:CompareValidator ID="cvCost" runat="server" ControlToValidate="txtCostoEstandar" Operator="DataTypeCheck" Type="Double" Text="*" />
-    <asp:DropDownList ID="cmbMonedas" runat="server" />
+    Monedas <asp:DropDownList ID="cmbMonedas" runat="server" />
     <input type="hidden" id="txtIdCatalogo" runat="server" />
     <asp:CompareValidator ID="cvCurrency" runat="server" ControlToValidate="cmbMonedas" ValueToCompare="-1" Operator="NotEqual" Text="*" />
-    <asp:TextBox ID="txtVigenciaIni" runat="server" />
+    Vigencia ini <asp:TextBox ID="txtVigenciaIni" runat="server" />
     <ajax:MaskedEditExtender ID="meeDate" runat="server" TargetControlID="txtVigenciaIni" Mask="99/99/9999" MaskType="Date" />
     <dramcale:Calendar ID="calVigenciaIni" runat="server" DatePickerMode="true" TextBoxId="txtVigenciaIni" />
     <asp:RequiredFieldValidator ID="rfvInitialDate" runat="server" ControlToValidate="txtVigenciaIni" Text="*" />
     <asp:CompareValidator ID="compVigenciaIni" runat="server" ControlToValidate="txtVigenciaIni" Operator="DataTypeCheck" Type="String" Text="*" />
     <ajax:MaskedEditValidator ID="mevDate" runat="server" ControlExtender="meeDate" ControlToValidate="txtVigenciaIni" />
-    <asp:TextBox ID="txtVigenciaFin" runat="server" />
+    Vigencia fin <asp:TextBox ID="txtVigenciaFin" runat="server" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtVigenciaFin" Mask="99/99/9999" MaskType="Date" />
     <dramcale:Calendar ID="calVigenciaFin" runat="server" DatePickerMode="true" TextBoxId="txtVigenciaFin" />
     <asp:CompareValidator ID="compVigenciaFinal" runat="server" ControlToValidate="txtVigenciaFin" Operator="DataTypeCheck" Type="String" Text="*" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlExtender="MaskedEditExtender1" ControlToValidate="txtVigenciaFin" />
     <asp:Label ID="lblPeriodo" runat="server" />
     <input type="text" id="txtIdCostoEstandar" runat="server" />
-    <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
-    <asp:Button ID="btnEliminar" runat="server" CausesValidation="false" OnClick="btnEliminar_Click" />
+    <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnEliminar" Text="Eliminar" runat="server" CausesValidation="false" OnClick="btnEliminar_Click" />
     <asp:CustomValidator ID="custError" runat="server" />
     <div id="divCatalogos" runat="server">
     <div id="lblNombreCat" runat="server"></div>
-    <asp:Button ID="btnCerrarCat" runat="server" CausesValidation="false" OnClick="btnCerrarCat_Click" />
-    <asp:TextBox ID="txtNomCatEs" runat="server" />
-    <asp:TextBox ID="txtNomCatEn" runat="server" />
-    <asp:TextBox ID="txtDesCatEs" runat="server" />
-    <asp:TextBox ID="txtDesCatEn" runat="server" />
-    <asp:Button ID="btnOK" runat="server" OnClick="btnOK_Click" />
+    <asp:Button ID="btnCerrarCat" Text="Cerrar cat" runat="server" CausesValidation="false" OnClick="btnCerrarCat_Click" />
+    Nom cat es <asp:TextBox ID="txtNomCatEs" runat="server" />
+    Nom cat en <asp:TextBox ID="txtNomCatEn" runat="server" />
+    Des cat es <asp:TextBox ID="txtDesCatEs" runat="server" />
+    Des cat en <asp:TextBox ID="txtDesCatEn" runat="server" />
+    <asp:Button ID="btnOK" Text="OK" runat="server" OnClick="btnOK_Click" />
     </div>
     <asp:Label ID="lblMensajes" runat="server" />
     <table id="tblEncabezado" runat="server"><tr><td></td></tr></table>
     <div id="EncabezadoGrid" runat="server"></div>
     <asp:DataGrid ID="grdCostosEstandar" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanged="grdCostosEstandar_SelectedIndexChanged">
         <Columns>
-            <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:LinkButton Text="Select" runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="IdCostoEstandar" />
             <asp:BoundColumn DataField="CostoEstandar" />
             <asp:BoundColumn DataField="VigenciaIni" />
             <asp:BoundColumn DataField="VigenciaFin" />
             <asp:BoundColumn DataField="IdMoneda" Visible="false" />
             <asp:BoundColumn DataField="Moneda" />
-            <asp:TemplateColumn><ItemTemplate> <asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate> Eliminar <asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
         </Columns>
     </asp:DataGrid>
     <asp:ValidationSummary ID="valErrores" runat="server" />

@@ -6,23 +6,23 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblPartePlanta" runat="server" />
-    <asp:Button ID="btnNuevo" runat="server" CausesValidation="false" OnClick="btnNuevo_Click" />
-    <input type="button" id="btnCerrar" runat="server" />
+    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" CausesValidation="false" OnClick="btnNuevo_Click" />
+    <input type="button" id="btnCerrar" value="Cerrar" runat="server" />
     <asp:Label ID="lblTipoEntidad" runat="server" />
-    <asp:DropDownList ID="cmbProveedores" runat="server" />
+    Proveedores <asp:DropDownList ID="cmbProveedores" runat="server" />
     <asp:CompareValidator ID="compEntidad" runat="server" ControlToValidate="cmbProveedores" ValueToCompare="-1" Operator="NotEqual" Text="*" />
-    <asp:DropDownList ID="cmbMonedas" runat="server" />
+    Monedas <asp:DropDownList ID="cmbMonedas" runat="server" />
     <asp:CompareValidator ID="compMoneda" runat="server" ControlToValidate="cmbMonedas" ValueToCompare="-1" Operator="NotEqual" Text="*" />
-    <asp:TextBox ID="txtCostoEstandar" runat="server" />
+    Costo estandar <asp:TextBox ID="txtCostoEstandar" runat="server" />
     <asp:RequiredFieldValidator ID="recCostoEstandar" runat="server" ControlToValidate="txtCostoEstandar" Text="*" />
     <asp:CompareValidator ID="compCostoEstandar" runat="server" ControlToValidate="txtCostoEstandar" Operator="DataTypeCheck" Type="String" Text="*" />
-    <asp:TextBox ID="txtVigenciaIni" runat="server" />
+    Vigencia ini <asp:TextBox ID="txtVigenciaIni" runat="server" />
     <ajax:MaskedEditExtender ID="meeDate" runat="server" TargetControlID="txtVigenciaIni" Mask="99/99/9999" MaskType="Date" />
     <dramcale:Calendar ID="calVigenciaIni" runat="server" DatePickerMode="true" TextBoxId="txtVigenciaIni" />
     <asp:RequiredFieldValidator ID="reqVigenciaIni" runat="server" ControlToValidate="txtVigenciaIni" Text="*" />
     <asp:CompareValidator ID="compVigenciaInicial" runat="server" ControlToValidate="txtVigenciaIni" Operator="DataTypeCheck" Type="String" Text="*" />
     <ajax:MaskedEditValidator ID="mevDate" runat="server" ControlExtender="meeDate" ControlToValidate="txtVigenciaIni" />
-    <asp:TextBox ID="txtVigenciaFin" runat="server" />
+    Vigencia fin <asp:TextBox ID="txtVigenciaFin" runat="server" />
     <ajax:MaskedEditExtender ID="meeFin" runat="server" TargetControlID="txtVigenciaFin" Mask="99/99/9999" MaskType="Date" />
     <dramcale:Calendar ID="calVigenciaFin" runat="server" DatePickerMode="true" TextBoxId="txtVigenciaFin" />
     <asp:CompareValidator ID="compVigenciaFinal" runat="server" ControlToValidate="txtVigenciaFin" Operator="DataTypeCheck" Type="String" Text="*" />
@@ -30,16 +30,16 @@
     <asp:Label ID="lblPeriodo" runat="server" />
     <asp:ValidationSummary ID="valErrores" runat="server" />
     <asp:CustomValidator ID="custError" runat="server" />
-    <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
-    <asp:Button ID="btnBuscar" runat="server" CausesValidation="false" OnClick="btnBuscar_Click" />
-    <input type="button" id="btnEstructura" runat="server" />
-    <asp:Button ID="btnEliminar" runat="server" CausesValidation="false" OnClick="btnEliminar_Click" />
+    <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" CausesValidation="false" OnClick="btnBuscar_Click" />
+    <input type="button" id="btnEstructura" value="Estructura" runat="server" />
+    <asp:Button ID="btnEliminar" Text="Eliminar" runat="server" CausesValidation="false" OnClick="btnEliminar_Click" />
     <asp:Label ID="lblResultado" runat="server" />
     <table id="tblEncabezado" runat="server"><tr><td></td></tr></table>
     <div id="EncabezadoGrid" runat="server"></div>
     <asp:DataGrid ID="grdCostosHistoricos" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanged="grdCostosHistoricos_SelectedIndexChanged">
         <Columns>
-            <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:LinkButton Text="Select" runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="IdCostoHistorico" />
             <asp:BoundColumn DataField="Entidad" />
             <asp:BoundColumn DataField="VigenciaIni" />
@@ -48,12 +48,12 @@
             <asp:BoundColumn DataField="ValorMateriales" />
             <asp:BoundColumn DataField="ValorAgregado" />
             <asp:BoundColumn DataField="Moneda" />
-            <asp:TemplateColumn><ItemTemplate> <asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate> Eliminar <asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="IdEntidad" />
             <asp:BoundColumn DataField="IdMoneda" />
             <asp:BoundColumn DataField="Diferencia" Visible="false" />
         </Columns>
     </asp:DataGrid>
     <input type="hidden" id="txtIdCostoEstandar" runat="server" />
-    <asp:TextBox ID="txtCostoHistoricos" runat="server" />
+    Costo historicos <asp:TextBox ID="txtCostoHistoricos" runat="server" />
 </asp:Content>

@@ -12,37 +12,37 @@
 <form id="Form1" runat="server">
     <asp:ScriptManager ID="ScriptManager" runat="server" />
     <uc:PageLayout ID="pageContent" runat="server" />
-    <asp:Button ID="btnNuevo" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
-    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
-    <input type="button" id="btnCerrar" runat="server" />
+    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
+    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
+    <input type="button" id="btnCerrar" value="Cerrar" runat="server" />
     <asp:UpdatePanel ID="updData" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <table>
         <tr><td><asp:Label ID="lblTipoEntidad" runat="server" /></td><td><asp:Label ID="lblRazonSocial" runat="server" /></td></tr>
-        <tr><td colspan="2"><asp:DropDownList ID="cboBanco" runat="server" />
+        <tr><td colspan="2">Banco <asp:DropDownList ID="cboBanco" runat="server" />
             <asp:CompareValidator ID="compBanco" runat="server" ControlToValidate="cboBanco" ValueToCompare="-1" Operator="NotEqual" Text="*" /></td></tr>
-        <tr><td colspan="2"><asp:TextBox ID="txtSucursal" runat="server" />
+        <tr><td colspan="2">Sucursal <asp:TextBox ID="txtSucursal" runat="server" />
             <asp:RequiredFieldValidator ID="reqSucursal" runat="server" ControlToValidate="txtSucursal" Text="*" /></td></tr>
-        <tr><td><asp:TextBox ID="txtNumeroCuenta" runat="server" /></td><td><asp:TextBox ID="txtABA" runat="server" /></td></tr>
-        <tr><td><asp:TextBox ID="txtSWIFT" runat="server" /></td><td><asp:TextBox ID="txtEjecutivo" runat="server" /></td></tr>
-        <tr><td colspan="2"><asp:TextBox ID="txtDomicilio" runat="server" /></td></tr>
-        <tr><td colspan="2"><asp:DropDownList ID="cboPais" runat="server" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="cboPais_SelectedIndexChanged" />
+        <tr><td>Numero cuenta <asp:TextBox ID="txtNumeroCuenta" runat="server" /></td><td>ABA <asp:TextBox ID="txtABA" runat="server" /></td></tr>
+        <tr><td>SWIFT <asp:TextBox ID="txtSWIFT" runat="server" /></td><td>Ejecutivo <asp:TextBox ID="txtEjecutivo" runat="server" /></td></tr>
+        <tr><td colspan="2">Domicilio <asp:TextBox ID="txtDomicilio" runat="server" /></td></tr>
+        <tr><td colspan="2">Pais <asp:DropDownList ID="cboPais" runat="server" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="cboPais_SelectedIndexChanged" />
             <asp:UpdatePanel ID="updStates" runat="server"><ContentTemplate>
-                <asp:DropDownList ID="cboEstado" runat="server" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="cboEstado_SelectedIndexChanged" />
+                Estado <asp:DropDownList ID="cboEstado" runat="server" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="cboEstado_SelectedIndexChanged" />
             </ContentTemplate></asp:UpdatePanel>
             <asp:UpdatePanel ID="updCities" runat="server"><ContentTemplate>
-                <asp:DropDownList ID="cboCiudad" runat="server" />
+                Ciudad <asp:DropDownList ID="cboCiudad" runat="server" />
             </ContentTemplate></asp:UpdatePanel></td></tr>
-        <tr><td><asp:TextBox ID="txtTelefono" runat="server" /></td><td><asp:TextBox ID="txtFax" runat="server" /></td></tr>
-        <tr><td><asp:TextBox ID="txtEmail" runat="server" /></td><td><asp:TextBox ID="txtResponsableCuenta" runat="server" /></td></tr>
-        <tr><td colspan="2"><asp:DropDownList ID="cmbMoneda" runat="server" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="cmbMoneda_SelectedIndexChanged" />
+        <tr><td>Telefono <asp:TextBox ID="txtTelefono" runat="server" /></td><td>Fax <asp:TextBox ID="txtFax" runat="server" /></td></tr>
+        <tr><td>Email <asp:TextBox ID="txtEmail" runat="server" /></td><td>Responsable cuenta <asp:TextBox ID="txtResponsableCuenta" runat="server" /></td></tr>
+        <tr><td colspan="2">Moneda <asp:DropDownList ID="cmbMoneda" runat="server" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="cmbMoneda_SelectedIndexChanged" />
             <asp:CompareValidator ID="compMoneda" runat="server" ControlToValidate="cmbMoneda" ValueToCompare="-1" Operator="NotEqual" Text="*" /></td></tr>
-        <tr><td><asp:Label ID="lblMinimumBalance" runat="server" /></td><td><uc:SupplyTrackCurrencyField ID="SupplyTrackCurrencyField" runat="server" /></td></tr>
-        <tr><td colspan="2"><asp:DropDownList ID="ddlDay" runat="server" />
+        <tr><td><asp:Label ID="lblMinimumBalance" Text="Supply track currency field" runat="server" /></td><td><uc:SupplyTrackCurrencyField ID="SupplyTrackCurrencyField" runat="server" /></td></tr>
+        <tr><td colspan="2">Day <asp:DropDownList ID="ddlDay" runat="server" />
             <asp:CompareValidator ID="cvDay" runat="server" ControlToValidate="ddlDay" ValueToCompare="-1" Operator="NotEqual" Text="*" /></td></tr>
-        <tr><td><asp:Label ID="lblClaveBanco" runat="server" /></td><td><asp:TextBox ID="txtClaveBanco" runat="server" /></td></tr>
-        <tr><td colspan="2"><asp:TextBox ID="txtPece" runat="server" /></td></tr>
+        <tr><td><asp:Label ID="lblClaveBanco" Text="Clave banco" runat="server" /></td><td><asp:TextBox ID="txtClaveBanco" runat="server" /></td></tr>
+        <tr><td colspan="2">Pece <asp:TextBox ID="txtPece" runat="server" /></td></tr>
         <tr><td colspan="2"><input type="hidden" id="txtIdCuenta" runat="server" />
-            <asp:CheckBox ID="chkActivo" runat="server" Checked="true" />
+            Activo <asp:CheckBox ID="chkActivo" runat="server" Checked="true" />
             <input type="hidden" id="Hidden1" runat="server" />
             <asp:LinkButton ID="lkbReportStatementsAccount" runat="server" Visible="false" /></td></tr>
     </table>
@@ -52,9 +52,9 @@
         <asp:CustomValidator ID="cust" runat="server" />
         <asp:Label ID="lblerrorcuentaduplicada" runat="server" />
     </ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
-    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
-    <input type="button" id="btnAutorizaciones" runat="server" />
+    <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
+    <input type="button" id="btnAutorizaciones" value="Autorizaciones" runat="server" />
     <asp:UpdatePanel ID="updGrid" runat="server"><ContentTemplate>
     <asp:Label ID="lblResultado" runat="server" />
     <asp:Label ID="lblIdCuenta" runat="server" Visible="false" />

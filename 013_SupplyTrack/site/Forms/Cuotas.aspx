@@ -4,41 +4,41 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server" OnLoad="UpdatePanel1_Load"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
-    <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" />
-    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
+    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" />
+    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
     <select id="cboPais" runat="server"></select>
     <asp:CompareValidator ID="compPais" runat="server" ControlToValidate="cboPais" Operator="DataTypeCheck" Type="String" />
-    <asp:TextBox ID="txtClave" runat="server" />
+    Clave <asp:TextBox ID="txtClave" runat="server" />
     <asp:RequiredFieldValidator ID="reqClave" runat="server" ControlToValidate="txtClave" />
-    <asp:TextBox ID="txtCodigoAduana" runat="server" />
+    Codigo aduana <asp:TextBox ID="txtCodigoAduana" runat="server" />
     <asp:RequiredFieldValidator ID="reqCodigoAduana" runat="server" ControlToValidate="txtCodigoAduana" />
-    <asp:TextBox ID="txtCodigoNumerico" runat="server" />
+    Codigo numerico <asp:TextBox ID="txtCodigoNumerico" runat="server" />
     <asp:RequiredFieldValidator ID="reqCodigoNumerico" runat="server" ControlToValidate="txtCodigoNumerico" />
     <asp:CompareValidator ID="compCodigoNumerico" runat="server" ControlToValidate="txtCodigoNumerico" Operator="DataTypeCheck" Type="String" />
-    <asp:CheckBoxList ID="chklNivel" runat="server" />
-    <asp:TextBox ID="txtDescripcion" runat="server" />
+    Nivel <asp:CheckBoxList ID="chklNivel" runat="server" />
+    Descripcion <asp:TextBox ID="txtDescripcion" runat="server" />
     <asp:RequiredFieldValidator ID="reqDescripcion" runat="server" ControlToValidate="txtDescripcion" />
-    <asp:TextBox ID="txtDescription" runat="server" />
+    Description <asp:TextBox ID="txtDescription" runat="server" />
     <asp:RequiredFieldValidator ID="reqDescription" runat="server" ControlToValidate="txtDescription" />
     <asp:Label ID="lblVariablesAplicacion" runat="server" />
-    <asp:DropDownList ID="cboTipoAplicacion" runat="server"><asp:ListItem Value="P">P</asp:ListItem><asp:ListItem Value="E">E</asp:ListItem></asp:DropDownList>
+    Tipo aplicacion <asp:DropDownList ID="cboTipoAplicacion" runat="server"><asp:ListItem Value="P">P</asp:ListItem><asp:ListItem Value="E">E</asp:ListItem></asp:DropDownList>
     <asp:TextBox ID="txtAplicacion" runat="server" />
     <asp:RequiredFieldValidator ID="reqAplicacion" runat="server" ControlToValidate="txtAplicacion" />
     <select id="cboMoneda" runat="server"></select>
     <asp:CompareValidator ID="compMoneda" runat="server" ControlToValidate="cboMoneda" Operator="DataTypeCheck" Type="String" />
     <asp:CompareValidator ID="compAplicacion" runat="server" ControlToValidate="cboTipoAplicacion" Operator="DataTypeCheck" Type="String" />
-    <asp:DropDownList ID="cboTipoOperacion" runat="server" />
+    Tipo operacion <asp:DropDownList ID="cboTipoOperacion" runat="server" />
     <asp:CompareValidator ID="compTipoOperacion" runat="server" ControlToValidate="cboTipoOperacion" Operator="DataTypeCheck" Type="String" />
     <asp:Label ID="lblVariablesOperacion" runat="server" />
-    <input type="button" id="btnPerfilAduanero" runat="server" />
-    <input type="button" id="btnBaseCalculo" runat="server" />
-    <input type="button" id="btnTipoTransporte" runat="server" />
-    <input type="button" id="btnTratado" runat="server" />
-    <input type="button" id="btnHTS" runat="server" />
-    <input type="button" id="btnZonaAduanera" runat="server" />
-    <input type="button" id="btnAnexo" runat="server" />
-    <input type="button" id="btnMaxMin" runat="server" />
-    <asp:CheckBox ID="chkActivo" runat="server" />
+    <input type="button" id="btnPerfilAduanero" value="Perfil aduanero" runat="server" />
+    <input type="button" id="btnBaseCalculo" value="Base calculo" runat="server" />
+    <input type="button" id="btnTipoTransporte" value="Tipo transporte" runat="server" />
+    <input type="button" id="btnTratado" value="Tratado" runat="server" />
+    <input type="button" id="btnHTS" value="HTS" runat="server" />
+    <input type="button" id="btnZonaAduanera" value="Zona aduanera" runat="server" />
+    <input type="button" id="btnAnexo" value="Anexo" runat="server" />
+    <input type="button" id="btnMaxMin" value="Max min" runat="server" />
+    Activo <asp:CheckBox ID="chkActivo" runat="server" />
     <asp:ValidationSummary ID="valError" runat="server" />
     <asp:CustomValidator ID="cust" runat="server" />
     <input type="hidden" id="txtIdCuota" runat="server" />
@@ -63,7 +63,7 @@
             <asp:BoundColumn DataField="Activo" />
         </Columns>
     </asp:DataGrid>
-    <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
-    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
+    <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
     <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
 </asp:Content>

@@ -5,41 +5,41 @@
     <%-- UNKNOWN TYPE WEB.Sections.PageLayout pageContent --%>
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
-    <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" />
-    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
-    <input type="button" id="btnClose" runat="server" />
-    <asp:DropDownList ID="cboPais" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboPais_SelectedIndexChanged" />
+    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" />
+    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
+    <input type="button" id="btnClose" value="Close" runat="server" />
+    Pais <asp:DropDownList ID="cboPais" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboPais_SelectedIndexChanged" />
     <asp:CompareValidator ID="compPais" runat="server" ControlToValidate="cboPais" Operator="DataTypeCheck" Type="String" />
-    <asp:DropDownList ID="cboEstado" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboEstado_SelectedIndexChanged" />
+    Estado <asp:DropDownList ID="cboEstado" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboEstado_SelectedIndexChanged" />
     <asp:CompareValidator ID="compEstado" runat="server" ControlToValidate="cboEstado" Operator="DataTypeCheck" Type="String" />
-    <asp:DropDownList ID="cboCiudad" runat="server" />
+    Ciudad <asp:DropDownList ID="cboCiudad" runat="server" />
     <asp:CompareValidator ID="compCiudad" runat="server" ControlToValidate="cboCiudad" Operator="DataTypeCheck" Type="String" />
-    <asp:TextBox ID="txtLOCODE" runat="server" />
+    LOCODE <asp:TextBox ID="txtLOCODE" runat="server" />
     <div id="Label1" runat="server"></div>
-    <asp:TextBox ID="txtIATA" runat="server" />
-    <asp:TextBox ID="txtNombre" runat="server" />
+    IATA <asp:TextBox ID="txtIATA" runat="server" />
+    Nombre <asp:TextBox ID="txtNombre" runat="server" />
     <asp:RequiredFieldValidator ID="reqNombre" runat="server" ControlToValidate="txtNombre" />
-    <asp:TextBox ID="txtName" runat="server" />
+    Name <asp:TextBox ID="txtName" runat="server" />
     <asp:RequiredFieldValidator ID="reqName" runat="server" ControlToValidate="txtName" />
     <asp:Label ID="lblLatitud" runat="server" />
-    <asp:TextBox ID="txtLatitud" runat="server" />
+    Latitud <asp:TextBox ID="txtLatitud" runat="server" />
     <asp:RegularExpressionValidator ID="ValidatxtLatitud" runat="server" ControlToValidate="txtLatitud" ValidationExpression=".*" />
     <asp:Label ID="lblLongitud" runat="server" />
-    <asp:TextBox ID="txtLongitud" runat="server" />
+    Longitud <asp:TextBox ID="txtLongitud" runat="server" />
     <asp:RegularExpressionValidator ID="ValidatxtLongitud" runat="server" ControlToValidate="txtLongitud" ValidationExpression=".*" />
     <div id="Label3" runat="server"></div>
     <table><tr><td id="tdfunciones" runat="server"></td></tr></table>
-    <asp:CheckBoxList ID="chklFuncionesOficiales" runat="server" />
+    Funciones oficiales <asp:CheckBoxList ID="chklFuncionesOficiales" runat="server" />
     <table><tr><td id="tdfuncionesvalidator" runat="server"></td></tr></table>
     <asp:CustomValidator ID="custFuncionesOficiales" runat="server" />
     <div id="Label2" runat="server"></div>
-    <asp:CheckBoxList ID="chklFuncionesSinRegistro" runat="server" />
+    Funciones sin registro <asp:CheckBoxList ID="chklFuncionesSinRegistro" runat="server" />
     <asp:CustomValidator ID="custFuncionesSinRegistro" runat="server" />
-    <asp:CheckBox ID="chkActivo" runat="server" />
+    Activo <asp:CheckBox ID="chkActivo" runat="server" />
     <asp:ValidationSummary ID="valTabulador" runat="server" />
     <asp:CustomValidator ID="cust" runat="server" />
-    <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
-    <asp:Button ID="btnBuscar" runat="server" CausesValidation="false" OnClick="btnBuscar_Click" />
+    <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" CausesValidation="false" OnClick="btnBuscar_Click" />
     <asp:Label ID="lblResultado" runat="server" />
     <div id="lblProceso" runat="server"></div>
     <div id="EncabezadoGrid" runat="server"></div>

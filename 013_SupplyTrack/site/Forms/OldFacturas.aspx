@@ -14,8 +14,8 @@
     <asp:CustomValidator ID="CusValidator" runat="server" />
     <asp:Label ID="lblOrden" runat="server" />
     <div id="lblMensajeDetalleOrdenOrden" runat="server"></div>
-    <asp:LinkButton ID="lnkNuevo" runat="server" />
-    <asp:LinkButton ID="lnkConsulta" runat="server" />
+    <asp:LinkButton ID="lnkNuevo" Text="Nuevo" runat="server" />
+    <asp:LinkButton ID="lnkConsulta" Text="Consulta" runat="server" />
     <asp:RequiredFieldValidator ID="reqItem" runat="server" ValidationGroup="Detalle" ControlToValidate="txtItem" />
     <asp:RequiredFieldValidator ID="reqPartePlanta" runat="server" ValidationGroup="Detalle" ControlToValidate="txtPartePlanta" />
     <asp:RequiredFieldValidator ID="reqParteproveedor" runat="server" ValidationGroup="Detalle" ControlToValidate="txtParteProveedor" />
@@ -28,23 +28,23 @@
     <table><tr><td id="trContenido" runat="server"></td></tr></table>
     <table><tr id="trInterface" runat="server"><td></td></tr></table>
     <asp:Label ID="lblTitulo" runat="server" />
-    <asp:Button ID="ButtonNuevo" runat="server" OnClick="ButtonNuevo_Click" />
-    <asp:Button ID="ButtonConsultar" runat="server" OnClick="ButtonConsultar_Click" />
+    <asp:Button ID="ButtonNuevo" Text="Nuevo" runat="server" OnClick="ButtonNuevo_Click" />
+    <asp:Button ID="ButtonConsultar" Text="Consultar" runat="server" OnClick="ButtonConsultar_Click" />
     <asp:Label ID="lblFacturasCompraVenta" runat="server" />
     <asp:ValidationSummary ID="ValidationSummary1" runat="server" />
     <table><tr id="trTipoFactura" runat="server"><td></td></tr></table>
-    <asp:RadioButtonList ID="rbtnTipoFactura" runat="server" OnSelectedIndexChanged="rbtnTipoFactura_SelectedIndexChanged"><asp:ListItem Value="Venta" /><asp:ListItem Value="Compra" /></asp:RadioButtonList>
+    Tipo factura <asp:RadioButtonList ID="rbtnTipoFactura" runat="server" OnSelectedIndexChanged="rbtnTipoFactura_SelectedIndexChanged"><asp:ListItem Value="Venta" /><asp:ListItem Value="Compra" /></asp:RadioButtonList>
     <input type="hidden" id="txtIdFactura" runat="server" />
     <input type="hidden" id="txtTipoFactura" runat="server" />
     <input type="hidden" id="txtNuevo" runat="server" />
     <input type="hidden" id="txtIdOrdenCompra" runat="server" />
-    <asp:RadioButtonList ID="rbtnlTipo" runat="server" />
+    Rbtnl tipo <asp:RadioButtonList ID="rbtnlTipo" runat="server" />
     <asp:RequiredFieldValidator ID="reqTipo" runat="server" ControlToValidate="rbtnlTipo" />
     <table><tr id="trFolio" runat="server"><td></td></tr></table>
-    <asp:TextBox ID="txtFolio" runat="server" />
+    Folio <asp:TextBox ID="txtFolio" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="cmbUbicacionProveedor" />
     <asp:RegularExpressionValidator ID="revFolio" runat="server" ControlToValidate="txtFolio" ValidationExpression=".*" />
-    <asp:TextBox ID="txtFechaFactura" runat="server" />
+    Fecha factura <asp:TextBox ID="txtFechaFactura" runat="server" />
     <dramcale:Calendar ID="Calendar1" runat="server" />
     <asp:CompareValidator ID="compFechaFactura" runat="server" ControlToValidate="txtFechaFactura" Operator="DataTypeCheck" Type="String" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator2" runat="server" ControlToValidate="cmbUbicacionProveedor" />
@@ -54,8 +54,8 @@
     <asp:Label ID="lblProveedorCliente" runat="server" />
     <input type="hidden" id="txtIdProveedorCliente" runat="server" />
     <input type="text" id="txtProveedor" runat="server" />
-    <asp:Button ID="btnDetalleProveedor" runat="server" OnClick="btnDetalleProveedor_Click" />
-    <input type="button" id="btnProveedores" runat="server" />
+    <asp:Button ID="btnDetalleProveedor" Text="Detalle proveedor" runat="server" OnClick="btnDetalleProveedor_Click" />
+    <input type="button" id="btnProveedores" value="Proveedores" runat="server" />
     <asp:RequiredFieldValidator ID="reqProveedor" runat="server" ControlToValidate="txtProveedor" />
     <asp:Label ID="lblEmpresa" runat="server" />
     <input type="text" id="txtCompania" runat="server" />
@@ -65,81 +65,81 @@
     <table><tr id="trUbicacionProveedor" runat="server"><td></td></tr></table>
     <img id="ImgUbicacionProveedor" runat="server" alt="" />
     <asp:Label ID="lblUbicacionProveedor" runat="server" />
-    <asp:DropDownList ID="cmbUbicacionProveedor" runat="server" OnSelectedIndexChanged="cmbUbicacionProveedor_SelectedIndexChanged" />
+    Ubicacion proveedor <asp:DropDownList ID="cmbUbicacionProveedor" runat="server" OnSelectedIndexChanged="cmbUbicacionProveedor_SelectedIndexChanged" />
     <asp:CompareValidator ID="cmpUbicacionProveedor2" runat="server" ControlToValidate="cmbUbicacionProveedor" Operator="DataTypeCheck" Type="String" />
     <div id="lstUbicacionProveedor" runat="server"></div>
     <table><tr id="trOrdenCompra" runat="server"><td></td></tr></table>
     <table><tr><td id="tdlblOrdenCompra" runat="server"></td></tr></table>
     <asp:Label ID="lblOrdenCompra" runat="server" />
     <table><tr><td id="tdOrdenCompra" runat="server"></td></tr></table>
-    <asp:TextBox ID="txtOrdenCompra" runat="server" />
-    <asp:Button ID="btnDetalleOrden" runat="server" OnClick="btnDetalleOrden_Click" />
-    <input type="button" id="btnOrdenCompra" runat="server" />
+    Orden compra <asp:TextBox ID="txtOrdenCompra" runat="server" />
+    <asp:Button ID="btnDetalleOrden" Text="Detalle orden" runat="server" OnClick="btnDetalleOrden_Click" />
+    <input type="button" id="btnOrdenCompra" value="Orden compra" runat="server" />
     <table><tr><td id="tdOCEspacio" runat="server"></td></tr></table>
     <table><tr><td id="tdCompradorVendedor" runat="server"></td></tr></table>
     <img id="imgCompradorVendedor" runat="server" alt="" />
     <asp:Label ID="lblCompradorVendedor" runat="server" />
-    <asp:DropDownList ID="cmbLogin" runat="server"><asp:ListItem Value="-1" /></asp:DropDownList>
+    Login <asp:DropDownList ID="cmbLogin" runat="server"><asp:ListItem Value="-1" /></asp:DropDownList>
     <asp:CompareValidator ID="CompareValidator2" runat="server" ControlToValidate="cmbEntidad" Operator="DataTypeCheck" Type="String" />
     <table><tr id="trMoneda" runat="server"><td></td></tr></table>
     <img id="imgMoneda" runat="server" alt="" />
-    <asp:DropDownList ID="cboMoneda" runat="server" OnSelectedIndexChanged="cboMoneda_SelectedIndexChanged" />
-    <input type="button" id="btnMonedas" runat="server" />
+    Moneda <asp:DropDownList ID="cboMoneda" runat="server" OnSelectedIndexChanged="cboMoneda_SelectedIndexChanged" />
+    <input type="button" id="btnMonedas" value="Monedas" runat="server" />
     <asp:RangeValidator ID="RangeValidator5" runat="server" ControlToValidate="cmbEntidad" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <img id="imgCondicionPago" runat="server" alt="" />
-    <asp:DropDownList ID="cmoCondicionesPago" runat="server" />
-    <input type="button" id="btnCondiciones" runat="server" />
+    Cmo condiciones pago <asp:DropDownList ID="cmoCondicionesPago" runat="server" />
+    <input type="button" id="btnCondiciones" value="Condiciones" runat="server" />
     <table><tr id="trFactorMoneda" runat="server"><td></td></tr></table>
-    <asp:TextBox ID="txtFactorMoneda" runat="server" />
+    Factor moneda <asp:TextBox ID="txtFactorMoneda" runat="server" />
     <asp:RangeValidator ID="RangeValidator1" runat="server" ControlToValidate="cmbEntidad" MinimumValue="0" MaximumValue="999999999" Type="Double" />
-    <asp:DropDownList ID="cmoBancos" runat="server" />
-    <input type="button" id="btnBancos" runat="server" />
+    Cmo bancos <asp:DropDownList ID="cmoBancos" runat="server" />
+    <input type="button" id="btnBancos" value="Bancos" runat="server" />
     <table><tr id="trTipoCambio" runat="server"><td></td></tr></table>
     <table><tr><td id="tdTipoCambio" runat="server"></td></tr></table>
     <table><tr><td id="tdTipoCambioText" runat="server"></td></tr></table>
-    <asp:TextBox ID="txtTipoCambio" runat="server" />
+    Tipo cambio <asp:TextBox ID="txtTipoCambio" runat="server" />
     <asp:RangeValidator ID="RangeValidator2" runat="server" ControlToValidate="cmbEntidad" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <table><tr><td id="tdEspacio" runat="server"></td></tr></table>
     <table><tr><td id="tdIncoterm" runat="server"></td></tr></table>
     <img id="imgIncoterm" runat="server" alt="" />
-    <asp:DropDownList ID="cboIncoterm" runat="server" />
-    <input type="button" id="btnIncoterms" runat="server" />
+    Incoterm <asp:DropDownList ID="cboIncoterm" runat="server" />
+    <input type="button" id="btnIncoterms" value="Incoterms" runat="server" />
     <asp:RangeValidator ID="RangeValidator4" runat="server" ControlToValidate="cmbEntidad" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <table><tr id="trValorFactura" runat="server"><td></td></tr></table>
-    <asp:TextBox ID="txtValorFactura" runat="server" />
+    Valor factura <asp:TextBox ID="txtValorFactura" runat="server" />
     <table><tr id="trTipoEntidad" runat="server"><td></td></tr></table>
-    <asp:DropDownList ID="cmbTipoEntidad" runat="server" OnSelectedIndexChanged="cmbTipoEntidad_SelectedIndexChanged" />
+    Tipo entidad <asp:DropDownList ID="cmbTipoEntidad" runat="server" OnSelectedIndexChanged="cmbTipoEntidad_SelectedIndexChanged" />
     <asp:CompareValidator ID="cmpTipEntidad" runat="server" ControlToValidate="cmbTipoEntidad" Operator="DataTypeCheck" Type="String" />
     <input type="text" id="txtTransportista" runat="server" />
-    <asp:Button ID="btnDesplegarTransportista" runat="server" OnClick="btnDesplegarTransportista_Click" />
+    <asp:Button ID="btnDesplegarTransportista" Text="Desplegar transportista" runat="server" OnClick="btnDesplegarTransportista_Click" />
     <asp:Label ID="lblTransportista" runat="server" />
     <input type="hidden" id="txtIdTransportista" runat="server" />
     <asp:HyperLink ID="lnkGuia" runat="server" />
-    <input type="button" id="btnTransportista" runat="server" />
+    <input type="button" id="btnTransportista" value="Transportista" runat="server" />
     <table><tr id="trEntidad" runat="server"><td></td></tr></table>
-    <asp:DropDownList ID="cmbEntidad" runat="server" OnSelectedIndexChanged="cmbEntidad_SelectedIndexChanged"><asp:ListItem Value="-1" /></asp:DropDownList>
+    Entidad <asp:DropDownList ID="cmbEntidad" runat="server" OnSelectedIndexChanged="cmbEntidad_SelectedIndexChanged"><asp:ListItem Value="-1" /></asp:DropDownList>
     <asp:CompareValidator ID="cmpEntidad" runat="server" ControlToValidate="cmbEntidad" Operator="DataTypeCheck" Type="String" />
-    <asp:TextBox ID="txtValorTotal" runat="server" />
+    Valor total <asp:TextBox ID="txtValorTotal" runat="server" />
     <table><tr id="trUbicacion" runat="server"><td></td></tr></table>
-    <asp:DropDownList ID="cmbUbicacion" runat="server" OnSelectedIndexChanged="cmbUbicacion_SelectedIndexChanged"><asp:ListItem Value="-1" /></asp:DropDownList>
+    Ubicacion <asp:DropDownList ID="cmbUbicacion" runat="server" OnSelectedIndexChanged="cmbUbicacion_SelectedIndexChanged"><asp:ListItem Value="-1" /></asp:DropDownList>
     <asp:CompareValidator ID="CompareValidator6" runat="server" ControlToValidate="cmbEntidad" Operator="DataTypeCheck" Type="String" />
-    <asp:TextBox ID="txtValorDolar" runat="server" />
+    Valor dolar <asp:TextBox ID="txtValorDolar" runat="server" />
     <table><tr id="trFletes" runat="server"><td></td></tr></table>
     <div id="lstUbicacion" runat="server"></div>
     <table><tr><td id="tdCargosAd" runat="server"></td></tr></table>
     <table><tr><td id="tdCargosAdText" runat="server"></td></tr></table>
-    <asp:TextBox ID="txtFleteOtros" runat="server" />
-    <asp:Button ID="btnCalcularCargosAd" runat="server" OnClick="btnCalcularCargosAd_Click" />
+    Flete otros <asp:TextBox ID="txtFleteOtros" runat="server" />
+    <asp:Button ID="btnCalcularCargosAd" Text="Calcular cargos ad" runat="server" OnClick="btnCalcularCargosAd_Click" />
     <table><tr id="trParte" runat="server"><td></td></tr></table>
     <img id="imgNumeroParteCompania" runat="server" alt="" />
-    <asp:TextBox ID="txtParteCompania" runat="server" />
-    <asp:TextBox ID="txtNumeroOrden" runat="server" />
+    Parte compania <asp:TextBox ID="txtParteCompania" runat="server" />
+    Numero orden <asp:TextBox ID="txtNumeroOrden" runat="server" />
     <table><tr id="trObservaciones" runat="server"><td></td></tr></table>
     <table><tr><td id="tdlblObservaciones" runat="server"></td></tr></table>
     <div id="divObservaciones" runat="server"></div>
     <textarea id="txtObserv" runat="server"></textarea>
     <img id="imgActivo" runat="server" alt="" />
-    <asp:CheckBox ID="chkActivo" runat="server" Checked="true" />
+    Activo <asp:CheckBox ID="chkActivo" runat="server" Checked="true" />
     <table><tr><td id="tdObsBoton" runat="server"></td></tr></table>
     <table><tr><td id="tdCargosAdicionales" runat="server"></td></tr></table>
     <asp:DataGrid ID="grdCargosAdicionales" runat="server" AutoGenerateColumns="false">
@@ -150,19 +150,19 @@
         </Columns>
     </asp:DataGrid>
     <table><tr id="trImagen" runat="server"><td></td></tr></table>
-    <input type="button" id="btnImagen" runat="server" />
+    <input type="button" id="btnImagen" value="Imagen" runat="server" />
     <asp:ValidationSummary ID="valErrores" runat="server" />
     <div id="divAgregarParte"></div>
     <asp:Label ID="lblVentanaBuscarPartOrdenes" runat="server" />
     <table><tr id="trOrdenBuscar" runat="server"><td></td></tr></table>
-    <asp:TextBox ID="txtOrdenBuscar" runat="server" />
+    Orden buscar <asp:TextBox ID="txtOrdenBuscar" runat="server" />
     <input type="hidden" id="txtIdOrden1" runat="server" />
     <asp:Label ID="lblParteModeloBuscar" runat="server" />
     <input type="text" id="txtParteBuscar" runat="server" />
-    <asp:Button ID="btnBuscarParteXOrden" runat="server" OnClick="btnBuscarParteXOrden_Click" />
-    <input type="button" id="btnCancelarBuscar" runat="server" />
+    <asp:Button ID="btnBuscarParteXOrden" Text="Buscar parte x orden" runat="server" OnClick="btnBuscarParteXOrden_Click" />
+    <input type="button" id="btnCancelarBuscar" value="Cancelar buscar" runat="server" />
     <asp:Label ID="lblMensajeDetalleOrden" runat="server" />
-    <input type="button" id="btnDesplegarBuscarParte" runat="server" />
+    <input type="button" id="btnDesplegarBuscarParte" value="Desplegar buscar parte" runat="server" />
     <input type="hidden" id="txtNumeroOrdenBandera" runat="server" />
     <table><tr><td id="tdDetallesALigar" runat="server"></td></tr></table>
     <asp:DataGrid ID="grdDetallesAAgregar" runat="server" AutoGenerateColumns="false">
@@ -176,12 +176,12 @@
             <asp:BoundColumn DataField="CantidadOrdenada" />
             <asp:BoundColumn DataField="CantidadPendiente" />
             <asp:BoundColumn DataField="UMP" />
-            <asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtFacturar" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate>Facturar <asp:TextBox ID="txtFacturar" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="UMC" />
             <asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtPrecioUnitario" runat="server" Text='<%# DataBinder.Eval(Container.DataItem, "PrecioUnitario") %>' /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtValorAgregadoGrid" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="ReleaseNumber" />
-            <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkAgregarDetalle" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate>Agregar detalle <asp:CheckBox ID="chkAgregarDetalle" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="IdPartesXOrdenCompra" Visible="false" />
             <asp:BoundColumn DataField="IdParte" Visible="false" />
             <asp:BoundColumn DataField="IdUMP" Visible="false" />
@@ -220,50 +220,50 @@
     <table><tr id="trNuevoDetalle"><td></td></tr></table>
     <table><tr><td id="tdValorAgregadoEncabezado" runat="server"></td></tr></table>
     <table><tr><td id="tdReleaseNumberHeader" runat="server"></td></tr></table>
-    <asp:TextBox ID="txtItem" runat="server" />
+    Item <asp:TextBox ID="txtItem" runat="server" />
     <asp:RegularExpressionValidator ID="regItem" runat="server" ValidationGroup="Detalle" ControlToValidate="txtItem" ValidationExpression=".*" />
-    <asp:TextBox ID="txtPartePlanta" runat="server" />
-    <asp:TextBox ID="txtParteProveedor" runat="server" />
+    Parte planta <asp:TextBox ID="txtPartePlanta" runat="server" />
+    Parte proveedor <asp:TextBox ID="txtParteProveedor" runat="server" />
     <input type="text" id="txtDescripcionParte" runat="server" />
-    <asp:TextBox ID="txtCantidadUMP" runat="server" />
+    Cantidad UMP <asp:TextBox ID="txtCantidadUMP" runat="server" />
     <asp:RangeValidator ID="ranCantidadUMP" runat="server" ValidationGroup="Detalle" ControlToValidate="txtCantidadUMP" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <input type="text" id="txtUMP" runat="server" />
-    <asp:TextBox ID="txtCantidadUMC" runat="server" />
+    Cantidad UMC <asp:TextBox ID="txtCantidadUMC" runat="server" />
     <asp:RangeValidator ID="ranCantidadUMC" runat="server" ValidationGroup="Detalle" ControlToValidate="txtCantidadUMC" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <input type="text" id="txtUMC" runat="server" />
-    <asp:TextBox ID="txtPrecioUnitarioN" runat="server" />
+    Precio unitario n <asp:TextBox ID="txtPrecioUnitarioN" runat="server" />
     <asp:RangeValidator ID="ranPrecioUnitarioN" runat="server" ValidationGroup="Detalle" ControlToValidate="txtPrecioUnitarioN" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <table><tr><td id="tdValorAgregadoTexto" runat="server"></td></tr></table>
-    <asp:TextBox ID="txtValorAgregado" runat="server" />
+    Valor agregado <asp:TextBox ID="txtValorAgregado" runat="server" />
     <table><tr><td id="tdReleaseNumberData" runat="server"></td></tr></table>
-    <asp:TextBox ID="txtReleaseNumber" runat="server" />
-    <input type="button" id="btnCancelarDetalle" runat="server" />
-    <asp:Button ID="btnAplicarDetalle" runat="server" ValidationGroup="Detalle" OnClick="btnAplicarDetalle_Click" />
+    Release number <asp:TextBox ID="txtReleaseNumber" runat="server" />
+    <input type="button" id="btnCancelarDetalle" value="Cancelar detalle" runat="server" />
+    <asp:Button ID="btnAplicarDetalle" Text="Aplicar detalle" runat="server" ValidationGroup="Detalle" OnClick="btnAplicarDetalle_Click" />
     <asp:CustomValidator ID="custError" runat="server" />
     <table id="tblBotones" runat="server"><tr><td></td></tr></table>
-    <asp:CheckBox ID="cheFacturaSimilar" runat="server" />
-    <asp:CheckBox ID="cheMismaOrden" runat="server" />
-    <asp:Button ID="btnNuevo" runat="server" OnClick="btnNuevo_Click" />
-    <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
-    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
-    <asp:Button ID="btnNuevaBusqueda" runat="server" OnClick="btnNuevaBusqueda_Click" />
-    <input type="button" id="btnNuevoDetalle" runat="server" />
-    <asp:Button ID="btnDesligar" runat="server" OnClick="btnDesligar_Click" />
-    <input type="button" id="btnImprimir" runat="server" />
-    <asp:Button ID="btnEnviarNotificacion" runat="server" OnClick="btnEnviarNotificacion_Click" />
-    <input type="button" id="btnCerrar" runat="server" />
-    <asp:LinkButton ID="lnkConsultar" runat="server" OnClick="lnkConsultar_Click" />
-    <input type="button" id="btnRegresarRU" runat="server" />
-    <asp:Button ID="btnOrdenAutomatica" runat="server" OnClick="btnOrdenAutomatica_Click" />
-    <asp:Button ID="btnDocumentoTransporte" runat="server" OnClick="btnDocumentoTransporte_Click" />
-    <asp:RadioButtonList ID="radlDocumentoTransporte" runat="server"><asp:ListItem Value="N" /><asp:ListItem Value="E" /></asp:RadioButtonList>
+    Factura similar <asp:CheckBox ID="cheFacturaSimilar" runat="server" />
+    Misma orden <asp:CheckBox ID="cheMismaOrden" runat="server" />
+    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" />
+    <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" />
+    <asp:Button ID="btnNuevaBusqueda" Text="Nueva busqueda" runat="server" OnClick="btnNuevaBusqueda_Click" />
+    <input type="button" id="btnNuevoDetalle" value="Nuevo detalle" runat="server" />
+    <asp:Button ID="btnDesligar" Text="Desligar" runat="server" OnClick="btnDesligar_Click" />
+    <input type="button" id="btnImprimir" value="Imprimir" runat="server" />
+    <asp:Button ID="btnEnviarNotificacion" Text="Enviar notificacion" runat="server" OnClick="btnEnviarNotificacion_Click" />
+    <input type="button" id="btnCerrar" value="Cerrar" runat="server" />
+    <asp:LinkButton ID="lnkConsultar" Text="Consultar" runat="server" OnClick="lnkConsultar_Click" />
+    <input type="button" id="btnRegresarRU" value="Regresar RU" runat="server" />
+    <asp:Button ID="btnOrdenAutomatica" Text="Orden automatica" runat="server" OnClick="btnOrdenAutomatica_Click" />
+    <asp:Button ID="btnDocumentoTransporte" Text="Documento transporte" runat="server" OnClick="btnDocumentoTransporte_Click" />
+    Radl documento transporte <asp:RadioButtonList ID="radlDocumentoTransporte" runat="server"><asp:ListItem Value="N" /><asp:ListItem Value="E" /></asp:RadioButtonList>
     <div id="divLinea" runat="server"></div>
     <asp:Label ID="lblMensajes" runat="server" />
     <asp:Label ID="lblFactura" runat="server" />
     <div id="EncabezadoGrid" runat="server"></div>
     <asp:DataGrid ID="grdFacturas" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanged="grdFacturas_SelectedIndexChanged">
         <Columns>
-            <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lnkSeleccionar" runat="server" CommandName="Select" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lnkSeleccionar" Text="Seleccionar" runat="server" CommandName="Select" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="NumeroFactura" />
             <asp:BoundColumn DataField="Proveedor" />
             <asp:BoundColumn DataField="FechaFactura" DataFormatString="{0:d}" />

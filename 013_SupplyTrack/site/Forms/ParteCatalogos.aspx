@@ -7,29 +7,29 @@
 <body>
 <form id="Form1" runat="server">
     <asp:Label ID="lblEncabezado" runat="server" />
-    <asp:Button ID="btnNuevo" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
-    <input type="button" id="btnCerrar" runat="server" onclick="window.close();" />
+    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
+    <input type="button" id="btnCerrar" value="Cerrar" runat="server" onclick="window.close();" />
     <div id="divCatalogos" runat="server">
         <div id="lblNombreCat" runat="server"></div>
-        <asp:Button ID="btnCerrarCat" runat="server" OnClick="btnCerrarCat_Click" CausesValidation="false" />
-        <asp:TextBox ID="txtNomCatEs" runat="server" />
-        <asp:TextBox ID="txtNomCatEn" runat="server" />
-        <asp:TextBox ID="txtDesCatEs" runat="server" />
-        <asp:TextBox ID="txtDesCatEn" runat="server" />
-        <asp:Button ID="btnOK" runat="server" OnClick="btnOK_Click" CausesValidation="false" />
+        <asp:Button ID="btnCerrarCat" Text="Cerrar cat" runat="server" OnClick="btnCerrarCat_Click" CausesValidation="false" />
+        Nom cat es <asp:TextBox ID="txtNomCatEs" runat="server" />
+        Nom cat en <asp:TextBox ID="txtNomCatEn" runat="server" />
+        Des cat es <asp:TextBox ID="txtDesCatEs" runat="server" />
+        Des cat en <asp:TextBox ID="txtDesCatEn" runat="server" />
+        <asp:Button ID="btnOK" Text="OK" runat="server" OnClick="btnOK_Click" CausesValidation="false" />
         <asp:Label ID="lblMensajes" runat="server" />
     </div>
     <asp:Label ID="lblCatalogo" runat="server" />
-    <asp:DropDownList ID="cmbCatalogos" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbCatalogos_SelectedIndexChanged" />
-    <input type="button" id="btnCatalogos" runat="server" />
+    Catalogos <asp:DropDownList ID="cmbCatalogos" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbCatalogos_SelectedIndexChanged" />
+    <input type="button" id="btnCatalogos" value="Catalogos" runat="server" />
     <asp:RangeValidator ID="ranCatalogo" runat="server" ControlToValidate="cmbCatalogos" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <input type="hidden" id="txtIdCatalogo" runat="server" />
     <asp:Label ID="lblCodigo" runat="server" />
     <asp:Label ID="lblSiglas" runat="server" />
     <asp:CustomValidator ID="cusError" runat="server" />
     <asp:ValidationSummary ID="valErrores" runat="server" />
-    <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
-    <asp:Button ID="btnEliminar" runat="server" OnClick="btnEliminar_Click" CausesValidation="false" />
+    <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnEliminar" Text="Eliminar" runat="server" OnClick="btnEliminar_Click" CausesValidation="false" />
     <div id="EncabezadoGrid" runat="server"></div>
     <asp:DataGrid ID="grdCatalogos" runat="server" AutoGenerateColumns="false">
         <Columns>

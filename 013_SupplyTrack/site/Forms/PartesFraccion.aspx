@@ -12,25 +12,25 @@
     <uc:PageLayout ID="pageContent" runat="server" />
     <table><tr><td id="tdCeldaIzq" runat="server"></td><td id="tdCeldaDer" runat="server"></td></tr></table>
     <div id="Principal" runat="server">
-        <asp:DropDownList ID="cmbPaisImpo" runat="server" />
-        <asp:DropDownList ID="cmbPaisExpo" runat="server" />
-        <asp:DropDownList ID="cmbPaisOrigen" runat="server" />
-        <asp:CheckBox ID="chkTodasPartes" runat="server" AutoPostBack="true" OnCheckedChanged="chkTodasPartes_CheckedChanged" />
-        <asp:RadioButtonList ID="rbPartes" runat="server">
+        Pais impo <asp:DropDownList ID="cmbPaisImpo" runat="server" />
+        Pais expo <asp:DropDownList ID="cmbPaisExpo" runat="server" />
+        Pais origen <asp:DropDownList ID="cmbPaisOrigen" runat="server" />
+        Todas partes <asp:CheckBox ID="chkTodasPartes" runat="server" AutoPostBack="true" OnCheckedChanged="chkTodasPartes_CheckedChanged" />
+        Partes <asp:RadioButtonList ID="rbPartes" runat="server">
             <asp:ListItem Value="Pr" /><asp:ListItem Value="Pl" Selected="True" />
         </asp:RadioButtonList>
-        <asp:TextBox ID="txtNumParte" runat="server" />
-        <input type="button" id="btnPartes" runat="server" CausesValidation="false" onserverclick="btnPartes_ServerClick" />
-        <asp:TextBox ID="txtFraccion" runat="server" />
-        <asp:DropDownList ID="cmbVer" runat="server">
+        Num parte <asp:TextBox ID="txtNumParte" runat="server" />
+        <input type="button" id="btnPartes" value="Partes" runat="server" CausesValidation="false" onserverclick="btnPartes_ServerClick" />
+        Fraccion <asp:TextBox ID="txtFraccion" runat="server" />
+        Ver <asp:DropDownList ID="cmbVer" runat="server">
             <asp:ListItem Value="1" /><asp:ListItem Value="2" /><asp:ListItem Value="3" />
         </asp:DropDownList>
-        <asp:Button ID="btnAceptar" runat="server" OnClick="btnAceptar_Click" />
+        <asp:Button ID="btnAceptar" Text="Aceptar" runat="server" OnClick="btnAceptar_Click" />
         <asp:CustomValidator ID="custError" runat="server" />
         <asp:ValidationSummary ID="ValError" runat="server" />
     </div>
     <div id="Consulta" runat="server">
-        <asp:Button ID="btnNuevo" runat="server" OnClick="btnNuevo_Click" />
+        <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" />
         <asp:Label ID="lblMensajes" runat="server" />
         <div id="EncabezadoGrid" runat="server"></div>
         <asp:DataGrid ID="grdPartesFracciones" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanged="grdPartesFracciones_SelectedIndexChanged">

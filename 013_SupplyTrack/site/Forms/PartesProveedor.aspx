@@ -7,15 +7,15 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Label ID="lblPartePlanta" runat="server" />
-    <asp:Button ID="btnNuevo" runat="server" OnClick="btnNuevo_Click" />
-    <input type="button" id="btnCerrar" runat="server" />
+    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" />
+    <input type="button" id="btnCerrar" value="Cerrar" runat="server" />
     <asp:UpdatePanel ID="udpGeneral" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblMensajes" runat="server" />
     <table id="Principal" runat="server"><tr><td></td></tr></table>
     <table><tr id="Cuerpo" runat="server"><td></td></tr></table>
     <input type="text" id="txtEntidad" runat="server" />
-    <asp:Button ID="btnDetalleProveedor" runat="server" OnClick="btnDetalleProveedor_Click" />
-    <asp:Button ID="lnkProveedores" runat="server" OnClick="lnkProveedores_Click" />
+    <asp:Button ID="btnDetalleProveedor" Text="Detalle proveedor" runat="server" OnClick="btnDetalleProveedor_Click" />
+    <asp:Button ID="lnkProveedores" Text="Proveedores" runat="server" OnClick="lnkProveedores_Click" />
     <asp:RequiredFieldValidator ID="reqEntidad" runat="server" ControlToValidate="txtEntidad" />
     <input type="hidden" id="txtIdEntidad" runat="server" />
     <table><tr id="tr18" runat="server"><td></td></tr></table>
@@ -46,9 +46,9 @@
     <asp:Label ID="lblSupplierData" runat="server" />
     <asp:TextBox ID="txtSupplierData" runat="server" />
     <table><tr id="tr7" runat="server"><td></td></tr></table>
-    <asp:DropDownList ID="cboMetodoValoracion" runat="server" />
+    Metodo valoracion <asp:DropDownList ID="cboMetodoValoracion" runat="server" />
     <table><tr id="tr8" runat="server"><td></td></tr></table>
-    <asp:DropDownList ID="cmbPaises" runat="server" />
+    Paises <asp:DropDownList ID="cmbPaises" runat="server" />
     <table><tr id="tr9" runat="server"><td></td></tr></table>
     <asp:Label ID="lblPrice" runat="server" />
     <asp:TextBox ID="txtPrice" runat="server" />
@@ -56,40 +56,40 @@
     <asp:Label ID="lblCurrency" runat="server" />
     <asp:DropDownList ID="ddlCurrency" runat="server" />
     <table><tr id="tr10" runat="server"><td></td></tr></table>
-    <asp:TextBox ID="txtFraccion" runat="server" />
+    Fraccion <asp:TextBox ID="txtFraccion" runat="server" />
     <table><tr id="tr11" runat="server"><td></td></tr></table>
-    <asp:TextBox ID="txtDescFraccion" runat="server" />
+    Desc fraccion <asp:TextBox ID="txtDescFraccion" runat="server" />
     <table><tr id="tr12" runat="server"><td></td></tr></table>
     <div id="lbl_UMT" runat="server"></div>
-    <asp:CheckBoxList ID="chkUnidadesMedida" runat="server" />
+    Unidades medida <asp:CheckBoxList ID="chkUnidadesMedida" runat="server" />
     <table><tr id="tr13" runat="server"><td></td></tr></table>
-    <asp:TextBox ID="txtHeight" runat="server" OnTextChanged="txtHeight_TextChanged" />
+    Height <asp:TextBox ID="txtHeight" runat="server" OnTextChanged="txtHeight_TextChanged" />
     <asp:RangeValidator ID="Rangevalidator1" runat="server" ControlToValidate="txtWidth" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <input type="radio" id="rdbInches" runat="server" />
-    <asp:TextBox ID="txtWidth" runat="server" />
+    Width <asp:TextBox ID="txtWidth" runat="server" />
     <asp:RangeValidator ID="Rangevalidator2" runat="server" ControlToValidate="txtWidth" MinimumValue="0" MaximumValue="999999999" Type="Double" />
-    <asp:TextBox ID="txtLength" runat="server" />
+    Length <asp:TextBox ID="txtLength" runat="server" />
     <asp:RangeValidator ID="Rangevalidator3" runat="server" ControlToValidate="txtWidth" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <table><tr id="tr14" runat="server"><td></td></tr></table>
-    <asp:TextBox ID="txtWeight" runat="server" />
+    Weight <asp:TextBox ID="txtWeight" runat="server" />
     <asp:RequiredFieldValidator ID="reqWeight" runat="server" ControlToValidate="txtWeight" />
     <asp:RegularExpressionValidator ID="regexpWeight" runat="server" ControlToValidate="txtWeight" ValidationExpression=".*" />
     <input type="radio" id="rdbPounds" runat="server" />
     <table><tr id="tr15" runat="server"><td></td></tr></table>
     <table><tr id="tr16" runat="server"><td></td></tr></table>
     <asp:Label ID="lblLine" runat="server" />
-    <asp:RadioButtonList ID="rblLine" runat="server" OnSelectedIndexChanged="rblLine_SelectedIndexChanged" />
+    Line <asp:RadioButtonList ID="rblLine" runat="server" OnSelectedIndexChanged="rblLine_SelectedIndexChanged" />
     <table><tr id="tr17" runat="server"><td></td></tr></table>
     <table><tr id="tr19" runat="server"><td></td></tr></table>
     <table><tr id="trSeller" runat="server"><td></td></tr></table>
     <asp:Label ID="lblSeller" runat="server" />
     <asp:Literal ID="Literal11" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompSeller" runat="server" WebServiceType="UsersUserName" />
+    Auto comp seller <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompSeller" runat="server" WebServiceType="UsersUserName" />
     <asp:Label ID="Label12" runat="server" />
     <table><tr id="trAssignedPercentage" runat="server"><td></td></tr></table>
     <asp:Label ID="lblAssignedPercentage" runat="server" />
     <asp:Literal ID="Literal1" runat="server" />
-    <asp:TextBox ID="txtAssignedPercentage" runat="server" />
+    Assigned percentage <asp:TextBox ID="txtAssignedPercentage" runat="server" />
     <asp:Label ID="Label7" runat="server" />
     <asp:Label ID="lblValidPercentage" runat="server" />
     <asp:RegularExpressionValidator ID="revAssignedPercentage" runat="server" ControlToValidate="txtAssignedPercentage" ValidationExpression=".*" />
@@ -106,7 +106,7 @@
     <asp:Label ID="lblTransitTime" runat="server" />
     <asp:Literal ID="Literal3" runat="server" />
     <asp:UpdatePanel ID="updateTransit" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:TextBox ID="txtTransit" runat="server" OnTextChanged="txtTransit_TextChanged" />
+    Transit <asp:TextBox ID="txtTransit" runat="server" OnTextChanged="txtTransit_TextChanged" />
     <asp:Label ID="Label1" runat="server" />
     <asp:Label ID="lblRequiredTransit" runat="server" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidator1" runat="server" ControlToValidate="txtParteProveedor" ValidationExpression=".*" />
@@ -114,80 +114,80 @@
     <asp:Label ID="lblHandlingTime" runat="server" />
     <asp:Literal ID="Literal7" runat="server" />
     <asp:UpdatePanel ID="updateHandling" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:TextBox ID="txtHandling" runat="server" OnTextChanged="txtHandling_textChanged" />
+    Handling <asp:TextBox ID="txtHandling" runat="server" OnTextChanged="txtHandling_textChanged" />
     <asp:Label ID="Label3" runat="server" />
     <asp:Label ID="lblRequiredHandaling" runat="server" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidator2" runat="server" ControlToValidate="txtParteProveedor" ValidationExpression=".*" />
     <table><tr id="tr23" runat="server"><td></td></tr></table>
     <asp:Label ID="lblTotalLeadTime" runat="server" />
     <asp:Literal ID="Literal4" runat="server" />
-    <asp:TextBox ID="txtTotal" runat="server" />
+    Total <asp:TextBox ID="txtTotal" runat="server" />
     <asp:Label ID="Label6" runat="server" />
     <asp:Label ID="lblRequiredTotal" runat="server" />
     <table><tr id="tr30" runat="server"><td></td></tr></table>
     <asp:Label ID="lblDaysNotification" runat="server" />
     <asp:Literal ID="Literal8" runat="server" />
-    <asp:TextBox ID="txtDays" runat="server" />
+    Days <asp:TextBox ID="txtDays" runat="server" />
     <asp:Label ID="Label8" runat="server" />
     <asp:Label ID="lblRequiredDays" runat="server" />
     <table><tr id="tr24" runat="server"><td></td></tr></table>
     <asp:Label ID="lblPlanner" runat="server" />
     <asp:Literal ID="Literal5" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompPlanner" runat="server" WebServiceType="UsersUserName" />
+    Auto comp planner <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompPlanner" runat="server" WebServiceType="UsersUserName" />
     <asp:Label ID="lblRequiredPlanner" runat="server" />
     <table><tr id="tr25" runat="server"><td></td></tr></table>
     <asp:Label ID="lblPurchaser" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
+    Auto comp buyer <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
     <asp:Label ID="Label2" runat="server" />
     <table><tr id="tr34" runat="server"><td></td></tr></table>
     <asp:Label ID="lblProgramManager" runat="server" />
     <asp:Literal ID="Literal34" runat="server" />
-    <asp:DropDownList ID="dropDownUsersMyCompany" runat="server" />
+    Users my company <asp:DropDownList ID="dropDownUsersMyCompany" runat="server" />
     <table><tr id="tr28" runat="server"><td></td></tr></table>
     <asp:Label ID="lblTransport" runat="server" />
-    <asp:DropDownList ID="cmbTransport" runat="server" />
+    Transport <asp:DropDownList ID="cmbTransport" runat="server" />
     <asp:Label ID="Label5" runat="server" />
     <table><tr id="tr29" runat="server"><td></td></tr></table>
     <asp:Label ID="lblEquipment" runat="server" />
     <asp:Literal ID="Literal6" runat="server" />
-    <asp:DropDownList ID="cmbEquipment" runat="server" />
+    Equipment <asp:DropDownList ID="cmbEquipment" runat="server" />
     <asp:Label ID="Label4" runat="server" />
     <asp:Literal ID="lblSpecialProgram" runat="server" />
-    <asp:DropDownList ID="ddlSpecialProgram" runat="server" />
+    Special program <asp:DropDownList ID="ddlSpecialProgram" runat="server" />
     <asp:Literal ID="lblCertificateNumber" runat="server" />
-    <asp:TextBox ID="txtCertificateNumber" runat="server" />
+    Certificate number <asp:TextBox ID="txtCertificateNumber" runat="server" />
     <asp:Literal ID="lblEligibilityStatus" runat="server" />
-    <asp:DropDownList ID="ddlEligibilityStatus" runat="server" />
+    Eligibility status <asp:DropDownList ID="ddlEligibilityStatus" runat="server" />
     <asp:Label ID="lblEligibilityPeriod" runat="server" />
     <asp:Literal ID="literal12" runat="server" />
     <asp:Label ID="lblEligibilityStartDate" runat="server" />
     <asp:Literal ID="literal13" runat="server" />
-    <asp:TextBox ID="txtEligibilityStartDate" runat="server" />
+    Eligibility start date <asp:TextBox ID="txtEligibilityStartDate" runat="server" />
     <dramcale:Calendar ID="dteEligibilityStartDate" runat="server" DatePickerMode="true" TextBoxId="txtEligibilityStartDate" />
     <ajax:MaskedEditExtender ID="meeEligibilityStartDate" runat="server" TargetControlID="txtEligibilityStartDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevEligibilityStartDate" runat="server" ControlExtender="meeEligibilityStartDate" ControlToValidate="txtEligibilityStartDate" />
     <asp:Label ID="lblEligibilityEndDate" runat="server" />
     <asp:Literal ID="literal14" runat="server" />
-    <asp:TextBox ID="txtEligibilityEndDate" runat="server" />
+    Eligibility end date <asp:TextBox ID="txtEligibilityEndDate" runat="server" />
     <dramcale:Calendar ID="dteEligibilityEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEligibilityEndDate" />
     <ajax:MaskedEditExtender ID="meeEligibilityEndDate" runat="server" TargetControlID="txtEligibilityEndDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevEligibilityEndDate" runat="server" ControlExtender="meeEligibilityEndDate" ControlToValidate="txtEligibilityEndDate" />
     <asp:Label ID="lblDefaultCarrier" runat="server" />
     <asp:Literal ID="literalCarrier" runat="server" />
-    <asp:DropDownList ID="ddlDefaultCarrier" runat="server" />
+    Default carrier <asp:DropDownList ID="ddlDefaultCarrier" runat="server" />
     <asp:Label ID="lblCarrierExpiration" runat="server" />
     <asp:Literal ID="literalCarrierExp" runat="server" />
-    <asp:TextBox ID="txtCarrierExpiration" runat="server" />
+    Carrier expiration <asp:TextBox ID="txtCarrierExpiration" runat="server" />
     <dramcale:Calendar ID="dteCarrierExpiration" runat="server" DatePickerMode="true" TextBoxId="txtCarrierExpiration" />
     <ajax:MaskedEditExtender ID="meeCarrierExpiration" runat="server" TargetControlID="txtCarrierExpiration" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevCarrierExpiration" runat="server" ControlExtender="meeCarrierExpiration" ControlToValidate="txtCarrierExpiration" />
     <asp:Label ID="lbFormatoFechaCarrier" runat="server" />
     <asp:Label ID="lbDefaultCustomBroker" runat="server" />
     <asp:Literal ID="literal9" runat="server" />
-    <asp:DropDownList ID="ddlDefaultCustomBroker" runat="server" />
+    Default custom broker <asp:DropDownList ID="ddlDefaultCustomBroker" runat="server" />
     <asp:Label ID="ltCustomBrokerExpiration" runat="server" />
     <asp:Literal ID="literal10" runat="server" />
-    <asp:TextBox ID="txtCustomBrokerExpiration" runat="server" />
+    Custom broker expiration <asp:TextBox ID="txtCustomBrokerExpiration" runat="server" />
     <dramcale:Calendar ID="dteCustomBrokerExpiration" runat="server" DatePickerMode="true" TextBoxId="txtCustomBrokerExpiration" />
     <ajax:MaskedEditExtender ID="meeCustomBrokerExpiration" runat="server" TargetControlID="txtCustomBrokerExpiration" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevCustomBrokerExpiration" runat="server" ControlExtender="meeCustomBrokerExpiration" ControlToValidate="txtCustomBrokerExpiration" />
@@ -198,7 +198,7 @@
     <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
     <asp:Button ID="btnEliminar" runat="server" OnClick="btnEliminar_Click" />
     <input type="button" id="btnEmpaques" runat="server" />
-    <asp:Button ID="btnManufacturingTime" runat="server" />
+    <asp:Button ID="btnManufacturingTime" Text="Manufacturing time" runat="server" />
     <input type="button" id="btnExcepciones" runat="server" />
     <asp:Label ID="lblMensajes2" runat="server" />
     <div id="EncabezadoGrid" runat="server"></div>

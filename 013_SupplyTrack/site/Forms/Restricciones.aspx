@@ -5,12 +5,12 @@
     <uc:PageLayout ID="pageContent" runat="server" />
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
     <table id="Table2" runat="server"><tr><td></td></tr></table>
-    <input type="button" id="btnClose" runat="server" />
+    <input type="button" id="btnClose" value="Close" runat="server" />
     <div id="EncabezadoGrid" runat="server"></div>
     <asp:DataGrid ID="grdRestricciones" runat="server" AutoGenerateColumns="false" AllowSorting="true">
         <Columns>
             <asp:BoundColumn DataField="IdParte" />
-            <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnImage" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnImage" Text="Image" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="NumParte" SortExpression="NumParte" />
             <asp:BoundColumn DataField="DescParte" SortExpression="DescParte" />
             <asp:BoundColumn DataField="UMP" SortExpression="UMP" />

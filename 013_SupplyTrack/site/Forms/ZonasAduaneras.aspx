@@ -7,37 +7,37 @@
     <uc:PageLayout ID="pageContent" runat="server" />
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
     <asp:UpdatePanel ID="udpPage" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnNuevo" runat="server" OnClick="btnNuevo_Click" />
-    <asp:Button ID="btnClearFields" runat="server" />
-    <input type="button" id="btnClose" runat="server" />
-    <asp:DropDownList ID="cboPais" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboPais_SelectedIndexChanged" />
-    <asp:TextBox ID="txtCodigo" runat="server" />
+    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" />
+    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" />
+    <input type="button" id="btnClose" value="Close" runat="server" />
+    Pais <asp:DropDownList ID="cboPais" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboPais_SelectedIndexChanged" />
+    Codigo <asp:TextBox ID="txtCodigo" runat="server" />
     <asp:RequiredFieldValidator ID="reqCodigo" runat="server" ControlToValidate="txtCodigo" />
-    <asp:TextBox ID="txtNombre" runat="server" />
+    Nombre <asp:TextBox ID="txtNombre" runat="server" />
     <asp:RequiredFieldValidator ID="reqNombreEs" runat="server" ControlToValidate="txtNombre" />
-    <asp:TextBox ID="txtDescripcion" runat="server" />
-    <asp:TextBox ID="txtName" runat="server" />
+    Descripcion <asp:TextBox ID="txtDescripcion" runat="server" />
+    Name <asp:TextBox ID="txtName" runat="server" />
     <asp:RequiredFieldValidator ID="reqNombreEn" runat="server" ControlToValidate="txtName" />
-    <asp:TextBox ID="txtDescription" runat="server" />
+    Description <asp:TextBox ID="txtDescription" runat="server" />
     <asp:Label ID="lblEstados" runat="server" />
     <oboulist:ListBox ID="lstEstados" runat="server" />
-    <asp:Button ID="btnAgregarEstado" runat="server" OnClick="btnAgregarEstado_Click" />
-    <asp:Button ID="btnAgregarEstados" runat="server" OnClick="btnAgregarEstados_Click" />
-    <asp:Button ID="btnQuitarEstado" runat="server" OnClick="btnQuitarEstado_Click" />
-    <asp:Button ID="btnQuitarEstados" runat="server" OnClick="btnQuitarEstados_Click" />
+    <asp:Button ID="btnAgregarEstado" Text="Agregar estado" runat="server" OnClick="btnAgregarEstado_Click" />
+    <asp:Button ID="btnAgregarEstados" Text="Agregar estados" runat="server" OnClick="btnAgregarEstados_Click" />
+    <asp:Button ID="btnQuitarEstado" Text="Quitar estado" runat="server" OnClick="btnQuitarEstado_Click" />
+    <asp:Button ID="btnQuitarEstados" Text="Quitar estados" runat="server" OnClick="btnQuitarEstados_Click" />
     <oboulist:ListBox ID="lstEstadosZona" runat="server" />
-    <asp:Button ID="btnCiudades" runat="server" OnClick="btnCiudades_Click" />
+    <asp:Button ID="btnCiudades" Text="Ciudades" runat="server" OnClick="btnCiudades_Click" />
     <oboulist:ListBox ID="lstCiudades" runat="server" />
-    <asp:Button ID="btnAgregarCiudad" runat="server" OnClick="btnAgregarCiudad_Click" />
-    <asp:Button ID="btnAgregarCiudades" runat="server" OnClick="btnAgregarCiudades_Click" />
-    <asp:Button ID="btnQuitarCiudad" runat="server" OnClick="btnQuitarCiudad_Click" />
-    <asp:Button ID="btnQuitarCiudades" runat="server" OnClick="btnQuitarCiudades_Click" />
+    <asp:Button ID="btnAgregarCiudad" Text="Agregar ciudad" runat="server" OnClick="btnAgregarCiudad_Click" />
+    <asp:Button ID="btnAgregarCiudades" Text="Agregar ciudades" runat="server" OnClick="btnAgregarCiudades_Click" />
+    <asp:Button ID="btnQuitarCiudad" Text="Quitar ciudad" runat="server" OnClick="btnQuitarCiudad_Click" />
+    <asp:Button ID="btnQuitarCiudades" Text="Quitar ciudades" runat="server" OnClick="btnQuitarCiudades_Click" />
     <oboulist:ListBox ID="lstCiudadesZona" runat="server" />
-    <asp:CheckBox ID="chkActivo" runat="server" />
+    Activo <asp:CheckBox ID="chkActivo" runat="server" />
     <asp:ValidationSummary ID="valError" runat="server" />
     <asp:CustomValidator ID="cust" runat="server" />
-    <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
-    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
+    <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
     <asp:Label ID="lblResultado" runat="server" />
     <div id="EncabezadoGrid" runat="server"></div>
     <asp:DataGrid ID="grdZonas" runat="server" OnSelectedIndexChanged="grdZonas_SelectedIndexChanged" AutoGenerateColumns="false">

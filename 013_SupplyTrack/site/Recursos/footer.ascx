@@ -1,2 +1,2 @@
 <%@ Control Language="C#" AutoEventWireup="true" Inherits="SupplyTrack.Recursos.footer" %>
-<asp:Button ID="btnSupport" runat="server" />
+<asp:Button ID="btnSupport" Text="Support" runat="server" />

@@ -4,8 +4,8 @@
 <%@ Register TagPrefix="uc" TagName="BusinessEvent_DDL_Autocomplete_Relations" Src="~/WEB/UserControls/BusinessEvent_DDL_Autocomplete_Relations.ascx" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="Manager" runat="server" />
-    <asp:TextBox ID="txtTest" runat="server" />
+    Test <asp:TextBox ID="txtTest" runat="server" />
     <uc:NotificationBody ID="nbTest" runat="server" />
-    <asp:Button ID="btnAplicar" runat="server" OnClick="Aplicar" />
-    <uc:BusinessEvent_DDL_Autocomplete_Relations ID="le" runat="server" />
+    <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="Aplicar" />
+    Le <uc:BusinessEvent_DDL_Autocomplete_Relations ID="le" runat="server" />
 </asp:Content>

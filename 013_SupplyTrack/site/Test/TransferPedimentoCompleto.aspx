@@ -6,9 +6,9 @@
 <form id="form1" runat="server">
     <asp:TextBox ID="Pedimento" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="Pedimento" />
-    <asp:TextBox ID="Patente" runat="server" />
+    Patente <asp:TextBox ID="Patente" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator2" runat="server" ControlToValidate="Pedimento" />
-    <asp:TextBox ID="Aduana" runat="server" />
+    Aduana <asp:TextBox ID="Aduana" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator3" runat="server" ControlToValidate="Pedimento" />
     <asp:Label ID="Label1" runat="server" />
     <asp:Label ID="lbltransferencia" runat="server" />

@@ -3,25 +3,25 @@
 <%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
-    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
+    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
     <asp:UpdatePanel ID="udpMessage" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblMessage" runat="server" />
     <asp:TextBox ID="txtSCMInvoice" runat="server" />
-    <asp:TextBox ID="txtBLNumber" runat="server" />
+    BL number <asp:TextBox ID="txtBLNumber" runat="server" />
     <asp:UpdatePanel ID="udpCarrier" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:TextBox ID="txtCarrier" runat="server" />
+    Carrier <asp:TextBox ID="txtCarrier" runat="server" />
     <asp:HiddenField ID="hdnCarrier" runat="server" />
-    <asp:Button ID="btnCarrier" runat="server" OnClick="btnValidateCarrier_Click" />
-    <input type="button" id="btnSearchCarrier" runat="server" />
+    <asp:Button ID="btnCarrier" Text="Carrier" runat="server" OnClick="btnValidateCarrier_Click" />
+    <input type="button" id="btnSearchCarrier" value="Search carrier" runat="server" />
     <asp:RequiredFieldValidator ID="rfvCarrier" runat="server" ControlToValidate="txtCarrier" />
     <asp:Label ID="lblCarrierDescription" runat="server" />
     <asp:TextBox ID="txtLogisticRouteNumber" runat="server" />
     <asp:HiddenField ID="hdnIdLogisticRoute" runat="server" />
-    <asp:TextBox ID="txtInitialDate" runat="server" />
+    Initial date <asp:TextBox ID="txtInitialDate" runat="server" />
     <dramcale:Calendar ID="calInitialDate" runat="server" DatePickerMode="true" TextBoxId="txtInitialDate" />
     <ajax:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="txtInitialDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevInitialDate" runat="server" ControlExtender="meeInitialDate" ControlToValidate="txtInitialDate" />
-    <asp:TextBox ID="txtFinalDate" runat="server" />
+    Final date <asp:TextBox ID="txtFinalDate" runat="server" />
     <dramcale:Calendar ID="calFinalDate" runat="server" DatePickerMode="true" TextBoxId="txtFinalDate" />
     <ajax:MaskedEditExtender ID="meeFinalDate" runat="server" TargetControlID="txtFinalDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevFinalDate" runat="server" ControlExtender="meeFinalDate" ControlToValidate="txtFinalDate" />
@@ -30,12 +30,12 @@
     <asp:RadioButton ID="rdbRejected" runat="server" GroupName="Status" />
     <asp:RadioButton ID="rdbWithoutDocuments" runat="server" GroupName="Status" />
     <asp:RadioButton ID="rdbAll" runat="server" GroupName="Status" />
-    <asp:RadioButtonList ID="rblInvoiceType" runat="server">
+    Invoice type <asp:RadioButtonList ID="rblInvoiceType" runat="server">
       <asp:ListItem Value="A" Selected="True" />
       <asp:ListItem Value="S" />
       <asp:ListItem Value="E" />
     </asp:RadioButtonList>
-    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
+    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
     <asp:UpdatePanel ID="udpGrid" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:GridView ID="grdSCMInvoces" runat="server" AutoGenerateColumns="false" AllowPaging="true" PageSize="20" DataKeyNames="IdSCMInvoice"
         OnPageIndexChanging="grdSCMInvoces_PageIndexChanging" OnRowDataBound="grdSCMInvoces_RowDataBound" OnDataBound="grdSCMInvoices_DataBound">
@@ -77,7 +77,7 @@
         <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtRemarks" runat="server" Text='<%# Eval("Remarks") %>' /></ItemTemplate></asp:TemplateField>
       </Columns>
     </asp:GridView>
-    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
 <script type="text/javascript">
 function equalColumnsWidthToMax() {
     var grids = document.querySelectorAll('table[id*="grd"]');

@@ -4,7 +4,7 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:UpdatePanel ID="udpTitle" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblTitle" runat="server" />
-    <asp:Button ID="btnNew" runat="server" OnClick="btnNew_OnClick" />
+    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_OnClick" />
     <asp:UpdatePanel ID="udpSearchPedimentos" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:HiddenField ID="hdnIdEntidadDespacho" runat="server" />
     <asp:HiddenField ID="hdfIdPrepedimento" runat="server" />
@@ -15,9 +15,9 @@
     <table id="tblSearch" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="Space" runat="server" />
     <asp:Label ID="lblSearchInvioceFormat" runat="server" />
-    <asp:TextBox ID="txtSearchPedimentoAutoComplete" runat="server" />
+    Search pedimento auto complete <asp:TextBox ID="txtSearchPedimentoAutoComplete" runat="server" />
     <asp:HiddenField ID="hdfIdPedimentoAutoComplete" runat="server" />
-    <asp:Button ID="btnAddPedimento" runat="server" OnClick="btnAddPedimento_OnClick" />
+    <asp:Button ID="btnAddPedimento" Text="Add pedimento" runat="server" OnClick="btnAddPedimento_OnClick" />
     <asp:Label ID="lblOnlyPayPediments" runat="server" />
     <asp:Label ID="lblErrorToSelectPediment" runat="server" />
     <table id="tblSupplierLocation" runat="server"><tr><td></td></tr></table>
@@ -53,9 +53,9 @@
     <asp:UpdateProgress ID="UpdateProgress1" runat="server"><ProgressTemplate></ProgressTemplate></asp:UpdateProgress>
     <asp:UpdatePanel ID="UdpButons" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblErrorGrid" runat="server" />
-    <asp:Button ID="btnGenerate" runat="server" OnClick="btnGenerate_OnClick" />
+    <asp:Button ID="btnGenerate" Text="Generate" runat="server" OnClick="btnGenerate_OnClick" />
     <asp:Label ID="lblErrorDowload" runat="server" />
-    <asp:Button ID="btnDownload" runat="server" OnClick="btnDownload_OnClick" />
+    <asp:Button ID="btnDownload" Text="Download" runat="server" OnClick="btnDownload_OnClick" />
 <script type="text/javascript">
 function Descargar(zipName) { window.open(zipName); }
 </script>

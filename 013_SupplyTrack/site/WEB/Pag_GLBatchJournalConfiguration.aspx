@@ -5,33 +5,33 @@
      btnStartSearch raise the code's new and search-mode handlers. --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <suppcont:Form ID="form" runat="server" />
-    <asp:TextBox ID="txtPatent" runat="server" />
+    Patent <asp:TextBox ID="txtPatent" runat="server" />
     <asp:RequiredFieldValidator ID="rfvPatent" runat="server" ControlToValidate="txtPatent" Text="*" />
-    <asp:DropDownList ID="ddlOperation" runat="server">
+    Operation <asp:DropDownList ID="ddlOperation" runat="server">
         <asp:ListItem Value="" />
         <asp:ListItem Value="1" />
         <asp:ListItem Value="2" />
     </asp:DropDownList>
     <asp:RequiredFieldValidator ID="rfvOperation" runat="server" ControlToValidate="ddlOperation" Text="*" />
-    <asp:TextBox ID="txtCompany" runat="server" />
-    <asp:TextBox ID="txtPayingCompany" runat="server" />
-    <asp:TextBox ID="txtCurrencyCode" runat="server" />
-    <asp:TextBox ID="txtVendor" runat="server" />
-    <asp:TextBox ID="txtDocumentType" runat="server" />
-    <asp:TextBox ID="txtGLAccount1" runat="server" />
-    <asp:TextBox ID="txtDebitCredit1" runat="server" />
-    <asp:TextBox ID="txtItemText" runat="server" />
-    <asp:TextBox ID="txtGLAccount2" runat="server" />
-    <asp:TextBox ID="txtDebitCredit2" runat="server" />
-    <asp:TextBox ID="txtTaxCode" runat="server" />
-    <asp:TextBox ID="txtCostCenter" runat="server" />
-    <asp:TextBox ID="txtVatTaxCode" runat="server" />
-    <asp:TextBox ID="txtDebitCredit3" runat="server" />
-    <asp:TextBox ID="txtSalesTaxCode" runat="server" />
-    <asp:Button ID="btnNew" runat="server" CausesValidation="false" OnClick="btnNew_Click" />
-    <asp:Button ID="btnStartSearch" runat="server" CausesValidation="false" OnClick="btnStartSearch_Click" />
-    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
-    <asp:Button ID="btnSearch" runat="server" CausesValidation="false" OnClick="btnSearch_Click" />
-    <asp:Button ID="btnDelete" runat="server" CausesValidation="false" OnClick="btnDelete_Click" />
+    Company <asp:TextBox ID="txtCompany" runat="server" />
+    Paying company <asp:TextBox ID="txtPayingCompany" runat="server" />
+    Currency code <asp:TextBox ID="txtCurrencyCode" runat="server" />
+    Vendor <asp:TextBox ID="txtVendor" runat="server" />
+    Document type <asp:TextBox ID="txtDocumentType" runat="server" />
+    GL account 1 <asp:TextBox ID="txtGLAccount1" runat="server" />
+    Debit credit 1 <asp:TextBox ID="txtDebitCredit1" runat="server" />
+    Item text <asp:TextBox ID="txtItemText" runat="server" />
+    GL account 2 <asp:TextBox ID="txtGLAccount2" runat="server" />
+    Debit credit 2 <asp:TextBox ID="txtDebitCredit2" runat="server" />
+    Tax code <asp:TextBox ID="txtTaxCode" runat="server" />
+    Cost center <asp:TextBox ID="txtCostCenter" runat="server" />
+    Vat tax code <asp:TextBox ID="txtVatTaxCode" runat="server" />
+    Debit credit 3 <asp:TextBox ID="txtDebitCredit3" runat="server" />
+    Sales tax code <asp:TextBox ID="txtSalesTaxCode" runat="server" />
+    <asp:Button ID="btnNew" Text="New" runat="server" CausesValidation="false" OnClick="btnNew_Click" />
+    <asp:Button ID="btnStartSearch" Text="Start search" runat="server" CausesValidation="false" OnClick="btnStartSearch_Click" />
+    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnSearch" Text="Search" runat="server" CausesValidation="false" OnClick="btnSearch_Click" />
+    <asp:Button ID="btnDelete" Text="Delete" runat="server" CausesValidation="false" OnClick="btnDelete_Click" />
     <asp:GridView ID="grdItems" runat="server" AutoGenerateColumns="true" DataKeyNames="IdRow" AutoGenerateSelectButton="true" AllowPaging="true" OnSelectedIndexChanged="grdItems_SelectedIndexChanged" OnPageIndexChanging="grdItems_PageIndexChanging" />
 </asp:Content>

@@ -3,31 +3,31 @@
 <%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
 <%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
 <%@ Register TagPrefix="uc" TagName="SupplyTrackAutocompleteAdd" Src="~/WEB/UserControls/SupplyTrackAutocompleteAdd.ascx" %>
-<asp:TextBox ID="dtpFechaInicio" runat="server" />
+Dtp fecha inicio <asp:TextBox ID="dtpFechaInicio" runat="server" />
 <dramcale:Calendar ID="calInitialDate" runat="server" DatePickerMode="true" TextBoxId="dtpFechaInicio" />
 <ajax:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="dtpFechaInicio" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="mevInitialDate" runat="server" ControlToValidate="dtpFechaInicio" ControlExtender="meeInitialDate" />
-<asp:TextBox ID="dtpFechaFin" runat="server" />
+Dtp fecha fin <asp:TextBox ID="dtpFechaFin" runat="server" />
 <dramcale:Calendar ID="calendar10" runat="server" DatePickerMode="true" TextBoxId="dtpFechaFin" />
 <ajax:MaskedEditExtender ID="meeFinalUpcommingRelease" runat="server" TargetControlID="dtpFechaFin" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="mevFinalUpcommingRelease" runat="server" ControlToValidate="dtpFechaFin" ControlExtender="meeFinalUpcommingRelease" />
-<asp:RadioButtonList ID="rdbImportForm" runat="server">
+Import form <asp:RadioButtonList ID="rdbImportForm" runat="server">
   <asp:ListItem Value="1" Selected="True" />
   <asp:ListItem Value="2" />
 </asp:RadioButtonList>
-<asp:DropDownList ID="ddlReportType" runat="server" />
+Report type <asp:DropDownList ID="ddlReportType" runat="server" />
 <asp:Label ID="lblGALDARIONumber" runat="server" />
-<asp:TextBox ID="txtGALDARIONumber" runat="server" />
+GALDARIO number <asp:TextBox ID="txtGALDARIONumber" runat="server" />
 <asp:Label ID="lblPant" runat="server" />
-<asp:DropDownList ID="DDLPant" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlBrokerNumber_SelectedIndexChange" />
+Pant <asp:DropDownList ID="DDLPant" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlBrokerNumber_SelectedIndexChange" />
 <asp:HiddenField ID="hdnBrokerNumberValue" runat="server" />
 <asp:Label ID="lblAduana" runat="server" />
-<asp:DropDownList ID="DDLAduana" runat="server" />
+Aduana <asp:DropDownList ID="DDLAduana" runat="server" />
 <asp:Label ID="lblPartNumber" runat="server" />
-<uc:SupplyTrackAutocompleteAdd ID="acPartNumber" runat="server" WebServiceType="Part" />
+Part number <uc:SupplyTrackAutocompleteAdd ID="acPartNumber" runat="server" WebServiceType="Part" />
 <asp:Label ID="lblInvoiceNumber" runat="server" />
-<asp:TextBox ID="txtInvoiceNumber" runat="server" />
+Invoice number <asp:TextBox ID="txtInvoiceNumber" runat="server" />
 <asp:Label ID="lblSupplier" runat="server" />
-<uc:SupplyTrackAutocompleteAdd ID="SupplyTrackAutocompleteAdd1" runat="server" WebServiceType="Supplier" />
+Supply track autocomplete add 1 <uc:SupplyTrackAutocompleteAdd ID="SupplyTrackAutocompleteAdd1" runat="server" WebServiceType="Supplier" />
 <asp:Label ID="lblSupplierCountry" runat="server" />
-<asp:DropDownList ID="ddlSupplierCountry" runat="server" />
+Supplier country <asp:DropDownList ID="ddlSupplierCountry" runat="server" />

@@ -12,30 +12,30 @@
 <asp:Label ID="lblResultsFilters" runat="server" />
 <asp:Panel ID="pnlRange" runat="server">
 <asp:Label ID="lblDateRange" runat="server" />
-<asp:TextBox ID="txtStartDate" runat="server" />
+Start date <asp:TextBox ID="txtStartDate" runat="server" />
 <asp:RequiredFieldValidator ID="RequiredFieldValidator_values" runat="server" ControlToValidate="txtStartDate" />
 <dramcale:Calendar ID="dtpStartDate" runat="server" DatePickerMode="true" TextBoxId="txtStartDate" />
 <ajax:MaskedEditExtender ID="txtStartDateMaskedEdit" runat="server" TargetControlID="txtStartDate" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="txtStartDateMaskedEdit_Validator" runat="server" ControlToValidate="txtStartDate" ControlExtender="txtStartDateMaskedEdit" />
 <asp:Label ID="lblDateTo" runat="server" />
-<asp:TextBox ID="txtEndDate" runat="server" />
+End date <asp:TextBox ID="txtEndDate" runat="server" />
 <asp:RequiredFieldValidator ID="RequiredFieldValidator2" runat="server" ControlToValidate="txtEndDate" />
 <dramcale:Calendar ID="dtpEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" />
 <ajax:MaskedEditExtender ID="txtEndDateMaskedEdit" runat="server" TargetControlID="txtEndDate" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="txtEndDateMaskedEdit_Validator" runat="server" ControlToValidate="txtEndDate" ControlExtender="txtEndDateMaskedEdit" />
 <asp:Label ID="Label3" runat="server" />
-<uc:SupplyTrackAutocompleteAdd ID="acPart" runat="server" WebServiceType="Part" />
+Part <uc:SupplyTrackAutocompleteAdd ID="acPart" runat="server" WebServiceType="Part" />
 </asp:Panel>
 <asp:Panel ID="pnlModel" runat="server" Visible="false">
 <asp:Label ID="lblModel" runat="server" />
-<uc:SupplyTrackAutocompleteAdd ID="acModel" runat="server" WebServiceType="Modelo" />
+Model <uc:SupplyTrackAutocompleteAdd ID="acModel" runat="server" WebServiceType="Modelo" />
 <asp:Label ID="lblModelDate" runat="server" />
-<asp:TextBox ID="txtModelDate" runat="server" />
+Model date <asp:TextBox ID="txtModelDate" runat="server" />
 <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtModelDate" />
 <dramcale:Calendar ID="dtpModelDate" runat="server" DatePickerMode="true" TextBoxId="txtModelDate" />
 <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtModelDate" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlToValidate="txtModelDate" ControlExtender="MaskedEditExtender1" />
 </asp:Panel>
-<asp:CheckBox ID="chkExplode" runat="server" />
-<asp:CheckBox ID="chkNoWaste" runat="server" />
-<asp:CheckBox ID="chkNoScrap" runat="server" />
+Explode <asp:CheckBox ID="chkExplode" runat="server" />
+No waste <asp:CheckBox ID="chkNoWaste" runat="server" />
+No scrap <asp:CheckBox ID="chkNoScrap" runat="server" />

@@ -3,19 +3,19 @@
 <%@ Register TagPrefix="uc" TagName="SupplyTrackAutocompleteNoRequired" Src="~/WEB/UserControls/SupplyTrackAutocompleteNoRequired.ascx" %>
 <%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
 <%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
-<uc:SupplyTrackAutocompleteNoRequired ID="staTrackingNumber" runat="server" />
-<uc:SupplyTrackAutocompleteNoRequired ID="staFTN" runat="server" />
-<asp:DropDownList ID="ddlPackageType" runat="server" />
-<uc:SupplyTrackAutocompleteNoRequired ID="staCarrier" runat="server" />
-<uc:SupplyTrackAutocompleteNoRequired ID="staSupplier" runat="server" />
-<uc:SupplyTrackAutocompleteNoRequired ID="staPartNumber" runat="server" />
-<uc:SupplyTrackAutocompleteNoRequired ID="staPurchaseOrder" runat="server" />
-<asp:TextBox ID="txtFromBuyersReport" runat="server" />
+Sta tracking number <uc:SupplyTrackAutocompleteNoRequired ID="staTrackingNumber" runat="server" />
+Sta FTN <uc:SupplyTrackAutocompleteNoRequired ID="staFTN" runat="server" />
+Package type <asp:DropDownList ID="ddlPackageType" runat="server" />
+Sta carrier <uc:SupplyTrackAutocompleteNoRequired ID="staCarrier" runat="server" />
+Sta supplier <uc:SupplyTrackAutocompleteNoRequired ID="staSupplier" runat="server" />
+Sta part number <uc:SupplyTrackAutocompleteNoRequired ID="staPartNumber" runat="server" />
+Sta purchase order <uc:SupplyTrackAutocompleteNoRequired ID="staPurchaseOrder" runat="server" />
+From buyers report <asp:TextBox ID="txtFromBuyersReport" runat="server" />
 <dramcale:Calendar ID="calFromBuyersReport" runat="server" DatePickerMode="true" TextBoxId="txtFromBuyersReport" />
 <ajax:MaskedEditExtender ID="meeFromBuyersReport" runat="server" TargetControlID="txtFromBuyersReport" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="mevFromBuyersReport" runat="server" ControlToValidate="txtFromBuyersReport" ControlExtender="meeFromBuyersReport" />
-<asp:TextBox ID="txtToBuyersReport" runat="server" />
+To buyers report <asp:TextBox ID="txtToBuyersReport" runat="server" />
 <dramcale:Calendar ID="calToBuyersReport" runat="server" DatePickerMode="true" TextBoxId="txtToBuyersReport" />
 <ajax:MaskedEditExtender ID="meeToBuyersReport" runat="server" TargetControlID="txtToBuyersReport" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="mevToBuyersReport" runat="server" ControlToValidate="txtToBuyersReport" ControlExtender="meeToBuyersReport" />
-<uc:SupplyTrackAutocompleteNoRequired ID="staProject" runat="server" />
+Sta project <uc:SupplyTrackAutocompleteNoRequired ID="staProject" runat="server" />

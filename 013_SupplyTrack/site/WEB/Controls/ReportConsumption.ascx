@@ -4,20 +4,20 @@
 <%@ Register TagPrefix="uc" TagName="SupplyTrackAutocompleteAdd" Src="~/WEB/UserControls/SupplyTrackAutocompleteAdd.ascx" %>
 <%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
 <%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
-<uc:SupplyTrackAutocompleteNoRequired ID="AutoModel" runat="server" />
-<uc:SupplyTrackAutocompleteNoRequired ID="acPart" runat="server" />
-<uc:SupplyTrackAutocompleteNoRequired ID="AutoSalesOrder" runat="server" />
-<asp:TextBox ID="txtWorkOrderNumber" runat="server" />
-<uc:SupplyTrackAutocompleteAdd ID="txtShippingNotice" runat="server" WebServiceType="ShippingNotice" />
-<asp:TextBox ID="txtDate" runat="server" />
+Auto model <uc:SupplyTrackAutocompleteNoRequired ID="AutoModel" runat="server" />
+Part <uc:SupplyTrackAutocompleteNoRequired ID="acPart" runat="server" />
+Auto sales order <uc:SupplyTrackAutocompleteNoRequired ID="AutoSalesOrder" runat="server" />
+Work order number <asp:TextBox ID="txtWorkOrderNumber" runat="server" />
+Shipping notice <uc:SupplyTrackAutocompleteAdd ID="txtShippingNotice" runat="server" WebServiceType="ShippingNotice" />
+Date <asp:TextBox ID="txtDate" runat="server" />
 <ajax:MaskedEditExtender ID="mskDate" runat="server" TargetControlID="txtDate" Mask="99/99/9999" MaskType="Date" />
 <dramcale:Calendar ID="dateCal" runat="server" DatePickerMode="true" TextBoxId="txtDate" />
 <ajax:MaskedEditValidator ID="txtStartDateMaskedEdit_Validator" runat="server" ControlToValidate="txtDate" ControlExtender="mskDate" />
-<asp:TextBox ID="txtDateEnd" runat="server" />
+Date end <asp:TextBox ID="txtDateEnd" runat="server" />
 <ajax:MaskedEditExtender ID="mskDateEnd" runat="server" TargetControlID="txtDateEnd" Mask="99/99/9999" MaskType="Date" />
 <dramcale:Calendar ID="dateEndCal" runat="server" DatePickerMode="true" TextBoxId="txtDateEnd" />
 <ajax:MaskedEditValidator ID="txtEndDateMaskedEdit_Validator" runat="server" ControlToValidate="txtDateEnd" ControlExtender="mskDateEnd" />
-<asp:RadioButtonList ID="rblStatus" runat="server">
+Status <asp:RadioButtonList ID="rblStatus" runat="server">
     <asp:ListItem Value="0" Selected="True" />
     <asp:ListItem Value="1" />
     <asp:ListItem Value="2" />

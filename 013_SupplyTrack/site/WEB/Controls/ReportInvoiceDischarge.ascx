@@ -4,15 +4,15 @@
 <%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
 <%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
 <asp:Label ID="lblCustomerDischargeOnline" runat="server" />
-<uc:SupplyTrackAutocompleteNoRequired ID="acCustomerDischargeOnline" runat="server" />
+Customer discharge online <uc:SupplyTrackAutocompleteNoRequired ID="acCustomerDischargeOnline" runat="server" />
 <asp:Label ID="lblInvoiceDischargeOnline" runat="server" />
-<uc:SupplyTrackAutocompleteNoRequired ID="acDischargeOnlineInvoice" runat="server" />
-<asp:TextBox ID="txtDOFromDate" runat="server" />
+Discharge online invoice <uc:SupplyTrackAutocompleteNoRequired ID="acDischargeOnlineInvoice" runat="server" />
+DO from date <asp:TextBox ID="txtDOFromDate" runat="server" />
 <dramcale:Calendar ID="calDOFromDate" runat="server" DatePickerMode="true" TextBoxId="txtDOFromDate" />
 <ajax:MaskedEditExtender ID="meeDOFromDate" runat="server" TargetControlID="txtDOFromDate" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="mevDOFromDate" runat="server" ControlToValidate="txtDOFromDate" ControlExtender="meeDOFromDate" />
 <asp:RequiredFieldValidator ID="rfvDOFromDate" runat="server" ControlToValidate="txtDOFromDate" />
-<asp:TextBox ID="txtDOToDate" runat="server" />
+DO to date <asp:TextBox ID="txtDOToDate" runat="server" />
 <dramcale:Calendar ID="calDOToDate" runat="server" DatePickerMode="true" TextBoxId="txtDOToDate" />
 <ajax:MaskedEditExtender ID="meeDOToDate" runat="server" TargetControlID="txtDOToDate" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="mevDOToDate" runat="server" ControlToValidate="txtDOToDate" ControlExtender="meeDOToDate" />

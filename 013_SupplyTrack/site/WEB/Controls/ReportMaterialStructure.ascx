@@ -2,14 +2,14 @@
 <%-- Report of a model's bill of materials (standard or actual, by sales order) --%>
 <%@ Register TagPrefix="uc" TagName="SupplyTrackAutocompleteNoRequired" Src="~/WEB/UserControls/SupplyTrackAutocompleteNoRequired.ascx" %>
 <%@ Register TagPrefix="uc" TagName="DateTimePicker" Src="~/WEB/UserControls/DateTimePicker.ascx" %>
-<asp:RadioButtonList ID="RadioType" runat="server" AutoPostBack="true">
+Type <asp:RadioButtonList ID="RadioType" runat="server" AutoPostBack="true">
   <asp:ListItem Value="Standard" Selected="True" />
   <asp:ListItem Value="Actual" />
 </asp:RadioButtonList>
-<uc:SupplyTrackAutocompleteNoRequired ID="AutoModel" runat="server" />
-<uc:SupplyTrackAutocompleteNoRequired ID="AutoSalesOrder" runat="server" />
-<uc:DateTimePicker ID="dtpDate" runat="server" />
-<asp:CheckBox ID="ckbExploded" runat="server" AutoPostBack="true" />
+Auto model <uc:SupplyTrackAutocompleteNoRequired ID="AutoModel" runat="server" />
+Auto sales order <uc:SupplyTrackAutocompleteNoRequired ID="AutoSalesOrder" runat="server" />
+Date <uc:DateTimePicker ID="dtpDate" runat="server" />
+Ckb exploded <asp:CheckBox ID="ckbExploded" runat="server" AutoPostBack="true" />
 <asp:Label ID="lblCantidad" runat="server" />
-<asp:TextBox ID="txtCantidadInicial" runat="server" />
+Cantidad inicial <asp:TextBox ID="txtCantidadInicial" runat="server" />
 <asp:RegularExpressionValidator ID="RegularExpressionValidator1" runat="server" ControlToValidate="txtCantidadInicial" ValidationExpression="^\d+$" />

@@ -2,30 +2,30 @@
 <%-- Report of the invoices of import / export forms (pedimentos) --%>
 <%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
 <%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
-<asp:RadioButtonList ID="rdblImportExport" runat="server">
+Import export <asp:RadioButtonList ID="rdblImportExport" runat="server">
   <asp:ListItem Value="1" Selected="True" />
   <asp:ListItem Value="2" />
 </asp:RadioButtonList>
-<asp:TextBox ID="txtInvoiceNumber" runat="server" />
-<asp:TextBox ID="txtStartDate" runat="server" />
+Invoice number <asp:TextBox ID="txtInvoiceNumber" runat="server" />
+Start date <asp:TextBox ID="txtStartDate" runat="server" />
 <dramcale:Calendar ID="cldDateStart" runat="server" DatePickerMode="true" TextBoxId="txtStartDate" />
 <ajax:MaskedEditExtender ID="txtStartDateMaskedEdit" runat="server" TargetControlID="txtStartDate" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="txtStartDateMaskedEdit_Validator" runat="server" ControlToValidate="txtStartDate" ControlExtender="txtStartDateMaskedEdit" />
-<asp:TextBox ID="txtEndDate" runat="server" />
+End date <asp:TextBox ID="txtEndDate" runat="server" />
 <dramcale:Calendar ID="cldDateEnd" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" />
 <ajax:MaskedEditExtender ID="txtEndDateMaskedEdit" runat="server" TargetControlID="txtEndDate" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="txtEndDateMaskedEdit_Validator" runat="server" ControlToValidate="txtEndDate" ControlExtender="txtEndDateMaskedEdit" />
-<asp:TextBox ID="txtInvoiceDateFrom" runat="server" />
+Invoice date from <asp:TextBox ID="txtInvoiceDateFrom" runat="server" />
 <dramcale:Calendar ID="cldInvoiceDateFrom" runat="server" DatePickerMode="true" TextBoxId="txtInvoiceDateFrom" />
 <ajax:MaskedEditExtender ID="mskInvoiceDateFrom" runat="server" TargetControlID="txtInvoiceDateFrom" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="mskValidatorInvoiceDateFrom" runat="server" ControlToValidate="txtInvoiceDateFrom" ControlExtender="mskInvoiceDateFrom" />
-<asp:TextBox ID="txtInvoiceDateTo" runat="server" />
+Invoice date to <asp:TextBox ID="txtInvoiceDateTo" runat="server" />
 <dramcale:Calendar ID="cldInvoiceDateTo" runat="server" DatePickerMode="true" TextBoxId="txtInvoiceDateTo" />
 <ajax:MaskedEditExtender ID="mskInvoiceDateTo" runat="server" TargetControlID="txtInvoiceDateTo" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="mskValidatorInvoiceDateTo" runat="server" ControlToValidate="txtInvoiceDateTo" ControlExtender="mskInvoiceDateTo" />
-<asp:TextBox ID="txtImportExport" runat="server" />
-<asp:TextBox ID="txtPartNumber" runat="server" />
-<asp:TextBox ID="txtBrand" runat="server" />
-<asp:TextBox ID="txtModel" runat="server" />
-<asp:TextBox ID="txtSubmodel" runat="server" />
-<asp:TextBox ID="txtSerialNumber" runat="server" />
+Import export <asp:TextBox ID="txtImportExport" runat="server" />
+Part number <asp:TextBox ID="txtPartNumber" runat="server" />
+Brand <asp:TextBox ID="txtBrand" runat="server" />
+Model <asp:TextBox ID="txtModel" runat="server" />
+Submodel <asp:TextBox ID="txtSubmodel" runat="server" />
+Serial number <asp:TextBox ID="txtSerialNumber" runat="server" />

@@ -4,60 +4,60 @@
 <%@ Register TagPrefix="uc" TagName="SupplyTrackAutocompleteAdd" Src="~/WEB/UserControls/SupplyTrackAutocompleteAdd.ascx" %>
 <%@ Register TagPrefix="dramwind" Namespace="DrameTec.Window" Assembly="DrameTec" %>
 <div id="lblTitulo" runat="server"></div>
-<asp:Button ID="btnPrint" runat="server" OnClick="btnPrint_Click" CausesValidation="false" />
-<input type="button" id="btnSearch" runat="server" onserverclick="btnSearch_Click" CausesValidation="false" />
-<asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" CausesValidation="false" />
-<asp:Button ID="btnNewSearch" runat="server" OnClick="btnNewSearch_Click" CausesValidation="false" />
+<asp:Button ID="btnPrint" Text="Print" runat="server" OnClick="btnPrint_Click" CausesValidation="false" />
+<input type="button" id="btnSearch" value="Search" runat="server" onserverclick="btnSearch_Click" CausesValidation="false" />
+<asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" CausesValidation="false" />
+<asp:Button ID="btnNewSearch" Text="New search" runat="server" OnClick="btnNewSearch_Click" CausesValidation="false" />
 <table>
     <tr>
-        <td><asp:Label ID="Label1" runat="server" /></td>
+        <td><asp:Label ID="Label1" Text="Folio" runat="server" /></td>
         <td><asp:TextBox ID="txtFolio" runat="server" /> <asp:Label ID="lblInvoiceNumberAuto" runat="server" /> <asp:Label ID="lblFolioConfiguration" runat="server" /></td>
-        <td id="tdAutogenerate" runat="server"><asp:CheckBox ID="chkAutogenerate" runat="server" AutoPostBack="true" OnCheckedChanged="AutogenerateInvoiceNumber_OnClick" /></td>
+        <td id="tdAutogenerate" runat="server">Autogenerate <asp:CheckBox ID="chkAutogenerate" runat="server" AutoPostBack="true" OnCheckedChanged="AutogenerateInvoiceNumber_OnClick" /></td>
     </tr>
 </table>
-<uc:DateTimePicker ID="dtpFechaEmision" runat="server" />
-<asp:DropDownList ID="ddlPatente" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPatente_SelectedIndexChanged" />
+Fecha emision <uc:DateTimePicker ID="dtpFechaEmision" runat="server" />
+Patente <asp:DropDownList ID="ddlPatente" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPatente_SelectedIndexChanged" />
 <asp:CompareValidator ID="cmpddlPatente" runat="server" ControlToValidate="ddlPatente" Operator="NotEqual" ValueToCompare="-1" />
 <asp:Label ID="Label2" runat="server" />
-<uc:SupplyTrackAutocompleteAdd ID="aTxtCarrier" runat="server" OnSelect="Carrier_Select" WebServiceType="Carrier" />
-<asp:DropDownList ID="ddlAduanaDespacho" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlAduanaDespacho_SelectedIndexChanged" />
+A txt carrier <uc:SupplyTrackAutocompleteAdd ID="aTxtCarrier" runat="server" OnSelect="Carrier_Select" WebServiceType="Carrier" />
+Aduana despacho <asp:DropDownList ID="ddlAduanaDespacho" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlAduanaDespacho_SelectedIndexChanged" />
 <asp:CompareValidator ID="cmpddlAduanaDespacho" runat="server" ControlToValidate="ddlAduanaDespacho" Operator="NotEqual" ValueToCompare="-1" />
 <asp:Label ID="Label3" runat="server" />
 <asp:Label ID="lblCAAT" runat="server" />
 <asp:Label ID="lblOperationType" runat="server" />
 <asp:RadioButton ID="radTipoOperacionImpo" runat="server" Checked="true" AutoPostBack="true" OnCheckedChanged="radTipoOperacionImpo_CheckedChanged" />
 <asp:RadioButton ID="radTipoOperacionExpo" runat="server" AutoPostBack="true" OnCheckedChanged="radTipoOperacioExpo_CheckedChanged" />
-<asp:Button ID="btnSearchDetails" runat="server" />
-<asp:Button ID="btnEditHeader" runat="server" OnClick="btnEditHeader_Click" CausesValidation="false" />
+<asp:Button ID="btnSearchDetails" Text="Search details" runat="server" />
+<asp:Button ID="btnEditHeader" Text="Edit header" runat="server" OnClick="btnEditHeader_Click" CausesValidation="false" />
 <asp:Label ID="lblError" runat="server" />
 <dramwind:Dialog ID="dlgEditHeader" runat="server">
-    <asp:Button ID="btnContinueEdit" runat="server" OnClick="btnContinueEdit_Click" CausesValidation="false" />
-    <asp:Button ID="btnCancelEdit" runat="server" OnClick="btnCancelEdit_Click" CausesValidation="false" />
+    <asp:Button ID="btnContinueEdit" Text="Continue edit" runat="server" OnClick="btnContinueEdit_Click" CausesValidation="false" />
+    <asp:Button ID="btnCancelEdit" Text="Cancel edit" runat="server" OnClick="btnCancelEdit_Click" CausesValidation="false" />
 </dramwind:Dialog>
 <div id="divPedimentos" runat="server">
     <asp:Label ID="lblMessage" runat="server" />
     <asp:PlaceHolder ID="phPedimentos" runat="server" Visible="false">
         <input type="text" id="txtFiltroPedimentos" runat="server" />
-        <asp:CheckBox ID="chkSelectAll" runat="server" />
-        <asp:CheckBoxList ID="chlPedimentos" runat="server" />
-        <asp:Button ID="btnChangeVehiclesNumbers" runat="server" OnClick="btnChangeVehiclesNumbers_Click" CausesValidation="false" />
+        Select all <asp:CheckBox ID="chkSelectAll" runat="server" />
+        Chl pedimentos <asp:CheckBoxList ID="chlPedimentos" runat="server" />
+        <asp:Button ID="btnChangeVehiclesNumbers" Text="Change vehicles numbers" runat="server" OnClick="btnChangeVehiclesNumbers_Click" CausesValidation="false" />
     </asp:PlaceHolder>
     <asp:PlaceHolder ID="phRemesas" runat="server" Visible="false">
-        <asp:CheckBoxList ID="chlRemesas" runat="server" />
-        <asp:Button ID="btnReturnToSelPedimentos" runat="server" OnClick="btnReturnToSelPedimentos_Click" CausesValidation="false" />
+        Chl remesas <asp:CheckBoxList ID="chlRemesas" runat="server" />
+        <asp:Button ID="btnReturnToSelPedimentos" Text="Return to sel pedimentos" runat="server" OnClick="btnReturnToSelPedimentos_Click" CausesValidation="false" />
     </asp:PlaceHolder>
 </div>
-<asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
-<asp:Button ID="btnDelete" runat="server" OnClick="btnDelete_Click" CausesValidation="false" />
-<asp:Button ID="btnLiberacionMercancia" runat="server" OnClick="btnLiberacionMercancia_OnClick" CausesValidation="false" />
+<asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
+<asp:Button ID="btnDelete" Text="Delete" runat="server" OnClick="btnDelete_Click" CausesValidation="false" />
+<asp:Button ID="btnLiberacionMercancia" Text="Liberacion mercancia" runat="server" OnClick="btnLiberacionMercancia_OnClick" CausesValidation="false" />
 <dramwind:Dialog ID="dlgDeleteDoda" runat="server">
-    <asp:Button ID="btnDeleteDoda" runat="server" OnClick="btnDeleteDoda_Click" CausesValidation="false" />
-    <asp:Button ID="CloseDeleteDoda" runat="server" OnClick="CloseDeleteDoda_Click" CausesValidation="false" />
+    <asp:Button ID="btnDeleteDoda" Text="Delete doda" runat="server" OnClick="btnDeleteDoda_Click" CausesValidation="false" />
+    <asp:Button ID="CloseDeleteDoda" Text="Close delete doda" runat="server" OnClick="CloseDeleteDoda_Click" CausesValidation="false" />
 </dramwind:Dialog>
 <dramwind:Dialog ID="dlgFolio" runat="server">
-    <asp:Button ID="btnFolioYes" runat="server" OnClick="btnFolioYes_Click" CausesValidation="false" />
+    <asp:Button ID="btnFolioYes" Text="Folio yes" runat="server" OnClick="btnFolioYes_Click" CausesValidation="false" />
 </dramwind:Dialog>
 <dramwind:Dialog ID="dlgConfirmarLiberarMercancia" runat="server">
-    <asp:Button ID="btnNo" runat="server" OnClick="btnConfirmarLiberarMercanciaNo_OnClick" CausesValidation="false" />
-    <asp:Button ID="btnYes" runat="server" OnClick="btnConfirmarLiberarMercanciaYes_OnClick" CausesValidation="false" />
+    <asp:Button ID="btnNo" Text="No" runat="server" OnClick="btnConfirmarLiberarMercanciaNo_OnClick" CausesValidation="false" />
+    <asp:Button ID="btnYes" Text="Yes" runat="server" OnClick="btnConfirmarLiberarMercanciaYes_OnClick" CausesValidation="false" />
 </dramwind:Dialog>

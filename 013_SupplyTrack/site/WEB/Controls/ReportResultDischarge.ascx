@@ -3,7 +3,7 @@
 <%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
 <%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
 <asp:RadioButton ID="rdbCompany" runat="server" GroupName="ReportBy" Checked="true" AutoPostBack="true" OnCheckedChanged="on_rdnBtnChangeC" />
-<asp:DropDownList ID="ddlCompany" runat="server" />
+Company <asp:DropDownList ID="ddlCompany" runat="server" />
 <asp:RadioButton ID="rdbRFC" runat="server" GroupName="ReportBy" AutoPostBack="true" OnCheckedChanged="on_rdnBtnChangeR" />
 <asp:RadioButton ID="rdbImportacion" runat="server" GroupName="Movement" Checked="true" />
 <asp:RadioButton ID="rdbExportacion" runat="server" GroupName="Movement" />
@@ -15,18 +15,18 @@
 <asp:RadioButton ID="rdbListado" runat="server" GroupName="Filter" Checked="true" AutoPostBack="true" OnCheckedChanged="rdbListado_OnCheckedChanged" />
 <asp:RadioButton ID="rdbEspecifico" runat="server" GroupName="Filter" AutoPostBack="true" OnCheckedChanged="rdbEspecifico_OnCheckedChanged" />
 <asp:RadioButton ID="rdbRegularizacion" runat="server" />
-<asp:TextBox ID="dtpFechaInicio" runat="server" />
+Dtp fecha inicio <asp:TextBox ID="dtpFechaInicio" runat="server" />
 <dramcale:Calendar ID="calInitialDate" runat="server" DatePickerMode="true" TextBoxId="dtpFechaInicio" />
 <ajax:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="dtpFechaInicio" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="mevInitialDate" runat="server" ControlToValidate="dtpFechaInicio" ControlExtender="meeInitialDate" />
-<asp:TextBox ID="dtpFechaFin" runat="server" />
+Dtp fecha fin <asp:TextBox ID="dtpFechaFin" runat="server" />
 <dramcale:Calendar ID="calendar10" runat="server" DatePickerMode="true" TextBoxId="dtpFechaFin" />
 <ajax:MaskedEditExtender ID="meeFinalUpcommingRelease" runat="server" TargetControlID="dtpFechaFin" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="mevFinalUpcommingRelease" runat="server" ControlToValidate="dtpFechaFin" ControlExtender="meeFinalUpcommingRelease" />
-<asp:TextBox ID="txtClave" runat="server" />
-<asp:TextBox ID="txtFraccion" runat="server" />
-<asp:TextBox ID="txtMaterial" runat="server" />
-<asp:TextBox ID="txtPatente" runat="server" />
-<asp:TextBox ID="txtPedimento" runat="server" />
-<asp:TextBox ID="txtAduana" runat="server" />
-<asp:TextBox ID="txtFolioCTM" runat="server" />
+Clave <asp:TextBox ID="txtClave" runat="server" />
+Fraccion <asp:TextBox ID="txtFraccion" runat="server" />
+Material <asp:TextBox ID="txtMaterial" runat="server" />
+Patente <asp:TextBox ID="txtPatente" runat="server" />
+Pedimento <asp:TextBox ID="txtPedimento" runat="server" />
+Aduana <asp:TextBox ID="txtAduana" runat="server" />
+Folio CTM <asp:TextBox ID="txtFolioCTM" runat="server" />

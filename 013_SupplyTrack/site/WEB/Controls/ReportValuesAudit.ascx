@@ -2,22 +2,22 @@
 <%-- Audit of the values of the pedimentos against their invoices (SAT cross validation) --%>
 <%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
 <%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
-<asp:TextBox ID="txtStartDate" runat="server" />
+Start date <asp:TextBox ID="txtStartDate" runat="server" />
 <asp:RequiredFieldValidator ID="RequiredFieldValidator_values" runat="server" ControlToValidate="txtStartDate" />
 <dramcale:Calendar ID="cldDateStart" runat="server" DatePickerMode="true" TextBoxId="txtStartDate" />
 <ajax:MaskedEditExtender ID="txtStartDateMaskedEdit" runat="server" TargetControlID="txtStartDate" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="txtStartDateMaskedEdit_Validator" runat="server" ControlToValidate="txtStartDate" ControlExtender="txtStartDateMaskedEdit" />
-<asp:TextBox ID="txtEndDate" runat="server" />
+End date <asp:TextBox ID="txtEndDate" runat="server" />
 <asp:RequiredFieldValidator ID="RequiredFieldValidator2" runat="server" ControlToValidate="txtEndDate" />
 <dramcale:Calendar ID="cldDateEnd" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" />
 <ajax:MaskedEditExtender ID="txtEndDateMaskedEdit" runat="server" TargetControlID="txtEndDate" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="txtEndDateMaskedEdit_Validator" runat="server" ControlToValidate="txtEndDate" ControlExtender="txtEndDateMaskedEdit" />
-<asp:TextBox ID="txtPatente" runat="server" />
-<asp:RadioButtonList ID="radioOperationType" runat="server">
+Patente <asp:TextBox ID="txtPatente" runat="server" />
+Operation type <asp:RadioButtonList ID="radioOperationType" runat="server">
   <asp:ListItem Value="1" />
   <asp:ListItem Value="2" />
   <asp:ListItem Value="" Selected="True" />
 </asp:RadioButtonList>
-<asp:TextBox ID="txtPediment" runat="server" />
-<asp:DropDownList ID="dropDownCode" runat="server" />
-<asp:TextBox ID="txtCustomsSection" runat="server" />
+Pediment <asp:TextBox ID="txtPediment" runat="server" />
+Code <asp:DropDownList ID="dropDownCode" runat="server" />
+Customs section <asp:TextBox ID="txtCustomsSection" runat="server" />

@@ -5,7 +5,7 @@
 <%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
 <asp:ScriptManager ID="ScriptManager1" runat="server" />
 <asp:Label ID="lblFechaFacturaIntervalo" runat="server" />
-<asp:DropDownList ID="ddlFechaFactura" runat="server" />
+Fecha factura <asp:DropDownList ID="ddlFechaFactura" runat="server" />
 <table><tr id="BusquedaAvanzada" runat="server"><td></td></tr></table>
 <table id="Table3" runat="server"><tr><td></td></tr></table>
 <table><tr id="tr1" runat="server"><td></td></tr></table>
@@ -15,111 +15,111 @@
 <asp:HiddenField ID="hdnBusquedaAvanzada" runat="server" />
 <asp:Label ID="lblFiltrosFactura" runat="server" />
 <asp:Label ID="lblNumeroFactura" runat="server" />
-<asp:TextBox ID="txtNumeroFactura" runat="server" />
+Numero factura <asp:TextBox ID="txtNumeroFactura" runat="server" />
 <asp:Label ID="lblCove" runat="server" />
-<asp:TextBox ID="txtCove" runat="server" />
+Cove <asp:TextBox ID="txtCove" runat="server" />
 <asp:Label ID="lblProveedor" runat="server" />
-<uc:SupplyTrackAutocompleteAdd ID="txtAutoCompProveedor" runat="server" WebServiceType="Supplier" />
+Auto comp proveedor <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompProveedor" runat="server" WebServiceType="Supplier" />
 <asp:Label ID="lblCliente" runat="server" />
-<uc:SupplyTrackAutocompleteAdd ID="txtAutoComCliente" runat="server" WebServiceType="Customer" />
+Auto com cliente <uc:SupplyTrackAutocompleteAdd ID="txtAutoComCliente" runat="server" WebServiceType="Customer" />
 <asp:Label ID="lblEnviadoPor" runat="server" />
-<asp:TextBox ID="txtAutoCompEnviadoPor" runat="server" />
+Auto comp enviado por <asp:TextBox ID="txtAutoCompEnviadoPor" runat="server" />
 <asp:HiddenField ID="hdnEnviadoPor" runat="server" Value="-1" />
 <asp:Label ID="lblEnviadoA" runat="server" />
-<asp:TextBox ID="txtAutoCompEnviadoA" runat="server" />
+Auto comp enviado a <asp:TextBox ID="txtAutoCompEnviadoA" runat="server" />
 <asp:HiddenField ID="hdnEnviadoA" runat="server" Value="-1" />
 <asp:Label ID="lblEstatus" runat="server" />
-<asp:RadioButtonList ID="rblEstatus" runat="server" RepeatDirection="Horizontal">
+Estatus <asp:RadioButtonList ID="rblEstatus" runat="server" RepeatDirection="Horizontal">
   <asp:ListItem Value="0" Selected="True" />
   <asp:ListItem Value="1" />
   <asp:ListItem Value="2" />
 </asp:RadioButtonList>
 <asp:Label ID="lblNumeroParte" runat="server" />
-<asp:TextBox ID="txtNumeroParte" runat="server" />
+Numero parte <asp:TextBox ID="txtNumeroParte" runat="server" />
 <asp:Label ID="lblFechaCove" runat="server" />
-<asp:TextBox ID="txtCoveInicial" runat="server" />
+Cove inicial <asp:TextBox ID="txtCoveInicial" runat="server" />
 <dramcale:Calendar ID="cldCoveInicial" runat="server" DatePickerMode="true" TextBoxId="txtCoveInicial" DateFormat="dd/MM/yyyy" />
 <ajax:MaskedEditExtender ID="mskCoveInicial" runat="server" TargetControlID="txtCoveInicial" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="vldCoveInicial" runat="server" ControlExtender="mskCoveInicial" ControlToValidate="txtCoveInicial" />
-<asp:TextBox ID="txtCoveFinal" runat="server" />
+Cove final <asp:TextBox ID="txtCoveFinal" runat="server" />
 <dramcale:Calendar ID="cldCoveFinal" runat="server" DatePickerMode="true" TextBoxId="txtCoveFinal" DateFormat="dd/MM/yyyy" />
 <ajax:MaskedEditExtender ID="mskCoveFinal" runat="server" TargetControlID="txtCoveFinal" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="vldCoveFinal" runat="server" ControlExtender="mskCoveFinal" ControlToValidate="txtCoveFinal" />
 <asp:Label ID="lblFechaFactura" runat="server" />
-<asp:TextBox ID="txtFacturaInicial" runat="server" />
+Factura inicial <asp:TextBox ID="txtFacturaInicial" runat="server" />
 <dramcale:Calendar ID="cldFacturaInicial" runat="server" DatePickerMode="true" TextBoxId="txtFacturaInicial" DateFormat="dd/MM/yyyy" />
 <ajax:MaskedEditExtender ID="mskFacturaInicial" runat="server" TargetControlID="txtFacturaInicial" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="vldFacturaInicial" runat="server" ControlExtender="mskFacturaInicial" ControlToValidate="txtFacturaInicial" />
-<asp:TextBox ID="txtFacturaFinal" runat="server" />
+Factura final <asp:TextBox ID="txtFacturaFinal" runat="server" />
 <dramcale:Calendar ID="cldFacturaFinal" runat="server" DatePickerMode="true" TextBoxId="txtFacturaFinal" DateFormat="dd/MM/yyyy" />
 <ajax:MaskedEditExtender ID="mskFacturaFinal" runat="server" TargetControlID="txtFacturaFinal" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="vldFacturaFinal" runat="server" ControlExtender="mskFacturaFinal" ControlToValidate="txtFacturaFinal" />
 <asp:Label ID="lblFiltrosPedimento" runat="server" />
 <asp:Label ID="lblFacturasPedimentos" runat="server" />
-<asp:RadioButtonList ID="rblFacturasPedimentos" runat="server" RepeatDirection="Horizontal" AutoPostBack="true" OnSelectedIndexChanged="SelectedIndexChanged">
+Facturas pedimentos <asp:RadioButtonList ID="rblFacturasPedimentos" runat="server" RepeatDirection="Horizontal" AutoPostBack="true" OnSelectedIndexChanged="SelectedIndexChanged">
   <asp:ListItem Value="0" Selected="True" />
   <asp:ListItem Value="1" />
   <asp:ListItem Value="2" />
 </asp:RadioButtonList>
 <asp:Label ID="lblNumeroPedimento" runat="server" />
-<asp:TextBox ID="txtNumeroPedimento" runat="server" />
+Numero pedimento <asp:TextBox ID="txtNumeroPedimento" runat="server" />
 <asp:Label ID="lblPatente" runat="server" />
-<asp:DropDownList ID="ddlPatente" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPatentes_SelectedIndexChanged" />
+Patente <asp:DropDownList ID="ddlPatente" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPatentes_SelectedIndexChanged" />
 <asp:Label ID="lblAduanaDespacho" runat="server" />
-<asp:DropDownList ID="ddlAduanaDespacho" runat="server" />
+Aduana despacho <asp:DropDownList ID="ddlAduanaDespacho" runat="server" />
 <asp:Label ID="lblAduanaES" runat="server" />
-<asp:DropDownList ID="ddlAduanaES" runat="server" />
+Aduana ES <asp:DropDownList ID="ddlAduanaES" runat="server" />
 <asp:Label ID="lblTransportista" runat="server" />
-<uc:SupplyTrackAutocompleteAdd ID="txtAutoCompTransportista" runat="server" WebServiceType="Carrier" />
+Auto comp transportista <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompTransportista" runat="server" WebServiceType="Carrier" />
 <asp:Label ID="lblContenedor" runat="server" />
-<asp:TextBox ID="txtContenedor" runat="server" />
+Contenedor <asp:TextBox ID="txtContenedor" runat="server" />
 <asp:Label ID="lblTransporteEntrada" runat="server" />
-<asp:DropDownList ID="ddlTransporteEntrada" runat="server" />
+Transporte entrada <asp:DropDownList ID="ddlTransporteEntrada" runat="server" />
 <asp:Label ID="lblTransporteSalida" runat="server" />
-<asp:DropDownList ID="ddlTransporteSalida" runat="server" />
+Transporte salida <asp:DropDownList ID="ddlTransporteSalida" runat="server" />
 <asp:Label ID="lblRegimen" runat="server" />
-<asp:DropDownList ID="ddlRegimen" runat="server" />
+Regimen <asp:DropDownList ID="ddlRegimen" runat="server" />
 <asp:Label ID="lblClavePedimento" runat="server" />
-<asp:DropDownList ID="ddlClavePedimento" runat="server" />
+Clave pedimento <asp:DropDownList ID="ddlClavePedimento" runat="server" />
 <asp:Label ID="lblTipoPedimento" runat="server" />
-<asp:RadioButtonList ID="rblTipoPedimento" runat="server" RepeatDirection="Horizontal">
+Tipo pedimento <asp:RadioButtonList ID="rblTipoPedimento" runat="server" RepeatDirection="Horizontal">
   <asp:ListItem Value="0" />
   <asp:ListItem Value="1" />
   <asp:ListItem Value="2" Selected="True" />
 </asp:RadioButtonList>
 <asp:Label ID="lblFechaPago" runat="server" />
-<asp:TextBox ID="txtPagoInicial" runat="server" />
+Pago inicial <asp:TextBox ID="txtPagoInicial" runat="server" />
 <dramcale:Calendar ID="cldPagoInicial" runat="server" DatePickerMode="true" TextBoxId="txtPagoInicial" DateFormat="dd/MM/yyyy" />
 <ajax:MaskedEditExtender ID="mskPagoInicial" runat="server" TargetControlID="txtPagoInicial" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="vldPagoInicial" runat="server" ControlExtender="mskPagoInicial" ControlToValidate="txtPagoInicial" />
-<asp:TextBox ID="txtPagoFinal" runat="server" />
+Pago final <asp:TextBox ID="txtPagoFinal" runat="server" />
 <dramcale:Calendar ID="cldPagoFinal" runat="server" DatePickerMode="true" TextBoxId="txtPagoFinal" DateFormat="dd/MM/yyyy" />
 <ajax:MaskedEditExtender ID="mskPagoFinal" runat="server" TargetControlID="txtPagoFinal" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="vldPagoFinal" runat="server" ControlExtender="mskPagoFinal" ControlToValidate="txtPagoFinal" />
 <asp:Label ID="lblFechaApertura" runat="server" />
-<asp:TextBox ID="txtAperturaInicial" runat="server" />
+Apertura inicial <asp:TextBox ID="txtAperturaInicial" runat="server" />
 <dramcale:Calendar ID="cldAperturaInicial" runat="server" DatePickerMode="true" TextBoxId="txtAperturaInicial" DateFormat="dd/MM/yyyy" />
 <ajax:MaskedEditExtender ID="mskAperturaInicial" runat="server" TargetControlID="txtAperturaInicial" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="vldAperturaInicial" runat="server" ControlExtender="mskAperturaInicial" ControlToValidate="txtAperturaInicial" />
-<asp:TextBox ID="txtAperturaFinal" runat="server" />
+Apertura final <asp:TextBox ID="txtAperturaFinal" runat="server" />
 <dramcale:Calendar ID="cldAperturaFinal" runat="server" DatePickerMode="true" TextBoxId="txtAperturaFinal" DateFormat="dd/MM/yyyy" />
 <ajax:MaskedEditExtender ID="mskAperturaFinal" runat="server" TargetControlID="txtAperturaFinal" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="vldAperturaFinal" runat="server" ControlExtender="mskAperturaFinal" ControlToValidate="txtAperturaFinal" />
 <asp:Label ID="lblFechaValidacion" runat="server" />
-<asp:TextBox ID="txtValidacionInicial" runat="server" />
+Validacion inicial <asp:TextBox ID="txtValidacionInicial" runat="server" />
 <dramcale:Calendar ID="cldValidacionInicial" runat="server" DatePickerMode="true" TextBoxId="txtValidacionInicial" DateFormat="dd/MM/yyyy" />
 <ajax:MaskedEditExtender ID="mskValidacionInicial" runat="server" TargetControlID="txtValidacionInicial" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="vldValidacionInicial" runat="server" ControlExtender="mskValidacionInicial" ControlToValidate="txtValidacionInicial" />
-<asp:TextBox ID="txtValidacionFinal" runat="server" />
+Validacion final <asp:TextBox ID="txtValidacionFinal" runat="server" />
 <dramcale:Calendar ID="cldValidacionFinal" runat="server" DatePickerMode="true" TextBoxId="txtValidacionFinal" DateFormat="dd/MM/yyyy" />
 <ajax:MaskedEditExtender ID="mskValidacionFinal" runat="server" TargetControlID="txtValidacionFinal" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="vldValidacionFinal" runat="server" ControlExtender="mskValidacionFinal" ControlToValidate="txtValidacionFinal" />
 <asp:Label ID="lblFechaRemesa" runat="server" />
-<asp:TextBox ID="txtRemesaInicial" runat="server" />
+Remesa inicial <asp:TextBox ID="txtRemesaInicial" runat="server" />
 <dramcale:Calendar ID="cldRemesaInicial" runat="server" DatePickerMode="true" TextBoxId="txtRemesaInicial" DateFormat="dd/MM/yyyy" />
 <ajax:MaskedEditExtender ID="mskRemesaInicial" runat="server" TargetControlID="txtRemesaInicial" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="vldRemesaInicial" runat="server" ControlExtender="mskRemesaInicial" ControlToValidate="txtRemesaInicial" />
-<asp:TextBox ID="txtRemesaFinal" runat="server" />
+Remesa final <asp:TextBox ID="txtRemesaFinal" runat="server" />
 <dramcale:Calendar ID="cldRemesaFinal" runat="server" DatePickerMode="true" TextBoxId="txtRemesaFinal" DateFormat="dd/MM/yyyy" />
 <ajax:MaskedEditExtender ID="mskRemesaFinal" runat="server" TargetControlID="txtRemesaFinal" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="vldRemesaFinal" runat="server" ControlExtender="mskRemesaFinal" ControlToValidate="txtRemesaFinal" />

@@ -3,17 +3,17 @@
 <%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
 <%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
 <asp:RadioButton ID="rdbCompany" runat="server" GroupName="CompanyRFC" Checked="true" AutoPostBack="true" OnCheckedChanged="on_rdnBtnChangeC" />
-<asp:DropDownList ID="ddlCompany" runat="server" />
+Company <asp:DropDownList ID="ddlCompany" runat="server" />
 <asp:RadioButton ID="rdbRFC" runat="server" GroupName="CompanyRFC" AutoPostBack="true" OnCheckedChanged="on_rdnBtnChangeR" />
-<asp:TextBox ID="dtpFechaInicio" runat="server" />
+Dtp fecha inicio <asp:TextBox ID="dtpFechaInicio" runat="server" />
 <dramcale:Calendar ID="calInitialDate" runat="server" DatePickerMode="true" TextBoxId="dtpFechaInicio" />
 <ajax:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="dtpFechaInicio" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="mevInitialDate" runat="server" ControlToValidate="dtpFechaInicio" ControlExtender="meeInitialDate" />
-<asp:TextBox ID="dtpFechaFinal" runat="server" />
+Dtp fecha final <asp:TextBox ID="dtpFechaFinal" runat="server" />
 <dramcale:Calendar ID="Calendar1" runat="server" DatePickerMode="true" TextBoxId="dtpFechaFinal" />
 <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="dtpFechaFinal" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlToValidate="dtpFechaFinal" ControlExtender="MaskedEditExtender1" />
-<asp:RadioButtonList ID="rdbImportForm" runat="server">
+Import form <asp:RadioButtonList ID="rdbImportForm" runat="server">
     <asp:ListItem Value="GEN" Selected="True" />
     <asp:ListItem Value="30" />
     <asp:ListItem Value="60" />

@@ -8,33 +8,33 @@
     <asp:HiddenField ID="hdnAltura" runat="server" Value="115" />
     <table><tr id="trTransbordoEquipment" runat="server"><td></td></tr></table>
     <asp:Label ID="lblTransbordo" runat="server" />
-    <asp:RadioButtonList ID="rblTransbordoEquipment" runat="server" RepeatDirection="Horizontal" AutoPostBack="true" OnSelectedIndexChanged="rblTransbordoEquipment_OnSelectedIndexChanged"><asp:ListItem Value="Y" /><asp:ListItem Value="N" Selected="True" /></asp:RadioButtonList>
+    Transbordo equipment <asp:RadioButtonList ID="rblTransbordoEquipment" runat="server" RepeatDirection="Horizontal" AutoPostBack="true" OnSelectedIndexChanged="rblTransbordoEquipment_OnSelectedIndexChanged"><asp:ListItem Value="Y" /><asp:ListItem Value="N" Selected="True" /></asp:RadioButtonList>
     <table id="tblEquipment" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblCargoType" runat="server" />
-    <asp:DropDownList ID="ddlCargoType" runat="server" />
+    Cargo type <asp:DropDownList ID="ddlCargoType" runat="server" />
     <asp:Label ID="lblEquipmentType" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtEquipmentType" runat="server" OnSelect="ddlEquipmentType_OnSelectedIndexChanged" WebServiceType="Equipment" />
+    Equipment type <uc:SupplyTrackAutocompleteAdd ID="txtEquipmentType" runat="server" OnSelect="ddlEquipmentType_OnSelectedIndexChanged" WebServiceType="Equipment" />
     <asp:Label ID="lblEquipmentNumber" runat="server" />
-    <asp:TextBox ID="txtEquipmentNumber" runat="server" />
+    Equipment number <asp:TextBox ID="txtEquipmentNumber" runat="server" />
     <asp:RequiredFieldValidator ID="rfvTxtEquipmentNumber" runat="server" ValidationGroup="Equipment" ControlToValidate="txtEquipmentNumber" Text="*" />
     <asp:Label ID="lblBoxType" runat="server" />
-    <asp:DropDownList ID="ddlBoxType" runat="server" />
+    Box type <asp:DropDownList ID="ddlBoxType" runat="server" />
     <asp:Label ID="lblErrorEquipment" runat="server" />
     <table><tr id="trImageViewerE" runat="server"><td></td></tr></table>
 </ContentTemplate></asp:UpdatePanel>
 <asp:UpdatePanel ID="updVisorEquipment" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <asp:PlaceHolder ID="PlaceHolderEquipment" runat="server" />
     <uc:VisorImagenes ID="ImageViewerEquipment" runat="server" />
-    <input type="button" id="btnImage" runat="server" />
+    <input type="button" id="btnImage" value="Image" runat="server" />
     <table id="tblApplyEquip" runat="server"><tr><td></td></tr></table>
-    <asp:Button ID="btnApplyEquipment" runat="server" ValidationGroup="Equipment" OnClick="btnApplyEquipment_OnClick" />
+    <asp:Button ID="btnApplyEquipment" Text="Apply equipment" runat="server" ValidationGroup="Equipment" OnClick="btnApplyEquipment_OnClick" />
     <div id="br1E" runat="server"></div>
 </ContentTemplate></asp:UpdatePanel>
 <asp:UpdatePanel ID="UpdatePanel1" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <asp:GridView ID="grdEquipment" runat="server" AutoGenerateColumns="false" DataKeyNames="IdShipmentEquipment" OnRowDeleting="grdEquipment_RowDeleting" OnRowCommand="grdEquipment_RowCommand" OnRowDataBound="grdEquipment_RowDataBound">
         <Columns>
             <asp:ButtonField CommandName="Select" Text="&raquo;" />
-            <asp:TemplateField><ItemTemplate><asp:Button ID="btnDeleteEquipment" runat="server" CommandName="ParaEliminar" CommandArgument='<%# Eval("IdShipmentEquipment") %>' OnClick="btnDeleteEquipment_Click" CausesValidation="false" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Button ID="btnDeleteEquipment" Text="Delete equipment" runat="server" CommandName="ParaEliminar" CommandArgument='<%# Eval("IdShipmentEquipment") %>' OnClick="btnDeleteEquipment_Click" CausesValidation="false" /></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="EquipmentNumber" />
             <asp:BoundField DataField="EquipmentType" />
             <asp:BoundField DataField="CargoType" />
@@ -44,7 +44,7 @@
 </ContentTemplate></asp:UpdatePanel>
 <asp:UpdatePanel ID="UpdConfirmaEliminacion" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <dramwind:Dialog ID="dlgConfirmarEliminar" runat="server">
-        <asp:Button ID="btnCancel" runat="server" OnClick="btnCancel_Click" />
-        <asp:Button ID="btnContinue" runat="server" OnClick="btnContinue_Click" />
+        <asp:Button ID="btnCancel" Text="Cancel" runat="server" OnClick="btnCancel_Click" />
+        <asp:Button ID="btnContinue" Text="Continue" runat="server" OnClick="btnContinue_Click" />
     </dramwind:Dialog>
 </ContentTemplate></asp:UpdatePanel>

@@ -9,9 +9,9 @@
     <asp:HiddenField ID="hdnCliente" runat="server" />
     <asp:HiddenField ID="hdnProveedor" runat="server" />
     <asp:HiddenField ID="hdnTipoOperacion" runat="server" />
-    <asp:TextBox ID="txtSearchInvoicesAutoComplete" runat="server" />
+    Search invoices auto complete <asp:TextBox ID="txtSearchInvoicesAutoComplete" runat="server" />
     <asp:HiddenField ID="hdfIdFacturaAutoComplete" runat="server" />
-    <asp:Button ID="btnSelectInvoice" runat="server" OnClick="btnAddInvoice_OnClick" />
+    <asp:Button ID="btnSelectInvoice" Text="Select invoice" runat="server" OnClick="btnAddInvoice_OnClick" />
 </ContentTemplate></asp:UpdatePanel>
 <asp:UpdatePanel ID="updMje" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <asp:Label ID="lblMessagesInvoiceData" runat="server" />
@@ -21,16 +21,16 @@
         <Columns>
             <asp:TemplateField><ItemTemplate><%# Eval("NumeroFactura") %><asp:Button ID="grid_link" runat="server" Visible="false" CausesValidation="false" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField>
-                <ItemTemplate><asp:TextBox ID="txtOrderNumber" runat="server" ReadOnly="true" Text='<%# Eval("OrderNumber") %>' /><asp:Button ID="btnOrderNumber" runat="server" CausesValidation="false" OnClientClick="return false;" /></ItemTemplate>
+                <ItemTemplate><asp:TextBox ID="txtOrderNumber" runat="server" ReadOnly="true" Text='<%# Eval("OrderNumber") %>' /><asp:Button ID="btnOrderNumber" Text="Order number" runat="server" CausesValidation="false" OnClientClick="return false;" /></ItemTemplate>
                 <EditItemTemplate><asp:TextBox ID="txtOrderNumberEdit" runat="server" Text='<%# Eval("OrderNumber") %>' /></EditItemTemplate>
             </asp:TemplateField>
             <asp:TemplateField>
-                <ItemTemplate><asp:TextBox ID="txtOrderDate" runat="server" ReadOnly="true" Text='<%# Eval("OrderDate") %>' /><asp:Button ID="btnOrderDate" runat="server" CausesValidation="false" OnClientClick="return false;" /></ItemTemplate>
+                <ItemTemplate><asp:TextBox ID="txtOrderDate" runat="server" ReadOnly="true" Text='<%# Eval("OrderDate") %>' /><asp:Button ID="btnOrderDate" Text="Order date" runat="server" CausesValidation="false" OnClientClick="return false;" /></ItemTemplate>
                 <EditItemTemplate><asp:TextBox ID="txtOrderDateEdit" runat="server" Text='<%# Eval("OrderDate") %>' /></EditItemTemplate>
             </asp:TemplateField>
             <asp:TemplateField>
-                <ItemTemplate><asp:Button ID="btnEdit" runat="server" CommandName="Edit" CausesValidation="false" /><asp:Button ID="btnDelete" runat="server" CommandName="Delete" CausesValidation="false" /></ItemTemplate>
-                <EditItemTemplate><asp:Button ID="btnUpdate" runat="server" CommandName="Update" /><asp:Button ID="btnCancel" runat="server" CommandName="Cancel" CausesValidation="false" /></EditItemTemplate>
+                <ItemTemplate><asp:Button ID="btnEdit" Text="Edit" runat="server" CommandName="Edit" CausesValidation="false" /><asp:Button ID="btnDelete" Text="Delete" runat="server" CommandName="Delete" CausesValidation="false" /></ItemTemplate>
+                <EditItemTemplate><asp:Button ID="btnUpdate" Text="Update" runat="server" CommandName="Update" /><asp:Button ID="btnCancel" Text="Cancel" runat="server" CommandName="Cancel" CausesValidation="false" /></EditItemTemplate>
             </asp:TemplateField>
         </Columns>
     </asp:GridView>

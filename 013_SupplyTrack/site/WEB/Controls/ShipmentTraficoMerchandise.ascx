@@ -47,15 +47,15 @@
     <asp:Label ID="lblRecibidoPor" runat="server" />
     <uc:SupplyTrackAutocompleteAdd ID="txtAutoUser" runat="server" WebServiceType="UsersUserName" />
     <asp:Label ID="lblFecha" runat="server" />
-    <asp:TextBox ID="txtFecha" runat="server" />
+    Fecha <asp:TextBox ID="txtFecha" runat="server" />
     <dramcale:Calendar ID="calStartDate" runat="server" DatePickerMode="true" TextBoxId="txtFecha" DateFormat="dd/MM/yyyy" />
     <asp:CompareValidator ID="compFecha" runat="server" ValidationGroup="Header" ControlToValidate="txtFecha" Operator="DataTypeCheck" Type="Date" />
     <ajax:MaskedEditExtender ID="meeDate" runat="server" TargetControlID="txtFecha" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidatorOrderDate" runat="server" ValidationGroup="Header" ControlExtender="meeDate" ControlToValidate="txtFecha" />
     <asp:Label ID="lblMaterialQtyDiscr" runat="server" />
-    <asp:RadioButtonList ID="rblMaterialQtyDiscr" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="Y" /><asp:ListItem Value="N" Selected="True" /></asp:RadioButtonList>
+    Material qty discr <asp:RadioButtonList ID="rblMaterialQtyDiscr" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="Y" /><asp:ListItem Value="N" Selected="True" /></asp:RadioButtonList>
     <asp:Label ID="lblReferencia" runat="server" />
-    <asp:TextBox ID="txtReferencia" runat="server" />
+    Referencia <asp:TextBox ID="txtReferencia" runat="server" />
     <asp:Label ID="lblDescripcionMercancia" runat="server" />
     <textarea id="txaDescripcionMercancia" runat="server"></textarea>
     <asp:Label ID="lblComentariosGenerales" runat="server" />
@@ -64,20 +64,20 @@
 </ContentTemplate></asp:UpdatePanel>
 <asp:UpdatePanel ID="UpdatePanel3" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <asp:Label ID="lblErrorCabecera" runat="server" />
-    <asp:Button ID="btnApplyCabecera" runat="server" ValidationGroup="Header" OnClick="btnApplyCabecera_Click" />
+    <asp:Button ID="btnApplyCabecera" Text="Apply cabecera" runat="server" ValidationGroup="Header" OnClick="btnApplyCabecera_Click" />
     <asp:Label ID="lblInvoicesHeader" runat="server" />
     <asp:Label ID="lblEquipmentHeader" runat="server" />
     <asp:Label ID="lblInvoiceNumber" runat="server" />
-    <asp:DropDownList ID="ddlInvoices" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlInvoices_SelectedIndexChanged" />
+    Invoices <asp:DropDownList ID="ddlInvoices" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlInvoices_SelectedIndexChanged" />
     <asp:Label ID="lblEquipmentNumber" runat="server" />
-    <asp:DropDownList ID="ddlEquipment" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlEquipment_SelectedIndexChanged" />
+    Equipment <asp:DropDownList ID="ddlEquipment" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlEquipment_SelectedIndexChanged" />
     <asp:Label ID="lblInvoiceDate" runat="server" />
     <asp:Label ID="lblInvoiceDateV" runat="server" />
     <asp:Label ID="lblEquipmentType" runat="server" />
     <asp:Label ID="lblEquipmentTypeV" runat="server" />
     <asp:Label ID="lblOrder" runat="server" />
     <asp:Label ID="lblOrderV" runat="server" />
-    <asp:Button ID="btnOrderV" runat="server" />
+    <asp:Button ID="btnOrderV" Text="Order v" runat="server" />
     <asp:Label ID="lblCargoType" runat="server" />
     <asp:Label ID="lblCargoTypeV" runat="server" />
     <asp:Label ID="lblIncoterm" runat="server" />
@@ -89,13 +89,13 @@
     <asp:Label ID="lblSubdivisionError" runat="server" />
     <dramwind:Dialog ID="dlgSubdivisionInvoice" runat="server">
         <asp:RadioButtonList ID="rblInvoiceSubdivision" runat="server"><asp:ListItem Value="FC" Selected="True" /><asp:ListItem Value="IC" /><asp:ListItem Value="PI" /></asp:RadioButtonList>
-        <input type="button" id="btnCancelSubdivision" runat="server" onserverclick="btnCancelSubdivision_Click" CausesValidation="false" />
-        <asp:Button ID="btnContinueSubdivision" runat="server" OnClick="btnContinueSubdivision_Click" />
+        <input type="button" id="btnCancelSubdivision" value="Cancel subdivision" runat="server" onserverclick="btnCancelSubdivision_Click" CausesValidation="false" />
+        <asp:Button ID="btnContinueSubdivision" Text="Continue subdivision" runat="server" OnClick="btnContinueSubdivision_Click" />
     </dramwind:Dialog>
     <div id="divSubdivison" runat="server">
         <asp:Panel ID="panelFacturaSubdivision" runat="server" />
         <asp:Repeater ID="repeaterFacturaSubdivion" runat="server">
-                <HeaderTemplate><table><tr><th><asp:CheckBox ID="chkAllHeader" runat="server" /></th><th></th><th></th><th></th></tr></HeaderTemplate>
+                <HeaderTemplate><table><tr><th>All header <asp:CheckBox ID="chkAllHeader" runat="server" /></th><th></th><th></th><th></th></tr></HeaderTemplate>
                 <ItemTemplate><tr>
                     <td><asp:CheckBox ID="chkItemFactura" runat="server" Checked="true" /><asp:HiddenField ID="hdnIdDetalleFactura" runat="server" Value='<%# Eval("IdInvoiceDetail") %>' /></td>
                     <td><%# Eval("Item") %></td>
@@ -104,7 +104,7 @@
                 </tr></ItemTemplate>
                 <FooterTemplate></table></FooterTemplate>
             </asp:Repeater>
-        <asp:Button ID="btnApplyItemsMerch" runat="server" OnClick="btnApplyItemsMerch_Click" />
+        <asp:Button ID="btnApplyItemsMerch" Text="Apply items merch" runat="server" OnClick="btnApplyItemsMerch_Click" />
     </div>
     <asp:Label ID="lblDetallesHeader" runat="server" />
     <asp:Label ID="lblBulkType" runat="server" />
@@ -117,38 +117,38 @@
     <asp:Label ID="lblGrossWeightLbV" runat="server" />
     <asp:Label ID="lblReceivedBulks" runat="server" />
     <asp:TextBox ID="txtReceivedBulks" runat="server" />
-    <asp:DropDownList ID="ddlTipoEmpaque" runat="server" />
+    Tipo empaque <asp:DropDownList ID="ddlTipoEmpaque" runat="server" />
     <asp:RequiredFieldValidator ID="ReqTipoEmpaque" runat="server" ValidationGroup="Merchandise" ControlToValidate="ddlTipoEmpaque" InitialValue="-1" Text="*" />
     <asp:RequiredFieldValidator ID="rfvReceivedBulks" runat="server" ValidationGroup="Merchandise" ControlToValidate="txtReceivedBulks" Text="*" />
     <asp:RegularExpressionValidator ID="REV1" runat="server" ValidationGroup="Merchandise" ControlToValidate="txtGrossWeightReceived" ValidationExpression="^\d+(\.\d+)?$" Text="*" />
     <asp:Label ID="lblGrossWeightReceived" runat="server" />
-    <asp:TextBox ID="txtGrossWeightReceived" runat="server" />
+    Gross weight received <asp:TextBox ID="txtGrossWeightReceived" runat="server" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidator1" runat="server" ValidationGroup="Merchandise" ControlToValidate="txtReceivedBulks" ValidationExpression="^\d+$" Text="*" />
     <input type="radio" id="rdbKilos" runat="server" />
     <input type="radio" id="rdbLibras" runat="server" />
     <asp:Label ID="lblLocation" runat="server" />
-    <asp:DropDownList ID="ddlLocation" runat="server" />
+    Location <asp:DropDownList ID="ddlLocation" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredLocation" runat="server" ValidationGroup="Merchandise" ControlToValidate="ddlLocation" InitialValue="-1" Text="*" />
     <asp:Label ID="lblHazMat" runat="server" />
-    <asp:CheckBox ID="chkHazMat" runat="server" AutoPostBack="true" OnCheckedChanged="ChkMatPeligroso_CheckedChanged" />
+    Haz mat <asp:CheckBox ID="chkHazMat" runat="server" AutoPostBack="true" OnCheckedChanged="ChkMatPeligroso_CheckedChanged" />
     <input type="hidden" id="hdnDamMat" runat="server" />
     <asp:Label ID="lblBrands" runat="server" />
     <textarea id="txaBrands" runat="server"></textarea>
     <asp:Label ID="lblHazMatComments" runat="server" />
     <textarea id="txaHazMatComments" runat="server"></textarea>
     <asp:Label ID="lblTransfer" runat="server" />
-    <asp:DropDownList ID="ddlTransfer" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlTransfer_SelectedIndexChanged" />
+    Transfer <asp:DropDownList ID="ddlTransfer" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlTransfer_SelectedIndexChanged" />
     <asp:Label ID="lblDamegedMaterial" runat="server" />
-    <asp:CheckBox ID="chkDamagedMat" runat="server" AutoPostBack="true" OnCheckedChanged="ChkDañado_CheckedChanged" />
+    Damaged mat <asp:CheckBox ID="chkDamagedMat" runat="server" AutoPostBack="true" OnCheckedChanged="ChkDañado_CheckedChanged" />
     <input type="hidden" id="hdnHazMat" runat="server" />
     <asp:Label ID="lblShipmentsNumber" runat="server" />
-    <asp:DropDownList ID="ddlShipmentsNumber" runat="server" />
+    Shipments number <asp:DropDownList ID="ddlShipmentsNumber" runat="server" />
     <asp:Label ID="lblDamagedComments" runat="server" />
     <textarea id="txaDamagedComments" runat="server"></textarea>
     <asp:Label ID="lblTituloEquipo" runat="server" />
-    <input type="button" id="btnImagenEquipo" runat="server" />
+    <input type="button" id="btnImagenEquipo" value="Imagen equipo" runat="server" />
     <asp:Label ID="lblTituloMercancia" runat="server" />
-    <input type="button" id="btnImagenMercancia" runat="server" />
+    <input type="button" id="btnImagenMercancia" value="Imagen mercancia" runat="server" />
     <asp:PlaceHolder ID="PlaceHolder1" runat="server" />
     <img id="imgCompartirEquipo" runat="server" alt="" />
     <uc:VisorImagenes ID="CtrlVisorImagenesEqu" runat="server" />
@@ -158,10 +158,10 @@
 </ContentTemplate></asp:UpdatePanel>
 <asp:UpdatePanel ID="UpdatePanel6" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <asp:Label ID="lblErrorMerchandise" runat="server" />
-    <asp:Button ID="btnApplyMerchandise" runat="server" ValidationGroup="Merchandise" OnClick="btnApplyMerchandise_Click" />
-    <asp:Button ID="btnGestionEntrada" runat="server" OnClick="btnGestionEntrada_Click" />
-    <asp:Button ID="btnDocumentaryAudit" runat="server" />
-    <asp:Button ID="btnSendNotification" runat="server" />
+    <asp:Button ID="btnApplyMerchandise" Text="Apply merchandise" runat="server" ValidationGroup="Merchandise" OnClick="btnApplyMerchandise_Click" />
+    <asp:Button ID="btnGestionEntrada" Text="Gestion entrada" runat="server" OnClick="btnGestionEntrada_Click" />
+    <asp:Button ID="btnDocumentaryAudit" Text="Documentary audit" runat="server" />
+    <asp:Button ID="btnSendNotification" Text="Send notification" runat="server" />
     <asp:Label ID="lblErrorUpdate" runat="server" />
 </ContentTemplate></asp:UpdatePanel>
 <asp:UpdatePanel ID="UpdatePanel1" runat="server" UpdateMode="Conditional"><ContentTemplate>
@@ -178,8 +178,8 @@
             <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbDam" runat="server" CommandName="ViewTextDam" CommandArgument='<%# Eval("IdPortEntryDetail") %>' Text='<%# Eval("DamagedMaterial") %>' CausesValidation="false" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblBultos" runat="server" Text='<%# Eval("BultosRecibidos") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbImages" runat="server" CommandName="ImagenesDetalle" CommandArgument='<%# Eval("IdPortEntryDetail") %>' Text='<%# Eval("PesoKg") %>' CausesValidation="false" /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbDividir" runat="server" CommandName="DividirBultos" CommandArgument='<%# Eval("IdPortEntryDetail") %>' CausesValidation="false" /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Button ID="btnDeleteMerchandise" runat="server" CommandName="ParaEliminar" CommandArgument='<%# Eval("IdPortEntryDetail") %>' OnClick="btnDeleteMerchandise_Click" CausesValidation="false" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbDividir" Text="Dividir" runat="server" CommandName="DividirBultos" CommandArgument='<%# Eval("IdPortEntryDetail") %>' CausesValidation="false" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Button ID="btnDeleteMerchandise" Text="Delete merchandise" runat="server" CommandName="ParaEliminar" CommandArgument='<%# Eval("IdPortEntryDetail") %>' OnClick="btnDeleteMerchandise_Click" CausesValidation="false" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
 </ContentTemplate></asp:UpdatePanel>
@@ -198,8 +198,8 @@
 </ContentTemplate></asp:UpdatePanel>
 <asp:UpdatePanel ID="UpdConfirmaEliminacion" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <dramwind:Dialog ID="dlgConfirmarEliminarMerchandise" runat="server">
-        <asp:Button ID="btnCancelDelMerch" runat="server" OnClick="btnCancelDelMerch_Click" />
-        <asp:Button ID="btnContinueDelMerch" runat="server" OnClick="btnContinueDelMerch_Click" />
+        <asp:Button ID="btnCancelDelMerch" Text="Cancel del merch" runat="server" OnClick="btnCancelDelMerch_Click" />
+        <asp:Button ID="btnContinueDelMerch" Text="Continue del merch" runat="server" OnClick="btnContinueDelMerch_Click" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgMostrarTexto" runat="server">
         <textarea id="txaTexto" runat="server"></textarea>
@@ -225,38 +225,38 @@
                 <asp:TextBox ID="txtCantidadItemDM" runat="server" Text='<%# Eval("CantidadActual") %>' /><asp:HiddenField ID="hdnCantidadDisponibleDM" runat="server" Value='<%# Eval("Cantidad") %>' /><br />
             </ItemTemplate>
         </asp:Repeater>
-        <asp:Button ID="btnCancelDividir" runat="server" OnClick="btnCancelDividir_Click" />
-        <asp:Button ID="btnApplyDividir" runat="server" ValidationGroup="Dividir" OnClick="btnApplyDividir_Click" />
+        <asp:Button ID="btnCancelDividir" Text="Cancel dividir" runat="server" OnClick="btnCancelDividir_Click" />
+        <asp:Button ID="btnApplyDividir" Text="Apply dividir" runat="server" ValidationGroup="Dividir" OnClick="btnApplyDividir_Click" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgEnvioEmail" runat="server">
         <asp:HiddenField ID="hdnNumFilesAttachment" runat="server" />
         <asp:HiddenField ID="hdnNumFilesRequired" runat="server" />
         <asp:Label ID="lblTipoXML" runat="server" />
-        <asp:LinkButton ID="lblSelectAll" runat="server" />
+        <asp:LinkButton ID="lblSelectAll" Text="Select all" runat="server" />
         <asp:CheckBoxList ID="chkAdjuntos" runat="server" />
         <asp:Label ID="lblAssunto" runat="server" />
-        <asp:TextBox ID="txtAsunto" runat="server" />
-        <uc:Autocomplete_Recipients ID="Recipients" runat="server" />
+        Asunto <asp:TextBox ID="txtAsunto" runat="server" />
+        Recipients <uc:Autocomplete_Recipients ID="Recipients" runat="server" />
         <asp:Label ID="lblEnvioCorreoMsj" runat="server" />
     </dramwind:Dialog>
 </ContentTemplate></asp:UpdatePanel>
 <asp:UpdatePanel ID="updConfirmacionEmail" runat="server" UpdateMode="Conditional"><ContentTemplate>
-    <asp:Button ID="btnContinuarEnvioEmailXMLITN" runat="server" OnClick="btnContinuarEnvioEmail_OnClick" />
+    <asp:Button ID="btnContinuarEnvioEmailXMLITN" Text="Continuar envio email XMLITN" runat="server" OnClick="btnContinuarEnvioEmail_OnClick" />
     <asp:HiddenField ID="hdnEnvioXMLCorreo" runat="server" />
-    <asp:Button ID="btnClosedlgEnvioEmail" runat="server" />
+    <asp:Button ID="btnClosedlgEnvioEmail" Text="Closedlg envio email" runat="server" />
     <dramwind:Dialog ID="dlgConfirmaNotificacion" runat="server">
         <asp:Label ID="lblArchivosFaltantes" runat="server" />
         <asp:Label ID="lblQuestion" runat="server" />
     </dramwind:Dialog>
 </ContentTemplate></asp:UpdatePanel>
 <asp:UpdatePanel ID="updConfirmacionNot" runat="server" UpdateMode="Conditional"><ContentTemplate>
-    <asp:Button ID="btnAceptarEnvioEmail" runat="server" OnClick="btnAceptarEnvioEmail_OnClick" />
+    <asp:Button ID="btnAceptarEnvioEmail" Text="Aceptar envio email" runat="server" OnClick="btnAceptarEnvioEmail_OnClick" />
     <asp:HiddenField ID="HiddenField1" runat="server" />
-    <asp:Button ID="btnCancelarEnvioEmail" runat="server" />
+    <asp:Button ID="btnCancelarEnvioEmail" Text="Cancelar envio email" runat="server" />
     <dramwind:Dialog ID="dlgAlert" runat="server">
         <asp:Label ID="Label3" runat="server" />
-        <asp:Button ID="btnAlertUpdate" runat="server" OnClick="ActualizaInfo_OnClick" />
-        <asp:Button ID="bntAlertContinue" runat="server" />
+        <asp:Button ID="btnAlertUpdate" Text="Alert update" runat="server" OnClick="ActualizaInfo_OnClick" />
+        <asp:Button ID="bntAlertContinue" Text="Bnt alert continue" runat="server" />
         <dramflyo:Flyout ID="flyOrderNumberM" runat="server" />
     </dramwind:Dialog>
 </ContentTemplate></asp:UpdatePanel>
@@ -265,7 +265,7 @@
     <dramwind:Dialog ID="dlgCompartir" runat="server">
         <asp:Label ID="lblComentarioModal" runat="server" />
         <asp:TextBox ID="txtComentarioModal" runat="server" />
-        <asp:Button ID="btnCompartirModal" runat="server" />
+        <asp:Button ID="btnCompartirModal" Text="Compartir modal" runat="server" />
     </dramwind:Dialog>
 </ContentTemplate></asp:UpdatePanel>
 <script type="text/javascript">

@@ -7,7 +7,7 @@
     <asp:Label ID="lblTitle" runat="server" />
     <asp:HiddenField ID="hdnIdShipmentTraficoT" runat="server" />
     <asp:HiddenField ID="hdnOperationTypeT" runat="server" />
-    <asp:Button ID="btnAddCargoOrder" runat="server" />
+    <asp:Button ID="btnAddCargoOrder" Text="Add cargo order" runat="server" />
     <asp:Label ID="lblAddCargoOrder" runat="server" />
     <asp:DataGrid ID="grdPDADFPreAduanas" runat="server" AutoGenerateColumns="false" OnItemDataBound="grdPDADFPreAduanas_ItemDataBound" OnItemCommand="grdPDADFPreAduanas_Command">
         <Columns>
@@ -19,10 +19,10 @@
             <asp:BoundColumn DataField="IdCargoOrder" />
             <asp:BoundColumn DataField="Bulks" />
             <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbEntryItem" runat="server" Text='<%# Eval("PortEntry") %>' /></ItemTemplate></asp:TemplateColumn>
-            <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbInvoice" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbInvoice" Text="Invoice" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn></asp:TemplateColumn>
-            <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbPedimento" runat="server" /><asp:Button ID="btnPedimentos" runat="server" CommandName="PedimentosPre" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
-            <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblPedimentoPaymentDate" runat="server" /><asp:Button ID="btnPedimentosPayment" runat="server" CommandName="PedimentosPre" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbPedimento" Text="Pedimento" runat="server" /><asp:Button ID="btnPedimentos" Text="Pedimentos" runat="server" CommandName="PedimentosPre" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblPedimentoPaymentDate" runat="server" /><asp:Button ID="btnPedimentosPayment" Text="Pedimentos payment" runat="server" CommandName="PedimentosPre" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbCargoOrder" runat="server" Text='<%# Eval("CargoOrder") %>' /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn></asp:TemplateColumn>
             <asp:BoundColumn DataField="SpecialInstructions" />
@@ -45,41 +45,41 @@
             <asp:TemplateColumn></asp:TemplateColumn>
             <asp:TemplateColumn></asp:TemplateColumn>
             <asp:TemplateColumn></asp:TemplateColumn>
-            <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblDesaduanamiento" runat="server" /><asp:Button ID="btnPedimentos" runat="server" CommandName="PedimentosDes" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblDesaduanamiento" runat="server" /><asp:Button ID="btnPedimentos" Text="Pedimentos" runat="server" CommandName="PedimentosDes" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><asp:Image ID="imgStatus" runat="server" /><asp:Label ID="lblReceiptDate" runat="server" Text='<%# Eval("ReceiptDate") %>' /><asp:HiddenField ID="hdnModulated" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="ReceivedBy" />
             <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbEIR" runat="server" Text='<%# Eval("EIRNumber") %>' /><asp:HiddenField ID="hdnEIRNumber" runat="server" Value='<%# Eval("EIRNumber") %>' /><asp:HiddenField ID="hdnEIRDate" runat="server" Value='<%# Eval("EIRDate") %>' /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkSeleccion" runat="server" /></ItemTemplate></asp:TemplateColumn>
-            <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnEIA" runat="server" CausesValidation="false" /><asp:HiddenField ID="hdnEIA" runat="server" Value='<%# Eval("SpecialInstructions") %>' /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnEIA" Text="EIA" runat="server" CausesValidation="false" /><asp:HiddenField ID="hdnEIA" runat="server" Value='<%# Eval("SpecialInstructions") %>' /></ItemTemplate></asp:TemplateColumn>
         </Columns>
     </asp:DataGrid>
     <asp:Label ID="lblNoDataDes" runat="server" />
-    <asp:Button ID="btnCustomsClearance" runat="server" />
-    <asp:Button ID="btnRecepit" runat="server" OnClick="btnRecepit_OnClick" />
-    <asp:Button ID="btnChangeReceipt" runat="server" OnClick="btnChangeReceipt_OnClick" />
-    <asp:Button ID="btnEIR" runat="server" OnClick="btnEIR_OnClick" />
+    <asp:Button ID="btnCustomsClearance" Text="Customs clearance" runat="server" />
+    <asp:Button ID="btnRecepit" Text="Recepit" runat="server" OnClick="btnRecepit_OnClick" />
+    <asp:Button ID="btnChangeReceipt" Text="Change receipt" runat="server" OnClick="btnChangeReceipt_OnClick" />
+    <asp:Button ID="btnEIR" Text="EIR" runat="server" OnClick="btnEIR_OnClick" />
     <dramwind:Dialog ID="dlgIE" runat="server">
         <asp:Label ID="lblEntryItem_dlg" runat="server" />
-        <asp:TextBox ID="txtIE" runat="server" />
+        IE <asp:TextBox ID="txtIE" runat="server" />
         <asp:HiddenField ID="hdnIdShipmentTraficoPDADF" runat="server" />
-        <asp:Button ID="btnAplyIE" runat="server" OnClick="btnAplyIE_Click" />
-        <input type="button" id="btnCancelIE" runat="server" onclick="dlgIE.Close();" />
+        <asp:Button ID="btnAplyIE" Text="Aply IE" runat="server" OnClick="btnAplyIE_Click" />
+        <input type="button" id="btnCancelIE" value="Cancel IE" runat="server" onclick="dlgIE.Close();" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgEIR" runat="server">
         <asp:Label ID="lbldlgEIRNumber" runat="server" />
-        <asp:TextBox ID="txtdlgEIRNumber" runat="server" />
+        Txtdlg EIR number <asp:TextBox ID="txtdlgEIRNumber" runat="server" />
         <asp:Label ID="lbldlgEIRDate" runat="server" />
-        <asp:TextBox ID="txtdlgEIRDate" runat="server" />
+        Txtdlg EIR date <asp:TextBox ID="txtdlgEIRDate" runat="server" />
         <dramcale:Calendar ID="caldlgEIRDate" runat="server" DatePickerMode="true" TextBoxId="txtdlgEIRDate" DateFormat="dd/MM/yyyy" />
         <ajax:MaskedEditExtender ID="meedlgEIRDate" runat="server" TargetControlID="txtdlgEIRDate" Mask="99/99/9999" MaskType="Date" />
         <ajax:MaskedEditValidator ID="mevdlgEIRDate" runat="server" ValidationGroup="EIR" ControlExtender="meedlgEIRDate" ControlToValidate="txtdlgEIRDate" />
         <asp:HiddenField ID="hdnIdShipmentTraficoPDADFdlgEIR" runat="server" />
         <asp:Label ID="lblDocAdjuntos" runat="server" />
-        <input type="button" id="btnImagen" runat="server" />
+        <input type="button" id="btnImagen" value="Imagen" runat="server" />
         <asp:Label ID="lblAllEIRDisplayed" runat="server" />
-        <asp:Button ID="btnAplyEIR" runat="server" ValidationGroup="EIR" OnClick="btnAplyEIR_Click" />
-        <input type="button" id="btnCancelEIR" runat="server" onclick="dlgEIR.Close();" />
+        <asp:Button ID="btnAplyEIR" Text="Aply EIR" runat="server" ValidationGroup="EIR" OnClick="btnAplyEIR_Click" />
+        <input type="button" id="btnCancelEIR" value="Cancel EIR" runat="server" onclick="dlgEIR.Close();" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgPedimentos" runat="server">
         <asp:GridView ID="grdPedimento" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdPedimento_RowDataBound">
@@ -122,12 +122,12 @@
         <ajax:MaskedEditExtender ID="meedlgReceiptDate" runat="server" TargetControlID="txtdlgReceiptDate" Mask="99/99/9999" MaskType="Date" />
         <ajax:MaskedEditValidator ID="mevdlgReceiptDate" runat="server" ValidationGroup="Receipt" ControlExtender="meedlgReceiptDate" ControlToValidate="txtdlgReceiptDate" />
         <asp:Label ID="lbldlgNameWhoReceived" runat="server" />
-        <asp:TextBox ID="txtdlgNameWhoReceived" runat="server" />
+        Txtdlg name who received <asp:TextBox ID="txtdlgNameWhoReceived" runat="server" />
         <asp:Label ID="lblAttachedReception" runat="server" />
-        <input type="button" id="btnImagenReception" runat="server" />
+        <input type="button" id="btnImagenReception" value="Imagen reception" runat="server" />
         <asp:Label ID="lblAllReceptionDisplayed" runat="server" />
         <asp:HiddenField ID="hdnIdShipmentTraficoPDADFdlgReceipt" runat="server" />
-        <asp:Button ID="btnAplyReceipt" runat="server" ValidationGroup="Receipt" OnClick="btnAplyReceipt_Click" />
-        <input type="button" id="CancelAplyReceipt" runat="server" onclick="dlgReceipt.Close();" />
+        <asp:Button ID="btnAplyReceipt" Text="Aply receipt" runat="server" ValidationGroup="Receipt" OnClick="btnAplyReceipt_Click" />
+        <input type="button" id="CancelAplyReceipt" value="Cancel aply receipt" runat="server" onclick="dlgReceipt.Close();" />
     </dramwind:Dialog>
 </ContentTemplate></asp:UpdatePanel>

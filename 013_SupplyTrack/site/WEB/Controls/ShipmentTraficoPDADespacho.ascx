@@ -13,7 +13,7 @@
     <dramcale:Calendar ID="calBLDate" runat="server" DatePickerMode="true" TextBoxId="txtBLDate" DateFormat="dd/MM/yyyy" />
     <ajax:MaskedEditExtender ID="meeBLDate" runat="server" TargetControlID="txtBLDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mskBLDate" runat="server" ControlExtender="meeBLDate" ControlToValidate="txtBLDate" />
-    <input type="button" id="btnImagenBL" runat="server" />
+    <input type="button" id="btnImagenBL" value="Imagen BL" runat="server" />
     <asp:Label ID="lblLastCOVE" runat="server" />
 </ContentTemplate></asp:UpdatePanel>
 <asp:UpdatePanel ID="updLastCoveDate" runat="server" UpdateMode="Conditional"><ContentTemplate>
@@ -23,7 +23,7 @@
     <dramcale:Calendar ID="calApplicationDatePrevio" runat="server" DatePickerMode="true" TextBoxId="txtApplicationDatePrevio" DateFormat="dd/MM/yyyy" />
     <ajax:MaskedEditExtender ID="meeApplicationDatePrevio" runat="server" TargetControlID="txtApplicationDatePrevio" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mskApplicationDatePrevio" runat="server" ControlExtender="meeApplicationDatePrevio" ControlToValidate="txtApplicationDatePrevio" />
-    <input type="button" id="btnSolPrevio" runat="server" />
+    <input type="button" id="btnSolPrevio" value="Sol previo" runat="server" />
     <asp:Label ID="lblPaidPedimento" runat="server" />
 </ContentTemplate></asp:UpdatePanel>
 <asp:UpdatePanel ID="updPaidPedimentoDate" runat="server" UpdateMode="Conditional"><ContentTemplate>
@@ -33,7 +33,7 @@
     <dramcale:Calendar ID="calPrevioDate" runat="server" DatePickerMode="true" TextBoxId="txtPrevioDate" DateFormat="dd/MM/yyyy" />
     <ajax:MaskedEditExtender ID="meePrevioDate" runat="server" TargetControlID="txtPrevioDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mskPrevioDate" runat="server" ControlExtender="meePrevioDate" ControlToValidate="txtPrevioDate" />
-    <input type="button" id="btnPrevio" runat="server" />
+    <input type="button" id="btnPrevio" value="Previo" runat="server" />
     <asp:Label ID="lblLastRemesa" runat="server" />
 </ContentTemplate></asp:UpdatePanel>
 <asp:UpdatePanel ID="updLastRemesaDate" runat="server" UpdateMode="Conditional"><ContentTemplate>
@@ -43,31 +43,31 @@
     <dramcale:Calendar ID="calGlosaExpediente" runat="server" DatePickerMode="true" TextBoxId="txtGlosaExpediente" DateFormat="dd/MM/yyyy" />
     <ajax:MaskedEditExtender ID="meeGlosaExpediente" runat="server" TargetControlID="txtGlosaExpediente" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mskGlosaExpediente" runat="server" ControlExtender="meeGlosaExpediente" ControlToValidate="txtGlosaExpediente" />
-    <input type="button" id="btnGlosaExpediente" runat="server" />
+    <input type="button" id="btnGlosaExpediente" value="Glosa expediente" runat="server" />
     <asp:Label ID="lblAdvanceExpenseRequirement" runat="server" />
-    <asp:TextBox ID="txtApplicationDateAdvance" runat="server" />
+    Application date advance <asp:TextBox ID="txtApplicationDateAdvance" runat="server" />
     <dramcale:Calendar ID="calApplicationDateAdvance" runat="server" DatePickerMode="true" TextBoxId="txtApplicationDateAdvance" DateFormat="dd/MM/yyyy" />
     <ajax:MaskedEditExtender ID="meeApplicationDateAdvance" runat="server" TargetControlID="txtApplicationDateAdvance" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mskApplicationDateAdvance" runat="server" ControlExtender="meeApplicationDateAdvance" ControlToValidate="txtApplicationDateAdvance" />
-    <input type="button" id="btnSolAnt" runat="server" />
+    <input type="button" id="btnSolAnt" value="Sol ant" runat="server" />
     <asp:Label ID="lblCitaDespacho" runat="server" />
-    <asp:TextBox ID="txtCitaDespacho" runat="server" />
+    Cita despacho <asp:TextBox ID="txtCitaDespacho" runat="server" />
     <dramcale:Calendar ID="calCitaDespacho" runat="server" DatePickerMode="true" TextBoxId="txtCitaDespacho" DateFormat="dd/MM/yyyy" />
     <ajax:MaskedEditExtender ID="meeCitaDespacho" runat="server" TargetControlID="txtCitaDespacho" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mskCitaDespacho" runat="server" ControlExtender="meeCitaDespacho" ControlToValidate="txtCitaDespacho" />
-    <input type="button" id="btnCitaDespacho" runat="server" />
+    <input type="button" id="btnCitaDespacho" value="Cita despacho" runat="server" />
     <asp:Label ID="lblDesconsolidacion" runat="server" />
-    <asp:TextBox ID="txtDesconsolidacion" runat="server" />
+    Desconsolidacion <asp:TextBox ID="txtDesconsolidacion" runat="server" />
     <dramcale:Calendar ID="calDesconsolidacion" runat="server" DatePickerMode="true" TextBoxId="txtDesconsolidacion" DateFormat="dd/MM/yyyy" />
     <ajax:MaskedEditExtender ID="meeDesconsolidacion" runat="server" TargetControlID="txtDesconsolidacion" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mskDesconsolidacion" runat="server" ControlExtender="meeDesconsolidacion" ControlToValidate="txtDesconsolidacion" />
-    <input type="button" id="btnDesconsolidacion" runat="server" />
+    <input type="button" id="btnDesconsolidacion" value="Desconsolidacion" runat="server" />
     <asp:Label ID="lblRequerimientoTransporte" runat="server" />
-    <asp:TextBox ID="txtRequerimientoTransporte" runat="server" />
+    Requerimiento transporte <asp:TextBox ID="txtRequerimientoTransporte" runat="server" />
     <dramcale:Calendar ID="calRequerimientoTransporte" runat="server" DatePickerMode="true" TextBoxId="txtRequerimientoTransporte" DateFormat="dd/MM/yyyy" />
     <ajax:MaskedEditExtender ID="meeRequerimientoTransporte" runat="server" TargetControlID="txtRequerimientoTransporte" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mskRequerimientoTransporte" runat="server" ControlExtender="meeRequerimientoTransporte" ControlToValidate="txtRequerimientoTransporte" />
-    <input type="button" id="btnRequerimientoTransporte" runat="server" />
+    <input type="button" id="btnRequerimientoTransporte" value="Requerimiento transporte" runat="server" />
     <asp:Label ID="lblErrorPDADesp" runat="server" />
-    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
 </ContentTemplate></asp:UpdatePanel>

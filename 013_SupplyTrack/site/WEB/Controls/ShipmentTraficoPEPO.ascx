@@ -9,78 +9,78 @@
     <asp:HiddenField ID="hdnIdST" runat="server" />
     <asp:Label ID="lblEjecutivo" runat="server" />
     <asp:Label ID="lblCarrier" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtCarrier" runat="server" WebServiceType="Carrier" />
+    Carrier <uc:SupplyTrackAutocompleteAdd ID="txtCarrier" runat="server" WebServiceType="Carrier" />
     <asp:Label ID="lblBLMasterGuide" runat="server" />
-    <asp:TextBox ID="txtMasterGuide" runat="server" />
+    Master guide <asp:TextBox ID="txtMasterGuide" runat="server" />
     <asp:Label ID="lblBLHouseGuide" runat="server" />
-    <asp:TextBox ID="txtBLHouseGuide" runat="server" />
+    BL house guide <asp:TextBox ID="txtBLHouseGuide" runat="server" />
     <asp:Label ID="lblFreightPaidUntil" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtFreightPaidUntil" runat="server" WebServiceType="OriginDestination" />
+    Freight paid until <uc:SupplyTrackAutocompleteAdd ID="txtFreightPaidUntil" runat="server" WebServiceType="OriginDestination" />
     <asp:Label ID="lblFreightCost" runat="server" />
-    <asp:TextBox ID="txtFreightCost" runat="server" />
+    Freight cost <asp:TextBox ID="txtFreightCost" runat="server" />
     <asp:Label ID="lblCurrency" runat="server" />
-    <asp:DropDownList ID="ddlCurrency" runat="server" />
+    Currency <asp:DropDownList ID="ddlCurrency" runat="server" />
     <asp:RegularExpressionValidator ID="ValidaCostoFlete" runat="server" ValidationGroup="PEPO" ControlToValidate="txtFreightCost" ValidationExpression="^[\d,]+(\.\d+)?$" Text="*" />
     <asp:Label ID="lblFreightType" runat="server" />
-    <asp:DropDownList ID="ddlFreightType" runat="server" />
+    Freight type <asp:DropDownList ID="ddlFreightType" runat="server" />
     <asp:Label ID="lblTransportType" runat="server" />
-    <asp:DropDownList ID="ddlTransportType" runat="server" />
+    Transport type <asp:DropDownList ID="ddlTransportType" runat="server" />
     <asp:Label ID="lblSubtitle2" runat="server" />
     <asp:Label ID="lblBulks" runat="server" />
-    <asp:TextBox ID="txtBulks" runat="server" />
+    Bulks <asp:TextBox ID="txtBulks" runat="server" />
     <asp:RegularExpressionValidator ID="ValidaBultos" runat="server" ValidationGroup="PEPO" ControlToValidate="txtBulks" ValidationExpression="^[\d,]+$" Text="*" />
     <asp:Label ID="lblGenericDescription" runat="server" />
-    <asp:TextBox ID="txtGenericDescription" runat="server" />
+    Generic description <asp:TextBox ID="txtGenericDescription" runat="server" />
     <asp:Label ID="lblSubtitule3" runat="server" />
     <asp:Label ID="lblShippingPoint" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtShippingPoint" runat="server" WebServiceType="OriginDestination" />
+    Shipping point <uc:SupplyTrackAutocompleteAdd ID="txtShippingPoint" runat="server" WebServiceType="OriginDestination" />
     <asp:Label ID="lblShipmentDate" runat="server" />
-    <asp:TextBox ID="txtShipmentDate" runat="server" />
+    Shipment date <asp:TextBox ID="txtShipmentDate" runat="server" />
     <dramcale:Calendar ID="calShipmentDate" runat="server" DatePickerMode="true" TextBoxId="txtShipmentDate" DateFormat="dd/MM/yyyy" />
     <ajax:MaskedEditExtender ID="meeShipmentDate" runat="server" TargetControlID="txtShipmentDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevShipmentDate" runat="server" ValidationGroup="PEPO" ControlExtender="meeShipmentDate" ControlToValidate="txtShipmentDate" />
     <asp:Label ID="lblOriginPort" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtOriginPort" runat="server" WebServiceType="OriginDestination" />
+    Origin port <uc:SupplyTrackAutocompleteAdd ID="txtOriginPort" runat="server" WebServiceType="OriginDestination" />
     <asp:Label ID="lblLinea1" runat="server" />
     <asp:TextBox ID="txtLinea1" runat="server" />
     <asp:Label ID="lblPOSArrivalDate" runat="server" />
-    <asp:TextBox ID="txtPOSArrivalDate" runat="server" />
+    POS arrival date <asp:TextBox ID="txtPOSArrivalDate" runat="server" />
     <dramcale:Calendar ID="calPOSArrivalDate" runat="server" DatePickerMode="true" TextBoxId="txtPOSArrivalDate" DateFormat="dd/MM/yyyy" />
     <ajax:MaskedEditExtender ID="meePOSArrivalDate" runat="server" TargetControlID="txtPOSArrivalDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevPOSArrivalDate" runat="server" ValidationGroup="PEPO" ControlExtender="meePOSArrivalDate" ControlToValidate="txtPOSArrivalDate" />
     <asp:Label ID="lblLinea2" runat="server" />
     <asp:TextBox ID="txtLinea2" runat="server" />
     <asp:Label ID="LblShipperReference" runat="server" />
-    <asp:TextBox ID="txtShipperReference" runat="server" />
+    Shipper reference <asp:TextBox ID="txtShipperReference" runat="server" />
     <input type="hidden" id="hdnShipperReference" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredShipperReference" runat="server" ValidationGroup="PEPO" ControlToValidate="txtShipperReference" Text="*" />
     <asp:Label ID="lblErrorPEPO" runat="server" />
-    <asp:Button ID="btnApply" runat="server" ValidationGroup="PEPO" />
+    <asp:Button ID="btnApply" Text="Apply" runat="server" ValidationGroup="PEPO" />
     <asp:Label ID="lblSubTitlePEPO" runat="server" />
 </ContentTemplate></asp:UpdatePanel>
 <asp:UpdatePanel ID="updVisorPEPO" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <asp:PlaceHolder ID="PlaceHolderPEPO" runat="server" />
     <uc:VisorImagenes ID="ImageViewerPEPO" runat="server" />
-    <input type="button" id="btnImage" runat="server" />
+    <input type="button" id="btnImage" value="Image" runat="server" />
     <asp:HiddenField ID="hdnIdSTEPEPO" runat="server" />
     <asp:HiddenField ID="hdnIdSEDeletePEPO" runat="server" />
     <asp:Label ID="lblCargoTypePEPO" runat="server" />
-    <asp:DropDownList ID="ddlCargoTypePEPO" runat="server" />
+    Cargo type PEPO <asp:DropDownList ID="ddlCargoTypePEPO" runat="server" />
     <asp:Label ID="lblEquipmentTypePEPO" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtEquipmentPEPO" runat="server" OnSelect="ddlEquipmentTypePEPO_OnSelectedIndexChanged" WebServiceType="Equipment" />
+    Equipment PEPO <uc:SupplyTrackAutocompleteAdd ID="txtEquipmentPEPO" runat="server" OnSelect="ddlEquipmentTypePEPO_OnSelectedIndexChanged" WebServiceType="Equipment" />
     <asp:Label ID="lblEquipmentNumberPEPO" runat="server" />
-    <asp:TextBox ID="txtEquipmentNumberPEPO" runat="server" />
+    Equipment number PEPO <asp:TextBox ID="txtEquipmentNumberPEPO" runat="server" />
     <asp:RequiredFieldValidator ID="rfvTxtEquipmentNumberPEPO" runat="server" ValidationGroup="EquipmentPEPO" ControlToValidate="txtEquipmentNumberPEPO" Text="*" />
     <asp:Label ID="lblBoxTypePEPO" runat="server" />
-    <asp:DropDownList ID="ddlBoxTypePEPO" runat="server" />
+    Box type PEPO <asp:DropDownList ID="ddlBoxTypePEPO" runat="server" />
     <asp:Label ID="lblErrorEquipmentPEPO" runat="server" />
-    <asp:Button ID="btnApplyEquipmentPEPO" runat="server" ValidationGroup="EquipmentPEPO" OnClick="btnApplyEquipmentPEPO_OnClick" />
+    <asp:Button ID="btnApplyEquipmentPEPO" Text="Apply equipment PEPO" runat="server" ValidationGroup="EquipmentPEPO" OnClick="btnApplyEquipmentPEPO_OnClick" />
 </ContentTemplate></asp:UpdatePanel>
 <asp:UpdatePanel ID="updEquiposPEPO" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <asp:GridView ID="grdEquipmentPEPO" runat="server" AutoGenerateColumns="false" DataKeyNames="IdShipmentEquipment" OnRowCommand="grdEquipmentPEPO_RowCommand" OnRowDataBound="grdEquipmentPEPO_RowDataBound">
         <Columns>
             <asp:ButtonField CommandName="Select" Text="&raquo;" />
-            <asp:TemplateField><ItemTemplate><input type="button" id="btnDeleteEquipmentPEPO" runat="server" onclick='<%# "document.getElementById(\"" + hdnIdSEDeletePEPO.ClientID + "\").value=\"" + Eval("IdShipmentEquipment") + "\";dlgEliminarEquipmentPEPO.Open();" %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><input type="button" id="btnDeleteEquipmentPEPO" value="Delete equipment PEPO" runat="server" onclick='<%# "document.getElementById(\"" + hdnIdSEDeletePEPO.ClientID + "\").value=\"" + Eval("IdShipmentEquipment") + "\";dlgEliminarEquipmentPEPO.Open();" %>' /></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="EquipmentNumber" />
             <asp:BoundField DataField="EquipmentType" />
             <asp:BoundField DataField="CargoType" />
@@ -90,8 +90,8 @@
 </ContentTemplate></asp:UpdatePanel>
 <asp:UpdatePanel ID="UPDeletePEPO" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <dramwind:Dialog ID="dlgEliminarEquipmentPEPO" runat="server">
-        <input type="button" id="btnCancelEliminarEquipmentPEPO" runat="server" onclick="dlgEliminarEquipmentPEPO.Close();" />
-        <asp:Button ID="btnContinueEliminarEquipmentPEPO" runat="server" OnClick="btnContinueEliminarEquipmentPEPO_Click" />
+        <input type="button" id="btnCancelEliminarEquipmentPEPO" value="Cancel eliminar equipment PEPO" runat="server" onclick="dlgEliminarEquipmentPEPO.Close();" />
+        <asp:Button ID="btnContinueEliminarEquipmentPEPO" Text="Continue eliminar equipment PEPO" runat="server" OnClick="btnContinueEliminarEquipmentPEPO_Click" />
     </dramwind:Dialog>
 </ContentTemplate></asp:UpdatePanel>
 <asp:Panel ID="pnlPopup" runat="server" style="display:none" />

@@ -8,31 +8,31 @@
 <asp:UpdatePanel ID="updPOPD" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <asp:HiddenField ID="hdnIdShipmentTrafico" runat="server" />
     <asp:Label ID="lblDestinationPort" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtDestinationPort" runat="server" WebServiceType="OriginDestination" />
+    Destination port <uc:SupplyTrackAutocompleteAdd ID="txtDestinationPort" runat="server" WebServiceType="OriginDestination" />
     <asp:Label ID="lblETA" runat="server" />
-    <asp:TextBox ID="txtETA" runat="server" />
+    ETA <asp:TextBox ID="txtETA" runat="server" />
     <dramcale:Calendar ID="calETA" runat="server" DatePickerMode="true" TextBoxId="txtETA" DateFormat="dd/MM/yyyy" />
     <ajax:MaskedEditExtender ID="meeETA" runat="server" TargetControlID="txtETA" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevETA" runat="server" ValidationGroup="POPD" ControlExtender="meeETA" ControlToValidate="txtETA" />
     <asp:Label ID="lblDateArrivalPort" runat="server" />
-    <asp:TextBox ID="txtDateArrivalPort" runat="server" />
+    Date arrival port <asp:TextBox ID="txtDateArrivalPort" runat="server" />
     <dramcale:Calendar ID="calDateArrivalPort" runat="server" DatePickerMode="true" TextBoxId="txtDateArrivalPort" DateFormat="dd/MM/yyyy" />
     <ajax:MaskedEditExtender ID="meeDateArrivalPort" runat="server" TargetControlID="txtDateArrivalPort" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevDateArrivalPort" runat="server" ValidationGroup="POPD" ControlExtender="meeDateArrivalPort" ControlToValidate="txtDateArrivalPort" />
     <asp:Label ID="lblETAPreAlert" runat="server" />
-    <asp:TextBox ID="txtETAPreAlert" runat="server" />
+    ETA pre alert <asp:TextBox ID="txtETAPreAlert" runat="server" />
     <dramcale:Calendar ID="calETAPreAlert" runat="server" DatePickerMode="true" TextBoxId="txtETAPreAlert" DateFormat="dd/MM/yyyy" />
     <ajax:MaskedEditExtender ID="meeETAPreAlert" runat="server" TargetControlID="txtETAPreAlert" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevETAPreAlert" runat="server" ValidationGroup="POPD" ControlExtender="meeETAPreAlert" ControlToValidate="txtETAPreAlert" />
-    <input type="button" id="btnImagenPreAlert" runat="server" />
+    <input type="button" id="btnImagenPreAlert" value="Imagen pre alert" runat="server" />
     <asp:Label ID="lblTransportType" runat="server" />
-    <asp:DropDownList ID="ddlTransportType" runat="server" />
+    Transport type <asp:DropDownList ID="ddlTransportType" runat="server" />
     <asp:Label ID="lblTranshipmentPOPD" runat="server" />
-    <asp:RadioButtonList ID="rblTranshipmentPOPD" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="1" /><asp:ListItem Value="0" Selected="True" /></asp:RadioButtonList>
+    Transhipment POPD <asp:RadioButtonList ID="rblTranshipmentPOPD" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="1" /><asp:ListItem Value="0" Selected="True" /></asp:RadioButtonList>
     <asp:HiddenField ID="rblTranshipmentPOPDstatus" runat="server" />
     <table><tr id="trTransbordo2" runat="server"><td></td></tr></table>
     <asp:Label ID="lblDepartureDate" runat="server" />
-    <asp:TextBox ID="txtDepartureDate" runat="server" />
+    Departure date <asp:TextBox ID="txtDepartureDate" runat="server" />
     <dramcale:Calendar ID="calDepartureDate" runat="server" DatePickerMode="true" TextBoxId="txtDepartureDate" DateFormat="dd/MM/yyyy" />
     <ajax:MaskedEditExtender ID="meeDepartureDate" runat="server" TargetControlID="txtDepartureDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevDepartureDate" runat="server" ValidationGroup="POPD" ControlExtender="meeDepartureDate" ControlToValidate="txtDepartureDate" />
@@ -45,42 +45,42 @@
     <table><tr><td id="tdTransbordo" runat="server"></td></tr></table>
     <asp:Label ID="lblTransbordo" runat="server" />
     <table><tr><td id="tdTransbordo2" runat="server"></td></tr></table>
-    <asp:RadioButtonList ID="rblTransbordoPOPD" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="Y" /><asp:ListItem Value="N" Selected="True" /></asp:RadioButtonList>
+    Transbordo POPD <asp:RadioButtonList ID="rblTransbordoPOPD" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="Y" /><asp:ListItem Value="N" Selected="True" /></asp:RadioButtonList>
     <table><tr><td id="tdTransbordo3" runat="server"></td></tr></table>
     <asp:Label ID="lblLinea2POPD" runat="server" />
     <asp:TextBox ID="txtLinea2POPD" runat="server" />
     <asp:Label ID="lblErrorPOPD" runat="server" />
-    <asp:Button ID="btnApply" runat="server" ValidationGroup="POPD" OnClick="btnApply_OnClick" />
-    <asp:Button ID="btnUpdatelbls" runat="server" OnClick="btnUpdatelbls_OnClick" />
+    <asp:Button ID="btnApply" Text="Apply" runat="server" ValidationGroup="POPD" OnClick="btnApply_OnClick" />
+    <asp:Button ID="btnUpdatelbls" Text="Updatelbls" runat="server" OnClick="btnUpdatelbls_OnClick" />
     <asp:Label ID="lblSubTitlePOPD" runat="server" />
     <table><tr id="trImageViewer" runat="server"><td></td></tr></table>
 </ContentTemplate></asp:UpdatePanel>
 <asp:UpdatePanel ID="updVisorPOPD" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <asp:PlaceHolder ID="PlaceHolderPOPD" runat="server" />
     <uc:VisorImagenes ID="ImageViewerPOPD" runat="server" />
-    <input type="button" id="btnImage" runat="server" />
+    <input type="button" id="btnImage" value="Image" runat="server" />
     <asp:HiddenField ID="hdnIdSTEPOPD" runat="server" />
     <asp:HiddenField ID="hdnIdSEDeletePOPD" runat="server" />
     <table><tr id="trEquipment" runat="server"><td></td></tr></table>
     <asp:Label ID="lblCargoTypePOPD" runat="server" />
-    <asp:DropDownList ID="ddlCargoTypePOPD" runat="server" />
+    Cargo type POPD <asp:DropDownList ID="ddlCargoTypePOPD" runat="server" />
     <asp:Label ID="lblEquipmentTypePOPD" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtEquipmentTypePOPD" runat="server" OnSelect="ddlEquipmentTypePOPD_OnSelectedIndexChanged" WebServiceType="Equipment" />
+    Equipment type POPD <uc:SupplyTrackAutocompleteAdd ID="txtEquipmentTypePOPD" runat="server" OnSelect="ddlEquipmentTypePOPD_OnSelectedIndexChanged" WebServiceType="Equipment" />
     <asp:Label ID="lblEquipmentNumberPOPD" runat="server" />
-    <asp:TextBox ID="txtEquipmentNumberPOPD" runat="server" />
+    Equipment number POPD <asp:TextBox ID="txtEquipmentNumberPOPD" runat="server" />
     <asp:RequiredFieldValidator ID="rfvTxtEquipmentNumberPOPD" runat="server" ValidationGroup="EquipmentPOPD" ControlToValidate="txtEquipmentNumberPOPD" Text="*" />
     <asp:Label ID="lblBoxTypePOPD" runat="server" />
-    <asp:DropDownList ID="ddlBoxTypePOPD" runat="server" />
+    Box type POPD <asp:DropDownList ID="ddlBoxTypePOPD" runat="server" />
     <asp:Label ID="lblErrorEquipmentPOPD" runat="server" />
     <table id="tblApplyEquipment" runat="server"><tr><td></td></tr></table>
-    <asp:Button ID="btnApplyEquipmentPOPD" runat="server" ValidationGroup="EquipmentPOPD" OnClick="btnApplyEquipmentPOPD_OnClick" />
+    <asp:Button ID="btnApplyEquipmentPOPD" Text="Apply equipment POPD" runat="server" ValidationGroup="EquipmentPOPD" OnClick="btnApplyEquipmentPOPD_OnClick" />
     <div id="br1" runat="server"></div>
 </ContentTemplate></asp:UpdatePanel>
 <asp:UpdatePanel ID="updEquiposPOPD" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <asp:GridView ID="grdEquipmentPOPD" runat="server" AutoGenerateColumns="false" DataKeyNames="IdShipmentEquipment" OnRowCommand="grdEquipmentPOPD_RowCommand" OnRowDataBound="grdEquipmentPOPD_RowDataBound">
         <Columns>
             <asp:ButtonField CommandName="Select" Text="&raquo;" />
-            <asp:TemplateField><ItemTemplate><input type="button" id="btnDeleteEquipmentPOPD" runat="server" onclick='<%# "document.getElementById(\"" + hdnIdSEDeletePOPD.ClientID + "\").value=\"" + Eval("IdShipmentEquipment") + "\";dlgEliminarEquipmentPOPD.Open();" %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><input type="button" id="btnDeleteEquipmentPOPD" value="Delete equipment POPD" runat="server" onclick='<%# "document.getElementById(\"" + hdnIdSEDeletePOPD.ClientID + "\").value=\"" + Eval("IdShipmentEquipment") + "\";dlgEliminarEquipmentPOPD.Open();" %>' /></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="EquipmentNumber" />
             <asp:BoundField DataField="EquipmentType" />
             <asp:BoundField DataField="CargoType" />
@@ -90,7 +90,7 @@
 </ContentTemplate></asp:UpdatePanel>
 <asp:UpdatePanel ID="UpdatePanel1" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <dramwind:Dialog ID="dlgEliminarEquipmentPOPD" runat="server">
-        <input type="button" id="btnCancelEliminarEquipmentPOPD" runat="server" onclick="dlgEliminarEquipmentPOPD.Close();" />
-        <asp:Button ID="btnContinueEliminarEquipmentPOPD" runat="server" OnClick="btnContinueEliminarEquipmentPOPD_Click" />
+        <input type="button" id="btnCancelEliminarEquipmentPOPD" value="Cancel eliminar equipment POPD" runat="server" onclick="dlgEliminarEquipmentPOPD.Close();" />
+        <asp:Button ID="btnContinueEliminarEquipmentPOPD" Text="Continue eliminar equipment POPD" runat="server" OnClick="btnContinueEliminarEquipmentPOPD_Click" />
     </dramwind:Dialog>
 </ContentTemplate></asp:UpdatePanel>

@@ -4,23 +4,23 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Label ID="lblTitle" runat="server" />
-    <asp:Button ID="btnNew" runat="server" OnClick="btnNew_OnClick" CausesValidation="false" />
-    <asp:Button ID="btnClearFields" runat="server" OnClick="btnclearFields_OnClick" CausesValidation="false" />
+    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_OnClick" CausesValidation="false" />
+    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnclearFields_OnClick" CausesValidation="false" />
     <asp:UpdatePanel ID="udpResults" runat="server"><ContentTemplate>
         <asp:Label ID="lblName" runat="server" />
-        <asp:TextBox ID="txtName" runat="server" />
+        Name <asp:TextBox ID="txtName" runat="server" />
         <asp:RequiredFieldValidator ID="reqTxtName" runat="server" ControlToValidate="txtName" />
         <asp:Label ID="lblDescriptionES" runat="server" />
-        <asp:TextBox ID="txtDescriptionES" runat="server" />
+        Description ES <asp:TextBox ID="txtDescriptionES" runat="server" />
         <asp:RequiredFieldValidator ID="reqTxtDescriptionES" runat="server" ControlToValidate="txtDescriptionES" />
         <asp:Label ID="lblDescriptionEN" runat="server" />
-        <asp:TextBox ID="txtDescriptionEN" runat="server" />
+        Description EN <asp:TextBox ID="txtDescriptionEN" runat="server" />
         <asp:RequiredFieldValidator ID="reqTxtDescriptionEN" runat="server" ControlToValidate="txtDescriptionEN" />
-        <asp:CheckBox ID="chkSameAsEnglish" runat="server" AutoPostBack="true" OnCheckedChanged="chkSameAsEnglish_CheckedChanged" />
-        <asp:CheckBox ID="chkSameAsSpanish" runat="server" AutoPostBack="true" OnCheckedChanged="chkSameAsSpanish_CheckedChanged" />
+        Same as english <asp:CheckBox ID="chkSameAsEnglish" runat="server" AutoPostBack="true" OnCheckedChanged="chkSameAsEnglish_CheckedChanged" />
+        Same as spanish <asp:CheckBox ID="chkSameAsSpanish" runat="server" AutoPostBack="true" OnCheckedChanged="chkSameAsSpanish_CheckedChanged" />
         <asp:Label ID="lblActive" runat="server" />
-        <asp:CheckBox ID="chkActive" runat="server" Checked="true" />
-        <asp:RadioButtonList ID="rdbMaterialType" runat="server">
+        Active <asp:CheckBox ID="chkActive" runat="server" Checked="true" />
+        Material type <asp:RadioButtonList ID="rdbMaterialType" runat="server">
             <asp:ListItem Value="1" Selected="True" /><asp:ListItem Value="0" />
         </asp:RadioButtonList>
         <asp:HiddenField ID="hdnIdMaterial" runat="server" />
@@ -28,8 +28,8 @@
         <asp:HiddenField ID="hdnDescES" runat="server" />
         <asp:HiddenField ID="hdnDescEN" runat="server" />
         <asp:HiddenField ID="hdnActive" runat="server" />
-        <asp:Button ID="btnApply" runat="server" OnClick="btnApply_OnClick" />
-        <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_OnClick" CausesValidation="false" />
+        <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_OnClick" />
+        <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_OnClick" CausesValidation="false" />
     </ContentTemplate></asp:UpdatePanel>
     <asp:UpdatePanel ID="udpGrid" runat="server"><ContentTemplate>
         <asp:Label ID="lblMensajes" runat="server" />

@@ -16,9 +16,9 @@
     <dramspli:HorizontalSplitter ID="splFindPart" runat="server" />
     <asp:UpdatePanel ID="updPart" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:TextBox ID="txtSearchPart" runat="server" />
-    <input type="button" id="btnOpenSearchPart" runat="server" />
-    <asp:Button ID="ButtonValidarPart" runat="server" OnClick="btnValidarPart_Click" />
-    <input type="button" id="btnClose" runat="server" />
+    <input type="button" id="btnOpenSearchPart" value="Open search part" runat="server" />
+    <asp:Button ID="ButtonValidarPart" Text="Validar part" runat="server" OnClick="btnValidarPart_Click" />
+    <input type="button" id="btnClose" value="Close" runat="server" />
     <dramspli:HorizontalSplitter ID="splOrders" runat="server" />
     <div id="ordersTitle" runat="server"></div>
     <table id="tblGrid" runat="server"><tr><td></td></tr></table>
@@ -66,8 +66,8 @@
       </Columns>
       <Templates>
         <obougrid:GridTemplate ID="SelectTemplate" runat="server"><Template><asp:HiddenField ID="hdnEnableSelection" runat="server" Value="true" /></Template></obougrid:GridTemplate>
-        <obougrid:GridTemplate ID="MaxMinEvent" runat="server"><Template><asp:DropDownList ID="cmbMaxMinEvent" runat="server" /></Template></obougrid:GridTemplate>
-        <obougrid:GridTemplate ID="SelectEventTemplate" runat="server"><Template><asp:DropDownList ID="cmbReleaseEvent" runat="server" /><asp:Label ID="lblMaxMinEventDate" runat="server" /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="MaxMinEvent" runat="server"><Template>Max min event <asp:DropDownList ID="cmbMaxMinEvent" runat="server" /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="SelectEventTemplate" runat="server"><Template>Release event <asp:DropDownList ID="cmbReleaseEvent" runat="server" /><asp:Label ID="lblMaxMinEventDate" runat="server" /></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="Hazmat" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
       </Templates>
     </obougrid:Grid>
@@ -120,8 +120,8 @@
     <asp:HiddenField ID="dlgHdnFactorBD" runat="server" />
     <asp:Label ID="dlgLabelQuantityPO" runat="server" />
     <asp:Label ID="dlgLabelUnitMeasurePO" runat="server" />
-    <asp:TextBox ID="dlgTxtConvertionFactor" runat="server" />
-    <asp:DropDownList ID="cmbUMT" runat="server" />
+    Dlg txt convertion factor <asp:TextBox ID="dlgTxtConvertionFactor" runat="server" />
+    UMT <asp:DropDownList ID="cmbUMT" runat="server" />
     <asp:Label ID="dlglblMessage" runat="server" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />

@@ -14,9 +14,9 @@
     <asp:Label ID="lblErrorContract" runat="server" />
     <asp:TextBox ID="txtAddItem" runat="server" />
     <ajax:MaskedEditExtender ID="mskAddItem" runat="server" TargetControlID="txtAddItem" Mask="99/99/9999" MaskType="Date" />
-    <asp:TextBox ID="txtAddServiceNumber" runat="server" />
-    <asp:Button ID="btnValidateServiceClient" runat="server" OnClick="btnValidateServiceClient_Click" />
-    <asp:Button ID="btnValidateServiceServer" runat="server" OnClick="btnValidateServiceServer_Click" />
+    Add service number <asp:TextBox ID="txtAddServiceNumber" runat="server" />
+    <asp:Button ID="btnValidateServiceClient" Text="Validate service client" runat="server" OnClick="btnValidateServiceClient_Click" />
+    <asp:Button ID="btnValidateServiceServer" Text="Validate service server" runat="server" OnClick="btnValidateServiceServer_Click" />
     <asp:HiddenField ID="hdnIdAddService" runat="server" />
     <asp:Label ID="lblInfoAnnexName" runat="server" />
     <input type="hidden" id="hdnIdAnnex" runat="server" />
@@ -39,10 +39,10 @@
     <asp:Label ID="lblInfoAnnexDescription" runat="server" />
     <asp:Label ID="lblInfoServiceDescripcion" runat="server" />
     <asp:TextBox ID="txtAddContract" runat="server" />
-    <asp:Button ID="btnValidateContractClient" runat="server" OnClick="btnValidateContractClient_Click" />
-    <asp:Button ID="btnValidateContractServer" runat="server" OnClick="btnValidateContractServer_Click" />
+    <asp:Button ID="btnValidateContractClient" Text="Validate contract client" runat="server" OnClick="btnValidateContractClient_Click" />
+    <asp:Button ID="btnValidateContractServer" Text="Validate contract server" runat="server" OnClick="btnValidateContractServer_Click" />
     <asp:HiddenField ID="hdnAddIdContract" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
+    Auto comp buyer <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
     <webc:DropDownListEx ID="ddlTransportType" runat="server" />
     <obougrid:Grid ID="grdBL" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdBL_update">
       <Columns>
@@ -50,11 +50,11 @@
     </obougrid:Grid>
     <asp:HiddenField ID="hdnIdDocumentoTransporte" runat="server" Value="-1" />
     <asp:HiddenField ID="hdnIdSurcharge" runat="server" Value="-1" />
-    <asp:TextBox ID="txtAddQuantity" runat="server" />
+    Add quantity <asp:TextBox ID="txtAddQuantity" runat="server" />
     <asp:RegularExpressionValidator ID="revAddQuantity" runat="server" ControlToValidate="txtAddQuantity" ValidationExpression=".*" />
-    <asp:TextBox ID="txtAddUnitPrice" runat="server" />
+    Add unit price <asp:TextBox ID="txtAddUnitPrice" runat="server" />
     <asp:RegularExpressionValidator ID="revAddUnitPrice" runat="server" ControlToValidate="txtAddUnitPrice" ValidationExpression=".*" />
-    <asp:TextBox ID="txtComments" runat="server" />
+    Comments <asp:TextBox ID="txtComments" runat="server" />
     <obougrid:Grid ID="grdSupplierTaxes" runat="server" AutoGenerateColumns="false">
       <Columns>
         <obougrid:Column DataField="IdTax"><TemplateSettings TemplateId="SelectTax" /></obougrid:Column>
@@ -73,7 +73,7 @@
     <dramwind:Window ID="wdwEditInvoiceItem" runat="server" />
     <asp:UpdatePanel ID="udpEditItem" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="lblwdwEditInvoiceItem" runat="server"></div>
-    <input type="button" id="btnCloseAddTaxes" runat="server" />
+    <input type="button" id="btnCloseAddTaxes" value="Close add taxes" runat="server" />
     <asp:Label ID="lblServiceNumber" runat="server" />
     <asp:Label ID="lblEditServiceNumber" runat="server" />
     <asp:Label ID="lblEditDescription" runat="server" />
@@ -95,11 +95,11 @@
       </Templates>
     </obougrid:Grid>
     <asp:HiddenField ID="hdnIdInvoiceDetail" runat="server" />
-    <asp:Button ID="btnLoadItemForEdit" runat="server" OnClick="btnLoadItemForEdit_Click" />
+    <asp:Button ID="btnLoadItemForEdit" Text="Load item for edit" runat="server" OnClick="btnLoadItemForEdit_Click" />
     <dramwind:Window ID="wdwEditImpoDoc" runat="server" />
     <asp:UpdatePanel ID="udpImpoDoc" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="lblwdwEditImpoDoc" runat="server"></div>
-    <input type="button" id="btnCloseEditImpoDoc" runat="server" />
+    <input type="button" id="btnCloseEditImpoDoc" value="Close edit impo doc" runat="server" />
     <asp:Label ID="lblLabelAddImpoServiceNumber" runat="server" />
     <asp:Label ID="lblAddImpoServiceNumber" runat="server" />
     <asp:Label ID="lblAddImpoDescription" runat="server" />
@@ -124,11 +124,11 @@
         <obougrid:GridTemplate ID="ImpoDateTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
       </Templates>
     </obougrid:Grid>
-    <asp:Button ID="btnLoadImpoDoc" runat="server" OnClick="btnLoadImpoDoc_Click" />
+    <asp:Button ID="btnLoadImpoDoc" Text="Load impo doc" runat="server" OnClick="btnLoadImpoDoc_Click" />
     <dramwind:Window ID="wdwEditExpoDoc" runat="server" />
     <asp:UpdatePanel ID="udpExpoDoc" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="lblwdwEditExpoDoc" runat="server"></div>
-    <input type="button" id="BtnCloseEditExpoDoc" runat="server" />
+    <input type="button" id="BtnCloseEditExpoDoc" value="Close edit expo doc" runat="server" />
     <asp:Label ID="lblLabelAddExpoServiceNumber" runat="server" />
     <asp:Label ID="lblAddExpoServiceNumber" runat="server" />
     <asp:Label ID="lblAddExpoDescription" runat="server" />
@@ -154,11 +154,11 @@
         <obougrid:GridTemplate ID="ExpoDateTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
       </Templates>
     </obougrid:Grid>
-    <asp:Button ID="btnLoadExpoDoc" runat="server" OnClick="btnLoadExpoDoc_Click" />
+    <asp:Button ID="btnLoadExpoDoc" Text="Load expo doc" runat="server" OnClick="btnLoadExpoDoc_Click" />
     <dramwind:Window ID="wdwEditInvoiceDoc" runat="server" />
     <asp:UpdatePanel ID="udpInvoiceDoc" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="lblwdwEditInvoiceDoc" runat="server"></div>
-    <input type="button" id="btnCloseInvoiceDoc" runat="server" />
+    <input type="button" id="btnCloseInvoiceDoc" value="Close invoice doc" runat="server" />
     <asp:Label ID="lblLabelAddInvoiceServiceNumber" runat="server" />
     <asp:Label ID="lblAddInvoiceServiceNumber" runat="server" />
     <asp:Label ID="lblAddInvoiceDescription" runat="server" />
@@ -183,7 +183,7 @@
         <obougrid:GridTemplate ID="InvoiceDateTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
       </Templates>
     </obougrid:Grid>
-    <asp:Button ID="btnLoadInvoiceDoc" runat="server" OnClick="btnLoadInvoiceDoc_Click" />
+    <asp:Button ID="btnLoadInvoiceDoc" Text="Load invoice doc" runat="server" OnClick="btnLoadInvoiceDoc_Click" />
     <dramwind:Window ID="wdwEditCarrierDoc" runat="server" />
     <asp:UpdatePanel ID="udpCarrierDoc" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="lblwdwEditCarrierDoc" runat="server"></div>
@@ -212,10 +212,10 @@
         <obougrid:GridTemplate ID="BLDateTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
       </Templates>
     </obougrid:Grid>
-    <asp:Button ID="btnLoadCarrierDoc" runat="server" OnClick="btnLoadCarrierDoc_Click" />
-    <input type="button" id="btnCloseLoadCarrier" runat="server" />
+    <asp:Button ID="btnLoadCarrierDoc" Text="Load carrier doc" runat="server" OnClick="btnLoadCarrierDoc_Click" />
+    <input type="button" id="btnCloseLoadCarrier" value="Close load carrier" runat="server" />
     <div id="lblTitle" runat="server"></div>
-    <input type="button" id="btnClose" runat="server" />
+    <input type="button" id="btnClose" value="Close" runat="server" />
     <asp:Label ID="lblGralMessage" runat="server" />
     <obougrid:Grid ID="grdPurchaseInvoiceItems" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdPurchaseInvoiceItems_update" OnDeleteCommand="grdPurchaseInvoiceItems_delete" OnRowDataBound="grdPurchaseInvoiceItems_RowDataBound">
       <Columns>
@@ -242,7 +242,7 @@
       </Columns>
       <Templates>
         <obougrid:GridTemplate ID="newRecord" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
-        <obougrid:GridTemplate ID="EditMode" runat="server"><Template><span runat="server"><span runat="server"><span runat="server"><input type="button" id="btnEditInvoiceItem" runat="server" /><input type="button" id="btnEditImpoDoc" runat="server" /><input type="button" id="btnEditExpoDoc" runat="server" /><input type="button" id="btnEditInvoiceDoc" runat="server" /></span></span></span></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="EditMode" runat="server"><Template><span runat="server"><span runat="server"><span runat="server"><input type="button" id="btnEditInvoiceItem" value="Edit invoice item" runat="server" /><input type="button" id="btnEditImpoDoc" value="Edit impo doc" runat="server" /><input type="button" id="btnEditExpoDoc" value="Edit expo doc" runat="server" /><input type="button" id="btnEditInvoiceDoc" value="Edit invoice doc" runat="server" /></span></span></span></Template></obougrid:GridTemplate>
       </Templates>
     </obougrid:Grid>
 </asp:Content>

@@ -4,12 +4,12 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Label ID="lblMessagesDTS" runat="server" />
-    <asp:RadioButtonList ID="RadioButtonListOption" runat="server" />
-    <asp:FileUpload ID="FileUploadExcel" runat="server" />
+    Button list option <asp:RadioButtonList ID="RadioButtonListOption" runat="server" />
+    Excel <asp:FileUpload ID="FileUploadExcel" runat="server" />
     <asp:RequiredFieldValidator ID="rfvFileUploadExcel" runat="server" ControlToValidate="FileUploadExcel" />
     <asp:Label ID="lblMessageFileExtension" runat="server" />
-    <asp:LinkButton ID="lnkLayout" runat="server" />
-    <asp:Button ID="ButtonApply" runat="server" OnClick="ButtonApply_Click" />
+    <asp:LinkButton ID="lnkLayout" Text="Layout" runat="server" />
+    <asp:Button ID="ButtonApply" Text="Apply" runat="server" OnClick="ButtonApply_Click" />
     <table><tr id="trLayoutWrongMessage" runat="server"><td></td></tr></table>
     <table id="tableConversionMeasureUnitBySupplierLoaded" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdConversionMeasureUnitBySupplierLoaded" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdConversionMeasureUnitBySupplierLoaded_RowDataBound" OnPageIndexChanging="grdConversionMeasureUnitBySupplierLoaded_PageIndexChanging" />

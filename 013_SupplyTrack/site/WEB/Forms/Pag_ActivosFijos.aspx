@@ -7,20 +7,20 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:UpdatePanel ID="udpTitle" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblTitle" runat="server" />
-    <asp:Button ID="btnSearch" runat="server" CausesValidation="false" OnClick="btnSearch_OnClick" />
-    <asp:Button ID="btnClear" runat="server" CausesValidation="false" OnClick="btnClear_OnClick" />
+    <asp:Button ID="btnSearch" Text="Search" runat="server" CausesValidation="false" OnClick="btnSearch_OnClick" />
+    <asp:Button ID="btnClear" Text="Clear" runat="server" CausesValidation="false" OnClick="btnClear_OnClick" />
     <asp:UpdatePanel ID="udpSearchInvoices" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblSearchInvoicesTitle" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblSearchInvoicesTitle" runat="server" />
     <table id="tblSearchInvoices" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblSearchInvioceFormat" runat="server" />
     <asp:Label ID="lblSearchSerialNumberTagNumber" runat="server" />
-    <asp:TextBox ID="txtSearchInvoicesAutoComplete" runat="server" />
-    <asp:TextBox ID="txtSearchSerialNumberTagNumber" runat="server" />
+    Search invoices auto complete <asp:TextBox ID="txtSearchInvoicesAutoComplete" runat="server" />
+    Search serial number tag number <asp:TextBox ID="txtSearchSerialNumberTagNumber" runat="server" />
     <asp:HiddenField ID="hdfIdFacturaAutoComplete" runat="server" />
     <asp:HiddenField ID="hdfIdSerialNumberAutoComplete" runat="server" />
-    <asp:Button ID="btnSelectInvoice" runat="server" OnClick="btnSelectInvoice_OnClick" />
-    <asp:Button ID="btnSelectSerialTagNumber" runat="server" OnClick="btnSelectSerialTagNumber_OnClick" />
+    <asp:Button ID="btnSelectInvoice" Text="Select invoice" runat="server" OnClick="btnSelectInvoice_OnClick" />
+    <asp:Button ID="btnSelectSerialTagNumber" Text="Select serial tag number" runat="server" OnClick="btnSelectSerialTagNumber_OnClick" />
     <asp:Label ID="lblFactura" runat="server" />
     <asp:LinkButton ID="lkbInvoice" runat="server" />
     <table id="tblSeeInvoices" runat="server"><tr><td></td></tr></table>
@@ -29,7 +29,7 @@
     <table id="tblInvoiceDetailsTitle" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblInvoiceDetailsTitle" runat="server" />
     <table id="tblInvoiceDetails" runat="server"><tr><td></td></tr></table>
-    <asp:DropDownList ID="ddlInvoiceDetails" runat="server" OnSelectedIndexChanged="ddlInvoiceDetails_OnSelectedIndexChanged" />
+    Invoice details <asp:DropDownList ID="ddlInvoiceDetails" runat="server" OnSelectedIndexChanged="ddlInvoiceDetails_OnSelectedIndexChanged" />
     <table id="tblLabels" runat="server"><tr><td></td></tr></table>
     <table id="tblPedimento" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblModel" runat="server" />
@@ -53,27 +53,27 @@
     <obougrid:GridTemplate ID="IdTagNumberXSerialNumber" runat="server" />
     <obougrid:GridTemplate ID="DeleteSerie" runat="server" />
     <obougrid:GridTemplate ID="Delete" runat="server" />
-    <asp:Button ID="btnSelectedRecord" runat="server" OnClick="btnSelectedRecord_OnClick" />
+    <asp:Button ID="btnSelectedRecord" Text="Selected record" runat="server" OnClick="btnSelectedRecord_OnClick" />
     <table id="tblTagNumber" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblSerialNumber" runat="server" />
     <asp:TextBox ID="txtSerialNumber" runat="server" />
     <asp:HiddenField ID="hdfIdSerialNumber" runat="server" />
     <asp:Label ID="lblTagNumber" runat="server" />
-    <asp:TextBox ID="txtTagNumber" runat="server" />
+    Tag number <asp:TextBox ID="txtTagNumber" runat="server" />
     <asp:HiddenField ID="hdfIdTagNumberXSerialNumber" runat="server" />
     <asp:Label ID="lblLocation" runat="server" />
-    <asp:TextBox ID="txtLocation" runat="server" />
+    Location <asp:TextBox ID="txtLocation" runat="server" />
     <asp:Label ID="lblComments" runat="server" />
-    <asp:TextBox ID="txtComments" runat="server" />
-    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_OnClick" />
-    <asp:Button ID="btnNewDetail" runat="server" CausesValidation="false" OnClick="btnNewDetail_OnClick" />
-    <asp:Button ID="btnDelete" runat="server" CausesValidation="false" OnClick="btnDelete_OnClick" />
+    Comments <asp:TextBox ID="txtComments" runat="server" />
+    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_OnClick" />
+    <asp:Button ID="btnNewDetail" Text="New detail" runat="server" CausesValidation="false" OnClick="btnNewDetail_OnClick" />
+    <asp:Button ID="btnDelete" Text="Delete" runat="server" CausesValidation="false" OnClick="btnDelete_OnClick" />
     <asp:Label ID="lblMessage" runat="server" />
     <asp:UpdatePanel ID="udpImages" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblUploadImages" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblUplodaImage" runat="server" />
     <asp:FileUpload ID="fuImage" runat="server" />
-    <asp:Button ID="btnUploadImage" runat="server" OnClick="btnUploadImage_OnClick" />
+    <asp:Button ID="btnUploadImage" Text="Upload image" runat="server" OnClick="btnUploadImage_OnClick" />
     <asp:Label ID="lblMessageImage" runat="server" />
     <table id="tblImages" runat="server"><tr><td></td></tr></table>
     <asp:DataList ID="dtlImages" runat="server" />
@@ -81,6 +81,6 @@
     <asp:Panel ID="pnlPopup" runat="server" />
     <dramwind:Dialog ID="dlgConfirmDelete" runat="server" />
     <asp:Label ID="lblAnswer" runat="server" />
-    <asp:Button ID="btnDeleteMes" runat="server" CausesValidation="false" OnClick="btnDeleteMes_Click" />
-    <asp:Button ID="btnClosedlgDelete" runat="server" CausesValidation="false" OnClick="btnClosedlgDelete_Click" />
+    <asp:Button ID="btnDeleteMes" Text="Delete mes" runat="server" CausesValidation="false" OnClick="btnDeleteMes_Click" />
+    <asp:Button ID="btnClosedlgDelete" Text="Closedlg delete" runat="server" CausesValidation="false" OnClick="btnClosedlgDelete_Click" />
 </asp:Content>

@@ -39,27 +39,27 @@
     <input type="button" id="btnCancel" runat="server" />
     <asp:UpdatePanel ID="udpCargoRelease" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="lblTitle" runat="server"></div>
-    <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" />
-    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
-    <input type="button" id="btnPrint" runat="server" />
-    <asp:Button ID="btnSendNotification" runat="server" OnClick="btnSendNotification_Click" />
-    <asp:Button ID="btnNewTransportDocument" runat="server" OnClick="btnNewTransportDocument_Click" />
-    <asp:Button ID="btnSearchTransportDocument" runat="server" OnClick="btnSearchTransportDocument_Click" />
-    <asp:Button ID="btnCreateBL" runat="server" OnClick="btnCreateBL_Click" />
-    <asp:Button ID="btnSCMInvoice" runat="server" />
-    <asp:Button ID="btnEventManagement" runat="server" />
+    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" />
+    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
+    <input type="button" id="btnPrint" value="Print" runat="server" />
+    <asp:Button ID="btnSendNotification" Text="Send notification" runat="server" OnClick="btnSendNotification_Click" />
+    <asp:Button ID="btnNewTransportDocument" Text="New transport document" runat="server" OnClick="btnNewTransportDocument_Click" />
+    <asp:Button ID="btnSearchTransportDocument" Text="Search transport document" runat="server" OnClick="btnSearchTransportDocument_Click" />
+    <asp:Button ID="btnCreateBL" Text="Create BL" runat="server" OnClick="btnCreateBL_Click" />
+    <asp:Button ID="btnSCMInvoice" Text="SCM invoice" runat="server" />
+    <asp:Button ID="btnEventManagement" Text="Event management" runat="server" />
     <ajax:HoverMenuExtender ID="hmeSCMInvoice" runat="server" />
     <asp:Panel ID="pnlSCMInvoice" runat="server" />
     <asp:GridView ID="grdSCMInvoice" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdSCMInvoice_RowDataBound" />
-    <input type="button" id="btnClose" runat="server" />
+    <input type="button" id="btnClose" value="Close" runat="server" />
     <asp:Label ID="lblEntity" runat="server" />
     <asp:Label ID="lblEntityData" runat="server" />
     <asp:Label ID="lblCompanyName" runat="server" />
     <asp:Label ID="lblCompanyNameData" runat="server" />
     <asp:Label ID="lblLocationNumber" runat="server" />
     <asp:TextBox ID="txtLocationNumber" runat="server" />
-    <asp:Button ID="btnLocationNumber" runat="server" CausesValidation="false" OnClick="btnLocationNumber_Click" />
-    <input type="button" id="btnSearchLocationNumber" runat="server" />
+    <asp:Button ID="btnLocationNumber" Text="Location number" runat="server" CausesValidation="false" OnClick="btnLocationNumber_Click" />
+    <input type="button" id="btnSearchLocationNumber" value="Search location number" runat="server" />
     <asp:RequiredFieldValidator ID="rfvLocationNumber" runat="server" ControlToValidate="txtLocationNumber" />
     <asp:HiddenField ID="hdnLocationNumber" runat="server" />
     <asp:HiddenField ID="hdnIdLocationCity" runat="server" />
@@ -75,22 +75,22 @@
     <asp:Label ID="lblCountryData" runat="server" />
     <asp:Label ID="lblCargoReleaseNumber" runat="server" />
     <asp:TextBox ID="txtCargoReleaseNumber" runat="server" />
-    <uc:SupplyTrackTimeZoneControl ID="stTimeZoneControl" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="AutoCustomer" runat="server" WebServiceType="Customer" />
+    Time zone control <uc:SupplyTrackTimeZoneControl ID="stTimeZoneControl" runat="server" />
+    Auto customer <uc:SupplyTrackAutocompleteAdd ID="AutoCustomer" runat="server" WebServiceType="Customer" />
     <asp:Label ID="lblCreatedBy" runat="server" />
     <asp:Label ID="lblCreatedByData" runat="server" />
     <asp:Label ID="lblStatus" runat="server" />
     <asp:Label ID="lblDestination" runat="server" />
     <asp:TextBox ID="txtDestination" runat="server" />
-    <asp:Button ID="btnDestination" runat="server" CausesValidation="false" OnClick="btnDestination_Click" />
-    <input type="button" id="btnSearchDestination" runat="server" />
+    <asp:Button ID="btnDestination" Text="Destination" runat="server" CausesValidation="false" OnClick="btnDestination_Click" />
+    <input type="button" id="btnSearchDestination" value="Search destination" runat="server" />
     <asp:RequiredFieldValidator ID="rfvDestination" runat="server" ControlToValidate="txtDestination" />
     <asp:RegularExpressionValidator ID="revDestination" runat="server" ControlToValidate="txtDestination" ValidationExpression="[^,]*" />
-    <asp:TextBox ID="txtITN" runat="server" />
+    ITN <asp:TextBox ID="txtITN" runat="server" />
     <a id="hrefLinkViewEEIs" runat="server"></a>
     <asp:Label ID="lblLinkViewEEIs" runat="server" />
-    <asp:TextBox ID="txtEntryNumber" runat="server" />
-    <asp:TextBox ID="txtTrackingNumber" runat="server" />
+    Entry number <asp:TextBox ID="txtEntryNumber" runat="server" />
+    Tracking number <asp:TextBox ID="txtTrackingNumber" runat="server" />
     <asp:Label ID="lblPRONumber" runat="server" />
     <asp:TextBox ID="txtPRONumber" runat="server" />
     <asp:Label ID="lblCarrier" runat="server" />
@@ -101,25 +101,25 @@
     <asp:Label ID="lblDriverLicense" runat="server" />
     <asp:TextBox ID="txtDriverLicense" runat="server" />
     <asp:Label ID="lblContainers" runat="server" />
-    <asp:Button ID="btnContainers" runat="server" OnClick="btnContainer_Click" />
-    <asp:TextBox ID="txtTransportID" runat="server" />
+    <asp:Button ID="btnContainers" Text="Containers" runat="server" OnClick="btnContainer_Click" />
+    Transport ID <asp:TextBox ID="txtTransportID" runat="server" />
     <asp:RequiredFieldValidator ID="rfvTransportID" runat="server" ControlToValidate="txtTransportID" />
-    <asp:TextBox ID="txtWeight" runat="server" />
-    <asp:DropDownList ID="cmbUnitOfMeasure" runat="server" />
-    <asp:TextBox ID="txtBundles" runat="server" />
-    <asp:DropDownList ID="cmbPackageType" runat="server" />
-    <asp:CheckBox ID="chkPackingList" runat="server" />
+    Weight <asp:TextBox ID="txtWeight" runat="server" />
+    Unit of measure <asp:DropDownList ID="cmbUnitOfMeasure" runat="server" />
+    Bundles <asp:TextBox ID="txtBundles" runat="server" />
+    Package type <asp:DropDownList ID="cmbPackageType" runat="server" />
+    Packing list <asp:CheckBox ID="chkPackingList" runat="server" />
     <asp:Label ID="lblSelectAddFile" runat="server" />
-    <asp:Button ID="btnAddFile" runat="server" />
-    <asp:DropDownList ID="ddlTransportTypes" runat="server" AppendDataBoundItems="true" />
-    <asp:DropDownList ID="ddlCurrency" runat="server" AppendDataBoundItems="true" />
+    <asp:Button ID="btnAddFile" Text="Add file" runat="server" />
+    Transport types <asp:DropDownList ID="ddlTransportTypes" runat="server" AppendDataBoundItems="true" />
+    Currency <asp:DropDownList ID="ddlCurrency" runat="server" AppendDataBoundItems="true" />
     <asp:CompareValidator ID="cmvCurrency" runat="server" ControlToValidate="ddlCurrency" Operator="NotEqual" ValueToCompare="-1" />
-    <asp:DropDownList ID="ddlTransportType" runat="server" />
+    Transport type <asp:DropDownList ID="ddlTransportType" runat="server" />
     <asp:CompareValidator ID="cmvTransportType" runat="server" ControlToValidate="ddlTransportType" Operator="NotEqual" ValueToCompare="-1" />
-    <asp:TextBox ID="txtLogisticRouteNumber" runat="server" />
+    Logistic route number <asp:TextBox ID="txtLogisticRouteNumber" runat="server" />
     <asp:HiddenField ID="hdnIdLogisticRoute" runat="server" />
-    <input type="button" id="btnValidateLogisticRouteNumber" runat="server" />
-    <asp:Button ID="btnSearchLogisticRoute" runat="server" OnClick="btnSearchLogisticRoute_Click" />
+    <input type="button" id="btnValidateLogisticRouteNumber" value="Validate logistic route number" runat="server" />
+    <asp:Button ID="btnSearchLogisticRoute" Text="Search logistic route" runat="server" OnClick="btnSearchLogisticRoute_Click" />
     <asp:GridView ID="grdDestination" runat="server" AutoGenerateColumns="false">
         <Columns>
             <asp:BoundField DataField="IdUbicacion" />
@@ -148,7 +148,7 @@
     <asp:GridView ID="grdDetailsGroup" runat="server" AutoGenerateColumns="false" OnPreRender="grdDetailsGroup_PreRender" OnRowDataBound="grdDetailsGroup_RowDataBound">
         <Columns>
             <asp:BoundField DataField="IdPackinglist" />
-            <asp:TemplateField><ItemTemplate><asp:Button ID="btnEdit" runat="server" /><asp:Button ID="btnApply" runat="server" /><asp:Button ID="btnDelete" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Button ID="btnEdit" Text="Edit" runat="server" /><asp:Button ID="btnApply" runat="server" /><asp:Button ID="btnDelete" Text="Delete" runat="server" /></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="IdDestinationLocation" />
             <asp:TemplateField />
             <asp:TemplateField><ItemTemplate><asp:GridView ID="grdDetails" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstCargoReleaseDetails") %>' OnRowDataBound="grdDetails_RowDataBound">
@@ -164,27 +164,27 @@
                     <asp:BoundField DataField="EquipmentNumber" />
                     <asp:TemplateField><ItemTemplate><asp:HiddenField ID="hdnIdCargoReleaseDetail" runat="server" Value='<%# Eval("IdCargoReleaseDetail") %>' /><asp:Label ID="lblReleaseNumber" runat="server" Visible="false" /><asp:Label ID="lblMaxMinEvent" runat="server" Visible="false" /><asp:DropDownList ID="ddlMerchandiseRequest" runat="server" Visible="false" DataValueField="IdMaxMinEvent" AutoPostBack="true" OnSelectedIndexChanged="ddlMerchandiseRequest_SelectedIndexChanged" /></ItemTemplate></asp:TemplateField>
                     <asp:BoundField DataField="Status" />
-                    <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkAuthorized" runat="server" /><asp:Label ID="lbStatus" runat="server" Visible="false" Text='<%# Eval("Status") %>' /></ItemTemplate></asp:TemplateField>
+                    <asp:TemplateField><ItemTemplate>Authorized <asp:CheckBox ID="chkAuthorized" runat="server" /><asp:Label ID="lbStatus" runat="server" Visible="false" Text='<%# Eval("Status") %>' /></ItemTemplate></asp:TemplateField>
                     <asp:BoundField DataField="Remarks" />
                     <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkDeleteDetail" runat="server" /></ItemTemplate></asp:TemplateField>
                 </Columns>
             </asp:GridView></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Button ID="btnSeeDetails" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Button ID="btnSeeDetails" Text="See details" runat="server" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblComments" runat="server" /><asp:GridView ID="grdSee" runat="server" AutoGenerateColumns="false" OnPreRender="grdSee_PreRender"><Columns><asp:BoundField /></Columns></asp:GridView></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:GridView ID="grdSeeComments" runat="server" AutoGenerateColumns="true" OnPreRender="grdSeeComments_PreRender" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
     <asp:Button ID="btnDeleteDetail" runat="server" OnClick="btnDeleteDetail_Click" />
     <asp:Button ID="btnDeleteCargoRelease" runat="server" OnClick="btnDeleteCargoRelease_Click" />
-    <asp:Button ID="btnCloseCargoRelease" runat="server" OnClick="btnCloseCargoRelease_Click" />
-    <asp:Button ID="btnNotification" runat="server" OnClick="btnNotification_Click" />
-    <asp:Button ID="btnAuthorize" runat="server" OnClick="btnAuthorize_Click" />
+    <asp:Button ID="btnCloseCargoRelease" Text="Close cargo release" runat="server" OnClick="btnCloseCargoRelease_Click" />
+    <asp:Button ID="btnNotification" Text="Notification" runat="server" OnClick="btnNotification_Click" />
+    <asp:Button ID="btnAuthorize" Text="Authorize" runat="server" OnClick="btnAuthorize_Click" />
     <asp:Button ID="btnSendToExternal" runat="server" OnClick="btnSendToExternal_Click" />
     <asp:Label ID="lblExceptions" runat="server" />
-    <asp:Button ID="btnCrossDocking" runat="server" />
-    <asp:Button ID="btnApplyDetails" runat="server" OnClick="btnApplyDetails_Click" />
-    <asp:Button ID="btnCancelDetail" runat="server" />
-    <asp:Button ID="btnAddMerchandise" runat="server" OnClick="btnAddMerchandise_Click" />
+    <asp:Button ID="btnCrossDocking" Text="Cross docking" runat="server" />
+    <asp:Button ID="btnApplyDetails" Text="Apply details" runat="server" OnClick="btnApplyDetails_Click" />
+    <asp:Button ID="btnCancelDetail" Text="Cancel detail" runat="server" />
+    <asp:Button ID="btnAddMerchandise" Text="Add merchandise" runat="server" OnClick="btnAddMerchandise_Click" />
     <asp:HiddenField ID="hdnIdCargoreleaseDetail" runat="server" />
     <dramflyo:Flyout ID="Flyout" runat="server" />
     <asp:Panel ID="Temp" runat="server" />
@@ -194,12 +194,12 @@
         <Columns>
             <asp:TemplateField>
                 <ItemTemplate><asp:Label ID="lblddlContainers" runat="server" Text='<%# Eval("Nombre") %>' /><asp:Label ID="grdlblContainers" runat="server" Text='<%# Eval("container") %>' /><asp:TextBox ID="grdtxtContainersE" runat="server" Visible="false" /><asp:DropDownList ID="ddlEquipmentTypeDlgE" runat="server" Visible="false" /></ItemTemplate>
-                <FooterTemplate><asp:DropDownList ID="ddlEquipmentTypeDlg" runat="server" /><asp:TextBox ID="grdtxtContainers" runat="server" /><asp:Button ID="btnSeals" runat="server" CommandName="btnSealsOnFotter" /><asp:Button ID="btnAddContainers" runat="server" OnClick="btnAddContainer_Click" /></FooterTemplate>
+                <FooterTemplate>Equipment type dlg <asp:DropDownList ID="ddlEquipmentTypeDlg" runat="server" />Containers <asp:TextBox ID="grdtxtContainers" runat="server" /><asp:Button ID="btnSeals" Text="Seals" runat="server" CommandName="btnSealsOnFotter" /><asp:Button ID="btnAddContainers" Text="Add containers" runat="server" OnClick="btnAddContainer_Click" /></FooterTemplate>
             </asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Button ID="btnEditContainer" runat="server" /><asp:Button ID="btnDeleteContainers" runat="server" CommandName="Delete" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Button ID="btnEditContainer" Text="Edit container" runat="server" /><asp:Button ID="btnDeleteContainers" Text="Delete containers" runat="server" CommandName="Delete" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
-    <asp:Button ID="btnApplyContainer" runat="server" OnClick="btnApplyContainer_Click" />
+    <asp:Button ID="btnApplyContainer" Text="Apply container" runat="server" OnClick="btnApplyContainer_Click" />
     <asp:HiddenField ID="hdnLstContainers" runat="server" />
     <asp:UpdatePanel ID="udpSeals" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgSeals" runat="server" />
@@ -207,12 +207,12 @@
         <Columns>
             <asp:TemplateField>
                 <ItemTemplate><asp:Label ID="grdlblSeal" runat="server" Text='<%# Eval("Seal") %>' /></ItemTemplate>
-                <FooterTemplate><asp:TextBox ID="grdtxtSeal" runat="server" /><asp:Button ID="btnAddSeal" runat="server" OnClick="btnAddSeal_Click" /></FooterTemplate>
+                <FooterTemplate><asp:TextBox ID="grdtxtSeal" runat="server" /><asp:Button ID="btnAddSeal" Text="Add seal" runat="server" OnClick="btnAddSeal_Click" /></FooterTemplate>
             </asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Button ID="btnDeleteSeal" runat="server" CommandName="Delete" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Button ID="btnDeleteSeal" Text="Delete seal" runat="server" CommandName="Delete" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
-    <asp:Button ID="btnApplySeal" runat="server" OnClick="btnApplySeal_Click" />
+    <asp:Button ID="btnApplySeal" Text="Apply seal" runat="server" OnClick="btnApplySeal_Click" />
     <asp:HiddenField ID="hdnRegistroContenedor" runat="server" />
     <asp:HiddenField ID="hdnIdContainer" runat="server" />
 <script type="text/javascript">

@@ -14,10 +14,10 @@
         <tr><td>Description</td><td><asp:TextBox ID="txtDescription" runat="server" MaxLength="500" />
             <asp:RequiredFieldValidator ID="rfvDescription" runat="server" ControlToValidate="txtDescription" Text="*" ValidationGroup="Apply" /></td></tr>
         <tr><td></td><td><asp:UpdatePanel ID="upEvaluationCriteria" runat="server"><ContentTemplate>
-            <asp:DropDownList ID="ddlEvaluationCriteria" runat="server" />
+            Evaluation criteria <asp:DropDownList ID="ddlEvaluationCriteria" runat="server" />
         </ContentTemplate></asp:UpdatePanel></td></tr>
-        <tr><td></td><td><asp:DropDownList ID="ddlLanguage" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlLanguage_Change"><asp:ListItem Value="es-MX" Text="es-MX" /><asp:ListItem Value="en-US" Text="en-US" /></asp:DropDownList></td></tr>
-        <tr><td></td><td><asp:CheckBox ID="cbActive" runat="server" Checked="true" /></td></tr>
+        <tr><td>Language</td><td><asp:DropDownList ID="ddlLanguage" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlLanguage_Change"><asp:ListItem Value="es-MX" Text="es-MX" /><asp:ListItem Value="en-US" Text="en-US" /></asp:DropDownList></td></tr>
+        <tr><td>Active</td><td><asp:CheckBox ID="cbActive" runat="server" Checked="true" /></td></tr>
     </table>
     <asp:Button ID="btnApply" runat="server" Text="Apply" OnClick="btnApply_Click" ValidationGroup="Apply" />
     <asp:Button ID="btnSearch" runat="server" Text="Search" OnClick="btnSearch_Click" CausesValidation="false" />

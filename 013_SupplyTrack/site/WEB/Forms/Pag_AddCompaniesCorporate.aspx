@@ -9,27 +9,27 @@
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:HiddenField ID="HFIdCorporate" runat="server" />
     <asp:Label ID="lblTitle" runat="server" />
-    <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" />
-    <asp:Button ID="btnNewSearch" runat="server" OnClick="btnNewSearch_Click" />
-    <asp:Button ID="btnClear" runat="server" OnClick="btnClear_Click" />
+    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" />
+    <asp:Button ID="btnNewSearch" Text="New search" runat="server" OnClick="btnNewSearch_Click" />
+    <asp:Button ID="btnClear" Text="Clear" runat="server" OnClick="btnClear_Click" />
     <asp:Label ID="lblCorporateNumber" runat="server" />
-    <asp:TextBox ID="txtCorporateNumber" runat="server" />
+    Corporate number <asp:TextBox ID="txtCorporateNumber" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredCorporateNumber" runat="server" ControlToValidate="txtCorporateNumber" />
     <asp:Label ID="lblCorporateName" runat="server" />
-    <asp:TextBox ID="txtCorporateName" runat="server" />
+    Corporate name <asp:TextBox ID="txtCorporateName" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredCorporateName" runat="server" ControlToValidate="txtCorporateName" />
     <asp:Label ID="lblActive" runat="server" />
-    <asp:CheckBox ID="chkActive" runat="server" />
+    Active <asp:CheckBox ID="chkActive" runat="server" />
     <asp:Label ID="lblCompanies" runat="server" />
-    <asp:Button ID="btnCompanies" runat="server" OnClick="btnCompanies_Click" />
+    <asp:Button ID="btnCompanies" Text="Companies" runat="server" OnClick="btnCompanies_Click" />
     <asp:Label ID="lblExceptions" runat="server" />
-    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
     <dramwind:Dialog ID="dlgCompanies" runat="server" />
     <asp:Label ID="lblNumberNameCompany" runat="server" />
     <asp:TextBox ID="txtNumberNameCompany" runat="server" />
     <input type="hidden" id="hdnIdNumberNameCompany" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredNumberNameCompany" runat="server" ControlToValidate="txtNumberNameCompany" />
-    <asp:Button ID="btnAdd" runat="server" OnClick="btnAdd_Click" />
+    <asp:Button ID="btnAdd" Text="Add" runat="server" OnClick="btnAdd_Click" />
     <asp:Label ID="lblError" runat="server" />
     <table><tr id="Tr1" runat="server"><td></td></tr></table>
     <asp:GridView ID="grdCompanies" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnRowDeleting="gridDelete" OnPageIndexChanging="OnPageIndexChanging">

@@ -7,38 +7,38 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:UpdatePanel ID="UpdateTexts" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblTitulo" runat="server" />
-    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
+    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
     <table><tr id="trSupplier" runat="server"><td></td></tr></table>
-    <uc:SupplyTrackSearchEntity ID="searchSupplier" runat="server" />
-    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
+    Supplier <uc:SupplyTrackSearchEntity ID="searchSupplier" runat="server" />
+    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
     <asp:Label ID="lblinicialFolio" runat="server" />
-    <asp:TextBox ID="txtInicialFolio" runat="server" />
+    Inicial folio <asp:TextBox ID="txtInicialFolio" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtInicialFolio" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidator1" runat="server" ControlToValidate="txtInicialFolio" ValidationExpression="\d+" />
     <asp:Label ID="lblFinalFolio" runat="server" />
-    <asp:TextBox ID="txtFinalFolio" runat="server" />
+    Final folio <asp:TextBox ID="txtFinalFolio" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator4" runat="server" ControlToValidate="txtFinalFolio" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidator2" runat="server" ControlToValidate="txtFinalFolio" ValidationExpression="\d+" />
     <asp:Label ID="lblSerie" runat="server" />
-    <asp:TextBox ID="txtSerie" runat="server" />
+    Serie <asp:TextBox ID="txtSerie" runat="server" />
     <asp:Label ID="lblApDate" runat="server" />
-    <asp:TextBox ID="txtApprov" runat="server" />
+    Approv <asp:TextBox ID="txtApprov" runat="server" />
     <ajax:MaskedEditExtender ID="mskTxtApprov" runat="server" TargetControlID="txtApprov" Mask="99/99/9999" MaskType="Date" />
     <dramcale:Calendar ID="calendarDate" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator2" runat="server" ControlToValidate="txtApprov" />
     <ajax:MaskedEditValidator ID="mevtxtApprov" runat="server" ControlExtender="mskTxtApprov" ControlToValidate="txtApprov" />
     <asp:CompareValidator ID="cmptxtApprov" runat="server" ControlToValidate="txtApprov" Operator="DataTypeCheck" Type="Date" />
     <asp:Label ID="lblApYear" runat="server" />
-    <asp:TextBox ID="txtAppYear" runat="server" />
+    App year <asp:TextBox ID="txtAppYear" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator5" runat="server" ControlToValidate="txtAppYear" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidator3" runat="server" ControlToValidate="txtAppYear" ValidationExpression="\d+" />
     <asp:Label ID="lblAppNumber" runat="server" />
-    <asp:TextBox ID="txtAppNumber" runat="server" />
+    App number <asp:TextBox ID="txtAppNumber" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator7" runat="server" ControlToValidate="txtAppNumber" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidator4" runat="server" ControlToValidate="txtAppNumber" ValidationExpression="\d+" />
     <asp:Label ID="lblFormatDate" runat="server" />
     <asp:Label ID="lblVigencia" runat="server" />
-    <asp:TextBox ID="txtValidity" runat="server" />
+    Validity <asp:TextBox ID="txtValidity" runat="server" />
     <ajax:MaskedEditExtender ID="mskTxtValidity" runat="server" TargetControlID="txtValidity" Mask="99/99/9999" MaskType="Date" />
     <dramcale:Calendar ID="calendar1" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator3" runat="server" ControlToValidate="txtValidity" />
@@ -46,7 +46,7 @@
     <asp:CompareValidator ID="cmptxtValidity" runat="server" ControlToValidate="txtValidity" Operator="DataTypeCheck" Type="Date" />
     <asp:Label ID="lblFormatDate0" runat="server" />
     <asp:Label ID="lblMessages" runat="server" />
-    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
     <asp:UpdatePanel ID="updateGrid" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:GridView ID="grdFolios" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnPageIndexChanging="grdFolios_PageIndexChanging" OnRowUpdating="grd_RowUpdating">
         <Columns>

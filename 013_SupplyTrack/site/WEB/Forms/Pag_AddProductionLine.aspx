@@ -5,16 +5,16 @@
     <asp:ScriptManager ID="scriptManager1" runat="server" />
     <asp:UpdatePanel ID="udpPanel" runat="server"><ContentTemplate>
         <div id="lblTitulo" runat="server"></div>
-        <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" CausesValidation="false" />
-        <asp:Button ID="btnClean" runat="server" OnClick="btnClean_Click" CausesValidation="false" />
+        <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" CausesValidation="false" />
+        <asp:Button ID="btnClean" Text="Clean" runat="server" OnClick="btnClean_Click" CausesValidation="false" />
         <asp:Label ID="lbNumber" runat="server" />
-        <asp:TextBox ID="txtNumber" runat="server" />
+        Number <asp:TextBox ID="txtNumber" runat="server" />
         <asp:RequiredFieldValidator ID="rfvNumber" runat="server" ControlToValidate="txtNumber" />
         <asp:Label ID="lbDescription" runat="server" />
-        <asp:TextBox ID="txtDescription" runat="server" />
+        Description <asp:TextBox ID="txtDescription" runat="server" />
         <asp:RequiredFieldValidator ID="rfvDescription" runat="server" ControlToValidate="txtDescription" />
-        <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
-        <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" CausesValidation="false" />
+        <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
+        <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" CausesValidation="false" />
         <asp:GridView ID="grdLines" runat="server" AutoGenerateColumns="false" DataKeyNames="IdLine" AllowPaging="true" OnRowDataBound="grdLines_OnRowDataBound" OnSelectedIndexChanged="grdLines_SelectedIndexChanged" OnPageIndexChanging="grdLines_PageIndexChanging">
             <Columns>
                 <asp:CommandField ShowSelectButton="true" />

@@ -6,31 +6,31 @@
      model, Create and ControlClientId) at the path Pag_AddRelease and the form's own New open it by; a copy of Pop_ReleaseConfiguration.aspx. --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
-    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
-    <asp:Button ID="btnGenerateRelease" runat="server" />
-    <input type="button" id="btnNew" runat="server" />
-    <input type="button" id="btnSearch" runat="server" />
+    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnGenerateRelease" Text="Generate release" runat="server" />
+    <input type="button" id="btnNew" value="New" runat="server" />
+    <input type="button" id="btnSearch" value="Search" runat="server" />
     <dramcale:Calendar ID="calEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" />
     <dramcale:Calendar ID="calInitialDate" runat="server" DatePickerMode="true" TextBoxId="txtInitialDate" />
-    <asp:CheckBox ID="ckbGenerateAutomatically" runat="server" />
-    <asp:CheckBox ID="ckbGenerateNumberConsecutives" runat="server" />
-    <asp:CheckBox ID="ckbSameAsCustomer" runat="server" OnCheckedChanged="ckbSameAsCustomer_CheckedChanged" />
-    <asp:CheckBox ID="ckbSameAsSupplier" runat="server" OnCheckedChanged="ckbSameAsSupplier_CheckedChanged" />
-    <asp:DropDownList ID="ddlPackageSettings" runat="server"><asp:ListItem Value="-1" /></asp:DropDownList>
-    <asp:DropDownList ID="ddlTimeUnit" runat="server" />
+    Ckb generate automatically <asp:CheckBox ID="ckbGenerateAutomatically" runat="server" />
+    Ckb generate number consecutives <asp:CheckBox ID="ckbGenerateNumberConsecutives" runat="server" />
+    Ckb same as customer <asp:CheckBox ID="ckbSameAsCustomer" runat="server" OnCheckedChanged="ckbSameAsCustomer_CheckedChanged" />
+    Ckb same as supplier <asp:CheckBox ID="ckbSameAsSupplier" runat="server" OnCheckedChanged="ckbSameAsSupplier_CheckedChanged" />
+    Package settings <asp:DropDownList ID="ddlPackageSettings" runat="server"><asp:ListItem Value="-1" /></asp:DropDownList>
+    Time unit <asp:DropDownList ID="ddlTimeUnit" runat="server" />
     <div id="h1Title" runat="server"></div>
     <asp:Label ID="lblErrors" runat="server" />
     <asp:Label ID="lblGenerateInvoice" runat="server" />
     <uc:SupplyTrackSearchLocation ID="slCustomerLocation" runat="server" OnCleared="slCustomerLocation_Cleared" />
-    <uc:SupplyTrackSearchLocation ID="slDestinationLocation" runat="server" />
-    <uc:SupplyTrackSearchLocation ID="slOriginLocation" runat="server" />
-    <uc:SupplyTrackSearchLocation ID="slSupplierLocation" runat="server" OnCleared="slSupplierLocation_Cleared" />
+    Destination location <uc:SupplyTrackSearchLocation ID="slDestinationLocation" runat="server" />
+    Origin location <uc:SupplyTrackSearchLocation ID="slOriginLocation" runat="server" />
+    Supplier location <uc:SupplyTrackSearchLocation ID="slSupplierLocation" runat="server" OnCleared="slSupplierLocation_Cleared" />
     <uc:SupplyTrackSearchPartModel ID="spmPartModel" runat="server" OnCleared="spmPartModel_Cleared" />
-    <asp:TextBox ID="txtEndDate" runat="server" />
-    <asp:TextBox ID="txtEventQuantity" runat="server" />
-    <asp:TextBox ID="txtFirmEvents" runat="server" />
-    <asp:TextBox ID="txtForecastEvents" runat="server" />
-    <asp:TextBox ID="txtInitialDate" runat="server" />
-    <asp:TextBox ID="txtMaxTime" runat="server" />
+    End date <asp:TextBox ID="txtEndDate" runat="server" />
+    Event quantity <asp:TextBox ID="txtEventQuantity" runat="server" />
+    Firm events <asp:TextBox ID="txtFirmEvents" runat="server" />
+    Forecast events <asp:TextBox ID="txtForecastEvents" runat="server" />
+    Initial date <asp:TextBox ID="txtInitialDate" runat="server" />
+    Max time <asp:TextBox ID="txtMaxTime" runat="server" />
     <asp:UpdatePanel ID="udpButtons" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
 </asp:Content>

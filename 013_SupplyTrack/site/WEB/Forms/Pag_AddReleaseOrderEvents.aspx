@@ -6,25 +6,25 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:UpdatePanel ID="updatepanelrelease" runat="server" OnLoad="updatepanelrelease_Load"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplier" runat="server" />
+    Supplier <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplier" runat="server" />
     <asp:HiddenField ID="hdnSupplier" runat="server" />
     <asp:RequiredFieldValidator ID="rfvCtrlSearchSupplier" runat="server" ControlToValidate="ddlSupplierLocationNumber" />
     <table id="tableLocation" runat="server"><tr><td></td></tr></table>
-    <asp:DropDownList ID="ddlSupplierLocationNumber" runat="server" />
+    Supplier location number <asp:DropDownList ID="ddlSupplierLocationNumber" runat="server" />
     <asp:RequiredFieldValidator ID="cbSupplierLocationNumber" runat="server" ControlToValidate="ddlSupplierLocationNumber" />
-    <uc:SupplyTrackSearchPartModel ID="spmPartModel" runat="server" />
+    Part model <uc:SupplyTrackSearchPartModel ID="spmPartModel" runat="server" />
     <asp:RequiredFieldValidator ID="rfvspmPartModel" runat="server" ControlToValidate="FileUploadExcel" />
-    <asp:FileUpload ID="FileUploadExcel" runat="server" />
+    Excel <asp:FileUpload ID="FileUploadExcel" runat="server" />
     <asp:RequiredFieldValidator ID="rfvFileUploadExcel" runat="server" ControlToValidate="FileUploadExcel" />
     <asp:RegularExpressionValidator ID="revFileUploadExcel" runat="server" ControlToValidate="FileUploadExcel" ValidationExpression=".*" />
     <asp:Label ID="lblMessage" runat="server" />
-    <asp:LinkButton ID="lnkLayout" runat="server" OnClick="lnkLayout_OnClick" />
+    <asp:LinkButton ID="lnkLayout" Text="Layout" runat="server" OnClick="lnkLayout_OnClick" />
     <asp:RadioButtonList ID="RadioButtonListOption" runat="server" />
     <table><tr id="IdLog" runat="server"><td></td></tr></table>
     <asp:Label ID="lblMensajes" runat="server" />
     <table><tr id="trLayoutWrongMessage" runat="server"><td></td></tr></table>
     <asp:Label ID="lblMensajesNotAllow" runat="server" />
-    <asp:Button ID="ButtonApply" runat="server" OnClick="ButtonApply_Click" />
+    <asp:Button ID="ButtonApply" Text="Apply" runat="server" OnClick="ButtonApply_Click" />
     <table id="tableGrdRelease" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdRelease" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdRelease_PageIndexChanging" />
     <uc:ModalProgress ID="ModalProgress" runat="server" />

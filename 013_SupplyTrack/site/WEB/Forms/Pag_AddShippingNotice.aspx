@@ -7,12 +7,12 @@
 <%@ Register TagPrefix="dramwind" Namespace="DrameTec.Window" Assembly="DrameTec" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="scm1" runat="server" />
-    <input type="button" id="btnNew" runat="server" />
-    <input type="button" id="btnSearch" runat="server" CausesValidation="false" onserverclick="Search" />
-    <asp:Button ID="btnImprime" runat="server" />
-    <input type="button" id="btnClear" runat="server" />
+    <input type="button" id="btnNew" value="New" runat="server" />
+    <input type="button" id="btnSearch" value="Search" runat="server" CausesValidation="false" onserverclick="Search" />
+    <asp:Button ID="btnImprime" Text="Imprime" runat="server" />
+    <input type="button" id="btnClear" value="Clear" runat="server" />
     <table><tr><td id="tdCreateInvoice" runat="server"></td></tr></table>
-    <asp:Button ID="btnCreateInvoiceFromSNO" runat="server" OnClick="btnCreateInvoice_Click" />
+    <asp:Button ID="btnCreateInvoiceFromSNO" Text="Create invoice from SNO" runat="server" OnClick="btnCreateInvoice_Click" />
     <asp:UpdatePanel ID="Mainupdate" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <uc:ModalProgress ID="ModalProgress1" runat="server" />
     <asp:Panel ID="PanelHeader" runat="server" />
@@ -23,26 +23,26 @@
     <dramcale:Calendar ID="dteInitialDate" runat="server" />
     <div id="lblAttachedFile" runat="server"></div>
     <asp:HiddenField ID="hdnIdShippingNotice" runat="server" />
-    <asp:Button ID="btnAttachedFiles" runat="server" OnClick="btnAttachedFiles_Click" />
-    <asp:TextBox ID="txtFolio" runat="server" />
+    <asp:Button ID="btnAttachedFiles" Text="Attached files" runat="server" OnClick="btnAttachedFiles_Click" />
+    Folio <asp:TextBox ID="txtFolio" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldFolio" runat="server" ControlToValidate="txtFolio" />
     <div id="lblTransportType" runat="server"></div>
     <asp:HiddenField ID="hdnIdTransportType" runat="server" />
-    <asp:DropDownList ID="txtTransportType" runat="server" OnSelectedIndexChanged="txtTransportType_SelectedIndexChanged" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtDestination" runat="server" WebServiceType="CustomerLocation" />
+    Transport type <asp:DropDownList ID="txtTransportType" runat="server" OnSelectedIndexChanged="txtTransportType_SelectedIndexChanged" />
+    Destination <uc:SupplyTrackAutocompleteAdd ID="txtDestination" runat="server" WebServiceType="CustomerLocation" />
     <div id="lblContainer" runat="server"></div>
-    <asp:Button ID="btnContainers" runat="server" OnClick="btnContainer_Click" />
+    <asp:Button ID="btnContainers" Text="Containers" runat="server" OnClick="btnContainer_Click" />
     <asp:Label ID="lblTransportID" runat="server" />
-    <asp:TextBox ID="txtTransportID" runat="server" />
+    Transport ID <asp:TextBox ID="txtTransportID" runat="server" />
     <div id="lblEntryNumber" runat="server"></div>
-    <asp:TextBox ID="txtEntryNumber" runat="server" />
+    Entry number <asp:TextBox ID="txtEntryNumber" runat="server" />
     <asp:RequiredFieldValidator ID="requiredtxtEntryNumber" runat="server" ControlToValidate="txtEntryNumber" />
     <div id="lblDriverName" runat="server"></div>
-    <asp:TextBox ID="txtDriverName" runat="server" />
+    Driver name <asp:TextBox ID="txtDriverName" runat="server" />
     <div id="lblComment" runat="server"></div>
-    <asp:TextBox ID="txtComment" runat="server" />
+    Comment <asp:TextBox ID="txtComment" runat="server" />
     <asp:Label ID="lblMessage" runat="server" />
-    <asp:Button ID="btnApply" runat="server" OnClick="Apply" />
+    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="Apply" />
     <asp:Panel ID="PanelColumns" runat="server" />
     <obougrid:Grid ID="grdResults" runat="server" AutoGenerateColumns="false" OnRowDataBound="onRowDataBound" OnUpdateCommand="EditShippingNotice" OnInsertCommand="InsertShippingNotice">
       <Columns>
@@ -82,7 +82,7 @@
       <Templates>
         <obougrid:GridTemplate ID="ShippedMode" runat="server"><Template><img id="ImgShippedIndicator" runat="server" /></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="addTemplate" runat="server"><Template></Template></obougrid:GridTemplate>
-        <obougrid:GridTemplate ID="deleteEditTemplate" runat="server"><Template><asp:Button ID="btnDelete" runat="server" /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="deleteEditTemplate" runat="server"><Template><asp:Button ID="btnDelete" Text="Delete" runat="server" /></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="EditSNDTemplate" runat="server"><Template></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="templateHistory" runat="server"><Template></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="templateModification" runat="server"><Template></Template></obougrid:GridTemplate>
@@ -92,61 +92,61 @@
       </Templates>
     </obougrid:Grid>
     <asp:HyperLink ID="lnkExportExcel" runat="server" />
-    <asp:Button ID="btnAddDetail" runat="server" />
-    <asp:Button ID="btnConfirm" runat="server" OnClick="Confirm" />
-    <asp:Button ID="btnAddDetailByModel" runat="server" />
-    <asp:Button ID="btnClose" runat="server" OnClick="Close" />
+    <asp:Button ID="btnAddDetail" Text="Add detail" runat="server" />
+    <asp:Button ID="btnConfirm" Text="Confirm" runat="server" OnClick="Confirm" />
+    <asp:Button ID="btnAddDetailByModel" Text="Add detail by model" runat="server" />
+    <asp:Button ID="btnClose" Text="Close" runat="server" OnClick="Close" />
     <asp:Label ID="Error" runat="server" />
     <uc:ModalProgress ID="ModalProgress2" runat="server" />
     <dramwind:Dialog ID="addPanel" runat="server" />
-    <asp:TextBox ID="txtSalesOrder" runat="server" />
+    Sales order <asp:TextBox ID="txtSalesOrder" runat="server" />
     <asp:HiddenField ID="hfdIdSalesOrder" runat="server" />
     <asp:CustomValidator ID="ValidatorFieldSalesOrder" runat="server" ValidationGroup="Detail" />
-    <asp:TextBox ID="txtCustomerPO" runat="server" />
-    <asp:TextBox ID="txtCustomsInvoice" runat="server" />
-    <asp:TextBox ID="txtLineNumber" runat="server" />
+    Customer PO <asp:TextBox ID="txtCustomerPO" runat="server" />
+    Customs invoice <asp:TextBox ID="txtCustomsInvoice" runat="server" />
+    Line number <asp:TextBox ID="txtLineNumber" runat="server" />
     <asp:HiddenField ID="hfdIdSalesOrderItem" runat="server" />
     <asp:CustomValidator ID="customtxtLineNumber" runat="server" ValidationGroup="Detail" />
-    <asp:TextBox ID="txtQuantityRequest" runat="server" />
+    Quantity request <asp:TextBox ID="txtQuantityRequest" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ValidationGroup="Detail" ControlToValidate="requiredQtyByModel" />
-    <asp:TextBox ID="txtCarrierInstructions" runat="server" />
+    Carrier instructions <asp:TextBox ID="txtCarrierInstructions" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldCarrierInstructions" runat="server" ValidationGroup="Detail" ControlToValidate="txtCarrierInstructions" />
-    <asp:TextBox ID="txtProject" runat="server" />
+    Project <asp:TextBox ID="txtProject" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldProject" runat="server" ValidationGroup="Detail" ControlToValidate="txtProject" />
-    <asp:TextBox ID="txtQtyPerSKID" runat="server" />
+    Qty per SKID <asp:TextBox ID="txtQtyPerSKID" runat="server" />
     <asp:RangeValidator ID="RgvQtyPerSKID" runat="server" ValidationGroup="Detail" ControlToValidate="txtQtyPerSKID" MinimumValue="0" MaximumValue="999999999" Type="Double" />
-    <asp:TextBox ID="txtPLNumber" runat="server" />
-    <asp:TextBox ID="txtTotalWeight" runat="server" />
+    PL number <asp:TextBox ID="txtPLNumber" runat="server" />
+    Total weight <asp:TextBox ID="txtTotalWeight" runat="server" />
     <asp:RangeValidator ID="RgvTotalWeight" runat="server" ValidationGroup="Detail" ControlToValidate="txtTotalWeight" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <asp:RequiredFieldValidator ID="RequiredFieldWeight" runat="server" ValidationGroup="Detail" ControlToValidate="txtSKIDHeight" />
-    <asp:TextBox ID="txtQtyBundles" runat="server" />
+    Qty bundles <asp:TextBox ID="txtQtyBundles" runat="server" />
     <asp:RangeValidator ID="RgvQtyBundles" runat="server" ValidationGroup="Detail" ControlToValidate="txtQtyBundles" MinimumValue="0" MaximumValue="999999999" Type="Double" />
-    <asp:TextBox ID="txtPackagePercentWeight" runat="server" />
+    Package percent weight <asp:TextBox ID="txtPackagePercentWeight" runat="server" />
     <asp:RangeValidator ID="RgvPackagePercentWeight" runat="server" ValidationGroup="Detail" ControlToValidate="txtPackagePercentWeight" MinimumValue="0" MaximumValue="999999999" Type="Double" />
-    <asp:TextBox ID="txtQtyPerBox" runat="server" />
+    Qty per box <asp:TextBox ID="txtQtyPerBox" runat="server" />
     <asp:RangeValidator ID="RgvQtyPerBox" runat="server" ValidationGroup="Detail" ControlToValidate="txtQtyPerBox" MinimumValue="0" MaximumValue="999999999" Type="Double" />
-    <asp:TextBox ID="txtQuantityShipped" runat="server" />
+    Quantity shipped <asp:TextBox ID="txtQuantityShipped" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldQuantityShipped" runat="server" ValidationGroup="Detail" ControlToValidate="txtQuantityShipped" />
-    <asp:TextBox ID="txtWeightPerBox" runat="server" />
+    Weight per box <asp:TextBox ID="txtWeightPerBox" runat="server" />
     <asp:RangeValidator ID="RgvWeightPerBox" runat="server" ValidationGroup="Detail" ControlToValidate="txtWeightPerBox" MinimumValue="0" MaximumValue="999999999" Type="Double" />
-    <asp:TextBox ID="txtSKIDNumber" runat="server" />
-    <asp:TextBox ID="txtTrackingNumber" runat="server" />
+    SKID number <asp:TextBox ID="txtSKIDNumber" runat="server" />
+    Tracking number <asp:TextBox ID="txtTrackingNumber" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldTrackingNumber" runat="server" ValidationGroup="Detail" ControlToValidate="txtTrackingNumber" />
-    <asp:RadioButtonList ID="radBXSSKID" runat="server" />
-    <asp:TextBox ID="txtComments" runat="server" />
-    <asp:TextBox ID="txtSKIDHeight" runat="server" />
+    BXSSKID <asp:RadioButtonList ID="radBXSSKID" runat="server" />
+    Comments <asp:TextBox ID="txtComments" runat="server" />
+    SKID height <asp:TextBox ID="txtSKIDHeight" runat="server" />
     <asp:RangeValidator ID="RgvSKIDHeight" runat="server" ValidationGroup="Detail" ControlToValidate="txtSKIDHeight" MinimumValue="0" MaximumValue="999999999" Type="Double" />
-    <asp:TextBox ID="txtSKIDWidth" runat="server" />
+    SKID width <asp:TextBox ID="txtSKIDWidth" runat="server" />
     <asp:RangeValidator ID="RgvSKIDWidth" runat="server" ValidationGroup="Detail" ControlToValidate="txtSKIDWidth" MinimumValue="0" MaximumValue="999999999" Type="Double" />
-    <asp:TextBox ID="txtSKIDLength" runat="server" />
+    SKID length <asp:TextBox ID="txtSKIDLength" runat="server" />
     <asp:RangeValidator ID="RgvSKIDLength" runat="server" ValidationGroup="Detail" ControlToValidate="txtSKIDLength" MinimumValue="0" MaximumValue="999999999" Type="Double" />
-    <asp:Button ID="btnUpdate" runat="server" />
-    <asp:Button ID="btnCancel" runat="server" />
+    <asp:Button ID="btnUpdate" Text="Update" runat="server" />
+    <asp:Button ID="btnCancel" Text="Cancel" runat="server" />
     <dramwind:Dialog ID="DialogDetailByModel" runat="server" />
-    <asp:TextBox ID="txtAutoModel" runat="server" />
+    Auto model <asp:TextBox ID="txtAutoModel" runat="server" />
     <asp:HiddenField ID="hdfIdModel" runat="server" />
     <asp:RequiredFieldValidator ID="validartorModel" runat="server" ValidationGroup="Detail" ControlToValidate="txtAutoModel" />
-    <asp:TextBox ID="requiredQtyByModel" runat="server" />
+    Required qty by model <asp:TextBox ID="requiredQtyByModel" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredRequiredQtyByModel" runat="server" ValidationGroup="Detail" ControlToValidate="requiredQtyByModel" />
     <asp:Panel ID="Panel1" runat="server" />
     <obougrid:Grid ID="grdDetailByModel" runat="server" OnRebind="grdDetailByModel_Rebind" OnDataBound="grdDetailByModel_DataBound" />
@@ -156,10 +156,10 @@
     <asp:Button ID="Button2" runat="server" />
     <asp:HiddenField ID="hdfResult" runat="server" />
     <dramwind:Dialog ID="owdAutogenerateInvoiceNumber" runat="server" />
-    <asp:TextBox ID="txtInvoiceNumber" runat="server" />
+    Invoice number <asp:TextBox ID="txtInvoiceNumber" runat="server" />
     <asp:Label ID="lblInvoiceErrorMessage" runat="server" />
-    <input type="button" id="inpCancelAutogenerate" runat="server" />
-    <input type="button" id="inpAcceptAutogenerate" runat="server" />
+    <input type="button" id="inpCancelAutogenerate" value="Inp cancel autogenerate" runat="server" />
+    <input type="button" id="inpAcceptAutogenerate" value="Inp accept autogenerate" runat="server" />
     <asp:UpdatePanel ID="UpdContainers" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgContainer" runat="server" />
     <asp:GridView ID="grdContainers" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdContainer" OnRowDeleting="grdContainers_RowDeleting" OnRowCommand="grdContainers_RowCommand" OnPageIndexChanging="grdContainers_PageIndexChanging" OnRowEditing="grdContainers_RowEditing" OnRowCancelingEdit="grdContainers_RowCancelingEdit" OnRowUpdating="grdContainers_RowUpdating">
@@ -167,21 +167,21 @@
         <asp:TemplateField>
           <ItemTemplate><asp:Label ID="lblddlContainers" runat="server" Text='<%# Eval("Nombre") %>' /></ItemTemplate>
           <EditItemTemplate><asp:DropDownList ID="ddlEquipmentTypeDlgE" runat="server" /></EditItemTemplate>
-          <FooterTemplate><asp:DropDownList ID="ddlEquipmentTypeDlg" runat="server" /></FooterTemplate>
+          <FooterTemplate>Equipment type dlg <asp:DropDownList ID="ddlEquipmentTypeDlg" runat="server" /></FooterTemplate>
         </asp:TemplateField>
         <asp:TemplateField>
           <ItemTemplate><asp:Label ID="grdlblContainers" runat="server" Text='<%# Eval("container") %>' /></ItemTemplate>
           <EditItemTemplate><asp:TextBox ID="grdtxtContainersE" runat="server" /></EditItemTemplate>
-          <FooterTemplate><asp:TextBox ID="grdtxtContainers" runat="server" /></FooterTemplate>
+          <FooterTemplate>Containers <asp:TextBox ID="grdtxtContainers" runat="server" /></FooterTemplate>
         </asp:TemplateField>
         <asp:TemplateField>
-          <ItemTemplate><asp:Button ID="btnEditContainer" runat="server" CommandName="Edit" /><asp:Button ID="btnDeleteContainers" runat="server" CommandName="Delete" /><asp:Button ID="btnSeals" runat="server" CommandName="btnSealsOnRegister" CommandArgument='<%# Container.DataItemIndex %>' /></ItemTemplate>
-          <EditItemTemplate><asp:Button ID="btnUpdateContainer" runat="server" CommandName="Update" /><asp:Button ID="btnCancelContainer" runat="server" CommandName="Cancel" /></EditItemTemplate>
-          <FooterTemplate><asp:Button ID="btnAddContainers" runat="server" OnClick="btnAddContainer_Click" /><asp:Button ID="btnSeals" runat="server" CommandName="btnSealsOnFotter" /></FooterTemplate>
+          <ItemTemplate><asp:Button ID="btnEditContainer" Text="Edit container" runat="server" CommandName="Edit" /><asp:Button ID="btnDeleteContainers" Text="Delete containers" runat="server" CommandName="Delete" /><asp:Button ID="btnSeals" Text="Seals" runat="server" CommandName="btnSealsOnRegister" CommandArgument='<%# Container.DataItemIndex %>' /></ItemTemplate>
+          <EditItemTemplate><asp:Button ID="btnUpdateContainer" Text="Update container" runat="server" CommandName="Update" /><asp:Button ID="btnCancelContainer" Text="Cancel container" runat="server" CommandName="Cancel" /></EditItemTemplate>
+          <FooterTemplate><asp:Button ID="btnAddContainers" Text="Add containers" runat="server" OnClick="btnAddContainer_Click" /><asp:Button ID="btnSeals" Text="Seals" runat="server" CommandName="btnSealsOnFotter" /></FooterTemplate>
         </asp:TemplateField>
       </Columns>
     </asp:GridView>
-    <asp:Button ID="btnApplyContainer" runat="server" OnClick="btnApplyContainer_Click" />
+    <asp:Button ID="btnApplyContainer" Text="Apply container" runat="server" OnClick="btnApplyContainer_Click" />
     <asp:HiddenField ID="hdnLstContainers" runat="server" />
     <asp:UpdatePanel ID="udpSeals" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgSeals" runat="server" />
@@ -192,12 +192,12 @@
           <FooterTemplate><asp:TextBox ID="grdtxtSeal" runat="server" /></FooterTemplate>
         </asp:TemplateField>
         <asp:TemplateField>
-          <ItemTemplate><asp:Button ID="btnDeleteSeal" runat="server" CommandName="Delete" /></ItemTemplate>
-          <FooterTemplate><asp:Button ID="btnAddSeal" runat="server" OnClick="btnAddSeal_Click" /></FooterTemplate>
+          <ItemTemplate><asp:Button ID="btnDeleteSeal" Text="Delete seal" runat="server" CommandName="Delete" /></ItemTemplate>
+          <FooterTemplate><asp:Button ID="btnAddSeal" Text="Add seal" runat="server" OnClick="btnAddSeal_Click" /></FooterTemplate>
         </asp:TemplateField>
       </Columns>
     </asp:GridView>
-    <asp:Button ID="btnApplySeal" runat="server" OnClick="btnApplySeal_Click" />
+    <asp:Button ID="btnApplySeal" Text="Apply seal" runat="server" OnClick="btnApplySeal_Click" />
     <asp:HiddenField ID="hdnRegistroContenedor" runat="server" />
     <asp:HiddenField ID="hdnIdContainer" runat="server" />
 <script type="text/javascript">

@@ -7,9 +7,9 @@
 <%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <ajax:ToolkitScriptManager ID="ToolkitScriptManager1" runat="server" />
-    <asp:Button ID="ButtonNew" runat="server" OnClick="ButtonNew_Click" />
-    <asp:Button ID="ButtonSearch" runat="server" OnClick="ButtonSearch_Click" />
-    <asp:Button ID="btnSCMInvoice" runat="server" />
+    <asp:Button ID="ButtonNew" Text="New" runat="server" OnClick="ButtonNew_Click" />
+    <asp:Button ID="ButtonSearch" Text="Search" runat="server" OnClick="ButtonSearch_Click" />
+    <asp:Button ID="btnSCMInvoice" Text="SCM invoice" runat="server" />
     <ajax:HoverMenuExtender ID="hmeSCMInvoice" runat="server" />
     <asp:Panel ID="pnlSCMInvoice" runat="server" />
     <asp:GridView ID="grdSCMInvoice" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdSCMInvoice_RowDataBound">
@@ -25,15 +25,15 @@
     <asp:HiddenField ID="HiddenFieldIdTPSInvoice" runat="server" />
     <asp:TextBox ID="TextBoxInvoiceNumber" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidatorInvoiceNumber" runat="server" ControlToValidate="TextBoxInvoiceNumber" />
-    <asp:TextBox ID="TextBoxControlNumber" runat="server" />
-    <asp:TextBox ID="TextBoxDate" runat="server" />
+    Box control number <asp:TextBox ID="TextBoxControlNumber" runat="server" />
+    Box date <asp:TextBox ID="TextBoxDate" runat="server" />
     <dramcale:Calendar ID="calendarDate" runat="server" DatePickerMode="true" TextBoxId="TextBoxDate" />
     <asp:RequiredFieldValidator ID="vldRequieredInvoiceDate" runat="server" ControlToValidate="TextBoxDate" />
     <ajax:MaskedEditExtender ID="maskedEditExtenderDate" runat="server" TargetControlID="TextBoxDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="maskedEditValidatorDate" runat="server" ControlExtender="maskedEditExtenderDate" ControlToValidate="TextBoxDate" />
     <asp:UpdatePanel ID="UpdatePanelSupplier" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:TextBox ID="txtSupplierLocation" runat="server" />
-    <asp:Button ID="btnValidateSupplier" runat="server" OnClick="btnValidateSupplier_Click" />
+    Supplier location <asp:TextBox ID="txtSupplierLocation" runat="server" />
+    <asp:Button ID="btnValidateSupplier" Text="Validate supplier" runat="server" OnClick="btnValidateSupplier_Click" />
     <asp:HiddenField ID="hdnIdSupplierLocation" runat="server" />
     <asp:RequiredFieldValidator ID="rfvSupplier" runat="server" ControlToValidate="txtSupplierLocation" />
     <div id="lblNumberSupplier" runat="server"></div>
@@ -45,8 +45,8 @@
     <div id="lblStateSupplier" runat="server"></div>
     <div id="lblCountrySupplier" runat="server"></div>
     <asp:UpdatePanel ID="UpdatePanelCustomer" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:TextBox ID="txtCustomerLocation" runat="server" />
-    <asp:Button ID="btnValidateCustomer" runat="server" OnClick="btnValidateCustomer_Click" />
+    Customer location <asp:TextBox ID="txtCustomerLocation" runat="server" />
+    <asp:Button ID="btnValidateCustomer" Text="Validate customer" runat="server" OnClick="btnValidateCustomer_Click" />
     <asp:HiddenField ID="hdnIdCustomerLocation" runat="server" />
     <asp:RequiredFieldValidator ID="rfvCustomerLocation" runat="server" ControlToValidate="txtCustomerLocation" />
     <div id="lblNumberCustomer" runat="server"></div>
@@ -60,19 +60,19 @@
     <asp:UpdatePanel ID="UpdatePanelCurrency" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <webc:DropDownListEx ID="DropDownListCurrency" runat="server" OnSelectedIndexChanged="DropDownListCurrency_SelectedIndexChanged" />
     <asp:CompareValidator ID="CompareValidatorCurrency" runat="server" ControlToValidate="DropDownListCurrency" Operator="NotEqual" ValueToCompare="-1" />
-    <asp:TextBox ID="TextBoxCurrencyConversion" runat="server" />
-    <asp:TextBox ID="TextBoxExchangeRate" runat="server" />
-    <asp:TextBox ID="TextBoxComments" runat="server" />
+    Box currency conversion <asp:TextBox ID="TextBoxCurrencyConversion" runat="server" />
+    Box exchange rate <asp:TextBox ID="TextBoxExchangeRate" runat="server" />
+    Box comments <asp:TextBox ID="TextBoxComments" runat="server" />
     <asp:UpdatePanel ID="UpdatePanelTotals" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="labelValueinDollarsTotals" runat="server"></div>
     <div id="labelSubtotalTotals" runat="server"></div>
     <div id="labelTaxesTotals" runat="server"></div>
-    <asp:TextBox ID="TextBoxRetentions" runat="server" />
+    Box retentions <asp:TextBox ID="TextBoxRetentions" runat="server" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidatorRetentions" runat="server" ControlToValidate="TextBoxRetentions" ValidationExpression="^\d+(\.\d+)?$" />
-    <asp:TextBox ID="TextBoxAdvancePayment" runat="server" />
+    Box advance payment <asp:TextBox ID="TextBoxAdvancePayment" runat="server" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidatorAnticipo" runat="server" ControlToValidate="TextBoxAdvancePayment" ValidationExpression="^\d+(\.\d+)?$" />
     <div id="labelTotalTotals" runat="server"></div>
-    <input type="button" id="buttonAttachedFiles" runat="server" />
+    <input type="button" id="buttonAttachedFiles" value="Attached files" runat="server" />
     <asp:UpdatePanel ID="UpdatePanelDetails" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="divTPSDetails" runat="server"></div>
     <obougrid:Grid ID="gridTPSInvoiceDetails" runat="server" AutoGenerateColumns="false">
@@ -91,7 +91,7 @@
     <div id="labelAmountDetails" runat="server"></div>
     <div id="labelTaxesDetails" runat="server"></div>
     <div id="labelTotalDetails" runat="server"></div>
-    <asp:Button ID="ButtonRefreshDetails" runat="server" OnClick="ButtonRefreshDetails_Click" />
+    <asp:Button ID="ButtonRefreshDetails" Text="Refresh details" runat="server" OnClick="ButtonRefreshDetails_Click" />
     <obougrid:Grid ID="grdTaxes" runat="server" AutoGenerateColumns="false" OnUpdate="grdTaxes_update" OnDeleteCommand="grdTaxes_DeleteCommand" OnRebind="grdTaxes_Rebind">
       <Columns>
         <obougrid:Column DataField="IdTax" Visible="false" />
@@ -102,5 +102,5 @@
     </obougrid:Grid>
     <input type="hidden" id="HiddenIDTPSDetail" runat="server" />
     <asp:UpdatePanel ID="udpLoading" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnSave" runat="server" OnClick="ButtonSave_Click" />
+    <asp:Button ID="btnSave" Text="Save" runat="server" OnClick="ButtonSave_Click" />
 </asp:Content>

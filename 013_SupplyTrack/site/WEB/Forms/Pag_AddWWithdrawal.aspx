@@ -30,26 +30,26 @@
     <asp:Label ID="lblAmountAvailableAfterDataM" runat="server" />
     <asp:Label ID="lblAmountAvailableAfterDataF" runat="server" />
     <asp:Label ID="lblRemarks" runat="server" />
-    <asp:TextBox ID="txtRemarks" runat="server" />
-    <asp:Button ID="btnContinue" runat="server" OnClick="btnContinue_Click" />
-    <input type="button" id="btnCancel" runat="server" />
+    Remarks <asp:TextBox ID="txtRemarks" runat="server" />
+    <asp:Button ID="btnContinue" Text="Continue" runat="server" OnClick="btnContinue_Click" />
+    <input type="button" id="btnCancel" value="Cancel" runat="server" />
     <asp:UpdatePanel ID="udpWWithdrawal" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="lblTitle" runat="server"></div>
     <asp:HiddenField ID="idWWithdrawal" runat="server" />
-    <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" />
-    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
-    <input type="button" id="btnPrint" runat="server" />
-    <asp:Button ID="btnSendNotification" runat="server" OnClick="btnSendNotification_Click" />
-    <asp:Button ID="btnEventManagement" runat="server" />
+    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" />
+    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
+    <input type="button" id="btnPrint" value="Print" runat="server" />
+    <asp:Button ID="btnSendNotification" Text="Send notification" runat="server" OnClick="btnSendNotification_Click" />
+    <asp:Button ID="btnEventManagement" Text="Event management" runat="server" />
     <asp:Label ID="lblEntity" runat="server" />
     <asp:Label ID="lblEntityData" runat="server" />
     <asp:Label ID="lblCompanyName" runat="server" />
     <asp:Label ID="lblCompanyNameData" runat="server" />
     <asp:Label ID="lblLocationNumber" runat="server" />
-    <asp:TextBox ID="txtLocationNumber" runat="server" />
+    Location number <asp:TextBox ID="txtLocationNumber" runat="server" />
     <asp:HiddenField ID="hdnLocationNumber" runat="server" />
-    <asp:Button ID="btnLocationNumber" runat="server" OnClick="btnLocationNumber_Click" ValidationGroup="Location" />
-    <input type="button" id="btnSearchLocationNumber" runat="server" onclick="OpenWindowSearchLocationNumber()" />
+    <asp:Button ID="btnLocationNumber" Text="Location number" runat="server" OnClick="btnLocationNumber_Click" ValidationGroup="Location" />
+    <input type="button" id="btnSearchLocationNumber" value="Search location number" runat="server" onclick="OpenWindowSearchLocationNumber()" />
     <asp:RequiredFieldValidator ID="rfvLocationNumber" runat="server" ControlToValidate="txtLocationNumber" ValidationGroup="Location" />
     <asp:RequiredFieldValidator ID="rfvLocation" runat="server" ControlToValidate="txtLocationNumber" />
     <asp:Label ID="lblType" runat="server" />
@@ -63,22 +63,22 @@
     <asp:Label ID="lblCountry" runat="server" />
     <asp:Label ID="lblCountryData" runat="server" />
     <asp:Label ID="lblWWithdrawalNumber" runat="server" />
-    <asp:TextBox ID="txtWWithdrawalNumber" runat="server" />
+    W withdrawal number <asp:TextBox ID="txtWWithdrawalNumber" runat="server" />
     <asp:RequiredFieldValidator ID="rfvWWithdrawalNumber" runat="server" ControlToValidate="txtWWithdrawalNumber" />
     <asp:RegularExpressionValidator ID="revWWithdrawalNumber" runat="server" ControlToValidate="txtWWithdrawalNumber" ValidationExpression=".*" />
-    <uc:SupplyTrackTimeZoneControl ID="stTimeZoneControl" runat="server" />
+    Time zone control <uc:SupplyTrackTimeZoneControl ID="stTimeZoneControl" runat="server" />
     <asp:Label ID="lblCostCenter" runat="server" />
     <webc:DropDownListEx ID="ddlCostCenter" runat="server" />
-    <asp:Button ID="btnValidateCostCenter" runat="server" OnClick="btnValidateCostCenter_Click" />
-    <input type="button" id="btnSearchCostCenter" runat="server" onclick="OpenWindowCostCenter()" />
+    <asp:Button ID="btnValidateCostCenter" Text="Validate cost center" runat="server" OnClick="btnValidateCostCenter_Click" />
+    <input type="button" id="btnSearchCostCenter" value="Search cost center" runat="server" onclick="OpenWindowCostCenter()" />
     <asp:Label ID="lblCreatedBy" runat="server" />
     <asp:Label ID="lblCreatedByData" runat="server" />
     <asp:Label ID="lblStatus" runat="server" />
     <asp:Label ID="lblComments" runat="server" />
-    <asp:TextBox ID="txtComments" runat="server" />
+    Comments <asp:TextBox ID="txtComments" runat="server" />
     <asp:Label ID="lblExceptions" runat="server" />
-    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
-    <input type="button" id="btnAddMerchandiseWarehouse" runat="server" />
+    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
+    <input type="button" id="btnAddMerchandiseWarehouse" value="Add merchandise warehouse" runat="server" />
     <div id="div1" runat="server"></div>
     <asp:Label ID="lblDetails" runat="server" />
     <table id="SecondTable" runat="server"><tr><td></td></tr></table>
@@ -87,18 +87,18 @@
         <asp:BoundField DataField="IdPackinglist" />
         <asp:BoundField DataField="EquipmentNumber" />
         <asp:TemplateField><ItemTemplate><asp:GridView ID="grdDetails" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstWWithdrawalDetails") %>' OnRowDataBound="grdDetails_RowDataBound"><Columns><asp:BoundField DataField="Item" /><asp:BoundField DataField="PartModelNumber" /><asp:BoundField DataField="PartModelDescription" /><asp:BoundField DataField="SupplierCustomer" /><asp:BoundField DataField="RequiredQuantity" /><asp:BoundField DataField="ShippedQuantity" /><asp:TemplateField><ItemTemplate><asp:Label ID="lblPendingQuantity" runat="server" Text='<%# Eval("PendingQuantity") %>' /></ItemTemplate></asp:TemplateField></Columns></asp:GridView></ItemTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkDelete" runat="server" /><asp:Button ID="btnSeeDetails" runat="server" /><asp:Label ID="lblContentComments" runat="server" /><asp:Label ID="lblComments" runat="server" /><asp:Button ID="btnComments" runat="server" /><asp:Panel ID="pnlComments" runat="server" /><asp:Label ID="lblPendingQuantity" runat="server" /><asp:Label ID="lblRequiredQuantity" runat="server" /><asp:TextBox ID="txtRequiredQuantity" runat="server" /><asp:GridView ID="grdDelete" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstWWithdrawalDetails") %>'><Columns><asp:BoundField DataField="IdWWithdrawalDetail" /><asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkDelete" runat="server" /></ItemTemplate></asp:TemplateField></Columns></asp:GridView></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkDelete" runat="server" /><asp:Button ID="btnSeeDetails" Text="See details" runat="server" /><asp:Label ID="lblContentComments" runat="server" /><asp:Label ID="lblComments" runat="server" /><asp:Button ID="btnComments" Text="Comments" runat="server" /><asp:Panel ID="pnlComments" runat="server" /><asp:Label ID="lblPendingQuantity" runat="server" /><asp:Label ID="lblRequiredQuantity" runat="server" />Required quantity <asp:TextBox ID="txtRequiredQuantity" runat="server" /><asp:GridView ID="grdDelete" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstWWithdrawalDetails") %>'><Columns><asp:BoundField DataField="IdWWithdrawalDetail" /><asp:TemplateField><ItemTemplate>Delete <asp:CheckBox ID="chkDelete" runat="server" /></ItemTemplate></asp:TemplateField></Columns></asp:GridView></ItemTemplate></asp:TemplateField>
         <asp:TemplateField />
         <asp:TemplateField><ItemTemplate><asp:GridView ID="grdSeeComments" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdSeeComments_RowDataBound"><Columns><asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField></Columns></asp:GridView></ItemTemplate></asp:TemplateField>
         <asp:TemplateField><ItemTemplate><asp:GridView ID="grdSee" runat="server" AutoGenerateColumns="false"><Columns><asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField></Columns></asp:GridView><asp:GridView ID="grdEditar" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdEditar_RowDataBound"><Columns><asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField></Columns></asp:GridView></ItemTemplate></asp:TemplateField>
       </Columns>
     </asp:GridView>
-    <asp:Button ID="btnDeleteDetail" runat="server" OnClick="btnDeleteDetail_Click" />
-    <asp:Button ID="btnDeleteWWithdrawal" runat="server" OnClick="btnDeleteWWithdrawal_Click" />
-    <asp:Button ID="btnCloseWWithdrawal" runat="server" OnClick="btnCloseWWithdrawal_Click" />
-    <asp:Button ID="btnApplyDetails" runat="server" OnClick="btnApplyDetails_Click" />
-    <asp:Button ID="btnCancelDetail" runat="server" OnClick="btnCancelDetail_Click" />
-    <asp:Button ID="btnAddMerchandise" runat="server" OnClick="btnAddMerchandise_Click" />
+    <asp:Button ID="btnDeleteDetail" Text="Delete detail" runat="server" OnClick="btnDeleteDetail_Click" />
+    <asp:Button ID="btnDeleteWWithdrawal" Text="Delete w withdrawal" runat="server" OnClick="btnDeleteWWithdrawal_Click" />
+    <asp:Button ID="btnCloseWWithdrawal" Text="Close w withdrawal" runat="server" OnClick="btnCloseWWithdrawal_Click" />
+    <asp:Button ID="btnApplyDetails" Text="Apply details" runat="server" OnClick="btnApplyDetails_Click" />
+    <asp:Button ID="btnCancelDetail" Text="Cancel detail" runat="server" OnClick="btnCancelDetail_Click" />
+    <asp:Button ID="btnAddMerchandise" Text="Add merchandise" runat="server" OnClick="btnAddMerchandise_Click" />
     <asp:HiddenField ID="hdnIdWWithdrawal" runat="server" />
     <asp:HiddenField ID="hdnStatus" runat="server" />
     <dramflyo:Flyout ID="Flyout" runat="server" />

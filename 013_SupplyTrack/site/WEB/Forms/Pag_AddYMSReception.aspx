@@ -15,14 +15,14 @@
     <asp:HiddenField ID="IdReception" runat="server" />
     <asp:HiddenField ID="ReceivedWMS" runat="server" />
     <asp:HiddenField ID="ClosedYMS" runat="server" />
-    <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" />
-    <asp:Button ID="btnConsult" runat="server" OnClick="btnConsult_Click" />
-    <asp:Button ID="btnSendNotification" runat="server" OnClick="btnSendNotification_Click" />
-    <input type="button" id="btnClose" runat="server" />
+    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" />
+    <asp:Button ID="btnConsult" Text="Consult" runat="server" OnClick="btnConsult_Click" />
+    <asp:Button ID="btnSendNotification" Text="Send notification" runat="server" OnClick="btnSendNotification_Click" />
+    <input type="button" id="btnClose" value="Close" runat="server" />
     <asp:Label ID="lblLocation" runat="server" />
     <asp:TextBox ID="txtUbicacion" runat="server" />
-    <asp:Button ID="btnValUbicacion" runat="server" OnClick="btnValUbicacion_Click" />
-    <input type="button" id="btnUbicacionEmb" runat="server" />
+    <asp:Button ID="btnValUbicacion" Text="Val ubicacion" runat="server" OnClick="btnValUbicacion_Click" />
+    <input type="button" id="btnUbicacionEmb" value="Ubicacion emb" runat="server" />
     <asp:HiddenField ID="hdnIdUbicacion" runat="server" />
     <asp:Label ID="lblCompanyName" runat="server" />
     <asp:Label ID="lblCompanyNameData" runat="server" />
@@ -58,7 +58,7 @@
     <asp:Label ID="lblDriverName" runat="server" />
     <asp:TextBox ID="txtDriverName" runat="server" />
     <asp:RequiredFieldValidator ID="rfvDriverName" runat="server" ControlToValidate="txtDriverName" />
-    <uc:SupplyTrackTimeZoneControl ID="tzcDate" runat="server" />
+    Tzc date <uc:SupplyTrackTimeZoneControl ID="tzcDate" runat="server" />
     <asp:Label ID="lblCondition" runat="server" />
     <input type="radio" id="rdbGood" runat="server" checked="true" />
     <input type="radio" id="rdbBad" runat="server" />
@@ -70,9 +70,9 @@
       <Columns>
         <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdYMSInOut" runat="server" /></ItemTemplate></asp:TemplateField>
         <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlTypeTransport" runat="server" DataTextField="Description" DataValueField="IdEquipment" AppendDataBoundItems="true"><asp:ListItem Value="-1" Text="" /></asp:DropDownList></ItemTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtTransportIdentifier" runat="server" /></ItemTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkTransportLoaded" runat="server" /></ItemTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkTransportOut" runat="server" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate>Transport identifier <asp:TextBox ID="txtTransportIdentifier" runat="server" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate>Transport loaded <asp:CheckBox ID="chkTransportLoaded" runat="server" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate>Transport out <asp:CheckBox ID="chkTransportOut" runat="server" /></ItemTemplate></asp:TemplateField>
         <asp:TemplateField><ItemTemplate><asp:Label ID="lblDateOutTransport" runat="server" /></ItemTemplate></asp:TemplateField>
         <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkDeleteTransport" runat="server" /></ItemTemplate></asp:TemplateField>
       </Columns>
@@ -85,7 +85,7 @@
     <asp:Button ID="btnValidateAddEquipment" runat="server" OnClick="btnValidateAddEquipment_Click" />
     <input type="button" id="btnSearchEquipments" runat="server" />
     <table><tr id="trReceiveWithoutPackingList" runat="server"><td></td></tr></table>
-    <asp:Button ID="btnReceiveWithoutPackingList" runat="server" OnClick="btnReceiveWithoutPackingList_OnClick" />
+    <asp:Button ID="btnReceiveWithoutPackingList" Text="Receive without packing list" runat="server" OnClick="btnReceiveWithoutPackingList_OnClick" />
     <table><tr id="trEquipmentReceived" runat="server"><td></td></tr></table>
     <table id="Table2" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblEquipmentReceived" runat="server" />
@@ -103,8 +103,8 @@
         <asp:TemplateField><ItemTemplate><table><tr id="trLblBrand" runat="server"><td></td></tr><tr id="trTxtBrand" runat="server"><td><asp:TextBox ID="txtBrand" runat="server" Text='<%# Eval("Brand") %>' /></td></tr></table></ItemTemplate></asp:TemplateField>
         <asp:TemplateField><ItemTemplate><table><tr id="trLblSerialNumber" runat="server"><td></td></tr><tr id="trTxtSerialNumber" runat="server"><td><asp:TextBox ID="txtSerialNumber" runat="server" Text='<%# Eval("SerialNumber") %>' /></td></tr></table></ItemTemplate></asp:TemplateField>
         <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkReceived" runat="server" AutoPostBack="true" OnCheckedChanged="chkReceived_CheckedChanged" /></ItemTemplate></asp:TemplateField>
-        <asp:TemplateField><HeaderTemplate><table><tr id="trDdlYMSLocation" runat="server"><td><asp:DropDownList ID="ddlYMSLocationAll" runat="server" DataTextField="Code" DataValueField="IdYMSLocation" /></td></tr></table></HeaderTemplate><ItemTemplate><table><tr id="trLblYMSLocation" runat="server"><td></td></tr><tr id="trDdlYMSLocation" runat="server"><td><webc:DropDownListEx ID="ddlYMSLocation" runat="server" /><asp:RequiredFieldValidator ID="rfvYMSLocation" runat="server" ControlToValidate="ddlYMSLocation" /><asp:CompareValidator ID="cmvYMSLocation" runat="server" ControlToValidate="ddlYMSLocation" ValueToCompare="-1" Operator="NotEqual" /></td></tr></table></ItemTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkDelete" runat="server" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><HeaderTemplate><table><tr id="trDdlYMSLocation" runat="server"><td>YMS location all <asp:DropDownList ID="ddlYMSLocationAll" runat="server" DataTextField="Code" DataValueField="IdYMSLocation" /></td></tr></table></HeaderTemplate><ItemTemplate><table><tr id="trLblYMSLocation" runat="server"><td></td></tr><tr id="trDdlYMSLocation" runat="server"><td><webc:DropDownListEx ID="ddlYMSLocation" runat="server" /><asp:RequiredFieldValidator ID="rfvYMSLocation" runat="server" ControlToValidate="ddlYMSLocation" /><asp:CompareValidator ID="cmvYMSLocation" runat="server" ControlToValidate="ddlYMSLocation" ValueToCompare="-1" Operator="NotEqual" /></td></tr></table></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate>Delete <asp:CheckBox ID="chkDelete" runat="server" /></ItemTemplate></asp:TemplateField>
       </Columns>
     </asp:GridView>
     <asp:Button ID="btnDelete" runat="server" OnClick="btnDelete_Click" />

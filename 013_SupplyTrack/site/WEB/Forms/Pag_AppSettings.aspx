@@ -4,14 +4,14 @@
     <asp:ScriptManager ID="scmPrincipal" runat="server" />
     <asp:Label ID="lblTitle" runat="server" />
     <asp:Label ID="lblSearch" runat="server" />
-    <asp:TextBox ID="txtSearch" runat="server" />
+    Search <asp:TextBox ID="txtSearch" runat="server" />
     <asp:Label ID="lblCategory" runat="server" />
-    <asp:DropDownList ID="ddlCategory" runat="server" />
+    Category <asp:DropDownList ID="ddlCategory" runat="server" />
     <asp:Label ID="lblActive" runat="server" />
-    <asp:RadioButtonList ID="rblActive" runat="server">
+    Active <asp:RadioButtonList ID="rblActive" runat="server">
         <asp:ListItem Value="1" /><asp:ListItem Value="0" /><asp:ListItem Value="-1" Selected="True" />
     </asp:RadioButtonList>
-    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
+    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
     <asp:UpdatePanel ID="udpGrdResults" runat="server"><ContentTemplate>
     <asp:Label ID="lblResults" runat="server" />
     <asp:GridView ID="grdResults" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdAppSettings" AllowPaging="true"

@@ -8,54 +8,54 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="lblTitulo" runat="server"></div>
-    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
-    <asp:Button ID="btnCloseWindow" runat="server" />
+    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
+    <asp:Button ID="btnCloseWindow" Text="Close window" runat="server" />
     <asp:Label ID="lblAgenteAduanal" runat="server" />
-    <asp:DropDownList ID="ddlAgenteAduanal" runat="server" />
+    Agente aduanal <asp:DropDownList ID="ddlAgenteAduanal" runat="server" />
     <asp:RequiredFieldValidator ID="CompareValidatorCB" runat="server" ControlToValidate="ddlAgenteAduanal" InitialValue="-1" />
     <asp:Label ID="lblRFCFIEL" runat="server" />
-    <asp:DropDownList ID="ddlFiel" runat="server" />
+    Fiel <asp:DropDownList ID="ddlFiel" runat="server" />
     <asp:RequiredFieldValidator ID="CompareValidatorRFCFiel" runat="server" ControlToValidate="ddlFiel" InitialValue="-1" />
     <asp:Label ID="lblRFCConsulta" runat="server" />
-    <asp:Button ID="btnRFCs" runat="server" />
+    <asp:Button ID="btnRFCs" Text="RF cs" runat="server" />
     <asp:Label ID="idlabel" runat="server" />
     <asp:Label ID="Label14" runat="server" />
     <asp:PlaceHolder ID="phOptionsFilters" runat="server" />
     <asp:RadioButtonList ID="radioImpExp" runat="server"><asp:ListItem Value="5" Selected="True" /><asp:ListItem Value="4" /></asp:RadioButtonList>
     <table><tr><td id="tdByInvoiceDetail" runat="server"></td></tr></table>
-    <asp:CheckBox ID="chkByInvoiceDetail" runat="server" />
+    By invoice detail <asp:CheckBox ID="chkByInvoiceDetail" runat="server" />
     <asp:HiddenField ID="hdnExportImport" runat="server" />
     <asp:HiddenField ID="hdnAlwaysRequest" runat="server" />
     <asp:PlaceHolder ID="phSerieFilters" runat="server" />
-    <asp:TextBox ID="txtSerie" runat="server" />
+    Serie <asp:TextBox ID="txtSerie" runat="server" />
     <asp:PlaceHolder ID="phDateFilters" runat="server" />
-    <asp:TextBox ID="txtInvoiceDate" runat="server" />
+    Invoice date <asp:TextBox ID="txtInvoiceDate" runat="server" />
     <dramcale:Calendar ID="calInvoiceDate" runat="server" />
     <ajax:MaskedEditExtender ID="mskeInvoiceDate" runat="server" TargetControlID="txtInvoiceDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mskvInvoiceDate" runat="server" ControlToValidate="txtInvoiceDate" ControlExtender="mskeInvoiceDate" />
-    <asp:TextBox ID="txtEndInvoiceDate" runat="server" />
+    End invoice date <asp:TextBox ID="txtEndInvoiceDate" runat="server" />
     <dramcale:Calendar ID="calEndInvoiceDate" runat="server" />
     <ajax:MaskedEditExtender ID="mskeEndInvoiceDate" runat="server" TargetControlID="txtEndInvoiceDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mskvEndInvoiceDate" runat="server" ControlToValidate="txtEndInvoiceDate" ControlExtender="mskeEndInvoiceDate" />
     <asp:PlaceHolder ID="phOthersFilters" runat="server" />
-    <asp:TextBox ID="TxtInvoiceNumber" runat="server" />
+    Invoice number <asp:TextBox ID="TxtInvoiceNumber" runat="server" />
     <input type="checkbox" id="chkNoRequested" runat="server" />
     <input type="checkbox" id="chkRequested" runat="server" />
-    <asp:TextBox ID="txtSupplierNumber" runat="server" />
+    Supplier number <asp:TextBox ID="txtSupplierNumber" runat="server" />
     <asp:HiddenField ID="hdnIdSupplier" runat="server" />
-    <asp:Button ID="btnValidateSupplier" runat="server" OnClick="btnValidateSupplier_Click" />
+    <asp:Button ID="btnValidateSupplier" Text="Validate supplier" runat="server" OnClick="btnValidateSupplier_Click" />
     <input type="checkbox" id="chkWithEDocument" runat="server" />
     <input type="checkbox" id="chkWithError" runat="server" />
     <asp:Label ID="lblInfoSupplierName" runat="server" />
     <input type="checkbox" id="chkDeleted" runat="server" />
     <input type="checkbox" id="chkAll" runat="server" />
     <asp:TextBox ID="txtNumeroRelacionFacturas" runat="server" />
-    <asp:RadioButtonList ID="rblSubdivided" runat="server"><asp:ListItem Value="" Selected="True" /><asp:ListItem Value="true" /><asp:ListItem Value="false" /></asp:RadioButtonList>
-    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
+    Subdivided <asp:RadioButtonList ID="rblSubdivided" runat="server"><asp:ListItem Value="" Selected="True" /><asp:ListItem Value="true" /><asp:ListItem Value="false" /></asp:RadioButtonList>
+    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" />
     <asp:PlaceHolder ID="phRelatedInvoices" runat="server" />
-    <asp:DropDownList ID="ddlCustomBrokerForRelatedInvoices" runat="server" />
+    Custom broker for related invoices <asp:DropDownList ID="ddlCustomBrokerForRelatedInvoices" runat="server" />
     <asp:RequiredFieldValidator ID="CompareValidatorCBForRelatedInvoices" runat="server" ControlToValidate="ddlCustomBrokerForRelatedInvoices" InitialValue="-1" />
-    <asp:DropDownList ID="ddlRFCFielForRelatedInvoices" runat="server" />
+    RFC fiel for related invoices <asp:DropDownList ID="ddlRFCFielForRelatedInvoices" runat="server" />
     <asp:RequiredFieldValidator ID="CompareValidatorRFCFielForRelatedInvoices" runat="server" ControlToValidate="ddlRFCFielForRelatedInvoices" InitialValue="-1" />
     <asp:Label ID="lblMessages" runat="server" />
     <asp:Label ID="lblMsgRequestedCOVE" runat="server" />
@@ -70,7 +70,7 @@
         <asp:BoundField DataField="NumeroEntidad" />
         <asp:BoundField DataField="RazonSocial" />
         <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lnkDownloadRequest" runat="server" CommandName="DownloadRequest" CommandArgument='<%# Eval("IdFactura") %>' Text="XML" /> <asp:LinkButton ID="lnkDownloadResponse" runat="server" CommandName="DownloadResponse" CommandArgument='<%# Eval("IdFactura") %>' Text="XML" /> <asp:LinkButton ID="lkbAcknowledgmentCOVE" runat="server" CommandName="AcknowledgmentCOVE" CommandArgument='<%# Eval("IdFactura") %>' Text="PDF" /> <asp:LinkButton ID="lnkDownloadCOVEInfo" runat="server" CommandName="DownloadCOVEInfo" CommandArgument='<%# Eval("IdFactura") %>' Text="PDF" /></ItemTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkDeleteCOVE" runat="server" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate>Delete COVE <asp:CheckBox ID="chkDeleteCOVE" runat="server" /></ItemTemplate></asp:TemplateField>
         <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdDetalleFactura" runat="server" Text='<%# Eval("IdDetalleFactura") %>' /></ItemTemplate></asp:TemplateField>
         <asp:BoundField DataField="Item" />
         <asp:BoundField DataField="NumeroParteCompania" />
@@ -81,12 +81,12 @@
       </Columns>
     </asp:GridView>
     <asp:Button ID="btnRevalidarCampos" runat="server" />
-    <asp:Button ID="btnRelacionFacturas" runat="server" OnClick="btnRelacionFacturas_Click" />
-    <asp:Button ID="btnRequestCOVE" runat="server" OnClick="btnRequestCOVE_Click" />
+    <asp:Button ID="btnRelacionFacturas" Text="Relacion facturas" runat="server" OnClick="btnRelacionFacturas_Click" />
+    <asp:Button ID="btnRequestCOVE" Text="Request COVE" runat="server" OnClick="btnRequestCOVE_Click" />
     <asp:HiddenField ID="hdnMultipleInvoices" runat="server" />
     <input type="button" id="btnSATSettings" runat="server" />
     <asp:Button ID="btnSATFiel" runat="server" />
-    <asp:Button ID="btnDeleteCOVE" runat="server" OnClick="btnDeleteCOVE_Click" />
+    <asp:Button ID="btnDeleteCOVE" Text="Delete COVE" runat="server" OnClick="btnDeleteCOVE_Click" />
     <asp:UpdatePanel ID="udpFacturasXRemesa" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgFacturasXRemesa" runat="server" />
     <asp:GridView ID="grdFacturasXRemesa" runat="server" AutoGenerateColumns="false">
@@ -95,8 +95,8 @@
         <asp:BoundField DataField="NumeroFactura" />
       </Columns>
     </asp:GridView>
-    <asp:Button ID="btnConfirmDelete" runat="server" OnClick="btnConfirmDelete_Click" />
-    <asp:Button ID="btnCancelDelete" runat="server" OnClick="btnCancelDelete_Click" />
+    <asp:Button ID="btnConfirmDelete" Text="Confirm delete" runat="server" OnClick="btnConfirmDelete_Click" />
+    <asp:Button ID="btnCancelDelete" Text="Cancel delete" runat="server" OnClick="btnCancelDelete_Click" />
     <asp:UpdatePanel ID="updUMtoCOVE" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgUMtoCOVE" runat="server" />
     <asp:HiddenField ID="hdnFacturaActual" runat="server" />
@@ -105,23 +105,23 @@
       <Columns>
         <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdDetalleFacturaUMCOVE" runat="server" Text='<%# Eval("IdDetalleFactura") %>' /></ItemTemplate></asp:TemplateField>
         <asp:BoundField DataField="NumeroParteCompania" />
-        <asp:TemplateField><HeaderTemplate><asp:DropDownList ID="ddlUMCOVE" runat="server" /><asp:Button ID="btnUMCOVECabecera" runat="server" Text="OK" OnClick="btnUMCOVECabecera_Click" /></HeaderTemplate><ItemTemplate><asp:DropDownList ID="ddlUMCOVERegistro" runat="server" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><HeaderTemplate><asp:DropDownList ID="ddlUMCOVE" runat="server" /><asp:Button ID="btnUMCOVECabecera" runat="server" Text="OK" OnClick="btnUMCOVECabecera_Click" /></HeaderTemplate><ItemTemplate>UMCOVE registro <asp:DropDownList ID="ddlUMCOVERegistro" runat="server" /></ItemTemplate></asp:TemplateField>
       </Columns>
     </asp:GridView>
-    <asp:Button ID="btnContinuarUMtoCOVE" runat="server" OnClick="btnContinuarUMtoCOVE_OnClick" />
-    <asp:Button ID="btnClosedlgUMtoCOVE" runat="server" OnClick="btnClosedlgUMtoCOVE_Click" />
+    <asp:Button ID="btnContinuarUMtoCOVE" Text="Continuar u mto COVE" runat="server" OnClick="btnContinuarUMtoCOVE_OnClick" />
+    <asp:Button ID="btnClosedlgUMtoCOVE" Text="Closedlg u mto COVE" runat="server" OnClick="btnClosedlgUMtoCOVE_Click" />
     <asp:UpdatePanel ID="UpdatePanel2" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgRFcsConsulta" runat="server" />
     <asp:Label ID="Label1" runat="server" />
     <asp:Panel ID="panelRFCConsulta" runat="server" />
     <asp:Repeater ID="repeaterRFCConsulta" runat="server">
-      <ItemTemplate><asp:CheckBox ID="chkRFCConsulta" runat="server" /><asp:Label ID="lblRFCConsulta" runat="server" Text='<%# Eval("RFC") %>' /><br /></ItemTemplate>
+      <ItemTemplate>RFC consulta <asp:CheckBox ID="chkRFCConsulta" runat="server" /><asp:Label ID="lblRFCConsulta" runat="server" Text='<%# Eval("RFC") %>' /><br /></ItemTemplate>
     </asp:Repeater>
     <dramwind:Dialog ID="dlgObservaciones" runat="server" />
     <asp:UpdatePanel ID="UdpSecciones" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:TextBox ID="txtObservaciones" runat="server" />
-    <asp:Button ID="btnObservacionesFromInvoices" runat="server" OnClick="btnObservacionesFromInvoices_Click" />
-    <asp:Button ID="btnRatioInvoices" runat="server" OnClick="btnRatioInvoices_Click" />
+    <asp:Button ID="btnObservacionesFromInvoices" Text="Observaciones from invoices" runat="server" OnClick="btnObservacionesFromInvoices_Click" />
+    <asp:Button ID="btnRatioInvoices" Text="Ratio invoices" runat="server" OnClick="btnRatioInvoices_Click" />
     <uc:ModalProgress ID="ModalProgress1" runat="server" />
 <script type="text/javascript">
 function DisableValidators(selectAllId) {

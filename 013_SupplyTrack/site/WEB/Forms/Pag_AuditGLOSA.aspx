@@ -7,15 +7,15 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" EnablePageMethods="true" />
     <asp:Label ID="lblTitle" runat="server" />
-    <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" CausesValidation="false" />
-    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
+    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" CausesValidation="false" />
+    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
     <table><tr id="trBody" runat="server"><td>
         <asp:Label ID="lblReference" runat="server" />
         <input type="text" id="txtReference" runat="server" />
         <asp:Image ID="Image3" runat="server" />
         <asp:Label ID="LabelNota" runat="server" />
         <asp:Label ID="lblInvalidRFC" runat="server" Visible="false" />
-        <asp:LinkButton ID="lnkLayout" runat="server" OnClick="lnkLayout_OnClick" CausesValidation="false" />
+        <asp:LinkButton ID="lnkLayout" Text="Layout" runat="server" OnClick="lnkLayout_OnClick" CausesValidation="false" />
     </td></tr></table>
     <asp:Label ID="FechaCarga" runat="server" Visible="false" />
     <asp:Label ID="LabelFecha" runat="server" Visible="false" />
@@ -33,7 +33,7 @@
             <ajax:MaskedEditExtender ID="meeDateFrom" runat="server" TargetControlID="txtDateFrom" Mask="99/99/9999" MaskType="Date" />
             <ajax:MaskedEditValidator ID="mevDateFrom" runat="server" ControlToValidate="txtDateFrom" ControlExtender="meeDateFrom" ValidationGroup="Dates" />
             <asp:RequiredFieldValidator ID="rfvtxtDateFrom" runat="server" ControlToValidate="txtDateFrom" ValidationGroup="Dates" />
-            <asp:TextBox ID="txtDateTo" runat="server" />
+            Date to <asp:TextBox ID="txtDateTo" runat="server" />
             <dramcale:Calendar ID="calTo" runat="server" />
             <ajax:MaskedEditExtender ID="meeDateTo" runat="server" TargetControlID="txtDateTo" Mask="99/99/9999" MaskType="Date" />
             <asp:RequiredFieldValidator ID="rfvtxtDateTo" runat="server" ControlToValidate="txtDateTo" ValidationGroup="Dates" />
@@ -41,12 +41,12 @@
         </td></tr></table>
         <table><tr id="trSearchByReference" runat="server"><td id="tdByReference" runat="server">
             <asp:Label ID="lblSearchReference" runat="server" />
-            <asp:TextBox ID="txtSearchReference" runat="server" />
+            Search reference <asp:TextBox ID="txtSearchReference" runat="server" />
             <asp:RequiredFieldValidator ID="rfvSearchReference" runat="server" ControlToValidate="txtSearchReference" ValidationGroup="Reference" />
         </td></tr></table>
         </ContentTemplate></asp:UpdatePanel>
         <img id="imgSearch" runat="server" alt="" />
-        <asp:Button ID="btnSearchReference" runat="server" OnClick="btnSearchReference_Click" />
+        <asp:Button ID="btnSearchReference" Text="Search reference" runat="server" OnClick="btnSearchReference_Click" />
         <asp:Label ID="lblMessageSearch" runat="server" />
         <asp:GridView ID="grdResultSearch" runat="server" AutoGenerateColumns="false" AllowPaging="true"
             OnRowDataBound="grdResultSearch_RowDataBound" OnRowCommand="grdResultSearch_RowCommand" OnPageIndexChanging="grdResultSearch_PageIndexChanging">
@@ -72,7 +72,7 @@
         <asp:Label ID="Label7" runat="server" Visible="false" />
     </td></tr></table>
     <table><tr id="trSearchAudit" runat="server" visible="false"><td>
-        <asp:LinkButton ID="SearchLinkAudit" runat="server" OnClick="viewN2_Click" CausesValidation="false" />
+        <asp:LinkButton ID="SearchLinkAudit" Text="Search link audit" runat="server" OnClick="viewN2_Click" CausesValidation="false" />
     </td></tr></table>
     </ContentTemplate></asp:UpdatePanel>
     <asp:UpdatePanel ID="updatePanel2" runat="server" UpdateMode="Conditional"><ContentTemplate>
@@ -99,7 +99,7 @@
     </td></tr></table>
     <table><tr id="trAudit" runat="server" visible="false"><td>
         <asp:Label ID="LabelImpoExport" runat="server" />
-        <asp:LinkButton ID="LinkButtonClickHere" runat="server" OnClick="viewN2_Click" CausesValidation="false" />
+        <asp:LinkButton ID="LinkButtonClickHere" Text="Click here" runat="server" OnClick="viewN2_Click" CausesValidation="false" />
     </td></tr></table>
     <table><tr id="trNivel2" runat="server" visible="false"><td id="tdNivel2" runat="server">
         <asp:Label ID="titleN2" runat="server" />

@@ -5,20 +5,20 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="scriptManager1" runat="server" />
     <div id="h1Title" runat="server"></div>
-    <asp:Button ID="ButtonNuevo" runat="server" OnClick="ButtonNuevo_Click" />
-    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
+    <asp:Button ID="ButtonNuevo" Text="Nuevo" runat="server" OnClick="ButtonNuevo_Click" />
+    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
     <asp:UpdatePanel ID="udpSearchControls" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:UpdatePanel ID="udpDocumentSearchType" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:RadioButtonList ID="rblDocumentSearchType" runat="server" OnSelectedIndexChanged="rblDocumentSearchType_SelectedIndexChanged">
+    Document search type <asp:RadioButtonList ID="rblDocumentSearchType" runat="server" OnSelectedIndexChanged="rblDocumentSearchType_SelectedIndexChanged">
         <asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, BLNumber %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, BLMasterNumber %>" />
     </asp:RadioButtonList>
     <asp:UpdatePanel ID="udpNumberText" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblNumber" runat="server" />
     <asp:TextBox ID="txtNumber" runat="server" />
     <asp:UpdatePanel ID="udpTransportSupplier" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <uc:SupplyTrackSearchEntity ID="seTransportSupplier" runat="server" />
-    <asp:DropDownList ID="ddlTransportType" runat="server" />
-    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
+    Transport supplier <uc:SupplyTrackSearchEntity ID="seTransportSupplier" runat="server" />
+    Transport type <asp:DropDownList ID="ddlTransportType" runat="server" />
+    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
     <asp:UpdatePanel ID="udpMessages" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblMessages" runat="server" />
     <asp:UpdatePanel ID="udpResults" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -30,7 +30,7 @@
             <asp:TemplateField><ItemTemplate><a id="aNumber" runat="server"><%# Eval("BLMasterNumber") %></a></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbUpdate" runat="server" Text="<%$ Resources:SupplyTrack, Edit %>" CommandName="UpdateBLMaster" CommandArgument='<%# Eval("IdBLMaster") %>' /></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="CarrierName" />
-            <asp:TemplateField><ItemTemplate><asp:Button ID="btnBL" runat="server" OnClientClick="return false;" /><dramflyo:Flyout ID="flyoutLstBls" runat="server">
+            <asp:TemplateField><ItemTemplate><asp:Button ID="btnBL" Text="BL" runat="server" OnClientClick="return false;" /><dramflyo:Flyout ID="flyoutLstBls" runat="server">
                 <asp:GridView ID="grdFlyOutBL" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstBL") %>' OnRowDataBound="grdFlyOutBL_RowDataBound">
                     <Columns><asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbDocument" runat="server" Text='<%# Eval("Guia1") %>' /></ItemTemplate></asp:TemplateField></Columns>
                 </asp:GridView></dramflyo:Flyout></ItemTemplate></asp:TemplateField>
@@ -50,8 +50,8 @@
     <asp:UpdatePanel ID="udpSurcharges" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:GridView ID="grdSurcharges" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdSurcharges_RowDataBound" />
     <asp:UpdatePanel ID="udpApply" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
-    <input type="button" id="btnCancel" runat="server" />
+    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
+    <input type="button" id="btnCancel" value="Cancel" runat="server" />
     <dramflyo:Flyout ID="Flyout" runat="server" />
     <asp:Panel ID="Temp" runat="server" />
 <script type="text/javascript">

@@ -8,8 +8,8 @@
     <asp:Label ID="lblMessage" runat="server" />
     <input type="hidden" id="txtIdCuenta" runat="server" />
     <input type="text" id="txtCuenta" runat="server" />
-    <asp:Button ID="btnConsultarCuenta" runat="server" CausesValidation="false" OnClick="btnConsultarCuenta_Click" />
-    <input type="button" id="btnConsultarCuentas" runat="server" />
+    <asp:Button ID="btnConsultarCuenta" Text="Consultar cuenta" runat="server" CausesValidation="false" OnClick="btnConsultarCuenta_Click" />
+    <input type="button" id="btnConsultarCuentas" value="Consultar cuentas" runat="server" />
     <asp:RequiredFieldValidator ID="reqCuenta" runat="server" ControlToValidate="txtCuenta" Text="*" />
     <asp:Label ID="lblBanco" runat="server" />
     <asp:Label ID="lblSucursal" runat="server" />
@@ -17,12 +17,12 @@
     <asp:Label ID="lblMoneda" runat="server" />
     <%-- ConsultarCuentas writes the picked account's tax id here too --%>
     <asp:Label ID="lblTaxID" runat="server" />
-    <asp:FileUpload ID="uplBankConcilitaion" runat="server" />
-    <asp:Button ID="btnUpload" runat="server" CausesValidation="false" OnClick="btnUpload_Click" />
+    Bank concilitaion <asp:FileUpload ID="uplBankConcilitaion" runat="server" />
+    <asp:Button ID="btnUpload" Text="Upload" runat="server" CausesValidation="false" OnClick="btnUpload_Click" />
     <asp:Label ID="FileExist" runat="server" />
-    <asp:LinkButton ID="lnkLayout" runat="server" CausesValidation="false" OnClick="lnkLayout_OnClick" />
+    <asp:LinkButton ID="lnkLayout" Text="Layout" runat="server" CausesValidation="false" OnClick="lnkLayout_OnClick" />
     <asp:Label ID="lblAccount" runat="server" />
-    <asp:DropDownList ID="ddlAccount" runat="server" AutoPostBack="true" CausesValidation="false" DataTextField="AccountName" DataValueField="IdAccount" OnSelectedIndexChanged="ddlAccount_SelectedIndexChanged" />
+    Account <asp:DropDownList ID="ddlAccount" runat="server" AutoPostBack="true" CausesValidation="false" DataTextField="AccountName" DataValueField="IdAccount" OnSelectedIndexChanged="ddlAccount_SelectedIndexChanged" />
     <table id="tblFiles" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdUploadedFiles" runat="server" AutoGenerateColumns="false" AllowPaging="true" PageSize="10" OnRowCommand="grdUploadedFiles_RowCommand" OnPageIndexChanging="grdUploadedFiles_PageIndexChanging">
         <Columns>

@@ -9,23 +9,23 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="scm1" runat="server" />
     <asp:UpdatePanel ID="pnlGeneral" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <input type="button" id="btnImprimir" runat="server" />
-    <asp:Button ID="btnConsultar" runat="server" OnClick="btnConsultar_Click" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtModel" runat="server" OnSelect="txtModel_Select" WebServiceType="Modelo" />
-    <asp:TextBox ID="txtDate" runat="server" />
+    <input type="button" id="btnImprimir" value="Imprimir" runat="server" />
+    <asp:Button ID="btnConsultar" Text="Consultar" runat="server" OnClick="btnConsultar_Click" />
+    Model <uc:SupplyTrackAutocompleteAdd ID="txtModel" runat="server" OnSelect="txtModel_Select" WebServiceType="Modelo" />
+    Date <asp:TextBox ID="txtDate" runat="server" />
     <dramcale:Calendar ID="CalendarDate" runat="server" DatePickerMode="true" TextBoxId="txtDate" />
     <asp:CompareValidator ID="CompareDate" runat="server" ControlToValidate="txtDate" Operator="DataTypeCheck" Type="Date" />
     <ajax:MaskedEditExtender ID="MaskEditDate" runat="server" TargetControlID="txtDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidDate" runat="server" ControlExtender="MaskEditDate" ControlToValidate="txtDate" />
     <asp:Label ID="lblDescriptionParent" runat="server" />
-    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
+    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
     <table id="tblControls" runat="server"><tr><td></td></tr></table>
     <dramspli:Splitter ID="splMain" runat="server" />
     <asp:UpdatePanel ID="pnlTreeView" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <uc:SupplyTrackTreeView ID="trvPartModel" runat="server" />
     <asp:UpdatePanel ID="pnlControls" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:TextBox ID="txtMaterialV" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtMaterial" runat="server" OnSelect="txtMaterial_Select" WebServiceType="PartModel" />
+    Material v <asp:TextBox ID="txtMaterialV" runat="server" />
+    Material <uc:SupplyTrackAutocompleteAdd ID="txtMaterial" runat="server" OnSelect="txtMaterial_Select" WebServiceType="PartModel" />
     <asp:HiddenField ID="hdfIdMaterialS" runat="server" />
     <asp:Label ID="lbldescription" runat="server" />
     <asp:TextBox ID="txtStartDate" runat="server" />
@@ -33,37 +33,37 @@
     <asp:CompareValidator ID="CompareStartDate" runat="server" ControlToValidate="txtStartDate" Operator="DataTypeCheck" Type="Date" />
     <ajax:MaskedEditExtender ID="MaskEditStartDate" runat="server" TargetControlID="txtStartDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidStartDate" runat="server" ControlExtender="MaskEditStartDate" ControlToValidate="txtStartDate" />
-    <asp:TextBox ID="txtEndDate" runat="server" />
+    End date <asp:TextBox ID="txtEndDate" runat="server" />
     <dramcale:Calendar ID="CalendarEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" />
     <asp:CompareValidator ID="CompareEndDate" runat="server" ControlToValidate="txtEndDate" Operator="DataTypeCheck" Type="Date" />
     <ajax:MaskedEditExtender ID="MaskedEditEndDate" runat="server" TargetControlID="txtEndDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidEndDate" runat="server" ControlExtender="MaskedEditEndDate" ControlToValidate="txtEndDate" />
-    <asp:TextBox ID="txtRequiredQty" runat="server" />
+    Required qty <asp:TextBox ID="txtRequiredQty" runat="server" />
     <div id="labelUnidadM1" runat="server"></div>
     <asp:CompareValidator ID="cvRequiredQty" runat="server" ControlToValidate="txtRequiredQty" Operator="DataTypeCheck" Type="Double" />
     <asp:RegularExpressionValidator ID="revRequiredQty" runat="server" ControlToValidate="txtRequiredQty" ValidationExpression="^\d*\.?\d*$" />
     <asp:RequiredFieldValidator ID="rfvRequiredQty" runat="server" ControlToValidate="txtRequiredQty" />
-    <asp:TextBox ID="txtScrapQty" runat="server" />
+    Scrap qty <asp:TextBox ID="txtScrapQty" runat="server" />
     <div id="labelUnidadM2" runat="server"></div>
     <asp:RegularExpressionValidator ID="revScrapQty" runat="server" ControlToValidate="txtScrapQty" ValidationExpression="^\d*\.?\d*$" />
     <asp:RequiredFieldValidator ID="rfvScrapQty" runat="server" ControlToValidate="txtScrapQty" />
-    <asp:TextBox ID="txtWasteQty" runat="server" />
+    Waste qty <asp:TextBox ID="txtWasteQty" runat="server" />
     <div id="labelUnidadM3" runat="server"></div>
     <asp:RegularExpressionValidator ID="revWasteQty" runat="server" ControlToValidate="txtWasteQty" ValidationExpression="^\d*\.?\d*$" />
     <asp:RequiredFieldValidator ID="rfvWasteQty" runat="server" ControlToValidate="txtWasteQty" />
     <asp:Label ID="lblTotalQty" runat="server" />
     <div id="labelUnidadM4" runat="server"></div>
-    <asp:GridView ID="grdsubStitutes" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdsubStitutes_RowDataBound" OnSelectedIndexChanged="grdsubStitutes_SelectedIndexChanged"><Columns><asp:TemplateField><ItemTemplate><asp:Button ID="btnDeleteSubstitute" runat="server" OnClick="btnDeleteSubstitute_Click" /></ItemTemplate></asp:TemplateField></Columns></asp:GridView>
-    <asp:Button ID="btnFirst" runat="server" OnClick="btnFirst_Click" />
-    <asp:Button ID="btnMovUp" runat="server" OnClick="btnMovUp_Click" />
-    <asp:Button ID="btnMovDow" runat="server" OnClick="btnMovDow_Click" />
-    <asp:Button ID="btnLast" runat="server" OnClick="btnLast_Click" />
-    <input type="button" id="btnAddSubstitutes" runat="server" />
+    <asp:GridView ID="grdsubStitutes" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdsubStitutes_RowDataBound" OnSelectedIndexChanged="grdsubStitutes_SelectedIndexChanged"><Columns><asp:TemplateField><ItemTemplate><asp:Button ID="btnDeleteSubstitute" Text="Delete substitute" runat="server" OnClick="btnDeleteSubstitute_Click" /></ItemTemplate></asp:TemplateField></Columns></asp:GridView>
+    <asp:Button ID="btnFirst" Text="First" runat="server" OnClick="btnFirst_Click" />
+    <asp:Button ID="btnMovUp" Text="Mov up" runat="server" OnClick="btnMovUp_Click" />
+    <asp:Button ID="btnMovDow" Text="Mov dow" runat="server" OnClick="btnMovDow_Click" />
+    <asp:Button ID="btnLast" Text="Last" runat="server" OnClick="btnLast_Click" />
+    <input type="button" id="btnAddSubstitutes" value="Add substitutes" runat="server" />
     <asp:Label ID="lblMessage" runat="server" />
-    <asp:Button ID="btnNewChild" runat="server" OnClick="btnNewChild_Click" />
-    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
-    <asp:Button ID="btnCancel" runat="server" OnClick="btnCancel_Click" />
-    <asp:Button ID="btnDelete" runat="server" OnClick="btnDelete_Click" />
+    <asp:Button ID="btnNewChild" Text="New child" runat="server" OnClick="btnNewChild_Click" />
+    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnCancel" Text="Cancel" runat="server" OnClick="btnCancel_Click" />
+    <asp:Button ID="btnDelete" Text="Delete" runat="server" OnClick="btnDelete_Click" />
     <suppcont:ScriptSection ID="ScriptSection1" runat="server" />
 <script type="text/javascript">
 function openSubstitutes(url) { stOpenWindow(url, 800, 500); }

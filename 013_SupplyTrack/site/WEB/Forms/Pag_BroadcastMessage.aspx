@@ -8,14 +8,14 @@
     <span id="lblTitle" runat="server"></span>
     <asp:UpdatePanel ID="upd" runat="server"><ContentTemplate>
         <asp:Label ID="lblChkForAllCompanies" runat="server" AssociatedControlID="chkForAllCompanies" />
-        <asp:CheckBox ID="chkForAllCompanies" runat="server" />
-        <asp:TextBox ID="txtAdditionalEMails" runat="server" />
+        For all companies <asp:CheckBox ID="chkForAllCompanies" runat="server" />
+        Additional e mails <asp:TextBox ID="txtAdditionalEMails" runat="server" />
         <asp:RegularExpressionValidator ID="RegularExpressionValidator2" runat="server" ControlToValidate="txtAdditionalEMails"
             ValidationExpression="^\s*([\w.+-]+@[\w.-]+)(\s*[,;]\s*[\w.+-]+@[\w.-]+)*\s*$" Text="*" />
         <asp:Label ID="lblError" runat="server" />
     </ContentTemplate></asp:UpdatePanel>
     <dted:Editor ID="editor" runat="server" />
-    <asp:Button ID="btnSendNotification" runat="server" OnClick="editor_ClickSubmit" />
+    <asp:Button ID="btnSendNotification" Text="Send notification" runat="server" OnClick="editor_ClickSubmit" />
     <dtwin:Dialog ID="dlgSendMail" runat="server" VisibleOnLoad="false">
         <div id="divMessageSendMail" runat="server"></div>
     </dtwin:Dialog>

@@ -8,14 +8,14 @@
     <asp:ScriptManager ID="scriptManager" runat="server" />
     <script type="text/javascript">function equalEquipmentRouteRowsHeights() { }</script>
     <h1 id="h1" runat="server"></h1>
-    <input type="button" id="btnFullScreen" runat="server" onclick="location.href = location.pathname + '?fullscreen=1';" />
+    <input type="button" id="btnFullScreen" value="Full screen" runat="server" onclick="location.href = location.pathname + '?fullscreen=1';" />
     <input type="button" id="btnExitFullScreen" runat="server" visible="false" onclick="location.href = location.pathname;" />
     <asp:UpdatePanel ID="udpTransportSupplier" runat="server"><ContentTemplate>
         <uc:SupplyTrackSearchEntity ID="seTransportSupplier" runat="server" />
     </ContentTemplate></asp:UpdatePanel>
-    <asp:DropDownList ID="ddlMonths" runat="server" AppendDataBoundItems="true"><asp:ListItem Value="" /></asp:DropDownList>
-    <asp:TextBox ID="txtYear" runat="server" />
-    <asp:RadioButtonList ID="rblOperationType" runat="server" AppendDataBoundItems="true" DataTextField="Name" DataValueField="IdCatalog" RepeatDirection="Horizontal">
+    Months <asp:DropDownList ID="ddlMonths" runat="server" AppendDataBoundItems="true"><asp:ListItem Value="" /></asp:DropDownList>
+    Year <asp:TextBox ID="txtYear" runat="server" />
+    Operation type <asp:RadioButtonList ID="rblOperationType" runat="server" AppendDataBoundItems="true" DataTextField="Name" DataValueField="IdCatalog" RepeatDirection="Horizontal">
         <asp:ListItem Value="-1" Selected="True" Text="*" />
     </asp:RadioButtonList>
     <asp:Button ID="btnUpdate" runat="server" Text="OK" OnClick="btnUpdate_Click" />

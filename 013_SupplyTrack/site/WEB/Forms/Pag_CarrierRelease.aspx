@@ -12,71 +12,71 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <div id="h1Title" runat="server"></div>
-    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearAllFilters_Click" />
+    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearAllFilters_Click" />
     <asp:Label ID="lblErrors" runat="server" />
     <table><tr id="trRadioButtonRelease" runat="server"><td></td></tr></table>
     <asp:RadioButtonList ID="rblPickupType" runat="server" OnSelectedIndexChanged="rblPickupType_OnSelectedIndexChanged" />
     <asp:HiddenField ID="hdnRelease_Cargo" runat="server" Value="release" />
     <table><tr id="trOptions" runat="server"><td></td></tr></table>
-    <asp:RadioButtonList ID="rblOptions" runat="server" OnSelectedIndexChanged="rblOptions_OnSelectedIndexChanged" />
+    Options <asp:RadioButtonList ID="rblOptions" runat="server" OnSelectedIndexChanged="rblOptions_OnSelectedIndexChanged" />
     <table><tr id="trFilters" runat="server"><td></td></tr></table>
-    <uc:SupplyTrackSearchRelease ID="ctrlSearchRelease" runat="server" />
-    <asp:TextBox ID="txtReleaseDate" runat="server" />
+    Release <uc:SupplyTrackSearchRelease ID="ctrlSearchRelease" runat="server" />
+    Release date <asp:TextBox ID="txtReleaseDate" runat="server" />
     <dramcale:Calendar ID="dteRelease" runat="server" />
     <ajax:MaskedEditExtender ID="meeReleaseDate" runat="server" TargetControlID="txtReleaseDate" Mask="99/99/9999" MaskType="Date" />
-    <uc:SupplyTrackSearchEntity ID="ctrlSearchSupplier" runat="server" />
-    <asp:TextBox ID="txtConfirmedDate" runat="server" />
+    Supplier <uc:SupplyTrackSearchEntity ID="ctrlSearchSupplier" runat="server" />
+    Confirmed date <asp:TextBox ID="txtConfirmedDate" runat="server" />
     <dramcale:Calendar ID="dteConfirmed" runat="server" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtConfirmedDate" Mask="99/99/9999" MaskType="Date" />
-    <uc:SupplyTrackSearchPartModel ID="ctrlSearchPartModel" runat="server" />
-    <asp:TextBox ID="txtDescription" runat="server" />
-    <asp:DropDownList ID="cmbFilterCarrier" runat="server" />
-    <asp:TextBox ID="txtUbicacion" runat="server" />
-    <asp:Button ID="btnValUbicacion" runat="server" OnClick="btnValUbicacion_Click" />
-    <input type="button" id="btnUbicacionEmb" runat="server" />
+    Part model <uc:SupplyTrackSearchPartModel ID="ctrlSearchPartModel" runat="server" />
+    Description <asp:TextBox ID="txtDescription" runat="server" />
+    Filter carrier <asp:DropDownList ID="cmbFilterCarrier" runat="server" />
+    Ubicacion <asp:TextBox ID="txtUbicacion" runat="server" />
+    <asp:Button ID="btnValUbicacion" Text="Val ubicacion" runat="server" OnClick="btnValUbicacion_Click" />
+    <input type="button" id="btnUbicacionEmb" value="Ubicacion emb" runat="server" />
     <asp:Label ID="lblDestinyLocationDesc" runat="server" />
     <asp:HiddenField ID="hdnIdUbicacionDestino" runat="server" Value="-1" />
     <asp:CheckBox ID="chkOnlyEditable" runat="server" />
-    <asp:Button ID="btnApplyFilter" runat="server" OnClick="btnApplyFilter_OnClick" />
+    <asp:Button ID="btnApplyFilter" Text="Apply filter" runat="server" OnClick="btnApplyFilter_OnClick" />
     <asp:Label ID="lblNoChecked" runat="server" />
     <table><tr id="trFiltersWarehouse" runat="server"><td></td></tr></table>
-    <uc:SupplyTrackSearchCargoRelease ID="scCargoRelease" runat="server" />
-    <asp:TextBox ID="txtCargoReleaseDate" runat="server" />
+    Cargo release <uc:SupplyTrackSearchCargoRelease ID="scCargoRelease" runat="server" />
+    Cargo release date <asp:TextBox ID="txtCargoReleaseDate" runat="server" />
     <dramcale:Calendar ID="dteCargoRelease" runat="server" />
     <ajax:MaskedEditExtender ID="meeCargoReleaseDate" runat="server" TargetControlID="txtCargoReleaseDate" Mask="99/99/9999" MaskType="Date" />
-    <uc:SupplyTrackSearchEntity ID="ctrlSearchSupplierCargoRelease" runat="server" />
-    <asp:TextBox ID="txtConfirmedDateCargoRelease" runat="server" />
+    Supplier cargo release <uc:SupplyTrackSearchEntity ID="ctrlSearchSupplierCargoRelease" runat="server" />
+    Confirmed date cargo release <asp:TextBox ID="txtConfirmedDateCargoRelease" runat="server" />
     <dramcale:Calendar ID="dteConfirmedCargoRelease" runat="server" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender3" runat="server" TargetControlID="txtConfirmedDateCargoRelease" Mask="99/99/9999" MaskType="Date" />
-    <uc:SupplyTrackSearchPartModel ID="ctrlSearchPartModelCargoRelease" runat="server" />
-    <asp:TextBox ID="txtDescriptionCargoRelease" runat="server" />
-    <asp:DropDownList ID="cmbFilterCarrierCargoRelease" runat="server" />
-    <asp:TextBox ID="txtUbicacionCargoRelease" runat="server" />
-    <asp:Button ID="btnValUbicacionCargoRelease" runat="server" OnClick="btnValUbicacionCargoRelease_Click" />
-    <input type="button" id="btnUbicacionEmbCargoRelease" runat="server" />
+    Part model cargo release <uc:SupplyTrackSearchPartModel ID="ctrlSearchPartModelCargoRelease" runat="server" />
+    Description cargo release <asp:TextBox ID="txtDescriptionCargoRelease" runat="server" />
+    Filter carrier cargo release <asp:DropDownList ID="cmbFilterCarrierCargoRelease" runat="server" />
+    Ubicacion cargo release <asp:TextBox ID="txtUbicacionCargoRelease" runat="server" />
+    <asp:Button ID="btnValUbicacionCargoRelease" Text="Val ubicacion cargo release" runat="server" OnClick="btnValUbicacionCargoRelease_Click" />
+    <input type="button" id="btnUbicacionEmbCargoRelease" value="Ubicacion emb cargo release" runat="server" />
     <asp:Label ID="lblDestinyLocationDescCargoRelease" runat="server" />
     <asp:HiddenField ID="hdnIdUbicacionDestinoCargoRelease" runat="server" Value="-1" />
     <asp:CheckBox ID="chkOnlyEditableCargoRelease" runat="server" />
-    <asp:Button ID="btnApplyFilterCargoRelease" runat="server" OnClick="btnApplyFilterCargoRelease_OnClick" />
+    <asp:Button ID="btnApplyFilterCargoRelease" Text="Apply filter cargo release" runat="server" OnClick="btnApplyFilterCargoRelease_OnClick" />
     <table><tr id="trFiltersOrderClosed" runat="server"><td></td></tr></table>
-    <uc:SupplyTrackSearchOrder ID="ctrlSearchOrder" runat="server" />
-    <uc:SupplyTrackSearchInvoice ID="ctrlSearchInvoice" runat="server" />
-    <uc:SupplyTrackSearchEntity ID="ctrlSearchSupplierOrderClosed" runat="server" />
-    <uc:SupplyTrackSearchLocation ID="ctrlSearchLocationOrderClosed" runat="server" />
-    <asp:DropDownList ID="ddlCarrierOrderClosed" runat="server" />
-    <asp:TextBox ID="txtDeliveryDate" runat="server" />
+    Order <uc:SupplyTrackSearchOrder ID="ctrlSearchOrder" runat="server" />
+    Invoice <uc:SupplyTrackSearchInvoice ID="ctrlSearchInvoice" runat="server" />
+    Supplier order closed <uc:SupplyTrackSearchEntity ID="ctrlSearchSupplierOrderClosed" runat="server" />
+    Location order closed <uc:SupplyTrackSearchLocation ID="ctrlSearchLocationOrderClosed" runat="server" />
+    Carrier order closed <asp:DropDownList ID="ddlCarrierOrderClosed" runat="server" />
+    Delivery date <asp:TextBox ID="txtDeliveryDate" runat="server" />
     <dramcale:Calendar ID="calDeliveryDate" runat="server" />
     <ajax:MaskedEditExtender ID="meeDeliveryDate" runat="server" TargetControlID="txtDeliveryDate" Mask="99/99/9999" MaskType="Date" />
-    <asp:Button ID="btnApplyFilterOrderClosed" runat="server" OnClick="btnApplyFilterOrderClosed_OnClick" />
+    <asp:Button ID="btnApplyFilterOrderClosed" Text="Apply filter order closed" runat="server" OnClick="btnApplyFilterOrderClosed_OnClick" />
     <table><tr id="trException" runat="server"><td></td></tr></table>
-    <asp:DropDownList ID="ddlCausa" runat="server" />
+    Causa <asp:DropDownList ID="ddlCausa" runat="server" />
     <asp:CompareValidator ID="cmvCausa" runat="server" ControlToValidate="ddlCausa" Operator="DataTypeCheck" Type="String" />
-    <asp:DropDownList ID="DropDownCauseFactor" runat="server" />
+    Cause factor <asp:DropDownList ID="DropDownCauseFactor" runat="server" />
     <asp:CompareValidator ID="CmvCauseFactor" runat="server" ControlToValidate="DropDownCauseFactor" Operator="DataTypeCheck" Type="String" />
-    <asp:CheckBox ID="chkCritical" runat="server" />
-    <asp:TextBox ID="txtObservations" runat="server" />
-    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
-    <asp:Button ID="btnCancel" runat="server" OnClick="btnCancelException_Click" />
+    Critical <asp:CheckBox ID="chkCritical" runat="server" />
+    Observations <asp:TextBox ID="txtObservations" runat="server" />
+    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnCancel" Text="Cancel" runat="server" OnClick="btnCancelException_Click" />
     <asp:Label ID="lblMessageCritical" runat="server" />
     <table><tr id="trGrid" runat="server"><td></td></tr></table>
     <asp:GridView ID="grdCarrierRelease" runat="server" AutoGenerateColumns="false" OnRowEditing="grdCarrierRelease_RowEditing" OnRowUpdating="grdCarrierRelease_RowUpdating" OnRowCancelingEdit="grdCarrierRelease_RowCancelingEdit" OnPageIndexChanging="grdCarrierRelease_PageIndexChanging" OnRowDataBound="grdCarrierRelease_RowDataBound">
@@ -84,7 +84,7 @@
             <asp:TemplateField><ItemTemplate><%# Eval("IdReleaseDetail") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("IdRelease") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("IdCarrier") %><asp:Label ID="lblIdCarrier" runat="server" Visible="false" Text='<%# Eval("IdCarrier") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Button ID="BtnEx" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Button ID="BtnEx" Text="Ex" runat="server" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("ReleaseNumber") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("ReleaseDate") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("NumeroParteCompania") %></ItemTemplate></asp:TemplateField>
@@ -94,7 +94,7 @@
             <asp:TemplateField><ItemTemplate><%# Eval("PackQty") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblCarrierName" runat="server" Text='<%# Eval("CarrierName") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:DropDownList ID="cmbSelectCarrier" runat="server" DataSource='<%# FillCarriers(false) %>' DataTextField="RazonSocial" DataValueField="IdEntidad" /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Button ID="btnEdit" runat="server" CommandName="Edit" /><asp:Label ID="lblMessageEdit" runat="server" Visible="false" /></ItemTemplate><EditItemTemplate><asp:Button ID="btnUpdate" runat="server" CommandName="Update" /><asp:Button ID="btnCancelEdit" runat="server" CommandName="Cancel" /></EditItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Button ID="btnEdit" Text="Edit" runat="server" CommandName="Edit" /><asp:Label ID="lblMessageEdit" runat="server" Visible="false" /></ItemTemplate><EditItemTemplate><asp:Button ID="btnUpdate" Text="Update" runat="server" CommandName="Update" /><asp:Button ID="btnCancelEdit" Text="Cancel edit" runat="server" CommandName="Cancel" /></EditItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblPickupRequest" runat="server" Text='<%# Eval("IdPickupRequest") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:CheckBox ID="CheckBoxSelect" runat="server" /></ItemTemplate></asp:TemplateField>
         </Columns>
@@ -105,7 +105,7 @@
             <asp:TemplateField><ItemTemplate><%# Eval("IdCargoReleaseDetail") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("IdCargoRelease") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("IdCarrier") ?? -1 %><asp:Label ID="lblIdCarrier" runat="server" Visible="false" Text='<%# Eval("IdCarrier") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Button ID="BtnEx" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Button ID="BtnEx" Text="Ex" runat="server" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("Item") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("EquipmentNumber") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("PartModelNumber") %></ItemTemplate></asp:TemplateField>
@@ -114,7 +114,7 @@
             <asp:TemplateField><ItemTemplate><%# Eval("IdDestinationLocation") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("RequiredQuantity") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblCarrierName" runat="server" /><asp:DropDownList ID="cmbSelectCarrierCargoRelease" runat="server" DataSource='<%# FillCarriers(false) %>' DataTextField="RazonSocial" DataValueField="IdEntidad" /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Button ID="btnEdit" runat="server" CommandName="Edit" /><asp:Label ID="lblMessageEdit" runat="server" Visible="false" /></ItemTemplate><EditItemTemplate><asp:Button ID="btnUpdate" runat="server" CommandName="Update" /><asp:Button ID="btnCancelEdit" runat="server" CommandName="Cancel" /></EditItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Button ID="btnEdit" Text="Edit" runat="server" CommandName="Edit" /><asp:Label ID="lblMessageEdit" runat="server" Visible="false" /></ItemTemplate><EditItemTemplate><asp:Button ID="btnUpdate" Text="Update" runat="server" CommandName="Update" /><asp:Button ID="btnCancelEdit" Text="Cancel edit" runat="server" CommandName="Cancel" /></EditItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblPickupRequest" runat="server" Text='<%# Eval("IdPickupRequest") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:CheckBox ID="CheckBoxSelect" runat="server" /></ItemTemplate></asp:TemplateField>
         </Columns>
@@ -124,7 +124,7 @@
         <Columns>
             <asp:TemplateField><ItemTemplate><%# Eval("IdInvoice") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("IdCarrier") %></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Button ID="BtnEx" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Button ID="BtnEx" Text="Ex" runat="server" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("IdOrder") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("DeliveryDate") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("IdSupplier") %></ItemTemplate></asp:TemplateField>
@@ -132,10 +132,10 @@
             <asp:TemplateField><ItemTemplate><%# Eval("IdDestination") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField />
             <asp:TemplateField />
-            <asp:TemplateField><ItemTemplate><asp:DropDownList ID="cmbSelectCarrier" runat="server" DataSource='<%# FillCarriers(false) %>' DataTextField="RazonSocial" DataValueField="IdEntidad" SelectedValue='<%# Eval("IdCarrier") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Button ID="btnEdit" runat="server" CommandName="Edit" /><asp:Label ID="lblMessageEdit" runat="server" Visible="false" /></ItemTemplate><EditItemTemplate><asp:Button ID="btnUpdate" runat="server" CommandName="Update" /><asp:Button ID="btnCancelEdit" runat="server" CommandName="Cancel" /></EditItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate>Select carrier <asp:DropDownList ID="cmbSelectCarrier" runat="server" DataSource='<%# FillCarriers(false) %>' DataTextField="RazonSocial" DataValueField="IdEntidad" SelectedValue='<%# Eval("IdCarrier") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Button ID="btnEdit" Text="Edit" runat="server" CommandName="Edit" /><asp:Label ID="lblMessageEdit" runat="server" Visible="false" /></ItemTemplate><EditItemTemplate><asp:Button ID="btnUpdate" Text="Update" runat="server" CommandName="Update" /><asp:Button ID="btnCancelEdit" Text="Cancel edit" runat="server" CommandName="Cancel" /></EditItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
-    <asp:Button ID="ButtonApply" runat="server" OnClick="ButtonApply_Click" />
-    <asp:Button ID="ButtonApplyCargoRelease" runat="server" OnClick="ButtonApplyCargoRelease_Click" />
+    <asp:Button ID="ButtonApply" Text="Apply" runat="server" OnClick="ButtonApply_Click" />
+    <asp:Button ID="ButtonApplyCargoRelease" Text="Apply cargo release" runat="server" OnClick="ButtonApplyCargoRelease_Click" />
 </asp:Content>

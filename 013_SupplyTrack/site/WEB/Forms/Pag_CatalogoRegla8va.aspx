@@ -6,46 +6,46 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Label ID="lblAuthorization8Rule" runat="server" />
-    <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" />
-    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
+    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" />
+    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
     <asp:UpdatePanel ID="udpForm" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblAuthorizationNumber" runat="server" />
-    <asp:TextBox ID="txtAuthorizationNumber" runat="server" />
+    Authorization number <asp:TextBox ID="txtAuthorizationNumber" runat="server" />
     <asp:RequiredFieldValidator ID="reqtxtAuthorizationNumber" runat="server" ControlToValidate="txtAuthorizationNumber" />
     <asp:Label ID="lblStartDate" runat="server" />
-    <asp:TextBox ID="txtStartDate" runat="server" />
+    Start date <asp:TextBox ID="txtStartDate" runat="server" />
     <dramcale:Calendar ID="CalendarFromDate" runat="server" />
     <ajax:MaskedEditExtender ID="mmeFromDate" runat="server" TargetControlID="txtStartDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevFromDate" runat="server" ControlToValidate="txtStartDate" ControlExtender="mmeFromDate" />
     <asp:RequiredFieldValidator ID="reqtxtStartDate" runat="server" ControlToValidate="txtStartDate" />
     <asp:Label ID="lblCountry" runat="server" />
-    <asp:DropDownList ID="ddlCountry" runat="server" OnSelectedIndexChanged="ddlCountry_SelectedIndexChanged" />
+    Country <asp:DropDownList ID="ddlCountry" runat="server" OnSelectedIndexChanged="ddlCountry_SelectedIndexChanged" />
     <asp:CompareValidator ID="cmpCountry" runat="server" ControlToValidate="ddlCountry" Operator="DataTypeCheck" Type="String" />
     <asp:Label ID="lblEndDate" runat="server" />
-    <asp:TextBox ID="txtEndDate" runat="server" />
+    End date <asp:TextBox ID="txtEndDate" runat="server" />
     <dramcale:Calendar ID="CalendarEndDate" runat="server" />
     <ajax:MaskedEditExtender ID="mmeToDate" runat="server" TargetControlID="txtEndDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevToDate" runat="server" ControlToValidate="txtEndDate" ControlExtender="mmeToDate" />
     <asp:RequiredFieldValidator ID="reqtxtEndDate" runat="server" ControlToValidate="txtEndDate" />
     <asp:Label ID="lblHTSCode" runat="server" />
-    <asp:TextBox ID="txtHTSCode" runat="server" />
+    HTS code <asp:TextBox ID="txtHTSCode" runat="server" />
     <asp:Label ID="lblHTSCodeValue" runat="server" />
     <a id="lnkFraccion" runat="server"></a>
-    <input type="button" id="btnTarifa" runat="server" CausesValidation="false" OnServerClick="btnTarifa_ServerClick" />
+    <input type="button" id="btnTarifa" value="Tarifa" runat="server" CausesValidation="false" OnServerClick="btnTarifa_ServerClick" />
     <asp:RequiredFieldValidator ID="reqtxtHTSCode" runat="server" ControlToValidate="txtHTSCode" />
     <asp:Label ID="lblCUM" runat="server" />
-    <asp:DropDownList ID="ddlCUM" runat="server" />
+    CUM <asp:DropDownList ID="ddlCUM" runat="server" />
     <asp:CompareValidator ID="comCUM" runat="server" ControlToValidate="ddlCUM" Operator="DataTypeCheck" Type="String" />
     <asp:Label ID="lblQuantity" runat="server" />
-    <asp:TextBox ID="txtQuantity" runat="server" />
+    Quantity <asp:TextBox ID="txtQuantity" runat="server" />
     <asp:RegularExpressionValidator ID="RegQuantity" runat="server" ControlToValidate="txtQuantity" ValidationExpression=".*" />
     <asp:RequiredFieldValidator ID="reqtxtQuantity" runat="server" ControlToValidate="txtQuantity" />
     <asp:Label ID="lblDollarValue" runat="server" />
-    <asp:TextBox ID="txtDollarValue" runat="server" />
+    Dollar value <asp:TextBox ID="txtDollarValue" runat="server" />
     <asp:RegularExpressionValidator ID="RegtxtDollarValue" runat="server" ControlToValidate="txtDollarValue" ValidationExpression=".*" />
     <asp:RequiredFieldValidator ID="reqtxtDollarValue" runat="server" ControlToValidate="txtDollarValue" />
     <asp:Label ID="LblDescripcion" runat="server" />
-    <asp:TextBox ID="TxtDescripcion" runat="server" />
+    Descripcion <asp:TextBox ID="TxtDescripcion" runat="server" />
     <asp:RequiredFieldValidator ID="RqdDescripcion" runat="server" ControlToValidate="TxtDescripcion" />
     <asp:HiddenField ID="hdnIdFraccionAutorizada" runat="server" Value="-1" />
     <asp:HiddenField ID="hdnNumeroAutorizacion" runat="server" />
@@ -60,8 +60,8 @@
     <asp:HiddenField ID="hdnDescFraccion" runat="server" />
     <asp:HiddenField ID="hdnDescription" runat="server" />
     <asp:Label ID="lblError" runat="server" />
-    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_OnClick" />
-    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_OnClick" CausesValidation="false" />
+    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_OnClick" />
+    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_OnClick" CausesValidation="false" />
     <asp:UpdatePanel ID="udpGrid" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table><tr id="Tr1" runat="server"><td></td></tr></table>
     <asp:GridView ID="grdFraccionAutorizada" runat="server" AutoGenerateColumns="false" DataKeyNames="IdFraccionAutorizada" OnRowDataBound="grdFraccionAutorizada_RowDataBound" OnRowCommand="grdFraccionAutorizada_RowCommand">
@@ -77,6 +77,6 @@
         </Columns>
     </asp:GridView>
     <dramwind:Dialog ID="dlgDelete" runat="server" />
-    <asp:Button ID="btnCancelDelete" runat="server" OnClick="btnCancelDelete_Click" />
-    <asp:Button ID="btnAcceptDelete" runat="server" OnClick="btnAcceptDelete_Click" />
+    <asp:Button ID="btnCancelDelete" Text="Cancel delete" runat="server" OnClick="btnCancelDelete_Click" />
+    <asp:Button ID="btnAcceptDelete" Text="Accept delete" runat="server" OnClick="btnAcceptDelete_Click" />
 </asp:Content>

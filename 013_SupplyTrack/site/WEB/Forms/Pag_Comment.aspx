@@ -15,10 +15,10 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:UpdatePanel ID="udpComment" runat="server" OnLoad="udpComment_Load"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
-    <asp:Button ID="btnFullScreen" runat="server" OnClick="btnFullScreen_Click" />
-    <input type="button" id="btnExitFullScreen" runat="server" />
-    <input type="button" id="btnClose" runat="server" />
+    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
+    <asp:Button ID="btnFullScreen" Text="Full screen" runat="server" OnClick="btnFullScreen_Click" />
+    <input type="button" id="btnExitFullScreen" value="Exit full screen" runat="server" />
+    <input type="button" id="btnClose" value="Close" runat="server" />
     <table id="tblCtl" runat="server"><tr><td></td></tr></table>
     <dramcomb:Combobox ID="cmbDocumentType" runat="server" OnChange="cmbDocumentType_Change" />
     <dramcomb:Option ID="Option1" runat="server" />
@@ -33,21 +33,21 @@
     <dramcomb:Option ID="Option10" runat="server" />
     <dramcomb:Option ID="Option11" runat="server" />
     <dramcomb:Option ID="Option12" runat="server" />
-    <uc:SupplyTrackSearchOrder ID="soOrder" runat="server" />
-    <uc:SupplyTrackSearchInvoice ID="siInvoice" runat="server" />
-    <uc:SupplyTrackSearchBL ID="sbBL" runat="server" />
-    <uc:SupplyTrackSearchWMSReception ID="srReception" runat="server" />
-    <uc:SupplyTrackSearchYMSReception ID="syYMSReception" runat="server" />
-    <uc:SupplyTrackSearchCargoRelease ID="scCargoRelease" runat="server" />
-    <uc:SupplyTrackSearchPedimento ID="spPedimento" runat="server" />
-    <uc:SupplyTrackSearchRelease ID="srRelease" runat="server" />
-    <uc:SupplyTrackSearchWWithdrawal ID="swWithdrawal" runat="server" />
-    <uc:SupplyTrackSearchBLMaster ID="sbBLMaster" runat="server" />
+    Order <uc:SupplyTrackSearchOrder ID="soOrder" runat="server" />
+    Si invoice <uc:SupplyTrackSearchInvoice ID="siInvoice" runat="server" />
+    BL <uc:SupplyTrackSearchBL ID="sbBL" runat="server" />
+    Reception <uc:SupplyTrackSearchWMSReception ID="srReception" runat="server" />
+    YMS reception <uc:SupplyTrackSearchYMSReception ID="syYMSReception" runat="server" />
+    Cargo release <uc:SupplyTrackSearchCargoRelease ID="scCargoRelease" runat="server" />
+    Pedimento <uc:SupplyTrackSearchPedimento ID="spPedimento" runat="server" />
+    Release <uc:SupplyTrackSearchRelease ID="srRelease" runat="server" />
+    Withdrawal <uc:SupplyTrackSearchWWithdrawal ID="swWithdrawal" runat="server" />
+    BL master <uc:SupplyTrackSearchBLMaster ID="sbBLMaster" runat="server" />
     <asp:Label ID="lblComment" runat="server" />
-    <asp:TextBox ID="txtComment" runat="server" />
-    <asp:CheckBox ID="chbOutdatedPackaging" runat="server" />
-    <asp:Button ID="btnAddComment" runat="server" OnClick="btnAddComment_Click" />
-    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
+    Comment <asp:TextBox ID="txtComment" runat="server" />
+    Outdated packaging <asp:CheckBox ID="chbOutdatedPackaging" runat="server" />
+    <asp:Button ID="btnAddComment" Text="Add comment" runat="server" OnClick="btnAddComment_Click" />
+    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" />
     <div id="divHere" runat="server"></div>
     <asp:GridView ID="grdComments" runat="server" AutoGenerateColumns="true" OnRowCommand="grdComments_RowCommand" OnRowDataBound="grdComment_RowDataBound" />
     <dramflyo:Flyout ID="Flyout" runat="server" />

@@ -20,8 +20,8 @@
     <asp:HiddenField ID="hdnIdInvoiceDetailCFD" runat="server" />
     <asp:HiddenField ID="hdnIdInvoiceCFD" runat="server" />
     <div id="lblTitulo" runat="server"></div>
-    <input type="button" id="btnPrint" runat="server" />
-    <input type="button" id="btnClose" runat="server" />
+    <input type="button" id="btnPrint" value="Print" runat="server" />
+    <input type="button" id="btnClose" value="Close" runat="server" />
     <asp:UpdatePanel ID="udpMesages" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblExceptions" runat="server" />
     <asp:UpdatePanel ID="udpSummary" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -44,13 +44,13 @@
     <asp:RequiredFieldValidator ID="requiredtxtInvoiceNumber" runat="server" ControlToValidate="txtInvoiceNumber" />
     <asp:RegularExpressionValidator ID="revInvoiceNumber" runat="server" ControlToValidate="txtInvoiceNumber" ValidationExpression=".*" />
     <asp:Label ID="lblInvoiceType" runat="server" />
-    <asp:DropDownList ID="ddlInvoiceType" runat="server" />
+    Invoice type <asp:DropDownList ID="ddlInvoiceType" runat="server" />
     <asp:CompareValidator ID="cmvInvoiceType" runat="server" ControlToValidate="ddlInvoiceType" Operator="DataTypeCheck" Type="String" />
     <asp:Literal ID="Literal1" runat="server" />
     <asp:Label ID="lblInvoiceERPType" runat="server" />
     <asp:Label ID="lblControlNumber" runat="server" />
     <asp:TextBox ID="txtControlNumber" runat="server" />
-    <asp:TextBox ID="txtInvoiceDate" runat="server" />
+    Invoice date <asp:TextBox ID="txtInvoiceDate" runat="server" />
     <dramcale:Calendar ID="dteInvoice" runat="server" OnDateChanged="dteInvoice_DateChanged1" />
     <asp:RequiredFieldValidator ID="vldRequieredInvoiceDate" runat="server" ControlToValidate="txtInvoiceDate" />
     <ajax:MaskedEditExtender ID="mskInvoiceDate" runat="server" TargetControlID="txtInvoiceDate" Mask="99/99/9999" MaskType="Date" />
@@ -59,15 +59,15 @@
     <asp:HiddenField ID="hdnSupplierId" runat="server" />
     <asp:HiddenField ID="hdnCustomerLocationId" runat="server" />
     <asp:HiddenField ID="hdnCustomerId" runat="server" />
-    <asp:TextBox ID="txtSupplierLocation" runat="server" />
+    Supplier location <asp:TextBox ID="txtSupplierLocation" runat="server" />
     <asp:HiddenField ID="hdnSupplierLocationNumber" runat="server" />
-    <asp:Button ID="btnValidateSupplierLocation" runat="server" CausesValidation="false" OnClick="btnValidateSupplierLocation_Click" />
-    <input type="button" id="btnOpenSearchSupplierLocation" runat="server" />
-    <asp:Button ID="btnDeleteSupplier" runat="server" OnClick="btnDeletesupplier_Click" />
+    <asp:Button ID="btnValidateSupplierLocation" Text="Validate supplier location" runat="server" CausesValidation="false" OnClick="btnValidateSupplierLocation_Click" />
+    <input type="button" id="btnOpenSearchSupplierLocation" value="Open search supplier location" runat="server" />
+    <asp:Button ID="btnDeleteSupplier" Text="Delete supplier" runat="server" OnClick="btnDeletesupplier_Click" />
     <asp:RequiredFieldValidator ID="rfvSupplierLocation" runat="server" ControlToValidate="txtSupplierLocation" />
-    <asp:TextBox ID="txtCustomerLocation" runat="server" />
+    Customer location <asp:TextBox ID="txtCustomerLocation" runat="server" />
     <asp:HiddenField ID="hdnCustomerLocationNumber" runat="server" />
-    <asp:Button ID="btnValidateCustomerLocation" runat="server" CausesValidation="false" OnClick="btnValidateCustomerLocation_Click1" />
+    <asp:Button ID="btnValidateCustomerLocation" Text="Validate customer location" runat="server" CausesValidation="false" OnClick="btnValidateCustomerLocation_Click1" />
     <input type="button" id="btnOpenSearchCustomerLocation" runat="server" value="..." onclick="OpenWindowSearchCustomerLocation()" />
     <asp:RequiredFieldValidator ID="rfvCustomerLocation" runat="server" ControlToValidate="txtCustomerLocation" />
     <asp:Label ID="lblInfoSupplierEntityNumber" runat="server" />
@@ -105,14 +105,14 @@
     <asp:HiddenField ID="hdnDestinationLocationId" runat="server" />
     <asp:HiddenField ID="hdnDestinationId" runat="server" />
     <asp:Label ID="lblCarrierNumber" runat="server" />
-    <asp:TextBox ID="txtCarrierLocation" runat="server" />
+    Carrier location <asp:TextBox ID="txtCarrierLocation" runat="server" />
     <asp:HiddenField ID="hdnCarrierLocationNumber" runat="server" />
-    <asp:Button ID="btnValidateCarrier" runat="server" CausesValidation="false" OnClick="btnValidateCarrier_Click" />
-    <input type="button" id="btnOpenSearchCarrier" runat="server" />
-    <asp:TextBox ID="txtDestinationLocation" runat="server" />
+    <asp:Button ID="btnValidateCarrier" Text="Validate carrier" runat="server" CausesValidation="false" OnClick="btnValidateCarrier_Click" />
+    <input type="button" id="btnOpenSearchCarrier" value="Open search carrier" runat="server" />
+    Destination location <asp:TextBox ID="txtDestinationLocation" runat="server" />
     <asp:HiddenField ID="hdnDestinationLocationNumber" runat="server" />
-    <asp:Button ID="btnValidateDestination" runat="server" CausesValidation="false" OnClick="btnValidateDestination_Click1" />
-    <input type="button" id="btnSearchDestinationLocation" runat="server" />
+    <asp:Button ID="btnValidateDestination" Text="Validate destination" runat="server" CausesValidation="false" OnClick="btnValidateDestination_Click1" />
+    <input type="button" id="btnSearchDestinationLocation" value="Search destination location" runat="server" />
     <asp:RequiredFieldValidator ID="rfvDestinationLocation" runat="server" ControlToValidate="txtDestinationLocation" />
     <asp:Label ID="lblCarrierName" runat="server" />
     <asp:Label ID="lblInfoCarrierName" runat="server" />
@@ -137,42 +137,42 @@
     <asp:Label ID="lblOrder" runat="server" />
     <asp:TextBox ID="txtOrder" runat="server" />
     <asp:HiddenField ID="hdnOrderId" runat="server" />
-    <asp:Button ID="btnValidateOrder" runat="server" CausesValidation="false" OnClick="btnValidateOrder_Click" />
-    <input type="button" id="btnOpenSearchOrder" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
+    <asp:Button ID="btnValidateOrder" Text="Validate order" runat="server" CausesValidation="false" OnClick="btnValidateOrder_Click" />
+    <input type="button" id="btnOpenSearchOrder" value="Open search order" runat="server" />
+    Auto comp buyer <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
     <webc:DropDownListEx ID="cmbCurrency" runat="server" OnSelectedIndexChanged="cmbCurrency_SelectedIndexChanged" />
-    <asp:Button ID="btnValidateCurrency" runat="server" CausesValidation="false" OnClick="btnValidateCurrency_Click" />
-    <input type="button" id="btnOpenSearchCurrency" runat="server" />
+    <asp:Button ID="btnValidateCurrency" Text="Validate currency" runat="server" CausesValidation="false" OnClick="btnValidateCurrency_Click" />
+    <input type="button" id="btnOpenSearchCurrency" value="Open search currency" runat="server" />
     <asp:CompareValidator ID="vldCurrency" runat="server" ControlToValidate="cmbCurrency" Operator="NotEqual" ValueToCompare="-1" />
     <asp:Label ID="lblPaymentTerms" runat="server" />
     <webc:DropDownListEx ID="cmbPaymentTerms" runat="server" OnSelectedIndexChanged="cmbPaymentTerms_SelectedIndexChanged" />
-    <asp:Button ID="btnValidatePayment" runat="server" CausesValidation="false" OnClick="btnValidatePayment_Click" />
-    <input type="button" id="btnOpenSearchPayment" runat="server" />
+    <asp:Button ID="btnValidatePayment" Text="Validate payment" runat="server" CausesValidation="false" OnClick="btnValidatePayment_Click" />
+    <input type="button" id="btnOpenSearchPayment" value="Open search payment" runat="server" />
     <asp:CompareValidator ID="vldPaymentTerms" runat="server" ControlToValidate="cmbPaymentTerms" Operator="NotEqual" ValueToCompare="-1" />
     <asp:Label ID="lblPaymentTermsDescription" runat="server" />
     <asp:TextBox ID="txtCurrencyFactor" runat="server" />
     <asp:RegularExpressionValidator ID="revCurrencyFactor" runat="server" ControlToValidate="txtCurrencyFactor" ValidationExpression="\d+(\.\d+)?" />
     <asp:RequiredFieldValidator ID="vldCurrencyFactor" runat="server" ControlToValidate="txtCurrencyFactor" />
     <webc:DropDownListEx ID="cmbIncoterm" runat="server" />
-    <asp:Button ID="btnValidateIncoterm" runat="server" CausesValidation="false" OnClick="btnValidateIncoterm_Click" />
-    <input type="button" id="btnOpenSearchIncoterm" runat="server" />
+    <asp:Button ID="btnValidateIncoterm" Text="Validate incoterm" runat="server" CausesValidation="false" OnClick="btnValidateIncoterm_Click" />
+    <input type="button" id="btnOpenSearchIncoterm" value="Open search incoterm" runat="server" />
     <asp:CompareValidator ID="vldIncoterms" runat="server" ControlToValidate="cmbIncoterm" Operator="NotEqual" ValueToCompare="-1" />
-    <asp:TextBox ID="txtCurrencyChange" runat="server" />
+    Currency change <asp:TextBox ID="txtCurrencyChange" runat="server" />
     <asp:Image ID="imgWarningCurrency" runat="server" />
     <asp:RegularExpressionValidator ID="revCurrencyChange" runat="server" ControlToValidate="txtCurrencyChange" ValidationExpression="\d+(\.\d+)?" />
     <asp:RequiredFieldValidator ID="rfvCurrencyChange" runat="server" ControlToValidate="txtCurrencyChange" />
     <asp:Label ID="lblBank" runat="server" />
     <table id="tblBank" runat="server"><tr><td></td></tr></table>
     <webc:DropDownListEx ID="cmbBank" runat="server" />
-    <asp:Button ID="btnValidateBank" runat="server" CausesValidation="false" OnClick="btnValidateBank_Click" />
-    <input type="button" id="btnOpenSearchBank" runat="server" />
-    <asp:TextBox ID="txtContract" runat="server" />
-    <asp:Button ID="btnValidateContract" runat="server" CausesValidation="false" OnClick="btnValidateContract_Click" />
-    <input type="button" id="btnSearchContract" runat="server" />
-    <asp:CheckBox ID="chkActive" runat="server" />
-    <asp:TextBox ID="txtObservations" runat="server" />
-    <input type="button" id="btnSearchObservations" runat="server" />
-    <asp:Button ID="btnValidateObservations" runat="server" CausesValidation="false" OnClick="btnValidateObservations_Click" />
+    <asp:Button ID="btnValidateBank" Text="Validate bank" runat="server" CausesValidation="false" OnClick="btnValidateBank_Click" />
+    <input type="button" id="btnOpenSearchBank" value="Open search bank" runat="server" />
+    Contract <asp:TextBox ID="txtContract" runat="server" />
+    <asp:Button ID="btnValidateContract" Text="Validate contract" runat="server" CausesValidation="false" OnClick="btnValidateContract_Click" />
+    <input type="button" id="btnSearchContract" value="Search contract" runat="server" />
+    Active <asp:CheckBox ID="chkActive" runat="server" />
+    Observations <asp:TextBox ID="txtObservations" runat="server" />
+    <input type="button" id="btnSearchObservations" value="Search observations" runat="server" />
+    <asp:Button ID="btnValidateObservations" Text="Validate observations" runat="server" CausesValidation="false" OnClick="btnValidateObservations_Click" />
     <asp:RegularExpressionValidator ID="vldtxtObservations" runat="server" ControlToValidate="txtObservations" ValidationExpression=".*" />
     <table id="tblTotals" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblSubTotal" runat="server" />
@@ -180,27 +180,27 @@
     <asp:Label ID="lblInfoTaxes" runat="server" Text="0" />
     <asp:Label ID="lblRetention" runat="server" />
     <asp:Label ID="lblRetentionValue" runat="server" />
-    <input type="button" id="btnRetentions" runat="server" />
+    <input type="button" id="btnRetentions" value="Retentions" runat="server" />
     <asp:Label ID="lblAdvances" runat="server" />
     <asp:TextBox ID="txtAdvances" runat="server" />
-    <input type="button" id="btnAddAdvances" runat="server" onclick="OpenWindowAddAdvances()" />
+    <input type="button" id="btnAddAdvances" value="Add advances" runat="server" onclick="OpenWindowAddAdvances()" />
     <asp:RequiredFieldValidator ID="vldAdvances" runat="server" ControlToValidate="txtAdvances" />
     <asp:RegularExpressionValidator ID="revAdvances" runat="server" ControlToValidate="txtAdvances" ValidationExpression="\d+(\.\d+)?" />
     <asp:Label ID="lblInfoTotalValue" runat="server" />
     <asp:Label ID="lblSubTotalUSD" runat="server" />
     <asp:Label ID="lblInfoSubtotalUSD" runat="server" Text="0" />
-    <input type="button" id="btnAttachedFiles" runat="server" />
-    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
+    <input type="button" id="btnAttachedFiles" value="Attached files" runat="server" />
+    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
     <asp:Label ID="lblHeaderMessages" runat="server" />
     <table id="tblDetails" runat="server"><tr><td></td></tr></table>
     <div id="divInvoiceDetails" runat="server"></div>
-    <asp:Button ID="btnSelectOrder" runat="server" OnClick="btnSelectOrder_Click" />
-    <asp:Button ID="btnSelectOrderService" runat="server" />
-    <asp:Button ID="btnSelectDetail" runat="server" OnClick="btnSelectDetail_Click" />
-    <asp:Button ID="btnSelectRelease" runat="server" />
-    <asp:Button ID="btnSelectMaxMinEvent" runat="server" />
-    <asp:Button ID="btnSelectEdit" runat="server" />
-    <asp:Button ID="btnSelectPart" runat="server" />
+    <asp:Button ID="btnSelectOrder" Text="Select order" runat="server" OnClick="btnSelectOrder_Click" />
+    <asp:Button ID="btnSelectOrderService" Text="Select order service" runat="server" />
+    <asp:Button ID="btnSelectDetail" Text="Select detail" runat="server" OnClick="btnSelectDetail_Click" />
+    <asp:Button ID="btnSelectRelease" Text="Select release" runat="server" />
+    <asp:Button ID="btnSelectMaxMinEvent" Text="Select max min event" runat="server" />
+    <asp:Button ID="btnSelectEdit" Text="Select edit" runat="server" />
+    <asp:Button ID="btnSelectPart" Text="Select part" runat="server" />
     <div id="tblPartDetail" runat="server"></div>
     <asp:Label ID="lblInvoiceStatus" runat="server" />
     <obougrid:Grid ID="grdPurchaseInvoiceItems" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdPurchaseInvoiceItems_RowDataBound" OnSelect="grdPurchaseInvoiceItems_Select">
@@ -222,18 +222,18 @@
             <obougrid:Column HeaderText="Edit"><TemplateSettings TemplateId="EditTemplate" /></obougrid:Column>
         </Columns>
         <Templates>
-            <obougrid:GridTemplate ID="PartTemplate" runat="server"><Template><input type="button" id="lnkPart" runat="server" /><asp:Image ID="imgWarningPart" runat="server" /></Template></obougrid:GridTemplate>
-            <obougrid:GridTemplate ID="ReleaseTemplate" runat="server"><Template><asp:Button ID="btnRelease" runat="server" /><input type="button" id="lnkRelease" runat="server" /><input type="button" id="btnSearchRelease" runat="server" /><asp:Button ID="btnDeleteRelease" runat="server" OnClick="btnDeleteRelease_Click" /><asp:Panel ID="pnlRelease" runat="server"><asp:GridView ID="grdRelease" runat="server" OnRowDataBound="grdRelease_RowDataBound" /></asp:Panel></Template></obougrid:GridTemplate>
-            <obougrid:GridTemplate ID="MaxMinEventTemplate" runat="server"><Template><input type="button" id="lnkMaxMinEvent" runat="server" /><asp:Button ID="btnMaxMinEvent" runat="server" /><input type="button" id="btnSearchMaxMinEvent" runat="server" /><asp:Button ID="btnDeleteMaxMinEvent" runat="server" OnClick="btnDeleteMaxMinEvent_Click" /><asp:Panel ID="pnlRelease" runat="server"><asp:GridView ID="grdMaxMinEvent" runat="server" OnRowDataBound="grdMaxMinEvent_RowDataBound" /></asp:Panel></Template></obougrid:GridTemplate>
-            <obougrid:GridTemplate ID="OrderTemplate2" runat="server"><Template><asp:Button ID="btnOrder" runat="server" /><input type="button" id="lnkOrder" runat="server" /><input type="button" id="btnSearchOrderDetail" runat="server" /><input type="button" id="btnSearchOrderServiceDetail" runat="server" /><asp:Button ID="btnDeleteOrder" runat="server" OnClick="btnDeleteOrder_Click" /><asp:Image ID="imgWarningOrder" runat="server" /><asp:Panel ID="pnlOrder" runat="server"><asp:GridView ID="grdOrder" runat="server" OnRowDataBound="grdOrder_RowDataBound" /></asp:Panel></Template></obougrid:GridTemplate>
-            <obougrid:GridTemplate ID="EditTemplate" runat="server"><Template><input type="button" id="btnEdit2" runat="server" /><asp:Image ID="imgWarningEdit" runat="server" /></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="PartTemplate" runat="server"><Template><input type="button" id="lnkPart" value="<%$ Resources:SupplyTrack, Select %>" runat="server" /><asp:Image ID="imgWarningPart" runat="server" /></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="ReleaseTemplate" runat="server"><Template><asp:Button ID="btnRelease" Text="Release" runat="server" /><input type="button" id="lnkRelease" value="Release" runat="server" /><input type="button" id="btnSearchRelease" value="Search release" runat="server" /><asp:Button ID="btnDeleteRelease" Text="Delete release" runat="server" OnClick="btnDeleteRelease_Click" /><asp:Panel ID="pnlRelease" runat="server"><asp:GridView ID="grdRelease" runat="server" OnRowDataBound="grdRelease_RowDataBound" /></asp:Panel></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="MaxMinEventTemplate" runat="server"><Template><input type="button" id="lnkMaxMinEvent" value="Max min event" runat="server" /><asp:Button ID="btnMaxMinEvent" Text="Max min event" runat="server" /><input type="button" id="btnSearchMaxMinEvent" value="Search max min event" runat="server" /><asp:Button ID="btnDeleteMaxMinEvent" Text="Delete max min event" runat="server" OnClick="btnDeleteMaxMinEvent_Click" /><asp:Panel ID="pnlRelease" runat="server"><asp:GridView ID="grdMaxMinEvent" runat="server" OnRowDataBound="grdMaxMinEvent_RowDataBound" /></asp:Panel></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="OrderTemplate2" runat="server"><Template><asp:Button ID="btnOrder" Text="Order" runat="server" /><input type="button" id="lnkOrder" value="Order" runat="server" /><input type="button" id="btnSearchOrderDetail" value="Search order detail" runat="server" /><input type="button" id="btnSearchOrderServiceDetail" value="Search order service detail" runat="server" /><asp:Button ID="btnDeleteOrder" Text="Delete order" runat="server" OnClick="btnDeleteOrder_Click" /><asp:Image ID="imgWarningOrder" runat="server" /><asp:Panel ID="pnlOrder" runat="server"><asp:GridView ID="grdOrder" runat="server" OnRowDataBound="grdOrder_RowDataBound" /></asp:Panel></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="EditTemplate" runat="server"><Template><input type="button" id="btnEdit2" value="Edit 2" runat="server" /><asp:Image ID="imgWarningEdit" runat="server" /></Template></obougrid:GridTemplate>
         </Templates>
     </obougrid:Grid>
     <asp:UpdatePanel ID="udpPartTotals" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblInfoPartsItemsValue" runat="server" />
     <asp:Label ID="lblInfoPartsItemsTaxes" runat="server" />
     <asp:Label ID="lblInfoPartsItemsTotal" runat="server" />
-    <asp:Button ID="btnApplyDetail" runat="server" />
+    <asp:Button ID="btnApplyDetail" Text="Apply detail" runat="server" />
     <dramwind:Dialog ID="dlgRetention" runat="server" />
     <asp:UpdatePanel ID="updRetentions" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblAddRetentionControls" runat="server"><tr><td></td></tr></table>
@@ -243,7 +243,7 @@
     <asp:TextBox ID="txtAmountRetention" runat="server" />
     <asp:RequiredFieldValidator ID="rfvAmount" runat="server" ControlToValidate="txtAmountRetention" ValidationGroup="Retention" />
     <asp:CompareValidator ID="cvAmount" runat="server" ControlToValidate="txtAmountRetention" Operator="DataTypeCheck" Type="Double" ValidationGroup="Retention" />
-    <asp:Button ID="btnAddRetention" runat="server" ValidationGroup="Retention" OnClick="btnAddRetention_Click" />
+    <asp:Button ID="btnAddRetention" Text="Add retention" runat="server" ValidationGroup="Retention" OnClick="btnAddRetention_Click" />
     <table id="tblGridDetalle" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdRetentions" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdRetentions_RowDataBound" OnRowEditing="grdRetentions_RowEditing" OnRowCancelingEdit="grdRetentions_RowCancelingEdit" OnRowUpdating="grdRetentions_RowUpdating" OnRowDeleting="grdRetentions_RowDeleting" />
     <table><tr id="trRetentionMessage" runat="server"><td></td></tr></table>

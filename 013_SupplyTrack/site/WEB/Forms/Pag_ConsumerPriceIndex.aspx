@@ -4,24 +4,24 @@
 <%-- Pag_ConsumerPriceIndex (module 19): the plainest markup binding the controls and handlers its code-behind uses. --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:Label ID="lblTitle" runat="server" />
-    <asp:Button ID="btnNew" runat="server" CausesValidation="false" OnClick="action_go_new" />
-    <asp:Button ID="btnGoSearch" runat="server" CausesValidation="false" OnClick="action_go_search" />
-    <asp:Button ID="btnClear" runat="server" CausesValidation="false" OnClick="action_clear" />
+    <asp:Button ID="btnNew" Text="New" runat="server" CausesValidation="false" OnClick="action_go_new" />
+    <asp:Button ID="btnGoSearch" Text="Go search" runat="server" CausesValidation="false" OnClick="action_go_search" />
+    <asp:Button ID="btnClear" Text="Clear" runat="server" CausesValidation="false" OnClick="action_clear" />
     <asp:Label ID="lblCountry" runat="server" />
-    <asp:DropDownList ID="cmbCountry" runat="server" />
+    Country <asp:DropDownList ID="cmbCountry" runat="server" />
     <asp:RequiredFieldValidator ID="rfvCmbCountry" runat="server" ControlToValidate="cmbCountry" Text="*" />
     <asp:Label ID="lblValue" runat="server" />
-    <uc:NumberField ID="ctlValue" runat="server" />
+    Value <uc:NumberField ID="ctlValue" runat="server" />
     <asp:Label ID="lblMonthYear" runat="server" />
-    <uc:MonthYearSelector ID="ctlMonthYear" runat="server" />
+    Month year <uc:MonthYearSelector ID="ctlMonthYear" runat="server" />
     <asp:Label ID="lblSurchargeValue" runat="server" />
-    <uc:NumberField ID="ctlSurcharge" runat="server" />
+    Surcharge <uc:NumberField ID="ctlSurcharge" runat="server" />
     <asp:Label ID="lblExtension" runat="server" />
-    <uc:NumberField ID="ctlExtension" runat="server" />
-    <asp:Button ID="btnSearch" runat="server" CausesValidation="false" OnClick="action_search" />
-    <asp:Button ID="btnApply" runat="server" OnClick="action_apply" />
-    <asp:Button ID="btnApply2" runat="server" OnClick="action_apply2" />
-    <asp:Button ID="btnDelete" runat="server" CausesValidation="false" OnClientClick="__doPostBack('', 'action_delete'); return false;" />
+    Extension <uc:NumberField ID="ctlExtension" runat="server" />
+    <asp:Button ID="btnSearch" Text="Search" runat="server" CausesValidation="false" OnClick="action_search" />
+    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="action_apply" />
+    <asp:Button ID="btnApply2" Text="Apply 2" runat="server" OnClick="action_apply2" />
+    <asp:Button ID="btnDelete" Text="Delete" runat="server" CausesValidation="false" OnClientClick="__doPostBack('', 'action_delete'); return false;" />
     <asp:Panel ID="pnlResults" runat="server" />
     <asp:Label ID="lblResultsCount" runat="server" />
     <asp:GridView ID="grdResults" runat="server" AutoGenerateColumns="true" OnRowCommand="grdResults_RowCommand">

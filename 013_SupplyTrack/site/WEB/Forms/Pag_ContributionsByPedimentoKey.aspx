@@ -7,8 +7,8 @@
     <uc:ModalProgress ID="ModalProgress2" runat="server" />
     <asp:Label ID="lblTitle" runat="server" />
     <asp:Label ID="lblPedimentoCode" runat="server" />
-    <asp:DropDownList ID="ddlPedimentosCodes" runat="server" AutoPostBack="true" DataTextField="Value" DataValueField="ID" OnSelectedIndexChanged="ddlPedimentosCodes_SelectedIndexChanged" />
+    Pedimentos codes <asp:DropDownList ID="ddlPedimentosCodes" runat="server" AutoPostBack="true" DataTextField="Value" DataValueField="ID" OnSelectedIndexChanged="ddlPedimentosCodes_SelectedIndexChanged" />
     <asp:Label ID="lblContributions" runat="server" />
-    <asp:CheckBoxList ID="chkLstContributions" runat="server" DataTextField="Value" DataValueField="ID" />
-    <asp:Button ID="btnApply" runat="server" OnClick="btnAplicar_Click" />
+    Contributions <asp:CheckBoxList ID="chkLstContributions" runat="server" DataTextField="Value" DataValueField="ID" />
+    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnAplicar_Click" />
 </asp:Content>

@@ -5,35 +5,35 @@
     <asp:ScriptManager ID="sm1" runat="server" />
     <asp:UpdatePanel ID="udpTitle" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblTitle" runat="server" />
-    <asp:Button ID="btnClear" runat="server" OnClick="btnClear_Click" />
+    <asp:Button ID="btnClear" Text="Clear" runat="server" OnClick="btnClear_Click" />
     <asp:UpdatePanel ID="udpForm" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:HiddenField ID="hdnIdConversion" runat="server" Value="-1" />
     <asp:Label ID="lblOrigen" runat="server" />
-    <asp:DropDownList ID="ddlOrigen" runat="server" />
+    Origen <asp:DropDownList ID="ddlOrigen" runat="server" />
     <asp:RequiredFieldValidator ID="rfvOrigen" runat="server" ControlToValidate="ddlOrigen" InitialValue="-1" />
     <asp:Label ID="lblDestino" runat="server" />
-    <asp:DropDownList ID="ddlDestino" runat="server" />
+    Destino <asp:DropDownList ID="ddlDestino" runat="server" />
     <asp:RequiredFieldValidator ID="rfvDestino" runat="server" ControlToValidate="ddlDestino" InitialValue="-1" />
     <asp:Label ID="lblFactor" runat="server" />
-    <asp:TextBox ID="txtFactor" runat="server" />
+    Factor <asp:TextBox ID="txtFactor" runat="server" />
     <asp:RequiredFieldValidator ID="rfvFactor" runat="server" ControlToValidate="txtFactor" />
     <asp:CompareValidator ID="cvFactor" runat="server" ControlToValidate="txtFactor" Operator="DataTypeCheck" Type="String" />
     <asp:Label ID="lblAgenteAduanal" runat="server" />
-    <asp:TextBox ID="txtAgenteAduanal" runat="server" />
+    Agente aduanal <asp:TextBox ID="txtAgenteAduanal" runat="server" />
     <asp:HiddenField ID="hdnIdAgenteAduanal" runat="server" Value="-1" />
     <asp:RequiredFieldValidator ID="rfvAgenteAduanal" runat="server" ControlToValidate="txtAgenteAduanal" />
     <asp:CustomValidator ID="cvAgenteAduanal" runat="server" />
     <asp:Label ID="lblParte" runat="server" />
-    <asp:TextBox ID="txtParte" runat="server" />
+    Parte <asp:TextBox ID="txtParte" runat="server" />
     <asp:HiddenField ID="hdnIdParte" runat="server" Value="-1" />
     <asp:RequiredFieldValidator ID="rfvParte" runat="server" ControlToValidate="txtParte" />
     <asp:CustomValidator ID="cvParte" runat="server" />
     <asp:Label ID="lblActivo" runat="server" />
-    <asp:CheckBox ID="chkActive" runat="server" />
+    Active <asp:CheckBox ID="chkActive" runat="server" />
     <asp:Label ID="lblDefault" runat="server" />
-    <asp:CheckBox ID="chkDefault" runat="server" />
-    <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
-    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
+    Default <asp:CheckBox ID="chkDefault" runat="server" />
+    <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
     <asp:Label ID="lblErrorConversiones" runat="server" />
     <asp:GridView ID="grdConversiones" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdConversiones_RowDataBound" OnSelectedIndexChanged="grdConversiones_SelectedIndexChanged">
         <Columns>

@@ -11,44 +11,44 @@
     <asp:Label ID="lblHeaderInfo" runat="server" />
     <input type="hidden" id="Hidden1" runat="server" />
     <asp:Label ID="lblSupplierNumberQuote" runat="server" />
-    <asp:TextBox ID="txtSupplierNumberQuote" runat="server" />
+    Supplier number quote <asp:TextBox ID="txtSupplierNumberQuote" runat="server" />
     <asp:RequiredFieldValidator ID="rfvnumberQuote" runat="server" ControlToValidate="txtSupplierNumberQuote" />
     <asp:Label ID="lblValidity" runat="server" />
     <asp:Label ID="lblSupplierDateQuote" runat="server" />
-    <asp:TextBox ID="txtOrderDate" runat="server" />
+    Order date <asp:TextBox ID="txtOrderDate" runat="server" />
     <dramcale:Calendar ID="calSupplierQuoteDate" runat="server" />
     <ajax:MaskedEditExtender ID="meeSupplierQuoteDate" runat="server" TargetControlID="txtOrderDate" Mask="99/99/9999" MaskType="Date" />
     <asp:RequiredFieldValidator ID="rfvtxtOrderDate" runat="server" ControlToValidate="txtOrderDate" />
     <ajax:MaskedEditValidator ID="MEValidatorOrderDate" runat="server" ControlExtender="meeSupplierQuoteDate" ControlToValidate="txtOrderDate" />
     <asp:Label ID="Label4" runat="server" />
-    <asp:TextBox ID="txtOrderDateV" runat="server" />
+    Order date v <asp:TextBox ID="txtOrderDateV" runat="server" />
     <dramcale:Calendar ID="calendarDateValidate" runat="server" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtOrderDateV" Mask="99/99/9999" MaskType="Date" />
     <asp:RequiredFieldValidator ID="rfvtxtOrderDateV" runat="server" ControlToValidate="txtOrderDateV" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlExtender="MaskedEditExtender1" ControlToValidate="txtOrderDateV" />
     <asp:Label ID="lblbNumber" runat="server" />
-    <asp:TextBox ID="txtNumber" runat="server" />
+    Number <asp:TextBox ID="txtNumber" runat="server" />
     <asp:RequiredFieldValidator ID="rfvtxtNumber" runat="server" ControlToValidate="txtNumber" />
     <asp:Label ID="lblFromatV" runat="server" />
     <asp:Label ID="lblComments" runat="server" />
-    <asp:TextBox ID="txtComments" runat="server" />
+    Comments <asp:TextBox ID="txtComments" runat="server" />
     <asp:Label ID="lblTo" runat="server" />
-    <asp:TextBox ID="txtOrderDateTo" runat="server" />
+    Order date to <asp:TextBox ID="txtOrderDateTo" runat="server" />
     <dramcale:Calendar ID="calendarDateTo" runat="server" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" TargetControlID="txtOrderDateTo" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblFormatTo" runat="server" />
     <table><tr id="trImage" runat="server"><td></td></tr></table>
-    <input type="button" id="btnAttachedFiles" runat="server" />
+    <input type="button" id="btnAttachedFiles" value="Attached files" runat="server" />
     <asp:RequiredFieldValidator ID="rfvtxtOrderDateTo" runat="server" ControlToValidate="txtOrderDateTo" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator2" runat="server" ControlExtender="MaskedEditExtender2" ControlToValidate="txtOrderDateTo" />
     <asp:Label ID="lblvalidatortxtOrderDateTo" runat="server" />
     <asp:Label ID="lblSupplierTitle" runat="server" />
     <asp:Label ID="lblCustomerTitle" runat="server" />
     <asp:Label ID="lblNameSupplier" runat="server" />
-    <asp:DropDownList ID="ddlSupplier" runat="server" AutoPostBack="true" CausesValidation="false" DataTextField="RazonSocial" DataValueField="IdEntidad" OnSelectedIndexChanged="ddlSupplier_selectedIndexChanged" />
+    Supplier <asp:DropDownList ID="ddlSupplier" runat="server" AutoPostBack="true" CausesValidation="false" DataTextField="RazonSocial" DataValueField="IdEntidad" OnSelectedIndexChanged="ddlSupplier_selectedIndexChanged" />
     <asp:CompareValidator ID="vldSupplier" runat="server" ControlToValidate="ddlSupplier" Operator="NotEqual" ValueToCompare="-1" ErrorMessage="*" />
     <asp:Label ID="lblCompradorVendedor" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompLogin" runat="server" WebServiceType="UsersUserName" />
+    Auto comp login <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompLogin" runat="server" WebServiceType="UsersUserName" />
     <asp:Label ID="lblSupplier" runat="server" />
     <asp:Label ID="lblSupplierN" runat="server" />
     <asp:Label ID="lblCompanyCustomer" runat="server" />
@@ -59,7 +59,7 @@
     <asp:Label ID="lblCustomerTaxDesc" runat="server" />
     <asp:DropDownList ID="cmbUbicacionesProveedor" runat="server" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="cmbUbicacionesProveedor_SelectedIndexChanged1" />
     <asp:CompareValidator ID="vldUbicacionProv" runat="server" ControlToValidate="cmbUbicacionesProveedor" Operator="NotEqual" ValueToCompare="-1" ErrorMessage="*" />
-    <asp:DropDownList ID="cmbUbicacionesCompania" runat="server" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="cmbUbicacionesCompania_SelectedIndexChanged" />
+    Ubicaciones compania <asp:DropDownList ID="cmbUbicacionesCompania" runat="server" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="cmbUbicacionesCompania_SelectedIndexChanged" />
     <asp:CompareValidator ID="vldUbicacionComp" runat="server" ControlToValidate="cmbUbicacionesCompania" Operator="NotEqual" ValueToCompare="-1" ErrorMessage="*" />
     <asp:Label ID="lblSupplierlocation" runat="server" />
     <asp:Label ID="lblSupplierlocationN" runat="server" />
@@ -70,7 +70,7 @@
     <asp:Label ID="lblCustomerAddress" runat="server" />
     <asp:Label ID="lblCustomerAddressD" runat="server" />
     <asp:Label ID="lblMessages" runat="server" />
-    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click_DateValid" />
+    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click_DateValid" />
     <input type="hidden" id="txtIdOriginalQuote" runat="server" />
     <input type="hidden" id="txtIdQuote" runat="server" />
     <asp:Label ID="lblMess" runat="server" />
@@ -102,20 +102,20 @@
         <asp:TemplateField><ItemTemplate><asp:Label ID="lblMinUnitMeasurement" runat="server" /><asp:DropDownList Visible="false" ID="ddlMinUnitMeasurement" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList></ItemTemplate></asp:TemplateField>
         <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkPremium" runat="server" Visible="false" /><asp:Label ID="lblPremium0" runat="server" /></ItemTemplate></asp:TemplateField>
         <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkDelete" runat="server" /></ItemTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><asp:Button ID="lkbEdit" runat="server" CommandName="Edit" CausesValidation="false" /></ItemTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><asp:Button ID="lkbUpdate" runat="server" CommandName="Update" CausesValidation="false" /></ItemTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><asp:Button ID="lkbCancel" runat="server" CommandName="Cancel" CausesValidation="false" /></ItemTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><asp:Button ID="lkbDelete" runat="server" CommandName="Delete" CausesValidation="false" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Button ID="lkbEdit" Text="Edit" runat="server" CommandName="Edit" CausesValidation="false" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Button ID="lkbUpdate" Text="Update" runat="server" CommandName="Update" CausesValidation="false" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Button ID="lkbCancel" Text="Cancel" runat="server" CommandName="Cancel" CausesValidation="false" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Button ID="lkbDelete" Text="Delete" runat="server" CommandName="Delete" CausesValidation="false" /></ItemTemplate></asp:TemplateField>
         <asp:TemplateField><ItemTemplate><asp:Label ID="lblId" runat="server" /></ItemTemplate></asp:TemplateField>
     </Columns></asp:GridView>
     <asp:Label ID="lblTotal" runat="server" />
     <asp:Label ID="lblTotalS" runat="server" />
     <asp:Label ID="lblPremium" runat="server" />
     <asp:Label ID="lblPremiumS" runat="server" />
-    <asp:Button ID="btnAddDetail" runat="server" OnClick="btnAddDetail_Click" />
-    <asp:Button ID="btnDelete" runat="server" OnClick="btnDelete_Click" />
-    <asp:Button ID="btnCancelAdd" runat="server" OnClick="btnCancelAdd_Click" />
-    <asp:Button ID="btnClose" runat="server" OnClick="btnClose_Click" />
+    <asp:Button ID="btnAddDetail" Text="Add detail" runat="server" OnClick="btnAddDetail_Click" />
+    <asp:Button ID="btnDelete" Text="Delete" runat="server" OnClick="btnDelete_Click" />
+    <asp:Button ID="btnCancelAdd" Text="Cancel add" runat="server" OnClick="btnCancelAdd_Click" />
+    <asp:Button ID="btnClose" Text="Close" runat="server" OnClick="btnClose_Click" />
 <script type="text/javascript">
 function RepeatDetail() { var box = document.querySelector('table[id*="grd"] input[type="text"]'); if (box) box.focus(); }
 </script>

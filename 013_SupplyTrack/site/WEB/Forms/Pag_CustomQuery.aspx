@@ -5,26 +5,26 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <div id="lblTitulo" runat="server"></div>
-    <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" />
+    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" />
     <asp:Label ID="lblName" runat="server" />
-    <asp:TextBox ID="txtName" runat="server" />
+    Name <asp:TextBox ID="txtName" runat="server" />
     <asp:Label ID="lblModifiedDate" runat="server" />
-    <asp:TextBox ID="txtModifiedFrom" runat="server" />
+    Modified from <asp:TextBox ID="txtModifiedFrom" runat="server" />
     <dramcale:Calendar ID="calModFrom" runat="server" />
     <ajax:MaskedEditExtender ID="mmeModFrom" runat="server" />
-    <asp:TextBox ID="txtModifiedTo" runat="server" />
+    Modified to <asp:TextBox ID="txtModifiedTo" runat="server" />
     <dramcale:Calendar ID="calModTo" runat="server" />
     <ajax:MaskedEditExtender ID="meeModTo" runat="server" />
     <asp:Label ID="lblDescription" runat="server" />
-    <asp:TextBox ID="txtDescription" runat="server" />
+    Description <asp:TextBox ID="txtDescription" runat="server" />
     <asp:Label ID="lblCreationDate" runat="server" />
-    <asp:TextBox ID="txtCreationFrom" runat="server" />
+    Creation from <asp:TextBox ID="txtCreationFrom" runat="server" />
     <dramcale:Calendar ID="calCreaFrom" runat="server" />
     <ajax:MaskedEditExtender ID="meeCreaFrom" runat="server" />
-    <asp:TextBox ID="txtCreaTo" runat="server" />
+    Crea to <asp:TextBox ID="txtCreaTo" runat="server" />
     <dramcale:Calendar ID="calCreaTo" runat="server" />
     <ajax:MaskedEditExtender ID="meeCreaTo" runat="server" />
-    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
+    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
     <asp:Label ID="lblExceptions" runat="server" />
     <asp:UpdatePanel ID="upResult" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblResoultsCounts" runat="server" />

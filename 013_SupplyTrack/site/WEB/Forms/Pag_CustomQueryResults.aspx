@@ -3,8 +3,8 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <div id="lblTitulo" runat="server"></div>
-    <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" />
-    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
+    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" />
+    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
     <asp:Label ID="lblDescription" runat="server" />
     <asp:HiddenField ID="hdnIdCustomQuery" runat="server" />
     <asp:Label ID="lblError" runat="server" />
@@ -17,9 +17,9 @@
             </ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
-    <asp:Button ID="btnRefresh" runat="server" OnClick="btnRefresh_Click" />
+    <asp:Button ID="btnRefresh" Text="Refresh" runat="server" OnClick="btnRefresh_Click" />
     <asp:Button ID="btnEdit" runat="server" OnClick="btnEdit_Click" />
-    <asp:Button ID="btnUpdateR" runat="server" OnClick="btnUpdateR_Click" />
+    <asp:Button ID="btnUpdateR" Text="Update r" runat="server" OnClick="btnUpdateR_Click" />
     <table><tr id="trResultUpdate" runat="server"><td></td></tr></table>
     <asp:Label ID="lblActions" runat="server" />
     <asp:Label ID="lblUpdatedCount" runat="server" />

@@ -43,17 +43,17 @@
                 <asp:BoundField DataField="ModelDescription" />
                 <asp:TemplateField>
                     <ItemTemplate><%# Eval("QuantityText") %> <%# Eval("UnitName") %></ItemTemplate>
-                    <FooterTemplate><asp:TextBox ID="txtQuantityFooter" runat="server" /></FooterTemplate>
+                    <FooterTemplate>Quantity footer <asp:TextBox ID="txtQuantityFooter" runat="server" /></FooterTemplate>
                 </asp:TemplateField>
                 <asp:BoundField DataField="SettledQuantityText" />
                 <asp:BoundField DataField="PendingQuantityText" />
-                <asp:TemplateField><ItemTemplate><asp:CheckBox ID="ckdSeleccionado" runat="server" /></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField><ItemTemplate>Ckd seleccionado <asp:CheckBox ID="ckdSeleccionado" runat="server" /></ItemTemplate></asp:TemplateField>
                 <asp:TemplateField><FooterTemplate><asp:Button ID="btnAddNew" runat="server" Text="+" OnClick="btnAddNew_Click" /></FooterTemplate></asp:TemplateField>
                 <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lnkView" runat="server" CommandName="View" CommandArgument='<%# Container.DataItemIndex %>' Text="..." /></ItemTemplate></asp:TemplateField>
             </Columns>
             <EmptyDataTemplate>
-                <uc:SupplyTrackAutocompleteAdd ID="txtModelFooter" runat="server" WebServiceType="Modelo" />
-                <asp:TextBox ID="txtQuantityFooter" runat="server" />
+                Model footer <uc:SupplyTrackAutocompleteAdd ID="txtModelFooter" runat="server" WebServiceType="Modelo" />
+                Quantity footer <asp:TextBox ID="txtQuantityFooter" runat="server" />
                 <asp:Button ID="btnAddNew" runat="server" Text="+" OnClick="btnAddNew_Click" />
             </EmptyDataTemplate>
         </asp:GridView>

@@ -10,22 +10,22 @@
     <asp:Button ID="btnNuevo" runat="server" Text="+" OnClick="btnNueva_Click" />
     <asp:Button ID="btnClear" runat="server" Text="X" OnClick="btnClear_Click" />
     <table>
-        <tr><td><asp:Label ID="lblNumber" runat="server" /></td><td><asp:TextBox ID="txtNumber" runat="server" /></td></tr>
+        <tr><td><asp:Label ID="lblNumber" Text="Number" runat="server" /></td><td><asp:TextBox ID="txtNumber" runat="server" /></td></tr>
         <tr><td><asp:Label ID="lblIssueDate" runat="server" /></td><td>
             <asp:Label ID="lblIssueDateFrom" runat="server" />
-            <asp:TextBox ID="txtIssueDateStart" runat="server" />
+            Issue date start <asp:TextBox ID="txtIssueDateStart" runat="server" />
             <ajaxToolkit:MaskedEditExtender ID="meeDate" runat="server" TargetControlID="txtIssueDateStart" Mask="99/99/9999" MaskType="Date" />
             <dramcale:Calendar ID="calFechaInicial" runat="server" DatePickerMode="true" TextBoxId="txtIssueDateStart" />
             <ajaxToolkit:MaskedEditValidator ID="mevDate" runat="server" ControlExtender="meeDate" ControlToValidate="txtIssueDateStart" />
             <asp:Label ID="lblIssueDateTo" runat="server" />
-            <asp:TextBox ID="txtIssueDateEnd" runat="server" />
+            Issue date end <asp:TextBox ID="txtIssueDateEnd" runat="server" />
             <ajaxToolkit:MaskedEditExtender ID="meeFechaFinal" runat="server" TargetControlID="txtIssueDateEnd" Mask="99/99/9999" MaskType="Date" />
             <dramcale:Calendar ID="calFechaFinal" runat="server" DatePickerMode="true" TextBoxId="txtIssueDateEnd" />
             <ajaxToolkit:MaskedEditValidator ID="mevFechaFinal" runat="server" ControlExtender="meeFechaFinal" ControlToValidate="txtIssueDateEnd" />
             <asp:Label ID="lblIssueDateError" runat="server" Visible="false" />
         </td></tr>
         <tr><td><asp:Label ID="lblCustomer" runat="server" /></td><td><uc:SupplyTrackAutocompleteAdd ID="txtCustomer" runat="server" WebServiceType="Customer" /></td></tr>
-        <tr><td><asp:Label ID="lblModel" runat="server" /></td><td><uc:SupplyTrackAutocompleteAdd ID="txtModel" runat="server" WebServiceType="Modelo" /></td></tr>
+        <tr><td><asp:Label ID="lblModel" Text="Model" runat="server" /></td><td><uc:SupplyTrackAutocompleteAdd ID="txtModel" runat="server" WebServiceType="Modelo" /></td></tr>
         <tr><td><asp:Label ID="lblStatus" runat="server" /></td><td>
             <asp:RadioButton ID="rdbStatusAll" runat="server" GroupName="status" Checked="true" />
             <asp:RadioButton ID="rdbStatusOpen" runat="server" GroupName="status" />

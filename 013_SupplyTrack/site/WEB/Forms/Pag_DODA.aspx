@@ -5,10 +5,10 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:UpdatePanel ID="udpDODA" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnPrint" runat="server" OnClientClick="OpenPrintInvoice(); return false;" />
-    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
-    <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" />
-    <asp:Button ID="btnClear" runat="server" />
+    <asp:Button ID="btnPrint" Text="Print" runat="server" OnClientClick="OpenPrintInvoice(); return false;" />
+    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
+    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" />
+    <asp:Button ID="btnClear" Text="Clear" runat="server" />
     <asp:Panel ID="Panel1" runat="server" />
     <asp:Label ID="lblError" runat="server" />
     <asp:HiddenField ID="hdnIdDODA" runat="server" />
@@ -19,112 +19,112 @@
     <asp:HiddenField ID="hdnCarrier" runat="server" />
     <asp:HiddenField ID="hdnPedimentoSelection" runat="server" />
     <asp:Label ID="lblTransactionNumber" runat="server" />
-    <asp:TextBox ID="txtTransactionNumber" runat="server" />
-    <asp:LinkButton ID="aLinkEdit" runat="server" OnClick="aLinkEdit_Click" />
+    Transaction number <asp:TextBox ID="txtTransactionNumber" runat="server" />
+    <asp:LinkButton ID="aLinkEdit" Text="A link edit" runat="server" OnClick="aLinkEdit_Click" />
     <asp:Label ID="lblMLStatus" runat="server" />
     <asp:Label ID="lblMLStatusValue" runat="server" />
     <asp:Label ID="lblIntegrationNumber" runat="server" />
     <asp:Label ID="lblIntegrationNumberValue" runat="server" />
-    <asp:LinkButton ID="aLinkDeleteIntNum" runat="server" OnClick="aLinkDeleteIntNum_Click" />
+    <asp:LinkButton ID="aLinkDeleteIntNum" Text="A link delete int num" runat="server" OnClick="aLinkDeleteIntNum_Click" />
     <asp:Label ID="lblSATStatus" runat="server" />
     <asp:Label ID="lblSATStatusValue" runat="server" />
     <asp:Label ID="lblOperationType" runat="server" />
-    <asp:RadioButtonList ID="rdbOperationType" runat="server"><asp:ListItem Value="1" Selected="True" /><asp:ListItem Value="2" /></asp:RadioButtonList>
+    Operation type <asp:RadioButtonList ID="rdbOperationType" runat="server"><asp:ListItem Value="1" Selected="True" /><asp:ListItem Value="2" /></asp:RadioButtonList>
     <asp:Label ID="lblFastId" runat="server" />
-    <asp:TextBox ID="txtFastId" runat="server" />
+    Fast id <asp:TextBox ID="txtFastId" runat="server" />
     <asp:Label ID="lblDocumentType" runat="server" />
-    <asp:RadioButtonList ID="rdbDocumentType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rdbDocumentType_SelectedIndexChanged"><asp:ListItem Value="DODA" Selected="True" /><asp:ListItem Value="PITA" /></asp:RadioButtonList>
+    Document type <asp:RadioButtonList ID="rdbDocumentType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rdbDocumentType_SelectedIndexChanged"><asp:ListItem Value="DODA" Selected="True" /><asp:ListItem Value="PITA" /></asp:RadioButtonList>
     <asp:Label ID="lblCarrier" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtCarrier" runat="server" OnSelect="txtCarrier_Select" WebServiceType="Carrier" />
+    Carrier <uc:SupplyTrackAutocompleteAdd ID="txtCarrier" runat="server" OnSelect="txtCarrier_Select" WebServiceType="Carrier" />
     <asp:Label ID="lblCustoms" runat="server" />
-    <asp:DropDownList ID="ddlCustoms" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlCustoms_SelectedIndexChanged" />
+    Customs <asp:DropDownList ID="ddlCustoms" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlCustoms_SelectedIndexChanged" />
     <asp:RequiredFieldValidator ID="requiredDdlCustoms" runat="server" ControlToValidate="ddlCustoms" />
     <asp:Label ID="FacturasSinTransportista" runat="server" />
-    <asp:CheckBox ID="chkFacturasSinTransportista" runat="server" />
+    Facturas sin transportista <asp:CheckBox ID="chkFacturasSinTransportista" runat="server" />
     <asp:HiddenField ID="hdnFacturasSinTransportista" runat="server" />
     <asp:Label ID="lblPatentNumber" runat="server" />
-    <asp:DropDownList ID="ddlPatentNumber" runat="server" />
+    Patent number <asp:DropDownList ID="ddlPatentNumber" runat="server" />
     <asp:RequiredFieldValidator ID="requiredDdlPatentNumber" runat="server" ControlToValidate="ddlPatentNumber" />
     <asp:Label ID="lblCAAT" runat="server" />
     <asp:Label ID="lblCAATValue" runat="server" />
     <asp:Label ID="lblCustomsSection" runat="server" />
-    <asp:DropDownList ID="ddlCustomsSection" runat="server" />
+    Customs section <asp:DropDownList ID="ddlCustomsSection" runat="server" />
     <asp:RequiredFieldValidator ID="requiredDdlCustomsSection" runat="server" ControlToValidate="ddlCustomsSection" />
     <asp:Label ID="lblTransportType" runat="server" />
-    <asp:DropDownList ID="ddlTransportType" runat="server" />
+    Transport type <asp:DropDownList ID="ddlTransportType" runat="server" />
     <asp:RequiredFieldValidator ID="requiredDdlTransportType" runat="server" ControlToValidate="ddlTransportType" />
     <asp:Label ID="lblRFC" runat="server" />
-    <asp:DropDownList ID="ddlRFC" runat="server" />
+    RFC <asp:DropDownList ID="ddlRFC" runat="server" />
     <asp:RequiredFieldValidator ID="requiredDdlRFC" runat="server" ControlToValidate="ddlRFC" />
     <asp:Label ID="lblTransportId" runat="server" />
-    <asp:TextBox ID="txtTransportId" runat="server" />
+    Transport id <asp:TextBox ID="txtTransportId" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredtxtTransportId" runat="server" ControlToValidate="txtTransportId" />
     <asp:Label ID="lblCartaPorteE" runat="server" />
-    <asp:Button ID="btnCartaPorte" runat="server" OnClick="btnCartaPorte_Click" />
+    <asp:Button ID="btnCartaPorte" Text="Carta porte" runat="server" OnClick="btnCartaPorte_Click" />
     <asp:Label ID="lblUniqueBadgeNumber" runat="server" />
-    <asp:TextBox ID="txtUniqueBadgeNumber" runat="server" />
+    Unique badge number <asp:TextBox ID="txtUniqueBadgeNumber" runat="server" />
     <asp:RequiredFieldValidator ID="requiredUniqueBadgeNumber" runat="server" ControlToValidate="txtUniqueBadgeNumber" />
     <asp:RegularExpressionValidator ID="regexUniqueBadgeNumber" runat="server" ControlToValidate="txtUniqueBadgeNumber" ValidationExpression=".*" />
-    <asp:Button ID="btnEditHeader" runat="server" OnClick="btnEditHeader_Click" />
-    <asp:Button ID="btnContinue" runat="server" OnClick="btnContinue_Click" />
+    <asp:Button ID="btnEditHeader" Text="Edit header" runat="server" OnClick="btnEditHeader_Click" />
+    <asp:Button ID="btnContinue" Text="Continue" runat="server" OnClick="btnContinue_Click" />
     <dramwind:Dialog ID="dlgEditHeader" runat="server" />
-    <asp:Button ID="btnContinueEdit" runat="server" OnClick="btnContinueEdit_Click" />
-    <asp:Button ID="btnCancelEdit" runat="server" OnClick="btnCancelEdit_Click" />
+    <asp:Button ID="btnContinueEdit" Text="Continue edit" runat="server" OnClick="btnContinueEdit_Click" />
+    <asp:Button ID="btnCancelEdit" Text="Cancel edit" runat="server" OnClick="btnCancelEdit_Click" />
     <dramwind:Dialog ID="dlgCartaPorte" runat="server" />
     <asp:UpdatePanel ID="upCartaPorte" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:HiddenField ID="hdnRegistroCartaPorte" runat="server" />
     <asp:GridView ID="grdCartaPorte" runat="server" AutoGenerateColumns="true" OnRowDeleting="grdCartaPorte_RowDeleting" OnRowCommand="grdCartaPorte_RowCommand" OnRowCancelingEdit="grdCartaPorte_RowCancelingEdit" OnRowUpdating="grdCartaPorte_RowUpdating" OnRowEditing="grdCartaPorte_RowEditing" />
-    <asp:Button ID="btnCloseCartaPorte" runat="server" OnClick="btnCloseCartaPorte_Click" />
+    <asp:Button ID="btnCloseCartaPorte" Text="Close carta porte" runat="server" OnClick="btnCloseCartaPorte_Click" />
     <asp:UpdatePanel ID="udpCheckList" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Panel ID="Panel2" runat="server" />
     <asp:Label ID="lblContainer" runat="server" />
-    <asp:TextBox ID="txtContainer" runat="server" />
+    Container <asp:TextBox ID="txtContainer" runat="server" />
     <asp:CustomValidator ID="requiredTxtContainer" runat="server" />
     <asp:Label ID="lblPedimentos" runat="server" />
     <asp:Label ID="lblInvoices" runat="server" />
     <asp:Label ID="lblSeal" runat="server" />
-    <asp:TextBox ID="txtSeal" runat="server" />
-    <asp:Button ID="btnAddContainer" runat="server" />
+    Seal <asp:TextBox ID="txtSeal" runat="server" />
+    <asp:Button ID="btnAddContainer" Text="Add container" runat="server" />
     <asp:HiddenField ID="hdnContainer" runat="server" />
-    <asp:CheckBoxList ID="chlPedimentos" runat="server" OnSelectedIndexChanged="chlPedimentos_SelectedIndexChanged" />
-    <asp:CheckBoxList ID="chlInvoices" runat="server" />
-    <asp:CheckBoxList ID="chlContainers" runat="server" />
+    Chl pedimentos <asp:CheckBoxList ID="chlPedimentos" runat="server" OnSelectedIndexChanged="chlPedimentos_SelectedIndexChanged" />
+    Chl invoices <asp:CheckBoxList ID="chlInvoices" runat="server" />
+    Chl containers <asp:CheckBoxList ID="chlContainers" runat="server" />
     <asp:UpdatePanel ID="udpButtons" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Panel ID="Panel3" runat="server" />
-    <asp:LinkButton ID="alinkPedimentosUSA" runat="server" OnClick="alinkPedimentosUSA_Click" />
+    <asp:LinkButton ID="alinkPedimentosUSA" Text="Alink pedimentos USA" runat="server" OnClick="alinkPedimentosUSA_Click" />
     <asp:LinkButton ID="aLinkNIU" runat="server" Text="NIU" OnClick="aLinkNIU_Click" />
     <asp:Panel ID="Panel4" runat="server" />
-    <asp:Button ID="btnDownloadLayout" runat="server" OnClick="btnDownloadLayout_Click" />
-    <asp:Button ID="btnSave" runat="server" OnClick="btnSave_Click" />
-    <asp:Button ID="btnDelete" runat="server" OnClick="btnDelete_Click" />
-    <asp:Button ID="btnSend" runat="server" OnClick="btnSend_Click" />
-    <asp:Button ID="btnUpdateSATStatus" runat="server" OnClick="btnUpdateSATStatus_Click" />
-    <asp:Button ID="btnDownloadXMLRequest" runat="server" OnClick="btnDownloadXMLRequest_Click" />
-    <asp:Button ID="btnDownloadXMLResponse" runat="server" OnClick="btnDownloadXMLResponse_Click" />
-    <input type="button" id="btnLiberacionMercancia" runat="server" />
+    <asp:Button ID="btnDownloadLayout" Text="Download layout" runat="server" OnClick="btnDownloadLayout_Click" />
+    <asp:Button ID="btnSave" Text="Save" runat="server" OnClick="btnSave_Click" />
+    <asp:Button ID="btnDelete" Text="Delete" runat="server" OnClick="btnDelete_Click" />
+    <asp:Button ID="btnSend" Text="Send" runat="server" OnClick="btnSend_Click" />
+    <asp:Button ID="btnUpdateSATStatus" Text="Update SAT status" runat="server" OnClick="btnUpdateSATStatus_Click" />
+    <asp:Button ID="btnDownloadXMLRequest" Text="Download XML request" runat="server" OnClick="btnDownloadXMLRequest_Click" />
+    <asp:Button ID="btnDownloadXMLResponse" Text="Download XML response" runat="server" OnClick="btnDownloadXMLResponse_Click" />
+    <input type="button" id="btnLiberacionMercancia" value="Liberacion mercancia" runat="server" />
     <dramwind:Dialog ID="dlgDeleteDoda" runat="server" />
     <asp:Label ID="lblDodaPitaDelete" runat="server" />
-    <asp:Button ID="btnDeleteDoda" runat="server" OnClick="btnDeleteDoda_Click" />
-    <asp:Button ID="CloseDeleteDoda" runat="server" OnClick="CloseDeleteDoda_Click" />
+    <asp:Button ID="btnDeleteDoda" Text="Delete doda" runat="server" OnClick="btnDeleteDoda_Click" />
+    <asp:Button ID="CloseDeleteDoda" Text="Close delete doda" runat="server" OnClick="CloseDeleteDoda_Click" />
     <dramwind:Dialog ID="dlgSave" runat="server" />
-    <asp:Button ID="btnSaveContinue" runat="server" OnClick="btnSaveContinue_Click" />
-    <asp:Button ID="btnSaveCancel" runat="server" OnClick="btnSaveCancel_Click" />
+    <asp:Button ID="btnSaveContinue" Text="Save continue" runat="server" OnClick="btnSaveContinue_Click" />
+    <asp:Button ID="btnSaveCancel" Text="Save cancel" runat="server" OnClick="btnSaveCancel_Click" />
     <dramwind:Dialog ID="dlgConsultStatusDoda" runat="server" />
     <asp:HiddenField ID="hdnCallWSConsultaStatus" runat="server" />
-    <asp:Button ID="btnAceptarConsultStatusDoda" runat="server" OnClick="btnAceptarConsultStatusDoda_Click" />
+    <asp:Button ID="btnAceptarConsultStatusDoda" Text="Aceptar consult status doda" runat="server" OnClick="btnAceptarConsultStatusDoda_Click" />
     <dramwind:Dialog ID="dlgSendDODA" runat="server" />
     <asp:Label ID="lblDodaPitaConfirmation" runat="server" />
-    <asp:Button ID="btnConfirmSentDoda" runat="server" OnClick="btnConfirmSentDoda_Click" />
-    <asp:Button ID="btnCloseDlgSendDoda" runat="server" OnClick="btnCloseDlgSendDoda_Click" />
+    <asp:Button ID="btnConfirmSentDoda" Text="Confirm sent doda" runat="server" OnClick="btnConfirmSentDoda_Click" />
+    <asp:Button ID="btnCloseDlgSendDoda" Text="Close dlg send doda" runat="server" OnClick="btnCloseDlgSendDoda_Click" />
     <dramwind:Dialog ID="dlgConfirmarLiberarMercancia" runat="server" />
     <asp:Label ID="ModulateRemesaMsg" runat="server" />
     <asp:HiddenField ID="HiddenField1" runat="server" />
-    <asp:Button ID="btnYes" runat="server" OnClick="btnConfirmarLiberarMercanciaYes_OnClick" />
-    <input type="button" id="btnNo" runat="server" />
+    <asp:Button ID="btnYes" Text="Yes" runat="server" OnClick="btnConfirmarLiberarMercanciaYes_OnClick" />
+    <input type="button" id="btnNo" value="No" runat="server" />
     <dramwind:Dialog ID="dlgConfirmarEliminarNumeroIntegracion" runat="server" />
     <asp:Label ID="lblNumeroIntegracionDelete" runat="server" />
-    <asp:Button ID="btnDeleteIntegrationNumber" runat="server" OnClick="btnDeleteIntegrationNumber_Click" />
-    <asp:Button ID="btnCloseDeleteIntegrationNumber" runat="server" OnClick="btnCloseDeleteIntegrationNumber_Click" />
+    <asp:Button ID="btnDeleteIntegrationNumber" Text="Delete integration number" runat="server" OnClick="btnDeleteIntegrationNumber_Click" />
+    <asp:Button ID="btnCloseDeleteIntegrationNumber" Text="Close delete integration number" runat="server" OnClick="btnCloseDeleteIntegrationNumber_Click" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" TargetControlID="pnlPopup" />
     <asp:Panel ID="pnlPopup" runat="server" />
     <input type="hidden" id="hdnFlagFill" runat="server" />

@@ -26,7 +26,7 @@
             <asp:UpdatePanel ID="updRepeater" runat="server" UpdateMode="Conditional"><ContentTemplate>
                 <div id="divrptDashboardResultadoTrafico" runat="server">
                     <asp:Label ID="lblDashboardOrder" runat="server" />
-                    <asp:DropDownList ID="ddlOrdenResultados" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlOrdenResultados_OnSelectedIndexChanged">
+                    Orden resultados <asp:DropDownList ID="ddlOrdenResultados" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlOrdenResultados_OnSelectedIndexChanged">
                         <asp:ListItem Value="0">1..n</asp:ListItem>
                         <asp:ListItem Value="1">n..1</asp:ListItem>
                     </asp:DropDownList>
@@ -48,14 +48,14 @@
     </tr></table>
     <dramwind:Dialog ID="dlgTraficoUrgente" runat="server">
         <asp:Label ID="lblComentarioUrgente" runat="server" />
-        <asp:TextBox ID="txtCommentUrgent" runat="server" TextMode="MultiLine" />
+        Comment urgent <asp:TextBox ID="txtCommentUrgent" runat="server" TextMode="MultiLine" />
         <asp:RequiredFieldValidator ID="RequiredCommentUrgent" runat="server" ControlToValidate="txtCommentUrgent" ValidationGroup="Urgent" Text="*" />
-        <asp:CheckBox ID="chkNotificacion" runat="server" />
+        Notificacion <asp:CheckBox ID="chkNotificacion" runat="server" />
         <asp:Label ID="lblAsunto" runat="server" />
-        <asp:TextBox ID="txtAsunto" runat="server" />
+        Asunto <asp:TextBox ID="txtAsunto" runat="server" />
         <asp:RequiredFieldValidator ID="RequiredSubjectUrgent" runat="server" ControlToValidate="txtAsunto" ValidationGroup="Urgent" Text="*" />
         <asp:Label ID="lblDestintario" runat="server" />
-        <uc:Autocomplete_Recipients ID="RecipientsDash" runat="server" />
+        Recipients dash <uc:Autocomplete_Recipients ID="RecipientsDash" runat="server" />
         <asp:TextBox ID="TextRecipients" runat="server" style="display: none" />
         <asp:CompareValidator ID="ValidatorRecipients" runat="server" ControlToValidate="TextRecipients" Operator="DataTypeCheck" Type="String" ValidationGroup="Urgent" Text="*" />
         <asp:Button ID="btnAceptar" runat="server" Text="OK" ValidationGroup="Urgent" />

@@ -5,13 +5,13 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <div id="lblTitulo" runat="server"></div>
-    <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" />
+    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" />
     <asp:Label ID="lblExceptions" runat="server" />
     <table><tr id="trLoad" runat="server"><td></td></tr></table>
     <asp:Label ID="lblSelectFile" runat="server" />
     <asp:FileUpload ID="uplFile" runat="server" />
     <asp:Label ID="lblUploadError" runat="server" />
-    <asp:Button ID="btnValidate" runat="server" OnClick="btnValidate_Click" />
+    <asp:Button ID="btnValidate" Text="Validate" runat="server" OnClick="btnValidate_Click" />
     <table><tr id="trValidation" runat="server"><td></td></tr></table>
     <asp:Label ID="lblSelectColumns" runat="server" />
     <asp:GridView ID="grdSelectColumns" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdSelectColumns_RowDataBound">
@@ -29,7 +29,7 @@
     <asp:Label ID="lblWarnings" runat="server" />
     <asp:Panel ID="pnlTrvLocation" runat="server" />
     <asp:Literal ID="trvTables" runat="server" />
-    <asp:Button ID="btnCancel" runat="server" OnClick="btnCancel_Click" />
+    <asp:Button ID="btnCancel" Text="Cancel" runat="server" OnClick="btnCancel_Click" />
     <table><tr id="trResults" runat="server"><td></td></tr></table>
     <asp:Label ID="lblActions" runat="server" />
     <asp:Label ID="lblUpdatedCount" runat="server" />
@@ -38,5 +38,5 @@
     <asp:GridView ID="grdResult" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdResult_RowDataBound" />
     <dramwind:Dialog ID="dlgConfirm" runat="server" />
     <asp:Label ID="lblConfirmMessage" runat="server" />
-    <asp:Button ID="btnAccept" runat="server" OnClick="btnAccept_Click" />
+    <asp:Button ID="btnAccept" Text="Accept" runat="server" OnClick="btnAccept_Click" />
 </asp:Content>

@@ -11,9 +11,9 @@
     <asp:Button ID="btnNew" runat="server" Text="+" OnClick="btnNew_Click" CausesValidation="false" />
     <asp:Button ID="btnSearch" runat="server" Text="?" OnClick="btnSearch_Click" CausesValidation="false" />
     <table>
-        <tr><td></td><td><asp:TextBox ID="txtFolio" runat="server" />
+        <tr><td>Folio</td><td><asp:TextBox ID="txtFolio" runat="server" />
             <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtFolio" ValidationGroup="Header" Text="*" /></td></tr>
-        <tr><td></td><td><asp:TextBox ID="txtDate" runat="server" />
+        <tr><td>Date</td><td><asp:TextBox ID="txtDate" runat="server" />
             <dramcale:Calendar ID="calDate" runat="server" DatePickerMode="true" TextBoxId="txtDate" />
             <asp:RequiredFieldValidator ID="rfvDate" runat="server" ControlToValidate="txtDate" ValidationGroup="Header" Text="*" />
             <ajaxToolkit:MaskedEditExtender ID="meeDate" runat="server" TargetControlID="txtDate" Mask="99/99/9999" MaskType="Date" />

@@ -7,13 +7,13 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <h1 id="lblTitle" runat="server"></h1>
     <table>
-        <tr><td><asp:Label ID="lblCustomer" runat="server" /></td><td><uc:SupplyTrackAutocompleteAdd ID="acCustomerReq" runat="server" WebServiceType="Customer" /></td></tr>
+        <tr><td><asp:Label ID="lblCustomer" Text="Customer req" runat="server" /></td><td><uc:SupplyTrackAutocompleteAdd ID="acCustomerReq" runat="server" WebServiceType="Customer" /></td></tr>
         <tr><td><asp:Label ID="lblFinalDestination" runat="server" /></td><td>
             <asp:RadioButton ID="rdbFinalDestinationAll" runat="server" GroupName="FinalDestination" Checked="true" Text="*" />
             <asp:RadioButton ID="rdbFinalDestinationNational" runat="server" GroupName="FinalDestination" Text="N" />
             <asp:RadioButton ID="rdbFinalDestinationForeign" runat="server" GroupName="FinalDestination" Text="F" />
             <asp:RadioButton ID="rdbFinalDestinationNone" runat="server" GroupName="FinalDestination" Text="-" /></td></tr>
-        <tr><td></td><td><asp:CheckBox ID="chkOnlyPendingInvoices" runat="server" /></td></tr>
+        <tr><td>Only pending invoices</td><td><asp:CheckBox ID="chkOnlyPendingInvoices" runat="server" /></td></tr>
     </table>
     <asp:Button ID="btnSearch" runat="server" Text="?" OnClick="btnSearch_Click" CausesValidation="false" />
     <asp:GridView ID="grdDischargeInvoices" runat="server" AutoGenerateColumns="false" AllowPaging="true" PageSize="20"

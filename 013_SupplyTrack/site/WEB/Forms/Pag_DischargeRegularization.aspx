@@ -7,19 +7,19 @@
     <asp:UpdatePanel ID="upResult1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblTitle" runat="server" />
     <asp:Label ID="lblRegForm" runat="server" />
-    <asp:TextBox ID="txtRegCustoms" runat="server" />
-    <asp:TextBox ID="txtRegDocument" runat="server" />
-    <asp:TextBox ID="txtRegPatent" runat="server" />
+    Reg customs <asp:TextBox ID="txtRegCustoms" runat="server" />
+    Reg document <asp:TextBox ID="txtRegDocument" runat="server" />
+    Reg patent <asp:TextBox ID="txtRegPatent" runat="server" />
     <asp:Label ID="lblIRegInvoice" runat="server" />
-    <asp:TextBox ID="txtRegInvoice" runat="server" />
+    Reg invoice <asp:TextBox ID="txtRegInvoice" runat="server" />
     <asp:Label ID="lblRegCode" runat="server" />
-    <asp:DropDownList ID="txtRegCode" runat="server" />
+    Reg code <asp:DropDownList ID="txtRegCode" runat="server" />
     <asp:Label ID="lblRegHTSCode" runat="server" />
-    <asp:TextBox ID="txtRegHTSCode" runat="server" />
+    Reg HTS code <asp:TextBox ID="txtRegHTSCode" runat="server" />
     <asp:Label ID="lblRegPart" runat="server" />
-    <asp:TextBox ID="txtRegPart" runat="server" />
+    Reg part <asp:TextBox ID="txtRegPart" runat="server" />
     <asp:Label ID="lblError" runat="server" />
-    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
+    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
     <asp:GridView ID="grdRegItems" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnPageIndexChanging="OnPageIndexChanging_grdRegItems">
         <Columns>
             <asp:BoundField DataField="Customs" /><asp:BoundField DataField="Patent" /><asp:BoundField DataField="Document" />
@@ -47,29 +47,29 @@
     <asp:RadioButton ID="rdbResModeProof" runat="server" GroupName="ResMode" />
     <asp:Label ID="lblResImportForm" runat="server" />
     <asp:TextBox ID="txtResImportCustoms" runat="server" />
-    <asp:TextBox ID="txtResImportDocument" runat="server" />
-    <asp:TextBox ID="txtResImportPatent" runat="server" />
+    Res import document <asp:TextBox ID="txtResImportDocument" runat="server" />
+    Res import patent <asp:TextBox ID="txtResImportPatent" runat="server" />
     <asp:Label ID="lblResSalesInvoice" runat="server" />
-    <asp:TextBox ID="txtResSalesInvoice" runat="server" />
+    Res sales invoice <asp:TextBox ID="txtResSalesInvoice" runat="server" />
     <asp:Label ID="lblResImportCode" runat="server" />
-    <asp:DropDownList ID="ddlResImportCode" runat="server" />
+    Res import code <asp:DropDownList ID="ddlResImportCode" runat="server" />
     <asp:Label ID="lblResExportForm" runat="server" />
-    <asp:TextBox ID="txtResExportCustoms" runat="server" />
-    <asp:TextBox ID="txtResExportDocument" runat="server" />
-    <asp:TextBox ID="txtResExportPatent" runat="server" />
+    Res export customs <asp:TextBox ID="txtResExportCustoms" runat="server" />
+    Res export document <asp:TextBox ID="txtResExportDocument" runat="server" />
+    Res export patent <asp:TextBox ID="txtResExportPatent" runat="server" />
     <asp:Label ID="lblResPart" runat="server" />
-    <asp:TextBox ID="txtResPart" runat="server" />
+    Res part <asp:TextBox ID="txtResPart" runat="server" />
     <asp:Label ID="lblResTransferProof" runat="server" />
-    <asp:TextBox ID="txtResTransferProof" runat="server" />
-    <asp:Button ID="btnResSearch" runat="server" OnClick="btnSearchRecon_Click" />
+    Res transfer proof <asp:TextBox ID="txtResTransferProof" runat="server" />
+    <asp:Button ID="btnResSearch" Text="Res search" runat="server" OnClick="btnSearchRecon_Click" />
     <asp:GridView ID="grdResItems" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnPageIndexChanging="OnPageIndexChanging_grdResItems">
         <Columns>
             <asp:BoundField DataField="InputDocument" /><asp:BoundField DataField="OutputInvoice" /><asp:BoundField DataField="Part" />
             <asp:TemplateField><ItemTemplate><asp:Label ID="AvailableQuantity" runat="server" Text='<%# Eval("AvailableQuantity") %>' /></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="OutputDocument" />
             <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtCantidadSeleccionada" runat="server" /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtFactor" runat="server" /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:CheckBox ID="ckdSeleccionado" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate>Factor <asp:TextBox ID="txtFactor" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate>Ckd seleccionado <asp:CheckBox ID="ckdSeleccionado" runat="server" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:HiddenField ID="IdResultDischarge" runat="server" Value='<%# Eval("IdResultDischarge") %>' /></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="InputCode" />
             <asp:TemplateField><ItemTemplate><asp:HiddenField ID="AvailableRequired" runat="server" Value='<%# Eval("AvailableRequired") %>' /></ItemTemplate></asp:TemplateField>

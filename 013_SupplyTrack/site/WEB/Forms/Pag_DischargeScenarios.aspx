@@ -8,7 +8,7 @@
     <asp:Button ID="btnGoNew" runat="server" Text="+" OnClick="btnGoNew_Click" CausesValidation="false" />
     <asp:Button ID="btnGoSearch" runat="server" Text="?" OnClick="btnGoSearch_Click" CausesValidation="false" />
     <table>
-        <tr><td><asp:Label ID="lblName" runat="server" /></td>
+        <tr><td><asp:Label ID="lblName" Text="Scenario name" runat="server" /></td>
             <td><asp:TextBox ID="txtScenarioName" runat="server" />
                 <asp:RequiredFieldValidator ID="rfvtxtScenarioName" runat="server" ControlToValidate="txtScenarioName" Enabled="false" Text="*" /></td></tr>
     </table>
@@ -39,7 +39,7 @@
                             <asp:BoundField DataField="IdScenarioItem" />
                             <asp:BoundField DataField="IdCode" />
                             <asp:BoundField DataField="CodeView" />
-                            <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkScenarioItemDelete" runat="server" /></ItemTemplate></asp:TemplateField>
+                            <asp:TemplateField><ItemTemplate>Scenario item delete <asp:CheckBox ID="chkScenarioItemDelete" runat="server" /></ItemTemplate></asp:TemplateField>
                         </Columns>
                     </asp:GridView>
                 </td></tr>

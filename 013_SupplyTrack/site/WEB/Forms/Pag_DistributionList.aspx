@@ -6,18 +6,18 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Label ID="lblTitle" runat="server" />
-    <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" CausesValidation="false" />
+    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" CausesValidation="false" />
     <asp:Button ID="btnSearchDistributionLists" runat="server" OnClick="btnSearchDistributionLists_Click" CausesValidation="false" Visible="false" />
     <asp:Button ID="btnReload" runat="server" OnClick="btnReload_Click" CausesValidation="false" Visible="false" />
     <table width="100%">
         <tr id="trSearch" runat="server"><td>
             <asp:UpdatePanel ID="UpdatePanelSearch" runat="server"><ContentTemplate>
                 <asp:TextBox ID="txtName" runat="server" />
-                <asp:TextBox ID="txtDescription" runat="server" />
+                Description <asp:TextBox ID="txtDescription" runat="server" />
                 <input type="radio" id="rdbYes" runat="server" name="rdbActive" checked="true" />
                 <input type="radio" id="rdbNo" runat="server" name="rdbActive" />
                 <input type="radio" id="rdbAll" runat="server" name="rdbActive" />
-                <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" CausesValidation="false" />
+                <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" CausesValidation="false" />
             </ContentTemplate></asp:UpdatePanel>
         </td></tr>
         <tr id="trGridResults" runat="server" visible="false"><td>
@@ -43,17 +43,17 @@
                 <asp:CheckBox ID="chkProfile" runat="server" AutoPostBack="true" OnCheckedChanged="chkProfile_Checked" Visible="false" />
                 <span id="lblProfile" runat="server" visible="false"></span>
                 <asp:DropDownList ID="ddlProfiles" runat="server" Visible="false" />
-                <asp:Button ID="btnCreateList" runat="server" OnClick="btnCreateList_Click" ValidationGroup="New" />
+                <asp:Button ID="btnCreateList" Text="Create list" runat="server" OnClick="btnCreateList_Click" ValidationGroup="New" />
             </ContentTemplate></asp:UpdatePanel>
         </td></tr>
         <tr id="trEdit" runat="server" visible="false"><td>
             <asp:UpdatePanel ID="UpdatePanelEdit" runat="server" UpdateMode="Conditional"><ContentTemplate>
-                <asp:TextBox ID="txtEditName" runat="server" />
+                Edit name <asp:TextBox ID="txtEditName" runat="server" />
                 <asp:RequiredFieldValidator ID="rfvtxtEditName" runat="server" ControlToValidate="txtEditName" Text="*" ValidationGroup="Edit" />
                 <asp:Label ID="lblValidEditName" runat="server" />
                 <asp:TextBox ID="txtEditDescription" runat="server" />
-                <asp:CheckBox ID="chkActive" runat="server" />
-                <asp:Button ID="btnApplyEdit" runat="server" OnClick="btnApplyEdit_Click" ValidationGroup="Edit" />
+                Active <asp:CheckBox ID="chkActive" runat="server" />
+                <asp:Button ID="btnApplyEdit" Text="Apply edit" runat="server" OnClick="btnApplyEdit_Click" ValidationGroup="Edit" />
             </ContentTemplate></asp:UpdatePanel>
         </td></tr>
         <tr id="trGridEditResults" runat="server" visible="false"><td>
@@ -68,12 +68,12 @@
                         <asp:TemplateField>
                             <ItemTemplate><asp:Label ID="lblRecipient" runat="server" /></ItemTemplate>
                             <EditItemTemplate><uc:SupplyTrackAutoCompleteUserEmail ID="txtAutoCompEditRecipient" runat="server" WebServiceType="UserAndEmail" /></EditItemTemplate>
-                            <FooterTemplate><uc:SupplyTrackAutoCompleteUserEmail ID="txtAutoCompAddRecipient" runat="server" WebServiceType="UserAndEmail" /></FooterTemplate>
+                            <FooterTemplate>Auto comp add recipient <uc:SupplyTrackAutoCompleteUserEmail ID="txtAutoCompAddRecipient" runat="server" WebServiceType="UserAndEmail" /></FooterTemplate>
                         </asp:TemplateField>
                         <asp:TemplateField>
                             <ItemTemplate><asp:Label ID="lblActiveItem" runat="server" /></ItemTemplate>
                             <EditItemTemplate><asp:DropDownList ID="ddlActiveItem" runat="server"><asp:ListItem Value="1" Text="&#10003;" /><asp:ListItem Value="0" Text="&#10007;" /></asp:DropDownList></EditItemTemplate>
-                            <FooterTemplate><asp:DropDownList ID="ddlAddActiveItem" runat="server"><asp:ListItem Value="1" Text="&#10003;" /><asp:ListItem Value="0" Text="&#10007;" /></asp:DropDownList></FooterTemplate>
+                            <FooterTemplate>Add active item <asp:DropDownList ID="ddlAddActiveItem" runat="server"><asp:ListItem Value="1" Text="&#10003;" /><asp:ListItem Value="0" Text="&#10007;" /></asp:DropDownList></FooterTemplate>
                         </asp:TemplateField>
                         <asp:TemplateField>
                             <ItemTemplate><asp:Button ID="btnEditItem" runat="server" CommandName="Edit" CausesValidation="false" Text="&#9998;" />

@@ -10,44 +10,44 @@
     <asp:ScriptManager ID="scm1" runat="server" />
     <dramwind:Dialog ID="dlgAlreadySent" runat="server" />
     <asp:Label ID="Label2" runat="server" />
-    <asp:Button ID="btnContinue" runat="server" OnClick="btnContinue_Click" />
+    <asp:Button ID="btnContinue" Text="Continue" runat="server" OnClick="btnContinue_Click" />
     <input type="button" id="Button1" runat="server" />
     <div id="lblTitulo" runat="server"></div>
     <asp:Label ID="lblMessage" runat="server" />
     <asp:DropDownList ID="ddlDocType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlDocType_SelectedIndexChanged" />
     <div id="lblDocs" runat="server"></div>
-    <uc:SupplyTrackAutocompleteAdd ID="acPurchaseInvoice" runat="server" OnSelect="Document_Select" WebServiceType="PurchaseInvoice" />
-    <uc:SupplyTrackAutocompleteAdd ID="acPurchaseOrder" runat="server" OnSelect="Document_Select" WebServiceType="PurchaseOrder" />
-    <uc:SupplyTrackAutocompleteAdd ID="acTransportDocument" runat="server" OnSelect="Document_Select" WebServiceType="TransportDocument" />
-    <uc:SupplyTrackAutocompleteAdd ID="acYMSReception" runat="server" OnSelect="Document_Select" WebServiceType="YMSReception" />
-    <uc:SupplyTrackAutocompleteAdd ID="acWMSReception" runat="server" OnSelect="Document_Select" WebServiceType="WMSReception" />
-    <uc:SupplyTrackAutocompleteAdd ID="acPurchaseQuote" runat="server" OnSelect="Document_Select" WebServiceType="PurchaseQuotation" />
-    <uc:SupplyTrackAutocompleteAdd ID="acLogisticPurchaseOrder" runat="server" OnSelect="Document_Select" WebServiceType="LogisticPurchaseOrder" />
-    <uc:SupplyTrackAutocompleteAdd ID="acCargoRelease" runat="server" OnSelect="Document_Select" WebServiceType="CargoRelease" />
-    <uc:SupplyTrackAutocompleteAdd ID="acLogisticBilling" runat="server" OnSelect="Document_Select" WebServiceType="LogisticBilling" />
-    <uc:SupplyTrackAutocompleteAdd ID="acImportExport" runat="server" OnSelect="Document_Select" WebServiceType="ImportExport" />
-    <uc:SupplyTrackAutocompleteAdd ID="acOriginCertificate" runat="server" OnSelect="Document_Select" WebServiceType="CertificateOrigin" />
-    <uc:SupplyTrackAutocompleteAdd ID="acSaleOrder" runat="server" OnSelect="Document_Select" WebServiceType="SaleOrder" />
-    <uc:SupplyTrackAutocompleteAdd ID="acSaleInvoice" runat="server" OnSelect="Document_Select" WebServiceType="SaleInvoice" />
-    <uc:SupplyTrackAutocompleteAdd ID="acAffidavitOrigin" runat="server" OnSelect="Document_Select" WebServiceType="AffidavitOrigin" />
-    <uc:SupplyTrackAutocompleteAdd ID="acExtraCharges" runat="server" OnSelect="Document_Select" WebServiceType="LogisticBillingExtraCharges" />
-    <uc:SupplyTrackAutocompleteAdd ID="acValueManifest" runat="server" OnSelect="Document_Select" WebServiceType="ValueManifest" />
-    <asp:DropDownList ID="ddlAttachments" runat="server" />
+    Purchase invoice <uc:SupplyTrackAutocompleteAdd ID="acPurchaseInvoice" runat="server" OnSelect="Document_Select" WebServiceType="PurchaseInvoice" />
+    Purchase order <uc:SupplyTrackAutocompleteAdd ID="acPurchaseOrder" runat="server" OnSelect="Document_Select" WebServiceType="PurchaseOrder" />
+    Transport document <uc:SupplyTrackAutocompleteAdd ID="acTransportDocument" runat="server" OnSelect="Document_Select" WebServiceType="TransportDocument" />
+    YMS reception <uc:SupplyTrackAutocompleteAdd ID="acYMSReception" runat="server" OnSelect="Document_Select" WebServiceType="YMSReception" />
+    WMS reception <uc:SupplyTrackAutocompleteAdd ID="acWMSReception" runat="server" OnSelect="Document_Select" WebServiceType="WMSReception" />
+    Purchase quote <uc:SupplyTrackAutocompleteAdd ID="acPurchaseQuote" runat="server" OnSelect="Document_Select" WebServiceType="PurchaseQuotation" />
+    Logistic purchase order <uc:SupplyTrackAutocompleteAdd ID="acLogisticPurchaseOrder" runat="server" OnSelect="Document_Select" WebServiceType="LogisticPurchaseOrder" />
+    Cargo release <uc:SupplyTrackAutocompleteAdd ID="acCargoRelease" runat="server" OnSelect="Document_Select" WebServiceType="CargoRelease" />
+    Logistic billing <uc:SupplyTrackAutocompleteAdd ID="acLogisticBilling" runat="server" OnSelect="Document_Select" WebServiceType="LogisticBilling" />
+    Import export <uc:SupplyTrackAutocompleteAdd ID="acImportExport" runat="server" OnSelect="Document_Select" WebServiceType="ImportExport" />
+    Origin certificate <uc:SupplyTrackAutocompleteAdd ID="acOriginCertificate" runat="server" OnSelect="Document_Select" WebServiceType="CertificateOrigin" />
+    Sale order <uc:SupplyTrackAutocompleteAdd ID="acSaleOrder" runat="server" OnSelect="Document_Select" WebServiceType="SaleOrder" />
+    Sale invoice <uc:SupplyTrackAutocompleteAdd ID="acSaleInvoice" runat="server" OnSelect="Document_Select" WebServiceType="SaleInvoice" />
+    Affidavit origin <uc:SupplyTrackAutocompleteAdd ID="acAffidavitOrigin" runat="server" OnSelect="Document_Select" WebServiceType="AffidavitOrigin" />
+    Extra charges <uc:SupplyTrackAutocompleteAdd ID="acExtraCharges" runat="server" OnSelect="Document_Select" WebServiceType="LogisticBillingExtraCharges" />
+    Value manifest <uc:SupplyTrackAutocompleteAdd ID="acValueManifest" runat="server" OnSelect="Document_Select" WebServiceType="ValueManifest" />
+    Attachments <asp:DropDownList ID="ddlAttachments" runat="server" />
     <asp:Label ID="lblInvoiceNumber" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="aInv" runat="server" />
-    <uc:SupplyTrackAutocompleteInvoiceByPedimento ID="aInvPed" runat="server" WebServiceType="SelectInvoiceByPedimentoWS" />
-    <uc:SupplyTrackAutocompleteAdd ID="aInvAFI" runat="server" WebServiceType="SelectInvoiceByAFIWS" />
-    <asp:RadioButtonList ID="rblAllDocs" runat="server"><asp:ListItem Value="N" Selected="True" /><asp:ListItem Value="S" /></asp:RadioButtonList>
+    A inv <uc:SupplyTrackAutocompleteAdd ID="aInv" runat="server" />
+    A inv ped <uc:SupplyTrackAutocompleteInvoiceByPedimento ID="aInvPed" runat="server" WebServiceType="SelectInvoiceByPedimentoWS" />
+    A inv AFI <uc:SupplyTrackAutocompleteAdd ID="aInvAFI" runat="server" WebServiceType="SelectInvoiceByAFIWS" />
+    All docs <asp:RadioButtonList ID="rblAllDocs" runat="server"><asp:ListItem Value="N" Selected="True" /><asp:ListItem Value="S" /></asp:RadioButtonList>
     <asp:Label ID="lblInvoiceDate" runat="server" />
-    <asp:TextBox ID="txtFechaInicial" runat="server" />
+    Fecha inicial <asp:TextBox ID="txtFechaInicial" runat="server" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtFechaInicial" Mask="99/99/9999" MaskType="Date" />
         <dramcale:Calendar ID="CalendarFecSalidaIni" runat="server" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlToValidate="txtFechaInicial" ControlExtender="MaskedEditExtender1" />
     <asp:Label ID="lblContainer" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="aContainers" runat="server" WebServiceType="SelectContainerWS" />
+    A containers <uc:SupplyTrackAutocompleteAdd ID="aContainers" runat="server" WebServiceType="SelectContainerWS" />
     <table><tr id="trCheckBoxFilter" runat="server"><td></td></tr></table>
     <asp:Label ID="lblGetAttachments" runat="server" />
-    <asp:CheckBoxList ID="cblFilters" runat="server" OnSelectedIndexChanged="cblFilters_SelectedIndexChanged" />
+    Filters <asp:CheckBoxList ID="cblFilters" runat="server" OnSelectedIndexChanged="cblFilters_SelectedIndexChanged" />
     <asp:Label ID="lblNotRelatedDocuments" runat="server" />
     <obougrid:Grid ID="obgDocuments" runat="server" AutoGenerateColumns="false" OnRowDataBound="obgDocuments_RowDataBound">
       <Columns>
@@ -68,8 +68,8 @@
       </Templates>
     </obougrid:Grid>
     <asp:UpdatePanel ID="udpButtons1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnRemoveDocuments" runat="server" OnClick="btnRemoveDocuments_Click" />
-    <asp:Button ID="btnGenerateDocuments" runat="server" OnClick="btnGenerateDocuments_Click" />
+    <asp:Button ID="btnRemoveDocuments" Text="Remove documents" runat="server" OnClick="btnRemoveDocuments_Click" />
+    <asp:Button ID="btnGenerateDocuments" Text="Generate documents" runat="server" OnClick="btnGenerateDocuments_Click" />
     <asp:UpdatePanel ID="upControls" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:GridView ID="grdDocumentsFiles" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdDocumentsFiles_RowDataBound">
         <Columns>
@@ -107,9 +107,9 @@
         <obougrid:GridTemplate ID="NumeroDocumento" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="eDocument" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="StatusVUCEM" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
-        <obougrid:GridTemplate ID="XMLDownloadRequest" runat="server"><Template><asp:LinkButton ID="lkbXMLDownloadRequest" runat="server" CommandArgument='<%# Container.Value %>' OnClick="lkbXMLDownloadRequest_Click" /></Template></obougrid:GridTemplate>
-        <obougrid:GridTemplate ID="XMLDownload" runat="server"><Template><asp:LinkButton ID="lkbXMLDownload" runat="server" CommandArgument='<%# Container.Value %>' OnClick="lkbXMLDownload_Click" /></Template></obougrid:GridTemplate>
-        <obougrid:GridTemplate ID="AcuseDownload" runat="server"><Template><asp:LinkButton ID="lkbAcuseDownload" runat="server" CommandArgument='<%# Container.Value %>' OnClick="lkbAcuseDownload_OnClick" /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="XMLDownloadRequest" runat="server"><Template><asp:LinkButton ID="lkbXMLDownloadRequest" Text="XML download request" runat="server" CommandArgument='<%# Container.Value %>' OnClick="lkbXMLDownloadRequest_Click" /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="XMLDownload" runat="server"><Template><asp:LinkButton ID="lkbXMLDownload" Text="XML download" runat="server" CommandArgument='<%# Container.Value %>' OnClick="lkbXMLDownload_Click" /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="AcuseDownload" runat="server"><Template><asp:LinkButton ID="lkbAcuseDownload" Text="Acuse download" runat="server" CommandArgument='<%# Container.Value %>' OnClick="lkbAcuseDownload_OnClick" /></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="Select" runat="server"><Template><asp:CheckBox ID="cbSelect" runat="server" /><asp:HiddenField ID="hdnGUID" runat="server" Value='<%# Container.Value %>' /></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="IdAttachedFile" runat="server"><Template><asp:HiddenField ID="hdnIdAttachedFile" runat="server" Value='<%# Container.Value %>' /></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="FileGUID" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
@@ -118,15 +118,15 @@
         <obougrid:GridTemplate ID="HeaderSelectTemplate" runat="server"><Template></Template></obougrid:GridTemplate>
       </Templates>
     </obougrid:Grid>
-    <asp:Button ID="btnZip" runat="server" OnClick="btnZip_Click" />
-    <asp:Button ID="btnDigitalizar" runat="server" OnClick="btnDigitalizar_Click" />
+    <asp:Button ID="btnZip" Text="Zip" runat="server" OnClick="btnZip_Click" />
+    <asp:Button ID="btnDigitalizar" Text="Digitalizar" runat="server" OnClick="btnDigitalizar_Click" />
     <asp:Button ID="btnDigitalizarFielPedimento" runat="server" OnClick="btnDigitalizarFielPedimento_Click" />
-    <asp:Button ID="btnActualizarEstatus" runat="server" OnClick="btnActualizarEstatus_Click" />
-    <asp:Button ID="btnZipandSend" runat="server" OnClick="btnZipandSend_Click" />
+    <asp:Button ID="btnActualizarEstatus" Text="Actualizar estatus" runat="server" OnClick="btnActualizarEstatus_Click" />
+    <asp:Button ID="btnZipandSend" Text="Zipand send" runat="server" OnClick="btnZipandSend_Click" />
     <asp:HiddenField ID="hdnAux" runat="server" />
     <ajax:ModalPopupExtender ID="MP" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
     <dramwind:Dialog ID="dlgRFC" runat="server" />
-    <asp:RadioButtonList ID="rblRFC" runat="server" OnSelectedIndexChanged="rblRFC_SelectedIndexChanged" />
-    <asp:Button ID="btnApplyRFC" runat="server" />
+    RFC <asp:RadioButtonList ID="rblRFC" runat="server" OnSelectedIndexChanged="rblRFC_SelectedIndexChanged" />
+    <asp:Button ID="btnApplyRFC" Text="Apply RFC" runat="server" />
 </asp:Content>

@@ -12,7 +12,7 @@
             <asp:ListItem Value="es-MX">es-MX</asp:ListItem>
             <asp:ListItem Value="en-US">en-US</asp:ListItem>
         </asp:DropDownList> <asp:CheckBox ID="CheckBoxIsPrivate" runat="server" /></td></tr>
-        <tr><td><asp:Label ID="Label1" runat="server" /></td><td><asp:TextBox ID="TextBoxTitle" runat="server" /></td></tr>
+        <tr><td><asp:Label ID="Label1" Text="Box title" runat="server" /></td><td><asp:TextBox ID="TextBoxTitle" runat="server" /></td></tr>
     </table>
     <asp:Label ID="LblEncrypted" runat="server" />
     <asp:Button ID="btnSearchContent" runat="server" Text="?" OnClick="btnSearchContent_Click" />

@@ -18,40 +18,40 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:UpdatePanel ID="udpEventManagment" runat="server" OnLoad="udpEventManagment_Load"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
-    <asp:Button ID="btnFullScreen" runat="server" OnClick="btnFullScreen_Click" />
-    <input type="button" id="btnExitFullScreen" runat="server" />
-    <input type="button" id="btnClose" runat="server" />
+    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
+    <asp:Button ID="btnFullScreen" Text="Full screen" runat="server" OnClick="btnFullScreen_Click" />
+    <input type="button" id="btnExitFullScreen" value="Exit full screen" runat="server" />
+    <input type="button" id="btnClose" value="Close" runat="server" />
     <table id="tblCtl" runat="server"><tr><td></td></tr></table>
     <dramcomb:Combobox ID="cmbDocumentType" runat="server" OnChange="cmbDocumentType_Change" />
-    <uc:SupplyTrackSearchOrder ID="soOrder" runat="server" />
-    <uc:SupplyTrackSearchInvoice ID="siInvoice" runat="server" />
-    <uc:SupplyTrackSearchBL ID="sbBL" runat="server" />
-    <uc:SupplyTrackSearchWMSReception ID="srReception" runat="server" />
-    <uc:SupplyTrackSearchYMSReception ID="syYMSReception" runat="server" />
-    <uc:SupplyTrackSearchCargoRelease ID="scCargoRelease" runat="server" />
-    <uc:SupplyTrackSearchPedimento ID="spPedimento" runat="server" />
-    <uc:SupplyTrackSearchRelease ID="srRelease" runat="server" />
-    <uc:SupplyTrackSearchWWithdrawal ID="swWithdrawal" runat="server" />
-    <uc:SupplyTrackSearchBLMaster ID="sbBLMaster" runat="server" />
-    <asp:RadioButtonList ID="rblOptions" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblOptions_SelectedIndexChanged" />
-    <uc:SupplyTrackSearchPartModel ID="searchPartModelNo" runat="server" />
-    <asp:TextBox ID="txtInitialDate" runat="server" />
+    Order <uc:SupplyTrackSearchOrder ID="soOrder" runat="server" />
+    Si invoice <uc:SupplyTrackSearchInvoice ID="siInvoice" runat="server" />
+    BL <uc:SupplyTrackSearchBL ID="sbBL" runat="server" />
+    Reception <uc:SupplyTrackSearchWMSReception ID="srReception" runat="server" />
+    YMS reception <uc:SupplyTrackSearchYMSReception ID="syYMSReception" runat="server" />
+    Cargo release <uc:SupplyTrackSearchCargoRelease ID="scCargoRelease" runat="server" />
+    Pedimento <uc:SupplyTrackSearchPedimento ID="spPedimento" runat="server" />
+    Release <uc:SupplyTrackSearchRelease ID="srRelease" runat="server" />
+    Withdrawal <uc:SupplyTrackSearchWWithdrawal ID="swWithdrawal" runat="server" />
+    BL master <uc:SupplyTrackSearchBLMaster ID="sbBLMaster" runat="server" />
+    Options <asp:RadioButtonList ID="rblOptions" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblOptions_SelectedIndexChanged" />
+    Part model no <uc:SupplyTrackSearchPartModel ID="searchPartModelNo" runat="server" />
+    Initial date <asp:TextBox ID="txtInitialDate" runat="server" />
     <ajax:MaskedEditExtender ID="mskInitialDate" runat="server" TargetControlID="txtInitialDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="vldInitialDate" runat="server" ControlExtender="mskInitialDate" ControlToValidate="txtInitialDate" />
     <dramcale:Calendar ID="cldrInitialDate" runat="server" />
-    <asp:TextBox ID="txtFinalDate" runat="server" />
+    Final date <asp:TextBox ID="txtFinalDate" runat="server" />
     <ajax:MaskedEditExtender ID="mskFinalDate" runat="server" TargetControlID="txtFinalDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="vldFinalDate" runat="server" ControlExtender="mskFinalDate" ControlToValidate="txtFinalDate" />
     <dramcale:Calendar ID="cldrFinalDate" runat="server" />
-    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
+    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" />
     <div id="divHere" runat="server"></div>
     <asp:GridView ID="grdEventManagement" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdEventManagement_RowDataBound" OnRowCommand="grdEventManagement_RowCommand" >
         <Columns>
             <asp:TemplateField><ItemTemplate><%# Eval("OrderNumber") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("ReleaseNumber") %></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Label ID="lnkPickupDateRelease" runat="server" /><asp:Button ID="lnkPickupRelease" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Label ID="lnkPickupDateRelease" runat="server" /><asp:Button ID="lnkPickupRelease" Text="Pickup release" runat="server" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><a id="lnkInvoice" runat="server"><%# Eval("InvoiceNumber") %></a><asp:Label ID="lblInvoice" runat="server" Visible="false" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:GridView ID="grdInvoiceSCM" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstInvoiceSCM") %>'><Columns><asp:BoundField DataField="NumeroFactura" /><asp:TemplateField><ItemTemplate><asp:Label ID="lblInvoiceNumber" runat="server" Text='<%# Eval("NumeroFactura") %>' /><asp:Label ID="lblIdInvoice" runat="server" Text='<%# Eval("IdFactura") %>' /></ItemTemplate></asp:TemplateField></Columns></asp:GridView><asp:Label ID="lblInvoiceSCM" runat="server" /><asp:Button ID="btnInvoiceSCM" runat="server" Visible="false" /><asp:Panel ID="pnlInvoiceSCM" runat="server" /><asp:Panel ID="pnlInvoiceSCMServices" runat="server" /><asp:HyperLink ID="hlkInvoiceSCMNumber" runat="server" Visible="false" /></ItemTemplate></asp:TemplateField>
@@ -66,7 +66,7 @@
             <asp:TemplateField><ItemTemplate><asp:GridView ID="grdWMSSCM" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstWMSSCM") %>'><Columns><asp:BoundField DataField="NumeroFactura" /><asp:TemplateField><ItemTemplate><asp:Label ID="lblInvoiceNumber" runat="server" Text='<%# Eval("NumeroFactura") %>' /><asp:Label ID="lblIdInvoice" runat="server" Text='<%# Eval("IdFactura") %>' /></ItemTemplate></asp:TemplateField></Columns></asp:GridView><asp:Label ID="lblWMSSCM" runat="server" /><asp:Button ID="btnWMSSCM" runat="server" Visible="false" /><asp:Panel ID="pnlWMSSCM" runat="server" /><asp:Panel ID="pnlWMSSCMServices" runat="server" /><asp:HyperLink ID="hlkWMSSCMNumber" runat="server" Visible="false" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><a id="lnkCR" runat="server"></a><asp:Label ID="lblCR" runat="server" Visible="false" /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Label ID="lnkPickupDateCargoRelease" runat="server" /><asp:Button ID="lnkPickupCargoRelease" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Label ID="lnkPickupDateCargoRelease" runat="server" /><asp:Button ID="lnkPickupCargoRelease" Text="Pickup cargo release" runat="server" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:GridView ID="grdCargoReleaseSCM" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstCargoReleaseSCM") %>'><Columns><asp:BoundField DataField="NumeroFactura" /><asp:TemplateField><ItemTemplate><asp:Label ID="lblInvoiceNumber" runat="server" Text='<%# Eval("NumeroFactura") %>' /><asp:Label ID="lblIdInvoice" runat="server" Text='<%# Eval("IdFactura") %>' /></ItemTemplate></asp:TemplateField></Columns></asp:GridView><asp:Label ID="lblCargoReleaseSCM" runat="server" /><asp:Button ID="btnCargoReleaseSCM" runat="server" Visible="false" /><asp:Panel ID="pnlCargoReleaseSCM" runat="server" /><asp:Panel ID="pnlCargoReleaseSCMServices" runat="server" /><asp:HyperLink ID="hlkCargoReleaseSCMNumber" runat="server" Visible="false" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><a id="lnkWW" runat="server"></a><asp:Label ID="lblWW" runat="server" Visible="false" /></ItemTemplate></asp:TemplateField>

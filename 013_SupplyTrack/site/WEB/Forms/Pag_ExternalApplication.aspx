@@ -19,12 +19,12 @@
     </asp:Panel>
     <asp:Panel ID="pnlAppEdit" runat="server">
         <asp:TextBox ID="txtAppID" runat="server" />
-        <asp:TextBox ID="txtAppName" runat="server" />
-        <asp:DropDownList ID="ddlAppEntity" runat="server" />
-        <asp:TextBox ID="txtAppSymKey" runat="server" />
-        <uc:DateTimePicker ID="dtpAppStart" runat="server" />
-        <uc:DateTimePicker ID="dtpAppEnd" runat="server" />
-        <asp:CheckBox ID="chkAppActive" runat="server" />
+        App name <asp:TextBox ID="txtAppName" runat="server" />
+        App entity <asp:DropDownList ID="ddlAppEntity" runat="server" />
+        App sym key <asp:TextBox ID="txtAppSymKey" runat="server" />
+        App start <uc:DateTimePicker ID="dtpAppStart" runat="server" />
+        App end <uc:DateTimePicker ID="dtpAppEnd" runat="server" />
+        App active <asp:CheckBox ID="chkAppActive" runat="server" />
         <asp:Button ID="btnAppApply" runat="server" OnClick="btnAppApply_Click" Text="Apply" />
         <asp:Button ID="btnAppDelete" runat="server" OnClick="btnAppDelete_Click" Text="Delete" />
         <asp:Button ID="btnAppCancel" runat="server" OnClick="btnAppCancel_Click" Text="Cancel" />
@@ -41,12 +41,12 @@
         <asp:Button ID="btnUserNew" runat="server" OnClick="btnUserNew_Click" Text="New" />
     </asp:Panel>
     <asp:Panel ID="pnlUserEdit" runat="server">
-        <asp:TextBox ID="txtUserName" runat="server" />
-        <asp:TextBox ID="txtUserCode" runat="server" />
-        <asp:DropDownList ID="ddlUserOwner" runat="server" />
-        <uc:DateTimePicker ID="dtpUserStart" runat="server" />
-        <uc:DateTimePicker ID="dtpUserEnd" runat="server" />
-        <asp:CheckBox ID="chkUserActive" runat="server" />
+        User name <asp:TextBox ID="txtUserName" runat="server" />
+        User code <asp:TextBox ID="txtUserCode" runat="server" />
+        User owner <asp:DropDownList ID="ddlUserOwner" runat="server" />
+        User start <uc:DateTimePicker ID="dtpUserStart" runat="server" />
+        User end <uc:DateTimePicker ID="dtpUserEnd" runat="server" />
+        User active <asp:CheckBox ID="chkUserActive" runat="server" />
         <asp:Button ID="btnUserApply" runat="server" OnClick="btnUserApply_Click" Text="Apply" />
         <asp:Button ID="btnUserDelete" runat="server" OnClick="btnUserDelete_Click" Text="Delete" />
         <asp:Button ID="btnUserCancel" runat="server" OnClick="btnUserCancel_Click" Text="Cancel" />

@@ -12,17 +12,17 @@
     <asp:Panel ID="pnlPopup" runat="server" />
     <asp:UpdatePanel ID="udpTitle" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblTitle" runat="server" />
-    <asp:Button ID="btnNew" runat="server" CausesValidation="false" OnClick="btnNew_OnClick" />
-    <asp:Button ID="btnSearch" runat="server" CausesValidation="false" OnClick="btnSearch_OnClick" />
-    <asp:Button ID="btnPrint" runat="server" />
+    <asp:Button ID="btnNew" Text="New" runat="server" CausesValidation="false" OnClick="btnNew_OnClick" />
+    <asp:Button ID="btnSearch" Text="Search" runat="server" CausesValidation="false" OnClick="btnSearch_OnClick" />
+    <asp:Button ID="btnPrint" Text="Print" runat="server" />
     <asp:UpdatePanel ID="udpSearchInvoices" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblSearchInvoicesTitle" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblSearchInvoicesTitle" runat="server" />
     <table id="tblSearchInvoices" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblSearchInvioceFormat" runat="server" />
-    <asp:TextBox ID="txtSearchInvoicesAutoComplete" runat="server" />
+    Search invoices auto complete <asp:TextBox ID="txtSearchInvoicesAutoComplete" runat="server" />
     <asp:HiddenField ID="hdfIdFacturaAutoComplete" runat="server" />
-    <asp:Button ID="btnSelectInvoice" runat="server" CausesValidation="false" OnClick="btnSelectInvoice_OnClick" />
+    <asp:Button ID="btnSelectInvoice" Text="Select invoice" runat="server" CausesValidation="false" OnClick="btnSelectInvoice_OnClick" />
     <asp:Label ID="lblHeaderMessagesInvoiceData" runat="server" />
     <asp:UpdatePanel ID="udpInvoiceHeader" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblInvoiceHeaderTitle" runat="server"><tr><td></td></tr></table>
@@ -30,30 +30,30 @@
     <table id="tblInvoiceHeader" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblInvoiceNumber" runat="server" />
     <asp:UpdatePanel ID="udpAutocomplete" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:TextBox ID="txtInvoiceNumber" runat="server" />
-    <asp:CheckBox ID="chkAutogenerateInvoiceNumber" runat="server" OnCheckedChanged="chkAutogenerateInvoiceNumber_OnCheckedChanged" />
+    Invoice number <asp:TextBox ID="txtInvoiceNumber" runat="server" />
+    Autogenerate invoice number <asp:CheckBox ID="chkAutogenerateInvoiceNumber" runat="server" OnCheckedChanged="chkAutogenerateInvoiceNumber_OnCheckedChanged" />
     <asp:RequiredFieldValidator ID="rfvTxtInvoiceNumber" runat="server" ControlToValidate="txtInvoiceNumber" />
     <asp:RegularExpressionValidator ID="revInvoiceNumber" runat="server" ControlToValidate="txtInvoiceNumber" ValidationExpression=".*" />
     <asp:Label ID="lblTypeOfInvoice" runat="server" />
-    <asp:DropDownList ID="ddlTypeOfInvoice" runat="server" />
+    Type of invoice <asp:DropDownList ID="ddlTypeOfInvoice" runat="server" />
     <asp:CompareValidator ID="cmvInvoiceType" runat="server" ControlToValidate="ddlTypeOfInvoice" Operator="NotEqual" ValueToCompare="-1" />
     <asp:Label ID="lblInvoiceDate" runat="server" />
-    <asp:TextBox ID="txtInvoiceDate" runat="server" />
+    Invoice date <asp:TextBox ID="txtInvoiceDate" runat="server" />
     <dramcale:Calendar ID="calInvoiceDate" runat="server" />
     <ajax:MaskedEditExtender ID="meeInvoiceDate" runat="server" TargetControlID="txtInvoiceDate" Mask="99/99/9999" MaskType="Date" />
     <asp:RequiredFieldValidator ID="rfvtxtInvoiceDate" runat="server" ControlToValidate="txtInvoiceDate" />
     <asp:Label ID="lblUUID" runat="server" />
-    <asp:TextBox ID="txtUUID" runat="server" />
+    UUID <asp:TextBox ID="txtUUID" runat="server" />
     <asp:Label ID="lblControlNumber" runat="server" />
-    <asp:TextBox ID="txtControlNumber" runat="server" />
+    Control number <asp:TextBox ID="txtControlNumber" runat="server" />
     <asp:Label ID="lblCOVE" runat="server" />
-    <asp:TextBox ID="txtCOVE" runat="server" />
+    COVE <asp:TextBox ID="txtCOVE" runat="server" />
     <asp:Label ID="lblRefServicioAlmacen" runat="server" />
-    <asp:TextBox ID="txtRefServicioAlmacen" runat="server" />
+    Ref servicio almacen <asp:TextBox ID="txtRefServicioAlmacen" runat="server" />
     <asp:Label ID="lblNumeroExportadorAutorizado" runat="server" />
-    <asp:TextBox ID="txtNumeroExportadorAutorizado" runat="server" />
+    Numero exportador autorizado <asp:TextBox ID="txtNumeroExportadorAutorizado" runat="server" />
     <asp:Label ID="lblFungeCertificadoOrigen" runat="server" />
-    <asp:CheckBox ID="chkFungeCertificadoOrigen" runat="server" />
+    Funge certificado origen <asp:CheckBox ID="chkFungeCertificadoOrigen" runat="server" />
     <table id="tblSupplierCustomerLocationTitle" runat="server"><tr><td></td></tr></table>
     <table id="tblSupplierLocationTitle" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblSupplierLocationTitle" runat="server" />
@@ -61,7 +61,7 @@
     <asp:Label ID="lblCustomerLocationTitle" runat="server" />
     <table id="tblSupplierCustomerLocation" runat="server"><tr><td></td></tr></table>
     <table id="tblSupplierLocation" runat="server"><tr><td></td></tr></table>
-    <asp:TextBox ID="txtSuplierLocationNumber" runat="server" />
+    Suplier location number <asp:TextBox ID="txtSuplierLocationNumber" runat="server" />
     <asp:HiddenField ID="hdnSupplierLocationId" runat="server" />
     <asp:HiddenField ID="hdnSupplierId" runat="server" />
     <asp:RequiredFieldValidator ID="rfvtxtSuplierLocationNumber" runat="server" ControlToValidate="txtSuplierLocationNumber" />
@@ -72,12 +72,12 @@
     <asp:Label ID="lblSupplierAddress" runat="server" />
     <asp:Label ID="lblSupplierCityZipCode" runat="server" />
     <asp:Label ID="lblCity" runat="server" />
-    <asp:CheckBox ID="chkCity" runat="server" />
+    City <asp:CheckBox ID="chkCity" runat="server" />
     <asp:Label ID="lblSupplierState" runat="server" />
     <asp:Label ID="lblState" runat="server" />
-    <asp:CheckBox ID="chkState" runat="server" />
+    State <asp:CheckBox ID="chkState" runat="server" />
     <asp:Label ID="lblSupplierCountry" runat="server" />
-    <asp:TextBox ID="txtCompanyShipperAuto" runat="server" />
+    Company shipper auto <asp:TextBox ID="txtCompanyShipperAuto" runat="server" />
     <asp:HiddenField ID="hdnIdCompanyShipper" runat="server" />
     <asp:Label ID="lblCompanyShipperCorporateName" runat="server" />
     <asp:Label ID="lblCompanyShipperAddress" runat="server" />
@@ -86,7 +86,7 @@
     <asp:Label ID="lblCompanyShipperCountry" runat="server" />
     <table id="tblCustomerLocation" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblCustomerLocationNumber" runat="server" />
-    <asp:TextBox ID="txtCustomerLocationNumber" runat="server" />
+    Customer location number <asp:TextBox ID="txtCustomerLocationNumber" runat="server" />
     <asp:HiddenField ID="hdnCustomerLocationId" runat="server" />
     <asp:HiddenField ID="hdnCustomerId" runat="server" />
     <asp:RequiredFieldValidator ID="rfvtxtCustomerLocationNumber" runat="server" ControlToValidate="txtCustomerLocationNumber" />
@@ -97,21 +97,21 @@
     <asp:Label ID="lblCustomerAddress" runat="server" />
     <asp:Label ID="lblCustomerCityZipCode" runat="server" />
     <asp:Label ID="lblCityImpor1" runat="server" />
-    <asp:CheckBox ID="chkCityImpor1" runat="server" />
+    City impor 1 <asp:CheckBox ID="chkCityImpor1" runat="server" />
     <asp:Label ID="lblCustomerState" runat="server" />
     <asp:Label ID="lblStateImpor2" runat="server" />
-    <asp:CheckBox ID="chkStateImpor2" runat="server" />
+    State impor 2 <asp:CheckBox ID="chkStateImpor2" runat="server" />
     <asp:Label ID="lblCustomerCountry" runat="server" />
-    <asp:TextBox ID="txtDeliverTo" runat="server" />
+    Deliver to <asp:TextBox ID="txtDeliverTo" runat="server" />
     <asp:HiddenField ID="hdnIdDeliverTo" runat="server" />
     <asp:Label ID="lblDeliverToCorporateName" runat="server" />
     <asp:Label ID="lblDeliverToAddress" runat="server" />
     <asp:Label ID="lblDeliverToCityZipCode" runat="server" />
     <asp:Label ID="lblCityImpor2" runat="server" />
-    <asp:CheckBox ID="chkCityImpor2" runat="server" />
+    City impor 2 <asp:CheckBox ID="chkCityImpor2" runat="server" />
     <asp:Label ID="lblDeliverToState" runat="server" />
     <asp:Label ID="lblStateImpor3" runat="server" />
-    <asp:CheckBox ID="chlStateImpor2" runat="server" />
+    Chl state impor 2 <asp:CheckBox ID="chlStateImpor2" runat="server" />
     <asp:Label ID="lblDeliverToCountry" runat="server" />
     <table id="tblOtherDataPortTitle" runat="server"><tr><td></td></tr></table>
     <table id="tblOtherDataTitle" runat="server"><tr><td></td></tr></table>
@@ -122,24 +122,24 @@
     <webc:DropDownListEx ID="cmbCurrency" runat="server" OnSelectedIndexChanged="cmbCurrency_SelectedIndexChanged" />
     <asp:CompareValidator ID="cvcmbCurrency" runat="server" ControlToValidate="cmbCurrency" Operator="NotEqual" ValueToCompare="-1" />
     <asp:Label ID="lblCurrencyConversion" runat="server" />
-    <asp:TextBox ID="txtCurrencyConversion" runat="server" />
+    Currency conversion <asp:TextBox ID="txtCurrencyConversion" runat="server" />
     <asp:RegularExpressionValidator ID="revCurrencyFactor" runat="server" ControlToValidate="txtCurrencyConversion" ValidationExpression=".*" />
     <asp:RequiredFieldValidator ID="vldCurrencyFactor" runat="server" ControlToValidate="txtCurrencyConversion" />
     <asp:Label ID="lblUSDExchangeRate" runat="server" />
-    <asp:TextBox ID="txtExchangeRate" runat="server" />
+    Exchange rate <asp:TextBox ID="txtExchangeRate" runat="server" />
     <asp:Label ID="lblExchangeCurrency" runat="server" />
     <asp:Image ID="imgWarningCurrency" runat="server" />
     <asp:RegularExpressionValidator ID="revCurrencyChange" runat="server" ControlToValidate="txtExchangeRate" ValidationExpression=".*" />
     <asp:RequiredFieldValidator ID="rfvCurrencyChange" runat="server" ControlToValidate="txtExchangeRate" />
     <table id="tblOtherData" runat="server"><tr><td></td></tr></table>
-    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
+    Auto comp buyer <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
     <webc:DropDownListEx ID="cmbIncoterm" runat="server" />
     <asp:CompareValidator ID="CompareValidator1" runat="server" ControlToValidate="txtInvoiceDate" Operator="DataTypeCheck" Type="String" />
-    <asp:TextBox ID="txtObservations" runat="server" />
+    Observations <asp:TextBox ID="txtObservations" runat="server" />
     <table><tr id="trAttachedFiles" runat="server"><td></td></tr></table>
-    <asp:Button ID="btnAttachedFiles" runat="server" />
+    <asp:Button ID="btnAttachedFiles" Text="Attached files" runat="server" />
     <table id="tblPort" runat="server"><tr><td></td></tr></table>
-    <asp:TextBox ID="txtDestination" runat="server" />
+    Destination <asp:TextBox ID="txtDestination" runat="server" />
     <asp:HiddenField ID="hdnDestinationLocationId" runat="server" />
     <asp:HiddenField ID="hdnDestinationId" runat="server" />
     <asp:RequiredFieldValidator ID="rfvtxtDestination" runat="server" ControlToValidate="txtDestination" />
@@ -150,7 +150,7 @@
     <asp:Label ID="lblDestinationCityZipCode" runat="server" />
     <asp:Label ID="lblDestinationState" runat="server" />
     <asp:Label ID="lblDestinationCountry" runat="server" />
-    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_OnClick" />
+    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_OnClick" />
     <asp:Label ID="lblMessageSupplierCostumerRequired" runat="server" />
     <asp:Label ID="lblMesaggeOfbtnApply" runat="server" />
     <asp:UpdatePanel ID="udpInvoiceDetails" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -184,7 +184,7 @@
       <Templates>
         <obougrid:GridTemplate ID="IdDetalleFactura" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="Hazmat" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
-        <obougrid:GridTemplate ID="Exception" runat="server"><Template><asp:Button ID="btnExceptionDetail" runat="server" /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="Exception" runat="server"><Template><asp:Button ID="btnExceptionDetail" Text="Exception detail" runat="server" /></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="NumeroOrdenCompra" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="NumeroParteCompania" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="Fraccion" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
@@ -192,40 +192,40 @@
     </obougrid:Grid>
     <asp:UpdatePanel ID="udpButtonsAdd" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblButtonsAdd" runat="server"><tr><td></td></tr></table>
-    <asp:Button ID="btnAddEditItems" runat="server" OnClientClick="return openItemsLite();" />
-    <asp:Button ID="btnAdd" runat="server" OnClientClick="return openItemsLite();" />
+    <asp:Button ID="btnAddEditItems" Text="Add edit items" runat="server" OnClientClick="return openItemsLite();" />
+    <asp:Button ID="btnAdd" Text="Add" runat="server" OnClientClick="return openItemsLite();" />
     <asp:UpdatePanel ID="udpTotales" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblTotalesTitle" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="Label1" runat="server" />
     <table id="tblTotales" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblPesoNeto" runat="server" />
-    <asp:TextBox ID="txtPesoNetoTotal" runat="server" />
+    Peso neto total <asp:TextBox ID="txtPesoNetoTotal" runat="server" />
     <asp:Label ID="lblTotalMateriales" runat="server" />
     <asp:Label ID="lblTotalMaterialesValor" runat="server" />
     <asp:Label ID="lblPesoBrutoTotal" runat="server" />
-    <asp:TextBox ID="txtPesoBrutoTotal" runat="server" />
+    Peso bruto total <asp:TextBox ID="txtPesoBrutoTotal" runat="server" />
     <asp:Label ID="lblValorAgregado" runat="server" />
     <asp:Label ID="lblValorAgregadoValue" runat="server" />
     <asp:Label ID="lblRetenciones" runat="server" />
     <asp:Label ID="lblRetencionesTotales" runat="server" />
     <input type="button" id="Button4" runat="server" />
     <asp:Label ID="lblAnticipos" runat="server" />
-    <asp:TextBox ID="txtAdvances" runat="server" />
-    <input type="button" id="btnAnticipo" runat="server" onclick="OpenWindowAddAdvances()" />
+    Advances <asp:TextBox ID="txtAdvances" runat="server" />
+    <input type="button" id="btnAnticipo" value="Anticipo" runat="server" onclick="OpenWindowAddAdvances()" />
     <asp:Label ID="lblValorSeguros" runat="server" />
-    <asp:TextBox ID="txtValorSeguros" runat="server" />
+    Valor seguros <asp:TextBox ID="txtValorSeguros" runat="server" />
     <asp:Label ID="lblMonedaValorSeguros" runat="server" />
     <asp:Label ID="lblSeguros" runat="server" />
-    <asp:TextBox ID="txtSeguros" runat="server" />
+    Seguros <asp:TextBox ID="txtSeguros" runat="server" />
     <asp:Label ID="lblMonedaSeguros" runat="server" />
     <asp:Label ID="lblFletes" runat="server" />
-    <asp:TextBox ID="txtFlete" runat="server" />
+    Flete <asp:TextBox ID="txtFlete" runat="server" />
     <asp:Label ID="lblMonedaFlete" runat="server" />
     <asp:Label ID="lblEmbalajes" runat="server" />
-    <asp:TextBox ID="txtEmbalajes" runat="server" />
+    Embalajes <asp:TextBox ID="txtEmbalajes" runat="server" />
     <asp:Label ID="lblMonedaEmbalajes" runat="server" />
     <asp:Label ID="lblOtros" runat="server" />
-    <asp:TextBox ID="txtOtros" runat="server" />
+    Otros <asp:TextBox ID="txtOtros" runat="server" />
     <asp:Label ID="lblMonedaOtros" runat="server" />
     <asp:Label ID="lblImpuestos" runat="server" />
     <asp:Label ID="lblImpuestosTotales" runat="server" />
@@ -235,26 +235,26 @@
     <asp:Label ID="lblTotalDolares" runat="server" />
     <asp:UpdatePanel ID="udpButtons" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblButtons" runat="server"><tr><td></td></tr></table>
-    <asp:Button ID="btnOpenInvoice" runat="server" CausesValidation="false" OnClick="btnOpenInvoice_OnClick" />
-    <asp:Button ID="btnCancelInvoice" runat="server" CausesValidation="false" OnClick="btnCancelInvoice_OnClick" />
-    <asp:Button ID="btnCloseAuthorizeInvoice" runat="server" CausesValidation="false" OnClick="btnCloseAuthorizeInvoice_OnClick" />
-    <asp:Button ID="btnAuthorize" runat="server" CausesValidation="false" OnClick="btnAuthorize_OnClick" />
+    <asp:Button ID="btnOpenInvoice" Text="Open invoice" runat="server" CausesValidation="false" OnClick="btnOpenInvoice_OnClick" />
+    <asp:Button ID="btnCancelInvoice" Text="Cancel invoice" runat="server" CausesValidation="false" OnClick="btnCancelInvoice_OnClick" />
+    <asp:Button ID="btnCloseAuthorizeInvoice" Text="Close authorize invoice" runat="server" CausesValidation="false" OnClick="btnCloseAuthorizeInvoice_OnClick" />
+    <asp:Button ID="btnAuthorize" Text="Authorize" runat="server" CausesValidation="false" OnClick="btnAuthorize_OnClick" />
     <asp:Label ID="lblMessage" runat="server" />
-    <asp:Button ID="btnShowInvoiceDetali" runat="server" />
+    <asp:Button ID="btnShowInvoiceDetali" Text="Show invoice detali" runat="server" />
     <dramwind:Dialog ID="dlgRetention" runat="server" />
     <asp:UpdatePanel ID="updRetentions" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblAddRetentionControls" runat="server"><tr><td></td></tr></table>
     <webc:DropDownListEx ID="ddlRetention" runat="server" />
     <asp:CompareValidator ID="cvRetention" runat="server" ControlToValidate="ddlRetention" Operator="NotEqual" ValueToCompare="-1" ValidationGroup="Retention" />
     <asp:CustomValidator ID="cuvRepeatedRetention" runat="server" ControlToValidate="ddlRetention" OnServerValidate="cuvRepeatedRetention_ServerValidate" ValidationGroup="Retention" />
-    <asp:TextBox ID="txtAmountRetention" runat="server" />
+    Amount retention <asp:TextBox ID="txtAmountRetention" runat="server" />
     <asp:RequiredFieldValidator ID="rfvAmount" runat="server" ControlToValidate="txtAmountRetention" ValidationGroup="Retention" />
     <asp:CompareValidator ID="cvAmount" runat="server" ControlToValidate="txtAmountRetention" Operator="DataTypeCheck" Type="Double" ValidationGroup="Retention" />
-    <asp:Button ID="btnAddRetention" runat="server" OnClick="btnAddRetention_Click" ValidationGroup="Retention" />
+    <asp:Button ID="btnAddRetention" Text="Add retention" runat="server" OnClick="btnAddRetention_Click" ValidationGroup="Retention" />
     <table id="tblGridDetalle" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdRetentions" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdRetentions_RowDataBound" OnRowEditing="grdRetentions_RowEditing" OnRowCancelingEdit="grdRetentions_RowCancelingEdit" OnRowUpdating="grdRetentions_RowUpdating" OnRowDeleting="grdRetentions_RowDeleting">
         <Columns>
-            <asp:TemplateField><ItemTemplate><%# Eval("RetentionName") %></ItemTemplate><EditItemTemplate><asp:DropDownList ID="ddlGrdRetention" runat="server" /></EditItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("RetentionName") %></ItemTemplate><EditItemTemplate>Grd retention <asp:DropDownList ID="ddlGrdRetention" runat="server" /></EditItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("Amount") %></ItemTemplate><EditItemTemplate><asp:TextBox ID="txtGrdAmountRetention" runat="server" Text='<%# Eval("Amount") %>' /></EditItemTemplate></asp:TemplateField>
             <asp:CommandField ShowEditButton="true" ShowDeleteButton="true" />
         </Columns>

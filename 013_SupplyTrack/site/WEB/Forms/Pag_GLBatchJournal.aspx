@@ -12,28 +12,28 @@
     <asp:UpdatePanel ID="UpdatePanel1" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <suppcont:Form ID="form" runat="server" />
     <asp:Label ID="lblFuentedeDatos" runat="server" />
-    <asp:RadioButtonList ID="RadioButtonListOption" runat="server" RepeatDirection="Horizontal">
+    Button list option <asp:RadioButtonList ID="RadioButtonListOption" runat="server" RepeatDirection="Horizontal">
         <asp:ListItem Value="1" Selected="True">SupplyTrack</asp:ListItem>
         <asp:ListItem Value="2">SAT</asp:ListItem>
     </asp:RadioButtonList>
     <uc:ReportFormatSelector ID="reportFromatSelector" runat="server" />
     <asp:Label ID="LabelInitialDate" runat="server" />
-    <asp:TextBox ID="txtFechaInicial" runat="server" />
+    Fecha inicial <asp:TextBox ID="txtFechaInicial" runat="server" />
     <dramcale:Calendar ID="CalendarFechaInicial" runat="server" DatePickerMode="true" TextBoxId="txtFechaInicial" />
     <ajax:MaskedEditExtender ID="MaskedEditExtenderFechaInicial" runat="server" TargetControlID="txtFechaInicial" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidatorFechaInicial" runat="server" ControlExtender="MaskedEditExtenderFechaInicial" ControlToValidate="txtFechaInicial" />
     <asp:RequiredFieldValidator ID="reqFecha" runat="server" ControlToValidate="txtFechaFinal" Text="*" />
     <asp:CompareValidator ID="compFecha" runat="server" ControlToValidate="txtFechaFinal" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Label ID="LabelFinalDate" runat="server" />
-    <asp:TextBox ID="txtFechaFinal" runat="server" />
+    Fecha final <asp:TextBox ID="txtFechaFinal" runat="server" />
     <dramcale:Calendar ID="CalendarFechaFinal" runat="server" DatePickerMode="true" TextBoxId="txtFechaFinal" />
     <ajax:MaskedEditExtender ID="MaskedEditExtenderFechaFinal" runat="server" TargetControlID="txtFechaFinal" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidatorFechaFinal" runat="server" ControlExtender="MaskedEditExtenderFechaFinal" ControlToValidate="txtFechaFinal" />
     <asp:RequiredFieldValidator ID="Requiredfieldvalidator1" runat="server" ControlToValidate="txtFechaFinal" Text="*" />
     <asp:CompareValidator ID="Comparevalidator1" runat="server" ControlToValidate="txtFechaFinal" Operator="DataTypeCheck" Type="String" Text="*" />
-    <asp:Button ID="btnSearch" runat="server" CausesValidation="false" OnClick="btnSearch_Click" />
+    <asp:Button ID="btnSearch" Text="Search" runat="server" CausesValidation="false" OnClick="btnSearch_Click" />
     <uc:EditableGrid ID="EditableGrid" runat="server" />
-    <asp:Button ID="btnGenerate" runat="server" OnClick="btnGenerate_Click" />
+    <asp:Button ID="btnGenerate" Text="Generate" runat="server" OnClick="btnGenerate_Click" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
 </asp:Content>

@@ -13,19 +13,19 @@
     <asp:HiddenField ID="hdnBrokerNumberValue" runat="server" />
     <asp:CompareValidator ID="cvBrokerNumber" runat="server" ControlToValidate="ddlBrokerNumber" Operator="NotEqual" ValueToCompare="-1" ValidationGroup="Search" Text="*" />
     <asp:Label ID="lblCustomNumber" runat="server" />
-    <asp:DropDownList ID="ddlCustomNumber" runat="server" />
+    Custom number <asp:DropDownList ID="ddlCustomNumber" runat="server" />
     <asp:CompareValidator ID="cvCustomNumber" runat="server" ControlToValidate="ddlCustomNumber" Operator="NotEqual" ValueToCompare="-1" ValidationGroup="Search" Text="*" Enabled="false" />
     <asp:Label ID="lblGALDARIONumber" runat="server" />
-    <asp:TextBox ID="txtGALDARIONumber" runat="server" />
+    GALDARIO number <asp:TextBox ID="txtGALDARIONumber" runat="server" />
     <asp:Label ID="lblOperationType" runat="server" />
-    <asp:RadioButtonList ID="rblOperationType" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="0" Selected="True" /><asp:ListItem Value="1" /><asp:ListItem Value="2" /></asp:RadioButtonList>
+    Operation type <asp:RadioButtonList ID="rblOperationType" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="0" Selected="True" /><asp:ListItem Value="1" /><asp:ListItem Value="2" /></asp:RadioButtonList>
     <asp:Label ID="lblGALDARIOCode" runat="server" />
-    <asp:DropDownList ID="ddlGALDARIOCode" runat="server" />
+    GALDARIO code <asp:DropDownList ID="ddlGALDARIOCode" runat="server" />
     <asp:Label ID="lblRegime" runat="server" />
-    <asp:DropDownList ID="ddlRegime" runat="server" />
+    Regime <asp:DropDownList ID="ddlRegime" runat="server" />
     <asp:Label ID="lblConsolidated" runat="server" Visible="false" />
     <asp:RadioButtonList ID="rblConsolidated" runat="server" RepeatDirection="Horizontal" Visible="false"><asp:ListItem Value="0" Selected="True" /><asp:ListItem Value="1" /><asp:ListItem Value="2" /></asp:RadioButtonList>
-    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" ValidationGroup="Search" />
+    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" ValidationGroup="Search" />
     <asp:Label ID="lblErrorMessage" runat="server" />
     <asp:GridView ID="grdResults" runat="server" AutoGenerateColumns="false" DataKeyNames="IdPrepedimento" AllowPaging="true" PageSize="50" Visible="false"
         OnRowDataBound="grdResults_RowDataBound" OnPageIndexChanging="grdResults_PageIndexChanging">
@@ -44,10 +44,10 @@
     <div id="dlgPrevalidatorBox" style="display:none">
     <dramwind:Dialog ID="dlgPrevalidatorCode" runat="server">
         <asp:Label ID="lblPrevalidadorCode" runat="server" />
-        <asp:TextBox ID="txtPrevalidatorCode" runat="server" />
+        Prevalidator code <asp:TextBox ID="txtPrevalidatorCode" runat="server" />
         <asp:RequiredFieldValidator ID="reqtxtPrevalidatorCode" runat="server" ControlToValidate="txtPrevalidatorCode" ValidationGroup="Generate" Text="*" />
-        <asp:Button ID="btnGenerateValidationFile" runat="server" OnClick="btnGenerateValidationFile_Click" ValidationGroup="Generate" />
-        <asp:Button ID="btnClosedlg" runat="server" CausesValidation="false" OnClientClick="document.getElementById('dlgPrevalidatorBox').style.display = 'none'; return false;" />
+        <asp:Button ID="btnGenerateValidationFile" Text="Generate validation file" runat="server" OnClick="btnGenerateValidationFile_Click" ValidationGroup="Generate" />
+        <asp:Button ID="btnClosedlg" Text="Closedlg" runat="server" CausesValidation="false" OnClientClick="document.getElementById('dlgPrevalidatorBox').style.display = 'none'; return false;" />
     </dramwind:Dialog>
     </div>
 </asp:Content>

@@ -4,13 +4,13 @@
 <%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="scm1" runat="server" />
-    <asp:DropDownList ID="ddLayout" runat="server" />
+    Layout <asp:DropDownList ID="ddLayout" runat="server" />
     <asp:CompareValidator ID="vldLayout" runat="server" ControlToValidate="ddLayout" Operator="NotEqual" ValueToCompare="-1" />
-    <asp:LinkButton ID="lnkLayout" runat="server" OnClick="lnkLayout_OnClick" CausesValidation="false" />
-    <asp:FileUpload ID="uplSupplier" runat="server" />
+    <asp:LinkButton ID="lnkLayout" Text="Layout" runat="server" OnClick="lnkLayout_OnClick" CausesValidation="false" />
+    Supplier <asp:FileUpload ID="uplSupplier" runat="server" />
     <asp:RequiredFieldValidator ID="rfvUplSupplier" runat="server" ControlToValidate="uplSupplier" />
     <asp:Label ID="lblMessage" runat="server" />
-    <asp:Button ID="btnUploadFile" runat="server" OnClick="btnUploadFile_Click" />
+    <asp:Button ID="btnUploadFile" Text="Upload file" runat="server" OnClick="btnUploadFile_Click" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
 </asp:Content>

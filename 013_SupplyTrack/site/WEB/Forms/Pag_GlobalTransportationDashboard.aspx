@@ -3,10 +3,10 @@
 <%-- Pag_GlobalTransportationDashboard (module 02): the freight of a month (ST_TransportAccumulated) by location and type
      of load, of purchases (P), sales (S) or both (T); a type's slice (btnShowDashboardType) shows its locations. --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
-    <input type="button" id="btnFullScreen" runat="server" onclick="location.href = location.pathname + '?fullscreen=1';" />
+    <input type="button" id="btnFullScreen" value="Full screen" runat="server" onclick="location.href = location.pathname + '?fullscreen=1';" />
     <input type="button" id="btnExitFullScreen" runat="server" visible="false" onclick="location.href = location.pathname;" />
-    <asp:DropDownList ID="DropDownListMonth" runat="server" />
-    <asp:DropDownList ID="DropDownListYear" runat="server">
+    Month <asp:DropDownList ID="DropDownListMonth" runat="server" />
+    Year <asp:DropDownList ID="DropDownListYear" runat="server">
         <asp:ListItem>2026</asp:ListItem>
         <asp:ListItem>2025</asp:ListItem>
         <asp:ListItem>2024</asp:ListItem>

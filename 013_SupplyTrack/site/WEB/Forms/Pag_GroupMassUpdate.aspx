@@ -7,36 +7,36 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Label ID="lblTitle" runat="server" />
     <asp:Label ID="lblGroup" runat="server" />
-    <asp:DropDownList ID="ddlGroup" runat="server" AutoPostBack="true" OnSelectedIndexChanged="Group_OnSelectedIndexChanged" />
+    Group <asp:DropDownList ID="ddlGroup" runat="server" AutoPostBack="true" OnSelectedIndexChanged="Group_OnSelectedIndexChanged" />
     <asp:CompareValidator ID="comGroup" runat="server" ControlToValidate="ddlGroup" Operator="NotEqual" ValueToCompare="-1" />
     <asp:HiddenField ID="hdnIdGroup" runat="server" />
     <asp:Label ID="lblCountry" runat="server" />
-    <asp:DropDownList ID="ddlCountry" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlCountry_SelectedIndexChanged" />
+    Country <asp:DropDownList ID="ddlCountry" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlCountry_SelectedIndexChanged" />
     <asp:CompareValidator ID="CompareValidatorCountry" runat="server" ControlToValidate="ddlCountry" Operator="NotEqual" ValueToCompare="-1" />
     <asp:Label ID="lblTypeOfMaterialML" runat="server" />
-    <asp:DropDownList ID="ddlTypeOfMaterialML" runat="server" />
+    Type of material ML <asp:DropDownList ID="ddlTypeOfMaterialML" runat="server" />
     <asp:Label ID="lblHTSCode" runat="server" />
-    <asp:TextBox ID="txtHTSCode" runat="server" />
+    HTS code <asp:TextBox ID="txtHTSCode" runat="server" />
     <asp:Label ID="lblHTSCodeValue" runat="server" />
     <a id="lnkFraccion" runat="server"></a>
-    <input type="button" id="btnTarifa" runat="server" onserverclick="btnTarifa_ServerClick" CausesValidation="false" />
+    <input type="button" id="btnTarifa" value="Tarifa" runat="server" onserverclick="btnTarifa_ServerClick" CausesValidation="false" />
     <a id="lnkSummaryHTS" runat="server"></a>
     <asp:Label ID="lblTypeOfMaterial" runat="server" />
     <asp:DropDownList ID="ddlTypeOfMaterial" runat="server" />
     <asp:Label ID="lblUSMaterialType" runat="server" />
-    <asp:DropDownList ID="ddlUSMaterialType" runat="server" />
+    US material type <asp:DropDownList ID="ddlUSMaterialType" runat="server" />
     <asp:Label ID="lblUMT" runat="server" />
-    <asp:DropDownList ID="ddlTUM" runat="server" />
+    TUM <asp:DropDownList ID="ddlTUM" runat="server" />
     <asp:Label ID="lblHTSDescription" runat="server" />
-    <asp:TextBox ID="txtHTSDescription" runat="server" />
+    HTS description <asp:TextBox ID="txtHTSDescription" runat="server" />
     <asp:GridView ID="grdRelatedParts" runat="server" AutoGenerateColumns="false" DataKeyNames="IdParte" AllowPaging="true"
         OnRowDeleting="grdRelatedParts_RowDeleting" OnPageIndexChanging="grdRelatedParts_PageIndexChanging">
         <Columns>
             <asp:TemplateField>
                 <ItemTemplate><%# Eval("NumeroParteCompania") %></ItemTemplate>
                 <FooterTemplate>
-                    <uc:SupplyTrackAutocompleteAdd ID="txtAutoMaterialNumber" runat="server" WebServiceType="Part" />
-                    <asp:Button ID="btnAddMaterial" runat="server" OnClick="btnAddMaterial_Click" CausesValidation="false" />
+                    Auto material number <uc:SupplyTrackAutocompleteAdd ID="txtAutoMaterialNumber" runat="server" WebServiceType="Part" />
+                    <asp:Button ID="btnAddMaterial" Text="Add material" runat="server" OnClick="btnAddMaterial_Click" CausesValidation="false" />
                 </FooterTemplate>
             </asp:TemplateField>
             <asp:BoundField DataField="DescParte" />
@@ -44,15 +44,15 @@
         </Columns>
     </asp:GridView>
     <asp:Label ID="lblMessages" runat="server" />
-    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_OnClick" />
-    <asp:Button ID="btnPermissions" runat="server" CausesValidation="false" />
-    <asp:Button ID="btnIdentifiers" runat="server" CausesValidation="false" />
+    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_OnClick" />
+    <asp:Button ID="btnPermissions" Text="Permissions" runat="server" CausesValidation="false" />
+    <asp:Button ID="btnIdentifiers" Text="Identifiers" runat="server" CausesValidation="false" />
     <dramwind:Dialog ID="dlgUpdateMaterials" runat="server">
-        <asp:Button ID="btnCancelUpdateMaterials" runat="server" OnClick="btnCancelUpdateMaterials_OnClick" CausesValidation="false" />
-        <asp:Button ID="btnAcceptUpdateMaterials" runat="server" OnClick="btnAcceptUpdateMaterials_OnClick" CausesValidation="false" />
+        <asp:Button ID="btnCancelUpdateMaterials" Text="Cancel update materials" runat="server" OnClick="btnCancelUpdateMaterials_OnClick" CausesValidation="false" />
+        <asp:Button ID="btnAcceptUpdateMaterials" Text="Accept update materials" runat="server" OnClick="btnAcceptUpdateMaterials_OnClick" CausesValidation="false" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgUpdateInvoices" runat="server">
-        <asp:Button ID="btnCancelUpdateInvoices" runat="server" OnClick="btnCancelUpdateInvoices_OnClick" CausesValidation="false" />
-        <asp:Button ID="btnAcceptUpdateInvoices" runat="server" OnClick="btnAcceptUpdateInvoices_OnClick" CausesValidation="false" />
+        <asp:Button ID="btnCancelUpdateInvoices" Text="Cancel update invoices" runat="server" OnClick="btnCancelUpdateInvoices_OnClick" CausesValidation="false" />
+        <asp:Button ID="btnAcceptUpdateInvoices" Text="Accept update invoices" runat="server" OnClick="btnAcceptUpdateInvoices_OnClick" CausesValidation="false" />
     </dramwind:Dialog>
 </asp:Content>

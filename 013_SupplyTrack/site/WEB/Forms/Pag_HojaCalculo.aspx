@@ -6,24 +6,24 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Label ID="lblTitleHojaCalculo" runat="server" />
-    <asp:Button ID="btnPrint" runat="server" OnClick="btnPrint_Click" CausesValidation="false" />
+    <asp:Button ID="btnPrint" Text="Print" runat="server" OnClick="btnPrint_Click" CausesValidation="false" />
     <asp:HiddenField ID="hdnIdOrder" runat="server" />
     <div id="lblRegimen" runat="server"></div>
-    <asp:DropDownList ID="ddlRegimen" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlRegimen_SelectedIndexChanged" />
+    Regimen <asp:DropDownList ID="ddlRegimen" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlRegimen_SelectedIndexChanged" />
     <asp:RequiredFieldValidator ID="RFVRegimen" runat="server" ControlToValidate="ddlRegimen" />
     <div id="lblReview" runat="server"></div>
     <table id="tblDatosImportadorExportador" runat="server"><tr><td></td></tr></table>
     <div id="divDatosImportadorExportador" runat="server"></div>
     <input type="hidden" id="txtDesplegarDatosImportadorExportador" runat="server" />
-    <asp:TextBox ID="txtDatosImportadorPaterno" runat="server" />
-    <asp:TextBox ID="txtDatosImportadorMaterno" runat="server" />
-    <asp:TextBox ID="txtDatosImportadorNombres" runat="server" />
-    <asp:TextBox ID="txtDatosImportadorRazonSocial" runat="server" />
-    <asp:TextBox ID="txtDatosImportadorCalle" runat="server" />
-    <asp:TextBox ID="txtDatosImportadorExt" runat="server" />
-    <asp:TextBox ID="txtDatosImportadorRFC" runat="server" />
-    <asp:TextBox ID="txtDatosImportadorZipCode" runat="server" />
-    <asp:TextBox ID="txtDatosImportadorMunicipio" runat="server" />
+    Datos importador paterno <asp:TextBox ID="txtDatosImportadorPaterno" runat="server" />
+    Datos importador materno <asp:TextBox ID="txtDatosImportadorMaterno" runat="server" />
+    Datos importador nombres <asp:TextBox ID="txtDatosImportadorNombres" runat="server" />
+    Datos importador razon social <asp:TextBox ID="txtDatosImportadorRazonSocial" runat="server" />
+    Datos importador calle <asp:TextBox ID="txtDatosImportadorCalle" runat="server" />
+    Datos importador ext <asp:TextBox ID="txtDatosImportadorExt" runat="server" />
+    Datos importador RFC <asp:TextBox ID="txtDatosImportadorRFC" runat="server" />
+    Datos importador zip code <asp:TextBox ID="txtDatosImportadorZipCode" runat="server" />
+    Datos importador municipio <asp:TextBox ID="txtDatosImportadorMunicipio" runat="server" />
     <table id="tblDatosVendedor" runat="server"><tr><td></td></tr></table>
     <div id="divDatosVendedor" runat="server"></div>
     <input type="hidden" id="txtDatosVendedor" runat="server" />
@@ -50,37 +50,37 @@
     <table id="tblPrecioPagado" runat="server"><tr><td></td></tr></table>
     <div id="divPrecioPagado" runat="server"></div>
     <input type="hidden" id="txtPrecioPagado" runat="server" />
-    <asp:TextBox ID="txtPrecioPagarPagoDirecto" runat="server" />
-    <asp:TextBox ID="txtPrecioPagarContraprestaciones" runat="server" />
+    Precio pagar pago directo <asp:TextBox ID="txtPrecioPagarPagoDirecto" runat="server" />
+    Precio pagar contraprestaciones <asp:TextBox ID="txtPrecioPagarContraprestaciones" runat="server" />
     <table id="tblAjustesIncrementables" runat="server"><tr><td></td></tr></table>
     <div id="divAjustesIncrementables" runat="server"></div>
     <input type="hidden" id="txtAjustesIncrementables" runat="server" />
-    <asp:TextBox ID="txtAIComisiones" runat="server" />
-    <asp:TextBox ID="txtAIFletes" runat="server" />
-    <asp:TextBox ID="txtAICargaDescarga" runat="server" />
-    <asp:TextBox ID="txtAIMaterialesAportados" runat="server" />
-    <asp:TextBox ID="txtAITecnologiaAportada" runat="server" />
-    <asp:TextBox ID="txtAIRegalias" runat="server" />
-    <asp:TextBox ID="txtAIReversiones" runat="server" />
-    <asp:TextBox ID="txtAIEnvases" runat="server" />
+    AI comisiones <asp:TextBox ID="txtAIComisiones" runat="server" />
+    AI fletes <asp:TextBox ID="txtAIFletes" runat="server" />
+    AI carga descarga <asp:TextBox ID="txtAICargaDescarga" runat="server" />
+    AI materiales aportados <asp:TextBox ID="txtAIMaterialesAportados" runat="server" />
+    AI tecnologia aportada <asp:TextBox ID="txtAITecnologiaAportada" runat="server" />
+    AI regalias <asp:TextBox ID="txtAIRegalias" runat="server" />
+    AI reversiones <asp:TextBox ID="txtAIReversiones" runat="server" />
+    AI envases <asp:TextBox ID="txtAIEnvases" runat="server" />
     <table id="tblNoIncrementables" runat="server"><tr><td></td></tr></table>
     <div id="divNoIncrementables" runat="server"></div>
     <input type="hidden" id="txtNoIncrementables" runat="server" />
-    <asp:TextBox ID="txtNIGastosNoRel" runat="server" />
+    NI gastos no rel <asp:TextBox ID="txtNIGastosNoRel" runat="server" />
     <asp:RangeValidator ID="RangeValidator10" runat="server" ControlToValidate="txtNIGastosNoRel" MinimumValue="0" MaximumValue="999999999" Type="Double" />
-    <asp:TextBox ID="txtNIFletesSeguros" runat="server" />
+    NI fletes seguros <asp:TextBox ID="txtNIFletesSeguros" runat="server" />
     <asp:RangeValidator ID="RangeValidator11" runat="server" ControlToValidate="txtNIFletesSeguros" MinimumValue="0" MaximumValue="999999999" Type="Double" />
-    <asp:TextBox ID="txtNIGastosConst" runat="server" />
+    NI gastos const <asp:TextBox ID="txtNIGastosConst" runat="server" />
     <asp:RangeValidator ID="RangeValidator12" runat="server" ControlToValidate="txtNIGastosConst" MinimumValue="0" MaximumValue="999999999" Type="Double" />
-    <asp:TextBox ID="txtNIContribuciones" runat="server" />
+    NI contribuciones <asp:TextBox ID="txtNIContribuciones" runat="server" />
     <asp:RangeValidator ID="RangeValidator13" runat="server" ControlToValidate="txtNIContribuciones" MinimumValue="0" MaximumValue="999999999" Type="Double" />
-    <asp:TextBox ID="txtNIDividendos" runat="server" />
+    NI dividendos <asp:TextBox ID="txtNIDividendos" runat="server" />
     <asp:RangeValidator ID="RangeValidator14" runat="server" ControlToValidate="txtNIDividendos" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <table id="tblValorAduanaValorTransaccion" runat="server"><tr><td></td></tr></table>
     <div id="divValorAduanaValorTransaccion" runat="server"></div>
     <input type="hidden" id="txtValorAduanaValorTransaccion" runat="server" />
-    <asp:TextBox ID="txtVAVTPrecioPagado" runat="server" />
-    <asp:TextBox ID="txtVAVTAjustesIncrementables" runat="server" />
+    VAVT precio pagado <asp:TextBox ID="txtVAVTPrecioPagado" runat="server" />
+    VAVT ajustes incrementables <asp:TextBox ID="txtVAVTAjustesIncrementables" runat="server" />
     <table id="tblDeterminacionValorValida" runat="server"><tr><td></td></tr></table>
     <div id="divDeterminacionValorValida" runat="server"></div>
     <input type="hidden" id="txtDeterminacionValorValida" runat="server" />
@@ -89,39 +89,39 @@
     <table id="tblMetodosDifValorTransaccion" runat="server"><tr><td></td></tr></table>
     <div id="divMetodosDifValorTransaccion" runat="server"></div>
     <input type="hidden" id="txtMetodosDifValorTransaccion" runat="server" />
-    <asp:TextBox ID="txtMDifValTrValorAduana" runat="server" />
+    M dif val tr valor aduana <asp:TextBox ID="txtMDifValTrValorAduana" runat="server" />
     <table id="tblValorTransaccion" runat="server"><tr><td></td></tr></table>
     <div id="divValorTransaccion" runat="server"></div>
     <input type="hidden" id="txtValorTransaccion" runat="server" />
-    <asp:CheckBox ID="chkTratoCompraVenta" runat="server" />
-    <asp:CheckBox ID="chkExpoTerrNac" runat="server" />
-    <asp:CheckBox ID="chkVinculacionPrecio" runat="server" />
-    <asp:CheckBox ID="chkRestriccionesEnajenacion" runat="server" />
-    <asp:CheckBox ID="chkContraprestaciones" runat="server" />
+    Trato compra venta <asp:CheckBox ID="chkTratoCompraVenta" runat="server" />
+    Expo terr nac <asp:CheckBox ID="chkExpoTerrNac" runat="server" />
+    Vinculacion precio <asp:CheckBox ID="chkVinculacionPrecio" runat="server" />
+    Restricciones enajenacion <asp:CheckBox ID="chkRestriccionesEnajenacion" runat="server" />
+    Contraprestaciones <asp:CheckBox ID="chkContraprestaciones" runat="server" />
     <table id="tblDeterminacionValorAduana" runat="server"><tr><td></td></tr></table>
     <div id="divDeterminacionValorAduana" runat="server"></div>
     <input type="hidden" id="txtDeterminacionValorAduana" runat="server" />
-    <asp:CheckBox ID="chkIsIdenticalMethod" runat="server" />
-    <asp:CheckBox ID="chkIsSimilarMethod" runat="server" />
-    <asp:CheckBox ID="chkIsUnitaryPriceMethod" runat="server" />
-    <asp:CheckBox ID="chkIsRebuiltMethod" runat="server" />
-    <asp:CheckBox ID="chkIsLawMethod" runat="server" />
+    Is identical method <asp:CheckBox ID="chkIsIdenticalMethod" runat="server" />
+    Is similar method <asp:CheckBox ID="chkIsSimilarMethod" runat="server" />
+    Is unitary price method <asp:CheckBox ID="chkIsUnitaryPriceMethod" runat="server" />
+    Is rebuilt method <asp:CheckBox ID="chkIsRebuiltMethod" runat="server" />
+    Is law method <asp:CheckBox ID="chkIsLawMethod" runat="server" />
     <table id="tblSuscritoDeclaracionVeridica" runat="server"><tr><td></td></tr></table>
     <div id="divSuscritoDeclaracionVeridica" runat="server"></div>
     <input type="hidden" id="txtSuscritoDeclaracionVeridica" runat="server" />
-    <asp:TextBox ID="txtDeclaracionVeridicaRazonSocial" runat="server" />
-    <asp:TextBox ID="txtDeclaracionVeridicaRFC" runat="server" />
+    Declaracion veridica razon social <asp:TextBox ID="txtDeclaracionVeridicaRazonSocial" runat="server" />
+    Declaracion veridica RFC <asp:TextBox ID="txtDeclaracionVeridicaRFC" runat="server" />
     <div id="lblDeclaracionVeridicaPatAgAd" runat="server"></div>
-    <asp:TextBox ID="txtDeclaracionVeridicaPatAgAd" runat="server" />
-    <asp:Button ID="btnAplicar" runat="server" OnClick="btnApply_Click" />
-    <asp:Button ID="btnRestablecer" runat="server" OnClick="btnRestablecer_Click" CausesValidation="false" />
+    Declaracion veridica pat ag ad <asp:TextBox ID="txtDeclaracionVeridicaPatAgAd" runat="server" />
+    <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnRestablecer" Text="Restablecer" runat="server" OnClick="btnRestablecer_Click" CausesValidation="false" />
     <dramwind:Dialog ID="dlgPrint" runat="server">
         <asp:RadioButton ID="rdbPDF" runat="server" GroupName="format" />
         <asp:RadioButton ID="rdbWord" runat="server" GroupName="format" />
-        <asp:Button ID="btnContinuar" runat="server" OnClick="btnDlgPrintContinue_Click" CausesValidation="false" />
+        <asp:Button ID="btnContinuar" Text="Continuar" runat="server" OnClick="btnDlgPrintContinue_Click" CausesValidation="false" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgConfirmHC" runat="server">
-        <asp:Button ID="btnDlgConfirmHCAceptar" runat="server" OnClick="btnDlgConfirmHCAceptar_Click" />
-        <asp:Button ID="btnDlgConfirmHCCancelar" runat="server" OnClick="btnDlgConfirmHCCancelar_Click" CausesValidation="false" />
+        <asp:Button ID="btnDlgConfirmHCAceptar" Text="Dlg confirm HC aceptar" runat="server" OnClick="btnDlgConfirmHCAceptar_Click" />
+        <asp:Button ID="btnDlgConfirmHCCancelar" Text="Dlg confirm HC cancelar" runat="server" OnClick="btnDlgConfirmHCCancelar_Click" CausesValidation="false" />
     </dramwind:Dialog>
 </asp:Content>

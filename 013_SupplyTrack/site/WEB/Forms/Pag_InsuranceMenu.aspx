@@ -1,6 +1,6 @@
 <%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_InsuranceMenu" %>
 <%-- Pag_InsuranceMenu (module 21). --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
-    <asp:Button ID="ButtonNuevo" runat="server" OnClick="ButtonNuevo_Click" />
-    <asp:Button ID="ButtonConsultar" runat="server" OnClick="ButtonConsultar_Click" />
+    <asp:Button ID="ButtonNuevo" Text="Nuevo" runat="server" OnClick="ButtonNuevo_Click" />
+    <asp:Button ID="ButtonConsultar" Text="Consultar" runat="server" OnClick="ButtonConsultar_Click" />
 </asp:Content>

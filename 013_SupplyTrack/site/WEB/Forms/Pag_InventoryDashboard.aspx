@@ -12,7 +12,7 @@
     <script type="text/javascript">function CollapsableClick() { }</script>
     <h1 id="h1" runat="server"></h1>
     <asp:Button ID="btnClearFields" runat="server" Text="X" OnClick="btnClearFields_Click" CausesValidation="false" />
-    <input type="button" id="btnFullScreen" runat="server" onclick="location.href = location.pathname + '?fullscreen=1';" />
+    <input type="button" id="btnFullScreen" value="Full screen" runat="server" onclick="location.href = location.pathname + '?fullscreen=1';" />
     <input type="button" id="btnExitFullScreen" runat="server" visible="false" onclick="location.href = location.pathname;" />
     <asp:UpdatePanel ID="udpPartSupplierModelCustomer" runat="server"><ContentTemplate>
         <asp:RadioButtonList ID="rblPartSupplierModelCustomer" runat="server" AutoPostBack="true" RepeatDirection="Horizontal" OnSelectedIndexChanged="rblPartSupplierModelCustomer_SelectedIndexChanged">
@@ -29,7 +29,7 @@
         <asp:CompareValidator ID="cmvPartModel" runat="server" ControlToValidate="spmPartModel$hdnObjectId" Operator="GreaterThan" ValueToCompare="0" Type="Integer" Text="*" />
     </ContentTemplate></asp:UpdatePanel>
     <asp:UpdatePanel ID="udpEntity" runat="server"><ContentTemplate>
-        <uc:SupplyTrackSearchEntity ID="seEntity" runat="server" />
+        Entity <uc:SupplyTrackSearchEntity ID="seEntity" runat="server" />
         <asp:CompareValidator ID="cmvEntity" runat="server" ControlToValidate="seEntity$hdnObjectId" Operator="GreaterThan" ValueToCompare="0" Type="Integer" Text="*" />
     </ContentTemplate></asp:UpdatePanel>
     <asp:Button ID="btnUpdate" runat="server" Text="OK" OnClick="btnUpdate_Click" />

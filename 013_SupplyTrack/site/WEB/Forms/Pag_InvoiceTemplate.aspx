@@ -4,8 +4,8 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Label ID="lblTitle" runat="server" />
-    <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" />
-    <asp:Button ID="btnClear" runat="server" OnClick="btnClear_Click" />
+    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" />
+    <asp:Button ID="btnClear" Text="Clear" runat="server" OnClick="btnClear_Click" />
     <asp:Panel ID="Panel1" runat="server" />
     <asp:Label ID="lblError" runat="server" />
     <asp:HiddenField ID="hdnCustomerSupplierLocationId" runat="server" />
@@ -15,19 +15,19 @@
     <asp:TextBox ID="txtTemplateName" runat="server" />
     <asp:RequiredFieldValidator ID="rfvTemplateName" runat="server" ControlToValidate="txtTemplateName" />
     <asp:Label ID="lblOperationType" runat="server" />
-    <asp:RadioButtonList ID="rdbOperationType" runat="server" RepeatDirection="Horizontal" AutoPostBack="true" OnSelectedIndexChanged="rdbOperationType_OnSelectedIndexChanged"><asp:ListItem Value="1" Selected="True" /><asp:ListItem Value="2" /></asp:RadioButtonList>
+    Operation type <asp:RadioButtonList ID="rdbOperationType" runat="server" RepeatDirection="Horizontal" AutoPostBack="true" OnSelectedIndexChanged="rdbOperationType_OnSelectedIndexChanged"><asp:ListItem Value="1" Selected="True" /><asp:ListItem Value="2" /></asp:RadioButtonList>
     <asp:Label ID="lblSupplierClientLocation" runat="server" />
     <asp:TextBox ID="txtSupplierClientLocation" runat="server" />
     <asp:HiddenField ID="hdnSupplierLocationNumber" runat="server" />
-    <asp:Button ID="btnValSupplierClientLocation" runat="server" OnClick="btnValSupplierClientLocation_Click" />
-    <asp:Button ID="btnSearchSupplierLocation" runat="server" />
-    <asp:Button ID="btnSearchClientLocation" runat="server" />
+    <asp:Button ID="btnValSupplierClientLocation" Text="Val supplier client location" runat="server" OnClick="btnValSupplierClientLocation_Click" />
+    <asp:Button ID="btnSearchSupplierLocation" Text="Search supplier location" runat="server" />
+    <asp:Button ID="btnSearchClientLocation" Text="Search client location" runat="server" />
     <asp:Label ID="lblLocation" runat="server" />
-    <asp:TextBox ID="txtLocation" runat="server" />
+    Location <asp:TextBox ID="txtLocation" runat="server" />
     <asp:HiddenField ID="hdnDestinationLocationId" runat="server" />
     <asp:HiddenField ID="hdnDestinationLocationNumber" runat="server" />
-    <asp:Button ID="btnValLocation" runat="server" OnClick="btnValLocation_Click" />
-    <asp:Button ID="btnSearchLocation" runat="server" OnClick="btnSearchLocation_Click" />
+    <asp:Button ID="btnValLocation" Text="Val location" runat="server" OnClick="btnValLocation_Click" />
+    <asp:Button ID="btnSearchLocation" Text="Search location" runat="server" OnClick="btnSearchLocation_Click" />
     <asp:Label ID="lblInfoSupplierEntityNumber" runat="server" />
     <asp:Label ID="lblInfoDestinationNumber" runat="server" />
     <asp:Label ID="lblInfoSupplierName" runat="server" />
@@ -45,7 +45,7 @@
     <table><tr id="trBehalfTo" runat="server"><td></td></tr></table>
     <asp:TextBox ID="txtAutoBehalfCompany" runat="server" />
     <asp:HiddenField ID="hdnIdCompanyShipper" runat="server" />
-    <asp:TextBox ID="txtAutoDeliverTo" runat="server" />
+    Auto deliver to <asp:TextBox ID="txtAutoDeliverTo" runat="server" />
     <asp:HiddenField ID="hdnDeliverTo" runat="server" />
     <table><tr id="trBehalfToName" runat="server"><td></td></tr></table>
     <input type="text" id="inpInfoBehalfName" runat="server" />
@@ -65,25 +65,25 @@
     <input type="text" id="inpInfoBehalfCountry" runat="server" />
     <input type="text" id="inpDeliverToCountry" runat="server" />
     <asp:Label ID="lblSequence" runat="server" />
-    <asp:TextBox ID="txtSequence" runat="server" />
+    Sequence <asp:TextBox ID="txtSequence" runat="server" />
     <asp:RequiredFieldValidator ID="rfvSequence" runat="server" ControlToValidate="txtSequence" />
     <asp:CompareValidator ID="cvSequence" runat="server" ControlToValidate="txtSequence" Operator="DataTypeCheck" Type="Integer" />
     <asp:Label ID="lblPrefix" runat="server" />
-    <asp:TextBox ID="txtPrefix" runat="server" />
+    Prefix <asp:TextBox ID="txtPrefix" runat="server" />
     <asp:Label ID="lblInitialValue" runat="server" />
-    <asp:TextBox ID="txtInitialValue" runat="server" />
+    Initial value <asp:TextBox ID="txtInitialValue" runat="server" />
     <asp:Label ID="lblIncoterm" runat="server" />
-    <asp:DropDownList ID="ddlIncoterm" runat="server" DataTextField="Name" DataValueField="IdCatalog" />
+    Incoterm <asp:DropDownList ID="ddlIncoterm" runat="server" DataTextField="Name" DataValueField="IdCatalog" />
     <asp:Label ID="lblCurrency" runat="server" />
-    <asp:DropDownList ID="ddlCurrency" runat="server" DataTextField="Name" DataValueField="IdCatalog" />
+    Currency <asp:DropDownList ID="ddlCurrency" runat="server" DataTextField="Name" DataValueField="IdCatalog" />
     <asp:Label ID="lblCarrier" runat="server" />
-    <asp:TextBox ID="txtCarrier" runat="server" />
+    Carrier <asp:TextBox ID="txtCarrier" runat="server" />
     <asp:HiddenField ID="hdnCarrierLocationId" runat="server" />
     <asp:HiddenField ID="hdnCarrierLocationNumber" runat="server" />
-    <asp:Button ID="btnValCarrier" runat="server" OnClick="btnValCarrier_Click" />
-    <asp:Button ID="btnSearchCarrier" runat="server" OnClick="btnSearchCarrier_Click" />
+    <asp:Button ID="btnValCarrier" Text="Val carrier" runat="server" OnClick="btnValCarrier_Click" />
+    <asp:Button ID="btnSearchCarrier" Text="Search carrier" runat="server" OnClick="btnSearchCarrier_Click" />
     <asp:Label ID="lblPaymentTerms" runat="server" />
-    <asp:DropDownList ID="ddlPaymentTerms" runat="server" DataTextField="Name" DataValueField="IdCatalog" />
+    Payment terms <asp:DropDownList ID="ddlPaymentTerms" runat="server" DataTextField="Name" DataValueField="IdCatalog" />
     <asp:Label ID="lblCarrierName" runat="server" />
     <asp:Label ID="lblInfoCarrierName" runat="server" />
     <asp:Label ID="lblCarrierAdress" runat="server" />
@@ -98,10 +98,10 @@
     <asp:Label ID="lblLegendEN" runat="server" />
     <asp:TextBox ID="txtLegendEN" runat="server" />
     <asp:Label ID="lblLegendES" runat="server" />
-    <asp:TextBox ID="txtLegendES" runat="server" />
+    Legend ES <asp:TextBox ID="txtLegendES" runat="server" />
     <asp:HiddenField ID="hdnIdInvoiceTemplate" runat="server" />
-    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
-    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
+    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
     <asp:GridView ID="grdResults" runat="server" AutoGenerateColumns="false" DataKeyNames="IdInvoiceTemplate" AllowPaging="true" OnRowDeleting="grdResults_OnRowDeletingClick" OnPageIndexChanging="grdResults_PageIndexChanging" OnSelectedIndexChanged="grdResults_SelectedIndexChanged">
         <Columns>
             <asp:CommandField ShowSelectButton="true" />
@@ -115,6 +115,6 @@
     <dramwind:Dialog ID="dlgInvoiceTemplate" runat="server" />
     <asp:Label ID="lblInvoiceTemplatedlg" runat="server" />
     <asp:HiddenField ID="hdnIdInvoiceTemplateDlg" runat="server" />
-    <asp:Button ID="btnContinue" runat="server" OnClick="btnContinue_Click" />
-    <asp:Button ID="btnCancel" runat="server" OnClick="btnCancel_Click" />
+    <asp:Button ID="btnContinue" Text="Continue" runat="server" OnClick="btnContinue_Click" />
+    <asp:Button ID="btnCancel" Text="Cancel" runat="server" OnClick="btnCancel_Click" />
 </asp:Content>

@@ -7,25 +7,25 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="scm1" runat="server" />
     <div id="lblTitle" runat="server"></div>
-    <asp:Button ID="btnClearFields" runat="server" CausesValidation="false" OnClick="btnClearFields_Click" />
+    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" CausesValidation="false" OnClick="btnClearFields_Click" />
     <asp:Label ID="lblPart" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="acPart" runat="server" WebServiceType="Part" />
+    Part <uc:SupplyTrackAutocompleteAdd ID="acPart" runat="server" WebServiceType="Part" />
     <asp:Label ID="lblVendor" runat="server" />
-    <uc:SupplyTrackAutocompleteNoRequired ID="acSupplier" runat="server" />
+    Supplier <uc:SupplyTrackAutocompleteNoRequired ID="acSupplier" runat="server" />
     <asp:Label ID="lblOrigin" runat="server" />
-    <uc:SupplyTrackAutocompleteNoRequired ID="acOrigin" runat="server" />
+    Origin <uc:SupplyTrackAutocompleteNoRequired ID="acOrigin" runat="server" />
     <asp:Label ID="lblYear" runat="server" />
-    <asp:DropDownList ID="ddlYear" runat="server" />
+    Year <asp:DropDownList ID="ddlYear" runat="server" />
     <asp:CompareValidator ID="cvYear" runat="server" ControlToValidate="ddlYear" ValueToCompare="-1" Operator="NotEqual" Text="*" />
-    <asp:Button ID="btnSearch" runat="server" CausesValidation="false" OnClick="btnSearch_Click" />
+    <asp:Button ID="btnSearch" Text="Search" runat="server" CausesValidation="false" OnClick="btnSearch_Click" />
     <asp:Panel ID="pnlResult" runat="server" />
     <asp:GridView ID="grdLandedCost" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdLandedCost_RowDataBound" />
-    <asp:Button ID="btnExport" runat="server" OnClick="btnExport_Click" />
+    <asp:Button ID="btnExport" Text="Export" runat="server" OnClick="btnExport_Click" />
     <table><tr id="trCharts" runat="server"><td></td></tr></table>
     <dundcharwebc:Chart ID="chLandedCostYear" runat="server" />
     <asp:GridView ID="grdAnnualSummary" runat="server" AutoGenerateColumns="false" OnRowCreated="grdAnnualSummary_RowCreated" OnRowDataBound="grdAnnualSummary_RowDataBound">
         <Columns>
-            <asp:TemplateField><ItemTemplate><%# Eval("Description") %> <asp:Button ID="btnCharts" runat="server" CausesValidation="false" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("Description") %> <asp:Button ID="btnCharts" Text="Charts" runat="server" CausesValidation="false" /></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="Cost" />
         </Columns>
     </asp:GridView>

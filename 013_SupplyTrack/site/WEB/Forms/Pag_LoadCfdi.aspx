@@ -12,36 +12,36 @@
     <asp:HiddenField ID="hdnCompany" runat="server" />
     <asp:HiddenField ID="hdnSupplier" runat="server" />
     <asp:Label ID="lblCfdi" runat="server" />
-    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
+    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
     <div id="lblDatosEntidadDespacho" runat="server"></div>
     <input type="hidden" id="txtIdEntidadDespacho" runat="server" />
-    <asp:FileUpload ID="txtUploadFile" runat="server" />
+    Upload file <asp:FileUpload ID="txtUploadFile" runat="server" />
     <asp:Label ID="lblAttachmentType" runat="server" />
     <asp:DropDownList ID="ddlAttachmentType" runat="server" />
     <asp:CompareValidator ID="cvAttachmentType" runat="server" ControlToValidate="ddlAttachmentType" Operator="DataTypeCheck" Type="String" />
-    <asp:Button ID="btnLoadFile" runat="server" OnClick="btnLoadFile_Click" />
+    <asp:Button ID="btnLoadFile" Text="Load file" runat="server" OnClick="btnLoadFile_Click" />
     <asp:GridView ID="grdPdf" runat="server" AutoGenerateColumns="false">
         <Columns>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblInvoice" runat="server" Text='<%# Eval("invoice") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:TextBox ID="lblSello" runat="server" Text='<%# Eval("sello") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:FileUpload ID="btnSearch" runat="server" /><asp:DropDownList ID="ddlAttachmentTypePDF" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:FileUpload ID="btnSearch" runat="server" />Attachment type PDF <asp:DropDownList ID="ddlAttachmentTypePDF" runat="server" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblArchivo" runat="server" Text='<%# Eval("archivo") %>' /><asp:Label ID="lbl1" runat="server" Visible="false" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
-    <asp:Button ID="btnPdf" runat="server" OnClick="btnPdf_Click" />
+    <asp:Button ID="btnPdf" Text="Pdf" runat="server" OnClick="btnPdf_Click" />
     <asp:Literal ID="xmlLiteral" runat="server" />
     <asp:Label ID="lbMessageError" runat="server" />
     <uc:SupplyTrackSearchInvoice ID="ctrlSearchInvoice" runat="server" />
-    <uc:SupplyTrackSearchEntity ID="ctrlSearchSupplier" runat="server" />
-    <uc:SupplyTrackSearchEntity ID="ctrlSearchCustomer" runat="server" />
-    <asp:TextBox ID="txtDate1" runat="server" />
+    Supplier <uc:SupplyTrackSearchEntity ID="ctrlSearchSupplier" runat="server" />
+    Customer <uc:SupplyTrackSearchEntity ID="ctrlSearchCustomer" runat="server" />
+    Date 1 <asp:TextBox ID="txtDate1" runat="server" />
     <ajax:MaskedEditExtender ID="mskInitialDate" runat="server" TargetControlID="txtDate1" Mask="99/99/9999" MaskType="Date" />
     <dramcale:Calendar ID="dteDate" runat="server" />
     <ajax:MaskedEditValidator ID="mevInitialDate" runat="server" ControlExtender="mskInitialDate" ControlToValidate="txtDate1" />
-    <asp:Button ID="btnSearchCfdi" runat="server" OnClick="btnSearchCFDI_Click" />
+    <asp:Button ID="btnSearchCfdi" Text="Search cfdi" runat="server" OnClick="btnSearchCFDI_Click" />
     <asp:GridView ID="grdInvoice" runat="server" AutoGenerateColumns="false" AllowPaging="true" DataKeyNames="IdInvoiceCFD" OnPageIndexChanging="grdInvoice_PageIndexChanging" OnRowEditing="grdInvoice_RowEditing">
         <Columns>
-            <asp:TemplateField><ItemTemplate><asp:CheckBox ID="cbSelect" runat="server" /><asp:Label ID="lblIdInvoiceCFD" runat="server" Text='<%# Eval("IdInvoiceCFD") %>' Visible="false" /><asp:Label ID="lblService" runat="server" Text='<%# Eval("Service") %>' Visible="false" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate>Select <asp:CheckBox ID="cbSelect" runat="server" /><asp:Label ID="lblIdInvoiceCFD" runat="server" Text='<%# Eval("IdInvoiceCFD") %>' Visible="false" /><asp:Label ID="lblService" runat="server" Text='<%# Eval("Service") %>' Visible="false" /></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="Serie" />
             <asp:BoundField DataField="InvoiceNumber" />
             <asp:BoundField DataField="Supplier" />
@@ -52,6 +52,6 @@
             <asp:CommandField ShowEditButton="true" />
         </Columns>
     </asp:GridView>
-    <asp:Button ID="btnDelete" runat="server" OnClick="btnDelete_Click" />
+    <asp:Button ID="btnDelete" Text="Delete" runat="server" OnClick="btnDelete_Click" />
     <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
 </asp:Content>

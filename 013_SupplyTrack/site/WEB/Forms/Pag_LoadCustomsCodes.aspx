@@ -3,12 +3,12 @@
 <%-- Pag_LoadCustomsCodes (module 07): the Excel load of customs codes; the grids list the rows loaded and those that were not. --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
-    <asp:RadioButtonList ID="RadioButtonListOption" runat="server" />
-    <asp:FileUpload ID="FileUploadExcel" runat="server" />
+    Button list option <asp:RadioButtonList ID="RadioButtonListOption" runat="server" />
+    Excel <asp:FileUpload ID="FileUploadExcel" runat="server" />
     <asp:RequiredFieldValidator ID="rfvFileUploadExcel" runat="server" ControlToValidate="FileUploadExcel" />
     <asp:Label ID="lblMessageFileExtension" runat="server" />
-    <asp:LinkButton ID="lnkLayout" runat="server" OnClick="lnkLayout_OnClick" />
-    <asp:Button ID="ButtonApply" runat="server" OnClick="ButtonApply_Click" />
+    <asp:LinkButton ID="lnkLayout" Text="Layout" runat="server" OnClick="lnkLayout_OnClick" />
+    <asp:Button ID="ButtonApply" Text="Apply" runat="server" OnClick="ButtonApply_Click" />
     <asp:Label ID="lblMessagesDTS" runat="server" />
     <table><tr id="trLayoutWrongMessage" runat="server"><td></td></tr></table>
     <table id="tableGrdCustomsCodes" runat="server"><tr><td></td></tr></table>

@@ -8,34 +8,34 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Button ID="btnClear" runat="server" Text="X" OnClick="ClearFilters" CausesValidation="false" />
     <table>
-        <tr><td><asp:Label ID="lblType" runat="server" /></td><td>
+        <tr><td><asp:Label ID="lblType" Text="Operation type" runat="server" /></td><td>
             <asp:RadioButtonList ID="rdbOperationType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="on_rdnBtnChange" RepeatDirection="Horizontal">
                 <asp:ListItem Value="S" Text="S" /><asp:ListItem Value="D" Text="D" /><asp:ListItem Value="E" Text="E" Selected="True" /><asp:ListItem Value="R" Text="R" />
             </asp:RadioButtonList></td></tr>
-        <tr><td><asp:Label ID="lblKeepRecordsRelation" runat="server" /></td><td>
+        <tr><td><asp:Label ID="lblKeepRecordsRelation" Text="Option keep records relation" runat="server" /></td><td>
             <asp:RadioButtonList ID="rblOptionKeepRecordsRelation" runat="server" RepeatDirection="Horizontal">
                 <asp:ListItem Value="K" Text="K" Selected="True" /><asp:ListItem Value="R" Text="R" />
             </asp:RadioButtonList></td></tr>
     </table>
     <table id="tableHidden" runat="server">
-        <tr><td><asp:Label ID="lblCBM" runat="server" /></td><td>
+        <tr><td><asp:Label ID="lblCBM" Text="CBM" runat="server" /></td><td>
             <asp:DropDownList ID="ddlCBM" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlCBM_SelectedIndexChanged" />
             <asp:RequiredFieldValidator ID="requiredDdlCBM" runat="server" ControlToValidate="ddlCBM" InitialValue="-1" Text="*" /></td></tr>
-        <tr><td><asp:Label ID="lblCustoms" runat="server" /></td><td>
+        <tr><td><asp:Label ID="lblCustoms" Text="Customs" runat="server" /></td><td>
             <asp:DropDownList ID="ddlCustoms" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlCustoms_SelectedIndexChanged" />
             <asp:RequiredFieldValidator ID="requiredDdlCustoms" runat="server" ControlToValidate="ddlCustoms" InitialValue="-1" Text="*" /></td></tr>
-        <tr><td><asp:Label ID="lblNumber" runat="server" /></td><td><uc:SupplyTrackAutocompleteAdd ID="txtNumber" runat="server" WebServiceType="ImportExportFilter" /></td></tr>
+        <tr><td><asp:Label ID="lblNumber" Text="Number" runat="server" /></td><td><uc:SupplyTrackAutocompleteAdd ID="txtNumber" runat="server" WebServiceType="ImportExportFilter" /></td></tr>
     </table>
     <table id="tableDestruction" runat="server" visible="false">
-        <tr><td><asp:Label ID="lblFolio" runat="server" /></td><td><uc:SupplyTrackAutocompleteAdd ID="txtFolio" runat="server" WebServiceType="DestructionFolio" /></td></tr>
+        <tr><td><asp:Label ID="lblFolio" Text="Folio" runat="server" /></td><td><uc:SupplyTrackAutocompleteAdd ID="txtFolio" runat="server" WebServiceType="DestructionFolio" /></td></tr>
     </table>
     <table id="tableSystemFilters" runat="server" visible="false">
-        <tr><td><asp:RadioButtonList ID="rbRollbackType" runat="server" RepeatDirection="Horizontal">
+        <tr><td>Rollback type <asp:RadioButtonList ID="rbRollbackType" runat="server" RepeatDirection="Horizontal">
                 <asp:ListItem Value="T" Text="T" Selected="True" /><asp:ListItem Value="R" Text="R" /></asp:RadioButtonList></td>
-            <td><uc:DateTimePicker ID="dpStartDate" runat="server" /></td></tr>
-        <tr><td><asp:RadioButtonList ID="rdblExportForm" runat="server" RepeatDirection="Horizontal">
+            <td>Start date <uc:DateTimePicker ID="dpStartDate" runat="server" /></td></tr>
+        <tr><td>Export form <asp:RadioButtonList ID="rdblExportForm" runat="server" RepeatDirection="Horizontal">
                 <asp:ListItem Value="A" Text="A" Selected="True" /><asp:ListItem Value="W" Text="W" /><asp:ListItem Value="N" Text="N" /></asp:RadioButtonList></td>
-            <td><asp:RadioButtonList ID="rdblTransferProof" runat="server" RepeatDirection="Horizontal">
+            <td>Transfer proof <asp:RadioButtonList ID="rdblTransferProof" runat="server" RepeatDirection="Horizontal">
                 <asp:ListItem Value="A" Text="A" Selected="True" /><asp:ListItem Value="W" Text="W" /><asp:ListItem Value="N" Text="N" /></asp:RadioButtonList></td></tr>
     </table>
     <asp:Label ID="lblError" runat="server" />

@@ -37,13 +37,13 @@
                 <asp:CompareValidator ID="cmvPartModel" runat="server" ControlToValidate="spmPartModel$hdnObjectId" Operator="NotEqual" ValueToCompare="-1" Text="*" ValidationGroup="Header" />
             </ContentTemplate></asp:UpdatePanel>
         </td></tr>
-        <tr><td></td><td>
+        <tr><td>Initial date</td><td>
             <asp:TextBox ID="txtInitialDate" runat="server" />
             <dramcale:Calendar ID="calInitialDate" runat="server" DatePickerMode="true" TextBoxId="txtInitialDate" />
             <ajaxToolkit:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="txtInitialDate" Mask="99/99/9999" MaskType="Date" />
             <ajaxToolkit:MaskedEditValidator ID="mevInitialDate" runat="server" ControlExtender="meeInitialDate" ControlToValidate="txtInitialDate" ValidationGroup="Header" />
             <asp:RequiredFieldValidator ID="rfvInitialDate" runat="server" ControlToValidate="txtInitialDate" Text="*" ValidationGroup="Header" />
-            <asp:TextBox ID="txtEndDate" runat="server" />
+            End date <asp:TextBox ID="txtEndDate" runat="server" />
             <dramcale:Calendar ID="calEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" />
             <ajaxToolkit:MaskedEditExtender ID="meeEndDate" runat="server" TargetControlID="txtEndDate" Mask="99/99/9999" MaskType="Date" />
             <ajaxToolkit:MaskedEditValidator ID="mevEndDate" runat="server" ControlExtender="meeEndDate" ControlToValidate="txtEndDate" ValidationGroup="Header" />
@@ -79,7 +79,7 @@
             </td></tr>
             <tr><td></td><td>
                 <asp:UpdatePanel ID="udpDestination" runat="server" UpdateMode="Conditional"><ContentTemplate>
-                    <uc:SupplyTrackSearchLocation ID="slDestination" runat="server" OnValidated="slDestination_Validated" OnCleared="slDestination_Cleared" />
+                    Destination <uc:SupplyTrackSearchLocation ID="slDestination" runat="server" OnValidated="slDestination_Validated" OnCleared="slDestination_Cleared" />
                     <asp:CompareValidator ID="cmvLocation" runat="server" ControlToValidate="slDestination$hdnObjectId" Operator="NotEqual" ValueToCompare="-1" Text="*" ValidationGroup="Location" />
                 </ContentTemplate></asp:UpdatePanel>
             </td></tr>
@@ -94,13 +94,13 @@
                             <asp:BoundField DataField="Email" />
                         </Columns>
                     </asp:GridView>
-                    <asp:TextBox ID="txtAlsoNotify" runat="server" />
-                    <asp:DropDownList ID="ddlAlsoNotifyLanguage" runat="server" DataTextField="Name" DataValueField="IdCatalog" />
+                    Also notify <asp:TextBox ID="txtAlsoNotify" runat="server" />
+                    Also notify language <asp:DropDownList ID="ddlAlsoNotifyLanguage" runat="server" DataTextField="Name" DataValueField="IdCatalog" />
                 </ContentTemplate></asp:UpdatePanel>
             </td></tr>
             <tr><td></td><td>
                 <asp:UpdatePanel ID="udpTransportSuppliers" runat="server" UpdateMode="Conditional"><ContentTemplate>
-                    <uc:SupplyTrackSearchEntity ID="seTransportSupplier" runat="server" OnValidated="seTransportSupplier_Validated" />
+                    Transport supplier <uc:SupplyTrackSearchEntity ID="seTransportSupplier" runat="server" OnValidated="seTransportSupplier_Validated" />
                     <asp:GridView ID="grdTransportSuppliers" runat="server" AutoGenerateColumns="false" DataSource='<%# LocationTransportSuppliers %>' OnRowDeleting="grdTransportSuppliers_RowDeleting">
                         <Columns>
                             <asp:BoundField DataField="Number" />
@@ -113,8 +113,8 @@
             </td></tr>
             <tr><td></td><td>
                 <asp:UpdatePanel ID="udpPackingLot" runat="server" UpdateMode="Conditional"><ContentTemplate>
-                    <asp:TextBox ID="txtPackingLot" runat="server" />
-                    <asp:DropDownList ID="ddlPackageSettings" runat="server" AppendDataBoundItems="true" DataTextField="PackageType" DataValueField="IdPackageSetting"><asp:ListItem Value="-1" /></asp:DropDownList>
+                    Packing lot <asp:TextBox ID="txtPackingLot" runat="server" />
+                    Package settings <asp:DropDownList ID="ddlPackageSettings" runat="server" AppendDataBoundItems="true" DataTextField="PackageType" DataValueField="IdPackageSetting"><asp:ListItem Value="-1" /></asp:DropDownList>
                     <asp:HiddenField ID="hdnIdCUM" runat="server" Value="-1" />
                     <asp:CompareValidator ID="cmvPackingLot" runat="server" ControlToValidate="txtPackingLot" Operator="DataTypeCheck" Type="Double" Text="*" ValidationGroup="Location" />
                     <a id="aShippingSchedule" runat="server"></a>

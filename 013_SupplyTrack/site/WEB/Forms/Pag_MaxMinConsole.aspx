@@ -32,46 +32,46 @@
         </td></tr>
         <tr><td></td><td><asp:UpdatePanel ID="udpPartModelSearch" runat="server"><ContentTemplate><uc:SupplyTrackSearchPartModel ID="searchPartModelNo" runat="server" /></ContentTemplate></asp:UpdatePanel></td></tr>
         <tr><td></td><td><asp:UpdatePanel ID="udpSupplier" runat="server"><ContentTemplate><uc:SupplyTrackSearchEntity ID="searchSupplier" runat="server" /></ContentTemplate></asp:UpdatePanel></td></tr>
-        <tr><td></td><td><asp:UpdatePanel ID="udpDestinationLocation" runat="server"><ContentTemplate><uc:SupplyTrackSearchLocation ID="searchDestinationLocation" runat="server" /></ContentTemplate></asp:UpdatePanel></td></tr>
-        <tr><td></td><td><asp:UpdatePanel ID="udpLastYMS" runat="server"><ContentTemplate><uc:SupplyTrackSearchYMSReception ID="searchLastYMS" runat="server" /></ContentTemplate></asp:UpdatePanel></td></tr>
-        <tr><td></td><td><asp:UpdatePanel ID="udpNextInvoice" runat="server"><ContentTemplate><uc:SupplyTrackSearchInvoice ID="SearchNextInvoice" runat="server" /></ContentTemplate></asp:UpdatePanel></td></tr>
-        <tr><td></td><td><asp:UpdatePanel ID="udpLastWMS" runat="server"><ContentTemplate><uc:SupplyTrackSearchWMSReception ID="searchLastWMS" runat="server" /></ContentTemplate></asp:UpdatePanel></td></tr>
-        <tr><td></td><td><asp:UpdatePanel ID="udpNextBL" runat="server"><ContentTemplate><uc:SupplyTrackSearchBL ID="searchNextBLNo" runat="server" /></ContentTemplate></asp:UpdatePanel></td></tr>
-        <tr><td></td><td>
+        <tr><td></td><td><asp:UpdatePanel ID="udpDestinationLocation" runat="server"><ContentTemplate>Destination location <uc:SupplyTrackSearchLocation ID="searchDestinationLocation" runat="server" /></ContentTemplate></asp:UpdatePanel></td></tr>
+        <tr><td></td><td><asp:UpdatePanel ID="udpLastYMS" runat="server"><ContentTemplate>Last YMS <uc:SupplyTrackSearchYMSReception ID="searchLastYMS" runat="server" /></ContentTemplate></asp:UpdatePanel></td></tr>
+        <tr><td></td><td><asp:UpdatePanel ID="udpNextInvoice" runat="server"><ContentTemplate>Next invoice <uc:SupplyTrackSearchInvoice ID="SearchNextInvoice" runat="server" /></ContentTemplate></asp:UpdatePanel></td></tr>
+        <tr><td></td><td><asp:UpdatePanel ID="udpLastWMS" runat="server"><ContentTemplate>Last WMS <uc:SupplyTrackSearchWMSReception ID="searchLastWMS" runat="server" /></ContentTemplate></asp:UpdatePanel></td></tr>
+        <tr><td></td><td><asp:UpdatePanel ID="udpNextBL" runat="server"><ContentTemplate>Next BL no <uc:SupplyTrackSearchBL ID="searchNextBLNo" runat="server" /></ContentTemplate></asp:UpdatePanel></td></tr>
+        <tr><td>Initial last delivery YMS date</td><td>
             <asp:TextBox ID="txtInitialLastDeliveryYMSDate" runat="server" />
             <ajaxToolkit:MaskedEditExtender ID="mskInitialLastDeliveryYMSDate" runat="server" TargetControlID="txtInitialLastDeliveryYMSDate" Mask="99/99/9999" MaskType="Date" />
             <ajaxToolkit:MaskedEditValidator ID="vldInitialLastDeliveryYMSDate" runat="server" ControlExtender="mskInitialLastDeliveryYMSDate" ControlToValidate="txtInitialLastDeliveryYMSDate" />
             <dramcale:Calendar ID="cldrInitialLastDeliveryYMSDate" runat="server" DatePickerMode="true" TextBoxId="txtInitialLastDeliveryYMSDate" />
-            <asp:TextBox ID="txtFinalLastDeliveryYMSDate" runat="server" />
+            Final last delivery YMS date <asp:TextBox ID="txtFinalLastDeliveryYMSDate" runat="server" />
             <ajaxToolkit:MaskedEditExtender ID="mskFinalLastDeliveryYMSDate" runat="server" TargetControlID="txtFinalLastDeliveryYMSDate" Mask="99/99/9999" MaskType="Date" />
             <ajaxToolkit:MaskedEditValidator ID="vldFinalLastDeliveryYMSDate" runat="server" ControlExtender="mskFinalLastDeliveryYMSDate" ControlToValidate="txtFinalLastDeliveryYMSDate" />
             <dramcale:Calendar ID="cldrFinalLastDeliveryYMSDate" runat="server" DatePickerMode="true" TextBoxId="txtFinalLastDeliveryYMSDate" />
         </td></tr>
-        <tr><td></td><td>
+        <tr><td>Initial next date</td><td>
             <asp:TextBox ID="txtInitialNextDate" runat="server" />
             <ajaxToolkit:MaskedEditExtender ID="mskInitialNextDate" runat="server" TargetControlID="txtInitialNextDate" Mask="99/99/9999" MaskType="Date" />
             <ajaxToolkit:MaskedEditValidator ID="vldInitialNextDate" runat="server" ControlExtender="mskInitialNextDate" ControlToValidate="txtInitialNextDate" />
             <dramcale:Calendar ID="cldrInitialNextDate" runat="server" DatePickerMode="true" TextBoxId="txtInitialNextDate" />
-            <asp:TextBox ID="txtFinalNextDate" runat="server" />
+            Final next date <asp:TextBox ID="txtFinalNextDate" runat="server" />
             <ajaxToolkit:MaskedEditExtender ID="mskFinalNextDate" runat="server" TargetControlID="txtFinalNextDate" Mask="99/99/9999" MaskType="Date" />
             <ajaxToolkit:MaskedEditValidator ID="vldFinalNextDate" runat="server" ControlExtender="mskFinalNextDate" ControlToValidate="txtFinalNextDate" />
             <dramcale:Calendar ID="cldrFinalNextDate" runat="server" DatePickerMode="true" TextBoxId="txtFinalNextDate" />
         </td></tr>
-        <tr><td></td><td>
+        <tr><td>Initial last delivery WMS date</td><td>
             <asp:TextBox ID="txtInitialLastDeliveryWMSDate" runat="server" />
             <ajaxToolkit:MaskedEditExtender ID="mskInitialLastDeliveryWMSDate" runat="server" TargetControlID="txtInitialLastDeliveryWMSDate" Mask="99/99/9999" MaskType="Date" />
             <ajaxToolkit:MaskedEditValidator ID="vldInitialLastDeliveryWMSDate" runat="server" ControlExtender="mskInitialLastDeliveryWMSDate" ControlToValidate="txtInitialLastDeliveryWMSDate" />
             <dramcale:Calendar ID="cldInitialLastDeliveryWMSDate" runat="server" DatePickerMode="true" TextBoxId="txtInitialLastDeliveryWMSDate" />
-            <asp:TextBox ID="txtFinalLastDeliveryWMSDate" runat="server" />
+            Final last delivery WMS date <asp:TextBox ID="txtFinalLastDeliveryWMSDate" runat="server" />
             <ajaxToolkit:MaskedEditExtender ID="mskFinalLastDeliveryWMSDate" runat="server" TargetControlID="txtFinalLastDeliveryWMSDate" Mask="99/99/9999" MaskType="Date" />
             <ajaxToolkit:MaskedEditValidator ID="vldFinalLastDeliveryWMSDate" runat="server" ControlExtender="mskFinalLastDeliveryWMSDate" ControlToValidate="txtFinalLastDeliveryWMSDate" />
             <dramcale:Calendar ID="cldFinalLastDeliveryWMSDate" runat="server" DatePickerMode="true" TextBoxId="txtFinalLastDeliveryWMSDate" />
         </td></tr>
         <tr><td></td><td>
             <dramcomb:Combobox ID="cmbStatus" runat="server"><dramcomb:Option Value="" Text="(---)" /><dramcomb:Option Value="0" Text="0" /><dramcomb:Option Value="1" Text="1" /><dramcomb:Option Value="2" Text="2" /><dramcomb:Option Value="3" Text="3" /></dramcomb:Combobox>
-            <asp:DropDownList ID="cmbOrderBy" runat="server" />
-            <asp:RadioButtonList ID="rblOrderBy" runat="server" RepeatDirection="Horizontal" />
-            <asp:RadioButtonList ID="rblWithConf" runat="server" RepeatDirection="Horizontal">
+            Order by <asp:DropDownList ID="cmbOrderBy" runat="server" />
+            Order by <asp:RadioButtonList ID="rblOrderBy" runat="server" RepeatDirection="Horizontal" />
+            With conf <asp:RadioButtonList ID="rblWithConf" runat="server" RepeatDirection="Horizontal">
                 <asp:ListItem Value="" Selected="True" />
                 <asp:ListItem Value="true" />
                 <asp:ListItem Value="false" />

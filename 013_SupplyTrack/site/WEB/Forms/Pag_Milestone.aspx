@@ -6,15 +6,15 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="scm1" runat="server" />
     <asp:UpdatePanel ID="pnlMilestone" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:DropDownList ID="ddlDocumentType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlDocumentType_SelectedIndexChange" />
+    Document type <asp:DropDownList ID="ddlDocumentType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlDocumentType_SelectedIndexChange" />
     <asp:CompareValidator ID="vldDocType" runat="server" ControlToValidate="ddlDocumentType" Operator="DataTypeCheck" Type="String" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtDocNumber" runat="server" OnSelect="txtDocNumber_Select" />
+    Doc number <uc:SupplyTrackAutocompleteAdd ID="txtDocNumber" runat="server" OnSelect="txtDocNumber_Select" />
     <asp:Label ID="lblCodeMilestone" runat="server" />
     <uc:SupplyTrackAutocompleteAdd ID="txtLocation" runat="server" WebServiceType="Ciudades" />
-    <asp:TextBox ID="txtNotes" runat="server" />
+    Notes <asp:TextBox ID="txtNotes" runat="server" />
     <asp:Label ID="lblCountCharacters" runat="server" />
     <asp:Label ID="lblMessage" runat="server" />
-    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
     <suppcont:ScriptSection ID="scriptsaction2" runat="server" />

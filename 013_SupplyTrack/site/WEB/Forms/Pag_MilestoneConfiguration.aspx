@@ -7,10 +7,10 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="scm1" runat="server" EnablePageMethods="true" />
     <div id="lblTitle" runat="server"></div>
-    <asp:RadioButtonList ID="rblTipoOperacion" runat="server" AutoPostBack="true" RepeatDirection="Horizontal" OnSelectedIndexChanged="rblTipoOperacion_Changed">
+    Tipo operacion <asp:RadioButtonList ID="rblTipoOperacion" runat="server" AutoPostBack="true" RepeatDirection="Horizontal" OnSelectedIndexChanged="rblTipoOperacion_Changed">
         <asp:ListItem Value="1" Selected="True" /><asp:ListItem Value="2" />
     </asp:RadioButtonList>
-    <asp:CheckBox ID="cbEnable" runat="server" />
+    Enable <asp:CheckBox ID="cbEnable" runat="server" />
     <asp:Label ID="lblSupplierCustomer" runat="server" />
     <uc:SupplyTrackAutocompleteAdd ID="acSupplier" runat="server" Visible="false" WebServiceType="Supplier" OnSelect="SearchbySupplierCustomer" />
     <uc:SupplyTrackAutocompleteAdd ID="acCustomer" runat="server" Visible="false" WebServiceType="Customer" OnSelect="SearchbySupplierCustomer" />

@@ -7,7 +7,7 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="scm1" runat="server" />
     <div id="lblTitle" runat="server"></div>
-    <asp:RadioButtonList ID="rblTipoOperacion" runat="server" AutoPostBack="true" RepeatDirection="Horizontal" OnSelectedIndexChanged="rblTipoOperacion_Changed"><asp:ListItem Value="1" Selected="True" /><asp:ListItem Value="2" /></asp:RadioButtonList>
+    Tipo operacion <asp:RadioButtonList ID="rblTipoOperacion" runat="server" AutoPostBack="true" RepeatDirection="Horizontal" OnSelectedIndexChanged="rblTipoOperacion_Changed"><asp:ListItem Value="1" Selected="True" /><asp:ListItem Value="2" /></asp:RadioButtonList>
     <asp:Label ID="lblSupplierCustomer" runat="server" />
     <uc:SupplyTrackAutocompleteAdd ID="acSupplierCustomer" runat="server" OnSelect="SearchbySupplierCustomer" />
     <asp:Label ID="lblMessageInoundOutBound" runat="server" />
@@ -18,10 +18,10 @@
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblMilestone" runat="server" /><asp:Label ID="lblIdMilestoneConfigCustom" runat="server" Visible="false" /></ItemTemplate>
                 <EditItemTemplate><asp:Label ID="lblMilestoneEdit" runat="server" /><asp:Label ID="lblIdMilestoneConfigCustomEdit" runat="server" Visible="false" /></EditItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkSameAsCompany" runat="server" /></ItemTemplate>
-                <EditItemTemplate><asp:CheckBox ID="chkSameAsCompanyEdit" runat="server" /></EditItemTemplate></asp:TemplateField>
+                <EditItemTemplate>Same as company edit <asp:CheckBox ID="chkSameAsCompanyEdit" runat="server" /></EditItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblDescription" runat="server" /></ItemTemplate>
-                <EditItemTemplate><asp:TextBox ID="txtDescription" runat="server" />
-                    <asp:Button ID="btnApplyItem" runat="server" CommandArgument='<%# Eval("IdMilestoneConfig") %>' Visible="false" /></EditItemTemplate></asp:TemplateField>
+                <EditItemTemplate>Description <asp:TextBox ID="txtDescription" runat="server" />
+                    <asp:Button ID="btnApplyItem" Text="Apply item" runat="server" CommandArgument='<%# Eval("IdMilestoneConfig") %>' Visible="false" /></EditItemTemplate></asp:TemplateField>
             <asp:CommandField ShowEditButton="true" />
         </Columns>
     </asp:GridView>

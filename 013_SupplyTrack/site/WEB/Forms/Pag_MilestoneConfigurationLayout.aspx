@@ -12,10 +12,10 @@
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="Label1" runat="server" />
     <asp:Label ID="lblDdlCompany" runat="server" />
-    <asp:DropDownList ID="drpListCompany" runat="server" AutoPostBack="true" OnSelectedIndexChanged="drpListCompany_OnChanged" />
+    Drp list company <asp:DropDownList ID="drpListCompany" runat="server" AutoPostBack="true" OnSelectedIndexChanged="drpListCompany_OnChanged" />
     <asp:Label ID="lblTypeTransaction" runat="server" />
-    <asp:DropDownList ID="drpListTypeTransaction" runat="server"><asp:ListItem Value="-1" Text="<%$ Resources:SupplyTrack, AllItemsCmb %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Inbound %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Outbound %>" /></asp:DropDownList>
-    <asp:Button ID="BtnSearch" runat="server" OnClick="btnSearch_OnClick" CausesValidation="false" />
+    Drp list type transaction <asp:DropDownList ID="drpListTypeTransaction" runat="server"><asp:ListItem Value="-1" Text="<%$ Resources:SupplyTrack, AllItemsCmb %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Inbound %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Outbound %>" /></asp:DropDownList>
+    <asp:Button ID="BtnSearch" Text="Search" runat="server" OnClick="btnSearch_OnClick" CausesValidation="false" />
     <asp:UpdatePanel ID="UpdatePanel2" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <asp:PlaceHolder ID="phResults" runat="server" />
     <asp:Repeater ID="rpterMilestoneConfiguration" runat="server"><ItemTemplate>
@@ -53,32 +53,32 @@
                 <Columns>
                     <asp:TemplateField>
                         <ItemTemplate><%# Eval("CodeNotificationTemplate") %></ItemTemplate>
-                        <EditItemTemplate><asp:DropDownList ID="ddpCode" runat="server" /><asp:HiddenField ID="hdfEditCode" runat="server" Value='<%# Eval("IdNotificationTemplate") %>' /></EditItemTemplate>
-                        <FooterTemplate><asp:DropDownList ID="ddpAddCode" runat="server" /></FooterTemplate>
+                        <EditItemTemplate>Code <asp:DropDownList ID="ddpCode" runat="server" /><asp:HiddenField ID="hdfEditCode" runat="server" Value='<%# Eval("IdNotificationTemplate") %>' /></EditItemTemplate>
+                        <FooterTemplate>Add code <asp:DropDownList ID="ddpAddCode" runat="server" /></FooterTemplate>
                     </asp:TemplateField>
                     <asp:TemplateField>
                         <ItemTemplate><%# Eval("NameDistributionList") %></ItemTemplate>
-                        <EditItemTemplate><asp:DropDownList ID="ddpNameDistributionList" runat="server" /><asp:HiddenField ID="hdfNameDistributionList" runat="server" Value='<%# Eval("IdDistributionList") %>' /></EditItemTemplate>
-                        <FooterTemplate><asp:DropDownList ID="ddpAddNameDistributionList" runat="server" /></FooterTemplate>
+                        <EditItemTemplate>Name distribution list <asp:DropDownList ID="ddpNameDistributionList" runat="server" /><asp:HiddenField ID="hdfNameDistributionList" runat="server" Value='<%# Eval("IdDistributionList") %>' /></EditItemTemplate>
+                        <FooterTemplate>Add name distribution list <asp:DropDownList ID="ddpAddNameDistributionList" runat="server" /></FooterTemplate>
                     </asp:TemplateField>
                     <asp:TemplateField>
                         <ItemTemplate><%# Eval("NameCausa") %></ItemTemplate>
-                        <EditItemTemplate><asp:DropDownList ID="ddpNameCausa" runat="server" /><asp:HiddenField ID="hdfNameCausa" runat="server" Value='<%# Eval("IdCausa") %>' /></EditItemTemplate>
-                        <FooterTemplate><asp:DropDownList ID="ddpAddNameCausa" runat="server" /></FooterTemplate>
+                        <EditItemTemplate>Name causa <asp:DropDownList ID="ddpNameCausa" runat="server" /><asp:HiddenField ID="hdfNameCausa" runat="server" Value='<%# Eval("IdCausa") %>' /></EditItemTemplate>
+                        <FooterTemplate>Add name causa <asp:DropDownList ID="ddpAddNameCausa" runat="server" /></FooterTemplate>
                     </asp:TemplateField>
                     <asp:TemplateField>
                         <ItemTemplate><%# Eval("NameBussinesEvent") %></ItemTemplate>
-                        <EditItemTemplate><asp:DropDownList ID="ddpNameBussinesEvent" runat="server" /><asp:HiddenField ID="hdfNameBussinesEvent" runat="server" Value='<%# Eval("IdBussinesEvent") %>' /></EditItemTemplate>
-                        <FooterTemplate><asp:DropDownList ID="ddpAddNameBussinesEvent" runat="server" /></FooterTemplate>
+                        <EditItemTemplate>Name bussines event <asp:DropDownList ID="ddpNameBussinesEvent" runat="server" /><asp:HiddenField ID="hdfNameBussinesEvent" runat="server" Value='<%# Eval("IdBussinesEvent") %>' /></EditItemTemplate>
+                        <FooterTemplate>Add name bussines event <asp:DropDownList ID="ddpAddNameBussinesEvent" runat="server" /></FooterTemplate>
                     </asp:TemplateField>
                     <asp:TemplateField>
                         <ItemTemplate><%# Eval("Active") %></ItemTemplate>
-                        <EditItemTemplate><asp:DropDownList ID="ddpActive" runat="server"><asp:ListItem Value="True" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="False" Text="<%$ Resources:SupplyTrack, No %>" /></asp:DropDownList><asp:HiddenField ID="hdfActive" runat="server" Value='<%# Eval("Active") %>' /></EditItemTemplate>
-                        <FooterTemplate><asp:DropDownList ID="ddpAddActive" runat="server"><asp:ListItem Value="True" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="False" Text="<%$ Resources:SupplyTrack, No %>" /></asp:DropDownList></FooterTemplate>
+                        <EditItemTemplate>Active <asp:DropDownList ID="ddpActive" runat="server"><asp:ListItem Value="True" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="False" Text="<%$ Resources:SupplyTrack, No %>" /></asp:DropDownList><asp:HiddenField ID="hdfActive" runat="server" Value='<%# Eval("Active") %>' /></EditItemTemplate>
+                        <FooterTemplate>Add active <asp:DropDownList ID="ddpAddActive" runat="server"><asp:ListItem Value="True" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="False" Text="<%$ Resources:SupplyTrack, No %>" /></asp:DropDownList></FooterTemplate>
                     </asp:TemplateField>
                     <asp:TemplateField>
                         <ItemTemplate><asp:ImageButton ID="btnEdit" runat="server" CommandName="Edit" CausesValidation="false" /><asp:ImageButton ID="btnDelete" runat="server" CommandName="Delete" CommandArgument='<%# Eval("IdNotificationRecipient") %>' CausesValidation="false" /></ItemTemplate>
-                        <EditItemTemplate><asp:Button ID="btnApplyItem" runat="server" CommandName="Update" CommandArgument='<%# Eval("IdNotificationRecipient") %>' CausesValidation="false" /><asp:ImageButton ID="btnCancelItem" runat="server" CommandName="Cancel" CausesValidation="false" /></EditItemTemplate>
+                        <EditItemTemplate><asp:Button ID="btnApplyItem" Text="Apply item" runat="server" CommandName="Update" CommandArgument='<%# Eval("IdNotificationRecipient") %>' CausesValidation="false" /><asp:ImageButton ID="btnCancelItem" runat="server" CommandName="Cancel" CausesValidation="false" /></EditItemTemplate>
                         <FooterTemplate><asp:ImageButton ID="btnAddItem" runat="server" CommandName="Select" CausesValidation="false" /></FooterTemplate>
                     </asp:TemplateField>
                 </Columns>
@@ -91,18 +91,18 @@
                 <Columns>
                     <asp:TemplateField>
                         <ItemTemplate><asp:HiddenField ID="hdfIdMilestoneConfigCause" runat="server" Value='<%# Eval("IdMilestoneConfigCause") %>' /><%# Eval("CauseDescription") %></ItemTemplate>
-                        <EditItemTemplate><asp:HiddenField ID="hdfIdMilestoneConfigCause" runat="server" Value='<%# Eval("IdMilestoneConfigCause") %>' /><asp:DropDownList ID="ddpDescCausa" runat="server" /><asp:HiddenField ID="hdfIdCause" runat="server" Value='<%# Eval("IdCausa") %>' /></EditItemTemplate>
-                        <FooterTemplate><asp:DropDownList ID="ddpAddDescCausa" runat="server" /></FooterTemplate>
+                        <EditItemTemplate><asp:HiddenField ID="hdfIdMilestoneConfigCause" runat="server" Value='<%# Eval("IdMilestoneConfigCause") %>' />Desc causa <asp:DropDownList ID="ddpDescCausa" runat="server" /><asp:HiddenField ID="hdfIdCause" runat="server" Value='<%# Eval("IdCausa") %>' /></EditItemTemplate>
+                        <FooterTemplate>Add desc causa <asp:DropDownList ID="ddpAddDescCausa" runat="server" /></FooterTemplate>
                     </asp:TemplateField>
                     <asp:TemplateField>
                         <ItemTemplate><%# Eval("CauseFactorDescription") %></ItemTemplate>
-                        <EditItemTemplate><asp:DropDownList ID="ddpDescCausaFactor" runat="server" /><asp:HiddenField ID="hdfIdCauseFactor" runat="server" Value='<%# Eval("IdCauseFactor") %>' /></EditItemTemplate>
-                        <FooterTemplate><asp:DropDownList ID="ddpAddDescCausaFactor" runat="server" /></FooterTemplate>
+                        <EditItemTemplate>Desc causa factor <asp:DropDownList ID="ddpDescCausaFactor" runat="server" /><asp:HiddenField ID="hdfIdCauseFactor" runat="server" Value='<%# Eval("IdCauseFactor") %>' /></EditItemTemplate>
+                        <FooterTemplate>Add desc causa factor <asp:DropDownList ID="ddpAddDescCausaFactor" runat="server" /></FooterTemplate>
                     </asp:TemplateField>
                     <asp:TemplateField>
                         <ItemTemplate><%# Eval("DefaultCause") %></ItemTemplate>
-                        <EditItemTemplate><asp:DropDownList ID="ddpIsDefault" runat="server"><asp:ListItem Value="True" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="False" Text="<%$ Resources:SupplyTrack, No %>" /></asp:DropDownList><asp:HiddenField ID="hdfIsDefault" runat="server" Value='<%# Eval("DefaultCause") %>' /></EditItemTemplate>
-                        <FooterTemplate><asp:DropDownList ID="ddpAddIsDefault" runat="server"><asp:ListItem Value="True" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="False" Text="<%$ Resources:SupplyTrack, No %>" /></asp:DropDownList></FooterTemplate>
+                        <EditItemTemplate>Is default <asp:DropDownList ID="ddpIsDefault" runat="server"><asp:ListItem Value="True" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="False" Text="<%$ Resources:SupplyTrack, No %>" /></asp:DropDownList><asp:HiddenField ID="hdfIsDefault" runat="server" Value='<%# Eval("DefaultCause") %>' /></EditItemTemplate>
+                        <FooterTemplate>Add is default <asp:DropDownList ID="ddpAddIsDefault" runat="server"><asp:ListItem Value="True" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="False" Text="<%$ Resources:SupplyTrack, No %>" /></asp:DropDownList></FooterTemplate>
                     </asp:TemplateField>
                     <asp:TemplateField>
                         <ItemTemplate><asp:ImageButton ID="btnExceptionEdit" runat="server" CommandName="Edit" CausesValidation="false" /><asp:ImageButton ID="btnExceptionDelete" runat="server" CommandName="Delete" CommandArgument='<%# Eval("IdMilestoneConfigCause") %>' CausesValidation="false" /></ItemTemplate>
@@ -119,18 +119,18 @@
                 <Columns>
                     <asp:TemplateField>
                         <ItemTemplate><%# Eval("EventCode") %></ItemTemplate>
-                        <EditItemTemplate><asp:DropDownList ID="ddpEventCode" runat="server" /><asp:HiddenField ID="hdfEventCode" runat="server" Value='<%# Eval("IdBusinessEvent") %>' /></EditItemTemplate>
-                        <FooterTemplate><asp:DropDownList ID="ddpAddEventCode" runat="server" /><asp:DropDownList ID="ddpEventAddActive" runat="server"><asp:ListItem Value="True" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="False" Text="<%$ Resources:SupplyTrack, No %>" /></asp:DropDownList></FooterTemplate>
+                        <EditItemTemplate>Event code <asp:DropDownList ID="ddpEventCode" runat="server" /><asp:HiddenField ID="hdfEventCode" runat="server" Value='<%# Eval("IdBusinessEvent") %>' /></EditItemTemplate>
+                        <FooterTemplate>Add event code <asp:DropDownList ID="ddpAddEventCode" runat="server" />Event add active <asp:DropDownList ID="ddpEventAddActive" runat="server"><asp:ListItem Value="True" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="False" Text="<%$ Resources:SupplyTrack, No %>" /></asp:DropDownList></FooterTemplate>
                     </asp:TemplateField>
                     <asp:TemplateField><ItemTemplate><%# Eval("Description") %></ItemTemplate></asp:TemplateField>
                     <asp:TemplateField><ItemTemplate><%# Eval("EventClass") %></ItemTemplate></asp:TemplateField>
                     <asp:TemplateField>
                         <ItemTemplate><%# Eval("Active") %></ItemTemplate>
-                        <EditItemTemplate><asp:DropDownList ID="ddpEventActive" runat="server"><asp:ListItem Value="True" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="False" Text="<%$ Resources:SupplyTrack, No %>" /></asp:DropDownList><asp:HiddenField ID="hdfEventActive" runat="server" Value='<%# Eval("Active") %>' /></EditItemTemplate>
+                        <EditItemTemplate>Event active <asp:DropDownList ID="ddpEventActive" runat="server"><asp:ListItem Value="True" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="False" Text="<%$ Resources:SupplyTrack, No %>" /></asp:DropDownList><asp:HiddenField ID="hdfEventActive" runat="server" Value='<%# Eval("Active") %>' /></EditItemTemplate>
                     </asp:TemplateField>
                     <asp:TemplateField>
                         <ItemTemplate><asp:ImageButton ID="btnEventEdit" runat="server" CommandName="Edit" CausesValidation="false" /><asp:ImageButton ID="btnEventDelete" runat="server" CommandName="Delete" CommandArgument='<%# Eval("IdBusinessEvent") %>' CausesValidation="false" /></ItemTemplate>
-                        <EditItemTemplate><asp:Button ID="btnEventApplyItem" runat="server" CommandName="Update" CausesValidation="false" /><asp:ImageButton ID="btnEventCancel" runat="server" CommandName="Cancel" CausesValidation="false" /></EditItemTemplate>
+                        <EditItemTemplate><asp:Button ID="btnEventApplyItem" Text="Event apply item" runat="server" CommandName="Update" CausesValidation="false" /><asp:ImageButton ID="btnEventCancel" runat="server" CommandName="Cancel" CausesValidation="false" /></EditItemTemplate>
                         <FooterTemplate><asp:ImageButton ID="btnEventAdd" runat="server" CommandName="Select" CausesValidation="false" /></FooterTemplate>
                     </asp:TemplateField>
                 </Columns>
@@ -142,21 +142,21 @@
     
     <asp:HiddenField ID="hdfIdCompany" runat="server" />
     <asp:HiddenField ID="hdfIdSupplier" runat="server" />
-    <asp:TextBox ID="txtInsertConsecutive" runat="server" />
+    Insert consecutive <asp:TextBox ID="txtInsertConsecutive" runat="server" />
     <asp:RequiredFieldValidator ID="validateInsertConsecutive" runat="server" ControlToValidate="txtInsertConsecutive" />
     <asp:CompareValidator ID="numValidatorConsecutive" runat="server" ControlToValidate="txtInsertConsecutive" Operator="DataTypeCheck" Type="Integer" />
-    <asp:TextBox ID="txtInsertCode" runat="server" />
+    Insert code <asp:TextBox ID="txtInsertCode" runat="server" />
     <asp:RequiredFieldValidator ID="validatorCode" runat="server" ControlToValidate="txtInsertCode" />
-    <asp:TextBox ID="txtInsertDisplayDescription" runat="server" />
+    Insert display description <asp:TextBox ID="txtInsertDisplayDescription" runat="server" />
     <asp:RequiredFieldValidator ID="validatorDescription" runat="server" ControlToValidate="txtInsertDisplayDescription" />
-    <asp:DropDownList ID="ddpInsertTradException" runat="server"><asp:ListItem Value="">---</asp:ListItem><asp:ListItem Value="True" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="False" Text="<%$ Resources:SupplyTrack, No %>" /></asp:DropDownList>
+    Insert trad exception <asp:DropDownList ID="ddpInsertTradException" runat="server"><asp:ListItem Value="">---</asp:ListItem><asp:ListItem Value="True" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="False" Text="<%$ Resources:SupplyTrack, No %>" /></asp:DropDownList>
     <asp:DropDownList ID="ddpInsertStatus" runat="server" />
-    <asp:DropDownList ID="ddpInsertDocumentType" runat="server" />
-    <uc:SupplyTrackAutoCompleteUserName ID="txtInsertLoginResponsible" runat="server" WebServiceType="User" />
+    Insert document type <asp:DropDownList ID="ddpInsertDocumentType" runat="server" />
+    Insert login responsible <uc:SupplyTrackAutoCompleteUserName ID="txtInsertLoginResponsible" runat="server" WebServiceType="User" />
     <asp:ImageButton ID="btnInsert" runat="server" OnClick="btnInsert_OnClick" />
-    <asp:Button ID="btnDownloadLayout" runat="server" OnClick="btnDownloadLayout_Click" />
-    <asp:FileUpload ID="btnUploadFile" runat="server" />
-    <asp:Button ID="btnUploadLayout" runat="server" OnClick="btnUploadLayout_Click" />
+    <asp:Button ID="btnDownloadLayout" Text="Download layout" runat="server" OnClick="btnDownloadLayout_Click" />
+    Upload file <asp:FileUpload ID="btnUploadFile" runat="server" />
+    <asp:Button ID="btnUploadLayout" Text="Upload layout" runat="server" OnClick="btnUploadLayout_Click" />
     <asp:Label ID="lblMessage" runat="server" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />

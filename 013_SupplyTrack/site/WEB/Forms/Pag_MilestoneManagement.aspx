@@ -22,7 +22,7 @@
             <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtFecOrdenFin" Mask="99/99/9999" MaskType="Date" />
             <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlExtender="MaskedEditExtender1" ControlToValidate="txtFecOrdenFin" /></td></tr>
     </table>
-    <asp:RadioButtonList ID="radioActioninApply" runat="server" RepeatDirection="Horizontal">
+    Actionin apply <asp:RadioButtonList ID="radioActioninApply" runat="server" RepeatDirection="Horizontal">
         <asp:ListItem Value="SendApprovals" /><asp:ListItem Value="CreateMilestones" /><asp:ListItem Value="ProgramMilestones" />
         <asp:ListItem Value="QueryMilestones" /><asp:ListItem Value="QueryProgramMilestones" /><asp:ListItem Value="QueryMilestonesApprovals" />
     </asp:RadioButtonList>
@@ -39,7 +39,7 @@
     <div id="milestoneConfig" runat="server" visible="false"><asp:Label ID="lblmilestoneConfig" runat="server" />
         <asp:CheckBox ID="chkShowExceptions" runat="server" AutoPostBack="true" OnCheckedChanged="chkShowExceptions_Check" />
         <asp:Label ID="lblMilestoneChkBox" runat="server" />
-        <asp:CheckBoxList ID="chkBoxMilestonesConfig" runat="server" />
+        Milestones config <asp:CheckBoxList ID="chkBoxMilestonesConfig" runat="server" />
         <asp:Label ID="lblMilestoneConfigMessages" runat="server" /></div>
     <div id="divconfigProgram" runat="server" visible="false"><asp:Label ID="lblmilestoneConfigProgram" runat="server" />
         <asp:GridView ID="grdConfigProgram" runat="server" AutoGenerateColumns="false">

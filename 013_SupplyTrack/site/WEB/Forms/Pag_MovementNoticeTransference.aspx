@@ -4,15 +4,15 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:Label ID="lblTitleDischargeForDestruction" runat="server" />
     <asp:Label ID="Label1" runat="server" />
-    <asp:FileUpload ID="txtUploadFile" runat="server" />
+    Upload file <asp:FileUpload ID="txtUploadFile" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidatorUpload" runat="server" ControlToValidate="txtUploadFile" />
     <asp:Label ID="Label2" runat="server" />
-    <asp:DropDownList ID="ddlFileType" runat="server">
+    File type <asp:DropDownList ID="ddlFileType" runat="server">
         <asp:ListItem Value="AvisoTraslado" />
         <asp:ListItem Value="AcuseValidacion" />
     </asp:DropDownList>
     <asp:CompareValidator ID="CompareValidator3" runat="server" ControlToValidate="ddlFileType" Operator="DataTypeCheck" Type="String" />
-    <asp:Button ID="btnStartTransfer" runat="server" OnClick="btnStartTransfer_Click" />
+    <asp:Button ID="btnStartTransfer" Text="Start transfer" runat="server" OnClick="btnStartTransfer_Click" />
     <asp:CustomValidator ID="lblMessage" runat="server" />
     <asp:Label ID="lblMensajes" runat="server" />
     <dramwind:Dialog ID="dlgAduanas" runat="server" />
@@ -23,6 +23,6 @@
             <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlCustoms" runat="server" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
-    <asp:Button ID="btnApplyMsg" runat="server" OnClick="btnApplyMsg_Click" />
-    <asp:Button ID="btnCancelMsg" runat="server" OnClick="btnCancelMsg_Click" />
+    <asp:Button ID="btnApplyMsg" Text="Apply msg" runat="server" OnClick="btnApplyMsg_Click" />
+    <asp:Button ID="btnCancelMsg" Text="Cancel msg" runat="server" OnClick="btnCancelMsg_Click" />
 </asp:Content>

@@ -4,11 +4,11 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="scriptManager1" runat="server" />
     <asp:UpdatePanel ID="udpPrincipal" runat="server" OnLoad="udpPrincipal_Load"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
-    <input type="button" id="btnClose" runat="server" />
+    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
+    <input type="button" id="btnClose" value="Close" runat="server" />
     <table id="tblCtrl" runat="server"><tr><td></td></tr></table>
-    <uc:SupplyTrackSearchEntity ID="sseSupplier" runat="server" />
-    <asp:Button ID="btnShowEvents" runat="server" OnClick="btnShowEvents_Click" />
+    Sse supplier <uc:SupplyTrackSearchEntity ID="sseSupplier" runat="server" />
+    <asp:Button ID="btnShowEvents" Text="Show events" runat="server" OnClick="btnShowEvents_Click" />
     <asp:Panel ID="pnlGrid" runat="server" />
     <table id="tblGrid" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdNextEvents" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdNextEvents_RowDataBound" />

@@ -5,29 +5,29 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Label ID="lblTitle" runat="server" />
-    <asp:Button ID="btnClearFields" runat="server" OnClick="ClearFields_Click" />
+    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="ClearFields_Click" />
     <asp:Label ID="lblCompany" runat="server" />
     <asp:Label ID="lblCompanyName" runat="server" />
     <asp:Label ID="lblOrderNumber" runat="server" />
     <uc:SupplyTrackAutocompleteAdd ID="txtOrdenNumber" runat="server" WebServiceType="SaleOrder" />
     <asp:Label ID="lblCustomer" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtCustomers" runat="server" WebServiceType="Customer" />
+    Customers <uc:SupplyTrackAutocompleteAdd ID="txtCustomers" runat="server" WebServiceType="Customer" />
     <asp:Label ID="lblOrderDate" runat="server" />
-    <asp:TextBox ID="dtpOrderDateFrom" runat="server" />
+    Dtp order date from <asp:TextBox ID="dtpOrderDateFrom" runat="server" />
     <dramcale:Calendar ID="calOrderDateFrom" runat="server" DatePickerMode="true" TextBoxId="dtpOrderDateFrom" />
     <ajaxToolkit:MaskedEditExtender ID="meeDate" runat="server" TargetControlID="dtpOrderDateFrom" Mask="99/99/9999" MaskType="Date" />
     <ajaxToolkit:MaskedEditValidator ID="mevOrderDateFrom" runat="server" ControlExtender="meeDate" ControlToValidate="dtpOrderDateFrom" />
     <asp:Label ID="lblTo" runat="server" />
-    <asp:TextBox ID="dtpOrderDateTo" runat="server" />
+    Dtp order date to <asp:TextBox ID="dtpOrderDateTo" runat="server" />
     <dramcale:Calendar ID="calOrderDateTo" runat="server" DatePickerMode="true" TextBoxId="dtpOrderDateTo" />
     <ajaxToolkit:MaskedEditExtender ID="meeFechaFinal" runat="server" TargetControlID="dtpOrderDateTo" Mask="99/99/9999" MaskType="Date" />
     <asp:CompareValidator ID="compFechaFinal" runat="server" ControlToValidate="dtpOrderDateTo" ControlToCompare="dtpOrderDateFrom" Operator="GreaterThanEqual" Type="Date" />
     <ajaxToolkit:MaskedEditValidator ID="mevFechaFinal" runat="server" ControlExtender="meeFechaFinal" ControlToValidate="dtpOrderDateTo" />
     <asp:Label ID="lblShipmentStatus" runat="server" />
-    <asp:TextBox ID="txtShipmentstatus" runat="server" />
+    Shipmentstatus <asp:TextBox ID="txtShipmentstatus" runat="server" />
     <asp:Label ID="lblModel" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtModel" runat="server" WebServiceType="PartModel" />
-    <asp:Button ID="btnSearch" runat="server" OnClick="Search_Click" />
+    Model <uc:SupplyTrackAutocompleteAdd ID="txtModel" runat="server" WebServiceType="PartModel" />
+    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="Search_Click" />
     <asp:Label ID="lblError" runat="server" />
     <asp:Label ID="lblRecordsFound" runat="server" />
     <asp:GridView ID="grdOrders" runat="server" AutoGenerateColumns="false" AllowPaging="true" PageSize="20" OnRowUpdating="grdOrders_RowUpdating" OnRowEditing="grdOrders_RowEditing" OnRowCancelingEdit="grdOrders_RowCancelingEdit" OnRowDataBound="grdOrders_RowDataBound" OnPageIndexChanging="grdOrders_PageIndexChanging">

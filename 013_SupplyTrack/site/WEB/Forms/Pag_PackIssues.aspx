@@ -3,18 +3,18 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Label ID="lblTitulo" runat="server" />
-    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
+    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
     <asp:RadioButton ID="rdbCollFailed" runat="server" />
     <asp:RadioButton ID="rdbIssues" runat="server" />
     <div id="divLabelInvoice" runat="server"></div>
     <asp:Label ID="Label1" runat="server" />
     <div id="divDrop" runat="server"></div>
-    <asp:DropDownList ID="ddlInvoice" runat="server" OnSelectedIndexChanged="ddlInvoice_SelectedIndexChanged" />
+    Invoice <asp:DropDownList ID="ddlInvoice" runat="server" OnSelectedIndexChanged="ddlInvoice_SelectedIndexChanged" />
     <div id="divCtrolInvoice" runat="server"></div>
     <asp:Label ID="lblInvoiceNumber" runat="server" />
-    <asp:TextBox ID="txtInvoiceNumber" runat="server" />
+    Invoice number <asp:TextBox ID="txtInvoiceNumber" runat="server" />
     <asp:HiddenField ID="hdnIdInvoice" runat="server" />
-    <asp:Button ID="btnValidateInvoice" runat="server" OnClick="btnValidateInvoice_Click" />
+    <asp:Button ID="btnValidateInvoice" Text="Validate invoice" runat="server" OnClick="btnValidateInvoice_Click" />
     <asp:Label ID="lblDate" runat="server" />
     <asp:Label ID="lblInvoiceDate" runat="server" />
     <asp:Label ID="lblMensaje" runat="server" />
@@ -44,9 +44,9 @@
         </Columns>
     </asp:GridView>
     <asp:Label ID="lblComments" runat="server" />
-    <asp:TextBox ID="txtComments" runat="server" />
+    Comments <asp:TextBox ID="txtComments" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnSend" runat="server" OnClick="btnSend_Click" />
+    <asp:Button ID="btnSend" Text="Send" runat="server" OnClick="btnSend_Click" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
 <script type="text/javascript">

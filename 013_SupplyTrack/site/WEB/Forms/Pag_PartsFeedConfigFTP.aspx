@@ -5,34 +5,34 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:UpdatePanel ID="upPartsFeed" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblTitle" runat="server" />
-    <asp:Button ID="btnClear" runat="server" OnClick="btnClear_Click" />
+    <asp:Button ID="btnClear" Text="Clear" runat="server" OnClick="btnClear_Click" />
     <asp:Label ID="lblURLFTP" runat="server" />
-    <asp:TextBox ID="txtURLFTP" runat="server" />
+    URLFTP <asp:TextBox ID="txtURLFTP" runat="server" />
     <asp:RequiredFieldValidator ID="rfvURLFTP" runat="server" ControlToValidate="txtURLFTP" />
     <asp:Label ID="lblPort" runat="server" />
-    <asp:TextBox ID="txtPort" runat="server" />
+    Port <asp:TextBox ID="txtPort" runat="server" />
     <asp:Label ID="lblUserFTP" runat="server" />
-    <asp:TextBox ID="txtUserFTP" runat="server" />
+    User FTP <asp:TextBox ID="txtUserFTP" runat="server" />
     <asp:RequiredFieldValidator ID="rfvUserFTP" runat="server" ControlToValidate="txtUserFTP" />
     <asp:Label ID="lblPaswordFTP" runat="server" />
-    <asp:TextBox ID="txtPasswordFTP" runat="server" />
+    Password FTP <asp:TextBox ID="txtPasswordFTP" runat="server" />
     <asp:RequiredFieldValidator ID="rfvPasswordFTP" runat="server" ControlToValidate="txtPasswordFTP" />
     <asp:Label ID="lblDirectory" runat="server" />
-    <asp:TextBox ID="txtDirectory" runat="server" />
+    Directory <asp:TextBox ID="txtDirectory" runat="server" />
     <asp:Label ID="lblProtocolo" runat="server" />
-    <asp:DropDownList ID="ddlProtocolo" runat="server" />
+    Protocolo <asp:DropDownList ID="ddlProtocolo" runat="server" />
     <asp:CompareValidator ID="cvProtocolo" runat="server" ControlToValidate="ddlProtocolo" Operator="DataTypeCheck" Type="String" />
     <asp:Label ID="lblClientName" runat="server" />
-    <asp:TextBox ID="txtClientName" runat="server" />
+    Client name <asp:TextBox ID="txtClientName" runat="server" />
     <asp:RequiredFieldValidator ID="rfvClientName" runat="server" ControlToValidate="txtClientName" />
     <asp:Label ID="lblEntidades" runat="server" />
-    <asp:TextBox ID="txtEntidades" runat="server" />
+    Entidades <asp:TextBox ID="txtEntidades" runat="server" />
     <asp:Label ID="lblCulture" runat="server" />
-    <asp:DropDownList ID="ddlCulture" runat="server" />
+    Culture <asp:DropDownList ID="ddlCulture" runat="server" />
     <asp:CompareValidator ID="CompareValidator1" runat="server" ControlToValidate="txtDirectory" Operator="DataTypeCheck" Type="String" />
     <asp:Label ID="lblDelete" runat="server" />
-    <asp:RadioButtonList ID="rblDelete" runat="server" />
-    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_OnClick" />
+    Delete <asp:RadioButtonList ID="rblDelete" runat="server" />
+    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_OnClick" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
 </asp:Content>

@@ -11,49 +11,49 @@
     <asp:Label ID="lblErrors" runat="server" />
     <asp:RadioButtonList ID="rblSelectReleaseCargo" runat="server" OnSelectedIndexChanged="rblSelectReleaseCargo_OnSelectedIndexChanged"><asp:ListItem Value="Release" Text="Release" Selected="True" /><asp:ListItem Value="CargoRelease" Text="CargoRelease" /></asp:RadioButtonList>
     <table id="tbl_Release" runat="server"><tr><td></td></tr></table>
-    <uc:SupplyTrackSearchRelease ID="ctrlSearchRelease" runat="server" />
-    <asp:TextBox ID="txtReleaseDate" runat="server" />
+    Release <uc:SupplyTrackSearchRelease ID="ctrlSearchRelease" runat="server" />
+    Release date <asp:TextBox ID="txtReleaseDate" runat="server" />
     <dramcale:Calendar ID="dteRelease" runat="server" />
     <ajax:MaskedEditExtender ID="meeRelease" runat="server" TargetControlID="txtReleaseDate" Mask="99/99/9999" MaskType="Date" />
-    <uc:SupplyTrackSearchEntity ID="ctrlSearchSupplier" runat="server" />
-    <asp:TextBox ID="txtConfirmedDate" runat="server" />
+    Supplier <uc:SupplyTrackSearchEntity ID="ctrlSearchSupplier" runat="server" />
+    Confirmed date <asp:TextBox ID="txtConfirmedDate" runat="server" />
     <dramcale:Calendar ID="dteConfirmed" runat="server" />
     <ajax:MaskedEditExtender ID="meeConfirmed" runat="server" TargetControlID="txtConfirmedDate" Mask="99/99/9999" MaskType="Date" />
-    <uc:SupplyTrackSearchPartModel ID="ctrlSearchPartModel" runat="server" />
-    <asp:TextBox ID="txtPickupConfirmationDate" runat="server" />
+    Part model <uc:SupplyTrackSearchPartModel ID="ctrlSearchPartModel" runat="server" />
+    Pickup confirmation date <asp:TextBox ID="txtPickupConfirmationDate" runat="server" />
     <dramcale:Calendar ID="calConfirmationDate" runat="server" />
     <ajax:MaskedEditExtender ID="meeConfirmationDate" runat="server" TargetControlID="txtPickupConfirmationDate" Mask="99/99/9999" MaskType="Date" />
-    <asp:TextBox ID="txtDescription" runat="server" />
-    <asp:TextBox ID="txtUbicacion" runat="server" />
-    <asp:Button ID="btnValUbicacion" runat="server" OnClick="btnValUbicacion_Click" />
-    <input type="button" id="btnUbicacionEmb" runat="server" />
+    Description <asp:TextBox ID="txtDescription" runat="server" />
+    Ubicacion <asp:TextBox ID="txtUbicacion" runat="server" />
+    <asp:Button ID="btnValUbicacion" Text="Val ubicacion" runat="server" OnClick="btnValUbicacion_Click" />
+    <input type="button" id="btnUbicacionEmb" value="Ubicacion emb" runat="server" />
     <asp:Label ID="lblDestinyLocationDesc" runat="server" />
     <asp:HiddenField ID="hdnIdUbicacionDestino" runat="server" Value="-1" />
     <asp:CheckBox ID="chkOnlyEditable" runat="server" />
-    <asp:Button ID="btnApplyFilter" runat="server" OnClick="btnApllyFilter_OnClick" />
-    <asp:Button ID="btnClearFilter" runat="server" OnClick="btnClearFilter_OnClick" />
+    <asp:Button ID="btnApplyFilter" Text="Apply filter" runat="server" OnClick="btnApllyFilter_OnClick" />
+    <asp:Button ID="btnClearFilter" Text="Clear filter" runat="server" OnClick="btnClearFilter_OnClick" />
     <table id="tbl_CargoRelease" runat="server"><tr><td></td></tr></table>
-    <uc:SupplyTrackSearchCargoRelease ID="scCargoRelease" runat="server" />
-    <asp:TextBox ID="txtCargoReleaseDate" runat="server" />
+    Cargo release <uc:SupplyTrackSearchCargoRelease ID="scCargoRelease" runat="server" />
+    Cargo release date <asp:TextBox ID="txtCargoReleaseDate" runat="server" />
     <dramcale:Calendar ID="dteCargoRelease" runat="server" />
     <ajax:MaskedEditExtender ID="meeCargoRelease" runat="server" TargetControlID="txtCargoReleaseDate" Mask="99/99/9999" MaskType="Date" />
-    <uc:SupplyTrackSearchEntity ID="ctrlSearchSupplierCargoRelease" runat="server" />
-    <asp:TextBox ID="txtConfirmedDateCargoRelease" runat="server" />
+    Supplier cargo release <uc:SupplyTrackSearchEntity ID="ctrlSearchSupplierCargoRelease" runat="server" />
+    Confirmed date cargo release <asp:TextBox ID="txtConfirmedDateCargoRelease" runat="server" />
     <dramcale:Calendar ID="dteConfirmedCargoRelease" runat="server" />
     <ajax:MaskedEditExtender ID="meeConfirmedCargoRelease" runat="server" TargetControlID="txtConfirmedDateCargoRelease" Mask="99/99/9999" MaskType="Date" />
-    <uc:SupplyTrackSearchPartModel ID="ctrlSearchPartModelCargoRelease" runat="server" />
-    <asp:TextBox ID="txtPickupConfirmationDateCargoRelease" runat="server" />
+    Part model cargo release <uc:SupplyTrackSearchPartModel ID="ctrlSearchPartModelCargoRelease" runat="server" />
+    Pickup confirmation date cargo release <asp:TextBox ID="txtPickupConfirmationDateCargoRelease" runat="server" />
     <dramcale:Calendar ID="calConfirmationDateCargoRelease" runat="server" />
     <ajax:MaskedEditExtender ID="meeConfirmationDateCargoRelease" runat="server" TargetControlID="txtPickupConfirmationDateCargoRelease" Mask="99/99/9999" MaskType="Date" />
-    <asp:TextBox ID="txtDescriptionCargoRelease" runat="server" />
-    <asp:TextBox ID="txtUbicacionCargoRelease" runat="server" />
-    <asp:Button ID="btnValUbicacionCargoRelease" runat="server" OnClick="btnValUbicacionCargoRelease_Click" />
-    <input type="button" id="btnUbicacionEmbCargoRelease" runat="server" />
+    Description cargo release <asp:TextBox ID="txtDescriptionCargoRelease" runat="server" />
+    Ubicacion cargo release <asp:TextBox ID="txtUbicacionCargoRelease" runat="server" />
+    <asp:Button ID="btnValUbicacionCargoRelease" Text="Val ubicacion cargo release" runat="server" OnClick="btnValUbicacionCargoRelease_Click" />
+    <input type="button" id="btnUbicacionEmbCargoRelease" value="Ubicacion emb cargo release" runat="server" />
     <asp:Label ID="lblDestinyLocationDescCargoRelease" runat="server" />
     <asp:HiddenField ID="hdnIdUbicacionDestinoCargoRelease" runat="server" Value="-1" />
-    <asp:CheckBox ID="chkOnlyEditableCargoRelease" runat="server" />
-    <asp:Button ID="btnApplyFilterCargoRelease" runat="server" OnClick="btnApplyFilterCargoRelease_OnClick" />
-    <asp:Button ID="btnClearFilterCargoRelease" runat="server" OnClick="btnClearFilterCargoRelease_OnClick" />
+    Only editable cargo release <asp:CheckBox ID="chkOnlyEditableCargoRelease" runat="server" />
+    <asp:Button ID="btnApplyFilterCargoRelease" Text="Apply filter cargo release" runat="server" OnClick="btnApplyFilterCargoRelease_OnClick" />
+    <asp:Button ID="btnClearFilterCargoRelease" Text="Clear filter cargo release" runat="server" OnClick="btnClearFilterCargoRelease_OnClick" />
     <table><tr id="trGrdRelease" runat="server"><td></td></tr></table>
     <asp:GridView ID="grdCarrierRelease" runat="server" AutoGenerateColumns="false" OnPageIndexChanging="grdCarrierRelease_PageIndexChanging" OnRowCancelingEdit="grdCarrierRelease_RowCancelingEdit" OnRowCommand="grdCarrierRelease_RowCommand" OnRowDataBound="grdCarrierRelease_RowDataBound" OnRowEditing="grdCarrierRelease_RowEditing" OnRowUpdating="grdCarrierRelease_RowUpdating" >
         <Columns>
@@ -64,7 +64,7 @@
             <asp:TemplateField><ItemTemplate><%# Eval("IdRelease") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("IdCarrier") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("PickupConfirmationDate") %><asp:Label ID="lblPickConfirmationDate" runat="server" Text='<%# Eval("PickupConfirmationDate") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Button ID="BtnEx" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Button ID="BtnEx" Text="Ex" runat="server" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblPickupNumber" runat="server" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Label ID="LabelLinkRelease" runat="server" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:LinkButton ID="IntNumeroFactura" runat="server" Text='<%# Eval("IntNumeroFactura") %>' /></ItemTemplate></asp:TemplateField>
@@ -80,7 +80,7 @@
             <asp:TemplateField><ItemTemplate><%# Eval("PickupConfirmationDate") %></ItemTemplate><EditItemTemplate><asp:TextBox ID="txtConfirmation" runat="server" /></EditItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblQtyPackConfirmation" runat="server" Text='<%# Eval("ConfirmedQty") %>' /></ItemTemplate><EditItemTemplate><asp:TextBox ID="txtQtyPackConfirmation" runat="server" Text='<%# Eval("ConfirmedQty") %>' /></EditItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("PackTypeConfirmed") %></ItemTemplate><EditItemTemplate><asp:DropDownList ID="ddlPackageType" runat="server" DataSource='<%# LoadPackageType() %>' DataTextField="Name" DataValueField="IdCatalog" /></EditItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Button ID="btnEdit" runat="server" CommandName="Edit" /><asp:Label ID="lblMessageEdit" runat="server" Visible="false" /></ItemTemplate><EditItemTemplate><asp:Button ID="btnUpdate" runat="server" CommandName="Update" /><asp:Button ID="btnCancelEdit" runat="server" CommandName="Cancel" /></EditItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Button ID="btnEdit" Text="Edit" runat="server" CommandName="Edit" /><asp:Label ID="lblMessageEdit" runat="server" Visible="false" /></ItemTemplate><EditItemTemplate><asp:Button ID="btnUpdate" Text="Update" runat="server" CommandName="Update" /><asp:Button ID="btnCancelEdit" Text="Cancel edit" runat="server" CommandName="Cancel" /></EditItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:CheckBox ID="cbConfirm" runat="server" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblPackType" runat="server" Text='<%# Eval("IdPackTypeConfirmed") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblPickupRequest" runat="server" Text='<%# Eval("IdPickupRequest") %>' /></ItemTemplate></asp:TemplateField>
@@ -89,5 +89,5 @@
     </asp:GridView>
     <table><tr id="trGrdCargoRelease" runat="server"><td></td></tr></table>
     <asp:GridView ID="grdCarrierCargoRelease" runat="server" AutoGenerateColumns="true" OnRowCancelingEdit="grdCarrierCargoRelease_RowCancelingEdit" OnRowEditing="grdCarrierCargoRelease_RowEditing" OnRowUpdating="grdCarrierCargoRelease_RowUpdating" OnPageIndexChanging="grdCarrierCargoRelease_PageIndexChanging" OnRowCommand="grdCarrierCargoRelease_RowCommand" OnRowDataBound="grdCarrierCargoRelease_RowDataBound" />
-    <asp:Button ID="btnConfirm" runat="server" OnClick="btnConfirm_OnClick" />
+    <asp:Button ID="btnConfirm" Text="Confirm" runat="server" OnClick="btnConfirm_OnClick" />
 </asp:Content>

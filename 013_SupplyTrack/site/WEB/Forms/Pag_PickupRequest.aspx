@@ -6,30 +6,30 @@
 <%-- Pag_PickupRequest (module 16): the pickup requests found by carrier, request, supplier, dates and sent status --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
-    <asp:Button ID="btnNuevo" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
+    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
     <asp:Label ID="lblCarrier" runat="server" />
-    <uc:SupplyTrackAutocompleteNoRequired ID="autoCarrier" runat="server" WebServiceType="Carrier" />
+    Auto carrier <uc:SupplyTrackAutocompleteNoRequired ID="autoCarrier" runat="server" WebServiceType="Carrier" />
     <asp:Label ID="lblPickUpRequest" runat="server" />
-    <uc:SupplyTrackAutocompleteNoRequired ID="autoPickUp" runat="server" WebServiceType="PickupRequest" />
+    Auto pick up <uc:SupplyTrackAutocompleteNoRequired ID="autoPickUp" runat="server" WebServiceType="PickupRequest" />
     <asp:Label ID="lblSupplier" runat="server" />
-    <uc:SupplyTrackAutocompleteNoRequired ID="autoSupplier" runat="server" WebServiceType="Supplier" />
+    Auto supplier <uc:SupplyTrackAutocompleteNoRequired ID="autoSupplier" runat="server" WebServiceType="Supplier" />
     <asp:Label ID="lblEventsD" runat="server" />
-    <asp:TextBox ID="txtFrom" runat="server" />
+    From <asp:TextBox ID="txtFrom" runat="server" />
     <dramcale:Calendar ID="CalendarFrom" runat="server" />
     <asp:CompareValidator ID="compFechaOrdenInicial" runat="server" ControlToValidate="txtFrom" Operator="DataTypeCheck" Type="Date" />
     <ajax:MaskedEditExtender ID="meeOrderDate" runat="server" TargetControlID="txtFrom" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidatorOrderDate" runat="server" ControlExtender="meeOrderDate" ControlToValidate="txtFrom" />
-    <asp:TextBox ID="txtTo" runat="server" />
+    To <asp:TextBox ID="txtTo" runat="server" />
     <dramcale:Calendar ID="CalendarTo" runat="server" />
     <asp:CompareValidator ID="CompareFecOrden" runat="server" ControlToValidate="txtTo" ControlToCompare="txtFrom" Operator="GreaterThanEqual" Type="Date" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtTo" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlExtender="MaskedEditExtender1" ControlToValidate="txtTo" />
     <asp:Label ID="lblUnsent" runat="server" />
-    <asp:RadioButtonList ID="rblNotificationStatus" runat="server">
+    Notification status <asp:RadioButtonList ID="rblNotificationStatus" runat="server">
         <asp:ListItem Value="A" Selected="True" />
         <asp:ListItem Value="S" />
         <asp:ListItem Value="U" />
     </asp:RadioButtonList>
-    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
+    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
     <uc:SupplyTrackGeneratePickupRequest ID="grdPickUpRequest" runat="server" />
 </asp:Content>

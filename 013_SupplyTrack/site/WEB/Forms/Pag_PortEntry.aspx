@@ -7,15 +7,15 @@
     <div id="EntradaFull" runat="server"></div>
     <uc:ShipmentTraficoMerchandise ID="STM" runat="server" />
     <div id="SearchTrafico" runat="server">
-        <uc:SupplyTrackAutocompleteAdd ID="txtNumeroBusqueda" runat="server" WebServiceType="ShipmentWPE" />
-        <asp:Button ID="btnContinueCreation" runat="server" OnClick="btnContinueCreation_Click" />
+        Numero busqueda <uc:SupplyTrackAutocompleteAdd ID="txtNumeroBusqueda" runat="server" WebServiceType="ShipmentWPE" />
+        <asp:Button ID="btnContinueCreation" Text="Continue creation" runat="server" OnClick="btnContinueCreation_Click" />
         <asp:Label ID="lblErrorCreation" runat="server" />
     </div>
-    <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" />
-    <asp:Button ID="btnApplyCabecera" runat="server" OnClick="btnApplyCabecera_Click" />
-    <asp:Button ID="btnEtiquetas" runat="server" />
-    <input type="button" id="btnImagen" runat="server" />
-    <input type="button" id="btnImprimir" runat="server" />
+    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" />
+    <asp:Button ID="btnApplyCabecera" Text="Apply cabecera" runat="server" OnClick="btnApplyCabecera_Click" />
+    <asp:Button ID="btnEtiquetas" Text="Etiquetas" runat="server" />
+    <input type="button" id="btnImagen" value="Imagen" runat="server" />
+    <input type="button" id="btnImprimir" value="Imprimir" runat="server" />
     <dramcale:Calendar ID="calStartDate" runat="server" />
     <asp:HiddenField ID="hdnIdPOE" runat="server" />
     <asp:HiddenField ID="hdnIdTrafico" runat="server" />
@@ -59,8 +59,8 @@
     <asp:RadioButtonList ID="rblMaterialQtyDiscr" runat="server" />
     <textarea id="txaComentariosGenerales" runat="server"></textarea>
     <textarea id="txaDescripcionMercancia" runat="server"></textarea>
-    <uc:SupplyTrackAutocompleteAdd ID="txtAutoRecibidoPor" runat="server" WebServiceType="UsersUserName" />
+    Auto recibido por <uc:SupplyTrackAutocompleteAdd ID="txtAutoRecibidoPor" runat="server" WebServiceType="UsersUserName" />
     <input type="hidden" id="txtDesplegarDetalles" runat="server" />
-    <asp:TextBox ID="txtFecha" runat="server" />
-    <asp:TextBox ID="txtReferencia" runat="server" />
+    Fecha <asp:TextBox ID="txtFecha" runat="server" />
+    Referencia <asp:TextBox ID="txtReferencia" runat="server" />
 </asp:Content>

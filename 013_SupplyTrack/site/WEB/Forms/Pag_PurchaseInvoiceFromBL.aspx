@@ -26,15 +26,15 @@
     <asp:Label ID="lblHeaderMessagesInvoiceData" runat="server" />
     <asp:Label ID="lblMessages" runat="server" />
     <asp:Label ID="Label1" runat="server" />
-    <asp:TextBox ID="txtSerie" runat="server" />
+    Serie <asp:TextBox ID="txtSerie" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtCurrencyFactor" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidator1" runat="server" ControlToValidate="txtCurrencyFactor" ValidationExpression=".*" />
-    <asp:TextBox ID="txtInvoiceNumber" runat="server" />
+    Invoice number <asp:TextBox ID="txtInvoiceNumber" runat="server" />
     <asp:RequiredFieldValidator ID="requiredtxtInvoiceNumber" runat="server" ControlToValidate="txtInvoiceNumber" />
     <asp:RegularExpressionValidator ID="revInvoiceNumber" runat="server" ControlToValidate="txtInvoiceNumber" ValidationExpression=".*" />
     <asp:Label ID="lblControlNumber" runat="server" />
-    <asp:TextBox ID="txtControlNumber" runat="server" />
-    <asp:TextBox ID="txtInvoiceDate" runat="server" />
+    Control number <asp:TextBox ID="txtControlNumber" runat="server" />
+    Invoice date <asp:TextBox ID="txtInvoiceDate" runat="server" />
     <dramcale:Calendar ID="dteInvoice" runat="server" DatePickerMode="true" TextBoxId="txtInvoiceDate" OnDateChanged="dteInvoice_DateChanged" />
     <asp:RequiredFieldValidator ID="vldRequieredInvoiceDate" runat="server" ControlToValidate="txtInvoiceDate" />
     <ajax:MaskedEditExtender ID="mskInvoiceDate" runat="server" TargetControlID="txtInvoiceDate" Mask="99/99/9999" MaskType="Date" />
@@ -43,15 +43,15 @@
     <asp:HiddenField ID="hdnSupplierId" runat="server" />
     <asp:HiddenField ID="hdnCustomerLocationId" runat="server" />
     <asp:HiddenField ID="hdnCustomerId" runat="server" />
-    <asp:TextBox ID="txtSupplierLocation" runat="server" />
+    Supplier location <asp:TextBox ID="txtSupplierLocation" runat="server" />
     <asp:HiddenField ID="hdnSupplierLocationNumber" runat="server" />
-    <asp:Button ID="btnValidateSupplierLocation" runat="server" OnClick="btnValidateSupplierLocation_Click1" />
-    <input type="button" id="btnOpenSearchSupplierLocation" runat="server" />
-    <asp:Button ID="btnDeleteSupplier" runat="server" />
+    <asp:Button ID="btnValidateSupplierLocation" Text="Validate supplier location" runat="server" OnClick="btnValidateSupplierLocation_Click1" />
+    <input type="button" id="btnOpenSearchSupplierLocation" value="Open search supplier location" runat="server" />
+    <asp:Button ID="btnDeleteSupplier" Text="Delete supplier" runat="server" />
     <asp:RequiredFieldValidator ID="rfvSupplierLocation" runat="server" ControlToValidate="txtSupplierLocation" />
-    <asp:TextBox ID="txtCustomerLocation" runat="server" />
+    Customer location <asp:TextBox ID="txtCustomerLocation" runat="server" />
     <asp:HiddenField ID="hdnCustomerLocationNumber" runat="server" />
-    <asp:Button ID="btnValidateCustomerLocation" runat="server" OnClick="btnValidateCustomerLocation_Click1" />
+    <asp:Button ID="btnValidateCustomerLocation" Text="Validate customer location" runat="server" OnClick="btnValidateCustomerLocation_Click1" />
     <input type="button" id="btnOpenSearchCustomerLocation" runat="server" value="..." onclick="OpenWindowSearchCustomerLocation()" />
     <asp:RequiredFieldValidator ID="rfvCustomerLocation" runat="server" ControlToValidate="txtCustomerLocation" />
     <asp:Label ID="lblInfoSupplierEntityNumber" runat="server" />
@@ -85,18 +85,18 @@
     <table id="tableCarrierBack" runat="server"><tr><td></td></tr></table>
     <asp:HiddenField ID="hdnCarrierLocationId" runat="server" />
     <asp:Label ID="lblDestination" runat="server" />
-    <asp:CheckBox ID="ckbSameAsCustomer" runat="server" OnCheckedChanged="ckbSameAsCustomer_CheckedChanged" />
+    Ckb same as customer <asp:CheckBox ID="ckbSameAsCustomer" runat="server" OnCheckedChanged="ckbSameAsCustomer_CheckedChanged" />
     <asp:HiddenField ID="hdnDestinationLocationId" runat="server" />
     <asp:HiddenField ID="hdnDestinationId" runat="server" />
     <asp:Label ID="lblCarrierNumber" runat="server" />
-    <asp:TextBox ID="txtCarrierLocation" runat="server" />
+    Carrier location <asp:TextBox ID="txtCarrierLocation" runat="server" />
     <asp:HiddenField ID="hdnCarrierLocationNumber" runat="server" />
-    <asp:Button ID="btnValidateCarrier" runat="server" OnClick="btnValidateCarrier_Click" />
-    <input type="button" id="btnOpenSearchCarrier" runat="server" />
-    <asp:TextBox ID="txtDestinationLocation" runat="server" />
+    <asp:Button ID="btnValidateCarrier" Text="Validate carrier" runat="server" OnClick="btnValidateCarrier_Click" />
+    <input type="button" id="btnOpenSearchCarrier" value="Open search carrier" runat="server" />
+    Destination location <asp:TextBox ID="txtDestinationLocation" runat="server" />
     <asp:HiddenField ID="hdnDestinationLocationNumber" runat="server" />
-    <asp:Button ID="btnValidateDestination" runat="server" OnClick="btnValidateDestination_Click1" />
-    <input type="button" id="btnSearchDestinationLocation" runat="server" />
+    <asp:Button ID="btnValidateDestination" Text="Validate destination" runat="server" OnClick="btnValidateDestination_Click1" />
+    <input type="button" id="btnSearchDestinationLocation" value="Search destination location" runat="server" />
     <asp:RequiredFieldValidator ID="rfvDestinationLocation" runat="server" ControlToValidate="txtDestinationLocation" />
     <asp:Label ID="lblCarrierName" runat="server" />
     <asp:Label ID="lblInfoCarrierName" runat="server" />
@@ -121,57 +121,57 @@
     <table><tr><td id="tdlblOrder" runat="server"></td></tr></table>
     <asp:Label ID="lblOrder" runat="server" />
     <table><tr><td id="tdOrder" runat="server"></td></tr></table>
-    <asp:TextBox ID="txtOrder" runat="server" />
+    Order <asp:TextBox ID="txtOrder" runat="server" />
     <asp:HiddenField ID="hdnOrderId" runat="server" />
-    <asp:Button ID="btnValidateOrder" runat="server" OnClick="btnValidateOrder_Click" />
-    <input type="button" id="btnOpenSearchOrder" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
+    <asp:Button ID="btnValidateOrder" Text="Validate order" runat="server" OnClick="btnValidateOrder_Click" />
+    <input type="button" id="btnOpenSearchOrder" value="Open search order" runat="server" />
+    Auto comp buyer <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
     <drop:DropDownListEx ID="cmbCurrency" runat="server" OnSelectedIndexChanged="cmbCurrency_SelectedIndexChanged" />
-    <asp:Button ID="btnValidateCurrency" runat="server" OnClick="btnValidateCurrency_Click" />
-    <input type="button" id="btnOpenSearchCurrency" runat="server" />
+    <asp:Button ID="btnValidateCurrency" Text="Validate currency" runat="server" OnClick="btnValidateCurrency_Click" />
+    <input type="button" id="btnOpenSearchCurrency" value="Open search currency" runat="server" />
     <asp:CompareValidator ID="vldCurrency" runat="server" ControlToValidate="txtCurrencyFactor" Operator="DataTypeCheck" Type="String" />
     <asp:Label ID="lblPaymentTerms" runat="server" />
     <drop:DropDownListEx ID="cmbPaymentTerms" runat="server" OnSelectedIndexChanged="cmbPaymentTerms_SelectedIndexChanged" />
-    <asp:Button ID="btnValidatePayment" runat="server" OnClick="btnValidatePayment_Click" />
-    <input type="button" id="btnOpenSearchPayment" runat="server" />
+    <asp:Button ID="btnValidatePayment" Text="Validate payment" runat="server" OnClick="btnValidatePayment_Click" />
+    <input type="button" id="btnOpenSearchPayment" value="Open search payment" runat="server" />
     <asp:CompareValidator ID="vldPaymentTerms" runat="server" ControlToValidate="txtAmountRetention" Operator="DataTypeCheck" Type="String" />
     <asp:Label ID="lblPaymentTermsDescription" runat="server" />
     <asp:Label ID="lblCurrencyConversion" runat="server" />
-    <asp:TextBox ID="txtCurrencyFactor" runat="server" />
+    Currency factor <asp:TextBox ID="txtCurrencyFactor" runat="server" />
     <asp:RegularExpressionValidator ID="revCurrencyFactor" runat="server" ControlToValidate="txtCurrencyFactor" ValidationExpression=".*" />
     <asp:RequiredFieldValidator ID="vldCurrencyFactor" runat="server" ControlToValidate="txtCurrencyFactor" />
     <drop:DropDownListEx ID="cmbIncoterm" runat="server" />
-    <asp:Button ID="btnValidateIncoterm" runat="server" OnClick="btnValidateIncoterm_Click" />
-    <input type="button" id="btnOpenSearchIncoterm" runat="server" />
+    <asp:Button ID="btnValidateIncoterm" Text="Validate incoterm" runat="server" OnClick="btnValidateIncoterm_Click" />
+    <input type="button" id="btnOpenSearchIncoterm" value="Open search incoterm" runat="server" />
     <asp:CompareValidator ID="vldIncoterms" runat="server" ControlToValidate="txtInvoiceDate" Operator="DataTypeCheck" Type="String" />
     <asp:Label ID="lblUSDExchangeRate" runat="server" />
-    <asp:TextBox ID="txtCurrencyChange" runat="server" />
+    Currency change <asp:TextBox ID="txtCurrencyChange" runat="server" />
     <asp:Label ID="lblExchangeCurrency" runat="server" />
     <asp:RegularExpressionValidator ID="revCurrencyChange" runat="server" ControlToValidate="txtCurrencyChange" ValidationExpression=".*" />
     <asp:RequiredFieldValidator ID="rfvCurrencyChange" runat="server" ControlToValidate="txtCurrencyChange" />
     <asp:Label ID="lblBank" runat="server" />
     <table id="tblBank" runat="server"><tr><td></td></tr></table>
     <drop:DropDownListEx ID="cmbBank" runat="server" />
-    <asp:Button ID="btnValidateBank" runat="server" OnClick="btnValidateBank_Click" />
-    <input type="button" id="btnOpenSearchBank" runat="server" />
+    <asp:Button ID="btnValidateBank" Text="Validate bank" runat="server" OnClick="btnValidateBank_Click" />
+    <input type="button" id="btnOpenSearchBank" value="Open search bank" runat="server" />
     <asp:Label ID="lblContract" runat="server" />
-    <asp:TextBox ID="txtContract" runat="server" />
-    <asp:Button ID="btnValidateContract" runat="server" OnClick="btnValidateContract_Click" />
-    <input type="button" id="btnSearchContract" runat="server" />
-    <asp:CheckBox ID="chkActive" runat="server" />
-    <asp:TextBox ID="txtObservations" runat="server" />
-    <asp:Button ID="btnValidateObservations" runat="server" OnClick="btnValidateObservations_Click" />
-    <input type="button" id="btnSearchObservations" runat="server" />
+    Contract <asp:TextBox ID="txtContract" runat="server" />
+    <asp:Button ID="btnValidateContract" Text="Validate contract" runat="server" OnClick="btnValidateContract_Click" />
+    <input type="button" id="btnSearchContract" value="Search contract" runat="server" />
+    Active <asp:CheckBox ID="chkActive" runat="server" />
+    Observations <asp:TextBox ID="txtObservations" runat="server" />
+    <asp:Button ID="btnValidateObservations" Text="Validate observations" runat="server" OnClick="btnValidateObservations_Click" />
+    <input type="button" id="btnSearchObservations" value="Search observations" runat="server" />
     <asp:RegularExpressionValidator ID="vldtxtObservations" runat="server" ControlToValidate="txtObservations" ValidationExpression=".*" />
     <asp:Label ID="lblSubTotal" runat="server" />
     <asp:Label ID="lblInfoSubTotal" runat="server" />
     <asp:Label ID="lblInfoTaxes" runat="server" />
     <asp:Label ID="lblRetention" runat="server" />
     <asp:Label ID="lblRetentionValue" runat="server" />
-    <input type="button" id="btnRetentions" runat="server" />
+    <input type="button" id="btnRetentions" value="Retentions" runat="server" />
     <asp:Label ID="lblAdvances" runat="server" />
-    <asp:TextBox ID="txtAdvances" runat="server" />
-    <input type="button" id="btnAddAdvances" runat="server" onclick="OpenWindowAddAdvances()" />
+    Advances <asp:TextBox ID="txtAdvances" runat="server" />
+    <input type="button" id="btnAddAdvances" value="Add advances" runat="server" onclick="OpenWindowAddAdvances()" />
     <asp:RequiredFieldValidator ID="vldAdvances" runat="server" ControlToValidate="txtAdvances" />
     <asp:RegularExpressionValidator ID="revAdvances" runat="server" ControlToValidate="txtAdvances" ValidationExpression=".*" />
     <asp:Label ID="lblInfoTotalValue" runat="server" />
@@ -184,16 +184,16 @@
     <asp:Panel ID="pnlPartsDetails" runat="server" />
     <div id="tblServiceDetail" runat="server"></div>
     <asp:GridView ID="grdServiceDetails" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdServiceDetails_RowDataBound" OnPreRender="grdServiceDetails_PreRender" />
-    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
     <dramwind:Dialog ID="dlgRetention" runat="server" />
     <asp:UpdatePanel ID="updRetentions" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <drop:DropDownListEx ID="ddlRetention" runat="server" />
     <asp:CompareValidator ID="cvRetention" runat="server" ControlToValidate="txtAmountRetention" Operator="DataTypeCheck" Type="String" />
     <asp:CustomValidator ID="cuvRepeatedRetention" runat="server" ControlToValidate="ddlRetention" OnServerValidate="cuvRepeatedRetention_ServerValidate" />
-    <asp:TextBox ID="txtAmountRetention" runat="server" />
+    Amount retention <asp:TextBox ID="txtAmountRetention" runat="server" />
     <asp:RequiredFieldValidator ID="rfvAmount" runat="server" ControlToValidate="txtAmountRetention" />
     <asp:CompareValidator ID="cvAmount" runat="server" ControlToValidate="txtAmountRetention" Operator="DataTypeCheck" Type="String" />
-    <asp:Button ID="btnAddRetention" runat="server" OnClick="btnAddRetention_Click" />
+    <asp:Button ID="btnAddRetention" Text="Add retention" runat="server" OnClick="btnAddRetention_Click" />
     <table id="tblGridDetalle" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdRetentions" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdRetentions_RowDataBound" OnRowEditing="grdRetentions_RowEditing" OnRowCancelingEdit="grdRetentions_RowCancelingEdit" OnRowUpdating="grdRetentions_RowUpdating" OnRowDeleting="grdRetentions_RowDeleting">
       <Columns>

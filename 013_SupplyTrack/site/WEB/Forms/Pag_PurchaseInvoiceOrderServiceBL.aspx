@@ -25,12 +25,12 @@
     <asp:Label ID="lblMessages" runat="server" />
     <asp:Label ID="Label1" runat="server" />
     <asp:TextBox ID="txtSerie" runat="server" />
-    <asp:TextBox ID="txtInvoiceNumber" runat="server" />
+    Invoice number <asp:TextBox ID="txtInvoiceNumber" runat="server" />
     <asp:RequiredFieldValidator ID="requiredtxtInvoiceNumber" runat="server" ControlToValidate="txtInvoiceNumber" />
     <asp:RegularExpressionValidator ID="revInvoiceNumber" runat="server" ControlToValidate="txtInvoiceNumber" ValidationExpression=".*" />
     <asp:Label ID="lblControlNumber" runat="server" />
     <asp:TextBox ID="txtControlNumber" runat="server" />
-    <asp:TextBox ID="txtInvoiceDate" runat="server" />
+    Invoice date <asp:TextBox ID="txtInvoiceDate" runat="server" />
     <dramcale:Calendar ID="dteInvoice" runat="server" DatePickerMode="true" TextBoxId="txtInvoiceDate" />
     <asp:RequiredFieldValidator ID="vldRequieredInvoiceDate" runat="server" ControlToValidate="txtInvoiceDate" />
     <ajax:MaskedEditExtender ID="mskInvoiceDate" runat="server" TargetControlID="txtInvoiceDate" Mask="99/99/9999" MaskType="Date" />
@@ -39,15 +39,15 @@
     <asp:HiddenField ID="hdnSupplierId" runat="server" />
     <asp:HiddenField ID="hdnCustomerLocationId" runat="server" />
     <asp:HiddenField ID="hdnCustomerId" runat="server" />
-    <asp:TextBox ID="txtSupplierLocation" runat="server" />
+    Supplier location <asp:TextBox ID="txtSupplierLocation" runat="server" />
     <asp:HiddenField ID="hdnSupplierLocationNumber" runat="server" />
-    <asp:Button ID="btnValidateSupplierLocation" runat="server" OnClick="btnValidateSupplierLocation_Click1" />
-    <input type="button" id="btnOpenSearchSupplierLocation" runat="server" />
+    <asp:Button ID="btnValidateSupplierLocation" Text="Validate supplier location" runat="server" OnClick="btnValidateSupplierLocation_Click1" />
+    <input type="button" id="btnOpenSearchSupplierLocation" value="Open search supplier location" runat="server" />
     <asp:Button ID="btnDeleteSupplier" runat="server" OnClick="btnDeletesupplier_Click" />
     <asp:RequiredFieldValidator ID="rfvSupplierLocation" runat="server" ControlToValidate="txtSupplierLocation" />
-    <asp:TextBox ID="txtCustomerLocation" runat="server" />
+    Customer location <asp:TextBox ID="txtCustomerLocation" runat="server" />
     <asp:HiddenField ID="hdnCustomerLocationNumber" runat="server" />
-    <asp:Button ID="btnValidateCustomerLocation" runat="server" OnClick="btnValidateCustomerLocation_Click1" />
+    <asp:Button ID="btnValidateCustomerLocation" Text="Validate customer location" runat="server" OnClick="btnValidateCustomerLocation_Click1" />
     <input type="button" id="btnOpenSearchCustomerLocation" runat="server" value="..." onclick="OpenWindowSearchCustomerLocation()" />
     <asp:RequiredFieldValidator ID="rfvCustomerLocation" runat="server" ControlToValidate="txtCustomerLocation" />
     <asp:Label ID="lblInfoSupplierEntityNumber" runat="server" />
@@ -85,14 +85,14 @@
     <asp:HiddenField ID="hdnDestinationLocationId" runat="server" />
     <asp:HiddenField ID="hdnDestinationId" runat="server" />
     <asp:Label ID="lblCarrierNumber" runat="server" />
-    <asp:TextBox ID="txtCarrierLocation" runat="server" />
+    Carrier location <asp:TextBox ID="txtCarrierLocation" runat="server" />
     <asp:HiddenField ID="hdnCarrierLocationNumber" runat="server" />
-    <asp:Button ID="btnValidateCarrier" runat="server" OnClick="btnValidateCarrier_Click" />
-    <input type="button" id="btnOpenSearchCarrier" runat="server" />
-    <asp:TextBox ID="txtDestinationLocation" runat="server" />
+    <asp:Button ID="btnValidateCarrier" Text="Validate carrier" runat="server" OnClick="btnValidateCarrier_Click" />
+    <input type="button" id="btnOpenSearchCarrier" value="Open search carrier" runat="server" />
+    Destination location <asp:TextBox ID="txtDestinationLocation" runat="server" />
     <asp:HiddenField ID="hdnDestinationLocationNumber" runat="server" />
-    <asp:Button ID="btnValidateDestination" runat="server" OnClick="btnValidateDestination_Click1" />
-    <input type="button" id="btnSearchDestinationLocation" runat="server" />
+    <asp:Button ID="btnValidateDestination" Text="Validate destination" runat="server" OnClick="btnValidateDestination_Click1" />
+    <input type="button" id="btnSearchDestinationLocation" value="Search destination location" runat="server" />
     <asp:RequiredFieldValidator ID="rfvDestinationLocation" runat="server" ControlToValidate="txtDestinationLocation" />
     <asp:Label ID="lblCarrierName" runat="server" />
     <asp:Label ID="lblInfoCarrierName" runat="server" />
@@ -119,17 +119,17 @@
     <table><tr><td id="tdOrder" runat="server"></td></tr></table>
     <asp:TextBox ID="txtOrder" runat="server" />
     <asp:HiddenField ID="hdnOrderId" runat="server" />
-    <asp:Button ID="btnValidateOrder" runat="server" OnClick="btnValidateOrder_Click" />
-    <input type="button" id="btnOpenSearchOrder" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
+    <asp:Button ID="btnValidateOrder" Text="Validate order" runat="server" OnClick="btnValidateOrder_Click" />
+    <input type="button" id="btnOpenSearchOrder" value="Open search order" runat="server" />
+    Auto comp buyer <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
     <webc:DropDownListEx ID="cmbCurrency" runat="server" OnSelectedIndexChanged="cmbCurrency_SelectedIndexChanged" />
-    <asp:Button ID="btnValidateCurrency" runat="server" OnClick="btnValidateCurrency_Click" />
-    <input type="button" id="btnOpenSearchCurrency" runat="server" />
+    <asp:Button ID="btnValidateCurrency" Text="Validate currency" runat="server" OnClick="btnValidateCurrency_Click" />
+    <input type="button" id="btnOpenSearchCurrency" value="Open search currency" runat="server" />
     <asp:CompareValidator ID="vldCurrency" runat="server" ControlToValidate="txtCurrencyFactor" Operator="DataTypeCheck" Type="String" />
     <asp:Label ID="lblPaymentTerms" runat="server" />
     <webc:DropDownListEx ID="cmbPaymentTerms" runat="server" OnSelectedIndexChanged="cmbPaymentTerms_SelectedIndexChanged" />
-    <asp:Button ID="btnValidatePayment" runat="server" OnClick="btnValidatePayment_Click" />
-    <input type="button" id="btnOpenSearchPayment" runat="server" />
+    <asp:Button ID="btnValidatePayment" Text="Validate payment" runat="server" OnClick="btnValidatePayment_Click" />
+    <input type="button" id="btnOpenSearchPayment" value="Open search payment" runat="server" />
     <asp:CompareValidator ID="vldPaymentTerms" runat="server" ControlToValidate="txtInvoiceNumber" Operator="DataTypeCheck" Type="String" />
     <asp:Label ID="lblPaymentTermsDescription" runat="server" />
     <asp:Label ID="lblCurrencyConversion" runat="server" />
@@ -137,8 +137,8 @@
     <asp:RegularExpressionValidator ID="revCurrencyFactor" runat="server" ControlToValidate="txtCurrencyFactor" ValidationExpression=".*" />
     <asp:RequiredFieldValidator ID="vldCurrencyFactor" runat="server" ControlToValidate="txtCurrencyFactor" />
     <webc:DropDownListEx ID="cmbIncoterm" runat="server" />
-    <asp:Button ID="btnValidateIncoterm" runat="server" OnClick="btnValidateIncoterm_Click" />
-    <input type="button" id="btnOpenSearchIncoterm" runat="server" />
+    <asp:Button ID="btnValidateIncoterm" Text="Validate incoterm" runat="server" OnClick="btnValidateIncoterm_Click" />
+    <input type="button" id="btnOpenSearchIncoterm" value="Open search incoterm" runat="server" />
     <asp:CompareValidator ID="vldIncoterms" runat="server" ControlToValidate="txtInvoiceDate" Operator="DataTypeCheck" Type="String" />
     <asp:Label ID="lblUSDExchangeRate" runat="server" />
     <asp:TextBox ID="txtCurrencyChange" runat="server" />
@@ -148,26 +148,26 @@
     <asp:Label ID="lblBank" runat="server" />
     <table id="tblBank" runat="server"><tr><td></td></tr></table>
     <webc:DropDownListEx ID="cmbBank" runat="server" />
-    <asp:Button ID="btnValidateBank" runat="server" OnClick="btnValidateBank_Click" />
-    <input type="button" id="btnOpenSearchBank" runat="server" />
+    <asp:Button ID="btnValidateBank" Text="Validate bank" runat="server" OnClick="btnValidateBank_Click" />
+    <input type="button" id="btnOpenSearchBank" value="Open search bank" runat="server" />
     <asp:Label ID="lblContract" runat="server" />
     <asp:TextBox ID="txtContract" runat="server" />
-    <asp:Button ID="btnValidateContract" runat="server" OnClick="btnValidateContract_Click" />
-    <input type="button" id="btnSearchContract" runat="server" />
-    <asp:CheckBox ID="chkActive" runat="server" />
-    <asp:TextBox ID="txtObservations" runat="server" />
-    <asp:Button ID="btnValidateObservations" runat="server" OnClick="btnValidateObservations_Click" />
-    <input type="button" id="btnSearchObservations" runat="server" />
+    <asp:Button ID="btnValidateContract" Text="Validate contract" runat="server" OnClick="btnValidateContract_Click" />
+    <input type="button" id="btnSearchContract" value="Search contract" runat="server" />
+    Active <asp:CheckBox ID="chkActive" runat="server" />
+    Observations <asp:TextBox ID="txtObservations" runat="server" />
+    <asp:Button ID="btnValidateObservations" Text="Validate observations" runat="server" OnClick="btnValidateObservations_Click" />
+    <input type="button" id="btnSearchObservations" value="Search observations" runat="server" />
     <asp:RegularExpressionValidator ID="vldtxtObservations" runat="server" ControlToValidate="txtObservations" ValidationExpression=".*" />
     <asp:Label ID="lblSubTotal" runat="server" />
     <asp:Label ID="lblInfoSubTotal" runat="server" />
     <asp:Label ID="lblInfoTaxes" runat="server" />
     <asp:Label ID="lblRetention" runat="server" />
     <asp:Label ID="lblRetentionValue" runat="server" />
-    <input type="button" id="btnRetentions" runat="server" />
+    <input type="button" id="btnRetentions" value="Retentions" runat="server" />
     <asp:Label ID="lblAdvances" runat="server" />
     <asp:TextBox ID="txtAdvances" runat="server" />
-    <input type="button" id="btnAddAdvances" runat="server" onclick="OpenWindowAddAdvances()" />
+    <input type="button" id="btnAddAdvances" value="Add advances" runat="server" onclick="OpenWindowAddAdvances()" />
     <asp:RequiredFieldValidator ID="vldAdvances" runat="server" ControlToValidate="txtAdvances" />
     <asp:RegularExpressionValidator ID="revAdvances" runat="server" ControlToValidate="txtAdvances" ValidationExpression=".*" />
     <asp:Label ID="lblInfoTotalValue" runat="server" />
@@ -191,7 +191,7 @@
         <asp:TemplateField Visible="false"><ItemTemplate><asp:Label ID="lblIdAnexo" runat="server" Text='<%# Eval("IdAnexo") %>' /><asp:Label ID="lblIdChargeDocument" runat="server" Text='<%# Eval("IdChargeDocument") %>' /></ItemTemplate></asp:TemplateField>
       </Columns>
     </asp:GridView>
-    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
 <script type="text/javascript">
 function windowClose() { stRefreshOpener(); }
 </script>

@@ -15,8 +15,8 @@
         </Columns>
     </asp:GridView>
     <asp:UpdatePanel ID="updateAdd" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnAdd" runat="server" OnClick="btnAdd_Click" />
-    <asp:Button ID="btnCancel" runat="server" />
+    <asp:Button ID="btnAdd" Text="Add" runat="server" OnClick="btnAdd_Click" />
+    <asp:Button ID="btnCancel" Text="Cancel" runat="server" />
     <asp:Label ID="lblMessages" runat="server" />
 <script type="text/javascript">
 function closeReload() { stRefreshOpener(); }

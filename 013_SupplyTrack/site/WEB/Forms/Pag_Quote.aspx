@@ -9,8 +9,8 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Label ID="lblTitle" runat="server" />
-    <asp:Button ID="ButtonNuevo" runat="server" OnClick="ButtonNuevo_Click" />
-    <asp:Button ID="ButtonConsultar" runat="server" OnClick="ButtonConsultar_Click" />
+    <asp:Button ID="ButtonNuevo" Text="Nuevo" runat="server" OnClick="ButtonNuevo_Click" />
+    <asp:Button ID="ButtonConsultar" Text="Consultar" runat="server" OnClick="ButtonConsultar_Click" />
     <asp:Label ID="lblMessages" runat="server" />
     <asp:UpdatePanel ID="UpdateHeader" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblHeaderInfo" runat="server" />
@@ -20,42 +20,42 @@
     <asp:RequiredFieldValidator ID="rfvnumberQuote" runat="server" ControlToValidate="txtSupplierNumberQuote" />
     <asp:Label ID="lblValidity" runat="server" />
     <asp:Label ID="lblSupplierDateQuote" runat="server" />
-    <asp:TextBox ID="txtOrderDate" runat="server" />
+    Order date <asp:TextBox ID="txtOrderDate" runat="server" />
     <dramcale:Calendar ID="calSupplierQuoteDate" runat="server" />
     <ajax:MaskedEditExtender ID="meeSupplierQuoteDate" runat="server" TargetControlID="txtOrderDate" Mask="99/99/9999" MaskType="Date" />
     <asp:RequiredFieldValidator ID="rfvtxtOrderDate" runat="server" ControlToValidate="txtOrderDate" />
     <ajax:MaskedEditValidator ID="MEValidatorOrderDate" runat="server" ControlExtender="meeSupplierQuoteDate" ControlToValidate="txtOrderDate" />
     <asp:Label ID="Label4" runat="server" />
-    <asp:TextBox ID="txtOrderDateV" runat="server" />
+    Order date v <asp:TextBox ID="txtOrderDateV" runat="server" />
     <dramcale:Calendar ID="calendarDateValidate" runat="server" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtOrderDateV" Mask="99/99/9999" MaskType="Date" />
     <asp:RequiredFieldValidator ID="rfvtxtOrderDateV" runat="server" ControlToValidate="txtOrderDateV" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlExtender="MaskedEditExtender1" ControlToValidate="txtOrderDateV" />
     <asp:Label ID="lblbNumber" runat="server" />
-    <asp:TextBox ID="txtNumber" runat="server" />
+    Number <asp:TextBox ID="txtNumber" runat="server" />
     <asp:RequiredFieldValidator ID="rfvtxtNumber" runat="server" ControlToValidate="txtNumber" />
     <asp:Label ID="lblFromatV" runat="server" />
     <asp:Label ID="lblComments" runat="server" />
-    <asp:TextBox ID="txtComments" runat="server" />
+    Comments <asp:TextBox ID="txtComments" runat="server" />
     <asp:Label ID="lblTo" runat="server" />
-    <asp:TextBox ID="txtOrderDateTo" runat="server" />
+    Order date to <asp:TextBox ID="txtOrderDateTo" runat="server" />
     <dramcale:Calendar ID="calendarDateTo" runat="server" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" TargetControlID="txtOrderDateTo" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblFormatTo" runat="server" />
     <table><tr id="trImage" runat="server"><td></td></tr></table>
-    <input type="button" id="btnAttachedFiles" runat="server" />
+    <input type="button" id="btnAttachedFiles" value="Attached files" runat="server" />
     <asp:RequiredFieldValidator ID="rfvtxtOrderDateTo" runat="server" ControlToValidate="txtOrderDateTo" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator2" runat="server" ControlExtender="MaskedEditExtender2" ControlToValidate="txtOrderDateTo" />
-    <asp:DropDownList ID="ddlQuoteCurrency" runat="server" />
+    Quote currency <asp:DropDownList ID="ddlQuoteCurrency" runat="server" />
     <asp:HiddenField ID="hdnCurrencyValue" runat="server" />
     <asp:CompareValidator ID="vldQuoteCurrency" runat="server" ControlToValidate="ddlQuoteCurrency" Operator="NotEqual" ValueToCompare="-1" ErrorMessage="*" />
     <asp:Label ID="lblSupplierTitle" runat="server" />
     <asp:Label ID="lblCustomerTitle" runat="server" />
     <asp:Label ID="lblNameSupplier" runat="server" />
-    <asp:DropDownList ID="ddlSupplier" runat="server" AutoPostBack="true" CausesValidation="false" DataTextField="RazonSocial" DataValueField="IdEntidad" OnSelectedIndexChanged="ddlSupplier_selectedIndexChanged" />
+    Supplier <asp:DropDownList ID="ddlSupplier" runat="server" AutoPostBack="true" CausesValidation="false" DataTextField="RazonSocial" DataValueField="IdEntidad" OnSelectedIndexChanged="ddlSupplier_selectedIndexChanged" />
     <asp:CompareValidator ID="vldSupplier" runat="server" ControlToValidate="ddlSupplier" Operator="NotEqual" ValueToCompare="-1" ErrorMessage="*" />
     <asp:Label ID="lblCompradorVendedor" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompLogin" runat="server" WebServiceType="UsersUserName" />
+    Auto comp login <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompLogin" runat="server" WebServiceType="UsersUserName" />
     <asp:Label ID="lblSupplier" runat="server" />
     <asp:Label ID="lblSupplierN" runat="server" />
     <asp:Label ID="lblCompanyCustomer" runat="server" />
@@ -66,7 +66,7 @@
     <asp:Label ID="lblCustomerTaxDesc" runat="server" />
     <asp:DropDownList ID="cmbUbicacionesProveedor" runat="server" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="cmbUbicacionesProveedor_SelectedIndexChanged1" />
     <asp:CompareValidator ID="vldUbicacionProv" runat="server" ControlToValidate="cmbUbicacionesProveedor" Operator="NotEqual" ValueToCompare="-1" ErrorMessage="*" />
-    <asp:DropDownList ID="cmbUbicacionesCompania" runat="server" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="cmbUbicacionesCompania_SelectedIndexChanged" />
+    Ubicaciones compania <asp:DropDownList ID="cmbUbicacionesCompania" runat="server" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="cmbUbicacionesCompania_SelectedIndexChanged" />
     <asp:CompareValidator ID="vldUbicacionComp" runat="server" ControlToValidate="cmbUbicacionesCompania" Operator="NotEqual" ValueToCompare="-1" ErrorMessage="*" />
     <asp:Label ID="lblSupplierlocation" runat="server" />
     <asp:Label ID="lblSupplierlocationN" runat="server" />
@@ -76,21 +76,21 @@
     <asp:Label ID="lblSupplierAddressD" runat="server" />
     <asp:Label ID="lblCustomerAddress" runat="server" />
     <asp:Label ID="lblCustomerAddressD" runat="server" />
-    <asp:Button ID="BtnApply" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="BtnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
     <table><tr id="trFilters" runat="server"><td></td></tr></table>
     <img id="img1" runat="server" alt="" />
     <asp:Label ID="Label1" runat="server" />
     <table><tr id="trFilterControls" runat="server"><td></td></tr></table>
     <asp:DropDownList ID="ddlFilterService" runat="server" DataTextField="Service" DataValueField="IdService" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList>
     <uc:SupplyTrackAutocompleteNoRequired ID="acOrigin" runat="server" />
-    <uc:SupplyTrackAutoCompleteRoutes ID="ctrlRoute" runat="server" />
-    <uc:SupplyTrackAutocompleteNoRequired ID="acDestination" runat="server" />
-    <asp:DropDownList ID="ddlFilterEquipment" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList>
+    Route <uc:SupplyTrackAutoCompleteRoutes ID="ctrlRoute" runat="server" />
+    Destination <uc:SupplyTrackAutocompleteNoRequired ID="acDestination" runat="server" />
+    Filter equipment <asp:DropDownList ID="ddlFilterEquipment" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList>
     <asp:DropDownList ID="ddlFilterRouteType" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList>
     <asp:DropDownList ID="ddlFilterTransport" runat="server" DataTextField="Name" DataValueField="IdCatalog" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList>
     <asp:DropDownList ID="ddlFilterLoadType" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList>
     <asp:DropDownList ID="ddlFilterUsageType" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList>
-    <asp:Button ID="btnFilters" runat="server" OnClick="btnFilters_Click" />
+    <asp:Button ID="btnFilters" Text="Filters" runat="server" OnClick="btnFilters_Click" />
     <asp:UpdatePanel ID="UpdateGrdiDetails" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:GridView ID="grdListDetail" runat="server" AutoGenerateColumns="false" AllowPaging="true" PageSize="20" DataKeyNames="IdQuoteDetail" OnRowDataBound="grdListDetail_RowDataBound" OnPageIndexChanging="grdListDetail_PageIndexChanging"><Columns>
         <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lbVariance" runat="server" Visible="false" /><asp:Label ID="lblVariance" runat="server" Visible="false" /></ItemTemplate></asp:TemplateField>
@@ -105,18 +105,18 @@
         <asp:BoundField DataField="MeasureType" />
         <asp:BoundField DataField="Cost" />
         <asp:TemplateField><ItemTemplate><asp:Label ID="lblPremium" runat="server" /><asp:Image ID="imgSupplier" runat="server" /></ItemTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><asp:Button ID="btnEdit" runat="server" CausesValidation="false" CommandArgument='<%# Eval("IdQuoteDetail") %>' OnClick="btnEdit_Click" /><asp:Label ID="LabelEdit" runat="server" /><asp:LinkButton ID="lnkCopy" runat="server" CausesValidation="false" CommandArgument='<%# Eval("IdQuoteDetail") %>' OnClick="btnSameItem_Click" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Button ID="btnEdit" Text="Edit" runat="server" CausesValidation="false" CommandArgument='<%# Eval("IdQuoteDetail") %>' OnClick="btnEdit_Click" /><asp:Label ID="LabelEdit" runat="server" /><asp:LinkButton ID="lnkCopy" Text="Copy" runat="server" CausesValidation="false" CommandArgument='<%# Eval("IdQuoteDetail") %>' OnClick="btnSameItem_Click" /></ItemTemplate></asp:TemplateField>
     </Columns></asp:GridView>
     <asp:UpdatePanel ID="UpdateMessage" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblError" runat="server" />
     <asp:UpdatePanel ID="Updatebuttons" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnAddDetail" runat="server" OnClick="btnAddDetail_Click" />
-    <asp:Button ID="btnClose" runat="server" OnClick="btnClose_Click" />
-    <input type="button" id="btnCopyQuote" runat="server" />
-    <asp:Button ID="btnCreatePO" runat="server" OnClick="btnCreatePO_Click" />
+    <asp:Button ID="btnAddDetail" Text="Add detail" runat="server" OnClick="btnAddDetail_Click" />
+    <asp:Button ID="btnClose" Text="Close" runat="server" OnClick="btnClose_Click" />
+    <input type="button" id="btnCopyQuote" value="Copy quote" runat="server" />
+    <asp:Button ID="btnCreatePO" Text="Create PO" runat="server" OnClick="btnCreatePO_Click" />
     <dramwind:Dialog ID="DialogCloseQuote" runat="server" />
     <asp:Label ID="lblDialogCloseQuote" runat="server" />
-    <asp:Button ID="btnCloseQuote" runat="server" OnClick="btnCloseQuote_Click" />
+    <asp:Button ID="btnCloseQuote" Text="Close quote" runat="server" OnClick="btnCloseQuote_Click" />
     <asp:HiddenField ID="hdnIdQuote" runat="server" />
     <dramwind:Dialog ID="dlgAddDetail" runat="server" />
     <asp:UpdatePanel ID="UpdateAddDetail" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -125,40 +125,40 @@
     <asp:GridView ID="grdQuote" runat="server" AutoGenerateColumns="false"><Columns><asp:TemplateField><ItemTemplate>
             <asp:GridView ID="grdQuoteDetail" runat="server" AutoGenerateColumns="false"><Columns>
                 <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtItem" runat="server" /></ItemTemplate></asp:TemplateField>
-                <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlNumberLibrary" runat="server" /></ItemTemplate></asp:TemplateField>
-                <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlService" runat="server" DataTextField="Service" DataValueField="IdService" AppendDataBoundItems="true" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="ddlService_selectedIndexChanged"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField><ItemTemplate>Number library <asp:DropDownList ID="ddlNumberLibrary" runat="server" /></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField><ItemTemplate>Service <asp:DropDownList ID="ddlService" runat="server" DataTextField="Service" DataValueField="IdService" AppendDataBoundItems="true" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="ddlService_selectedIndexChanged"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList></ItemTemplate></asp:TemplateField>
                 <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlQuote" runat="server" DataTextField="Name" DataValueField="IdCatalog" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList></ItemTemplate></asp:TemplateField>
                 <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlTransport" runat="server" DataTextField="Name" DataValueField="IdCatalog" AppendDataBoundItems="true" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="ddlTransport_selectedIndexChanged"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList><asp:HiddenField ID="hdnTrasnport" runat="server" /></ItemTemplate></asp:TemplateField>
                 <asp:TemplateField><ItemTemplate><uc:SupplyTrackAutocompleteNoRequired ID="AutoCompleteOrigin" runat="server" /></ItemTemplate></asp:TemplateField>
-                <asp:TemplateField><ItemTemplate><uc:SupplyTrackAutocompleteNoRequired ID="AutoCompleteDestination" runat="server" /></ItemTemplate></asp:TemplateField>
-                <asp:TemplateField><ItemTemplate><uc:SupplyTrackAutoCompleteRoutes ID="AutoCompleteRoutes" runat="server" /></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField><ItemTemplate>Auto complete destination <uc:SupplyTrackAutocompleteNoRequired ID="AutoCompleteDestination" runat="server" /></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField><ItemTemplate>Auto complete routes <uc:SupplyTrackAutoCompleteRoutes ID="AutoCompleteRoutes" runat="server" /></ItemTemplate></asp:TemplateField>
             </Columns></asp:GridView>
             <asp:GridView ID="grdQuoteOptions" runat="server" AutoGenerateColumns="false"><Columns>
-                <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlTypeRoute" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList><asp:CompareValidator ID="validateTypeRoute" runat="server" ControlToValidate="ddlTypeRoute" Operator="NotEqual" ValueToCompare="-1" Enabled="false" ErrorMessage="*" /></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField><ItemTemplate>Type route <asp:DropDownList ID="ddlTypeRoute" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList><asp:CompareValidator ID="validateTypeRoute" runat="server" ControlToValidate="ddlTypeRoute" Operator="NotEqual" ValueToCompare="-1" Enabled="false" ErrorMessage="*" /></ItemTemplate></asp:TemplateField>
                 <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlLineNavy" runat="server" DataTextField="Nombre" DataValueField="IdCarrier3" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList></ItemTemplate></asp:TemplateField>
-                <asp:TemplateField><ItemTemplate><asp:TextBox ID="TransitTime" runat="server" /><asp:DropDownList ID="ddlMeasuramentTime" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList><asp:CompareValidator ID="validateMeasuramentUnit" runat="server" ControlToValidate="ddlMeasuramentTime" Operator="NotEqual" ValueToCompare="-1" Enabled="false" ErrorMessage="*" /></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField><ItemTemplate><asp:TextBox ID="TransitTime" runat="server" />Measurament time <asp:DropDownList ID="ddlMeasuramentTime" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList><asp:CompareValidator ID="validateMeasuramentUnit" runat="server" ControlToValidate="ddlMeasuramentTime" Operator="NotEqual" ValueToCompare="-1" Enabled="false" ErrorMessage="*" /></ItemTemplate></asp:TemplateField>
                 <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlEquipment" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" AppendDataBoundItems="true" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="ddlEquipment_selectedIndexChanged"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList><asp:CompareValidator ID="validateEquipment" runat="server" ControlToValidate="ddlEquipment" Operator="NotEqual" ValueToCompare="-1" Enabled="false" ErrorMessage="*" /></ItemTemplate></asp:TemplateField>
-                <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtQuantityW" runat="server" /><asp:DropDownList ID="dropWUM" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList><asp:Label ID="lblQuantityW" runat="server" /></ItemTemplate></asp:TemplateField>
-                <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtQuantityV" runat="server" /><asp:DropDownList ID="dropVUM" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList><asp:Label ID="lblQuantityV" runat="server" /></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtQuantityW" runat="server" />WUM <asp:DropDownList ID="dropWUM" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList><asp:Label ID="lblQuantityW" runat="server" /></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtQuantityV" runat="server" />VUM <asp:DropDownList ID="dropVUM" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList><asp:Label ID="lblQuantityV" runat="server" /></ItemTemplate></asp:TemplateField>
                 <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlCharge" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList><asp:CompareValidator ID="validateCharge" runat="server" ControlToValidate="ddlCharge" Operator="NotEqual" ValueToCompare="-1" Enabled="false" ErrorMessage="*" /></ItemTemplate></asp:TemplateField>
                 <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlMeasurament" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList></ItemTemplate></asp:TemplateField>
                 <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlMeasuramentUnit" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList></ItemTemplate></asp:TemplateField>
             </Columns></asp:GridView>
             <asp:Image ID="imgMap" runat="server" />
             <asp:GridView ID="grdQuoteCosts" runat="server" AutoGenerateColumns="false"><Columns>
-                <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtCost" runat="server" /><asp:CheckBox ID="cbTimeVariance" runat="server" /><a id="lnkEdit" runat="server"></a></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtCost" runat="server" />Time variance <asp:CheckBox ID="cbTimeVariance" runat="server" /><a id="lnkEdit" runat="server"></a></ItemTemplate></asp:TemplateField>
                 <asp:TemplateField><ItemTemplate><asp:Label ID="lblCurrencyValue" runat="server" /></ItemTemplate></asp:TemplateField>
-                <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlTypeCost" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField><ItemTemplate>Type cost <asp:DropDownList ID="ddlTypeCost" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList></ItemTemplate></asp:TemplateField>
                 <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtInitialRange" runat="server" /></ItemTemplate></asp:TemplateField>
-                <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtFinalRange" runat="server" /></ItemTemplate></asp:TemplateField>
-                <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtMinimum" runat="server" /><asp:RadioButton ID="rdbUM" runat="server" GroupName="MinimumType" /><asp:RadioButton ID="rdbCost" runat="server" GroupName="MinimumType" /></ItemTemplate></asp:TemplateField>
-                <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkPremium" runat="server" /></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField><ItemTemplate>Final range <asp:TextBox ID="txtFinalRange" runat="server" /></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField><ItemTemplate>Minimum <asp:TextBox ID="txtMinimum" runat="server" /><asp:RadioButton ID="rdbUM" runat="server" GroupName="MinimumType" /><asp:RadioButton ID="rdbCost" runat="server" GroupName="MinimumType" /></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField><ItemTemplate>Premium <asp:CheckBox ID="chkPremium" runat="server" /></ItemTemplate></asp:TemplateField>
             </Columns></asp:GridView>
     </ItemTemplate></asp:TemplateField></Columns></asp:GridView>
     <asp:HiddenField ID="hdnInitialParameters" runat="server" />
     <asp:Label ID="lblError2" runat="server" />
-    <asp:Button ID="btnSave" runat="server" OnClick="btnSave_Click" />
-    <asp:Button ID="btnCancel" runat="server" OnClick="btnCancel_Click" />
+    <asp:Button ID="btnSave" Text="Save" runat="server" OnClick="btnSave_Click" />
+    <asp:Button ID="btnCancel" Text="Cancel" runat="server" OnClick="btnCancel_Click" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" TargetControlID="pnlPopup" />
     <asp:Panel ID="pnlPopup" runat="server" />
 <script type="text/javascript">

@@ -7,23 +7,23 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <div id="lblTitulo" runat="server"></div>
-    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
+    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
     <asp:UpdatePanel ID="upResult" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblLogRoute" runat="server" />
-    <uc:SupplyTrackAutoCompleteRoutes ID="ctrlRoute" runat="server" />
+    Route <uc:SupplyTrackAutoCompleteRoutes ID="ctrlRoute" runat="server" />
     <asp:Label ID="lblEquipment" runat="server" />
-    <asp:DropDownList ID="ddlEquipment" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList>
+    Equipment <asp:DropDownList ID="ddlEquipment" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList>
     <uc:SupplyTrackSearchEntity ID="searchSupplier" runat="server" />
     <asp:Label ID="lblEfectiveDate" runat="server" />
-    <asp:TextBox ID="txtFrom" runat="server" />
+    From <asp:TextBox ID="txtFrom" runat="server" />
     <dramcale:Calendar ID="calFrom" runat="server" />
     <ajax:MaskedEditExtender ID="mmeFrom" runat="server" TargetControlID="txtFrom" Mask="99/99/9999" MaskType="Date" />
-    <asp:TextBox ID="txtTo" runat="server" />
+    To <asp:TextBox ID="txtTo" runat="server" />
     <dramcale:Calendar ID="calTo" runat="server" />
     <ajax:MaskedEditExtender ID="meeTo" runat="server" TargetControlID="txtTo" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblInForce" runat="server" />
-    <asp:RadioButtonList ID="rbInForce" runat="server"><asp:ListItem Value="0" Selected="True">*</asp:ListItem><asp:ListItem Value="1">1</asp:ListItem></asp:RadioButtonList>
-    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
+    In force <asp:RadioButtonList ID="rbInForce" runat="server"><asp:ListItem Value="0" Selected="True">*</asp:ListItem><asp:ListItem Value="1">1</asp:ListItem></asp:RadioButtonList>
+    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
     <asp:Label ID="lblMessage" runat="server" />
     <table><tr id="trGrdQuotes" runat="server"><td></td></tr></table>
     <table><tr id="trGrdHeader" runat="server"><td></td></tr></table>

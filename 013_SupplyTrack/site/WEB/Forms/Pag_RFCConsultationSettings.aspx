@@ -4,18 +4,18 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Label ID="Label1" runat="server" />
-    <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" />
+    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" />
     <asp:UpdatePanel ID="udpDatos" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <asp:HiddenField ID="hdnIdRFCConsult" runat="server" Value="-1" />
     <asp:Label ID="lblSearchRFCName" runat="server" />
-    <asp:TextBox ID="txtRFCName" runat="server" />
+    RFC name <asp:TextBox ID="txtRFCName" runat="server" />
     <asp:Label ID="lblSearchRFC" runat="server" />
-    <asp:TextBox ID="txtRFC" runat="server" />
+    RFC <asp:TextBox ID="txtRFC" runat="server" />
     <asp:Label ID="Label2" runat="server" />
-    <asp:CheckBox ID="chkActive" runat="server" Checked="true" />
+    Active <asp:CheckBox ID="chkActive" runat="server" Checked="true" />
     <asp:Label ID="lblError" runat="server" />
-    <asp:Button ID="btnAplicarRFC" runat="server" OnClick="btnApplyRFC_Click" />
-    <asp:Button ID="btnSearchRFC" runat="server" OnClick="btnSearchRFC_Click" />
+    <asp:Button ID="btnAplicarRFC" Text="Aplicar RFC" runat="server" OnClick="btnApplyRFC_Click" />
+    <asp:Button ID="btnSearchRFC" Text="Search RFC" runat="server" OnClick="btnSearchRFC_Click" />
     </ContentTemplate></asp:UpdatePanel>
     <asp:UpdatePanel ID="udpRFC" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <asp:GridView ID="grdRFC" runat="server" AutoGenerateColumns="false" AllowPaging="true" DataKeyNames="IdRFCConsultXUser"

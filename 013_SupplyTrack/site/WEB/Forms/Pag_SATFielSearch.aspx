@@ -6,15 +6,15 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:UpdatePanel ID="upResult1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblTitle" runat="server" />
-    <asp:Button ID="ButtonConsultar" runat="server" OnClick="ButtonConsultar_Click" />
-    <asp:Button ID="btnNuevo" runat="server" OnClick="btnNueva_Click" />
+    <asp:Button ID="ButtonConsultar" Text="Consultar" runat="server" OnClick="ButtonConsultar_Click" />
+    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNueva_Click" />
     <asp:Label ID="lblCode" runat="server" />
-    <asp:TextBox ID="txtCode" runat="server" />
+    Code <asp:TextBox ID="txtCode" runat="server" />
     <asp:Label ID="lblRFC" runat="server" />
-    <asp:TextBox ID="txtRFC" runat="server" />
-    <asp:CheckBox ID="chkActive" runat="server" Checked="true" />
+    RFC <asp:TextBox ID="txtRFC" runat="server" />
+    Active <asp:CheckBox ID="chkActive" runat="server" Checked="true" />
     <asp:UpdatePanel ID="upResult2" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
+    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
     <asp:Panel ID="PanelColumns" runat="server" />
     <obougrid:Grid ID="tblDetails" runat="server" AutoGenerateColumns="false" OnSelect="grdPurchaseInvoice_Select">
       <Columns>

@@ -8,30 +8,30 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Label ID="lblTitle" runat="server" />
-    <asp:Button ID="btnClean" runat="server" OnClick="btnClean_Click" CausesValidation="false" />
+    <asp:Button ID="btnClean" Text="Clean" runat="server" OnClick="btnClean_Click" CausesValidation="false" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="Label1" runat="server" />
-    <asp:TextBox ID="calFechaPagoInicio" runat="server" />
+    Cal fecha pago inicio <asp:TextBox ID="calFechaPagoInicio" runat="server" />
     <dramcale:Calendar ID="calFrom" runat="server" />
     <ajax:MaskedEditExtender ID="meeDateTo" runat="server" />
-    <asp:TextBox ID="calFechaPagoFin" runat="server" />
+    Cal fecha pago fin <asp:TextBox ID="calFechaPagoFin" runat="server" />
     <dramcale:Calendar ID="Calendar1" runat="server" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" />
     <asp:Label ID="Label2" runat="server" />
-    <asp:RadioButtonList ID="grpTipoOperacion" runat="server"><asp:ListItem Value="" Selected="True" /><asp:ListItem Value="1" /><asp:ListItem Value="2" /></asp:RadioButtonList>
+    Tipo operacion <asp:RadioButtonList ID="grpTipoOperacion" runat="server"><asp:ListItem Value="" Selected="True" /><asp:ListItem Value="1" /><asp:ListItem Value="2" /></asp:RadioButtonList>
     <asp:Label ID="Label3" runat="server" />
-    <asp:DropDownList ID="dropDownImportExportFormCode" runat="server" />
+    Import export form code <asp:DropDownList ID="dropDownImportExportFormCode" runat="server" />
     <asp:Label ID="Label5" runat="server" />
-    <asp:TextBox ID="txtReferenciaGLOSA" runat="server" />
+    Referencia GLOSA <asp:TextBox ID="txtReferenciaGLOSA" runat="server" />
     <asp:Label ID="Label4" runat="server" />
-    <asp:TextBox ID="txtPatenteAduanal" runat="server" />
+    Patente aduanal <asp:TextBox ID="txtPatenteAduanal" runat="server" />
     <asp:Label ID="Label6" runat="server" />
-    <asp:TextBox ID="txtNumeroPedimento" runat="server" />
+    Numero pedimento <asp:TextBox ID="txtNumeroPedimento" runat="server" />
     <asp:Label ID="Label7" runat="server" />
-    <asp:TextBox ID="txtAduanaDespacho" runat="server" />
+    Aduana despacho <asp:TextBox ID="txtAduanaDespacho" runat="server" />
     <asp:Label ID="Label8" runat="server" />
-    <asp:DropDownList ID="cmbOrigen" runat="server" />
-    <asp:Button ID="btnSearch" runat="server" OnClick="btnBuscar_Click" />
+    Origen <asp:DropDownList ID="cmbOrigen" runat="server" />
+    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnBuscar_Click" />
     <asp:Label ID="lblSearchError" runat="server" />
     <table><tr id="trSearchSummary" runat="server"><td></td></tr></table>
     <asp:Label ID="lblResum" runat="server" />

@@ -11,57 +11,57 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <div id="h1Title" runat="server"></div>
-    <asp:Button ID="btnClearFields" runat="server" />
+    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" />
     <asp:Label ID="lblErrors" runat="server" />
     <table><tr id="trRadioButtonRelease" runat="server"><td></td></tr></table>
-    <asp:RadioButtonList ID="rblPickupType" runat="server" OnSelectedIndexChanged="rblPickupType_OnSelectedIndexChanged" />
+    Pickup type <asp:RadioButtonList ID="rblPickupType" runat="server" OnSelectedIndexChanged="rblPickupType_OnSelectedIndexChanged" />
     <asp:HiddenField ID="hdnRelease_Cargo" runat="server" />
     <table><tr id="trOptions" runat="server"><td></td></tr></table>
-    <asp:RadioButtonList ID="rblOptions" runat="server" OnSelectedIndexChanged="rblOptions_OnSelectedIndexChanged" />
+    Options <asp:RadioButtonList ID="rblOptions" runat="server" OnSelectedIndexChanged="rblOptions_OnSelectedIndexChanged" />
     <table><tr id="trFilters" runat="server"><td></td></tr></table>
-    <uc:SupplyTrackSearchRelease ID="ctrlSearchRelease" runat="server" />
-    <asp:TextBox ID="txtReleaseDate" runat="server" />
+    Release <uc:SupplyTrackSearchRelease ID="ctrlSearchRelease" runat="server" />
+    Release date <asp:TextBox ID="txtReleaseDate" runat="server" />
     <dramcale:Calendar ID="dteRelease" runat="server" />
     <ajax:MaskedEditExtender ID="meeReleaseDate" runat="server" />
-    <uc:SupplyTrackSearchLocation ID="ctrlSearchLocation" runat="server" />
-    <asp:TextBox ID="txtConfirmedDate" runat="server" />
+    Location <uc:SupplyTrackSearchLocation ID="ctrlSearchLocation" runat="server" />
+    Confirmed date <asp:TextBox ID="txtConfirmedDate" runat="server" />
     <dramcale:Calendar ID="dteConfirmed" runat="server" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" />
-    <uc:SupplyTrackSearchPartModel ID="ctrlSearchPartModel" runat="server" />
-    <asp:DropDownList ID="cmbFilterCarrier" runat="server" />
-    <asp:CheckBox ID="chkOnlyEditable" runat="server" />
-    <asp:Button ID="btnApplyFilter" runat="server" OnClick="btnApplyFilter_OnClick" />
+    Part model <uc:SupplyTrackSearchPartModel ID="ctrlSearchPartModel" runat="server" />
+    Filter carrier <asp:DropDownList ID="cmbFilterCarrier" runat="server" />
+    Only editable <asp:CheckBox ID="chkOnlyEditable" runat="server" />
+    <asp:Button ID="btnApplyFilter" Text="Apply filter" runat="server" OnClick="btnApplyFilter_OnClick" />
     <table><tr id="trFiltersWarehouse" runat="server"><td></td></tr></table>
-    <uc:SupplyTrackSearchCargoRelease ID="scCargoRelease" runat="server" />
-    <asp:TextBox ID="txtCargoReleaseDate" runat="server" />
+    Cargo release <uc:SupplyTrackSearchCargoRelease ID="scCargoRelease" runat="server" />
+    Cargo release date <asp:TextBox ID="txtCargoReleaseDate" runat="server" />
     <dramcale:Calendar ID="dteCargoRelease" runat="server" />
     <ajax:MaskedEditExtender ID="meeCargoReleaseDate" runat="server" />
-    <uc:SupplyTrackSearchPartModel ID="ctrlSearchPartModelCargoRelease" runat="server" />
-    <asp:TextBox ID="txtConfirmedDateCargoRelease" runat="server" />
+    Part model cargo release <uc:SupplyTrackSearchPartModel ID="ctrlSearchPartModelCargoRelease" runat="server" />
+    Confirmed date cargo release <asp:TextBox ID="txtConfirmedDateCargoRelease" runat="server" />
     <dramcale:Calendar ID="dteConfirmedCargoRelease" runat="server" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender3" runat="server" />
-    <uc:SupplyTrackSearchLocation ID="stSearchLocationCargo" runat="server" />
-    <asp:DropDownList ID="cmbFilterCarrierCargoRelease" runat="server" />
-    <asp:CheckBox ID="chkOnlyEditableCargoRelease" runat="server" />
-    <asp:Button ID="btnApplyFilterCargoRelease" runat="server" OnClick="btnApplyFilterCargoRelease_OnClick" />
+    Search location cargo <uc:SupplyTrackSearchLocation ID="stSearchLocationCargo" runat="server" />
+    Filter carrier cargo release <asp:DropDownList ID="cmbFilterCarrierCargoRelease" runat="server" />
+    Only editable cargo release <asp:CheckBox ID="chkOnlyEditableCargoRelease" runat="server" />
+    <asp:Button ID="btnApplyFilterCargoRelease" Text="Apply filter cargo release" runat="server" OnClick="btnApplyFilterCargoRelease_OnClick" />
     <table><tr id="trFiltersOrderClosed" runat="server"><td></td></tr></table>
-    <uc:SupplyTrackSearchOrder ID="ctrlSearchOrder" runat="server" />
-    <uc:SupplyTrackSearchInvoice ID="ctrlSearchInvoice" runat="server" />
-    <uc:SupplyTrackSearchLocation ID="ctrlSearchLocationOrderClosed" runat="server" />
-    <asp:TextBox ID="txtDeliveryDate" runat="server" />
+    Order <uc:SupplyTrackSearchOrder ID="ctrlSearchOrder" runat="server" />
+    Invoice <uc:SupplyTrackSearchInvoice ID="ctrlSearchInvoice" runat="server" />
+    Location order closed <uc:SupplyTrackSearchLocation ID="ctrlSearchLocationOrderClosed" runat="server" />
+    Delivery date <asp:TextBox ID="txtDeliveryDate" runat="server" />
     <dramcale:Calendar ID="calDeliveryDate" runat="server" />
     <ajax:MaskedEditExtender ID="meeDeliveryDate" runat="server" />
-    <asp:DropDownList ID="ddlCarrierOrderClosed" runat="server" />
-    <asp:Button ID="btnApplyFilterOrderClosed" runat="server" OnClick="btnApplyFilterOrderClosed_OnClick" />
+    Carrier order closed <asp:DropDownList ID="ddlCarrierOrderClosed" runat="server" />
+    <asp:Button ID="btnApplyFilterOrderClosed" Text="Apply filter order closed" runat="server" OnClick="btnApplyFilterOrderClosed_OnClick" />
     <table><tr id="trException" runat="server"><td></td></tr></table>
-    <asp:DropDownList ID="ddlCausa" runat="server" />
+    Causa <asp:DropDownList ID="ddlCausa" runat="server" />
     <asp:CompareValidator ID="cmvCausa" runat="server" ControlToValidate="ddlCausa" Operator="DataTypeCheck" Type="String" />
-    <asp:DropDownList ID="DropDownCauseFactor" runat="server" />
+    Cause factor <asp:DropDownList ID="DropDownCauseFactor" runat="server" />
     <asp:CompareValidator ID="CmvCauseFactor" runat="server" ControlToValidate="DropDownCauseFactor" Operator="DataTypeCheck" Type="String" />
-    <asp:CheckBox ID="chkCritical" runat="server" />
-    <asp:TextBox ID="txtObservations" runat="server" />
-    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
-    <asp:Button ID="btnCancel" runat="server" />
+    Critical <asp:CheckBox ID="chkCritical" runat="server" />
+    Observations <asp:TextBox ID="txtObservations" runat="server" />
+    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnCancel" Text="Cancel" runat="server" />
     <asp:Label ID="lblMessageCritical" runat="server" />
     <table><tr id="trGrid" runat="server"><td></td></tr></table>
     <asp:GridView ID="grdCarrierRelease" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnPageIndexChanging="grdCarrierRelease_PageIndexChanging" OnRowCancelingEdit="grdCarrierRelease_RowCancelingEdit" OnRowEditing="grdCarrierRelease_RowEditing" OnRowUpdating="grdCarrierRelease_RowUpdating" OnRowDataBound="grdCarrierRelease_RowDataBound">
@@ -69,14 +69,14 @@
             <asp:TemplateField Visible="false"><ItemTemplate><%# Eval("IdReleaseDetail") %></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="ReleaseNumber" ReadOnly="true" />
             <asp:TemplateField Visible="false"><ItemTemplate><%# Eval("IdCarrier") %></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Button ID="BtnEx" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Button ID="BtnEx" Text="Ex" runat="server" /></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="ReleaseDate" DataFormatString="{0:d}" ReadOnly="true" />
             <asp:BoundField DataField="NumeroParteCompania" ReadOnly="true" />
             <asp:BoundField DataField="DescParte" ReadOnly="true" />
             <asp:BoundField DataField="Proveedor" ReadOnly="true" />
             <asp:BoundField DataField="CompaniaDestino" ReadOnly="true" />
             <asp:BoundField DataField="ConfirmedDate" DataFormatString="{0:d}" ReadOnly="true" />
-            <asp:TemplateField><ItemTemplate><%# Eval("CarrierName") %></ItemTemplate><EditItemTemplate><asp:DropDownList ID="cmbSelectCarrier" runat="server" /></EditItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("CarrierName") %></ItemTemplate><EditItemTemplate>Select carrier <asp:DropDownList ID="cmbSelectCarrier" runat="server" /></EditItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("PackQty") %></ItemTemplate></asp:TemplateField>
             <asp:CommandField ShowEditButton="true" />
         </Columns>
@@ -95,7 +95,7 @@
             <asp:TemplateField><ItemTemplate><%# Eval("CarrierName") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("CompaniaDestino") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("PackQty") %></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><%# Eval("CarrierName") %></ItemTemplate><EditItemTemplate><asp:DropDownList ID="cmbSelectCarrierCargoRelease" runat="server" /></EditItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("CarrierName") %></ItemTemplate><EditItemTemplate>Select carrier cargo release <asp:DropDownList ID="cmbSelectCarrierCargoRelease" runat="server" /></EditItemTemplate></asp:TemplateField>
             <asp:CommandField ShowEditButton="true" />
         </Columns>
     </asp:GridView>
@@ -110,7 +110,7 @@
             <asp:TemplateField><ItemTemplate><%# Eval("InvoiceDate") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("NumeroParteCompania") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("DescParte") %></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><%# Eval("CarrierName") %></ItemTemplate><EditItemTemplate><asp:DropDownList ID="cmbSelectCarrier" runat="server" /></EditItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("CarrierName") %></ItemTemplate><EditItemTemplate>Select carrier <asp:DropDownList ID="cmbSelectCarrier" runat="server" /></EditItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("CompaniaDestino") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("PackQty") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("CarrierName") %></ItemTemplate></asp:TemplateField>

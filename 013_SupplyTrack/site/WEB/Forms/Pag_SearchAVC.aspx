@@ -5,54 +5,54 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:UpdatePanel ID="udpAVCTitle" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
-    <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" />
+    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
+    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" />
     <asp:Button ID="btnClear" runat="server" Text="X" OnClick="ClearFilters" />
     <asp:UpdatePanel ID="UdpAVC" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:HiddenField ID="hdnAduana" runat="server" />
     <asp:HiddenField ID="hdnIdAVC" runat="server" />
     <table id="tblNumbersAVC" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblNumberAVC" runat="server" />
-    <asp:TextBox ID="txtNumberAVC" runat="server" />
+    Number AVC <asp:TextBox ID="txtNumberAVC" runat="server" />
     <asp:Label ID="lblStatusML" runat="server" />
-    <asp:DropDownList ID="ddlStatusML" runat="server" />
+    Status ML <asp:DropDownList ID="ddlStatusML" runat="server" />
     <table id="tblDates" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblDateEmision" runat="server" />
-    <asp:TextBox ID="txtFechaEmision" runat="server" />
+    Fecha emision <asp:TextBox ID="txtFechaEmision" runat="server" />
     <ajax:MaskedEditExtender ID="meeDate" runat="server" TargetControlID="txtFechaEmision" Mask="99/99/9999" MaskType="Date" />
     <dramcale:Calendar ID="calFechaInicial" runat="server" DatePickerMode="true" TextBoxId="txtFechaEmision" />
     <asp:Label ID="lblDateValidity" runat="server" />
-    <asp:TextBox ID="txtFechaVigencia" runat="server" />
+    Fecha vigencia <asp:TextBox ID="txtFechaVigencia" runat="server" />
     <ajax:MaskedEditExtender ID="meeDateVigenci" runat="server" TargetControlID="txtFechaVigencia" Mask="99/99/9999" MaskType="Date" />
     <dramcale:Calendar ID="calFechaVigencia" runat="server" DatePickerMode="true" TextBoxId="txtFechaVigencia" />
     <asp:Label ID="lblConsolidated" runat="server" />
-    <asp:CheckBox ID="chkConsolidated" runat="server" />
+    Consolidated <asp:CheckBox ID="chkConsolidated" runat="server" />
     <table id="tblCruceCartaPorte" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblAduanaCruce" runat="server" />
-    <asp:DropDownList ID="ddlAduanaCruce" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlAduanaCruce_OnSelectedIndexChanged" />
+    Aduana cruce <asp:DropDownList ID="ddlAduanaCruce" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlAduanaCruce_OnSelectedIndexChanged" />
     <asp:Label ID="lblCartaPorte" runat="server" />
-    <asp:TextBox ID="txtCartaPorte" runat="server" />
+    Carta porte <asp:TextBox ID="txtCartaPorte" runat="server" />
     <asp:HiddenField ID="HiddenField1" runat="server" />
     <table id="tblNumPatFastID" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblNumPatente" runat="server" />
-    <asp:DropDownList ID="ddlNumPatente" runat="server" />
+    Num patente <asp:DropDownList ID="ddlNumPatente" runat="server" />
     <asp:Label ID="lblFastID" runat="server" />
-    <asp:TextBox ID="txtFastID" runat="server" />
+    Fast ID <asp:TextBox ID="txtFastID" runat="server" />
     <asp:HiddenField ID="hdfGafete" runat="server" />
     <table id="tblOperacionGafete" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblOperationType" runat="server" />
-    <asp:RadioButtonList ID="rdbOperationType" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="1" Selected="True" /><asp:ListItem Value="2" /></asp:RadioButtonList>
+    Operation type <asp:RadioButtonList ID="rdbOperationType" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="1" Selected="True" /><asp:ListItem Value="2" /></asp:RadioButtonList>
     <asp:Label ID="lblTag" runat="server" />
-    <asp:TextBox ID="txtTAG" runat="server" />
+    TAG <asp:TextBox ID="txtTAG" runat="server" />
     <table id="Table1" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblModalidadCruce" runat="server" />
-    <asp:DropDownList ID="ddlModalidadCruce" runat="server" />
+    Modalidad cruce <asp:DropDownList ID="ddlModalidadCruce" runat="server" />
     <asp:Label ID="lblGafete" runat="server" />
-    <asp:TextBox ID="txtGafete" runat="server" />
+    Gafete <asp:TextBox ID="txtGafete" runat="server" />
     <table id="tblNUmPedimento" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblNumeroPedimento" runat="server" />
-    <asp:TextBox ID="txtNumeroPedimento" runat="server" />
-    <asp:Button ID="btnSearchAVC" runat="server" OnClick="btnSearchAVC_OnClick" />
+    Numero pedimento <asp:TextBox ID="txtNumeroPedimento" runat="server" />
+    <asp:Button ID="btnSearchAVC" Text="Search AVC" runat="server" OnClick="btnSearchAVC_OnClick" />
     <asp:Label ID="lblErrorAVC" runat="server" />
     <asp:UpdatePanel ID="udpAVCTable" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:UpdatePanel ID="udpGrdAVC" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>

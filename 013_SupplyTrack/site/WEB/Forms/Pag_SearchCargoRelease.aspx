@@ -7,8 +7,8 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="lblTitle" runat="server"></div>
-    <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" />
-    <asp:Button ID="btnNewSearch" runat="server" OnClick="btnNewSearch_Click" />
+    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" />
+    <asp:Button ID="btnNewSearch" Text="New search" runat="server" OnClick="btnNewSearch_Click" />
     <input type="button" id="btnClose" runat="server" visible="false" />
     <asp:Label ID="lblEntity" runat="server" />
     <asp:Label ID="lblEntityData" runat="server" />
@@ -16,8 +16,8 @@
     <asp:TextBox ID="txtCargoReleaseNumber" runat="server" />
     <asp:Label ID="lblPart" runat="server" />
     <asp:TextBox ID="txtPart" runat="server" />
-    <asp:Button ID="btnPartNumber" runat="server" OnClick="btnPart_Click" />
-    <input type="button" id="btnSearchPartNumber" runat="server" />
+    <asp:Button ID="btnPartNumber" Text="Part number" runat="server" OnClick="btnPart_Click" />
+    <input type="button" id="btnSearchPartNumber" value="Search part number" runat="server" />
     <asp:RequiredFieldValidator ID="rfvPartNumber" runat="server" Enabled="false" ControlToValidate="txtPart" />
     <asp:Label ID="lblPartDescription" runat="server" />
     <asp:HiddenField ID="hdnPart" runat="server" />
@@ -27,15 +27,15 @@
     <asp:TextBox ID="txtCreatedBy" runat="server" />
     <asp:Label ID="lblModel" runat="server" />
     <asp:TextBox ID="txtModel" runat="server" />
-    <asp:Button ID="btnModel" runat="server" OnClick="btnModel_Click" />
-    <input type="button" id="btnSearchModel" runat="server" />
+    <asp:Button ID="btnModel" Text="Model" runat="server" OnClick="btnModel_Click" />
+    <input type="button" id="btnSearchModel" value="Search model" runat="server" />
     <asp:RequiredFieldValidator ID="rfvModel" runat="server" Enabled="false" ControlToValidate="txtModel" />
     <asp:Label ID="lblModelDescription" runat="server" />
     <asp:HiddenField ID="hdnModel" runat="server" />
     <asp:Label ID="lblLocationNumber" runat="server" />
     <asp:TextBox ID="txtLocationNumber" runat="server" />
-    <asp:Button ID="btnLocationNumber" runat="server" OnClick="btnLocationNumber_Click" />
-    <input type="button" id="btnSearchLocationNumber" runat="server" />
+    <asp:Button ID="btnLocationNumber" Text="Location number" runat="server" OnClick="btnLocationNumber_Click" />
+    <input type="button" id="btnSearchLocationNumber" value="Search location number" runat="server" />
     <asp:RequiredFieldValidator ID="rfvLocationNumber" runat="server" Enabled="false" ControlToValidate="txtLocationNumber" />
     <asp:RequiredFieldValidator ID="rfvLocation" runat="server" Enabled="false" ControlToValidate="txtLocationNumber" />
     <asp:HiddenField ID="hdnLocationNumber" runat="server" />
@@ -43,8 +43,8 @@
     <asp:TextBox ID="txtPRONumber" runat="server" />
     <asp:Label ID="lblCarrier" runat="server" />
     <asp:TextBox ID="txtCarrier" runat="server" />
-    <asp:Button ID="btnCarrier" runat="server" OnClick="btnValidateCarrier_Click" />
-    <input type="button" id="btnSearchCarrier" runat="server" />
+    <asp:Button ID="btnCarrier" Text="Carrier" runat="server" OnClick="btnValidateCarrier_Click" />
+    <input type="button" id="btnSearchCarrier" value="Search carrier" runat="server" />
     <asp:RequiredFieldValidator ID="rfvCarrier" runat="server" Enabled="false" ControlToValidate="txtCarrier" />
     <asp:Label ID="lblCarrierDescription" runat="server" />
     <asp:HiddenField ID="hdnCarrier" runat="server" />
@@ -54,8 +54,8 @@
     <asp:TextBox ID="txtTrackingNumber" runat="server" />
     <asp:Label ID="lblSupplier" runat="server" />
     <asp:TextBox ID="txtSupplier" runat="server" />
-    <asp:Button ID="btnSupplier" runat="server" OnClick="btnSupplier_Click" />
-    <input type="button" id="btnSearchSupplier" runat="server" />
+    <asp:Button ID="btnSupplier" Text="Supplier" runat="server" OnClick="btnSupplier_Click" />
+    <input type="button" id="btnSearchSupplier" value="Search supplier" runat="server" />
     <asp:RequiredFieldValidator ID="rfvSupplier" runat="server" Enabled="false" ControlToValidate="txtSupplier" />
     <asp:Label ID="lblSupplierDescription" runat="server" />
     <asp:HiddenField ID="hdnSupplier" runat="server" />
@@ -65,8 +65,8 @@
     <asp:TextBox ID="txtEquipment" runat="server" />
     <asp:Label ID="lblCustomer" runat="server" />
     <asp:TextBox ID="txtCustomer" runat="server" />
-    <asp:Button ID="btnCustomer" runat="server" OnClick="btnCustomer_Click" />
-    <input type="button" id="btnSearchCustomer" runat="server" />
+    <asp:Button ID="btnCustomer" Text="Customer" runat="server" OnClick="btnCustomer_Click" />
+    <input type="button" id="btnSearchCustomer" value="Search customer" runat="server" />
     <asp:RequiredFieldValidator ID="RrfvCustomer" runat="server" Enabled="false" ControlToValidate="txtCustomer" />
     <asp:Label ID="lblCustomerDescription" runat="server" />
     <asp:HiddenField ID="hdnCustomer" runat="server" />
@@ -96,12 +96,12 @@
     <asp:TextBox ID="txtInvoice" runat="server" />
     <asp:Label ID="lblWarehouseRelation" runat="server" />
     <asp:CheckBox ID="chkWarehouseRelation" runat="server" />
-    <asp:TextBox ID="txtEntryNumber" runat="server" />
+    Entry number <asp:TextBox ID="txtEntryNumber" runat="server" />
     <asp:Label ID="lblSerieInvoice" runat="server" />
     <asp:TextBox ID="txtSerieInvoice" runat="server" />
-    <asp:RadioButtonList ID="rblStatus" runat="server"><asp:ListItem Value="" Text="*" Selected="True" /><asp:ListItem Value="A" /><asp:ListItem Value="F" /></asp:RadioButtonList>
-    <asp:TextBox ID="txtITN" runat="server" />
-    <asp:TextBox ID="txtInvoiceDate" runat="server" />
+    Status <asp:RadioButtonList ID="rblStatus" runat="server"><asp:ListItem Value="" Text="*" Selected="True" /><asp:ListItem Value="A" /><asp:ListItem Value="F" /></asp:RadioButtonList>
+    ITN <asp:TextBox ID="txtITN" runat="server" />
+    Invoice date <asp:TextBox ID="txtInvoiceDate" runat="server" />
     <dramcale:Calendar ID="calInvoiceDate" runat="server" />
     <ajax:MaskedEditExtender ID="meeInvoiceDate" runat="server" TargetControlID="txtInvoiceDate" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblInvoiceDateFormat" runat="server" />
@@ -126,13 +126,13 @@
             <asp:TemplateField><ItemTemplate><asp:GridView ID="grdCargoReleaseDetails" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstCargoReleaseDetailGroup") %>' OnRowDataBound="grdCargoReleaseDetails_OnRowDataBound"><Columns>
 <asp:BoundField DataField="IdDestinationLocation" />
 <asp:BoundField DataField="IdPackinglist" />
-<asp:TemplateField><ItemTemplate><asp:Label ID="lblSupplier" runat="server" /><asp:Button ID="btnSupplier" runat="server" /><asp:Panel ID="pnlSupplier" runat="server"><asp:GridView ID="grdSupplier" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdSupplier_OnRowDataBound"><Columns><asp:BoundField /></Columns></asp:GridView></asp:Panel></ItemTemplate></asp:TemplateField>
-<asp:TemplateField><ItemTemplate><asp:Label ID="lblCustomer" runat="server" /><asp:Button ID="btnCustomer" runat="server" /><asp:Panel ID="pnlCustomer" runat="server"><asp:GridView ID="grdCustomer" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdCustomer_OnRowDataBound"><Columns><asp:BoundField /></Columns></asp:GridView></asp:Panel></ItemTemplate></asp:TemplateField>
-<asp:TemplateField><ItemTemplate><asp:Label ID="lblPurchaseOrders" runat="server" /><asp:Button ID="btnPurchaseOrders" runat="server" /><asp:Panel ID="pnlPurchaseOrders" runat="server"><asp:GridView ID="grdPurchaseOrders" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdPurchaseOrders_OnRowDataBound"><Columns><asp:HyperLinkField /><asp:BoundField /></Columns></asp:GridView></asp:Panel></ItemTemplate></asp:TemplateField>
-<asp:TemplateField><ItemTemplate><asp:Label ID="lblSaleOrders" runat="server" /><asp:Button ID="btnSaleOrders" runat="server" /><asp:Panel ID="pnlSaleOrders" runat="server"><asp:GridView ID="grdSaleOrders" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdSaleOrders_OnRowDataBound"><Columns><asp:HyperLinkField /><asp:BoundField /></Columns></asp:GridView></asp:Panel></ItemTemplate></asp:TemplateField>
+<asp:TemplateField><ItemTemplate><asp:Label ID="lblSupplier" runat="server" /><asp:Button ID="btnSupplier" Text="Supplier" runat="server" /><asp:Panel ID="pnlSupplier" runat="server"><asp:GridView ID="grdSupplier" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdSupplier_OnRowDataBound"><Columns><asp:BoundField /></Columns></asp:GridView></asp:Panel></ItemTemplate></asp:TemplateField>
+<asp:TemplateField><ItemTemplate><asp:Label ID="lblCustomer" runat="server" /><asp:Button ID="btnCustomer" Text="Customer" runat="server" /><asp:Panel ID="pnlCustomer" runat="server"><asp:GridView ID="grdCustomer" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdCustomer_OnRowDataBound"><Columns><asp:BoundField /></Columns></asp:GridView></asp:Panel></ItemTemplate></asp:TemplateField>
+<asp:TemplateField><ItemTemplate><asp:Label ID="lblPurchaseOrders" runat="server" /><asp:Button ID="btnPurchaseOrders" Text="Purchase orders" runat="server" /><asp:Panel ID="pnlPurchaseOrders" runat="server"><asp:GridView ID="grdPurchaseOrders" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdPurchaseOrders_OnRowDataBound"><Columns><asp:HyperLinkField /><asp:BoundField /></Columns></asp:GridView></asp:Panel></ItemTemplate></asp:TemplateField>
+<asp:TemplateField><ItemTemplate><asp:Label ID="lblSaleOrders" runat="server" /><asp:Button ID="btnSaleOrders" Text="Sale orders" runat="server" /><asp:Panel ID="pnlSaleOrders" runat="server"><asp:GridView ID="grdSaleOrders" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdSaleOrders_OnRowDataBound"><Columns><asp:HyperLinkField /><asp:BoundField /></Columns></asp:GridView></asp:Panel></ItemTemplate></asp:TemplateField>
 <asp:TemplateField><ItemTemplate><asp:Button ID="btnRelease" runat="server" Visible="false" /><asp:Panel ID="pnlRelease" runat="server"><asp:GridView ID="grdRelease" runat="server" AutoGenerateColumns="false"><Columns><asp:HyperLinkField /></Columns></asp:GridView></asp:Panel></ItemTemplate></asp:TemplateField>
-<asp:TemplateField><ItemTemplate><asp:Label ID="lblPurchaseInvoices" runat="server" /><asp:Button ID="btnPurchaseInvoices" runat="server" /><asp:Panel ID="pnlPurchaseInvoices" runat="server"><asp:GridView ID="grdPurchaseInvoices" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdPurchaseInvoices_OnRowDataBound"><Columns><asp:HyperLinkField /><asp:BoundField /></Columns></asp:GridView></asp:Panel></ItemTemplate></asp:TemplateField>
-<asp:TemplateField><ItemTemplate><asp:Label ID="lblSaleInvoices" runat="server" /><asp:Button ID="btnSaleInvoices" runat="server" /><asp:Panel ID="pnlSaleInvoices" runat="server"><asp:GridView ID="grdSaleInvoices" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdSaleInvoices_OnRowDataBound"><Columns><asp:HyperLinkField /><asp:BoundField /></Columns></asp:GridView></asp:Panel></ItemTemplate></asp:TemplateField>
+<asp:TemplateField><ItemTemplate><asp:Label ID="lblPurchaseInvoices" runat="server" /><asp:Button ID="btnPurchaseInvoices" Text="Purchase invoices" runat="server" /><asp:Panel ID="pnlPurchaseInvoices" runat="server"><asp:GridView ID="grdPurchaseInvoices" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdPurchaseInvoices_OnRowDataBound"><Columns><asp:HyperLinkField /><asp:BoundField /></Columns></asp:GridView></asp:Panel></ItemTemplate></asp:TemplateField>
+<asp:TemplateField><ItemTemplate><asp:Label ID="lblSaleInvoices" runat="server" /><asp:Button ID="btnSaleInvoices" Text="Sale invoices" runat="server" /><asp:Panel ID="pnlSaleInvoices" runat="server"><asp:GridView ID="grdSaleInvoices" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdSaleInvoices_OnRowDataBound"><Columns><asp:HyperLinkField /><asp:BoundField /></Columns></asp:GridView></asp:Panel></ItemTemplate></asp:TemplateField>
 </Columns></asp:GridView></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblStatus" runat="server" Text='<%# Eval("Status") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField Visible="false"><ItemTemplate><asp:CheckBox ID="chkSelect" runat="server" /></ItemTemplate></asp:TemplateField>

@@ -3,20 +3,20 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Label ID="lblTitle" runat="server" />
-    <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" />
-    <asp:Button ID="btnClear" runat="server" OnClick="btnClear_Click" />
+    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" />
+    <asp:Button ID="btnClear" Text="Clear" runat="server" OnClick="btnClear_Click" />
     <asp:Label ID="lblCorporateNumber" runat="server" />
-    <asp:TextBox ID="txtCorporateNumber" runat="server" />
+    Corporate number <asp:TextBox ID="txtCorporateNumber" runat="server" />
     <asp:Label ID="lblNumberCompany" runat="server" />
-    <asp:TextBox ID="txtNumberNameCompany" runat="server" />
+    Number name company <asp:TextBox ID="txtNumberNameCompany" runat="server" />
     <asp:Label ID="lblCorporateName" runat="server" />
-    <asp:TextBox ID="txtCorporateName" runat="server" />
+    Corporate name <asp:TextBox ID="txtCorporateName" runat="server" />
     <asp:Label ID="lblCompanyName" runat="server" />
-    <asp:TextBox ID="txtCompanyName" runat="server" />
+    Company name <asp:TextBox ID="txtCompanyName" runat="server" />
     <asp:Label ID="lblActive" runat="server" />
-    <asp:CheckBox ID="chkActive" runat="server" />
+    Active <asp:CheckBox ID="chkActive" runat="server" />
     <asp:Label ID="lblExceptions" runat="server" />
-    <asp:Button ID="btnSearch" runat="server" OnClick="btnBuscar_OnClick" />
+    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnBuscar_OnClick" />
     <asp:GridView ID="grdCorporateResult" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnRowCommand="grdCorporateResult_ItemCommand" OnPageIndexChanging="OnPageIndexChanging">
         <Columns>
             <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lnkCorporate" runat="server" CommandName="ViewCorp" CommandArgument='<%# Eval("IdCorporate") %>' Text='<%# Eval("CorporateNumber") %>' /></ItemTemplate></asp:TemplateField>

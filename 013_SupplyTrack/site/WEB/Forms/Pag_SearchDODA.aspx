@@ -9,34 +9,34 @@
     <asp:UpdatePanel ID="udpDODA" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Panel ID="Panel1" runat="server" />
     <asp:Label ID="lblTransactionNumber" runat="server" />
-    <asp:TextBox ID="txtTransactionNumber" runat="server" />
+    Transaction number <asp:TextBox ID="txtTransactionNumber" runat="server" />
     <asp:Label ID="lblMLStatus" runat="server" />
-    <asp:DropDownList ID="ddlMLStatus" runat="server" />
+    ML status <asp:DropDownList ID="ddlMLStatus" runat="server" />
     <asp:Label ID="lblIntegrationNumber" runat="server" />
-    <asp:TextBox ID="txtIntegrationNumber" runat="server" />
+    Integration number <asp:TextBox ID="txtIntegrationNumber" runat="server" />
     <asp:Label ID="lblSATStatus" runat="server" />
-    <asp:DropDownList ID="ddlSATStatus" runat="server" />
+    SAT status <asp:DropDownList ID="ddlSATStatus" runat="server" />
     <asp:Label ID="lblOperationType" runat="server" />
-    <asp:RadioButtonList ID="rdbOperationType" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="1" Selected="True" /><asp:ListItem Value="2" /></asp:RadioButtonList>
+    Operation type <asp:RadioButtonList ID="rdbOperationType" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="1" Selected="True" /><asp:ListItem Value="2" /></asp:RadioButtonList>
     <asp:Label ID="lblFastId" runat="server" />
-    <asp:TextBox ID="txtFastId" runat="server" />
+    Fast id <asp:TextBox ID="txtFastId" runat="server" />
     <asp:Label ID="lblCustoms" runat="server" />
-    <asp:DropDownList ID="ddlCustoms" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlCustoms_SelectedIndexChanged" />
+    Customs <asp:DropDownList ID="ddlCustoms" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlCustoms_SelectedIndexChanged" />
     <asp:Label ID="lblCAAT" runat="server" />
-    <asp:TextBox ID="txtCAAT" runat="server" />
+    CAAT <asp:TextBox ID="txtCAAT" runat="server" />
     <asp:Label ID="lblPatentNumber" runat="server" />
-    <asp:DropDownList ID="ddlPatentNumber" runat="server"><asp:ListItem Value="-1" Text="(---)" /></asp:DropDownList>
+    Patent number <asp:DropDownList ID="ddlPatentNumber" runat="server"><asp:ListItem Value="-1" Text="(---)" /></asp:DropDownList>
     <asp:Label ID="lblTransportId" runat="server" />
-    <asp:TextBox ID="txtTransportId" runat="server" />
+    Transport id <asp:TextBox ID="txtTransportId" runat="server" />
     <asp:Label ID="lblCustomsSection" runat="server" />
-    <asp:DropDownList ID="ddlCustomsSection" runat="server" />
+    Customs section <asp:DropDownList ID="ddlCustomsSection" runat="server" />
     <asp:Label ID="lblUniqueBadgeNumber" runat="server" />
-    <asp:TextBox ID="txtUniqueBadgeNumber" runat="server" />
+    Unique badge number <asp:TextBox ID="txtUniqueBadgeNumber" runat="server" />
     <asp:Label ID="Label2" runat="server" />
-    <asp:RadioButtonList ID="SelectDP" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="0" /><asp:ListItem Value="1" /><asp:ListItem Value="2" Selected="True" /></asp:RadioButtonList>
+    Select DP <asp:RadioButtonList ID="SelectDP" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="0" /><asp:ListItem Value="1" /><asp:ListItem Value="2" Selected="True" /></asp:RadioButtonList>
     <asp:Label ID="Label1" runat="server" />
-    <asp:TextBox ID="txtNumeroPedimento" runat="server" />
-    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
+    Numero pedimento <asp:TextBox ID="txtNumeroPedimento" runat="server" />
+    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
     <asp:Label ID="lblError" runat="server" />
     <asp:Panel ID="pnlGrdDODA" runat="server" />
     <asp:GridView ID="grdDODA" runat="server" AutoGenerateColumns="false" AllowPaging="true" PageSize="20" DataKeyNames="IdDoda"
@@ -52,7 +52,7 @@
             <asp:TemplateField><ItemTemplate><asp:Label ID="grdLblOperationType" runat="server" Text='<%# Eval("OperationType") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Label ID="grdLblSATStatus" runat="server" Text='<%# Eval("IdStatusSAT") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Label ID="grdLblMLStatus" runat="server" Text='<%# Eval("IdStatusML") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="grdLnkUpdateSATStatus" runat="server" CommandName="UpdateStatus" CommandArgument='<%# Container.DataItemIndex %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="grdLnkUpdateSATStatus" Text="Lnk update SAT status" runat="server" CommandName="UpdateStatus" CommandArgument='<%# Container.DataItemIndex %>' /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
     <asp:Label ID="lblPrueba" runat="server" />

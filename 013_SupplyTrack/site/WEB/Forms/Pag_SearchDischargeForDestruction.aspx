@@ -7,14 +7,14 @@
     <asp:Button ID="btnNew" runat="server" Text="+" OnClick="btnNew_Click" CausesValidation="false" />
     <asp:Button ID="btnClear" runat="server" Text="X" OnClick="ClearFilters" CausesValidation="false" />
     <table>
-        <tr><td></td><td><asp:TextBox ID="txtFolio" runat="server" />
+        <tr><td>Folio</td><td><asp:TextBox ID="txtFolio" runat="server" />
             <asp:RequiredFieldValidator ID="rfvFolio" runat="server" ControlToValidate="txtFolio" Enabled="false" Text="*" /></td></tr>
-        <tr><td></td><td>
+        <tr><td>Initial date</td><td>
             <asp:TextBox ID="txtInitialDate" runat="server" />
             <dramcale:Calendar ID="calInitialDate" runat="server" DatePickerMode="true" TextBoxId="txtInitialDate" />
             <ajaxToolkit:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="txtInitialDate" Mask="99/99/9999" MaskType="Date" />
             <ajaxToolkit:MaskedEditValidator ID="vldInitialDate" runat="server" ControlExtender="meeInitialDate" ControlToValidate="txtInitialDate" />
-            <asp:TextBox ID="txtEndDate" runat="server" />
+            End date <asp:TextBox ID="txtEndDate" runat="server" />
             <dramcale:Calendar ID="calEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" />
             <ajaxToolkit:MaskedEditExtender ID="meeEndDate" runat="server" TargetControlID="txtEndDate" Mask="99/99/9999" MaskType="Date" />
             <ajaxToolkit:MaskedEditValidator ID="vldEndDate" runat="server" ControlExtender="meeEndDate" ControlToValidate="txtEndDate" /></td></tr>

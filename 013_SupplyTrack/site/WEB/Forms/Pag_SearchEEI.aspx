@@ -2,10 +2,10 @@
 <%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <ajax:ToolkitScriptManager ID="ToolkitScriptManager1" runat="server" />
-    <asp:Button ID="btnClear" runat="server" />
+    <asp:Button ID="btnClear" Text="Clear" runat="server" />
     <table id="tblSearchFilter" runat="server"><tr><td></td></tr></table>
-    <asp:TextBox ID="txtContent" runat="server" />
-    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
+    Content <asp:TextBox ID="txtContent" runat="server" />
+    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
     <asp:GridView ID="grdResultEEIs" runat="server" AutoGenerateColumns="true" OnSelectedIndexChanged="grdResultEEIs_SelectedIndexChanged" />
     <asp:Panel ID="Panel1" runat="server" />
     <asp:Literal ID="LtlGridEEI" runat="server" />

@@ -6,20 +6,20 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Label ID="lblTitleSearchListDocuments" runat="server" />
-    <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" />
-    <asp:Button ID="btnNewSearch" runat="server" OnClick="btnNewSearch_Click" />
+    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" />
+    <asp:Button ID="btnNewSearch" Text="New search" runat="server" OnClick="btnNewSearch_Click" />
     <asp:HiddenField ID="hdnIdOrder" runat="server" />
-    <asp:TextBox ID="txtFolio" runat="server" />
-    <asp:TextBox ID="txtReleaseDate" runat="server" />
+    Folio <asp:TextBox ID="txtFolio" runat="server" />
+    Release date <asp:TextBox ID="txtReleaseDate" runat="server" />
     <dramcale:Calendar ID="dteInvoiceDate" runat="server" />
     <ajax:MaskedEditExtender ID="mskInvoiceDate" runat="server" TargetControlID="txtReleaseDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="vldInvoiceDate" runat="server" ControlToValidate="txtReleaseDate" ControlExtender="mskInvoiceDate" />
-    <asp:DropDownList ID="ddlBroker" runat="server" />
-    <asp:TextBox ID="txtClearance" runat="server" />
-    <asp:DropDownList ID="ddlDispatch" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtCarrier" runat="server" WebServiceType="Carrier" />
-    <asp:DropDownList ID="ddlOperationType" runat="server" />
-    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
+    Broker <asp:DropDownList ID="ddlBroker" runat="server" />
+    Clearance <asp:TextBox ID="txtClearance" runat="server" />
+    Dispatch <asp:DropDownList ID="ddlDispatch" runat="server" />
+    Carrier <uc:SupplyTrackAutocompleteAdd ID="txtCarrier" runat="server" WebServiceType="Carrier" />
+    Operation type <asp:DropDownList ID="ddlOperationType" runat="server" />
+    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
     <table><tr id="Tr20" runat="server"><td></td></tr></table>
     <asp:GridView ID="grdListDocument" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdListDocument_RowDataBound" OnRowCommand="grdListDocument_RowCommand" OnPageIndexChanging="grdListDocument_PageIndexChanging">
         <Columns><asp:TemplateField><ItemTemplate><asp:LinkButton ID="grdlblSelectFD" runat="server" CommandName="SelectLD" CommandArgument='<%# Eval("IdListDocument") %>' Text='<%# Eval("Folio") %>' CausesValidation="false" /></ItemTemplate></asp:TemplateField></Columns>

@@ -9,15 +9,15 @@
     <asp:UpdatePanel ID="upd" runat="server" OnLoad="upd_Load"><ContentTemplate>
     <asp:Button ID="btnClearFields" runat="server" Text="X" OnClick="btnClearFields_Click" CausesValidation="false" />
     <table>
-        <tr><td></td><td><asp:RadioButtonList ID="rblOptions" runat="server" AutoPostBack="true" RepeatDirection="Horizontal" OnSelectedIndexChanged="rblOptions_SelectedIndexChanged" /></td></tr>
+        <tr><td>Options</td><td><asp:RadioButtonList ID="rblOptions" runat="server" AutoPostBack="true" RepeatDirection="Horizontal" OnSelectedIndexChanged="rblOptions_SelectedIndexChanged" /></td></tr>
         <tr><td></td><td><uc:SupplyTrackSearchEntity ID="searchSupplierCustomer" runat="server" OnValidated="searchSupplierCustomer_Validated" /></td></tr>
         <tr><td></td><td><uc:SupplyTrackSearchPartModel ID="searchPartModel" runat="server" OnValidated="searchPartModel_Validated" /></td></tr>
-        <tr><td></td><td>
+        <tr><td>Initial date</td><td>
             <asp:TextBox ID="txtInitialDate" runat="server" />
             <dramcale:Calendar ID="calInitialDate" runat="server" DatePickerMode="true" TextBoxId="txtInitialDate" />
             <ajaxToolkit:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="txtInitialDate" Mask="99/99/9999" MaskType="Date" />
             <ajaxToolkit:MaskedEditValidator ID="mevInitialDate" runat="server" ControlExtender="meeInitialDate" ControlToValidate="txtInitialDate" />
-            <asp:TextBox ID="txtEndDate" runat="server" />
+            End date <asp:TextBox ID="txtEndDate" runat="server" />
             <dramcale:Calendar ID="calEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" />
             <ajaxToolkit:MaskedEditExtender ID="meeEndDate" runat="server" TargetControlID="txtEndDate" Mask="99/99/9999" MaskType="Date" />
             <ajaxToolkit:MaskedEditValidator ID="mevEndDate" runat="server" ControlExtender="meeEndDate" ControlToValidate="txtEndDate" />

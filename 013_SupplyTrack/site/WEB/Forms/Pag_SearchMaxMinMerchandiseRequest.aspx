@@ -13,20 +13,20 @@
     <asp:Button ID="btnClearFields" runat="server" Text="X" OnClick="btnClearFields_Click" CausesValidation="false" />
     <asp:UpdatePanel ID="udpFilterParameters" runat="server"><ContentTemplate>
     <table>
-        <tr><td></td><td><asp:TextBox ID="txtNumber" runat="server" /></td></tr>
-        <tr><td></td><td>
+        <tr><td>Number</td><td><asp:TextBox ID="txtNumber" runat="server" /></td></tr>
+        <tr><td>Initial date</td><td>
             <asp:TextBox ID="txtInitialDate" runat="server" />
             <dramcale:Calendar ID="calInitialDate" runat="server" DatePickerMode="true" TextBoxId="txtInitialDate" />
             <ajaxToolkit:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="txtInitialDate" Mask="99/99/9999" MaskType="Date" />
             <ajaxToolkit:MaskedEditValidator ID="mevInitialDate" runat="server" ControlExtender="meeInitialDate" ControlToValidate="txtInitialDate" />
-            <asp:TextBox ID="txtEndDate" runat="server" />
+            End date <asp:TextBox ID="txtEndDate" runat="server" />
             <dramcale:Calendar ID="calEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" />
             <ajaxToolkit:MaskedEditExtender ID="meeEndDate" runat="server" TargetControlID="txtEndDate" Mask="99/99/9999" MaskType="Date" />
             <ajaxToolkit:MaskedEditValidator ID="mevEndDate" runat="server" ControlExtender="meeEndDate" ControlToValidate="txtEndDate" />
         </td></tr>
         <tr><td></td><td>
             <asp:UpdatePanel ID="udpType" runat="server"><ContentTemplate>
-                <asp:RadioButtonList ID="rblType" runat="server" AutoPostBack="true" RepeatDirection="Horizontal" OnSelectedIndexChanged="rblType_SelectedIndexChanged">
+                Type <asp:RadioButtonList ID="rblType" runat="server" AutoPostBack="true" RepeatDirection="Horizontal" OnSelectedIndexChanged="rblType_SelectedIndexChanged">
                     <asp:ListItem Value="0" Selected="True" />
                     <asp:ListItem Value="1" />
                 </asp:RadioButtonList>
@@ -44,15 +44,15 @@
         </td></tr>
         <tr><td></td><td>
             <asp:UpdatePanel ID="udpOriginLocation" runat="server"><ContentTemplate>
-                <uc:SupplyTrackSearchLocation ID="slOriginLocation" runat="server" OnValidated="locations_Validated" />
+                Origin location <uc:SupplyTrackSearchLocation ID="slOriginLocation" runat="server" OnValidated="locations_Validated" />
             </ContentTemplate></asp:UpdatePanel>
         </td></tr>
         <tr><td></td><td>
             <asp:UpdatePanel ID="udpDestinationLocation" runat="server"><ContentTemplate>
-                <uc:SupplyTrackSearchLocation ID="slDestinationLocation" runat="server" OnValidated="locations_Validated" />
+                Destination location <uc:SupplyTrackSearchLocation ID="slDestinationLocation" runat="server" OnValidated="locations_Validated" />
             </ContentTemplate></asp:UpdatePanel>
         </td></tr>
-        <tr><td></td><td>
+        <tr><td>Status</td><td>
             <asp:RadioButtonList ID="rblStatus" runat="server" RepeatDirection="Horizontal">
                 <asp:ListItem Value="X" Selected="True" />
                 <asp:ListItem Value="N" />

@@ -6,19 +6,19 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager" runat="server" />
     <asp:Label ID="lblTitleDischargeForDestruction" runat="server" />
-    <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" />
-    <asp:Button ID="btnClear" runat="server" OnClick="btnClear_Click" />
-    <asp:TextBox ID="txtFolioOfNotice" runat="server" />
+    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" />
+    <asp:Button ID="btnClear" Text="Clear" runat="server" OnClick="btnClear_Click" />
+    Folio of notice <asp:TextBox ID="txtFolioOfNotice" runat="server" />
     <asp:Label ID="Label2" runat="server" />
-    <asp:TextBox ID="txtCreationDate" runat="server" />
+    Creation date <asp:TextBox ID="txtCreationDate" runat="server" />
     <dramcale:Calendar ID="calCreationDate" runat="server" />
     <ajax:MaskedEditExtender ID="meeInitialDate" runat="server" />
-    <asp:DropDownList ID="ddlOperationType" runat="server" />
+    Operation type <asp:DropDownList ID="ddlOperationType" runat="server" />
     <asp:Label ID="Label3" runat="server" />
-    <asp:DropDownList ID="ddlTransferType" runat="server" />
+    Transfer type <asp:DropDownList ID="ddlTransferType" runat="server" />
     <asp:Label ID="Label1" runat="server" />
-    <asp:TextBox ID="txtControlNumber" runat="server" />
-    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
+    Control number <asp:TextBox ID="txtControlNumber" runat="server" />
+    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
     <asp:Label ID="lblRecords" runat="server" />
     <asp:GridView ID="grdMovementNotices" runat="server" AutoGenerateColumns="false" AllowPaging="true" DataKeyNames="IdMovementNotice" OnRowDataBound="grdMovementNotices_OnRowDataBound" OnPageIndexChanging="grdMovementNotice_PageIndexChange">
         <Columns>
@@ -36,10 +36,10 @@
     <asp:Timer ID="timerRespuesta" runat="server" Ontick="timerRespuesta_tick" />
     <table id="tblValidateGenerateFile" runat="server"><tr><td></td></tr></table>
     <asp:CustomValidator ID="custError" runat="server" />
-    <asp:Button ID="btnValidate" runat="server" OnClick="btnValidate_Click" />
-    <asp:Button ID="btnGenerateFile" runat="server" OnClick="btnGenerateFile_Click" />
+    <asp:Button ID="btnValidate" Text="Validate" runat="server" OnClick="btnValidate_Click" />
+    <asp:Button ID="btnGenerateFile" Text="Generate file" runat="server" OnClick="btnGenerateFile_Click" />
     <dramwind:Dialog ID="dlgMovementType" runat="server" />
     <asp:GridView ID="grdMovementType" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdMovementType_RowDataBound" OnPageIndexChange="grdMovementType_PageIndexChange" />
-    <asp:Button ID="btnApplyMsg" runat="server" OnClick="btnApplyMsg_Click" />
-    <asp:Button ID="btnCancelMsg" runat="server" OnClick="btnCancelMsg_Click" />
+    <asp:Button ID="btnApplyMsg" Text="Apply msg" runat="server" OnClick="btnApplyMsg_Click" />
+    <asp:Button ID="btnCancelMsg" Text="Cancel msg" runat="server" OnClick="btnCancelMsg_Click" />
 </asp:Content>

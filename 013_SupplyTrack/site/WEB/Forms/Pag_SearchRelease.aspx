@@ -18,71 +18,71 @@
     <asp:Button ID="btnNew" runat="server" Text="+" OnClientClick="location.href = 'Pag_AddRelease.aspx' + location.search; return false;" CausesValidation="false" />
     <asp:Button ID="btnClearFields" runat="server" Text="X" OnClick="btnClearFields_Click" CausesValidation="false" />
     <table>
-        <tr><td></td><td><asp:TextBox ID="txtReleaseNumber" runat="server" /></td></tr>
-        <tr><td></td><td>
+        <tr><td>Release number</td><td><asp:TextBox ID="txtReleaseNumber" runat="server" /></td></tr>
+        <tr><td>Initial date</td><td>
             <asp:TextBox ID="txtInitialDate" runat="server" />
             <dramcale:Calendar ID="calInitialDate" runat="server" DatePickerMode="true" TextBoxId="txtInitialDate" />
             <ajaxToolkit:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="txtInitialDate" Mask="99/99/9999" MaskType="Date" />
             <ajaxToolkit:MaskedEditValidator ID="mevInitialDate" runat="server" ControlExtender="meeInitialDate" ControlToValidate="txtInitialDate" />
-            <asp:TextBox ID="txtEndDate" runat="server" />
+            End date <asp:TextBox ID="txtEndDate" runat="server" />
             <dramcale:Calendar ID="calEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" />
             <ajaxToolkit:MaskedEditExtender ID="meeEndDate" runat="server" TargetControlID="txtEndDate" Mask="99/99/9999" MaskType="Date" />
             <ajaxToolkit:MaskedEditValidator ID="mevEndDate" runat="server" ControlExtender="meeEndDate" ControlToValidate="txtEndDate" />
         </td></tr>
-        <tr><td></td><td><uc:SupplyTrackSearchLocation ID="searchSupplierLocation" runat="server" /></td></tr>
-        <tr><td></td><td><uc:SupplyTrackSearchLocation ID="searchCustomerLocation" runat="server" /></td></tr>
-        <tr><td></td><td><uc:SupplyTrackSearchLocation ID="searchOriginLocation" runat="server" OnValidated="searchOriginLocation_Validated" /></td></tr>
-        <tr><td></td><td><uc:SupplyTrackSearchLocation ID="searchDestinationLocation" runat="server" OnValidated="searchDestinationLocation_Validated" /></td></tr>
-        <tr><td></td><td><uc:SupplyTrackSearchOrder ID="searchOrder" runat="server" OnValidated="searchOrder_Validated" /></td></tr>
-        <tr><td></td><td><uc:SupplyTrackSearchPartModel ID="searchPartModel" runat="server" OnValidated="searchPartModel_Validated" /></td></tr>
-        <tr><td></td><td><asp:DropDownList ID="ddlIncoterm" runat="server" /></td></tr>
-        <tr><td></td><td>
+        <tr><td>Supplier location</td><td><uc:SupplyTrackSearchLocation ID="searchSupplierLocation" runat="server" /></td></tr>
+        <tr><td>Customer location</td><td><uc:SupplyTrackSearchLocation ID="searchCustomerLocation" runat="server" /></td></tr>
+        <tr><td>Origin location</td><td><uc:SupplyTrackSearchLocation ID="searchOriginLocation" runat="server" OnValidated="searchOriginLocation_Validated" /></td></tr>
+        <tr><td>Destination location</td><td><uc:SupplyTrackSearchLocation ID="searchDestinationLocation" runat="server" OnValidated="searchDestinationLocation_Validated" /></td></tr>
+        <tr><td>Order</td><td><uc:SupplyTrackSearchOrder ID="searchOrder" runat="server" OnValidated="searchOrder_Validated" /></td></tr>
+        <tr><td>Part model</td><td><uc:SupplyTrackSearchPartModel ID="searchPartModel" runat="server" OnValidated="searchPartModel_Validated" /></td></tr>
+        <tr><td>Incoterm</td><td><asp:DropDownList ID="ddlIncoterm" runat="server" /></td></tr>
+        <tr><td>Event initial date</td><td>
             <asp:TextBox ID="txtEventInitialDate" runat="server" />
             <dramcale:Calendar ID="calEventInitialDate" runat="server" DatePickerMode="true" TextBoxId="txtEventInitialDate" />
             <ajaxToolkit:MaskedEditExtender ID="meeEventInitialDate" runat="server" TargetControlID="txtEventInitialDate" Mask="99/99/9999" MaskType="Date" />
             <ajaxToolkit:MaskedEditValidator ID="mevEventInitialDate" runat="server" ControlExtender="meeEventInitialDate" ControlToValidate="txtEventInitialDate" />
-            <asp:TextBox ID="txtEventEndDate" runat="server" />
+            Event end date <asp:TextBox ID="txtEventEndDate" runat="server" />
             <dramcale:Calendar ID="calEventEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEventEndDate" />
             <ajaxToolkit:MaskedEditExtender ID="meeEventEndDate" runat="server" TargetControlID="txtEventEndDate" Mask="99/99/9999" MaskType="Date" />
             <ajaxToolkit:MaskedEditValidator ID="mevEventEndDate" runat="server" ControlExtender="meeEventEndDate" ControlToValidate="txtEventEndDate" />
         </td></tr>
-        <tr><td></td><td><asp:TextBox ID="txtERPTransferNumber" runat="server" /></td></tr>
-        <tr><td></td><td>
+        <tr><td>ERP transfer number</td><td><asp:TextBox ID="txtERPTransferNumber" runat="server" /></td></tr>
+        <tr><td>From</td><td>
             <asp:TextBox ID="txtFrom" runat="server" />
             <dramcale:Calendar ID="CalendarFrom" runat="server" DatePickerMode="true" TextBoxId="txtFrom" />
             <asp:CompareValidator ID="compFechaOrdenInicial" runat="server" ControlToValidate="txtFrom" Operator="DataTypeCheck" Type="Date" />
             <ajaxToolkit:MaskedEditExtender ID="meeOrderDate" runat="server" TargetControlID="txtFrom" Mask="99/99/9999" MaskType="Date" />
             <ajaxToolkit:MaskedEditValidator ID="MaskedEditValidatorOrderDate" runat="server" ControlExtender="meeOrderDate" ControlToValidate="txtFrom" />
-            <asp:TextBox ID="txtTo" runat="server" />
+            To <asp:TextBox ID="txtTo" runat="server" />
             <dramcale:Calendar ID="CalendarTo" runat="server" DatePickerMode="true" TextBoxId="txtTo" />
             <asp:CompareValidator ID="CompareFecOrden" runat="server" ControlToValidate="txtTo" ControlToCompare="txtFrom" Operator="GreaterThanEqual" Type="Date" />
             <ajaxToolkit:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtTo" Mask="99/99/9999" MaskType="Date" />
             <ajaxToolkit:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlExtender="MaskedEditExtender1" ControlToValidate="txtTo" />
         </td></tr>
-        <tr><td></td><td>
+        <tr><td>Status</td><td>
             <asp:RadioButtonList ID="rblStatus" runat="server" RepeatDirection="Horizontal">
                 <asp:ListItem Value="-1" Selected="True" />
                 <asp:ListItem Value="true" />
                 <asp:ListItem Value="false" />
             </asp:RadioButtonList>
         </td></tr>
-        <tr><td><asp:Label ID="lblConf1" runat="server" /></td><td>
+        <tr><td><asp:Label ID="lblConf1" Text="Conf 1" runat="server" /></td><td>
             <asp:CheckBox ID="chbConf1" runat="server" />
             <input type="radio" id="rdbWithoutConf1" runat="server" name="conf1" />
             <input type="radio" id="rdbWithConf1" runat="server" name="conf1" />
         </td></tr>
-        <tr><td><asp:Label ID="lblAut1" runat="server" /></td><td>
+        <tr><td><asp:Label ID="lblAut1" Text="Aut 1" runat="server" /></td><td>
             <asp:CheckBox ID="chbAut1" runat="server" />
             <input type="radio" id="rdbWithoutAut1" runat="server" name="aut1" />
             <input type="radio" id="rdbAuthorizedAut1" runat="server" name="aut1" />
             <input type="radio" id="rdbRejectedAut1" runat="server" name="aut1" />
         </td></tr>
-        <tr><td><asp:Label ID="lblConf2" runat="server" /></td><td>
+        <tr><td><asp:Label ID="lblConf2" Text="Conf 2" runat="server" /></td><td>
             <asp:CheckBox ID="chbConf2" runat="server" />
             <input type="radio" id="rdbWithoutConf2" runat="server" name="conf2" />
             <input type="radio" id="rdbWithConf2" runat="server" name="conf2" />
         </td></tr>
-        <tr><td><asp:Label ID="lblAut2" runat="server" /></td><td>
+        <tr><td><asp:Label ID="lblAut2" Text="Aut 2" runat="server" /></td><td>
             <asp:CheckBox ID="chbAut2" runat="server" />
             <input type="radio" id="rdbWithoutAut2" runat="server" name="aut2" />
             <input type="radio" id="rdbAuthorizedAut2" runat="server" name="aut2" />

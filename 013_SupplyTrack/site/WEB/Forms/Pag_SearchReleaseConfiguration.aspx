@@ -5,27 +5,27 @@
 <%-- Pag_SearchReleaseConfiguration (module 08) --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="scriptManager1" runat="server" />
-    <input type="button" id="btnNew" runat="server" onclick="window.open('Pop_ReleaseConfiguration.aspx?Create=true&Type=' + (location.search.match(/[?&]Tipo=(\w)/) || [0, 'P'])[1])" />
-    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
+    <input type="button" id="btnNew" value="New" runat="server" onclick="window.open('Pop_ReleaseConfiguration.aspx?Create=true&Type=' + (location.search.match(/[?&]Tipo=(\w)/) || [0, 'P'])[1])" />
+    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
     <asp:UpdatePanel ID="udpSupplier" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <uc:SupplyTrackSearchLocation ID="slSupplierLocation" runat="server" />
+    Supplier location <uc:SupplyTrackSearchLocation ID="slSupplierLocation" runat="server" />
     <asp:UpdatePanel ID="udpCustomer" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <uc:SupplyTrackSearchLocation ID="slCustomerLocation" runat="server" />
+    Customer location <uc:SupplyTrackSearchLocation ID="slCustomerLocation" runat="server" />
     <asp:UpdatePanel ID="udpOrigin" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <uc:SupplyTrackSearchLocation ID="slOriginLocation" runat="server" />
+    Origin location <uc:SupplyTrackSearchLocation ID="slOriginLocation" runat="server" />
     <asp:UpdatePanel ID="udpDestination" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <uc:SupplyTrackSearchLocation ID="slDestinationLocation" runat="server" />
+    Destination location <uc:SupplyTrackSearchLocation ID="slDestinationLocation" runat="server" />
     <asp:UpdatePanel ID="udpPartModel" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <uc:SupplyTrackSearchPartModel ID="spmPartModel" runat="server" />
-    <asp:TextBox ID="txtInitialDate1" runat="server" />
+    Initial date 1 <asp:TextBox ID="txtInitialDate1" runat="server" />
     <dramcale:Calendar ID="calInitialDate1" runat="server" DatePickerMode="true" TextBoxId="txtInitialDate1" />
     <ajaxToolkit:MaskedEditExtender ID="meeInitialDate1" runat="server" TargetControlID="txtInitialDate1" Mask="99/99/9999" MaskType="Date" />
     <ajaxToolkit:MaskedEditValidator ID="mevInitialDate1" runat="server" ControlExtender="meeInitialDate1" ControlToValidate="txtInitialDate1" />
-    <asp:TextBox ID="txtEndDate1" runat="server" />
+    End date 1 <asp:TextBox ID="txtEndDate1" runat="server" />
     <dramcale:Calendar ID="calEndDate1" runat="server" DatePickerMode="true" TextBoxId="txtEndDate1" />
     <ajaxToolkit:MaskedEditExtender ID="meeEndDate1" runat="server" TargetControlID="txtEndDate1" Mask="99/99/9999" MaskType="Date" />
     <ajaxToolkit:MaskedEditValidator ID="mevEndDate1" runat="server" ControlExtender="meeEndDate1" ControlToValidate="txtEndDate1" />
-    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
+    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
     <asp:UpdatePanel ID="udpMessages" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblError" runat="server" />
     <asp:UpdatePanel ID="udpSearchResults" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>

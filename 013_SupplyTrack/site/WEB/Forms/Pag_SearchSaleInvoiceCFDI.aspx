@@ -8,33 +8,33 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Label ID="lblSearchSaleInvoices" runat="server" />
     <asp:Label ID="lblLoadCFDI" runat="server" />
-    <asp:Button ID="btnClear" runat="server" OnClick="btnClear_Click" />
-    <asp:Button ID="ButtonConsultar" runat="server" />
+    <asp:Button ID="btnClear" Text="Clear" runat="server" OnClick="btnClear_Click" />
+    <asp:Button ID="ButtonConsultar" Text="Consultar" runat="server" />
     <asp:HiddenField ID="hdnIdFactura" runat="server" />
     <asp:HiddenField ID="hdnUUID" runat="server" />
     <asp:Label ID="lblNumeroFactura" runat="server" />
-    <asp:TextBox ID="txtNumeroFactura" runat="server" />
+    Numero factura <asp:TextBox ID="txtNumeroFactura" runat="server" />
     <asp:Label ID="lblInitDate" runat="server" />
     <asp:Label ID="lblInvoiceDate" runat="server" />
-    <asp:TextBox ID="txtInitDate" runat="server" />
-    <asp:TextBox ID="txtInvoiceDate" runat="server" />
+    Init date <asp:TextBox ID="txtInitDate" runat="server" />
+    Invoice date <asp:TextBox ID="txtInvoiceDate" runat="server" />
     <dramcale:Calendar ID="cldInitDate" runat="server" />
     <ajax:MaskedEditExtender ID="mskInvoiceDate" runat="server" TargetControlID="txtInvoiceDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="vldInvoiceDate" runat="server" ControlExtender="mskInvoiceDate" ControlToValidate="txtInvoiceDate" />
     <asp:Label ID="lblNoControl" runat="server" />
-    <asp:TextBox ID="txtNoControl" runat="server" />
+    No control <asp:TextBox ID="txtNoControl" runat="server" />
     <asp:Label ID="lblEndDate" runat="server" />
     <asp:Label ID="lblUUID" runat="server" />
-    <asp:TextBox ID="txtEndDate" runat="server" />
-    <asp:TextBox ID="txtUUID" runat="server" />
+    End date <asp:TextBox ID="txtEndDate" runat="server" />
+    UUID <asp:TextBox ID="txtUUID" runat="server" />
     <dramcale:Calendar ID="cldEndtDate" runat="server" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtEndDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlExtender="MaskedEditExtender1" ControlToValidate="txtEndDate" />
     <asp:Label ID="lblUploadFile" runat="server" />
-    <asp:FileUpload ID="fupUploadFile" runat="server" />
+    Upload file <asp:FileUpload ID="fupUploadFile" runat="server" />
     <asp:Label ID="lblMensaje" runat="server" />
-    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
-    <asp:Button ID="btnUpload" runat="server" OnClick="btnUpload_OnClick" />
+    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
+    <asp:Button ID="btnUpload" Text="Upload" runat="server" OnClick="btnUpload_OnClick" />
     <asp:UpdatePanel ID="udpGeneral" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblMessages" runat="server" />
     <obougrid:Grid ID="grdFacturasVenta" runat="server" AutoGenerateColumns="false" OnSelect="grdFacturasVenta_Select">
@@ -51,6 +51,6 @@
     <asp:Label ID="lblSuccess" runat="server" />
     <asp:Label ID="Label4" runat="server" />
     <dramwind:Dialog ID="dlgUpdateUUID" runat="server" />
-    <asp:Button ID="btnCancel" runat="server" />
-    <asp:Button ID="btnContinue" runat="server" />
+    <asp:Button ID="btnCancel" Text="Cancel" runat="server" />
+    <asp:Button ID="btnContinue" Text="Continue" runat="server" />
 </asp:Content>

@@ -5,41 +5,41 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <div id="lblTitulo" runat="server"></div>
-    <asp:Button ID="btnNew" runat="server" />
-    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
+    <asp:Button ID="btnNew" Text="New" runat="server" />
+    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
     <asp:UpdatePanel ID="udpGeneral" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblShipmentNumber" runat="server" />
-    <asp:TextBox ID="txtShipmentNumber" runat="server" />
+    Shipment number <asp:TextBox ID="txtShipmentNumber" runat="server" />
     <asp:Label ID="lblEntryNumber_ITN" runat="server" />
     <asp:TextBox ID="txtEntryNumber_ITN" runat="server" />
     <asp:Label ID="lblShipmentsStatus" runat="server" />
-    <asp:DropDownList ID="ddlShipmentsStatus" runat="server" />
+    Shipments status <asp:DropDownList ID="ddlShipmentsStatus" runat="server" />
     <asp:Label ID="lblInvoiceNumber" runat="server" />
-    <asp:TextBox ID="txtInvoiceNumber" runat="server" />
+    Invoice number <asp:TextBox ID="txtInvoiceNumber" runat="server" />
     <asp:Label ID="lblNumeroPedimento" runat="server" />
-    <asp:TextBox ID="txtNumeroPedimento" runat="server" />
+    Numero pedimento <asp:TextBox ID="txtNumeroPedimento" runat="server" />
     <asp:Label ID="lblPartIINumber" runat="server" />
-    <asp:TextBox ID="txtPartIINumber" runat="server" />
+    Part II number <asp:TextBox ID="txtPartIINumber" runat="server" />
     <asp:Label ID="lblVehicleInfo" runat="server" />
     <asp:Label ID="lblPlateNumber" runat="server" />
-    <asp:TextBox ID="txtPlateNumber" runat="server" />
+    Plate number <asp:TextBox ID="txtPlateNumber" runat="server" />
     <asp:Label ID="lblModel" runat="server" />
-    <asp:TextBox ID="txtModel" runat="server" />
+    Model <asp:TextBox ID="txtModel" runat="server" />
     <asp:Label ID="lblSerialNumber" runat="server" />
-    <asp:TextBox ID="txtSerialNumber" runat="server" />
+    Serial number <asp:TextBox ID="txtSerialNumber" runat="server" />
     <asp:Label ID="lblEquipmentType" runat="server" />
-    <asp:DropDownList ID="ddlEquipmentType" runat="server" />
+    Equipment type <asp:DropDownList ID="ddlEquipmentType" runat="server" />
     <asp:Label ID="lblContainerNumber" runat="server" />
-    <asp:TextBox ID="txtContainerNumber" runat="server" />
+    Container number <asp:TextBox ID="txtContainerNumber" runat="server" />
     <asp:Label ID="lblCarrier" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtCarrier" runat="server" WebServiceType="Carrier" />
+    Carrier <uc:SupplyTrackAutocompleteAdd ID="txtCarrier" runat="server" WebServiceType="Carrier" />
     <asp:Label ID="lblTransportIdentifier" runat="server" />
-    <asp:TextBox ID="txtTransportIdentifier" runat="server" />
+    Transport identifier <asp:TextBox ID="txtTransportIdentifier" runat="server" />
     <asp:Label ID="lblCountryOrigin" runat="server" />
-    <asp:DropDownList ID="ddlCountryOrigin" runat="server" />
+    Country origin <asp:DropDownList ID="ddlCountryOrigin" runat="server" />
     <asp:Label ID="Label1" runat="server" />
-    <asp:TextBox ID="txtBoxComentarios" runat="server" />
-    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
+    Box comentarios <asp:TextBox ID="txtBoxComentarios" runat="server" />
+    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
     <asp:Label ID="lblMessages" runat="server" />
     <obougrid:Grid ID="grdPartialShipment" runat="server" AutoGenerateColumns="false" OnSelect="grdPartialShipment_Select">
       <Columns>

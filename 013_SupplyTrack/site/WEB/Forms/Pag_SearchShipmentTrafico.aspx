@@ -5,115 +5,115 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Label ID="lblTitle" runat="server" />
-    <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" />
-    <asp:Button ID="btnClear" runat="server" OnClick="btnClear_Click" />
+    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" />
+    <asp:Button ID="btnClear" Text="Clear" runat="server" OnClick="btnClear_Click" />
     <asp:Label ID="lblTipoTrafico" runat="server" />
     <asp:Label ID="lblTrackingNumber" runat="server" />
-    <asp:TextBox ID="txtTrackingNumber" runat="server" />
+    Tracking number <asp:TextBox ID="txtTrackingNumber" runat="server" />
     <asp:Label ID="lblCustomsBroker" runat="server" />
-    <asp:TextBox ID="txtCustomsBroker" runat="server" />
+    Customs broker <asp:TextBox ID="txtCustomsBroker" runat="server" />
     <input type="hidden" id="hdnIdCustomsBroker" runat="server" />
     <asp:Label ID="lblOperationType" runat="server" />
-    <asp:RadioButtonList ID="rblOperationType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblOperationType_SelectedIndexChanged"><asp:ListItem Value="A" Selected="True" /><asp:ListItem Value="I" /><asp:ListItem Value="E" /></asp:RadioButtonList>
+    Operation type <asp:RadioButtonList ID="rblOperationType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblOperationType_SelectedIndexChanged"><asp:ListItem Value="A" Selected="True" /><asp:ListItem Value="I" /><asp:ListItem Value="E" /></asp:RadioButtonList>
     <asp:Label ID="lblOffice" runat="server" />
-    <asp:TextBox ID="txtOffice" runat="server" />
+    Office <asp:TextBox ID="txtOffice" runat="server" />
     <input type="hidden" id="hdnIdOffice" runat="server" />
     <asp:Label ID="lblInbound" runat="server" />
-    <asp:RadioButtonList ID="rblInbound" runat="server"><asp:ListItem Value="A" Selected="True" /><asp:ListItem Value="I" /><asp:ListItem Value="E" /></asp:RadioButtonList>
+    Inbound <asp:RadioButtonList ID="rblInbound" runat="server"><asp:ListItem Value="A" Selected="True" /><asp:ListItem Value="I" /><asp:ListItem Value="E" /></asp:RadioButtonList>
     <asp:Label ID="lblCreatedDate" runat="server" />
-    <asp:TextBox ID="txtFecha" runat="server" />
+    Fecha <asp:TextBox ID="txtFecha" runat="server" />
     <dramcale:Calendar ID="calStartDate" runat="server" />
     <ajax:MaskedEditExtender ID="meeStartDate" runat="server" />
     <asp:Label ID="lblFechaA" runat="server" />
-    <asp:TextBox ID="txtFechaA" runat="server" />
+    Fecha a <asp:TextBox ID="txtFechaA" runat="server" />
     <dramcale:Calendar ID="calEndDate" runat="server" />
     <ajax:MaskedEditExtender ID="meeEndDate" runat="server" />
     <asp:Label ID="lblReceivedBy" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
+    Auto comp buyer <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
     <asp:Label ID="lblDatosPEPO" runat="server" />
     <asp:Label ID="lblCarrier" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtCarrier" runat="server" WebServiceType="Carrier" />
+    Carrier <uc:SupplyTrackAutocompleteAdd ID="txtCarrier" runat="server" WebServiceType="Carrier" />
     <asp:Label ID="lblTransportTypePEPO" runat="server" />
-    <asp:DropDownList ID="ddlTransportTypePEPO" runat="server" />
+    Transport type PEPO <asp:DropDownList ID="ddlTransportTypePEPO" runat="server" />
     <asp:Label ID="lblBLHouseGuide" runat="server" />
-    <asp:TextBox ID="txtBLHouseGuide" runat="server" />
+    BL house guide <asp:TextBox ID="txtBLHouseGuide" runat="server" />
     <asp:Label ID="lblBLMasterGuide" runat="server" />
-    <asp:TextBox ID="txtMasterGuide" runat="server" />
+    Master guide <asp:TextBox ID="txtMasterGuide" runat="server" />
     <asp:Label ID="lblCargoType" runat="server" />
-    <asp:DropDownList ID="ddlCargoType" runat="server" />
+    Cargo type <asp:DropDownList ID="ddlCargoType" runat="server" />
     <asp:Label ID="lblEquipmentNumber" runat="server" />
-    <asp:TextBox ID="txtEquipmentNumber" runat="server" />
+    Equipment number <asp:TextBox ID="txtEquipmentNumber" runat="server" />
     <asp:Label ID="lblEquipmentType" runat="server" />
-    <asp:DropDownList ID="ddlEquipmentType" runat="server" />
+    Equipment type <asp:DropDownList ID="ddlEquipmentType" runat="server" />
     <asp:Label ID="lblBoxType" runat="server" />
-    <asp:DropDownList ID="ddlBoxType" runat="server" />
+    Box type <asp:DropDownList ID="ddlBoxType" runat="server" />
     <asp:Label ID="lblRutaPEPO" runat="server" />
     <asp:Label ID="lblShippingPoint" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtShippingPoint" runat="server" WebServiceType="OriginDestination" />
+    Shipping point <uc:SupplyTrackAutocompleteAdd ID="txtShippingPoint" runat="server" WebServiceType="OriginDestination" />
     <asp:Label ID="lblOriginPort" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtOriginPort" runat="server" WebServiceType="OriginDestination" />
+    Origin port <uc:SupplyTrackAutocompleteAdd ID="txtOriginPort" runat="server" WebServiceType="OriginDestination" />
     <asp:Label ID="lblDepartureDate" runat="server" />
-    <asp:TextBox ID="txtDepertureDate" runat="server" />
+    Deperture date <asp:TextBox ID="txtDepertureDate" runat="server" />
     <dramcale:Calendar ID="Calendar1" runat="server" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" />
     <asp:Label ID="lblDepertureDateTo" runat="server" />
-    <asp:TextBox ID="txtDepertureDateTo" runat="server" />
+    Deperture date to <asp:TextBox ID="txtDepertureDateTo" runat="server" />
     <dramcale:Calendar ID="Calendar2" runat="server" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" />
     <asp:Label ID="lblShipmentDate" runat="server" />
-    <asp:TextBox ID="txtShipmentDate" runat="server" />
+    Shipment date <asp:TextBox ID="txtShipmentDate" runat="server" />
     <dramcale:Calendar ID="Calendar3" runat="server" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender3" runat="server" />
     <asp:Label ID="Label1" runat="server" />
-    <asp:TextBox ID="txtShipmentDateTo" runat="server" />
+    Shipment date to <asp:TextBox ID="txtShipmentDateTo" runat="server" />
     <dramcale:Calendar ID="Calendar4" runat="server" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender4" runat="server" />
     <asp:Label ID="lblDatosPDA" runat="server" />
     <asp:Label ID="lblTransportTypePOPD" runat="server" />
-    <asp:DropDownList ID="ddlTransportTypePOPD" runat="server" />
+    Transport type POPD <asp:DropDownList ID="ddlTransportTypePOPD" runat="server" />
     <asp:Label ID="lblDestinationPort" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtDestinationPort" runat="server" WebServiceType="OriginDestination" />
+    Destination port <uc:SupplyTrackAutocompleteAdd ID="txtDestinationPort" runat="server" WebServiceType="OriginDestination" />
     <asp:Label ID="lblDateArrivalPort" runat="server" />
-    <asp:TextBox ID="txtDateArrivalPort" runat="server" />
+    Date arrival port <asp:TextBox ID="txtDateArrivalPort" runat="server" />
     <dramcale:Calendar ID="Calendar5" runat="server" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender5" runat="server" />
     <asp:Label ID="lblDateArrivalPortTo" runat="server" />
-    <asp:TextBox ID="txtDateArrivalPortTo" runat="server" />
+    Date arrival port to <asp:TextBox ID="txtDateArrivalPortTo" runat="server" />
     <dramcale:Calendar ID="Calendar6" runat="server" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender6" runat="server" />
     <asp:Label ID="lblWarehouseDate" runat="server" />
-    <asp:TextBox ID="txtWarehouseDate" runat="server" />
+    Warehouse date <asp:TextBox ID="txtWarehouseDate" runat="server" />
     <dramcale:Calendar ID="Calendar7" runat="server" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender7" runat="server" />
     <asp:Label ID="lblWarehouseDateTo" runat="server" />
-    <asp:TextBox ID="txtWarehouseDateTo" runat="server" />
+    Warehouse date to <asp:TextBox ID="txtWarehouseDateTo" runat="server" />
     <dramcale:Calendar ID="Calendar8" runat="server" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender8" runat="server" />
     <asp:Label ID="lblCargoOrderNumber" runat="server" />
-    <asp:TextBox ID="txtCargoOrderNumber" runat="server" />
+    Cargo order number <asp:TextBox ID="txtCargoOrderNumber" runat="server" />
     <asp:Label ID="lblPortEntryNumber" runat="server" />
-    <asp:TextBox ID="txtPortEntryNumber" runat="server" />
+    Port entry number <asp:TextBox ID="txtPortEntryNumber" runat="server" />
     <asp:Label ID="lblDatosMercancia" runat="server" />
     <asp:Label ID="lblOrdenCompraVenta" runat="server" />
-    <asp:TextBox ID="txtOrdenCompraVenta" runat="server" />
+    Orden compra venta <asp:TextBox ID="txtOrdenCompraVenta" runat="server" />
     <asp:Label ID="lblSearchInvioceFormat" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtSearchInvoice" runat="server" WebServiceType="InvoicesSearchTrafico" />
+    Search invoice <uc:SupplyTrackAutocompleteAdd ID="txtSearchInvoice" runat="server" WebServiceType="InvoicesSearchTrafico" />
     <asp:Label ID="lblProveedor" runat="server" />
     <asp:UpdatePanel ID="updProveedor" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <uc:SupplyTrackAutocompleteAdd ID="txtAutoProveedor" runat="server" WebServiceType="Supplier" />
+    Auto proveedor <uc:SupplyTrackAutocompleteAdd ID="txtAutoProveedor" runat="server" WebServiceType="Supplier" />
     <asp:Label ID="lblNumeroParte" runat="server" />
     <asp:UpdatePanel ID="updNumeroParte" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <uc:SupplyTrackAutocompleteAdd ID="txtAutoNumeroParte" runat="server" />
+    Auto numero parte <uc:SupplyTrackAutocompleteAdd ID="txtAutoNumeroParte" runat="server" />
     <asp:Label ID="lblCliente" runat="server" />
     <asp:UpdatePanel ID="updCliente" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCliente" runat="server" WebServiceType="Customer" />
+    Auto cliente <uc:SupplyTrackAutocompleteAdd ID="txtAutoCliente" runat="server" WebServiceType="Customer" />
     <asp:Label ID="lblShipmentOf" runat="server" />
-    <asp:TextBox ID="txtShipmentOf" runat="server" />
+    Shipment of <asp:TextBox ID="txtShipmentOf" runat="server" />
     <input type="hidden" id="hdnIdShipmentOf" runat="server" />
     <asp:Label ID="lblEstatus" runat="server" />
-    <asp:RadioButtonList ID="rblEstatus" runat="server" />
+    Estatus <asp:RadioButtonList ID="rblEstatus" runat="server" />
     <asp:Label ID="lblError" runat="server" />
-    <asp:Button ID="btnSearch" runat="server" OnClick="btnBuscar_OnClick" />
+    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnBuscar_OnClick" />
     <table><tr id="Tr29" runat="server"><td></td></tr></table>
     <asp:Panel ID="pnlResults" runat="server">
     <asp:GridView ID="grdBusqueda" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdBusqueda_OnPageIndexChanging" />

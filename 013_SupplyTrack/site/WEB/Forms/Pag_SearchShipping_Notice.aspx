@@ -5,27 +5,27 @@
 <%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="scm1" runat="server" />
-    <asp:Button ID="btnNew" runat="server" OnClick="AddNewShippingNotice" />
-    <asp:Button ID="btnClear" runat="server" OnClick="ClearFilters" />
+    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="AddNewShippingNotice" />
+    <asp:Button ID="btnClear" Text="Clear" runat="server" OnClick="ClearFilters" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Panel ID="Panel1" runat="server" />
-    <asp:TextBox ID="txtDateFrom" runat="server" />
+    Date from <asp:TextBox ID="txtDateFrom" runat="server" />
     <ajax:MaskedEditExtender ID="mskInitialDate" runat="server" />
     <dramcale:Calendar ID="dteInitialDate" runat="server" />
-    <asp:TextBox ID="txtDateTo" runat="server" />
+    Date to <asp:TextBox ID="txtDateTo" runat="server" />
     <ajax:MaskedEditExtender ID="mskFinalDate" runat="server" />
     <dramcale:Calendar ID="dteFinalDate" runat="server" />
-    <asp:TextBox ID="txtEntryNumber" runat="server" />
-    <asp:TextBox ID="txtFolio" runat="server" />
-    <asp:TextBox ID="txtDriverName" runat="server" />
-    <asp:TextBox ID="txtTrailerNumber" runat="server" />
-    <asp:TextBox ID="txtSealNumber" runat="server" />
+    Entry number <asp:TextBox ID="txtEntryNumber" runat="server" />
+    Folio <asp:TextBox ID="txtFolio" runat="server" />
+    Driver name <asp:TextBox ID="txtDriverName" runat="server" />
+    Trailer number <asp:TextBox ID="txtTrailerNumber" runat="server" />
+    Seal number <asp:TextBox ID="txtSealNumber" runat="server" />
     <div id="lblSalesOrder" runat="server"></div>
-    <uc:SupplyTrackAutocompleteAdd ID="txtSalesOrder" runat="server" WebServiceType="SaleOrder" />
+    Sales order <uc:SupplyTrackAutocompleteAdd ID="txtSalesOrder" runat="server" WebServiceType="SaleOrder" />
     <div id="lblTransportType" runat="server"></div>
-    <asp:DropDownList ID="txtTransportType" runat="server" />
-    <asp:RadioButtonList ID="radStatus" runat="server"><asp:ListItem Value="Open" Selected="True" /><asp:ListItem Value="Closed" /><asp:ListItem Value="All" /></asp:RadioButtonList>
-    <asp:Button ID="btnSearch" runat="server" OnClick="Search" />
+    Transport type <asp:DropDownList ID="txtTransportType" runat="server" />
+    Status <asp:RadioButtonList ID="radStatus" runat="server"><asp:ListItem Value="Open" Selected="True" /><asp:ListItem Value="Closed" /><asp:ListItem Value="All" /></asp:RadioButtonList>
+    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="Search" />
     <obougrid:Grid ID="grdResults" runat="server" AutoGenerateColumns="false" OnRowDataBound="onRowDataBound" OnDeleteCommand="DeleteShippingNotice">
       <Columns>
         <obougrid:Column DataField="IdShippingNotice" />

@@ -6,40 +6,40 @@
 <%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <ajax:ToolkitScriptManager ID="ToolkitScriptManager1" runat="server" />
-    <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" />
+    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" />
     <asp:Label ID="lblMessage" runat="server" />
     <asp:TextBox ID="txtInvoiceNumber" runat="server" />
-    <asp:TextBox ID="txtInvoiceDate" runat="server" />
+    Invoice date <asp:TextBox ID="txtInvoiceDate" runat="server" />
     <dramcale:Calendar ID="dteInvoiceDate" runat="server" DatePickerMode="true" TextBoxId="txtInvoiceDate" />
     <ajax:MaskedEditExtender ID="mskInvoiceDate" runat="server" TargetControlID="txtInvoiceDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="vldInvoiceDate" runat="server" ControlExtender="mskInvoiceDate" ControlToValidate="txtInvoiceDate" />
-    <asp:TextBox ID="TextBoxDateTo" runat="server" />
+    Box date to <asp:TextBox ID="TextBoxDateTo" runat="server" />
     <dramcale:Calendar ID="CalendarTo" runat="server" DatePickerMode="true" TextBoxId="TextBoxDateTo" />
     <ajax:MaskedEditExtender ID="MaskedEditExtenderDateTo" runat="server" TargetControlID="TextBoxDateTo" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidatorDateTo" runat="server" ControlExtender="MaskedEditExtenderDateTo" ControlToValidate="TextBoxDateTo" />
     <asp:UpdatePanel ID="UpdatePanelSupplier" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:TextBox ID="txtSupplierLocation" runat="server" />
-    <asp:Button ID="btnValidateSupplier" runat="server" OnClick="btnValidateSupplier_Click" />
+    Supplier location <asp:TextBox ID="txtSupplierLocation" runat="server" />
+    <asp:Button ID="btnValidateSupplier" Text="Validate supplier" runat="server" OnClick="btnValidateSupplier_Click" />
     <asp:HiddenField ID="hdnIdSupplierLocation" runat="server" />
     <asp:Label ID="lblInfoSupplierName" runat="server" />
     <asp:Label ID="lblInfoSupplierAdress" runat="server" />
     <asp:UpdatePanel ID="UpdatePanelCustomer" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:TextBox ID="txtCustomerLocation" runat="server" />
-    <asp:Button ID="btnValidateCustomer" runat="server" OnClick="btnValidateCustomer_Click" />
+    <asp:Button ID="btnValidateCustomer" Text="Validate customer" runat="server" OnClick="btnValidateCustomer_Click" />
     <asp:HiddenField ID="hdnIdCustomerLocation" runat="server" />
     <asp:Label ID="lblInfoCustomerName" runat="server" />
     <asp:Label ID="lblInfoCustomerAdress" runat="server" />
     <asp:TextBox ID="txtControlNumber" runat="server" />
     <webc:DropDownListEx ID="DropDownListCurrency" runat="server" />
     <webc:DropDownListEx ID="DropDownListAnnex" runat="server" />
-    <asp:TextBox ID="txtServiceNumber" runat="server" />
+    Service number <asp:TextBox ID="txtServiceNumber" runat="server" />
     <input type="radio" id="RadioInvoiceStateAll" runat="server" />
     <input type="radio" id="RadioInvoiceStateActive" runat="server" />
     <input type="radio" id="RadioInvoiceStateClosed" runat="server" />
     <input type="radio" id="RadioInvoiceStateCanceled" runat="server" />
     <asp:HiddenField ID="HiddenFieldInvoiceState" runat="server" />
     <asp:Label ID="lblActive" runat="server" />
-    <asp:CheckBox ID="chkActive" runat="server" />
+    Active <asp:CheckBox ID="chkActive" runat="server" />
     <input type="button" id="btnSearch" value="OK" onclick="__doPostBack('<%= UpdatePanelResults.UniqueID %>', 'Search');" />
     <asp:UpdatePanel ID="UpdatePanelResults" runat="server" OnLoad="UpdatePanelResults_Load"><ContentTemplate>
     <obougrid:Grid ID="gridTPSInvoices" runat="server" AutoGenerateColumns="false" OnSelect="OnRecordSelected">

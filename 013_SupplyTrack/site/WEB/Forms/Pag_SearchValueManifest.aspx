@@ -2,30 +2,30 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Label ID="lblTitle" runat="server" />
-    <asp:Button ID="btnNew" runat="server" OnClick="btnNew_OnClick" />
-    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_OnClick" />
+    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_OnClick" />
+    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_OnClick" />
     <asp:Label ID="lblOperationNumber" runat="server" />
-    <asp:TextBox ID="txtOperationNumber" runat="server" />
+    Operation number <asp:TextBox ID="txtOperationNumber" runat="server" />
     <asp:Label ID="lbleDocument" runat="server" />
-    <asp:TextBox ID="txteDocument" runat="server" />
+    Txte document <asp:TextBox ID="txteDocument" runat="server" />
     <asp:Label ID="lblSupplier" runat="server" />
-    <asp:TextBox ID="txtSupplier" runat="server" />
+    Supplier <asp:TextBox ID="txtSupplier" runat="server" />
     <input type="hidden" id="hdnIdSupplier" runat="server" />
     <asp:Label ID="lblSATStatus" runat="server" />
-    <asp:TextBox ID="txtSATStatus" runat="server" />
+    SAT status <asp:TextBox ID="txtSATStatus" runat="server" />
     <asp:Label ID="Label1" runat="server" />
-    <asp:RadioButtonList ID="rblExistVinculation" runat="server" />
+    Exist vinculation <asp:RadioButtonList ID="rblExistVinculation" runat="server" />
     <asp:Label ID="lblPedimento" runat="server" />
-    <asp:TextBox ID="txtPedimento" runat="server" />
+    Pedimento <asp:TextBox ID="txtPedimento" runat="server" />
     <input type="hidden" id="hdnIdPedimento" runat="server" />
     <asp:Label ID="lblFactura" runat="server" />
-    <asp:TextBox ID="txtFactura" runat="server" />
+    Factura <asp:TextBox ID="txtFactura" runat="server" />
     <asp:Label ID="lblValorationMethod" runat="server" />
-    <asp:DropDownList ID="ddlValorationMethod" runat="server" />
+    Valoration method <asp:DropDownList ID="ddlValorationMethod" runat="server" />
     <asp:Label ID="lblCOVE" runat="server" />
-    <asp:TextBox ID="txtCOVE" runat="server" />
+    COVE <asp:TextBox ID="txtCOVE" runat="server" />
     <input type="hidden" id="hdnIdFactura" runat="server" />
     <asp:Label ID="lblError" runat="server" />
-    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_OnClick" />
+    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_OnClick" />
     <asp:GridView ID="grdResult" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdResult_OnPageIndexChanging" />
 </asp:Content>

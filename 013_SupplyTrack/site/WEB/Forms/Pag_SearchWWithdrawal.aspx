@@ -7,67 +7,67 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="lblTitle" runat="server"></div>
-    <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" />
-    <asp:Button ID="btnNewSearch" runat="server" OnClick="btnNewSearch_Click" />
+    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" />
+    <asp:Button ID="btnNewSearch" Text="New search" runat="server" OnClick="btnNewSearch_Click" />
     <asp:Label ID="lblEntity" runat="server" />
     <asp:Label ID="lblEntityData" runat="server" />
     <asp:Label ID="lblWWithdrawalNumber" runat="server" />
-    <asp:TextBox ID="txtWWithdrawalNumber" runat="server" />
+    W withdrawal number <asp:TextBox ID="txtWWithdrawalNumber" runat="server" />
     <asp:Label ID="lblPart" runat="server" />
-    <asp:TextBox ID="txtPart" runat="server" />
-    <asp:Button ID="btnPartNumber" runat="server" OnClick="btnPart_Click" ValidationGroup="Part" />
-    <input type="button" id="btnSearchPartNumber" runat="server" onclick="OpenWindowSearchPart()" />
+    Part <asp:TextBox ID="txtPart" runat="server" />
+    <asp:Button ID="btnPartNumber" Text="Part number" runat="server" OnClick="btnPart_Click" ValidationGroup="Part" />
+    <input type="button" id="btnSearchPartNumber" value="Search part number" runat="server" onclick="OpenWindowSearchPart()" />
     <asp:RequiredFieldValidator ID="rfvPartNumber" runat="server" ControlToValidate="txtPart" ValidationGroup="Part" />
     <asp:Label ID="lblPartDescription" runat="server" />
     <asp:HiddenField ID="hdnPart" runat="server" />
     <asp:Label ID="lblCompanyName" runat="server" />
     <asp:Label ID="lblCompanyNameData" runat="server" />
     <asp:Label ID="lblCreatedBy" runat="server" />
-    <asp:TextBox ID="txtCreatedBy" runat="server" />
+    Created by <asp:TextBox ID="txtCreatedBy" runat="server" />
     <asp:Label ID="lblModel" runat="server" />
-    <asp:TextBox ID="txtModel" runat="server" />
-    <asp:Button ID="btnModel" runat="server" OnClick="btnModel_Click" ValidationGroup="Model" />
-    <input type="button" id="btnSearchModel" runat="server" onclick="OpenWindowSearchModel()" />
+    Model <asp:TextBox ID="txtModel" runat="server" />
+    <asp:Button ID="btnModel" Text="Model" runat="server" OnClick="btnModel_Click" ValidationGroup="Model" />
+    <input type="button" id="btnSearchModel" value="Search model" runat="server" onclick="OpenWindowSearchModel()" />
     <asp:RequiredFieldValidator ID="rfvModel" runat="server" ControlToValidate="txtModel" ValidationGroup="Model" />
     <asp:Label ID="lblModelDescription" runat="server" />
     <asp:HiddenField ID="hdnModel" runat="server" />
     <asp:Label ID="lblLocationNumber" runat="server" />
-    <asp:TextBox ID="txtLocationNumber" runat="server" />
-    <asp:Button ID="btnLocationNumber" runat="server" OnClick="btnLocationNumber_Click" ValidationGroup="Location" />
-    <input type="button" id="btnSearchLocationNumber" runat="server" onclick="OpenWindowSearchLocationNumber()" />
+    Location number <asp:TextBox ID="txtLocationNumber" runat="server" />
+    <asp:Button ID="btnLocationNumber" Text="Location number" runat="server" OnClick="btnLocationNumber_Click" ValidationGroup="Location" />
+    <input type="button" id="btnSearchLocationNumber" value="Search location number" runat="server" onclick="OpenWindowSearchLocationNumber()" />
     <asp:RequiredFieldValidator ID="rfvLocation" runat="server" ControlToValidate="txtLocationNumber" ValidationGroup="Location" />
     <asp:RequiredFieldValidator ID="rfvLocationNumber" runat="server" ControlToValidate="txtLocationNumber" ValidationGroup="Location" />
     <asp:HiddenField ID="hdnLocationNumber" runat="server" />
     <asp:Label ID="lblEquipment" runat="server" />
-    <asp:TextBox ID="txtEquipment" runat="server" />
+    Equipment <asp:TextBox ID="txtEquipment" runat="server" />
     <asp:Label ID="lblSupplier" runat="server" />
-    <asp:TextBox ID="txtSupplier" runat="server" />
-    <asp:Button ID="btnSupplier" runat="server" OnClick="btnSupplier_Click" ValidationGroup="Supplier" />
-    <input type="button" id="btnSearchSupplier" runat="server" onclick="OpenWindowSearchSupplier()" />
+    Supplier <asp:TextBox ID="txtSupplier" runat="server" />
+    <asp:Button ID="btnSupplier" Text="Supplier" runat="server" OnClick="btnSupplier_Click" ValidationGroup="Supplier" />
+    <input type="button" id="btnSearchSupplier" value="Search supplier" runat="server" onclick="OpenWindowSearchSupplier()" />
     <asp:RequiredFieldValidator ID="rfvSupplier" runat="server" ControlToValidate="txtSupplier" ValidationGroup="Supplier" />
     <asp:Label ID="lblSupplierDescription" runat="server" />
     <asp:HiddenField ID="hdnSupplier" runat="server" />
     <asp:Label ID="lblType" runat="server" />
     <asp:Label ID="lblTypeData" runat="server" />
     <asp:Label ID="lblOrder" runat="server" />
-    <asp:TextBox ID="txtOrder" runat="server" />
+    Order <asp:TextBox ID="txtOrder" runat="server" />
     <asp:Label ID="lblCustomer" runat="server" />
-    <asp:TextBox ID="txtCustomer" runat="server" />
-    <asp:Button ID="btnCustomer" runat="server" OnClick="btnCustomer_Click" ValidationGroup="Customer" />
-    <input type="button" id="btnSearchCustomer" runat="server" onclick="OpenWindowSearchCustomer()" />
+    Customer <asp:TextBox ID="txtCustomer" runat="server" />
+    <asp:Button ID="btnCustomer" Text="Customer" runat="server" OnClick="btnCustomer_Click" ValidationGroup="Customer" />
+    <input type="button" id="btnSearchCustomer" value="Search customer" runat="server" onclick="OpenWindowSearchCustomer()" />
     <asp:RequiredFieldValidator ID="RrfvCustomer" runat="server" ControlToValidate="txtCustomer" ValidationGroup="Customer" />
     <asp:Label ID="lblCustomerDescription" runat="server" />
     <asp:HiddenField ID="hdnCustomer" runat="server" />
     <asp:Label ID="lblAdress" runat="server" />
     <asp:Label ID="lblAdressData" runat="server" />
-    <asp:TextBox ID="txtRelease" runat="server" />
+    Release <asp:TextBox ID="txtRelease" runat="server" />
     <asp:Label ID="lblDate" runat="server" />
-    <asp:TextBox ID="txtInitialDate" runat="server" />
+    Initial date <asp:TextBox ID="txtInitialDate" runat="server" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtInitialDate" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlToValidate="txtInitialDate" ControlExtender="MaskedEditExtender1" />
     <dramcale:Calendar ID="calInitialDate" runat="server" />
     <asp:Label ID="lblAl" runat="server" />
-    <asp:TextBox ID="txtEndDate" runat="server" />
+    End date <asp:TextBox ID="txtEndDate" runat="server" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" TargetControlID="txtEndDate" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator2" runat="server" ControlToValidate="txtEndDate" ControlExtender="MaskedEditExtender2" />
     <dramcale:Calendar ID="calEndDate" runat="server" />
@@ -75,25 +75,25 @@
     <asp:Label ID="lblCity" runat="server" />
     <asp:Label ID="lblCityData" runat="server" />
     <asp:Label ID="lblInvoice" runat="server" />
-    <asp:TextBox ID="txtInvoice" runat="server" />
+    Invoice <asp:TextBox ID="txtInvoice" runat="server" />
     <asp:Label ID="lblWithOut" runat="server" />
-    <asp:CheckBox ID="chkWithOut" runat="server" />
+    With out <asp:CheckBox ID="chkWithOut" runat="server" />
     <asp:Label ID="lblState" runat="server" />
     <asp:Label ID="lblStateData" runat="server" />
     <asp:Label ID="lblCostCenter" runat="server" />
-    <asp:DropDownList ID="ddlCostCenter" runat="server" />
+    Cost center <asp:DropDownList ID="ddlCostCenter" runat="server" />
     <asp:Label ID="lblWarehouseRelation" runat="server" />
-    <asp:CheckBox ID="chkWarehouseRelation" runat="server" />
+    Warehouse relation <asp:CheckBox ID="chkWarehouseRelation" runat="server" />
     <asp:Label ID="lblCountry" runat="server" />
     <asp:Label ID="lblCountryData" runat="server" />
-    <asp:RadioButtonList ID="rdbStatus" runat="server" />
-    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
+    Status <asp:RadioButtonList ID="rdbStatus" runat="server" />
+    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
     <asp:UpdatePanel ID="udpSearchWWithdrawal" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblWWithdrawal" runat="server"><tr><td></td></tr></table>
     <table><tr id="trGridWWithdrawal" runat="server"><td></td></tr></table>
     <asp:GridView ID="grdWWithdrawalFC" runat="server" AutoGenerateColumns="false" OnPageIndexChanging="grdWWithdrawalFC_PageIndexChanging">
       <Columns>
-        <asp:TemplateField><ItemTemplate><%# Eval("Number") %><asp:Label ID="lblSupplier" runat="server" /><asp:Button ID="btnSupplier" runat="server" /><asp:Panel ID="pnlSupplier" runat="server" /><asp:Label ID="lblSupplierNC" runat="server" /><asp:Label ID="lblSupplierRS" runat="server" /><asp:Label ID="lblCustomer" runat="server" /><asp:Button ID="btnCustomer" runat="server" /><asp:Panel ID="pnlCustomer" runat="server" /><asp:Label ID="lblCustomerNC" runat="server" /><asp:Label ID="lblCustomerRS" runat="server" /><asp:Label ID="lblPurchaseOrders" runat="server" /><asp:Button ID="btnPurchaseOrders" runat="server" /><asp:Panel ID="pnlPurchaseOrders" runat="server" /><asp:Label ID="lblSaleOrders" runat="server" /><asp:Button ID="btnSaleOrders" runat="server" /><asp:Panel ID="pnlSaleOrders" runat="server" /><asp:Label ID="lblRelease" runat="server" /><asp:Button ID="btnRelease" runat="server" /><asp:Panel ID="pnlRelease" runat="server" /><asp:Label ID="lblPurchaseInvoices" runat="server" /><asp:Button ID="btnPurchaseInvoices" runat="server" /><asp:Panel ID="pnlPurchaseInvoices" runat="server" /><asp:Label ID="lblSaleInvoices" runat="server" /><asp:Button ID="btnSaleInvoices" runat="server" /><asp:Panel ID="pnlSaleInvoices" runat="server" /><asp:Label ID="lblStatus" runat="server" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("Number") %><asp:Label ID="lblSupplier" runat="server" /><asp:Button ID="btnSupplier" Text="Supplier" runat="server" /><asp:Panel ID="pnlSupplier" runat="server" /><asp:Label ID="lblSupplierNC" runat="server" /><asp:Label ID="lblSupplierRS" runat="server" /><asp:Label ID="lblCustomer" runat="server" /><asp:Button ID="btnCustomer" Text="Customer" runat="server" /><asp:Panel ID="pnlCustomer" runat="server" /><asp:Label ID="lblCustomerNC" runat="server" /><asp:Label ID="lblCustomerRS" runat="server" /><asp:Label ID="lblPurchaseOrders" runat="server" /><asp:Button ID="btnPurchaseOrders" Text="Purchase orders" runat="server" /><asp:Panel ID="pnlPurchaseOrders" runat="server" /><asp:Label ID="lblSaleOrders" runat="server" /><asp:Button ID="btnSaleOrders" Text="Sale orders" runat="server" /><asp:Panel ID="pnlSaleOrders" runat="server" /><asp:Label ID="lblRelease" runat="server" /><asp:Button ID="btnRelease" Text="Release" runat="server" /><asp:Panel ID="pnlRelease" runat="server" /><asp:Label ID="lblPurchaseInvoices" runat="server" /><asp:Button ID="btnPurchaseInvoices" Text="Purchase invoices" runat="server" /><asp:Panel ID="pnlPurchaseInvoices" runat="server" /><asp:Label ID="lblSaleInvoices" runat="server" /><asp:Button ID="btnSaleInvoices" Text="Sale invoices" runat="server" /><asp:Panel ID="pnlSaleInvoices" runat="server" /><asp:Label ID="lblStatus" runat="server" /></ItemTemplate></asp:TemplateField>
         <asp:TemplateField />
         <asp:TemplateField />
         <asp:TemplateField />
@@ -105,7 +105,7 @@
     </asp:GridView>
     <asp:GridView ID="grdWWithdrawal" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdWWithdrawal_OnRowDataBound" OnPreRender="grdWWithdrawal_PreRender">
       <Columns>
-        <asp:TemplateField><ItemTemplate><asp:Label ID="lblSupplier" runat="server" /><asp:Button ID="btnSupplier" runat="server" /><asp:Panel ID="pnlSupplier" runat="server" /><asp:Label ID="lblSupplierNC" runat="server" /><asp:Label ID="lblSupplierRS" runat="server" /><asp:Label ID="lblCustomer" runat="server" /><asp:Button ID="btnCustomer" runat="server" /><asp:Panel ID="pnlCustomer" runat="server" /><asp:Label ID="lblCustomerNC" runat="server" /><asp:Label ID="lblCustomerRS" runat="server" /><asp:Label ID="lblPurchaseOrders" runat="server" /><asp:Button ID="btnPurchaseOrders" runat="server" /><asp:Panel ID="pnlPurchaseOrders" runat="server" /><asp:Label ID="lblSaleOrders" runat="server" /><asp:Button ID="btnSaleOrders" runat="server" /><asp:Panel ID="pnlSaleOrders" runat="server" /><asp:Label ID="lblRelease" runat="server" /><asp:Button ID="btnRelease" runat="server" /><asp:Panel ID="pnlRelease" runat="server" /><asp:Label ID="lblPurchaseInvoices" runat="server" /><asp:Button ID="btnPurchaseInvoices" runat="server" /><asp:Panel ID="pnlPurchaseInvoices" runat="server" /><asp:Label ID="lblSaleInvoices" runat="server" /><asp:Button ID="btnSaleInvoices" runat="server" /><asp:Panel ID="pnlSaleInvoices" runat="server" /><asp:Label ID="lblStatus" runat="server" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Label ID="lblSupplier" runat="server" /><asp:Button ID="btnSupplier" Text="Supplier" runat="server" /><asp:Panel ID="pnlSupplier" runat="server" /><asp:Label ID="lblSupplierNC" runat="server" /><asp:Label ID="lblSupplierRS" runat="server" /><asp:Label ID="lblCustomer" runat="server" /><asp:Button ID="btnCustomer" Text="Customer" runat="server" /><asp:Panel ID="pnlCustomer" runat="server" /><asp:Label ID="lblCustomerNC" runat="server" /><asp:Label ID="lblCustomerRS" runat="server" /><asp:Label ID="lblPurchaseOrders" runat="server" /><asp:Button ID="btnPurchaseOrders" Text="Purchase orders" runat="server" /><asp:Panel ID="pnlPurchaseOrders" runat="server" /><asp:Label ID="lblSaleOrders" runat="server" /><asp:Button ID="btnSaleOrders" Text="Sale orders" runat="server" /><asp:Panel ID="pnlSaleOrders" runat="server" /><asp:Label ID="lblRelease" runat="server" /><asp:Button ID="btnRelease" Text="Release" runat="server" /><asp:Panel ID="pnlRelease" runat="server" /><asp:Label ID="lblPurchaseInvoices" runat="server" /><asp:Button ID="btnPurchaseInvoices" Text="Purchase invoices" runat="server" /><asp:Panel ID="pnlPurchaseInvoices" runat="server" /><asp:Label ID="lblSaleInvoices" runat="server" /><asp:Button ID="btnSaleInvoices" Text="Sale invoices" runat="server" /><asp:Panel ID="pnlSaleInvoices" runat="server" /><asp:Label ID="lblStatus" runat="server" /></ItemTemplate></asp:TemplateField>
         <asp:BoundField DataField="IdLocation" />
         <asp:BoundField DataField="Date" />
         <asp:BoundField DataField="IdCostCenter" />

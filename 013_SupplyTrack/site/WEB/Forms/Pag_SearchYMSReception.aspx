@@ -9,8 +9,8 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Label ID="lblExceptions" runat="server" />
     <div id="lblTitle" runat="server"></div>
-    <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" />
-    <asp:Button ID="btnNewSearch" runat="server" OnClick="btnNewSearch_Click" />
+    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" />
+    <asp:Button ID="btnNewSearch" Text="New search" runat="server" OnClick="btnNewSearch_Click" />
     <asp:UpdatePanel ID="updLocation" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblIdLocation" runat="server" />
     <asp:Label ID="lblIdLocationData" runat="server" />
@@ -28,8 +28,8 @@
     <asp:Label ID="lblLocationNumber" runat="server" />
     <asp:TextBox ID="txtLocationNumber" runat="server" />
     <asp:HiddenField ID="hdnDestinationId" runat="server" />
-    <asp:Button ID="btnValidateLocation" runat="server" OnClick="btnValidateLocation_Click" />
-    <input type="button" id="btnSearchLocationNumber" runat="server" />
+    <asp:Button ID="btnValidateLocation" Text="Validate location" runat="server" OnClick="btnValidateLocation_Click" />
+    <input type="button" id="btnSearchLocationNumber" value="Search location number" runat="server" />
     <asp:RequiredFieldValidator ID="rfvLocation" runat="server" ValidationGroup="Location" ControlToValidate="txtLocationNumber" />
     <asp:Label ID="lblEquipmentNumber" runat="server" />
     <asp:TextBox ID="txtEquipmentNumber" runat="server" />
@@ -56,13 +56,13 @@
     <asp:Label ID="lblShipper" runat="server" />
     <asp:TextBox ID="txtShipper" runat="server" />
     <asp:HiddenField ID="hdnIdShipper" runat="server" />
-    <asp:Button ID="btnValidateShipper" runat="server" OnClick="btnValidateShipper_Click" OnPreRender="btnValidateShipper_PreRender" />
-    <input type="button" id="SearchShipper" runat="server" />
+    <asp:Button ID="btnValidateShipper" Text="Validate shipper" runat="server" OnClick="btnValidateShipper_Click" OnPreRender="btnValidateShipper_PreRender" />
+    <input type="button" id="SearchShipper" value="Search shipper" runat="server" />
     <asp:Label ID="lblCity" runat="server" />
     <asp:Label ID="lblCityData" runat="server" />
     <asp:Label ID="lblSerieInvoice" runat="server" />
     <asp:TextBox ID="txtSerieInvoice" runat="server" />
-    <asp:TextBox ID="txtInvoiceDate" runat="server" />
+    Invoice date <asp:TextBox ID="txtInvoiceDate" runat="server" />
     <dramcale:Calendar ID="calInvoiceDate" runat="server" />
     <ajax:MaskedEditExtender ID="meeInvoiceDate" runat="server" TargetControlID="txtInvoiceDate" />
     <asp:Label ID="lblInvoiceDateFormat" runat="server" />
@@ -71,25 +71,25 @@
     <asp:Label ID="lblStateData" runat="server" />
     <asp:Label ID="lblOrderNumber" runat="server" />
     <asp:TextBox ID="txtOrderNumber" runat="server" />
-    <asp:TextBox ID="txtRelease" runat="server" />
+    Release <asp:TextBox ID="txtRelease" runat="server" />
     <asp:Label ID="lblCountry" runat="server" />
     <asp:Label ID="lblCountryData" runat="server" />
     <asp:Label ID="lblSupplier" runat="server" />
     <asp:TextBox ID="txtSupplier" runat="server" />
     <asp:HiddenField ID="hdnSupplier" runat="server" />
-    <asp:Button ID="btnSupplier" runat="server" OnClick="btnSupplier_Click" />
-    <input type="button" id="btnSearchSupplier" runat="server" />
+    <asp:Button ID="btnSupplier" Text="Supplier" runat="server" OnClick="btnSupplier_Click" />
+    <input type="button" id="btnSearchSupplier" value="Search supplier" runat="server" />
     <asp:RequiredFieldValidator ID="rfvSupplier" runat="server" ValidationGroup="Supplier" ControlToValidate="txtSupplier" />
     <asp:Label ID="lblCarrier" runat="server" />
     <asp:TextBox ID="txtCarrier" runat="server" />
     <asp:HiddenField ID="hdnIdCarrier" runat="server" />
-    <asp:Button ID="btnValidateCarrier" runat="server" OnClick="btnValidateCarrier_Click" />
-    <input type="button" id="SearchCarrier" runat="server" />
+    <asp:Button ID="btnValidateCarrier" Text="Validate carrier" runat="server" OnClick="btnValidateCarrier_Click" />
+    <input type="button" id="SearchCarrier" value="Search carrier" runat="server" />
     <asp:Label ID="lblCustomer" runat="server" />
     <asp:TextBox ID="txtCustomer" runat="server" />
     <asp:HiddenField ID="hdnCustomers" runat="server" />
-    <asp:Button ID="btnCustomer" runat="server" OnClick="btnCustomer_Click" />
-    <input type="button" id="btnSearchCustomer" runat="server" />
+    <asp:Button ID="btnCustomer" Text="Customer" runat="server" OnClick="btnCustomer_Click" />
+    <input type="button" id="btnSearchCustomer" value="Search customer" runat="server" />
     <asp:RequiredFieldValidator ID="rfvCustomer" runat="server" ValidationGroup="Customer" ControlToValidate="txtCustomer" />
     <asp:Label ID="lblReceivedby" runat="server" />
     <asp:TextBox ID="txtReceivedby" runat="server" />

@@ -11,52 +11,52 @@
     <div id="Div1" runat="server"></div>
     <asp:Label ID="lblScheduleSending" runat="server" />
     <input type="hidden" id="txtSchedule" runat="server" />
-    <asp:Button ID="btnNew" runat="server" />
-    <asp:Button ID="btnClear" runat="server" Onclick="btnClear_Onclick" />
+    <asp:Button ID="btnNew" Text="New" runat="server" />
+    <asp:Button ID="btnClear" Text="Clear" runat="server" Onclick="btnClear_Onclick" />
     <asp:Label ID="lblTime" runat="server" />
-    <asp:DropDownList ID="ddlHours" runat="server"><asp:ListItem>0</asp:ListItem><asp:ListItem>1</asp:ListItem><asp:ListItem>2</asp:ListItem><asp:ListItem>3</asp:ListItem><asp:ListItem>4</asp:ListItem><asp:ListItem>5</asp:ListItem><asp:ListItem>6</asp:ListItem><asp:ListItem>7</asp:ListItem><asp:ListItem>8</asp:ListItem><asp:ListItem>9</asp:ListItem><asp:ListItem>10</asp:ListItem><asp:ListItem>11</asp:ListItem><asp:ListItem>12</asp:ListItem><asp:ListItem>13</asp:ListItem><asp:ListItem>14</asp:ListItem><asp:ListItem>15</asp:ListItem><asp:ListItem>16</asp:ListItem><asp:ListItem>17</asp:ListItem><asp:ListItem>18</asp:ListItem><asp:ListItem>19</asp:ListItem><asp:ListItem>20</asp:ListItem><asp:ListItem>21</asp:ListItem><asp:ListItem>22</asp:ListItem><asp:ListItem>23</asp:ListItem></asp:DropDownList>
+    Hours <asp:DropDownList ID="ddlHours" runat="server"><asp:ListItem>0</asp:ListItem><asp:ListItem>1</asp:ListItem><asp:ListItem>2</asp:ListItem><asp:ListItem>3</asp:ListItem><asp:ListItem>4</asp:ListItem><asp:ListItem>5</asp:ListItem><asp:ListItem>6</asp:ListItem><asp:ListItem>7</asp:ListItem><asp:ListItem>8</asp:ListItem><asp:ListItem>9</asp:ListItem><asp:ListItem>10</asp:ListItem><asp:ListItem>11</asp:ListItem><asp:ListItem>12</asp:ListItem><asp:ListItem>13</asp:ListItem><asp:ListItem>14</asp:ListItem><asp:ListItem>15</asp:ListItem><asp:ListItem>16</asp:ListItem><asp:ListItem>17</asp:ListItem><asp:ListItem>18</asp:ListItem><asp:ListItem>19</asp:ListItem><asp:ListItem>20</asp:ListItem><asp:ListItem>21</asp:ListItem><asp:ListItem>22</asp:ListItem><asp:ListItem>23</asp:ListItem></asp:DropDownList>
     <asp:DropDownList ID="ddlMinutes" runat="server"><asp:ListItem>0</asp:ListItem><asp:ListItem>1</asp:ListItem><asp:ListItem>2</asp:ListItem><asp:ListItem>3</asp:ListItem><asp:ListItem>4</asp:ListItem><asp:ListItem>5</asp:ListItem><asp:ListItem>6</asp:ListItem><asp:ListItem>7</asp:ListItem><asp:ListItem>8</asp:ListItem><asp:ListItem>9</asp:ListItem><asp:ListItem>10</asp:ListItem><asp:ListItem>11</asp:ListItem><asp:ListItem>12</asp:ListItem><asp:ListItem>13</asp:ListItem><asp:ListItem>14</asp:ListItem><asp:ListItem>15</asp:ListItem><asp:ListItem>16</asp:ListItem><asp:ListItem>17</asp:ListItem><asp:ListItem>18</asp:ListItem><asp:ListItem>19</asp:ListItem><asp:ListItem>20</asp:ListItem><asp:ListItem>21</asp:ListItem><asp:ListItem>22</asp:ListItem><asp:ListItem>23</asp:ListItem><asp:ListItem>24</asp:ListItem><asp:ListItem>25</asp:ListItem><asp:ListItem>26</asp:ListItem><asp:ListItem>27</asp:ListItem><asp:ListItem>28</asp:ListItem><asp:ListItem>29</asp:ListItem><asp:ListItem>30</asp:ListItem><asp:ListItem>31</asp:ListItem><asp:ListItem>32</asp:ListItem><asp:ListItem>33</asp:ListItem><asp:ListItem>34</asp:ListItem><asp:ListItem>35</asp:ListItem><asp:ListItem>36</asp:ListItem><asp:ListItem>37</asp:ListItem><asp:ListItem>38</asp:ListItem><asp:ListItem>39</asp:ListItem><asp:ListItem>40</asp:ListItem><asp:ListItem>41</asp:ListItem><asp:ListItem>42</asp:ListItem><asp:ListItem>43</asp:ListItem><asp:ListItem>44</asp:ListItem><asp:ListItem>45</asp:ListItem><asp:ListItem>46</asp:ListItem><asp:ListItem>47</asp:ListItem><asp:ListItem>48</asp:ListItem><asp:ListItem>49</asp:ListItem><asp:ListItem>50</asp:ListItem><asp:ListItem>51</asp:ListItem><asp:ListItem>52</asp:ListItem><asp:ListItem>53</asp:ListItem><asp:ListItem>54</asp:ListItem><asp:ListItem>55</asp:ListItem><asp:ListItem>56</asp:ListItem><asp:ListItem>57</asp:ListItem><asp:ListItem>58</asp:ListItem><asp:ListItem>59</asp:ListItem></asp:DropDownList>
     <asp:DropDownList ID="ddlTimeZone" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator3" runat="server" ControlToValidate="ddlValidadoN" />
     <asp:Label ID="lblStartDate" runat="server" />
-    <uc:DateTimePicker ID="dtpStartDate" runat="server" />
+    Start date <uc:DateTimePicker ID="dtpStartDate" runat="server" />
     <asp:Label ID="lblEndDate" runat="server" />
-    <uc:DateTimePicker ID="dtpEndDate" runat="server" />
+    End date <uc:DateTimePicker ID="dtpEndDate" runat="server" />
     <asp:Label ID="Label1" runat="server" />
     <uc:FrequencyReport ID="fqSchedule" runat="server" />
     <asp:Label ID="lblActive" runat="server" />
-    <asp:CheckBox ID="chkActive" runat="server" />
+    Active <asp:CheckBox ID="chkActive" runat="server" />
     <asp:Label ID="lblLeyend" runat="server" />
     <asp:Label ID="lblPatent" runat="server" />
-    <asp:TextBox ID="txtPatent" runat="server" />
+    Patent <asp:TextBox ID="txtPatent" runat="server" />
     <asp:Label ID="lblCustoms" runat="server" />
-    <asp:TextBox ID="txtCustoms" runat="server" />
+    Customs <asp:TextBox ID="txtCustoms" runat="server" />
     <asp:Label ID="lblStartEntryDate" runat="server" />
-    <uc:DateTimePicker ID="dpStartEntryDate" runat="server" />
+    Start entry date <uc:DateTimePicker ID="dpStartEntryDate" runat="server" />
     <asp:Label ID="lblEndEntryDate" runat="server" />
-    <uc:DateTimePicker ID="dpEndEntryDate" runat="server" />
+    End entry date <uc:DateTimePicker ID="dpEndEntryDate" runat="server" />
     <asp:Label ID="lblOperationType" runat="server" />
-    <asp:DropDownList ID="ddlOperationType" runat="server" />
+    Operation type <asp:DropDownList ID="ddlOperationType" runat="server" />
     <asp:Label ID="lblConsolidated" runat="server" />
-    <asp:RadioButtonList ID="rblConsolidated" runat="server" />
+    Consolidated <asp:RadioButtonList ID="rblConsolidated" runat="server" />
     <asp:Label ID="lblPaymentDateI" runat="server" />
-    <uc:DateTimePicker ID="dpPaymentDateI" runat="server" />
+    Payment date i <uc:DateTimePicker ID="dpPaymentDateI" runat="server" />
     <asp:Label ID="lblPaymentDateF" runat="server" />
-    <uc:DateTimePicker ID="dpPaymentDateF" runat="server" />
+    Payment date f <uc:DateTimePicker ID="dpPaymentDateF" runat="server" />
     <asp:Label ID="lblCreationDateI" runat="server" />
-    <uc:DateTimePicker ID="dpCreationDateI" runat="server" />
+    Creation date i <uc:DateTimePicker ID="dpCreationDateI" runat="server" />
     <asp:Label ID="lblCreationDateF" runat="server" />
-    <uc:DateTimePicker ID="dpCreationDateF" runat="server" />
+    Creation date f <uc:DateTimePicker ID="dpCreationDateF" runat="server" />
     <asp:Label ID="lblStatus" runat="server" />
-    <asp:DropDownList ID="ddlStatus" runat="server" />
+    Status <asp:DropDownList ID="ddlStatus" runat="server" />
     <asp:Label ID="lblAutorizado" runat="server" />
-    <asp:DropDownList ID="ddlAutorizado" runat="server" />
+    Autorizado <asp:DropDownList ID="ddlAutorizado" runat="server" />
     <asp:Label ID="lblCerrado" runat="server" />
-    <asp:DropDownList ID="ddlCerrado" runat="server" />
+    Cerrado <asp:DropDownList ID="ddlCerrado" runat="server" />
     <asp:Label ID="lblValidacion" runat="server" />
-    <asp:DropDownList ID="ddlValidacion" runat="server" />
-    <asp:Button ID="btnSchedule" runat="server" Onclick="btnSchedule_Onclick" />
-    <asp:Button ID="btnSearch" runat="server" Onclick="btnSearch_Onclick" />
+    Validacion <asp:DropDownList ID="ddlValidacion" runat="server" />
+    <asp:Button ID="btnSchedule" Text="Schedule" runat="server" Onclick="btnSchedule_Onclick" />
+    <asp:Button ID="btnSearch" Text="Search" runat="server" Onclick="btnSearch_Onclick" />
     <asp:GridView ID="grdSchedule" runat="server" AutoGenerateColumns="false" DataKeyNames="IdSchedule" AllowPaging="true" OnRowCommand="grdSchedule_RowCommand" OnPageIndexChanging="grdSchedule_PageIndexChanging">
         <Columns>
             <asp:ButtonField CommandName="select" DataTextField="Time" />
@@ -75,36 +75,36 @@
     <asp:Label ID="lblPedimento" runat="server" />
     <asp:TextBox ID="txtPedimento" runat="server" />
     <asp:Label ID="lblPaymentDate" runat="server" />
-    <uc:DateTimePicker ID="dtpPaymentDate" runat="server" />
+    Payment date <uc:DateTimePicker ID="dtpPaymentDate" runat="server" />
     <asp:Label ID="lblPatenteN" runat="server" />
-    <asp:TextBox ID="txtPatenteN" runat="server" />
+    Patente n <asp:TextBox ID="txtPatenteN" runat="server" />
     <asp:RequiredFieldValidator ID="rfvPatenteN" runat="server" ControlToValidate="txtPatenteN" />
     <asp:Label ID="lblAduanaN" runat="server" />
-    <asp:TextBox ID="txtAduanaN" runat="server" />
+    Aduana n <asp:TextBox ID="txtAduanaN" runat="server" />
     <asp:Label ID="lblFechaEntradaN" runat="server" />
-    <uc:DateTimePicker ID="dpFechaEntrada" runat="server" />
+    Fecha entrada <uc:DateTimePicker ID="dpFechaEntrada" runat="server" />
     <asp:Label ID="lblOperacionN" runat="server" />
-    <asp:DropDownList ID="ddlOperacionN" runat="server" />
+    Operacion n <asp:DropDownList ID="ddlOperacionN" runat="server" />
     <asp:Label ID="lblConsolidadoN" runat="server" />
-    <asp:RadioButtonList ID="rblConsolidateN" runat="server" />
+    Consolidate n <asp:RadioButtonList ID="rblConsolidateN" runat="server" />
     <asp:Label ID="lblValidadoN" runat="server" />
-    <asp:DropDownList ID="ddlValidadoN" runat="server" />
+    Validado n <asp:DropDownList ID="ddlValidadoN" runat="server" />
     <asp:Label ID="lblFechaCreacionN" runat="server" />
-    <uc:DateTimePicker ID="dpFechaCreacionN" runat="server" />
+    Fecha creacion n <uc:DateTimePicker ID="dpFechaCreacionN" runat="server" />
     <asp:Label ID="lblEstatusN" runat="server" />
-    <asp:DropDownList ID="ddlEstatusN" runat="server" />
+    Estatus n <asp:DropDownList ID="ddlEstatusN" runat="server" />
     <asp:Label ID="lblAutorizadoN" runat="server" />
-    <asp:DropDownList ID="ddlAutorizadoN" runat="server" />
+    Autorizado n <asp:DropDownList ID="ddlAutorizadoN" runat="server" />
     <asp:Label ID="lblCerradoN" runat="server" />
-    <asp:DropDownList ID="ddlCerradoN" runat="server" />
-    <asp:Button ID="btnSend" runat="server" OnClick="btnSend_OnClick" />
+    Cerrado n <asp:DropDownList ID="ddlCerradoN" runat="server" />
+    <asp:Button ID="btnSend" Text="Send" runat="server" OnClick="btnSend_OnClick" />
     <asp:Label ID="lblMsg" runat="server" />
     <asp:GridView ID="grdTransfer" runat="server" AutoGenerateColumns="true" />
     <asp:Label ID="lblIDTransaction" runat="server" />
     <asp:TextBox ID="txtIDTransaction" runat="server" />
-    <asp:Button ID="btnIDTransaction" runat="server" OnClick="btnIdTransaction_OnClick" />
+    <asp:Button ID="btnIDTransaction" Text="ID transaction" runat="server" OnClick="btnIdTransaction_OnClick" />
     <asp:Label ID="lblErrorSend" runat="server" />
-    <asp:Button ID="btnReport" runat="server" />
+    <asp:Button ID="btnReport" Text="Report" runat="server" />
     <ajax:ModalPopupExtender ID="MP" runat="server" TargetControlID="pnlPopup" />
     <asp:Panel ID="pnlPopup" runat="server" />
 </asp:Content>

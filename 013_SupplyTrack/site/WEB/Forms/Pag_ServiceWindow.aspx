@@ -4,13 +4,13 @@
     <asp:ScriptManager ID="scriptManager1" runat="server" />
     <asp:UpdatePanel ID="upd" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:TextBox ID="TextBox1" runat="server" />
-    <asp:TextBox ID="txbStartDate" runat="server" />
-    <asp:TextBox ID="txbEndDate" runat="server" />
-    <asp:TextBox ID="txbAdditionalEMails" runat="server" />
+    Start date <asp:TextBox ID="txbStartDate" runat="server" />
+    End date <asp:TextBox ID="txbEndDate" runat="server" />
+    Additional e mails <asp:TextBox ID="txbAdditionalEMails" runat="server" />
     <asp:RequiredFieldValidator ID="rfvName" runat="server" ControlToValidate="txbEndDate" />
-    <asp:DropDownList ID="ddlStatus" runat="server" />
+    Status <asp:DropDownList ID="ddlStatus" runat="server" />
     <asp:CompareValidator ID="cvStatus" runat="server" ControlToValidate="ddlStatus" Operator="DataTypeCheck" Type="String" />
-    <asp:CheckBox ID="chkDefault" runat="server" />
-    <asp:Button ID="btnSendNotification" runat="server" OnClick="btnSendNotification_Click" />
+    Default <asp:CheckBox ID="chkDefault" runat="server" />
+    <asp:Button ID="btnSendNotification" Text="Send notification" runat="server" OnClick="btnSendNotification_Click" />
     <asp:Label ID="lblError" runat="server" />
 </asp:Content>

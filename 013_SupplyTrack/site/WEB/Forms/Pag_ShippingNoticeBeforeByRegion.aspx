@@ -3,11 +3,11 @@
 <%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="miScriptManager" runat="server" />
-    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
-    <asp:RadioButtonList ID="rblRegion" runat="server" OnSelectedIndexChanged="rblRegion_SelectedIndexChanged" />
+    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
+    Region <asp:RadioButtonList ID="rblRegion" runat="server" OnSelectedIndexChanged="rblRegion_SelectedIndexChanged" />
     <asp:Label ID="Label1" runat="server" />
     <asp:Label ID="lblDaysNotification" runat="server" />
-    <asp:TextBox ID="txtDaysNotification" runat="server" />
+    Days notification <asp:TextBox ID="txtDaysNotification" runat="server" />
     <asp:Label ID="lblDays" runat="server" />
     <asp:RegularExpressionValidator ID="revDaysNotification" runat="server" ControlToValidate="txtDaysNotification" ValidationExpression=".*" />
     <asp:RequiredFieldValidator ID="rfvDaysNotification" runat="server" ControlToValidate="txtDaysNotification" />
@@ -17,18 +17,18 @@
     <asp:UpdatePanel ID="udpGeneral" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lbSupplier" runat="server" />
     <uc:SupplyTrackFilterControl ID="FilterNumberSupplier" runat="server" />
-    <uc:SupplyTrackFilterControl ID="FilterNameSupplier" runat="server" />
+    Filter name supplier <uc:SupplyTrackFilterControl ID="FilterNameSupplier" runat="server" />
     <asp:Label ID="lbPart" runat="server" />
-    <uc:SupplyTrackFilterControl ID="FilterNumberPart" runat="server" />
-    <uc:SupplyTrackFilterControl ID="FilterDescriptionPart" runat="server" />
+    Filter number part <uc:SupplyTrackFilterControl ID="FilterNumberPart" runat="server" />
+    Filter description part <uc:SupplyTrackFilterControl ID="FilterDescriptionPart" runat="server" />
     <asp:Label ID="lbShippingNoticeBefore" runat="server" />
-    <uc:SupplyTrackFilterControl ID="FilterDays" runat="server" />
+    Filter days <uc:SupplyTrackFilterControl ID="FilterDays" runat="server" />
     <asp:RegularExpressionValidator ID="rxvFilterDays" runat="server" ControlToValidate="txtDaysNotification" ValidationExpression=".*" />
     <asp:Label ID="lblMensajesFiltro" runat="server" />
-    <asp:Button ID="ButtonSearch" runat="server" OnClick="btnSearch_Click" />
+    <asp:Button ID="ButtonSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
     <asp:Label ID="lbRegisterFound" runat="server" />
     <asp:GridView ID="grdRegions" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdRegions_PageIndexChanging" OnRowDataBound="grdRegions_RowDataBound" />
-    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
 <script type="text/javascript">

@@ -3,18 +3,18 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <div id="lblTitulo" runat="server"></div>
-    <asp:Button ID="btnClear" runat="server" OnClick="btnClear_Click" />
+    <asp:Button ID="btnClear" Text="Clear" runat="server" OnClick="btnClear_Click" />
     <asp:UpdatePanel ID="udpControls" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblSupplier" runat="server" />
     <asp:TextBox ID="txtSupplier" runat="server" />
-    <asp:Button ID="btnValidateSupplier" runat="server" OnClick="btnValidateSupplier_Click" />
-    <input type="button" id="btnSearchSupplier" runat="server" />
+    <asp:Button ID="btnValidateSupplier" Text="Validate supplier" runat="server" OnClick="btnValidateSupplier_Click" />
+    <input type="button" id="btnSearchSupplier" value="Search supplier" runat="server" />
     <asp:RequiredFieldValidator ID="rfvSupplier" runat="server" Text="*" ControlToValidate="txtSupplier" />
     <asp:HiddenField ID="hdnIdInsuranceSupplier" runat="server" />
     <asp:Label ID="lblPart" runat="server" />
     <asp:TextBox ID="txtPart" runat="server" />
-    <asp:Button ID="btnValidatePart" runat="server" OnClick="btnValidatePart_Click" />
-    <input type="button" id="btnSearchPart" runat="server" />
+    <asp:Button ID="btnValidatePart" Text="Validate part" runat="server" OnClick="btnValidatePart_Click" />
+    <input type="button" id="btnSearchPart" value="Search part" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" Text="*" ControlToValidate="txtSupplier" />
     <asp:HiddenField ID="hdnPartId" runat="server" />
     <asp:Label ID="lblStoreHouse" runat="server" />

@@ -8,9 +8,9 @@
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" TargetControlID="pnlPopup" />
     <asp:UpdatePanel ID="UdpTitle" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <asp:Label ID="lblTitle" runat="server" />
-    <asp:Button ID="btnNewPage" runat="server" OnClick="BtnNewPage_Click" CausesValidation="false" />
-    <asp:Button ID="btnSearchPage" runat="server" OnClick="BtnSearchPage_Click" CausesValidation="false" />
-    <asp:Button ID="btnClearFields" runat="server" OnClick="BtnClearFields_Click" CausesValidation="false" />
+    <asp:Button ID="btnNewPage" Text="New page" runat="server" OnClick="BtnNewPage_Click" CausesValidation="false" />
+    <asp:Button ID="btnSearchPage" Text="Search page" runat="server" OnClick="BtnSearchPage_Click" CausesValidation="false" />
+    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="BtnClearFields_Click" CausesValidation="false" />
     </ContentTemplate></asp:UpdatePanel>
     <asp:UpdatePanel ID="UdpErrors" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <asp:Label ID="lblError" runat="server" />
@@ -19,15 +19,15 @@
     <asp:Label ID="lblMonthYear" runat="server" />
     <asp:DropDownList ID="ddlMonths" runat="server" />
     <asp:CompareValidator ID="cvddlMonths" runat="server" ControlToValidate="ddlMonths" Operator="NotEqual" ValueToCompare="-1" ErrorMessage="*" />
-    <asp:TextBox ID="txtYear" runat="server" />
+    Year <asp:TextBox ID="txtYear" runat="server" />
     <asp:RequiredFieldValidator ID="rfvtxtYear" runat="server" ControlToValidate="txtYear" ErrorMessage="*" />
     <asp:RegularExpressionValidator ID="revtxtYear" runat="server" ControlToValidate="txtYear" ValidationExpression="\d{4}" ErrorMessage="*" />
     <asp:Label ID="lblRateValue" runat="server" />
-    <asp:TextBox ID="txtRateValue" runat="server" />
+    Rate value <asp:TextBox ID="txtRateValue" runat="server" />
     <asp:RequiredFieldValidator ID="rfvtxtRateValue" runat="server" ControlToValidate="txtRateValue" ErrorMessage="*" />
     <asp:RegularExpressionValidator ID="revtxtRateValue" runat="server" ControlToValidate="txtRateValue" ValidationExpression="\d+(\.\d+)?" ErrorMessage="*" />
-    <asp:Button ID="btnApply" runat="server" OnClick="BtnApply_Click" />
-    <asp:Button ID="btnSearch" runat="server" OnClick="BtnSearch_Click" CausesValidation="false" />
+    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="BtnApply_Click" />
+    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="BtnSearch_Click" CausesValidation="false" />
     </ContentTemplate></asp:UpdatePanel>
     <asp:UpdatePanel ID="UpdGridSurchargeRate" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <asp:GridView ID="GridSurchargeRate" runat="server" AutoGenerateColumns="false" DataKeyNames="IdTasaRecargos" AllowPaging="true"
@@ -51,7 +51,7 @@
     </ContentTemplate></asp:UpdatePanel>
     <asp:UpdatePanel ID="UpdDelete" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <dramwind:Dialog ID="dlgConfirmDelete" runat="server" Visible="false" />
-    <asp:Button ID="BtnConfirmDelete" runat="server" OnClick="BtnConfirmDelete_Click" CausesValidation="false" />
-    <asp:Button ID="BtnCancelDelete" runat="server" OnClick="BtnCancelDelete_Click" CausesValidation="false" />
+    <asp:Button ID="BtnConfirmDelete" Text="Confirm delete" runat="server" OnClick="BtnConfirmDelete_Click" CausesValidation="false" />
+    <asp:Button ID="BtnCancelDelete" Text="Cancel delete" runat="server" OnClick="BtnCancelDelete_Click" CausesValidation="false" />
     </ContentTemplate></asp:UpdatePanel>
 </asp:Content>

@@ -2,7 +2,7 @@
 <%-- Pag_TaskSearch (module 18): the scheduled tasks (only the active ones if checked), each with its schedule, next and
      last run and status, linked to its edit page. --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
-    <asp:CheckBox ID="chkOnlyActiveTasks" runat="server" />
+    Only active tasks <asp:CheckBox ID="chkOnlyActiveTasks" runat="server" />
     <asp:Button ID="btnSearch" runat="server" Text="Search" OnClick="btnSearch_Click" />
     <asp:GridView ID="grdTasks" runat="server" AutoGenerateColumns="false" DataKeyNames="IdTask">
         <Columns>

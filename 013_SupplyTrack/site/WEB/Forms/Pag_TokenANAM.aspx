@@ -8,7 +8,7 @@
     <asp:UpdatePanel ID="UdpToken" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <asp:HiddenField ID="hdnIdFiel" runat="server" />
     <table id="tblNumbersAVC" runat="server">
-        <tr><td><asp:Label ID="lblFiel" runat="server" /></td><td><asp:DropDownList ID="ddlFIEL" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlFIEL_OnSelectedIndexChanged" /></td>
+        <tr><td><asp:Label ID="lblFiel" Text="FIEL" runat="server" /></td><td><asp:DropDownList ID="ddlFIEL" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlFIEL_OnSelectedIndexChanged" /></td>
             <td><asp:Label ID="lblStatusToken" runat="server" /></td><td><asp:Label ID="lblStatusTokenInfo" runat="server" /></td></tr>
     </table>
     <table id="tblDates" runat="server">
@@ -17,15 +17,15 @@
         <tr><td><asp:Label ID="lblToken" runat="server" /></td><td colspan="3"><asp:TextBox ID="txtToken" runat="server" TextMode="MultiLine" ReadOnly="true" /></td></tr>
     </table>
     <table id="Table3" runat="server"><tr><td>
-        <asp:Button ID="btnGetToken" runat="server" OnClientClick="document.getElementById('dlgConfirmGetTokenBox').style.display = 'block'; return false;" />
+        <asp:Button ID="btnGetToken" Text="Get token" runat="server" OnClientClick="document.getElementById('dlgConfirmGetTokenBox').style.display = 'block'; return false;" />
     </td></tr></table>
     </ContentTemplate></asp:UpdatePanel>
     <div id="dlgConfirmGetTokenBox" style="display:none">
     <dramwind:Dialog ID="dlgConfirmGetToken" runat="server">
         <asp:Label ID="lblConfirmGetToken" runat="server" />
-        <asp:Button ID="btnConfGetToken" runat="server" OnClientClick="return getTokenANAM();" />
+        <asp:Button ID="btnConfGetToken" Text="Conf get token" runat="server" OnClientClick="return getTokenANAM();" />
         <asp:Button ID="btnConfAcceptGetToken" runat="server" OnClick="btnAcceptGetToken_Click" style="display:none" />
-        <asp:Button ID="btnCancelGetToken" runat="server" OnClientClick="document.getElementById('dlgConfirmGetTokenBox').style.display = 'none'; return false;" />
+        <asp:Button ID="btnCancelGetToken" Text="Cancel get token" runat="server" OnClientClick="document.getElementById('dlgConfirmGetTokenBox').style.display = 'none'; return false;" />
     </dramwind:Dialog>
     </div>
     <script type="text/javascript">

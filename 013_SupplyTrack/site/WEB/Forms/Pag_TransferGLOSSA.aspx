@@ -7,19 +7,19 @@
      against their GLOSA items, with its charts. --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
-    <asp:FileUpload ID="uplGlosa" runat="server" />
-    <asp:Button ID="btnUpload" runat="server" OnClick="btnUpload_Click" />
+    Glosa <asp:FileUpload ID="uplGlosa" runat="server" />
+    <asp:Button ID="btnUpload" Text="Upload" runat="server" OnClick="btnUpload_Click" />
     <asp:Label ID="lblError" runat="server" />
-    <asp:TextBox ID="txtInitialDate" runat="server" />
+    Initial date <asp:TextBox ID="txtInitialDate" runat="server" />
     <ajax:MaskedEditExtender ID="mskInitialDate" runat="server" />
     <dramcale:Calendar ID="dteInitialDate" runat="server" />
     <asp:RequiredFieldValidator ID="vldRequieredInvoiceDate" runat="server" ControlToValidate="txtInitialDate" />
-    <asp:TextBox ID="txtFinalDate" runat="server" />
+    Final date <asp:TextBox ID="txtFinalDate" runat="server" />
     <ajax:MaskedEditExtender ID="mskFinalDate" runat="server" />
     <dramcale:Calendar ID="dteFinalDate" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtFinalDate" />
-    <asp:Button ID="btnCreateReport" runat="server" OnClick="btnCreateReport_Click" />
-    <asp:Button ID="btnPrintReport" runat="server" OnClick="btnPrintReport_Click" />
+    <asp:Button ID="btnCreateReport" Text="Create report" runat="server" OnClick="btnCreateReport_Click" />
+    <asp:Button ID="btnPrintReport" Text="Print report" runat="server" OnClick="btnPrintReport_Click" />
     <table><tr id="panelGraphics" runat="server"><td></td></tr></table>
     <asp:Literal ID="lblOprInc" runat="server" />
     <asp:Literal ID="lblOprNot" runat="server" />

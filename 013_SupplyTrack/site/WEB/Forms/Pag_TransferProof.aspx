@@ -7,36 +7,36 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <div id="lblTitulo" runat="server"></div>
-    <asp:Button ID="btnSearchTransfer" runat="server" OnClick="btnNew_Click" CausesValidation="false" />
-    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
+    <asp:Button ID="btnSearchTransfer" Text="Search transfer" runat="server" OnClick="btnNew_Click" CausesValidation="false" />
+    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
     <asp:HiddenField ID="hdnIdTransfer" runat="server" />
     <asp:Label ID="lblFolio" runat="server" />
-    <asp:TextBox ID="txtFolio" runat="server" />
+    Folio <asp:TextBox ID="txtFolio" runat="server" />
     <asp:RequiredFieldValidator ID="rfvFolio" runat="server" ControlToValidate="txtFolio" />
     <asp:RegularExpressionValidator ID="revFolio" runat="server" ControlToValidate="txtFolio" ValidationExpression=".*" />
     <asp:Label ID="lblArace" runat="server" />
-    <asp:TextBox ID="txtArace" runat="server" />
+    Arace <asp:TextBox ID="txtArace" runat="server" />
     <asp:RequiredFieldValidator ID="rfvArace" runat="server" ControlToValidate="txtArace" />
     <asp:RegularExpressionValidator ID="revArace" runat="server" ControlToValidate="txtArace" ValidationExpression=".*" />
     <asp:Label ID="lblPeriod" runat="server" />
-    <asp:DropDownList ID="ddlMonth" runat="server"><asp:ListItem Value="1">1</asp:ListItem><asp:ListItem Value="2">2</asp:ListItem><asp:ListItem Value="3">3</asp:ListItem><asp:ListItem Value="4">4</asp:ListItem><asp:ListItem Value="5">5</asp:ListItem><asp:ListItem Value="6">6</asp:ListItem><asp:ListItem Value="7">7</asp:ListItem><asp:ListItem Value="8">8</asp:ListItem><asp:ListItem Value="9">9</asp:ListItem><asp:ListItem Value="10">10</asp:ListItem><asp:ListItem Value="11">11</asp:ListItem><asp:ListItem Value="12">12</asp:ListItem></asp:DropDownList>
+    Month <asp:DropDownList ID="ddlMonth" runat="server"><asp:ListItem Value="1">1</asp:ListItem><asp:ListItem Value="2">2</asp:ListItem><asp:ListItem Value="3">3</asp:ListItem><asp:ListItem Value="4">4</asp:ListItem><asp:ListItem Value="5">5</asp:ListItem><asp:ListItem Value="6">6</asp:ListItem><asp:ListItem Value="7">7</asp:ListItem><asp:ListItem Value="8">8</asp:ListItem><asp:ListItem Value="9">9</asp:ListItem><asp:ListItem Value="10">10</asp:ListItem><asp:ListItem Value="11">11</asp:ListItem><asp:ListItem Value="12">12</asp:ListItem></asp:DropDownList>
     <asp:CompareValidator ID="cvMonth" runat="server" ControlToValidate="ddlMonth" Operator="DataTypeCheck" Type="Integer" />
     <asp:TextBox ID="txtYear" runat="server" />
     <asp:RequiredFieldValidator ID="rfvYear" runat="server" ControlToValidate="txtYear" />
     <asp:RegularExpressionValidator ID="revYear" runat="server" ControlToValidate="txtYear" ValidationExpression=".*" />
     <asp:Label ID="lblIssueDate" runat="server" />
-    <asp:TextBox ID="txtExpeditionDate" runat="server" />
+    Expedition date <asp:TextBox ID="txtExpeditionDate" runat="server" />
     <dramcale:Calendar ID="calExpDate" runat="server" />
     <asp:RequiredFieldValidator ID="rfvDate" runat="server" ControlToValidate="txtExpeditionDate" />
     <ajax:MaskedEditExtender ID="meeExpDate" runat="server" TargetControlID="txtExpeditionDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="vldDate" runat="server" ControlToValidate="txtExpeditionDate" ControlExtender="meeExpDate" />
     <asp:Label ID="lblCustomer" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="acCustomerReq" runat="server" WebServiceType="Customer" />
+    Customer req <uc:SupplyTrackAutocompleteAdd ID="acCustomerReq" runat="server" WebServiceType="Customer" />
     <asp:Label ID="lblType" runat="server" />
-    <asp:RadioButtonList ID="rblType" runat="server"><asp:ListItem Value="O" Selected="True">O</asp:ListItem><asp:ListItem Value="C">C</asp:ListItem></asp:RadioButtonList>
+    Type <asp:RadioButtonList ID="rblType" runat="server"><asp:ListItem Value="O" Selected="True">O</asp:ListItem><asp:ListItem Value="C">C</asp:ListItem></asp:RadioButtonList>
     <asp:Label ID="lblImage" runat="server" />
-    <asp:Button ID="btnAttachedFiles" runat="server" />
-    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnAttachedFiles" Text="Attached files" runat="server" />
+    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
     <asp:Label ID="lblMessageError" runat="server" />
     <asp:Label ID="lblCountResults" runat="server" />
     <table><tr id="trDetailResult" runat="server"><td></td></tr></table>
@@ -44,7 +44,7 @@
         <Columns>
             <asp:TemplateField>
                 <ItemTemplate><asp:CheckBox ID="cbSettle" runat="server" /><asp:Label ID="lblIdTransferProofDetail" runat="server" Text='<%# Eval("IdTransferProofDetail") %>' /><a id="btnEditD" runat="server"><%# Eval("Item") %></a></ItemTemplate>
-                <FooterTemplate><asp:Button ID="btnAddD" runat="server" CommandName="Select" CausesValidation="false" /></FooterTemplate>
+                <FooterTemplate><asp:Button ID="btnAddD" Text="Add d" runat="server" CommandName="Select" CausesValidation="false" /></FooterTemplate>
             </asp:TemplateField>
             <asp:TemplateField>
                 <ItemTemplate><a id="tpPartModel" runat="server"><%# Eval("PartNumber") %></a></ItemTemplate>
@@ -52,17 +52,17 @@
             </asp:TemplateField>
             <asp:TemplateField>
                 <ItemTemplate><%# Eval("DestinationCode") %></ItemTemplate>
-                <FooterTemplate><asp:DropDownList ID="ddlDestiny" runat="server" /></FooterTemplate>
+                <FooterTemplate>Destiny <asp:DropDownList ID="ddlDestiny" runat="server" /></FooterTemplate>
             </asp:TemplateField>
             <asp:TemplateField>
                 <ItemTemplate><%# Eval("QuantityText") %></ItemTemplate>
-                <FooterTemplate><asp:TextBox ID="txtquantity" runat="server" /></FooterTemplate>
+                <FooterTemplate>Txtquantity <asp:TextBox ID="txtquantity" runat="server" /></FooterTemplate>
             </asp:TemplateField>
             <asp:CommandField ShowDeleteButton="true" />
         </Columns>
-        <EmptyDataTemplate><asp:DropDownList ID="ddlDestiny" runat="server" /><uc:SupplyTrackAutocompleteNoRequired ID="txtPartModel" runat="server" /><asp:TextBox ID="txtQty" runat="server" /><asp:Button ID="btnAddNewItem" runat="server" OnClick="btnAddNewItem_Click" CausesValidation="false" /></EmptyDataTemplate>
+        <EmptyDataTemplate>Destiny <asp:DropDownList ID="ddlDestiny" runat="server" />Part model <uc:SupplyTrackAutocompleteNoRequired ID="txtPartModel" runat="server" />Qty <asp:TextBox ID="txtQty" runat="server" /><asp:Button ID="btnAddNewItem" Text="Add new item" runat="server" OnClick="btnAddNewItem_Click" CausesValidation="false" /></EmptyDataTemplate>
     </asp:GridView>
-    <asp:Button ID="btnSaldar" runat="server" OnClick="btnSaldar_Click" />
+    <asp:Button ID="btnSaldar" Text="Saldar" runat="server" OnClick="btnSaldar_Click" />
     <asp:Label ID="lblMessage" runat="server" />
 <script type="text/javascript">
 function ShowDropDown(list) { list.toggle(); return false; }

@@ -5,8 +5,8 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <div id="lblTitulo" runat="server"></div>
-    <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" />
-    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
+    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" />
+    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
     <asp:HiddenField ID="hdnIdTransfer" runat="server" />
     <asp:HiddenField ID="hdnIdDetail" runat="server" />
     <asp:Label ID="lblFolio" runat="server" />
@@ -14,16 +14,16 @@
     <asp:Label ID="lblPeriod" runat="server" />
     <asp:Label ID="lblDatePeriod" runat="server" />
     <asp:Label ID="lblDestiny" runat="server" />
-    <asp:DropDownList ID="ddlDestiny" runat="server" />
+    Destiny <asp:DropDownList ID="ddlDestiny" runat="server" />
     <asp:CompareValidator ID="cvDestiny" runat="server" ControlToValidate="ddlDestiny" Operator="DataTypeCheck" Type="String" />
     <asp:Label ID="lblCantidad" runat="server" />
-    <asp:TextBox ID="txtQuantity" runat="server" />
+    Quantity <asp:TextBox ID="txtQuantity" runat="server" />
     <asp:RequiredFieldValidator ID="rfvQty" runat="server" ControlToValidate="txtQuantity" />
     <asp:Label ID="lblPartModel" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="acPart" runat="server" WebServiceType="Part" />
+    Part <uc:SupplyTrackAutocompleteAdd ID="acPart" runat="server" WebServiceType="Part" />
     <asp:Label ID="lblQuantity" runat="server" />
     <asp:Label ID="lblQuantityResult" runat="server" />
-    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
     <asp:Label ID="lblMessageError" runat="server" />
     <asp:Label ID="lblCountResults" runat="server" />
     <asp:GridView ID="grdResult" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnRowDataBound="grdResult_RowDataBound" OnRowDeleting="grdResult_RowDeleting" OnPageIndexChanging="grdResult_PageIndexChanging">
@@ -40,9 +40,9 @@
         <Columns>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdTransferProofReference" runat="server" Text='<%# Eval("IdTransferProofReference") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("Document") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtDocument" runat="server" /></FooterTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><%# Eval("Patente") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtPatent" runat="server" /></FooterTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><%# Eval("Pedimento") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtPedimento" runat="server" /></FooterTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><%# Eval("AduanaSeccion") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtAduanaSeccion" runat="server" /></FooterTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("Patente") %></ItemTemplate><FooterTemplate>Patent <asp:TextBox ID="txtPatent" runat="server" /></FooterTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("Pedimento") %></ItemTemplate><FooterTemplate>Pedimento <asp:TextBox ID="txtPedimento" runat="server" /></FooterTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("AduanaSeccion") %></ItemTemplate><FooterTemplate>Aduana seccion <asp:TextBox ID="txtAduanaSeccion" runat="server" /></FooterTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("FechaPedimento", "{0:d}") %></ItemTemplate><FooterTemplate><dramcale:Calendar ID="calPedDate" runat="server" /></FooterTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Button ID="btnDeleteReference" runat="server" CommandName="Delete" CausesValidation="false" Text="&#10007;" /></ItemTemplate>
                 <FooterTemplate><asp:Button ID="btnAddReference" runat="server" CommandName="Insert" CausesValidation="false" Text="+" /></FooterTemplate></asp:TemplateField>

@@ -8,51 +8,51 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <div id="lblTitulo" runat="server"></div>
-    <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" />
-    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
+    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" />
+    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
     <asp:Label ID="lblFolio" runat="server" />
-    <asp:TextBox ID="txtFolio" runat="server" />
+    Folio <asp:TextBox ID="txtFolio" runat="server" />
     <asp:Label ID="lblExpeditionDate" runat="server" />
-    <asp:TextBox ID="txtFrom" runat="server" />
+    From <asp:TextBox ID="txtFrom" runat="server" />
     <dramcale:Calendar ID="calFrom" runat="server" />
     <ajax:MaskedEditExtender ID="mmeFrom" runat="server" TargetControlID="txtFrom" Mask="99/99/9999" MaskType="Date" />
-    <asp:TextBox ID="txtTo" runat="server" />
+    To <asp:TextBox ID="txtTo" runat="server" />
     <dramcale:Calendar ID="calTo" runat="server" />
     <ajax:MaskedEditExtender ID="meeTo" runat="server" TargetControlID="txtTo" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblPeriod" runat="server" />
-    <asp:TextBox ID="txtPeriodFrom" runat="server" />
+    Period from <asp:TextBox ID="txtPeriodFrom" runat="server" />
     <dramcale:Calendar ID="calPeriodFrom" runat="server" />
     <ajax:MaskedEditExtender ID="meePEriodFrom" runat="server" TargetControlID="txtPeriodFrom" Mask="99/99/9999" MaskType="Date" />
-    <asp:TextBox ID="txtToPeriod" runat="server" />
+    To period <asp:TextBox ID="txtToPeriod" runat="server" />
     <dramcale:Calendar ID="calToPeriod" runat="server" />
     <ajax:MaskedEditExtender ID="meeToPeriod" runat="server" TargetControlID="txtToPeriod" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblType" runat="server" />
-    <asp:RadioButtonList ID="rblType" runat="server"><asp:ListItem Value="A" Selected="True">A</asp:ListItem><asp:ListItem Value="O">O</asp:ListItem><asp:ListItem Value="C">C</asp:ListItem></asp:RadioButtonList>
+    Type <asp:RadioButtonList ID="rblType" runat="server"><asp:ListItem Value="A" Selected="True">A</asp:ListItem><asp:ListItem Value="O">O</asp:ListItem><asp:ListItem Value="C">C</asp:ListItem></asp:RadioButtonList>
     <asp:Label ID="lblCustomer" runat="server" />
     <uc:SupplyTrackAutocompleteNoRequired ID="acCustomer" runat="server" />
     <asp:Label ID="lblSearch" runat="server" />
-    <asp:RadioButtonList ID="rblSearch" runat="server"><asp:ListItem Value="C" Selected="True">C</asp:ListItem><asp:ListItem Value="D">D</asp:ListItem></asp:RadioButtonList>
+    Search <asp:RadioButtonList ID="rblSearch" runat="server"><asp:ListItem Value="C" Selected="True">C</asp:ListItem><asp:ListItem Value="D">D</asp:ListItem></asp:RadioButtonList>
     <table><tr id="trDetails" runat="server"><td></td></tr></table>
     <asp:Label ID="lblDestino" runat="server" />
     <asp:DropDownList ID="ddlDestiny" runat="server" />
     <asp:Label ID="lblQuantity" runat="server" />
-    <asp:TextBox ID="txtQuantityInit" runat="server" />
+    Quantity init <asp:TextBox ID="txtQuantityInit" runat="server" />
     <asp:Label ID="lblToQuantity" runat="server" />
-    <asp:TextBox ID="txtQuantityEnd" runat="server" />
+    Quantity end <asp:TextBox ID="txtQuantityEnd" runat="server" />
     <asp:Label ID="lblPartModel" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="acPart" runat="server" WebServiceType="Part" />
-    <asp:RadioButtonList ID="rblQuantity" runat="server" />
+    Part <uc:SupplyTrackAutocompleteAdd ID="acPart" runat="server" WebServiceType="Part" />
+    Quantity <asp:RadioButtonList ID="rblQuantity" runat="server" />
     <asp:Label ID="lblDocument" runat="server" />
-    <asp:TextBox ID="txtDocument" runat="server" />
-    <asp:Button ID="btnTool" runat="server" />
+    Document <asp:TextBox ID="txtDocument" runat="server" />
+    <asp:Button ID="btnTool" Text="Tool" runat="server" />
     <asp:Label ID="lblImpoExpoDate" runat="server" />
-    <asp:TextBox ID="txtFromPedimento" runat="server" />
+    From pedimento <asp:TextBox ID="txtFromPedimento" runat="server" />
     <dramcale:Calendar ID="calFromPedimento" runat="server" />
     <ajax:MaskedEditExtender ID="mmeFromPedimento" runat="server" TargetControlID="txtFromPedimento" Mask="99/99/9999" MaskType="Date" />
-    <asp:TextBox ID="txtToPedimento" runat="server" />
+    To pedimento <asp:TextBox ID="txtToPedimento" runat="server" />
     <dramcale:Calendar ID="calToPedimento" runat="server" />
     <ajax:MaskedEditExtender ID="mmeToPedimento" runat="server" TargetControlID="txtToPedimento" Mask="99/99/9999" MaskType="Date" />
-    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
+    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
     <asp:Label ID="lblMessageError" runat="server" />
     <asp:Label ID="lblCountResults" runat="server" />
     <table><tr id="trHeaderResult" runat="server"><td></td></tr></table>

@@ -5,10 +5,10 @@
      (ST_TransportAccumulated) by week (billed, quoted, overcharges), and in the year by carrier and month; btnUpdate
      (no field in the code: its handler btnUpdate_Click) reads the month, year and type of load again. --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
-    <uc:SupplyTrackSearchEntity ID="seTransportSupplier" runat="server" />
-    <asp:DropDownList ID="ddlMonths" runat="server" />
-    <asp:TextBox ID="txtYear" runat="server" />
-    <asp:RadioButtonList ID="rblOperationType" runat="server" AppendDataBoundItems="true" DataTextField="Name" DataValueField="IdCatalog" RepeatDirection="Horizontal">
+    Transport supplier <uc:SupplyTrackSearchEntity ID="seTransportSupplier" runat="server" />
+    Months <asp:DropDownList ID="ddlMonths" runat="server" />
+    Year <asp:TextBox ID="txtYear" runat="server" />
+    Operation type <asp:RadioButtonList ID="rblOperationType" runat="server" AppendDataBoundItems="true" DataTextField="Name" DataValueField="IdCatalog" RepeatDirection="Horizontal">
         <asp:ListItem Value="-1" Selected="True" Text="*" />
     </asp:RadioButtonList>
     <asp:Button ID="btnUpdate" runat="server" Text="OK" OnClick="btnUpdate_Click" />

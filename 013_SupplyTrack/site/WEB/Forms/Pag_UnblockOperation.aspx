@@ -6,7 +6,7 @@
     <asp:ScriptManager ID="scriptManager" runat="server" />
     <asp:Label ID="lblTitle" runat="server" />
     <asp:Label ID="Label1" runat="server" AssociatedControlID="cbmDocumentType" />
-    <asp:DropDownList ID="cbmDocumentType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="changed_DropDown" />
+    Cbm document type <asp:DropDownList ID="cbmDocumentType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="changed_DropDown" />
     <asp:UpdatePanel ID="udpData" runat="server"><ContentTemplate>
     <asp:Label ID="lblTitleGrid" runat="server" />
     <ogrid:Grid ID="grdOperation" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdOperationData_DataBound">
@@ -27,12 +27,12 @@
         </Columns>
         <Templates>
             <ogrid:GridTemplate ID="StatusOperationData" runat="server">
-                <Template><asp:CheckBox ID="ctrCheckBox" runat="server" onclick="unblockMark(this)" /></Template>
+                <Template>Ctr <asp:CheckBox ID="ctrCheckBox" runat="server" onclick="unblockMark(this)" /></Template>
             </ogrid:GridTemplate>
         </Templates>
     </ogrid:Grid>
     <asp:Label ID="lblErrors" runat="server" />
-    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_OnClick" Enabled="false" />
+    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_OnClick" Enabled="false" />
     <asp:HiddenField ID="hdnSelected" runat="server" />
     <asp:HiddenField ID="hdnMaxSelected" runat="server" />
     </ContentTemplate></asp:UpdatePanel>

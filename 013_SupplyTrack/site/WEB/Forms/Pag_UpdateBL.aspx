@@ -3,15 +3,15 @@
 <%@ Register TagPrefix="dramwind" Namespace="DrameTec.Window" Assembly="DrameTec" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
-    <asp:RadioButtonList ID="rblDocumentSearchType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblDocumentSearchType_SelectedIndexChanged">
+    Document search type <asp:RadioButtonList ID="rblDocumentSearchType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblDocumentSearchType_SelectedIndexChanged">
         <asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, BLNumber %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, BLMasterNumber %>" />
     </asp:RadioButtonList>
     <asp:Label ID="lblNumber" runat="server" />
     <asp:TextBox ID="txtNumber" runat="server" />
-    <uc:SupplyTrackSearchEntity ID="seTransportSupplier" runat="server" Type="TransportSupplier" />
-    <asp:DropDownList ID="ddlTransportType" runat="server" AppendDataBoundItems="true"><asp:ListItem Value="-1" Text="" /></asp:DropDownList>
+    Transport supplier <uc:SupplyTrackSearchEntity ID="seTransportSupplier" runat="server" Type="TransportSupplier" />
+    Transport type <asp:DropDownList ID="ddlTransportType" runat="server" AppendDataBoundItems="true"><asp:ListItem Value="-1" Text="" /></asp:DropDownList>
     <asp:Button ID="btnSearch" runat="server" Text="<%$ Resources:SupplyTrack, Search %>" OnClick="btnSearch_Click" />
-    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
+    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
     <asp:Label ID="lblMessages" runat="server" />
     <asp:UpdatePanel ID="udpResults" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <table id="tblResultGrids" runat="server"><tr><td></td></tr></table>
@@ -24,7 +24,7 @@
     </asp:GridView>
     <asp:GridView ID="grdBLMaster" runat="server" AutoGenerateColumns="false" DataSource="<%# BLMasters %>" Visible="false" OnRowCommand="grdResults_RowCommand" OnRowDataBound="grdBLMaster_RowDataBound">
         <Columns>
-            <asp:TemplateField><ItemTemplate><a id="aNumber" runat="server" href="#"><%# Eval("BLMasterNumber") %></a><asp:Button ID="btnBL" runat="server" OnClientClick="return false;" /><asp:Panel ID="pnlBL" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><a id="aNumber" runat="server" href="#"><%# Eval("BLMasterNumber") %></a><asp:Button ID="btnBL" Text="BL" runat="server" OnClientClick="return false;" /><asp:Panel ID="pnlBL" runat="server" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Button ID="btnUpdateBLMaster" runat="server" Text="<%$ Resources:SupplyTrack, Update %>" CommandName="UpdateBLMaster" CommandArgument='<%# Eval("IdBLMaster") %>' /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>

@@ -8,26 +8,26 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:HiddenField ID="hdnSelectedRows" runat="server" />
-    <asp:Button ID="btnRefresh" runat="server" />
-    <asp:Button ID="btnNewSearch" runat="server" OnClick="btnNewSearch_Click" />
+    <asp:Button ID="btnRefresh" Text="Refresh" runat="server" />
+    <asp:Button ID="btnNewSearch" Text="New search" runat="server" OnClick="btnNewSearch_Click" />
     <asp:HiddenField ID="hdnIdOrder" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:TextBox ID="txtInvoiceSerie" runat="server" />
-    <asp:TextBox ID="txtInvoiceNumber" runat="server" />
+    Invoice serie <asp:TextBox ID="txtInvoiceSerie" runat="server" />
+    Invoice number <asp:TextBox ID="txtInvoiceNumber" runat="server" />
     <asp:Label ID="lblInvoiceDate" runat="server" />
     <asp:TextBox ID="txtInvoiceDate" runat="server" />
     <dramcale:Calendar ID="dteInvoiceDate" runat="server" DatePickerMode="true" TextBoxId="txtInvoiceDate" />
     <ajax:MaskedEditExtender ID="mskInvoiceDate" runat="server" TargetControlID="txtInvoiceDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="vldInvoiceDate" runat="server" ControlExtender="mskInvoiceDate" ControlToValidate="txtInvoiceDate" />
-    <asp:TextBox ID="txtSupplierNumber" runat="server" />
+    Supplier number <asp:TextBox ID="txtSupplierNumber" runat="server" />
     <asp:HiddenField ID="hdnIdSupplier" runat="server" />
     <asp:HiddenField ID="hdnIdSupplierLocation" runat="server" />
-    <asp:Button ID="btnValidateSupplier" runat="server" OnClick="btnValidateSupplier_Click" />
+    <asp:Button ID="btnValidateSupplier" Text="Validate supplier" runat="server" OnClick="btnValidateSupplier_Click" />
     <asp:Label ID="lblCustomer" runat="server" />
     <asp:TextBox ID="txtCustomerNumber" runat="server" />
     <asp:HiddenField ID="hdnIdCustomer" runat="server" />
     <asp:HiddenField ID="hdnIdCustomerLocation" runat="server" />
-    <asp:Button ID="btnValidateCustomer" runat="server" OnClick="btnValidateCustomer_Click" />
+    <asp:Button ID="btnValidateCustomer" Text="Validate customer" runat="server" OnClick="btnValidateCustomer_Click" />
     <asp:Label ID="lblInfoSupplierName" runat="server" />
     <asp:Label ID="lblInfoCustomerName" runat="server" />
     <asp:Label ID="lblInfoSupplierAdress" runat="server" />
@@ -35,7 +35,7 @@
     <asp:Label ID="lblInfoSupplierLocation" runat="server" />
     <asp:Label ID="lblInfoCustomerLocation" runat="server" />
     <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompSeller" runat="server" WebServiceType="UsersUserName" />
-    <asp:TextBox ID="txtCotrolNumber" runat="server" />
+    Cotrol number <asp:TextBox ID="txtCotrolNumber" runat="server" />
     <webc:DropDownListEx ID="cmbCurrency" runat="server" />
     <asp:Label ID="lblIncoterm" runat="server" />
     <webc:DropDownListEx ID="cmbIncoterm" runat="server" />
@@ -50,22 +50,22 @@
     <asp:Label ID="lblSupplierPartNumber" runat="server" />
     <asp:TextBox ID="txtSupplierPartNumber" runat="server" />
     <webc:DropDownListEx ID="cmbService" runat="server" />
-    <asp:TextBox ID="txtServiceNumber" runat="server" />
+    Service number <asp:TextBox ID="txtServiceNumber" runat="server" />
     <input type="radio" id="RadioInvoiceStateAll" runat="server" />
     <input type="radio" id="RadioInvoiceStateActive" runat="server" />
     <input type="radio" id="RadioInvoiceStateClosed" runat="server" />
     <input type="radio" id="RadioInvoiceStateCanceled" runat="server" />
     <asp:HiddenField ID="HiddenFieldInvoiceState" runat="server" />
     <asp:Label ID="lblActive" runat="server" />
-    <asp:CheckBox ID="chkActive" runat="server" />
-    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
+    Active <asp:CheckBox ID="chkActive" runat="server" />
+    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
     <asp:Label ID="lblMessages" runat="server" />
     <asp:UpdatePanel ID="udpGrdPurchaseInvoice" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <obougrid:Grid ID="grdPurchaseInvoice" runat="server" OnSelect="grdPurchaseInvoice_Select" />
     <obougrid:GridTemplate ID="DateTemplate" runat="server" />
     <obougrid:GridTemplate ID="txtPaymentTemplate" runat="server" />
     <obougrid:GridTemplate ID="cbSelect" runat="server" />
-    <asp:Button ID="btnUpdatePayment" runat="server" OnClick="btnUpdate_Click" />
+    <asp:Button ID="btnUpdatePayment" Text="Update payment" runat="server" OnClick="btnUpdate_Click" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
 </asp:Content>

@@ -5,8 +5,8 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" EnablePageMethods="true" />
     <asp:Label ID="lblTitle" runat="server" />
-    <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" CausesValidation="false" />
-    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" CausesValidation="false" />
+    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" CausesValidation="false" />
+    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" CausesValidation="false" />
     <asp:Label ID="lblErrorMessage" runat="server" />
     <table>
         <tr id="trBody" runat="server"><td>
@@ -32,7 +32,7 @@
             <asp:Label ID="lblReferenceSearch" runat="server" />
             <asp:TextBox ID="txtReferenceSearch" runat="server" />
             <asp:RequiredFieldValidator ID="rfvReferenceSearch" runat="server" ControlToValidate="txtReferenceSearch" ValidationGroup="Search" />
-            <asp:Button ID="btnSearchGLOSA" runat="server" OnClick="btnSearchGLOSA_Click" ValidationGroup="Search" />
+            <asp:Button ID="btnSearchGLOSA" Text="Search GLOSA" runat="server" OnClick="btnSearchGLOSA_Click" ValidationGroup="Search" />
             <asp:Label ID="lblMessageSearch" runat="server" />
             <asp:GridView ID="grdResultSearch" runat="server" AutoGenerateColumns="false" AllowPaging="true"
                 OnPageIndexChanging="grdResultSearch_PageIndexChanging" OnRowCommand="grdResultSearch_RowCommand">

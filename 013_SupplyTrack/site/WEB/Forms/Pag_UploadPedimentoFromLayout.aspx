@@ -2,10 +2,10 @@
 <%-- Pag_UploadPedimentoFromLayout (module 03). --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:Label ID="lblTitle" runat="server" />
-    <asp:FileUpload ID="uplFile" runat="server" />
+    File <asp:FileUpload ID="uplFile" runat="server" />
     <asp:RequiredFieldValidator ID="rfvuplFile" runat="server" ControlToValidate="uplFile" />
     <asp:Label ID="lblMessage" runat="server" />
-    <asp:Button ID="btnUpload" runat="server" OnClick="btnUpload_Click" />
+    <asp:Button ID="btnUpload" Text="Upload" runat="server" OnClick="btnUpload_Click" />
     <asp:Label ID="lblCount" runat="server" />
     <asp:Label ID="lblUpdated" runat="server" />
     <asp:Label ID="lblViewUpdated" runat="server" />

@@ -6,25 +6,25 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:HiddenField ID="hdnIdNManifestacionValor" runat="server" />
     <asp:HiddenField ID="hdnIdMVInformacionCove" runat="server" />
-    <asp:Button ID="btnOpenCompensoPago" runat="server" OnClick="btnOpenCompensoPago_Click" />
-    <asp:Button ID="btnOpenPrecioPagado" runat="server" OnClick="btnOpenPrecioPagado_Click" />
-    <asp:Button ID="btnOpenPrecioPorPagar" runat="server" OnClick="btnOpenPrecioPorPagar_Click" />
-    <asp:Button ID="btnOpenIncrementables" runat="server" OnClick="btnOpenIncrementables_Click" />
-    <asp:Button ID="btnOpenDecrementables" runat="server" OnClick="btnOpenDecrementables_Click" />
+    <asp:Button ID="btnOpenCompensoPago" Text="Open compenso pago" runat="server" OnClick="btnOpenCompensoPago_Click" />
+    <asp:Button ID="btnOpenPrecioPagado" Text="Open precio pagado" runat="server" OnClick="btnOpenPrecioPagado_Click" />
+    <asp:Button ID="btnOpenPrecioPorPagar" Text="Open precio por pagar" runat="server" OnClick="btnOpenPrecioPorPagar_Click" />
+    <asp:Button ID="btnOpenIncrementables" Text="Open incrementables" runat="server" OnClick="btnOpenIncrementables_Click" />
+    <asp:Button ID="btnOpenDecrementables" Text="Open decrementables" runat="server" OnClick="btnOpenDecrementables_Click" />
     <asp:Label ID="lblTitle" runat="server" />
-    <asp:Button ID="btnNew" runat="server" OnClick="btnNew_OnClick" />
-    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_OnClick" />
-    <asp:Button ID="btnPrint" runat="server" OnClick="btnPrint_OnClick" />
-    <asp:Button ID="btnSearch" runat="server" />
+    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_OnClick" />
+    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_OnClick" />
+    <asp:Button ID="btnPrint" Text="Print" runat="server" OnClick="btnPrint_OnClick" />
+    <asp:Button ID="btnSearch" Text="Search" runat="server" />
     <asp:UpdatePanel ID="updHeader" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblRFCFirmar" runat="server" />
-    <asp:DropDownList ID="ddlRFCFirmar" runat="server" />
+    RFC firmar <asp:DropDownList ID="ddlRFCFirmar" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredRFCFirmar" runat="server" ControlToValidate="ddlRFCFirmar" />
     <asp:Label ID="lblOperationNumber" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblVOperationNumber" runat="server" />
     <asp:Label ID="lblPedimento" runat="server" />
-    <asp:TextBox ID="txtPedimento" runat="server" />
+    Pedimento <asp:TextBox ID="txtPedimento" runat="server" />
     <input type="hidden" id="hdnIdPedimento" runat="server" />
     <script type="text/javascript">
     $('#<%= txtPedimento.ClientID %>').autocomplete({
@@ -50,127 +50,127 @@
     <asp:UpdatePanel ID="UpdatePanel3" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblVSATStatus" runat="server" />
     <asp:Label ID="lblFPP" runat="server" />
-    <asp:TextBox ID="txtFPP" runat="server" />
+    FPP <asp:TextBox ID="txtFPP" runat="server" />
     <dramcale:Calendar ID="calFPP" runat="server" DatePickerMode="true" TextBoxId="txtFPP" />
     <ajax:MaskedEditExtender ID="meeInvoiceDate" runat="server" TargetControlID="txtFPP" Mask="99/99/9999" MaskType="Date" />
     <asp:RequiredFieldValidator ID="rfvtxtFFP" runat="server" ControlToValidate="txtTCP" />
     <asp:Label ID="lblAttachedDocuments" runat="server" />
-    <input type="button" id="btnAttachedDocs" runat="server" />
+    <input type="button" id="btnAttachedDocs" value="Attached docs" runat="server" />
     <asp:Label ID="lblConfirmationUser" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel4" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblConfirmationUserV" runat="server" />
     <asp:UpdatePanel ID="upConfirmationHistory" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:LinkButton ID="lkbConfirmationHistory" runat="server" />
-    <input type="button" id="btnViewAttachedDocs" runat="server" />
+    <asp:LinkButton ID="lkbConfirmationHistory" Text="Confirmation history" runat="server" />
+    <input type="button" id="btnViewAttachedDocs" value="View attached docs" runat="server" />
     <asp:Label ID="lblConfirmationDate" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel5" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblConfirmationDateV" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel6" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:LinkButton ID="lkbErrorLogs" runat="server" OnClick="lkbErrorLogs_OnClick" />
+    <asp:LinkButton ID="lkbErrorLogs" Text="Error logs" runat="server" OnClick="lkbErrorLogs_OnClick" />
     <asp:Label ID="lblError" runat="server" />
-    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_OnClick" />
+    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_OnClick" />
     <dramwind:Dialog ID="dlgPrecioPagado" runat="server" />
     <asp:UpdatePanel ID="UpdatePanelPrecioPagado" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:GridView ID="grddlgPrecioPagado" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdMVPrecioPagado" OnPageIndexChanging="grddlgPrecioPagado_OnPageIndexChanging" OnRowCommand="grddlgPrecioPagado_RowCommand" OnRowDeleting="grddlgPrecioPagado_OnRowDeleting">
       <Columns>
-        <asp:TemplateField><ItemTemplate><%# Eval("FechaPago") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtdlgPrecioPagadoFechaPago" runat="server" /></FooterTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><%# Eval("Total") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtdlgPrecioPagadoTotal" runat="server" /></FooterTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><%# Eval("TipoPago") %></ItemTemplate><FooterTemplate><asp:DropDownList ID="ddldlgPrecioPagadoTipoPago" runat="server" /></FooterTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><%# Eval("Especifique") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtdlgPrecioPagadoEspecifique" runat="server" /></FooterTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><%# Eval("TipoMoneda") %></ItemTemplate><FooterTemplate><asp:DropDownList ID="ddldlgPrecioPagadoTipoMoneda" runat="server" /></FooterTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><%# Eval("TipoCambio") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtdlgPrecioPagadoTipoCambio" runat="server" /></FooterTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbDelete" runat="server" CommandName="Delete" /></ItemTemplate><FooterTemplate><asp:Button ID="btnAddPrecioPagado" runat="server" CommandName="AddPrecioPagado" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("FechaPago") %></ItemTemplate><FooterTemplate>Txtdlg precio pagado fecha pago <asp:TextBox ID="txtdlgPrecioPagadoFechaPago" runat="server" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("Total") %></ItemTemplate><FooterTemplate>Txtdlg precio pagado total <asp:TextBox ID="txtdlgPrecioPagadoTotal" runat="server" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("TipoPago") %></ItemTemplate><FooterTemplate>Ddldlg precio pagado tipo pago <asp:DropDownList ID="ddldlgPrecioPagadoTipoPago" runat="server" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("Especifique") %></ItemTemplate><FooterTemplate>Txtdlg precio pagado especifique <asp:TextBox ID="txtdlgPrecioPagadoEspecifique" runat="server" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("TipoMoneda") %></ItemTemplate><FooterTemplate>Ddldlg precio pagado tipo moneda <asp:DropDownList ID="ddldlgPrecioPagadoTipoMoneda" runat="server" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("TipoCambio") %></ItemTemplate><FooterTemplate>Txtdlg precio pagado tipo cambio <asp:TextBox ID="txtdlgPrecioPagadoTipoCambio" runat="server" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbDelete" Text="Delete" runat="server" CommandName="Delete" /></ItemTemplate><FooterTemplate><asp:Button ID="btnAddPrecioPagado" Text="Add precio pagado" runat="server" CommandName="AddPrecioPagado" /></FooterTemplate></asp:TemplateField>
       </Columns>
     </asp:GridView>
     <dramwind:Dialog ID="dlgPrecioPorPagar" runat="server" />
     <asp:UpdatePanel ID="UpdatePanelPrecioPorPagar" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:GridView ID="grddlgPrecioPorPagar" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdMVPrecioPorPagar" OnPageIndexChanging="grddlgPrecioPorPagar_OnPageIndexChanging" OnRowCommand="grddlgPrecioPorPagar_RowCommand" OnRowDeleting="grddlgPrecioPorPagar_OnRowDeleting">
       <Columns>
-        <asp:TemplateField><ItemTemplate><%# Eval("FechaPago") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtdlgPrecioPorPagarFechaPago" runat="server" /></FooterTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><%# Eval("Total") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtdlgPrecioPorPagarTotal" runat="server" /></FooterTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><%# Eval("TipoPago") %></ItemTemplate><FooterTemplate><asp:DropDownList ID="ddldlgPrecioPorPagarTipoPago" runat="server" /></FooterTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><%# Eval("SituacionNoFechaPago") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtdlgPrecioPorPagarSituacion" runat="server" /></FooterTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><%# Eval("Especifique") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtdlgPrecioPorPagarEspecifique" runat="server" /></FooterTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><%# Eval("TipoMoneda") %></ItemTemplate><FooterTemplate><asp:DropDownList ID="ddldlgPrecioPorPagarTipoMoneda" runat="server" /></FooterTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><%# Eval("TipoCambio") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtdlgPrecioPorPagarTipoCambio" runat="server" /></FooterTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbDelete" runat="server" CommandName="Delete" /></ItemTemplate><FooterTemplate><asp:Button ID="btnAddPrecioPorPagar" runat="server" CommandName="AddPrecioPorPagar" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("FechaPago") %></ItemTemplate><FooterTemplate>Txtdlg precio por pagar fecha pago <asp:TextBox ID="txtdlgPrecioPorPagarFechaPago" runat="server" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("Total") %></ItemTemplate><FooterTemplate>Txtdlg precio por pagar total <asp:TextBox ID="txtdlgPrecioPorPagarTotal" runat="server" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("TipoPago") %></ItemTemplate><FooterTemplate>Ddldlg precio por pagar tipo pago <asp:DropDownList ID="ddldlgPrecioPorPagarTipoPago" runat="server" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("SituacionNoFechaPago") %></ItemTemplate><FooterTemplate>Txtdlg precio por pagar situacion <asp:TextBox ID="txtdlgPrecioPorPagarSituacion" runat="server" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("Especifique") %></ItemTemplate><FooterTemplate>Txtdlg precio por pagar especifique <asp:TextBox ID="txtdlgPrecioPorPagarEspecifique" runat="server" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("TipoMoneda") %></ItemTemplate><FooterTemplate>Ddldlg precio por pagar tipo moneda <asp:DropDownList ID="ddldlgPrecioPorPagarTipoMoneda" runat="server" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("TipoCambio") %></ItemTemplate><FooterTemplate>Txtdlg precio por pagar tipo cambio <asp:TextBox ID="txtdlgPrecioPorPagarTipoCambio" runat="server" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbDelete" Text="Delete" runat="server" CommandName="Delete" /></ItemTemplate><FooterTemplate><asp:Button ID="btnAddPrecioPorPagar" Text="Add precio por pagar" runat="server" CommandName="AddPrecioPorPagar" /></FooterTemplate></asp:TemplateField>
       </Columns>
     </asp:GridView>
     <dramwind:Dialog ID="dlgCompensoPago" runat="server" />
     <asp:UpdatePanel ID="UpdatePanelCompensoPago" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:GridView ID="grddlgCompensoPago" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdMVCompensoPago" OnPageIndexChanging="grddlgCompensoPago_OnPageIndexChanging" OnRowCommand="grddlgCompensoPago_RowCommand" OnRowDeleting="grddlgCompensoPago_OnRowDeleting">
       <Columns>
-        <asp:TemplateField><ItemTemplate><%# Eval("Fecha") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtdlgCompensoPagoFechaPago" runat="server" /></FooterTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><%# Eval("Motivo") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtdlgCompensoPagoMotivo" runat="server" /></FooterTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><%# Eval("PrestacionMercancia") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtdlgCompensoPagoPrestacionMercancia" runat="server" /></FooterTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><%# Eval("TipoPago") %></ItemTemplate><FooterTemplate><asp:DropDownList ID="ddldlgCompensoPagoTipoPago" runat="server" /></FooterTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><%# Eval("Especifique") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtdlgCompensoPagoEspecifique" runat="server" /></FooterTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbDelete" runat="server" CommandName="Delete" /></ItemTemplate><FooterTemplate><asp:Button ID="btnAddCompensoPago" runat="server" CommandName="AddCompensoPago" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("Fecha") %></ItemTemplate><FooterTemplate>Txtdlg compenso pago fecha pago <asp:TextBox ID="txtdlgCompensoPagoFechaPago" runat="server" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("Motivo") %></ItemTemplate><FooterTemplate>Txtdlg compenso pago motivo <asp:TextBox ID="txtdlgCompensoPagoMotivo" runat="server" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("PrestacionMercancia") %></ItemTemplate><FooterTemplate>Txtdlg compenso pago prestacion mercancia <asp:TextBox ID="txtdlgCompensoPagoPrestacionMercancia" runat="server" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("TipoPago") %></ItemTemplate><FooterTemplate>Ddldlg compenso pago tipo pago <asp:DropDownList ID="ddldlgCompensoPagoTipoPago" runat="server" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("Especifique") %></ItemTemplate><FooterTemplate>Txtdlg compenso pago especifique <asp:TextBox ID="txtdlgCompensoPagoEspecifique" runat="server" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbDelete" Text="Delete" runat="server" CommandName="Delete" /></ItemTemplate><FooterTemplate><asp:Button ID="btnAddCompensoPago" Text="Add compenso pago" runat="server" CommandName="AddCompensoPago" /></FooterTemplate></asp:TemplateField>
       </Columns>
     </asp:GridView>
     <dramwind:Dialog ID="dlgIncrementables" runat="server" />
     <asp:UpdatePanel ID="UpdatePanelIncrementables" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:GridView ID="grddlgIncrementables" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdMVIncrementables" OnPageIndexChanging="grddlgIncrementables_OnPageIndexChanging" OnRowCommand="grddlgIncrementables_RowCommand" OnRowDeleting="grddlgIncrementables_OnRowDeleting">
       <Columns>
-        <asp:TemplateField><ItemTemplate><%# Eval("IdTipoIncrementableML") %></ItemTemplate><FooterTemplate><asp:DropDownList ID="ddldlgIncrementablesTipoInc" runat="server" /></FooterTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><%# Eval("FechaErogacion") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtdlgIncrementablesFechaPago" runat="server" /></FooterTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><%# Eval("Importe") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtdlgIncrementablesTotal" runat="server" /></FooterTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><%# Eval("TipoMoneda") %></ItemTemplate><FooterTemplate><asp:DropDownList ID="ddldlgIncrementablesTipoMoneda" runat="server" /></FooterTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><%# Eval("TipoCambio") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtdlgIncrementablesTipoCambio" runat="server" /></FooterTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><%# Eval("aCargoImportador") %></ItemTemplate><FooterTemplate><asp:DropDownList ID="ddldlgIncrementablesaCargoImp" runat="server" /></FooterTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbDelete" runat="server" CommandName="Delete" /></ItemTemplate><FooterTemplate><asp:Button ID="btnAddIncrementables" runat="server" CommandName="AddIncrementables" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("IdTipoIncrementableML") %></ItemTemplate><FooterTemplate>Ddldlg incrementables tipo inc <asp:DropDownList ID="ddldlgIncrementablesTipoInc" runat="server" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("FechaErogacion") %></ItemTemplate><FooterTemplate>Txtdlg incrementables fecha pago <asp:TextBox ID="txtdlgIncrementablesFechaPago" runat="server" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("Importe") %></ItemTemplate><FooterTemplate>Txtdlg incrementables total <asp:TextBox ID="txtdlgIncrementablesTotal" runat="server" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("TipoMoneda") %></ItemTemplate><FooterTemplate>Ddldlg incrementables tipo moneda <asp:DropDownList ID="ddldlgIncrementablesTipoMoneda" runat="server" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("TipoCambio") %></ItemTemplate><FooterTemplate>Txtdlg incrementables tipo cambio <asp:TextBox ID="txtdlgIncrementablesTipoCambio" runat="server" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("aCargoImportador") %></ItemTemplate><FooterTemplate>Ddldlg incrementablesa cargo imp <asp:DropDownList ID="ddldlgIncrementablesaCargoImp" runat="server" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbDelete" Text="Delete" runat="server" CommandName="Delete" /></ItemTemplate><FooterTemplate><asp:Button ID="btnAddIncrementables" Text="Add incrementables" runat="server" CommandName="AddIncrementables" /></FooterTemplate></asp:TemplateField>
       </Columns>
     </asp:GridView>
     <dramwind:Dialog ID="dlgDecrementables" runat="server" />
     <asp:UpdatePanel ID="UpdatePanelDecrementables" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:GridView ID="grddlgDecrementables" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdMVDecrementables" OnPageIndexChanging="grddlgDecrementables_OnPageIndexChanging" OnRowCommand="grddlgDecrementables_RowCommand" OnRowDeleting="grddlgDecrementables_OnRowDeleting">
       <Columns>
-        <asp:TemplateField><ItemTemplate><%# Eval("IdTipoDecrementableML") %></ItemTemplate><FooterTemplate><asp:DropDownList ID="ddldlgDecrementablesTipoDec" runat="server" /></FooterTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><%# Eval("FechaErogacion") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtdlgDecrementablesFechaPago" runat="server" /></FooterTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><%# Eval("Importe") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtdlgDecrementablesTotal" runat="server" /></FooterTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><%# Eval("TipoMoneda") %></ItemTemplate><FooterTemplate><asp:DropDownList ID="ddldlgDecrementablesTipoMoneda" runat="server" /></FooterTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><%# Eval("TipoCambio") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtdlgDecrementablesTipoCambio" runat="server" /></FooterTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbDelete" runat="server" CommandName="Delete" /></ItemTemplate><FooterTemplate><asp:Button ID="btnAddDecrementables" runat="server" CommandName="AddDecrementables" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("IdTipoDecrementableML") %></ItemTemplate><FooterTemplate>Ddldlg decrementables tipo dec <asp:DropDownList ID="ddldlgDecrementablesTipoDec" runat="server" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("FechaErogacion") %></ItemTemplate><FooterTemplate>Txtdlg decrementables fecha pago <asp:TextBox ID="txtdlgDecrementablesFechaPago" runat="server" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("Importe") %></ItemTemplate><FooterTemplate>Txtdlg decrementables total <asp:TextBox ID="txtdlgDecrementablesTotal" runat="server" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("TipoMoneda") %></ItemTemplate><FooterTemplate>Ddldlg decrementables tipo moneda <asp:DropDownList ID="ddldlgDecrementablesTipoMoneda" runat="server" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("TipoCambio") %></ItemTemplate><FooterTemplate>Txtdlg decrementables tipo cambio <asp:TextBox ID="txtdlgDecrementablesTipoCambio" runat="server" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbDelete" Text="Delete" runat="server" CommandName="Delete" /></ItemTemplate><FooterTemplate><asp:Button ID="btnAddDecrementables" Text="Add decrementables" runat="server" CommandName="AddDecrementables" /></FooterTemplate></asp:TemplateField>
       </Columns>
     </asp:GridView>
     <dramwind:Dialog ID="dlgConfirmationHistory" runat="server" />
     <asp:UpdatePanel ID="UpdatePanelConfirmationHistory" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:GridView ID="grddlgConfirmationHistory" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grddlgConfirmationHistory_OnPageIndexChanging" />
-    <asp:Button ID="btnCanceldlgConfirmationHistory" runat="server" />
+    <asp:Button ID="btnCanceldlgConfirmationHistory" Text="Canceldlg confirmation history" runat="server" />
     <dramwind:Dialog ID="dlgConfirmationData" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel7" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="ifReportRemesa" runat="server"></div>
-    <asp:CheckBox ID="chkConfirmationSend" runat="server" />
+    Confirmation send <asp:CheckBox ID="chkConfirmationSend" runat="server" />
     <asp:Label ID="lblConfirmation" runat="server" />
-    <asp:Button ID="btnSendConfirmation" runat="server" OnClick="btnSendConfirmation_OnClick" />
-    <asp:Button ID="btnCancelSend" runat="server" />
+    <asp:Button ID="btnSendConfirmation" Text="Send confirmation" runat="server" OnClick="btnSendConfirmation_OnClick" />
+    <asp:Button ID="btnCancelSend" Text="Cancel send" runat="server" />
     <dramwind:Dialog ID="dlgReview" runat="server" />
     <asp:Label ID="lbldlgReview" runat="server" />
-    <asp:Button ID="dlgRevbtnCancel" runat="server" />
+    <asp:Button ID="dlgRevbtnCancel" Text="Dlg revbtn cancel" runat="server" />
     <asp:UpdatePanel ID="UpdatePanelTotals" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblPrecioPagadoTotal" runat="server" />
     <div id="spMoneda" runat="server"></div>
-    <asp:TextBox ID="txtPrecioPagadoTotal" runat="server" />
+    Precio pagado total <asp:TextBox ID="txtPrecioPagadoTotal" runat="server" />
     <asp:RequiredFieldValidator ID="rfvtxtPrecioPagadoTotal" runat="server" ControlToValidate="txtPrecioPagadoTotal" />
-    <asp:Button ID="btnEditTotals" runat="server" OnClick="btnEditTotals_OnClick" />
-    <asp:Button ID="btnAcceptTotals" runat="server" OnClick="btnAcceptTotals_OnClick" />
-    <asp:Button ID="btnCancelTotals" runat="server" OnClick="btnCancelTotals_OnClick" />
+    <asp:Button ID="btnEditTotals" Text="Edit totals" runat="server" OnClick="btnEditTotals_OnClick" />
+    <asp:Button ID="btnAcceptTotals" Text="Accept totals" runat="server" OnClick="btnAcceptTotals_OnClick" />
+    <asp:Button ID="btnCancelTotals" Text="Cancel totals" runat="server" OnClick="btnCancelTotals_OnClick" />
     <asp:Label ID="lblPrecioPorPagarTotal" runat="server" />
     <div id="spMoneda2" runat="server"></div>
-    <asp:TextBox ID="txtPrecioPorPagarTotal" runat="server" />
+    Precio por pagar total <asp:TextBox ID="txtPrecioPorPagarTotal" runat="server" />
     <asp:RequiredFieldValidator ID="rfvtxtPrecioPorPagarTotal" runat="server" ControlToValidate="txtPrecioPorPagarTotal" />
     <asp:Label ID="lblIncrementablesTotal" runat="server" />
     <div id="spMoneda3" runat="server"></div>
-    <asp:TextBox ID="txtIncrementablesTotal" runat="server" />
+    Incrementables total <asp:TextBox ID="txtIncrementablesTotal" runat="server" />
     <asp:RequiredFieldValidator ID="rfvtxtIncrementablesTotal" runat="server" ControlToValidate="txtIncrementablesTotal" />
     <asp:Label ID="lblDecrementablesTotal" runat="server" />
     <div id="spMoneda4" runat="server"></div>
-    <asp:TextBox ID="txtDecrementablesTotal" runat="server" />
+    Decrementables total <asp:TextBox ID="txtDecrementablesTotal" runat="server" />
     <asp:RequiredFieldValidator ID="rfvtxtDecrementablesTotal" runat="server" ControlToValidate="txtDecrementablesTotal" />
     <asp:HiddenField ID="hdnValorAduanaTotalPed" runat="server" />
     <asp:Label ID="lblValorAduanaTotal" runat="server" />
     <div id="spMoneda5" runat="server"></div>
-    <asp:TextBox ID="txtValorAduanaTotal" runat="server" />
+    Valor aduana total <asp:TextBox ID="txtValorAduanaTotal" runat="server" />
     <img id="imgValidation" runat="server" alt="" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtPedimento" />
     <asp:UpdatePanel ID="UpdatePanelAuditoria" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -211,16 +211,16 @@
     <asp:Label ID="lblDifValorAduana" runat="server" />
     <input type="hidden" id="txtDesplegarAuditoria" runat="server" />
     <asp:UpdatePanel ID="UpdatePanelFiles" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnEnviar" runat="server" OnClick="btnEnviar_OnClick" />
-    <asp:Button ID="btnUpdateStatus" runat="server" OnClick="btnUpdateStatus_OnClick" />
-    <asp:Button ID="btnXMLRegistro" runat="server" />
-    <asp:Button ID="btnXMLConsulta" runat="server" />
-    <asp:Button ID="btnXMLAcuse" runat="server" />
+    <asp:Button ID="btnEnviar" Text="Enviar" runat="server" OnClick="btnEnviar_OnClick" />
+    <asp:Button ID="btnUpdateStatus" Text="Update status" runat="server" OnClick="btnUpdateStatus_OnClick" />
+    <asp:Button ID="btnXMLRegistro" Text="XML registro" runat="server" />
+    <asp:Button ID="btnXMLConsulta" Text="XML consulta" runat="server" />
+    <asp:Button ID="btnXMLAcuse" Text="XML acuse" runat="server" />
     <dramwind:Dialog ID="dlgWS" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel8" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Image ID="imgLoading" runat="server" />
     <asp:Label ID="lblMensajeWS" runat="server" />
-    <asp:Button ID="btnAcceptdlg" runat="server" />
+    <asp:Button ID="btnAcceptdlg" Text="Acceptdlg" runat="server" />
     <dramwind:Dialog ID="dlgErrors" runat="server" />
     <asp:UpdatePanel ID="udpErrors" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:GridView ID="grdErrors" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdErrors_OnPageIndexChanging" />

@@ -17,19 +17,19 @@
     <asp:Label ID="lblBroker" runat="server" />
     <asp:TextBox ID="txbBroker" runat="server" />
     <asp:Label ID="lblImportExportForm" runat="server" />
-    <asp:TextBox ID="txbImportExportForm" runat="server" />
+    Import export form <asp:TextBox ID="txbImportExportForm" runat="server" />
     <asp:Label ID="lblPaymentDay" runat="server" />
     <asp:Label ID="lblDateFormat" runat="server" />
-    <asp:TextBox ID="txbPaymentDate" runat="server" />
+    Payment date <asp:TextBox ID="txbPaymentDate" runat="server" />
     <asp:Label ID="lblIncorrectDate" runat="server" />
     <asp:Label ID="lblExchangeRate" runat="server" />
-    <asp:TextBox ID="txbExchangeRate" runat="server" />
+    Exchange rate <asp:TextBox ID="txbExchangeRate" runat="server" />
     <asp:Label ID="lblInvalidExchangeRate" runat="server" />
     <asp:Label ID="lblMessage" runat="server" />
-    <asp:Button ID="btnAddItem" runat="server" />
-    <asp:Button ID="btnDeleteItem" runat="server" OnClick="btnDeleteItem_Click" />
-    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
-    <asp:Button ID="btnCancel" runat="server" />
+    <asp:Button ID="btnAddItem" Text="Add item" runat="server" />
+    <asp:Button ID="btnDeleteItem" Text="Delete item" runat="server" OnClick="btnDeleteItem_Click" />
+    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnCancel" Text="Cancel" runat="server" />
 </form>
 </body>
 </html>

@@ -12,16 +12,16 @@
     <uc:MerchandiseRequestNotificationWindow ID="stwMerchandiseRequest" runat="server" />
     <div id="lblTitulo" runat="server"></div>
     <asp:UpdatePanel ID="udpButtons" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" />
-    <asp:Button ID="btnConsult" runat="server" OnClick="btnConsult_Click" />
-    <asp:Button ID="btnSendNotification" runat="server" OnClick="btnSendNotification_Click" />
-    <asp:Button ID="btnEventManagement" runat="server" />
-    <asp:Button ID="btnSCMInvoice" runat="server" />
+    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" />
+    <asp:Button ID="btnConsult" Text="Consult" runat="server" OnClick="btnConsult_Click" />
+    <asp:Button ID="btnSendNotification" Text="Send notification" runat="server" OnClick="btnSendNotification_Click" />
+    <asp:Button ID="btnEventManagement" Text="Event management" runat="server" />
+    <asp:Button ID="btnSCMInvoice" Text="SCM invoice" runat="server" />
     <uc:ManualException ID="btnHeaderException" runat="server" />
     <ajax:HoverMenuExtender ID="hmeSCMInvoice" runat="server" />
     <asp:Panel ID="pnlSCMInvoice" runat="server" />
     <asp:GridView ID="grdSCMInvoice" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdSCMInvoice_RowDataBound" />
-    <input type="button" id="btnClose" runat="server" />
+    <input type="button" id="btnClose" value="Close" runat="server" />
     <asp:UpdatePanel ID="udpMessage" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblMessage" runat="server" />
     <asp:UpdatePanel ID="udpHeader" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -57,19 +57,19 @@
     <asp:Label ID="lblCritical" runat="server" />
     <asp:Label ID="lblCurrentDate" runat="server" />
     <asp:TextBox ID="txtCurrentDate" runat="server" />
-    <uc:SupplyTrackTimeZoneControl ID="tzcDate" runat="server" />
+    Tzc date <uc:SupplyTrackTimeZoneControl ID="tzcDate" runat="server" />
     <asp:Label ID="lblBroker" runat="server" />
     <asp:TextBox ID="txtBroker" runat="server" />
     <asp:Label ID="lblImportExportForm" runat="server" />
     <asp:TextBox ID="txtImportExportForm" runat="server" />
-    <asp:TextBox ID="txtPaymentDate" runat="server" />
+    Payment date <asp:TextBox ID="txtPaymentDate" runat="server" />
     <dramcale:Calendar ID="calPaymentDate" runat="server" />
     <ajax:MaskedEditExtender ID="meePaymentDate" runat="server" TargetControlID="txtPaymentDate" />
     <table><tr id="trImage" runat="server"><td></td></tr></table>
-    <input type="button" id="btnAttachedFiles" runat="server" />
+    <input type="button" id="btnAttachedFiles" value="Attached files" runat="server" />
     <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
     <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
-    <asp:Button ID="btnSearchInOrders" runat="server" OnClick="btnSearchInOrders_Click" />
+    <asp:Button ID="btnSearchInOrders" Text="Search in orders" runat="server" OnClick="btnSearchInOrders_Click" />
     <asp:UpdatePanel ID="udpReception" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="divWRP" runat="server"></div>
     <asp:Label ID="lblReceivedTitle" runat="server" />
@@ -82,7 +82,7 @@
     <asp:GridView ID="grdReceived" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdReceived_RowDataBound" OnPreRender="grdReceived_PreRender"  DataKeyNames="IdException">
       <Columns>
         <asp:TemplateField />
-        <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdReceptionDetail" runat="server" Text='<%# Eval("IdReceptionDetail") %>' /><asp:Label ID="lblIdPackingListDetail" runat="server" Text='<%# Eval("IdPackingListDetail") %>' /><asp:Label ID="lblIdInvoice" runat="server" Text='<%# Eval("IdInvoice") %>' /><uc:ManualException ID="btnExceptionDetail" runat="server" /><asp:Button ID="btnPendingJustification" runat="server" Visible="false" /><asp:Label ID="lblPackage" runat="server" /><asp:Label ID="lblCountryOfOrigin" runat="server" /><asp:Label ID="lblTrackingNumber" runat="server" /><asp:Label ID="lblControlNumber" runat="server" /><asp:Label ID="lblBundle" runat="server" /><asp:Label ID="lblWeight" runat="server" /><asp:CheckBox ID="chkReceivedDelete" runat="server" /><asp:LinkButton ID="lbRejection" runat="server" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdReceptionDetail" runat="server" Text='<%# Eval("IdReceptionDetail") %>' /><asp:Label ID="lblIdPackingListDetail" runat="server" Text='<%# Eval("IdPackingListDetail") %>' /><asp:Label ID="lblIdInvoice" runat="server" Text='<%# Eval("IdInvoice") %>' /><uc:ManualException ID="btnExceptionDetail" runat="server" /><asp:Button ID="btnPendingJustification" runat="server" Visible="false" /><asp:Label ID="lblPackage" runat="server" /><asp:Label ID="lblCountryOfOrigin" runat="server" /><asp:Label ID="lblTrackingNumber" runat="server" /><asp:Label ID="lblControlNumber" runat="server" /><asp:Label ID="lblBundle" runat="server" /><asp:Label ID="lblWeight" runat="server" /><asp:CheckBox ID="chkReceivedDelete" runat="server" /><asp:LinkButton ID="lbRejection" Text="Rejection" runat="server" /></ItemTemplate></asp:TemplateField>
         <asp:TemplateField />
         <asp:TemplateField />
         <asp:TemplateField />
@@ -125,7 +125,7 @@
     <asp:GridView ID="grdReceivedPackage" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdReceivedPackage_RowDataBound" OnPreRender="grdReceivedPackage_PreRender">
       <Columns>
         <asp:TemplateField />
-        <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdBLPackage" runat="server" Text='<%# Eval("IdBLPackage") %>' /><asp:Label ID="lblIdYMSLocation" runat="server" /><asp:Label ID="lblInEquipment" runat="server" /><asp:TextBox ID="txtNumber" runat="server" /><asp:TextBox ID="txtSerialNumber" runat="server" /><asp:CheckBox ID="ckbDelete" runat="server" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdBLPackage" runat="server" Text='<%# Eval("IdBLPackage") %>' /><asp:Label ID="lblIdYMSLocation" runat="server" /><asp:Label ID="lblInEquipment" runat="server" /><asp:TextBox ID="txtNumber" runat="server" />Serial number <asp:TextBox ID="txtSerialNumber" runat="server" />Ckb delete <asp:CheckBox ID="ckbDelete" runat="server" /></ItemTemplate></asp:TemplateField>
         <asp:TemplateField />
         <asp:TemplateField />
         <asp:TemplateField />
@@ -137,20 +137,20 @@
     <asp:UpdatePanel ID="udpGeneralButtons" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Button ID="btnDeleteReception" runat="server" OnClick="btnDeleteReception_Click" />
     <asp:Button ID="btnGeneratePrepediment" runat="server" OnClick="btnGeneratePrepediment_Click" />
-    <asp:Button ID="btnReverse" runat="server" OnClick="btnReverse_Click" />
+    <asp:Button ID="btnReverse" Text="Reverse" runat="server" OnClick="btnReverse_Click" />
     <asp:Button ID="btnRelocation" runat="server" OnClick="btnRelocation_Click" />
-    <asp:Button ID="btnCloseReception" runat="server" OnClick="btnCloseReception_Click" />
-    <asp:Button ID="btnOpenReception" runat="server" OnClick="btnOpenReception_Click" />
-    <asp:Button ID="btnApplyReception" runat="server" OnClick="btnApplyReception_Click" />
-    <asp:Button ID="btnReload" runat="server" OnClick="btnReload_Click" />
+    <asp:Button ID="btnCloseReception" Text="Close reception" runat="server" OnClick="btnCloseReception_Click" />
+    <asp:Button ID="btnOpenReception" Text="Open reception" runat="server" OnClick="btnOpenReception_Click" />
+    <asp:Button ID="btnApplyReception" Text="Apply reception" runat="server" OnClick="btnApplyReception_Click" />
+    <asp:Button ID="btnReload" Text="Reload" runat="server" OnClick="btnReload_Click" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
     <dramwind:Dialog ID="dlgSubMaquila" runat="server" />
     <asp:UpdatePanel ID="upnlSubMaquila" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <uc:SupplyTrackSearchEntity ID="stSupplier" runat="server" />
+    Supplier <uc:SupplyTrackSearchEntity ID="stSupplier" runat="server" />
     <asp:Label ID="lblProcessDescription" runat="server" />
     <asp:TextBox ID="txtProcessDescription" runat="server" />
-    <asp:Button ID="btnApplySubMaquila" runat="server" OnClick="btnApplySubMaquila_Click" />
+    <asp:Button ID="btnApplySubMaquila" Text="Apply sub maquila" runat="server" OnClick="btnApplySubMaquila_Click" />
     <input type="hidden" id="txtIdDocumento" runat="server" />
 <script type="text/javascript">
 function ShowBlockFieldsMessage() { alert('<%= GetGlobalResourceObject("SupplyTrack", "DocumentRelatedToAnotherInvoice") %>'); }

@@ -35,13 +35,13 @@
             </asp:TemplateField>
         </Columns>
         <EmptyDataTemplate>
-            <asp:TextBox ID="txtFirstReference" runat="server" />
-            <asp:TextBox ID="txtFirstQuantity" runat="server" />
+            First reference <asp:TextBox ID="txtFirstReference" runat="server" />
+            First quantity <asp:TextBox ID="txtFirstQuantity" runat="server" />
             <asp:Button ID="btnAddFirstRecord" runat="server" Text="Add" OnClick="btnAddFirstRecord_OnClick" />
         </EmptyDataTemplate>
     </asp:GridView>
     <asp:Label ID="lblTotalAdvancedPayment" runat="server" />
-    <asp:Button ID="btnApply" runat="server" />
+    <asp:Button ID="btnApply" Text="Apply" runat="server" />
 <script type="text/javascript">
 function ApplyAdvancedPayment() {
     var doc = window.opener && window.opener.document;

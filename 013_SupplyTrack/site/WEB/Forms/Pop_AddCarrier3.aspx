@@ -6,11 +6,11 @@
     <asp:Label ID="lblMessages" runat="server" />
     <asp:TextBox ID="lblName" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="lblShortName" />
-    <asp:TextBox ID="lblShortName" runat="server" />
+    Short name <asp:TextBox ID="lblShortName" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator2" runat="server" ControlToValidate="lblShortName" />
-    <asp:TextBox ID="lblUrlPage" runat="server" />
+    Url page <asp:TextBox ID="lblUrlPage" runat="server" />
     <asp:RegularExpressionValidator ID="regPgWeb1" runat="server" ControlToValidate="lblUrlPage" ValidationExpression=".*" />
-    <asp:Button ID="Apply" runat="server" OnClick="Apply_Click" />
+    <asp:Button ID="Apply" Text="Apply" runat="server" OnClick="Apply_Click" />
     <obougrid:Grid ID="grdCarrier3" runat="server" AutoGenerateColumns="false">
       <Columns>
         <obougrid:Column DataField="NombreCorto" />

@@ -7,10 +7,10 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:UpdatePanel ID="udpCustomPackage" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="lblTitulo" runat="server"></div>
-    <input type="button" id="btnClose" runat="server" />
+    <input type="button" id="btnClose" value="Close" runat="server" />
     <asp:Label ID="lblPrefix" runat="server" />
     <asp:TextBox ID="txtPrefix" runat="server" />
-    <asp:RadioButtonList ID="rblPartModel" runat="server" OnSelectedIndexChanged="rblPartModel_SelectedIndexChanged" />
+    Part model <asp:RadioButtonList ID="rblPartModel" runat="server" OnSelectedIndexChanged="rblPartModel_SelectedIndexChanged" />
     <asp:Label ID="lblStartIn" runat="server" />
     <asp:TextBox ID="txtStartIn" runat="server" />
     <asp:RequiredFieldValidator ID="rfvStartsIn" runat="server" ControlToValidate="txtStartIn" />
@@ -20,11 +20,11 @@
     <asp:TextBox ID="txtSKU" runat="server" />
     <asp:Label ID="lblPackageType" runat="server" />
     <webc:DropDownListEx ID="ddlPackageType" runat="server" OnSelectedIndexChanged="ddlPackageType_SelectedIndexChanged" />
-    <asp:Button ID="btnPackage" runat="server" />
+    <asp:Button ID="btnPackage" Text="Package" runat="server" />
     <asp:CompareValidator ID="cvPackageType" runat="server" ControlToValidate="txtPackagekg" Operator="DataTypeCheck" Type="String" />
     <asp:Label ID="lblUseType" runat="server" />
     <webc:DropDownListEx ID="ddlUseType" runat="server" />
-    <asp:Button ID="btnUse" runat="server" />
+    <asp:Button ID="btnUse" Text="Use" runat="server" />
     <asp:CompareValidator ID="cvUseType" runat="server" ControlToValidate="txtStartIn" Operator="DataTypeCheck" Type="String" />
     <asp:Label ID="lblPackageTypeTemplate" runat="server" />
     <webc:DropDownListEx ID="ddlPackageTypeTemplate" runat="server" OnSelectedIndexChanged="ddlPackageTypeTemplate_SelectedIndexChanged" />
@@ -32,7 +32,7 @@
     <asp:CheckBox ID="ckbSerialNumber" runat="server" />
     <asp:Label ID="lblMaterialType" runat="server" />
     <webc:DropDownListEx ID="ddlMaterialType" runat="server" />
-    <asp:Button ID="btnMaterials" runat="server" />
+    <asp:Button ID="btnMaterials" Text="Materials" runat="server" />
     <asp:CompareValidator ID="cvMaterialType" runat="server" ControlToValidate="txtStartIn" Operator="DataTypeCheck" Type="String" />
     <asp:Label ID="lblDimentions" runat="server" />
     <asp:Label ID="lblWeight" runat="server" />
@@ -81,16 +81,16 @@
     <asp:GridView ID="grdPackageMercancy" runat="server" AutoGenerateColumns="false">
         <Columns><asp:BoundField /><asp:BoundField DataField="InvoiceNumber" /><asp:BoundField /><asp:BoundField DataField="PartModelNumber" /><asp:BoundField DataField="PartModelDescription" /><asp:BoundField /><asp:BoundField DataField="QtyWhitoutPackage" /><asp:BoundField />
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdPackingListDetail" runat="server" Text='<%# Eval("IdPackingListDetail") %>' style="display: none" /><asp:TextBox ID="txtPackingTemplate" runat="server" /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtPackageQuantityTemplate" runat="server" /></ItemTemplate></asp:TemplateField></Columns>
+            <asp:TemplateField><ItemTemplate>Package quantity template <asp:TextBox ID="txtPackageQuantityTemplate" runat="server" /></ItemTemplate></asp:TemplateField></Columns>
     </asp:GridView>
     <asp:Label ID="lblDefineIdentifier" runat="server" />
     <asp:CheckBox ID="ckbDisaggregate" runat="server" OnCheckedChanged="ckbDisaggregate_CheckedChanged" />
     <table id="PackageTable" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdPackages" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdPackages_RowDataBound" OnRowCommand="grdPackages_RowCommand">
-        <Columns><asp:TemplateField><ItemTemplate><asp:Label ID="lblIdBLPackage" runat="server" Text='<%# Eval("IdBLPackage") %>' /></ItemTemplate></asp:TemplateField><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:TemplateField><ItemTemplate><asp:TextBox ID="txtPackingTemp" runat="server" /><asp:TextBox ID="txtPackageQuantityTemp" runat="server" /></ItemTemplate></asp:TemplateField><asp:BoundField /><asp:TemplateField><ItemTemplate><asp:Label ID="lblSee" runat="server" /><asp:Label ID="lblIdentifierSerial" runat="server" Visible="false" /><asp:Button ID="btnIdentifiers" runat="server" Visible="false" /><dramflyo:Flyout ID="FlyoutVer" runat="server" AttachTo="btnIdentifiers"><asp:Button ID="btnFilter" runat="server" CommandName="FilterIdentifier" /><asp:GridView ID="grdIdentifier" runat="server" AutoGenerateColumns="false" AllowPaging="true" ShowFooter="true" OnRowDataBound="grdIdentifier_RowDataBound" OnPageIndexChanging="grdIdentifier_PageIndexChanging"><Columns><asp:TemplateField><ItemTemplate><%# Eval("Number") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtNumber" runat="server" /></FooterTemplate></asp:TemplateField><asp:TemplateField><ItemTemplate><%# Eval("SerialNumber") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtSerialNumber" runat="server" /></FooterTemplate></asp:TemplateField></Columns></asp:GridView></dramflyo:Flyout></ItemTemplate></asp:TemplateField></Columns>
+        <Columns><asp:TemplateField><ItemTemplate><asp:Label ID="lblIdBLPackage" runat="server" Text='<%# Eval("IdBLPackage") %>' /></ItemTemplate></asp:TemplateField><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:TemplateField><ItemTemplate><asp:TextBox ID="txtPackingTemp" runat="server" />Package quantity temp <asp:TextBox ID="txtPackageQuantityTemp" runat="server" /></ItemTemplate></asp:TemplateField><asp:BoundField /><asp:TemplateField><ItemTemplate><asp:Label ID="lblSee" runat="server" /><asp:Label ID="lblIdentifierSerial" runat="server" Visible="false" /><asp:Button ID="btnIdentifiers" runat="server" Visible="false" /><dramflyo:Flyout ID="FlyoutVer" runat="server" AttachTo="btnIdentifiers"><asp:Button ID="btnFilter" Text="Filter" runat="server" CommandName="FilterIdentifier" /><asp:GridView ID="grdIdentifier" runat="server" AutoGenerateColumns="false" AllowPaging="true" ShowFooter="true" OnRowDataBound="grdIdentifier_RowDataBound" OnPageIndexChanging="grdIdentifier_PageIndexChanging"><Columns><asp:TemplateField><ItemTemplate><%# Eval("Number") %></ItemTemplate><FooterTemplate>Number <asp:TextBox ID="txtNumber" runat="server" /></FooterTemplate></asp:TemplateField><asp:TemplateField><ItemTemplate><%# Eval("SerialNumber") %></ItemTemplate><FooterTemplate>Serial number <asp:TextBox ID="txtSerialNumber" runat="server" /></FooterTemplate></asp:TemplateField></Columns></asp:GridView></dramflyo:Flyout></ItemTemplate></asp:TemplateField></Columns>
     </asp:GridView>
     <asp:Label ID="lblMessage" runat="server" />
-    <asp:Button ID="btnCatalogs" runat="server" OnClick="btnCatalogs_Click" />
+    <asp:Button ID="btnCatalogs" Text="Catalogs" runat="server" OnClick="btnCatalogs_Click" />
     <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />

@@ -6,11 +6,11 @@
     <asp:ScriptManager ID="Manager" runat="server" />
     <span id="lblTitle" runat="server"></span>
     <table>
-        <tr><td><asp:Label ID="lblCompany" runat="server" /></td>
+        <tr><td><asp:Label ID="lblCompany" Text="Company" runat="server" /></td>
             <td><uc:SupplyTrackAutocompleteAdd ID="acCompany" runat="server" WebServiceType="Company" OnSelect="acCompany_Select" /></td></tr>
         <tr><td><asp:Label ID="lblProfile" runat="server" /></td>
             <td><asp:UpdatePanel ID="upProfile" runat="server"><ContentTemplate>
-                <asp:DropDownList ID="ddlProfile" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlProfile_Change" />
+                Profile <asp:DropDownList ID="ddlProfile" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlProfile_Change" />
             </ContentTemplate></asp:UpdatePanel></td></tr>
     </table>
     <asp:UpdatePanel ID="upResults" runat="server"><ContentTemplate>

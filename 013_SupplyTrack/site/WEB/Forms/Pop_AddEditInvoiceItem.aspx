@@ -28,72 +28,72 @@
     <asp:HiddenField ID="hdnInvoiceCreatedManually" runat="server" />
     <asp:TextBox ID="txtItem" runat="server" />
     <asp:RegularExpressionValidator ID="revItem" runat="server" ControlToValidate="txtItem" ValidationExpression=".*" />
-    <asp:TextBox ID="txtPartModelSupplier" runat="server" />
-    <asp:TextBox ID="txtReferenceNumber" runat="server" />
-    <asp:TextBox ID="txtPartModel" runat="server" />
+    Part model supplier <asp:TextBox ID="txtPartModelSupplier" runat="server" />
+    Reference number <asp:TextBox ID="txtReferenceNumber" runat="server" />
+    Part model <asp:TextBox ID="txtPartModel" runat="server" />
     <asp:HiddenField ID="hdnIdPartModel" runat="server" Value="-1" />
     <div id="lblItemCategory" runat="server"></div>
-    <asp:DropDownList ID="ddlItemCategory" runat="server" />
+    Item category <asp:DropDownList ID="ddlItemCategory" runat="server" />
     <asp:HiddenField ID="hdnItemCategory" runat="server" Value="-1" />
-    <asp:TextBox ID="txtPartModelDescription" runat="server" />
+    Part model description <asp:TextBox ID="txtPartModelDescription" runat="server" />
     <asp:HiddenField ID="hdnPartModelDescription" runat="server" />
-    <asp:TextBox ID="txtPartModelDescriptionEN" runat="server" />
+    Part model description EN <asp:TextBox ID="txtPartModelDescriptionEN" runat="server" />
     <asp:HiddenField ID="hdnPartModelDescriptionEN" runat="server" />
-    <asp:DropDownList ID="ddlCMU" runat="server" OnSelectedIndexChanged="ddlCMU_SelectedIndexChanged" />
+    CMU <asp:DropDownList ID="ddlCMU" runat="server" OnSelectedIndexChanged="ddlCMU_SelectedIndexChanged" />
     <asp:Label ID="lblCMU" runat="server" />
     <asp:HiddenField ID="hdnIdCMU" runat="server" />
-    <asp:TextBox ID="txtCMUQuantity" runat="server" />
+    CMU quantity <asp:TextBox ID="txtCMUQuantity" runat="server" />
     <asp:RegularExpressionValidator ID="revCMUQuantity" runat="server" ControlToValidate="txtCMUQuantity" ValidationExpression=".*" />
-    <asp:DropDownList ID="ddlPMU" runat="server" />
+    PMU <asp:DropDownList ID="ddlPMU" runat="server" />
     <asp:Label ID="lblPMU" runat="server" />
     <asp:HiddenField ID="hdnIdPMU" runat="server" />
-    <asp:TextBox ID="txtPMUQuantity" runat="server" />
+    PMU quantity <asp:TextBox ID="txtPMUQuantity" runat="server" />
     <asp:RegularExpressionValidator ID="revPMUQuantity" runat="server" ControlToValidate="txtPMUQuantity" ValidationExpression=".*" />
-    <asp:TextBox ID="txtUnitaryPrice" runat="server" />
+    Unitary price <asp:TextBox ID="txtUnitaryPrice" runat="server" />
     <asp:RegularExpressionValidator ID="revUnitaryPrice" runat="server" ControlToValidate="txtUnitaryPrice" ValidationExpression=".*" />
-    <asp:TextBox ID="txtPIN" runat="server" />
+    PIN <asp:TextBox ID="txtPIN" runat="server" />
     <table><tr><td id="ValueAddOrRate" runat="server"></td></tr></table>
-    <asp:RadioButtonList ID="rbl_Rate" runat="server" RepeatDirection="Horizontal" AutoPostBack="true" OnSelectedIndexChanged="rbl_Rate_OnSelectedIndexChanged"><asp:ListItem Value="0" Selected="True" /><asp:ListItem Value="1" /></asp:RadioButtonList>
+    Rate <asp:RadioButtonList ID="rbl_Rate" runat="server" RepeatDirection="Horizontal" AutoPostBack="true" OnSelectedIndexChanged="rbl_Rate_OnSelectedIndexChanged"><asp:ListItem Value="0" Selected="True" /><asp:ListItem Value="1" /></asp:RadioButtonList>
     <asp:HiddenField ID="hddValueAddOrRate" runat="server" />
-    <asp:TextBox ID="txtRate" runat="server" />
-    <asp:TextBox ID="txtValueAdded" runat="server" />
+    Rate <asp:TextBox ID="txtRate" runat="server" />
+    Value added <asp:TextBox ID="txtValueAdded" runat="server" />
     <asp:RegularExpressionValidator ID="rexpValueAdded" runat="server" ControlToValidate="txtValueAdded" ValidationExpression=".*" />
     <asp:RegularExpressionValidator ID="rexpRate" runat="server" ControlToValidate="txtRate" ValidationExpression=".*" />
-    <asp:TextBox ID="txtNotas" runat="server" />
-    <asp:TextBox ID="txtHtscode" runat="server" OnTextChanged="txtHtscode_TextChanged" />
+    Notas <asp:TextBox ID="txtNotas" runat="server" />
+    Htscode <asp:TextBox ID="txtHtscode" runat="server" OnTextChanged="txtHtscode_TextChanged" />
     <asp:HiddenField ID="hdnIdFraction" runat="server" Value="-1" />
-    <asp:TextBox ID="txtCantidadUMT" runat="server" />
+    Cantidad UMT <asp:TextBox ID="txtCantidadUMT" runat="server" />
     <asp:HiddenField ID="hdnUMTObligatorio" runat="server" />
-    <asp:DropDownList ID="cmbUMT" runat="server" OnSelectedIndexChanged="cmbUMT_SelectedIndexChanged" />
-    <asp:TextBox ID="txtBrand" runat="server" />
-    <asp:TextBox ID="txtTitle" runat="server" />
-    <asp:DropDownList ID="ddlState" runat="server" />
+    UMT <asp:DropDownList ID="cmbUMT" runat="server" OnSelectedIndexChanged="cmbUMT_SelectedIndexChanged" />
+    Brand <asp:TextBox ID="txtBrand" runat="server" />
+    Title <asp:TextBox ID="txtTitle" runat="server" />
+    State <asp:DropDownList ID="ddlState" runat="server" />
     <obougrid:Grid ID="grdReleases" runat="server" />
-    <asp:TextBox ID="txtModel" runat="server" />
-    <asp:TextBox ID="txtSubmodel" runat="server" />
-    <asp:TextBox ID="txtBundles" runat="server" />
+    Model <asp:TextBox ID="txtModel" runat="server" />
+    Submodel <asp:TextBox ID="txtSubmodel" runat="server" />
+    Bundles <asp:TextBox ID="txtBundles" runat="server" />
     <asp:RegularExpressionValidator ID="revTxtBundles" runat="server" ControlToValidate="txtBundles" ValidationExpression=".*" />
     <table><tr><td id="tdrblshowweight" runat="server"></td></tr></table>
-    <asp:RadioButtonList ID="rblShowWeight" runat="server" />
+    Show weight <asp:RadioButtonList ID="rblShowWeight" runat="server" />
     <asp:HiddenField ID="hdnShowWeight" runat="server" />
-    <asp:TextBox ID="txtWeight" runat="server" />
+    Weight <asp:TextBox ID="txtWeight" runat="server" />
     <asp:RegularExpressionValidator ID="revTxtWeight" runat="server" ControlToValidate="txtWeight" ValidationExpression=".*" />
     <table><tr id="TrNetWeight" runat="server"><td></td></tr></table>
-    <asp:TextBox ID="txtNetWeight" runat="server" />
+    Net weight <asp:TextBox ID="txtNetWeight" runat="server" />
     <asp:RegularExpressionValidator ID="revTxtNetWeight" runat="server" ControlToValidate="txtNetWeight" ValidationExpression=".*" />
     <table><tr id="TrPercentWeight" runat="server"><td></td></tr></table>
-    <asp:TextBox ID="txtPackagePercentWeight" runat="server" />
+    Package percent weight <asp:TextBox ID="txtPackagePercentWeight" runat="server" />
     <asp:RegularExpressionValidator ID="revTxtPackagePercentWeight" runat="server" ControlToValidate="txtPackagePercentWeight" ValidationExpression=".*" />
-    <asp:DropDownList ID="ddlCOO" runat="server" />
+    COO <asp:DropDownList ID="ddlCOO" runat="server" />
     <asp:Label ID="lblCOO" runat="server" />
     <asp:HiddenField ID="hdnIdCOO" runat="server" />
-    <asp:DropDownList ID="ddlPackage" runat="server" />
+    Package <asp:DropDownList ID="ddlPackage" runat="server" />
     <div id="lblSerialNumbersTittle" runat="server"></div>
     <table id="tblServices" runat="server"><tr><td></td></tr></table>
     <asp:UpdatePanel ID="UpdatePanelTxtSeries" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:TextBox ID="TxtSeries" runat="server" />
-    <asp:Button ID="ButtonAddSerie" runat="server" OnClick="ButtonAddSerie_Click" />
-    <asp:Button ID="ButtonDeleteAllSerie" runat="server" OnClick="ButtonDeleteAllSerie_Click" />
+    Series <asp:TextBox ID="TxtSeries" runat="server" />
+    <asp:Button ID="ButtonAddSerie" Text="Add serie" runat="server" OnClick="ButtonAddSerie_Click" />
+    <asp:Button ID="ButtonDeleteAllSerie" Text="Delete all serie" runat="server" OnClick="ButtonDeleteAllSerie_Click" />
     <asp:Label ID="Label1" runat="server" />
     <asp:UpdatePanel ID="UpdatePaneGrdSerialNumbers" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <obougrid:Grid ID="grdSerialNumbers" runat="server" AutoGenerateColumns="false" OnDeleteCommand="grdSerialNumbers_delete">
@@ -131,10 +131,10 @@
     <asp:HiddenField ID="hdnUpdateTaxesLst" runat="server" />
     <asp:HiddenField ID="hdnDeleteOriginalTaxesLst" runat="server" />
     <div id="lblAccessories" runat="server"></div>
-    <asp:TextBox ID="txtAccessories" runat="server" />
+    Accessories <asp:TextBox ID="txtAccessories" runat="server" />
     <asp:UpdatePanel ID="udpButtons" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnValidatePartServer" runat="server" OnClick="btnValidatePartServer_Click" />
-    <asp:Button ID="btnValidateModelServer" runat="server" OnClick="btnValidateModelServer_Click" />
+    <asp:Button ID="btnValidatePartServer" Text="Validate part server" runat="server" OnClick="btnValidatePartServer_Click" />
+    <asp:Button ID="btnValidateModelServer" Text="Validate model server" runat="server" OnClick="btnValidateModelServer_Click" />
     <asp:HiddenField ID="hdnNewSerialNumbersLst" runat="server" />
 <script type="text/javascript">
 function ValidatePart(idPart) {

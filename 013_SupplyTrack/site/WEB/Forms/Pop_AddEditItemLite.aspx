@@ -9,110 +9,110 @@
     <asp:HiddenField ID="hdnDetalleFactura" runat="server" />
     <asp:HiddenField ID="hdnSeries" runat="server" />
     <asp:Label ID="lblMessage" runat="server" />
-    <asp:Button ID="btnClear" runat="server" OnClick="btnClear_OnClick" />
-    <asp:Button ID="btnClose" runat="server" />
+    <asp:Button ID="btnClear" Text="Clear" runat="server" OnClick="btnClear_OnClick" />
+    <asp:Button ID="btnClose" Text="Close" runat="server" />
     <asp:UpdatePanel ID="upSearch" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:TextBox ID="txtParteModelo" runat="server" />
     <asp:HiddenField ID="hdnIdPartModel" runat="server" />
     <asp:HiddenField ID="hdnNumeroParteModelo" runat="server" />
     <asp:RequiredFieldValidator ID="reqParteModelo" runat="server" ControlToValidate="txtParteModelo" />
-    <asp:TextBox ID="txtParteProveedor" runat="server" />
+    Parte proveedor <asp:TextBox ID="txtParteProveedor" runat="server" />
     <asp:HiddenField ID="hdnIdParteXProveedor" runat="server" />
     <asp:HiddenField ID="hdnParteProveedor" runat="server" />
     <asp:Image ID="imgWarningCurrency" runat="server" />
     <asp:Label ID="lblHazmat" runat="server" />
     <asp:UpdatePanel ID="upDetail" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblDescParteEs" runat="server" />
-    <asp:TextBox ID="txtDescParteEs" runat="server" />
+    Desc parte es <asp:TextBox ID="txtDescParteEs" runat="server" />
     <asp:RequiredFieldValidator ID="reqDescParteEs" runat="server" ControlToValidate="txtDescParteEs" />
     <asp:Label ID="lblDescParteEn" runat="server" />
-    <asp:TextBox ID="txtDescParteEn" runat="server" />
+    Desc parte en <asp:TextBox ID="txtDescParteEn" runat="server" />
     <asp:RequiredFieldValidator ID="reqDescParteEn" runat="server" ControlToValidate="txtDescParteEn" />
     <asp:Label ID="lblCantidadUMC" runat="server" />
-    <asp:TextBox ID="txtCantidadUMC" runat="server" />
+    Cantidad UMC <asp:TextBox ID="txtCantidadUMC" runat="server" />
     <asp:HiddenField ID="hdnNetWeight" runat="server" />
     <asp:HiddenField ID="hdnGrossWeight" runat="server" />
     <asp:RequiredFieldValidator ID="reqCantUMC" runat="server" ControlToValidate="txtCantidadUMC" />
     <asp:RegularExpressionValidator ID="revCMUQuantity" runat="server" ControlToValidate="txtCantidadUMT" ValidationExpression=".*" />
     <asp:Label ID="lblCantidadUMP" runat="server" />
-    <asp:TextBox ID="txtCantidadUMP" runat="server" />
+    Cantidad UMP <asp:TextBox ID="txtCantidadUMP" runat="server" />
     <asp:RequiredFieldValidator ID="reqCantUMP" runat="server" ControlToValidate="txtCantidadUMP" />
     <asp:RegularExpressionValidator ID="revPMUQuantity" runat="server" ControlToValidate="txtCantidadUMT" ValidationExpression=".*" />
     <asp:Label ID="lblFraccion" runat="server" />
-    <asp:TextBox ID="txtFraccion" runat="server" OnTextChanged="txtFraccion_TextChanged" />
+    Fraccion <asp:TextBox ID="txtFraccion" runat="server" OnTextChanged="txtFraccion_TextChanged" />
     <asp:RequiredFieldValidator ID="reqFraccion" runat="server" ControlToValidate="txtFraccion" />
     <asp:RegularExpressionValidator ID="RegExFraccion" runat="server" ControlToValidate="txtFraccion" ValidationExpression=".*" />
     <asp:Label ID="lblPrecioUnitario" runat="server" />
-    <asp:TextBox ID="txtPrecioUnitario" runat="server" />
+    Precio unitario <asp:TextBox ID="txtPrecioUnitario" runat="server" />
     <asp:RequiredFieldValidator ID="reqPrecioUni" runat="server" ControlToValidate="txtPrecioUnitario" />
     <asp:RegularExpressionValidator ID="revUnitaryPrice" runat="server" ControlToValidate="txtPrecioUnitario" ValidationExpression=".*" />
     <asp:Label ID="lblUMC" runat="server" />
-    <asp:DropDownList ID="ddlUMC" runat="server" OnSelectedIndexChanged="ddlUMC_SelectedIndexChanged" />
+    UMC <asp:DropDownList ID="ddlUMC" runat="server" OnSelectedIndexChanged="ddlUMC_SelectedIndexChanged" />
     <asp:HiddenField ID="hdnUMC" runat="server" />
     <asp:RequiredFieldValidator ID="reqUMC" runat="server" ControlToValidate="ddlUMC" />
     <asp:Label ID="lblUMP" runat="server" />
-    <asp:DropDownList ID="ddlUMP" runat="server" />
+    UMP <asp:DropDownList ID="ddlUMP" runat="server" />
     <asp:HiddenField ID="hdnUMP" runat="server" />
     <asp:RequiredFieldValidator ID="redUMP" runat="server" ControlToValidate="ddlUMP" />
     <asp:Label ID="lblUMO" runat="server" />
-    <asp:DropDownList ID="ddlUMO" runat="server" OnSelectedIndexChanged="ddlUMO_SelectedIndexChanged" />
+    UMO <asp:DropDownList ID="ddlUMO" runat="server" OnSelectedIndexChanged="ddlUMO_SelectedIndexChanged" />
     <asp:HiddenField ID="hdnUMO" runat="server" />
     <asp:RequiredFieldValidator ID="reqUMO" runat="server" ControlToValidate="ddlUMO" />
     <asp:Label ID="lblCantidadUMT" runat="server" />
-    <asp:TextBox ID="txtCantidadUMT" runat="server" />
+    Cantidad UMT <asp:TextBox ID="txtCantidadUMT" runat="server" />
     <asp:RequiredFieldValidator ID="reqCantidadUMT" runat="server" ControlToValidate="txtCantidadUMT" />
     <asp:RegularExpressionValidator ID="regCantidadUMT" runat="server" ControlToValidate="txtCantidadUMT" ValidationExpression=".*" />
     <asp:Label ID="lblItem" runat="server" />
-    <asp:TextBox ID="txtItem" runat="server" />
+    Item <asp:TextBox ID="txtItem" runat="server" />
     <asp:RegularExpressionValidator ID="RegExItem" runat="server" ControlToValidate="txtItem" ValidationExpression=".*" />
     <asp:Label ID="lblPaisOrigen" runat="server" />
-    <asp:DropDownList ID="ddlPaisOrigen" runat="server" />
+    Pais origen <asp:DropDownList ID="ddlPaisOrigen" runat="server" />
     <asp:HiddenField ID="hdnPO" runat="server" />
     <asp:RequiredFieldValidator ID="reqPais" runat="server" ControlToValidate="ddlPaisOrigen" />
     <asp:Label ID="lblMarca" runat="server" />
-    <asp:TextBox ID="txtMarca" runat="server" />
+    Marca <asp:TextBox ID="txtMarca" runat="server" />
     <asp:Label ID="lblNumeroReferencia" runat="server" />
-    <asp:TextBox ID="txtNumeroReferencia" runat="server" />
+    Numero referencia <asp:TextBox ID="txtNumeroReferencia" runat="server" />
     <asp:Label ID="lblSubModelo" runat="server" />
-    <asp:TextBox ID="txtSubModelo" runat="server" />
+    Sub modelo <asp:TextBox ID="txtSubModelo" runat="server" />
     <asp:Label ID="lblModelo" runat="server" />
-    <asp:TextBox ID="txtModelo" runat="server" />
+    Modelo <asp:TextBox ID="txtModelo" runat="server" />
     <asp:Label ID="lblPeso" runat="server" />
-    <asp:TextBox ID="txtPeso" runat="server" />
+    Peso <asp:TextBox ID="txtPeso" runat="server" />
     <asp:Label ID="lblPaquetes" runat="server" />
-    <asp:TextBox ID="txtPaquetes" runat="server" />
+    Paquetes <asp:TextBox ID="txtPaquetes" runat="server" />
     <asp:RegularExpressionValidator ID="RegExPaquetes" runat="server" ControlToValidate="txtPaquetes" ValidationExpression=".*" />
     <asp:Label ID="lblEmpaque" runat="server" />
-    <asp:DropDownList ID="ddlEmpaque" runat="server" />
+    Empaque <asp:DropDownList ID="ddlEmpaque" runat="server" />
     <asp:HiddenField ID="hdnEmpaque" runat="server" />
     <asp:Label ID="lblPesoNeto" runat="server" />
-    <asp:TextBox ID="txtPesoNeto" runat="server" />
+    Peso neto <asp:TextBox ID="txtPesoNeto" runat="server" />
     <asp:RegularExpressionValidator ID="RegExPesoNeto" runat="server" ControlToValidate="txtPesoNeto" ValidationExpression=".*" />
     <asp:Label ID="Label2" runat="server" />
     <table id="tblServices" runat="server"><tr><td></td></tr></table>
     <asp:UpdatePanel ID="UpdatePanelTxtSeries" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:TextBox ID="txtNumerosSerie" runat="server" />
-    <asp:Button ID="ButtonAddSerie" runat="server" OnClick="ButtonAddSerie_Click" />
-    <asp:Button ID="ButtonDeleteAllSerie" runat="server" OnClick="ButtonDeleteAllSerie_Click" />
+    Numeros serie <asp:TextBox ID="txtNumerosSerie" runat="server" />
+    <asp:Button ID="ButtonAddSerie" Text="Add serie" runat="server" OnClick="ButtonAddSerie_Click" />
+    <asp:Button ID="ButtonDeleteAllSerie" Text="Delete all serie" runat="server" OnClick="ButtonDeleteAllSerie_Click" />
     <asp:Label ID="Label1" runat="server" />
     <asp:UpdatePanel ID="UpdatePaneGrdSerialNumbers" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:GridView ID="grdSerialNumbers" runat="server" AutoGenerateColumns="true" OnRowCommand="grdSerialNumbers_OnRowCommand" OnPageIndexChanging="grdSerialNumbers_OnPageIndexChanging" />
     <asp:HiddenField ID="hdnCurrentSerialNumbersLst" runat="server" />
     <asp:HiddenField ID="hdnDeletedOriginalSerialNumbersLst" runat="server" />
     <table><tr id="tasaLbl" runat="server"><td></td></tr></table>
-    <asp:RadioButtonList ID="rblTasaVA" runat="server" />
+    Tasa VA <asp:RadioButtonList ID="rblTasaVA" runat="server" />
     <asp:Label ID="lblImpuestos" runat="server" />
     <asp:Label ID="lblAccesorios" runat="server" />
     <table><tr id="tasaTxt" runat="server"><td></td></tr></table>
-    <asp:TextBox ID="txtTasaVA" runat="server" />
-    <asp:TextBox ID="txtImpuestos" runat="server" />
+    Tasa VA <asp:TextBox ID="txtTasaVA" runat="server" />
+    Impuestos <asp:TextBox ID="txtImpuestos" runat="server" />
     <asp:RegularExpressionValidator ID="RegExImpuestos" runat="server" ControlToValidate="txtImpuestos" ValidationExpression=".*" />
-    <asp:TextBox ID="txtAccesorios" runat="server" />
+    Accesorios <asp:TextBox ID="txtAccesorios" runat="server" />
     <asp:UpdatePanel ID="botonesGuardado" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <input type="button" id="btnSave" runat="server" CausesValidation="false" OnServerClick="btnSave_Click" />
-    <input type="button" id="btnSaveClose" runat="server" CausesValidation="false" OnServerClick="btnSaveClose_OnClick" />
+    <input type="button" id="btnSave" value="Save" runat="server" CausesValidation="false" OnServerClick="btnSave_Click" />
+    <input type="button" id="btnSaveClose" value="Save close" runat="server" CausesValidation="false" OnServerClick="btnSaveClose_OnClick" />
     <asp:UpdatePanel ID="gridDet" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:CheckBox ID="chkDeleteAll" runat="server" />
+    Delete all <asp:CheckBox ID="chkDeleteAll" runat="server" />
     <obougrid:Grid ID="grdInvoiceDetails" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdInvoiceDetails_OnRowDataBound" OnDataBound="grdInvoiceDetails_OnDataBound">
       <Columns>
         <obougrid:Column DataField="IdDetalleFactura"><TemplateSettings TemplateId="IdDetalleFacturaMultiDelete" /></obougrid:Column>
@@ -158,7 +158,7 @@
       <Templates>
         <obougrid:GridTemplate ID="IdDetalleFacturaMultiDelete" runat="server"><Template><asp:HiddenField ID="hdfIdDetalleFacturaMultiDeleteMode" runat="server" Value='<%# Container.Value %>' /><%# Container.Value %></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="tplHzmt" runat="server"><Template><asp:HiddenField ID="hdnHazmatDet" runat="server" Value='<%# Container.Value %>' /></Template></obougrid:GridTemplate>
-        <obougrid:GridTemplate ID="tpExcept" runat="server"><Template><asp:Button ID="btnExceptionDetail" runat="server" /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="tpExcept" runat="server"><Template><asp:Button ID="btnExceptionDetail" Text="Exception detail" runat="server" /></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="tpItem" runat="server"><Template><asp:HiddenField ID="hdnItemDet" runat="server" Value='<%# Container.Value %>' /><%# Container.Value %></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="tplNumeroOrden" runat="server"><Template><input type="button" id="lknOrdenCompra" runat="server" value='<%# Container.Value %>' /></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="tplFraccion" runat="server"><Template><asp:HiddenField ID="hdnFraccDet" runat="server" Value='<%# Container.Value %>' /><%# Container.Value %></Template></obougrid:GridTemplate>
@@ -176,7 +176,7 @@
         <obougrid:GridTemplate ID="tplVA" runat="server"><Template><asp:HiddenField ID="hdnValorAgrDet" runat="server" Value='<%# Container.Value %>' /><%# Container.Value %></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="tplTotal" runat="server"><Template><asp:HiddenField ID="hdnTotalDet" runat="server" Value='<%# Container.Value %>' /><%# Container.Value %></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="EditMode" runat="server"><Template><asp:Button ID="btnEdit" runat="server" OnCommand="btnEdit_Click" /></Template></obougrid:GridTemplate>
-        <obougrid:GridTemplate ID="tplChkDetail" runat="server"><Template><asp:CheckBox ID="chkMultiDelete" runat="server" /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="tplChkDetail" runat="server"><Template>Multi delete <asp:CheckBox ID="chkMultiDelete" runat="server" /></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="tplUMT" runat="server"><Template><asp:HiddenField ID="hdnUMTDet" runat="server" Value='<%# Container.Value %>' /></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="tplIdPart" runat="server"><Template><asp:HiddenField ID="hdnIdPartDet" runat="server" Value='<%# Container.Value %>' /></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="tplUMC" runat="server"><Template><asp:HiddenField ID="hdnIdUMCDet" runat="server" Value='<%# Container.Value %>' /></Template></obougrid:GridTemplate>
@@ -194,8 +194,8 @@
         <obougrid:GridTemplate ID="tplRate" runat="server"><Template><asp:HiddenField ID="hdnRateDet" runat="server" Value='<%# Container.Value %>' /></Template></obougrid:GridTemplate>
       </Templates>
     </obougrid:Grid>
-    <input type="button" id="btnAddItem" runat="server" CausesValidation="false" OnServerClick="btnAddItem_Click" />
-    <input type="button" id="btnDeleteItemSelected" runat="server" CausesValidation="false" OnServerClick="btnDeleteItemSelected_Click" />
+    <input type="button" id="btnAddItem" value="Add item" runat="server" CausesValidation="false" OnServerClick="btnAddItem_Click" />
+    <input type="button" id="btnDeleteItemSelected" value="Delete item selected" runat="server" CausesValidation="false" OnServerClick="btnDeleteItemSelected_Click" />
     <uc:ModalProgress ID="ModalProgress1" runat="server" />
 <script type="text/javascript">
 function openOrden(url) { stOpenWindow(url, 900, 600); }

@@ -48,14 +48,14 @@
           <asp:TextBox ID="txtUnitaryPrice" runat="server" />
         </ItemTemplate></asp:TemplateField>
         <asp:TemplateField><ItemTemplate>
-          <asp:DropDownList ID="cmbMethodType" runat="server" />
-          <div id="divInsurance" runat="server"><uc:SupplyTrackSearchInsurance ID="ssInsurance" runat="server" /></div>
-          <div id="divTPSInvoice" runat="server"><uc:SupplyTrackSearchTPSInvoice ID="ssTPSInvoice" runat="server" /></div>
-          <div id="divBL" runat="server"><uc:SupplyTrackSearchBL ID="ssBL" runat="server" /></div>
-          <div id="divPedimento" runat="server"><uc:SupplyTrackSearchPedimento ID="ssPedimento" runat="server" /></div>
-          <div id="divInvoice" runat="server"><uc:SupplyTrackSearchInvoice ID="ssInvoice" runat="server" /></div>
-          <div id="divWMSReception" runat="server"><uc:SupplyTrackSearchWMSReception ID="ssReception" runat="server" /></div>
-          <div id="divCargoRelease" runat="server"><uc:SupplyTrackSearchCargoRelease ID="ssCargoRelease" runat="server" /></div>
+          Method type <asp:DropDownList ID="cmbMethodType" runat="server" />
+          <div id="divInsurance" runat="server">Insurance <uc:SupplyTrackSearchInsurance ID="ssInsurance" runat="server" /></div>
+          <div id="divTPSInvoice" runat="server">TPS invoice <uc:SupplyTrackSearchTPSInvoice ID="ssTPSInvoice" runat="server" /></div>
+          <div id="divBL" runat="server">BL <uc:SupplyTrackSearchBL ID="ssBL" runat="server" /></div>
+          <div id="divPedimento" runat="server">Pedimento <uc:SupplyTrackSearchPedimento ID="ssPedimento" runat="server" /></div>
+          <div id="divInvoice" runat="server">Invoice <uc:SupplyTrackSearchInvoice ID="ssInvoice" runat="server" /></div>
+          <div id="divWMSReception" runat="server">Reception <uc:SupplyTrackSearchWMSReception ID="ssReception" runat="server" /></div>
+          <div id="divCargoRelease" runat="server">Cargo release <uc:SupplyTrackSearchCargoRelease ID="ssCargoRelease" runat="server" /></div>
         </ItemTemplate></asp:TemplateField>
       </Columns>
     </asp:GridView>
@@ -72,7 +72,7 @@
     <table><tr><td id="tdSearchOrder" runat="server"></td></tr></table>
     <table><tr><td id="tdSearchService" runat="server"></td></tr></table>
     <asp:TextBox ID="txtSearchOrder" runat="server" />
-    <asp:TextBox ID="txtSearchService" runat="server" />
+    Search service <asp:TextBox ID="txtSearchService" runat="server" />
 <script type="text/javascript">
 function cmbMethodType_OnClientChange(combo) {
     var amount = combo.closest('tr').querySelector('input[id$="txtAmount"]');

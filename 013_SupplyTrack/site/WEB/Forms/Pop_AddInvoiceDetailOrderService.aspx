@@ -5,7 +5,7 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:UpdatePanel ID="udpPage" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblErrorMessage" runat="server" />
-    <input type="button" id="btnClose" runat="server" />
+    <input type="button" id="btnClose" value="Close" runat="server" />
     <asp:UpdatePanel ID="upOrders" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <obougrid:Grid ID="grdOrders" runat="server" AutoGenerateColumns="false" OnSelect="grdOrders_Select">
       <Columns>
@@ -14,18 +14,18 @@
         <obougrid:Column DataField="Supplier" />
       </Columns>
     </obougrid:Grid>
-    <asp:GridView ID="grdDetails" runat="server" AutoGenerateColumns="true" OnOnRowDataBound="grdDetails_OnRowDataBound"><Columns><asp:TemplateField><ItemTemplate><asp:Button ID="btnCause" runat="server" OnClick="btnCause_Click" /></ItemTemplate></asp:TemplateField></Columns></asp:GridView>
+    <asp:GridView ID="grdDetails" runat="server" AutoGenerateColumns="true" OnOnRowDataBound="grdDetails_OnRowDataBound"><Columns><asp:TemplateField><ItemTemplate><asp:Button ID="btnCause" Text="Cause" runat="server" OnClick="btnCause_Click" /></ItemTemplate></asp:TemplateField></Columns></asp:GridView>
     <asp:HiddenField ID="hdnInvoiceDate" runat="server" />
     <asp:HiddenField ID="hdnIdSupplier" runat="server" />
-    <asp:Button ID="btnContract" runat="server" OnClick="btnContract_Click" />
+    <asp:Button ID="btnContract" Text="Contract" runat="server" OnClick="btnContract_Click" />
     <asp:HiddenField ID="hdnRowDetailClientName" runat="server" />
-    <asp:Button ID="btnAddService" runat="server" OnClick="btnAddService_Click" />
+    <asp:Button ID="btnAddService" Text="Add service" runat="server" OnClick="btnAddService_Click" />
     <dramwind:Dialog ID="dlgForumCreate" runat="server" />
     <asp:DropDownList ID="ddlCausa" runat="server" />
     <asp:CompareValidator ID="cmvCausa" runat="server" ControlToValidate="ddlCausa" Operator="DataTypeCheck" Type="String" />
-    <asp:DropDownList ID="DropDownCauseFactor" runat="server" />
+    Cause factor <asp:DropDownList ID="DropDownCauseFactor" runat="server" />
     <asp:CompareValidator ID="CmvCauseFactor" runat="server" ControlToValidate="DropDownCauseFactor" Operator="DataTypeCheck" Type="String" />
-    <asp:TextBox ID="txtObservations" runat="server" />
-    <asp:Button ID="btnApplyEx" runat="server" OnClick="btnApplyEx_Click" />
+    Observations <asp:TextBox ID="txtObservations" runat="server" />
+    <asp:Button ID="btnApplyEx" Text="Apply ex" runat="server" OnClick="btnApplyEx_Click" />
     <asp:Label ID="lblMessageCritical" runat="server" />
 </asp:Content>

@@ -5,27 +5,27 @@
 <%-- Pop_AddInvoicesToRemesas (module 03). --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
-    <asp:Button ID="btnCloseGeneric" runat="server" />
-    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
+    <asp:Button ID="btnCloseGeneric" Text="Close generic" runat="server" />
+    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
     <div id="lblTitulo" runat="server"></div>
     <asp:HiddenField ID="hdnIdPrepedimento" runat="server" />
     <asp:Label ID="lblBusqueda" runat="server" />
-    <asp:RadioButtonList ID="rblTipoBusqueda" runat="server" AutoPostBack="true" RepeatDirection="Horizontal" OnSelectedIndexChanged="rblTipoBusqueda_SelectedIndexChanged"><asp:ListItem Value="F" Selected="True" Text="<%$ Resources:SupplyTrack, Invoice %>" /><asp:ListItem Value="T" Text="<%$ Resources:SupplyTrack, Traffic %>" /><asp:ListItem Value="E" Text="<%$ Resources:SupplyTrack, Shipment %>" /></asp:RadioButtonList>
+    Tipo busqueda <asp:RadioButtonList ID="rblTipoBusqueda" runat="server" AutoPostBack="true" RepeatDirection="Horizontal" OnSelectedIndexChanged="rblTipoBusqueda_SelectedIndexChanged"><asp:ListItem Value="F" Selected="True" Text="<%$ Resources:SupplyTrack, Invoice %>" /><asp:ListItem Value="T" Text="<%$ Resources:SupplyTrack, Traffic %>" /><asp:ListItem Value="E" Text="<%$ Resources:SupplyTrack, Shipment %>" /></asp:RadioButtonList>
     <div id="BuscarPorFactura" runat="server"></div>
-    <uc:SupplyTrackAutoCompleteRemesasWebFormFolder ID="txtRemesasNumber" runat="server" WebServiceType="RemesasNumber" />
-    <asp:TextBox ID="txtInvoiceNumber" runat="server" />
-    <asp:TextBox ID="txtSupplierCustomer" runat="server" />
-    <asp:TextBox ID="txteDocument" runat="server" />
+    Remesas number <uc:SupplyTrackAutoCompleteRemesasWebFormFolder ID="txtRemesasNumber" runat="server" WebServiceType="RemesasNumber" />
+    Invoice number <asp:TextBox ID="txtInvoiceNumber" runat="server" />
+    Supplier customer <asp:TextBox ID="txtSupplierCustomer" runat="server" />
+    Txte document <asp:TextBox ID="txteDocument" runat="server" />
     <div id="BuscarPorTrafico" runat="server"></div>
-    <asp:TextBox ID="txtNumeroTrafico" runat="server" />
+    Numero trafico <asp:TextBox ID="txtNumeroTrafico" runat="server" />
     <input type="hidden" id="txtIdNumeroTrafico" runat="server" />
     <div id="BuscarPorEmbarque" runat="server"></div>
-    <asp:TextBox ID="txtNumeroEmbarque" runat="server" />
+    Numero embarque <asp:TextBox ID="txtNumeroEmbarque" runat="server" />
     <input type="hidden" id="txtIdNumeroEmbarque" runat="server" />
     <asp:PlaceHolder ID="phBotones" runat="server" />
-    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
-    <asp:Button ID="btnAddAndClose" runat="server" OnClick="btnAddAndClose_Click" />
-    <asp:Button ID="btnCancel" runat="server" OnClick="btnCancel_Click" />
+    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
+    <asp:Button ID="btnAddAndClose" Text="Add and close" runat="server" OnClick="btnAddAndClose_Click" />
+    <asp:Button ID="btnCancel" Text="Cancel" runat="server" OnClick="btnCancel_Click" />
     <asp:UpdatePanel ID="IdMEssageError" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <asp:CustomValidator ID="custError" runat="server" />
     </ContentTemplate></asp:UpdatePanel>
@@ -67,15 +67,15 @@
                 <asp:TextBox ID="txtCantidadUMC" runat="server" />
                 <asp:RequiredFieldValidator ID="rfvCantidadUMC" runat="server" ControlToValidate="txtCantidadUMC" Enabled="false" />
                 <asp:RequiredFieldValidator ID="rfv2CantidadUMC" runat="server" ControlToValidate="txtCantidadUMC" Enabled="false" />
-                <asp:DropDownList ID="ddlUMC" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlUMC_SelectedIndexChanged" />
+                UMC <asp:DropDownList ID="ddlUMC" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlUMC_SelectedIndexChanged" />
                 <asp:RequiredFieldValidator ID="rfvUMC" runat="server" ControlToValidate="ddlUMC" InitialValue="-1" Enabled="false" />
                 <asp:RequiredFieldValidator ID="rfv2UMC" runat="server" ControlToValidate="ddlUMC" InitialValue="-1" Enabled="false" />
-                <asp:Button ID="btnException" runat="server" />
+                <asp:Button ID="btnException" Text="Exception" runat="server" />
               </ItemTemplate></asp:TemplateField>
               <asp:TemplateField><ItemTemplate><asp:Label ID="lblTotal" runat="server" Text='<%# Eval("Total") %>' /></ItemTemplate></asp:TemplateField>
               <asp:TemplateField><ItemTemplate>
                 <asp:Button ID="btnDeleteRelInvoiceDetailToRemesa" runat="server" CommandName="DeleteInvoiceDetail" Visible="false" />
-                <asp:Button ID="btnEdit" runat="server" CommandName="Edit" />
+                <asp:Button ID="btnEdit" Text="Edit" runat="server" CommandName="Edit" />
               </ItemTemplate></asp:TemplateField>
             </Columns>
           </asp:GridView>

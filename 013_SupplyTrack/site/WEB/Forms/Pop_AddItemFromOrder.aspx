@@ -7,8 +7,8 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:UpdatePanel ID="udpTitle" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="OrdenesCompra" runat="server" />
-    <asp:Button ID="btnClear" runat="server" OnClick="btnClear_OnClick" />
-    <asp:Button ID="btnClose" runat="server" />
+    <asp:Button ID="btnClear" Text="Clear" runat="server" OnClick="btnClear_OnClick" />
+    <asp:Button ID="btnClose" Text="Close" runat="server" />
     <asp:UpdatePanel ID="udpSearchOrder" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblSearchOrderTitle" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblSearchOrderTitle" runat="server" />
@@ -16,7 +16,7 @@
     <asp:Label ID="lblSearchOrderFormat" runat="server" />
     <asp:TextBox ID="txtSearchOrderAutoComplete" runat="server" />
     <asp:HiddenField ID="hdfIdOrderAutoComplete" runat="server" />
-    <asp:Button ID="btnSelectOrden" runat="server" OnClick="btnSelectOrden_OnClick" />
+    <asp:Button ID="btnSelectOrden" Text="Select orden" runat="server" OnClick="btnSelectOrden_OnClick" />
     <asp:UpdatePanel ID="udpOrderDetails" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblOrderDetailsTitle" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblOrderDetailsTitle" runat="server" />
@@ -61,7 +61,7 @@
     <asp:Label ID="dlgLabelQuantityPO" runat="server" />
     <asp:Label ID="dlgLabelUnitMeasurePO" runat="server" />
     <asp:TextBox ID="dlgTxtConvertionFactor" runat="server" />
-    <asp:DropDownList ID="cmbUMT" runat="server" />
+    UMT <asp:DropDownList ID="cmbUMT" runat="server" />
     <asp:Label ID="dlglblMessage" runat="server" />
     <uc:ModalProgress ID="ModalProgress1" runat="server" />
 </asp:Content>

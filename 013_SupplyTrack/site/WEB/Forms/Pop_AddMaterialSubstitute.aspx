@@ -4,29 +4,29 @@
 <%-- Pop_AddMaterialSubstitute (module 07): a substitute of a bill-of-materials element (IdMS) or one to change (IdSub). --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="scmPopSub" runat="server" />
-    <input type="button" id="btnClose" runat="server" />
+    <input type="button" id="btnClose" value="Close" runat="server" />
     <asp:UpdatePanel ID="pnlControlsSub" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblMaterial" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtMaterialSubstitute" runat="server" OnSelect="txtMaterialSubstitute_Select" WebServiceType="PartModel" />
+    Material substitute <uc:SupplyTrackAutocompleteAdd ID="txtMaterialSubstitute" runat="server" OnSelect="txtMaterialSubstitute_Select" WebServiceType="PartModel" />
     <asp:Label ID="lblDescriptionMaterial" runat="server" />
     <asp:Label ID="lblDescriptionSubstitute" runat="server" />
-    <asp:TextBox ID="txtRequiredQty" runat="server" />
+    Required qty <asp:TextBox ID="txtRequiredQty" runat="server" />
     <div id="labelUnidadM1" runat="server"></div>
     <asp:CompareValidator ID="cvRequiredQty" runat="server" ControlToValidate="txtRequiredQty" Operator="DataTypeCheck" Type="String" />
     <asp:RegularExpressionValidator ID="revRequiredQty" runat="server" ControlToValidate="txtRequiredQty" ValidationExpression=".*" />
     <asp:RequiredFieldValidator ID="rfvRequieredQty" runat="server" ControlToValidate="txtRequiredQty" />
-    <asp:TextBox ID="txtScrapQty" runat="server" />
+    Scrap qty <asp:TextBox ID="txtScrapQty" runat="server" />
     <div id="labelUnidadM2" runat="server"></div>
     <asp:RegularExpressionValidator ID="revScrapQty" runat="server" ControlToValidate="txtScrapQty" ValidationExpression=".*" />
     <asp:RequiredFieldValidator ID="rfvScrapQty" runat="server" ControlToValidate="txtScrapQty" />
-    <asp:TextBox ID="txtWasteQty" runat="server" />
+    Waste qty <asp:TextBox ID="txtWasteQty" runat="server" />
     <div id="labelUnidadM3" runat="server"></div>
     <asp:RegularExpressionValidator ID="revWasteQty" runat="server" ControlToValidate="txtWasteQty" ValidationExpression=".*" />
     <asp:RequiredFieldValidator ID="rfvWasteQty" runat="server" ControlToValidate="txtWasteQty" />
     <asp:Label ID="lblTotalQty" runat="server" />
     <div id="labelUnidadM4" runat="server"></div>
     <asp:Label ID="lblMessage" runat="server" />
-    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
-    <asp:Button ID="btnCancel" runat="server" />
+    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnCancel" Text="Cancel" runat="server" />
     <suppcont:ScriptSection ID="ScriptSection1" runat="server" />
 </asp:Content>

@@ -2,7 +2,7 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <div id="lblTitulo" runat="server"></div>
     <asp:HiddenField ID="idTransportDocument" runat="server" />
-    <input type="button" id="btnClose" runat="server" />
+    <input type="button" id="btnClose" value="Close" runat="server" />
     <asp:Label ID="lblEquipmentNo" runat="server" />
     <asp:Label ID="lbl_EquipmentNo" runat="server" />
     <asp:Label ID="lblEquipment" runat="server" />
@@ -12,5 +12,5 @@
         <Columns><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /></Columns>
     </asp:GridView>
     <asp:Label ID="lblMessage" runat="server" />
-    <asp:Button ID="btnApply" runat="server" />
+    <asp:Button ID="btnApply" Text="Apply" runat="server" />
 </asp:Content>

@@ -3,18 +3,18 @@
 <%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="scriptManager" runat="server" />
-    <input type="button" id="btnNew" runat="server" />
-    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
+    <input type="button" id="btnNew" value="New" runat="server" />
+    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
     <asp:UpdatePanel ID="udpData" runat="server" OnLoad="udpData_Load"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblPackageType" runat="server" />
     <asp:RadioButtonList ID="rblPartModel" runat="server" OnSelectedIndexChanged="rblPartModel_SelectedIndexChanged" />
     <uc:SupplyTrackSearchPartModel ID="sePartModel" runat="server" />
-    <asp:TextBox ID="txtName" runat="server" />
+    Name <asp:TextBox ID="txtName" runat="server" />
     <asp:RequiredFieldValidator ID="rfvName" runat="server" ControlToValidate="txtName" />
     <asp:RadioButton ID="rdbKilograms" runat="server" />
     <asp:RadioButton ID="rdbPounds" runat="server" />
-    <asp:DropDownList ID="ddlLanguage" runat="server" />
-    <asp:TextBox ID="txtWeightKg" runat="server" />
+    Language <asp:DropDownList ID="ddlLanguage" runat="server" />
+    Weight kg <asp:TextBox ID="txtWeightKg" runat="server" />
     <asp:Label ID="lblWeightKg" runat="server" />
     <asp:TextBox ID="txtWeightLb" runat="server" />
     <asp:Label ID="lblWeightLb" runat="server" />
@@ -26,8 +26,8 @@
     <asp:CompareValidator ID="cmvUseType" runat="server" ControlToValidate="ddlUseType" Operator="DataTypeCheck" Type="String" />
     <asp:RadioButton ID="rdbCm" runat="server" />
     <asp:RadioButton ID="rdbIn" runat="server" />
-    <asp:CheckBox ID="chkActive" runat="server" />
-    <asp:TextBox ID="txtLenghtCm" runat="server" />
+    Active <asp:CheckBox ID="chkActive" runat="server" />
+    Lenght cm <asp:TextBox ID="txtLenghtCm" runat="server" />
     <asp:Label ID="lblLenghtCm" runat="server" />
     <asp:TextBox ID="txtLenghtIn" runat="server" />
     <asp:Label ID="lblLenghtIn" runat="server" />
@@ -52,8 +52,8 @@
     <asp:RegularExpressionValidator ID="revHeightCm" runat="server" ControlToValidate="txtHeightCm" ValidationExpression=".*" />
     <asp:RegularExpressionValidator ID="revHeightIn" runat="server" ControlToValidate="txtHeightIn" ValidationExpression=".*" />
     <asp:UpdatePanel ID="udpButtons" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
-    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
+    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
     <asp:UpdatePanel ID="udpErrors" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblErrors" runat="server" />
     <asp:UpdatePanel ID="udpGrid" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>

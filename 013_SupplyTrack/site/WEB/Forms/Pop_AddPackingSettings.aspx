@@ -12,7 +12,7 @@
     <asp:HiddenField ID="configuration" runat="server" />
     <asp:HiddenField ID="hdnCanAuthorize" runat="server" />
     <asp:HiddenField ID="hdnshowbtnAuthorize" runat="server" />
-    <input type="button" id="btnClose" runat="server" />
+    <input type="button" id="btnClose" value="Close" runat="server" />
     <asp:Label ID="lblPartModel" runat="server" />
     <asp:Label ID="lbl_PartModel" runat="server" />
     <asp:Label ID="lblSupplierCustomer" runat="server" />
@@ -32,15 +32,15 @@
     <asp:TextBox ID="txtPrefix" runat="server" />
     <asp:Label ID="lblMaterial" runat="server" />
     <webc:DropDownListEx ID="ddlMaterial" runat="server" />
-    <asp:Button ID="btnMaterials" runat="server" />
+    <asp:Button ID="btnMaterials" Text="Materials" runat="server" />
     <asp:CompareValidator ID="cvMaterialType" runat="server" ControlToValidate="txtCapacity" Operator="DataTypeCheck" Type="String" />
     <asp:Label ID="lblPackageType" runat="server" />
     <webc:DropDownListEx ID="ddlPackageType" runat="server" OnSelectedIndexChanged="ddlPackageType_SelectedIndexChanged" />
-    <asp:Button ID="btnPackage" runat="server" />
+    <asp:Button ID="btnPackage" Text="Package" runat="server" />
     <asp:CompareValidator ID="cvPackageType" runat="server" ControlToValidate="txtPackagekg" Operator="DataTypeCheck" Type="String" />
     <asp:Label ID="lblUseType" runat="server" />
     <webc:DropDownListEx ID="ddlUseType" runat="server" />
-    <asp:Button ID="btnUse" runat="server" />
+    <asp:Button ID="btnUse" Text="Use" runat="server" />
     <asp:CompareValidator ID="cvUsetype" runat="server" ControlToValidate="txtEndDate" Operator="DataTypeCheck" Type="String" />
     <asp:Label ID="lblPackageTypeTemplate" runat="server" />
     <webc:DropDownListEx ID="ddlPackageTypeTemplate" runat="server" OnSelectedIndexChanged="ddlPackageTypeTemplate_SelectedIndexChanged" />
@@ -147,20 +147,20 @@
     <ajax:ConfirmButtonExtender ID="cbeDelete" runat="server" />
     <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" />
     <asp:Button ID="btnAddConfiguration" runat="server" OnClick="btnAddConfiguration_Click" />
-    <asp:Button ID="btnActivateConfiguration" runat="server" OnClick="btnActivateConfiguration_Click" />
+    <asp:Button ID="btnActivateConfiguration" Text="Activate configuration" runat="server" OnClick="btnActivateConfiguration_Click" />
     <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
     <asp:Button ID="btnDelete" runat="server" OnClick="btnDelete_Click" />
-    <input type="button" id="btnAuthorize" runat="server" />
+    <input type="button" id="btnAuthorize" value="Authorize" runat="server" />
     <dramflyo:Flyout ID="Flyout1" runat="server" />
     <asp:TextBox ID="txtComments" runat="server" />
     <asp:RequiredFieldValidator ID="vldTxtComents" runat="server" ControlToValidate="txtComments" ValidationGroup="Authorize" />
-    <asp:Button ID="btnAuthorizePackage" runat="server" OnClick="btnAuthorizePackage_Click" ValidationGroup="Authorize" />
-    <asp:Button ID="btnRejectPackage" runat="server" OnClick="btnRejectPackage_Click" ValidationGroup="Authorize" />
+    <asp:Button ID="btnAuthorizePackage" Text="Authorize package" runat="server" OnClick="btnAuthorizePackage_Click" ValidationGroup="Authorize" />
+    <asp:Button ID="btnRejectPackage" Text="Reject package" runat="server" OnClick="btnRejectPackage_Click" ValidationGroup="Authorize" />
     <asp:Panel ID="pnlTrvLocation" runat="server" />
     <asp:Literal ID="ctrlTreeView" runat="server" />
     <asp:HiddenField ID="children" runat="server" />
-    <asp:Button ID="btnCatalogs" runat="server" OnClick="btnCatalogs_Click" />
-    <asp:Button ID="btnLoadTree" runat="server" OnClick="btnLoadTree_Click" />
+    <asp:Button ID="btnCatalogs" Text="Catalogs" runat="server" OnClick="btnCatalogs_Click" />
+    <asp:Button ID="btnLoadTree" Text="Load tree" runat="server" OnClick="btnLoadTree_Click" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
 <script type="text/javascript">

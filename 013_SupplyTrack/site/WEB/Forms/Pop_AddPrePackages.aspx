@@ -4,7 +4,7 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:UpdatePanel ID="udpPage" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="lblTitulo" runat="server"></div>
-    <input type="button" id="btnClose" runat="server" />
+    <input type="button" id="btnClose" value="Close" runat="server" />
     <asp:GridView ID="grdPackages" runat="server" AutoGenerateColumns="true" />
     <asp:Label ID="lblMessage" runat="server" />
     <asp:Button ID="btnGenPackages" runat="server" OnClick="btnGenPackages_Click" />

@@ -10,16 +10,16 @@
     <asp:HiddenField ID="idSupplier" runat="server" />
     <asp:HiddenField ID="idCustomer" runat="server" />
     <asp:HiddenField ID="idLocation" runat="server" />
-    <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" />
-    <input type="button" id="btnCerrar" runat="server" />
+    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" />
+    <input type="button" id="btnCerrar" value="Cerrar" runat="server" />
     <asp:Label ID="lblNumero" runat="server" />
     <asp:Label ID="lblRNum" runat="server" />
     <asp:Label ID="lblRazonSoc" runat="server" />
     <asp:Label ID="lblRRazonSoc" runat="server" />
     <asp:Label ID="lblNumUbicacion" runat="server" />
     <asp:TextBox ID="txtNumUbicacion" runat="server" />
-    <asp:Button ID="btnValidateLocation" runat="server" OnClick="btnValidateLocation_Click" />
-    <input type="button" id="btnSearchDestinationLocation" runat="server" />
+    <asp:Button ID="btnValidateLocation" Text="Validate location" runat="server" OnClick="btnValidateLocation_Click" />
+    <input type="button" id="btnSearchDestinationLocation" value="Search destination location" runat="server" />
     <asp:Label ID="lblTipo" runat="server" />
     <asp:Label ID="lblRTipo" runat="server" />
     <asp:Label ID="lblDomicilio" runat="server" />
@@ -36,10 +36,10 @@
     <asp:RadioButton ID="rdbParte" runat="server" GroupName="rdbParteModelo" AutoPostBack="true" OnCheckedChanged="rdbParte_CheckedChanged" />
     <asp:RadioButton ID="rdbModelo" runat="server" GroupName="rdbParteModelo" AutoPostBack="true" OnCheckedChanged="rdbModelo_CheckedChanged" />
     <asp:TextBox ID="txtNumParteModelo" runat="server" />
-    <asp:Button ID="btnValidatePartClient" runat="server" OnClick="btnValidatePartClient_Click" />
-    <input type="button" id="btnSearchPart" runat="server" />
-    <input type="button" id="btnSearchModel" runat="server" />
-    <asp:Button ID="btnValidatePartServer" runat="server" OnClick="btnValidatePartServer_Click" />
+    <asp:Button ID="btnValidatePartClient" Text="Validate part client" runat="server" OnClick="btnValidatePartClient_Click" />
+    <input type="button" id="btnSearchPart" value="Search part" runat="server" />
+    <input type="button" id="btnSearchModel" value="Search model" runat="server" />
+    <asp:Button ID="btnValidatePartServer" Text="Validate part server" runat="server" OnClick="btnValidatePartServer_Click" />
     <asp:Label ID="lblMessage" runat="server" />
     <asp:Label ID="lblTitle1" runat="server" />
     <asp:Panel ID="pnlGrdProvsParte" runat="server" />

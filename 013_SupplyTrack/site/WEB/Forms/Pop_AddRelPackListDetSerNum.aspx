@@ -5,23 +5,23 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:UpdatePanel ID="udpAddPackingList" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="lblTitle" runat="server"></div>
-    <input type="button" id="btnClose" runat="server" />
+    <input type="button" id="btnClose" value="Close" runat="server" />
     <asp:Label ID="lblSerNum" runat="server" />
-    <asp:TextBox ID="txtSerNum" runat="server" />
+    Ser num <asp:TextBox ID="txtSerNum" runat="server" />
     <asp:RequiredFieldValidator ID="rfvSerNum" runat="server" ControlToValidate="txtSerNum" />
-    <asp:Button ID="btnAdd" runat="server" OnClick="btnAdd_Click" />
+    <asp:Button ID="btnAdd" Text="Add" runat="server" OnClick="btnAdd_Click" />
     <asp:Label ID="lblItemtoRelate" runat="server" />
     <asp:Label ID="lblItemRelated" runat="server" />
     <asp:Label ID="lblSerialNumberRelate" runat="server" />
     <asp:Label ID="lblSerialNumberRelated" runat="server" />
     <oboulist:ListBox ID="lsbItemtoRelate" runat="server" />
-    <asp:Button ID="btnAddRelation" runat="server" OnClick="btnAddRelation_Click" />
-    <asp:Button ID="btnDeleteRelation" runat="server" OnClick="btnDeleteRelation_Click" />
-    <asp:Button ID="btnAddAllRelation" runat="server" OnClick="btnAddAllRelation_Click" />
-    <asp:Button ID="btndeleteAllRelation" runat="server" OnClick="btndeleteAllRelation_Click" />
+    <asp:Button ID="btnAddRelation" Text="Add relation" runat="server" OnClick="btnAddRelation_Click" />
+    <asp:Button ID="btnDeleteRelation" Text="Delete relation" runat="server" OnClick="btnDeleteRelation_Click" />
+    <asp:Button ID="btnAddAllRelation" Text="Add all relation" runat="server" OnClick="btnAddAllRelation_Click" />
+    <asp:Button ID="btndeleteAllRelation" Text="Btndelete all relation" runat="server" OnClick="btndeleteAllRelation_Click" />
     <oboulist:ListBox ID="lsbItemRelated" runat="server" />
-    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
-    <asp:Button ID="btnDelete" runat="server" OnClick="btnDelete_Click" />
+    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnDelete" Text="Delete" runat="server" OnClick="btnDelete_Click" />
     <asp:Label ID="lblExceptions" runat="server" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />

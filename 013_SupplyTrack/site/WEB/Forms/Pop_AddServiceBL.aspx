@@ -1,24 +1,24 @@
 <%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_AddServiceBL" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="sm" runat="server" />
-    <input type="button" id="btnClose" runat="server" />
+    <input type="button" id="btnClose" value="Close" runat="server" />
     <asp:Panel ID="pnlGridView" runat="server" />
     <asp:GridView ID="grdQuote" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdQuote_RowDataBound">
       <Columns>
         <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtItem" runat="server" /></ItemTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlQuote" runat="server" DataTextField="Name" DataValueField="IdCatalog" /></ItemTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlService" runat="server" DataTextField="Service" DataValueField="IdService" /></ItemTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlTransport" runat="server" DataTextField="Name" DataValueField="IdCatalog" /></ItemTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlLineNavy" runat="server" DataTextField="Nombre" DataValueField="IdCarrier3" /></ItemTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><asp:TextBox ID="TransitTime" runat="server" /></ItemTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlEquipment" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" /></ItemTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlCharge" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" /></ItemTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlMeasurament" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" /></ItemTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtCost" runat="server" /></ItemTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtQuantity" runat="server" /></ItemTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlTypeCost" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" /></ItemTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlCurrency" runat="server" DataTextField="Name" DataValueField="IdCatalog" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate>Quote <asp:DropDownList ID="ddlQuote" runat="server" DataTextField="Name" DataValueField="IdCatalog" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate>Service <asp:DropDownList ID="ddlService" runat="server" DataTextField="Service" DataValueField="IdService" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate>Transport <asp:DropDownList ID="ddlTransport" runat="server" DataTextField="Name" DataValueField="IdCatalog" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate>Line navy <asp:DropDownList ID="ddlLineNavy" runat="server" DataTextField="Nombre" DataValueField="IdCarrier3" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate>Transit time <asp:TextBox ID="TransitTime" runat="server" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate>Equipment <asp:DropDownList ID="ddlEquipment" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate>Charge <asp:DropDownList ID="ddlCharge" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate>Measurament <asp:DropDownList ID="ddlMeasurament" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate>Cost <asp:TextBox ID="txtCost" runat="server" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate>Quantity <asp:TextBox ID="txtQuantity" runat="server" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate>Type cost <asp:DropDownList ID="ddlTypeCost" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate>Currency <asp:DropDownList ID="ddlCurrency" runat="server" DataTextField="Name" DataValueField="IdCatalog" /></ItemTemplate></asp:TemplateField>
       </Columns>
     </asp:GridView>
-    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
 </asp:Content>

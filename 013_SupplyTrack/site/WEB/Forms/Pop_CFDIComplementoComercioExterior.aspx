@@ -5,7 +5,7 @@
      locations in the query string): header, issuer, receiver, owner, addressee and goods. --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
-    <input type="button" id="btnClose" runat="server" />
+    <input type="button" id="btnClose" value="Close" runat="server" />
     <asp:Label ID="lblEtiquetaInvoiceNumber" runat="server" />
     <asp:Label ID="lblInvoiceNumber" runat="server" />
     <asp:Label ID="lblEtiquetaTipoOperacion" runat="server" />
@@ -15,17 +15,17 @@
     <asp:Label ID="lblEtiquetaFungeCertificadoOrigen" runat="server" />
     <asp:CheckBox ID="chkFungeCertificadoOrigen" runat="server" />
     <asp:Label ID="lblEtiquetaClavePedimento" runat="server" />
-    <asp:DropDownList ID="ddlClavePedimento" runat="server" />
+    Clave pedimento <asp:DropDownList ID="ddlClavePedimento" runat="server" />
     <asp:Label ID="lblEtiquetaNumeroExportadorconfiable" runat="server" />
-    <asp:TextBox ID="txtNumeroExportadorConfiable" runat="server" />
+    Numero exportador confiable <asp:TextBox ID="txtNumeroExportadorConfiable" runat="server" />
     <asp:Label ID="lblEtiquetaTipoCambio" runat="server" />
-    <asp:TextBox ID="txtTipoCambio" runat="server" />
+    Tipo cambio <asp:TextBox ID="txtTipoCambio" runat="server" />
     <asp:Label ID="lblEtiquetaMotivoTraslado" runat="server" />
-    <asp:DropDownList ID="ddlMotivoTraslado" runat="server" />
+    Motivo traslado <asp:DropDownList ID="ddlMotivoTraslado" runat="server" />
     <asp:Label ID="lblEtiquetaSubDivision" runat="server" />
-    <asp:CheckBox ID="chkSubDivision" runat="server" />
+    Sub division <asp:CheckBox ID="chkSubDivision" runat="server" />
     <asp:Label ID="lblEtiquetaCertificadoOrigen" runat="server" />
-    <asp:TextBox ID="txtCertificadoOrigen" runat="server" />
+    Certificado origen <asp:TextBox ID="txtCertificadoOrigen" runat="server" />
     <asp:Label ID="lblEtiquetaNumeroEmisor" runat="server" />
     <asp:Label ID="lblNumeroEmisor" runat="server" />
     <asp:Label ID="lblEtiquetaNumeroReceptor" runat="server" />
@@ -121,7 +121,7 @@
     </obougrid:Grid>
     <asp:Label ID="lblEtiquetaTotalUSD" runat="server" />
     <asp:Label ID="lblTotalUSD" runat="server" />
-    <asp:Button ID="btnDescripcionesEspecificas" runat="server" />
+    <asp:Button ID="btnDescripcionesEspecificas" Text="Descripciones especificas" runat="server" />
     <asp:UpdatePanel ID="updGridDescripciones" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:GridView ID="grdComentarios" runat="server" AutoGenerateColumns="false" OnRowCommand="grdComentarios_RowCommand">
         <Columns>
@@ -130,10 +130,10 @@
             <asp:TemplateField><ItemTemplate>
                 <asp:Repeater ID="RptDescripciones" runat="server"><ItemTemplate><%# Eval("Marca") %> <%# Eval("Modelo") %> <%# Eval("SubModelo") %> <%# Eval("NumeroSerie") %></ItemTemplate></asp:Repeater>
                 <asp:TextBox ID="txtMarcaN" runat="server" /><asp:RequiredFieldValidator ID="reqMarca" runat="server" ControlToValidate="txtMarcaN" ValidationGroup="Descripciones" />
-                <asp:TextBox ID="txtModeloN" runat="server" /><asp:TextBox ID="txtSubModeloN" runat="server" /><asp:TextBox ID="txtNumSerieN" runat="server" />
-                <asp:Button ID="btnAgregarDescripcion" runat="server" CommandName="Agregar" CommandArgument='<%# Container.DataItemIndex %>' ValidationGroup="Descripciones" />
+                Modelo n <asp:TextBox ID="txtModeloN" runat="server" />Sub modelo n <asp:TextBox ID="txtSubModeloN" runat="server" />Num serie n <asp:TextBox ID="txtNumSerieN" runat="server" />
+                <asp:Button ID="btnAgregarDescripcion" Text="Agregar descripcion" runat="server" CommandName="Agregar" CommandArgument='<%# Container.DataItemIndex %>' ValidationGroup="Descripciones" />
             </ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
-    <asp:Button ID="btnGuardar" runat="server" OnClick="btnGuardar_Click" />
+    <asp:Button ID="btnGuardar" Text="Guardar" runat="server" OnClick="btnGuardar_Click" />
 </asp:Content>

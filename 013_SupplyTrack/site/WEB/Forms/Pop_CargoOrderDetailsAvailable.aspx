@@ -3,11 +3,11 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Label ID="lblTitulo" runat="server" />
-    <asp:Button ID="btnNew" runat="server" />
-    <asp:Button ID="btnClose" runat="server" />
+    <asp:Button ID="btnNew" Text="New" runat="server" />
+    <asp:Button ID="btnClose" Text="Close" runat="server" />
     <asp:DataGrid ID="grdPDADFDes" runat="server" OnItemDataBound="grdPDADFDes_ItemDataBound" />
     <asp:Label ID="lblNoDataDes" runat="server" />
     <asp:Label ID="lblErrorPDADF" runat="server" />
-    <asp:Button ID="btnAdd" runat="server" OnClick="btnAdd_Click" />
-    <asp:Button ID="btnRefresh" runat="server" OnClick="btnRefresh_Click" />
+    <asp:Button ID="btnAdd" Text="Add" runat="server" OnClick="btnAdd_Click" />
+    <asp:Button ID="btnRefresh" Text="Refresh" runat="server" OnClick="btnRefresh_Click" />
 </asp:Content>

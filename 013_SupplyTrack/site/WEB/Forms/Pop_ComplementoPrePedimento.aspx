@@ -29,11 +29,11 @@
         <asp:BoundColumn DataField="Seccion" />
         <asp:BoundColumn DataField="Tasa" />
         <asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtQty" runat="server" /></ItemTemplate></asp:TemplateColumn>
-        <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="cbSelect" runat="server" /></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate>Select <asp:CheckBox ID="cbSelect" runat="server" /></ItemTemplate></asp:TemplateColumn>
         <asp:BoundColumn DataField="FraccionFactura" />
         <asp:BoundColumn DataField="FraccionPartida" />
         <asp:BoundColumn DataField="TipoFactura" />
       </Columns>
     </asp:DataGrid>
-    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
 </asp:Content>

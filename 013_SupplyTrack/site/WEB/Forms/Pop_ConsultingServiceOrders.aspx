@@ -4,68 +4,68 @@
 <%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="sm" runat="server" />
-    <input type="button" id="btnClose" runat="server" />
+    <input type="button" id="btnClose" value="Close" runat="server" />
     <asp:UpdatePanel ID="udpFields" runat="server" OnLoad="udpFields_Load"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:CheckBox ID="chkActivo" runat="server" />
+    Activo <asp:CheckBox ID="chkActivo" runat="server" />
     <table><tr id="tdProveedor" runat="server"><td></td></tr></table>
     <asp:Label ID="lblProveedorCliente" runat="server" />
     <input type="hidden" id="txtIdProveedorCliente" runat="server" />
     <input type="text" id="txtProveedor" runat="server" />
-    <input type="button" id="btnProveedores" runat="server" OnServerClick="btnProveedores_ServerClick" CausesValidation="false" />
+    <input type="button" id="btnProveedores" value="Proveedores" runat="server" OnServerClick="btnProveedores_ServerClick" CausesValidation="false" />
     <asp:Label ID="lblCompradorVendedor" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
+    Auto comp buyer <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
     <table><tr id="tdRangoOrdenD" runat="server"><td></td></tr></table>
-    <asp:TextBox ID="txtOrdenCompra" runat="server" />
-    <input type="button" id="btnOrdenCompra" runat="server" OnServerClick="btnOrdenCompra_ServerClick" CausesValidation="false" />
+    Orden compra <asp:TextBox ID="txtOrdenCompra" runat="server" />
+    <input type="button" id="btnOrdenCompra" value="Orden compra" runat="server" OnServerClick="btnOrdenCompra_ServerClick" CausesValidation="false" />
     <input type="hidden" id="txtIdOrdenCompra" runat="server" />
-    <asp:DropDownList ID="cmbModCreacion" runat="server"><asp:ListItem Value="" /></asp:DropDownList>
+    Mod creacion <asp:DropDownList ID="cmbModCreacion" runat="server"><asp:ListItem Value="" /></asp:DropDownList>
     <table><tr id="tdFecOrdenIni" runat="server"><td></td></tr></table>
-    <asp:TextBox ID="txtFecOrdenIni" runat="server" />
+    Fec orden ini <asp:TextBox ID="txtFecOrdenIni" runat="server" />
     <dramcale:Calendar ID="CalendarFecOrdenIni" runat="server" DatePickerMode="true" TextBoxId="txtFecOrdenIni" />
     <asp:CompareValidator ID="compFechaOrdenInicial" runat="server" ControlToValidate="txtFecOrdenIni" Operator="DataTypeCheck" Type="String" />
     <ajax:MaskedEditExtender ID="meeOrderDate" runat="server" TargetControlID="txtFecOrdenIni" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidatorOrderDate" runat="server" ControlExtender="meeOrderDate" ControlToValidate="txtFecOrdenIni" />
-    <asp:TextBox ID="txtFecOrdenFin" runat="server" />
+    Fec orden fin <asp:TextBox ID="txtFecOrdenFin" runat="server" />
     <dramcale:Calendar ID="CalendarFecOrdenFin" runat="server" DatePickerMode="true" TextBoxId="txtFecOrdenFin" />
     <asp:CompareValidator ID="CompareFecOrden" runat="server" ControlToValidate="txtFecOrdenIni" Operator="DataTypeCheck" Type="String" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtFecOrdenFin" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlExtender="MaskedEditExtender1" ControlToValidate="txtFecOrdenFin" />
-    <asp:DropDownList ID="cmbUbicacionesCompania" runat="server" />
+    Ubicaciones compania <asp:DropDownList ID="cmbUbicacionesCompania" runat="server" />
     <table><tr id="tdTipoOrden" runat="server"><td></td></tr></table>
-    <asp:RadioButtonList ID="rbTipoOrden" runat="server" OnChanged="rbTipoOrden_Changed" />
-    <asp:RadioButtonList ID="rblSaldo" runat="server" />
+    Tipo orden <asp:RadioButtonList ID="rbTipoOrden" runat="server" OnChanged="rbTipoOrden_Changed" />
+    Saldo <asp:RadioButtonList ID="rblSaldo" runat="server" />
     <table><tr id="Tr1" runat="server"><td></td></tr></table>
-    <asp:RadioButtonList ID="rbPartes" runat="server"><asp:ListItem Value="Pr" Selected="True" /><asp:ListItem Value="Pl" /></asp:RadioButtonList>
+    Partes <asp:RadioButtonList ID="rbPartes" runat="server"><asp:ListItem Value="Pr" Selected="True" /><asp:ListItem Value="Pl" /></asp:RadioButtonList>
     <table><tr id="tdOptParteProv" runat="server"><td></td></tr></table>
-    <asp:TextBox ID="txtNumParte" runat="server" />
-    <input type="button" id="btnPartes" runat="server" OnServerClick="btnPartes_ServerClick" CausesValidation="false" />
+    Num parte <asp:TextBox ID="txtNumParte" runat="server" />
+    <input type="button" id="btnPartes" value="Partes" runat="server" OnServerClick="btnPartes_ServerClick" CausesValidation="false" />
     <asp:Label ID="lblRequisition" runat="server" />
-    <asp:TextBox ID="txtRequisition" runat="server" />
+    Requisition <asp:TextBox ID="txtRequisition" runat="server" />
     <table><tr id="tdUnidadN" runat="server"><td></td></tr></table>
-    <asp:TextBox ID="txtUnidadN" runat="server" />
-    <input type="button" id="btnUnidadN" runat="server" OnServerClick="btnUnidadN_ServerClick" CausesValidation="false" />
+    Unidad n <asp:TextBox ID="txtUnidadN" runat="server" />
+    <input type="button" id="btnUnidadN" value="Unidad n" runat="server" OnServerClick="btnUnidadN_ServerClick" CausesValidation="false" />
     <input type="hidden" id="txtIdUnidadN" runat="server" />
-    <asp:DropDownList ID="ddlCostCenter" runat="server" OnSelectedIndexChanged="ddlCostCenter_SelectedIndexChanged" />
+    Cost center <asp:DropDownList ID="ddlCostCenter" runat="server" OnSelectedIndexChanged="ddlCostCenter_SelectedIndexChanged" />
     <table><tr id="tdFecEntIni" runat="server"><td></td></tr></table>
-    <asp:TextBox ID="txtFecEntIni" runat="server" />
+    Fec ent ini <asp:TextBox ID="txtFecEntIni" runat="server" />
     <dramcale:Calendar ID="CalendarFecEntIni" runat="server" DatePickerMode="true" TextBoxId="txtFecEntIni" />
     <asp:CompareValidator ID="compFechaEntInicial" runat="server" ControlToValidate="txtFecEntIni" Operator="DataTypeCheck" Type="String" />
     <ajax:MaskedEditExtender ID="MaskedEditExtenderFecEntIni" runat="server" TargetControlID="txtFecEntIni" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator2" runat="server" ControlExtender="MaskedEditExtenderFecEntIni" ControlToValidate="txtFecEntIni" />
-    <asp:TextBox ID="txtFecEntFin" runat="server" />
+    Fec ent fin <asp:TextBox ID="txtFecEntFin" runat="server" />
     <dramcale:Calendar ID="CalendarFecEntFin" runat="server" DatePickerMode="true" TextBoxId="txtFecEntFin" />
     <ajax:MaskedEditExtender ID="MaskedEditExtenderFecEntFin" runat="server" TargetControlID="txtFecEntFin" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator3" runat="server" ControlExtender="MaskedEditExtenderFecEntFin" ControlToValidate="txtFecEntFin" />
     <asp:CompareValidator ID="CompareFecEntrada" runat="server" ControlToValidate="txtFecEntIni" Operator="DataTypeCheck" Type="String" />
-    <asp:DropDownList ID="ddlAccount" runat="server" OnSelectedIndexChanged="ddlAccount_SelectedIndexChanged"><asp:ListItem Value="-1" Text="" /></asp:DropDownList>
-    <asp:DropDownList ID="ddlSubAccount" runat="server"><asp:ListItem Value="-1" Text="" /></asp:DropDownList>
+    Account <asp:DropDownList ID="ddlAccount" runat="server" OnSelectedIndexChanged="ddlAccount_SelectedIndexChanged"><asp:ListItem Value="-1" Text="" /></asp:DropDownList>
+    Sub account <asp:DropDownList ID="ddlSubAccount" runat="server"><asp:ListItem Value="-1" Text="" /></asp:DropDownList>
     <asp:Label ID="Label1" runat="server" />
-    <asp:TextBox ID="txtArea" runat="server" />
+    Area <asp:TextBox ID="txtArea" runat="server" />
     <asp:Label ID="lblPetitioner" runat="server" />
-    <asp:TextBox ID="txtPetitioner" runat="server" />
+    Petitioner <asp:TextBox ID="txtPetitioner" runat="server" />
     <table><tr id="tdModoCreacion" runat="server"><td></td></tr></table>
     <asp:CustomValidator ID="custValidator" runat="server" />
-    <asp:Button ID="btnBusqueda" runat="server" OnClick="btnBusqueda_Click" />
+    <asp:Button ID="btnBusqueda" Text="Busqueda" runat="server" OnClick="btnBusqueda_Click" />
     <asp:ValidationSummary ID="ValidationSummary1" runat="server" />
     <asp:UpdatePanel ID="udpGrid" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblMensajes" runat="server" />
@@ -112,10 +112,10 @@
         <asp:TemplateColumn />
         <asp:TemplateColumn />
         <asp:TemplateColumn />
-        <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="cbSelect" runat="server" /></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate>Select <asp:CheckBox ID="cbSelect" runat="server" /></ItemTemplate></asp:TemplateColumn>
       </Columns>
     </asp:DataGrid>
-    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
 <script type="text/javascript">
 var ConsultaOrdenesCompra = { txtProveedor: document.getElementById('<%= txtProveedor.ClientID %>') };
 function OpenSuppliers(values) {

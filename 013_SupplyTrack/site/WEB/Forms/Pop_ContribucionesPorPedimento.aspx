@@ -3,20 +3,20 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:UpdatePanel ID="udpCustomPackage" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnNew" runat="server" OnClick="New_Contribucion" CausesValidation="false" />
-    <input type="button" id="btnCerrar" runat="server" />
+    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="New_Contribucion" CausesValidation="false" />
+    <input type="button" id="btnCerrar" value="Cerrar" runat="server" />
     <div id="EncabezadoGrid" runat="server"></div>
     <asp:GridView ID="grdContribucionesXPedimento" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdCuota,IdContribucionesXPedimento,IdTasasXPedimentoSAAIM3" OnPageIndexChanging="grdContribucionesXPedimento_PageIndexChanging" OnRowEditing="grdContribucionesXPedimento_RowEditing" OnRowUpdating="grdContribucionesXPedimento_RowUpdating" OnRowCancelingEdit="grdContribucionesXPedimento_RowCancelingEdit" OnRowDeleting="grdContribucionesXPedimento_RowDeleting" OnRowCommand="grdContribucionesXPedimento_RowCommand">
         <Columns>
             <asp:TemplateField>
                 <ItemTemplate><%# Eval("Contribucion") %></ItemTemplate>
-                <EditItemTemplate><asp:DropDownList ID="ddlTaxes" runat="server" /></EditItemTemplate>
-                <FooterTemplate><asp:DropDownList ID="ddlTaxesN" runat="server" DataSource='<%# lstTaxesNivelPartida() %>' DataTextField="Value" DataValueField="ID" /></FooterTemplate>
+                <EditItemTemplate>Taxes <asp:DropDownList ID="ddlTaxes" runat="server" /></EditItemTemplate>
+                <FooterTemplate>Taxes n <asp:DropDownList ID="ddlTaxesN" runat="server" DataSource='<%# lstTaxesNivelPartida() %>' DataTextField="Value" DataValueField="ID" /></FooterTemplate>
             </asp:TemplateField>
             <asp:TemplateField>
                 <ItemTemplate><%# Eval("FormaPago") %></ItemTemplate>
                 <EditItemTemplate><asp:DropDownList ID="ddlPaymentsForms" runat="server" /></EditItemTemplate>
-                <FooterTemplate><asp:DropDownList ID="ddlPaymentsFormsN" runat="server" DataSource='<%# lstPaymentForm() %>' DataTextField="Value" DataValueField="ID" /></FooterTemplate>
+                <FooterTemplate>Payments forms n <asp:DropDownList ID="ddlPaymentsFormsN" runat="server" DataSource='<%# lstPaymentForm() %>' DataTextField="Value" DataValueField="ID" /></FooterTemplate>
             </asp:TemplateField>
             <asp:TemplateField>
                 <ItemTemplate><%# Eval("Importe") %></ItemTemplate>

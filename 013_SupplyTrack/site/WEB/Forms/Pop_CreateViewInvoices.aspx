@@ -3,12 +3,12 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <div id="h1Title" runat="server"></div>
-    <input type="button" id="btnClose" runat="server" />
+    <input type="button" id="btnClose" value="Close" runat="server" />
     <asp:UpdatePanel ID="updatePanel1" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <asp:GridView ID="grdInvoices" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnRowDataBound="grdInvoices_DataBound" OnPageIndexChanging="grdInvoices_PageIndexChanging">
         <Columns>
             <asp:TemplateField><ItemTemplate><a id="hrefLink" runat="server"><%# Eval("NumeroFactura") %></a>
-                <asp:Button ID="btnAddInvoice" runat="server" OnClick="btnAddInvoice_Click" />
+                <asp:Button ID="btnAddInvoice" Text="Add invoice" runat="server" OnClick="btnAddInvoice_Click" />
                 <asp:HiddenField ID="hdnIdFactura" runat="server" Value='<%# Eval("IdFactura") %>' />
                 <asp:HiddenField ID="hdnIdProveedor" runat="server" Value='<%# Eval("IdProveedor") %>' />
                 <asp:HiddenField ID="hdnIdCliente" runat="server" Value='<%# Eval("IdCliente") %>' />

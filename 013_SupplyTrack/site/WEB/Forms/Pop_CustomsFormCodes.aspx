@@ -2,7 +2,7 @@
 <%-- Pop_CustomsFormCodes (module 20): customs catalogue page --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <div id="h1Title" runat="server"></div>
-    <input type="button" id="btnClose" runat="server" />
+    <input type="button" id="btnClose" value="Close" runat="server" />
     <asp:GridView ID="grdCodes" runat="server" AutoGenerateColumns="true" />
-    <input type="button" id="btnCancel" runat="server" />
+    <input type="button" id="btnCancel" value="Cancel" runat="server" />
 </asp:Content>

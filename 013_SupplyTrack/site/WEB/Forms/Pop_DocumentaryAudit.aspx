@@ -6,11 +6,11 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <div id="lblTitulo" runat="server"></div>
-    <input type="button" id="btnClose" runat="server" />
+    <input type="button" id="btnClose" value="Close" runat="server" />
     <asp:HiddenField ID="hdnIdAuditXDocumenType" runat="server" />
     <asp:HiddenField ID="hdnIdDocumentType" runat="server" />
     <asp:Label ID="lblDocumentType" runat="server" />
-    <asp:DropDownList ID="ddlDocumentType" runat="server" />
+    Document type <asp:DropDownList ID="ddlDocumentType" runat="server" />
     <asp:Label ID="lblDocumentNumber" runat="server" />
     <asp:Label ID="lblDDocumentNumber" runat="server" />
     <asp:Label ID="lblCreationDate" runat="server" />
@@ -35,12 +35,12 @@
             </asp:TemplateField>
             <asp:TemplateField>
                 <ItemTemplate>
-                    <asp:CheckBox ID="chkReceived" runat="server" AutoPostBack="true" OnCheckedChanged="chkReceiced_CheckedChanged" />
+                    Received <asp:CheckBox ID="chkReceived" runat="server" AutoPostBack="true" OnCheckedChanged="chkReceiced_CheckedChanged" />
                 </ItemTemplate>
             </asp:TemplateField>
         </Columns>
     </asp:GridView>
-    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_OnClick" />
+    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_OnClick" />
 <script type="text/javascript">
 function cargar() { stRefreshOpener(); }
 </script>

@@ -6,36 +6,36 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:UpdatePanel ID="SendNow" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblTitle" runat="server" />
-    <asp:Button ID="btnClose" runat="server" />
+    <asp:Button ID="btnClose" Text="Close" runat="server" />
     <asp:UpdatePanel ID="udpProveedorComprador" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:HiddenField ID="hdfIdProveedorComprador" runat="server" />
     <asp:Label ID="lblRazonSocialProveedorComprador" runat="server" />
-    <asp:TextBox ID="txtRazonSocialProveedorComprador" runat="server" />
+    Razon social proveedor comprador <asp:TextBox ID="txtRazonSocialProveedorComprador" runat="server" />
     <asp:RequiredFieldValidator ID="crvRazonSocialPC" runat="server" ControlToValidate="txtRazonSocialProveedorComprador" />
     <asp:Label ID="lblRFCProveedorComprador" runat="server" />
-    <asp:TextBox ID="txtRFCProveedorComprador" runat="server" />
+    RFC proveedor comprador <asp:TextBox ID="txtRFCProveedorComprador" runat="server" />
     <asp:RequiredFieldValidator ID="cvrRFCPC" runat="server" ControlToValidate="txtRFCProveedorComprador" />
     <asp:Label ID="lblDireccionProveedorComprador" runat="server" />
-    <asp:TextBox ID="txtDireccionProveedorComprador" runat="server" />
+    Direccion proveedor comprador <asp:TextBox ID="txtDireccionProveedorComprador" runat="server" />
     <asp:RequiredFieldValidator ID="cvrDireccionPC" runat="server" ControlToValidate="txtDireccionProveedorComprador" />
     <asp:Label ID="lblIntNumProveedor" runat="server" />
-    <asp:TextBox ID="txtIntNumProveedor" runat="server" />
+    Int num proveedor <asp:TextBox ID="txtIntNumProveedor" runat="server" />
     <asp:Label ID="lblExtNumProveedor" runat="server" />
-    <asp:TextBox ID="txtExtNumProveedor" runat="server" />
+    Ext num proveedor <asp:TextBox ID="txtExtNumProveedor" runat="server" />
     <asp:Label ID="lblColoniaProveedor" runat="server" />
-    <asp:TextBox ID="txtColoniaProveedor" runat="server" />
+    Colonia proveedor <asp:TextBox ID="txtColoniaProveedor" runat="server" />
     <asp:Label ID="lblPaisProveedor" runat="server" />
-    <asp:DropDownList ID="ddlPaisProveedor" runat="server" OnSelectedIndexChanged="ddlPaisProveedor_SelectedIndexChanged" />
+    Pais proveedor <asp:DropDownList ID="ddlPaisProveedor" runat="server" OnSelectedIndexChanged="ddlPaisProveedor_SelectedIndexChanged" />
     <asp:CompareValidator ID="cvrPaisPC" runat="server" ControlToValidate="ddlPaisProveedor" Operator="DataTypeCheck" Type="String" />
     <asp:Label ID="lblEstadoProveedor" runat="server" />
-    <asp:DropDownList ID="ddlEstadoProveedor" runat="server" OnSelectedIndexChanged="ddlEstadoProveedor_SelectedIndexChanged" />
+    Estado proveedor <asp:DropDownList ID="ddlEstadoProveedor" runat="server" OnSelectedIndexChanged="ddlEstadoProveedor_SelectedIndexChanged" />
     <asp:Label ID="lblCiudadProveedor" runat="server" />
-    <asp:DropDownList ID="ddlCiudadProveedor" runat="server" />
+    Ciudad proveedor <asp:DropDownList ID="ddlCiudadProveedor" runat="server" />
     <asp:Label ID="lblCpProveedor" runat="server" />
-    <asp:TextBox ID="txtCpProveedor" runat="server" />
+    Cp proveedor <asp:TextBox ID="txtCpProveedor" runat="server" />
     <asp:Label ID="lblVinculacionProveedorComprador" runat="server" />
-    <asp:CheckBox ID="chkVinculacionProveedorComprador" runat="server" />
-    <asp:Button ID="btnApplyProveedorComprador" runat="server" OnClick="btnApplyProveedorComprador_OnClick" />
+    Vinculacion proveedor comprador <asp:CheckBox ID="chkVinculacionProveedorComprador" runat="server" />
+    <asp:Button ID="btnApplyProveedorComprador" Text="Apply proveedor comprador" runat="server" OnClick="btnApplyProveedorComprador_OnClick" />
     <obougrid:Grid ID="grdProveedorComprador" runat="server" AutoGenerateColumns="false" OnDelete="grdProveedorComprador_Delete" OnSelect="grdProveedorComprador_Select">
       <Columns>
         <obougrid:Column DataField="IdPrepedimentoProveedorComprador" />
@@ -56,32 +56,32 @@
     <asp:UpdatePanel ID="udpDestinatario" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:HiddenField ID="hdfIdPrepedimentoDatosDestinatario" runat="server" />
     <asp:Label ID="lblRazonSocialDestinatario" runat="server" />
-    <asp:TextBox ID="txtRazonSocialDestinatario" runat="server" />
+    Razon social destinatario <asp:TextBox ID="txtRazonSocialDestinatario" runat="server" />
     <asp:RequiredFieldValidator ID="cvrRazonSocialD" runat="server" ControlToValidate="txtRazonSocialDestinatario" />
     <asp:Label ID="lblRFCDestinatario" runat="server" />
-    <asp:TextBox ID="txtRFCDestinatario" runat="server" />
+    RFC destinatario <asp:TextBox ID="txtRFCDestinatario" runat="server" />
     <asp:RequiredFieldValidator ID="cvrRFCD" runat="server" ControlToValidate="txtRFCDestinatario" />
     <asp:Label ID="lblDireccionDesinatario" runat="server" />
-    <asp:TextBox ID="txtDireccionDesinatario" runat="server" />
+    Direccion desinatario <asp:TextBox ID="txtDireccionDesinatario" runat="server" />
     <asp:RequiredFieldValidator ID="cvrDireccionD" runat="server" ControlToValidate="txtDireccionDesinatario" />
     <asp:Label ID="lblIntNumDestinatario" runat="server" />
-    <asp:TextBox ID="txtIntNumDestinatario" runat="server" />
+    Int num destinatario <asp:TextBox ID="txtIntNumDestinatario" runat="server" />
     <asp:Label ID="lblExtNumDestinatario" runat="server" />
-    <asp:TextBox ID="txtExtNumDestinatario" runat="server" />
+    Ext num destinatario <asp:TextBox ID="txtExtNumDestinatario" runat="server" />
     <asp:Label ID="lblColoniaDestinatario" runat="server" />
-    <asp:TextBox ID="txtColoniaDestinatario" runat="server" />
+    Colonia destinatario <asp:TextBox ID="txtColoniaDestinatario" runat="server" />
     <asp:Label ID="lblPaisDestinatario" runat="server" />
-    <asp:DropDownList ID="ddlPaisDestinatario" runat="server" OnSelectedIndexChanged="ddlPaisDestinatario_SelectedIndexChanged" />
+    Pais destinatario <asp:DropDownList ID="ddlPaisDestinatario" runat="server" OnSelectedIndexChanged="ddlPaisDestinatario_SelectedIndexChanged" />
     <asp:CompareValidator ID="cvrPaisD" runat="server" ControlToValidate="ddlPaisProveedor" Operator="DataTypeCheck" Type="String" />
     <asp:Label ID="lblEstadoDestinatario" runat="server" />
-    <asp:DropDownList ID="ddlEstadoDestinatario" runat="server" OnSelectedIndexChanged="ddlEstadoDestinatario_SelectedIndexChanged" />
+    Estado destinatario <asp:DropDownList ID="ddlEstadoDestinatario" runat="server" OnSelectedIndexChanged="ddlEstadoDestinatario_SelectedIndexChanged" />
     <asp:CompareValidator ID="cvrEstadoD" runat="server" ControlToValidate="ddlEstadoProveedor" Operator="DataTypeCheck" Type="String" />
     <asp:Label ID="lblCiudadDestinatario" runat="server" />
-    <asp:DropDownList ID="ddlCiudadDestinatario" runat="server" />
+    Ciudad destinatario <asp:DropDownList ID="ddlCiudadDestinatario" runat="server" />
     <asp:CompareValidator ID="cvrCiudadD" runat="server" ControlToValidate="ddlCiudadProveedor" Operator="DataTypeCheck" Type="String" />
     <asp:Label ID="lblCPDesinatario" runat="server" />
-    <asp:TextBox ID="txtCPDesinatario" runat="server" />
-    <asp:Button ID="btnApplyDestinatario" runat="server" OnClick="btnApplyDestinatario_OnClick" />
+    CP desinatario <asp:TextBox ID="txtCPDesinatario" runat="server" />
+    <asp:Button ID="btnApplyDestinatario" Text="Apply destinatario" runat="server" OnClick="btnApplyDestinatario_OnClick" />
     <obougrid:Grid ID="grdDestinatario" runat="server" AutoGenerateColumns="false" OnDelete="grdDestinatario_Delete" OnSelect="grdDestinatario_Select">
       <Columns>
         <obougrid:Column DataField="IdPrepedimentoDatosDestinatario" />

@@ -13,12 +13,12 @@
             <asp:TemplateField>
                 <EditItemTemplate>
                     <asp:HiddenField ID="hdfIdCause" runat="server" Value='<%# Eval("IdCausa") %>' /><asp:DropDownList ID="ddpDescCausa" runat="server" />
-                    <asp:HiddenField ID="hdfIdCauseFactor" runat="server" Value='<%# Eval("IdCauseFactor") %>' /><asp:DropDownList ID="ddpDescCausaFactor" runat="server" />
-                    <asp:HiddenField ID="hdfIsDefault" runat="server" Value='<%# Eval("DefaultCause") %>' /><asp:DropDownList ID="ddpIsDefault" runat="server"><asp:ListItem Value="False" /><asp:ListItem Value="True" /></asp:DropDownList>
+                    <asp:HiddenField ID="hdfIdCauseFactor" runat="server" Value='<%# Eval("IdCauseFactor") %>' />Desc causa factor <asp:DropDownList ID="ddpDescCausaFactor" runat="server" />
+                    <asp:HiddenField ID="hdfIsDefault" runat="server" Value='<%# Eval("DefaultCause") %>' />Is default <asp:DropDownList ID="ddpIsDefault" runat="server"><asp:ListItem Value="False" /><asp:ListItem Value="True" /></asp:DropDownList>
                 </EditItemTemplate>
                 <FooterTemplate>
-                    <asp:DropDownList ID="ddpAddDescCausa" runat="server" /><asp:DropDownList ID="ddpAddDescCausaFactor" runat="server" />
-                    <asp:DropDownList ID="ddpAddIsDefault" runat="server"><asp:ListItem Value="False" /><asp:ListItem Value="True" /></asp:DropDownList>
+                    Add desc causa <asp:DropDownList ID="ddpAddDescCausa" runat="server" />Add desc causa factor <asp:DropDownList ID="ddpAddDescCausaFactor" runat="server" />
+                    Add is default <asp:DropDownList ID="ddpAddIsDefault" runat="server"><asp:ListItem Value="False" /><asp:ListItem Value="True" /></asp:DropDownList>
                 </FooterTemplate>
             </asp:TemplateField>
             <asp:TemplateField>
@@ -29,8 +29,8 @@
             </asp:TemplateField>
         </Columns>
         <EmptyDataTemplate>
-            <asp:DropDownList ID="ddlCause" runat="server" /><asp:DropDownList ID="ddlCauseFactor" runat="server" />
-            <asp:DropDownList ID="ddlIsDefault" runat="server"><asp:ListItem Value="False" /><asp:ListItem Value="True" /></asp:DropDownList>
+            Cause <asp:DropDownList ID="ddlCause" runat="server" />Cause factor <asp:DropDownList ID="ddlCauseFactor" runat="server" />
+            Is default <asp:DropDownList ID="ddlIsDefault" runat="server"><asp:ListItem Value="False" /><asp:ListItem Value="True" /></asp:DropDownList>
             <asp:Button ID="btnAddNewItem" runat="server" Text="+" OnClick="btnAddNewItem_Click" />
         </EmptyDataTemplate>
     </asp:GridView>

@@ -3,13 +3,13 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="scriptManager1" runat="server" />
     <asp:Label ID="lblTitle" runat="server" />
-    <input type="button" id="btnClose" runat="server" />
+    <input type="button" id="btnClose" value="Close" runat="server" />
     <asp:Label ID="lblUOM" runat="server" />
     <asp:Label ID="lblUOMStr" runat="server" />
     <asp:Label ID="lblFDACode" runat="server" />
     <asp:DropDownList ID="ddlFDACode" runat="server" />
-    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_OnClick" />
-    <asp:Button ID="btnUpdate" runat="server" OnClick="btnUpdate_OnClick" />
+    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_OnClick" />
+    <asp:Button ID="btnUpdate" Text="Update" runat="server" OnClick="btnUpdate_OnClick" />
     <asp:Label ID="lblErrorMessage" runat="server" />
     <asp:Label ID="lblRecordsNotFound" runat="server" />
     <asp:DataGrid ID="grdFDACode" runat="server" OnSelectedIndexChanged="grdFDACode_SelectedIndexChanged" OnItemDataBound="grdFDACode_ItemDataBound" />

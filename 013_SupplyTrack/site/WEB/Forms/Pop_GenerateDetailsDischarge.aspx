@@ -4,7 +4,7 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:HiddenField ID="hdnIdStatus" runat="server" />
     <asp:Label ID="lblTitle" runat="server" />
-    <input type="button" id="btnClose" runat="server" />
+    <input type="button" id="btnClose" value="Close" runat="server" />
     <asp:Label ID="PedimentoOriginal" runat="server" />
     <asp:Label ID="lblPedimentoOriginal" runat="server" />
     <asp:Label ID="FraccionOriginal" runat="server" />
@@ -19,7 +19,7 @@
     <asp:UpdatePanel ID="upDetails" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:DataGrid ID="tblDetalles" runat="server" OnItemDataBound="tblDetalles_ItemDataBound" />
     <asp:CheckBox ID="chkFiltrarFraccionOriginal" runat="server" OnCheckedChanged="chkFiltrarFraccionOriginal_CheckedChanged" />
-    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
     <asp:HiddenField ID="idPrepedimento_Descargo" runat="server" />
     <asp:HiddenField ID="idUnidadMedida_Descargo" runat="server" />
 </asp:Content>

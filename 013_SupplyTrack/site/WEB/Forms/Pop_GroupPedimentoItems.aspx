@@ -2,11 +2,11 @@
 <%-- Pop_GroupPedimentoItems (module 03). --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:Label ID="lblIcludePermissions" runat="server" />
-    <asp:CheckBox ID="chkIncludPermissions" runat="server" />
+    Includ permissions <asp:CheckBox ID="chkIncludPermissions" runat="server" />
     <asp:Label ID="lblIncludeIdentifiers" runat="server" />
-    <asp:CheckBox ID="chkIncludeIdentifiers" runat="server" />
+    Include identifiers <asp:CheckBox ID="chkIncludeIdentifiers" runat="server" />
     <asp:Label ID="lblIncludeNotes" runat="server" />
-    <asp:CheckBox ID="chkIncludeNotes" runat="server" />
-    <asp:Button ID="btnContinue" runat="server" OnClick="btnContinue_Click" />
+    Include notes <asp:CheckBox ID="chkIncludeNotes" runat="server" />
+    <asp:Button ID="btnContinue" Text="Continue" runat="server" OnClick="btnContinue_Click" />
     <asp:Label ID="lblModifiedWarning" runat="server" />
 </asp:Content>

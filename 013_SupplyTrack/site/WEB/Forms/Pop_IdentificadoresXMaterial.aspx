@@ -3,8 +3,8 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:HiddenField ID="hdnTipoOperacion" runat="server" />
     <asp:Label ID="lblTitle" runat="server" />
-    <asp:Button ID="btnNew" runat="server" OnClick="New_IdentificadoresXMaterial" />
-    <asp:Button ID="btnClose" runat="server" />
+    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="New_IdentificadoresXMaterial" />
+    <asp:Button ID="btnClose" Text="Close" runat="server" />
     <asp:Label ID="lblMsg" runat="server" />
     <asp:GridView ID="grdIdentificadores" runat="server" AutoGenerateColumns="false" ShowFooter="true" OnPageIndexChanging="grdIdentificadores_PageIndexChanging" OnRowUpdating="grdIdentificadores_RowUpdating" OnRowEditing="grdIdentificadores_RowEditing" OnRowCancelingEdit="grdIdentificadores_RowCancelingEdit" OnRowCommand="grdIdentificadores_RowCommand" OnRowDeleting="grdIdentificadores_RowDeleting" OnRowDataBound="grdIdentificadores_RowDataBound">
         <Columns>
@@ -20,8 +20,8 @@
                 <FooterTemplate><asp:TextBox ID="txtComplemento2N" runat="server" /></FooterTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtComplemento3" runat="server" Text='<%# Eval("Complemento3") %>' /></ItemTemplate>
                 <FooterTemplate><asp:TextBox ID="txtComplemento3N" runat="server" /></FooterTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Button ID="btnEdit" runat="server" CommandName="Edit" /><asp:Button ID="btnDelete" runat="server" CommandName="Delete" /></ItemTemplate>
-                <FooterTemplate><asp:Button ID="btnAdd" runat="server" CommandName="AddNew" /></FooterTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Button ID="btnEdit" Text="Edit" runat="server" CommandName="Edit" /><asp:Button ID="btnDelete" Text="Delete" runat="server" CommandName="Delete" /></ItemTemplate>
+                <FooterTemplate><asp:Button ID="btnAdd" Text="Add" runat="server" CommandName="AddNew" /></FooterTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
 </asp:Content>

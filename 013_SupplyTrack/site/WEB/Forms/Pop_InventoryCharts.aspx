@@ -6,8 +6,8 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="scriptManager" runat="server" />
     <div id="h1" runat="server"></div>
-    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
-    <input type="button" id="btnClose" runat="server" />
+    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
+    <input type="button" id="btnClose" value="Close" runat="server" />
     <asp:UpdatePanel ID="udpMessages" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblMessages" runat="server" />
     <asp:Label ID="lblSupplierCustomerText" runat="server" />
@@ -20,19 +20,19 @@
     <ajax:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="txtInitialDate" />
     <dramcale:Calendar ID="calInitialDate" runat="server" />
     <ajax:MaskedEditValidator ID="mevInitialDate" runat="server" ControlToValidate="txtInitialDate" ControlExtender="meeInitialDate" />
-    <asp:TextBox ID="txtEndDate" runat="server" />
+    End date <asp:TextBox ID="txtEndDate" runat="server" />
     <ajax:MaskedEditExtender ID="meeEndDate" runat="server" TargetControlID="txtEndDate" />
     <dramcale:Calendar ID="calEndDate" runat="server" />
     <ajax:MaskedEditValidator ID="mevEndDate" runat="server" ControlToValidate="txtEndDate" ControlExtender="meeEndDate" />
-    <asp:TextBox ID="txtInitialTime" runat="server" />
+    Initial time <asp:TextBox ID="txtInitialTime" runat="server" />
     <ajax:MaskedEditExtender ID="meeInitialTime" runat="server" TargetControlID="txtInitialTime" />
     <ajax:MaskedEditValidator ID="mevInitialTime" runat="server" ControlToValidate="txtInitialTime" ControlExtender="meeInitialTime" />
-    <asp:TextBox ID="txtEndTime" runat="server" />
+    End time <asp:TextBox ID="txtEndTime" runat="server" />
     <ajax:MaskedEditExtender ID="meeEndTime" runat="server" TargetControlID="txtEndTime" />
     <ajax:MaskedEditValidator ID="mevEndTime" runat="server" ControlToValidate="txtEndTime" ControlExtender="meeEndTime" />
-    <asp:Button ID="btnUpdate" runat="server" OnClick="btnUpdate_Click" />
+    <asp:Button ID="btnUpdate" Text="Update" runat="server" OnClick="btnUpdate_Click" />
     <asp:UpdatePanel ID="udpChartType" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:RadioButtonList ID="rblChartType" runat="server" OnSelectedIndexChanged="rblChartType_SelectedIndexChanged" />
+    Chart type <asp:RadioButtonList ID="rblChartType" runat="server" OnSelectedIndexChanged="rblChartType_SelectedIndexChanged" />
     <asp:UpdatePanel ID="udpChart" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dundcharwebc:Chart ID="crtInventoryBehavior" runat="server" OnPrePaint="crtInventoryBehavior_PrePaint" />
     <asp:Panel ID="pnlReleaseChart" runat="server" />

@@ -54,7 +54,7 @@
                 <asp:BoundField DataField="FinalUnitPrice" DataFormatString="{0:N5}" />
                 <asp:BoundField DataField="PercentageIncrease" DataFormatString="{0:P2}" />
                 <asp:BoundField DataField="Currency" />
-                <asp:TemplateField><ItemTemplate><asp:Button ID="btnChart" runat="server" /></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField><ItemTemplate><asp:Button ID="btnChart" Text="Chart" runat="server" /></ItemTemplate></asp:TemplateField>
             </Columns>
         </asp:GridView>
     </td></tr></table>

@@ -5,25 +5,25 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Label ID="lblTitle" runat="server" />
-    <input type="button" id="btnClose" runat="server" />
+    <input type="button" id="btnClose" value="Close" runat="server" />
     <asp:Label ID="lbl" runat="server" />
     <asp:Label ID="lblInvoice" runat="server" />
     <asp:Label ID="lblGALDARIONumber" runat="server" />
-    <asp:TextBox ID="txtGALDARIONumber" runat="server" />
+    GALDARIO number <asp:TextBox ID="txtGALDARIONumber" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtGALDARIONumber" />
     <asp:RegularExpressionValidator ID="revGALDARIONumber" runat="server" ControlToValidate="txtGALDARIONumber" ValidationExpression=".*" />
     <asp:Label ID="lblPatentNumber" runat="server" />
-    <asp:DropDownList ID="ddlPatentNumber" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPatentNumber_SelectedIndexChanged" />
+    Patent number <asp:DropDownList ID="ddlPatentNumber" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPatentNumber_SelectedIndexChanged" />
     <asp:CompareValidator ID="vldPatentNumber" runat="server" ControlToValidate="ddlPatentNumber" Operator="DataTypeCheck" Type="String" />
     <asp:Label ID="lblCustomCode" runat="server" />
-    <asp:DropDownList ID="ddlCustomCode" runat="server" />
+    Custom code <asp:DropDownList ID="ddlCustomCode" runat="server" />
     <asp:CompareValidator ID="CompareValidator1" runat="server" ControlToValidate="txtGALDARIONumber" Operator="DataTypeCheck" Type="String" />
     <asp:Label ID="lblTransportID" runat="server" />
-    <asp:TextBox ID="txtTransportID" runat="server" />
+    Transport ID <asp:TextBox ID="txtTransportID" runat="server" />
     <asp:RegularExpressionValidator ID="revTransportID" runat="server" ControlToValidate="txtTransportID" ValidationExpression=".*" />
     <asp:Label ID="lblContainers" runat="server" />
-    <asp:Button ID="btnContainers" runat="server" OnClick="btnContainer_Click" />
-    <asp:TextBox ID="txtSeals" runat="server" />
+    <asp:Button ID="btnContainers" Text="Containers" runat="server" OnClick="btnContainer_Click" />
+    Seals <asp:TextBox ID="txtSeals" runat="server" />
     <asp:Label ID="lblCarrier" runat="server" />
     <asp:HiddenField ID="hdnIdCarrier" runat="server" Value="-1" />
     <asp:Label ID="lblCarrierValue" runat="server" />
@@ -31,15 +31,15 @@
     <asp:Label ID="lblRegimen" runat="server" />
     <asp:DropDownList ID="ddlRegimen" runat="server" />
     <asp:Label ID="lblAduana" runat="server" />
-    <asp:TextBox ID="txtAduana" runat="server" />
+    Aduana <asp:TextBox ID="txtAduana" runat="server" />
     <table><tr id="trConsolidatedRemesa" runat="server"><td></td></tr></table>
     <asp:Label ID="lblConsolidated" runat="server" />
-    <asp:CheckBox ID="chkConsolidated" runat="server" AutoPostBack="true" OnCheckedChanged="CheckConsolidated_Clicked" />
+    Consolidated <asp:CheckBox ID="chkConsolidated" runat="server" AutoPostBack="true" OnCheckedChanged="CheckConsolidated_Clicked" />
     <asp:Label ID="lblNumRemesa" runat="server" />
-    <asp:TextBox ID="txtNumRemesa" runat="server" />
+    Num remesa <asp:TextBox ID="txtNumRemesa" runat="server" />
     <asp:Label ID="lblError" runat="server" />
-    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_OnClick" />
-    <asp:Button ID="btnNewlink" runat="server" OnClick="btnNewLink_OnClick" />
+    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_OnClick" />
+    <asp:Button ID="btnNewlink" Text="Newlink" runat="server" OnClick="btnNewLink_OnClick" />
     <asp:GridView ID="grdLinkedForms" runat="server" AutoGenerateColumns="false" DataKeyNames="IdFacturaXPrepedimento,IdPrepedimento">
         <Columns>
             <asp:BoundField DataField="NumeroPedimento" />
@@ -54,14 +54,14 @@
     <asp:HiddenField ID="hdnIdFacturaXPedimento" runat="server" Value="-1" />
     <asp:HiddenField ID="hdnIdPedimento" runat="server" Value="-1" />
     <dramwind:Dialog ID="dlgGALDARIOExists" runat="server" />
-    <asp:Button ID="btnCancelGALDARIOExists" runat="server" OnClick="btnCancelGALDARIOExists_Click" />
-    <asp:Button ID="btnAcceptGALDARIOExists" runat="server" OnClick="btnAcceptGALDARIOExists_Click" />
+    <asp:Button ID="btnCancelGALDARIOExists" Text="Cancel GALDARIO exists" runat="server" OnClick="btnCancelGALDARIOExists_Click" />
+    <asp:Button ID="btnAcceptGALDARIOExists" Text="Accept GALDARIO exists" runat="server" OnClick="btnAcceptGALDARIOExists_Click" />
     <dramwind:Dialog ID="dlgOverride" runat="server" />
-    <asp:Button ID="btnCancelOverride" runat="server" OnClick="btnCancelOverride_Click" />
-    <asp:Button ID="btnAcceptOverride" runat="server" OnClick="btnAcceptOverride_Click" />
+    <asp:Button ID="btnCancelOverride" Text="Cancel override" runat="server" OnClick="btnCancelOverride_Click" />
+    <asp:Button ID="btnAcceptOverride" Text="Accept override" runat="server" OnClick="btnAcceptOverride_Click" />
     <dramwind:Dialog ID="dlgDelete" runat="server" />
-    <asp:Button ID="btnCancelDelete" runat="server" OnClick="btnCancelDelete_Click" />
-    <asp:Button ID="btnAcceptDelete" runat="server" OnClick="btnAcceptDelete_Click" />
+    <asp:Button ID="btnCancelDelete" Text="Cancel delete" runat="server" OnClick="btnCancelDelete_Click" />
+    <asp:Button ID="btnAcceptDelete" Text="Accept delete" runat="server" OnClick="btnAcceptDelete_Click" />
     <asp:UpdatePanel ID="UpdContainers" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgContainer" runat="server" />
     <asp:GridView ID="grdContainers" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdContainer" OnRowDeleting="grdContainers_RowDeleting" OnRowCommand="grdContainers_RowCommand" OnPageIndexChanging="grdContainers_PageIndexChanging" OnRowEditing="grdContainers_RowEditing" OnRowCancelingEdit="grdContainers_RowCancelingEdit" OnRowUpdating="grdContainers_RowUpdating">
@@ -69,25 +69,25 @@
         <asp:TemplateField>
           <ItemTemplate><asp:Label ID="lblddlContainers" runat="server" Text='<%# Eval("Nombre") %>' /></ItemTemplate>
           <EditItemTemplate><asp:DropDownList ID="ddlEquipmentTypeDlgE" runat="server" /></EditItemTemplate>
-          <FooterTemplate><asp:DropDownList ID="ddlEquipmentTypeDlg" runat="server" /></FooterTemplate>
+          <FooterTemplate>Equipment type dlg <asp:DropDownList ID="ddlEquipmentTypeDlg" runat="server" /></FooterTemplate>
         </asp:TemplateField>
         <asp:TemplateField>
           <ItemTemplate><asp:Label ID="grdlblContainers" runat="server" Text='<%# Eval("container") %>' /></ItemTemplate>
           <EditItemTemplate><asp:TextBox ID="grdtxtContainersE" runat="server" /></EditItemTemplate>
-          <FooterTemplate><asp:TextBox ID="grdtxtContainers" runat="server" /></FooterTemplate>
+          <FooterTemplate>Containers <asp:TextBox ID="grdtxtContainers" runat="server" /></FooterTemplate>
         </asp:TemplateField>
         <asp:TemplateField>
-          <ItemTemplate><asp:Button ID="btnSeals" runat="server" CommandName="btnSealsOnRegister" CommandArgument='<%# Container.DataItemIndex %>' /></ItemTemplate>
-          <FooterTemplate><asp:Button ID="btnSeals" runat="server" CommandName="btnSealsOnFotter" /></FooterTemplate>
+          <ItemTemplate><asp:Button ID="btnSeals" Text="Seals" runat="server" CommandName="btnSealsOnRegister" CommandArgument='<%# Container.DataItemIndex %>' /></ItemTemplate>
+          <FooterTemplate><asp:Button ID="btnSeals" Text="Seals" runat="server" CommandName="btnSealsOnFotter" /></FooterTemplate>
         </asp:TemplateField>
         <asp:TemplateField>
-          <ItemTemplate><asp:Button ID="btnEditContainer" runat="server" CommandName="Edit" /><asp:Button ID="btnDeleteContainers" runat="server" CommandName="Delete" /></ItemTemplate>
-          <EditItemTemplate><asp:Button ID="btnUpdateContainer" runat="server" CommandName="Update" /><asp:Button ID="btnCancelContainer" runat="server" CommandName="Cancel" /></EditItemTemplate>
-          <FooterTemplate><asp:Button ID="btnAddContainers" runat="server" OnClick="btnAddContainer_Click" /></FooterTemplate>
+          <ItemTemplate><asp:Button ID="btnEditContainer" Text="Edit container" runat="server" CommandName="Edit" /><asp:Button ID="btnDeleteContainers" Text="Delete containers" runat="server" CommandName="Delete" /></ItemTemplate>
+          <EditItemTemplate><asp:Button ID="btnUpdateContainer" Text="Update container" runat="server" CommandName="Update" /><asp:Button ID="btnCancelContainer" Text="Cancel container" runat="server" CommandName="Cancel" /></EditItemTemplate>
+          <FooterTemplate><asp:Button ID="btnAddContainers" Text="Add containers" runat="server" OnClick="btnAddContainer_Click" /></FooterTemplate>
         </asp:TemplateField>
       </Columns>
     </asp:GridView>
-    <asp:Button ID="btnApplyContainer" runat="server" OnClick="btnApplyContainer_Click" />
+    <asp:Button ID="btnApplyContainer" Text="Apply container" runat="server" OnClick="btnApplyContainer_Click" />
     <asp:HiddenField ID="hdnLstContainers" runat="server" />
     <asp:UpdatePanel ID="udpSeals" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgSeals" runat="server" />
@@ -98,17 +98,17 @@
           <FooterTemplate><asp:TextBox ID="grdtxtSeal" runat="server" /></FooterTemplate>
         </asp:TemplateField>
         <asp:TemplateField>
-          <ItemTemplate><asp:Button ID="btnDeleteSeal" runat="server" CommandName="Delete" /></ItemTemplate>
-          <FooterTemplate><asp:Button ID="btnAddSeal" runat="server" OnClick="btnAddSeal_Click" /></FooterTemplate>
+          <ItemTemplate><asp:Button ID="btnDeleteSeal" Text="Delete seal" runat="server" CommandName="Delete" /></ItemTemplate>
+          <FooterTemplate><asp:Button ID="btnAddSeal" Text="Add seal" runat="server" OnClick="btnAddSeal_Click" /></FooterTemplate>
         </asp:TemplateField>
       </Columns>
     </asp:GridView>
-    <asp:Button ID="btnApplySeal" runat="server" OnClick="btnApplySeal_Click" />
+    <asp:Button ID="btnApplySeal" Text="Apply seal" runat="server" OnClick="btnApplySeal_Click" />
     <asp:HiddenField ID="hdnRegistroContenedor" runat="server" />
     <asp:HiddenField ID="hdnIdContainer" runat="server" Value="-1" />
     <dramwind:Dialog ID="dlgCopyCDContainer" runat="server" />
-    <asp:Button ID="btnAcceptCopyCDContainer" runat="server" OnClick="btnAcceptCopyCDContainer_Click" />
-    <asp:Button ID="btnCancelCopyCDContainer" runat="server" OnClick="btnCancelCopyCDContainer_Click" />
+    <asp:Button ID="btnAcceptCopyCDContainer" Text="Accept copy CD container" runat="server" OnClick="btnAcceptCopyCDContainer_Click" />
+    <asp:Button ID="btnCancelCopyCDContainer" Text="Cancel copy CD container" runat="server" OnClick="btnCancelCopyCDContainer_Click" />
     <ajax:ModalPopupExtender ID="MP" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
 </asp:Content>

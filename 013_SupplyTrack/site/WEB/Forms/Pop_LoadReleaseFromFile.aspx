@@ -2,11 +2,11 @@
 <%-- Pop_LoadReleaseFromFile (module 08) --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <table id="tableLoadLayout" runat="server"><tr><td></td></tr></table>
-    <asp:FileUpload ID="FileUploadExcel" runat="server" />
+    Excel <asp:FileUpload ID="FileUploadExcel" runat="server" />
     <asp:RequiredFieldValidator ID="rfvFileUploadExcel" runat="server" ControlToValidate="FileUploadExcel" />
-    <asp:Button ID="BtnUploadFile" runat="server" OnClick="BtnUploadFile_Click" />
+    <asp:Button ID="BtnUploadFile" Text="Upload file" runat="server" OnClick="BtnUploadFile_Click" />
     <asp:Label ID="lblMessageFileExtension" runat="server" />
-    <asp:LinkButton ID="lnkLayout" runat="server" OnClick="lnkLayout_OnClick" />
-    <asp:RadioButtonList ID="RadioButtonListOption" runat="server" />
+    <asp:LinkButton ID="lnkLayout" Text="Layout" runat="server" OnClick="lnkLayout_OnClick" />
+    Button list option <asp:RadioButtonList ID="RadioButtonListOption" runat="server" />
     <asp:Label ID="lblErrors" runat="server" />
 </asp:Content>

@@ -2,12 +2,12 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="scriptManager1" runat="server" />
     <asp:Label ID="lblTitleCoveMap" runat="server" />
-    <input type="button" id="btnClose" runat="server" />
+    <input type="button" id="btnClose" value="Close" runat="server" />
     <asp:Label ID="lblCatalogType" runat="server" />
     <asp:Label ID="lblCatalogValue" runat="server" />
     <asp:Label ID="lblMainCode" runat="server" />
     <asp:DropDownList ID="ddlMainCode" runat="server" />
-    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_OnClick" />
+    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_OnClick" />
     <asp:Button ID="btnUpdate" runat="server" OnClick="btnUpdate_OnClick" Visible="false" />
     <asp:Label ID="lblErrorMessage" runat="server" />
     <asp:Label ID="lblRecordsNotFound" runat="server" />

@@ -18,7 +18,7 @@
             </asp:TemplateField>
         </Columns>
         <EmptyDataTemplate>
-            <uc:SupplyTrackAutoCompleteUserEmail ID="txtFirstUser" runat="server" WebServiceType="UserAndEmail" />
+            First user <uc:SupplyTrackAutoCompleteUserEmail ID="txtFirstUser" runat="server" WebServiceType="UserAndEmail" />
             <asp:Button ID="btnAddNewItem" runat="server" Text="+" OnClick="btnAddNewItem_Click" />
         </EmptyDataTemplate>
     </asp:GridView>

@@ -5,22 +5,22 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Label ID="lblNotificationConfiguration" runat="server" />
-    <input type="button" id="btnCerrar" runat="server" />
+    <input type="button" id="btnCerrar" value="Cerrar" runat="server" />
     <asp:UpdatePanel ID="udpForm" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblDateForNotification" runat="server" />
-    <asp:TextBox ID="txtDateForNotification" runat="server" />
+    Date for notification <asp:TextBox ID="txtDateForNotification" runat="server" />
     <dramcale:Calendar ID="CalendarFromDate" runat="server" />
     <ajax:MaskedEditExtender ID="mmeFromDate" runat="server" TargetControlID="txtDateForNotification" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevFromDate" runat="server" ControlExtender="mmeFromDate" ControlToValidate="txtDateForNotification" />
     <asp:RequiredFieldValidator ID="reqtxtDateForNotification" runat="server" ControlToValidate="txtDateForNotification" Text="*" />
     <asp:Label ID="lblQuantityForNotification" runat="server" />
-    <asp:TextBox ID="txtQuantityForNotification" runat="server" />
+    Quantity for notification <asp:TextBox ID="txtQuantityForNotification" runat="server" />
     <asp:RegularExpressionValidator ID="regtxtQuantityForNotification" runat="server" ControlToValidate="txtQuantityForNotification" Text="*" ValidationExpression="^\d+(\.\d+)?$" />
     <asp:Label ID="lblValueDollarsNotification" runat="server" />
-    <asp:TextBox ID="txtValueDollarsNotification" runat="server" />
+    Value dollars notification <asp:TextBox ID="txtValueDollarsNotification" runat="server" />
     <asp:RegularExpressionValidator ID="RegtxtDollarValue" runat="server" ControlToValidate="txtValueDollarsNotification" Text="*" ValidationExpression="^\d+(\.\d+)?$" />
     <asp:Label ID="lblActive" runat="server" />
-    <asp:CheckBox ID="chkActive" runat="server" />
+    Active <asp:CheckBox ID="chkActive" runat="server" />
     <asp:HiddenField ID="hdnIdFraccionAutorizada" runat="server" />
     <asp:Label ID="lblError" runat="server" />
     <asp:Button ID="btnApply" runat="server" Text="Apply" OnClick="btnApply_OnClick" />

@@ -10,14 +10,14 @@
     <asp:HiddenField ID="hfCountNotificationsTabAdded" runat="server" />
     <asp:HiddenField ID="hfNotificationsToDelete" runat="server" />
     <asp:HiddenField ID="hfNotificationContentToDelete" runat="server" />
-    <asp:Button ID="btnReload" runat="server" />
+    <asp:Button ID="btnReload" Text="Reload" runat="server" />
     <table><tr id="trMsgeError" runat="server"><td></td></tr></table>
     <asp:Label ID="lblError" runat="server" />
     <div id="dvMainTabs" runat="server"><ul id="ulNotifications" runat="server"></ul></div>
     <asp:Label ID="lblEmptyNotifications" runat="server" />
-    <asp:Button ID="btnApply" runat="server" />
-    <asp:Button ID="btnAddAndClose" runat="server" />
-    <asp:Button ID="btnCancel" runat="server" />
+    <asp:Button ID="btnApply" Text="Apply" runat="server" />
+    <asp:Button ID="btnAddAndClose" Text="Add and close" runat="server" />
+    <asp:Button ID="btnCancel" Text="Cancel" runat="server" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
 <script type="text/javascript">

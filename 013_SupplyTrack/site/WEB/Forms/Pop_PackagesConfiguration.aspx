@@ -6,9 +6,9 @@
     <asp:UpdatePanel ID="udpPage" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:HiddenField ID="hdnIdPrePackingList" runat="server" />
     <table><tr id="trPrePackingOptions" runat="server"><td></td></tr></table>
-    <asp:RadioButtonList ID="rblPackageSearch" runat="server" OnSelectedIndexChanged="rblPackageSearch_SelectedIndexChanged" />
+    Package search <asp:RadioButtonList ID="rblPackageSearch" runat="server" OnSelectedIndexChanged="rblPackageSearch_SelectedIndexChanged" />
     <table><tr id="trPrePackingSearch" runat="server"><td></td></tr></table>
-    <uc:SupplyTrackSearchPrePackingList ID="stsPrePackingList" runat="server" OnValidated="stsPrePackingList_Validated" />
+    Pre packing list <uc:SupplyTrackSearchPrePackingList ID="stsPrePackingList" runat="server" OnValidated="stsPrePackingList_Validated" />
     <table><tr id="trPrePackingNumber" runat="server"><td></td></tr></table>
     <asp:Label ID="lblPrePackingList" runat="server" />
     <asp:Literal ID="Literal1" runat="server" />
@@ -31,9 +31,9 @@
             <asp:TemplateField><ItemTemplate><asp:CheckBox ID="cbPack" runat="server" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
-    <asp:Button ID="btnGeneratePackages" runat="server" OnClick="btnGeneratePackages_Click" />
-    <asp:Button ID="btnAddSelectPackage" runat="server" OnClick="btnAddSelectPackage_Click" />
-    <asp:Button ID="btnNewPackage" runat="server" OnClick="btnNewPackage_Click" />
+    <asp:Button ID="btnGeneratePackages" Text="Generate packages" runat="server" OnClick="btnGeneratePackages_Click" />
+    <asp:Button ID="btnAddSelectPackage" Text="Add select package" runat="server" OnClick="btnAddSelectPackage_Click" />
+    <asp:Button ID="btnNewPackage" Text="New package" runat="server" OnClick="btnNewPackage_Click" />
     <asp:Label ID="lblPackages" runat="server" />
     <asp:Label ID="LabelQuantity" runat="server" />
     <table id="PackagesTable" runat="server"><tr><td></td></tr></table>
@@ -46,13 +46,13 @@
                 <Columns><asp:BoundField DataField="Description" /><asp:BoundField DataField="QtyCUM" /></Columns></asp:GridView></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblClosed" runat="server" Text='<%# Eval("Closed") %>' /><asp:Label ID="lblInvoice" runat="server" Text='<%# Eval("IdInvoice") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:CheckBox ID="cbSelectPackage" runat="server" /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:CheckBox ID="cbDelete" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate>Delete <asp:CheckBox ID="cbDelete" runat="server" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
-    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
-    <asp:Button ID="btnDelete" runat="server" OnClick="btnDelete_Click" />
-    <asp:Button ID="btnClose" runat="server" OnClick="btnClose_Click" />
-    <asp:Button ID="btnReload" runat="server" OnClick="btnReload_Click" />
+    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnDelete" Text="Delete" runat="server" OnClick="btnDelete_Click" />
+    <asp:Button ID="btnClose" Text="Close" runat="server" OnClick="btnClose_Click" />
+    <asp:Button ID="btnReload" Text="Reload" runat="server" OnClick="btnReload_Click" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
 </asp:Content>

@@ -7,44 +7,44 @@
     <asp:HiddenField ID="chkHeader" runat="server" />
     <asp:Label ID="lblTitle" runat="server" />
     <asp:UpdatePanel ID="udpButtons" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnNew" runat="server" />
-    <asp:Button ID="btnPrint" runat="server" />
-    <asp:Button ID="btnSearch" runat="server" />
-    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
+    <asp:Button ID="btnNew" Text="New" runat="server" />
+    <asp:Button ID="btnPrint" Text="Print" runat="server" />
+    <asp:Button ID="btnSearch" Text="Search" runat="server" />
+    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
     <asp:UpdatePanel ID="upCreatedBy" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table><tr id="trCreatedBy" runat="server"><td></td></tr></table>
     <asp:Label ID="lblCreatedBy" runat="server" />
     <asp:RadioButtonList ID="rblCreatedBy" runat="server"><asp:ListItem Value="P" Text="<%$ Resources:SupplyTrack, PedimentNumber %>" /><asp:ListItem Value="F" Text="<%$ Resources:SupplyTrack, InvoiceNumber %>" /></asp:RadioButtonList>
     <asp:HiddenField ID="hdnSelectedRB" runat="server" Value="N" />
-    <asp:Button ID="btnContinueCB" runat="server" OnClick="btnContinueCB_Click" />
+    <asp:Button ID="btnContinueCB" Text="Continue CB" runat="server" OnClick="btnContinueCB_Click" />
     <asp:UpdatePanel ID="udpForm" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblPartIINumber" runat="server" />
-    <asp:TextBox ID="txtPartIINumber" runat="server" />
+    Part II number <asp:TextBox ID="txtPartIINumber" runat="server" />
     <asp:Label ID="lblShipmentNumber" runat="server" />
     <asp:Label ID="lblIdShipmentNumber" runat="server" />
     <asp:Label ID="lblEntryNumber" runat="server" />
     <asp:Label ID="lblITN" runat="server" />
     <asp:TextBox ID="txtEntryNumber" runat="server" />
-    <asp:TextBox ID="txtITNValue" runat="server" />
-    <asp:Button ID="btnSearchEntryNumber" runat="server" />
-    <asp:LinkButton ID="lnkEditEntryNumber" runat="server" OnClick="lnkEditEntryNumber_OnClick" />
+    ITN value <asp:TextBox ID="txtITNValue" runat="server" />
+    <asp:Button ID="btnSearchEntryNumber" Text="Search entry number" runat="server" />
+    <asp:LinkButton ID="lnkEditEntryNumber" Text="Edit entry number" runat="server" OnClick="lnkEditEntryNumber_OnClick" />
     <asp:Label ID="lblITNStatus" runat="server" />
     <asp:Label ID="lblITNStatusValue" runat="server" />
     <asp:Label ID="lblTransportInformation" runat="server" />
     <asp:Label ID="lblPlateNumber" runat="server" />
     <asp:TextBox ID="txtPlateNumber" runat="server" />
     <asp:Label ID="lblVehicleModel" runat="server" />
-    <asp:TextBox ID="txtVehicleModel" runat="server" />
+    Vehicle model <asp:TextBox ID="txtVehicleModel" runat="server" />
     <asp:RequiredFieldValidator ID="reqtxtVehicleModel" runat="server" ControlToValidate="txtVehicleModel" />
     <asp:Label ID="lblSerieNo" runat="server" />
-    <asp:TextBox ID="txtSerieNo" runat="server" />
+    Serie no <asp:TextBox ID="txtSerieNo" runat="server" />
     <asp:RequiredFieldValidator ID="reqtxtSerieNo" runat="server" ControlToValidate="txtSerieNo" />
     <asp:Label ID="lblDatosVehiculo" runat="server" />
-    <asp:TextBox ID="txtDatosVehiculo" runat="server" />
+    Datos vehiculo <asp:TextBox ID="txtDatosVehiculo" runat="server" />
     <asp:Label ID="lblContainers" runat="server" />
-    <asp:Button ID="btnContainers" runat="server" />
+    <asp:Button ID="btnContainers" Text="Containers" runat="server" />
     <asp:Label ID="lblCarrier" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtCarrier" runat="server" WebServiceType="Carrier" />
+    Carrier <uc:SupplyTrackAutocompleteAdd ID="txtCarrier" runat="server" WebServiceType="Carrier" />
     <asp:HiddenField ID="hdfIdTransportista" runat="server" />
     <asp:HiddenField ID="hdfTransportistaRazonSocial" runat="server" />
     <asp:HiddenField ID="hdfTransportistaDireccion" runat="server" />
@@ -53,7 +53,7 @@
     <asp:HiddenField ID="hdfTransportistaIdEstado" runat="server" />
     <asp:HiddenField ID="hdfTransportistaIdCiudad" runat="server" />
     <asp:HiddenField ID="hdfTransportistaCAAT" runat="server" />
-    <asp:Button ID="btnEditarUbicacionTransportista" runat="server" />
+    <asp:Button ID="btnEditarUbicacionTransportista" Text="Editar ubicacion transportista" runat="server" />
     <asp:Label ID="lblCorporateName" runat="server" />
     <asp:Label ID="lblAddressEntityCarrier" runat="server" />
     <asp:Label ID="lblTransportID" runat="server" />
@@ -62,23 +62,23 @@
     <asp:Label ID="lblEntityCarrier" runat="server" />
     <asp:Label ID="lblInvoiceNumber" runat="server" />
     <asp:TextBox ID="txtInvoiceNumber" runat="server" />
-    <asp:Button ID="btnV" runat="server" />
-    <asp:Button ID="btnID" runat="server" />
+    <asp:Button ID="btnV" Text="V" runat="server" />
+    <asp:Button ID="btnID" Text="ID" runat="server" />
     <asp:Label ID="lblCountryOrigin" runat="server" />
-    <asp:DropDownList ID="ddlCountryOrigin" runat="server" />
+    Country origin <asp:DropDownList ID="ddlCountryOrigin" runat="server" />
     <asp:CompareValidator ID="compDdlCountryOrigin" runat="server" ControlToValidate="ddlCountryOrigin" Operator="DataTypeCheck" Type="String" />
     <asp:Label ID="Label1" runat="server" />
-    <asp:TextBox ID="txtBoxComentarios" runat="server" />
+    Box comentarios <asp:TextBox ID="txtBoxComentarios" runat="server" />
     <asp:Label ID="lbltotalbulks" runat="server" />
-    <asp:TextBox ID="Txttotalbulks" runat="server" />
+    Txttotalbulks <asp:TextBox ID="Txttotalbulks" runat="server" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidatorBulks" runat="server" ControlToValidate="Txttotalbulks" ValidationExpression=".*" />
     <asp:Label ID="lblPedimentos" runat="server" />
-    <asp:TextBox ID="acPedimento" runat="server" />
+    Ac pedimento <asp:TextBox ID="acPedimento" runat="server" />
     <asp:HiddenField ID="hdfAcIdPedimento" runat="server" />
     <asp:HiddenField ID="hdIsParteII" runat="server" />
-    <asp:Button ID="btnPedimento" runat="server" OnClick="btnPedimento_OnClick" />
+    <asp:Button ID="btnPedimento" Text="Pedimento" runat="server" OnClick="btnPedimento_OnClick" />
     <asp:Label ID="lblRemesa" runat="server" />
-    <asp:DropDownList ID="ddlRemesa" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlRemesa_SelectedIndexChanged" />
+    Remesa <asp:DropDownList ID="ddlRemesa" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlRemesa_SelectedIndexChanged" />
     <asp:HiddenField ID="hdnIdRemesaSelected" runat="server" Value="-1" />
     <asp:CompareValidator ID="cvDdlRemesa" runat="server" ControlToValidate="ddlRemesa" Operator="DataTypeCheck" Type="String" />
     <asp:HiddenField ID="hdnIdPartialShipment" runat="server" Value="-1" />
@@ -89,21 +89,21 @@
     <asp:Label ID="lblEditTransportistaRazonSocial" runat="server" />
     <asp:TextBox ID="txtEditTransportistaRazonSocial" runat="server" />
     <asp:Label ID="lblEditTransportistaDireccion" runat="server" />
-    <asp:TextBox ID="txtEditTransportistaDirecion" runat="server" />
+    Edit transportista direcion <asp:TextBox ID="txtEditTransportistaDirecion" runat="server" />
     <asp:Label ID="lblEditTransportistaRFC" runat="server" />
-    <asp:TextBox ID="txtEditTransportistaRFC" runat="server" />
+    Edit transportista RFC <asp:TextBox ID="txtEditTransportistaRFC" runat="server" />
     <asp:Label ID="lblEditTransportistaCurp" runat="server" />
-    <asp:TextBox ID="txtEditTransportistaCurp" runat="server" />
+    Edit transportista curp <asp:TextBox ID="txtEditTransportistaCurp" runat="server" />
     <asp:Label ID="lblEditTransportistaIdPais" runat="server" />
-    <asp:DropDownList ID="ddlEditTransportistaIdPais" runat="server" />
+    Edit transportista id pais <asp:DropDownList ID="ddlEditTransportistaIdPais" runat="server" />
     <asp:CompareValidator ID="rfvCountry" runat="server" ControlToValidate="ddlCountryOrigin" Operator="DataTypeCheck" Type="String" />
     <asp:Label ID="lblEditTransportistaIdEstado" runat="server" />
-    <asp:DropDownList ID="ddlEditTransportistaIdEstado" runat="server" />
+    Edit transportista id estado <asp:DropDownList ID="ddlEditTransportistaIdEstado" runat="server" />
     <asp:Label ID="lblEditTransportistaIdCiudad" runat="server" />
-    <asp:DropDownList ID="ddlEditTransportistaIdCiudad" runat="server" />
+    Edit transportista id ciudad <asp:DropDownList ID="ddlEditTransportistaIdCiudad" runat="server" />
     <asp:Label ID="lblEditTransportistaCAAT" runat="server" />
-    <asp:TextBox ID="txtEditTransportistaCAAT" runat="server" />
-    <asp:Button ID="btnAceptar" runat="server" />
+    Edit transportista CAAT <asp:TextBox ID="txtEditTransportistaCAAT" runat="server" />
+    <asp:Button ID="btnAceptar" Text="Aceptar" runat="server" />
     <asp:UpdatePanel ID="udpMerchandises" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblMerchandise" runat="server" />
     <asp:Label ID="lblNoMerchandise" runat="server" />
@@ -131,19 +131,19 @@
     </asp:GridView>
     <asp:UpdateProgress ID="UpdateProgress1" runat="server"><ProgressTemplate><span></span></ProgressTemplate></asp:UpdateProgress>
     <asp:UpdatePanel ID="UdpBtns" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_OnClick" />
-    <asp:Button ID="btnDelete" runat="server" OnClick="btnDelete_OnClick" />
-    <asp:Button ID="btnUSAShipment" runat="server" OnClientClick="window.open('Pop_USAShipment.aspx?IdPartialShipment=' + document.getElementById('ctl00_ContentPlaceHolder1_hdnIdPartialShipment').value,'USAShipment','width=800,height=600,scrollbars=yes,resizable=yes'); return false;" />
-    <asp:Button ID="btnSendToBroker" runat="server" OnClick="btnSendToBroker_OnClick" />
-    <asp:Button ID="btnRequestITN" runat="server" OnClick="btnRequestITN_OnClick" />
-    <asp:Button ID="btnOpenShipment" runat="server" OnClick="btnOpenShipment_Click" />
-    <asp:Button ID="btnITNLog" runat="server" OnClick="btnITNLog_OnClick" />
-    <asp:Button ID="btnLiberacionMercancia" runat="server" />
-    <asp:Button ID="btnSentToOPTIMA" runat="server" />
-    <asp:Button ID="btnComplementShipment" runat="server" OnClientClick="window.open('Pop_ComplementShipment.aspx?IdPartialShipment=' + document.getElementById('ctl00_ContentPlaceHolder1_hdnIdPartialShipment').value + (location.search.indexOf('Compra=1') &gt;= 0 ? '&amp;Compra=1' : ''),'ComplementShipment','width=800,height=600,scrollbars=yes,resizable=yes'); return false;" />
-    <asp:Button ID="btnDescargarXMLITN" runat="server" OnClick="btnDescargarXMLITN_OnClick" />
-    <asp:Button ID="btnDescargarXMLRBS" runat="server" OnClick="btnDescargarRBSXMLITN_OnClick" />
-    <asp:Button ID="btnEnvioEmailXMLITN" runat="server" />
+    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_OnClick" />
+    <asp:Button ID="btnDelete" Text="Delete" runat="server" OnClick="btnDelete_OnClick" />
+    <asp:Button ID="btnUSAShipment" Text="USA shipment" runat="server" OnClientClick="window.open('Pop_USAShipment.aspx?IdPartialShipment=' + document.getElementById('ctl00_ContentPlaceHolder1_hdnIdPartialShipment').value,'USAShipment','width=800,height=600,scrollbars=yes,resizable=yes'); return false;" />
+    <asp:Button ID="btnSendToBroker" Text="Send to broker" runat="server" OnClick="btnSendToBroker_OnClick" />
+    <asp:Button ID="btnRequestITN" Text="Request ITN" runat="server" OnClick="btnRequestITN_OnClick" />
+    <asp:Button ID="btnOpenShipment" Text="Open shipment" runat="server" OnClick="btnOpenShipment_Click" />
+    <asp:Button ID="btnITNLog" Text="ITN log" runat="server" OnClick="btnITNLog_OnClick" />
+    <asp:Button ID="btnLiberacionMercancia" Text="Liberacion mercancia" runat="server" />
+    <asp:Button ID="btnSentToOPTIMA" Text="Sent to OPTIMA" runat="server" />
+    <asp:Button ID="btnComplementShipment" Text="Complement shipment" runat="server" OnClientClick="window.open('Pop_ComplementShipment.aspx?IdPartialShipment=' + document.getElementById('ctl00_ContentPlaceHolder1_hdnIdPartialShipment').value + (location.search.indexOf('Compra=1') &gt;= 0 ? '&amp;Compra=1' : ''),'ComplementShipment','width=800,height=600,scrollbars=yes,resizable=yes'); return false;" />
+    <asp:Button ID="btnDescargarXMLITN" Text="Descargar XMLITN" runat="server" OnClick="btnDescargarXMLITN_OnClick" />
+    <asp:Button ID="btnDescargarXMLRBS" Text="Descargar XMLRBS" runat="server" OnClick="btnDescargarRBSXMLITN_OnClick" />
+    <asp:Button ID="btnEnvioEmailXMLITN" Text="Envio email XMLITN" runat="server" />
     <asp:UpdatePanel ID="UpdContainers" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgContainer" runat="server" />
     <asp:GridView ID="grdContainers" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdContainer" OnRowCommand="grdContainers_RowCommand" OnRowEditing="grdContainers_RowEditing" OnRowCancelingEdit="grdContainers_RowCancelingEdit" OnRowUpdating="grdContainers_RowUpdating">
@@ -151,21 +151,21 @@
         <asp:TemplateField>
           <ItemTemplate><asp:Label ID="lblddlContainers" runat="server" Text='<%# Eval("Nombre") %>' /></ItemTemplate>
           <EditItemTemplate><asp:DropDownList ID="ddlEquipmentTypeDlgE" runat="server" /></EditItemTemplate>
-          <FooterTemplate><asp:DropDownList ID="ddlEquipmentTypeDlg" runat="server" /></FooterTemplate>
+          <FooterTemplate>Equipment type dlg <asp:DropDownList ID="ddlEquipmentTypeDlg" runat="server" /></FooterTemplate>
         </asp:TemplateField>
         <asp:TemplateField>
           <ItemTemplate><asp:Label ID="grdlblContainers" runat="server" Text='<%# Eval("container") %>' /></ItemTemplate>
           <EditItemTemplate><asp:TextBox ID="grdtxtContainersE" runat="server" /></EditItemTemplate>
-          <FooterTemplate><asp:TextBox ID="grdtxtContainers" runat="server" /></FooterTemplate>
+          <FooterTemplate>Containers <asp:TextBox ID="grdtxtContainers" runat="server" /></FooterTemplate>
         </asp:TemplateField>
         <asp:TemplateField>
-          <ItemTemplate><asp:Button ID="btnEditContainer" runat="server" CommandName="Edit" /><asp:Button ID="btnDeleteContainers" runat="server" CommandName="Delete" /><asp:Button ID="btnSeals" runat="server" CommandName="btnSealsOnRegister" CommandArgument='<%# Container.DataItemIndex %>' /></ItemTemplate>
-          <EditItemTemplate><asp:Button ID="btnUpdateContainer" runat="server" CommandName="Update" /><asp:Button ID="btnCancelContainer" runat="server" CommandName="Cancel" /></EditItemTemplate>
-          <FooterTemplate><asp:Button ID="btnAddContainers" runat="server" CommandName="AddContainer" /><asp:Button ID="btnSeals" runat="server" CommandName="btnSealsOnFotter" /></FooterTemplate>
+          <ItemTemplate><asp:Button ID="btnEditContainer" Text="Edit container" runat="server" CommandName="Edit" /><asp:Button ID="btnDeleteContainers" Text="Delete containers" runat="server" CommandName="Delete" /><asp:Button ID="btnSeals" Text="Seals" runat="server" CommandName="btnSealsOnRegister" CommandArgument='<%# Container.DataItemIndex %>' /></ItemTemplate>
+          <EditItemTemplate><asp:Button ID="btnUpdateContainer" Text="Update container" runat="server" CommandName="Update" /><asp:Button ID="btnCancelContainer" Text="Cancel container" runat="server" CommandName="Cancel" /></EditItemTemplate>
+          <FooterTemplate><asp:Button ID="btnAddContainers" Text="Add containers" runat="server" CommandName="AddContainer" /><asp:Button ID="btnSeals" Text="Seals" runat="server" CommandName="btnSealsOnFotter" /></FooterTemplate>
         </asp:TemplateField>
       </Columns>
     </asp:GridView>
-    <asp:Button ID="btnApplyContainer" runat="server" />
+    <asp:Button ID="btnApplyContainer" Text="Apply container" runat="server" />
     <asp:HiddenField ID="hdnLstContainers" runat="server" />
     <asp:UpdatePanel ID="udpSeals" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgSeals" runat="server" />
@@ -176,75 +176,75 @@
           <FooterTemplate><asp:TextBox ID="grdtxtSeal" runat="server" /></FooterTemplate>
         </asp:TemplateField>
         <asp:TemplateField>
-          <ItemTemplate><asp:Button ID="btnDeleteSeal" runat="server" CommandName="Delete" /></ItemTemplate>
-          <FooterTemplate><asp:Button ID="btnAddSeal" runat="server" OnClick="btnAddSeal_Click" /></FooterTemplate>
+          <ItemTemplate><asp:Button ID="btnDeleteSeal" Text="Delete seal" runat="server" CommandName="Delete" /></ItemTemplate>
+          <FooterTemplate><asp:Button ID="btnAddSeal" Text="Add seal" runat="server" OnClick="btnAddSeal_Click" /></FooterTemplate>
         </asp:TemplateField>
       </Columns>
     </asp:GridView>
-    <asp:Button ID="btnApplySeal" runat="server" OnClick="btnApplySeal_Click" />
+    <asp:Button ID="btnApplySeal" Text="Apply seal" runat="server" OnClick="btnApplySeal_Click" />
     <asp:HiddenField ID="hdnRegistroContenedor" runat="server" Value="-1" />
     <asp:HiddenField ID="hdnIdContainer" runat="server" Value="-1" />
     <asp:UpdatePanel ID="UdpSendShipment" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgSendShipment" runat="server" />
     <asp:Label ID="lblMissigFields" runat="server" />
-    <asp:TextBox ID="txtDatosFaltantes" runat="server" />
+    Datos faltantes <asp:TextBox ID="txtDatosFaltantes" runat="server" />
     <asp:Label ID="lblCustomBrokers" runat="server" />
-    <asp:DropDownList ID="ddlCustomBrokers" runat="server" />
+    Custom brokers <asp:DropDownList ID="ddlCustomBrokers" runat="server" />
     <asp:CompareValidator ID="CompareValidatorCB" runat="server" ControlToValidate="txtDatosVehiculo" Operator="DataTypeCheck" Type="String" />
-    <asp:Button ID="btnAcceptSend" runat="server" OnClick="btnAcceptSend_OnClick" />
-    <asp:Button ID="btnCancelSend" runat="server" OnClick="btnCancelSend_OnClick" />
+    <asp:Button ID="btnAcceptSend" Text="Accept send" runat="server" OnClick="btnAcceptSend_OnClick" />
+    <asp:Button ID="btnCancelSend" Text="Cancel send" runat="server" OnClick="btnCancelSend_OnClick" />
     <asp:UpdatePanel ID="udpEditEntryNumber" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgEditEntryNumber" runat="server" />
-    <asp:Button ID="btnAcceptEdit" runat="server" OnClick="btnAcceptEdit_OnClick" />
-    <asp:Button ID="btnCancelEdit" runat="server" OnClick="btnCancelEdit_OnClick" />
+    <asp:Button ID="btnAcceptEdit" Text="Accept edit" runat="server" OnClick="btnAcceptEdit_OnClick" />
+    <asp:Button ID="btnCancelEdit" Text="Cancel edit" runat="server" OnClick="btnCancelEdit_OnClick" />
     <asp:UpdatePanel ID="UdpITNLog" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgITNLog" runat="server" />
-    <asp:TextBox ID="txtITNLog" runat="server" />
+    ITN log <asp:TextBox ID="txtITNLog" runat="server" />
     <asp:UpdatePanel ID="UdpITNProcess" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgITNProcess" runat="server" />
     <asp:UpdatePanel ID="udpPrintParteII" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgPrintParteII" runat="server" />
-    <asp:Button ID="btnDlgPrintParteII" runat="server" />
+    <asp:Button ID="btnDlgPrintParteII" Text="Dlg print parte II" runat="server" />
     <asp:UpdatePanel ID="UdpModulEmbarque" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgConfirmarLiberarMercancia" runat="server" />
-    <asp:Button ID="btnNo" runat="server" />
-    <asp:Button ID="btnYes" runat="server" />
+    <asp:Button ID="btnNo" Text="No" runat="server" />
+    <asp:Button ID="btnYes" Text="Yes" runat="server" />
     <asp:UpdatePanel ID="udpOPTIMA" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgSendToOPTIMA" runat="server" />
     <asp:Label ID="lblResponse" runat="server" />
-    <asp:Button ID="btnClosedlgSentToOPTIMA" runat="server" />
+    <asp:Button ID="btnClosedlgSentToOPTIMA" Text="Closedlg sent to OPTIMA" runat="server" />
     <asp:UpdatePanel ID="updXMLDownload" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgXMLFileIncomplete" runat="server" />
     <asp:Label ID="lblMissingInfo" runat="server" />
-    <asp:TextBox ID="txtMsg" runat="server" />
+    Msg <asp:TextBox ID="txtMsg" runat="server" />
     <asp:Label ID="lblGenerarXML" runat="server" />
-    <asp:Button ID="btnCancelar" runat="server" OnClick="btnClosedlgXMLDownload_OnClick" />
-    <asp:Button ID="btnContinuar" runat="server" OnClick="btnContinueXMLDownload_OnClick" />
+    <asp:Button ID="btnCancelar" Text="Cancelar" runat="server" OnClick="btnClosedlgXMLDownload_OnClick" />
+    <asp:Button ID="btnContinuar" Text="Continuar" runat="server" OnClick="btnContinueXMLDownload_OnClick" />
     <asp:UpdatePanel ID="udpEnvioEmailXMLITN" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgEnvioEmailXMLITN" runat="server" />
     <asp:Label ID="lblTipoXML" runat="server" />
-    <asp:RadioButtonList ID="rblTipoXML" runat="server" OnSelectedIndexChanged="rblTipoXML_OnSelectedIndexChanged" />
+    Tipo XML <asp:RadioButtonList ID="rblTipoXML" runat="server" OnSelectedIndexChanged="rblTipoXML_OnSelectedIndexChanged" />
     <asp:Label ID="lblAssunto" runat="server" />
-    <asp:TextBox ID="txtAsunto" runat="server" />
+    Asunto <asp:TextBox ID="txtAsunto" runat="server" />
     <asp:Label ID="lblEmails" runat="server" />
-    <asp:TextBox ID="txtEmails" runat="server" />
+    Emails <asp:TextBox ID="txtEmails" runat="server" />
     <asp:Label ID="lblMensaje" runat="server" />
-    <asp:TextBox ID="txtMensaje" runat="server" />
+    Mensaje <asp:TextBox ID="txtMensaje" runat="server" />
     <asp:Label ID="lblEnvioCorreoMsj" runat="server" />
-    <asp:Button ID="btnContinuarEnvioEmailXMLITN" runat="server" OnClick="btnContinuarEnvioEmailXMLITN_OnClick" />
+    <asp:Button ID="btnContinuarEnvioEmailXMLITN" Text="Continuar envio email XMLITN" runat="server" OnClick="btnContinuarEnvioEmailXMLITN_OnClick" />
     <asp:HiddenField ID="hdnEnvioXMLCorreo" runat="server" />
-    <asp:Button ID="btnClosedlgEnvioEmail" runat="server" OnClick="btnClosedlgEnvioEmail_OnClick" />
+    <asp:Button ID="btnClosedlgEnvioEmail" Text="Closedlg envio email" runat="server" OnClick="btnClosedlgEnvioEmail_OnClick" />
     <asp:UpdatePanel ID="udpSelectContainersXMLFile" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgXMLFileContainers" runat="server" />
     <asp:Label ID="lblSelectContainer" runat="server" />
     <asp:DropDownList ID="ddlContainerXMLFile" runat="server" />
     <asp:HiddenField ID="hdnTipoXML" runat="server" />
-    <asp:Button ID="btnContinuaDescargarXMLITN" runat="server" OnClick="btnContinuaDescargarXMLITN_OnClick" />
-    <asp:Button ID="btnClosedlgXMLFileContainers" runat="server" OnClick="btnClosedlgXMLFileContainers_OnClick" />
+    <asp:Button ID="btnContinuaDescargarXMLITN" Text="Continua descargar XMLITN" runat="server" OnClick="btnContinuaDescargarXMLITN_OnClick" />
+    <asp:Button ID="btnClosedlgXMLFileContainers" Text="Closedlg XML file containers" runat="server" OnClick="btnClosedlgXMLFileContainers_OnClick" />
     <asp:UpdatePanel ID="UpdPedimentos" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgPedimentos" runat="server" />
     <asp:GridView ID="grdPedimentos" runat="server" AutoGenerateColumns="true" />
-    <asp:Button ID="btnAplicarPedimentos" runat="server" OnClick="btnAplicarPedimentos_OnClick" />
+    <asp:Button ID="btnAplicarPedimentos" Text="Aplicar pedimentos" runat="server" OnClick="btnAplicarPedimentos_OnClick" />
     <asp:UpdatePanel ID="UpdShipments" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgShipments" runat="server" />
     <asp:Label ID="Label5" runat="server" />

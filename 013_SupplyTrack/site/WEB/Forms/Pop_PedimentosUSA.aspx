@@ -2,7 +2,7 @@
 <%-- Pag_PedimentosUSA (module 03) at the path its opener (Pag_DODA) and its own web method address use. --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:Label ID="lblTitle" runat="server" />
-    <asp:Button ID="btnClose" runat="server" />
+    <asp:Button ID="btnClose" Text="Close" runat="server" />
     <asp:Label ID="lblOperationTypeUSA" runat="server" />
     <asp:DropDownList ID="ddlOperationTypeUSA" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlOperationType_SelectedIndexChanged" />
     <asp:RequiredFieldValidator ID="rfvddl" runat="server" ControlToValidate="txtValue" />
@@ -12,12 +12,12 @@
     <asp:CustomValidator ID="cusError" runat="server" />
     <asp:Label ID="lblMjeError" runat="server" />
     <asp:Label ID="lblError" runat="server" />
-    <asp:Button ID="btnSave" runat="server" OnClick="btnSave_OnClick" />
+    <asp:Button ID="btnSave" Text="Save" runat="server" OnClick="btnSave_OnClick" />
     <asp:GridView ID="grdPedimentosUSA" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnPageIndexChanging="grdPedimentosUSA_PageIndexChanging" OnRowDataBound="grdPedimentosUSA_RowDataBound">
       <Columns>
         <asp:BoundField DataField="DescripcionPedType" />
         <asp:BoundField DataField="Value" />
-        <asp:TemplateField><ItemTemplate><asp:Button ID="btnDelete" runat="server" CommandArgument='<%# Eval("IdPedimentoUSA") %>' OnClick="btnDelete_Click" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Button ID="btnDelete" Text="Delete" runat="server" CommandArgument='<%# Eval("IdPedimentoUSA") %>' OnClick="btnDelete_Click" /></ItemTemplate></asp:TemplateField>
       </Columns>
     </asp:GridView>
 </asp:Content>

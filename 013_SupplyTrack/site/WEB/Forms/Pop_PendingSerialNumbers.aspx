@@ -18,7 +18,7 @@
     <asp:HiddenField ID="hdnSerialNumberRequired" runat="server" />
     <asp:TextBox ID="txtItem" runat="server" />
     <asp:RegularExpressionValidator ID="revItem" runat="server" ControlToValidate="txtItem" ValidationExpression=".*" />
-    <asp:TextBox ID="txtPartModel" runat="server" />
+    Part model <asp:TextBox ID="txtPartModel" runat="server" />
     <asp:HiddenField ID="hdnIdPartModel" runat="server" />
     <asp:Label ID="lblPartModelDescription" runat="server" />
     <asp:HiddenField ID="hdnPartModelDescription" runat="server" />
@@ -30,14 +30,14 @@
     <asp:HiddenField ID="hdnIdPMU" runat="server" />
     <asp:TextBox ID="txtPMUQuantity" runat="server" />
     <asp:RegularExpressionValidator ID="revPMUQuantity" runat="server" ControlToValidate="txtPMUQuantity" ValidationExpression=".*" />
-    <asp:TextBox ID="txtUnitaryPrice" runat="server" />
+    Unitary price <asp:TextBox ID="txtUnitaryPrice" runat="server" />
     <asp:RegularExpressionValidator ID="revUnitaryPrice" runat="server" ControlToValidate="txtUnitaryPrice" ValidationExpression=".*" />
-    <asp:TextBox ID="txtPIN" runat="server" />
-    <asp:TextBox ID="txtTitle" runat="server" />
-    <asp:DropDownList ID="ddlState" runat="server" />
-    <asp:TextBox ID="TxtSeries" runat="server" />
-    <asp:Button ID="ButtonAddSerie" runat="server" OnClick="ButtonAddSerie_Click" />
-    <asp:Button ID="ButtonDeleteAllSerie" runat="server" OnClick="ButtonDeleteAllSerie_Click" />
+    PIN <asp:TextBox ID="txtPIN" runat="server" />
+    Title <asp:TextBox ID="txtTitle" runat="server" />
+    State <asp:DropDownList ID="ddlState" runat="server" />
+    Series <asp:TextBox ID="TxtSeries" runat="server" />
+    <asp:Button ID="ButtonAddSerie" Text="Add serie" runat="server" OnClick="ButtonAddSerie_Click" />
+    <asp:Button ID="ButtonDeleteAllSerie" Text="Delete all serie" runat="server" OnClick="ButtonDeleteAllSerie_Click" />
     <asp:Label ID="Label1" runat="server" />
     <obougrid:Grid ID="grdSerialNumbers" runat="server" Ondelete="grdSerialNumbers_delete" />
     <obougrid:GridTemplate ID="Delete" runat="server" />
@@ -48,8 +48,8 @@
     <asp:HiddenField ID="hdnDeletedOriginalSerialNumbersLst" runat="server" />
     <asp:Button ID="btnUpdate" runat="server" OnClick="btnUpdate_Click" />
     <asp:UpdatePanel ID="udpButtons" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnValidatePartServer" runat="server" />
-    <asp:Button ID="btnValidateModelServer" runat="server" />
+    <asp:Button ID="btnValidatePartServer" Text="Validate part server" runat="server" />
+    <asp:Button ID="btnValidateModelServer" Text="Validate model server" runat="server" />
 <script type="text/javascript">
 function ValidatePart(idPart) {
     stPageMethod('validatePart', { txtPartModel: stControl('txtPartModel').value, idPart: idPart, idSupplier: stControl('hdnIdSupplier').value || -1 },

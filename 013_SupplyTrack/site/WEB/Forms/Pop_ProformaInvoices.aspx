@@ -10,10 +10,10 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <div id="h1Title" runat="server"></div>
-    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
-    <input type="button" id="btnClose" runat="server" />
+    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
+    <input type="button" id="btnClose" value="Close" runat="server" />
     <asp:Label ID="lblTemporaryNumber" runat="server" />
-    <asp:TextBox ID="txbTemporaryNumber" runat="server" />
+    Temporary number <asp:TextBox ID="txbTemporaryNumber" runat="server" />
     <asp:Label ID="lblInvoiceDate" runat="server" />
     <asp:TextBox ID="txtInvoiceDate" runat="server" />
     <dramcale:Calendar ID="dteInvoiceDate" runat="server" />
@@ -25,7 +25,7 @@
     <asp:TextBox ID="txtCustomerNumber" runat="server" />
     <asp:HiddenField ID="hdnIdCustomer" runat="server" />
     <asp:HiddenField ID="hdnIdCustomerLocation" runat="server" />
-    <asp:Button ID="btnValidateCustomer" runat="server" OnClick="btnValidateCustomer_Click" />
+    <asp:Button ID="btnValidateCustomer" Text="Validate customer" runat="server" OnClick="btnValidateCustomer_Click" />
     <asp:Label ID="lblInvoiceNumber" runat="server" />
     <asp:TextBox ID="txtInvoiceNumber" runat="server" />
     <asp:Label ID="lblCustomerName" runat="server" />
@@ -34,8 +34,8 @@
     <asp:TextBox ID="txtSupplierNumber" runat="server" />
     <asp:HiddenField ID="hdnIdSupplier" runat="server" />
     <asp:HiddenField ID="hdnIdSupplierLocation" runat="server" />
-    <asp:Button ID="btnValidateSupplier" runat="server" OnClick="btnValidateSupplier_Click" />
-    <input type="button" id="btnOpenSearchSupplier" runat="server" />
+    <asp:Button ID="btnValidateSupplier" Text="Validate supplier" runat="server" OnClick="btnValidateSupplier_Click" />
+    <input type="button" id="btnOpenSearchSupplier" value="Open search supplier" runat="server" />
     <asp:RequiredFieldValidator ID="rfvSupplierLocation" runat="server" ControlToValidate="txtSupplierNumber" />
     <asp:Label ID="lblCustomerAdress" runat="server" />
     <asp:Label ID="lblInfoCustomerAdress" runat="server" />
@@ -103,5 +103,5 @@
         </Columns>
     </asp:GridView>
     <asp:CheckBox ID="checkGroupDetails" runat="server" />
-    <asp:Button ID="btnCreateFromBLs" runat="server" OnClick="btnCreateFromInvoices_Click" />
+    <asp:Button ID="btnCreateFromBLs" Text="Create from b ls" runat="server" OnClick="btnCreateFromInvoices_Click" />
 </asp:Content>

@@ -5,7 +5,7 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="scriptManager1" runat="server" />
     <div id="lblTitulo" runat="server"></div>
-    <asp:Button ID="btnClose" runat="server" />
+    <asp:Button ID="btnClose" Text="Close" runat="server" />
     <asp:Label ID="lblMessages" runat="server" />
     <asp:Literal ID="Literal1" runat="server" />
     <asp:Literal ID="Literal2" runat="server" />

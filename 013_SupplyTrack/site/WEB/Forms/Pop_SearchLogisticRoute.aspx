@@ -7,17 +7,17 @@
     <uc:PageLayout ID="pageContent" runat="server" />
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
     <asp:Label ID="lblTitulo" runat="server" />
-    <input type="button" id="ButtonNuevo" runat="server" />
-    <input type="button" id="ButtonConsultar" runat="server" />
-    <asp:DropDownList ID="cboTipoTransporte" runat="server" />
-    <input type="button" id="btnContinuar" runat="server" onclick="var c = document.querySelector('select[id$=cboTipoTransporte]'); location.href = '../../Formas/RutasLogisticas.aspx?IdTipoTransporte=' + c.value + '&amp;TipoTransporte=' + encodeURIComponent(c.options[c.selectedIndex].text);" />
-    <input type="button" id="btnCancelarNuevo" runat="server" />
-    <input type="button" id="btnNuevaRuta" runat="server" />
-    <asp:Button ID="btnNuevaBusqueda" runat="server" OnClick="btnNuevaBusqueda_Click" CausesValidation="false" />
+    <input type="button" id="ButtonNuevo" value="Nuevo" runat="server" />
+    <input type="button" id="ButtonConsultar" value="Consultar" runat="server" />
+    Tipo transporte <asp:DropDownList ID="cboTipoTransporte" runat="server" />
+    <input type="button" id="btnContinuar" value="Continuar" runat="server" onclick="var c = document.querySelector('select[id$=cboTipoTransporte]'); location.href = '../../Formas/RutasLogisticas.aspx?IdTipoTransporte=' + c.value + '&amp;TipoTransporte=' + encodeURIComponent(c.options[c.selectedIndex].text);" />
+    <input type="button" id="btnCancelarNuevo" value="Cancelar nuevo" runat="server" />
+    <input type="button" id="btnNuevaRuta" value="Nueva ruta" runat="server" />
+    <asp:Button ID="btnNuevaBusqueda" Text="Nueva busqueda" runat="server" OnClick="btnNuevaBusqueda_Click" CausesValidation="false" />
     <input type="button" id="btnClose" runat="server" visible="false" />
     <asp:UpdatePanel ID="udpPage" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:DropDownList ID="cboTiposTransporte" runat="server" />
-    <asp:TextBox ID="txtNumero" runat="server" />
+    Tipos transporte <asp:DropDownList ID="cboTiposTransporte" runat="server" />
+    Numero <asp:TextBox ID="txtNumero" runat="server" />
     <table><tr id="trPaises" runat="server"><td></td></tr></table>
     <input type="hidden" id="txtIdPaisOrigen" runat="server" />
     <asp:Label ID="lblPaisOrigen" runat="server" />
@@ -25,18 +25,18 @@
     <asp:Label ID="lblPaisDestino" runat="server" />
     <table><tr id="trCiudades" runat="server"><td></td></tr></table>
     <input type="hidden" id="txtIdCdOrigen" runat="server" />
-    <asp:TextBox ID="txtCdOrigen" runat="server" />
+    Cd origen <asp:TextBox ID="txtCdOrigen" runat="server" />
     <input type="hidden" id="txtIdCdDestino" runat="server" />
-    <asp:TextBox ID="txtCdDestino" runat="server" />
-    <uc:SupplyTrackSearchPort ID="spOrigin" runat="server" OnValidated="ports_Validated" />
-    <uc:SupplyTrackSearchPort ID="spDestination" runat="server" OnValidated="ports_Validated" />
-    <asp:TextBox ID="txtCPOrigen" runat="server" />
-    <asp:TextBox ID="txtCPDestino" runat="server" />
+    Cd destino <asp:TextBox ID="txtCdDestino" runat="server" />
+    Origin <uc:SupplyTrackSearchPort ID="spOrigin" runat="server" OnValidated="ports_Validated" />
+    Destination <uc:SupplyTrackSearchPort ID="spDestination" runat="server" OnValidated="ports_Validated" />
+    CP origen <asp:TextBox ID="txtCPOrigen" runat="server" />
+    CP destino <asp:TextBox ID="txtCPDestino" runat="server" />
     <asp:CustomValidator ID="cust" runat="server" />
     <asp:ValidationSummary ID="valError" runat="server" />
     <input type="hidden" id="txtAreaVisible" runat="server" />
-    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
-    <input type="button" id="btnCerrar" runat="server" />
+    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" />
+    <input type="button" id="btnCerrar" value="Cerrar" runat="server" />
     <asp:Label ID="lblResultado" runat="server" />
     <asp:DataGrid ID="grdRutas" runat="server" AutoGenerateColumns="false" DataKeyField="IdRutaLogistica" AllowPaging="true" OnSelectedIndexChanged="grdRutas_SelectedIndexChanged">
         <Columns>
@@ -46,7 +46,7 @@
             <asp:BoundColumn DataField="Origen" />
             <asp:BoundColumn DataField="Via" />
             <asp:BoundColumn DataField="Destino" />
-            <asp:TemplateColumn><ItemTemplate> <asp:Button ID="btnQuotation" runat="server" CommandName="Quotation" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate> <asp:Button ID="btnQuotation" Text="Quotation" runat="server" CommandName="Quotation" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="IdRutaLogistica" />
             <asp:BoundColumn DataField="Tabuladores" />
             <asp:BoundColumn DataField="Tabuladores" />
@@ -56,21 +56,21 @@
     <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
     <asp:Label ID="lblTipoTransporte" runat="server" />
     <asp:DataGrid ID="grdRuta" runat="server" Visible="false" />
-    <asp:DropDownList ID="cboTipoEntidad" runat="server" />
-    <asp:DropDownList ID="cboEntidad" runat="server" />
+    Tipo entidad <asp:DropDownList ID="cboTipoEntidad" runat="server" />
+    Entidad <asp:DropDownList ID="cboEntidad" runat="server" />
     <asp:CustomValidator ID="custEntidad" runat="server" />
-    <asp:TextBox ID="txtNumeroReferencia" runat="server" />
-    <asp:DropDownList ID="cboTiposEntidad" runat="server" />
-    <asp:DropDownList ID="cboEntidades" runat="server" />
-    <asp:DropDownList ID="cboProveedoresTransporte" runat="server" />
-    <asp:DropDownList ID="cboEquipos" runat="server" />
-    <asp:DropDownList ID="cboTipoCarga" runat="server" />
-    <asp:DropDownList ID="cboServicio" runat="server" />
+    Numero referencia <asp:TextBox ID="txtNumeroReferencia" runat="server" />
+    Tipos entidad <asp:DropDownList ID="cboTiposEntidad" runat="server" />
+    Entidades <asp:DropDownList ID="cboEntidades" runat="server" />
+    Proveedores transporte <asp:DropDownList ID="cboProveedoresTransporte" runat="server" />
+    Equipos <asp:DropDownList ID="cboEquipos" runat="server" />
+    Tipo carga <asp:DropDownList ID="cboTipoCarga" runat="server" />
+    Servicio <asp:DropDownList ID="cboServicio" runat="server" />
     <asp:DataGrid ID="grdTabuladores" runat="server" Visible="false" />
     <table id="tblEncabezado" runat="server"><tr><td></td></tr></table>
     <input type="radio" id="radReferencia" runat="server" />
-    <input type="button" id="btnNuevoTabulador" runat="server" />
+    <input type="button" id="btnNuevoTabulador" value="Nuevo tabulador" runat="server" />
     <input type="hidden" id="txtTipoConsulta" runat="server" />
-    <input type="button" id="btnNuevo" runat="server" />
-    <input type="button" id="btnConsultar" runat="server" />
+    <input type="button" id="btnNuevo" value="Nuevo" runat="server" />
+    <input type="button" id="btnConsultar" value="Consultar" runat="server" />
 </asp:Content>

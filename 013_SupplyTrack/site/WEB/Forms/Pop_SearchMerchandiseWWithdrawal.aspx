@@ -9,15 +9,15 @@
     <asp:RadioButton ID="rdbPart" runat="server" />
     <asp:RadioButton ID="rdbModel" runat="server" />
     <asp:HiddenField ID="hdnPartModelId" runat="server" />
-    <asp:TextBox ID="txtPartModel" runat="server" />
+    Part model <asp:TextBox ID="txtPartModel" runat="server" />
     <div id="divValidatePart" runat="server"></div>
-    <asp:Button ID="btnValidatePart" runat="server" OnClick="btnValidatePart_Click" />
+    <asp:Button ID="btnValidatePart" Text="Validate part" runat="server" OnClick="btnValidatePart_Click" />
     <div id="divValidateModel" runat="server"></div>
-    <asp:Button ID="btnValidateModel" runat="server" OnClick="btnValidateModel_Click" />
+    <asp:Button ID="btnValidateModel" Text="Validate model" runat="server" OnClick="btnValidateModel_Click" />
     <div id="divSearchPart" runat="server"></div>
-    <input type="button" id="btnSearchPart" runat="server" onclick="OpenWindowSearchPart()" />
+    <input type="button" id="btnSearchPart" value="Search part" runat="server" onclick="OpenWindowSearchPart()" />
     <div id="divSearchModel" runat="server"></div>
-    <input type="button" id="btnSearchModel" runat="server" onclick="OpenWindowSearchModel()" />
+    <input type="button" id="btnSearchModel" value="Search model" runat="server" onclick="OpenWindowSearchModel()" />
     <asp:Label ID="lblPartModelDescription" runat="server" />
     <asp:Label ID="lblReception" runat="server" />
     <asp:TextBox ID="txtReception" runat="server" />
@@ -29,13 +29,13 @@
     <asp:HiddenField ID="hdnIdCustomer" runat="server" />
     <asp:TextBox ID="txtSupplierCustomer" runat="server" />
     <div id="divValidateSupplier" runat="server"></div>
-    <asp:Button ID="btnValidateSupplier" runat="server" OnClick="btnValidateSupplier_Click" />
+    <asp:Button ID="btnValidateSupplier" Text="Validate supplier" runat="server" OnClick="btnValidateSupplier_Click" />
     <div id="divValidateCustomer" runat="server"></div>
-    <asp:Button ID="btnValidateCustomer" runat="server" OnClick="btnValidateCustomer_Click" />
+    <asp:Button ID="btnValidateCustomer" Text="Validate customer" runat="server" OnClick="btnValidateCustomer_Click" />
     <div id="divSearchSupplier" runat="server"></div>
-    <input type="button" id="btnSearchSupplier" runat="server" onclick="OpenWindowSearchSupplier()" />
+    <input type="button" id="btnSearchSupplier" value="Search supplier" runat="server" onclick="OpenWindowSearchSupplier()" />
     <div id="divSearchCustomer" runat="server"></div>
-    <input type="button" id="btnSearchCustomer" runat="server" onclick="OpenWindowSearchCustomer()" />
+    <input type="button" id="btnSearchCustomer" value="Search customer" runat="server" onclick="OpenWindowSearchCustomer()" />
     <asp:Label ID="lblSupplierCustomerDescription" runat="server" />
     <asp:Label ID="lblDate" runat="server" />
     <asp:TextBox ID="txtDate" runat="server" />
@@ -69,7 +69,7 @@
     <table id="WithoutPackageTable" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdWithoutMerchandise" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdWithoutMerchandise_RowDataBound" OnPageIndexChanging="grdWithoutMerchandise_PageIndexChanging">
       <Columns>
-        <asp:TemplateField><ItemTemplate><asp:Button ID="btnSee" runat="server" /><asp:Label ID="lblIdBLPackage" runat="server" /><asp:Label ID="lblIdReception" runat="server" /><asp:Label ID="lblIdWMSLocation" runat="server" /><asp:Label ID="lblIdStatusWMS" runat="server" Text='<%# Eval("IdStatusWMS") %>' /><asp:Button ID="btnFilter" runat="server" /><asp:Button ID="btnSeeOrders" runat="server" /><asp:Button ID="btnSeeRelease" runat="server" /><asp:Button ID="btnSeeInvoices" runat="server" /><asp:CheckBox ID="ckbAdd" runat="server" /><asp:TextBox ID="txtQuantity" runat="server" /><asp:Label ID="lblIdReceptionDetail" runat="server" Text='<%# Eval("IdReceptionDetail") %>' /><asp:Label ID="lblIdStorageWMS" runat="server" Text='<%# Eval("IdStorageWMS") %>' /><asp:Label ID="lblIdYMSLocation" runat="server" /><asp:Label ID="lblInEquipment" runat="server" /><asp:CheckBox ID="ckbIdentifier" runat="server" /><asp:Label ID="lblIdPackageIdentifier" runat="server" /><asp:TextBox ID="txtNumberFilter" runat="server" /><asp:GridView ID="grdSerialNumbers" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstRPISerialNumber") %>' OnRowDataBound="grdSerialNumbers_RowDataBound"><Columns><asp:BoundField DataField="SerialNumber" /><asp:TemplateField><ItemTemplate><asp:CheckBox ID="ckbSerialNumber" runat="server" /><asp:Label ID="lblIdSerialNumber" runat="server" Text='<%# Eval("IdSerialNumber") %>' /></ItemTemplate></asp:TemplateField></Columns></asp:GridView></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Button ID="btnSee" Text="See" runat="server" /><asp:Label ID="lblIdBLPackage" runat="server" /><asp:Label ID="lblIdReception" runat="server" /><asp:Label ID="lblIdWMSLocation" runat="server" /><asp:Label ID="lblIdStatusWMS" runat="server" Text='<%# Eval("IdStatusWMS") %>' /><asp:Button ID="btnFilter" Text="Filter" runat="server" /><asp:Button ID="btnSeeOrders" Text="See orders" runat="server" /><asp:Button ID="btnSeeRelease" Text="See release" runat="server" /><asp:Button ID="btnSeeInvoices" Text="See invoices" runat="server" /><asp:CheckBox ID="ckbAdd" runat="server" /><asp:TextBox ID="txtQuantity" runat="server" /><asp:Label ID="lblIdReceptionDetail" runat="server" Text='<%# Eval("IdReceptionDetail") %>' /><asp:Label ID="lblIdStorageWMS" runat="server" Text='<%# Eval("IdStorageWMS") %>' /><asp:Label ID="lblIdYMSLocation" runat="server" /><asp:Label ID="lblInEquipment" runat="server" /><asp:CheckBox ID="ckbIdentifier" runat="server" /><asp:Label ID="lblIdPackageIdentifier" runat="server" /><asp:TextBox ID="txtNumberFilter" runat="server" /><asp:GridView ID="grdSerialNumbers" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstRPISerialNumber") %>' OnRowDataBound="grdSerialNumbers_RowDataBound"><Columns><asp:BoundField DataField="SerialNumber" /><asp:TemplateField><ItemTemplate><asp:CheckBox ID="ckbSerialNumber" runat="server" /><asp:Label ID="lblIdSerialNumber" runat="server" Text='<%# Eval("IdSerialNumber") %>' /></ItemTemplate></asp:TemplateField></Columns></asp:GridView></ItemTemplate></asp:TemplateField>
         <asp:TemplateField />
         <asp:BoundField DataField="SupplierCustomer" />
         <asp:TemplateField />
@@ -90,7 +90,7 @@
     <table id="PackagesTable" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdPackagesFC" runat="server" AutoGenerateColumns="false" OnPageIndexChanging="grdPackagesFC_PageIndexChanging">
       <Columns>
-        <asp:TemplateField><ItemTemplate><asp:Button ID="btnSee" runat="server" /><asp:Label ID="lblIdBLPackage" runat="server" /><asp:Label ID="lblIdReception" runat="server" /><asp:Label ID="lblIdWMSLocation" runat="server" /><asp:Label ID="lblIdStatusWMS" runat="server" /><asp:Button ID="btnFilter" runat="server" /><asp:Button ID="btnSeeOrders" runat="server" /><asp:Button ID="btnSeeRelease" runat="server" /><asp:Button ID="btnSeeInvoices" runat="server" /><asp:CheckBox ID="ckbAdd" runat="server" /><asp:TextBox ID="txtQuantity" runat="server" /><asp:Label ID="lblIdReceptionDetail" runat="server" /><asp:Label ID="lblIdStorageWMS" runat="server" /><asp:CheckBox ID="ckbSerialNumber" runat="server" /><asp:Label ID="lblIdSerialNumber" runat="server" /><asp:Label ID="lblIdYMSLocation" runat="server" /><asp:Label ID="lblInEquipment" runat="server" /><asp:CheckBox ID="ckbIdentifier" runat="server" /><asp:Label ID="lblIdPackageIdentifier" runat="server" /><asp:TextBox ID="txtNumberFilter" runat="server" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Button ID="btnSee" Text="See" runat="server" /><asp:Label ID="lblIdBLPackage" runat="server" /><asp:Label ID="lblIdReception" runat="server" /><asp:Label ID="lblIdWMSLocation" runat="server" /><asp:Label ID="lblIdStatusWMS" runat="server" /><asp:Button ID="btnFilter" Text="Filter" runat="server" /><asp:Button ID="btnSeeOrders" Text="See orders" runat="server" /><asp:Button ID="btnSeeRelease" Text="See release" runat="server" /><asp:Button ID="btnSeeInvoices" Text="See invoices" runat="server" /><asp:CheckBox ID="ckbAdd" runat="server" />Quantity <asp:TextBox ID="txtQuantity" runat="server" /><asp:Label ID="lblIdReceptionDetail" runat="server" /><asp:Label ID="lblIdStorageWMS" runat="server" />Ckb serial number <asp:CheckBox ID="ckbSerialNumber" runat="server" /><asp:Label ID="lblIdSerialNumber" runat="server" /><asp:Label ID="lblIdYMSLocation" runat="server" /><asp:Label ID="lblInEquipment" runat="server" />Ckb identifier <asp:CheckBox ID="ckbIdentifier" runat="server" /><asp:Label ID="lblIdPackageIdentifier" runat="server" />Number filter <asp:TextBox ID="txtNumberFilter" runat="server" /></ItemTemplate></asp:TemplateField>
         <asp:TemplateField />
         <asp:TemplateField />
         <asp:TemplateField />
@@ -103,7 +103,7 @@
     </asp:GridView>
     <asp:GridView ID="grdPackages" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdPackages_RowDataBound" OnRowCommand="grdPackages_RowCommand" OnPreRender="grdPackages_PreRender">
       <Columns>
-        <asp:TemplateField><ItemTemplate><asp:Button ID="btnSee" runat="server" /><asp:Label ID="lblIdBLPackage" runat="server" /><asp:Label ID="lblIdReception" runat="server" /><asp:Label ID="lblIdWMSLocation" runat="server" /><asp:Label ID="lblIdStatusWMS" runat="server" /><asp:Button ID="btnFilter" runat="server" /><asp:Button ID="btnSeeOrders" runat="server" /><asp:Button ID="btnSeeRelease" runat="server" /><asp:Button ID="btnSeeInvoices" runat="server" /><asp:CheckBox ID="ckbAdd" runat="server" /><asp:TextBox ID="txtQuantity" runat="server" /><asp:Label ID="lblIdReceptionDetail" runat="server" /><asp:Label ID="lblIdStorageWMS" runat="server" /><asp:CheckBox ID="ckbSerialNumber" runat="server" /><asp:Label ID="lblIdSerialNumber" runat="server" /><asp:Label ID="lblIdYMSLocation" runat="server" /><asp:Label ID="lblInEquipment" runat="server" /><asp:CheckBox ID="ckbIdentifier" runat="server" /><asp:Label ID="lblIdPackageIdentifier" runat="server" /><asp:TextBox ID="txtNumberFilter" runat="server" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Button ID="btnSee" Text="See" runat="server" /><asp:Label ID="lblIdBLPackage" runat="server" /><asp:Label ID="lblIdReception" runat="server" /><asp:Label ID="lblIdWMSLocation" runat="server" /><asp:Label ID="lblIdStatusWMS" runat="server" /><asp:Button ID="btnFilter" Text="Filter" runat="server" /><asp:Button ID="btnSeeOrders" Text="See orders" runat="server" /><asp:Button ID="btnSeeRelease" Text="See release" runat="server" /><asp:Button ID="btnSeeInvoices" Text="See invoices" runat="server" />Ckb add <asp:CheckBox ID="ckbAdd" runat="server" />Quantity <asp:TextBox ID="txtQuantity" runat="server" /><asp:Label ID="lblIdReceptionDetail" runat="server" /><asp:Label ID="lblIdStorageWMS" runat="server" />Ckb serial number <asp:CheckBox ID="ckbSerialNumber" runat="server" /><asp:Label ID="lblIdSerialNumber" runat="server" /><asp:Label ID="lblIdYMSLocation" runat="server" /><asp:Label ID="lblInEquipment" runat="server" />Ckb identifier <asp:CheckBox ID="ckbIdentifier" runat="server" /><asp:Label ID="lblIdPackageIdentifier" runat="server" />Number filter <asp:TextBox ID="txtNumberFilter" runat="server" /></ItemTemplate></asp:TemplateField>
         <asp:TemplateField />
         <asp:TemplateField />
         <asp:TemplateField />
@@ -115,7 +115,7 @@
       </Columns>
     </asp:GridView>
     <asp:Button ID="btnAdd" runat="server" OnClick="btnAdd_Click" />
-    <asp:Button ID="btnAddAndClose" runat="server" OnClick="btnAdd_Click" />
+    <asp:Button ID="btnAddAndClose" Text="Add and close" runat="server" OnClick="btnAdd_Click" />
     <asp:HiddenField ID="hdnMercanciaAgregada" runat="server" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />

@@ -6,10 +6,10 @@
     <asp:ScriptManager ID="scriptManager" runat="server" />
     <div id="lblTitulo" runat="server"></div>
     <asp:UpdatePanel ID="updtSupplier" runat="server"><ContentTemplate>
-    <uc:SupplyTrackSearchEntity ID="STCustomerSearchControl" runat="server" OnValidated="STCustomerValidated_Control" OnCleared="STCustomerCleared_Control" />
-    <uc:SupplyTrackSearchEntity ID="STSupplierSearchControl" runat="server" OnValidated="STSupplierValidated_Control" OnCleared="STSupplierCleared_Control" />
+    Customer search control <uc:SupplyTrackSearchEntity ID="STCustomerSearchControl" runat="server" OnValidated="STCustomerValidated_Control" OnCleared="STCustomerCleared_Control" />
+    Supplier search control <uc:SupplyTrackSearchEntity ID="STSupplierSearchControl" runat="server" OnValidated="STSupplierValidated_Control" OnCleared="STSupplierCleared_Control" />
     </ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="BtnSearch" runat="server" OnClick="SearchQuotes" />
+    <asp:Button ID="BtnSearch" Text="Search" runat="server" OnClick="SearchQuotes" />
     <asp:Label ID="lblMessages" runat="server" />
     <obougrid:Grid ID="grdQuote" runat="server" AutoGenerateColumns="false">
         <Columns>

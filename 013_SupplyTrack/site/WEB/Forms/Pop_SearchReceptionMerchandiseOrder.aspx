@@ -7,7 +7,7 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <div id="lblTitulo" runat="server"></div>
-    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
+    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
     <asp:UpdatePanel ID="udpMessage" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblMessage" runat="server" />
     <asp:Label ID="lblNumber" runat="server" />
@@ -48,8 +48,8 @@
     <asp:UpdatePanel ID="udpDialog" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgMaterialsNoCodded" runat="server" />
     <asp:GridView ID="grdNoCodded" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdNoCodded_RowDataBound" OnPageIndexChanging="grdNoCodded_PageIndexChanging" />
-    <asp:Button ID="btnApplyMaterials" runat="server" OnClick="btnApplyMaterials_Click" />
-    <asp:Button ID="btnCancelMaterials" runat="server" OnClick="btncancelMaterials_Click" />
+    <asp:Button ID="btnApplyMaterials" Text="Apply materials" runat="server" OnClick="btnApplyMaterials_Click" />
+    <asp:Button ID="btnCancelMaterials" Text="Cancel materials" runat="server" OnClick="btncancelMaterials_Click" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
     <uc:ModalProgress ID="ModalProgress1" runat="server" />

@@ -5,25 +5,25 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Label ID="lblLoadCFDI" runat="server" />
-    <input type="button" id="btnClose" runat="server" />
+    <input type="button" id="btnClose" value="Close" runat="server" />
     <asp:HiddenField ID="hdnIdFactura" runat="server" />
     <asp:Label ID="lblNumeroFactura" runat="server" />
-    <asp:TextBox ID="txtNumeroFactura" runat="server" />
+    Numero factura <asp:TextBox ID="txtNumeroFactura" runat="server" />
     <asp:Label ID="lblInvoiceDate" runat="server" />
-    <asp:TextBox ID="txtInvoiceDate" runat="server" />
+    Invoice date <asp:TextBox ID="txtInvoiceDate" runat="server" />
     <dramcale:Calendar ID="cldInitDate" runat="server" />
     <asp:Label ID="lblNoControl" runat="server" />
-    <asp:TextBox ID="txtNoControl" runat="server" />
+    No control <asp:TextBox ID="txtNoControl" runat="server" />
     <asp:Label ID="lblUUID" runat="server" />
-    <asp:TextBox ID="txtUUID" runat="server" />
+    UUID <asp:TextBox ID="txtUUID" runat="server" />
     <asp:Label ID="lblUploadFile" runat="server" />
-    <asp:FileUpload ID="fupUploadFile" runat="server" />
+    Upload file <asp:FileUpload ID="fupUploadFile" runat="server" />
     <asp:Label ID="lblMensaje" runat="server" />
-    <asp:Button ID="btnUpload" runat="server" OnClick="btnUpload_OnClick" />
+    <asp:Button ID="btnUpload" Text="Upload" runat="server" OnClick="btnUpload_OnClick" />
     <dramwind:Dialog ID="dlgConfirmUpgrade" runat="server" />
     <asp:Label ID="lblSuccess" runat="server" />
     <asp:Label ID="Label4" runat="server" />
     <dramwind:Dialog ID="dlgUpdateUUID" runat="server" />
-    <asp:Button ID="btnCancel" runat="server" />
-    <asp:Button ID="btnContinue" runat="server" />
+    <asp:Button ID="btnCancel" Text="Cancel" runat="server" />
+    <asp:Button ID="btnContinue" Text="Continue" runat="server" />
 </asp:Content>

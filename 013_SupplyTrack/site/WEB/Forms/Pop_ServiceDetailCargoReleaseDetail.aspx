@@ -12,14 +12,14 @@
     <asp:HiddenField ID="hdnIdCargoRelease" runat="server" />
     <asp:HiddenField ID="hdnInvoiceDate" runat="server" />
     <uc:ServiceDetailCommonControl ID="common" runat="server" />
-    <asp:TextBox ID="txtCargoReleaseNumber" runat="server" />
+    Cargo release number <asp:TextBox ID="txtCargoReleaseNumber" runat="server" />
     <asp:UpdatePanel ID="udpStorageLocation" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <uc:SupplyTrackSearchLocation ID="slLocation" runat="server" OnValidated="slLocation_Validated" />
+    Location <uc:SupplyTrackSearchLocation ID="slLocation" runat="server" OnValidated="slLocation_Validated" />
     <asp:UpdatePanel ID="udpInvoice" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <uc:SupplyTrackSearchInvoice ID="siInvoice" runat="server" OnValidated="siInvoice_Validated" />
+    Si invoice <uc:SupplyTrackSearchInvoice ID="siInvoice" runat="server" OnValidated="siInvoice_Validated" />
     <asp:UpdatePanel ID="udpBL" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <uc:SupplyTrackSearchBL ID="sblBL" runat="server" OnValidated="sblBL_Validated" />
-    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
+    Sbl BL <uc:SupplyTrackSearchBL ID="sblBL" runat="server" OnValidated="sblBL_Validated" />
+    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
     <asp:UpdatePanel ID="udpGrdCargoReleases" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <obougrid:Grid ID="grdCargoReleases" runat="server" AutoGenerateColumns="false">
       <Columns>
@@ -36,8 +36,8 @@
       </Templates>
     </obougrid:Grid>
     <asp:UpdatePanel ID="udpApply" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnAddAndClose" runat="server" OnClick="btnAdd_Click" />
-    <asp:Button ID="btnAddAndClearFields" runat="server" OnClick="btnAdd_Click" />
+    <asp:Button ID="btnAddAndClose" Text="Add and close" runat="server" OnClick="btnAdd_Click" />
+    <asp:Button ID="btnAddAndClearFields" Text="Add and clear fields" runat="server" OnClick="btnAdd_Click" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
 </asp:Content>

@@ -9,9 +9,9 @@
     <asp:Label ID="lblMessage" runat="server" />
     <uc:ServiceDetailCommonControl ID="common" runat="server" />
     <asp:UpdatePanel ID="udpStorageLocation" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <uc:SupplyTrackSearchLocation ID="slStorageLocation" runat="server" OnCleared="slStorageLocation_Cleared" OnValidated="slStorageLocation_Validated" />
+    Storage location <uc:SupplyTrackSearchLocation ID="slStorageLocation" runat="server" OnCleared="slStorageLocation_Cleared" OnValidated="slStorageLocation_Validated" />
     <asp:UpdatePanel ID="udpWMSReception" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <uc:SupplyTrackSearchWMSReception ID="swrReception" runat="server" OnValidated="swrReception_Validated" />
+    Swr reception <uc:SupplyTrackSearchWMSReception ID="swrReception" runat="server" OnValidated="swrReception_Validated" />
     <asp:UpdatePanel ID="udpReceptions" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <obougrid:Grid ID="grdWHRToRelate" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdWHRToRelate_update" OnDeleteCommand="grdWHRToRelate_delete">
       <Columns>
@@ -26,9 +26,9 @@
     </obougrid:Grid>
     <asp:HiddenField ID="hdnReceptions" runat="server" />
     <asp:HiddenField ID="hdnReceptionsCount" runat="server" />
-    <asp:TextBox ID="txtReceptionsCount" runat="server" />
+    Receptions count <asp:TextBox ID="txtReceptionsCount" runat="server" />
     <asp:CustomValidator ID="cusReceptionsCount" runat="server" />
     <asp:UpdatePanel ID="udpApply" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnAddAndClose" runat="server" OnClick="btnAdd_Click" />
-    <asp:Button ID="btnAddAndClearFields" runat="server" OnClick="btnAdd_Click" />
+    <asp:Button ID="btnAddAndClose" Text="Add and close" runat="server" OnClick="btnAdd_Click" />
+    <asp:Button ID="btnAddAndClearFields" Text="Add and clear fields" runat="server" OnClick="btnAdd_Click" />
 </asp:Content>

@@ -11,14 +11,14 @@
     <asp:HiddenField ID="hdnInvoiceDate" runat="server" />
     <uc:ServiceDetailCommonControl ID="common" runat="server" />
     <table id="tableContract" runat="server"><tr><td></td></tr></table>
-    <asp:TextBox ID="txtAddContract" runat="server" />
+    Add contract <asp:TextBox ID="txtAddContract" runat="server" />
     <asp:TextBox ID="txtIdContract" runat="server" Text="-1" />
     <asp:CustomValidator ID="customValidatorIdContract" runat="server" />
     <asp:HiddenField ID="hdnAddIdContract" runat="server" Value="-1" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
+    Auto comp buyer <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
     <asp:UpdatePanel ID="udpApply" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Button ID="btnAddAndClose" runat="server" OnClick="btnAdd_Click" />
-    <asp:Button ID="btnAddAndClearFields" runat="server" OnClick="btnAdd_Click" />
+    <asp:Button ID="btnAddAndClearFields" Text="Add and clear fields" runat="server" OnClick="btnAdd_Click" />
     <asp:UpdatePanel ID="udpAuxiliar" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnContract" runat="server" OnClick="btnContract_Click" />
+    <asp:Button ID="btnContract" Text="Contract" runat="server" OnClick="btnContract_Click" />
 </asp:Content>

@@ -5,10 +5,10 @@
 <%@ Register TagPrefix="uc" TagName="SupplyTrackSearchQuotation" Src="~/WEB/UserControls/SupplyTrackSearchQuotation.ascx" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
-    <asp:Button ID="btnAddAndClose" runat="server" OnClick="btnAdd_Click" />
+    <asp:Button ID="btnAddAndClose" Text="Add and close" runat="server" OnClick="btnAdd_Click" />
     <uc:ServiceDetailCommonControl ID="common" runat="server" />
     <asp:CompareValidator ID="cvPedimento" runat="server" ControlToValidate="ddlContribuciones" Operator="DataTypeCheck" Type="String" />
-    <asp:DropDownList ID="ddlContribuciones" runat="server" OnSelectedIndexChanged="ddlContribuciones_SelectedIndexChanged" />
+    Contribuciones <asp:DropDownList ID="ddlContribuciones" runat="server" OnSelectedIndexChanged="ddlContribuciones_SelectedIndexChanged" />
     <obougrid:Grid ID="grdPedimentosToRelate" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdPedimentosToRelate_update" OnDeleteCommand="grdPedimentosToRelate_delete">
       <Columns>
       </Columns>
@@ -18,8 +18,8 @@
     <asp:Image ID="imgDocumentRelatedToAnotherInvoice" runat="server" />
     <asp:Label ID="lblMessage" runat="server" />
     <asp:RadioButtonList ID="rblContribuciones" runat="server" OnSelectedIndexChanged="rblContribuciones_SelectedIndexChanged" />
-    <uc:SupplyTrackSearchPedimento ID="ssPedimento" runat="server" OnCleared="ssPedimento_Cleared" OnValidated="ssPedimento_Validated" />
-    <uc:SupplyTrackSearchQuotation ID="ssQuotation" runat="server" OnValidated="ssQuotation_Validated" />
+    Pedimento <uc:SupplyTrackSearchPedimento ID="ssPedimento" runat="server" OnCleared="ssPedimento_Cleared" OnValidated="ssPedimento_Validated" />
+    Quotation <uc:SupplyTrackSearchQuotation ID="ssQuotation" runat="server" OnValidated="ssQuotation_Validated" />
     <table id="tblPedimentosToRelate" runat="server"><tr><td></td></tr></table>
     <asp:UpdatePanel ID="udpApply" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
 </asp:Content>

@@ -8,7 +8,7 @@
     <asp:Label ID="lblMessage" runat="server" />
     <uc:ServiceDetailCommonControl ID="common" runat="server" />
     <asp:UpdatePanel ID="udpInvoice" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <uc:SupplyTrackSearchInvoice ID="ssInvoice" runat="server" OnCleared="ssInvoice_Cleared" OnValidated="ssInvoice_Validated" />
+    Invoice <uc:SupplyTrackSearchInvoice ID="ssInvoice" runat="server" OnCleared="ssInvoice_Cleared" OnValidated="ssInvoice_Validated" />
     <asp:Image ID="imgDocumentRelatedToAnotherInvoice" runat="server" />
     <asp:UpdatePanel ID="udpInvoices" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <obougrid:Grid ID="grdPIParts" runat="server" AutoGenerateColumns="false" Onupdate="grdPIParts_update" Ondelete="grdPIParts_delete">
@@ -20,9 +20,9 @@
     </obougrid:Grid>
     <asp:HiddenField ID="hdnPurchaseInvoices" runat="server" />
     <asp:HiddenField ID="hdnPurchaseInvoicesCount" runat="server" />
-    <asp:TextBox ID="txtPurchaseInvoicesCount" runat="server" />
+    Purchase invoices count <asp:TextBox ID="txtPurchaseInvoicesCount" runat="server" />
     <asp:CustomValidator ID="cusPurchaseInvoicesCount" runat="server" />
     <asp:UpdatePanel ID="udpApply" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnAddAndClose" runat="server" OnClick="btnAdd_Click" />
-    <asp:Button ID="btnAddAndClearFields" runat="server" OnClick="btnAdd_Click" />
+    <asp:Button ID="btnAddAndClose" Text="Add and close" runat="server" OnClick="btnAdd_Click" />
+    <asp:Button ID="btnAddAndClearFields" Text="Add and clear fields" runat="server" OnClick="btnAdd_Click" />
 </asp:Content>

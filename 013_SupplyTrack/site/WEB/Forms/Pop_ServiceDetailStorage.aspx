@@ -11,12 +11,12 @@
     <asp:Label ID="lblMessage" runat="server" />
     <uc:ServiceDetailCommonControl ID="common" runat="server" />
     <asp:UpdatePanel ID="udpStorageLocation" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <uc:SupplyTrackSearchLocation ID="slStorageLocation" runat="server" OnCleared="slStorageLocation_Cleared" OnValidated="slStorageLocation_Validated" />
+    Storage location <uc:SupplyTrackSearchLocation ID="slStorageLocation" runat="server" OnCleared="slStorageLocation_Cleared" OnValidated="slStorageLocation_Validated" />
     <asp:UpdatePanel ID="udpWMSReception" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <uc:SupplyTrackSearchWMSReception ID="swrReception" runat="server" OnValidated="swrReception_Validated" />
+    Swr reception <uc:SupplyTrackSearchWMSReception ID="swrReception" runat="server" OnValidated="swrReception_Validated" />
     <asp:UpdatePanel ID="udpInvoice" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <uc:SupplyTrackSearchInvoice ID="siInvoice" runat="server" OnValidated="siInvoice_Validated" />
-    <asp:CheckBox ID="ckbMerchandiseInStockOnly" runat="server" />
+    Si invoice <uc:SupplyTrackSearchInvoice ID="siInvoice" runat="server" OnValidated="siInvoice_Validated" />
+    Ckb merchandise in stock only <asp:CheckBox ID="ckbMerchandiseInStockOnly" runat="server" />
     <obougrid:Grid ID="grdReceivedWithoutPackage" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdReceivedWithoutPackage_RowDataBound">
       <Columns>
       </Columns>
@@ -41,8 +41,8 @@
     </obougrid:Grid>
     <asp:ObjectDataSource ID="odsReceivedPackages" runat="server" OnSelecting="odsReceivedPackages_Selecting" />
     <asp:UpdatePanel ID="udpAdd" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnAddAndClose" runat="server" OnClick="btnAdd_Click" />
-    <asp:Button ID="btnAddAndClearFields" runat="server" OnClick="btnAdd_Click" />
+    <asp:Button ID="btnAddAndClose" Text="Add and close" runat="server" OnClick="btnAdd_Click" />
+    <asp:Button ID="btnAddAndClearFields" Text="Add and clear fields" runat="server" OnClick="btnAdd_Click" />
     <asp:HiddenField ID="hdnWP" runat="server" />
     <asp:HiddenField ID="hdnP" runat="server" />
     <asp:HiddenField ID="hdnCWP" runat="server" />

@@ -8,7 +8,7 @@
     <asp:Label ID="lblMessage" runat="server" />
     <uc:ServiceDetailCommonControl ID="common" runat="server" />
     <asp:UpdatePanel ID="udpInvoice" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <uc:SupplyTrackSearchTPSInvoice ID="ssInvoice" runat="server" OnValidated="ssInvoice_Validated" />
+    Invoice <uc:SupplyTrackSearchTPSInvoice ID="ssInvoice" runat="server" OnValidated="ssInvoice_Validated" />
     <asp:UpdatePanel ID="udpInvoices" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <obougrid:Grid ID="grdRelatedTPSInvoice" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdRelatedTPSInvoice_update" OnDeleteCommand="grdRelatedTPSInvoice_delete">
       <Columns>
@@ -25,13 +25,13 @@
       </Templates>
     </obougrid:Grid>
     <asp:HiddenField ID="hdnTPSInvoices" runat="server" />
-    <asp:TextBox ID="txtTPSInvoicesCount" runat="server" />
+    TPS invoices count <asp:TextBox ID="txtTPSInvoicesCount" runat="server" />
     <asp:HiddenField ID="hdnTPSInvoicesCount" runat="server" />
     <asp:CustomValidator ID="cusTPSInvoicesCount" runat="server" />
     <asp:UpdatePanel ID="udpApply" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnAddAndClose" runat="server" OnClick="btnAdd_Click" />
-    <asp:Button ID="btnAddAndClearFields" runat="server" OnClick="btnAdd_Click" />
-    <asp:Button ID="btnTPSNationality" runat="server" OnClick="btnTPSNationality_Click" />
+    <asp:Button ID="btnAddAndClose" Text="Add and close" runat="server" OnClick="btnAdd_Click" />
+    <asp:Button ID="btnAddAndClearFields" Text="Add and clear fields" runat="server" OnClick="btnAdd_Click" />
+    <asp:Button ID="btnTPSNationality" Text="TPS nationality" runat="server" OnClick="btnTPSNationality_Click" />
 <script type="text/javascript">
 function adjustNationality(value) {
     var national = stControl('rdbNational'), international = stControl('rdbInternational');

@@ -6,7 +6,7 @@
     <input type="text" id="btnClose" runat="server" />
     <asp:Label ID="lblLocationNumber" runat="server" />
     <asp:Label ID="lblDLocationNumber" runat="server" />
-    <asp:CheckBoxList ID="chlShipmentType" runat="server" />
-    <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_OnClick" />
+    Chl shipment type <asp:CheckBoxList ID="chlShipmentType" runat="server" />
+    <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_OnClick" />
     <uc:ModalProgress ID="ModalProgress1" runat="server" />
 </asp:Content>

@@ -12,14 +12,14 @@
     <asp:HiddenField ID="HiddenFieldTPSID" runat="server" />
     <asp:HiddenField ID="HiddenFieldCerrar" runat="server" />
     <asp:Label ID="lblMessage" runat="server" />
-    <asp:TextBox ID="txtItem" runat="server" />
+    Item <asp:TextBox ID="txtItem" runat="server" />
     <asp:RegularExpressionValidator ID="revItem" runat="server" ControlToValidate="txtItem" ValidationExpression=".*" />
-    <asp:TextBox ID="txtQuantity" runat="server" />
+    Quantity <asp:TextBox ID="txtQuantity" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidatorQuantity" runat="server" ControlToValidate="txtQuantity" />
     <asp:RegularExpressionValidator ID="revQuantity" runat="server" ControlToValidate="txtQuantity" ValidationExpression=".*" />
-    <asp:TextBox ID="txtServiceNumber" runat="server" />
+    Service number <asp:TextBox ID="txtServiceNumber" runat="server" />
     <asp:HiddenField ID="hdnIdService" runat="server" />
-    <asp:TextBox ID="txtUnitPrice" runat="server" />
+    Unit price <asp:TextBox ID="txtUnitPrice" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidatorUnitPrice" runat="server" ControlToValidate="txtUnitPrice" />
     <asp:RegularExpressionValidator ID="revUnitaryPrice" runat="server" ControlToValidate="txtUnitPrice" ValidationExpression=".*" />
     <asp:HiddenField ID="hdnIdAnnex" runat="server" />
@@ -27,13 +27,13 @@
     <input type="radio" id="rdbInternational" runat="server" />
     <input type="radio" id="rdbOwn" runat="server" />
     <input type="radio" id="rdbThird" runat="server" />
-    <asp:TextBox ID="txtComments" runat="server" />
+    Comments <asp:TextBox ID="txtComments" runat="server" />
     <asp:Label ID="lblInfoAnnexDescription" runat="server" />
     <asp:Label ID="lblInfoServiceDescripcion" runat="server" />
     <div id="divContract" runat="server"></div>
-    <asp:TextBox ID="txtAddContract" runat="server" />
+    Add contract <asp:TextBox ID="txtAddContract" runat="server" />
     <asp:HiddenField ID="hdnAddIdContract" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
+    Auto comp buyer <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
     <obougrid:Grid ID="grdTaxes" runat="server" AutoGenerateColumns="false" Onupdate="grdTaxes_update">
       <Columns>
       </Columns>
@@ -43,10 +43,10 @@
         <obougrid:GridTemplate ID="TaxOverTaxNormalView" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
       </Templates>
     </obougrid:Grid>
-    <asp:Button ID="ButtonAdd" runat="server" OnClick="ButtonAdd_Click" />
+    <asp:Button ID="ButtonAdd" Text="Add" runat="server" OnClick="ButtonAdd_Click" />
     <asp:UpdatePanel ID="udpAuxiliar" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnValidateService" runat="server" OnClick="btnValidateService_Click" />
-    <asp:Button ID="btnContract" runat="server" OnClick="btnContract_Click" />
+    <asp:Button ID="btnValidateService" Text="Validate service" runat="server" OnClick="btnValidateService_Click" />
+    <asp:Button ID="btnContract" Text="Contract" runat="server" OnClick="btnContract_Click" />
 <script type="text/javascript">
 function ValidateService(idService) { stControl('hdnIdService').value = idService; }
 </script>

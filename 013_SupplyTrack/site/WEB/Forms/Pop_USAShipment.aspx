@@ -8,35 +8,35 @@
     <input type="text" id="btnClose" runat="server" />
     <asp:HiddenField ID="hdnIdUSAShipment" runat="server" Value="-1" />
     <asp:Label ID="lblEntryPort" runat="server" />
-    <asp:DropDownList ID="ddlEntryPort" runat="server" />
+    Entry port <asp:DropDownList ID="ddlEntryPort" runat="server" />
     <asp:Label ID="lblArrivalDate" runat="server" />
-    <asp:TextBox ID="txtArrivalDate" runat="server" />
+    Arrival date <asp:TextBox ID="txtArrivalDate" runat="server" />
     <dramcale:Calendar ID="calArrivalDate" runat="server" />
     <ajax:MaskedEditExtender ID="meeArrivalDate" runat="server" TargetControlID="txtArrivalDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevArrivalDate" runat="server" ControlExtender="meeArrivalDate" ControlToValidate="txtArrivalDate" />
     <asp:RequiredFieldValidator ID="reqArrivalDate" runat="server" ControlToValidate="txtArrivalDate" />
     <asp:Label ID="lblArrivalPort" runat="server" />
-    <asp:DropDownList ID="ddlArrivalPort" runat="server" />
+    Arrival port <asp:DropDownList ID="ddlArrivalPort" runat="server" />
     <asp:Label ID="lblTransportType" runat="server" />
-    <asp:DropDownList ID="ddlTransportType" runat="server" />
+    Transport type <asp:DropDownList ID="ddlTransportType" runat="server" />
     <asp:Label ID="lblManifestDate" runat="server" />
-    <asp:TextBox ID="txtManifestDate" runat="server" />
+    Manifest date <asp:TextBox ID="txtManifestDate" runat="server" />
     <dramcale:Calendar ID="calManifestDate" runat="server" />
     <ajax:MaskedEditExtender ID="meeManifestDate" runat="server" TargetControlID="txtManifestDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevManifestDate" runat="server" ControlExtender="meeManifestDate" ControlToValidate="txtManifestDate" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtArrivalDate" />
     <asp:Label ID="lblLadingPort" runat="server" />
-    <asp:DropDownList ID="ddlLadingPort" runat="server" />
+    Lading port <asp:DropDownList ID="ddlLadingPort" runat="server" />
     <asp:Label ID="lblDestinationPort" runat="server" />
-    <asp:DropDownList ID="ddlDestinationPort" runat="server" />
+    Destination port <asp:DropDownList ID="ddlDestinationPort" runat="server" />
     <asp:Label ID="lblEntryType" runat="server" />
-    <asp:DropDownList ID="ddlEntryType" runat="server" />
+    Entry type <asp:DropDownList ID="ddlEntryType" runat="server" />
     <asp:Label ID="lblInvoiceType" runat="server" />
-    <asp:DropDownList ID="ddlInvoiceType" runat="server" />
+    Invoice type <asp:DropDownList ID="ddlInvoiceType" runat="server" />
     <asp:Label ID="lblConsignee" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtConsignee" runat="server" WebServiceType="Consignee" />
+    Consignee <uc:SupplyTrackAutocompleteAdd ID="txtConsignee" runat="server" WebServiceType="Consignee" />
     <asp:Label ID="lblPersonInCharge" runat="server" />
-    <asp:TextBox ID="txtPersonInCharge" runat="server" />
-    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_OnClick" />
-    <asp:Button ID="btnDefaults" runat="server" OnClick="btnDefaults_OnClick" />
+    Person in charge <asp:TextBox ID="txtPersonInCharge" runat="server" />
+    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_OnClick" />
+    <asp:Button ID="btnDefaults" Text="Defaults" runat="server" OnClick="btnDefaults_OnClick" />
 </asp:Content>

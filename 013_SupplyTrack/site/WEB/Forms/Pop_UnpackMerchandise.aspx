@@ -9,26 +9,26 @@
     <asp:Label ID="lblNumber" runat="server" />
     <asp:Label ID="lbl_Number" runat="server" />
     <asp:Label ID="lblPart" runat="server" />
-    <asp:TextBox ID="txtPart" runat="server" />
-    <asp:Button ID="btnValidatePart" runat="server" OnClick="btnValidatePart_Click" />
-    <input type="button" id="btnSearchPart" runat="server" />
+    Part <asp:TextBox ID="txtPart" runat="server" />
+    <asp:Button ID="btnValidatePart" Text="Validate part" runat="server" OnClick="btnValidatePart_Click" />
+    <input type="button" id="btnSearchPart" value="Search part" runat="server" />
     <asp:HiddenField ID="hdnPartId" runat="server" />
     <asp:Label ID="lblCompanyName" runat="server" />
     <asp:Label ID="lbl_CompanyName" runat="server" />
     <asp:Label ID="lblModel" runat="server" />
-    <asp:TextBox ID="txtModel" runat="server" />
-    <asp:Button ID="btnValidateModel" runat="server" OnClick="btnValidateModel_Click" />
-    <input type="button" id="btnSearchModel" runat="server" />
+    Model <asp:TextBox ID="txtModel" runat="server" />
+    <asp:Button ID="btnValidateModel" Text="Validate model" runat="server" OnClick="btnValidateModel_Click" />
+    <input type="button" id="btnSearchModel" value="Search model" runat="server" />
     <asp:HiddenField ID="hdnModelId" runat="server" />
     <asp:Label ID="lblLocationNumber" runat="server" />
-    <asp:TextBox ID="txtLocationNumber" runat="server" />
-    <asp:Button ID="btnValidateLocation" runat="server" OnClick="btnValidateLocation_Click" />
-    <input type="button" id="btnSearchLocation" runat="server" />
+    Location number <asp:TextBox ID="txtLocationNumber" runat="server" />
+    <asp:Button ID="btnValidateLocation" Text="Validate location" runat="server" OnClick="btnValidateLocation_Click" />
+    <input type="button" id="btnSearchLocation" value="Search location" runat="server" />
     <asp:HiddenField ID="hdnDestinationId" runat="server" />
     <asp:Label ID="lblReception" runat="server" />
-    <asp:TextBox ID="txtReception" runat="server" />
-    <asp:Button ID="btnValidateReception" runat="server" OnClick="btnValidateReception_Click" />
-    <input type="button" id="btnSearchReception" runat="server" />
+    Reception <asp:TextBox ID="txtReception" runat="server" />
+    <asp:Button ID="btnValidateReception" Text="Validate reception" runat="server" OnClick="btnValidateReception_Click" />
+    <input type="button" id="btnSearchReception" value="Search reception" runat="server" />
     <asp:HiddenField ID="hdnReceptionId" runat="server" />
     <asp:Label ID="lblType" runat="server" />
     <asp:Label ID="lbl_Type" runat="server" />
@@ -40,7 +40,7 @@
     <asp:Label ID="lbl_Estate" runat="server" />
     <asp:Label ID="lblCountry" runat="server" />
     <asp:Label ID="lbl_Country" runat="server" />
-    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
+    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
     <asp:Label ID="lblMessage" runat="server" />
     <asp:Panel ID="pnlFirst" runat="server" />
     <asp:Label ID="lblGoodsWithoutPackageTitle" runat="server" />
@@ -52,7 +52,7 @@
         <Columns><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /></Columns>
     </asp:GridView>
     <asp:Label ID="lblGoodsPackageTitle" runat="server" />
-    <asp:CheckBox ID="ckbChangeDisaggregate" runat="server" OnCheckedChanged="ckbChangeDisaggregate_CheckedChanged" />
+    Ckb change disaggregate <asp:CheckBox ID="ckbChangeDisaggregate" runat="server" OnCheckedChanged="ckbChangeDisaggregate_CheckedChanged" />
     <table id="Table2" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdChangePackageFC" runat="server" AutoGenerateColumns="false" OnPageIndexChanging="grdChangePackageFC_PageIndexChanging">
         <Columns><asp:BoundField /></Columns>
@@ -60,8 +60,8 @@
     <asp:GridView ID="grdChangePackageContent" runat="server" AutoGenerateColumns="false" OnPreRender="grdChangePackageContent_PreRender">
         <Columns><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /></Columns>
     </asp:GridView>
-    <asp:Button ID="btnGlobalUnpack" runat="server" OnClick="btnGlobalUnpack_Click" />
-    <asp:DropDownList ID="ddl" runat="server" />
+    <asp:Button ID="btnGlobalUnpack" Text="Global unpack" runat="server" OnClick="btnGlobalUnpack_Click" />
+    Ddl <asp:DropDownList ID="ddl" runat="server" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
 </asp:Content>

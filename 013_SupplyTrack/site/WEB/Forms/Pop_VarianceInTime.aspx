@@ -6,37 +6,37 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="scm1" runat="server" />
     <div id="lblTitle" runat="server"></div>
-    <input type="button" id="btnNew" runat="server" OnServerClick="btnNew_Click" CausesValidation="false" />
+    <input type="button" id="btnNew" value="New" runat="server" OnServerClick="btnNew_Click" CausesValidation="false" />
     <table><tr id="trControls" runat="server"><td></td></tr></table>
-    <asp:TextBox ID="txtDateStart" runat="server" />
+    Date start <asp:TextBox ID="txtDateStart" runat="server" />
     <dramcale:Calendar ID="calStart" runat="server" />
     <ajax:MaskedEditExtender ID="meeStart" runat="server" TargetControlID="txtDateStart" Mask="99/99/9999" MaskType="Date" />
     <asp:RequiredFieldValidator ID="rfvStart" runat="server" ControlToValidate="txtDateStart" />
-    <asp:TextBox ID="txtTo" runat="server" />
+    To <asp:TextBox ID="txtTo" runat="server" />
     <dramcale:Calendar ID="calTo" runat="server" />
     <ajax:MaskedEditExtender ID="meeTo" runat="server" TargetControlID="txtTo" Mask="99/99/9999" MaskType="Date" />
     <asp:RequiredFieldValidator ID="rfvTo" runat="server" ControlToValidate="txtTo" />
-    <asp:TextBox ID="txtCost" runat="server" />
+    Cost <asp:TextBox ID="txtCost" runat="server" />
     <asp:RequiredFieldValidator ID="rfvCost" runat="server" ControlToValidate="txtCost" />
     <asp:HiddenField ID="hdnIdQuoteDetail" runat="server" />
     <asp:HiddenField ID="hdnIdCostVariance" runat="server" />
     <asp:HiddenField ID="hdnIdTemp" runat="server" />
     <asp:Label ID="lblMessage" runat="server" />
-    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
-    <asp:Button ID="btnTempApply" runat="server" OnClick="btnTempApply_Click" />
+    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnTempApply" Text="Temp apply" runat="server" OnClick="btnTempApply_Click" />
     <table><tr id="trHistory" runat="server"><td></td></tr></table>
-    <asp:TextBox ID="txtSearchIni" runat="server" />
+    Search ini <asp:TextBox ID="txtSearchIni" runat="server" />
     <dramcale:Calendar ID="calSearchIni" runat="server" />
     <ajax:MaskedEditExtender ID="meeSearchIni" runat="server" TargetControlID="txtSearchIni" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevSearchIni" runat="server" ControlExtender="meeSearchIni" ControlToValidate="txtSearchIni" />
-    <asp:TextBox ID="txtSearchEnd" runat="server" />
+    Search end <asp:TextBox ID="txtSearchEnd" runat="server" />
     <dramcale:Calendar ID="calSearchEnd" runat="server" />
     <ajax:MaskedEditExtender ID="meeSearchEnd" runat="server" TargetControlID="txtSearchEnd" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevSearchEnd" runat="server" ControlExtender="meeSearchEnd" ControlToValidate="txtSearchEnd" />
-    <asp:Button ID="btnSearchHistory" runat="server" OnClick="btnSearchHistory_Click" />
+    <asp:Button ID="btnSearchHistory" Text="Search history" runat="server" OnClick="btnSearchHistory_Click" />
     <asp:GridView ID="grdCost" runat="server" AutoGenerateColumns="false" DataKeyNames="IdServiceQuoteDetailCostVariance" OnSelectedIndexChanged="grdCost_SelectedIndexChanged"><Columns><asp:BoundField DataField="DateStart" /><asp:BoundField DataField="DateEnd" /><asp:BoundField DataField="Cost" /><asp:TemplateField><ItemTemplate><asp:CheckBox ID="cbDelete" runat="server" /></ItemTemplate></asp:TemplateField><asp:CommandField ShowSelectButton="true" /></Columns></asp:GridView>
-    <asp:Button ID="btnDelete" runat="server" OnClick="btnDelete_Click" />
+    <asp:Button ID="btnDelete" Text="Delete" runat="server" OnClick="btnDelete_Click" />
     <table><tr id="trGridTemp" runat="server"><td></td></tr></table>
-    <asp:GridView ID="grdTemp" runat="server" AutoGenerateColumns="false" DataKeyNames="IdTemp" OnSelectedIndexChanged="grdTemp_SelectedIndexChanged"><Columns><asp:BoundField DataField="DateStart" /><asp:BoundField DataField="DateEnd" /><asp:BoundField DataField="Cost" /><asp:TemplateField><ItemTemplate><asp:CheckBox ID="cbDelete" runat="server" /></ItemTemplate></asp:TemplateField><asp:CommandField ShowSelectButton="true" /></Columns></asp:GridView>
-    <asp:Button ID="btnDeleteTemp" runat="server" OnClick="btnDeleteTemp_Click" />
+    <asp:GridView ID="grdTemp" runat="server" AutoGenerateColumns="false" DataKeyNames="IdTemp" OnSelectedIndexChanged="grdTemp_SelectedIndexChanged"><Columns><asp:BoundField DataField="DateStart" /><asp:BoundField DataField="DateEnd" /><asp:BoundField DataField="Cost" /><asp:TemplateField><ItemTemplate>Delete <asp:CheckBox ID="cbDelete" runat="server" /></ItemTemplate></asp:TemplateField><asp:CommandField ShowSelectButton="true" /></Columns></asp:GridView>
+    <asp:Button ID="btnDeleteTemp" Text="Delete temp" runat="server" OnClick="btnDeleteTemp_Click" />
 </asp:Content>

@@ -4,8 +4,8 @@
 <%@ Register TagPrefix="uc" TagName="SupplyTrackAutocompleteAdd" Src="~/WEB/UserControls/SupplyTrackAutocompleteAdd.ascx" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="sm" runat="server" />
-    <input type="button" id="bNew" runat="server" />
-    <input type="button" id="btnClose" runat="server" />
+    <input type="button" id="bNew" value="B new" runat="server" />
+    <input type="button" id="btnClose" value="Close" runat="server" />
     <table><tr id="trMsgeAdvMilestoneConfig" runat="server"><td></td></tr></table>
     <asp:Label ID="lblMsgeAdvMilestoneConfig" runat="server" />
     <asp:Label ID="Label1" runat="server" />
@@ -20,9 +20,9 @@
             <asp:BoundField DataField="Fecha" ReadOnly="true" />
             <asp:TemplateField><ItemTemplate><%# Eval("Description") %></ItemTemplate>
                 <EditItemTemplate><asp:HiddenField ID="hdfIdCausa" runat="server" Value='<%# Eval("IdCausa") %>' /><asp:DropDownList ID="ddlCausa" runat="server" />
-                    <asp:HiddenField ID="hdfIdFactorActor" runat="server" Value='<%# Eval("IdFactorActor") %>' /><asp:DropDownList ID="ddlCausaFactor" runat="server" AutoPostBack="true" OnSelectedIndexChanged="OnSelectedIndexChanged_ddlCausaFactor" />
-                    <asp:HiddenField ID="hdfIdFactorUser" runat="server" Value='<%# Eval("IdFactorUser") %>' /><uc:SupplyTrackAutocompleteAdd ID="txtUserFactor" runat="server" OnSelect="txtUserFactor_SelectedIndexChanged" WebServiceType="UsersUserName" />
-                    <asp:HiddenField ID="hdfIdFactorEntity" runat="server" Value='<%# Eval("IdFactorEntity") %>' /><asp:DropDownList ID="ddlEntityFactor" runat="server" /></EditItemTemplate></asp:TemplateField>
+                    <asp:HiddenField ID="hdfIdFactorActor" runat="server" Value='<%# Eval("IdFactorActor") %>' />Causa factor <asp:DropDownList ID="ddlCausaFactor" runat="server" AutoPostBack="true" OnSelectedIndexChanged="OnSelectedIndexChanged_ddlCausaFactor" />
+                    <asp:HiddenField ID="hdfIdFactorUser" runat="server" Value='<%# Eval("IdFactorUser") %>' />User factor <uc:SupplyTrackAutocompleteAdd ID="txtUserFactor" runat="server" OnSelect="txtUserFactor_SelectedIndexChanged" WebServiceType="UsersUserName" />
+                    <asp:HiddenField ID="hdfIdFactorEntity" runat="server" Value='<%# Eval("IdFactorEntity") %>' />Entity factor <asp:DropDownList ID="ddlEntityFactor" runat="server" /></EditItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="Observaciones" ReadOnly="true" />
             <asp:BoundField DataField="Status" ReadOnly="true" />
             <asp:BoundField DataField="Critico" ReadOnly="true" />
@@ -31,9 +31,9 @@
             <asp:BoundField DataField="CreatedBy" ReadOnly="true" />
             <asp:BoundField DataField="DisputeReason" ReadOnly="true" />
             <asp:BoundField DataField="ReviewComment" ReadOnly="true" />
-            <asp:TemplateField><ItemTemplate><input type="button" id="btnPKYK" runat="server" /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><input type="button" id="lnkView" runat="server" /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><input type="button" id="lnkViewDispute" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><input type="button" id="btnPKYK" value="PKYK" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><input type="button" id="lnkView" value="View" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><input type="button" id="lnkViewDispute" value="View dispute" runat="server" /></ItemTemplate></asp:TemplateField>
             <asp:CommandField ShowEditButton="true" />
         </Columns>
     </asp:GridView>

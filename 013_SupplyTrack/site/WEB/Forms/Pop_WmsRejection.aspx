@@ -7,42 +7,42 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Label ID="lblRejectionLine" runat="server" />
     <asp:Label ID="lblRejectionWMS" runat="server" />
-    <uc:SupplyTrackSearchPartModel ID="CtrlSearchPartModel" runat="server" />
+    Part model <uc:SupplyTrackSearchPartModel ID="CtrlSearchPartModel" runat="server" />
     <asp:Label ID="lblDate" runat="server" />
-    <asp:TextBox ID="txtDate" runat="server" />
+    Date <asp:TextBox ID="txtDate" runat="server" />
     <dramcale:Calendar ID="CalendarDate" runat="server" />
     <asp:Label ID="lblPart" runat="server" />
     <asp:Label ID="lblPartDesc" runat="server" />
     <asp:Label ID="lbl_Qty" runat="server" />
-    <asp:TextBox ID="txt_Qty" runat="server" />
+    Qty <asp:TextBox ID="txt_Qty" runat="server" />
     <asp:RequiredFieldValidator ID="requiredQty" runat="server" ControlToValidate="txt_Qty" />
     <asp:Label ID="lblDescription" runat="server" />
     <asp:Label ID="lblDescDesc" runat="server" />
     <asp:Label ID="lblLocationRej" runat="server" />
-    <asp:DropDownList ID="ddlLocation" runat="server" DataTextField="Code" DataValueField="IdWMSLocation" />
+    Location <asp:DropDownList ID="ddlLocation" runat="server" DataTextField="Code" DataValueField="IdWMSLocation" />
     <asp:RadioButton ID="rbPlant" runat="server" OnCheckedChanged="rbPlantChanged" />
     <asp:RadioButton ID="rbReturn" runat="server" OnCheckedChanged="rbReturnChanged" />
     <div id="dvLine" runat="server"></div>
     <asp:Label ID="lblLine" runat="server" />
-    <asp:DropDownList ID="ddlLine" runat="server" DataTextField="Descripcion" DataValueField="Line" />
-    <uc:SupplyTrackSearchLocation ID="CtrlSearchLocation" runat="server" />
+    Line <asp:DropDownList ID="ddlLine" runat="server" DataTextField="Descripcion" DataValueField="Line" />
+    Location <uc:SupplyTrackSearchLocation ID="CtrlSearchLocation" runat="server" />
     <asp:Label ID="lblLocal" runat="server" />
-    <asp:DropDownList ID="ddlLocal" runat="server" DataTextField="Descripcion" DataValueField="Local" />
+    Local <asp:DropDownList ID="ddlLocal" runat="server" DataTextField="Descripcion" DataValueField="Local" />
     <asp:Label ID="lblOrder" runat="server" />
-    <asp:TextBox ID="txtOrder" runat="server" />
+    Order <asp:TextBox ID="txtOrder" runat="server" />
     <asp:Label ID="lblObservations" runat="server" />
-    <asp:DropDownList ID="ddlObservations" runat="server" DataTextField="Descripcion" DataValueField="Observations" />
+    Observations <asp:DropDownList ID="ddlObservations" runat="server" DataTextField="Descripcion" DataValueField="Observations" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="Label1" runat="server" />
-    <asp:DropDownList ID="ddlCostCenter" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlCostCenter_Changed" DataTextField="Descripcion" DataValueField="IdCostCenter" />
+    Cost center <asp:DropDownList ID="ddlCostCenter" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlCostCenter_Changed" DataTextField="Descripcion" DataValueField="IdCostCenter" />
     <asp:Label ID="Label2" runat="server" />
-    <asp:DropDownList ID="ddlSubAccount" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlSubAccount_Changed" DataTextField="Descripcion" DataValueField="IdSubAccount" AppendDataBoundItems="true" />
+    Sub account <asp:DropDownList ID="ddlSubAccount" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlSubAccount_Changed" DataTextField="Descripcion" DataValueField="IdSubAccount" AppendDataBoundItems="true" />
     <asp:Label ID="Label3" runat="server" />
-    <asp:DropDownList ID="ddlAccount" runat="server" DataTextField="Descripcion" DataValueField="IdAccount" AppendDataBoundItems="true" />
+    Account <asp:DropDownList ID="ddlAccount" runat="server" DataTextField="Descripcion" DataValueField="IdAccount" AppendDataBoundItems="true" />
     <div id="lblComments" runat="server"></div>
-    <asp:TextBox ID="txtComment" runat="server" />
+    Comment <asp:TextBox ID="txtComment" runat="server" />
     <asp:Label ID="lblMessages" runat="server" />
-    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
 <script type="text/javascript">
 function ValidNum(e) { return /[\d.]/.test(String.fromCharCode(e.which || e.keyCode)); }
 </script>

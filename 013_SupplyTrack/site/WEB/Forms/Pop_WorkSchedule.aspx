@@ -4,20 +4,20 @@
 <%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="sm" runat="server" />
-    <input type="button" id="btnClose" runat="server" />
+    <input type="button" id="btnClose" value="Close" runat="server" />
     <asp:UpdatePanel ID="udpMessage" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblMessage" runat="server" />
     <asp:Label ID="lblLocation" runat="server" />
     <asp:UpdatePanel ID="udpWorkDays" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:CheckBoxList ID="cklWorkDays" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="0" /><asp:ListItem Value="1" /><asp:ListItem Value="2" /><asp:ListItem Value="3" /><asp:ListItem Value="4" /><asp:ListItem Value="5" /><asp:ListItem Value="6" /></asp:CheckBoxList>
+    Ckl work days <asp:CheckBoxList ID="cklWorkDays" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="0" /><asp:ListItem Value="1" /><asp:ListItem Value="2" /><asp:ListItem Value="3" /><asp:ListItem Value="4" /><asp:ListItem Value="5" /><asp:ListItem Value="6" /></asp:CheckBoxList>
     <asp:UpdatePanel ID="udpYear" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:DropDownList ID="ddlYear" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlYear_OnSelectedIndexChanged" />
+    Year <asp:DropDownList ID="ddlYear" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlYear_OnSelectedIndexChanged" />
     <asp:UpdatePanel ID="udpCalendar" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramcale:Calendar ID="calWorkSchedule" runat="server" />
     <asp:CustomValidator ID="cusHolidays" runat="server" />
     <asp:UpdatePanel ID="udpApply" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
-    <asp:Button ID="btnNextFromActual" runat="server" OnClick="btnNextFromActual_Click" />
+    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnNextFromActual" Text="Next from actual" runat="server" OnClick="btnNextFromActual_Click" />
     <asp:HiddenField ID="hdnIdWorkSchedule" runat="server" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />

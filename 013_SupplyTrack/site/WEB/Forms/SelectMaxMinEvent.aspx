@@ -11,47 +11,47 @@
     <asp:Button ID="btnClearFields" runat="server" Text="X" OnClick="btnClearFileds_Click" />
     <asp:UpdatePanel ID="updFilterParameters" runat="server"><ContentTemplate>
     <table>
-        <tr><td></td><td><asp:TextBox ID="txtNumberMM" runat="server" /></td></tr>
-        <tr><td></td><td>
+        <tr><td>Number MM</td><td><asp:TextBox ID="txtNumberMM" runat="server" /></td></tr>
+        <tr><td>Initial date</td><td>
             <asp:TextBox ID="txtInitialDate" runat="server" />
             <dramcale:Calendar ID="InitialDate" runat="server" DatePickerMode="true" TextBoxId="txtInitialDate" />
             <ajaxToolkit:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="txtInitialDate" Mask="99/99/9999" MaskType="Date" />
             <ajaxToolkit:MaskedEditValidator ID="mevInitialDate" runat="server" ControlExtender="meeInitialDate" ControlToValidate="txtInitialDate" />
-            <asp:TextBox ID="txtEndDate" runat="server" />
+            End date <asp:TextBox ID="txtEndDate" runat="server" />
         </td></tr>
         <tr><td></td><td>
             <input type="radio" id="partSupplier" runat="server" name="type" checked="true" />
             <input type="radio" id="modelCustomer" runat="server" name="type" />
         </td></tr>
-        <tr><td></td><td>
+        <tr><td>Supplier</td><td>
             <asp:TextBox ID="txtSupplier" runat="server" />
             <asp:HiddenField ID="hdnIdSupplier" runat="server" />
             <asp:HiddenField ID="hdnSupplierLocation" runat="server" />
             <asp:Button ID="btnValidateSupplier" runat="server" Text="Ok" OnClick="btnValidateSupplier_Click" />
             <asp:Label ID="lblCompanyName" runat="server" />
         </td></tr>
-        <tr><td></td><td>
+        <tr><td>Part</td><td>
             <asp:TextBox ID="txtPart" runat="server" />
             <asp:HiddenField ID="hdnIdPart" runat="server" />
             <asp:HiddenField ID="hdnPart" runat="server" />
             <asp:Button ID="btnValidatePart" runat="server" Text="Ok" OnClick="btnValidatePart_Click" />
             <asp:Label ID="lblDescription" runat="server" />
         </td></tr>
-        <tr><td></td><td>
+        <tr><td>Origin location</td><td>
             <asp:TextBox ID="txtOriginLocation" runat="server" />
             <asp:HiddenField ID="hdnIdOriginLocation" runat="server" />
             <asp:HiddenField ID="hdnOriginLocation" runat="server" />
             <asp:Button ID="btnValidateOriginLoation" runat="server" Text="Ok" OnClick="btnValidateOriginLocation_Click" />
             <asp:Label ID="lblCompanyName1" runat="server" />
         </td></tr>
-        <tr><td></td><td>
+        <tr><td>Destination location</td><td>
             <asp:TextBox ID="txtDestinationLocation" runat="server" />
             <asp:HiddenField ID="hdnIdDestinationLocation" runat="server" />
             <asp:HiddenField ID="hdnDestinationLocation" runat="server" />
             <asp:Button ID="btnValidateDestinationLocation" runat="server" Text="Ok" OnClick="btnVlidateDestinationLocation_Click" />
             <asp:Label ID="lblCompanyName2" runat="server" />
         </td></tr>
-        <tr><td></td><td><asp:RadioButtonList ID="rblType" runat="server" RepeatDirection="Horizontal" /></td></tr>
+        <tr><td>Type</td><td><asp:RadioButtonList ID="rblType" runat="server" RepeatDirection="Horizontal" /></td></tr>
     </table>
     <asp:Button ID="btnSearchMaxMinEvent" runat="server" Text="OK" OnClick="btnSearchMM_Click" />
     </ContentTemplate></asp:UpdatePanel>

@@ -9,7 +9,7 @@
     <asp:Button ID="Button8" runat="server" OnClick="Button8_Click" />
     <asp:Literal ID="Literal8" runat="server" />
     <asp:FileUpload ID="FileUpload1" runat="server" />
-    <asp:Button ID="btnSO" runat="server" OnClick="btnSO_Click" />
+    <asp:Button ID="btnSO" Text="SO" runat="server" OnClick="btnSO_Click" />
     <asp:Literal ID="Literal1" runat="server" />
 </form>
 </body>

@@ -7,42 +7,42 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="sm" runat="server" />
     <asp:UpdatePanel ID="udpManufacturingTime" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
-    <input type="button" id="btnClose" runat="server" />
+    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
+    <input type="button" id="btnClose" value="Close" runat="server" />
     <asp:Label ID="lblMessage" runat="server" />
     <asp:RadioButtonList ID="rdblManufacturingTime" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rdblManufacturingTime_SelectedIndexChanged"><asp:ListItem Value="C" Selected="True" /><asp:ListItem Value="S" /></asp:RadioButtonList>
-    <uc:SupplyTrackSearchLocation ID="searchLocation" runat="server" />
+    Location <uc:SupplyTrackSearchLocation ID="searchLocation" runat="server" />
     <asp:CustomValidator ID="cvLocation" runat="server" />
-    <asp:TextBox ID="txtInitialDate" runat="server" />
+    Initial date <asp:TextBox ID="txtInitialDate" runat="server" />
     <dramcale:Calendar ID="calInitialDate" runat="server" />
     <ajax:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="txtInitialDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevInitialDate" runat="server" ControlExtender="meeInitialDate" ControlToValidate="txtInitialDate" />
     <asp:RequiredFieldValidator ID="rfvInitialDate" runat="server" ControlToValidate="txtInitialDate" />
-    <asp:TextBox ID="txtFinalDate" runat="server" />
+    Final date <asp:TextBox ID="txtFinalDate" runat="server" />
     <dramcale:Calendar ID="calFinalDate" runat="server" />
     <ajax:MaskedEditExtender ID="meeFinalDate" runat="server" TargetControlID="txtFinalDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevFinalDate" runat="server" ControlExtender="meeFinalDate" ControlToValidate="txtFinalDate" />
     <div id="divCalculate" runat="server">
-    <asp:TextBox ID="txtCycleTime" runat="server" />
+    Cycle time <asp:TextBox ID="txtCycleTime" runat="server" />
     <asp:RegularExpressionValidator ID="revCycleTime" runat="server" ControlToValidate="txtCycleTime" ValidationExpression="^\d+(\.\d+)?$" />
     <asp:CustomValidator ID="custCycleTime" runat="server" />
-    <asp:DropDownList ID="ddlCycleTimeUM" runat="server"><asp:ListItem Value="-1" Text="(---)" /><asp:ListItem Value="1" /><asp:ListItem Value="2" /></asp:DropDownList>
+    Cycle time UM <asp:DropDownList ID="ddlCycleTimeUM" runat="server"><asp:ListItem Value="-1" Text="(---)" /><asp:ListItem Value="1" /><asp:ListItem Value="2" /></asp:DropDownList>
     <asp:CustomValidator ID="custCycleTimeUM" runat="server" />
-    <asp:TextBox ID="txtHoursShift" runat="server" />
+    Hours shift <asp:TextBox ID="txtHoursShift" runat="server" />
     <asp:RegularExpressionValidator ID="revHoursShift" runat="server" ControlToValidate="txtHoursShift" ValidationExpression="^\d+(\.\d+)?$" />
     <asp:CustomValidator ID="cvHoursShift" runat="server" />
-    <asp:TextBox ID="txtShiftsDay" runat="server" />
+    Shifts day <asp:TextBox ID="txtShiftsDay" runat="server" />
     <asp:RegularExpressionValidator ID="revShiftsDay" runat="server" ControlToValidate="txtShiftsDay" ValidationExpression="^\d+(\.\d+)?$" />
     <asp:CustomValidator ID="cvShiftsDay" runat="server" />
     </div>
-    <asp:TextBox ID="txtCicleTimeTotal" runat="server" />
+    Cicle time total <asp:TextBox ID="txtCicleTimeTotal" runat="server" />
     <asp:RegularExpressionValidator ID="revCicleTimeTotal" runat="server" ControlToValidate="txtCicleTimeTotal" ValidationExpression="^\d+(\.\d+)?$" />
     <asp:CustomValidator ID="cvCicleTimeTotal" runat="server" />
-    <asp:TextBox ID="txtRequiredStock" runat="server" />
+    Required stock <asp:TextBox ID="txtRequiredStock" runat="server" />
     <asp:RegularExpressionValidator ID="revRequiredStock" runat="server" ControlToValidate="txtRequiredStock" ValidationExpression="^\d+(\.\d+)?$" />
     <asp:RequiredFieldValidator ID="rfvRequiredStock" runat="server" ControlToValidate="txtRequiredStock" />
-    <asp:CheckBoxList ID="cklWorkDays" runat="server"><asp:ListItem Value="0" /><asp:ListItem Value="1" Selected="True" /><asp:ListItem Value="2" Selected="True" /><asp:ListItem Value="3" Selected="True" /><asp:ListItem Value="4" Selected="True" /><asp:ListItem Value="5" Selected="True" /><asp:ListItem Value="6" /></asp:CheckBoxList>
-    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
+    Ckl work days <asp:CheckBoxList ID="cklWorkDays" runat="server"><asp:ListItem Value="0" /><asp:ListItem Value="1" Selected="True" /><asp:ListItem Value="2" Selected="True" /><asp:ListItem Value="3" Selected="True" /><asp:ListItem Value="4" Selected="True" /><asp:ListItem Value="5" Selected="True" /><asp:ListItem Value="6" /></asp:CheckBoxList>
+    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
     <asp:HiddenField ID="hdnIdRelPartModelSupplierCustomer" runat="server" Value="-1" />
     <asp:GridView ID="grdMT" runat="server" AutoGenerateColumns="false" OnRowDeleting="grdMT_RowDeleting" OnRowCommand="grdMT_RowCommand">
         <Columns>

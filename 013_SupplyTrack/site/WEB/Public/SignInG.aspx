@@ -8,11 +8,11 @@
     <table>
         <tr><td><asp:Label ID="lblLogin" runat="server" AssociatedControlID="txtLogin" /></td>
             <td><asp:TextBox ID="txtLogin" runat="server" /><asp:RequiredFieldValidator ID="vldTxtLogin" runat="server" ControlToValidate="txtLogin" Text="*" /></td></tr>
-        <tr><td><asp:Label ID="lblHash" runat="server" AssociatedControlID="txtHash" /></td>
+        <tr><td><asp:Label ID="lblHash" Text="Hash" runat="server" AssociatedControlID="txtHash" /></td>
             <td><asp:TextBox ID="txtHash" runat="server" TextMode="Password" /><asp:RequiredFieldValidator ID="vldTxtHash" runat="server" ControlToValidate="txtHash" Text="*" /></td></tr>
     </table>
     <asp:Label ID="lblError" runat="server" />
-    <asp:Button ID="btnEnter" runat="server" OnClick="btnEnter_Click" />
+    <asp:Button ID="btnEnter" Text="Enter" runat="server" OnClick="btnEnter_Click" />
 </form>
 </body>
 </html>

@@ -4,6 +4,6 @@
 <%-- ConsumptionOrderBatchCases (module 08) --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <uc:AbstractReport ID="AbstractReport1" runat="server" />
-    <uc:DateTimePicker ID="dtpStartDate" runat="server" />
-    <uc:DateTimePicker ID="dtpEndDate" runat="server" />
+    Start date <uc:DateTimePicker ID="dtpStartDate" runat="server" />
+    End date <uc:DateTimePicker ID="dtpEndDate" runat="server" />
 </asp:Content>

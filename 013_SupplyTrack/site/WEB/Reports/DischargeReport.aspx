@@ -5,14 +5,14 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <uc:AbstractReport ID="AbstractReport1" runat="server" />
     <asp:UpdatePanel ID="upDischargeReport" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:RadioButtonList ID="rdbReportBy" runat="server" />
-    <asp:DropDownList ID="ddlReportType" runat="server" />
+    Report by <asp:RadioButtonList ID="rdbReportBy" runat="server" />
+    Report type <asp:DropDownList ID="ddlReportType" runat="server" />
     <asp:RequiredFieldValidator ID="req_ddlReportType" runat="server" Text="*" ControlToValidate="ddlReportType" InitialValue="-1" />
-    <asp:DropDownList ID="ddlPeriod" runat="server" />
+    Period <asp:DropDownList ID="ddlPeriod" runat="server" />
     <asp:RequiredFieldValidator ID="req_ddlPeriod" runat="server" Text="*" ControlToValidate="ddlPeriod" InitialValue="-1" />
-    <asp:TextBox ID="txtEjercicio" runat="server" />
+    Ejercicio <asp:TextBox ID="txtEjercicio" runat="server" />
     <asp:RequiredFieldValidator ID="req_ejercicio" runat="server" Text="*" ControlToValidate="txtEjercicio" />
     <asp:CompareValidator ID="cmp_ejercicio_greater_that" runat="server" Text="*" ControlToValidate="txtEjercicio" Operator="DataTypeCheck" Type="Integer" />
-    <asp:CheckBox ID="chkComplementario" runat="server" AutoPostBack="true" OnCheckedChanged="chkComplementario_CheckedChanged" />
-    <asp:TextBox ID="txtFolioOriginal" runat="server" />
+    Complementario <asp:CheckBox ID="chkComplementario" runat="server" AutoPostBack="true" OnCheckedChanged="chkComplementario_CheckedChanged" />
+    Folio original <asp:TextBox ID="txtFolioOriginal" runat="server" />
 </asp:Content>

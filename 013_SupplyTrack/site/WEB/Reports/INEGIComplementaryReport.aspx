@@ -9,47 +9,47 @@
     <asp:Label ID="lblCompany" runat="server" />
     <asp:Label ID="lblCompanyText" runat="server" />
     <asp:Label ID="PedimentoNumber" runat="server" />
-    <asp:TextBox ID="txtPedimentoNumber" runat="server" />
+    Pedimento number <asp:TextBox ID="txtPedimentoNumber" runat="server" />
     <asp:Label ID="lblPatente" runat="server" />
-    <asp:DropDownList ID="ddlPatente" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPatente_SelectedIndexChanged" />
+    Patente <asp:DropDownList ID="ddlPatente" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPatente_SelectedIndexChanged" />
     <asp:Label ID="lblCustoms" runat="server" />
-    <asp:DropDownList ID="ddlCustoms" runat="server" />
+    Customs <asp:DropDownList ID="ddlCustoms" runat="server" />
     <asp:Label ID="lblPedimentoCode" runat="server" />
-    <asp:DropDownList ID="ddlPedimentoCode" runat="server" />
+    Pedimento code <asp:DropDownList ID="ddlPedimentoCode" runat="server" />
     <asp:Label ID="lblPaymentDate" runat="server" />
-    <asp:TextBox ID="txtPaymentDate" runat="server" />
+    Payment date <asp:TextBox ID="txtPaymentDate" runat="server" />
     <dramcale:Calendar ID="calStartDate" runat="server" DatePickerMode="true" TextBoxId="txtPaymentDate" />
     <ajax:MaskedEditExtender ID="meeStartDate" runat="server" TargetControlID="txtPaymentDate" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblToPaymentDate" runat="server" />
-    <asp:TextBox ID="txtEndDate" runat="server" />
+    End date <asp:TextBox ID="txtEndDate" runat="server" />
     <dramcale:Calendar ID="calEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" />
     <ajax:MaskedEditExtender ID="meeEndDate" runat="server" TargetControlID="txtEndDate" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblType" runat="server" />
-    <asp:RadioButtonList ID="rblType" runat="server" />
+    Type <asp:RadioButtonList ID="rblType" runat="server" />
     <asp:Label ID="lblExchangeRate" runat="server" />
-    <asp:TextBox ID="txtExchangeRate" runat="server" />
+    Exchange rate <asp:TextBox ID="txtExchangeRate" runat="server" />
     <asp:Label ID="lblToExchangeRate" runat="server" />
-    <asp:TextBox ID="txtToExchangeRate" runat="server" />
+    To exchange rate <asp:TextBox ID="txtToExchangeRate" runat="server" />
     <asp:Label ID="lblAddedValue" runat="server" />
-    <asp:TextBox ID="txtAddedValue" runat="server" />
+    Added value <asp:TextBox ID="txtAddedValue" runat="server" />
     <asp:Label ID="lblToAddedValue" runat="server" />
-    <asp:TextBox ID="txtToAddedValue" runat="server" />
+    To added value <asp:TextBox ID="txtToAddedValue" runat="server" />
     <asp:Label ID="lblDollarValue" runat="server" />
-    <asp:TextBox ID="txtDollarValue" runat="server" />
+    Dollar value <asp:TextBox ID="txtDollarValue" runat="server" />
     <asp:Label ID="lblToDollarValue" runat="server" />
-    <asp:TextBox ID="txtToDollarValue" runat="server" />
+    To dollar value <asp:TextBox ID="txtToDollarValue" runat="server" />
     <asp:Label ID="lblCommercialValue" runat="server" />
-    <asp:TextBox ID="txtCommercialValue" runat="server" />
+    Commercial value <asp:TextBox ID="txtCommercialValue" runat="server" />
     <asp:Label ID="lblToCommercialValue" runat="server" />
-    <asp:TextBox ID="txtToCommercialValue" runat="server" />
+    To commercial value <asp:TextBox ID="txtToCommercialValue" runat="server" />
     <asp:Label ID="lblCustomsValue" runat="server" />
-    <asp:TextBox ID="txtCustomsValue" runat="server" />
+    Customs value <asp:TextBox ID="txtCustomsValue" runat="server" />
     <asp:Label ID="txtToCustomsValues" runat="server" />
-    <asp:TextBox ID="lblToCustomsValue" runat="server" />
+    To customs value <asp:TextBox ID="lblToCustomsValue" runat="server" />
     <asp:Label ID="lblTaxesPaid" runat="server" />
-    <asp:TextBox ID="txtTaxesPaid" runat="server" />
+    Taxes paid <asp:TextBox ID="txtTaxesPaid" runat="server" />
     <asp:Label ID="lblToTaxesPaid" runat="server" />
-    <asp:TextBox ID="txtToTaxesPaid" runat="server" />
+    To taxes paid <asp:TextBox ID="txtToTaxesPaid" runat="server" />
     <asp:GridView ID="gvSummary" runat="server" AutoGenerateColumns="true" />
     <asp:GridView ID="gvReport" runat="server" AutoGenerateColumns="true" />
 </asp:Content>

@@ -3,9 +3,9 @@
 <%-- InventoryReport (module 17). --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <uc:AbstractReport ID="AbstractReport1" runat="server" />
-    <asp:DropDownList ID="ddl_month" runat="server" />
+    Month <asp:DropDownList ID="ddl_month" runat="server" />
     <input type="radio" id="rdFromSAP" runat="server" />
-    <asp:TextBox ID="txtYear" runat="server" />
+    Year <asp:TextBox ID="txtYear" runat="server" />
     <input type="radio" id="rdRawMaterial" runat="server" />
-    <asp:TextBox ID="txtNumberPart" runat="server" />
+    Number part <asp:TextBox ID="txtNumberPart" runat="server" />
 </asp:Content>

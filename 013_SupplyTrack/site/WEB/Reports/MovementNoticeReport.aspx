@@ -7,23 +7,23 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <uc:AbstractReport ID="AbstractReport1" runat="server" />
-    <asp:TextBox ID="txtFolioAviso" runat="server" />
-    <asp:TextBox ID="txtNoControl" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtUbicacionOrigen" runat="server" WebServiceType="Locations" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtUbicacionDestino" runat="server" WebServiceType="Locations" />
-    <asp:TextBox ID="dtpFechaInicioN" runat="server" />
+    Folio aviso <asp:TextBox ID="txtFolioAviso" runat="server" />
+    No control <asp:TextBox ID="txtNoControl" runat="server" />
+    Ubicacion origen <uc:SupplyTrackAutocompleteAdd ID="txtUbicacionOrigen" runat="server" WebServiceType="Locations" />
+    Ubicacion destino <uc:SupplyTrackAutocompleteAdd ID="txtUbicacionDestino" runat="server" WebServiceType="Locations" />
+    Dtp fecha inicio n <asp:TextBox ID="dtpFechaInicioN" runat="server" />
     <dramcale:Calendar ID="calInitialDateN" runat="server" />
     <ajax:MaskedEditExtender ID="meeInitialDateN" runat="server" TargetControlID="dtpFechaInicioN" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevInitialDateN" runat="server" ControlToValidate="dtpFechaInicioN" ControlExtender="meeInitialDateN" />
-    <asp:TextBox ID="dtpFechaFinN" runat="server" />
+    Dtp fecha fin n <asp:TextBox ID="dtpFechaFinN" runat="server" />
     <dramcale:Calendar ID="calEndDateN" runat="server" />
     <ajax:MaskedEditExtender ID="meeEndDateN" runat="server" TargetControlID="dtpFechaFinN" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevEndDateN" runat="server" ControlToValidate="dtpFechaFinN" ControlExtender="meeEndDateN" />
-    <asp:TextBox ID="dtpFechaInicioL" runat="server" />
+    Dtp fecha inicio l <asp:TextBox ID="dtpFechaInicioL" runat="server" />
     <dramcale:Calendar ID="calInitialDateL" runat="server" />
     <ajax:MaskedEditExtender ID="meeInitialDateL" runat="server" TargetControlID="dtpFechaInicioL" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevInitialDateL" runat="server" ControlToValidate="dtpFechaInicioL" ControlExtender="meeInitialDateL" />
-    <asp:TextBox ID="dtpFechaFinL" runat="server" />
+    Dtp fecha fin l <asp:TextBox ID="dtpFechaFinL" runat="server" />
     <dramcale:Calendar ID="calEndDateL" runat="server" />
     <ajax:MaskedEditExtender ID="meeEndDateL" runat="server" TargetControlID="dtpFechaFinL" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevEndDateL" runat="server" ControlToValidate="dtpFechaFinL" ControlExtender="meeEndDateL" />

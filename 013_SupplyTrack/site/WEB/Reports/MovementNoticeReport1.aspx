@@ -6,16 +6,16 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <uc:AbstractReport ID="AbstractReport1" runat="server" />
-    <asp:DropDownList ID="ddlOperationType" runat="server" />
-    <asp:TextBox ID="dtpFechaInicio" runat="server" />
+    Operation type <asp:DropDownList ID="ddlOperationType" runat="server" />
+    Dtp fecha inicio <asp:TextBox ID="dtpFechaInicio" runat="server" />
     <dramcale:Calendar ID="calInitialDate" runat="server" />
     <ajax:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="dtpFechaInicio" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevInitialDate" runat="server" ControlToValidate="dtpFechaInicio" ControlExtender="meeInitialDate" />
-    <asp:TextBox ID="dtpFechaFinal" runat="server" />
+    Dtp fecha final <asp:TextBox ID="dtpFechaFinal" runat="server" />
     <dramcale:Calendar ID="calEndDate" runat="server" />
     <ajax:MaskedEditExtender ID="meeEndDate" runat="server" TargetControlID="dtpFechaFinal" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevEndDate" runat="server" ControlToValidate="dtpFechaFinal" ControlExtender="meeEndDate" />
-    <asp:DropDownList ID="ddlTransferType" runat="server" />
+    Transfer type <asp:DropDownList ID="ddlTransferType" runat="server" />
 <script type="text/javascript">
 function MyFunction(title) { document.title = title; }
 </script>

@@ -8,46 +8,46 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <uc:AbstractReport ID="AbstractReport1" runat="server" />
     <asp:Label ID="lblPedimentoNumber" runat="server" />
-    <asp:TextBox ID="txtPedimentoNumner" runat="server" />
+    Pedimento numner <asp:TextBox ID="txtPedimentoNumner" runat="server" />
     <asp:Label ID="lblPedimentoCode" runat="server" />
-    <asp:DropDownList ID="ddlPedimentoCode" runat="server" />
+    Pedimento code <asp:DropDownList ID="ddlPedimentoCode" runat="server" />
     <asp:Label ID="lblRegimen" runat="server" />
-    <asp:DropDownList ID="ddlRegimen" runat="server" />
+    Regimen <asp:DropDownList ID="ddlRegimen" runat="server" />
     <asp:Label ID="lblAduanaDespacho" runat="server" />
-    <asp:DropDownList ID="ddlAduanaDespacho" runat="server" />
+    Aduana despacho <asp:DropDownList ID="ddlAduanaDespacho" runat="server" />
     <asp:Label ID="lblTaxConcept" runat="server" />
-    <asp:DropDownList ID="ddlTaxConcept" runat="server" />
+    Tax concept <asp:DropDownList ID="ddlTaxConcept" runat="server" />
     <div id="lblFlagShowDivRango" runat="server"></div>
     <asp:Label ID="lblPedimentoOriginal" runat="server" />
-    <asp:TextBox ID="txtPedimentoOriginal" runat="server" />
+    Pedimento original <asp:TextBox ID="txtPedimentoOriginal" runat="server" />
     <asp:Label ID="lblOriginalPCode" runat="server" />
-    <asp:DropDownList ID="ddlOriginalPCode" runat="server" />
+    Original p code <asp:DropDownList ID="ddlOriginalPCode" runat="server" />
     <asp:Label ID="lblPaymentType" runat="server" />
-    <asp:DropDownList ID="ddlPaymentType" runat="server" />
+    Payment type <asp:DropDownList ID="ddlPaymentType" runat="server" />
     <asp:Label ID="lblOperationType" runat="server" />
-    <asp:RadioButtonList ID="rblOperationType" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="B" Text="<%$ Resources:SupplyTrack, Ambos %>" /><asp:ListItem Value="I" Text="<%$ Resources:SupplyTrack, Import %>" /><asp:ListItem Value="E" Text="<%$ Resources:SupplyTrack, Export %>" /></asp:RadioButtonList>
+    Operation type <asp:RadioButtonList ID="rblOperationType" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="B" Text="<%$ Resources:SupplyTrack, Ambos %>" /><asp:ListItem Value="I" Text="<%$ Resources:SupplyTrack, Import %>" /><asp:ListItem Value="E" Text="<%$ Resources:SupplyTrack, Export %>" /></asp:RadioButtonList>
     <asp:Label ID="lblPedimentoType" runat="server" />
-    <asp:RadioButtonList ID="rblPedimentoType" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="B" Text="<%$ Resources:SupplyTrack, Ambos %>" /><asp:ListItem Value="I" Text="<%$ Resources:SupplyTrack, Individual_ %>" /><asp:ListItem Value="C" Text="<%$ Resources:SupplyTrack, Consolidated %>" /></asp:RadioButtonList>
+    Pedimento type <asp:RadioButtonList ID="rblPedimentoType" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="B" Text="<%$ Resources:SupplyTrack, Ambos %>" /><asp:ListItem Value="I" Text="<%$ Resources:SupplyTrack, Individual_ %>" /><asp:ListItem Value="C" Text="<%$ Resources:SupplyTrack, Consolidated %>" /></asp:RadioButtonList>
     <asp:RadioButton ID="rdbIntervalo" runat="server" />
     <asp:RadioButton ID="rdbRango" runat="server" />
     <asp:Label ID="lblPaymentDateIntervalo" runat="server" />
-    <asp:DropDownList ID="ddlPaymentDateIntervalo" runat="server" />
+    Payment date intervalo <asp:DropDownList ID="ddlPaymentDateIntervalo" runat="server" />
     <asp:Label ID="lblPDPOriginalIntervalo" runat="server" />
-    <asp:DropDownList ID="ddlPDPOriginalIntervalo" runat="server" />
+    PDP original intervalo <asp:DropDownList ID="ddlPDPOriginalIntervalo" runat="server" />
     <asp:Label ID="lblPaymentDate" runat="server" />
-    <asp:TextBox ID="txtPaymentDate" runat="server" />
+    Payment date <asp:TextBox ID="txtPaymentDate" runat="server" />
     <dramcale:Calendar ID="calStartDate" runat="server" DatePickerMode="true" TextBoxId="txtPaymentDate" />
     <ajax:MaskedEditExtender ID="meeStartDate" runat="server" TargetControlID="txtPaymentDate" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblToPaymentDate" runat="server" />
-    <asp:TextBox ID="txtEndDate" runat="server" />
+    End date <asp:TextBox ID="txtEndDate" runat="server" />
     <dramcale:Calendar ID="calEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" />
     <ajax:MaskedEditExtender ID="meeEndDate" runat="server" TargetControlID="txtEndDate" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblOriginalPPaymentDate" runat="server" />
-    <asp:TextBox ID="txtOriginalPPaymentDate" runat="server" />
+    Original p payment date <asp:TextBox ID="txtOriginalPPaymentDate" runat="server" />
     <dramcale:Calendar ID="Calendar1" runat="server" DatePickerMode="true" TextBoxId="txtOriginalPPaymentDate" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtOriginalPPaymentDate" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblToOriginalPPaymentDate" runat="server" />
-    <asp:TextBox ID="txtToOriginalPPaymentDate" runat="server" />
+    To original p payment date <asp:TextBox ID="txtToOriginalPPaymentDate" runat="server" />
     <dramcale:Calendar ID="Calendar2" runat="server" DatePickerMode="true" TextBoxId="txtToOriginalPPaymentDate" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" TargetControlID="txtToOriginalPPaymentDate" Mask="99/99/9999" MaskType="Date" />
     <table id="Table1" runat="server"><tr><td></td></tr></table>

@@ -8,56 +8,56 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Label ID="lblTitle" runat="server" />
-    <asp:Button ID="btnPrint" runat="server" OnClick="btnPrint_OnClick" />
-    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_OnClick" />
-    <asp:Button ID="btnNew" runat="server" OnClick="btnNew_OnClick" />
-    <asp:Button ID="btnClean" runat="server" OnClick="btnClean_OnClick" />
-    <asp:RadioButtonList ID="rblOpcion" runat="server" AutoPostBack="true" RepeatDirection="Horizontal" OnSelectedIndexChanged="rblOpcion_OnSelectedIndexChanged"><asp:ListItem Value="0" /><asp:ListItem Value="1" /></asp:RadioButtonList>
+    <asp:Button ID="btnPrint" Text="Print" runat="server" OnClick="btnPrint_OnClick" />
+    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_OnClick" />
+    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_OnClick" />
+    <asp:Button ID="btnClean" Text="Clean" runat="server" OnClick="btnClean_OnClick" />
+    Opcion <asp:RadioButtonList ID="rblOpcion" runat="server" AutoPostBack="true" RepeatDirection="Horizontal" OnSelectedIndexChanged="rblOpcion_OnSelectedIndexChanged"><asp:ListItem Value="0" /><asp:ListItem Value="1" /></asp:RadioButtonList>
     <asp:UpdatePanel ID="udpFiltros" runat="server" UpdateMode="Conditional"><ContentTemplate>
-    <asp:TextBox ID="txtFechaInicial" runat="server" AutoPostBack="true" OnTextChanged="BuscarProveedorPatente" />
+    Fecha inicial <asp:TextBox ID="txtFechaInicial" runat="server" AutoPostBack="true" OnTextChanged="BuscarProveedorPatente" />
     <dramcale:Calendar ID="cldtxtFechaInicial" runat="server" DatePickerMode="true" TextBoxId="txtFechaInicial" />
     <ajax:MaskedEditExtender ID="msktxtFechaInicial" runat="server" TargetControlID="txtFechaInicial" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="vldtxtFechaInicial" runat="server" ControlExtender="msktxtFechaInicial" ControlToValidate="txtFechaInicial" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator5" runat="server" ControlToValidate="txtFechaInicial" />
-    <asp:TextBox ID="txtFechaFinal" runat="server" AutoPostBack="true" OnTextChanged="BuscarProveedorPatente" />
+    Fecha final <asp:TextBox ID="txtFechaFinal" runat="server" AutoPostBack="true" OnTextChanged="BuscarProveedorPatente" />
     <dramcale:Calendar ID="cldtxtFechaFinal" runat="server" DatePickerMode="true" TextBoxId="txtFechaFinal" />
     <ajax:MaskedEditExtender ID="msktxtFechaFinal" runat="server" TargetControlID="txtFechaFinal" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="vldtxtFechaFinal" runat="server" ControlExtender="msktxtFechaFinal" ControlToValidate="txtFechaFinal" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator6" runat="server" ControlToValidate="txtFechaFinal" />
     <asp:Label ID="lblRegimen" runat="server" />
-    <asp:DropDownList ID="ddlRegimen" runat="server" AutoPostBack="true" OnSelectedIndexChanged="BuscarProveedorPatente" />
+    Regimen <asp:DropDownList ID="ddlRegimen" runat="server" AutoPostBack="true" OnSelectedIndexChanged="BuscarProveedorPatente" />
     <asp:RequiredFieldValidator ID="RFVddlRegimen" runat="server" ControlToValidate="ddlRegimen" InitialValue="-1" />
     <asp:Label ID="lblProveedor" runat="server" />
-    <asp:DropDownList ID="ddlProveedor" runat="server" />
+    Proveedor <asp:DropDownList ID="ddlProveedor" runat="server" />
     <asp:RequiredFieldValidator ID="RFVddlProveedor" runat="server" ControlToValidate="ddlProveedor" InitialValue="-1" />
     <asp:Label ID="lblNumeroPedimento" runat="server" />
-    <asp:TextBox ID="txtNumeroPedimento" runat="server" />
+    Numero pedimento <asp:TextBox ID="txtNumeroPedimento" runat="server" />
     <asp:Label ID="lblNumeroFactura" runat="server" />
-    <asp:TextBox ID="txtNumeroFactura" runat="server" />
+    Numero factura <asp:TextBox ID="txtNumeroFactura" runat="server" />
     <asp:Label ID="lblPatente" runat="server" />
-    <asp:DropDownList ID="ddlPatente" runat="server" />
-    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_OnClick" />
-    <asp:Button ID="btnBuscarInformacion" runat="server" OnClick="btnBuscarInformacion_OnClick" />
+    Patente <asp:DropDownList ID="ddlPatente" runat="server" />
+    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_OnClick" />
+    <asp:Button ID="btnBuscarInformacion" Text="Buscar informacion" runat="server" OnClick="btnBuscarInformacion_OnClick" />
     </ContentTemplate></asp:UpdatePanel>
     <uc:AbstractReport ID="AbstractReport1" runat="server"><Fields>
-    <asp:TextBox ID="txtFechaInicialAnexo" runat="server" AutoPostBack="true" OnTextChanged="BuscarProveedores" />
+    Fecha inicial anexo <asp:TextBox ID="txtFechaInicialAnexo" runat="server" AutoPostBack="true" OnTextChanged="BuscarProveedores" />
     <dramcale:Calendar ID="cldtxtFechaInicialAnexo" runat="server" DatePickerMode="true" TextBoxId="txtFechaInicialAnexo" />
     <ajax:MaskedEditExtender ID="msktxtFechaInicialAnexo" runat="server" TargetControlID="txtFechaInicialAnexo" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="vldtxtFechaInicialAnexo" runat="server" ControlExtender="msktxtFechaInicialAnexo" ControlToValidate="txtFechaInicialAnexo" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator4" runat="server" ControlToValidate="txtFechaInicialAnexo" />
-    <asp:TextBox ID="txtFechaFinalAnexo" runat="server" AutoPostBack="true" OnTextChanged="BuscarProveedores" />
+    Fecha final anexo <asp:TextBox ID="txtFechaFinalAnexo" runat="server" AutoPostBack="true" OnTextChanged="BuscarProveedores" />
     <dramcale:Calendar ID="cldtxtFechaFinalAnexo" runat="server" DatePickerMode="true" TextBoxId="txtFechaFinalAnexo" />
     <ajax:MaskedEditExtender ID="msktxtFechaFinalAnexo" runat="server" TargetControlID="txtFechaFinalAnexo" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="vldtxtFechaFinalAnexo" runat="server" ControlExtender="msktxtFechaFinalAnexo" ControlToValidate="txtFechaFinalAnexo" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator3" runat="server" ControlToValidate="txtFechaFinalAnexo" />
     <asp:Label ID="Label1" runat="server" />
-    <asp:DropDownList ID="ddlRegimenAnexo" runat="server" AutoPostBack="true" OnSelectedIndexChanged="BuscarProveedores" />
+    Regimen anexo <asp:DropDownList ID="ddlRegimenAnexo" runat="server" AutoPostBack="true" OnSelectedIndexChanged="BuscarProveedores" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator2" runat="server" ControlToValidate="ddlRegimenAnexo" InitialValue="-1" />
     <asp:Label ID="Label2" runat="server" />
-    <asp:DropDownList ID="ddlProveedorAnexo" runat="server" />
+    Proveedor anexo <asp:DropDownList ID="ddlProveedorAnexo" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="ddlProveedorAnexo" InitialValue="-1" />
     <asp:Label ID="lblPatenteAnexo" runat="server" />
-    <asp:DropDownList ID="ddlPatenteAnexo" runat="server" />
+    Patente anexo <asp:DropDownList ID="ddlPatenteAnexo" runat="server" />
     </Fields></uc:AbstractReport>
     <asp:UpdatePanel ID="UdpSecciones" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="divSecciones" runat="server"></div>
@@ -83,212 +83,212 @@
     </obougrid:Grid>
     <asp:Label ID="lblVinculacion" runat="server" />
     <asp:Label ID="lblExisteVinculacionImportadorVendedor" runat="server" />
-    <asp:CheckBoxList ID="rblSiNo1" runat="server"><asp:ListItem Value="1" /><asp:ListItem Value="0" /></asp:CheckBoxList>
+    Si no 1 <asp:CheckBoxList ID="rblSiNo1" runat="server"><asp:ListItem Value="1" /><asp:ListItem Value="0" /></asp:CheckBoxList>
     <asp:Label ID="lblInfluyoValorTransaccion" runat="server" />
-    <asp:CheckBoxList ID="rblSiNo2" runat="server"><asp:ListItem Value="1" /><asp:ListItem Value="0" /></asp:CheckBoxList>
+    Si no 2 <asp:CheckBoxList ID="rblSiNo2" runat="server"><asp:ListItem Value="1" /><asp:ListItem Value="0" /></asp:CheckBoxList>
     <table><tr id="c1" runat="server"><td></td></tr></table>
     <asp:Label ID="lblC" runat="server" />
     <asp:Label ID="lblDatosImportador" runat="server" />
     <table><tr id="c2" runat="server"><td></td></tr></table>
     <asp:Label ID="lblNombreDenominacionSocial" runat="server" />
-    <asp:TextBox ID="txtNombreDenominacionSocial" runat="server" />
+    Nombre denominacion social <asp:TextBox ID="txtNombreDenominacionSocial" runat="server" />
     <table><tr id="c3" runat="server"><td></td></tr></table>
     <asp:Label ID="lblNombreImportador" runat="server" />
-    <asp:TextBox ID="txtNombreImportador" runat="server" />
+    Nombre importador <asp:TextBox ID="txtNombreImportador" runat="server" />
     <asp:Label ID="lblApellidoPaternoImportador" runat="server" />
-    <asp:TextBox ID="txtApellidoPaternoImportador" runat="server" />
+    Apellido paterno importador <asp:TextBox ID="txtApellidoPaternoImportador" runat="server" />
     <table><tr id="c4" runat="server"><td></td></tr></table>
     <asp:Label ID="lblApellidoMaternoImportador" runat="server" />
-    <asp:TextBox ID="txtApellidoMaternoImportador" runat="server" />
+    Apellido materno importador <asp:TextBox ID="txtApellidoMaternoImportador" runat="server" />
     <asp:Label ID="lblRFCImportador" runat="server" />
-    <asp:TextBox ID="txtRFCImportador" runat="server" />
+    RFC importador <asp:TextBox ID="txtRFCImportador" runat="server" />
     <table><tr id="c5" runat="server"><td></td></tr></table>
     <asp:Label ID="lblDir" runat="server" />
     <asp:Label ID="lblDireccionImportador" runat="server" />
-    <asp:TextBox ID="txtDireccionImportador" runat="server" />
+    Direccion importador <asp:TextBox ID="txtDireccionImportador" runat="server" />
     <asp:Label ID="lblNumExtImp" runat="server" />
-    <asp:TextBox ID="txtNumExtImp" runat="server" />
+    Num ext imp <asp:TextBox ID="txtNumExtImp" runat="server" />
     <asp:Label ID="lblNumIntExp" runat="server" />
-    <asp:TextBox ID="txtNumIntImp" runat="server" />
+    Num int imp <asp:TextBox ID="txtNumIntImp" runat="server" />
     <asp:Label ID="lblColoniaImportador" runat="server" />
-    <asp:TextBox ID="txtColoniaImportador" runat="server" />
+    Colonia importador <asp:TextBox ID="txtColoniaImportador" runat="server" />
     <table><tr id="c6" runat="server"><td></td></tr></table>
     <asp:Label ID="lblCPImportador" runat="server" />
-    <asp:TextBox ID="txtCPImportador" runat="server" />
+    CP importador <asp:TextBox ID="txtCPImportador" runat="server" />
     <asp:Label ID="lblPais" runat="server" />
-    <asp:DropDownList ID="cboPais" runat="server" OnSelectedIndexChanged="cboPais_SelectedIndexChanged" />
+    Pais <asp:DropDownList ID="cboPais" runat="server" OnSelectedIndexChanged="cboPais_SelectedIndexChanged" />
     <table><tr id="c7" runat="server"><td></td></tr></table>
     <asp:Label ID="lblMunicipioDelegacionImportador" runat="server" />
     <asp:UpdatePanel ID="updCities" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:DropDownList ID="cboCiudad" runat="server" />
+    Ciudad <asp:DropDownList ID="cboCiudad" runat="server" />
     <asp:Label ID="lblEntidadFederativaImportador" runat="server" />
     <asp:UpdatePanel ID="updStates" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:DropDownList ID="cboEstado" runat="server" OnSelectedIndexChanged="cboEstado_SelectedIndexChanged" />
+    Estado <asp:DropDownList ID="cboEstado" runat="server" OnSelectedIndexChanged="cboEstado_SelectedIndexChanged" />
     <table><tr id="c8" runat="server"><td></td></tr></table>
     <asp:Label ID="lblTelefonoImportador" runat="server" />
-    <asp:TextBox ID="txtTelefonoImportador" runat="server" />
+    Telefono importador <asp:TextBox ID="txtTelefonoImportador" runat="server" />
     <asp:Label ID="lblCorreoImportador" runat="server" />
-    <asp:TextBox ID="txtCorreoImportador" runat="server" />
+    Correo importador <asp:TextBox ID="txtCorreoImportador" runat="server" />
     <table><tr id="d1" runat="server"><td></td></tr></table>
     <asp:Label ID="lblAgenteApoderadoAduanal" runat="server" />
     <table><tr id="d2" runat="server"><td></td></tr></table>
     <asp:Label ID="lbNombreAgenteAduanal" runat="server" />
-    <asp:TextBox ID="txtNombreAgenteAduanal" runat="server" />
+    Nombre agente aduanal <asp:TextBox ID="txtNombreAgenteAduanal" runat="server" />
     <asp:Label ID="lblApellidoPaternoAA" runat="server" />
-    <asp:TextBox ID="txtApellidoPaternoAA" runat="server" />
+    Apellido paterno AA <asp:TextBox ID="txtApellidoPaternoAA" runat="server" />
     <asp:Label ID="lblApellidoMaternoAA" runat="server" />
-    <asp:TextBox ID="txtApellidoMaternoAA" runat="server" />
+    Apellido materno AA <asp:TextBox ID="txtApellidoMaternoAA" runat="server" />
     <asp:Label ID="lblPatenteAgenteAduanal" runat="server" />
-    <asp:TextBox ID="txtPatenteAgenteAduanal" runat="server" />
+    Patente agente aduanal <asp:TextBox ID="txtPatenteAgenteAduanal" runat="server" />
     <table><tr id="e1" runat="server"><td></td></tr></table>
     <asp:Label ID="lblDatosFactura" runat="server" />
     <table><tr id="e2" runat="server"><td></td></tr></table>
-    <asp:Button ID="btnVerFactura" runat="server" />
+    <asp:Button ID="btnVerFactura" Text="Ver factura" runat="server" />
     <asp:Label ID="lblMetodoValoracion" runat="server" />
-    <asp:CheckBoxList ID="rblMetodoValoracion" runat="server"><asp:ListItem Value="1" /><asp:ListItem Value="0" /></asp:CheckBoxList>
-    <asp:CheckBox ID="cblMetodoValoracionAplicado1" runat="server" />
-    <asp:TextBox ID="txtMetodoValoracionAplicado1" runat="server" />
-    <asp:CheckBox ID="cblMetodoValoracionAplicado2" runat="server" />
-    <asp:TextBox ID="txtMetodoValoracionAplicado2" runat="server" />
-    <asp:CheckBox ID="cblMetodoValoracionAplicado3" runat="server" />
-    <asp:TextBox ID="txtMetodoValoracionAplicado3" runat="server" />
-    <asp:CheckBox ID="cblMetodoValoracionAplicado4" runat="server" />
-    <asp:TextBox ID="txtMetodoValoracionAplicado4" runat="server" />
-    <asp:CheckBox ID="cblMetodoValoracionAplicado5" runat="server" />
-    <asp:TextBox ID="txtMetodoValoracionAplicado5" runat="server" />
-    <asp:CheckBox ID="cblMetodoValoracionAplicado6" runat="server" />
-    <asp:TextBox ID="txtMetodoValoracionAplicado6" runat="server" />
+    Metodo valoracion <asp:CheckBoxList ID="rblMetodoValoracion" runat="server"><asp:ListItem Value="1" /><asp:ListItem Value="0" /></asp:CheckBoxList>
+    Metodo valoracion aplicado 1 <asp:CheckBox ID="cblMetodoValoracionAplicado1" runat="server" />
+    Metodo valoracion aplicado 1 <asp:TextBox ID="txtMetodoValoracionAplicado1" runat="server" />
+    Metodo valoracion aplicado 2 <asp:CheckBox ID="cblMetodoValoracionAplicado2" runat="server" />
+    Metodo valoracion aplicado 2 <asp:TextBox ID="txtMetodoValoracionAplicado2" runat="server" />
+    Metodo valoracion aplicado 3 <asp:CheckBox ID="cblMetodoValoracionAplicado3" runat="server" />
+    Metodo valoracion aplicado 3 <asp:TextBox ID="txtMetodoValoracionAplicado3" runat="server" />
+    Metodo valoracion aplicado 4 <asp:CheckBox ID="cblMetodoValoracionAplicado4" runat="server" />
+    Metodo valoracion aplicado 4 <asp:TextBox ID="txtMetodoValoracionAplicado4" runat="server" />
+    Metodo valoracion aplicado 5 <asp:CheckBox ID="cblMetodoValoracionAplicado5" runat="server" />
+    Metodo valoracion aplicado 5 <asp:TextBox ID="txtMetodoValoracionAplicado5" runat="server" />
+    Metodo valoracion aplicado 6 <asp:CheckBox ID="cblMetodoValoracionAplicado6" runat="server" />
+    Metodo valoracion aplicado 6 <asp:TextBox ID="txtMetodoValoracionAplicado6" runat="server" />
     <asp:Label ID="lblAnexos" runat="server" />
     <asp:UpdatePanel ID="udpAnexaDocumentacion" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:CheckBox ID="chkAnexaDocumentacion" runat="server" OnCheckedChanged="chkAnexaDocumentacion_OnCheckedChanged" />
+    Anexa documentacion <asp:CheckBox ID="chkAnexaDocumentacion" runat="server" OnCheckedChanged="chkAnexaDocumentacion_OnCheckedChanged" />
     <asp:Label ID="lblNumeroHojasAnexas" runat="server" />
-    <asp:TextBox ID="txtNumeroHojasAnexas" runat="server" />
+    Numero hojas anexas <asp:TextBox ID="txtNumeroHojasAnexas" runat="server" />
     <table id="tblValorTransaccionMercancias" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblValorTransaccionMercancias" runat="server" />
     <div id="divValorTransaccionMercancias" runat="server"></div>
     <table><tr id="ValorTransaccionMercancias1" runat="server"><td></td></tr></table>
     <asp:Label ID="lblPrecioPagado" runat="server" />
     <table><tr id="ValorTransaccionMercancias2" runat="server"><td></td></tr></table>
-    <asp:Button ID="btnVerTotales" runat="server" />
+    <asp:Button ID="btnVerTotales" Text="Ver totales" runat="server" />
     <asp:Label ID="lblInformacionArt66" runat="server" />
-    <asp:CheckBoxList ID="cblInformacionArt66" runat="server"><asp:ListItem Value="1" /><asp:ListItem Value="2" /><asp:ListItem Value="3" /><asp:ListItem Value="4" /></asp:CheckBoxList>
+    Informacion art 66 <asp:CheckBoxList ID="cblInformacionArt66" runat="server"><asp:ListItem Value="1" /><asp:ListItem Value="2" /><asp:ListItem Value="3" /><asp:ListItem Value="4" /></asp:CheckBoxList>
     <asp:Label ID="lblAnexarDocManifestacionValor" runat="server" />
     <asp:Label ID="lblNumerarAnexos" runat="server" />
     <asp:Label ID="lblConceptosPrevistosArt66" runat="server" />
-    <asp:TextBox ID="txtNumerarAnexosYRelacionarlos1Art66" runat="server" />
-    <asp:TextBox ID="txtConceptosPrevistosArticulo66_1" runat="server" />
-    <asp:TextBox ID="txtNumerarAnexosYRelacionarlos2Art66" runat="server" />
-    <asp:TextBox ID="txtConceptosPrevistosArticulo66_2" runat="server" />
-    <asp:TextBox ID="txtNumerarAnexosYRelacionarlos3Art66" runat="server" />
-    <asp:TextBox ID="txtConceptosPrevistosArticulo66_3" runat="server" />
-    <asp:CheckBox ID="chkNoAnexarDocumentacionArt66" runat="server" />
+    Numerar anexos y relacionarlos 1 art 66 <asp:TextBox ID="txtNumerarAnexosYRelacionarlos1Art66" runat="server" />
+    Conceptos previstos articulo 66 1 <asp:TextBox ID="txtConceptosPrevistosArticulo66_1" runat="server" />
+    Numerar anexos y relacionarlos 2 art 66 <asp:TextBox ID="txtNumerarAnexosYRelacionarlos2Art66" runat="server" />
+    Conceptos previstos articulo 66 2 <asp:TextBox ID="txtConceptosPrevistosArticulo66_2" runat="server" />
+    Numerar anexos y relacionarlos 3 art 66 <asp:TextBox ID="txtNumerarAnexosYRelacionarlos3Art66" runat="server" />
+    Conceptos previstos articulo 66 3 <asp:TextBox ID="txtConceptosPrevistosArticulo66_3" runat="server" />
+    No anexar documentacion art 66 <asp:CheckBox ID="chkNoAnexarDocumentacionArt66" runat="server" />
     <asp:Label ID="lblNoAnexarDocumentacionArt66No" runat="server" />
     <asp:Label ID="lblNoAnexarDocumentacionArt66Mercancia" runat="server" />
     <asp:Label ID="lblNoAnexarDocumentacionArt66FacturaDocumentosComerciales" runat="server" />
     <asp:Label ID="lblNoAnexarDocumentacionArt66ImporteMonedaFacturacion" runat="server" />
     <asp:Label ID="lblNoAnexarDocumentacionArt66ConceptoCargo" runat="server" />
-    <asp:TextBox ID="txtNoAnexarDocumentacionArt66No1" runat="server" />
-    <asp:TextBox ID="txtNoAnexarDocumentacionArt66Mercancia1" runat="server" />
-    <asp:TextBox ID="txtNoAnexarDocumentacionArt66FacturaDocumentosComerciales1" runat="server" />
-    <asp:TextBox ID="txtNoAnexarDocumentacionArt66ImporteMonedaFacturacion1" runat="server" />
-    <asp:TextBox ID="txtNoAnexarDocumentacionArt66ConceptoCargo1" runat="server" />
-    <asp:TextBox ID="txtNoAnexarDocumentacionArt66No2" runat="server" />
-    <asp:TextBox ID="txtNoAnexarDocumentacionArt66Mercancia2" runat="server" />
-    <asp:TextBox ID="txtNoAnexarDocumentacionArt66FacturaDocumentosComerciales2" runat="server" />
-    <asp:TextBox ID="txtNoAnexarDocumentacionArt66ImporteMonedaFacturacion2" runat="server" />
-    <asp:TextBox ID="txtNoAnexarDocumentacionArt66ConceptoCargo2" runat="server" />
-    <asp:TextBox ID="txtNoAnexarDocumentacionArt66No3" runat="server" />
-    <asp:TextBox ID="txtNoAnexarDocumentacionArt66Mercancia3" runat="server" />
-    <asp:TextBox ID="txtNoAnexarDocumentacionArt66FacturaDocumentosComerciales3" runat="server" />
-    <asp:TextBox ID="txtNoAnexarDocumentacionArt66ImporteMonedaFacturacion3" runat="server" />
-    <asp:TextBox ID="txtNoAnexarDocumentacionArt66ConceptoCargo3" runat="server" />
+    No anexar documentacion art 66 no 1 <asp:TextBox ID="txtNoAnexarDocumentacionArt66No1" runat="server" />
+    No anexar documentacion art 66 mercancia 1 <asp:TextBox ID="txtNoAnexarDocumentacionArt66Mercancia1" runat="server" />
+    No anexar documentacion art 66 factura documentos comerciales 1 <asp:TextBox ID="txtNoAnexarDocumentacionArt66FacturaDocumentosComerciales1" runat="server" />
+    No anexar documentacion art 66 importe moneda facturacion 1 <asp:TextBox ID="txtNoAnexarDocumentacionArt66ImporteMonedaFacturacion1" runat="server" />
+    No anexar documentacion art 66 concepto cargo 1 <asp:TextBox ID="txtNoAnexarDocumentacionArt66ConceptoCargo1" runat="server" />
+    No anexar documentacion art 66 no 2 <asp:TextBox ID="txtNoAnexarDocumentacionArt66No2" runat="server" />
+    No anexar documentacion art 66 mercancia 2 <asp:TextBox ID="txtNoAnexarDocumentacionArt66Mercancia2" runat="server" />
+    No anexar documentacion art 66 factura documentos comerciales 2 <asp:TextBox ID="txtNoAnexarDocumentacionArt66FacturaDocumentosComerciales2" runat="server" />
+    No anexar documentacion art 66 importe moneda facturacion 2 <asp:TextBox ID="txtNoAnexarDocumentacionArt66ImporteMonedaFacturacion2" runat="server" />
+    No anexar documentacion art 66 concepto cargo 2 <asp:TextBox ID="txtNoAnexarDocumentacionArt66ConceptoCargo2" runat="server" />
+    No anexar documentacion art 66 no 3 <asp:TextBox ID="txtNoAnexarDocumentacionArt66No3" runat="server" />
+    No anexar documentacion art 66 mercancia 3 <asp:TextBox ID="txtNoAnexarDocumentacionArt66Mercancia3" runat="server" />
+    No anexar documentacion art 66 factura documentos comerciales 3 <asp:TextBox ID="txtNoAnexarDocumentacionArt66FacturaDocumentosComerciales3" runat="server" />
+    No anexar documentacion art 66 importe moneda facturacion 3 <asp:TextBox ID="txtNoAnexarDocumentacionArt66ImporteMonedaFacturacion3" runat="server" />
+    No anexar documentacion art 66 concepto cargo 3 <asp:TextBox ID="txtNoAnexarDocumentacionArt66ConceptoCargo3" runat="server" />
     <asp:Label ID="lblInformacionArt65" runat="server" />
     <asp:Label ID="lblPrecioPagadoComprendeImporteConceptosArt65" runat="server" />
-    <asp:CheckBoxList ID="rblPrecioPagadoComprendeImporteConceptosArt65" runat="server"><asp:ListItem Value="1" /><asp:ListItem Value="0" /></asp:CheckBoxList>
+    Precio pagado comprende importe conceptos art 65 <asp:CheckBoxList ID="rblPrecioPagadoComprendeImporteConceptosArt65" runat="server"><asp:ListItem Value="1" /><asp:ListItem Value="0" /></asp:CheckBoxList>
     <asp:Label ID="lblAcompanarFacturasOtrosDocumentosManifestacionValor" runat="server" />
-    <asp:CheckBoxList ID="rblAcompanarFacturasOtrosDocumentosManifestacionValor" runat="server"><asp:ListItem Value="1" /><asp:ListItem Value="0" /></asp:CheckBoxList>
-    <asp:CheckBox ID="chkSiAnexaDocumentacionArt65" runat="server" OnCheckedChanged="chkSiAnexaDocumentacionArt65_OnCheckedChanged" />
+    Acompanar facturas otros documentos manifestacion valor <asp:CheckBoxList ID="rblAcompanarFacturasOtrosDocumentosManifestacionValor" runat="server"><asp:ListItem Value="1" /><asp:ListItem Value="0" /></asp:CheckBoxList>
+    Si anexa documentacion art 65 <asp:CheckBox ID="chkSiAnexaDocumentacionArt65" runat="server" OnCheckedChanged="chkSiAnexaDocumentacionArt65_OnCheckedChanged" />
     <asp:Label ID="lblSiAnexaDocumentacionArt65NumerarAnexosYRelacionarlos" runat="server" />
     <asp:Label ID="lblSiAnexaDocumentacionArt65ConceptosPrevistosArt65" runat="server" />
-    <asp:TextBox ID="txtSiAnexaDocumentacionArt65NumerarAnexosYRelacionarlos1" runat="server" />
-    <asp:TextBox ID="txtSiAnexaDocumentacionArt65ConceptosPrevistosArt65_1" runat="server" />
-    <asp:TextBox ID="txtSiAnexaDocumentacionArt65NumerarAnexosYRelacionarlos2" runat="server" />
-    <asp:TextBox ID="txtSiAnexaDocumentacionArt65ConceptosPrevistosArt65_2" runat="server" />
-    <asp:TextBox ID="txtSiAnexaDocumentacionArt65NumerarAnexosYRelacionarlos3" runat="server" />
-    <asp:TextBox ID="txtSiAnexaDocumentacionArt65ConceptosPrevistosArt65_3" runat="server" />
-    <asp:CheckBox ID="chkNoAnexaDocumentacionArt65" runat="server" OnCheckedChanged="chkNoAnexaDocumentacionArt65_OnCheckedChanged" />
+    Si anexa documentacion art 65 numerar anexos y relacionarlos 1 <asp:TextBox ID="txtSiAnexaDocumentacionArt65NumerarAnexosYRelacionarlos1" runat="server" />
+    Si anexa documentacion art 65 conceptos previstos art 65 1 <asp:TextBox ID="txtSiAnexaDocumentacionArt65ConceptosPrevistosArt65_1" runat="server" />
+    Si anexa documentacion art 65 numerar anexos y relacionarlos 2 <asp:TextBox ID="txtSiAnexaDocumentacionArt65NumerarAnexosYRelacionarlos2" runat="server" />
+    Si anexa documentacion art 65 conceptos previstos art 65 2 <asp:TextBox ID="txtSiAnexaDocumentacionArt65ConceptosPrevistosArt65_2" runat="server" />
+    Si anexa documentacion art 65 numerar anexos y relacionarlos 3 <asp:TextBox ID="txtSiAnexaDocumentacionArt65NumerarAnexosYRelacionarlos3" runat="server" />
+    Si anexa documentacion art 65 conceptos previstos art 65 3 <asp:TextBox ID="txtSiAnexaDocumentacionArt65ConceptosPrevistosArt65_3" runat="server" />
+    No anexa documentacion art 65 <asp:CheckBox ID="chkNoAnexaDocumentacionArt65" runat="server" OnCheckedChanged="chkNoAnexaDocumentacionArt65_OnCheckedChanged" />
     <asp:Label ID="lblNoAnexaDocumentacionArt65No" runat="server" />
     <asp:Label ID="lblNoAnexaDocumentacionArt65Mercancia" runat="server" />
     <asp:Label ID="lblNoAnexaDocumentacionArt65Factura" runat="server" />
     <asp:Label ID="lblNoAnexaDocumentacionArt65ImporteMoneda" runat="server" />
     <asp:Label ID="lblNoAnexaDocumentacionArt65ConceptoCargo" runat="server" />
-    <asp:TextBox ID="txtNoAnexaDocumentacionArt65No1" runat="server" />
-    <asp:TextBox ID="txtNoAnexaDocumentacionArt65Mercancia1" runat="server" />
-    <asp:TextBox ID="txtNoAnexaDocumentacionArt65Factura1" runat="server" />
-    <asp:TextBox ID="txtNoAnexaDocumentacionArt65ImporteMoneda1" runat="server" />
-    <asp:TextBox ID="txtNoAnexaDocumentacionArt65ConceptoCargo1" runat="server" />
-    <asp:TextBox ID="txtNoAnexaDocumentacionArt65No2" runat="server" />
-    <asp:TextBox ID="txtNoAnexaDocumentacionArt65Mercancia2" runat="server" />
-    <asp:TextBox ID="txtNoAnexaDocumentacionArt65Factura2" runat="server" />
-    <asp:TextBox ID="txtNoAnexaDocumentacionArt65ImporteMoneda2" runat="server" />
-    <asp:TextBox ID="txtNoAnexaDocumentacionArt65ConceptoCargo2" runat="server" />
-    <asp:TextBox ID="txtNoAnexaDocumentacionArt65No3" runat="server" />
-    <asp:TextBox ID="txtNoAnexaDocumentacionArt65Mercancia3" runat="server" />
-    <asp:TextBox ID="txtNoAnexaDocumentacionArt65Factura3" runat="server" />
-    <asp:TextBox ID="txtNoAnexaDocumentacionArt65ImporteMoneda3" runat="server" />
-    <asp:TextBox ID="txtNoAnexaDocumentacionArt65ConceptoCargo3" runat="server" />
+    No anexa documentacion art 65 no 1 <asp:TextBox ID="txtNoAnexaDocumentacionArt65No1" runat="server" />
+    No anexa documentacion art 65 mercancia 1 <asp:TextBox ID="txtNoAnexaDocumentacionArt65Mercancia1" runat="server" />
+    No anexa documentacion art 65 factura 1 <asp:TextBox ID="txtNoAnexaDocumentacionArt65Factura1" runat="server" />
+    No anexa documentacion art 65 importe moneda 1 <asp:TextBox ID="txtNoAnexaDocumentacionArt65ImporteMoneda1" runat="server" />
+    No anexa documentacion art 65 concepto cargo 1 <asp:TextBox ID="txtNoAnexaDocumentacionArt65ConceptoCargo1" runat="server" />
+    No anexa documentacion art 65 no 2 <asp:TextBox ID="txtNoAnexaDocumentacionArt65No2" runat="server" />
+    No anexa documentacion art 65 mercancia 2 <asp:TextBox ID="txtNoAnexaDocumentacionArt65Mercancia2" runat="server" />
+    No anexa documentacion art 65 factura 2 <asp:TextBox ID="txtNoAnexaDocumentacionArt65Factura2" runat="server" />
+    No anexa documentacion art 65 importe moneda 2 <asp:TextBox ID="txtNoAnexaDocumentacionArt65ImporteMoneda2" runat="server" />
+    No anexa documentacion art 65 concepto cargo 2 <asp:TextBox ID="txtNoAnexaDocumentacionArt65ConceptoCargo2" runat="server" />
+    No anexa documentacion art 65 no 3 <asp:TextBox ID="txtNoAnexaDocumentacionArt65No3" runat="server" />
+    No anexa documentacion art 65 mercancia 3 <asp:TextBox ID="txtNoAnexaDocumentacionArt65Mercancia3" runat="server" />
+    No anexa documentacion art 65 factura 3 <asp:TextBox ID="txtNoAnexaDocumentacionArt65Factura3" runat="server" />
+    No anexa documentacion art 65 importe moneda 3 <asp:TextBox ID="txtNoAnexaDocumentacionArt65ImporteMoneda3" runat="server" />
+    No anexa documentacion art 65 concepto cargo 3 <asp:TextBox ID="txtNoAnexaDocumentacionArt65ConceptoCargo3" runat="server" />
     <table id="tblOtrosMetodos" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblOtrosMetodos" runat="server" />
     <div id="divOtrosMetodos" runat="server"></div>
     <asp:Label ID="lblBaseGravableCompraventaExportacionTerritorioNacional" runat="server" />
-    <asp:CheckBoxList ID="rblBaseGravableCompraventaExportacionTerritorioNacional" runat="server"><asp:ListItem Value="1" /><asp:ListItem Value="0" /></asp:CheckBoxList>
+    Base gravable compraventa exportacion territorio nacional <asp:CheckBoxList ID="rblBaseGravableCompraventaExportacionTerritorioNacional" runat="server"><asp:ListItem Value="1" /><asp:ListItem Value="0" /></asp:CheckBoxList>
     <asp:Label ID="lblArt67y71" runat="server" />
     <asp:Label ID="lblNumerarAnexosYRelacionarlosArt67y71" runat="server" />
     <asp:Label ID="lblMercanciasArt67y71" runat="server" />
     <asp:Label ID="lblValorDeterminadoArt67y71" runat="server" />
     <asp:Label ID="lblMetodoValorArt67y71" runat="server" />
     <asp:Label ID="lblMotivoArt67y71" runat="server" />
-    <asp:TextBox ID="txtNumerarAnexosYRelacionarlosArt67y71" runat="server" />
-    <asp:TextBox ID="txtMercanciasArt67y71" runat="server" />
-    <asp:TextBox ID="txtValorDeterminadoArt67y71" runat="server" />
-    <asp:TextBox ID="txtMetodoValorArt67y71" runat="server" />
-    <asp:TextBox ID="txtMotivoArt67y71" runat="server" />
+    Numerar anexos y relacionarlos art 67 y 71 <asp:TextBox ID="txtNumerarAnexosYRelacionarlosArt67y71" runat="server" />
+    Mercancias art 67 y 71 <asp:TextBox ID="txtMercanciasArt67y71" runat="server" />
+    Valor determinado art 67 y 71 <asp:TextBox ID="txtValorDeterminadoArt67y71" runat="server" />
+    Metodo valor art 67 y 71 <asp:TextBox ID="txtMetodoValorArt67y71" runat="server" />
+    Motivo art 67 y 71 <asp:TextBox ID="txtMotivoArt67y71" runat="server" />
     <asp:Label ID="lblDocumentosValorAduana" runat="server" />
-    <asp:CheckBoxList ID="rblDocumentosValorAduana" runat="server"><asp:ListItem Value="1" /><asp:ListItem Value="0" /></asp:CheckBoxList>
+    Documentos valor aduana <asp:CheckBoxList ID="rblDocumentosValorAduana" runat="server"><asp:ListItem Value="1" /><asp:ListItem Value="0" /></asp:CheckBoxList>
     <asp:Label ID="lblNoDesignadoDocumentoAnexado" runat="server" />
     <asp:Label ID="lblMercanciaRelaciona" runat="server" />
-    <asp:TextBox ID="txtNoDesignadoDocumentoAnexado" runat="server" />
-    <asp:TextBox ID="txtMercanciaRelaciona" runat="server" />
+    No designado documento anexado <asp:TextBox ID="txtNoDesignadoDocumentoAnexado" runat="server" />
+    Mercancia relaciona <asp:TextBox ID="txtMercanciaRelaciona" runat="server" />
     <table id="tblImportacionTemporal" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblImportacionTemporal" runat="server" />
     <div id="divImportacionTemporal" runat="server"></div>
     <asp:Label ID="lblValorDeterminadoProvisional" runat="server" />
-    <asp:CheckBoxList ID="rblValorDeterminadoProvisional" runat="server"><asp:ListItem Value="1" /><asp:ListItem Value="0" /></asp:CheckBoxList>
+    Valor determinado provisional <asp:CheckBoxList ID="rblValorDeterminadoProvisional" runat="server"><asp:ListItem Value="1" /><asp:ListItem Value="0" /></asp:CheckBoxList>
     <asp:Label ID="lblAnexaDocumentacionConstaValorMercancia" runat="server" />
-    <asp:CheckBoxList ID="rblAnexaDocumentacionConstaValorMercancia" runat="server"><asp:ListItem Value="1" /><asp:ListItem Value="0" /></asp:CheckBoxList>
+    Anexa documentacion consta valor mercancia <asp:CheckBoxList ID="rblAnexaDocumentacionConstaValorMercancia" runat="server"><asp:ListItem Value="1" /><asp:ListItem Value="0" /></asp:CheckBoxList>
     <asp:Label ID="lblTipoMercancia" runat="server" />
     <asp:Label ID="lblValorProvisional" runat="server" />
-    <asp:TextBox ID="txtTipoMercancia1" runat="server" />
-    <asp:TextBox ID="txtValorProvisional1" runat="server" />
-    <asp:TextBox ID="txtTipoMercancia2" runat="server" />
-    <asp:TextBox ID="txtValorProvisional2" runat="server" />
-    <asp:TextBox ID="txtTipoMercancia3" runat="server" />
-    <asp:TextBox ID="txtValorProvisional3" runat="server" />
+    Tipo mercancia 1 <asp:TextBox ID="txtTipoMercancia1" runat="server" />
+    Valor provisional 1 <asp:TextBox ID="txtValorProvisional1" runat="server" />
+    Tipo mercancia 2 <asp:TextBox ID="txtTipoMercancia2" runat="server" />
+    Valor provisional 2 <asp:TextBox ID="txtValorProvisional2" runat="server" />
+    Tipo mercancia 3 <asp:TextBox ID="txtTipoMercancia3" runat="server" />
+    Valor provisional 3 <asp:TextBox ID="txtValorProvisional3" runat="server" />
     <table id="tblPeriocidadManifestacion" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblPeriocidadManifestacion" runat="server" />
     <div id="divPeriocidadManifestacion" runat="server"></div>
     <asp:Label ID="lblPorOperacionPeriodo" runat="server" />
-    <asp:CheckBoxList ID="rblPorOperacionPeriodo" runat="server"><asp:ListItem Value="1" /><asp:ListItem Value="0" /></asp:CheckBoxList>
+    Por operacion periodo <asp:CheckBoxList ID="rblPorOperacionPeriodo" runat="server"><asp:ListItem Value="1" /><asp:ListItem Value="0" /></asp:CheckBoxList>
     <asp:Label ID="lblRepresentanteLegalRFC" runat="server" />
-    <asp:TextBox ID="txtRepresentanteLegalRFC" runat="server" />
+    Representante legal RFC <asp:TextBox ID="txtRepresentanteLegalRFC" runat="server" />
     <asp:Label ID="lblRepresentanteLegalFecha" runat="server" />
-    <asp:TextBox ID="txtFecha" runat="server" />
+    Fecha <asp:TextBox ID="txtFecha" runat="server" />
     <asp:HiddenField ID="hdfRepresentanteLegalFecha" runat="server" />
     <dramcale:Calendar ID="calFecha" runat="server" DatePickerMode="true" TextBoxId="txtFecha" OnDateChanged="calFecha_OnDateChanged" />
     <ajax:MaskedEditExtender ID="meeFecha" runat="server" TargetControlID="txtFecha" Mask="99/99/9999" MaskType="Date" />
-    <asp:TextBox ID="txtRepresentanteLegalNombre" runat="server" />
+    Representante legal nombre <asp:TextBox ID="txtRepresentanteLegalNombre" runat="server" />
     <asp:Label ID="lblRepresentanteLegalNombre" runat="server" />
-    <asp:Button ID="btnAceptar" runat="server" OnClick="btnAceptar_OnClick" />
+    <asp:Button ID="btnAceptar" Text="Aceptar" runat="server" OnClick="btnAceptar_OnClick" />
     <asp:UpdatePanel ID="UdpGrdManifestaciones" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="divManifestaciones" runat="server"></div>
     <obougrid:Grid ID="GrdManifestaciones" runat="server" AutoGenerateColumns="false">
@@ -301,7 +301,7 @@
       </Columns>
     </obougrid:Grid>
     <dramwind:Dialog ID="dlgConfirmChanges" runat="server" />
-    <asp:Button ID="btnCancelValueManifest" runat="server" OnClick="btnCancelValueManifest_OnClick" />
-    <asp:Button ID="btnAcceptValueManifest" runat="server" OnClick="btnAcceptValueManifest_OnClick" />
+    <asp:Button ID="btnCancelValueManifest" Text="Cancel value manifest" runat="server" OnClick="btnCancelValueManifest_OnClick" />
+    <asp:Button ID="btnAcceptValueManifest" Text="Accept value manifest" runat="server" OnClick="btnAcceptValueManifest_OnClick" />
     <uc:ModalProgress ID="ModalProgress1" runat="server" />
 </asp:Content>

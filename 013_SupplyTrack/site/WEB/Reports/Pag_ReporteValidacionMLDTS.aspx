@@ -7,25 +7,25 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <uc:AbstractReport ID="AbstractReport1" runat="server" />
-    <asp:TextBox ID="txtNumeroPedimento" runat="server" />
-    <asp:DropDownList ID="ddlClavePedimento" runat="server" />
-    <asp:TextBox ID="dtpFechaInicio" runat="server" />
+    Numero pedimento <asp:TextBox ID="txtNumeroPedimento" runat="server" />
+    Clave pedimento <asp:DropDownList ID="ddlClavePedimento" runat="server" />
+    Dtp fecha inicio <asp:TextBox ID="dtpFechaInicio" runat="server" />
     <dramcale:Calendar ID="calInitialDate" runat="server" />
     <ajax:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="dtpFechaInicio" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevInitialDate" runat="server" ControlToValidate="dtpFechaInicio" ControlExtender="meeInitialDate" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="dtpFechaInicio" />
-    <asp:TextBox ID="dtpFechaFinal" runat="server" />
+    Dtp fecha final <asp:TextBox ID="dtpFechaFinal" runat="server" />
     <dramcale:Calendar ID="CalFinalDate" runat="server" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="dtpFechaFinal" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlToValidate="dtpFechaFinal" ControlExtender="MaskedEditExtender1" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator2" runat="server" ControlToValidate="dtpFechaFinal" />
-    <asp:TextBox ID="txtAduanaSeccion" runat="server" />
-    <asp:TextBox ID="txtPatente" runat="server" />
+    Aduana seccion <asp:TextBox ID="txtAduanaSeccion" runat="server" />
+    Patente <asp:TextBox ID="txtPatente" runat="server" />
     <asp:RadioButton ID="rdbImpo" runat="server" GroupName="TipoOp" />
     <asp:RadioButton ID="rdbExpo" runat="server" GroupName="TipoOp" />
     <asp:RadioButton ID="rdbAll" runat="server" GroupName="TipoOp" Checked="true" />
-    <asp:TextBox ID="txtToleranciaVal" runat="server" />
-    <asp:TextBox ID="txtToleranciaUMC" runat="server" />
+    Tolerancia val <asp:TextBox ID="txtToleranciaVal" runat="server" />
+    Tolerancia UMC <asp:TextBox ID="txtToleranciaUMC" runat="server" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
 <script type="text/javascript">

@@ -4,63 +4,63 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <uc:AbstractReport ID="AbstractReport1" runat="server" />
-    <asp:RadioButtonList ID="rblMaterial" runat="server"><asp:ListItem Value="P" Selected="True" /><asp:ListItem Value="M" /></asp:RadioButtonList>
+    Material <asp:RadioButtonList ID="rblMaterial" runat="server"><asp:ListItem Value="P" Selected="True" /><asp:ListItem Value="M" /></asp:RadioButtonList>
     <table id="Table1" runat="server"><tr><td></td></tr></table>
     <div id="lblOtrosFiltros" runat="server"></div>
     <input type="hidden" id="txtShowOtrosFiltros" runat="server" />
     <asp:Label ID="lblMaterialNumber" runat="server" />
-    <asp:TextBox ID="txtMaterialNumber" runat="server" />
+    Material number <asp:TextBox ID="txtMaterialNumber" runat="server" />
     <table><tr id="Tr2" runat="server"><td></td></tr></table>
     <asp:Label ID="lblDescriptionSpanish" runat="server" />
-    <asp:TextBox ID="txtDescriptionSpanish" runat="server" />
+    Description spanish <asp:TextBox ID="txtDescriptionSpanish" runat="server" />
     <table><tr id="Tr3" runat="server"><td></td></tr></table>
     <asp:Label ID="lblDescriptionEnglish" runat="server" />
-    <asp:TextBox ID="txtDescriptionEnglish" runat="server" />
+    Description english <asp:TextBox ID="txtDescriptionEnglish" runat="server" />
     <table><tr id="Tr4" runat="server"><td></td></tr></table>
     <asp:Label ID="lblAmericanHTS" runat="server" />
-    <asp:TextBox ID="txtAmericanHTS" runat="server" />
+    American HTS <asp:TextBox ID="txtAmericanHTS" runat="server" />
     <table><tr id="Tr5" runat="server"><td></td></tr></table>
     <asp:Label ID="lblMexicanHTS" runat="server" />
-    <asp:TextBox ID="txtMexicanHTS" runat="server" />
+    Mexican HTS <asp:TextBox ID="txtMexicanHTS" runat="server" />
     <table><tr id="Tr6" runat="server"><td></td></tr></table>
     <asp:Label ID="lblTypeMaterial" runat="server" />
-    <asp:DropDownList ID="ddlMaterialType" runat="server" />
+    Material type <asp:DropDownList ID="ddlMaterialType" runat="server" />
     <table><tr id="Tr7" runat="server"><td></td></tr></table>
     <asp:Label ID="lblDescriptionMaterial" runat="server" />
-    <asp:TextBox ID="txtDescriptionMaterial" runat="server" />
+    Description material <asp:TextBox ID="txtDescriptionMaterial" runat="server" />
     <table><tr id="Tr8" runat="server"><td></td></tr></table>
-    <asp:RadioButtonList ID="rblActive" runat="server"><asp:ListItem Value="1" Selected="True" /><asp:ListItem Value="0" /></asp:RadioButtonList>
+    Active <asp:RadioButtonList ID="rblActive" runat="server"><asp:ListItem Value="1" Selected="True" /><asp:ListItem Value="0" /></asp:RadioButtonList>
     <table><tr id="Tr1" runat="server"><td></td></tr></table>
     <asp:Label ID="lblPUM" runat="server" />
-    <asp:DropDownList ID="ddlPUM" runat="server" />
+    PUM <asp:DropDownList ID="ddlPUM" runat="server" />
     <table><tr id="Tr9" runat="server"><td></td></tr></table>
     <asp:Label ID="lblDescriptionPUM" runat="server" />
-    <asp:TextBox ID="txtDescriptionPUM" runat="server" />
+    Description PUM <asp:TextBox ID="txtDescriptionPUM" runat="server" />
     <table><tr id="Tr10" runat="server"><td></td></tr></table>
     <asp:Label ID="lblTUM" runat="server" />
-    <asp:DropDownList ID="ddlTUM" runat="server" />
+    TUM <asp:DropDownList ID="ddlTUM" runat="server" />
     <table><tr id="Tr11" runat="server"><td></td></tr></table>
     <asp:Label ID="lblDescriptionTUM" runat="server" />
-    <asp:TextBox ID="txtDescriptionTUM" runat="server" />
+    Description TUM <asp:TextBox ID="txtDescriptionTUM" runat="server" />
     <table><tr id="Tr12" runat="server"><td></td></tr></table>
     <asp:Label ID="lblCUM" runat="server" />
-    <asp:DropDownList ID="ddlUMC" runat="server" />
+    UMC <asp:DropDownList ID="ddlUMC" runat="server" />
     <table><tr id="Tr13" runat="server"><td></td></tr></table>
     <asp:Label ID="lblCUMDescription" runat="server" />
-    <asp:TextBox ID="txtCUMDescription" runat="server" />
+    CUM description <asp:TextBox ID="txtCUMDescription" runat="server" />
     <table><tr id="Tr14" runat="server"><td></td></tr></table>
     <asp:Label ID="lblNetWeight" runat="server" />
-    <asp:TextBox ID="txtNetWeight" runat="server" />
+    Net weight <asp:TextBox ID="txtNetWeight" runat="server" />
     <asp:RegularExpressionValidator ID="regNetWeight" runat="server" ControlToValidate="txtNetWeight" ValidationExpression=".*" />
     <asp:Label ID="lblToNetweight" runat="server" />
-    <asp:TextBox ID="txtToNetweight" runat="server" />
+    To netweight <asp:TextBox ID="txtToNetweight" runat="server" />
     <asp:RegularExpressionValidator ID="regToNetWeight" runat="server" ControlToValidate="txtToNetweight" ValidationExpression=".*" />
     <table><tr id="Tr15" runat="server"><td></td></tr></table>
     <asp:Label ID="lblGrossWeight" runat="server" />
     <table><tr id="Tr16" runat="server"><td></td></tr></table>
-    <asp:TextBox ID="txtGrossWeight" runat="server" />
+    Gross weight <asp:TextBox ID="txtGrossWeight" runat="server" />
     <asp:RegularExpressionValidator ID="regGrossWeight" runat="server" ControlToValidate="txtGrossWeight" ValidationExpression=".*" />
     <asp:Label ID="lblToGrossWeight" runat="server" />
-    <asp:TextBox ID="txtToGrossWeight" runat="server" />
+    To gross weight <asp:TextBox ID="txtToGrossWeight" runat="server" />
     <asp:RegularExpressionValidator ID="RegToGrossWeight" runat="server" ControlToValidate="txtToGrossWeight" ValidationExpression=".*" />
 </asp:Content>

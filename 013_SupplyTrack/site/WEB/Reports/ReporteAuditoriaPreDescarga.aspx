@@ -8,25 +8,25 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <uc:AbstractReport ID="AbstractReport1" runat="server" />
     <asp:RadioButton ID="rdbCompany" runat="server" GroupName="CompanyOrRFC" Checked="true" AutoPostBack="true" OnCheckedChanged="on_rdnBtnChangeC" />
-    <asp:DropDownList ID="ddlCompany" runat="server" />
+    Company <asp:DropDownList ID="ddlCompany" runat="server" />
     <asp:RadioButton ID="rdbRFC" runat="server" GroupName="CompanyOrRFC" AutoPostBack="true" OnCheckedChanged="on_rdnBtnChangeR" />
-    <asp:TextBox ID="txtFromStatusDate" runat="server" />
+    From status date <asp:TextBox ID="txtFromStatusDate" runat="server" />
     <dramcale:Calendar ID="calFromStatusInvoice" runat="server" />
     <ajax:MaskedEditExtender ID="meeFromStatusDate" runat="server" TargetControlID="txtFromStatusDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevFromStatusDate" runat="server" ControlToValidate="txtFromStatusDate" ControlExtender="meeFromStatusDate" IsValidEmpty="false" />
-    <asp:TextBox ID="txtToStatusDate" runat="server" />
+    To status date <asp:TextBox ID="txtToStatusDate" runat="server" />
     <dramcale:Calendar ID="calStatusInvoice" runat="server" />
     <ajax:MaskedEditExtender ID="meeToStatusDate" runat="server" TargetControlID="txtToStatusDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevToStatusDate" runat="server" ControlToValidate="txtToStatusDate" ControlExtender="meeToStatusDate" IsValidEmpty="false" />
-    <asp:TextBox ID="txtFromStatusDateExp" runat="server" />
+    From status date exp <asp:TextBox ID="txtFromStatusDateExp" runat="server" />
     <dramcale:Calendar ID="Calendar1" runat="server" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtFromStatusDateExp" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlToValidate="txtFromStatusDateExp" ControlExtender="MaskedEditExtender1" IsValidEmpty="false" />
-    <asp:TextBox ID="txtToStatusDateExp" runat="server" />
+    To status date exp <asp:TextBox ID="txtToStatusDateExp" runat="server" />
     <dramcale:Calendar ID="Calendar2" runat="server" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" TargetControlID="txtToStatusDateExp" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator2" runat="server" ControlToValidate="txtToStatusDateExp" ControlExtender="MaskedEditExtender2" IsValidEmpty="false" />
-    <asp:RadioButtonList ID="rdbImportForm" runat="server">
+    Import form <asp:RadioButtonList ID="rdbImportForm" runat="server">
         <asp:ListItem Value="1" Selected="True" />
         <asp:ListItem Value="2" />
     </asp:RadioButtonList>

@@ -9,13 +9,13 @@
     <asp:RadioButton ID="rdbGeneral" runat="server" GroupName="DischargeType" Checked="true" AutoPostBack="true" OnCheckedChanged="rdbGeneral_OnCheckedChanged" />
     <asp:RadioButton ID="rdbSistema" runat="server" GroupName="DischargeType" AutoPostBack="true" OnCheckedChanged="rdbSistema_OnCheckedChanged" />
     <asp:RadioButton ID="rdbRegularizacion" runat="server" GroupName="DischargeType" />
-    <asp:DropDownList ID="ddlDischargeName" runat="server" />
+    Discharge name <asp:DropDownList ID="ddlDischargeName" runat="server" />
     <asp:RequiredFieldValidator ID="reqddlDischargeName" runat="server" Text="*" ControlToValidate="ddlDischargeName" InitialValue="-1" Enabled="false" />
-    <asp:TextBox ID="dtpFechaInicio" runat="server" />
+    Dtp fecha inicio <asp:TextBox ID="dtpFechaInicio" runat="server" />
     <dramcale:Calendar ID="calInitialDate" runat="server" DatePickerMode="true" TextBoxId="dtpFechaInicio" />
     <ajax:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="dtpFechaInicio" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevInitialDate" runat="server" ControlExtender="meeInitialDate" ControlToValidate="dtpFechaInicio" />
-    <asp:TextBox ID="dtpFechaFin" runat="server" />
+    Dtp fecha fin <asp:TextBox ID="dtpFechaFin" runat="server" />
     <dramcale:Calendar ID="calendar10" runat="server" DatePickerMode="true" TextBoxId="dtpFechaFin" />
     <ajax:MaskedEditExtender ID="meeFinalUpcommingRelease" runat="server" TargetControlID="dtpFechaFin" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevFinalUpcommingRelease" runat="server" ControlExtender="meeFinalUpcommingRelease" ControlToValidate="dtpFechaFin" />

@@ -8,18 +8,18 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <uc:AbstractReport ID="AbstractReport1" runat="server" />
-    <asp:TextBox ID="txtEndDate" runat="server" />
+    End date <asp:TextBox ID="txtEndDate" runat="server" />
     <dramcale:Calendar ID="cldEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" />
     <ajax:MaskedEditExtender ID="mskEndDate" runat="server" TargetControlID="txtEndDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mskValidatorEndDate" runat="server" ControlExtender="mskEndDate" ControlToValidate="txtEndDate" />
     <asp:RequiredFieldValidator ID="reqTxtEndDate" runat="server" ControlToValidate="txtEndDate" />
     <asp:UpdatePanel ID="upCodePedimentos" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Repeater ID="RepeaterCodePedimentos" runat="server" OnItemCommand="RepeaterCodePedimentos_ItemCommand" OnItemDataBound="RepeaterCodePedimentos_ItemDataBound">
-        <ItemTemplate><asp:DropDownList ID="ddlClavesPedimento" runat="server" /><asp:Button ID="btnAddClavePedimento" runat="server" CommandName="Add" CausesValidation="false" /></ItemTemplate>
+        <ItemTemplate><asp:DropDownList ID="ddlClavesPedimento" runat="server" /><asp:Button ID="btnAddClavePedimento" Text="Add clave pedimento" runat="server" CommandName="Add" CausesValidation="false" /></ItemTemplate>
     </asp:Repeater>
     <asp:UpdatePanel ID="upPartModel" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Repeater ID="RepeaterPartModel" runat="server" OnItemCommand="RepeaterPartModel_ItemCommand" OnItemDataBound="RepeaterPartModel_ItemDataBound">
-        <ItemTemplate><uc:SupplyTrackAutocompleteAdd ID="autoPartModelNumber" runat="server" WebServiceType="PartModel" /><asp:HiddenField ID="hdnIdUMP" runat="server" /><asp:Label ID="lblUMP" runat="server" /><asp:TextBox ID="txtQuantity" runat="server" /><asp:Button ID="btnAddPartModel" runat="server" CommandName="Add" CausesValidation="false" /></ItemTemplate>
+        <ItemTemplate>Auto part model number <uc:SupplyTrackAutocompleteAdd ID="autoPartModelNumber" runat="server" WebServiceType="PartModel" /><asp:HiddenField ID="hdnIdUMP" runat="server" /><asp:Label ID="lblUMP" runat="server" /><asp:TextBox ID="txtQuantity" runat="server" /><asp:Button ID="btnAddPartModel" Text="Add part model" runat="server" CommandName="Add" CausesValidation="false" /></ItemTemplate>
     </asp:Repeater>
     <asp:UpdatePanel ID="upErrorPartModel" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:CustomValidator ID="cusErrorPartModel" runat="server" />

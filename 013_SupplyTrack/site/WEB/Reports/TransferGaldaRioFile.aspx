@@ -6,19 +6,19 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <uc:AbstractReport ID="AbstractReport1" runat="server" />
     <asp:Label ID="lblPedimento" runat="server" />
-    <asp:TextBox ID="txtPedimetno" runat="server" />
+    Pedimetno <asp:TextBox ID="txtPedimetno" runat="server" />
     <asp:Label ID="lblIDTransaccion" runat="server" />
-    <asp:TextBox ID="txtIDTransaccion" runat="server" />
+    ID transaccion <asp:TextBox ID="txtIDTransaccion" runat="server" />
     <asp:Label ID="lblPatente" runat="server" />
-    <asp:TextBox ID="txtPatente" runat="server" />
+    Patente <asp:TextBox ID="txtPatente" runat="server" />
     <asp:Label ID="lblAduana" runat="server" />
-    <asp:TextBox ID="txtAduana" runat="server" />
+    Aduana <asp:TextBox ID="txtAduana" runat="server" />
     <asp:Label ID="lblEstado" runat="server" />
-    <asp:TextBox ID="txtEstado" runat="server" />
+    Estado <asp:TextBox ID="txtEstado" runat="server" />
     <asp:Label ID="lblEnviado" runat="server" />
-    <asp:DropDownList ID="ddlEnviado" runat="server" />
+    Enviado <asp:DropDownList ID="ddlEnviado" runat="server" />
     <asp:Label ID="lblFechaEnvio" runat="server" />
-    <uc:DateTimePicker ID="dpFechaEnvio" runat="server" />
+    Fecha envio <uc:DateTimePicker ID="dpFechaEnvio" runat="server" />
     <asp:Label ID="lblFechaEnvioF" runat="server" />
-    <uc:DateTimePicker ID="dpFechaEnvioF" runat="server" />
+    Fecha envio f <uc:DateTimePicker ID="dpFechaEnvioF" runat="server" />
 </asp:Content>

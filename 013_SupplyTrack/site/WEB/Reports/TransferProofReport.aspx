@@ -6,12 +6,12 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <uc:AlternativeAbstractReport ID="AbstractReport1" runat="server" />
-    <asp:TextBox ID="txtInitDate" runat="server" />
+    Init date <asp:TextBox ID="txtInitDate" runat="server" />
     <dramcale:Calendar ID="cldInitDate" runat="server" />
     <ajax:MaskedEditExtender ID="mskInvoiceInitDate" runat="server" TargetControlID="txtInitDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mskValidatorInvoiceDateFrom" runat="server" ControlToValidate="txtInitDate" ControlExtender="mskInvoiceInitDate" />
     <asp:RequiredFieldValidator ID="reqTxtInitDate" runat="server" ControlToValidate="txtInitDate" />
-    <asp:TextBox ID="txtEndDate" runat="server" />
+    End date <asp:TextBox ID="txtEndDate" runat="server" />
     <dramcale:Calendar ID="cldEndDate" runat="server" />
     <ajax:MaskedEditExtender ID="mskEndDate" runat="server" TargetControlID="txtEndDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mskValidatorEndDate" runat="server" ControlToValidate="txtEndDate" ControlExtender="mskEndDate" />

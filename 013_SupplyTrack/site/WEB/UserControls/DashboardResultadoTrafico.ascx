@@ -4,15 +4,15 @@
 <table>
     <tr>
         <td>
-            <asp:LinkButton ID="lbtnTrafico" runat="server" />
+            <asp:LinkButton ID="lbtnTrafico" Text="Trafico" runat="server" />
             <asp:Label ID="lblIdshipmenttrafico" runat="server" style="display:none" />
             <asp:Button ID="btnCambioCompaniaDRT" runat="server" style="display:none" />
         </td>
         <td><st:DashboardNotificaciones ID="DashboardNotificacion" runat="server" /></td>
     </tr>
     <tr>
-        <td><div id="DivPOLista" runat="server"><asp:LinkButton ID="lblPOValue" runat="server" /></div></td>
-        <td><div id="DivFactLista" runat="server"><asp:LinkButton ID="lbtnFacturasV" runat="server" /></div></td>
+        <td><div id="DivPOLista" runat="server"><asp:LinkButton ID="lblPOValue" Text="PO value" runat="server" /></div></td>
+        <td><div id="DivFactLista" runat="server"><asp:LinkButton ID="lbtnFacturasV" Text="Facturas v" runat="server" /></div></td>
     </tr>
     <tr>
         <td colspan="2"><asp:Image ID="IconoEstatusTrafico" runat="server" /> <asp:Label ID="lblEstatusTrafico" runat="server" /></td>

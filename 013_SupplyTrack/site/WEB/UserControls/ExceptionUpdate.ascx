@@ -4,19 +4,19 @@
 <%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
 <div id="divExceptionUpdate" runat="server">
     <asp:UpdatePanel ID="udpException" runat="server" UpdateMode="Conditional"><ContentTemplate>
-        <asp:DropDownList ID="ddlCause" runat="server" />
+        Cause <asp:DropDownList ID="ddlCause" runat="server" />
         <asp:RequiredFieldValidator ID="RequiredFieldValidator" runat="server" ControlToValidate="ddlCause" InitialValue="-1" ValidationGroup="Exception" Text="*" />
-        <asp:DropDownList ID="ddlFactor" runat="server" AutoPostBack="true" OnSelectedIndexChanged="OnSelectedIndexChanged_ddlFactor" />
+        Factor <asp:DropDownList ID="ddlFactor" runat="server" AutoPostBack="true" OnSelectedIndexChanged="OnSelectedIndexChanged_ddlFactor" />
         <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="ddlFactor" InitialValue="-1" ValidationGroup="Exception" Text="*" />
-        <uc:SupplyTrackAutocompleteAdd ID="txtUserFactor" runat="server" OnSelect="txtUserFactor_SelectedIndexChanged" WebServiceType="UsersUserName" />
+        User factor <uc:SupplyTrackAutocompleteAdd ID="txtUserFactor" runat="server" OnSelect="txtUserFactor_SelectedIndexChanged" WebServiceType="UsersUserName" />
         <asp:Label ID="lblMsgUser" runat="server" />
         <span id="lblEntity" runat="server"></span>
-        <asp:DropDownList ID="ddlEntity" runat="server" />
+        Entity <asp:DropDownList ID="ddlEntity" runat="server" />
         <asp:RequiredFieldValidator ID="RequiredFieldValidator2" runat="server" ControlToValidate="ddlEntity" InitialValue="-1" ValidationGroup="Exception" Text="*" />
-        <asp:CheckBox ID="chkCritical" runat="server" />
-        <asp:TextBox ID="txtObs" runat="server" TextMode="MultiLine" />
-        <asp:Button ID="btnApplyException" runat="server" ValidationGroup="Exception" />
-        <asp:Button ID="btnCancel" runat="server" CausesValidation="false" OnClick="btnCancel_Click" />
+        Critical <asp:CheckBox ID="chkCritical" runat="server" />
+        Obs <asp:TextBox ID="txtObs" runat="server" TextMode="MultiLine" />
+        <asp:Button ID="btnApplyException" Text="Apply exception" runat="server" ValidationGroup="Exception" />
+        <asp:Button ID="btnCancel" Text="Cancel" runat="server" CausesValidation="false" OnClick="btnCancel_Click" />
     </ContentTemplate></asp:UpdatePanel>
 </div>
 <asp:Panel ID="pnlPopup" runat="server" style="display:none" />

@@ -3,28 +3,28 @@
 <%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
 <table>
   <tr>
-    <td><asp:Label ID="lblFile" runat="server" /></td><td><asp:TextBox ID="txtFileName" runat="server" /></td>
-    <td><asp:Label ID="lblPartNumber" runat="server" /></td><td><asp:TextBox ID="txtPartNumber" runat="server" /></td>
+    <td><asp:Label ID="lblFile" Text="File name" runat="server" /></td><td><asp:TextBox ID="txtFileName" runat="server" /></td>
+    <td><asp:Label ID="lblPartNumber" Text="Part number" runat="server" /></td><td><asp:TextBox ID="txtPartNumber" runat="server" /></td>
   </tr>
   <tr>
-    <td></td><td><asp:TextBox ID="txtStartDate" runat="server" /><dramcale:Calendar ID="CalendarStartDate" runat="server" DatePickerMode="true" TextBoxId="txtStartDate" DateFormat="dd/MM/yyyy" /></td>
-    <td><asp:Label ID="lblPartDescriptionSpa" runat="server" /></td><td><asp:TextBox ID="txtPartDescriptionSpa" runat="server" /></td>
+    <td>Start date</td><td><asp:TextBox ID="txtStartDate" runat="server" /><dramcale:Calendar ID="CalendarStartDate" runat="server" DatePickerMode="true" TextBoxId="txtStartDate" DateFormat="dd/MM/yyyy" /></td>
+    <td><asp:Label ID="lblPartDescriptionSpa" Text="Part description spa" runat="server" /></td><td><asp:TextBox ID="txtPartDescriptionSpa" runat="server" /></td>
   </tr>
   <tr>
-    <td></td><td><asp:TextBox ID="txtEndDate" runat="server" /><dramcale:Calendar ID="CalendarEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" DateFormat="dd/MM/yyyy" /></td>
-    <td><asp:Label ID="lblPartDescriptionEng" runat="server" /></td><td><asp:TextBox ID="txtPartDescriptionEng" runat="server" /></td>
+    <td>End date</td><td><asp:TextBox ID="txtEndDate" runat="server" /><dramcale:Calendar ID="CalendarEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" DateFormat="dd/MM/yyyy" /></td>
+    <td><asp:Label ID="lblPartDescriptionEng" Text="Part description eng" runat="server" /></td><td><asp:TextBox ID="txtPartDescriptionEng" runat="server" /></td>
   </tr>
   <tr>
-    <td><asp:Label ID="lblUnitOfMeasurement" runat="server" /></td><td><asp:TextBox ID="txtUnitOfMeasurement" runat="server" /></td>
-    <td><asp:Label ID="lblUSHTSCode" runat="server" /></td><td><asp:TextBox ID="txtUSHTSCode" runat="server" /></td>
+    <td><asp:Label ID="lblUnitOfMeasurement" Text="Unit of measurement" runat="server" /></td><td><asp:TextBox ID="txtUnitOfMeasurement" runat="server" /></td>
+    <td><asp:Label ID="lblUSHTSCode" Text="USHTS code" runat="server" /></td><td><asp:TextBox ID="txtUSHTSCode" runat="server" /></td>
   </tr>
   <tr>
-    <td><asp:Label ID="lblMXHTSCodeImp" runat="server" /></td><td><asp:TextBox ID="txtMXHTSCodeImp" runat="server" /></td>
-    <td><asp:Label ID="lblMXHTSCodeExp" runat="server" /></td><td><asp:TextBox ID="txtMXHTSCodeExp" runat="server" /></td>
+    <td><asp:Label ID="lblMXHTSCodeImp" Text="MXHTS code imp" runat="server" /></td><td><asp:TextBox ID="txtMXHTSCodeImp" runat="server" /></td>
+    <td><asp:Label ID="lblMXHTSCodeExp" Text="MXHTS code exp" runat="server" /></td><td><asp:TextBox ID="txtMXHTSCodeExp" runat="server" /></td>
   </tr>
   <tr>
-    <td><asp:Label ID="lblCanHTSCode" runat="server" /></td><td><asp:TextBox ID="txtCanHTSCode" runat="server" /></td>
-    <td><asp:Label ID="lblValidRegisters" runat="server" /></td>
+    <td><asp:Label ID="lblCanHTSCode" Text="Can HTS code" runat="server" /></td><td><asp:TextBox ID="txtCanHTSCode" runat="server" /></td>
+    <td><asp:Label ID="lblValidRegisters" Text="Valid register" runat="server" /></td>
     <td><asp:RadioButtonList ID="rblValidRegister" runat="server" RepeatDirection="Horizontal">
           <asp:ListItem Value="-1" Selected="True" />
           <asp:ListItem Value="1" />

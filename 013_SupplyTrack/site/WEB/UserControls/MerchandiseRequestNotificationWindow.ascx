@@ -32,9 +32,9 @@
     </asp:UpdatePanel>
     <asp:UpdatePanel ID="udpCommands" runat="server" UpdateMode="Conditional">
         <ContentTemplate>
-            <asp:Button ID="btnCreateNewRequest" runat="server" OnClick="btnCreateNewRequest_Click" />
-            <asp:Button ID="btnSendNotification" runat="server" OnClick="btnSendNotification_Click" ValidationGroup="SendNotification" />
-            <input type="button" id="btnClose" runat="server" onclick="wdwStocksUnderMinimum.Close();" />
+            <asp:Button ID="btnCreateNewRequest" Text="Create new request" runat="server" OnClick="btnCreateNewRequest_Click" />
+            <asp:Button ID="btnSendNotification" Text="Send notification" runat="server" OnClick="btnSendNotification_Click" ValidationGroup="SendNotification" />
+            <input type="button" id="btnClose" value="Close" runat="server" onclick="wdwStocksUnderMinimum.Close();" />
         </ContentTemplate>
     </asp:UpdatePanel>
 </dtw:Window>

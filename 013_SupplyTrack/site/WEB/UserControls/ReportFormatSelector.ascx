@@ -1,3 +1,3 @@
 <%@ Control Language="C#" AutoEventWireup="true" Inherits="SupplyTrack.WEB.UserControls.ReportFormatSelector" %>
 <%-- The format a report is generated in --%>
-<asp:RadioButtonList ID="rblReportFormat" runat="server" />
+Report format <asp:RadioButtonList ID="rblReportFormat" runat="server" />

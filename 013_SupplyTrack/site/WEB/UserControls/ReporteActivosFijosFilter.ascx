@@ -4,9 +4,9 @@
 <%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
 <asp:ScriptManager ID="ScriptManager1" runat="server" />
 <asp:Label ID="lblTipoFecha" runat="server" />
-<asp:DropDownList ID="ddlTipoFecha" runat="server" />
+Tipo fecha <asp:DropDownList ID="ddlTipoFecha" runat="server" />
 <asp:Label ID="lblFechaIntervalo" runat="server" />
-<asp:DropDownList ID="ddlFechaIntervalo" runat="server" />
+Fecha intervalo <asp:DropDownList ID="ddlFechaIntervalo" runat="server" />
 <table><tr id="BusquedaAvanzada" runat="server"><td></td></tr></table>
 <table id="Table3" runat="server"><tr><td></td></tr></table>
 <table><tr id="tr1" runat="server"><td></td></tr></table>
@@ -16,41 +16,41 @@
 <asp:HiddenField ID="hdnBusquedaAvanzada" runat="server" />
 <asp:Label ID="lblFiltrosFactura" runat="server" />
 <asp:Label ID="lblNumeroParte" runat="server" />
-<asp:TextBox ID="txtNumeroParte" runat="server" />
+Numero parte <asp:TextBox ID="txtNumeroParte" runat="server" />
 <asp:Label ID="lblDescripcion" runat="server" />
-<asp:TextBox ID="txtDescripcion" runat="server" />
+Descripcion <asp:TextBox ID="txtDescripcion" runat="server" />
 <asp:Label ID="lblTipoMaterial" runat="server" />
-<asp:DropDownList ID="ddlTipoMaterial" runat="server" />
+Tipo material <asp:DropDownList ID="ddlTipoMaterial" runat="server" />
 <asp:Label ID="lblMarca" runat="server" />
-<asp:TextBox ID="txtMarca" runat="server" />
+Marca <asp:TextBox ID="txtMarca" runat="server" />
 <asp:Label ID="lblModelo" runat="server" />
-<asp:TextBox ID="txtModelo" runat="server" />
+Modelo <asp:TextBox ID="txtModelo" runat="server" />
 <asp:Label ID="lblNumeroSerie" runat="server" />
-<asp:TextBox ID="txtNumeroSerie" runat="server" />
+Numero serie <asp:TextBox ID="txtNumeroSerie" runat="server" />
 <asp:Label ID="lblTag" runat="server" />
-<asp:TextBox ID="txtTag" runat="server" />
+Tag <asp:TextBox ID="txtTag" runat="server" />
 <asp:Label ID="lblNumeroFactura" runat="server" />
-<asp:TextBox ID="txtNumeroFactura" runat="server" />
+Numero factura <asp:TextBox ID="txtNumeroFactura" runat="server" />
 <asp:Label ID="lblCove" runat="server" />
-<asp:TextBox ID="txtCove" runat="server" />
+Cove <asp:TextBox ID="txtCove" runat="server" />
 <asp:Label ID="lblFechaFactura" runat="server" />
-<asp:TextBox ID="txtFacturaInicial" runat="server" />
+Factura inicial <asp:TextBox ID="txtFacturaInicial" runat="server" />
 <dramcale:Calendar ID="cldFacturaInicial" runat="server" DatePickerMode="true" TextBoxId="txtFacturaInicial" DateFormat="dd/MM/yyyy" />
 <ajax:MaskedEditExtender ID="mskFacturaInicial" runat="server" TargetControlID="txtFacturaInicial" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="vldFacturaInicial" runat="server" ControlExtender="mskFacturaInicial" ControlToValidate="txtFacturaInicial" />
-<asp:TextBox ID="txtFacturaFinal" runat="server" />
+Factura final <asp:TextBox ID="txtFacturaFinal" runat="server" />
 <dramcale:Calendar ID="cldFacturaFinal" runat="server" DatePickerMode="true" TextBoxId="txtFacturaFinal" DateFormat="dd/MM/yyyy" />
 <ajax:MaskedEditExtender ID="mskFacturaFinal" runat="server" TargetControlID="txtFacturaFinal" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="vldFacturaFinal" runat="server" ControlExtender="mskFacturaFinal" ControlToValidate="txtFacturaFinal" />
 <asp:Label ID="lblFiltrosPedimento" runat="server" />
 <asp:Label ID="lblNumeroPedimento" runat="server" />
-<asp:TextBox ID="txtNumeroPedimento" runat="server" />
+Numero pedimento <asp:TextBox ID="txtNumeroPedimento" runat="server" />
 <asp:Label ID="lblFechaPago" runat="server" />
-<asp:TextBox ID="txtPagoInicial" runat="server" />
+Pago inicial <asp:TextBox ID="txtPagoInicial" runat="server" />
 <dramcale:Calendar ID="cldPagoInicial" runat="server" DatePickerMode="true" TextBoxId="txtPagoInicial" DateFormat="dd/MM/yyyy" />
 <ajax:MaskedEditExtender ID="mskPagoInicial" runat="server" TargetControlID="txtPagoInicial" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="vldPagoInicial" runat="server" ControlExtender="mskPagoInicial" ControlToValidate="txtPagoInicial" />
-<asp:TextBox ID="txtPagoFinal" runat="server" />
+Pago final <asp:TextBox ID="txtPagoFinal" runat="server" />
 <dramcale:Calendar ID="cldPagoFinal" runat="server" DatePickerMode="true" TextBoxId="txtPagoFinal" DateFormat="dd/MM/yyyy" />
 <ajax:MaskedEditExtender ID="mskPagoFinal" runat="server" TargetControlID="txtPagoFinal" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="vldPagoFinal" runat="server" ControlExtender="mskPagoFinal" ControlToValidate="txtPagoFinal" />

@@ -2,7 +2,7 @@
 <%@ Control Language="C#" AutoEventWireup="true" Inherits="SupplyTrack.WEB.UserControls.ReportePedimentosEliminadosFilter" %>
 <%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
 <asp:Label ID="lblPedimento" runat="server" />
-<asp:TextBox ID="txtPedimento" runat="server" />
+Pedimento <asp:TextBox ID="txtPedimento" runat="server" />
 <asp:Label ID="lblImportacion" runat="server" />
 <asp:RadioButton ID="rbrImportacion" runat="server" GroupName="Operacion" />
 <asp:Label ID="lblExportacion" runat="server" />
@@ -10,12 +10,12 @@
 <asp:Label ID="lblAmbos" runat="server" />
 <asp:RadioButton ID="rbAmbos" runat="server" Checked="true" GroupName="Operacion" />
 <asp:Label ID="lblPatente" runat="server" />
-<asp:DropDownList ID="ddlPatente" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlBrokerNumber_SelectedIndexChange" />
+Patente <asp:DropDownList ID="ddlPatente" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlBrokerNumber_SelectedIndexChange" />
 <asp:HiddenField ID="hdnBrokerNumberValue" runat="server" />
 <asp:Label ID="lblAduana" runat="server" />
-<asp:DropDownList ID="ddlAduana" runat="server" />
+Aduana <asp:DropDownList ID="ddlAduana" runat="server" />
 <asp:Label ID="lblClave" runat="server" />
-<asp:DropDownList ID="ddlClave" runat="server" />
+Clave <asp:DropDownList ID="ddlClave" runat="server" />
 <asp:Label ID="lblConsolidado" runat="server" />
 <asp:RadioButton ID="rbConsolidado" runat="server" GroupName="Consolidado" />
 <asp:Label ID="lblIndividual" runat="server" />
@@ -28,18 +28,18 @@
 <asp:Label ID="Label1" runat="server" />
 <asp:RadioButton ID="invisible" runat="server" GroupName="Visibilidad" AutoPostBack="true" OnCheckedChanged="OnCheckChanged" />
 <asp:Label ID="lblDateType" runat="server" />
-<asp:DropDownList ID="ddlDateType" runat="server" />
+Date type <asp:DropDownList ID="ddlDateType" runat="server" />
 <asp:Label ID="lblDateInterval" runat="server" />
-<asp:DropDownList ID="ddlDateInterval" runat="server" />
+Date interval <asp:DropDownList ID="ddlDateInterval" runat="server" />
 <asp:Label ID="lblOpeningDate" runat="server" />
-<asp:TextBox ID="txtStartOpeningDate" runat="server" />
+Start opening date <asp:TextBox ID="txtStartOpeningDate" runat="server" />
 <dramcale:Calendar ID="dteStartOpeningDate" runat="server" DatePickerMode="true" TextBoxId="txtStartOpeningDate" DateFormat="dd/MM/yyyy" />
 <asp:Label ID="Label6" runat="server" />
-<asp:TextBox ID="txtEndOpeningDate" runat="server" />
+End opening date <asp:TextBox ID="txtEndOpeningDate" runat="server" />
 <dramcale:Calendar ID="dteEndOpeningDate" runat="server" DatePickerMode="true" TextBoxId="txtEndOpeningDate" DateFormat="dd/MM/yyyy" />
 <asp:Label ID="lblDeleteDate" runat="server" />
-<asp:TextBox ID="txtStartDeleteDate" runat="server" />
+Start delete date <asp:TextBox ID="txtStartDeleteDate" runat="server" />
 <dramcale:Calendar ID="dteStartDeleteDate" runat="server" DatePickerMode="true" TextBoxId="txtStartDeleteDate" DateFormat="dd/MM/yyyy" />
 <asp:Label ID="Label2" runat="server" />
-<asp:TextBox ID="txtEndDeleteDate" runat="server" />
+End delete date <asp:TextBox ID="txtEndDeleteDate" runat="server" />
 <dramcale:Calendar ID="dteEndDeleteDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDeleteDate" DateFormat="dd/MM/yyyy" />

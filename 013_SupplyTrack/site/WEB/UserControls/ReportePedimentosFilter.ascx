@@ -4,16 +4,16 @@
 <%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
 <asp:ScriptManager ID="ScriptManager1" runat="server" />
 <div id="lblFlagShowDivRango" runat="server" style="display:none"></div>
-<asp:DropDownList ID="ddlRegimen" runat="server" />
-<asp:DropDownList ID="ddlAduanaDespacho" runat="server" />
-<asp:TextBox ID="tbNumeroFactura" runat="server" />
-<asp:DropDownList ID="ddlTipoOperacion" runat="server" />
-<asp:DropDownList ID="ddlTransporteSalida" runat="server" />
-<asp:DropDownList ID="ddlPatente" runat="server" />
-<asp:TextBox ID="tbNumeroPedimento" runat="server" />
-<asp:DropDownList ID="ddlClavePedimento" runat="server" />
-<asp:DropDownList ID="ddlTransportEntSal" runat="server" />
-<asp:DropDownList ID="ddlTransporteArribo" runat="server" />
+Regimen <asp:DropDownList ID="ddlRegimen" runat="server" />
+Aduana despacho <asp:DropDownList ID="ddlAduanaDespacho" runat="server" />
+Numero factura <asp:TextBox ID="tbNumeroFactura" runat="server" />
+Tipo operacion <asp:DropDownList ID="ddlTipoOperacion" runat="server" />
+Transporte salida <asp:DropDownList ID="ddlTransporteSalida" runat="server" />
+Patente <asp:DropDownList ID="ddlPatente" runat="server" />
+Numero pedimento <asp:TextBox ID="tbNumeroPedimento" runat="server" />
+Clave pedimento <asp:DropDownList ID="ddlClavePedimento" runat="server" />
+Transport ent sal <asp:DropDownList ID="ddlTransportEntSal" runat="server" />
+Transporte arribo <asp:DropDownList ID="ddlTransporteArribo" runat="server" />
 <asp:RadioButton ID="rbPedPagados" runat="server" GroupName="Pagados" />
 <asp:RadioButton ID="rbPedNoPagados" runat="server" GroupName="Pagados" />
 <asp:RadioButton ID="rbPagadosAmbos" runat="server" GroupName="Pagados" />
@@ -28,52 +28,52 @@
 <asp:RadioButton ID="rbConsolidadosAmbos" runat="server" GroupName="Consolidados" />
 <asp:RadioButton ID="rbVisibilidad" runat="server" GroupName="Visibilidad" />
 <asp:RadioButton ID="rbRango" runat="server" GroupName="Visibilidad" />
-<asp:DropDownList ID="ddlTipoFecha" runat="server" />
-<asp:DropDownList ID="ddlIntervalo" runat="server" />
-<asp:TextBox ID="tbFechaIniValidacion" runat="server" />
+Tipo fecha <asp:DropDownList ID="ddlTipoFecha" runat="server" />
+Intervalo <asp:DropDownList ID="ddlIntervalo" runat="server" />
+Fecha ini validacion <asp:TextBox ID="tbFechaIniValidacion" runat="server" />
 <dramcale:Calendar ID="CalendarFecIniValidacion" runat="server" DatePickerMode="true" TextBoxId="tbFechaIniValidacion" DateFormat="dd/MM/yyyy" />
 <ajax:MaskedEditExtender ID="meeFecIniValidacion" runat="server" TargetControlID="tbFechaIniValidacion" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="mevFecIniValidacion" runat="server" ControlExtender="meeFecIniValidacion" ControlToValidate="tbFechaIniValidacion" />
-<asp:TextBox ID="tbFechaFinValidacion" runat="server" />
+Fecha fin validacion <asp:TextBox ID="tbFechaFinValidacion" runat="server" />
 <dramcale:Calendar ID="CalendarFecFinValidacion" runat="server" DatePickerMode="true" TextBoxId="tbFechaFinValidacion" DateFormat="dd/MM/yyyy" />
 <ajax:MaskedEditExtender ID="meeFecFinValidacion" runat="server" TargetControlID="tbFechaFinValidacion" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="mevFecFinValidacion" runat="server" ControlExtender="meeFecFinValidacion" ControlToValidate="tbFechaFinValidacion" />
-<asp:TextBox ID="tbFechaIniConsolidado" runat="server" />
+Fecha ini consolidado <asp:TextBox ID="tbFechaIniConsolidado" runat="server" />
 <dramcale:Calendar ID="calendarFecIniConsolidado" runat="server" DatePickerMode="true" TextBoxId="tbFechaIniConsolidado" DateFormat="dd/MM/yyyy" />
 <asp:CompareValidator ID="compFecIniConsolidado" runat="server" ControlToValidate="tbFechaIniConsolidado" Operator="DataTypeCheck" Type="Date" />
 <ajax:MaskedEditExtender ID="meeFecIniConsolidado" runat="server" TargetControlID="tbFechaIniConsolidado" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="mevFecIniConsolidado" runat="server" ControlExtender="meeFecIniConsolidado" ControlToValidate="tbFechaIniConsolidado" />
-<asp:TextBox ID="tbFechaFinConsolidado" runat="server" />
+Fecha fin consolidado <asp:TextBox ID="tbFechaFinConsolidado" runat="server" />
 <dramcale:Calendar ID="calendarFecFinConsolidado" runat="server" DatePickerMode="true" TextBoxId="tbFechaFinConsolidado" DateFormat="dd/MM/yyyy" />
 <asp:CompareValidator ID="compFecFinConsolidado" runat="server" ControlToValidate="tbFechaFinConsolidado" Operator="DataTypeCheck" Type="Date" />
 <ajax:MaskedEditExtender ID="meeFecFinConsolidado" runat="server" TargetControlID="tbFechaFinConsolidado" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="mevFecFinConsolidado" runat="server" ControlExtender="meeFecFinConsolidado" ControlToValidate="tbFechaFinConsolidado" />
-<asp:TextBox ID="tbFechaIniOriginal" runat="server" />
+Fecha ini original <asp:TextBox ID="tbFechaIniOriginal" runat="server" />
 <dramcale:Calendar ID="calendarFecIniOriginal" runat="server" DatePickerMode="true" TextBoxId="tbFechaIniOriginal" DateFormat="dd/MM/yyyy" />
 <asp:CompareValidator ID="compFecIniOriginal" runat="server" ControlToValidate="tbFechaIniOriginal" Operator="DataTypeCheck" Type="Date" />
 <ajax:MaskedEditExtender ID="meeFecIniOriginal" runat="server" TargetControlID="tbFechaIniOriginal" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="mevFecIniOriginal" runat="server" ControlExtender="meeFecIniOriginal" ControlToValidate="tbFechaIniOriginal" />
-<asp:TextBox ID="tbFechaFinOriginal" runat="server" />
+Fecha fin original <asp:TextBox ID="tbFechaFinOriginal" runat="server" />
 <dramcale:Calendar ID="calendarFecFinOriginal" runat="server" DatePickerMode="true" TextBoxId="tbFechaFinOriginal" DateFormat="dd/MM/yyyy" />
 <asp:CompareValidator ID="compFecFinOriginal" runat="server" ControlToValidate="tbFechaFinOriginal" Operator="DataTypeCheck" Type="Date" />
 <ajax:MaskedEditExtender ID="meeFecFinOriginal" runat="server" TargetControlID="tbFechaFinOriginal" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="mevFecFinOriginal" runat="server" ControlExtender="meeFecFinOriginal" ControlToValidate="tbFechaFinOriginal" />
-<asp:TextBox ID="tbFechaIniPago" runat="server" />
+Fecha ini pago <asp:TextBox ID="tbFechaIniPago" runat="server" />
 <dramcale:Calendar ID="calendarFecIniPago" runat="server" DatePickerMode="true" TextBoxId="tbFechaIniPago" DateFormat="dd/MM/yyyy" />
 <asp:CompareValidator ID="compFecIniPago" runat="server" ControlToValidate="tbFechaIniPago" Operator="DataTypeCheck" Type="Date" />
 <ajax:MaskedEditExtender ID="meeFecIniPago" runat="server" TargetControlID="tbFechaIniPago" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="mevFecIniPago" runat="server" ControlExtender="meeFecIniPago" ControlToValidate="tbFechaIniPago" />
-<asp:TextBox ID="tbFechaFinPago" runat="server" />
+Fecha fin pago <asp:TextBox ID="tbFechaFinPago" runat="server" />
 <dramcale:Calendar ID="calendarFecFinPago" runat="server" DatePickerMode="true" TextBoxId="tbFechaFinPago" DateFormat="dd/MM/yyyy" />
 <asp:CompareValidator ID="compFecFinPago" runat="server" ControlToValidate="tbFechaFinPago" Operator="DataTypeCheck" Type="Date" />
 <ajax:MaskedEditExtender ID="meeFecFinPago" runat="server" TargetControlID="tbFechaFinPago" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="mevFecFinPago" runat="server" ControlExtender="meeFecFinPago" ControlToValidate="tbFechaFinPago" />
-<asp:TextBox ID="tbFechaIniPresentacion" runat="server" />
+Fecha ini presentacion <asp:TextBox ID="tbFechaIniPresentacion" runat="server" />
 <dramcale:Calendar ID="calendarFecIniPresentacion" runat="server" DatePickerMode="true" TextBoxId="tbFechaIniPresentacion" DateFormat="dd/MM/yyyy" />
 <asp:CompareValidator ID="compFecIniPresentacion" runat="server" ControlToValidate="tbFechaIniPresentacion" Operator="DataTypeCheck" Type="Date" />
 <ajax:MaskedEditExtender ID="meeFecIniPresentacion" runat="server" TargetControlID="tbFechaIniPresentacion" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="mevFecIniPresentacion" runat="server" ControlExtender="meeFecIniPresentacion" ControlToValidate="tbFechaIniPresentacion" />
-<asp:TextBox ID="tbFechaFinPresentacion" runat="server" />
+Fecha fin presentacion <asp:TextBox ID="tbFechaFinPresentacion" runat="server" />
 <dramcale:Calendar ID="calendarFecFinPresentacion" runat="server" DatePickerMode="true" TextBoxId="tbFechaFinPresentacion" DateFormat="dd/MM/yyyy" />
 <asp:CompareValidator ID="compFecFinPresentacion" runat="server" ControlToValidate="tbFechaFinPresentacion" Operator="DataTypeCheck" Type="Date" />
 <ajax:MaskedEditExtender ID="meeFecFinPresentacion" runat="server" TargetControlID="tbFechaFinPresentacion" Mask="99/99/9999" MaskType="Date" />

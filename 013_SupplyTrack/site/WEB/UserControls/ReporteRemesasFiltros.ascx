@@ -2,7 +2,7 @@
 <%@ Control Language="C#" AutoEventWireup="true" Inherits="SupplyTrack.WEB.UserControls.ReporteRemesasFiltros" %>
 <%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
 <asp:Label ID="lblPedimento" runat="server" />
-<asp:TextBox ID="txtPedimento" runat="server" />
+Pedimento <asp:TextBox ID="txtPedimento" runat="server" />
 <asp:Label ID="lblimportacion" runat="server" />
 <asp:RadioButton ID="rbimport" runat="server" GroupName="Operacion" />
 <asp:Label ID="lblExp" runat="server" />
@@ -10,19 +10,19 @@
 <asp:Label ID="lblAmbos" runat="server" />
 <asp:RadioButton ID="rbAmbos" runat="server" GroupName="Operacion" Checked="true" />
 <asp:Label ID="lblPatente" runat="server" />
-<asp:DropDownList ID="ddlPatente" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlBrokerNumber_SelectedIndexChange" />
+Patente <asp:DropDownList ID="ddlPatente" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlBrokerNumber_SelectedIndexChange" />
 <asp:HiddenField ID="hdnBrokerNumberValue" runat="server" />
 <asp:Label ID="lblAduana" runat="server" />
-<asp:DropDownList ID="ddlAduana" runat="server" AutoPostBack="true" OnSelectedIndexChanged="SelectedValueChange" />
+Aduana <asp:DropDownList ID="ddlAduana" runat="server" AutoPostBack="true" OnSelectedIndexChanged="SelectedValueChange" />
 <asp:HiddenField ID="HiddenField1" runat="server" />
 <asp:Label ID="lblClavePedimento" runat="server" />
-<asp:DropDownList ID="ddlClavePedimento" runat="server" />
+Clave pedimento <asp:DropDownList ID="ddlClavePedimento" runat="server" />
 <asp:Label ID="lblRemesa" runat="server" />
-<asp:TextBox ID="txtRemesa" runat="server" />
+Remesa <asp:TextBox ID="txtRemesa" runat="server" />
 <asp:Label ID="lblFactura" runat="server" />
-<asp:TextBox ID="txtFactura" runat="server" />
+Factura <asp:TextBox ID="txtFactura" runat="server" />
 <asp:Label ID="lblCOVE" runat="server" />
-<asp:TextBox ID="txtCOVE" runat="server" />
+COVE <asp:TextBox ID="txtCOVE" runat="server" />
 <asp:Label ID="Label3" runat="server" />
 <asp:RadioButton ID="rbvisibi" runat="server" GroupName="Visibilidad" Checked="true" AutoPostBack="true" OnCheckedChanged="OnCheckChanged" />
 <asp:Label ID="Label1" runat="server" />
@@ -33,32 +33,32 @@
 <asp:Label ID="Label5" runat="server" />
 <asp:DropDownList ID="DropDownList1" runat="server" />
 <asp:Label ID="lblFechaPagoOpcion" runat="server" />
-<asp:TextBox ID="txtFechaPagoCalen" runat="server" />
+Fecha pago calen <asp:TextBox ID="txtFechaPagoCalen" runat="server" />
 <dramcale:Calendar ID="CalendarFecOrdenIni" runat="server" DatePickerMode="true" TextBoxId="txtFechaPagoCalen" DateFormat="dd/MM/yyyy" />
 <asp:Label ID="lblFechaPagoOpcionFinal" runat="server" />
-<asp:TextBox ID="txtFechaPagoCalenFinal" runat="server" />
+Fecha pago calen final <asp:TextBox ID="txtFechaPagoCalenFinal" runat="server" />
 <dramcale:Calendar ID="Calendar1" runat="server" DatePickerMode="true" TextBoxId="txtFechaPagoCalenFinal" DateFormat="dd/MM/yyyy" />
 <asp:Label ID="lblFechaFacturaOpcion" runat="server" />
-<asp:TextBox ID="txtFacturaIF" runat="server" />
+Factura IF <asp:TextBox ID="txtFacturaIF" runat="server" />
 <dramcale:Calendar ID="CalendarioFechaRemesaI" runat="server" DatePickerMode="true" TextBoxId="txtFacturaIF" DateFormat="dd/MM/yyyy" />
 <asp:Label ID="lblFacturaFF" runat="server" />
-<asp:TextBox ID="txtFacuturaFechaFinal" runat="server" />
+Facutura fecha final <asp:TextBox ID="txtFacuturaFechaFinal" runat="server" />
 <dramcale:Calendar ID="CalendarioFechaFacturaFinal" runat="server" DatePickerMode="true" TextBoxId="txtFacuturaFechaFinal" DateFormat="dd/MM/yyyy" />
 <asp:Label ID="lblFechaInicioRemesa" runat="server" />
-<asp:TextBox ID="txtFechaInicioRemesa" runat="server" />
+Fecha inicio remesa <asp:TextBox ID="txtFechaInicioRemesa" runat="server" />
 <dramcale:Calendar ID="CalendarIniciaRemesa" runat="server" DatePickerMode="true" TextBoxId="txtFechaInicioRemesa" DateFormat="dd/MM/yyyy" />
 <asp:Label ID="Label2" runat="server" />
-<asp:TextBox ID="txtFechaFinalRemesa" runat="server" />
+Fecha final remesa <asp:TextBox ID="txtFechaFinalRemesa" runat="server" />
 <dramcale:Calendar ID="CalendarFinalRemesa" runat="server" DatePickerMode="true" TextBoxId="txtFechaFinalRemesa" DateFormat="dd/MM/yyyy" />
 <asp:Label ID="lblFechaCoveInicio" runat="server" />
-<asp:TextBox ID="txtFechaInicioCove" runat="server" />
+Fecha inicio cove <asp:TextBox ID="txtFechaInicioCove" runat="server" />
 <dramcale:Calendar ID="CalendarFechaInicioVove" runat="server" DatePickerMode="true" TextBoxId="txtFechaInicioCove" DateFormat="dd/MM/yyyy" />
 <asp:Label ID="Label7" runat="server" />
-<asp:TextBox ID="txtFechaFinalCove" runat="server" />
+Fecha final cove <asp:TextBox ID="txtFechaFinalCove" runat="server" />
 <dramcale:Calendar ID="CalendarFechaFinalVove" runat="server" DatePickerMode="true" TextBoxId="txtFechaFinalCove" DateFormat="dd/MM/yyyy" />
 <asp:Label ID="lblFechadeAperturaInici" runat="server" />
-<asp:TextBox ID="txtFechaAperturaInicio" runat="server" />
+Fecha apertura inicio <asp:TextBox ID="txtFechaAperturaInicio" runat="server" />
 <dramcale:Calendar ID="CalendarFechaAperturaInicio" runat="server" DatePickerMode="true" TextBoxId="txtFechaAperturaInicio" DateFormat="dd/MM/yyyy" />
 <asp:Label ID="Label6" runat="server" />
-<asp:TextBox ID="txtFechaAperturaFinal" runat="server" />
+Fecha apertura final <asp:TextBox ID="txtFechaAperturaFinal" runat="server" />
 <dramcale:Calendar ID="CalendarFechaAperturaFinal" runat="server" DatePickerMode="true" TextBoxId="txtFechaAperturaFinal" DateFormat="dd/MM/yyyy" />

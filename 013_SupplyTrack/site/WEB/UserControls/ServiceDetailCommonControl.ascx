@@ -13,17 +13,17 @@
 <asp:HiddenField ID="hdnIdCountrySup" runat="server" Value="-1" />
 <asp:HiddenField ID="hdnLstIdImages" runat="server" />
 <asp:UpdatePanel ID="udpService" runat="server" UpdateMode="Conditional"><ContentTemplate>
-    <asp:TextBox ID="txtItem" runat="server" />
+    Item <asp:TextBox ID="txtItem" runat="server" />
     <asp:RegularExpressionValidator ID="revItem" runat="server" ControlToValidate="txtItem" ValidationExpression="^\d+$" Text="*" />
-    <asp:TextBox ID="txtQuantity" runat="server" />
+    Quantity <asp:TextBox ID="txtQuantity" runat="server" />
     <asp:RequiredFieldValidator ID="rfvQuantity" runat="server" ControlToValidate="txtQuantity" Text="*" />
     <asp:RegularExpressionValidator ID="revQuantity" runat="server" ControlToValidate="txtQuantity" ValidationExpression="^\d+(\.\d+)?$" Text="*" />
-    <asp:TextBox ID="txtServiceNumber" runat="server" />
+    Service number <asp:TextBox ID="txtServiceNumber" runat="server" />
     <asp:Button ID="btnValidateService" runat="server" CausesValidation="false" OnClick="btnValidateService_Click" style="display:none" />
-    <asp:TextBox ID="txtIdService" runat="server" />
+    Id service <asp:TextBox ID="txtIdService" runat="server" />
     <asp:HiddenField ID="hdnIdService" runat="server" Value="-1" />
     <asp:CustomValidator ID="cusIdService" runat="server" Text="*" />
-    <asp:TextBox ID="txtUnitPrice" runat="server" />
+    Unit price <asp:TextBox ID="txtUnitPrice" runat="server" />
     <asp:RequiredFieldValidator ID="rfvUnitaryPrice" runat="server" ControlToValidate="txtUnitPrice" Text="*" />
     <asp:RegularExpressionValidator ID="revUnitaryPrice" runat="server" ControlToValidate="txtUnitPrice" ValidationExpression="^\d+(\.\d+)?$" Text="*" />
     <asp:Label ID="lblInfoServiceDescripcion" runat="server" />
@@ -33,17 +33,17 @@
     <asp:HiddenField ID="hdnIdAnnex" runat="server" Value="-1" />
     <input type="radio" id="rdbOwn" name="Ownership" runat="server" />
     <input type="radio" id="rdbThird" name="Ownership" runat="server" />
-    <asp:TextBox ID="txtComments" runat="server" TextMode="MultiLine" />
-    <asp:DropDownList ID="ddlCurrency" runat="server" />
+    Comments <asp:TextBox ID="txtComments" runat="server" TextMode="MultiLine" />
+    Currency <asp:DropDownList ID="ddlCurrency" runat="server" />
     <asp:CompareValidator ID="cvCurrency" runat="server" ControlToValidate="ddlCurrency" ValueToCompare="-1" Operator="NotEqual" Text="*" />
-    <asp:TextBox ID="txtCurrencyConversion" runat="server" />
+    Currency conversion <asp:TextBox ID="txtCurrencyConversion" runat="server" />
     <asp:RequiredFieldValidator ID="rfvCurrencyConversion" runat="server" ControlToValidate="txtCurrencyConversion" Text="*" />
     <asp:RegularExpressionValidator ID="revCurrencyConversion" runat="server" ControlToValidate="txtCurrencyConversion" ValidationExpression="^\d+(\.\d+)?$" Text="*" />
-    <asp:TextBox ID="txtExchangeRate" runat="server" />
+    Exchange rate <asp:TextBox ID="txtExchangeRate" runat="server" />
     <asp:RequiredFieldValidator ID="rfvExchangeRate" runat="server" ControlToValidate="txtExchangeRate" Text="*" />
     <asp:RegularExpressionValidator ID="revExchangeRate" runat="server" ControlToValidate="txtExchangeRate" ValidationExpression="^\d+(\.\d+)?$" Text="*" />
     <asp:Label ID="lblTPSText" runat="server" />
-    <asp:CheckBox ID="chkTPS" runat="server" onclick="chkWithTPS_onclick(this)" />
+    TPS <asp:CheckBox ID="chkTPS" runat="server" onclick="chkWithTPS_onclick(this)" />
     <asp:GridView ID="grdTaxes" runat="server" AutoGenerateColumns="false">
         <Columns>
             <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkSelect" runat="server" Checked="true" /><asp:Label ID="lblIdTax" runat="server" Text='<%# Eval("IdTax") %>' style="display:none" /></ItemTemplate></asp:TemplateField>
@@ -62,7 +62,7 @@
             <asp:BoundField DataField="FechaFactura" />
             <asp:BoundField DataField="ProveedorNombre" />
             <asp:BoundField DataField="ValorServicios" />
-            <asp:TemplateField><ItemTemplate><asp:Button ID="btnTPSDelete" runat="server" CommandName="deleteTPS" CausesValidation="false" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Button ID="btnTPSDelete" Text="TPS delete" runat="server" CommandName="deleteTPS" CausesValidation="false" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
     <asp:HiddenField ID="hdnTPSInvoices" runat="server" />

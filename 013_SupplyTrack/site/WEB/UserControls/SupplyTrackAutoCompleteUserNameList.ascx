@@ -2,12 +2,12 @@
 <%@ Register TagPrefix="st" Namespace="SupplyTrack.Controls" Assembly="SupplyTrack" %>
 <%-- SupplyTrackAutoCompleteUserNameList: a list of users (ListLogin): the user chosen in the autocomplete (hfdName, hfdlogin) is added by btnAddUser, a name removed through btnDeleteUser. --%>
 <asp:UpdatePanel ID="pnlAutocomUser" runat="server" UpdateMode="Conditional"><ContentTemplate>
-<asp:TextBox ID="txtAutoComplete" runat="server" />
-<asp:Button ID="btnAddUser" runat="server" OnClick="btnAddUser_Click" CausesValidation="false" />
+Auto complete <asp:TextBox ID="txtAutoComplete" runat="server" />
+<asp:Button ID="btnAddUser" Text="Add user" runat="server" OnClick="btnAddUser_Click" CausesValidation="false" />
 <asp:HiddenField ID="hfdName" runat="server" />
 <asp:HiddenField ID="hfdlogin" runat="server" />
 <asp:Literal ID="literlalist" runat="server" />
-<asp:Button ID="btnDeleteUser" runat="server" CausesValidation="false" />
+<asp:Button ID="btnDeleteUser" Text="Delete user" runat="server" CausesValidation="false" />
 <st:ScriptSection ID="sse" runat="server"><script type="text/javascript">
 $('#<%= txtAutoComplete.ClientID %>').autocomplete({
     source: function (request, response) {

@@ -3,12 +3,12 @@
      (Carrier3BLL.Select), with the carrier's ships (ShipBLL) or flight number; Pop_SearchCarrier3 picks one, Pop_AddCarrier3 adds one --%>
 <table id="tblGeneral" runat="server">
   <tr>
-    <td><asp:Label ID="ReferenceNumberLabel" runat="server" /></td>
+    <td><asp:Label ID="ReferenceNumberLabel" Text="Reference number" runat="server" /></td>
     <td id="tdValue1" runat="server">
       <asp:TextBox ID="txtReferenceNumber" runat="server" onchange="document.getElementById(this.id.replace(/txtReferenceNumber$/, 'ValidateButton')).click()" />
-      <asp:Button ID="ValidateButton" runat="server" OnClick="Validate_Postback" />
+      <asp:Button ID="ValidateButton" Text="Validate" runat="server" OnClick="Validate_Postback" />
       <input type="button" id="SearchButton" runat="server" value="..." />
-      <asp:Button ID="AddCarrier" runat="server" />
+      <asp:Button ID="AddCarrier" Text="Add carrier" runat="server" />
       <asp:TextBox ID="hdnObjectId" runat="server" style="display:none" />
       <asp:Button ID="ClearButton" runat="server" OnClick="Clear_Postback" style="display:none" />
     </td>

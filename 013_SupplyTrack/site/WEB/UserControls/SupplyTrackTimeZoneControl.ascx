@@ -11,7 +11,7 @@
         </td>
     </tr>
     <tr>
-        <td id="FCSR" runat="server"></td>
+        <td id="FCSR" runat="server">Time</td>
         <td>
             <asp:TextBox ID="txtTime" runat="server" OnTextChanged="btnCompanyTime_Click" />
             <dc:Calendar ID="calTime" runat="server" DatePickerMode="true" TextBoxId="txtTime" />

@@ -1,19 +1,19 @@
 <%-- Filter of the target inventory: material, material group, production line, company location, storage location and quantity ranges. --%>
 <%@ Control Language="C#" AutoEventWireup="true" Inherits="SupplyTrack.WEB.UserControls.TargetInventoryFilter" %>
 <table>
-  <tr><td><asp:Label ID="lblMaterial" runat="server" /></td><td><asp:TextBox ID="txtMaterial" runat="server" /></td>
-      <td><asp:Label ID="lblGroup" runat="server" /></td>
+  <tr><td><asp:Label ID="lblMaterial" Text="Material" runat="server" /></td><td><asp:TextBox ID="txtMaterial" runat="server" /></td>
+      <td><asp:Label ID="lblGroup" Text="Type material" runat="server" /></td>
       <td><asp:DropDownList ID="ddlTypeMaterial" runat="server" AppendDataBoundItems="true" DataTextField="Value" DataValueField="Key"><asp:ListItem Value="-1" Text="(-----)" /></asp:DropDownList></td></tr>
-  <tr><td><asp:Label ID="lblProductionLine" runat="server" /></td>
+  <tr><td><asp:Label ID="lblProductionLine" Text="Production line" runat="server" /></td>
       <td><asp:DropDownList ID="ddlProductionLine" runat="server" AppendDataBoundItems="true" DataTextField="Value" DataValueField="Key"><asp:ListItem Value="-1" Text="(-----)" /></asp:DropDownList></td>
-      <td><asp:Label ID="lblCompanyLocation" runat="server" /></td>
+      <td><asp:Label ID="lblCompanyLocation" Text="Company location" runat="server" /></td>
       <td><asp:DropDownList ID="ddlCompanyLocation" runat="server" AppendDataBoundItems="true" DataTextField="Value" DataValueField="Key"><asp:ListItem Value="-1" Text="(-----)" /></asp:DropDownList></td></tr>
-  <tr><td><asp:Label ID="lblTargetQuantity" runat="server" /></td>
-      <td><asp:TextBox ID="txtTargetQtyFrom" runat="server" /><asp:TextBox ID="txtTargetQtyTo" runat="server" /></td>
-      <td><asp:Label ID="lblStorageLocation" runat="server" /></td>
+  <tr><td><asp:Label ID="lblTargetQuantity" Text="Target qty from" runat="server" /></td>
+      <td><asp:TextBox ID="txtTargetQtyFrom" runat="server" />Target qty to <asp:TextBox ID="txtTargetQtyTo" runat="server" /></td>
+      <td><asp:Label ID="lblStorageLocation" Text="Storage location" runat="server" /></td>
       <td><asp:DropDownList ID="ddlStorageLocation" runat="server" AppendDataBoundItems="true" DataTextField="StorageLocation" DataValueField="StorageLocation"><asp:ListItem Value="-1" Text="(-----)" /></asp:DropDownList></td></tr>
-  <tr><td><asp:Label ID="lblQuantityUnrestricted" runat="server" /></td>
-      <td><asp:TextBox ID="txtQtyUnrFrom" runat="server" /><asp:TextBox ID="txtQtyUnrTo" runat="server" /></td>
-      <td><asp:Label ID="lblWithTargetQuantity" runat="server" /><asp:CheckBox ID="chkWithTargetQuantity" runat="server" /></td>
-      <td><asp:Label ID="lblWithInventoryInfromation" runat="server" /><asp:CheckBox ID="chkWithInventoryInformation" runat="server" /></td></tr>
+  <tr><td><asp:Label ID="lblQuantityUnrestricted" Text="Qty unr from" runat="server" /></td>
+      <td><asp:TextBox ID="txtQtyUnrFrom" runat="server" />Qty unr to <asp:TextBox ID="txtQtyUnrTo" runat="server" /></td>
+      <td><asp:Label ID="lblWithTargetQuantity" runat="server" />With target quantity <asp:CheckBox ID="chkWithTargetQuantity" runat="server" /></td>
+      <td><asp:Label ID="lblWithInventoryInfromation" runat="server" />With inventory information <asp:CheckBox ID="chkWithInventoryInformation" runat="server" /></td></tr>
 </table>

@@ -13,45 +13,45 @@
 <asp:Label ID="lblMessage" runat="server" />
 <table><tr id="trWMSReception" runat="server"><td></td></tr></table>
 <uc:SupplyTrackSearchOrder ID="CtrlSearchOrderWMSReception" runat="server" />
-<uc:SupplyTrackSearchRelease ID="CtrlSearchReleaseWMSReception" runat="server" />
-<uc:SupplyTrackSearchInvoice ID="CtrlSearchInvoiceWMSReception" runat="server" />
-<uc:SupplyTrackSearchPartModel ID="CtrlSearchPartModelWMSReception" runat="server" />
-<uc:SupplyTrackSearchBL ID="CtrlSearchBLWMSReception" runat="server" />
-<uc:SupplyTrackSearchWMSReception ID="CtrlSearchWMSReception" runat="server" />
-<asp:TextBox ID="txtSerieInvoiceWMSReception" runat="server" />
-<asp:TextBox ID="txtInvoiceDateWMSReception" runat="server" />
+Release WMS reception <uc:SupplyTrackSearchRelease ID="CtrlSearchReleaseWMSReception" runat="server" />
+Invoice WMS reception <uc:SupplyTrackSearchInvoice ID="CtrlSearchInvoiceWMSReception" runat="server" />
+Part model WMS reception <uc:SupplyTrackSearchPartModel ID="CtrlSearchPartModelWMSReception" runat="server" />
+BLWMS reception <uc:SupplyTrackSearchBL ID="CtrlSearchBLWMSReception" runat="server" />
+WMS reception <uc:SupplyTrackSearchWMSReception ID="CtrlSearchWMSReception" runat="server" />
+Serie invoice WMS reception <asp:TextBox ID="txtSerieInvoiceWMSReception" runat="server" />
+Invoice date WMS reception <asp:TextBox ID="txtInvoiceDateWMSReception" runat="server" />
 <dramcale:Calendar ID="calInvoiceDateWMSReception" runat="server" DatePickerMode="true" TextBoxId="txtInvoiceDateWMSReception" DateFormat="dd/MM/yyyy" />
 <ajax:MaskedEditExtender ID="meeInvoiceDateWMSReception" runat="server" TargetControlID="txtInvoiceDateWMSReception" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="mevInvoiceDateWMSReception" runat="server" ControlExtender="meeInvoiceDateWMSReception" ControlToValidate="txtInvoiceDateWMSReception" />
-<asp:TextBox ID="txtFromWMSReception" runat="server" />
+From WMS reception <asp:TextBox ID="txtFromWMSReception" runat="server" />
 <dramcale:Calendar ID="CalendarFromWMSReception" runat="server" DatePickerMode="true" TextBoxId="txtFromWMSReception" DateFormat="dd/MM/yyyy" />
 <ajax:MaskedEditExtender ID="mmeFromWMSReception" runat="server" TargetControlID="txtFromWMSReception" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="mevFromWMSReception" runat="server" ControlExtender="mmeFromWMSReception" ControlToValidate="txtFromWMSReception" />
 <asp:RequiredFieldValidator ID="reqTxtFromWMSReception" runat="server" ControlToValidate="txtFromWMSReception" />
-<asp:TextBox ID="txtToWMSReception" runat="server" />
+To WMS reception <asp:TextBox ID="txtToWMSReception" runat="server" />
 <dramcale:Calendar ID="CalendarToWMSReception" runat="server" DatePickerMode="true" TextBoxId="txtToWMSReception" DateFormat="dd/MM/yyyy" />
 <ajax:MaskedEditExtender ID="meeToWMSReception" runat="server" TargetControlID="txtToWMSReception" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="mevToWMSReception" runat="server" ControlExtender="meeToWMSReception" ControlToValidate="txtToWMSReception" />
 <asp:RequiredFieldValidator ID="reqTxtToWMSReception" runat="server" ControlToValidate="txtToWMSReception" />
-<uc:SupplyTrackSearchInvoice ID="CtrlSearchInvoiceTemporaryWMSReception" runat="server" />
+Invoice temporary WMS reception <uc:SupplyTrackSearchInvoice ID="CtrlSearchInvoiceTemporaryWMSReception" runat="server" />
 <asp:Label ID="lblStatus" runat="server" />
-<asp:RadioButtonList ID="rblStatus" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="All" Selected="True" /></asp:RadioButtonList>
+Status <asp:RadioButtonList ID="rblStatus" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="All" Selected="True" /></asp:RadioButtonList>
 <asp:Label ID="lblVehicle" runat="server" />
-<asp:TextBox ID="txtVehicle" runat="server" />
+Vehicle <asp:TextBox ID="txtVehicle" runat="server" />
 <asp:Label ID="lblSupplier" runat="server" />
-<uc:SupplyTrackAutocompleteAdd ID="txtSupplier" runat="server" WebServiceType="Supplier" />
+Supplier <uc:SupplyTrackAutocompleteAdd ID="txtSupplier" runat="server" WebServiceType="Supplier" />
 <asp:Label ID="lblCDNumber" runat="server" />
-<asp:TextBox ID="txtCDNumber" runat="server" />
+CD number <asp:TextBox ID="txtCDNumber" runat="server" />
 <asp:Label ID="lblGALDARIONumber" runat="server" />
-<asp:TextBox ID="txtGALDARIONumber" runat="server" />
+GALDARIO number <asp:TextBox ID="txtGALDARIONumber" runat="server" />
 <asp:Label ID="lblCustom" runat="server" />
-<asp:TextBox ID="txtCustom" runat="server" />
+Custom <asp:TextBox ID="txtCustom" runat="server" />
 <asp:Label ID="lblPatent" runat="server" />
-<asp:TextBox ID="txtPatent" runat="server" />
+Patent <asp:TextBox ID="txtPatent" runat="server" />
 <asp:Label ID="lblCode" runat="server" />
-<asp:TextBox ID="txtCode" runat="server" />
+Code <asp:TextBox ID="txtCode" runat="server" />
 <asp:Label ID="lblDispatchDate" runat="server" />
-<asp:TextBox ID="txtDispatchDate" runat="server" />
+Dispatch date <asp:TextBox ID="txtDispatchDate" runat="server" />
 <dramcale:Calendar ID="CalendarDispatchDate" runat="server" DatePickerMode="true" TextBoxId="txtDispatchDate" DateFormat="dd/MM/yyyy" />
 <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtDispatchDate" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlExtender="MaskedEditExtender1" ControlToValidate="txtDispatchDate" />

@@ -8,41 +8,41 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="scriptManager" runat="server" EnablePageMethods="true" />
     <asp:Label ID="lblTitle" runat="server" />
-    <asp:Button ID="btnNew" runat="server" OnClick="BtnNew_Onclick" />
-    <asp:Button ID="btnClear" runat="server" OnClick="BtnClear_OnClick" />
+    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="BtnNew_Onclick" />
+    <asp:Button ID="btnClear" Text="Clear" runat="server" OnClick="BtnClear_OnClick" />
     <asp:UpdatePanel ID="udpFilter" runat="server"><ContentTemplate>
         <asp:Label ID="lblProcessType" runat="server" />
-        <asp:DropDownList ID="ddlProcessType" runat="server" AppendDataBoundItems="true" DataTextField="ProcessParentDescription" DataValueField="IdProcessParent">
+        Process type <asp:DropDownList ID="ddlProcessType" runat="server" AppendDataBoundItems="true" DataTextField="ProcessParentDescription" DataValueField="IdProcessParent">
             <asp:ListItem Value="-1" Text="" />
         </asp:DropDownList>
         <asp:Label ID="lblCompany" runat="server" />
-        <asp:DropDownList ID="ddlCompanies" runat="server" AppendDataBoundItems="true" DataTextField="Value" DataValueField="Key">
+        Companies <asp:DropDownList ID="ddlCompanies" runat="server" AppendDataBoundItems="true" DataTextField="Value" DataValueField="Key">
             <asp:ListItem Value="-1" Text="" />
         </asp:DropDownList>
         <asp:Label ID="lblDataLengthKB" runat="server" />
-        <asp:TextBox ID="txtDataLengthFrom" runat="server" />
+        Data length from <asp:TextBox ID="txtDataLengthFrom" runat="server" />
         <asp:Label ID="lblTo" runat="server" />
-        <asp:TextBox ID="txtDataLengthTo" runat="server" />
+        Data length to <asp:TextBox ID="txtDataLengthTo" runat="server" />
         <asp:Label ID="lblUploaderUser" runat="server" />
-        <uc:SupplyTrackAutocompleteAdd ID="txtUploaderUser" runat="server" WebServiceType="UsersUserName" />
+        Uploader user <uc:SupplyTrackAutocompleteAdd ID="txtUploaderUser" runat="server" WebServiceType="UsersUserName" />
         <asp:Label ID="lblStatus" runat="server" />
-        <asp:CheckBox ID="chkCompleted" runat="server" Checked="true" />
-        <asp:CheckBox ID="chkProcessing" runat="server" Checked="true" />
+        Completed <asp:CheckBox ID="chkCompleted" runat="server" Checked="true" />
+        Processing <asp:CheckBox ID="chkProcessing" runat="server" Checked="true" />
         <asp:Label ID="lblModificationTime" runat="server" />
-        <asp:TextBox ID="textboxFrom" runat="server" />
+        Textbox from <asp:TextBox ID="textboxFrom" runat="server" />
         <ajax:MaskedEditExtender ID="mask" runat="server" TargetControlID="textboxFrom" />
         <dramcale:Calendar ID="dtpModifTimeFrom" runat="server" />
         <asp:CustomValidator ID="validator" runat="server" />
         <asp:Label ID="Label1" runat="server" />
-        <asp:TextBox ID="textboxTo" runat="server" />
+        Textbox to <asp:TextBox ID="textboxTo" runat="server" />
         <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="textboxTo" />
         <dramcale:Calendar ID="dtpModifTimeTo" runat="server" />
         <asp:CustomValidator ID="CustomValidator1" runat="server" />
-        <asp:CheckBox ID="chkPaused" runat="server" Checked="true" />
-        <asp:CheckBox ID="chkQueued" runat="server" Checked="true" />
-        <asp:CheckBox ID="chkNotStarted" runat="server" Checked="true" />
-        <asp:CheckBox ID="chkCancelled" runat="server" />
-        <asp:Button ID="btnSearch" runat="server" OnClick="Search_Click" />
+        Paused <asp:CheckBox ID="chkPaused" runat="server" Checked="true" />
+        Queued <asp:CheckBox ID="chkQueued" runat="server" Checked="true" />
+        Not started <asp:CheckBox ID="chkNotStarted" runat="server" Checked="true" />
+        Cancelled <asp:CheckBox ID="chkCancelled" runat="server" />
+        <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="Search_Click" />
     </ContentTemplate></asp:UpdatePanel>
     <asp:UpdatePanel ID="udpGrid" runat="server"><ContentTemplate>
         <asp:Label ID="lblrecords" runat="server" />

@@ -23,23 +23,23 @@
     <asp:HiddenField ID="hdnIdInvoiceForRedirect" runat="server" />
     <asp:HiddenField ID="hdnHabilitarCamposCOVE" runat="server" />
     <div id="lblTitulo" runat="server"></div>
-    <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" />
-    <input type="button" id="btnSearch" runat="server" />
-    <input type="button" id="btnPrint" runat="server" />
-    <asp:Button ID="btnSameInvoiceNew" runat="server" OnClick="btnSameInvoiceNew_Click" />
-    <input type="button" id="btnCreateOrder" runat="server" />
-    <input type="button" id="btnCarrierDocumentNew" runat="server" />
-    <input type="button" id="btnCarrierDocumentExist" runat="server" />
-    <asp:Button ID="ButtonGenerateInvoiceFromCanceled" runat="server" OnClick="ButtonGenerateInvoiceFromCanceled_Click" />
-    <input type="button" id="btnLandedCost" runat="server" />
-    <asp:Button ID="btnEventManagement" runat="server" />
-    <input type="button" id="btnClose" runat="server" />
+    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" />
+    <input type="button" id="btnSearch" value="Search" runat="server" />
+    <input type="button" id="btnPrint" value="Print" runat="server" />
+    <asp:Button ID="btnSameInvoiceNew" Text="Same invoice new" runat="server" OnClick="btnSameInvoiceNew_Click" />
+    <input type="button" id="btnCreateOrder" value="Create order" runat="server" />
+    <input type="button" id="btnCarrierDocumentNew" value="Carrier document new" runat="server" />
+    <input type="button" id="btnCarrierDocumentExist" value="Carrier document exist" runat="server" />
+    <asp:Button ID="ButtonGenerateInvoiceFromCanceled" Text="Generate invoice from canceled" runat="server" OnClick="ButtonGenerateInvoiceFromCanceled_Click" />
+    <input type="button" id="btnLandedCost" value="Landed cost" runat="server" />
+    <asp:Button ID="btnEventManagement" Text="Event management" runat="server" />
+    <input type="button" id="btnClose" value="Close" runat="server" />
     <uc:ManualException ID="exception" runat="server" />
     <asp:Image ID="imgWarningCurrency" runat="server" />
     <asp:Label ID="lblHazmat" runat="server" />
     <asp:UpdatePanel ID="udpGeneral" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="ButtonLastInvoice" runat="server" OnClick="ButtonLastInvoice_Click" />
-    <asp:Button ID="btnReload" runat="server" OnClick="btnReload_Click" />
+    <asp:Button ID="ButtonLastInvoice" Text="Last invoice" runat="server" OnClick="ButtonLastInvoice_Click" />
+    <asp:Button ID="btnReload" Text="Reload" runat="server" OnClick="btnReload_Click" />
     <asp:Label ID="lblExceptions" runat="server" />
     <div id="labelInvoiceState" runat="server"></div>
     <table id="tblGeneralInformation" runat="server"><tr><td></td></tr></table>
@@ -70,13 +70,13 @@
     <table><tr><td id="tdAutogenerate" runat="server"></td></tr></table>
     <asp:CheckBox ID="chkAutogenerate" runat="server" />
     <asp:Label ID="lblInvoiceType" runat="server" />
-    <asp:DropDownList ID="ddlInvoiceType" runat="server" />
+    Invoice type <asp:DropDownList ID="ddlInvoiceType" runat="server" />
     <asp:CompareValidator ID="cmvInvoiceType" runat="server" ControlToValidate="ddlInvoiceType" Operator="DataTypeCheck" Type="String" />
     <asp:Literal ID="Literal1" runat="server" />
     <asp:Label ID="lblInvoiceERPType" runat="server" />
     <uc:SupplyTrackInvoiceUUID ID="txtUUID" runat="server" />
     <asp:Image ID="imgWarningUUID" runat="server" />
-    <asp:TextBox ID="txtInvoiceDate" runat="server" />
+    Invoice date <asp:TextBox ID="txtInvoiceDate" runat="server" />
     <dramcale:Calendar ID="dteInvoice" runat="server" OnDateChanged="dteInvoice_DateChanged1" />
     <asp:RequiredFieldValidator ID="vldRequieredInvoiceDate" runat="server" ControlToValidate="txtInvoiceDate" />
     <ajax:MaskedEditExtender ID="mskInvoiceDate" runat="server" TargetControlID="txtInvoiceDate" Mask="99/99/9999" MaskType="Date" />
@@ -85,18 +85,18 @@
     <asp:TextBox ID="txtControlNumber" runat="server" />
     <asp:Label ID="lblDeliveryNumber" runat="server" />
     <asp:Label ID="lblRefServicioAlmacen" runat="server" />
-    <asp:TextBox ID="txtDeliveryNumber" runat="server" />
-    <asp:TextBox ID="txtRefServicioAlmacen" runat="server" />
+    Delivery number <asp:TextBox ID="txtDeliveryNumber" runat="server" />
+    Ref servicio almacen <asp:TextBox ID="txtRefServicioAlmacen" runat="server" />
     <asp:Label ID="lbleDocument" runat="server" />
-    <asp:TextBox ID="txteDocument" runat="server" />
+    Txte document <asp:TextBox ID="txteDocument" runat="server" />
     <asp:HyperLink ID="hlkVUCEM" runat="server" />
     <asp:Label ID="lblNumeroAuditoria" runat="server" />
-    <asp:TextBox ID="txbNumeroAuditoria" runat="server" />
+    Numero auditoria <asp:TextBox ID="txbNumeroAuditoria" runat="server" />
     <asp:RegularExpressionValidator ID="revNumeroAuditoria" runat="server" ControlToValidate="txbNumeroAuditoria" ValidationExpression=".*" />
     <asp:Label ID="lblFungeCertificadoOrigen" runat="server" />
-    <asp:CheckBox ID="chkFungeCertificadoOrigen" runat="server" />
+    Funge certificado origen <asp:CheckBox ID="chkFungeCertificadoOrigen" runat="server" />
     <asp:Label ID="lblNumeroExportadorAutorizado" runat="server" />
-    <asp:TextBox ID="txtNumeroExportadorAutorizado" runat="server" />
+    Numero exportador autorizado <asp:TextBox ID="txtNumeroExportadorAutorizado" runat="server" />
     <table><tr id="trPaymentDate" runat="server"><td></td></tr></table>
     <asp:Label ID="lblPaymentDate" runat="server" />
     <asp:HiddenField ID="hdnSupplierLocationId" runat="server" />
@@ -119,11 +119,11 @@
     <asp:HiddenField ID="hdnEmisorExtNumber" runat="server" />
     <asp:HiddenField ID="hdnEmisorIntNumber" runat="server" />
     <asp:HiddenField ID="hdnEmisorNeighborhood" runat="server" />
-    <asp:Button ID="btnValidateSupplierLocation" runat="server" CausesValidation="false" OnClick="btnValidateSupplierLocation_Click" />
-    <input type="button" id="btnOpenSearchSupplierLocation" runat="server" />
+    <asp:Button ID="btnValidateSupplierLocation" Text="Validate supplier location" runat="server" CausesValidation="false" OnClick="btnValidateSupplierLocation_Click" />
+    <input type="button" id="btnOpenSearchSupplierLocation" value="Open search supplier location" runat="server" />
     <asp:Button ID="btnDeleteSupplier" runat="server" />
     <asp:RequiredFieldValidator ID="rfvSupplierLocation" runat="server" ControlToValidate="txtSupplierLocation" />
-    <asp:TextBox ID="txtCustomerLocation" runat="server" />
+    Customer location <asp:TextBox ID="txtCustomerLocation" runat="server" />
     <asp:HiddenField ID="hdnCustomerLocationNumber" runat="server" />
     <asp:HiddenField ID="hdnReceptorRazonSocial" runat="server" />
     <asp:HiddenField ID="hdnReceptorTaxId" runat="server" />
@@ -137,9 +137,9 @@
     <asp:HiddenField ID="hdnReceptorExtNumber" runat="server" />
     <asp:HiddenField ID="hdnReceptorIntNumber" runat="server" />
     <asp:HiddenField ID="hdnReceptorNeighborhood" runat="server" />
-    <asp:Button ID="btnValidateCustomerLocation" runat="server" CausesValidation="false" OnClick="btnValidateCustomerLocation_Click" />
-    <input type="button" id="btnOpenSearchCustomerLocation" runat="server" />
-    <asp:Button ID="btnEditCustomerLocation" runat="server" />
+    <asp:Button ID="btnValidateCustomerLocation" Text="Validate customer location" runat="server" CausesValidation="false" OnClick="btnValidateCustomerLocation_Click" />
+    <input type="button" id="btnOpenSearchCustomerLocation" value="Open search customer location" runat="server" />
+    <asp:Button ID="btnEditCustomerLocation" Text="Edit customer location" runat="server" />
     <asp:HiddenField ID="hdnCompanyShipperRazonSocial" runat="server" />
     <asp:HiddenField ID="hdnCompanyShipperTaxId" runat="server" />
     <asp:HiddenField ID="hdnCompanyShipperIdPais" runat="server" Value="-1" />
@@ -188,9 +188,9 @@
     <table><tr id="trBehalfTo" runat="server"><td></td></tr></table>
     <asp:TextBox ID="txtAutoBehalfCompany" runat="server" />
     <asp:HiddenField ID="hdnIdCompanyShipper" runat="server" Value="-1" />
-    <asp:TextBox ID="txtDeliverTo" runat="server" />
+    Deliver to <asp:TextBox ID="txtDeliverTo" runat="server" />
     <asp:HiddenField ID="hdnDeliverTo" runat="server" Value="-1" />
-    <asp:Button ID="btnEditDeliverToLocation" runat="server" />
+    <asp:Button ID="btnEditDeliverToLocation" Text="Edit deliver to location" runat="server" />
     <asp:HiddenField ID="hdnDeliverToRazonSocial" runat="server" />
     <asp:HiddenField ID="hdnDeliverToTaxId" runat="server" />
     <asp:HiddenField ID="hdnDeliverToIdPais" runat="server" Value="-1" />
@@ -214,12 +214,12 @@
     <input type="text" id="inpBehalfZipCode" runat="server" />
     <input type="text" id="inpDeliverToCity" runat="server" />
     <asp:Label ID="Label4" runat="server" />
-    <asp:CheckBox ID="chkCity2" runat="server" />
+    City 2 <asp:CheckBox ID="chkCity2" runat="server" />
     <table><tr id="trBehalfToState" runat="server"><td></td></tr></table>
     <input type="text" id="inpInfoBehalfState" runat="server" />
     <input type="text" id="inpDeliverToState" runat="server" />
     <asp:Label ID="Label5" runat="server" />
-    <asp:CheckBox ID="chkState2" runat="server" />
+    State 2 <asp:CheckBox ID="chkState2" runat="server" />
     <table><tr id="trBehalfToCountry" runat="server"><td></td></tr></table>
     <input type="text" id="inpInfoBehalfCountry" runat="server" />
     <input type="text" id="inpDeliverToCountry" runat="server" />
@@ -230,11 +230,11 @@
     <asp:HiddenField ID="hdnDestinationLocationId" runat="server" />
     <asp:HiddenField ID="hdnDestinationId" runat="server" />
     <asp:Label ID="lblCarrierNumber" runat="server" />
-    <asp:TextBox ID="txtCarrierLocation" runat="server" />
+    Carrier location <asp:TextBox ID="txtCarrierLocation" runat="server" />
     <asp:HiddenField ID="hdnCarrierLocationNumber" runat="server" />
-    <asp:Button ID="btnValidateCarrier" runat="server" CausesValidation="false" OnClick="btnValidateCarrier_Click" />
-    <input type="button" id="btnOpenSearchCarrier" runat="server" />
-    <asp:Button ID="btnEditCarrierLocation" runat="server" />
+    <asp:Button ID="btnValidateCarrier" Text="Validate carrier" runat="server" CausesValidation="false" OnClick="btnValidateCarrier_Click" />
+    <input type="button" id="btnOpenSearchCarrier" value="Open search carrier" runat="server" />
+    <asp:Button ID="btnEditCarrierLocation" Text="Edit carrier location" runat="server" />
     <asp:HiddenField ID="hdnCarrierRazonSocial" runat="server" />
     <asp:HiddenField ID="hdnCarrierTaxId" runat="server" />
     <asp:HiddenField ID="hdnCarrierDireccion" runat="server" />
@@ -244,10 +244,10 @@
     <asp:HiddenField ID="hdnCarrierIdCiudad" runat="server" Value="-1" />
     <asp:HiddenField ID="hdnCarrierCiudad" runat="server" />
     <asp:HiddenField ID="hdnCarrierCodigoPostal" runat="server" />
-    <asp:TextBox ID="txtDestinationLocation" runat="server" />
+    Destination location <asp:TextBox ID="txtDestinationLocation" runat="server" />
     <asp:HiddenField ID="hdnDestinationLocationNumber" runat="server" />
-    <asp:Button ID="btnValidateDestination" runat="server" CausesValidation="false" OnClick="btnValidateDestination_Click" />
-    <input type="button" id="btnSearchDestinationLocation" runat="server" />
+    <asp:Button ID="btnValidateDestination" Text="Validate destination" runat="server" CausesValidation="false" OnClick="btnValidateDestination_Click" />
+    <input type="button" id="btnSearchDestinationLocation" value="Search destination location" runat="server" />
     <asp:RequiredFieldValidator ID="rfvDestinationLocation" runat="server" ControlToValidate="txtDestinationLocation" />
     <asp:Label ID="lblCarrierName" runat="server" />
     <asp:Label ID="lblInfoCarrierName" runat="server" />
@@ -275,17 +275,17 @@
     <table id="tblOrderSelector" runat="server"><tr><td></td></tr></table>
     <asp:TextBox ID="txtOrder" runat="server" />
     <asp:HiddenField ID="hdnOrderId" runat="server" />
-    <asp:Button ID="btnValidateOrder" runat="server" CausesValidation="false" OnClick="btnValidateOrder_Click" />
-    <input type="button" id="btnOpenSearchOrder" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompSeller" runat="server" WebServiceType="UsersUserName" />
+    <asp:Button ID="btnValidateOrder" Text="Validate order" runat="server" CausesValidation="false" OnClick="btnValidateOrder_Click" />
+    <input type="button" id="btnOpenSearchOrder" value="Open search order" runat="server" />
+    Auto comp seller <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompSeller" runat="server" WebServiceType="UsersUserName" />
     <webc:DropDownListEx ID="cmbCurrency" runat="server" OnSelectedIndexChanged="cmbCurrency_SelectedIndexChanged" />
-    <asp:Button ID="btnValidateCurrency" runat="server" CausesValidation="false" OnClick="btnValidateCurrency_Click" />
-    <input type="button" id="btnOpenSearchCurrency" runat="server" />
+    <asp:Button ID="btnValidateCurrency" Text="Validate currency" runat="server" CausesValidation="false" OnClick="btnValidateCurrency_Click" />
+    <input type="button" id="btnOpenSearchCurrency" value="Open search currency" runat="server" />
     <asp:CompareValidator ID="vldCurrency" runat="server" ControlToValidate="cmbCurrency" Operator="NotEqual" ValueToCompare="-1" />
     <asp:Label ID="lblPaymentTerms" runat="server" />
     <webc:DropDownListEx ID="cmbPaymentTerms" runat="server" OnSelectedIndexChanged="cmbPaymentTerms_SelectedIndexChanged" />
-    <asp:Button ID="btnValidatePayment" runat="server" CausesValidation="false" OnClick="btnValidatePayment_Click" />
-    <input type="button" id="btnOpenSearchPayment" runat="server" />
+    <asp:Button ID="btnValidatePayment" Text="Validate payment" runat="server" CausesValidation="false" OnClick="btnValidatePayment_Click" />
+    <input type="button" id="btnOpenSearchPayment" value="Open search payment" runat="server" />
     <asp:CompareValidator ID="vldPaymentTerms" runat="server" ControlToValidate="cmbPaymentTerms" Operator="NotEqual" ValueToCompare="-1" />
     <table><tr id="columnPaymentDate" runat="server"><td></td></tr></table>
     <asp:Label ID="lbPaymentD" runat="server" />
@@ -294,38 +294,38 @@
     <asp:Label ID="lblEstimatePayment" runat="server" />
     <asp:TextBox ID="txtEstimatePayment" runat="server" />
     <dramcale:Calendar ID="CalendarEstimatePayment" runat="server" />
-    <asp:TextBox ID="txtCurrencyFactor" runat="server" />
+    Currency factor <asp:TextBox ID="txtCurrencyFactor" runat="server" />
     <asp:RegularExpressionValidator ID="revCurrencyFactor" runat="server" ControlToValidate="txtCurrencyFactor" ValidationExpression="\d+(\.\d+)?" />
     <asp:RequiredFieldValidator ID="vldCurrencyFactor" runat="server" ControlToValidate="txtCurrencyFactor" />
     <webc:DropDownListEx ID="cmbIncoterm" runat="server" />
-    <asp:Button ID="btnValidateIncoterm" runat="server" CausesValidation="false" OnClick="btnValidateIncoterm_Click" />
-    <input type="button" id="btnOpenSearchIncoterm" runat="server" />
+    <asp:Button ID="btnValidateIncoterm" Text="Validate incoterm" runat="server" CausesValidation="false" OnClick="btnValidateIncoterm_Click" />
+    <input type="button" id="btnOpenSearchIncoterm" value="Open search incoterm" runat="server" />
     <asp:CompareValidator ID="vldIncoterms" runat="server" ControlToValidate="cmbIncoterm" Operator="NotEqual" ValueToCompare="-1" />
-    <asp:TextBox ID="txtCurrencyChange" runat="server" />
+    Currency change <asp:TextBox ID="txtCurrencyChange" runat="server" />
     <asp:RegularExpressionValidator ID="revCurrencyChange" runat="server" ControlToValidate="txtCurrencyChange" ValidationExpression="\d+(\.\d+)?" />
     <asp:RequiredFieldValidator ID="rfvCurrencyChange" runat="server" ControlToValidate="txtCurrencyChange" />
     <asp:Label ID="lblBank" runat="server" />
     <table id="tblBank" runat="server"><tr><td></td></tr></table>
     <webc:DropDownListEx ID="cmbBank" runat="server" />
-    <asp:Button ID="btnValidateBank" runat="server" CausesValidation="false" OnClick="btnValidateBank_Click" />
-    <input type="button" id="btnOpenSearchBank" runat="server" />
-    <asp:TextBox ID="txtContract" runat="server" />
-    <asp:Button ID="btnValidateContract" runat="server" CausesValidation="false" OnClick="btnValidateContract_Click" />
-    <input type="button" id="btnSearchContract" runat="server" />
-    <asp:CheckBox ID="chkActive" runat="server" />
-    <asp:TextBox ID="txtObservations" runat="server" />
-    <input type="button" id="btnSearchObservations" runat="server" />
-    <asp:Button ID="btnValidateObservations" runat="server" CausesValidation="false" OnClick="btnValidateObservations_Click" />
-    <input type="button" id="btnAttachedFiles" runat="server" />
+    <asp:Button ID="btnValidateBank" Text="Validate bank" runat="server" CausesValidation="false" OnClick="btnValidateBank_Click" />
+    <input type="button" id="btnOpenSearchBank" value="Open search bank" runat="server" />
+    Contract <asp:TextBox ID="txtContract" runat="server" />
+    <asp:Button ID="btnValidateContract" Text="Validate contract" runat="server" CausesValidation="false" OnClick="btnValidateContract_Click" />
+    <input type="button" id="btnSearchContract" value="Search contract" runat="server" />
+    Active <asp:CheckBox ID="chkActive" runat="server" />
+    Observations <asp:TextBox ID="txtObservations" runat="server" />
+    <input type="button" id="btnSearchObservations" value="Search observations" runat="server" />
+    <asp:Button ID="btnValidateObservations" Text="Validate observations" runat="server" CausesValidation="false" OnClick="btnValidateObservations_Click" />
+    <input type="button" id="btnAttachedFiles" value="Attached files" runat="server" />
     <table><tr id="trLinkInvoiceToPedimentoConsolidated" runat="server"><td></td></tr></table>
     <div id="divLinkConsolidated" runat="server"></div>
-    <asp:TextBox ID="txtPedimentoConsolidated" runat="server" />
+    Pedimento consolidated <asp:TextBox ID="txtPedimentoConsolidated" runat="server" />
     <div id="divShowConsolidated" runat="server"></div>
     <asp:HyperLink ID="lnkPedimentoConsolidated" runat="server" />
     <asp:HiddenField ID="hdnPedimentoConsolidated" runat="server" />
     <asp:Label ID="lblFlexField1" runat="server" />
     <asp:TextBox ID="txtFlexField1" runat="server" />
-    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
     <asp:Label ID="lblHeaderMessages" runat="server" />
     <ajax:CollapsiblePanelExtender ID="cllPartstails" runat="server" />
     <table id="tblPartsDetails" runat="server"><tr><td></td></tr></table>
@@ -380,37 +380,37 @@
             <obougrid:Column HeaderText="MultiDeleteMode"><TemplateSettings TemplateId="MultiDeleteMode" /></obougrid:Column>
         </Columns>
         <Templates>
-            <obougrid:GridTemplate ID="ExceptionTemplate" runat="server"><Template><asp:Button ID="exceptionDetail" runat="server" /></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="ExceptionTemplate" runat="server"><Template><asp:Button ID="exceptionDetail" Text="Exception detail" runat="server" /></Template></obougrid:GridTemplate>
             <obougrid:GridTemplate ID="FraccionTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
             <obougrid:GridTemplate ID="USFraccionTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
             <obougrid:GridTemplate ID="PartTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
-            <obougrid:GridTemplate ID="OrderTemplate" runat="server"><Template><input type="button" id="btnOrder" runat="server" /><input type="button" id="grid_link" runat="server" /></Template></obougrid:GridTemplate>
-            <obougrid:GridTemplate ID="EditMode" runat="server"><Template><asp:Button ID="btnEdit" runat="server" /></Template></obougrid:GridTemplate>
-            <obougrid:GridTemplate ID="DeleteMode" runat="server"><Template><asp:Button ID="btnDelete" runat="server" /></Template></obougrid:GridTemplate>
-            <obougrid:GridTemplate ID="showDetailMode" runat="server"><Template><asp:Button ID="btnDetailMode" runat="server" /></Template></obougrid:GridTemplate>
-            <obougrid:GridTemplate ID="lnkReleaseTemplate" runat="server"><Template><input type="button" id="lnkRelease" runat="server" /><asp:Button ID="btnRelease" runat="server" /><input type="button" id="lnkMaxMinEvent" runat="server" /><asp:Button ID="btnMaxMinEvent" runat="server" /><asp:Panel ID="pnlRelease" runat="server"><asp:GridView ID="grdRelease" runat="server" /><asp:GridView ID="grdMaxMinEvent" runat="server" /></asp:Panel></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="OrderTemplate" runat="server"><Template><input type="button" id="btnOrder" value="Order" runat="server" /><input type="button" id="grid_link" value="Grid link" runat="server" /></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="EditMode" runat="server"><Template><asp:Button ID="btnEdit" Text="Edit" runat="server" /></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="DeleteMode" runat="server"><Template><asp:Button ID="btnDelete" Text="Delete" runat="server" /></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="showDetailMode" runat="server"><Template><asp:Button ID="btnDetailMode" Text="Detail mode" runat="server" /></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="lnkReleaseTemplate" runat="server"><Template><input type="button" id="lnkRelease" value="Release" runat="server" /><asp:Button ID="btnRelease" Text="Release" runat="server" /><input type="button" id="lnkMaxMinEvent" value="Max min event" runat="server" /><asp:Button ID="btnMaxMinEvent" Text="Max min event" runat="server" /><asp:Panel ID="pnlRelease" runat="server"><asp:GridView ID="grdRelease" runat="server" /><asp:GridView ID="grdMaxMinEvent" runat="server" /></asp:Panel></Template></obougrid:GridTemplate>
             <obougrid:GridTemplate ID="PaisOrigen" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
             <obougrid:GridTemplate ID="CategoriaItem" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
-            <obougrid:GridTemplate ID="NotesTemplate" runat="server"><Template><asp:Button ID="lnkNotesDetail" runat="server" /></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="NotesTemplate" runat="server"><Template><asp:Button ID="lnkNotesDetail" Text="Notes detail" runat="server" /></Template></obougrid:GridTemplate>
             <obougrid:GridTemplate ID="HeaderChkSelect" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
             <obougrid:GridTemplate ID="BodyChkSelect" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
             <obougrid:GridTemplate ID="TempDF" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
             <obougrid:GridTemplate ID="eDocumentTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
-            <obougrid:GridTemplate ID="MultiDeleteMode" runat="server"><Template><asp:CheckBox ID="chkMultiDelete" runat="server" /></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="MultiDeleteMode" runat="server"><Template>Multi delete <asp:CheckBox ID="chkMultiDelete" runat="server" /></Template></obougrid:GridTemplate>
             <obougrid:GridTemplate ID="Hazmat" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
         </Templates>
     </obougrid:Grid>
     <div id="tblPartDetail2" runat="server"></div>
     <asp:Button ID="btnAddNewItem" runat="server" />
     <asp:Button ID="btnAddDetailsFromOrderDetails" runat="server" />
-    <asp:Button ID="btnBlockPTG" runat="server" />
-    <asp:Button ID="btnUnblockPTG" runat="server" />
-    <asp:Button ID="btnDeleteSelectedItems" runat="server" OnClick="btnDeleteSelectedItems_Click" />
-    <asp:Button ID="btnDeleteAllDetails" runat="server" OnClick="btnDeleteAllDetails_Click" />
+    <asp:Button ID="btnBlockPTG" Text="Block PTG" runat="server" />
+    <asp:Button ID="btnUnblockPTG" Text="Unblock PTG" runat="server" />
+    <asp:Button ID="btnDeleteSelectedItems" Text="Delete selected items" runat="server" OnClick="btnDeleteSelectedItems_Click" />
+    <asp:Button ID="btnDeleteAllDetails" Text="Delete all details" runat="server" OnClick="btnDeleteAllDetails_Click" />
     <asp:UpdatePanel ID="udpTotales" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="Label14" runat="server" />
     <asp:Label ID="lblPesoNeto" runat="server" />
-    <asp:TextBox ID="txtPesoNetoTotal" runat="server" />
+    Peso neto total <asp:TextBox ID="txtPesoNetoTotal" runat="server" />
     <asp:Label ID="lblTotalMateriales" runat="server" />
     <asp:Label ID="lblTotalMaterialesValor" runat="server" />
     <asp:Label ID="lblPesoBrutoTotal" runat="server" />
@@ -422,9 +422,9 @@
     <input type="button" id="Button4" runat="server" />
     <asp:Label ID="lblAnticipos" runat="server" />
     <asp:TextBox ID="txtAdvances" runat="server" />
-    <input type="button" id="btnAnticipo" runat="server" onclick="OpenWindowAddAdvances()" />
+    <input type="button" id="btnAnticipo" value="Anticipo" runat="server" onclick="OpenWindowAddAdvances()" />
     <asp:Label ID="lblValorSeguros" runat="server" />
-    <asp:TextBox ID="txtValorSeguros" runat="server" />
+    Valor seguros <asp:TextBox ID="txtValorSeguros" runat="server" />
     <asp:Label ID="lblMonedaValorSeguros" runat="server" />
     <asp:Label ID="lblSeguros" runat="server" />
     <asp:TextBox ID="txtSeguros" runat="server" />
@@ -444,35 +444,35 @@
     <asp:Label ID="lblTotalFactorMonedaTotal" runat="server" />
     <asp:Label ID="lblValorDolar" runat="server" />
     <asp:Label ID="lblTotalDolares" runat="server" />
-    <asp:Button ID="btnCFDI" runat="server" />
+    <asp:Button ID="btnCFDI" Text="CFDI" runat="server" />
     <input type="button" id="btnAudit" runat="server" />
     <input type="button" id="btnAuthorizeReject" runat="server" />
     <asp:Button ID="btnGoBackRU" runat="server" OnClick="btnGoBackRU_Click" Visible="false" />
     <asp:Button ID="btnSendNotification" runat="server" OnClick="btnSendNotification_Click" />
-    <asp:Button ID="btnOpenInvoice" runat="server" OnClick="btnOpenInvoice_Click" />
-    <asp:Button ID="btnPrePacking" runat="server" OnClick="btnPrePacking_Click" />
+    <asp:Button ID="btnOpenInvoice" Text="Open invoice" runat="server" OnClick="btnOpenInvoice_Click" />
+    <asp:Button ID="btnPrePacking" Text="Pre packing" runat="server" OnClick="btnPrePacking_Click" />
     <asp:Button ID="ButtonCancelInvoice" runat="server" OnClick="ButtonCancelInvoice_Click" />
-    <input type="button" id="btnInvoiceDetailsCC" runat="server" />
-    <asp:Button ID="btnDischargeManual" runat="server" OnClick="btnDischargeManual_Click" />
-    <asp:Button ID="btnMainx30" runat="server" />
-    <asp:Button ID="btnLinkInvoice" runat="server" />
-    <asp:Button ID="btnCopyInvoice" runat="server" OnClick="btnCopyInvoice_OnClick" />
-    <asp:Button ID="btnFirmarFactura" runat="server" OnClick="btnFirmarFactura_OnClick" />
-    <asp:Button ID="btnUpdateUUID" runat="server" />
+    <input type="button" id="btnInvoiceDetailsCC" value="Invoice details CC" runat="server" />
+    <asp:Button ID="btnDischargeManual" Text="Discharge manual" runat="server" OnClick="btnDischargeManual_Click" />
+    <asp:Button ID="btnMainx30" Text="Mainx 30" runat="server" />
+    <asp:Button ID="btnLinkInvoice" Text="Link invoice" runat="server" />
+    <asp:Button ID="btnCopyInvoice" Text="Copy invoice" runat="server" OnClick="btnCopyInvoice_OnClick" />
+    <asp:Button ID="btnFirmarFactura" Text="Firmar factura" runat="server" OnClick="btnFirmarFactura_OnClick" />
+    <asp:Button ID="btnUpdateUUID" Text="Update UUID" runat="server" />
     <dramflyo:Flyout ID="FlyoutLandedCost" runat="server" />
     <asp:UpdatePanel ID="UpdatePanelLandedCost" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <input type="radio" id="rdbLandedCostPerWeight" runat="server" />
     <input type="radio" id="rdbLandedCostPerCost" runat="server" />
-    <asp:Button ID="btnLandedCostReport" runat="server" />
+    <asp:Button ID="btnLandedCostReport" Text="Landed cost report" runat="server" />
     <dramflyo:Flyout ID="Flyout1" runat="server" />
     <asp:TextBox ID="txtComments" runat="server" />
     <asp:RequiredFieldValidator ID="vldTxtComents" runat="server" ControlToValidate="txtComments" ValidationGroup="Reject" />
     <asp:Button ID="btnAuthorize" runat="server" OnClick="btnAuthorize_Click" />
-    <asp:Button ID="btnReject" runat="server" OnClick="btnReject_Click" ValidationGroup="Reject" />
+    <asp:Button ID="btnReject" Text="Reject" runat="server" OnClick="btnReject_Click" ValidationGroup="Reject" />
     <dramflyo:Flyout ID="flyCreateOrder" runat="server" />
-    <asp:TextBox ID="txtNewOrderNumber" runat="server" />
+    New order number <asp:TextBox ID="txtNewOrderNumber" runat="server" />
     <asp:RequiredFieldValidator ID="vldNewOrderNumber" runat="server" ControlToValidate="txtNewOrderNumber" ValidationGroup="NewOrder" />
-    <asp:Button ID="btnAcceptNewOrder" runat="server" OnClick="btnAcceptNewOrder_Click" ValidationGroup="NewOrder" />
+    <asp:Button ID="btnAcceptNewOrder" Text="Accept new order" runat="server" OnClick="btnAcceptNewOrder_Click" ValidationGroup="NewOrder" />
     <dramwind:Dialog ID="dlgRechazo" runat="server" />
     <asp:Label ID="lblRejectMessage" runat="server" />
     <asp:Label ID="lblRejectComment" runat="server" />
@@ -487,14 +487,14 @@
     <asp:TextBox ID="txtAmountRetention" runat="server" />
     <asp:RequiredFieldValidator ID="rfvAmount" runat="server" ControlToValidate="txtAmountRetention" ValidationGroup="Retention" />
     <asp:CompareValidator ID="cvAmount" runat="server" ControlToValidate="txtAmountRetention" Operator="DataTypeCheck" Type="Double" ValidationGroup="Retention" />
-    <asp:Button ID="btnAddRetention" runat="server" ValidationGroup="Retention" />
+    <asp:Button ID="btnAddRetention" Text="Add retention" runat="server" ValidationGroup="Retention" />
     <table id="tblGridDetalle" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdRetentions" runat="server" AutoGenerateColumns="false" OnRowEditing="grdRetentions_RowEditing" OnRowCancelingEdit="grdRetentions_RowCancelingEdit" OnRowUpdating="grdRetentions_RowUpdating" OnRowDeleting="grdRetentions_RowDeleting" OnRowDataBound="grdRetentions_RowDataBound">
       <Columns>
         <asp:BoundField DataField="IdRetention" ReadOnly="true" />
         <asp:TemplateField>
           <ItemTemplate><%# Eval("RetentionName") %></ItemTemplate>
-          <EditItemTemplate><asp:DropDownList ID="ddlGrdRetention" runat="server" /></EditItemTemplate>
+          <EditItemTemplate>Grd retention <asp:DropDownList ID="ddlGrdRetention" runat="server" /></EditItemTemplate>
         </asp:TemplateField>
         <asp:TemplateField>
           <ItemTemplate><%# Eval("Amount") %></ItemTemplate>
@@ -519,65 +519,65 @@
     <dramwind:Dialog ID="dlgNoCoded" runat="server" />
     <obougrid:Grid ID="grdNoCoded" runat="server" OnRowBound="grdNoCoded_RowBound" />
     <obougrid:GridTemplate ID="DDL" runat="server" />
-    <asp:Button ID="btnApplyNoCoded" runat="server" OnClick="btnApplyNoCoded_Click" />
-    <input type="button" id="btnCancelNoCoded" runat="server" />
+    <asp:Button ID="btnApplyNoCoded" Text="Apply no coded" runat="server" OnClick="btnApplyNoCoded_Click" />
+    <input type="button" id="btnCancelNoCoded" value="Cancel no coded" runat="server" />
     <dramwind:Dialog ID="dlgInvoiceTemplate" runat="server" />
     <asp:Label ID="lblMessage" runat="server" />
     <asp:Label ID="lblInvoiceTemplatedlg" runat="server" />
     <asp:DropDownList ID="ddlInvoiceTemplatedlg" runat="server" DataTextField="TemplateName" DataValueField="IdInvoiceTemplate" />
-    <asp:Button ID="btnContinue" runat="server" OnClick="btnContinue_Click" />
+    <asp:Button ID="btnContinue" Text="Continue" runat="server" OnClick="btnContinue_Click" />
     <input type="button" id="Button1" runat="server" />
     <dramwind:Dialog ID="dlgCopyInvoice" runat="server" />
-    <asp:Button ID="btnCancelRedirectInvoiceCopy" runat="server" OnClick="btnCancelRedirectInvoiceCopy_OnClick" />
-    <asp:Button ID="btnContinueRedirectInvoiceCopy" runat="server" OnClick="btnContinueRedirectInvoiceCopy_OnClick" />
+    <asp:Button ID="btnCancelRedirectInvoiceCopy" Text="Cancel redirect invoice copy" runat="server" OnClick="btnCancelRedirectInvoiceCopy_OnClick" />
+    <asp:Button ID="btnContinueRedirectInvoiceCopy" Text="Continue redirect invoice copy" runat="server" OnClick="btnContinueRedirectInvoiceCopy_OnClick" />
     <dramwind:Dialog ID="dlgDischarges" runat="server" />
     <asp:GridView ID="grdDischarges" runat="server" AutoGenerateColumns="true" />
     <asp:GridView ID="grdNoDischarges" runat="server" AutoGenerateColumns="true" />
     <asp:Label ID="lblAlert" runat="server" />
-    <input type="button" id="btnAccept" runat="server" />
+    <input type="button" id="btnAccept" value="Accept" runat="server" />
     <asp:Button ID="btnAcceptRollac" runat="server" Visible="false" />
     <dramwind:Dialog ID="dlgFirmarFactura" runat="server" />
-    <asp:DropDownList ID="ddlCustomBrokerForRelatedInvoices" runat="server" />
+    Custom broker for related invoices <asp:DropDownList ID="ddlCustomBrokerForRelatedInvoices" runat="server" />
     <asp:RangeValidator ID="CompareValidatorCBForRelatedInvoices" runat="server" ControlToValidate="ddlCustomBrokerForRelatedInvoices" MinimumValue="0" MaximumValue="999999999" Type="Double" ValidationGroup="RelatedInvoices" />
-    <asp:DropDownList ID="ddlRFCFielForRelatedInvoices" runat="server" />
+    RFC fiel for related invoices <asp:DropDownList ID="ddlRFCFielForRelatedInvoices" runat="server" />
     <asp:RangeValidator ID="CompareValidatorRFCFielForRelatedInvoices" runat="server" ControlToValidate="ddlRFCFielForRelatedInvoices" MinimumValue="0" MaximumValue="999999999" Type="Double" ValidationGroup="RelatedInvoices" />
-    <asp:Button ID="btnCancelarFirma" runat="server" OnClick="btnCancelarFirma_OnClick" />
-    <asp:Button ID="btnContinuarFirma" runat="server" OnClick="btnContinuarFirma_OnClick" />
+    <asp:Button ID="btnCancelarFirma" Text="Cancelar firma" runat="server" OnClick="btnCancelarFirma_OnClick" />
+    <asp:Button ID="btnContinuarFirma" Text="Continuar firma" runat="server" OnClick="btnContinuarFirma_OnClick" />
     <asp:UpdatePanel ID="UdpLocationModify" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgEditLocationInfo" runat="server" />
     <asp:Label ID="lblRazonSocial" runat="server" />
-    <asp:TextBox ID="txtRazonSocial" runat="server" />
+    Razon social <asp:TextBox ID="txtRazonSocial" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator4" runat="server" ControlToValidate="txtRazonSocial" ValidationGroup="EditLocation" />
     <asp:Label ID="lblRFC" runat="server" />
-    <asp:TextBox ID="txtRFC" runat="server" />
+    RFC <asp:TextBox ID="txtRFC" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator3" runat="server" ControlToValidate="txtRFC" ValidationGroup="EditLocation" />
     <table><tr id="trEditarDireccion" runat="server"><td></td></tr></table>
     <asp:Label ID="lblAddress" runat="server" />
-    <asp:TextBox ID="txtAddress" runat="server" />
+    Address <asp:TextBox ID="txtAddress" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator2" runat="server" ControlToValidate="txtAddress" ValidationGroup="EditLocation" />
     <table><tr id="trEditarStreet" runat="server"><td></td></tr></table>
     <asp:Label ID="lblEditarStreet" runat="server" />
-    <asp:TextBox ID="txtEditarStreet" runat="server" />
+    Editar street <asp:TextBox ID="txtEditarStreet" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtEditarStreet" ValidationGroup="EditLocation" />
     <table><tr id="trEditarExtNumber" runat="server"><td></td></tr></table>
     <asp:Label ID="lblEditarExtNumber" runat="server" />
-    <asp:TextBox ID="txtEditarExtNumber" runat="server" />
+    Editar ext number <asp:TextBox ID="txtEditarExtNumber" runat="server" />
     <table><tr id="trEditarIntNumber" runat="server"><td></td></tr></table>
     <asp:Label ID="lblEditarIntNumber" runat="server" />
-    <asp:TextBox ID="txtEditarIntNumber" runat="server" />
+    Editar int number <asp:TextBox ID="txtEditarIntNumber" runat="server" />
     <table><tr id="trEditarNeighborhood" runat="server"><td></td></tr></table>
     <asp:Label ID="lblEditarNeighborhood" runat="server" />
-    <asp:TextBox ID="txtEditarNeighborhood" runat="server" />
+    Editar neighborhood <asp:TextBox ID="txtEditarNeighborhood" runat="server" />
     <asp:Label ID="lblCountry" runat="server" />
-    <asp:DropDownList ID="dropCountry" runat="server" OnSelectedIndexChanged="dropCountry_SelectedIndexChanged" />
+    Country <asp:DropDownList ID="dropCountry" runat="server" OnSelectedIndexChanged="dropCountry_SelectedIndexChanged" />
     <asp:CompareValidator ID="rfvCountry" runat="server" ControlToValidate="dropCountry" Operator="NotEqual" ValueToCompare="-1" ValidationGroup="EditLocation" />
     <asp:Label ID="lblState" runat="server" />
-    <asp:DropDownList ID="dropState" runat="server" OnSelectedIndexChanged="dropState_SelectedIndexChanged" />
+    State <asp:DropDownList ID="dropState" runat="server" OnSelectedIndexChanged="dropState_SelectedIndexChanged" />
     <asp:Label ID="lblCity" runat="server" />
-    <asp:DropDownList ID="dropCity" runat="server" />
+    City <asp:DropDownList ID="dropCity" runat="server" />
     <asp:Label ID="lblCP" runat="server" />
-    <asp:TextBox ID="txtCP" runat="server" />
-    <asp:Button ID="btnCloseDialog" runat="server" />
+    CP <asp:TextBox ID="txtCP" runat="server" />
+    <asp:Button ID="btnCloseDialog" Text="Close dialog" runat="server" />
     <dramflyo:Flyout ID="flyOrder" runat="server" />
     <dramflyo:Flyout ID="flyReception" runat="server" />
     <dramflyo:Flyout ID="Flyout" runat="server" />

@@ -2,7 +2,7 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="sm" runat="server" />
     <asp:UpdatePanel ID="upGeneral" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <input type="button" id="btnClose" runat="server" />
+    <input type="button" id="btnClose" value="Close" runat="server" />
     <asp:GridView ID="grdOrdersService" runat="server" AutoGenerateColumns="false">
       <Columns>
         <asp:TemplateField><ItemTemplate><asp:CheckBox ID="cbSelect" runat="server" />
@@ -13,5 +13,5 @@
         <asp:BoundField DataField="Cost" />
       </Columns>
     </asp:GridView>
-    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
 </asp:Content>

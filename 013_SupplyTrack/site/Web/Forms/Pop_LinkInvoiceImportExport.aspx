@@ -4,7 +4,7 @@
 <%-- Pop_LinkInvoiceImportExport (module 10): links invoices to a pedimento (opened from Prepedimento). --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
-    <input type="button" id="btnCerrar" runat="server" />
+    <input type="button" id="btnCerrar" value="Cerrar" runat="server" />
     <asp:UpdatePanel ID="udp" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:GridView ID="grdUnlinkedItems" runat="server" AutoGenerateColumns="false">
         <Columns>
@@ -16,16 +16,16 @@
             <asp:BoundField DataField="Item" />
             <asp:TemplateField>
                 <HeaderTemplate><asp:DropDownList ID="ddlGrdHeaderSec" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlGrdHeaderSec_OnSelectedIndexChanged" /></HeaderTemplate>
-                <ItemTemplate><asp:DropDownList ID="ddlGrdSec" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlGrdSec_OnSelectedIndexChanged" /></ItemTemplate>
+                <ItemTemplate>Grd sec <asp:DropDownList ID="ddlGrdSec" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlGrdSec_OnSelectedIndexChanged" /></ItemTemplate>
             </asp:TemplateField>
             <asp:BoundField DataField="Sec" />
-            <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkUnLink" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate>Un link <asp:CheckBox ID="chkUnLink" runat="server" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblMessage" runat="server" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
-    <asp:Button ID="btnAplicarLiga" runat="server" OnClick="btnAplicarLiga_Click" />
+    <asp:Button ID="btnAplicarLiga" Text="Aplicar liga" runat="server" OnClick="btnAplicarLiga_Click" />
     <asp:Label ID="lblEror" runat="server" />
-    <asp:Button ID="btnUnLink" runat="server" OnClick="btnUnLink_Click" />
+    <asp:Button ID="btnUnLink" Text="Un link" runat="server" OnClick="btnUnLink_Click" />
     <asp:Label ID="lblModifiedWarning" runat="server" />
     <asp:HiddenField ID="hdnSelectedIdDetallePrepedimento" runat="server" />
     <asp:UpdatePanel ID="udpSelectDescriptions" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -38,8 +38,8 @@
             <asp:Repeater ID="Repeater2" runat="server" />
         </ItemTemplate>
     </asp:Repeater>
-    <asp:Button ID="btnAplicarDiferentesDescripciones" runat="server" OnClick="btnAplicarDiferentesDescripciones_OnClick" />
-    <asp:Button ID="btnCancelarDiferentesDescripciones" runat="server" OnClick="btnCancelarDiferentesDescripciones_OnClick" />
+    <asp:Button ID="btnAplicarDiferentesDescripciones" Text="Aplicar diferentes descripciones" runat="server" OnClick="btnAplicarDiferentesDescripciones_OnClick" />
+    <asp:Button ID="btnCancelarDiferentesDescripciones" Text="Cancelar diferentes descripciones" runat="server" OnClick="btnCancelarDiferentesDescripciones_OnClick" />
     <uc:ModalProgress ID="ModalProgress" runat="server" />
     <dramwind:Dialog ID="dlgAvailableItems" runat="server" />
     <asp:GridView ID="grdAvailableItemsToLink" runat="server" AutoGenerateColumns="false" OnRowCreated="grdAvailableItemsToLink_OnRowCreated">
@@ -50,6 +50,6 @@
             <asp:BoundField DataField="DescripcionPartida" />
         </Columns>
     </asp:GridView>
-    <asp:Button ID="btnLink" runat="server" OnClick="btnLink_Click" />
-    <asp:Button ID="btnCancel" runat="server" />
+    <asp:Button ID="btnLink" Text="Link" runat="server" OnClick="btnLink_Click" />
+    <asp:Button ID="btnCancel" Text="Cancel" runat="server" />
 </asp:Content>

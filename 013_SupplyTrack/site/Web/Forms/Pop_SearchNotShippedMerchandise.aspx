@@ -4,7 +4,7 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:UpdatePanel ID="udpSearchParams" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="lblTitle" runat="server"></div>
-    <input type="button" id="btnClose" runat="server" />
+    <input type="button" id="btnClose" value="Close" runat="server" />
     <asp:HiddenField ID="idDocumentoTransporte" runat="server" />
     <asp:HiddenField ID="idPackingList" runat="server" />
     <asp:HiddenField ID="idCargoRelease" runat="server" />
@@ -12,61 +12,61 @@
     <asp:Label ID="lblEntity" runat="server" />
     <asp:Label ID="lblEntityData" runat="server" />
     <asp:Label ID="lblCargoReleaseNumber" runat="server" />
-    <asp:TextBox ID="txtCargoReleaseNumber" runat="server" />
+    Cargo release number <asp:TextBox ID="txtCargoReleaseNumber" runat="server" />
     <asp:Label ID="lblPart" runat="server" />
-    <asp:TextBox ID="txtPart" runat="server" />
-    <asp:Button ID="btnPartNumber" runat="server" />
-    <input type="button" id="btnSearchPartNumber" runat="server" />
+    Part <asp:TextBox ID="txtPart" runat="server" />
+    <asp:Button ID="btnPartNumber" Text="Part number" runat="server" />
+    <input type="button" id="btnSearchPartNumber" value="Search part number" runat="server" />
     <asp:HiddenField ID="hdnPart" runat="server" />
     <asp:Label ID="lblPartDescription" runat="server" />
     <asp:Label ID="lblCompanyName" runat="server" />
     <asp:Label ID="lblCompanyNameData" runat="server" />
     <asp:Label ID="lblPRONumber" runat="server" />
-    <asp:TextBox ID="txtPRONumber" runat="server" />
+    PRO number <asp:TextBox ID="txtPRONumber" runat="server" />
     <asp:Label ID="lblModel" runat="server" />
-    <asp:TextBox ID="txtModel" runat="server" />
-    <asp:Button ID="btnModel" runat="server" OnClick="btnModel_Click" />
-    <input type="button" id="btnSearchModel" runat="server" />
+    Model <asp:TextBox ID="txtModel" runat="server" />
+    <asp:Button ID="btnModel" Text="Model" runat="server" OnClick="btnModel_Click" />
+    <input type="button" id="btnSearchModel" value="Search model" runat="server" />
     <asp:HiddenField ID="hdnModel" runat="server" />
     <asp:Label ID="lblModelDescription" runat="server" />
     <asp:Label ID="lblLocationNumber" runat="server" />
-    <asp:TextBox ID="txtLocationNumber" runat="server" />
-    <asp:Button ID="btnLocationNumber" runat="server" OnClick="btnLocationNumber_Click" />
-    <input type="button" id="btnSearchLocationNumber1" runat="server" />
+    Location number <asp:TextBox ID="txtLocationNumber" runat="server" />
+    <asp:Button ID="btnLocationNumber" Text="Location number" runat="server" OnClick="btnLocationNumber_Click" />
+    <input type="button" id="btnSearchLocationNumber1" value="Search location number 1" runat="server" />
     <asp:HiddenField ID="hdnLocationNumber" runat="server" />
     <asp:Label ID="lblTrackingNumber" runat="server" />
-    <asp:TextBox ID="txtTrackingNumber" runat="server" />
+    Tracking number <asp:TextBox ID="txtTrackingNumber" runat="server" />
     <asp:Label ID="lblCarrier" runat="server" />
-    <asp:TextBox ID="txtCarrier" runat="server" />
-    <asp:Button ID="btnCarrier" runat="server" />
-    <input type="button" id="btnSearchCarrier" runat="server" />
+    Carrier <asp:TextBox ID="txtCarrier" runat="server" />
+    <asp:Button ID="btnCarrier" Text="Carrier" runat="server" />
+    <input type="button" id="btnSearchCarrier" value="Search carrier" runat="server" />
     <asp:HiddenField ID="hdnCarrier" runat="server" />
     <asp:Label ID="lblCarrierDescription" runat="server" />
     <asp:Label ID="lblType" runat="server" />
     <asp:Label ID="lblTypeData" runat="server" />
     <asp:Label ID="lblEquipment" runat="server" />
-    <asp:TextBox ID="txtEquipment" runat="server" />
+    Equipment <asp:TextBox ID="txtEquipment" runat="server" />
     <asp:Label ID="lblSupplier" runat="server" />
-    <asp:TextBox ID="txtSupplier" runat="server" />
-    <asp:Button ID="btnSupplier" runat="server" OnClick="btnSupplier_Click" />
-    <input type="button" id="btnSearchSupplier" runat="server" />
+    Supplier <asp:TextBox ID="txtSupplier" runat="server" />
+    <asp:Button ID="btnSupplier" Text="Supplier" runat="server" OnClick="btnSupplier_Click" />
+    <input type="button" id="btnSearchSupplier" value="Search supplier" runat="server" />
     <asp:HiddenField ID="hdnSupplier" runat="server" />
     <asp:Label ID="lblSupplierDescription" runat="server" />
     <asp:Label ID="lblAdress" runat="server" />
     <asp:Label ID="lblAdressData" runat="server" />
     <asp:Label ID="lblOrder" runat="server" />
-    <asp:TextBox ID="txtOrder" runat="server" />
+    Order <asp:TextBox ID="txtOrder" runat="server" />
     <asp:Label ID="lblCustomer" runat="server" />
-    <asp:TextBox ID="txtCustomer" runat="server" />
-    <asp:Button ID="btnCustomer" runat="server" OnClick="btnCustomer_Click" />
-    <input type="button" id="btnSearchCustomer" runat="server" />
+    Customer <asp:TextBox ID="txtCustomer" runat="server" />
+    <asp:Button ID="btnCustomer" Text="Customer" runat="server" OnClick="btnCustomer_Click" />
+    <input type="button" id="btnSearchCustomer" value="Search customer" runat="server" />
     <asp:HiddenField ID="hdnCustomer" runat="server" />
     <asp:Label ID="lblCustomerDescription" runat="server" />
     <asp:Label ID="lblCity" runat="server" />
     <asp:Label ID="lblCityData" runat="server" />
-    <asp:TextBox ID="txtReleaseNumber" runat="server" />
+    Release number <asp:TextBox ID="txtReleaseNumber" runat="server" />
     <asp:Label ID="lblInvoice" runat="server" />
-    <asp:TextBox ID="txtInvoice" runat="server" />
+    Invoice <asp:TextBox ID="txtInvoice" runat="server" />
     <asp:Label ID="lblState" runat="server" />
     <asp:Label ID="lblStateData" runat="server" />
     <asp:Label ID="lblCountry" runat="server" />
@@ -74,18 +74,18 @@
     <asp:UpdatePanel ID="udpMessage" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblMessage" runat="server" />
     <asp:UpdatePanel ID="udpGrids" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
+    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
     <asp:Label ID="lblWithoutPackageTitle" runat="server" />
     <table id="CrossDockingTable" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdCrossDocking" runat="server" AutoGenerateColumns="false"><Columns><asp:BoundField DataField="CargoReleaseNumber" /><asp:BoundField DataField="PackingListNumber" /><asp:BoundField DataField="TrackingNumber" /><asp:BoundField DataField="CargoReleaseDate" /><asp:BoundField DataField="Destination" /><asp:BoundField DataField="EquipmentNumber" /><asp:BoundField DataField="TransportSupplier" /><asp:BoundField DataField="Pedimento" /><asp:BoundField DataField="BlMaster" /><asp:BoundField DataField="State" /><asp:TemplateField><ItemTemplate><asp:CheckBox ID="ckbAdd" runat="server" /><asp:Label ID="lblIdPackingList" runat="server" Text='<%# Eval("IdPackingList") %>' /><asp:Label ID="lblIdCargoRelease" runat="server" Text='<%# Eval("IdCargoRelease") %>' /></ItemTemplate></asp:TemplateField></Columns></asp:GridView>
     <table id="WithoutPackageTable" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdWithoutMerchandizeFC" runat="server" AutoGenerateColumns="false" OnPageIndexChanging="grdWithoutMerchandizeFC_PageIndexChanging"><Columns><asp:BoundField DataField="ReleaseNumber" /></Columns></asp:GridView>
-    <asp:GridView ID="grdWithoutMerchandize" runat="server" AutoGenerateColumns="false"><Columns><asp:BoundField DataField="ETA" /><asp:BoundField DataField="StorehouseName" /><asp:BoundField DataField="SupplierCustomer" /><asp:BoundField DataField="OrderNumber" /><asp:BoundField DataField="ReleaseNumber" /><asp:BoundField DataField="InvoiceNumber" /><asp:BoundField DataField="PartModelNumber" /><asp:BoundField DataField="PartModelDescription" /><asp:BoundField DataField="ItemNumber" /><asp:BoundField DataField="ReceivedQuantity" /><asp:BoundField DataField="PackageTypeName" /><asp:BoundField DataField="IdStatusWMS" /><asp:BoundField DataField="IdWMSLocation" /><asp:BoundField DataField="QuantityWithoutStorage" /><asp:TemplateField><ItemTemplate><asp:CheckBox ID="ckbAdd" runat="server" /><asp:TextBox ID="txtQuantity" runat="server" /><asp:Label ID="lblIdReceptionDetail" runat="server" Text='<%# Eval("IdReceptionDetail") %>' /><asp:Label ID="lblIdStorageWMS" runat="server" Text='<%# Eval("IdStorageWMS") %>' /><asp:Label ID="lblIdCargoReleaseDetail" runat="server" Text='<%# Eval("IdCargoReleaseDetail") %>' /></ItemTemplate></asp:TemplateField></Columns></asp:GridView>
+    <asp:GridView ID="grdWithoutMerchandize" runat="server" AutoGenerateColumns="false"><Columns><asp:BoundField DataField="ETA" /><asp:BoundField DataField="StorehouseName" /><asp:BoundField DataField="SupplierCustomer" /><asp:BoundField DataField="OrderNumber" /><asp:BoundField DataField="ReleaseNumber" /><asp:BoundField DataField="InvoiceNumber" /><asp:BoundField DataField="PartModelNumber" /><asp:BoundField DataField="PartModelDescription" /><asp:BoundField DataField="ItemNumber" /><asp:BoundField DataField="ReceivedQuantity" /><asp:BoundField DataField="PackageTypeName" /><asp:BoundField DataField="IdStatusWMS" /><asp:BoundField DataField="IdWMSLocation" /><asp:BoundField DataField="QuantityWithoutStorage" /><asp:TemplateField><ItemTemplate><asp:CheckBox ID="ckbAdd" runat="server" />Quantity <asp:TextBox ID="txtQuantity" runat="server" /><asp:Label ID="lblIdReceptionDetail" runat="server" Text='<%# Eval("IdReceptionDetail") %>' /><asp:Label ID="lblIdStorageWMS" runat="server" Text='<%# Eval("IdStorageWMS") %>' /><asp:Label ID="lblIdCargoReleaseDetail" runat="server" Text='<%# Eval("IdCargoReleaseDetail") %>' /></ItemTemplate></asp:TemplateField></Columns></asp:GridView>
     <asp:Label ID="lblPackagesTitle" runat="server" />
     <table id="PackagesTable" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdPackagesFC" runat="server" AutoGenerateColumns="false" OnPageIndexChanging="grdPackagesFC_PageIndexChanging"><Columns><asp:BoundField DataField="IdCargoRelease" /></Columns></asp:GridView>
-    <asp:GridView ID="grdPackages" runat="server" AutoGenerateColumns="false" OnRowCommand="grdPackages_RowCommand"><Columns><asp:BoundField DataField="IdReception" /><asp:BoundField DataField="IdDestinationLocation" /><asp:BoundField DataField="Quantity" /><asp:BoundField DataField="Identifier" /><asp:BoundField DataField="IdPackageType" /><asp:BoundField DataField="SerialNumber" /><asp:BoundField DataField="IdStatusWMS" /><asp:BoundField DataField="PackageQuantity" /><asp:TemplateField><ItemTemplate><asp:CheckBox ID="ckbAdd" runat="server" /><asp:TextBox ID="txtQuantity" runat="server" /><asp:Label ID="lblIdBLPackage" runat="server" Text='<%# Eval("IdBLPackage") %>' /><asp:Label ID="lblIdWMSLocation" runat="server" Text='<%# Eval("IdWMSLocation") %>' /><asp:Label ID="lblIdCargoRelease" runat="server" Text='<%# Eval("IdCargoRelease") %>' /><asp:Label ID="lblIdDestinationLocation" runat="server" Text='<%# Eval("IdDestinationLocation") %>' /><asp:Label ID="lblIdStatusWMS" runat="server" Text='<%# Eval("IdStatusWMS") %>' /></ItemTemplate></asp:TemplateField></Columns></asp:GridView>
-    <asp:Button ID="btnAdd" runat="server" OnClick="btnAdd_Click" />
+    <asp:GridView ID="grdPackages" runat="server" AutoGenerateColumns="false" OnRowCommand="grdPackages_RowCommand"><Columns><asp:BoundField DataField="IdReception" /><asp:BoundField DataField="IdDestinationLocation" /><asp:BoundField DataField="Quantity" /><asp:BoundField DataField="Identifier" /><asp:BoundField DataField="IdPackageType" /><asp:BoundField DataField="SerialNumber" /><asp:BoundField DataField="IdStatusWMS" /><asp:BoundField DataField="PackageQuantity" /><asp:TemplateField><ItemTemplate><asp:CheckBox ID="ckbAdd" runat="server" />Quantity <asp:TextBox ID="txtQuantity" runat="server" /><asp:Label ID="lblIdBLPackage" runat="server" Text='<%# Eval("IdBLPackage") %>' /><asp:Label ID="lblIdWMSLocation" runat="server" Text='<%# Eval("IdWMSLocation") %>' /><asp:Label ID="lblIdCargoRelease" runat="server" Text='<%# Eval("IdCargoRelease") %>' /><asp:Label ID="lblIdDestinationLocation" runat="server" Text='<%# Eval("IdDestinationLocation") %>' /><asp:Label ID="lblIdStatusWMS" runat="server" Text='<%# Eval("IdStatusWMS") %>' /></ItemTemplate></asp:TemplateField></Columns></asp:GridView>
+    <asp:Button ID="btnAdd" Text="Add" runat="server" OnClick="btnAdd_Click" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
 </asp:Content>

@@ -11,14 +11,14 @@
     <asp:HiddenField ID="hdfPasswordCeic" runat="server" />
     <input type="hidden" id="hdnCleared" runat="server" />
     <asp:Label ID="lblTitle" runat="server" />
-    <asp:Button ID="btnNew" runat="server" OnClick="btnNew_OnClick" CausesValidation="false" />
-    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_OnClick" CausesValidation="false" />
+    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_OnClick" CausesValidation="false" />
+    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_OnClick" CausesValidation="false" />
     <table>
-        <tr><td><asp:Label ID="lblRFC" runat="server" AssociatedControlID="txtRFC" /></td>
+        <tr><td><asp:Label ID="lblRFC" Text="RFC" runat="server" AssociatedControlID="txtRFC" /></td>
             <td><asp:TextBox ID="txtRFC" runat="server" /><asp:RequiredFieldValidator ID="rfvRFC" runat="server" ControlToValidate="txtRFC" Text="*" /></td></tr>
-        <tr><td><asp:Label ID="lblName" runat="server" AssociatedControlID="txtName" /></td>
+        <tr><td><asp:Label ID="lblName" Text="Name" runat="server" AssociatedControlID="txtName" /></td>
             <td><asp:TextBox ID="txtName" runat="server" /><asp:RequiredFieldValidator ID="rfvName" runat="server" ControlToValidate="txtName" Text="*" /></td></tr>
-        <tr><td><asp:Label ID="lblPrivateKey" runat="server" /></td>
+        <tr><td><asp:Label ID="lblPrivateKey" Text="Upload key file" runat="server" /></td>
             <td><asp:FileUpload ID="UploadKeyFile" runat="server" />
                 <asp:RegularExpressionValidator ID="RegularExpressionValidator1" runat="server" ControlToValidate="UploadKeyFile" ValidationExpression="^.+\.(key|KEY)$" Text="*" />
                 <asp:RequiredFieldValidator ID="rfvKeyFile" runat="server" ControlToValidate="UploadKeyFile" Text="*" />
@@ -30,16 +30,16 @@
                 <asp:Label ID="lblCertificateFile" runat="server" /><asp:Label ID="lblVCertificateFile" runat="server" /></td></tr>
         <tr><td><asp:Label ID="lblPasswordFIEL" runat="server" AssociatedControlID="txtPasswordFIEL" /></td>
             <td><asp:TextBox ID="txtPasswordFIEL" runat="server" TextMode="Password" /><asp:RequiredFieldValidator ID="rfvPasswordFIEL" runat="server" ControlToValidate="txtPasswordFIEL" Text="*" /></td></tr>
-        <tr><td><asp:Label ID="lblPasswordWS" runat="server" AssociatedControlID="txtPasswordWS" /></td>
+        <tr><td><asp:Label ID="lblPasswordWS" Text="Password WS" runat="server" AssociatedControlID="txtPasswordWS" /></td>
             <td><asp:TextBox ID="txtPasswordWS" runat="server" TextMode="Password" /><asp:RequiredFieldValidator ID="rfvPasswordWS" runat="server" ControlToValidate="txtPasswordWS" Text="*" /></td></tr>
-        <tr><td><asp:Label ID="lblActive" runat="server" AssociatedControlID="chkActive" /></td><td><asp:CheckBox ID="chkActive" runat="server" Checked="true" /></td></tr>
+        <tr><td><asp:Label ID="lblActive" Text="Active" runat="server" AssociatedControlID="chkActive" /></td><td><asp:CheckBox ID="chkActive" runat="server" Checked="true" /></td></tr>
         <tr><td><asp:Label ID="lblRFCsConsulta" runat="server" /></td>
             <td><asp:UpdatePanel ID="udpRFCsConsulta" runat="server"><ContentTemplate>
-                <asp:Button ID="btnRFCsConsulta" runat="server" CausesValidation="false" OnClientClick="return false;" />
+                <asp:Button ID="btnRFCsConsulta" Text="RF cs consulta" runat="server" CausesValidation="false" OnClientClick="return false;" />
             </ContentTemplate></asp:UpdatePanel></td></tr>
     </table>
     <asp:Label ID="lblError" runat="server" />
-    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_OnClick" />
+    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_OnClick" />
     <table><tr id="Tr1" runat="server"><td>
         <asp:GridView ID="grdResult" runat="server" AutoGenerateColumns="false" DataKeyNames="IdFIELXUser"
             OnSelectedIndexChanged="grdResult_SelectedIndexChanged" OnRowDeleting="grdResult_OnRowDeleting">
@@ -65,10 +65,10 @@
                     </asp:TemplateField>
                     <asp:TemplateField>
                         <ItemTemplate><%# Eval("Nombre") %></ItemTemplate>
-                        <FooterTemplate><asp:TextBox ID="txtdlggrdNombre" runat="server" /></FooterTemplate>
+                        <FooterTemplate>Txtdlggrd nombre <asp:TextBox ID="txtdlggrdNombre" runat="server" /></FooterTemplate>
                     </asp:TemplateField>
                     <asp:TemplateField>
-                        <FooterTemplate><asp:DropDownList ID="ddldlgRFCsTipoFigura" runat="server" /></FooterTemplate>
+                        <FooterTemplate>Ddldlg RF cs tipo figura <asp:DropDownList ID="ddldlgRFCsTipoFigura" runat="server" /></FooterTemplate>
                     </asp:TemplateField>
                     <asp:TemplateField>
                         <ItemTemplate><asp:Button ID="btnDeleteRFCConsulta" runat="server" CommandName="Delete" CausesValidation="false" Text="&#10007;" /></ItemTemplate>

@@ -23,17 +23,17 @@
     <asp:HiddenField ID="hdnReleaseDetails" runat="server" />
     <asp:HiddenField ID="hdnHabilitarCamposCOVE" runat="server" />
     <div id="lblTitulo" runat="server"></div>
-    <asp:Button ID="btnNew" runat="server" CausesValidation="false" OnClick="btnNew_Click" />
-    <input type="button" id="btnSearch" runat="server" />
-    <input type="button" id="btnPrint" runat="server" />
-    <asp:Button ID="btnSameInvoiceNew" runat="server" OnClick="btnSameInvoiceNew_Click" />
-    <input type="button" id="btnCreateOrder" runat="server" />
-    <input type="button" id="btnCarrierDocumentNew" runat="server" />
-    <input type="button" id="btnCarrierDocumentExist" runat="server" />
-    <asp:Button ID="ButtonGenerateInvoiceFromCanceled" runat="server" OnClick="ButtonGenerateInvoiceFromCanceled_Click" />
-    <input type="button" id="btnLandedCost" runat="server" />
-    <asp:Button ID="btnEventManagement" runat="server" />
-    <asp:Button ID="btnSCMInvoice" runat="server" />
+    <asp:Button ID="btnNew" Text="New" runat="server" CausesValidation="false" OnClick="btnNew_Click" />
+    <input type="button" id="btnSearch" value="Search" runat="server" />
+    <input type="button" id="btnPrint" value="Print" runat="server" />
+    <asp:Button ID="btnSameInvoiceNew" Text="Same invoice new" runat="server" OnClick="btnSameInvoiceNew_Click" />
+    <input type="button" id="btnCreateOrder" value="Create order" runat="server" />
+    <input type="button" id="btnCarrierDocumentNew" value="Carrier document new" runat="server" />
+    <input type="button" id="btnCarrierDocumentExist" value="Carrier document exist" runat="server" />
+    <asp:Button ID="ButtonGenerateInvoiceFromCanceled" Text="Generate invoice from canceled" runat="server" OnClick="ButtonGenerateInvoiceFromCanceled_Click" />
+    <input type="button" id="btnLandedCost" value="Landed cost" runat="server" />
+    <asp:Button ID="btnEventManagement" Text="Event management" runat="server" />
+    <asp:Button ID="btnSCMInvoice" Text="SCM invoice" runat="server" />
     <ajax:HoverMenuExtender ID="hmeSCMInvoice" runat="server" />
     <asp:Panel ID="pnlSCMInvoice" runat="server" />
     <asp:GridView ID="grdSCMInvoice" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdSCMInvoice_RowDataBound">
@@ -43,7 +43,7 @@
         <asp:BoundField DataField="Total" />
       </Columns>
     </asp:GridView>
-    <input type="button" id="btnClose" runat="server" />
+    <input type="button" id="btnClose" value="Close" runat="server" />
     <table><tr><td id="tdException" runat="server"></td></tr></table>
     <uc:ManualException ID="exception" runat="server" />
     <asp:Image ID="imgWarningCurrencyPurchase" runat="server" />
@@ -65,11 +65,11 @@
     <div id="lblInvoiceStatusHeaderData" runat="server"></div>
     <asp:Label ID="lblHeaderInfo" runat="server" />
     <asp:UpdatePanel ID="udpGeneral" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="ButtonLastInvoice" runat="server" CausesValidation="false" OnClick="ButtonLastInvoice_Click" />
-    <asp:Button ID="btnReload" runat="server" CausesValidation="false" OnClick="btnReload_Click" />
+    <asp:Button ID="ButtonLastInvoice" Text="Last invoice" runat="server" CausesValidation="false" OnClick="ButtonLastInvoice_Click" />
+    <asp:Button ID="btnReload" Text="Reload" runat="server" CausesValidation="false" OnClick="btnReload_Click" />
     <asp:Label ID="lblHeaderMessagesInvoiceData" runat="server" />
     <asp:Label ID="lblMessages" runat="server" />
-    <input type="button" id="btnPendingSerialNumbers" runat="server" />
+    <input type="button" id="btnPendingSerialNumbers" value="Pending serial numbers" runat="server" />
     <div id="divAuthorized" runat="server"></div>
     <div id="divReject" runat="server"></div>
     <asp:RadioButton ID="rdbFiscalInvoice" runat="server" />
@@ -80,7 +80,7 @@
     <asp:DropDownList ID="ddlInvoiceTemplate" runat="server" DataTextField="TemplateName" DataValueField="IdInvoiceTemplate" />
     <asp:HiddenField ID="hdnIdInvoiceTemplate" runat="server" Value="-1" />
     <asp:Label ID="lblSerie" runat="server" />
-    <asp:TextBox ID="txtSerie" runat="server" />
+    Serie <asp:TextBox ID="txtSerie" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ValidationGroup="Other" ControlToValidate="txtCurrencyFactor" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidator1" runat="server" ValidationGroup="Other" ControlToValidate="txtNumeroExportadorAutorizado" ValidationExpression=".*" />
     <asp:Label ID="lblFechaLiberacion" runat="server" />
@@ -91,7 +91,7 @@
     <asp:Label ID="lblFolioConfiguration" runat="server" />
     <asp:RequiredFieldValidator ID="requiredtxtInvoiceNumber" runat="server" ValidationGroup="Invoice" ControlToValidate="txtInvoiceNumber" />
     <asp:RegularExpressionValidator ID="revInvoiceNumber" runat="server" ValidationGroup="Invoice" ControlToValidate="txtInvoiceNumber" ValidationExpression=".*" />
-    <asp:CheckBox ID="chkAutogenerate" runat="server" />
+    Autogenerate <asp:CheckBox ID="chkAutogenerate" runat="server" />
     <asp:Label ID="lblReInvoiceNumber" runat="server" />
     <asp:Label ID="lblInvoiceType" runat="server" />
     <asp:DropDownList ID="ddlInvoiceType" runat="server" />
@@ -102,7 +102,7 @@
     <asp:Label ID="lblTemporaryNumber" runat="server" />
     <uc:SupplyTrackInvoiceUUID ID="txtUUID" runat="server" />
     <asp:Image ID="imgWarningUUID" runat="server" />
-    <asp:TextBox ID="txtInvoiceDate" runat="server" />
+    Invoice date <asp:TextBox ID="txtInvoiceDate" runat="server" />
     <dramcale:Calendar ID="dteInvoice" runat="server" DatePickerMode="true" TextBoxId="txtInvoiceDate" OnDateChanged="dteInvoice_DateChanged1" />
     <asp:RequiredFieldValidator ID="vldRequieredInvoiceDate" runat="server" ValidationGroup="Invoice" ControlToValidate="txtInvoiceDate" />
     <ajax:MaskedEditExtender ID="mskInvoiceDate" runat="server" TargetControlID="txtInvoiceDate" Mask="99/99/9999" MaskType="Date" />
@@ -111,41 +111,41 @@
     <asp:TextBox ID="txtControlNumber" runat="server" />
     <asp:Label ID="lblDeliveryNumber" runat="server" />
     <asp:Label ID="lblRefServicioAlmacen" runat="server" />
-    <asp:TextBox ID="txtDeliveryNumber" runat="server" />
-    <asp:TextBox ID="txtRefServicioAlmacen" runat="server" />
+    Delivery number <asp:TextBox ID="txtDeliveryNumber" runat="server" />
+    Ref servicio almacen <asp:TextBox ID="txtRefServicioAlmacen" runat="server" />
     <table><tr id="trTransitControl" runat="server"><td></td></tr></table>
-    <asp:TextBox ID="txtTransitControl" runat="server" />
+    Transit control <asp:TextBox ID="txtTransitControl" runat="server" />
     <asp:Label ID="lbleDocument" runat="server" />
-    <asp:TextBox ID="txteDocument" runat="server" />
+    Txte document <asp:TextBox ID="txteDocument" runat="server" />
     <asp:HyperLink ID="hlkVUCEM" runat="server" />
     <table><tr id="trNumeroAuditoria" runat="server"><td></td></tr></table>
     <asp:Label ID="lblNumeroAuditoria" runat="server" />
-    <asp:TextBox ID="txbNumeroAuditoria" runat="server" />
+    Numero auditoria <asp:TextBox ID="txbNumeroAuditoria" runat="server" />
     <asp:RegularExpressionValidator ID="revNumeroAuditoria" runat="server" ValidationGroup="Other" ControlToValidate="txbNumeroAuditoria" ValidationExpression=".*" />
     <table><tr id="tr1" runat="server"><td></td></tr></table>
     <asp:Label ID="lblFungeCertificadoOrigen" runat="server" />
-    <asp:CheckBox ID="chkFungeCertificadoOrigen" runat="server" />
+    Funge certificado origen <asp:CheckBox ID="chkFungeCertificadoOrigen" runat="server" />
     <asp:Label ID="lblNumeroExportadorAutorizado" runat="server" />
-    <asp:TextBox ID="txtNumeroExportadorAutorizado" runat="server" />
+    Numero exportador autorizado <asp:TextBox ID="txtNumeroExportadorAutorizado" runat="server" />
     <asp:HiddenField ID="hdnSupplierLocationId" runat="server" />
     <asp:HiddenField ID="hdnSupplierId" runat="server" />
     <asp:HiddenField ID="hdnCustomerLocationId" runat="server" />
     <asp:HiddenField ID="hdnCustomerId" runat="server" />
-    <asp:TextBox ID="txtSupplierLocation" runat="server" />
+    Supplier location <asp:TextBox ID="txtSupplierLocation" runat="server" />
     <asp:HiddenField ID="hdnSupplierLocationNumber" runat="server" />
     <asp:HiddenField ID="hdnIdContract" runat="server" />
-    <asp:Button ID="btnValidateSupplierLocation" runat="server" CausesValidation="false" OnClick="btnValidateSupplierLocation_Click" />
-    <input type="button" id="btnOpenSearchSupplierLocation" runat="server" />
-    <asp:Button ID="btnEditSupplierLocation" runat="server" CausesValidation="false" />
+    <asp:Button ID="btnValidateSupplierLocation" Text="Validate supplier location" runat="server" CausesValidation="false" OnClick="btnValidateSupplierLocation_Click" />
+    <input type="button" id="btnOpenSearchSupplierLocation" value="Open search supplier location" runat="server" />
+    <asp:Button ID="btnEditSupplierLocation" Text="Edit supplier location" runat="server" CausesValidation="false" />
     <asp:Button ID="btnDeleteSupplier" runat="server" CausesValidation="false" />
     <asp:RequiredFieldValidator ID="rfvSupplierLocation" runat="server" ValidationGroup="Invoice" ControlToValidate="txtSupplierLocation" />
-    <asp:TextBox ID="txtCustomerLocation" runat="server" />
+    Customer location <asp:TextBox ID="txtCustomerLocation" runat="server" />
     <asp:HiddenField ID="hdnCustomerLocationNumber" runat="server" />
     <asp:HiddenField ID="hdnInvoiceId" runat="server" />
     <asp:HiddenField ID="hdnIdTipoMaterial" runat="server" />
     <asp:HiddenField ID="hdnInvoiceType" runat="server" />
     <asp:HiddenField ID="hdnIdInvoiceForRedirect" runat="server" Value="-1" />
-    <asp:Button ID="btnValidateCustomerLocation" runat="server" CausesValidation="false" OnClick="btnValidateCustomerLocation_Click1" />
+    <asp:Button ID="btnValidateCustomerLocation" Text="Validate customer location" runat="server" CausesValidation="false" OnClick="btnValidateCustomerLocation_Click1" />
     <input type="button" id="btnOpenSearchCustomerLocation" runat="server" value="..." onclick="OpenWindowSearchCustomerLocation()" />
     <asp:RequiredFieldValidator ID="rfvCustomerLocation" runat="server" ValidationGroup="Invoice" ControlToValidate="txtCustomerLocation" />
     <asp:Label ID="lblInfoSupplierEntityNumber" runat="server" />
@@ -207,8 +207,8 @@
     <table><tr id="trBehalfTo" runat="server"><td></td></tr></table>
     <asp:TextBox ID="txtAutoBehalfCompany" runat="server" />
     <asp:HiddenField ID="hdnIdCompanyShipper" runat="server" Value="-1" />
-    <asp:Button ID="btnEditCompanyShipperLocation" runat="server" CausesValidation="false" />
-    <asp:TextBox ID="txtAutoDeliverTo" runat="server" />
+    <asp:Button ID="btnEditCompanyShipperLocation" Text="Edit company shipper location" runat="server" CausesValidation="false" />
+    Auto deliver to <asp:TextBox ID="txtAutoDeliverTo" runat="server" />
     <asp:HiddenField ID="hdnDeliverTo" runat="server" Value="-1" />
     <asp:HiddenField ID="hdnDeliverToRazonSocial" runat="server" />
     <asp:HiddenField ID="hdnDeliverToTaxId" runat="server" />
@@ -247,11 +247,11 @@
     <asp:HiddenField ID="hdnDestinationLocationId" runat="server" />
     <asp:HiddenField ID="hdnDestinationId" runat="server" />
     <asp:Label ID="lblCarrierNumber" runat="server" />
-    <asp:TextBox ID="txtCarrierLocation" runat="server" />
+    Carrier location <asp:TextBox ID="txtCarrierLocation" runat="server" />
     <asp:HiddenField ID="hdnCarrierLocationNumber" runat="server" />
-    <asp:Button ID="btnValidateCarrier" runat="server" CausesValidation="false" OnClick="btnValidateCarrier_Click" />
-    <input type="button" id="btnOpenSearchCarrier" runat="server" />
-    <asp:Button ID="btnEditCarrierLocation" runat="server" CausesValidation="false" />
+    <asp:Button ID="btnValidateCarrier" Text="Validate carrier" runat="server" CausesValidation="false" OnClick="btnValidateCarrier_Click" />
+    <input type="button" id="btnOpenSearchCarrier" value="Open search carrier" runat="server" />
+    <asp:Button ID="btnEditCarrierLocation" Text="Edit carrier location" runat="server" CausesValidation="false" />
     <asp:HiddenField ID="hdnCarrierRazonSocial" runat="server" />
     <asp:HiddenField ID="hdnCarrierTaxId" runat="server" />
     <asp:HiddenField ID="hdnCarrierDireccion" runat="server" />
@@ -261,10 +261,10 @@
     <asp:HiddenField ID="hdnCarrierIdCiudad" runat="server" Value="-1" />
     <asp:HiddenField ID="hdnCarrierCiudad" runat="server" />
     <asp:HiddenField ID="hdnCarrierCodigoPostal" runat="server" />
-    <asp:TextBox ID="txtDestinationLocation" runat="server" />
+    Destination location <asp:TextBox ID="txtDestinationLocation" runat="server" />
     <asp:HiddenField ID="hdnDestinationLocationNumber" runat="server" />
-    <asp:Button ID="btnValidateDestination" runat="server" CausesValidation="false" OnClick="btnValidateDestination_Click1" />
-    <input type="button" id="btnSearchDestinationLocation" runat="server" />
+    <asp:Button ID="btnValidateDestination" Text="Validate destination" runat="server" CausesValidation="false" OnClick="btnValidateDestination_Click1" />
+    <input type="button" id="btnSearchDestinationLocation" value="Search destination location" runat="server" />
     <asp:RequiredFieldValidator ID="rfvDestinationLocation" runat="server" ValidationGroup="Invoice" ControlToValidate="txtDestinationLocation" />
     <asp:Label ID="lblCarrierName" runat="server" />
     <asp:Label ID="lblInfoCarrierName" runat="server" />
@@ -304,17 +304,17 @@
     <table id="tblOrderSelector" runat="server"><tr><td></td></tr></table>
     <asp:TextBox ID="txtOrder" runat="server" />
     <asp:HiddenField ID="hdnOrderId" runat="server" />
-    <asp:Button ID="btnValidateOrder" runat="server" CausesValidation="false" OnClick="btnValidateOrder_Click" />
-    <input type="button" id="btnOpenSearchOrder" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
+    <asp:Button ID="btnValidateOrder" Text="Validate order" runat="server" CausesValidation="false" OnClick="btnValidateOrder_Click" />
+    <input type="button" id="btnOpenSearchOrder" value="Open search order" runat="server" />
+    Auto comp buyer <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
     <webc:DropDownListEx ID="cmbCurrency" runat="server" OnSelectedIndexChanged="cmbCurrency_SelectedIndexChanged" />
-    <asp:Button ID="btnValidateCurrency" runat="server" CausesValidation="false" OnClick="btnValidateCurrency_Click" />
-    <input type="button" id="btnOpenSearchCurrency" runat="server" />
+    <asp:Button ID="btnValidateCurrency" Text="Validate currency" runat="server" CausesValidation="false" OnClick="btnValidateCurrency_Click" />
+    <input type="button" id="btnOpenSearchCurrency" value="Open search currency" runat="server" />
     <asp:CompareValidator ID="vldCurrency" runat="server" ValidationGroup="Invoice" ControlToValidate="cmbCurrency" Operator="NotEqual" ValueToCompare="-1" />
     <asp:Label ID="lblPaymentTerms" runat="server" />
     <webc:DropDownListEx ID="cmbPaymentTerms" runat="server" OnSelectedIndexChanged="cmbPaymentTerms_SelectedIndexChanged" />
-    <asp:Button ID="btnValidatePayment" runat="server" CausesValidation="false" OnClick="btnValidatePayment_Click" />
-    <input type="button" id="btnOpenSearchPayment" runat="server" />
+    <asp:Button ID="btnValidatePayment" Text="Validate payment" runat="server" CausesValidation="false" OnClick="btnValidatePayment_Click" />
+    <input type="button" id="btnOpenSearchPayment" value="Open search payment" runat="server" />
     <asp:CompareValidator ID="vldPaymentTerms" runat="server" ValidationGroup="Invoice" ControlToValidate="cmbPaymentTerms" Operator="NotEqual" ValueToCompare="-1" />
     <table><tr id="columnPaymentDate" runat="server"><td></td></tr></table>
     <asp:Label ID="lbPaymentD" runat="server" />
@@ -330,8 +330,8 @@
     <table><tr><td id="TDlblIcoterm" runat="server"></td></tr></table>
     <table id="tableIcoterm" runat="server"><tr><td></td></tr></table>
     <webc:DropDownListEx ID="cmbIncoterm" runat="server" />
-    <asp:Button ID="btnValidateIncoterm" runat="server" CausesValidation="false" OnClick="btnValidateIncoterm_Click" />
-    <input type="button" id="btnOpenSearchIncoterm" runat="server" />
+    <asp:Button ID="btnValidateIncoterm" Text="Validate incoterm" runat="server" CausesValidation="false" OnClick="btnValidateIncoterm_Click" />
+    <input type="button" id="btnOpenSearchIncoterm" value="Open search incoterm" runat="server" />
     <asp:CompareValidator ID="vldIncoterms" runat="server" ValidationGroup="Invoice" ControlToValidate="cmbIncoterm" Operator="NotEqual" ValueToCompare="-1" />
     <asp:Label ID="lblUSDExchangeRate" runat="server" />
     <asp:TextBox ID="txtCurrencyChange" runat="server" />
@@ -342,23 +342,23 @@
     <asp:Label ID="lblBank" runat="server" />
     <table id="tblBank" runat="server"><tr><td></td></tr></table>
     <webc:DropDownListEx ID="cmbBank" runat="server" />
-    <asp:Button ID="btnValidateBank" runat="server" CausesValidation="false" OnClick="btnValidateBank_Click" />
-    <input type="button" id="btnOpenSearchBank" runat="server" />
+    <asp:Button ID="btnValidateBank" Text="Validate bank" runat="server" CausesValidation="false" OnClick="btnValidateBank_Click" />
+    <input type="button" id="btnOpenSearchBank" value="Open search bank" runat="server" />
     <asp:TextBox ID="txtContract" runat="server" />
-    <asp:Button ID="btnValidateContract" runat="server" CausesValidation="false" OnClick="btnValidateContract_Click" />
-    <input type="button" id="btnSearchContract" runat="server" />
+    <asp:Button ID="btnValidateContract" Text="Validate contract" runat="server" CausesValidation="false" OnClick="btnValidateContract_Click" />
+    <input type="button" id="btnSearchContract" value="Search contract" runat="server" />
     <asp:Label ID="lblChkActive" runat="server" />
-    <asp:CheckBox ID="chkActive" runat="server" Checked="true" />
+    Active <asp:CheckBox ID="chkActive" runat="server" Checked="true" />
     <asp:HiddenField ID="hdnChkActive" runat="server" />
-    <asp:TextBox ID="txtObservations" runat="server" />
-    <input type="button" id="btnSearchObservations" runat="server" />
-    <asp:Button ID="btnValidateObservations" runat="server" CausesValidation="false" OnClick="btnValidateObservations_Click" />
-    <input type="button" id="btnAttachedFiles" runat="server" />
+    Observations <asp:TextBox ID="txtObservations" runat="server" />
+    <input type="button" id="btnSearchObservations" value="Search observations" runat="server" />
+    <asp:Button ID="btnValidateObservations" Text="Validate observations" runat="server" CausesValidation="false" OnClick="btnValidateObservations_Click" />
+    <input type="button" id="btnAttachedFiles" value="Attached files" runat="server" />
     <asp:Label ID="lblFlexField1" runat="server" />
     <asp:TextBox ID="txtFlexField1" runat="server" />
     <table><tr id="trLinkInvoiceToPedimentoConsolidated" runat="server"><td></td></tr></table>
     <div id="divLinkConsolidated" runat="server"></div>
-    <asp:TextBox ID="txtPedimentoConsolidated" runat="server" />
+    Pedimento consolidated <asp:TextBox ID="txtPedimentoConsolidated" runat="server" />
     <div id="divShowConsolidated" runat="server"></div>
     <asp:HyperLink ID="lnkPedimentoConsolidated" runat="server" />
     <asp:HiddenField ID="hdnPedimentoConsolidated" runat="server" />
@@ -380,7 +380,7 @@
       </Templates>
     </obougrid:Grid>
     <asp:Label ID="lblCanceledRejected" runat="server" />
-    <asp:Button ID="btnAply" runat="server" OnClick="btnAply_Click" ValidationGroup="Invoice" />
+    <asp:Button ID="btnAply" Text="Aply" runat="server" OnClick="btnAply_Click" ValidationGroup="Invoice" />
     <asp:Button ID="btnSaveAnyway" runat="server" OnClick="btnSaveAnyway_Click" />
     <asp:Label ID="lblHeaderMessages" runat="server" />
     <asp:Label ID="lblDetalles" runat="server" />
@@ -437,7 +437,7 @@
         <obougrid:Column><TemplateSettings TemplateId="MultiDeleteMode" /></obougrid:Column>
       </Columns>
       <Templates>
-        <obougrid:GridTemplate ID="ExceptionTemplate" runat="server"><Template><asp:Button ID="exceptionDetail" runat="server" /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="ExceptionTemplate" runat="server"><Template><asp:Button ID="exceptionDetail" Text="Exception detail" runat="server" /></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="SupplierPartTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="DescripcionTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="CantidadUMPTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
@@ -454,15 +454,15 @@
         <obougrid:GridTemplate ID="FraccionTemplate" runat="server"><Template><a id="lnkHTSCode" runat="server"><%# Container.Value %></a><asp:Label ID="lblHTSCode" runat="server" /></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="USFraccionTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="PartTemplate" runat="server"><Template><input type="button" id="lnkPart" runat="server" value="<%# Container.Value %>" /></Template></obougrid:GridTemplate>
-        <obougrid:GridTemplate ID="ItemTemplate" runat="server"><Template><input type="button" id="btnItem" runat="server" /></Template></obougrid:GridTemplate>
-        <obougrid:GridTemplate ID="OrderTemplate" runat="server"><Template><input type="button" id="btnOrder" runat="server" /><input type="button" id="grid_link" runat="server" /></Template></obougrid:GridTemplate>
-        <obougrid:GridTemplate ID="EditMode" runat="server"><Template><asp:Button ID="btnEdit" runat="server" /></Template></obougrid:GridTemplate>
-        <obougrid:GridTemplate ID="DeleteMode" runat="server"><Template><asp:Button ID="btnDelete" runat="server" /></Template></obougrid:GridTemplate>
-        <obougrid:GridTemplate ID="showDetailMode" runat="server"><Template><asp:Button ID="btnDetailMode" runat="server" /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="ItemTemplate" runat="server"><Template><input type="button" id="btnItem" value="Item" runat="server" /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="OrderTemplate" runat="server"><Template><input type="button" id="btnOrder" value="Order" runat="server" /><input type="button" id="grid_link" value="Grid link" runat="server" /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="EditMode" runat="server"><Template><asp:Button ID="btnEdit" Text="Edit" runat="server" /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="DeleteMode" runat="server"><Template><asp:Button ID="btnDelete" Text="Delete" runat="server" /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="showDetailMode" runat="server"><Template><asp:Button ID="btnDetailMode" Text="Detail mode" runat="server" /></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="MultiDeleteMode" runat="server"><Template><asp:CheckBox ID="chkMultiDelete" runat="server" /></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="IdDetalleFacturaMultiDelete" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
-        <obougrid:GridTemplate ID="lnkReleaseTemplate" runat="server"><Template><%# Container.Value %><img id="imgWarning" runat="server" alt="" /><input type="button" id="lnkRelease" runat="server" /><asp:Button ID="btnRelease" runat="server" /><input type="button" id="lnkMaxMinEvent" runat="server" /><asp:Button ID="btnMaxMinEvent" runat="server" /><asp:Panel ID="pnlRelease" runat="server"><asp:GridView ID="grdRelease" runat="server" /><asp:GridView ID="grdMaxMinEvent" runat="server" /></asp:Panel></Template></obougrid:GridTemplate>
-        <obougrid:GridTemplate ID="NotesTemplate" runat="server"><Template><asp:Button ID="lnkNotesDetail" runat="server" /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="lnkReleaseTemplate" runat="server"><Template><%# Container.Value %><img id="imgWarning" runat="server" alt="" /><input type="button" id="lnkRelease" value="Release" runat="server" /><asp:Button ID="btnRelease" Text="Release" runat="server" /><input type="button" id="lnkMaxMinEvent" value="Max min event" runat="server" /><asp:Button ID="btnMaxMinEvent" Text="Max min event" runat="server" /><asp:Panel ID="pnlRelease" runat="server"><asp:GridView ID="grdRelease" runat="server" /><asp:GridView ID="grdMaxMinEvent" runat="server" /></asp:Panel></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="NotesTemplate" runat="server"><Template><asp:Button ID="lnkNotesDetail" Text="Notes detail" runat="server" /></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="eDocumentTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="Hazmat" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
       </Templates>
@@ -470,13 +470,13 @@
     <div id="tblPartDetail2" runat="server"></div>
     <asp:Button ID="btnAddNewItem" runat="server" />
     <asp:Button ID="btnAddDetailsFromOrderDetails" runat="server" />
-    <asp:Button ID="btnDeleteSelectedItems" runat="server" />
-    <asp:Button ID="btnDeleteAllDetails" runat="server" />
+    <asp:Button ID="btnDeleteSelectedItems" Text="Delete selected items" runat="server" />
+    <asp:Button ID="btnDeleteAllDetails" Text="Delete all details" runat="server" />
     <asp:UpdatePanel ID="udpTotalsSummary" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:UpdatePanel ID="udpTotales" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="Label14" runat="server" />
     <asp:Label ID="lblPesoNeto" runat="server" />
-    <asp:TextBox ID="txtPesoNetoTotal" runat="server" />
+    Peso neto total <asp:TextBox ID="txtPesoNetoTotal" runat="server" />
     <asp:Label ID="lblTotalMateriales" runat="server" />
     <asp:Label ID="lblTotalMaterialesValor" runat="server" />
     <asp:Label ID="lblPesoBrutoTotal" runat="server" />
@@ -486,9 +486,9 @@
     <input type="button" id="Button4" runat="server" />
     <asp:Label ID="lblAnticipos" runat="server" />
     <asp:TextBox ID="txtAdvances" runat="server" />
-    <input type="button" id="btnAnticipo" runat="server" />
+    <input type="button" id="btnAnticipo" value="Anticipo" runat="server" />
     <asp:Label ID="lblValorSeguros" runat="server" />
-    <asp:TextBox ID="txtValorSeguros" runat="server" />
+    Valor seguros <asp:TextBox ID="txtValorSeguros" runat="server" />
     <asp:Label ID="lblMonedaValorSeguros" runat="server" />
     <asp:Label ID="lblSeguros" runat="server" />
     <asp:TextBox ID="txtSeguros" runat="server" />
@@ -513,29 +513,29 @@
     <input type="button" id="btnAuthorizeReject" runat="server" />
     <asp:Button ID="btnGoBackRU" runat="server" OnClick="btnGoBackRU_Click" Visible="false" />
     <asp:Button ID="btnSendNotification" runat="server" OnClick="btnSendNotification_Click" />
-    <asp:Button ID="btnOpenInvoice" runat="server" OnClick="btnOpenInvoice_Click" />
+    <asp:Button ID="btnOpenInvoice" Text="Open invoice" runat="server" OnClick="btnOpenInvoice_Click" />
     <asp:Button ID="ButtonCancelInvoice" runat="server" OnClick="ButtonCancelInvoice_Click" />
     <asp:Button ID="btnRebilling" runat="server" />
-    <asp:Button ID="btnPrePacking" runat="server" OnClick="btnPrePacking_Click" />
-    <asp:Button ID="btnPackingRelease" runat="server" OnClick="btnPackingRelease_Click" />
+    <asp:Button ID="btnPrePacking" Text="Pre packing" runat="server" OnClick="btnPrePacking_Click" />
+    <asp:Button ID="btnPackingRelease" Text="Packing release" runat="server" OnClick="btnPackingRelease_Click" />
     <input type="button" id="btnBarCodeLabel" runat="server" />
     <input type="button" id="btnInvoiceDetailsCC" runat="server" />
-    <asp:Button ID="btnMainx30" runat="server" />
-    <asp:Button ID="btnLinkInvoice" runat="server" />
-    <asp:Button ID="btnCopyInvoice" runat="server" />
-    <asp:Button ID="btnFirmarFactura" runat="server" />
+    <asp:Button ID="btnMainx30" Text="Mainx 30" runat="server" />
+    <asp:Button ID="btnLinkInvoice" Text="Link invoice" runat="server" />
+    <asp:Button ID="btnCopyInvoice" Text="Copy invoice" runat="server" />
+    <asp:Button ID="btnFirmarFactura" Text="Firmar factura" runat="server" />
     <dramflyo:Flyout ID="Flyout1" runat="server" />
     <asp:TextBox ID="txtComments" runat="server" />
     <asp:RequiredFieldValidator ID="vldTxtComents" runat="server" ValidationGroup="Other" ControlToValidate="txtComments" />
     <asp:Button ID="btnAuthorize" runat="server" OnClick="btnAuthorize_Click" />
-    <asp:Button ID="btnReject" runat="server" OnClick="btnReject_Click" />
+    <asp:Button ID="btnReject" Text="Reject" runat="server" OnClick="btnReject_Click" />
     <dramflyo:Flyout ID="flyCreateOrder" runat="server" />
-    <asp:TextBox ID="txtNewOrderNumber" runat="server" />
+    New order number <asp:TextBox ID="txtNewOrderNumber" runat="server" />
     <asp:RequiredFieldValidator ID="vldNewOrderNumber" runat="server" ValidationGroup="Other" ControlToValidate="txtNewOrderNumber" />
-    <asp:Button ID="btnAcceptNewOrder" runat="server" OnClick="btnAcceptNewOrder_Click" />
+    <asp:Button ID="btnAcceptNewOrder" Text="Accept new order" runat="server" OnClick="btnAcceptNewOrder_Click" />
     <dramwind:Dialog ID="DlgConfirmClose" runat="server" />
-    <asp:Button ID="btnCancelCloseInv" runat="server" OnClick="btnCancelCloseInv_Click" />
-    <asp:Button ID="btnContinueCloseInv" runat="server" OnClick="btnContinueCloseInv_Click" />
+    <asp:Button ID="btnCancelCloseInv" Text="Cancel close inv" runat="server" OnClick="btnCancelCloseInv_Click" />
+    <asp:Button ID="btnContinueCloseInv" Text="Continue close inv" runat="server" OnClick="btnContinueCloseInv_Click" />
     <dramwind:Dialog ID="dlgRechazo" runat="server" />
     <asp:Label ID="lblRejectMessage" runat="server" />
     <asp:Label ID="lblRejectComment" runat="server" />
@@ -543,11 +543,11 @@
     <asp:UpdatePanel ID="updCriticalForumCreate" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:DropDownList ID="ddlCausa" runat="server" />
     <asp:CompareValidator ID="cmvCausa" runat="server" ValidationGroup="Other" ControlToValidate="ddlCausa" Operator="DataTypeCheck" Type="String" />
-    <asp:DropDownList ID="DropDownCauseFactor" runat="server" />
+    Cause factor <asp:DropDownList ID="DropDownCauseFactor" runat="server" />
     <asp:CompareValidator ID="CmvCauseFactor" runat="server" ValidationGroup="Other" ControlToValidate="DropDownCauseFactor" Operator="DataTypeCheck" Type="String" />
     <asp:UpdatePanel ID="UpdForumCreate" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:CheckBox ID="chkForumCreate" runat="server" />
-    <asp:TextBox ID="txtObsException" runat="server" />
+    Forum create <asp:CheckBox ID="chkForumCreate" runat="server" />
+    Obs exception <asp:TextBox ID="txtObsException" runat="server" />
     <asp:HiddenField ID="hdnReinvoiceType" runat="server" />
     <asp:Label ID="lblMessageCritical" runat="server" />
     <dramwind:Dialog ID="dlgCreateOrder" runat="server" />
@@ -558,10 +558,10 @@
     <webc:DropDownListEx ID="ddlRetention" runat="server" />
     <asp:CompareValidator ID="cvRetention" runat="server" ControlToValidate="ddlRetention" Operator="NotEqual" ValueToCompare="-1" ValidationGroup="Retention" />
     <asp:CustomValidator ID="cuvRepeatedRetention" runat="server" ControlToValidate="ddlRetention" OnServerValidate="cuvRepeatedRetention_ServerValidate" ValidationGroup="Retention" />
-    <asp:TextBox ID="txtAmountRetention" runat="server" />
+    Amount retention <asp:TextBox ID="txtAmountRetention" runat="server" />
     <asp:RequiredFieldValidator ID="rfvAmount" runat="server" ControlToValidate="txtAmountRetention" ValidationGroup="Retention" />
     <asp:CompareValidator ID="cvAmount" runat="server" ControlToValidate="txtAmountRetention" Operator="DataTypeCheck" Type="Double" ValidationGroup="Retention" />
-    <asp:Button ID="btnAddRetention" runat="server" OnClick="btnAddRetention_Click" ValidationGroup="Retention" />
+    <asp:Button ID="btnAddRetention" Text="Add retention" runat="server" OnClick="btnAddRetention_Click" ValidationGroup="Retention" />
     <table id="tblGridDetalle" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdRetentions" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdRetentions_RowDataBound" OnRowEditing="grdRetentions_RowEditing" OnRowCancelingEdit="grdRetentions_RowCancelingEdit" OnRowUpdating="grdRetentions_RowUpdating" OnRowDeleting="grdRetentions_RowDeleting">
       <Columns>
@@ -599,9 +599,9 @@
         <obougrid:GridTemplate ID="DateTemplateDlg" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
       </Templates>
     </obougrid:Grid>
-    <asp:Button ID="btnAcceptDlg" runat="server" />
+    <asp:Button ID="btnAcceptDlg" Text="Accept dlg" runat="server" />
     <dramwind:Dialog ID="dlgMessageDifferencePrePackinglist" runat="server" />
-    <asp:Button ID="btnShowPrePackingList" runat="server" OnClick="btnShowPrePackingList_Click" />
+    <asp:Button ID="btnShowPrePackingList" Text="Show pre packing list" runat="server" OnClick="btnShowPrePackingList_Click" />
     <dramwind:Dialog ID="dlgNoCoded" runat="server" />
     <obougrid:Grid ID="grdNoCoded" runat="server" AutoGenerateColumns="false">
       <Columns>
@@ -610,58 +610,58 @@
         <obougrid:GridTemplate ID="DDL" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
       </Templates>
     </obougrid:Grid>
-    <asp:Button ID="btnApplyNoCoded" runat="server" />
-    <input type="button" id="btnCancelNoCoded" runat="server" />
+    <asp:Button ID="btnApplyNoCoded" Text="Apply no coded" runat="server" />
+    <input type="button" id="btnCancelNoCoded" value="Cancel no coded" runat="server" />
     <dramwind:Dialog ID="dlgInvoiceTemplate" runat="server" />
     <asp:Label ID="lblMessage" runat="server" />
     <asp:Label ID="lblInvoiceTemplatedlg" runat="server" />
     <asp:DropDownList ID="ddlInvoiceTemplatedlg" runat="server" DataTextField="TemplateName" DataValueField="IdInvoiceTemplate" />
-    <asp:Button ID="btnContinue" runat="server" />
+    <asp:Button ID="btnContinue" Text="Continue" runat="server" />
     <dramwind:Dialog ID="dlgCopyInvoice" runat="server" />
-    <asp:Button ID="btnCancelRedirectInvoiceCopy" runat="server" />
-    <asp:Button ID="btnContinueRedirectInvoiceCopy" runat="server" />
+    <asp:Button ID="btnCancelRedirectInvoiceCopy" Text="Cancel redirect invoice copy" runat="server" />
+    <asp:Button ID="btnContinueRedirectInvoiceCopy" Text="Continue redirect invoice copy" runat="server" />
     <dramwind:Dialog ID="dlgFirmarFactura" runat="server" />
-    <asp:DropDownList ID="ddlCustomBrokerForRelatedInvoices" runat="server" />
+    Custom broker for related invoices <asp:DropDownList ID="ddlCustomBrokerForRelatedInvoices" runat="server" />
     <asp:RangeValidator ID="CompareValidatorCBForRelatedInvoices" runat="server" ValidationGroup="Other" ControlToValidate="ddlCustomBrokerForRelatedInvoices" MinimumValue="0" MaximumValue="999999999" Type="Double" />
-    <asp:DropDownList ID="ddlRFCFielForRelatedInvoices" runat="server" />
+    RFC fiel for related invoices <asp:DropDownList ID="ddlRFCFielForRelatedInvoices" runat="server" />
     <asp:RangeValidator ID="CompareValidatorRFCFielForRelatedInvoices" runat="server" ValidationGroup="Other" ControlToValidate="ddlRFCFielForRelatedInvoices" MinimumValue="0" MaximumValue="999999999" Type="Double" />
-    <asp:Button ID="btnCancelarFirma" runat="server" />
-    <asp:Button ID="btnContinuarFirma" runat="server" />
+    <asp:Button ID="btnCancelarFirma" Text="Cancelar firma" runat="server" />
+    <asp:Button ID="btnContinuarFirma" Text="Continuar firma" runat="server" />
     <asp:UpdatePanel ID="UdpLocationModify" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgEditLocationInfo" runat="server" />
     <asp:Label ID="lblRazonSocial" runat="server" />
-    <asp:TextBox ID="txtRazonSocial" runat="server" />
+    Razon social <asp:TextBox ID="txtRazonSocial" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator4" runat="server" ValidationGroup="Other" ControlToValidate="txtCurrencyFactor" />
     <asp:Label ID="lblRFC" runat="server" />
-    <asp:TextBox ID="txtRFC" runat="server" />
+    RFC <asp:TextBox ID="txtRFC" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator3" runat="server" ValidationGroup="Other" ControlToValidate="txtCurrencyFactor" />
     <table><tr id="trEditarDireccion" runat="server"><td></td></tr></table>
     <asp:Label ID="lblAddress" runat="server" />
-    <asp:TextBox ID="txtAddress" runat="server" />
+    Address <asp:TextBox ID="txtAddress" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator2" runat="server" ValidationGroup="Other" ControlToValidate="txtCurrencyFactor" />
     <table><tr id="trEditarStreet" runat="server"><td></td></tr></table>
     <asp:Label ID="lblEditarStreet" runat="server" />
-    <asp:TextBox ID="txtEditarStreet" runat="server" />
+    Editar street <asp:TextBox ID="txtEditarStreet" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator5" runat="server" ValidationGroup="Other" ControlToValidate="txtCurrencyFactor" />
     <table><tr id="trEditarExtNumber" runat="server"><td></td></tr></table>
     <asp:Label ID="lblEditarExtNumber" runat="server" />
-    <asp:TextBox ID="txtEditarExtNumber" runat="server" />
+    Editar ext number <asp:TextBox ID="txtEditarExtNumber" runat="server" />
     <table><tr id="trEditarIntNumber" runat="server"><td></td></tr></table>
     <asp:Label ID="lblEditarIntNumber" runat="server" />
-    <asp:TextBox ID="txtEditarIntNumber" runat="server" />
+    Editar int number <asp:TextBox ID="txtEditarIntNumber" runat="server" />
     <table><tr id="trEditarNeighborhood" runat="server"><td></td></tr></table>
     <asp:Label ID="lblEditarNeighborhood" runat="server" />
-    <asp:TextBox ID="txtEditarNeighborhood" runat="server" />
+    Editar neighborhood <asp:TextBox ID="txtEditarNeighborhood" runat="server" />
     <asp:Label ID="lblCountry" runat="server" />
-    <asp:DropDownList ID="dropCountry" runat="server" OnSelectedIndexChanged="dropCountry_SelectedIndexChanged" />
+    Country <asp:DropDownList ID="dropCountry" runat="server" OnSelectedIndexChanged="dropCountry_SelectedIndexChanged" />
     <asp:CompareValidator ID="rfvCountry" runat="server" ValidationGroup="Other" ControlToValidate="dropCountry" Operator="DataTypeCheck" Type="String" />
     <asp:Label ID="lblState" runat="server" />
-    <asp:DropDownList ID="dropState" runat="server" OnSelectedIndexChanged="dropState_SelectedIndexChanged" />
+    State <asp:DropDownList ID="dropState" runat="server" OnSelectedIndexChanged="dropState_SelectedIndexChanged" />
     <asp:Label ID="lblCity" runat="server" />
-    <asp:DropDownList ID="dropCity" runat="server" />
+    City <asp:DropDownList ID="dropCity" runat="server" />
     <asp:Label ID="lblCP" runat="server" />
-    <asp:TextBox ID="txtCP" runat="server" />
-    <asp:Button ID="btnCloseDialog" runat="server" />
+    CP <asp:TextBox ID="txtCP" runat="server" />
+    <asp:Button ID="btnCloseDialog" Text="Close dialog" runat="server" />
     <dramflyo:Flyout ID="flyOrder" runat="server" />
     <dramflyo:Flyout ID="flyLogisticOrder" runat="server" />
     <dramflyo:Flyout ID="flyOrderDate" runat="server" />

@@ -4,25 +4,25 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <div id="lblTitulo" runat="server"></div>
-    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
-    <asp:TextBox ID="txtNumeroTrafico" runat="server" />
-    <asp:TextBox ID="txtPedimentNumber" runat="server" />
-    <asp:TextBox ID="txtIntegrationNumber" runat="server" />
+    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
+    Numero trafico <asp:TextBox ID="txtNumeroTrafico" runat="server" />
+    Pediment number <asp:TextBox ID="txtPedimentNumber" runat="server" />
+    Integration number <asp:TextBox ID="txtIntegrationNumber" runat="server" />
     <asp:PlaceHolder ID="phBotones" runat="server" />
-    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
+    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
     <asp:HiddenField ID="hdnIdSEDeletePOPD" runat="server" />
     <table id="tblResult" runat="server"><tr><td></td></tr></table>
     <div id="lblResult" runat="server"></div>
     <table id="tblGrdDesaduanamiento" runat="server"><tr><td></td></tr></table>
     <asp:DataGrid ID="grdDesaduanamiento" runat="server" OnEditCommand="grdDesaduanamiento_EditCommand" OnUpdateCommand="grdDesaduanamiento_UpdateCommand" OnCancelCommand="grdDesaduanamiento_CancelCommand" OnDeleteCommand="grdDesaduanamiento_DeleteCommand" OnItemDataBound="grdDesaduanamiento_ItemDataBound" OnIndexChanged="grdDesaduanamiento_IndexChanged" />
-    <asp:Button ID="btnDesaduanamiento" runat="server" />
+    <asp:Button ID="btnDesaduanamiento" Text="Desaduanamiento" runat="server" />
     <dramwind:Dialog ID="dlgConfirmDelete" runat="server" />
     <asp:Label ID="lblAnswer" runat="server" />
-    <asp:Button ID="btnDelete" runat="server" OnClick="btnDelete_Click" />
-    <asp:Button ID="btnClosedlgDelete" runat="server" />
+    <asp:Button ID="btnDelete" Text="Delete" runat="server" OnClick="btnDelete_Click" />
+    <asp:Button ID="btnClosedlgDelete" Text="Closedlg delete" runat="server" />
     <asp:HiddenField ID="hdnFechaDesaduanamiento" runat="server" />
     <dramwind:Dialog ID="dlgDesaduanarSeleccion" runat="server" />
-    <asp:TextBox ID="txtFechaDesaduanamientoDlg" runat="server" />
+    Fecha desaduanamiento dlg <asp:TextBox ID="txtFechaDesaduanamientoDlg" runat="server" />
     <dramcale:Calendar ID="calFechaDesaduanamiento" runat="server" />
-    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
 </asp:Content>

@@ -32,17 +32,17 @@
         <tr><td></td><td><asp:Label ID="lblPackingLotQty" runat="server" /> <asp:Label ID="lblPackingLotUM" runat="server" /></td></tr>
         <tr><td></td><td><asp:Label ID="lblRequiredQty" runat="server" /></td></tr>
         <tr><td></td><td><asp:Label ID="lblEventDate" runat="server" /></td></tr>
-        <tr><td></td><td><asp:TextBox ID="txtConfirmedQty" runat="server" />
+        <tr><td>Confirmed qty</td><td><asp:TextBox ID="txtConfirmedQty" runat="server" />
             <asp:RequiredFieldValidator ID="rfvConfirmedQty" runat="server" ControlToValidate="txtConfirmedQty" Text="*" ValidationGroup="Confirm" />
             <asp:CompareValidator ID="cmvConfirmedQty" runat="server" ControlToValidate="txtConfirmedQty" Operator="GreaterThan" ValueToCompare="0" Type="Double" Text="*" ValidationGroup="Confirm" /></td></tr>
         <tr><td></td><td><asp:Label ID="lblDeliveryDate" runat="server" /></td></tr>
-        <tr><td></td><td>
+        <tr><td>Transport supplier</td><td>
             <asp:RadioButtonList ID="rblTransportSupplier" runat="server" AutoPostBack="true" RepeatDirection="Horizontal" OnSelectedIndexChanged="rblTransportSupplier_Changed">
                 <asp:ListItem Value="1" Selected="True" />
                 <asp:ListItem Value="0" />
             </asp:RadioButtonList>
         </td></tr>
-        <tr><td></td><td>
+        <tr><td>Shipment date</td><td>
             <asp:TextBox ID="txtShipmentDate" runat="server" />
             <asp:Button ID="btnDateChanged" runat="server" OnClick="btnDateChanged_Click" CausesValidation="false" style="display: none" />
             <dramcale:Calendar ID="calShipmentDate" runat="server" DatePickerMode="true" TextBoxId="txtShipmentDate" />
@@ -50,19 +50,19 @@
             <asp:RequiredFieldValidator ID="rfvShipmentDate" runat="server" ControlToValidate="txtShipmentDate" Text="*" ValidationGroup="Confirm" />
             <ajaxToolkit:MaskedEditValidator ID="mevShipmentDate" runat="server" ControlExtender="meeShipmentDate" ControlToValidate="txtShipmentDate" ValidationGroup="Confirm" />
         </td></tr>
-        <tr><td></td><td>
+        <tr><td>Transport supplier</td><td>
             <asp:DropDownList ID="ddlTransportSupplier" runat="server" />
             <asp:CustomValidator ID="cvTransportSupplierDefault" runat="server" OnServerValidate="cvTransportSupplierDefault_ServerValidate" Text="*" ValidationGroup="Confirm" />
             <asp:UpdatePanel ID="udpTransportSupplier" runat="server"><ContentTemplate>
-                <uc:SupplyTrackSearchEntity ID="seTransportSupplier" runat="server" OnValidated="seTransportSupplier_Validated" />
+                Transport supplier <uc:SupplyTrackSearchEntity ID="seTransportSupplier" runat="server" OnValidated="seTransportSupplier_Validated" />
                 <asp:CustomValidator ID="cvTransportSupplier" runat="server" OnServerValidate="cvTransportSupplier_ServerValidate" Text="*" ValidationGroup="Confirm" />
             </ContentTemplate></asp:UpdatePanel>
         </td></tr>
-        <tr><td></td><td>
+        <tr><td>Order</td><td>
             <uc:SupplyTrackSearchOrder ID="soOrder" runat="server" OnValidated="soOrder_Validated" OnCleared="soOrder_Cleared" />
             <asp:CompareValidator ID="cmvOrder" runat="server" ControlToValidate="soOrder$hdnObjectId" Operator="NotEqual" ValueToCompare="-1" Text="*" ValidationGroup="Authorize" />
             <asp:UpdatePanel ID="udpOrderItem" runat="server"><ContentTemplate>
-                <uc:SupplyTrackSearchOrderItem ID="soiOrderItem" runat="server" OnValidated="soiOrderItem_Validated" />
+                Order item <uc:SupplyTrackSearchOrderItem ID="soiOrderItem" runat="server" OnValidated="soiOrderItem_Validated" />
                 <asp:CompareValidator ID="cmvOrderItem" runat="server" ControlToValidate="soiOrderItem$hdnObjectId" Operator="NotEqual" ValueToCompare="-1" Text="*" ValidationGroup="Authorize" />
             </ContentTemplate></asp:UpdatePanel>
         </td></tr>
@@ -71,7 +71,7 @@
         <tr><td></td><td><dramcale:Calendar ID="calConfig" runat="server" /></td></tr>
     </table>
     <div id="divInventoryLevel" runat="server" style="display: none">
-        <asp:TextBox ID="txtActualInventoryLevel" runat="server" />
+        Actual inventory level <asp:TextBox ID="txtActualInventoryLevel" runat="server" />
         <asp:RequiredFieldValidator ID="rfvActualInventoryLevel" runat="server" ControlToValidate="txtActualInventoryLevel" Enabled="false" Text="*" ValidationGroup="Confirm" />
         <asp:RegularExpressionValidator ID="revActualInventoryLevel" runat="server" ControlToValidate="txtActualInventoryLevel" ValidationExpression="^\d+(\.\d+)?$" Text="*" ValidationGroup="Confirm" />
     </div>
@@ -80,7 +80,7 @@
         <asp:Button ID="btnConfirm" runat="server" Text="OK" OnClick="btnConfirm_Click" ValidationGroup="Confirm" />
         <input type="button" id="btnAuthorizeReject" runat="server" value="..." />
         <dramflyo:Flyout ID="flyAuthorizeReject" runat="server">
-            <asp:TextBox ID="txtAuthorizeRejectRemarks" runat="server" TextMode="MultiLine" />
+            Authorize reject remarks <asp:TextBox ID="txtAuthorizeRejectRemarks" runat="server" TextMode="MultiLine" />
             <asp:Button ID="btnAuthorize" runat="server" Text="A" CommandName="Authorize" OnCommand="btnAuthorizeReject_Command" ValidationGroup="Authorize" />
             <asp:Button ID="btnReject" runat="server" Text="R" CommandName="Reject" OnCommand="btnAuthorizeReject_Command" CausesValidation="false" />
         </dramflyo:Flyout>
@@ -92,14 +92,14 @@
     <asp:Panel ID="pnlPopup" runat="server" style="display: none" />
     <dramwind:Dialog ID="dlgForumCreate" runat="server">
         <asp:UpdatePanel ID="updCriticalForumCreate" runat="server"><ContentTemplate>
-            <asp:DropDownList ID="ddlCausa" runat="server" />
+            Causa <asp:DropDownList ID="ddlCausa" runat="server" />
             <asp:CompareValidator ID="cmvCausa" runat="server" ControlToValidate="ddlCausa" Operator="NotEqual" ValueToCompare="-1" Text="*" ValidationGroup="Exception" />
-            <asp:DropDownList ID="ddlCauseFactor" runat="server" />
+            Cause factor <asp:DropDownList ID="ddlCauseFactor" runat="server" />
             <asp:CompareValidator ID="CmvCauseFactor" runat="server" ControlToValidate="ddlCauseFactor" Operator="NotEqual" ValueToCompare="-1" Text="*" ValidationGroup="Exception" />
         </ContentTemplate></asp:UpdatePanel>
         <asp:UpdatePanel ID="UpdForumCreate" runat="server"><ContentTemplate>
-            <asp:CheckBox ID="chkForumCreate" runat="server" />
-            <asp:TextBox ID="txtObservations" runat="server" TextMode="MultiLine" />
+            Forum create <asp:CheckBox ID="chkForumCreate" runat="server" />
+            Observations <asp:TextBox ID="txtObservations" runat="server" TextMode="MultiLine" />
             <asp:Button ID="btnAddException" runat="server" Text="OK" OnClick="btnAddException_Click" ValidationGroup="Exception" />
             <asp:Label ID="lblMessageCritical" runat="server" />
         </ContentTemplate></asp:UpdatePanel>

@@ -10,27 +10,27 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:UpdatePanel ID="udpBtnNewSearch" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" />
-    <asp:Button ID="btnNewSearch" runat="server" OnClick="btnNewSearch_Click" />
+    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" />
+    <asp:Button ID="btnNewSearch" Text="New search" runat="server" OnClick="btnNewSearch_Click" />
     <asp:HiddenField ID="hdnIdOrder" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:TextBox ID="txtInvoiceSerie" runat="server" />
-    <asp:TextBox ID="txtInvoiceNumber" runat="server" />
+    Invoice serie <asp:TextBox ID="txtInvoiceSerie" runat="server" />
+    Invoice number <asp:TextBox ID="txtInvoiceNumber" runat="server" />
     <asp:Label ID="lblInvoiceDate" runat="server" />
     <asp:TextBox ID="txtInvoiceDate" runat="server" />
     <dramcale:Calendar ID="dteInvoiceDate" runat="server" />
     <ajax:MaskedEditExtender ID="mskInvoiceDate" runat="server" TargetControlID="txtInvoiceDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="vldInvoiceDate" runat="server" ControlExtender="mskInvoiceDate" ControlToValidate="txtInvoiceDate" />
-    <asp:TextBox ID="txtSupplierNumber" runat="server" />
+    Supplier number <asp:TextBox ID="txtSupplierNumber" runat="server" />
     <asp:HiddenField ID="hdnIdSupplier" runat="server" Value="-1" />
     <asp:HiddenField ID="hdnIdSupplierLocation" runat="server" />
-    <asp:Button ID="btnValidateSupplier" runat="server" OnClick="btnValidateSupplier_Click" />
+    <asp:Button ID="btnValidateSupplier" Text="Validate supplier" runat="server" OnClick="btnValidateSupplier_Click" />
     <input type="button" id="btnSearchSupplier" value="..." onclick="OpenWindowSearchSupplier()" />
     <asp:Label ID="lblCustomer" runat="server" />
     <asp:TextBox ID="txtCustomerNumber" runat="server" />
     <asp:HiddenField ID="hdnIdCustomer" runat="server" />
     <asp:HiddenField ID="hdnIdCustomerLocation" runat="server" />
-    <asp:Button ID="btnValidateCustomer" runat="server" OnClick="btnValidateCustomer_Click" />
+    <asp:Button ID="btnValidateCustomer" Text="Validate customer" runat="server" OnClick="btnValidateCustomer_Click" />
     <input type="button" id="btnSearchCustomer" value="..." onclick="OpenWindowSearchCustomer()" />
     <asp:Label ID="lblInfoSupplierName" runat="server" />
     <asp:Label ID="lblInfoCustomerName" runat="server" />
@@ -41,13 +41,13 @@
     <asp:TextBox ID="txtDeliveryNumber" runat="server" />
     <asp:Label ID="lblCorporativeNumber" runat="server" />
     <asp:TextBox ID="txtCorpNumber" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompSeller" runat="server" WebServiceType="UsersUserName" />
-    <uc:SupplyTrackInvoiceUUID ID="txtUUID" runat="server" />
+    Auto comp seller <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompSeller" runat="server" WebServiceType="UsersUserName" />
+    UUID <uc:SupplyTrackInvoiceUUID ID="txtUUID" runat="server" />
     <webc:DropDownListEx ID="cmbCurrency" runat="server" />
-    <asp:TextBox ID="txtCotrolNumber" runat="server" />
+    Cotrol number <asp:TextBox ID="txtCotrolNumber" runat="server" />
     <webc:DropDownListEx ID="cmbPaymentTerms" runat="server" />
-    <asp:TextBox ID="txtReferenceNumber" runat="server" />
-    <asp:TextBox ID="txtOrder" runat="server" />
+    Reference number <asp:TextBox ID="txtReferenceNumber" runat="server" />
+    Order <asp:TextBox ID="txtOrder" runat="server" />
     <asp:Label ID="lblIncoterm" runat="server" />
     <webc:DropDownListEx ID="cmbIncoterm" runat="server" />
     <asp:Label ID="lblCompanyPartNumber" runat="server" />
@@ -64,14 +64,14 @@
     <asp:HiddenField ID="HiddenFieldInvoiceState" runat="server" />
     <asp:Label ID="lblSupplierPartNumber" runat="server" />
     <asp:TextBox ID="txtSupplierPartNumber" runat="server" />
-    <asp:CheckBox ID="chkAll" runat="server" />
-    <asp:CheckBox ID="chkFiscal" runat="server" />
-    <asp:CheckBox ID="chkTransit" runat="server" />
-    <asp:CheckBox ID="chkMiscelaneous" runat="server" />
-    <asp:TextBox ID="txtServiceNumber" runat="server" />
+    All <asp:CheckBox ID="chkAll" runat="server" />
+    Fiscal <asp:CheckBox ID="chkFiscal" runat="server" />
+    Transit <asp:CheckBox ID="chkTransit" runat="server" />
+    Miscelaneous <asp:CheckBox ID="chkMiscelaneous" runat="server" />
+    Service number <asp:TextBox ID="txtServiceNumber" runat="server" />
     <asp:Label ID="lblActive" runat="server" />
-    <asp:CheckBox ID="chkActive" runat="server" />
-    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
+    Active <asp:CheckBox ID="chkActive" runat="server" />
+    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
     <asp:UpdatePanel ID="udpGrdPurchaseInvoice" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblMessages" runat="server" />
     <obougrid:Grid ID="grdPurchaseInvoice" runat="server" AutoGenerateColumns="false" OnSelect="grdPurchaseInvoice_Select" OnRowDataBound="grdPurchaseInvoice_RowDataBound">
@@ -87,7 +87,7 @@
         </Columns>
         <Templates>
             <obougrid:GridTemplate ID="DateTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
-            <obougrid:GridTemplate ID="lnkImageTemplate" runat="server"><Template><asp:Panel ID="pnlImage" runat="server"><asp:Panel ID="pnlImage2" runat="server"><input type="button" id="lnkImage" runat="server" /></asp:Panel></asp:Panel></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="lnkImageTemplate" runat="server"><Template><asp:Panel ID="pnlImage" runat="server"><asp:Panel ID="pnlImage2" runat="server"><input type="button" id="lnkImage" value="Image" runat="server" /></asp:Panel></asp:Panel></Template></obougrid:GridTemplate>
             <obougrid:GridTemplate ID="Hazmat" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
         </Templates>
     </obougrid:Grid>
@@ -98,6 +98,6 @@
     <asp:Label ID="lblMessage" runat="server" />
     <asp:Label ID="lblInvoiceTemplate" runat="server" />
     <asp:DropDownList ID="ddlInvoiceTemplate" runat="server" />
-    <asp:Button ID="btnContinue" runat="server" OnClick="btnContinue_Click" />
+    <asp:Button ID="btnContinue" Text="Continue" runat="server" OnClick="btnContinue_Click" />
     <input type="button" id="Button1" runat="server" />
 </asp:Content>

@@ -26,41 +26,41 @@
     <asp:HiddenField ID="hdnCulture" runat="server" />
     <asp:Label ID="lblTitle" runat="server" />
     <asp:ImageButton ID="imgbtnMensajes" runat="server" />
-    <asp:LinkButton ID="lkbMessages" runat="server" />
+    <asp:LinkButton ID="lkbMessages" Text="Messages" runat="server" />
     <img id="imgMessage" runat="server" alt="" />
     <button id="btnMarkUrgent" runat="server"></button>
     <img id="imgurgent" runat="server" alt="" />
     <button id="btnMarkUrgentInactive" runat="server"></button>
-    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
-    <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" />
-    <asp:Button ID="btnClear" runat="server" OnClick="btnClear_Click" />
-    <asp:Button ID="btnPrintReport" runat="server" />
-    <asp:Button ID="btnImprimir" runat="server" />
+    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
+    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" />
+    <asp:Button ID="btnClear" Text="Clear" runat="server" OnClick="btnClear_Click" />
+    <asp:Button ID="btnPrintReport" Text="Print report" runat="server" />
+    <asp:Button ID="btnImprimir" Text="Imprimir" runat="server" />
     <asp:HiddenField ID="hdnIdShipment" runat="server" />
     <asp:Label ID="lblTrackingNumber" runat="server" />
     <asp:UpdatePanel ID="updTrackingNumber" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:TextBox ID="txtTrackingNumber" runat="server" />
-    <asp:CheckBox ID="chkAutogenerateTrackingNumber" runat="server" AutoPostBack="true" OnCheckedChanged="GetTrackingNumberCheck" />
+    Tracking number <asp:TextBox ID="txtTrackingNumber" runat="server" />
+    Autogenerate tracking number <asp:CheckBox ID="chkAutogenerateTrackingNumber" runat="server" AutoPostBack="true" OnCheckedChanged="GetTrackingNumberCheck" />
     <asp:RequiredFieldValidator ID="rfvTxtTrackingNumber" runat="server" ControlToValidate="txtTrackingNumber" />
     <asp:Label ID="lblOperationType" runat="server" />
-    <asp:RadioButtonList ID="rblOperationType" runat="server"><asp:ListItem Value="I" Selected="True" /><asp:ListItem Value="E" /></asp:RadioButtonList>
+    Operation type <asp:RadioButtonList ID="rblOperationType" runat="server"><asp:ListItem Value="I" Selected="True" /><asp:ListItem Value="E" /></asp:RadioButtonList>
     <asp:Label ID="lblInbound" runat="server" />
-    <asp:RadioButtonList ID="rblInbound" runat="server"><asp:ListItem Value="I" Selected="True" /><asp:ListItem Value="E" /></asp:RadioButtonList>
+    Inbound <asp:RadioButtonList ID="rblInbound" runat="server"><asp:ListItem Value="I" Selected="True" /><asp:ListItem Value="E" /></asp:RadioButtonList>
     <asp:Label ID="lblEjecutivo" runat="server" />
     <asp:Label ID="lblReceivedBy" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
+    Auto comp buyer <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
     <asp:Label ID="lblCreatedDate" runat="server" />
-    <asp:TextBox ID="txtFecha" runat="server" />
+    Fecha <asp:TextBox ID="txtFecha" runat="server" />
     <dramcale:Calendar ID="calCreatedDate" runat="server" />
     <ajax:MaskedEditExtender ID="meeCreatedDate" runat="server" TargetControlID="txtFecha" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevETA" runat="server" ControlExtender="meeCreatedDate" ControlToValidate="txtFecha" />
     <asp:Label ID="lblAttachedDocuments" runat="server" />
-    <input type="button" id="btnImagen" runat="server" />
-    <input type="button" id="lkbAudit" runat="server" />
+    <input type="button" id="btnImagen" value="Imagen" runat="server" />
+    <input type="button" id="lkbAudit" value="Audit" runat="server" />
     <asp:Label ID="lblOficinaMacroHeader" runat="server" />
     <asp:Label ID="lblCustomsBroker" runat="server" />
     <input type="hidden" id="hdnIdCustomsBroker" runat="server" value="-1" />
-    <asp:TextBox ID="txtCustomsBroker" runat="server" />
+    Customs broker <asp:TextBox ID="txtCustomsBroker" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredCustomsBroker" runat="server" ControlToValidate="txtCustomsBroker" />
     <asp:Label ID="lblCorporateName" runat="server" />
     <asp:Label ID="lblCorporateNameD" runat="server" />
@@ -79,12 +79,12 @@
     <asp:TextBox ID="txtOffice" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredOffice" runat="server" ControlToValidate="txtOffice" />
     <asp:Label ID="lblShipmentOf" runat="server" />
-    <asp:TextBox ID="txtShipmentOf" runat="server" />
+    Shipment of <asp:TextBox ID="txtShipmentOf" runat="server" />
     <input type="hidden" id="hdnIdShipmentOf" runat="server" value="-1" />
     <input type="hidden" id="hdnTextShipmentOf" runat="server" />
     <asp:Label ID="lblError" runat="server" />
-    <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_OnClick" />
-    <asp:Button ID="btnCargoOrderRefresh" runat="server" OnClick="btnCargoOrderRefresh_Click" />
+    <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_OnClick" />
+    <asp:Button ID="btnCargoOrderRefresh" Text="Cargo order refresh" runat="server" OnClick="btnCargoOrderRefresh_Click" />
     <div id="AreaShipmentTraficoPEPO" runat="server"></div>
     <table id="Table1" runat="server"><tr><td></td></tr></table>
     <input type="hidden" id="txtDesplegarPEPO" runat="server" />
@@ -122,18 +122,18 @@
     <uc:ShipmentTraficoPDADF ID="ShipmentTraficoPDADF" runat="server" />
     <dramwind:Dialog ID="dlgTraficoUrgente" runat="server" />
     <asp:Label ID="lblComentarioUrgente" runat="server" />
-    <asp:TextBox ID="txtCommentUrgent" runat="server" />
+    Comment urgent <asp:TextBox ID="txtCommentUrgent" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredCommentUrgent" runat="server" ValidationGroup="Urgent" ControlToValidate="txtCommentUrgent" />
-    <asp:CheckBox ID="chkNotificacion" runat="server" />
+    Notificacion <asp:CheckBox ID="chkNotificacion" runat="server" />
     <asp:Label ID="lblAsunto" runat="server" />
-    <asp:TextBox ID="txtAsunto" runat="server" />
+    Asunto <asp:TextBox ID="txtAsunto" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredSubjectUrgent" runat="server" ValidationGroup="Urgent" ControlToValidate="txtCommentUrgent" />
     <asp:Label ID="lblDestintario" runat="server" />
-    <uc:Autocomplete_Recipients ID="RecipientsDash" runat="server" />
-    <asp:TextBox ID="TextRecipients" runat="server" />
+    Recipients dash <uc:Autocomplete_Recipients ID="RecipientsDash" runat="server" />
+    Recipients <asp:TextBox ID="TextRecipients" runat="server" />
     <asp:CompareValidator ID="ValidatorRecipients" runat="server" ValidationGroup="Urgent" ControlToValidate="TextRecipients" Operator="DataTypeCheck" Type="String" />
-    <asp:Button ID="btnAceptar" runat="server" />
-    <asp:Button ID="btnCancelar" runat="server" />
+    <asp:Button ID="btnAceptar" Text="Aceptar" runat="server" />
+    <asp:Button ID="btnCancelar" Text="Cancelar" runat="server" />
     <ajax:ModalPopupExtender ID="ModalProgressShipment" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
 </asp:Content>

@@ -4,7 +4,7 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:UpdatePanel ID="udpPage" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="lblTitulo" runat="server"></div>
-    <input type="button" id="btnClose" runat="server" />
+    <input type="button" id="btnClose" value="Close" runat="server" />
     <asp:GridView ID="grdPackages" runat="server" AutoGenerateColumns="false">
         <Columns>
             <asp:BoundField DataField="PartModelNumber" />
@@ -24,7 +24,7 @@
         </Columns>
     </asp:GridView>
     <asp:Label ID="lblMessage" runat="server" />
-    <asp:Button ID="btnGenPackages" runat="server" OnClick="btnGenPackages_Click" />
+    <asp:Button ID="btnGenPackages" Text="Gen packages" runat="server" OnClick="btnGenPackages_Click" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
 </asp:Content>

@@ -7,8 +7,8 @@
     <div id="lblTitle" runat="server"></div>
     <asp:HiddenField ID="idLocation" runat="server" />
     <asp:HiddenField ID="lstWMSLocation" runat="server" />
-    <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" />
-    <asp:Button ID="btnClose" runat="server" />
+    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" />
+    <asp:Button ID="btnClose" Text="Close" runat="server" />
     <asp:Label ID="lblParentLocation" runat="server" />
     <asp:TextBox ID="txtParentLocation" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredtxtLocation" runat="server" ControlToValidate="txtParentLocation" ValidationGroup="Apply" />
@@ -53,10 +53,10 @@
     <asp:RadioButton ID="rdbParte" runat="server" OnClick="rdbParte_Click" />
     <asp:RadioButton ID="rdbModelo" runat="server" OnClick="rdbModelo_Click" />
     <asp:TextBox ID="txtNumParteModelo" runat="server" />
-    <asp:Button ID="btnValidatePartClient" runat="server" OnClick="btnValidatePartClient_Click" />
-    <input type="button" id="btnSearchPart" runat="server" />
-    <input type="button" id="btnSearchModel" runat="server" />
-    <asp:Button ID="btnValidatePartServer" runat="server" OnClick="btnValidatePartServer_Click" />
+    <asp:Button ID="btnValidatePartClient" Text="Validate part client" runat="server" OnClick="btnValidatePartClient_Click" />
+    <input type="button" id="btnSearchPart" value="Search part" runat="server" />
+    <input type="button" id="btnSearchModel" value="Search model" runat="server" />
+    <asp:Button ID="btnValidatePartServer" Text="Validate part server" runat="server" OnClick="btnValidatePartServer_Click" />
     <asp:Label ID="lblNumParteModelo" runat="server" />
     <asp:Label ID="lblHorrors" runat="server" />
     <asp:Label ID="lblTitle1" runat="server" />
@@ -66,7 +66,7 @@
     </asp:GridView>
     <table><tr id="trParts" runat="server"><td></td></tr></table>
     <asp:GridView ID="grdPart" runat="server" AutoGenerateColumns="false">
-      <Columns><asp:BoundField DataField="IdParte" /><asp:BoundField DataField="NumeroParteCompania" /><asp:BoundField DataField="DescParte" /><asp:TemplateField><ItemTemplate><asp:CheckBox ID="chk" runat="server" /></ItemTemplate></asp:TemplateField></Columns>
+      <Columns><asp:BoundField DataField="IdParte" /><asp:BoundField DataField="NumeroParteCompania" /><asp:BoundField DataField="DescParte" /><asp:TemplateField><ItemTemplate>Chk <asp:CheckBox ID="chk" runat="server" /></ItemTemplate></asp:TemplateField></Columns>
     </asp:GridView>
     <asp:Button ID="btnApplyRel" runat="server" OnClick="btnApplyRel_Click" />
     <asp:Button ID="btnDeleteRel" runat="server" OnClick="btnDeleteRel_Click" />

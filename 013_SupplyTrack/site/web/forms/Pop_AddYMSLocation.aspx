@@ -9,35 +9,35 @@
     <div id="lblTitle" runat="server"></div>
     <asp:HiddenField ID="idLocation" runat="server" />
     <asp:HiddenField ID="lstYMSLocation" runat="server" />
-    <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" />
-    <asp:Button ID="btnClose" runat="server" />
+    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" />
+    <asp:Button ID="btnClose" Text="Close" runat="server" />
     <asp:Label ID="lblParentLocation" runat="server" />
-    <asp:TextBox ID="txtParentLocation" runat="server" />
+    Parent location <asp:TextBox ID="txtParentLocation" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredtxtLocation" runat="server" ControlToValidate="txtParentLocation" ValidationGroup="Apply" />
     <asp:Label ID="lblCanReceive" runat="server" />
-    <asp:CheckBox ID="chkCanReceive" runat="server" />
+    Can receive <asp:CheckBox ID="chkCanReceive" runat="server" />
     <asp:Label ID="lblCode" runat="server" />
-    <asp:TextBox ID="txtCode" runat="server" />
+    Code <asp:TextBox ID="txtCode" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredtxtCode" runat="server" ControlToValidate="txtERPCode" ValidationGroup="Apply" />
     <asp:Label ID="lblAutomaticGeneration" runat="server" />
     <asp:Label ID="lblERPCode" runat="server" />
-    <asp:TextBox ID="txtERPCode" runat="server" />
+    ERP code <asp:TextBox ID="txtERPCode" runat="server" />
     <div id="divGenerationLabel" runat="server"></div>
     <asp:Label ID="lblSubffix" runat="server" />
     <div id="divGenerationText" runat="server"></div>
-    <asp:TextBox ID="txtRangeA" runat="server" />
+    Range a <asp:TextBox ID="txtRangeA" runat="server" />
     <asp:Label ID="lblTo" runat="server" />
-    <asp:TextBox ID="txtRangeB" runat="server" />
+    Range b <asp:TextBox ID="txtRangeB" runat="server" />
     <ajax:MaskedEditExtender ID="vldRangeA" runat="server" TargetControlID="txtRangeA" />
     <ajax:MaskedEditExtender ID="vldRangeB" runat="server" TargetControlID="txtRangeB" />
     <asp:RequiredFieldValidator ID="rfvRangeA" runat="server" ControlToValidate="txtRangeA" ValidationGroup="Copy" />
     <asp:RequiredFieldValidator ID="rfvRangeB" runat="server" ControlToValidate="txtRangeB" ValidationGroup="Copy" />
     <asp:Label ID="lblDescription" runat="server" />
-    <asp:TextBox ID="txtDescription" runat="server" />
+    Description <asp:TextBox ID="txtDescription" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredtxtDescription" runat="server" ControlToValidate="txtDescription" ValidationGroup="Apply" />
-    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" ValidationGroup="Apply" />
-    <asp:Button ID="btnCreateCopy" runat="server" OnClick="btnCreateCopy_Click" ValidationGroup="Copy" />
-    <asp:Button ID="btnDelete" runat="server" OnClick="btnDelete_Click" />
+    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" ValidationGroup="Apply" />
+    <asp:Button ID="btnCreateCopy" Text="Create copy" runat="server" OnClick="btnCreateCopy_Click" ValidationGroup="Copy" />
+    <asp:Button ID="btnDelete" Text="Delete" runat="server" OnClick="btnDelete_Click" />
     <asp:Panel ID="pnlTrvLocation" runat="server" />
     <asp:Literal ID="treYMSLocation" runat="server" />
     <asp:Label ID="lblHeaderMessages" runat="server" />

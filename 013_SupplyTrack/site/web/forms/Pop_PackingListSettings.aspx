@@ -6,7 +6,7 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:UpdatePanel ID="udpPage" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="lblTitulo" runat="server"></div>
-    <input type="button" id="btnClose" runat="server" />
+    <input type="button" id="btnClose" value="Close" runat="server" />
     <asp:Label ID="lblPackingListNumber" runat="server" />
     <asp:Label ID="lblTransportDocument" runat="server" />
     <asp:TextBox ID="txtPackingListNumber" runat="server" />
@@ -28,7 +28,7 @@
             <asp:BoundField DataField="QtyWhitoutPackage" />
             <asp:BoundField />
             <asp:TemplateField><ItemTemplate><webc:DropDownListEx ID="ddlPack" runat="server" /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlFinalLocation" runat="server" DataTextField="FullDescription" DataValueField="IdUbicacion" /><asp:Label ID="lblIdLocation" runat="server" Text='<%# Eval("IdLocationUnpack") %>' /><asp:Button ID="btnUpdateRow" runat="server" CommandName="Update" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlFinalLocation" runat="server" DataTextField="FullDescription" DataValueField="IdUbicacion" /><asp:Label ID="lblIdLocation" runat="server" Text='<%# Eval("IdLocationUnpack") %>' /><asp:Button ID="btnUpdateRow" Text="Update row" runat="server" CommandName="Update" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkPack" runat="server" /><asp:TextBox ID="txtPack" runat="server" Text='<%# Eval("QtyWhitoutPackage") %>' /><asp:Label ID="lblIdPackingListDetail" runat="server" Text='<%# Eval("IdPackingListDetail") %>' /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
@@ -43,8 +43,8 @@
             <asp:BoundField DataField="Quantity" />
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblSee" runat="server" /><asp:Image ID="btnIdentifiers" runat="server" Visible="false" /><asp:Label ID="lblIdentSerial" runat="server" Visible="false" /><asp:GridView ID="grdIdentifierSerial" runat="server" AutoGenerateColumns="false" ShowFooter="true" OnRowDataBound="grdIdentifierSerial_RowDataBound" OnRowCommand="grdIdentifierSerial_RowCommand" OnPageIndexChanging="grdIdentifierSerial_PageIndexChanging">
                 <Columns><asp:TemplateField><ItemTemplate><%# Eval("Number") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtIdentifier" runat="server" /></FooterTemplate></asp:TemplateField>
-                <asp:TemplateField><ItemTemplate><%# Eval("SerialNumber") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtSerialNumber" runat="server" /><asp:Button ID="btnFilter" runat="server" CommandName="FilterIdentifier" /></FooterTemplate></asp:TemplateField>
-                <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkDelete" runat="server" /><asp:Label ID="lblIdPackageIdentifier" runat="server" Text='<%# Eval("IdPackageIdentifier") %>' /></ItemTemplate></asp:TemplateField></Columns>
+                <asp:TemplateField><ItemTemplate><%# Eval("SerialNumber") %></ItemTemplate><FooterTemplate>Serial number <asp:TextBox ID="txtSerialNumber" runat="server" /><asp:Button ID="btnFilter" Text="Filter" runat="server" CommandName="FilterIdentifier" /></FooterTemplate></asp:TemplateField>
+                <asp:TemplateField><ItemTemplate>Delete <asp:CheckBox ID="chkDelete" runat="server" /><asp:Label ID="lblIdPackageIdentifier" runat="server" Text='<%# Eval("IdPackageIdentifier") %>' /></ItemTemplate></asp:TemplateField></Columns>
             </asp:GridView></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="IdPackageType" />
             <asp:BoundField />
@@ -53,18 +53,18 @@
             <asp:BoundField DataField="NetWeight" />
             <asp:BoundField DataField="GrossWeight" />
             <asp:BoundField />
-            <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlFinalLocation" runat="server" DataTextField="FullDescription" DataValueField="IdUbicacion" /><asp:Label ID="lblIdFinalLocation" runat="server" Text='<%# Eval("IdFinalLocation") %>' /><asp:Label ID="lblIdPackingListDetail" runat="server" Text='<%# Eval("IdPackingListDetail") %>' /><asp:Button ID="btnUpdateRow" runat="server" CommandName="Update" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlFinalLocation" runat="server" DataTextField="FullDescription" DataValueField="IdUbicacion" /><asp:Label ID="lblIdFinalLocation" runat="server" Text='<%# Eval("IdFinalLocation") %>' /><asp:Label ID="lblIdPackingListDetail" runat="server" Text='<%# Eval("IdPackingListDetail") %>' /><asp:Button ID="btnUpdateRow" Text="Update row" runat="server" CommandName="Update" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblBLPackage" runat="server" Text='<%# Eval("IdBLPackage") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkDelete" runat="server" /><asp:Button ID="btnDeleteIdentifier" runat="server" CommandName="DeleteIdentifier" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkDelete" runat="server" /><asp:Button ID="btnDeleteIdentifier" Text="Delete identifier" runat="server" CommandName="DeleteIdentifier" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Button ID="btnUndoSearch" runat="server" CommandName="UndoSearch" Visible="false" /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkSelect" runat="server" /><asp:CheckBox ID="chkPack" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate>Select <asp:CheckBox ID="chkSelect" runat="server" />Pack <asp:CheckBox ID="chkPack" runat="server" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
     <asp:Button ID="btnUpdate" runat="server" OnClick="btnUpdate_Click" />
     <asp:Button ID="btnNewPackage" runat="server" OnClick="btnNewPackage_Click" />
     <asp:Button ID="btnDelete" runat="server" OnClick="btnDelete_Click" />
-    <asp:DropDownList ID="ddl" runat="server" />
-    <asp:Button ID="btnReload" runat="server" OnClick="btnReload_Click" />
+    Ddl <asp:DropDownList ID="ddl" runat="server" />
+    <asp:Button ID="btnReload" Text="Reload" runat="server" OnClick="btnReload_Click" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
     <dramflyo:Flyout ID="Flyout" runat="server" />

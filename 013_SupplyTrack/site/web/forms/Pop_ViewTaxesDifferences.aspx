@@ -3,13 +3,13 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:UpdatePanel ID="udpCustomPackage" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnNew" runat="server" OnClick="New_Contribucion" />
-    <input type="button" id="btnCerrar" runat="server" />
+    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="New_Contribucion" />
+    <input type="button" id="btnCerrar" value="Cerrar" runat="server" />
     <div id="EncabezadoGrid" runat="server"></div>
     <asp:GridView ID="grdContribucionesXPedimento" runat="server" AutoGenerateColumns="false" DataKeyNames="IdCuota,IdFormaPago" OnPageIndexChanging="grdContribucionesXPedimento_PageIndexChanging" OnRowEditing="grdContribucionesXPedimento_RowEditing" OnRowUpdating="grdContribucionesXPedimento_RowUpdating" OnRowCancelingEdit="grdContribucionesXPedimento_RowCancelingEdit" OnRowDeleting="grdContribucionesXPedimento_RowDeleting" OnRowCommand="grdContribucionesXPedimento_RowCommand">
         <Columns>
             <asp:TemplateField><ItemTemplate><%# Eval("Contribucion") %></ItemTemplate>
-                <EditItemTemplate><asp:DropDownList ID="ddlTaxes" runat="server" DataSource='<%# lstTaxesNivelPartida() %>' DataTextField="Value" DataValueField="ID" /></EditItemTemplate>
+                <EditItemTemplate>Taxes <asp:DropDownList ID="ddlTaxes" runat="server" DataSource='<%# lstTaxesNivelPartida() %>' DataTextField="Value" DataValueField="ID" /></EditItemTemplate>
                 <FooterTemplate><asp:DropDownList ID="ddlTaxesN" runat="server" DataSource='<%# lstTaxesNivelPartida() %>' DataTextField="Value" DataValueField="ID" /></FooterTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("FormaPago") %></ItemTemplate>
                 <EditItemTemplate><asp:DropDownList ID="ddlPaymentsForms" runat="server" DataSource='<%# lstPaymentForm() %>' DataTextField="Value" DataValueField="ID" /></EditItemTemplate>
@@ -19,9 +19,9 @@
                 <FooterTemplate><asp:TextBox ID="txtAmountN" runat="server" /></FooterTemplate></asp:TemplateField>
             <asp:BoundField DataField="ImporteSAAIM3" ReadOnly="true" />
             <asp:BoundField DataField="Diferencia" ReadOnly="true" />
-            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lnkEdit" runat="server" CommandName="Edit" /><asp:LinkButton ID="lnkDelete" runat="server" CommandName="Delete" /></ItemTemplate>
-                <EditItemTemplate><asp:LinkButton ID="lnkUpdate" runat="server" CommandName="Update" /><asp:LinkButton ID="lnkCancel" runat="server" CommandName="Cancel" /></EditItemTemplate>
-                <FooterTemplate><asp:LinkButton ID="lnkAddNew" runat="server" CommandName="AddNew" /><asp:LinkButton ID="lnkCancelNew" runat="server" CommandName="CancelNew" /></FooterTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lnkEdit" Text="Edit" runat="server" CommandName="Edit" /><asp:LinkButton ID="lnkDelete" Text="Delete" runat="server" CommandName="Delete" /></ItemTemplate>
+                <EditItemTemplate><asp:LinkButton ID="lnkUpdate" Text="Update" runat="server" CommandName="Update" /><asp:LinkButton ID="lnkCancel" Text="Cancel" runat="server" CommandName="Cancel" /></EditItemTemplate>
+                <FooterTemplate><asp:LinkButton ID="lnkAddNew" Text="Add new" runat="server" CommandName="AddNew" /><asp:LinkButton ID="lnkCancelNew" Text="Cancel new" runat="server" CommandName="CancelNew" /></FooterTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
     <asp:CustomValidator ID="custError" runat="server" />
