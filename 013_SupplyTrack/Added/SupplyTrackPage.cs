@@ -41,6 +41,19 @@ namespace SupplyTrack
             base.OnPreInit(e);
         }
 
+        /// <summary>A signed-in user's request runs in the culture they signed in with (SignIn keeps it in Session["culture"]
+        /// and stores it as the user's language after it has read the LoginInfo's, so the LoginInfo takes it here).</summary>
+        protected override void InitializeCulture()
+        {
+            base.InitializeCulture();
+            if (getLoginInfo() != null && Session["culture"] is string)
+            {
+                getLoginInfo().Culture = (string)Session["culture"];
+                System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.CreateSpecificCulture((string)Session["culture"]);
+                System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo((string)Session["culture"]);
+            }
+        }
+
         /// <summary>The text of an error: the application's string of that key (AppStrings), else the message itself.</summary>
         public string getSupplyTrackErrorMessage(string error)
         {

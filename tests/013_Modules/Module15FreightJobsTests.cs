@@ -49,6 +49,21 @@ namespace SupplyTrack.Tests.Modules
             Scalar("DELETE " + rate);
         }
 
+        [Theory]
+        [InlineData("en-US", "11/30/2026")]
+        [InlineData("es-MX", "30/11/2026")]
+        public void AServiceRatesEndDateIsTypedInTheLanguageSignedIn(string culture, string typed)
+        {
+            const string rate = "FROM ST_ServiceRate WHERE IdServiceRate = 1502";
+            var c = new SiteClient(site, culture: culture);
+            c.Get("/WEB/Forms/Pag_AddServiceRate.aspx");
+            c.Post(new Dictionary<string, string> { { "btnSearch", "OK" } });
+            c.Post(new Dictionary<string, string> { { "__EVENTARGUMENT", "Select$1" } }, "ctl00$ContentPlaceHolder1$grdHistoricServiceRates");
+            c.Post(new Dictionary<string, string> { { "txtEndDate", typed }, { "btnApply", "OK" } });
+            Assert.Equal(new System.DateTime(2026, 11, 30), System.Convert.ToDateTime(Scalar("SELECT EndDate " + rate)));
+            Scalar("UPDATE ST_ServiceRate SET EndDate = '2026-12-31' WHERE IdServiceRate = 1502");
+        }
+
         [Fact]
         public void TheQuoteSearchFiltersByPremium()
         {

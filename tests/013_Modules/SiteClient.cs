@@ -26,10 +26,11 @@ namespace SupplyTrack.Tests.Modules
         readonly CookieContainer cookies = new CookieContainer();
         public string Url, Html;
 
-        public SiteClient(SiteFixture site, string login = "admin", string hash = Hash)
+        /// <summary>Signs in in the language whose dates the test types: Spanish (es-MX), or English (the sign-in page's first choice).</summary>
+        public SiteClient(SiteFixture site, string login = "admin", string hash = Hash, string culture = "es-MX")
         {
             baseUrl = site.BaseUrl;
-            Get("/WEB/Public/SignIn.aspx?company=1&login=" + login + "&hash=" + hash + "&auto=true");
+            Get("/WEB/Public/SignIn.aspx?company=1&login=" + login + "&hash=" + hash + "&auto=true&culture=" + culture);
         }
 
         public string Get(string path)
