@@ -91,7 +91,7 @@ namespace SupplyTrack.Tests.Modules
         {
             var c = TypeHeader(site, "PROV001", "PN-1001"); // configuration 9001, open since 01/01/2026
             c.Post(new Dictionary<string, string> { { "txtInitialDate", "01/05/2026" }, { "calInitialDate", "2026-05-01" }, { "btnApplyHeader", "OK" } });
-            Assert.Equal("BLL290", Label(c, "lblMessages"));
+            Assert.Equal("Ya existe una configuración de máximos y mínimos del proveedor y la parte en un periodo que se cruza con este.", Label(c, "lblMessages")); // BLL290
             Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_MaxMinConfig WHERE IdSupplierCustomer = 9001 AND IdPartModel = 9001")));
         }
 
