@@ -1,6 +1,7 @@
 // Module 13 (shipments, shipping notices, clearance and port entry) through the running site: a shipping notice typed
 // into Pag_AddShippingNotice is stored with the next folio and found by Pag_SearchShipping_Notice; a shipment typed into
 // Pag_Shipment is stored and shown again; a shipment dated after today gets the page's own message and is not stored;
+// Pag_SearchShipmentTrafico by an order lists only the shipments whose invoices carry it;
 // a remittance of the seeded shipment TR-0001 found in Pag_CustomsClearance is cleared on the date picked; a partial
 // shipment built in Pop_PartialShipments from pedimento 603's items is stored, found in Pag_SearchShipment and reopened.
 using System.Collections.Generic;
@@ -85,6 +86,17 @@ namespace SupplyTrack.Tests.Modules
             var c = TypeShipment(site, "TR-T13-02", "01/01/2099", "2099-01-01");
             Assert.Contains("past", Error(c)); // CreatedDateCantBePastToday, as the page's culture words it
             Assert.Equal(0L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_ShipmentTrafico WHERE TrackingNumber = 'TR-T13-02'")));
+        }
+
+        [Fact]
+        public void TheTrafficSearchByOrderListsOnlyItsShipments()
+        {
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_SearchShipmentTrafico.aspx");
+            c.Post(new Dictionary<string, string> { { "txtOrdenCompraVenta", "PO-1002" }, { "btnSearch", "" } });
+            Assert.Contains("<td>TR-13001</td>", c.Html); // the seeded shipments carrying order PO-1002: TR-13001 and TR-0001
+            Assert.Contains("<td>TR-0001</td>", c.Html);
+            Assert.DoesNotContain("<td>TR-54000</td>", c.Html); // order PO-1001's
         }
 
         [Fact]

@@ -160,8 +160,11 @@ INSERT IGNORE INTO ST_EntryNumber (IdEntryNumber, EntryNumber, IdPatente) VALUES
 
 DELIMITER //
 -- ShipmentTraficoBLL.GetInformationSearchTrafico (Pag_SearchShipmentTrafico): the company's shipments by tracking
--- number (part of it), customs broker, office, operation type and direction ('A': all), creation dates and who received
--- them; the legs', equipment's, invoices' and parts' filters are taken and not applied
+-- number (part of it), customs broker, office, operation type and direction ('A': all), creation dates, who received
+-- them and status; its legs' carrier, transport types, guides, points, ports and dates, its equipment's number and
+-- types, its port entry's number, its cargo orders, and its invoices: the invoice, their orders (the page sends the
+-- patterns %x%), supplier and customer (the company itself where the invoice names none) and a part of their lines
+-- (-1 or NULL: any)
 CREATE OR REPLACE PROCEDURE ST_SearchTrafico(IN TrackingNumber TEXT, IN IdCompany INT, IN IdCustomsBroker INT,
   IN OperationType TEXT, IN IdOffice INT, IN Inbound TEXT, IN FechaIniCrea DATETIME, IN FechaFinCrea DATETIME,
   IN RecibidoPor TEXT, IN IdCarrier INT, IN TransportTypePEPO INT, IN GuiaHouse TEXT, IN GuiaMaster TEXT, IN TipoCarga INT,
@@ -185,6 +188,52 @@ BEGIN
     AND (FechaFinCrea IS NULL OR s.CreatedDate < DATE_ADD(FechaFinCrea, INTERVAL 1 DAY))
     AND (RecibidoPor IS NULL OR s.ReceivedBy = RecibidoPor)
     AND (IdShipmentOf IS NULL OR IdShipmentOf <= 0 OR s.IdShipmentOf = IdShipmentOf)
+    AND (Estatus IS NULL OR s.Status LIKE Estatus)
+    AND (COALESCE(IdCarrier, -1) <= 0 AND CarrierName IS NULL AND COALESCE(TransportTypePEPO, -1) <= 0 AND GuiaHouse IS NULL
+         AND GuiaMaster IS NULL AND COALESCE(PuntoEmbarque, -1) <= 0 AND COALESCE(PuertoOrigen, -1) <= 0 AND FechaIniEmb IS NULL
+         AND FechaFinEmb IS NULL
+      OR EXISTS (SELECT 1 FROM ST_ShipmentTraficoPEPO pe WHERE pe.IdShipmentTrafico = s.IdShipmentTrafico
+        AND (COALESCE(IdCarrier, -1) <= 0 OR pe.IdCarrier = IdCarrier) AND (CarrierName IS NULL OR pe.CarrierName LIKE CarrierName)
+        AND (COALESCE(TransportTypePEPO, -1) <= 0 OR pe.IdShipmentTransportType = TransportTypePEPO)
+        AND (GuiaHouse IS NULL OR pe.BLHouseGuide LIKE GuiaHouse) AND (GuiaMaster IS NULL OR pe.BLMasterGuide LIKE GuiaMaster)
+        AND (COALESCE(PuntoEmbarque, -1) <= 0 OR pe.IdShippingPoint = PuntoEmbarque)
+        AND (COALESCE(PuertoOrigen, -1) <= 0 OR pe.IdOriginPort = PuertoOrigen)
+        AND (FechaIniEmb IS NULL OR pe.ShipmentDate >= FechaIniEmb)
+        AND (FechaFinEmb IS NULL OR pe.ShipmentDate < DATE_ADD(FechaFinEmb, INTERVAL 1 DAY))))
+    AND (COALESCE(TransportTypePOPD, -1) <= 0 AND COALESCE(PuertoDestino, -1) <= 0 AND FechaIniOut IS NULL AND FechaFinOut IS NULL
+         AND FechaArriboIni IS NULL AND FechaArriboFin IS NULL
+      OR EXISTS (SELECT 1 FROM ST_ShipmentTraficoPOPD pd WHERE pd.IdShipmentTrafico = s.IdShipmentTrafico
+        AND (COALESCE(TransportTypePOPD, -1) <= 0 OR pd.IdShipmentTransportType = TransportTypePOPD)
+        AND (COALESCE(PuertoDestino, -1) <= 0 OR pd.IdDestinationPort = PuertoDestino)
+        AND (FechaIniOut IS NULL OR pd.DepartureDate >= FechaIniOut)
+        AND (FechaFinOut IS NULL OR pd.DepartureDate < DATE_ADD(FechaFinOut, INTERVAL 1 DAY))
+        AND (FechaArriboIni IS NULL OR pd.DateArrivalPort >= FechaArriboIni)
+        AND (FechaArriboFin IS NULL OR pd.DateArrivalPort < DATE_ADD(FechaArriboFin, INTERVAL 1 DAY))))
+    AND (FechaIniDep IS NULL AND FechaFinDep IS NULL
+      OR EXISTS (SELECT 1 FROM ST_ShipmentTraficoPDADespacho dd WHERE dd.IdShipmentTrafico = s.IdShipmentTrafico
+        AND (FechaIniDep IS NULL OR dd.WarehouseDate >= FechaIniDep)
+        AND (FechaFinDep IS NULL OR dd.WarehouseDate < DATE_ADD(FechaFinDep, INTERVAL 1 DAY))))
+    AND (EquipmentNumber IS NULL AND COALESCE(TipoCarga, -1) <= 0 AND COALESCE(TipoContenedor, -1) <= 0 AND COALESCE(TipoCaja, -1) <= 0
+      OR EXISTS (SELECT 1 FROM ST_ShipmentEquipment se WHERE se.IdShipmentTrafico = s.IdShipmentTrafico
+        AND (EquipmentNumber IS NULL OR se.EquipmentNumber LIKE CONCAT('%', EquipmentNumber, '%'))
+        AND (COALESCE(TipoCarga, -1) <= 0 OR se.IdCargoType = TipoCarga)
+        AND (COALESCE(TipoContenedor, -1) <= 0 OR se.IdEquipmentType = TipoContenedor)
+        AND (COALESCE(TipoCaja, -1) <= 0 OR se.IdBoxType = TipoCaja)))
+    AND (EntryNumber IS NULL OR EXISTS (SELECT 1 FROM ST_PortEntry pn
+      WHERE pn.IdShipmentTrafico = s.IdShipmentTrafico AND pn.Number LIKE EntryNumber))
+    AND (CargoOrderNum IS NULL OR EXISTS (SELECT 1 FROM ST_ShipmentTraficoPDADF df JOIN CargoOrder co ON co.IdCargoOrder = df.IdCargoOrder
+      WHERE df.IdShipmentTrafico = s.IdShipmentTrafico AND co.CargoOrderNumber LIKE CargoOrderNum))
+    AND (OrdenCompraVenta IS NULL AND COALESCE(NumFactura, -1) <= 0 AND COALESCE(IdProveedor, -1) <= 0
+         AND COALESCE(IdModeloParte, -1) <= 0 AND COALESCE(IdCliente, -1) <= 0
+      OR EXISTS (SELECT 1 FROM ST_InvoiceXShipmentTrafico ix LEFT JOIN Factura f ON f.IdFactura = ix.IdInvoice
+        WHERE ix.IdShipmentTrafico = s.IdShipmentTrafico
+        AND (OrdenCompraVenta IS NULL OR ix.OrderNumber LIKE OrdenCompraVenta OR EXISTS (SELECT 1 FROM ST_OrderXInvoiceXTrafico ox
+          WHERE ox.IdInvoiceXShipmentTrafico = ix.IdInvoiceXShipmentTrafico AND ox.OrderNumber LIKE OrdenCompraVenta))
+        AND (COALESCE(NumFactura, -1) <= 0 OR ix.IdInvoice = NumFactura)
+        AND (COALESCE(IdProveedor, -1) <= 0 OR COALESCE(f.IdProveedor, f.IdCompania) = IdProveedor)
+        AND (COALESCE(IdCliente, -1) <= 0 OR COALESCE(f.IdCliente, f.IdCompania) = IdCliente)
+        AND (COALESCE(IdModeloParte, -1) <= 0 OR EXISTS (SELECT 1 FROM FacturaDetalle fd
+          WHERE fd.IdFactura = ix.IdInvoice AND fd.IdParte = IdModeloParte))))
   ORDER BY s.IdShipmentTrafico DESC;
 END //
 DELIMITER ;
