@@ -5,7 +5,8 @@
 
 -- Pages (Type P, the menu's Role) and the rights inside them (Type R). The ids the pages check: Pag_AddShippingNotice
 -- 1391 (1392 edit, 1393 close, 1394 delete in the search, 1478, 1523, 1528, 1542 its other buttons), 1402 the shipping
--- notices before by region (not granted to group 1: holding it hides the "new" button of the shipping notice pages),
+-- notices before by region (not granted to group 1: holding it hides the "new" button of the shipping notice pages;
+-- granted to admin below),
 -- Pag_Shipment 1749 (1750 the tracking number generated from the office's pattern, not granted to group 1 so that
 -- the user types it; 1751 the date, 1788 apply changes on the shipment controls),
 -- Pag_SearchShipment 1648 (1649 the purchase shipments), Pag_CustomsClearance 1774 (1775 clear), Pag_PortEntry 1727;
@@ -37,6 +38,9 @@ INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
   (1, 1391), (1, 1392), (1, 1393), (1, 1394), (1, 1478), (1, 1523), (1, 1528), (1, 1542), (1, 11301), (1, 11302),
   (1, 1749), (1, 1751), (1, 1788), (1, 1648), (1, 1649), (1, 11303), (1, 11304), (1, 1774), (1, 1775),
   (1, 1727);
+-- 1402 to the seeded administrator alone (the Apply of Pag_ShippingNoticeBeforeByRegion): holding it hides the "new" and
+-- apply buttons of a stored shipping notice for admin, while group 1's other login (desarrollo) keeps them
+INSERT IGNORE INTO GT_OBJECTSXUSERS (Login, IdObject) VALUES ('admin', 1402);
 
 -- The purchase orders of a shipment's invoice (ShipmentTraficoInvoices: taken from the invoice when it is added, typed
 -- again in its grid; IdOrder -1 for a number no order holds)

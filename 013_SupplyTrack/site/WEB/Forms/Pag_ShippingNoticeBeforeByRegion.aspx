@@ -27,13 +27,29 @@
     <asp:Label ID="lblMensajesFiltro" runat="server" />
     <asp:Button ID="ButtonSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
     <asp:Label ID="lbRegisterFound" runat="server" />
-    <asp:GridView ID="grdRegions" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdRegions_PageIndexChanging" OnRowDataBound="grdRegions_RowDataBound" />
-    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
+    <%-- the check boxes and the supplier part's id btnApply_Click reads: SelectAll sets the days for every part the region
+         and filters give, else each row checked --%>
+    <asp:GridView ID="grdRegions" runat="server" AutoGenerateColumns="false" OnPageIndexChanging="grdRegions_PageIndexChanging" OnRowDataBound="grdRegions_RowDataBound">
+      <Columns>
+        <asp:TemplateField><HeaderTemplate><asp:CheckBox ID="SelectAll" runat="server" onclick="SelectAllItems(this)" /></HeaderTemplate><ItemTemplate><asp:CheckBox ID="cbSelect" runat="server" /><asp:Label ID="lblIdParteProveedor" runat="server" Visible="false" Text='<%# Eval("IdParteProveedor") %>' /></ItemTemplate></asp:TemplateField>
+        <asp:BoundField DataField="SupplierNumber" HeaderText="<%$ Resources:SupplyTrack, SupplierNumber %>" />
+        <asp:BoundField DataField="SupplierData" HeaderText="<%$ Resources:SupplyTrack, SupplierName %>" />
+        <asp:BoundField DataField="CompanyPartNumber" HeaderText="<%$ Resources:SupplyTrack, CompanyPartNumber %>" />
+        <asp:BoundField DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
+        <asp:BoundField DataField="SupplierPartNumber" HeaderText="<%$ Resources:SupplyTrack, SupplierPartNumber %>" />
+        <asp:BoundField DataField="DaysNotification" HeaderText="<%$ Resources:SupplyTrack, Days %>" />
+      </Columns>
+    </asp:GridView>
+    <asp:Button ID="btnApply" Text="Apply" runat="server" Visible="false" OnClick="btnApply_Click" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
 <script type="text/javascript">
+function SelectAllItems(selectAll) {
+    var boxes = selectAll.closest('table').querySelectorAll('input[name$="$cbSelect"]');
+    for (var i = 0; i < boxes.length; i++) boxes[i].checked = selectAll.checked;
+}
 function ChecarItems(checkBox, selectAllId, gridId) {
-    var boxes = document.getElementById(gridId).querySelectorAll('input[id$="cbSelect"]'), all = true;
+    var boxes = document.getElementById(gridId).querySelectorAll('input[name$="$cbSelect"]'), all = true;
     for (var i = 0; i < boxes.length; i++) all = all && boxes[i].checked;
     document.getElementById(selectAllId).checked = all;
 }
