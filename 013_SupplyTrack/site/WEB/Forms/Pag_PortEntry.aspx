@@ -63,4 +63,14 @@
     <input type="hidden" id="txtDesplegarDetalles" runat="server" />
     Fecha <asp:TextBox ID="txtFecha" runat="server" />
     Referencia <asp:TextBox ID="txtReferencia" runat="server" />
+<script type="text/javascript">
+// a shipment continued to that has no port entry yet (IdTrafico without Id): the page's GenerarNuevaEntrada creates it
+// (or gives the one it has) and the page opens on it
+window.addEventListener('load', function () {
+    var trafico = document.querySelector('[id$="_hdnIdTrafico"]'), entry = document.querySelector('[id$="_hdnIdPOE"]');
+    if (!trafico || !trafico.value || entry.value) return;
+    PageMethods.GenerarNuevaEntrada(trafico.value, function (id) { location.replace(location.href + '&Id=' + id); },
+        function (error) { document.querySelector('[id$="_lblErrorWE"]').innerHTML += error.get_message(); });
+});
+</script>
 </asp:Content>
