@@ -3,7 +3,8 @@
 <%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
 <%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
 <%-- AffidavitOrigen (module 23): an affidavit of origin of a supplier (reference, validity, notes), its parts with their
-     countries of origin (added from ConsultaPorParteFacturasAffidavit) and its history. --%>
+     countries of origin (added from ConsultaPorParteFacturasAffidavit, which the detail footer's part or invoice search
+     opens through the ShowPartsXPart postback) and its history. --%>
 <!DOCTYPE html>
 <html>
 <head id="HeadOriginCertif" runat="server"><title>SupplyTrack</title></head>
@@ -89,8 +90,8 @@
     <asp:DataGrid ID="grdDetalleAffidavit" runat="server" AutoGenerateColumns="false" ShowFooter="true">
         <Columns>
             <asp:BoundColumn DataField="IdAffidavitOriginDetail" />
-            <asp:TemplateColumn><ItemTemplate><%# Eval("CompanyPartNumber") %></ItemTemplate><FooterTemplate>Num parte <asp:TextBox ID="txtNumParte" runat="server" /></FooterTemplate></asp:TemplateColumn>
-            <asp:TemplateColumn><ItemTemplate><%# Eval("SupplierPartNumber") %></ItemTemplate><FooterTemplate>Factura <asp:TextBox ID="txtFactura" runat="server" /></FooterTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><%# Eval("CompanyPartNumber") %></ItemTemplate><FooterTemplate>Num parte <asp:TextBox ID="txtNumParte" runat="server" /> <input type="button" value="Buscar" onclick="__doPostBack('ShowPartsXPart', 'Part')" /></FooterTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><%# Eval("SupplierPartNumber") %></ItemTemplate><FooterTemplate>Factura <asp:TextBox ID="txtFactura" runat="server" /> <input type="button" value="Buscar" onclick="__doPostBack('ShowPartsXPart', 'Invoice')" /></FooterTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="PartDescription" />
             <asp:BoundColumn DataField="PartDescriptionEng" />
             <asp:BoundColumn DataField="HTSOrigin" />
