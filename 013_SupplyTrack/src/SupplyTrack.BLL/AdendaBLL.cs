@@ -371,7 +371,7 @@ namespace SupplyTrack.BLL
         {
             try
             {
-                string PathXsl = ServerPath + "\\Recursos\\Plantillas\\CoveV2.xsl";
+                string PathXsl = ServerPath + "/Recursos/Plantillas/CoveV2.xsl";
 
                 if (File.Exists(PathXsl))
                 {

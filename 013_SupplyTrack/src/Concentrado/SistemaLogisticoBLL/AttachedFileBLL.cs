@@ -1184,7 +1184,7 @@ namespace SupplyTrack.BLL
 
             // Donde Nececito calcula el PATH del XML
             FileStream _reportFile
-                = new FileStream(HttpContext.Current.Server.MapPath(@"~\Recursos\xmlReportes.xml"),
+                = new FileStream(HttpContext.Current.Server.MapPath(@"~/Recursos/xmlReportes.xml"),
                                                         FileMode.Open, FileAccess.Read);
             StreamReader _xmlData = new StreamReader(_reportFile);
 
@@ -1356,7 +1356,7 @@ namespace SupplyTrack.BLL
                 }
             }
 
-            string archivo = HttpContext.Current.Server.MapPath(@"~\Reportes\PedimentoSimplificado.rpt");
+            string archivo = HttpContext.Current.Server.MapPath(@"~/Reportes/PedimentoSimplificado.rpt");
             _rptDocument.Load(archivo);
 
             for (int i = 0; i < _rptDocument.Database.Tables.Count; i++)

@@ -519,7 +519,7 @@ namespace SupplyTrack.WEB.UserControls
 
         protected string XSL
         {
-            get { return Server.MapPath("~\\Recursos\\Plantillas\\CarrierNotification.xslt"); }
+            get { return Server.MapPath("~/Recursos/Plantillas/CarrierNotification.xslt"); }
         }
 
 

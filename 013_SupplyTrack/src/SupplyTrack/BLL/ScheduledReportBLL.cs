@@ -619,7 +619,7 @@ namespace SupplyTrack.BLL
                 NotificationType = "PhisycalInventoryMessage",
                 Importance = ImportanceEnum.Normal,
                 Attachments = new AttachmentTemplate[] { new AttachmentTemplate { BinaryData = BinaryDataField, FileName = "ReportTargetinventory" + DateTime.Now.ToString("yyyyMMddhhmm") + "." + schedule.AttachmentType, ContentType = mediaType } },
-                Body = new StringBuilder(File.ReadAllText(System.Web.HttpContext.Current.Server.MapPath("~\\Recursos\\Plantillas\\PhisycalInventory.htm")))
+                Body = new StringBuilder(File.ReadAllText(System.Web.HttpContext.Current.Server.MapPath("~/Recursos/Plantillas/PhisycalInventory.htm")))
                 .Replace("#Body#", Resources.SupplyTrack.ReportInventoryTargetVsPhysical)
                 .Replace("#Title#", Resources.SupplyTrack.ReportInventoryTargetVsPhysical)
                 .Replace("#ExcecutionTitle#", Resources.SupplyTrack.ExcecutionDate)
@@ -808,7 +808,7 @@ namespace SupplyTrack.BLL
                 NotificationType = _NotificationType,
                 Importance = ImportanceEnum.Normal,
                 Attachments = new AttachmentTemplate[] { new AttachmentTemplate { BinaryData = BinaryDataField, FileName = _fileName + DateTime.Now.ToString("yyyyMMddhhmm") + "." + schedule.AttachmentType, ContentType = mediaType } },
-                Body = new StringBuilder(File.ReadAllText(System.Web.HttpContext.Current.Server.MapPath("~\\Recursos\\Plantillas\\PhisycalInventory.htm")))
+                Body = new StringBuilder(File.ReadAllText(System.Web.HttpContext.Current.Server.MapPath("~/Recursos/Plantillas/PhisycalInventory.htm")))
                 .Replace("#Body#", _Body)
                 .Replace("#Title#", _Title)
                 .Replace("#ExcecutionTitle#", Resources.SupplyTrack.ExcecutionDate)

@@ -171,8 +171,8 @@ namespace SupplyTrack.Formas
             lblTitulo.Text = '\t' + LocRM.GetString("Reportes");
             btnGenerar.Text = LocRM.GetString("GenerarReporte");
 
-            dropDownConXml(cmbModulos, Server.MapPath("..\\Recursos\\xmlModulos.xml"), "Nombre" + cultura, "Modulo", string.Empty);
-            dropDownConXml(cmbReportes, Server.MapPath("..\\Recursos\\xmlReportes.xml"), "Descripcion" + cultura, "Id", "Modulo=" + cmbModulos.SelectedValue.ToString());
+            dropDownConXml(cmbModulos, Server.MapPath("../Recursos/xmlModulos.xml"), "Nombre" + cultura, "Modulo", string.Empty);
+            dropDownConXml(cmbReportes, Server.MapPath("../Recursos/xmlReportes.xml"), "Descripcion" + cultura, "Id", "Modulo=" + cmbModulos.SelectedValue.ToString());
             // Add report user controls
             add_report_controls();
         }
@@ -260,7 +260,7 @@ namespace SupplyTrack.Formas
             try
             {
                 DropDownList dl = (DropDownList)sender;
-                dropDownConXml(cmbReportes, Server.MapPath("..\\Recursos\\xmlReportes.xml"), "Descripcion" + cultura, "Id", "Modulo=" + dl.SelectedValue.ToString());
+                dropDownConXml(cmbReportes, Server.MapPath("../Recursos/xmlReportes.xml"), "Descripcion" + cultura, "Id", "Modulo=" + dl.SelectedValue.ToString());
                 // Add report user controls
                 add_report_controls(); 
                 trReleaseDemand.Visible = false;

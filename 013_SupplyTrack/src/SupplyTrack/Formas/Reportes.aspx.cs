@@ -986,7 +986,7 @@ namespace SupplyTrack.Formas
                         tdParametros.Visible = true;
 
                         clsObtenDS oGetData = new clsObtenDS();
-                        DataSet ds = oGetData.LeerXMLEnDataSet(Server.MapPath(@"..\Recursos\xmlReportes.xml"));
+                        DataSet ds = oGetData.LeerXMLEnDataSet(Server.MapPath(@"../Recursos/xmlReportes.xml"));
                         DataView dv = new DataView(ds.Tables[0], "Id='" + cmbReportes.SelectedValue.ToString() + "'", "", DataViewRowState.CurrentRows); ;
                         clsObtenDS oGet = new clsObtenDS();
                         IDbCommand cl = oGet.Comando(dv[0]["StoredProcedure"].ToString(), ApplicationSettings.ConnectionString);
@@ -1022,7 +1022,7 @@ namespace SupplyTrack.Formas
                         numParametros = cl.Parameters.Count;
                         if (cl.Parameters.Count > 2)
                         {
-                            stordPEtiqueta = @"..\Recursos\XmlEtiquetasReportes" + cultura + ".xml";
+                            stordPEtiqueta = @"../Recursos/XmlEtiquetasReportes" + cultura + ".xml";
                             DataSet dstempEtiqueta = oGetData.LeerXMLEnDataSet(Server.MapPath(stordPEtiqueta));
                             DataRow[] rowEtiqueta = dstempEtiqueta.Tables[0].Select("IdReporte='" + cmbReportes.SelectedValue.ToString() + "' AND Parametro LIKE '*_*'");
                             for (i = 3; i < cl.Parameters.Count; i++)
@@ -1295,7 +1295,7 @@ namespace SupplyTrack.Formas
             }
 
             clsObtenDS oDS = new clsObtenDS();
-            DataSet ds1 = oDS.LeerXMLEnDataSet(Server.MapPath(@"..\Recursos\xmlReportes.xml"));
+            DataSet ds1 = oDS.LeerXMLEnDataSet(Server.MapPath(@"../Recursos/xmlReportes.xml"));
             DataView dv1 = new DataView(ds1.Tables[0], "Id='" + cmbReportes.SelectedValue.ToString() + "'", "", DataViewRowState.CurrentRows);
             if (dv1.Count > 0)
             {

@@ -64,8 +64,8 @@ namespace SupplyTrack.WEB.Forms
         {
             try
             {
-                string nombreImg = Server.MapPath("~\\GLOSA\\" + Path.GetFileName(uplGlosa.PostedFile.FileName));
-                string fileName = nombreImg.Substring(nombreImg.LastIndexOf("\\"));
+                string nombreImg = Server.MapPath("~/GLOSA/" + Path.GetFileName(uplGlosa.PostedFile.FileName));
+                string fileName = nombreImg.Substring(nombreImg.LastIndexOf(Path.DirectorySeparatorChar));
                 fileName = fileName.Remove(0, 1);
 
                 if (InvalidFileExtension(fileName) == false)

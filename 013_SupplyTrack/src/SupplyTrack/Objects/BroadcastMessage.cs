@@ -53,7 +53,7 @@ namespace SupplyTrack.Objects
 
         public String GenerateBroadcastMessageBody()
         {
-            StringBuilder bodyMail = new StringBuilder(File.ReadAllText(HttpContext.Current.Server.MapPath("~\\Recursos\\Plantillas\\BroadcastMessage.htm")));
+            StringBuilder bodyMail = new StringBuilder(File.ReadAllText(HttpContext.Current.Server.MapPath("~/Recursos/Plantillas/BroadcastMessage.htm")));
             bodyMail.Replace("#Body#", BroadcastMessageStr);
 
             return bodyMail.ToString();

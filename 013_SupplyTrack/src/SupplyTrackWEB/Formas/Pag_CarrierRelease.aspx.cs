@@ -1238,12 +1238,12 @@ namespace SupplyTrack.WEB.Forms
 
         protected string XSL
         {
-            get { return System.Web.HttpContext.Current.Server.MapPath("~\\Recursos\\Plantillas\\CarrierNotification.xslt"); }
+            get { return System.Web.HttpContext.Current.Server.MapPath("~/Recursos/Plantillas/CarrierNotification.xslt"); }
         }
 
         protected string XSLCancelled
         {
-            get { return System.Web.HttpContext.Current.Server.MapPath("~\\Recursos\\Plantillas\\CancelledPickUpRequest.xslt"); }
+            get { return System.Web.HttpContext.Current.Server.MapPath("~/Recursos/Plantillas/CancelledPickUpRequest.xslt"); }
         }
 
         protected void btnValUbicacion_Click(object sender, EventArgs e)

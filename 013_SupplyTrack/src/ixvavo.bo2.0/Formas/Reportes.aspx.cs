@@ -116,7 +116,7 @@ namespace SupplyTrack.Formas
                 }
                 
 
-                CargarXmlReportes(Server.MapPath("..\\Recursos\\xmlReportes.xml"));
+                CargarXmlReportes(Server.MapPath("../Recursos/xmlReportes.xml"));
                 tipoUsuario = Session["Tipo"].ToString();
                 if ((object)Request.QueryString["IdReporte"] != null)
                 {

@@ -104,7 +104,7 @@ namespace SupplyTrack.BLL
                             {
                                 XmlDataDocument xmlDataDocument = CreateXML(order, message, Brimelor.Shared.Enums.DocumentGeneralType.PurchaseOrder);
                             
-                                StringBuilder xmlNodesTemplate = clsNotificaciones.compileTemplate(HttpContext.Current.Server.MapPath("..\\..\\Recursos\\Plantillas\\NotificacionOrdenCompra.xslt"), xmlDataDocument, null);
+                                StringBuilder xmlNodesTemplate = clsNotificaciones.compileTemplate(HttpContext.Current.Server.MapPath("../../Recursos/Plantillas/NotificacionOrdenCompra.xslt"), xmlDataDocument, null);
                                 XmlNode xmlNodeTemplate = clsNotificaciones.selectTemplateByCulture(xmlNodesTemplate, li.Culture);
 
                                 return xmlNodeTemplate.InnerXml;
@@ -136,7 +136,7 @@ namespace SupplyTrack.BLL
                             {
                                 XmlDataDocument xmlDataDocument = CreateXML(release, message, Brimelor.Shared.Enums.DocumentGeneralType.Release);
 
-                                StringBuilder xmlNodesTemplate = clsNotificaciones.compileTemplate(HttpContext.Current.Server.MapPath("..\\..\\Recursos\\Plantillas\\ReleaseNotification.xslt"), xmlDataDocument, null);
+                                StringBuilder xmlNodesTemplate = clsNotificaciones.compileTemplate(HttpContext.Current.Server.MapPath("../../Recursos/Plantillas/ReleaseNotification.xslt"), xmlDataDocument, null);
                                 XmlNode xmlNodeTemplate = clsNotificaciones.selectTemplateByCulture(xmlNodesTemplate, li.Culture);
 
                                 return xmlNodeTemplate.InnerXml;
@@ -168,7 +168,7 @@ namespace SupplyTrack.BLL
                             {
                                 XmlDataDocument xmlDataDocument = CreateXML(invoice, message, Brimelor.Shared.Enums.DocumentGeneralType.PurchaseInvoice);
                             
-                                StringBuilder xmlNodesTemplate = clsNotificaciones.compileTemplate(HttpContext.Current.Server.MapPath("..\\..\\Recursos\\Plantillas\\NotificacionFacturaCompra.xslt"), xmlDataDocument, null);
+                                StringBuilder xmlNodesTemplate = clsNotificaciones.compileTemplate(HttpContext.Current.Server.MapPath("../../Recursos/Plantillas/NotificacionFacturaCompra.xslt"), xmlDataDocument, null);
                                 XmlNode xmlNodeTemplate = clsNotificaciones.selectTemplateByCulture(xmlNodesTemplate, li.Culture);
 
                                 return xmlNodeTemplate.InnerXml;
@@ -199,7 +199,7 @@ namespace SupplyTrack.BLL
                             {
                                 XmlDataDocument xmlDataDocument = CreateXML(documentoTransporte, message, Brimelor.Shared.Enums.DocumentGeneralType.TransportDocument);
 
-                                StringBuilder xmlNodesTemplate = clsNotificaciones.compileTemplate(HttpContext.Current.Server.MapPath("..\\..\\Recursos\\Plantillas\\NotificacionEmbarque.xslt"), xmlDataDocument, null);
+                                StringBuilder xmlNodesTemplate = clsNotificaciones.compileTemplate(HttpContext.Current.Server.MapPath("../../Recursos/Plantillas/NotificacionEmbarque.xslt"), xmlDataDocument, null);
                                 XmlNode xmlNodeTemplate = clsNotificaciones.selectTemplateByCulture(xmlNodesTemplate, li.Culture);
 
                                 return xmlNodeTemplate.InnerXml;

@@ -473,11 +473,11 @@ namespace SupplyTrack.Formas
 
                             if (Session["culture"].ToString().Substring(0, 2) == "es")
                             {
-                                sXmlArchivo = "..\\Recursos\\XmlEtiquetasReporteses.xml";
+                                sXmlArchivo = "../Recursos/XmlEtiquetasReporteses.xml";
                             }
                             else
                             {
-                                sXmlArchivo = "..\\Recursos\\XmlEtiquetasReportesen.xml";
+                                sXmlArchivo = "../Recursos/XmlEtiquetasReportesen.xml";
                             }
 
                             sReporte = "67";
@@ -504,9 +504,9 @@ namespace SupplyTrack.Formas
                             sXmlArchivo = string.Empty;
                             sReporte = string.Empty;
                             if (Session["culture"].ToString() == "en-US")
-                                sXmlArchivo = "..\\Recursos\\XmlEtiquetasReportesEn.xml";
+                                sXmlArchivo = "../Recursos/XmlEtiquetasReportesEn.xml";
                             else if (Session["culture"].ToString() == "es-MX")
-                                sXmlArchivo = "..\\Recursos\\XmlEtiquetasReportesEs.xml";
+                                sXmlArchivo = "../Recursos/XmlEtiquetasReportesEs.xml";
 
                             sReporte = "60";
                             reporte.Load(Server.MapPath("../Reportes/BarCodeLabel.rpt"));
@@ -552,9 +552,9 @@ namespace SupplyTrack.Formas
                             sReporte = string.Empty;
                             string reportFile = "../Reportes/ImpuestoCorporativo.rpt";
                             if (Session["culture"].ToString() == "en-US")
-                                sXmlArchivo = "..\\Recursos\\XmlEtiquetasReportesEn.xml";
+                                sXmlArchivo = "../Recursos/XmlEtiquetasReportesEn.xml";
                             else if (Session["culture"].ToString() == "es-MX")
-                                sXmlArchivo = "..\\Recursos\\XmlEtiquetasReportesEs.xml";
+                                sXmlArchivo = "../Recursos/XmlEtiquetasReportesEs.xml";
 
                             sReporte = "68";
                             reporte.Load(Server.MapPath(reportFile));
@@ -701,7 +701,7 @@ namespace SupplyTrack.Formas
                                 string eDocument = "EDocument";
                                 string cct = "Transportista";
                                 string gs = "Guias";
-                                FileStream fs = new FileStream(Server.MapPath("~\\Recursos\\xmlReportes.xml"), FileMode.Open, FileAccess.Read);
+                                FileStream fs = new FileStream(Server.MapPath("~/Recursos/xmlReportes.xml"), FileMode.Open, FileAccess.Read);
                                 StreamReader sr = new StreamReader(fs);
                                 DataSet Datos = new DataSet();
                                 
@@ -758,7 +758,7 @@ namespace SupplyTrack.Formas
                                     }
                                 }
 
-                                string PedimentoSimplificado = Server.MapPath("~\\Reportes\\PedimentoSimplificado.rpt");
+                                string PedimentoSimplificado = Server.MapPath("~/Reportes/PedimentoSimplificado.rpt");
 
                                 reporte.Load(PedimentoSimplificado);
 
@@ -798,9 +798,9 @@ namespace SupplyTrack.Formas
                             reportFile = "../Reportes/DetalleShippingNotice.rpt";
 
                             if (Session["culture"].ToString() == "en-US")
-                                sXmlArchivo = "..\\Recursos\\XmlEtiquetasReportesEn.xml";
+                                sXmlArchivo = "../Recursos/XmlEtiquetasReportesEn.xml";
                             else if (Session["culture"].ToString() == "es-MX")
-                                sXmlArchivo = "..\\Recursos\\XmlEtiquetasReportesEs.xml";
+                                sXmlArchivo = "../Recursos/XmlEtiquetasReportesEs.xml";
 
                             rptDSN.Load(Server.MapPath(reportFile));
 
@@ -863,9 +863,9 @@ namespace SupplyTrack.Formas
                             reportFile = "../Reportes/HistorialShippingNotice.rpt";
 
                             if (Session["culture"].ToString() == "en-US")
-                                sXmlArchivo = "..\\Recursos\\XmlEtiquetasReportesEn.xml";
+                                sXmlArchivo = "../Recursos/XmlEtiquetasReportesEn.xml";
                             else if (Session["culture"].ToString() == "es-MX")
-                                sXmlArchivo = "..\\Recursos\\XmlEtiquetasReportesEs.xml";
+                                sXmlArchivo = "../Recursos/XmlEtiquetasReportesEs.xml";
 
                             rptHSN.Load(Server.MapPath(reportFile));
 
@@ -920,9 +920,9 @@ namespace SupplyTrack.Formas
                             reportFile = "../Reportes/FFCForm740.rpt";
 
                             if (Session["culture"].ToString() == "en-US")
-                                sXmlArchivo = "..\\Recursos\\XmlEtiquetasReportesEn.xml";
+                                sXmlArchivo = "../Recursos/XmlEtiquetasReportesEn.xml";
                             else if (Session["culture"].ToString() == "es-MX")
-                                sXmlArchivo = "..\\Recursos\\XmlEtiquetasReportesEs.xml";
+                                sXmlArchivo = "../Recursos/XmlEtiquetasReportesEs.xml";
 
                             rpt740.Load(Server.MapPath(reportFile));
 
@@ -1818,7 +1818,7 @@ namespace SupplyTrack.Formas
                             string eDocumentC = "EDocument";
                             string cctC = "Transportista";
                             string gsC = "Guias";
-                            FileStream fsC = new FileStream(Server.MapPath("~\\Recursos\\xmlReportes.xml"), FileMode.Open, FileAccess.Read);
+                            FileStream fsC = new FileStream(Server.MapPath("~/Recursos/xmlReportes.xml"), FileMode.Open, FileAccess.Read);
                             StreamReader srC = new StreamReader(fsC);
                             DataSet DatosC = new DataSet();
 
@@ -1972,7 +1972,7 @@ namespace SupplyTrack.Formas
                                 }
                             }
 
-                            string PedimentoSimplificadoC = Server.MapPath("~\\Reportes\\PedimentoSimplificado.rpt");
+                            string PedimentoSimplificadoC = Server.MapPath("~/Reportes/PedimentoSimplificado.rpt");
 
                             RRrpt.Load(PedimentoSimplificadoC);
 

@@ -788,7 +788,7 @@ namespace SupplyTrack.Objects
 			{
 
 				#region
-				string Xslt = System.Web.HttpContext.Current.Server.MapPath(@"..\Recursos\Plantillas\NotificationWS_Tranfers.xslt");
+				string Xslt = System.Web.HttpContext.Current.Server.MapPath(@"../Recursos/Plantillas/NotificationWS_Tranfers.xslt");
 
 				AddNodes(XmlDoc, SWType, error);
 

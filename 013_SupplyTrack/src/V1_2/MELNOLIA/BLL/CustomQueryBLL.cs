@@ -1021,7 +1021,7 @@ namespace SupplyTrack.BLL
         {
             get
             {
-                return System.Web.HttpContext.Current.Server.MapPath("~\\Recursos\\Plantillas\\MassiveUpdateNotification.xslt");
+                return System.Web.HttpContext.Current.Server.MapPath("~/Recursos/Plantillas/MassiveUpdateNotification.xslt");
             }
         }
 

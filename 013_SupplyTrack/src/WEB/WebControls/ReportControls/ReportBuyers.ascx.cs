@@ -89,7 +89,7 @@ namespace SupplyTrack.WEB.Controls
             IDictionary<string, object>pms = new Dictionary<string, object>();
             
             clsObtenDS obtenDs = new clsObtenDS();
-            string path = Session["culture"].ToString()=="en-US"?"..\\Recursos\\XmlEtiquetasReportesEn.xml":Session["culture"].ToString()=="es-MX"?"..\\Recursos\\XmlEtiquetasReportesEs.xml":string.Empty;
+            string path = Session["culture"].ToString()=="en-US"?"../Recursos/XmlEtiquetasReportesEn.xml":Session["culture"].ToString()=="es-MX"?"../Recursos/XmlEtiquetasReportesEs.xml":string.Empty;
             DataSet etiquetas = obtenDs.LeerXMLEnDataSet(Server.MapPath(path));
 
             DataRow[] etiqueta = etiquetas.Tables[0].Select("IdReporte='86' AND Parametro NOT LIKE '*_*'");

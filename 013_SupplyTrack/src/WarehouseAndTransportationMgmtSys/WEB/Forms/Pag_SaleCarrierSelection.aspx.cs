@@ -3899,7 +3899,7 @@ namespace SupplyTrack.WEB.Forms
 
                 {
 
-                    return System.Web.HttpContext.Current.Server.MapPath("~\\Recursos\\Plantillas\\CarrierNotification.xslt");
+                    return System.Web.HttpContext.Current.Server.MapPath("~/Recursos/Plantillas/CarrierNotification.xslt");
 
 
 
@@ -3915,7 +3915,7 @@ namespace SupplyTrack.WEB.Forms
 
                 {
 
-                    return System.Web.HttpContext.Current.Server.MapPath("~\\Recursos\\Plantillas\\CancelledPickUpRequest.xslt");
+                    return System.Web.HttpContext.Current.Server.MapPath("~/Recursos/Plantillas/CancelledPickUpRequest.xslt");
 
 
 

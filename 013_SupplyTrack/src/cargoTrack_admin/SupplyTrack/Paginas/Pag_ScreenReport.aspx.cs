@@ -243,7 +243,7 @@ namespace SupplyTrack.Formas
                 LinkButton link;
 
                 string strAttribute = string.Empty;
-                string pathReportConfig = "~\\Recursos\\XmlConfiguracionReportes.xml";
+                string pathReportConfig = "~/Recursos/XmlConfiguracionReportes.xml";
 
                 clsObtenDS odsReportConfig = new clsObtenDS();
                 DataSet dsReportConfig = odsReportConfig.LeerXMLEnDataSet(Server.MapPath(pathReportConfig));
@@ -255,9 +255,9 @@ namespace SupplyTrack.Formas
                     string cultureFull = Session["culture"].ToString().Substring(0, 2);
 
                     if (cultureFull == "es")
-                        pathLabelConfig = "~\\Recursos\\XmlEtiquetasReportesEs.xml";
+                        pathLabelConfig = "~/Recursos/XmlEtiquetasReportesEs.xml";
                     else
-                        pathLabelConfig = "~\\Recursos\\XmlEtiquetasReportesEn.xml";
+                        pathLabelConfig = "~/Recursos/XmlEtiquetasReportesEn.xml";
 
                     clsObtenDS odsLabelConfig = new clsObtenDS();
                     DataSet dsLabelConfig = odsLabelConfig.LeerXMLEnDataSet(Server.MapPath(pathLabelConfig));

@@ -77,7 +77,7 @@ namespace SupplyTrack.Formas
                 }
             }
 
-            DataSet oDSReportes = oXML.LeerXMLEnDataSet(Server.MapPath("~\\Recursos\\xmlReportes.xml"));
+            DataSet oDSReportes = oXML.LeerXMLEnDataSet(Server.MapPath("~/Recursos/xmlReportes.xml"));
             DataView oDVReportes = new DataView(oDSReportes.Tables[0], "Id='" + tipoReporte + "'", "", DataViewRowState.CurrentRows);
 
             string idreport = oDVReportes[0]["Id"].ToString().Trim();
@@ -211,15 +211,15 @@ namespace SupplyTrack.Formas
                 try
                 {
                     if (idreport == "79")
-                        parametroTitulo = "~\\Recursos\\XmlEtiquetasReportesEs.xml";
+                        parametroTitulo = "~/Recursos/XmlEtiquetasReportesEs.xml";
                     else
                     {
-                        parametroTitulo = "~\\Recursos\\XmlEtiquetasReportes" + arrayParametros[3].Remove(0, arrayParametros[3].LastIndexOf("=") + 1) + ".xml";
+                        parametroTitulo = "~/Recursos/XmlEtiquetasReportes" + arrayParametros[3].Remove(0, arrayParametros[3].LastIndexOf("=") + 1) + ".xml";
                     }
                 }
                 catch
                 {
-                    parametroTitulo = "~\\Recursos\\XmlEtiquetasReportesEs.xml";
+                    parametroTitulo = "~/Recursos/XmlEtiquetasReportesEs.xml";
                 }
                 clsObtenDS oXMLEtiquetasXML = new clsObtenDS();
                 DataSet oDSConfiguracionReportes = oXMLEtiquetasXML.LeerXMLEnDataSet(Server.MapPath(parametroTitulo));
@@ -475,7 +475,7 @@ namespace SupplyTrack.Formas
                                 }
                                 else
                                 {
-                                    String rutaref = "~\\Recursos\\XmlConfiguracionReportes.xml";
+                                    String rutaref = "~/Recursos/XmlConfiguracionReportes.xml";
                                     clsObtenDS oXMLRef = new clsObtenDS();
                                     DataSet oDSRef = oXMLRef.LeerXMLEnDataSet(Server.MapPath(rutaref));
                                     DataRow[] drRef = oDSRef.Tables[0].Select("IdReport='" + tipoReporte + "'");
@@ -504,7 +504,7 @@ namespace SupplyTrack.Formas
                         }
                         catch
                         {
-                            reportDocument.Load(Server.MapPath("~\\Reportes\\Pedimentos\\PedimentoFormatoAgenteAduanal1.rpt"));
+                            reportDocument.Load(Server.MapPath("~/Reportes/Pedimentos/PedimentoFormatoAgenteAduanal1.rpt"));
                         }
                         
 

@@ -480,7 +480,7 @@ namespace SupplyTrack.BLL
                         Priority = PriorityEnum.medium,
                         NotificationType = "PhisycalInventoryMessage",
                         Importance = ImportanceEnum.normal,
-                        Body = new StringBuilder(File.ReadAllText(HttpContext.Current.Server.MapPath("~\\Recursos\\Plantillas\\PhisycalInventory.htm"))).Replace("#Body#", msg).ToString()
+                        Body = new StringBuilder(File.ReadAllText(HttpContext.Current.Server.MapPath("~/Recursos/Plantillas/PhisycalInventory.htm"))).Replace("#Body#", msg).ToString()
                     });
                 }
             }

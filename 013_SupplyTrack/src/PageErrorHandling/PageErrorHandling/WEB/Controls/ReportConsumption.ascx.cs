@@ -81,8 +81,8 @@ namespace SupplyTrack.WEB.Controls {
         {
             IDictionary<string, object> parameters = new Dictionary<string, object>();
             clsObtenDS leerXML = new clsObtenDS();
-            string RutaXML = Session["culture"].ToString() == "en-US" ? "..\\Recursos\\XmlEtiquetasReportesEn.xml" :
-                 Session["culture"].ToString() == "es-MX" ? "..\\Recursos\\XmlEtiquetasReportesEs.xml" : string.Empty;
+            string RutaXML = Session["culture"].ToString() == "en-US" ? "../Recursos/XmlEtiquetasReportesEn.xml" :
+                 Session["culture"].ToString() == "es-MX" ? "../Recursos/XmlEtiquetasReportesEs.xml" : string.Empty;
 
             DataSet dsLabelsReport = leerXML.LeerXMLEnDataSet(Server.MapPath(RutaXML));
             DataRow[] labels = dsLabelsReport.Tables[0].Select("IdReporte='92' AND Parametro NOT LIKE '*_*'");
@@ -107,7 +107,7 @@ namespace SupplyTrack.WEB.Controls {
 
         public override String ReportVirtualPath
         {
-            get { return "..\\Reportes\\ConsumptionReport.rpt"; }
+            get { return "../Reportes/ConsumptionReport.rpt"; }
         }
 
         public override void ClearFields()
