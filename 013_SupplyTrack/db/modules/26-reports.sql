@@ -20,6 +20,17 @@ INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VAL
 INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
   (1, 1471), (1, 1545), (1, 1511), (1, 1589), (1, 1567), (1, 12601), (1, 12602), (1, 12603), (1, 12604), (1, 12605);
 
+-- The milestone cause the test page (Test/Prueba.aspx) updates on Aplicar: cause row 2712 of the company's customs delay
+-- milestone 1849, first the supplier's delay (cause 1, the default); Aplicar puts it down to cause 137 and factor 10
+INSERT IGNORE INTO ST_Causa (IdCausa, IdDocumentType, Nombre, Name, IsDefault, Activo) VALUES
+  (137, 1, 'Retraso en el despacho aduanal', 'Customs clearance delay', 0, 1);
+INSERT IGNORE INTO ST_CauseFactor (IdCauseFactor, IdModule, IdActor, Nombre, Name) VALUES (10, 'RC', NULL, 'Aduana', 'Customs');
+INSERT IGNORE INTO ST_MilestoneConfig (IdMilestoneConfig, IdCompany, Code, Descripcion, Description, IdMilestoneStatus, IdDocumentType,
+    Consecutive, IsBase, Exception, Enabled, Inbound, Active) VALUES
+  (1849, 1, 'CUS-DLY', 'Retraso en aduana', 'Customs delay', 1, 1, 1, 0, 1, 1, 1, 1);
+INSERT IGNORE INTO ST_MilestoneConfigCause (IdMilestoneConfigCause, IdMilestoneConfig, IdCausa, IdCauseFactor, DefaultCause) VALUES
+  (2712, 1849, 1, NULL, 1);
+
 -- The ERP statuses of invoices (StatusInvoiceERPDAL.SelectStatus: the reports page's invoice status filter)
 CREATE TABLE IF NOT EXISTS ST_StatusInvoicesERP (
   IdStatusInvoicesERP INT NOT NULL PRIMARY KEY,
