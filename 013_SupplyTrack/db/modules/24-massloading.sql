@@ -2465,3 +2465,32 @@ INSERT IGNORE INTO ST_TransferGaldaRioFile (IdEnvio, IdPrepedimento, Fecha, Envi
 INSERT IGNORE INTO ST_MaterialGroupHistoric (IdMaterialGroupHistoric, IdMaterialGroup, IdMaterial, UserLogin, ModifiedDate) VALUES
   (2401, 1, 2401, 'admin', '2026-11-03 10:00:00'),
   (2402, 1, 2401, 'admin', '2026-11-04 10:00:00');
+
+-- The VUCEM requests (VucemDAL): the layout "Lista importación exportación forma VUCEM" (ListarPedimentosVucemLayout,
+-- Pag_GenericLayout) makes one for the company each time it is brought or loaded (CreateLayoutRequest), and the
+-- pedimentos asked of VUCEM under a request (patent, customs section, number) are its transferences
+CREATE TABLE IF NOT EXISTS ST_VucemRequest (
+  IdVucemRequest INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  IdVucemSettings INT NULL,
+  RFC VARCHAR(13) NULL,
+  Patente VARCHAR(4) NULL,
+  Aduana VARCHAR(3) NULL,
+  FechaInicial DATE NULL,
+  FechaFin DATE NULL,
+  RequestDateUTC DATETIME NOT NULL,
+  RecordsCount INT NOT NULL DEFAULT 0,
+  Successful TINYINT(1) NOT NULL DEFAULT 0,
+  Message VARCHAR(500) NULL
+);
+CREATE TABLE IF NOT EXISTS ST_VucemTransference (
+  IdVucemTransference INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdVucemRequest INT NOT NULL,
+  IdStatusPedimento INT NULL,
+  Patente VARCHAR(4) NOT NULL,
+  SeccionAduanera VARCHAR(3) NOT NULL,
+  Pedimento VARCHAR(7) NOT NULL,
+  LastTransferenceUTC DATETIME NULL,
+  Successful TINYINT(1) NOT NULL DEFAULT 0,
+  Message VARCHAR(500) NULL
+);
