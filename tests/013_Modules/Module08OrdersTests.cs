@@ -1,6 +1,7 @@
 // Module 08 (purchase orders and releases) through the running site: a purchase order is found by its typed number
 // and shown with its lines; a release configuration typed into its page (locations, part, start, events, quantity) is
-// stored and shown again, then changed; an order number that no order has gets the search page's own message; the order
+// stored and shown again, then changed; a release no later release follows is deleted with its events (one that another
+// follows is kept); an order number that no order has gets the search page's own message; the order
 // shipment status page lists the sales orders with a shipment status of the one typed.
 using System;
 using System.Collections.Generic;
@@ -73,6 +74,20 @@ namespace SupplyTrack.Tests.Modules
             Assert.Contains("value=\"4\"", c.Html);
             c.Post(new Dictionary<string, string> { { "txtInitialDate", "01/12/2026" }, { "txtFirmEvents", "5" }, { "btnApply", "x" } });
             Assert.Equal(5, Convert.ToInt32(Scalar("SELECT NumberFirmEvents FROM EC_CONFIGURACION_ENTREGA WHERE IdReleaseConfiguration = " + id)));
+        }
+
+        [Fact]
+        public void DeleteRemovesAReleaseNoLaterReleaseFollows()
+        {
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_AddRelease.aspx?Tipo=P&IdRelease=10821");
+            c.Post(new Dictionary<string, string> { { "btnDelete", "x" } });
+            Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_Release WHERE IdRelease = 10821")));
+
+            c.Get("/WEB/Forms/Pag_AddRelease.aspx?Tipo=P&IdRelease=10822");
+            c.Post(new Dictionary<string, string> { { "btnDelete", "x" } });
+            Assert.Equal(0L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_Release WHERE IdRelease = 10822")));
+            Assert.Equal(0L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_ReleaseDetail WHERE IdRelease = 10822")));
         }
 
         [Fact]

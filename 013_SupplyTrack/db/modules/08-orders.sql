@@ -336,6 +336,19 @@ INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdPro
 INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, IdParte, CantidadUMC, PrecioUnitario, NumeroParteXProveedor) VALUES
   (10801, 10801, 1, 9001, 300, 12.5, 'AN-LAM-1'),
   (10802, 10801, 2, 9002, 800, 0.75, 'PI-TAP-50');
+-- A line of PROV002's order OC-10821 with two releases, REL-10822 following REL-10821 (IdPreviousRelease): Pag_AddRelease's
+-- Delete refuses REL-10821 while REL-10822 follows it, and deletes REL-10822 with its event
+INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdProveedor, IdCliente, IdIncoterm, FechaOrden, Abierta, Activo) VALUES
+  (10821, 1, 'OC-10821', 'P', 9002, NULL, 2, '2026-03-09', 1, 1);
+INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, IdParte, CantidadUMC, PrecioUnitario, NumeroParteXProveedor) VALUES
+  (10821, 10821, 1, 9002, 400, 0.75, 'PI-TAP-50');
+INSERT IGNORE INTO ST_Release (IdRelease, IdCompany, Number, IdOrderDetail, IdSupplierLocation, IdCustomerLocation, IdOriginLocation,
+                               IdDestinationLocation, IdPreviousRelease, Date, Type, Status, CreationMode, Closed, Accumulated, OrderQuantity, CreatedBy) VALUES
+  (10821, 1, 'REL-10821', 10821, 9002, 9003, 9002, 9003, -1, '2026-03-10', 'P', 'A', 'M', 0, 0, 400, 'admin'),
+  (10822, 1, 'REL-10822', 10821, 9002, 9003, 9002, 9003, 10821, '2026-03-11', 'P', 'A', 'M', 0, 0, 400, 'admin');
+INSERT IGNORE INTO ST_ReleaseDetail (IdReleaseDetail, IdRelease, IdReleaseDetailP, Item, Date, Quantity, Firm, Status, CreatedBy) VALUES
+  (10821, 10821, -1, 1, '2026-03-20 09:00:00', 200, 1, 'A', 'admin'),
+  (10822, 10822, -1, 1, '2026-03-27 09:00:00', 200, 1, 'A', 'admin');
 
 -- A release's status changes (ReleaseHistoricalStatusDAL: who, when, the status and the remarks)
 CREATE TABLE IF NOT EXISTS ST_ReleaseHistoricalStatus (
