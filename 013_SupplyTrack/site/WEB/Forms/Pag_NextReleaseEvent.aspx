@@ -11,7 +11,19 @@
     <asp:Button ID="btnShowEvents" Text="Show events" runat="server" OnClick="btnShowEvents_Click" />
     <asp:Panel ID="pnlGrid" runat="server" />
     <table id="tblGrid" runat="server"><tr><td></td></tr></table>
-    <asp:GridView ID="grdNextEvents" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdNextEvents_RowDataBound" />
+    <asp:GridView ID="grdNextEvents" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdNextEvents_RowDataBound">
+        <Columns>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, ReleaseNumber %>"><ItemTemplate><asp:LinkButton ID="lkbReleaseNumber" runat="server" Text='<%# Eval("Number") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="OrderNumber" HeaderText="<%$ Resources:SupplyTrack, OrderNumber %>" />
+            <asp:BoundField DataField="PartModelNumber" HeaderText="<%$ Resources:SupplyTrack, PartNumber %>" />
+            <asp:BoundField DataField="Date" HeaderText="<%$ Resources:SupplyTrack, ReleaseDate %>" DataFormatString="{0:d}" />
+        </Columns>
+    </asp:GridView>
+    <script type="text/javascript">
+        function OpenRelease(idRelease) {
+            window.open('Pag_AddRelease.aspx?Tipo=P&PopUp=1&IdRelease=' + idRelease, 'Release', 'width=1000,height=700,scrollbars=yes,resizable=yes');
+        }
+    </script>
     <asp:HiddenField ID="IdSelectList" runat="server" />
     <asp:HiddenField ID="IdUnSelectList" runat="server" />
     <ajaxToolkit:ModalPopupExtender ID="ModalProgress" runat="server" />
