@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Specialized;
 using System.Globalization;
+using System.Linq;
 using System.Text;
 using System.Web;
 using System.Web.UI;
@@ -13,7 +14,7 @@ namespace DrameTec.Calendar2
 
     /// <summary>
     /// A month calendar, or a date picker (DatePickerMode) that opens it from an image and writes the picked
-    /// date, or the one the page's code selects, into the text box TextBoxId. The selected dates post back in a hidden field (yyyy-MM-dd, comma
+    /// date, or the one the page's code selects, into the text box TextBoxId; a date typed into that box is selected as a picked one. The selected dates post back in a hidden field (yyyy-MM-dd, comma
     /// separated); a change raises DateChanged. The arrows and the year selector move the months by postback.
     /// </summary>
     public class Calendar : WebControl, IPostBackDataHandler, IPostBackEventHandler
@@ -166,9 +167,20 @@ namespace DrameTec.Calendar2
         bool IPostBackDataHandler.LoadPostData(string postDataKey, NameValueCollection postCollection)
         {
             string posted = postCollection[postDataKey];
-            if (posted == null || posted == JoinDates()) return false;
-            selectedDates = ParseDates(posted);
-            return true;
+            if (posted == null) return false;
+            SelectedDatesList dates = ParseDates(posted);
+            // the date picker's text box holds the date the user sees: one typed into it (not picked) is selected too
+            string format = DateFormat.Length > 0 ? DateFormat : Culture.DateTimeFormat.ShortDatePattern;
+            string typed = DatePickerMode && TextBoxId.Length > 0 && NamingContainer?.FindControl(TextBoxId) is TextBox box ? postCollection[box.UniqueID]?.Trim() : null;
+            if (typed != null && !dates.ToArray().Any(date => ((DateTime)date).ToString(format, Culture) == typed))
+            {
+                dates = new SelectedDatesList();
+                if (DateTime.TryParseExact(typed, format, Culture, DateTimeStyles.None, out DateTime date) || DateTime.TryParse(typed, Culture, DateTimeStyles.None, out date))
+                    dates.Add(date.Date);
+            }
+            string before = JoinDates();
+            selectedDates = dates;
+            return JoinDates() != before;
         }
 
         void IPostBackDataHandler.RaisePostDataChangedEvent()
