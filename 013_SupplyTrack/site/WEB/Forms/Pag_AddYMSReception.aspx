@@ -60,8 +60,8 @@
     <asp:RequiredFieldValidator ID="rfvDriverName" runat="server" ControlToValidate="txtDriverName" />
     Tzc date <uc:SupplyTrackTimeZoneControl ID="tzcDate" runat="server" />
     <asp:Label ID="lblCondition" runat="server" />
-    <input type="radio" id="rdbGood" runat="server" checked="true" />
-    <input type="radio" id="rdbBad" runat="server" />
+    Good <input type="radio" id="rdbGood" name="Condition" runat="server" checked="true" />
+    Bad <input type="radio" id="rdbBad" name="Condition" runat="server" />
     <table><tr id="trEquipmentYMS" runat="server"><td></td></tr></table>
     <table id="Table3" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblEquipmentYMS" runat="server" />
