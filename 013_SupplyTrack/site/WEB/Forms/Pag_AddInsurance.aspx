@@ -26,8 +26,8 @@
     <asp:Button ID="btnSCMInvoice" Text="SCM invoice" runat="server" />
     <asp:Button ID="btnSearch" Text="Search" runat="server" />
     <asp:Button ID="btnValidateSupplier" Text="Validate supplier" runat="server" OnClick="btnValidateSupplier_Click" />
-    <dramcale:Calendar ID="calendarDateFrom" runat="server" />
-    <dramcale:Calendar ID="calendarDateTo" runat="server" />
+    <dramcale:Calendar ID="calendarDateFrom" runat="server" DatePickerMode="true" TextBoxId="TextBoxDateFrom" />
+    <dramcale:Calendar ID="calendarDateTo" runat="server" DatePickerMode="true" TextBoxId="TextBoxDateTo" />
     Ckl incoterms <asp:CheckBoxList ID="cklIncoterms" runat="server" DataTextField="Name" DataValueField="IdCatalog" />
     <asp:CompareValidator ID="cmvCurrency" runat="server" ControlToValidate="DropDownListCurrency" Operator="GreaterThan" ValueToCompare="0" Type="Integer" Enabled="false" />
     Coverage <asp:DropDownList ID="ddlCoverage" runat="server"><asp:ListItem Value="false" /><asp:ListItem Value="true" /></asp:DropDownList>
