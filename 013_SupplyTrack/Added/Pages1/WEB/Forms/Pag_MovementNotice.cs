@@ -111,6 +111,7 @@ namespace SupplyTrack.WEB.Forms
             txtFolio.Text = p_Notice.Folio;
             txtControlNumber.Text = p_Notice.ControlNumber;
             txtCreationDate.Text = p_Notice.CreationDate.HasValue ? p_Notice.CreationDate.Value.ToShortDateString() : string.Empty;
+            txtMovementDate.Text = p_Notice.MovementDate == DateTime.MinValue ? string.Empty : p_Notice.MovementDate.ToShortDateString();
             Select(ddlOperationType, p_Notice.IdOperationType);
             Select(ddlTransferType, p_Notice.IdMovementNoticeType);
             Select(ddlMovementType, p_Notice.IdMovementType);
