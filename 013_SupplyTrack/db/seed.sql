@@ -269,8 +269,8 @@ INSERT IGNORE INTO GT_Tabulador (IdTabulador, NumReferencia, IdEntidad, IdProvee
   (9101, 'TAB-9101', 1, 9101, 2, 2, 'D', 850, '2026-01-05', 1, 1, 'admin'),
   (9102, 'TAB-9102', 1, 9101, 2, 3, 'D', 1200, '2026-02-01', 1, 1, 'admin');
 INSERT IGNORE INTO ST_Insurance (IdInsurance, IdCompany, InsuranceNumber, Description, IdInsuranceSupplier, InsuranceType, IdCurrency, Percentage, Minimum, StartValidityDate, EndValidityDate) VALUES
-  (9101, 1, 'POL-9101', 'Póliza de carga terrestre', 9102, 'P', 2, 0.35, 50, '2026-01-01', '2026-12-31'),
-  (9102, 1, 'POL-9102', 'Póliza de carga marítima', 9102, 'P', 2, 0.45, 75, '2026-01-01', '2026-12-31');
+  (9101, 1, 'POL-9101', 'Póliza de carga terrestre', 2111, 'P', 2, 0.35, 50, '2026-01-01', '2026-12-31'),
+  (9102, 1, 'POL-9102', 'Póliza de carga marítima', 2111, 'P', 2, 0.45, 75, '2026-01-01', '2026-12-31');
 INSERT IGNORE INTO ST_PickupRequest (IdPickupRequest, IdCompany, Date, Login, IdSupplier, IdCarrier, SpecialInstructions, Sent, Active) VALUES
   (9101, 1, '2026-01-27', 'admin', 9101, 9101, 'Recolectar en andén 3', 1, 1),
   (9102, 1, '2026-02-22', 'admin', 9101, 9101, NULL, 0, 1);
