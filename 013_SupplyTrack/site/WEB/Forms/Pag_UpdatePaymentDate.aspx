@@ -61,10 +61,39 @@
     <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
     <asp:Label ID="lblMessages" runat="server" />
     <asp:UpdatePanel ID="udpGrdPurchaseInvoice" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <obougrid:Grid ID="grdPurchaseInvoice" runat="server" OnSelect="grdPurchaseInvoice_Select" />
-    <obougrid:GridTemplate ID="DateTemplate" runat="server" />
-    <obougrid:GridTemplate ID="txtPaymentTemplate" runat="server" />
-    <obougrid:GridTemplate ID="cbSelect" runat="server" />
+    <%-- a row ticked is written in hdnSelectedRows as its index and t (ticked) or f, which btnUpdate_Click reads --%>
+    <script type="text/javascript">
+        function selectPaymentRow(row, box) {
+            var field = document.querySelector("[id$='hdnSelectedRows']"), parts = field.value.split('|'), kept = [];
+            for (var i = 0; i < parts.length; i++)
+                if (parts[i] != '' && parts[i].slice(0, -1) != String(row)) kept.push(parts[i]);
+            kept.push(row + (box.checked ? 't' : 'f'));
+            field.value = kept.join('|');
+        }
+    </script>
+    <obougrid:Grid ID="grdPurchaseInvoice" runat="server" AutoGenerateColumns="false" OnSelect="grdPurchaseInvoice_Select">
+      <Columns>
+        <obougrid:Column DataField="IdFactura" Visible="false" />
+        <obougrid:Column DataField="IdFactura" HeaderText="Select"><TemplateSettings TemplateId="cbSelect" /></obougrid:Column>
+        <obougrid:Column DataField="NumeroFactura" HeaderText="Invoice" />
+        <obougrid:Column DataField="FechaFactura" HeaderText="Invoice date" DataFormatString="{0:dd/MM/yyyy}"><TemplateSettings TemplateId="DateTemplate" /></obougrid:Column>
+        <obougrid:Column DataField="DCliente" HeaderText="Customer" />
+        <obougrid:Column DataField="NoControl" HeaderText="Control number" />
+        <obougrid:Column DataField="Total" HeaderText="Total" />
+        <obougrid:Column DataField="FechaEstimadaPago" HeaderText="Payment date" DataFormatString="{0:dd/MM/yyyy}"><TemplateSettings TemplateId="DateTemplate" /></obougrid:Column>
+        <obougrid:Column DataField="FechaEstimadaPago" HeaderText="New payment date" DataFormatString="{0:dd/MM/yyyy}"><TemplateSettings TemplateId="txtPaymentTemplate" /></obougrid:Column>
+      </Columns>
+      <Templates>
+        <obougrid:GridTemplate ID="DateTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="txtPaymentTemplate" runat="server"><Template>
+          <div onclick="event.stopPropagation();">
+            <asp:TextBox ID="txtPaymentDate" runat="server" Text='<%# Container.Value %>' />
+            <dramcale:Calendar ID="dtePaymentDate" runat="server" DatePickerMode="true" TextBoxId="txtPaymentDate" DateFormat="dd/MM/yyyy" />
+          </div>
+        </Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="cbSelect" runat="server"><Template><input type="checkbox" onclick="event.stopPropagation();selectPaymentRow(<%# Container.DataItemIndex %>, this);" /></Template></obougrid:GridTemplate>
+      </Templates>
+    </obougrid:Grid>
     <asp:Button ID="btnUpdatePayment" Text="Update payment" runat="server" OnClick="btnUpdate_Click" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
