@@ -189,6 +189,7 @@ BEGIN
   FROM GT_Prepedimento p LEFT JOIN GT_ClavesPedimento cp ON cp.IdClave = p.IdClavePedimento
   WHERE p.Activo = 0 AND (IdCompany IS NULL OR p.IdCompany = IdCompany)
     AND (Aduana IS NULL OR Aduana <= 0 OR p.IdAduanaDespacho = Aduana)
+    AND (Pedimento IS NULL OR Pedimento <= 0 OR p.NumeroPedimento LIKE CONCAT('%', Pedimento, '%'))
     AND (Patente IS NULL OR Patente <= 0 OR p.IdPatente = Patente)
     AND (Clave IS NULL OR Clave <= 0 OR p.IdClavePedimento = Clave)
     AND (Operacion IS NULL OR Operacion <= 0 OR p.TipoOperacion = Operacion)
@@ -441,7 +442,8 @@ UPDATE Factura SET IdMoneda = 1902 WHERE IdFactura IN (9001, 9002) AND IdMoneda 
 
 DELIMITER //
 -- clsPedimentos.GetRemesas (Pag_ReporteRemesas): the company's remittances with their pedimento and invoices, by
--- operation, clave, invoice, remittance number, customs office, patent, pedimento and dates
+-- operation, clave, invoice, remittance number, customs office (its clave), patent (the GT_PATENTES id picked: the
+-- pedimentos of its number), pedimento and dates
 CREATE OR REPLACE PROCEDURE ST_ReporteRemesas(IN IdCompany INT, IN OperationType INT, IN IdClavePedimento INT, IN Factura VARCHAR(50),
   IN FechaAperturaInicial VARCHAR(8), IN FechaFacturaInicial VARCHAR(8), IN FechaFacturaFinal VARCHAR(8),
   IN FechaAperturaFinal VARCHAR(8), IN FechaPagoInicial VARCHAR(8), IN FechaPagoFinal VARCHAR(8), IN COVE VARCHAR(50),
@@ -461,7 +463,8 @@ BEGIN
     AND (IdClavePedimento IS NULL OR IdClavePedimento <= 0 OR p.IdClavePedimento = IdClavePedimento)
     AND (Remesa IS NULL OR Remesa <= 0 OR r.Number = Remesa)
     AND (Pedimento IS NULL OR Pedimento = '' OR p.NumeroPedimento LIKE CONCAT('%', Pedimento, '%'))
-    AND (Patente IS NULL OR Patente IN ('', '-1') OR p.Patente = Patente)
+    AND (Patente IS NULL OR Patente IN ('', '-1') OR p.Patente = (SELECT g.Numero FROM GT_PATENTES g WHERE g.IdPatente = Patente))
+    AND (Aduana IS NULL OR Aduana IN ('', '-1') OR p.ClaveAduana = Aduana)
     AND (COVE IS NULL OR COVE = '' OR r.EDocument LIKE CONCAT('%', COVE, '%'))
     AND (Factura IS NULL OR Factura = '' OR EXISTS (SELECT 1 FROM (SELECT DISTINCT IdRemesa, IdInvoice AS IdFactura FROM GT_RemesaDetail) rf JOIN Factura f ON f.IdFactura = rf.IdFactura
          WHERE rf.IdRemesa = r.IdRemesa AND f.NumeroFactura LIKE CONCAT('%', Factura, '%')))
@@ -1041,6 +1044,11 @@ INSERT IGNORE INTO GT_RFCFacturacionXAduana (IdRFCFacturacionXAduana, IdEntidad,
 -- Patent 3420 of the seeded customs broker clears at Nuevo Laredo (240), where the seeded pedimentos are
 INSERT INTO GT_ADUANASXPATENTE (IdPatente, IdAduana)
   SELECT 9101, 240 FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM GT_ADUANASXPATENTE WHERE IdPatente = 9101 AND IdAduana = 240);
+-- and so does the company's patent 3420 (Pag_ReporteRemesas' patents); patent 3901, whose pedimentos the company holds,
+-- is one of the company's
+INSERT INTO GT_ADUANASXPATENTE (IdPatente, IdAduana)
+  SELECT 3, 240 FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM GT_ADUANASXPATENTE WHERE IdPatente = 3 AND IdAduana = 240);
+UPDATE GT_PATENTES SET IdCompany = 1 WHERE IdPatente = 3901 AND IdCompany IS NULL;
 -- The pedimento numbers a patent's DML hands out (NumeroPedimentoDMLDAL): NumeroPedimentoUsado marks the number of a
 -- stored pedimento as used
 CREATE TABLE IF NOT EXISTS GT_NumeroPedimentoDML (
