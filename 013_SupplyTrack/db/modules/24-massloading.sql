@@ -340,6 +340,14 @@ CREATE TABLE IF NOT EXISTS ST_Transferencias (
   UNIQUE KEY UQ_TransferenciaFolio (IdCuentaBancariaOrigen, FolioOperacion)
 );
 
+-- The deposit types a transfer is made as (GT_CATALOGOS domain 11, CatalNames.Tipos_de_Depositos: Transferencias' list)
+INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Activo) VALUES
+  (2411, 11, 'SPEI', 'Transferencia SPEI', 'SPEI transfer', 1),
+  (2412, 11, 'CHQ', 'Depósito en cheque', 'Check deposit', 1);
+-- the balance the company's peso account 0123456789 opens the year with, which a transfer charged to it may take
+INSERT IGNORE INTO ST_Movimiento (IdMovimiento, IdCuenta, Fecha, Tipo, Referencia, Concepto, Importe, Saldo, Login) VALUES
+  (2401, 1901, '2026-01-02', 'D', 'SALDO-2401', 'Saldo inicial', 50000, 50000, 'admin');
+
 -- The log of the files a company transferred (ConsultaBitacoraTransferencias): SAAI M3 files, payments (PAGO) and
 -- payment requests (S.PAGO), with who sent them, when and the pedimento they were for
 CREATE TABLE IF NOT EXISTS GT_BitacoraTransferencias (
