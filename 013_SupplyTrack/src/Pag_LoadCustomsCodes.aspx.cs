@@ -84,7 +84,7 @@ namespace SupplyTrack.WEB.Forms
             if (this.FileUploadExcel.PostedFile != null)
             {
                 String strPath = MapPath("~/SSIS/TempLoadCustomsCodes/Excel_Files/" + Path.GetFileName(this.FileUploadExcel.PostedFile.FileName));
-                String nombreArchivo = strPath.Substring(strPath.LastIndexOf("\\"));
+                String nombreArchivo = strPath.Substring(strPath.LastIndexOf("/"));
                 nombreArchivo = nombreArchivo.Remove(0, 1);
 
                 if (this.InvalidFileExtension(nombreArchivo) == false)

@@ -38,7 +38,7 @@ namespace SupplyTrack.WEB.Forms
                 {
                     strArchivo = MapPath("~/SSIS/TempLoadReleaseDetails/Excel_Files/" + System.IO.Path.GetFileName(FileUploadExcel.PostedFile.FileName));
 
-                    string strNombreArchivo = strArchivo.Substring(strArchivo.LastIndexOf("\\"));
+                    string strNombreArchivo = strArchivo.Substring(strArchivo.LastIndexOf("/"));
                     strNombreArchivo = strNombreArchivo.Remove(0, 1);
 
                     if (!InvalidFileExtension(strNombreArchivo))

@@ -63,7 +63,7 @@ namespace SupplyTrack.WEB.Forms
             if (FileUploadExcel.PostedFile != null)
             {
                 string strFileSavePath = MapPath("~/SSIS/TempMeasurementUnits/Excel_Files/" + Path.GetFileName(FileUploadExcel.PostedFile.FileName));
-                string strNombreArchivo = strFileSavePath.Substring(strFileSavePath.LastIndexOf("\\"));
+                string strNombreArchivo = strFileSavePath.Substring(strFileSavePath.LastIndexOf("/"));
                 strNombreArchivo = strNombreArchivo.Remove(0, 1);
                 if (!InvalidFileExtension(strNombreArchivo))
                 {

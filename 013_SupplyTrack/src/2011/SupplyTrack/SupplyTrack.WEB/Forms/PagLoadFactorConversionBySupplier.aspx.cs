@@ -65,7 +65,7 @@
                 {
 
                     string strRuta = MapPath("~/SSIS/TempLoadConversionFactorBySupplier/Excel_Files/" + Path.GetFileName(FileUploadExcel.PostedFile.FileName));
-                    string strNombreArchivo = strRuta.Substring(strRuta.LastIndexOf("\\"));
+                    string strNombreArchivo = strRuta.Substring(strRuta.LastIndexOf("/"));
                     strNombreArchivo = strNombreArchivo.Remove(0, 1);
 
                     if (!InvalidFileExtension(strNombreArchivo))

@@ -14,7 +14,7 @@ namespace SupplyTrack.Classes
         {
             var response = new SupplyTrack.Objects.LogCfdiUpdate();
 
-            if (MELTEMEX.SupplyTrack.Clases.XMLUtilities.ValidateXML(HttpContext.Current.Server.MapPath(@"~\Servicios\XSD\cfdv33.xsd"), xmlDoc))
+            if (MELTEMEX.SupplyTrack.Clases.XMLUtilities.ValidateXML(HttpContext.Current.Server.MapPath(@"~/Servicios/XSD/cfdv33.xsd"), xmlDoc))
             {
                 var xmlns = (System.Xml.Linq.XNamespace)"http://www.sat.gob.mx/cfd/3";
                 var ns_timbre = (System.Xml.Linq.XNamespace)"http://www.sat.gob.mx/TimbreFiscalDigital";

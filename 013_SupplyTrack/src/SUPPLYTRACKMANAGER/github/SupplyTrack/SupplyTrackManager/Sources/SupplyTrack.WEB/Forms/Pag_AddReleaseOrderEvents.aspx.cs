@@ -68,7 +68,7 @@ namespace SupplyTrack.WEB.Forms
                
                 Script sc = new Script();
                 string path = MapPath("~/SSIS/TempLoadReleaseDetails/Excel_Files/" + System.IO.Path.GetFileName(FileUploadExcel.PostedFile.FileName));
-                string fileName = path.Substring(path.LastIndexOf("\\"));
+                string fileName = path.Substring(path.LastIndexOf("/"));
                 fileName = fileName.Remove(0,1);
 
                 if (!InvalidFileExtension(fileName))
