@@ -1044,3 +1044,7 @@ INSERT IGNORE INTO ST_DataSeparatedSQLCommand (IdDataSeparatedSQLCommand, IdData
 -- the package use types (GT_CATALOGOS domain 60) a package setting names
 INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Activo) VALUES
   (2761, 60, 'RET', 'Retornable', 'Returnable', 1), (2762, 60, 'EXP', 'Expendable', 'Expendable', 1);
+-- WSTransfer's Update document (UpdateBLL.LoadXML: a partner's note on a purchase order, release, invoice or transport
+-- document, sent to the receivers' inbox with its template under Recursos/Plantillas): its type without XSD or XSLT
+INSERT IGNORE INTO ST_WebService (IdWebService, WebServiceName, Name, Url, Xsd, Xslt, DisplayName, Active) VALUES
+  (2709, 'WSTransfer', 'Update', NULL, '', '', 'Update', 1);
