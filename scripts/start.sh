@@ -84,8 +84,8 @@ XML
 mkdir -p /tmp/supplytrack-site/temp /tmp/supplytrack-site/imports /tmp/supplytrack-site/log
 # where the SAAI M3, payment and movement notice uploads are kept (Server.MapPath("../SAAIM3/"), as the pages write it)
 mkdir -p "$site/SAAIM3"
-# and the conversion factor files Pag_LoadFactorConversion saves for its SSIS package
-mkdir -p "$site/SSIS/TempLoadConversionFactor/Excel_Files"
+# and the Excel files the load pages (conversion factors, customs codes, release details, units) save for their SSIS packages
+mkdir -p "$site"/SSIS/{TempLoadConversionFactor,TempLoadConversionFactorBySupplier,TempLoadCustomsCodes,TempLoadReleaseDetails,TempMeasurementUnits}/Excel_Files
 # and the PDFs and workbooks the documents and reports write before sending them (Server.MapPath("../Reportes/Temp/"))
 mkdir -p "$site/Reportes/Temp"
 
