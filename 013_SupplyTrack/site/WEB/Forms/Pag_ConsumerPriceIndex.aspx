@@ -5,7 +5,7 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:Label ID="lblTitle" runat="server" />
     <asp:Button ID="btnNew" Text="New" runat="server" CausesValidation="false" OnClick="action_go_new" />
-    <asp:Button ID="btnGoSearch" Text="Go search" runat="server" CausesValidation="false" OnClick="action_go_search" />
+    <asp:Button ID="btnGoSearch" Text="Go search" runat="server" Visible="false" CausesValidation="false" OnClick="action_go_search" />
     <asp:Button ID="btnClear" Text="Clear" runat="server" CausesValidation="false" OnClick="action_clear" />
     <asp:Label ID="lblCountry" runat="server" />
     Country <asp:DropDownList ID="cmbCountry" runat="server" />
@@ -19,13 +19,14 @@
     <asp:Label ID="lblExtension" runat="server" />
     Extension <uc:NumberField ID="ctlExtension" runat="server" />
     <asp:Button ID="btnSearch" Text="Search" runat="server" CausesValidation="false" OnClick="action_search" />
-    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="action_apply" />
-    <asp:Button ID="btnApply2" Text="Apply 2" runat="server" OnClick="action_apply2" />
-    <asp:Button ID="btnDelete" Text="Delete" runat="server" CausesValidation="false" OnClientClick="__doPostBack('', 'action_delete'); return false;" />
-    <asp:Panel ID="pnlResults" runat="server" />
+    <asp:Button ID="btnApply" Text="Apply" runat="server" Visible="false" OnClick="action_apply" />
+    <asp:Button ID="btnApply2" Text="Apply 2" runat="server" Visible="false" OnClick="action_apply2" />
+    <asp:Button ID="btnDelete" Text="Delete" runat="server" Visible="false" CausesValidation="false" OnClientClick="__doPostBack('', 'action_delete'); return false;" />
+    <asp:Panel ID="pnlResults" runat="server" Visible="false">
     <asp:Label ID="lblResultsCount" runat="server" />
     <asp:GridView ID="grdResults" runat="server" AutoGenerateColumns="true" OnRowCommand="grdResults_RowCommand">
         <Columns><asp:TemplateField><ItemTemplate><asp:LinkButton runat="server" CommandName="action_edit" CommandArgument='<%# Eval("IdConsumerPriceIndex") %>' CausesValidation="false" Text="<%$ Resources:SupplyTrack, Edit %>" /></ItemTemplate></asp:TemplateField></Columns>
     </asp:GridView>
+    </asp:Panel>
     <asp:Label ID="lblErrorMessage" runat="server" />
 </asp:Content>
