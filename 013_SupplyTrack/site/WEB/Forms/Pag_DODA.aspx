@@ -84,8 +84,9 @@
     <asp:Label ID="lblInvoices" runat="server" />
     <asp:Label ID="lblSeal" runat="server" />
     Seal <asp:TextBox ID="txtSeal" runat="server" />
-    <asp:Button ID="btnAddContainer" Text="Add container" runat="server" />
+    <asp:Button ID="btnAddContainer" Text="Add container" runat="server" OnClientClick="btnAddContainer_Click(); return false;" />
     <asp:HiddenField ID="hdnContainer" runat="server" />
+    <span id="spnContainers"></span>
     Chl pedimentos <asp:CheckBoxList ID="chlPedimentos" runat="server" OnSelectedIndexChanged="chlPedimentos_SelectedIndexChanged" />
     Chl invoices <asp:CheckBoxList ID="chlInvoices" runat="server" />
     Chl containers <asp:CheckBoxList ID="chlContainers" runat="server" />
@@ -132,8 +133,41 @@
 <script type="text/javascript">
 function Forzar() { __doPostBack('', ''); }
 function chlPedimentos_Click() { __doPostBack(stControl('chlPedimentos').id.replace(/_/g, '$'), ''); }
-function UpdateDetailRemesa(idDoda) { stPageMethod('DeleteOrAddDetailWS', { param: JSON.stringify([String(idDoda)]) }, function () { }); }
+// the containers typed on the DODA: hdnContainer keeps them as FillDODA writes them (a table each, ';' after it), shown
+// beside it; the save stores them again (SaveContainerWS: id, number, seals split by '/', origin; the new id back), then
+// DeleteOrAddDetailWS takes out the DODA's typed containers but those kept (their ids)
+var stContainers = { saving: 0, ids: [], then: null };
+function containerTables() { var kept = document.createElement('div'); kept.innerHTML = stControl('hdnContainer').value; return kept.getElementsByTagName('table'); }
+function showContainers() { stControl('spnContainers').innerHTML = stControl('hdnContainer').value.replace(/<\/table>;/g, '</table>'); }
+window.addEventListener('load', showContainers);
+function btnAddContainer_Click() {
+    var number = stControl('txtContainer').value.trim(), seals = stControl('txtSeal').value.split('/'), rows = '';
+    if (!number) return;
+    for (var i = 0; i < seals.length; i++) if (seals[i].trim()) rows += '<tr><td>' + seals[i].trim() + (i < seals.length - 1 ? ' /' : '') + '</td></tr>';
+    stControl('hdnContainer').value += "<table style='display:inline'><tr><td><%= GetGlobalResourceObject("SupplyTrack", "ContainerNumber") %>: " + number + "</td></tr><tr><td><%= GetGlobalResourceObject("SupplyTrack", "Seals") %>:</td></tr>" + rows
+        + "<tr><td><%= GetGlobalResourceObject("SupplyTrack", "VideoPedimento") %>: </td></tr><tr><td><%= GetGlobalResourceObject("SupplyTrack", "CAAT") %>: </td></tr><tr><td><input type='hidden' name='IdContainer' value='-1'></td></tr>"
+        + "<tr><td><input type='hidden' name='hdIdPartialShipment' value='-1'></td></tr><tr><td><input type='hidden' name='hdIdFacturaXPedimento' value='-1'></td></tr><tr><td><input type='hidden' name='hdOrigen' value=''></td></tr></table>;";
+    stControl('txtContainer').value = stControl('txtSeal').value = '';
+    showContainers();
+}
+function saveContainers(idDoda) {
+    var tables = containerTables();
+    for (var i = 0; i < tables.length; i++) {
+        var rows = tables[i].rows, seals = [];
+        for (var r = 2; r < rows.length - 6; r++) seals.push(rows[r].textContent.replace(/\/\s*$/, '').trim());
+        stContainers.saving++;
+        stPageMethod('SaveContainerWS', { param: JSON.stringify([String(idDoda), rows[0].textContent.replace(/^[^:]*:\s*/, ''), seals.join('/'), tables[i].querySelector('[name=hdOrigen]').value]) },
+            function (id) { stContainers.ids.push(id); if (--stContainers.saving == 0 && stContainers.then) stContainers.then(); });
+    }
+}
+function UpdateDetailRemesa(idDoda) {
+    if (stContainers.saving > 0) { stContainers.then = function () { UpdateDetailRemesa(idDoda); }; return; }
+    var kept = stContainers.ids.slice(), tables = containerTables();
+    if (!kept.length) for (var i = 0; i < tables.length; i++) kept.push(tables[i].querySelector('[name=IdContainer]').value);
+    stPageMethod('DeleteOrAddDetailWS', { param: JSON.stringify([String(idDoda)].concat(kept)) }, function () { });
+}
 function saveDODADetailRemesa(idDoda, isNew) {
+    saveContainers(idDoda);
     var pedimentos = [String(idDoda)], remesas = [String(idDoda)], boxes = stControl('chlPedimentos').querySelectorAll('input:checked');
     for (var i = 0; i < boxes.length; i++) pedimentos.push(boxes[i].value);
     var picked = stControl('hdnSelectedId').value.split(',');
