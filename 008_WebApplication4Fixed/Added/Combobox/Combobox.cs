@@ -18,12 +18,14 @@ namespace DrameTec.Combobox
 
     /// <summary>
     /// A drop-down list of its Option children (an option may show an icon). The selected option's Value
-    /// posts back under the control's name.
+    /// posts back under the control's name; with a Change handler, picking an option posts back and raises Change.
     /// </summary>
     [ParseChildren(false), PersistChildren(true)]
     public class Combobox : WebControl, IPostBackDataHandler
     {
         private ArrayList added = new ArrayList();
+
+        public event EventHandler Change;
 
         public Combobox() : base(HtmlTextWriterTag.Select) { }
 
@@ -89,11 +91,15 @@ namespace DrameTec.Combobox
             return true;
         }
 
-        void IPostBackDataHandler.RaisePostDataChangedEvent() { }
+        void IPostBackDataHandler.RaisePostDataChangedEvent()
+        {
+            if (Change != null) Change(this, EventArgs.Empty);
+        }
 
         protected override void AddAttributesToRender(HtmlTextWriter writer)
         {
             writer.AddAttribute(HtmlTextWriterAttribute.Name, UniqueID);
+            if (Change != null) writer.AddAttribute(HtmlTextWriterAttribute.Onchange, Page.ClientScript.GetPostBackEventReference(this, string.Empty));
             base.AddAttributesToRender(writer);
         }
 

@@ -20,29 +20,30 @@
     <input type="button" id="btnExitFullScreen" value="Exit full screen" runat="server" />
     <input type="button" id="btnClose" value="Close" runat="server" />
     <table id="tblCtl" runat="server"><tr><td></td></tr></table>
-    <dramcomb:Combobox ID="cmbDocumentType" runat="server" OnChange="cmbDocumentType_Change" />
-    <dramcomb:Option ID="Option1" runat="server" />
-    <dramcomb:Option ID="Option2" runat="server" />
-    <dramcomb:Option ID="Option3" runat="server" />
-    <dramcomb:Option ID="Option4" runat="server" />
-    <dramcomb:Option ID="Option5" runat="server" />
-    <dramcomb:Option ID="Option6" runat="server" />
-    <dramcomb:Option ID="Option7" runat="server" />
-    <dramcomb:Option ID="Option8" runat="server" />
-    <dramcomb:Option ID="Option9" runat="server" />
-    <dramcomb:Option ID="Option10" runat="server" />
-    <dramcomb:Option ID="Option11" runat="server" />
-    <dramcomb:Option ID="Option12" runat="server" />
-    Order <uc:SupplyTrackSearchOrder ID="soOrder" runat="server" />
-    Si invoice <uc:SupplyTrackSearchInvoice ID="siInvoice" runat="server" />
-    BL <uc:SupplyTrackSearchBL ID="sbBL" runat="server" />
-    Reception <uc:SupplyTrackSearchWMSReception ID="srReception" runat="server" />
-    YMS reception <uc:SupplyTrackSearchYMSReception ID="syYMSReception" runat="server" />
-    Cargo release <uc:SupplyTrackSearchCargoRelease ID="scCargoRelease" runat="server" />
-    Pedimento <uc:SupplyTrackSearchPedimento ID="spPedimento" runat="server" />
-    Release <uc:SupplyTrackSearchRelease ID="srRelease" runat="server" />
-    Withdrawal <uc:SupplyTrackSearchWWithdrawal ID="swWithdrawal" runat="server" />
-    BL master <uc:SupplyTrackSearchBLMaster ID="sbBLMaster" runat="server" />
+    <dramcomb:Combobox ID="cmbDocumentType" runat="server" OnChange="cmbDocumentType_Change">
+        <dramcomb:Option ID="Option1" runat="server" Value="-1" Text="<%$ Resources:SupplyTrack, Select %>" />
+        <dramcomb:Option ID="Option2" runat="server" Value="1" Text="<%$ Resources:SupplyTrack, Order %>" />
+        <dramcomb:Option ID="Option3" runat="server" Value="2" Text="<%$ Resources:SupplyTrack, Invoice %>" />
+        <dramcomb:Option ID="Option4" runat="server" Value="3" Text="<%$ Resources:SupplyTrack, Release %>" />
+        <dramcomb:Option ID="Option5" runat="server" Value="4" Text="<%$ Resources:SupplyTrack, BLHouse %>" />
+        <dramcomb:Option ID="Option6" runat="server" Value="5" Text="<%$ Resources:SupplyTrack, YMSReception %>" />
+        <dramcomb:Option ID="Option7" runat="server" Value="6" Text="<%$ Resources:SupplyTrack, WMSReception %>" />
+        <dramcomb:Option ID="Option8" runat="server" Value="7" Text="<%$ Resources:SupplyTrack, Pediment %>" />
+        <dramcomb:Option ID="Option9" runat="server" Value="8" Text="<%$ Resources:SupplyTrack, CargoRelease %>" />
+        <dramcomb:Option ID="Option10" runat="server" Value="9" Text="<%$ Resources:SupplyTrack, Withdrawal %>" />
+        <dramcomb:Option ID="Option11" runat="server" Value="10" Text="<%$ Resources:SupplyTrack, SCMInvoice %>" />
+        <dramcomb:Option ID="Option12" runat="server" Value="11" Text="<%$ Resources:SupplyTrack, BLMaster %>" />
+    </dramcomb:Combobox>
+    Order <uc:SupplyTrackSearchOrder ID="soOrder" runat="server" OnValidated="soOrder_Validated" />
+    Si invoice <uc:SupplyTrackSearchInvoice ID="siInvoice" runat="server" OnValidated="siInvoice_Validated" />
+    BL <uc:SupplyTrackSearchBL ID="sbBL" runat="server" OnValidated="sbBL_Validated" />
+    Reception <uc:SupplyTrackSearchWMSReception ID="srReception" runat="server" OnValidated="srReception_Validated" />
+    YMS reception <uc:SupplyTrackSearchYMSReception ID="syYMSReception" runat="server" OnValidated="syYMSReception_Validated" />
+    Cargo release <uc:SupplyTrackSearchCargoRelease ID="scCargoRelease" runat="server" OnValidated="scCargoRelease_Validated" />
+    Pedimento <uc:SupplyTrackSearchPedimento ID="spPedimento" runat="server" OnValidated="spPedimento_Validated" />
+    Release <uc:SupplyTrackSearchRelease ID="srRelease" runat="server" OnValidated="srRelease_Validated" />
+    Withdrawal <uc:SupplyTrackSearchWWithdrawal ID="swWithdrawal" runat="server" OnValidated="swWithdrawal_Validated" />
+    BL master <uc:SupplyTrackSearchBLMaster ID="sbBLMaster" runat="server" OnValidated="sbBLMaster_Validated" />
     <asp:Label ID="lblComment" runat="server" />
     Comment <asp:TextBox ID="txtComment" runat="server" />
     Outdated packaging <asp:CheckBox ID="chbOutdatedPackaging" runat="server" />
