@@ -104,8 +104,8 @@ CREATE TABLE IF NOT EXISTS ST_RelRetentionInvoice (
 );
 
 -- The invoices report (Pag_ReporteFacturas through clsFacturas.GetReporteFacturas): the company's purchase (Compra '1') or
--- sales invoices by number, COVE, supplier, customer, status (0 all, 1 open, 2 closed or cancelled), invoice dates (yyyyMMdd) and pedimento, with the
--- pedimento that holds each (FacturaXPedimento); the other filters of the page are taken and not applied here.
+-- sales invoices by number, COVE, supplier, customer, status (0 all, 1 open, 2 closed or cancelled), invoice dates (yyyyMMdd), pedimento and the
+-- carrier of the invoice in its pedimento, with the pedimento that holds each (FacturaXPedimento); the other filters of the page are taken and not applied here.
 DELIMITER //
 CREATE OR REPLACE PROCEDURE ST_GetInvoicesReport(IN BusquedaAvanzada VARCHAR(10), IN NumeroFactura VARCHAR(50),
   IN Cove VARCHAR(50), IN IdProveedor INT, IN IdCliente INT, IN IdEnviadoPor INT, IN IdEnviadoA INT, IN Estatus VARCHAR(10),
@@ -138,6 +138,7 @@ BEGIN
     AND (FacturaInicial IS NULL OR FacturaInicial = '' OR f.FechaFactura >= STR_TO_DATE(FacturaInicial, '%Y%m%d'))
     AND (FacturaFinal IS NULL OR FacturaFinal = '' OR f.FechaFactura < STR_TO_DATE(FacturaFinal, '%Y%m%d') + INTERVAL 1 DAY)
     AND (NumeroPedimento IS NULL OR NumeroPedimento = '' OR pe.NumeroPedimento = NumeroPedimento)
+    AND (IdTransportista IS NULL OR IdTransportista <= 0 OR fp.IdTransportista = IdTransportista)
   ORDER BY f.FechaFactura DESC, f.NumeroFactura;
 END //
 DELIMITER ;

@@ -118,7 +118,7 @@
     TAXID <asp:TextBox ID="txtTAXID" runat="server" />
     <div id="lblNEEC" runat="server"></div>
     NEEC <asp:TextBox ID="txtNEEC" runat="server" />
-    Activo <asp:CheckBox ID="chkActivo" runat="server" />
+    Activo <asp:CheckBox ID="chkActivo" runat="server" Checked="true" />
     <div id="lblDUNS" runat="server"></div>
     DUNS number <asp:TextBox ID="txtDUNSNumber" runat="server" />
     Is dummy <asp:CheckBox ID="chkIsDummy" runat="server" />

@@ -10,9 +10,10 @@ Fecha factura <asp:DropDownList ID="ddlFechaFactura" runat="server" />
 <table id="Table3" runat="server"><tr><td></td></tr></table>
 <table><tr id="tr1" runat="server"><td></td></tr></table>
 <img id="imgBusquedaAvanzada" runat="server" alt="" />
-<div id="lblSubtitleBusquedaAvanzada" runat="server"></div>
+<div id="lblSubtitleBusquedaAvanzada" runat="server" onclick="stShowHide('divBusquedaAvanzada', 'hdnBusquedaAvanzada', stControl('divBusquedaAvanzada').style.display == 'none')"></div>
 <input type="hidden" id="txtBusquedaAvanzada" runat="server" />
 <asp:HiddenField ID="hdnBusquedaAvanzada" runat="server" />
+<div id="divBusquedaAvanzada" style="display:none">
 <asp:Label ID="lblFiltrosFactura" runat="server" />
 <asp:Label ID="lblNumeroFactura" runat="server" />
 Numero factura <asp:TextBox ID="txtNumeroFactura" runat="server" />
@@ -123,3 +124,4 @@ Remesa final <asp:TextBox ID="txtRemesaFinal" runat="server" />
 <dramcale:Calendar ID="cldRemesaFinal" runat="server" DatePickerMode="true" TextBoxId="txtRemesaFinal" DateFormat="dd/MM/yyyy" />
 <ajax:MaskedEditExtender ID="mskRemesaFinal" runat="server" TargetControlID="txtRemesaFinal" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="vldRemesaFinal" runat="server" ControlExtender="mskRemesaFinal" ControlToValidate="txtRemesaFinal" />
+</div>
