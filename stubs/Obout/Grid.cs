@@ -316,14 +316,15 @@ namespace Obout.Grid
                     writer.AddAttribute(HtmlTextWriterAttribute.Onclick, ClientSideEvents.OnClientSelect + "([{" + string.Join(",", fields) + "}]);");
                 }
                 // else a row clicked (or a button of the row) is the record selected, which the grid's field sends with the next
-                // postback to the page's Select handler, as Obout's keeps its selected records
+                // postback to the page's Select handler, as Obout's keeps its selected records (at once with AutoPostBackOnSelect)
                 else if (Select != null)
                 {
                     var fields = new List<string>();
                     foreach (DictionaryEntry v in row.Values)
                         fields.Add(HttpUtility.UrlEncode(v.Key.ToString()) + "=" + HttpUtility.UrlEncode(v.Value.ToString()));
                     writer.AddAttribute(HtmlTextWriterAttribute.Onclick, "document.forms[0].elements['" + UniqueID + "'].value="
-                        + HttpUtility.JavaScriptStringEncode("select|" + string.Join("&", fields), true) + ";");
+                        + HttpUtility.JavaScriptStringEncode("select|" + string.Join("&", fields), true) + ";"
+                        + (AutoPostBackOnSelect ? "document.forms[0].submit();" : ""));
                 }
                 writer.RenderBeginTag(HtmlTextWriterTag.Tr);
                 foreach (GridDataControlFieldCell cell in row.Cells)

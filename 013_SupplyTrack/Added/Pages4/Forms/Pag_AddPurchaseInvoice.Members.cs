@@ -441,10 +441,10 @@ namespace SupplyTrack.WEB.Forms
 
                 hdnReceptorRazonSocial.Value = factura.ReceptorRazonSocial;
                 hdnReceptorTaxId.Value = factura.ReceptorTaxId;
-                hdnReceptorIdPais.Value = factura.ReceptorIdPais.ToString();
-                hdnReceptorIdEstado.Value = factura.ReceptorIdEstado.ToString();
+                hdnReceptorIdPais.Value = (factura.ReceptorIdPais ?? -1).ToString();
+                hdnReceptorIdEstado.Value = (factura.ReceptorIdEstado ?? -1).ToString();
                 hdnReceptorEstado.Value = factura.ReceptorEstado;
-                hdnReceptorIdCiudad.Value = factura.ReceptorIdCiudad.ToString();
+                hdnReceptorIdCiudad.Value = (factura.ReceptorIdCiudad ?? -1).ToString();
                 hdnReceptorCiudad.Value = factura.ReceptorCiudad;
                 hdnReceptorCodigoPostal.Value = factura.ReceptorCodigoPostal;
                 hdnReceptorStreet.Value = factura.ReceptorStreet;

@@ -77,7 +77,7 @@
     <asp:UpdatePanel ID="udpMessages" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblMessages" runat="server" />
     <asp:UpdatePanel ID="udpGrdPurchaseInvoice" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <obougrid:Grid ID="grdPurchaseInvoice" runat="server" AutoGenerateColumns="false" OnSelect="grdPurchaseInvoice_Select" OnRowDataBound="grdPurchaseInvoice_RowDataBound">
+    <obougrid:Grid ID="grdPurchaseInvoice" runat="server" AutoGenerateColumns="false" AutoPostBackOnSelect="true" OnSelect="grdPurchaseInvoice_Select" OnRowDataBound="grdPurchaseInvoice_RowDataBound">
       <Columns>
         <obougrid:Column DataField="IdFactura" Visible="false" />
         <obougrid:Column DataField="NumeroFactura" />
@@ -90,7 +90,7 @@
       </Columns>
       <Templates>
         <obougrid:GridTemplate ID="DateTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
-        <obougrid:GridTemplate ID="lnkImageTemplate" runat="server"><Template><asp:Panel runat="server"><asp:Panel runat="server"><input type="button" id="lnkImage" value="Image" runat="server" /></asp:Panel></asp:Panel></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="lnkImageTemplate" runat="server"><Template><asp:Panel runat="server"><asp:Panel runat="server" onclick="stopEventPropagation(event)"><input type="button" id="lnkImage" value="Image" runat="server" /></asp:Panel></asp:Panel></Template></obougrid:GridTemplate>
       </Templates>
     </obougrid:Grid>
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
