@@ -52,6 +52,16 @@ CREATE TABLE IF NOT EXISTS ST_TPSInvoiceDetail (
   Impuesto DECIMAL(18,2) NOT NULL DEFAULT 0,
   Comentarios VARCHAR(500) NULL
 );
+-- the contract and buyer of a line added in Pop_TPSInvoiceDetail
+ALTER TABLE ST_TPSInvoiceDetail ADD COLUMN IF NOT EXISTS IdContrato INT NULL, ADD COLUMN IF NOT EXISTS IdComprador VARCHAR(50) NULL;
+-- the taxes of a TPS invoice line (RelTPSInvoiceDetailTaxes): a copy of each tax ticked (ST_Tax) and its amount
+CREATE TABLE IF NOT EXISTS ST_RelTPSInvoiceDetailTaxes (
+  IdRelTPSInvoiceDetailTax INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdTPSInvoiceDetail INT NOT NULL,
+  IdTax INT NOT NULL,
+  Importe DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Activo TINYINT(1) NOT NULL DEFAULT 1
+);
 
 -- Two SCM (purchase) invoices of the seeded company, from the seeded suppliers to the Monterrey plant
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, Compra, IdMoneda, Estatus, Tipo, Serie, FechaFactura, IdProveedor,
@@ -63,8 +73,8 @@ INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, Compra, IdMone
 UPDATE Factura SET IdCliente = 1, IdEntidadDestino = 1, IdUbicacion = 1, IdIncoterm = 1101, FactorMoneda = 1, Login = 'admin'
 WHERE IdFactura IN (1101, 1102) AND IdCliente IS NULL;
 INSERT IGNORE INTO ST_TPSInvoiceDetail (IdTPSInvoiceDetail, IdTPSInvoice, Item, IdServicio, IdAnexo, Cantidad, PrecioUnitario, Total, Impuesto, Comentarios) VALUES
-  (1101, 9101, 10, 1, NULL, 1, 1500.00, 1500.00, 240.00, NULL),
-  (1102, 9101, 20, 2, NULL, 2, 100.00, 200.00, 32.00, NULL);
+  (1101, 9101, 10, 1101, NULL, 1, 1500.00, 1500.00, 240.00, NULL),
+  (1102, 9101, 20, 1102, NULL, 2, 100.00, 200.00, 32.00, NULL);
 
 -- Incoterms do not apply to SCM invoices: a new one takes the incoterm named by Settings.NotApplyIncotermValue, a saved
 -- one shows the one named by the IncotermNotApply text of the user's language (Spanish and English: one row each)
@@ -78,6 +88,8 @@ UPDATE GT_ENTIDADES SET Pais = 'México' WHERE IdEntidad = 1 AND Pais IS NULL;
 
 -- The taxes the seeded suppliers' locations charge (ST_Tax 1: IVA 16%, by default) on their invoices' service lines
 INSERT IGNORE INTO ST_TaxXLocation (IdLocation, IdTax, IsDefault) VALUES (9001, 1, 1), (9002, 1, 1);
+-- in force from 2020 on (Pop_TPSInvoiceDetail copies a ticked tax with its dates)
+UPDATE ST_Tax SET InitialEffectiveDate = '2020-01-01', FinalEffectiveDate = '2099-12-31' WHERE IdTax IN (1, 2) AND InitialEffectiveDate IS NULL;
 -- The kind of document a TPS invoice's attached files are kept as (the purchase invoices' is module 03's)
 INSERT IGNORE INTO GT_DocumentImage (IdDocumentImage, IdCompany, Class, Nombre, Name) VALUES
   (11101, 1, 'TPSInvoice', 'TPS factura', 'TPS invoice');
@@ -253,6 +265,12 @@ DELIMITER ;
 INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Descripcion, Domicilio, Ciudad, Estado, CP, IdPais, Activo) VALUES
   (1101, 9003, 'TRANS001-MTY', 'Transportes Rápidos Monterrey', 'Av. Constitución 100', 'Monterrey', 'Nuevo León', '64000', 1, 1);
 INSERT IGNORE INTO ST_TaxXLocation (IdLocation, IdTax, IsDefault) VALUES (1101, 1, 1);
+-- The office of the seeded TPS invoices' supplier (PROV101) that bills them to the Monterrey plant: the TPS line popup takes
+-- the taxes of the invoice's supplier location
+INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Descripcion, Domicilio, Ciudad, Estado, CP, IdPais, Activo) VALUES
+  (1102, 9101, 'UBPROV101', 'Logística Global del Bajío Laredo', 'Av. Héroes 20', 'Nuevo Laredo', 'Tamaulipas', '88000', 1, 1);
+INSERT IGNORE INTO ST_TaxXLocation (IdLocation, IdTax, IsDefault) VALUES (1102, 1, 1);
+UPDATE ST_TPSInvoice SET IdProveedorUbicacion = 1102, IdClienteUbicacion = 1 WHERE IdTPSInvoice IN (9101, 9102) AND IdProveedorUbicacion IS NULL;
 
 -- The amount each tax of an invoice line comes to (FacturaCompraBLL.CalculateServicesDetails/CalculatePartsDetails write it
 -- when the invoice is recalculated: RelFacturaDetalleTaxDAL.Update); ST_TaxXInvoiceDetail is module 10's table

@@ -74,11 +74,11 @@
     <div id="labelTotalTotals" runat="server"></div>
     <input type="button" id="buttonAttachedFiles" value="Attached files" runat="server" />
     <asp:UpdatePanel ID="UpdatePanelDetails" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <div id="divTPSDetails" runat="server"></div>
+    <div id="divTPSDetails" runat="server"><a href="#" onclick="stOpenWindow('Pop_TPSInvoiceDetail.aspx?TPSID=' + stControl('HiddenFieldIdTPSInvoice').value, 750, 550); return false;">Add detail</a></div>
     <obougrid:Grid ID="gridTPSInvoiceDetails" runat="server" AutoGenerateColumns="false">
       <Columns>
         <obougrid:Column DataField="IdTPSInvoiceDetail" Visible="false" />
-        <obougrid:Column DataField="Descripcion" />
+        <obougrid:Column DataField="Servicio" />
         <obougrid:Column DataField="Total" />
         <obougrid:Column DataField="Impuesto"><TemplateSettings TemplateId="TaxesTemplate" /></obougrid:Column>
         <obougrid:Column DataField="IdTPSInvoiceDetail"><TemplateSettings TemplateId="DeleteMode" /></obougrid:Column>
