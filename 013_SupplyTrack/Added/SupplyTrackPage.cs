@@ -54,6 +54,19 @@ namespace SupplyTrack
             }
         }
 
+        /// <summary>Mono's UpdatePanel writes a refreshed panel's content into its parent panel's whenever the parent has
+        /// ChildrenAsTriggers, also when the parent is not refreshed, and then the content never reaches the browser: a
+        /// partial postback from inside a nested panel refreshes the conditional panels around it too.</summary>
+        protected override void OnPreRenderComplete(EventArgs e)
+        {
+            base.OnPreRenderComplete(e);
+            System.Web.UI.ScriptManager manager = System.Web.UI.ScriptManager.GetCurrent(this);
+            string panel = manager != null && manager.IsInAsyncPostBack ? (Request.Form[manager.UniqueID] ?? "").Split('|')[0] : "";
+            for (System.Web.UI.Control c = panel.Length > 0 ? FindControl(panel) : null; c != null; c = c.Parent)
+                if (c is System.Web.UI.UpdatePanel outer && outer.UniqueID != panel && outer.ChildrenAsTriggers
+                    && outer.UpdateMode == System.Web.UI.UpdatePanelUpdateMode.Conditional) outer.Update();
+        }
+
         /// <summary>The text of an error: the application's string of that key (AppStrings), else the message itself.</summary>
         public string getSupplyTrackErrorMessage(string error)
         {

@@ -161,3 +161,11 @@ var grdPurchaseInvoice = {
         return ids.join(',');
     }
 };
+
+// The partial postbacks' script loader (MicrosoftAjax.js of Mono's ScriptManager) takes every browser whose user agent
+// names Safari (Chrome, Edge) for the old Safari that ran no load event on scripts, and so handles each script a partial
+// update loads twice: the second time finds no task ("Cannot read properties of null (reading '_notified')"). Those
+// browsers run the load event: they are told apart from that Safari once the page's scripts have loaded.
+document.addEventListener('DOMContentLoaded', function () {
+    if (window.Sys && Sys.Browser && Sys.Browser.agent === Sys.Browser.Safari) Sys.Browser.agent = Sys.Browser.WebKit = {};
+});
