@@ -6,7 +6,7 @@
         <asp:Button ID="btnContent" Text="Content" runat="server" OnClick="btnContent_Click" />
         <asp:PlaceHolder ID="phTitle" runat="server" />
     </div>
-    <asp:UpdatePanel ID="upContent" runat="server" UpdateMode="Conditional">
+    <asp:UpdatePanel ID="upContent" runat="server" UpdateMode="Conditional" ClientIDMode="AutoID">
         <ContentTemplate>
             <div id="<%= ContentClientID %>" style="<%= ContentStyle %>"><asp:PlaceHolder ID="phContent" runat="server" /></div>
         </ContentTemplate>
