@@ -64,11 +64,11 @@ namespace SupplyTrack.Objects
         [KeyProperty] public int IdDocumentoTransporte { get; set; } = -1;
         public string Guia1 { get; set; }
         public int IdCompania { get; set; } = -1;
-        public System.Collections.Generic.IList<PackingList> LstPackingList { get; set; }
+        [System.Xml.Serialization.XmlIgnore] public System.Collections.Generic.IList<PackingList> LstPackingList { get; set; }
         public int IdTipoTransporte { get; set; } = -1;
         public int IdTransportista { get; set; } = -1;
         public int IdBLMaster { get; set; } = -1;
-        public System.Collections.Generic.IList<CargoExtra> LstCargoExtra { get; set; }
+        [System.Xml.Serialization.XmlIgnore] public System.Collections.Generic.IList<CargoExtra> LstCargoExtra { get; set; }
         public DateTime? FechaSalida { get; set; }
         public DateTime? FechaETA { get; set; }
         public int TipoOperacion { get; set; }
@@ -85,21 +85,21 @@ namespace SupplyTrack.Objects
         public DateTime? FechaRTA { get; set; }
         public string Guia2 { get; set; }
         public string Guia3 { get; set; }
-        public System.Collections.Generic.IList<RelReceiversBL> LstRelReceiversBL { get; set; }
+        [System.Xml.Serialization.XmlIgnore] public System.Collections.Generic.IList<RelReceiversBL> LstRelReceiversBL { get; set; }
         public decimal TotalCollect { get; set; }
         public decimal TotalPrepaid { get; set; }
         public string NameShip { get; set; }
         public DateTime EstimatedPickupDate { get; set; }
-        public System.Collections.Generic.IList<FacturaCompra> LstFacturaCompra { get; set; }
-        public System.Collections.Generic.IList<OrdenCompra> LstOrdenCompra { get; set; }
-        public System.Collections.Generic.IList<FacturaVenta> LstFacturaVenta { get; set; }
-        public System.Collections.Generic.IList<OrdenVenta> LstOrdenVenta { get; set; }
-        public System.Collections.Generic.IList<Release> LstRelease { get; set; }
-        public System.Collections.Generic.IList<Shipper> LstShipper { get; set; }
+        [System.Xml.Serialization.XmlIgnore] public System.Collections.Generic.IList<FacturaCompra> LstFacturaCompra { get; set; }
+        [System.Xml.Serialization.XmlIgnore] public System.Collections.Generic.IList<OrdenCompra> LstOrdenCompra { get; set; }
+        [System.Xml.Serialization.XmlIgnore] public System.Collections.Generic.IList<FacturaVenta> LstFacturaVenta { get; set; }
+        [System.Xml.Serialization.XmlIgnore] public System.Collections.Generic.IList<OrdenVenta> LstOrdenVenta { get; set; }
+        [System.Xml.Serialization.XmlIgnore] public System.Collections.Generic.IList<Release> LstRelease { get; set; }
+        [System.Xml.Serialization.XmlIgnore] public System.Collections.Generic.IList<Shipper> LstShipper { get; set; }
         public int IdCargoExtraRelatedToSCM { get; set; } = -1;
         public int IdTransportistaNew { get; set; } = -1;
         public string DatosEmbarque { get; set; }
-        public System.Collections.Generic.IList<RelShippersBL> LstRelShippersBL { get; set; }
+        [System.Xml.Serialization.XmlIgnore] public System.Collections.Generic.IList<RelShippersBL> LstRelShippersBL { get; set; }
         public string StrBLMaster { get; set; }
         public string Actor { get; set; }
         public int? Transaction { get; set; }

@@ -56,7 +56,7 @@ namespace SupplyTrack.Objects
         public string DeliverToStreet { get; set; }
         public string DeliverToTaxId { get; set; }
         public string DeliveryNumber { get; set; }
-        public IList<FacturaDetalleServicio> DetallesServicios { get; set; } = new List<FacturaDetalleServicio>();
+        [System.Xml.Serialization.XmlIgnore] public IList<FacturaDetalleServicio> DetallesServicios { get; set; } = new List<FacturaDetalleServicio>();
         public string DIncoterm { get; set; }
         public bool Discharged { get; set; }
         public string EDocument { get; set; }

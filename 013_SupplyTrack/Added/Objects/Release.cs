@@ -7,9 +7,9 @@ namespace SupplyTrack.Objects
     [Serializable]
     public partial class Release : Generic
     {
-        public System.Collections.Generic.IList<ReleaseDetail> LstFirmDetails { get; set; } = new System.Collections.Generic.List<ReleaseDetail>();
+        [System.Xml.Serialization.XmlIgnore] public System.Collections.Generic.IList<ReleaseDetail> LstFirmDetails { get; set; } = new System.Collections.Generic.List<ReleaseDetail>();
         [KeyProperty] public int IdRelease { get; set; } = -1;
-        public System.Collections.Generic.IList<ReleaseDetail> LstForeCastDetails { get; set; } = new System.Collections.Generic.List<ReleaseDetail>();
+        [System.Xml.Serialization.XmlIgnore] public System.Collections.Generic.IList<ReleaseDetail> LstForeCastDetails { get; set; } = new System.Collections.Generic.List<ReleaseDetail>();
         public string Number { get; set; }
         public int IdCompany { get; set; } = -1;
         public int IdOrderDetail { get; set; } = -1;
@@ -30,8 +30,8 @@ namespace SupplyTrack.Objects
         public DateTime? DateAcceptedFinal { get; set; }
         public int IdSupplier { get; set; } = -1;
         public DateTime? DateMax { get; set; }
-        public System.Collections.Generic.IList<ReleaseDetail> LstPreviuosFirmDetails { get; set; }
-        public System.Collections.Generic.IList<ReleaseDetail> LstPreviousForeCastDetails { get; set; }
+        [System.Xml.Serialization.XmlIgnore] public System.Collections.Generic.IList<ReleaseDetail> LstPreviuosFirmDetails { get; set; }
+        [System.Xml.Serialization.XmlIgnore] public System.Collections.Generic.IList<ReleaseDetail> LstPreviousForeCastDetails { get; set; }
         public DateTime? DateAuthorizedFinal { get; set; }
         public DateTime? DateCreated { get; set; }
         public string CreationMode { get; set; }

@@ -99,6 +99,7 @@ namespace SupplyTrack.Objects
             get { return this.totalLetra; }
             set { this.totalLetra = value; }
         }
+        [System.Xml.Serialization.XmlIgnore]
         public IList<FacturaDetalle> ListaDetalle
         {
             get { return this.listaDetalle; }

@@ -7,7 +7,7 @@
     <templates>
       <xsl:for-each select="NewDataSet/Table">
       <div culture="es-MX">
-          <p>Release <xsl:value-of select="ReleaseNumber" />: <xsl:value-of select="Message" /></p>
+          <p>Release <xsl:value-of select="Number" />: <xsl:value-of select="Message" /></p>
           <p>Proveedor: <xsl:value-of select="Supplier_" /></p>
           <p>Cliente: <xsl:value-of select="Customer_" /></p>
           <p>Origen: <xsl:value-of select="Origin_" /></p>
@@ -16,7 +16,7 @@
           <p><a href="{URLSitio}"><xsl:value-of select="URLSitio" /></a></p>
       </div>
       <div culture="en-US">
-          <p>Release <xsl:value-of select="ReleaseNumber" />: <xsl:value-of select="Message" /></p>
+          <p>Release <xsl:value-of select="Number" />: <xsl:value-of select="Message" /></p>
           <p>Supplier: <xsl:value-of select="Supplier_" /></p>
           <p>Customer: <xsl:value-of select="Customer_" /></p>
           <p>Origin: <xsl:value-of select="Origin_" /></p>
