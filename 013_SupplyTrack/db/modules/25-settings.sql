@@ -560,3 +560,7 @@ ALTER TABLE Settings ADD COLUMN IF NOT EXISTS LegalRepresentative VARCHAR(200) N
   ADD COLUMN IF NOT EXISTS DocumentAudit VARCHAR(500) NULL;
 -- the legend the simplified pedimento prints (SettingsDAL.SelectImportExportLegend)
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS ImportExportLegend VARCHAR(500) NULL;
+-- Who is told of a massive update (Pag_DatabaseUpdates' Accept: CustomQueryBLL.MassiveUpdateNotification, the company's
+-- personalized notification of module MU): the data administrator's address
+INSERT IGNORE INTO GT_ConfiguracionNotificaciones (IdConfiguracion, Modulo, Accion, IdCompany, Actor, Personalizada, IdiomaNotificacion) VALUES
+  (2501, 'MU', 'Update', 1, 'datos@127.0.0.1', 1, 'es');
