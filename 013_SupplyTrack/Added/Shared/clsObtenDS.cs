@@ -25,15 +25,15 @@ namespace MELTEMEX.SupplyTrack.Clases
         /// <summary>Runs the stored procedure with the values in the order of its parameters and returns its result sets.</summary>
         public DataSet LeerSPEnDataSet(string storedProcedure, string connectionString, object[] values)
         {
-            SqlCommand command = (SqlCommand)Comando(storedProcedure, connectionString);
-            int v = 0;
-            foreach (SqlParameter parameter in command.Parameters)
-                if (parameter.Direction != ParameterDirection.ReturnValue)
-                    parameter.Value = values != null && v < values.Length && values[v] != null ? values[v++] : (object)DBNull.Value;
-            DataSet ds = new DataSet();
-            using (command.Connection)
-                new SqlDataAdapter(command).Fill(ds);
-            return ds;
+            // run on the database the program uses (MariaDB), as SqlHelper runs the procedures: the procedure's parameters
+            // in their order take the values, those left over NULL
+            DataTable names = Microsoft.ApplicationBlocks.Data.SqlHelper.ExecuteDataset(connectionString, CommandType.Text,
+                "SELECT PARAMETER_NAME FROM information_schema.PARAMETERS WHERE SPECIFIC_SCHEMA = DATABASE() AND SPECIFIC_NAME = @name AND PARAMETER_MODE = 'IN' ORDER BY ORDINAL_POSITION",
+                new SqlParameter("@name", storedProcedure.Replace("dbo.", ""))).Tables[0];
+            SqlParameter[] parameters = new SqlParameter[names.Rows.Count];
+            for (int v = 0; v < parameters.Length; v++)
+                parameters[v] = new SqlParameter("@" + names.Rows[v][0], values != null && v < values.Length && values[v] != null ? values[v] : (object)DBNull.Value);
+            return Microsoft.ApplicationBlocks.Data.SqlHelper.ExecuteDataset(connectionString, CommandType.StoredProcedure, storedProcedure, parameters);
         }
 
         /// <summary>The value of the scalar function called with the three values.</summary>

@@ -394,7 +394,7 @@ namespace SupplyTrack.WEB.UserControls
                 if (objTransit.Email.Length > 4)
                 {
                     url = "tipo=0&Reporte=48&cParam1=" + login.IdCompany + "&cParam2=" + objTransit.IdiomaNotificacion + "&cP3=" + idReq + "&rP7=" + System.Configuration.ConfigurationSettings.AppSettings["DirSitio"];
-                    rep.LoadReport(url, true, fileName);
+                    rep.LoadReport(url, true, string.Empty);
 
                     if (System.IO.File.Exists(strAtt))
                     {
@@ -487,7 +487,7 @@ namespace SupplyTrack.WEB.UserControls
             foreach (UserXGroup objTransit in lstTransit)
             {
                 url = "tipo=0&Reporte=48&cParam1=" + login.IdCompany + "&cParam2=" + objTransit.IdiomaNotificacion + "&cP3=" + idReq + "&rP7=" + System.Configuration.ConfigurationSettings.AppSettings["DirSitio"];
-                rep.LoadReport(url, true, fileName);
+                rep.LoadReport(url, true, string.Empty);
                 if (System.IO.File.Exists(strAtt))
                 {
                     SendMail(objTransit.Email, objTransit.IdiomaNotificacion, strAtt, XSL, Resources.SupplyTrack.PickUpNotification, idReq);
@@ -623,7 +623,7 @@ namespace SupplyTrack.WEB.UserControls
             foreach (UserXGroup objTransit in lstTransit)
             {
                 url = "tipo=0&Reporte=48&cParam1=" + login.IdCompany + "&cParam2=" + objTransit.IdiomaNotificacion + "&cP3=" + idReq + "&rP7=" + System.Configuration.ConfigurationSettings.AppSettings["DirSitio"];
-                rep.LoadReport(url, true, fileName);
+                rep.LoadReport(url, true, string.Empty);
                 if (System.IO.File.Exists(strAtt))
                 {
                     SendMailCargoRelease(objTransit.Email, "PickupRequest", objTransit.IdiomaNotificacion, idCargoReleaseDetail, idReq, Resources.SupplyTrack.PickUpNotification + "Cargo Release", strAtt);
