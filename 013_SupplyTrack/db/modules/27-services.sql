@@ -1048,3 +1048,6 @@ INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Ac
 -- document, sent to the receivers' inbox with its template under Recursos/Plantillas): its type without XSD or XSLT
 INSERT IGNORE INTO ST_WebService (IdWebService, WebServiceName, Name, Url, Xsd, Xslt, DisplayName, Active) VALUES
   (2709, 'WSTransfer', 'Update', NULL, '', '', 'Update', 1);
+-- InventoryReportBLL.ExplodeInventory (after InventoryReport.ReceiveInventory stores a counted month): whom the company
+-- tells that the month's inventory was exploded (Settings.ExplodedPhysicalInventoryNotification, PhisycalInventory.htm)
+UPDATE Settings SET ExplodedPhysicalInventoryNotification = 'inventarios@127.0.0.1' WHERE IdCompany = 1 AND ExplodedPhysicalInventoryNotification IS NULL;
