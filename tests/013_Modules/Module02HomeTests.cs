@@ -34,7 +34,7 @@ namespace SupplyTrack.Tests.Modules
             object before = Scalar("SELECT Content FROM GeneralContent WHERE IdContent = 1 AND Culture = 'en-US'");
             try
             {
-                var c = new SiteClient(site);
+                var c = new SiteClient(site, culture: "en-US");
                 c.Get("/WEB/Forms/Pag_EditContent.aspx");
                 c.Post(new Dictionary<string, string> { { "txtContentId", "1" }, { "ddlCulture", "en-US" }, { "btnSearchContent", "?" } });
                 Assert.Contains("Welcome to SupplyTrack", c.Html);

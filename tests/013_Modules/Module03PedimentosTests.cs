@@ -36,7 +36,7 @@ namespace SupplyTrack.Tests.Modules
         [Fact]
         public void ObservationTypedIsStoredAndListed()
         {
-            var c = new SiteClient(site);
+            var c = new SiteClient(site, culture: "en-US");
             c.Get("/Formas/ConsultaObservaciones.aspx?tipoDocumento=PED");
             string mark = System.DateTime.Now.Ticks.ToString().Substring(10);
             c.Post(new Dictionary<string, string> { { "txtNombre", "Sello roto " + mark }, { "txtName", "Broken seal " + mark },
@@ -108,7 +108,7 @@ namespace SupplyTrack.Tests.Modules
         public void NewPedimentoTypedIsStoredAndFound()
         {
             string number = (6100000 + System.DateTime.Now.Ticks % 899999).ToString();
-            var c = new SiteClient(site);
+            var c = new SiteClient(site, culture: "en-US");
             c.Get("/Formas/Prepedimento.aspx?IdTipoOperacion=1&Consolidado=0&Nuevo=1");
             c.Post(new Dictionary<string, string> { { "txtNumImpoExpo", "ST001" }, { "btnValImpoExpo", "x" } });
             c.Post(new Dictionary<string, string> { { "txtNumEntidadDespacho", "AA3420" }, { "hdnnumDespacho", "AA3420" }, { "btnValEntidadDespacho", "x" } });

@@ -116,7 +116,7 @@ namespace SupplyTrack.Tests.Modules
         [Fact]
         public void ValueManifestsByPeriodAreFoundAndANewOneIsSaved()
         {
-            var c = new SiteClient(site);
+            var c = new SiteClient(site, culture: "en-US");
             c.Get("/WEB/Reports/Pag_ManifestacionValorXPeriodo.aspx");
             c.Post(new Dictionary<string, string> { { "txtFechaInicial", "01/01/2026" }, { "txtFechaFinal", "03/31/2026" }, { "btnBuscar", "" } });
             Assert.Contains("Aceros del Norte", c.Html); // the two seeded manifests of January and February
@@ -135,7 +135,7 @@ namespace SupplyTrack.Tests.Modules
         [Fact]
         public void TheValueManifestAnnexOfASupplierIsProducedInExcel()
         {
-            var c = new SiteClient(site);
+            var c = new SiteClient(site, culture: "en-US");
             c.Get("/WEB/Reports/Pag_ManifestacionValorXPeriodo.aspx?Modo=generarAnexo");
             c.Post(new Dictionary<string, string> { { "txtFechaInicialAnexo", "01/01/2026" }, { "txtFechaFinalAnexo", "03/31/2026" }, { "ddlRegimenAnexo", "7" } }, "ddlRegimenAnexo");
             Assert.Contains("Aceros del Norte", c.Html); // the suppliers of the period's pedimentos

@@ -240,7 +240,7 @@ namespace SupplyTrack.Tests.Modules
         public void ACertificateTakesAnInvoiceLine()
         {
             Scalar("DELETE o FROM ST_OrigenXCertificadoOrigenDetalle o JOIN ST_CertificadoOrigenDetalle d ON d.IdCertificadoOrigenDetalle = o.IdCertificadoOrigenDetalle WHERE d.IdCertificadoOrigen = 12302; DELETE FROM ST_CertificadoOrigenDetalle WHERE IdCertificadoOrigen = 12302");
-            var c = new SiteClient(site);
+            var c = new SiteClient(site, culture: "en-US");
             // import certificate CO-2026-002 from supplier 9001, invoice AN-1911 typed, as CertificadOrigen opens the popup
             // (relative to /Formas/)
             c.Get("/Formas/ConsultaPorParteFacturas.aspx?IdExportador=9001&IdImportador=1&Vigencia=0&IdTratado=20021&IdCertificado=12302&Parte=&Factura=AN-1911");

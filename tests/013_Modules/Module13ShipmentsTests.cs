@@ -60,7 +60,7 @@ namespace SupplyTrack.Tests.Modules
 
         static SiteClient TypeShipment(SiteFixture site, string tracking, string date, string calendar)
         {
-            var c = new SiteClient(site);
+            var c = new SiteClient(site, culture: "en-US");
             c.Get("/WEB/Forms/Pag_Shipment.aspx");
             c.Post(new Dictionary<string, string> {
                 { "ctl00$ContentPlaceHolder1$txtTrackingNumber", tracking }, { "ctl00$ContentPlaceHolder1$txtFecha", date },

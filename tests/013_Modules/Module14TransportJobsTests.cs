@@ -51,7 +51,7 @@ namespace SupplyTrack.Tests.Modules
             Assert.Contains(">PROV001<", c.Html);
             Assert.Contains("Pop_AddPackingSettings.aspx?IdPart=902&amp;IdSupplier=9001", c.Html);
 
-            var p = new SiteClient(site);
+            var p = new SiteClient(site, culture: "en-US");
             p.Get("/WEB/Forms/Pop_AddPackingSettings.aspx?IdPart=902&IdSupplier=9001&MasterType=pop");
             p.Post(new Dictionary<string, string> { { "btnAddConfiguration", "OK" } });
             Assert.Contains("ob_OnNodeSelect('2')", p.Html);
@@ -59,7 +59,7 @@ namespace SupplyTrack.Tests.Modules
             Assert.Contains("value=\"0.25000\"", p.Html);
             p.Post(new Dictionary<string, string> { { "txtPrefix", "PAL-T14-" }, { "ddlPackageType", "2" }, { "ddlUseType", "11401001" },
                 { "txtCapacity", "100" }, { "txtlenghtcm", "120" }, { "txtWidhtcm", "100" }, { "txtHeightcm", "90" }, { "txtPackagekg", "20" },
-                { "hdnNetWeight", "25" }, { "hdnGrossWeight", "45" }, { "dteStartDate", "2026-12-15" }, { "dteEndDate", "2026-12-31" }, { "btnApply", "OK" } });
+                { "hdnNetWeight", "25" }, { "hdnGrossWeight", "45" }, { "txtStartDate", "12/15/2026" }, { "txtEndDate", "12/31/2026" }, { "btnApply", "OK" } });
             Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_PackageSettings WHERE IdPart = 902 AND IdSupplier = 9001 AND SettingNumber = 2 " +
                 "AND IdPackageType = 2 AND IdUseType = 11401001 AND Total = 100 AND IdUMC = 102 AND UnitWeight = 0.25 AND GrossWeight = 45 AND Active = 1")));
             Assert.Contains("Pallet, Returnable", p.Html);

@@ -174,7 +174,7 @@ namespace SupplyTrack.Tests.Modules
         public void ANewPackingListGetsItsRoute()
         {
             Scalar("DELETE FROM ST_UbicacionesXDocumentoTransporte WHERE IdDocumentoTransporte IN (SELECT IdDocumentoTransporte FROM ST_DocumentoTransporte WHERE Guia1 = 'BL-T14-RT'); DELETE FROM ST_DocumentoTransporte WHERE Guia1 = 'BL-T14-RT'");
-            var c = new SiteClient(site);
+            var c = new SiteClient(site, culture: "en-US");
             c.Get("/Formas/PackingList.aspx?IdTipoTransporte=3");
             c.Post(new Dictionary<string, string> { { "txtUbicacionEmb", "UBPROV001" }, { "btnValUbicacionEmb", "x" } });
             c.Post(new Dictionary<string, string> { { "txtUbicacionRec", "CLN01" }, { "btnValUbicacionRec", "x" } });
@@ -184,7 +184,7 @@ namespace SupplyTrack.Tests.Modules
 
             var popup = System.Text.RegularExpressions.Regex.Match(System.Net.WebUtility.HtmlDecode(c.Html), "window.open\\('(ConsultarRutasLogisticas.aspx[^']*)'").Groups[1].Value;
             Assert.Contains("CtlRetorno=txtIdRutaNueva", popup);
-            var r = new SiteClient(site);
+            var r = new SiteClient(site, culture: "en-US");
             r.Get("/Formas/" + popup);
             Assert.Contains(">RL-1501<", r.Html);
             r.Post(new Dictionary<string, string>(), System.Text.RegularExpressions.Regex.Match(r.Html, "__doPostBack\\(&#39;([^&]*grdRutas[^&]*)&#39;").Groups[1].Value);

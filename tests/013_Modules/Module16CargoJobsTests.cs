@@ -41,7 +41,7 @@ namespace SupplyTrack.Tests.Modules
         public void APickupIsConfirmed()
         {
             Scalar("DELETE FROM ST_PickupConfirmation WHERE IdPreBLPackage IN (9003, 9004)");
-            var c = new SiteClient(site);
+            var c = new SiteClient(site, culture: "en-US");
             c.Get("/WEB/Forms/Pag_PickupConfirmation.aspx");
             c.Post(new Dictionary<string, string> { { "btnEdit", "" } });
             string box = Regex.Match(c.Html, "<option value=\"(\\d+)\">Box<").Groups[1].Value;

@@ -75,7 +75,7 @@ namespace SupplyTrack.Tests.Modules
         public void AGuardHouseIsStoredInBothLanguagesAndChanged()
         {
             Scalar("DELETE FROM ST_CatGuardHouse WHERE Descripcion LIKE 'Caseta T17%'");
-            var c = new SiteClient(site);
+            var c = new SiteClient(site, culture: "en-US");
             c.Get("/WEB/Forms/Pop_AddGuardHouse.aspx?idLocation=11701");
             c.Post(new Dictionary<string, string> { { "txtDescriptionEspanish", "Caseta T17" }, { "txtDescriptionEnglish", "Gate T17" }, { "btnApply", "Apply" } });
             object id = Scalar("SELECT IdCatalog FROM ST_CatGuardHouse WHERE IdLocation = 11701 AND Descripcion = 'Caseta T17' AND Description = 'Gate T17' AND Active = 1");

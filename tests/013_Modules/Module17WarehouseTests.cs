@@ -80,7 +80,7 @@ namespace SupplyTrack.Tests.Modules
         public void AWarehouseReceptionIsOpenedOnceAtItsLocation()
         {
             Scalar("DELETE FROM Reception WHERE Number = 'REC-T17'");
-            var c = new SiteClient(site);
+            var c = new SiteClient(site, culture: "en-US");
             c.Get("/WEB/Forms/Pag_WMSReception.aspx?TipoOperacion=1&idLocation=11702");
             c.Post(new Dictionary<string, string> { { "txtReceptionNumber", "REC-T17" }, { "txtComments", "Resina" }, { "btnApply", "Apply" } });
             Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM Reception WHERE Number = 'REC-T17' AND IdLocation = 11702 AND Login = 'admin' AND Remarks = 'Resina'")));
@@ -158,7 +158,7 @@ namespace SupplyTrack.Tests.Modules
         public void AStoragePlaceTypedInTheLocationsPopupIsStored()
         {
             Scalar("DELETE FROM ST_WMSLocation WHERE IdLocation = 11702 AND Code = 'T17-A'");
-            var c = new SiteClient(site);
+            var c = new SiteClient(site, culture: "en-US");
             c.Get("/web/forms/Pop_AddWMSLocation.aspx?IdLocation=11702");
             c.Post(new Dictionary<string, string> { { "__EVENTARGUMENT", "11702" } }, "btnPostBack");   // the location's node of the tree
             c.Post(new Dictionary<string, string> { { "btnNew", "New" } });

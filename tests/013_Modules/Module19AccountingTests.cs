@@ -41,7 +41,7 @@ namespace SupplyTrack.Tests.Modules
         public void ABankAccountIsKeptAndAPatentIsAuthorizedOnIt()
         {
             string number = "77" + (DateTime.Now.Ticks % 100000000).ToString("00000000");
-            var c = new SiteClient(site);
+            var c = new SiteClient(site, culture: "en-US");
             c.Get(AccountsPage);
             c.Post(new Dictionary<string, string> { { "cboEstado", "1921" } }, "cboEstado");
             c.Post(new Dictionary<string, string> { { "cboBanco", "1912" }, { "txtSucursal", "Apodaca" }, { "txtNumeroCuenta", number },
@@ -77,7 +77,7 @@ namespace SupplyTrack.Tests.Modules
         public void AnExchangeRateIsStoredAndAnOverlappingOneIsRefused()
         {
             int year = 2100 + (int)(DateTime.Now.Ticks % 800);
-            var c = new SiteClient(site);
+            var c = new SiteClient(site, culture: "en-US");
             c.Get("/Formas/TipoCambio.aspx");
             c.Post(new Dictionary<string, string> { { "cboMonedaOrigen", "1902" }, { "cboMonedaDestino", "1901" }, { "txtFechaInicial", "03/01/" + year },
                 { "txtFechaFinal", "03/31/" + year }, { "txtTipoCambio", "17.3512" }, { "btnAplicar", "x" } });
@@ -95,7 +95,7 @@ namespace SupplyTrack.Tests.Modules
         public void ACurrencyFactorTypedInFactorMonedaIsTheOneTheInvoicesRead()
         {
             string today = DateTime.Today.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture);
-            var c = new SiteClient(site);
+            var c = new SiteClient(site, culture: "en-US");
             c.Get("/Formas/FactorMoneda.aspx");
             c.Post(new Dictionary<string, string> { { "cboMoneda", "1902" }, { "txtFactor", "1.0123" }, { "txtFechaInicial", today },
                 { "txtFechaFinal", today }, { "btnAplicar", "x" } });

@@ -39,7 +39,7 @@ namespace SupplyTrack.Tests.Modules
         {
             Scalar("DELETE r FROM GT_RelacionCatalogos r JOIN GT_CATALOGOS a ON a.IdCatalogo = r.IdCatalogoH WHERE a.IdDominio = 44 AND a.StringVar1 = '920'");
             Scalar("DELETE FROM GT_CATALOGOS WHERE IdDominio = 44 AND StringVar1 = '920'");
-            var c = new SiteClient(site);
+            var c = new SiteClient(site, culture: "en-US");
             c.Get("/Formas/Aduanas.aspx");
             c.Post(new Dictionary<string, string> { { "cboPais", "1" }, { "txtClave", "920" }, { "txtNombre", "Aduana de prueba 20" },
                 { "txtName", "Test customs 20" }, { "chkActivo", "on" }, { "btnAplicar", "Aplicar" } });
@@ -62,7 +62,7 @@ namespace SupplyTrack.Tests.Modules
         {
             Scalar("DELETE x FROM GT_CatalogosXClavePedimento x JOIN GT_ClavesPedimento k ON k.IdClave = x.IdClave WHERE k.Clave = 'K21'");
             Scalar("DELETE FROM GT_ClavesPedimento WHERE Clave = 'K21'");
-            var c = new SiteClient(site);
+            var c = new SiteClient(site, culture: "en-US");
             c.Get("/Formas/ClavesPedimento.aspx");
             string regime = Regex.Match(c.Html, "chklRegimenes\\$0\" value=\"(\\d+)\"").Groups[1].Value;
             string annex = Regex.Match(c.Html, "chklAnexos\\$0\" value=\"(\\d+)\"").Groups[1].Value;

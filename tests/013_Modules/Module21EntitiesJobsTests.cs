@@ -61,7 +61,7 @@ namespace SupplyTrack.Tests.Modules
         public void DepositIsKeptOnAnAccountAndListed()
         {
             Scalar("DELETE FROM ST_Movimiento WHERE Referencia = 'DEP-T21'");
-            var c = new SiteClient(site);
+            var c = new SiteClient(site, culture: "en-US");
             c.Get("/Formas/Depositos.aspx");
             c.Post(new Dictionary<string, string> { { "btnNuevo", "x" } });
             c.Post(new Dictionary<string, string> { { "txtCuenta", "0123456789" }, { "btnConsultarCuenta", "x" } });
@@ -91,7 +91,7 @@ namespace SupplyTrack.Tests.Modules
         [Fact]
         public void TransferReportListsTheNoticesOfTheOperationChosen()
         {
-            var c = new SiteClient(site);
+            var c = new SiteClient(site, culture: "en-US");
             c.Get("/WEB/Reports/MovementNoticeReport1.aspx");
             c.Post(new Dictionary<string, string> { { "rblFormats", "PDF" }, { "dtpFechaInicio", "01/01/2026" }, { "dtpFechaFinal", "12/31/2026" },
                 { "ddlOperationType", "2101" }, { "btnGenerate", "x" } });

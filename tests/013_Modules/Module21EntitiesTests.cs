@@ -161,7 +161,7 @@ namespace SupplyTrack.Tests.Modules
         {
             Scalar("DELETE x FROM ST_ContratoXEntidad x JOIN ST_Contratos k ON k.IdContrato = x.IdContrato WHERE k.Numero = 'CTR-T21'");
             Scalar("DELETE FROM ST_Contratos WHERE Numero = 'CTR-T21'");
-            var c = new SiteClient(site);
+            var c = new SiteClient(site, culture: "en-US");
             c.Get("/Formas/Contratos.aspx?IdEntidad=9001");
             c.Post(new Dictionary<string, string> { { "txtNumero", "CTR-T21" }, { "txtFechaInicial", "03/01/2026" },
                 { "txtFechaFinal", "02/28/2027" }, { "cmbMoneda", "1901" }, { "chkActivo", "on" }, { "btnAplicar", "Aplicar" } });
@@ -307,7 +307,7 @@ namespace SupplyTrack.Tests.Modules
         public void AMovementNoticeTypedFromTheSearchPageIsKeptAndFound()
         {
             Scalar("DELETE FROM ST_MovementNotice WHERE Folio = 'AT-T21-NEW'");
-            var c = new SiteClient(site);
+            var c = new SiteClient(site, culture: "en-US");
             c.Get("/WEB/Forms/Pag_SearchMovementNotice.aspx");
             c.Post(new Dictionary<string, string> { { "btnNew", "New" } });
             Assert.Contains("Pag_MovementNotice.aspx", c.Url);

@@ -81,14 +81,14 @@ namespace SupplyTrack.Tests.Modules
         public void ACertificatesOptionsAreStoredAndReRead()
         {
             Count("UPDATE ST_CertificadoOrigen SET RepresCargo = 'Gerente de comercio exterior', NumHojas = 1 WHERE IdCertificadoOrigen = 12301");
-            var c = new SiteClient(site);
+            var c = new SiteClient(site, culture: "en-US");
             c.Get("/Formas/OpcionesCO.aspx?Id=12301");
             c.Post(new Dictionary<string, string>(), "lnkModificar");
             c.Post(new Dictionary<string, string> { { "txtFechaIni", "01/01/2026" }, { "txtFechaFin", "12/31/2026" }, { "txtCargo", "Directora T23" },
                 { "txtNumHojas", "2" }, { "btnAplicar", "OK" } });
             Assert.Equal(1L, Count("SELECT COUNT(*) FROM ST_CertificadoOrigen WHERE IdCertificadoOrigen = 12301 AND RepresCargo = 'Directora T23' AND NumHojas = 2"));
 
-            var s = new SiteClient(site);
+            var s = new SiteClient(site, culture: "en-US");
             s.Get("/Formas/OpcionesCO.aspx?Id=12301");
             s.Post(new Dictionary<string, string>(), "lnkModificar");
             Assert.Matches("<input(?=[^>]*name=\"txtCargo\")(?=[^>]*value=\"Directora T23\")", s.Html);

@@ -105,7 +105,7 @@ namespace SupplyTrack.Tests.Modules
         {
             Scalar("DELETE FROM ExternalUser WHERE UserName = 'tms.sur'");
             Scalar("DELETE FROM ExternalApplication WHERE ApplicationID = 'TMS-SUR'");
-            var c = new SiteClient(site);
+            var c = new SiteClient(site, culture: "en-US");
             c.Get("/WEB/Forms/Pag_ExternalApplication.aspx");
             Assert.Contains("ERP-NORTE", c.Html);
             c.Post(new Dictionary<string, string> { { "btnAppNew", "New" } });

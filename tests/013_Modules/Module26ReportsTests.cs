@@ -58,7 +58,7 @@ namespace SupplyTrack.Tests.Modules
         {
             var c = ExportReport(site);
             c.Post(new Dictionary<string, string> { { "rptExportReport$txtPedimento", "9999999" }, { "rblFormatos", "0" }, { "btnGenerar", "Generar" } });
-            Assert.Contains("No information to create the report", c.Html);
+            Assert.Contains("No información a crear el reporte", c.Html);
         }
 
         [Fact]
@@ -96,7 +96,7 @@ namespace SupplyTrack.Tests.Modules
         [Fact]
         public void AReportAskedAsExcelComesOutAsExcel()
         {
-            var c = new SiteClient(site);
+            var c = new SiteClient(site, culture: "en-US");
             c.Get("/Formas/Reportes.aspx");
             c.Post(new Dictionary<string, string> { { "cmbModulos", "23" } }, "cmbModulos");
             c.Post(new Dictionary<string, string> { { "cmbReportes", "rptInitialInventory" } }, "cmbReportes");
