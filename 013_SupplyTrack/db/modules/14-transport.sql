@@ -204,6 +204,9 @@ CREATE TABLE IF NOT EXISTS MensajeCorreo (
 ALTER TABLE ST_DocumentoTransporte ADD COLUMN IF NOT EXISTS Invoiced TINYINT(1) NOT NULL DEFAULT 0;
 -- When a transport document last came in through WSTransfer's XML load (DocumentoTransporteDAL.UpdateLastTransference)
 ALTER TABLE ST_DocumentoTransporte ADD COLUMN IF NOT EXISTS LastTransference DATETIME NULL;
+-- How a document's extra charge is paid (TipoPago: P prepaid, C collect, F the freight's) and charged (Tipo: T total, Q the rate
+-- table's, P a percentage of the freight, C by distance), as DocumentoTransporte and PackingList give them (ST_AplicarCargosExtraXDocumento)
+ALTER TABLE ST_CargoExtraDocumento ADD COLUMN IF NOT EXISTS TipoPago VARCHAR(10) NULL, ADD COLUMN IF NOT EXISTS Tipo VARCHAR(10) NULL;
 DELIMITER //
 -- clsDocumentoTransporte.PantallaConsultaDT (the search pages of transport documents and packing lists): the
 -- transport types (domain 3), the company's entities, the carriers (entities of type T) and the equipment (domain 13)
@@ -750,6 +753,31 @@ END //
 CREATE OR REPLACE PROCEDURE ST_EliminarCargosExtraDT(IN IdCargoXDocumento INT)
 BEGIN
   UPDATE ST_CargoExtraDocumento c SET c.Activo = 0 WHERE c.IdCargoExtraDocumento = IdCargoXDocumento;
+END //
+
+-- clsDocumentoTransporte.AplicarCargosExtraXDocumento (DocumentoTransporte's and PackingList's extra charges grid, a row's
+-- update; PackingList's percentage charges taken again): a new charge of the document and equipment (no id), or the
+-- given charge with the values passed (a value left out keeps the one it had); the charge's id
+CREATE OR REPLACE PROCEDURE ST_AplicarCargosExtraXDocumento(IN IdCargoXDocumento INT, IN IdDocumentoTransporte INT,
+  IN Monto FLOAT, IN IdMoneda INT, IN TipoPago VARCHAR(10), IN IdServicio INT, IN Tipo VARCHAR(10), IN IdAnexo INT,
+  IN Total FLOAT, IN IdPackingList INT, IN MontoOriginal FLOAT)
+BEGIN
+  IF IdCargoXDocumento IS NULL THEN
+    INSERT INTO ST_CargoExtraDocumento (IdDocumentoTransporte, IdPackingList, IdServicio, IdAnexo, IdMoneda, Monto, MontoOriginal,
+      Total, Quantity, OriginalQuantity, TipoPago, Tipo)
+    VALUES (IdDocumentoTransporte, IdPackingList, IdServicio, IdAnexo, IdMoneda, COALESCE(Monto, 0), COALESCE(MontoOriginal, 0),
+      COALESCE(Total, 0), 1, 1, NULLIF(TipoPago, ''), NULLIF(Tipo, ''));
+    SELECT LAST_INSERT_ID();
+  ELSE
+    UPDATE ST_CargoExtraDocumento c SET
+      c.IdDocumentoTransporte = COALESCE(IdDocumentoTransporte, c.IdDocumentoTransporte),
+      c.IdPackingList = COALESCE(IdPackingList, c.IdPackingList), c.IdServicio = COALESCE(IdServicio, c.IdServicio),
+      c.IdAnexo = COALESCE(IdAnexo, c.IdAnexo), c.IdMoneda = COALESCE(IdMoneda, c.IdMoneda), c.Monto = COALESCE(Monto, c.Monto),
+      c.MontoOriginal = COALESCE(MontoOriginal, c.MontoOriginal), c.Total = COALESCE(Total, c.Total),
+      c.TipoPago = COALESCE(NULLIF(TipoPago, ''), c.TipoPago), c.Tipo = COALESCE(NULLIF(Tipo, ''), c.Tipo)
+    WHERE c.IdCargoExtraDocumento = IdCargoXDocumento;
+    SELECT IdCargoXDocumento;
+  END IF;
 END //
 
 -- clsDocumentoTransporte.Consultar(id) (opening a document in PackingList): the document, its shippers, its receivers (in

@@ -217,17 +217,28 @@ BEGIN
     AND (numReferencia IS NULL OR t.NumReferencia LIKE CONCAT(numReferencia, '%'))
   ORDER BY t.NumReferencia;
 END //
--- clsRutasLogisticas.ConsultarTabulador (ActivaValidacion: whether a validated rate table keeps its state and date)
+-- clsRutasLogisticas.ConsultarTabulador (ActivaValidacion: whether a validated rate table keeps its state and date;
+-- PackingList's chosen rate table, DesplegarDatosTabulador: its currency, service, cargo type, transit time, range and unit)
 CREATE OR REPLACE PROCEDURE ST_ConsultarTabulador(IN idTabulador INT, IN culture VARCHAR(10))
 BEGIN
-  SELECT t.IdTabulador, t.NumReferencia, t.IdRutaLogistica, t.IdProveedorTransporte, t.Activo, t.Valida, t.Fecha
-  FROM GT_Tabulador t WHERE t.IdTabulador = idTabulador;
+  SELECT t.IdTabulador, t.NumReferencia, t.IdRutaLogistica, t.IdProveedorTransporte, t.Activo, t.Valida, t.Fecha,
+         t.IdMoneda, t.IdServicio, t.IdTipoCarga, t.TiempoTransito, t.UMTiempo, t.TipoRango, u.Nombre AS UC
+  FROM GT_Tabulador t LEFT JOIN GT_CATALOGOS u ON u.IdCatalogo = t.IdUC WHERE t.IdTabulador = idTabulador;
 END //
 -- clsRutasLogisticas.ConsultarPackingListXTabulador: the packing lists charged by a rate table (no packing list names one
 -- here: an empty list, so a validated rate table can be changed)
 CREATE OR REPLACE PROCEDURE ST_ConsultarPackingListXTabulador(IN idTabulador INT)
 BEGIN
   SELECT t.IdTabulador FROM GT_Tabulador t WHERE t.IdTabulador = idTabulador AND 1 = 0;
+END //
+-- clsRutasLogisticas.ConsultarCargosExtraXTabulador (PackingList's next step after a rate table was chosen, its extra charges
+-- grid): the rate table's surcharges (ST_CargoExtraTabulador) with their service's name, Total at index 6 (UpdateOld sums it)
+CREATE OR REPLACE PROCEDURE ST_ConsultarCargosExtraXTabulador(IN idTabulador INT)
+BEGIN
+  SELECT e.Id, e.IdTabulador, COALESCE(e.IdServicio, -1) AS IdServicio, s.Name AS Servicio, COALESCE(e.IdAnexo, -1) AS IdAnexo,
+         COALESCE(e.IdPais, -1) AS IdPais, e.Total, e.Costo, e.Tipo
+  FROM ST_CargoExtraTabulador e LEFT JOIN CatService s ON s.IdService = e.IdServicio
+  WHERE e.IdTabulador = idTabulador ORDER BY e.Id;
 END //
 DELIMITER ;
 
@@ -296,6 +307,8 @@ CREATE TABLE IF NOT EXISTS ST_CargoExtraTabulador (
 );
 INSERT IGNORE INTO ST_CostoTabulador (Id, IdTabulador, IdServicio, IdAnexo, De, Hasta, Costo) VALUES
   (1501, 1501, 1101, NULL, 0, 0, 1200), (1502, 1502, 1101, NULL, 0, 0, 1450);
+INSERT IGNORE INTO ST_CargoExtraTabulador (Id, IdTabulador, IdServicio, IdAnexo, IdPais, Costo, Tipo, Total) VALUES
+  (1501, 1501, 1102, NULL, NULL, 85, 'T', 85), (1502, 1501, 1101, NULL, NULL, 40, 'T', 40);
 -- The contract of transport supplier 9003 that its freight rate tables name (Tabuladores)
 INSERT IGNORE INTO ST_Contratos (IdContrato, IdEntidad, Numero, FechaInicial, FechaFinal, Activo) VALUES
   (1501, 9003, 'CT-1501', '2026-01-01', '2026-12-31', 1);
