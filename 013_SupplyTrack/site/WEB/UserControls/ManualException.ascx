@@ -1,5 +1,5 @@
 <%-- The exception button of a document (SupplyTrack.WEB.UserControls.ManualException): its click opens the page's exception window --%>
-<%@ Control Language="C#" AutoEventWireup="true" Inherits="SupplyTrack.WEB.UserControls.ManualException" %>
+<%@ Control Language="C#" AutoEventWireup="true" ClientIDMode="AutoID" Inherits="SupplyTrack.WEB.UserControls.ManualException" %>
 <div id="divException" runat="server">
     <asp:UpdatePanel ID="UpdatePanelCritical" runat="server" UpdateMode="Conditional"><ContentTemplate>
         <asp:LinkButton ID="btnCritical" Text="Critical" runat="server"><asp:Button ID="btnException" Text="Exception" runat="server" UseSubmitBehavior="false" OnClientClick="return false;" /></asp:LinkButton>

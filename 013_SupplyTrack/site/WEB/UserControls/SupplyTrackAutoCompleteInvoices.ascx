@@ -1,4 +1,4 @@
-<%@ Control Language="C#" AutoEventWireup="true" Inherits="SupplyTrack.WEB.UserControls.SupplyTrackAutoCompleteInvoices" %>
+<%@ Control Language="C#" AutoEventWireup="true" ClientIDMode="AutoID" Inherits="SupplyTrack.WEB.UserControls.SupplyTrackAutoCompleteInvoices" %>
 <%@ Register TagPrefix="st" Namespace="SupplyTrack.Controls" Assembly="SupplyTrack" %>
 <%-- SupplyTrackAutoCompleteInvoices: the autocomplete of an invoice (WebServiceType, e.g. Invoices.asmx GetListSalesInvoices); hfdId keeps the chosen id. --%>
 <asp:UpdatePanel ID="pnlAutoComAdd" runat="server" UpdateMode="Conditional"><ContentTemplate>

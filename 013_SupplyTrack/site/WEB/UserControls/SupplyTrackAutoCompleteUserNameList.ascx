@@ -1,4 +1,4 @@
-<%@ Control Language="C#" AutoEventWireup="true" Inherits="SupplyTrack.WEB.UserControls.SupplyTrackAutoCompleteUserNameList" %>
+<%@ Control Language="C#" AutoEventWireup="true" ClientIDMode="AutoID" Inherits="SupplyTrack.WEB.UserControls.SupplyTrackAutoCompleteUserNameList" %>
 <%@ Register TagPrefix="st" Namespace="SupplyTrack.Controls" Assembly="SupplyTrack" %>
 <%-- SupplyTrackAutoCompleteUserNameList: a list of users (ListLogin): the user chosen in the autocomplete (hfdName, hfdlogin) is added by btnAddUser, a name removed through btnDeleteUser. --%>
 <asp:UpdatePanel ID="pnlAutocomUser" runat="server" UpdateMode="Conditional"><ContentTemplate>

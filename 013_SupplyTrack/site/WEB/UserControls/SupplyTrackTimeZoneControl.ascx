@@ -1,4 +1,4 @@
-<%@ Control Language="C#" AutoEventWireup="true" Inherits="SupplyTrack.WEB.UserControls.SupplyTrackTimeZoneControl" %>
+<%@ Control Language="C#" AutoEventWireup="true" ClientIDMode="AutoID" Inherits="SupplyTrack.WEB.UserControls.SupplyTrackTimeZoneControl" %>
 <%@ Register TagPrefix="dc" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
 <%-- SupplyTrackTimeZoneControl: a date and time in the company's time zone or in another one (ddlOtherZone); the other zone's time is translated to the company's. --%>
 <asp:UpdatePanel ID="udpTimeZone" runat="server" UpdateMode="Conditional"><ContentTemplate>
