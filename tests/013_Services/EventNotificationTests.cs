@@ -258,7 +258,7 @@ namespace SupplyTrack.Tests.Services
             Scalar("UPDATE Settings SET CreateInvoiceInCrossDock = 1, CreateTransportDocumentOnCrossDock = 1, TransportType = 'Terrestre', DefaultEquipment = '53TR' WHERE IdCompany = 1");
             try
             {
-                var c = new Modules.SiteClient(site);
+                var c = new Modules.SiteClient(site, culture: "en-US");
                 c.Get("/WEB/Forms/Pag_AddCargoRelease.aspx?IdCargoRelease=54900");
                 IList<string> subjects = Subjects(() => c.Post(new Dictionary<string, string> { { "btnCloseCargoRelease", "x" } }), "BL-54900");
 
