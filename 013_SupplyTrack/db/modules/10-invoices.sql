@@ -400,18 +400,23 @@ BEGIN
 END //
 CREATE OR REPLACE PROCEDURE ST_ConsultarDetalleFactura(IN IdFactura INT, IN Usuario VARCHAR(50), IN culture VARCHAR(10))
 BEGIN
-  SELECT d.IdDetalleFactura, d.Item, '' AS NumeroOrden, COALESCE(fr.Fraccion, p.Fraccion) AS Fraccion,
+  SELECT d.IdDetalleFactura, d.Item, COALESCE(o.NumeroOrden, '') AS NumeroOrden, COALESCE(fr.Fraccion, p.Fraccion) AS Fraccion,
          p.NumeroParteCompania AS NumeroParte,
          CASE WHEN culture LIKE 'en%' THEN COALESCE(d.DescripcionEN, d.Descripcion) ELSE d.Descripcion END AS Descripcion,
          d.CantidadUMC AS CantidadUMP, u.Nombre AS UMP, d.CantidadUMC, u.Nombre AS UMC, d.PrecioUnitario,
          d.Importe AS ValorMateriales, COALESCE(d.ValorAgregadoUnitario, 0) * d.CantidadUMC AS ValorAgregado, d.Importe,
-         COALESCE(d.Impuesto, 0) AS Impuesto, d.Total, '' AS ReleaseNumber, d.IdParte, NULL AS IdOrdenCompra,
+         COALESCE(d.Impuesto, 0) AS Impuesto, d.Total, '' AS ReleaseNumber, d.IdParte, o.IdOrden AS IdOrdenCompra,
+         x.IdPartesXOrdenCompra,
          (SELECT SUM(l.Quantity) FROM ST_PackingListDetail l WHERE l.IdDetalleFactura = d.IdDetalleFactura) AS CantidadEmbarcadaUMP,
          COALESCE((SELECT CAST(MIN(l.IdPackingList) AS CHAR) FROM ST_PackingListDetail l WHERE l.IdDetalleFactura = d.IdDetalleFactura), '') AS Numero
   FROM FacturaDetalle d
     LEFT JOIN Parte p ON p.IdParte = d.IdParte
     LEFT JOIN GT_Fracciones fr ON fr.IdFraccion = d.IdFraccion
     LEFT JOIN GT_CATALOGOS u ON u.IdCatalogo = d.IdUMC
+    LEFT JOIN (SELECT l.IdDetalleFactura, MIN(l.IdPartesXOrdenCompra) AS IdPartesXOrdenCompra FROM ST_FacturaXOrdenCompra l
+               GROUP BY l.IdDetalleFactura) x ON x.IdDetalleFactura = d.IdDetalleFactura
+    LEFT JOIN ST_PartesXOrdenCompra od ON od.IdPartesXOrdenCompra = x.IdPartesXOrdenCompra
+    LEFT JOIN ST_OrdenCompra o ON o.IdOrden = od.IdOrden
   WHERE d.IdFactura = IdFactura
   ORDER BY d.Item;
 END //
@@ -459,7 +464,21 @@ BEGIN
     f.ValorDolar = f.Total * COALESCE(f.FactorMoneda, 1)
   WHERE f.IdFactura = vFactura;
 END //
+-- OldFacturas' Desligar (clsFacturas.DesligaDetalleFactura: the ticked lines, and a line removed): the line no longer
+-- bills that order line (it stays on the invoice, and the order line has that quantity pending again)
+CREATE OR REPLACE PROCEDURE ST_FacturaDesligaDetalle(IN IdDetalleFactura INT, IN IdPartesXOrdenCompra INT)
+BEGIN
+  DELETE FROM ST_FacturaXOrdenCompra
+  WHERE ST_FacturaXOrdenCompra.IdDetalleFactura = IdDetalleFactura AND ST_FacturaXOrdenCompra.IdPartesXOrdenCompra = IdPartesXOrdenCompra;
+END //
 DELIMITER ;
+-- purchase invoice INV-10931 of supplier 9001 whose line bills the first line of order OC-10801 (module 08): OldFacturas
+-- shows the order on the line, and Desligar unlinks it
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, Activo,
+  IdProveedor, IdUbicacionProveedor, IdUbicacion, IndicadorEstado, ModoCreacion, Login, ValorMateriales, Subtotal, Total) VALUES
+  (10931, 'INV-10931', 1, 2, 0, '2026-03-05', 'F', 1, 1, 9001, 9001, 1, 'O', 'F', 'admin', 125, 125, 125);
+INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, PrecioUnitario, Importe, Total, Descripcion) VALUES
+  (10931, 10931, 10, 9001, 10, 12.5, 125, 125, 'Lamina de acero');
 
 -- OldFacturas' save (clsFacturas.Aplicar): a new invoice (no IdFactura) or the changes of one, the purchase (Compra 1)
 -- from the supplier or the sale (Compra 0) to the customer the page's entity is, with its location (IdUbicacionProveedor),

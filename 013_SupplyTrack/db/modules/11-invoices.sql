@@ -200,6 +200,9 @@ CREATE TABLE IF NOT EXISTS ST_FacturaXOrdenCompra (
   IdReleaseDetail INT NULL,
   IdMaxMinEvent INT NULL
 );
+-- the line of module 10's INV-10931 bills line 1 of OC-10801 (OldFacturas' Desligar)
+INSERT IGNORE INTO ST_FacturaXOrdenCompra (IdFacturaXOrdenCompra, IdDetalleFactura, IdPartesXOrdenCompra, Cantidad) VALUES
+  (10931, 10931, 10801, 10);
 
 -- A BL's route and final location (Packing.xml SelectObjectDocumentoTransporte: Pop_OrdersServiceBL finds the authorized
 -- quote lines of the route's origin and destination; Pag_PurchaseInvoiceOrderServiceBL). ST_DocumentoTransporte is

@@ -207,11 +207,15 @@
             <asp:BoundColumn DataField="ValorMateriales" />
             <asp:BoundColumn DataField="ValorAgregado" />
             <asp:BoundColumn DataField="Importe" Visible="false" />
-            <asp:BoundColumn DataField="Impuesto" Visible="false" />
+            <asp:TemplateColumn>
+                <ItemTemplate>
+                    <asp:CheckBox ID="chkSeleccionado" runat="server" />
+                </ItemTemplate>
+            </asp:TemplateColumn>
             <asp:BoundColumn DataField="Total" />
             <asp:BoundColumn DataField="ReleaseNumber" />
             <asp:BoundColumn DataField="IdParte" Visible="false" />
-            <asp:BoundColumn DataField="IdOrdenCompra" Visible="false" />
+            <asp:BoundColumn DataField="IdPartesXOrdenCompra" Visible="false" />
             <asp:ButtonColumn CommandName="Delete" />
         </Columns>
     </asp:DataGrid>
@@ -245,10 +249,10 @@
     Misma orden <asp:CheckBox ID="cheMismaOrden" runat="server" />
     <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" />
     <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
-    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" />
+    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" CausesValidation="false" OnClick="btnBuscar_Click" />
     <asp:Button ID="btnNuevaBusqueda" Text="Nueva busqueda" runat="server" OnClick="btnNuevaBusqueda_Click" />
     <input type="button" id="btnNuevoDetalle" value="Nuevo detalle" runat="server" />
-    <asp:Button ID="btnDesligar" Text="Desligar" runat="server" OnClick="btnDesligar_Click" />
+    <asp:Button ID="btnDesligar" Text="Desligar" runat="server" CausesValidation="false" OnClick="btnDesligar_Click" />
     <input type="button" id="btnImprimir" value="Imprimir" runat="server" />
     <asp:Button ID="btnEnviarNotificacion" Text="Enviar notificacion" runat="server" OnClick="btnEnviarNotificacion_Click" />
     <input type="button" id="btnCerrar" value="Cerrar" runat="server" />
@@ -263,7 +267,7 @@
     <div id="EncabezadoGrid" runat="server"></div>
     <asp:DataGrid ID="grdFacturas" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanged="grdFacturas_SelectedIndexChanged">
         <Columns>
-            <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lnkSeleccionar" Text="Seleccionar" runat="server" CommandName="Select" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lnkSeleccionar" Text="Seleccionar" runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="NumeroFactura" />
             <asp:BoundColumn DataField="Proveedor" />
             <asp:BoundColumn DataField="FechaFactura" DataFormatString="{0:d}" />
