@@ -11,7 +11,8 @@
 // supplier by number, where it is sent) is stored with a line typed by part number, and its total is the line's; the
 // invoices report generated for an invoice number lists it; the invoices of a cargo release are listed in
 // Pop_CreateViewInvoices as the cargo release page opens it; an invoice line picked in ConsultaPorParteFacturas, opened
-// from /Formas/ with CertificadOrigen's query string, is added to the certificate with the criterion picked.
+// from /Formas/ with CertificadOrigen's query string, is added to the certificate with the criterion picked; the line of
+// INV-10931, ticked in OldFacturas, is unlinked from the order line it bills (OC-10801) and stays on the invoice.
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using MySqlConnector;
@@ -209,6 +210,21 @@ namespace SupplyTrack.Tests.Modules
             Assert.Equal(250m, System.Convert.ToDecimal(Scalar("SELECT Importe FROM FacturaDetalle WHERE IdFactura = " + id + " AND IdParte = 902 AND CantidadUMC = 100")));
             Assert.Equal(250m, System.Convert.ToDecimal(Scalar("SELECT Total FROM Factura WHERE IdFactura = " + id)));
             Assert.Contains("Tornillo hexagonal 1/4", c.Html);
+        }
+
+        [Fact]
+        public void AnOldInvoicesLineIsUnlinkedFromItsOrder()
+        {
+            Scalar("INSERT IGNORE INTO ST_FacturaXOrdenCompra (IdFacturaXOrdenCompra, IdDetalleFactura, IdPartesXOrdenCompra, Cantidad) VALUES (10931, 10931, 10801, 10)");
+            var c = new SiteClient(site);
+            c.Get("/Forms/OldFacturas.aspx?FacturaConsultar=1&TipoFactura=C");
+            c.Post(new Dictionary<string, string> { { "txtFolio", "INV-10931" }, { "btnBuscar", "Buscar" } });
+            c.Post(new Dictionary<string, string>(), "grdFacturas$ctl01$lnkSeleccionar");
+            Assert.Contains("OC-10801", c.Html);
+            c.Post(new Dictionary<string, string> { { "grdDetalleFactura$ctl01$chkSeleccionado", "on" }, { "btnDesligar", "Desligar" } });
+            Assert.Equal(0L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_FacturaXOrdenCompra WHERE IdDetalleFactura = 10931")));
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM FacturaDetalle WHERE IdDetalleFactura = 10931")));
+            Assert.DoesNotContain("OC-10801", c.Html);
         }
 
         [Fact]
