@@ -472,11 +472,12 @@ BEGIN
   WHERE ST_FacturaXOrdenCompra.IdDetalleFactura = IdDetalleFactura AND ST_FacturaXOrdenCompra.IdPartesXOrdenCompra = IdPartesXOrdenCompra;
 END //
 DELIMITER ;
--- purchase invoice INV-10931 of supplier 9001 whose line bills the first line of order OC-10801 (module 08): OldFacturas
--- shows the order on the line, and Desligar unlinks it
+-- commercial (Tipo C, as OldFacturas writes it) purchase invoice INV-10931 of supplier 9001 whose line bills the first
+-- line of order OC-10801 (module 08): OldFacturas shows the order on the line, Desligar unlinks it, and Eliminar (which
+-- saves the header, notes required) unlinks and removes it
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, Activo,
-  IdProveedor, IdUbicacionProveedor, IdUbicacion, IndicadorEstado, ModoCreacion, Login, ValorMateriales, Subtotal, Total) VALUES
-  (10931, 'INV-10931', 1, 2, 0, '2026-03-05', 'F', 1, 1, 9001, 9001, 1, 'O', 'F', 'admin', 125, 125, 125);
+  IdProveedor, IdUbicacionProveedor, IdUbicacion, IndicadorEstado, ModoCreacion, Login, ValorMateriales, Subtotal, Total, Observaciones) VALUES
+  (10931, 'INV-10931', 1, 2, 0, '2026-03-05', 'C', 1, 1, 9001, 9001, 1, 'O', 'F', 'admin', 125, 125, 125, 'Lamina de acero del proveedor');
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, PrecioUnitario, Importe, Total, Descripcion) VALUES
   (10931, 10931, 10, 9001, 10, 12.5, 125, 125, 'Lamina de acero');
 
