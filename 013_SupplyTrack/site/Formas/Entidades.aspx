@@ -1,9 +1,20 @@
-<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="Supply.Forms.Entidades" %>
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="Supply.Forms.Entidades" %>
 <%@ Register TagPrefix="uc" TagName="PageLayout" Src="~/WEB/Sections/PageLayout.ascx" %>
 <%@ Register TagPrefix="uc" TagName="SupplyTrackAutocompleteAdd" Src="~/WEB/UserControls/SupplyTrackAutocompleteAdd.ascx" %>
 <%@ Register TagPrefix="webc" Namespace="WebControlsEx" Assembly="WebControlsEx" %>
-<%-- Entidades (module 21). --%>
-<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+<%-- Entidades (module 21). It stands alone, as its code finds updGrid on the page itself (the popup's return script); a
+     listed entity's Seleccionar posts back without the new entity's validators (a template link: Mono's ButtonColumn
+     renders every link with validation). --%>
+<!DOCTYPE html>
+<html>
+<head runat="server"><title>SupplyTrack</title>
+    <link href="~/WEB/Resources/Autocomplete/jquery.ui.css" rel="stylesheet" type="text/css" />
+</head>
+<body>
+<script src="<%= ResolveUrl("~/WEB/Resources/Autocomplete/jquery.js") %>" type="text/javascript"></script>
+<script src="<%= ResolveUrl("~/WEB/Resources/Autocomplete/jquery.ui.js") %>" type="text/javascript"></script>
+<script src="<%= ResolveUrl("~/WEB/Resources/Scripts/SupplyTrack.js") %>" type="text/javascript"></script>
+<form id="Form1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <uc:PageLayout ID="pageContent" runat="server" />
     <asp:UpdatePanel ID="udpEntity" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -157,7 +168,7 @@
     <table id="tblEntities" runat="server"><tr><td></td></tr></table>
     <asp:DataGrid ID="grdEntidades" runat="server" OnSelectedIndexChanged="grdEntidades_SelectedIndexChanged" OnItemCreated="grdEntidades_ItemCreated" AutoGenerateColumns="false" DataKeyField="IDENTIDAD">
         <Columns>
-            <asp:ButtonColumn CommandName="Select" />
+            <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="NumeroEntidad" />
             <asp:BoundColumn DataField="NumeroCorporativo" />
             <asp:BoundColumn DataField="RazonSocial" />
@@ -224,4 +235,6 @@
 <script type="text/javascript">
 function mensajeExiste(message) { alert(message); }
 </script>
-</asp:Content>
+</form>
+</body>
+</html>

@@ -85,26 +85,26 @@
     <img id="imgMoneda" runat="server" alt="" />
     Moneda <asp:DropDownList ID="cboMoneda" runat="server" OnSelectedIndexChanged="cboMoneda_SelectedIndexChanged" />
     <input type="button" id="btnMonedas" value="Monedas" runat="server" />
-    <asp:RangeValidator ID="RangeValidator5" runat="server" ControlToValidate="cmbEntidad" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <asp:RangeValidator ID="RangeValidator5" runat="server" ControlToValidate="cboMoneda" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <img id="imgCondicionPago" runat="server" alt="" />
     Cmo condiciones pago <asp:DropDownList ID="cmoCondicionesPago" runat="server" />
     <input type="button" id="btnCondiciones" value="Condiciones" runat="server" />
     <table><tr id="trFactorMoneda" runat="server"><td></td></tr></table>
     Factor moneda <asp:TextBox ID="txtFactorMoneda" runat="server" />
-    <asp:RangeValidator ID="RangeValidator1" runat="server" ControlToValidate="cmbEntidad" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <asp:RangeValidator ID="RangeValidator1" runat="server" ControlToValidate="txtFactorMoneda" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     Cmo bancos <asp:DropDownList ID="cmoBancos" runat="server" />
     <input type="button" id="btnBancos" value="Bancos" runat="server" />
     <table><tr id="trTipoCambio" runat="server"><td></td></tr></table>
     <table><tr><td id="tdTipoCambio" runat="server"></td></tr></table>
     <table><tr><td id="tdTipoCambioText" runat="server"></td></tr></table>
     Tipo cambio <asp:TextBox ID="txtTipoCambio" runat="server" />
-    <asp:RangeValidator ID="RangeValidator2" runat="server" ControlToValidate="cmbEntidad" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <asp:RangeValidator ID="RangeValidator2" runat="server" ControlToValidate="txtTipoCambio" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <table><tr><td id="tdEspacio" runat="server"></td></tr></table>
     <table><tr><td id="tdIncoterm" runat="server"></td></tr></table>
     <img id="imgIncoterm" runat="server" alt="" />
     Incoterm <asp:DropDownList ID="cboIncoterm" runat="server" />
     <input type="button" id="btnIncoterms" value="Incoterms" runat="server" />
-    <asp:RangeValidator ID="RangeValidator4" runat="server" ControlToValidate="cmbEntidad" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <asp:RangeValidator ID="RangeValidator4" runat="server" ControlToValidate="cboIncoterm" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <table><tr id="trValorFactura" runat="server"><td></td></tr></table>
     Valor factura <asp:TextBox ID="txtValorFactura" runat="server" />
     <table><tr id="trTipoEntidad" runat="server"><td></td></tr></table>
@@ -245,7 +245,7 @@
     Misma orden <asp:CheckBox ID="cheMismaOrden" runat="server" />
     <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" />
     <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
-    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" />
+    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" CausesValidation="false" OnClick="btnBuscar_Click" />
     <asp:Button ID="btnNuevaBusqueda" Text="Nueva busqueda" runat="server" OnClick="btnNuevaBusqueda_Click" />
     <input type="button" id="btnNuevoDetalle" value="Nuevo detalle" runat="server" />
     <asp:Button ID="btnDesligar" Text="Desligar" runat="server" OnClick="btnDesligar_Click" />
