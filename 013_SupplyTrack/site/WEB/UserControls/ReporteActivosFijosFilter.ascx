@@ -11,9 +11,10 @@ Fecha intervalo <asp:DropDownList ID="ddlFechaIntervalo" runat="server" />
 <table id="Table3" runat="server"><tr><td></td></tr></table>
 <table><tr id="tr1" runat="server"><td></td></tr></table>
 <img id="imgBusquedaAvanzada" runat="server" alt="" />
-<div id="lblSubtitleBusquedaAvanzada" runat="server"></div>
+<div id="lblSubtitleBusquedaAvanzada" runat="server" onclick="stShowHide('divBusquedaAvanzada', 'hdnBusquedaAvanzada', stControl('divBusquedaAvanzada').style.display == 'none')"></div>
 <input type="hidden" id="txtBusquedaAvanzada" runat="server" />
 <asp:HiddenField ID="hdnBusquedaAvanzada" runat="server" />
+<div id="divBusquedaAvanzada" style="display:none">
 <asp:Label ID="lblFiltrosFactura" runat="server" />
 <asp:Label ID="lblNumeroParte" runat="server" />
 Numero parte <asp:TextBox ID="txtNumeroParte" runat="server" />
@@ -54,3 +55,4 @@ Pago final <asp:TextBox ID="txtPagoFinal" runat="server" />
 <dramcale:Calendar ID="cldPagoFinal" runat="server" DatePickerMode="true" TextBoxId="txtPagoFinal" DateFormat="dd/MM/yyyy" />
 <ajax:MaskedEditExtender ID="mskPagoFinal" runat="server" TargetControlID="txtPagoFinal" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="vldPagoFinal" runat="server" ControlExtender="mskPagoFinal" ControlToValidate="txtPagoFinal" />
+</div>
