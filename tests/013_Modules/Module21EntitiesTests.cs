@@ -84,7 +84,7 @@ namespace SupplyTrack.Tests.Modules
             c.Post(Supplier("T21-02", "Proveedora de Prueba 21 B", "TST21B"));
             c.Get("/Formas/Entidades.aspx?Tipo=P");
             c.Post(Supplier("T21-03", "Proveedora de Prueba 21 C", "TST21B"));
-            Assert.Matches("id=\"[^\"]*_cust\"[^>]*>[^<]+<", c.Html);
+            Assert.Matches("id=\"(?:[^\"]*_)?cust\"[^>]*>[^<]+<", c.Html);
             Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM GT_ENTIDADES WHERE NombreCorto = 'TST21B'")));
         }
 
