@@ -1,13 +1,15 @@
 // Working replacement of Microsoft.ApplicationBlocks.Data.SqlHelper, written from its callers in 006, 007 and 013 (not the vendor's code).
 // The callers build System.Data.SqlClient.SqlParameter objects; SqlHelper runs their commands on MariaDB through MySqlConnector:
 // the parameters go over with their names and values, a "dbo." owner prefix is dropped, and stored procedures are
-// MariaDB procedures with the same parameter names (a parameter the caller leaves out gets NULL, as a SQL Server default).
+// MariaDB procedures with the same parameter names (a parameter the caller leaves out gets NULL, as a SQL Server default),
+// and an error a procedure raises itself (SIGNAL SQLSTATE '45000') is thrown as the SqlException SqlClient gives.
 using System;
 using System.Data;
 using System.Data.Common;
 using System.Data.SqlClient;
 using System.Data.SqlTypes;
 using System.Linq;
+using System.Reflection;
 using System.Text.RegularExpressions;
 using MySqlConnector;
 
@@ -100,9 +102,33 @@ namespace Microsoft.ApplicationBlocks.Data
                             if (p.Direction == ParameterDirection.Input && !given.Contains(p.ParameterName.TrimStart('@').ToLowerInvariant()))
                                 command.Parameters.Add(new MySqlParameter("@" + p.ParameterName.TrimStart('@'), DBNull.Value));
                     }
-                    return action(command);
+                    try
+                    {
+                        return action(command);
+                    }
+                    catch (MySqlException ex) when (ex.SqlState == "45000")
+                    {
+                        throw ToSqlException(ex);
+                    }
                 }
             }
+        }
+
+        /// <summary>An error a procedure raises itself (MariaDB's SIGNAL SQLSTATE '45000', SQL Server's RAISERROR) reaches the
+        /// callers as SqlClient gives it: a SqlException with the error's number (MYSQL_ERRNO) and text, which they catch.</summary>
+        private static Exception ToSqlException(MySqlException ex)
+        {
+            const BindingFlags any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+            var given = new object[] { ex.Number, (byte)1, (byte)16, "", ex.Message, "", 0 };
+            var ctor = typeof(SqlError).GetConstructors(any).FirstOrDefault(c => c.GetParameters().Length > 7
+                && c.GetParameters().Take(7).Select(p => p.ParameterType).SequenceEqual(given.Select(v => v.GetType())));
+            var add = typeof(SqlErrorCollection).GetMethod("Add", any);
+            var create = typeof(SqlException).GetMethod("CreateException", any, null, new[] { typeof(SqlErrorCollection), typeof(string) }, null);
+            if (ctor == null || add == null || create == null) return ex;
+            var error = ctor.Invoke(given.Concat(ctor.GetParameters().Skip(7).Select(p => p.ParameterType.IsValueType ? Activator.CreateInstance(p.ParameterType) : null)).ToArray());
+            var errors = (SqlErrorCollection)Activator.CreateInstance(typeof(SqlErrorCollection), true);
+            add.Invoke(errors, new[] { error });
+            return (Exception)create.Invoke(null, new object[] { errors, "" });
         }
 
         /// <summary>A value as MySqlConnector takes it: no value and SqlTypes nulls become DBNull, SqlTypes give their .NET value.</summary>

@@ -7,6 +7,8 @@
 // - a postback from the invoice (traffic) list popup, which names Funcion=DesplegarDetalleXFactura (DesplegarDetalleXTrafico)
 //   and no fragment handles: the picked number goes to txtNumeroFactura (txtNumeroTrafico) and btnValFactura_Click
 //   (btnValNumeroTrafico_Click) shows its detail;
+// - the postbacks the page's own script raises and no fragment handles: EliminarPrepedimento (the delete button, after
+//   its confirm) runs EliminarPrepedimento, ConsultarIncrementables (Incrementables.aspx on closing) ConsultarIncrementables;
 // - first load: the keys above from the query string (ConsultarPrepedimentos opens Prepedimento.aspx?IdTipoOperacion=N
 //   &Consolidado=0|1&Nuevo=1 for a new one, ?IdPrepedimento=N&IdTipoOperacion=N for a stored one); for a new one the
 //   session's last pedimento (IdPrepedimentoSession, which btnAplicarEncabezado_Click would update) is forgotten; the
@@ -43,6 +45,12 @@ namespace SupplyTrack.Formas
                     txtNumeroTrafico.Value = picked[1].Trim();
                     btnValNumeroTrafico_Click(btnValNumeroTrafico, EventArgs.Empty);
                 }
+                // the delete button's confirm posts back EliminarPrepedimento; the incrementables popup, when closed,
+                // posts back ConsultarIncrementables to show their totals
+                else if (Request.Params[postEventSourceID] == "EliminarPrepedimento")
+                    EliminarPrepedimento();
+                else if (Request.Params[postEventSourceID] == "ConsultarIncrementables")
+                    ConsultarIncrementables();
                 return;
             }
 

@@ -492,6 +492,25 @@ CREATE TABLE IF NOT EXISTS GT_PedimentoDetailNote (
   Note VARCHAR(1000) NOT NULL,
   CreadoXUsuario TINYINT(1) NOT NULL DEFAULT 0
 );
+-- the notes of a pedimento's header (PedimentoNoteDAL; IdReference: the pedimento)
+CREATE TABLE IF NOT EXISTS GT_PedimentoNote (
+  IdNote INT AUTO_INCREMENT PRIMARY KEY,
+  IdReference INT NOT NULL,
+  Note VARCHAR(1000) NOT NULL,
+  CreadoXUsuario TINYINT(1) NOT NULL DEFAULT 0
+);
+-- the SAT's status of a pedimento (patent, number, customs section) and the pedimento it was matched to (SATPedimentoDAL)
+CREATE TABLE IF NOT EXISTS SAT_StatusPedimento (
+  IdStatus INT AUTO_INCREMENT PRIMARY KEY,
+  Patente VARCHAR(4) NOT NULL,
+  Pedimento VARCHAR(7) NOT NULL,
+  SeccionAduanera VARCHAR(3) NOT NULL,
+  RevisionDate DATETIME NULL,
+  Status CHAR(1) NULL,
+  IdPedimento INT NULL,                          -- GT_Prepedimento
+  Transferred TINYINT(1) NOT NULL DEFAULT 0,
+  Attempts INT NOT NULL DEFAULT 0
+);
 INSERT IGNORE INTO GT_PedimentoDetailNote (IdNote, IdReference, Note, CreadoXUsuario) VALUES
   (10301, 10301, 'Lámina rolada en caliente, según factura INV-A901', 0),
   (10302, 10302, 'Tornillería de acero', 0);
@@ -1729,3 +1748,52 @@ DELIMITER ;
 -- who authorized or rejected a pedimento and when (GT_ActualizaEstatusPrepedimento; PedimentoBLL.GetStatusPedimento reads a
 -- rejection from them)
 ALTER TABLE GT_Prepedimento ADD COLUMN IF NOT EXISTS FechaAutorizacion DATETIME NULL, ADD COLUMN IF NOT EXISTS Autorizo VARCHAR(50) NULL;
+
+DELIMITER //
+-- clsPrepedimento.EliminarPrepedimento (Prepedimento's delete button, after PedimentoBLL's discharge and ITN checks): a
+-- pedimento is deleted as the deleted-pedimentos report lists it (Activo 0, the day it was deleted) and gives its invoices
+-- back (FacturaXPedimento). Refused, as its caller reads the error, when one of its remittances has gone through customs
+-- (ClosedRemesa, 44443), when it is closed (paid: Estatus C; BLL334, 44444) or when a bank statement names its payment
+-- (BLL336, 44445)
+CREATE OR REPLACE PROCEDURE GT_EliminarPrepedimento(IN idPrepedimento INT)
+BEGIN
+  IF EXISTS (SELECT 1 FROM GT_Remesa r WHERE r.IdPrepedimento = idPrepedimento AND r.FechaModulacion IS NOT NULL) THEN
+    SIGNAL SQLSTATE '45000' SET MYSQL_ERRNO = 44443, MESSAGE_TEXT = 'ClosedRemesa';
+  END IF;
+  IF EXISTS (SELECT 1 FROM GT_Prepedimento p WHERE p.IdPrepedimento = idPrepedimento AND p.Estatus = 'C') THEN
+    SIGNAL SQLSTATE '45000' SET MYSQL_ERRNO = 44444, MESSAGE_TEXT = 'BLL334';
+  END IF;
+  IF EXISTS (SELECT 1 FROM ST_BankStatement s WHERE s.IdImportExportForm = idPrepedimento) THEN
+    SIGNAL SQLSTATE '45000' SET MYSQL_ERRNO = 44445, MESSAGE_TEXT = 'BLL336';
+  END IF;
+  UPDATE GT_Prepedimento p SET p.Activo = 0, p.FechaEliminacion = NOW() WHERE p.IdPrepedimento = idPrepedimento;
+  DELETE FROM FacturaXPedimento WHERE FacturaXPedimento.IdPrepedimento = idPrepedimento;
+END //
+
+-- clsPrepedimento.ConsultarIncrementablesXPrepedimentoXConcepto (Prepedimento, when the incrementables popup closes): one
+-- row, the pedimento's incrementables in dollars (as their sums stand on its header) by concept and their total (none: no
+-- total)
+CREATE OR REPLACE PROCEDURE GT_ConsultarIncrementablesXPrepedimentoXConcepto(IN idPrepedimento INT)
+BEGIN
+  SELECT SUM(i.Importe * i.FactorMoneda) AS Total,
+         COALESCE(SUM(IF(i.Incrementable = 'S', i.Importe * i.FactorMoneda, 0)), 0) AS Seguros,
+         COALESCE(SUM(IF(i.Incrementable = 'F', i.Importe * i.FactorMoneda, 0)), 0) AS Fletes,
+         COALESCE(SUM(IF(i.Incrementable = 'E', i.Importe * i.FactorMoneda, 0)), 0) AS Embalajes,
+         COALESCE(SUM(IF(i.Incrementable NOT IN ('S', 'F', 'E'), i.Importe * i.FactorMoneda, 0)), 0) AS Otros
+  FROM GT_IncrementablesXPrepedimento i WHERE i.IdPrepedimento = idPrepedimento;
+END //
+
+-- clsPrepedimento.ActualizarValorAduanaPartidas (after the incrementables change the lines' customs values): each partida's
+-- customs value is its lines', and the pedimento's is theirs
+CREATE OR REPLACE PROCEDURE GT_ActualizarValorAduanaPartidas(IN idPrepedimento INT)
+BEGIN
+  UPDATE GT_PartidasXPedimentoSAAIM3 x
+    JOIN (SELECT d.IdPartida, SUM(d.ValorAduana) AS Aduana FROM GT_DetallePrepedimento d
+          WHERE d.IdPrepedimento = idPrepedimento GROUP BY d.IdPartida) s ON s.IdPartida = x.IdPartida
+    SET x.ValorAduana = s.Aduana
+  WHERE x.IdPrepedimento = idPrepedimento;
+  UPDATE GT_Prepedimento p SET
+    p.ValorAduana = (SELECT COALESCE(SUM(d.ValorAduana), 0) FROM GT_DetallePrepedimento d WHERE d.IdPrepedimento = idPrepedimento)
+  WHERE p.IdPrepedimento = idPrepedimento;
+END //
+DELIMITER ;

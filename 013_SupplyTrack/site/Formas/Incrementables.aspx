@@ -1,8 +1,15 @@
-<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.Formas.Incrementables" %>
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="SupplyTrack.Formas.Incrementables" %>
 <%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
 <%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
 <%-- Incrementables (module 19): the plainest markup binding the controls and handlers its code-behind uses. --%>
-<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+<%-- A popup of its own (no master page): its code finds its update panel on the page (Page.FindControl("udpPage")). --%>
+<!DOCTYPE html>
+<html>
+<head runat="server"><title>SupplyTrack</title></head>
+<body>
+<script src="<%= ResolveUrl("~/WEB/Resources/Autocomplete/jquery.js") %>" type="text/javascript"></script>
+<script src="<%= ResolveUrl("~/WEB/Resources/Scripts/SupplyTrack.js") %>" type="text/javascript"></script>
+<form id="form1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblTitle" runat="server" />
@@ -78,4 +85,6 @@ function IncrementalChange(combo) {
     for (var i = 0; i < ids.length; i++) if (stControl(ids[i])) stControl(ids[i]).style.display = combo.value == 'S' ? '' : 'none';
 }
 </script>
-</asp:Content>
+</form>
+</body>
+</html>

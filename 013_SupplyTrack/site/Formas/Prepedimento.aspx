@@ -884,6 +884,9 @@
     <asp:CompareValidator ID="comFechaPago" runat="server" ControlToValidate="txtFechaPago" Operator="DataTypeCheck" Type="String" />
     <asp:Label ID="lblSeparacion" runat="server" />
 <script type="text/javascript">
+// the scripts the code hands to the buttons name the page's fields as those of a form named Prepedimento
+// (Prepedimento.txtIdPrepedimento.value): the field of that server id
+var Prepedimento = new Proxy({}, { get: function (o, id) { return document.querySelector('[id$="_' + String(id) + '"]'); } });
 var prepedimentoSaved = {};
 function prepedimentoFraccion(index) { return document.querySelectorAll('input[id$="txtFraccion"]')[index]; }
 function GuardarValor(index) { prepedimentoSaved[index] = prepedimentoFraccion(index).value; }
