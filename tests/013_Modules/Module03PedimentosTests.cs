@@ -6,7 +6,8 @@
 // and a remittance typed in Prepedimento's remesas row is stored and listed; an invoice found by its number in
 // Pop_AddInvoicesToRemesas is put, line by line, into the remittance chosen for it; an invoice typed on a new pedimento
 // shows its lines, the lines checked become the pedimento's lines in a partida of their fraction, and the pedimento's
-// contributions computed on Prepedimento are listed by partida.
+// contributions computed on Prepedimento are listed by partida; a pedimento deleted on Prepedimento (its delete button's
+// postback) is kept as deleted, with its invoices given back.
 using System.Collections.Generic;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
@@ -195,6 +196,24 @@ namespace SupplyTrack.Tests.Modules
                 + " WHERE c.IdPrepedimento = " + idPrepedimento + " AND c.IdPartida IS NOT NULL AND q.Clave = 'IGI'")));
             c.Get("/Formas/ContribucionesPorPartida.aspx?IdPrepedimento=" + idPrepedimento);
             Assert.Contains(">IGI<", c.Html);
+        }
+
+        [Fact]
+        public void PedimentoDeletedOnThePageIsKeptAsDeleted()
+        {
+            Scalar("DELETE FROM GT_Prepedimento WHERE IdPrepedimento = 9095");
+            Scalar("INSERT INTO GT_Prepedimento (IdPrepedimento, IdCompany, TipoOperacion, IdClavePedimento, FechaPresentacion, FechaPago,"
+                + " NumeroPedimento, IdAduanaDespacho, ClaveAduana, IdPatente, Patente, Referencia, IdEntidadDespacho, IdRegimen, IdEntidadOperacion)"
+                + " VALUES (9095, 1, 1, 1, '2026-03-02', '2026-03-02', '26 24 3420 6009095', 240, '240', 9101, '3420', 'REF-9095', 9103, 7, 1)");
+            Scalar("INSERT INTO FacturaXPedimento (IdFactura, IdPrepedimento) VALUES (9095, 9095)");
+            var c = new SiteClient(site);
+            c.Get("/Formas/Prepedimento.aspx?IdPrepedimento=9095&IdTipoOperacion=1");
+            Assert.Contains("__doPostBack(&#39;EliminarPrepedimento&#39;,&#39;&#39;)", c.Html);
+            c.Post(new Dictionary<string, string>(), "EliminarPrepedimento");
+            Assert.Contains("location.href='ConsultarPrepedimentos.aspx?Mensaje=", c.Html);
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM GT_Prepedimento WHERE IdPrepedimento = 9095 AND Activo = 0"
+                + " AND FechaEliminacion IS NOT NULL")));
+            Assert.Equal(0L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM FacturaXPedimento WHERE IdPrepedimento = 9095")));
         }
     }
 }
