@@ -11,7 +11,8 @@
 // supplier by number, where it is sent) is stored with a line typed by part number, and its total is the line's; the
 // invoices report generated for an invoice number lists it; the invoices of a cargo release are listed in
 // Pop_CreateViewInvoices as the cargo release page opens it; an invoice line picked in ConsultaPorParteFacturas, opened
-// from /Formas/ with CertificadOrigen's query string, is added to the certificate with the criterion picked.
+// from /Formas/ with CertificadOrigen's query string, is added to the certificate with the criterion picked; the line of
+// INV-10931, ticked in OldFacturas, is unlinked from the order line it bills (OC-10801) and stays on the invoice.
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using MySqlConnector;
@@ -212,6 +213,21 @@ namespace SupplyTrack.Tests.Modules
         }
 
         [Fact]
+        public void AnOldInvoicesLineIsUnlinkedFromItsOrder()
+        {
+            Scalar("INSERT IGNORE INTO ST_FacturaXOrdenCompra (IdFacturaXOrdenCompra, IdDetalleFactura, IdPartesXOrdenCompra, Cantidad) VALUES (10931, 10931, 10801, 10)");
+            var c = new SiteClient(site);
+            c.Get("/Forms/OldFacturas.aspx?FacturaConsultar=1&TipoFactura=C");
+            c.Post(new Dictionary<string, string> { { "txtFolio", "INV-10931" }, { "btnBuscar", "Buscar" } });
+            c.Post(new Dictionary<string, string>(), "grdFacturas$ctl01$lnkSeleccionar");
+            Assert.Contains("OC-10801", c.Html);
+            c.Post(new Dictionary<string, string> { { "grdDetalleFactura$ctl01$chkSeleccionado", "on" }, { "btnDesligar", "Desligar" } });
+            Assert.Equal(0L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_FacturaXOrdenCompra WHERE IdDetalleFactura = 10931")));
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM FacturaDetalle WHERE IdDetalleFactura = 10931")));
+            Assert.DoesNotContain("OC-10801", c.Html);
+        }
+
+        [Fact]
         public void TheInvoicesReportListsAnInvoice()
         {
             var c = new SiteClient(site);
@@ -240,7 +256,7 @@ namespace SupplyTrack.Tests.Modules
         public void ACertificateTakesAnInvoiceLine()
         {
             Scalar("DELETE o FROM ST_OrigenXCertificadoOrigenDetalle o JOIN ST_CertificadoOrigenDetalle d ON d.IdCertificadoOrigenDetalle = o.IdCertificadoOrigenDetalle WHERE d.IdCertificadoOrigen = 12302; DELETE FROM ST_CertificadoOrigenDetalle WHERE IdCertificadoOrigen = 12302");
-            var c = new SiteClient(site);
+            var c = new SiteClient(site, culture: "en-US");
             // import certificate CO-2026-002 from supplier 9001, invoice AN-1911 typed, as CertificadOrigen opens the popup
             // (relative to /Formas/)
             c.Get("/Formas/ConsultaPorParteFacturas.aspx?IdExportador=9001&IdImportador=1&Vigencia=0&IdTratado=20021&IdCertificado=12302&Parte=&Factura=AN-1911");
