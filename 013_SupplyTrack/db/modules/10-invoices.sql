@@ -406,7 +406,7 @@ BEGIN
          d.CantidadUMC AS CantidadUMP, u.Nombre AS UMP, d.CantidadUMC, u.Nombre AS UMC, d.PrecioUnitario,
          d.Importe AS ValorMateriales, COALESCE(d.ValorAgregadoUnitario, 0) * d.CantidadUMC AS ValorAgregado, d.Importe,
          COALESCE(d.Impuesto, 0) AS Impuesto, d.Total, '' AS ReleaseNumber, d.IdParte, o.IdOrden AS IdOrdenCompra,
-         x.IdPartesXOrdenCompra,
+         x.IdPartesXOrdenCompra, d.IdUMC AS IdUMP, d.IdUMC,
          (SELECT SUM(l.Quantity) FROM ST_PackingListDetail l WHERE l.IdDetalleFactura = d.IdDetalleFactura) AS CantidadEmbarcadaUMP,
          COALESCE((SELECT CAST(MIN(l.IdPackingList) AS CHAR) FROM ST_PackingListDetail l WHERE l.IdDetalleFactura = d.IdDetalleFactura), '') AS Numero
   FROM FacturaDetalle d
@@ -471,6 +471,20 @@ BEGIN
   DELETE FROM ST_FacturaXOrdenCompra
   WHERE ST_FacturaXOrdenCompra.IdDetalleFactura = IdDetalleFactura AND ST_FacturaXOrdenCompra.IdPartesXOrdenCompra = IdPartesXOrdenCompra;
 END //
+-- OldFacturas' lines added from an order (Aplicar) and its automatic order (clsFacturas.LigarAOrden, run with its values
+-- in this order): the invoice line bills the order line given (idDetalleOrden; none given: the order's line of that part)
+-- with the quantity the page gives in the order line's purchase unit (UMP), kept as billed in its unit (UMC) and in UMP
+CREATE OR REPLACE PROCEDURE ST_AplicarFacturasXOrdenCompra(IN IdDetalleFactura INT, IN Parte INT, IN IdOrdenCompra INT,
+  IN Cantidad FLOAT, IN idDetalleOrden INT)
+BEGIN
+  INSERT INTO ST_FacturaXOrdenCompra (IdDetalleFactura, IdPartesXOrdenCompra, Cantidad, CantidadEmbarcadaUMP, FechaAplicacion)
+  SELECT IdDetalleFactura, d.IdPartesXOrdenCompra,
+         CASE WHEN COALESCE(d.CantidadUMP, 0) = 0 THEN COALESCE(Cantidad, 0) ELSE COALESCE(Cantidad, 0) * d.CantidadUMC / d.CantidadUMP END,
+         COALESCE(Cantidad, 0), NOW()
+  FROM ST_PartesXOrdenCompra d
+  WHERE d.IdPartesXOrdenCompra = COALESCE(idDetalleOrden, (SELECT MIN(o.IdPartesXOrdenCompra) FROM ST_PartesXOrdenCompra o
+                                                           WHERE o.IdOrden = IdOrdenCompra AND o.IdParte = Parte));
+END //
 DELIMITER ;
 -- commercial (Tipo C, as OldFacturas writes it) purchase invoice INV-10931 of supplier 9001 whose line bills the first
 -- line of order OC-10801 (module 08): OldFacturas shows the order on the line, Desligar unlinks it, and Eliminar (which
@@ -480,6 +494,14 @@ INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Esta
   (10931, 'INV-10931', 1, 2, 0, '2026-03-05', 'C', 1, 1, 9001, 9001, 1, 'O', 'F', 'admin', 125, 125, 125, 'Lamina de acero del proveedor');
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, PrecioUnitario, Importe, Total, Descripcion) VALUES
   (10931, 10931, 10, 9001, 10, 12.5, 125, 125, 'Lamina de acero');
+-- supplier 9001's order OC-10931, whose line (in pieces) OldFacturas adds to an invoice and links (Detalle orden, Aplicar)
+ALTER TABLE ST_PartesXOrdenCompra ADD COLUMN IF NOT EXISTS CantidadUMP DECIMAL(18,4) NULL, ADD COLUMN IF NOT EXISTS IdUMP INT NULL,
+  ADD COLUMN IF NOT EXISTS IdUMC INT NULL;
+INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdProveedor, IdCliente, IdIncoterm, FechaOrden, Abierta, Activo) VALUES
+  (10931, 1, 'OC-10931', 'P', 9001, NULL, 1, '2026-03-04', 1, 1);
+INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, IdParte, CantidadUMC, CantidadUMP, IdUMP, IdUMC, PrecioUnitario,
+  NumeroParteXProveedor) VALUES
+  (10931, 10931, 10, 9001, 200, 200, 102, 102, 12.5, 'AN-LAM-1');
 
 -- OldFacturas' save (clsFacturas.Aplicar): a new invoice (no IdFactura) or the changes of one, the purchase (Compra 1)
 -- from the supplier or the sale (Compra 0) to the customer the page's entity is, with its location (IdUbicacionProveedor),

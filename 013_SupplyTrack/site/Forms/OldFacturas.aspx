@@ -167,7 +167,7 @@
     <table><tr><td id="tdDetallesALigar" runat="server"></td></tr></table>
     <asp:DataGrid ID="grdDetallesAAgregar" runat="server" AutoGenerateColumns="false">
         <Columns>
-            <asp:BoundColumn DataField="IdOrdenCompra" Visible="false" />
+            <asp:BoundColumn DataField="IdPartesXOrdenCompra" Visible="false" />
             <asp:BoundColumn DataField="NumeroOrden" />
             <asp:BoundColumn DataField="Item" />
             <asp:BoundColumn DataField="NumeroParte" />
@@ -180,13 +180,13 @@
             <asp:BoundColumn DataField="UMC" />
             <asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtPrecioUnitario" runat="server" Text='<%# DataBinder.Eval(Container.DataItem, "PrecioUnitario") %>' /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtValorAgregadoGrid" runat="server" /></ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn DataField="ReleaseNumber" />
+            <asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtReleseNumber" runat="server" Text='<%# DataBinder.Eval(Container.DataItem, "ReleaseNumber") %>' /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate>Agregar detalle <asp:CheckBox ID="chkAgregarDetalle" runat="server" /></ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn DataField="IdPartesXOrdenCompra" Visible="false" />
             <asp:BoundColumn DataField="IdParte" Visible="false" />
+            <asp:BoundColumn DataField="IdOrdenCompra" Visible="false" />
             <asp:BoundColumn DataField="IdUMP" Visible="false" />
             <asp:BoundColumn DataField="IdUMC" Visible="false" />
-            <asp:BoundColumn DataField="FactorConversion" Visible="false" />
+            <asp:BoundColumn DataField="CantidadUMP" Visible="false" />
         </Columns>
     </asp:DataGrid>
     <table><tr><td id="tdDetalleFactura" runat="server"></td></tr></table>
@@ -217,6 +217,9 @@
             <asp:BoundColumn DataField="IdParte" Visible="false" />
             <asp:BoundColumn DataField="IdPartesXOrdenCompra" Visible="false" />
             <asp:ButtonColumn CommandName="Delete" />
+            <asp:BoundColumn DataField="IdParte" Visible="false" />
+            <asp:BoundColumn DataField="IdUMP" Visible="false" />
+            <asp:BoundColumn DataField="IdUMC" Visible="false" />
         </Columns>
     </asp:DataGrid>
     <asp:Label ID="lblNumeroParteModeloCompania" runat="server" />
