@@ -494,11 +494,14 @@ INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Esta
   (10931, 'INV-10931', 1, 2, 0, '2026-03-05', 'C', 1, 1, 9001, 9001, 1, 'O', 'F', 'admin', 125, 125, 125, 'Lamina de acero del proveedor');
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, PrecioUnitario, Importe, Total, Descripcion) VALUES
   (10931, 10931, 10, 9001, 10, 12.5, 125, 125, 'Lamina de acero');
--- supplier 9001's order OC-10931, whose line (in pieces) OldFacturas adds to an invoice and links (Detalle orden, Aplicar)
+-- supplier 9001's order OC-10931 (in dollars, to the company's plant 9003), whose line in pieces OldFacturas adds to an
+-- invoice and links (Detalle orden, Aplicar)
 ALTER TABLE ST_PartesXOrdenCompra ADD COLUMN IF NOT EXISTS CantidadUMP DECIMAL(18,4) NULL, ADD COLUMN IF NOT EXISTS IdUMP INT NULL,
   ADD COLUMN IF NOT EXISTS IdUMC INT NULL;
-INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdProveedor, IdCliente, IdIncoterm, FechaOrden, Abierta, Activo) VALUES
-  (10931, 1, 'OC-10931', 'P', 9001, NULL, 1, '2026-03-04', 1, 1);
+ALTER TABLE ST_OrdenCompra ADD COLUMN IF NOT EXISTS IdUbicacion INT NULL, ADD COLUMN IF NOT EXISTS IdMoneda INT NULL;
+INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdProveedor, IdCliente, IdIncoterm, FechaOrden, Abierta, Activo,
+  IdUbicacion, IdMoneda) VALUES
+  (10931, 1, 'OC-10931', 'P', 9001, NULL, 1, '2026-03-04', 1, 1, 9003, 1902);
 INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, IdParte, CantidadUMC, CantidadUMP, IdUMP, IdUMC, PrecioUnitario,
   NumeroParteXProveedor) VALUES
   (10931, 10931, 10, 9001, 200, 200, 102, 102, 12.5, 'AN-LAM-1');
