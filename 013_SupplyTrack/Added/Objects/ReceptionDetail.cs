@@ -44,6 +44,7 @@ namespace SupplyTrack.Objects
         public decimal ReceivedQuantity { get; set; }
         public string Rejection { get; set; }
         public string ReleaseNumber { get; set; }
+        public string CargoReleaseNumber { get; set; }
         public string TrackingNumber { get; set; }
         public bool WithoutInspection { get; set; }
         public bool WithoutPackage { get; set; }

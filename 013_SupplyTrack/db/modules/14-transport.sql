@@ -655,11 +655,12 @@ BEGIN
 END //
 
 -- clsDocumentoTransporte.ConsultarPackingList (PackingList's lines grid): the invoice lines loaded in the document's
--- equipment
+-- equipment, and the cargo release whose merchandise a line ships again (Pop_SearchNotShippedMerchandise's Add)
 CREATE OR REPLACE PROCEDURE ST_ConsultarPackingList(IN IdDocumentoTransporte INT, IN culture VARCHAR(10))
 BEGIN
   SELECT l.IdPackingListDetail, l.IdPackingList, p.EquipmentNumber AS NumeroEquipo, pa.NumeroParteCompania AS NumeroParte,
-         pa.DescParte AS Descripcion, l.Quantity AS Cantidad, r.NumeroUbicacion AS EntregarEn, NULL AS CargoRelease, -1 AS IdCargoRelease,
+         pa.DescParte AS Descripcion, l.Quantity AS Cantidad, r.NumeroUbicacion AS EntregarEn, cr.Number AS CargoRelease,
+         COALESCE(cr.IdCargoRelease, -1) AS IdCargoRelease,
          f.IdProveedor, e.RazonSocial AS Proveedor, NULL AS Orden, f.NumeroFactura, um.Nombre AS UMC,
          l.Quantity * COALESCE(fd.PrecioUnitario, 0) AS Importe, m.CodigoISO3 AS Moneda,
          CASE WHEN fd.CantidadUMC > 0 THEN fd.NetWeight * l.Quantity / fd.CantidadUMC ELSE NULL END AS PesoNeto,
@@ -672,6 +673,9 @@ BEGIN
   LEFT JOIN (SELECT u.IdDocumentoTransporte, MIN(g.NumeroUbicacion) AS NumeroUbicacion FROM ST_UbicacionesXDocumentoTransporte u
              JOIN GT_UBICACIONES g ON g.IdUbicacion = u.IdUbicacion WHERE u.Tipo = 'R' GROUP BY u.IdDocumentoTransporte) r
     ON r.IdDocumentoTransporte = p.IdTransportDocument
+  LEFT JOIN CargoRelease cr ON cr.IdCargoRelease = (SELECT MIN(cd.IdCargoRelease) FROM ST_RelPackingListDetailRelCargoReleaseDetailReceptionDetail x
+    JOIN ST_RelCargoReleaseDetailReceptionDetail rc ON rc.IdRelCargoReleaseDetailReceptionDetail = x.IdRelCargoReleaseDetailReceptionDetail
+    JOIN CargoReleaseDetail cd ON cd.IdCargoReleaseDetail = rc.IdCargoReleaseDetail WHERE x.IdPackingListDetail = l.IdPackingListDetail)
   WHERE p.IdTransportDocument = IdDocumentoTransporte AND p.Active = 1
   ORDER BY p.IdPackingList, l.IdPackingListDetail;
 END //
