@@ -563,22 +563,3 @@ INSERT IGNORE INTO GT_Prepedimento (IdPrepedimento, IdCompany, TipoOperacion, Id
   (1310, 1, 1, 901, 1, '2026-12-01', '2026-12-01', '6001310', 240, '240', 3901, '3901', '2026-12-02', 'REF-1310', 9103, 7, 1, 1, 'P');
 INSERT IGNORE INTO GT_Remesa (IdRemesa, IdPrepedimento, Number, FechaRemesa, Bundles, UserCreated) VALUES (1310, 1310, 1, '2026-12-02 09:00:00', 3, 'admin');
 INSERT IGNORE INTO GT_RemesaDetail (IdRemesaDetail, IdRemesa, IdInvoice, IdInvoiceDetail, Quantity) VALUES (1310, 1310, 1911, 1911, 60), (1311, 1310, 1911, 1912, 400);
--- what a bill of lading's packing list line ships again of what a cargo release line took of a reception line
--- (DocumentoTransporteBLL's reship: Pop_SearchNotShippedMerchandise's Add)
-CREATE TABLE IF NOT EXISTS ST_RelPackingListDetailRelCargoReleaseDetailReceptionDetail (
-  IdPackingListDetail INT NOT NULL,
-  IdRelCargoReleaseDetailReceptionDetail INT NOT NULL,
-  QuantityShipped DECIMAL(18,4) NOT NULL DEFAULT 0,
-  PRIMARY KEY (IdPackingListDetail, IdRelCargoReleaseDetailReceptionDetail)
-);
--- a cross-docking bill of lading: BL-13002 leaves the warehouse PLANTA01 (9003), where CR-16901 (16-cargo.sql) holds 10 of
--- part 901 received in REC-9001, for the customer's plant CLN01 (1201) in the trailer CAJA-13-002 (PL-13002), empty:
--- Pop_SearchNotShippedMerchandise, opened from DocumentoTransporte.aspx?IdDocumentoTransporte=13002 with the trailer
--- picked, lists what the cargo releases of its shipper's location hold and reships the lines picked into the trailer
-INSERT IGNORE INTO ST_DocumentoTransporte (IdDocumentoTransporte, IdCompania, Guia1, TipoTransporte, IdTipoTransporte, TipoOperacion,
-  IdTransportista, FechaSalida, FechaETA, TotalCollect, TotalPrepaid, CreatedBy, DateCreated, Activo) VALUES
-  (13002, 1, 'BL-13002', 'Terrestre', 3, 1, 9003, '2026-12-12 08:00:00', '2026-12-12 18:00:00', 0, 0, 'admin', '2026-12-11 10:00:00', 1);
-INSERT IGNORE INTO ST_UbicacionesXDocumentoTransporte (IdDocumentoTransporte, Tipo, IdEntidad, IdUbicacion) VALUES
-  (13002, 'E', 1, 9003), (13002, 'R', 901, 1201);
-INSERT IGNORE INTO ST_PackingList (IdPackingList, IdCompany, IdTransportDocument, PackingListNumber, IdEquipmentType, EquipmentNumber, Active) VALUES
-  (13002, 1, 13002, 'PL-13002', 10312, 'CAJA-13-002', 1);

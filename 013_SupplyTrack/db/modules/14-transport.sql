@@ -1312,3 +1312,22 @@ DELIMITER ;
 ALTER TABLE ST_CatEquipmentType ADD COLUMN IF NOT EXISTS EquipmentWeight DECIMAL(18,4) NULL, ADD COLUMN IF NOT EXISTS VolumeCapacity DECIMAL(18,4) NULL;
 UPDATE ST_CatEquipmentType SET EquipmentWeight = 26500, VolumeCapacity = 76 WHERE IdCatalog = 1 AND EquipmentWeight IS NULL;
 UPDATE ST_CatEquipmentType SET EquipmentWeight = 20000, VolumeCapacity = 110 WHERE IdCatalog = 2 AND EquipmentWeight IS NULL;
+-- what a bill of lading's packing list line ships again of what a cargo release line took of a reception line
+-- (DocumentoTransporteBLL's reship: Pop_SearchNotShippedMerchandise's Add)
+CREATE TABLE IF NOT EXISTS ST_RelPackingListDetailRelCargoReleaseDetailReceptionDetail (
+  IdPackingListDetail INT NOT NULL,
+  IdRelCargoReleaseDetailReceptionDetail INT NOT NULL,
+  QuantityShipped DECIMAL(18,4) NOT NULL DEFAULT 0,
+  PRIMARY KEY (IdPackingListDetail, IdRelCargoReleaseDetailReceptionDetail)
+);
+-- a cross-docking bill of lading: BL-13002 leaves the warehouse PLANTA01 (9003), where CR-16901 (16-cargo.sql) holds 10 of
+-- part 901 received in REC-9001, for the customer's plant CLN01 (1201) in the trailer CAJA-13-002 (PL-13002), empty:
+-- Pop_SearchNotShippedMerchandise, opened from DocumentoTransporte.aspx?IdDocumentoTransporte=13002 with the trailer
+-- picked, lists what the cargo releases of its shipper's location hold and reships the lines picked into the trailer
+INSERT IGNORE INTO ST_DocumentoTransporte (IdDocumentoTransporte, IdCompania, Guia1, TipoTransporte, IdTipoTransporte, TipoOperacion,
+  IdTransportista, FechaSalida, FechaETA, TotalCollect, TotalPrepaid, CreatedBy, DateCreated, Activo) VALUES
+  (13002, 1, 'BL-13002', 'Terrestre', 3, 1, 9003, '2026-12-12 08:00:00', '2026-12-12 18:00:00', 0, 0, 'admin', '2026-12-11 10:00:00', 1);
+INSERT IGNORE INTO ST_UbicacionesXDocumentoTransporte (IdDocumentoTransporte, Tipo, IdEntidad, IdUbicacion) VALUES
+  (13002, 'E', 1, 9003), (13002, 'R', 901, 1201);
+INSERT IGNORE INTO ST_PackingList (IdPackingList, IdCompany, IdTransportDocument, PackingListNumber, IdEquipmentType, EquipmentNumber, Active) VALUES
+  (13002, 1, 13002, 'PL-13002', 10312, 'CAJA-13-002', 1);
