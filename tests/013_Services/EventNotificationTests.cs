@@ -194,11 +194,15 @@ namespace SupplyTrack.Tests.Services
             // a purchase order of the demo company with program 1 (final delivery, configuration 3) started 49 hours ago
             Scalar("INSERT INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdProveedor, FechaOrden) VALUES (" + n + ", 1, 'OC-T" + n + "', 'P', 9001, NOW())");
             Scalar("INSERT INTO ST_DocumentReference (IdDocumentReference, IdPurchaseOrder) VALUES (" + n + ", " + n + ")");
-            Scalar("INSERT INTO ST_MilestoneProgrammed (IdMilestoneProgrammed, IdMilestoneConfigProgram, IdDocumentReference, StartDate, Active) VALUES ("
-                + n + ", 1, " + n + ", NOW() - INTERVAL 49 HOUR, 1)");
             Func<bool> made = () => !(Scalar("SELECT IdGeneratedMilestone FROM ST_MilestoneProgrammed WHERE IdMilestoneProgrammed = " + n) is DBNull);
 
-            IList<XElement> sent = Inbox(() => Scalar("UPDATE Tasks SET NextExecutionDateUTC = UTC_TIMESTAMP() - INTERVAL 1 MINUTE, BusyStartDateUTC = NULL, CountErrors = 0 WHERE TaskCode = 'MilestoneProgrammed'"), texts => made());
+            // programmed once the inbox listens: the site's own tick may run the task at any time
+            IList<XElement> sent = Inbox(() =>
+            {
+                Scalar("INSERT INTO ST_MilestoneProgrammed (IdMilestoneProgrammed, IdMilestoneConfigProgram, IdDocumentReference, StartDate, Active) VALUES ("
+                    + n + ", 1, " + n + ", NOW() - INTERVAL 49 HOUR, 1)");
+                Scalar("UPDATE Tasks SET NextExecutionDateUTC = UTC_TIMESTAMP() - INTERVAL 1 MINUTE, BusyStartDateUTC = NULL, CountErrors = 0 WHERE TaskCode = 'MilestoneProgrammed'");
+            }, texts => made());
 
             Assert.True(made(), "the programmed milestone was not made; task: " + Scalar("SELECT LastExecutionMessage FROM Tasks WHERE TaskCode = 'MilestoneProgrammed'"));
             Assert.Equal(0L, Convert.ToInt64(Scalar("SELECT Active FROM ST_MilestoneProgrammed WHERE IdMilestoneProgrammed = " + n)));
