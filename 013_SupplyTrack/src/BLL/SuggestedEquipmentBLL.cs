@@ -306,7 +306,7 @@ namespace SupplyTrack.BLL
             XmlDocument xDoc = doc;
 
             XmlDataDocument file = new XmlDataDocument();
-            file.DataSet.ReadXmlSchema(ParentPage.Server.MapPath("../../Recursos/XSD/SuggestedEquipment.xsd"));
+            file.DataSet.ReadXmlSchema(ParentPage.Server.MapPath("..\\..\\Recursos\\XSD\\SuggestedEquipment.xsd"));
             file.LoadXml (doc.InnerXml);
 
             Settings s = getSettingsObject();
@@ -360,7 +360,7 @@ namespace SupplyTrack.BLL
             XmlDocument xDoc = doc;
 
             XmlDataDocument file = new XmlDataDocument();
-            file.DataSet.ReadXmlSchema(ParentPage.Server.MapPath("../../Recursos/XSD/SuggestedEquipment.xsd"));
+            file.DataSet.ReadXmlSchema(ParentPage.Server.MapPath("..\\..\\Recursos\\XSD\\SuggestedEquipment.xsd"));
             file.LoadXml(doc.InnerXml);
 
             Settings s = getSettingsObject();
