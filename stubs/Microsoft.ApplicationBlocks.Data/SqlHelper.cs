@@ -2,7 +2,7 @@
 // The callers build System.Data.SqlClient.SqlParameter objects; SqlHelper runs their commands on MariaDB through MySqlConnector:
 // the parameters go over with their names and values, a "dbo." owner prefix is dropped, and stored procedures are
 // MariaDB procedures with the same parameter names (a parameter the caller leaves out gets NULL, as a SQL Server default),
-// and an error a procedure raises itself (SIGNAL SQLSTATE '45000') is thrown as the SqlException SqlClient gives.
+// and an error a procedure raises itself (SIGNAL SQLSTATE '45000') or a duplicate entry is thrown as the SqlException SqlClient gives.
 using System;
 using System.Data;
 using System.Data.Common;
@@ -106,7 +106,7 @@ namespace Microsoft.ApplicationBlocks.Data
                     {
                         return action(command);
                     }
-                    catch (MySqlException ex) when (ex.SqlState == "45000")
+                    catch (MySqlException ex) when (ex.SqlState == "45000" || ex.ErrorCode == MySqlErrorCode.DuplicateKeyEntry)
                     {
                         throw ToSqlException(ex);
                     }
@@ -115,11 +115,15 @@ namespace Microsoft.ApplicationBlocks.Data
         }
 
         /// <summary>An error a procedure raises itself (MariaDB's SIGNAL SQLSTATE '45000', SQL Server's RAISERROR) reaches the
-        /// callers as SqlClient gives it: a SqlException with the error's number (MYSQL_ERRNO) and text, which they catch.</summary>
+        /// callers as SqlClient gives it: a SqlException with the error's number (MYSQL_ERRNO) and text, which they catch.
+        /// A duplicate entry (1062, "Duplicate entry 'x' for key 'NAME'") has SQL Server's number for its key: 2601 for a
+        /// unique index (named IX_ or UX_), 2627 for a primary key or unique constraint (PRIMARY, UQ_ or any other name).</summary>
         private static Exception ToSqlException(MySqlException ex)
         {
             const BindingFlags any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
-            var given = new object[] { ex.Number, (byte)1, (byte)16, "", ex.Message, "", 0 };
+            int number = ex.ErrorCode != MySqlErrorCode.DuplicateKeyEntry ? ex.Number
+                : Regex.IsMatch(ex.Message, @"for key '(?:[^']*\.)?[IU]X_", RegexOptions.IgnoreCase) ? 2601 : 2627;
+            var given = new object[] { number, (byte)1, (byte)16, "", ex.Message, "", 0 };
             var ctor = typeof(SqlError).GetConstructors(any).FirstOrDefault(c => c.GetParameters().Length > 7
                 && c.GetParameters().Take(7).Select(p => p.ParameterType).SequenceEqual(given.Select(v => v.GetType())));
             var add = typeof(SqlErrorCollection).GetMethod("Add", any);
