@@ -163,6 +163,7 @@ namespace SupplyTrack.BLL
             }
             catch (SqlException ex)
             {
+                if (mapper.IsSessionStarted) mapper.RollBackTransaction();
                 if (ex.Number == 2627)
                 {
                     throw new SupplyTrackValidationException(Resources.SupplyTrack.ItemAlreadyRegistered);
