@@ -1810,6 +1810,7 @@ namespace SupplyTrack.WEB.Forms
                 IdPreviousCarrier = idOldCarrier;
                 hdnRelease_Cargo.Value = "orderClosed";
                 ShowException();
+                return;
             }
             else
             {
@@ -1930,7 +1931,7 @@ namespace SupplyTrack.WEB.Forms
             Formas.Reportes rptTransportDocument = new Formas.Reportes();
             string reportFile =
             ConfigurationSettings.AppSettings["ReportPath"] +
-            "Reportes_CarrierAndTrafficNotificatio" + myDateTime + ".pdf";
+            "Reportes_CarrierAndTrafficNotification" + myDateTime + ".pdf";
             string parameters;
             // 'Validacion para mandar notificacion de cambios de carrier a usuarios del carrier que se le asigno el release
 
