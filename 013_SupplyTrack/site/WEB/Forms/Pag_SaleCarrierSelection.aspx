@@ -14,10 +14,10 @@
     <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" />
     <asp:Label ID="lblErrors" runat="server" />
     <table><tr id="trRadioButtonRelease" runat="server"><td></td></tr></table>
-    Pickup type <asp:RadioButtonList ID="rblPickupType" runat="server" OnSelectedIndexChanged="rblPickupType_OnSelectedIndexChanged" />
+    Pickup type <asp:RadioButtonList ID="rblPickupType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblPickupType_OnSelectedIndexChanged"><asp:ListItem Value="Company" Selected="True" Text="<%$ Resources:SupplyTrack, Company %>" /><asp:ListItem Value="CargoRelease" Text="<%$ Resources:SupplyTrack, CargoRelease %>" /></asp:RadioButtonList>
     <asp:HiddenField ID="hdnRelease_Cargo" runat="server" />
     <table><tr id="trOptions" runat="server"><td></td></tr></table>
-    Options <asp:RadioButtonList ID="rblOptions" runat="server" OnSelectedIndexChanged="rblOptions_OnSelectedIndexChanged" />
+    Options <asp:RadioButtonList ID="rblOptions" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblOptions_OnSelectedIndexChanged"><asp:ListItem Value="Release" Selected="True" Text="<%$ Resources:SupplyTrack, Release %>" /><asp:ListItem Value="OrderClosed" Text="<%$ Resources:SupplyTrack, OrderClosed %>" /></asp:RadioButtonList>
     <table><tr id="trFilters" runat="server"><td></td></tr></table>
     Release <uc:SupplyTrackSearchRelease ID="ctrlSearchRelease" runat="server" />
     Release date <asp:TextBox ID="txtReleaseDate" runat="server" />
