@@ -357,39 +357,72 @@ INSERT IGNORE INTO CargoRelease (IdCargoRelease, IdCompany, Number, Date, IdLoca
   (16901, 1, 'CR-16901', '2026-12-10', 9003, 'admin', 'BL-16901', '1', 'O');
 INSERT IGNORE INTO CargoReleaseDetail (IdCargoReleaseDetail, IdCargoRelease, Item, IdPart, IdSupplier, IdPackingListDetail, IdCUM, Description,
   RequiredQuantity, ShippedQuantity, Status) VALUES (16901, 16901, 1, 901, 9001, 16901, 102, 'Parte 901 de PL-9001', 10, 10, 'A');
--- The pickup request notice (SupplyTrackGeneratePickupRequest's Send, Pag_CarrierRelease, Pag_EventManagement) and its
--- print (ImpresionDocumentos Tipo=PR): report 48 of Recursos/xmlReportes.xml, run with the company, the language, the
--- pickup request, the days ahead, the release event and the cargo release line (each NULL or '' when not given): the
--- request's events (ST_PickupRequestDetail) with their release, date and quantity, its carrier and supplier
+-- The pickup request notice and its cancellation (report 48 of Recursos/xmlReportes.xml, Reportes.LoadReport; its
+-- print: ImpresionDocumentos Tipo=PR), run with the company, the language and then, as each caller hands them (each
+-- NULL or '' when not given): SupplyTrackGeneratePickupRequest and the print the pickup request (P3); Pag_CarrierRelease
+-- the carrier (P3), days ahead (P4) and the release event (P5), the cargo release line (P6) or the closed order's
+-- invoice (P8); Pag_EventManagement the days ahead (P4, events due by then) and the release event or cargo release line.
+-- Its rows: the pickup request's events (ST_PickupRequestDetail), else the release event's, the cargo release line's or
+-- the invoice's lines, with the carrier (P3's, else the event's or the request's) and the supplier
 DELIMITER //
 CREATE OR REPLACE PROCEDURE ST_CarrierAndTrafficNotification(IN Param1 INT, IN Param2 VARCHAR(10), IN P3 VARCHAR(20), IN P4 VARCHAR(20),
-  IN P5 VARCHAR(20), IN P6 VARCHAR(20))
+  IN P5 VARCHAR(20), IN P6 VARCHAR(20), IN P7 VARCHAR(20), IN P8 VARCHAR(20))
 BEGIN
-  SELECT p.IdPickupRequest, p.Date AS RequestDate, p.SpecialInstructions, c.RazonSocial AS Carrier, s.RazonSocial AS Supplier,
-         r.Number AS ReleaseNumber, d.Item, d.Date AS EventDate, d.Quantity, cr.Number AS CargoReleaseNumber, cd.Description,
-         cd.RequiredQuantity
-  FROM ST_PickupRequest p
-    JOIN ST_PickupRequestDetail q ON q.IdPickupRequest = p.IdPickupRequest
-    LEFT JOIN ST_ReleaseDetail d ON d.IdReleaseDetail = q.IdReleaseDetail
-    LEFT JOIN ST_Release r ON r.IdRelease = d.IdRelease
-    LEFT JOIN CargoReleaseDetail cd ON cd.IdCargoReleaseDetail = q.IdCargoReleaseDetail
-    LEFT JOIN CargoRelease cr ON cr.IdCargoRelease = cd.IdCargoRelease
-    LEFT JOIN GT_ENTIDADES c ON c.IdEntidad = p.IdCarrier
-    LEFT JOIN GT_ENTIDADES s ON s.IdEntidad = p.IdSupplier
-  WHERE p.IdCompany = Param1 AND p.Active = 1
-    AND (NULLIF(P3, '') IS NULL OR p.IdPickupRequest = P3)
-    AND (NULLIF(P5, '') IS NULL OR q.IdReleaseDetail = P5)
-    AND (NULLIF(P6, '') IS NULL OR q.IdCargoReleaseDetail = P6)
-    AND (NULLIF(P4, '') IS NULL OR d.Date < DATE_ADD(CURDATE(), INTERVAL P4 + 1 DAY))
-  ORDER BY p.IdPickupRequest, q.IdReleaseDetail, q.IdCargoReleaseDetail;
+  IF COALESCE(P5, '') = '' AND COALESCE(P6, '') = '' AND COALESCE(P8, '') = '' THEN
+    SELECT p.IdPickupRequest, p.Date AS RequestDate, p.SpecialInstructions, c.RazonSocial AS Carrier, s.RazonSocial AS Supplier,
+           r.Number AS ReleaseNumber, d.Item, d.Date AS EventDate, d.Quantity, cr.Number AS CargoReleaseNumber, cd.Description,
+           cd.RequiredQuantity, NULL AS InvoiceNumber
+    FROM ST_PickupRequest p
+      JOIN ST_PickupRequestDetail q ON q.IdPickupRequest = p.IdPickupRequest
+      LEFT JOIN ST_ReleaseDetail d ON d.IdReleaseDetail = q.IdReleaseDetail
+      LEFT JOIN ST_Release r ON r.IdRelease = d.IdRelease
+      LEFT JOIN CargoReleaseDetail cd ON cd.IdCargoReleaseDetail = q.IdCargoReleaseDetail
+      LEFT JOIN CargoRelease cr ON cr.IdCargoRelease = cd.IdCargoRelease
+      LEFT JOIN GT_ENTIDADES c ON c.IdEntidad = p.IdCarrier
+      LEFT JOIN GT_ENTIDADES s ON s.IdEntidad = p.IdSupplier
+    WHERE p.IdCompany = Param1 AND p.Active = 1 AND p.IdPickupRequest = P3
+    ORDER BY q.IdReleaseDetail, q.IdCargoReleaseDetail;
+  ELSEIF COALESCE(P5, '') <> '' THEN
+    SELECT NULL AS IdPickupRequest, NULL AS RequestDate, NULL AS SpecialInstructions, c.RazonSocial AS Carrier, NULL AS Supplier,
+           r.Number AS ReleaseNumber, d.Item, d.Date AS EventDate, d.Quantity, NULL AS CargoReleaseNumber, NULL AS Description,
+           NULL AS RequiredQuantity, NULL AS InvoiceNumber
+    FROM ST_ReleaseDetail d
+      JOIN ST_Release r ON r.IdRelease = d.IdRelease
+      LEFT JOIN GT_ENTIDADES c ON c.IdEntidad = COALESCE(NULLIF(P3, ''), d.IdCarrier)
+    WHERE r.IdCompany = Param1 AND d.IdReleaseDetail = P5
+      AND (COALESCE(P4, '') IN ('', '0') OR d.Date < DATE_ADD(CURDATE(), INTERVAL P4 + 1 DAY));
+  ELSEIF COALESCE(P6, '') <> '' THEN
+    SELECT NULL AS IdPickupRequest, NULL AS RequestDate, NULL AS SpecialInstructions, c.RazonSocial AS Carrier, s.RazonSocial AS Supplier,
+           NULL AS ReleaseNumber, cd.Item, cr.Date AS EventDate, cd.ShippedQuantity AS Quantity, cr.Number AS CargoReleaseNumber,
+           cd.Description, cd.RequiredQuantity, NULL AS InvoiceNumber
+    FROM CargoReleaseDetail cd
+      JOIN CargoRelease cr ON cr.IdCargoRelease = cd.IdCargoRelease
+      LEFT JOIN GT_ENTIDADES c ON c.IdEntidad = NULLIF(P3, '')
+      LEFT JOIN GT_ENTIDADES s ON s.IdEntidad = cd.IdSupplier
+    WHERE cr.IdCompany = Param1 AND cd.IdCargoReleaseDetail = P6;
+  ELSE
+    SELECT NULL AS IdPickupRequest, f.FechaFactura AS RequestDate, NULL AS SpecialInstructions, c.RazonSocial AS Carrier,
+           s.RazonSocial AS Supplier, NULL AS ReleaseNumber, fd.Item, NULL AS EventDate, fd.CantidadUMC AS Quantity,
+           NULL AS CargoReleaseNumber, COALESCE(fd.Descripcion, pa.DescParte) AS Description, fd.CantidadUMC AS RequiredQuantity,
+           f.NumeroFactura AS InvoiceNumber
+    FROM Factura f
+      JOIN FacturaDetalle fd ON fd.IdFactura = f.IdFactura
+      LEFT JOIN Parte pa ON pa.IdParte = fd.IdParte
+      LEFT JOIN GT_ENTIDADES c ON c.IdEntidad = COALESCE(NULLIF(P3, ''), f.IdTransportista)
+      LEFT JOIN GT_ENTIDADES s ON s.IdEntidad = f.IdProveedor
+    WHERE f.IdCompania = Param1 AND f.IdFactura = P8
+    ORDER BY fd.Item;
+  END IF;
 END //
 DELIMITER ;
--- Whom a pickup request is sent to (SendPickUpRequest): the users of its carrier (9101's dispatcher) and the company's
--- users of the TRANSIT group (UserProfile.TRANSIT)
+-- Whom a pickup request is sent to (SendPickUpRequest): the users of its carrier (9101's dispatcher; 9003's, who is sent the
+-- cancellation when a closed order's invoice is moved from 9003 to another carrier) and the company's users of the TRANSIT group
+-- (UserProfile.TRANSIT)
 INSERT IGNORE INTO GT_USERS (Login, UserName, Email, IdiomaNotificacion, Active) VALUES
   ('despacho9101', 'Despacho Logística Global', 'despacho9101@127.0.0.1', 'es', 1),
-  ('transito1', 'Tráfico en tránsito', 'transito1@127.0.0.1', 'en', 1);
-INSERT IGNORE INTO GT_USUARIOSXENTIDADES (Login, IdEntidad) VALUES ('despacho9101', 9101), ('transito1', 1);
+  ('transito1', 'Tráfico en tránsito', 'transito1@127.0.0.1', 'en', 1),
+  ('despacho9003', 'Despacho Transportes Rápidos', 'despacho9003@127.0.0.1', 'es', 1);
+INSERT IGNORE INTO GT_USUARIOSXENTIDADES (Login, IdEntidad) VALUES ('despacho9101', 9101), ('transito1', 1), ('despacho9003', 9003);
 INSERT IGNORE INTO GT_GROUPS (IdGroup, Nombre, Descripcion, Name, Description, Code) VALUES
   (1601, 'Tránsito', 'Usuarios de tráfico en tránsito', 'Transit', 'Transit traffic users', 'TRANSIT');
 INSERT IGNORE INTO GT_USERSXGROUPS (Login, IdGroup) VALUES ('transito1', 1601);
