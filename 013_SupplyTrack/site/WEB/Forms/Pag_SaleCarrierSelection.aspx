@@ -66,19 +66,20 @@
     <table><tr id="trGrid" runat="server"><td></td></tr></table>
     <asp:GridView ID="grdCarrierRelease" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnPageIndexChanging="grdCarrierRelease_PageIndexChanging" OnRowCancelingEdit="grdCarrierRelease_RowCancelingEdit" OnRowEditing="grdCarrierRelease_RowEditing" OnRowUpdating="grdCarrierRelease_RowUpdating" OnRowDataBound="grdCarrierRelease_RowDataBound">
         <Columns>
-            <asp:TemplateField Visible="false"><ItemTemplate><%# Eval("IdReleaseDetail") %></ItemTemplate></asp:TemplateField>
-            <asp:BoundField DataField="ReleaseNumber" ReadOnly="true" />
-            <asp:TemplateField Visible="false"><ItemTemplate><%# Eval("IdCarrier") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("IdReleaseDetail") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("IdRelease") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("IdCarrier") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Button ID="BtnEx" Text="Ex" runat="server" /></ItemTemplate></asp:TemplateField>
-            <asp:BoundField DataField="ReleaseDate" DataFormatString="{0:d}" ReadOnly="true" />
+            <asp:BoundField DataField="ReleaseNumber" ReadOnly="true" />
+            <asp:TemplateField><ItemTemplate><%# Eval("ReleaseDate") %></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="NumeroParteCompania" ReadOnly="true" />
             <asp:BoundField DataField="DescParte" ReadOnly="true" />
             <asp:BoundField DataField="Proveedor" ReadOnly="true" />
             <asp:BoundField DataField="CompaniaDestino" ReadOnly="true" />
+            <asp:TemplateField><ItemTemplate><%# Eval("CarrierName") %></ItemTemplate><EditItemTemplate>Select carrier <asp:DropDownList ID="cmbSelectCarrier" runat="server" DataSource='<%# FillCarriers(false) %>' DataTextField="RazonSocial" DataValueField="IdEntidad" /></EditItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="ConfirmedDate" DataFormatString="{0:d}" ReadOnly="true" />
-            <asp:TemplateField><ItemTemplate><%# Eval("CarrierName") %></ItemTemplate><EditItemTemplate>Select carrier <asp:DropDownList ID="cmbSelectCarrier" runat="server" /></EditItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("PackQty") %></ItemTemplate></asp:TemplateField>
-            <asp:CommandField ShowEditButton="true" />
+            <asp:TemplateField><ItemTemplate><asp:Button ID="btnEdit" Text="Edit" runat="server" CommandName="Edit" /><asp:Label ID="lblMessageEdit" runat="server" Visible="false" /></ItemTemplate><EditItemTemplate><asp:Button ID="btnUpdate" Text="Update" runat="server" CommandName="Update" /><asp:Button ID="btnCancelEdit" Text="Cancel edit" runat="server" CommandName="Cancel" /></EditItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
     <table><tr id="trGridCargoRelease" runat="server"><td></td></tr></table>
