@@ -20,7 +20,7 @@
     <asp:Label ID="lblEstado" runat="server" />
     <asp:TextBox ID="txtDateFrom" runat="server" />
     <ajax:MaskedEditExtender ID="mskInitialDate" runat="server" />
-    <dramcale:Calendar ID="dteInitialDate" runat="server" />
+    <dramcale:Calendar ID="dteInitialDate" runat="server" DatePickerMode="true" TextBoxId="txtDateFrom" />
     <div id="lblAttachedFile" runat="server"></div>
     <asp:HiddenField ID="hdnIdShippingNotice" runat="server" />
     <asp:Button ID="btnAttachedFiles" Text="Attached files" runat="server" OnClick="btnAttachedFiles_Click" />
