@@ -14,10 +14,10 @@
     <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" />
     <asp:Label ID="lblErrors" runat="server" />
     <table><tr id="trRadioButtonRelease" runat="server"><td></td></tr></table>
-    Pickup type <asp:RadioButtonList ID="rblPickupType" runat="server" OnSelectedIndexChanged="rblPickupType_OnSelectedIndexChanged" />
+    Pickup type <asp:RadioButtonList ID="rblPickupType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblPickupType_OnSelectedIndexChanged"><asp:ListItem Value="Company" Selected="True" Text="<%$ Resources:SupplyTrack, Company %>" /><asp:ListItem Value="CargoRelease" Text="<%$ Resources:SupplyTrack, CargoRelease %>" /></asp:RadioButtonList>
     <asp:HiddenField ID="hdnRelease_Cargo" runat="server" />
     <table><tr id="trOptions" runat="server"><td></td></tr></table>
-    Options <asp:RadioButtonList ID="rblOptions" runat="server" OnSelectedIndexChanged="rblOptions_OnSelectedIndexChanged" />
+    Options <asp:RadioButtonList ID="rblOptions" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblOptions_OnSelectedIndexChanged"><asp:ListItem Value="Release" Selected="True" Text="<%$ Resources:SupplyTrack, Release %>" /><asp:ListItem Value="OrderClosed" Text="<%$ Resources:SupplyTrack, OrderClosed %>" /></asp:RadioButtonList>
     <table><tr id="trFilters" runat="server"><td></td></tr></table>
     Release <uc:SupplyTrackSearchRelease ID="ctrlSearchRelease" runat="server" />
     Release date <asp:TextBox ID="txtReleaseDate" runat="server" />
@@ -66,19 +66,20 @@
     <table><tr id="trGrid" runat="server"><td></td></tr></table>
     <asp:GridView ID="grdCarrierRelease" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnPageIndexChanging="grdCarrierRelease_PageIndexChanging" OnRowCancelingEdit="grdCarrierRelease_RowCancelingEdit" OnRowEditing="grdCarrierRelease_RowEditing" OnRowUpdating="grdCarrierRelease_RowUpdating" OnRowDataBound="grdCarrierRelease_RowDataBound">
         <Columns>
-            <asp:TemplateField Visible="false"><ItemTemplate><%# Eval("IdReleaseDetail") %></ItemTemplate></asp:TemplateField>
-            <asp:BoundField DataField="ReleaseNumber" ReadOnly="true" />
-            <asp:TemplateField Visible="false"><ItemTemplate><%# Eval("IdCarrier") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("IdReleaseDetail") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("IdRelease") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("IdCarrier") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Button ID="BtnEx" Text="Ex" runat="server" /></ItemTemplate></asp:TemplateField>
-            <asp:BoundField DataField="ReleaseDate" DataFormatString="{0:d}" ReadOnly="true" />
+            <asp:BoundField DataField="ReleaseNumber" ReadOnly="true" />
+            <asp:TemplateField><ItemTemplate><%# Eval("ReleaseDate") %></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="NumeroParteCompania" ReadOnly="true" />
             <asp:BoundField DataField="DescParte" ReadOnly="true" />
             <asp:BoundField DataField="Proveedor" ReadOnly="true" />
             <asp:BoundField DataField="CompaniaDestino" ReadOnly="true" />
+            <asp:TemplateField><ItemTemplate><%# Eval("CarrierName") %></ItemTemplate><EditItemTemplate>Select carrier <asp:DropDownList ID="cmbSelectCarrier" runat="server" DataSource='<%# FillCarriers(false) %>' DataTextField="RazonSocial" DataValueField="IdEntidad" /></EditItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="ConfirmedDate" DataFormatString="{0:d}" ReadOnly="true" />
-            <asp:TemplateField><ItemTemplate><%# Eval("CarrierName") %></ItemTemplate><EditItemTemplate>Select carrier <asp:DropDownList ID="cmbSelectCarrier" runat="server" /></EditItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("PackQty") %></ItemTemplate></asp:TemplateField>
-            <asp:CommandField ShowEditButton="true" />
+            <asp:TemplateField><ItemTemplate><asp:Button ID="btnEdit" Text="Edit" runat="server" CommandName="Edit" /><asp:Label ID="lblMessageEdit" runat="server" Visible="false" /></ItemTemplate><EditItemTemplate><asp:Button ID="btnUpdate" Text="Update" runat="server" CommandName="Update" /><asp:Button ID="btnCancelEdit" Text="Cancel edit" runat="server" CommandName="Cancel" /></EditItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
     <table><tr id="trGridCargoRelease" runat="server"><td></td></tr></table>
