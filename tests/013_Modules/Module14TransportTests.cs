@@ -1,6 +1,7 @@
 // Module 14 (transport documents, packing lists and bills of lading) through the running site: a BL master typed into
 // Pag_AddBLMaster with its carrier's number is stored, found by Pag_SearchBLMaster and updated from the link of the
-// search; an unknown carrier number gets the page's own message and stores nothing; a transport document typed into the
+// search; an unknown carrier number gets the page's own message and stores nothing, and so does a master numbered as a
+// stored one, new or renamed (BLL234, in Spanish and English); a transport document typed into the
 // packing list form (shipper and receiver locations, departure, carrier, guide number) is stored with its shippers and
 // receivers and found by its number in the transport document and packing list searches; a serial number typed for a
 // package of the seeded packing list is stored and shown again; an equipment typed for a new transport document in the
@@ -68,6 +69,24 @@ namespace SupplyTrack.Tests.Modules
             c.Post(new Dictionary<string, string> { { "txtBlMasterNumber", "MBL-T14-X" }, { "txtCarrier", "NOEXISTE" }, { "btnApply", "OK" } });
             Assert.Equal(0L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_BLMaster WHERE BLMasterNumber = 'MBL-T14-X'")));
             Assert.Matches("id=\"[^\"]*lblMessage\"[^>]*>[^<]+<", c.Html);
+        }
+
+        [Fact]
+        public void ADuplicateBLMasterNumberGetsItsMessage()
+        {
+            foreach (var culture in new[] { "es-MX", "en-US" })
+            {
+                var c = new SiteClient(site, culture: culture);
+                c.Get("/WEB/Forms/Pag_AddBLMaster.aspx");
+                c.Post(new Dictionary<string, string> { { "txtBlMasterNumber", "MBL-9001" }, { "txtCarrier", "TRANS001" }, { "btnApply", "OK" } });
+                Assert.Contains(culture == "es-MX" ? "Ya existe un BL master con ese número." : "A BL master with that number already exists.", System.Net.WebUtility.HtmlDecode(c.Html));
+                Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_BLMaster WHERE BLMasterNumber = 'MBL-9001'")));
+
+                c.Get("/WEB/Forms/Pag_AddBLMaster.aspx?IdBlMaster=9002");
+                c.Post(new Dictionary<string, string> { { "txtBlMasterNumber", "MBL-9001" }, { "btnApply", "OK" } });
+                Assert.Contains(culture == "es-MX" ? "Ya existe un BL master con ese número." : "A BL master with that number already exists.", System.Net.WebUtility.HtmlDecode(c.Html));
+                Assert.Equal("MBL-9002", Scalar("SELECT BLMasterNumber FROM ST_BLMaster WHERE IdBLMaster = 9002"));
+            }
         }
 
         [Fact]

@@ -2,7 +2,8 @@
 // (location, destination, container, carrier, number, PRO number, driver) is stored and found again by its number;
 // applying a new cargo release that has no container yet gets the page's own message; a cargo order typed into its page
 // (office, operator, guide, departure, freight) takes its number from the office's pattern and is found by its operator;
-// the carrier page's pickup requests for two release events open in Pop_PickupRequest by their own ids.
+// the carrier page's pickup requests for two release events open in Pop_PickupRequest by their own ids; a closed order's
+// invoice moved to another carrier asks for the exception (cause, factor, observations) and, applied, takes the new carrier.
 using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
@@ -110,6 +111,26 @@ namespace SupplyTrack.Tests.Modules
             foreach (string id in ids.Split(','))
                 Assert.Matches("lblPickupRequest[^>]*>" + id + "<", c.Html);
             Scalar(reset);
+        }
+
+        [Fact]
+        public void AClosedOrdersInvoiceMovedToAnotherCarrierTakesItAfterItsException()
+        {
+            Scalar("UPDATE Factura SET IdTransportista = 9003 WHERE IdFactura = 16012");
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_CarrierRelease.aspx");
+            string row = Regex.Match(c.Html, "<td>16012</td><td>9003</td><td><input type=\"submit\" name=\"([^\"]*\\$)BtnEx\"").Groups[1].Value;
+            Assert.NotEqual("", row);
+            c.Post(new Dictionary<string, string> { { row + "btnEdit", "Edit" } });
+            c.Post(new Dictionary<string, string> { { row + "cmbSelectCarrier", "902" }, { row + "btnUpdate", "Update" } });
+            Assert.Equal(9003, Convert.ToInt32(Scalar("SELECT IdTransportista FROM Factura WHERE IdFactura = 16012")));
+            string cause = Regex.Match(c.Html, "name=\"[^\"]*\\$ddlCausa\"[^>]*>\\s*<option[^>]*value=\"([^\"]+)\"").Groups[1].Value;
+            string aduana = Regex.Match(c.Html, "<option[^>]*value=\"([^\"]+)\">Aduana<").Groups[1].Value;
+            c.Post(new Dictionary<string, string> { { "ddlCausa", cause }, { "DropDownCauseFactor", aduana },
+                                                         { "txtObservations", "Retenida en aduana" }, { "btnApply", "Apply" } });
+            Assert.Equal(902, Convert.ToInt32(Scalar("SELECT IdTransportista FROM Factura WHERE IdFactura = 16012")));
+            Assert.Equal(902, Convert.ToInt32(Scalar("SELECT IdCarrier FROM ST_PickupRequest WHERE IdInvoice = 16012 AND Active = 1")));
+            Scalar("UPDATE Factura SET IdTransportista = NULL WHERE IdFactura = 16012");
         }
     }
 }
