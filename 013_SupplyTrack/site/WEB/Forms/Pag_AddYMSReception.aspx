@@ -68,7 +68,7 @@
     <asp:UpdatePanel ID="upInOutYMS" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:GridView ID="grdTransportYMS" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdTransportYMS_RowDataBound">
       <Columns>
-        <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdYMSInOut" runat="server" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdYMSInOut" runat="server" Text='<%# Eval("IdYMSInOut") %>' /></ItemTemplate></asp:TemplateField>
         <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlTypeTransport" runat="server" DataTextField="Description" DataValueField="IdEquipment" AppendDataBoundItems="true"><asp:ListItem Value="-1" Text="" /></asp:DropDownList></ItemTemplate></asp:TemplateField>
         <asp:TemplateField><ItemTemplate>Transport identifier <asp:TextBox ID="txtTransportIdentifier" runat="server" /></ItemTemplate></asp:TemplateField>
         <asp:TemplateField><ItemTemplate>Transport loaded <asp:CheckBox ID="chkTransportLoaded" runat="server" /></ItemTemplate></asp:TemplateField>
