@@ -45,10 +45,14 @@ namespace SupplyTrack.Objects
         public string NotificationBodyEs { get; set; }
         public NotificationInfoType NotificationType { get; set; }
         public string RecipientEmailsText { get; set; }
-        /// <summary>Puts the notification in the recipients' inbox through the notification service.</summary>
+        /// <summary>Puts the notification in the recipients' inbox through the notification service; a service window's
+        /// notification handed without a body tells the window (StartDateWindowService - EndDateWindowService).</summary>
         public void Send()
         {
-            MELTEMEX.SupplyTrack.Clases.clsNotificaciones.SendInboxCN(Login, IdCompany, Site, Subject, Body, RecipientEmailsText, 'M', null, false, URLSiteMLD);
+            string body = Body;
+            if (NotificationType == NotificationInfoType.ServiceWindow && string.IsNullOrEmpty(body) && StartDateWindowService.HasValue && EndDateWindowService.HasValue)
+                body = "<p>" + Subject + ": " + StartDateWindowService.Value.ToString("F") + " - " + EndDateWindowService.Value.ToString("F") + "</p>";
+            MELTEMEX.SupplyTrack.Clases.clsNotificaciones.SendInboxCN(Login, IdCompany, Site, Subject, body, RecipientEmailsText, 'M', null, false, URLSiteMLD);
         }
         public bool SendEmail { get; set; }
         public string SenderEmail { get; set; }
