@@ -28,6 +28,17 @@
     <asp:Label ID="lblNumberNameCompany" runat="server" />
     <asp:TextBox ID="txtNumberNameCompany" runat="server" />
     <input type="hidden" id="hdnIdNumberNameCompany" runat="server" />
+    <script type="text/javascript">
+    $('#<%= txtNumberNameCompany.ClientID %>').autocomplete({
+        source: function (request, response) {
+            $.ajax({ url: '<%= URLWSNNCompanyAutocomplete %>', type: 'POST', contentType: 'application/json; charset=utf-8', dataType: 'json',
+                data: JSON.stringify({ value: request.term }),
+                success: function (data) { response($.map(data.d, function (item) { return { label: item.Value, value: item.Value, id: item.ID }; })); }
+            });
+        },
+        select: function (event, ui) { $('#<%= hdnIdNumberNameCompany.ClientID %>').val(ui.item.id); }
+    });
+    </script>
     <asp:RequiredFieldValidator ID="RequiredNumberNameCompany" runat="server" ControlToValidate="txtNumberNameCompany" />
     <asp:Button ID="btnAdd" Text="Add" runat="server" OnClick="btnAdd_Click" />
     <asp:Label ID="lblError" runat="server" />
