@@ -8,6 +8,7 @@
 <%@ Register TagPrefix="uc" TagName="SupplyTrackAutoCompleteRemesas" Src="~/WEB/UserControls/SupplyTrackAutoCompleteRemesas.ascx" %>
 <%@ Register TagPrefix="uc" TagName="SupplyTrackURLDocument" Src="~/WEB/UserControls/SupplyTrackURLDocument.ascx" %>
 <%@ Register TagPrefix="dramflyo" Namespace="DrameTec.Flyout2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="st" Namespace="SupplyTrack.WEB.Controls" Assembly="SupplyTrack" %>
 <%-- Prepedimento (module 03). --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
@@ -160,7 +161,7 @@
     Numero <asp:TextBox ID="txtNumero" runat="server" />
     <asp:RequiredFieldValidator ID="reqNumero" runat="server" ControlToValidate="txtNumero" />
     <asp:RegularExpressionValidator ID="regNumeroPedimento" runat="server" ControlToValidate="txtNumeroShipmentTrafico" ValidationExpression=".*" />
-    Claves pedimentos <asp:DropDownList ID="cmbClavesPedimentos" runat="server" OnSelectedIndexChanged="cmbClavesPedimentos_SelectedIndexChanged" />
+    Claves pedimentos <st:RebindableDropDownList ID="cmbClavesPedimentos" runat="server" OnSelectedIndexChanged="cmbClavesPedimentos_SelectedIndexChanged" />
     <asp:CompareValidator ID="compClave" runat="server" ControlToValidate="txtEditCommercialValue" Operator="DataTypeCheck" Type="String" />
     <asp:Label ID="lblRecintoFiscalizado" runat="server" />
     Recinto fiscalizado <asp:DropDownList ID="ddlRecintoFiscalizado" runat="server" />
