@@ -76,19 +76,19 @@
         <obougrid:Column DataField="IdFactura" Visible="false" />
         <obougrid:Column DataField="IdFactura" HeaderText="Select"><TemplateSettings TemplateId="cbSelect" /></obougrid:Column>
         <obougrid:Column DataField="NumeroFactura" HeaderText="Invoice" />
-        <obougrid:Column DataField="FechaFactura" HeaderText="Invoice date" DataFormatString="{0:dd/MM/yyyy}"><TemplateSettings TemplateId="DateTemplate" /></obougrid:Column>
+        <obougrid:Column DataField="FechaFactura" HeaderText="Invoice date" DataFormatString="{0:d}"><TemplateSettings TemplateId="DateTemplate" /></obougrid:Column>
         <obougrid:Column DataField="DCliente" HeaderText="Customer" />
         <obougrid:Column DataField="NoControl" HeaderText="Control number" />
         <obougrid:Column DataField="Total" HeaderText="Total" />
-        <obougrid:Column DataField="FechaEstimadaPago" HeaderText="Payment date" DataFormatString="{0:dd/MM/yyyy}"><TemplateSettings TemplateId="DateTemplate" /></obougrid:Column>
-        <obougrid:Column DataField="FechaEstimadaPago" HeaderText="New payment date" DataFormatString="{0:dd/MM/yyyy}"><TemplateSettings TemplateId="txtPaymentTemplate" /></obougrid:Column>
+        <obougrid:Column DataField="FechaEstimadaPago" HeaderText="Payment date" DataFormatString="{0:d}"><TemplateSettings TemplateId="DateTemplate" /></obougrid:Column>
+        <obougrid:Column DataField="FechaEstimadaPago" HeaderText="New payment date" DataFormatString="{0:d}"><TemplateSettings TemplateId="txtPaymentTemplate" /></obougrid:Column>
       </Columns>
       <Templates>
         <obougrid:GridTemplate ID="DateTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="txtPaymentTemplate" runat="server"><Template>
           <div onclick="event.stopPropagation();">
             <asp:TextBox ID="txtPaymentDate" runat="server" Text='<%# Container.Value %>' />
-            <dramcale:Calendar ID="dtePaymentDate" runat="server" DatePickerMode="true" TextBoxId="txtPaymentDate" DateFormat="dd/MM/yyyy" />
+            <dramcale:Calendar ID="dtePaymentDate" runat="server" DatePickerMode="true" TextBoxId="txtPaymentDate" />
           </div>
         </Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="cbSelect" runat="server"><Template><input type="checkbox" onclick="event.stopPropagation();selectPaymentRow(<%# Container.DataItemIndex %>, this);" /></Template></obougrid:GridTemplate>
