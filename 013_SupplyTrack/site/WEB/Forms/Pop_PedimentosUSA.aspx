@@ -17,7 +17,7 @@
       <Columns>
         <asp:BoundField DataField="DescripcionPedType" />
         <asp:BoundField DataField="Value" />
-        <asp:TemplateField><ItemTemplate><asp:Button ID="btnDelete" Text="Delete" runat="server" CommandArgument='<%# Eval("IdPedimentoUSA") %>' OnClick="btnDelete_Click" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Button ID="btnDelete" Text="Delete" runat="server" CausesValidation="false" CommandArgument='<%# Eval("IdPedimentoUSA") %>' OnClick="btnDelete_Click" /></ItemTemplate></asp:TemplateField>
       </Columns>
     </asp:GridView>
 </asp:Content>
