@@ -989,12 +989,13 @@ END //
 -- incrementables, as SupplyTrack holds them (...ST) and as the SAT holds them (the newest SAT_Pedimento of its patente,
 -- number and aduana: the pedimento's M3 file); the factor is the incrementables over the dollar value of its items.
 -- For the Prepedimento page also its header (ids the page looks its lists up with, flags as 'True'/'False', dates as
--- dd/mm/yyyy as the page's date fields take them, values as 0 when none), then its rates and contributions (second
--- result), its contributions' totals by key and form of payment (third), the pedimentos that rectify it (eighth) and its
--- contributions by key and form of payment (ninth)
+-- the page's date fields take them in the culture given: mm/dd/yyyy in en-US, else dd/mm/yyyy; values as 0 when none),
+-- then its rates and contributions (second result), its contributions' totals by key and form of payment (third), the
+-- pedimentos that rectify it (eighth) and its contributions by key and form of payment (ninth)
 CREATE OR REPLACE PROCEDURE GT_ConsultarPrepedimento(IN idPrepedimento INT, IN culture VARCHAR(10))
 BEGIN
-  SELECT p.IdPrepedimento, p.Patente, p.NumeroPedimento, p.ClaveAduana, DATE_FORMAT(p.FechaPago, '%d/%m/%Y') AS FechaPago,
+  DECLARE fmt VARCHAR(10) DEFAULT CASE WHEN culture = 'en-US' THEN '%m/%d/%Y' ELSE '%d/%m/%Y' END;
+  SELECT p.IdPrepedimento, p.Patente, p.NumeroPedimento, p.ClaveAduana, DATE_FORMAT(p.FechaPago, fmt) AS FechaPago,
          p.Seguros AS SegurosST, COALESCE(e.TotalSeguros, p.Seguros, 0) AS Seguros, p.Fletes AS FletesST,
          COALESCE(e.TotalFletes, p.Fletes, 0) AS Fletes, p.Embalajes AS EmbalajesST, COALESCE(e.TotalEmbalajes, p.Embalajes, 0) AS Embalajes,
          p.OtrosIncrementables AS OtrosIncrementablesST, COALESCE(e.TotalOtrosIncrementables, p.OtrosIncrementables, 0) AS OtrosIncrementables,
@@ -1017,9 +1018,9 @@ BEGIN
          p.IdRecintoFiscalizado, ad.StringVar1 AS AduanaPrincipal, es.StringVar1 AS AduanaES, p.IdDestinoOrigen,
          de.Codigo AS DestinoOrigen, p.IdTransporteEntrada, te.Nombre AS TransporteEntrada, p.IdTransporteArribo,
          ta.Nombre AS TransporteArribo, p.IdTransporteSalida, ts.Nombre AS TransporteSalida, p.PesoBruto, p.Bultos AS Bulks,
-         DATE_FORMAT(p.FechaPresentacion, '%d/%m/%Y') AS FechaPresentacion, DATE_FORMAT(p.FechaOriginal, '%d/%m/%Y') AS FechaOriginal,
-         '' AS FechaPagoRectificacion, DATE_FORMAT(p.FechaVencimiento, '%d/%m/%Y') AS FechaVencimiento,
-         DATE_FORMAT(p.FechaExtraccion, '%d/%m/%Y') AS DateExtraction, COALESCE(p.TipoCambio, 0) AS TipoCambio,
+         DATE_FORMAT(p.FechaPresentacion, fmt) AS FechaPresentacion, DATE_FORMAT(p.FechaOriginal, fmt) AS FechaOriginal,
+         '' AS FechaPagoRectificacion, DATE_FORMAT(p.FechaVencimiento, fmt) AS FechaVencimiento,
+         DATE_FORMAT(p.FechaExtraccion, fmt) AS DateExtraction, COALESCE(p.TipoCambio, 0) AS TipoCambio,
          COALESCE(p.ValorDolares, v.Valor, 0) AS ValorUSD, COALESCE(v.Valor, 0) AS ValorUSDST,
          COALESCE(p.ValorComercial, 0) AS ValorComercial, COALESCE(p.ValorComercial, 0) AS ValorComercialST,
          COALESCE(p.ValorAduana, 0) AS ValorAduana, COALESCE(p.ValorAduana, 0) AS ValorAduanaST, COALESCE(p.ValorSeguros, 0) AS ValorSeguros,
@@ -1060,7 +1061,7 @@ BEGIN
   SELECT idPrepedimento AS IdPrepedimento FROM DUAL WHERE 1 = 0;
   -- 7: its rectification history, a row per pedimento and the one that rectifies it (none: the pedimento alone)
   SELECT p.IdPrepedimento AS IdPedimento1, p.NumeroPedimento AS Pedimento1, k.Clave AS ClavePedimento1,
-         r.IdPrepedimento AS IdPedimento2, r.NumeroPedimento AS Pedimento2, DATE_FORMAT(r.FechaPago, '%d/%m/%Y') AS FechaPago2
+         r.IdPrepedimento AS IdPedimento2, r.NumeroPedimento AS Pedimento2, DATE_FORMAT(r.FechaPago, fmt) AS FechaPago2
   FROM GT_Prepedimento p LEFT JOIN GT_ClavesPedimento k ON k.IdClave = p.IdClavePedimento
     LEFT JOIN GT_Prepedimento r ON r.IdPrepedimentoRectificado = p.IdPrepedimento
   WHERE p.IdPrepedimento = idPrepedimento OR p.IdPrepedimento = (SELECT q.IdPrepedimentoRectificado FROM GT_Prepedimento q WHERE q.IdPrepedimento = idPrepedimento)

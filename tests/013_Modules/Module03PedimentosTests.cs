@@ -3,11 +3,12 @@
 // number typed, the pedimentos and deleted-pedimentos reports list the seeded ones, and an identifier typed on a
 // pedimento's header is stored and listed (none chosen gives the page's own message); a new pedimento typed on
 // Prepedimento (importer, customs broker, patent, customs office, location, key, number) is stored and found by the search,
-// and a remittance typed in Prepedimento's remesas row is stored and listed; an invoice found by its number in
-// Pop_AddInvoicesToRemesas is put, line by line, into the remittance chosen for it; an invoice typed on a new pedimento
-// shows its lines, the lines checked become the pedimento's lines in a partida of their fraction, and the pedimento's
-// contributions computed on Prepedimento are listed by partida; a pedimento deleted on Prepedimento (its delete button's
-// postback) is kept as deleted, with its invoices given back.
+// one stored under the English sign-in is reopened with its payment date as typed and saved again, and a remittance
+// typed in Prepedimento's remesas row is stored and listed; an invoice found by its number in Pop_AddInvoicesToRemesas
+// is put, line by line, into the remittance chosen for it; an invoice typed on a new pedimento shows its lines, the lines
+// checked become the pedimento's lines in a partida of their fraction, and the pedimento's contributions computed on
+// Prepedimento are listed by partida; a pedimento deleted on Prepedimento (its delete button's postback) is kept as
+// deleted, with its invoices given back.
 using System.Collections.Generic;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
@@ -124,6 +125,29 @@ namespace SupplyTrack.Tests.Modules
             c.Get("/Formas/ConsultarPrepedimentos.aspx");
             c.Post(new Dictionary<string, string> { { "txtNumeroPedimento", number }, { "cheActivo", "on" }, { "btnBuscar", "Buscar" } });
             Assert.Contains("REF-" + number, c.Html);
+        }
+
+        [Fact]
+        public void PedimentoStoredInEnglishIsSavedAgainWithItsDate()
+        {
+            string number = (6500000 + System.DateTime.Now.Ticks % 99999).ToString();
+            var c = new SiteClient(site, culture: "en-US");
+            c.Get("/Formas/Prepedimento.aspx?IdTipoOperacion=1&Consolidado=0&Nuevo=1");
+            c.Post(new Dictionary<string, string> { { "txtNumImpoExpo", "ST001" }, { "btnValImpoExpo", "x" } });
+            c.Post(new Dictionary<string, string> { { "txtNumEntidadDespacho", "AA3420" }, { "hdnnumDespacho", "AA3420" }, { "btnValEntidadDespacho", "x" } });
+            c.Post(new Dictionary<string, string> { { "cmbPatentes", "9101" } }, "cmbPatentes");
+            c.Post(new Dictionary<string, string> { { "txtNumUbicacionMerc", "MTY01" }, { "hdnNumUbicacionMerc", "MTY01" }, { "btnValUbicacionMerc", "x" } });
+            c.Post(new Dictionary<string, string> { { "cmbAduanas", "240" } }, "cmbAduanas");
+            c.Post(new Dictionary<string, string> { { "cmbClavesPedimentos", "1" }, { "txtNumero", number }, { "txtReferencia", "REF-" + number },
+                { "txtFechaPago", "11/28/2026" }, { "txtTipoCambio", "17.25" }, { "btnAplicarEncabezado", "x" } });
+            string idPrepedimento = Scalar("SELECT IdPrepedimento FROM GT_Prepedimento WHERE NumeroPedimento = '" + number
+                + "' AND FechaPago = '2026-11-28'").ToString();
+            // reopened, the payment date is shown as typed (the user's culture), and the header saved again keeps it
+            c.Get("/Formas/Prepedimento.aspx?IdPrepedimento=" + idPrepedimento + "&IdTipoOperacion=1");
+            Assert.Matches("<input[^>]*value=\"11/28/2026\"[^>]*name=\"[^\"]*txtFechaPago\"", c.Html);
+            c.Post(new Dictionary<string, string> { { "txtTipoCambio", "18.5" }, { "btnAplicarEncabezado", "x" } });
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM GT_Prepedimento WHERE IdPrepedimento = " + idPrepedimento
+                + " AND FechaPago = '2026-11-28' AND TipoCambio = 18.5")));
         }
 
         [Fact]

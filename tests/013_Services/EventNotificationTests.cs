@@ -147,9 +147,9 @@ namespace SupplyTrack.Tests.Services
             }
         }
 
-        /// <summary>Runs the action with the portal's inbox listening until done (given the requests got so far; or a minute
-        /// and a half) and returns the SendMessage elements it got.</summary>
-        IList<XElement> Inbox(Action action, Func<IEnumerable<string>, bool> done)
+        /// <summary>Runs the action with the site's portal inbox listening until done (given the requests got so far; or a
+        /// minute and a half) and returns the SendMessage elements it got.</summary>
+        internal static IList<XElement> Inbox(SiteFixture site, Action action, Func<IEnumerable<string>, bool> done)
         {
             var inbox = new HttpListener();
             inbox.Prefixes.Add("http://127.0.0.1:" + site.InboxPort + "/");
@@ -182,7 +182,7 @@ namespace SupplyTrack.Tests.Services
             return sent.Select(text => XDocument.Parse(text).Descendants().First(e => e.Name.LocalName == "SendMessage")).ToList();
         }
 
-        static string Field(XElement message, string name)
+        internal static string Field(XElement message, string name)
         {
             return message.Descendants().First(e => e.Name.LocalName == name).Value;
         }
@@ -197,7 +197,7 @@ namespace SupplyTrack.Tests.Services
             Func<bool> made = () => !(Scalar("SELECT IdGeneratedMilestone FROM ST_MilestoneProgrammed WHERE IdMilestoneProgrammed = " + n) is DBNull);
 
             // programmed once the inbox listens: the site's own tick may run the task at any time
-            IList<XElement> sent = Inbox(() =>
+            IList<XElement> sent = Inbox(site, () =>
             {
                 Scalar("INSERT INTO ST_MilestoneProgrammed (IdMilestoneProgrammed, IdMilestoneConfigProgram, IdDocumentReference, StartDate, Active) VALUES ("
                     + n + ", 1, " + n + ", NOW() - INTERVAL 49 HOUR, 1)");
@@ -226,7 +226,7 @@ namespace SupplyTrack.Tests.Services
                 + "<xmlDoc xmlns=\"" + ns + "\">" + invoice + "</xmlDoc><login xmlns=\"" + ns + "\">wscn</login>"
                 + "<password xmlns=\"" + ns + "\">D96291C86E65E2DFBC1468D7668D33BD479E2274</password><mails xmlns=\"" + ns + "\"></mails></soap:Body></soap:Envelope>";
             string answer = null;
-            IList<XElement> sent = Inbox(() =>
+            IList<XElement> sent = Inbox(site, () =>
             {
                 var client = new WebClient();
                 client.Headers[HttpRequestHeader.ContentType] = "text/xml; charset=utf-8";
@@ -251,7 +251,7 @@ namespace SupplyTrack.Tests.Services
         /// <summary>The subjects of the messages the site sent while the action ran (until the one wanted came).</summary>
         IList<string> Subjects(Action action, string wanted)
         {
-            return Inbox(action, texts => texts.Any(text => text.Contains(wanted))).Select(m => Field(m, "subject")).ToList();
+            return Inbox(site, action, texts => texts.Any(text => text.Contains(wanted))).Select(m => Field(m, "subject")).ToList();
         }
 
         [Fact]

@@ -306,9 +306,10 @@ CREATE TABLE IF NOT EXISTS ResultDischargeDetail (
 -- hand (Pag_ManualRollback, patent 3420 at customs 240)
 INSERT IGNORE INTO GT_ClavesPedimento (IdClave, Clave) VALUES (603, 'A3'), (604, 'RT');
 INSERT IGNORE INTO GT_Prepedimento (IdPrepedimento, IdCompany, TipoOperacion, IdClavePedimento, Rectificacion, Consolidated,
-  FechaPresentacion, FechaPago, NumeroPedimento, IdAduanaDespacho, ClaveAduana, IdPatente, Patente, FechaEntrada) VALUES
-  (603, 1, 1, 603, 0, 0, '2026-03-30', '2026-03-30', '6000603', 240, '240', 9101, '3420', '2026-03-30'),
-  (604, 1, 2, 604, 0, 0, '2026-03-27', '2026-03-27', '6000604', 240, '240', 9101, '3420', '2026-03-27');
+  FechaPresentacion, FechaPago, NumeroPedimento, IdAduanaDespacho, ClaveAduana, IdPatente, Patente, FechaEntrada, Referencia,
+  IdEntidadOperacion, IdEntidadDespacho) VALUES
+  (603, 1, 1, 603, 0, 0, '2026-03-30', '2026-03-30', '6000603', 240, '240', 9101, '3420', '2026-03-30', 'REF-603', 1, 9103),
+  (604, 1, 2, 604, 0, 0, '2026-03-27', '2026-03-27', '6000604', 240, '240', 9101, '3420', '2026-03-27', 'REF-604', 1, 9103);
 INSERT IGNORE INTO GT_DetallePrepedimento (IdDetallePrepedimento, IdPrepedimento, NumeroPartida, NumeroFactura, FechaFactura,
   IdParte, Descripcion, Fraccion, Cantidad, CantidadUMT, SaldoActual, PrecioUnitario, ValorDolares, ValorComercial,
   ValorAduana, FechaVencimiento, NumeroPermiso, ValorDolaresPermiso, CantidadPermiso, ActivoFijo) VALUES
