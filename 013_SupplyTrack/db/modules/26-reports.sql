@@ -111,12 +111,19 @@ INSERT IGNORE INTO ST_ScheduledReportConfig (IdScheduledReportConfig, IdReport, 
   (2, 2, 1, 'admin', 9, 30, 'America/Mexico_City', '2026-01-01', '2027-12-31', 1, 1, NULL, 'PDF', 1, '2026-12-12 09:30:00');
 INSERT IGNORE INTO ST_ReportReceiver (IdScheduledReportConfig, ReceiverEmail)
   SELECT 1, 'planeacion@supplytrack.test' FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM ST_ReportReceiver WHERE IdScheduledReportConfig = 1);
--- The certificate of origin log scheduled for the expired certificates (its status filter, CertificateOriginStatus 2)
+-- The certificate of origin log scheduled for the expired certificates (its status filter, CertificateOriginStatus 2),
+-- with each filter the page saves and reads back (btnSaveFilterCertificateOrigin_Click): the others empty, both registers (-1)
 INSERT IGNORE INTO ST_ScheduledReportConfig (IdScheduledReportConfig, IdReport, IdCompany, Login, ExecutionHour, ExecutionMinute,
   ExecutionTimeZoneUTC, StartDateUTC, EndDateUTC, IdReportFrecuency, EachValue, FrecuencyValues, AttachmentType, Active, NextExecutionUTC) VALUES
   (3, 3, 1, 'admin', 7, 0, 'America/Mexico_City', '2026-01-01', '2027-12-31', 1, 1, NULL, 'EXCEL', 1, '2026-12-14 07:00:00');
 INSERT IGNORE INTO ST_ScheduledReportConfigParameters (IdScheduledReportConfigParameter, IdScheduledReportConfig, ParameterName, ParameterValue,
-  ParameterDataType, ParameterResourceName) VALUES (2601, 3, '@IdCertificateStatus', '2', 'Int', 'COStatus');
+  ParameterDataType, ParameterResourceName) VALUES (2601, 3, '@IdCertificateStatus', '2', 'Int', 'COStatus'),
+  (2602, 3, '@FileName', NULL, 'VarChar', 'FileName'), (2603, 3, '@PartNumber', NULL, 'VarChar', 'PartNum'),
+  (2604, 3, '@StartDate', NULL, 'DateTime', 'StartDate'), (2605, 3, '@EndDate', NULL, 'DateTime', 'EndDate'),
+  (2606, 3, '@ValidRegister', '-1', 'Bit', 'ValidRegisters'), (2607, 3, '@TerminationDate', NULL, 'DateTime', 'TerminationDate'),
+  (2608, 3, '@EffectiveDate', NULL, 'DateTime', 'EffectiveDate'), (2609, 3, '@CertificateOrigin', NULL, 'VarChar', 'CertificateOrigin'),
+  (2610, 3, '@DUNSNumber', NULL, 'VarChar', 'DUNSNumber'), (2611, 3, '@IdNAFTACountry', NULL, 'Int', 'NAFTACountry'),
+  (2612, 3, '@IdMfrCountry', NULL, 'Int', 'MfrCountry');
 
 -- INEGIComplementaryReport (PedimentoBLL.GetInformationForINEGI): the company's pedimentos paid in the period with their
 -- values summed from their invoices (SAT_PedimentoFactura); -1 (or null) filters nothing. The customs office and the
