@@ -34,8 +34,8 @@
         <Columns>
             <asp:CommandField ShowSelectButton="true" />
             <asp:BoundField DataField="Code" />
-            <asp:BoundField DataField="StartDate" DataFormatString="{0:MM/dd/yyyy}" />
-            <asp:BoundField DataField="EndDate" DataFormatString="{0:MM/dd/yyyy}" />
+            <asp:BoundField DataField="StartDate" DataFormatString="{0:d}" />
+            <asp:BoundField DataField="EndDate" DataFormatString="{0:d}" />
         </Columns>
     </asp:GridView>
 </asp:Content>
