@@ -3,7 +3,8 @@
 <%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
 <%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
 <%-- CertificadOrigen (module 23): a certificate of origin or (?newDocumentType=aff) an affidavit: its header, importers,
-     producers, legal representative, invoice details and history. --%>
+     producers, legal representative, invoice details (added from ConsultaPorParteFacturas, which the detail footer's
+     invoice search and the new-detail button open through the ShowPartsXPart postback) and history. --%>
 <!DOCTYPE html>
 <html>
 <head id="HeadOriginCertif" runat="server"><title>SupplyTrack</title></head>
@@ -162,7 +163,7 @@
     <asp:DataGrid ID="grdDetalleCertificado" runat="server" AutoGenerateColumns="false" ShowFooter="true">
         <Columns>
             <asp:BoundColumn DataField="IdCertificadoOrigenDetalle" />
-            <asp:TemplateColumn><ItemTemplate><%# Eval("Factura") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtFactura" runat="server" /><input type="button" id="btnFactura" runat="server" value="..." /></FooterTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><%# Eval("Factura") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtFactura" runat="server" /><input type="button" id="btnFactura" runat="server" value="..." onclick="__doPostBack('ShowPartsXPart', 'Invoice')" /></FooterTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><%# Eval("PartePlanta") %></ItemTemplate><FooterTemplate>Num parte <asp:TextBox ID="txtNumParte" runat="server" /></FooterTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="ParteProveedor" />
             <asp:BoundColumn DataField="Descripcion" />
@@ -180,7 +181,7 @@
             <asp:TemplateColumn />
         </Columns>
     </asp:DataGrid>
-    <asp:Button ID="btnNuevoDetalle" runat="server" />
+    <asp:Button ID="btnNuevoDetalle" runat="server" OnClientClick="__doPostBack('ShowPartsXPart', 'Part'); return false;" />
     <asp:Button ID="btnEliminarDetalle" runat="server" OnClick="btnEliminarDetalle_Click" />
     <asp:Button ID="btnVerTodos" runat="server" />
     <asp:Button ID="btnCerrarDetalle" runat="server" OnClick="btnCerrarDetalle_Click" />
