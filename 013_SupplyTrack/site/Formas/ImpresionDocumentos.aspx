@@ -8,7 +8,7 @@
     <table id="tblImpresionCO" runat="server"><tr><td></td></tr></table>
     Idioma <asp:DropDownList ID="cboIdioma" runat="server" />
     Clasificacion arancelaria <asp:DropDownList ID="cboClasificacionArancelaria" runat="server" />
-    Producer print <asp:RadioButtonList ID="rdbProducerPrint" runat="server" />
+    Producer print <asp:RadioButtonList ID="rdbProducerPrint" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, ProducerCompanyName %>" Selected="True" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, NotAvailable %>" /><asp:ListItem Value="3" Text="<%$ Resources:SupplyTrack, Various %>" /></asp:RadioButtonList>
     <asp:Label ID="lbUnKnownImporter" runat="server" />
     Un known importer <asp:CheckBox ID="chkUnKnownImporter" runat="server" />
     <table><tr id="trSelectAutomotiveDefault" runat="server"><td></td></tr></table>
