@@ -17,5 +17,8 @@ namespace SupplyTrack.Objects
         public string UbicacionEmbarcador { get; set; }
         public string UbicacionReceptor { get; set; }
         public string Img { get; set; }
+        // the carrier (catalogue) WSTransfer's Update notice of the document names (UpdateBLL reads IdCarrier in its XML
+        // form); the transport document form stores none (-1)
+        public int IdCarrier { get; set; } = -1;
     }
 }

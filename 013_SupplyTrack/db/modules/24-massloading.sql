@@ -2502,3 +2502,22 @@ CREATE TABLE IF NOT EXISTS ST_VucemTransference (
   Successful TINYINT(1) NOT NULL DEFAULT 0,
   Message VARCHAR(500) NULL
 );
+-- A transport document a partner's Update (WSTransfer, DocumentType TransportDocument) sends notice of: BL-24001 leaves
+-- Aceros del Norte's plant (9001) for the company's plant Planta Monterrey (1) by road with the carrier 24001 (whose
+-- contact is the traffic user mperez), its departure and arrival, and its trailer PL-24001 with a line of the
+-- supplier's invoice FAC-24001 to that plant: what UpdateBLL.CompleteFillTransportDocumentsXML reads of it
+INSERT IGNORE INTO GT_ENTIDADES (IdEntidad, IdEntidadP, NumeroEntidad, Tipo, RazonSocial, NombreCorto, RFC, Contacto, Activo) VALUES
+  (24001, 1, 'TR24001', 'T', 'Autotransportes del Norte, S.A. de C.V.', 'Autotransportes del Norte', 'ANO010101AB1', 'mperez', 1);
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, Activo, IdProveedor,
+  IdUbicacionProveedor, IdUbicacion) VALUES (24001, 'FAC-24001', 1, 2, 0, '2026-12-10', 'F', 1, 1, 9001, 9001, 1);
+INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, PrecioUnitario, Importe, Total, Descripcion) VALUES
+  (24001, 24001, 10, 902, 400, 0.1, 40, 40, 'Tornillo hexagonal 1/4');
+INSERT IGNORE INTO ST_DocumentoTransporte (IdDocumentoTransporte, IdCompania, Guia1, TipoTransporte, IdTipoTransporte, TipoOperacion,
+  IdTransportista, FechaSalida, FechaETA, CreatedBy, DateCreated, Activo) VALUES
+  (24001, 1, 'BL-24001', 'Terrestre', 3, 1, 24001, '2026-12-14 09:00:00', '2026-12-15 17:30:00', 'admin', '2026-12-12 10:00:00', 1);
+INSERT IGNORE INTO ST_UbicacionesXDocumentoTransporte (IdDocumentoTransporte, Tipo, IdEntidad, IdUbicacion) VALUES
+  (24001, 'E', 9001, 9001), (24001, 'R', 1, 1);
+INSERT IGNORE INTO ST_PackingList (IdPackingList, IdCompany, IdTransportDocument, PackingListNumber, IdEquipmentType, EquipmentNumber, Active) VALUES
+  (24001, 1, 24001, 'PL-24001', 10312, 'CAJA-53-240', 1);
+INSERT IGNORE INTO ST_PackingListDetail (IdPackingListDetail, IdPackingList, IdDetalleFactura, IdPart, Quantity, QtyWhitoutPackage) VALUES
+  (24001, 24001, 24001, 902, 400, 400);

@@ -7,7 +7,7 @@
     <templates>
       <xsl:for-each select="NewDataSet/Table">
       <div culture="es-MX">
-          <p>Documento de transporte <xsl:value-of select="NumeroGuia" />: <xsl:value-of select="Message" /></p>
+          <p>Documento de transporte <xsl:value-of select="Guia1" />: <xsl:value-of select="Message" /></p>
           <p>Fecha de salida: <xsl:value-of select="FechaSalida_" /></p>
           <p>Hora de salida: <xsl:value-of select="HoraSalida" /></p>
           <p>Guía 1: <xsl:value-of select="NombreGuia1" /></p>
@@ -15,7 +15,7 @@
           <p><a href="{URLSitio}"><xsl:value-of select="URLSitio" /></a></p>
       </div>
       <div culture="en-US">
-          <p>Transport document <xsl:value-of select="NumeroGuia" />: <xsl:value-of select="Message" /></p>
+          <p>Transport document <xsl:value-of select="Guia1" />: <xsl:value-of select="Message" /></p>
           <p>Departure date: <xsl:value-of select="FechaSalida_" /></p>
           <p>Departure time: <xsl:value-of select="HoraSalida" /></p>
           <p>Bill 1: <xsl:value-of select="NombreGuia1" /></p>
