@@ -37,7 +37,7 @@
     <asp:Repeater ID="errorMessages" runat="server" />
     <asp:UpdatePanel ID="UpdatetxtReferencia" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:TextBox ID="txtReferencia" runat="server" />
-    <asp:RegularExpressionValidator ID="revReferencia" runat="server" ControlToValidate="txtReferencia" ValidationExpression=".*" />
+    <asp:RegularExpressionValidator ID="revReferencia" runat="server" ControlToValidate="txtReferencia" ValidationExpression=".*" ValidationGroup="Encabezado" />
     <table id="tblDatosAutorizacion" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblEstatus" runat="server" />
     <asp:UpdatePanel ID="UpdatePaneLink" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -93,16 +93,16 @@
     <asp:HiddenField ID="hdfUbicacionPedimentoEstado" runat="server" />
     <asp:HiddenField ID="hdfUbicacionPedimentoIdCiudad" runat="server" />
     <asp:HiddenField ID="hdfUbicacionPedimentoCiudad" runat="server" />
-    <asp:CompareValidator ID="cmpUbicacionPedimento" runat="server" ControlToValidate="cmbUbicacionPedimento" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="cmpUbicacionPedimento" runat="server" ControlToValidate="cmbUbicacionPedimento" Operator="DataTypeCheck" Type="String" ValidationGroup="Encabezado" />
     <div id="lblDatosImpoExpo" runat="server"></div>
     <div id="lstUbicacionPedimento" runat="server"></div>
     <input type="text" id="txtNumUbicacionMerc" runat="server" />
     <asp:HiddenField ID="hdnNumUbicacionMerc" runat="server" />
     <asp:Button ID="btnEditarUbicacionMercancia" Text="Editar ubicacion mercancia" runat="server" OnClick="btnEditUbicacionMercancia_Click" />
-    <asp:Button ID="btnValUbicacionMerc" Text="Val ubicacion merc" runat="server" OnClick="btnValUbicacionMerc_Click" />
+    <asp:Button ID="btnValUbicacionMerc" Text="Val ubicacion merc" runat="server" OnClick="btnValUbicacionMerc_Click" ValidationGroup="GoodsLocation" />
     <input type="hidden" id="txtIdUbicacionMerc" runat="server" />
     <asp:Button ID="btnhidenvalidation" runat="server" />
-    <asp:RequiredFieldValidator ID="reqTxtNumUbicacionMerc" runat="server" ControlToValidate="txtNumUbicacionMerc" />
+    <asp:RequiredFieldValidator ID="reqTxtNumUbicacionMerc" runat="server" ControlToValidate="txtNumUbicacionMerc" ValidationGroup="GoodsLocation" />
     <asp:HiddenField ID="hdfUbicacionMercanciaNumeroUbicacion" runat="server" />
     <asp:HiddenField ID="hdfUbicacionMercanciaTipoUbicacion" runat="server" />
     <asp:HiddenField ID="hdfUbicacionMercanciaDescripcion" runat="server" />
@@ -136,7 +136,7 @@
     <div id="lblDatosEntidadDespacho" runat="server"></div>
     <asp:Label ID="lblRFCFacturacion" runat="server" />
     RFC facturacion <asp:DropDownList ID="ddlRFCFacturacion" runat="server" />
-    <asp:CompareValidator ID="cvRFCFacturacion" runat="server" ControlToValidate="ddlRFCFacturacion" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="cvRFCFacturacion" runat="server" ControlToValidate="ddlRFCFacturacion" Operator="DataTypeCheck" Type="String" ValidationGroup="Encabezado" />
     <div id="Div4" runat="server"></div>
     <table id="Table3" runat="server"><tr><td></td></tr></table>
     <asp:UpdatePanel ID="UpdatePanelCode" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -150,30 +150,30 @@
     <asp:HiddenField ID="hdnCopyContainer" runat="server" />
     Aduanas <asp:DropDownList ID="cmbAduanas" runat="server" OnSelectedIndexChanged="cmbAduanas_SelectedIndexChanged" />
     <input type="button" id="btnAduanaDespacho" value="Aduana despacho" runat="server" />
-    <asp:CompareValidator ID="compAduana" runat="server" ControlToValidate="cmbAduanas" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="compAduana" runat="server" ControlToValidate="cmbAduanas" Operator="DataTypeCheck" Type="String" ValidationGroup="Encabezado" />
     Patentes <asp:DropDownList ID="cmbPatentes" runat="server" OnSelectedIndexChanged="cmbPatentes_SelectedIndexChanged" />
     <input type="button" id="btnPatente" value="Patente" runat="server" />
     <asp:Button ID="btnEditarAgente" Text="Editar agente" runat="server" OnClick="btnEditAgente_Click" />
     <asp:HiddenField ID="hdfAgenteNombre" runat="server" />
     <asp:HiddenField ID="hdfAgenteRFC" runat="server" />
     <asp:HiddenField ID="hdfAgenteCurp" runat="server" />
-    <asp:CompareValidator ID="compPatente" runat="server" ControlToValidate="cmbPatentes" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="compPatente" runat="server" ControlToValidate="cmbPatentes" Operator="DataTypeCheck" Type="String" ValidationGroup="Encabezado" />
     <div id="lblNumero" runat="server"></div>
     Numero <asp:TextBox ID="txtNumero" runat="server" />
-    <asp:RequiredFieldValidator ID="reqNumero" runat="server" ControlToValidate="txtNumero" />
-    <asp:RegularExpressionValidator ID="regNumeroPedimento" runat="server" ControlToValidate="txtNumeroShipmentTrafico" ValidationExpression=".*" />
+    <asp:RequiredFieldValidator ID="reqNumero" runat="server" ControlToValidate="txtNumero" ValidationGroup="Encabezado" />
+    <asp:RegularExpressionValidator ID="regNumeroPedimento" runat="server" ControlToValidate="txtNumeroShipmentTrafico" ValidationExpression=".*" ValidationGroup="Encabezado" />
     Claves pedimentos <st:RebindableDropDownList ID="cmbClavesPedimentos" runat="server" OnSelectedIndexChanged="cmbClavesPedimentos_SelectedIndexChanged" />
-    <asp:CompareValidator ID="compClave" runat="server" ControlToValidate="txtEditCommercialValue" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="compClave" runat="server" ControlToValidate="txtEditCommercialValue" Operator="DataTypeCheck" Type="String" ValidationGroup="Encabezado" />
     <asp:Label ID="lblRecintoFiscalizado" runat="server" />
     Recinto fiscalizado <asp:DropDownList ID="ddlRecintoFiscalizado" runat="server" />
     Destino <asp:TextBox ID="txtDestino" runat="server" />
     Com destino <asp:DropDownList ID="ddlComDestino" runat="server" />
     <input type="button" id="btnDestinoA" value="Destino a" runat="server" />
-    <asp:CompareValidator ID="compddlComDestino" runat="server" ControlToValidate="ddlComDestino" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="compddlComDestino" runat="server" ControlToValidate="ddlComDestino" Operator="DataTypeCheck" Type="String" ValidationGroup="Encabezado" />
     <asp:Label ID="lblExchangeRate" runat="server" />
     Tipo cambio <asp:TextBox ID="txtTipoCambio" runat="server" />
-    <asp:RequiredFieldValidator ID="reqTipoCambio" runat="server" ControlToValidate="txtTipoCambio" />
-    <asp:CompareValidator ID="compTxtTipoCambio" runat="server" ControlToValidate="txtTipoCambio" Operator="DataTypeCheck" Type="String" />
+    <asp:RequiredFieldValidator ID="reqTipoCambio" runat="server" ControlToValidate="txtTipoCambio" ValidationGroup="Encabezado" />
+    <asp:CompareValidator ID="compTxtTipoCambio" runat="server" ControlToValidate="txtTipoCambio" Operator="DataTypeCheck" Type="String" ValidationGroup="Encabezado" />
     <asp:Label ID="lblPesoBruto" runat="server" />
     Peso bruto <asp:TextBox ID="txtPesoBrutoTxt" runat="server" />
     <asp:Label ID="lblRegimen" runat="server" />
@@ -202,12 +202,12 @@
     <asp:TextBox ID="txtTransporteArribo" runat="server" />
     Claves transporte arribo <asp:DropDownList ID="cmbClavesTransporteArribo" runat="server" />
     <asp:Button ID="btnArribo" Text="Arribo" runat="server" OnClick="btnArribo_Click" />
-    <asp:CompareValidator ID="compClaTransArribo" runat="server" ControlToValidate="cmbClavesTransporteArribo" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="compClaTransArribo" runat="server" ControlToValidate="cmbClavesTransporteArribo" Operator="DataTypeCheck" Type="String" ValidationGroup="Encabezado" />
     <asp:Label ID="lblEntrada" runat="server" />
     Fecha entrada <asp:TextBox ID="txtFechaEntrada" runat="server" />
     <dramcale:Calendar ID="calFechaEntrada" runat="server" DatePickerMode="true" TextBoxId="txtFechaEntrada" />
     <ajax:MaskedEditExtender ID="meeFechaEntrada" runat="server" TargetControlID="txtFechaEntrada" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="mevFechaEntrada" runat="server" ControlExtender="meeFechaEntrada" ControlToValidate="txtFechaEntrada" />
+    <ajax:MaskedEditValidator ID="mevFechaEntrada" runat="server" ControlExtender="meeFechaEntrada" ControlToValidate="txtFechaEntrada" ValidationGroup="Encabezado" />
     <div id="lblFletes" runat="server"></div>
     <asp:Label ID="lblFletesTxt" runat="server" />
     <div id="lblValorComercial" runat="server"></div>
@@ -222,9 +222,9 @@
     Fecha pago <asp:TextBox ID="txtFechaPago" runat="server" />
     <dramcale:Calendar ID="CalendarFecSalidaIni" runat="server" DatePickerMode="true" TextBoxId="txtFechaPago" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtFechaPago" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlExtender="MaskedEditExtender1" ControlToValidate="txtFechaPago" />
-    <asp:RequiredFieldValidator ID="rfvFechaPago" runat="server" ControlToValidate="txtFechaPago" />
-    <asp:CompareValidator ID="compFechaPago" runat="server" ControlToValidate="txtFechaPago" Operator="DataTypeCheck" Type="String" />
+    <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlExtender="MaskedEditExtender1" ControlToValidate="txtFechaPago" ValidationGroup="Encabezado" />
+    <asp:RequiredFieldValidator ID="rfvFechaPago" runat="server" ControlToValidate="txtFechaPago" ValidationGroup="Encabezado" />
+    <asp:CompareValidator ID="compFechaPago" runat="server" ControlToValidate="txtFechaPago" Operator="DataTypeCheck" Type="String" ValidationGroup="Encabezado" />
     <div id="lblEmbalajes" runat="server"></div>
     <asp:Label ID="lblEmbalajesTxt" runat="server" />
     <div id="lblIncrementablesM3_" runat="server"></div>
@@ -242,7 +242,7 @@
     <asp:TextBox ID="txtDateOriginal" runat="server" />
     <dramcale:Calendar ID="cldDateOriginal" runat="server" DatePickerMode="true" TextBoxId="txtDateOriginal" />
     <ajax:MaskedEditExtender ID="mskDateOriginal" runat="server" TargetControlID="txtDateOriginal" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="validatorDateOriginal" runat="server" ControlExtender="mskDateOriginal" ControlToValidate="txtDateOriginal" />
+    <ajax:MaskedEditValidator ID="validatorDateOriginal" runat="server" ControlExtender="mskDateOriginal" ControlToValidate="txtDateOriginal" ValidationGroup="Encabezado" />
     <asp:Label ID="lblValorSeguros" runat="server" />
     Valor seguros value <asp:TextBox ID="txtValorSegurosValue" runat="server" />
     <asp:LinkButton ID="lnkEditHeaderValues" Text="Edit header values" runat="server" />
@@ -252,8 +252,8 @@
     Fecha pago pedimento original <asp:TextBox ID="txtFechaPagoPedimentoOriginal" runat="server" />
     <dramcale:Calendar ID="cldFechaPagoPedimentoOriginal" runat="server" DatePickerMode="true" TextBoxId="txtFechaPagoPedimentoOriginal" />
     <ajax:MaskedEditExtender ID="mskFechaPagoPedimentoOriginal" runat="server" TargetControlID="txtFechaPagoPedimentoOriginal" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="validatorFechaPagoPedimentoOriginal" runat="server" ControlExtender="mskFechaPagoPedimentoOriginal" ControlToValidate="txtFechaPagoPedimentoOriginal" />
-    <asp:RequiredFieldValidator ID="rfvFechaPagoPedimentoOriginal" runat="server" ControlToValidate="txtFechaPagoPedimentoOriginal" />
+    <ajax:MaskedEditValidator ID="validatorFechaPagoPedimentoOriginal" runat="server" ControlExtender="mskFechaPagoPedimentoOriginal" ControlToValidate="txtFechaPagoPedimentoOriginal" ValidationGroup="Encabezado" />
+    <asp:RequiredFieldValidator ID="rfvFechaPagoPedimentoOriginal" runat="server" ControlToValidate="txtFechaPagoPedimentoOriginal" ValidationGroup="Rectificacion" />
     <div id="lblAuditoria" runat="server"></div>
     <div id="hrBarra" runat="server"></div>
     <div id="lblDateExtraction" runat="server"></div>
@@ -261,7 +261,7 @@
     Date extraction <asp:TextBox ID="txtDateExtraction" runat="server" />
     <dramcale:Calendar ID="CalendarExtraction" runat="server" DatePickerMode="true" TextBoxId="txtDateExtraction" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" TargetControlID="txtDateExtraction" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="MaskedEditValidator2" runat="server" ControlExtender="MaskedEditExtender2" ControlToValidate="txtDateExtraction" />
+    <ajax:MaskedEditValidator ID="MaskedEditValidator2" runat="server" ControlExtender="MaskedEditExtender2" ControlToValidate="txtDateExtraction" ValidationGroup="Encabezado" />
     <div id="lblTotalesIncrementables" runat="server"></div>
     <asp:Label ID="lblIncrementablesM3Txt" runat="server" />
     <div id="lblTotalesIncrementablesML" runat="server"></div>
@@ -279,7 +279,7 @@
     <asp:Button ID="btnTrackingNumber" Text="Tracking number" runat="server" />
     <table><tr id="trNumeroAcuse" runat="server"><td></td></tr></table>
     <asp:TextBox ID="txtNumAcuseValor" runat="server" />
-    <asp:RequiredFieldValidator ID="reqTxtNumAcuseValor" runat="server" ControlToValidate="txtNumAcuseValor" />
+    <asp:RequiredFieldValidator ID="reqTxtNumAcuseValor" runat="server" ControlToValidate="txtNumAcuseValor" Enabled="false" ValidationGroup="Encabezado" />
     <table><tr id="trElectronicAcknowledgePedComplete" runat="server"><td></td></tr></table>
     Electronic acknowledge ped complete <asp:TextBox ID="tbxElectronicAcknowledgePedComplete" runat="server" />
     <div id="lblMarcBult" runat="server"></div>
@@ -294,7 +294,7 @@
     Observaciones <asp:TextBox ID="txtObservaciones" runat="server" />
     <input type="hidden" id="txtDesplegarComentarios" runat="server" />
     <div id="div7" runat="server"></div>
-    <asp:Button ID="btnAplicarEncabezado" Text="Aplicar encabezado" runat="server" OnClick="btnAplicarEncabezado_Click" />
+    <asp:Button ID="btnAplicarEncabezado" Text="Aplicar encabezado" runat="server" OnClick="btnAplicarEncabezado_Click" ValidationGroup="Encabezado" />
     <table id="Table4" runat="server"><tr><td></td></tr></table>
     <input type="hidden" id="txtDesplegarContribuciones" runat="server" />
     <table id="tblGrdTasasContribuciones" runat="server"><tr><td></td></tr></table>
@@ -325,7 +325,7 @@
     <asp:DataGrid ID="grdDiferencias" runat="server" />
     <table><tr id="trMotivoRectificacion" runat="server"><td></td></tr></table>
     Motivo rectificacion <asp:TextBox ID="txtMotivoRectificacion" runat="server" />
-    <asp:Button ID="btnAplicarRectificacion" Text="Aplicar rectificacion" runat="server" OnClick="btnAplicarRectificacion_Click" />
+    <asp:Button ID="btnAplicarRectificacion" Text="Aplicar rectificacion" runat="server" OnClick="btnAplicarRectificacion_Click" ValidationGroup="Rectificacion" />
     <table id="tblDescargos" runat="server"><tr><td></td></tr></table>
     <input type="hidden" id="txtDesplegarDescargos" runat="server" />
     <asp:Label ID="txtsinDescargos" runat="server" />
@@ -549,11 +549,11 @@
     <asp:Label ID="lblSatTransactionStr" runat="server" />
     <asp:Label ID="lblLineaCaptura" runat="server" />
     <asp:TextBox ID="txtLineaCaptura" runat="server" />
-    <asp:RegularExpressionValidator ID="revLineaCaptura" runat="server" ControlToValidate="txtLineaCaptura" ValidationExpression=".*" />
+    <asp:RegularExpressionValidator ID="revLineaCaptura" runat="server" ControlToValidate="txtLineaCaptura" ValidationExpression=".*" ValidationGroup="BankFields" />
     <asp:Label ID="lblImportePago" runat="server" />
     Importe pago <asp:TextBox ID="txtImportePago" runat="server" />
-    <asp:RegularExpressionValidator ID="revImportePago" runat="server" ControlToValidate="txtImportePago" ValidationExpression=".*" />
-    <asp:Button ID="btnSaveBankFields" Text="Save bank fields" runat="server" OnClick="btnSaveBankFields_Click" />
+    <asp:RegularExpressionValidator ID="revImportePago" runat="server" ControlToValidate="txtImportePago" ValidationExpression=".*" ValidationGroup="BankFields" />
+    <asp:Button ID="btnSaveBankFields" Text="Save bank fields" runat="server" OnClick="btnSaveBankFields_Click" ValidationGroup="BankFields" />
     <dramwind:Dialog ID="dlgSaveBankFields" runat="server" />
     <asp:Button ID="btnContinueBankFields" Text="Continue bank fields" runat="server" OnClick="btnContinueBankFields_Click" />
     <asp:Button ID="btnCancelBankFields" Text="Cancel bank fields" runat="server" OnClick="btnCancelBankFields_Click" />
@@ -670,17 +670,17 @@
     <asp:TextBox ID="txtAuthorizedComments" runat="server" />
     <dramflyo:Flyout ID="Flyout1" runat="server" />
     Comments <asp:TextBox ID="txtComments" runat="server" />
-    <asp:RequiredFieldValidator ID="vldTxtComents" runat="server" ControlToValidate="txtComments" />
-    <asp:Button ID="btnAuthorizeNotClosed" Text="Authorize not closed" runat="server" />
-    <asp:Button ID="btnAutorizar" Text="Autorizar" runat="server" OnClick="btnAutorizar_Click" />
+    <asp:RequiredFieldValidator ID="vldTxtComents" runat="server" ControlToValidate="txtComments" ValidationGroup="Autorizar" />
+    <asp:Button ID="btnAuthorizeNotClosed" Text="Authorize not closed" runat="server" ValidationGroup="Autorizar" />
+    <asp:Button ID="btnAutorizar" Text="Autorizar" runat="server" OnClick="btnAutorizar_Click" ValidationGroup="Autorizar" />
     <dramwind:Dialog ID="dlgPagoPedimento" runat="server" />
     Firma pago <asp:TextBox ID="txtFirmaPago" runat="server" />
-    <asp:RegularExpressionValidator ID="REGEXFirmaPago" runat="server" ControlToValidate="txtFirmaPago" ValidationExpression=".*" />
+    <asp:RegularExpressionValidator ID="REGEXFirmaPago" runat="server" ControlToValidate="txtFirmaPago" ValidationExpression=".*" ValidationGroup="PagoPedimento" />
     Fecha modulacion <asp:TextBox ID="txtFechaModulacion" runat="server" />
     <dramcale:Calendar ID="calModulacionDate" runat="server" DatePickerMode="true" TextBoxId="txtFechaModulacion" />
     <ajax:MaskedEditExtender ID="meeModulacionDate" runat="server" TargetControlID="txtFechaModulacion" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="mevModulacionDate" runat="server" ControlExtender="meeModulacionDate" ControlToValidate="txtFechaModulacion" />
-    <asp:Button ID="btnContinuarFP" Text="Continuar FP" runat="server" OnClick="btnContinuarFP_Click" />
+    <ajax:MaskedEditValidator ID="mevModulacionDate" runat="server" ControlExtender="meeModulacionDate" ControlToValidate="txtFechaModulacion" ValidationGroup="PagoPedimento" />
+    <asp:Button ID="btnContinuarFP" Text="Continuar FP" runat="server" OnClick="btnContinuarFP_Click" ValidationGroup="PagoPedimento" />
     <dramwind:Dialog ID="dlgIncompleteDocumentation" runat="server" />
     <asp:UpdatePanel ID="upnlIncompleteDocumentation" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Button ID="btnAcceptToClose" Text="Accept to close" runat="server" />
@@ -725,8 +725,8 @@
     <dramwind:Dialog ID="dlgPrevalidatorCode" runat="server" />
     <asp:Label ID="Label4" runat="server" />
     Prevalidator code <asp:TextBox ID="txtPrevalidatorCode" runat="server" />
-    <asp:RequiredFieldValidator ID="reqtxtPrevalidatorCode" runat="server" ControlToValidate="txtPrevalidatorCode" />
-    <asp:Button ID="btnGeneratePrevalidatorCode" Text="Generate prevalidator code" runat="server" />
+    <asp:RequiredFieldValidator ID="reqtxtPrevalidatorCode" runat="server" ControlToValidate="txtPrevalidatorCode" ValidationGroup="PrevalidatorCode" />
+    <asp:Button ID="btnGeneratePrevalidatorCode" Text="Generate prevalidator code" runat="server" ValidationGroup="PrevalidatorCode" />
     <asp:Button ID="btnClosedlgPrevalidatorCode" Text="Closedlg prevalidator code" runat="server" />
     <dramwind:Dialog ID="dlgConfirmModulatePedimento" runat="server" />
     <asp:Label ID="ModulatePedimentoMsg" runat="server" />
@@ -734,22 +734,22 @@
     Fecha modulacion 2 <asp:TextBox ID="txtFechaModulacion2" runat="server" />
     <dramcale:Calendar ID="calFechaModulacion2" runat="server" DatePickerMode="true" TextBoxId="txtFechaModulacion2" />
     <ajax:MaskedEditExtender ID="meeModulacionDate2" runat="server" TargetControlID="txtFechaModulacion2" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="mevModulacionDate2" runat="server" ControlExtender="meeModulacionDate2" ControlToValidate="txtFechaModulacion2" />
-    <asp:Button ID="btnYesPedimento" Text="Yes pedimento" runat="server" OnClick="btnYesPedimento_Click" />
+    <ajax:MaskedEditValidator ID="mevModulacionDate2" runat="server" ControlExtender="meeModulacionDate2" ControlToValidate="txtFechaModulacion2" ValidationGroup="ModularPedimento" />
+    <asp:Button ID="btnYesPedimento" Text="Yes pedimento" runat="server" OnClick="btnYesPedimento_Click" ValidationGroup="ModularPedimento" />
     <input type="button" id="btnNoPedimento" value="No pedimento" runat="server" OnServerClick="btnNoPedimento_Click" CausesValidation="false" />
     <dramwind:Dialog ID="dlgGeneratePaymentRequesition" runat="server" />
     <asp:Label ID="lblCuentasBancarias" runat="server" />
     Cuentas bancarias <asp:DropDownList ID="ddlCuentasBancarias" runat="server" />
-    <asp:CompareValidator ID="compDdlCuentasBancarias" runat="server" ControlToValidate="ddlCuentasBancarias" Operator="DataTypeCheck" Type="String" />
-    <asp:Button ID="btnAceptarPaymentRequisition" Text="Aceptar payment requisition" runat="server" />
+    <asp:CompareValidator ID="compDdlCuentasBancarias" runat="server" ControlToValidate="ddlCuentasBancarias" Operator="DataTypeCheck" Type="String" ValidationGroup="PaymentRequisition" />
+    <asp:Button ID="btnAceptarPaymentRequisition" Text="Aceptar payment requisition" runat="server" ValidationGroup="PaymentRequisition" />
     <asp:Button ID="btnCancelarPaymentRequisition" Text="Cancelar payment requisition" runat="server" />
     <dramwind:Dialog ID="dlgEditarEntidad" runat="server" />
     <asp:Label ID="lblEditarEntidadRazonSocial" runat="server" />
     Editar entidad razon social <asp:TextBox ID="txtEditarEntidadRazonSocial" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtPrevalidatorCode" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtEditarEntidadRazonSocial" ValidationGroup="EditarEntidad" />
     <asp:Label ID="lblEditarEntidadNumeroEntidad" runat="server" />
     Editar entidad numero entidad <asp:TextBox ID="txtEditarEntidadNumeroEntidad" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator7" runat="server" ControlToValidate="txtPrevalidatorCode" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator7" runat="server" ControlToValidate="txtEditarEntidadNumeroEntidad" ValidationGroup="EditarEntidad" />
     <asp:Label ID="lblEditarEntidadRFC" runat="server" />
     Editar entidad RFC <asp:TextBox ID="txtEditarEntidadRFC" runat="server" />
     <table><tr id="trEditarEntidadCurp" runat="server"><td></td></tr></table>
@@ -758,11 +758,11 @@
     <table><tr id="trEditarEntidadDomicilio" runat="server"><td></td></tr></table>
     <asp:Label ID="lblEditarEntidadDireccion" runat="server" />
     Editar entidad direccion <asp:TextBox ID="txtEditarEntidadDireccion" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator2" runat="server" ControlToValidate="txtPrevalidatorCode" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator2" runat="server" ControlToValidate="txtEditarEntidadDireccion" ValidationGroup="EditarEntidad" />
     <table><tr id="trEditarEntidadStreet" runat="server"><td></td></tr></table>
     <asp:Label ID="lblEditarEntidadStreet" runat="server" />
     Editar entidad street <asp:TextBox ID="txtEditarEntidadStreet" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator3" runat="server" ControlToValidate="txtPrevalidatorCode" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator3" runat="server" ControlToValidate="txtEditarEntidadStreet" ValidationGroup="EditarEntidad" />
     <table><tr id="trEditarEntidadExtNumber" runat="server"><td></td></tr></table>
     <asp:Label ID="lblEditarEntidadExtNumber" runat="server" />
     Editar entidad ext number <asp:TextBox ID="txtEditarEntidadExtNumber" runat="server" />
@@ -774,19 +774,19 @@
     Editar entidad neighborhood <asp:TextBox ID="txtEditarEntidadNeighborhood" runat="server" />
     <asp:Label ID="lblEditarEntidadTelefono" runat="server" />
     Editar entidad telefono <asp:TextBox ID="txtEditarEntidadTelefono" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator6" runat="server" ControlToValidate="txtPrevalidatorCode" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator6" runat="server" ControlToValidate="txtEditarEntidadTelefono" ValidationGroup="EditarEntidad" />
     <asp:Label ID="lblEditarEntidadContacto" runat="server" />
     Editar entidad contacto <asp:TextBox ID="txtEditarEntidadContacto" runat="server" />
     <asp:Label ID="lblEditarEntidadEmail" runat="server" />
     Editar entidad email <asp:TextBox ID="txtEditarEntidadEmail" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator8" runat="server" ControlToValidate="txtPrevalidatorCode" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator8" runat="server" ControlToValidate="txtEditarEntidadEmail" ValidationGroup="EditarEntidad" />
     <asp:Label ID="lblEditarEntidadIdPais" runat="server" />
     Editar entidad id pais <asp:DropDownList ID="dropEditarEntidadIdPais" runat="server" AutoPostBack="true" OnSelectedIndexChanged="dropEntidadIdPais_SelectedIndexChanged" />
     <asp:Label ID="lblEditarEntidadIdEstado" runat="server" />
     Editar entidad id estado <asp:DropDownList ID="dropEditarEntidadIdEstado" runat="server" AutoPostBack="true" OnSelectedIndexChanged="dropEntidadIdEstado_SelectedIndexChanged" />
     <asp:Label ID="lblEditarEntidadIdCiudad" runat="server" />
     Editar entidad id ciudad <asp:DropDownList ID="dropEditarEntidadIdCiudad" runat="server" />
-    <asp:Button ID="btnEditarEntidadAceptar" Text="Editar entidad aceptar" runat="server" OnClick="btnEditarEntidadAceptar_OnClick" />
+    <asp:Button ID="btnEditarEntidadAceptar" Text="Editar entidad aceptar" runat="server" OnClick="btnEditarEntidadAceptar_OnClick" ValidationGroup="EditarEntidad" />
     <asp:Button ID="btnEditarEntidadCancelar" Text="Editar entidad cancelar" runat="server" OnClick="btnEditarEntidadCancelar_OnClick" />
     <dramwind:Dialog ID="dlgEditarUbicacion" runat="server" />
     <asp:Label ID="lblEditarUbicacionNumeroUbicacion" runat="server" />
@@ -810,14 +810,14 @@
     <dramwind:Dialog ID="PrevalidatorCodeDesist" runat="server" />
     <asp:Label ID="lblPVDCD" runat="server" />
     PVDCD desist <asp:TextBox ID="txtPVDCDDesist" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator4" runat="server" ControlToValidate="txtPrevalidatorCode" />
-    <asp:Button ID="btnGenPVDCD" Text="Gen PVDCD" runat="server" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator4" runat="server" ControlToValidate="txtPVDCDDesist" ValidationGroup="PrevalidatorCodeDesist" />
+    <asp:Button ID="btnGenPVDCD" Text="Gen PVDCD" runat="server" ValidationGroup="PrevalidatorCodeDesist" />
     <asp:Button ID="btnClosePV" Text="Close PV" runat="server" />
     <dramwind:Dialog ID="dlgElectSigDel" runat="server" />
     <asp:Label ID="lblPrevCod" runat="server" />
     Prev cod <asp:TextBox ID="txtPrevCod" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator5" runat="server" ControlToValidate="txtPrevalidatorCode" />
-    <asp:Button ID="Button11" runat="server" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator5" runat="server" ControlToValidate="txtPrevCod" ValidationGroup="ElectSigDel" />
+    <asp:Button ID="Button11" runat="server" ValidationGroup="ElectSigDel" />
     <asp:Button ID="Button12" runat="server" />
     <asp:UpdatePanel ID="udpDlgAgente" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgEditarAgente" runat="server" />
@@ -839,19 +839,19 @@
     <asp:Label ID="lblEditCommercialValue" runat="server" />
     Edit commercial value <asp:TextBox ID="txtEditCommercialValue" runat="server" />
     <asp:HiddenField ID="hdnEditCommercialValue" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvEditCommercialValue" runat="server" ControlToValidate="txtEditCommercialValue" />
-    <asp:CompareValidator ID="cvEditCommercialValue" runat="server" ControlToValidate="txtEditCommercialValue" Operator="DataTypeCheck" Type="String" />
+    <asp:RequiredFieldValidator ID="rfvEditCommercialValue" runat="server" ControlToValidate="txtEditCommercialValue" ValidationGroup="EditHeaderValues" />
+    <asp:CompareValidator ID="cvEditCommercialValue" runat="server" ControlToValidate="txtEditCommercialValue" Operator="DataTypeCheck" Type="String" ValidationGroup="EditHeaderValues" />
     <asp:Label ID="lblEditCustomsValue" runat="server" />
     Edit customs value <asp:TextBox ID="txtEditCustomsValue" runat="server" />
     <asp:HiddenField ID="hdnEditCustomsValue" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvEditCustomsValue" runat="server" ControlToValidate="txtEditCustomsValue" />
-    <asp:CompareValidator ID="cvEditCustomsValue" runat="server" ControlToValidate="txtEditCustomsValue" Operator="DataTypeCheck" Type="String" />
+    <asp:RequiredFieldValidator ID="rfvEditCustomsValue" runat="server" ControlToValidate="txtEditCustomsValue" ValidationGroup="EditHeaderValues" />
+    <asp:CompareValidator ID="cvEditCustomsValue" runat="server" ControlToValidate="txtEditCustomsValue" Operator="DataTypeCheck" Type="String" ValidationGroup="EditHeaderValues" />
     <asp:Label ID="lblEditUSDValue" runat="server" />
     Edit USD value <asp:TextBox ID="txtEditUSDValue" runat="server" />
     <asp:HiddenField ID="hdnEditUSDValue" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvEditUSDValue" runat="server" ControlToValidate="txtEditUSDValue" />
-    <asp:CompareValidator ID="cvEditUSDValue" runat="server" ControlToValidate="txtEditUSDValue" Operator="DataTypeCheck" Type="String" />
-    <asp:Button ID="btnAcceptEditHeader" Text="Accept edit header" runat="server" OnClick="btnAcceptEditHeader_Click" />
+    <asp:RequiredFieldValidator ID="rfvEditUSDValue" runat="server" ControlToValidate="txtEditUSDValue" ValidationGroup="EditHeaderValues" />
+    <asp:CompareValidator ID="cvEditUSDValue" runat="server" ControlToValidate="txtEditUSDValue" Operator="DataTypeCheck" Type="String" ValidationGroup="EditHeaderValues" />
+    <asp:Button ID="btnAcceptEditHeader" Text="Accept edit header" runat="server" OnClick="btnAcceptEditHeader_Click" ValidationGroup="EditHeaderValues" />
     <asp:Button ID="btnCancelEditHeader" Text="Cancel edit header" runat="server" />
     <asp:Button ID="btnResetHeader" Text="Reset header" runat="server" OnClick="btnResetHeader_Click" />
     <asp:UpdatePanel ID="UpdTrackingNumber" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -883,9 +883,12 @@
     <asp:Label ID="Label5" runat="server" />
     <asp:HiddenField ID="hdnShowDlgShipments" runat="server" />
     <asp:GridView ID="grdShipments" runat="server" AutoGenerateColumns="true" OnSelectedIndexChanged="grdShipments_SelectedIndexChanged" OnRowDataBound="grdShipments_RowDataBound" />
-    <asp:CompareValidator ID="comFechaPago" runat="server" ControlToValidate="txtFechaPago" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="comFechaPago" runat="server" ControlToValidate="txtFechaPago" Operator="DataTypeCheck" Type="String" ValidationGroup="Encabezado" />
     <asp:Label ID="lblSeparacion" runat="server" />
 <script type="text/javascript">
+// the scripts the code hands to the buttons name the page's fields as those of a form named Prepedimento
+// (Prepedimento.txtIdPrepedimento.value): the field of that server id
+var Prepedimento = new Proxy({}, { get: function (o, id) { return document.querySelector('[id$="_' + String(id) + '"]'); } });
 var prepedimentoSaved = {};
 function prepedimentoFraccion(index) { return document.querySelectorAll('input[id$="txtFraccion"]')[index]; }
 function GuardarValor(index) { prepedimentoSaved[index] = prepedimentoFraccion(index).value; }
