@@ -4,7 +4,7 @@
     <asp:Label ID="lblTitle" runat="server" />
     <asp:Button ID="btnClose" Text="Close" runat="server" />
     <asp:Label ID="lblOperationTypeUSA" runat="server" />
-    <asp:DropDownList ID="ddlOperationTypeUSA" runat="server" />
+    <asp:DropDownList ID="ddlOperationTypeUSA" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlOperationType_SelectedIndexChanged" />
     <asp:RequiredFieldValidator ID="rfvddl" runat="server" ControlToValidate="txtValue" />
     <asp:Label ID="lblValue" runat="server" />
     <asp:TextBox ID="txtValue" runat="server" />
