@@ -725,7 +725,9 @@ CREATE TABLE IF NOT EXISTS GT_PedimentoUSA (
   Active TINYINT(1) NOT NULL DEFAULT 1
 );
 INSERT IGNORE INTO GT_PedimentoUSA (IdPedimentoUSA, IdDODA, IdPedimentoType, Value) VALUES
-  (10301, 1, 1, 'ENT-26-0001'), (10302, 1, 3, 'PEE-26-0007');
+  (10301, 1, 1, 'ENT-26-0001'), (10302, 1, 3, 'PEE-26-0007'),
+  -- DODA 1 went through the gate (the page locks its entries); DODA 402 has not
+  (10311, 402, 1, 'X2026011512'), (10312, 402, 5, '123456789');
 
 -- The kinds of scanned document a company keeps for each class of document (CatDocumentImage: Class is the
 -- Object's class name, e.g. FacturaCompra), read by Pag_UpdatePaymentDate
