@@ -10,5 +10,28 @@
     <asp:Label ID="lblPais" runat="server" />
     Pais <asp:DropDownList ID="ddlPais" runat="server" />
     <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
-    <asp:GridView ID="grdFraccionesXEntidad" runat="server" AutoGenerateColumns="true" DataKeyNames="IdFraccionesXEntidad,IdFraccion" OnPageIndexChanging="grdFraccionesXEntidad_PageIndexChanging" OnRowEditing="grdFraccionesXEntidad_RowEditing" OnRowUpdating="grdFraccionesXEntidad_RowUpdating" OnRowCancelingEdit="grdFraccionesXEntidad_RowCancelingEdit" OnRowDeleting="grdFraccionesXEntidad_RowDeleting" />
+    <asp:GridView ID="grdFraccionesXEntidad" runat="server" AutoGenerateColumns="false" DataKeyNames="IdFraccionesXEntidad,IdFraccion" OnPageIndexChanging="grdFraccionesXEntidad_PageIndexChanging" OnRowEditing="grdFraccionesXEntidad_RowEditing" OnRowUpdating="grdFraccionesXEntidad_RowUpdating" OnRowCancelingEdit="grdFraccionesXEntidad_RowCancelingEdit" OnRowDeleting="grdFraccionesXEntidad_RowDeleting">
+        <Columns>
+            <asp:BoundField DataField="Fraccion" HeaderText="Fraccion" ReadOnly="true" />
+            <asp:BoundField DataField="Pais" HeaderText="Pais" ReadOnly="true" />
+            <asp:TemplateField HeaderText="Descripcion">
+                <ItemTemplate><%# Eval("Descripcion") %></ItemTemplate>
+                <EditItemTemplate><asp:TextBox ID="txbDescription" runat="server" Text='<%# Eval("Descripcion") %>' /></EditItemTemplate>
+            </asp:TemplateField>
+            <asp:TemplateField HeaderText="Active">
+                <ItemTemplate><asp:CheckBox ID="chkActive" runat="server" Enabled="false" Checked='<%# Convert.ToBoolean(Eval("Active")) %>' /></ItemTemplate>
+                <EditItemTemplate><asp:CheckBox ID="chkActiveE" runat="server" Checked='<%# Convert.ToBoolean(Eval("Active")) %>' /></EditItemTemplate>
+            </asp:TemplateField>
+            <asp:TemplateField>
+                <ItemTemplate>
+                    <asp:Button ID="btnEdit" runat="server" CommandName="Edit" Text="Edit" />
+                    <asp:Button ID="btnDelete" runat="server" CommandName="Delete" Text="Delete" Visible="false" />
+                </ItemTemplate>
+                <EditItemTemplate>
+                    <asp:Button ID="btnUpdate" runat="server" CommandName="Update" Text="Update" />
+                    <asp:Button ID="btnCancel" runat="server" CommandName="Cancel" Text="Cancel" />
+                </EditItemTemplate>
+            </asp:TemplateField>
+        </Columns>
+    </asp:GridView>
 </asp:Content>
