@@ -330,18 +330,23 @@ INSERT IGNORE INTO ST_Causa (IdCausa, IdDocumentType, Nombre, Name, IsDefault, A
   (10801, 10801, 'Retraso en la liberacion', 'Release delay', 1, 1, 'RC'),
   (10802, 10801, 'Cantidad liberada distinta', 'Different released quantity', 0, 1, 'RC');
 
+-- An order line's purchase quantity and units (in pieces: the seeded OC-9001/OC-9002 lines too), which invoicing a line reads
+ALTER TABLE ST_PartesXOrdenCompra ADD COLUMN IF NOT EXISTS CantidadUMP DECIMAL(18,4) NULL, ADD COLUMN IF NOT EXISTS IdUMP INT NULL, ADD COLUMN IF NOT EXISTS IdUMC INT NULL;
+UPDATE ST_PartesXOrdenCompra SET CantidadUMP = CantidadUMC, IdUMP = 102, IdUMC = 102 WHERE IdPartesXOrdenCompra IN (9001, 9002) AND IdUMC IS NULL;
 -- A purchase order with two lines that have no release yet (the seeded OC-9001/OC-9002 lines have theirs)
 INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdProveedor, IdCliente, IdIncoterm, FechaOrden, Abierta, Activo) VALUES
   (10801, 1, 'OC-10801', 'P', 9001, NULL, 1, '2026-03-02', 1, 1);
-INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, IdParte, CantidadUMC, PrecioUnitario, NumeroParteXProveedor) VALUES
-  (10801, 10801, 1, 9001, 300, 12.5, 'AN-LAM-1'),
-  (10802, 10801, 2, 9002, 800, 0.75, 'PI-TAP-50');
+INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, IdParte, CantidadUMC, PrecioUnitario, NumeroParteXProveedor,
+  CantidadUMP, IdUMP, IdUMC) VALUES
+  (10801, 10801, 1, 9001, 300, 12.5, 'AN-LAM-1', 300, 102, 102),
+  (10802, 10801, 2, 9002, 800, 0.75, 'PI-TAP-50', 800, 102, 102);
 -- A line of PROV002's order OC-10821 with two releases, REL-10822 following REL-10821 (IdPreviousRelease): Pag_AddRelease's
 -- Delete refuses REL-10821 while REL-10822 follows it, and deletes REL-10822 with its event
 INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdProveedor, IdCliente, IdIncoterm, FechaOrden, Abierta, Activo) VALUES
   (10821, 1, 'OC-10821', 'P', 9002, NULL, 2, '2026-03-09', 1, 1);
-INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, IdParte, CantidadUMC, PrecioUnitario, NumeroParteXProveedor) VALUES
-  (10821, 10821, 1, 9002, 400, 0.75, 'PI-TAP-50');
+INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, IdParte, CantidadUMC, PrecioUnitario, NumeroParteXProveedor,
+  CantidadUMP, IdUMP, IdUMC) VALUES
+  (10821, 10821, 1, 9002, 400, 0.75, 'PI-TAP-50', 400, 102, 102);
 INSERT IGNORE INTO ST_Release (IdRelease, IdCompany, Number, IdOrderDetail, IdSupplierLocation, IdCustomerLocation, IdOriginLocation,
                                IdDestinationLocation, IdPreviousRelease, Date, Type, Status, CreationMode, Closed, Accumulated, OrderQuantity, CreatedBy) VALUES
   (10821, 1, 'REL-10821', 10821, 9002, 9003, 9002, 9003, -1, '2026-03-10', 'P', 'A', 'M', 0, 0, 400, 'admin'),

@@ -570,7 +570,8 @@ INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Fech
 -- Catalogos.asmx GetConversionFactor: purchase order OC-52801 of supplier 901 with a line of part 70703 (the supplier's part
 -- 70701), whose pieces weigh 0.0125 kg each from that supplier
 INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdProveedor, FechaOrden) VALUES (52801, 1, 'OC-52801', 'P', 901, '2026-12-01');
-INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, IdParte, CantidadUMC) VALUES (52801, 52801, 1, 70703, 400);
+INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, IdParte, CantidadUMC, CantidadUMP, IdUMP, IdUMC) VALUES
+  (52801, 52801, 1, 70703, 400, 400, 70703, 70703);
 INSERT IGNORE INTO GT_ConversionesUnidadesMedida (IdConversion, IdUMOrigen, IdUMDestino, Factor, IdParteProveedor, IdParte, Activo)
   VALUES (52801, 70703, 70701, 0.012500, 70701, NULL, 1);
 -- SsPKYK.asmx GetSolutionList, GetWasteList (Pop_6sPKYK's solutions of an exception's case): the solutions and the wastes
@@ -715,8 +716,9 @@ INSERT IGNORE INTO GT_PARTESPROVEEDOR (IdParteProveedor, IdParte, IdEntidad, Num
 INSERT IGNORE INTO GT_PARTESUMT (IdParte, IdUMT) VALUES (52771, 70703), (52772, 70703);
 INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdProveedor, IdCliente, FechaOrden, Abierta, Activo) VALUES
   (52771, 1, 'SO-52771', 'V', NULL, 901, '2026-12-01', 1, 1), (52772, 1, 'OC-52772', 'P', 9001, NULL, '2026-12-01', 1, 1);
-INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, IdParte, CantidadUMC, PrecioUnitario, NumeroParteXProveedor) VALUES
-  (52771, 52771, 10, 52771, 20, 100, 'CN-SOP-52'), (52772, 52772, 10, 52772, 50, 40, 'AN-LAM-52');
+INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, IdParte, CantidadUMC, PrecioUnitario, NumeroParteXProveedor,
+  CantidadUMP, IdUMP, IdUMC) VALUES
+  (52771, 52771, 10, 52771, 20, 100, 'CN-SOP-52', NULL, NULL, NULL), (52772, 52772, 10, 52772, 50, 40, 'AN-LAM-52', 50, 70703, 70703);
 -- InvoiceDelivery.AddInvoice: the demo company's delivery invoices are stored open (indicator O, status 0), so a partner
 -- sends one again to change it
 UPDATE Settings SET InvoiceDeliveryIndicadorEstado = 'O', InvoiceDeliveryStatus = '0' WHERE IdCompany = 1 AND InvoiceDeliveryIndicadorEstado IS NULL;
@@ -805,7 +807,7 @@ INSERT IGNORE INTO ST_ShipmentTraficoPDADF (IdShipmentTraficoPDADF, IdShipmentTr
 UPDATE Settings SET AllowInsertEmptyRelease = 1, PrefijoReleaseBase = COALESCE(PrefijoReleaseBase, 'BASE') WHERE IdCompany = 1;
 INSERT IGNORE INTO CatCurrency (IdCatalog, CodigoISO2, CodigoISO3, Name, Description, Culture, Active) VALUES
   (1902, 'US', 'USD', 'US DOLLAR', 'US dollar', 'es-MX', 1);
-UPDATE ST_PartesXOrdenCompra SET IdUMC = 102, IdUMP = 102 WHERE IdOrden = 2701 AND IdUMC IS NULL;
+UPDATE ST_PartesXOrdenCompra SET IdUMC = 102, IdUMP = 102, CantidadUMP = CantidadUMC WHERE IdOrden = 2701 AND IdUMC IS NULL;
 -- ==== hb: InventoryEngineSynchronization.ashx DataSynchronization and SyncWindowClose with a result report (SyncObjectDAL's
 -- object type commands, SynchronizationDAL, ResultPositiveDAL, ResultNegativeDAL): each of the 30 object types the server
 -- sends the client's inventory engine is a row known by its guid with a version, which the tables keep as ObjectGuid (a new
