@@ -21,5 +21,13 @@ namespace SupplyTrack.Reportes.Autocomplete
             ObjectWS query = JsonConvert.DeserializeObject<ObjectWS>(value);
             return new FacturasLiteBLL().SelectFacturasFullForTraficoWS(query.Value).Take(8).ToList();
         }
+
+        // WebService.URLWS(WService.FacturasLite): Pag_FacturasLite's invoice box, the company's purchase (compra "1") or sale
+        // invoices whose number holds the text typed (FacturasLiteBLL.SelectFacturasLiteWS)
+        [System.Web.Services.WebMethod(EnableSession = true)]
+        public List<FacturasLiteWS> GetInvoicesAutocomplete(string value, string compra)
+        {
+            return new FacturasLiteBLL().SelectFacturasLiteWS(value, compra).ToList();
+        }
     }
 }

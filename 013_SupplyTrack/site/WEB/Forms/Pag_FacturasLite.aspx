@@ -22,6 +22,17 @@
     <asp:Label ID="lblSearchInvioceFormat" runat="server" />
     Search invoices auto complete <asp:TextBox ID="txtSearchInvoicesAutoComplete" runat="server" />
     <asp:HiddenField ID="hdfIdFacturaAutoComplete" runat="server" />
+    <script type="text/javascript">
+    $('#<%= txtSearchInvoicesAutoComplete.ClientID %>').autocomplete({
+        source: function (request, response) {
+            $.ajax({ url: '<%= URLWSFacturasLite %>', type: 'POST', contentType: 'application/json; charset=utf-8', dataType: 'json',
+                data: JSON.stringify({ value: request.term, compra: '<%= Request.QueryString["Compra"] == "1" ? "1" : "0" %>' }),
+                success: function (data) { response($.map(data.d, function (item) { return { label: item.Value, value: item.Value, id: item.ID }; })); }
+            });
+        },
+        select: function (event, ui) { $('#<%= hdfIdFacturaAutoComplete.ClientID %>').val(ui.item.id); }
+    });
+    </script>
     <asp:Button ID="btnSelectInvoice" Text="Select invoice" runat="server" CausesValidation="false" OnClick="btnSelectInvoice_OnClick" />
     <asp:Label ID="lblHeaderMessagesInvoiceData" runat="server" />
     <asp:UpdatePanel ID="udpInvoiceHeader" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
