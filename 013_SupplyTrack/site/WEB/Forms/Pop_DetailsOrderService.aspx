@@ -15,8 +15,9 @@
     </asp:GridView>
     <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
 <script type="text/javascript">
+function OpenPurchaseInvoice(idBL) { stOpenWindow('../../WEB/Forms/Pag_PurchaseInvoiceFromBL.aspx?idBl=' + idBL, 900, 600); }
 function OpenPurchaseInvoiceIdsBL(ids) { stOpenWindow('Pag_PurchaseInvoiceFromBL.aspx?selectedIdsBL=' + ids, 900, 600); }
 function OpenPurchaseInvoiceExtraChargesIdsBL(ids) { stOpenWindow('Pag_PurchaseInvoiceFromBL.aspx?ExtraCharges=1&selectedIdsBL=' + ids, 900, 600); }
-function OpenPurchaseInvoiceExtraCharges(idBL) { stOpenWindow('Pag_PurchaseInvoiceFromBL.aspx?ExtraCharges=1&idBl=' + idBL, 900, 600); }
+function OpenPurchaseInvoiceExtraCharges(idBL) { stOpenWindow('../../WEB/Forms/Pag_PurchaseInvoiceFromBL.aspx?ExtraCharges=1&idBl=' + idBL, 900, 600); }
 </script>
 </asp:Content>

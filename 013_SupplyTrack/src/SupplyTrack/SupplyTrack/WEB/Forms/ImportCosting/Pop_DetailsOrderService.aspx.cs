@@ -330,22 +330,22 @@ namespace SupplyTrack.WEB.Forms
                 {
                     if (Request.QueryString["selectedIdsBL"] != null)
                     {
-                        ScriptManager.RegisterStartupScript(Page, this.GetType(), "Invoice", "javascript:OpenPurchaseInvoiceExtraChargesIdsBL('" + selectedIdsBLClean + "')", true);
+                        ScriptManager.RegisterStartupScript(Page, this.GetType(), "Invoice", "javascript:OpenPurchaseInvoiceExtraChargesIdsBL('" + selectedIdsBLClean + "');", true);
                     }
                     else
                     {
-                        ScriptManager.RegisterStartupScript(Page, this.GetType(), "Invoice", "javascript:OpenPurchaseInvoiceExtraCharges('" + IdBL + "')", true);
+                        ScriptManager.RegisterStartupScript(Page, this.GetType(), "Invoice", "javascript:OpenPurchaseInvoiceExtraCharges('" + IdBL + "');", true);
                     }
                 }
                 else
                 {
                     if (Request.QueryString["selectedIdsBL"] != null)
                     {
-                        ScriptManager.RegisterStartupScript(Page, this.GetType(), "Invoice", "javascript:OpenPurchaseInvoiceIdsBL('" + selectedIdsBLClean + "')", true);
+                        ScriptManager.RegisterStartupScript(Page, this.GetType(), "Invoice", "javascript:OpenPurchaseInvoiceIdsBL('" + selectedIdsBLClean + "');", true);
                     }
                     else
                     {
-                        ScriptManager.RegisterStartupScript(Page, this.GetType(), "Invoice", "javascript:OpenPurchaseInvoice('" + IdBL + "')", true);
+                        ScriptManager.RegisterStartupScript(Page, this.GetType(), "Invoice", "javascript:OpenPurchaseInvoice('" + IdBL + "');", true);
                     }
                 }
             }
