@@ -154,9 +154,9 @@ CREATE TABLE IF NOT EXISTS ST_RelServiceInvoiceDetailReceptionPackage (
 -- and cargo releases
 INSERT IGNORE INTO ST_RelCatServiceCatDocument (IdService, IdDocumentType) VALUES
   (1101, 1), (1101, 2), (1101, 3), (1101, 4), (1101, 7), (1101, 8), (1102, 3), (1102, 4), (1102, 5), (1102, 8);
--- Two open service orders (Tipo 'S') of the seeded suppliers, whose services an SCM invoice bills
-INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdProveedor, IdCliente, FechaOrden, Abierta, Activo) VALUES
-  (1101, 1, 'OS-1101', 'S', 9001, 1, '2026-11-10', 1, 1), (1102, 1, 'OS-1102', 'S', 9002, 1, '2026-11-12', 1, 1);
+-- Two open service orders (Tipo 'S') of the seeded suppliers in dollars, whose services an SCM invoice bills
+INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdProveedor, IdCliente, FechaOrden, Abierta, Activo, IdMoneda) VALUES
+  (1101, 1, 'OS-1101', 'S', 9001, 1, '2026-11-10', 1, 1, 1902), (1102, 1, 'OS-1102', 'S', 9002, 1, '2026-11-12', 1, 1, 1902);
 -- The order lines a service line of an invoice bills (FacturaDetalleServicioDAL.InsertFacturaServicioXOrdenServicio,
 -- FacturaDetalleOrdenDetalleDAL.SelectLogisticInvoiceDetailOrderDetail): the line, the order line and the quantity billed
 CREATE TABLE IF NOT EXISTS ST_InvoiceServiceDetailXOrderDetail (

@@ -183,17 +183,40 @@
     <asp:Image ID="Image1" runat="server" />
     <asp:Panel ID="pnlPartsDetails" runat="server" />
     <div id="tblServiceDetail" runat="server"></div>
-    <asp:GridView ID="grdServiceDetails" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdServiceDetails_RowDataBound" OnPreRender="grdServiceDetails_PreRender" />
+    <asp:GridView ID="grdServiceDetails" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdServiceDetails_RowDataBound" OnPreRender="grdServiceDetails_PreRender">
+      <Columns>
+        <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdService" runat="server" Visible="false" Text='<%# Eval("IdServicio") %>' /><asp:HiddenField ID="hdnIdService" runat="server" Value='<%# Eval("IdServicio") %>' /></ItemTemplate></asp:TemplateField>
+        <asp:BoundField DataField="NumeroServicio" />
+        <asp:BoundField DataField="Descripcion" />
+        <asp:BoundField DataField="Cantidad" />
+        <asp:TemplateField><ItemTemplate>
+          <asp:GridView ID="grdInfo" runat="server" AutoGenerateColumns="false" ShowHeader="false" OnRowDataBound="grdInfo_RowDataBound">
+            <Columns>
+              <asp:TemplateField><ItemTemplate><asp:Label ID="lblItem" runat="server" Text='<%# Eval("Item") %>' /> <asp:TextBox ID="txtComments" runat="server" Text='<%# Eval("Observaciones") %>' /></ItemTemplate></asp:TemplateField>
+              <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtQuantity" runat="server" Text='<%# Eval("Cantidad") %>' /></ItemTemplate></asp:TemplateField>
+              <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtUnitaryPrice" runat="server" /></ItemTemplate></asp:TemplateField>
+              <asp:TemplateField><ItemTemplate>
+                <asp:Button ID="btnRelatedBLs" Text="Related BLs" runat="server" OnClientClick="return false;" /><asp:Panel ID="pnlRelatedBLs" runat="server" style="display:none"><asp:GridView ID="grdRelatedBLs" runat="server" /></asp:Panel>
+                <asp:Button ID="btnRelatedImportForms" Text="Related import forms" runat="server" OnClientClick="return false;" /><asp:Panel ID="pnlRelatedImportForms" runat="server" style="display:none"><asp:GridView ID="grdRelatedImportForms" runat="server" /></asp:Panel>
+                <asp:Button ID="btnRelatedExportForms" Text="Related export forms" runat="server" OnClientClick="return false;" /><asp:Panel ID="pnlRelatedExportForms" runat="server" style="display:none"><asp:GridView ID="grdRelatedExportForms" runat="server" /></asp:Panel>
+                <asp:Button ID="btnRelatedInsurances" Text="Related insurances" runat="server" OnClientClick="return false;" /><asp:Panel ID="pnlRelatedInsurances" runat="server" style="display:none"><asp:GridView ID="grdRelatedInsurances" runat="server" /></asp:Panel>
+              </ItemTemplate></asp:TemplateField>
+              <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkSelected" runat="server" Checked="true" /></ItemTemplate></asp:TemplateField>
+            </Columns>
+          </asp:GridView>
+        </ItemTemplate></asp:TemplateField>
+      </Columns>
+    </asp:GridView>
     <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
     <dramwind:Dialog ID="dlgRetention" runat="server" />
     <asp:UpdatePanel ID="updRetentions" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <drop:DropDownListEx ID="ddlRetention" runat="server" />
-    <asp:CompareValidator ID="cvRetention" runat="server" ControlToValidate="txtAmountRetention" Operator="DataTypeCheck" Type="String" />
-    <asp:CustomValidator ID="cuvRepeatedRetention" runat="server" ControlToValidate="ddlRetention" OnServerValidate="cuvRepeatedRetention_ServerValidate" />
+    <asp:CompareValidator ID="cvRetention" runat="server" ValidationGroup="Retention" ControlToValidate="txtAmountRetention" Operator="DataTypeCheck" Type="String" />
+    <asp:CustomValidator ID="cuvRepeatedRetention" runat="server" ValidationGroup="Retention" ControlToValidate="ddlRetention" OnServerValidate="cuvRepeatedRetention_ServerValidate" />
     Amount retention <asp:TextBox ID="txtAmountRetention" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvAmount" runat="server" ControlToValidate="txtAmountRetention" />
-    <asp:CompareValidator ID="cvAmount" runat="server" ControlToValidate="txtAmountRetention" Operator="DataTypeCheck" Type="String" />
-    <asp:Button ID="btnAddRetention" Text="Add retention" runat="server" OnClick="btnAddRetention_Click" />
+    <asp:RequiredFieldValidator ID="rfvAmount" runat="server" ValidationGroup="Retention" ControlToValidate="txtAmountRetention" />
+    <asp:CompareValidator ID="cvAmount" runat="server" ValidationGroup="Retention" ControlToValidate="txtAmountRetention" Operator="DataTypeCheck" Type="String" />
+    <asp:Button ID="btnAddRetention" Text="Add retention" runat="server" ValidationGroup="Retention" OnClick="btnAddRetention_Click" />
     <table id="tblGridDetalle" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdRetentions" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdRetentions_RowDataBound" OnRowEditing="grdRetentions_RowEditing" OnRowCancelingEdit="grdRetentions_RowCancelingEdit" OnRowUpdating="grdRetentions_RowUpdating" OnRowDeleting="grdRetentions_RowDeleting">
       <Columns>
