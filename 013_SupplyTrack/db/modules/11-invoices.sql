@@ -154,9 +154,9 @@ CREATE TABLE IF NOT EXISTS ST_RelServiceInvoiceDetailReceptionPackage (
 -- and cargo releases
 INSERT IGNORE INTO ST_RelCatServiceCatDocument (IdService, IdDocumentType) VALUES
   (1101, 1), (1101, 2), (1101, 3), (1101, 4), (1101, 7), (1101, 8), (1102, 3), (1102, 4), (1102, 5), (1102, 8);
--- Two open service orders (Tipo 'S') of the seeded suppliers, whose services an SCM invoice bills
-INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdProveedor, IdCliente, FechaOrden, Abierta, Activo) VALUES
-  (1101, 1, 'OS-1101', 'S', 9001, 1, '2026-11-10', 1, 1), (1102, 1, 'OS-1102', 'S', 9002, 1, '2026-11-12', 1, 1);
+-- Two open service orders (Tipo 'S') of the seeded suppliers in dollars, whose services an SCM invoice bills
+INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdProveedor, IdCliente, FechaOrden, Abierta, Activo, IdMoneda) VALUES
+  (1101, 1, 'OS-1101', 'S', 9001, 1, '2026-11-10', 1, 1, 1902), (1102, 1, 'OS-1102', 'S', 9002, 1, '2026-11-12', 1, 1, 1902);
 -- The order lines a service line of an invoice bills (FacturaDetalleServicioDAL.InsertFacturaServicioXOrdenServicio,
 -- FacturaDetalleOrdenDetalleDAL.SelectLogisticInvoiceDetailOrderDetail): the line, the order line and the quantity billed
 CREATE TABLE IF NOT EXISTS ST_InvoiceServiceDetailXOrderDetail (
@@ -167,8 +167,8 @@ CREATE TABLE IF NOT EXISTS ST_InvoiceServiceDetailXOrderDetail (
   FechaAplicacion DATETIME NULL
 );
 -- The service orders' lines: a service order line's part has the number of the service it orders (SRV-MAN, SRV-ALM)
-INSERT IGNORE INTO Parte (IdParte, IdCompania, NumeroParteCompania, Tipo, DescParte, Activo) VALUES
-  (1101, 1, 'SRV-MAN', 'P', 'Maniobras de carga y descarga', 1), (1102, 1, 'SRV-ALM', 'P', 'Almacenaje por día', 1);
+INSERT IGNORE INTO Parte (IdParte, IdCompania, NumeroParteCompania, Tipo, DescParte, Activo, IdUMP, IdUMC) VALUES
+  (1101, 1, 'SRV-MAN', 'P', 'Maniobras de carga y descarga', 1, 102, 102), (1102, 1, 'SRV-ALM', 'P', 'Almacenaje por día', 1, 102, 102);
 INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, IdParte, CantidadUMC, PrecioUnitario) VALUES
   (1101, 1101, 10, 1101, 4, 350), (1102, 1101, 20, 1102, 30, 45), (1103, 1102, 10, 1101, 2, 300);
 -- A BL's surcharges (BLSurchargesDAL: SCMInvoiceBLBLL, FacturaCompraBLL.CreateInvoiceFromBL): the service and annex
