@@ -726,8 +726,8 @@ CREATE TABLE IF NOT EXISTS GT_PedimentoUSA (
 );
 INSERT IGNORE INTO GT_PedimentoUSA (IdPedimentoUSA, IdDODA, IdPedimentoType, Value) VALUES
   (10301, 1, 1, 'ENT-26-0001'), (10302, 1, 3, 'PEE-26-0007'),
-  -- DODA 1 went through the gate (the page locks its entries); DODA 402 has not
-  (10311, 402, 1, 'X2026011512'), (10312, 402, 5, '123456789');
+  -- DODA 1 went through the gate (the page locks its entries); DODA 70701 (module 07) has not
+  (10311, 70701, 1, 'X2026011512'), (10312, 70701, 5, '123456789');
 
 -- The kinds of scanned document a company keeps for each class of document (CatDocumentImage: Class is the
 -- Object's class name, e.g. FacturaCompra), read by Pag_UpdatePaymentDate
