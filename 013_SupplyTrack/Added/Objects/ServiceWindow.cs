@@ -7,7 +7,8 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class ServiceWindow
     {
-        public string AdditionalEMails { get; set; }
+        /// <summary>The addresses typed beside the users (none: empty, as ServiceWindowBLL sends to them whatever is typed).</summary>
+        public string AdditionalEMails { get; set; } = string.Empty;
         public DateTime? EndDate { get; set; }
         public DateTime? StartDate { get; set; }
         public int IdCompany { get; set; }
