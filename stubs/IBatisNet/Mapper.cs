@@ -5,10 +5,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.SqlClient;
-using System.Linq;
-using System.Reflection;
-using System.Text.RegularExpressions;
 using System.Threading;
 using IBatisNet.Common;
 using IBatisNet.Common.Utilities;
@@ -274,7 +270,7 @@ namespace IBatisNet.DataMapper
             catch (DataMapperException) { throw; }
             catch (MySqlException ex) when (ex.ErrorCode == MySqlErrorCode.DuplicateKeyEntry)
             {
-                throw DuplicateEntry(ex);
+                throw Microsoft.ApplicationBlocks.Data.SqlErrors.ToSqlException(ex); // as SQL Server's, with its key's number
             }
             catch (Exception ex)
             {
@@ -284,25 +280,6 @@ namespace IBatisNet.DataMapper
             {
                 if (local) session.CloseConnection();
             }
-        }
-
-        /// <summary>A duplicate entry (MariaDB's 1062, "Duplicate entry 'x' for key 'NAME'") reaches the callers as IBatisNet
-        /// hands on SQL Server's: the SqlException SqlClient gives, with the number of its key: 2601 for a unique index
-        /// (named IX_ or UX_), 2627 for a primary key or unique constraint (PRIMARY, UQ_ or any other name).</summary>
-        private static Exception DuplicateEntry(MySqlException ex)
-        {
-            const BindingFlags any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
-            int number = Regex.IsMatch(ex.Message, @"for key '(?:[^']*\.)?[IU]X_", RegexOptions.IgnoreCase) ? 2601 : 2627;
-            var given = new object[] { number, (byte)1, (byte)14, "", ex.Message, "", 0 };
-            var ctor = typeof(SqlError).GetConstructors(any).FirstOrDefault(c => c.GetParameters().Length > 7
-                && c.GetParameters().Take(7).Select(p => p.ParameterType).SequenceEqual(given.Select(v => v.GetType())));
-            var add = typeof(SqlErrorCollection).GetMethod("Add", any);
-            var create = typeof(SqlException).GetMethod("CreateException", any, null, new[] { typeof(SqlErrorCollection), typeof(string) }, null);
-            if (ctor == null || add == null || create == null) return ex;
-            var error = ctor.Invoke(given.Concat(ctor.GetParameters().Skip(7).Select(p => p.ParameterType.IsValueType ? Activator.CreateInstance(p.ParameterType) : null)).ToArray());
-            var errors = (SqlErrorCollection)Activator.CreateInstance(typeof(SqlErrorCollection), true);
-            add.Invoke(errors, new[] { error });
-            return (Exception)create.Invoke(null, new object[] { errors, "" });
         }
     }
 
