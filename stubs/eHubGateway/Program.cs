@@ -89,12 +89,30 @@ namespace TalmeRo.eHub.Gateway
             if (!File.Exists(name + ".cer") || !File.Exists(name + ".pvk"))
             {
                 Directory.CreateDirectory(folder);
-                OpenSsl("req -x509 -newkey rsa:2048 -nodes -days 365 -subj /CN=127.0.0.1 -addext subjectAltName=IP:127.0.0.1 -keyout \"{0}.key\" -out \"{0}.pem\"", name);
-                OpenSsl("x509 -in \"{0}.pem\" -outform DER -out \"{0}.cer\"", name);
-                OpenSsl("rsa -in \"{0}.key\" -outform PVK -pvk-none -out \"{0}.pvk\"", name);
+                do
+                {
+                    OpenSsl("req -x509 -newkey rsa:2048 -nodes -days 365 -subj /CN=127.0.0.1 -addext subjectAltName=IP:127.0.0.1 -keyout \"{0}.key\" -out \"{0}.pem\"", name);
+                    OpenSsl("x509 -in \"{0}.pem\" -outform DER -out \"{0}.cer\"", name);
+                    OpenSsl("rsa -in \"{0}.key\" -outform PVK -pvk-none -out \"{0}.pvk\"", name);
+                } while (!TlsTakesKey(name + ".pvk"));
                 File.Delete(name + ".key");
             }
             return name + ".pem";
+        }
+
+        // Mono hands the .pvk's key on to its TLS with each number at the width the file gives it; a number whose first
+        // byte is zero and second under 0x80 is refused there, and every handshake on the port is closed (about one key
+        // in fifty). Such a key is made again.
+        private static bool TlsTakesKey(string pvk)
+        {
+            var blob = File.ReadAllBytes(pvk);
+            int bytes = BitConverter.ToInt32(blob, 36) / 8, at = 44 + bytes; // PVK header, BLOBHEADER, RSAPUBKEY, modulus
+            foreach (var width in new[] { bytes / 2, bytes / 2, bytes / 2, bytes / 2, bytes / 2, bytes }) // P, Q, DP, DQ, IQ, D
+            {
+                at += width;
+                if (blob[at - 1] == 0 && blob[at - 2] < 0x80) return false; // little-endian: the last byte is the first
+            }
+            return true;
         }
 
         private static void OpenSsl(string arguments, string name)
