@@ -12,7 +12,7 @@
     <asp:Button ID="btnSearchPage" Text="Search page" runat="server" OnClick="BtnSearchPage_Click" CausesValidation="false" />
     <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="BtnClearFields_Click" CausesValidation="false" />
     </ContentTemplate></asp:UpdatePanel>
-    <asp:UpdatePanel ID="UdpErrors" runat="server" UpdateMode="Conditional"><ContentTemplate>
+    <asp:UpdatePanel ID="UdpErrors" runat="server" UpdateMode="Always"><ContentTemplate>
     <asp:Label ID="lblError" runat="server" />
     </ContentTemplate></asp:UpdatePanel>
     <asp:UpdatePanel ID="UpdControls" runat="server" UpdateMode="Conditional"><ContentTemplate>
