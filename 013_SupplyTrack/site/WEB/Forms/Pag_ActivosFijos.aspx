@@ -19,6 +19,17 @@
     Search serial number tag number <asp:TextBox ID="txtSearchSerialNumberTagNumber" runat="server" />
     <asp:HiddenField ID="hdfIdFacturaAutoComplete" runat="server" />
     <asp:HiddenField ID="hdfIdSerialNumberAutoComplete" runat="server" />
+    <script type="text/javascript">
+    $('#<%= txtSearchInvoicesAutoComplete.ClientID %>').autocomplete({
+        source: function (request, response) {
+            $.ajax({ url: '<%= URLWSFacturasActivosFijos %>', type: 'POST', contentType: 'application/json; charset=utf-8', dataType: 'json',
+                data: JSON.stringify({ value: request.term }),
+                success: function (data) { response($.map(data.d, function (item) { return { label: item.Value, value: item.Value, id: item.ID }; })); }
+            });
+        },
+        select: function (event, ui) { $('#<%= hdfIdFacturaAutoComplete.ClientID %>').val(ui.item.id); }
+    });
+    </script>
     <asp:Button ID="btnSelectInvoice" Text="Select invoice" runat="server" OnClick="btnSelectInvoice_OnClick" />
     <asp:Button ID="btnSelectSerialTagNumber" Text="Select serial tag number" runat="server" OnClick="btnSelectSerialTagNumber_OnClick" />
     <asp:Label ID="lblFactura" runat="server" />
@@ -29,7 +40,7 @@
     <table id="tblInvoiceDetailsTitle" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblInvoiceDetailsTitle" runat="server" />
     <table id="tblInvoiceDetails" runat="server"><tr><td></td></tr></table>
-    Invoice details <asp:DropDownList ID="ddlInvoiceDetails" runat="server" OnSelectedIndexChanged="ddlInvoiceDetails_OnSelectedIndexChanged" />
+    Invoice details <asp:DropDownList ID="ddlInvoiceDetails" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlInvoiceDetails_OnSelectedIndexChanged" />
     <table id="tblLabels" runat="server"><tr><td></td></tr></table>
     <table id="tblPedimento" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblModel" runat="server" />
@@ -76,7 +87,7 @@
     <asp:Button ID="btnUploadImage" Text="Upload image" runat="server" OnClick="btnUploadImage_OnClick" />
     <asp:Label ID="lblMessageImage" runat="server" />
     <table id="tblImages" runat="server"><tr><td></td></tr></table>
-    <asp:DataList ID="dtlImages" runat="server" />
+    <asp:DataList ID="dtlImages" runat="server" EnableViewState="false"><ItemTemplate><asp:Image ID="imgImage" runat="server" ImageUrl='<%# Eval("ImagenURL") %>' /></ItemTemplate></asp:DataList>
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
     <dramwind:Dialog ID="dlgConfirmDelete" runat="server" />

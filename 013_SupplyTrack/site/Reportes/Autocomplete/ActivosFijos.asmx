@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" Class="SupplyTrack.Reportes.Autocomplete.ActivosFijos" %>
