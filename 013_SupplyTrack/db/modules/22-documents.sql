@@ -209,7 +209,7 @@ END //
 -- print may blank) and its lines; the two below give them to the procedures that follow
 CREATE OR REPLACE PROCEDURE ST_FacturaImpresionEncabezado(IN idFactura INT, IN culture VARCHAR(10))
 BEGIN
-  SELECT f.IdFactura, f.NumeroFactura, f.Serie, DATE_FORMAT(f.FechaFactura, '%d/%m/%Y') AS FechaFactura, f.Compra,
+  SELECT f.IdFactura, f.NumeroFactura, f.Serie, DATE_FORMAT(f.FechaFactura, IF(culture LIKE 'en%', '%m/%d/%Y', '%d/%m/%Y')) AS FechaFactura, f.Compra,
     m.CodigoISO3 AS Moneda, COALESCE(i.Name, gi.Nombre) AS Incoterm, f.TipoCambio, f.ValorMateriales, f.ValorServicios, f.Subtotal,
     f.Impuestos, f.Fletes, f.Total, f.ValorDolar, f.Observaciones, f.EDocument AS COVE,
     c.RazonSocial AS Compania, c.RFC AS CompaniaRFC, c.Dir1 AS CompaniaDireccion,
@@ -689,15 +689,15 @@ END //
 DELIMITER ;
 
 -- Pag_GenerateRKDocumentsForHistoricOperations: the paid pedimentos (GT_Prepedimento) and the invoices whose record keeping
--- files are still to be generated: those with no active attached file of that kind (ST_AttachedFile, PED by the
--- attachment type's key; INV by the attachment type's id)
+-- files are still to be generated: those with no active attached file of that kind (ST_AttachedFile, GALDARIO as the page
+-- attaches them, by the attachment type's key; INV by the attachment type's id)
 DELIMITER //
 CREATE OR REPLACE PROCEDURE ST_PedimentosSinArchivoRK(IN TypeKey VARCHAR(50))
 BEGIN
   SELECT p.IdPrepedimento, p.NumeroPedimento, p.FechaPago FROM GT_Prepedimento p
   WHERE p.FechaPago <= NOW()
     AND (TypeKey IS NULL OR NOT EXISTS (SELECT 1 FROM ST_AttachedFile a JOIN ST_AttachmentType t ON t.IdAttachmentType = a.IdAttachmentType
-                     WHERE a.DocumentType = 'PED' AND a.DocumentID = p.IdPrepedimento AND a.Active = 1 AND t.TypeKey = TypeKey))
+                     WHERE a.DocumentType = 'GALDARIO' AND a.DocumentID = p.IdPrepedimento AND a.Active = 1 AND t.TypeKey = TypeKey))
   ORDER BY p.IdPrepedimento;
 END //
 -- Step 0: every kind (0 the paid pedimentos, 1 complete pedimento, 2 simplified pedimento, 3 consolidated notice, 4 list
@@ -707,7 +707,7 @@ CREATE OR REPLACE PROCEDURE ST_GetDocumentsRKForHistoricOperations(IN Step INT)
 BEGIN
   DECLARE i INT DEFAULT CASE WHEN COALESCE(Step, 0) = 0 THEN 0 ELSE Step END;
   WHILE i <= CASE WHEN COALESCE(Step, 0) = 0 THEN 10 ELSE Step END DO
-    CALL ST_PedimentosSinArchivoRK(ELT(i + 1, NULL, 'PedimentoCompleto', 'PedimentoSimplificado', 'AvisoConsolidado', 'ListaDocumentos',
+    CALL ST_PedimentosSinArchivoRK(ELT(i + 1, NULL, 'ImportExportForm', 'ImportExportFormSimplified', 'AvisoConsolidado', 'ListaDocumentos',
       'DODA', 'HojaCalculo', 'ManifestacionValor', 'AcuseDigitalizacion', 'XMLSolicitudDODA', 'XMLRespuestaDODA'));
     SET i = i + 1;
   END WHILE;
@@ -718,6 +718,61 @@ BEGIN
   WHERE f.Activo = 1 AND f.IndicadorEstado = 'C'
     AND NOT EXISTS (SELECT 1 FROM ST_AttachedFile a WHERE a.DocumentType = 'INV' AND a.DocumentID = f.IdFactura AND a.IdAttachmentType = tipo AND a.Active = 1)
   ORDER BY f.IdFactura;
+END //
+DELIMITER ;
+
+-- The pedimento files it generates and attaches (AttachFiles by key: the complete and the simplified pedimento)
+INSERT IGNORE INTO ST_AttachmentType (IdAttachmentType, TypeKey, DisplayName, DisplayNameEn, MaximumCount) VALUES
+  (22901, 'ImportExportForm', 'Pedimento completo', 'Complete pedimento', 0),
+  (22902, 'ImportExportFormSimplified', 'Pedimento simplificado', 'Simplified pedimento', 0);
+-- Report 74 (Recursos/xmlReportes.xml: the complete pedimento in the customs broker's format, Reportes.LoadReport for
+-- AttachedFileBLL.GetPedimentoComplete and ImpresionDocumentos PAA): the 22 data sets of its layout in the order
+-- clsPrepedimento.ST_GetPedimentoAgenteAduanal names them: the pedimento (Encabezado, with the barcode texts whose URLs the
+-- page fills in), its contributions (CuadroLiquidacion, totals), the suppliers and invoices (with their COVE), carriers,
+-- seals and guides of its remittances, its lines (Partidas); the others, which the seeded pedimentos do not hold, no rows
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ST_GetPedimentoFormatoAgenteAduanal(IN IdPrepedimento INT)
+BEGIN
+  SELECT p.IdPrepedimento, p.NumeroPedimento, p.Patente, p.ClaveAduana AS Aduana, c.Clave, IF(p.TipoOperacion = 1, 'IMP', 'EXP') AS TipoOperacion,
+         p.Referencia, p.FechaPago, p.FechaPresentacion, p.FechaEntrada, p.TipoCambio, p.ValorDolares, p.ValorAduana, p.ValorComercial,
+         p.Fletes, p.Seguros, p.Embalajes, p.OtrosIncrementables, p.PesoBruto, p.Bultos, p.MarcasBultos, p.Observaciones,
+         p.ElectronicAcknowledge AS AcuseElectronico, e.RazonSocial AS Importador, e.RFC, e.Dir1 AS Domicilio,
+         CAST(CONCAT_WS(' ', p.Patente, p.NumeroPedimento, p.ClaveAduana) AS CHAR(500)) AS BarCODE, CAST('' AS CHAR(1000)) AS BarCODEURL,
+         CAST(p.NumeroPedimento AS CHAR(500)) AS BarCodeLineaCaptura, CAST('' AS CHAR(1000)) AS BarCodeLineaCapturaURL,
+         CAST(CONCAT_WS('|', p.Patente, p.NumeroPedimento, p.ClaveAduana) AS CHAR(1000)) AS UrlQRPedimento
+  FROM GT_Prepedimento p LEFT JOIN GT_ClavesPedimento c ON c.IdClave = p.IdClavePedimento LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = p.IdCompany
+  WHERE p.IdPrepedimento = IdPrepedimento;
+  SELECT q.Clave AS Concepto, CAST(NULL AS DECIMAL(18,6)) AS Tasa FROM GT_ContribucionesXPedimentoSAAIM3 x JOIN GT_Cuotas q ON q.IdCuota = x.IdCuota
+  WHERE x.IdPrepedimento = IdPrepedimento GROUP BY q.Clave;
+  SELECT CAST(NULL AS CHAR(10)) AS Concepto, CAST(NULL AS DECIMAL(18,6)) AS Tasa FROM DUAL WHERE 1 = 0;
+  SELECT q.Clave AS Concepto, x.IdFormaPago AS FormaPago, SUM(x.Importe) AS Importe
+  FROM GT_ContribucionesXPedimentoSAAIM3 x JOIN GT_Cuotas q ON q.IdCuota = x.IdCuota
+  WHERE x.IdPrepedimento = IdPrepedimento GROUP BY q.Clave, x.IdFormaPago;
+  SELECT SUM(CASE WHEN COALESCE(x.IdFormaPago, 0) = 0 THEN x.Importe ELSE 0 END) AS Efectivo,
+         SUM(CASE WHEN COALESCE(x.IdFormaPago, 0) <> 0 THEN x.Importe ELSE 0 END) AS Otros, SUM(x.Importe) AS Total
+  FROM GT_ContribucionesXPedimentoSAAIM3 x WHERE x.IdPrepedimento = IdPrepedimento;
+  SELECT DISTINCT e.RazonSocial AS Proveedor, e.RFC, e.Dir1 AS Domicilio
+  FROM GT_DetallePrepedimento d JOIN Factura f ON f.NumeroFactura = d.NumeroFactura JOIN GT_ENTIDADES e ON e.IdEntidad = f.IdProveedor
+  WHERE d.IdPrepedimento = IdPrepedimento;
+  SELECT DISTINCT f.NumeroFactura, f.FechaFactura, CAST(f.EDocument AS CHAR(100)) AS NumeroCodigo
+  FROM GT_DetallePrepedimento d JOIN Factura f ON f.NumeroFactura = d.NumeroFactura WHERE d.IdPrepedimento = IdPrepedimento;
+  SELECT CAST(NULL AS CHAR(250)) AS Destinatario FROM DUAL WHERE 1 = 0;
+  SELECT DISTINCT r.IdentificadorTransporte AS Transporte FROM GT_Remesa r WHERE r.IdPrepedimento = IdPrepedimento AND r.IdentificadorTransporte IS NOT NULL;
+  SELECT DISTINCT r.Seals AS Candado FROM GT_Remesa r WHERE r.IdPrepedimento = IdPrepedimento AND r.Seals IS NOT NULL;
+  SELECT DISTINCT r.Number AS Guia FROM GT_Remesa r WHERE r.IdPrepedimento = IdPrepedimento AND r.Number IS NOT NULL;
+  SELECT CAST(NULL AS CHAR(50)) AS Contenedor FROM DUAL WHERE 1 = 0;
+  SELECT CAST(NULL AS CHAR(10)) AS Identificador FROM DUAL WHERE 1 = 0;
+  SELECT CAST(NULL AS CHAR(50)) AS Cuenta FROM DUAL WHERE 1 = 0;
+  SELECT CAST(NULL AS CHAR(50)) AS Descargo FROM DUAL WHERE 1 = 0;
+  SELECT CAST(NULL AS CHAR(50)) AS Compensacion FROM DUAL WHERE 1 = 0;
+  SELECT CAST(NULL AS CHAR(50)) AS DocumentoPago FROM DUAL WHERE 1 = 0;
+  SELECT d.NumeroPartida, d.Fraccion, d.Descripcion, d.Cantidad, d.CantidadUMT, d.PrecioUnitario, d.ValorDolares, d.ValorAduana,
+         d.ValorComercial, d.NumeroFactura
+  FROM GT_DetallePrepedimento d WHERE d.IdPrepedimento = IdPrepedimento ORDER BY d.NumeroPartida;
+  SELECT CAST(NULL AS CHAR(10)) AS Identificador FROM DUAL WHERE 1 = 0;
+  SELECT CAST(NULL AS CHAR(10)) AS Contribucion FROM DUAL WHERE 1 = 0;
+  SELECT CAST(NULL AS CHAR(30)) AS Rectificacion FROM DUAL WHERE 1 = 0;
+  SELECT CAST(NULL AS CHAR(50)) AS Permiso FROM DUAL WHERE 1 = 0;
 END //
 DELIMITER ;
 
