@@ -2521,3 +2521,14 @@ INSERT IGNORE INTO ST_PackingList (IdPackingList, IdCompany, IdTransportDocument
   (24001, 1, 24001, 'PL-24001', 10312, 'CAJA-53-240', 1);
 INSERT IGNORE INTO ST_PackingListDetail (IdPackingListDetail, IdPackingList, IdDetalleFactura, IdPart, Quantity, QtyWhitoutPackage) VALUES
   (24001, 24001, 24001, 902, 400, 400);
+-- The other transport documents a partner's Update sends notice of, BL-9002 and BL-54301, hold what the notice reads as
+-- BL-24001 does: their parties carry their contact user (the notice reads its name, mail and phone): BL-9002's shipper
+-- Plásticos Industriales (9002), BL-54301's receiver, the US customer CL12301, and their carrier TRANS001 (9003), whose
+-- contact is the traffic user mperez; BL-9002 its arrival and, on its first trailer PL-9002, the line of the supplier's
+-- invoice FAC-9002 to the company's Planta Monterrey
+UPDATE GT_ENTIDADES SET Contacto = 'admin' WHERE IdEntidad IN (9002, 12301) AND Contacto IS NULL;
+UPDATE GT_ENTIDADES SET Contacto = 'mperez' WHERE IdEntidad = 9003 AND Contacto IS NULL;
+UPDATE ST_DocumentoTransporte SET FechaETA = '2026-02-12 09:00:00' WHERE IdDocumentoTransporte = 9002 AND FechaETA IS NULL;
+UPDATE Factura SET IdUbicacion = 1 WHERE IdFactura = 9002 AND IdUbicacion IS NULL;
+INSERT IGNORE INTO ST_PackingListDetail (IdPackingListDetail, IdPackingList, IdDetalleFactura, IdPart, Quantity, QtyWhitoutPackage) VALUES
+  (24002, 9002, 9002, NULL, 40, 40);
