@@ -102,7 +102,7 @@ BEGIN
          p.TipoOperacion AS IDTIPOOPERACION,
          CASE p.TipoOperacion WHEN 1 THEN IF(culture LIKE 'en%', 'Import', 'Importación') ELSE IF(culture LIKE 'en%', 'Export', 'Exportación') END AS OPERACION,
          eo.RazonSocial AS ENTIDADOPERACION, ed.RazonSocial AS ENTIDADDESPACHO,
-         DATE_FORMAT(p.FechaPago, '%d/%m/%Y') AS FECHAPAGO, DATE_FORMAT(p.FechaPresentacion, '%d/%m/%Y') AS FECHAPRESENTACION,
+         DATE_FORMAT(p.FechaPago, IF(culture LIKE 'en%', '%m/%d/%Y', '%d/%m/%Y')) AS FECHAPAGO, DATE_FORMAT(p.FechaPresentacion, IF(culture LIKE 'en%', '%m/%d/%Y', '%d/%m/%Y')) AS FECHAPRESENTACION,
          cp.Clave AS CLAVEPEDIMENTO, p.ClaveAduana AS ADUANA, r.Codigo AS REGIMEN, NULL AS IDCUENTAGASTOS, 1 AS TRANSFERENCIA
   FROM GT_Prepedimento p
     JOIN GT_ENTIDADES eo ON eo.IdEntidad = p.IdCompany
@@ -158,7 +158,7 @@ BEGIN
            WHERE d.IdPrepedimento = p.IdPrepedimento AND d.NumeroFactura LIKE CONCAT('%', NumeroFactura, '%')));
   SELECT t.NumeroPedimento AS "Pedimento", t.Referencia AS "Referencia",
          IF(t.TipoOperacion = 1, 'IMP', 'EXP') AS "Operación", t.Clave AS "Clave", t.ClaveAduana AS "Aduana",
-         t.Patente AS "Patente", DATE_FORMAT(t.FechaPago, '%d/%m/%Y') AS "Fecha de pago", ed.RazonSocial AS "Entidad de despacho",
+         t.Patente AS "Patente", DATE_FORMAT(t.FechaPago, IF(Cultura LIKE 'en%', '%m/%d/%Y', '%d/%m/%Y')) AS "Fecha de pago", ed.RazonSocial AS "Entidad de despacho",
          (SELECT SUM(d.ValorDolares) FROM GT_DetallePrepedimento d WHERE d.IdPrepedimento = t.IdPrepedimento) AS "Valor USD",
          (SELECT SUM(d.ValorComercial) FROM GT_DetallePrepedimento d WHERE d.IdPrepedimento = t.IdPrepedimento) AS "Valor Comercial",
          (SELECT SUM(d.ValorAduana) FROM GT_DetallePrepedimento d WHERE d.IdPrepedimento = t.IdPrepedimento) AS "Valor Aduana"
@@ -183,8 +183,8 @@ CREATE OR REPLACE PROCEDURE ST_GetPedimentosEliminados(IN IdCompany INT, IN Tipo
 BEGIN
   SELECT p.NumeroPedimento AS "Pedimento", p.Referencia AS "Referencia", IF(p.TipoOperacion = 1, 'IMP', 'EXP') AS "Operación",
          cp.Clave AS "Clave", p.ClaveAduana AS "Aduana", p.Patente AS "Patente",
-         DATE_FORMAT(p.FechaPresentacion, '%d/%m/%Y') AS "Fecha de presentación",
-         DATE_FORMAT(p.FechaEliminacion, '%d/%m/%Y') AS "Fecha de eliminación", p.UsuarioEliminacion AS "Usuario",
+         DATE_FORMAT(p.FechaPresentacion, IF(Culture LIKE 'en%', '%m/%d/%Y', '%d/%m/%Y')) AS "Fecha de presentación",
+         DATE_FORMAT(p.FechaEliminacion, IF(Culture LIKE 'en%', '%m/%d/%Y', '%d/%m/%Y')) AS "Fecha de eliminación", p.UsuarioEliminacion AS "Usuario",
          p.MotivoEliminacion AS "Motivo"
   FROM GT_Prepedimento p LEFT JOIN GT_ClavesPedimento cp ON cp.IdClave = p.IdClavePedimento
   WHERE p.Activo = 0 AND (IdCompany IS NULL OR p.IdCompany = IdCompany)
@@ -299,7 +299,7 @@ END //
 CREATE OR REPLACE PROCEDURE GT_CalcularVencimientoPedimento(IN fechaPago VARCHAR(8), IN idClavePedimento VARCHAR(20), IN culture VARCHAR(10), IN IdCompany INT)
 BEGIN
   SELECT DATE_FORMAT(CASE WHEN c.PeriodoTemporalidad = 'M' THEN STR_TO_DATE(fechaPago, '%Y%m%d') + INTERVAL c.CantidadTemporalidad MONTH
-                          ELSE STR_TO_DATE(fechaPago, '%Y%m%d') + INTERVAL c.CantidadTemporalidad DAY END, '%d/%m/%Y') AS FechaVencimiento,
+                          ELSE STR_TO_DATE(fechaPago, '%Y%m%d') + INTERVAL c.CantidadTemporalidad DAY END, IF(culture LIKE 'en%', '%m/%d/%Y', '%d/%m/%Y')) AS FechaVencimiento,
          c.CantidadTemporalidad, c.PeriodoTemporalidad
   FROM GT_ClavesPedimento c WHERE c.IdClave = idClavePedimento;
 END //
@@ -452,7 +452,7 @@ CREATE OR REPLACE PROCEDURE ST_ReporteRemesas(IN IdCompany INT, IN OperationType
   IN IdEntity INT, IN Culture VARCHAR(10), IN SetUp TINYINT, IN Pedimento VARCHAR(30))
 BEGIN
   SELECT p.NumeroPedimento AS "Pedimento", p.Patente AS "Patente", p.ClaveAduana AS "Aduana", r.Number AS "Remesa",
-         DATE_FORMAT(r.FechaRemesa, '%d/%m/%Y %H:%i') AS "Fecha de remesa",
+         DATE_FORMAT(r.FechaRemesa, IF(Culture LIKE 'en%', '%m/%d/%Y %H:%i', '%d/%m/%Y %H:%i')) AS "Fecha de remesa",
          (SELECT GROUP_CONCAT(f.NumeroFactura SEPARATOR ', ') FROM (SELECT DISTINCT IdRemesa, IdInvoice AS IdFactura FROM GT_RemesaDetail) rf JOIN Factura f ON f.IdFactura = rf.IdFactura
           WHERE rf.IdRemesa = r.IdRemesa) AS "Facturas",
          r.EDocument AS "COVE", r.Seals AS "Sellos", r.IdentificadorTransporte AS "Transporte", r.PesoBruto AS "Peso bruto",
@@ -691,7 +691,7 @@ BEGIN
       AND (PaymentDate IS NULL OR p.FechaPago >= PaymentDate)
       AND (ToPaymentDate IS NULL OR p.FechaPago < DATE_ADD(ToPaymentDate, INTERVAL 1 DAY));
   SELECT NumeroPedimento AS "Pedimento", Referencia AS "Referencia", ClavePedimento AS "Clave", ClaveAduana AS "Aduana",
-         DATE_FORMAT(FechaPago, '%d/%m/%Y') AS "Fecha de pago", Operacion AS "Operación", Concepto AS "Contribución",
+         DATE_FORMAT(FechaPago, IF(Culture LIKE 'en%', '%m/%d/%Y', '%d/%m/%Y')) AS "Fecha de pago", Operacion AS "Operación", Concepto AS "Contribución",
          FormaPago AS "Forma de pago", Importe AS "Importe"
   FROM tmpContrib ORDER BY FechaPago, NumeroPedimento, Concepto;
   SELECT FormaPago AS PaymentType, SUM(Importe) AS Amount FROM tmpContrib GROUP BY FormaPago;

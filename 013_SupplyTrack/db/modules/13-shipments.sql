@@ -180,7 +180,7 @@ CREATE OR REPLACE PROCEDURE ST_SearchTrafico(IN TrackingNumber TEXT, IN IdCompan
   IN CarrierName TEXT, IN Culture TEXT)
 BEGIN
   SELECT s.IdShipmentTrafico, s.TrackingNumber, s.OperationType, s.Inbound, s.Status, s.ReceivedBy,
-         DATE_FORMAT(s.CreatedDate, '%d/%m/%Y') AS CreatedDate
+         DATE_FORMAT(s.CreatedDate, IF(Culture LIKE 'en%', '%m/%d/%Y', '%d/%m/%Y')) AS CreatedDate
   FROM ST_ShipmentTrafico s
   WHERE s.IdCompany = IdCompany
     AND (TrackingNumber IS NULL OR s.TrackingNumber LIKE CONCAT('%', TrackingNumber, '%'))

@@ -1121,8 +1121,8 @@ BEGIN
           AND u.Tipo = 'E') AS IdEmbarcador,
          (SELECT GROUP_CONCAT(e.RazonSocial) FROM ST_UbicacionesXDocumentoTransporte u JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad
           WHERE u.IdDocumentoTransporte = d.IdDocumentoTransporte AND u.Tipo = 'E') AS Embarcador, NULL AS Operacion,
-         DATE_FORMAT(d.FechaSalida, '%d/%m/%Y') AS FechaSalida, t.RazonSocial AS Transportista, t.RazonSocial AS ProveedorTransporte,
-         t.NumeroEntidad AS Carrier, o.Name AS Origen, ds.Name AS Destino, DATE_FORMAT(d.FechaETA, '%d/%m/%Y %H:%i') AS FechaETA,
+         DATE_FORMAT(d.FechaSalida, IF(culture LIKE 'en%', '%m/%d/%Y', '%d/%m/%Y')) AS FechaSalida, t.RazonSocial AS Transportista, t.RazonSocial AS ProveedorTransporte,
+         t.NumeroEntidad AS Carrier, o.Name AS Origen, ds.Name AS Destino, DATE_FORMAT(d.FechaETA, IF(culture LIKE 'en%', '%m/%d/%Y %H:%i', '%d/%m/%Y %H:%i')) AS FechaETA,
          NULL AS FechaRTA, l.NumeroUbicacion AS UbicacionDestino, l.NumeroUbicacion AS UbicacionFinal,
          (SELECT GROUP_CONCAT(e.RazonSocial) FROM ST_UbicacionesXDocumentoTransporte u JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad
           WHERE u.IdDocumentoTransporte = d.IdDocumentoTransporte AND u.Tipo = 'R') AS Receptor,

@@ -239,8 +239,8 @@ CREATE OR REPLACE PROCEDURE GT_ConsultarIdentificadores(IN idPais INT, IN clave 
   IN descripcion VARCHAR(250), IN description VARCHAR(250), IN activo TINYINT, IN culture VARCHAR(10))
 BEGIN
   SELECT i.IdIdentificador, i.IdPais, p.Nombre AS Pais, i.Clave, i.Tipo, i.Descripcion, i.Description, i.Nivel,
-         i.Complemento, i.ComplementoEn, DATE_FORMAT(i.FechaInicial, '%d/%m/%Y') AS FechaInicial,
-         DATE_FORMAT(i.FechaFinal, '%d/%m/%Y') AS FechaFinal, i.Fundamento, i.FundamentoEn,
+         i.Complemento, i.ComplementoEn, DATE_FORMAT(i.FechaInicial, IF(culture LIKE 'en%', '%m/%d/%Y', '%d/%m/%Y')) AS FechaInicial,
+         DATE_FORMAT(i.FechaFinal, IF(culture LIKE 'en%', '%m/%d/%Y', '%d/%m/%Y')) AS FechaFinal, i.Fundamento, i.FundamentoEn,
          CASE WHEN i.Activo = 1 THEN 'True' ELSE 'False' END AS Activo,
          CONCAT(i.Clave, ' - ', CASE WHEN culture LIKE 'en%' THEN COALESCE(i.Description, i.Descripcion) ELSE i.Descripcion END) AS Identificador
   FROM GT_Identificadores i LEFT JOIN GT_CATALOGOS p ON p.IdCatalogo = i.IdPais

@@ -240,10 +240,10 @@ BEGIN
     ex.RazonSocial AS Exportador, CASE WHEN Culture LIKE 'en%' THEN COALESCE(po.Name, po.Nombre) ELSE po.Nombre END AS PaisOperacion,
     im.RazonSocial AS Importador, CASE WHEN Culture LIKE 'en%' THEN COALESCE(pi.Name, pi.Nombre) ELSE pi.Nombre END AS PaisImportacion,
     CASE WHEN Culture LIKE 'en%' THEN COALESCE(t.Name, t.Nombre) ELSE t.Nombre END AS Tratado,
-    DATE_FORMAT(c.FechaIni, '%d/%m/%Y') AS FechaIni, DATE_FORMAT(c.FechaFin, '%d/%m/%Y') AS FechaFin,
+    DATE_FORMAT(c.FechaIni, IF(Culture LIKE 'en%', '%m/%d/%Y', '%d/%m/%Y')) AS FechaIni, DATE_FORMAT(c.FechaFin, IF(Culture LIKE 'en%', '%m/%d/%Y', '%d/%m/%Y')) AS FechaFin,
     c.IdPaisOperacion, c.IdPaisImportacion, Culture AS culture, c.IdExportador, c.IdImportador,
     CASE WHEN c.IsCertificate = 1 THEN 'True' ELSE 'False' END AS IsCertificate, c.IdTratado, c.RepresLegal, c.RepresEmpresa,
-    c.RepresCargo, c.RepresTelefono, c.RepresFax, DATE_FORMAT(c.FechaFirma, '%d/%m/%Y') AS FechaFirma, c.NumHojas,
+    c.RepresCargo, c.RepresTelefono, c.RepresFax, DATE_FORMAT(c.FechaFirma, IF(Culture LIKE 'en%', '%m/%d/%Y', '%d/%m/%Y')) AS FechaFirma, c.NumHojas,
     c.LoginSignature, CASE WHEN c.Activo = 1 THEN 'True' ELSE 'False' END AS Activo, c.Observaciones
   FROM ST_CertificadoOrigen c
     LEFT JOIN GT_ENTIDADES ex ON ex.IdEntidad = c.IdExportador
@@ -376,10 +376,10 @@ BEGIN
   SELECT CASE WHEN c.IsCertificate = 1 THEN 'CertificadoOrigen.rpt' ELSE 'AffidavitOrigen.rpt' END AS Reporte,
     CASE WHEN culture LIKE 'en%' THEN COALESCE(t.Name, t.Nombre) ELSE t.Nombre END AS Tratado
   FROM ST_CertificadoOrigen c LEFT JOIN GT_CATALOGOS t ON t.IdCatalogo = c.IdTratado WHERE c.IdCertificadoOrigen = idCertificadoOrigen;
-  SELECT c.IdCertificadoOrigen, c.Referencia, c.TipoCertificado, DATE_FORMAT(c.FechaIni, '%d/%m/%Y') AS FechaIni,
-    DATE_FORMAT(c.FechaFin, '%d/%m/%Y') AS FechaFin, ex.RazonSocial AS Exportador, ex.RFC AS ExportadorRFC,
+  SELECT c.IdCertificadoOrigen, c.Referencia, c.TipoCertificado, DATE_FORMAT(c.FechaIni, IF(culture LIKE 'en%', '%m/%d/%Y', '%d/%m/%Y')) AS FechaIni,
+    DATE_FORMAT(c.FechaFin, IF(culture LIKE 'en%', '%m/%d/%Y', '%d/%m/%Y')) AS FechaFin, ex.RazonSocial AS Exportador, ex.RFC AS ExportadorRFC,
     CASE WHEN importadorConfidencial = 1 AND c.IdImportador IS NULL THEN NULL ELSE im.RazonSocial END AS Importador,
-    c.RepresLegal, c.RepresEmpresa, c.RepresCargo, c.RepresTelefono, c.RepresFax, DATE_FORMAT(c.FechaFirma, '%d/%m/%Y') AS FechaFirma,
+    c.RepresLegal, c.RepresEmpresa, c.RepresCargo, c.RepresTelefono, c.RepresFax, DATE_FORMAT(c.FechaFirma, IF(culture LIKE 'en%', '%m/%d/%Y', '%d/%m/%Y')) AS FechaFirma,
     c.Observaciones, s.Image AS sign, CASE WHEN c.LoginSignature IS NULL THEN 'False' ELSE 'True' END AS authorized,
     (SELECT COUNT(*) FROM ST_ProductoresXCertificadoOrigen p WHERE p.IdCertificadoOrigen = c.IdCertificadoOrigen) AS Productores
   FROM ST_CertificadoOrigen c
@@ -417,8 +417,8 @@ END //
 -- prints it) and its parts (Detail) with their main country of origin
 CREATE OR REPLACE PROCEDURE ST_ReportAffidavitOfOrigin(IN idAffidavitOrigin INT, IN culture VARCHAR(10), IN login VARCHAR(50))
 BEGIN
-  SELECT a.IdAffidavitOrigin, a.Reference, DATE_FORMAT(a.StartDate, '%d/%m/%Y') AS StartDate, DATE_FORMAT(a.EndDate, '%d/%m/%Y') AS EndDate,
-    e.RazonSocial AS OriginEntity, e.RFC, e.Dir1 AS Address, a.Notes, DATE_FORMAT(a.SignDate, '%d/%m/%Y') AS SignDate,
+  SELECT a.IdAffidavitOrigin, a.Reference, DATE_FORMAT(a.StartDate, IF(culture LIKE 'en%', '%m/%d/%Y', '%d/%m/%Y')) AS StartDate, DATE_FORMAT(a.EndDate, IF(culture LIKE 'en%', '%m/%d/%Y', '%d/%m/%Y')) AS EndDate,
+    e.RazonSocial AS OriginEntity, e.RFC, e.Dir1 AS Address, a.Notes, DATE_FORMAT(a.SignDate, IF(culture LIKE 'en%', '%m/%d/%Y', '%d/%m/%Y')) AS SignDate,
     a.LoginSignature, u.UserName AS PrintedBy
   FROM ST_AffidavitOrigin a LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = a.IdOriginEntity LEFT JOIN GT_USERS u ON u.Login = login
   WHERE a.IdAffidavitOrigin = idAffidavitOrigin;
