@@ -804,10 +804,12 @@ BEGIN
   ORDER BY p.FechaPago, p.NumeroPedimento;
 END //
 
--- ExportReport: the company's export pedimentos and their invoice lines (dates typed dd/mm/yyyy)
+-- ExportReport: the company's export pedimentos and their invoice lines (dates typed in the user's culture: en mm/dd/yyyy,
+-- else dd/mm/yyyy)
 CREATE OR REPLACE PROCEDURE ST_ExportReport(IN identidadOperacion INT, IN pedimento VARCHAR(7), IN aduana VARCHAR(3),
   IN patente VARCHAR(4), IN culture VARCHAR(5), IN dateIni VARCHAR(20), IN dateFin VARCHAR(20))
 BEGIN
+  DECLARE fmt VARCHAR(10) DEFAULT CASE WHEN culture LIKE 'en%' THEN '%m/%d/%Y' ELSE '%d/%m/%Y' END;
   SELECT p.NumeroPedimento AS pedimento, p.ClaveDocumento AS clavepedimento, f.NumeroFactura AS numerofactura,
          f.Proveedor AS cliente, f.Modelo AS modelo, f.Cantidad AS cantidad, f.UMC AS ump, p.PatenteAduanal AS patente,
          p.AduanaDespacho AS aduana, p.FechaPago AS fechaPago, f.FechaFactura AS invoiceDate
@@ -815,8 +817,8 @@ BEGIN
   WHERE p.IdCompany = identidadOperacion AND p.ClaveTipoOperacion = '2'
     AND (pedimento IS NULL OR p.NumeroPedimento = pedimento) AND (aduana IS NULL OR p.AduanaDespacho = aduana)
     AND (patente IS NULL OR p.PatenteAduanal = patente)
-    AND (dateIni IS NULL OR p.FechaPago >= STR_TO_DATE(dateIni, '%d/%m/%Y'))
-    AND (dateFin IS NULL OR p.FechaPago < STR_TO_DATE(dateFin, '%d/%m/%Y') + INTERVAL 1 DAY)
+    AND (dateIni IS NULL OR p.FechaPago >= STR_TO_DATE(dateIni, fmt))
+    AND (dateFin IS NULL OR p.FechaPago < STR_TO_DATE(dateFin, fmt) + INTERVAL 1 DAY)
   ORDER BY p.FechaPago, p.NumeroPedimento, f.NumeroFactura;
 END //
 

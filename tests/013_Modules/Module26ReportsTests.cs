@@ -31,9 +31,9 @@ namespace SupplyTrack.Tests.Modules
         }
 
         // Formas/Reportes.aspx with the export module (22) and its export report chosen
-        static SiteClient ExportReport(SiteFixture site)
+        static SiteClient ExportReport(SiteFixture site, string culture = "es-MX")
         {
-            var c = new SiteClient(site);
+            var c = new SiteClient(site, culture: culture);
             c.Get("/Formas/Reportes.aspx");
             c.Post(new Dictionary<string, string> { { "cmbModulos", "22" } }, "cmbModulos");
             Assert.Contains("value=\"rptExportReport\"", c.Html);
@@ -51,6 +51,16 @@ namespace SupplyTrack.Tests.Modules
             Assert.Contains("ExportReport.rpt", c.Html);
             Assert.Contains("<column name=\"pedimento\">6001002</column>", c.Html);
             Assert.Contains("EXP-7002", c.Html);
+        }
+
+        [Fact]
+        public void TheExportReportReadsTheDatesInTheUsersCulture()
+        {
+            var c = ExportReport(site, "en-US");
+            c.Post(new Dictionary<string, string> { { "rptExportReport$txtPatente", "3420" }, { "rptExportReport$txtDate", "11/21/2026" },
+                { "rptExportReport$txtDateEnd", "11/30/2026" }, { "rblFormatos", "0" }, { "btnGenerar", "Generar" } });
+            Assert.Contains("<column name=\"pedimento\">6001004</column>", c.Html);
+            Assert.DoesNotContain("6001002", c.Html);
         }
 
         [Fact]
