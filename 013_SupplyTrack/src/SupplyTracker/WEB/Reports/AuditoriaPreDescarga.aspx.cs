@@ -199,7 +199,7 @@ namespace SupplyTrack.WEB.Reports
             }
             else
             {
-                if (DateTime.TryParseExact(APDFilter.StartDate, "MM/dd/yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out tempFechaInicio))
+                if (DateTime.TryParseExact(APDFilter.StartDate, "dd/MM/yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out tempFechaInicio))
                     returnedFilter.Add("StartDate", tempFechaInicio.ToString("dd/MM/yyyy"));
                 else
                     returnedFilter.Add("StartDate", "");
