@@ -10,7 +10,7 @@
     <asp:ScriptManager ID="scm1" runat="server" />
     <asp:UpdatePanel ID="pnlGeneral" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <input type="button" id="btnImprimir" value="Imprimir" runat="server" />
-    <asp:Button ID="btnConsultar" Text="Consultar" runat="server" OnClick="btnConsultar_Click" />
+    <asp:Button ID="btnConsultar" Text="Consultar" runat="server" OnClick="btnConsultar_Click" CausesValidation="false" />
     Model <uc:SupplyTrackAutocompleteAdd ID="txtModel" runat="server" OnSelect="txtModel_Select" WebServiceType="Modelo" />
     Date <asp:TextBox ID="txtDate" runat="server" />
     <dramcale:Calendar ID="CalendarDate" runat="server" DatePickerMode="true" TextBoxId="txtDate" />
@@ -18,7 +18,7 @@
     <ajax:MaskedEditExtender ID="MaskEditDate" runat="server" TargetControlID="txtDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidDate" runat="server" ControlExtender="MaskEditDate" ControlToValidate="txtDate" />
     <asp:Label ID="lblDescriptionParent" runat="server" />
-    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
+    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" CausesValidation="false" />
     <table id="tblControls" runat="server"><tr><td></td></tr></table>
     <dramspli:Splitter ID="splMain" runat="server" />
     <asp:UpdatePanel ID="pnlTreeView" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -54,18 +54,20 @@
     <asp:Label ID="lblTotalQty" runat="server" />
     <div id="labelUnidadM4" runat="server"></div>
     <asp:GridView ID="grdsubStitutes" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdsubStitutes_RowDataBound" OnSelectedIndexChanged="grdsubStitutes_SelectedIndexChanged"><Columns><asp:TemplateField><ItemTemplate><asp:Button ID="btnDeleteSubstitute" Text="Delete substitute" runat="server" OnClick="btnDeleteSubstitute_Click" /></ItemTemplate></asp:TemplateField></Columns></asp:GridView>
-    <asp:Button ID="btnFirst" Text="First" runat="server" OnClick="btnFirst_Click" />
-    <asp:Button ID="btnMovUp" Text="Mov up" runat="server" OnClick="btnMovUp_Click" />
-    <asp:Button ID="btnMovDow" Text="Mov dow" runat="server" OnClick="btnMovDow_Click" />
-    <asp:Button ID="btnLast" Text="Last" runat="server" OnClick="btnLast_Click" />
+    <asp:Button ID="btnFirst" Text="First" runat="server" OnClick="btnFirst_Click" CausesValidation="false" />
+    <asp:Button ID="btnMovUp" Text="Mov up" runat="server" OnClick="btnMovUp_Click" CausesValidation="false" />
+    <asp:Button ID="btnMovDow" Text="Mov dow" runat="server" OnClick="btnMovDow_Click" CausesValidation="false" />
+    <asp:Button ID="btnLast" Text="Last" runat="server" OnClick="btnLast_Click" CausesValidation="false" />
     <input type="button" id="btnAddSubstitutes" value="Add substitutes" runat="server" />
     <asp:Label ID="lblMessage" runat="server" />
-    <asp:Button ID="btnNewChild" Text="New child" runat="server" OnClick="btnNewChild_Click" />
+    <asp:Button ID="btnNewChild" Text="New child" runat="server" OnClick="btnNewChild_Click" CausesValidation="false" />
     <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
-    <asp:Button ID="btnCancel" Text="Cancel" runat="server" OnClick="btnCancel_Click" />
-    <asp:Button ID="btnDelete" Text="Delete" runat="server" OnClick="btnDelete_Click" />
+    <asp:Button ID="btnCancel" Text="Cancel" runat="server" OnClick="btnCancel_Click" CausesValidation="false" />
+    <asp:Button ID="btnDelete" Text="Delete" runat="server" OnClick="btnDelete_Click" CausesValidation="false" />
     <suppcont:ScriptSection ID="ScriptSection1" runat="server" />
 <script type="text/javascript">
 function openSubstitutes(url) { stOpenWindow(url, 800, 500); }
+function SelectParent() { __doPostBack('Parent', ''); }
+function SelectChild(id) { __doPostBack('Child', id); }
 </script>
 </asp:Content>
