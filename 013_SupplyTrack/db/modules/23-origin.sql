@@ -160,11 +160,13 @@ INSERT IGNORE INTO ST_CertificadoOrigen (IdCertificadoOrigen, IdCompania, TipoCe
   (12302, 1, 'Imp', 'CO-2026-002', 0, NULL, NULL, 1, 1, 12302, 1, 20021, 'Ana López', 'Productora de Arneses', 'Directora', 1, 1, 1);
 INSERT IGNORE INTO ST_ImportadoresXCertificadoOrigen (IdCertificadoOrigen, IdImportador) VALUES (12301, 12301), (12302, 1);
 -- the producer's invoice FAC-12301 to the company with both parts, whose lines the import certificate CO-2026-002 takes
--- (ConsultaPorParteFacturas, opened from its detail's part or invoice search)
+-- (ConsultaPorParteFacturas, opened from its detail's part or invoice search); each line with the parts' tariff item
+INSERT IGNORE INTO GT_Fracciones (IdFraccion, IdPais, Fraccion, Descripcion, Activo) VALUES
+  (12301, 1, '85443001', 'Juegos de cables para vehículos', 1), (12302, 1, '85443002', 'Los demás juegos de cables para vehículos', 1);
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, Activo, IdProveedor) VALUES
   (12301, 'FAC-12301', 1, 2, 0, '2026-02-15', 'F', 1, 1, 12302);
-INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, PrecioUnitario, Importe, Total, Descripcion) VALUES
-  (12301, 12301, 10, 12301, 100, 12.5, 1250, 1250, 'Arnés eléctrico'), (12302, 12301, 20, 12302, 40, 30, 1200, 1200, 'Arnés de tablero');
+INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, PrecioUnitario, Importe, Total, Descripcion, IdFraccion) VALUES
+  (12301, 12301, 10, 12301, 100, 12.5, 1250, 1250, 'Arnés eléctrico', 12301), (12302, 12301, 20, 12302, 40, 30, 1200, 1200, 'Arnés de tablero', 12302);
 INSERT IGNORE INTO ST_ProductoresXCertificadoOrigen (IdCertificadoOrigen, IdProductor) VALUES (12301, 1), (12302, 12302);
 INSERT IGNORE INTO ST_AffidavitOrigin (IdAffidavitOrigin, IdCompany, Reference, Validity, StartDate, EndDate, IdOriginEntity, Notes, CreationDate, Active) VALUES
   (12301, 1, 'AFF-2026-001', 1, '2026-01-01', '2026-12-31', 12302, NULL, '2026-01-05', 1),

@@ -175,10 +175,10 @@
             <asp:BoundColumn DataField="MetodoUtilizado" />
             <asp:BoundColumn DataField="PaisOrigen" />
             <asp:BoundColumn DataField="OtrasInstancias" />
-            <asp:TemplateColumn><ItemTemplate><asp:DataGrid ID="grdLstOtrosPaises" runat="server" ShowHeader="false" />Eliminar <asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:DataGrid ID="grdLstOtrosPaises" runat="server" ShowHeader="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="RazonSocial" />
             <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblTraceValue" runat="server" /></ItemTemplate></asp:TemplateColumn>
-            <asp:TemplateColumn />
+            <asp:TemplateColumn><ItemTemplate>Eliminar <asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
         </Columns>
     </asp:DataGrid>
     <asp:Button ID="btnNuevoDetalle" runat="server" OnClientClick="__doPostBack('ShowPartsXPart', 'Part'); return false;" />
