@@ -42,12 +42,14 @@ namespace DrameTec.Calendar2
                 selectedDates.Clear();
                 if (value != DateTime.MinValue) selectedDates.Add(value);
                 selectedByCode = true;
+                boxTextWhenSelected = DatePickerMode && TextBoxId.Length > 0 && NamingContainer?.FindControl(TextBoxId) is TextBox box ? box.Text : null;
             }
         }
 
         // a date the page's code selects is shown in the date picker's text box, as a picked one is (a box already showing
-        // that day, with its time, keeps it)
+        // that day, with its time, keeps it, and so does a box the page's code writes after it selects the date)
         private bool selectedByCode;
+        private string boxTextWhenSelected;
 
         public SelectedDatesList SelectedDates
         {
@@ -213,6 +215,7 @@ namespace DrameTec.Calendar2
             base.OnPreRender(e);
             WebResources.Register(this, null, null, false);
             if (selectedByCode && DatePickerMode && TextBoxId.Length > 0 && NamingContainer?.FindControl(TextBoxId) is TextBox box
+                && (boxTextWhenSelected == null || box.Text == boxTextWhenSelected)
                 && !(DateTime.TryParse(box.Text, Culture, System.Globalization.DateTimeStyles.None, out DateTime shown) && shown.Date == SelectedDate.Date))
                 box.Text = SelectedDate == DateTime.MinValue ? string.Empty
                     : SelectedDate.ToString(DateFormat.Length > 0 ? DateFormat : Culture.DateTimeFormat.ShortDatePattern, Culture);
