@@ -14,12 +14,12 @@
     <asp:DropDownList ID="cboTipo" runat="server" />
     Archivo <asp:TextBox ID="txtArchivo" runat="server" />
     Fecha inicial <asp:TextBox ID="txtFechaInicial" runat="server" />
-    <dramcale:Calendar ID="CalendarFecIni" runat="server" />
+    <dramcale:Calendar ID="CalendarFecIni" runat="server" DatePickerMode="true" TextBoxId="txtFechaInicial" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtFechaInicial" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlToValidate="txtFechaInicial" ControlExtender="MaskedEditExtender1" />
     <asp:CompareValidator ID="compFechaInicial" runat="server" ControlToValidate="txtFechaInicial" Operator="DataTypeCheck" Type="Date" />
     Fecha final <asp:TextBox ID="txtFechaFinal" runat="server" />
-    <dramcale:Calendar ID="CalendarFecFinal" runat="server" />
+    <dramcale:Calendar ID="CalendarFecFinal" runat="server" DatePickerMode="true" TextBoxId="txtFechaFinal" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" TargetControlID="txtFechaFinal" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator2" runat="server" ControlToValidate="txtFechaFinal" ControlExtender="MaskedEditExtender2" />
     <asp:CompareValidator ID="compFechaFinal" runat="server" ControlToValidate="txtFechaFinal" Operator="DataTypeCheck" Type="Date" />

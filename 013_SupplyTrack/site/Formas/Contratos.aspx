@@ -37,12 +37,12 @@
     Forma pago <asp:DropDownList ID="cmbFormaPago" runat="server" />
     Moneda <asp:DropDownList ID="cmbMoneda" runat="server" />
     Fecha inicial <asp:TextBox ID="txtFechaInicial" runat="server" />
-    <dramcale:Calendar ID="cldInitialDate" runat="server" />
+    <dramcale:Calendar ID="cldInitialDate" runat="server" DatePickerMode="true" TextBoxId="txtFechaInicial" />
     <ajax:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="txtFechaInicial" Mask="99/99/9999" MaskType="Date" />
     <asp:RequiredFieldValidator ID="reqFechaInicial" runat="server" ControlToValidate="txtFechaInicial" />
     <ajax:MaskedEditValidator ID="mevInitialDate" runat="server" ControlToValidate="txtFechaInicial" ControlExtender="meeInitialDate" />
     Fecha final <asp:TextBox ID="txtFechaFinal" runat="server" />
-    <dramcale:Calendar ID="cldFinalDate" runat="server" />
+    <dramcale:Calendar ID="cldFinalDate" runat="server" DatePickerMode="true" TextBoxId="txtFechaFinal" />
     <ajax:MaskedEditExtender ID="meeFinalDate" runat="server" TargetControlID="txtFechaFinal" Mask="99/99/9999" MaskType="Date" />
     <asp:RequiredFieldValidator ID="reqFechaFinal" runat="server" ControlToValidate="txtFechaFinal" />
     <ajax:MaskedEditValidator ID="mevFinalDate" runat="server" ControlToValidate="txtFechaFinal" ControlExtender="meeFinalDate" />

@@ -23,7 +23,7 @@
     <asp:Label ID="lblSucursal" runat="server" />
     <table id="tblFechaHora" runat="server"><tr><td>
     Fecha <asp:TextBox ID="txtFecha" runat="server" />
-    <dramcale:Calendar ID="calFecha" runat="server" />
+    <dramcale:Calendar ID="calFecha" runat="server" DatePickerMode="true" TextBoxId="txtFecha" />
     <ajax:MaskedEditExtender ID="meeDate" runat="server" TargetControlID="txtFecha" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevDate" runat="server" ControlToValidate="txtFecha" ControlExtender="meeDate" />
     Hora <asp:TextBox ID="txtHora" runat="server" />
@@ -34,12 +34,12 @@
     </td></tr></table>
     <table id="tblRangoFechas" runat="server"><tr><td>
     From date <asp:TextBox ID="txtFromDate" runat="server" />
-    <dramcale:Calendar ID="CalendarFromDate" runat="server" />
+    <dramcale:Calendar ID="CalendarFromDate" runat="server" DatePickerMode="true" TextBoxId="txtFromDate" />
     <asp:CompareValidator ID="CompareFromDate" runat="server" ControlToValidate="txtFromDate" Operator="DataTypeCheck" Type="String" />
     <ajax:MaskedEditExtender ID="MaskEditFromDate" runat="server" TargetControlID="txtFromDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidFromDate" runat="server" ControlToValidate="txtFromDate" ControlExtender="MaskEditFromDate" />
     To date <asp:TextBox ID="txtToDate" runat="server" />
-    <dramcale:Calendar ID="CalendarToDate" runat="server" />
+    <dramcale:Calendar ID="CalendarToDate" runat="server" DatePickerMode="true" TextBoxId="txtToDate" />
     <asp:CompareValidator ID="CompareToDate" runat="server" ControlToValidate="txtToDate" Operator="DataTypeCheck" Type="String" />
     <ajax:MaskedEditExtender ID="MaskedEditToDate" runat="server" TargetControlID="txtToDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidToDate" runat="server" ControlToValidate="txtToDate" ControlExtender="MaskedEditToDate" />

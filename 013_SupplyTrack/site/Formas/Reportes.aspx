@@ -417,79 +417,79 @@
     </asp:PlaceHolder>
     <asp:CompareValidator ID="cmvPartModel" runat="server" ControlToValidate="spmReleasePartModel" Operator="GreaterThan" ValueToCompare="0" Type="Integer" />
     Ckb history <asp:CheckBox ID="ckbHistory" runat="server" />
-    <dramcale:Calendar ID="calToExceptionDate" runat="server" />
-    <dramcale:Calendar ID="calFromExceptionDate" runat="server" />
-    <dramcale:Calendar ID="clrStartUpcomingDeliveries" runat="server" />
-    <dramcale:Calendar ID="clrStartDateCreated" runat="server" />
-    <dramcale:Calendar ID="clrStartDateAuthorized" runat="server" />
-    <dramcale:Calendar ID="clrStartDateAccepted" runat="server" />
-    <dramcale:Calendar ID="clrEndUpcomingDeliveries" runat="server" />
-    <dramcale:Calendar ID="clrEndDateCreated" runat="server" />
-    <dramcale:Calendar ID="clrEndDateAuthorized" runat="server" />
-    <dramcale:Calendar ID="clrEndDateAccepted" runat="server" />
-    <dramcale:Calendar ID="calendarDate" runat="server" />
-    <dramcale:Calendar ID="calendar12" runat="server" />
-    <dramcale:Calendar ID="calendar11" runat="server" />
-    <dramcale:Calendar ID="calendar10" runat="server" />
-    <dramcale:Calendar ID="calToWithOutServiceInvoice" runat="server" />
-    <dramcale:Calendar ID="calToTermActItemSupply" runat="server" />
-    <dramcale:Calendar ID="calToRelEvent" runat="server" />
-    <dramcale:Calendar ID="calToPickupDateEvent" runat="server" />
-    <dramcale:Calendar ID="calToMaxDate" runat="server" />
-    <dramcale:Calendar ID="calToDiferencia" runat="server" />
-    <dramcale:Calendar ID="calToDeliveryActItemSupply" runat="server" />
-    <dramcale:Calendar ID="calToDateActItemSupply" runat="server" />
-    <dramcale:Calendar ID="calTermActItemSupply" runat="server" />
-    <dramcale:Calendar ID="calStatusInvoice" runat="server" />
-    <dramcale:Calendar ID="calStartDateCriticalRejectedParts" runat="server" />
-    <dramcale:Calendar ID="calStartDateBLUnderOver" runat="server" />
-    <dramcale:Calendar ID="calStartDateBLIncomming" runat="server" />
-    <dramcale:Calendar ID="calInvoiceDateWMSReception" runat="server" />
-    <dramcale:Calendar ID="calInvoiceDateQtyDifference" runat="server" />
-    <dramcale:Calendar ID="calInvoiceDatePremium" runat="server" />
-    <dramcale:Calendar ID="calInvoiceDateOutgoing" runat="server" />
-    <dramcale:Calendar ID="calInvoiceDateLateEarly" runat="server" />
-    <dramcale:Calendar ID="calInvoiceDateDiferencia" runat="server" />
-    <dramcale:Calendar ID="calInvoiceDateBLUnderOver" runat="server" />
-    <dramcale:Calendar ID="calInvoiceDateBLIncomming" runat="server" />
-    <dramcale:Calendar ID="calIniCreacionOrden" runat="server" />
-    <dramcale:Calendar ID="calFromWithOutServiceInvoice" runat="server" />
-    <dramcale:Calendar ID="calFromStatusInvoice" runat="server" />
-    <dramcale:Calendar ID="calFromRelEvent" runat="server" />
-    <dramcale:Calendar ID="calFromPickupDateEvent" runat="server" />
-    <dramcale:Calendar ID="calFromMaxDate" runat="server" />
-    <dramcale:Calendar ID="calFromDiferencia" runat="server" />
-    <dramcale:Calendar ID="calFinCreacionOrden" runat="server" />
-    <dramcale:Calendar ID="calFecha" runat="server" />
-    <dramcale:Calendar ID="calEndDateCriticalRejectedParts" runat="server" />
-    <dramcale:Calendar ID="calEndDateBLUnderOver" runat="server" />
-    <dramcale:Calendar ID="calEndDateBLIncomming" runat="server" />
-    <dramcale:Calendar ID="calDeliveryActItemSupply" runat="server" />
-    <dramcale:Calendar ID="calDateActItemSupply" runat="server" />
-    <dramcale:Calendar ID="CalendarToYMSReception" runat="server" />
-    <dramcale:Calendar ID="CalendarToWMSReception" runat="server" />
-    <dramcale:Calendar ID="CalendarToOutReception" runat="server" />
-    <dramcale:Calendar ID="CalendarToOrderDeliveryDate" runat="server" />
-    <dramcale:Calendar ID="CalendarToOrderCreation" runat="server" />
-    <dramcale:Calendar ID="CalendarStartReleaseWithoutInvoice" runat="server" />
-    <dramcale:Calendar ID="CalendarStartLateEarly" runat="server" />
-    <dramcale:Calendar ID="CalendarStartAnnual" runat="server" />
-    <dramcale:Calendar ID="CalendarFromYMSReception" runat="server" />
-    <dramcale:Calendar ID="CalendarFromWMSReception" runat="server" />
-    <dramcale:Calendar ID="CalendarFromOutReception" runat="server" />
-    <dramcale:Calendar ID="CalendarFromOrderDeliveryDate" runat="server" />
-    <dramcale:Calendar ID="CalendarFromOrderCreation" runat="server" />
-    <dramcale:Calendar ID="CalendarFinalDate" runat="server" />
-    <dramcale:Calendar ID="CalendarEndReleaseWithoutInvoice" runat="server" />
-    <dramcale:Calendar ID="CalendarEndLateEarly" runat="server" />
-    <dramcale:Calendar ID="CalendarEndAnnual" runat="server" />
-    <dramcale:Calendar ID="Calendar9" runat="server" />
-    <dramcale:Calendar ID="Calendar8" runat="server" />
-    <dramcale:Calendar ID="Calendar7" runat="server" />
-    <dramcale:Calendar ID="Calendar6" runat="server" />
-    <dramcale:Calendar ID="Calendar5" runat="server" />
-    <dramcale:Calendar ID="Calendar2" runat="server" />
-    <dramcale:Calendar ID="Calendar1" runat="server" />
+    <dramcale:Calendar ID="calToExceptionDate" runat="server" DatePickerMode="true" TextBoxId="txtToExceptionDate" />
+    <dramcale:Calendar ID="calFromExceptionDate" runat="server" DatePickerMode="true" TextBoxId="txtFromExceptionDate" />
+    <dramcale:Calendar ID="clrStartUpcomingDeliveries" runat="server" DatePickerMode="true" TextBoxId="txtStartUpcomingDeliveries" />
+    <dramcale:Calendar ID="clrStartDateCreated" runat="server" DatePickerMode="true" TextBoxId="txtStartDateCreated" />
+    <dramcale:Calendar ID="clrStartDateAuthorized" runat="server" DatePickerMode="true" TextBoxId="txtStartDateAuthorized" />
+    <dramcale:Calendar ID="clrStartDateAccepted" runat="server" DatePickerMode="true" TextBoxId="txtStartDateAccepted" />
+    <dramcale:Calendar ID="clrEndUpcomingDeliveries" runat="server" DatePickerMode="true" TextBoxId="txtEndUpcomingDeliveries" />
+    <dramcale:Calendar ID="clrEndDateCreated" runat="server" DatePickerMode="true" TextBoxId="txtEndDateCreated" />
+    <dramcale:Calendar ID="clrEndDateAuthorized" runat="server" DatePickerMode="true" TextBoxId="txtEndDateAuthorized" />
+    <dramcale:Calendar ID="clrEndDateAccepted" runat="server" DatePickerMode="true" TextBoxId="txtEndDateAccepted" />
+    <dramcale:Calendar ID="calendarDate" runat="server" DatePickerMode="true" TextBoxId="txtInitial" />
+    <dramcale:Calendar ID="calendar12" runat="server" DatePickerMode="true" TextBoxId="txtEndDateAffidavit" />
+    <dramcale:Calendar ID="calendar11" runat="server" DatePickerMode="true" TextBoxId="txtStartDateAffidavit" />
+    <dramcale:Calendar ID="calendar10" runat="server" DatePickerMode="true" TextBoxId="txtFinal" />
+    <dramcale:Calendar ID="calToWithOutServiceInvoice" runat="server" DatePickerMode="true" TextBoxId="txtToWithOutServiceInvoice" />
+    <dramcale:Calendar ID="calToTermActItemSupply" runat="server" DatePickerMode="true" TextBoxId="txtToTermActItemSupply" />
+    <dramcale:Calendar ID="calToRelEvent" runat="server" DatePickerMode="true" TextBoxId="txtToRelEvent" />
+    <dramcale:Calendar ID="calToPickupDateEvent" runat="server" DatePickerMode="true" TextBoxId="txtToPickupDateEvent" />
+    <dramcale:Calendar ID="calToMaxDate" runat="server" DatePickerMode="true" TextBoxId="txtToMaxDate" />
+    <dramcale:Calendar ID="calToDiferencia" runat="server" DatePickerMode="true" TextBoxId="txtToDiferencia" />
+    <dramcale:Calendar ID="calToDeliveryActItemSupply" runat="server" DatePickerMode="true" TextBoxId="txtToDeliveryActItemSupply" />
+    <dramcale:Calendar ID="calToDateActItemSupply" runat="server" DatePickerMode="true" TextBoxId="txtToDateActItemSupply" />
+    <dramcale:Calendar ID="calTermActItemSupply" runat="server" DatePickerMode="true" TextBoxId="txtTermActItemSupply" />
+    <dramcale:Calendar ID="calStatusInvoice" runat="server" DatePickerMode="true" TextBoxId="txtToStatusInvoice" />
+    <dramcale:Calendar ID="calStartDateCriticalRejectedParts" runat="server" DatePickerMode="true" TextBoxId="txtStartDateCriticalRejectedParts" />
+    <dramcale:Calendar ID="calStartDateBLUnderOver" runat="server" DatePickerMode="true" TextBoxId="txtStartDateBLUnderOver" />
+    <dramcale:Calendar ID="calStartDateBLIncomming" runat="server" DatePickerMode="true" TextBoxId="txtStartDateBLIncomming" />
+    <dramcale:Calendar ID="calInvoiceDateWMSReception" runat="server" DatePickerMode="true" TextBoxId="txtInvoiceDateWMSReception" />
+    <dramcale:Calendar ID="calInvoiceDateQtyDifference" runat="server" DatePickerMode="true" TextBoxId="txtInvoiceDateQtyDifference" />
+    <dramcale:Calendar ID="calInvoiceDatePremium" runat="server" DatePickerMode="true" TextBoxId="txtInvoiceDatePremium" />
+    <dramcale:Calendar ID="calInvoiceDateOutgoing" runat="server" DatePickerMode="true" TextBoxId="txtInvoiceDateOutgoing" />
+    <dramcale:Calendar ID="calInvoiceDateLateEarly" runat="server" DatePickerMode="true" TextBoxId="txtInvoiceDateLateEarly" />
+    <dramcale:Calendar ID="calInvoiceDateDiferencia" runat="server" DatePickerMode="true" TextBoxId="txtInvoiceDateDiferencia" />
+    <dramcale:Calendar ID="calInvoiceDateBLUnderOver" runat="server" DatePickerMode="true" TextBoxId="txtInvoiceDateBLUnderOver" />
+    <dramcale:Calendar ID="calInvoiceDateBLIncomming" runat="server" DatePickerMode="true" TextBoxId="txtInvoiceDateBLIncomming" />
+    <dramcale:Calendar ID="calIniCreacionOrden" runat="server" DatePickerMode="true" TextBoxId="txtIniCreacionOrden" />
+    <dramcale:Calendar ID="calFromWithOutServiceInvoice" runat="server" DatePickerMode="true" TextBoxId="txtFromWithOutServiceInvoice" />
+    <dramcale:Calendar ID="calFromStatusInvoice" runat="server" DatePickerMode="true" TextBoxId="txtFromStatusInvoice" />
+    <dramcale:Calendar ID="calFromRelEvent" runat="server" DatePickerMode="true" TextBoxId="txtFromRelEvent" />
+    <dramcale:Calendar ID="calFromPickupDateEvent" runat="server" DatePickerMode="true" TextBoxId="txtFromPickupDateEvent" />
+    <dramcale:Calendar ID="calFromMaxDate" runat="server" DatePickerMode="true" TextBoxId="txtFromMaxDate" />
+    <dramcale:Calendar ID="calFromDiferencia" runat="server" DatePickerMode="true" TextBoxId="txtFromDiferencia" />
+    <dramcale:Calendar ID="calFinCreacionOrden" runat="server" DatePickerMode="true" TextBoxId="txtFinCreacionOrden" />
+    <dramcale:Calendar ID="calFecha" runat="server" DatePickerMode="true" TextBoxId="txtFechaInicial" />
+    <dramcale:Calendar ID="calEndDateCriticalRejectedParts" runat="server" DatePickerMode="true" TextBoxId="txtEndDateCriticalRejectedParts" />
+    <dramcale:Calendar ID="calEndDateBLUnderOver" runat="server" DatePickerMode="true" TextBoxId="txtEndDateBLUnderOver" />
+    <dramcale:Calendar ID="calEndDateBLIncomming" runat="server" DatePickerMode="true" TextBoxId="txtEndDateBLIncomming" />
+    <dramcale:Calendar ID="calDeliveryActItemSupply" runat="server" DatePickerMode="true" TextBoxId="txtDeliveryActItemSupply" />
+    <dramcale:Calendar ID="calDateActItemSupply" runat="server" DatePickerMode="true" TextBoxId="txtDateActItemSupply" />
+    <dramcale:Calendar ID="CalendarToYMSReception" runat="server" DatePickerMode="true" TextBoxId="txtToYMSReception" />
+    <dramcale:Calendar ID="CalendarToWMSReception" runat="server" DatePickerMode="true" TextBoxId="txtToWMSReception" />
+    <dramcale:Calendar ID="CalendarToOutReception" runat="server" DatePickerMode="true" TextBoxId="txtToOutReception" />
+    <dramcale:Calendar ID="CalendarToOrderDeliveryDate" runat="server" DatePickerMode="true" TextBoxId="txtToOrderDeliveryDate" />
+    <dramcale:Calendar ID="CalendarToOrderCreation" runat="server" DatePickerMode="true" TextBoxId="txtToOrderCreation" />
+    <dramcale:Calendar ID="CalendarStartReleaseWithoutInvoice" runat="server" DatePickerMode="true" TextBoxId="txtStartDateReleaseWithoutInvoice" />
+    <dramcale:Calendar ID="CalendarStartLateEarly" runat="server" DatePickerMode="true" TextBoxId="txtStartDateLateEarly" />
+    <dramcale:Calendar ID="CalendarStartAnnual" runat="server" DatePickerMode="true" TextBoxId="txtStartAnnualPurchases" />
+    <dramcale:Calendar ID="CalendarFromYMSReception" runat="server" DatePickerMode="true" TextBoxId="txtFromYMSReception" />
+    <dramcale:Calendar ID="CalendarFromWMSReception" runat="server" DatePickerMode="true" TextBoxId="txtFromWMSReception" />
+    <dramcale:Calendar ID="CalendarFromOutReception" runat="server" DatePickerMode="true" TextBoxId="txtFromOutReception" />
+    <dramcale:Calendar ID="CalendarFromOrderDeliveryDate" runat="server" DatePickerMode="true" TextBoxId="txtFromOrderDeliveryDate" />
+    <dramcale:Calendar ID="CalendarFromOrderCreation" runat="server" DatePickerMode="true" TextBoxId="txtFromOrderCreation" />
+    <dramcale:Calendar ID="CalendarFinalDate" runat="server" DatePickerMode="true" TextBoxId="txtFechaFinal" />
+    <dramcale:Calendar ID="CalendarEndReleaseWithoutInvoice" runat="server" DatePickerMode="true" TextBoxId="txtEndDateReleaseWithoutInvoice" />
+    <dramcale:Calendar ID="CalendarEndLateEarly" runat="server" DatePickerMode="true" TextBoxId="txtEndDateLateEarly" />
+    <dramcale:Calendar ID="CalendarEndAnnual" runat="server" DatePickerMode="true" TextBoxId="txtEndAnnualPurchases" />
+    <dramcale:Calendar ID="Calendar9" runat="server" DatePickerMode="true" TextBoxId="TextBoxEndDatePO" />
+    <dramcale:Calendar ID="Calendar8" runat="server" DatePickerMode="true" TextBoxId="TextBoxInitDatePO" />
+    <dramcale:Calendar ID="Calendar7" runat="server" DatePickerMode="true" TextBoxId="TextBoxEndDateLeadTime" />
+    <dramcale:Calendar ID="Calendar6" runat="server" DatePickerMode="true" TextBoxId="TextBoxStartDateLeadTime" />
+    <dramcale:Calendar ID="Calendar5" runat="server" DatePickerMode="true" TextBoxId="TextBoxDateMovement" />
+    <dramcale:Calendar ID="Calendar2" runat="server" DatePickerMode="true" TextBoxId="TextBoxEndDateRating" />
+    <dramcale:Calendar ID="Calendar1" runat="server" DatePickerMode="true" TextBoxId="TextBoxIniDateRating" />
     <asp:HiddenField ID="txtIdCuenta" runat="server" />
     <input type="radio" id="rdbTypePart" runat="server" />
     <input type="radio" id="rdbTypeModel" runat="server" />

@@ -24,7 +24,7 @@
     <asp:Label ID="lblApDate" runat="server" />
     Approv <asp:TextBox ID="txtApprov" runat="server" />
     <ajax:MaskedEditExtender ID="mskTxtApprov" runat="server" TargetControlID="txtApprov" Mask="99/99/9999" MaskType="Date" />
-    <dramcale:Calendar ID="calendarDate" runat="server" />
+    <dramcale:Calendar ID="calendarDate" runat="server" DatePickerMode="true" TextBoxId="txtApprov" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator2" runat="server" ControlToValidate="txtApprov" />
     <ajax:MaskedEditValidator ID="mevtxtApprov" runat="server" ControlExtender="mskTxtApprov" ControlToValidate="txtApprov" />
     <asp:CompareValidator ID="cmptxtApprov" runat="server" ControlToValidate="txtApprov" Operator="DataTypeCheck" Type="Date" />
@@ -40,7 +40,7 @@
     <asp:Label ID="lblVigencia" runat="server" />
     Validity <asp:TextBox ID="txtValidity" runat="server" />
     <ajax:MaskedEditExtender ID="mskTxtValidity" runat="server" TargetControlID="txtValidity" Mask="99/99/9999" MaskType="Date" />
-    <dramcale:Calendar ID="calendar1" runat="server" />
+    <dramcale:Calendar ID="calendar1" runat="server" DatePickerMode="true" TextBoxId="txtValidity" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator3" runat="server" ControlToValidate="txtValidity" />
     <ajax:MaskedEditValidator ID="mevtxtValidity" runat="server" ControlExtender="mskTxtValidity" ControlToValidate="txtValidity" />
     <asp:CompareValidator ID="cmptxtValidity" runat="server" ControlToValidate="txtValidity" Operator="DataTypeCheck" Type="Date" />

@@ -77,7 +77,7 @@
     <uc:SupplyTrackInvoiceUUID ID="txtUUID" runat="server" />
     <asp:Image ID="imgWarningUUID" runat="server" />
     Invoice date <asp:TextBox ID="txtInvoiceDate" runat="server" />
-    <dramcale:Calendar ID="dteInvoice" runat="server" OnDateChanged="dteInvoice_DateChanged1" />
+    <dramcale:Calendar ID="dteInvoice" runat="server" DatePickerMode="true" TextBoxId="txtInvoiceDate" OnDateChanged="dteInvoice_DateChanged1" />
     <asp:RequiredFieldValidator ID="vldRequieredInvoiceDate" runat="server" ControlToValidate="txtInvoiceDate" />
     <ajax:MaskedEditExtender ID="mskInvoiceDate" runat="server" TargetControlID="txtInvoiceDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="vldInvoiceDate" runat="server" ControlExtender="mskInvoiceDate" ControlToValidate="txtInvoiceDate" />
@@ -293,7 +293,7 @@
     <table><tr id="columnEstimatePayment" runat="server"><td></td></tr></table>
     <asp:Label ID="lblEstimatePayment" runat="server" />
     <asp:TextBox ID="txtEstimatePayment" runat="server" />
-    <dramcale:Calendar ID="CalendarEstimatePayment" runat="server" />
+    <dramcale:Calendar ID="CalendarEstimatePayment" runat="server" DatePickerMode="true" TextBoxId="txtEstimatePayment" />
     Currency factor <asp:TextBox ID="txtCurrencyFactor" runat="server" />
     <asp:RegularExpressionValidator ID="revCurrencyFactor" runat="server" ControlToValidate="txtCurrencyFactor" ValidationExpression="\d+(\.\d+)?" />
     <asp:RequiredFieldValidator ID="vldCurrencyFactor" runat="server" ControlToValidate="txtCurrencyFactor" />

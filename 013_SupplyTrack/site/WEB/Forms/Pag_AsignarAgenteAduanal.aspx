@@ -30,11 +30,11 @@
     Serie <asp:TextBox ID="txtSerie" runat="server" />
     <asp:PlaceHolder ID="phDateFilters" runat="server" />
     Invoice date <asp:TextBox ID="txtInvoiceDate" runat="server" />
-    <dramcale:Calendar ID="calInvoiceDate" runat="server" />
+    <dramcale:Calendar ID="calInvoiceDate" runat="server" DatePickerMode="true" TextBoxId="txtInvoiceDate" />
     <ajax:MaskedEditExtender ID="mskeInvoiceDate" runat="server" TargetControlID="txtInvoiceDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mskvInvoiceDate" runat="server" ControlToValidate="txtInvoiceDate" ControlExtender="mskeInvoiceDate" />
     End invoice date <asp:TextBox ID="txtEndInvoiceDate" runat="server" />
-    <dramcale:Calendar ID="calEndInvoiceDate" runat="server" />
+    <dramcale:Calendar ID="calEndInvoiceDate" runat="server" DatePickerMode="true" TextBoxId="txtEndInvoiceDate" />
     <ajax:MaskedEditExtender ID="mskeEndInvoiceDate" runat="server" TargetControlID="txtEndInvoiceDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mskvEndInvoiceDate" runat="server" ControlToValidate="txtEndInvoiceDate" ControlExtender="mskeEndInvoiceDate" />
     <asp:PlaceHolder ID="phOthersFilters" runat="server" />

@@ -105,7 +105,7 @@
     <asp:Button ID="btnSellos" Text="Sellos" runat="server" OnClick="btnSellos_Click" />
     <asp:Label ID="lblFechaSalida" runat="server" />
     Fecha <asp:TextBox ID="txtFecha" runat="server" />
-    <dramcale:Calendar ID="calStartDate" runat="server" />
+    <dramcale:Calendar ID="calStartDate" runat="server" DatePickerMode="true" TextBoxId="txtFecha" />
     <ajax:MaskedEditExtender ID="meeCreatedDate" runat="server" TargetControlID="txtFecha" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevETA" runat="server" ControlExtender="meeCreatedDate" ControlToValidate="txtFecha" />
     <asp:RequiredFieldValidator ID="RequiredFechaSalida" runat="server" ControlToValidate="txtFecha" />
@@ -113,7 +113,7 @@
     Operador <asp:TextBox ID="txtOperador" runat="server" />
     <asp:Label ID="lblETA" runat="server" />
     ETA <asp:TextBox ID="txtETA" runat="server" />
-    <dramcale:Calendar ID="calETA" runat="server" />
+    <dramcale:Calendar ID="calETA" runat="server" DatePickerMode="true" TextBoxId="txtETA" />
     <ajax:MaskedEditExtender ID="mskETA" runat="server" TargetControlID="txtETA" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="vldETA" runat="server" ControlExtender="mskETA" ControlToValidate="txtETA" />
     <asp:Label ID="lblDocAdjuntos" runat="server" />

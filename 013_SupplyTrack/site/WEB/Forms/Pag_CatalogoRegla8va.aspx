@@ -14,7 +14,7 @@
     <asp:RequiredFieldValidator ID="reqtxtAuthorizationNumber" runat="server" ControlToValidate="txtAuthorizationNumber" />
     <asp:Label ID="lblStartDate" runat="server" />
     Start date <asp:TextBox ID="txtStartDate" runat="server" />
-    <dramcale:Calendar ID="CalendarFromDate" runat="server" />
+    <dramcale:Calendar ID="CalendarFromDate" runat="server" DatePickerMode="true" TextBoxId="txtStartDate" />
     <ajax:MaskedEditExtender ID="mmeFromDate" runat="server" TargetControlID="txtStartDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevFromDate" runat="server" ControlToValidate="txtStartDate" ControlExtender="mmeFromDate" />
     <asp:RequiredFieldValidator ID="reqtxtStartDate" runat="server" ControlToValidate="txtStartDate" />
@@ -23,7 +23,7 @@
     <asp:CompareValidator ID="cmpCountry" runat="server" ControlToValidate="ddlCountry" Operator="DataTypeCheck" Type="String" />
     <asp:Label ID="lblEndDate" runat="server" />
     End date <asp:TextBox ID="txtEndDate" runat="server" />
-    <dramcale:Calendar ID="CalendarEndDate" runat="server" />
+    <dramcale:Calendar ID="CalendarEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" />
     <ajax:MaskedEditExtender ID="mmeToDate" runat="server" TargetControlID="txtEndDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevToDate" runat="server" ControlToValidate="txtEndDate" ControlExtender="mmeToDate" />
     <asp:RequiredFieldValidator ID="reqtxtEndDate" runat="server" ControlToValidate="txtEndDate" />

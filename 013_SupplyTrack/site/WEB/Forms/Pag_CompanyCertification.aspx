@@ -15,12 +15,12 @@
     Active <asp:CheckBox ID="chkActive" runat="server" Checked="true" />
     <asp:Label ID="Label1" runat="server" />
     Start date <asp:TextBox ID="txtStartDate" runat="server" />
-    <dramcale:Calendar ID="dteStartDate" runat="server" />
+    <dramcale:Calendar ID="dteStartDate" runat="server" DatePickerMode="true" TextBoxId="txtStartDate" DateFormat="MM/dd/yyyy" />
     <ajax:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="txtStartDate" Mask="99/99/9999" MaskType="Date" />
     <asp:RequiredFieldValidator ID="rfvStartDate" runat="server" ControlToValidate="txtStartDate" />
     <asp:Label ID="lblEndDate" runat="server" />
     End date <asp:TextBox ID="txtEndDate" runat="server" />
-    <dramcale:Calendar ID="dteEndDate" runat="server" />
+    <dramcale:Calendar ID="dteEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" DateFormat="MM/dd/yyyy" />
     <asp:GridView ID="grdCodes" runat="server" AutoGenerateColumns="false">
         <Columns>
             <asp:BoundField DataField="Code" />

@@ -818,7 +818,7 @@
         <asp:CompareValidator ID="cvCutoffDay" runat="server" ControlToValidate="txtCutoffDay" />
         <asp:Label ID="lblNextCutoffDay" runat="server" />
         Next cutoff day <asp:TextBox ID="txtNextCutoffDay" runat="server" />
-        <dramcale:Calendar ID="dteNextCutoffDay" runat="server" />
+        <dramcale:Calendar ID="dteNextCutoffDay" runat="server" DatePickerMode="true" TextBoxId="txtNextCutoffDay" DateFormat="dd/MM/yyyy HH:mm" />
         <asp:Label ID="lblErrorInvoicesFees" runat="server" />
         <asp:Button ID="btnApplyInvoicesFees" Text="Apply invoices fees" runat="server" OnClick="btnApplyInvoicesFees_Click" />
     </td></tr></table>

@@ -51,7 +51,7 @@
     <asp:Label ID="lblControlNumber" runat="server" />
     <asp:TextBox ID="txtControlNumber" runat="server" />
     Invoice date <asp:TextBox ID="txtInvoiceDate" runat="server" />
-    <dramcale:Calendar ID="dteInvoice" runat="server" OnDateChanged="dteInvoice_DateChanged1" />
+    <dramcale:Calendar ID="dteInvoice" runat="server" DatePickerMode="true" TextBoxId="txtInvoiceDate" OnDateChanged="dteInvoice_DateChanged1" />
     <asp:RequiredFieldValidator ID="vldRequieredInvoiceDate" runat="server" ControlToValidate="txtInvoiceDate" />
     <ajax:MaskedEditExtender ID="mskInvoiceDate" runat="server" TargetControlID="txtInvoiceDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="vldInvoiceDate" runat="server" ControlExtender="mskInvoiceDate" ControlToValidate="txtInvoiceDate" />

@@ -13,11 +13,11 @@
     <webc:DropDownListEx ID="ddlTransportType" runat="server" />
     <webc:DropDownListEx ID="ddlEquipmentType" runat="server" />
     Initial date <asp:TextBox ID="txtInitialDate" runat="server" />
-    <dramcale:Calendar ID="calInitialDate" runat="server" />
+    <dramcale:Calendar ID="calInitialDate" runat="server" DatePickerMode="true" TextBoxId="txtInitialDate" />
     <ajax:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="txtInitialDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevInitialDate" runat="server" ControlExtender="meeInitialDate" ControlToValidate="txtInitialDate" />
     Final date <asp:TextBox ID="txtFinalDate" runat="server" />
-    <dramcale:Calendar ID="calFinalDate" runat="server" />
+    <dramcale:Calendar ID="calFinalDate" runat="server" DatePickerMode="true" TextBoxId="txtFinalDate" />
     <ajax:MaskedEditExtender ID="meeFinalDate" runat="server" TargetControlID="txtFinalDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevFinalDate" runat="server" ControlExtender="meeFinalDate" ControlToValidate="txtFinalDate" />
     Status <asp:RadioButtonList ID="rdlStatus" runat="server"><asp:ListItem Value="0" Selected="True">*</asp:ListItem><asp:ListItem Value="1">1</asp:ListItem><asp:ListItem Value="2">0</asp:ListItem></asp:RadioButtonList>

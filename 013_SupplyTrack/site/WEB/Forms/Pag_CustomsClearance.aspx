@@ -26,7 +26,7 @@
             <asp:BoundColumn DataField="IdDesaduanamiento" />
             <asp:TemplateColumn><ItemTemplate>
                 <asp:TextBox ID="txtFechaDesaduanamiento" runat="server" Text='<%# Eval("FechaDesaduanamiento") %>' />
-                <dramcale:Calendar ID="calFechaDesaduanamiento" runat="server" Visible="false" />
+                <dramcale:Calendar ID="calFechaDesaduanamiento" runat="server" DatePickerMode="true" TextBoxId="txtFechaDesaduanamiento" Visible="false" />
                 <asp:Image ID="imgFechaDesVal" runat="server" Visible="false" />
                 <input type="button" id="btnDelete" runat="server" visible="false" onclick='<%# "document.getElementById(\"" + hdnIdSEDeletePOPD.ClientID + "\").value=\"" + Eval("IdDesaduanamiento") + "\";dlgConfirmDelete.Open();" %>' />
                 <asp:Image ID="imgWarningDODA" runat="server" Visible="false" />
@@ -54,6 +54,6 @@
     <asp:HiddenField ID="hdnFechaDesaduanamiento" runat="server" />
     <dramwind:Dialog ID="dlgDesaduanarSeleccion" runat="server" />
     Fecha desaduanamiento dlg <asp:TextBox ID="txtFechaDesaduanamientoDlg" runat="server" />
-    <dramcale:Calendar ID="calFechaDesaduanamiento" runat="server" />
+    <dramcale:Calendar ID="calFechaDesaduanamiento" runat="server" DatePickerMode="true" TextBoxId="txtFechaDesaduanamientoDlg" />
     <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
 </asp:Content>

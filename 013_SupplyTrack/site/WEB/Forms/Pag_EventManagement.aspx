@@ -52,11 +52,11 @@
     Initial date <asp:TextBox ID="txtInitialDate" runat="server" />
     <ajax:MaskedEditExtender ID="mskInitialDate" runat="server" TargetControlID="txtInitialDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="vldInitialDate" runat="server" ControlExtender="mskInitialDate" ControlToValidate="txtInitialDate" />
-    <dramcale:Calendar ID="cldrInitialDate" runat="server" />
+    <dramcale:Calendar ID="cldrInitialDate" runat="server" DatePickerMode="true" TextBoxId="txtInitialDate" />
     Final date <asp:TextBox ID="txtFinalDate" runat="server" />
     <ajax:MaskedEditExtender ID="mskFinalDate" runat="server" TargetControlID="txtFinalDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="vldFinalDate" runat="server" ControlExtender="mskFinalDate" ControlToValidate="txtFinalDate" />
-    <dramcale:Calendar ID="cldrFinalDate" runat="server" />
+    <dramcale:Calendar ID="cldrFinalDate" runat="server" DatePickerMode="true" TextBoxId="txtFinalDate" />
     <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" />
     <div id="divHere" runat="server"></div>
     <asp:GridView ID="grdEventManagement" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdEventManagement_RowDataBound" OnRowCommand="grdEventManagement_RowCommand" >

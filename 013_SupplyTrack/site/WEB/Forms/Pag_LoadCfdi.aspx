@@ -36,7 +36,7 @@
     Customer <uc:SupplyTrackSearchEntity ID="ctrlSearchCustomer" runat="server" />
     Date 1 <asp:TextBox ID="txtDate1" runat="server" />
     <ajax:MaskedEditExtender ID="mskInitialDate" runat="server" TargetControlID="txtDate1" Mask="99/99/9999" MaskType="Date" />
-    <dramcale:Calendar ID="dteDate" runat="server" />
+    <dramcale:Calendar ID="dteDate" runat="server" DatePickerMode="true" TextBoxId="txtDate1" />
     <ajax:MaskedEditValidator ID="mevInitialDate" runat="server" ControlExtender="mskInitialDate" ControlToValidate="txtDate1" />
     <asp:Button ID="btnSearchCfdi" Text="Search cfdi" runat="server" OnClick="btnSearchCFDI_Click" />
     <asp:GridView ID="grdInvoice" runat="server" AutoGenerateColumns="false" AllowPaging="true" DataKeyNames="IdInvoiceCFD" OnPageIndexChanging="grdInvoice_PageIndexChanging" OnRowEditing="grdInvoice_RowEditing">

@@ -51,7 +51,7 @@
                 <asp:BoundField DataField="Description" />
             </Columns>
         </asp:GridView>
-        <asp:Label ID="lblStartDate" runat="server" /><asp:TextBox ID="txtStartDate" runat="server" /><dramcale:Calendar ID="cldrStartDate" runat="server" />
+        <asp:Label ID="lblStartDate" runat="server" /><asp:TextBox ID="txtStartDate" runat="server" /><dramcale:Calendar ID="cldrStartDate" runat="server" DatePickerMode="true" TextBoxId="txtStartDate" />
         <asp:Label ID="lblMsjsGrid" runat="server" /></div>
     <div id="documentsSearch" runat="server" visible="false"><asp:Label ID="lblDocs" runat="server" />
         <asp:RadioButtonList ID="radioDocTypes" runat="server" AutoPostBack="true" RepeatDirection="Horizontal" OnSelectedIndexChanged="docTypeChanged">

@@ -12,11 +12,11 @@
     Address type <asp:DropDownList ID="ddlAddressType" runat="server" />
     <asp:CompareValidator ID="compPais" runat="server" ControlToValidate="txtCURP" Operator="DataTypeCheck" Type="String" />
     Start date <asp:TextBox ID="txtStartDate" runat="server" />
-    <dramcale:Calendar ID="CalCalendarStartDate" runat="server" />
+    <dramcale:Calendar ID="CalCalendarStartDate" runat="server" DatePickerMode="true" TextBoxId="txtStartDate" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtEndDate" />
     End date <asp:TextBox ID="txtEndDate" runat="server" />
-    <dramcale:Calendar ID="CalendarEndDate" runat="server" />
+    <dramcale:Calendar ID="CalendarEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" />
     <asp:RequiredFieldValidator ID="rfvSupplierLocation" runat="server" ControlToValidate="ddlPatente" />
     <asp:Label ID="lblClavePlanta" runat="server" />

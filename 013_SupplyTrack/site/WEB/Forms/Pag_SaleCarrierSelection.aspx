@@ -21,11 +21,11 @@
     <table><tr id="trFilters" runat="server"><td></td></tr></table>
     Release <uc:SupplyTrackSearchRelease ID="ctrlSearchRelease" runat="server" />
     Release date <asp:TextBox ID="txtReleaseDate" runat="server" />
-    <dramcale:Calendar ID="dteRelease" runat="server" />
+    <dramcale:Calendar ID="dteRelease" runat="server" DatePickerMode="true" TextBoxId="txtReleaseDate" />
     <ajax:MaskedEditExtender ID="meeReleaseDate" runat="server" />
     Location <uc:SupplyTrackSearchLocation ID="ctrlSearchLocation" runat="server" />
     Confirmed date <asp:TextBox ID="txtConfirmedDate" runat="server" />
-    <dramcale:Calendar ID="dteConfirmed" runat="server" />
+    <dramcale:Calendar ID="dteConfirmed" runat="server" DatePickerMode="true" TextBoxId="txtConfirmedDate" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" />
     Part model <uc:SupplyTrackSearchPartModel ID="ctrlSearchPartModel" runat="server" />
     Filter carrier <asp:DropDownList ID="cmbFilterCarrier" runat="server" />
@@ -34,11 +34,11 @@
     <table><tr id="trFiltersWarehouse" runat="server"><td></td></tr></table>
     Cargo release <uc:SupplyTrackSearchCargoRelease ID="scCargoRelease" runat="server" />
     Cargo release date <asp:TextBox ID="txtCargoReleaseDate" runat="server" />
-    <dramcale:Calendar ID="dteCargoRelease" runat="server" />
+    <dramcale:Calendar ID="dteCargoRelease" runat="server" DatePickerMode="true" TextBoxId="txtCargoReleaseDate" />
     <ajax:MaskedEditExtender ID="meeCargoReleaseDate" runat="server" />
     Part model cargo release <uc:SupplyTrackSearchPartModel ID="ctrlSearchPartModelCargoRelease" runat="server" />
     Confirmed date cargo release <asp:TextBox ID="txtConfirmedDateCargoRelease" runat="server" />
-    <dramcale:Calendar ID="dteConfirmedCargoRelease" runat="server" />
+    <dramcale:Calendar ID="dteConfirmedCargoRelease" runat="server" DatePickerMode="true" TextBoxId="txtConfirmedDateCargoRelease" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender3" runat="server" />
     Search location cargo <uc:SupplyTrackSearchLocation ID="stSearchLocationCargo" runat="server" />
     Filter carrier cargo release <asp:DropDownList ID="cmbFilterCarrierCargoRelease" runat="server" />
@@ -49,7 +49,7 @@
     Invoice <uc:SupplyTrackSearchInvoice ID="ctrlSearchInvoice" runat="server" />
     Location order closed <uc:SupplyTrackSearchLocation ID="ctrlSearchLocationOrderClosed" runat="server" />
     Delivery date <asp:TextBox ID="txtDeliveryDate" runat="server" />
-    <dramcale:Calendar ID="calDeliveryDate" runat="server" />
+    <dramcale:Calendar ID="calDeliveryDate" runat="server" DatePickerMode="true" TextBoxId="txtDeliveryDate" />
     <ajax:MaskedEditExtender ID="meeDeliveryDate" runat="server" />
     Carrier order closed <asp:DropDownList ID="ddlCarrierOrderClosed" runat="server" />
     <asp:Button ID="btnApplyFilterOrderClosed" Text="Apply filter order closed" runat="server" OnClick="btnApplyFilterOrderClosed_OnClick" />

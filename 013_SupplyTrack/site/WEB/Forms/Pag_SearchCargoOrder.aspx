@@ -55,7 +55,7 @@
     Entregar a <asp:RadioButtonList ID="rdlEntregarA" runat="server"><asp:ListItem Value="C" /><asp:ListItem Value="A" /><asp:ListItem Value="T" Selected="True" /></asp:RadioButtonList>
     <asp:Label ID="lblETA" runat="server" />
     ETA <asp:TextBox ID="txtETA" runat="server" />
-    <dramcale:Calendar ID="dteETA" runat="server" />
+    <dramcale:Calendar ID="dteETA" runat="server" DatePickerMode="true" TextBoxId="txtETA" />
     <ajax:MaskedEditExtender ID="mskETA" runat="server" TargetControlID="txtETA" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="vldETA" runat="server" ControlExtender="mskETA" ControlToValidate="txtETA" />
     <asp:Label ID="lblTransfer" runat="server" />

@@ -11,7 +11,7 @@
     Folio of notice <asp:TextBox ID="txtFolioOfNotice" runat="server" />
     <asp:Label ID="Label2" runat="server" />
     Creation date <asp:TextBox ID="txtCreationDate" runat="server" />
-    <dramcale:Calendar ID="calCreationDate" runat="server" />
+    <dramcale:Calendar ID="calCreationDate" runat="server" DatePickerMode="true" TextBoxId="txtCreationDate" />
     <ajax:MaskedEditExtender ID="meeInitialDate" runat="server" />
     Operation type <asp:DropDownList ID="ddlOperationType" runat="server" />
     <asp:Label ID="Label3" runat="server" />

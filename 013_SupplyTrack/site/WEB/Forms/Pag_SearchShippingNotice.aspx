@@ -11,10 +11,10 @@
     <asp:Panel ID="Panel1" runat="server" />
     Date from <asp:TextBox ID="txtDateFrom" runat="server" />
     <ajax:MaskedEditExtender ID="mskInitialDate" runat="server" />
-    <dramcale:Calendar ID="dteInitialDate" runat="server" />
+    <dramcale:Calendar ID="dteInitialDate" runat="server" DatePickerMode="true" TextBoxId="txtDateFrom" />
     Date to <asp:TextBox ID="txtDateTo" runat="server" />
     <ajax:MaskedEditExtender ID="mskFinalDate" runat="server" />
-    <dramcale:Calendar ID="dteFinalDate" runat="server" />
+    <dramcale:Calendar ID="dteFinalDate" runat="server" DatePickerMode="true" TextBoxId="txtDateTo" />
     Entry number <asp:TextBox ID="txtEntryNumber" runat="server" />
     Folio <asp:TextBox ID="txtFolio" runat="server" />
     Driver name <asp:TextBox ID="txtDriverName" runat="server" />

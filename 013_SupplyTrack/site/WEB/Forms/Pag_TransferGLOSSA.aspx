@@ -12,11 +12,11 @@
     <asp:Label ID="lblError" runat="server" />
     Initial date <asp:TextBox ID="txtInitialDate" runat="server" />
     <ajax:MaskedEditExtender ID="mskInitialDate" runat="server" />
-    <dramcale:Calendar ID="dteInitialDate" runat="server" />
+    <dramcale:Calendar ID="dteInitialDate" runat="server" DatePickerMode="true" TextBoxId="txtInitialDate" />
     <asp:RequiredFieldValidator ID="vldRequieredInvoiceDate" runat="server" ControlToValidate="txtInitialDate" />
     Final date <asp:TextBox ID="txtFinalDate" runat="server" />
     <ajax:MaskedEditExtender ID="mskFinalDate" runat="server" />
-    <dramcale:Calendar ID="dteFinalDate" runat="server" />
+    <dramcale:Calendar ID="dteFinalDate" runat="server" DatePickerMode="true" TextBoxId="txtFinalDate" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtFinalDate" />
     <asp:Button ID="btnCreateReport" Text="Create report" runat="server" OnClick="btnCreateReport_Click" />
     <asp:Button ID="btnPrintReport" Text="Print report" runat="server" OnClick="btnPrintReport_Click" />

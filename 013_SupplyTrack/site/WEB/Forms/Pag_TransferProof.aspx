@@ -26,7 +26,7 @@
     <asp:RegularExpressionValidator ID="revYear" runat="server" ControlToValidate="txtYear" ValidationExpression=".*" />
     <asp:Label ID="lblIssueDate" runat="server" />
     Expedition date <asp:TextBox ID="txtExpeditionDate" runat="server" />
-    <dramcale:Calendar ID="calExpDate" runat="server" />
+    <dramcale:Calendar ID="calExpDate" runat="server" DatePickerMode="true" TextBoxId="txtExpeditionDate" />
     <asp:RequiredFieldValidator ID="rfvDate" runat="server" ControlToValidate="txtExpeditionDate" />
     <ajax:MaskedEditExtender ID="meeExpDate" runat="server" TargetControlID="txtExpeditionDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="vldDate" runat="server" ControlToValidate="txtExpeditionDate" ControlExtender="meeExpDate" />

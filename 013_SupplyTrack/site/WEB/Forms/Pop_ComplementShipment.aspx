@@ -19,7 +19,7 @@
     Puerto expo <asp:DropDownList ID="ddlPuertoExpo" runat="server" />
     <asp:Label ID="lblFechaExpo" runat="server" />
     Fecha expo <asp:TextBox ID="txtFechaExpo" runat="server" />
-    <dramcale:Calendar ID="dteFechaExpo" runat="server" />
+    <dramcale:Calendar ID="dteFechaExpo" runat="server" DatePickerMode="true" TextBoxId="txtFechaExpo" />
     <ajax:MaskedEditExtender ID="meeFechaExpo" runat="server" TargetControlID="txtFechaExpo" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevFechaExpo" runat="server" ControlExtender="meeFechaExpo" ControlToValidate="txtFechaExpo" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtFilingOption" />

@@ -18,11 +18,11 @@
     <asp:UpdatePanel ID="udpFilterParameters" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:TextBox ID="txtInitialDate" runat="server" />
     <ajax:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="txtInitialDate" />
-    <dramcale:Calendar ID="calInitialDate" runat="server" />
+    <dramcale:Calendar ID="calInitialDate" runat="server" DatePickerMode="true" TextBoxId="txtInitialDate" />
     <ajax:MaskedEditValidator ID="mevInitialDate" runat="server" ControlToValidate="txtInitialDate" ControlExtender="meeInitialDate" />
     End date <asp:TextBox ID="txtEndDate" runat="server" />
     <ajax:MaskedEditExtender ID="meeEndDate" runat="server" TargetControlID="txtEndDate" />
-    <dramcale:Calendar ID="calEndDate" runat="server" />
+    <dramcale:Calendar ID="calEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" />
     <ajax:MaskedEditValidator ID="mevEndDate" runat="server" ControlToValidate="txtEndDate" ControlExtender="meeEndDate" />
     Initial time <asp:TextBox ID="txtInitialTime" runat="server" />
     <ajax:MaskedEditExtender ID="meeInitialTime" runat="server" TargetControlID="txtInitialTime" />

@@ -11,7 +11,7 @@
     Entry port <asp:DropDownList ID="ddlEntryPort" runat="server" />
     <asp:Label ID="lblArrivalDate" runat="server" />
     Arrival date <asp:TextBox ID="txtArrivalDate" runat="server" />
-    <dramcale:Calendar ID="calArrivalDate" runat="server" />
+    <dramcale:Calendar ID="calArrivalDate" runat="server" DatePickerMode="true" TextBoxId="txtArrivalDate" />
     <ajax:MaskedEditExtender ID="meeArrivalDate" runat="server" TargetControlID="txtArrivalDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevArrivalDate" runat="server" ControlExtender="meeArrivalDate" ControlToValidate="txtArrivalDate" />
     <asp:RequiredFieldValidator ID="reqArrivalDate" runat="server" ControlToValidate="txtArrivalDate" />
@@ -21,7 +21,7 @@
     Transport type <asp:DropDownList ID="ddlTransportType" runat="server" />
     <asp:Label ID="lblManifestDate" runat="server" />
     Manifest date <asp:TextBox ID="txtManifestDate" runat="server" />
-    <dramcale:Calendar ID="calManifestDate" runat="server" />
+    <dramcale:Calendar ID="calManifestDate" runat="server" DatePickerMode="true" TextBoxId="txtManifestDate" />
     <ajax:MaskedEditExtender ID="meeManifestDate" runat="server" TargetControlID="txtManifestDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevManifestDate" runat="server" ControlExtender="meeManifestDate" ControlToValidate="txtManifestDate" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtArrivalDate" />

@@ -9,11 +9,11 @@
     <input type="button" id="btnNew" value="New" runat="server" OnServerClick="btnNew_Click" CausesValidation="false" />
     <table><tr id="trControls" runat="server"><td></td></tr></table>
     Date start <asp:TextBox ID="txtDateStart" runat="server" />
-    <dramcale:Calendar ID="calStart" runat="server" />
+    <dramcale:Calendar ID="calStart" runat="server" DatePickerMode="true" TextBoxId="txtDateStart" />
     <ajax:MaskedEditExtender ID="meeStart" runat="server" TargetControlID="txtDateStart" Mask="99/99/9999" MaskType="Date" />
     <asp:RequiredFieldValidator ID="rfvStart" runat="server" ControlToValidate="txtDateStart" />
     To <asp:TextBox ID="txtTo" runat="server" />
-    <dramcale:Calendar ID="calTo" runat="server" />
+    <dramcale:Calendar ID="calTo" runat="server" DatePickerMode="true" TextBoxId="txtTo" />
     <ajax:MaskedEditExtender ID="meeTo" runat="server" TargetControlID="txtTo" Mask="99/99/9999" MaskType="Date" />
     <asp:RequiredFieldValidator ID="rfvTo" runat="server" ControlToValidate="txtTo" />
     Cost <asp:TextBox ID="txtCost" runat="server" />

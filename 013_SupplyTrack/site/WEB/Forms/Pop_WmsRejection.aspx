@@ -10,7 +10,7 @@
     Part model <uc:SupplyTrackSearchPartModel ID="CtrlSearchPartModel" runat="server" />
     <asp:Label ID="lblDate" runat="server" />
     Date <asp:TextBox ID="txtDate" runat="server" />
-    <dramcale:Calendar ID="CalendarDate" runat="server" />
+    <dramcale:Calendar ID="CalendarDate" runat="server" DatePickerMode="true" TextBoxId="txtDate" />
     <asp:Label ID="lblPart" runat="server" />
     <asp:Label ID="lblPartDesc" runat="server" />
     <asp:Label ID="lbl_Qty" runat="server" />

@@ -14,12 +14,12 @@
     Location <uc:SupplyTrackSearchLocation ID="searchLocation" runat="server" />
     <asp:CustomValidator ID="cvLocation" runat="server" />
     Initial date <asp:TextBox ID="txtInitialDate" runat="server" />
-    <dramcale:Calendar ID="calInitialDate" runat="server" />
+    <dramcale:Calendar ID="calInitialDate" runat="server" DatePickerMode="true" TextBoxId="txtInitialDate" />
     <ajax:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="txtInitialDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevInitialDate" runat="server" ControlExtender="meeInitialDate" ControlToValidate="txtInitialDate" />
     <asp:RequiredFieldValidator ID="rfvInitialDate" runat="server" ControlToValidate="txtInitialDate" />
     Final date <asp:TextBox ID="txtFinalDate" runat="server" />
-    <dramcale:Calendar ID="calFinalDate" runat="server" />
+    <dramcale:Calendar ID="calFinalDate" runat="server" DatePickerMode="true" TextBoxId="txtFinalDate" />
     <ajax:MaskedEditExtender ID="meeFinalDate" runat="server" TargetControlID="txtFinalDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevFinalDate" runat="server" ControlExtender="meeFinalDate" ControlToValidate="txtFinalDate" />
     <div id="divCalculate" runat="server">

@@ -23,6 +23,6 @@
     <asp:HiddenField ID="hdnFechaDesaduanamiento" runat="server" />
     <dramwind:Dialog ID="dlgDesaduanarSeleccion" runat="server" />
     Fecha desaduanamiento dlg <asp:TextBox ID="txtFechaDesaduanamientoDlg" runat="server" />
-    <dramcale:Calendar ID="calFechaDesaduanamiento" runat="server" />
+    <dramcale:Calendar ID="calFechaDesaduanamiento" runat="server" DatePickerMode="true" TextBoxId="txtFechaDesaduanamientoDlg" />
     <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
 </asp:Content>

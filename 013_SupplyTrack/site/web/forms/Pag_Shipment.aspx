@@ -51,7 +51,7 @@
     Auto comp buyer <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
     <asp:Label ID="lblCreatedDate" runat="server" />
     Fecha <asp:TextBox ID="txtFecha" runat="server" />
-    <dramcale:Calendar ID="calCreatedDate" runat="server" />
+    <dramcale:Calendar ID="calCreatedDate" runat="server" DatePickerMode="true" TextBoxId="txtFecha" />
     <ajax:MaskedEditExtender ID="meeCreatedDate" runat="server" TargetControlID="txtFecha" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevETA" runat="server" ControlExtender="meeCreatedDate" ControlToValidate="txtFecha" />
     <asp:Label ID="lblAttachedDocuments" runat="server" />
