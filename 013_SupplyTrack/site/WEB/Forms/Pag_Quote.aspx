@@ -91,7 +91,7 @@
     <asp:DropDownList ID="ddlFilterLoadType" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList>
     <asp:DropDownList ID="ddlFilterUsageType" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList>
     <asp:Button ID="btnFilters" Text="Filters" runat="server" OnClick="btnFilters_Click" />
-    <asp:UpdatePanel ID="UpdateGrdiDetails" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="UpdateGrdiDetails" runat="server" UpdateMode="Always"><ContentTemplate>
     <asp:GridView ID="grdListDetail" runat="server" AutoGenerateColumns="false" AllowPaging="true" PageSize="20" DataKeyNames="IdQuoteDetail" OnRowDataBound="grdListDetail_RowDataBound" OnPageIndexChanging="grdListDetail_PageIndexChanging"><Columns>
         <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lbVariance" runat="server" Visible="false" /><asp:Label ID="lblVariance" runat="server" Visible="false" /></ItemTemplate></asp:TemplateField>
         <asp:BoundField DataField="Item" />
@@ -107,6 +107,7 @@
         <asp:TemplateField><ItemTemplate><asp:Label ID="lblPremium" runat="server" /><asp:Image ID="imgSupplier" runat="server" /></ItemTemplate></asp:TemplateField>
         <asp:TemplateField><ItemTemplate><asp:Button ID="btnEdit" Text="Edit" runat="server" CausesValidation="false" CommandArgument='<%# Eval("IdQuoteDetail") %>' OnClick="btnEdit_Click" /><asp:Label ID="LabelEdit" runat="server" /><asp:LinkButton ID="lnkCopy" Text="Copy" runat="server" CausesValidation="false" CommandArgument='<%# Eval("IdQuoteDetail") %>' OnClick="btnSameItem_Click" /></ItemTemplate></asp:TemplateField>
     </Columns></asp:GridView>
+    </ContentTemplate></asp:UpdatePanel>
     <asp:UpdatePanel ID="UpdateMessage" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblError" runat="server" />
     <asp:UpdatePanel ID="Updatebuttons" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -118,8 +119,7 @@
     <asp:Label ID="lblDialogCloseQuote" runat="server" />
     <asp:Button ID="btnCloseQuote" Text="Close quote" runat="server" OnClick="btnCloseQuote_Click" />
     <asp:HiddenField ID="hdnIdQuote" runat="server" />
-    <dramwind:Dialog ID="dlgAddDetail" runat="server" />
-    <asp:UpdatePanel ID="UpdateAddDetail" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <dramwind:Dialog ID="dlgAddDetail" runat="server"><asp:UpdatePanel ID="UpdateAddDetail" runat="server" UpdateMode="Always"><ContentTemplate>
     <asp:HiddenField ID="hdnQuoteDetail" runat="server" />
     <%-- grdQuote: one row holding the line being typed: its quote, options and costs grids (Controls 1, 3 and 7 of the cell) and the route's map image (Controls 5) --%>
     <asp:GridView ID="grdQuote" runat="server" AutoGenerateColumns="false"><Columns><asp:TemplateField><ItemTemplate>
@@ -159,6 +159,7 @@
     <asp:Label ID="lblError2" runat="server" />
     <asp:Button ID="btnSave" Text="Save" runat="server" OnClick="btnSave_Click" />
     <asp:Button ID="btnCancel" Text="Cancel" runat="server" OnClick="btnCancel_Click" />
+    </ContentTemplate></asp:UpdatePanel></dramwind:Dialog>
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" TargetControlID="pnlPopup" />
     <asp:Panel ID="pnlPopup" runat="server" />
 <script type="text/javascript">
