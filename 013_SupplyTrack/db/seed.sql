@@ -245,8 +245,8 @@ INSERT IGNORE INTO GT_ENTIDADES (IdEntidad, IdEntidadP, NumeroEntidad, Tipo, Raz
   (9102, 1, 'PROV102', 'P', 'Seguros de Carga Monterrey, S.A.', 'Seguros Carga', 'SCM980202BB2', 'Av. Constitución 500', 1),
   (9103, 1, 'AA3420', 'A', 'Agencia Aduanal Fronteriza, S.C.', 'AA Fronteriza', 'AAF970303CC3', 'Av. Puente Colombia 12', 1);
 INSERT IGNORE INTO ST_ServiceQuote (IdQuote, IdCompany, QuoteNumber, IdSupplier, IdCurrency, Date, DateStart, DateEnd, SupplierQuoteNumber, SupplierQuoteDate, Premium, Buyer) VALUES
-  (9101, 1, 'COT-9101', 9101, 2, '2026-01-10', '2026-01-10', '2026-12-31', 'LG-Q-501', '2026-01-08', 'N', 'admin'),
-  (9102, 1, 'COT-9102', 9101, 2, '2026-02-05', '2026-02-05', '2026-12-31', 'LG-Q-502', '2026-02-03', 'Y', 'admin');
+  (9101, 1, 'COT-9101', 9101, 1902, '2026-01-10', '2026-01-10', '2026-12-31', 'LG-Q-501', '2026-01-08', 'N', 'admin'),
+  (9102, 1, 'COT-9102', 9101, 1902, '2026-02-05', '2026-02-05', '2026-12-31', 'LG-Q-502', '2026-02-03', 'Y', 'admin');
 INSERT IGNORE INTO ST_TPSInvoice (IdTPSInvoice, IdCompania, NumeroFactura, FechaFactura, IdEntidadElaboro, IdMoneda, ValorServicios, Comentarios) VALUES
   (9101, 1, 'TPS-9101', '2026-01-25', 9101, 2, 1500.00, 'Flete Laredo - Monterrey'),
   (9102, 1, 'TPS-9102', '2026-02-20', 9101, 2, 2300.00, 'Flete Nuevo Laredo - Saltillo');

@@ -1,6 +1,6 @@
 // Module 11 (purchase SCM invoices, TPS and service invoices) through the running site: an SCM invoice typed into
 // Pag_AddPurchaseInvoice (supplier, customer and destination looked up by their numbers) is stored and found by
-// Pag_SearchSCMInvoice; a second invoice of the same supplier, serie and number gets the page's own message; a TPS
+// Pag_SearchSCMInvoice, and by the BL or BL master its service lines bill; a second invoice of the same supplier, serie and number gets the page's own message; a TPS
 // invoice typed into Pag_AddTPSInvoice is stored and found by Pag_SearchTPSInvoice; the seeded SCM-1101, which bills
 // BL-9001, is approved in Pag_CarrierInvoiceApproval; an SCM invoice typed with its buyer is approved on its own page;
 // service lines are added to an SCM invoice with their tax: typed on its services page, from a BL, a pedimento, a cargo
@@ -67,6 +67,22 @@ namespace SupplyTrack.Tests.Modules
             s.Post(new Dictionary<string, string> { { "txtSCMInvoiceNumber", "SCM-T11" }, { "btnSearch", "Ok" } });
             Assert.Contains(">SCM-T11<", s.Html);
             Assert.DoesNotContain(">SCM-1102<", s.Html);
+        }
+
+        [Fact]
+        public void TheScmInvoiceSearchFindsTheInvoicesOfABLOrBLMaster()
+        {
+            // the seeded SCM-1101 bills BL-9001, which is under the BL master MBL-9001; SCM-1102 bills no BL
+            var s = new SiteClient(site);
+            s.Get("/WEB/Forms/Pag_SearchSCMInvoice.aspx");
+            s.Post(new Dictionary<string, string> { { "txtBL", "BL-9001" }, { "btnSearch", "Ok" } });
+            Assert.Contains(">SCM-1101<", s.Html);
+            Assert.DoesNotContain(">SCM-1102<", s.Html);
+            s.Post(new Dictionary<string, string> { { "txtBL", "" }, { "txtBLMaster", "MBL-9001" }, { "btnSearch", "Ok" } });
+            Assert.Contains(">SCM-1101<", s.Html);
+            Assert.DoesNotContain(">SCM-1102<", s.Html);
+            s.Post(new Dictionary<string, string> { { "txtBL", "BL-99999" }, { "txtBLMaster", "" }, { "btnSearch", "Ok" } });
+            Assert.DoesNotContain(">SCM-1101<", s.Html);
         }
 
         [Fact]
