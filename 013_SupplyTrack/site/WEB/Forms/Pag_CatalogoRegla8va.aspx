@@ -1,4 +1,5 @@
 <%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_CatalogoRegla8va" %>
+<%@ Register TagPrefix="st" Namespace="SupplyTrack.WEB.Controls" Assembly="SupplyTrack" %>
 <%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
 <%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
 <%@ Register TagPrefix="dramwind" Namespace="DrameTec.Window" Assembly="DrameTec" %>
@@ -64,9 +65,9 @@
     <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_OnClick" CausesValidation="false" />
     <asp:UpdatePanel ID="udpGrid" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table><tr id="Tr1" runat="server"><td></td></tr></table>
-    <asp:GridView ID="grdFraccionAutorizada" runat="server" AutoGenerateColumns="false" DataKeyNames="IdFraccionAutorizada" OnRowDataBound="grdFraccionAutorizada_RowDataBound" OnRowCommand="grdFraccionAutorizada_RowCommand">
+    <st:RowIndexGridView ID="grdFraccionAutorizada" runat="server" AutoGenerateColumns="false" DataKeyNames="IdFraccionAutorizada" OnRowDataBound="grdFraccionAutorizada_RowDataBound" OnRowCommand="grdFraccionAutorizada_RowCommand">
         <Columns>
-            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lnkSelect" runat="server" CommandName="Select" CommandArgument='<%# Eval("IdFraccionAutorizada") %>' Text='<%# Eval("NumeroAutorizacion") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lnkSelect" runat="server" CausesValidation="false" CommandName="Select" CommandArgument='<%# Eval("IdFraccionAutorizada") %>' Text='<%# Eval("NumeroAutorizacion") %>' /></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="HTSCode" />
             <asp:TemplateField><ItemTemplate><asp:Label ID="grdlblStartDate" runat="server" Text='<%# Eval("FechaInicio", "{0:d}") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Label ID="grdlblEndDate" runat="server" Text='<%# Eval("FechaFin", "{0:d}") %>' /></ItemTemplate></asp:TemplateField>
@@ -75,7 +76,7 @@
             <asp:TemplateField><ItemTemplate><asp:Label ID="grdlblValue_Dollars" runat="server" Text='<%# Eval("ValorDolaresFactura") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Label ID="grdlblDescription" runat="server" Text='<%# Eval("Descripcion") %>' /></ItemTemplate></asp:TemplateField>
         </Columns>
-    </asp:GridView>
+    </st:RowIndexGridView>
     <dramwind:Dialog ID="dlgDelete" runat="server" />
     <asp:Button ID="btnCancelDelete" Text="Cancel delete" runat="server" OnClick="btnCancelDelete_Click" />
     <asp:Button ID="btnAcceptDelete" Text="Accept delete" runat="server" OnClick="btnAcceptDelete_Click" />

@@ -1,5 +1,6 @@
 <%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_DistributionList" %>
 <%@ Register TagPrefix="uc" TagName="SupplyTrackAutoCompleteUserEmail" Src="~/WEB/UserControls/SupplyTrackAutoCompleteUserEmail.ascx" %>
+<%@ Register TagPrefix="st" Namespace="SupplyTrack.WEB.Controls" Assembly="SupplyTrack" %>
 <%-- Pag_DistributionList: search the company's distribution lists (trSearch), create one (trNew, ?New=True) or edit one and
      its recipients (trEdit, ?IdDistributionList=N): a recipient is added in the grid's footer (a user or an e-mail), or
      many users at once with Pop_AddDistributionListUsers, which posts back "Refresh" when it saved them. --%>
@@ -59,7 +60,7 @@
         <tr id="trGridEditResults" runat="server" visible="false"><td>
             <asp:UpdatePanel ID="UpdateGridItems" runat="server"><ContentTemplate>
                 <asp:Label ID="lblMessage" runat="server" Visible="false" />
-                <asp:GridView ID="grdDistributionListsItems" runat="server" AutoGenerateColumns="false" ShowFooter="true" AllowPaging="true" PageSize="20"
+                <st:RowIndexGridView ID="grdDistributionListsItems" runat="server" AutoGenerateColumns="false" ShowFooter="true" AllowPaging="true" PageSize="20"
                     DataKeyNames="IdDistributionItem" OnRowDataBound="grdDistributionListsItems_Databound"
                     OnRowEditing="grdDistributionListItems_RowEditing" OnRowCancelingEdit="grdDistributionListItems_RowCancelingEdit"
                     OnRowUpdating="grdDistributionListItems_RowUpdating" OnRowDeleting="grdDistributionListsItems_RowDeleting"
@@ -83,7 +84,7 @@
                             <FooterTemplate><asp:Button ID="btnAddItem" runat="server" CommandName="Select" CausesValidation="false" Text="+" /></FooterTemplate>
                         </asp:TemplateField>
                     </Columns>
-                </asp:GridView>
+                </st:RowIndexGridView>
                 <input type="button" id="btnOpenPopUsers" runat="server" value="+" />
             </ContentTemplate></asp:UpdatePanel>
         </td></tr>

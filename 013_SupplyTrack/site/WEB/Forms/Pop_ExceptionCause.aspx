@@ -1,11 +1,12 @@
 <%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_ExceptionCause" %>
+<%@ Register TagPrefix="st" Namespace="SupplyTrack.WEB.Controls" Assembly="SupplyTrack" %>
 <%-- Pop_ExceptionCause (module 18): the exception causes of a milestone (?IdMilestoneConfig=N): listed, added and removed. --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="scm1" runat="server" />
     <div id="lblTitle" runat="server"></div>
     <asp:Label ID="lblDefaultRequired" runat="server" />
     <asp:Label ID="lblMilestone" runat="server" />
-    <asp:GridView ID="grdExceptionCauses" runat="server" AutoGenerateColumns="false" ShowFooter="true" OnRowEditing="grdExceptionCauses_RowEditing" OnRowDataBound="grdExceptionCauses_OnRowDataBound" OnRowUpdating="grdExceptionCauses_RowUpdating" OnRowDeleting="grdExceptionCauses_RowDeleting" OnRowCancelingEdit="grdExceptionCauses_RowCancelingEdit" OnSelectedIndexChanging="grdExceptionCauses_SelectedIndexChanging">
+    <st:RowIndexGridView ID="grdExceptionCauses" runat="server" AutoGenerateColumns="false" ShowFooter="true" OnRowEditing="grdExceptionCauses_RowEditing" OnRowDataBound="grdExceptionCauses_OnRowDataBound" OnRowUpdating="grdExceptionCauses_RowUpdating" OnRowDeleting="grdExceptionCauses_RowDeleting" OnRowCancelingEdit="grdExceptionCauses_RowCancelingEdit" OnSelectedIndexChanging="grdExceptionCauses_SelectedIndexChanging">
         <Columns>
             <asp:TemplateField><ItemTemplate><asp:HiddenField ID="hdfIdMilestoneConfigCause" runat="server" Value='<%# Eval("IdMilestoneConfigCause") %>' /></ItemTemplate>
                 <EditItemTemplate><asp:HiddenField ID="hdfIdMilestoneConfigCause" runat="server" Value='<%# Eval("IdMilestoneConfigCause") %>' /></EditItemTemplate></asp:TemplateField>
@@ -33,6 +34,6 @@
             Is default <asp:DropDownList ID="ddlIsDefault" runat="server"><asp:ListItem Value="False" /><asp:ListItem Value="True" /></asp:DropDownList>
             <asp:Button ID="btnAddNewItem" runat="server" Text="+" OnClick="btnAddNewItem_Click" />
         </EmptyDataTemplate>
-    </asp:GridView>
+    </st:RowIndexGridView>
     <asp:Label ID="lblMessage" runat="server" />
 </asp:Content>
