@@ -218,7 +218,7 @@ BEGIN
 END //
 
 -- clsCatalogos.ConsultarObservaciones (ConsultaObservaciones): the observations catalogue (GT_CATALOGOS domain 4) by
--- text and document type, in the user's language
+-- text and document type (StringVar3, where the page's Aplicar stores it), in the user's language
 CREATE OR REPLACE PROCEDURE ST_ObservacionesConsultar(IN text2Consult VARCHAR(200), IN tipoDocumento VARCHAR(50),
   IN activo TINYINT, IN culture VARCHAR(10))
 BEGIN
@@ -226,7 +226,7 @@ BEGIN
          IF(culture LIKE 'en%', IFNULL(c.Description, c.Descripcion), c.Descripcion) AS Descripcion
   FROM GT_CATALOGOS c
   WHERE c.IdDominio = 4 AND (activo IS NULL OR c.Activo = activo)
-    AND (tipoDocumento IS NULL OR tipoDocumento = '' OR c.StringVar4 IS NULL OR c.StringVar4 = tipoDocumento)
+    AND (tipoDocumento IS NULL OR tipoDocumento = '' OR c.StringVar3 IS NULL OR c.StringVar3 = tipoDocumento)
     AND (text2Consult IS NULL OR text2Consult = '' OR c.Nombre LIKE CONCAT('%', text2Consult, '%')
          OR c.Descripcion LIKE CONCAT('%', text2Consult, '%'))
   ORDER BY c.Nombre;
