@@ -1,4 +1,5 @@
-// Written for the build: no first-commit file holds ReceptionDetail; its members are the ones its callers use.
+// Written for the build: no first-commit file holds ReceptionDetail; its members are the ones its callers use (ReceptionNumber
+// and ReceptionDate: the reception's, which Pop_SearchMerchandizeCargoRelease's available merchandise shows, as its finder's).
 using System;
 using System.Collections.Generic;
 
@@ -62,5 +63,7 @@ namespace SupplyTrack.Objects
         public string SupplierCustomer { get; set; }
         public string PartModelDescription { get; set; }
         public decimal ShippedQuantity { get; set; }
+        public string ReceptionNumber { get; set; }
+        public DateTime? ReceptionDate { get; set; }
     }
 }
