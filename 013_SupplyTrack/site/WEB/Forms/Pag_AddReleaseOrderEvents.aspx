@@ -6,20 +6,20 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:UpdatePanel ID="updatepanelrelease" runat="server" OnLoad="updatepanelrelease_Load"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    Supplier <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplier" runat="server" />
+    Supplier <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplier" runat="server" RaiseServerEvent="true" />
     <asp:HiddenField ID="hdnSupplier" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvCtrlSearchSupplier" runat="server" ControlToValidate="ddlSupplierLocationNumber" />
+    <asp:RequiredFieldValidator ID="rfvCtrlSearchSupplier" runat="server" EnableClientScript="false" ControlToValidate="ddlSupplierLocationNumber" />
     <table id="tableLocation" runat="server"><tr><td></td></tr></table>
     Supplier location number <asp:DropDownList ID="ddlSupplierLocationNumber" runat="server" />
-    <asp:RequiredFieldValidator ID="cbSupplierLocationNumber" runat="server" ControlToValidate="ddlSupplierLocationNumber" />
+    <asp:RequiredFieldValidator ID="cbSupplierLocationNumber" runat="server" EnableClientScript="false" ControlToValidate="ddlSupplierLocationNumber" />
     Part model <uc:SupplyTrackSearchPartModel ID="spmPartModel" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvspmPartModel" runat="server" ControlToValidate="FileUploadExcel" />
+    <asp:RequiredFieldValidator ID="rfvspmPartModel" runat="server" EnableClientScript="false" ControlToValidate="FileUploadExcel" />
     Excel <asp:FileUpload ID="FileUploadExcel" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvFileUploadExcel" runat="server" ControlToValidate="FileUploadExcel" />
-    <asp:RegularExpressionValidator ID="revFileUploadExcel" runat="server" ControlToValidate="FileUploadExcel" ValidationExpression=".*" />
+    <asp:RequiredFieldValidator ID="rfvFileUploadExcel" runat="server" EnableClientScript="false" ControlToValidate="FileUploadExcel" />
+    <asp:RegularExpressionValidator ID="revFileUploadExcel" runat="server" EnableClientScript="false" ControlToValidate="FileUploadExcel" ValidationExpression=".*" />
     <asp:Label ID="lblMessage" runat="server" />
     <asp:LinkButton ID="lnkLayout" Text="Layout" runat="server" OnClick="lnkLayout_OnClick" />
-    <asp:RadioButtonList ID="RadioButtonListOption" runat="server" />
+    <asp:RadioButtonList ID="RadioButtonListOption" runat="server"><asp:ListItem Value="0" Text="Add" Selected="True" /><asp:ListItem Value="1" Text="Overwrite" /></asp:RadioButtonList>
     <table><tr id="IdLog" runat="server"><td></td></tr></table>
     <asp:Label ID="lblMensajes" runat="server" />
     <table><tr id="trLayoutWrongMessage" runat="server"><td></td></tr></table>
