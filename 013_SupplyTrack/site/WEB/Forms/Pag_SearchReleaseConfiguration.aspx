@@ -7,16 +7,11 @@
     <asp:ScriptManager ID="scriptManager1" runat="server" />
     <input type="button" id="btnNew" value="New" runat="server" onclick="window.open('Pop_ReleaseConfiguration.aspx?Create=true&Type=' + (location.search.match(/[?&]Tipo=(\w)/) || [0, 'P'])[1])" />
     <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
-    <asp:UpdatePanel ID="udpSupplier" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    Supplier location <uc:SupplyTrackSearchLocation ID="slSupplierLocation" runat="server" />
-    <asp:UpdatePanel ID="udpCustomer" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    Customer location <uc:SupplyTrackSearchLocation ID="slCustomerLocation" runat="server" />
-    <asp:UpdatePanel ID="udpOrigin" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    Origin location <uc:SupplyTrackSearchLocation ID="slOriginLocation" runat="server" />
-    <asp:UpdatePanel ID="udpDestination" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    Destination location <uc:SupplyTrackSearchLocation ID="slDestinationLocation" runat="server" />
-    <asp:UpdatePanel ID="udpPartModel" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <uc:SupplyTrackSearchPartModel ID="spmPartModel" runat="server" />
+    <asp:UpdatePanel ID="udpSupplier" runat="server"><ContentTemplate>Supplier location <uc:SupplyTrackSearchLocation ID="slSupplierLocation" runat="server" /></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpCustomer" runat="server"><ContentTemplate>Customer location <uc:SupplyTrackSearchLocation ID="slCustomerLocation" runat="server" /></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpOrigin" runat="server"><ContentTemplate>Origin location <uc:SupplyTrackSearchLocation ID="slOriginLocation" runat="server" /></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpDestination" runat="server"><ContentTemplate>Destination location <uc:SupplyTrackSearchLocation ID="slDestinationLocation" runat="server" /></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpPartModel" runat="server"><ContentTemplate><uc:SupplyTrackSearchPartModel ID="spmPartModel" runat="server" /></ContentTemplate></asp:UpdatePanel>
     Initial date 1 <asp:TextBox ID="txtInitialDate1" runat="server" />
     <dramcale:Calendar ID="calInitialDate1" runat="server" DatePickerMode="true" TextBoxId="txtInitialDate1" />
     <ajaxToolkit:MaskedEditExtender ID="meeInitialDate1" runat="server" TargetControlID="txtInitialDate1" Mask="99/99/9999" MaskType="Date" />
@@ -26,8 +21,7 @@
     <ajaxToolkit:MaskedEditExtender ID="meeEndDate1" runat="server" TargetControlID="txtEndDate1" Mask="99/99/9999" MaskType="Date" />
     <ajaxToolkit:MaskedEditValidator ID="mevEndDate1" runat="server" ControlExtender="meeEndDate1" ControlToValidate="txtEndDate1" />
     <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
-    <asp:UpdatePanel ID="udpMessages" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Label ID="lblError" runat="server" />
+    <asp:UpdatePanel ID="udpMessages" runat="server"><ContentTemplate><asp:Label ID="lblError" runat="server" /></ContentTemplate></asp:UpdatePanel>
     <asp:UpdatePanel ID="udpSearchResults" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblSearchResults"><tr><td>
     <asp:GridView ID="grdReleaseConfigurations" runat="server" AutoGenerateColumns="false" AllowPaging="true" PageSize="20" DataSource='<%# SearchResults %>' DataKeyNames="IdReleaseConfiguration" OnDataBound="grdReleaseConfigurations_DataBound" OnPageIndexChanging="grdReleaseConfigurations_PageIndexChanging">
