@@ -219,10 +219,10 @@ CREATE TABLE IF NOT EXISTS ST_CustomerInventorySettling (
 INSERT IGNORE INTO ST_CustomerInventory (IdCustomerInventory, ObjectGuid, IdCompany, IdCustomer, Number, IssueDate, Closed, CreatedBy) VALUES
   (9001, '9b0c2f4e-0901-4c1a-9d01-000000009001', 1, 901, 'INV-CL-9001', '2026-02-27', 0, 'admin'),
   (9002, '9b0c2f4e-0901-4c1a-9d01-000000009002', 1, 901, 'INV-CL-9002', '2026-03-31', 0, 'admin');
-INSERT IGNORE INTO ST_CustomerInventoryDetail (IdCustomerInventoryDetail, ObjectGuid, IdCustomerInventory, IdModel, Quantity) VALUES
-  (9001, '9b0c2f4e-0902-4c1a-9d01-000000009001', 9001, 903, 40),
-  (9002, '9b0c2f4e-0902-4c1a-9d01-000000009002', 9001, 904, 25),
-  (9003, '9b0c2f4e-0902-4c1a-9d01-000000009003', 9002, 903, 32);
+INSERT IGNORE INTO ST_CustomerInventoryDetail (IdCustomerInventoryDetail, ObjectGuid, IdCustomerInventory, IdModel, IdUnit, Quantity) VALUES
+  (9001, '9b0c2f4e-0902-4c1a-9d01-000000009001', 9001, 903, 102, 40),
+  (9002, '9b0c2f4e-0902-4c1a-9d01-000000009002', 9001, 904, 102, 25),
+  (9003, '9b0c2f4e-0902-4c1a-9d01-000000009003', 9002, 903, 102, 32);
 INSERT IGNORE INTO ST_CustomerInventorySettling (IdCustomerInventorySettling, IdCustomerInventoryDetail, InvoiceNumber, InvoiceDate, SettledQuantity) VALUES
   (9001, 9001, 'FV-9001', '2026-03-10', 20);
 
