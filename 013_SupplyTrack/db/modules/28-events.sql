@@ -2088,7 +2088,7 @@ INSERT IGNORE INTO Parte (IdParte, IdCompania, NumeroParteCompania, Tipo, DescPa
 INSERT IGNORE INTO GT_PartesProveedor (IdParteProveedor, IdParte, IdEntidad, NumeroParteProveedor, Tipo, Activo, IdCarrier, TransportType, IdEquipment) VALUES
   (55200, 55200, 9001, 'AN-BRI-552', 'P', 1, 902, 4, 10311);
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, Compra, IdMoneda, Estatus, Tipo, FechaFactura, IdProveedor, IdCliente,
-  IdUbicacionProveedor, IdUbicacion, Activo) VALUES (55200, 'AN-55200', 1, 1, 2, 0, 'F', '2026-12-08', 9001, 1, 9001, 9003, 1);
+  IdUbicacionProveedor, IdUbicacionCliente, IdUbicacion, Activo) VALUES (55200, 'AN-55200', 1, 1, 2, 0, 'F', '2026-12-08', 9001, 1, 9001, 9003, 9003, 1);
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, IdUMC, PrecioUnitario) VALUES
   (55200, 55200, 1, 55200, 10, 102, 30);
 INSERT IGNORE INTO ST_DocumentoTransporte (IdDocumentoTransporte, IdCompania, Guia1, TipoTransporte, IdTipoTransporte, TipoOperacion,
