@@ -1467,8 +1467,8 @@ INSERT IGNORE INTO InvoiceServiceDetail (IdInvoiceServiceDetail, IdInvoice, Item
 -- quoted in COT-54200 at 350 with premium freight: its close sends LogisticBillingNationalClosed,
 -- LogisticBillingServiceDetailsCostDifferentToServiceQuote (400 over the quote's 350) and LogisticBillingWithPremiumFreight.
 -- A service line's quote (FacturaDetalleServicio.IdQuotation) is that of the quote line of the order line it bills.
-INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdProveedor, IdCliente, FechaOrden, Abierta, Activo) VALUES
-  (54200, 1, 'OS-54200', 'S', 9001, 1, '2026-12-01', 1, 1);
+INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdProveedor, IdCliente, FechaOrden, Abierta, Activo, IdMoneda) VALUES
+  (54200, 1, 'OS-54200', 'S', 9001, 1, '2026-12-01', 1, 1, 1902);
 INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, IdParte, CantidadUMC, PrecioUnitario) VALUES
   (54200, 54200, 10, 1101, 2, 400);
 INSERT IGNORE INTO ST_InvoiceServiceDetailXOrderDetail (IdInvoiceServiceDetailXOrderDetail, IdDetalleFacturaServicio, IdPartesXOrdenCompra, Cantidad)
@@ -2024,8 +2024,8 @@ INSERT IGNORE INTO ST_PackingList (IdPackingList, IdCompany, IdTransportDocument
   (55000, 1, 55000, 'PL-55000', 1), (55001, 1, 55001, 'PL-55001', 1);
 INSERT IGNORE INTO ST_PackingListDetail (IdPackingListDetail, IdPackingList, IdDetalleFactura, IdPart, Quantity, QtyWhitoutPackage) VALUES
   (55000, 55000, 1911, 901, 5, 5), (55001, 55001, 1911, 901, 5, 5);
-INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdProveedor, IdCliente, FechaOrden, Abierta, Activo) VALUES
-  (55000, 1, 'OS-55000', 'S', 9003, 1, '2026-12-01', 1, 1);
+INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdProveedor, IdCliente, FechaOrden, Abierta, Activo, IdMoneda) VALUES
+  (55000, 1, 'OS-55000', 'S', 9003, 1, '2026-12-01', 1, 1, 1902);
 INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, IdParte, CantidadUMC, PrecioUnitario) VALUES
   (55000, 55000, 10, 1101, 1, 1000), (55001, 55000, 20, 1101, 1, 800);
 INSERT IGNORE INTO ST_ServiceQuote (IdQuote, IdCompany, QuoteNumber, IdSupplier, IdCurrency, Date, DateStart, DateEnd, DateAuthorized, IdOrder) VALUES
