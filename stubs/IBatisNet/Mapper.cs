@@ -1,6 +1,6 @@
 // Working replacement of IBatisNet.DataMapper, written from its callers in 007_Logic and 013_SupplyTrack (not the vendor's code):
 // Mapper.Instance() reads SqlMap.config from the application's folder; an ISqlMapper runs the statements of its map files
-// on MariaDB through MySqlConnector, with one session (connection and transaction) per thread.
+// on MariaDB through MySqlConnector, with one session (connection and transaction) per thread, a web request's own.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -383,15 +383,37 @@ namespace IBatisNet.DataMapper.Exceptions
 
 namespace IBatisNet.DataMapper.SessionStore
 {
-    /// <summary>Keeps each thread's session of one mapper.</summary>
+    /// <summary>Keeps each thread's session of one mapper. In a web request the session is the request's, as IBatisNet's
+    /// WebSessionStore keeps it in the HttpContext: one that a request left open (begun, neither committed nor rolled back)
+    /// is rolled back and closed when the next request on the thread asks for its session, which would else run in that
+    /// transaction (reading its old snapshot) or fail to begin its own ("A Transaction is already started").</summary>
     internal class ThreadSessionStore
     {
+        private static readonly System.Reflection.PropertyInfo currentContext =
+            Type.GetType("System.Web.HttpContext, System.Web, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a", false)?.GetProperty("Current");
+
         private readonly ThreadLocal<SqlMapSession> session = new ThreadLocal<SqlMapSession>();
+        private readonly ThreadLocal<object> request = new ThreadLocal<object>();
 
-        public SqlMapSession LocalSession { get { return session.Value; } }
+        private static object CurrentRequest { get { return currentContext == null ? null : currentContext.GetValue(null, null); } }
 
-        public void Store(SqlMapSession value) { session.Value = value; }
+        public SqlMapSession LocalSession
+        {
+            get
+            {
+                SqlMapSession value = session.Value;
+                if (value != null && !ReferenceEquals(request.Value, CurrentRequest))
+                {
+                    Dispose();
+                    value.CloseConnection();
+                    return null;
+                }
+                return value;
+            }
+        }
 
-        public void Dispose() { session.Value = null; }
+        public void Store(SqlMapSession value) { session.Value = value; request.Value = CurrentRequest; }
+
+        public void Dispose() { session.Value = null; request.Value = null; }
     }
 }
