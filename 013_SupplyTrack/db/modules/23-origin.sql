@@ -163,8 +163,11 @@ INSERT IGNORE INTO ST_ImportadoresXCertificadoOrigen (IdCertificadoOrigen, IdImp
 -- (ConsultaPorParteFacturas, opened from its detail's part or invoice search); each line with the parts' tariff item
 INSERT IGNORE INTO GT_Fracciones (IdFraccion, IdPais, Fraccion, Descripcion, Activo) VALUES
   (12301, 1, '85443001', 'Juegos de cables para vehículos', 1), (12302, 1, '85443002', 'Los demás juegos de cables para vehículos', 1);
-INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, Activo, IdProveedor) VALUES
-  (12301, 'FAC-12301', 1, 2, 0, '2026-02-15', 'F', 1, 1, 12302);
+INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Descripcion, Domicilio, Ciudad, Estado, CP, IdPais, Activo) VALUES
+  (12302, 12302, 'UBPR12302', 'Productora de Arneses Saltillo', 'Av. Industrial 12', 'Saltillo', 'Coahuila', '25000', 1, 1);
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, Activo, IdProveedor,
+  IdUbicacionProveedor, IdCliente, IdUbicacionCliente) VALUES
+  (12301, 'FAC-12301', 1, 2, 0, '2026-02-15', 'F', 1, 1, 12302, 12302, 1, 1);
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, PrecioUnitario, Importe, Total, Descripcion, IdFraccion) VALUES
   (12301, 12301, 10, 12301, 100, 12.5, 1250, 1250, 'Arnés eléctrico', 12301), (12302, 12301, 20, 12302, 40, 30, 1200, 1200, 'Arnés de tablero', 12302);
 INSERT IGNORE INTO ST_ProductoresXCertificadoOrigen (IdCertificadoOrigen, IdProductor) VALUES (12301, 1), (12302, 12302);
