@@ -69,5 +69,7 @@
 function openSubstitutes(url) { stOpenWindow(url, 800, 500); }
 function SelectParent() { __doPostBack('Parent', ''); }
 function SelectChild(id) { __doPostBack('Child', id); }
+function EnableERP(id) { $(function () { __doPostBack('True', id); }); }
+function DisableERP(id) { $(function () { __doPostBack('False', id); }); }
 </script>
 </asp:Content>
