@@ -815,12 +815,12 @@
         <asp:Label ID="lblInvoicesFees" runat="server" />
         <asp:Label ID="lblCutoffDay" runat="server" />
         Cutoff day <asp:TextBox ID="txtCutoffDay" runat="server" />
-        <asp:CompareValidator ID="cvCutoffDay" runat="server" ControlToValidate="txtCutoffDay" />
+        <asp:CompareValidator ID="cvCutoffDay" runat="server" ControlToValidate="txtCutoffDay" Operator="DataTypeCheck" Type="Integer" ValidationGroup="InvoicesFees" />
         <asp:Label ID="lblNextCutoffDay" runat="server" />
         Next cutoff day <asp:TextBox ID="txtNextCutoffDay" runat="server" />
         <dramcale:Calendar ID="dteNextCutoffDay" runat="server" DatePickerMode="true" TextBoxId="txtNextCutoffDay" DateFormat="dd/MM/yyyy HH:mm" />
         <asp:Label ID="lblErrorInvoicesFees" runat="server" />
-        <asp:Button ID="btnApplyInvoicesFees" Text="Apply invoices fees" runat="server" OnClick="btnApplyInvoicesFees_Click" />
+        <asp:Button ID="btnApplyInvoicesFees" Text="Apply invoices fees" runat="server" OnClick="btnApplyInvoicesFees_Click" ValidationGroup="InvoicesFees" />
     </td></tr></table>
     <table><tr id="Catalogs" runat="server"><td>
         <asp:Label ID="lblTitleCatalogs" runat="server" />
