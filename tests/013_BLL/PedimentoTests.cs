@@ -56,7 +56,7 @@ namespace SupplyTrack.Tests.BLL
 
             var refused = Assert.ThrowsAny<SupplyTrackValidationException>(() => new PedimentoBLL(BllData.Login(company)).CalcularContribuciones(pedimento));
 
-            Assert.Equal("No factor actualizacion", refused.Message); // Errors.NoFactorActualizacion
+            Assert.Equal("No hay un factor de actualización para la fecha.", refused.Message); // Errors.NoFactorActualizacion
             Assert.Null(HeaderDTA(pedimento));
         }
     }

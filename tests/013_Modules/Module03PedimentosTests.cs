@@ -56,7 +56,7 @@ namespace SupplyTrack.Tests.Modules
             c.Get("/Formas/ConsultaObservaciones.aspx?tipoDocumento=PED");
             c.Post(new Dictionary<string, string> { { "txtNombre", "" }, { "txtName", "No name" },
                 { "txtDescripcion", "x" }, { "txtDescription", "x" }, { "btnAplicar", "Aplicar" } });
-            Assert.Matches("id=\"[^\"]*reqNombre\"[^>]*style=\"color:Red;\">Req requerido", c.Html);
+            Assert.Matches("id=\"[^\"]*reqNombre\"[^>]*style=\"color:Red;\">Este campo es obligatorio.", c.Html);
         }
 
         [Fact]
@@ -103,7 +103,7 @@ namespace SupplyTrack.Tests.Modules
             var c = new SiteClient(site);
             c.Get("/Formas/IdentificadoresXPedimento.aspx?IdPrepedimento=902&Level=Header");
             c.Post(new Dictionary<string, string> { { "ddlIdentifierCode", "-1" }, { "txtComplemento1", "x" }, { "btnApply", "x" } });
-            Assert.Matches("id=\"lblMsg\"[^>]*>(Select item identifier|Seleccione partida identificador)<", c.Html);
+            Assert.Matches("id=\"lblMsg\"[^>]*>(Select the item of the identifier\\.|Seleccione la partida del identificador\\.)<", c.Html);
         }
 
         [Fact]

@@ -81,7 +81,7 @@ namespace SupplyTrack.Tests.Modules
                 { "rdbOperationType", "1" }, { "txtFechaEmision", "10/03/2026" }, { "txtFechaVigencia", "01/03/2026" }, { "btnSearchAVC", "Search" }
             });
             // Resources.Errors.ValidateDateAVC, in the user's culture
-            Assert.True(c.Html.Contains("Validate date AVC") || c.Html.Contains("Validar fecha AVC"));
+            Assert.True(c.Html.Contains("The expiration date cannot be earlier than the issue date.") || c.Html.Contains("La fecha de vigencia no puede ser anterior a la fecha de emisi"));
             Assert.DoesNotContain("AVC26000901", c.Html);
         }
 

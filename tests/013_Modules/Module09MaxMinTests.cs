@@ -83,7 +83,7 @@ namespace SupplyTrack.Tests.Modules
         public void AnUnknownSupplierGetsThePagesMessage()
         {
             var c = TypeHeader(site, "NOEXISTE", null);
-            Assert.Equal("Proveedor no encontrado", Label(c, "lblMessages"));
+            Assert.Equal("No se encontró el proveedor.", Label(c, "lblMessages"));
         }
 
         [Fact]

@@ -90,7 +90,7 @@ namespace SupplyTrack.Tests.Modules
         {
             // SCM-1101, serie A, is the seeded invoice of the same supplier
             var c = TypeScmInvoice(site, "SCM-1101", "A");
-            Assert.True(c.Html.Contains("Invoice already exists") || c.Html.Contains("Factura ya existe"));
+            Assert.True(c.Html.Contains("The invoice already exists.") || c.Html.Contains("La factura ya existe."));
             Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM Factura WHERE NumeroFactura = 'SCM-1101'")));
         }
 

@@ -84,7 +84,7 @@ namespace SupplyTrack.Tests.Modules
         public void AShipmentDatedAfterTodayIsRefused()
         {
             var c = TypeShipment(site, "TR-T13-02", "01/01/2099", "2099-01-01");
-            Assert.Contains("past", Error(c)); // CreatedDateCantBePastToday, as the page's culture words it
+            Assert.Contains("later than today", Error(c)); // CreatedDateCantBePastToday, as the page's culture words it
             Assert.Equal(0L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_ShipmentTrafico WHERE TrackingNumber = 'TR-T13-02'")));
         }
 
@@ -107,7 +107,7 @@ namespace SupplyTrack.Tests.Modules
             c.Get("/WEB/Forms/Pag_CustomsClearance.aspx");
             c.Post(new Dictionary<string, string> { { "txtNumeroTrafico", "TR-0001" }, { "btnSearch", "" } });
             Assert.Contains("<td>10301</td>", c.Html);
-            c.Post(new Dictionary<string, string> { { "ctl01$chkSeleccion", "on" }, { "calFechaDesaduanamiento", "2026-12-10" }, { "btnApply", "" } });
+            c.Post(new Dictionary<string, string> { { "ctl01$chkSeleccion", "on" }, { "txtFechaDesaduanamientoDlg", "10/12/2026" }, { "btnApply", "" } });
             Assert.Equal("2026-12-10", ((System.DateTime)Scalar("SELECT FechaDesaduanamiento FROM ST_Desaduanamiento WHERE IdRemesa = 10301")).ToString("yyyy-MM-dd"));
             Assert.Contains("value=\"10/12/2026 00:00\"", c.Html);
         }

@@ -97,7 +97,7 @@ namespace SupplyTrack.Tests.Modules
             c.Get("/WEB/Forms/Pag_SurchargeRate.aspx");
             c.Post(new Dictionary<string, string> { { "btnNewPage", "OK" } });
             c.Post(new Dictionary<string, string> { { "ddlMonths", "01" }, { "txtYear", "2026" }, { "txtRateValue", "1.60" }, { "btnApply", "OK" } }); // January 2026 is seeded
-            Assert.Equal("No se puede repeat surcharge tarifa", Label(c, "lblError"));
+            Assert.Equal("Ya existe una tasa de recargos para ese mes y año; no se puede repetir", Label(c, "lblError"));
             Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_TasaRecargos WHERE Year = 2026 AND Month = 1")));
         }
 
@@ -107,7 +107,7 @@ namespace SupplyTrack.Tests.Modules
             var c = new SiteClient(site);
             c.Get("/WEB/Forms/Pag_AddValueRate.aspx");
             c.Post(new Dictionary<string, string> { { "txtStartDate", "01/03/2026" }, { "dteStartDate", "2026-03-01" }, { "txtRate", "15" }, { "btnApply", "OK" } }); // 10% runs to 30/06/2026
-            Assert.Equal("Inválido valor tarifa", Label(c, "lblErrors"));
+            Assert.Equal("El valor de la tarifa no es válido.", Label(c, "lblErrors"));
             Assert.Equal(0L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_SalesInvoiceRate WHERE Rate = 15")));
         }
 

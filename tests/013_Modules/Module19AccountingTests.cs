@@ -164,7 +164,7 @@ namespace SupplyTrack.Tests.Modules
                     { "RadioButtonListOption", "1" }, { "btnSearch", "x" } });
                 Assert.Contains("value=\"CC2000\"", c.Html);   // the import 6000603 takes patent 3420's configured cost center
                 c.Post(new Dictionary<string, string> { { "btnGenerate", "x" } });
-                Assert.Contains("Llenar vac&#237;o tabla campos", c.Html);
+                Assert.Contains("Llene los campos vac&#237;os de la tabla.", c.Html);
                 Assert.Equal(0L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_GLBatchJournal WHERE Pedimento = '6000604'")));
 
                 var typed = new Dictionary<string, string> { { "btnGenerate", "x" } };

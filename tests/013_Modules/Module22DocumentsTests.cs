@@ -77,7 +77,7 @@ namespace SupplyTrack.Tests.Modules
         {
             long before = System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_TransferProof"));
             var c = TypeProof(site, "", "901");
-            Assert.Equal("Validar número vacío excepción", Label(c, "lblMessageError"));
+            Assert.Equal("El número es obligatorio.", Label(c, "lblMessageError"));
             Assert.Equal(before, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_TransferProof")));
         }
 
@@ -147,7 +147,7 @@ namespace SupplyTrack.Tests.Modules
             c.Get("/Formas/RegistrarAvancesCI.aspx?IdInstruccion=12202");
             c.Post(new Dictionary<string, string> { { "txtAvanceNuevo", "10" }, { "txtNotaNueva", "Avance T22 sin factura" },
                 { "cboTipoReferenciaNuevo", "F" }, { "txtReferenciaNuevo", "NO-EXISTE-22" } }, FooterLink(c, "lnkAgregar"));
-            Assert.Matches("Documento? no existe?s?", c.Html);
+            Assert.Matches("[Dd]ocumento no existe", c.Html);
             Assert.Equal(before, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM GT_AvancesXInstruccion")));
         }
 

@@ -68,7 +68,7 @@ namespace SupplyTrack.Tests.Modules
         {
             var c = ExportReport(site);
             c.Post(new Dictionary<string, string> { { "rptExportReport$txtPedimento", "9999999" }, { "rblFormatos", "0" }, { "btnGenerar", "Generar" } });
-            Assert.Contains("No información a crear el reporte", c.Html);
+            Assert.Contains("No hay información para crear el reporte.", c.Html);
         }
 
         [Fact]

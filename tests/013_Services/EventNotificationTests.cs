@@ -266,7 +266,7 @@ namespace SupplyTrack.Tests.Services
                 c.Get("/WEB/Forms/Pag_AddCargoRelease.aspx?IdCargoRelease=54900");
                 IList<string> subjects = Subjects(() => c.Post(new Dictionary<string, string> { { "btnCloseCargoRelease", "x" } }), "BL-54900");
 
-                Assert.True(c.Html.Contains("Cross dock closed succesfully"), Said(c));
+                Assert.True(c.Html.Contains("The cross dock was closed successfully."), Said(c));
                 string invoice = (string)Scalar("SELECT f.NumeroFactura FROM Factura f JOIN FacturaDetalle d ON d.IdFactura = f.IdFactura JOIN CargoReleaseDetail r ON r.IdInvoiceDetail = d.IdDetalleFactura WHERE r.IdCargoRelease = 54900 AND f.NumeroFactura LIKE 'FCR-%' LIMIT 1");
                 Assert.NotNull(invoice); // numbered by the company's pattern for the material
                 Assert.Equal(6m, Convert.ToDecimal(Scalar("SELECT SUM(l.Quantity) FROM ST_DocumentoTransporte t JOIN ST_PackingList p ON p.IdTransportDocument = t.IdDocumentoTransporte JOIN ST_PackingListDetail l ON l.IdPackingList = p.IdPackingList WHERE t.Guia1 = 'BL-54900'")));

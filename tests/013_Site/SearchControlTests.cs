@@ -45,7 +45,7 @@ namespace SupplyTrack.Tests.Site
             string html = TypeOriginLocation("NOEXISTE-999");
 
             // Resources.Errors.LocationNotFound, in the session's culture
-            Assert.True(html.Contains("Location not found") || html.Contains("Ubicación no encontrado"), "no LocationNotFound message");
+            Assert.True(html.Contains("The location was not found.") || html.Contains("No se encontró la ubicación."), "no LocationNotFound message");
             Assert.DoesNotContain("Planta Aceros del Norte", html);
         }
     }
