@@ -86,19 +86,19 @@
         <Columns>
             <asp:TemplateField><ItemTemplate><%# Eval("ReceptionNumber") %><asp:Label ID="lblIdReceptionDetail" runat="server" Visible="false" Text='<%# Eval("IdReceptionDetail") %>' /><asp:Label ID="lblIdStorageWMS" runat="server" Visible="false" Text='<%# Eval("IdStorageWMS") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("ReceptionDate", "{0:d}") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("SupplierCustomer") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField />
             <asp:TemplateField />
-            <asp:TemplateField />
-            <asp:TemplateField />
+            <asp:TemplateField><ItemTemplate><%# Eval("InvoiceNumber") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("PartModelNumber") %></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField />
-            <asp:TemplateField><ItemTemplate><asp:Button ID="btnSee" Text="See" runat="server" /><asp:GridView ID="grdSerialNumbers" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstRPISerialNumber") %>' OnRowDataBound="grdSerialNumbers_RowDataBound"><Columns><asp:BoundField DataField="SerialNumber" /><asp:TemplateField><ItemTemplate><asp:CheckBox ID="ckbSerialNumber" runat="server" /><asp:Label ID="lblIdSerialNumber" runat="server" Text='<%# Eval("IdSerialNumber") %>' /></ItemTemplate></asp:TemplateField></Columns></asp:GridView></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField />
-            <asp:TemplateField><ItemTemplate><%# Eval("ReceivedQuantity") %></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Button ID="btnSeeImportExportForm" Text="See import export form" runat="server" /><asp:GridView ID="grdImportExportForm" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstPedimento") %>'><Columns><asp:BoundField DataField="NumeroPedimento" /></Columns></asp:GridView></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtQuantity" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("PartModelDescription") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate>Auto customer <uc:SupplyTrackAutocompleteAdd ID="AutoCustomer" runat="server" WebServiceType="Customer" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Button ID="btnSee" Text="See" runat="server" /><asp:GridView ID="grdSerialNumbers" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstRPISerialNumber") %>' OnRowDataBound="grdSerialNumbers_RowDataBound"><Columns><asp:BoundField DataField="SerialNumber" /><asp:TemplateField><ItemTemplate><asp:CheckBox ID="ckbSerialNumber" runat="server" /><asp:Label ID="lblIdSerialNumber" runat="server" Text='<%# Eval("IdSerialNumber") %>' /></ItemTemplate></asp:TemplateField></Columns></asp:GridView></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("ReceivedQuantity") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField />
+            <asp:TemplateField><ItemTemplate><asp:Button ID="btnSeeImportExportForm" Text="See import export form" runat="server" /><asp:GridView ID="grdImportExportForm" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstPedimento") %>'><Columns><asp:BoundField DataField="NumeroPedimento" /></Columns></asp:GridView></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("TrackingNumber") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtQuantity" runat="server" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><HeaderTemplate>Add all <asp:CheckBox ID="chkAddAll" runat="server" AutoPostBack="true" OnCheckedChanged="chkAddAll_CheckedChanged" /></HeaderTemplate><ItemTemplate>Ckb add <asp:CheckBox ID="ckbAdd" runat="server" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>

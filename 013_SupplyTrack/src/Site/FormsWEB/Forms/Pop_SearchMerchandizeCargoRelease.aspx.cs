@@ -567,7 +567,7 @@ namespace SupplyTrack.WEB.Forms
                     (e.Row.FindControl("btnSee") as Button).Visible = false;
                     Label lbl = new Label();
                     lbl.Text = grdSerial.Rows[0].Cells[0].Text;
-                    e.Row.Cells[8].Controls.Add(lbl);
+                    e.Row.Cells[9].Controls.Add(lbl);
                 }
 
                 GridView grdImportForm = e.Row.FindControl("grdImportExportForm") as GridView;
@@ -576,7 +576,7 @@ namespace SupplyTrack.WEB.Forms
                     (e.Row.FindControl("btnSeeImportExportForm") as Button).Visible = false;
                     Label lbl = new Label();
                     lbl.Text = grdImportForm.Rows[0].Cells[0].Text;
-                    e.Row.Cells[11].Controls.Add(lbl);
+                    e.Row.Cells[12].Controls.Add(lbl);
                 }
 
                 SupplyTrackAutocompleteAdd autoCustomer = e.Row.FindControl("AutoCustomer") as SupplyTrackAutocompleteAdd;
