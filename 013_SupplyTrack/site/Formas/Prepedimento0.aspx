@@ -716,12 +716,13 @@
     <asp:Label ID="dlgMsgConfirmPaymentRequisition" runat="server" />
     <asp:Button ID="btnConfirmPaymentRequisition" Text="Confirm payment requisition" runat="server" OnClick="btnConfirmPaymentRequisition_Click" />
     <input type="button" id="btnCancelPaymentRequsition" value="Cancel payment requsition" runat="server" />
-    <dramwind:Dialog ID="dlgRemesaComments" runat="server" />
+    <dramwind:Dialog ID="dlgRemesaComments" runat="server">
     <asp:Label ID="lblNumeroRemesa_dlg" runat="server" />
-    Comment remesa <asp:TextBox ID="txtCommentRemesa" runat="server" />
+    Comment remesa <asp:TextBox ID="txtCommentRemesa" runat="server" TextMode="MultiLine" />
     <asp:HiddenField ID="hdnIdRemesaComment" runat="server" />
     <asp:Button ID="btnAplyRemesaComment" Text="Aply remesa comment" runat="server" OnClick="btnAplyRemesaComment_Click" />
     <input type="button" id="btnCancelRemesaComment" value="Cancel remesa comment" runat="server" />
+    </dramwind:Dialog>
     <dramwind:Dialog ID="dlgPrevalidatorCode" runat="server" />
     <asp:Label ID="Label4" runat="server" />
     Prevalidator code <asp:TextBox ID="txtPrevalidatorCode" runat="server" />
@@ -829,12 +830,13 @@
     Editar agente CURP <asp:TextBox ID="txtEditarAgenteCURP" runat="server" />
     <asp:Button ID="btnEditarAgenteAceptar" Text="Editar agente aceptar" runat="server" OnClick="btnEditarAgenteAceptar_OnClick" />
     <asp:Button ID="btnEditarAgenteCancelarr" Text="Editar agente cancelarr" runat="server" OnClick="btnEditarAgenteCancelar_OnClick" />
-    <dramwind:Dialog ID="dlgBrandsNumbersBulks" runat="server" />
+    <dramwind:Dialog ID="dlgBrandsNumbersBulks" runat="server">
     <asp:Label ID="lblNumeroRemesa_dlgBNB" runat="server" />
-    Brands numbers bulks <asp:TextBox ID="txtBrandsNumbersBulks" runat="server" />
+    Brands numbers bulks <asp:TextBox ID="txtBrandsNumbersBulks" runat="server" TextMode="MultiLine" />
     <asp:HiddenField ID="hdnIdRemesaBNB" runat="server" />
     <asp:Button ID="btnAplyRemesaBNB" Text="Aply remesa BNB" runat="server" OnClick="btnAplyRemesaBNB_Click" />
     <input type="button" id="btnCancelRemesaBNB" value="Cancel remesa BNB" runat="server" />
+    </dramwind:Dialog>
     <dramwind:Dialog ID="dlgEditHeaderValues" runat="server" />
     <asp:Label ID="lblEditCommercialValue" runat="server" />
     Edit commercial value <asp:TextBox ID="txtEditCommercialValue" runat="server" />
@@ -867,6 +869,7 @@
           <FooterTemplate><asp:Button ID="btnAddTrackingNumber" Text="Add tracking number" runat="server" OnClick="btnAddTrackingNumber_Click" /></FooterTemplate></asp:TemplateField>
       </Columns>
     </asp:GridView>
+    <span id="lblErrorTrackingNumber"></span>
     <asp:UpdatePanel ID="UpdEmbarques" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgEmbarques" runat="server" />
     <asp:HiddenField ID="hdnGrdIdDetallePrepedimento" runat="server" />
@@ -908,5 +911,26 @@ function ValidateChangeHeaderValorationCmb() {
     for (var i = 1; i < combos.length; i++) combos[i].value = combos[0].value;
 }
 function ValidateChangeHeaderNoPermision() { return false; }
+// a remittance's comment and its brands, numbers and bulks (grdRemesas' buttons): its dialog with the remittance's id, number and
+// text; read only (1) once the remittance is modulated or can no longer be edited
+function OpenDialogRemesaComment(idRemesa, numero, texto, soloLectura) {
+    Prepedimento.hdnIdRemesaComment.value = idRemesa;
+    Prepedimento.lblNumeroRemesa_dlg.innerHTML = numero;
+    Prepedimento.txtCommentRemesa.value = texto.replace(/<br>/g, '\n');
+    Prepedimento.txtCommentRemesa.readOnly = soloLectura == 1;
+    Prepedimento.btnAplyRemesaComment.style.display = soloLectura == 1 ? 'none' : '';
+    dlgRemesaComments.Open();
+}
+function OpenDialogBrandsNumbersBulks(idRemesa, numero, texto, soloLectura) {
+    Prepedimento.hdnIdRemesaBNB.value = idRemesa;
+    Prepedimento.lblNumeroRemesa_dlgBNB.innerHTML = numero;
+    Prepedimento.txtBrandsNumbersBulks.value = texto.replace(/<br>/g, '\n');
+    Prepedimento.txtBrandsNumbersBulks.readOnly = soloLectura == 1;
+    Prepedimento.btnAplyRemesaBNB.style.display = soloLectura == 1 ? 'none' : '';
+    dlgBrandsNumbersBulks.Open();
+}
+// the tracking numbers' message (a repeated container; '' clears it)
+function dlgErrorText(texto) { document.getElementById('lblErrorTrackingNumber').innerHTML = texto; }
+function dlgErrorTextCont(texto) { dlgErrorText(texto); }
 </script>
 </asp:Content>

@@ -51,5 +51,8 @@ function changeTextAduana(total) { partidasTotal('txtValorAduanaFoot', total); }
 function changeTextADV(total) { partidasTotal('txtTotalADVFoot', total); }
 function changeTextUSD(total) { partidasTotal('txtUSDValueFoot', total); }
 function changeTextAgregado(total) { partidasTotal('txtValorAgregadoFoot', total); }
+// a new row (Add row): its boxes start empty, not with the totals; a pedimento from SAT or GLOSA adds no rows
+function changeTextTotalClear() { changeTextComercial(''); changeTextAduana(''); changeTextADV(''); changeTextUSD(''); changeTextAgregado(''); }
+function ocultarBtnAdd() { var add = stControl('btnAddRow'); if (add) add.style.display = 'none'; }
 </script>
 </asp:Content>
