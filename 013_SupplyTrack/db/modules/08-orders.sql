@@ -342,8 +342,9 @@ INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, I
   (10802, 10801, 2, 9002, 800, 0.75, 'PI-TAP-50', 800, 102, 102);
 -- A line of PROV002's order OC-10821 with two releases, REL-10822 following REL-10821 (IdPreviousRelease): Pag_AddRelease's
 -- Delete refuses REL-10821 while REL-10822 follows it, and deletes REL-10822 with its event
-INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdProveedor, IdCliente, IdIncoterm, FechaOrden, Abierta, Activo) VALUES
-  (10821, 1, 'OC-10821', 'P', 9002, NULL, 2, '2026-03-09', 1, 1);
+ALTER TABLE ST_OrdenCompra ADD COLUMN IF NOT EXISTS IdMoneda INT NULL;
+INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdProveedor, IdCliente, IdIncoterm, FechaOrden, Abierta, Activo, IdMoneda) VALUES
+  (10821, 1, 'OC-10821', 'P', 9002, NULL, 2, '2026-03-09', 1, 1, 1902);
 INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, IdParte, CantidadUMC, PrecioUnitario, NumeroParteXProveedor,
   CantidadUMP, IdUMP, IdUMC) VALUES
   (10821, 10821, 1, 9002, 400, 0.75, 'PI-TAP-50', 400, 102, 102);
@@ -440,7 +441,7 @@ DELIMITER ;
 ALTER TABLE ST_OrdenCompra ADD COLUMN IF NOT EXISTS FlexField1 VARCHAR(100) NULL;
 UPDATE Settings SET ShippedOrderStatusValues = '30,40' WHERE IdCompany = 1 AND ShippedOrderStatusValues IS NULL;
 UPDATE Settings SET NotShippedOrderStatusValues = '10,20' WHERE IdCompany = 1 AND NotShippedOrderStatusValues IS NULL;
-INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdCliente, FechaOrden, Abierta, Activo, FlexField1) VALUES
-  (10811, 1, 'SO-10811', 'V', 901, '2026-03-05', 1, 1, '30'), (10812, 1, 'SO-10812', 'V', 901, '2026-03-06', 1, 1, '10');
+INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdCliente, FechaOrden, Abierta, Activo, FlexField1, IdMoneda) VALUES
+  (10811, 1, 'SO-10811', 'V', 901, '2026-03-05', 1, 1, '30', 1902), (10812, 1, 'SO-10812', 'V', 901, '2026-03-06', 1, 1, '10', 1902);
 INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, IdParte, CantidadUMC, PrecioUnitario) VALUES
   (10811, 10811, 1, 901, 120, 8.5), (10812, 10811, 2, 902, 500, 0.3), (10813, 10812, 1, 901, 75, 8.5);

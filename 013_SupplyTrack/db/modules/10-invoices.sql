@@ -254,8 +254,8 @@ INSERT IGNORE INTO WebForms (IdWebForm, WebFormName) VALUES (11002, 'Pag_Factura
 -- whether the company checks an item against its partida before it links them
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS ValidarLigadoFacturasManual TINYINT(1) NOT NULL DEFAULT 0;
 -- invoice INV-10901 of pedimento 901 with two items still without a partida
-INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra) VALUES
-  (10901, 'INV-10901', 1, 1, 0, '2026-01-06', 'F', 1);
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, IdProveedor, IdUbicacionProveedor, IdUbicacionCliente) VALUES
+  (10901, 'INV-10901', 1, 1, 0, '2026-01-06', 'F', 1, 9001, 9001, 1);
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, PrecioUnitario, Importe, Total, Descripcion) VALUES
   (10901, 10901, 10, 901, 200, 2.5, 500, 500, 'Lámina de acero rolada en frío'),
   (10902, 10901, 20, 902, 1000, 0.1, 100, 100, 'Tornillo hexagonal 1/4');
@@ -490,8 +490,8 @@ DELIMITER ;
 -- line of order OC-10801 (module 08): OldFacturas shows the order on the line, Desligar unlinks it, and Eliminar (which
 -- saves the header, notes required) unlinks and removes it
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, Activo,
-  IdProveedor, IdUbicacionProveedor, IdUbicacion, IndicadorEstado, ModoCreacion, Login, ValorMateriales, Subtotal, Total, Observaciones) VALUES
-  (10931, 'INV-10931', 1, 2, 0, '2026-03-05', 'C', 1, 1, 9001, 9001, 1, 'O', 'F', 'admin', 125, 125, 125, 'Lamina de acero del proveedor');
+  IdProveedor, IdUbicacionProveedor, IdUbicacionCliente, IdUbicacion, IndicadorEstado, ModoCreacion, Login, ValorMateriales, Subtotal, Total, Observaciones) VALUES
+  (10931, 'INV-10931', 1, 2, 0, '2026-03-05', 'C', 1, 1, 9001, 9001, 1, 1, 'O', 'F', 'admin', 125, 125, 125, 'Lamina de acero del proveedor');
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, PrecioUnitario, Importe, Total, Descripcion) VALUES
   (10931, 10931, 10, 9001, 10, 12.5, 125, 125, 'Lamina de acero');
 -- supplier 9001's order OC-10931 (in dollars, to the company's plant 9003), whose line in pieces OldFacturas adds to an

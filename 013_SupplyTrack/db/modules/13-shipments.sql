@@ -121,8 +121,8 @@ INSERT IGNORE INTO ST_ShippingSchedule (IdShippingSchedule, IdRelMaxMinConfigLoc
 -- material shipped (Pag_CompanySettings), makes the line's consumption (CreateConsumptionByShippingNoticeDetail)
 INSERT IGNORE INTO Parte (IdParte, IdCompania, NumeroParteCompania, Tipo, DescParte, DescParteIngles, IdTipoMaterial, Activo) VALUES
   (13901, 1, 'P13-RESINA', 'P', 'Resina epóxica', 'Epoxy resin', 24621, 1);
-INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdCliente, FechaOrden, Abierta, Activo) VALUES
-  (13901, 1, 'SO-13901', 'V', 901, '2026-12-08', 1, 1);
+INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdCliente, FechaOrden, Abierta, Activo, IdMoneda) VALUES
+  (13901, 1, 'SO-13901', 'V', 901, '2026-12-08', 1, 1, 1902);
 -- the order line's quantity and units in the part's unit (24-massloading.sql's columns, loaded after this file)
 ALTER TABLE ST_PartesXOrdenCompra ADD COLUMN IF NOT EXISTS CantidadUMP DECIMAL(18,4) NULL, ADD COLUMN IF NOT EXISTS IdUMP INT NULL, ADD COLUMN IF NOT EXISTS IdUMC INT NULL;
 INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, IdParte, CantidadUMC, CantidadUMP, IdUMP, IdUMC, PrecioUnitario) VALUES

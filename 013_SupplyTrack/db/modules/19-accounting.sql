@@ -465,10 +465,12 @@ INSERT IGNORE INTO CatService (IdService, IdCompany, IdAnnex, ServiceNumber, Nam
   (1912, 1, NULL, 'ALM', 'Almacenaje', 'Warehousing', 1),
   (1913, 1, NULL, 'IMP', 'Impuestos de importación', 'Import duties', 1),
   (1914, 1, NULL, 'LIB', 'Liberación de carga', 'Cargo release', 1);
-INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, IdProveedor, Compra) VALUES
-  (1911, 'AN-1911', 1, 2, 1, '2026-01-08', 9001, 1),
-  (1912, 'AN-1912', 1, 2, 1, '2026-01-09', 9001, 1),
-  (1913, 'AA-1913', 1, 2, 1, '2026-01-14', 902, 1);
+INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Descripcion, Domicilio, Ciudad, Estado, CP, IdPais, Activo) VALUES
+  (902, 902, 'UBTR902', 'Transportes del Bajío', 'Carretera 57 km 10', 'Querétaro', 'Querétaro', '76000', 1, 1);
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, IdProveedor, Compra, IdUbicacionProveedor, IdUbicacionCliente) VALUES
+  (1911, 'AN-1911', 1, 2, 1, '2026-01-08', 9001, 1, 9001, 1),
+  (1912, 'AN-1912', 1, 2, 1, '2026-01-09', 9001, 1, 9001, 1),
+  (1913, 'AA-1913', 1, 2, 1, '2026-01-14', 902, 1, 902, 1);
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, TotalWeight, PrecioUnitario) VALUES
   (1911, 1911, 1, 901, 100, 800, 12.5),
   (1912, 1911, 2, 902, 1000, 200, 0.25),
@@ -958,8 +960,8 @@ CREATE TABLE IF NOT EXISTS ST_TagNumberXSerialNumberActivosFijos (
 ALTER TABLE FacturaDetalle ADD COLUMN IF NOT EXISTS Marca VARCHAR(50) NULL, ADD COLUMN IF NOT EXISTS Modelo VARCHAR(50) NULL,
   ADD COLUMN IF NOT EXISTS SubModelo VARCHAR(50) NULL;
 -- A purchase invoice of two presses (in no pedimento yet): one serial number with its TAG and one TAG alone
-INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, IdProveedor, Compra) VALUES
-  (1921, 'AN-1921', 1, 2, 1, '2026-03-01', 9001, 1);
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, IdProveedor, Compra, IdUbicacionProveedor, IdUbicacionCliente) VALUES
+  (1921, 'AN-1921', 1, 2, 1, '2026-03-01', 9001, 1, 9001, 1);
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, PrecioUnitario, Descripcion, Marca, Modelo, SubModelo) VALUES
   (1921, 1921, 1, NULL, 2, 18500, 'Prensa hidráulica de 50 toneladas', 'Hidropres', 'HP-50', 'HP-50T');
 INSERT IGNORE INTO ST_SerialNumberActivosFijos (IdSerialNumber, IdFactura, IdDetalleFactura, SerialNumber) VALUES

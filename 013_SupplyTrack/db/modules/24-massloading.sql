@@ -1164,7 +1164,7 @@ ALTER TABLE MaterialStructureActual
   ADD COLUMN IF NOT EXISTS ModifiedDate DATETIME NULL;
 
 -- A sales order of the company with its model (M07-ENSAMBLE) on item 1, whose actual BOM the Actual_BOM file loads
-INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, FechaOrden) VALUES (2401, 1, 'SO-2401', 'V', '2026-03-01');
+INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, FechaOrden, IdMoneda) VALUES (2401, 1, 'SO-2401', 'V', '2026-03-01', 1902);
 INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, IdParte, CantidadUMC) VALUES (2401, 2401, 1, 70703, 10);
 
 DELIMITER //
@@ -1337,7 +1337,8 @@ ALTER TABLE MaterialStructureActual
 
 -- A sales invoice of the company with the model M07-ENSAMBLE on item 1 (10 pieces), whose consumptions the
 -- ConsumptionsByInvoice file loads against sales order SO-2401
-INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Tipo, FechaFactura) VALUES (2401, 'SI-2401', 1, 2, 'V', '2026-03-02');
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Tipo, FechaFactura, IdCliente, IdUbicacionProveedor, IdUbicacionCliente)
+  VALUES (2401, 'SI-2401', 1, 2, 'V', '2026-03-02', 901, 1, 1201);
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC) VALUES (2401, 2401, 1, 70703, 10);
 
 DELIMITER //
@@ -1755,9 +1756,11 @@ CREATE TABLE IF NOT EXISTS DataMassLoading_RelInvoicesToPedimento (
 
 -- A closed purchase invoice of supplier PR903 at the company's Monterrey location with part MP-901 on its item 1 (the
 -- supplier's part PR903-901), which the RelInvoicesToPedimento file puts on pedimento 6002490
+INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Descripcion, Domicilio, Ciudad, Estado, CP, IdPais, Activo) VALUES
+  (903, 903, 'UBPR903', 'Proveedora Industrial', 'Av. Industria 903', 'Monterrey', 'Nuevo León', '64000', 1, 1);
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, IdCliente, FechaFactura, Tipo, Compra,
-  IdProveedor, IdUbicacion, IdUbicacionCompania, IndicadorEstado, ModoCreacion) VALUES
-  (2490, 'REL-2490', 1, 1902, 1, '2026-03-01', 'C', 1, 903, 1, 1, 'A', 'F');
+  IdProveedor, IdUbicacion, IdUbicacionCompania, IndicadorEstado, ModoCreacion, IdUbicacionProveedor, IdUbicacionCliente) VALUES
+  (2490, 'REL-2490', 1, 1902, 1, '2026-03-01', 'C', 1, 903, 1, 1, 'A', 'F', 903, 1);
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, PrecioUnitario, Importe, Total,
   Descripcion) VALUES (2490, 2490, 1, 901, 5, 10, 50, 50, 'MP-901');
 INSERT IGNORE INTO GT_PartesProveedor (IdParteProveedor, IdParte, IdEntidad, NumeroParteProveedor) VALUES
@@ -2509,7 +2512,7 @@ CREATE TABLE IF NOT EXISTS ST_VucemTransference (
 INSERT IGNORE INTO GT_ENTIDADES (IdEntidad, IdEntidadP, NumeroEntidad, Tipo, RazonSocial, NombreCorto, RFC, Contacto, Activo) VALUES
   (24001, 1, 'TR24001', 'T', 'Autotransportes del Norte, S.A. de C.V.', 'Autotransportes del Norte', 'ANO010101AB1', 'mperez', 1);
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, Activo, IdProveedor,
-  IdUbicacionProveedor, IdUbicacion) VALUES (24001, 'FAC-24001', 1, 2, 0, '2026-12-10', 'F', 1, 1, 9001, 9001, 1);
+  IdUbicacionProveedor, IdUbicacion, IdUbicacionCliente) VALUES (24001, 'FAC-24001', 1, 2, 0, '2026-12-10', 'F', 1, 1, 9001, 9001, 1, 1);
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, PrecioUnitario, Importe, Total, Descripcion) VALUES
   (24001, 24001, 10, 902, 400, 0.1, 40, 40, 'Tornillo hexagonal 1/4');
 INSERT IGNORE INTO ST_DocumentoTransporte (IdDocumentoTransporte, IdCompania, Guia1, TipoTransporte, IdTipoTransporte, TipoOperacion,

@@ -289,8 +289,8 @@ INSERT IGNORE INTO ST_ExternalApplicationXEntity (IdExternalApplicationXEntity, 
 -- it its purchase order number) and when the ERP authorized it; a pre-order of the demo company waiting for its number
 ALTER TABLE ST_OrdenCompra ADD COLUMN IF NOT EXISTS NumeroOrdenProvisional VARCHAR(50) NULL;
 ALTER TABLE ST_OrdenCompra ADD COLUMN IF NOT EXISTS LastTransfer DATETIME NULL;
-INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdProveedor, IdIncoterm, FechaOrden, Abierta, Activo, NumeroOrdenProvisional)
-  VALUES (2751, 1, 'PRE-2751', 'P', 9001, 1, '2026-11-20', 1, 1, 'PRE-2751');
+INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdProveedor, IdIncoterm, FechaOrden, Abierta, Activo, NumeroOrdenProvisional, IdMoneda)
+  VALUES (2751, 1, 'PRE-2751', 'P', 9001, 1, '2026-11-20', 1, 1, 'PRE-2751', 1902);
 -- PedimentoByInboundControlNumber.GetPedimentoByInboundControlNumber: the inbound control number of a purchase invoice of the
 -- demo company that came in by an import pedimento
 UPDATE Factura SET NoControl = 'ICN-1911' WHERE IdFactura = 1911 AND NoControl IS NULL;
@@ -329,9 +329,9 @@ UPDATE ST_StatusInvoicesERP SET Acronym = CASE IdStatusInvoicesERP WHEN 1 THEN '
 -- an invoice of the demo company's customs broker not handed over yet
 ALTER TABLE Factura ADD COLUMN IF NOT EXISTS OBRILIOTransferenceDate DATETIME NULL;
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, FechaFactura, Tipo, Compra, IdProveedor, TipoCambio, FactorMoneda,
-  ValorServicios, Subtotal, Impuestos, Retenciones, Total, ValorDolar, NoControl, Observaciones, Login, IdFormaPago, Contrato)
+  ValorServicios, Subtotal, Impuestos, Retenciones, Total, ValorDolar, NoControl, Observaciones, Login, IdFormaPago, Contrato, IdUbicacionProveedor, IdUbicacionCliente)
   VALUES (2753, 'AAF-2753', 1, 2, '2026-11-25', 'C', 1, 9103, 1, 1, 1250, 1250, 200, 25, 1425, 1425, 'CTRL-2753', 'Honorarios del pedimento 6000901',
-  'admin', 10302, 'CT-AAF-01');
+  'admin', 10302, 'CT-AAF-01', 53701, 1);
 -- Invoice_Broker.GetInvoces: the catalogue entries an invoice is handed over with (a payment term, domain 7, and an incoterm,
 -- domain 8, under the names of the company's payment conditions and incoterms; the invoice types, domain 69, by their
 -- letter); the city, state and country of the demo company's plant; a supplier's invoice of October with two lines, from
@@ -345,8 +345,8 @@ INSERT IGNORE INTO GT_ENTIDADES (IdEntidad, IdEntidadP, NumeroEntidad, Tipo, Raz
 INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Descripcion, Domicilio, Ciudad, Estado, CP, Activo, IdPais, IdEstado, IdCiudad)
   VALUES (92754, 92754, 'UBPROV2754', 'Planta Laminados del Norte', 'Av. Constitución 100', 'Monterrey', 'Nuevo León', '64000', 1, 1, 1921, 1931);
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, FechaFactura, Tipo, Compra, IdProveedor, IdUbicacionProveedor,
-  IdUbicacion, IdIncoterm, IdFormaPago, TipoCambio, FactorMoneda, ValorMateriales, Subtotal, Impuestos, Total, ValorDolar, NoControl, Login)
-  VALUES (2754, 'AN-2754', 1, 2, '2026-10-15', 'C', 1, 92754, 92754, 1, 2, 10302, 1, 1, 1500, 1500, 240, 1740, 1740, 'CTRL-2754', 'admin');
+  IdUbicacion, IdIncoterm, IdFormaPago, TipoCambio, FactorMoneda, ValorMateriales, Subtotal, Impuestos, Total, ValorDolar, NoControl, Login, IdUbicacionCliente)
+  VALUES (2754, 'AN-2754', 1, 2, '2026-10-15', 'C', 1, 92754, 92754, 1, 2, 10302, 1, 1, 1500, 1500, 240, 1740, 1740, 'CTRL-2754', 'admin', 1);
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, IdUMC, PrecioUnitario, Importe, Impuesto, Total, Descripcion) VALUES
   (2754, 2754, 1, 901, 100, 102, 12.5, 1250, 200, 1450, 'Lamina de acero'),
   (2755, 2754, 2, 902, 1000, 102, 0.25, 250, 40, 290, 'Tapon plastico');
@@ -560,16 +560,16 @@ INSERT IGNORE INTO ST_Release (IdRelease, IdCompany, Number, IdOrderDetail, IdSu
   (52801, 1, 'RLV-52801', 2401, 1, 9003, 1, 9003, '2026-12-01', 'S', 'A', 'M', 0, 10, 'admin'),
   (52802, 1, 'RLV-52802', 2401, 1, 9003, 1, 9003, '2026-12-08', 'S', 'A', 'M', 0, 10, 'admin');
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, FechaFactura, Tipo, Compra, IdProveedor, IdCliente, TipoCambio,
-  FactorMoneda, ValorServicios, Subtotal, Impuestos, Total, ValorDolar, ExtraCharges, Login) VALUES
-  (52801, 'SRV-52801', 1, 2, '2026-12-02', 'S', 1, 9001, 1, 1, 1, 800, 800, 128, 928, 928, 1, 'admin');
+  FactorMoneda, ValorServicios, Subtotal, Impuestos, Total, ValorDolar, ExtraCharges, Login, IdUbicacionProveedor, IdUbicacionCliente) VALUES
+  (52801, 'SRV-52801', 1, 2, '2026-12-02', 'S', 1, 9001, 1, 1, 1, 800, 800, 128, 928, 928, 1, 'admin', 9001, 1);
 -- Invoices.asmx SelectInvoiceRelationForAdenda (Pag_Adenda): two sales invoices of customer 901 in the invoice relation REL-52801
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, FechaFactura, Tipo, Compra, IdCliente, TipoCambio, FactorMoneda,
-  Subtotal, Total, NumeroRelacionFacturas, Login) VALUES
-  (52802, 'FV-52802', 1, 2, '2026-12-03', 'V', 0, 901, 1, 1, 500, 580, 'REL-52801', 'admin'),
-  (52803, 'FV-52803', 1, 2, '2026-12-03', 'V', 0, 901, 1, 1, 700, 812, 'REL-52801', 'admin');
+  Subtotal, Total, NumeroRelacionFacturas, Login, IdUbicacionProveedor, IdUbicacionCliente) VALUES
+  (52802, 'FV-52802', 1, 2, '2026-12-03', 'V', 0, 901, 1, 1, 500, 580, 'REL-52801', 'admin', 1, 1201),
+  (52803, 'FV-52803', 1, 2, '2026-12-03', 'V', 0, 901, 1, 1, 700, 812, 'REL-52801', 'admin', 1, 1201);
 -- Catalogos.asmx GetConversionFactor: purchase order OC-52801 of supplier 901 with a line of part 70703 (the supplier's part
 -- 70701), whose pieces weigh 0.0125 kg each from that supplier
-INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdProveedor, FechaOrden) VALUES (52801, 1, 'OC-52801', 'P', 901, '2026-12-01');
+INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdProveedor, FechaOrden, IdMoneda) VALUES (52801, 1, 'OC-52801', 'P', 901, '2026-12-01', 1902);
 INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, IdParte, CantidadUMC, CantidadUMP, IdUMP, IdUMC) VALUES
   (52801, 52801, 1, 70703, 400, 400, 70703, 70703);
 INSERT IGNORE INTO GT_ConversionesUnidadesMedida (IdConversion, IdUMOrigen, IdUMDestino, Factor, IdParteProveedor, IdParte, Activo)
@@ -600,8 +600,8 @@ INSERT IGNORE INTO ST_Waste (IDWaste, IDCaseSolution, Code, Nombre, Name) VALUES
 -- sales order and item): a sales order's shipment status (FlexField1, as OrdenVentaBLL.UpdateShipmentStatus sets it; none:
 -- not shipped); two sales orders of customer 901 with lines, SO-52602 shipped (status 30)
 ALTER TABLE ST_OrdenCompra ADD COLUMN IF NOT EXISTS FlexField1 VARCHAR(100) NULL;
-INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdCliente, FechaOrden, Abierta, Activo, FlexField1) VALUES
-  (52601, 1, 'SO-52601', 'V', 901, '2026-12-01', 1, 1, NULL), (52602, 1, 'SO-52602', 'V', 901, '2026-12-02', 1, 1, '30');
+INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdCliente, FechaOrden, Abierta, Activo, FlexField1, IdMoneda) VALUES
+  (52601, 1, 'SO-52601', 'V', 901, '2026-12-01', 1, 1, NULL, 1902), (52602, 1, 'SO-52602', 'V', 901, '2026-12-02', 1, 1, '30', 1902);
 INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, IdParte, CantidadUMC, PrecioUnitario) VALUES
   (52601, 52601, 1, 70703, 100, 2.5), (52602, 52601, 2, 9001, 40, 12.5), (52603, 52602, 1, 70703, 60, 2.5);
 -- Documents.asmx GetITNList: the EEIs (electronic export information) the company filed, with the ITN AES gave them
@@ -621,8 +621,8 @@ INSERT IGNORE INTO GT_Prepedimento (IdPrepedimento, IdCompany, TipoOperacion, Id
   NumeroPedimento, IdAduanaDespacho, ClaveAduana, IdPatente, Patente, Referencia, Consolidated, Activo) VALUES
   (52601, 1, 1, 1, '2026-12-01', '2026-12-01', '6052601', 240, '240', 9101, '3420', 'REF-52601', 1, 1),
   (52602, 1, 2, 1, '2026-12-02', '2026-12-02', '6052602', 240, '240', 9101, '3420', 'REF-52602', 1, 1);
-INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, FechaFactura, Tipo, Compra, IdProveedor, Activo) VALUES
-  (52601, 'AFI-52601', 1, 2, '2026-11-28', 'F', 1, 9001, 1);
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, FechaFactura, Tipo, Compra, IdProveedor, Activo, IdUbicacionProveedor, IdUbicacionCliente) VALUES
+  (52601, 'AFI-52601', 1, 2, '2026-11-28', 'F', 1, 9001, 1, 9001, 1);
 INSERT IGNORE INTO GT_DetallePrepedimento (IdDetallePrepedimento, IdPrepedimento, NumeroPartida, NumeroFactura, FechaFactura,
   Descripcion, Fraccion, Cantidad, CantidadUMT, PrecioUnitario, ValorDolares, ActivoFijo) VALUES
   (52601, 52601, 1, 'AFI-52601', '2026-11-28', 'Montacargas electrico', '84271001', 1, 1, 24000, 24000, 1);
@@ -714,8 +714,8 @@ INSERT IGNORE INTO Parte (IdParte, IdCompania, NumeroParteCompania, Tipo, DescPa
 INSERT IGNORE INTO GT_PARTESPROVEEDOR (IdParteProveedor, IdParte, IdEntidad, NumeroParteProveedor, Fraccion, Tipo, Activo) VALUES
   (52771, 52771, 901, 'CN-SOP-52', '73181501', 'M', 1), (52772, 52772, 9001, 'AN-LAM-52', '72091601', 'P', 1);
 INSERT IGNORE INTO GT_PARTESUMT (IdParte, IdUMT) VALUES (52771, 70703), (52772, 70703);
-INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdProveedor, IdCliente, FechaOrden, Abierta, Activo) VALUES
-  (52771, 1, 'SO-52771', 'V', NULL, 901, '2026-12-01', 1, 1), (52772, 1, 'OC-52772', 'P', 9001, NULL, '2026-12-01', 1, 1);
+INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdProveedor, IdCliente, FechaOrden, Abierta, Activo, IdMoneda) VALUES
+  (52771, 1, 'SO-52771', 'V', NULL, 901, '2026-12-01', 1, 1, 1902), (52772, 1, 'OC-52772', 'P', 9001, NULL, '2026-12-01', 1, 1, 1902);
 INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, IdParte, CantidadUMC, PrecioUnitario, NumeroParteXProveedor,
   CantidadUMP, IdUMP, IdUMC) VALUES
   (52771, 52771, 10, 52771, 20, 100, 'CN-SOP-52', NULL, NULL, NULL), (52772, 52772, 10, 52772, 50, 40, 'AN-LAM-52', 50, 70703, 70703);

@@ -110,7 +110,7 @@ INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, C
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, Compra, IdProveedor, IdUbicacionProveedor, IdCliente,
   IdUbicacionCliente, IdUbicacion, FechaFactura, Tipo, Login) VALUES
   (53301, 'FC-53301', 1, 2, 0, 1, 9001, 9001, 1, 1, 1, '2026-12-01', 'C', 'admin'),
-  (53302, 'FV-53302', 1, 2, 0, 0, 901, 901, 901, 901, 1, '2026-12-01', 'C', 'admin');
+  (53302, 'FV-53302', 1, 2, 0, 0, 901, 1201, 901, 1201, 1, '2026-12-01', 'C', 'admin');
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, PrecioUnitario, Importe, Total, Descripcion) VALUES
   (53302, 53302, 10, 902, 100, 2.5, 250, 250, 'Tornillo hexagonal 1/4'),
   (53303, 53301, 10, 902, 100, 2.5, 250, 250, 'Tornillo hexagonal 1/4');
@@ -525,8 +525,8 @@ INSERT IGNORE INTO WebForms (IdWebForm, WebFormName) VALUES (53400, 'Pag_AddPurc
 -- a purchase order OC-53400 of supplier 9001 with its line released by REL-53400 (20 pieces confirmed), and two open
 -- invoices billing the release line (FAC-53403 10 pieces: short; FAC-53404 30 pieces: over), which
 -- Pag_AddPurchaseInvoice?IdInvoice=N closes (PurchaseInvoiceDetailPartQuantityShort / Over)
-INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdProveedor, IdCliente, FechaOrden, Abierta, Activo) VALUES
-  (53400, 1, 'OC-53400', 'P', 9001, NULL, '2026-12-01', 1, 1);
+INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdProveedor, IdCliente, FechaOrden, Abierta, Activo, IdMoneda) VALUES
+  (53400, 1, 'OC-53400', 'P', 9001, NULL, '2026-12-01', 1, 1, 1902);
 INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, IdParte, CantidadUMC, CantidadUMP, IdUMC, IdUMP,
   PrecioUnitario, NumeroParteXProveedor) VALUES
   (53400, 53400, 10, 52772, 100, 100, 70703, 70703, 40, 'AN-LAM-52');
@@ -892,8 +892,8 @@ INSERT IGNORE INTO GT_PartidasXPedimentoSAAIM3 (IdPartida, IdPrepedimento, Numer
 -- the part's fraction is 7318.15.99, sold and originating in the United States (the close's checks against the invoice:
 -- material without annex classification, fraction and seller/origin countries differing), and its line 2, in no partida
 -- yet, to link to partida 2 on Pop_LinkInvoiceImportExport (ImportExportFormItemHTSCodeDifferentToImportExportFormDetail)
-INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, IdProveedor) VALUES
-  (53201, 'F-53201', 1, 2, 0, '2026-11-28', 'I', 1, 9001);
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, IdProveedor, IdUbicacionProveedor, IdUbicacionCliente) VALUES
+  (53201, 'F-53201', 1, 2, 0, '2026-11-28', 'I', 1, 9001, 9001, 1);
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, IdFraccion) VALUES (53201, 53201, 1, 70701, 46000, NULL),
   (53204, 53201, 2, 70701, 1200, 70702);
 INSERT IGNORE INTO GT_DetallePrepedimento (IdDetallePrepedimento, IdPrepedimento, NumeroPartida, NumeroFactura, IdParte, Descripcion, Fraccion,
@@ -922,8 +922,8 @@ INSERT IGNORE INTO GT_Remesa (IdRemesa, IdPrepedimento, Number, FechaRemesa, Bun
 -- Invoice F-53202 of Aceros del Norte: 500 kg of cold-rolled steel sheet (7209.16.01), which a SAAI M3 file naming it takes
 -- as the line of its partida of that fraction (GT_AplicarDetallePrepedimentoSAAIM): a TL partida without an origin
 -- certificate of the line, the line's unit (kg) differing from the partida's and its quantity from the partida's
-INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, IdProveedor) VALUES
-  (53202, 'F-53202', 1, 2, 0, '2026-12-05', 'I', 1, 9001);
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, IdProveedor, IdUbicacionProveedor, IdUbicacionCliente) VALUES
+  (53202, 'F-53202', 1, 2, 0, '2026-12-05', 'I', 1, 9001, 9001, 1);
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, IdUMC, IdFraccion, PrecioUnitario, Total) VALUES
   (53202, 53202, 1, 52772, 500, 10325, 10301, 2.4, 1200),
   (53203, 53202, 2, 52771, 1000, 10326, 10302, 0.1, 100);
@@ -974,8 +974,8 @@ INSERT IGNORE INTO ST_ReleaseDetail (IdReleaseDetail, IdRelease, IdReleaseDetail
 -- a purchase order OC-53800 of supplier 9001 whose line (the part of OC-53400, 100 pieces) is blocked by export licenses
 -- (its lock row): the first release of that line, made on Pag_AddRelease?Tipo=P&IdDetalleOrden=53800 (an event and
 -- btnApply), sends PurchaseReleaseCreated and PurchaseReleaseBlockedExportLicenses
-INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdProveedor, IdCliente, FechaOrden, Abierta, Activo) VALUES
-  (53800, 1, 'OC-53800', 'P', 9001, NULL, '2026-12-01', 1, 1);
+INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdProveedor, IdCliente, FechaOrden, Abierta, Activo, IdMoneda) VALUES
+  (53800, 1, 'OC-53800', 'P', 9001, NULL, '2026-12-01', 1, 1, 1902);
 INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, IdParte, CantidadUMC, CantidadUMP, IdUMC, IdUMP,
   PrecioUnitario, NumeroParteXProveedor) VALUES
   (53800, 53800, 10, 52772, 100, 100, 70703, 70703, 40, 'AN-LAM-52');
@@ -1568,8 +1568,8 @@ INSERT IGNORE INTO ST_InvoiceNumberPattern (IdInvoiceNumberPattern, IdCompany, O
   VALUES (54400, 1, '1', 6, 'FCR-', 1, 1);
 -- the purchase order OC-54400 of supplier 9001 for 50 sheets of steel at 40, and two closed invoices of the supplier
 -- billing 10 sheets of it each: FAC-54400 of goods in transit and FAC-54402 miscellaneous
-INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdProveedor, IdCliente, FechaOrden, Abierta, Activo) VALUES
-  (54400, 1, 'OC-54400', 'P', 9001, NULL, '2026-12-01', 1, 1);
+INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdProveedor, IdCliente, FechaOrden, Abierta, Activo, IdMoneda) VALUES
+  (54400, 1, 'OC-54400', 'P', 9001, NULL, '2026-12-01', 1, 1, 1902);
 INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, IdParte, CantidadUMC, CantidadUMP, IdUMC, IdUMP,
   PrecioUnitario, NumeroParteXProveedor) VALUES
   (54400, 54400, 10, 52772, 50, 50, 70703, 70703, 40, 'AN-LAM-52');
@@ -1636,12 +1636,12 @@ INSERT IGNORE INTO ST_UbicacionesXDocumentoTransporte (IdDocumentoTransporte, Ti
   (54300, 'E', 9001, 9001), (54300, 'R', 1, 9003), (54301, 'E', 9001, 9001), (54301, 'R', 12301, 54300),
   (54302, 'E', 9001, 9001), (54302, 'R', 1, 9003), (54303, 'E', 9001, 9001), (54303, 'R', 1, 9003);
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, Compra, IdMoneda, Estatus, Tipo, FechaFactura, IdProveedor, IdCliente,
-  IdUbicacionProveedor, IdUbicacion, Activo) VALUES (54300, 'AN-54300', 1, 1, 2, 0, 'F', '2026-12-08', 9001, 1, 9001, 9003, 1);
+  IdUbicacionProveedor, IdUbicacionCliente, IdUbicacion, Activo) VALUES (54300, 'AN-54300', 1, 1, 2, 0, 'F', '2026-12-08', 9001, 1, 9001, 9003, 9003, 1);
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, IdUMC, PrecioUnitario) VALUES
   (54300, 54300, 1, 901, 10, 102, 12.5);
 -- the purchase order line it invoices (OC-54300; Pag_AddPurchaseInvoice reads the order of each invoiced order line)
-INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdProveedor, IdCliente, FechaOrden, Abierta, Activo) VALUES
-  (54300, 1, 'OC-54300', 'P', 9001, NULL, '2026-12-01', 1, 1);
+INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdProveedor, IdCliente, FechaOrden, Abierta, Activo, IdMoneda) VALUES
+  (54300, 1, 'OC-54300', 'P', 9001, NULL, '2026-12-01', 1, 1, 1902);
 INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, IdParte, CantidadUMC, CantidadUMP, IdUMC, IdUMP,
   PrecioUnitario) VALUES (54300, 54300, 1, 901, 10, 10, 102, 102, 12.5);
 INSERT IGNORE INTO ST_Release (IdRelease, IdCompany, Number, IdOrderDetail, IdSupplierLocation, IdCustomerLocation, IdOriginLocation,
@@ -1697,8 +1697,8 @@ INSERT IGNORE INTO Parte (IdParte, IdCompania, NumeroParteCompania, Tipo, DescPa
 INSERT IGNORE INTO GT_PARTESPROVEEDOR (IdParteProveedor, IdParte, IdEntidad, NumeroParteProveedor, Fraccion, Tipo, Activo) VALUES
   (54700, 54700, 9001, 'AN-BUJ-547', NULL, 'P', 1);
 INSERT IGNORE INTO GT_PARTESUMT (IdParte, IdUMT) VALUES (54700, 70703);
-INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdProveedor, IdCliente, FechaOrden, Abierta, Activo) VALUES
-  (54700, 1, 'OC-54700', 'P', 9001, NULL, '2026-12-01', 1, 1);
+INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdProveedor, IdCliente, FechaOrden, Abierta, Activo, IdMoneda) VALUES
+  (54700, 1, 'OC-54700', 'P', 9001, NULL, '2026-12-01', 1, 1, 1902);
 INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, IdParte, CantidadUMC, CantidadUMP, IdUMC, IdUMP,
   PrecioUnitario, NumeroParteXProveedor) VALUES
   (54700, 54700, 10, 54700, 60, 60, 70703, 70703, 12, 'AN-BUJ-547');
@@ -1776,9 +1776,9 @@ INSERT IGNORE INTO GT_PerfilesAduanerosXEntidad (IdPerfilXEntidad, IdEntidad, Id
 INSERT IGNORE INTO Parte (IdParte, IdCompania, NumeroParteCompania, Tipo, DescParte, Fraccion, IdAnexo, Activo) VALUES
   (54500, 1, 'MP-54500', 'P', 'Lámina de acero rolada (activo fijo)', '72091601', 54501, 1),
   (54501, 1, 'MP-54501', 'P', 'Lámina de acero rolada', '72091601', 54500, 1);
-INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, IdProveedor) VALUES
-  (54500, 'F-54500', 1, 2, 0, '2026-12-03', 'I', 1, 9001),
-  (54501, 'F-54501', 1, 2, 0, '2026-12-03', 'I', 1, 9001);
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, IdProveedor, IdUbicacionProveedor, IdUbicacionCliente) VALUES
+  (54500, 'F-54500', 1, 2, 0, '2026-12-03', 'I', 1, 9001, 9001, 1),
+  (54501, 'F-54501', 1, 2, 0, '2026-12-03', 'I', 1, 9001, 9001, 1);
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, IdUMC, IdFraccion, PrecioUnitario, Total) VALUES
   (54500, 54500, 1, 54500, 100, 10325, 10301, 2.4, 240),
   (54501, 54501, 1, 54501, 200, 10325, 10301, 2.4, 480);
@@ -1807,8 +1807,8 @@ INSERT IGNORE INTO GT_ContribucionesXPedimentoSAAIM3 (IdContribucionesXPedimento
 -- ImportExportFormIGIRateGreatherThanTradeAgreement and ImportExportFormDetailUMCQuantityDifferentToInvoiceDetail
 INSERT IGNORE INTO Parte (IdParte, IdCompania, NumeroParteCompania, Tipo, DescParte, Fraccion, Activo) VALUES
   (54502, 1, 'MP-54502', 'P', 'Lámina de acero rolada en caliente', '72091601', 1);
-INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, IdProveedor) VALUES
-  (54502, 'F-54502', 1, 2, 0, '2026-12-03', 'I', 1, 9001);
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, IdProveedor, IdUbicacionProveedor, IdUbicacionCliente) VALUES
+  (54502, 'F-54502', 1, 2, 0, '2026-12-03', 'I', 1, 9001, 9001, 1);
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, IdUMC, IdFraccion, PrecioUnitario, Total) VALUES
   (54502, 54502, 1, 54502, 300, 10325, 10301, 2.4, 720);
 INSERT IGNORE INTO GT_Prepedimento (IdPrepedimento, IdCompany, TipoOperacion, IdClavePedimento, FechaPresentacion, FechaPago, NumeroPedimento,
@@ -1824,8 +1824,9 @@ INSERT IGNORE INTO GT_DetallePrepedimento (IdDetallePrepedimento, IdPrepedimento
 -- An export invoice EXP-54503 of ten gabinetes GM-1 (model 903) to Cliente Norte whose goods stay in Mexico (final
 -- destination N): its discharge on Pag_DischargeOnline (scenario "Temporales IMMEX") takes the materials of the seeded
 -- temporary import pedimentos to a national destination (ImportExportFormUrgentRegimeChangeDueDischarge)
-INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, IdCliente, FechaFactura, Tipo, FinalDestinationType) VALUES
-  (54503, 'EXP-54503', 1, 2, 1, 901, '2026-03-30', 'V', 'N');
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, IdCliente, FechaFactura, Tipo, FinalDestinationType,
+  IdUbicacionProveedor, IdUbicacionCliente) VALUES
+  (54503, 'EXP-54503', 1, 2, 1, 901, '2026-03-30', 'V', 'N', 1, 1201);
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, IdUMC) VALUES (54503, 54503, 1, 903, 10, 102);
 -- The demo company's documentation rule for its pedimentos (ST_RuleValidation ImportExportFormDocumentation, checked by
 -- the Prepedimento page's close: ImportExportFormIncompleteAttachedDocumentation): a tree of rule items (RuleItem.Validate:
@@ -1955,8 +1956,8 @@ INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, C
 -- FV-54601, an open sales invoice of customer 901 without lines (as FV-1201), to which Pag_AddSaleInvoice's item grid adds
 -- the line of sales order SO-54600 for the hazardous part HZ-54100 (10 at 100) at another price
 -- (PartModelHazmatSaleInvoice, SalesInvoicePartUnitaryPriceDifferentToOrder)
-INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdCliente, FechaOrden, Abierta, Activo) VALUES
-  (54600, 1, 'SO-54600', 'V', 901, '2026-12-08', 1, 1);
+INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdCliente, FechaOrden, Abierta, Activo, IdMoneda) VALUES
+  (54600, 1, 'SO-54600', 'V', 901, '2026-12-08', 1, 1, 1902);
 INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, IdParte, CantidadUMC, CantidadUMP, IdUMC, IdUMP, PrecioUnitario) VALUES
   (54600, 54600, 10, 54100, 10, 10, 102, 102, 100);
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, IdCliente, FechaFactura, Tipo, Activo, Compra,
@@ -1965,8 +1966,8 @@ INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Esta
   (54601, 'FV-54601', 1, 2, 0, 901, '2026-12-08', 'V', 1, 0, 901, 1201, 1201, 1201, 901, 1, 1, 1, 17.5, 'O', 'F', 'admin', 0, 0, 0, 0);
 -- FAC-54602, an open purchase invoice of supplier 9001 without lines, to which Pag_AddPurchaseInvoice's item grid adds
 -- the line of purchase order OC-54600 for the hazardous part HZ-54100 (PartModelHazmatPurchaseInvoice)
-INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdProveedor, FechaOrden, Abierta, Activo) VALUES
-  (54601, 1, 'OC-54600', 'P', 9001, '2026-12-08', 1, 1);
+INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdProveedor, FechaOrden, Abierta, Activo, IdMoneda) VALUES
+  (54601, 1, 'OC-54600', 'P', 9001, '2026-12-08', 1, 1, 1902);
 INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, IdParte, CantidadUMC, CantidadUMP, IdUMC, IdUMP, PrecioUnitario) VALUES
   (54601, 54601, 10, 54100, 20, 20, 102, 102, 25);
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, Activo,
@@ -2037,9 +2038,9 @@ INSERT IGNORE INTO ST_ServiceQuoteDetail (IdQuoteDetail, IdQuote, Item, IdServic
   (55001, 55001, 1, 1101, 1503, 1502, 3, 1, 800, 1, 55001, '10301', 1, 2);
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, Compra, IdMoneda, Estatus, Tipo, Serie, FechaFactura, IdProveedor, IdCliente,
   IdUbicacionProveedor, IdUbicacion, IndicadorEstado, Activo, ExtraCharges, ValorServicios, Subtotal, Impuestos, Total, TipoCambio, FactorMoneda,
-  Login) VALUES
-  (55000, 'SRV-55000', 1, 1, 2, 0, 'S', 'A', '2026-12-11', 9003, 1, 1101, 1, 'O', 1, 0, 1200.00, 1200.00, 0, 1200.00, 1, 1, 'admin'),
-  (55001, 'SRV-55001', 1, 1, 2, 0, 'S', 'A', '2026-12-11', 9003, 1, 1101, 1, 'O', 1, 0, 800.00, 800.00, 0, 800.00, 1, 1, 'admin');
+  Login, IdUbicacionCliente) VALUES
+  (55000, 'SRV-55000', 1, 1, 2, 0, 'S', 'A', '2026-12-11', 9003, 1, 1101, 1, 'O', 1, 0, 1200.00, 1200.00, 0, 1200.00, 1, 1, 'admin', 1),
+  (55001, 'SRV-55001', 1, 1, 2, 0, 'S', 'A', '2026-12-11', 9003, 1, 1101, 1, 'O', 1, 0, 800.00, 800.00, 0, 800.00, 1, 1, 'admin', 1);
 INSERT IGNORE INTO InvoiceServiceDetail (IdInvoiceServiceDetail, IdInvoice, Item, IdService, IdAnnex, IdCurrency, Quantity, UnitaryPrice,
   Amount, Tax, Total, TotalServiceCurrency, ExchangeRate, CurrencyConversion, Comments) VALUES
   (55000, 55000, 10, 1101, 10301, 2, 1, 1200.00, 1200.00, 0, 1200.00, 1200.00, 1, 1, 'Maniobras BL-55000'),
