@@ -196,9 +196,9 @@ INSERT IGNORE INTO ST_ConsumptionOrder (IdConsumptionOrder, IdCompany, WorkOrder
   IdModel, IdPart, ProductQuantity, Incorporated, Scrap, Wastage, Variance, Date, Origin) VALUES
   (901, 1, 'WO-901', NULL, NULL, NULL, 903, 901, 100, 250, 5, 10, 0, '2026-03-03', 'W'),
   (902, 1, 'WO-901', NULL, NULL, NULL, 903, 902, 100, 1200, 50, 0, 0, '2026-03-03', 'W');
-INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, IdCliente, FechaFactura) VALUES
-  (901, 'EXP-901', 1, 2, 1, 901, '2026-03-15'),
-  (902, 'EXP-902', 1, 2, 1, 901, '2026-03-20');
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, IdCliente, FechaFactura, IdUbicacionProveedor, IdUbicacionCliente) VALUES
+  (901, 'EXP-901', 1, 2, 1, 901, '2026-03-15', 1, 1201),
+  (902, 'EXP-902', 1, 2, 1, 901, '2026-03-20', 1, 1201);
 INSERT IGNORE INTO ST_InvoiceDischarge (IdInvoiceDischarge, IdFactura, IdModel, ModelQuantity, IdDetallePrepedimento, PreviousQty, Incorporado, Scrap, Merma) VALUES
   (901, 901, 903, 100, 901, 1000, 250, 5, 10),
   (902, 902, 903, 120, 901, 735, 300, 6, 12);
@@ -303,9 +303,9 @@ INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Desc
 INSERT IGNORE INTO Parte (IdParte, IdCompania, NumeroParteCompania, Tipo, DescParte, Activo) VALUES
   (9001, 1, 'PN-1001', 'P', 'Lámina de acero 1 mm', 1),
   (9002, 1, 'PN-1002', 'P', 'Tapa de plástico 50 mm', 1);
-INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, TemporaryNumber, Activo) VALUES
-  (9001, 'FAC-9001', 1, 2, 0, '2026-01-15', 'F', 'T-9001', 1),
-  (9002, 'FAC-9002', 1, 2, 0, '2026-02-10', 'F', 'T-9002', 1);
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, TemporaryNumber, Activo, IdUbicacionProveedor, IdUbicacionCliente) VALUES
+  (9001, 'FAC-9001', 1, 2, 0, '2026-01-15', 'F', 'T-9001', 1, 9001, 1),
+  (9002, 'FAC-9002', 1, 2, 0, '2026-02-10', 'F', 'T-9002', 1, 9002, 1);
 INSERT IGNORE INTO ST_DocumentoTransporte (IdDocumentoTransporte, IdCompania, Guia1, TipoTransporte, IdTransportista, FechaSalida, Activo) VALUES
   (9001, 1, 'BL-9001', 'Terrestre', 9003, '2026-01-16', 1),
   (9002, 1, 'BL-9002', 'Terrestre', 9003, '2026-02-11', 1);
@@ -441,9 +441,9 @@ INSERT IGNORE INTO ST_DistributionItem (IdDistributionItem, IdDistributionList, 
 INSERT IGNORE INTO GT_ENTIDADES (IdEntidad, IdEntidadP, NumeroEntidad, Tipo, RazonSocial, NombreCorto, RFC, Activo) VALUES
   (9301, 1, 'PROV9301', 'P', 'Proveedora del Norte, S.A. de C.V.', 'Proveedora Norte', 'PNO010101AA1', 1),
   (9302, 1, 'PROV9302', 'P', 'Proveedora del Sur, S.A. de C.V.', 'Proveedora Sur', 'PSU010101AA1', 1);
-INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus) VALUES
-  (9301, 'FAC-9301', 1, 1, 0),
-  (9302, 'FAC-9302', 1, 1, 0);
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, IdProveedor, IdUbicacionProveedor, IdUbicacionCliente) VALUES
+  (9301, 'FAC-9301', 1, 1, 0, 9301, 1203, 1),
+  (9302, 'FAC-9302', 1, 1, 0, 9301, 1203, 1);
 INSERT IGNORE INTO FacturaXPedimento (IdFacturaXPrepedimento, IdFactura, IdPrepedimento) VALUES
   (9301, 9301, 9301),
   (9302, 9302, 9301);
