@@ -29,14 +29,14 @@
                 <asp:BoundField DataField="CostCenterNumber" />
             </Columns>
         </asp:GridView>
-        <asp:Button ID="btnNewFiscalClosing" Text="New fiscal closing" runat="server" OnClick="btnNewFiscalClosing_Click" />
-        <asp:Button ID="btnApplyFiscalClosing" Text="Apply fiscal closing" runat="server" OnClick="btnApplyFiscalClosing_Click" />
+        <asp:Button ID="btnNewFiscalClosing" Text="New fiscal closing" runat="server" OnClick="btnNewFiscalClosing_Click" ValidationGroup="FiscalClosing" />
+        <asp:Button ID="btnApplyFiscalClosing" Text="Apply fiscal closing" runat="server" OnClick="btnApplyFiscalClosing_Click" ValidationGroup="FiscalClosing" />
     </td></tr></table>
     <table><tr id="trTolerances" runat="server"><td>
         <asp:Label ID="lblTolerances" runat="server" />
         <asp:Label ID="lblQtyTolerance" runat="server" />
         <asp:TextBox ID="txtQtyTolerance" runat="server" />
-        <asp:Button ID="btnApplyQuantity" Text="Apply quantity" runat="server" OnClick="btnApplyQuantity_Click" />
+        <asp:Button ID="btnApplyQuantity" Text="Apply quantity" runat="server" OnClick="btnApplyQuantity_Click" ValidationGroup="Tolerances" />
         <asp:Label ID="lblPriceTolerance" runat="server" />
         Price tolerance <asp:TextBox ID="txtPriceTolerance" runat="server" />
         <asp:Label ID="lblCurrency" runat="server" />
@@ -49,8 +49,8 @@
                 <asp:BoundField DataField="CurrencyName" />
             </Columns>
         </asp:GridView>
-        <asp:Button ID="btnNewTolerances" Text="New tolerances" runat="server" OnClick="btnNewTolerances_Click" />
-        <asp:Button ID="btnApplyTolerances" Text="Apply tolerances" runat="server" OnClick="btnApplyTolerances_Click" />
+        <asp:Button ID="btnNewTolerances" Text="New tolerances" runat="server" OnClick="btnNewTolerances_Click" ValidationGroup="Tolerances" />
+        <asp:Button ID="btnApplyTolerances" Text="Apply tolerances" runat="server" OnClick="btnApplyTolerances_Click" ValidationGroup="Tolerances" />
     </td></tr></table>
     <table><tr id="trNotifications" runat="server"><td>
         <asp:Label ID="Label1" runat="server" />
@@ -60,7 +60,7 @@
         Days notification close year <asp:TextBox ID="txtDaysNotificationCloseYear" runat="server" />
         <asp:Label ID="lblSendNotification" runat="server" />
         Send success notification <asp:CheckBox ID="chkSendSuccessNotification" runat="server" />
-        <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
+        <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" ValidationGroup="Notifications" />
     </td></tr></table>
     <table><tr id="trDischargeScenario" runat="server"><td>
         <asp:Label ID="lblDischargeScenario" runat="server" />
@@ -74,7 +74,7 @@
         Enabled discharges <asp:CheckBox ID="chkEnabledDischarges" runat="server" />
         <asp:Label ID="lblConsiderProcurementType" runat="server" />
         Consider procurement type <asp:CheckBox ID="chkConsiderProcurementType" runat="server" />
-        <asp:Button ID="btnApplyScenario" Text="Apply scenario" runat="server" OnClick="btnApplyScenario_Click" />
+        <asp:Button ID="btnApplyScenario" Text="Apply scenario" runat="server" OnClick="btnApplyScenario_Click" ValidationGroup="DischargeScenario" />
     </td></tr></table>
     <table><tr id="trUSAShipment" runat="server"><td>
         <asp:Label ID="lblUSAShipment" runat="server" />
@@ -112,7 +112,7 @@
         Person in charge EXP <asp:TextBox ID="txtPersonInChargeEXP" runat="server" />
         <asp:Label ID="lblPreparerSCAC" runat="server" />
         Preparer SCAC <asp:TextBox ID="txtPreparerSCAC" runat="server" />
-        <asp:Button ID="btnApplyUSAShipment" Text="Apply USA shipment" runat="server" OnClick="btnApplyUSAShipmen_Click" />
+        <asp:Button ID="btnApplyUSAShipment" Text="Apply USA shipment" runat="server" OnClick="btnApplyUSAShipmen_Click" ValidationGroup="USAShipment" />
     </td></tr></table>
     <table><tr id="trMainx30" runat="server"><td>
         <asp:Label ID="lblMainx30" runat="server" />
@@ -166,7 +166,7 @@
         Word reference ITN <asp:TextBox ID="txtWordReferenceITN" runat="server" />
         <asp:Label ID="lblITNResponseFileExtension" runat="server" />
         ITN response file extension <asp:TextBox ID="txtITNResponseFileExtension" runat="server" />
-        <asp:Button ID="btnApplyMainx30" Text="Apply mainx 30" runat="server" OnClick="btnApplyMainx30_Click" />
+        <asp:Button ID="btnApplyMainx30" Text="Apply mainx 30" runat="server" OnClick="btnApplyMainx30_Click" ValidationGroup="Mainx30" />
     </td></tr></table>
     <table><tr id="XMLFileITNConfig" runat="server"><td>
         <asp:Label ID="lblXMLITN" runat="server" />
@@ -188,7 +188,7 @@
         Correos default <asp:TextBox ID="txtCorreosDefault" runat="server" />
         <asp:Label ID="lblSelectContainer" runat="server" />
         Select container <asp:CheckBox ID="chkSelectContainer" runat="server" />
-        <asp:Button ID="btnAplicarELLETEC" Text="Aplicar ELLETEC" runat="server" OnClick="btnApplicarELLETEC_Click" />
+        <asp:Button ID="btnAplicarELLETEC" Text="Aplicar ELLETEC" runat="server" OnClick="btnApplicarELLETEC_Click" ValidationGroup="ELLETEC" />
     </td></tr></table>
     <table><tr id="XMLRBSFileITNConfig" runat="server"><td>
         <asp:Label ID="lblXMLRBS" runat="server" />
@@ -210,7 +210,7 @@
         Correos default RBS <asp:TextBox ID="txtCorreosDefaultRBS" runat="server" />
         <asp:Label ID="lblSelectContainerRBS" runat="server" />
         Select container RBS <asp:CheckBox ID="chkSelectContainerRBS" runat="server" />
-        <asp:Button ID="btnApplyRBS" Text="Apply RBS" runat="server" OnClick="btnApplyRBS_Click" />
+        <asp:Button ID="btnApplyRBS" Text="Apply RBS" runat="server" OnClick="btnApplyRBS_Click" ValidationGroup="RBS" />
     </td></tr></table>
     <table><tr id="trInvoices" runat="server"><td>
         <asp:Label ID="lblInvoices" runat="server" />
@@ -250,10 +250,10 @@
         Calculate weight bulks <asp:CheckBox ID="chkCalculateWeightBulks" runat="server" />
         <asp:Label ID="lblPrecisionNetWeight" runat="server" />
         Precision net weight <asp:TextBox ID="txtPrecisionNetWeight" runat="server" />
-        <asp:RegularExpressionValidator ID="regTxtPrecisionNetWeight" runat="server" ControlToValidate="txtPrecisionNetWeight" />
+        <asp:RegularExpressionValidator ID="regTxtPrecisionNetWeight" runat="server" ControlToValidate="txtPrecisionNetWeight" ValidationExpression="^\d+$" Text="*" ValidationGroup="Invoices" />
         <asp:Label ID="lblToleranceNetWeight" runat="server" />
         Tolerance net weight <asp:TextBox ID="txtToleranceNetWeight" runat="server" />
-        <asp:RegularExpressionValidator ID="regTxtToleranceNetWeight" runat="server" ControlToValidate="txtToleranceNetWeight" />
+        <asp:RegularExpressionValidator ID="regTxtToleranceNetWeight" runat="server" ControlToValidate="txtToleranceNetWeight" ValidationExpression="^\d+(\.\d+)?$" Text="*" ValidationGroup="Invoices" />
         <asp:Label ID="lblShowWeightAs" runat="server" />
         Show weight as <asp:RadioButtonList ID="rblShowWeightAs" runat="server"><asp:ListItem Value="N" /><asp:ListItem Value="Q" /></asp:RadioButtonList>
         <asp:Label ID="lblZeroUnitaryPrice" runat="server" />
@@ -286,7 +286,7 @@
         Ckb validate supplier customer miscelaneous invoice <asp:CheckBox ID="ckbValidateSupplierCustomerMiscelaneousInvoice" runat="server" />
         <asp:Label ID="lblCalculateAmount" runat="server" />
         Calculate amout <asp:CheckBox ID="chkCalculateAmout" runat="server" />
-        <asp:Button ID="btnApplyInvoice" Text="Apply invoice" runat="server" OnClick="btnApplyInvoice_Click" />
+        <asp:Button ID="btnApplyInvoice" Text="Apply invoice" runat="server" OnClick="btnApplyInvoice_Click" ValidationGroup="Invoices" />
     </td></tr></table>
     <table><tr id="trNorthbound" runat="server"><td>
         <asp:Label ID="lblNorthbound" runat="server" />
@@ -335,7 +335,7 @@
         Generar formato virtual venta <asp:CheckBox ID="chkGenerarFormatoVirtualVenta" runat="server" />
         <asp:Label ID="lblGenerarFormatoMXVenta" runat="server" />
         Generar formato MX venta <asp:CheckBox ID="chkGenerarFormatoMXVenta" runat="server" />
-        <asp:Button ID="btnApplyNorthbound" Text="Apply northbound" runat="server" OnClick="btnApplyNorthbound_Click" />
+        <asp:Button ID="btnApplyNorthbound" Text="Apply northbound" runat="server" OnClick="btnApplyNorthbound_Click" ValidationGroup="Northbound" />
     </td></tr></table>
     <table><tr id="trSouthbound" runat="server"><td>
         <asp:Label ID="lblSouthbound" runat="server" />
@@ -392,7 +392,7 @@
         Generar formato virtual compra <asp:CheckBox ID="chkGenerarFormatoVirtualCompra" runat="server" />
         <asp:Label ID="lblGenerarFormatoMXCompra" runat="server" />
         Generar formato MX compra <asp:CheckBox ID="chkGenerarFormatoMXCompra" runat="server" />
-        <asp:Button ID="btnSotuhbound" Text="Sotuhbound" runat="server" OnClick="btnSotuhbound_Click" />
+        <asp:Button ID="btnSotuhbound" Text="Sotuhbound" runat="server" OnClick="btnSotuhbound_Click" ValidationGroup="Southbound" />
     </td></tr></table>
     <table><tr id="trShippingNotice" runat="server"><td>
         <asp:Label ID="lblShippingNotice" runat="server" />
@@ -412,7 +412,7 @@
         Ckb create consumption in shipping notice <asp:CheckBox ID="ckbCreateConsumptionInShippingNotice" runat="server" />
         <asp:Label ID="lblEnableShippingNotice" runat="server" />
         Ckb enable shipping notice <asp:CheckBox ID="ckbEnableShippingNotice" runat="server" />
-        <asp:Button ID="btnShippingNotice" Text="Shipping notice" runat="server" OnClick="btnShippingNotice_Click" />
+        <asp:Button ID="btnShippingNotice" Text="Shipping notice" runat="server" OnClick="btnShippingNotice_Click" ValidationGroup="ShippingNotice" />
     </td></tr></table>
     <table><tr id="trAES" runat="server"><td>
         <asp:Label ID="lblAES" runat="server" />
@@ -420,7 +420,7 @@
         DUNS <asp:TextBox ID="txtDUNS" runat="server" />
         <asp:Label ID="lblEIN" runat="server" />
         EIN <asp:TextBox ID="txtEIN" runat="server" />
-        <asp:Button ID="btnAES" Text="AES" runat="server" OnClick="btnAES_Click" />
+        <asp:Button ID="btnAES" Text="AES" runat="server" OnClick="btnAES_Click" ValidationGroup="AES" />
     </td></tr></table>
     <table><tr id="trCOVE" runat="server"><td>
         <asp:Label ID="lblCOVE" runat="server" />
@@ -446,7 +446,7 @@
         Ckb simulate response for COVE <asp:CheckBox ID="ckbSimulateResponseForCOVE" runat="server" />
         <asp:Label ID="lblContingencia" runat="server" />
         Ckb contingencia <asp:CheckBox ID="ckbContingencia" runat="server" />
-        <asp:Button ID="btnCOVE" Text="COVE" runat="server" OnClick="btnCOVE_Click" />
+        <asp:Button ID="btnCOVE" Text="COVE" runat="server" OnClick="btnCOVE_Click" ValidationGroup="COVE" />
     </td></tr></table>
     <table><tr id="trWharehouse" runat="server"><td>
         <asp:Label ID="lblWharehouse" runat="server" />
@@ -482,7 +482,7 @@
         Ckb EEI search cross dock by entry number <asp:CheckBox ID="ckbEEISearchCrossDockByEntryNumber" runat="server" />
         <asp:Label ID="lblWMSFieldsVisible" runat="server" />
         Ckb WMS fields visible <asp:CheckBox ID="ckbWMSFieldsVisible" runat="server" />
-        <asp:Button ID="btnWharehouse" Text="Wharehouse" runat="server" OnClick="btnWharehouse_Click" />
+        <asp:Button ID="btnWharehouse" Text="Wharehouse" runat="server" OnClick="btnWharehouse_Click" ValidationGroup="Wharehouse" />
     </td></tr></table>
     <table><tr id="trImportExportForm" runat="server"><td>
         <asp:Label ID="lblImportExportform" runat="server" />
@@ -523,29 +523,29 @@
         Active PECE <asp:CheckBox ID="chkActivePECE" runat="server" />
         <asp:Label ID="lblTolerancia" runat="server" />
         Tolerancia <asp:TextBox ID="txtTolerancia" runat="server" />
-        <asp:RegularExpressionValidator ID="revTolerancia" runat="server" ControlToValidate="txtTolerancia" />
-        <asp:RequiredFieldValidator ID="rfvTolerancia" runat="server" ControlToValidate="txtTolerancia" />
+        <asp:RegularExpressionValidator ID="revTolerancia" runat="server" ControlToValidate="txtTolerancia" ValidationExpression="^\d+(\.\d+)?$" Text="*" ValidationGroup="ImportExportForm" />
+        <asp:RequiredFieldValidator ID="rfvTolerancia" runat="server" ControlToValidate="txtTolerancia" Text="*" ValidationGroup="ImportExportForm" />
         <asp:Label ID="lblIdCurrencyCustomForm" runat="server" />
         Id currency custom form <asp:DropDownList ID="ddlIdCurrencyCustomForm" runat="server" />
         <asp:Label ID="lblFactorMonedaCustomForm" runat="server" />
         Factor moneda custom form <asp:TextBox ID="txtFactorMonedaCustomForm" runat="server" />
-        <asp:RequiredFieldValidator ID="reqFactorMonedaCustomForm" runat="server" ControlToValidate="txtFactorMonedaCustomForm" />
-        <asp:CompareValidator ID="compFactorMonedaCustomForm" runat="server" ControlToValidate="txtFactorMonedaCustomForm" />
+        <asp:RequiredFieldValidator ID="reqFactorMonedaCustomForm" runat="server" ControlToValidate="txtFactorMonedaCustomForm" Text="*" ValidationGroup="ImportExportForm" />
+        <asp:CompareValidator ID="compFactorMonedaCustomForm" runat="server" ControlToValidate="txtFactorMonedaCustomForm" Operator="DataTypeCheck" Type="Double" Text="*" ValidationGroup="ImportExportForm" />
         <asp:Label ID="lblOriginCountry" runat="server" />
         Origin country <asp:CheckBox ID="chkOriginCountry" runat="server" />
         <asp:Label ID="lblValorationMethod" runat="server" />
         Valoration method <asp:CheckBox ID="chkValorationMethod" runat="server" />
         <asp:Label ID="lblBrimelorAuditTolerance" runat="server" />
         Brimelor audit tolerance <asp:TextBox ID="txtBrimelorAuditTolerance" runat="server" />
-        <asp:RegularExpressionValidator ID="rvetxtBrimelorAuditTolerance" runat="server" ControlToValidate="txtBrimelorAuditTolerance" />
+        <asp:RegularExpressionValidator ID="rvetxtBrimelorAuditTolerance" runat="server" ControlToValidate="txtBrimelorAuditTolerance" ValidationExpression="^\d+$" Text="*" ValidationGroup="ImportExportForm" />
         <asp:Label ID="lblShowPaymentRequisition" runat="server" />
         Payment requisition <asp:CheckBox ID="chkPaymentRequisition" runat="server" />
         <asp:Label ID="lblMaxContainersNumber" runat="server" />
         Max containers number <asp:TextBox ID="txtMaxContainersNumber" runat="server" />
-        <asp:RegularExpressionValidator ID="revtxtMaxContainersNumber" runat="server" ControlToValidate="txtMaxContainersNumber" />
+        <asp:RegularExpressionValidator ID="revtxtMaxContainersNumber" runat="server" ControlToValidate="txtMaxContainersNumber" ValidationExpression="^\d+$" Text="*" ValidationGroup="ImportExportForm" />
         <asp:Label ID="lblMaxSealsNumber" runat="server" />
         Max seals number <asp:TextBox ID="txtMaxSealsNumber" runat="server" />
-        <asp:RegularExpressionValidator ID="revtxtMaxSealsNumber" runat="server" ControlToValidate="txtMaxSealsNumber" />
+        <asp:RegularExpressionValidator ID="revtxtMaxSealsNumber" runat="server" ControlToValidate="txtMaxSealsNumber" ValidationExpression="^\d+$" Text="*" ValidationGroup="ImportExportForm" />
         <asp:Label ID="lblFTPValidatorURL_Download" runat="server" />
         FTP validator URL download <asp:TextBox ID="txtFTPValidatorURL_Download" runat="server" />
         <asp:Label ID="lblFTPValidatorURL_Upload" runat="server" />
@@ -600,7 +600,7 @@
         Multi location prefix <asp:TextBox ID="txtMultiLocationPrefix" runat="server" />
         <asp:Label ID="lblMaxPedimentoRefLenght" runat="server" />
         Max pedimento ref lenght <asp:TextBox ID="txtMaxPedimentoRefLenght" runat="server" />
-        <asp:RegularExpressionValidator ID="revtxtMaxPedimentoRefLenght" runat="server" ControlToValidate="txtMaxPedimentoRefLenght" />
+        <asp:RegularExpressionValidator ID="revtxtMaxPedimentoRefLenght" runat="server" ControlToValidate="txtMaxPedimentoRefLenght" ValidationExpression="^\d+$" Text="*" ValidationGroup="ImportExportForm" />
         <asp:Label ID="lblCustomBrokerWebService" runat="server" />
         Custom broker web service <asp:TextBox ID="txtCustomBrokerWebService" runat="server" />
         <asp:Label ID="lblCustomBrokerWebServiceRemesa" runat="server" />
@@ -639,7 +639,7 @@
         Valores incrementables <asp:CheckBox ID="chkValoresIncrementables" runat="server" />
         <asp:Label ID="lblDecrementables" runat="server" />
         Decrementables <asp:TextBox ID="txtDecrementables" runat="server" />
-        <asp:Button ID="btnImportExportform" Text="Import exportform" runat="server" OnClick="btnImportExportform_Click" />
+        <asp:Button ID="btnImportExportform" Text="Import exportform" runat="server" OnClick="btnImportExportform_Click" ValidationGroup="ImportExportForm" />
     </td></tr></table>
     <table><tr id="trMaterialCatalog" runat="server"><td>
         <asp:Label ID="lblMasterData" runat="server" />
@@ -662,7 +662,7 @@
         Ckb update HTS code <asp:CheckBox ID="ckbUpdateHTSCode" runat="server" />
         <asp:Label ID="lblMaxAttemptCountGenerateConsumption" runat="server" />
         Max attempt count generate consumption <asp:TextBox ID="txtMaxAttemptCountGenerateConsumption" runat="server" />
-        <asp:RegularExpressionValidator ID="revtxtMaxAttemptCountGenerateConsumption" runat="server" ControlToValidate="txtMaxAttemptCountGenerateConsumption" />
+        <asp:RegularExpressionValidator ID="revtxtMaxAttemptCountGenerateConsumption" runat="server" ControlToValidate="txtMaxAttemptCountGenerateConsumption" ValidationExpression="^\d+$" Text="*" ValidationGroup="MaterialCatalog" />
         <asp:Label ID="lblMaterialNoCodded" runat="server" />
         Material no codded <asp:TextBox ID="txtMaterialNoCodded" runat="server" />
         <asp:Label ID="lblMaterialHTSCodeUpdate" runat="server" />
@@ -679,7 +679,7 @@
         FTP update HTS directory <asp:TextBox ID="txtFTPUpdateHTSDirectory" runat="server" />
         <asp:Label ID="lblFTPUpdateHTSDPort" runat="server" />
         FTP update HTSD port <asp:TextBox ID="txtFTPUpdateHTSDPort" runat="server" />
-        <asp:RegularExpressionValidator ID="revtxtFTPUpdateHTSDPort" runat="server" ControlToValidate="txtFTPUpdateHTSDPort" />
+        <asp:RegularExpressionValidator ID="revtxtFTPUpdateHTSDPort" runat="server" ControlToValidate="txtFTPUpdateHTSDPort" ValidationExpression="^\d+$" Text="*" ValidationGroup="MaterialCatalog" />
         <asp:Label ID="lblNumeroParteNoCodificada" runat="server" />
         Numero parte no codificada <asp:TextBox ID="txtNumeroParteNoCodificada" runat="server" />
         <asp:Label ID="lblHTSWebServiceCountry" runat="server" />
@@ -688,7 +688,7 @@
         Ckb BOM accept models <asp:CheckBox ID="ckbBOMAcceptModels" runat="server" />
         <asp:Label ID="lblSkipDefaultHTS" runat="server" />
         Skip default HTS <asp:CheckBox ID="chkSkipDefaultHTS" runat="server" />
-        <asp:Button ID="btnMaterialCatalog" Text="Material catalog" runat="server" OnClick="btnMaterialCatalog_Click" />
+        <asp:Button ID="btnMaterialCatalog" Text="Material catalog" runat="server" OnClick="btnMaterialCatalog_Click" ValidationGroup="MaterialCatalog" />
     </td></tr></table>
     <table><tr id="trCertificateOrigin" runat="server"><td>
         <asp:Label ID="lblCertificateOrigin" runat="server" />
@@ -710,14 +710,14 @@
         FTP certificate of origin directory <asp:TextBox ID="txtFTPCertificateOfOriginDirectory" runat="server" />
         <asp:Label ID="lblFTPCertificateOfOriginPort" runat="server" />
         FTP certificate of origin port <asp:TextBox ID="txtFTPCertificateOfOriginPort" runat="server" />
-        <asp:RegularExpressionValidator ID="rfvtxtFTPCertificateOfOriginPort" runat="server" ControlToValidate="txtFTPCertificateOfOriginPort" />
-        <asp:Button ID="btnCertificateOrigin" Text="Certificate origin" runat="server" OnClick="btnCertificateOrigin_Click" />
+        <asp:RegularExpressionValidator ID="rfvtxtFTPCertificateOfOriginPort" runat="server" ControlToValidate="txtFTPCertificateOfOriginPort" ValidationExpression="^\d+$" Text="*" ValidationGroup="CertificateOrigin" />
+        <asp:Button ID="btnCertificateOrigin" Text="Certificate origin" runat="server" OnClick="btnCertificateOrigin_Click" ValidationGroup="CertificateOrigin" />
     </td></tr></table>
     <table><tr id="trUsers" runat="server"><td>
         <asp:Label ID="lblUsers" runat="server" />
         <asp:Label ID="lblDefaultEmail" runat="server" />
         Default email <asp:TextBox ID="txtDefaultEmail" runat="server" />
-        <asp:Button ID="btnApplyUsers" Text="Apply users" runat="server" OnClick="btnUsers_Click" />
+        <asp:Button ID="btnApplyUsers" Text="Apply users" runat="server" OnClick="btnUsers_Click" ValidationGroup="Users" />
     </td></tr></table>
     <table><tr id="trConsumptions" runat="server"><td>
         <asp:Label ID="lblConsumptions" runat="server" />
@@ -727,7 +727,7 @@
         Default model scrap <asp:TextBox ID="txtDefaultModelScrap" runat="server" />
         <asp:Label ID="lblGenerateConsumptionForRawMaterial" runat="server" />
         Ckb generate consumption for raw material <asp:CheckBox ID="ckbGenerateConsumptionForRawMaterial" runat="server" />
-        <asp:Button ID="btnApplyConsumptions" Text="Apply consumptions" runat="server" OnClick="btnConsumptions_Click" />
+        <asp:Button ID="btnApplyConsumptions" Text="Apply consumptions" runat="server" OnClick="btnConsumptions_Click" ValidationGroup="Consumptions" />
     </td></tr></table>
     <table><tr id="trMovementNotice" runat="server"><td>
         <asp:Label ID="lblMovementNotice" runat="server" />
@@ -741,13 +741,13 @@
         Movement type <asp:RadioButtonList ID="rblMovementType" runat="server"><asp:ListItem Value="I" /><asp:ListItem Value="E" /></asp:RadioButtonList>
         <asp:Label ID="lblCustom" runat="server" />
         Custom <asp:DropDownList ID="ddlCustom" runat="server" />
-        <asp:Button ID="btnMovementNotice" Text="Movement notice" runat="server" OnClick="btnMovementNotice_Click" />
+        <asp:Button ID="btnMovementNotice" Text="Movement notice" runat="server" OnClick="btnMovementNotice_Click" ValidationGroup="MovementNotice" />
     </td></tr></table>
     <table><tr id="tr1" runat="server"><td>
         <asp:Label ID="lblRemesas" runat="server" />
         <asp:Label ID="lblEnumerateRemesasAutomatically" runat="server" />
         Enumerate remesas automatically <asp:CheckBox ID="chkEnumerateRemesasAutomatically" runat="server" />
-        <asp:Button ID="btnEnumerateRemesasAutomatically" Text="Enumerate remesas automatically" runat="server" OnClick="btnEnumerateRemesasAutomatically_Click" />
+        <asp:Button ID="btnEnumerateRemesasAutomatically" Text="Enumerate remesas automatically" runat="server" OnClick="btnEnumerateRemesasAutomatically_Click" ValidationGroup="Remesas" />
     </td></tr></table>
     <table><tr id="trAMD" runat="server"><td>
         <asp:Label ID="Label12" runat="server" />
@@ -755,8 +755,8 @@
         <asp:GridView ID="grdAttachmentManager" runat="server" AutoGenerateColumns="false" ShowFooter="true" OnPageIndexChanging="grdAttachmentManagerPageIndexChanged" OnRowUpdating="grdAttachmentManagerRowUpdating" OnRowDeleting="grdAttachmentManagerRowDeleting" OnRowCancelingEdit="grdAttachmentManagerCancelCommand">
             <Columns>
                 <asp:TemplateField>
-                    <ItemTemplate><asp:Label ID="lblAttFI" runat="server" Text='<%# Eval("AttachmentFileInvoice") %>' /><asp:Button ID="btnDeleteAT" Text="Delete AT" runat="server" CommandName="Delete" /></ItemTemplate>
-                    <FooterTemplate><asp:DropDownList ID="ddlAttachmentManager" runat="server" /><asp:Button ID="btnAddAT" Text="Add AT" runat="server" OnClick="On_clickBtnAddAT" /><asp:Button ID="btnApplyAT" Text="Apply AT" runat="server" OnClick="On_clickBtnApplyAT" /><asp:Button ID="btnCancelAT" Text="Cancel AT" runat="server" CommandName="Cancel" /></FooterTemplate>
+                    <ItemTemplate><asp:Label ID="lblAttFI" runat="server" Text='<%# Eval("AttachmentFileInvoice") %>' /><asp:Button ID="btnDeleteAT" Text="Delete AT" runat="server" CommandName="Delete" ValidationGroup="AttachmentManager" /></ItemTemplate>
+                    <FooterTemplate><asp:DropDownList ID="ddlAttachmentManager" runat="server" /><asp:Button ID="btnAddAT" Text="Add AT" runat="server" OnClick="On_clickBtnAddAT" ValidationGroup="AttachmentManager" /><asp:Button ID="btnApplyAT" Text="Apply AT" runat="server" OnClick="On_clickBtnApplyAT" ValidationGroup="AttachmentManager" /><asp:Button ID="btnCancelAT" Text="Cancel AT" runat="server" CommandName="Cancel" ValidationGroup="AttachmentManager" /></FooterTemplate>
                 </asp:TemplateField>
             </Columns>
         </asp:GridView>
@@ -789,17 +789,17 @@
         Interval FPO contributions <asp:DropDownList ID="ddlIntervalFPOContributions" runat="server" />
         <asp:Label ID="lblSignificativeDifferenceLowerLimit" runat="server" />
         Significative difference lower limit <asp:TextBox ID="txtSignificativeDifferenceLowerLimit" runat="server" />
-        <asp:RegularExpressionValidator ID="revtxtSignificativeDifferenceLowerLimit" runat="server" ControlToValidate="txtSignificativeDifferenceLowerLimit" />
+        <asp:RegularExpressionValidator ID="revtxtSignificativeDifferenceLowerLimit" runat="server" ControlToValidate="txtSignificativeDifferenceLowerLimit" ValidationExpression="^-?\d+(\.\d+)?$" Text="*" ValidationGroup="ManagerReport" />
         <asp:Label ID="lblSignificativeDifferenceUpperLimite" runat="server" />
         Significative difference upper limit <asp:TextBox ID="txtSignificativeDifferenceUpperLimit" runat="server" />
-        <asp:RegularExpressionValidator ID="revtxtSignificativeDifferenceUpperLimit" runat="server" ControlToValidate="txtSignificativeDifferenceUpperLimit" />
-        <asp:Button ID="btnAplicarConfiguracionReportes" Text="Aplicar configuracion reportes" runat="server" OnClick="btnAplicarConfiguracionReportes_Click" />
+        <asp:RegularExpressionValidator ID="revtxtSignificativeDifferenceUpperLimit" runat="server" ControlToValidate="txtSignificativeDifferenceUpperLimit" ValidationExpression="^-?\d+(\.\d+)?$" Text="*" ValidationGroup="ManagerReport" />
+        <asp:Button ID="btnAplicarConfiguracionReportes" Text="Aplicar configuracion reportes" runat="server" OnClick="btnAplicarConfiguracionReportes_Click" ValidationGroup="ManagerReport" />
     </td></tr></table>
     <table><tr id="ManualDischarges" runat="server"><td>
         <asp:Label ID="lblSecManualDischarges" runat="server" />
         <asp:Label ID="lblManualDichargesAutorized" runat="server" />
         Manual dicharges autorized <asp:CheckBox ID="ChkManualDichargesAutorized" runat="server" />
-        <asp:Button ID="btnAplicarConfiguracionDescargaManual" Text="Aplicar configuracion descarga manual" runat="server" OnClick="btnAplicarConfiguracionDescargaManual_Click" />
+        <asp:Button ID="btnAplicarConfiguracionDescargaManual" Text="Aplicar configuracion descarga manual" runat="server" OnClick="btnAplicarConfiguracionDescargaManual_Click" ValidationGroup="ManualDischarges" />
     </td></tr></table>
     <table><tr id="Tr5" runat="server"><td>
         <asp:Label ID="Label14" runat="server" />
@@ -809,13 +809,13 @@
         Exploded physical inventory notification <asp:TextBox ID="txtExplodedPhysicalInventoryNotification" runat="server" />
         <asp:Label ID="lblInventoryReportModelTypes" runat="server" />
         Inventory report model types <asp:TextBox ID="txtInventoryReportModelTypes" runat="server" />
-        <asp:Button ID="btn_AllowToExplode" Text="Allow to explode" runat="server" OnClick="btn_AllowToExplode_Click" />
+        <asp:Button ID="btn_AllowToExplode" Text="Allow to explode" runat="server" OnClick="btn_AllowToExplode_Click" ValidationGroup="AllowToExplode" />
     </td></tr></table>
     <table><tr id="InvoicesFees" runat="server"><td>
         <asp:Label ID="lblInvoicesFees" runat="server" />
         <asp:Label ID="lblCutoffDay" runat="server" />
         Cutoff day <asp:TextBox ID="txtCutoffDay" runat="server" />
-        <asp:CompareValidator ID="cvCutoffDay" runat="server" ControlToValidate="txtCutoffDay" Operator="DataTypeCheck" Type="Integer" ValidationGroup="InvoicesFees" />
+        <asp:CompareValidator ID="cvCutoffDay" runat="server" ControlToValidate="txtCutoffDay" Operator="DataTypeCheck" Type="Integer" Text="*" ValidationGroup="InvoicesFees" />
         <asp:Label ID="lblNextCutoffDay" runat="server" />
         Next cutoff day <asp:TextBox ID="txtNextCutoffDay" runat="server" />
         <dramcale:Calendar ID="dteNextCutoffDay" runat="server" DatePickerMode="true" TextBoxId="txtNextCutoffDay" DateFormat="dd/MM/yyyy HH:mm" />
@@ -838,7 +838,7 @@
         Weight measure units pounds <asp:TextBox ID="txtWeightMeasureUnitsPounds" runat="server" />
         <asp:Label ID="lblWeightMeasureUnitsOunces" runat="server" />
         Weight measure units ounces <asp:TextBox ID="txtWeightMeasureUnitsOunces" runat="server" />
-        <asp:Button ID="btnApplyCatalogs" Text="Apply catalogs" runat="server" OnClick="btnApplyCatalogs_Click" />
+        <asp:Button ID="btnApplyCatalogs" Text="Apply catalogs" runat="server" OnClick="btnApplyCatalogs_Click" ValidationGroup="Catalogs" />
     </td></tr></table>
     <table><tr id="Milestone" runat="server"><td>
         <asp:Label ID="lblTitleMilestones" runat="server" />
@@ -850,22 +850,22 @@
         Ckb automatic event trigger enabled <asp:CheckBox ID="ckbAutomaticEventTriggerEnabled" runat="server" />
         <asp:Label ID="lblPORequiredPOSent" runat="server" />
         Ckb PO required PO sent <asp:CheckBox ID="ckbPORequiredPOSent" runat="server" />
-        <asp:Button ID="btnApplyMilestone" Text="Apply milestone" runat="server" OnClick="btnApplyMilestone_Click" />
+        <asp:Button ID="btnApplyMilestone" Text="Apply milestone" runat="server" OnClick="btnApplyMilestone_Click" ValidationGroup="Milestone" />
     </td></tr></table>
     <table><tr id="BillOfMaterials" runat="server"><td>
         <asp:Label ID="lblBillOfMaterials" runat="server" />
         <asp:Label ID="lblAcceptRepeatInCurrentBom" runat="server" />
         Ckb accept repeat in current bom <asp:CheckBox ID="ckbAcceptRepeatInCurrentBom" runat="server" />
-        <asp:Button ID="btnApplyBillOfMaterials" Text="Apply bill of materials" runat="server" OnClick="btnApplyBillOfMaterials_Click" />
+        <asp:Button ID="btnApplyBillOfMaterials" Text="Apply bill of materials" runat="server" OnClick="btnApplyBillOfMaterials_Click" ValidationGroup="BillOfMaterials" />
     </td></tr></table>
     <table><tr id="Orders" runat="server"><td>
         <asp:Label ID="lblOrdersTitle" runat="server" />
         <asp:Label ID="lblLongitudItemOrden" runat="server" />
         Longitud item orden <asp:TextBox ID="txtLongitudItemOrden" runat="server" />
-        <asp:RegularExpressionValidator ID="revtxtLongitudItemOrden" runat="server" ControlToValidate="txtLongitudItemOrden" />
+        <asp:RegularExpressionValidator ID="revtxtLongitudItemOrden" runat="server" ControlToValidate="txtLongitudItemOrden" ValidationExpression="^\d+$" Text="*" ValidationGroup="Orders" />
         <asp:Label ID="lblIncrementoItemOrden" runat="server" />
         Incremento item orden <asp:TextBox ID="txtIncrementoItemOrden" runat="server" />
-        <asp:RegularExpressionValidator ID="revtxtIncrementoItemOrden" runat="server" ControlToValidate="txtIncrementoItemOrden" />
+        <asp:RegularExpressionValidator ID="revtxtIncrementoItemOrden" runat="server" ControlToValidate="txtIncrementoItemOrden" ValidationExpression="^\d+$" Text="*" ValidationGroup="Orders" />
         <asp:Label ID="lblEditOrder" runat="server" />
         Ckb edit order <asp:CheckBox ID="ckbEditOrder" runat="server" />
         <asp:Label ID="lblClosedOrderAsSpotBuy" runat="server" />
@@ -882,7 +882,7 @@
         Ckb transformation current date review date <asp:CheckBox ID="ckbTransformationCurrentDateReviewDate" runat="server" />
         <asp:Label ID="lblMiscelaneousOrderQuantity" runat="server" />
         Miscelaneous order quantity <asp:TextBox ID="txtMiscelaneousOrderQuantity" runat="server" />
-        <asp:Button ID="btnApplyOrder" Text="Apply order" runat="server" OnClick="btnApplyOrders_Click" />
+        <asp:Button ID="btnApplyOrder" Text="Apply order" runat="server" OnClick="btnApplyOrders_Click" ValidationGroup="Orders" />
     </td></tr></table>
     <table><tr id="Releases" runat="server"><td>
         <asp:Label ID="lblReleasesTitle" runat="server" />
@@ -896,7 +896,7 @@
         Ckb auto confirm release order <asp:CheckBox ID="ckbAutoConfirmReleaseOrder" runat="server" />
         <asp:Label ID="lblAutoCreateInvoiceOfReleaseOrder" runat="server" />
         Ckb auto create invoice of release order <asp:CheckBox ID="ckbAutoCreateInvoiceOfReleaseOrder" runat="server" />
-        <asp:Button ID="btnApplyReleases" Text="Apply releases" runat="server" OnClick="btnApplyReleases_Click" />
+        <asp:Button ID="btnApplyReleases" Text="Apply releases" runat="server" OnClick="btnApplyReleases_Click" ValidationGroup="Releases" />
     </td></tr></table>
     <table><tr id="Entities" runat="server"><td>
         <asp:Label ID="lblEntitiesTitle" runat="server" />
@@ -904,19 +904,19 @@
         Ckb default carrier site <asp:CheckBox ID="ckbDefaultCarrierSite" runat="server" />
         <asp:Label ID="lblDefaultISOCity" runat="server" />
         Default ISO city <asp:TextBox ID="txtDefaultISOCity" runat="server" />
-        <asp:Button ID="btnApplyEntities" Text="Apply entities" runat="server" OnClick="btnApplyEntities_Click" />
+        <asp:Button ID="btnApplyEntities" Text="Apply entities" runat="server" OnClick="btnApplyEntities_Click" ValidationGroup="Entities" />
     </td></tr></table>
     <table><tr id="EnterpriseResourcePlanning" runat="server"><td>
         <asp:Label ID="lblEnterpriseResourcePlanning" runat="server" />
         <asp:Label ID="lblERPEnable" runat="server" />
         Ckb ERP enable <asp:CheckBox ID="ckbERPEnable" runat="server" />
-        <asp:Button ID="btnEnterpriseResourcePlanningApply" Text="Enterprise resource planning apply" runat="server" OnClick="btnEnterpriseResourcePlanning_Click" />
+        <asp:Button ID="btnEnterpriseResourcePlanningApply" Text="Enterprise resource planning apply" runat="server" OnClick="btnEnterpriseResourcePlanning_Click" ValidationGroup="EnterpriseResourcePlanning" />
     </td></tr></table>
     <table><tr id="TransportDocument" runat="server"><td>
         <asp:Label ID="lblTransportDocumentTitle" runat="server" />
         <asp:Label ID="lblTransportType" runat="server" />
         Transport type <asp:TextBox ID="txtTransportType" runat="server" />
-        <asp:Button ID="btnTransportDocumentApply" Text="Transport document apply" runat="server" OnClick="btnApplyTransportDocument_Click" />
+        <asp:Button ID="btnTransportDocumentApply" Text="Transport document apply" runat="server" OnClick="btnApplyTransportDocument_Click" ValidationGroup="TransportDocument" />
     </td></tr></table>
     <table><tr id="PortEntry" runat="server"><td>
         <asp:Label ID="lblPortEntryTitle" runat="server" />
@@ -925,7 +925,7 @@
         <asp:Label ID="lblDocumentosXEnviar" runat="server" />
         <div id="div1" runat="server"></div>
         Attachment merchandise <asp:CheckBoxList ID="chkAttachmentMerchandise" runat="server" />
-        <asp:Button ID="btnApplyPortEntry" Text="Apply port entry" runat="server" OnClick="btnApplyPortEntry_Click" />
+        <asp:Button ID="btnApplyPortEntry" Text="Apply port entry" runat="server" OnClick="btnApplyPortEntry_Click" ValidationGroup="PortEntry" />
     </td></tr></table>
     <table><tr id="Tr2" runat="server"><td>
         <asp:Label ID="lblTitle" runat="server" />
@@ -933,7 +933,7 @@
         Document type <asp:DropDownList ID="ddlDocumentType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="OnSelectedIndexChanged_ddlDocumentType" />
         <div id="divAttachments" runat="server"></div>
         Chl attachment <asp:CheckBoxList ID="chlAttachment" runat="server" />
-        <asp:Button ID="btnApplyDocumentaryAudit" Text="Apply documentary audit" runat="server" OnClick="btnApplyDocumentaryAudit_Click" />
+        <asp:Button ID="btnApplyDocumentaryAudit" Text="Apply documentary audit" runat="server" OnClick="btnApplyDocumentaryAudit_Click" ValidationGroup="DocumentaryAudit" />
     </td></tr></table>
     <table><tr id="tr3" runat="server"><td>
         <asp:Label ID="Label7" runat="server" />
@@ -941,7 +941,7 @@
         Last cargo order scan <asp:TextBox ID="txtLastCargoOrderScan" runat="server" />
         <asp:Label ID="Label9" runat="server" />
         Time refresh COM <asp:TextBox ID="txtTimeRefreshCOM" runat="server" />
-        <asp:Button ID="btnApplyCargoOrder" Text="Apply cargo order" runat="server" OnClick="btnApplyCargoOrder_Click" />
+        <asp:Button ID="btnApplyCargoOrder" Text="Apply cargo order" runat="server" OnClick="btnApplyCargoOrder_Click" ValidationGroup="CargoOrder" />
     </td></tr></table>
     <table><tr id="tr4" runat="server"><td>
         <asp:Label ID="Label10" runat="server" />
@@ -953,7 +953,7 @@
         Indicador estado DMLI <asp:RadioButtonList ID="rblIndicadorEstadoDMLI" runat="server"><asp:ListItem Value="O" /><asp:ListItem Value="F" /></asp:RadioButtonList>
         <asp:Label ID="Label19" runat="server" />
         Estatus DMLI <asp:RadioButtonList ID="rblEstatusDMLI" runat="server"><asp:ListItem Value="1" /><asp:ListItem Value="2" /><asp:ListItem Value="3" /></asp:RadioButtonList>
-        <asp:Button ID="btnApplyDMLInvoice" Text="Apply DML invoice" runat="server" OnClick="btnApplyDMLInvoice_Click" />
+        <asp:Button ID="btnApplyDMLInvoice" Text="Apply DML invoice" runat="server" OnClick="btnApplyDMLInvoice_Click" ValidationGroup="DMLInvoice" />
     </td></tr></table>
     <table><tr id="tr6" runat="server"><td>
         <asp:Label ID="lblDMLFacturaPedimentoA24" runat="server" />
@@ -965,7 +965,7 @@
         Forma pago A24 <asp:DropDownList ID="ddlFormaPagoA24" runat="server" />
         <asp:Label ID="lblEmailA24" runat="server" />
         Email A24 <asp:TextBox ID="txtEmailA24" runat="server" />
-        <asp:RegularExpressionValidator ID="revEmailA24" runat="server" ControlToValidate="txtEmailA24" />
+        <asp:RegularExpressionValidator ID="revEmailA24" runat="server" ControlToValidate="txtEmailA24" ValidationExpression="^[A-Za-z0-9](([_\.\-]?[a-zA-Z0-9]+)*)@([A-Za-z0-9]+)(([\.\-]?[a-zA-Z0-9]+)*)\.([A-Za-z]{2,})$" Text="*" ValidationGroup="A24" />
         <asp:Label ID="lblIndicadorEstadoA24" runat="server" />
         Indicado estado A24 <asp:RadioButtonList ID="rblIndicadoEstadoA24" runat="server"><asp:ListItem Value="O" /><asp:ListItem Value="F" /></asp:RadioButtonList>
         <asp:Label ID="lblEstatusA24" runat="server" />
@@ -975,13 +975,13 @@
         <asp:Label ID="lblSubtituloFacturaPedimentoA242" runat="server" />
         <asp:Label ID="lblRelationshipA24" runat="server" />
         Relationship A24 <asp:RadioButtonList ID="rblRelationshipA24" runat="server"><asp:ListItem Value="1" /><asp:ListItem Value="0" /></asp:RadioButtonList>
-        <asp:Button ID="btnApplyA24" Text="Apply A24" runat="server" OnClick="btnApplyA24_Click" />
+        <asp:Button ID="btnApplyA24" Text="Apply A24" runat="server" OnClick="btnApplyA24_Click" ValidationGroup="A24" />
     </td></tr></table>
     <table><tr id="trValueManifest" runat="server"><td>
         <asp:Label ID="lblValueManifest" runat="server" />
         <asp:Label ID="lblVMContingencia" runat="server" />
         VM contingencia <asp:CheckBox ID="chkVMContingencia" runat="server" />
-        <asp:Button ID="btnValueManifestApply" Text="Value manifest apply" runat="server" OnClick="btnValueManifestApply_Click" />
+        <asp:Button ID="btnValueManifestApply" Text="Value manifest apply" runat="server" OnClick="btnValueManifestApply_Click" ValidationGroup="ValueManifest" />
     </td></tr></table>
     <table><tr id="tr7" runat="server"><td>
         <asp:Label ID="lblDuplicarPedimentos" runat="server" />
@@ -989,7 +989,7 @@
         Activar duplicar <asp:CheckBox ID="chkActivarDuplicar" runat="server" />
         <asp:Label ID="lblListaPatentesDuplicar" runat="server" />
         Lista de patentes duplicar <asp:TextBox ID="txtListaDePatentesDuplicar" runat="server" />
-        <asp:Button ID="btnApplyDuplicar" Text="Apply duplicar" runat="server" OnClick="btnApplyDuplicar_Click" />
+        <asp:Button ID="btnApplyDuplicar" Text="Apply duplicar" runat="server" OnClick="btnApplyDuplicar_Click" ValidationGroup="DuplicarPedimentos" />
         Using SELVIRIX certificate of origin <asp:CheckBox ID="chkUsingSELVIRIXCertificateOfOrigin" runat="server" />
         Using SELVIRIX master interface <asp:CheckBox ID="chkUsingSELVIRIXMasterInterface" runat="server" />
     </td></tr></table>
