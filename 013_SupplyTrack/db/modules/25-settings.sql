@@ -553,6 +553,11 @@ ALTER TABLE Settings ADD COLUMN IF NOT EXISTS PuertoEntradaSalida INT NULL;
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS UpdateRelationshipA24 TINYINT(1) NULL;
 -- Pag_GeneralSettings' invoice sequences list the company's material types (Settings.MaterialType ERP: catalogue domain 21)
 UPDATE Settings SET MaterialType = 'ERP' WHERE IdCompany = 1 AND MaterialType IS NULL;
+-- Pag_CompanySettings' radio lists show the company's choices (their first items): the invoice layout's status and
+-- indicator, the DML invoice's and the A24's invoice type, status indicator and status
+UPDATE Settings SET InvoiceLayoutStatus = '1', InvoiceLayoutStatusIndicator = 'O', InvoiceDMLLiteType = 'C',
+  InvoiceDMLLiteStatusIndicador = 'O', InvoiceDMLLiteStatus = '1', IdTipoFacturaA24 = 'C', IndicadorEstadoA24 = 'O',
+  EstadoFacturaA24 = '1' WHERE IdCompany = 1 AND InvoiceLayoutStatus IS NULL;
 
 -- The company's legal representative (ImpresionDocumentos' value sheets) and the documentary audits it keeps, a comma
 -- list of ids (Pag_CompanySettings): SettingsDAL
