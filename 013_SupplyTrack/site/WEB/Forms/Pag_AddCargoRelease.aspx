@@ -101,7 +101,7 @@
     <asp:Label ID="lblDriverLicense" runat="server" />
     <asp:TextBox ID="txtDriverLicense" runat="server" />
     <asp:Label ID="lblContainers" runat="server" />
-    <asp:Button ID="btnContainers" Text="Containers" runat="server" OnClick="btnContainer_Click" />
+    <asp:Button ID="btnContainers" Text="Containers" runat="server" CausesValidation="false" OnClick="btnContainer_Click" />
     Transport ID <asp:TextBox ID="txtTransportID" runat="server" />
     <asp:RequiredFieldValidator ID="rfvTransportID" runat="server" ControlToValidate="txtTransportID" />
     Weight <asp:TextBox ID="txtWeight" runat="server" />
@@ -189,33 +189,40 @@
     <dramflyo:Flyout ID="Flyout" runat="server" />
     <asp:Panel ID="Temp" runat="server" />
     <asp:UpdatePanel ID="UpdContainers" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <dramwind:Dialog ID="dlgContainer" runat="server" />
-    <asp:GridView ID="grdContainers" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdContainer" OnRowCommand="grdContainers_RowCommand" OnRowDeleting="grdContainers_RowDeleting">
-        <Columns>
-            <asp:TemplateField>
-                <ItemTemplate><asp:Label ID="lblddlContainers" runat="server" Text='<%# Eval("Nombre") %>' /><asp:Label ID="grdlblContainers" runat="server" Text='<%# Eval("container") %>' /><asp:TextBox ID="grdtxtContainersE" runat="server" Visible="false" /><asp:DropDownList ID="ddlEquipmentTypeDlgE" runat="server" Visible="false" /></ItemTemplate>
-                <FooterTemplate>Equipment type dlg <asp:DropDownList ID="ddlEquipmentTypeDlg" runat="server" />Containers <asp:TextBox ID="grdtxtContainers" runat="server" /><asp:Button ID="btnSeals" Text="Seals" runat="server" CommandName="btnSealsOnFotter" /><asp:Button ID="btnAddContainers" Text="Add containers" runat="server" OnClick="btnAddContainer_Click" /></FooterTemplate>
-            </asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Button ID="btnEditContainer" Text="Edit container" runat="server" /><asp:Button ID="btnDeleteContainers" Text="Delete containers" runat="server" CommandName="Delete" /></ItemTemplate></asp:TemplateField>
-        </Columns>
-    </asp:GridView>
-    <asp:Button ID="btnApplyContainer" Text="Apply container" runat="server" OnClick="btnApplyContainer_Click" />
+    <dramwind:Dialog ID="dlgContainer" runat="server">
+        <asp:GridView ID="grdContainers" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdContainer" OnRowCommand="grdContainers_RowCommand" OnRowDeleting="grdContainers_RowDeleting">
+            <Columns>
+                <asp:TemplateField>
+                    <ItemTemplate><asp:Label ID="lblddlContainers" runat="server" Text='<%# Eval("Nombre") %>' /><asp:Label ID="grdlblContainers" runat="server" Text='<%# Eval("container") %>' /><asp:TextBox ID="grdtxtContainersE" runat="server" Visible="false" /><asp:DropDownList ID="ddlEquipmentTypeDlgE" runat="server" Visible="false" /></ItemTemplate>
+                    <FooterTemplate>Equipment type dlg <asp:DropDownList ID="ddlEquipmentTypeDlg" runat="server" />Containers <asp:TextBox ID="grdtxtContainers" runat="server" /><asp:Button ID="btnSeals" Text="Seals" runat="server" CausesValidation="false" CommandName="btnSealsOnFotter" /><asp:Button ID="btnAddContainers" Text="Add containers" runat="server" CausesValidation="false" OnClick="btnAddContainer_Click" /></FooterTemplate>
+                </asp:TemplateField>
+                <asp:TemplateField><ItemTemplate><asp:Button ID="btnEditContainer" Text="Edit container" runat="server" CausesValidation="false" /><asp:Button ID="btnDeleteContainers" Text="Delete containers" runat="server" CausesValidation="false" CommandName="Delete" /></ItemTemplate></asp:TemplateField>
+            </Columns>
+        </asp:GridView>
+        <span id="lblErrorTextCont"></span>
+        <asp:Button ID="btnApplyContainer" Text="Apply container" runat="server" CausesValidation="false" OnClick="btnApplyContainer_Click" />
+    </dramwind:Dialog>
     <asp:HiddenField ID="hdnLstContainers" runat="server" />
     <asp:UpdatePanel ID="udpSeals" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <dramwind:Dialog ID="dlgSeals" runat="server" />
-    <asp:GridView ID="grdSeals" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdSealXContainer" OnRowDeleting="grdSeals_RowDeleting">
-        <Columns>
-            <asp:TemplateField>
-                <ItemTemplate><asp:Label ID="grdlblSeal" runat="server" Text='<%# Eval("Seal") %>' /></ItemTemplate>
-                <FooterTemplate><asp:TextBox ID="grdtxtSeal" runat="server" /><asp:Button ID="btnAddSeal" Text="Add seal" runat="server" OnClick="btnAddSeal_Click" /></FooterTemplate>
-            </asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Button ID="btnDeleteSeal" Text="Delete seal" runat="server" CommandName="Delete" /></ItemTemplate></asp:TemplateField>
-        </Columns>
-    </asp:GridView>
-    <asp:Button ID="btnApplySeal" Text="Apply seal" runat="server" OnClick="btnApplySeal_Click" />
+    <dramwind:Dialog ID="dlgSeals" runat="server">
+        <asp:GridView ID="grdSeals" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdSealXContainer" OnRowDeleting="grdSeals_RowDeleting">
+            <Columns>
+                <asp:TemplateField>
+                    <ItemTemplate><asp:Label ID="grdlblSeal" runat="server" Text='<%# Eval("Seal") %>' /></ItemTemplate>
+                    <FooterTemplate><asp:TextBox ID="grdtxtSeal" runat="server" /><asp:Button ID="btnAddSeal" Text="Add seal" runat="server" CausesValidation="false" OnClick="btnAddSeal_Click" /></FooterTemplate>
+                </asp:TemplateField>
+                <asp:TemplateField><ItemTemplate><asp:Button ID="btnDeleteSeal" Text="Delete seal" runat="server" CausesValidation="false" CommandName="Delete" /></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField><ItemTemplate><asp:Label ID="grdSealLabelContainer" runat="server" Text='<%# Eval("RegisterContainer") %>' /></ItemTemplate></asp:TemplateField>
+            </Columns>
+        </asp:GridView>
+        <span id="lblErrorText"></span>
+        <asp:Button ID="btnApplySeal" Text="Apply seal" runat="server" CausesValidation="false" OnClick="btnApplySeal_Click" />
+    </dramwind:Dialog>
     <asp:HiddenField ID="hdnRegistroContenedor" runat="server" />
     <asp:HiddenField ID="hdnIdContainer" runat="server" />
 <script type="text/javascript">
+function dlgErrorText(text) { document.getElementById('lblErrorText').innerHTML = text; }
+function dlgErrorTextCont(text) { document.getElementById('lblErrorTextCont').innerHTML = text; }
 function OpenPopViewInvoices(url) { stOpenWindow(url, 860, 600); }
 function ShowMessage(message) { alert(message); }
 </script>

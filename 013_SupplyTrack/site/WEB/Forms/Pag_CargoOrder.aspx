@@ -102,7 +102,7 @@
     <asp:Label ID="lblTransfer" runat="server" />
     Transfer <asp:TextBox ID="txtTransfer" runat="server" />
     <asp:Label ID="lblSellos" runat="server" />
-    <asp:Button ID="btnSellos" Text="Sellos" runat="server" OnClick="btnSellos_Click" />
+    <asp:Button ID="btnSellos" Text="Sellos" runat="server" CausesValidation="false" OnClick="btnSellos_Click" />
     <asp:Label ID="lblFechaSalida" runat="server" />
     Fecha <asp:TextBox ID="txtFecha" runat="server" />
     <dramcale:Calendar ID="calStartDate" runat="server" DatePickerMode="true" TextBoxId="txtFecha" />
@@ -131,7 +131,11 @@
     <div id="divGrdDetalles" runat="server"></div>
     <table><tr id="Tr29" runat="server"><td></td></tr></table>
     <asp:UpdatePanel ID="UpdatePanel1" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:GridView ID="grdDetalles" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdDetalles_RowDataBound" />
+    <asp:GridView ID="grdDetalles" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdDetalles_RowDataBound">
+        <Columns>
+            <asp:TemplateField><ItemTemplate><asp:HiddenField ID="IdCargoOrderDetail" runat="server" Value='<%# Eval("IdCargoOrderDetail") %>' /><asp:Button ID="btnDelete" Text="Delete" runat="server" /></ItemTemplate></asp:TemplateField>
+        </Columns>
+    </asp:GridView>
     <asp:Button ID="btnAddEntryDetail" Text="Add entry detail" runat="server" OnClick="btnAddEntryDetail_Click" />
     <asp:Label ID="lblAddEntryDetail" runat="server" />
     <table><tr id="Tr1" runat="server"><td></td></tr></table>
@@ -157,17 +161,19 @@
     <input type="button" id="btnAplicarEditarDestino" value="Aplicar editar destino" runat="server" CausesValidation="false" OnServerClick="btnAplicarEditarDestino_Click" />
     <input type="button" id="btnCancelarEditarDestino" value="Cancelar editar destino" runat="server" />
     <asp:UpdatePanel ID="udpSeals" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <dramwind:Dialog ID="dlgSeals" runat="server" />
-    <asp:GridView ID="grdSeals" runat="server" AutoGenerateColumns="false" DataKeyNames="IdSealXContainer" ShowFooter="true" OnPageIndexChanging="grdSeals_PageIndexChanging" OnRowDeleting="grdSeals_RowDeleting">
-        <Columns>
-            <asp:TemplateField><ItemTemplate><asp:Label ID="grdlblSeal" runat="server" Text='<%# Eval("Seal") %>' /></ItemTemplate><FooterTemplate><asp:TextBox ID="grdtxtSeal" runat="server" /></FooterTemplate></asp:TemplateField>
-            <asp:CommandField ShowDeleteButton="true" />
-            <asp:TemplateField><ItemTemplate><asp:Label ID="grdSealLabelContainer" runat="server" Text='<%# Eval("RegisterContainer") %>' /></ItemTemplate></asp:TemplateField>
-        </Columns>
-    </asp:GridView>
-    <asp:Button ID="btnApplySeal" Text="Apply seal" runat="server" OnClick="btnApplySeal_Click" />
-    <asp:HiddenField ID="hdnRegistroContenedor" runat="server" />
-    <asp:HiddenField ID="hdnIdContainer" runat="server" />
+    <dramwind:Dialog ID="dlgSeals" runat="server">
+        <asp:GridView ID="grdSeals" runat="server" AutoGenerateColumns="false" DataKeyNames="IdSealXContainer" ShowFooter="true" OnPageIndexChanging="grdSeals_PageIndexChanging" OnRowDeleting="grdSeals_RowDeleting">
+            <Columns>
+                <asp:TemplateField><ItemTemplate><asp:Label ID="grdlblSeal" runat="server" Text='<%# Eval("Seal") %>' /></ItemTemplate><FooterTemplate><asp:TextBox ID="grdtxtSeal" runat="server" /></FooterTemplate></asp:TemplateField>
+                <asp:CommandField ShowDeleteButton="true" />
+                <asp:TemplateField><ItemTemplate><asp:Label ID="grdSealLabelContainer" runat="server" Text='<%# Eval("RegisterContainer") %>' /></ItemTemplate></asp:TemplateField>
+            </Columns>
+        </asp:GridView>
+        <span id="lblErrorText"></span>
+        <asp:Button ID="btnApplySeal" Text="Apply seal" runat="server" CausesValidation="false" OnClick="btnApplySeal_Click" />
+    </dramwind:Dialog>
+    <asp:HiddenField ID="hdnRegistroContenedor" runat="server" Value="0" />
+    <asp:HiddenField ID="hdnIdContainer" runat="server" Value="-1" />
     <dramwind:Dialog ID="dlgAddEntryDetails" runat="server" />
     <table><tr id="Tr4" runat="server"><td></td></tr></table>
     <asp:Label ID="lblNumeroTraficoDetalles" runat="server" />
@@ -195,10 +201,15 @@
     <asp:UpdatePanel ID="updAdvertenciaTransbordo" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgAdvertenciaTransbordo" runat="server" />
     <asp:Button ID="dlgBtnAceptar" Text="Dlg btn aceptar" runat="server" OnClick="dlgBtnAceptar_Click" />
-    <dramwind:Dialog ID="dlgConfirmDeleteDetail" runat="server" />
-    <asp:Label ID="lblCargoOrderDelete_dlg" runat="server" />
-    <asp:HiddenField ID="hdnIdCargoOrderDetail" runat="server" />
-    <asp:Button ID="btnApplyCD" Text="Apply CD" runat="server" />
-    <input type="button" id="btnCancelDelete" value="Cancel delete" runat="server" />
+    <dramwind:Dialog ID="dlgConfirmDeleteDetail" runat="server">
+        <asp:Label ID="lblCargoOrderDelete_dlg" runat="server" />
+        <asp:HiddenField ID="hdnIdCargoOrderDetail" runat="server" />
+        <asp:Button ID="btnApplyCD" Text="Apply CD" runat="server" CausesValidation="false" OnClick="btnApplyConfirmDelete_Click" />
+        <input type="button" id="btnCancelDelete" value="Cancel delete" runat="server" onclick="dlgConfirmDeleteDetail.Close();" />
+    </dramwind:Dialog>
     <uc:ModalProgress ID="ModalProgress1" runat="server" />
+<script type="text/javascript">
+function OpenDialogConfirmDelete(idCargoOrderDetail) { document.getElementById('<%= hdnIdCargoOrderDetail.ClientID %>').value = idCargoOrderDetail; dlgConfirmDeleteDetail.Open(); }
+function dlgErrorText(text) { document.getElementById('lblErrorText').innerHTML = text; }
+</script>
 </asp:Content>
