@@ -2,7 +2,7 @@
 -- to the seeded administrator's group 1), the module's own tables and a few rows of what its pages list. Re-runnable.
 
 -- Pages (Type P, the menu's Role) and the rights inside them (Type R). The ids the pages check: WMS receptions 860
--- (859 save, 1274 reject lines, 1475 receive without order), YMS receptions 1059 (1060, 1061), WMS relocation 1072,
+-- (859 save, 1274 reject lines, 1475 receive without order, 1474 and 1257 the reverse of a reception: shown, enabled), YMS receptions 1059 (1060, 1061), WMS relocation 1072,
 -- warehouse withdrawals 1075 (1076, 1078), WMS locations 1007-1009 (and the +9 of each kind), YMS locations 1004-1006
 -- (ObjectRol), the cross-dock report 1471; the pages that check none get ids of module 17 (11701-11704). Not in the
 -- menu: UbicacionesAlmacenamientoXUbicacion, a location's popup (IdUbicacion from the locations page), and
@@ -12,6 +12,8 @@ INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VAL
   (859, 860, 'R', 'Guardar recepciones', 'Save receptions', NULL),
   (1274, 860, 'R', 'Rechazar líneas de recepción', 'Reject reception lines', NULL),
   (1475, 860, 'R', 'Recibir sin orden', 'Receive without order', NULL),
+  (1474, 860, 'R', 'Ver reversa de recepciones', 'Show reception reverse', NULL),
+  (1257, 860, 'R', 'Reversar recepciones', 'Reverse receptions', NULL),
   (1059, NULL, 'P', 'Recepción de patio (YMS)', 'Yard reception (YMS)', '/WEB/Forms/Pag_YMSReceptionPending.aspx'),
   (1060, 1059, 'R', 'Guardar recepciones de patio', 'Save yard receptions', NULL),
   (1061, 1059, 'R', 'Borrar recepciones de patio', 'Delete yard receptions', NULL),
@@ -31,7 +33,7 @@ INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VAL
   (11703, NULL, 'P', 'Menú de salidas de almacén', 'Warehouse withdrawals menu', '/WEB/Forms/Pag_WWithdrawalMenu.aspx'),
   (11704, NULL, 'P', 'Reporte de inventario', 'Inventory report', '/WEB/Reports/InventoryReport.aspx');
 INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
-  (1, 860), (1, 859), (1, 1274), (1, 1475), (1, 1059), (1, 1060), (1, 1061), (1, 1072), (1, 1075), (1, 1076),
+  (1, 860), (1, 859), (1, 1274), (1, 1475), (1, 1474), (1, 1257), (1, 1059), (1, 1060), (1, 1061), (1, 1072), (1, 1075), (1, 1076),
   (1, 1078), (1, 1004), (1, 1005), (1, 1006), (1, 1007), (1, 1008), (1, 1009), (1, 1471), (1, 11701), (1, 11702),
   (1, 11703), (1, 11704);
 

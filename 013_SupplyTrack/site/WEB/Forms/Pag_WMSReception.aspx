@@ -138,6 +138,7 @@
     <asp:Button ID="btnDeleteReception" runat="server" OnClick="btnDeleteReception_Click" />
     <asp:Button ID="btnGeneratePrepediment" runat="server" OnClick="btnGeneratePrepediment_Click" />
     <asp:Button ID="btnReverse" Text="Reverse" runat="server" OnClick="btnReverse_Click" />
+    <input type="hidden" id="hdnApplyReverse" />
     <asp:Button ID="btnRelocation" runat="server" OnClick="btnRelocation_Click" />
     <asp:Button ID="btnCloseReception" Text="Close reception" runat="server" OnClick="btnCloseReception_Click" />
     <asp:Button ID="btnOpenReception" Text="Open reception" runat="server" OnClick="btnOpenReception_Click" />
@@ -153,6 +154,7 @@
     <asp:Button ID="btnApplySubMaquila" Text="Apply sub maquila" runat="server" OnClick="btnApplySubMaquila_Click" />
     <input type="hidden" id="txtIdDocumento" runat="server" />
 <script type="text/javascript">
+function OpenExceptionReverse(id) { $(function () { __doPostBack('ApplyReverse', id); }); }
 function ShowBlockFieldsMessage() { alert('<%= GetGlobalResourceObject("SupplyTrack", "DocumentRelatedToAnotherInvoice") %>'); }
 </script>
 </asp:Content>
