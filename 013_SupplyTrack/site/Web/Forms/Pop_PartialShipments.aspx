@@ -42,7 +42,7 @@
     <asp:Label ID="lblDatosVehiculo" runat="server" />
     Datos vehiculo <asp:TextBox ID="txtDatosVehiculo" runat="server" />
     <asp:Label ID="lblContainers" runat="server" />
-    <asp:Button ID="btnContainers" Text="Containers" runat="server" />
+    <asp:Button ID="btnContainers" Text="Containers" runat="server" CausesValidation="false" OnClientClick="dlgContainer.Open(); return false;" />
     <asp:Label ID="lblCarrier" runat="server" />
     Carrier <uc:SupplyTrackAutocompleteAdd ID="txtCarrier" runat="server" WebServiceType="Carrier" />
     <asp:HiddenField ID="hdfIdTransportista" runat="server" />
@@ -145,43 +145,48 @@
     <asp:Button ID="btnDescargarXMLRBS" Text="Descargar XMLRBS" runat="server" />
     <asp:Button ID="btnEnvioEmailXMLITN" Text="Envio email XMLITN" runat="server" />
     <asp:UpdatePanel ID="UpdContainers" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <dramwind:Dialog ID="dlgContainer" runat="server" />
-    <asp:GridView ID="grdContainers" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdContainer" OnRowCommand="grdContainers_RowCommand" OnRowEditing="grdContainers_RowEditing" OnRowCancelingEdit="grdContainers_RowCancelingEdit" OnRowUpdating="grdContainers_RowUpdating">
-      <Columns>
-        <asp:TemplateField>
-          <ItemTemplate><asp:Label ID="lblddlContainers" runat="server" Text='<%# Eval("Nombre") %>' /></ItemTemplate>
-          <EditItemTemplate><asp:DropDownList ID="ddlEquipmentTypeDlgE" runat="server" /></EditItemTemplate>
-          <FooterTemplate>Equipment type dlg <asp:DropDownList ID="ddlEquipmentTypeDlg" runat="server" /></FooterTemplate>
-        </asp:TemplateField>
-        <asp:TemplateField>
-          <ItemTemplate><asp:Label ID="grdlblContainers" runat="server" Text='<%# Eval("container") %>' /></ItemTemplate>
-          <EditItemTemplate><asp:TextBox ID="grdtxtContainersE" runat="server" /></EditItemTemplate>
-          <FooterTemplate>Containers <asp:TextBox ID="grdtxtContainers" runat="server" /></FooterTemplate>
-        </asp:TemplateField>
-        <asp:TemplateField>
-          <ItemTemplate><asp:Button ID="btnEditContainer" Text="Edit container" runat="server" CommandName="Edit" /><asp:Button ID="btnDeleteContainers" Text="Delete containers" runat="server" CommandName="Delete" /><asp:Button ID="btnSeals" Text="Seals" runat="server" CommandName="btnSealsOnRegister" CommandArgument='<%# Container.DataItemIndex %>' /></ItemTemplate>
-          <EditItemTemplate><asp:Button ID="btnUpdateContainer" Text="Update container" runat="server" CommandName="Update" /><asp:Button ID="btnCancelContainer" Text="Cancel container" runat="server" CommandName="Cancel" /></EditItemTemplate>
-          <FooterTemplate><asp:Button ID="btnAddContainers" Text="Add containers" runat="server" CommandName="AddContainer" /><asp:Button ID="btnSeals" Text="Seals" runat="server" CommandName="btnSealsOnFotter" /></FooterTemplate>
-        </asp:TemplateField>
-      </Columns>
-    </asp:GridView>
-    <asp:Button ID="btnApplyContainer" Text="Apply container" runat="server" />
+    <dramwind:Dialog ID="dlgContainer" runat="server">
+        <asp:GridView ID="grdContainers" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdContainer" OnRowCommand="grdContainers_RowCommand" OnRowEditing="grdContainers_RowEditing" OnRowCancelingEdit="grdContainers_RowCancelingEdit" OnRowUpdating="grdContainers_RowUpdating">
+          <Columns>
+            <asp:TemplateField>
+              <ItemTemplate><asp:Label ID="lblddlContainers" runat="server" Text='<%# Eval("Nombre") %>' /></ItemTemplate>
+              <EditItemTemplate><asp:DropDownList ID="ddlEquipmentTypeDlgE" runat="server" /></EditItemTemplate>
+              <FooterTemplate>Equipment type dlg <asp:DropDownList ID="ddlEquipmentTypeDlg" runat="server" /></FooterTemplate>
+            </asp:TemplateField>
+            <asp:TemplateField>
+              <ItemTemplate><asp:Label ID="grdlblContainers" runat="server" Text='<%# Eval("container") %>' /></ItemTemplate>
+              <EditItemTemplate><asp:TextBox ID="grdtxtContainersE" runat="server" /></EditItemTemplate>
+              <FooterTemplate>Containers <asp:TextBox ID="grdtxtContainers" runat="server" /></FooterTemplate>
+            </asp:TemplateField>
+            <asp:TemplateField>
+              <ItemTemplate><asp:Button ID="btnEditContainer" Text="Edit container" runat="server" CausesValidation="false" CommandName="Edit" /><asp:Button ID="btnDeleteContainers" Text="Delete containers" runat="server" CausesValidation="false" CommandName="Delete" /><asp:Button ID="btnSeals" Text="Seals" runat="server" CausesValidation="false" CommandName="btnSealsOnRegister" CommandArgument='<%# Container.DataItemIndex %>' /></ItemTemplate>
+              <EditItemTemplate><asp:Button ID="btnUpdateContainer" Text="Update container" runat="server" CausesValidation="false" CommandName="Update" /><asp:Button ID="btnCancelContainer" Text="Cancel container" runat="server" CausesValidation="false" CommandName="Cancel" /></EditItemTemplate>
+              <FooterTemplate><asp:Button ID="btnAddContainers" Text="Add containers" runat="server" CausesValidation="false" CommandName="AddContainer" /><asp:Button ID="btnSeals" Text="Seals" runat="server" CausesValidation="false" CommandName="btnSealsOnFotter" /></FooterTemplate>
+            </asp:TemplateField>
+          </Columns>
+        </asp:GridView>
+        <span id="lblErrorTextCont"></span>
+        <asp:Button ID="btnApplyContainer" Text="Apply container" runat="server" CausesValidation="false" />
+    </dramwind:Dialog>
     <asp:HiddenField ID="hdnLstContainers" runat="server" />
     <asp:UpdatePanel ID="udpSeals" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <dramwind:Dialog ID="dlgSeals" runat="server" />
-    <asp:GridView ID="grdSeals" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdSealXContainer" OnRowDeleting="grdSeals_RowDeleting" OnPageIndexChanging="grdSeals_PageIndexChanging">
-      <Columns>
-        <asp:TemplateField>
-          <ItemTemplate><asp:Label ID="grdlblSeal" runat="server" Text='<%# Eval("Seal") %>' /><asp:Label ID="grdSealLabelContainer" runat="server" Text='<%# Eval("RegisterContainer") %>' /></ItemTemplate>
-          <FooterTemplate><asp:TextBox ID="grdtxtSeal" runat="server" /></FooterTemplate>
-        </asp:TemplateField>
-        <asp:TemplateField>
-          <ItemTemplate><asp:Button ID="btnDeleteSeal" Text="Delete seal" runat="server" CommandName="Delete" /></ItemTemplate>
-          <FooterTemplate><asp:Button ID="btnAddSeal" Text="Add seal" runat="server" OnClick="btnAddSeal_Click" /></FooterTemplate>
-        </asp:TemplateField>
-      </Columns>
-    </asp:GridView>
-    <asp:Button ID="btnApplySeal" Text="Apply seal" runat="server" OnClick="btnApplySeal_Click" />
+    <dramwind:Dialog ID="dlgSeals" runat="server">
+        <asp:GridView ID="grdSeals" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdSealXContainer" OnRowDeleting="grdSeals_RowDeleting" OnPageIndexChanging="grdSeals_PageIndexChanging">
+          <Columns>
+            <asp:TemplateField>
+              <ItemTemplate><asp:Label ID="grdlblSeal" runat="server" Text='<%# Eval("Seal") %>' /></ItemTemplate>
+              <FooterTemplate><asp:TextBox ID="grdtxtSeal" runat="server" /></FooterTemplate>
+            </asp:TemplateField>
+            <asp:TemplateField>
+              <ItemTemplate><asp:Button ID="btnDeleteSeal" Text="Delete seal" runat="server" CausesValidation="false" CommandName="Delete" /></ItemTemplate>
+              <FooterTemplate><asp:Button ID="btnAddSeal" Text="Add seal" runat="server" CausesValidation="false" OnClick="btnAddSeal_Click" /></FooterTemplate>
+            </asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Label ID="grdSealLabelContainer" runat="server" Text='<%# Eval("RegisterContainer") %>' /></ItemTemplate></asp:TemplateField>
+          </Columns>
+        </asp:GridView>
+        <span id="lblErrorText"></span>
+        <asp:Button ID="btnApplySeal" Text="Apply seal" runat="server" CausesValidation="false" OnClick="btnApplySeal_Click" />
+    </dramwind:Dialog>
     <asp:HiddenField ID="hdnRegistroContenedor" runat="server" Value="-1" />
     <asp:HiddenField ID="hdnIdContainer" runat="server" Value="-1" />
     <asp:UpdatePanel ID="UdpSendShipment" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -252,6 +257,8 @@
     <asp:GridView ID="grdShipments" runat="server" AutoGenerateColumns="true" OnSelectedIndexChanged="grdShipments_SelectedIndexChanged" OnRowDataBound="grdShipments_RowDataBound" />
     <uc:ModalProgress ID="ModalProgress1" runat="server" />
 <script type="text/javascript">
+function dlgErrorText(text) { document.getElementById('lblErrorText').innerHTML = text; }
+function dlgErrorTextCont(text) { document.getElementById('lblErrorTextCont').innerHTML = text; }
 function checkClick(checkBox) { var all = stControl('chkAll'); if (all) all.checked = checkBox ? checkBox.checked : stControl('chkHeader').value == 'true'; }
 </script>
 </asp:Content>
