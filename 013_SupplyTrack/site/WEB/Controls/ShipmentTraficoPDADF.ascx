@@ -63,7 +63,7 @@
         <asp:Label ID="lblEntryItem_dlg" runat="server" />
         IE <asp:TextBox ID="txtIE" runat="server" />
         <asp:HiddenField ID="hdnIdShipmentTraficoPDADF" runat="server" />
-        <asp:Button ID="btnAplyIE" Text="Aply IE" runat="server" OnClick="btnAplyIE_Click" />
+        <asp:Button ID="btnAplyIE" Text="Aply IE" runat="server" CausesValidation="false" OnClick="btnAplyIE_Click" />
         <input type="button" id="btnCancelIE" value="Cancel IE" runat="server" onclick="dlgIE.Close();" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgEIR" runat="server">
@@ -131,3 +131,17 @@
         <input type="button" id="CancelAplyReceipt" value="Cancel aply receipt" runat="server" onclick="dlgReceipt.Close();" />
     </dramwind:Dialog>
 </ContentTemplate></asp:UpdatePanel>
+<script type="text/javascript">
+function OpenDialogIE(idShipmentTraficoPDADF, invoice, specialInstructions) {
+    document.getElementById('<%= hdnIdShipmentTraficoPDADF.ClientID %>').value = idShipmentTraficoPDADF;
+    document.getElementById('<%= lblEntryItem_dlg.ClientID %>').innerHTML = invoice;
+    document.getElementById('<%= txtIE.ClientID %>').value = specialInstructions.replace(/<br>/g, '\n');
+    dlgIE.Open();
+}
+function OpenDialogEIR(idShipmentTraficoPDADF, invoice, eirNumber, eirDate) {
+    document.getElementById('<%= hdnIdShipmentTraficoPDADFdlgEIR.ClientID %>').value = idShipmentTraficoPDADF;
+    document.getElementById('<%= txtdlgEIRNumber.ClientID %>').value = eirNumber;
+    document.getElementById('<%= txtdlgEIRDate.ClientID %>').value = eirDate;
+    dlgEIR.Open();
+}
+</script>
