@@ -22,7 +22,7 @@
     Transport ID <asp:TextBox ID="txtTransportID" runat="server" />
     <asp:RegularExpressionValidator ID="revTransportID" runat="server" ControlToValidate="txtTransportID" ValidationExpression=".*" />
     <asp:Label ID="lblContainers" runat="server" />
-    <asp:Button ID="btnContainers" Text="Containers" runat="server" OnClick="btnContainer_Click" />
+    <asp:Button ID="btnContainers" Text="Containers" runat="server" CausesValidation="false" OnClick="btnContainer_Click" />
     Seals <asp:TextBox ID="txtSeals" runat="server" />
     <asp:Label ID="lblCarrier" runat="server" />
     <asp:HiddenField ID="hdnIdCarrier" runat="server" Value="-1" />
@@ -63,47 +63,52 @@
     <asp:Button ID="btnCancelDelete" Text="Cancel delete" runat="server" OnClick="btnCancelDelete_Click" />
     <asp:Button ID="btnAcceptDelete" Text="Accept delete" runat="server" OnClick="btnAcceptDelete_Click" />
     <asp:UpdatePanel ID="UpdContainers" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <dramwind:Dialog ID="dlgContainer" runat="server" />
-    <asp:GridView ID="grdContainers" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdContainer" OnRowDeleting="grdContainers_RowDeleting" OnRowCommand="grdContainers_RowCommand" OnPageIndexChanging="grdContainers_PageIndexChanging" OnRowEditing="grdContainers_RowEditing" OnRowCancelingEdit="grdContainers_RowCancelingEdit" OnRowUpdating="grdContainers_RowUpdating">
-      <Columns>
-        <asp:TemplateField>
-          <ItemTemplate><asp:Label ID="lblddlContainers" runat="server" Text='<%# Eval("Nombre") %>' /></ItemTemplate>
-          <EditItemTemplate><asp:DropDownList ID="ddlEquipmentTypeDlgE" runat="server" /></EditItemTemplate>
-          <FooterTemplate>Equipment type dlg <asp:DropDownList ID="ddlEquipmentTypeDlg" runat="server" /></FooterTemplate>
-        </asp:TemplateField>
-        <asp:TemplateField>
-          <ItemTemplate><asp:Label ID="grdlblContainers" runat="server" Text='<%# Eval("container") %>' /></ItemTemplate>
-          <EditItemTemplate><asp:TextBox ID="grdtxtContainersE" runat="server" /></EditItemTemplate>
-          <FooterTemplate>Containers <asp:TextBox ID="grdtxtContainers" runat="server" /></FooterTemplate>
-        </asp:TemplateField>
-        <asp:TemplateField>
-          <ItemTemplate><asp:Button ID="btnSeals" Text="Seals" runat="server" CommandName="btnSealsOnRegister" CommandArgument='<%# Container.DataItemIndex %>' /></ItemTemplate>
-          <FooterTemplate><asp:Button ID="btnSeals" Text="Seals" runat="server" CommandName="btnSealsOnFotter" /></FooterTemplate>
-        </asp:TemplateField>
-        <asp:TemplateField>
-          <ItemTemplate><asp:Button ID="btnEditContainer" Text="Edit container" runat="server" CommandName="Edit" /><asp:Button ID="btnDeleteContainers" Text="Delete containers" runat="server" CommandName="Delete" /></ItemTemplate>
-          <EditItemTemplate><asp:Button ID="btnUpdateContainer" Text="Update container" runat="server" CommandName="Update" /><asp:Button ID="btnCancelContainer" Text="Cancel container" runat="server" CommandName="Cancel" /></EditItemTemplate>
-          <FooterTemplate><asp:Button ID="btnAddContainers" Text="Add containers" runat="server" OnClick="btnAddContainer_Click" /></FooterTemplate>
-        </asp:TemplateField>
-      </Columns>
-    </asp:GridView>
-    <asp:Button ID="btnApplyContainer" Text="Apply container" runat="server" OnClick="btnApplyContainer_Click" />
+    <dramwind:Dialog ID="dlgContainer" runat="server">
+        <asp:GridView ID="grdContainers" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdContainer" OnRowDeleting="grdContainers_RowDeleting" OnRowCommand="grdContainers_RowCommand" OnPageIndexChanging="grdContainers_PageIndexChanging" OnRowEditing="grdContainers_RowEditing" OnRowCancelingEdit="grdContainers_RowCancelingEdit" OnRowUpdating="grdContainers_RowUpdating">
+          <Columns>
+            <asp:TemplateField>
+              <ItemTemplate><asp:Label ID="lblddlContainers" runat="server" Text='<%# Eval("Nombre") %>' /></ItemTemplate>
+              <EditItemTemplate><asp:DropDownList ID="ddlEquipmentTypeDlgE" runat="server" /></EditItemTemplate>
+              <FooterTemplate>Equipment type dlg <asp:DropDownList ID="ddlEquipmentTypeDlg" runat="server" /></FooterTemplate>
+            </asp:TemplateField>
+            <asp:TemplateField>
+              <ItemTemplate><asp:Label ID="grdlblContainers" runat="server" Text='<%# Eval("container") %>' /></ItemTemplate>
+              <EditItemTemplate><asp:TextBox ID="grdtxtContainersE" runat="server" /></EditItemTemplate>
+              <FooterTemplate>Containers <asp:TextBox ID="grdtxtContainers" runat="server" /></FooterTemplate>
+            </asp:TemplateField>
+            <asp:TemplateField>
+              <ItemTemplate><asp:Button ID="btnSeals" Text="Seals" runat="server" CausesValidation="false" CommandName="btnSealsOnRegister" CommandArgument='<%# Container.DataItemIndex %>' /></ItemTemplate>
+              <FooterTemplate><asp:Button ID="btnSeals" Text="Seals" runat="server" CausesValidation="false" CommandName="btnSealsOnFotter" /></FooterTemplate>
+            </asp:TemplateField>
+            <asp:TemplateField>
+              <ItemTemplate><asp:Button ID="btnEditContainer" Text="Edit container" runat="server" CausesValidation="false" CommandName="Edit" /><asp:Button ID="btnDeleteContainers" Text="Delete containers" runat="server" CausesValidation="false" CommandName="Delete" /></ItemTemplate>
+              <EditItemTemplate><asp:Button ID="btnUpdateContainer" Text="Update container" runat="server" CausesValidation="false" CommandName="Update" /><asp:Button ID="btnCancelContainer" Text="Cancel container" runat="server" CausesValidation="false" CommandName="Cancel" /></EditItemTemplate>
+              <FooterTemplate><asp:Button ID="btnAddContainers" Text="Add containers" runat="server" CausesValidation="false" OnClick="btnAddContainer_Click" /></FooterTemplate>
+            </asp:TemplateField>
+          </Columns>
+        </asp:GridView>
+        <span id="lblErrorTextCont"></span>
+        <asp:Button ID="btnApplyContainer" Text="Apply container" runat="server" CausesValidation="false" OnClick="btnApplyContainer_Click" />
+    </dramwind:Dialog>
     <asp:HiddenField ID="hdnLstContainers" runat="server" />
     <asp:UpdatePanel ID="udpSeals" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <dramwind:Dialog ID="dlgSeals" runat="server" />
-    <asp:GridView ID="grdSeals" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdSealXContainer" OnPageIndexChanging="grdSeals_PageIndexChanging" OnRowDeleting="grdSeals_RowDeleting">
-      <Columns>
-        <asp:TemplateField>
-          <ItemTemplate><asp:Label ID="grdlblSeal" runat="server" Text='<%# Eval("Seal") %>' /><asp:Label ID="grdSealLabelContainer" runat="server" Visible="false" Text='<%# Eval("RegisterContainer") %>' /></ItemTemplate>
-          <FooterTemplate><asp:TextBox ID="grdtxtSeal" runat="server" /></FooterTemplate>
-        </asp:TemplateField>
-        <asp:TemplateField>
-          <ItemTemplate><asp:Button ID="btnDeleteSeal" Text="Delete seal" runat="server" CommandName="Delete" /></ItemTemplate>
-          <FooterTemplate><asp:Button ID="btnAddSeal" Text="Add seal" runat="server" OnClick="btnAddSeal_Click" /></FooterTemplate>
-        </asp:TemplateField>
-      </Columns>
-    </asp:GridView>
-    <asp:Button ID="btnApplySeal" Text="Apply seal" runat="server" OnClick="btnApplySeal_Click" />
+    <dramwind:Dialog ID="dlgSeals" runat="server">
+        <asp:GridView ID="grdSeals" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdSealXContainer" OnPageIndexChanging="grdSeals_PageIndexChanging" OnRowDeleting="grdSeals_RowDeleting">
+          <Columns>
+            <asp:TemplateField>
+              <ItemTemplate><asp:Label ID="grdlblSeal" runat="server" Text='<%# Eval("Seal") %>' /></ItemTemplate>
+              <FooterTemplate><asp:TextBox ID="grdtxtSeal" runat="server" /></FooterTemplate>
+            </asp:TemplateField>
+            <asp:TemplateField>
+              <ItemTemplate><asp:Button ID="btnDeleteSeal" Text="Delete seal" runat="server" CausesValidation="false" CommandName="Delete" /></ItemTemplate>
+              <FooterTemplate><asp:Button ID="btnAddSeal" Text="Add seal" runat="server" CausesValidation="false" OnClick="btnAddSeal_Click" /></FooterTemplate>
+            </asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Label ID="grdSealLabelContainer" runat="server" Visible="false" Text='<%# Eval("RegisterContainer") %>' /></ItemTemplate></asp:TemplateField>
+          </Columns>
+        </asp:GridView>
+        <span id="lblErrorText"></span>
+        <asp:Button ID="btnApplySeal" Text="Apply seal" runat="server" CausesValidation="false" OnClick="btnApplySeal_Click" />
+    </dramwind:Dialog>
     <asp:HiddenField ID="hdnRegistroContenedor" runat="server" />
     <asp:HiddenField ID="hdnIdContainer" runat="server" Value="-1" />
     <dramwind:Dialog ID="dlgCopyCDContainer" runat="server" />
@@ -111,4 +116,8 @@
     <asp:Button ID="btnCancelCopyCDContainer" Text="Cancel copy CD container" runat="server" OnClick="btnCancelCopyCDContainer_Click" />
     <ajax:ModalPopupExtender ID="MP" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
+<script type="text/javascript">
+function dlgErrorText(text) { document.getElementById('lblErrorText').innerHTML = text; }
+function dlgErrorTextCont(text) { document.getElementById('lblErrorTextCont').innerHTML = text; }
+</script>
 </asp:Content>
