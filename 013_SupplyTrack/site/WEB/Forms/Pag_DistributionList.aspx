@@ -60,7 +60,7 @@
         <tr id="trGridEditResults" runat="server" visible="false"><td>
             <asp:UpdatePanel ID="UpdateGridItems" runat="server"><ContentTemplate>
                 <asp:Label ID="lblMessage" runat="server" Visible="false" />
-                <st:RowIndexGridView ID="grdDistributionListsItems" runat="server" AutoGenerateColumns="false" ShowFooter="true" AllowPaging="true" PageSize="20"
+                <st:RowIndexGridView ID="grdDistributionListsItems" runat="server" ClientIDMode="AutoID" AutoGenerateColumns="false" ShowFooter="true" AllowPaging="true" PageSize="20"
                     DataKeyNames="IdDistributionItem" OnRowDataBound="grdDistributionListsItems_Databound"
                     OnRowEditing="grdDistributionListItems_RowEditing" OnRowCancelingEdit="grdDistributionListItems_RowCancelingEdit"
                     OnRowUpdating="grdDistributionListItems_RowUpdating" OnRowDeleting="grdDistributionListsItems_RowDeleting"
