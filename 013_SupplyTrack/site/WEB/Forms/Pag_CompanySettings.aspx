@@ -239,13 +239,13 @@
         <asp:Label ID="lblInvoiceDeliveryIndicadorEstado" runat="server" />
         Invoice delivery indicador estado <asp:RadioButtonList ID="rdbInvoiceDeliveryIndicadorEstado" runat="server"><asp:ListItem Value="O" /><asp:ListItem Value="F" /></asp:RadioButtonList>
         <asp:Label ID="lblInvoiceDeliveryStatus" runat="server" />
-        Invoice delivery status <asp:RadioButtonList ID="rdbInvoiceDeliveryStatus" runat="server"><asp:ListItem Value="1" /><asp:ListItem Value="2" /><asp:ListItem Value="3" /></asp:RadioButtonList>
+        Invoice delivery status <asp:RadioButtonList ID="rdbInvoiceDeliveryStatus" runat="server"><asp:ListItem Value="0" /><asp:ListItem Value="1" /><asp:ListItem Value="2" /><asp:ListItem Value="3" /></asp:RadioButtonList>
         <asp:Label ID="lblInvoiceLayoutStatusIndicator" runat="server" />
         Invoice DML state indicator <asp:RadioButtonList ID="rdlInvoiceDMLStateIndicator" runat="server"><asp:ListItem Value="O" /><asp:ListItem Value="F" /></asp:RadioButtonList>
         <asp:Label ID="lblInvoiceLayoutStatus" runat="server" />
         Invoice DML status <asp:RadioButtonList ID="rdlInvoiceDMLStatus" runat="server"><asp:ListItem Value="1" /><asp:ListItem Value="2" /><asp:ListItem Value="3" /></asp:RadioButtonList>
         <asp:Label ID="Label4" runat="server" />
-        Material type <asp:RadioButtonList ID="rdlMaterialType" runat="server"><asp:ListItem Value="M" /><asp:ListItem Value="P" /></asp:RadioButtonList>
+        Material type <asp:RadioButtonList ID="rdlMaterialType" runat="server"><asp:ListItem Value="MLD" /><asp:ListItem Value="ERP" /></asp:RadioButtonList>
         <asp:Label ID="lblCalculateWeightBulks" runat="server" />
         Calculate weight bulks <asp:CheckBox ID="chkCalculateWeightBulks" runat="server" />
         <asp:Label ID="lblPrecisionNetWeight" runat="server" />
@@ -738,7 +738,7 @@
         <asp:Label ID="lblPatent" runat="server" />
         Patent <asp:DropDownList ID="ddlPatent" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPatentPN_SelectedIndexChanged" />
         <asp:Label ID="lblMovementType" runat="server" />
-        Movement type <asp:RadioButtonList ID="rblMovementType" runat="server"><asp:ListItem Value="I" /><asp:ListItem Value="E" /></asp:RadioButtonList>
+        Movement type <asp:RadioButtonList ID="rblMovementType" runat="server"><asp:ListItem Value="1" /><asp:ListItem Value="2" /></asp:RadioButtonList>
         <asp:Label ID="lblCustom" runat="server" />
         Custom <asp:DropDownList ID="ddlCustom" runat="server" />
         <asp:Button ID="btnMovementNotice" Text="Movement notice" runat="server" OnClick="btnMovementNotice_Click" ValidationGroup="MovementNotice" />
