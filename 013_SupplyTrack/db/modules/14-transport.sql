@@ -1045,10 +1045,10 @@ WHERE d.IdDocumentoTransporte = 9001 AND d.IdEntidadFinal IS NULL;
 DELIMITER //
 -- clsDocumentoTransporte.Consultar by fields (the transport document searches' "by fields", and their first search when an
 -- invoice or a cargo release opens them): the company's documents of the transport type, entity (a shipper or receiver of
--- it), carrier, route origin and destination port, part or invoice number of a packing list line, equipment type,
--- operation, departure and ETA range (text dates: yyyy-mm-dd, yyyymmdd or the user's culture's), arriving today, in transit (1: a
--- line not received or none) or received (2), active or not; in the columns and result sets of the search by number.
--- Orders, releases, invoice series and dates and SCM are not kept with a document: not filtered.
+-- it), carrier, route origin and destination port, part or invoice (number, series and date: one invoice) of a packing list
+-- line, equipment type, operation, departure and ETA range (text dates: yyyy-mm-dd, yyyymmdd or the user's culture's),
+-- arriving today, in transit (1: a line not received or none) or received (2), active or not; in the columns and result
+-- sets of the search by number. Orders, releases and SCM are not kept with a document: not filtered.
 CREATE OR REPLACE PROCEDURE ST_ConsultarDocumentosTransporte(IN IdTipoTransporte INT, IN IdEmbarcador INT, IN IdReceptor INT,
   IN IdTransportista INT, IN IdOrigen INT, IN IdDestino INT, IN Parte VARCHAR(100), IN ArribanHoy TINYINT, IN Estatus INT,
   IN culture VARCHAR(10), IN IdEquipo INT, IN TipoOperacion INT, IN Factura VARCHAR(100), IN Activo TINYINT, IN IdCarrier INT,
@@ -1079,9 +1079,11 @@ BEGIN
          WHERE u.IdDocumentoTransporte = d.IdDocumentoTransporte AND u.Tipo = 'R' AND u.IdEntidad = IdReceptor))
     AND (NULLIF(Parte, '') IS NULL OR EXISTS (SELECT 1 FROM ST_PackingList p JOIN ST_PackingListDetail l ON l.IdPackingList = p.IdPackingList
          JOIN Parte pa ON pa.IdParte = l.IdPart WHERE p.IdTransportDocument = d.IdDocumentoTransporte AND pa.NumeroParteCompania LIKE CONCAT('%', Parte, '%')))
-    AND (NULLIF(Factura, '') IS NULL OR EXISTS (SELECT 1 FROM ST_PackingList p JOIN ST_PackingListDetail l ON l.IdPackingList = p.IdPackingList
+    AND (NULLIF(Factura, '') IS NULL AND NULLIF(Serie, '') IS NULL AND invoiceDate IS NULL OR EXISTS (SELECT 1 FROM ST_PackingList p
+         JOIN ST_PackingListDetail l ON l.IdPackingList = p.IdPackingList
          JOIN FacturaDetalle fd ON fd.IdDetalleFactura = l.IdDetalleFactura JOIN Factura f ON f.IdFactura = fd.IdFactura
-         WHERE p.IdTransportDocument = d.IdDocumentoTransporte AND f.NumeroFactura LIKE CONCAT('%', Factura, '%')))
+         WHERE p.IdTransportDocument = d.IdDocumentoTransporte AND f.NumeroFactura LIKE CONCAT('%', COALESCE(Factura, ''), '%')
+         AND (NULLIF(Serie, '') IS NULL OR f.Serie = Serie) AND (invoiceDate IS NULL OR DATE(f.FechaFactura) = DATE(invoiceDate))))
     AND (IdEquipo IS NULL OR EXISTS (SELECT 1 FROM ST_PackingList p WHERE p.IdTransportDocument = d.IdDocumentoTransporte
          AND p.Active = 1 AND p.IdEquipmentType = IdEquipo))
     AND (salIni IS NULL OR DATE(d.FechaSalida) >= salIni) AND (salFin IS NULL OR DATE(d.FechaSalida) <= salFin)
