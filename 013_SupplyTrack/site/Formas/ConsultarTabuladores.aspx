@@ -29,7 +29,7 @@
     <asp:ValidationSummary ID="Validationsummary1" runat="server" />
     <asp:Button ID="btnContinuar" Text="Continuar" runat="server" OnClick="btnContinuar_Click" />
     <input type="button" id="btnCancelarNuevo" value="Cancelar nuevo" runat="server" />
-    <input type="radio" id="radReferencia" runat="server" />
+    <input type="radio" id="radReferencia" runat="server" name="radReferencia" />
     Numero referencia <asp:TextBox ID="txtNumeroReferencia" runat="server" />
     Tipos entidad <asp:DropDownList ID="cboTiposEntidad" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboTiposEntidad_SelectedIndexChanged" />
     Entidades <asp:DropDownList ID="cboEntidades" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboEntidades_SelectedIndexChanged" />
