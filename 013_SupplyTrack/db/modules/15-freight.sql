@@ -305,13 +305,18 @@ CREATE TABLE IF NOT EXISTS ST_CargoExtraTabulador (
   Tipo VARCHAR(10) NULL,
   Total DECIMAL(18,4) NOT NULL DEFAULT 0
 );
+-- The annex of a rate table's cost and surcharge lines (Tabuladores' CargarAnexos lists the annexes of type TRANSPORT, one
+-- of which each line requires): transport, beside module 03's services annexes (type S)
+ALTER TABLE GT_Annexe MODIFY Type VARCHAR(20) NOT NULL;
+INSERT IGNORE INTO GT_Annexe (IdAnnexe, Type, Nombre, Name) VALUES (1501, 'TRANSPORT', 'Transporte', 'Transport');
 INSERT IGNORE INTO ST_CostoTabulador (Id, IdTabulador, IdServicio, IdAnexo, De, Hasta, Costo) VALUES
   (1501, 1501, 1101, NULL, 0, 0, 1200), (1502, 1502, 1101, NULL, 0, 0, 1450);
 INSERT IGNORE INTO ST_CargoExtraTabulador (Id, IdTabulador, IdServicio, IdAnexo, IdPais, Costo, Tipo, Total) VALUES
   (1501, 1501, 1102, NULL, NULL, 85, 'T', 85), (1502, 1501, 1101, NULL, NULL, 40, 'T', 40);
--- The contract of transport supplier 9003 that its freight rate tables name (Tabuladores)
+-- The contracts of transport suppliers 9003 and 902 that their freight rate tables name (Tabuladores: one is required on a
+-- rate table of the company's own)
 INSERT IGNORE INTO ST_Contratos (IdContrato, IdEntidad, Numero, FechaInicial, FechaFinal, Activo) VALUES
-  (1501, 9003, 'CT-1501', '2026-01-01', '2026-12-31', 1);
+  (1501, 9003, 'CT-1501', '2026-01-01', '2026-12-31', 1), (1502, 902, 'CT-1502', '2026-01-01', '2026-12-31', 1);
 
 -- When a quote last came in through the quotation web service (ServiceQuoteDAL.UpdateLastTransference)
 ALTER TABLE ST_ServiceQuote ADD COLUMN IF NOT EXISTS LastTransference DATETIME NULL;
