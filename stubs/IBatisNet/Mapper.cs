@@ -268,9 +268,10 @@ namespace IBatisNet.DataMapper
                 return action(statement, session);
             }
             catch (DataMapperException) { throw; }
-            catch (MySqlException ex) when (ex.ErrorCode == MySqlErrorCode.DuplicateKeyEntry)
+            catch (MySqlException ex) when (ex.SqlState == "45000" || ex.ErrorCode == MySqlErrorCode.DuplicateKeyEntry)
             {
-                throw Microsoft.ApplicationBlocks.Data.SqlErrors.ToSqlException(ex); // as SQL Server's, with its key's number
+                // as SQL Server's: a duplicate with its key's number, an error a procedure raises itself with its text
+                throw Microsoft.ApplicationBlocks.Data.SqlErrors.ToSqlException(ex);
             }
             catch (Exception ex)
             {

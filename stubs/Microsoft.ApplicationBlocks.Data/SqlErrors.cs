@@ -29,7 +29,12 @@ namespace Microsoft.ApplicationBlocks.Data
             var error = ctor.Invoke(given.Concat(ctor.GetParameters().Skip(7).Select(p => p.ParameterType.IsValueType ? Activator.CreateInstance(p.ParameterType) : null)).ToArray());
             var errors = (SqlErrorCollection)Activator.CreateInstance(typeof(SqlErrorCollection), true);
             add.Invoke(errors, new[] { error });
-            return (Exception)create.Invoke(null, new object[] { errors, "" });
+            var made = (Exception)create.Invoke(null, new object[] { errors, "" });
+            // Mono's SqlException.Message puts the exception's own text before its errors' unless that text is Mono's default:
+            // made with that one, its message is the error's text alone, as SqlClient's is (the callers compare it)
+            var own = typeof(SqlException).GetConstructor(any, null, new[] { typeof(string), typeof(SqlErrorCollection), typeof(Exception), typeof(Guid) }, null);
+            return made.Message == ex.Message || own == null ? made
+                : (Exception)own.Invoke(new object[] { "SQL Exception has occured.", errors, null, Guid.Empty });
         }
     }
 }

@@ -240,6 +240,26 @@ BEGIN
   FROM ST_CargoExtraTabulador e LEFT JOIN CatService s ON s.IdService = e.IdServicio
   WHERE e.IdTabulador = idTabulador ORDER BY e.Id;
 END //
+-- A new quote's header (insertObjectServiceQuote: Pag_Quote's and Pag_CopyQuote's Apply), refused, as the pages read the
+-- error, when the company holds a quote of that number (DuplicateQuoteNumber) or the supplier one of that supplier's quote
+-- number (DuplicateSupplierQuoteNumber)
+CREATE OR REPLACE PROCEDURE ST_InsertServiceQuote(IN IdCompany INT, IN QuoteNumber VARCHAR(50), IN IdSupplier INT,
+  IN LocationSupplier INT, IN Customer INT, IN LocationCustomer INT, IN IdCurrency INT, IN pDate DATETIME, IN DateStart DATETIME,
+  IN DateEnd DATETIME, IN DateAuthorized DATETIME, IN SupplierQuoteNumber VARCHAR(50), IN SupplierQuoteDate DATETIME,
+  IN Comments VARCHAR(500), IN Buyer VARCHAR(50))
+BEGIN
+  IF EXISTS (SELECT 1 FROM ST_ServiceQuote q WHERE q.IdCompany = IdCompany AND q.QuoteNumber = QuoteNumber) THEN
+    SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'DuplicateQuoteNumber';
+  END IF;
+  IF NULLIF(SupplierQuoteNumber, '') IS NOT NULL AND EXISTS (SELECT 1 FROM ST_ServiceQuote q WHERE q.IdCompany = IdCompany
+      AND q.IdSupplier = IdSupplier AND q.SupplierQuoteNumber = SupplierQuoteNumber) THEN
+    SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'DuplicateSupplierQuoteNumber';
+  END IF;
+  INSERT INTO ST_ServiceQuote (IdCompany, QuoteNumber, IdSupplier, LocationSupplier, Customer, LocationCustomer, IdCurrency, Date,
+    DateStart, DateEnd, DateAuthorized, SupplierQuoteNumber, SupplierQuoteDate, Comments, Buyer)
+  VALUES (IdCompany, QuoteNumber, IdSupplier, LocationSupplier, Customer, LocationCustomer, IdCurrency, pDate, DateStart, DateEnd,
+    DateAuthorized, SupplierQuoteNumber, SupplierQuoteDate, Comments, Buyer);
+END //
 DELIMITER ;
 
 -- Seed: ports, the distance units (GT_CATALOGOS domain 15) and two routes
