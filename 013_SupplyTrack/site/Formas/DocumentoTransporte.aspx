@@ -33,7 +33,7 @@
     <asp:Button ID="btnCreateSCMInvoice" Text="Create SCM invoice" runat="server" OnClick="btnCreateSCMInvoice_Click" />
     <asp:Button ID="btnEnviarNotificacion" Text="Enviar notificacion" runat="server" OnClick="btnEnviarNotificacion_Click" />
     <asp:Button ID="btnSCMInvoice" Text="SCM invoice" runat="server" />
-    <asp:Button ID="btnEventManagement" Text="Event management" runat="server" />
+    <asp:Button ID="btnEventManagement" Text="Event management" runat="server" OnClientClick="window.open('../WEB/Forms/Pag_EventManagement.aspx?MasterType=pop&IdBL=' + document.getElementById('txtIdDocumento').value, null, 'width=1000,height=300,location=no,menubar=no,status=no,toolbar=no,scrollbars=yes,resizable=yes'); return false;" />
     <uc:ManualException ID="exception" runat="server" />
     <ajax:HoverMenuExtender ID="hmeSCMInvoice" runat="server" />
     <asp:Panel ID="pnlSCMInvoice" runat="server" />
@@ -162,7 +162,7 @@
     Master <asp:TextBox ID="txtMaster" runat="server" />
     <asp:UpdatePanel ID="udpBLHouse" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     BL house <asp:TextBox ID="txtBLHouse" runat="server" />
-    <asp:Button ID="btnBLHouse" Text="BL house" runat="server" />
+    <asp:Button ID="btnBLHouse" Text="BL house" runat="server" OnClick="btnValidateBLHouse_Click" />
     <input type="button" id="btnSearchBLHouse" value="Search BL house" runat="server" />
     <asp:Label ID="lblBLHouseDescription" runat="server" />
     <asp:UpdatePanel ID="udpCarrierInformation" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -335,8 +335,8 @@
     <asp:UpdatePanel ID="udpSurchargesData" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="lblCargosExtra" runat="server"></div>
     <asp:Button ID="btnNuevoCargo" Text="Nuevo cargo" runat="server" OnClick="btnNuevoCargo_Click" />
-    <asp:Button ID="btnAddService" Text="Add service" runat="server" />
-    <asp:Button ID="btnAddServiceOrder" Text="Add service order" runat="server" />
+    <asp:Button ID="btnAddService" Text="Add service" runat="server" OnClientClick="window.open('../WEB/Forms/Pop_AddServiceBL.aspx?IdDocumentoTransporte=' + document.getElementById('txtIdDocumento').value + '&ctrlRefresh=btnRefresh', 'AddServiceBL'); return false;" />
+    <asp:Button ID="btnAddServiceOrder" Text="Add service order" runat="server" OnClientClick="OpenOrdersServices(document.getElementById('txtIdDocumento').value); return false;" />
     <asp:UpdatePanel ID="udpShipmentDataGrid" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblSurcharges" runat="server"><tr><td></td></tr></table>
     <asp:DataGrid ID="grdServices" runat="server" OnEditCommand="grdServices_EditCommand" OnCancelCommand="grdServices_CancelCommand" OnUpdateCommand="grdServices_UpdateCommand" OnDeleteCommand="grdServices_DeleteCommand" OnItemDataBound="grdServices_ItemDataBound"  AutoGenerateColumns="false">
