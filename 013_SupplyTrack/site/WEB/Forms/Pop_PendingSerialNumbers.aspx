@@ -48,16 +48,16 @@
     <asp:HiddenField ID="hdnDeletedOriginalSerialNumbersLst" runat="server" />
     <asp:Button ID="btnUpdate" runat="server" OnClick="btnUpdate_Click" />
     <asp:UpdatePanel ID="udpButtons" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnValidatePartServer" Text="Validate part server" runat="server" />
-    <asp:Button ID="btnValidateModelServer" Text="Validate model server" runat="server" />
+    <asp:Button ID="btnValidatePartServer" Text="Validate part server" runat="server" OnClick="btnValidatePartServer_Click" />
+    <asp:Button ID="btnValidateModelServer" Text="Validate model server" runat="server" OnClick="btnValidateModelServer_Click" />
 <script type="text/javascript">
 function ValidatePart(idPart) {
-    stPageMethod('validatePart', { txtPartModel: stControl('txtPartModel').value, idPart: idPart, idSupplier: stControl('hdnIdSupplier').value || -1 },
-        function (part) { stShowItem(part, 'NumeroParte', 'Descripcion'); });
+    stPageMethod('validatePart', { txtPartModel: stControl('txtPartModel').value, idPart: idPart === undefined ? -1 : idPart, idSupplier: stControl('hdnIdSupplier').value || -1 },
+        function (part) { stShowItem(part, 'NumeroParteCompania', 'DescParte'); if (part) stControl('lblPartModelDescription').innerHTML = part.DescParte || ''; });
 }
 function ValidateModel(idModel) {
-    stPageMethod('validateModel', { txtPartModel: stControl('txtPartModel').value, idModel: idModel, idCustomer: stControl('hdnIdCustomer').value || -1 },
-        function (model) { stShowItem(model, 'NumeroModelo', 'Descripcion'); });
+    stPageMethod('validateModel', { txtPartModel: stControl('txtPartModel').value, idModel: idModel === undefined ? -1 : idModel, idCustomer: stControl('hdnIdCustomer').value || -1 },
+        function (model) { stShowItem(model, 'NumeroParteCompania', 'DescParte'); if (model) stControl('lblPartModelDescription').innerHTML = model.DescParte || ''; });
 }
 </script>
 </asp:Content>
