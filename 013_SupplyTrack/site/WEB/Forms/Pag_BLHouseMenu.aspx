@@ -26,9 +26,9 @@
     <asp:GridView ID="grdTransportDocuments" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdTransportDocuments_RowDataBound" />
     <asp:GridView ID="grdBLMaster" runat="server" AutoGenerateColumns="false" DataSource="<%# BLMasters %>" OnRowCommand="grdResults_RowCommand" OnRowDataBound="grdBLMaster_RowDataBound">
         <Columns>
-            <asp:TemplateField Visible="false"><ItemTemplate><asp:LinkButton ID="lkbSelect" runat="server" Text="<%$ Resources:SupplyTrack, Select %>" CommandName="SelectBLMaster" CommandArgument='<%# Eval("IdBLMaster") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField Visible="false"><ItemTemplate><asp:LinkButton ID="lkbSelect" runat="server" CommandName="SelectBLMaster" CommandArgument='<%# Eval("IdBLMaster") %>' Text="<%$ Resources:SupplyTrack, Select %>" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><a id="aNumber" runat="server"><%# Eval("BLMasterNumber") %></a></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbUpdate" runat="server" Text="<%$ Resources:SupplyTrack, Edit %>" CommandName="UpdateBLMaster" CommandArgument='<%# Eval("IdBLMaster") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbUpdate" runat="server" CommandName="UpdateBLMaster" CommandArgument='<%# Eval("IdBLMaster") %>' Text="<%$ Resources:SupplyTrack, Edit %>" /></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="CarrierName" />
             <asp:TemplateField><ItemTemplate><asp:Button ID="btnBL" Text="BL" runat="server" OnClientClick="return false;" /><dramflyo:Flyout ID="flyoutLstBls" runat="server">
                 <asp:GridView ID="grdFlyOutBL" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstBL") %>' OnRowDataBound="grdFlyOutBL_RowDataBound">

@@ -10,7 +10,7 @@
     <asp:TextBox ID="txtNumber" runat="server" />
     Transport supplier <uc:SupplyTrackSearchEntity ID="seTransportSupplier" runat="server" Type="TransportSupplier" />
     Transport type <asp:DropDownList ID="ddlTransportType" runat="server" AppendDataBoundItems="true"><asp:ListItem Value="-1" Text="" /></asp:DropDownList>
-    <asp:Button ID="btnSearch" runat="server" Text="<%$ Resources:SupplyTrack, Search %>" OnClick="btnSearch_Click" />
+    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" Text="<%$ Resources:SupplyTrack, Search %>" />
     <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
     <asp:Label ID="lblMessages" runat="server" />
     <asp:UpdatePanel ID="udpResults" runat="server" UpdateMode="Conditional"><ContentTemplate>
@@ -19,13 +19,13 @@
         <Columns>
             <asp:TemplateField><ItemTemplate><a id="aNumber" runat="server" href="#"><%# Eval("Guia1") %></a></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="ProveedorTransporte" />
-            <asp:TemplateField><ItemTemplate><asp:Button ID="btnUpdateBL" runat="server" Text="<%$ Resources:SupplyTrack, Update %>" CommandName="UpdateBL" CommandArgument='<%# Eval("IdDocumentoTransporte") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Button ID="btnUpdateBL" runat="server" CommandName="UpdateBL" CommandArgument='<%# Eval("IdDocumentoTransporte") %>' Text="<%$ Resources:SupplyTrack, Update %>" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
     <asp:GridView ID="grdBLMaster" runat="server" AutoGenerateColumns="false" DataSource="<%# BLMasters %>" Visible="false" OnRowCommand="grdResults_RowCommand" OnRowDataBound="grdBLMaster_RowDataBound">
         <Columns>
             <asp:TemplateField><ItemTemplate><a id="aNumber" runat="server" href="#"><%# Eval("BLMasterNumber") %></a><asp:Button ID="btnBL" Text="BL" runat="server" OnClientClick="return false;" /><asp:Panel ID="pnlBL" runat="server" /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Button ID="btnUpdateBLMaster" runat="server" Text="<%$ Resources:SupplyTrack, Update %>" CommandName="UpdateBLMaster" CommandArgument='<%# Eval("IdBLMaster") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Button ID="btnUpdateBLMaster" runat="server" CommandName="UpdateBLMaster" CommandArgument='<%# Eval("IdBLMaster") %>' Text="<%$ Resources:SupplyTrack, Update %>" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
     </ContentTemplate></asp:UpdatePanel>
@@ -43,7 +43,7 @@
         </asp:GridView>
         <asp:UpdatePanel ID="udpSurcharges" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
         <asp:GridView ID="grdSurcharges" runat="server" AutoGenerateColumns="true" DataSource="<%# EditingSurcharges %>" OnRowDataBound="grdSurcharges_RowDataBound" />
-        <asp:Button ID="btnApply" runat="server" Text="<%$ Resources:SupplyTrack, Apply %>" OnClick="btnApply_Click" />
+        <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" Text="<%$ Resources:SupplyTrack, Apply %>" />
         </ContentTemplate></asp:UpdatePanel>
     </dramwind:Window>
 </asp:Content>
