@@ -9,8 +9,9 @@
     <asp:Label ID="lbl_Equipment" runat="server" />
     <table id="BoardTable" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdBoard" runat="server" AutoGenerateColumns="false">
-        <Columns><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /></Columns>
+        <Columns><asp:BoundField DataField="Number" /><asp:BoundField DataField="InvoiceNumber" /><asp:BoundField DataField="Item" /><asp:BoundField DataField="PartModelNumber" /><asp:BoundField DataField="PartModelDescription" /><asp:BoundField DataField="Quantity" /><asp:BoundField DataField="CUM" />
+            <asp:TemplateField><ItemTemplate><asp:GridView ID="grdSerialNumber" runat="server" AutoGenerateColumns="false" ShowHeader="false" DataSource='<%# Eval("LstRelPackageIdentifierSerialNumber") %>'><Columns><asp:TemplateField><ItemTemplate><asp:Label ID="lblSerialNumber" runat="server" Text='<%# Eval("IdSerialNumber") %>' style="display: none" /><asp:TextBox ID="txtSerialNumber" runat="server" Text='<%# Eval("SerialNumber") %>' /></ItemTemplate></asp:TemplateField></Columns></asp:GridView></ItemTemplate></asp:TemplateField></Columns>
     </asp:GridView>
     <asp:Label ID="lblMessage" runat="server" />
-    <asp:Button ID="btnApply" Text="Apply" runat="server" />
+    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApplicar_Click" />
 </asp:Content>
