@@ -1,6 +1,7 @@
 <%@ Page Language="C#" AutoEventWireup="true" Inherits="SupplyTrack.Forms.Catalogos" %>
 <%-- Catalogos (module 07): the entries of a catalogue domain (IdDominio); an entry added (names and descriptions in Spanish
-     and English) goes back to the opener's txtIdCatalogo when it asks (ActCatalogo=2, ParteCatalogos). --%>
+     and English) goes back to the opener's txtIdCatalogo when it asks (ActCatalogo=2, ParteCatalogos), or posts back the opener's
+     catalogue button (ctlReturn, the package popups' catalogue buttons, which open it at Formas/Catalogos.aspx). --%>
 <!DOCTYPE html>
 <html>
 <head runat="server"><title>SupplyTrack</title></head>

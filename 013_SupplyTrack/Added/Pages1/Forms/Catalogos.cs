@@ -3,7 +3,10 @@
 // postback, the new entry's id in its hidden txtIdCatalogo (it then refills its list of the domain and picks it). The
 // popup lists the domain's entries (clsCatalogos.ConsultaCatalogo) and adds one as ParteCatalogos' own catalogue form
 // does (clsCatalogos.Aplicar with the names and descriptions in Spanish and English, all four required); with
-// ActCatalogo=2 the new id goes back to the opener, which is posted back, and the popup closes.
+// ActCatalogo=2 the new id goes back to the opener, which is posted back, and the popup closes. The package popups'
+// catalogue buttons (Pop_AddCustomPackage, Pop_AddPackingSettings: OpenWindowPackaging, OpenWindowMaterials,
+// OpenWindowUse) open it at ~/Formas/Catalogos.aspx with ctlReturn, the client id of their catalogue button: a new entry
+// posts that button back with the domain, whose handler refills the domain's list, and the popup closes.
 using System;
 using System.Configuration;
 using System.Data;
@@ -76,6 +79,13 @@ namespace SupplyTrack.Forms
                     ClientScript.RegisterStartupScript(GetType(), "regresar",
                         "if (window.opener && !window.opener.closed) { var c = window.opener.document.getElementById('txtIdCatalogo'); " +
                         "if (c) { c.value = '" + idCatalogo + "'; window.opener.document.forms[0].submit(); } } window.close();", true);
+                    return;
+                }
+                if (Request.QueryString["ctlReturn"] != null)
+                {
+                    ClientScript.RegisterStartupScript(GetType(), "regresar",
+                        "if (window.opener && !window.opener.closed) window.opener.__doPostBack('" +
+                        HttpUtility.JavaScriptStringEncode(Request.QueryString["ctlReturn"].Replace("_", "$")) + "', '" + IdDominio + "'); window.close();", true);
                     return;
                 }
                 txtNomCatEs.Text = txtNomCatEn.Text = txtDesCatEs.Text = txtDesCatEn.Text = lblMensajes.Text = string.Empty;

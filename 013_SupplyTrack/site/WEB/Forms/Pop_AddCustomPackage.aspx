@@ -20,11 +20,11 @@
     <asp:TextBox ID="txtSKU" runat="server" />
     <asp:Label ID="lblPackageType" runat="server" />
     <webc:DropDownListEx ID="ddlPackageType" runat="server" OnSelectedIndexChanged="ddlPackageType_SelectedIndexChanged" />
-    <asp:Button ID="btnPackage" Text="Package" runat="server" />
+    <asp:Button ID="btnPackage" Text="Package" runat="server" OnClientClick="OpenWindowPackaging(); return false;" />
     <asp:CompareValidator ID="cvPackageType" runat="server" ControlToValidate="txtPackagekg" Operator="DataTypeCheck" Type="String" />
     <asp:Label ID="lblUseType" runat="server" />
     <webc:DropDownListEx ID="ddlUseType" runat="server" />
-    <asp:Button ID="btnUse" Text="Use" runat="server" />
+    <asp:Button ID="btnUse" Text="Use" runat="server" OnClientClick="OpenWindowUse(); return false;" />
     <asp:CompareValidator ID="cvUseType" runat="server" ControlToValidate="txtStartIn" Operator="DataTypeCheck" Type="String" />
     <asp:Label ID="lblPackageTypeTemplate" runat="server" />
     <webc:DropDownListEx ID="ddlPackageTypeTemplate" runat="server" OnSelectedIndexChanged="ddlPackageTypeTemplate_SelectedIndexChanged" />
@@ -32,7 +32,7 @@
     <asp:CheckBox ID="ckbSerialNumber" runat="server" />
     <asp:Label ID="lblMaterialType" runat="server" />
     <webc:DropDownListEx ID="ddlMaterialType" runat="server" />
-    <asp:Button ID="btnMaterials" Text="Materials" runat="server" />
+    <asp:Button ID="btnMaterials" Text="Materials" runat="server" OnClientClick="OpenWindowMaterials(); return false;" />
     <asp:CompareValidator ID="cvMaterialType" runat="server" ControlToValidate="txtStartIn" Operator="DataTypeCheck" Type="String" />
     <asp:Label ID="lblDimentions" runat="server" />
     <asp:Label ID="lblWeight" runat="server" />
