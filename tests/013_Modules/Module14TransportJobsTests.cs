@@ -3,7 +3,8 @@
 // settings search (Pag_SearchPackageSettings) lists part MP-902's supplier and opens its packing settings, where a new
 // configuration's first level is added; a pack issue typed for a line of invoice AN-1911 (Pag_PackIssues) is stored; the
 // carrier of BL-9002, and of BL master MBL-9001 with its house, is changed in Pag_UpdateBL's window; the BL house menu
-// (Pag_BLHouseMenu) finds the BL masters of a number with their houses.
+// (Pag_BLHouseMenu) finds the BL masters of a number with their houses; the packing list search (ConsultarPackingList) by
+// invoice date lists the documents of that day's invoices, and none for a day without invoices.
 using System.Collections.Generic;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
@@ -110,6 +111,20 @@ namespace SupplyTrack.Tests.Modules
             Assert.Equal(902, System.Convert.ToInt32(Scalar("SELECT IdCarrier FROM ST_BLMaster WHERE IdBLMaster = 9001")));
             Assert.Equal(902, System.Convert.ToInt32(Scalar("SELECT IdTransportista FROM ST_DocumentoTransporte WHERE IdDocumentoTransporte = 9001")));
             Scalar("UPDATE ST_BLMaster SET IdCarrier = 9003 WHERE IdBLMaster = 9001; UPDATE ST_DocumentoTransporte SET IdTransportista = 9003 WHERE IdDocumentoTransporte = 9001");
+        }
+
+        [Fact]
+        public void ThePackingListSearchFindsTheDocumentsOfAnInvoiceDate()
+        {
+            var c = new SiteClient(site);
+            c.Get("/Formas/ConsultarPackingList.aspx");
+            c.Post(new Dictionary<string, string> { { "txtInvoiceDate", "08/12/2026" }, { "btnBuscar", "OK" } }); // AN-54300's and AN-55200's day
+            Assert.Contains(">BL-54301<", c.Html);
+            Assert.Contains(">BL-55200<", c.Html);
+            Assert.DoesNotContain(">BL-9001<", c.Html);
+            c.Get("/Formas/ConsultarPackingList.aspx");
+            c.Post(new Dictionary<string, string> { { "txtInvoiceDate", "15/03/2026" }, { "btnBuscar", "OK" } }); // no invoice that day
+            Assert.DoesNotContain(">BL-", c.Html);
         }
 
         [Fact]

@@ -1,7 +1,8 @@
 // Module 15 (freight quotes, routes and rates) jobs through the running site: a service rate typed into
 // Pag_AddServiceRate is stored, found in its history and changed; Pag_QuoteMenu's search filters the quotes; a quote's
 // validity and line price are changed in Pag_QuoteLogisticRoute and the quote is copied there, and so in
-// Pag_QuoteLogisticRouteOld; a rate table is copied with a new cost in Pag_CopyFreightQuotation.
+// Pag_QuoteLogisticRouteOld; a rate table is copied with a new cost in Pag_CopyFreightQuotation; a new quote with a
+// number already stored (COT-9102) gets Pag_Quote's own message and is not stored.
 using System.Collections.Generic;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
@@ -62,6 +63,20 @@ namespace SupplyTrack.Tests.Modules
             c.Post(new Dictionary<string, string> { { "txtEndDate", typed }, { "btnApply", "OK" } });
             Assert.Equal(new System.DateTime(2026, 11, 30), System.Convert.ToDateTime(Scalar("SELECT EndDate " + rate)));
             Scalar("UPDATE ST_ServiceRate SET EndDate = '2026-12-31' WHERE IdServiceRate = 1502");
+        }
+
+        [Fact]
+        public void AQuoteNumberAlreadyStoredGetsThePagesMessage()
+        {
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_Quote.aspx");
+            c.Post(new Dictionary<string, string> { { "ddlSupplier", "9001" } }, "ddlSupplier");
+            c.Post(new Dictionary<string, string> {
+                { "txtNumber", "COT-9102" }, { "txtSupplierNumberQuote", "AN-Q-T15" }, { "txtOrderDate", "05/03/2026" },
+                { "txtOrderDateV", "05/03/2026" }, { "txtOrderDateTo", "31/12/2026" }, { "ddlQuoteCurrency", "1902" },
+                { "cmbUbicacionesProveedor", "9001" }, { "cmbUbicacionesCompania", "9003" }, { "BtnApply", "OK" } });
+            Assert.Contains("Ya existe una cotización con ese número.", c.Html);
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_ServiceQuote WHERE QuoteNumber = 'COT-9102'")));
         }
 
         [Fact]
