@@ -1600,3 +1600,21 @@ CREATE TABLE IF NOT EXISTS ST_PaymentErrorCatalog (
 INSERT IGNORE INTO ST_PaymentErrorCatalog (IdPaymentErrorCatalog, ErrorCode, ErrorDescription, ErrorDescriptionEn) VALUES
   (1, '001', 'Fondos insuficientes en la cuenta', 'Insufficient funds in the account'),
   (2, '002', 'La línea de captura no es válida', 'The capture line is not valid');
+-- Pag_EspejoCASA's Generate: the consecutive its files are named by (EspejoCASAConsecutiveDAL, one row) and the log of
+-- the files made (EspejoCASALogDAL: the company, its pedimentos' numbers, who made it)
+CREATE TABLE IF NOT EXISTS ST_EspejoCASAConsecutive (
+  IdEspejoCASAConsecutive INT AUTO_INCREMENT PRIMARY KEY,
+  ConsecutiveNumber INT NOT NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1,
+  CreationDate DATETIME NULL,
+  ModifiedDate DATETIME NULL
+);
+CREATE TABLE IF NOT EXISTS ST_EspejoCASALog (
+  IdEspejoCASALog INT AUTO_INCREMENT PRIMARY KEY,
+  IdCompania INT NOT NULL,
+  Pedimentos TEXT NULL,
+  CreatedBy VARCHAR(50) NULL,
+  CreationDate DATETIME NULL,
+  ModifiedDate DATETIME NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);

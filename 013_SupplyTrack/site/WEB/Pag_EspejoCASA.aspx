@@ -17,6 +17,17 @@
     <asp:Label ID="lblSearchInvioceFormat" runat="server" />
     Search pedimento auto complete <asp:TextBox ID="txtSearchPedimentoAutoComplete" runat="server" />
     <asp:HiddenField ID="hdfIdPedimentoAutoComplete" runat="server" />
+    <script type="text/javascript">
+    $('#<%= txtSearchPedimentoAutoComplete.ClientID %>').autocomplete({
+        source: function (request, response) {
+            $.ajax({ url: '<%= URLWSPedimento %>', type: 'POST', contentType: 'application/json; charset=utf-8', dataType: 'json',
+                data: JSON.stringify({ value: request.term, idEntidadDespacho: $('#<%= hdnIdEntidadDespacho.ClientID %>').val() }),
+                success: function (data) { response($.map(data.d, function (item) { return { label: item.Value, value: item.Value, id: item.ID }; })); }
+            });
+        },
+        select: function (event, ui) { $('#<%= hdfIdPedimentoAutoComplete.ClientID %>').val(ui.item.id); }
+    });
+    </script>
     <asp:Button ID="btnAddPedimento" Text="Add pedimento" runat="server" OnClick="btnAddPedimento_OnClick" />
     <asp:Label ID="lblOnlyPayPediments" runat="server" />
     <asp:Label ID="lblErrorToSelectPediment" runat="server" />
@@ -57,6 +68,6 @@
     <asp:Label ID="lblErrorDowload" runat="server" />
     <asp:Button ID="btnDownload" Text="Download" runat="server" OnClick="btnDownload_OnClick" />
 <script type="text/javascript">
-function Descargar(zipName) { window.open(zipName); }
+function Descargar(zipName) { document.getElementById('<%= hdfCorrectDownload.ClientID %>').value = zipName; document.getElementById('<%= btnDownload.ClientID %>').click(); }
 </script>
 </asp:Content>

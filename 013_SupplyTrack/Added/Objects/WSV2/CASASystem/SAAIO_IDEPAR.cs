@@ -1,4 +1,5 @@
-// Written for the build: no first-commit file holds SAAIO_IDEPAR; its members are the ones its callers use.
+// Written for the build: no first-commit file holds SAAIO_IDEPAR; its members are the ones its callers use;
+// its rows are written as the first commit's CASA tables write theirs (CTRAC_CLIENT ...): one renglon element a row.
 using System;
 using System.Collections.Generic;
 
@@ -7,6 +8,7 @@ namespace SupplyTrack.Objects.WSV2.CASASystem
     [Serializable]
     public class SAAIO_IDEPAR
     {
+        [System.Xml.Serialization.XmlElement("renglon")]
         public SupplyTrack.Objects.WSV2.CASASystem.SAAIO_IDEPARRenglon[] renglon { get; set; }
     }
 }
