@@ -39,15 +39,13 @@
             <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkPedimento" runat="server" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
-    <asp:Button ID="btnGenerateSaaim3" runat="server" Visible="false" CausesValidation="false" OnClientClick="document.getElementById('dlgPrevalidatorBox').style.display = 'block'; return false;" />
+    <asp:Button ID="btnGenerateSaaim3" runat="server" Visible="false" CausesValidation="false" OnClientClick="dlgPrevalidatorCode.Open(); return false;" />
     <asp:UpdatePanel ID="udpPanel" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <div id="dlgPrevalidatorBox" style="display:none">
     <dramwind:Dialog ID="dlgPrevalidatorCode" runat="server">
         <asp:Label ID="lblPrevalidadorCode" runat="server" />
         Prevalidator code <asp:TextBox ID="txtPrevalidatorCode" runat="server" />
         <asp:RequiredFieldValidator ID="reqtxtPrevalidatorCode" runat="server" ControlToValidate="txtPrevalidatorCode" ValidationGroup="Generate" Text="*" />
         <asp:Button ID="btnGenerateValidationFile" Text="Generate validation file" runat="server" OnClick="btnGenerateValidationFile_Click" ValidationGroup="Generate" />
-        <asp:Button ID="btnClosedlg" Text="Closedlg" runat="server" CausesValidation="false" OnClientClick="document.getElementById('dlgPrevalidatorBox').style.display = 'none'; return false;" />
+        <asp:Button ID="btnClosedlg" Text="Closedlg" runat="server" CausesValidation="false" OnClientClick="dlgPrevalidatorCode.Close(); return false;" />
     </dramwind:Dialog>
-    </div>
 </asp:Content>
