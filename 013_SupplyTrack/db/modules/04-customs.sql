@@ -800,7 +800,8 @@ BEGIN
          (SELECT GROUP_CONCAT(DISTINCT x.PedimentNumber ORDER BY x.PedimentNumber SEPARATOR ', ') FROM dodadetail x
            WHERE x.IdDODA = d.IdDoda AND x.Active = 1) AS Pedimentos,
          (SELECT GROUP_CONCAT(DISTINCT k.Container SEPARATOR ', ') FROM ST_Container k WHERE k.IdDODA = d.IdDoda AND k.Active = 1) AS Container,
-         '' AS Seals,
+         (SELECT GROUP_CONCAT(DISTINCT s.Seal SEPARATOR ', ') FROM ST_SealXContainer s JOIN ST_Container k ON k.IdContainer = s.IdContainer
+           WHERE k.IdDODA = d.IdDoda AND k.Active = 1 AND s.Active = 1) AS Seals,
          (SELECT GROUP_CONCAT(f.Folio SEPARATOR ', ') FROM CartaPorteByDODA f WHERE f.IdDoda = d.IdDoda AND f.Active = 1) AS CodigoFiscal,
          CONCAT('M|', COALESCE(d.IntegrationNumber, d.TransactionNumber, CAST(d.IdDoda AS CHAR)), '|', COALESCE(t.Numero, ''), '|',
                 COALESCE(a.StringVar1, a.Codigo, ''), '|', COALESCE(d.FastID, ''), '|', DATE_FORMAT(COALESCE(d.FechaEmision, d.CreatedDateML), '%d/%m/%Y')) AS CodigoBarras,

@@ -8,7 +8,7 @@
     <asp:Button ID="btnPrint" Text="Print" runat="server" OnClientClick="OpenPrintInvoice(); return false;" />
     <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
     <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" />
-    <asp:Button ID="btnClear" Text="Clear" runat="server" />
+    <asp:Button ID="btnClear" Text="Clear" runat="server" CausesValidation="false" OnClick="ClearFilters" />
     <asp:Panel ID="Panel1" runat="server" />
     <asp:Label ID="lblError" runat="server" />
     <asp:HiddenField ID="hdnIdDODA" runat="server" />
@@ -67,14 +67,16 @@
     <asp:RegularExpressionValidator ID="regexUniqueBadgeNumber" runat="server" ControlToValidate="txtUniqueBadgeNumber" ValidationExpression=".*" />
     <asp:Button ID="btnEditHeader" Text="Edit header" runat="server" OnClick="btnEditHeader_Click" />
     <asp:Button ID="btnContinue" Text="Continue" runat="server" OnClick="btnContinue_Click" />
-    <dramwind:Dialog ID="dlgEditHeader" runat="server" />
-    <asp:Button ID="btnContinueEdit" Text="Continue edit" runat="server" OnClick="btnContinueEdit_Click" />
-    <asp:Button ID="btnCancelEdit" Text="Cancel edit" runat="server" OnClick="btnCancelEdit_Click" />
-    <dramwind:Dialog ID="dlgCartaPorte" runat="server" />
-    <asp:UpdatePanel ID="upCartaPorte" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:HiddenField ID="hdnRegistroCartaPorte" runat="server" />
-    <asp:GridView ID="grdCartaPorte" runat="server" AutoGenerateColumns="true" OnRowDeleting="grdCartaPorte_RowDeleting" OnRowCommand="grdCartaPorte_RowCommand" OnRowCancelingEdit="grdCartaPorte_RowCancelingEdit" OnRowUpdating="grdCartaPorte_RowUpdating" OnRowEditing="grdCartaPorte_RowEditing" />
-    <asp:Button ID="btnCloseCartaPorte" Text="Close carta porte" runat="server" OnClick="btnCloseCartaPorte_Click" />
+    <dramwind:Dialog ID="dlgEditHeader" runat="server">
+        <asp:Button ID="btnContinueEdit" Text="Continue edit" runat="server" OnClick="btnContinueEdit_Click" />
+        <asp:Button ID="btnCancelEdit" Text="Cancel edit" runat="server" OnClick="btnCancelEdit_Click" />
+    </dramwind:Dialog>
+    <dramwind:Dialog ID="dlgCartaPorte" runat="server">
+        <asp:UpdatePanel ID="upCartaPorte" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+        <asp:HiddenField ID="hdnRegistroCartaPorte" runat="server" />
+        <asp:GridView ID="grdCartaPorte" runat="server" AutoGenerateColumns="true" OnRowDeleting="grdCartaPorte_RowDeleting" OnRowCommand="grdCartaPorte_RowCommand" OnRowCancelingEdit="grdCartaPorte_RowCancelingEdit" OnRowUpdating="grdCartaPorte_RowUpdating" OnRowEditing="grdCartaPorte_RowEditing" />
+        <asp:Button ID="btnCloseCartaPorte" Text="Close carta porte" runat="server" OnClick="btnCloseCartaPorte_Click" />
+    </dramwind:Dialog>
     <asp:UpdatePanel ID="udpCheckList" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Panel ID="Panel2" runat="server" />
     <asp:Label ID="lblContainer" runat="server" />
@@ -102,37 +104,43 @@
     <asp:Button ID="btnUpdateSATStatus" Text="Update SAT status" runat="server" OnClick="btnUpdateSATStatus_Click" />
     <asp:Button ID="btnDownloadXMLRequest" Text="Download XML request" runat="server" OnClick="btnDownloadXMLRequest_Click" />
     <asp:Button ID="btnDownloadXMLResponse" Text="Download XML response" runat="server" OnClick="btnDownloadXMLResponse_Click" />
-    <input type="button" id="btnLiberacionMercancia" value="Liberacion mercancia" runat="server" />
-    <dramwind:Dialog ID="dlgDeleteDoda" runat="server" />
-    <asp:Label ID="lblDodaPitaDelete" runat="server" />
-    <asp:Button ID="btnDeleteDoda" Text="Delete doda" runat="server" OnClick="btnDeleteDoda_Click" />
-    <asp:Button ID="CloseDeleteDoda" Text="Close delete doda" runat="server" OnClick="CloseDeleteDoda_Click" />
-    <dramwind:Dialog ID="dlgSave" runat="server" />
-    <asp:Button ID="btnSaveContinue" Text="Save continue" runat="server" OnClick="btnSaveContinue_Click" />
-    <asp:Button ID="btnSaveCancel" Text="Save cancel" runat="server" OnClick="btnSaveCancel_Click" />
-    <dramwind:Dialog ID="dlgConsultStatusDoda" runat="server" />
-    <asp:HiddenField ID="hdnCallWSConsultaStatus" runat="server" />
-    <asp:Button ID="btnAceptarConsultStatusDoda" Text="Aceptar consult status doda" runat="server" OnClick="btnAceptarConsultStatusDoda_Click" />
-    <dramwind:Dialog ID="dlgSendDODA" runat="server" />
-    <asp:Label ID="lblDodaPitaConfirmation" runat="server" />
-    <asp:Button ID="btnConfirmSentDoda" Text="Confirm sent doda" runat="server" OnClick="btnConfirmSentDoda_Click" />
-    <asp:Button ID="btnCloseDlgSendDoda" Text="Close dlg send doda" runat="server" OnClick="btnCloseDlgSendDoda_Click" />
-    <dramwind:Dialog ID="dlgConfirmarLiberarMercancia" runat="server" />
-    <asp:Label ID="ModulateRemesaMsg" runat="server" />
-    <asp:HiddenField ID="HiddenField1" runat="server" />
-    <asp:Button ID="btnYes" Text="Yes" runat="server" OnClick="btnConfirmarLiberarMercanciaYes_OnClick" />
-    <input type="button" id="btnNo" value="No" runat="server" />
-    <dramwind:Dialog ID="dlgConfirmarEliminarNumeroIntegracion" runat="server" />
-    <asp:Label ID="lblNumeroIntegracionDelete" runat="server" />
-    <asp:Button ID="btnDeleteIntegrationNumber" Text="Delete integration number" runat="server" OnClick="btnDeleteIntegrationNumber_Click" />
-    <asp:Button ID="btnCloseDeleteIntegrationNumber" Text="Close delete integration number" runat="server" OnClick="btnCloseDeleteIntegrationNumber_Click" />
+    <input type="button" id="btnLiberacionMercancia" value="Liberacion mercancia" runat="server" CausesValidation="false" OnServerClick="btnLiberacionMercancia_OnClick" />
+    <dramwind:Dialog ID="dlgDeleteDoda" runat="server">
+        <asp:Label ID="lblDodaPitaDelete" runat="server" />
+        <asp:Button ID="btnDeleteDoda" Text="Delete doda" runat="server" OnClick="btnDeleteDoda_Click" />
+        <asp:Button ID="CloseDeleteDoda" Text="Close delete doda" runat="server" OnClick="CloseDeleteDoda_Click" />
+    </dramwind:Dialog>
+    <dramwind:Dialog ID="dlgSave" runat="server">
+        <asp:Button ID="btnSaveContinue" Text="Save continue" runat="server" OnClick="btnSaveContinue_Click" />
+        <asp:Button ID="btnSaveCancel" Text="Save cancel" runat="server" OnClick="btnSaveCancel_Click" />
+    </dramwind:Dialog>
+    <dramwind:Dialog ID="dlgConsultStatusDoda" runat="server">
+        <asp:HiddenField ID="hdnCallWSConsultaStatus" runat="server" />
+        <asp:Button ID="btnAceptarConsultStatusDoda" Text="Aceptar consult status doda" runat="server" OnClick="btnAceptarConsultStatusDoda_Click" />
+    </dramwind:Dialog>
+    <dramwind:Dialog ID="dlgSendDODA" runat="server">
+        <asp:Label ID="lblDodaPitaConfirmation" runat="server" />
+        <asp:Button ID="btnConfirmSentDoda" Text="Confirm sent doda" runat="server" OnClick="btnConfirmSentDoda_Click" />
+        <asp:Button ID="btnCloseDlgSendDoda" Text="Close dlg send doda" runat="server" OnClick="btnCloseDlgSendDoda_Click" />
+    </dramwind:Dialog>
+    <dramwind:Dialog ID="dlgConfirmarLiberarMercancia" runat="server">
+        <asp:Label ID="ModulateRemesaMsg" runat="server" />
+        <asp:HiddenField ID="HiddenField1" runat="server" />
+        <asp:Button ID="btnYes" Text="Yes" runat="server" OnClick="btnConfirmarLiberarMercanciaYes_OnClick" />
+        <input type="button" id="btnNo" value="No" runat="server" CausesValidation="false" OnServerClick="btnConfirmarLiberarMercanciaNo_OnClick" />
+    </dramwind:Dialog>
+    <dramwind:Dialog ID="dlgConfirmarEliminarNumeroIntegracion" runat="server">
+        <asp:Label ID="lblNumeroIntegracionDelete" runat="server" />
+        <asp:Button ID="btnDeleteIntegrationNumber" Text="Delete integration number" runat="server" OnClick="btnDeleteIntegrationNumber_Click" />
+        <asp:Button ID="btnCloseDeleteIntegrationNumber" Text="Close delete integration number" runat="server" OnClick="btnCloseDeleteIntegrationNumber_Click" />
+    </dramwind:Dialog>
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" TargetControlID="pnlPopup" />
     <asp:Panel ID="pnlPopup" runat="server" />
     <input type="hidden" id="hdnFlagFill" runat="server" />
     <input type="hidden" id="hdnFlagFill2" runat="server" />
 <script type="text/javascript">
 function Forzar() { __doPostBack('', ''); }
-function chlPedimentos_Click() { __doPostBack(stControl('chlPedimentos').id.replace(/_/g, '$'), ''); }
+function chlPedimentos_Click() { $(function () { __doPostBack('<%= chlPedimentos.UniqueID %>', ''); }); }
 // the containers typed on the DODA: hdnContainer keeps them as FillDODA writes them (a table each, ';' after it), shown
 // beside it; the save stores them again (SaveContainerWS: id, number, seals split by '/', origin; the new id back), then
 // DeleteOrAddDetailWS takes out the DODA's typed containers but those kept (their ids)
@@ -168,7 +176,7 @@ function UpdateDetailRemesa(idDoda) {
 }
 function saveDODADetailRemesa(idDoda, isNew) {
     saveContainers(idDoda);
-    var pedimentos = [String(idDoda)], remesas = [String(idDoda)], boxes = stControl('chlPedimentos').querySelectorAll('input:checked');
+    var pedimentos = [String(idDoda)], remesas = [String(idDoda)], boxes = stControl('chlPedimentos') ? stControl('chlPedimentos').querySelectorAll('input:checked') : [];
     for (var i = 0; i < boxes.length; i++) pedimentos.push(boxes[i].value);
     var picked = stControl('hdnSelectedId').value.split(',');
     for (var i = 0; i < picked.length; i++) if (picked[i].indexOf(';') > 0) remesas.push(picked[i]);
