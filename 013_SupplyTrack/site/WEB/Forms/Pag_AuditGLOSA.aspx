@@ -68,7 +68,7 @@
         <asp:Label ID="lblSearchMsgCreated" runat="server" Visible="false" />
         <asp:HyperLink ID="hlSearchViewCreated" runat="server" Visible="false" Text="<%$ Resources:SupplyTrack, ClickHere %>" />
         <asp:Label ID="Label6" runat="server" Visible="false" />
-        <asp:HyperLink ID="HyperLink1" runat="server" Visible="false" />
+        <asp:HyperLink ID="HyperLink1" runat="server" Visible="false" Text="<%$ Resources:SupplyTrack, ClickHere %>" />
         <asp:Label ID="Label7" runat="server" Visible="false" />
     </td></tr></table>
     <table><tr id="trSearchAudit" runat="server" visible="false"><td>
