@@ -11,7 +11,7 @@
     <div id="Div1" runat="server"></div>
     <asp:Label ID="lblScheduleSending" runat="server" />
     <input type="hidden" id="txtSchedule" runat="server" />
-    <asp:Button ID="btnNew" Text="New" runat="server" />
+    <asp:Button ID="btnNew" Text="New" runat="server" CausesValidation="false" OnClick="BtnNew_Onclick" />
     <asp:Button ID="btnClear" Text="Clear" runat="server" Onclick="btnClear_Onclick" />
     <asp:Label ID="lblTime" runat="server" />
     Hours <asp:DropDownList ID="ddlHours" runat="server"><asp:ListItem>0</asp:ListItem><asp:ListItem>1</asp:ListItem><asp:ListItem>2</asp:ListItem><asp:ListItem>3</asp:ListItem><asp:ListItem>4</asp:ListItem><asp:ListItem>5</asp:ListItem><asp:ListItem>6</asp:ListItem><asp:ListItem>7</asp:ListItem><asp:ListItem>8</asp:ListItem><asp:ListItem>9</asp:ListItem><asp:ListItem>10</asp:ListItem><asp:ListItem>11</asp:ListItem><asp:ListItem>12</asp:ListItem><asp:ListItem>13</asp:ListItem><asp:ListItem>14</asp:ListItem><asp:ListItem>15</asp:ListItem><asp:ListItem>16</asp:ListItem><asp:ListItem>17</asp:ListItem><asp:ListItem>18</asp:ListItem><asp:ListItem>19</asp:ListItem><asp:ListItem>20</asp:ListItem><asp:ListItem>21</asp:ListItem><asp:ListItem>22</asp:ListItem><asp:ListItem>23</asp:ListItem></asp:DropDownList>
@@ -104,7 +104,7 @@
     <asp:TextBox ID="txtIDTransaction" runat="server" />
     <asp:Button ID="btnIDTransaction" Text="ID transaction" runat="server" OnClick="btnIdTransaction_OnClick" />
     <asp:Label ID="lblErrorSend" runat="server" />
-    <asp:Button ID="btnReport" Text="Report" runat="server" />
+    <asp:Button ID="btnReport" Text="Report" runat="server" CausesValidation="false" OnClientClick="window.open('../Reports/TransferGaldaRioFile.aspx'); return false;" />
     <ajax:ModalPopupExtender ID="MP" runat="server" TargetControlID="pnlPopup" />
     <asp:Panel ID="pnlPopup" runat="server" />
 </asp:Content>
