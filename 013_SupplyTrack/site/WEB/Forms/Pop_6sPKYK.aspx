@@ -16,7 +16,7 @@
     <%-- a case's processes: 0 id, 1 process, 2 occurrence, 3 impact, 4 risk, 5 owner, 6 parties, 7-10 the columns the code shows or hides by state --%>
     <asp:GridView ID="grdProcess" runat="server" AutoGenerateColumns="false" ShowFooter="true">
       <Columns>
-        <asp:TemplateField><ItemTemplate><asp:Label ID="lblID" runat="server" Text='<%# Eval("IDCaseProcess") %>' /><asp:Button ID="btnAddSolution" Text="Add solution" runat="server" CommandArgument='<%# Eval("IDCaseProcess") %>' OnCommand="btnAddSolution_Click" CausesValidation="false" /><input type="button" onclick='<%# "document.getElementById(\"" + hdfIDProcessDel.ClientID + "\").value=\"" + Eval("IDCaseProcess") + "\";document.getElementById(\"" + btnDeleteProcess.ClientID + "\").click();" %>' /></ItemTemplate><FooterTemplate><asp:Button ID="btnSaveProcess" Text="Save process" runat="server" OnClick="btnSaveProcess_Click" ValidationGroup="Process" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Label ID="lblID" runat="server" Text='<%# Eval("IDCaseProcess") %>' /><asp:Button ID="btnAddSolution" Text="Add solution" runat="server" CommandArgument='<%# Eval("IDCaseProcess") %>' OnCommand="btnAddSolution_Click" CausesValidation="false" /><input type="button" onclick='<%# "document.getElementById(\"" + hdfIDProcessDel.ClientID + "\").value=\"" + Eval("IDCaseProcess") + "\";dlgDeleteProcess.Open();" %>' /></ItemTemplate><FooterTemplate><asp:Button ID="btnSaveProcess" Text="Save process" runat="server" OnClick="btnSaveProcess_Click" ValidationGroup="Process" /></FooterTemplate></asp:TemplateField>
         <asp:TemplateField><ItemTemplate><%# Eval("DisplayNameSCMProcess") %></ItemTemplate><EditItemTemplate><asp:DropDownList ID="ddlProcess" runat="server" /><asp:CompareValidator ID="vldProcess" runat="server" ControlToValidate="ddlProcess" Operator="NotEqual" ValueToCompare="-1" ValidationGroup="Process" /></EditItemTemplate><FooterTemplate>Process <asp:DropDownList ID="ddlProcess" runat="server" /><asp:CompareValidator ID="vldProcess" runat="server" ControlToValidate="ddlProcess" Operator="NotEqual" ValueToCompare="-1" ValidationGroup="Process" /></FooterTemplate></asp:TemplateField>
         <asp:TemplateField><ItemTemplate><%# Eval("DisplayNameOcurrenceProb") %></ItemTemplate><EditItemTemplate>Occrr prob <asp:DropDownList ID="ddlOccrrProb" runat="server" /></EditItemTemplate><FooterTemplate>Occrr prob <asp:DropDownList ID="ddlOccrrProb" runat="server" /></FooterTemplate></asp:TemplateField>
         <asp:TemplateField><ItemTemplate><%# Eval("DisplayNameImpact") %></ItemTemplate><EditItemTemplate>Impact <asp:DropDownList ID="ddlImpact" runat="server" /></EditItemTemplate><FooterTemplate>Impact <asp:DropDownList ID="ddlImpact" runat="server" /></FooterTemplate></asp:TemplateField>
@@ -42,7 +42,7 @@
         <asp:TemplateField><ItemTemplate><asp:Label ID="ProcessOwner" runat="server" Text='<%# Eval("OwnerUserName") %>' /></ItemTemplate><EditItemTemplate><uc:UserName ID="txtProcessOwner" runat="server" WebServiceType="User" /></EditItemTemplate><FooterTemplate>Process owner <uc:UserName ID="txtProcessOwner" runat="server" WebServiceType="User" /></FooterTemplate></asp:TemplateField>
         <asp:BoundField DataField="IsSolution" ReadOnly="true" />
         <asp:TemplateField><ItemTemplate>Auto com involved solution <uc:UserNameList ID="AutoComInvolvedSolution" runat="server" /></ItemTemplate><EditItemTemplate>Auto com involved solution <uc:UserNameList ID="AutoComInvolvedSolution" runat="server" Edit="true" /></EditItemTemplate><FooterTemplate>Auto com involved solution <uc:UserNameList ID="AutoComInvolvedSolution" runat="server" Edit="true" /></FooterTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><asp:Button ID="btnEditSolution" Text="Edit solution" runat="server" CommandName="Edit" CausesValidation="false" /><input type="button" onclick='<%# "document.getElementById(\"" + hdfIDSolutionDel.ClientID + "\").value=\"" + Eval("IDCaseProcessSolution") + "\";document.getElementById(\"" + btnDeleteSolution.ClientID + "\").click();" %>' /></ItemTemplate><EditItemTemplate><asp:Button ID="btnUpdateSolution" Text="Update solution" runat="server" CommandName="Update" ValidationGroup="Solution" /><asp:Button ID="btnCancelSolution" Text="Cancel solution" runat="server" CommandName="Cancel" CausesValidation="false" /></EditItemTemplate><FooterTemplate><asp:Button ID="btnSaveSolution" Text="Save solution" runat="server" OnClick="btnSaveSolution_Click" ValidationGroup="Solution" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Button ID="btnEditSolution" Text="Edit solution" runat="server" CommandName="Edit" CausesValidation="false" /><input type="button" onclick='<%# "document.getElementById(\"" + hdfIDSolutionDel.ClientID + "\").value=\"" + Eval("IDCaseProcessSolution") + "\";dlgDeleteSolution.Open();" %>' /></ItemTemplate><EditItemTemplate><asp:Button ID="btnUpdateSolution" Text="Update solution" runat="server" CommandName="Update" ValidationGroup="Solution" /><asp:Button ID="btnCancelSolution" Text="Cancel solution" runat="server" CommandName="Cancel" CausesValidation="false" /></EditItemTemplate><FooterTemplate><asp:Button ID="btnSaveSolution" Text="Save solution" runat="server" OnClick="btnSaveSolution_Click" ValidationGroup="Solution" /></FooterTemplate></asp:TemplateField>
         <asp:BoundField DataField="Cost" ReadOnly="true" Visible="false" />
         <asp:BoundField DataField="Currency" ReadOnly="true" Visible="false" />
       </Columns>
@@ -65,14 +65,16 @@
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" TargetControlID="pnlPopup" />
     <asp:Panel ID="pnlPopup" runat="server" />
     <asp:HiddenField ID="hdfIDProcessDel" runat="server" />
-    <dramwind:Dialog ID="dlgDeleteProcess" runat="server" />
-    <asp:Button ID="btnDeleteProcess" Text="Delete process" runat="server" OnCommand="btnDeleteProcess_Click" CausesValidation="false" />
-    <asp:Button ID="ClosePro" Text="Close pro" runat="server" />
+    <dramwind:Dialog ID="dlgDeleteProcess" runat="server">
+        <asp:Button ID="btnDeleteProcess" Text="Delete process" runat="server" OnCommand="btnDeleteProcess_Click" CausesValidation="false" />
+        <asp:Button ID="ClosePro" Text="Close pro" runat="server" CausesValidation="false" OnClientClick="dlgDeleteProcess.Close(); return false;" />
+    </dramwind:Dialog>
     <dramwind:Dialog ID="dlgAlertProcessSol" runat="server" />
     <asp:HiddenField ID="hdfIDSolutionDel" runat="server" Value="0" />
-    <dramwind:Dialog ID="dlgDeleteSolution" runat="server" />
-    <asp:Button ID="btnDeleteSolution" Text="Delete solution" runat="server" OnClick="btnDeleteSolution_Click" CausesValidation="false" />
-    <asp:Button ID="CloseSol" Text="Close sol" runat="server" />
+    <dramwind:Dialog ID="dlgDeleteSolution" runat="server">
+        <asp:Button ID="btnDeleteSolution" Text="Delete solution" runat="server" OnClick="btnDeleteSolution_Click" CausesValidation="false" />
+        <asp:Button ID="CloseSol" Text="Close sol" runat="server" CausesValidation="false" OnClientClick="dlgDeleteSolution.Close(); return false;" />
+    </dramwind:Dialog>
     <dramwind:Dialog ID="dlgUserInvalid" runat="server" />
     <asp:Label ID="lblInfoUser" runat="server" />
 </asp:Content>
