@@ -50,8 +50,9 @@
     <asp:Label ID="lblConfirmationUser" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel4" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblConfirmationUserV" runat="server" />
-    <asp:UpdatePanel ID="upConfirmationHistory" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:LinkButton ID="lkbConfirmationHistory" Text="Confirmation history" runat="server" />
+    <asp:UpdatePanel ID="upConfirmationHistory" runat="server" UpdateMode="Conditional"><ContentTemplate>
+    <asp:LinkButton ID="lkbConfirmationHistory" Text="Confirmation history" runat="server" CausesValidation="false" OnClientClick="dlgConfirmationHistory.Open();" OnClick="bindDataConfirmationHistory" />
+    </ContentTemplate></asp:UpdatePanel>
     <input type="button" id="btnViewAttachedDocs" value="View attached docs" runat="server" />
     <asp:Label ID="lblConfirmationDate" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel5" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -124,17 +125,21 @@
         <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbDelete" Text="Delete" runat="server" CommandName="Delete" /></ItemTemplate><FooterTemplate><asp:Button ID="btnAddDecrementables" Text="Add decrementables" runat="server" CommandName="AddDecrementables" /></FooterTemplate></asp:TemplateField>
       </Columns>
     </asp:GridView>
-    <dramwind:Dialog ID="dlgConfirmationHistory" runat="server" />
-    <asp:UpdatePanel ID="UpdatePanelConfirmationHistory" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:GridView ID="grddlgConfirmationHistory" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grddlgConfirmationHistory_OnPageIndexChanging" />
-    <asp:Button ID="btnCanceldlgConfirmationHistory" Text="Canceldlg confirmation history" runat="server" />
-    <dramwind:Dialog ID="dlgConfirmationData" runat="server" />
-    <asp:UpdatePanel ID="UpdatePanel7" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <div id="ifReportRemesa" runat="server"></div>
-    Confirmation send <asp:CheckBox ID="chkConfirmationSend" runat="server" />
-    <asp:Label ID="lblConfirmation" runat="server" />
-    <asp:Button ID="btnSendConfirmation" Text="Send confirmation" runat="server" OnClick="btnSendConfirmation_OnClick" />
-    <asp:Button ID="btnCancelSend" Text="Cancel send" runat="server" />
+    <dramwind:Dialog ID="dlgConfirmationHistory" runat="server">
+        <asp:UpdatePanel ID="UpdatePanelConfirmationHistory" runat="server" UpdateMode="Conditional"><ContentTemplate>
+        <asp:GridView ID="grddlgConfirmationHistory" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grddlgConfirmationHistory_OnPageIndexChanging" />
+        </ContentTemplate><Triggers><asp:AsyncPostBackTrigger ControlID="lkbConfirmationHistory" /></Triggers></asp:UpdatePanel>
+        <asp:Button ID="btnCanceldlgConfirmationHistory" Text="Canceldlg confirmation history" runat="server" CausesValidation="false" OnClientClick="dlgConfirmationHistory.Close(); return false;" />
+    </dramwind:Dialog>
+    <dramwind:Dialog ID="dlgConfirmationData" runat="server">
+        <asp:UpdatePanel ID="UpdatePanel7" runat="server" UpdateMode="Conditional"><ContentTemplate>
+        <iframe id="ifReportRemesa" runat="server"></iframe>
+        </ContentTemplate><Triggers><asp:AsyncPostBackTrigger ControlID="btnEnviar" /></Triggers></asp:UpdatePanel>
+        Confirmation send <asp:CheckBox ID="chkConfirmationSend" runat="server" />
+        <asp:Label ID="lblConfirmation" runat="server" />
+        <asp:Button ID="btnSendConfirmation" Text="Send confirmation" runat="server" CausesValidation="false" OnClientClick="dlgConfirmationData.Close(); dlgWS.Open();" OnClick="btnSendConfirmation_OnClick" />
+        <asp:Button ID="btnCancelSend" Text="Cancel send" runat="server" CausesValidation="false" OnClientClick="dlgConfirmationData.Close(); return false;" />
+    </dramwind:Dialog>
     <dramwind:Dialog ID="dlgReview" runat="server" />
     <asp:Label ID="lbldlgReview" runat="server" />
     <asp:Button ID="dlgRevbtnCancel" Text="Dlg revbtn cancel" runat="server" />
@@ -202,16 +207,18 @@
     <asp:Label ID="lblDifValorAduana" runat="server" />
     <input type="hidden" id="txtDesplegarAuditoria" runat="server" />
     <asp:UpdatePanel ID="UpdatePanelFiles" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnEnviar" Text="Enviar" runat="server" OnClick="btnEnviar_OnClick" />
+    <asp:Button ID="btnEnviar" Text="Enviar" runat="server" CausesValidation="false" OnClientClick="dlgConfirmationData.Open();" OnClick="btnEnviar_OnClick" />
     <asp:Button ID="btnUpdateStatus" Text="Update status" runat="server" OnClick="btnUpdateStatus_OnClick" />
-    <asp:Button ID="btnXMLRegistro" Text="XML registro" runat="server" />
-    <asp:Button ID="btnXMLConsulta" Text="XML consulta" runat="server" />
-    <asp:Button ID="btnXMLAcuse" Text="XML acuse" runat="server" />
-    <dramwind:Dialog ID="dlgWS" runat="server" />
-    <asp:UpdatePanel ID="UpdatePanel8" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Image ID="imgLoading" runat="server" />
-    <asp:Label ID="lblMensajeWS" runat="server" />
-    <asp:Button ID="btnAcceptdlg" Text="Acceptdlg" runat="server" />
+    <asp:Button ID="btnXMLRegistro" Text="XML registro" runat="server" CausesValidation="false" OnClientClick="window.open('Pag_DownloadFile.aspx?Tipo=ValueManifestRequest&amp;Id=' + stControl('hdnIdNManifestacionValor').value); return false;" />
+    <asp:Button ID="btnXMLConsulta" Text="XML consulta" runat="server" CausesValidation="false" OnClientClick="window.open('Pag_DownloadFile.aspx?Tipo=ValueManifestResponse&amp;Id=' + stControl('hdnIdNManifestacionValor').value); return false;" />
+    <asp:Button ID="btnXMLAcuse" Text="XML acuse" runat="server" CausesValidation="false" OnClientClick="window.open('Pag_DownloadFile.aspx?Tipo=ValueManifestAcuse&amp;Id=' + stControl('hdnIdNManifestacionValor').value); return false;" />
+    <dramwind:Dialog ID="dlgWS" runat="server">
+        <asp:UpdatePanel ID="UpdatePanel8" runat="server" UpdateMode="Conditional"><ContentTemplate>
+        <asp:Image ID="imgLoading" runat="server" />
+        <asp:Label ID="lblMensajeWS" runat="server" />
+        <asp:Button ID="btnAcceptdlg" Text="Acceptdlg" runat="server" CausesValidation="false" OnClientClick="dlgWS.Close();" />
+        </ContentTemplate><Triggers><asp:AsyncPostBackTrigger ControlID="btnSendConfirmation" /><asp:PostBackTrigger ControlID="btnAcceptdlg" /></Triggers></asp:UpdatePanel>
+    </dramwind:Dialog>
     <dramwind:Dialog ID="dlgErrors" runat="server" />
     <asp:UpdatePanel ID="udpErrors" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:GridView ID="grdErrors" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdErrors_OnPageIndexChanging" />

@@ -107,7 +107,7 @@ namespace SupplyTrack.WEB.Forms
                     }
 
                 }
-                else if (KindOfFile == "ValueManifest")
+                else if (KindOfFile != null && KindOfFile.StartsWith("ValueManifest"))
                 {
                     int id = Convert.ToInt32(Request.QueryString["Id"]);
                     MVFiles ManifestFile = new MVFilesBLL(SupplyTrackPage.getLoginInfo()).SelectMVFilesByIdNManifestacionValor(id);
