@@ -800,7 +800,8 @@ BEGIN
          (SELECT GROUP_CONCAT(DISTINCT x.PedimentNumber ORDER BY x.PedimentNumber SEPARATOR ', ') FROM dodadetail x
            WHERE x.IdDODA = d.IdDoda AND x.Active = 1) AS Pedimentos,
          (SELECT GROUP_CONCAT(DISTINCT k.Container SEPARATOR ', ') FROM ST_Container k WHERE k.IdDODA = d.IdDoda AND k.Active = 1) AS Container,
-         '' AS Seals,
+         (SELECT GROUP_CONCAT(DISTINCT s.Seal SEPARATOR ', ') FROM ST_SealXContainer s JOIN ST_Container k ON k.IdContainer = s.IdContainer
+           WHERE k.IdDODA = d.IdDoda AND k.Active = 1 AND s.Active = 1) AS Seals,
          (SELECT GROUP_CONCAT(f.Folio SEPARATOR ', ') FROM CartaPorteByDODA f WHERE f.IdDoda = d.IdDoda AND f.Active = 1) AS CodigoFiscal,
          CONCAT('M|', COALESCE(d.IntegrationNumber, d.TransactionNumber, CAST(d.IdDoda AS CHAR)), '|', COALESCE(t.Numero, ''), '|',
                 COALESCE(a.StringVar1, a.Codigo, ''), '|', COALESCE(d.FastID, ''), '|', DATE_FORMAT(COALESCE(d.FechaEmision, d.CreatedDateML), '%d/%m/%Y')) AS CodigoBarras,
@@ -1600,3 +1601,21 @@ CREATE TABLE IF NOT EXISTS ST_PaymentErrorCatalog (
 INSERT IGNORE INTO ST_PaymentErrorCatalog (IdPaymentErrorCatalog, ErrorCode, ErrorDescription, ErrorDescriptionEn) VALUES
   (1, '001', 'Fondos insuficientes en la cuenta', 'Insufficient funds in the account'),
   (2, '002', 'La línea de captura no es válida', 'The capture line is not valid');
+-- Pag_EspejoCASA's Generate: the consecutive its files are named by (EspejoCASAConsecutiveDAL, one row) and the log of
+-- the files made (EspejoCASALogDAL: the company, its pedimentos' numbers, who made it)
+CREATE TABLE IF NOT EXISTS ST_EspejoCASAConsecutive (
+  IdEspejoCASAConsecutive INT AUTO_INCREMENT PRIMARY KEY,
+  ConsecutiveNumber INT NOT NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1,
+  CreationDate DATETIME NULL,
+  ModifiedDate DATETIME NULL
+);
+CREATE TABLE IF NOT EXISTS ST_EspejoCASALog (
+  IdEspejoCASALog INT AUTO_INCREMENT PRIMARY KEY,
+  IdCompania INT NOT NULL,
+  Pedimentos TEXT NULL,
+  CreatedBy VARCHAR(50) NULL,
+  CreationDate DATETIME NULL,
+  ModifiedDate DATETIME NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
