@@ -25,7 +25,7 @@ for f in 013_SupplyTrack/db/{schema,procedures,seed}.sql 013_SupplyTrack/db/modu
   [ -f "$f" ] && mariadb --socket="$DB_DIR/sock" supplytrack <"$f"
 done
 # the outside services' rows, pointed at the stand-ins started below (VUCEM on PORT+1, ANAM on PORT+2, the manuals in this site)
-sed -e "s/__VUCEM_PORT__/$((PORT + 1))/g" -e "s/__ANAM_PORT__/$((PORT + 2))/g" -e "s/__SITE_PORT__/$PORT/g" -e "s/__FTP_PORT__/$((PORT + 6))/g" -e "s/__SIS_PORT__/$((PORT + 7))/g" 013_SupplyTrack/db/seed-external.sql \
+sed -e "s/__VUCEM_PORT__/$((PORT + 1))/g" -e "s/__ANAM_PORT__/$((PORT + 2))/g" -e "s/__SITE_PORT__/$PORT/g" -e "s/__FTP_PORT__/$((PORT + 6))/g" -e "s/__SIS_PORT__/$((PORT + 7))/g" -e "s/__NAD_PORT__/$((PORT + 8))/g" 013_SupplyTrack/db/seed-external.sql \
   | mariadb --socket="$DB_DIR/sock" supplytrack
 
 echo "== Filling $site/bin from 013's build output"
@@ -35,7 +35,7 @@ cp -f 013_SupplyTrack/bin/Debug/*.pdb "$site/bin/" 2>/dev/null || true
 # satellite assemblies (the pages' English strings: bin/en/SupplyTrack.resources.dll)
 for d in 013_SupplyTrack/bin/Debug/*/; do [ -f "$d/SupplyTrack.resources.dll" ] && cp -rf "$d" "$site/bin/"; done
 
-echo "== Starting the stand-ins of the outside services on 127.0.0.1 (VUCEM :$((PORT + 1)), ANAM :$((PORT + 2)), tariffs :$((PORT + 3)), mail :$((PORT + 4)), portal :$((PORT + 5)), FTP :$((PORT + 6)), customs broker system :$((PORT + 7)))"
+echo "== Starting the stand-ins of the outside services on 127.0.0.1 (VUCEM :$((PORT + 1)), ANAM :$((PORT + 2)), tariffs :$((PORT + 3)), mail :$((PORT + 4)), portal :$((PORT + 5)), FTP :$((PORT + 6)), customs broker system :$((PORT + 7)), NAD Global :$((PORT + 8)))"
 services=$STATE-services
 mkdir -p "$services"
 "$root/scripts/stop-services.sh" "$services"
@@ -63,6 +63,11 @@ echo $! >"$services/saai_validator.pid"
 nohup /usr/bin/python3 stubs/CustomsBrokerSystem/customs_broker_system.py --port $((PORT + 7)) --store "$services/sis" \
   >"$services/customs_broker_system.log" 2>&1 &
 echo $! >"$services/customs_broker_system.pid"
+# the NAD Global (GaldaRio) integration service the import-export files are sent to (AppSettings WSTransferGaldaRioFile,
+# its WebServiceExternal row): stubs/NADGlobal on the eighth port, each file kept in $services/nad under its transaction id
+nohup /usr/bin/python3 stubs/NADGlobal/nad_global.py --port $((PORT + 8)) --store "$services/nad" \
+  >"$services/nad_global.log" 2>&1 &
+echo $! >"$services/nad_global.pid"
 
 # The site's own address (the tick's URL, the portal's sign-in redirect) and those of the stand-ins, for this port,
 # over Web.config's values.

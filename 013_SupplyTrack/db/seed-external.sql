@@ -104,3 +104,12 @@ ON DUPLICATE KEY UPDATE URL = VALUES(URL), SoapAction = VALUES(SoapAction), XsdP
 
 -- The customs broker's system (SIS) of patent 3901 (module 20's rows): its stand-in stubs/CustomsBrokerSystem; __SIS_PORT__ is its port
 UPDATE WebServiceExternal SET URL = 'http://127.0.0.1:__SIS_PORT__/SIS' WHERE Name IN ('SISWebService', 'SISWebServiceRemesa');
+
+-- The NAD Global (GaldaRio) integration service the import-export files are sent to (TransferGaldaRioFileBLL: the setting
+-- WSTransferGaldaRioFile names its WebServiceExternal row): its stand-in stubs/NADGlobal; __NAD_PORT__ is its port
+INSERT INTO AppSettings ([Key], Value, Description, Type, Category, Active) VALUES
+  ('WSTransferGaldaRioFile', 'WSTransferGaldaRioFile', 'WebServiceExternal row: NAD Global import-export file', 'string', 'WebServiceExternal', 1)
+ON DUPLICATE KEY UPDATE Active = 1;
+INSERT INTO WebServiceExternal (Name, URL) VALUES
+  ('WSTransferGaldaRioFile', 'http://127.0.0.1:__NAD_PORT__/NADGlobal/Service.asmx')
+ON DUPLICATE KEY UPDATE URL = VALUES(URL);
