@@ -55,6 +55,8 @@ namespace Dundas.Charting.WebControl
         public int BorderWidth { get; set; }
         public Font Font { get; set; }
         public DataPoint Clone() { var c = (DataPoint)MemberwiseClone(); foreach (var a in attributes) c.attributes[a.Key] = a.Value; return c; }
+        /// <summary>The custom attributes as name, value, name, value (the chart's view state keeps them so).</summary>
+        internal string[] Attributes() => System.Linq.Enumerable.ToArray(System.Linq.Enumerable.SelectMany(attributes, a => new[] { a.Key, a.Value }));
     }
 
     public class DataPointCollection : List<DataPoint>
@@ -216,6 +218,41 @@ namespace Dundas.Charting.WebControl
         public bool AJAXZoomEnabled { get; set; }
         public event Action<Chart, CustomizeLegendEventArgs> CustomizeLegend;
         public event EventHandler<ChartPaintEventArgs> PrePaint;
+
+        /// <summary>Dundas keeps the series' points in the view state, from one request to the next, when the chart's
+        /// EnableViewState is set true (its own default is false); the control's other view state is kept as before.</summary>
+        private bool keepsPoints;
+        public override bool EnableViewState { get => base.EnableViewState; set { base.EnableViewState = value; keepsPoints = value; } }
+
+        protected override object SaveViewState()
+        {
+            if (!keepsPoints) return base.SaveViewState();
+            var series = new List<object>();
+            foreach (Series s in Series)
+                series.Add(new object[] { s.Name, s.Points.ConvertAll(p => (object)new object[] { p.XValue, Array.ConvertAll(p.YValues, y => y.ToString("R", System.Globalization.CultureInfo.InvariantCulture)),
+                    p.Label, p.AxisLabel, p.ToolTip, p.Href, p.LegendText, p.LegendHref, p.Empty, p.Attributes() }).ToArray() });
+            return new System.Web.UI.Pair(base.SaveViewState(), series.ToArray());
+        }
+
+        protected override void LoadViewState(object savedState)
+        {
+            var pair = savedState as System.Web.UI.Pair;
+            if (pair == null || !(pair.Second is object[] series)) { base.LoadViewState(savedState); return; }
+            base.LoadViewState(pair.First);
+            foreach (object[] s in series)
+            {
+                var points = Series[(string)s[0]].Points;
+                points.Clear();
+                foreach (object[] p in (object[])s[1])
+                {
+                    var point = new DataPoint { XValue = (double)p[0], YValues = Array.ConvertAll((string[])p[1], y => double.Parse(y, System.Globalization.CultureInfo.InvariantCulture)),
+                        Label = (string)p[2], AxisLabel = (string)p[3], ToolTip = (string)p[4], Href = (string)p[5], LegendText = (string)p[6], LegendHref = (string)p[7], Empty = (bool)p[8] };
+                    string[] attributes = (string[])p[9];
+                    for (int i = 0; i < attributes.Length; i += 2) point[attributes[i]] = attributes[i + 1];
+                    points.Add(point);
+                }
+            }
+        }
     }
 }
 

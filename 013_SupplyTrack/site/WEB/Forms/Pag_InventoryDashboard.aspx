@@ -6,7 +6,8 @@
 <%-- Pag_InventoryDashboard (module 02): the stock of a part of a supplier (0) or a model of a customer (1) at the
      locations of an entity, then at one location by WMS status (a location's link posts btnShowDashboardLocation with
      "location,part,supplier,series,index"). Each search box must have found its object (the validators compare its
-     id with 0). --%>
+     id with 0). The main chart keeps its points in the view state, whose pie slice the drill-down explodes; the
+     dashboard's div starts shown, as Mono does not keep from one postback to the next the removal of a hiding style. --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="scriptManager" runat="server" />
     <script type="text/javascript">function CollapsableClick() { }</script>
@@ -35,11 +36,11 @@
     <asp:Button ID="btnUpdate" runat="server" Text="OK" OnClick="btnUpdate_Click" />
     <asp:UpdatePanel ID="udpMessages" runat="server"><ContentTemplate><asp:Label ID="lblMessages" runat="server" /></ContentTemplate></asp:UpdatePanel>
     <asp:UpdatePanel ID="udpDashboard" runat="server"><ContentTemplate>
-    <div id="divDashboard" runat="server" style="display: none">
+    <div id="divDashboard" runat="server">
         <asp:Panel ID="pnlMainDashboard" runat="server">
             <asp:UpdatePanel ID="udpMainDashboard" runat="server"><ContentTemplate>
                 <div id="divMainDashboardTitle" runat="server"></div>
-                <dundcharwebc:Chart ID="crtMainDashboard" runat="server" />
+                <dundcharwebc:Chart ID="crtMainDashboard" runat="server" EnableViewState="true" />
                 <asp:HiddenField ID="hdnPreviousExplodedIndex" runat="server" Value="-1" />
             </ContentTemplate></asp:UpdatePanel>
             <asp:UpdatePanel ID="udpDashboardGeneralGrid" runat="server"><ContentTemplate>
