@@ -5,9 +5,18 @@
      location (-1: all) and for a type of load (the tabs post btnChangeLoadType with "id,text"). --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="scriptManager" runat="server" />
+    <script type="text/javascript">
+        // Full screen: the page opened again with the type, carrier, year, location and type of load the code reads from the query string.
+        function openFullScreen() {
+            var type = document.querySelector('#<%= rblType.ClientID %> input:checked');
+            location.href = location.pathname + '?fullscreen=1&Type=' + (type ? type.value : '') + '&IdCarrier=' + document.getElementById('<%= ddlTransportSupplier.ClientID %>').value +
+                '&Year=' + document.getElementById('<%= ddlYear.ClientID %>').value + '&IdLocation=' + document.getElementById('<%= ddlLocation.ClientID %>').value +
+                '&IdOperationType=' + document.getElementById('<%= hdnTypeOperation.ClientID %>').value;
+        }
+    </script>
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate>
     <h1 id="h1Title" runat="server"></h1>
-    <input type="button" id="btnFullScreen" value="Full screen" runat="server" onclick="location.href = location.pathname + '?fullscreen=1';" />
+    <input type="button" id="btnFullScreen" value="Full screen" runat="server" onclick="openFullScreen();" />
     <input type="button" id="btnExitFullScreen" value="Exit full screen" runat="server" onclick="location.href = location.pathname;" />
     <asp:UpdatePanel ID="udpType" runat="server"><ContentTemplate>
         Type <asp:RadioButtonList ID="rblType" runat="server" AutoPostBack="true" RepeatDirection="Horizontal" OnSelectedIndexChanged="rblType_SelectedIndexChanged">

@@ -3,7 +3,15 @@
 <%-- Pag_GlobalTransportationDashboard (module 02): the freight of a month (ST_TransportAccumulated) by location and type
      of load, of purchases (P), sales (S) or both (T); a type's slice (btnShowDashboardType) shows its locations. --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
-    <input type="button" id="btnFullScreen" value="Full screen" runat="server" onclick="location.href = location.pathname + '?fullscreen=1';" />
+    <script type="text/javascript">
+        // Full screen: the page opened again with the month, year and type the code reads from the query string.
+        function openFullScreen() {
+            var type = document.getElementById('<%= rbSales.ClientID %>').checked ? 'S' : document.getElementById('<%= rbPurchase.ClientID %>').checked ? 'P' : 'T';
+            location.href = location.pathname + '?fullscreen=1&Month=' + encodeURIComponent(document.getElementById('<%= DropDownListMonth.ClientID %>').value) +
+                '&Year=' + document.getElementById('<%= DropDownListYear.ClientID %>').value + '&Type=' + type;
+        }
+    </script>
+    <input type="button" id="btnFullScreen" value="Full screen" runat="server" onclick="openFullScreen();" />
     <input type="button" id="btnExitFullScreen" runat="server" visible="false" onclick="location.href = location.pathname;" />
     Month <asp:DropDownList ID="DropDownListMonth" runat="server" />
     Year <asp:DropDownList ID="DropDownListYear" runat="server">

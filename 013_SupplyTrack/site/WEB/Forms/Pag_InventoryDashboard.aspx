@@ -10,10 +10,18 @@
      dashboard's div starts shown, as Mono does not keep from one postback to the next the removal of a hiding style. --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="scriptManager" runat="server" />
-    <script type="text/javascript">function CollapsableClick() { }</script>
+    <script type="text/javascript">function CollapsableClick() { }
+        // Full screen: the page opened again with the filters the code reads from the query string (those found).
+        function openFullScreen() {
+            var url = location.pathname + '?fullscreen=1&IsPart=' + document.getElementById('<%= rblPartSupplierModelCustomer.ClientID %>_0').checked;
+            var ids = { IdSupplierCustomer: '<%= seSupplierCustomer.ClientID %>', IdPartModel: '<%= spmPartModel.ClientID %>', IdEntity: '<%= seEntity.ClientID %>' };
+            for (var name in ids) { var id = document.getElementById(ids[name] + '_hdnObjectId').value; if (parseInt(id, 10) > 0) url += '&' + name + '=' + id; }
+            location.href = url;
+        }
+    </script>
     <h1 id="h1" runat="server"></h1>
     <asp:Button ID="btnClearFields" runat="server" Text="X" OnClick="btnClearFields_Click" CausesValidation="false" />
-    <input type="button" id="btnFullScreen" value="Full screen" runat="server" onclick="location.href = location.pathname + '?fullscreen=1';" />
+    <input type="button" id="btnFullScreen" value="Full screen" runat="server" onclick="openFullScreen();" />
     <input type="button" id="btnExitFullScreen" runat="server" visible="false" onclick="location.href = location.pathname;" />
     <asp:UpdatePanel ID="udpPartSupplierModelCustomer" runat="server"><ContentTemplate>
         <asp:RadioButtonList ID="rblPartSupplierModelCustomer" runat="server" AutoPostBack="true" RepeatDirection="Horizontal" OnSelectedIndexChanged="rblPartSupplierModelCustomer_SelectedIndexChanged">
