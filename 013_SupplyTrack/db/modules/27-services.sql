@@ -616,11 +616,11 @@ CREATE TABLE IF NOT EXISTS ST_EEI (
 INSERT IGNORE INTO ST_EEI (IdEEI, IdCompany, ShipmentReferenceNumber, InternalTransactionNumber, EntryNumber) VALUES
   (52601, 1, 'SRN-52601', 'X20261201526010', 'ENT-52601'), (52602, 1, 'SRN-52602', 'X20261202526020', 'ENT-52602');
 -- Documents.asmx GetImportExportConsolidatedList, GetInvoiceByAFI: two consolidated pedimentos of the company (an import,
--- an export); the import one carries invoice AFI-52601's fixed asset
+-- an export, of the company by its customs broker AA3420, patent 3420's agency); the import one carries invoice AFI-52601's fixed asset
 INSERT IGNORE INTO GT_Prepedimento (IdPrepedimento, IdCompany, TipoOperacion, IdClavePedimento, FechaPresentacion, FechaPago,
-  NumeroPedimento, IdAduanaDespacho, ClaveAduana, IdPatente, Patente, Referencia, Consolidated, Activo) VALUES
-  (52601, 1, 1, 1, '2026-12-01', '2026-12-01', '6052601', 240, '240', 9101, '3420', 'REF-52601', 1, 1),
-  (52602, 1, 2, 1, '2026-12-02', '2026-12-02', '6052602', 240, '240', 9101, '3420', 'REF-52602', 1, 1);
+  NumeroPedimento, IdAduanaDespacho, ClaveAduana, IdPatente, Patente, Referencia, Consolidated, IdEntidadOperacion, IdEntidadDespacho, Activo) VALUES
+  (52601, 1, 1, 1, '2026-12-01', '2026-12-01', '6052601', 240, '240', 9101, '3420', 'REF-52601', 1, 1, 9103, 1),
+  (52602, 1, 2, 1, '2026-12-02', '2026-12-02', '6052602', 240, '240', 9101, '3420', 'REF-52602', 1, 1, 9103, 1);
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, FechaFactura, Tipo, Compra, IdProveedor, Activo, IdUbicacionProveedor, IdUbicacionCliente) VALUES
   (52601, 'AFI-52601', 1, 2, '2026-11-28', 'F', 1, 9001, 1, 9001, 1);
 INSERT IGNORE INTO GT_DetallePrepedimento (IdDetallePrepedimento, IdPrepedimento, NumeroPartida, NumeroFactura, FechaFactura,
