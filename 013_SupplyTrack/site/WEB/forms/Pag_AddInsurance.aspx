@@ -1,0 +1,62 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_AddInsurance" %>
+<%@ Register TagPrefix="webc" Namespace="WebControlsEx" Assembly="WebControlsEx" %>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
+<%-- Pag_AddInsurance (module 21). --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <webc:DropDownListEx ID="DropDownListCurrency" runat="server" DataTextField="Name" DataValueField="IdCatalog" />
+    Insurance type <asp:DropDownList ID="DropDownListInsuranceType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="DropDownListInsuranceType_SelectedIndexChanged">
+        <asp:ListItem Value="O" /><asp:ListItem Value="F" /><asp:ListItem Value="G" />
+    </asp:DropDownList>
+    <asp:Label ID="LabelError" runat="server" />
+    <asp:TextBox ID="TextBoxAmount" runat="server" />
+    Box date to <asp:TextBox ID="TextBoxDateTo" runat="server" />
+    Box date from <asp:TextBox ID="TextBoxDateFrom" runat="server" />
+    Box insurance description <asp:TextBox ID="TextBoxInsuranceDescription" runat="server" />
+    Box insurance number <asp:TextBox ID="TextBoxInsuranceNumber" runat="server" />
+    Box minimum <asp:TextBox ID="TextBoxMinimum" runat="server" />
+    Box supplier <asp:TextBox ID="TextBoxSupplier" runat="server" />
+    <asp:Button ID="btnAddToCoverage" Text="Add to coverage" runat="server" OnClick="btnAddToCoverage_Click" />
+    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="ButtonSave_Click" />
+    <asp:Button ID="btnCreateSCMInvoice" Text="Create SCM invoice" runat="server" />
+    <asp:Button ID="btnDelete" Text="Delete" runat="server" OnClick="btnDelete_Click" />
+    <asp:Button ID="btnNew" Text="New" runat="server" />
+    <input type="button" id="btnOpenSearchSupplier" value="Open search supplier" runat="server" />
+    <asp:Button ID="btnRemoveFromCoverage" Text="Remove from coverage" runat="server" OnClick="btnRemoveFromCoverage_Click" />
+    <asp:Button ID="btnSCMInvoice" Text="SCM invoice" runat="server" />
+    <asp:Button ID="btnSearch" Text="Search" runat="server" />
+    <asp:Button ID="btnValidateSupplier" Text="Validate supplier" runat="server" OnClick="btnValidateSupplier_Click" />
+    <dramcale:Calendar ID="calendarDateFrom" runat="server" DatePickerMode="true" TextBoxId="TextBoxDateFrom" />
+    <dramcale:Calendar ID="calendarDateTo" runat="server" DatePickerMode="true" TextBoxId="TextBoxDateTo" />
+    Ckl incoterms <asp:CheckBoxList ID="cklIncoterms" runat="server" DataTextField="Name" DataValueField="IdCatalog" />
+    <asp:CompareValidator ID="cmvCurrency" runat="server" ControlToValidate="DropDownListCurrency" Operator="GreaterThan" ValueToCompare="0" Type="Integer" Enabled="false" />
+    Coverage <asp:DropDownList ID="ddlCoverage" runat="server"><asp:ListItem Value="false" /><asp:ListItem Value="true" /></asp:DropDownList>
+    <div id="divGlobalCoverage" runat="server"></div>
+    <div id="divInvoices" runat="server"></div>
+    <obougrid:Grid ID="grdCoveredInvoices" runat="server" AutoGenerateColumns="false">
+      <Columns>
+        <obougrid:Column DataField="IdFactura" Visible="false" />
+        <obougrid:Column DataField="NumeroFactura" />
+        <obougrid:Column DataField="Serie" />
+        <obougrid:Column DataField="FechaFactura" />
+      </Columns>
+    </obougrid:Grid>
+    <obougrid:Grid ID="grdNotCoveredInvoices" runat="server" AutoGenerateColumns="false">
+      <Columns>
+        <obougrid:Column DataField="IdFactura" Visible="false" />
+        <obougrid:Column DataField="NumeroFactura" />
+        <obougrid:Column DataField="Serie" />
+        <obougrid:Column DataField="FechaFactura" />
+      </Columns>
+    </obougrid:Grid>
+    <asp:GridView ID="grdSCMInvoice" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdSCMInvoice_RowDataBound" />
+    <asp:HiddenField ID="hdnIdInsuranceSupplier" runat="server" />
+    <asp:Label ID="lblMinimum" runat="server" />
+    <asp:Label ID="lblSupplierName" runat="server" />
+    <asp:RadioButtonList ID="rblMaterialsInvoiceNationality" runat="server"><asp:ListItem Value="N" /><asp:ListItem Value="E" /><asp:ListItem Value="B" /></asp:RadioButtonList>
+    Materials invoice type <asp:RadioButtonList ID="rblMaterialsInvoiceType" runat="server"><asp:ListItem Value="P" /><asp:ListItem Value="S" /></asp:RadioButtonList>
+    Amount type <asp:RadioButtonList ID="rdlAmountType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rdlAmountType_SelectedIndexChanged"><asp:ListItem Value="P" Selected="True" /><asp:ListItem Value="Q" /></asp:RadioButtonList>
+    <asp:RequiredFieldValidator ID="rfvMaterialsInvoiceNationality" runat="server" ControlToValidate="rblMaterialsInvoiceNationality" Enabled="false" />
+    <asp:RequiredFieldValidator ID="rfvMaterialsInvoiceType" runat="server" ControlToValidate="rblMaterialsInvoiceType" Enabled="false" />
+    <table><tr id="trCoverage" runat="server"><td></td></tr></table>
+</asp:Content>

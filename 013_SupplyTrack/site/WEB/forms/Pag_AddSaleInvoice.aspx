@@ -1,0 +1,600 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_AddSaleInvoice" %>
+<%@ Register TagPrefix="uc" TagName="ManualException" Src="~/WEB/UserControls/ManualException.ascx" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackInvoiceUUID" Src="~/WEB/UserControls/SupplyTrackInvoiceUUID.ascx" %>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackAutocompleteAdd" Src="~/WEB/UserControls/SupplyTrackAutocompleteAdd.ascx" %>
+<%@ Register TagPrefix="webc" Namespace="WebControlsEx" Assembly="WebControlsEx" %>
+<%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
+<%@ Register TagPrefix="dramflyo" Namespace="DrameTec.Flyout2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="dramwind" Namespace="DrameTec.Window" Assembly="DrameTec" %>
+<%-- Pag_AddSaleInvoice (module 12): a sale invoice: its header (issuer, customer, destination, carrier, terms), lines, retentions and totals. --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:HiddenField ID="hdnFactura" runat="server" />
+    <asp:HiddenField ID="hdnUM" runat="server" />
+    <asp:HiddenField ID="hdnIdRecepcion" runat="server" />
+    <asp:HiddenField ID="hdnInvoiceId" runat="server" />
+    <asp:HiddenField ID="hdnAuthorize" runat="server" />
+    <asp:HiddenField ID="hdnlblOrders" runat="server" />
+    <asp:HiddenField ID="hdnDateInvoice" runat="server" />
+    <asp:HiddenField ID="hdnIdTipoMaterial" runat="server" />
+    <asp:HiddenField ID="hdnTemporary" runat="server" />
+    <asp:HiddenField ID="hdnIdInvoiceForRedirect" runat="server" />
+    <asp:HiddenField ID="hdnHabilitarCamposCOVE" runat="server" />
+    <div id="lblTitulo" runat="server"></div>
+    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" />
+    <input type="button" id="btnSearch" value="Search" runat="server" />
+    <input type="button" id="btnPrint" value="Print" runat="server" />
+    <asp:Button ID="btnSameInvoiceNew" Text="Same invoice new" runat="server" OnClick="btnSameInvoiceNew_Click" />
+    <input type="button" id="btnCreateOrder" value="Create order" runat="server" />
+    <input type="button" id="btnCarrierDocumentNew" value="Carrier document new" runat="server" />
+    <input type="button" id="btnCarrierDocumentExist" value="Carrier document exist" runat="server" />
+    <asp:Button ID="ButtonGenerateInvoiceFromCanceled" Text="Generate invoice from canceled" runat="server" OnClick="ButtonGenerateInvoiceFromCanceled_Click" />
+    <input type="button" id="btnLandedCost" value="Landed cost" runat="server" />
+    <asp:Button ID="btnEventManagement" Text="Event management" runat="server" />
+    <input type="button" id="btnClose" value="Close" runat="server" />
+    <uc:ManualException ID="exception" runat="server" />
+    <asp:Image ID="imgWarningCurrency" runat="server" />
+    <asp:Label ID="lblHazmat" runat="server" />
+    <asp:UpdatePanel ID="udpGeneral" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Button ID="ButtonLastInvoice" Text="Last invoice" runat="server" OnClick="ButtonLastInvoice_Click" />
+    <asp:Button ID="btnReload" Text="Reload" runat="server" OnClick="btnReload_Click" />
+    <asp:Label ID="lblExceptions" runat="server" />
+    <div id="labelInvoiceState" runat="server"></div>
+    <table id="tblGeneralInformation" runat="server"><tr><td></td></tr></table>
+    <div id="lblInvoiceNumberHeaderData" runat="server"></div>
+    <div id="lblInvoiceDateHeaderData" runat="server"></div>
+    <div id="lblCustomerHeaderData" runat="server"></div>
+    <div id="lblDEstinationLocationHeaderData" runat="server"></div>
+    <ajax:CollapsiblePanelExtender ID="CollapsiblePanelExtender1" runat="server" />
+    <table id="tblInvoiceData" runat="server"><tr><td></td></tr></table>
+    <asp:Image ID="imgExpandInvoiceData" runat="server" />
+    <asp:Panel ID="pnlInvoiceData" runat="server" />
+    <asp:Label ID="lblHeaderMessagesInvoiceData" runat="server" />
+    <asp:Label ID="lblMessages" runat="server" />
+    <div id="divAuthorized" runat="server"></div>
+    <div id="divReject" runat="server"></div>
+    <asp:RadioButton ID="rdbFiscalInvoice" runat="server" AutoPostBack="true" OnCheckedChanged="temporary_CheckedChanged" />
+    <asp:RadioButton ID="rdbTemporaryInvoice" runat="server" AutoPostBack="true" OnCheckedChanged="temporary_CheckedChanged" />
+    <asp:RadioButton ID="rdbMiscelaneous" runat="server" AutoPostBack="true" OnCheckedChanged="temporary_CheckedChanged" />
+    <asp:Label ID="lblInvoiceTemplate" runat="server" />
+    <asp:DropDownList ID="ddlInvoiceTemplate" runat="server" DataTextField="TemplateName" DataValueField="IdInvoiceTemplate" OnSelectedIndexChanged="ddlInvoiceTemplate_SelectedIndexChanged" />
+    <asp:HiddenField ID="hdnIdInvoiceTemplate" runat="server" />
+    <asp:Label ID="lblInvoiceNumber" runat="server" />
+    <asp:TextBox ID="txtInvoiceNumber" runat="server" />
+    <asp:Label ID="lblInvoiceNumberAuto" runat="server" />
+    <asp:Label ID="lblFolioConfiguration" runat="server" />
+    <asp:RequiredFieldValidator ID="requiredtxtInvoiceNumber" runat="server" ControlToValidate="txtInvoiceNumber" />
+    <asp:RegularExpressionValidator ID="revInvoiceNumber" runat="server" ControlToValidate="txtInvoiceNumber" ValidationExpression=".*" />
+    <table><tr><td id="tdAutogenerate" runat="server"></td></tr></table>
+    <asp:CheckBox ID="chkAutogenerate" runat="server" AutoPostBack="true" OnCheckedChanged="AutogenerateInvoiceNumber_OnClick" />
+    <asp:Label ID="lblInvoiceType" runat="server" />
+    Invoice type <asp:DropDownList ID="ddlInvoiceType" runat="server" />
+    <asp:CompareValidator ID="cmvInvoiceType" runat="server" ControlToValidate="ddlInvoiceType" Operator="DataTypeCheck" Type="String" />
+    <asp:Literal ID="Literal1" runat="server" />
+    <asp:Label ID="lblInvoiceERPType" runat="server" />
+    <uc:SupplyTrackInvoiceUUID ID="txtUUID" runat="server" />
+    <asp:Image ID="imgWarningUUID" runat="server" />
+    Invoice date <asp:TextBox ID="txtInvoiceDate" runat="server" />
+    <dramcale:Calendar ID="dteInvoice" runat="server" DatePickerMode="true" TextBoxId="txtInvoiceDate" OnDateChanged="dteInvoice_DateChanged1" />
+    <asp:RequiredFieldValidator ID="vldRequieredInvoiceDate" runat="server" ControlToValidate="txtInvoiceDate" />
+    <ajax:MaskedEditExtender ID="mskInvoiceDate" runat="server" TargetControlID="txtInvoiceDate" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="vldInvoiceDate" runat="server" ControlExtender="mskInvoiceDate" ControlToValidate="txtInvoiceDate" />
+    <asp:Label ID="lblControlNumber" runat="server" />
+    <asp:TextBox ID="txtControlNumber" runat="server" />
+    <asp:Label ID="lblDeliveryNumber" runat="server" />
+    <asp:Label ID="lblRefServicioAlmacen" runat="server" />
+    Delivery number <asp:TextBox ID="txtDeliveryNumber" runat="server" />
+    Ref servicio almacen <asp:TextBox ID="txtRefServicioAlmacen" runat="server" />
+    <asp:Label ID="lbleDocument" runat="server" />
+    Txte document <asp:TextBox ID="txteDocument" runat="server" />
+    <asp:HyperLink ID="hlkVUCEM" runat="server" />
+    <asp:Label ID="lblNumeroAuditoria" runat="server" />
+    Numero auditoria <asp:TextBox ID="txbNumeroAuditoria" runat="server" />
+    <asp:RegularExpressionValidator ID="revNumeroAuditoria" runat="server" ControlToValidate="txbNumeroAuditoria" ValidationExpression=".*" />
+    <asp:Label ID="lblFungeCertificadoOrigen" runat="server" />
+    Funge certificado origen <asp:CheckBox ID="chkFungeCertificadoOrigen" runat="server" />
+    <asp:Label ID="lblNumeroExportadorAutorizado" runat="server" />
+    Numero exportador autorizado <asp:TextBox ID="txtNumeroExportadorAutorizado" runat="server" />
+    <table><tr id="trPaymentDate" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblPaymentDate" runat="server" />
+    <asp:HiddenField ID="hdnSupplierLocationId" runat="server" />
+    <asp:HiddenField ID="hdnSupplierId" runat="server" />
+    <asp:HiddenField ID="hdnCustomerLocationId" runat="server" />
+    <asp:HiddenField ID="hdnCustomerId" runat="server" />
+    <asp:HiddenField ID="hdnSupplierLocation" runat="server" />
+    <asp:TextBox ID="txtSupplierLocation" runat="server" />
+    <asp:HiddenField ID="hdnSupplierLocationNumber" runat="server" />
+    <asp:HiddenField ID="hdnIdContract" runat="server" />
+    <asp:HiddenField ID="hdnEmisorRazonSocial" runat="server" />
+    <asp:HiddenField ID="hdnEmisorTaxId" runat="server" />
+    <asp:HiddenField ID="hdnEmisorIdPais" runat="server" Value="-1" />
+    <asp:HiddenField ID="hdnEmisorIdEstado" runat="server" Value="-1" />
+    <asp:HiddenField ID="hdnEmisorEstado" runat="server" />
+    <asp:HiddenField ID="hdnEmisorIdCiudad" runat="server" Value="-1" />
+    <asp:HiddenField ID="hdnEmisorCiudad" runat="server" />
+    <asp:HiddenField ID="hdnEmisorCodigoPostal" runat="server" />
+    <asp:HiddenField ID="hdnEmisorStreet" runat="server" />
+    <asp:HiddenField ID="hdnEmisorExtNumber" runat="server" />
+    <asp:HiddenField ID="hdnEmisorIntNumber" runat="server" />
+    <asp:HiddenField ID="hdnEmisorNeighborhood" runat="server" />
+    <asp:Button ID="btnValidateSupplierLocation" Text="Validate supplier location" runat="server" CausesValidation="false" OnClick="btnValidateSupplierLocation_Click" />
+    <input type="button" id="btnOpenSearchSupplierLocation" value="Open search supplier location" runat="server" />
+    <asp:Button ID="btnDeleteSupplier" runat="server" OnClick="btnDeletesupplier_Click" />
+    <asp:RequiredFieldValidator ID="rfvSupplierLocation" runat="server" ControlToValidate="txtSupplierLocation" />
+    Customer location <asp:TextBox ID="txtCustomerLocation" runat="server" />
+    <asp:HiddenField ID="hdnCustomerLocationNumber" runat="server" />
+    <asp:HiddenField ID="hdnReceptorRazonSocial" runat="server" />
+    <asp:HiddenField ID="hdnReceptorTaxId" runat="server" />
+    <asp:HiddenField ID="hdnReceptorIdPais" runat="server" Value="-1" />
+    <asp:HiddenField ID="hdnReceptorIdEstado" runat="server" Value="-1" />
+    <asp:HiddenField ID="hdnReceptorEstado" runat="server" />
+    <asp:HiddenField ID="hdnReceptorIdCiudad" runat="server" Value="-1" />
+    <asp:HiddenField ID="hdnReceptorCiudad" runat="server" />
+    <asp:HiddenField ID="hdnReceptorCodigoPostal" runat="server" />
+    <asp:HiddenField ID="hdnReceptorStreet" runat="server" />
+    <asp:HiddenField ID="hdnReceptorExtNumber" runat="server" />
+    <asp:HiddenField ID="hdnReceptorIntNumber" runat="server" />
+    <asp:HiddenField ID="hdnReceptorNeighborhood" runat="server" />
+    <asp:Button ID="btnValidateCustomerLocation" Text="Validate customer location" runat="server" CausesValidation="false" OnClick="btnValidateCustomerLocation_Click" />
+    <input type="button" id="btnOpenSearchCustomerLocation" value="Open search customer location" runat="server" />
+    <asp:Button ID="btnEditCustomerLocation" Text="Edit customer location" runat="server" OnClick="btnEditLocationCustomer_Click" />
+    <asp:HiddenField ID="hdnCompanyShipperRazonSocial" runat="server" />
+    <asp:HiddenField ID="hdnCompanyShipperTaxId" runat="server" />
+    <asp:HiddenField ID="hdnCompanyShipperIdPais" runat="server" Value="-1" />
+    <asp:HiddenField ID="hdnCompanyShipperIdEstado" runat="server" Value="-1" />
+    <asp:HiddenField ID="hdnCompanyShipperEstado" runat="server" />
+    <asp:HiddenField ID="hdnCompanyShipperIdCiudad" runat="server" Value="-1" />
+    <asp:HiddenField ID="hdnCompanyShipperCiudad" runat="server" />
+    <asp:HiddenField ID="hdnCompanyShipperCodigoPostal" runat="server" />
+    <asp:HiddenField ID="hdnCompanyShipperStreet" runat="server" />
+    <asp:HiddenField ID="hdnCompanyShipperExtNumber" runat="server" />
+    <asp:HiddenField ID="hdnCompanyShipperIntNumber" runat="server" />
+    <asp:HiddenField ID="hdnCompanyShipperNeighborhood" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvCustomerLocation" runat="server" ControlToValidate="txtCustomerLocation" />
+    <asp:Label ID="lblInfoSupplierEntityNumber" runat="server" />
+    <asp:Label ID="lblInfoCustomerEntityNumber" runat="server" />
+    <asp:Label ID="lblInfoSupplierName" runat="server" />
+    <asp:Label ID="lblInfoCustomerName" runat="server" />
+    <asp:Label ID="lblInfoSupplierAdress" runat="server" />
+    <asp:Label ID="lblInfoCustomerAdress" runat="server" />
+    <asp:Label ID="lblInfoSupplierCity" runat="server" />
+    <asp:Label ID="lblInfoSupplierZipCode" runat="server" />
+    <asp:Label ID="lblInfoCustomerCity" runat="server" />
+    <asp:Label ID="lblInfoCustomerZipCode" runat="server" />
+    <asp:Label ID="lblInfoSupplierState" runat="server" />
+    <asp:Label ID="lblInfoCustomerState" runat="server" />
+    <asp:Label ID="lblInfoSupplierCountry" runat="server" />
+    <asp:Label ID="lblInfoCustomerCountry" runat="server" />
+    <asp:Label ID="lblInfoSupplierTaxId" runat="server" />
+    <asp:Label ID="lblInfoCustomerTaxId" runat="server" />
+    <asp:Label ID="lblInfoSupplierLocationType" runat="server" />
+    <asp:Label ID="lblInfoCustomerLocationType" runat="server" />
+    <asp:Label ID="lblInfoSupplierLocationAddress" runat="server" />
+    <asp:Label ID="lblInfoCustomerLocationAddress" runat="server" />
+    <asp:Label ID="lblInfoSupplierLocationCity" runat="server" />
+    <asp:Label ID="lblInfoSupplierLocationZipCode" runat="server" />
+    <asp:Label ID="lblInfoCustomerLocationCity" runat="server" />
+    <asp:Label ID="lblInfoCustomerLocationZipCode" runat="server" />
+    <asp:Label ID="Label2" runat="server" />
+    <asp:CheckBox ID="chkCity" runat="server" />
+    <asp:Label ID="lblInfoSupplierLocationState" runat="server" />
+    <asp:Label ID="lblInfoCustomerLocationState" runat="server" />
+    <asp:Label ID="Label3" runat="server" />
+    <asp:CheckBox ID="chkState" runat="server" />
+    <asp:Label ID="lblInfoSupplierLocationCountry" runat="server" />
+    <asp:Label ID="lblInfoCustomerLocationCountry" runat="server" />
+    <table><tr id="trBehalfTo" runat="server"><td></td></tr></table>
+    <asp:TextBox ID="txtAutoBehalfCompany" runat="server" />
+    <asp:HiddenField ID="hdnIdCompanyShipper" runat="server" Value="-1" />
+    Deliver to <asp:TextBox ID="txtDeliverTo" runat="server" />
+    <asp:HiddenField ID="hdnDeliverTo" runat="server" Value="-1" OnValueChanged="hdnDeliverToChange_event" />
+    <asp:Button ID="btnEditDeliverToLocation" Text="Edit deliver to location" runat="server" OnClick="btnEditLocationDeliverTo_Click" />
+    <asp:HiddenField ID="hdnDeliverToRazonSocial" runat="server" />
+    <asp:HiddenField ID="hdnDeliverToTaxId" runat="server" />
+    <asp:HiddenField ID="hdnDeliverToIdPais" runat="server" Value="-1" />
+    <asp:HiddenField ID="hdnDeliverToIdEstado" runat="server" Value="-1" />
+    <asp:HiddenField ID="hdnDeliverToEstado" runat="server" />
+    <asp:HiddenField ID="hdnDeliverToIdCiudad" runat="server" Value="-1" />
+    <asp:HiddenField ID="hdnDeliverToCiudad" runat="server" />
+    <asp:HiddenField ID="hdnDeliverToCodigoPostal" runat="server" />
+    <asp:HiddenField ID="hdnDeliverToStreet" runat="server" />
+    <asp:HiddenField ID="hdnDeliverToExtNumber" runat="server" />
+    <asp:HiddenField ID="hdnDeliverToIntNumber" runat="server" />
+    <asp:HiddenField ID="hdnDeliverToNeighborhood" runat="server" />
+    <table><tr id="trBehalfToName" runat="server"><td></td></tr></table>
+    <input type="text" id="inpInfoBehalfName" runat="server" />
+    <input type="text" id="inpInfoDeliverToName" runat="server" />
+    <table><tr id="trBehalfToAddress" runat="server"><td></td></tr></table>
+    <input type="text" id="inpBehalfAddress" runat="server" />
+    <input type="text" id="inpDeliverToAddress" runat="server" />
+    <table><tr id="trBehalfToCity" runat="server"><td></td></tr></table>
+    <input type="text" id="inpInfoBehalfCity" runat="server" />
+    <input type="text" id="inpBehalfZipCode" runat="server" />
+    <input type="text" id="inpDeliverToCity" runat="server" />
+    <asp:Label ID="Label4" runat="server" />
+    City 2 <asp:CheckBox ID="chkCity2" runat="server" />
+    <table><tr id="trBehalfToState" runat="server"><td></td></tr></table>
+    <input type="text" id="inpInfoBehalfState" runat="server" />
+    <input type="text" id="inpDeliverToState" runat="server" />
+    <asp:Label ID="Label5" runat="server" />
+    State 2 <asp:CheckBox ID="chkState2" runat="server" />
+    <table><tr id="trBehalfToCountry" runat="server"><td></td></tr></table>
+    <input type="text" id="inpInfoBehalfCountry" runat="server" />
+    <input type="text" id="inpDeliverToCountry" runat="server" />
+    <table id="tableCarrierBack" runat="server"><tr><td></td></tr></table>
+    <asp:HiddenField ID="hdnCarrierLocationId" runat="server" />
+    <asp:Label ID="lblDestination" runat="server" />
+    <asp:CheckBox ID="ckbSameAsCustomer" runat="server" OnCheckedChanged="ckbSameAsCustomer_CheckedChanged" />
+    <asp:HiddenField ID="hdnDestinationLocationId" runat="server" />
+    <asp:HiddenField ID="hdnDestinationId" runat="server" />
+    <asp:Label ID="lblCarrierNumber" runat="server" />
+    Carrier location <asp:TextBox ID="txtCarrierLocation" runat="server" />
+    <asp:HiddenField ID="hdnCarrierLocationNumber" runat="server" />
+    <asp:Button ID="btnValidateCarrier" Text="Validate carrier" runat="server" CausesValidation="false" OnClick="btnValidateCarrier_Click" />
+    <input type="button" id="btnOpenSearchCarrier" value="Open search carrier" runat="server" />
+    <asp:Button ID="btnEditCarrierLocation" Text="Edit carrier location" runat="server" OnClick="btnEditLocationCarrier_Click" />
+    <asp:HiddenField ID="hdnCarrierRazonSocial" runat="server" />
+    <asp:HiddenField ID="hdnCarrierTaxId" runat="server" />
+    <asp:HiddenField ID="hdnCarrierDireccion" runat="server" />
+    <asp:HiddenField ID="hdnCarrierIdPais" runat="server" Value="-1" />
+    <asp:HiddenField ID="hdnCarrierIdEstado" runat="server" Value="-1" />
+    <asp:HiddenField ID="hdnCarrierEstado" runat="server" />
+    <asp:HiddenField ID="hdnCarrierIdCiudad" runat="server" Value="-1" />
+    <asp:HiddenField ID="hdnCarrierCiudad" runat="server" />
+    <asp:HiddenField ID="hdnCarrierCodigoPostal" runat="server" />
+    Destination location <asp:TextBox ID="txtDestinationLocation" runat="server" />
+    <asp:HiddenField ID="hdnDestinationLocationNumber" runat="server" />
+    <asp:Button ID="btnValidateDestination" Text="Validate destination" runat="server" CausesValidation="false" OnClick="btnValidateDestination_Click" />
+    <input type="button" id="btnSearchDestinationLocation" value="Search destination location" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvDestinationLocation" runat="server" ControlToValidate="txtDestinationLocation" />
+    <asp:Label ID="lblCarrierName" runat="server" />
+    <asp:Label ID="lblInfoCarrierName" runat="server" />
+    <asp:Label ID="lblInfoDestinationName" runat="server" />
+    <asp:Label ID="lblCarrierAdress" runat="server" />
+    <asp:Label ID="lblInfoCarrierAdress" runat="server" />
+    <asp:Label ID="lblInfoDestinationEntityNumber" runat="server" />
+    <asp:Label ID="lblCarrierCity" runat="server" />
+    <asp:Label ID="lblCarrierZipCode" runat="server" />
+    <asp:Label ID="lblInfoCarrierCity" runat="server" />
+    <asp:Label ID="lblInfoCarrierZipCode" runat="server" />
+    <asp:Label ID="lblInfoDestinationLocationType" runat="server" />
+    <asp:Label ID="lblCarrierState" runat="server" />
+    <asp:Label ID="lblInfoCarrierState" runat="server" />
+    <asp:Label ID="lblInfoDestinationLocationAdress" runat="server" />
+    <asp:Label ID="lblCarrierCountry" runat="server" />
+    <asp:Label ID="lblInfoCarrierCountry" runat="server" />
+    <asp:Label ID="lblInfoDestinationLocationCity" runat="server" />
+    <asp:Label ID="lblInfoDestinationLocationZipCode" runat="server" />
+    <asp:Label ID="lblInfoDestinationLocationState" runat="server" />
+    <asp:Label ID="lblInfoDestinationLocationCountry" runat="server" />
+    <table><tr><td id="tdOrderTxt" runat="server"></td></tr></table>
+    <asp:Label ID="lblOrder" runat="server" />
+    <table><tr><td id="tdOrderSelector" runat="server"></td></tr></table>
+    <table id="tblOrderSelector" runat="server"><tr><td></td></tr></table>
+    <asp:TextBox ID="txtOrder" runat="server" />
+    <asp:HiddenField ID="hdnOrderId" runat="server" />
+    <asp:Button ID="btnValidateOrder" Text="Validate order" runat="server" CausesValidation="false" OnClick="btnValidateOrder_Click" />
+    <input type="button" id="btnOpenSearchOrder" value="Open search order" runat="server" />
+    Auto comp seller <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompSeller" runat="server" WebServiceType="UsersUserName" />
+    <webc:DropDownListEx ID="cmbCurrency" runat="server" OnSelectedIndexChanged="cmbCurrency_SelectedIndexChanged" />
+    <asp:Button ID="btnValidateCurrency" Text="Validate currency" runat="server" CausesValidation="false" OnClick="btnValidateCurrency_Click" />
+    <input type="button" id="btnOpenSearchCurrency" value="Open search currency" runat="server" />
+    <asp:CompareValidator ID="vldCurrency" runat="server" ControlToValidate="cmbCurrency" Operator="NotEqual" ValueToCompare="-1" />
+    <asp:Label ID="lblPaymentTerms" runat="server" />
+    <webc:DropDownListEx ID="cmbPaymentTerms" runat="server" OnSelectedIndexChanged="cmbPaymentTerms_SelectedIndexChanged" />
+    <asp:Button ID="btnValidatePayment" Text="Validate payment" runat="server" CausesValidation="false" OnClick="btnValidatePayment_Click" />
+    <input type="button" id="btnOpenSearchPayment" value="Open search payment" runat="server" />
+    <asp:CompareValidator ID="vldPaymentTerms" runat="server" ControlToValidate="cmbPaymentTerms" Operator="NotEqual" ValueToCompare="-1" />
+    <table><tr id="columnPaymentDate" runat="server"><td></td></tr></table>
+    <asp:Label ID="lbPaymentD" runat="server" />
+    <asp:Label ID="lblPaymentTermsDescription" runat="server" />
+    <table><tr id="columnEstimatePayment" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblEstimatePayment" runat="server" />
+    <asp:TextBox ID="txtEstimatePayment" runat="server" />
+    <dramcale:Calendar ID="CalendarEstimatePayment" runat="server" DatePickerMode="true" TextBoxId="txtEstimatePayment" />
+    Currency factor <asp:TextBox ID="txtCurrencyFactor" runat="server" />
+    <asp:RegularExpressionValidator ID="revCurrencyFactor" runat="server" ControlToValidate="txtCurrencyFactor" ValidationExpression="\d+(\.\d+)?" />
+    <asp:RequiredFieldValidator ID="vldCurrencyFactor" runat="server" ControlToValidate="txtCurrencyFactor" />
+    <webc:DropDownListEx ID="cmbIncoterm" runat="server" />
+    <asp:Button ID="btnValidateIncoterm" Text="Validate incoterm" runat="server" CausesValidation="false" OnClick="btnValidateIncoterm_Click" />
+    <input type="button" id="btnOpenSearchIncoterm" value="Open search incoterm" runat="server" />
+    <asp:CompareValidator ID="vldIncoterms" runat="server" ControlToValidate="cmbIncoterm" Operator="NotEqual" ValueToCompare="-1" />
+    Currency change <asp:TextBox ID="txtCurrencyChange" runat="server" />
+    <asp:RegularExpressionValidator ID="revCurrencyChange" runat="server" ControlToValidate="txtCurrencyChange" ValidationExpression="\d+(\.\d+)?" />
+    <asp:RequiredFieldValidator ID="rfvCurrencyChange" runat="server" ControlToValidate="txtCurrencyChange" />
+    <asp:Label ID="lblBank" runat="server" />
+    <table id="tblBank" runat="server"><tr><td></td></tr></table>
+    <webc:DropDownListEx ID="cmbBank" runat="server" />
+    <asp:Button ID="btnValidateBank" Text="Validate bank" runat="server" CausesValidation="false" OnClick="btnValidateBank_Click" />
+    <input type="button" id="btnOpenSearchBank" value="Open search bank" runat="server" />
+    Contract <asp:TextBox ID="txtContract" runat="server" />
+    <asp:Button ID="btnValidateContract" Text="Validate contract" runat="server" CausesValidation="false" OnClick="btnValidateContract_Click" />
+    <input type="button" id="btnSearchContract" value="Search contract" runat="server" />
+    Active <asp:CheckBox ID="chkActive" runat="server" />
+    Observations <asp:TextBox ID="txtObservations" runat="server" />
+    <input type="button" id="btnSearchObservations" value="Search observations" runat="server" />
+    <asp:Button ID="btnValidateObservations" Text="Validate observations" runat="server" CausesValidation="false" OnClick="btnValidateObservations_Click" />
+    <input type="button" id="btnAttachedFiles" value="Attached files" runat="server" />
+    <table><tr id="trLinkInvoiceToPedimentoConsolidated" runat="server"><td></td></tr></table>
+    <div id="divLinkConsolidated" runat="server"></div>
+    Pedimento consolidated <asp:TextBox ID="txtPedimentoConsolidated" runat="server" />
+    <div id="divShowConsolidated" runat="server"></div>
+    <asp:HyperLink ID="lnkPedimentoConsolidated" runat="server" />
+    <asp:HiddenField ID="hdnPedimentoConsolidated" runat="server" />
+    <asp:Label ID="lblFlexField1" runat="server" />
+    <asp:TextBox ID="txtFlexField1" runat="server" />
+    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
+    <asp:Label ID="lblHeaderMessages" runat="server" />
+    <ajax:CollapsiblePanelExtender ID="cllPartstails" runat="server" />
+    <table id="tblPartsDetails" runat="server"><tr><td></td></tr></table>
+    <asp:Image ID="imgExpanPartsDetails" runat="server" />
+    <asp:Panel ID="pnlPartsDetails" runat="server" />
+    <asp:Label ID="lblErrorDetail" runat="server" />
+    <asp:Label ID="lblErrorField" runat="server" />
+    <asp:Label ID="lblInvoiceStatus" runat="server" />
+    <asp:CustomValidator ID="cusErrorMeasurements" runat="server" />
+    <asp:ValidationSummary ID="valError" runat="server" />
+    <asp:Label ID="lblMaterialDetails" runat="server" />
+    <asp:CheckBox ID="chkDeleteAll" runat="server" />
+    <obougrid:Grid ID="grdPurchaseInvoiceItems" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdPurchaseInvoiceItems_Update" OnDeleteCommand="grdPurchaseInvoiceItems_Delete" OnRowDataBound="grdPurchaseInvoiceItems_RowDataBound" OnColumnsCreated="grdPurchaseInvoiceItems_OnColumnsCreated" OnRowCreated="grdPurchaseInvoiceItems_OnRowCreated" OnRebind="grdPurchaseInvoiceItems_rebind">
+        <Columns>
+            <obougrid:Column HeaderText="Hazmat" />
+            <obougrid:Column HeaderText="Exception"><TemplateSettings TemplateId="ExceptionTemplate" /></obougrid:Column>
+            <obougrid:Column HeaderText="IdOrders" />
+            <obougrid:Column HeaderText="IdFactura" DataField="IdFactura" />
+            <obougrid:Column HeaderText="IdDetalleFactura" DataField="IdDetalleFactura" />
+            <obougrid:Column HeaderText="Item" DataField="Item" />
+            <obougrid:Column HeaderText="ReferenceNumber" DataField="ReferenceNumber" />
+            <obougrid:Column HeaderText="Order" DataField="NumeroOrden"><TemplateSettings TemplateId="OrderTemplate" /></obougrid:Column>
+            <obougrid:Column HeaderText="eDocument" />
+            <obougrid:Column HeaderText="ReleaseRequest"><TemplateSettings TemplateId="lnkReleaseTemplate" /></obougrid:Column>
+            <obougrid:Column HeaderText="Fraccion" DataField="Fraccion" />
+            <obougrid:Column HeaderText="USFraccion" />
+            <obougrid:Column HeaderText="CantidadUMT" DataField="CantidadUMT" />
+            <obougrid:Column HeaderText="UMT" DataField="UMT" />
+            <obougrid:Column HeaderText="NumeroParteCompania" DataField="NumeroParteCompania" />
+            <obougrid:Column HeaderText="Descripcion" DataField="Descripcion" />
+            <obougrid:Column HeaderText="DescripcionEN" DataField="DescripcionEN" />
+            <obougrid:Column HeaderText="TotalWeight" DataField="TotalWeight" />
+            <obougrid:Column HeaderText="NetWeight" DataField="NetWeight" />
+            <obougrid:Column HeaderText="CantidadUMP" DataField="CantidadUMP" />
+            <obougrid:Column HeaderText="UMP" DataField="UMP" />
+            <obougrid:Column HeaderText="CantidadUMC" DataField="CantidadUMC" />
+            <obougrid:Column HeaderText="UMC" DataField="UMC" />
+            <obougrid:Column HeaderText="Impuesto" DataField="Impuesto" />
+            <obougrid:Column HeaderText="PrecioUnitario" DataField="PrecioUnitario" />
+            <obougrid:Column HeaderText="Importe" DataField="Importe" />
+            <obougrid:Column HeaderText="ValorAgregadoUnitario" DataField="ValorAgregadoUnitario" />
+            <obougrid:Column HeaderText="Total" DataField="Total" />
+            <obougrid:Column HeaderText="PaisOrigen" />
+            <obougrid:Column HeaderText="CategoriaItem" />
+            <obougrid:Column HeaderText="Notes"><TemplateSettings TemplateId="NotesTemplate" /></obougrid:Column>
+            <obougrid:Column HeaderText="EditMode"><TemplateSettings TemplateId="EditMode" /></obougrid:Column>
+            <obougrid:Column HeaderText="DeleteMode"><TemplateSettings TemplateId="DeleteMode" /></obougrid:Column>
+            <obougrid:Column HeaderText="See"><TemplateSettings TemplateId="showDetailMode" /></obougrid:Column>
+            <obougrid:Column HeaderText="BlockPTG" />
+            <obougrid:Column HeaderText="BodyChkSelect" />
+            <obougrid:Column HeaderText="CommentBlock" />
+            <obougrid:Column HeaderText="MultiDeleteMode"><TemplateSettings TemplateId="MultiDeleteMode" /></obougrid:Column>
+        </Columns>
+        <Templates>
+            <obougrid:GridTemplate ID="ExceptionTemplate" runat="server"><Template><asp:Button ID="exceptionDetail" Text="Exception detail" runat="server" /></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="FraccionTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="USFraccionTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="PartTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="OrderTemplate" runat="server"><Template><input type="button" id="btnOrder" value="Order" runat="server" /><input type="button" id="grid_link" value="Grid link" runat="server" /></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="EditMode" runat="server"><Template><asp:Button ID="btnEdit" Text="Edit" runat="server" /></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="DeleteMode" runat="server"><Template><asp:Button ID="btnDelete" Text="Delete" runat="server" /></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="showDetailMode" runat="server"><Template><asp:Button ID="btnDetailMode" Text="Detail mode" runat="server" /></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="lnkReleaseTemplate" runat="server"><Template><input type="button" id="lnkRelease" value="Release" runat="server" /><asp:Button ID="btnRelease" Text="Release" runat="server" /><input type="button" id="lnkMaxMinEvent" value="Max min event" runat="server" /><asp:Button ID="btnMaxMinEvent" Text="Max min event" runat="server" /><asp:Panel ID="pnlRelease" runat="server"><asp:GridView ID="grdRelease" runat="server" OnRowDataBound="grdRelease_RowDataBound" /><asp:GridView ID="grdMaxMinEvent" runat="server" OnRowDataBound="grdMaxMinEvent_RowDataBound" /></asp:Panel></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="PaisOrigen" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="CategoriaItem" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="NotesTemplate" runat="server"><Template><asp:Button ID="lnkNotesDetail" Text="Notes detail" runat="server" /></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="HeaderChkSelect" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="BodyChkSelect" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="TempDF" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="eDocumentTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="MultiDeleteMode" runat="server"><Template>Multi delete <asp:CheckBox ID="chkMultiDelete" runat="server" /></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="Hazmat" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        </Templates>
+    </obougrid:Grid>
+    <div id="tblPartDetail2" runat="server"></div>
+    <asp:Button ID="btnAddNewItem" runat="server" />
+    <asp:Button ID="btnAddDetailsFromOrderDetails" runat="server" />
+    <asp:Button ID="btnBlockPTG" Text="Block PTG" runat="server" OnClick="OnClick_btnBlockPTG" />
+    <asp:Button ID="btnUnblockPTG" Text="Unblock PTG" runat="server" OnClick="OnClick_btnUnblockPTG" />
+    <asp:Button ID="btnDeleteSelectedItems" Text="Delete selected items" runat="server" OnClick="btnDeleteSelectedItems_Click" />
+    <asp:Button ID="btnDeleteAllDetails" Text="Delete all details" runat="server" OnClick="btnDeleteAllDetails_Click" />
+    <asp:UpdatePanel ID="udpTotales" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="Label14" runat="server" />
+    <asp:Label ID="lblPesoNeto" runat="server" />
+    Peso neto total <asp:TextBox ID="txtPesoNetoTotal" runat="server" />
+    <asp:Label ID="lblTotalMateriales" runat="server" />
+    <asp:Label ID="lblTotalMaterialesValor" runat="server" />
+    <asp:Label ID="lblPesoBrutoTotal" runat="server" />
+    <asp:TextBox ID="txtPesoBrutoTotal" runat="server" />
+    <asp:Label ID="lblValorAgregado" runat="server" />
+    <asp:Label ID="lblValorAgregadoValue" runat="server" />
+    <asp:Label ID="lblRetenciones" runat="server" />
+    <asp:Label ID="lblRetencionesTotales" runat="server" />
+    <input type="button" id="Button4" runat="server" />
+    <asp:Label ID="lblAnticipos" runat="server" />
+    <asp:TextBox ID="txtAdvances" runat="server" />
+    <input type="button" id="btnAnticipo" value="Anticipo" runat="server" onclick="OpenWindowAddAdvances()" />
+    <asp:Label ID="lblValorSeguros" runat="server" />
+    Valor seguros <asp:TextBox ID="txtValorSeguros" runat="server" />
+    <asp:Label ID="lblMonedaValorSeguros" runat="server" />
+    <asp:Label ID="lblSeguros" runat="server" />
+    <asp:TextBox ID="txtSeguros" runat="server" />
+    <asp:Label ID="lblMonedaSeguros" runat="server" />
+    <asp:Label ID="lblFletes" runat="server" />
+    <asp:TextBox ID="txtFlete" runat="server" />
+    <asp:Label ID="lblMonedaFlete" runat="server" />
+    <asp:Label ID="lblEmbalajes" runat="server" />
+    <asp:TextBox ID="txtEmbalajes" runat="server" />
+    <asp:Label ID="lblMonedaEmbalajes" runat="server" />
+    <asp:Label ID="lblOtros" runat="server" />
+    <asp:TextBox ID="txtOtros" runat="server" />
+    <asp:Label ID="lblMonedaOtros" runat="server" />
+    <asp:Label ID="lblImpuestos" runat="server" />
+    <asp:Label ID="lblImpuestosTotales" runat="server" />
+    <asp:Label ID="lblTotalFactorMoneda" runat="server" />
+    <asp:Label ID="lblTotalFactorMonedaTotal" runat="server" />
+    <asp:Label ID="lblValorDolar" runat="server" />
+    <asp:Label ID="lblTotalDolares" runat="server" />
+    <asp:Button ID="btnCFDI" Text="CFDI" runat="server" />
+    <input type="button" id="btnAudit" runat="server" />
+    <input type="button" id="btnAuthorizeReject" runat="server" />
+    <asp:Button ID="btnGoBackRU" runat="server" OnClick="btnGoBackRU_Click" Visible="false" />
+    <asp:Button ID="btnSendNotification" runat="server" OnClick="btnSendNotification_Click" />
+    <asp:Button ID="btnOpenInvoice" Text="Open invoice" runat="server" OnClick="btnOpenInvoice_Click" />
+    <asp:Button ID="btnPrePacking" Text="Pre packing" runat="server" OnClick="btnPrePacking_Click" />
+    <asp:Button ID="ButtonCancelInvoice" runat="server" OnClick="ButtonCancelInvoice_Click" />
+    <input type="button" id="btnInvoiceDetailsCC" value="Invoice details CC" runat="server" />
+    <asp:Button ID="btnDischargeManual" Text="Discharge manual" runat="server" OnClick="btnDischargeManual_Click" />
+    <asp:Button ID="btnMainx30" Text="Mainx 30" runat="server" />
+    <asp:Button ID="btnLinkInvoice" Text="Link invoice" runat="server" />
+    <asp:Button ID="btnCopyInvoice" Text="Copy invoice" runat="server" OnClick="btnCopyInvoice_OnClick" />
+    <asp:Button ID="btnFirmarFactura" Text="Firmar factura" runat="server" OnClick="btnFirmarFactura_OnClick" />
+    <asp:Button ID="btnUpdateUUID" Text="Update UUID" runat="server" />
+    <dramflyo:Flyout ID="FlyoutLandedCost" runat="server" />
+    <asp:UpdatePanel ID="UpdatePanelLandedCost" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <input type="radio" id="rdbLandedCostPerWeight" runat="server" />
+    <input type="radio" id="rdbLandedCostPerCost" runat="server" />
+    <asp:Button ID="btnLandedCostReport" Text="Landed cost report" runat="server" />
+    <dramflyo:Flyout ID="Flyout1" runat="server" />
+    <asp:TextBox ID="txtComments" runat="server" />
+    <asp:RequiredFieldValidator ID="vldTxtComents" runat="server" ControlToValidate="txtComments" ValidationGroup="Reject" />
+    <asp:Button ID="btnAuthorize" runat="server" OnClick="btnAuthorize_Click" />
+    <asp:Button ID="btnReject" Text="Reject" runat="server" OnClick="btnReject_Click" ValidationGroup="Reject" />
+    <dramflyo:Flyout ID="flyCreateOrder" runat="server" />
+    New order number <asp:TextBox ID="txtNewOrderNumber" runat="server" />
+    <asp:RequiredFieldValidator ID="vldNewOrderNumber" runat="server" ControlToValidate="txtNewOrderNumber" ValidationGroup="NewOrder" />
+    <asp:Button ID="btnAcceptNewOrder" Text="Accept new order" runat="server" OnClick="btnAcceptNewOrder_Click" ValidationGroup="NewOrder" />
+    <dramwind:Dialog ID="dlgRechazo" runat="server" />
+    <asp:Label ID="lblRejectMessage" runat="server" />
+    <asp:Label ID="lblRejectComment" runat="server" />
+    <dramwind:Dialog ID="dlgCreateOrder" runat="server" />
+    <div id="divMessageCreateOrder" runat="server"></div>
+    <dramwind:Dialog ID="dlgRetention" runat="server" />
+    <asp:UpdatePanel ID="updRetentions" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <table id="tblAddRetentionControls" runat="server"><tr><td></td></tr></table>
+    <webc:DropDownListEx ID="ddlRetention" runat="server" />
+    <asp:CompareValidator ID="cvRetention" runat="server" ControlToValidate="ddlRetention" Operator="NotEqual" ValueToCompare="-1" ValidationGroup="Retention" />
+    <asp:CustomValidator ID="cuvRepeatedRetention" runat="server" ControlToValidate="ddlRetention" ValidationGroup="Retention" OnServerValidate="cuvRepeatedRetention_ServerValidate" />
+    <asp:TextBox ID="txtAmountRetention" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvAmount" runat="server" ControlToValidate="txtAmountRetention" ValidationGroup="Retention" />
+    <asp:CompareValidator ID="cvAmount" runat="server" ControlToValidate="txtAmountRetention" Operator="DataTypeCheck" Type="Double" ValidationGroup="Retention" />
+    <asp:Button ID="btnAddRetention" Text="Add retention" runat="server" ValidationGroup="Retention" />
+    <table id="tblGridDetalle" runat="server"><tr><td></td></tr></table>
+    <asp:GridView ID="grdRetentions" runat="server" AutoGenerateColumns="false" OnRowEditing="grdRetentions_RowEditing" OnRowCancelingEdit="grdRetentions_RowCancelingEdit" OnRowUpdating="grdRetentions_RowUpdating" OnRowDeleting="grdRetentions_RowDeleting" OnRowDataBound="grdRetentions_RowDataBound">
+      <Columns>
+        <asp:BoundField DataField="IdRetention" ReadOnly="true" />
+        <asp:TemplateField>
+          <ItemTemplate><%# Eval("RetentionName") %></ItemTemplate>
+          <EditItemTemplate>Grd retention <asp:DropDownList ID="ddlGrdRetention" runat="server" /></EditItemTemplate>
+        </asp:TemplateField>
+        <asp:TemplateField>
+          <ItemTemplate><%# Eval("Amount") %></ItemTemplate>
+          <EditItemTemplate><asp:TextBox ID="txtGrdAmountRetention" runat="server" Text='<%# Eval("Amount") %>' /></EditItemTemplate>
+        </asp:TemplateField>
+        <asp:CommandField ShowEditButton="true" />
+        <asp:CommandField ShowDeleteButton="true" />
+      </Columns>
+    </asp:GridView>
+    <table><tr id="trRetentionMessage" runat="server"><td></td></tr></table>
+    <dramwind:Dialog ID="dlgCreatePrePacking" runat="server" />
+    <div id="divMessageCreatePrePacking" runat="server"></div>
+    <dramwind:Dialog ID="dlgUpdateInvoicesHTSCode" runat="server" />
+    <div id="divMessageUpdateInvoicesHTSCode" runat="server"></div>
+    <asp:Label ID="lblUpdateInvoicesHTSCode" runat="server" />
+    <dramwind:Dialog ID="dlgCloseInvoiceWithoutUMT" runat="server" />
+    <div id="div2" runat="server"></div>
+    <asp:Label ID="Label1" runat="server" />
+    <dramwind:Dialog ID="dlgUpdateInvoicesTipoCambio" runat="server" />
+    <div id="div1" runat="server"></div>
+    <asp:Label ID="lblUpdateInvoicesTipoCambio" runat="server" />
+    <dramwind:Dialog ID="dlgNoCoded" runat="server" />
+    <obougrid:Grid ID="grdNoCoded" runat="server" OnRowBound="grdNoCoded_RowBound" />
+    <obougrid:GridTemplate ID="DDL" runat="server" />
+    <asp:Button ID="btnApplyNoCoded" Text="Apply no coded" runat="server" OnClick="btnApplyNoCoded_Click" />
+    <input type="button" id="btnCancelNoCoded" value="Cancel no coded" runat="server" />
+    <dramwind:Dialog ID="dlgInvoiceTemplate" runat="server" />
+    <asp:Label ID="lblMessage" runat="server" />
+    <asp:Label ID="lblInvoiceTemplatedlg" runat="server" />
+    <asp:DropDownList ID="ddlInvoiceTemplatedlg" runat="server" DataTextField="TemplateName" DataValueField="IdInvoiceTemplate" />
+    <asp:Button ID="btnContinue" Text="Continue" runat="server" OnClick="btnContinue_Click" />
+    <input type="button" id="Button1" runat="server" />
+    <dramwind:Dialog ID="dlgCopyInvoice" runat="server" />
+    <asp:Button ID="btnCancelRedirectInvoiceCopy" Text="Cancel redirect invoice copy" runat="server" OnClick="btnCancelRedirectInvoiceCopy_OnClick" />
+    <asp:Button ID="btnContinueRedirectInvoiceCopy" Text="Continue redirect invoice copy" runat="server" OnClick="btnContinueRedirectInvoiceCopy_OnClick" />
+    <dramwind:Dialog ID="dlgDischarges" runat="server" />
+    <asp:GridView ID="grdDischarges" runat="server" AutoGenerateColumns="true" />
+    <asp:GridView ID="grdNoDischarges" runat="server" AutoGenerateColumns="true" />
+    <asp:Label ID="lblAlert" runat="server" />
+    <input type="button" id="btnAccept" value="Accept" runat="server" CausesValidation="false" OnServerClick="dialogDischarges_Click" />
+    <asp:Button ID="btnAcceptRollac" runat="server" Visible="false" />
+    <dramwind:Dialog ID="dlgFirmarFactura" runat="server" />
+    Custom broker for related invoices <asp:DropDownList ID="ddlCustomBrokerForRelatedInvoices" runat="server" />
+    <asp:RangeValidator ID="CompareValidatorCBForRelatedInvoices" runat="server" ControlToValidate="ddlCustomBrokerForRelatedInvoices" MinimumValue="0" MaximumValue="999999999" Type="Double" ValidationGroup="RelatedInvoices" />
+    RFC fiel for related invoices <asp:DropDownList ID="ddlRFCFielForRelatedInvoices" runat="server" />
+    <asp:RangeValidator ID="CompareValidatorRFCFielForRelatedInvoices" runat="server" ControlToValidate="ddlRFCFielForRelatedInvoices" MinimumValue="0" MaximumValue="999999999" Type="Double" ValidationGroup="RelatedInvoices" />
+    <asp:Button ID="btnCancelarFirma" Text="Cancelar firma" runat="server" OnClick="btnCancelarFirma_OnClick" />
+    <asp:Button ID="btnContinuarFirma" Text="Continuar firma" runat="server" OnClick="btnContinuarFirma_OnClick" />
+    <asp:UpdatePanel ID="UdpLocationModify" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <dramwind:Dialog ID="dlgEditLocationInfo" runat="server" />
+    <asp:Label ID="lblRazonSocial" runat="server" />
+    Razon social <asp:TextBox ID="txtRazonSocial" runat="server" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator4" runat="server" ControlToValidate="txtRazonSocial" ValidationGroup="EditLocation" />
+    <asp:Label ID="lblRFC" runat="server" />
+    RFC <asp:TextBox ID="txtRFC" runat="server" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator3" runat="server" ControlToValidate="txtRFC" ValidationGroup="EditLocation" />
+    <table><tr id="trEditarDireccion" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblAddress" runat="server" />
+    Address <asp:TextBox ID="txtAddress" runat="server" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator2" runat="server" ControlToValidate="txtAddress" ValidationGroup="EditLocation" />
+    <table><tr id="trEditarStreet" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblEditarStreet" runat="server" />
+    Editar street <asp:TextBox ID="txtEditarStreet" runat="server" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtEditarStreet" ValidationGroup="EditLocation" />
+    <table><tr id="trEditarExtNumber" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblEditarExtNumber" runat="server" />
+    Editar ext number <asp:TextBox ID="txtEditarExtNumber" runat="server" />
+    <table><tr id="trEditarIntNumber" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblEditarIntNumber" runat="server" />
+    Editar int number <asp:TextBox ID="txtEditarIntNumber" runat="server" />
+    <table><tr id="trEditarNeighborhood" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblEditarNeighborhood" runat="server" />
+    Editar neighborhood <asp:TextBox ID="txtEditarNeighborhood" runat="server" />
+    <asp:Label ID="lblCountry" runat="server" />
+    Country <asp:DropDownList ID="dropCountry" runat="server" OnSelectedIndexChanged="dropCountry_SelectedIndexChanged" />
+    <asp:CompareValidator ID="rfvCountry" runat="server" ControlToValidate="dropCountry" Operator="NotEqual" ValueToCompare="-1" ValidationGroup="EditLocation" />
+    <asp:Label ID="lblState" runat="server" />
+    State <asp:DropDownList ID="dropState" runat="server" OnSelectedIndexChanged="dropState_SelectedIndexChanged" />
+    <asp:Label ID="lblCity" runat="server" />
+    City <asp:DropDownList ID="dropCity" runat="server" />
+    <asp:Label ID="lblCP" runat="server" />
+    CP <asp:TextBox ID="txtCP" runat="server" />
+    <asp:Button ID="btnCloseDialog" Text="Close dialog" runat="server" OnClick="btnEditLocationClose_OnClick" />
+    <dramflyo:Flyout ID="flyOrder" runat="server" />
+    <dramflyo:Flyout ID="flyReception" runat="server" />
+    <dramflyo:Flyout ID="Flyout" runat="server" />
+    <asp:Panel ID="Temp" runat="server" />
+    <asp:HiddenField ID="vsMaterialesNoCoded" runat="server" />
+    <asp:HiddenField ID="IdsNoCoded" runat="server" />
+<script type="text/javascript">
+function ShowBlockFieldsMessage() { alert('<%= GetGlobalResourceObject("SupplyTrack", "DocumentRelatedToAnotherInvoice") %>'); }
+function ShowBlockFieldsMessageDisabled(button) { ShowBlockFieldsMessage(); return false; }
+</script>
+<script type="text/javascript">
+function materialClass_change(combo, index) {
+    var hidden = stControl('vsMaterialesNoCoded'), values = hidden.value ? hidden.value.split(',') : [];
+    while (values.length <= index) values.push('0');
+    values[index] = combo.value;
+    hidden.value = values.join(',');
+}
+function openLandedCostWindow(idInvoice) { stOpenWindow('Pop_LandedCost.aspx?IdInvoice=' + idInvoice); }
+</script>
+</asp:Content>

@@ -1,0 +1,44 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_SearchReleaseConfiguration" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchLocation" Src="~/WEB/UserControls/SupplyTrackSearchLocation.ascx" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchPartModel" Src="~/WEB/UserControls/SupplyTrackSearchPartModel.ascx" %>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%-- Pag_SearchReleaseConfiguration (module 08) --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="scriptManager1" runat="server" />
+    <input type="button" id="btnNew" value="New" runat="server" onclick="window.open('Pop_ReleaseConfiguration.aspx?Create=true&Type=' + (location.search.match(/[?&]Tipo=(\w)/) || [0, 'P'])[1])" />
+    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
+    <asp:UpdatePanel ID="udpSupplier" runat="server"><ContentTemplate>Supplier location <uc:SupplyTrackSearchLocation ID="slSupplierLocation" runat="server" /></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpCustomer" runat="server"><ContentTemplate>Customer location <uc:SupplyTrackSearchLocation ID="slCustomerLocation" runat="server" /></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpOrigin" runat="server"><ContentTemplate>Origin location <uc:SupplyTrackSearchLocation ID="slOriginLocation" runat="server" /></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpDestination" runat="server"><ContentTemplate>Destination location <uc:SupplyTrackSearchLocation ID="slDestinationLocation" runat="server" /></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpPartModel" runat="server"><ContentTemplate><uc:SupplyTrackSearchPartModel ID="spmPartModel" runat="server" /></ContentTemplate></asp:UpdatePanel>
+    Initial date 1 <asp:TextBox ID="txtInitialDate1" runat="server" />
+    <dramcale:Calendar ID="calInitialDate1" runat="server" DatePickerMode="true" TextBoxId="txtInitialDate1" />
+    <ajaxToolkit:MaskedEditExtender ID="meeInitialDate1" runat="server" TargetControlID="txtInitialDate1" Mask="99/99/9999" MaskType="Date" />
+    <ajaxToolkit:MaskedEditValidator ID="mevInitialDate1" runat="server" ControlExtender="meeInitialDate1" ControlToValidate="txtInitialDate1" />
+    End date 1 <asp:TextBox ID="txtEndDate1" runat="server" />
+    <dramcale:Calendar ID="calEndDate1" runat="server" DatePickerMode="true" TextBoxId="txtEndDate1" />
+    <ajaxToolkit:MaskedEditExtender ID="meeEndDate1" runat="server" TargetControlID="txtEndDate1" Mask="99/99/9999" MaskType="Date" />
+    <ajaxToolkit:MaskedEditValidator ID="mevEndDate1" runat="server" ControlExtender="meeEndDate1" ControlToValidate="txtEndDate1" />
+    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
+    <asp:UpdatePanel ID="udpMessages" runat="server"><ContentTemplate><asp:Label ID="lblError" runat="server" /></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpSearchResults" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <table id="tblSearchResults"><tr><td>
+    <asp:GridView ID="grdReleaseConfigurations" runat="server" AutoGenerateColumns="false" AllowPaging="true" PageSize="20" DataSource='<%# SearchResults %>' DataKeyNames="IdReleaseConfiguration" OnDataBound="grdReleaseConfigurations_DataBound" OnPageIndexChanging="grdReleaseConfigurations_PageIndexChanging">
+        <Columns>
+            <asp:HyperLinkField DataTextField="IdReleaseConfiguration" DataNavigateUrlFields="IdReleaseConfiguration,Type" DataNavigateUrlFormatString="Pop_ReleaseConfiguration.aspx?Id={0}&amp;Type={1}" />
+            <asp:BoundField DataField="IdSupplierLocation" />
+            <asp:BoundField DataField="IdCustomerLocation" />
+            <asp:BoundField DataField="IdOriginLocation" />
+            <asp:BoundField DataField="IdDestinationLocation" />
+            <asp:BoundField DataField="IdPartModel" />
+            <asp:BoundField DataField="InitialDate" DataFormatString="{0:d}" />
+            <asp:BoundField DataField="FinalDate" DataFormatString="{0:d}" />
+            <asp:BoundField DataField="NumberFirmEvents" />
+            <asp:BoundField DataField="QuantityPerEvent" />
+        </Columns>
+    </asp:GridView>
+    </td></tr></table>
+    <ajaxToolkit:ModalPopupExtender ID="ModalProgress" runat="server" TargetControlID="pnlPopup" />
+    <asp:Panel ID="pnlPopup" runat="server" style="display: none" />
+</asp:Content>

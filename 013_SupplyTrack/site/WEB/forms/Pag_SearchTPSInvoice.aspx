@@ -1,0 +1,63 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_SearchTPSInvoice" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="webc" Namespace="WebControlsEx" Assembly="WebControlsEx" %>
+<%-- Pag_SearchTPSInvoice (module 11): the search of the TPS invoices; a row opens the invoice (Pag_AddTPSInvoice). --%>
+<%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <ajax:ToolkitScriptManager ID="ToolkitScriptManager1" runat="server" />
+    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" />
+    <asp:Label ID="lblMessage" runat="server" />
+    <asp:TextBox ID="txtInvoiceNumber" runat="server" />
+    Invoice date <asp:TextBox ID="txtInvoiceDate" runat="server" />
+    <dramcale:Calendar ID="dteInvoiceDate" runat="server" DatePickerMode="true" TextBoxId="txtInvoiceDate" />
+    <ajax:MaskedEditExtender ID="mskInvoiceDate" runat="server" TargetControlID="txtInvoiceDate" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="vldInvoiceDate" runat="server" ControlExtender="mskInvoiceDate" ControlToValidate="txtInvoiceDate" />
+    Box date to <asp:TextBox ID="TextBoxDateTo" runat="server" />
+    <dramcale:Calendar ID="CalendarTo" runat="server" DatePickerMode="true" TextBoxId="TextBoxDateTo" />
+    <ajax:MaskedEditExtender ID="MaskedEditExtenderDateTo" runat="server" TargetControlID="TextBoxDateTo" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="MaskedEditValidatorDateTo" runat="server" ControlExtender="MaskedEditExtenderDateTo" ControlToValidate="TextBoxDateTo" />
+    <asp:UpdatePanel ID="UpdatePanelSupplier" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    Supplier location <asp:TextBox ID="txtSupplierLocation" runat="server" />
+    <asp:Button ID="btnValidateSupplier" Text="Validate supplier" runat="server" OnClick="btnValidateSupplier_Click" />
+    <asp:HiddenField ID="hdnIdSupplierLocation" runat="server" />
+    <asp:Label ID="lblInfoSupplierName" runat="server" />
+    <asp:Label ID="lblInfoSupplierAdress" runat="server" />
+    <asp:UpdatePanel ID="UpdatePanelCustomer" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:TextBox ID="txtCustomerLocation" runat="server" />
+    <asp:Button ID="btnValidateCustomer" Text="Validate customer" runat="server" OnClick="btnValidateCustomer_Click" />
+    <asp:HiddenField ID="hdnIdCustomerLocation" runat="server" />
+    <asp:Label ID="lblInfoCustomerName" runat="server" />
+    <asp:Label ID="lblInfoCustomerAdress" runat="server" />
+    <asp:TextBox ID="txtControlNumber" runat="server" />
+    <webc:DropDownListEx ID="DropDownListCurrency" runat="server" />
+    <webc:DropDownListEx ID="DropDownListAnnex" runat="server" />
+    Service number <asp:TextBox ID="txtServiceNumber" runat="server" />
+    <input type="radio" id="RadioInvoiceStateAll" runat="server" />
+    <input type="radio" id="RadioInvoiceStateActive" runat="server" />
+    <input type="radio" id="RadioInvoiceStateClosed" runat="server" />
+    <input type="radio" id="RadioInvoiceStateCanceled" runat="server" />
+    <asp:HiddenField ID="HiddenFieldInvoiceState" runat="server" />
+    <asp:Label ID="lblActive" runat="server" />
+    Active <asp:CheckBox ID="chkActive" runat="server" />
+    <input type="button" id="btnSearch" value="OK" onclick="__doPostBack('<%= UpdatePanelResults.UniqueID %>', 'Search');" />
+    <asp:UpdatePanel ID="UpdatePanelResults" runat="server" OnLoad="UpdatePanelResults_Load"><ContentTemplate>
+    <obougrid:Grid ID="gridTPSInvoices" runat="server" AutoGenerateColumns="false" OnSelect="OnRecordSelected">
+      <Columns>
+        <obougrid:Column DataField="IdTPSInvoice" Visible="false" />
+        <obougrid:Column DataField="NumeroFactura" />
+        <obougrid:Column DataField="NoControl" />
+        <obougrid:Column DataField="FechaFactura"><TemplateSettings TemplateId="DateTemplate" /></obougrid:Column>
+        <obougrid:Column DataField="ProveedorNombre" />
+        <obougrid:Column DataField="ValorServicios" />
+        <obougrid:Column DataField="Comentarios" />
+      </Columns>
+      <Templates>
+        <obougrid:GridTemplate ID="DateTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="linkImageTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+      </Templates>
+    </obougrid:Grid>
+    </ContentTemplate></asp:UpdatePanel>
+    <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
+    <asp:Panel ID="pnlPopup" runat="server" />
+</asp:Content>

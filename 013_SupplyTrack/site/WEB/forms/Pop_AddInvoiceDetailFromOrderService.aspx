@@ -1,0 +1,82 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_AddInvoiceDetailFromOrderService" %>
+<%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
+<%@ Register TagPrefix="dramspli" Namespace="DrameTec.Splitter2" Assembly="DrameTec.Splitter2" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchBL" Src="~/WEB/UserControls/SupplyTrackSearchBL.ascx" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchCargoRelease" Src="~/WEB/UserControls/SupplyTrackSearchCargoRelease.ascx" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchInvoice" Src="~/WEB/UserControls/SupplyTrackSearchInvoice.ascx" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchPedimento" Src="~/WEB/UserControls/SupplyTrackSearchPedimento.ascx" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchWMSReception" Src="~/WEB/UserControls/SupplyTrackSearchWMSReception.ascx" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchTPSInvoice" Src="~/WEB/UserControls/SupplyTrackSearchTPSInvoice.ascx" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchInsurance" Src="~/WEB/UserControls/SupplyTrackSearchInsurance.ascx" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:GridView ID="grdPurchaseOrderDetails" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdPurchaseOrderDetails_OnRowDataBound">
+      <Columns>
+        <asp:TemplateField><ItemTemplate>
+          <asp:CheckBox ID="cbSelect_grdPurchaseOrderDetails" runat="server" AutoPostBack="true" OnCheckedChanged="cbSelect_grdPurchaseOrderDetails_OnCheckedChanged" Text='<%# Eval("IdOrderDetail") %>' />
+          <asp:Label ID="lblIdOrderDetail" runat="server" Text='<%# Eval("IdOrderDetail") %>' />
+        </ItemTemplate></asp:TemplateField>
+        <asp:BoundField DataField="OrderNumber" />
+        <asp:BoundField DataField="Item" />
+        <asp:BoundField DataField="NumeroParteCompania" />
+        <asp:BoundField DataField="Description" />
+        <asp:BoundField DataField="PendingQuantity" />
+        <asp:BoundField DataField="PrecioUnitario" />
+      </Columns>
+    </asp:GridView>
+    <asp:GridView ID="grdPurchaseOrderDetailsSelected" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdPurchaseOrderDetailsSelected_OnRowDataBound">
+      <Columns>
+        <asp:TemplateField><ItemTemplate>
+          <asp:CheckBox ID="cbSelect_grdPurchaseOrderDetailsSelected" runat="server" Checked="true" AutoPostBack="true" OnCheckedChanged="cbSelect_grdPurchaseOrderDetailsSelected_OnCheckedChanged" Text='<%# Eval("IdOrderDetail") %>' />
+          <asp:Label ID="lblIdOrderDetail" runat="server" Text='<%# Eval("IdOrderDetail") %>' />
+          <asp:Label ID="lblItem" runat="server" Text='<%# Eval("Item") %>' />
+          <asp:Label ID="lblIdPart" runat="server" Text='<%# Eval("IdPart") %>' />
+          <asp:Label ID="lblIdService" runat="server" Text='<%# Eval("IdService") %>' />
+          <asp:Label ID="lblIdAnexo" runat="server" Text='<%# Eval("IdAnexo") %>' />
+          <asp:Label ID="lblIdCurrency" runat="server" Text='<%# Eval("IdCurrency") %>' />
+          <asp:Label ID="lblIdTax" runat="server" Text='<%# Eval("IdTax") %>' />
+          <asp:Label ID="lblTaxes" runat="server" Text='<%# Eval("Tax") %>' />
+          <asp:Label ID="lblDate" runat="server" Text='<%# Eval("Date") %>' />
+        </ItemTemplate></asp:TemplateField>
+        <asp:BoundField DataField="OrderNumber" />
+        <asp:BoundField DataField="NumeroParteCompania" />
+        <asp:BoundField DataField="Description" />
+        <asp:TemplateField><ItemTemplate>
+          <asp:TextBox ID="txtAmount" runat="server" />
+          <asp:Label ID="lblAmmount" runat="server" />
+        </ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate>
+          <asp:TextBox ID="txtUnitaryPrice" runat="server" />
+        </ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate>
+          Method type <asp:DropDownList ID="cmbMethodType" runat="server" />
+          <div id="divInsurance" runat="server">Insurance <uc:SupplyTrackSearchInsurance ID="ssInsurance" runat="server" /></div>
+          <div id="divTPSInvoice" runat="server">TPS invoice <uc:SupplyTrackSearchTPSInvoice ID="ssTPSInvoice" runat="server" /></div>
+          <div id="divBL" runat="server">BL <uc:SupplyTrackSearchBL ID="ssBL" runat="server" /></div>
+          <div id="divPedimento" runat="server">Pedimento <uc:SupplyTrackSearchPedimento ID="ssPedimento" runat="server" /></div>
+          <div id="divInvoice" runat="server">Invoice <uc:SupplyTrackSearchInvoice ID="ssInvoice" runat="server" /></div>
+          <div id="divWMSReception" runat="server">Reception <uc:SupplyTrackSearchWMSReception ID="ssReception" runat="server" /></div>
+          <div id="divCargoRelease" runat="server">Cargo release <uc:SupplyTrackSearchCargoRelease ID="ssCargoRelease" runat="server" /></div>
+        </ItemTemplate></asp:TemplateField>
+      </Columns>
+    </asp:GridView>
+    <obougrid:Grid ID="grdPurchaseOrders" runat="server" AutoGenerateColumns="false" OnSelect="grdPurchaseOrders_Select">
+      <Columns>
+        <obougrid:Column DataField="IdOrder" Visible="false" />
+        <obougrid:Column DataField="OrderNumber" />
+        <obougrid:Column DataField="Date" />
+      </Columns>
+    </obougrid:Grid>
+    <asp:HiddenField ID="hdnOptOrderService" runat="server" />
+    <asp:Label ID="lblErrorMessage" runat="server" />
+    <dramspli:HorizontalSplitter ID="splFindPart" runat="server" />
+    <table><tr><td id="tdSearchOrder" runat="server"></td></tr></table>
+    <table><tr><td id="tdSearchService" runat="server"></td></tr></table>
+    <asp:TextBox ID="txtSearchOrder" runat="server" />
+    Search service <asp:TextBox ID="txtSearchService" runat="server" />
+<script type="text/javascript">
+function cmbMethodType_OnClientChange(combo) {
+    var amount = combo.closest('tr').querySelector('input[id$="txtAmount"]');
+    if (amount) amount.disabled = combo.value != 'NotRelated';
+}
+</script>
+</asp:Content>

@@ -1,0 +1,84 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_TPSInvoiceDetail" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackAutocompleteAdd" Src="~/WEB/UserControls/SupplyTrackAutocompleteAdd.ascx" %>
+<%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:HiddenField ID="hdnIdInvoice" runat="server" Value="0" />
+    <asp:HiddenField ID="hdnIdLocationSupplier" runat="server" />
+    <asp:HiddenField ID="hdnIdLocationCustomer" runat="server" />
+    <asp:HiddenField ID="hdnIdSupplier" runat="server" />
+    <asp:HiddenField ID="hdnIdCustomer" runat="server" />
+    <asp:HiddenField ID="hdnInvoiceDate" runat="server" />
+    <asp:HiddenField ID="HiddenFieldTPSID" runat="server" />
+    <asp:HiddenField ID="HiddenFieldCerrar" runat="server" />
+    <asp:Label ID="lblMessage" runat="server" />
+    Item <asp:TextBox ID="txtItem" runat="server" />
+    <asp:RegularExpressionValidator ID="revItem" runat="server" ControlToValidate="txtItem" ValidationExpression=".*" />
+    Quantity <asp:TextBox ID="txtQuantity" runat="server" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidatorQuantity" runat="server" ControlToValidate="txtQuantity" />
+    <asp:RegularExpressionValidator ID="revQuantity" runat="server" ControlToValidate="txtQuantity" ValidationExpression=".*" />
+    Service number <asp:TextBox ID="txtServiceNumber" runat="server" onchange="ValidateService(-1)" /><input type="button" value="..." onclick="OpenWindowSearchService()" />
+    <asp:HiddenField ID="hdnIdService" runat="server" />
+    Unit price <asp:TextBox ID="txtUnitPrice" runat="server" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidatorUnitPrice" runat="server" ControlToValidate="txtUnitPrice" />
+    <asp:RegularExpressionValidator ID="revUnitaryPrice" runat="server" ControlToValidate="txtUnitPrice" ValidationExpression=".*" />
+    <asp:HiddenField ID="hdnIdAnnex" runat="server" Value="0" />
+    National <input type="radio" id="rdbNational" name="Origin" runat="server" checked="true" onclick="SelectAnnex()" />
+    International <input type="radio" id="rdbInternational" name="Origin" runat="server" onclick="SelectAnnex()" />
+    Own <input type="radio" id="rdbOwn" name="Owner" runat="server" checked="true" onclick="SelectAnnex()" />
+    Third <input type="radio" id="rdbThird" name="Owner" runat="server" onclick="SelectAnnex()" />
+    Comments <asp:TextBox ID="txtComments" runat="server" />
+    <asp:Label ID="lblInfoAnnexDescription" runat="server" />
+    <asp:Label ID="lblInfoServiceDescripcion" runat="server" />
+    <div id="divContract" runat="server"></div>
+    Add contract <asp:TextBox ID="txtAddContract" runat="server" />
+    <asp:HiddenField ID="hdnAddIdContract" runat="server" Value="0" />
+    Auto comp buyer <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
+    <obougrid:Grid ID="grdTaxes" runat="server" AutoGenerateColumns="false" Onupdate="grdTaxes_update">
+      <Columns>
+        <obougrid:Column DataField="IdTax" Visible="false" />
+        <obougrid:Column DataField=""><TemplateSettings TemplateId="SelectTax" /></obougrid:Column>
+        <obougrid:Column DataField="Name" />
+        <obougrid:Column DataField="Rate"><TemplateSettings TemplateId="RateNormalView" /></obougrid:Column>
+        <obougrid:Column DataField="TaxOverTax"><TemplateSettings TemplateId="TaxOverTaxNormalView" /></obougrid:Column>
+        <obougrid:Column DataField="Rounding" Visible="false" />
+        <obougrid:Column DataField="InitialEffectiveDate" Visible="false" />
+        <obougrid:Column DataField="FinalEffectiveDate" Visible="false" />
+      </Columns>
+      <Templates>
+        <obougrid:GridTemplate ID="SelectTax" runat="server"><Template><asp:CheckBox ID="chkSelectTax" runat="server" /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="RateNormalView" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="TaxOverTaxNormalView" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+      </Templates>
+    </obougrid:Grid>
+    <asp:Button ID="ButtonAdd" Text="Add" runat="server" OnClick="ButtonAdd_Click" />
+    <asp:UpdatePanel ID="udpAuxiliar" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Button ID="btnValidateService" Text="Validate service" runat="server" OnClick="btnValidateService_Click" />
+    <asp:Button ID="btnContract" Text="Contract" runat="server" OnClick="btnContract_Click" />
+<script type="text/javascript">
+// the service typed or picked (Pop_SearchServices) and its annex of the origin and owner ticked (P/T own or third, N/I
+// national or international); a contract picked (Pop_SearchContract); the line added closes the popup and refreshes the
+// opener's details
+var annexes = [];
+function ValidateService(idService) {
+    stPageMethod('validateService', { txtService: stControl('txtServiceNumber').value, idService: idService }, function (s) {
+        stControl('hdnIdService').value = s ? s.IdCatalog : '';
+        stControl('lblInfoServiceDescripcion').innerHTML = s ? s.Name : '';
+        if (s) stControl('txtServiceNumber').value = s.ServiceNumber;
+        annexes = [];
+        if (s) stPageMethod('getAnnexes', { annexType: s.AnnexType }, function (a) { annexes = a || []; SelectAnnex(); }); else SelectAnnex();
+    });
+}
+function SelectAnnex() {
+    var c = (stControl('rdbThird').checked ? 'T' : 'P') + (stControl('rdbInternational').checked ? 'I' : 'N'), a = null;
+    for (var i = 0; i < annexes.length; i++) if (annexes[i].Clasificacion == c) a = annexes[i];
+    stControl('hdnIdAnnex').value = a ? a.IdCatalog : 0;
+    stControl('lblInfoAnnexDescription').innerHTML = a ? a.Description : '';
+}
+function ValidateContract(idContract) { stControl('hdnAddIdContract').value = idContract; }
+if (stControl('HiddenFieldCerrar').value == 'True') {
+    if (window.opener && !window.opener.closed && window.opener.stControl('ButtonRefreshDetails')) window.opener.stControl('ButtonRefreshDetails').click();
+    window.close();
+}
+</script>
+</asp:Content>

@@ -1,0 +1,131 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="SupplyTrack.WEB.Forms.Out_AddPurchaseInvoiceDetails" %>
+<%@ Register TagPrefix="suppcont" Namespace="SupplyTrack.Controls" Assembly="SupplyTrack" %>
+<%@ Register TagPrefix="dramspli" Namespace="DrameTec.Splitter2" Assembly="DrameTec.Splitter2" %>
+<%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
+<%@ Register TagPrefix="dramwind" Namespace="DrameTec.Window" Assembly="DrameTec" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<!DOCTYPE html>
+<html>
+<head runat="server"><title>SupplyTrack</title></head>
+<body>
+<form id="form1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <link id="lnkCSS" runat="server" />
+    <asp:Label ID="lblErrorMessage" runat="server" />
+    <suppcont:CustomPostBack ID="evtWarningOff" runat="server" />
+    <dramspli:HorizontalSplitter ID="splFindPart" runat="server" />
+    <asp:UpdatePanel ID="updPart" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:TextBox ID="txtSearchPart" runat="server" />
+    <input type="button" id="btnOpenSearchPart" value="Open search part" runat="server" />
+    <asp:Button ID="ButtonValidarPart" Text="Validar part" runat="server" OnClick="btnValidarPart_Click" />
+    <input type="button" id="btnClose" value="Close" runat="server" />
+    <dramspli:HorizontalSplitter ID="splOrders" runat="server" />
+    <div id="ordersTitle" runat="server"></div>
+    <table id="tblGrid" runat="server"><tr><td></td></tr></table>
+    <obougrid:Grid ID="grdPurchaseOrders" runat="server" AutoGenerateColumns="false">
+      <Columns>
+        <obougrid:Column DataField="IdOrden" />
+        <obougrid:Column DataField="NumeroOrden" />
+        <obougrid:Column DataField="Proveedor" />
+        <obougrid:Column DataField="FechaCreacion" />
+        <obougrid:Column DataField="FechaEntrega" />
+        <obougrid:Column DataField="Ubicacion" />
+        <obougrid:Column DataField="Moneda" />
+      </Columns>
+      <Templates>
+        <obougrid:GridTemplate ID="DateTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+      </Templates>
+    </obougrid:Grid>
+    <asp:HiddenField ID="hdnHeigthOrders" runat="server" />
+    <dramspli:HorizontalSplitter ID="splOrderItemsInvoiceItems" runat="server" />
+    <table id="tblGridPurcharseOrderItems" runat="server"><tr><td></td></tr></table>
+    <obougrid:Grid ID="grdPurchaseOrderItems" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdPurchaseOrderItems_update" OnRebindGrid="grdPurchaseOrderItems_RebindGrid" OnRowDataBound="grdPurchaseOrderItems_RowDataBound">
+      <Columns>
+        <obougrid:Column><TemplateSettings TemplateId="Hazmat" /></obougrid:Column>
+        <obougrid:Column><TemplateSettings TemplateId="SelectTemplate" /></obougrid:Column>
+        <obougrid:Column DataField="IdOrden" Visible="false" />
+        <obougrid:Column DataField="IdPartesXOrdenCompra" Visible="false" />
+        <obougrid:Column DataField="NumeroOrden" />
+        <obougrid:Column DataField="ReleaseNumber" />
+        <obougrid:Column DataField="LstReleaseDetail"><TemplateSettings TemplateId="SelectEventTemplate" /></obougrid:Column>
+        <obougrid:Column DataField="Item" />
+        <obougrid:Column DataField="NumeroParte" />
+        <obougrid:Column DataField="NumeroParteXProveedor" />
+        <obougrid:Column DataField="Descripcion" />
+        <obougrid:Column DataField="FechaEntrega" />
+        <obougrid:Column DataField="CantidadUMC" />
+        <obougrid:Column DataField="CantidadPorFacturarUMC" />
+        <obougrid:Column DataField="ReleaseQuantity" />
+        <obougrid:Column DataField="UMC" />
+        <obougrid:Column DataField="PrecioUnitario" />
+        <obougrid:Column DataField="CantidadUMP" Visible="false" />
+        <obougrid:Column><TemplateSettings TemplateId="MaxMinEvent" /></obougrid:Column>
+        <obougrid:Column DataField="MaxMinEvent" Visible="false" />
+        <obougrid:Column DataField="IdMaxMinEvent" Visible="false" />
+        <obougrid:Column Visible="false" />
+      </Columns>
+      <Templates>
+        <obougrid:GridTemplate ID="SelectTemplate" runat="server"><Template><asp:HiddenField ID="hdnEnableSelection" runat="server" Value="true" /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="MaxMinEvent" runat="server"><Template>Max min event <asp:DropDownList ID="cmbMaxMinEvent" runat="server" /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="SelectEventTemplate" runat="server"><Template>Release event <asp:DropDownList ID="cmbReleaseEvent" runat="server" /><asp:Label ID="lblMaxMinEventDate" runat="server" /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="Hazmat" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+      </Templates>
+    </obougrid:Grid>
+    <table id="Table2" runat="server"><tr><td></td></tr></table>
+    <obougrid:Grid ID="grdPurchaseInvoiceItems" runat="server" AutoGenerateColumns="false">
+      <Columns>
+        <obougrid:Column DataField="NumeroOrden" />
+        <obougrid:Column DataField="Item" />
+        <obougrid:Column DataField="NumeroParte" />
+        <obougrid:Column DataField="Descripcion" />
+        <obougrid:Column DataField="FechaEntrega" />
+        <obougrid:Column DataField="CantidadPorFacturarUMC" />
+        <obougrid:Column DataField="CantidadUMC" />
+        <obougrid:Column DataField="UMC" />
+        <obougrid:Column DataField="PrecioUnitario" />
+        <obougrid:Column DataField="ReleaseNumber" />
+        <obougrid:Column DataField="ReleaseQuantity" />
+        <obougrid:Column DataField="LstMaxMinEvent" />
+      </Columns>
+      <Templates>
+        <obougrid:GridTemplate ID="newRecord" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="UnitPriceNormalView" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="UmcQuantityNormalView" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="AddOrderItem" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="DateTemp" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="ReleaseNumberView" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="MaxMinEvent3" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="HazmatInvoiceItems" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+      </Templates>
+    </obougrid:Grid>
+    <input type="button" id="btnSaveAllChanges" runat="server" />
+    <asp:HiddenField ID="hdnOrder" runat="server" />
+    <asp:HiddenField ID="hdnEnableUnitPrice" runat="server" />
+    <asp:HiddenField ID="hdnOrderStatus" runat="server" />
+    <asp:HiddenField ID="hdnIdOrderSelected" runat="server" />
+    <asp:HiddenField ID="hdnOrderDetailStatus" runat="server" />
+    <asp:HiddenField ID="hdnSearchStatus" runat="server" />
+    <asp:HiddenField ID="hdnCompanyOrSupplier" runat="server" />
+    <asp:HiddenField ID="hdnIdTipoMaterial" runat="server" Value="-1" />
+    <asp:HiddenField ID="hdnIdFactura" runat="server" />
+    <asp:HiddenField ID="hddnAllowZeroUP" runat="server" />
+    <asp:HiddenField ID="hdnServices" runat="server" />
+    <dramwind:Dialog ID="dlgMessage" runat="server" />
+    <asp:Label ID="Label1" runat="server" />
+    <asp:Label ID="Label2" runat="server" />
+    <asp:CheckBox ID="chkWarningOff" runat="server" />
+    <dramwind:Dialog ID="DlgMeasureUnitSupplier" runat="server" />
+    <asp:HiddenField ID="dlgHdnItem" runat="server" />
+    <asp:HiddenField ID="dlgHdnIdParteXOrdenCompra" runat="server" />
+    <asp:HiddenField ID="dlgHdnFactorBD" runat="server" />
+    <asp:Label ID="dlgLabelQuantityPO" runat="server" />
+    <asp:Label ID="dlgLabelUnitMeasurePO" runat="server" />
+    Dlg txt convertion factor <asp:TextBox ID="dlgTxtConvertionFactor" runat="server" />
+    UMT <asp:DropDownList ID="cmbUMT" runat="server" />
+    <asp:Label ID="dlglblMessage" runat="server" />
+    <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
+    <asp:Panel ID="pnlPopup" runat="server" />
+    <input type="text" id="txtRelseaseRefrence" runat="server" />
+</form>
+</body>
+</html>

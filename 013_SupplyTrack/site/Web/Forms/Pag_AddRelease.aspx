@@ -1,0 +1,270 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_AddRelease" %>
+<%@ Register TagPrefix="uc" TagName="ManualException" Src="~/WEB/UserControls/ManualException.ascx" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchLocation" Src="~/WEB/UserControls/SupplyTrackSearchLocation.ascx" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchOrder" Src="~/WEB/UserControls/SupplyTrackSearchOrder.ascx" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchOrderItem" Src="~/WEB/UserControls/SupplyTrackSearchOrderItem.ascx" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackTimeZoneControl" Src="~/WEB/UserControls/SupplyTrackTimeZoneControl.ascx" %>
+<%@ Register TagPrefix="dramwind" Namespace="DrameTec.Window" Assembly="DrameTec" %>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="dramflyo" Namespace="DrameTec.Flyout2" Assembly="DrameTec" %>
+<%-- Pag_AddRelease (module 08) --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="scriptManager1" runat="server" />
+    Supplier <uc:SupplyTrackSearchLocation ID="slSupplier" runat="server" OnValidated="slSupplier_Validated" OnCleared="slSupplier_Cleared" />
+    Customer <uc:SupplyTrackSearchLocation ID="slCustomer" runat="server" OnValidated="slCustomer_Validated" OnCleared="slCustomer_Cleared" />
+    Origin location <uc:SupplyTrackSearchLocation ID="slOriginLocation" runat="server" OnValidated="slOriginLocation_Validated" OnCleared="slOriginLocation_Cleared" />
+    Destination location <uc:SupplyTrackSearchLocation ID="slDestinationLocation" runat="server" OnValidated="slDestinationLocation_Validated" OnCleared="slDestinationLocation_Cleared" />
+    Order <uc:SupplyTrackSearchOrder ID="soOrder" runat="server" OnValidated="soOrder_Validated" OnCleared="soOrder_Cleared" />
+    Order item <uc:SupplyTrackSearchOrderItem ID="soiOrderItem" runat="server" OnValidated="soiOrderItem_Validated" OnCleared="soiOrderItem_Cleared" />
+    <uc:ManualException ID="exception" runat="server" />
+    <dramwind:Window ID="wdwInvalidDates" runat="server" />
+    <asp:UpdatePanel ID="udpDates" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:GridView ID="grdDates" runat="server" AutoGenerateColumns="true" />
+    <asp:Button ID="btnContinue" Text="Continue" runat="server" OnClick="btnContinue_Click" />
+    <dramwind:Window ID="wdwInvalidFinalDates" runat="server" />
+    <asp:UpdatePanel ID="UpdatePanel3" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:GridView ID="grdDatesFinal" runat="server" AutoGenerateColumns="true" />
+    <asp:Button ID="btnContinueFinal" Text="Continue final" runat="server" OnClick="btnContinueFinal_Click" />
+    <dramwind:Window ID="wdwSheduleNEvents" runat="server" />
+    <asp:UpdatePanel ID="UpdatePanel1" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    No events <asp:TextBox ID="txtNoEvents" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvNoEvents" runat="server" ControlToValidate="txtNoEvents" ValidationGroup="schedule" />
+    <asp:CompareValidator ID="cmpNoEvents" runat="server" ControlToValidate="txtNoEvents" Operator="DataTypeCheck" Type="Integer" ValidationGroup="schedule" />
+    Time <asp:TextBox ID="txtTime" runat="server" />
+    Time unit <asp:DropDownList ID="ddlTimeUnit" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvTime" runat="server" ControlToValidate="txtTime" ValidationGroup="schedule" />
+    <asp:CompareValidator ID="cmpTime" runat="server" ControlToValidate="txtTime" Operator="DataTypeCheck" Type="Double" ValidationGroup="schedule" />
+    <asp:CompareValidator ID="cvTimeUnit" runat="server" ControlToValidate="ddlTimeUnit" Operator="NotEqual" ValueToCompare="-1" ValidationGroup="schedule" />
+    <asp:Button ID="btnCreateSchedule" Text="Create schedule" runat="server" OnClick="btnCreateSchedule_Click" ValidationGroup="schedule" />
+    <asp:UpdatePanel ID="udpReleaseToolBar" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <div id="h1Title" runat="server"></div>
+    <input type="button" id="btnNew" value="New" runat="server" />
+    <input type="button" id="btnSearch" value="Search" runat="server" />
+    <input type="button" id="btnPrint" value="Print" runat="server" />
+    <asp:Button ID="btnSendNotification" Text="Send notification" runat="server" OnClick="btnSendNotification_Click" />
+    <input type="button" id="btnPreviousRelease" value="Previous release" runat="server" />
+    <input type="button" id="btnNextRelease" value="Next release" runat="server" />
+    <asp:Button ID="btnGenerateNewRelease" Text="Generate new release" runat="server" OnClick="btnGenerateNewRelease_Click" />
+    <input type="button" id="btnViewOrder" value="View order" runat="server" />
+    <asp:Button ID="btnReleaseCharts" Text="Release charts" runat="server" />
+    <asp:Button ID="btnEventManagement" Text="Event management" runat="server" />
+    <input type="button" id="btnClose" value="Close" runat="server" />
+    <%-- UNKNOWN TYPE UserControls.ManualException exception --%>
+    <asp:UpdatePanel ID="udpSummary" runat="server" UpdateMode="Conditional" OnLoad="udpSummary_Load"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblSummaryNumber" runat="server" />
+    <asp:Label ID="lblSummarySupplier" runat="server" />
+    <asp:Label ID="lblSummaryCustomer" runat="server" />
+    <asp:Label ID="lblSummaryOrigin" runat="server" />
+    <asp:Label ID="lblSummaryDestination" runat="server" />
+    <asp:Label ID="lblSummaryOrder" runat="server" />
+    <asp:Label ID="lblSummaryPartText" runat="server" />
+    <asp:Label ID="lblSummaryPart" runat="server" />
+    <asp:Label ID="lblSummarySupplierPartNumber" runat="server" />
+    <asp:Label ID="lblSummaryInitialAccumulated" runat="server" />
+    <asp:Label ID="lblSummaryFinalAccumulated" runat="server" />
+    <table><tr><td id="tdSummaryQuantityToShipText" runat="server"></td></tr></table>
+    <table><tr><td id="tdSummaryQuantityToShip" runat="server"></td></tr></table>
+    <asp:Label ID="lblSummaryQuantityToShip" runat="server" />
+    <table><tr><td id="tdSummaryShippedQuantityText" runat="server"></td></tr></table>
+    <table><tr><td id="tdSummaryShippedQuantity" runat="server"></td></tr></table>
+    <asp:Label ID="lblSummaryShippedQuantity" runat="server" />
+    <table><tr><td id="tdSummaryOvershipmentText" runat="server"></td></tr></table>
+    <table><tr><td id="tdSummaryOvershipment" runat="server"></td></tr></table>
+    <asp:Label ID="lblSummaryOvershipment" runat="server" />
+    <table><tr><td id="tdSummaryUndershipmentText" runat="server"></td></tr></table>
+    <table><tr><td id="tdSummaryUndershipment" runat="server"></td></tr></table>
+    <asp:Label ID="lblSummaryUndershipment" runat="server" />
+    <asp:Label ID="lblSummaryERPTransfer" runat="server" />
+    <asp:UpdatePanel ID="udpReleaseHeader" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:TextBox ID="txtReleaseNumber" runat="server" />
+    <asp:RegularExpressionValidator ID="revReleaseNumber" runat="server" ControlToValidate="txtReleaseNumber" ValidationExpression=".*" />
+    <asp:Label ID="lblDate" runat="server" />
+    <asp:TextBox ID="txtERPTransferNumber" runat="server" />
+    <asp:UpdatePanel ID="udpMaxDate" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    Max date <asp:TextBox ID="txtMaxDate" runat="server" />
+    <dramcale:Calendar ID="calMaxDate" runat="server" DatePickerMode="true" TextBoxId="txtMaxDate" />
+    <asp:Image ID="imgMaxDateWarning" runat="server" />
+    <ajaxToolkit:MaskedEditExtender ID="meeMaxDate" runat="server" TargetControlID="txtMaxDate" Mask="99/99/9999" MaskType="Date" />
+    <ajaxToolkit:MaskedEditValidator ID="mevMaxDate" runat="server" ControlExtender="meeMaxDate" ControlToValidate="txtMaxDate" />
+    ERP transfer date <asp:TextBox ID="txtERPTransferDate" runat="server" />
+    <dramcale:Calendar ID="CalendarFrom" runat="server" DatePickerMode="true" TextBoxId="txtERPTransferDate" />
+    <ajaxToolkit:MaskedEditExtender ID="meeOrderDate" runat="server" TargetControlID="txtERPTransferDate" Mask="99/99/9999" MaskType="Date" />
+    <ajaxToolkit:MaskedEditValidator ID="MaskedEditValidatorOrderDate" runat="server" ControlExtender="meeOrderDate" ControlToValidate="txtERPTransferDate" />
+    <asp:CompareValidator ID="compFechaOrdenInicial" runat="server" ControlToValidate="txtERPTransferDate" Operator="DataTypeCheck" Type="String" />
+    ERP transfer hour <asp:TextBox ID="txtERPTransferHour" runat="server" />
+    <ajaxToolkit:MaskedEditExtender ID="maskTime" runat="server" TargetControlID="txtERPTransferHour" Mask="99:99" MaskType="Time" />
+    <asp:RegularExpressionValidator ID="regexpHour" runat="server" ControlToValidate="txtERPTransferHour" ValidationExpression=".*" />
+    <asp:UpdatePanel ID="udpDeliveryDate" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblDeliveryDate" runat="server" />
+    <asp:UpdatePanel ID="udpSupplierLocation" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <%-- UNKNOWN TYPE UserControls.SupplyTrackSearchLocation slSupplier --%>
+    <asp:CompareValidator ID="cmvSupplier" runat="server" ControlToValidate="ddlCarrier" Operator="DataTypeCheck" Type="String" />
+    <asp:UpdatePanel ID="udpCustomerLocation" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <%-- UNKNOWN TYPE UserControls.SupplyTrackSearchLocation slCustomer --%>
+    <asp:CompareValidator ID="cmvCustomer" runat="server" ControlToValidate="txtTime" Operator="DataTypeCheck" Type="String" />
+    <asp:CheckBox ID="ckbSameAsSupplier" runat="server" OnCheckedChanged="ckbSameAsSupplier_CheckedChanged" />
+    Ckb same as customer <asp:CheckBox ID="ckbSameAsCustomer" runat="server" OnCheckedChanged="ckbSameAsCustomer_CheckedChanged" />
+    <asp:UpdatePanel ID="udpOriginLocation" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <%-- UNKNOWN TYPE UserControls.SupplyTrackSearchLocation slOriginLocation --%>
+    <asp:CompareValidator ID="cmvOrigin" runat="server" ControlToValidate="ddlCarrier" Operator="DataTypeCheck" Type="String" />
+    <asp:UpdatePanel ID="udpDestinationLocation" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <%-- UNKNOWN TYPE UserControls.SupplyTrackSearchLocation slDestinationLocation --%>
+    <asp:CompareValidator ID="cmvDestinationLocation" runat="server" ControlToValidate="txtObservations" Operator="DataTypeCheck" Type="String" />
+    <asp:Image ID="imgDestinationWarning" runat="server" />
+    <asp:UpdatePanel ID="udpOrder" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <%-- UNKNOWN TYPE UserControls.SupplyTrackSearchOrder soOrder --%>
+    <asp:CompareValidator ID="cmvOrder" runat="server" ControlToValidate="ddlCarrier" Operator="DataTypeCheck" Type="String" />
+    <asp:UpdatePanel ID="udpOrderItem" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <%-- UNKNOWN TYPE UserControls.SupplyTrackSearchOrderItem soiOrderItem --%>
+    <asp:CompareValidator ID="cmvOrderItem" runat="server" ControlToValidate="txtMaxDate" Operator="DataTypeCheck" Type="String" />
+    <asp:UpdatePanel ID="udpInitialAccumulated" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblInitialAccumulated" runat="server" />
+    <asp:Image ID="imgWarningAccumulated" runat="server" />
+    <asp:UpdatePanel ID="udpTotalQuantity" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblTotalQuantity" runat="server" />
+    <asp:UpdatePanel ID="udpAccumulatedFinal" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblFinalAccumulated" runat="server" />
+    <table><tr id="trQuantityToShip" runat="server"><td></td></tr></table>
+    <asp:UpdatePanel ID="udpQuantityToInvoice" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblQuantityToShip" runat="server" />
+    <asp:UpdatePanel ID="udpInvoicedQuantity" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblShippedQuantity" runat="server" />
+    <table><tr id="trOvershipment" runat="server"><td></td></tr></table>
+    <asp:UpdatePanel ID="udpOvershipment" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblOvershipment" runat="server" />
+    <asp:UpdatePanel ID="udpUndershipment" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblUndershipment" runat="server" />
+    <table><tr id="tr1" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblRemarks" runat="server" />
+    <asp:UpdatePanel ID="udpErrors" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblErrors" runat="server" />
+    <input type="hidden" id="hdnIdLoad" runat="server" />
+    <asp:UpdatePanel ID="udpAddEventControls" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <table id="tblAddEventControls" runat="server"><tr><td>
+        <uc:SupplyTrackTimeZoneControl ID="tzcDate" runat="server" />
+        Scheduled quantity <asp:TextBox ID="txtScheduledQuantity" runat="server" />
+        <asp:RequiredFieldValidator ID="rfvScheduledQuantity" runat="server" ControlToValidate="txtScheduledQuantity" ValidationGroup="quantity" />
+        <asp:CompareValidator ID="cmvScheduledQuantity" runat="server" ControlToValidate="txtScheduledQuantity" Operator="DataTypeCheck" Type="Double" ValidationGroup="quantity" />
+        <asp:Label ID="lblQuantityPerPackage" runat="server" />
+        <asp:UpdatePanel ID="udpChangeConfiguration" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+        <a id="aViewChangeConfiguration" runat="server"></a>
+        <asp:Button ID="btnChangeConfiguration" runat="server" OnClick="btnChangeConfiguration_Click" />
+        <asp:Button ID="btnAddScheduledQuantity" Text="Add scheduled quantity" runat="server" OnClick="btnAddScheduledQuantity_Click" ValidationGroup="quantity" />
+        <asp:Button ID="btnAddScheduleNEvents" Text="Add schedule n events" runat="server" />
+    </td></tr></table>
+    <table id="tableLoadLayout" runat="server"><tr><td></td></tr></table>
+    <asp:UpdatePanel ID="udpReleaseEvents" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <table><tr id="trFilters" runat="server"><td></td></tr></table>
+    <asp:UpdatePanel ID="udptrFilters" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:DropDownList ID="cmbEventFilterYear" runat="server" OnChanged="cmbEventFilterYear_Changed" />
+    Event filter month <asp:DropDownList ID="cmbEventFilterMonth" runat="server" OnChanged="cmbEventFilterMonth_Changed" />
+    Event filter all <asp:CheckBox ID="chkEventFilterAll" runat="server" OnChanged="chkEventFilterAll_Changed" />
+    <table><tr><td id="cellEventsLeft1" runat="server"></td></tr></table>
+    <table><tr><td id="cellEventsCenter1" runat="server"></td></tr></table>
+    <table><tr><td id="cellEventsRight1" runat="server"></td></tr></table>
+    <asp:Label ID="lblPreviousReleaseNumber" runat="server" />
+    <table><tr><td id="cellEventsLeft2" runat="server"></td></tr></table>
+    <asp:UpdatePanel ID="udpGrdFirmEvents" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:GridView ID="grdFirmEvents" runat="server" DataSource='<%# FirmEvents %>' AutoGenerateColumns="false" DataKeyNames="IdEvent" OnDataBinding="grdFirmEvents_DataBinding" OnRowDataBound="grdFirmEvents_RowDataBound" OnRowDeleting="grdFirmEvents_RowDeleting" OnRowEditing="grdFirmEvents_RowEditing" OnRowCancelingEdit="grdFirmEvents_CancelingEdit" OnRowUpdating="grdFirmEvents_RowUpdating" OnPageIndexChanging="grdFirmEvents_PageIndexChanging">
+        <Columns>
+            <asp:BoundField DataField="Item" ReadOnly="true" />
+            <asp:TemplateField><ItemTemplate><asp:Label ID="lblDate" runat="server" Text='<%# Eval("Date") %>' /></ItemTemplate>
+                <EditItemTemplate><asp:Label ID="lblDate" runat="server" Text='<%# Eval("Date") %>' /><uc:SupplyTrackTimeZoneControl ID="stTimeZoneControl" runat="server" /></EditItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Label ID="lblQuantity" runat="server" Text='<%# Eval("Quantity", "{0:N3}") %>' /></ItemTemplate>
+                <EditItemTemplate><asp:Label ID="lblQuantity" runat="server" Text='<%# Eval("Quantity", "{0:N3}") %>' /><table id="tblQuantity" runat="server"><tr><td><asp:TextBox ID="txtQuantity" runat="server" Text='<%# Eval("Quantity") %>' /></td></tr></table></EditItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:HiddenField ID="hdnEditingConfirmation" runat="server" Value="False" /><asp:GridView ID="grdConfirmedValues" runat="server" AutoGenerateColumns="false" ShowHeader="false">
+                    <Columns><asp:BoundField DataField="ConfirmedDate" /><asp:BoundField DataField="ConfirmedQuantity" DataFormatString="{0:N3}" /></Columns>
+                </asp:GridView></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:HiddenField ID="hdnEditingFinalConfirmation" runat="server" Value="False" /><asp:Label ID="lblDifference" runat="server" />
+                <asp:GridView ID="grdFinalConfirmedValues" runat="server" AutoGenerateColumns="false" ShowHeader="false" DataKeyNames="IdReleaseDetail" OnRowDataBound="grdFinalConfirmedValues_RowDataBound" OnDataBound="grdFinalConfirmedValues_DataBound" OnRowCommand="grdFinalConfirmedValues_RowCommand">
+                    <Columns>
+                        <asp:TemplateField><ItemTemplate><asp:Label ID="lblConfirmedDate" runat="server" Text='<%# Eval("FinalConfirmedDate") %>' /><asp:Label ID="lblTo" runat="server" /><asp:Label ID="lblDockCloseTime" runat="server" Text='<%# Eval("DockCloseTime", "{0:t}") %>' />
+                            <table id="tblConfirmedDateTime" runat="server" visible="false"><tr><td><asp:TextBox ID="txtConfirmedDate" runat="server" /><dramcale:Calendar ID="calConfirmedDate" runat="server" />Confirmed time <asp:TextBox ID="txtConfirmedTime" runat="server" />Dock close time <asp:TextBox ID="txtDockCloseTime" runat="server" /></td></tr></table></ItemTemplate></asp:TemplateField>
+                        <asp:TemplateField><ItemTemplate><asp:Label ID="lblConfirmedQuantity" runat="server" Text='<%# Eval("FinalConfirmedQuantity", "{0:N3}") %>' />
+                            <table id="tblConfirmedQuantity" runat="server" visible="false"><tr><td><asp:TextBox ID="txtConfirmedQuantity" runat="server" /></td></tr></table></ItemTemplate></asp:TemplateField>
+                        <asp:TemplateField><ItemTemplate><asp:Label ID="lblStatus" runat="server" /></ItemTemplate></asp:TemplateField>
+                        <asp:TemplateField><ItemTemplate><asp:Button ID="btnAddConfirmation" Text="Add confirmation" runat="server" CommandName="AddConfirmation" CommandArgument="true" CausesValidation="false" /><asp:Button ID="btnDeleteConfirmation" Text="Delete confirmation" runat="server" CommandName="DeleteConfirmation" CommandArgument="true" CausesValidation="false" /></ItemTemplate></asp:TemplateField>
+                        <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkSelect" runat="server" /></ItemTemplate></asp:TemplateField>
+                    </Columns>
+                </asp:GridView></ItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="Accumulated" DataFormatString="{0:N3}" ReadOnly="true" />
+            <asp:BoundField DataField="Variation" DataFormatString="{0:N3}" ReadOnly="true" />
+            <asp:TemplateField />
+            <asp:TemplateField><ItemTemplate><asp:Button ID="btnEditFirmEvent" Text="Edit firm event" runat="server" CommandName="Edit" CausesValidation="false" /><asp:Button ID="btnDeleteFirmEvent" Text="Delete firm event" runat="server" CommandName="Delete" CausesValidation="false" /></ItemTemplate>
+                <EditItemTemplate><asp:Button ID="btnUpdateFirmEvent" Text="Update firm event" runat="server" CommandName="Update" /><asp:Button ID="btnCancelFirmEvent" Text="Cancel firm event" runat="server" CommandName="Cancel" CausesValidation="false" /></EditItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate>Select <asp:CheckBox ID="chkSelect" runat="server" /></ItemTemplate></asp:TemplateField>
+        </Columns>
+    </asp:GridView>
+    <table><tr><td id="cellEventsCenter2" runat="server"></td></tr></table>
+    <table><tr><td id="cellEventsRight2" runat="server"></td></tr></table>
+    <asp:UpdatePanel ID="udpgrdPreviousFirmEvents" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:GridView ID="grdPreviousFirmEvents" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdPreviousFirmEvents_PageIndexChanging" />
+    <table><tr><td id="cellEventsLeft3" runat="server"></td></tr></table>
+    <table><tr><td id="cellEventsCenter3" runat="server"></td></tr></table>
+    <table><tr><td id="cellEventsRight3" runat="server"></td></tr></table>
+    <table><tr><td id="cellEventsLeft4" runat="server"></td></tr></table>
+    <asp:UpdatePanel ID="udpGrdForecastEvents" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:GridView ID="grdForecastEvents" runat="server" DataSource='<%# ForecastEvents %>' AutoGenerateColumns="false" OnDataBinding="grdForecastEvents_DataBinding" OnRowDataBound="grdForecastEvents_RowDataBound" OnRowDeleting="grdForecastEvents_RowDeleting" OnRowEditing="grdForecastEvents_RowEditing" OnRowCancelingEdit="grdForecastEvents_CancelingEdit" OnRowUpdating="grdForecastEvents_RowUpdating" OnPageIndexChanging="grdForecastEvents_PageIndexChanging">
+        <Columns>
+            <asp:TemplateField><ItemTemplate><asp:Label ID="lblDate" runat="server" Text='<%# Eval("Date") %>' /></ItemTemplate>
+                <EditItemTemplate><asp:Label ID="lblDate" runat="server" Text='<%# Eval("Date") %>' /><uc:SupplyTrackTimeZoneControl ID="stTimeZoneControl" runat="server" /></EditItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Label ID="lblQuantity" runat="server" Text='<%# Eval("Quantity", "{0:N3}") %>' /></ItemTemplate>
+                <EditItemTemplate><asp:Label ID="lblQuantity" runat="server" Text='<%# Eval("Quantity", "{0:N3}") %>' /><table id="tblQuantity" runat="server"><tr><td><asp:TextBox ID="txtQuantity" runat="server" Text='<%# Eval("Quantity") %>' /></td></tr></table></EditItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:GridView ID="grdConfirmedValues" runat="server" AutoGenerateColumns="false" ShowHeader="false">
+                    <Columns><asp:BoundField DataField="ConfirmedDate" /><asp:BoundField DataField="ConfirmedQuantity" DataFormatString="{0:N3}" /></Columns>
+                </asp:GridView></ItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="Accumulated" DataFormatString="{0:N3}" ReadOnly="true" />
+            <asp:BoundField DataField="Variation" DataFormatString="{0:N3}" ReadOnly="true" />
+            <asp:TemplateField><ItemTemplate><asp:Button ID="btnEditForecastEvent" Text="Edit forecast event" runat="server" CommandName="Edit" CausesValidation="false" /><asp:Button ID="btnDeleteForecastEvent" Text="Delete forecast event" runat="server" CommandName="Delete" CausesValidation="false" /></ItemTemplate>
+                <EditItemTemplate><asp:Button ID="btnUpdateForecastEvent" Text="Update forecast event" runat="server" CommandName="Update" /><asp:Button ID="btnCancelForecastEvent" Text="Cancel forecast event" runat="server" CommandName="Cancel" CausesValidation="false" /></EditItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkSelect" runat="server" /></ItemTemplate></asp:TemplateField>
+        </Columns>
+    </asp:GridView>
+    <table><tr><td id="cellEventsCenter4" runat="server"></td></tr></table>
+    <table><tr><td id="cellEventsRight4" runat="server"></td></tr></table>
+    <asp:UpdatePanel ID="udpgrdPreviousForecastEvents" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:GridView ID="grdPreviousForecastEvents" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdPreviousForecastEvents_PageIndexChanging" />
+    <asp:UpdatePanel ID="udpButtons" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnDelete" Text="Delete" runat="server" OnClick="btnDelete_Click" />
+    <asp:Button ID="btnCloseRelease" Text="Close release" runat="server" />
+    <asp:Button ID="btnConfirm" Text="Confirm" runat="server" OnClick="btnConfirm_Click" />
+    <input type="button" id="btnAuthorizeReject" value="Authorize reject" runat="server" />
+    <asp:Button ID="btnFinalConfirm" Text="Final confirm" runat="server" OnClick="btnFinalConfirm_Click" />
+    <input type="button" id="btnAuthorizeRejectFinal" value="Authorize reject final" runat="server" />
+    <asp:Button ID="btnCancelShip" Text="Cancel ship" runat="server" OnClick="btnCancelShip_Click" />
+    <asp:Label ID="lblCancelShip" runat="server" />
+    <asp:Button ID="btnPrePacking" Text="Pre packing" runat="server" />
+    <asp:Button ID="BtnUploadFile2" Text="Upload file 2" runat="server" />
+    <dramflyo:Flyout ID="flyAuthorizeReject" runat="server" />
+    Authorize reject remarks <asp:TextBox ID="txtAuthorizeRejectRemarks" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvRejectRemarks" runat="server" ControlToValidate="txtAuthorizeRejectRemarks" ValidationGroup="reject" />
+    <asp:Button ID="btnAuthorize" Text="Authorize" runat="server" OnCommand="btnAuthorizeReject_Command" CommandName="Authorize" CausesValidation="false" />
+    <asp:Button ID="btnReject" Text="Reject" runat="server" OnCommand="btnAuthorizeReject_Command" CommandName="Reject" ValidationGroup="reject" />
+    <dramflyo:Flyout ID="flyAuthorizeFinal" runat="server" />
+    Final authorization remarks <asp:TextBox ID="txtFinalAuthorizationRemarks" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvFinalRejectRemarks" runat="server" ControlToValidate="txtFinalAuthorizationRemarks" ValidationGroup="rejectFinal" />
+    <asp:Button ID="btnAuthorizeFinal" Text="Authorize final" runat="server" OnCommand="btnAuthorizeReject_Command" CommandName="AuthorizeFinal" CausesValidation="false" />
+    <asp:Button ID="btnRejectFinal" Text="Reject final" runat="server" OnCommand="btnAuthorizeReject_Command" CommandName="RejectFinal" ValidationGroup="rejectFinal" />
+    <asp:HiddenField ID="hdnReleaseStatus" runat="server" />
+    <input type="hidden" id="HiddenStatusClosed" runat="server" />
+    <ajaxToolkit:ModalPopupExtender ID="ModalProgress" runat="server" TargetControlID="pnlPopup" />
+    <asp:Panel ID="pnlPopup" runat="server" />
+    <dramwind:Dialog ID="dlgSelectCarrier" runat="server" />
+    <asp:Label ID="lblSelectCarrier" runat="server" />
+    Carrier <asp:DropDownList ID="ddlCarrier" runat="server" />
+    <asp:CompareValidator ID="CompareValidator1" runat="server" ControlToValidate="txtMaxDate" Operator="DataTypeCheck" Type="String" />
+    <asp:HiddenField ID="hdnIdCarrier" runat="server" />
+    <asp:Button ID="btnApplyCarrier" Text="Apply carrier" runat="server" OnClick="btnApplyCarrier_Click" />
+    <dramwind:Dialog ID="dlgForumCreate" runat="server" />
+    <asp:UpdatePanel ID="updCriticalForumCreate" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    Causa <asp:DropDownList ID="ddlCausa" runat="server" />
+    <asp:CompareValidator ID="cmvCausa" runat="server" ControlToValidate="ddlCausa" Operator="DataTypeCheck" Type="String" />
+    Cause factor <asp:DropDownList ID="DropDownCauseFactor" runat="server" />
+    <asp:CompareValidator ID="CmvCauseFactor" runat="server" ControlToValidate="DropDownCauseFactor" Operator="DataTypeCheck" Type="String" />
+    <asp:UpdatePanel ID="UpdForumCreate" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    Forum create <asp:CheckBox ID="chkForumCreate" runat="server" />
+    Observations <asp:TextBox ID="txtObservations" runat="server" />
+    <asp:Button ID="btnAddForums" Text="Add forums" runat="server" OnClick="btnAddForum_Click" />
+    <asp:Label ID="lblMessageCritical" runat="server" />
+</asp:Content>

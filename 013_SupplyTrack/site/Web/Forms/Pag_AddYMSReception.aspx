@@ -1,0 +1,124 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_AddYMSReception" %>
+<%@ Register TagPrefix="webc" Namespace="WebControlsEx" Assembly="WebControlsEx" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackTimeZoneControl" Src="~/WEB/UserControls/SupplyTrackTimeZoneControl.ascx" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%@ Register TagPrefix="uc" TagName="ManualException" Src="~/WEB/UserControls/ManualException.ascx" %>
+<%-- Pag_AddYMSReception (module 17): a yard reception at a yard location (IdLocation): driver, receiver, guard house,
+     the transports that came in (grdTransportYMS) and the equipments received (grdEquipmentReceive). --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:UpdatePanel ID="udpAddYMSReception" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:HiddenField ID="hdnPendingEquipments" runat="server" />
+    <asp:Label ID="lblExceptions" runat="server" />
+    <div id="lblTitle" runat="server"></div>
+    <asp:HiddenField ID="IdLocation" runat="server" />
+    <asp:HiddenField ID="IdReception" runat="server" />
+    <asp:HiddenField ID="ReceivedWMS" runat="server" />
+    <asp:HiddenField ID="ClosedYMS" runat="server" />
+    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" />
+    <asp:Button ID="btnConsult" Text="Consult" runat="server" OnClick="btnConsult_Click" />
+    <asp:Button ID="btnSendNotification" Text="Send notification" runat="server" OnClick="btnSendNotification_Click" />
+    <input type="button" id="btnClose" value="Close" runat="server" />
+    <asp:Label ID="lblLocation" runat="server" />
+    <asp:TextBox ID="txtUbicacion" runat="server" />
+    <asp:Button ID="btnValUbicacion" Text="Val ubicacion" runat="server" OnClick="btnValUbicacion_Click" />
+    <input type="button" id="btnUbicacionEmb" value="Ubicacion emb" runat="server" />
+    <asp:HiddenField ID="hdnIdUbicacion" runat="server" />
+    <asp:Label ID="lblCompanyName" runat="server" />
+    <asp:Label ID="lblCompanyNameData" runat="server" />
+    <asp:Label ID="lblEntity" runat="server" />
+    <asp:Label ID="lblEntityData" runat="server" />
+    <asp:Label ID="lblType" runat="server" />
+    <asp:Label ID="lblTypeData" runat="server" />
+    <asp:Label ID="lblAdress" runat="server" />
+    <asp:Label ID="lblAdressData" runat="server" />
+    <asp:Label ID="lblCity" runat="server" />
+    <asp:Label ID="lblCityData" runat="server" />
+    <asp:Label ID="lblState" runat="server" />
+    <asp:Label ID="lblStateData" runat="server" />
+    <asp:Label ID="lblCountry" runat="server" />
+    <asp:Label ID="lblCountryData" runat="server" />
+    <asp:Label ID="lblIdYMSReception" runat="server" />
+    <asp:Label ID="lblIdYMSReceptionData" runat="server" />
+    <asp:Label ID="lblComments" runat="server" />
+    <div id="divComments" runat="server"></div>
+    <asp:TextBox ID="txtComments" runat="server" />
+    <asp:Label ID="lblCurrentDate" runat="server" />
+    <asp:TextBox ID="txtCurrentDate" runat="server" />
+    <asp:HiddenField ID="hfInitialTime" runat="server" />
+    <asp:HiddenField ID="hfTimeLimit" runat="server" />
+    <asp:Label ID="lblReceived" runat="server" />
+    <asp:TextBox ID="txtReceivedData" runat="server" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidatorReceiver" runat="server" ControlToValidate="txtReceivedData" />
+    <asp:Label ID="lblGuardHouse" runat="server" />
+    <webc:DropDownListEx ID="cmbGuardHouse" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvGuardHouse" runat="server" ControlToValidate="cmbGuardHouse" InitialValue="-1" />
+    <asp:Label ID="lblSend" runat="server" />
+    <asp:TextBox ID="txtSend" runat="server" />
+    <asp:Label ID="lblDriverName" runat="server" />
+    <asp:TextBox ID="txtDriverName" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvDriverName" runat="server" ControlToValidate="txtDriverName" />
+    Tzc date <uc:SupplyTrackTimeZoneControl ID="tzcDate" runat="server" />
+    <asp:Label ID="lblCondition" runat="server" />
+    Good <input type="radio" id="rdbGood" name="Condition" runat="server" checked="true" />
+    Bad <input type="radio" id="rdbBad" name="Condition" runat="server" />
+    <table><tr id="trEquipmentYMS" runat="server"><td></td></tr></table>
+    <table id="Table3" runat="server"><tr><td></td></tr></table>
+    <asp:Label ID="lblEquipmentYMS" runat="server" />
+    <asp:UpdatePanel ID="upInOutYMS" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:GridView ID="grdTransportYMS" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdTransportYMS_RowDataBound">
+      <Columns>
+        <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdYMSInOut" runat="server" Text='<%# Eval("IdYMSInOut") %>' /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlTypeTransport" runat="server" DataTextField="Description" DataValueField="IdEquipment" AppendDataBoundItems="true"><asp:ListItem Value="-1" Text="" /></asp:DropDownList></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate>Transport identifier <asp:TextBox ID="txtTransportIdentifier" runat="server" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate>Transport loaded <asp:CheckBox ID="chkTransportLoaded" runat="server" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate>Transport out <asp:CheckBox ID="chkTransportOut" runat="server" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Label ID="lblDateOutTransport" runat="server" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkDeleteTransport" runat="server" /></ItemTemplate></asp:TemplateField>
+      </Columns>
+    </asp:GridView>
+    <asp:Button ID="btnAddTransport" runat="server" OnClick="btnAddTransport_Click" />
+    <asp:Button ID="btnDeleteBeforeReception" runat="server" OnClick="btnDeleteBeforeReception_Click" />
+    <asp:Button ID="btnDeleteTransport" runat="server" OnClick="btnDeleteTransport_Click" />
+    <asp:Button ID="btnApplyEquipmentOut" runat="server" OnClick="btnApplyEquipmentOut_Click" />
+    <table><tr id="trBtnSearchEquipments" runat="server"><td></td></tr></table>
+    <asp:Button ID="btnValidateAddEquipment" runat="server" OnClick="btnValidateAddEquipment_Click" />
+    <input type="button" id="btnSearchEquipments" runat="server" />
+    <table><tr id="trReceiveWithoutPackingList" runat="server"><td></td></tr></table>
+    <asp:Button ID="btnReceiveWithoutPackingList" Text="Receive without packing list" runat="server" OnClick="btnReceiveWithoutPackingList_OnClick" />
+    <table><tr id="trEquipmentReceived" runat="server"><td></td></tr></table>
+    <table id="Table2" runat="server"><tr><td></td></tr></table>
+    <asp:Label ID="lblEquipmentReceived" runat="server" />
+    <asp:GridView ID="grdEquipmentReceive" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdEquipmentReceive_RowDataBound" OnDataBound="grdEquipmentReceive_DataBound">
+      <Columns>
+        <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdYMSReceptionDetail" runat="server" Text='<%# Eval("IdYMSReceptionDetail") %>' /><asp:Label ID="lblIdPackingList" runat="server" Text='<%# Eval("IdPackingList") %>' /><asp:Label ID="lblIdBLMaster" runat="server" Text='<%# Eval("IdBLMaster") %>' /><asp:HiddenField ID="hdnValid" runat="server" /><div id="divLink" runat="server"></div><asp:Label ID="lblPending" runat="server" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><uc:ManualException ID="exception" runat="server" /></ItemTemplate></asp:TemplateField>
+        <asp:BoundField DataField="TransportType" />
+        <asp:BoundField DataField="TransportSupplier" />
+        <asp:BoundField DataField="TrackingNumber" />
+        <asp:BoundField DataField="BlMaster" />
+        <asp:BoundField DataField="ETA" />
+        <asp:BoundField DataField="EquipmentNumber" />
+        <asp:BoundField DataField="EquipmentDescription" />
+        <asp:TemplateField><ItemTemplate><table><tr id="trLblBrand" runat="server"><td></td></tr><tr id="trTxtBrand" runat="server"><td><asp:TextBox ID="txtBrand" runat="server" Text='<%# Eval("Brand") %>' /></td></tr></table></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><table><tr id="trLblSerialNumber" runat="server"><td></td></tr><tr id="trTxtSerialNumber" runat="server"><td><asp:TextBox ID="txtSerialNumber" runat="server" Text='<%# Eval("SerialNumber") %>' /></td></tr></table></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkReceived" runat="server" AutoPostBack="true" OnCheckedChanged="chkReceived_CheckedChanged" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><HeaderTemplate><table><tr id="trDdlYMSLocation" runat="server"><td>YMS location all <asp:DropDownList ID="ddlYMSLocationAll" runat="server" DataTextField="Code" DataValueField="IdYMSLocation" /></td></tr></table></HeaderTemplate><ItemTemplate><table><tr id="trLblYMSLocation" runat="server"><td></td></tr><tr id="trDdlYMSLocation" runat="server"><td><webc:DropDownListEx ID="ddlYMSLocation" runat="server" /><asp:RequiredFieldValidator ID="rfvYMSLocation" runat="server" ControlToValidate="ddlYMSLocation" /><asp:CompareValidator ID="cmvYMSLocation" runat="server" ControlToValidate="ddlYMSLocation" ValueToCompare="-1" Operator="NotEqual" /></td></tr></table></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate>Delete <asp:CheckBox ID="chkDelete" runat="server" /></ItemTemplate></asp:TemplateField>
+      </Columns>
+    </asp:GridView>
+    <asp:Button ID="btnDelete" runat="server" OnClick="btnDelete_Click" />
+    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnCloseYMS" runat="server" OnClick="btnCloseYMS_Click" />
+    <asp:Button ID="btnReceiveInWMS" runat="server" OnClick="btnReceiveInWMS_Click" />
+    <asp:Label ID="lblHeaderMessages" runat="server" />
+    <asp:Button ID="btnHidden" runat="server" OnClick="btnHidden_Click" />
+    <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
+    <asp:Panel ID="pnlPopup" runat="server" />
+<script type="text/javascript">
+function TimeLimitCheck() {
+    var limit = stControl('hfTimeLimit').value, initial = stControl('hfInitialTime').value;
+    if (initial > limit) stControl('lblExceptions').innerHTML = limit;
+}
+</script>
+</asp:Content>

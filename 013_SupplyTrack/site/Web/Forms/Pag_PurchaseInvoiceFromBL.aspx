@@ -1,0 +1,236 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_PurchaseInvoiceFromBL" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackAutocompleteAdd" Src="~/WEB/UserControls/SupplyTrackAutocompleteAdd.ascx" %>
+<%@ Register TagPrefix="drop" Namespace="WebControlsEx" Assembly="WebControlsEx" %>
+<%@ Register TagPrefix="dramwind" Namespace="DrameTec.Window" Assembly="DrameTec" %>
+<%@ Register TagPrefix="dramflyo" Namespace="DrameTec.Flyout2" Assembly="DrameTec" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:HiddenField ID="hdnInvoiceId" runat="server" />
+    <asp:HiddenField ID="hdnAuthorize" runat="server" />
+    <asp:HiddenField ID="hdnlblOrders" runat="server" />
+    <asp:HiddenField ID="hdnSameSupplier" runat="server" />
+    <asp:HiddenField ID="hdnDateInvoice" runat="server" />
+    <asp:HiddenField ID="hdnLink" runat="server" />
+    <asp:HiddenField ID="hdnUnlink" runat="server" />
+    <asp:HiddenField ID="hdnModify" runat="server" />
+    <asp:HiddenField ID="hdnEdit" runat="server" />
+    <div id="lblTitulo" runat="server"></div>
+    <asp:UpdatePanel ID="udpGeneral" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblExceptions" runat="server" />
+    <ajax:CollapsiblePanelExtender ID="CollapsiblePanelExtender1" runat="server" />
+    <table id="tblInvoiceData" runat="server"><tr><td></td></tr></table>
+    <asp:Image ID="imgExpandInvoiceData" runat="server" />
+    <asp:Panel ID="pnlInvoiceData" runat="server" />
+    <asp:Label ID="lblHeaderMessagesInvoiceData" runat="server" />
+    <asp:Label ID="lblMessages" runat="server" />
+    <asp:Label ID="Label1" runat="server" />
+    Serie <asp:TextBox ID="txtSerie" runat="server" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtCurrencyFactor" />
+    <asp:RegularExpressionValidator ID="RegularExpressionValidator1" runat="server" ControlToValidate="txtCurrencyFactor" ValidationExpression=".*" />
+    Invoice number <asp:TextBox ID="txtInvoiceNumber" runat="server" />
+    <asp:RequiredFieldValidator ID="requiredtxtInvoiceNumber" runat="server" ControlToValidate="txtInvoiceNumber" />
+    <asp:RegularExpressionValidator ID="revInvoiceNumber" runat="server" ControlToValidate="txtInvoiceNumber" ValidationExpression=".*" />
+    <asp:Label ID="lblControlNumber" runat="server" />
+    Control number <asp:TextBox ID="txtControlNumber" runat="server" />
+    Invoice date <asp:TextBox ID="txtInvoiceDate" runat="server" />
+    <dramcale:Calendar ID="dteInvoice" runat="server" DatePickerMode="true" TextBoxId="txtInvoiceDate" OnDateChanged="dteInvoice_DateChanged" />
+    <asp:RequiredFieldValidator ID="vldRequieredInvoiceDate" runat="server" ControlToValidate="txtInvoiceDate" />
+    <ajax:MaskedEditExtender ID="mskInvoiceDate" runat="server" TargetControlID="txtInvoiceDate" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="vldInvoiceDate" runat="server" ControlExtender="mskInvoiceDate" ControlToValidate="txtInvoiceDate" />
+    <asp:HiddenField ID="hdnSupplierLocationId" runat="server" />
+    <asp:HiddenField ID="hdnSupplierId" runat="server" />
+    <asp:HiddenField ID="hdnCustomerLocationId" runat="server" />
+    <asp:HiddenField ID="hdnCustomerId" runat="server" />
+    Supplier location <asp:TextBox ID="txtSupplierLocation" runat="server" />
+    <asp:HiddenField ID="hdnSupplierLocationNumber" runat="server" />
+    <asp:Button ID="btnValidateSupplierLocation" Text="Validate supplier location" runat="server" OnClick="btnValidateSupplierLocation_Click1" />
+    <input type="button" id="btnOpenSearchSupplierLocation" value="Open search supplier location" runat="server" />
+    <asp:Button ID="btnDeleteSupplier" Text="Delete supplier" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvSupplierLocation" runat="server" ControlToValidate="txtSupplierLocation" />
+    Customer location <asp:TextBox ID="txtCustomerLocation" runat="server" />
+    <asp:HiddenField ID="hdnCustomerLocationNumber" runat="server" />
+    <asp:Button ID="btnValidateCustomerLocation" Text="Validate customer location" runat="server" OnClick="btnValidateCustomerLocation_Click1" />
+    <input type="button" id="btnOpenSearchCustomerLocation" runat="server" value="..." onclick="OpenWindowSearchCustomerLocation()" />
+    <asp:RequiredFieldValidator ID="rfvCustomerLocation" runat="server" ControlToValidate="txtCustomerLocation" />
+    <asp:Label ID="lblInfoSupplierEntityNumber" runat="server" />
+    <asp:Label ID="lblInfoCustomerEntityNumber" runat="server" />
+    <asp:Label ID="lblInfoSupplierName" runat="server" />
+    <asp:Label ID="lblInfoCustomerName" runat="server" />
+    <asp:Label ID="lblInfoSupplierAdress" runat="server" />
+    <asp:Label ID="lblInfoCustomerAdress" runat="server" />
+    <asp:Label ID="lblInfoSupplierCity" runat="server" />
+    <asp:Label ID="lblInfoSupplierZipCode" runat="server" />
+    <asp:Label ID="lblInfoCustomerCity" runat="server" />
+    <asp:Label ID="lblInfoCustomerZipCode" runat="server" />
+    <asp:Label ID="lblInfoSupplierState" runat="server" />
+    <asp:Label ID="lblInfoCustomerState" runat="server" />
+    <asp:Label ID="lblInfoSupplierCountry" runat="server" />
+    <asp:Label ID="lblInfoCustomerCountry" runat="server" />
+    <asp:Label ID="lblInfoSupplierTaxId" runat="server" />
+    <asp:Label ID="lblInfoCustomerTaxId" runat="server" />
+    <asp:Label ID="lblInfoSupplierLocationType" runat="server" />
+    <asp:Label ID="lblInfoCustomerLocationType" runat="server" />
+    <asp:Label ID="lblInfoSupplierLocationAddress" runat="server" />
+    <asp:Label ID="lblInfoCustomerLocationAddress" runat="server" />
+    <asp:Label ID="lblInfoSupplierLocationCity" runat="server" />
+    <asp:Label ID="lblInfoSupplierLocationZipCode" runat="server" />
+    <asp:Label ID="lblInfoCustomerLocationCity" runat="server" />
+    <asp:Label ID="lblInfoCustomerLocationZipCode" runat="server" />
+    <asp:Label ID="lblInfoSupplierLocationState" runat="server" />
+    <asp:Label ID="lblInfoCustomerLocationState" runat="server" />
+    <asp:Label ID="lblInfoSupplierLocationCountry" runat="server" />
+    <asp:Label ID="lblInfoCustomerLocationCountry" runat="server" />
+    <table id="tableCarrierBack" runat="server"><tr><td></td></tr></table>
+    <asp:HiddenField ID="hdnCarrierLocationId" runat="server" />
+    <asp:Label ID="lblDestination" runat="server" />
+    Ckb same as customer <asp:CheckBox ID="ckbSameAsCustomer" runat="server" OnCheckedChanged="ckbSameAsCustomer_CheckedChanged" />
+    <asp:HiddenField ID="hdnDestinationLocationId" runat="server" />
+    <asp:HiddenField ID="hdnDestinationId" runat="server" />
+    <asp:Label ID="lblCarrierNumber" runat="server" />
+    Carrier location <asp:TextBox ID="txtCarrierLocation" runat="server" />
+    <asp:HiddenField ID="hdnCarrierLocationNumber" runat="server" />
+    <asp:Button ID="btnValidateCarrier" Text="Validate carrier" runat="server" OnClick="btnValidateCarrier_Click" />
+    <input type="button" id="btnOpenSearchCarrier" value="Open search carrier" runat="server" />
+    Destination location <asp:TextBox ID="txtDestinationLocation" runat="server" />
+    <asp:HiddenField ID="hdnDestinationLocationNumber" runat="server" />
+    <asp:Button ID="btnValidateDestination" Text="Validate destination" runat="server" OnClick="btnValidateDestination_Click1" />
+    <input type="button" id="btnSearchDestinationLocation" value="Search destination location" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvDestinationLocation" runat="server" ControlToValidate="txtDestinationLocation" />
+    <asp:Label ID="lblCarrierName" runat="server" />
+    <asp:Label ID="lblInfoCarrierName" runat="server" />
+    <asp:Label ID="lblInfoDestinationEntityNumber" runat="server" />
+    <asp:Label ID="lblCarrierAddress" runat="server" />
+    <asp:Label ID="lblInfoCarrierAdress" runat="server" />
+    <asp:Label ID="lblInfoDestinationName" runat="server" />
+    <asp:Label ID="lblCarrierCity" runat="server" />
+    <asp:Label ID="lblCarrierZipCode" runat="server" />
+    <asp:Label ID="lblInfoCarrierCity" runat="server" />
+    <asp:Label ID="lblInfoCarrierZipCode" runat="server" />
+    <asp:Label ID="lblInfoDestinationLocationType" runat="server" />
+    <asp:Label ID="lblCarrierState" runat="server" />
+    <asp:Label ID="lblInfoCarrierState" runat="server" />
+    <asp:Label ID="lblInfoDestinationLocationAdress" runat="server" />
+    <asp:Label ID="lblCarrierCountry" runat="server" />
+    <asp:Label ID="lblInfoCarrierCountry" runat="server" />
+    <asp:Label ID="lblInfoDestinationLocationCity" runat="server" />
+    <asp:Label ID="lblInfoDestinationLocationZipCode" runat="server" />
+    <asp:Label ID="lblInfoDestinationLocationState" runat="server" />
+    <asp:Label ID="lblInfoDestinationLocationCountry" runat="server" />
+    <table><tr><td id="tdlblOrder" runat="server"></td></tr></table>
+    <asp:Label ID="lblOrder" runat="server" />
+    <table><tr><td id="tdOrder" runat="server"></td></tr></table>
+    Order <asp:TextBox ID="txtOrder" runat="server" />
+    <asp:HiddenField ID="hdnOrderId" runat="server" />
+    <asp:Button ID="btnValidateOrder" Text="Validate order" runat="server" OnClick="btnValidateOrder_Click" />
+    <input type="button" id="btnOpenSearchOrder" value="Open search order" runat="server" />
+    Auto comp buyer <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
+    <drop:DropDownListEx ID="cmbCurrency" runat="server" OnSelectedIndexChanged="cmbCurrency_SelectedIndexChanged" />
+    <asp:Button ID="btnValidateCurrency" Text="Validate currency" runat="server" OnClick="btnValidateCurrency_Click" />
+    <input type="button" id="btnOpenSearchCurrency" value="Open search currency" runat="server" />
+    <asp:CompareValidator ID="vldCurrency" runat="server" ControlToValidate="txtCurrencyFactor" Operator="DataTypeCheck" Type="String" />
+    <asp:Label ID="lblPaymentTerms" runat="server" />
+    <drop:DropDownListEx ID="cmbPaymentTerms" runat="server" OnSelectedIndexChanged="cmbPaymentTerms_SelectedIndexChanged" />
+    <asp:Button ID="btnValidatePayment" Text="Validate payment" runat="server" OnClick="btnValidatePayment_Click" />
+    <input type="button" id="btnOpenSearchPayment" value="Open search payment" runat="server" />
+    <asp:CompareValidator ID="vldPaymentTerms" runat="server" ControlToValidate="txtAmountRetention" Operator="DataTypeCheck" Type="String" />
+    <asp:Label ID="lblPaymentTermsDescription" runat="server" />
+    <asp:Label ID="lblCurrencyConversion" runat="server" />
+    Currency factor <asp:TextBox ID="txtCurrencyFactor" runat="server" />
+    <asp:RegularExpressionValidator ID="revCurrencyFactor" runat="server" ControlToValidate="txtCurrencyFactor" ValidationExpression=".*" />
+    <asp:RequiredFieldValidator ID="vldCurrencyFactor" runat="server" ControlToValidate="txtCurrencyFactor" />
+    <drop:DropDownListEx ID="cmbIncoterm" runat="server" />
+    <asp:Button ID="btnValidateIncoterm" Text="Validate incoterm" runat="server" OnClick="btnValidateIncoterm_Click" />
+    <input type="button" id="btnOpenSearchIncoterm" value="Open search incoterm" runat="server" />
+    <asp:CompareValidator ID="vldIncoterms" runat="server" ControlToValidate="txtInvoiceDate" Operator="DataTypeCheck" Type="String" />
+    <asp:Label ID="lblUSDExchangeRate" runat="server" />
+    Currency change <asp:TextBox ID="txtCurrencyChange" runat="server" />
+    <asp:Label ID="lblExchangeCurrency" runat="server" />
+    <asp:RegularExpressionValidator ID="revCurrencyChange" runat="server" ControlToValidate="txtCurrencyChange" ValidationExpression=".*" />
+    <asp:RequiredFieldValidator ID="rfvCurrencyChange" runat="server" ControlToValidate="txtCurrencyChange" />
+    <asp:Label ID="lblBank" runat="server" />
+    <table id="tblBank" runat="server"><tr><td></td></tr></table>
+    <drop:DropDownListEx ID="cmbBank" runat="server" />
+    <asp:Button ID="btnValidateBank" Text="Validate bank" runat="server" OnClick="btnValidateBank_Click" />
+    <input type="button" id="btnOpenSearchBank" value="Open search bank" runat="server" />
+    <asp:Label ID="lblContract" runat="server" />
+    Contract <asp:TextBox ID="txtContract" runat="server" />
+    <asp:Button ID="btnValidateContract" Text="Validate contract" runat="server" OnClick="btnValidateContract_Click" />
+    <input type="button" id="btnSearchContract" value="Search contract" runat="server" />
+    Active <asp:CheckBox ID="chkActive" runat="server" />
+    Observations <asp:TextBox ID="txtObservations" runat="server" />
+    <asp:Button ID="btnValidateObservations" Text="Validate observations" runat="server" OnClick="btnValidateObservations_Click" />
+    <input type="button" id="btnSearchObservations" value="Search observations" runat="server" />
+    <asp:RegularExpressionValidator ID="vldtxtObservations" runat="server" ControlToValidate="txtObservations" ValidationExpression=".*" />
+    <asp:Label ID="lblSubTotal" runat="server" />
+    <asp:Label ID="lblInfoSubTotal" runat="server" />
+    <asp:Label ID="lblInfoTaxes" runat="server" />
+    <asp:Label ID="lblRetention" runat="server" />
+    <asp:Label ID="lblRetentionValue" runat="server" />
+    <input type="button" id="btnRetentions" value="Retentions" runat="server" />
+    <asp:Label ID="lblAdvances" runat="server" />
+    Advances <asp:TextBox ID="txtAdvances" runat="server" />
+    <input type="button" id="btnAddAdvances" value="Add advances" runat="server" onclick="OpenWindowAddAdvances()" />
+    <asp:RequiredFieldValidator ID="vldAdvances" runat="server" ControlToValidate="txtAdvances" />
+    <asp:RegularExpressionValidator ID="revAdvances" runat="server" ControlToValidate="txtAdvances" ValidationExpression=".*" />
+    <asp:Label ID="lblInfoTotalValue" runat="server" />
+    <asp:Label ID="lblSubTotalUSD" runat="server" />
+    <asp:Label ID="lblInfoSubtotalUSD" runat="server" />
+    <asp:Label ID="lblHeaderMessages" runat="server" />
+    <ajax:CollapsiblePanelExtender ID="cllPartstails" runat="server" />
+    <table id="tblServicesHeader" runat="server"><tr><td></td></tr></table>
+    <asp:Image ID="Image1" runat="server" />
+    <asp:Panel ID="pnlPartsDetails" runat="server" />
+    <div id="tblServiceDetail" runat="server"></div>
+    <asp:GridView ID="grdServiceDetails" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdServiceDetails_RowDataBound" OnPreRender="grdServiceDetails_PreRender">
+      <Columns>
+        <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdService" runat="server" Visible="false" Text='<%# Eval("IdServicio") %>' /><asp:HiddenField ID="hdnIdService" runat="server" Value='<%# Eval("IdServicio") %>' /></ItemTemplate></asp:TemplateField>
+        <asp:BoundField DataField="NumeroServicio" />
+        <asp:BoundField DataField="Descripcion" />
+        <asp:BoundField DataField="Cantidad" />
+        <asp:TemplateField><ItemTemplate>
+          <asp:GridView ID="grdInfo" runat="server" AutoGenerateColumns="false" ShowHeader="false" OnRowDataBound="grdInfo_RowDataBound">
+            <Columns>
+              <asp:TemplateField><ItemTemplate><asp:Label ID="lblItem" runat="server" Text='<%# Eval("Item") %>' /> <asp:TextBox ID="txtComments" runat="server" Text='<%# Eval("Observaciones") %>' /></ItemTemplate></asp:TemplateField>
+              <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtQuantity" runat="server" Text='<%# Eval("Cantidad") %>' /></ItemTemplate></asp:TemplateField>
+              <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtUnitaryPrice" runat="server" /></ItemTemplate></asp:TemplateField>
+              <asp:TemplateField><ItemTemplate>
+                <asp:Button ID="btnRelatedBLs" Text="Related BLs" runat="server" OnClientClick="return false;" /><asp:Panel ID="pnlRelatedBLs" runat="server" style="display:none"><asp:GridView ID="grdRelatedBLs" runat="server" /></asp:Panel>
+                <asp:Button ID="btnRelatedImportForms" Text="Related import forms" runat="server" OnClientClick="return false;" /><asp:Panel ID="pnlRelatedImportForms" runat="server" style="display:none"><asp:GridView ID="grdRelatedImportForms" runat="server" /></asp:Panel>
+                <asp:Button ID="btnRelatedExportForms" Text="Related export forms" runat="server" OnClientClick="return false;" /><asp:Panel ID="pnlRelatedExportForms" runat="server" style="display:none"><asp:GridView ID="grdRelatedExportForms" runat="server" /></asp:Panel>
+                <asp:Button ID="btnRelatedInsurances" Text="Related insurances" runat="server" OnClientClick="return false;" /><asp:Panel ID="pnlRelatedInsurances" runat="server" style="display:none"><asp:GridView ID="grdRelatedInsurances" runat="server" /></asp:Panel>
+              </ItemTemplate></asp:TemplateField>
+              <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkSelected" runat="server" Checked="true" /></ItemTemplate></asp:TemplateField>
+            </Columns>
+          </asp:GridView>
+        </ItemTemplate></asp:TemplateField>
+      </Columns>
+    </asp:GridView>
+    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
+    <dramwind:Dialog ID="dlgRetention" runat="server" />
+    <asp:UpdatePanel ID="updRetentions" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <drop:DropDownListEx ID="ddlRetention" runat="server" />
+    <asp:CompareValidator ID="cvRetention" runat="server" ValidationGroup="Retention" ControlToValidate="txtAmountRetention" Operator="DataTypeCheck" Type="String" />
+    <asp:CustomValidator ID="cuvRepeatedRetention" runat="server" ValidationGroup="Retention" ControlToValidate="ddlRetention" OnServerValidate="cuvRepeatedRetention_ServerValidate" />
+    Amount retention <asp:TextBox ID="txtAmountRetention" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvAmount" runat="server" ValidationGroup="Retention" ControlToValidate="txtAmountRetention" />
+    <asp:CompareValidator ID="cvAmount" runat="server" ValidationGroup="Retention" ControlToValidate="txtAmountRetention" Operator="DataTypeCheck" Type="String" />
+    <asp:Button ID="btnAddRetention" Text="Add retention" runat="server" ValidationGroup="Retention" OnClick="btnAddRetention_Click" />
+    <table id="tblGridDetalle" runat="server"><tr><td></td></tr></table>
+    <asp:GridView ID="grdRetentions" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdRetentions_RowDataBound" OnRowEditing="grdRetentions_RowEditing" OnRowCancelingEdit="grdRetentions_RowCancelingEdit" OnRowUpdating="grdRetentions_RowUpdating" OnRowDeleting="grdRetentions_RowDeleting">
+      <Columns>
+        <asp:TemplateField><ItemTemplate><asp:Label ID="lblGrdRetention" runat="server" Text='<%# Eval("RetentionName") %>' /></ItemTemplate>
+          <EditItemTemplate><asp:DropDownList ID="ddlGrdRetention" runat="server" /></EditItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Label ID="lblGrdAmountRetention" runat="server" Text='<%# Eval("Amount") %>' /></ItemTemplate>
+          <EditItemTemplate><asp:TextBox ID="txtGrdAmountRetention" runat="server" Text='<%# Eval("Amount") %>' /></EditItemTemplate></asp:TemplateField>
+        <asp:BoundField DataField="IdRetention" ReadOnly="true" />
+        <asp:CommandField ShowEditButton="true" />
+        <asp:CommandField ShowDeleteButton="true" />
+      </Columns>
+    </asp:GridView>
+    <dramflyo:Flyout ID="Flyout" runat="server" />
+    <asp:Panel ID="Temp" runat="server" />
+    <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
+    <asp:Panel ID="pnlPopup" runat="server" />
+</asp:Content>

@@ -1,0 +1,68 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_SATFielAdd" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%-- Pag_SATFielAdd (module 25): a SAT e.firma (FIEL: key, certificate and passwords) added to the companies that use it, or changed. --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:HiddenField ID="hdfIdFIEL" runat="server" />
+    <asp:HiddenField ID="hdfPassword" runat="server" />
+    <asp:HiddenField ID="hdfPasswordCeic" runat="server" />
+    <asp:HiddenField ID="hdfPasswordANAM" runat="server" />
+    <asp:Label ID="lblTitle" runat="server" />
+    <asp:Button ID="ButtonConsultar" Text="Consultar" runat="server" OnClick="ButtonConsultar_Click" CausesValidation="false" />
+    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNueva_Click" CausesValidation="false" />
+    <asp:Label ID="lblMessages" runat="server" />
+    Code <asp:TextBox ID="txtCode" runat="server" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator4" runat="server" ControlToValidate="txtCode" />
+    RFC <asp:TextBox ID="txtRFC" runat="server" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtRFC" />
+    Name <asp:TextBox ID="txtName" runat="server" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator2" runat="server" ControlToValidate="txtName" />
+    User ceic <asp:TextBox ID="txtUserCeic" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvUserCeic" runat="server" ControlToValidate="txtUserCeic" />
+    Password ciec <asp:TextBox ID="txtPasswordCiec" runat="server" TextMode="Password" />
+    <asp:Label ID="lblPasswordCiec" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvPasswordCiec" runat="server" ControlToValidate="txtPasswordCiec" />
+    User ANAM <asp:TextBox ID="txtUserANAM" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvUserANAM" runat="server" ControlToValidate="txtUserANAM" />
+    Password ANAM <asp:TextBox ID="txtPasswordANAM" runat="server" TextMode="Password" />
+    <asp:Label ID="lblPasswordANAM" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvPasswordANAM" runat="server" ControlToValidate="txtPasswordANAM" />
+    Upload primary key <asp:FileUpload ID="UploadPrimaryKey" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvUploadPrimaryKey" runat="server" ControlToValidate="UploadPrimaryKey" />
+    <asp:RegularExpressionValidator ID="RegularExpressionValidator1" runat="server" ControlToValidate="UploadPrimaryKey" ValidationExpression=".*\.(key|KEY)$" />
+    Upload certificado <asp:FileUpload ID="UploadCertificado" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvUploadCertificado" runat="server" ControlToValidate="UploadCertificado" />
+    <asp:RegularExpressionValidator ID="RegularExpressionValidator2" runat="server" ControlToValidate="UploadCertificado" ValidationExpression=".*\.(cer|CER)$" />
+    <asp:Label ID="lblKeyFile" runat="server" />
+    <asp:Label ID="lblCertificateFile" runat="server" />
+    Password <asp:TextBox ID="textPassword" runat="server" TextMode="Password" />
+    <asp:Label ID="lblPassword" runat="server" />
+    Password web service SAT <asp:TextBox ID="TextPasswordWebServiceSAT" runat="server" TextMode="Password" />
+    Active <asp:CheckBox ID="chkActive" runat="server" Checked="true" />
+    Automotive industry <asp:CheckBox ID="chkAutomotiveIndustry" runat="server" />
+    Import kind <asp:DropDownList ID="ddlImportKind" runat="server" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidatorImport" runat="server" ControlToValidate="ddlImportKind" InitialValue="-1" />
+    Export kind <asp:DropDownList ID="ddlExportKind" runat="server" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidatorExport" runat="server" ControlToValidate="ddlExportKind" InitialValue="-1" />
+    <div id="AreaCompaniesXFiel" runat="server"></div>
+    <table id="Table1" runat="server"><tr><td></td></tr></table>
+    <asp:UpdatePanel ID="upCompXFiel" runat="server" UpdateMode="Conditional"><ContentTemplate>
+    <input type="hidden" id="txtDesplegarCompXFiel" runat="server" />
+    Compañia <asp:TextBox ID="txtCompañia" runat="server" />
+    <asp:HiddenField ID="hdnIdCompany" runat="server" />
+    <asp:Button ID="btnAgregarComp" Text="Agregar comp" runat="server" OnClick="btnAgregarComp_OnClick" CausesValidation="false" />
+    <asp:GridView ID="gvCompanies" runat="server" AutoGenerateColumns="false" DataKeyNames="IdEntidad" AllowPaging="true" OnPageIndexChanging="gvCompanies_PageIndexChanging">
+        <Columns>
+            <asp:BoundField DataField="NumeroEntidad" />
+            <asp:BoundField DataField="RazonSocial" />
+            <asp:BoundField DataField="RFC" />
+            <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chbDelComp" runat="server" /></ItemTemplate></asp:TemplateField>
+        </Columns>
+    </asp:GridView>
+    <asp:Button ID="btnDelComp" Text="Del comp" runat="server" OnClick="btnDelComp_OnClick" CausesValidation="false" />
+    </ContentTemplate></asp:UpdatePanel>
+    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnDelete" Text="Delete" runat="server" OnClick="btnDelete_Click" CausesValidation="false" />
+    <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
+    <asp:Panel ID="pnlPopup" runat="server" />
+</asp:Content>

@@ -1,0 +1,98 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_SearchSCMInvoice" %>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackAutocompleteAdd" Src="~/WEB/UserControls/SupplyTrackAutocompleteAdd.ascx" %>
+<%@ Register TagPrefix="webc" Namespace="WebControlsEx" Assembly="WebControlsEx" %>
+<%-- Pag_SearchSCMInvoice (module 11): the search of the SCM (purchase) invoices; a row opens the invoice. --%>
+<%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <div id="lblTitulo" runat="server"></div>
+    <asp:Button ID="btnNew" Text="New" runat="server" />
+    <asp:Button ID="btnNewSearch" Text="New search" runat="server" OnClick="btnNewSearch_Click" />
+    <asp:HiddenField ID="hdnIdOrder" runat="server" />
+    <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblInvoiceSerie" runat="server" />
+    Invoice serie <asp:TextBox ID="txtInvoiceSerie" runat="server" />
+    <asp:Label ID="lblInvoiceNumber" runat="server" />
+    SCM invoice number <asp:TextBox ID="txtSCMInvoiceNumber" runat="server" />
+    <asp:Label ID="lblInvoiceDate" runat="server" />
+    Invoice date <asp:TextBox ID="txtInvoiceDate" runat="server" />
+    <dramcale:Calendar ID="dteInvoiceDate" runat="server" DatePickerMode="true" TextBoxId="txtInvoiceDate" />
+    <ajax:MaskedEditExtender ID="mskInvoiceDate" runat="server" TargetControlID="txtInvoiceDate" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="vldInvoiceDate" runat="server" ControlExtender="mskInvoiceDate" ControlToValidate="txtInvoiceDate" />
+    Invoice number <asp:TextBox ID="txtInvoiceNumber" runat="server" />
+    <asp:Label ID="lblSupplier" runat="server" />
+    Supplier number <asp:TextBox ID="txtSupplierNumber" runat="server" />
+    <asp:HiddenField ID="hdnIdSupplier" runat="server" />
+    <asp:HiddenField ID="hdnIdSupplierLocation" runat="server" />
+    <asp:Button ID="btnValidateSupplier" Text="Validate supplier" runat="server" OnClick="btnValidateSupplier_Click" />
+    <asp:Label ID="lblCustomer" runat="server" />
+    Customer number <asp:TextBox ID="txtCustomerNumber" runat="server" />
+    <asp:HiddenField ID="hdnIdCustomer" runat="server" />
+    <asp:HiddenField ID="hdnIdCustomerLocation" runat="server" />
+    <asp:Button ID="btnValidateCustomer" Text="Validate customer" runat="server" OnClick="btnValidateCustomer_Click" />
+    <input type="button" id="btnSearchCustomer" value="..." onclick="OpenWindowSearchCustomer()" />
+    BL master <asp:TextBox ID="txtBLMaster" runat="server" />
+    <asp:Label ID="lblSupplierName" runat="server" />
+    <asp:Label ID="lblInfoSupplierName" runat="server" />
+    <asp:Label ID="lblCustomerName" runat="server" />
+    <asp:Label ID="lblInfoCustomerName" runat="server" />
+    BL <asp:TextBox ID="txtBL" runat="server" />
+    <asp:Label ID="lblSupplierAdress" runat="server" />
+    <asp:Label ID="lblInfoSupplierAdress" runat="server" />
+    <asp:Label ID="lblCustomerAdress" runat="server" />
+    <asp:Label ID="lblInfoCustomerAdress" runat="server" />
+    Import export form <asp:TextBox ID="txtImportExportForm" runat="server" />
+    <asp:Label ID="lblSupplierLocation" runat="server" />
+    <asp:Label ID="lblInfoSupplierLocation" runat="server" />
+    <asp:Label ID="lblCustomerLocation" runat="server" />
+    <asp:Label ID="lblInfoCustomerLocation" runat="server" />
+    TPS <asp:TextBox ID="txtTPS" runat="server" />
+    <asp:Label ID="lblPurchaser" runat="server" />
+    Auto comp buyer <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
+    <asp:Label ID="lblControlNumber" runat="server" />
+    Cotrol number <asp:TextBox ID="txtCotrolNumber" runat="server" />
+    Reception <asp:TextBox ID="txtReception" runat="server" />
+    <asp:Label ID="lblCurrency" runat="server" />
+    <webc:DropDownListEx ID="cmbCurrency" runat="server" />
+    <asp:Label ID="lblCreationMode" runat="server" />
+    <webc:DropDownListEx ID="cmbCreationMode" runat="server" />
+    Insurance <asp:TextBox ID="txtInsurance" runat="server" />
+    <asp:Label ID="lblPaymentTerms" runat="server" />
+    <webc:DropDownListEx ID="cmbPaymentTerms" runat="server" />
+    <asp:Label ID="lblServiceNumber" runat="server" />
+    Service number <asp:TextBox ID="txtServiceNumber" runat="server" />
+    Cargo release <asp:TextBox ID="txtCargoRelease" runat="server" />
+    <asp:Label ID="lblService" runat="server" />
+    <webc:DropDownListEx ID="cmbService" runat="server" />
+    <input type="radio" id="RadioInvoiceStateAll" runat="server" />
+    <input type="radio" id="RadioInvoiceStateActive" runat="server" />
+    <input type="radio" id="RadioInvoiceStateClosed" runat="server" />
+    <input type="radio" id="RadioInvoiceStateCanceled" runat="server" />
+    <asp:HiddenField ID="HiddenFieldInvoiceState" runat="server" />
+    <asp:Label ID="lblActive" runat="server" />
+    Active <asp:CheckBox ID="chkActive" runat="server" />
+    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
+    <asp:UpdatePanel ID="udpMessages" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblMessages" runat="server" />
+    <asp:UpdatePanel ID="udpGrdPurchaseInvoice" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <obougrid:Grid ID="grdPurchaseInvoice" runat="server" AutoGenerateColumns="false" AutoPostBackOnSelect="true" OnSelect="grdPurchaseInvoice_Select" OnRowDataBound="grdPurchaseInvoice_RowDataBound">
+      <Columns>
+        <obougrid:Column DataField="IdFactura" Visible="false" />
+        <obougrid:Column DataField="NumeroFactura" />
+        <obougrid:Column DataField="DProveedor" />
+        <obougrid:Column DataField="DCliente" />
+        <obougrid:Column DataField="FechaFactura"><TemplateSettings TemplateId="DateTemplate" /></obougrid:Column>
+        <obougrid:Column DataField="ValorServicios" />
+        <obougrid:Column DataField="Total" />
+        <obougrid:Column DataField=""><TemplateSettings TemplateId="lnkImageTemplate" /></obougrid:Column>
+      </Columns>
+      <Templates>
+        <obougrid:GridTemplate ID="DateTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="lnkImageTemplate" runat="server"><Template><asp:Panel runat="server"><asp:Panel runat="server" onclick="stopEventPropagation(event)"><input type="button" id="lnkImage" value="Image" runat="server" /></asp:Panel></asp:Panel></Template></obougrid:GridTemplate>
+      </Templates>
+    </obougrid:Grid>
+    <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
+    <asp:Panel ID="pnlPopup" runat="server" />
+</asp:Content>

@@ -1,0 +1,26 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_WMSReceptionPending" %>
+<%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
+<%-- Pag_WMSReceptionPending (module 17): the warehouse locations the user receives at, each opening a new warehouse reception there. --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <div id="lblTitle" runat="server"></div>
+    <asp:Button ID="btnConsult" Text="Consult" runat="server" OnClick="btnConsult_Click" />
+    <asp:Label ID="lblMessage" runat="server" />
+    <obougrid:Grid ID="grdWMSReceptionPending" runat="server" AutoGenerateColumns="false">
+      <Columns>
+        <obougrid:Column DataField="NumeroEntidad" />
+        <obougrid:Column DataField="TipoEntidad" />
+        <obougrid:Column DataField="RazonSocial" />
+        <obougrid:Column DataField="NumeroUbicacion" />
+        <obougrid:Column DataField="Descripcion" />
+        <obougrid:Column DataField="Domicilio" />
+        <obougrid:Column DataField="CP" />
+        <obougrid:Column DataField="Ciudad" />
+        <obougrid:Column DataField="Estado" />
+        <obougrid:Column DataField="Pais" />
+        <obougrid:Column DataField="IdUbicacion"><TemplateSettings TemplateId="LinkTemplate" /></obougrid:Column>
+      </Columns>
+      <Templates>
+        <obougrid:GridTemplate ID="LinkTemplate" runat="server"><Template><a href="Pag_WMSReception.aspx?TipoOperacion=1&amp;idLocation=<%# Container.Value %>"><%# Container.Value %></a></Template></obougrid:GridTemplate>
+      </Templates>
+    </obougrid:Grid>
+</asp:Content>

@@ -1,0 +1,165 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_WMSRelocation" %>
+<%@ Register TagPrefix="uc" TagName="MerchandiseRequestNotificationWindow" Src="~/WEB/UserControls/MerchandiseRequestNotificationWindow.ascx" %>
+<%@ Register TagPrefix="webc" Namespace="WebControlsEx" Assembly="WebControlsEx" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%-- Pag_WMSRelocation (module 17). --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <uc:MerchandiseRequestNotificationWindow ID="stwMerchandiseRequest" runat="server" />
+    <asp:UpdatePanel ID="UdPWMSRelocation" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <div id="lblTitle" runat="server"></div>
+    <asp:Button ID="btnCargoRelease" Text="Cargo release" runat="server" OnClick="btnCargoRelease_Click" />
+    <asp:Button ID="btnWWithdrawal" Text="W withdrawal" runat="server" />
+    <asp:Label ID="lblNumber" runat="server" />
+    <asp:Label ID="lbl_Number" runat="server" />
+    <asp:Label ID="lblPart" runat="server" />
+    <asp:TextBox ID="txtPart" runat="server" />
+    <asp:Button ID="btnValidatePart" Text="Validate part" runat="server" OnClick="btnValidatePart_Click" />
+    <input type="button" id="btnSearchPart" value="Search part" runat="server" disabled="disabled" onclick="OpenWindowSearchPart()" />
+    <asp:HiddenField ID="hdnPartId" runat="server" />
+    <asp:Label ID="lblCompanyName" runat="server" />
+    <asp:Label ID="lbl_CompanyName" runat="server" />
+    <asp:Label ID="lblModel" runat="server" />
+    <asp:TextBox ID="txtModel" runat="server" />
+    <asp:Button ID="btnValidateModel" Text="Validate model" runat="server" OnClick="btnValidateModel_Click" />
+    <input type="button" id="btnSearchModel" value="Search model" runat="server" disabled="disabled" onclick="OpenWindowSearchModel()" />
+    <asp:HiddenField ID="hdnModelId" runat="server" />
+    <asp:Label ID="lblLocationNumber" runat="server" />
+    <asp:TextBox ID="txtLocationNumber" runat="server" />
+    <asp:Button ID="btnValidateLocation" Text="Validate location" runat="server" OnClick="btnValidateLocation_Click" />
+    <input type="button" id="btnSearchLocation" value="Search location" runat="server" onclick="OpenWindowSearchLocation()" />
+    <asp:HiddenField ID="hdnDestinationId" runat="server" />
+    <asp:Label ID="lblReception" runat="server" />
+    <asp:TextBox ID="txtReception" runat="server" />
+    <asp:Button ID="btnValidateReception" Text="Validate reception" runat="server" OnClick="btnValidateReception_Click" />
+    <input type="button" id="btnSearchReception" value="Search reception" runat="server" disabled="disabled" onclick="OpenWindowSearchReception()" />
+    <asp:HiddenField ID="hdnReceptionId" runat="server" />
+    <asp:Label ID="lblType" runat="server" />
+    <asp:Label ID="lbl_Type" runat="server" />
+    <asp:Label ID="lblStatus" runat="server" />
+    <webc:DropDownListEx ID="ddlStatus" runat="server" />
+    <asp:Label ID="lblAddress" runat="server" />
+    <asp:Label ID="lbl_Address" runat="server" />
+    <asp:Label ID="lblStorageLocation" runat="server" />
+    <asp:Panel ID="Panel1" runat="server" />
+    <webc:DropDownListEx ID="ddlStorageLocation" runat="server" />
+    <ajax:DropDownExtender ID="ddeWMSLocation" runat="server" />
+    <asp:TextBox ID="txtWMSLocation" runat="server" />
+    <asp:HiddenField ID="hdnWMSLocation" runat="server" />
+    <asp:Panel ID="pnlWMSLocation" runat="server" />
+    <asp:TreeView ID="tvWMSLocation" runat="server" />
+    <asp:Label ID="lblCityZipCode" runat="server" />
+    <asp:Label ID="lbl_CityZipCode" runat="server" />
+    <asp:Label ID="lblGoods" runat="server" />
+    <asp:RadioButton ID="rbAll" runat="server" GroupName="rbGoods" Checked="true" />
+    <asp:RadioButton ID="rbAssigned" runat="server" GroupName="rbGoods" />
+    <asp:RadioButton ID="rbWithoutAssign" runat="server" GroupName="rbGoods" />
+    <asp:Label ID="lblEstate" runat="server" />
+    <asp:Label ID="lbl_Estate" runat="server" />
+    <asp:Label ID="lblCountry" runat="server" />
+    <asp:Label ID="lbl_Country" runat="server" />
+    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
+    <asp:Label ID="lblMessage" runat="server" />
+    <asp:Panel ID="pnlFirst" runat="server" />
+    <asp:Label ID="lblGoodsWithoutPackageTitle" runat="server" />
+    <table id="Table1" runat="server"><tr><td></td></tr></table>
+    <asp:GridView ID="grdChangeWithoutPackageFC" runat="server" AutoGenerateColumns="false" OnPageIndexChanging="grdChangeWithoutPackageFC_PageIndexChanging">
+      <Columns>
+        <asp:TemplateField><ItemTemplate><asp:CheckBox ID="cbAsign" runat="server" /><asp:TextBox ID="txtQuantity" runat="server" /><asp:Label ID="lblIdReceptionDetail" runat="server" /><asp:Label ID="lblIdStorageWMS" runat="server" /><asp:HiddenField ID="hdnWMSLocation" runat="server" /><asp:Label ID="lblIdParte" runat="server" /><asp:Label ID="lblIdBLPackage" runat="server" /><asp:Label ID="lblIdWMSLocation" runat="server" /><asp:Label ID="lblIdYMSLocation" runat="server" /><asp:Label ID="lblInEquipment" runat="server" /><asp:Label ID="lblIdStatusWMS" runat="server" /><asp:Label ID="lblIdReception" runat="server" /><asp:Label ID="lblIdPackageIdentifier" runat="server" /><asp:CheckBox ID="ckbUnpack" runat="server" /><asp:HiddenField ID="hdnWMSLocationAll" runat="server" /><asp:TextBox ID="txtWMSLocationAll" runat="server" /><asp:CheckBox ID="ckbUnpackAll" runat="server" /><asp:TextBox ID="txtWMSLocation" runat="server" /><asp:Label ID="lblLORMETOComplete" runat="server" /><asp:Label ID="lblReceptionNumber" runat="server" /><asp:Button ID="btnFilter" Text="Filter" runat="server" /><asp:Button ID="btnUnpack" Text="Unpack" runat="server" /><asp:Button ID="btnStorageIdentifier" Text="Storage identifier" runat="server" /><asp:Panel ID="pnlData" runat="server" /><asp:Button ID="btnSee" Text="See" runat="server" /><asp:Panel ID="pnlIdentifier" runat="server" /><asp:TextBox ID="txtNumber" runat="server" /><asp:TextBox ID="txtSerialNumber" runat="server" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+      </Columns>
+    </asp:GridView>
+    <asp:GridView ID="grdChangeWithoutPackageContent" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdChangeWithoutPackage_RowDataBound">
+      <Columns>
+        <asp:TemplateField><HeaderTemplate><asp:TreeView ID="tvWMSLocationAll" runat="server" /><asp:HiddenField ID="hdnWMSLocationAll" runat="server" />WMS location all <asp:TextBox ID="txtWMSLocationAll" runat="server" /></HeaderTemplate><ItemTemplate>Asign <asp:CheckBox ID="cbAsign" runat="server" />Quantity <asp:TextBox ID="txtQuantity" runat="server" /><asp:Label ID="lblIdReceptionDetail" runat="server" Text='<%# Eval("IdReceptionDetail") %>' /><asp:Label ID="lblIdStorageWMS" runat="server" Text='<%# Eval("IdStorageWMS") %>' /><asp:HiddenField ID="hdnWMSLocation" runat="server" /><asp:Label ID="lblIdParte" runat="server" Text='<%# Eval("IdPart") %>' /><asp:Label ID="lblIdBLPackage" runat="server" /><asp:Label ID="lblIdWMSLocation" runat="server" /><asp:Label ID="lblIdYMSLocation" runat="server" /><asp:Label ID="lblInEquipment" runat="server" /><asp:Label ID="lblIdStatusWMS" runat="server" /><asp:Label ID="lblIdReception" runat="server" /><asp:Label ID="lblIdPackageIdentifier" runat="server" /><asp:CheckBox ID="ckbUnpack" runat="server" /><asp:HiddenField ID="hdnWMSLocationAll" runat="server" />WMS location all <asp:TextBox ID="txtWMSLocationAll" runat="server" />Ckb unpack all <asp:CheckBox ID="ckbUnpackAll" runat="server" />WMS location <asp:TextBox ID="txtWMSLocation" runat="server" /><asp:Label ID="lblLORMETOComplete" runat="server" /><asp:Label ID="lblReceptionNumber" runat="server" /><asp:Button ID="btnFilter" Text="Filter" runat="server" /><asp:Button ID="btnUnpack" Text="Unpack" runat="server" /><asp:Button ID="btnStorageIdentifier" Text="Storage identifier" runat="server" /><asp:Panel ID="pnlData" runat="server" /><asp:Button ID="btnSee" Text="See" runat="server" /><asp:Panel ID="pnlIdentifier" runat="server" />Number <asp:TextBox ID="txtNumber" runat="server" />Serial number <asp:TextBox ID="txtSerialNumber" runat="server" /><asp:TreeView ID="tvWMSLocation" runat="server" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField />
+        <asp:BoundField DataField="SupplierCustomer" />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:BoundField DataField="InvoiceNumber" />
+        <asp:TemplateField />
+        <asp:BoundField DataField="PartModelNumber" />
+        <asp:BoundField DataField="PartModelDescription" />
+        <asp:BoundField DataField="ReceivedQuantity" />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:BoundField DataField="StorehouseName" />
+        <asp:TemplateField />
+        <asp:BoundField DataField="IdWMSLocation" />
+        <asp:TemplateField />
+        <asp:TemplateField />
+      </Columns>
+    </asp:GridView>
+    <asp:Label ID="lblGoodsPackageTitle" runat="server" />
+    <asp:CheckBox ID="ckbChangeDisaggregate" runat="server" OnCheckedChanged="ckbChangeDisaggregate_CheckedChanged" />
+    <table id="Table2" runat="server"><tr><td></td></tr></table>
+    <asp:GridView ID="grdChangePackageFC" runat="server" AutoGenerateColumns="false" OnPageIndexChanging="grdChangePackageFC_PageIndexChanging">
+      <Columns>
+        <asp:TemplateField><ItemTemplate>Asign <asp:CheckBox ID="cbAsign" runat="server" />Quantity <asp:TextBox ID="txtQuantity" runat="server" /><asp:Label ID="lblIdReceptionDetail" runat="server" /><asp:Label ID="lblIdStorageWMS" runat="server" /><asp:HiddenField ID="hdnWMSLocation" runat="server" /><asp:Label ID="lblIdParte" runat="server" /><asp:Label ID="lblIdBLPackage" runat="server" /><asp:Label ID="lblIdWMSLocation" runat="server" /><asp:Label ID="lblIdYMSLocation" runat="server" /><asp:Label ID="lblInEquipment" runat="server" /><asp:Label ID="lblIdStatusWMS" runat="server" /><asp:Label ID="lblIdReception" runat="server" /><asp:Label ID="lblIdPackageIdentifier" runat="server" />Ckb unpack <asp:CheckBox ID="ckbUnpack" runat="server" /><asp:HiddenField ID="hdnWMSLocationAll" runat="server" />WMS location all <asp:TextBox ID="txtWMSLocationAll" runat="server" />Ckb unpack all <asp:CheckBox ID="ckbUnpackAll" runat="server" />WMS location <asp:TextBox ID="txtWMSLocation" runat="server" /><asp:Label ID="lblLORMETOComplete" runat="server" /><asp:Label ID="lblReceptionNumber" runat="server" /><asp:Button ID="btnFilter" Text="Filter" runat="server" /><asp:Button ID="btnUnpack" Text="Unpack" runat="server" /><asp:Button ID="btnStorageIdentifier" Text="Storage identifier" runat="server" /><asp:Panel ID="pnlData" runat="server" /><asp:Button ID="btnSee" Text="See" runat="server" /><asp:Panel ID="pnlIdentifier" runat="server" />Number <asp:TextBox ID="txtNumber" runat="server" />Serial number <asp:TextBox ID="txtSerialNumber" runat="server" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+      </Columns>
+    </asp:GridView>
+    <asp:GridView ID="grdChangePackageContent" runat="server" AutoGenerateColumns="false">
+      <Columns>
+        <asp:TemplateField><ItemTemplate>Asign <asp:CheckBox ID="cbAsign" runat="server" />Quantity <asp:TextBox ID="txtQuantity" runat="server" /><asp:Label ID="lblIdReceptionDetail" runat="server" /><asp:Label ID="lblIdStorageWMS" runat="server" /><asp:HiddenField ID="hdnWMSLocation" runat="server" /><asp:Label ID="lblIdParte" runat="server" /><asp:Label ID="lblIdBLPackage" runat="server" /><asp:Label ID="lblIdWMSLocation" runat="server" /><asp:Label ID="lblIdYMSLocation" runat="server" /><asp:Label ID="lblInEquipment" runat="server" /><asp:Label ID="lblIdStatusWMS" runat="server" /><asp:Label ID="lblIdReception" runat="server" /><asp:Label ID="lblIdPackageIdentifier" runat="server" />Ckb unpack <asp:CheckBox ID="ckbUnpack" runat="server" /><asp:HiddenField ID="hdnWMSLocationAll" runat="server" />WMS location all <asp:TextBox ID="txtWMSLocationAll" runat="server" />Ckb unpack all <asp:CheckBox ID="ckbUnpackAll" runat="server" />WMS location <asp:TextBox ID="txtWMSLocation" runat="server" /><asp:Label ID="lblLORMETOComplete" runat="server" /><asp:Label ID="lblReceptionNumber" runat="server" /><asp:Button ID="btnFilter" Text="Filter" runat="server" /><asp:Button ID="btnUnpack" Text="Unpack" runat="server" /><asp:Button ID="btnStorageIdentifier" Text="Storage identifier" runat="server" /><asp:Panel ID="pnlData" runat="server" /><asp:Button ID="btnSee" Text="See" runat="server" /><asp:Panel ID="pnlIdentifier" runat="server" />Number <asp:TextBox ID="txtNumber" runat="server" />Serial number <asp:TextBox ID="txtSerialNumber" runat="server" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+      </Columns>
+    </asp:GridView>
+    <asp:Button ID="btnGlobalUnpack" runat="server" OnClick="btnGlobalUnpack_Click" />
+    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
+    Ddl <asp:DropDownList ID="ddl" runat="server" />
+    <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
+    <asp:Panel ID="pnlPopup" runat="server" />
+<script type="text/javascript">
+function Habilita(enabled, locationCount) { stControl('ddlStorageLocation').disabled = !enabled || locationCount == 0; }
+function SelectNode(txtId, hdnId) {
+    var link = event.target.closest('a');
+    if (!link) return;
+    document.getElementById(txtId).value = link.innerText;
+    document.getElementById(hdnId).value = link.title;
+}
+</script>
+</asp:Content>

@@ -1,0 +1,27 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_YMSReceptionPending" %>
+<%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
+<%-- Pag_YMSReceptionPending (module 17): the yard locations the user receives at, each opening a new yard reception there. --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <div id="lblTitle" runat="server"></div>
+    <asp:Button ID="btnConsult" Text="Consult" runat="server" OnClick="btnConsult_Click" />
+    <asp:Button ID="btnReceive" Text="Receive" runat="server" OnClick="btnReceive_OnClick" />
+    <asp:Label ID="lblHeaderMessages" runat="server" />
+    <obougrid:Grid ID="grdYMSReceptionPending" runat="server" AutoGenerateColumns="false">
+      <Columns>
+        <obougrid:Column DataField="NumeroEntidad" />
+        <obougrid:Column DataField="TipoEntidad" />
+        <obougrid:Column DataField="RazonSocial" />
+        <obougrid:Column DataField="NumeroUbicacion" />
+        <obougrid:Column DataField="Descripcion" />
+        <obougrid:Column DataField="Domicilio" />
+        <obougrid:Column DataField="CP" />
+        <obougrid:Column DataField="Ciudad" />
+        <obougrid:Column DataField="Estado" />
+        <obougrid:Column DataField="Pais" />
+        <obougrid:Column DataField="IdUbicacion"><TemplateSettings TemplateId="LinkTemplate" /></obougrid:Column>
+      </Columns>
+      <Templates>
+        <obougrid:GridTemplate ID="LinkTemplate" runat="server"><Template><a href="Pag_AddYMSReception.aspx?IdLocation=<%# Container.Value %>"><%# Container.Value %></a></Template></obougrid:GridTemplate>
+      </Templates>
+    </obougrid:Grid>
+</asp:Content>

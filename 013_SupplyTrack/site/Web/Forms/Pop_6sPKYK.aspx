@@ -1,0 +1,78 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_6sPKYK" ClientIDMode="AutoID" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%@ Register TagPrefix="dramwind" Namespace="DrameTec.Window" Assembly="DrameTec" %>
+<%@ Register TagPrefix="uc" TagName="UserName" Src="~/WEB/UserControls/SupplyTrackAutoCompleteUserName.ascx" %>
+<%@ Register TagPrefix="uc" TagName="UserNameList" Src="~/WEB/UserControls/SupplyTrackAutoCompleteUserNameList.ascx" %>
+<%@ Register TagPrefix="uc" TagName="AutocompleteAdd" Src="~/WEB/UserControls/SupplyTrackAutocompleteAdd.ascx" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="scriptM" runat="server" />
+    <input type="button" id="btnClose" value="Close" runat="server" />
+    <asp:Label ID="lblCause" runat="server" />
+    <asp:Label ID="lblDescription" runat="server" />
+    <asp:Label ID="lblCauseFactor" runat="server" />
+    <asp:Label ID="lblInfo" runat="server" />
+    <asp:UpdatePanel ID="pnlProcessSolution" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <table id="tblProcessSolution" runat="server"><tr><td></td></tr></table>
+    <%-- a case's processes: 0 id, 1 process, 2 occurrence, 3 impact, 4 risk, 5 owner, 6 parties, 7-10 the columns the code shows or hides by state --%>
+    <asp:GridView ID="grdProcess" runat="server" AutoGenerateColumns="false" ShowFooter="true">
+      <Columns>
+        <asp:TemplateField><ItemTemplate><asp:Label ID="lblID" runat="server" Text='<%# Eval("IDCaseProcess") %>' /><asp:Button ID="btnAddSolution" Text="Add solution" runat="server" CommandArgument='<%# Eval("IDCaseProcess") %>' OnCommand="btnAddSolution_Click" CausesValidation="false" /><input type="button" onclick='<%# "document.getElementById(\"" + hdfIDProcessDel.ClientID + "\").value=\"" + Eval("IDCaseProcess") + "\";document.getElementById(\"" + btnDeleteProcess.ClientID + "\").click();" %>' /></ItemTemplate><FooterTemplate><asp:Button ID="btnSaveProcess" Text="Save process" runat="server" OnClick="btnSaveProcess_Click" ValidationGroup="Process" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("DisplayNameSCMProcess") %></ItemTemplate><EditItemTemplate><asp:DropDownList ID="ddlProcess" runat="server" /><asp:CompareValidator ID="vldProcess" runat="server" ControlToValidate="ddlProcess" Operator="NotEqual" ValueToCompare="-1" ValidationGroup="Process" /></EditItemTemplate><FooterTemplate>Process <asp:DropDownList ID="ddlProcess" runat="server" /><asp:CompareValidator ID="vldProcess" runat="server" ControlToValidate="ddlProcess" Operator="NotEqual" ValueToCompare="-1" ValidationGroup="Process" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("DisplayNameOcurrenceProb") %></ItemTemplate><EditItemTemplate>Occrr prob <asp:DropDownList ID="ddlOccrrProb" runat="server" /></EditItemTemplate><FooterTemplate>Occrr prob <asp:DropDownList ID="ddlOccrrProb" runat="server" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("DisplayNameImpact") %></ItemTemplate><EditItemTemplate>Impact <asp:DropDownList ID="ddlImpact" runat="server" /></EditItemTemplate><FooterTemplate>Impact <asp:DropDownList ID="ddlImpact" runat="server" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("Risk") %></ItemTemplate><EditItemTemplate><asp:Image ID="imgSemaphore" runat="server" /></EditItemTemplate><FooterTemplate><asp:Image ID="imgSemaphore" runat="server" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("UserName") %></ItemTemplate><EditItemTemplate>Proce ow <uc:UserName ID="txtProceOw" runat="server" WebServiceType="User" /></EditItemTemplate><FooterTemplate>Proce ow <uc:UserName ID="txtProceOw" runat="server" WebServiceType="User" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate>Auto com involved process <uc:UserNameList ID="AutoComInvolvedProcess" runat="server" /></ItemTemplate><EditItemTemplate>Auto com involved process <uc:UserNameList ID="AutoComInvolvedProcess" runat="server" Edit="true" /></EditItemTemplate><FooterTemplate>Auto com involved process <uc:UserNameList ID="AutoComInvolvedProcess" runat="server" Edit="true" /></FooterTemplate></asp:TemplateField>
+        <asp:BoundField DataField="Happened" />
+        <asp:BoundField DataField="Afected" />
+        <asp:BoundField DataField="Actor" />
+        <asp:BoundField DataField="Date" />
+      </Columns>
+    </asp:GridView>
+    <asp:Button ID="btnNewProcess" Text="New process" runat="server" OnClick="btnNewProcess_Click" CausesValidation="false" />
+    <asp:Label ID="lblSolutionG" runat="server" />
+    <table id="tblSolution" runat="server"><tr><td></td></tr></table>
+    <%-- a process's solutions: 0 process, 1 solution, 2 waste, 3 charged to, 4 owner, 5 applied, 6 parties, 7 commands, 8 cost, 9 currency (8-9 once solved) --%>
+    <asp:GridView ID="grdSolutions" runat="server" AutoGenerateColumns="false" ShowFooter="true" OnRowEditing="btnEditSolution_Click" OnRowUpdating="btnUpdateSolution_Click" OnRowCancelingEdit="btnCancelSolution_Click">
+      <Columns>
+        <asp:TemplateField><ItemTemplate><asp:HiddenField ID="hfdIDProcess" runat="server" Value='<%# Eval("IDCaseProcessSolution") %>' /><%# Eval("DisplayNameProcess") %></ItemTemplate><EditItemTemplate><asp:HiddenField ID="hfdIDProcess" runat="server" Value='<%# Eval("IDCaseProcessSolution") %>' /><%# Eval("DisplayNameProcess") %></EditItemTemplate><FooterTemplate><asp:HiddenField ID="hfdIDProcess" runat="server" /><asp:Label ID="lblSCMProcesFooter" runat="server" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Label ID="lblCaseSolution" runat="server" Text='<%# Eval("CaseSoutionDisplayName") %>' /></ItemTemplate><EditItemTemplate><uc:AutocompleteAdd ID="AutocompleteSolution" runat="server" WebServiceType="CaseSolution" AddValue="true" ValidGroup="Solution" OnSelect="AutocompleteSolution_Select" /></EditItemTemplate><FooterTemplate>Autocomplete solution <uc:AutocompleteAdd ID="AutocompleteSolution" runat="server" WebServiceType="CaseSolution" AddValue="true" ValidGroup="Solution" OnSelect="AutocompleteSolution_Select" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Label ID="lblWaste" runat="server" Text='<%# Eval("WasteDisplayName") %>' /></ItemTemplate><EditItemTemplate><uc:AutocompleteAdd ID="AutocompleteWaste" runat="server" WebServiceType="Waste" AddValue="true" ValidGroup="Solution" /></EditItemTemplate><FooterTemplate>Autocomplete waste <uc:AutocompleteAdd ID="AutocompleteWaste" runat="server" WebServiceType="Waste" AddValue="true" ValidGroup="Solution" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Label ID="ChargeTo" runat="server" Text='<%# Eval("ChargeToUserName") %>' /></ItemTemplate><EditItemTemplate><uc:UserName ID="txtCharge" runat="server" WebServiceType="User" /></EditItemTemplate><FooterTemplate>Charge <uc:UserName ID="txtCharge" runat="server" WebServiceType="User" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Label ID="ProcessOwner" runat="server" Text='<%# Eval("OwnerUserName") %>' /></ItemTemplate><EditItemTemplate><uc:UserName ID="txtProcessOwner" runat="server" WebServiceType="User" /></EditItemTemplate><FooterTemplate>Process owner <uc:UserName ID="txtProcessOwner" runat="server" WebServiceType="User" /></FooterTemplate></asp:TemplateField>
+        <asp:BoundField DataField="IsSolution" ReadOnly="true" />
+        <asp:TemplateField><ItemTemplate>Auto com involved solution <uc:UserNameList ID="AutoComInvolvedSolution" runat="server" /></ItemTemplate><EditItemTemplate>Auto com involved solution <uc:UserNameList ID="AutoComInvolvedSolution" runat="server" Edit="true" /></EditItemTemplate><FooterTemplate>Auto com involved solution <uc:UserNameList ID="AutoComInvolvedSolution" runat="server" Edit="true" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Button ID="btnEditSolution" Text="Edit solution" runat="server" CommandName="Edit" CausesValidation="false" /><input type="button" onclick='<%# "document.getElementById(\"" + hdfIDSolutionDel.ClientID + "\").value=\"" + Eval("IDCaseProcessSolution") + "\";document.getElementById(\"" + btnDeleteSolution.ClientID + "\").click();" %>' /></ItemTemplate><EditItemTemplate><asp:Button ID="btnUpdateSolution" Text="Update solution" runat="server" CommandName="Update" ValidationGroup="Solution" /><asp:Button ID="btnCancelSolution" Text="Cancel solution" runat="server" CommandName="Cancel" CausesValidation="false" /></EditItemTemplate><FooterTemplate><asp:Button ID="btnSaveSolution" Text="Save solution" runat="server" OnClick="btnSaveSolution_Click" ValidationGroup="Solution" /></FooterTemplate></asp:TemplateField>
+        <asp:BoundField DataField="Cost" ReadOnly="true" Visible="false" />
+        <asp:BoundField DataField="Currency" ReadOnly="true" Visible="false" />
+      </Columns>
+    </asp:GridView>
+    <asp:Button ID="btnUpdate" Text="Update" runat="server" OnClick="btnUpdate_Click" CausesValidation="false" />
+    <asp:Button ID="btnCloseCase" Text="Close case" runat="server" OnClick="btnCloseCase_Click" CausesValidation="false" />
+    <table id="tblCloseCase" runat="server"><tr><td></td></tr></table>
+    <asp:Label ID="lblTilteCloseCase" runat="server" />
+    <div id="PaddingClosProcess" runat="server"></div>
+    <table id="tblCloseProcess" runat="server"><tr><td></td></tr></table>
+    <asp:GridView ID="grdCloseProcess" runat="server" AutoGenerateColumns="true" />
+    <div id="paddingCloseSolution" runat="server"></div>
+    <table id="tblCloseSolution" runat="server"><tr><td></td></tr></table>
+    <asp:GridView ID="grdCloseSolution" runat="server" AutoGenerateColumns="true" />
+    <asp:Label ID="lblExceptions" runat="server" />
+    <asp:Button ID="btnBack" Text="Back" runat="server" OnClick="btnBack_Click" />
+    <asp:Button ID="btnNext" Text="Next" runat="server" OnClick="btnNext_Click" />
+    <asp:Button ID="btnFinish" Text="Finish" runat="server" OnClick="btnFinish_Click" />
+    <table id="tblCloseCaseSolved" runat="server"><tr><td></td></tr></table>
+    <ajax:ModalPopupExtender ID="ModalProgress" runat="server" TargetControlID="pnlPopup" />
+    <asp:Panel ID="pnlPopup" runat="server" />
+    <asp:HiddenField ID="hdfIDProcessDel" runat="server" />
+    <dramwind:Dialog ID="dlgDeleteProcess" runat="server" />
+    <asp:Button ID="btnDeleteProcess" Text="Delete process" runat="server" OnCommand="btnDeleteProcess_Click" CausesValidation="false" />
+    <asp:Button ID="ClosePro" Text="Close pro" runat="server" />
+    <dramwind:Dialog ID="dlgAlertProcessSol" runat="server" />
+    <asp:HiddenField ID="hdfIDSolutionDel" runat="server" Value="0" />
+    <dramwind:Dialog ID="dlgDeleteSolution" runat="server" />
+    <asp:Button ID="btnDeleteSolution" Text="Delete solution" runat="server" OnClick="btnDeleteSolution_Click" CausesValidation="false" />
+    <asp:Button ID="CloseSol" Text="Close sol" runat="server" />
+    <dramwind:Dialog ID="dlgUserInvalid" runat="server" />
+    <asp:Label ID="lblInfoUser" runat="server" />
+</asp:Content>

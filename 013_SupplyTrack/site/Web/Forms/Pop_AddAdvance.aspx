@@ -1,0 +1,51 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_AddAdvancedPayment" %>
+<%-- Pop_AddAdvance: the advances button of the invoice pages (OpenWindowAddAdvances, ?value=the invoice) opens the invoice's
+     advance payments, the job of Pop_AddAdvancedPayment (module 19), whose class this markup binds: a reference and an
+     amount added, changed or deleted; Apply writes their total into the opener's advances box (txtAdvances). --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:Label ID="lblErrors" runat="server" />
+    <asp:GridView ID="grdAdvancedPayments" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdAdvancedPayment"
+        OnRowEditing="grdAdvancedPayments_RowEditing" OnRowCancelingEdit="grdAdvancedPayments_RowCancelingEdit" OnRowCommand="grdAdvancedPayments_RowCommand">
+        <Columns>
+            <asp:TemplateField>
+                <ItemTemplate><%# Eval("Reference") %></ItemTemplate>
+                <EditItemTemplate><asp:TextBox ID="txtEditReference" runat="server" Text='<%# Eval("Reference") %>' /></EditItemTemplate>
+                <FooterTemplate><asp:TextBox ID="txtAddReference" runat="server" /></FooterTemplate>
+            </asp:TemplateField>
+            <asp:TemplateField>
+                <ItemTemplate><%# Eval("Quantity") %></ItemTemplate>
+                <EditItemTemplate><asp:TextBox ID="txtEditQuantity" runat="server" Text='<%# Eval("Quantity") %>' /></EditItemTemplate>
+                <FooterTemplate><asp:TextBox ID="txtAddQuantity" runat="server" /></FooterTemplate>
+            </asp:TemplateField>
+            <asp:TemplateField>
+                <ItemTemplate><%# Eval("Date", "{0:d}") %></ItemTemplate>
+            </asp:TemplateField>
+            <asp:TemplateField>
+                <ItemTemplate>
+                    <asp:LinkButton ID="lnkEdit" runat="server" CommandName="EditRow" CommandArgument='<%# Container.DataItemIndex %>' Text="Edit" />
+                    <asp:LinkButton ID="lnkDelete" runat="server" CommandName="DeleteRow" CommandArgument='<%# Eval("IdAdvancedPayment") %>' Text="Delete" />
+                </ItemTemplate>
+                <EditItemTemplate>
+                    <asp:LinkButton ID="lnkUpdate" runat="server" CommandName="UpdateRow" CommandArgument='<%# Eval("IdAdvancedPayment") %>' Text="Update" />
+                    <asp:LinkButton ID="lnkCancel" runat="server" CommandName="CancelEdit" Text="Cancel" />
+                </EditItemTemplate>
+                <FooterTemplate><asp:LinkButton ID="lnkInsert" runat="server" CommandName="InsertRow" Text="Add" /></FooterTemplate>
+            </asp:TemplateField>
+        </Columns>
+        <EmptyDataTemplate>
+            First reference <asp:TextBox ID="txtFirstReference" runat="server" />
+            First quantity <asp:TextBox ID="txtFirstQuantity" runat="server" />
+            <asp:Button ID="btnAddFirstRecord" runat="server" Text="Add" OnClick="btnAddFirstRecord_OnClick" />
+        </EmptyDataTemplate>
+    </asp:GridView>
+    <asp:Label ID="lblTotalAdvancedPayment" runat="server" />
+    <asp:Button ID="btnApply" Text="Apply" runat="server" />
+<script type="text/javascript">
+function ApplyAdvancedPayment() {
+    var doc = window.opener && window.opener.document;
+    var target = doc && (doc.getElementById(new URLSearchParams(location.search).get('controlClientId')) || doc.querySelector('[id$="txtAdvances"]'));
+    if (target) target.value = document.querySelector('[id$="lblTotalAdvancedPayment"]').innerHTML;
+    window.close();
+}
+</script>
+</asp:Content>

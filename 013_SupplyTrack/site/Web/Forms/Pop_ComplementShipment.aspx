@@ -1,0 +1,49 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_ComplementShipment" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackAutocompleteAdd" Src="~/WEB/UserControls/SupplyTrackAutocompleteAdd.ascx" %>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:HiddenField ID="chkHeader" runat="server" />
+    <asp:Label ID="lblInfoExtra" runat="server" />
+    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
+    <asp:Button ID="btnCerrar" Text="Cerrar" runat="server" />
+    <asp:HiddenField ID="hdnIdComplementShipment" runat="server" />
+    <asp:Label ID="lblExportador" runat="server" />
+    Auto comp exportador <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompExportador" runat="server" WebServiceType="AllEntities" />
+    <asp:Label ID="lblUSPPI" runat="server" />
+    USPPI <asp:TextBox ID="txtUSPPI" runat="server" />
+    <asp:Label ID="lblConsignatario" runat="server" />
+    Auto comp consignatario <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompConsignatario" runat="server" WebServiceType="Consignee" />
+    <asp:Label ID="lblPuertoExpo" runat="server" />
+    Puerto expo <asp:DropDownList ID="ddlPuertoExpo" runat="server" />
+    <asp:Label ID="lblFechaExpo" runat="server" />
+    Fecha expo <asp:TextBox ID="txtFechaExpo" runat="server" />
+    <dramcale:Calendar ID="dteFechaExpo" runat="server" DatePickerMode="true" TextBoxId="txtFechaExpo" />
+    <ajax:MaskedEditExtender ID="meeFechaExpo" runat="server" TargetControlID="txtFechaExpo" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="mevFechaExpo" runat="server" ControlExtender="meeFechaExpo" ControlToValidate="txtFechaExpo" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtFilingOption" />
+    <asp:Label ID="lblTipoTransporte" runat="server" />
+    Tipo transporte <asp:DropDownList ID="ddlTipoTransporte" runat="server" />
+    <asp:Label ID="lblPortUnloading" runat="server" />
+    Port unloading <asp:TextBox ID="txtPortUnloading" runat="server" />
+    <asp:RegularExpressionValidator ID="revPortUnloading" runat="server" ControlToValidate="txtPortUnloading" ValidationExpression=".*" />
+    <asp:Label ID="lblFilingOption" runat="server" />
+    Filing option <asp:TextBox ID="txtFilingOption" runat="server" />
+    <asp:RegularExpressionValidator ID="revFilingOption" runat="server" ControlToValidate="txtFilingOption" ValidationExpression=".*" />
+    <asp:Label ID="lblSEDLabel" runat="server" />
+    SED label <asp:TextBox ID="txtSEDLabel" runat="server" />
+    <asp:RegularExpressionValidator ID="revSEDLabel" runat="server" ControlToValidate="txtSEDLabel" ValidationExpression=".*" />
+    <asp:GridView ID="grdMerchandise" runat="server" AutoGenerateColumns="false" AllowPaging="true" DataKeyNames="IdPartialShipmentDetail" OnPageIndexChanging="grdMerchandise_PageIndexChanging" OnRowDataBound="grdMerchandise_RowDataBound">
+      <Columns>
+        <asp:TemplateField><ItemTemplate><asp:CheckBox ID="grdchkActive" runat="server" /></ItemTemplate></asp:TemplateField>
+        <asp:BoundField DataField="Item" />
+        <asp:BoundField DataField="NumeroParte" />
+        <asp:BoundField DataField="Descripcion" />
+        <asp:BoundField DataField="CantidadUMC" />
+        <asp:TemplateField><ItemTemplate><asp:TextBox ID="grdtxtTUMQuantity" runat="server" Text='<%# Eval("CantidadUMT2") %>' /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlUMT" runat="server" DataSource='<%# unidadesMedida() %>' DataTextField="Nombre" DataValueField="IdCatalogo" /><asp:Label ID="lblIdUMT2" runat="server" Visible="false" Text='<%# Eval("IdUMT2") %>' /></ItemTemplate></asp:TemplateField>
+      </Columns>
+    </asp:GridView>
+    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_OnClick" />
+</asp:Content>

@@ -1,0 +1,45 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_SearchEquipmentsInTransit" %>
+<%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%-- Pop_SearchEquipmentsInTransit (module 17). --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="scriptManager1" runat="server" />
+    <div id="lblTitulo" runat="server"></div>
+    <asp:Button ID="btnClose" Text="Close" runat="server" />
+    <asp:Label ID="lblMessages" runat="server" />
+    <asp:Literal ID="Literal1" runat="server" />
+    <asp:Literal ID="Literal2" runat="server" />
+    <asp:Literal ID="Literal3" runat="server" />
+    <asp:Literal ID="Literal4" runat="server" />
+    <asp:Literal ID="Literal5" runat="server" />
+    <asp:Literal ID="Literal6" runat="server" />
+    <asp:Literal ID="Literal7" runat="server" />
+    <asp:Literal ID="Literal8" runat="server" />
+    <asp:Literal ID="Literal9" runat="server" />
+    <asp:UpdatePanel ID="udpGrdPaymentTerms" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <obougrid:Grid ID="grdEquipmentsInTransit" runat="server" AutoGenerateColumns="false">
+      <Columns>
+        <obougrid:Column DataField="IdPackingList" />
+        <obougrid:Column DataField="TransportType" />
+        <obougrid:Column DataField="TransportSupplier" />
+        <obougrid:Column DataField="TrackingNumber" />
+        <obougrid:Column DataField="EquipmentNumber" />
+        <obougrid:Column DataField="EquipmentType" />
+      </Columns>
+    </obougrid:Grid>
+    <obougrid:GridTemplate ID="tmpTransportType" runat="server" />
+    <obougrid:GridTemplate ID="tmpTransportSupplier" runat="server" />
+    <obougrid:GridTemplate ID="tmpTrackingNumber" runat="server" />
+    <obougrid:GridTemplate ID="tmpEquipmentNumber" runat="server" />
+    <obougrid:GridTemplate ID="tmpBLMasterNumber" runat="server" />
+    <obougrid:GridTemplate ID="tmpEquipmentType" runat="server" />
+    <obougrid:GridTemplate ID="tmpDate" runat="server" />
+    <obougrid:GridTemplate ID="tmpReceived" runat="server" />
+    <obougrid:GridTemplate ID="tmpReceiveHeader" runat="server" />
+    <obougrid:GridTemplate ID="tmpCiudadEstadoPaisOrigen" runat="server" />
+    <asp:HiddenField ID="hdnSelectedEquipments" runat="server" />
+    <asp:Button ID="btnAdd" runat="server" OnClick="btnAdd_Click" />
+    <asp:Button ID="btnAddAndClose" runat="server" />
+    <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
+    <asp:Panel ID="pnlPopup" runat="server" />
+</asp:Content>

@@ -1,0 +1,42 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_USAShipment" %>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackAutocompleteAdd" Src="~/WEB/UserControls/SupplyTrackAutocompleteAdd.ascx" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:Label ID="lblTitle" runat="server" />
+    <input type="text" id="btnClose" runat="server" />
+    <asp:HiddenField ID="hdnIdUSAShipment" runat="server" Value="-1" />
+    <asp:Label ID="lblEntryPort" runat="server" />
+    Entry port <asp:DropDownList ID="ddlEntryPort" runat="server" />
+    <asp:Label ID="lblArrivalDate" runat="server" />
+    Arrival date <asp:TextBox ID="txtArrivalDate" runat="server" />
+    <dramcale:Calendar ID="calArrivalDate" runat="server" DatePickerMode="true" TextBoxId="txtArrivalDate" />
+    <ajax:MaskedEditExtender ID="meeArrivalDate" runat="server" TargetControlID="txtArrivalDate" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="mevArrivalDate" runat="server" ControlExtender="meeArrivalDate" ControlToValidate="txtArrivalDate" />
+    <asp:RequiredFieldValidator ID="reqArrivalDate" runat="server" ControlToValidate="txtArrivalDate" />
+    <asp:Label ID="lblArrivalPort" runat="server" />
+    Arrival port <asp:DropDownList ID="ddlArrivalPort" runat="server" />
+    <asp:Label ID="lblTransportType" runat="server" />
+    Transport type <asp:DropDownList ID="ddlTransportType" runat="server" />
+    <asp:Label ID="lblManifestDate" runat="server" />
+    Manifest date <asp:TextBox ID="txtManifestDate" runat="server" />
+    <dramcale:Calendar ID="calManifestDate" runat="server" DatePickerMode="true" TextBoxId="txtManifestDate" />
+    <ajax:MaskedEditExtender ID="meeManifestDate" runat="server" TargetControlID="txtManifestDate" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="mevManifestDate" runat="server" ControlExtender="meeManifestDate" ControlToValidate="txtManifestDate" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtArrivalDate" />
+    <asp:Label ID="lblLadingPort" runat="server" />
+    Lading port <asp:DropDownList ID="ddlLadingPort" runat="server" />
+    <asp:Label ID="lblDestinationPort" runat="server" />
+    Destination port <asp:DropDownList ID="ddlDestinationPort" runat="server" />
+    <asp:Label ID="lblEntryType" runat="server" />
+    Entry type <asp:DropDownList ID="ddlEntryType" runat="server" />
+    <asp:Label ID="lblInvoiceType" runat="server" />
+    Invoice type <asp:DropDownList ID="ddlInvoiceType" runat="server" />
+    <asp:Label ID="lblConsignee" runat="server" />
+    Consignee <uc:SupplyTrackAutocompleteAdd ID="txtConsignee" runat="server" WebServiceType="Consignee" />
+    <asp:Label ID="lblPersonInCharge" runat="server" />
+    Person in charge <asp:TextBox ID="txtPersonInCharge" runat="server" />
+    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_OnClick" />
+    <asp:Button ID="btnDefaults" Text="Defaults" runat="server" OnClick="btnDefaults_OnClick" />
+</asp:Content>

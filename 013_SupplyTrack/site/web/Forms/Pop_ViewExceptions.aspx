@@ -1,0 +1,42 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_ViewExceptions" %>
+<%-- Pop_ViewExceptions (module 18): the exceptions of a document (?IdDocument=N&DocType=X, from the release page): listed (with ?Id=N&IdException=N the one exception; columns 11 and 14: the 6s PKYK button and the
+     edit action), a row's cause, causative and entity edited. --%>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackAutocompleteAdd" Src="~/WEB/UserControls/SupplyTrackAutocompleteAdd.ascx" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="sm" runat="server" />
+    <input type="button" id="bNew" value="B new" runat="server" />
+    <input type="button" id="btnClose" value="Close" runat="server" />
+    <table><tr id="trMsgeAdvMilestoneConfig" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblMsgeAdvMilestoneConfig" runat="server" />
+    <asp:Label ID="Label1" runat="server" />
+    <asp:Label ID="lblExceptionDocument" runat="server" />
+    <asp:Label ID="lblRelatedTo" runat="server" />
+    <asp:Label ID="lblDocument" runat="server" />
+    <asp:GridView ID="grdExceptions" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdExceptions_RowDataBound"
+        OnRowEditing="grdException_RowEditing" OnRowUpdating="grdException_RowUpdating" OnRowCancelingEdit="grdException_RowCancelingEdit" OnSelectedIndexChanging="grdException_SelectedIndexChanging">
+        <Columns>
+            <asp:TemplateField><ItemTemplate><asp:Image ID="ExceptionStatus" runat="server" /><asp:Label ID="lblException" runat="server" Text='<%# Eval("IdException") %>' /><asp:Label ID="lblGUID" runat="server" Text='<%# Eval("GUIDString") %>' /></ItemTemplate>
+                <EditItemTemplate><asp:Label ID="lblException" runat="server" Text='<%# Eval("IdException") %>' /><asp:Label ID="lblGUID" runat="server" Text='<%# Eval("GUIDString") %>' /></EditItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="Fecha" ReadOnly="true" />
+            <asp:TemplateField><ItemTemplate><%# Eval("Description") %></ItemTemplate>
+                <EditItemTemplate><asp:HiddenField ID="hdfIdCausa" runat="server" Value='<%# Eval("IdCausa") %>' /><asp:DropDownList ID="ddlCausa" runat="server" />
+                    <asp:HiddenField ID="hdfIdFactorActor" runat="server" Value='<%# Eval("IdFactorActor") %>' />Causa factor <asp:DropDownList ID="ddlCausaFactor" runat="server" AutoPostBack="true" OnSelectedIndexChanged="OnSelectedIndexChanged_ddlCausaFactor" />
+                    <asp:HiddenField ID="hdfIdFactorUser" runat="server" Value='<%# Eval("IdFactorUser") %>' />User factor <uc:SupplyTrackAutocompleteAdd ID="txtUserFactor" runat="server" OnSelect="txtUserFactor_SelectedIndexChanged" WebServiceType="UsersUserName" />
+                    <asp:HiddenField ID="hdfIdFactorEntity" runat="server" Value='<%# Eval("IdFactorEntity") %>' />Entity factor <asp:DropDownList ID="ddlEntityFactor" runat="server" /></EditItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="Observaciones" ReadOnly="true" />
+            <asp:BoundField DataField="Status" ReadOnly="true" />
+            <asp:BoundField DataField="Critico" ReadOnly="true" />
+            <asp:BoundField DataField="Actor" ReadOnly="true" />
+            <asp:BoundField DataField="Login" ReadOnly="true" />
+            <asp:BoundField DataField="CreatedBy" ReadOnly="true" />
+            <asp:BoundField DataField="DisputeReason" ReadOnly="true" />
+            <asp:BoundField DataField="ReviewComment" ReadOnly="true" />
+            <asp:TemplateField><ItemTemplate><input type="button" id="btnPKYK" value="PKYK" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><input type="button" id="lnkView" value="View" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><input type="button" id="lnkViewDispute" value="View dispute" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:CommandField ShowEditButton="true" />
+        </Columns>
+    </asp:GridView>
+    <%-- ReloadGrid: the dispute form (Pag_ExceptionDispute) calls it on its opener once a dispute is saved: the list is read again. --%>
+    <script type="text/javascript">function ReloadGrid() { window.location.href = window.location.href; }</script>
+</asp:Content>

@@ -1,0 +1,229 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Pag_AddCargoRelease" %>
+<%@ Register TagPrefix="uc" TagName="MerchandiseRequestNotificationWindow" Src="~/WEB/UserControls/MerchandiseRequestNotificationWindow.ascx" %>
+<%@ Register TagPrefix="dramwind" Namespace="DrameTec.Window" Assembly="DrameTec" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackTimeZoneControl" Src="~/WEB/UserControls/SupplyTrackTimeZoneControl.ascx" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackAutocompleteAdd" Src="~/WEB/UserControls/SupplyTrackAutocompleteAdd.ascx" %>
+<%@ Register TagPrefix="dramflyo" Namespace="DrameTec.Flyout2" Assembly="DrameTec" %>
+<%-- Pag_AddCargoRelease (module 16) --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <uc:MerchandiseRequestNotificationWindow ID="stwMerchandiseRequest" runat="server" />
+    <dramwind:Window ID="wdwApply" runat="server" />
+    <asp:UpdatePanel ID="udpApply" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblBLL" runat="server" />
+    <asp:HiddenField ID="idCargoRelease" runat="server" />
+    <asp:HiddenField ID="lstDestination" runat="server" />
+    <asp:RadioButton ID="rdbMissingMaterial" runat="server" GroupName="Material" AutoPostBack="true" OnCheckedChanged="rdbMissingMaterial_Click" />
+    <asp:RadioButton ID="rdbFullMaterial" runat="server" GroupName="Material" AutoPostBack="true" OnCheckedChanged="rdbFullMaterial_Click" />
+    <asp:Label ID="lblAmountRequired" runat="server" />
+    <asp:Label ID="lblAmountRequiredData" runat="server" />
+    <asp:Label ID="lblAmountShipped" runat="server" />
+    <asp:Label ID="lblAmountShippedDataM" runat="server" />
+    <asp:Label ID="lblAmountShippedDataF" runat="server" />
+    <asp:HiddenField ID="hdnAmountShippedDetailData" runat="server" />
+    <asp:Label ID="lblAmountPending" runat="server" />
+    <asp:Label ID="lblAmountPendingDataM" runat="server" />
+    <asp:Label ID="lblAmountPendingDataF" runat="server" />
+    <asp:Label ID="lblAmountMissing" runat="server" />
+    <asp:Label ID="lblAmountMissingDataM" runat="server" />
+    <asp:Label ID="lblAmountMissingDataF" runat="server" />
+    <asp:Label ID="lblAmountAvailable" runat="server" />
+    <asp:Label ID="lblAmountAvailableData" runat="server" />
+    <asp:Label ID="lblAmountAvailableAfter" runat="server" />
+    <asp:Label ID="lblAmountAvailableAfterDataM" runat="server" />
+    <asp:Label ID="lblAmountAvailableAfterDataF" runat="server" />
+    <asp:Label ID="lblRemarks" runat="server" />
+    <asp:TextBox ID="txtRemarks" runat="server" />
+    <asp:Button ID="btnContinue" runat="server" OnClick="btnContinue_Click" />
+    <input type="button" id="btnCancel" runat="server" />
+    <asp:UpdatePanel ID="udpCargoRelease" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <div id="lblTitle" runat="server"></div>
+    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" />
+    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
+    <input type="button" id="btnPrint" value="Print" runat="server" />
+    <asp:Button ID="btnSendNotification" Text="Send notification" runat="server" OnClick="btnSendNotification_Click" />
+    <asp:Button ID="btnNewTransportDocument" Text="New transport document" runat="server" OnClick="btnNewTransportDocument_Click" />
+    <asp:Button ID="btnSearchTransportDocument" Text="Search transport document" runat="server" OnClick="btnSearchTransportDocument_Click" />
+    <asp:Button ID="btnCreateBL" Text="Create BL" runat="server" OnClick="btnCreateBL_Click" />
+    <asp:Button ID="btnSCMInvoice" Text="SCM invoice" runat="server" />
+    <asp:Button ID="btnEventManagement" Text="Event management" runat="server" />
+    <ajax:HoverMenuExtender ID="hmeSCMInvoice" runat="server" />
+    <asp:Panel ID="pnlSCMInvoice" runat="server" />
+    <asp:GridView ID="grdSCMInvoice" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdSCMInvoice_RowDataBound" />
+    <input type="button" id="btnClose" value="Close" runat="server" />
+    <asp:Label ID="lblEntity" runat="server" />
+    <asp:Label ID="lblEntityData" runat="server" />
+    <asp:Label ID="lblCompanyName" runat="server" />
+    <asp:Label ID="lblCompanyNameData" runat="server" />
+    <asp:Label ID="lblLocationNumber" runat="server" />
+    <asp:TextBox ID="txtLocationNumber" runat="server" />
+    <asp:Button ID="btnLocationNumber" Text="Location number" runat="server" CausesValidation="false" OnClick="btnLocationNumber_Click" />
+    <input type="button" id="btnSearchLocationNumber" value="Search location number" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvLocationNumber" runat="server" ControlToValidate="txtLocationNumber" />
+    <asp:HiddenField ID="hdnLocationNumber" runat="server" />
+    <asp:HiddenField ID="hdnIdLocationCity" runat="server" />
+    <asp:Label ID="lblType" runat="server" />
+    <asp:Label ID="lblTypeData" runat="server" />
+    <asp:Label ID="lblAddress" runat="server" />
+    <asp:Label ID="lblAddressData" runat="server" />
+    <asp:Label ID="lblCity" runat="server" />
+    <asp:Label ID="lblCityData" runat="server" />
+    <asp:Label ID="lblState" runat="server" />
+    <asp:Label ID="lblStateData" runat="server" />
+    <asp:Label ID="lblCountry" runat="server" />
+    <asp:Label ID="lblCountryData" runat="server" />
+    <asp:Label ID="lblCargoReleaseNumber" runat="server" />
+    <asp:TextBox ID="txtCargoReleaseNumber" runat="server" />
+    Time zone control <uc:SupplyTrackTimeZoneControl ID="stTimeZoneControl" runat="server" />
+    Auto customer <uc:SupplyTrackAutocompleteAdd ID="AutoCustomer" runat="server" WebServiceType="Customer" />
+    <asp:Label ID="lblCreatedBy" runat="server" />
+    <asp:Label ID="lblCreatedByData" runat="server" />
+    <asp:Label ID="lblStatus" runat="server" />
+    <asp:Label ID="lblDestination" runat="server" />
+    <asp:TextBox ID="txtDestination" runat="server" />
+    <asp:Button ID="btnDestination" Text="Destination" runat="server" CausesValidation="false" OnClick="btnDestination_Click" />
+    <input type="button" id="btnSearchDestination" value="Search destination" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvDestination" runat="server" ControlToValidate="txtDestination" />
+    <asp:RegularExpressionValidator ID="revDestination" runat="server" ControlToValidate="txtDestination" ValidationExpression="[^,]*" />
+    ITN <asp:TextBox ID="txtITN" runat="server" />
+    <a id="hrefLinkViewEEIs" runat="server"></a>
+    <asp:Label ID="lblLinkViewEEIs" runat="server" />
+    Entry number <asp:TextBox ID="txtEntryNumber" runat="server" />
+    Tracking number <asp:TextBox ID="txtTrackingNumber" runat="server" />
+    <asp:Label ID="lblPRONumber" runat="server" />
+    <asp:TextBox ID="txtPRONumber" runat="server" />
+    <asp:Label ID="lblCarrier" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtCarrier" runat="server" WebServiceType="Carrier" />
+    <asp:HiddenField ID="hdnCarrier" runat="server" />
+    <asp:Label ID="lblDriver" runat="server" />
+    <asp:TextBox ID="txtDriver" runat="server" />
+    <asp:Label ID="lblDriverLicense" runat="server" />
+    <asp:TextBox ID="txtDriverLicense" runat="server" />
+    <asp:Label ID="lblContainers" runat="server" />
+    <asp:Button ID="btnContainers" Text="Containers" runat="server" CausesValidation="false" OnClick="btnContainer_Click" />
+    Transport ID <asp:TextBox ID="txtTransportID" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvTransportID" runat="server" ControlToValidate="txtTransportID" />
+    Weight <asp:TextBox ID="txtWeight" runat="server" />
+    Unit of measure <asp:DropDownList ID="cmbUnitOfMeasure" runat="server" />
+    Bundles <asp:TextBox ID="txtBundles" runat="server" />
+    Package type <asp:DropDownList ID="cmbPackageType" runat="server" />
+    Packing list <asp:CheckBox ID="chkPackingList" runat="server" />
+    <asp:Label ID="lblSelectAddFile" runat="server" />
+    <asp:Button ID="btnAddFile" Text="Add file" runat="server" />
+    Transport types <asp:DropDownList ID="ddlTransportTypes" runat="server" AppendDataBoundItems="true" />
+    Currency <asp:DropDownList ID="ddlCurrency" runat="server" AppendDataBoundItems="true" />
+    <asp:CompareValidator ID="cmvCurrency" runat="server" ControlToValidate="ddlCurrency" Operator="NotEqual" ValueToCompare="-1" />
+    Transport type <asp:DropDownList ID="ddlTransportType" runat="server" />
+    <asp:CompareValidator ID="cmvTransportType" runat="server" ControlToValidate="ddlTransportType" Operator="NotEqual" ValueToCompare="-1" />
+    Logistic route number <asp:TextBox ID="txtLogisticRouteNumber" runat="server" />
+    <asp:HiddenField ID="hdnIdLogisticRoute" runat="server" />
+    <input type="button" id="btnValidateLogisticRouteNumber" value="Validate logistic route number" runat="server" />
+    <asp:Button ID="btnSearchLogisticRoute" Text="Search logistic route" runat="server" OnClick="btnSearchLogisticRoute_Click" />
+    <asp:GridView ID="grdDestination" runat="server" AutoGenerateColumns="false">
+        <Columns>
+            <asp:BoundField DataField="IdUbicacion" />
+            <asp:BoundField DataField="IdEntidad" />
+            <asp:BoundField DataField="RazonSocial" />
+            <asp:BoundField DataField="NumeroUbicacion" />
+            <asp:BoundField DataField="TipoUbicacion" />
+            <asp:BoundField DataField="Domicilio" />
+            <asp:BoundField DataField="CP" />
+            <asp:BoundField DataField="Ciudad" />
+            <asp:BoundField DataField="Estado" />
+            <asp:BoundField DataField="Pais" />
+            <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkDelete" runat="server" /></ItemTemplate></asp:TemplateField>
+        </Columns>
+    </asp:GridView>
+    <asp:Button ID="btnDeleteDestination" runat="server" OnClick="btnDeleteDestination_Click" />
+    <asp:Label ID="lblComments" runat="server" />
+    <asp:TextBox ID="txtComments" runat="server" />
+    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnOpenCrossDocking" runat="server" />
+    <input type="button" id="btnAddMerchandiseWarehouse" runat="server" />
+    <div id="div1" runat="server"></div>
+    <asp:Label ID="lblDetails" runat="server" />
+    <asp:Label ID="lblCounter" runat="server" />
+    <table id="SecondTable" runat="server"><tr><td></td></tr></table>
+    <asp:GridView ID="grdDetailsGroup" runat="server" AutoGenerateColumns="false" OnPreRender="grdDetailsGroup_PreRender" OnRowDataBound="grdDetailsGroup_RowDataBound">
+        <Columns>
+            <asp:BoundField DataField="IdPackinglist" />
+            <asp:TemplateField><ItemTemplate><asp:Button ID="btnEdit" Text="Edit" runat="server" /><asp:Button ID="btnApply" runat="server" /><asp:Button ID="btnDelete" Text="Delete" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="IdDestinationLocation" />
+            <asp:TemplateField />
+            <asp:TemplateField><ItemTemplate><asp:GridView ID="grdDetails" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstCargoReleaseDetails") %>' OnRowDataBound="grdDetails_RowDataBound">
+                <Columns>
+                    <asp:BoundField DataField="IdCargoReleaseDetail" />
+                    <asp:BoundField DataField="Item" />
+                    <asp:BoundField DataField="PartModelNumber" />
+                    <asp:BoundField DataField="PartModelDescription" />
+                    <asp:BoundField DataField="SupplierCustomer" />
+                    <asp:TemplateField><ItemTemplate><asp:Label ID="lblRequiredQuantity" runat="server" Text='<%# Eval("RequiredQuantity") %>' /><asp:TextBox ID="txtRequiredQuantity" runat="server" Visible="false" Text='<%# Eval("RequiredQuantity") %>' /></ItemTemplate></asp:TemplateField>
+                    <asp:BoundField DataField="ShippedQuantity" />
+                    <asp:TemplateField><ItemTemplate><asp:Label ID="lblPendingQuantity" runat="server" Text='<%# Eval("PendingQuantity") %>' /></ItemTemplate></asp:TemplateField>
+                    <asp:BoundField DataField="EquipmentNumber" />
+                    <asp:TemplateField><ItemTemplate><asp:HiddenField ID="hdnIdCargoReleaseDetail" runat="server" Value='<%# Eval("IdCargoReleaseDetail") %>' /><asp:Label ID="lblReleaseNumber" runat="server" Visible="false" /><asp:Label ID="lblMaxMinEvent" runat="server" Visible="false" /><asp:DropDownList ID="ddlMerchandiseRequest" runat="server" Visible="false" DataValueField="IdMaxMinEvent" AutoPostBack="true" OnSelectedIndexChanged="ddlMerchandiseRequest_SelectedIndexChanged" /></ItemTemplate></asp:TemplateField>
+                    <asp:BoundField DataField="Status" />
+                    <asp:TemplateField><ItemTemplate>Authorized <asp:CheckBox ID="chkAuthorized" runat="server" /><asp:Label ID="lbStatus" runat="server" Visible="false" Text='<%# Eval("Status") %>' /></ItemTemplate></asp:TemplateField>
+                    <asp:BoundField DataField="Remarks" />
+                    <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkDeleteDetail" runat="server" /></ItemTemplate></asp:TemplateField>
+                </Columns>
+            </asp:GridView></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Button ID="btnSeeDetails" Text="See details" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Label ID="lblComments" runat="server" /><asp:GridView ID="grdSee" runat="server" AutoGenerateColumns="false" OnPreRender="grdSee_PreRender"><Columns><asp:BoundField /></Columns></asp:GridView></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:GridView ID="grdSeeComments" runat="server" AutoGenerateColumns="true" OnPreRender="grdSeeComments_PreRender" /></ItemTemplate></asp:TemplateField>
+        </Columns>
+    </asp:GridView>
+    <asp:Button ID="btnDeleteDetail" runat="server" OnClick="btnDeleteDetail_Click" />
+    <asp:Button ID="btnDeleteCargoRelease" runat="server" OnClick="btnDeleteCargoRelease_Click" />
+    <asp:Button ID="btnCloseCargoRelease" Text="Close cargo release" runat="server" OnClick="btnCloseCargoRelease_Click" />
+    <asp:Button ID="btnNotification" Text="Notification" runat="server" OnClick="btnNotification_Click" />
+    <asp:Button ID="btnAuthorize" Text="Authorize" runat="server" OnClick="btnAuthorize_Click" />
+    <asp:Button ID="btnSendToExternal" runat="server" OnClick="btnSendToExternal_Click" />
+    <asp:Label ID="lblExceptions" runat="server" />
+    <asp:Button ID="btnCrossDocking" Text="Cross docking" runat="server" />
+    <asp:Button ID="btnApplyDetails" Text="Apply details" runat="server" OnClick="btnApplyDetails_Click" />
+    <asp:Button ID="btnCancelDetail" Text="Cancel detail" runat="server" />
+    <asp:Button ID="btnAddMerchandise" Text="Add merchandise" runat="server" OnClick="btnAddMerchandise_Click" />
+    <asp:HiddenField ID="hdnIdCargoreleaseDetail" runat="server" />
+    <dramflyo:Flyout ID="Flyout" runat="server" />
+    <asp:Panel ID="Temp" runat="server" />
+    <asp:UpdatePanel ID="UpdContainers" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <dramwind:Dialog ID="dlgContainer" runat="server">
+        <asp:GridView ID="grdContainers" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdContainer" OnRowCommand="grdContainers_RowCommand" OnRowDeleting="grdContainers_RowDeleting">
+            <Columns>
+                <asp:TemplateField>
+                    <ItemTemplate><asp:Label ID="lblddlContainers" runat="server" Text='<%# Eval("Nombre") %>' /><asp:Label ID="grdlblContainers" runat="server" Text='<%# Eval("container") %>' /><asp:TextBox ID="grdtxtContainersE" runat="server" Visible="false" /><asp:DropDownList ID="ddlEquipmentTypeDlgE" runat="server" Visible="false" /></ItemTemplate>
+                    <FooterTemplate>Equipment type dlg <asp:DropDownList ID="ddlEquipmentTypeDlg" runat="server" />Containers <asp:TextBox ID="grdtxtContainers" runat="server" /><asp:Button ID="btnSeals" Text="Seals" runat="server" CausesValidation="false" CommandName="btnSealsOnFotter" /><asp:Button ID="btnAddContainers" Text="Add containers" runat="server" CausesValidation="false" OnClick="btnAddContainer_Click" /></FooterTemplate>
+                </asp:TemplateField>
+                <asp:TemplateField><ItemTemplate><asp:Button ID="btnEditContainer" Text="Edit container" runat="server" CausesValidation="false" /><asp:Button ID="btnDeleteContainers" Text="Delete containers" runat="server" CausesValidation="false" CommandName="Delete" /></ItemTemplate></asp:TemplateField>
+            </Columns>
+        </asp:GridView>
+        <span id="lblErrorTextCont"></span>
+        <asp:Button ID="btnApplyContainer" Text="Apply container" runat="server" CausesValidation="false" OnClick="btnApplyContainer_Click" />
+    </dramwind:Dialog>
+    <asp:HiddenField ID="hdnLstContainers" runat="server" />
+    <asp:UpdatePanel ID="udpSeals" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <dramwind:Dialog ID="dlgSeals" runat="server">
+        <asp:GridView ID="grdSeals" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdSealXContainer" OnRowDeleting="grdSeals_RowDeleting">
+            <Columns>
+                <asp:TemplateField>
+                    <ItemTemplate><asp:Label ID="grdlblSeal" runat="server" Text='<%# Eval("Seal") %>' /></ItemTemplate>
+                    <FooterTemplate><asp:TextBox ID="grdtxtSeal" runat="server" /><asp:Button ID="btnAddSeal" Text="Add seal" runat="server" CausesValidation="false" OnClick="btnAddSeal_Click" /></FooterTemplate>
+                </asp:TemplateField>
+                <asp:TemplateField><ItemTemplate><asp:Button ID="btnDeleteSeal" Text="Delete seal" runat="server" CausesValidation="false" CommandName="Delete" /></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField><ItemTemplate><asp:Label ID="grdSealLabelContainer" runat="server" Text='<%# Eval("RegisterContainer") %>' /></ItemTemplate></asp:TemplateField>
+            </Columns>
+        </asp:GridView>
+        <span id="lblErrorText"></span>
+        <asp:Button ID="btnApplySeal" Text="Apply seal" runat="server" CausesValidation="false" OnClick="btnApplySeal_Click" />
+    </dramwind:Dialog>
+    <asp:HiddenField ID="hdnRegistroContenedor" runat="server" />
+    <asp:HiddenField ID="hdnIdContainer" runat="server" />
+<script type="text/javascript">
+function dlgErrorText(text) { document.getElementById('lblErrorText').innerHTML = text; }
+function dlgErrorTextCont(text) { document.getElementById('lblErrorTextCont').innerHTML = text; }
+function OpenPopViewInvoices(url) { stOpenWindow(url, 860, 600); }
+function ShowMessage(message) { alert(message); }
+</script>
+</asp:Content>

@@ -1,0 +1,106 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_AddTPSInvoice" %>
+<%-- Pag_AddTPSInvoice (module 11): a TPS (third-party service) invoice: number, date, supplier, customer location,
+     currency, retentions and advances; once saved, its detail lines and their taxes. --%>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="webc" Namespace="WebControlsEx" Assembly="WebControlsEx" %>
+<%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <ajax:ToolkitScriptManager ID="ToolkitScriptManager1" runat="server" />
+    <asp:Button ID="ButtonNew" Text="New" runat="server" OnClick="ButtonNew_Click" />
+    <asp:Button ID="ButtonSearch" Text="Search" runat="server" OnClick="ButtonSearch_Click" />
+    <asp:Button ID="btnSCMInvoice" Text="SCM invoice" runat="server" />
+    <ajax:HoverMenuExtender ID="hmeSCMInvoice" runat="server" />
+    <asp:Panel ID="pnlSCMInvoice" runat="server" />
+    <asp:GridView ID="grdSCMInvoice" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdSCMInvoice_RowDataBound">
+      <Columns>
+        <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbInvoice" runat="server" Text='<%# Eval("NumeroFactura") %>' /></ItemTemplate></asp:TemplateField>
+        <asp:BoundField DataField="FechaFactura" />
+        <asp:BoundField DataField="Total" />
+      </Columns>
+    </asp:GridView>
+    <asp:UpdatePanel ID="UpdatePanelError" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="LabelError" runat="server" />
+    <asp:HiddenField ID="HiddenFieldModoPagina" runat="server" Value="N" />
+    <asp:HiddenField ID="HiddenFieldIdTPSInvoice" runat="server" />
+    <asp:TextBox ID="TextBoxInvoiceNumber" runat="server" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidatorInvoiceNumber" runat="server" ControlToValidate="TextBoxInvoiceNumber" />
+    Box control number <asp:TextBox ID="TextBoxControlNumber" runat="server" />
+    Box date <asp:TextBox ID="TextBoxDate" runat="server" />
+    <dramcale:Calendar ID="calendarDate" runat="server" DatePickerMode="true" TextBoxId="TextBoxDate" />
+    <asp:RequiredFieldValidator ID="vldRequieredInvoiceDate" runat="server" ControlToValidate="TextBoxDate" />
+    <ajax:MaskedEditExtender ID="maskedEditExtenderDate" runat="server" TargetControlID="TextBoxDate" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="maskedEditValidatorDate" runat="server" ControlExtender="maskedEditExtenderDate" ControlToValidate="TextBoxDate" />
+    <asp:UpdatePanel ID="UpdatePanelSupplier" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    Supplier location <asp:TextBox ID="txtSupplierLocation" runat="server" />
+    <asp:Button ID="btnValidateSupplier" Text="Validate supplier" runat="server" OnClick="btnValidateSupplier_Click" />
+    <asp:HiddenField ID="hdnIdSupplierLocation" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvSupplier" runat="server" ControlToValidate="txtSupplierLocation" />
+    <div id="lblNumberSupplier" runat="server"></div>
+    <div id="lblCompanyNameSupplier" runat="server"></div>
+    <div id="lblTaxIDSupplier" runat="server"></div>
+    <div id="lblLocationTypeSupplier" runat="server"></div>
+    <div id="lblAddressSupplier" runat="server"></div>
+    <div id="lblCityZipCodeSupplier" runat="server"></div>
+    <div id="lblStateSupplier" runat="server"></div>
+    <div id="lblCountrySupplier" runat="server"></div>
+    <asp:UpdatePanel ID="UpdatePanelCustomer" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    Customer location <asp:TextBox ID="txtCustomerLocation" runat="server" />
+    <asp:Button ID="btnValidateCustomer" Text="Validate customer" runat="server" OnClick="btnValidateCustomer_Click" />
+    <asp:HiddenField ID="hdnIdCustomerLocation" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvCustomerLocation" runat="server" ControlToValidate="txtCustomerLocation" />
+    <div id="lblNumberCustomer" runat="server"></div>
+    <div id="lblCompanyNameCustomer" runat="server"></div>
+    <div id="lblTaxIDCustomer" runat="server"></div>
+    <div id="lblLocationTypeCustomer" runat="server"></div>
+    <div id="lblAddressCustomer" runat="server"></div>
+    <div id="lblCityZipCodeCustomer" runat="server"></div>
+    <div id="lblStateCustomer" runat="server"></div>
+    <div id="lblCountryCustomer" runat="server"></div>
+    <asp:UpdatePanel ID="UpdatePanelCurrency" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <webc:DropDownListEx ID="DropDownListCurrency" runat="server" OnSelectedIndexChanged="DropDownListCurrency_SelectedIndexChanged" />
+    <asp:CompareValidator ID="CompareValidatorCurrency" runat="server" ControlToValidate="DropDownListCurrency" Operator="NotEqual" ValueToCompare="-1" />
+    Box currency conversion <asp:TextBox ID="TextBoxCurrencyConversion" runat="server" />
+    Box exchange rate <asp:TextBox ID="TextBoxExchangeRate" runat="server" />
+    Box comments <asp:TextBox ID="TextBoxComments" runat="server" />
+    <asp:UpdatePanel ID="UpdatePanelTotals" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <div id="labelValueinDollarsTotals" runat="server"></div>
+    <div id="labelSubtotalTotals" runat="server"></div>
+    <div id="labelTaxesTotals" runat="server"></div>
+    Box retentions <asp:TextBox ID="TextBoxRetentions" runat="server" />
+    <asp:RegularExpressionValidator ID="RegularExpressionValidatorRetentions" runat="server" ControlToValidate="TextBoxRetentions" ValidationExpression="^\d+(\.\d+)?$" />
+    Box advance payment <asp:TextBox ID="TextBoxAdvancePayment" runat="server" />
+    <asp:RegularExpressionValidator ID="RegularExpressionValidatorAnticipo" runat="server" ControlToValidate="TextBoxAdvancePayment" ValidationExpression="^\d+(\.\d+)?$" />
+    <div id="labelTotalTotals" runat="server"></div>
+    <input type="button" id="buttonAttachedFiles" value="Attached files" runat="server" />
+    <asp:UpdatePanel ID="UpdatePanelDetails" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <div id="divTPSDetails" runat="server"><a href="#" onclick="stOpenWindow('Pop_TPSInvoiceDetail.aspx?TPSID=' + stControl('HiddenFieldIdTPSInvoice').value, 750, 550); return false;">Add detail</a></div>
+    <obougrid:Grid ID="gridTPSInvoiceDetails" runat="server" AutoGenerateColumns="false">
+      <Columns>
+        <obougrid:Column DataField="IdTPSInvoiceDetail" Visible="false" />
+        <obougrid:Column DataField="Servicio" />
+        <obougrid:Column DataField="Total" />
+        <obougrid:Column DataField="Impuesto"><TemplateSettings TemplateId="TaxesTemplate" /></obougrid:Column>
+        <obougrid:Column DataField="IdTPSInvoiceDetail"><TemplateSettings TemplateId="DeleteMode" /></obougrid:Column>
+      </Columns>
+      <Templates>
+        <obougrid:GridTemplate ID="TaxesTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="DeleteMode" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+      </Templates>
+    </obougrid:Grid>
+    <div id="labelAmountDetails" runat="server"></div>
+    <div id="labelTaxesDetails" runat="server"></div>
+    <div id="labelTotalDetails" runat="server"></div>
+    <asp:Button ID="ButtonRefreshDetails" Text="Refresh details" runat="server" OnClick="ButtonRefreshDetails_Click" />
+    <obougrid:Grid ID="grdTaxes" runat="server" AutoGenerateColumns="false" OnUpdate="grdTaxes_update" OnDeleteCommand="grdTaxes_DeleteCommand" OnRebind="grdTaxes_Rebind">
+      <Columns>
+        <obougrid:Column DataField="IdTax" Visible="false" />
+        <obougrid:Column DataField="Name" />
+        <obougrid:Column DataField="Rate" />
+        <obougrid:Column DataField="TaxOverTax" />
+      </Columns>
+    </obougrid:Grid>
+    <input type="hidden" id="HiddenIDTPSDetail" runat="server" />
+    <asp:UpdatePanel ID="udpLoading" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Button ID="btnSave" Text="Save" runat="server" OnClick="ButtonSave_Click" />
+</asp:Content>

@@ -1,0 +1,64 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_AttachFile" %>
+<%-- Pag_AttachFile (module 22): documents, images and record keeping page --%>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackAutocompleteInvoiceByPedimento" Src="~/WEB/UserControls/SupplyTrackAutocompleteInvoiceByPedimento.ascx" %>
+<%@ Register TagPrefix="dramwind" Namespace="DrameTec.Window" Assembly="DrameTec" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="scm1" runat="server" />
+    <asp:HiddenField ID="MessagesIDsforInterval" runat="server" />
+    <asp:HiddenField ID="UserEmail" runat="server" />
+    <asp:HiddenField ID="hdnMessageId" runat="server" />
+    <asp:HiddenField ID="hdnImageUpload" runat="server" />
+    <div id="lblTitulo" runat="server"></div>
+    <input type="button" id="btnNew" value="New" runat="server" CausesValidation="false" onserverclick="btnNew_Click" />
+    <asp:Label ID="lblError" runat="server" />
+    <table><tr id="trLoad" runat="server"><td>
+    <div id="divLoad" runat="server" visible="false">
+        <asp:Label ID="lblfile" runat="server" />
+        <table>
+            <tr id="File1" runat="server"><td><asp:FileUpload ID="fuFile" runat="server" /><asp:RequiredFieldValidator ID="rfvFile" runat="server" ControlToValidate="fuFile" /></td></tr>
+            <tr id="File2" runat="server"><td>File 2 <asp:FileUpload ID="fuFile2" runat="server" /><asp:RequiredFieldValidator ID="rfvFile2" runat="server" ControlToValidate="fuFile2" /></td></tr>
+        </table>
+        <asp:Label ID="lblFormato" runat="server" />
+    <asp:Label ID="lblDescription" runat="server" />
+    <asp:TextBox ID="txtDescription" runat="server" />
+    <input type="button" id="btnViewViewDocumentaryAuditReport" value="View view documentary audit report" runat="server" CausesValidation="false" onserverclick="btnViewViewDocumentaryAuditReport_Click" />
+    <asp:Label ID="lblDocumentType" runat="server" />
+    <asp:DropDownList ID="ddlDocumentType" runat="server" />
+    <asp:CompareValidator ID="cvDocumentType" runat="server" ControlToValidate="ddlDocumentType" Operator="NotEqual" ValueToCompare="-1" />
+    <asp:Label ID="lblCompartir" runat="server" />
+    Compartir <asp:RadioButtonList ID="rblCompartir" runat="server" />
+    <asp:Label ID="lblComentario" runat="server" />
+    Comentario <asp:TextBox ID="txtComentario" runat="server" />
+    </div>
+    </td></tr></table>
+    <asp:Label ID="lblMessageAvailableDocuments" runat="server" />
+    <asp:Label ID="lbMessageError" runat="server" />
+    <asp:HiddenField ID="hdnIdDocument" runat="server" />
+    <asp:HiddenField ID="hdnDocumentType" runat="server" />
+    <asp:GridView ID="grdFiles" runat="server" AutoGenerateColumns="false" DataKeyNames="FileGUID" OnRowCommand="grdFiles_RowCommand" OnSelectedIndexChanged="grdFiles_SelectedIndexChanged" OnRowDataBound="grdFiles_RowDataBound">
+        <Columns>
+            <asp:BoundField DataField="AttachedType_String" />
+            <asp:BoundField DataField="Description" />
+            <asp:TemplateField><ItemTemplate><a id="idFile" runat="server" href='<%# "Pag_DownloadFile.aspx?GUID=" + Eval("FileGUID") %>'><%# Eval("FileName") %></a></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:CheckBox ID="cbDelete" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Button ID="btnRelatedInvoice" Text="Related invoice" runat="server" CommandName="RelatedInvoice" CommandArgument='<%# Eval("FileGUID") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Image ID="imgCompartir" runat="server" /><asp:HiddenField ID="hdnImageData" runat="server" /></ItemTemplate></asp:TemplateField>
+        </Columns>
+    </asp:GridView>
+    <asp:Button ID="btnApply" runat="server" Visible="false" OnClick="btnApply_Click" />
+    <asp:Button ID="btnDelete" Text="Delete" runat="server" OnClick="btnDelete_Click" />
+    <dramwind:Dialog ID="dlgRlatedInvoice" runat="server" />
+    <asp:Label ID="lblRIDT" runat="server" />
+    <asp:GridView ID="grdRlatedInvoice" runat="server" AutoGenerateColumns="false" ShowFooter="true" OnPageIndexChanging="grdRlatedInvoiceIndexChanged" OnRowUpdating="grdRlatedInvoiceRowUpdating" OnRowDeleting="grdRlatedInvoiceRowDeleting" OnRowCancelingEdit="grdRlatedInvoiceCancelCommand">
+        <Columns>
+            <asp:TemplateField>
+                <ItemTemplate><asp:Label ID="lblAttFI" runat="server" /><asp:Button ID="btnDeleteAT" Text="Delete AT" runat="server" CommandName="Delete" /></ItemTemplate>
+                <FooterTemplate><uc:SupplyTrackAutocompleteInvoiceByPedimento ID="idFacturaByPedimento" runat="server" WebServiceType="SelectInvoiceByPedimentoWS" /><asp:Button ID="btnAddAT" Text="Add AT" runat="server" OnClick="On_clickBtnAddAT" /><asp:Button ID="btnApplyAT" Text="Apply AT" runat="server" OnClick="On_clickBtnApplyAT" /><asp:Button ID="btnCancelAT" Text="Cancel AT" runat="server" OnClick="On_clickBtnCancel" /></FooterTemplate>
+            </asp:TemplateField>
+        </Columns>
+    </asp:GridView>
+    <dramwind:Dialog ID="dlgCompartir" runat="server" />
+    <asp:Label ID="lblComentarioModal" runat="server" />
+    Comentario modal <asp:TextBox ID="txtComentarioModal" runat="server" />
+    <asp:Button ID="btnCompartirModal" Text="Compartir modal" runat="server" />
+</asp:Content>

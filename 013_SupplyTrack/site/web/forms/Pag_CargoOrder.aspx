@@ -1,0 +1,215 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_CargoOrder" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackAutocompleteAdd" Src="~/WEB/UserControls/SupplyTrackAutocompleteAdd.ascx" %>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%@ Register TagPrefix="dramwind" Namespace="DrameTec.Window" Assembly="DrameTec" %>
+<%@ Register TagPrefix="uc" TagName="ModalProgress" Src="~/WEB/Sections/ModalProgress.ascx" %>
+<%-- Pag_CargoOrder (module 16) --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:UpdatePanel ID="updCabecera" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblTitulo" runat="server" />
+    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" />
+    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNew_Click" />
+    <asp:Button ID="btnLimpiarCampos" Text="Limpiar campos" runat="server" />
+    <asp:Button ID="btnImprimir" Text="Imprimir" runat="server" CausesValidation="false" OnClick="btnPrint_Click" />
+    <asp:HiddenField ID="hdnIdCargoOrder" runat="server" />
+    <asp:HiddenField ID="hdnLineaTransporte" runat="server" />
+    <asp:HiddenField ID="hdnPlacas" runat="server" />
+    <asp:HiddenField ID="hdnTransportType" runat="server" />
+    <asp:Label ID="lblNumeroOrdenCarga" runat="server" />
+    <asp:UpdatePanel ID="UpdatePanel2" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:TextBox ID="txtNumeroOrdenCarga" runat="server" />
+    Orden carga <asp:CheckBox ID="chkOrdenCarga" runat="server" />
+    <asp:Label ID="lblOrdenCarga" runat="server" />
+    <asp:RequiredFieldValidator ID="RequiredFolio" runat="server" ControlToValidate="ddlMonedaFlete" />
+    <asp:Label ID="lblOficina" runat="server" />
+    Oficina <asp:TextBox ID="txtOficina" runat="server" />
+    <input type="hidden" id="txtIdOficina" runat="server" />
+    <asp:RequiredFieldValidator ID="RequiredOficina" runat="server" ControlToValidate="txtOficina" />
+    <asp:Button ID="btnOficina" Text="Oficina" runat="server" CausesValidation="false" OnChange="btnOficina_Change" OnClick="btnOficina_Click" />
+    <asp:Label ID="lblTipoOperacion" runat="server" />
+    Operacion <asp:RadioButtonList ID="rblOperacion" runat="server"><asp:ListItem Value="I" Text="I" /><asp:ListItem Value="O" Text="O" /></asp:RadioButtonList>
+    <asp:Label ID="lblOficinaRazonSocial" runat="server" />
+    <asp:Label ID="lblDOficinaRazonSocial" runat="server" />
+    <asp:Label ID="lblDestinoFinal" runat="server" />
+    <asp:Button ID="btnEditDestinoFinal" Text="Edit destino final" runat="server" />
+    <input type="hidden" id="txtIdDestinoFinal" runat="server" />
+    <input type="hidden" id="txtRazonSocialDestinoFinal" runat="server" />
+    <input type="hidden" id="txtRFCDestinoFinal" runat="server" />
+    <asp:Button ID="btnAplicarDestinoFinal" Text="Aplicar destino final" runat="server" />
+    <asp:Label ID="lblRFCOficina" runat="server" />
+    <asp:Label ID="lblDRFCOficina" runat="server" />
+    <asp:Label ID="lblDomicilioDestino" runat="server" />
+    <asp:Label ID="lblDDomicilioDestino" runat="server" />
+    <asp:Label ID="lblDomicilioOficina" runat="server" />
+    <asp:Label ID="lblDDomicilioOficina" runat="server" />
+    <asp:Label ID="lblCiudadDestino" runat="server" />
+    <asp:Label ID="lblDCiudadDestino" runat="server" />
+    <input type="hidden" id="hdnIdCiudadDestino" runat="server" />
+    <asp:Label ID="lblCiudadOficina" runat="server" />
+    <asp:Label ID="lblDCiudadOficina" runat="server" />
+    <asp:Label ID="lblEstadoDestino" runat="server" />
+    <asp:Label ID="lblDEstadoDestino" runat="server" />
+    <asp:Label ID="lblEstadoOficina" runat="server" />
+    <asp:Label ID="lblDEstadoOficina" runat="server" />
+    <asp:Label ID="lblPaisDestino" runat="server" />
+    <asp:Label ID="lblDPaisDestino" runat="server" />
+    <asp:Label ID="lblPaisOficina" runat="server" />
+    <asp:Label ID="lblDPaisOficina" runat="server" />
+    <asp:Label ID="lblTranshipment" runat="server" />
+    <asp:RadioButtonList ID="rblTranshipment" runat="server"><asp:ListItem Value="Y" Text="Y" /><asp:ListItem Value="N" Text="N" /></asp:RadioButtonList>
+    <asp:HiddenField ID="rblTranshipmentStatus" runat="server" />
+    <asp:Label ID="lblNumeroTalonGuia" runat="server" />
+    Numero talon guia <asp:TextBox ID="txtNumeroTalonGuia" runat="server" />
+    <div id="lblWarning2" runat="server"></div>
+    <asp:Label ID="lblTransportista" runat="server" />
+    <asp:TextBox ID="txtCarrier" runat="server" />
+    <asp:Label ID="lblTipoTransporte" runat="server" />
+    Tipo transporte <asp:DropDownList ID="ddlTipoTransporte" runat="server" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtCPEditarDestino" ValidationGroup="EditarDestino" />
+    <asp:Label ID="lblPlacasVehiculo" runat="server" />
+    <asp:TextBox ID="txtPlacasVehiculo" runat="server" />
+    <asp:Label ID="lblFleteGuiaPagadoHasta" runat="server" />
+    Flete guia pagado hasta <asp:TextBox ID="txtFleteGuiaPagadoHasta" runat="server" />
+    <input type="hidden" id="txtIdFleteGuiaPagadoHasta" runat="server" />
+    <div id="lblWarning1" runat="server"></div>
+    <asp:Button ID="btnComparaDestinoFlete" Text="Compara destino flete" runat="server" OnClick="btnComparaDestinoFlete_Click" />
+    <asp:Label ID="lblTransbordo" runat="server" />
+    Transbordo <asp:RadioButtonList ID="rblTransbordo" runat="server" OnSelectedIndexChanged="rblTransbordo_OnSelectedIndexChanged"><asp:ListItem Value="Y" Text="Y" /><asp:ListItem Value="N" Text="N" /></asp:RadioButtonList>
+    <asp:HiddenField ID="rblTransbordoStatus" runat="server" />
+    <asp:Label ID="lblCostoFlete" runat="server" />
+    Costo flete <asp:TextBox ID="txtCostoFlete" runat="server" />
+    <asp:Label ID="lblMonedaFlete" runat="server" />
+    Moneda flete <asp:DropDownList ID="ddlMonedaFlete" runat="server" />
+    <asp:RegularExpressionValidator ID="ValidaCostoFlete" runat="server" ControlToValidate="txtCostoFlete" ValidationExpression=".*" />
+    <asp:Label ID="lblCargoType" runat="server" />
+    Cargo type <asp:DropDownList ID="ddlCargoType" runat="server" />
+    <asp:Label ID="lblTipoFlete" runat="server" />
+    Tipo flete <asp:DropDownList ID="ddlTipoFlete" runat="server" />
+    <asp:RequiredFieldValidator ID="RequiredTipoFlete" runat="server" ControlToValidate="ddlTipoFlete" />
+    <asp:Label ID="lblEquipo" runat="server" />
+    Equipment <uc:SupplyTrackAutocompleteAdd ID="txtEquipment" runat="server" WebServiceType="Equipment" />
+    <asp:Label ID="lblFacturarA" runat="server" />
+    Facturar a <asp:RadioButtonList ID="rdlFacturarA" runat="server"><asp:ListItem Value="C" Text="C" /><asp:ListItem Value="A" Text="A" /></asp:RadioButtonList>
+    <asp:Label ID="lblNumeroEquipo" runat="server" />
+    Numero equipo <asp:TextBox ID="txtNumeroEquipo" runat="server" />
+    <asp:RequiredFieldValidator ID="RequiredNumeroEquipo" runat="server" ControlToValidate="txtNumeroEquipo" />
+    <asp:Label ID="lblEntregarA" runat="server" />
+    Entregar a <asp:RadioButtonList ID="rdlEntregarA" runat="server"><asp:ListItem Value="C" Text="C" /><asp:ListItem Value="A" Text="A" /></asp:RadioButtonList>
+    <asp:Label ID="lblBoxType" runat="server" />
+    Box type <asp:DropDownList ID="ddlBoxType" runat="server" />
+    <asp:Label ID="lblTransfer" runat="server" />
+    Transfer <asp:TextBox ID="txtTransfer" runat="server" />
+    <asp:Label ID="lblSellos" runat="server" />
+    <asp:Button ID="btnSellos" Text="Sellos" runat="server" CausesValidation="false" OnClick="btnSellos_Click" />
+    <asp:Label ID="lblFechaSalida" runat="server" />
+    Fecha <asp:TextBox ID="txtFecha" runat="server" />
+    <dramcale:Calendar ID="calStartDate" runat="server" DatePickerMode="true" TextBoxId="txtFecha" />
+    <ajax:MaskedEditExtender ID="meeCreatedDate" runat="server" TargetControlID="txtFecha" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="mevETA" runat="server" ControlExtender="meeCreatedDate" ControlToValidate="txtFecha" />
+    <asp:RequiredFieldValidator ID="RequiredFechaSalida" runat="server" ControlToValidate="txtFecha" />
+    <asp:Label ID="lblOperador" runat="server" />
+    Operador <asp:TextBox ID="txtOperador" runat="server" />
+    <asp:Label ID="lblETA" runat="server" />
+    ETA <asp:TextBox ID="txtETA" runat="server" />
+    <dramcale:Calendar ID="calETA" runat="server" DatePickerMode="true" TextBoxId="txtETA" />
+    <ajax:MaskedEditExtender ID="mskETA" runat="server" TargetControlID="txtETA" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="vldETA" runat="server" ControlExtender="mskETA" ControlToValidate="txtETA" />
+    <asp:Label ID="lblDocAdjuntos" runat="server" />
+    <input type="button" id="btnImagen" value="Imagen" runat="server" />
+    <asp:Label ID="lblInstrucciones" runat="server" />
+    <textarea id="txaInstrucciones" runat="server"></textarea>
+    <asp:Label ID="lblErrorCO" runat="server" />
+    <table><tr id="Tr28" runat="server"><td></td></tr></table>
+    <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_OnClick" />
+    <asp:HiddenField ID="hdnIdSTEPOPD" runat="server" />
+    <asp:UpdatePanel ID="updEquiposPOPD" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:GridView ID="grdEquipmentPOPD" runat="server" AutoGenerateColumns="true" DataKeyNames="IdShipmentEquipment" OnRowCommand="grdEquipmentPOPD_RowCommand" OnRowDataBound="grdEquipmentPOPD_RowDataBound" />
+    <table id="Table1" runat="server"><tr><td></td></tr></table>
+    <input type="hidden" id="txtDesplegarDetalles" runat="server" />
+    <div id="divGrdDetalles" runat="server"></div>
+    <table><tr id="Tr29" runat="server"><td></td></tr></table>
+    <asp:UpdatePanel ID="UpdatePanel1" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:GridView ID="grdDetalles" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdDetalles_RowDataBound">
+        <Columns>
+            <asp:TemplateField><ItemTemplate><asp:HiddenField ID="IdCargoOrderDetail" runat="server" Value='<%# Eval("IdCargoOrderDetail") %>' /><asp:Button ID="btnDelete" Text="Delete" runat="server" /></ItemTemplate></asp:TemplateField>
+        </Columns>
+    </asp:GridView>
+    <asp:Button ID="btnAddEntryDetail" Text="Add entry detail" runat="server" OnClick="btnAddEntryDetail_Click" />
+    <asp:Label ID="lblAddEntryDetail" runat="server" />
+    <table><tr id="Tr1" runat="server"><td></td></tr></table>
+    <asp:Button ID="btnCerrar" Text="Cerrar" runat="server" CausesValidation="false" OnClick="btnCerrar_Click" />
+    <asp:Button ID="btnAbrir" Text="Abrir" runat="server" CausesValidation="false" OnClick="btnAbrir_Click" />
+    <asp:Button ID="btnCloseWindow" Text="Close window" runat="server" OnClick="btnCloseWindow_Click" />
+    <asp:UpdatePanel ID="UpdEditarDestinoFinal" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <dramwind:Dialog ID="dlgEditarDestinoFinal" runat="server" />
+    <asp:Panel ID="panelEditarDestinoFinal" runat="server" />
+    <asp:RadioButtonList ID="rdlListaDestinoFinal" runat="server" OnSelectedIndexChanged="rdlListaDestinoFinal_SelectedIndexChanged" />
+    <asp:Label ID="lblPaisEditarDestino" runat="server" />
+    Pais editar destino <uc:SupplyTrackAutocompleteAdd ID="txtPaisEditarDestino" runat="server" WebServiceType="Country" />
+    <asp:Label ID="lblEstadoEditarDestino" runat="server" />
+    Estado editar destino <uc:SupplyTrackAutocompleteAdd ID="txtEstadoEditarDestino" runat="server" WebServiceType="Estados" />
+    <asp:Label ID="lblCiudadEditarDestino" runat="server" />
+    Ciudad editar destino <uc:SupplyTrackAutocompleteAdd ID="txtCiudadEditarDestino" runat="server" WebServiceType="Ciudades" />
+    <asp:Label ID="lblDomicilioEditarDestino" runat="server" />
+    Domicilio editar destino <asp:TextBox ID="txtDomicilioEditarDestino" runat="server" />
+    <input type="hidden" id="txtRFCEditarDestino" runat="server" />
+    <input type="hidden" id="txtRazonSocialEditarDestino" runat="server" />
+    <asp:Label ID="lblCPEditarDestino" runat="server" />
+    CP editar destino <asp:TextBox ID="txtCPEditarDestino" runat="server" />
+    <input type="button" id="btnAplicarEditarDestino" value="Aplicar editar destino" runat="server" CausesValidation="false" OnServerClick="btnAplicarEditarDestino_Click" />
+    <input type="button" id="btnCancelarEditarDestino" value="Cancelar editar destino" runat="server" />
+    <asp:UpdatePanel ID="udpSeals" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <dramwind:Dialog ID="dlgSeals" runat="server">
+        <asp:GridView ID="grdSeals" runat="server" AutoGenerateColumns="false" DataKeyNames="IdSealXContainer" ShowFooter="true" OnPageIndexChanging="grdSeals_PageIndexChanging" OnRowDeleting="grdSeals_RowDeleting">
+            <Columns>
+                <asp:TemplateField><ItemTemplate><asp:Label ID="grdlblSeal" runat="server" Text='<%# Eval("Seal") %>' /></ItemTemplate><FooterTemplate><asp:TextBox ID="grdtxtSeal" runat="server" /></FooterTemplate></asp:TemplateField>
+                <asp:CommandField ShowDeleteButton="true" />
+                <asp:TemplateField><ItemTemplate><asp:Label ID="grdSealLabelContainer" runat="server" Text='<%# Eval("RegisterContainer") %>' /></ItemTemplate></asp:TemplateField>
+            </Columns>
+        </asp:GridView>
+        <span id="lblErrorText"></span>
+        <asp:Button ID="btnApplySeal" Text="Apply seal" runat="server" CausesValidation="false" OnClick="btnApplySeal_Click" />
+    </dramwind:Dialog>
+    <asp:HiddenField ID="hdnRegistroContenedor" runat="server" Value="0" />
+    <asp:HiddenField ID="hdnIdContainer" runat="server" Value="-1" />
+    <dramwind:Dialog ID="dlgAddEntryDetails" runat="server" />
+    <table><tr id="Tr4" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblNumeroTraficoDetalles" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtShipment" runat="server" WebServiceType="Shipment" OnSelect="Shipment_Select" />
+    <table><tr id="Tr3" runat="server"><td></td></tr></table>
+    <asp:GridView ID="grdDetallesEntradas" runat="server" AutoGenerateColumns="false" DataKeyNames="IdPortEntryDetail" AllowPaging="true" OnPageIndexChanging="grdDetallesEntradas_OnPageIndexChanging" OnPageIndexChanged="grdDetallesEntradas_OnPageIndexChanged">
+        <Columns>
+            <asp:TemplateField>
+                <HeaderTemplate>Sel todos <asp:CheckBox ID="chkSelTodos" runat="server" AutoPostBack="true" OnCheckedChanged="chkSelTodos_CheckedChanged" /></HeaderTemplate>
+                <ItemTemplate>Seleccion <asp:CheckBox ID="chkSeleccion" runat="server" AutoPostBack="true" OnCheckedChanged="chkSeleccion_CheckedChanged" /><asp:Label ID="lblIdCargoOrderDetail" runat="server" Text='<%# Eval("IdPortEntryDetail") %>' Visible="false" /></ItemTemplate>
+            </asp:TemplateField>
+            <asp:BoundField DataField="Entrada" />
+            <asp:BoundField DataField="Trafico" />
+            <asp:BoundField DataField="TipoEmpaque" />
+            <asp:BoundField DataField="Quantity" />
+            <asp:BoundField DataField="GrossWeightKg" />
+        </Columns>
+    </asp:GridView>
+    <table><tr id="Tr2" runat="server"><td></td></tr></table>
+    <asp:Button ID="btnApplyEntryDetail" Text="Apply entry detail" runat="server" OnClick="btnApplyEntryDetail_Click" />
+    <asp:UpdatePanel ID="updConfirmarCerrar" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <dramwind:Dialog ID="dlgConfirmarCerrar" runat="server" />
+    <asp:Button ID="btnCancelClose" Text="Cancel close" runat="server" OnClick="btnCancelClose_Click" />
+    <asp:Button ID="btnContinueClose" Text="Continue close" runat="server" OnClick="btnContinueClose_Click" />
+    <asp:UpdatePanel ID="updAdvertenciaTransbordo" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <dramwind:Dialog ID="dlgAdvertenciaTransbordo" runat="server" />
+    <asp:Button ID="dlgBtnAceptar" Text="Dlg btn aceptar" runat="server" OnClick="dlgBtnAceptar_Click" />
+    <dramwind:Dialog ID="dlgConfirmDeleteDetail" runat="server">
+        <asp:Label ID="lblCargoOrderDelete_dlg" runat="server" />
+        <asp:HiddenField ID="hdnIdCargoOrderDetail" runat="server" />
+        <asp:Button ID="btnApplyCD" Text="Apply CD" runat="server" CausesValidation="false" OnClick="btnApplyConfirmDelete_Click" />
+        <input type="button" id="btnCancelDelete" value="Cancel delete" runat="server" onclick="dlgConfirmDeleteDetail.Close();" />
+    </dramwind:Dialog>
+    <uc:ModalProgress ID="ModalProgress1" runat="server" />
+<script type="text/javascript">
+function OpenDialogConfirmDelete(idCargoOrderDetail) { document.getElementById('<%= hdnIdCargoOrderDetail.ClientID %>').value = idCargoOrderDetail; dlgConfirmDeleteDetail.Open(); }
+function dlgErrorText(text) { document.getElementById('lblErrorText').innerHTML = text; }
+</script>
+</asp:Content>

@@ -1,0 +1,93 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_AddCustomPrePackage" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchPartModel" Src="~/WEB/UserControls/SupplyTrackSearchPartModel.ascx" %>
+<%@ Register TagPrefix="webc" Namespace="WebControlsEx" Assembly="WebControlsEx" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:UpdatePanel ID="udpCustomPrePackage" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <div id="lblTitulo" runat="server"></div>
+    <input type="button" id="btnClose" value="Close" runat="server" />
+    <asp:Label ID="lblPrefix" runat="server" />
+    <asp:TextBox ID="txtPrefix" runat="server" />
+    Part model <asp:RadioButtonList ID="rblPartModel" runat="server" OnSelectedIndexChanged="rblPartModel_SelectedIndexChanged" />
+    <asp:Label ID="lblStartIn" runat="server" />
+    <asp:TextBox ID="txtStartIn" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvStartsIn" runat="server" ControlToValidate="txtStartIn" />
+    <asp:RegularExpressionValidator ID="revStartsIn" runat="server" ControlToValidate="txtStartIn" ValidationExpression=".*" />
+    <uc:SupplyTrackSearchPartModel ID="sePartModel" runat="server" />
+    <asp:Label ID="lblSKU" runat="server" />
+    <asp:TextBox ID="txtSKU" runat="server" />
+    <asp:Label ID="lblPackageType" runat="server" />
+    <webc:DropDownListEx ID="ddlPackageType" runat="server" OnSelectedIndexChanged="ddlPackageType_SelectedIndexChanged" />
+    <asp:Button ID="btnPackage" Text="Package" runat="server" />
+    <asp:CompareValidator ID="cvPackageType" runat="server" ControlToValidate="txtPackagekg" Operator="DataTypeCheck" Type="String" />
+    <asp:Label ID="lblUseType" runat="server" />
+    <webc:DropDownListEx ID="ddlUseType" runat="server" />
+    <asp:Button ID="btnUse" Text="Use" runat="server" />
+    <asp:CompareValidator ID="cvUseType" runat="server" ControlToValidate="txtStartIn" Operator="DataTypeCheck" Type="String" />
+    <asp:Label ID="lblPackageTypeTemplate" runat="server" />
+    <webc:DropDownListEx ID="ddlPackageTypeTemplate" runat="server" OnSelectedIndexChanged="ddlPackageTypeTemplate_SelectedIndexChanged" />
+    <asp:Label ID="lblSerialNumber" runat="server" />
+    <asp:CheckBox ID="ckbSerialNumber" runat="server" />
+    <asp:Label ID="lblMaterialType" runat="server" />
+    <webc:DropDownListEx ID="ddlMaterialType" runat="server" />
+    <asp:Button ID="btnMaterials" Text="Materials" runat="server" />
+    <asp:CompareValidator ID="cvMaterialType" runat="server" ControlToValidate="txtStartIn" Operator="DataTypeCheck" Type="String" />
+    <asp:Label ID="lblDimentions" runat="server" />
+    <asp:Label ID="lblWeight" runat="server" />
+    <asp:RadioButton ID="rdbCentimeters" runat="server" />
+    <asp:RadioButton ID="rdbInches" runat="server" />
+    <asp:RadioButton ID="rdbKilograms" runat="server" />
+    <asp:RadioButton ID="rdbPounds" runat="server" />
+    <asp:Label ID="lblLength" runat="server" />
+    <asp:TextBox ID="txtlenghtcm" runat="server" />
+    <asp:Label ID="lbllenghtin" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvlenghtcm" runat="server" ControlToValidate="txtlenghtcm" />
+    <asp:RegularExpressionValidator ID="revlenghtcm" runat="server" ControlToValidate="txtlenghtcm" ValidationExpression=".*" />
+    <asp:Label ID="lbllenghtcm" runat="server" />
+    <asp:TextBox ID="txtlenghtin" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvlenghtin" runat="server" ControlToValidate="txtlenghtin" />
+    <asp:RegularExpressionValidator ID="revlenghtin" runat="server" ControlToValidate="txtlenghtin" ValidationExpression=".*" />
+    <asp:Label ID="lblPackage" runat="server" />
+    <asp:TextBox ID="txtPackagekg" runat="server" />
+    <asp:Label ID="lblPackagelb" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvPackagekg" runat="server" ControlToValidate="txtPackagekg" />
+    <asp:RegularExpressionValidator ID="revPackagekg" runat="server" ControlToValidate="txtPackagekg" ValidationExpression=".*" />
+    <asp:Label ID="lblPackagekg" runat="server" />
+    <asp:TextBox ID="txtPackagelb" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvPackagelb" runat="server" ControlToValidate="txtPackagelb" />
+    <asp:RegularExpressionValidator ID="revPackagelb" runat="server" ControlToValidate="txtPackagelb" ValidationExpression=".*" />
+    <asp:Label ID="lblWidth" runat="server" />
+    <asp:TextBox ID="txtWidhtcm" runat="server" />
+    <asp:Label ID="lblWidhtin" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvWidhtcm" runat="server" ControlToValidate="txtWidhtcm" />
+    <asp:RegularExpressionValidator ID="revWidhtcm" runat="server" ControlToValidate="txtWidhtcm" ValidationExpression=".*" />
+    <asp:Label ID="lblWidhtcm" runat="server" />
+    <asp:TextBox ID="txtWidhtin" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvWidhtin" runat="server" ControlToValidate="txtWidhtin" />
+    <asp:RegularExpressionValidator ID="revWidhtin" runat="server" ControlToValidate="txtWidhtin" ValidationExpression=".*" />
+    <asp:Label ID="lblHeight" runat="server" />
+    <asp:TextBox ID="txtHeightcm" runat="server" />
+    <asp:Label ID="lblHeightin" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvHeightcm" runat="server" ControlToValidate="txtHeightcm" />
+    <asp:RegularExpressionValidator ID="revHeightcm" runat="server" ControlToValidate="txtHeightcm" ValidationExpression=".*" />
+    <asp:Label ID="lblHeightcm" runat="server" />
+    <asp:TextBox ID="txtHeightin" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvHeightin" runat="server" ControlToValidate="txtHeightin" />
+    <asp:RegularExpressionValidator ID="revHeightin" runat="server" ControlToValidate="txtHeightin" ValidationExpression=".*" />
+    <asp:Label ID="lblPackagelessMercancy" runat="server" />
+    <table id="PackagelessTable" runat="server"><tr><td></td></tr></table>
+    <asp:GridView ID="grdPackageMercancy" runat="server" AutoGenerateColumns="false" DataKeyNames="IdSupplier,IdInvoiceDetail,IdReleaseDetail,IdPrePackageDetail">
+        <Columns>
+            <asp:BoundField DataField="Destiny" /><asp:BoundField DataField="InvoiceNumber" /><asp:BoundField DataField="Item" />
+            <asp:BoundField DataField="ReleaseNumber" /><asp:BoundField DataField="FinalConfirmedReleaseDate" /><asp:BoundField DataField="PartModel" />
+            <asp:BoundField DataField="Description" /><asp:BoundField DataField="NetWeight" /><asp:BoundField DataField="Quantity" />
+            <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtPackingTemplate" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate>Package quantity template <asp:TextBox ID="txtPackageQuantityTemplate" runat="server" /></ItemTemplate></asp:TemplateField>
+        </Columns>
+    </asp:GridView>
+    <asp:Label ID="lblMessage" runat="server" />
+    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
+    <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
+    <asp:Panel ID="pnlPopup" runat="server" />
+</asp:Content>

@@ -1,0 +1,153 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_AddEditInvoiceItem" %>
+<%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
+<%-- Pop_AddEditInvoiceItem (module 10): adds or edits an item (part) of an invoice (IdInvoice). --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="smButtons" runat="server" />
+    <asp:Image ID="imgHazmatAlert" runat="server" />
+    <asp:Label ID="lblHazmat" runat="server" />
+    <asp:UpdatePanel ID="UpdatePanelLblMessage" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblMessage" runat="server" />
+    <asp:HiddenField ID="hdnIdInvoice" runat="server" Value="-1" />
+    <asp:HiddenField ID="hdnIdLocationSupplier" runat="server" Value="-1" />
+    <asp:HiddenField ID="hdnIdLocationCustomer" runat="server" Value="-1" />
+    <asp:HiddenField ID="hdnIdSupplier" runat="server" Value="-1" />
+    <asp:HiddenField ID="hdnIdCustomer" runat="server" />
+    <asp:HiddenField ID="hdnIdTipoMaterial" runat="server" />
+    <asp:HiddenField ID="hdnIdInvoiceDetail" runat="server" Value="-1" />
+    <asp:HiddenField ID="hdnAuto" runat="server" />
+    <asp:HiddenField ID="hdnSerialNumberRequired" runat="server" />
+    <asp:HiddenField ID="hdnPostBack" runat="server" />
+    <asp:HiddenField ID="hdnBrowser" runat="server" />
+    <asp:HiddenField ID="hdnBrowserVersion" runat="server" />
+    <asp:HiddenField ID="hdnMiscelaneous" runat="server" />
+    <asp:HiddenField ID="hdnCOO" runat="server" />
+    <asp:HiddenField ID="hdnPckg" runat="server" />
+    <asp:HiddenField ID="hdnCMU" runat="server" />
+    <asp:HiddenField ID="hdnPMU" runat="server" />
+    <asp:HiddenField ID="hdnUMT" runat="server" />
+    <asp:HiddenField ID="hdnInvoiceCreatedManually" runat="server" />
+    <asp:TextBox ID="txtItem" runat="server" />
+    <asp:RegularExpressionValidator ID="revItem" runat="server" ControlToValidate="txtItem" ValidationExpression=".*" />
+    Part model supplier <asp:TextBox ID="txtPartModelSupplier" runat="server" />
+    Reference number <asp:TextBox ID="txtReferenceNumber" runat="server" />
+    Part model <asp:TextBox ID="txtPartModel" runat="server" />
+    <asp:HiddenField ID="hdnIdPartModel" runat="server" Value="-1" />
+    <div id="lblItemCategory" runat="server"></div>
+    Item category <asp:DropDownList ID="ddlItemCategory" runat="server" />
+    <asp:HiddenField ID="hdnItemCategory" runat="server" Value="-1" />
+    Part model description <asp:TextBox ID="txtPartModelDescription" runat="server" />
+    <asp:HiddenField ID="hdnPartModelDescription" runat="server" />
+    Part model description EN <asp:TextBox ID="txtPartModelDescriptionEN" runat="server" />
+    <asp:HiddenField ID="hdnPartModelDescriptionEN" runat="server" />
+    CMU <asp:DropDownList ID="ddlCMU" runat="server" OnSelectedIndexChanged="ddlCMU_SelectedIndexChanged" />
+    <asp:Label ID="lblCMU" runat="server" />
+    <asp:HiddenField ID="hdnIdCMU" runat="server" />
+    CMU quantity <asp:TextBox ID="txtCMUQuantity" runat="server" />
+    <asp:RegularExpressionValidator ID="revCMUQuantity" runat="server" ControlToValidate="txtCMUQuantity" ValidationExpression=".*" />
+    PMU <asp:DropDownList ID="ddlPMU" runat="server" />
+    <asp:Label ID="lblPMU" runat="server" />
+    <asp:HiddenField ID="hdnIdPMU" runat="server" />
+    PMU quantity <asp:TextBox ID="txtPMUQuantity" runat="server" />
+    <asp:RegularExpressionValidator ID="revPMUQuantity" runat="server" ControlToValidate="txtPMUQuantity" ValidationExpression=".*" />
+    Unitary price <asp:TextBox ID="txtUnitaryPrice" runat="server" />
+    <asp:RegularExpressionValidator ID="revUnitaryPrice" runat="server" ControlToValidate="txtUnitaryPrice" ValidationExpression=".*" />
+    PIN <asp:TextBox ID="txtPIN" runat="server" />
+    <table><tr><td id="ValueAddOrRate" runat="server"></td></tr></table>
+    Rate <asp:RadioButtonList ID="rbl_Rate" runat="server" RepeatDirection="Horizontal" AutoPostBack="true" OnSelectedIndexChanged="rbl_Rate_OnSelectedIndexChanged"><asp:ListItem Value="0" Selected="True" /><asp:ListItem Value="1" /></asp:RadioButtonList>
+    <asp:HiddenField ID="hddValueAddOrRate" runat="server" />
+    Rate <asp:TextBox ID="txtRate" runat="server" />
+    Value added <asp:TextBox ID="txtValueAdded" runat="server" />
+    <asp:RegularExpressionValidator ID="rexpValueAdded" runat="server" ControlToValidate="txtValueAdded" ValidationExpression=".*" />
+    <asp:RegularExpressionValidator ID="rexpRate" runat="server" ControlToValidate="txtRate" ValidationExpression=".*" />
+    Notas <asp:TextBox ID="txtNotas" runat="server" />
+    Htscode <asp:TextBox ID="txtHtscode" runat="server" OnTextChanged="txtHtscode_TextChanged" />
+    <asp:HiddenField ID="hdnIdFraction" runat="server" Value="-1" />
+    Cantidad UMT <asp:TextBox ID="txtCantidadUMT" runat="server" />
+    <asp:HiddenField ID="hdnUMTObligatorio" runat="server" />
+    UMT <asp:DropDownList ID="cmbUMT" runat="server" OnSelectedIndexChanged="cmbUMT_SelectedIndexChanged" />
+    Brand <asp:TextBox ID="txtBrand" runat="server" />
+    Title <asp:TextBox ID="txtTitle" runat="server" />
+    State <asp:DropDownList ID="ddlState" runat="server" />
+    <obougrid:Grid ID="grdReleases" runat="server" />
+    Model <asp:TextBox ID="txtModel" runat="server" />
+    Submodel <asp:TextBox ID="txtSubmodel" runat="server" />
+    Bundles <asp:TextBox ID="txtBundles" runat="server" />
+    <asp:RegularExpressionValidator ID="revTxtBundles" runat="server" ControlToValidate="txtBundles" ValidationExpression=".*" />
+    <table><tr><td id="tdrblshowweight" runat="server"></td></tr></table>
+    Show weight <asp:RadioButtonList ID="rblShowWeight" runat="server" />
+    <asp:HiddenField ID="hdnShowWeight" runat="server" />
+    Weight <asp:TextBox ID="txtWeight" runat="server" />
+    <asp:RegularExpressionValidator ID="revTxtWeight" runat="server" ControlToValidate="txtWeight" ValidationExpression=".*" />
+    <table><tr id="TrNetWeight" runat="server"><td></td></tr></table>
+    Net weight <asp:TextBox ID="txtNetWeight" runat="server" />
+    <asp:RegularExpressionValidator ID="revTxtNetWeight" runat="server" ControlToValidate="txtNetWeight" ValidationExpression=".*" />
+    <table><tr id="TrPercentWeight" runat="server"><td></td></tr></table>
+    Package percent weight <asp:TextBox ID="txtPackagePercentWeight" runat="server" />
+    <asp:RegularExpressionValidator ID="revTxtPackagePercentWeight" runat="server" ControlToValidate="txtPackagePercentWeight" ValidationExpression=".*" />
+    COO <asp:DropDownList ID="ddlCOO" runat="server" />
+    <asp:Label ID="lblCOO" runat="server" />
+    <asp:HiddenField ID="hdnIdCOO" runat="server" />
+    Package <asp:DropDownList ID="ddlPackage" runat="server" />
+    <div id="lblSerialNumbersTittle" runat="server"></div>
+    <table id="tblServices" runat="server"><tr><td></td></tr></table>
+    <asp:UpdatePanel ID="UpdatePanelTxtSeries" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    Series <asp:TextBox ID="TxtSeries" runat="server" />
+    <asp:Button ID="ButtonAddSerie" Text="Add serie" runat="server" OnClick="ButtonAddSerie_Click" />
+    <asp:Button ID="ButtonDeleteAllSerie" Text="Delete all serie" runat="server" OnClick="ButtonDeleteAllSerie_Click" />
+    <asp:Label ID="Label1" runat="server" />
+    <asp:UpdatePanel ID="UpdatePaneGrdSerialNumbers" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <obougrid:Grid ID="grdSerialNumbers" runat="server" AutoGenerateColumns="false" OnDeleteCommand="grdSerialNumbers_delete">
+      <Columns>
+        <obougrid:Column DataField="IdSerialNumber" Visible="false"></obougrid:Column>
+        <obougrid:Column DataField="SerialNumber"></obougrid:Column>
+        <obougrid:Column DataField="TagNumber"><TemplateSettings TemplateId="ReadOnlyMode" /></obougrid:Column>
+      </Columns>
+      <Templates>
+        <obougrid:GridTemplate ID="ReadOnlyMode" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+      </Templates>
+    </obougrid:Grid>
+    <obougrid:GridTemplate ID="Delete" runat="server" />
+    <obougrid:GridTemplate ID="addSerialNumbersTemplate" runat="server" />
+    <obougrid:GridTemplate ID="saveSerialNumbersTemplate" runat="server" />
+    <asp:HiddenField ID="hdnCurrentSerialNumbersLst" runat="server" />
+    <asp:HiddenField ID="hdnDeletedOriginalSerialNumbersLst" runat="server" />
+    <obougrid:Grid ID="grdTaxes" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdTaxes_update" OnDeleteCommand="grdTaxes_delete">
+      <Columns>
+        <obougrid:Column DataField=""></obougrid:Column>
+        <obougrid:Column DataField="IdTax" Visible="false"></obougrid:Column>
+        <obougrid:Column DataField="Name"></obougrid:Column>
+        <obougrid:Column DataField="Rate"></obougrid:Column>
+        <obougrid:Column DataField="TaxOverTax"></obougrid:Column>
+      </Columns>
+    </obougrid:Grid>
+    <obougrid:GridTemplate ID="addTemplate" runat="server" />
+    <obougrid:GridTemplate ID="SelectTax" runat="server" />
+    <obougrid:GridTemplate ID="EditTaxOverTaxNormalView" runat="server" />
+    <obougrid:GridTemplate ID="EditTaxOverTaxEditView" runat="server" />
+    <obougrid:GridTemplate ID="editBtnTemplate" runat="server" />
+    <obougrid:GridTemplate ID="updateBtnTemplate" runat="server" />
+    <asp:HiddenField ID="hdnCurrentTaxesLst" runat="server" />
+    <asp:HiddenField ID="hdnNewTaxesLst" runat="server" />
+    <asp:HiddenField ID="hdnUpdateTaxesLst" runat="server" />
+    <asp:HiddenField ID="hdnDeleteOriginalTaxesLst" runat="server" />
+    <div id="lblAccessories" runat="server"></div>
+    Accessories <asp:TextBox ID="txtAccessories" runat="server" />
+    <asp:UpdatePanel ID="udpButtons" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Button ID="btnValidatePartServer" Text="Validate part server" runat="server" OnClick="btnValidatePartServer_Click" />
+    <asp:Button ID="btnValidateModelServer" Text="Validate model server" runat="server" OnClick="btnValidateModelServer_Click" />
+    <asp:HiddenField ID="hdnNewSerialNumbersLst" runat="server" />
+<script type="text/javascript">
+function ValidatePart(idPart) {
+    stPageMethod('validatePart', { txtPartModel: stControl('txtPartModel').value, idPart: idPart, idSupplier: stControl('hdnIdSupplier').value, idTipoMaterial: stControl('hdnIdTipoMaterial').value || -1 },
+        function (part) { stShowItem(part, 'NumeroParte', 'Descripcion'); });
+}
+function ValidateModel(idModel) {
+    stPageMethod('validateModel', { txtPartModel: stControl('txtPartModel').value, idModel: idModel, idCustomer: stControl('hdnIdCustomer').value || -1, idTipoMaterial: stControl('hdnIdTipoMaterial').value || -1 },
+        function (model) { stShowItem(model, 'NumeroModelo', 'Descripcion'); });
+}
+function BloquearModulado() {
+    var fields = document.querySelectorAll('input[type="text"], select, textarea');
+    for (var i = 0; i < fields.length; i++) if (fields[i].disabled) fields[i].style.backgroundColor = '#eee';
+}
+</script>
+</asp:Content>

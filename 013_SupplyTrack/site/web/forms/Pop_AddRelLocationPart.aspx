@@ -1,0 +1,94 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_AddRelLocationPart" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%-- Pop_AddRelLocationPart (module 21). --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:UpdatePanel ID="udpRelLocationPart" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <div id="lblTitulo" runat="server"></div>
+    <asp:HiddenField ID="nPart" runat="server" />
+    <asp:HiddenField ID="nModel" runat="server" />
+    <asp:HiddenField ID="idSupplier" runat="server" />
+    <asp:HiddenField ID="idCustomer" runat="server" />
+    <asp:HiddenField ID="idLocation" runat="server" />
+    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" />
+    <input type="button" id="btnCerrar" value="Cerrar" runat="server" />
+    <asp:Label ID="lblNumero" runat="server" />
+    <asp:Label ID="lblRNum" runat="server" />
+    <asp:Label ID="lblRazonSoc" runat="server" />
+    <asp:Label ID="lblRRazonSoc" runat="server" />
+    <asp:Label ID="lblNumUbicacion" runat="server" />
+    <asp:TextBox ID="txtNumUbicacion" runat="server" />
+    <asp:Button ID="btnValidateLocation" Text="Validate location" runat="server" OnClick="btnValidateLocation_Click" />
+    <input type="button" id="btnSearchDestinationLocation" value="Search destination location" runat="server" />
+    <asp:Label ID="lblTipo" runat="server" />
+    <asp:Label ID="lblRTipo" runat="server" />
+    <asp:Label ID="lblDomicilio" runat="server" />
+    <asp:Label ID="lblRDomicilio" runat="server" />
+    <asp:Label ID="lblCiudad" runat="server" />
+    <asp:Label ID="lblRCiudad" runat="server" />
+    <asp:Label ID="lblEstado" runat="server" />
+    <asp:Label ID="lblREstado" runat="server" />
+    <asp:Label ID="lblPais" runat="server" />
+    <asp:Label ID="lblRPais" runat="server" />
+    <asp:HiddenField ID="hdnDestinationId" runat="server" />
+    <asp:HiddenField ID="hdnDestinationLocationNumber" runat="server" />
+    <asp:HiddenField ID="hdnDestinationLocationId" runat="server" />
+    <asp:RadioButton ID="rdbParte" runat="server" GroupName="rdbParteModelo" AutoPostBack="true" OnCheckedChanged="rdbParte_CheckedChanged" />
+    <asp:RadioButton ID="rdbModelo" runat="server" GroupName="rdbParteModelo" AutoPostBack="true" OnCheckedChanged="rdbModelo_CheckedChanged" />
+    <asp:TextBox ID="txtNumParteModelo" runat="server" />
+    <asp:Button ID="btnValidatePartClient" Text="Validate part client" runat="server" OnClick="btnValidatePartClient_Click" />
+    <input type="button" id="btnSearchPart" value="Search part" runat="server" />
+    <input type="button" id="btnSearchModel" value="Search model" runat="server" />
+    <asp:Button ID="btnValidatePartServer" Text="Validate part server" runat="server" OnClick="btnValidatePartServer_Click" />
+    <asp:Label ID="lblMessage" runat="server" />
+    <asp:Label ID="lblTitle1" runat="server" />
+    <asp:Panel ID="pnlGrdProvsParte" runat="server" />
+    <asp:GridView ID="grdPartsSupplier" runat="server" AutoGenerateColumns="false">
+        <Columns>
+            <asp:BoundField DataField="NumberPart" />
+            <asp:BoundField DataField="DescriptionPart" />
+            <asp:BoundField DataField="NumberSupplier" />
+            <asp:BoundField DataField="Supplier" />
+            <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtFrequencyParts" runat="server" /><asp:Label ID="idPart" runat="server" /><asp:Label ID="idSupplier" runat="server" /></ItemTemplate></asp:TemplateField>
+        </Columns>
+    </asp:GridView>
+    <asp:Panel ID="pnlGrdClientsModelo" runat="server" />
+    <asp:GridView ID="grdModelCustomer" runat="server" AutoGenerateColumns="false">
+        <Columns>
+            <asp:BoundField DataField="NumberModel" />
+            <asp:BoundField DataField="DescriptionModel" />
+            <asp:BoundField DataField="NumberCustomer" />
+            <asp:BoundField DataField="Customer" />
+            <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtFrequencyModels" runat="server" /><asp:Label ID="idModel" runat="server" /><asp:Label ID="idCustomer" runat="server" /></ItemTemplate></asp:TemplateField>
+        </Columns>
+    </asp:GridView>
+    <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Label ID="lblTitle2" runat="server" />
+    <asp:Panel ID="pnlGridParteUbicacion" runat="server" />
+    <asp:GridView ID="grdPartLocation" runat="server" AutoGenerateColumns="false">
+        <Columns>
+            <asp:BoundField DataField="IdLocation" />
+            <asp:BoundField DataField="IdPart" />
+            <asp:BoundField />
+            <asp:BoundField DataField="IdSupplier" />
+            <asp:BoundField />
+            <asp:BoundField DataField="Frequency" />
+            <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkDeletePart" runat="server" /><asp:Label ID="idPartLocation" runat="server" Text='<%# Eval("IdPart") %>' /><asp:Label ID="idSupplierLocation" runat="server" Text='<%# Eval("IdSupplier") %>' /></ItemTemplate></asp:TemplateField>
+        </Columns>
+    </asp:GridView>
+    <asp:Panel ID="pnlGridModeloUbicacion" runat="server" />
+    <asp:GridView ID="grdModelLocation" runat="server" AutoGenerateColumns="false">
+        <Columns>
+            <asp:BoundField DataField="IdLocation" />
+            <asp:BoundField DataField="IdModel" />
+            <asp:BoundField />
+            <asp:BoundField DataField="IdCustomer" />
+            <asp:BoundField />
+            <asp:BoundField DataField="Frequency" />
+            <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkDeleteModel" runat="server" /><asp:Label ID="idModelLocation" runat="server" Text='<%# Eval("IdModel") %>' /><asp:Label ID="idCustomerLocation" runat="server" Text='<%# Eval("IdCustomer") %>' /></ItemTemplate></asp:TemplateField>
+        </Columns>
+    </asp:GridView>
+    <asp:Button ID="btnEliminar" runat="server" OnClick="btnEliminar_Click" />
+    <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
+    <asp:Panel ID="pnlPopup" runat="server" />
+</asp:Content>

@@ -1,0 +1,58 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_PackagesConfiguration" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchPrePackingList" Src="~/WEB/UserControls/SupplyTrackSearchPrePackingList.ascx" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:UpdatePanel ID="udpPage" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:HiddenField ID="hdnIdPrePackingList" runat="server" />
+    <table><tr id="trPrePackingOptions" runat="server"><td></td></tr></table>
+    Package search <asp:RadioButtonList ID="rblPackageSearch" runat="server" OnSelectedIndexChanged="rblPackageSearch_SelectedIndexChanged" />
+    <table><tr id="trPrePackingSearch" runat="server"><td></td></tr></table>
+    Pre packing list <uc:SupplyTrackSearchPrePackingList ID="stsPrePackingList" runat="server" OnValidated="stsPrePackingList_Validated" />
+    <table><tr id="trPrePackingNumber" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblPrePackingList" runat="server" />
+    <asp:Literal ID="Literal1" runat="server" />
+    <asp:Label ID="lblPrePackingListNumber" runat="server" />
+    <table><tr id="trStatus" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblStatusTitle" runat="server" />
+    <asp:Literal ID="Literal2" runat="server" />
+    <asp:Label ID="lblStatus" runat="server" />
+    <asp:Label ID="lblMessage" runat="server" />
+    <asp:Label ID="lblMerchandise" runat="server" />
+    <table id="MerchandiseTable" runat="server"><tr><td></td></tr></table>
+    <asp:GridView ID="grdMerchandise" runat="server" AutoGenerateColumns="false" DataKeyNames="IdSupplier,IdPart,IdPrePackageDetail,IdInvoiceDetail,IdReleaseDetail,IdInvoice" OnRowDataBound="grdMerchandise_RowDataBound">
+        <Columns>
+            <asp:BoundField DataField="Destiny" /><asp:BoundField DataField="InvoiceNumber" /><asp:BoundField DataField="Item" />
+            <asp:BoundField DataField="ReleaseNumber" /><asp:BoundField DataField="FinalConfirmedReleaseDate" /><asp:BoundField DataField="PartModel" />
+            <asp:BoundField /><asp:BoundField DataField="Description" /><asp:BoundField DataField="NetWeight" />
+            <asp:BoundField DataField="Quantity" /><asp:BoundField DataField="CUM" />
+            <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlPackage" runat="server" DataTextField="Description" DataValueField="IdPackage" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtAdjust" runat="server" Text='<%# Eval("Quantity", "{0:0.#####}") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:CheckBox ID="cbPack" runat="server" /></ItemTemplate></asp:TemplateField>
+        </Columns>
+    </asp:GridView>
+    <asp:Button ID="btnGeneratePackages" Text="Generate packages" runat="server" OnClick="btnGeneratePackages_Click" />
+    <asp:Button ID="btnAddSelectPackage" Text="Add select package" runat="server" OnClick="btnAddSelectPackage_Click" />
+    <asp:Button ID="btnNewPackage" Text="New package" runat="server" OnClick="btnNewPackage_Click" />
+    <asp:Label ID="lblPackages" runat="server" />
+    <asp:Label ID="LabelQuantity" runat="server" />
+    <table id="PackagesTable" runat="server"><tr><td></td></tr></table>
+    <asp:GridView ID="grdPackages" runat="server" AutoGenerateColumns="false" DataKeyNames="IdPreBLPackage,IdPackage,IdPrePackageDetail,IdInvoice,IdRelease" OnRowDataBound="grdPackages_RowDataBound">
+        <Columns>
+            <asp:BoundField DataField="PackageQty" /><asp:BoundField DataField="Description" /><asp:BoundField DataField="InvoiceNumber" />
+            <asp:BoundField DataField="Capacity" /><asp:BoundField DataField="NetWeight" /><asp:BoundField DataField="GrossWeight" />
+            <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdPrepackage" runat="server" Text='<%# Eval("IdPrePackage") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:GridView ID="grdContent" runat="server" AutoGenerateColumns="false">
+                <Columns><asp:BoundField DataField="Description" /><asp:BoundField DataField="QtyCUM" /></Columns></asp:GridView></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Label ID="lblClosed" runat="server" Text='<%# Eval("Closed") %>' /><asp:Label ID="lblInvoice" runat="server" Text='<%# Eval("IdInvoice") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:CheckBox ID="cbSelectPackage" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate>Delete <asp:CheckBox ID="cbDelete" runat="server" /></ItemTemplate></asp:TemplateField>
+        </Columns>
+    </asp:GridView>
+    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnDelete" Text="Delete" runat="server" OnClick="btnDelete_Click" />
+    <asp:Button ID="btnClose" Text="Close" runat="server" OnClick="btnClose_Click" />
+    <asp:Button ID="btnReload" Text="Reload" runat="server" OnClick="btnReload_Click" />
+    <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
+    <asp:Panel ID="pnlPopup" runat="server" />
+</asp:Content>

@@ -1,0 +1,63 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_PendingSerialNumbers" %>
+<%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="smButtons" runat="server" />
+    <div id="divPendingSerialNumbers" runat="server"></div>
+    <asp:HiddenField ID="hdnPendingSerialNumbers" runat="server" />
+    <asp:GridView ID="grdPendingSerialNumbers" runat="server" AutoGenerateColumns="true" />
+    <div id="divEditSerialNumbers" runat="server"></div>
+    <asp:Label ID="lblMessage" runat="server" />
+    <asp:HiddenField ID="hdnIdInvoice" runat="server" />
+    <asp:HiddenField ID="hdnIdLocationSupplier" runat="server" />
+    <asp:HiddenField ID="hdnIdLocationCustomer" runat="server" />
+    <asp:HiddenField ID="hdnIdSupplier" runat="server" />
+    <asp:HiddenField ID="hdnIdCustomer" runat="server" />
+    <asp:HiddenField ID="hdnIdInvoiceDetail" runat="server" />
+    <asp:HiddenField ID="hdnIdFraction" runat="server" />
+    <asp:HiddenField ID="hdnAuto" runat="server" />
+    <asp:HiddenField ID="hdnSerialNumberRequired" runat="server" />
+    <asp:TextBox ID="txtItem" runat="server" />
+    <asp:RegularExpressionValidator ID="revItem" runat="server" ControlToValidate="txtItem" ValidationExpression=".*" />
+    Part model <asp:TextBox ID="txtPartModel" runat="server" />
+    <asp:HiddenField ID="hdnIdPartModel" runat="server" />
+    <asp:Label ID="lblPartModelDescription" runat="server" />
+    <asp:HiddenField ID="hdnPartModelDescription" runat="server" />
+    <asp:Label ID="lblCMU" runat="server" />
+    <asp:HiddenField ID="hdnIdCMU" runat="server" />
+    <asp:TextBox ID="txtCMUQuantity" runat="server" />
+    <asp:RegularExpressionValidator ID="revCMUQuantity" runat="server" ControlToValidate="txtCMUQuantity" ValidationExpression=".*" />
+    <asp:Label ID="lblPMU" runat="server" />
+    <asp:HiddenField ID="hdnIdPMU" runat="server" />
+    <asp:TextBox ID="txtPMUQuantity" runat="server" />
+    <asp:RegularExpressionValidator ID="revPMUQuantity" runat="server" ControlToValidate="txtPMUQuantity" ValidationExpression=".*" />
+    Unitary price <asp:TextBox ID="txtUnitaryPrice" runat="server" />
+    <asp:RegularExpressionValidator ID="revUnitaryPrice" runat="server" ControlToValidate="txtUnitaryPrice" ValidationExpression=".*" />
+    PIN <asp:TextBox ID="txtPIN" runat="server" />
+    Title <asp:TextBox ID="txtTitle" runat="server" />
+    State <asp:DropDownList ID="ddlState" runat="server" />
+    Series <asp:TextBox ID="TxtSeries" runat="server" />
+    <asp:Button ID="ButtonAddSerie" Text="Add serie" runat="server" OnClick="ButtonAddSerie_Click" />
+    <asp:Button ID="ButtonDeleteAllSerie" Text="Delete all serie" runat="server" OnClick="ButtonDeleteAllSerie_Click" />
+    <asp:Label ID="Label1" runat="server" />
+    <obougrid:Grid ID="grdSerialNumbers" runat="server" Ondelete="grdSerialNumbers_delete" />
+    <obougrid:GridTemplate ID="Delete" runat="server" />
+    <obougrid:GridTemplate ID="addSerialNumbersTemplate" runat="server" />
+    <obougrid:GridTemplate ID="saveSerialNumbersTemplate" runat="server" />
+    <asp:HiddenField ID="hdnCurrentSerialNumbersLst" runat="server" />
+    <asp:HiddenField ID="hdnNewSerialNumbersLst" runat="server" />
+    <asp:HiddenField ID="hdnDeletedOriginalSerialNumbersLst" runat="server" />
+    <asp:Button ID="btnUpdate" runat="server" OnClick="btnUpdate_Click" />
+    <asp:UpdatePanel ID="udpButtons" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Button ID="btnValidatePartServer" Text="Validate part server" runat="server" />
+    <asp:Button ID="btnValidateModelServer" Text="Validate model server" runat="server" />
+<script type="text/javascript">
+function ValidatePart(idPart) {
+    stPageMethod('validatePart', { txtPartModel: stControl('txtPartModel').value, idPart: idPart, idSupplier: stControl('hdnIdSupplier').value || -1 },
+        function (part) { stShowItem(part, 'NumeroParte', 'Descripcion'); });
+}
+function ValidateModel(idModel) {
+    stPageMethod('validateModel', { txtPartModel: stControl('txtPartModel').value, idModel: idModel, idCustomer: stControl('hdnIdCustomer').value || -1 },
+        function (model) { stShowItem(model, 'NumeroModelo', 'Descripcion'); });
+}
+</script>
+</asp:Content>

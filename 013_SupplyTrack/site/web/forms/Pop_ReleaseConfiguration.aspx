@@ -1,0 +1,35 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_ReleaseConfiguration" %>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchLocation" Src="~/WEB/UserControls/SupplyTrackSearchLocation.ascx" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchPartModel" Src="~/WEB/UserControls/SupplyTrackSearchPartModel.ascx" %>
+<%-- Pop_ReleaseConfiguration (module 08) --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnGenerateRelease" Text="Generate release" runat="server" />
+    <input type="button" id="btnNew" value="New" runat="server" />
+    <input type="button" id="btnSearch" value="Search" runat="server" />
+    <dramcale:Calendar ID="calEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" />
+    <dramcale:Calendar ID="calInitialDate" runat="server" DatePickerMode="true" TextBoxId="txtInitialDate" />
+    Ckb generate automatically <asp:CheckBox ID="ckbGenerateAutomatically" runat="server" />
+    Ckb generate number consecutives <asp:CheckBox ID="ckbGenerateNumberConsecutives" runat="server" />
+    Ckb same as customer <asp:CheckBox ID="ckbSameAsCustomer" runat="server" OnCheckedChanged="ckbSameAsCustomer_CheckedChanged" />
+    Ckb same as supplier <asp:CheckBox ID="ckbSameAsSupplier" runat="server" OnCheckedChanged="ckbSameAsSupplier_CheckedChanged" />
+    Package settings <asp:DropDownList ID="ddlPackageSettings" runat="server"><asp:ListItem Value="-1" /></asp:DropDownList>
+    Time unit <asp:DropDownList ID="ddlTimeUnit" runat="server" />
+    <div id="h1Title" runat="server"></div>
+    <asp:Label ID="lblErrors" runat="server" />
+    <asp:Label ID="lblGenerateInvoice" runat="server" />
+    <uc:SupplyTrackSearchLocation ID="slCustomerLocation" runat="server" OnCleared="slCustomerLocation_Cleared" />
+    Destination location <uc:SupplyTrackSearchLocation ID="slDestinationLocation" runat="server" />
+    Origin location <uc:SupplyTrackSearchLocation ID="slOriginLocation" runat="server" />
+    Supplier location <uc:SupplyTrackSearchLocation ID="slSupplierLocation" runat="server" OnCleared="slSupplierLocation_Cleared" />
+    <uc:SupplyTrackSearchPartModel ID="spmPartModel" runat="server" OnCleared="spmPartModel_Cleared" />
+    End date <asp:TextBox ID="txtEndDate" runat="server" />
+    Event quantity <asp:TextBox ID="txtEventQuantity" runat="server" />
+    Firm events <asp:TextBox ID="txtFirmEvents" runat="server" />
+    Forecast events <asp:TextBox ID="txtForecastEvents" runat="server" />
+    Initial date <asp:TextBox ID="txtInitialDate" runat="server" />
+    Max time <asp:TextBox ID="txtMaxTime" runat="server" />
+    <asp:UpdatePanel ID="udpButtons" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+</asp:Content>

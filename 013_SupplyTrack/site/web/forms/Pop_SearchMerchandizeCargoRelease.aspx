@@ -1,0 +1,129 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_SearchMerchandizeCargoRelease" %>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%@ Register TagPrefix="webc" Namespace="WebControlsEx" Assembly="WebControlsEx" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackAutocompleteAdd" Src="~/WEB/UserControls/SupplyTrackAutocompleteAdd.ascx" %>
+<%-- Pop_SearchMerchandizeCargoRelease (module 16) --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:HiddenField ID="IdCustomerHeader" runat="server" />
+    <asp:HiddenField ID="TxtCustomerHeader" runat="server" />
+    <div id="lblTitle" runat="server"></div>
+    <asp:Button ID="btnNewSearch" Text="New search" runat="server" OnClick="btnNewSearch_Click" />
+    <asp:UpdatePanel ID="udpHeader" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:RadioButton ID="rdbPart" runat="server" />
+    <asp:RadioButton ID="rdbModel" runat="server" />
+    <asp:HiddenField ID="hdnPartModelId" runat="server" />
+    Part model <asp:TextBox ID="txtPartModel" runat="server" />
+    <div id="divValidatePart" runat="server"></div>
+    <asp:Button ID="btnValidatePart" Text="Validate part" runat="server" OnClick="btnValidatePart_Click" />
+    <div id="divValidateModel" runat="server"></div>
+    <asp:Button ID="btnValidateModel" Text="Validate model" runat="server" OnClick="btnValidateModel_Click" />
+    <div id="divSearchPart" runat="server"></div>
+    <input type="button" id="btnSearchPart" value="Search part" runat="server" />
+    <div id="divSearchModel" runat="server"></div>
+    <input type="button" id="btnSearchModel" value="Search model" runat="server" />
+    <asp:Label ID="lblPartModelDescription" runat="server" />
+    <asp:Label ID="lblReception" runat="server" />
+    <asp:TextBox ID="txtReception" runat="server" />
+    <div id="divSupplier" runat="server"></div>
+    <asp:Label ID="lblSupplier" runat="server" />
+    <div id="divCustomer" runat="server"></div>
+    <asp:Label ID="lblCustomer" runat="server" />
+    <asp:HiddenField ID="hdnIdSupplier" runat="server" />
+    <asp:HiddenField ID="hdnIdCustomer" runat="server" />
+    <asp:TextBox ID="txtSupplierCustomer" runat="server" />
+    <div id="divValidateSupplier" runat="server"></div>
+    <asp:Button ID="btnValidateSupplier" Text="Validate supplier" runat="server" OnClick="btnValidateSupplier_Click" />
+    <div id="divValidateCustomer" runat="server"></div>
+    <asp:Button ID="btnValidateCustomer" Text="Validate customer" runat="server" OnClick="btnValidateCustomer_Click" />
+    <div id="divSearchSupplier" runat="server"></div>
+    <input type="button" id="btnSearchSupplier" value="Search supplier" runat="server" />
+    <div id="divSearchCustomer" runat="server"></div>
+    <input type="button" id="btnSearchCustomer" value="Search customer" runat="server" />
+    <asp:Label ID="lblSupplierCustomerDescription" runat="server" />
+    <asp:Label ID="lblDate" runat="server" />
+    <asp:TextBox ID="txtDate" runat="server" />
+    <dramcale:Calendar ID="calDate" runat="server" DatePickerMode="true" TextBoxId="txtDate" />
+    <ajax:MaskedEditExtender ID="meeDate" runat="server" TargetControlID="txtDate" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="mevDate" runat="server" ControlExtender="meeDate" ControlToValidate="txtDate" />
+    <asp:Label ID="lblDateFormat" runat="server" />
+    <asp:RadioButton ID="rdbDesc" runat="server" />
+    <asp:RadioButton ID="rdbAsc" runat="server" />
+    <asp:Label ID="lblInvoice" runat="server" />
+    <asp:TextBox ID="txtInvoice" runat="server" />
+    <asp:Label ID="lblOrder" runat="server" />
+    <asp:TextBox ID="txtOrder" runat="server" />
+    Release <asp:TextBox ID="txtRelease" runat="server" />
+    Import export form <asp:TextBox ID="txtImportExportForm" runat="server" />
+    <asp:Label ID="lblTrackingNumber" runat="server" />
+    <asp:TextBox ID="txtTrackingNumber" runat="server" />
+    BL master number <asp:TextBox ID="txtBLMasterNumber" runat="server" />
+    <asp:Label ID="lblStatus" runat="server" />
+    <webc:DropDownListEx ID="ddlStatus" runat="server" />
+    <asp:Label ID="lblWMSLocation" runat="server" />
+    <webc:DropDownListEx ID="ddlWMSLocation" runat="server" />
+    <asp:Label ID="lblDestiny" runat="server" />
+    <webc:DropDownListEx ID="ddlDestiny" runat="server" />
+    <asp:CompareValidator ID="cvDestiny" runat="server" ControlToValidate="txtReception" Operator="DataTypeCheck" Type="String" />
+    <asp:Label ID="Label1" runat="server" />
+    <asp:TextBox ID="TxtPackingListTrackingNumber" runat="server" />
+    <asp:Label ID="lblControlNumber" runat="server" />
+    Packing list control number <asp:TextBox ID="TxtPackingListControlNumber" runat="server" />
+    <asp:Label ID="lblCum" runat="server" />
+    <asp:Label ID="lblCumInfo" runat="server" />
+    <asp:Label ID="lblShippedQty" runat="server" />
+    <asp:Label ID="lblShippedQtyInfo" runat="server" />
+    <asp:Label ID="lblPendingQty" runat="server" />
+    <asp:Label ID="lblPendingQtyInfo" runat="server" />
+    <asp:UpdatePanel ID="udpMessage" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblMessage" runat="server" />
+    <asp:UpdatePanel ID="udpGrids" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
+    <asp:Label ID="lblWithoutPackageTitle" runat="server" />
+    <table id="WithoutPackageTable" runat="server"><tr><td></td></tr></table>
+    <asp:GridView ID="grdWithoutMerchandise" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdWithoutMerchandise_RowDataBound" OnPageIndexChanging="grdWithoutMerchandise_PageIndexChanging">
+        <Columns>
+            <asp:TemplateField><ItemTemplate><%# Eval("ReceptionNumber") %><asp:Label ID="lblIdReceptionDetail" runat="server" Visible="false" Text='<%# Eval("IdReceptionDetail") %>' /><asp:Label ID="lblIdStorageWMS" runat="server" Visible="false" Text='<%# Eval("IdStorageWMS") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("ReceptionDate", "{0:d}") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("SupplierCustomer") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField />
+            <asp:TemplateField />
+            <asp:TemplateField><ItemTemplate><%# Eval("InvoiceNumber") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("PartModelNumber") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("PartModelDescription") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate>Auto customer <uc:SupplyTrackAutocompleteAdd ID="AutoCustomer" runat="server" WebServiceType="Customer" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Button ID="btnSee" Text="See" runat="server" /><asp:GridView ID="grdSerialNumbers" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstRPISerialNumber") %>' OnRowDataBound="grdSerialNumbers_RowDataBound"><Columns><asp:BoundField DataField="SerialNumber" /><asp:TemplateField><ItemTemplate><asp:CheckBox ID="ckbSerialNumber" runat="server" /><asp:Label ID="lblIdSerialNumber" runat="server" Text='<%# Eval("IdSerialNumber") %>' /></ItemTemplate></asp:TemplateField></Columns></asp:GridView></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("ReceivedQuantity") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField />
+            <asp:TemplateField><ItemTemplate><asp:Button ID="btnSeeImportExportForm" Text="See import export form" runat="server" /><asp:GridView ID="grdImportExportForm" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstPedimento") %>'><Columns><asp:BoundField DataField="NumeroPedimento" /></Columns></asp:GridView></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("TrackingNumber") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtQuantity" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><HeaderTemplate>Add all <asp:CheckBox ID="chkAddAll" runat="server" AutoPostBack="true" OnCheckedChanged="chkAddAll_CheckedChanged" /></HeaderTemplate><ItemTemplate>Ckb add <asp:CheckBox ID="ckbAdd" runat="server" /></ItemTemplate></asp:TemplateField>
+        </Columns>
+    </asp:GridView>
+    <asp:Label ID="lblPackagesTitle" runat="server" />
+    <table id="PackagesTable" runat="server"><tr><td></td></tr></table>
+    <asp:GridView ID="grdPackagesFC" runat="server" AutoGenerateColumns="false" OnPageIndexChanging="grdPackagesFC_PageIndexChanging">
+        <Columns>
+            <asp:TemplateField />
+        </Columns>
+    </asp:GridView>
+    <asp:GridView ID="grdPackages" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdPackages_RowDataBound" OnRowCommand="grdPackages_RowCommand" OnPreRender="grdPackages_PreRender">
+        <Columns>
+            <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdBLPackage" runat="server" Text='<%# Eval("IdBLPackage") %>' /><asp:Label ID="lblIdReception" runat="server" Text='<%# Eval("IdReception") %>' /><asp:Label ID="lblIdWMSLocation" runat="server" Text='<%# Eval("IdWMSLocation") %>' /><asp:Label ID="lblIdStatusWMS" runat="server" Text='<%# Eval("IdStatusWMS") %>' /><asp:Label ID="lblIdYMSLocation" runat="server" Text='<%# Eval("IdYMSLocation") %>' /><asp:Label ID="lblInEquipment" runat="server" Text='<%# Eval("InEquipment") %>' /><asp:Label ID="lblIdPackageSetting" runat="server" Text='<%# Eval("IdPackageSetting") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField />
+            <asp:TemplateField><ItemTemplate><asp:Button ID="btnSee" Text="See" runat="server" /><asp:Button ID="btnFilter" Text="Filter" runat="server" CommandName="FilterIdentifier" /><asp:GridView ID="grdIdentifiers" runat="server" AutoGenerateColumns="false" AllowPaging="true" ShowFooter="true" OnRowDataBound="grdIdentifiers_RowDataBound" OnPageIndexChanging="grdIdentifiers_PageIndexChanging"><Columns><asp:TemplateField><ItemTemplate><%# Eval("Number") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtNumberFilter" runat="server" /></FooterTemplate></asp:TemplateField><asp:TemplateField><ItemTemplate>Ckb identifier <asp:CheckBox ID="ckbIdentifier" runat="server" /><asp:Label ID="lblIdPackageIdentifier" runat="server" Text='<%# Eval("IdPackageIdentifier") %>' /></ItemTemplate></asp:TemplateField></Columns></asp:GridView></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:GridView ID="grdPackageContent" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstPackageContent") %>' OnRowDataBound="grdPackageContent_RowDataBound"><Columns><asp:BoundField DataField="PartModelDescription" /><asp:TemplateField><ItemTemplate><asp:GridView ID="grdOrders" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstOrder") %>' OnRowDataBound="grdOrders_RowDataBound"><Columns><asp:BoundField DataField="NumeroOrden" /></Columns></asp:GridView></ItemTemplate></asp:TemplateField><asp:TemplateField><ItemTemplate><asp:Button ID="btnRelease" runat="server" Visible="false" /><asp:GridView ID="grdRelease" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstRelease") %>'><Columns><asp:BoundField DataField="Number" /></Columns></asp:GridView></ItemTemplate></asp:TemplateField><asp:TemplateField><ItemTemplate><asp:Button ID="btnSeeInvoices" runat="server" Visible="false" /><asp:GridView ID="grdInvoices" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstInvoices") %>' OnRowDataBound="grdInvoices_RowDataBound"><Columns><asp:BoundField DataField="NumeroFactura" /></Columns></asp:GridView></ItemTemplate></asp:TemplateField><asp:TemplateField /><asp:TemplateField /><asp:TemplateField /><asp:TemplateField /><asp:TemplateField /><asp:TemplateField /><asp:TemplateField><ItemTemplate><asp:Button ID="btnSeeImportExportForm" runat="server" Visible="false" /><asp:GridView ID="grdImportExportForm" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstPedimento") %>'><Columns><asp:BoundField DataField="NumeroPedimento" /></Columns></asp:GridView></ItemTemplate></asp:TemplateField></Columns></asp:GridView></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField />
+            <asp:TemplateField />
+            <asp:TemplateField />
+            <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtQuantity" runat="server" />Ckb add <asp:CheckBox ID="ckbAdd" runat="server" /></ItemTemplate></asp:TemplateField>
+        </Columns>
+    </asp:GridView>
+    <asp:Button ID="btnAdd" runat="server" OnClick="btnAdd_Click" />
+    <asp:Button ID="btnAddAndClose" Text="Add and close" runat="server" />
+    Autocomplete 2 <uc:SupplyTrackAutocompleteAdd ID="txtAutocomplete2" runat="server" />
+    <ajax:ModalPopupExtender ID="ModalProgress" runat="server" TargetControlID="pnlPopup" />
+    <asp:Panel ID="pnlPopup" runat="server" />
+</asp:Content>

@@ -1,0 +1,27 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_SearchPurchaseOrders" %>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
+<%-- Pop_SearchPurchaseOrders (module 08) --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <div id="lblTitulo" runat="server"></div>
+    <asp:Label ID="lblMessages" runat="server" />
+    <obougrid:Grid ID="grdPurchaseOrders" runat="server" AutoGenerateColumns="false">
+      <Columns>
+        <obougrid:Column DataField="IdOrden" />
+        <obougrid:Column DataField="NumeroOrden" />
+        <obougrid:Column DataField="FechaCreacion" />
+        <obougrid:Column DataField="FechaEntrega" />
+        <obougrid:Column DataField="Moneda" />
+        <obougrid:Column DataField="FormaPago" />
+        <obougrid:Column DataField="Ubicacion" />
+        <obougrid:Column DataField="Incoterm" />
+        <obougrid:Column DataField="Comprador" />
+      </Columns>
+      <Templates>
+        <obougrid:GridTemplate ID="DateTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="CreatedDateFilterTemplate" runat="server"><Template><dramcale:Calendar ID="dteOrderDate" runat="server" /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="ReleaseDateFilterTemplate" runat="server"><Template><dramcale:Calendar ID="dteReleaseDate" runat="server" /></Template></obougrid:GridTemplate>
+      </Templates>
+    </obougrid:Grid>
+</asp:Content>

@@ -1,0 +1,25 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_ServiceDetailPedimento" %>
+<%@ Register TagPrefix="uc" TagName="ServiceDetailCommonControl" Src="~/WEB/UserControls/ServiceDetailCommonControl.ascx" %>
+<%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchPedimento" Src="~/WEB/UserControls/SupplyTrackSearchPedimento.ascx" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchQuotation" Src="~/WEB/UserControls/SupplyTrackSearchQuotation.ascx" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:Button ID="btnAddAndClose" Text="Add and close" runat="server" OnClick="btnAdd_Click" />
+    <uc:ServiceDetailCommonControl ID="common" runat="server" />
+    <asp:CompareValidator ID="cvPedimento" runat="server" ControlToValidate="ddlContribuciones" Operator="DataTypeCheck" Type="String" />
+    Contribuciones <asp:DropDownList ID="ddlContribuciones" runat="server" OnSelectedIndexChanged="ddlContribuciones_SelectedIndexChanged" />
+    <obougrid:Grid ID="grdPedimentosToRelate" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdPedimentosToRelate_update" OnDeleteCommand="grdPedimentosToRelate_delete">
+      <Columns>
+      </Columns>
+    </obougrid:Grid>
+    <asp:HiddenField ID="hdnIdPedimento" runat="server" />
+    <asp:HiddenField ID="hdnPedimentosToRelate" runat="server" />
+    <asp:Image ID="imgDocumentRelatedToAnotherInvoice" runat="server" />
+    <asp:Label ID="lblMessage" runat="server" />
+    <asp:RadioButtonList ID="rblContribuciones" runat="server" OnSelectedIndexChanged="rblContribuciones_SelectedIndexChanged" />
+    Pedimento <uc:SupplyTrackSearchPedimento ID="ssPedimento" runat="server" OnCleared="ssPedimento_Cleared" OnValidated="ssPedimento_Validated" />
+    Quotation <uc:SupplyTrackSearchQuotation ID="ssQuotation" runat="server" OnValidated="ssQuotation_Validated" />
+    <table id="tblPedimentosToRelate" runat="server"><tr><td></td></tr></table>
+    <asp:UpdatePanel ID="udpApply" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+</asp:Content>
