@@ -58,8 +58,8 @@
         Recipients dash <uc:Autocomplete_Recipients ID="RecipientsDash" runat="server" />
         <asp:TextBox ID="TextRecipients" runat="server" style="display: none" />
         <asp:CompareValidator ID="ValidatorRecipients" runat="server" ControlToValidate="TextRecipients" Operator="DataTypeCheck" Type="String" ValidationGroup="Urgent" Text="*" />
-        <asp:Button ID="btnAceptar" runat="server" Text="OK" ValidationGroup="Urgent" />
-        <asp:Button ID="btnCancelar" runat="server" Text="X" CausesValidation="false" />
+        <asp:Button ID="btnAceptar" runat="server" Text="OK" ValidationGroup="Urgent" OnClientClick="return MarcarUrgente();" />
+        <asp:Button ID="btnCancelar" runat="server" Text="X" CausesValidation="false" OnClientClick="dlgTraficoUrgente.Close(); return false;" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgFacturas" runat="server" />
     <dramwind:Dialog ID="dlgOrders" runat="server" />
@@ -97,6 +97,20 @@ function AbrirDlgUrgente(idShipment, isUrgent, button, sendNotification) {
     document.querySelector('[id$="hdnIsUrgentforugt"]').value = isUrgent;
     document.querySelector('[id$="hdnSendNotification"]').value = sendNotification;
     dlgTraficoUrgente.Open();
+}
+// the urgent dialog's OK: the shipment marked urgent (or no longer) with the comment, subject and recipients through the
+// service the page names (URLWSMarcarUrgente); then the shipments are searched again, showing their new state
+function MarcarUrgente() {
+    if (!Page_ClientValidate('Urgent')) return false;
+    var field = function (id) { return document.querySelector('[id$="' + id + '"]'); };
+    var request = new XMLHttpRequest();
+    request.open('POST', '<%= URLWSMarcarUrgente %>', true);
+    request.setRequestHeader('Content-Type', 'application/json; charset=utf-8');
+    request.onload = function () { dlgTraficoUrgente.Close(); field('btnSearchShipment').click(); };
+    request.send(JSON.stringify({ idShipmentTrafico: field('hdnIdShipmentforUrgent').value, IsUrgent: field('hdnIsUrgentforugt').value == '1',
+        SendNotification: field('chkNotificacion').checked, CommentUrgent: field('txtCommentUrgent').value, recipients: field('RecipientsDash_hdnRecipientsID').value,
+        subject: field('txtAsunto').value, NotificationBefore: field('hdnSendNotification').value == '1' }));
+    return false;
 }
 </script>
 </asp:Content>
