@@ -8,7 +8,8 @@
 //   and no fragment handles: the picked number goes to txtNumeroFactura (txtNumeroTrafico) and btnValFactura_Click
 //   (btnValNumeroTrafico_Click) shows its detail;
 // - the postbacks the page's own script raises and no fragment handles: EliminarPrepedimento (the delete button, after
-//   its confirm) runs EliminarPrepedimento, ConsultarIncrementables (Incrementables.aspx on closing) ConsultarIncrementables;
+//   its confirm) runs EliminarPrepedimento, ConsultarIncrementables (Incrementables.aspx on closing) ConsultarIncrementables,
+//   CloseRemesa (the remittances' Close remesa button) CloseRemesa;
 // - first load: the keys above from the query string (ConsultarPrepedimentos opens Prepedimento.aspx?IdTipoOperacion=N
 //   &Consolidado=0|1&Nuevo=1 for a new one, ?IdPrepedimento=N&IdTipoOperacion=N for a stored one); for a new one the
 //   session's last pedimento (IdPrepedimentoSession, which btnAplicarEncabezado_Click would update) is forgotten; the
@@ -51,6 +52,8 @@ namespace SupplyTrack.Formas
                     EliminarPrepedimento();
                 else if (Request.Params[postEventSourceID] == "ConsultarIncrementables")
                     ConsultarIncrementables();
+                else if (Request.Params[postEventSourceID] == "CloseRemesa")
+                    CloseRemesa();
                 return;
             }
 

@@ -19,11 +19,12 @@
     <asp:Button ID="lnkConsultar" Text="Consultar" runat="server" OnClick="lnkConsultar_Click" />
     <asp:Button ID="btnSendNotification" Text="Send notification" runat="server" OnClick="btnSendNotification_Click" />
     <asp:Button ID="btnCreateSCM" Text="Create SCM" runat="server" OnClick="btnCreateSCM_Click" />
-    <asp:Button ID="btnEventManagement" Text="Event management" runat="server" />
-    <asp:Button ID="btnSCMInvoice" Text="SCM invoice" runat="server" />
-    <ajax:HoverMenuExtender ID="hmeSCMInvoice" runat="server" />
-    <asp:Panel ID="pnlSCMInvoice" runat="server" />
+    <asp:Button ID="btnEventManagement" Text="Event management" runat="server" OnClientClick="window.open('../WEB/Forms/Pag_EventManagement.aspx?MasterType=pop&IdPrepediment=' + Prepedimento.txtIdPrepedimento.value, null, 'width=790,height=600,location=no,menubar=no,status=yes,toolbar=no,scrollbars=yes,resizable=yes'); return false;" />
+    <asp:Button ID="btnSCMInvoice" Text="SCM invoice" runat="server" OnClientClick="var p = Prepedimento.pnlSCMInvoice; p.style.display = p.style.display == 'none' ? '' : 'none'; return false;" />
+    <ajax:HoverMenuExtender ID="hmeSCMInvoice" runat="server" TargetControlID="btnSCMInvoice" />
+    <asp:Panel ID="pnlSCMInvoice" runat="server" style="display: none">
     <asp:GridView ID="grdSCMInvoice" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdSCMInvoice_RowDataBound" />
+    </asp:Panel>
     <input type="button" id="btnClose" value="Close" runat="server" />
     <uc:ManualException ID="exception" runat="server" />
     <table><tr id="trMsgeErrorGLOSA" runat="server"><td></td></tr></table>
@@ -100,7 +101,7 @@
     <asp:Button ID="btnEditarUbicacionMercancia" Text="Editar ubicacion mercancia" runat="server" OnClick="btnEditUbicacionMercancia_Click" />
     <asp:Button ID="btnValUbicacionMerc" Text="Val ubicacion merc" runat="server" OnClick="btnValUbicacionMerc_Click" ValidationGroup="GoodsLocation" />
     <input type="hidden" id="txtIdUbicacionMerc" runat="server" />
-    <asp:Button ID="btnhidenvalidation" runat="server" />
+    <asp:Button ID="btnhidenvalidation" runat="server" OnClick="validateautocomplete_Click" style="display: none" />
     <asp:RequiredFieldValidator ID="reqTxtNumUbicacionMerc" runat="server" ControlToValidate="txtNumUbicacionMerc" ValidationGroup="GoodsLocation" />
     <asp:HiddenField ID="hdfUbicacionMercanciaNumeroUbicacion" runat="server" />
     <asp:HiddenField ID="hdfUbicacionMercanciaTipoUbicacion" runat="server" />
@@ -113,7 +114,7 @@
     <asp:HiddenField ID="hdfUbicacionMercanciaIdCiudad" runat="server" />
     <asp:HiddenField ID="hdfUbicacionMercanciaCiudad" runat="server" />
     <input type="text" id="txtNumEntidadDespacho" runat="server" />
-    <asp:Button ID="hdnBtnDespacho" runat="server" />
+    <asp:Button ID="hdnBtnDespacho" runat="server" OnClick="validateautocompleteDespacho_Click" style="display: none" />
     <asp:HiddenField ID="hdnnumDespacho" runat="server" />
     <asp:Button ID="btnValEntidadDespacho" Text="Val entidad despacho" runat="server" OnClick="btnValEntidadDespacho_Click" />
     <input type="hidden" id="txtIdEntidadDespacho" runat="server" />
@@ -244,7 +245,7 @@
     <ajax:MaskedEditValidator ID="validatorDateOriginal" runat="server" ControlExtender="mskDateOriginal" ControlToValidate="txtDateOriginal" ValidationGroup="Encabezado" />
     <asp:Label ID="lblValorSeguros" runat="server" />
     Valor seguros value <asp:TextBox ID="txtValorSegurosValue" runat="server" />
-    <asp:LinkButton ID="lnkEditHeaderValues" Text="Edit header values" runat="server" />
+    <asp:LinkButton ID="lnkEditHeaderValues" Text="Edit header values" runat="server" OnClientClick="dlgEditHeaderValues.Open(); return false;" />
     <asp:Image ID="imgWarningCurrency" runat="server" />
     <asp:Label ID="lblFechaPagoPedimentoOriginal" runat="server" />
     <table id="tbFechaPagoPedimentoOriginal" runat="server"><tr><td></td></tr></table>
@@ -456,7 +457,7 @@
     <input type="button" id="btnComentariosXPartida" value="Comentarios x partida" runat="server" />
     <asp:Label ID="lblErrorPartida" runat="server" />
     <asp:Button ID="btnVerDetalles" Text="Ver detalles" runat="server" OnClick="btnVerDetalles_Click" />
-    <asp:Button ID="btnGroupItems" Text="Group items" runat="server" />
+    <asp:Button ID="btnGroupItems" Text="Group items" runat="server" OnClick="btnAgruparPartida_Click" />
     <asp:Button ID="btnAgregarDetalle" Text="Agregar detalle" runat="server" OnClick="btnAgregarDetalle_Click" />
     <asp:Button ID="btnApplyLink" Text="Apply link" runat="server" OnClick="btnApplyLink_Click" />
     <input type="hidden" id="hiddenSave" runat="server" />
@@ -503,8 +504,8 @@
     </asp:DataGrid>
     <asp:Label ID="lblErrorDischarge" runat="server" />
     <asp:Button ID="btnEliminar" Text="Eliminar" runat="server" OnClick="btnEliminar_Click" />
-    <asp:Button ID="btnLinkInvoices" Text="Link invoices" runat="server" />
-    <asp:Button ID="btnUnLinkInvoices" Text="Un link invoices" runat="server" />
+    <asp:Button ID="btnLinkInvoices" Text="Link invoices" runat="server" OnClientClick="window.open('../Web/Forms/Pop_LinkInvoiceImportExport.aspx?IdPrepedimento=' + Prepedimento.txtIdPrepedimento.value, null, 'width=790,height=600,location=no,menubar=no,status=yes,toolbar=no,scrollbars=yes,resizable=yes'); return false;" />
+    <asp:Button ID="btnUnLinkInvoices" Text="Un link invoices" runat="server" OnClientClick="window.open('../Web/Forms/Pop_LinkInvoiceImportExport.aspx?Unlink=1&IdPrepedimento=' + Prepedimento.txtIdPrepedimento.value, null, 'width=790,height=600,location=no,menubar=no,status=yes,toolbar=no,scrollbars=yes,resizable=yes'); return false;" />
     <asp:Button ID="btnBlockDischarge" Text="Block discharge" runat="server" OnClick="btnBlockDischarge_Click" />
     <asp:Button ID="btnUnblockDischarge" Text="Unblock discharge" runat="server" OnClick="btnUnblockDischarge_Click" />
     <asp:UpdatePanel ID="updAuditoriaBrimelor" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -516,7 +517,7 @@
     <asp:Label ID="lblValorUSDST" runat="server" />
     <asp:Label ID="lblValorComercialST" runat="server" />
     <asp:Label ID="lblIncrementablesST" runat="server" />
-    <input type="button" id="btnAuditoriaIncrementables" value="Auditoria incrementables" runat="server" />
+    <input type="button" id="btnAuditoriaIncrementables" value="Auditoria incrementables" runat="server" onclick="window.open('AuditoriaIncrementables.aspx?IdPrepedimento=' + Prepedimento.txtIdPrepedimento.value, null, 'width=790,height=600,location=no,menubar=no,status=yes,toolbar=no,scrollbars=yes,resizable=yes');" />
     <asp:Label ID="lblValorAduanaST" runat="server" />
     <asp:Label ID="lblAdaValoremST" runat="server" />
     <asp:Button ID="btnReporteAuditoria" Text="Reporte auditoria" runat="server" OnClick="btnReporteAuditoria_Click" />
@@ -601,7 +602,7 @@
     <asp:Label ID="lblMjeError" runat="server" />
     <asp:Button ID="btnNewRemesa" Text="New remesa" runat="server" OnClick="btnNewRemesa_Click" />
     <asp:Button ID="btnSTCBRemesas" Text="STCB remesas" runat="server" OnClick="btnSTCBRemesas_Click" />
-    <asp:Button ID="btnCloseRemesa" Text="Close remesa" runat="server" />
+    <asp:Button ID="btnCloseRemesa" Text="Close remesa" runat="server" OnClientClick="__doPostBack('CloseRemesa', ''); return false;" />
     <asp:Button ID="btnOpenRemesas" Text="Open remesas" runat="server" />
     <asp:Label ID="lblInvoiceRemesaDetail" runat="server" />
     <asp:DataGrid ID="grdRemesasDetail" runat="server" AutoGenerateColumns="false" OnItemDataBound="grdRemesaDetail_ItemDataBound"
@@ -659,7 +660,7 @@
     <asp:Button ID="btnSTCBPedimentoConsolidado" Text="STCB pedimento consolidado" runat="server" OnClick="btnSTCBPedimentoConsolidado_Click" />
     <input type="button" id="btnPagarPedimento" value="Pagar pedimento" runat="server" />
     <input type="button" id="btnModularPedimento" value="Modular pedimento" runat="server" OnServerClick="btnModular_OnClick" CausesValidation="false" />
-    <asp:Button ID="btnEditarProveedorCompradorDestinatario" Text="Editar proveedor comprador destinatario" runat="server" />
+    <asp:Button ID="btnEditarProveedorCompradorDestinatario" Text="Editar proveedor comprador destinatario" runat="server" OnClientClick="window.open('../WEB/Forms/Pop_EditarProveedorCompradorDestinatario.aspx?IdPrepedimento=' + Prepedimento.txtIdPrepedimento.value, null, 'width=790,height=600,location=no,menubar=no,status=yes,toolbar=no,scrollbars=yes,resizable=yes'); return false;" />
     <asp:Label ID="lblError" runat="server" />
     <input type="hidden" id="txtIdPrepedimento" runat="server" />
     <input type="hidden" id="hdConsolidado" runat="server" />
@@ -684,13 +685,14 @@
     <asp:UpdatePanel ID="upnlIncompleteDocumentation" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Button ID="btnAcceptToClose" Text="Accept to close" runat="server" />
     <asp:Button ID="btnCancelToClose" Text="Cancel to close" runat="server" />
-    <dramwind:Dialog ID="dlgTopeFraccionAutorizada" runat="server" />
+    <dramwind:Dialog ID="dlgTopeFraccionAutorizada" runat="server">
     <asp:UpdatePanel ID="UpdatePanel1" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="Button1" runat="server" />
-    <asp:Button ID="Button2" runat="server" />
+    <asp:Button ID="Button1" runat="server" OnClick="CerrarPedimento_Click" />
+    <asp:Button ID="Button2" runat="server" OnClientClick="dlgTopeFraccionAutorizada.Close(); return false;" />
+    </dramwind:Dialog>
     <dramwind:Dialog ID="rectificarPanel" runat="server" />
     <asp:Label ID="lblMessageStatusRectificacion" runat="server" />
-    <asp:Button ID="btnUpdateRectificacion" Text="Update rectificacion" runat="server" />
+    <asp:Button ID="btnUpdateRectificacion" Text="Update rectificacion" runat="server" OnClick="dlgConfirmRectification" />
     <input type="button" id="btnCancelRectificacion" value="Cancel rectificacion" runat="server" />
     <dramwind:Dialog ID="dlgCalcularContribucion" runat="server" />
     <asp:Label ID="Label1" runat="server" />
@@ -726,7 +728,7 @@
     <asp:Label ID="Label4" runat="server" />
     Prevalidator code <asp:TextBox ID="txtPrevalidatorCode" runat="server" />
     <asp:RequiredFieldValidator ID="reqtxtPrevalidatorCode" runat="server" ControlToValidate="txtPrevalidatorCode" ValidationGroup="PrevalidatorCode" />
-    <asp:Button ID="btnGeneratePrevalidatorCode" Text="Generate prevalidator code" runat="server" ValidationGroup="PrevalidatorCode" />
+    <asp:Button ID="btnGeneratePrevalidatorCode" Text="Generate prevalidator code" runat="server" ValidationGroup="PrevalidatorCode" OnClick="GenerateSAAIM3_Click" />
     <asp:Button ID="btnClosedlgPrevalidatorCode" Text="Closedlg prevalidator code" runat="server" />
     <dramwind:Dialog ID="dlgConfirmModulatePedimento" runat="server" />
     <asp:Label ID="ModulatePedimentoMsg" runat="server" />
@@ -741,7 +743,7 @@
     <asp:Label ID="lblCuentasBancarias" runat="server" />
     Cuentas bancarias <asp:DropDownList ID="ddlCuentasBancarias" runat="server" />
     <asp:CompareValidator ID="compDdlCuentasBancarias" runat="server" ControlToValidate="ddlCuentasBancarias" Operator="DataTypeCheck" Type="String" ValidationGroup="PaymentRequisition" />
-    <asp:Button ID="btnAceptarPaymentRequisition" Text="Aceptar payment requisition" runat="server" ValidationGroup="PaymentRequisition" />
+    <asp:Button ID="btnAceptarPaymentRequisition" Text="Aceptar payment requisition" runat="server" ValidationGroup="PaymentRequisition" OnClick="btnGeneratePaymentRequsition_Click" />
     <asp:Button ID="btnCancelarPaymentRequisition" Text="Cancelar payment requisition" runat="server" />
     <dramwind:Dialog ID="dlgEditarEntidad" runat="server" />
     <asp:Label ID="lblEditarEntidadRazonSocial" runat="server" />
@@ -811,13 +813,13 @@
     <asp:Label ID="lblPVDCD" runat="server" />
     PVDCD desist <asp:TextBox ID="txtPVDCDDesist" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator4" runat="server" ControlToValidate="txtPVDCDDesist" ValidationGroup="PrevalidatorCodeDesist" />
-    <asp:Button ID="btnGenPVDCD" Text="Gen PVDCD" runat="server" ValidationGroup="PrevalidatorCodeDesist" />
+    <asp:Button ID="btnGenPVDCD" Text="Gen PVDCD" runat="server" ValidationGroup="PrevalidatorCodeDesist" OnClick="GenerateDesist_Click" />
     <asp:Button ID="btnClosePV" Text="Close PV" runat="server" />
     <dramwind:Dialog ID="dlgElectSigDel" runat="server" />
     <asp:Label ID="lblPrevCod" runat="server" />
     Prev cod <asp:TextBox ID="txtPrevCod" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator5" runat="server" ControlToValidate="txtPrevCod" ValidationGroup="ElectSigDel" />
-    <asp:Button ID="Button11" runat="server" ValidationGroup="ElectSigDel" />
+    <asp:Button ID="Button11" runat="server" ValidationGroup="ElectSigDel" OnClick="GenerateDeleteSignature_Click" />
     <asp:Button ID="Button12" runat="server" />
     <asp:UpdatePanel ID="udpDlgAgente" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgEditarAgente" runat="server" />
@@ -836,7 +838,7 @@
     <asp:Button ID="btnAplyRemesaBNB" Text="Aply remesa BNB" runat="server" OnClick="btnAplyRemesaBNB_Click" />
     <input type="button" id="btnCancelRemesaBNB" value="Cancel remesa BNB" runat="server" />
     </dramwind:Dialog>
-    <dramwind:Dialog ID="dlgEditHeaderValues" runat="server" />
+    <dramwind:Dialog ID="dlgEditHeaderValues" runat="server">
     <asp:Label ID="lblEditCommercialValue" runat="server" />
     Edit commercial value <asp:TextBox ID="txtEditCommercialValue" runat="server" />
     <asp:HiddenField ID="hdnEditCommercialValue" runat="server" />
@@ -852,9 +854,10 @@
     <asp:HiddenField ID="hdnEditUSDValue" runat="server" />
     <asp:RequiredFieldValidator ID="rfvEditUSDValue" runat="server" ControlToValidate="txtEditUSDValue" ValidationGroup="EditHeaderValues" />
     <asp:CompareValidator ID="cvEditUSDValue" runat="server" ControlToValidate="txtEditUSDValue" Operator="DataTypeCheck" Type="String" ValidationGroup="EditHeaderValues" />
-    <asp:Button ID="btnAcceptEditHeader" Text="Accept edit header" runat="server" OnClick="btnAcceptEditHeader_Click" ValidationGroup="EditHeaderValues" />
-    <asp:Button ID="btnCancelEditHeader" Text="Cancel edit header" runat="server" />
+    <asp:Button ID="btnAcceptEditHeader" Text="Accept edit header" runat="server" OnClick="btnAcceptEditHeader_Click" ValidationGroup="EditHeaderValues" OnClientClick="Prepedimento.hdnEditCommercialValue.value = Prepedimento.txtEditCommercialValue.value; Prepedimento.hdnEditCustomsValue.value = Prepedimento.txtEditCustomsValue.value; Prepedimento.hdnEditUSDValue.value = Prepedimento.txtEditUSDValue.value;" />
+    <asp:Button ID="btnCancelEditHeader" Text="Cancel edit header" runat="server" OnClientClick="dlgEditHeaderValues.Close(); return false;" />
     <asp:Button ID="btnResetHeader" Text="Reset header" runat="server" OnClick="btnResetHeader_Click" />
+    </dramwind:Dialog>
     <asp:UpdatePanel ID="UpdTrackingNumber" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgTrackingNumber" runat="server" />
     <asp:GridView ID="grdTrackingNumber" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdTrackingNumberXPedimento" OnRowDeleting="grdTrackingNumber_RowDeleting" OnRowEditing="grdTrackingNumber_RowEditing" OnRowCancelingEdit="grdTrackingNumber_RowCancelingEdit" OnRowUpdating="grdTrackingNumber_RowUpdating">
