@@ -8,9 +8,10 @@
 <body>
 <form id="Form1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
-    <dramwind:Dialog ID="dlgConfirmarEliminarComentarios" runat="server" />
+    <dramwind:Dialog ID="dlgConfirmarEliminarComentarios" runat="server">
     <asp:Button ID="btnCancelDelComm" Text="Cancel del comm" runat="server" OnClick="btnCancelDelComm_OnClick" />
     <asp:Button ID="btnContinueDelComm" Text="Continue del comm" runat="server" OnClick="btnContinueDelComm_OnClick" />
+    </dramwind:Dialog>
     <table id="Table2" runat="server"><tr><td></td></tr></table>
     <input type="button" id="btnClose" value="Close" runat="server" />
     <table id="tblGrid" runat="server"><tr><td></td></tr></table>
@@ -35,7 +36,7 @@
         </Columns>
     </asp:GridView>
     <asp:CustomValidator ID="cust" runat="server" />
-    <asp:Button ID="btnEliminarTodoComentarios" Text="Eliminar todo comentarios" runat="server" />
+    <asp:Button ID="btnEliminarTodoComentarios" Text="Eliminar todo comentarios" runat="server" OnClientClick="dlgConfirmarEliminarComentarios.Open(); return false;" />
     <uc:ModalProgress ID="ModalProgress1" runat="server" />
 </form>
 </body>

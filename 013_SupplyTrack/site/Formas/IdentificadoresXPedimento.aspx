@@ -10,8 +10,19 @@
     <input type="button" id="btnClose" value="Close" runat="server" />
     <div id="divItemControls" runat="server"></div>
     <asp:Label ID="lblItemTitle" runat="server" />
-    <asp:LinkButton ID="lnkSelectAll" Text="Select all" runat="server" />
-    <asp:HiddenField ID="hdnChkUnchk" runat="server" />
+    <asp:LinkButton ID="lnkSelectAll" Text="Select all" runat="server" OnClientClick="return selectAllItems();" />
+    <asp:HiddenField ID="hdnChkUnchk" runat="server" Value="unCheck" />
+    <script type="text/javascript">
+    // the items all checked, or all unchecked when they are; hdnChkUnchk keeps which, and the postback shows the link's
+    // caption for it, as the page's code reads it
+    function selectAllItems() {
+        var state = document.querySelector('[id$="hdnChkUnchk"]'), check = state.value == 'unCheck';
+        var boxes = document.querySelectorAll('[id*="chlItems"] input[type=checkbox]');
+        for (var i = 0; i < boxes.length; i++) boxes[i].checked = check;
+        state.value = check ? 'check' : 'unCheck';
+        return true;
+    }
+    </script>
     <asp:HiddenField ID="hdnCulture" runat="server" />
     <asp:CheckBoxList ID="chlItems" runat="server" DataTextField="Descripcion" DataValueField="IdPartida" />
     <asp:Label ID="lblIdentifierCode" runat="server" />

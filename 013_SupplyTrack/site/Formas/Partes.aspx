@@ -33,7 +33,7 @@
     <asp:Label ID="lblMensajes" runat="server" />
     <asp:Label ID="lblFormType" runat="server" />
     <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" />
-    <asp:Button ID="btnConsultar" Text="Consultar" runat="server" />
+    <asp:Button ID="btnConsultar" Text="Consultar" runat="server" OnClick="lnkConsultar_Click" CausesValidation="false" />
     <asp:Label ID="lblMessageError" runat="server" />
     <asp:Label ID="lblPartNumberMesssage" runat="server" />
     <asp:Label ID="lblNumeroParteCompania" runat="server" />
@@ -162,7 +162,7 @@
     <asp:Button ID="btnCostoHistorico" Text="Costo historico" runat="server" OnClick="btnCostoHistorico_Click" />
     <asp:Button ID="btnInspeccion" Text="Inspeccion" runat="server" OnClick="btnInspeccion_Click" />
     <asp:Button ID="btnHistoricHTS" Text="Historic HTS" runat="server" OnClick="btnHistoricHTS_Click" />
-    <asp:Button ID="btnPemissions" Text="Pemissions" runat="server" />
+    <asp:Button ID="btnPemissions" Text="Pemissions" runat="server" OnClick="btnPermissions_Click" CausesValidation="false" />
     <asp:Button ID="btnIdentifiers" Text="Identifiers" runat="server" OnClick="btnIdentifiers_Click" />
     <asp:Button ID="btnFDA" Text="FDA" runat="server" OnClick="btnFDA_Click" />
     <input type="button" id="btnAlmacen" value="Almacen" runat="server" />

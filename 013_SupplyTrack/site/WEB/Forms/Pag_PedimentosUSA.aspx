@@ -2,7 +2,7 @@
 <%-- Pag_PedimentosUSA (module 03). --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:Label ID="lblTitle" runat="server" />
-    <asp:Button ID="btnClose" Text="Close" runat="server" />
+    <asp:Button ID="btnClose" Text="Close" runat="server" OnClientClick="window.close(); return false;" />
     <asp:Label ID="lblOperationTypeUSA" runat="server" />
     <asp:DropDownList ID="ddlOperationTypeUSA" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlOperationType_SelectedIndexChanged" />
     <asp:RequiredFieldValidator ID="rfvddl" runat="server" ControlToValidate="txtValue" />

@@ -46,8 +46,8 @@
             <asp:BoundField DataField="AAduanal" />
             <asp:BoundField DataField="Seals" />
             <asp:TemplateField><ItemTemplate>
-                <asp:LinkButton ID="lkbSelect" runat="server" Text="&gt;" CommandArgument='<%# Eval("IdFacturaXPrepedimento") %>' OnCommand="grdLinkedForms_SelectedIndexChanging" CausesValidation="false" />
-                <asp:LinkButton ID="lkbDelete" runat="server" Text="x" CommandArgument='<%# Eval("IdFacturaXPrepedimento") %>' OnCommand="grdLinkedForms_RowDeleting" CausesValidation="false" />
+                <asp:LinkButton ID="lkbSelect" runat="server" Text="&gt;" OnCommand="grdLinkedForms_SelectedIndexChanging" CausesValidation="false" CommandArgument='<%# Eval("IdFacturaXPrepedimento") %>' />
+                <asp:LinkButton ID="lkbDelete" runat="server" Text="x" OnCommand="grdLinkedForms_RowDeleting" CausesValidation="false" CommandArgument='<%# Eval("IdFacturaXPrepedimento") %>' />
             </ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
