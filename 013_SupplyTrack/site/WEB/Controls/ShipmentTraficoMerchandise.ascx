@@ -160,8 +160,8 @@
     <asp:Label ID="lblErrorMerchandise" runat="server" />
     <asp:Button ID="btnApplyMerchandise" Text="Apply merchandise" runat="server" ValidationGroup="Merchandise" OnClick="btnApplyMerchandise_Click" />
     <asp:Button ID="btnGestionEntrada" Text="Gestion entrada" runat="server" OnClick="btnGestionEntrada_Click" />
-    <asp:Button ID="btnDocumentaryAudit" Text="Documentary audit" runat="server" />
-    <asp:Button ID="btnSendNotification" Text="Send notification" runat="server" />
+    <asp:Button ID="btnDocumentaryAudit" Text="Documentary audit" runat="server" OnClientClick="OpenDocumentaryAudit(this); return false;" />
+    <asp:Button ID="btnSendNotification" Text="Send notification" runat="server" OnClientClick="dlgEnvioEmail.Open(); return false;" />
     <asp:Label ID="lblErrorUpdate" runat="server" />
 </ContentTemplate></asp:UpdatePanel>
 <asp:UpdatePanel ID="UpdatePanel1" runat="server" UpdateMode="Conditional"><ContentTemplate>
@@ -238,12 +238,12 @@
         Asunto <asp:TextBox ID="txtAsunto" runat="server" />
         Recipients <uc:Autocomplete_Recipients ID="Recipients" runat="server" />
         <asp:Label ID="lblEnvioCorreoMsj" runat="server" />
+        <asp:Button ID="btnContinuarEnvioEmailXMLITN" Text="Continuar envio email XMLITN" runat="server" OnClick="btnContinuarEnvioEmail_OnClick" />
+        <asp:Button ID="btnClosedlgEnvioEmail" Text="Closedlg envio email" runat="server" OnClientClick="dlgEnvioEmail.Close(); return false;" />
     </dramwind:Dialog>
 </ContentTemplate></asp:UpdatePanel>
 <asp:UpdatePanel ID="updConfirmacionEmail" runat="server" UpdateMode="Conditional"><ContentTemplate>
-    <asp:Button ID="btnContinuarEnvioEmailXMLITN" Text="Continuar envio email XMLITN" runat="server" OnClick="btnContinuarEnvioEmail_OnClick" />
     <asp:HiddenField ID="hdnEnvioXMLCorreo" runat="server" />
-    <asp:Button ID="btnClosedlgEnvioEmail" Text="Closedlg envio email" runat="server" />
     <dramwind:Dialog ID="dlgConfirmaNotificacion" runat="server">
         <asp:Label ID="lblArchivosFaltantes" runat="server" />
         <asp:Label ID="lblQuestion" runat="server" />
@@ -273,4 +273,10 @@ function GestionarEntrada(url) { stOpenWindow(url, 860, 600); }
 function UpdateInfo() { if (window.opener && !window.opener.closed) window.opener.__doPostBack('', ''); }
 function postbackPOPMerch() { UpdateInfo(); }
 function attachFlyoutOrderNumberM(button, orders) { button.title = orders; }
+// the documentary audit of the shipment (TRA) on the shipment's page, else of its port entry (POE)
+function OpenDocumentaryAudit(button) {
+    var field = function (id) { return document.getElementById(button.id.replace(/btnDocumentaryAudit$/, id)); };
+    var shipment = field('hdnVentana').value == 'Shipment';
+    stOpenWindow(stSiteRoot + 'WEB/Forms/Pop_DocumentaryAudit.aspx?DocumentType=' + (shipment ? 'TRA' : 'POE') + '&IdDocumentReference=' + (shipment ? field('hdnIdST') : field('hdnIdDocumentReference')).value, 900, 600);
+}
 </script>

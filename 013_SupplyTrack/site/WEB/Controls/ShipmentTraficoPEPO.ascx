@@ -55,7 +55,7 @@
     <input type="hidden" id="hdnShipperReference" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredShipperReference" runat="server" ValidationGroup="PEPO" ControlToValidate="txtShipperReference" Text="*" />
     <asp:Label ID="lblErrorPEPO" runat="server" />
-    <asp:Button ID="btnApply" Text="Apply" runat="server" ValidationGroup="PEPO" />
+    <asp:Button ID="btnApply" Text="Apply" runat="server" ValidationGroup="PEPO" OnClientClick="return ApplyPEPO(this);" />
     <asp:Label ID="lblSubTitlePEPO" runat="server" />
 </ContentTemplate></asp:UpdatePanel>
 <asp:UpdatePanel ID="updVisorPEPO" runat="server" UpdateMode="Conditional"><ContentTemplate>
@@ -98,4 +98,22 @@
 <ajax:ModalPopupExtender ID="ModalProgressPEPO" runat="server" TargetControlID="pnlPopup" />
 <script type="text/javascript">
 function updatelabels(idTransportType) { updatelabelss(idTransportType, false); }
+// Apply: the leg's header stored through the service the control names (URLWSApplyPEPOCabecera, ShipmentTrafico.asmx/
+// ApplyPEPOCabecera) from its boxes and the ids the autocompletes found; the service's message (none when stored) is shown
+function ApplyPEPO(button) {
+    if (typeof Page_ClientValidate == 'function' && !Page_ClientValidate('PEPO')) return false;
+    var field = function (id) { return document.getElementById(button.id.replace(/btnApply$/, id)); };
+    var value = function (id, none) { var f = field(id); return f && f.value != '' ? f.value : (none || ''); };
+    var request = new XMLHttpRequest();
+    request.open('POST', '<%= URLWSApplyPEPOCabecera %>', true);
+    request.setRequestHeader('Content-Type', 'application/json; charset=utf-8');
+    request.onload = function () { field('lblErrorPEPO').innerHTML = request.status == 200 ? JSON.parse(request.responseText).d || '' : request.statusText; };
+    request.send(JSON.stringify({ carrier: value('txtCarrier_txtAutoCompleteAdd'), idCarrier: value('txtCarrier_hfdId'), guiaMaster: value('txtMasterGuide'),
+        guiaHouse: value('txtBLHouseGuide'), idPagadoHasta: value('txtFreightPaidUntil_hfdId', '-1'), costoFlete: value('txtFreightCost'),
+        idMoneda: value('ddlCurrency', '-1'), idTipoFlete: value('ddlFreightType', '-1'), idTipoTransporte: value('ddlTransportType', '-1'),
+        bultos: value('txtBulks'), descripcion: value('txtGenericDescription'), idPuntoEmbarque: value('txtShippingPoint_hfdId', '-1'),
+        fechaEmbarque: value('txtShipmentDate'), idPuntoOrigen: value('txtOriginPort_hfdId', '-1'), linea: '', linea1: value('txtLinea1'),
+        linea2: value('txtLinea2'), idShipmentTrafico: value('hdnIdST'), ArrivalPOSDate: value('txtPOSArrivalDate'), IdShipperReferences: value('txtShipperReference') }));
+    return false;
+}
 </script>

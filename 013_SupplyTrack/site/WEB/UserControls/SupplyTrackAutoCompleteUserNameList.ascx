@@ -7,7 +7,7 @@ Auto complete <asp:TextBox ID="txtAutoComplete" runat="server" />
 <asp:HiddenField ID="hfdName" runat="server" />
 <asp:HiddenField ID="hfdlogin" runat="server" />
 <asp:Literal ID="literlalist" runat="server" />
-<asp:Button ID="btnDeleteUser" Text="Delete user" runat="server" CausesValidation="false" />
+<asp:Button ID="btnDeleteUser" Text="Delete user" runat="server" CausesValidation="false" style="display: none" />
 <st:ScriptSection ID="sse" runat="server"><script type="text/javascript">
 $('#<%= txtAutoComplete.ClientID %>').autocomplete({
     source: function (request, response) {
