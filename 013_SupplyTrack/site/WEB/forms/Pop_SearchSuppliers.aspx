@@ -1,16 +1,1 @@
-<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_SearchSuppliers" %>
-<%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
-<%-- Pop_SearchSuppliers (module 21): the supplier locations it finds (filtered by location number); the chosen row hands back its IdUbicacion. --%>
-<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
-    <asp:Label ID="lblMessages" runat="server" />
-    <obougrid:Grid ID="grdSuppliers" runat="server" AutoGenerateColumns="false">
-      <Columns>
-        <obougrid:Column DataField="IdUbicacion" Visible="false" />
-        <obougrid:Column DataField="NumeroEntidad" />
-        <obougrid:Column DataField="RazonSocial" />
-        <obougrid:Column DataField="NumeroUbicacion" />
-        <obougrid:Column DataField="Descripcion" />
-        <obougrid:Column DataField="Domicilio" />
-      </Columns>
-    </obougrid:Grid>
-</asp:Content>
+../Forms/Pop_SearchSuppliers.aspx

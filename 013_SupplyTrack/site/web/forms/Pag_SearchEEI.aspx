@@ -1,18 +1,1 @@
-<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_SearchEEI" %>
-<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
-<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
-    <ajax:ToolkitScriptManager ID="ToolkitScriptManager1" runat="server" />
-    <asp:Button ID="btnClear" Text="Clear" runat="server" />
-    <table id="tblSearchFilter" runat="server"><tr><td></td></tr></table>
-    Content <asp:TextBox ID="txtContent" runat="server" />
-    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
-    <asp:GridView ID="grdResultEEIs" runat="server" AutoGenerateColumns="true" OnSelectedIndexChanged="grdResultEEIs_SelectedIndexChanged" />
-    <asp:Panel ID="Panel1" runat="server" />
-    <asp:Literal ID="LtlGridEEI" runat="server" />
-    <asp:Panel ID="Panel2" runat="server" />
-    <asp:Literal ID="LtlGridEEIDetails" runat="server" />
-    <asp:Panel ID="Panel3" runat="server" />
-    <asp:Literal ID="LtlGridEEIParties" runat="server" />
-    <table><tr id="trRelatedDocuments" runat="server"><td></td></tr></table>
-    <asp:GridView ID="grdRelatedDocuments" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdRelatedDocuments_RowDataBound" />
-</asp:Content>
+../../WEB/Forms/Pag_SearchEEI.aspx

@@ -1,17 +1,1 @@
-<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_SearchContract" %>
-<%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
-<%-- Pop_SearchContract (module 21). --%>
-<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
-    <div id="lblTitulo" runat="server"></div>
-    <asp:Label ID="lblMessages" runat="server" />
-    <obougrid:Grid ID="grdContract" runat="server" AutoGenerateColumns="false">
-      <Columns>
-        <obougrid:Column DataField="Numero" />
-        <obougrid:Column DataField="FechaInicial" />
-        <obougrid:Column DataField="FechaFinal" />
-        <obougrid:Column DataField="Comprador" />
-        <obougrid:Column DataField="Ubicacion" />
-      </Columns>
-    </obougrid:Grid>
-    <obougrid:GridTemplate ID="DateTemplate" runat="server" />
-</asp:Content>
+../../WEB/Forms/Pop_SearchContract.aspx

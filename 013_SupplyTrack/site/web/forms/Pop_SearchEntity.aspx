@@ -1,17 +1,1 @@
-<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_SearchEntity" %>
-<%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
-<%-- Pop_SearchEntity (module 21): the entities of the type its opener asks for (filtered by number); the chosen row hands back its IdEntidad. --%>
-<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
-    <asp:Label ID="lblMessages" runat="server" />
-    <obougrid:Grid ID="grdEntities" runat="server" AutoGenerateColumns="false">
-      <Columns>
-        <obougrid:Column DataField="IdEntidad" Visible="false" />
-        <obougrid:Column DataField="NumeroEntidad" />
-        <obougrid:Column DataField="RazonSocial" />
-        <obougrid:Column DataField="RFC" />
-        <obougrid:Column DataField="Ciudad" />
-        <obougrid:Column DataField="Estado" />
-        <obougrid:Column DataField="Pais" />
-      </Columns>
-    </obougrid:Grid>
-</asp:Content>
+../../WEB/Forms/Pop_SearchEntity.aspx
