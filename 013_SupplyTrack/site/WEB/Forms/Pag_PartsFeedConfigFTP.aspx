@@ -20,7 +20,9 @@
     <asp:Label ID="lblDirectory" runat="server" />
     Directory <asp:TextBox ID="txtDirectory" runat="server" />
     <asp:Label ID="lblProtocolo" runat="server" />
-    Protocolo <asp:DropDownList ID="ddlProtocolo" runat="server" />
+    Protocolo <asp:DropDownList ID="ddlProtocolo" runat="server">
+        <asp:ListItem Value="-1" Text="(---)" /><asp:ListItem Value="1" Text="FTP" /><asp:ListItem Value="2" Text="SFTP" /><asp:ListItem Value="3" Text="FTPS" />
+    </asp:DropDownList>
     <asp:CompareValidator ID="cvProtocolo" runat="server" ControlToValidate="ddlProtocolo" Operator="DataTypeCheck" Type="String" />
     <asp:Label ID="lblClientName" runat="server" />
     Client name <asp:TextBox ID="txtClientName" runat="server" />
@@ -28,10 +30,10 @@
     <asp:Label ID="lblEntidades" runat="server" />
     Entidades <asp:TextBox ID="txtEntidades" runat="server" />
     <asp:Label ID="lblCulture" runat="server" />
-    Culture <asp:DropDownList ID="ddlCulture" runat="server" />
+    Culture <asp:DropDownList ID="ddlCulture" runat="server"><asp:ListItem Value="-1" Text="(---)" /><asp:ListItem Value="es-MX" /><asp:ListItem Value="en-US" /></asp:DropDownList>
     <asp:CompareValidator ID="CompareValidator1" runat="server" ControlToValidate="txtDirectory" Operator="DataTypeCheck" Type="String" />
     <asp:Label ID="lblDelete" runat="server" />
-    Delete <asp:RadioButtonList ID="rblDelete" runat="server" />
+    Delete <asp:RadioButtonList ID="rblDelete" runat="server"><asp:ListItem Value="true" Selected="True" /><asp:ListItem Value="false" /></asp:RadioButtonList>
     <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_OnClick" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
