@@ -15,11 +15,11 @@
     <asp:RequiredFieldValidator ID="reqTxtEndDate" runat="server" ControlToValidate="txtEndDate" />
     <asp:UpdatePanel ID="upCodePedimentos" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Repeater ID="RepeaterCodePedimentos" runat="server" OnItemCommand="RepeaterCodePedimentos_ItemCommand" OnItemDataBound="RepeaterCodePedimentos_ItemDataBound">
-        <ItemTemplate><asp:DropDownList ID="ddlClavesPedimento" runat="server" /><asp:Button ID="btnAddClavePedimento" Text="Add clave pedimento" runat="server" CommandName="Add" CausesValidation="false" /></ItemTemplate>
+        <ItemTemplate><asp:DropDownList ID="ddlClavesPedimento" runat="server" /><asp:Button ID="btnAddClavePedimento" Text="Add clave pedimento" runat="server" CommandName="AddClavePedimento" CausesValidation="false" /></ItemTemplate>
     </asp:Repeater>
     <asp:UpdatePanel ID="upPartModel" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Repeater ID="RepeaterPartModel" runat="server" OnItemCommand="RepeaterPartModel_ItemCommand" OnItemDataBound="RepeaterPartModel_ItemDataBound">
-        <ItemTemplate>Auto part model number <uc:SupplyTrackAutocompleteAdd ID="autoPartModelNumber" runat="server" WebServiceType="PartModel" /><asp:HiddenField ID="hdnIdUMP" runat="server" /><asp:Label ID="lblUMP" runat="server" /><asp:TextBox ID="txtQuantity" runat="server" /><asp:Button ID="btnAddPartModel" Text="Add part model" runat="server" CommandName="Add" CausesValidation="false" /></ItemTemplate>
+        <ItemTemplate>Auto part model number <uc:SupplyTrackAutocompleteAdd ID="autoPartModelNumber" runat="server" WebServiceType="PartModel" /><asp:HiddenField ID="hdnIdUMP" runat="server" /><asp:Label ID="lblUMP" runat="server" /><asp:TextBox ID="txtQuantity" runat="server" Text='<%# Eval("Quantity") %>' /><asp:Button ID="btnAddPartModel" Text="Add part model" runat="server" CommandName="AddRow" CausesValidation="false" /></ItemTemplate>
     </asp:Repeater>
     <asp:UpdatePanel ID="upErrorPartModel" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:CustomValidator ID="cusErrorPartModel" runat="server" />
