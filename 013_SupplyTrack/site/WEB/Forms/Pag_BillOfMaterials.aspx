@@ -53,7 +53,7 @@
     <asp:RequiredFieldValidator ID="rfvWasteQty" runat="server" ControlToValidate="txtWasteQty" />
     <asp:Label ID="lblTotalQty" runat="server" />
     <div id="labelUnidadM4" runat="server"></div>
-    <asp:GridView ID="grdsubStitutes" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdsubStitutes_RowDataBound" OnSelectedIndexChanged="grdsubStitutes_SelectedIndexChanged"><Columns><asp:TemplateField><ItemTemplate><asp:Button ID="btnDeleteSubstitute" Text="Delete substitute" runat="server" OnClick="btnDeleteSubstitute_Click" /></ItemTemplate></asp:TemplateField></Columns></asp:GridView>
+    <asp:GridView ID="grdsubStitutes" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdsubStitutes_RowDataBound" OnSelectedIndexChanged="grdsubStitutes_SelectedIndexChanged"><Columns><asp:TemplateField><ItemTemplate><asp:HiddenField ID="hdfIdMaterialSubstitute" runat="server" Value='<%# Eval("IdMaterialSubstitute") %>' /><asp:HiddenField ID="hdfIdMaterialStructure" runat="server" Value='<%# Eval("IdMaterialStructure") %>' /><asp:Label ID="lblPriority" runat="server" Text='<%# Eval("Priority") %>' /><input type="button" id="btnEditSubstitute" value="Edit substitute" runat="server" /><asp:Button ID="btnDeleteSubstitute" Text="Delete substitute" runat="server" OnClick="btnDeleteSubstitute_Click" /></ItemTemplate></asp:TemplateField></Columns></asp:GridView>
     <asp:Button ID="btnFirst" Text="First" runat="server" OnClick="btnFirst_Click" CausesValidation="false" />
     <asp:Button ID="btnMovUp" Text="Mov up" runat="server" OnClick="btnMovUp_Click" CausesValidation="false" />
     <asp:Button ID="btnMovDow" Text="Mov dow" runat="server" OnClick="btnMovDow_Click" CausesValidation="false" />
