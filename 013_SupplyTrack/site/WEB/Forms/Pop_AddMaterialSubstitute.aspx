@@ -27,6 +27,6 @@
     <div id="labelUnidadM4" runat="server"></div>
     <asp:Label ID="lblMessage" runat="server" />
     <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
-    <asp:Button ID="btnCancel" Text="Cancel" runat="server" />
+    <asp:Button ID="btnCancel" Text="Cancel" runat="server" OnClientClick="window.close(); return false;" />
     <suppcont:ScriptSection ID="ScriptSection1" runat="server" />
 </asp:Content>
