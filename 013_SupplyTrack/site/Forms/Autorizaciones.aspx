@@ -13,12 +13,12 @@
         <tr><td colspan="2"><asp:DropDownList ID="cboPatente" runat="server" />
             <asp:CompareValidator ID="compPatente" runat="server" ControlToValidate="cboPatente" ValueToCompare="-1" Operator="NotEqual" Text="*" /></td></tr>
         <tr><td>Fecha inicial <asp:TextBox ID="txtFechaInicial" runat="server" />
-                <dramcale:Calendar ID="cldInitialDate" runat="server" DatePickerMode="true" TextBoxId="txtFechaInicial" DateFormat="dd/MM/yyyy" />
+                <dramcale:Calendar ID="cldInitialDate" runat="server" DatePickerMode="true" TextBoxId="txtFechaInicial" />
                 <ajaxToolkit:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="txtFechaInicial" Mask="99/99/9999" MaskType="Date" />
                 <asp:RequiredFieldValidator ID="reqFechaInicial" runat="server" ControlToValidate="txtFechaInicial" Text="*" />
                 <ajaxToolkit:MaskedEditValidator ID="mevInitialDate" runat="server" ControlExtender="meeInitialDate" ControlToValidate="txtFechaInicial" /></td>
             <td>Fecha final <asp:TextBox ID="txtFechaFinal" runat="server" />
-                <dramcale:Calendar ID="cldFinalDate" runat="server" DatePickerMode="true" TextBoxId="txtFechaFinal" DateFormat="dd/MM/yyyy" />
+                <dramcale:Calendar ID="cldFinalDate" runat="server" DatePickerMode="true" TextBoxId="txtFechaFinal" />
                 <ajaxToolkit:MaskedEditExtender ID="meeFinalDate" runat="server" TargetControlID="txtFechaFinal" Mask="99/99/9999" MaskType="Date" />
                 <ajaxToolkit:MaskedEditValidator ID="mevFinalDate" runat="server" ControlExtender="meeFinalDate" ControlToValidate="txtFechaFinal" /></td></tr>
         <tr><td><asp:Label ID="lblIsDefault" Text="Is default" runat="server" AssociatedControlID="chkIsDefault" /></td><td><asp:CheckBox ID="chkIsDefault" runat="server" /></td></tr>
@@ -38,8 +38,8 @@
                 <asp:ButtonColumn CommandName="Select" />
                 <asp:BoundColumn DataField="EntidadDespacho" />
                 <asp:BoundColumn DataField="Patente" />
-                <asp:BoundColumn DataField="FechaInicial" DataFormatString="{0:dd/MM/yyyy}" />
-                <asp:BoundColumn DataField="FechaFinal" DataFormatString="{0:dd/MM/yyyy}" />
+                <asp:BoundColumn DataField="FechaInicial" DataFormatString="{0:d}" />
+                <asp:BoundColumn DataField="FechaFinal" DataFormatString="{0:d}" />
                 <asp:BoundColumn DataField="IdPatente" Visible="false" />
             </Columns>
         </asp:DataGrid>

@@ -48,7 +48,7 @@
     <uc:SupplyTrackAutocompleteAdd ID="txtAutoUser" runat="server" WebServiceType="UsersUserName" />
     <asp:Label ID="lblFecha" runat="server" />
     Fecha <asp:TextBox ID="txtFecha" runat="server" />
-    <dramcale:Calendar ID="calStartDate" runat="server" DatePickerMode="true" TextBoxId="txtFecha" DateFormat="dd/MM/yyyy" />
+    <dramcale:Calendar ID="calStartDate" runat="server" DatePickerMode="true" TextBoxId="txtFecha" />
     <asp:CompareValidator ID="compFecha" runat="server" ValidationGroup="Header" ControlToValidate="txtFecha" Operator="DataTypeCheck" Type="Date" />
     <ajax:MaskedEditExtender ID="meeDate" runat="server" TargetControlID="txtFecha" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidatorOrderDate" runat="server" ValidationGroup="Header" ControlExtender="meeDate" ControlToValidate="txtFecha" />

@@ -10,7 +10,7 @@
     <asp:Label ID="lblFullDocumentsDate" runat="server" />
     <asp:Label ID="lblBLDate" runat="server" />
     <asp:TextBox ID="txtBLDate" runat="server" />
-    <dramcale:Calendar ID="calBLDate" runat="server" DatePickerMode="true" TextBoxId="txtBLDate" DateFormat="dd/MM/yyyy" />
+    <dramcale:Calendar ID="calBLDate" runat="server" DatePickerMode="true" TextBoxId="txtBLDate" />
     <ajax:MaskedEditExtender ID="meeBLDate" runat="server" TargetControlID="txtBLDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mskBLDate" runat="server" ControlExtender="meeBLDate" ControlToValidate="txtBLDate" />
     <input type="button" id="btnImagenBL" value="Imagen BL" runat="server" />
@@ -20,7 +20,7 @@
     <asp:Label ID="lblLastCoveDate" runat="server" />
     <asp:Label ID="lblApplicationPrevio" runat="server" />
     <asp:TextBox ID="txtApplicationDatePrevio" runat="server" />
-    <dramcale:Calendar ID="calApplicationDatePrevio" runat="server" DatePickerMode="true" TextBoxId="txtApplicationDatePrevio" DateFormat="dd/MM/yyyy" />
+    <dramcale:Calendar ID="calApplicationDatePrevio" runat="server" DatePickerMode="true" TextBoxId="txtApplicationDatePrevio" />
     <ajax:MaskedEditExtender ID="meeApplicationDatePrevio" runat="server" TargetControlID="txtApplicationDatePrevio" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mskApplicationDatePrevio" runat="server" ControlExtender="meeApplicationDatePrevio" ControlToValidate="txtApplicationDatePrevio" />
     <input type="button" id="btnSolPrevio" value="Sol previo" runat="server" />
@@ -30,7 +30,7 @@
     <asp:Label ID="lblPaidPedimentoDate" runat="server" />
     <asp:Label ID="lblPrevious" runat="server" />
     <asp:TextBox ID="txtPrevioDate" runat="server" />
-    <dramcale:Calendar ID="calPrevioDate" runat="server" DatePickerMode="true" TextBoxId="txtPrevioDate" DateFormat="dd/MM/yyyy" />
+    <dramcale:Calendar ID="calPrevioDate" runat="server" DatePickerMode="true" TextBoxId="txtPrevioDate" />
     <ajax:MaskedEditExtender ID="meePrevioDate" runat="server" TargetControlID="txtPrevioDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mskPrevioDate" runat="server" ControlExtender="meePrevioDate" ControlToValidate="txtPrevioDate" />
     <input type="button" id="btnPrevio" value="Previo" runat="server" />
@@ -40,31 +40,31 @@
     <asp:Label ID="lblLastRemesaDate" runat="server" />
     <asp:Label ID="lblGlosaExpediente" runat="server" />
     <asp:TextBox ID="txtGlosaExpediente" runat="server" />
-    <dramcale:Calendar ID="calGlosaExpediente" runat="server" DatePickerMode="true" TextBoxId="txtGlosaExpediente" DateFormat="dd/MM/yyyy" />
+    <dramcale:Calendar ID="calGlosaExpediente" runat="server" DatePickerMode="true" TextBoxId="txtGlosaExpediente" />
     <ajax:MaskedEditExtender ID="meeGlosaExpediente" runat="server" TargetControlID="txtGlosaExpediente" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mskGlosaExpediente" runat="server" ControlExtender="meeGlosaExpediente" ControlToValidate="txtGlosaExpediente" />
     <input type="button" id="btnGlosaExpediente" value="Glosa expediente" runat="server" />
     <asp:Label ID="lblAdvanceExpenseRequirement" runat="server" />
     Application date advance <asp:TextBox ID="txtApplicationDateAdvance" runat="server" />
-    <dramcale:Calendar ID="calApplicationDateAdvance" runat="server" DatePickerMode="true" TextBoxId="txtApplicationDateAdvance" DateFormat="dd/MM/yyyy" />
+    <dramcale:Calendar ID="calApplicationDateAdvance" runat="server" DatePickerMode="true" TextBoxId="txtApplicationDateAdvance" />
     <ajax:MaskedEditExtender ID="meeApplicationDateAdvance" runat="server" TargetControlID="txtApplicationDateAdvance" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mskApplicationDateAdvance" runat="server" ControlExtender="meeApplicationDateAdvance" ControlToValidate="txtApplicationDateAdvance" />
     <input type="button" id="btnSolAnt" value="Sol ant" runat="server" />
     <asp:Label ID="lblCitaDespacho" runat="server" />
     Cita despacho <asp:TextBox ID="txtCitaDespacho" runat="server" />
-    <dramcale:Calendar ID="calCitaDespacho" runat="server" DatePickerMode="true" TextBoxId="txtCitaDespacho" DateFormat="dd/MM/yyyy" />
+    <dramcale:Calendar ID="calCitaDespacho" runat="server" DatePickerMode="true" TextBoxId="txtCitaDespacho" />
     <ajax:MaskedEditExtender ID="meeCitaDespacho" runat="server" TargetControlID="txtCitaDespacho" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mskCitaDespacho" runat="server" ControlExtender="meeCitaDespacho" ControlToValidate="txtCitaDespacho" />
     <input type="button" id="btnCitaDespacho" value="Cita despacho" runat="server" />
     <asp:Label ID="lblDesconsolidacion" runat="server" />
     Desconsolidacion <asp:TextBox ID="txtDesconsolidacion" runat="server" />
-    <dramcale:Calendar ID="calDesconsolidacion" runat="server" DatePickerMode="true" TextBoxId="txtDesconsolidacion" DateFormat="dd/MM/yyyy" />
+    <dramcale:Calendar ID="calDesconsolidacion" runat="server" DatePickerMode="true" TextBoxId="txtDesconsolidacion" />
     <ajax:MaskedEditExtender ID="meeDesconsolidacion" runat="server" TargetControlID="txtDesconsolidacion" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mskDesconsolidacion" runat="server" ControlExtender="meeDesconsolidacion" ControlToValidate="txtDesconsolidacion" />
     <input type="button" id="btnDesconsolidacion" value="Desconsolidacion" runat="server" />
     <asp:Label ID="lblRequerimientoTransporte" runat="server" />
     Requerimiento transporte <asp:TextBox ID="txtRequerimientoTransporte" runat="server" />
-    <dramcale:Calendar ID="calRequerimientoTransporte" runat="server" DatePickerMode="true" TextBoxId="txtRequerimientoTransporte" DateFormat="dd/MM/yyyy" />
+    <dramcale:Calendar ID="calRequerimientoTransporte" runat="server" DatePickerMode="true" TextBoxId="txtRequerimientoTransporte" />
     <ajax:MaskedEditExtender ID="meeRequerimientoTransporte" runat="server" TargetControlID="txtRequerimientoTransporte" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mskRequerimientoTransporte" runat="server" ControlExtender="meeRequerimientoTransporte" ControlToValidate="txtRequerimientoTransporte" />
     <input type="button" id="btnRequerimientoTransporte" value="Requerimiento transporte" runat="server" />

@@ -36,7 +36,7 @@
     Shipping point <uc:SupplyTrackAutocompleteAdd ID="txtShippingPoint" runat="server" WebServiceType="OriginDestination" />
     <asp:Label ID="lblShipmentDate" runat="server" />
     Shipment date <asp:TextBox ID="txtShipmentDate" runat="server" />
-    <dramcale:Calendar ID="calShipmentDate" runat="server" DatePickerMode="true" TextBoxId="txtShipmentDate" DateFormat="dd/MM/yyyy" />
+    <dramcale:Calendar ID="calShipmentDate" runat="server" DatePickerMode="true" TextBoxId="txtShipmentDate" />
     <ajax:MaskedEditExtender ID="meeShipmentDate" runat="server" TargetControlID="txtShipmentDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevShipmentDate" runat="server" ValidationGroup="PEPO" ControlExtender="meeShipmentDate" ControlToValidate="txtShipmentDate" />
     <asp:Label ID="lblOriginPort" runat="server" />
@@ -45,7 +45,7 @@
     <asp:TextBox ID="txtLinea1" runat="server" />
     <asp:Label ID="lblPOSArrivalDate" runat="server" />
     POS arrival date <asp:TextBox ID="txtPOSArrivalDate" runat="server" />
-    <dramcale:Calendar ID="calPOSArrivalDate" runat="server" DatePickerMode="true" TextBoxId="txtPOSArrivalDate" DateFormat="dd/MM/yyyy" />
+    <dramcale:Calendar ID="calPOSArrivalDate" runat="server" DatePickerMode="true" TextBoxId="txtPOSArrivalDate" />
     <ajax:MaskedEditExtender ID="meePOSArrivalDate" runat="server" TargetControlID="txtPOSArrivalDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevPOSArrivalDate" runat="server" ValidationGroup="PEPO" ControlExtender="meePOSArrivalDate" ControlToValidate="txtPOSArrivalDate" />
     <asp:Label ID="lblLinea2" runat="server" />

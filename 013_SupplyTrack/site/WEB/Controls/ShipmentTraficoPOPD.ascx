@@ -11,17 +11,17 @@
     Destination port <uc:SupplyTrackAutocompleteAdd ID="txtDestinationPort" runat="server" WebServiceType="OriginDestination" />
     <asp:Label ID="lblETA" runat="server" />
     ETA <asp:TextBox ID="txtETA" runat="server" />
-    <dramcale:Calendar ID="calETA" runat="server" DatePickerMode="true" TextBoxId="txtETA" DateFormat="dd/MM/yyyy" />
+    <dramcale:Calendar ID="calETA" runat="server" DatePickerMode="true" TextBoxId="txtETA" />
     <ajax:MaskedEditExtender ID="meeETA" runat="server" TargetControlID="txtETA" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevETA" runat="server" ValidationGroup="POPD" ControlExtender="meeETA" ControlToValidate="txtETA" />
     <asp:Label ID="lblDateArrivalPort" runat="server" />
     Date arrival port <asp:TextBox ID="txtDateArrivalPort" runat="server" />
-    <dramcale:Calendar ID="calDateArrivalPort" runat="server" DatePickerMode="true" TextBoxId="txtDateArrivalPort" DateFormat="dd/MM/yyyy" />
+    <dramcale:Calendar ID="calDateArrivalPort" runat="server" DatePickerMode="true" TextBoxId="txtDateArrivalPort" />
     <ajax:MaskedEditExtender ID="meeDateArrivalPort" runat="server" TargetControlID="txtDateArrivalPort" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevDateArrivalPort" runat="server" ValidationGroup="POPD" ControlExtender="meeDateArrivalPort" ControlToValidate="txtDateArrivalPort" />
     <asp:Label ID="lblETAPreAlert" runat="server" />
     ETA pre alert <asp:TextBox ID="txtETAPreAlert" runat="server" />
-    <dramcale:Calendar ID="calETAPreAlert" runat="server" DatePickerMode="true" TextBoxId="txtETAPreAlert" DateFormat="dd/MM/yyyy" />
+    <dramcale:Calendar ID="calETAPreAlert" runat="server" DatePickerMode="true" TextBoxId="txtETAPreAlert" />
     <ajax:MaskedEditExtender ID="meeETAPreAlert" runat="server" TargetControlID="txtETAPreAlert" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevETAPreAlert" runat="server" ValidationGroup="POPD" ControlExtender="meeETAPreAlert" ControlToValidate="txtETAPreAlert" />
     <input type="button" id="btnImagenPreAlert" value="Imagen pre alert" runat="server" />
@@ -33,7 +33,7 @@
     <table><tr id="trTransbordo2" runat="server"><td></td></tr></table>
     <asp:Label ID="lblDepartureDate" runat="server" />
     Departure date <asp:TextBox ID="txtDepartureDate" runat="server" />
-    <dramcale:Calendar ID="calDepartureDate" runat="server" DatePickerMode="true" TextBoxId="txtDepartureDate" DateFormat="dd/MM/yyyy" />
+    <dramcale:Calendar ID="calDepartureDate" runat="server" DatePickerMode="true" TextBoxId="txtDepartureDate" />
     <ajax:MaskedEditExtender ID="meeDepartureDate" runat="server" TargetControlID="txtDepartureDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevDepartureDate" runat="server" ValidationGroup="POPD" ControlExtender="meeDepartureDate" ControlToValidate="txtDepartureDate" />
     <asp:Label ID="lblLinea1POPD" runat="server" />

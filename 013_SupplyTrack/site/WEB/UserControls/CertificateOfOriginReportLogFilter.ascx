@@ -5,18 +5,18 @@
   <tr><td><asp:Label ID="lblFileName" Text="File name" runat="server" /></td><td><asp:TextBox ID="txtFileName" runat="server" /></td>
       <td><asp:Label ID="lblPartNum" Text="Part num" runat="server" /></td><td><asp:TextBox ID="txtPartNum" runat="server" /></td></tr>
   <tr><td><asp:Label ID="Label1" Text="Start date" runat="server" /></td>
-      <td><asp:TextBox ID="txtStartDate" runat="server" /><dramcale:Calendar ID="CalendarStartDate" runat="server" DatePickerMode="true" TextBoxId="txtStartDate" DateFormat="dd/MM/yyyy" /></td>
+      <td><asp:TextBox ID="txtStartDate" runat="server" /><dramcale:Calendar ID="CalendarStartDate" runat="server" DatePickerMode="true" TextBoxId="txtStartDate" /></td>
       <td><asp:Label ID="lblDUNSNumber" Text="DUNS number" runat="server" /></td><td><asp:TextBox ID="txtDUNSNumber" runat="server" /></td></tr>
   <tr><td><asp:Label ID="Label2" Text="End date" runat="server" /></td>
-      <td><asp:TextBox ID="txtEndDate" runat="server" /><dramcale:Calendar ID="CalendarEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" DateFormat="dd/MM/yyyy" /></td>
+      <td><asp:TextBox ID="txtEndDate" runat="server" /><dramcale:Calendar ID="CalendarEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" /></td>
       <td><asp:Label ID="lblNAFTACountry" Text="NAFTA country" runat="server" /></td><td><asp:DropDownList ID="ddlNAFTACountry" runat="server" /></td></tr>
   <tr><td><asp:Label ID="lblCertificateOfOrigin" Text="Certificate of origin" runat="server" /></td><td><asp:TextBox ID="txtCertificateOfOrigin" runat="server" /></td>
       <td><asp:Label ID="lblMfrCountry" Text="Mfr country" runat="server" /></td><td><asp:DropDownList ID="ddlMfrCountry" runat="server" /></td></tr>
   <tr><td><asp:Label ID="lblCOStatus" Text="Certificate status" runat="server" /></td><td><asp:DropDownList ID="ddlCertificateStatus" runat="server" /></td>
       <td><asp:Label ID="lblEffectiveDateCO" Text="Effective date" runat="server" /></td>
-      <td><asp:TextBox ID="txtEffectiveDate" runat="server" /><dramcale:Calendar ID="CalEffectiveDate" runat="server" DatePickerMode="true" TextBoxId="txtEffectiveDate" DateFormat="dd/MM/yyyy" /></td></tr>
+      <td><asp:TextBox ID="txtEffectiveDate" runat="server" /><dramcale:Calendar ID="CalEffectiveDate" runat="server" DatePickerMode="true" TextBoxId="txtEffectiveDate" /></td></tr>
   <tr><td><asp:Label ID="lblTerminationDateCO" Text="Termination date" runat="server" /></td>
-      <td><asp:TextBox ID="txtTerminationDate" runat="server" /><dramcale:Calendar ID="CalTerminationDate" runat="server" DatePickerMode="true" TextBoxId="txtTerminationDate" DateFormat="dd/MM/yyyy" /></td>
+      <td><asp:TextBox ID="txtTerminationDate" runat="server" /><dramcale:Calendar ID="CalTerminationDate" runat="server" DatePickerMode="true" TextBoxId="txtTerminationDate" /></td>
       <td><asp:Label ID="lblValidRegisters" Text="Valid register" runat="server" /></td>
       <td><asp:RadioButtonList ID="rblValidRegister" runat="server" RepeatDirection="Horizontal">
             <asp:ListItem Value="-1" Selected="True" />

@@ -7,11 +7,11 @@
     <td><asp:Label ID="lblPartNumber" Text="Part number" runat="server" /></td><td><asp:TextBox ID="txtPartNumber" runat="server" /></td>
   </tr>
   <tr>
-    <td>Start date</td><td><asp:TextBox ID="txtStartDate" runat="server" /><dramcale:Calendar ID="CalendarStartDate" runat="server" DatePickerMode="true" TextBoxId="txtStartDate" DateFormat="dd/MM/yyyy" /></td>
+    <td>Start date</td><td><asp:TextBox ID="txtStartDate" runat="server" /><dramcale:Calendar ID="CalendarStartDate" runat="server" DatePickerMode="true" TextBoxId="txtStartDate" /></td>
     <td><asp:Label ID="lblPartDescriptionSpa" Text="Part description spa" runat="server" /></td><td><asp:TextBox ID="txtPartDescriptionSpa" runat="server" /></td>
   </tr>
   <tr>
-    <td>End date</td><td><asp:TextBox ID="txtEndDate" runat="server" /><dramcale:Calendar ID="CalendarEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" DateFormat="dd/MM/yyyy" /></td>
+    <td>End date</td><td><asp:TextBox ID="txtEndDate" runat="server" /><dramcale:Calendar ID="CalendarEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" /></td>
     <td><asp:Label ID="lblPartDescriptionEng" Text="Part description eng" runat="server" /></td><td><asp:TextBox ID="txtPartDescriptionEng" runat="server" /></td>
   </tr>
   <tr>

@@ -36,11 +36,11 @@ Numero factura <asp:TextBox ID="txtNumeroFactura" runat="server" />
 Cove <asp:TextBox ID="txtCove" runat="server" />
 <asp:Label ID="lblFechaFactura" runat="server" />
 Factura inicial <asp:TextBox ID="txtFacturaInicial" runat="server" />
-<dramcale:Calendar ID="cldFacturaInicial" runat="server" DatePickerMode="true" TextBoxId="txtFacturaInicial" DateFormat="dd/MM/yyyy" />
+<dramcale:Calendar ID="cldFacturaInicial" runat="server" DatePickerMode="true" TextBoxId="txtFacturaInicial" />
 <ajax:MaskedEditExtender ID="mskFacturaInicial" runat="server" TargetControlID="txtFacturaInicial" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="vldFacturaInicial" runat="server" ControlExtender="mskFacturaInicial" ControlToValidate="txtFacturaInicial" />
 Factura final <asp:TextBox ID="txtFacturaFinal" runat="server" />
-<dramcale:Calendar ID="cldFacturaFinal" runat="server" DatePickerMode="true" TextBoxId="txtFacturaFinal" DateFormat="dd/MM/yyyy" />
+<dramcale:Calendar ID="cldFacturaFinal" runat="server" DatePickerMode="true" TextBoxId="txtFacturaFinal" />
 <ajax:MaskedEditExtender ID="mskFacturaFinal" runat="server" TargetControlID="txtFacturaFinal" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="vldFacturaFinal" runat="server" ControlExtender="mskFacturaFinal" ControlToValidate="txtFacturaFinal" />
 <asp:Label ID="lblFiltrosPedimento" runat="server" />
@@ -48,11 +48,11 @@ Factura final <asp:TextBox ID="txtFacturaFinal" runat="server" />
 Numero pedimento <asp:TextBox ID="txtNumeroPedimento" runat="server" />
 <asp:Label ID="lblFechaPago" runat="server" />
 Pago inicial <asp:TextBox ID="txtPagoInicial" runat="server" />
-<dramcale:Calendar ID="cldPagoInicial" runat="server" DatePickerMode="true" TextBoxId="txtPagoInicial" DateFormat="dd/MM/yyyy" />
+<dramcale:Calendar ID="cldPagoInicial" runat="server" DatePickerMode="true" TextBoxId="txtPagoInicial" />
 <ajax:MaskedEditExtender ID="mskPagoInicial" runat="server" TargetControlID="txtPagoInicial" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="vldPagoInicial" runat="server" ControlExtender="mskPagoInicial" ControlToValidate="txtPagoInicial" />
 Pago final <asp:TextBox ID="txtPagoFinal" runat="server" />
-<dramcale:Calendar ID="cldPagoFinal" runat="server" DatePickerMode="true" TextBoxId="txtPagoFinal" DateFormat="dd/MM/yyyy" />
+<dramcale:Calendar ID="cldPagoFinal" runat="server" DatePickerMode="true" TextBoxId="txtPagoFinal" />
 <ajax:MaskedEditExtender ID="mskPagoFinal" runat="server" TargetControlID="txtPagoFinal" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="vldPagoFinal" runat="server" ControlExtender="mskPagoFinal" ControlToValidate="txtPagoFinal" />
 </div>

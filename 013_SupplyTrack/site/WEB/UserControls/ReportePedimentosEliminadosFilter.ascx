@@ -33,13 +33,13 @@ Date type <asp:DropDownList ID="ddlDateType" runat="server" />
 Date interval <asp:DropDownList ID="ddlDateInterval" runat="server" />
 <asp:Label ID="lblOpeningDate" runat="server" />
 Start opening date <asp:TextBox ID="txtStartOpeningDate" runat="server" />
-<dramcale:Calendar ID="dteStartOpeningDate" runat="server" DatePickerMode="true" TextBoxId="txtStartOpeningDate" DateFormat="dd/MM/yyyy" />
+<dramcale:Calendar ID="dteStartOpeningDate" runat="server" DatePickerMode="true" TextBoxId="txtStartOpeningDate" />
 <asp:Label ID="Label6" runat="server" />
 End opening date <asp:TextBox ID="txtEndOpeningDate" runat="server" />
-<dramcale:Calendar ID="dteEndOpeningDate" runat="server" DatePickerMode="true" TextBoxId="txtEndOpeningDate" DateFormat="dd/MM/yyyy" />
+<dramcale:Calendar ID="dteEndOpeningDate" runat="server" DatePickerMode="true" TextBoxId="txtEndOpeningDate" />
 <asp:Label ID="lblDeleteDate" runat="server" />
 Start delete date <asp:TextBox ID="txtStartDeleteDate" runat="server" />
-<dramcale:Calendar ID="dteStartDeleteDate" runat="server" DatePickerMode="true" TextBoxId="txtStartDeleteDate" DateFormat="dd/MM/yyyy" />
+<dramcale:Calendar ID="dteStartDeleteDate" runat="server" DatePickerMode="true" TextBoxId="txtStartDeleteDate" />
 <asp:Label ID="Label2" runat="server" />
 End delete date <asp:TextBox ID="txtEndDeleteDate" runat="server" />
-<dramcale:Calendar ID="dteEndDeleteDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDeleteDate" DateFormat="dd/MM/yyyy" />
+<dramcale:Calendar ID="dteEndDeleteDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDeleteDate" />

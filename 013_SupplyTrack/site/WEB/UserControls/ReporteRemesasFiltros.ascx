@@ -34,31 +34,31 @@ COVE <asp:TextBox ID="txtCOVE" runat="server" />
 <asp:DropDownList ID="DropDownList1" runat="server" />
 <asp:Label ID="lblFechaPagoOpcion" runat="server" />
 Fecha pago calen <asp:TextBox ID="txtFechaPagoCalen" runat="server" />
-<dramcale:Calendar ID="CalendarFecOrdenIni" runat="server" DatePickerMode="true" TextBoxId="txtFechaPagoCalen" DateFormat="dd/MM/yyyy" />
+<dramcale:Calendar ID="CalendarFecOrdenIni" runat="server" DatePickerMode="true" TextBoxId="txtFechaPagoCalen" />
 <asp:Label ID="lblFechaPagoOpcionFinal" runat="server" />
 Fecha pago calen final <asp:TextBox ID="txtFechaPagoCalenFinal" runat="server" />
-<dramcale:Calendar ID="Calendar1" runat="server" DatePickerMode="true" TextBoxId="txtFechaPagoCalenFinal" DateFormat="dd/MM/yyyy" />
+<dramcale:Calendar ID="Calendar1" runat="server" DatePickerMode="true" TextBoxId="txtFechaPagoCalenFinal" />
 <asp:Label ID="lblFechaFacturaOpcion" runat="server" />
 Factura IF <asp:TextBox ID="txtFacturaIF" runat="server" />
-<dramcale:Calendar ID="CalendarioFechaRemesaI" runat="server" DatePickerMode="true" TextBoxId="txtFacturaIF" DateFormat="dd/MM/yyyy" />
+<dramcale:Calendar ID="CalendarioFechaRemesaI" runat="server" DatePickerMode="true" TextBoxId="txtFacturaIF" />
 <asp:Label ID="lblFacturaFF" runat="server" />
 Facutura fecha final <asp:TextBox ID="txtFacuturaFechaFinal" runat="server" />
-<dramcale:Calendar ID="CalendarioFechaFacturaFinal" runat="server" DatePickerMode="true" TextBoxId="txtFacuturaFechaFinal" DateFormat="dd/MM/yyyy" />
+<dramcale:Calendar ID="CalendarioFechaFacturaFinal" runat="server" DatePickerMode="true" TextBoxId="txtFacuturaFechaFinal" />
 <asp:Label ID="lblFechaInicioRemesa" runat="server" />
 Fecha inicio remesa <asp:TextBox ID="txtFechaInicioRemesa" runat="server" />
-<dramcale:Calendar ID="CalendarIniciaRemesa" runat="server" DatePickerMode="true" TextBoxId="txtFechaInicioRemesa" DateFormat="dd/MM/yyyy" />
+<dramcale:Calendar ID="CalendarIniciaRemesa" runat="server" DatePickerMode="true" TextBoxId="txtFechaInicioRemesa" />
 <asp:Label ID="Label2" runat="server" />
 Fecha final remesa <asp:TextBox ID="txtFechaFinalRemesa" runat="server" />
-<dramcale:Calendar ID="CalendarFinalRemesa" runat="server" DatePickerMode="true" TextBoxId="txtFechaFinalRemesa" DateFormat="dd/MM/yyyy" />
+<dramcale:Calendar ID="CalendarFinalRemesa" runat="server" DatePickerMode="true" TextBoxId="txtFechaFinalRemesa" />
 <asp:Label ID="lblFechaCoveInicio" runat="server" />
 Fecha inicio cove <asp:TextBox ID="txtFechaInicioCove" runat="server" />
-<dramcale:Calendar ID="CalendarFechaInicioVove" runat="server" DatePickerMode="true" TextBoxId="txtFechaInicioCove" DateFormat="dd/MM/yyyy" />
+<dramcale:Calendar ID="CalendarFechaInicioVove" runat="server" DatePickerMode="true" TextBoxId="txtFechaInicioCove" />
 <asp:Label ID="Label7" runat="server" />
 Fecha final cove <asp:TextBox ID="txtFechaFinalCove" runat="server" />
-<dramcale:Calendar ID="CalendarFechaFinalVove" runat="server" DatePickerMode="true" TextBoxId="txtFechaFinalCove" DateFormat="dd/MM/yyyy" />
+<dramcale:Calendar ID="CalendarFechaFinalVove" runat="server" DatePickerMode="true" TextBoxId="txtFechaFinalCove" />
 <asp:Label ID="lblFechadeAperturaInici" runat="server" />
 Fecha apertura inicio <asp:TextBox ID="txtFechaAperturaInicio" runat="server" />
-<dramcale:Calendar ID="CalendarFechaAperturaInicio" runat="server" DatePickerMode="true" TextBoxId="txtFechaAperturaInicio" DateFormat="dd/MM/yyyy" />
+<dramcale:Calendar ID="CalendarFechaAperturaInicio" runat="server" DatePickerMode="true" TextBoxId="txtFechaAperturaInicio" />
 <asp:Label ID="Label6" runat="server" />
 Fecha apertura final <asp:TextBox ID="txtFechaAperturaFinal" runat="server" />
-<dramcale:Calendar ID="CalendarFechaAperturaFinal" runat="server" DatePickerMode="true" TextBoxId="txtFechaAperturaFinal" DateFormat="dd/MM/yyyy" />
+<dramcale:Calendar ID="CalendarFechaAperturaFinal" runat="server" DatePickerMode="true" TextBoxId="txtFechaAperturaFinal" />

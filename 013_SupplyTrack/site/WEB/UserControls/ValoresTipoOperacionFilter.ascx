@@ -4,7 +4,7 @@
 <table>
   <tr><td><asp:Label ID="lblOperationType" Text="Operation type" runat="server" /></td><td><asp:DropDownList ID="ddlOperationType" runat="server" /></td></tr>
   <tr><td><asp:Label ID="lblStartDate" Text="Start date" runat="server" /></td>
-      <td><asp:TextBox ID="txtStartDate" runat="server" /><dramcale:Calendar ID="dteStart" runat="server" DatePickerMode="true" TextBoxId="txtStartDate" DateFormat="dd/MM/yyyy" /></td></tr>
+      <td><asp:TextBox ID="txtStartDate" runat="server" /><dramcale:Calendar ID="dteStart" runat="server" DatePickerMode="true" TextBoxId="txtStartDate" /></td></tr>
   <tr><td><asp:Label ID="lblEndDate" Text="End date" runat="server" /></td>
-      <td><asp:TextBox ID="txtEndDate" runat="server" /><dramcale:Calendar ID="dteEnd" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" DateFormat="dd/MM/yyyy" /></td></tr>
+      <td><asp:TextBox ID="txtEndDate" runat="server" /><dramcale:Calendar ID="dteEnd" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" /></td></tr>
 </table>
