@@ -242,6 +242,14 @@ CREATE TABLE IF NOT EXISTS SAT_PedimentoIdentificador (
 -- its complements as the 507 record gives them (Pag_SATPedimentoAudit's opened case)
 ALTER TABLE SAT_PedimentoIdentificador ADD COLUMN IF NOT EXISTS Complemento1 VARCHAR(20) NULL,
   ADD COLUMN IF NOT EXISTS Complemento2 VARCHAR(30) NULL;
+-- the other fields of an invoice as the 505 record gives them (SATPedimentoBLL.ProcessingFile505, Pag_SATPedimentoAudit's
+-- invoice); SAT_PedimentoFactura is in schema.sql
+ALTER TABLE SAT_PedimentoFactura ADD COLUMN IF NOT EXISTS ClaveTerminoFacturacion VARCHAR(3) NULL,
+  ADD COLUMN IF NOT EXISTS ClaveMoneda VARCHAR(3) NULL, ADD COLUMN IF NOT EXISTS ValorMonedaExtranjera DECIMAL(18,2) NULL,
+  ADD COLUMN IF NOT EXISTS ClavePaisFacturacion VARCHAR(3) NULL, ADD COLUMN IF NOT EXISTS ClaveEntidadFederativaFacturacion VARCHAR(3) NULL,
+  ADD COLUMN IF NOT EXISTS IdentificadorFiscalProveedor VARCHAR(30) NULL, ADD COLUMN IF NOT EXISTS CalleDomicilioProveedor VARCHAR(80) NULL,
+  ADD COLUMN IF NOT EXISTS NumeroInteriorProveedor VARCHAR(10) NULL, ADD COLUMN IF NOT EXISTS NumeroExteriorProveedor VARCHAR(10) NULL,
+  ADD COLUMN IF NOT EXISTS CodigoPostalProveedor VARCHAR(10) NULL, ADD COLUMN IF NOT EXISTS MunicipioCiudadProveedor VARCHAR(80) NULL;
 CREATE TABLE IF NOT EXISTS SAT_PedimentoDescargo (
   IdSATPedimentoDescargo INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
   IdSATPedimento INT NOT NULL,
