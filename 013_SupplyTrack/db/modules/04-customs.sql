@@ -1235,15 +1235,16 @@ BEGIN
 END //
 
 -- clsPrepedimento.InsertarDescargosXPedimentoSAAIM3 (ST_CreatePedimentoDescargo): an original pedimento the pedimento
--- discharges (512): the original's patent, aduana, clave, fraction and unit by their codes
+-- discharges (512): the original's patent, aduana, clave, fraction and unit by their codes; the one of the id given
+-- (Pop_AddPrepedimentoDescargos' Update) is replaced
 CREATE OR REPLACE PROCEDURE ST_CreatePedimentoDescargo(IN idPrepedimento INT, IN numeroPedimentoOriginal VARCHAR(20),
   IN numeroPatenteOriginal VARCHAR(4), IN seccionAduaneraOriginal VARCHAR(3), IN claveDocumentoOriginal VARCHAR(3),
   IN fechaOperacionOriginal DATETIME, IN fraccionArancelariaOriginal VARCHAR(10), IN unidadMedidaOriginal INT,
   IN cantidadMercanciaDescargada DECIMAL(18,4), IN IdPrepedimentoDescargo INT, IN Active TINYINT, IN AnioPedimentoOriginal VARCHAR(4))
 BEGIN
-  INSERT INTO GT_PrepedimentoDescargo (IdPrepedimento, NumeroPedimentoOriginal, IdPatenteOriginal, IdAduanaOriginal,
-      IdClaveOriginal, IdFraccionOriginal, IdUnidadMedidaOriginal, CantidadDescargada, FechaOperacionOriginal, Activo)
-    VALUES (idPrepedimento, CAST(numeroPedimentoOriginal AS INT),
+  REPLACE INTO GT_PrepedimentoDescargo (IdPrepedimentoDescargo, IdPrepedimento, NumeroPedimentoOriginal, IdPatenteOriginal,
+      IdAduanaOriginal, IdClaveOriginal, IdFraccionOriginal, IdUnidadMedidaOriginal, CantidadDescargada, FechaOperacionOriginal, Activo)
+    VALUES (IdPrepedimentoDescargo, idPrepedimento, CAST(numeroPedimentoOriginal AS INT),
       (SELECT MIN(t.IdPatente) FROM GT_PATENTES t WHERE t.Numero = numeroPatenteOriginal),
       (SELECT MAX(c.IdCatalogo) FROM GT_CATALOGOS c WHERE c.IdDominio = 44 AND c.StringVar1 = seccionAduaneraOriginal),
       (SELECT MIN(k.IdClave) FROM GT_ClavesPedimento k WHERE k.Clave = claveDocumentoOriginal),
