@@ -20,7 +20,7 @@
         <asp:Button ID="ButtonConsultar" Text="Consultar" runat="server" OnClick="ButtonConsultar_Click" CausesValidation="false" />
     </td></tr></table>
     <table id="tblContenido" runat="server"><tr><td></td></tr></table>
-        <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" CausesValidation="false" />
+        <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="ButtonNuevo_Click" CausesValidation="false" />
         <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
         <asp:UpdatePanel ID="udpFields" runat="server" OnLoad="udpFields_Load"><ContentTemplate>
             Tipo <asp:RadioButtonList ID="radTipo" runat="server" AutoPostBack="true" OnSelectedIndexChanged="radTipo_SelectedIndexChanged">

@@ -23,7 +23,7 @@
                             <asp:CommandField ShowSelectButton="true" />
                             <asp:BoundField DataField="Name" />
                             <asp:TemplateField><ItemTemplate>
-                                <asp:Button ID="btnScenarioDelete" runat="server" Text="X" CommandArgument='<%# Eval("IdScenario") %>' OnClick="btnScenarioDelete_Click" CausesValidation="false" />
+                                <asp:Button ID="btnScenarioDelete" runat="server" Text="X" OnClick="btnScenarioDelete_Click" CausesValidation="false" CommandArgument='<%# Eval("IdScenario") %>' />
                             </ItemTemplate></asp:TemplateField>
                         </Columns>
                     </asp:GridView>

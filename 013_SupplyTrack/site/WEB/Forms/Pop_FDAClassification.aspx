@@ -2,7 +2,7 @@
 <%-- Pop_FDAClassification (module 07): the FDA classification of a material (IdParte) and its affirmations. --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:Label ID="lblTitle" runat="server" />
-    <asp:Button ID="btnClose" Text="Close" runat="server" />
+    <asp:Button ID="btnClose" Text="Close" runat="server" OnClientClick="window.close(); return false;" />
     <asp:Label ID="lblProductCode" runat="server" />
     Product code <asp:TextBox ID="txtProductCode" runat="server" />
     <asp:RequiredFieldValidator ID="rfvProductCode" runat="server" ControlToValidate="txtProductCode" />

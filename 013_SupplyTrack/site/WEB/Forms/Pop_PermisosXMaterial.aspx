@@ -2,7 +2,7 @@
 <%-- Pop_PermisosXMaterial (module 07): the permits of a material (IdParte) or material group (IdGroup). --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:Label ID="lblTitle" runat="server" />
-    <asp:Button ID="btnClose" Text="Close" runat="server" />
+    <asp:Button ID="btnClose" Text="Close" runat="server" OnClientClick="window.close(); return false;" />
     <asp:Label ID="lblMsg" runat="server" />
     <div id="div1" runat="server"></div>
     List permisos <asp:CheckBoxList ID="chkListPermisos" runat="server" />
