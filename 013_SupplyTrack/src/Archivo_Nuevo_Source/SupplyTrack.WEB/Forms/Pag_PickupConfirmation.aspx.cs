@@ -394,7 +394,7 @@ namespace SupplyTrack.WEB.Forms
             if (date != string.Empty)
                 txtDate.Text = ((DataBoundLiteralControl)grdCarrierRelease.Rows[e.NewEditIndex].Cells[6].Controls[0]).Text.Trim();
             else
-                txtDate.Text = DateTime.Today.ToString("MM/dd/yyyy");
+                txtDate.Text = DateTime.Today.ToString("d");
         }
 
         protected void grdCarrierRelease_RowUpdating(object sender, GridViewUpdateEventArgs e)
@@ -578,7 +578,7 @@ namespace SupplyTrack.WEB.Forms
                 txtDate.Text = ((DataBoundLiteralControl)grdCarrierCargoRelease.Rows[e.NewEditIndex].Cells[4].Controls[0]).Text.Trim();
             
             else
-                txtDate.Text = DateTime.Today.ToString("MM/dd/yyyy");
+                txtDate.Text = DateTime.Today.ToString("d");
         }
 
         protected void grdCarrierCargoRelease_RowUpdating(object sender, GridViewUpdateEventArgs e)
