@@ -495,7 +495,7 @@ namespace SupplyTrack.WEB.Forms
             Label lblComa = new Label();
             xlabelSeePed.Text = string.Format(Resources.SupplyTrack.SeeImportExportForm) + ":    ";
             lblComa.Text = "  ";
-            Unit unit = new Unit("74.64px");
+            Unit unit = new Unit("74px");
             xlabelSeePed.Width = unit;
             tdPedimentoInvoice.Controls.Add(xlabelSeePed);
             tdPedimentoInvoice.Controls.Add(lblComa);
