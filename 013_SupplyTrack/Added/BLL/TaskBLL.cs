@@ -127,7 +127,8 @@ namespace SupplyTrack.BLL
         /// <summary>
         /// Runs one task by its TaskCode. Heartbeat: tells that the scheduler runs. MilestoneProgrammed: makes the programmed
         /// milestones whose time has come (MilestoneConfigProgramBLL.TickMilestoneProgrammed, TimerEngine's
-        /// Tick_MilestoneProgrammed). An unknown code is an error of the run (the task's errors count until MaxErrors).
+        /// Tick_MilestoneProgrammed). GenerateConsumption: makes the consumption orders of the actual BOMs pending them
+        /// (MaterialStructureActualBLL.GenerateConsumptions). An unknown code is an error of the run (the task's errors count until MaxErrors).
         /// </summary>
         public ResultMessages Execute(Task task)
         {
@@ -145,6 +146,20 @@ namespace SupplyTrack.BLL
                         string user = !string.IsNullOrEmpty(Login) ? Login : task.TaskData;
                         new MilestoneConfigProgramBLL(new LoginInfo { Login = user, IdCompany = li.IdCompany }).TickMilestoneProgrammed();
                         result.AddMessage("Milestones programmed checked");
+                        break;
+                    case "GenerateConsumption":
+                        // the consumptions of the actual BOMs that still lack them (those the company's settings leave to this
+                        // batch: Settings.GenerateConsumption), each tried at most the company's MaxAttemptCountGenerateConsumption
+                        // times (Pag_CompanySettings' default 10); what each gave, as ConsumptionOrderBatchCases reads the runs
+                        Settings settings = new SettingsBLL(li).SelectCompany(li.IdCompany);
+                        int attempts = settings != null && settings.MaxAttemptCountGenerateConsumption > 0 ? settings.MaxAttemptCountGenerateConsumption : 10;
+                        MaterialStructureActualBLL bom = new MaterialStructureActualBLL(li);
+                        List<string> messages = new List<string>();
+                        IList<MaterialStructureActual> pending = bom.SelectBOMPendingCreateConsumption(attempts);
+                        bool generated = bom.GenerateConsumptions(pending, messages, 'B');
+                        messages.ForEach(m => result.Add(generated ? ResultType.Information : ResultType.Warning, m));
+                        if (generated && pending.Count > 0)
+                            result.AddMessage(Resources.SupplyTrack.ConsumptionOrdersGeneratedSuccessfully);
                         break;
                     default:
                         result.AddError("Unknown task code '" + task.TaskCode + "'");

@@ -7,7 +7,7 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class MaterialStructureActual : IFlexField
     {
-        public string AttempCountConsumption { get; set; }
+        public int AttempCountConsumption { get; set; }
         public bool Consumption { get; set; }
         public DateTime DateSent { get; set; }
         public DateTime? EndDate { get; set; }

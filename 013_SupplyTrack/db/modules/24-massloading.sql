@@ -1436,6 +1436,19 @@ ALTER TABLE ST_PartesXOrdenCompra
   ADD COLUMN IF NOT EXISTS FechaEntrega DATETIME NULL,
   ADD COLUMN IF NOT EXISTS IdProcessingFile INT NULL;
 
+-- The GenerateConsumption task (Pag_TaskEdit, task 801 of 08-orders.sql: MaterialStructureActualBLL.GenerateConsumptions)
+-- counts its tries of an actual BOM line (AttempCountConsumption; it stops at the company's
+-- MaxAttemptCountGenerateConsumption); the shipped sales order SO-2402 (status 30) of 20 pieces of M07-ENSAMBLE, whose
+-- actual BOM (2.5 pieces of MP-901 a model) waits for the task to make its consumption
+ALTER TABLE MaterialStructureActual ADD COLUMN IF NOT EXISTS AttempCountConsumption INT NOT NULL DEFAULT 0;
+INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdCliente, FechaOrden, Abierta, Activo, FlexField1, IdMoneda)
+  VALUES (2402, 1, 'SO-2402', 'V', 901, '2026-12-01', 1, 1, '30', 1902);
+INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, IdParte, CantidadUMC, CantidadOrden, PrecioUnitario)
+  VALUES (2402, 2402, 1, 70703, 20, 20, 2.5);
+INSERT IGNORE INTO MaterialStructureActual (IdMaterialStructureActual, IdCompany, IdModel, IdSalesOrder, SalesOrder, SalesOrderItem,
+  IdPart, RequiredQty, ScrapQty, UnitOfMeasure, StartDate, IdOrderDetail, IdUOM, Origin)
+  VALUES (2402, 1, 70703, 2402, 'SO-2402', '1', 901, 2.5, 0.1, 'PZA', '2026-12-01', 2402, 102, 'D');
+
 DELIMITER //
 -- Upload of an OrderDetail file (layout NumeroOrden, TipoOperacion, ProveedorCliente, UbicacionProveedorCliente, Item,
 -- TipoMaterial, ParteModelo, PrecioUnitario, CantidadUMP, CantidadUMC, CantidadOrden, Descripcion, UMC, UMP, FechaEntrega,
