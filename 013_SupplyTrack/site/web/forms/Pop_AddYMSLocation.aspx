@@ -13,12 +13,12 @@
     <asp:Button ID="btnClose" Text="Close" runat="server" />
     <asp:Label ID="lblParentLocation" runat="server" />
     Parent location <asp:TextBox ID="txtParentLocation" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredtxtLocation" runat="server" ControlToValidate="txtParentLocation" ValidationGroup="Apply" />
+    <asp:RequiredFieldValidator ID="RequiredtxtLocation" runat="server" ControlToValidate="txtParentLocation" ValidationGroup="Apply" Text="*" />
     <asp:Label ID="lblCanReceive" runat="server" />
     Can receive <asp:CheckBox ID="chkCanReceive" runat="server" />
     <asp:Label ID="lblCode" runat="server" />
     Code <asp:TextBox ID="txtCode" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredtxtCode" runat="server" ControlToValidate="txtERPCode" ValidationGroup="Apply" />
+    <asp:RequiredFieldValidator ID="RequiredtxtCode" runat="server" ControlToValidate="txtCode" ValidationGroup="Apply" Text="*" />
     <asp:Label ID="lblAutomaticGeneration" runat="server" />
     <asp:Label ID="lblERPCode" runat="server" />
     ERP code <asp:TextBox ID="txtERPCode" runat="server" />
@@ -30,11 +30,11 @@
     Range b <asp:TextBox ID="txtRangeB" runat="server" />
     <ajax:MaskedEditExtender ID="vldRangeA" runat="server" TargetControlID="txtRangeA" />
     <ajax:MaskedEditExtender ID="vldRangeB" runat="server" TargetControlID="txtRangeB" />
-    <asp:RequiredFieldValidator ID="rfvRangeA" runat="server" ControlToValidate="txtRangeA" ValidationGroup="Copy" />
-    <asp:RequiredFieldValidator ID="rfvRangeB" runat="server" ControlToValidate="txtRangeB" ValidationGroup="Copy" />
+    <asp:RequiredFieldValidator ID="rfvRangeA" runat="server" ControlToValidate="txtRangeA" ValidationGroup="Copy" Text="*" />
+    <asp:RequiredFieldValidator ID="rfvRangeB" runat="server" ControlToValidate="txtRangeB" ValidationGroup="Copy" Text="*" />
     <asp:Label ID="lblDescription" runat="server" />
     Description <asp:TextBox ID="txtDescription" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredtxtDescription" runat="server" ControlToValidate="txtDescription" ValidationGroup="Apply" />
+    <asp:RequiredFieldValidator ID="RequiredtxtDescription" runat="server" ControlToValidate="txtDescription" ValidationGroup="Apply" Text="*" />
     <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" ValidationGroup="Apply" />
     <asp:Button ID="btnCreateCopy" Text="Create copy" runat="server" OnClick="btnCreateCopy_Click" ValidationGroup="Copy" />
     <asp:Button ID="btnDelete" Text="Delete" runat="server" OnClick="btnDelete_Click" />
