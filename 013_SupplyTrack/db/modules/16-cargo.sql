@@ -345,13 +345,14 @@ INSERT IGNORE INTO ST_PortEntry (IdPortEntry, IdCompany, IdShipmentTrafico, Numb
 INSERT IGNORE INTO ST_PortEntryDetail (IdPortEntryDetail, IdPortEntry, Item, OriginalItem, IdPackingType, Quantity, GrossWeightKg,
   IdShipmentEquipment) VALUES (1601, 1601, 1, 1, 2702, 3, 450, 1601), (1602, 1601, 2, 2, 2701, 5, 120, 1601);
 -- A purchase invoice made of a cargo release's lines (Pag_AddPurchaseInvoice?IdCargoRelease=16901&IdProveedor=9001&IdCliente=1
--- &IdCompania=1, FacturaCompraBLL.GetInvoiceDetail): a packing list line not invoiced yet knows its purchase order line, a
+-- &IdCompania=1, FacturaCompraBLL.GetInvoiceDetail): a packing list line knows its purchase order line, a
 -- release line its unit; CR-16901 releases 10 of part 901 received (REC-9001) on such a line of PL-9001 (OC-54300's line),
--- which the invoice saved bills and takes as its line (CargoReleaseDAL.LinkInvoicesToCargoRelease); its reception line's
--- relation is in 27-services.sql, beside its table
+-- which the invoice saved bills and takes as its line (CargoReleaseDAL.LinkInvoicesToCargoRelease); the packing list line
+-- carries the invoice line that bills that order line (AN-54300's, 28-events.sql), which the close of REC-9001 reads
+-- (Pag_WMSReception); its reception line's relation is in 27-services.sql, beside its table
 ALTER TABLE ST_PackingListDetail ADD COLUMN IF NOT EXISTS IdOrderDetail INT NULL;
 ALTER TABLE CargoReleaseDetail ADD COLUMN IF NOT EXISTS IdCUM INT NULL;
-INSERT IGNORE INTO ST_PackingListDetail (IdPackingListDetail, IdPackingList, IdPart, Quantity, IdOrderDetail) VALUES (16901, 9001, 901, 10, 54300);
+INSERT IGNORE INTO ST_PackingListDetail (IdPackingListDetail, IdPackingList, IdDetalleFactura, IdPart, Quantity, IdOrderDetail) VALUES (16901, 9001, 54300, 901, 10, 54300);
 INSERT IGNORE INTO ReceptionDetail (IdReceptionDetail, IdReception, IdPackingListDetail, QuantityCUM, Difference, QuantityWithoutStorage) VALUES
   (16901, 9001, 16901, 10, 0, 10);
 INSERT IGNORE INTO CargoRelease (IdCargoRelease, IdCompany, Number, Date, IdLocation, Login, TrackingNumber, TipoOperacion, DocumentStatus) VALUES
