@@ -11,9 +11,9 @@
     <asp:Label ID="lblPart" runat="server" />
     Part <uc:SupplyTrackAutocompleteAdd ID="acPart" runat="server" WebServiceType="Part" />
     <asp:Label ID="lblVendor" runat="server" />
-    Supplier <uc:SupplyTrackAutocompleteNoRequired ID="acSupplier" runat="server" />
+    Supplier <uc:SupplyTrackAutocompleteNoRequired ID="acSupplier" runat="server" WebServiceType="Supplier" />
     <asp:Label ID="lblOrigin" runat="server" />
-    Origin <uc:SupplyTrackAutocompleteNoRequired ID="acOrigin" runat="server" />
+    Origin <uc:SupplyTrackAutocompleteNoRequired ID="acOrigin" runat="server" WebServiceType="SupplierLocations" />
     <asp:Label ID="lblYear" runat="server" />
     Year <asp:DropDownList ID="ddlYear" runat="server" />
     <asp:CompareValidator ID="cvYear" runat="server" ControlToValidate="ddlYear" ValueToCompare="-1" Operator="NotEqual" Text="*" />
