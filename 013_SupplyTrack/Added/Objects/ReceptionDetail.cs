@@ -65,5 +65,7 @@ namespace SupplyTrack.Objects
         public decimal ShippedQuantity { get; set; }
         public string ReceptionNumber { get; set; }
         public DateTime? ReceptionDate { get; set; }
+        /// <summary>The code (under its parents') of the storage place that holds the line's stock (Pag_WMSRelocation's current WMS location).</summary>
+        public string STCode { get; set; }
     }
 }

@@ -173,9 +173,11 @@ CREATE TABLE IF NOT EXISTS ST_SubMaquilaMovement (
 -- A storage place's code under its parents' (WMSLocationBLL: "parent / code", unique at the location)
 ALTER TABLE ST_WMSLocation ADD COLUMN IF NOT EXISTS STCode VARCHAR(500) NULL;
 UPDATE ST_WMSLocation SET STCode = Code WHERE STCode IS NULL AND IdWMSLocationP IS NULL;
--- The statuses a storage place of ALM01 takes (Pag_AddWMSLocation's status list; of ST_InventoryStatusWMS)
+-- The statuses a storage place of ALM01 and of PLANTA01 (where the seeded receptions' stock is) takes (Pag_AddWMSLocation's
+-- status list; of ST_InventoryStatusWMS)
 INSERT IGNORE INTO ST_RelStatusWMS (IdUbicacion, IdStatusWMS, Code, Description, Name) VALUES
-  (11702, 1, 'DISP', 'Disponible', 'Available'), (11702, 2, 'INSP', 'En inspección', 'In inspection'), (11702, 3, 'RES', 'Reservado', 'Reserved');
+  (11702, 1, 'DISP', 'Disponible', 'Available'), (11702, 2, 'INSP', 'En inspección', 'In inspection'), (11702, 3, 'RES', 'Reservado', 'Reserved'),
+  (9003, 1, 'DISP', 'Disponible', 'Available'), (9003, 2, 'INSP', 'En inspección', 'In inspection'), (9003, 3, 'RES', 'Reservado', 'Reserved');
 
 -- Merchandise received into a warehouse reception (Pop_SearchReceptionMerchandise): a packing list line reaching its
 -- receiver location is pending until a reception takes it in; what the reception typed for it (tracking and control

@@ -83,7 +83,7 @@
         <asp:TemplateField />
       </Columns>
     </asp:GridView>
-    <asp:GridView ID="grdChangeWithoutPackageContent" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdChangeWithoutPackage_RowDataBound">
+    <asp:GridView ID="grdChangeWithoutPackageContent" runat="server" ClientIDMode="AutoID" AutoGenerateColumns="false" OnRowDataBound="grdChangeWithoutPackage_RowDataBound">
       <Columns>
         <asp:TemplateField><HeaderTemplate><asp:TreeView ID="tvWMSLocationAll" runat="server" /><asp:HiddenField ID="hdnWMSLocationAll" runat="server" />WMS location all <asp:TextBox ID="txtWMSLocationAll" runat="server" /></HeaderTemplate><ItemTemplate>Asign <asp:CheckBox ID="cbAsign" runat="server" />Quantity <asp:TextBox ID="txtQuantity" runat="server" /><asp:Label ID="lblIdReceptionDetail" runat="server" Text='<%# Eval("IdReceptionDetail") %>' /><asp:Label ID="lblIdStorageWMS" runat="server" Text='<%# Eval("IdStorageWMS") %>' /><asp:HiddenField ID="hdnWMSLocation" runat="server" /><asp:Label ID="lblIdParte" runat="server" Text='<%# Eval("IdPart") %>' /><asp:Label ID="lblIdBLPackage" runat="server" /><asp:Label ID="lblIdWMSLocation" runat="server" /><asp:Label ID="lblIdYMSLocation" runat="server" /><asp:Label ID="lblInEquipment" runat="server" /><asp:Label ID="lblIdStatusWMS" runat="server" /><asp:Label ID="lblIdReception" runat="server" /><asp:Label ID="lblIdPackageIdentifier" runat="server" /><asp:CheckBox ID="ckbUnpack" runat="server" /><asp:HiddenField ID="hdnWMSLocationAll" runat="server" />WMS location all <asp:TextBox ID="txtWMSLocationAll" runat="server" />Ckb unpack all <asp:CheckBox ID="ckbUnpackAll" runat="server" />WMS location <asp:TextBox ID="txtWMSLocation" runat="server" /><asp:Label ID="lblLORMETOComplete" runat="server" /><asp:Label ID="lblReceptionNumber" runat="server" /><asp:Button ID="btnFilter" Text="Filter" runat="server" /><asp:Button ID="btnUnpack" Text="Unpack" runat="server" /><asp:Button ID="btnStorageIdentifier" Text="Storage identifier" runat="server" /><asp:Panel ID="pnlData" runat="server" /><asp:Button ID="btnSee" Text="See" runat="server" /><asp:Panel ID="pnlIdentifier" runat="server" />Number <asp:TextBox ID="txtNumber" runat="server" />Serial number <asp:TextBox ID="txtSerialNumber" runat="server" /><asp:TreeView ID="tvWMSLocation" runat="server" /></ItemTemplate></asp:TemplateField>
         <asp:TemplateField />
@@ -99,7 +99,7 @@
         <asp:TemplateField />
         <asp:TemplateField />
         <asp:BoundField DataField="StorehouseName" />
-        <asp:TemplateField />
+        <asp:BoundField DataField="STCode" />
         <asp:BoundField DataField="IdWMSLocation" />
         <asp:TemplateField />
         <asp:TemplateField />
@@ -128,7 +128,7 @@
         <asp:TemplateField />
       </Columns>
     </asp:GridView>
-    <asp:GridView ID="grdChangePackageContent" runat="server" AutoGenerateColumns="false">
+    <asp:GridView ID="grdChangePackageContent" runat="server" ClientIDMode="AutoID" AutoGenerateColumns="false">
       <Columns>
         <asp:TemplateField><ItemTemplate>Asign <asp:CheckBox ID="cbAsign" runat="server" />Quantity <asp:TextBox ID="txtQuantity" runat="server" /><asp:Label ID="lblIdReceptionDetail" runat="server" /><asp:Label ID="lblIdStorageWMS" runat="server" /><asp:HiddenField ID="hdnWMSLocation" runat="server" /><asp:Label ID="lblIdParte" runat="server" /><asp:Label ID="lblIdBLPackage" runat="server" /><asp:Label ID="lblIdWMSLocation" runat="server" /><asp:Label ID="lblIdYMSLocation" runat="server" /><asp:Label ID="lblInEquipment" runat="server" /><asp:Label ID="lblIdStatusWMS" runat="server" /><asp:Label ID="lblIdReception" runat="server" /><asp:Label ID="lblIdPackageIdentifier" runat="server" />Ckb unpack <asp:CheckBox ID="ckbUnpack" runat="server" /><asp:HiddenField ID="hdnWMSLocationAll" runat="server" />WMS location all <asp:TextBox ID="txtWMSLocationAll" runat="server" />Ckb unpack all <asp:CheckBox ID="ckbUnpackAll" runat="server" />WMS location <asp:TextBox ID="txtWMSLocation" runat="server" /><asp:Label ID="lblLORMETOComplete" runat="server" /><asp:Label ID="lblReceptionNumber" runat="server" /><asp:Button ID="btnFilter" Text="Filter" runat="server" /><asp:Button ID="btnUnpack" Text="Unpack" runat="server" /><asp:Button ID="btnStorageIdentifier" Text="Storage identifier" runat="server" /><asp:Panel ID="pnlData" runat="server" /><asp:Button ID="btnSee" Text="See" runat="server" /><asp:Panel ID="pnlIdentifier" runat="server" />Number <asp:TextBox ID="txtNumber" runat="server" />Serial number <asp:TextBox ID="txtSerialNumber" runat="server" /></ItemTemplate></asp:TemplateField>
         <asp:TemplateField />
@@ -156,7 +156,7 @@
 <script type="text/javascript">
 function Habilita(enabled, locationCount) { stControl('ddlStorageLocation').disabled = !enabled || locationCount == 0; }
 function SelectNode(txtId, hdnId) {
-    var link = event.target.closest('a');
+    var link = event.target.closest('a, span[title]'); // a node the code makes unselectable renders as a span
     if (!link) return;
     document.getElementById(txtId).value = link.innerText;
     document.getElementById(hdnId).value = link.title;
