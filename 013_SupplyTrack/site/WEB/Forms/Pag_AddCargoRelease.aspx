@@ -46,11 +46,15 @@
     <asp:Button ID="btnNewTransportDocument" Text="New transport document" runat="server" OnClick="btnNewTransportDocument_Click" />
     <asp:Button ID="btnSearchTransportDocument" Text="Search transport document" runat="server" OnClick="btnSearchTransportDocument_Click" />
     <asp:Button ID="btnCreateBL" Text="Create BL" runat="server" OnClick="btnCreateBL_Click" />
-    <asp:Button ID="btnSCMInvoice" Text="SCM invoice" runat="server" />
+    <asp:Button ID="btnSCMInvoice" Text="SCM invoice" runat="server" Visible="false" OnClientClick="var p = stControl('pnlSCMInvoice'); p.style.display = p.style.display == 'none' ? '' : 'none'; return false;" />
     <asp:Button ID="btnEventManagement" Text="Event management" runat="server" />
-    <ajax:HoverMenuExtender ID="hmeSCMInvoice" runat="server" />
-    <asp:Panel ID="pnlSCMInvoice" runat="server" />
-    <asp:GridView ID="grdSCMInvoice" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdSCMInvoice_RowDataBound" />
+    <ajax:HoverMenuExtender ID="hmeSCMInvoice" runat="server" TargetControlID="btnSCMInvoice" />
+    <%-- the SCM invoices of the document (shown with the button, which the code makes visible when there are): each opens its invoice --%>
+    <asp:Panel ID="pnlSCMInvoice" runat="server" style="display:none">
+        <asp:GridView ID="grdSCMInvoice" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdSCMInvoice_RowDataBound">
+            <Columns><asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbInvoice" runat="server" Text='<%# Eval("NumeroFactura") %>' /></ItemTemplate></asp:TemplateField></Columns>
+        </asp:GridView>
+    </asp:Panel>
     <input type="button" id="btnClose" value="Close" runat="server" />
     <asp:Label ID="lblEntity" runat="server" />
     <asp:Label ID="lblEntityData" runat="server" />
@@ -139,7 +143,7 @@
     <asp:Label ID="lblComments" runat="server" />
     <asp:TextBox ID="txtComments" runat="server" />
     <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
-    <asp:Button ID="btnOpenCrossDocking" runat="server" />
+    <asp:Button ID="btnOpenCrossDocking" runat="server" CausesValidation="false" OnClick="btnOpenCrossDocking_Click" />
     <input type="button" id="btnAddMerchandiseWarehouse" runat="server" />
     <div id="div1" runat="server"></div>
     <asp:Label ID="lblDetails" runat="server" />
@@ -181,9 +185,9 @@
     <asp:Button ID="btnAuthorize" Text="Authorize" runat="server" OnClick="btnAuthorize_Click" />
     <asp:Button ID="btnSendToExternal" runat="server" OnClick="btnSendToExternal_Click" />
     <asp:Label ID="lblExceptions" runat="server" />
-    <asp:Button ID="btnCrossDocking" Text="Cross docking" runat="server" />
+    <asp:Button ID="btnCrossDocking" Text="Cross docking" runat="server" CausesValidation="false" OnClick="btnCrossDocking_Click" />
     <asp:Button ID="btnApplyDetails" Text="Apply details" runat="server" OnClick="btnApplyDetails_Click" />
-    <asp:Button ID="btnCancelDetail" Text="Cancel detail" runat="server" />
+    <asp:Button ID="btnCancelDetail" Text="Cancel detail" runat="server" CausesValidation="false" OnClick="btnCancelDetail_Click" />
     <asp:Button ID="btnAddMerchandise" Text="Add merchandise" runat="server" OnClick="btnAddMerchandise_Click" />
     <asp:HiddenField ID="hdnIdCargoreleaseDetail" runat="server" />
     <dramflyo:Flyout ID="Flyout" runat="server" />

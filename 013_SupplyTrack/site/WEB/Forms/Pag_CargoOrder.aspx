@@ -11,7 +11,7 @@
     <asp:Label ID="lblTitulo" runat="server" />
     <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" />
     <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNew_Click" />
-    <asp:Button ID="btnLimpiarCampos" Text="Limpiar campos" runat="server" />
+    <asp:Button ID="btnLimpiarCampos" Text="Limpiar campos" runat="server" CausesValidation="false" OnClick="btnClear_Click" />
     <asp:Button ID="btnImprimir" Text="Imprimir" runat="server" CausesValidation="false" OnClick="btnPrint_Click" />
     <asp:HiddenField ID="hdnIdCargoOrder" runat="server" />
     <asp:HiddenField ID="hdnLineaTransporte" runat="server" />
@@ -33,7 +33,7 @@
     <asp:Label ID="lblOficinaRazonSocial" runat="server" />
     <asp:Label ID="lblDOficinaRazonSocial" runat="server" />
     <asp:Label ID="lblDestinoFinal" runat="server" />
-    <asp:Button ID="btnEditDestinoFinal" Text="Edit destino final" runat="server" />
+    <asp:Button ID="btnEditDestinoFinal" Text="Edit destino final" runat="server" OnClientClick="dlgEditarDestinoFinal.Open(); return false;" />
     <input type="hidden" id="txtIdDestinoFinal" runat="server" />
     <input type="hidden" id="txtRazonSocialDestinoFinal" runat="server" />
     <input type="hidden" id="txtRFCDestinoFinal" runat="server" />
@@ -143,23 +143,24 @@
     <asp:Button ID="btnAbrir" Text="Abrir" runat="server" CausesValidation="false" OnClick="btnAbrir_Click" />
     <asp:Button ID="btnCloseWindow" Text="Close window" runat="server" OnClick="btnCloseWindow_Click" />
     <asp:UpdatePanel ID="UpdEditarDestinoFinal" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <dramwind:Dialog ID="dlgEditarDestinoFinal" runat="server" />
-    <asp:Panel ID="panelEditarDestinoFinal" runat="server" />
-    <asp:RadioButtonList ID="rdlListaDestinoFinal" runat="server" OnSelectedIndexChanged="rdlListaDestinoFinal_SelectedIndexChanged" />
-    <asp:Label ID="lblPaisEditarDestino" runat="server" />
-    Pais editar destino <uc:SupplyTrackAutocompleteAdd ID="txtPaisEditarDestino" runat="server" WebServiceType="Country" />
-    <asp:Label ID="lblEstadoEditarDestino" runat="server" />
-    Estado editar destino <uc:SupplyTrackAutocompleteAdd ID="txtEstadoEditarDestino" runat="server" WebServiceType="Estados" />
-    <asp:Label ID="lblCiudadEditarDestino" runat="server" />
-    Ciudad editar destino <uc:SupplyTrackAutocompleteAdd ID="txtCiudadEditarDestino" runat="server" WebServiceType="Ciudades" />
-    <asp:Label ID="lblDomicilioEditarDestino" runat="server" />
-    Domicilio editar destino <asp:TextBox ID="txtDomicilioEditarDestino" runat="server" />
-    <input type="hidden" id="txtRFCEditarDestino" runat="server" />
-    <input type="hidden" id="txtRazonSocialEditarDestino" runat="server" />
-    <asp:Label ID="lblCPEditarDestino" runat="server" />
-    CP editar destino <asp:TextBox ID="txtCPEditarDestino" runat="server" />
-    <input type="button" id="btnAplicarEditarDestino" value="Aplicar editar destino" runat="server" CausesValidation="false" OnServerClick="btnAplicarEditarDestino_Click" />
-    <input type="button" id="btnCancelarEditarDestino" value="Cancelar editar destino" runat="server" />
+    <dramwind:Dialog ID="dlgEditarDestinoFinal" runat="server">
+        <asp:Panel ID="panelEditarDestinoFinal" runat="server" />
+        <asp:RadioButtonList ID="rdlListaDestinoFinal" runat="server" OnSelectedIndexChanged="rdlListaDestinoFinal_SelectedIndexChanged" />
+        <asp:Label ID="lblPaisEditarDestino" runat="server" />
+        Pais editar destino <uc:SupplyTrackAutocompleteAdd ID="txtPaisEditarDestino" runat="server" WebServiceType="Country" />
+        <asp:Label ID="lblEstadoEditarDestino" runat="server" />
+        Estado editar destino <uc:SupplyTrackAutocompleteAdd ID="txtEstadoEditarDestino" runat="server" WebServiceType="Estados" />
+        <asp:Label ID="lblCiudadEditarDestino" runat="server" />
+        Ciudad editar destino <uc:SupplyTrackAutocompleteAdd ID="txtCiudadEditarDestino" runat="server" WebServiceType="Ciudades" />
+        <asp:Label ID="lblDomicilioEditarDestino" runat="server" />
+        Domicilio editar destino <asp:TextBox ID="txtDomicilioEditarDestino" runat="server" />
+        <input type="hidden" id="txtRFCEditarDestino" runat="server" />
+        <input type="hidden" id="txtRazonSocialEditarDestino" runat="server" />
+        <asp:Label ID="lblCPEditarDestino" runat="server" />
+        CP editar destino <asp:TextBox ID="txtCPEditarDestino" runat="server" />
+        <input type="button" id="btnAplicarEditarDestino" value="Aplicar editar destino" runat="server" CausesValidation="false" OnServerClick="btnAplicarEditarDestino_Click" />
+        <input type="button" id="btnCancelarEditarDestino" value="Cancelar editar destino" runat="server" onclick="dlgEditarDestinoFinal.Close();" />
+    </dramwind:Dialog>
     <asp:UpdatePanel ID="udpSeals" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgSeals" runat="server">
         <asp:GridView ID="grdSeals" runat="server" AutoGenerateColumns="false" DataKeyNames="IdSealXContainer" ShowFooter="true" OnPageIndexChanging="grdSeals_PageIndexChanging" OnRowDeleting="grdSeals_RowDeleting">

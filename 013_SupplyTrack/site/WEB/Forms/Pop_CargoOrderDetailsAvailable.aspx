@@ -4,7 +4,7 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Label ID="lblTitulo" runat="server" />
     <asp:Button ID="btnNew" Text="New" runat="server" />
-    <asp:Button ID="btnClose" Text="Close" runat="server" />
+    <asp:Button ID="btnClose" Text="Close" runat="server" OnClientClick="window.close(); return false;" />
     <asp:DataGrid ID="grdPDADFDes" runat="server" OnItemDataBound="grdPDADFDes_ItemDataBound" />
     <asp:Label ID="lblNoDataDes" runat="server" />
     <asp:Label ID="lblErrorPDADF" runat="server" />

@@ -122,7 +122,7 @@
         </Columns>
     </asp:GridView>
     <asp:Button ID="btnAdd" runat="server" OnClick="btnAdd_Click" />
-    <asp:Button ID="btnAddAndClose" Text="Add and close" runat="server" />
+    <asp:Button ID="btnAddAndClose" Text="Add and close" runat="server" OnClick="btnAdd_Click" />
     Autocomplete 2 <uc:SupplyTrackAutocompleteAdd ID="txtAutocomplete2" runat="server" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" TargetControlID="pnlPopup" />
     <asp:Panel ID="pnlPopup" runat="server" />
