@@ -16,11 +16,15 @@
     <asp:Button ID="btnConsult" Text="Consult" runat="server" OnClick="btnConsult_Click" />
     <asp:Button ID="btnSendNotification" Text="Send notification" runat="server" OnClick="btnSendNotification_Click" />
     <asp:Button ID="btnEventManagement" Text="Event management" runat="server" />
-    <asp:Button ID="btnSCMInvoice" Text="SCM invoice" runat="server" />
+    <asp:Button ID="btnSCMInvoice" Text="SCM invoice" runat="server" Visible="false" OnClientClick="var p = stControl('pnlSCMInvoice'); p.style.display = p.style.display == 'none' ? '' : 'none'; return false;" />
     <uc:ManualException ID="btnHeaderException" runat="server" />
-    <ajax:HoverMenuExtender ID="hmeSCMInvoice" runat="server" />
-    <asp:Panel ID="pnlSCMInvoice" runat="server" />
-    <asp:GridView ID="grdSCMInvoice" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdSCMInvoice_RowDataBound" />
+    <ajax:HoverMenuExtender ID="hmeSCMInvoice" runat="server" TargetControlID="btnSCMInvoice" />
+    <%-- the SCM invoices of the document (shown with the button, which the code makes visible when there are): each opens its invoice --%>
+    <asp:Panel ID="pnlSCMInvoice" runat="server" style="display:none">
+        <asp:GridView ID="grdSCMInvoice" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdSCMInvoice_RowDataBound">
+            <Columns><asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbInvoice" runat="server" Text='<%# Eval("NumeroFactura") %>' /></ItemTemplate></asp:TemplateField></Columns>
+        </asp:GridView>
+    </asp:Panel>
     <input type="button" id="btnClose" value="Close" runat="server" />
     <asp:UpdatePanel ID="udpMessage" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblMessage" runat="server" />

@@ -7,7 +7,7 @@
     <div id="lblTitle" runat="server"></div>
     <asp:HiddenField ID="idLocation" runat="server" />
     <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" />
-    <asp:Button ID="btnClose" Text="Close" runat="server" />
+    <asp:Button ID="btnClose" Text="Close" runat="server" OnClientClick="window.close(); return false;" />
     <asp:Label ID="lblDescriptionEspanish" runat="server" />
     Description espanish <asp:TextBox ID="txtDescriptionEspanish" runat="server" />
     <asp:RequiredFieldValidator ID="rfvDescriptionEspanish" runat="server" ControlToValidate="txtDescriptionEspanish" ValidationGroup="Apply" />

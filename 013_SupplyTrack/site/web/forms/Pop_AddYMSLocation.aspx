@@ -10,7 +10,7 @@
     <asp:HiddenField ID="idLocation" runat="server" />
     <asp:HiddenField ID="lstYMSLocation" runat="server" />
     <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" />
-    <asp:Button ID="btnClose" Text="Close" runat="server" />
+    <asp:Button ID="btnClose" Text="Close" runat="server" OnClientClick="window.close(); return false;" />
     <asp:Label ID="lblParentLocation" runat="server" />
     Parent location <asp:TextBox ID="txtParentLocation" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredtxtLocation" runat="server" ControlToValidate="txtParentLocation" ValidationGroup="Apply" Text="*" />
