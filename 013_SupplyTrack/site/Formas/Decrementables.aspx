@@ -14,7 +14,7 @@
     <asp:UpdatePanel ID="udpTitle" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblTitle" runat="server" />
     <asp:Button ID="btnClear" Text="Clear" runat="server" CausesValidation="false" OnClick="btnClear_OnClick" />
-    <asp:Button ID="btnClose" Text="Close" runat="server" CausesValidation="false" />
+    <asp:Button ID="btnClose" Text="Close" runat="server" CausesValidation="false" OnClientClick="window.close(); return false;" />
     <asp:UpdatePanel ID="udpHeader" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblHeader" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblDecrementablesXFletes" runat="server" />
