@@ -3,7 +3,8 @@
 // Pag_PickupRequest are kept and the request is sent; a package of a cargo order scanned on Pag_ScanCargoOrder is kept
 // and shown scanned; a cargo order's print button opens Pop_GenerateCargoOrderReport, which prints the cargo order; a
 // new cargo order closed on its page is closed; a port entry line picked for a new cargo order is added to it; a stored
-// cargo release's driver, carrier and currency changed on its page are kept.
+// cargo release's driver, carrier and currency changed on its page are kept; the cargo release search by part or by
+// invoice lists only the releases that hold them.
 using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
@@ -138,6 +139,21 @@ namespace SupplyTrack.Tests.Modules
             Assert.Equal(9003, Convert.ToInt32(Scalar("SELECT IdTransportSupplier FROM CargoRelease WHERE IdCargoRelease = 9001")));
             c.Get("/WEB/Forms/Pag_AddCargoRelease.aspx?idCargoRelease=9001");
             Assert.Contains(driver, c.Html);
+        }
+
+        [Fact]
+        public void TheCargoReleaseSearchByPartListsOnlyTheReleasesHoldingIt()
+        {
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_SearchCargoRelease.aspx");
+            c.Post(new Dictionary<string, string> { { "txtPart", "MP-901" }, { "btnPartNumber", "" } });
+            c.Post(new Dictionary<string, string> { { "btnSearch", "" } });
+            Assert.Contains("CR-16901", c.Html);
+            Assert.DoesNotContain("CR-53900", c.Html);
+            c.Get("/WEB/Forms/Pag_SearchCargoRelease.aspx");
+            c.Post(new Dictionary<string, string> { { "txtInvoice", "FAC-53900" }, { "btnSearch", "" } });
+            Assert.Contains("CR-53901", c.Html);
+            Assert.DoesNotContain("CR-16901", c.Html);
         }
     }
 }
