@@ -428,6 +428,17 @@ ALTER TABLE ST_PartialShipment ADD COLUMN IF NOT EXISTS Bultos BIGINT NULL;
 ALTER TABLE ST_PartialShipment ADD COLUMN IF NOT EXISTS IdEntryNumber INT NOT NULL DEFAULT -1;
 ALTER TABLE ST_PartialShipment ADD COLUMN IF NOT EXISTS NombreTransportista VARCHAR(200) NULL;
 ALTER TABLE ST_PartialShipment ADD COLUMN IF NOT EXISTS Login VARCHAR(50) NULL;
+-- the MAINX30 files of a partial shipment sent to its customs broker, with the broker's response file and log
+-- (ITNProcessDAL: MAINX30BLL; Pop_PartialShipments' delete, open and cancel of a sending ask for the last one)
+CREATE TABLE IF NOT EXISTS ST_ITNProcess (
+  IdITNProcess INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdPartialShipment INT NOT NULL,
+  Mainx30Text LONGTEXT NULL,
+  ITNResponseLog LONGTEXT NULL,
+  ITNResponseFileName VARCHAR(260) NULL,
+  ITNResponseFileText LONGTEXT NULL,
+  KEY IX_ITNProcess_PartialShipment (IdPartialShipment)
+);
 ALTER TABLE ST_PartialShipmentDetail ADD COLUMN IF NOT EXISTS Item INT NOT NULL DEFAULT 0;
 ALTER TABLE ST_PartialShipmentDetail ADD COLUMN IF NOT EXISTS CantidadUMT DECIMAL(18,4) NOT NULL DEFAULT 0;
 ALTER TABLE ST_PartialShipmentDetail ADD COLUMN IF NOT EXISTS IdRemesaDetail INT NULL;
