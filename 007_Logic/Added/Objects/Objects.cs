@@ -160,7 +160,7 @@ namespace SupplyTrack.Objects
         public int IdDestinationLocation { get; set; }
         public int IdCargoRelease { get; set; } = -1;      // -1: none (EntidadDAL.Select tests -1)
         public int IdPartModel { get; set; } = -1;
-        public int IdWWithdrawal { get; set; }
+        public int IdWWithdrawal { get; set; } = -1;       // -1: none (ProveedorDAL and ClienteDAL.Select test -1)
         public bool PendingForWMS { get; set; }
     }
 
