@@ -427,3 +427,11 @@ INSERT IGNORE INTO GT_USUARIOSXENTIDADES (Login, IdEntidad) VALUES ('despacho910
 INSERT IGNORE INTO GT_GROUPS (IdGroup, Nombre, Descripcion, Name, Description, Code) VALUES
   (1601, 'Tránsito', 'Usuarios de tráfico en tránsito', 'Transit', 'Transit traffic users', 'TRANSIT');
 INSERT IGNORE INTO GT_USERSXGROUPS (Login, IdGroup) VALUES ('transito1', 1601);
+-- the package identifiers (the root of each package taken) a cargo release line carries (RelCargoReleaseDetailPackageIdentifierDAL:
+-- Pop_SearchMerchandizeCargoRelease's Add, the CargoRelease service; Pag_AddCargoRelease's deletes)
+CREATE TABLE IF NOT EXISTS ST_RelCargoReleaseDetailPackageIdentifier (
+  IdRelCargoReleaseDetailPackageIdentifier INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCargoReleaseDetail INT NOT NULL,
+  IdPackageIdentifier INT NOT NULL,
+  KEY IX_RelCargoReleaseDetailPackageIdentifier (IdPackageIdentifier)
+);
