@@ -429,3 +429,16 @@ BEGIN
   WHERE u.Login = login AND u.Email IS NOT NULL AND REPLACE(COALESCE(actores, ''), ',', '') <> '';
 END //
 DELIMITER ;
+-- the WMS statuses as Pop_AddStatusWMS keeps them (CatStatusWMSDAL): a description, a type (W: the status moves the
+-- location's max/min, ReceptionBLL and StorageWMSBLL) and whether it is still offered (its delete)
+ALTER TABLE ST_InventoryStatusWMS ADD COLUMN IF NOT EXISTS Description VARCHAR(200) NULL;
+ALTER TABLE ST_InventoryStatusWMS ADD COLUMN IF NOT EXISTS Type CHAR(1) NULL;
+ALTER TABLE ST_InventoryStatusWMS ADD COLUMN IF NOT EXISTS Active TINYINT(1) NOT NULL DEFAULT 1;
+-- the package identifiers a withdrawal line takes out (RelWWithdrawalDetailPackageIdentifierDAL: Pop_SearchMerchandiseWWithdrawal's
+-- Add; Pag_AddWWithdrawal's deletes)
+CREATE TABLE IF NOT EXISTS ST_RelWWithdrawalDetailPackageIdentifier (
+  IdRelWWithdrawalDetailPackageIdentifier INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdWWithdrawalDetail INT NOT NULL,
+  IdPackageIdentifier INT NOT NULL,
+  KEY IX_RelWWithdrawalDetailPackageIdentifier (IdPackageIdentifier)
+);
