@@ -641,6 +641,15 @@ CREATE TABLE IF NOT EXISTS HistoricalCost (
   EndDateExpiration DATETIME NULL
 );
 
+-- The default customs brokers a customer's model has had (PartesProveedor: HistoricCustomBrokerDAL)
+CREATE TABLE IF NOT EXISTS HistoricCustomBroker (
+  IdHistoricCustomBroker INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdParteProveedor INT NOT NULL,
+  CustomBroker VARCHAR(50) NULL,
+  CustomBrokerExpiration DATETIME NULL,
+  ModifiedDate DATETIME NOT NULL
+);
+
 -- The customs identifiers given to a material (Pop_IdentificadoresXMaterial)
 CREATE TABLE IF NOT EXISTS GT_IdentificadoresXMaterial (
   IdIdentificadorXMaterial INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
