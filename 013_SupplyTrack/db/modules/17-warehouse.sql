@@ -442,3 +442,18 @@ CREATE TABLE IF NOT EXISTS ST_RelWWithdrawalDetailPackageIdentifier (
   IdPackageIdentifier INT NOT NULL,
   KEY IX_RelWWithdrawalDetailPackageIdentifier (IdPackageIdentifier)
 );
+-- the goods of a YMS reception's equipment kept outside it, at a yard location (YMSReceptionGoodDAL: YMSReceptionDetailBLL)
+CREATE TABLE IF NOT EXISTS ST_YMSReceptionGood (
+  IdYMSReceptionGood INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdYMSReception INT NOT NULL,
+  IdPackingList INT NULL,
+  IdPackingListDetail INT NULL,
+  IdPackageIdentifier INT NULL,
+  IdYMSLocation INT NULL,
+  InEquipment TINYINT(1) NOT NULL DEFAULT 0,
+  Date DATETIME NULL,
+  Login VARCHAR(50) NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+-- whether a package's serial number was shipped again (RelPackageIdentifierSerialNumberDAL.Update: the reships)
+ALTER TABLE ST_RelPackageIdentifierSerialNumber ADD COLUMN IF NOT EXISTS ReShipped TINYINT(1) NOT NULL DEFAULT 0;

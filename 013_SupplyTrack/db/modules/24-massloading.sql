@@ -2535,3 +2535,10 @@ UPDATE ST_DocumentoTransporte SET FechaETA = '2026-02-12 09:00:00' WHERE IdDocum
 UPDATE Factura SET IdUbicacion = 1 WHERE IdFactura = 9002 AND IdUbicacion IS NULL;
 INSERT IGNORE INTO ST_PackingListDetail (IdPackingListDetail, IdPackingList, IdDetalleFactura, IdPart, Quantity, QtyWhitoutPackage) VALUES
   (24002, 9002, 9002, NULL, 40, 40);
+
+-- what the invoice pages keep of a line's serial number besides its text (PartModelSerialNumberDAL): its tag number,
+-- whether a package took it out (BLPackageBLL) and its transport document
+ALTER TABLE FacturaDetalleNumerosSerie
+  ADD COLUMN IF NOT EXISTS TagNumber VARCHAR(100) NULL,
+  ADD COLUMN IF NOT EXISTS Sent TINYINT(1) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS IdTransportDocument INT NULL;
