@@ -457,3 +457,10 @@ CREATE TABLE IF NOT EXISTS ST_YMSReceptionGood (
 );
 -- whether a package's serial number was shipped again (RelPackageIdentifierSerialNumberDAL.Update: the reships)
 ALTER TABLE ST_RelPackageIdentifierSerialNumber ADD COLUMN IF NOT EXISTS ReShipped TINYINT(1) NOT NULL DEFAULT 0;
+-- the models a storage place keeps (RelModelWMSLocationDAL: Pag_AddWMSLocation)
+CREATE TABLE IF NOT EXISTS ST_RelModelWMSLocation (
+  IdRelModelWMSLocation INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdWMSLocation INT NOT NULL,
+  IdModel INT NOT NULL,
+  UNIQUE KEY UX_RelModelWMSLocation (IdWMSLocation, IdModel)
+);
