@@ -838,13 +838,25 @@ CREATE TABLE IF NOT EXISTS ST_RelFacturaMovimiento (
   Cantidad DECIMAL(18,2) NOT NULL,
   PRIMARY KEY (IdFactura, IdMovimiento)
 );
+-- the payment movement (Tipo P) that took an advance's amount applied to the invoice (FacturaCompraBLL.InsertAdvancePayment)
+ALTER TABLE ST_RelFacturaMovimiento ADD COLUMN IF NOT EXISTS IdMovimientoPago INT NULL;
+-- The balance of a bank account in a month (yyyyMM), which each movement of the month moves (SaldoDAL)
+CREATE TABLE IF NOT EXISTS ST_Saldo (
+  IdSaldo INT AUTO_INCREMENT PRIMARY KEY,
+  IdCuenta INT NOT NULL,
+  Mes CHAR(6) NOT NULL,
+  Saldo DECIMAL(18,2) NOT NULL DEFAULT 0,
+  UNIQUE KEY UX_Saldo (IdCuenta, Mes)
+);
 -- An account of the supplier Aceros del Norte (9001), two advances paid into it and one applied to its invoice AN-1911
 INSERT IGNORE INTO ST_CuentasBancarias (IdCuenta, IdEntidad, IdBanco, Sucursal, NumeroCuenta, Activo, IdMoneda) VALUES
   (1903, 9001, 1912, 'Saltillo', '5550001111', 1, 1902);
 INSERT IGNORE INTO ST_Movimiento (IdMovimiento, IdCuenta, Fecha, Tipo, Referencia, Concepto, Importe, Saldo, Login) VALUES
   (1901, 1903, '2025-12-15', 'D', 'ANT-1901', 'Anticipo pedido de lámina', 800, 600, 'admin'),
-  (1902, 1903, '2026-01-05', 'D', 'ANT-1902', 'Anticipo pedido de tornillos', 150, 150, 'admin');
-INSERT IGNORE INTO ST_RelFacturaMovimiento (IdFactura, IdMovimiento, Cantidad) VALUES (1911, 1901, 200);
+  (1902, 1903, '2026-01-05', 'D', 'ANT-1902', 'Anticipo pedido de tornillos', 150, 150, 'admin'),
+  (1904, 1903, '2025-12-15', 'P', 'AN-1911', 'AN-1911', -200, 0, 'admin');
+INSERT IGNORE INTO ST_RelFacturaMovimiento (IdFactura, IdMovimiento, Cantidad, IdMovimientoPago) VALUES (1911, 1901, 200, 1904);
+INSERT IGNORE INTO ST_Saldo (IdCuenta, Mes, Saldo) VALUES (1903, '202512', -200);
 
 -- A statement of the dollar account 1902 for February 2026: the opening balance, a deposit and the payment of the
 -- seeded pedimento 902 (patent 3901, customs 240)
