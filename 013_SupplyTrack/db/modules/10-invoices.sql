@@ -676,3 +676,10 @@ BEGIN
   WHERE f.IdFactura = id;
 END //
 DELIMITER ;
+
+-- The material types a company takes as miscellaneous (MaterialTypeMiscelaneousDAL: Pop_AddEditInvoiceItem)
+CREATE TABLE IF NOT EXISTS ST_MaterialTypeMiscelaneous (
+  IdCompany INT NOT NULL,
+  IdCatalogo INT NOT NULL,
+  PRIMARY KEY (IdCompany, IdCatalogo)
+);

@@ -67,7 +67,7 @@
     UMT <asp:DropDownList ID="cmbUMT" runat="server" OnSelectedIndexChanged="cmbUMT_SelectedIndexChanged" />
     Brand <asp:TextBox ID="txtBrand" runat="server" />
     Title <asp:TextBox ID="txtTitle" runat="server" />
-    State <asp:DropDownList ID="ddlState" runat="server" />
+    State <asp:DropDownList ID="ddlState" runat="server" DataTextField="Name" DataValueField="IdCatalog" />
     <obougrid:Grid ID="grdReleases" runat="server" />
     Model <asp:TextBox ID="txtModel" runat="server" />
     Submodel <asp:TextBox ID="txtSubmodel" runat="server" />
