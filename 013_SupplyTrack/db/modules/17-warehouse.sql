@@ -431,3 +431,38 @@ BEGIN
   WHERE u.Login = login AND u.Email IS NOT NULL AND REPLACE(COALESCE(actores, ''), ',', '') <> '';
 END //
 DELIMITER ;
+-- the WMS statuses as Pop_AddStatusWMS keeps them (CatStatusWMSDAL): a description, a type (W: the status moves the
+-- location's max/min, ReceptionBLL and StorageWMSBLL) and whether it is still offered (its delete)
+ALTER TABLE ST_InventoryStatusWMS ADD COLUMN IF NOT EXISTS Description VARCHAR(200) NULL;
+ALTER TABLE ST_InventoryStatusWMS ADD COLUMN IF NOT EXISTS Type CHAR(1) NULL;
+ALTER TABLE ST_InventoryStatusWMS ADD COLUMN IF NOT EXISTS Active TINYINT(1) NOT NULL DEFAULT 1;
+-- the package identifiers a withdrawal line takes out (RelWWithdrawalDetailPackageIdentifierDAL: Pop_SearchMerchandiseWWithdrawal's
+-- Add; Pag_AddWWithdrawal's deletes)
+CREATE TABLE IF NOT EXISTS ST_RelWWithdrawalDetailPackageIdentifier (
+  IdRelWWithdrawalDetailPackageIdentifier INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdWWithdrawalDetail INT NOT NULL,
+  IdPackageIdentifier INT NOT NULL,
+  KEY IX_RelWWithdrawalDetailPackageIdentifier (IdPackageIdentifier)
+);
+-- the goods of a YMS reception's equipment kept outside it, at a yard location (YMSReceptionGoodDAL: YMSReceptionDetailBLL)
+CREATE TABLE IF NOT EXISTS ST_YMSReceptionGood (
+  IdYMSReceptionGood INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdYMSReception INT NOT NULL,
+  IdPackingList INT NULL,
+  IdPackingListDetail INT NULL,
+  IdPackageIdentifier INT NULL,
+  IdYMSLocation INT NULL,
+  InEquipment TINYINT(1) NOT NULL DEFAULT 0,
+  Date DATETIME NULL,
+  Login VARCHAR(50) NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+-- whether a package's serial number was shipped again (RelPackageIdentifierSerialNumberDAL.Update: the reships)
+ALTER TABLE ST_RelPackageIdentifierSerialNumber ADD COLUMN IF NOT EXISTS ReShipped TINYINT(1) NOT NULL DEFAULT 0;
+-- the models a storage place keeps (RelModelWMSLocationDAL: Pag_AddWMSLocation)
+CREATE TABLE IF NOT EXISTS ST_RelModelWMSLocation (
+  IdRelModelWMSLocation INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdWMSLocation INT NOT NULL,
+  IdModel INT NOT NULL,
+  UNIQUE KEY UX_RelModelWMSLocation (IdWMSLocation, IdModel)
+);
