@@ -3,7 +3,9 @@
 // Pag_Shipment is stored and shown again; a shipment dated after today gets the page's own message and is not stored;
 // Pag_SearchShipmentTrafico by an order lists only the shipments whose invoices carry it;
 // a remittance of the seeded shipment TR-0001 found in Pag_CustomsClearance is cleared on the date picked; a partial
-// shipment built in Pop_PartialShipments from pedimento 603's items is stored, found in Pag_SearchShipment and reopened.
+// shipment built in Pop_PartialShipments from pedimento 603's items is stored, found in Pag_SearchShipment and reopened;
+// a partial shipment deleted in Pop_PartialShipments is gone with its items (the search page shown), while one sent to
+// its customs broker (an ITN process kept) is not deleted.
 using System.Collections.Generic;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
@@ -134,6 +136,34 @@ namespace SupplyTrack.Tests.Modules
             Assert.Contains("Pop_PartialShipments.aspx?IdPartialShipment=" + id, s.Url);
             Assert.Contains("value=\"PLT-T13-01\"", s.Html);
             Assert.Contains("Tornillo hexagonal 1/4", s.Html);
+        }
+
+        [Fact]
+        public void APartialShipmentIsDeletedUnlessSentToItsBroker()
+        {
+            Scalar("DELETE d FROM ST_PartialShipmentDetail d JOIN ST_PartialShipment p ON p.IdPartialShipment = d.IdPartialShipment WHERE p.PlateNumber IN ('PLT-T13-D1', 'PLT-T13-D2')");
+            Scalar("DELETE i FROM ST_ITNProcess i JOIN ST_PartialShipment p ON p.IdPartialShipment = i.IdPartialShipment WHERE p.PlateNumber IN ('PLT-T13-D1', 'PLT-T13-D2')");
+            Scalar("DELETE FROM ST_PartialShipment WHERE PlateNumber IN ('PLT-T13-D1', 'PLT-T13-D2')");
+            Scalar("INSERT INTO ST_PartialShipment (IdCompania, ShipmentNumber, PlateNumber, Compra, CreatedDate) VALUES (1, 1391, 'PLT-T13-D1', 0, NOW())");
+            object id = Scalar("SELECT IdPartialShipment FROM ST_PartialShipment WHERE PlateNumber = 'PLT-T13-D1'");
+            Scalar("INSERT INTO ST_PartialShipmentDetail (IdPartialShipment, IdPrepedimento, IdDetallePrepedimento, Item, CantidadUMC) VALUES (" + id + ", 603, 603, 1, 5)");
+            // sent to the broker: its MAINX30 file kept as an ITN process, ITN status 3 (sent)
+            Scalar("INSERT INTO ST_PartialShipment (IdCompania, ShipmentNumber, PlateNumber, ITNStatus, Compra, CreatedDate) VALUES (1, 1392, 'PLT-T13-D2', 3, 0, NOW())");
+            object sent = Scalar("SELECT IdPartialShipment FROM ST_PartialShipment WHERE PlateNumber = 'PLT-T13-D2'");
+            Scalar("INSERT INTO ST_ITNProcess (IdPartialShipment, Mainx30Text) VALUES (" + sent + ", 'MF01')");
+
+            var c = new SiteClient(site);
+            c.Get("/Web/Forms/Pop_PartialShipments.aspx?IdPartialShipment=" + id);
+            Assert.Contains("value=\"PLT-T13-D1\"", c.Html);
+            c.Post(new Dictionary<string, string> { { "btnDelete", "" } });
+            Assert.Contains("Pag_SearchShipment.aspx", c.Url);
+            Assert.Equal(0L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_PartialShipment WHERE IdPartialShipment = " + id)));
+            Assert.Equal(0L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_PartialShipmentDetail WHERE IdPartialShipment = " + id)));
+
+            c.Get("/Web/Forms/Pop_PartialShipments.aspx?IdPartialShipment=" + sent);
+            c.Post(new Dictionary<string, string> { { "btnDelete", "" } });
+            Assert.Contains("Pop_PartialShipments.aspx?IdPartialShipment=" + sent, c.Url);
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_PartialShipment WHERE IdPartialShipment = " + sent)));
         }
     }
 }
