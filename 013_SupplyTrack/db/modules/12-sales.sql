@@ -6,7 +6,7 @@
 -- (FacturaVentaBLL) 742 access, 746 add and apply, 747 search, 1144 approve; inside Pag_AddSaleInvoice 1145 audit,
 -- 1146 create order, 1303 edit the commercial terms, 1520 reopen, 1627 e-document, 1632/1633 audit number, 803 carrier
 -- documents; Pag_CompleteInvoiceCFDI 1091 (1093 SCM); Pop_CFDIComplementoComercioExterior 1583; the CFDI searches 1660;
--- Pag_Adenda 1720; ReporteVentasDesglose 1588; the pages that check none get ids of module 12 (11201-11206).
+-- Pag_Adenda 1720 (1721 apply, 1722 apply and send); ReporteVentasDesglose 1588; the pages that check none get ids of module 12 (11201-11206).
 INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VALUES
   (742, NULL, 'P', 'Facturas de venta', 'Sales invoices', '/WEB/Forms/Pag_SaleInvoiceMenu.aspx'),
   (746, 742, 'R', 'Generar facturas de venta', 'Apply sales invoices', NULL),
@@ -25,6 +25,8 @@ INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VAL
   (1583, 1091, 'R', 'Complemento de comercio exterior', 'Foreign trade complement', NULL),
   (1660, NULL, 'P', 'Buscar facturas CFDI', 'Search CFDI invoices', '/WEB/Forms/Pag_SearchSaleInvoiceCFDI.aspx'),
   (1720, NULL, 'P', 'Adenda', 'Addenda', '/WEB/Forms/Pag_Adenda.aspx'),
+  (1721, 1720, 'R', 'Aplicar adenda', 'Apply addenda', NULL),
+  (1722, 1720, 'R', 'Aplicar y enviar adenda', 'Apply and send addenda', NULL),
   (1588, NULL, 'P', 'Reporte de ventas desglosado', 'Sales breakdown report', '/WEB/Reports/ReporteVentasDesglose.aspx'),
   (11201, NULL, 'P', 'Folios CFD', 'CFD folios', '/WEB/Forms/Pag_AddFoliosCFD.aspx'),
   (11202, NULL, 'P', 'Cargar CFDI', 'Load CFDI', '/WEB/Forms/Pag_LoadCfdi.aspx'),
@@ -34,7 +36,7 @@ INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VAL
   (11206, NULL, 'P', 'Buscar facturas de venta', 'Search sales invoices', '/WEB/Forms/Pag_SearchSaleInvoice.aspx');
 INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
   (1, 742), (1, 746), (1, 747), (1, 1144), (1, 1145), (1, 1146), (1, 1303), (1, 1520), (1, 1627), (1, 1632),
-  (1, 1633), (1, 803), (1, 1091), (1, 1093), (1, 1583), (1, 1660), (1, 1720), (1, 1588), (1, 11201), (1, 11202),
+  (1, 1633), (1, 803), (1, 1091), (1, 1093), (1, 1583), (1, 1660), (1, 1720), (1, 1721), (1, 1722), (1, 1588), (1, 11201), (1, 11202),
   (1, 11203), (1, 11204), (1, 11205), (1, 11206);
 
 -- The settings the sale invoice pages read: temporary sale invoices allowed, the hours a carrier's event may be cancelled,

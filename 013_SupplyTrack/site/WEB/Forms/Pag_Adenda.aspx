@@ -1,87 +1,160 @@
 <%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_Adenda" %>
 <%@ Register TagPrefix="dramwind" Namespace="DrameTec.Window" Assembly="DrameTec" %>
-<%-- Pag_Adenda (module 12): the addenda of a company's invoices for a customs broker, signed with a FIEL. --%>
+<%-- Pag_Adenda (module 12): the addenda of a company's invoices for a customs broker, signed with a FIEL. The broker, the
+     FIEL and the kind (one invoice or a relation of invoices) show the search of that kind; the invoice or relation picked
+     in its box is searched, checked and shown (header, issuer, receiver, goods) with the buttons that store and send it. --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
-    <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
-    <asp:Button ID="btnAplicarEnviar" Text="Aplicar enviar" runat="server" OnClick="btnAplicarEnviar_Click" />
-    Subdivision <asp:CheckBox ID="chkSubdivision" runat="server" />
-    Agente aduanal <asp:DropDownList ID="ddlAgenteAduanal" runat="server" OnSelectedIndexChanged="ddlAgenteAduanal_SelectedIndexChanged" />
-    Estado destinatario <asp:DropDownList ID="ddlEstadoDestinatario" runat="server" OnSelectedIndexChanged="ddlEstadoDestinatario_SelectedIndexChanged" />
-    Estado emisor <asp:DropDownList ID="ddlEstadoEmisor" runat="server" OnSelectedIndexChanged="ddlEstadoEmisor_SelectedIndexChanged" />
-    FIEL <asp:DropDownList ID="ddlFIEL" runat="server" OnSelectedIndexChanged="ddlFIEL_SelectedIndexChanged" />
-    Municipio destinatario <asp:DropDownList ID="ddlMunicipioDestinatario" runat="server" />
-    Municipio emisor <asp:DropDownList ID="ddlMunicipioEmisor" runat="server" />
-    Numero factura <asp:DropDownList ID="ddlNumeroFactura" runat="server" OnSelectedIndexChanged="ddlNumeroFactura_SelectedIndexChanged" />
-    Pais destinatario <asp:DropDownList ID="ddlPaisDestinatario" runat="server" OnSelectedIndexChanged="ddlPaisDestinatario_SelectedIndexChanged" />
-    Pais emisor <asp:DropDownList ID="ddlPaisEmisor" runat="server" OnSelectedIndexChanged="ddlPaisEmisor_SelectedIndexChanged" />
-    Tipo moneda <asp:DropDownList ID="ddlTipoMoneda" runat="server" />
-    <asp:GridView ID="grdConfigurarRelacion" runat="server" AutoGenerateColumns="true" OnRowDeleting="grdConfigurarRelacion_RowDeleting" />
-    <asp:GridView ID="grdMercancia" runat="server" AutoGenerateColumns="true" OnRowEditing="grdMercancia_RowEditing" OnRowCancelingEdit="grdMercancia_RowCancelingEdit" OnRowUpdating="grdMercancia_RowUpdating" />
-    <asp:HiddenField ID="hdnIdAdenda" runat="server" />
-    <input type="hidden" id="hdnIdFactura" runat="server" />
-    <asp:HiddenField ID="hdnIdRelacion" runat="server" />
-    <asp:HiddenField ID="hdnIdUbicacionDestinatario" runat="server" />
-    <asp:HiddenField ID="hdnIdUbicacionEmisor" runat="server" />
-    <asp:HiddenField ID="hdnIsAutomotriz" runat="server" />
-    <asp:HiddenField ID="hdnIsCompra" runat="server" />
-    <asp:HiddenField ID="hdnIsEditing" runat="server" />
-    <asp:HiddenField ID="hdnListaFacturasRelacion" runat="server" />
-    <asp:HiddenField ID="hdnLstDetalleFactura" runat="server" />
-    <asp:Label ID="lblErrorFactura" runat="server" />
-    <asp:Label ID="lblErrorInvoiceRelation" runat="server" />
-    <asp:Label ID="lblErrorRelacion" runat="server" />
-    <asp:Label ID="lblErrorWS" runat="server" />
-    <asp:Label ID="lblEstatusAdendaValue" runat="server" />
-    <asp:Label ID="lblTitle" runat="server" />
-    <asp:LinkButton ID="lnkEditarUbicaciones" runat="server" OnClick="lnkEditarUbicaciones_Click" />
-    <asp:LinkButton ID="lnkEstatusAdenda" Text="Estatus adenda" runat="server" OnClick="lnkEstatusAdenda_Click" />
-    <asp:RadioButton ID="rbIndividual" runat="server" OnCheckedChanged="rbIndividual_CheckedChanged" />
-    <asp:RadioButton ID="rbRelacion" runat="server" />
-    <asp:Table ID="tblAdendaHeader" runat="server" />
-    <asp:Table ID="tblBotones" runat="server" />
-    <asp:Table ID="tblBuscarFactura" runat="server" />
-    <asp:Table ID="tblBuscarRelacion" runat="server" />
-    <asp:Table ID="tblConfigurarRelacion" runat="server" />
-    <asp:Table ID="tblDestinatario" runat="server" />
-    <asp:Table ID="tblEmisor" runat="server" />
-    <asp:Table ID="tblMercancia" runat="server" />
-    <asp:Table ID="tblSearchInvoice" runat="server" />
-    <table><tr id="trNumeroRelacion" runat="server"><td></td></tr></table>
-    <asp:TextBox ID="txtAdendaNumber" runat="server" />
-    Buscar factura <asp:TextBox ID="txtBuscarFactura" runat="server" />
-    Buscar relacion <asp:TextBox ID="txtBuscarRelacion" runat="server" />
-    COVE <asp:TextBox ID="txtCOVE" runat="server" />
-    Calle destinatario <asp:TextBox ID="txtCalleDestinatario" runat="server" />
-    Calle emisor <asp:TextBox ID="txtCalleEmisor" runat="server" />
-    Codigo postal destinatario <asp:TextBox ID="txtCodigoPostalDestinatario" runat="server" />
-    Codigo postal emisor <asp:TextBox ID="txtCodigoPostalEmisor" runat="server" />
-    Colonia destinatario <asp:TextBox ID="txtColoniaDestinatario" runat="server" />
-    Colonia emisor <asp:TextBox ID="txtColoniaEmisor" runat="server" />
-    Email <asp:TextBox ID="txtEmail" runat="server" />
-    Factor moneda <asp:TextBox ID="txtFactorMoneda" runat="server" />
-    Identificacion destinatario <asp:TextBox ID="txtIdentificacionDestinatario" runat="server" />
-    Identificacion emisor <asp:TextBox ID="txtIdentificacionEmisor" runat="server" />
-    Nombre destinatario <asp:TextBox ID="txtNombreDestinatario" runat="server" />
-    Nombre emisor <asp:TextBox ID="txtNombreEmisor" runat="server" />
-    Num ext destinatario <asp:TextBox ID="txtNumExtDestinatario" runat="server" />
-    Num ext emisor <asp:TextBox ID="txtNumExtEmisor" runat="server" />
-    Num int destinatario <asp:TextBox ID="txtNumIntDestinatario" runat="server" />
-    Num int emisor <asp:TextBox ID="txtNumIntEmisor" runat="server" />
-    Numero factura <asp:TextBox ID="txtNumeroFactura" runat="server" />
-    Numero relacion <asp:TextBox ID="txtNumeroRelacion" runat="server" />
-    Observaciones <asp:TextBox ID="txtObservaciones" runat="server" />
-    RFC consulta <asp:TextBox ID="txtRFCConsulta" runat="server" />
-    Tipo operacion <asp:TextBox ID="txtTipoOperacion" runat="server" />
-    Ubicacion destinatario <asp:TextBox ID="txtUbicacionDestinatario" runat="server" />
-    Ubicacion emisor <asp:TextBox ID="txtUbicacionEmisor" runat="server" />
-    <asp:UpdatePanel ID="udpAdendaHeader" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:UpdatePanel ID="udpBotones" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:UpdatePanel ID="udpChangeInvoice" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:UpdatePanel ID="udpDestinatario" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:UpdatePanel ID="udpEmisor" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:UpdatePanel ID="udpMercancia" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:UpdatePanel ID="udpSearchInvoice" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:UpdatePanel ID="udpTitle" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <dramwind:Dialog ID="dlgChangeInvoice" runat="server" />
+    <script type="text/javascript">
+    function adendaAutocomplete(box, url, hidden, key) {
+        $('#' + box).autocomplete({
+            source: function (request, response) {
+                $.ajax({ url: url, type: 'POST', contentType: 'application/json; charset=utf-8', dataType: 'json',
+                    data: JSON.stringify({ value: request.term }),
+                    success: function (data) { response($.map(data.d, function (item) { return { label: item.Value, value: item.Value, id: item[key] }; })); }
+                });
+            },
+            select: function (event, ui) { $('#' + hidden).val(ui.item.id); }
+        });
+    }
+    function pageLoad() {
+        adendaAutocomplete('<%= txtBuscarFactura.ClientID %>', '<%= URLSearchInvoice %>', '<%= hdnIdFactura.ClientID %>', 'ID');
+        adendaAutocomplete('<%= txtBuscarRelacion.ClientID %>', '<%= URLSearchInvoiceRelation %>', '<%= hdnIdRelacion.ClientID %>', 'sID');
+    }
+    </script>
+    <asp:UpdatePanel ID="udpTitle" runat="server" UpdateMode="Conditional"><ContentTemplate>
+        <asp:Label ID="lblTitle" runat="server" />
+    </ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpSearchInvoice" runat="server" UpdateMode="Conditional"><ContentTemplate>
+        <asp:HiddenField ID="hdnIdAdenda" runat="server" />
+        <input type="hidden" id="hdnIdFactura" runat="server" />
+        <asp:HiddenField ID="hdnIdRelacion" runat="server" />
+        <asp:HiddenField ID="hdnIdUbicacionDestinatario" runat="server" />
+        <asp:HiddenField ID="hdnIdUbicacionEmisor" runat="server" />
+        <asp:HiddenField ID="hdnIsAutomotriz" runat="server" />
+        <asp:HiddenField ID="hdnIsCompra" runat="server" />
+        <asp:HiddenField ID="hdnIsEditing" runat="server" Value="false" />
+        <asp:HiddenField ID="hdnListaFacturasRelacion" runat="server" />
+        <asp:HiddenField ID="hdnLstDetalleFactura" runat="server" />
+        <asp:Table ID="tblSearchInvoice" runat="server">
+            <asp:TableRow><asp:TableCell>
+                Agente aduanal <asp:DropDownList ID="ddlAgenteAduanal" runat="server" OnSelectedIndexChanged="ddlAgenteAduanal_SelectedIndexChanged" />
+                FIEL <asp:DropDownList ID="ddlFIEL" runat="server" OnSelectedIndexChanged="ddlFIEL_SelectedIndexChanged" />
+                <asp:RadioButton ID="rbIndividual" Text="Individual" GroupName="TipoAdenda" AutoPostBack="true" runat="server" OnCheckedChanged="rbIndividual_CheckedChanged" />
+                <asp:RadioButton ID="rbRelacion" Text="Relacion" GroupName="TipoAdenda" AutoPostBack="true" runat="server" />
+            </asp:TableCell></asp:TableRow>
+            <asp:TableRow><asp:TableCell>
+                <asp:Table ID="tblBuscarFactura" runat="server" Visible="false">
+                    <asp:TableRow><asp:TableCell>
+                        Buscar factura <asp:TextBox ID="txtBuscarFactura" runat="server" />
+                        <asp:Button ID="btnBuscarFactura" Text="Buscar factura" runat="server" OnClick="btnBuscarFactura_Click" />
+                        <asp:Label ID="lblErrorFactura" runat="server" />
+                    </asp:TableCell></asp:TableRow>
+                </asp:Table>
+                <asp:Table ID="tblBuscarRelacion" runat="server" Visible="false">
+                    <asp:TableRow><asp:TableCell>
+                        Buscar relacion <asp:TextBox ID="txtBuscarRelacion" runat="server" />
+                        <asp:Button ID="btnBuscarRelacion" Text="Buscar relacion" runat="server" OnClick="btnBuscarRelacion_Click" />
+                        <asp:Label ID="lblErrorRelacion" runat="server" />
+                    </asp:TableCell></asp:TableRow>
+                </asp:Table>
+                <asp:Table ID="tblConfigurarRelacion" runat="server" Visible="false">
+                    <asp:TableRow><asp:TableCell>
+                        <asp:GridView ID="grdConfigurarRelacion" runat="server" AutoGenerateColumns="false" ShowFooter="true" OnRowDeleting="grdConfigurarRelacion_RowDeleting">
+                            <Columns>
+                                <asp:TemplateField>
+                                    <ItemTemplate><%# Eval("NumeroFactura") %></ItemTemplate>
+                                    <FooterTemplate>
+                                        <asp:TextBox ID="txtGrdNumeroFactura" runat="server" />
+                                        <asp:Button ID="btnGrdAddInvoice" Text="Add invoice" runat="server" OnClick="btnGrdAddInvoice_Click" />
+                                    </FooterTemplate>
+                                </asp:TemplateField>
+                                <asp:CommandField ShowDeleteButton="true" />
+                            </Columns>
+                        </asp:GridView>
+                        <asp:Label ID="lblErrorInvoiceRelation" runat="server" />
+                        <asp:Button ID="btnContinuarRelacion" Text="Continuar relacion" runat="server" OnClick="btnContinuarRelacion_Click" />
+                    </asp:TableCell></asp:TableRow>
+                </asp:Table>
+            </asp:TableCell></asp:TableRow>
+        </asp:Table>
+    </ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpAdendaHeader" runat="server" UpdateMode="Conditional"><ContentTemplate>
+        <asp:Label ID="lblErrorWS" runat="server" />
+        <asp:Table ID="tblAdendaHeader" runat="server">
+            <asp:TableRow><asp:TableCell>
+                <table><tr id="trNumeroRelacion" runat="server"><td>Numero relacion <asp:TextBox ID="txtNumeroRelacion" runat="server" /></td></tr></table>
+                Numero factura <asp:DropDownList ID="ddlNumeroFactura" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlNumeroFactura_SelectedIndexChanged" />
+                <asp:TextBox ID="txtNumeroFactura" runat="server" />
+                Tipo moneda <asp:DropDownList ID="ddlTipoMoneda" runat="server" />
+                Factor moneda <asp:TextBox ID="txtFactorMoneda" runat="server" />
+                Subdivision <asp:CheckBox ID="chkSubdivision" runat="server" />
+                COVE <asp:TextBox ID="txtCOVE" runat="server" />
+                Email <asp:TextBox ID="txtEmail" runat="server" />
+                Tipo operacion <asp:TextBox ID="txtTipoOperacion" runat="server" />
+                RFC consulta <asp:TextBox ID="txtRFCConsulta" runat="server" />
+                Observaciones <asp:TextBox ID="txtObservaciones" runat="server" />
+                <asp:TextBox ID="txtAdendaNumber" runat="server" />
+                <asp:Label ID="lblEstatusAdendaValue" runat="server" />
+                <asp:LinkButton ID="lnkEstatusAdenda" Text="Estatus adenda" runat="server" OnClick="lnkEstatusAdenda_Click" />
+                <asp:LinkButton ID="lnkEditarUbicaciones" runat="server" Visible="false" OnClick="lnkEditarUbicaciones_Click" />
+            </asp:TableCell></asp:TableRow>
+        </asp:Table>
+    </ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpEmisor" runat="server" UpdateMode="Conditional"><ContentTemplate>
+        <asp:Table ID="tblEmisor" runat="server">
+            <asp:TableRow><asp:TableCell>
+                Ubicacion emisor <asp:TextBox ID="txtUbicacionEmisor" runat="server" />
+                Nombre emisor <asp:TextBox ID="txtNombreEmisor" runat="server" />
+                Calle emisor <asp:TextBox ID="txtCalleEmisor" runat="server" />
+                Identificacion emisor <asp:TextBox ID="txtIdentificacionEmisor" runat="server" />
+                Num ext emisor <asp:TextBox ID="txtNumExtEmisor" runat="server" />
+                Num int emisor <asp:TextBox ID="txtNumIntEmisor" runat="server" />
+                Pais emisor <asp:DropDownList ID="ddlPaisEmisor" runat="server" OnSelectedIndexChanged="ddlPaisEmisor_SelectedIndexChanged" />
+                Estado emisor <asp:DropDownList ID="ddlEstadoEmisor" runat="server" OnSelectedIndexChanged="ddlEstadoEmisor_SelectedIndexChanged" />
+                Municipio emisor <asp:DropDownList ID="ddlMunicipioEmisor" runat="server" />
+                Colonia emisor <asp:TextBox ID="txtColoniaEmisor" runat="server" />
+                Codigo postal emisor <asp:TextBox ID="txtCodigoPostalEmisor" runat="server" />
+            </asp:TableCell></asp:TableRow>
+        </asp:Table>
+    </ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpDestinatario" runat="server" UpdateMode="Conditional"><ContentTemplate>
+        <asp:Table ID="tblDestinatario" runat="server">
+            <asp:TableRow><asp:TableCell>
+                Ubicacion destinatario <asp:TextBox ID="txtUbicacionDestinatario" runat="server" />
+                Nombre destinatario <asp:TextBox ID="txtNombreDestinatario" runat="server" />
+                Calle destinatario <asp:TextBox ID="txtCalleDestinatario" runat="server" />
+                Identificacion destinatario <asp:TextBox ID="txtIdentificacionDestinatario" runat="server" />
+                Num ext destinatario <asp:TextBox ID="txtNumExtDestinatario" runat="server" />
+                Num int destinatario <asp:TextBox ID="txtNumIntDestinatario" runat="server" />
+                Pais destinatario <asp:DropDownList ID="ddlPaisDestinatario" runat="server" OnSelectedIndexChanged="ddlPaisDestinatario_SelectedIndexChanged" />
+                Estado destinatario <asp:DropDownList ID="ddlEstadoDestinatario" runat="server" OnSelectedIndexChanged="ddlEstadoDestinatario_SelectedIndexChanged" />
+                Municipio destinatario <asp:DropDownList ID="ddlMunicipioDestinatario" runat="server" />
+                Colonia destinatario <asp:TextBox ID="txtColoniaDestinatario" runat="server" />
+                Codigo postal destinatario <asp:TextBox ID="txtCodigoPostalDestinatario" runat="server" />
+            </asp:TableCell></asp:TableRow>
+        </asp:Table>
+    </ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpMercancia" runat="server" UpdateMode="Conditional"><ContentTemplate>
+        <asp:Table ID="tblMercancia" runat="server">
+            <asp:TableRow><asp:TableCell>
+                <asp:GridView ID="grdMercancia" runat="server" AutoGenerateColumns="true" OnRowEditing="grdMercancia_RowEditing" OnRowCancelingEdit="grdMercancia_RowCancelingEdit" OnRowUpdating="grdMercancia_RowUpdating" />
+            </asp:TableCell></asp:TableRow>
+        </asp:Table>
+    </ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpBotones" runat="server" UpdateMode="Conditional"><ContentTemplate>
+        <asp:Table ID="tblBotones" runat="server">
+            <asp:TableRow><asp:TableCell>
+                <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
+                <asp:Button ID="btnAplicarEnviar" Text="Aplicar enviar" runat="server" OnClick="btnAplicarEnviar_Click" />
+            </asp:TableCell></asp:TableRow>
+        </asp:Table>
+    </ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpChangeInvoice" runat="server" UpdateMode="Conditional"><ContentTemplate>
+        <dramwind:Dialog ID="dlgChangeInvoice" runat="server">
+            <asp:Button ID="btnAceptarDlg" Text="Aceptar" runat="server" OnClick="btnAceptarDlg_Click" />
+            <asp:Button ID="btnRechazarDlg" Text="Rechazar" runat="server" OnClick="btnRechazarDlg_Click" />
+            <asp:Button ID="btnCancelarDlg" Text="Cancelar" runat="server" OnClick="btnCancelarDlg_Click" />
+        </dramwind:Dialog>
+    </ContentTemplate></asp:UpdatePanel>
 </asp:Content>
