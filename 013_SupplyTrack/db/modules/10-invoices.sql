@@ -67,6 +67,8 @@ ALTER TABLE Settings ADD COLUMN IF NOT EXISTS AllowZeroUnitaryPrice TINYINT(1) N
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS DisplayItemCategory TINYINT(1) NOT NULL DEFAULT 0;
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS ShowWeightAs CHAR(1) NOT NULL DEFAULT 'N';
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS IdCurrency INT NULL;  -- the company's default currency (CatCurrency)
+-- the reference number typed on a lite invoice's line (Pop_AddEditItemLite), which Pag_SearchSaleInvoice searches by
+ALTER TABLE FacturaDetalle ADD COLUMN IF NOT EXISTS ReferenceNumber VARCHAR(50) NULL;
 
 -- Invoice templates (InvoiceTemplateDAL, Pag_InvoiceTemplate): the header values a company's new purchase (Compra 1)
 -- or sales invoice starts from, and its number pattern (prefix, sequence length, start number)

@@ -4,14 +4,15 @@
 <%-- Pop_AddEditItemLite (module 10): adds or edits an item of a lite invoice. --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
-    <asp:UpdatePanel ID="upTitle" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="upTitle" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <asp:Label ID="lblTitulo" runat="server" />
     <asp:HiddenField ID="hdnDetalleFactura" runat="server" />
     <asp:HiddenField ID="hdnSeries" runat="server" />
     <asp:Label ID="lblMessage" runat="server" />
     <asp:Button ID="btnClear" Text="Clear" runat="server" OnClick="btnClear_OnClick" />
     <asp:Button ID="btnClose" Text="Close" runat="server" />
-    <asp:UpdatePanel ID="upSearch" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    </ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="upSearch" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <asp:TextBox ID="txtParteModelo" runat="server" />
     <asp:HiddenField ID="hdnIdPartModel" runat="server" />
     <asp:HiddenField ID="hdnNumeroParteModelo" runat="server" />
@@ -21,7 +22,8 @@
     <asp:HiddenField ID="hdnParteProveedor" runat="server" />
     <asp:Image ID="imgWarningCurrency" runat="server" />
     <asp:Label ID="lblHazmat" runat="server" />
-    <asp:UpdatePanel ID="upDetail" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    </ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="upDetail" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <asp:Label ID="lblDescParteEs" runat="server" />
     Desc parte es <asp:TextBox ID="txtDescParteEs" runat="server" />
     <asp:RequiredFieldValidator ID="reqDescParteEs" runat="server" ControlToValidate="txtDescParteEs" />
@@ -90,12 +92,14 @@
     <asp:RegularExpressionValidator ID="RegExPesoNeto" runat="server" ControlToValidate="txtPesoNeto" ValidationExpression=".*" />
     <asp:Label ID="Label2" runat="server" />
     <table id="tblServices" runat="server"><tr><td></td></tr></table>
-    <asp:UpdatePanel ID="UpdatePanelTxtSeries" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    </ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="UpdatePanelTxtSeries" runat="server"><ContentTemplate>
     Numeros serie <asp:TextBox ID="txtNumerosSerie" runat="server" />
     <asp:Button ID="ButtonAddSerie" Text="Add serie" runat="server" OnClick="ButtonAddSerie_Click" />
     <asp:Button ID="ButtonDeleteAllSerie" Text="Delete all serie" runat="server" OnClick="ButtonDeleteAllSerie_Click" />
     <asp:Label ID="Label1" runat="server" />
-    <asp:UpdatePanel ID="UpdatePaneGrdSerialNumbers" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    </ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="UpdatePaneGrdSerialNumbers" runat="server"><ContentTemplate>
     <asp:GridView ID="grdSerialNumbers" runat="server" AutoGenerateColumns="true" OnRowCommand="grdSerialNumbers_OnRowCommand" OnPageIndexChanging="grdSerialNumbers_OnPageIndexChanging" />
     <asp:HiddenField ID="hdnCurrentSerialNumbersLst" runat="server" />
     <asp:HiddenField ID="hdnDeletedOriginalSerialNumbersLst" runat="server" />
@@ -108,10 +112,12 @@
     Impuestos <asp:TextBox ID="txtImpuestos" runat="server" />
     <asp:RegularExpressionValidator ID="RegExImpuestos" runat="server" ControlToValidate="txtImpuestos" ValidationExpression=".*" />
     Accesorios <asp:TextBox ID="txtAccesorios" runat="server" />
-    <asp:UpdatePanel ID="botonesGuardado" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    </ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="botonesGuardado" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <input type="button" id="btnSave" value="Save" runat="server" CausesValidation="false" OnServerClick="btnSave_Click" />
     <input type="button" id="btnSaveClose" value="Save close" runat="server" CausesValidation="false" OnServerClick="btnSaveClose_OnClick" />
-    <asp:UpdatePanel ID="gridDet" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    </ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="gridDet" runat="server" UpdateMode="Conditional"><ContentTemplate>
     Delete all <asp:CheckBox ID="chkDeleteAll" runat="server" />
     <obougrid:Grid ID="grdInvoiceDetails" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdInvoiceDetails_OnRowDataBound" OnDataBound="grdInvoiceDetails_OnDataBound">
       <Columns>
@@ -175,7 +181,7 @@
         <obougrid:GridTemplate ID="tplImporte" runat="server"><Template><asp:HiddenField ID="hdnImporteDet" runat="server" Value='<%# Container.Value %>' /><%# Container.Value %></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="tplVA" runat="server"><Template><asp:HiddenField ID="hdnValorAgrDet" runat="server" Value='<%# Container.Value %>' /><%# Container.Value %></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="tplTotal" runat="server"><Template><asp:HiddenField ID="hdnTotalDet" runat="server" Value='<%# Container.Value %>' /><%# Container.Value %></Template></obougrid:GridTemplate>
-        <obougrid:GridTemplate ID="EditMode" runat="server"><Template><asp:Button ID="btnEdit" runat="server" OnCommand="btnEdit_Click" /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="EditMode" runat="server"><Template><asp:Button ID="btnEdit" Text="Edit" runat="server" CausesValidation="false" CommandArgument='<%# Container.DataItemIndex %>' OnCommand="btnEdit_Click" /></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="tplChkDetail" runat="server"><Template>Multi delete <asp:CheckBox ID="chkMultiDelete" runat="server" /></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="tplUMT" runat="server"><Template><asp:HiddenField ID="hdnUMTDet" runat="server" Value='<%# Container.Value %>' /></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="tplIdPart" runat="server"><Template><asp:HiddenField ID="hdnIdPartDet" runat="server" Value='<%# Container.Value %>' /></Template></obougrid:GridTemplate>
@@ -194,6 +200,7 @@
         <obougrid:GridTemplate ID="tplRate" runat="server"><Template><asp:HiddenField ID="hdnRateDet" runat="server" Value='<%# Container.Value %>' /></Template></obougrid:GridTemplate>
       </Templates>
     </obougrid:Grid>
+    </ContentTemplate></asp:UpdatePanel>
     <input type="button" id="btnAddItem" value="Add item" runat="server" CausesValidation="false" OnServerClick="btnAddItem_Click" />
     <input type="button" id="btnDeleteItemSelected" value="Delete item selected" runat="server" CausesValidation="false" OnServerClick="btnDeleteItemSelected_Click" />
     <uc:ModalProgress ID="ModalProgress1" runat="server" />
