@@ -9,7 +9,7 @@
     <asp:Label ID="lblSearchSaleInvoices" runat="server" />
     <asp:Label ID="lblLoadCFDI" runat="server" />
     <asp:Button ID="btnClear" Text="Clear" runat="server" OnClick="btnClear_Click" />
-    <asp:Button ID="ButtonConsultar" Text="Consultar" runat="server" />
+    <asp:Button ID="ButtonConsultar" Text="Consultar" runat="server" OnClick="btnClear_Click" />
     <asp:HiddenField ID="hdnIdFactura" runat="server" />
     <asp:HiddenField ID="hdnUUID" runat="server" />
     <asp:Label ID="lblNumeroFactura" runat="server" />
@@ -37,7 +37,7 @@
     <asp:Button ID="btnUpload" Text="Upload" runat="server" OnClick="btnUpload_OnClick" />
     <asp:UpdatePanel ID="udpGeneral" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblMessages" runat="server" />
-    <obougrid:Grid ID="grdFacturasVenta" runat="server" AutoGenerateColumns="false" OnSelect="grdFacturasVenta_Select">
+    <obougrid:Grid ID="grdFacturasVenta" runat="server" AutoGenerateColumns="false" AutoPostBackOnSelect="true" OnSelect="grdFacturasVenta_Select">
       <Columns>
         <obougrid:Column DataField="IdFactura" Visible="false" />
         <obougrid:Column DataField="NumeroFactura" />
@@ -47,10 +47,12 @@
       </Columns>
     </obougrid:Grid>
     <obougrid:GridTemplate ID="IdFacturaVenta" runat="server" />
-    <dramwind:Dialog ID="dlgConfirmUpgrade" runat="server" />
-    <asp:Label ID="lblSuccess" runat="server" />
-    <asp:Label ID="Label4" runat="server" />
-    <dramwind:Dialog ID="dlgUpdateUUID" runat="server" />
-    <asp:Button ID="btnCancel" Text="Cancel" runat="server" />
-    <asp:Button ID="btnContinue" Text="Continue" runat="server" />
+    <dramwind:Dialog ID="dlgConfirmUpgrade" Title="Confirm upgrade" runat="server">
+        <asp:Label ID="lblSuccess" runat="server" />
+        <asp:Label ID="Label4" runat="server" />
+    </dramwind:Dialog>
+    <dramwind:Dialog ID="dlgUpdateUUID" Title="Update UUID" runat="server">
+        <asp:Button ID="btnCancel" Text="Cancel" runat="server" OnClick="btnCancelUpdate" />
+        <asp:Button ID="btnContinue" Text="Continue" runat="server" OnClick="btnContinueUpdate" />
+    </dramwind:Dialog>
 </asp:Content>

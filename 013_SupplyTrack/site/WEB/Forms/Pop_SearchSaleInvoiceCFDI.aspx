@@ -5,7 +5,7 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Label ID="lblLoadCFDI" runat="server" />
-    <input type="button" id="btnClose" value="Close" runat="server" />
+    <input type="button" id="btnClose" value="Close" runat="server" onclick="window.close();" />
     <asp:HiddenField ID="hdnIdFactura" runat="server" />
     <asp:Label ID="lblNumeroFactura" runat="server" />
     Numero factura <asp:TextBox ID="txtNumeroFactura" runat="server" />
@@ -20,10 +20,12 @@
     Upload file <asp:FileUpload ID="fupUploadFile" runat="server" />
     <asp:Label ID="lblMensaje" runat="server" />
     <asp:Button ID="btnUpload" Text="Upload" runat="server" OnClick="btnUpload_OnClick" />
-    <dramwind:Dialog ID="dlgConfirmUpgrade" runat="server" />
-    <asp:Label ID="lblSuccess" runat="server" />
-    <asp:Label ID="Label4" runat="server" />
-    <dramwind:Dialog ID="dlgUpdateUUID" runat="server" />
-    <asp:Button ID="btnCancel" Text="Cancel" runat="server" />
-    <asp:Button ID="btnContinue" Text="Continue" runat="server" />
+    <dramwind:Dialog ID="dlgConfirmUpgrade" Title="Confirm upgrade" runat="server">
+        <asp:Label ID="lblSuccess" runat="server" />
+        <asp:Label ID="Label4" runat="server" />
+    </dramwind:Dialog>
+    <dramwind:Dialog ID="dlgUpdateUUID" Title="Update UUID" runat="server">
+        <asp:Button ID="btnCancel" Text="Cancel" runat="server" OnClick="btnCancelUpdate" />
+        <asp:Button ID="btnContinue" Text="Continue" runat="server" OnClick="btnContinueUpdate" />
+    </dramwind:Dialog>
 </asp:Content>
