@@ -1,7 +1,8 @@
 // Obout.Grid: a working replacement of the Obout Grid, written from what SupplyTrack (013) calls.
 // It binds to a data source (a list of objects as a table of their properties; filtered by FilterExpression), builds a row per record of the current page (templates
 // instantiated in their cells), raises ColumnsCreated, RowCreated and RowDataBound, renders an HTML table, and reads back the record posted in its
-// hidden field ("update|insert|delete|select|page" + '|' + url-encoded fields) to raise the matching server event. A row
+// hidden field ("update|insert|delete|select|page" + '|' + url-encoded fields) to raise the matching server event (after an
+// update, insert or delete, Rebind too, as Obout's grid asks the page for its records again after each of them). A row
 // clicked in the browser calls ClientSideEvents.OnClientSelect with its record.
 using System;
 using System.Collections;
@@ -381,9 +382,9 @@ namespace Obout.Grid
             var args = new GridRecordEventArgs(postedRecord);
             switch (postedCommand)
             {
-                case "update": UpdateRow(args); break;
-                case "insert": InsertCommand?.Invoke(this, args); break;
-                case "delete": DeleteCommand?.Invoke(this, args); break;
+                case "update": UpdateRow(args); Rebind?.Invoke(this, EventArgs.Empty); break;
+                case "insert": InsertCommand?.Invoke(this, args); Rebind?.Invoke(this, EventArgs.Empty); break;
+                case "delete": DeleteCommand?.Invoke(this, args); Rebind?.Invoke(this, EventArgs.Empty); break;
                 case "select": Select?.Invoke(this, args); break;
                 case "rebind": Rebind?.Invoke(this, EventArgs.Empty); break;
                 case "page":

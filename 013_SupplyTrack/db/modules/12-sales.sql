@@ -5,7 +5,7 @@
 -- Pages (Type P, the menu's Role) and the rights inside them (Type R). The ids the pages check: the sales invoice
 -- (FacturaVentaBLL) 742 access, 746 add and apply, 747 search, 1144 approve; inside Pag_AddSaleInvoice 1145 audit,
 -- 1146 create order, 1303 edit the commercial terms, 1520 reopen, 1627 e-document, 1632/1633 audit number, 803 carrier
--- documents; Pag_CompleteInvoiceCFDI 1091 (1093 SCM); Pop_CFDIComplementoComercioExterior 1583; the CFDI searches 1660;
+-- documents, 1399 the MAINX30 file of a closed invoice; Pag_CompleteInvoiceCFDI 1091 (1093 SCM); Pop_CFDIComplementoComercioExterior 1583; the CFDI searches 1660;
 -- Pag_Adenda 1720 (1721 apply, 1722 apply and send); ReporteVentasDesglose 1588; the pages that check none get ids of module 12 (11201-11206).
 INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VALUES
   (742, NULL, 'P', 'Facturas de venta', 'Sales invoices', '/WEB/Forms/Pag_SaleInvoiceMenu.aspx'),
@@ -20,6 +20,7 @@ INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VAL
   (1632, 742, 'R', 'Ver número de auditoría', 'See audit number', NULL),
   (1633, 742, 'R', 'Editar número de auditoría', 'Edit audit number', NULL),
   (803, 742, 'R', 'Documentos de transportista', 'Carrier documents', NULL),
+  (1399, 742, 'R', 'Archivo MAINX30', 'MAINX30 file', NULL),
   (1091, NULL, 'P', 'Completar factura CFDI', 'Complete CFDI invoice', '/WEB/Forms/Pag_CompleteInvoiceCFDI.aspx'),
   (1093, 1091, 'R', 'Completar factura CFDI SCM', 'Complete CFDI invoice SCM', NULL),
   (1583, 1091, 'R', 'Complemento de comercio exterior', 'Foreign trade complement', NULL),
@@ -36,7 +37,7 @@ INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VAL
   (11206, NULL, 'P', 'Buscar facturas de venta', 'Search sales invoices', '/WEB/Forms/Pag_SearchSaleInvoice.aspx');
 INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
   (1, 742), (1, 746), (1, 747), (1, 1144), (1, 1145), (1, 1146), (1, 1303), (1, 1520), (1, 1627), (1, 1632),
-  (1, 1633), (1, 803), (1, 1091), (1, 1093), (1, 1583), (1, 1660), (1, 1720), (1, 1721), (1, 1722), (1, 1588), (1, 11201), (1, 11202),
+  (1, 1633), (1, 803), (1, 1399), (1, 1091), (1, 1093), (1, 1583), (1, 1660), (1, 1720), (1, 1721), (1, 1722), (1, 1588), (1, 11201), (1, 11202),
   (1, 11203), (1, 11204), (1, 11205), (1, 11206);
 
 -- The settings the sale invoice pages read: temporary sale invoices allowed, the hours a carrier's event may be cancelled,

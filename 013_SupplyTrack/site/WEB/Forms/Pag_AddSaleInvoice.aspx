@@ -386,7 +386,7 @@
             <obougrid:GridTemplate ID="PartTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
             <obougrid:GridTemplate ID="OrderTemplate" runat="server"><Template><input type="button" id="btnOrder" value="Order" runat="server" /><input type="button" id="grid_link" value="Grid link" runat="server" /></Template></obougrid:GridTemplate>
             <obougrid:GridTemplate ID="EditMode" runat="server"><Template><asp:Button ID="btnEdit" Text="Edit" runat="server" /></Template></obougrid:GridTemplate>
-            <obougrid:GridTemplate ID="DeleteMode" runat="server"><Template><asp:Button ID="btnDelete" Text="Delete" runat="server" /></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="DeleteMode" runat="server"><Template><asp:Button ID="btnDelete" Text="Delete" runat="server" CausesValidation="false" OnClientClick='<%# "deleteInvoiceItem(" + Eval("IdDetalleFactura") + ");" %>' /></Template></obougrid:GridTemplate>
             <obougrid:GridTemplate ID="showDetailMode" runat="server"><Template><asp:Button ID="btnDetailMode" Text="Detail mode" runat="server" /></Template></obougrid:GridTemplate>
             <obougrid:GridTemplate ID="lnkReleaseTemplate" runat="server"><Template><input type="button" id="lnkRelease" value="Release" runat="server" /><asp:Button ID="btnRelease" Text="Release" runat="server" /><input type="button" id="lnkMaxMinEvent" value="Max min event" runat="server" /><asp:Button ID="btnMaxMinEvent" Text="Max min event" runat="server" /><asp:Panel ID="pnlRelease" runat="server"><asp:GridView ID="grdRelease" runat="server" OnRowDataBound="grdRelease_RowDataBound" /><asp:GridView ID="grdMaxMinEvent" runat="server" OnRowDataBound="grdMaxMinEvent_RowDataBound" /></asp:Panel></Template></obougrid:GridTemplate>
             <obougrid:GridTemplate ID="PaisOrigen" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
@@ -401,8 +401,8 @@
         </Templates>
     </obougrid:Grid>
     <div id="tblPartDetail2" runat="server"></div>
-    <asp:Button ID="btnAddNewItem" runat="server" />
-    <asp:Button ID="btnAddDetailsFromOrderDetails" runat="server" />
+    <asp:Button ID="btnAddNewItem" runat="server" OnClientClick="OpenWindowAddInvoicePartDetails(); return false;" />
+    <asp:Button ID="btnAddDetailsFromOrderDetails" runat="server" OnClientClick="OpenWindowAddDetails(); return false;" />
     <asp:Button ID="btnBlockPTG" Text="Block PTG" runat="server" OnClick="OnClick_btnBlockPTG" />
     <asp:Button ID="btnUnblockPTG" Text="Unblock PTG" runat="server" OnClick="OnClick_btnUnblockPTG" />
     <asp:Button ID="btnDeleteSelectedItems" Text="Delete selected items" runat="server" OnClick="btnDeleteSelectedItems_Click" />
@@ -454,11 +454,11 @@
     <asp:Button ID="ButtonCancelInvoice" runat="server" OnClick="ButtonCancelInvoice_Click" />
     <input type="button" id="btnInvoiceDetailsCC" value="Invoice details CC" runat="server" />
     <asp:Button ID="btnDischargeManual" Text="Discharge manual" runat="server" OnClick="btnDischargeManual_Click" />
-    <asp:Button ID="btnMainx30" Text="Mainx 30" runat="server" />
-    <asp:Button ID="btnLinkInvoice" Text="Link invoice" runat="server" />
+    <asp:Button ID="btnMainx30" Text="Mainx 30" runat="server" OnClientClick="sendMainx30(); return false;" />
+    <asp:Button ID="btnLinkInvoice" Text="Link invoice" runat="server" OnClientClick="openLinkInvoice(); return false;" />
     <asp:Button ID="btnCopyInvoice" Text="Copy invoice" runat="server" OnClick="btnCopyInvoice_OnClick" />
     <asp:Button ID="btnFirmarFactura" Text="Firmar factura" runat="server" OnClick="btnFirmarFactura_OnClick" />
-    <asp:Button ID="btnUpdateUUID" Text="Update UUID" runat="server" />
+    <asp:Button ID="btnUpdateUUID" Text="Update UUID" runat="server" OnClientClick="openUpdateUUID(); return false;" />
     <dramflyo:Flyout ID="FlyoutLandedCost" runat="server" />
     <asp:UpdatePanel ID="UpdatePanelLandedCost" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <input type="radio" id="rdbLandedCostPerWeight" runat="server" />
@@ -487,7 +487,7 @@
     <asp:TextBox ID="txtAmountRetention" runat="server" />
     <asp:RequiredFieldValidator ID="rfvAmount" runat="server" ControlToValidate="txtAmountRetention" ValidationGroup="Retention" />
     <asp:CompareValidator ID="cvAmount" runat="server" ControlToValidate="txtAmountRetention" Operator="DataTypeCheck" Type="Double" ValidationGroup="Retention" />
-    <asp:Button ID="btnAddRetention" Text="Add retention" runat="server" ValidationGroup="Retention" />
+    <asp:Button ID="btnAddRetention" Text="Add retention" runat="server" ValidationGroup="Retention" OnClick="btnAdd_Click" />
     <table id="tblGridDetalle" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdRetentions" runat="server" AutoGenerateColumns="false" OnRowEditing="grdRetentions_RowEditing" OnRowCancelingEdit="grdRetentions_RowCancelingEdit" OnRowUpdating="grdRetentions_RowUpdating" OnRowDeleting="grdRetentions_RowDeleting" OnRowDataBound="grdRetentions_RowDataBound">
       <Columns>
@@ -596,5 +596,9 @@ function materialClass_change(combo, index) {
     hidden.value = values.join(',');
 }
 function openLandedCostWindow(idInvoice) { stOpenWindow('Pop_LandedCost.aspx?IdInvoice=' + idInvoice); }
+function deleteInvoiceItem(id) { document.forms[0].elements['<%= grdPurchaseInvoiceItems.UniqueID %>'].value = 'delete|IdDetalleFactura=' + id; }
+function sendMainx30() { __doPostBack('SendMainx30ToCustomBroker', '<%= bFTPSendMainx30ToCustomBrokerFTP %>'); }
+function openLinkInvoice() { stOpenWindow('<%= ResolveUrl("~/WEB/Forms/Pop_LinkInvoicePedimento.aspx") %>?IdInvoice=' + document.getElementById('<%= hdnInvoiceId.ClientID %>').value); }
+function openUpdateUUID() { stOpenWindow('<%= ResolveUrl("~/WEB/Forms/Pop_SearchSaleInvoiceCFDI.aspx") %>?IdInvoice=' + document.getElementById('<%= hdnInvoiceId.ClientID %>').value); }
 </script>
 </asp:Content>

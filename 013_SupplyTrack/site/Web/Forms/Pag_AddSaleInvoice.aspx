@@ -55,9 +55,9 @@
     <asp:Label ID="lblMessages" runat="server" />
     <div id="divAuthorized" runat="server"></div>
     <div id="divReject" runat="server"></div>
-    <asp:RadioButton ID="rdbFiscalInvoice" runat="server" />
-    <asp:RadioButton ID="rdbTemporaryInvoice" runat="server" />
-    <asp:RadioButton ID="rdbMiscelaneous" runat="server" />
+    <asp:RadioButton ID="rdbFiscalInvoice" runat="server" AutoPostBack="true" OnCheckedChanged="temporary_CheckedChanged" />
+    <asp:RadioButton ID="rdbTemporaryInvoice" runat="server" AutoPostBack="true" OnCheckedChanged="temporary_CheckedChanged" />
+    <asp:RadioButton ID="rdbMiscelaneous" runat="server" AutoPostBack="true" OnCheckedChanged="temporary_CheckedChanged" />
     <asp:Label ID="lblInvoiceTemplate" runat="server" />
     <asp:DropDownList ID="ddlInvoiceTemplate" runat="server" DataTextField="TemplateName" DataValueField="IdInvoiceTemplate" OnSelectedIndexChanged="ddlInvoiceTemplate_SelectedIndexChanged" />
     <asp:HiddenField ID="hdnIdInvoiceTemplate" runat="server" />
@@ -68,7 +68,7 @@
     <asp:RequiredFieldValidator ID="requiredtxtInvoiceNumber" runat="server" ControlToValidate="txtInvoiceNumber" />
     <asp:RegularExpressionValidator ID="revInvoiceNumber" runat="server" ControlToValidate="txtInvoiceNumber" ValidationExpression=".*" />
     <table><tr><td id="tdAutogenerate" runat="server"></td></tr></table>
-    <asp:CheckBox ID="chkAutogenerate" runat="server" />
+    <asp:CheckBox ID="chkAutogenerate" runat="server" AutoPostBack="true" OnCheckedChanged="AutogenerateInvoiceNumber_OnClick" />
     <asp:Label ID="lblInvoiceType" runat="server" />
     Invoice type <asp:DropDownList ID="ddlInvoiceType" runat="server" />
     <asp:CompareValidator ID="cmvInvoiceType" runat="server" ControlToValidate="ddlInvoiceType" Operator="DataTypeCheck" Type="String" />
@@ -121,7 +121,7 @@
     <asp:HiddenField ID="hdnEmisorNeighborhood" runat="server" />
     <asp:Button ID="btnValidateSupplierLocation" Text="Validate supplier location" runat="server" CausesValidation="false" OnClick="btnValidateSupplierLocation_Click" />
     <input type="button" id="btnOpenSearchSupplierLocation" value="Open search supplier location" runat="server" />
-    <asp:Button ID="btnDeleteSupplier" runat="server" />
+    <asp:Button ID="btnDeleteSupplier" runat="server" OnClick="btnDeletesupplier_Click" />
     <asp:RequiredFieldValidator ID="rfvSupplierLocation" runat="server" ControlToValidate="txtSupplierLocation" />
     Customer location <asp:TextBox ID="txtCustomerLocation" runat="server" />
     <asp:HiddenField ID="hdnCustomerLocationNumber" runat="server" />
@@ -139,7 +139,7 @@
     <asp:HiddenField ID="hdnReceptorNeighborhood" runat="server" />
     <asp:Button ID="btnValidateCustomerLocation" Text="Validate customer location" runat="server" CausesValidation="false" OnClick="btnValidateCustomerLocation_Click" />
     <input type="button" id="btnOpenSearchCustomerLocation" value="Open search customer location" runat="server" />
-    <asp:Button ID="btnEditCustomerLocation" Text="Edit customer location" runat="server" />
+    <asp:Button ID="btnEditCustomerLocation" Text="Edit customer location" runat="server" OnClick="btnEditLocationCustomer_Click" />
     <asp:HiddenField ID="hdnCompanyShipperRazonSocial" runat="server" />
     <asp:HiddenField ID="hdnCompanyShipperTaxId" runat="server" />
     <asp:HiddenField ID="hdnCompanyShipperIdPais" runat="server" Value="-1" />
@@ -189,8 +189,8 @@
     <asp:TextBox ID="txtAutoBehalfCompany" runat="server" />
     <asp:HiddenField ID="hdnIdCompanyShipper" runat="server" Value="-1" />
     Deliver to <asp:TextBox ID="txtDeliverTo" runat="server" />
-    <asp:HiddenField ID="hdnDeliverTo" runat="server" Value="-1" />
-    <asp:Button ID="btnEditDeliverToLocation" Text="Edit deliver to location" runat="server" />
+    <asp:HiddenField ID="hdnDeliverTo" runat="server" Value="-1" OnValueChanged="hdnDeliverToChange_event" />
+    <asp:Button ID="btnEditDeliverToLocation" Text="Edit deliver to location" runat="server" OnClick="btnEditLocationDeliverTo_Click" />
     <asp:HiddenField ID="hdnDeliverToRazonSocial" runat="server" />
     <asp:HiddenField ID="hdnDeliverToTaxId" runat="server" />
     <asp:HiddenField ID="hdnDeliverToIdPais" runat="server" Value="-1" />
@@ -234,7 +234,7 @@
     <asp:HiddenField ID="hdnCarrierLocationNumber" runat="server" />
     <asp:Button ID="btnValidateCarrier" Text="Validate carrier" runat="server" CausesValidation="false" OnClick="btnValidateCarrier_Click" />
     <input type="button" id="btnOpenSearchCarrier" value="Open search carrier" runat="server" />
-    <asp:Button ID="btnEditCarrierLocation" Text="Edit carrier location" runat="server" />
+    <asp:Button ID="btnEditCarrierLocation" Text="Edit carrier location" runat="server" OnClick="btnEditLocationCarrier_Click" />
     <asp:HiddenField ID="hdnCarrierRazonSocial" runat="server" />
     <asp:HiddenField ID="hdnCarrierTaxId" runat="server" />
     <asp:HiddenField ID="hdnCarrierDireccion" runat="server" />
@@ -338,7 +338,7 @@
     <asp:ValidationSummary ID="valError" runat="server" />
     <asp:Label ID="lblMaterialDetails" runat="server" />
     <asp:CheckBox ID="chkDeleteAll" runat="server" />
-    <obougrid:Grid ID="grdPurchaseInvoiceItems" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdPurchaseInvoiceItems_Update" OnDeleteCommand="grdPurchaseInvoiceItems_Delete" OnRowDataBound="grdPurchaseInvoiceItems_RowDataBound">
+    <obougrid:Grid ID="grdPurchaseInvoiceItems" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdPurchaseInvoiceItems_Update" OnDeleteCommand="grdPurchaseInvoiceItems_Delete" OnRowDataBound="grdPurchaseInvoiceItems_RowDataBound" OnColumnsCreated="grdPurchaseInvoiceItems_OnColumnsCreated" OnRowCreated="grdPurchaseInvoiceItems_OnRowCreated" OnRebind="grdPurchaseInvoiceItems_rebind">
         <Columns>
             <obougrid:Column HeaderText="Hazmat" />
             <obougrid:Column HeaderText="Exception"><TemplateSettings TemplateId="ExceptionTemplate" /></obougrid:Column>
@@ -386,9 +386,9 @@
             <obougrid:GridTemplate ID="PartTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
             <obougrid:GridTemplate ID="OrderTemplate" runat="server"><Template><input type="button" id="btnOrder" value="Order" runat="server" /><input type="button" id="grid_link" value="Grid link" runat="server" /></Template></obougrid:GridTemplate>
             <obougrid:GridTemplate ID="EditMode" runat="server"><Template><asp:Button ID="btnEdit" Text="Edit" runat="server" /></Template></obougrid:GridTemplate>
-            <obougrid:GridTemplate ID="DeleteMode" runat="server"><Template><asp:Button ID="btnDelete" Text="Delete" runat="server" /></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="DeleteMode" runat="server"><Template><asp:Button ID="btnDelete" Text="Delete" runat="server" CausesValidation="false" OnClientClick='<%# "deleteInvoiceItem(" + Eval("IdDetalleFactura") + ");" %>' /></Template></obougrid:GridTemplate>
             <obougrid:GridTemplate ID="showDetailMode" runat="server"><Template><asp:Button ID="btnDetailMode" Text="Detail mode" runat="server" /></Template></obougrid:GridTemplate>
-            <obougrid:GridTemplate ID="lnkReleaseTemplate" runat="server"><Template><input type="button" id="lnkRelease" value="Release" runat="server" /><asp:Button ID="btnRelease" Text="Release" runat="server" /><input type="button" id="lnkMaxMinEvent" value="Max min event" runat="server" /><asp:Button ID="btnMaxMinEvent" Text="Max min event" runat="server" /><asp:Panel ID="pnlRelease" runat="server"><asp:GridView ID="grdRelease" runat="server" /><asp:GridView ID="grdMaxMinEvent" runat="server" /></asp:Panel></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="lnkReleaseTemplate" runat="server"><Template><input type="button" id="lnkRelease" value="Release" runat="server" /><asp:Button ID="btnRelease" Text="Release" runat="server" /><input type="button" id="lnkMaxMinEvent" value="Max min event" runat="server" /><asp:Button ID="btnMaxMinEvent" Text="Max min event" runat="server" /><asp:Panel ID="pnlRelease" runat="server"><asp:GridView ID="grdRelease" runat="server" OnRowDataBound="grdRelease_RowDataBound" /><asp:GridView ID="grdMaxMinEvent" runat="server" OnRowDataBound="grdMaxMinEvent_RowDataBound" /></asp:Panel></Template></obougrid:GridTemplate>
             <obougrid:GridTemplate ID="PaisOrigen" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
             <obougrid:GridTemplate ID="CategoriaItem" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
             <obougrid:GridTemplate ID="NotesTemplate" runat="server"><Template><asp:Button ID="lnkNotesDetail" Text="Notes detail" runat="server" /></Template></obougrid:GridTemplate>
@@ -401,10 +401,10 @@
         </Templates>
     </obougrid:Grid>
     <div id="tblPartDetail2" runat="server"></div>
-    <asp:Button ID="btnAddNewItem" runat="server" />
-    <asp:Button ID="btnAddDetailsFromOrderDetails" runat="server" />
-    <asp:Button ID="btnBlockPTG" Text="Block PTG" runat="server" />
-    <asp:Button ID="btnUnblockPTG" Text="Unblock PTG" runat="server" />
+    <asp:Button ID="btnAddNewItem" runat="server" OnClientClick="OpenWindowAddInvoicePartDetails(); return false;" />
+    <asp:Button ID="btnAddDetailsFromOrderDetails" runat="server" OnClientClick="OpenWindowAddDetails(); return false;" />
+    <asp:Button ID="btnBlockPTG" Text="Block PTG" runat="server" OnClick="OnClick_btnBlockPTG" />
+    <asp:Button ID="btnUnblockPTG" Text="Unblock PTG" runat="server" OnClick="OnClick_btnUnblockPTG" />
     <asp:Button ID="btnDeleteSelectedItems" Text="Delete selected items" runat="server" OnClick="btnDeleteSelectedItems_Click" />
     <asp:Button ID="btnDeleteAllDetails" Text="Delete all details" runat="server" OnClick="btnDeleteAllDetails_Click" />
     <asp:UpdatePanel ID="udpTotales" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -454,11 +454,11 @@
     <asp:Button ID="ButtonCancelInvoice" runat="server" OnClick="ButtonCancelInvoice_Click" />
     <input type="button" id="btnInvoiceDetailsCC" value="Invoice details CC" runat="server" />
     <asp:Button ID="btnDischargeManual" Text="Discharge manual" runat="server" OnClick="btnDischargeManual_Click" />
-    <asp:Button ID="btnMainx30" Text="Mainx 30" runat="server" />
-    <asp:Button ID="btnLinkInvoice" Text="Link invoice" runat="server" />
+    <asp:Button ID="btnMainx30" Text="Mainx 30" runat="server" OnClientClick="sendMainx30(); return false;" />
+    <asp:Button ID="btnLinkInvoice" Text="Link invoice" runat="server" OnClientClick="openLinkInvoice(); return false;" />
     <asp:Button ID="btnCopyInvoice" Text="Copy invoice" runat="server" OnClick="btnCopyInvoice_OnClick" />
     <asp:Button ID="btnFirmarFactura" Text="Firmar factura" runat="server" OnClick="btnFirmarFactura_OnClick" />
-    <asp:Button ID="btnUpdateUUID" Text="Update UUID" runat="server" />
+    <asp:Button ID="btnUpdateUUID" Text="Update UUID" runat="server" OnClientClick="openUpdateUUID(); return false;" />
     <dramflyo:Flyout ID="FlyoutLandedCost" runat="server" />
     <asp:UpdatePanel ID="UpdatePanelLandedCost" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <input type="radio" id="rdbLandedCostPerWeight" runat="server" />
@@ -487,7 +487,7 @@
     <asp:TextBox ID="txtAmountRetention" runat="server" />
     <asp:RequiredFieldValidator ID="rfvAmount" runat="server" ControlToValidate="txtAmountRetention" ValidationGroup="Retention" />
     <asp:CompareValidator ID="cvAmount" runat="server" ControlToValidate="txtAmountRetention" Operator="DataTypeCheck" Type="Double" ValidationGroup="Retention" />
-    <asp:Button ID="btnAddRetention" Text="Add retention" runat="server" ValidationGroup="Retention" />
+    <asp:Button ID="btnAddRetention" Text="Add retention" runat="server" ValidationGroup="Retention" OnClick="btnAdd_Click" />
     <table id="tblGridDetalle" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdRetentions" runat="server" AutoGenerateColumns="false" OnRowEditing="grdRetentions_RowEditing" OnRowCancelingEdit="grdRetentions_RowCancelingEdit" OnRowUpdating="grdRetentions_RowUpdating" OnRowDeleting="grdRetentions_RowDeleting" OnRowDataBound="grdRetentions_RowDataBound">
       <Columns>
@@ -534,7 +534,7 @@
     <asp:GridView ID="grdDischarges" runat="server" AutoGenerateColumns="true" />
     <asp:GridView ID="grdNoDischarges" runat="server" AutoGenerateColumns="true" />
     <asp:Label ID="lblAlert" runat="server" />
-    <input type="button" id="btnAccept" value="Accept" runat="server" />
+    <input type="button" id="btnAccept" value="Accept" runat="server" CausesValidation="false" OnServerClick="dialogDischarges_Click" />
     <asp:Button ID="btnAcceptRollac" runat="server" Visible="false" />
     <dramwind:Dialog ID="dlgFirmarFactura" runat="server" />
     Custom broker for related invoices <asp:DropDownList ID="ddlCustomBrokerForRelatedInvoices" runat="server" />
@@ -577,7 +577,7 @@
     City <asp:DropDownList ID="dropCity" runat="server" />
     <asp:Label ID="lblCP" runat="server" />
     CP <asp:TextBox ID="txtCP" runat="server" />
-    <asp:Button ID="btnCloseDialog" Text="Close dialog" runat="server" />
+    <asp:Button ID="btnCloseDialog" Text="Close dialog" runat="server" OnClick="btnEditLocationClose_OnClick" />
     <dramflyo:Flyout ID="flyOrder" runat="server" />
     <dramflyo:Flyout ID="flyReception" runat="server" />
     <dramflyo:Flyout ID="Flyout" runat="server" />
@@ -596,5 +596,9 @@ function materialClass_change(combo, index) {
     hidden.value = values.join(',');
 }
 function openLandedCostWindow(idInvoice) { stOpenWindow('Pop_LandedCost.aspx?IdInvoice=' + idInvoice); }
+function deleteInvoiceItem(id) { document.forms[0].elements['<%= grdPurchaseInvoiceItems.UniqueID %>'].value = 'delete|IdDetalleFactura=' + id; }
+function sendMainx30() { __doPostBack('SendMainx30ToCustomBroker', '<%= bFTPSendMainx30ToCustomBrokerFTP %>'); }
+function openLinkInvoice() { stOpenWindow('<%= ResolveUrl("~/WEB/Forms/Pop_LinkInvoicePedimento.aspx") %>?IdInvoice=' + document.getElementById('<%= hdnInvoiceId.ClientID %>').value); }
+function openUpdateUUID() { stOpenWindow('<%= ResolveUrl("~/WEB/Forms/Pop_SearchSaleInvoiceCFDI.aspx") %>?IdInvoice=' + document.getElementById('<%= hdnInvoiceId.ClientID %>').value); }
 </script>
 </asp:Content>
