@@ -28,14 +28,14 @@
     <asp:ImageButton ID="imgbtnMensajes" runat="server" />
     <asp:LinkButton ID="lkbMessages" Text="Messages" runat="server" />
     <img id="imgMessage" runat="server" alt="" />
-    <button id="btnMarkUrgent" runat="server"></button>
+    <button id="btnMarkUrgent" runat="server" onclick="openUrgent(); return false;"></button>
     <img id="imgurgent" runat="server" alt="" />
     <button id="btnMarkUrgentInactive" runat="server"></button>
     <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
     <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" />
     <asp:Button ID="btnClear" Text="Clear" runat="server" OnClick="btnClear_Click" />
-    <asp:Button ID="btnPrintReport" Text="Print report" runat="server" />
-    <asp:Button ID="btnImprimir" Text="Imprimir" runat="server" />
+    <asp:Button ID="btnPrintReport" Text="Print report" runat="server" OnClientClick="printShipment(); return false;" />
+    <asp:Button ID="btnImprimir" Text="Imprimir" runat="server" OnClientClick="printShipment(); return false;" />
     <asp:HiddenField ID="hdnIdShipment" runat="server" />
     <asp:Label ID="lblTrackingNumber" runat="server" />
     <asp:UpdatePanel ID="updTrackingNumber" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -120,20 +120,39 @@
     <input type="hidden" id="txtDesplegarPDADF" runat="server" />
     <asp:PlaceHolder ID="phShipmentTraficoPDADF" runat="server" />
     <uc:ShipmentTraficoPDADF ID="ShipmentTraficoPDADF" runat="server" />
-    <dramwind:Dialog ID="dlgTraficoUrgente" runat="server" />
+    <dramwind:Dialog ID="dlgTraficoUrgente" runat="server">
     <asp:Label ID="lblComentarioUrgente" runat="server" />
     Comment urgent <asp:TextBox ID="txtCommentUrgent" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredCommentUrgent" runat="server" ValidationGroup="Urgent" ControlToValidate="txtCommentUrgent" />
     Notificacion <asp:CheckBox ID="chkNotificacion" runat="server" />
     <asp:Label ID="lblAsunto" runat="server" />
     Asunto <asp:TextBox ID="txtAsunto" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredSubjectUrgent" runat="server" ValidationGroup="Urgent" ControlToValidate="txtCommentUrgent" />
+    <asp:RequiredFieldValidator ID="RequiredSubjectUrgent" runat="server" ValidationGroup="Urgent" ControlToValidate="txtAsunto" />
     <asp:Label ID="lblDestintario" runat="server" />
     Recipients dash <uc:Autocomplete_Recipients ID="RecipientsDash" runat="server" />
     Recipients <asp:TextBox ID="TextRecipients" runat="server" />
     <asp:CompareValidator ID="ValidatorRecipients" runat="server" ValidationGroup="Urgent" ControlToValidate="TextRecipients" Operator="DataTypeCheck" Type="String" />
-    <asp:Button ID="btnAceptar" Text="Aceptar" runat="server" />
-    <asp:Button ID="btnCancelar" Text="Cancelar" runat="server" />
+    <asp:Button ID="btnAceptar" Text="Aceptar" runat="server" ValidationGroup="Urgent" OnClientClick="markUrgent(); return false;" />
+    <asp:Button ID="btnCancelar" Text="Cancelar" runat="server" OnClientClick="window['dlgTraficoUrgente'].Close(); return false;" />
+    </dramwind:Dialog>
     <ajax:ModalPopupExtender ID="ModalProgressShipment" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
+<script type="text/javascript">
+function printShipment() { stOpenWindow('<%= ResolveUrl("~/Formas/ImpresionDocumentos.aspx") %>?Tipo=ST&Id=<%= idShipment %>'); }
+function openUrgent() { window['dlgTraficoUrgente'].Open(); }
+function markUrgent() {
+    if (typeof Page_ClientValidate == 'function' && !Page_ClientValidate('Urgent')) return;
+    var request = new XMLHttpRequest();
+    request.open('POST', '<%= URLWSMarcarUrgente %>', true);
+    request.setRequestHeader('Content-Type', 'application/json; charset=utf-8');
+    request.onload = function () {
+        if (JSON.parse(request.responseText).d) location.href = location.pathname + '?Id=<%= idShipment %>';
+    };
+    var value = function (id) { return document.getElementById(id).value; };
+    request.send(JSON.stringify({ idShipmentTrafico: '<%= idShipment %>', IsUrgent: value('<%= hdnIsUrgent.ClientID %>') == '1',
+        SendNotification: document.getElementById('<%= chkNotificacion.ClientID %>').checked, CommentUrgent: value('<%= txtCommentUrgent.ClientID %>'),
+        recipients: value('<%= RecipientsDash.ClientID %>_hdnRecipientsID'), subject: value('<%= txtAsunto.ClientID %>'),
+        NotificationBefore: value('<%= hdnSendNotification.ClientID %>') == '1' }));
+}
+</script>
 </asp:Content>
