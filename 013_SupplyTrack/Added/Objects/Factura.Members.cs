@@ -61,6 +61,8 @@ namespace SupplyTrack.Objects
         public bool Discharged { get; set; }
         public string EDocument { get; set; }
         public string Elaboro { get; set; }
+        /// <summary>The supplier (purchase) or customer (sale) the invoice is of, as the invoice list for a shipment shows it (ConsultarFacturasSinPrepedimento's Entidad column).</summary>
+        public string Entidad { get; set; }
         public decimal Embalajes { get; set; }
         public string EmisorCiudad { get; set; }
         public string EmisorCodigoPostal { get; set; }
@@ -150,6 +152,8 @@ namespace SupplyTrack.Objects
         public string Serie { get; set; }
         public char Status { get; set; }
         public int? StatusCOVE { get; set; }
+        /// <summary>The traffic (shipment tracking number) of the invoice, as the invoice list for a shipment shows it (ConsultarFacturasSinPrepedimento's Trafico column).</summary>
+        public string Trafico { get; set; }
         public bool Subdivided { get; set; }
         public decimal Subtotal { get; set; }
         public bool Temporary { get; set; }

@@ -41,7 +41,7 @@
     Box comentarios <asp:TextBox ID="txtBoxComentarios" runat="server" />
     <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
     <asp:Label ID="lblMessages" runat="server" />
-    <obougrid:Grid ID="grdPartialShipment" runat="server" AutoGenerateColumns="false" OnSelect="grdPartialShipment_Select">
+    <obougrid:Grid ID="grdPartialShipment" runat="server" AutoGenerateColumns="false" AutoPostBackOnSelect="true" OnSelect="grdPartialShipment_Select">
       <Columns>
         <obougrid:Column DataField="IdPartialShipment"><TemplateSettings TemplateId="IdPartialShipment" /></obougrid:Column>
         <obougrid:Column DataField="ShipmentNumber" />

@@ -1,5 +1,7 @@
 <%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_SearchEntryNumber" %>
+<%@ Register TagPrefix="st" Namespace="SupplyTrack.WEB.Controls" Assembly="SupplyTrack" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Label ID="lblTitle" runat="server" />
     <asp:Label ID="lblEntryNumber" runat="server" />
     Entry number <asp:TextBox ID="txtEntryNumber" runat="server" />
@@ -7,5 +9,9 @@
     Patent <asp:DropDownList ID="ddlPatent" runat="server" />
     <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
     <asp:Label ID="lblMessage" runat="server" />
-    <asp:GridView ID="grdEntryNumbers" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdEntryNumbers_PageIndexChanging" OnRowCommand="grdEntryNumbers_RowCommand" />
+    <st:RowIndexGridView ID="grdEntryNumbers" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdEntryNumbers_PageIndexChanging" OnRowCommand="grdEntryNumbers_RowCommand">
+        <Columns>
+            <asp:TemplateField><ItemTemplate><asp:Button ID="btnSelect" Text="Select" runat="server" CommandName="Select" CommandArgument='<%# Eval("IdEntryNumber") %>' /></ItemTemplate></asp:TemplateField>
+        </Columns>
+    </st:RowIndexGridView>
 </asp:Content>

@@ -8,7 +8,7 @@
     <asp:Label ID="lblTitle" runat="server" />
     <asp:UpdatePanel ID="udpButtons" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Button ID="btnNew" Text="New" runat="server" />
-    <asp:Button ID="btnPrint" Text="Print" runat="server" />
+    <asp:Button ID="btnPrint" Text="Print" runat="server" OnClientClick="printParteII(); return false;" />
     <asp:Button ID="btnSearch" Text="Search" runat="server" />
     <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
     <asp:UpdatePanel ID="upCreatedBy" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -26,7 +26,7 @@
     <asp:Label ID="lblITN" runat="server" />
     <asp:TextBox ID="txtEntryNumber" runat="server" />
     ITN value <asp:TextBox ID="txtITNValue" runat="server" />
-    <asp:Button ID="btnSearchEntryNumber" Text="Search entry number" runat="server" />
+    <asp:Button ID="btnSearchEntryNumber" Text="Search entry number" runat="server" OnClientClick="searchEntryNumber(); return false;" />
     <asp:LinkButton ID="lnkEditEntryNumber" Text="Edit entry number" runat="server" OnClick="lnkEditEntryNumber_OnClick" />
     <asp:Label ID="lblITNStatus" runat="server" />
     <asp:Label ID="lblITNStatusValue" runat="server" />
@@ -53,7 +53,7 @@
     <asp:HiddenField ID="hdfTransportistaIdEstado" runat="server" />
     <asp:HiddenField ID="hdfTransportistaIdCiudad" runat="server" />
     <asp:HiddenField ID="hdfTransportistaCAAT" runat="server" />
-    <asp:Button ID="btnEditarUbicacionTransportista" Text="Editar ubicacion transportista" runat="server" />
+    <asp:Button ID="btnEditarUbicacionTransportista" Text="Editar ubicacion transportista" runat="server" OnClientClick="editCarrierLocation(); return false;" />
     <asp:Label ID="lblCorporateName" runat="server" />
     <asp:Label ID="lblAddressEntityCarrier" runat="server" />
     <asp:Label ID="lblTransportID" runat="server" />
@@ -62,7 +62,7 @@
     <asp:Label ID="lblEntityCarrier" runat="server" />
     <asp:Label ID="lblInvoiceNumber" runat="server" />
     <asp:TextBox ID="txtInvoiceNumber" runat="server" />
-    <asp:Button ID="btnV" Text="V" runat="server" />
+    <asp:Button ID="btnV" Text="V" runat="server" OnClientClick="searchInvoice(); return false;" />
     <asp:Button ID="btnID" Text="ID" runat="server" />
     <asp:Label ID="lblCountryOrigin" runat="server" />
     Country origin <asp:DropDownList ID="ddlCountryOrigin" runat="server" />
@@ -78,14 +78,14 @@
     <asp:HiddenField ID="hdIsParteII" runat="server" />
     <asp:Button ID="btnPedimento" Text="Pedimento" runat="server" OnClick="btnPedimento_OnClick" />
     <asp:Label ID="lblRemesa" runat="server" />
-    Remesa <asp:DropDownList ID="ddlRemesa" runat="server" OnSelectedIndexChanged="ddlRemesa_SelectedIndexChanged" />
+    Remesa <asp:DropDownList ID="ddlRemesa" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlRemesa_SelectedIndexChanged" />
     <asp:HiddenField ID="hdnIdRemesaSelected" runat="server" Value="-1" />
     <asp:CompareValidator ID="cvDdlRemesa" runat="server" ControlToValidate="ddlRemesa" Operator="DataTypeCheck" Type="String" />
     <asp:HiddenField ID="hdnIdPartialShipment" runat="server" Value="-1" />
     <asp:HiddenField ID="hdnIdPrepedimento" runat="server" Value="-1" />
     <asp:HiddenField ID="hdnIdEntryNumber" runat="server" Value="-1" />
     <asp:Label ID="lblError" runat="server" />
-    <dramwind:Dialog ID="dlgEditarUbicacionTransportista" runat="server" />
+    <dramwind:Dialog ID="dlgEditarUbicacionTransportista" runat="server">
     <asp:Label ID="lblEditTransportistaRazonSocial" runat="server" />
     <asp:TextBox ID="txtEditTransportistaRazonSocial" runat="server" />
     <asp:Label ID="lblEditTransportistaDireccion" runat="server" />
@@ -103,7 +103,8 @@
     Edit transportista id ciudad <asp:DropDownList ID="ddlEditTransportistaIdCiudad" runat="server" />
     <asp:Label ID="lblEditTransportistaCAAT" runat="server" />
     Edit transportista CAAT <asp:TextBox ID="txtEditTransportistaCAAT" runat="server" />
-    <asp:Button ID="btnAceptar" Text="Aceptar" runat="server" />
+    <asp:Button ID="btnAceptar" Text="Aceptar" runat="server" OnClientClick="applyCarrierLocation(); return false;" />
+    </dramwind:Dialog>
     <asp:UpdatePanel ID="udpMerchandises" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblMerchandise" runat="server" />
     <asp:Label ID="lblNoMerchandise" runat="server" />
@@ -142,8 +143,8 @@
     <asp:Button ID="btnSentToOPTIMA" Text="Sent to OPTIMA" runat="server" />
     <asp:Button ID="btnComplementShipment" Text="Complement shipment" runat="server" OnClientClick="window.open('Pop_ComplementShipment.aspx?IdPartialShipment=' + document.getElementById('ctl00_ContentPlaceHolder1_hdnIdPartialShipment').value + (location.search.indexOf('Compra=1') &gt;= 0 ? '&amp;Compra=1' : ''),'ComplementShipment','width=800,height=600,scrollbars=yes,resizable=yes'); return false;" />
     <asp:Button ID="btnDescargarXMLITN" Text="Descargar XMLITN" runat="server" OnClick="btnDescargarXMLITN_OnClick" />
-    <asp:Button ID="btnDescargarXMLRBS" Text="Descargar XMLRBS" runat="server" />
-    <asp:Button ID="btnEnvioEmailXMLITN" Text="Envio email XMLITN" runat="server" />
+    <asp:Button ID="btnDescargarXMLRBS" Text="Descargar XMLRBS" runat="server" OnClick="btnDescargarRBSXMLITN_OnClick" />
+    <asp:Button ID="btnEnvioEmailXMLITN" Text="Envio email XMLITN" runat="server" OnClientClick="dlgEnvioEmailXMLITN.Open(); return false;" />
     <asp:UpdatePanel ID="UpdContainers" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgContainer" runat="server">
         <asp:GridView ID="grdContainers" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdContainer" OnRowCommand="grdContainers_RowCommand" OnRowEditing="grdContainers_RowEditing" OnRowCancelingEdit="grdContainers_RowCancelingEdit" OnRowUpdating="grdContainers_RowUpdating">
@@ -166,7 +167,7 @@
           </Columns>
         </asp:GridView>
         <span id="lblErrorTextCont"></span>
-        <asp:Button ID="btnApplyContainer" Text="Apply container" runat="server" CausesValidation="false" />
+        <asp:Button ID="btnApplyContainer" Text="Apply container" runat="server" CausesValidation="false" OnClientClick="dlgContainer.Close(); return false;" />
     </dramwind:Dialog>
     <asp:HiddenField ID="hdnLstContainers" runat="server" />
     <asp:UpdatePanel ID="udpSeals" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -208,25 +209,28 @@
     <asp:UpdatePanel ID="UdpITNProcess" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgITNProcess" runat="server" />
     <asp:UpdatePanel ID="udpPrintParteII" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <dramwind:Dialog ID="dlgPrintParteII" runat="server" />
+    <dramwind:Dialog ID="dlgPrintParteII" runat="server">
     <asp:Button ID="btnDlgPrintParteII" Text="Dlg print parte II" runat="server" />
+    </dramwind:Dialog>
     <asp:UpdatePanel ID="UdpModulEmbarque" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <dramwind:Dialog ID="dlgConfirmarLiberarMercancia" runat="server" />
-    <asp:Button ID="btnNo" Text="No" runat="server" />
+    <dramwind:Dialog ID="dlgConfirmarLiberarMercancia" runat="server">
+    <asp:Button ID="btnNo" Text="No" runat="server" OnClientClick="dlgConfirmarLiberarMercancia.Close(); return false;" />
     <asp:Button ID="btnYes" Text="Yes" runat="server" />
+    </dramwind:Dialog>
     <asp:UpdatePanel ID="udpOPTIMA" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <dramwind:Dialog ID="dlgSendToOPTIMA" runat="server" />
+    <dramwind:Dialog ID="dlgSendToOPTIMA" runat="server">
     <asp:Label ID="lblResponse" runat="server" />
-    <asp:Button ID="btnClosedlgSentToOPTIMA" Text="Closedlg sent to OPTIMA" runat="server" />
+    <asp:Button ID="btnClosedlgSentToOPTIMA" Text="Closedlg sent to OPTIMA" runat="server" OnClientClick="dlgSendToOPTIMA.Close(); return false;" />
+    </dramwind:Dialog>
     <asp:UpdatePanel ID="updXMLDownload" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgXMLFileIncomplete" runat="server" />
     <asp:Label ID="lblMissingInfo" runat="server" />
     Msg <asp:TextBox ID="txtMsg" runat="server" />
     <asp:Label ID="lblGenerarXML" runat="server" />
-    <asp:Button ID="btnCancelar" Text="Cancelar" runat="server" />
-    <asp:Button ID="btnContinuar" Text="Continuar" runat="server" />
+    <asp:Button ID="btnCancelar" Text="Cancelar" runat="server" OnClick="btnClosedlgXMLDownload_OnClick" />
+    <asp:Button ID="btnContinuar" Text="Continuar" runat="server" OnClick="btnContinueXMLDownload_OnClick" />
     <asp:UpdatePanel ID="udpEnvioEmailXMLITN" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <dramwind:Dialog ID="dlgEnvioEmailXMLITN" runat="server" />
+    <dramwind:Dialog ID="dlgEnvioEmailXMLITN" runat="server">
     <asp:Label ID="lblTipoXML" runat="server" />
     Tipo XML <asp:RadioButtonList ID="rblTipoXML" runat="server" OnSelectedIndexChanged="rblTipoXML_OnSelectedIndexChanged" />
     <asp:Label ID="lblAssunto" runat="server" />
@@ -239,6 +243,7 @@
     <asp:Button ID="btnContinuarEnvioEmailXMLITN" Text="Continuar envio email XMLITN" runat="server" OnClick="btnContinuarEnvioEmailXMLITN_OnClick" />
     <asp:HiddenField ID="hdnEnvioXMLCorreo" runat="server" />
     <asp:Button ID="btnClosedlgEnvioEmail" Text="Closedlg envio email" runat="server" OnClick="btnClosedlgEnvioEmail_OnClick" />
+    </dramwind:Dialog>
     <asp:UpdatePanel ID="udpSelectContainersXMLFile" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgXMLFileContainers" runat="server" />
     <asp:Label ID="lblSelectContainer" runat="server" />
@@ -259,6 +264,36 @@
 <script type="text/javascript">
 function dlgErrorText(text) { document.getElementById('lblErrorText').innerHTML = text; }
 function dlgErrorTextCont(text) { document.getElementById('lblErrorTextCont').innerHTML = text; }
+function printParteII() {
+    var id = document.getElementById('<%= hdnIdPartialShipment.ClientID %>').value, request = new XMLHttpRequest();
+    request.open('POST', '<%= IsValidToPrintParteIIURL %>', true);
+    request.setRequestHeader('Content-Type', 'application/json; charset=utf-8');
+    request.onload = function () {
+        if (JSON.parse(request.responseText).d == 'true') stOpenWindow('<%= ResolveUrl("~/WEB/Forms/Pop_GeneratePartialShipmentReport.aspx") %>?IdPartialShipment=' + id);
+    };
+    request.send(JSON.stringify({ param: id }));
+}
+function searchEntryNumber() { stOpenWindow('<%= ResolveUrl("~/WEB/Forms/Pop_SearchEntryNumber.aspx") %>?EntryNumber=' + encodeURIComponent(document.getElementById('<%= txtEntryNumber.ClientID %>').value)); }
+function searchInvoice() {
+    stOpenWindow('<%= ResolveUrl("~/Formas/ConsultarFacturasSinPrepedimento.aspx") %>?GetInvoiceForShipment=true&Compra=<%= Request.QueryString["Compra"] == "1" ? "1" : "0" %>&NumeroFactura='
+        + encodeURIComponent(document.getElementById('<%= txtInvoiceNumber.ClientID %>').value));
+}
+var carrierLocationFields = [['<%= hdfTransportistaRazonSocial.ClientID %>', '<%= txtEditTransportistaRazonSocial.ClientID %>'],
+    ['<%= hdfTransportistaDireccion.ClientID %>', '<%= txtEditTransportistaDirecion.ClientID %>'], ['<%= hdfTransportistaRFC.ClientID %>', '<%= txtEditTransportistaRFC.ClientID %>'],
+    ['<%= hdfTransportistaCurp.ClientID %>', '<%= txtEditTransportistaCurp.ClientID %>'], ['<%= hdfTransportistaIdEstado.ClientID %>', '<%= ddlEditTransportistaIdEstado.ClientID %>'],
+    ['<%= hdfTransportistaIdCiudad.ClientID %>', '<%= ddlEditTransportistaIdCiudad.ClientID %>'], ['<%= hdfTransportistaCAAT.ClientID %>', '<%= txtEditTransportistaCAAT.ClientID %>']];
+function editCarrierLocation() {
+    for (var i = 0; i < carrierLocationFields.length; i++) {
+        var value = document.getElementById(carrierLocationFields[i][0]).value;
+        if (value !== '') document.getElementById(carrierLocationFields[i][1]).value = value;
+    }
+    dlgEditarUbicacionTransportista.Open();
+}
+function applyCarrierLocation() {
+    for (var i = 0; i < carrierLocationFields.length; i++)
+        document.getElementById(carrierLocationFields[i][0]).value = document.getElementById(carrierLocationFields[i][1]).value;
+    dlgEditarUbicacionTransportista.Close();
+}
 function checkClick(checkBox) { var all = stControl('chkAll'); if (all) all.checked = checkBox ? checkBox.checked : stControl('chkHeader').value == 'true'; }
 </script>
 </asp:Content>
