@@ -563,3 +563,15 @@ INSERT IGNORE INTO GT_Prepedimento (IdPrepedimento, IdCompany, TipoOperacion, Id
   (1310, 1, 1, 901, 1, '2026-12-01', '2026-12-01', '6001310', 240, '240', 3901, '3901', '2026-12-02', 'REF-1310', 9103, 7, 1, 1, 'P');
 INSERT IGNORE INTO GT_Remesa (IdRemesa, IdPrepedimento, Number, FechaRemesa, Bundles, UserCreated) VALUES (1310, 1310, 1, '2026-12-02 09:00:00', 3, 'admin');
 INSERT IGNORE INTO GT_RemesaDetail (IdRemesaDetail, IdRemesa, IdInvoice, IdInvoiceDetail, Quantity) VALUES (1310, 1310, 1911, 1911, 60), (1311, 1310, 1911, 1912, 400);
+-- ImpresionDocumentos Tipo=HSN (Pop_HistoryShippingNotice's Print): the history of a shipping notice's line, each change
+-- with its date, who made it and what it was, with the notice's folio and the line's part, order and tracking number
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ST_ConsultarDatosShippingNoticeHistory(IN IdShippingNoticeDetail INT)
+BEGIN
+  SELECT n.Folio, d.LineNumber, p.NumeroParteCompania AS PartNumber, d.CustomerPO, d.TrackingNumber, h.Date, h.Login, h.Description
+  FROM ST_ShippingNoticeHistory h JOIN ST_ShippingNoticeDetail d ON d.IdShippingNoticeDetail = h.IdShippingNoticeDetail
+    JOIN ST_ShippingNotice n ON n.IdShippingNotice = d.IdShippingNotice LEFT JOIN Parte p ON p.IdParte = d.IdParte
+  WHERE h.IdShippingNoticeDetail = IdShippingNoticeDetail
+  ORDER BY h.Date, h.IdShippingNoticeHistory;
+END //
+DELIMITER ;

@@ -46,14 +46,16 @@
             <asp:BoundColumn DataField="IdPartialShipment" />
         </Columns>
     </asp:DataGrid>
-    <asp:Button ID="btnDesaduanamiento" Text="Desaduanamiento" runat="server" />
-    <dramwind:Dialog ID="dlgConfirmDelete" runat="server" />
+    <asp:Button ID="btnDesaduanamiento" Text="Desaduanamiento" runat="server" OnClientClick="dlgDesaduanarSeleccion.Open(); return false;" />
+    <dramwind:Dialog ID="dlgConfirmDelete" runat="server">
     <asp:Label ID="lblAnswer" runat="server" />
     <asp:Button ID="btnDelete" Text="Delete" runat="server" OnClick="btnDelete_Click" />
-    <asp:Button ID="btnClosedlgDelete" Text="Closedlg delete" runat="server" />
+    <asp:Button ID="btnClosedlgDelete" Text="Closedlg delete" runat="server" OnClientClick="dlgConfirmDelete.Close(); return false;" />
+    </dramwind:Dialog>
     <asp:HiddenField ID="hdnFechaDesaduanamiento" runat="server" />
-    <dramwind:Dialog ID="dlgDesaduanarSeleccion" runat="server" />
+    <dramwind:Dialog ID="dlgDesaduanarSeleccion" runat="server">
     Fecha desaduanamiento dlg <asp:TextBox ID="txtFechaDesaduanamientoDlg" runat="server" />
     <dramcale:Calendar ID="calFechaDesaduanamiento" runat="server" DatePickerMode="true" TextBoxId="txtFechaDesaduanamientoDlg" />
     <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
+    </dramwind:Dialog>
 </asp:Content>

@@ -2,7 +2,7 @@
 <%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <ajax:ToolkitScriptManager ID="ToolkitScriptManager1" runat="server" />
-    <asp:Button ID="btnClear" Text="Clear" runat="server" />
+    <asp:Button ID="btnClear" Text="Clear" runat="server" OnClick="ClearFilters" />
     <table id="tblSearchFilter" runat="server"><tr><td></td></tr></table>
     Content <asp:TextBox ID="txtContent" runat="server" />
     <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />

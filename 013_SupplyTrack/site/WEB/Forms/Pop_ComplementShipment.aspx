@@ -7,7 +7,7 @@
     <asp:HiddenField ID="chkHeader" runat="server" />
     <asp:Label ID="lblInfoExtra" runat="server" />
     <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
-    <asp:Button ID="btnCerrar" Text="Cerrar" runat="server" />
+    <asp:Button ID="btnCerrar" Text="Cerrar" runat="server" OnClientClick="window.close(); return false;" />
     <asp:HiddenField ID="hdnIdComplementShipment" runat="server" />
     <asp:Label ID="lblExportador" runat="server" />
     Auto comp exportador <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompExportador" runat="server" WebServiceType="AllEntities" />

@@ -15,7 +15,7 @@
     Cargo release number <asp:TextBox ID="txtCargoReleaseNumber" runat="server" />
     <asp:Label ID="lblPart" runat="server" />
     Part <asp:TextBox ID="txtPart" runat="server" />
-    <asp:Button ID="btnPartNumber" Text="Part number" runat="server" />
+    <asp:Button ID="btnPartNumber" Text="Part number" runat="server" OnClick="btnPart_Click" />
     <input type="button" id="btnSearchPartNumber" value="Search part number" runat="server" />
     <asp:HiddenField ID="hdnPart" runat="server" />
     <asp:Label ID="lblPartDescription" runat="server" />
@@ -38,7 +38,7 @@
     Tracking number <asp:TextBox ID="txtTrackingNumber" runat="server" />
     <asp:Label ID="lblCarrier" runat="server" />
     Carrier <asp:TextBox ID="txtCarrier" runat="server" />
-    <asp:Button ID="btnCarrier" Text="Carrier" runat="server" />
+    <asp:Button ID="btnCarrier" Text="Carrier" runat="server" OnClick="btnValidateCarrier_Click" />
     <input type="button" id="btnSearchCarrier" value="Search carrier" runat="server" />
     <asp:HiddenField ID="hdnCarrier" runat="server" />
     <asp:Label ID="lblCarrierDescription" runat="server" />

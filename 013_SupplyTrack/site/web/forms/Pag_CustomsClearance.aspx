@@ -14,15 +14,48 @@
     <table id="tblResult" runat="server"><tr><td></td></tr></table>
     <div id="lblResult" runat="server"></div>
     <table id="tblGrdDesaduanamiento" runat="server"><tr><td></td></tr></table>
-    <asp:DataGrid ID="grdDesaduanamiento" runat="server" OnEditCommand="grdDesaduanamiento_EditCommand" OnUpdateCommand="grdDesaduanamiento_UpdateCommand" OnCancelCommand="grdDesaduanamiento_CancelCommand" OnDeleteCommand="grdDesaduanamiento_DeleteCommand" OnItemDataBound="grdDesaduanamiento_ItemDataBound" OnIndexChanged="grdDesaduanamiento_IndexChanged" />
-    <asp:Button ID="btnDesaduanamiento" Text="Desaduanamiento" runat="server" />
-    <dramwind:Dialog ID="dlgConfirmDelete" runat="server" />
+    <asp:DataGrid ID="grdDesaduanamiento" runat="server" AutoGenerateColumns="false" OnEditCommand="grdDesaduanamiento_EditCommand" OnUpdateCommand="grdDesaduanamiento_UpdateCommand" OnCancelCommand="grdDesaduanamiento_CancelCommand" OnDeleteCommand="grdDesaduanamiento_DeleteCommand" OnItemDataBound="grdDesaduanamiento_ItemDataBound" OnPageIndexChanged="grdDesaduanamiento_IndexChanged">
+        <Columns>
+            <asp:BoundColumn DataField="IdRemesa" />
+            <asp:BoundColumn DataField="IdPrepedimento" />
+            <asp:BoundColumn DataField="IdDODA" />
+            <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbPedimento" runat="server" Text='<%# Eval("Pedimento") %>' /></ItemTemplate></asp:TemplateColumn>
+            <asp:BoundColumn DataField="Remesa" />
+            <asp:BoundColumn DataField="TransactionNumber" />
+            <asp:BoundColumn DataField="TrackingNumber" />
+            <asp:BoundColumn DataField="IdDesaduanamiento" />
+            <asp:TemplateColumn><ItemTemplate>
+                <asp:TextBox ID="txtFechaDesaduanamiento" runat="server" Text='<%# Eval("FechaDesaduanamiento") %>' />
+                <dramcale:Calendar ID="calFechaDesaduanamiento" runat="server" DatePickerMode="true" TextBoxId="txtFechaDesaduanamiento" Visible="false" />
+                <asp:Image ID="imgFechaDesVal" runat="server" Visible="false" />
+                <input type="button" id="btnDelete" runat="server" visible="false" onclick='<%# "document.getElementById(\"" + hdnIdSEDeletePOPD.ClientID + "\").value=\"" + Eval("IdDesaduanamiento") + "\";dlgConfirmDelete.Open();" %>' />
+                <asp:Image ID="imgWarningDODA" runat="server" Visible="false" />
+            </ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate>
+                <asp:ImageButton ID="imgbtnEditarGrid" runat="server" CommandName="Edit" />
+                <asp:ImageButton ID="imgbtnUpdateGrid" runat="server" CommandName="Update" Visible="false" />
+                <asp:ImageButton ID="imgbtnCancelGrid" runat="server" CommandName="Cancel" Visible="false" />
+            </ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn>
+                <HeaderTemplate><asp:CheckBox ID="chkAllSeleccion" runat="server" /></HeaderTemplate>
+                <ItemTemplate>Seleccion <asp:CheckBox ID="chkSeleccion" runat="server" /></ItemTemplate>
+            </asp:TemplateColumn>
+            <asp:BoundColumn DataField="TipoOperacion" />
+            <asp:BoundColumn DataField="idDodaDes" />
+            <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbDODA" runat="server" Text='<%# Eval("IntegrationNumber") %>' /></ItemTemplate></asp:TemplateColumn>
+            <asp:BoundColumn DataField="IdPartialShipment" />
+        </Columns>
+    </asp:DataGrid>
+    <asp:Button ID="btnDesaduanamiento" Text="Desaduanamiento" runat="server" OnClientClick="dlgDesaduanarSeleccion.Open(); return false;" />
+    <dramwind:Dialog ID="dlgConfirmDelete" runat="server">
     <asp:Label ID="lblAnswer" runat="server" />
     <asp:Button ID="btnDelete" Text="Delete" runat="server" OnClick="btnDelete_Click" />
-    <asp:Button ID="btnClosedlgDelete" Text="Closedlg delete" runat="server" />
+    <asp:Button ID="btnClosedlgDelete" Text="Closedlg delete" runat="server" OnClientClick="dlgConfirmDelete.Close(); return false;" />
+    </dramwind:Dialog>
     <asp:HiddenField ID="hdnFechaDesaduanamiento" runat="server" />
-    <dramwind:Dialog ID="dlgDesaduanarSeleccion" runat="server" />
+    <dramwind:Dialog ID="dlgDesaduanarSeleccion" runat="server">
     Fecha desaduanamiento dlg <asp:TextBox ID="txtFechaDesaduanamientoDlg" runat="server" />
     <dramcale:Calendar ID="calFechaDesaduanamiento" runat="server" DatePickerMode="true" TextBoxId="txtFechaDesaduanamientoDlg" />
     <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
+    </dramwind:Dialog>
 </asp:Content>
