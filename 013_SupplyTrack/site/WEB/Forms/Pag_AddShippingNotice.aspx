@@ -9,7 +9,7 @@
     <asp:ScriptManager ID="scm1" runat="server" />
     <input type="button" id="btnNew" value="New" runat="server" />
     <input type="button" id="btnSearch" value="Search" runat="server" CausesValidation="false" onserverclick="Search" />
-    <asp:Button ID="btnImprime" Text="Imprime" runat="server" />
+    <asp:Button ID="btnImprime" Text="Imprime" runat="server" OnClientClick="printShippingNotice(); return false;" />
     <input type="button" id="btnClear" value="Clear" runat="server" />
     <table><tr><td id="tdCreateInvoice" runat="server"></td></tr></table>
     <asp:Button ID="btnCreateInvoiceFromSNO" Text="Create invoice from SNO" runat="server" OnClick="btnCreateInvoice_Click" />
@@ -92,13 +92,13 @@
       </Templates>
     </obougrid:Grid>
     <asp:HyperLink ID="lnkExportExcel" runat="server" />
-    <asp:Button ID="btnAddDetail" Text="Add detail" runat="server" />
+    <asp:Button ID="btnAddDetail" Text="Add detail" runat="server" OnClientClick="addPanel.Open(); return false;" />
     <asp:Button ID="btnConfirm" Text="Confirm" runat="server" OnClick="Confirm" />
     <asp:Button ID="btnAddDetailByModel" Text="Add detail by model" runat="server" />
     <asp:Button ID="btnClose" Text="Close" runat="server" OnClick="Close" />
     <asp:Label ID="Error" runat="server" />
     <uc:ModalProgress ID="ModalProgress2" runat="server" />
-    <dramwind:Dialog ID="addPanel" runat="server" />
+    <dramwind:Dialog ID="addPanel" runat="server">
     Sales order <asp:TextBox ID="txtSalesOrder" runat="server" />
     <asp:HiddenField ID="hfdIdSalesOrder" runat="server" />
     <asp:CustomValidator ID="ValidatorFieldSalesOrder" runat="server" ValidationGroup="Detail" />
@@ -140,8 +140,9 @@
     <asp:RangeValidator ID="RgvSKIDWidth" runat="server" ValidationGroup="Detail" ControlToValidate="txtSKIDWidth" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     SKID length <asp:TextBox ID="txtSKIDLength" runat="server" />
     <asp:RangeValidator ID="RgvSKIDLength" runat="server" ValidationGroup="Detail" ControlToValidate="txtSKIDLength" MinimumValue="0" MaximumValue="999999999" Type="Double" />
-    <asp:Button ID="btnUpdate" Text="Update" runat="server" />
-    <asp:Button ID="btnCancel" Text="Cancel" runat="server" />
+    <asp:Button ID="btnUpdate" Text="Update" runat="server" CausesValidation="false" OnClientClick="insertShippingNoticeDetail();" />
+    <asp:Button ID="btnCancel" Text="Cancel" runat="server" OnClientClick="addPanel.Close(); return false;" />
+    </dramwind:Dialog>
     <dramwind:Dialog ID="DialogDetailByModel" runat="server" />
     Auto model <asp:TextBox ID="txtAutoModel" runat="server" />
     <asp:HiddenField ID="hdfIdModel" runat="server" />
@@ -209,6 +210,21 @@
 function dlgErrorText(text) { document.getElementById('lblErrorText').innerHTML = text; }
 function dlgErrorTextCont(text) { document.getElementById('lblErrorTextCont').innerHTML = text; }
 function ConfirmDeleteShippedDetail() { return false; }
+function printShippingNotice() { stOpenWindow('<%= ResolveUrl("~/Formas/ImpresionDocumentos.aspx") %>?Tipo=DSN&Format=1&Id=' + document.getElementById('<%= hdnIdShippingNotice.ClientID %>').value); }
+function insertShippingNoticeDetail() {
+    var value = function (id) { var e = document.getElementById(id); return e ? e.value : ''; };
+    var skid = document.querySelector('#<%= radBXSSKID.ClientID %> input:checked');
+    var fields = { Project: '<%= txtProject.ClientID %>', CustomerPO: '<%= txtCustomerPO.ClientID %>', CustomerInvoice: '<%= txtCustomsInvoice.ClientID %>',
+        IdSalesOrderDetail: '<%= hfdIdSalesOrderItem.ClientID %>', CarriersShippingInstructions: '<%= txtCarrierInstructions.ClientID %>',
+        TrackingNumber: '<%= txtTrackingNumber.ClientID %>', Comments: '<%= txtComments.ClientID %>', PackagePercentWeight: '<%= txtPackagePercentWeight.ClientID %>',
+        QuantityShipped: '<%= txtQuantityShipped.ClientID %>', QuantityOfBundles: '<%= txtQtyBundles.ClientID %>', SKIDNumber: '<%= txtSKIDNumber.ClientID %>',
+        QuantityBoxesPerSKID: '<%= txtQtyPerSKID.ClientID %>', QuantityPiecesPerBox: '<%= txtQtyPerBox.ClientID %>', WeightPerBox: '<%= txtWeightPerBox.ClientID %>',
+        TotalWeight: '<%= txtTotalWeight.ClientID %>', SKIDHeight: '<%= txtSKIDHeight.ClientID %>', SKIDLength: '<%= txtSKIDLength.ClientID %>',
+        SKIDWidth: '<%= txtSKIDWidth.ClientID %>', QuantityRequest: '<%= txtQuantityRequest.ClientID %>', PackingListNumber: '<%= txtPLNumber.ClientID %>' };
+    var record = ['SKID=' + encodeURIComponent(skid ? skid.value : 'False'), 'IdPackingListDetail='];
+    for (var name in fields) record.push(name + '=' + encodeURIComponent(value(fields[name])));
+    document.forms[0].elements['<%= grdResults.UniqueID %>'].value = 'insert|' + record.join('&');
+}
 function ValidarCaracteres(textBox, maxLength) { if (textBox.value.length > maxLength) textBox.value = textBox.value.substring(0, maxLength); }
 function openCreatedInvoiceFromShippingNotice(idInvoice) { stOpenWindow('Pag_AddSaleInvoice.aspx?MasterType=pop&IdInvoice=' + idInvoice, 860, 600); }
 function openNotCreatedInvoiceFromShippingNotice(idShippingNotice) { stOpenWindow('Pag_AddSaleInvoice.aspx?MasterType=pop&IdShippingNotice=' + idShippingNotice, 860, 600); }
