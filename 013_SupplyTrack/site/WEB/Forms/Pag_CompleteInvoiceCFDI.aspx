@@ -197,10 +197,10 @@
     <asp:Button ID="btnSelectOrder" Text="Select order" runat="server" OnClick="btnSelectOrder_Click" />
     <asp:Button ID="btnSelectOrderService" Text="Select order service" runat="server" />
     <asp:Button ID="btnSelectDetail" Text="Select detail" runat="server" OnClick="btnSelectDetail_Click" />
-    <asp:Button ID="btnSelectRelease" Text="Select release" runat="server" />
-    <asp:Button ID="btnSelectMaxMinEvent" Text="Select max min event" runat="server" />
-    <asp:Button ID="btnSelectEdit" Text="Select edit" runat="server" />
-    <asp:Button ID="btnSelectPart" Text="Select part" runat="server" />
+    <asp:Button ID="btnSelectRelease" Text="Select release" runat="server" style="display:none" />
+    <asp:Button ID="btnSelectMaxMinEvent" Text="Select max min event" runat="server" style="display:none" />
+    <asp:Button ID="btnSelectEdit" Text="Select edit" runat="server" style="display:none" />
+    <asp:Button ID="btnSelectPart" Text="Select part" runat="server" style="display:none" />
     <div id="tblPartDetail" runat="server"></div>
     <asp:Label ID="lblInvoiceStatus" runat="server" />
     <obougrid:Grid ID="grdPurchaseInvoiceItems" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdPurchaseInvoiceItems_RowDataBound" OnSelect="grdPurchaseInvoiceItems_Select">
