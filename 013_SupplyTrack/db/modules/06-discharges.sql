@@ -490,9 +490,3 @@ BEGIN
   ORDER BY r.Date, r.Number;
 END //
 DELIMITER ;
-
--- The customs code (1) of the customs unit Kilo (GT_CATALOGOS 10325), the unit the original pedimentos a pedimento
--- discharges (record 512) are stored with: Pop_AddPrepedimentoDescargos' edited row shows it
--- (CustomCodeBLL.selectCatalogueCustomCodeTraffic) among the customs units its list holds
-INSERT IGNORE INTO ST_Codigos (IdCodigo, IdCatalogo, IdPais, Codigo, Nombre, Name, Descripcion, Description, Tipo, Activo, OfficialAnnex22) VALUES
-  (601, 10325, 1, '1', 'Kilo', 'Kilo', 'Kilogramo', 'Kilogram', 'A', 1, 1);

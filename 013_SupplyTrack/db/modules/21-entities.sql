@@ -542,6 +542,11 @@ INSERT IGNORE INTO ST_Codigos (IdCodigo, IdCatalogo, IdPais, Codigo, Nombre, Nam
   (2112, 2, 2, 'USA', 'Estados Unidos', 'United States', 'Estados Unidos', 'United States', 'I', 1, 0),
   (2113, 201, 201, 'USA', 'Estados Unidos', 'United States', 'Estados Unidos', 'United States', 'I', 1, 0),
   (2114, 202, 202, 'CHN', 'China', 'China', 'China', 'China', 'I', 1, 0);
+-- The customs code (1) of the customs unit Kilo (GT_CATALOGOS 10325), the unit the original pedimentos a pedimento
+-- discharges (record 512) are stored with: Pop_AddPrepedimentoDescargos' edited row shows it
+-- (CustomCodeBLL.selectCatalogueCustomCodeTraffic) among the customs units its list holds
+INSERT IGNORE INTO ST_Codigos (IdCodigo, IdCatalogo, IdPais, Codigo, Nombre, Name, Descripcion, Description, Tipo, Activo, OfficialAnnex22) VALUES
+  (601, 10325, 1, '1', 'Kilo', 'Kilo', 'Kilogramo', 'Kilogram', 'A', 1, 1);
 
 DELIMITER //
 -- clsCodigo.Aplicar: adds (idCodigo NULL) or changes a code; returns its id (a repeated code: SQL Server's 2627)
