@@ -17,6 +17,8 @@
             <asp:Label ID="lblInvalidRFC" runat="server" Visible="false" />
             <asp:Label ID="FechaCarga" runat="server" />
             <asp:Label ID="LabelFecha" runat="server" />
+            <input type="file" id="fileGLOSA" multiple="multiple" />
+            <input type="button" id="btnUpload" value="Upload" onclick="UploadGLOSA();" />
         </td></tr>
         <tr id="trSummary" runat="server" visible="false"><td>
             <asp:Label ID="lblReferenceComplete" runat="server" />
@@ -44,4 +46,34 @@
             </asp:GridView>
         </td></tr>
     </table>
+<script type="text/javascript">
+// Upload: the load typed is registered (insertLoad, which answers its IdFile or why it is refused), then each file picked
+// is posted to this page with the load's IdFile in the header and its name (NAME_501.txt, ...) in the field "name", one
+// after another; then ?Done=1&IdFile= closes the load and shows its summary.
+function UploadGLOSA() {
+    var files = document.getElementById('fileGLOSA').files, name = stControl('txtReference').value.trim();
+    if (name == '' || files.length == 0) return;
+    var register = new XMLHttpRequest();
+    register.open('POST', location.pathname + '/insertLoad', true);
+    register.setRequestHeader('Content-Type', 'application/json; charset=utf-8');
+    register.onload = function () {
+        var answer = JSON.parse(register.responseText);
+        if (register.status != 200) { stControl('lblErrorMessage').innerHTML = answer.Message; return; }
+        var idFile = answer.d, i = 0;
+        var next = function () {
+            if (i == files.length) { location.href = location.pathname + '?Done=1&IdFile=' + idFile; return; }
+            var form = new FormData(), post = new XMLHttpRequest();
+            form.append('name', files[i].name);
+            form.append('chunk', '0');
+            form.append('file', files[i]);
+            post.open('POST', location.pathname, true);
+            post.setRequestHeader('IdFile', idFile);
+            post.onload = function () { i++; next(); };
+            post.send(form);
+        };
+        next();
+    };
+    register.send(JSON.stringify({ FileName: name }));
+}
+</script>
 </asp:Content>
