@@ -138,13 +138,13 @@ namespace SupplyTrack.Servicios
                     objShipmentTraficoPEPO.Bulks = !string.IsNullOrEmpty(bultos) ? int.Parse(bultos.Replace(",", "")) : (int?)null;
                     objShipmentTraficoPEPO.GenericDescription = !string.IsNullOrEmpty(descripcion) ? descripcion : null;
                     objShipmentTraficoPEPO.IdShippingPoint = int.Parse(idPuntoEmbarque) > 0 ? int.Parse(idPuntoEmbarque) : (int?)null;
-                    objShipmentTraficoPEPO.ShipmentDate = !string.IsNullOrEmpty(fechaEmbarque) ? DateTime.Parse(fechaEmbarque) : (DateTime?)null;
+                    objShipmentTraficoPEPO.ShipmentDate = !string.IsNullOrEmpty(fechaEmbarque) ? DateTime.Parse(fechaEmbarque, CultureInfo.InvariantCulture) : (DateTime?)null;
                     objShipmentTraficoPEPO.IdShipmentTransportType = int.Parse(idTipoTransporte) > 0 ? int.Parse(idTipoTransporte) : (int?)null;
                     objShipmentTraficoPEPO.IdOriginPort = int.Parse(idPuntoOrigen) > 0 ? int.Parse(idPuntoOrigen) : (int?)null;
                     objShipmentTraficoPEPO.Linea1 = !string.IsNullOrEmpty(linea1) ? linea1 : null;
                     objShipmentTraficoPEPO.Linea2 = !string.IsNullOrEmpty(linea2) ? linea2 : null;
 
-                    objShipmentTraficoPEPO.ArrivalPOSDate = !string.IsNullOrEmpty(ArrivalPOSDate) ? DateTime.Parse(ArrivalPOSDate) : (DateTime?)null;
+                    objShipmentTraficoPEPO.ArrivalPOSDate = !string.IsNullOrEmpty(ArrivalPOSDate) ? DateTime.Parse(ArrivalPOSDate, CultureInfo.InvariantCulture) : (DateTime?)null;
 
                     if ((objShipmentTraficoPEPO.IdShipmentTransportType == 5)
                         || (objShipmentTraficoPEPO.IdShipmentTransportType == 6))
