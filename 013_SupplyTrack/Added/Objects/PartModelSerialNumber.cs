@@ -11,7 +11,7 @@ namespace SupplyTrack.Objects
         public int IdPart { get; set; } = -1;
         public int IdSerialNumber { get; set; } = -1;
         public int IdTransportDocument { get; set; } = -1;
-        public string Sent { get; set; }
+        public bool Sent { get; set; }
         public string SerialNumber { get; set; }
         public string TagNumber { get; set; }
     }

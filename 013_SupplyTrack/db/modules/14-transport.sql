@@ -155,16 +155,21 @@ CREATE TABLE IF NOT EXISTS ST_PackageIdentifier (
   SerialNumber VARCHAR(50) NULL,
   Active TINYINT(1) NOT NULL DEFAULT 1
 );
+-- a package's serial numbers on board: each one of its invoice line's serial numbers (IdSerialNumber, FacturaDetalleNumerosSerie)
 CREATE TABLE IF NOT EXISTS ST_RelPackageIdentifierSerialNumber (
   IdRelPackageIdentifierSerialNumber INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
   IdPackageIdentifier INT NOT NULL,
   SerialNumber VARCHAR(50) NOT NULL
 );
+ALTER TABLE ST_RelPackageIdentifierSerialNumber ADD COLUMN IF NOT EXISTS IdSerialNumber INT NULL;
 INSERT IGNORE INTO ST_PackageIdentifier (IdPackageIdentifier, IdPackingList, Number, IdPackageType, IdPart, Quantity, SerialNumber) VALUES
   (9001, 9001, 'PKG-9001-1', 1, 901, 10, 'SN-PKG-0001'),
   (9002, 9001, 'PKG-9001-2', 2, 902, 5, NULL);
-INSERT IGNORE INTO ST_RelPackageIdentifierSerialNumber (IdRelPackageIdentifierSerialNumber, IdPackageIdentifier, SerialNumber) VALUES
-  (9001, 9001, 'SN-0001'), (9002, 9001, 'SN-0002');
+-- the serial numbers of invoice line 1911 (part MP-901, packed in PKG-9001-1 of PL-9001): SN-0001 and SN-0002 on board
+INSERT IGNORE INTO FacturaDetalleNumerosSerie (IdSerialNumber, IdDetalleFactura, IdParte, SerialNumber) VALUES
+  (9001, 1911, 901, 'SN-0001'), (9002, 1911, 901, 'SN-0002'), (9003, 1911, 901, 'SN-0003');
+INSERT IGNORE INTO ST_RelPackageIdentifierSerialNumber (IdRelPackageIdentifierSerialNumber, IdPackageIdentifier, SerialNumber, IdSerialNumber) VALUES
+  (9001, 9001, 'SN-0001', 9001), (9002, 9001, 'SN-0002', 9002);
 
 -- The templates of a package type (PackageTypeTemplateDAL, Pop_AddPackageTypeTemplate): a named size and weight of the
 -- package type for a use type (domain 11401), in a language, optionally for one part

@@ -1819,13 +1819,6 @@ CREATE TABLE IF NOT EXISTS DataMassLoading_InvoiceDetail (
 );
 -- the line's serial numbers, comma-separated, as the file gives them (stored one a row in FacturaDetalleNumerosSerie)
 ALTER TABLE DataMassLoading_InvoiceDetail ADD COLUMN IF NOT EXISTS NumerosSerie TEXT NULL;
--- The serial numbers of an invoice line (PartModelSerialNumberDAL.InsertSerialNumberFromDML: an InvoiceDetail file's line)
-CREATE TABLE IF NOT EXISTS FacturaDetalleNumerosSerie (
-  IdSerialNumber INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-  IdDetalleFactura INT NOT NULL,
-  IdParte INT NOT NULL,
-  SerialNumber VARCHAR(100) NOT NULL
-);
 
 -- Part P07-TORNILLO bought from supplier PR903 (its part PR903-TORN), which the InvoiceDetail file puts on invoice
 -- REL-2490
