@@ -355,7 +355,7 @@ namespace SupplyTrack.WEB.Forms
                             + "status=no,"
                             + "toolbar=no,"
                             + "scrollbars=yes,"
-                            + "resizable=yes')";
+                            + "resizable=yes');";
 
                         System.Web.UI.ScriptManager.RegisterStartupScript(this.Page, this.GetType(), DateTime.Now.ToString() + "1", script, true);
 
@@ -481,7 +481,7 @@ namespace SupplyTrack.WEB.Forms
                     grdDates.DataSource = invalidDates;
                     grdDates.DataBind();
 
-                    ScriptManager.RegisterStartupScript(this, this.GetType(), DateTime.Now.ToString(), "wdwInvalidDates.Open()", true);
+                    ScriptManager.RegisterStartupScript(this, this.GetType(), DateTime.Now.ToString(), "wdwInvalidDates.Open();", true);
                 }
                 else
                 {

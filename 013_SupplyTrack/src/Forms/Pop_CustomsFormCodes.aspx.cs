@@ -32,7 +32,7 @@ namespace SupplyTrack.WEB.Forms
         protected void grdCodes_SelectedIndexChanged(Object sender, EventArgs e)
         {
             String idCode = this.grdCodes.SelectedValue.ToString();
-            this.Page.ClientScript.RegisterStartupScript(this.GetType(), "MyScript", "ReturnValue('" + HttpUtility.JavaScriptStringEncode(idCode) + "')", true);
+            this.Page.ClientScript.RegisterStartupScript(this.GetType(), "MyScript", "ReturnValue('" + HttpUtility.JavaScriptStringEncode(idCode) + "');", true);
         }
 
 

@@ -233,11 +233,11 @@ namespace SupplyTrack.WEB.Forms
 
             if (dt.Rows.Count > 0)
             {
-                ScriptManager.RegisterStartupScript(this.Page, GetType(), "Invoice", "javascript:OpenPurchaseInvoice('" + idTransporteDocumento + "')", true);
+                ScriptManager.RegisterStartupScript(this.Page, GetType(), "Invoice", "javascript:OpenPurchaseInvoice('" + idTransporteDocumento + "');", true);
             }
             else
             {
-                ScriptManager.RegisterStartupScript(this.Page, GetType(), "malert", "alert('" + LocRM.GetString("SelectOneService") + "')", true);
+                ScriptManager.RegisterStartupScript(this.Page, GetType(), "malert", "alert('" + LocRM.GetString("SelectOneService") + "');", true);
             }
         }
     }

@@ -1983,7 +1983,7 @@ namespace SupplyTrack.WEB.Forms
 
                 if (IdQuote > 0)
                 {
-                    ScriptManager.RegisterStartupScript(this.Page, this.Page.ClientScript.GetType(), "PurchaseOrder", "javascript:OpenPop('" + IdQuote + "')", true);
+                    ScriptManager.RegisterStartupScript(this.Page, this.Page.ClientScript.GetType(), "PurchaseOrder", "javascript:OpenPop('" + IdQuote + "');", true);
                 }
             }
         }
@@ -2016,7 +2016,7 @@ namespace SupplyTrack.WEB.Forms
                 bll.UpdateQuoteClosed(objServiceQuote);
 
                 // Open window with purchase orders based on this quote.
-                ScriptManager.RegisterStartupScript(this.Page, this.Page.ClientScript.GetType(), "PurchaseOrder", "javascript:OpenPop('" + IdQuote + "')", true);
+                ScriptManager.RegisterStartupScript(this.Page, this.Page.ClientScript.GetType(), "PurchaseOrder", "javascript:OpenPop('" + IdQuote + "');", true);
 
                 //Disallows copy detail and edit.
                 foreach (GridViewRow row in grdListDetail.Rows)
@@ -2127,7 +2127,7 @@ namespace SupplyTrack.WEB.Forms
         
         protected void btnClose_Click(object sender, EventArgs e)
         {
-            ScriptManager.RegisterStartupScript(this.Page, this.Page.ClientScript.GetType(), "MessageAlert", "javascript:showDialogCloseQuote()", true);
+            ScriptManager.RegisterStartupScript(this.Page, this.Page.ClientScript.GetType(), "MessageAlert", "javascript:showDialogCloseQuote();", true);
         }
 
         #region << Events >>

@@ -2340,7 +2340,7 @@ namespace SupplyTrack.WEB.Forms
                 if (supNational)
                 {
                     string noFoliosConfigurados = Resources.SupplyTrack.NoFolios;
-                    System.Web.UI.ScriptManager.RegisterStartupScript(Page, Page.ClientScript.GetType(), "MessageAlert", "javascript:mensaje('" + noFoliosConfigurados + "')", true);
+                    System.Web.UI.ScriptManager.RegisterStartupScript(Page, Page.ClientScript.GetType(), "MessageAlert", "javascript:mensaje('" + noFoliosConfigurados + "');", true);
                     retVal = 0;
                 }
                 else
@@ -2353,7 +2353,7 @@ namespace SupplyTrack.WEB.Forms
                 if (supNational)
                 {
                     string folioInvalido = Resources.SupplyTrack.InvalidFolio;
-                    System.Web.UI.ScriptManager.RegisterStartupScript(Page, Page.ClientScript.GetType(), "MessageAlert", "javascript:mensaje('" + folioInvalido + "')", true);
+                    System.Web.UI.ScriptManager.RegisterStartupScript(Page, Page.ClientScript.GetType(), "MessageAlert", "javascript:mensaje('" + folioInvalido + "');", true);
                 }
             }
             else if (retVal == 2)
@@ -2361,7 +2361,7 @@ namespace SupplyTrack.WEB.Forms
                 if (supNational)
                 {
                     string serInvalida = Resources.SupplyTrack.InvalidSerie;
-                    System.Web.UI.ScriptManager.RegisterStartupScript(Page, Page.ClientScript.GetType(), "MessageAlert", "javascript:mensaje('" + serInvalida + "')", true);
+                    System.Web.UI.ScriptManager.RegisterStartupScript(Page, Page.ClientScript.GetType(), "MessageAlert", "javascript:mensaje('" + serInvalida + "');", true);
                 }
             }
             else if (retVal == 3)
@@ -2369,7 +2369,7 @@ namespace SupplyTrack.WEB.Forms
                 if (supNational)
                 {
                     string vigencia = Resources.SupplyTrack.InvalidTerm;
-                    System.Web.UI.ScriptManager.RegisterStartupScript(Page, Page.ClientScript.GetType(), "MessageAlert", "javascript:mensaje('" + vigencia + "')", true);
+                    System.Web.UI.ScriptManager.RegisterStartupScript(Page, Page.ClientScript.GetType(), "MessageAlert", "javascript:mensaje('" + vigencia + "');", true);
                 }
             }
             return retVal > 0 ? false : true;

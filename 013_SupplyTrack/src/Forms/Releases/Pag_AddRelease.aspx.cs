@@ -655,7 +655,7 @@ namespace SupplyTrack.WEB.Forms
             for (int i = 0; i < quantity; i++)
                 insertReleaseEvent(true, interval);
 
-            ScriptManager.RegisterStartupScript(this.Page, this.GetType(), DateTime.Now.ToString(), "wdwSheduleNEvents.Close()", true);
+            ScriptManager.RegisterStartupScript(this.Page, this.GetType(), DateTime.Now.ToString(), "wdwSheduleNEvents.Close();", true);
         }
     }
 }

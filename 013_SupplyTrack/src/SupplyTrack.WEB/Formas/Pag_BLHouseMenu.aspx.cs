@@ -635,7 +635,7 @@ namespace SupplyTrack.WEB.Forms
                 }
 
                 udpResults.Update();
-                ScriptManager.RegisterStartupScript(Page, this.GetType(), DateTime.Now.ToString(), "wdwUpdateBL.Close()", true);
+                ScriptManager.RegisterStartupScript(Page, this.GetType(), DateTime.Now.ToString(), "wdwUpdateBL.Close();", true);
             }
             catch (SupplyTrackValidationException ex) { lblWindowMessages.Text = getSupplyTrackErrorMessage(ex.Message); }
         }

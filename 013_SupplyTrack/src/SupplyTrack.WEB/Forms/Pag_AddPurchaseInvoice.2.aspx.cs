@@ -454,7 +454,7 @@ namespace SupplyTrack.WEB.Forms
                         if (contentPlaceHolder != null)
                         {
                             EnableFieldControlsReOpenInvoice(fieldEnableRouleBLL.lstEnableFieldRoules, contentPlaceHolder.Controls, false);
-                            this.Page.ClientScript.RegisterStartupScript(this.GetType(), "ShowBlockFieldsMessage", "ShowBlockFieldsMessage()", true);
+                            this.Page.ClientScript.RegisterStartupScript(this.GetType(), "ShowBlockFieldsMessage", "ShowBlockFieldsMessage();", true);
                         }
                     }
 

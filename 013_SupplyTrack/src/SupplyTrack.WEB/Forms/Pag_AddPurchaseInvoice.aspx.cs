@@ -548,7 +548,7 @@ namespace SupplyTrack.WEB.Forms
                             }
 
                             if (LstIdPrepedimento != null && LstIdPrepedimento.Count > 0 && SCMExtraCharges)
-                                ScriptManager.RegisterStartupScript(this.Page, this.GetType(), DateTime.Now.ToString(), "window.open('Pop_ServiceDetailPedimento.aspx?IdInvoice=" + IdInvoice + "&OpenedFromInvoicePage=1&selectedIdPedimentos=" + HttpUtility.UrlEncode(Request.QueryString["selectedIdPedimentos"] ?? string.Empty) + "',null,'width=700,height=500,location=no,menubar=no,status=yes,toolbar=no,scrollbars=yes,resizable=yes')", true);
+                                ScriptManager.RegisterStartupScript(this.Page, this.GetType(), DateTime.Now.ToString(), "window.open('Pop_ServiceDetailPedimento.aspx?IdInvoice=" + IdInvoice + "&OpenedFromInvoicePage=1&selectedIdPedimentos=" + HttpUtility.UrlEncode(Request.QueryString["selectedIdPedimentos"] ?? string.Empty) + "',null,'width=700,height=500,location=no,menubar=no,status=yes,toolbar=no,scrollbars=yes,resizable=yes');", true);
                         }
                         else
                         {

@@ -187,7 +187,7 @@ namespace SupplyTrack.WEB.Forms
                 }
 
                 fillReleaseInformation(release);
-                ScriptManager.RegisterStartupScript(udpReleaseHeader, GetType(), DateTime.Now.ToString(), "collapseHeader()", true);
+                ScriptManager.RegisterStartupScript(udpReleaseHeader, GetType(), DateTime.Now.ToString(), "collapseHeader();", true);
                 if (release.DateFilter != null)
                 {
                     DateTime ReleaseFilter = DateTime.Parse(release.DateFilter.ToString());

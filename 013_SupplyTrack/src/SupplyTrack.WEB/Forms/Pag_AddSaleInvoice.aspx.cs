@@ -206,7 +206,7 @@ namespace SupplyTrack.WEB.Forms
                 {
                     EnableFieldControlsReOpenInvoice(fieldEnableRouleBLL.lstEnableFieldRoules, contentPlaceHolder.Controls, false);
                 }
-                this.Page.ClientScript.RegisterStartupScript(this.GetType(), "ShowBlockFieldsMessage", "ShowBlockFieldsMessage()", true);
+                this.Page.ClientScript.RegisterStartupScript(this.GetType(), "ShowBlockFieldsMessage", "ShowBlockFieldsMessage();", true);
 
             }
 

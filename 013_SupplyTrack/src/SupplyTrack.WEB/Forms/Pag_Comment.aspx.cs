@@ -477,7 +477,7 @@ namespace SupplyTrack.WEB.Forms
             try
             {
                 Session.Add("CommentFinder", commentFinder);
-                ScriptManager.RegisterStartupScript(this.Page, this.GetType(), DateTime.Now.ToString(), "var console_window = window.open('Pag_Comment.aspx?fullscreen=1&&MasterType=pop', 'commentPopUp', 'fullscreen=yes,scrollbars=yes')", true);
+                ScriptManager.RegisterStartupScript(this.Page, this.GetType(), DateTime.Now.ToString(), "var console_window = window.open('Pag_Comment.aspx?fullscreen=1&&MasterType=pop', 'commentPopUp', 'fullscreen=yes,scrollbars=yes');", true);
 
             }
             catch (SupplyTrackValidationException ex)

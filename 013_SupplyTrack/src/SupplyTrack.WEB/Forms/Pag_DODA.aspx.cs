@@ -501,12 +501,12 @@ namespace SupplyTrack.WEB.Forms
 
         protected void aLinkNIU_Click(object sender, EventArgs e)
         {
-            ScriptManager.RegisterStartupScript(this, this.GetType(), "OpenPopAddNIU", "window.open('Pop_AddNIU.aspx?IdDoda=" + IdDoda + "',null,'width=600,height=500,location=no,menubar=no,status=yes,toolbar=no,scrollbars=yes,resizable=yes')", true);
+            ScriptManager.RegisterStartupScript(this, this.GetType(), "OpenPopAddNIU", "window.open('Pop_AddNIU.aspx?IdDoda=" + IdDoda + "',null,'width=600,height=500,location=no,menubar=no,status=yes,toolbar=no,scrollbars=yes,resizable=yes');", true);
         }
 
         protected void alinkPedimentosUSA_Click(object sender, EventArgs e)
         {
-            ScriptManager.RegisterStartupScript(this, this.GetType(), "OpenPopPedimentoUSA", "window.open('Pop_PedimentosUSA.aspx?idDoda=" + IdDoda + "&OperationType=" + rdbOperationType.SelectedValue + "&CtlID=" + alinkPedimentosUSA.ClientID + "',null,'width=600,height=500,location=no,menubar=no,status=yes,toolbar=no,scrollbars=yes,resizable=yes')", true);
+            ScriptManager.RegisterStartupScript(this, this.GetType(), "OpenPopPedimentoUSA", "window.open('Pop_PedimentosUSA.aspx?idDoda=" + IdDoda + "&OperationType=" + rdbOperationType.SelectedValue + "&CtlID=" + alinkPedimentosUSA.ClientID + "',null,'width=600,height=500,location=no,menubar=no,status=yes,toolbar=no,scrollbars=yes,resizable=yes');", true);
         }
 
         protected void btnEditHeader_Click(object sender, EventArgs e)

@@ -2683,7 +2683,7 @@ namespace SupplyTrack.WEB.Forms
             ButtonAddSerie.Enabled = false;
             ButtonDeleteAllSerie.Enabled = false;
 
-            ScriptManager.RegisterStartupScript(this.Page, this.GetType(), "BloquearModuladoMetodo", "BloquearModulado()", true);
+            ScriptManager.RegisterStartupScript(this.Page, this.GetType(), "BloquearModuladoMetodo", "BloquearModulado();", true);
         }
 
         public bool IsHazmat()

@@ -541,7 +541,7 @@ namespace SupplyTrack.WEB.Forms
                         ScriptManager.RegisterStartupScript(udpButtons, udpButtons.GetType(), DateTime.Now.ToString(), script, true);
                     }
                 }
-                ScriptManager.RegisterStartupScript(udpButtons, udpButtons.GetType(), "malert", "alert('" + LocRM.GetString("TransaccionAplicada") + "')", true);
+                ScriptManager.RegisterStartupScript(udpButtons, udpButtons.GetType(), "malert", "alert('" + LocRM.GetString("TransaccionAplicada") + "');", true);
             }
             catch (Exceptions.SupplyTrackValidationException SupplyTrackExc)
             {

@@ -820,7 +820,7 @@ namespace SupplyTrack.WEB
                                         lblExceptions.Text = shipmentBLL.MessageExeption + shipmentBLL.CorreosExeption;
                                 }
                                 else
-                                    ScriptManager.RegisterStartupScript(this.udpCargoRelease, this.GetType(), Resources.SupplyTrack.NotificationSent, "alert('" + Resources.SupplyTrack.NotificationSent + "')", true);
+                                    ScriptManager.RegisterStartupScript(this.udpCargoRelease, this.GetType(), Resources.SupplyTrack.NotificationSent, "alert('" + Resources.SupplyTrack.NotificationSent + "');", true);
 
                             }
                         }
@@ -1908,7 +1908,7 @@ namespace SupplyTrack.WEB
                             lblExceptions.Text = shipmentBLL.MessageExeption + shipmentBLL.CorreosExeption;
                     }
                     else
-                        ScriptManager.RegisterStartupScript(this.udpCargoRelease, this.GetType(), Resources.SupplyTrack.NotificationSent, "alert('" + Resources.SupplyTrack.NotificationSent + "')", true);
+                        ScriptManager.RegisterStartupScript(this.udpCargoRelease, this.GetType(), Resources.SupplyTrack.NotificationSent, "alert('" + Resources.SupplyTrack.NotificationSent + "');", true);
 
                 }
 
@@ -2196,7 +2196,7 @@ namespace SupplyTrack.WEB
 
                             #endregion Asignar los datos al Window
 
-                            ScriptManager.RegisterStartupScript(this.udpCargoRelease, this.GetType(), "openWindow", "wdwApply.Open()", true);
+                            ScriptManager.RegisterStartupScript(this.udpCargoRelease, this.GetType(), "openWindow", "wdwApply.Open();", true);
 
 
                         }
@@ -2267,7 +2267,7 @@ namespace SupplyTrack.WEB
                 loadGridCargoReleaseDetail();
 
 
-                ScriptManager.RegisterStartupScript(this.udpCargoRelease, this.GetType(), "closeWindow", "wdwApply.Close()", true);
+                ScriptManager.RegisterStartupScript(this.udpCargoRelease, this.GetType(), "closeWindow", "wdwApply.Close();", true);
 
             }
             catch (SupplyTrackValidationException ex)
@@ -2695,7 +2695,7 @@ namespace SupplyTrack.WEB
                                 lblExceptions.Text = shipmentBLL.MessageExeption + shipmentBLL.CorreosExeption;
                         }
                         else
-                            ScriptManager.RegisterStartupScript(this.udpCargoRelease, this.GetType(), Resources.SupplyTrack.NotificationSent, "alert('" + Resources.SupplyTrack.NotificationSent + "')", true);
+                            ScriptManager.RegisterStartupScript(this.udpCargoRelease, this.GetType(), Resources.SupplyTrack.NotificationSent, "alert('" + Resources.SupplyTrack.NotificationSent + "');", true);
                     }
                 }
                 catch (SupplyTrackValidationException ex)
@@ -2842,7 +2842,7 @@ namespace SupplyTrack.WEB
                                 lblExceptions.Text = shipmentBLL.MessageExeption + shipmentBLL.CorreosExeption;
                         }
                         else
-                            ScriptManager.RegisterStartupScript(this.udpCargoRelease, this.GetType(), Resources.SupplyTrack.NotificationSent, "alert('" + Resources.SupplyTrack.NotificationSent + "')", true);
+                            ScriptManager.RegisterStartupScript(this.udpCargoRelease, this.GetType(), Resources.SupplyTrack.NotificationSent, "alert('" + Resources.SupplyTrack.NotificationSent + "');", true);
                     }
                 }
                 catch (SupplyTrackValidationException ex)
@@ -2928,7 +2928,7 @@ namespace SupplyTrack.WEB
                 string script = "window.open('../../formas/ConsultarRutasLogisticas.aspx?Opcion=Consultar&M=1&CtlRetorno=" + hdnIdLogisticRoute.ClientID + (logisticRouteNumber != string.Empty ? "&filterParam=" + logisticRouteNumber : string.Empty) +
                     "&IdTipoTransporte=" + this.ddlTransportType.SelectedValue +
                     "&IdOriginCity=" + this.hdnIdLocationCity.Value + "&LstDestinations=" + lstDestinations +
-                    "','searchLogisticRoute','location=0,status=0,scrollbars=1,menubar=0,resizable=1,toolbar=0,width=750,height=450')";
+                    "','searchLogisticRoute','location=0,status=0,scrollbars=1,menubar=0,resizable=1,toolbar=0,width=750,height=450');";
                 ScriptManager.RegisterStartupScript(udpCargoRelease, this.GetType(), DateTime.Now.ToString(), script, true);
             }
             catch (SupplyTrackValidationException ex)
@@ -3121,7 +3121,7 @@ namespace SupplyTrack.WEB
 
                         if (!String.IsNullOrEmpty(idSelInvoice))
                         {
-                            string scriptString = "window.open('Pop_PackagesConfiguration.aspx?IdInvoice=" + idSelInvoice + "')";
+                            string scriptString = "window.open('Pop_PackagesConfiguration.aspx?IdInvoice=" + idSelInvoice + "');";
                             ScriptManager.RegisterStartupScript(Page, this.GetType(), "VerifyCustomPackages", scriptString, true);
                         }
 
@@ -3148,7 +3148,7 @@ namespace SupplyTrack.WEB
                                         lblExceptions.Text = crBLL.MessageExeption + crBLL.CorreosExeption;
                                 }
                                 else
-                                    ScriptManager.RegisterStartupScript(this.udpCargoRelease, this.GetType(), Resources.SupplyTrack.NotificationSent, "alert('" + Resources.SupplyTrack.NotificationSent + "')", true);
+                                    ScriptManager.RegisterStartupScript(this.udpCargoRelease, this.GetType(), Resources.SupplyTrack.NotificationSent, "alert('" + Resources.SupplyTrack.NotificationSent + "');", true);
                             }
                         }
 

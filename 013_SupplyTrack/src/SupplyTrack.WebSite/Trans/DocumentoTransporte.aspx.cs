@@ -82,7 +82,7 @@ namespace SupplyTrack.Formas
                 catch { }
 
                 ScriptManager.RegisterStartupScript(udpDivGeneral, this.GetType(), "me", "javascript:Respuesta=confirm('" + LocRM.GetString("AgregarImagen") + "');" +
-                "if (Respuesta==true)window.open('../Web/Forms/Pag_AttachFile.aspx?DocType=" + DocumentGeneralType.DocumentoTransporte + "&Id=" + txtIdDocumento.Value.Trim() + "',null,'width=800,height=600,location=no,menubar=no,status=no,toolbar=no,scrollbars=yes,resizable=yes')", true);
+                "if (Respuesta==true)window.open('../Web/Forms/Pag_AttachFile.aspx?DocType=" + DocumentGeneralType.DocumentoTransporte + "&Id=" + txtIdDocumento.Value.Trim() + "',null,'width=800,height=600,location=no,menubar=no,status=no,toolbar=no,scrollbars=yes,resizable=yes');", true);
 
 
                 int IdRutaOrigen = -1;
@@ -172,7 +172,7 @@ namespace SupplyTrack.Formas
                     strIdCargoreleases = Request.QueryString["IdCargoRelease"].ToString().Replace('|', ',');
 
                     if (MELTEMEX.SupplyTrack.Clases.clsCargoRelease.DeterminaCargoReleaseCrossDocking(ApplicationSettings.ConnectionString, strIdCargoreleases))
-                        ScriptManager.RegisterStartupScript(udpDivGeneral, this.GetType(), "me", "javascript: var w =window.open('../Web/Forms/Pop_SearchNotShippedMerchandise.aspx?idDocumentoTransporte=" + this.txtIdDocumento.Value + "&IdCargorelease=" + HttpUtility.JavaScriptStringEncode(HttpUtility.UrlEncode(Request.QueryString["IdCargoRelease"].ToString())) + "'  ,null,'width=800,height=600,location=no,menubar=no,status=no,toolbar=no,scrollbars=yes,resizable=yes')", true);
+                        ScriptManager.RegisterStartupScript(udpDivGeneral, this.GetType(), "me", "javascript: var w =window.open('../Web/Forms/Pop_SearchNotShippedMerchandise.aspx?idDocumentoTransporte=" + this.txtIdDocumento.Value + "&IdCargorelease=" + HttpUtility.JavaScriptStringEncode(HttpUtility.UrlEncode(Request.QueryString["IdCargoRelease"].ToString())) + "'  ,null,'width=800,height=600,location=no,menubar=no,status=no,toolbar=no,scrollbars=yes,resizable=yes');", true);
                 }
 
                 if (!chkIsMaster.Checked)
@@ -314,7 +314,7 @@ namespace SupplyTrack.Formas
                 {
                     //Se despliega ventana de los servicios.
                     ScriptManager.RegisterStartupScript(this.Page, this.Page.ClientScript.GetType(), "OrdersService",
-                        "javascript:OpenOrdersServices('" + Int32.Parse(txtIdDocumento.Value) + "')", true);
+                        "javascript:OpenOrdersServices('" + Int32.Parse(txtIdDocumento.Value) + "');", true);
                 }
             }
             catch (SupplyTrackValidationException ex)
@@ -354,7 +354,7 @@ namespace SupplyTrack.Formas
                     strAction = "Cancelar";
 
                 if (this.EnviarNotificacion(strAction, Int32.Parse(txtIdDocumento.Value)))
-                    ScriptManager.RegisterStartupScript(this.Page, this.GetType(), Resources.SupplyTrack.NotificationSent, "alert('" + Resources.SupplyTrack.NotificationSent + "')", true);
+                    ScriptManager.RegisterStartupScript(this.Page, this.GetType(), Resources.SupplyTrack.NotificationSent, "alert('" + Resources.SupplyTrack.NotificationSent + "');", true);
 
                 bool bIsPackingListTipoPago = MELTEMEX.SupplyTrack.Clases.clsDocumentoTransporte.IsPackingListTipoPago(ApplicationSettings.ConnectionString, Int32.Parse(this.txtIdDocumento.Value), "P");
 

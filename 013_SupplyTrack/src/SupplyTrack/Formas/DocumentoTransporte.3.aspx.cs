@@ -112,7 +112,7 @@ namespace SupplyTrack.Formas
             if (Request.QueryString["IdCargoRelease"] != null && txtPrimer.Value == "0")
             {
                 ScriptManager.RegisterStartupScript(FindControl("udpEquipments") as UpdatePanel, GetType(), "me", "javascript: var w =window.open('../Web/Forms/Pop_SearchNotShippedMerchandise.aspx?idDocumentoTransporte=" + txtIdDocumento.Value +
-                    "&IdCargorelease=" + Request.QueryString["IdCargoRelease"].ToString() + "&IdPackingList=" + txtIdPackingList.Value + "'  ,null,'width=800,height=600,location=no,menubar=no,status=no,toolbar=no,scrollbars=yes,resizable=yes')", true);
+                    "&IdCargorelease=" + Request.QueryString["IdCargoRelease"].ToString() + "&IdPackingList=" + txtIdPackingList.Value + "'  ,null,'width=800,height=600,location=no,menubar=no,status=no,toolbar=no,scrollbars=yes,resizable=yes');", true);
                 txtPrimer.Value = "1";
             }
 

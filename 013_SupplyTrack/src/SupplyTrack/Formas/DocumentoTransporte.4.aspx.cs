@@ -712,7 +712,7 @@ namespace SupplyTrack.Formas
         protected void btnIssues_Click(object sender, EventArgs e)
         {
             string idProvider = txtIdProveedor.Value;
-            ScriptManager.RegisterStartupScript(Page, Page.ClientScript.GetType(), "PackIssues", "javascript:PackIssues('" + HttpUtility.JavaScriptStringEncode(idProvider) + "')", true);
+            ScriptManager.RegisterStartupScript(Page, Page.ClientScript.GetType(), "PackIssues", "javascript:PackIssues('" + HttpUtility.JavaScriptStringEncode(idProvider) + "');", true);
         }
 
         protected void LoadInvoiceByPrePackingList(int IdInvoice)

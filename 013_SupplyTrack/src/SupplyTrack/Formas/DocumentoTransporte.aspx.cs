@@ -481,7 +481,7 @@ namespace SupplyTrack.Formas
 
                 if (EnviarNotificacion(st, Int32.Parse(txtIdDocumento.Value)))
                     ScriptManager.RegisterStartupScript((FindControl("udpDivGeneral") as UpdatePanel), this.GetType(), Resources.SupplyTrack.NotificationSent,
-                        "alert('" + Resources.SupplyTrack.NotificationSent + "')", true);
+                        "alert('" + Resources.SupplyTrack.NotificationSent + "');", true);
 
                 //Envia notificacion especial cuando se coloca un Tipo de Pago en la PL
 

@@ -325,7 +325,7 @@ namespace SupplyTrack.Formas
                     strAcccion = "Cancelar";
 
                 if (EnviarNotificacion(strAcccion, int.Parse(txtIdDocumento.Value)))
-                    ClientScript.RegisterStartupScript(this.GetType(), Resources.SupplyTrack.NotificationSent, "alert('" + Resources.SupplyTrack.NotificationSent + "')", true);
+                    ClientScript.RegisterStartupScript(this.GetType(), Resources.SupplyTrack.NotificationSent, "alert('" + Resources.SupplyTrack.NotificationSent + "');", true);
 
                 bool EnviarNotificacionRuta = clsDocumentoTransporte.IsPackingListTipoPago(ApplicationSettings.ConnectionString, int.Parse(txtIdDocumento.Value), "C");
 

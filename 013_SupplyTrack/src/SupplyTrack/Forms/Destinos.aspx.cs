@@ -381,7 +381,7 @@ namespace SupplyTrack.Forms {
                     }
                 }
 
-                ScriptManager.RegisterStartupScript((Page)this.Page, typeof(Page), "text", "ColspanError()", true);
+                ScriptManager.RegisterStartupScript((Page)this.Page, typeof(Page), "text", "ColspanError();", true);
             } catch (SupplyTrackValidationException ex) {
                 cust.ErrorMessage = getSupplyTrackErrorMessage(ex.Message);
                 cust.IsValid = false;
@@ -496,7 +496,7 @@ namespace SupplyTrack.Forms {
                     grdDestinos.SelectedItem.Cells[12].Text = txtLatitud.Text;
                     grdDestinos.SelectedItem.Cells[13].Text = txtLongitud.Text;
 
-                    ScriptManager.RegisterStartupScript((Page)this.Page, typeof(Page), "text", "ColspanError()", true);
+                    ScriptManager.RegisterStartupScript((Page)this.Page, typeof(Page), "text", "ColspanError();", true);
                 }
                 
                 //Quitar msg "No se Encontraron Registros" o "xx encontrados" para que aparezca en blanco
@@ -605,7 +605,7 @@ namespace SupplyTrack.Forms {
                 tblGrid.Visible = (tbl.Rows.Count > 0);
                 grdDestinos.DataSource = tbl;
                 grdDestinos.DataBind();
-                ScriptManager.RegisterStartupScript((Page)this.Page, typeof(Page), "text", "ColspanError()", true);
+                ScriptManager.RegisterStartupScript((Page)this.Page, typeof(Page), "text", "ColspanError();", true);
             } catch (SupplyTrackValidationException ex) {
                 cust.ErrorMessage = getSupplyTrackErrorMessage(ex.Message);
                 cust.IsValid = false;

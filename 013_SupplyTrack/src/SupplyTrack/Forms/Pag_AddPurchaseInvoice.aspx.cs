@@ -209,7 +209,7 @@ namespace SupplyTrack.WEB.Forms
                         GetType(),
                         "ConfirmaUltimo",
                         "if(confirm('" + Resources.SupplyTrack.ConfirmLastInvoice +
-                        "'))window.location='" + HttpContext.Current.Request.Url.AbsolutePath + querystring + "'",
+                        "'))window.location='" + HttpContext.Current.Request.Url.AbsolutePath + querystring + "';",
                         true);
                 }
                 hdnDateInvoice.Value = DateTime.Now.ToShortDateString();

@@ -124,7 +124,7 @@ namespace SupplyTrack.WEB.Forms
             }
 
             if (!found)
-                ScriptManager.RegisterStartupScript(this.Page, this.GetType(), "malert", "alert('" + Resources.SupplyTrack.SelectAtLeastUser + "')", true);
+                ScriptManager.RegisterStartupScript(this.Page, this.GetType(), "malert", "alert('" + Resources.SupplyTrack.SelectAtLeastUser + "');", true);
             else
             {
                 GetUsers();

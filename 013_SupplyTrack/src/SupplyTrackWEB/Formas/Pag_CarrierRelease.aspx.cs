@@ -299,7 +299,7 @@ namespace SupplyTrack.WEB.Forms
                         }
                         else
                         {//show alert carrier expirated
-                            string script = "alert('" + Resources.SupplyTrack.CarrierExpiration +"')";
+                            string script = "alert('" + Resources.SupplyTrack.CarrierExpiration +"');";
                             ScriptManager.RegisterStartupScript(this, this.GetType(), "ExpiredCarrier", script, true);                            
                             FillGrd();
                         }
@@ -376,7 +376,7 @@ namespace SupplyTrack.WEB.Forms
 
         protected void ShowUpdatedMessage()
         {
-            string script = "alert('" + Resources.SupplyTrack.CarrierUpdated + "')";
+            string script = "alert('" + Resources.SupplyTrack.CarrierUpdated + "');";
             ScriptManager.RegisterStartupScript(this, this.GetType(), "Updated", script, true);
         }
 
@@ -1428,7 +1428,7 @@ namespace SupplyTrack.WEB.Forms
                         }
                         else
                         {//show alert carrier expirated
-                            string script = "alert('" + Resources.SupplyTrack.CarrierExpiration + "')";
+                            string script = "alert('" + Resources.SupplyTrack.CarrierExpiration + "');";
                             ScriptManager.RegisterStartupScript(this, this.GetType(), "ExpiredCarrier", script, true);
                             FillGrdCargoRelease();
                         }
@@ -1767,7 +1767,7 @@ namespace SupplyTrack.WEB.Forms
                         }
                         else
                         {//show alert carrier expirated
-                            string script = "alert('" + Resources.SupplyTrack.CarrierExpiration + "')";
+                            string script = "alert('" + Resources.SupplyTrack.CarrierExpiration + "');";
                             ScriptManager.RegisterStartupScript(this, this.GetType(), "ExpiredCarrier", script, true);                            
                             FillCarrierOrderClosedGrd();
                         }
@@ -2124,7 +2124,7 @@ namespace SupplyTrack.WEB.Forms
                                         }
                                         else
                                         {//show alert carrier expirated
-                                            string script = "alert('" + Resources.SupplyTrack.CarrierExpiration + "')";
+                                            string script = "alert('" + Resources.SupplyTrack.CarrierExpiration + "');";
                                             ScriptManager.RegisterStartupScript(this, this.GetType(), "ExpiredCarrier", script, true);                                            
                                             FillGrd();
                                         }
@@ -2273,7 +2273,7 @@ namespace SupplyTrack.WEB.Forms
                                         }
                                         else
                                         {//show alert carrier expirated
-                                            string script = "alert('" + Resources.SupplyTrack.CarrierExpiration + "')";
+                                            string script = "alert('" + Resources.SupplyTrack.CarrierExpiration + "');";
                                             ScriptManager.RegisterStartupScript(this, this.GetType(), "ExpiredCarrier", script, true);                                            
                                             FillGrdCargoRelease();
                                         }

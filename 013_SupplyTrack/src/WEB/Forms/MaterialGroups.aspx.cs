@@ -319,7 +319,7 @@ namespace SupplyTrack.WEB.Forms
             {
                 int idMatGroup = int.Parse(grdResults.Items[grdResults.SelectedIndex].Cells[1].Text);
                 seleccionar(idMatGroup);
-                ScriptManager.RegisterClientScriptBlock(this, this.GetType(), "changeSizeFooter", string.Format("changeSizeFooter({0})", grdResults.Columns.Count), true);
+                ScriptManager.RegisterClientScriptBlock(this, this.GetType(), "changeSizeFooter", string.Format("changeSizeFooter({0});", grdResults.Columns.Count), true);
             }
             catch (SupplyTrackValidationException ex)
             {

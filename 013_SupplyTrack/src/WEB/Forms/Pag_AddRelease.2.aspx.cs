@@ -753,7 +753,7 @@ namespace SupplyTrack.WEB.Forms
                     {
                         this.grdDates.DataSource = lstInvalidDates;
                         this.grdDates.DataBind();
-                        ScriptManager.RegisterStartupScript(this.Page, this.GetType(), DateTime.Now.ToString(), "wdwInvalidDates.Open()", true);
+                        ScriptManager.RegisterStartupScript(this.Page, this.GetType(), DateTime.Now.ToString(), "wdwInvalidDates.Open();", true);
                     }
                     else
                     {

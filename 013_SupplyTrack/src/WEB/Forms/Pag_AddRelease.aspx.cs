@@ -213,7 +213,7 @@ namespace SupplyTrack.WEB.Forms
         {
             try
             {
-                ScriptManager.RegisterStartupScript((System.Web.UI.Page)this.Page, this.GetType(), DateTime.Now.ToString(), "wdwInvalidDates.Close()", true);
+                ScriptManager.RegisterStartupScript((System.Web.UI.Page)this.Page, this.GetType(), DateTime.Now.ToString(), "wdwInvalidDates.Close();", true);
                 confirmRelease(false, false);
             }
             catch (SupplyTrackValidationException ex) { lblErrors.Text = getSupplyTrackErrorMessage(ex.Message); }

@@ -480,7 +480,7 @@ namespace SupplyTrack.WEB.Forms
                 #endregion
 
                 if (!correcto)
-                    System.Web.UI.ScriptManager.RegisterStartupScript(this.Page, this.GetType(), "malert", "alert('" + Resources.SupplyTrack.FileNotSelected + "')", true);
+                    System.Web.UI.ScriptManager.RegisterStartupScript(this.Page, this.GetType(), "malert", "alert('" + Resources.SupplyTrack.FileNotSelected + "');", true);
                 else
                 {
                     LoadDocType();

@@ -500,7 +500,7 @@ namespace SupplyTrack.WEB.Forms
             try
             {
                 Session.Add("EventManagementFinder", eventManagementFinder);
-                ScriptManager.RegisterStartupScript(this.Page, GetType(), DateTime.Now.ToString(), "var console_window = window.open('Pag_EventManagement.aspx?fullscreen=1&&MasterType=pop', 'eventManagementPopUp', 'fullscreen=yes,scrollbars=yes')", true);
+                ScriptManager.RegisterStartupScript(this.Page, GetType(), DateTime.Now.ToString(), "var console_window = window.open('Pag_EventManagement.aspx?fullscreen=1&&MasterType=pop', 'eventManagementPopUp', 'fullscreen=yes,scrollbars=yes');", true);
             }
             catch (SupplyTrackValidationException stv)
             {

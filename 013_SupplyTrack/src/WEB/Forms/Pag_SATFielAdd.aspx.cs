@@ -434,7 +434,7 @@ namespace SupplyTrack.WEB.Forms
                                 ClearFiels();
                                 IList<Entidad> companies = null;
                                 BindData_Companies(companies);
-                                ScriptManager.RegisterStartupScript(this.Page, this.Page.ClientScript.GetType(), "MessageAlert", "javascript:alert('" + Resources.SupplyTrack.FIELInsertada + "')", true);
+                                ScriptManager.RegisterStartupScript(this.Page, this.Page.ClientScript.GetType(), "MessageAlert", "javascript:alert('" + Resources.SupplyTrack.FIELInsertada + "');", true);
                             }
                         }
                         else

@@ -303,7 +303,7 @@ namespace SupplyTrack.WEB.Forms
             if (relatedNationals == 0 && relatedNotNationals > 0)
                 iVal = 3;
 
-            ScriptManager.RegisterStartupScript(this.udpApply, this.GetType(), "TPSNationality", "adjustNationality(" + iVal.ToString() + ")", true);
+            ScriptManager.RegisterStartupScript(this.udpApply, this.GetType(), "TPSNationality", "adjustNationality(" + iVal.ToString() + ");", true);
         }
 
         protected void ssInvoice_Validated(object sender, UserControls.SupplyTrackSearchControlEventArgs<TPSInvoice> e)

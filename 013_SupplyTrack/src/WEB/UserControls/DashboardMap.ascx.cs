@@ -199,7 +199,7 @@ namespace SupplyTrack.WEB.UserControls
         {
             IdsMap = IdsShipmentTrafico;
             hdnIds.Value = IdsMap;
-            ScriptManager.RegisterStartupScript(Page, typeof(System.Web.UI.Page), "Markers", "ShowMarks('" + IdsMap + "',true)", true);
+            ScriptManager.RegisterStartupScript(Page, typeof(System.Web.UI.Page), "Markers", "ShowMarks('" + IdsMap + "',true);", true);
         }
     }
 }

@@ -149,7 +149,7 @@ namespace SupplyTrack.WEB.Forms
                     udpPage,
                     this.GetType(),
                     "disputes",
-                    "window.opener.ReloadGrid();window.close()",
+                    "window.opener.ReloadGrid();window.close();",
                     true);
 
 
@@ -160,7 +160,7 @@ namespace SupplyTrack.WEB.Forms
                 udpPage,
                 this.GetType(),
                 "disputes",
-                "window.opener.ReloadGrid();window.close()",
+                "window.opener.ReloadGrid();window.close();",
                 true);
 
 
@@ -192,7 +192,7 @@ namespace SupplyTrack.WEB.Forms
                 udpPage,
                 this.GetType(),
                 "disputes",
-                "window.opener.ReloadGrid();window.close()",
+                "window.opener.ReloadGrid();window.close();",
                 true);
         }
 
@@ -211,7 +211,7 @@ namespace SupplyTrack.WEB.Forms
                 udpPage,
                 this.GetType(),
                 "disputes",
-                "window.opener.ReloadGrid();window.close()",
+                "window.opener.ReloadGrid();window.close();",
                 true);
 
         }

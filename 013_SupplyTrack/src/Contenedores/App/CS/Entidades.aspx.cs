@@ -1190,7 +1190,7 @@ namespace Supply.Forms
                         {
                             chkUbicacion.Checked = false;
                             chkUbicacion.Visible = false;
-                            ScriptManager.RegisterStartupScript(this.Page.FindControl("updGrid") as UpdatePanel, GetType(), "locations", "window.open('Ubicaciones.aspx?IdEntidad=" + txtIdEntidad.Value + "&Refresh=1&Tipo=" + radlTiposEntidades.SelectedValue + "', 'locations', 'width=800, height=500, top=100, left=100, location=no, menubar=no, resizable=yes, status=no, toolbar=no, scrollbars=yes')", true);
+                            ScriptManager.RegisterStartupScript(this.Page.FindControl("updGrid") as UpdatePanel, GetType(), "locations", "window.open('Ubicaciones.aspx?IdEntidad=" + txtIdEntidad.Value + "&Refresh=1&Tipo=" + radlTiposEntidades.SelectedValue + "', 'locations', 'width=800, height=500, top=100, left=100, location=no, menubar=no, resizable=yes, status=no, toolbar=no, scrollbars=yes');", true);
                         }
                     }
                     //Regresa al llamado hecho desde otro form o popup
@@ -1216,7 +1216,7 @@ namespace Supply.Forms
 
                 else
                 {
-                    ScriptManager.RegisterStartupScript(Page, Page.ClientScript.GetType(), "selectDetail", "javascript:mensajeExiste('" + ErrMsg.ToString() + "')", true);
+                    ScriptManager.RegisterStartupScript(Page, Page.ClientScript.GetType(), "selectDetail", "javascript:mensajeExiste('" + ErrMsg.ToString() + "');", true);
                 }
             }
             catch (SupplyTrackValidationException SupplyTrackValidationEx) 

@@ -201,7 +201,7 @@ namespace SupplyTrack.WEB.Forms
                 }
             }
             if (!selected)
-                ScriptManager.RegisterStartupScript(this.Page, this.GetType(), "malert", "alert('" + Resources.SupplyTrack.SelectRecord + "')", true);
+                ScriptManager.RegisterStartupScript(this.Page, this.GetType(), "malert", "alert('" + Resources.SupplyTrack.SelectRecord + "');", true);
             else
             {
                 LoadQuoteDetailCostVariance();
@@ -231,7 +231,7 @@ namespace SupplyTrack.WEB.Forms
                 }
             }
             if (!selected)
-                ScriptManager.RegisterStartupScript(this.Page, this.GetType(), "malert", "alert('" + Resources.SupplyTrack.SelectRecord + "')", true);
+                ScriptManager.RegisterStartupScript(this.Page, this.GetType(), "malert", "alert('" + Resources.SupplyTrack.SelectRecord + "');", true);
             else
                 LoadTempGrid();
             Session["CostVarianceTemp"] = LstTemp;

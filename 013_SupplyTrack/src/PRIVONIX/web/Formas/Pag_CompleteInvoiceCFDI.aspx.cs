@@ -1187,7 +1187,7 @@ namespace SupplyTrack.WEB.Forms {
                         this.hdnInvoiceId.Value = IdInvoice.ToString();
                         Fill_Invoice(IdInvoice);
                         this.loadGeneralHeaderInformation();
-                        ScriptManager.RegisterStartupScript(this.Page, this.GetType(), DateTime.Now.ToString(), "collapseHeader()", true);
+                        ScriptManager.RegisterStartupScript(this.Page, this.GetType(), DateTime.Now.ToString(), "collapseHeader();", true);
                     }
                     else {
                         loadFromCFDI(invoiceCFD);

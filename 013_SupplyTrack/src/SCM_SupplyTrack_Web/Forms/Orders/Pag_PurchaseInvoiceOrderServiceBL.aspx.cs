@@ -1406,7 +1406,7 @@ namespace SupplyTrack.WEB.Forms
                 }
                 if (flagCloseWindow)
                 {
-                    ScriptManager.RegisterStartupScript(this, GetType(), "refresh", "windowClose()", true);
+                    ScriptManager.RegisterStartupScript(this, GetType(), "refresh", "windowClose();", true);
                 }
             }
             catch(SupplyTrackValidationException ex)
@@ -1714,7 +1714,7 @@ namespace SupplyTrack.WEB.Forms
                         this.Page,
                         this.Page.ClientScript.GetType(),
                         "MessageAlert",
-                        "javascript:mensaje('" + Message + "')",
+                        "javascript:mensaje('" + Message + "');",
                         true);
                     valid = 0;
                 }
@@ -1733,7 +1733,7 @@ namespace SupplyTrack.WEB.Forms
                         this.Page,
                         this.Page.ClientScript.GetType(),
                         "MessageAlert",
-                        "javascript:mensaje('" + Message + "')",
+                        "javascript:mensaje('" + Message + "');",
                         true);
                 }
             }
@@ -1746,7 +1746,7 @@ namespace SupplyTrack.WEB.Forms
                         this.Page,
                         this.Page.ClientScript.GetType(),
                         "MessageAlert",
-                        "javascript:mensaje('" + Message + "')",
+                        "javascript:mensaje('" + Message + "');",
                         true);
                 }
             }
@@ -1759,7 +1759,7 @@ namespace SupplyTrack.WEB.Forms
                         this.Page,
                         this.Page.ClientScript.GetType(),
                         "MessageAlert",
-                        "javascript:mensaje('" + Message + "')",
+                        "javascript:mensaje('" + Message + "');",
                         true);
                 }
             }

@@ -665,7 +665,7 @@ namespace SupplyTrack.WEB.Forms
             try
             {
                 Session.Add("MaxMinConsoleFinder", maxMinConsoleFinder);
-                ScriptManager.RegisterStartupScript(Page, GetType(), DateTime.Now.ToString(), "var console_window = window.open(location.href + '?fullscreen=1&&MasterType=pop', 'maxMinConsolePopUp', 'fullscreen=yes,scrollbars=yes')", true);
+                ScriptManager.RegisterStartupScript(Page, GetType(), DateTime.Now.ToString(), "var console_window = window.open(location.href + '?fullscreen=1&&MasterType=pop', 'maxMinConsolePopUp', 'fullscreen=yes,scrollbars=yes');", true);
             }
             catch (SupplyTrackValidationException ex)
             {

@@ -543,7 +543,7 @@ namespace SupplyTrack.WEB.Forms
                     if (conte != null)
                     {
                         EnableFieldControlsReOpenInvoice(FieldEnableRouleBLL.lstEnableFieldRoules, conte.Controls, false);
-                        this.Page.ClientScript.RegisterStartupScript(this.GetType(), "ShowBlockFieldsMessage", "ShowBlockFieldsMessage()", true);
+                        this.Page.ClientScript.RegisterStartupScript(this.GetType(), "ShowBlockFieldsMessage", "ShowBlockFieldsMessage();", true);
                     }
                 }
             }

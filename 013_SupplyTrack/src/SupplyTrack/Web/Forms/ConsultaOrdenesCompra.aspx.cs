@@ -867,7 +867,7 @@ namespace SupplyTrack.Forms
             }
 
             ScriptManager.RegisterStartupScript(udpFields, GetType(), "me",
-                "javascript:Popwin('" + HttpUtility.JavaScriptStringEncode(wssb.ToString()) + "',550,200)", true);
+                "javascript:Popwin('" + HttpUtility.JavaScriptStringEncode(wssb.ToString()) + "',550,200);", true);
         }
 
         /// <summary>

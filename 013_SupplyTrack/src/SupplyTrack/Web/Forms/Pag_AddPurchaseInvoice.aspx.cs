@@ -740,7 +740,7 @@ namespace SupplyTrack.WEB.Forms
                     
                     EnableFieldControlsReOpenInvoice(bllFieldEnableRoule.lstEnableFieldRoules, ContentPlaceHolder1.Controls, false);
                 }
-                this.Page.ClientScript.RegisterStartupScript(GetType(), "ShowBlockFieldsMessage", "ShowBlockFieldsMessage()", true);
+                this.Page.ClientScript.RegisterStartupScript(GetType(), "ShowBlockFieldsMessage", "ShowBlockFieldsMessage();", true);
             }
             btnOpenInvoice.Visible = false;
             btnSendNotification.Visible = true;

@@ -456,7 +456,7 @@ namespace SupplyTrack.WEB.Forms
                                     if (cntPlchldr != null)
                                     {
                                         EnableFieldControlsReOpenReception(FieldEnableRouleBLLReception.lstEnableFieldRoules, cntPlchldr.Controls);
-                                        ScriptManager.RegisterStartupScript(this, GetType(), "ShowBlockFieldsMessage", "ShowBlockFieldsMessage()", true);
+                                        ScriptManager.RegisterStartupScript(this, GetType(), "ShowBlockFieldsMessage", "ShowBlockFieldsMessage();", true);
                                     }
                                 }
                             }
@@ -1783,7 +1783,7 @@ namespace SupplyTrack.WEB.Forms
                                 lblMessage.Text = receptionBLL.MessageExeption + receptionBLL.CorreosExeption;
                         }
                         else
-                            ScriptManager.RegisterStartupScript(udpMessage, this.GetType(), Resources.SupplyTrack.NotificationSent, "alert('" + Resources.SupplyTrack.NotificationSent + "')", true);
+                            ScriptManager.RegisterStartupScript(udpMessage, this.GetType(), Resources.SupplyTrack.NotificationSent, "alert('" + Resources.SupplyTrack.NotificationSent + "');", true);
                     }
                 }
             }
@@ -1975,7 +1975,7 @@ namespace SupplyTrack.WEB.Forms
                                 lblMessage.Text = receptionBLL.MessageExeption + receptionBLL.CorreosExeption;
                         }
                         else
-                            ScriptManager.RegisterStartupScript(udpMessage, this.GetType(), Resources.SupplyTrack.NotificationSent, "alert('" + Resources.SupplyTrack.NotificationSent + "')", true);
+                            ScriptManager.RegisterStartupScript(udpMessage, this.GetType(), Resources.SupplyTrack.NotificationSent, "alert('" + Resources.SupplyTrack.NotificationSent + "');", true);
                     }
 
                     int idImportExport = receptionBLL.SelectImportReception(IdWMSReception);
@@ -2291,7 +2291,7 @@ namespace SupplyTrack.WEB.Forms
                         {
                             EnableFieldControlsReOpenReception(FieldEnableRouleBLLReception.lstEnableFieldRoules, cntPlchldr.Controls);
                         }
-                        ScriptManager.RegisterStartupScript(this, GetType(), "ShowBlockFieldsMessage", "ShowBlockFieldsMessage()", true);
+                        ScriptManager.RegisterStartupScript(this, GetType(), "ShowBlockFieldsMessage", "ShowBlockFieldsMessage();", true);
                     }
                 }
                 btnOpenReception.Visible = false;

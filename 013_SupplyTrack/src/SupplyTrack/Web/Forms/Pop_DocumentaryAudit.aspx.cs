@@ -350,7 +350,7 @@ namespace SupplyTrack.WEB.Forms
                         documentAuditedBLL.InsertDocumentAudited(objDocumentAudited);
                     }
                 }
-                ScriptManager.RegisterStartupScript(this, GetType(), "Actualiza", "cargar()", true);
+                ScriptManager.RegisterStartupScript(this, GetType(), "Actualiza", "cargar();", true);
             }
             catch (Exception ex)
             {

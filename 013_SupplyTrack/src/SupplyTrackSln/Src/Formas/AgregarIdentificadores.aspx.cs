@@ -116,7 +116,7 @@ namespace SupplyTrack.Formas
 				//Si hay resultados en el Grid, ver el DataGrid
 				if (grdIdentificadores.Items.Count > 0)
 				{
-					ClientScript.RegisterStartupScript(this.GetType(),"Header","Formato()", true);
+					ClientScript.RegisterStartupScript(this.GetType(),"Header","Formato();", true);
 				}
 			}
 			catch(SupplyTrackValidationException ex)

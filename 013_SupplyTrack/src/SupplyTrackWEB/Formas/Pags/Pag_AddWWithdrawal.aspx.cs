@@ -340,7 +340,7 @@ namespace SupplyTrack.WEB
                                         lblExceptions.Text = wWithdrawalBLL.MessageExeption + wWithdrawalBLL.CorreosExeption;
                                 }
                                 else
-                                    ScriptManager.RegisterStartupScript(udpWWithdrawal, this.GetType(), Resources.SupplyTrack.NotificationSent, "alert('" + Resources.SupplyTrack.NotificationSent + "')", true);
+                                    ScriptManager.RegisterStartupScript(udpWWithdrawal, this.GetType(), Resources.SupplyTrack.NotificationSent, "alert('" + Resources.SupplyTrack.NotificationSent + "');", true);
                             }
                         }
                         HideControls(int.Parse(idWWithdrawal.Value));
@@ -707,7 +707,7 @@ namespace SupplyTrack.WEB
                             lblExceptions.Text = wWithdrawalBLL.MessageExeption + wWithdrawalBLL.CorreosExeption;
                     }
                     else
-                        ScriptManager.RegisterStartupScript(udpWWithdrawal, this.GetType(), Resources.SupplyTrack.NotificationSent, "alert('" + Resources.SupplyTrack.NotificationSent + "')", true);
+                        ScriptManager.RegisterStartupScript(udpWWithdrawal, this.GetType(), Resources.SupplyTrack.NotificationSent, "alert('" + Resources.SupplyTrack.NotificationSent + "');", true);
                 }
                 wWithdrawalBLL.Delete(int.Parse(idWWithdrawal.Value));
 
@@ -974,7 +974,7 @@ namespace SupplyTrack.WEB
                                                                 this.GetType(),
                                                                 Resources.SupplyTrack.NotificationSent,
                                                                 "alert('" +
-                                                                Resources.SupplyTrack.NotificationSent + "')",
+                                                                Resources.SupplyTrack.NotificationSent + "');",
                                                                 true);
                     }
                 }
@@ -1211,7 +1211,7 @@ namespace SupplyTrack.WEB
                                 udpWWithdrawal,
                                 this.GetType(),
                                 "openWindow",
-                                "wdwApply.Open()", true);
+                                "wdwApply.Open();", true);
                         }
                         else
                             loadGridWWithdrawalDetail();
@@ -1315,7 +1315,7 @@ namespace SupplyTrack.WEB
                     lblExceptions.Text = getSupplyTrackErrorMessage(ex.Message);
                 }
                 loadGridWWithdrawalDetail();
-                ScriptManager.RegisterStartupScript(udpWWithdrawal, this.GetType(), "closeWindow", "wdwApply.Close()", true);
+                ScriptManager.RegisterStartupScript(udpWWithdrawal, this.GetType(), "closeWindow", "wdwApply.Close();", true);
             }
             catch (SupplyTrackValidationException ex)
             {

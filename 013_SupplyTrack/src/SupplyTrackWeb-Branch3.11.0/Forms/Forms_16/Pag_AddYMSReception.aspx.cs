@@ -232,7 +232,7 @@ namespace SupplyTrack.WEB.Forms
                     btnSearchEquipments.Attributes.Add("onclick", "OpenWindowSearchEquipmentsInTransit()");
 
                     if (hfTimeLimit.Value != "" && hfTimeLimit.Value != "00:00" && int.Parse(IdReception.Value) > 1)
-                        ScriptManager.RegisterStartupScript(udpAddYMSReception, this.GetType(), "compara", "TimeLimitCheck()", true);
+                        ScriptManager.RegisterStartupScript(udpAddYMSReception, this.GetType(), "compara", "TimeLimitCheck();", true);
 
                     tzcDate.idCompany = loginInfo.IdCompany;
                     tzcDate.idSecondaryLocation = int.Parse(IdLocation.Value);
@@ -657,14 +657,14 @@ namespace SupplyTrack.WEB.Forms
                                     lblExceptions.Text = ymsReceptionBLL.MessageExeption + ymsReceptionBLL.CorreosExeption;
                             }
                             else
-                                ScriptManager.RegisterStartupScript(udpAddYMSReception, this.GetType(), Resources.SupplyTrack.NotificationSent, "alert('" + Resources.SupplyTrack.NotificationSent + "')", true);
+                                ScriptManager.RegisterStartupScript(udpAddYMSReception, this.GetType(), Resources.SupplyTrack.NotificationSent, "alert('" + Resources.SupplyTrack.NotificationSent + "');", true);
                         
                         }
                     }
 
                     if (red)
                     {
-                        ScriptManager.RegisterStartupScript(udpAddYMSReception, this.GetType(), Resources.SupplyTrack.TemporaryNotReceived, "alert('" + Resources.SupplyTrack.TemporaryNotReceived + "')", true);
+                        ScriptManager.RegisterStartupScript(udpAddYMSReception, this.GetType(), Resources.SupplyTrack.TemporaryNotReceived, "alert('" + Resources.SupplyTrack.TemporaryNotReceived + "');", true);
                     }
 
                     btnSendNotification.Visible = IdReception.Value != "-1";
@@ -817,7 +817,7 @@ namespace SupplyTrack.WEB.Forms
                                 lblExceptions.Text = bll.MessageExeption + bll.CorreosExeption;
                         }
                         else
-                            ScriptManager.RegisterStartupScript(udpAddYMSReception, this.GetType(), Resources.SupplyTrack.NotificationSent, "alert('" + Resources.SupplyTrack.NotificationSent + "')", true);                        
+                            ScriptManager.RegisterStartupScript(udpAddYMSReception, this.GetType(), Resources.SupplyTrack.NotificationSent, "alert('" + Resources.SupplyTrack.NotificationSent + "');", true);                        
                         
                     }
                 }
@@ -1394,7 +1394,7 @@ namespace SupplyTrack.WEB.Forms
                             lblExceptions.Text = ymsReceptionBLL.MessageExeption + ymsReceptionBLL.CorreosExeption;
                     }
                     else
-                        ScriptManager.RegisterStartupScript(udpAddYMSReception, this.GetType(), Resources.SupplyTrack.NotificationSent, "alert('" + Resources.SupplyTrack.NotificationSent + "')", true);
+                        ScriptManager.RegisterStartupScript(udpAddYMSReception, this.GetType(), Resources.SupplyTrack.NotificationSent, "alert('" + Resources.SupplyTrack.NotificationSent + "');", true);
                 
                 }
                 

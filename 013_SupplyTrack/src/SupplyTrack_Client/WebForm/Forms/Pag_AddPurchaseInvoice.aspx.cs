@@ -88,7 +88,7 @@ namespace SupplyTrack.WEB.Forms
                     saveInvoice(false);
                     break;
                 case 2:
-                    ScriptManager.RegisterStartupScript(udpGeneral, GetType(), "ConfirmSave", "ConfirmSave()", true);
+                    ScriptManager.RegisterStartupScript(udpGeneral, GetType(), "ConfirmSave", "ConfirmSave();", true);
                     break;
                 case 3:
                     lblMessages.Text = Resources.SupplyTrack.CantSaveInvoiceFromLastYear;

@@ -375,7 +375,7 @@ namespace SupplyTrack.Formas
                 if (!txtEntidad.Value.Equals(string.Empty))
                     strNumeroEntidad = "&NumeroEntidad=" + txtEntidad.Value;
 
-                System.Web.UI.ScriptManager.RegisterStartupScript(udpEntidades, GetType(), "Entidades", "var w =window.open('Entidades.aspx?Funcion=" + "ConsultarEntidad1" + "&OcultarCampos=Si&CtlRetorno=" + "&Tipo=" + radTiposEntidadesE.SelectedValue + strNumeroEntidad + "',null,'width=800,height=600,location=no,menubar=no,status=no,toolbar=no,scrollbars=yes,resizable=yes')", true);
+                System.Web.UI.ScriptManager.RegisterStartupScript(udpEntidades, GetType(), "Entidades", "var w =window.open('Entidades.aspx?Funcion=" + "ConsultarEntidad1" + "&OcultarCampos=Si&CtlRetorno=" + "&Tipo=" + radTiposEntidadesE.SelectedValue + strNumeroEntidad + "',null,'width=800,height=600,location=no,menubar=no,status=no,toolbar=no,scrollbars=yes,resizable=yes');", true);
             }
             catch (SupplyTrackValidationException excValidacion)
             {
@@ -1010,11 +1010,11 @@ namespace SupplyTrack.Formas
 
                     if (Request.QueryString["SCM"] == "2")
                     {
-                        System.Web.UI.ScriptManager.RegisterStartupScript(this.Page, this.Page.ClientScript.GetType(), "OrdersService", "javascript:OpenDetailsOrderServicesExtraCharges('" + ids + "')", true);
+                        System.Web.UI.ScriptManager.RegisterStartupScript(this.Page, this.Page.ClientScript.GetType(), "OrdersService", "javascript:OpenDetailsOrderServicesExtraCharges('" + ids + "');", true);
                     }
                     else
                     {
-                        System.Web.UI.ScriptManager.RegisterStartupScript(this.Page, this.Page.ClientScript.GetType(), "OrdersService", "javascript:OpenDetailsOrderServices('" + ids + "')", true);
+                        System.Web.UI.ScriptManager.RegisterStartupScript(this.Page, this.Page.ClientScript.GetType(), "OrdersService", "javascript:OpenDetailsOrderServices('" + ids + "');", true);
                     }
                 }
             }

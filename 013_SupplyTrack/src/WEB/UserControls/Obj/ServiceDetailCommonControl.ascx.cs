@@ -93,7 +93,7 @@ namespace SupplyTrack.WEB.UserControls
             }
 
             //And validate if the carry has TPS to make invisible the boton 
-            ScriptManager.RegisterStartupScript(udpService, GetType(), "TPSCheck", "chkWithTPS_onclick($('#" + chkTPS.ClientID + "')[0])", true);
+            ScriptManager.RegisterStartupScript(udpService, GetType(), "TPSCheck", "chkWithTPS_onclick($('#" + chkTPS.ClientID + "')[0]);", true);
 
 
 

@@ -943,7 +943,7 @@ namespace SupplyTrack.WEB.Controls
 
                     lblErrorMerchandise.Text = string.Empty;
 
-                    System.Web.UI.ScriptManager.RegisterStartupScript(Page, Page.ClientScript.GetType(), "ReloadPage", "javascript:window.location.reload()", true);
+                    System.Web.UI.ScriptManager.RegisterStartupScript(Page, Page.ClientScript.GetType(), "ReloadPage", "javascript:window.location.reload();", true);
 
                 }
                 catch (Exception)
@@ -1455,7 +1455,7 @@ namespace SupplyTrack.WEB.Controls
 
                         if (this.Ventana == "PortEntry")
                         {
-                            System.Web.UI.ScriptManager.RegisterStartupScript(Page, Page.ClientScript.GetType(), "ReloadPage", "javascript:window.location.reload()", true);
+                            System.Web.UI.ScriptManager.RegisterStartupScript(Page, Page.ClientScript.GetType(), "ReloadPage", "javascript:window.location.reload();", true);
                         }
                     }
                 }

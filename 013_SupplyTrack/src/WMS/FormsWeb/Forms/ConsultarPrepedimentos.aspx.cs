@@ -702,7 +702,7 @@ namespace SupplyTrack.Formas
                 if (!this.txtEntidad.Value.Equals(string.Empty))
                     eCta = "&NumeroEntidad=" + this.txtEntidad.Value;
 
-                ScriptManager.RegisterStartupScript(this.udpEntidades, this.GetType(), "Entidades", "var w =window.open('Entidades.aspx?Funcion=ConsultarEntidad1&OcultarCampos=Si&CtlRetorno=&Tipo=" + this.radTiposEntidadesD.SelectedValue + eCta + "',null,'width=800,height=600,location=no,menubar=no,status=no,toolbar=no,scrollbars=yes,resizable=yes')", true);
+                ScriptManager.RegisterStartupScript(this.udpEntidades, this.GetType(), "Entidades", "var w =window.open('Entidades.aspx?Funcion=ConsultarEntidad1&OcultarCampos=Si&CtlRetorno=&Tipo=" + this.radTiposEntidadesD.SelectedValue + eCta + "',null,'width=800,height=600,location=no,menubar=no,status=no,toolbar=no,scrollbars=yes,resizable=yes');", true);
             }
             catch (SupplyTrack.Exceptions.SupplyTrackValidationException ex)
             {

@@ -970,7 +970,7 @@ namespace SupplyTrack.WEB.Forms
 
                                 {
 
-                                    string s = "alert('" + Resources.SupplyTrack.CarrierExpiration + "')";
+                                    string s = "alert('" + Resources.SupplyTrack.CarrierExpiration + "');";
 
                                     ScriptManager.RegisterStartupScript(this, GetType(), "ExpiredCarrier", s, true);
 
@@ -1631,7 +1631,7 @@ namespace SupplyTrack.WEB.Forms
 
                             {
 
-                                string s = "alert('" + Resources.SupplyTrack.CarrierExpiration + "')";
+                                string s = "alert('" + Resources.SupplyTrack.CarrierExpiration + "');";
 
                                 ScriptManager.RegisterStartupScript(this, GetType(), "ExpiredCarrier", s, true);
 
@@ -2185,7 +2185,7 @@ namespace SupplyTrack.WEB.Forms
 
                         {
 
-                            string s = "alert('" + Resources.SupplyTrack.CarrierExpiration + "')";
+                            string s = "alert('" + Resources.SupplyTrack.CarrierExpiration + "');";
 
                             ScriptManager.RegisterStartupScript(this, GetType(), "ExpiredCarrier", s, true);
 

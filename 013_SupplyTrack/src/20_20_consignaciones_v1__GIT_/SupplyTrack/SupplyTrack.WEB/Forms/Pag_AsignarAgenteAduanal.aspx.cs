@@ -383,7 +383,7 @@ namespace SupplyTrack.WEB.Forms
         {
             CheckBox selectAll = (CheckBox)grdAsignarAgenteAduanal.HeaderRow.FindControl("SelectAll");
             if (selectAll != null)
-                ScriptManager.RegisterStartupScript(UpdatePanel1, this.Page.GetType(), "DisableValidators", "javascript:DisableValidators('" + selectAll.ClientID + "')", true);
+                ScriptManager.RegisterStartupScript(UpdatePanel1, this.Page.GetType(), "DisableValidators", "javascript:DisableValidators('" + selectAll.ClientID + "');", true);
         }
 
         protected void btnClearFields_Click(object sender, EventArgs e)
@@ -655,7 +655,7 @@ namespace SupplyTrack.WEB.Forms
                 lblMsgRequestedCOVE.Visible = true;
             }
             dlgObservaciones.VisibleOnLoad = false;
-            ScriptManager.RegisterStartupScript(this.Page, this.Page.ClientScript.GetType(), "CloseDlgObservaciones", "javascript:dlgObservaciones.Close()", true);
+            ScriptManager.RegisterStartupScript(this.Page, this.Page.ClientScript.GetType(), "CloseDlgObservaciones", "javascript:dlgObservaciones.Close();", true);
         }
 
         private void SelectCustomBroker(int index, EnvelopeCOVEBLL cove)
@@ -1898,11 +1898,11 @@ namespace SupplyTrack.WEB.Forms
                 stringIdFacturas = stringIdFacturas.Remove(0, 2);
                 txtObservaciones.Text = GetObservaciones(stringIdFacturas);
                 dlgObservaciones.VisibleOnLoad = true;
-                ScriptManager.RegisterStartupScript(this.Page, this.Page.ClientScript.GetType(), "OpenDlgObservaciones", "javascript:dlgObservaciones.Open()", true);
+                ScriptManager.RegisterStartupScript(this.Page, this.Page.ClientScript.GetType(), "OpenDlgObservaciones", "javascript:dlgObservaciones.Open();", true);
             }
             else
             {
-                ScriptManager.RegisterStartupScript(this.Page, this.Page.GetType(), "text", "clickBtn()", true);
+                ScriptManager.RegisterStartupScript(this.Page, this.Page.GetType(), "text", "clickBtn();", true);
             }
         }
 
@@ -1959,7 +1959,7 @@ namespace SupplyTrack.WEB.Forms
                 lblMsgRequestedCOVE.Visible = true;
             }
             dlgObservaciones.VisibleOnLoad = false;
-            ScriptManager.RegisterStartupScript(this.Page, this.Page.ClientScript.GetType(), "CloseDlgObservaciones", "javascript:dlgObservaciones.Close()", true);
+            ScriptManager.RegisterStartupScript(this.Page, this.Page.ClientScript.GetType(), "CloseDlgObservaciones", "javascript:dlgObservaciones.Close();", true);
         }
 
         public void InsertLogRelacionFacturas()

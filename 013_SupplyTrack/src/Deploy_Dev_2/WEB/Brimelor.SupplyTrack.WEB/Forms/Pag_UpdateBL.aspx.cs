@@ -679,7 +679,7 @@ namespace SupplyTrack.WEB.Forms
                 }
 
                 udpResults.Update();
-                ScriptManager.RegisterStartupScript(this.Page, this.GetType(), DateTime.Now.ToString(), "wdwUpdateBL.Close()", true);
+                ScriptManager.RegisterStartupScript(this.Page, this.GetType(), DateTime.Now.ToString(), "wdwUpdateBL.Close();", true);
             }
             catch (SupplyTrackValidationException ex)
             {

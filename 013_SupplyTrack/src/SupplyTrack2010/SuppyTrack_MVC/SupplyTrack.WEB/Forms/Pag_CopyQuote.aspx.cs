@@ -1269,7 +1269,7 @@ namespace SupplyTrack.WEB.Forms
                     {
                         if (bInsert)
                         {
-                            System.Web.UI.ScriptManager.RegisterStartupScript(this.Page, this.Page.ClientScript.GetType(), "RepeatDetail", "javascript:RepeatDetail()", true);
+                            System.Web.UI.ScriptManager.RegisterStartupScript(this.Page, this.Page.ClientScript.GetType(), "RepeatDetail", "javascript:RepeatDetail();", true);
                         }
                         else
                             a1Bll.Insert(x_ServiceDetail);
@@ -2327,7 +2327,7 @@ namespace SupplyTrack.WEB.Forms
             finder.IdQuote = finded.IdQuote;
             finder.DateClose = DateTime.Now;
             bll.UpdateQuoteClosed(finder);
-            System.Web.UI.ScriptManager.RegisterStartupScript(this.Page, this.Page.ClientScript.GetType(), "PurchaseOrder", "javascript:OpenPop('" + id + "')", true);
+            System.Web.UI.ScriptManager.RegisterStartupScript(this.Page, this.Page.ClientScript.GetType(), "PurchaseOrder", "javascript:OpenPop('" + id + "');", true);
             btnClose.Visible = false;
             btnClose.Enabled = false;
             btnAddDetail.Visible = false;

@@ -234,7 +234,7 @@ namespace SupplyTrack.WEB.Forms
                 if (closeWindow)
                     ScriptManager.RegisterStartupScript(udpApply, this.GetType(), "close", "window.close(); window.opener.Update();", true);
                 else
-                    ScriptManager.RegisterStartupScript(udpApply, this.GetType(), "refresh", "window.opener.Update(); location.href='" + HttpUtility.JavaScriptStringEncode(Page.Request.Url.ToString()) + "'", true);
+                    ScriptManager.RegisterStartupScript(udpApply, this.GetType(), "refresh", "window.opener.Update(); location.href='" + HttpUtility.JavaScriptStringEncode(Page.Request.Url.ToString()) + "';", true);
             }
         }
 

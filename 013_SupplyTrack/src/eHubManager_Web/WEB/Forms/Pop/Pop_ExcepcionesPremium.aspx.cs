@@ -398,7 +398,7 @@ namespace SupplyTrack.WEB.Forms
 
                 if (delete == 0)
                 ScriptManager.RegisterStartupScript(this.Page, this.GetType(), "malert", "alert('" + LocRM.GetString("SelectOneDetail")
-        + "')", true);
+        + "');", true);
             }
             catch (SupplyTrackValidationException)
             {

@@ -390,7 +390,7 @@ namespace SupplyTrack.WEB.Forms
                                 string sMsg = Resources.SupplyTrack.NoFolios;
                                 divDialogFolios.InnerText = sMsg;
                                 //declaramos y ejecutamos el java script ********************
-                                System.Web.UI.ScriptManager.RegisterStartupScript((System.Web.UI.Page)this.Page, this.Page.ClientScript.GetType(), "MessageAlert", "javascript:showDialogFolios('" + sMsg + "')", true);
+                                System.Web.UI.ScriptManager.RegisterStartupScript((System.Web.UI.Page)this.Page, this.Page.ClientScript.GetType(), "MessageAlert", "javascript:showDialogFolios('" + sMsg + "');", true);
                                 TipoError = 0;
                             }
                             else
@@ -677,7 +677,7 @@ namespace SupplyTrack.WEB.Forms
                     if (oIsNational)
                     {
                         string sMsg = Resources.SupplyTrack.InvalidFolio;
-                        System.Web.UI.ScriptManager.RegisterStartupScript((System.Web.UI.Page)this.Page, this.Page.ClientScript.GetType(), "MessageAlert", "javascript:mensaje('" + sMsg + "')", true);
+                        System.Web.UI.ScriptManager.RegisterStartupScript((System.Web.UI.Page)this.Page, this.Page.ClientScript.GetType(), "MessageAlert", "javascript:mensaje('" + sMsg + "');", true);
                     }
                 }
                 if (TipoError == 2)
@@ -685,7 +685,7 @@ namespace SupplyTrack.WEB.Forms
                     if (oIsNational)
                     {
                         string sMsg = Resources.SupplyTrack.InvalidSerie;
-                        System.Web.UI.ScriptManager.RegisterStartupScript((System.Web.UI.Page)this.Page, this.Page.ClientScript.GetType(), "MessageAlert", "javascript:mensaje('" + sMsg + "')", true);
+                        System.Web.UI.ScriptManager.RegisterStartupScript((System.Web.UI.Page)this.Page, this.Page.ClientScript.GetType(), "MessageAlert", "javascript:mensaje('" + sMsg + "');", true);
                     }
                 }
                 if (TipoError == 3)
@@ -693,7 +693,7 @@ namespace SupplyTrack.WEB.Forms
                     if (oIsNational)
                     {
                         string sMsg = Resources.SupplyTrack.InvalidTerm;
-                        System.Web.UI.ScriptManager.RegisterStartupScript((System.Web.UI.Page)this.Page, this.Page.ClientScript.GetType(), "MessageAlert", "javascript:mensaje('" + sMsg + "')", true);
+                        System.Web.UI.ScriptManager.RegisterStartupScript((System.Web.UI.Page)this.Page, this.Page.ClientScript.GetType(), "MessageAlert", "javascript:mensaje('" + sMsg + "');", true);
                     }
                 }
             }

@@ -351,7 +351,7 @@ namespace SupplyTrack.WEB.Forms
             }
             else
             {
-                ScriptManager.RegisterStartupScript(Page, this.GetType(), "malert", "alert('" + LocRM.GetString("SelectOneService") + "')", true);
+                ScriptManager.RegisterStartupScript(Page, this.GetType(), "malert", "alert('" + LocRM.GetString("SelectOneService") + "');", true);
             }
         }
     }
