@@ -8,11 +8,11 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:HiddenField ID="hdnIdNManifestacionValor" runat="server" />
     <asp:HiddenField ID="hdnIdMVInformacionCove" runat="server" />
-    <asp:Button ID="btnOpenCompensoPago" Text="Open compenso pago" runat="server" OnClick="btnOpenCompensoPago_Click" />
-    <asp:Button ID="btnOpenPrecioPagado" Text="Open precio pagado" runat="server" OnClick="btnOpenPrecioPagado_Click" />
-    <asp:Button ID="btnOpenPrecioPorPagar" Text="Open precio por pagar" runat="server" OnClick="btnOpenPrecioPorPagar_Click" />
-    <asp:Button ID="btnOpenIncrementables" Text="Open incrementables" runat="server" OnClick="btnOpenIncrementables_Click" />
-    <asp:Button ID="btnOpenDecrementables" Text="Open decrementables" runat="server" OnClick="btnOpenDecrementables_Click" />
+    <asp:Button ID="btnOpenCompensoPago" Text="Open compenso pago" runat="server" CausesValidation="false" style="display:none" OnClick="btnOpenCompensoPago_Click" />
+    <asp:Button ID="btnOpenPrecioPagado" Text="Open precio pagado" runat="server" CausesValidation="false" style="display:none" OnClick="btnOpenPrecioPagado_Click" />
+    <asp:Button ID="btnOpenPrecioPorPagar" Text="Open precio por pagar" runat="server" CausesValidation="false" style="display:none" OnClick="btnOpenPrecioPorPagar_Click" />
+    <asp:Button ID="btnOpenIncrementables" Text="Open incrementables" runat="server" CausesValidation="false" style="display:none" OnClick="btnOpenIncrementables_Click" />
+    <asp:Button ID="btnOpenDecrementables" Text="Open decrementables" runat="server" CausesValidation="false" style="display:none" OnClick="btnOpenDecrementables_Click" />
     <asp:Label ID="lblTitle" runat="server" />
     <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_OnClick" />
     <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_OnClick" />
@@ -28,6 +28,17 @@
     <asp:Label ID="lblPedimento" runat="server" />
     Pedimento <asp:TextBox ID="txtPedimento" runat="server" />
     <input type="hidden" id="hdnIdPedimento" runat="server" />
+    <script type="text/javascript">
+    $('#<%= txtPedimento.ClientID %>').autocomplete({
+        source: function (request, response) {
+            $.ajax({ url: '<%= URLWSGetListPedimentoByOperationType %>', type: 'POST', contentType: 'application/json; charset=utf-8', dataType: 'json',
+                data: JSON.stringify({ value: request.term, idCompania: '<%= IdCompania %>', type: '1' }),
+                success: function (data) { response($.map(data.d, function (item) { return { label: item.Value, value: item.Value, id: item.ID }; })); }
+            });
+        },
+        select: function (event, ui) { $('#<%= hdnIdPedimento.ClientID %>').val(ui.item.id); }
+    });
+    </script>
     <asp:RequiredFieldValidator ID="rfvPedimento" runat="server" ControlToValidate="txtPedimento" />
     <asp:Label ID="lbleDocument" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel2" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -61,70 +72,80 @@
     <asp:LinkButton ID="lkbErrorLogs" Text="Error logs" runat="server" OnClick="lkbErrorLogs_OnClick" />
     <asp:Label ID="lblError" runat="server" />
     <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_OnClick" />
-    <dramwind:Dialog ID="dlgPrecioPagado" runat="server" />
-    <asp:UpdatePanel ID="UpdatePanelPrecioPagado" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:GridView ID="grddlgPrecioPagado" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdMVPrecioPagado" OnPageIndexChanging="grddlgPrecioPagado_OnPageIndexChanging" OnRowCommand="grddlgPrecioPagado_RowCommand" OnRowDeleting="grddlgPrecioPagado_OnRowDeleting">
-      <Columns>
-        <asp:TemplateField><ItemTemplate><%# Eval("FechaPago") %></ItemTemplate><FooterTemplate>Txtdlg precio pagado fecha pago <asp:TextBox ID="txtdlgPrecioPagadoFechaPago" runat="server" /></FooterTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><%# Eval("Total") %></ItemTemplate><FooterTemplate>Txtdlg precio pagado total <asp:TextBox ID="txtdlgPrecioPagadoTotal" runat="server" /></FooterTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><%# Eval("TipoPago") %></ItemTemplate><FooterTemplate>Ddldlg precio pagado tipo pago <asp:DropDownList ID="ddldlgPrecioPagadoTipoPago" runat="server" /></FooterTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><%# Eval("Especifique") %></ItemTemplate><FooterTemplate>Txtdlg precio pagado especifique <asp:TextBox ID="txtdlgPrecioPagadoEspecifique" runat="server" /></FooterTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><%# Eval("TipoMoneda") %></ItemTemplate><FooterTemplate>Ddldlg precio pagado tipo moneda <asp:DropDownList ID="ddldlgPrecioPagadoTipoMoneda" runat="server" /></FooterTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><%# Eval("TipoCambio") %></ItemTemplate><FooterTemplate>Txtdlg precio pagado tipo cambio <asp:TextBox ID="txtdlgPrecioPagadoTipoCambio" runat="server" /></FooterTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbDelete" Text="Delete" runat="server" CommandName="Delete" /></ItemTemplate><FooterTemplate><asp:Button ID="btnAddPrecioPagado" Text="Add precio pagado" runat="server" CommandName="AddPrecioPagado" /></FooterTemplate></asp:TemplateField>
-      </Columns>
-    </asp:GridView>
-    <dramwind:Dialog ID="dlgPrecioPorPagar" runat="server" />
-    <asp:UpdatePanel ID="UpdatePanelPrecioPorPagar" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:GridView ID="grddlgPrecioPorPagar" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdMVPrecioPorPagar" OnPageIndexChanging="grddlgPrecioPorPagar_OnPageIndexChanging" OnRowCommand="grddlgPrecioPorPagar_RowCommand" OnRowDeleting="grddlgPrecioPorPagar_OnRowDeleting">
-      <Columns>
-        <asp:TemplateField><ItemTemplate><%# Eval("FechaPago") %></ItemTemplate><FooterTemplate>Txtdlg precio por pagar fecha pago <asp:TextBox ID="txtdlgPrecioPorPagarFechaPago" runat="server" /></FooterTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><%# Eval("Total") %></ItemTemplate><FooterTemplate>Txtdlg precio por pagar total <asp:TextBox ID="txtdlgPrecioPorPagarTotal" runat="server" /></FooterTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><%# Eval("TipoPago") %></ItemTemplate><FooterTemplate>Ddldlg precio por pagar tipo pago <asp:DropDownList ID="ddldlgPrecioPorPagarTipoPago" runat="server" /></FooterTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><%# Eval("SituacionNoFechaPago") %></ItemTemplate><FooterTemplate>Txtdlg precio por pagar situacion <asp:TextBox ID="txtdlgPrecioPorPagarSituacion" runat="server" /></FooterTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><%# Eval("Especifique") %></ItemTemplate><FooterTemplate>Txtdlg precio por pagar especifique <asp:TextBox ID="txtdlgPrecioPorPagarEspecifique" runat="server" /></FooterTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><%# Eval("TipoMoneda") %></ItemTemplate><FooterTemplate>Ddldlg precio por pagar tipo moneda <asp:DropDownList ID="ddldlgPrecioPorPagarTipoMoneda" runat="server" /></FooterTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><%# Eval("TipoCambio") %></ItemTemplate><FooterTemplate>Txtdlg precio por pagar tipo cambio <asp:TextBox ID="txtdlgPrecioPorPagarTipoCambio" runat="server" /></FooterTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbDelete" Text="Delete" runat="server" CommandName="Delete" /></ItemTemplate><FooterTemplate><asp:Button ID="btnAddPrecioPorPagar" Text="Add precio por pagar" runat="server" CommandName="AddPrecioPorPagar" /></FooterTemplate></asp:TemplateField>
-      </Columns>
-    </asp:GridView>
-    <dramwind:Dialog ID="dlgCompensoPago" runat="server" />
-    <asp:UpdatePanel ID="UpdatePanelCompensoPago" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:GridView ID="grddlgCompensoPago" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdMVCompensoPago" OnPageIndexChanging="grddlgCompensoPago_OnPageIndexChanging" OnRowCommand="grddlgCompensoPago_RowCommand" OnRowDeleting="grddlgCompensoPago_OnRowDeleting">
-      <Columns>
-        <asp:TemplateField><ItemTemplate><%# Eval("Fecha") %></ItemTemplate><FooterTemplate>Txtdlg compenso pago fecha pago <asp:TextBox ID="txtdlgCompensoPagoFechaPago" runat="server" /></FooterTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><%# Eval("Motivo") %></ItemTemplate><FooterTemplate>Txtdlg compenso pago motivo <asp:TextBox ID="txtdlgCompensoPagoMotivo" runat="server" /></FooterTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><%# Eval("PrestacionMercancia") %></ItemTemplate><FooterTemplate>Txtdlg compenso pago prestacion mercancia <asp:TextBox ID="txtdlgCompensoPagoPrestacionMercancia" runat="server" /></FooterTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><%# Eval("TipoPago") %></ItemTemplate><FooterTemplate>Ddldlg compenso pago tipo pago <asp:DropDownList ID="ddldlgCompensoPagoTipoPago" runat="server" /></FooterTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><%# Eval("Especifique") %></ItemTemplate><FooterTemplate>Txtdlg compenso pago especifique <asp:TextBox ID="txtdlgCompensoPagoEspecifique" runat="server" /></FooterTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbDelete" Text="Delete" runat="server" CommandName="Delete" /></ItemTemplate><FooterTemplate><asp:Button ID="btnAddCompensoPago" Text="Add compenso pago" runat="server" CommandName="AddCompensoPago" /></FooterTemplate></asp:TemplateField>
-      </Columns>
-    </asp:GridView>
-    <dramwind:Dialog ID="dlgIncrementables" runat="server" />
-    <asp:UpdatePanel ID="UpdatePanelIncrementables" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:GridView ID="grddlgIncrementables" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdMVIncrementables" OnPageIndexChanging="grddlgIncrementables_OnPageIndexChanging" OnRowCommand="grddlgIncrementables_RowCommand" OnRowDeleting="grddlgIncrementables_OnRowDeleting">
-      <Columns>
-        <asp:TemplateField><ItemTemplate><%# Eval("IdTipoIncrementableML") %></ItemTemplate><FooterTemplate>Ddldlg incrementables tipo inc <asp:DropDownList ID="ddldlgIncrementablesTipoInc" runat="server" /></FooterTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><%# Eval("FechaErogacion") %></ItemTemplate><FooterTemplate>Txtdlg incrementables fecha pago <asp:TextBox ID="txtdlgIncrementablesFechaPago" runat="server" /></FooterTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><%# Eval("Importe") %></ItemTemplate><FooterTemplate>Txtdlg incrementables total <asp:TextBox ID="txtdlgIncrementablesTotal" runat="server" /></FooterTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><%# Eval("TipoMoneda") %></ItemTemplate><FooterTemplate>Ddldlg incrementables tipo moneda <asp:DropDownList ID="ddldlgIncrementablesTipoMoneda" runat="server" /></FooterTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><%# Eval("TipoCambio") %></ItemTemplate><FooterTemplate>Txtdlg incrementables tipo cambio <asp:TextBox ID="txtdlgIncrementablesTipoCambio" runat="server" /></FooterTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><%# Eval("aCargoImportador") %></ItemTemplate><FooterTemplate>Ddldlg incrementablesa cargo imp <asp:DropDownList ID="ddldlgIncrementablesaCargoImp" runat="server" /></FooterTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbDelete" Text="Delete" runat="server" CommandName="Delete" /></ItemTemplate><FooterTemplate><asp:Button ID="btnAddIncrementables" Text="Add incrementables" runat="server" CommandName="AddIncrementables" /></FooterTemplate></asp:TemplateField>
-      </Columns>
-    </asp:GridView>
-    <dramwind:Dialog ID="dlgDecrementables" runat="server" />
-    <asp:UpdatePanel ID="UpdatePanelDecrementables" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:GridView ID="grddlgDecrementables" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdMVDecrementables" OnPageIndexChanging="grddlgDecrementables_OnPageIndexChanging" OnRowCommand="grddlgDecrementables_RowCommand" OnRowDeleting="grddlgDecrementables_OnRowDeleting">
-      <Columns>
-        <asp:TemplateField><ItemTemplate><%# Eval("IdTipoDecrementableML") %></ItemTemplate><FooterTemplate>Ddldlg decrementables tipo dec <asp:DropDownList ID="ddldlgDecrementablesTipoDec" runat="server" /></FooterTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><%# Eval("FechaErogacion") %></ItemTemplate><FooterTemplate>Txtdlg decrementables fecha pago <asp:TextBox ID="txtdlgDecrementablesFechaPago" runat="server" /></FooterTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><%# Eval("Importe") %></ItemTemplate><FooterTemplate>Txtdlg decrementables total <asp:TextBox ID="txtdlgDecrementablesTotal" runat="server" /></FooterTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><%# Eval("TipoMoneda") %></ItemTemplate><FooterTemplate>Ddldlg decrementables tipo moneda <asp:DropDownList ID="ddldlgDecrementablesTipoMoneda" runat="server" /></FooterTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><%# Eval("TipoCambio") %></ItemTemplate><FooterTemplate>Txtdlg decrementables tipo cambio <asp:TextBox ID="txtdlgDecrementablesTipoCambio" runat="server" /></FooterTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbDelete" Text="Delete" runat="server" CommandName="Delete" /></ItemTemplate><FooterTemplate><asp:Button ID="btnAddDecrementables" Text="Add decrementables" runat="server" CommandName="AddDecrementables" /></FooterTemplate></asp:TemplateField>
-      </Columns>
-    </asp:GridView>
+    <dramwind:Dialog ID="dlgPrecioPagado" runat="server">
+        <asp:UpdatePanel ID="UpdatePanelPrecioPagado" runat="server" UpdateMode="Conditional"><ContentTemplate>
+        <asp:GridView ID="grddlgPrecioPagado" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdMVPrecioPagado" OnPageIndexChanging="grddlgPrecioPagado_OnPageIndexChanging" OnRowCommand="grddlgPrecioPagado_RowCommand" OnRowDeleting="grddlgPrecioPagado_OnRowDeleting">
+          <Columns>
+            <asp:TemplateField><ItemTemplate><%# Eval("FechaPago") %></ItemTemplate><FooterTemplate>Txtdlg precio pagado fecha pago <asp:TextBox ID="txtdlgPrecioPagadoFechaPago" runat="server" /></FooterTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("Total") %></ItemTemplate><FooterTemplate>Txtdlg precio pagado total <asp:TextBox ID="txtdlgPrecioPagadoTotal" runat="server" /></FooterTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("TipoPago") %></ItemTemplate><FooterTemplate>Ddldlg precio pagado tipo pago <asp:DropDownList ID="ddldlgPrecioPagadoTipoPago" runat="server" /></FooterTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("Especifique") %></ItemTemplate><FooterTemplate>Txtdlg precio pagado especifique <asp:TextBox ID="txtdlgPrecioPagadoEspecifique" runat="server" /></FooterTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("TipoMoneda") %></ItemTemplate><FooterTemplate>Ddldlg precio pagado tipo moneda <asp:DropDownList ID="ddldlgPrecioPagadoTipoMoneda" runat="server" /></FooterTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("TipoCambio") %></ItemTemplate><FooterTemplate>Txtdlg precio pagado tipo cambio <asp:TextBox ID="txtdlgPrecioPagadoTipoCambio" runat="server" /></FooterTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbDelete" Text="Delete" runat="server" CommandName="Delete" CausesValidation="false" /></ItemTemplate><FooterTemplate><asp:Button ID="btnAddPrecioPagado" Text="Add precio pagado" runat="server" CommandName="AddPrecioPagado" CausesValidation="false" /></FooterTemplate></asp:TemplateField>
+          </Columns>
+        </asp:GridView>
+        </ContentTemplate><Triggers><asp:AsyncPostBackTrigger ControlID="btnOpenPrecioPagado" /></Triggers></asp:UpdatePanel>
+    </dramwind:Dialog>
+    <dramwind:Dialog ID="dlgPrecioPorPagar" runat="server">
+        <asp:UpdatePanel ID="UpdatePanelPrecioPorPagar" runat="server" UpdateMode="Conditional"><ContentTemplate>
+        <asp:GridView ID="grddlgPrecioPorPagar" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdMVPrecioPorPagar" OnPageIndexChanging="grddlgPrecioPorPagar_OnPageIndexChanging" OnRowCommand="grddlgPrecioPorPagar_RowCommand" OnRowDeleting="grddlgPrecioPorPagar_OnRowDeleting">
+          <Columns>
+            <asp:TemplateField><ItemTemplate><%# Eval("FechaPago") %></ItemTemplate><FooterTemplate>Txtdlg precio por pagar fecha pago <asp:TextBox ID="txtdlgPrecioPorPagarFechaPago" runat="server" /></FooterTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("Total") %></ItemTemplate><FooterTemplate>Txtdlg precio por pagar total <asp:TextBox ID="txtdlgPrecioPorPagarTotal" runat="server" /></FooterTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("TipoPago") %></ItemTemplate><FooterTemplate>Ddldlg precio por pagar tipo pago <asp:DropDownList ID="ddldlgPrecioPorPagarTipoPago" runat="server" /></FooterTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("SituacionNoFechaPago") %></ItemTemplate><FooterTemplate>Txtdlg precio por pagar situacion <asp:TextBox ID="txtdlgPrecioPorPagarSituacion" runat="server" /></FooterTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("Especifique") %></ItemTemplate><FooterTemplate>Txtdlg precio por pagar especifique <asp:TextBox ID="txtdlgPrecioPorPagarEspecifique" runat="server" /></FooterTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("TipoMoneda") %></ItemTemplate><FooterTemplate>Ddldlg precio por pagar tipo moneda <asp:DropDownList ID="ddldlgPrecioPorPagarTipoMoneda" runat="server" /></FooterTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("TipoCambio") %></ItemTemplate><FooterTemplate>Txtdlg precio por pagar tipo cambio <asp:TextBox ID="txtdlgPrecioPorPagarTipoCambio" runat="server" /></FooterTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbDelete" Text="Delete" runat="server" CommandName="Delete" CausesValidation="false" /></ItemTemplate><FooterTemplate><asp:Button ID="btnAddPrecioPorPagar" Text="Add precio por pagar" runat="server" CommandName="AddPrecioPorPagar" CausesValidation="false" /></FooterTemplate></asp:TemplateField>
+          </Columns>
+        </asp:GridView>
+        </ContentTemplate><Triggers><asp:AsyncPostBackTrigger ControlID="btnOpenPrecioPorPagar" /></Triggers></asp:UpdatePanel>
+    </dramwind:Dialog>
+    <dramwind:Dialog ID="dlgCompensoPago" runat="server">
+        <asp:UpdatePanel ID="UpdatePanelCompensoPago" runat="server" UpdateMode="Conditional"><ContentTemplate>
+        <asp:GridView ID="grddlgCompensoPago" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdMVCompensoPago" OnPageIndexChanging="grddlgCompensoPago_OnPageIndexChanging" OnRowCommand="grddlgCompensoPago_RowCommand" OnRowDeleting="grddlgCompensoPago_OnRowDeleting">
+          <Columns>
+            <asp:TemplateField><ItemTemplate><%# Eval("Fecha") %></ItemTemplate><FooterTemplate>Txtdlg compenso pago fecha pago <asp:TextBox ID="txtdlgCompensoPagoFechaPago" runat="server" /></FooterTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("Motivo") %></ItemTemplate><FooterTemplate>Txtdlg compenso pago motivo <asp:TextBox ID="txtdlgCompensoPagoMotivo" runat="server" /></FooterTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("PrestacionMercancia") %></ItemTemplate><FooterTemplate>Txtdlg compenso pago prestacion mercancia <asp:TextBox ID="txtdlgCompensoPagoPrestacionMercancia" runat="server" /></FooterTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("TipoPago") %></ItemTemplate><FooterTemplate>Ddldlg compenso pago tipo pago <asp:DropDownList ID="ddldlgCompensoPagoTipoPago" runat="server" /></FooterTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("Especifique") %></ItemTemplate><FooterTemplate>Txtdlg compenso pago especifique <asp:TextBox ID="txtdlgCompensoPagoEspecifique" runat="server" /></FooterTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbDelete" Text="Delete" runat="server" CommandName="Delete" CausesValidation="false" /></ItemTemplate><FooterTemplate><asp:Button ID="btnAddCompensoPago" Text="Add compenso pago" runat="server" CommandName="AddCompensoPago" CausesValidation="false" /></FooterTemplate></asp:TemplateField>
+          </Columns>
+        </asp:GridView>
+        </ContentTemplate><Triggers><asp:AsyncPostBackTrigger ControlID="btnOpenCompensoPago" /></Triggers></asp:UpdatePanel>
+    </dramwind:Dialog>
+    <dramwind:Dialog ID="dlgIncrementables" runat="server">
+        <asp:UpdatePanel ID="UpdatePanelIncrementables" runat="server" UpdateMode="Conditional"><ContentTemplate>
+        <asp:GridView ID="grddlgIncrementables" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdMVIncrementables" OnPageIndexChanging="grddlgIncrementables_OnPageIndexChanging" OnRowCommand="grddlgIncrementables_RowCommand" OnRowDeleting="grddlgIncrementables_OnRowDeleting">
+          <Columns>
+            <asp:TemplateField><ItemTemplate><%# Eval("IdTipoIncrementableML") %></ItemTemplate><FooterTemplate>Ddldlg incrementables tipo inc <asp:DropDownList ID="ddldlgIncrementablesTipoInc" runat="server" /></FooterTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("FechaErogacion") %></ItemTemplate><FooterTemplate>Txtdlg incrementables fecha pago <asp:TextBox ID="txtdlgIncrementablesFechaPago" runat="server" /></FooterTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("Importe") %></ItemTemplate><FooterTemplate>Txtdlg incrementables total <asp:TextBox ID="txtdlgIncrementablesTotal" runat="server" /></FooterTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("TipoMoneda") %></ItemTemplate><FooterTemplate>Ddldlg incrementables tipo moneda <asp:DropDownList ID="ddldlgIncrementablesTipoMoneda" runat="server" /></FooterTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("TipoCambio") %></ItemTemplate><FooterTemplate>Txtdlg incrementables tipo cambio <asp:TextBox ID="txtdlgIncrementablesTipoCambio" runat="server" /></FooterTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("aCargoImportador") %></ItemTemplate><FooterTemplate>Ddldlg incrementablesa cargo imp <asp:DropDownList ID="ddldlgIncrementablesaCargoImp" runat="server" /></FooterTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbDelete" Text="Delete" runat="server" CommandName="Delete" CausesValidation="false" /></ItemTemplate><FooterTemplate><asp:Button ID="btnAddIncrementables" Text="Add incrementables" runat="server" CommandName="AddIncrementables" CausesValidation="false" /></FooterTemplate></asp:TemplateField>
+          </Columns>
+        </asp:GridView>
+        </ContentTemplate><Triggers><asp:AsyncPostBackTrigger ControlID="btnOpenIncrementables" /></Triggers></asp:UpdatePanel>
+    </dramwind:Dialog>
+    <dramwind:Dialog ID="dlgDecrementables" runat="server">
+        <asp:UpdatePanel ID="UpdatePanelDecrementables" runat="server" UpdateMode="Conditional"><ContentTemplate>
+        <asp:GridView ID="grddlgDecrementables" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdMVDecrementables" OnPageIndexChanging="grddlgDecrementables_OnPageIndexChanging" OnRowCommand="grddlgDecrementables_RowCommand" OnRowDeleting="grddlgDecrementables_OnRowDeleting">
+          <Columns>
+            <asp:TemplateField><ItemTemplate><%# Eval("IdTipoDecrementableML") %></ItemTemplate><FooterTemplate>Ddldlg decrementables tipo dec <asp:DropDownList ID="ddldlgDecrementablesTipoDec" runat="server" /></FooterTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("FechaErogacion") %></ItemTemplate><FooterTemplate>Txtdlg decrementables fecha pago <asp:TextBox ID="txtdlgDecrementablesFechaPago" runat="server" /></FooterTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("Importe") %></ItemTemplate><FooterTemplate>Txtdlg decrementables total <asp:TextBox ID="txtdlgDecrementablesTotal" runat="server" /></FooterTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("TipoMoneda") %></ItemTemplate><FooterTemplate>Ddldlg decrementables tipo moneda <asp:DropDownList ID="ddldlgDecrementablesTipoMoneda" runat="server" /></FooterTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("TipoCambio") %></ItemTemplate><FooterTemplate>Txtdlg decrementables tipo cambio <asp:TextBox ID="txtdlgDecrementablesTipoCambio" runat="server" /></FooterTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbDelete" Text="Delete" runat="server" CommandName="Delete" CausesValidation="false" /></ItemTemplate><FooterTemplate><asp:Button ID="btnAddDecrementables" Text="Add decrementables" runat="server" CommandName="AddDecrementables" CausesValidation="false" /></FooterTemplate></asp:TemplateField>
+          </Columns>
+        </asp:GridView>
+        </ContentTemplate><Triggers><asp:AsyncPostBackTrigger ControlID="btnOpenDecrementables" /></Triggers></asp:UpdatePanel>
+    </dramwind:Dialog>
     <dramwind:Dialog ID="dlgConfirmationHistory" runat="server">
         <asp:UpdatePanel ID="UpdatePanelConfirmationHistory" runat="server" UpdateMode="Conditional"><ContentTemplate>
         <asp:GridView ID="grddlgConfirmationHistory" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grddlgConfirmationHistory_OnPageIndexChanging" />
@@ -223,18 +244,47 @@
     <asp:UpdatePanel ID="udpErrors" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:GridView ID="grdErrors" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdErrors_OnPageIndexChanging" />
 <script type="text/javascript">
+// The manifest's COVE table (GetCOVEData): each COVE line with its invoices and supplier, its currency, incoterm, valuation
+// method and relationship picked from the lists the page gives (stored as picked: ActualizarMoneda, ActualizarIncoterm,
+// ActualizarMetodoValoracion, ActualizarVinculacion), its totals, and the buttons that open its prices paid and to pay,
+// compensations, increments and decrements (the page's btnOpen* buttons, for the line in hdnIdMVInformacionCove).
+var stCoveLists = { IdMoneda: <%= jsonMonedas ?? "[]" %>, IdMVINCOTERM: <%= jsonIncoterms ?? "[]" %>,
+    IdMetodoValoracion: <%= jsonMetodosvaloracion ?? "[]" %>, Vinculacion: <%= jsonVinculacion ?? "[]" %> };
+var stCoveMethods = { IdMoneda: ['ActualizarMoneda', 'moneda'], IdMVINCOTERM: ['ActualizarIncoterm', 'idincoterm'],
+    IdMetodoValoracion: ['ActualizarMetodoValoracion', 'idmetodovaloracion'], Vinculacion: ['ActualizarVinculacion', 'vinculacion'] };
+function coveSelect(cove, field) {
+    var list = stCoveLists[field], html = '<select onchange="coveUpdate(' + cove.IdMVInformacionCove + ', \'' + field + '\', this.value)"><option value="-1">(---)</option>';
+    for (var i = 0; i < list.length; i++)
+        html += '<option value="' + list[i].Key + '"' + (String(list[i].Key) == String(cove[field]) ? ' selected' : '') + '>' + list[i].Value + '</option>';
+    return html + '</select>';
+}
+function coveUpdate(id, field, value) {
+    var args = { id: id };
+    args[stCoveMethods[field][1]] = field == 'Vinculacion' ? value : parseInt(value, 10);
+    stPageMethod(stCoveMethods[field][0], args, function () { });
+}
+function coveDialog(id, button) {
+    stControl('hdnIdMVInformacionCove').value = id;
+    stControl(button).click();
+}
 function cargarTablaCOVES() {
     stPageMethod('GetCOVEData', { IdNManifestacionValor: stControl('hdnIdNManifestacionValor').value }, function (coves) {
         var table = document.getElementById('tblCOVES') || document.createElement('table'), html = '';
+        var buttons = ['btnOpenPrecioPagado', 'btnOpenPrecioPorPagar', 'btnOpenCompensoPago', 'btnOpenIncrementables', 'btnOpenDecrementables'];
         table.id = 'tblCOVES';
         for (var i = 0; i < coves.length; i++) {
-            html += '<tr>';
-            for (var field in coves[i]) if (field != '__type') html += '<td>' + coves[i][field] + '</td>';
-            html += '</tr>';
+            var c = coves[i];
+            html += '<tr><td>' + c.Cove + '</td><td>' + (c.Facturas || '') + '</td><td>' + (c.Proveedor || '') + '</td><td>' + coveSelect(c, 'IdMoneda')
+                + '</td><td>' + coveSelect(c, 'IdMVINCOTERM') + '</td><td>' + coveSelect(c, 'IdMetodoValoracion') + '</td><td>' + coveSelect(c, 'Vinculacion')
+                + '</td><td>' + c.Total + '</td><td>' + c.TotalDolares + '</td><td>';
+            for (var b = 0; b < buttons.length; b++)
+                html += '<input type="button" value="' + stControl(buttons[b]).value + '" onclick="coveDialog(' + c.IdMVInformacionCove + ', \'' + buttons[b] + '\')" />';
+            html += '</td></tr>';
         }
         table.innerHTML = html;
         stControl('hdnIdMVInformacionCove').parentNode.appendChild(table);
     });
 }
+if (stControl('hdnIdNManifestacionValor').value) cargarTablaCOVES();
 </script>
 </asp:Content>
