@@ -18,7 +18,7 @@
     <asp:RequiredFieldValidator ID="rfvFileUploadExcel" runat="server" EnableClientScript="false" ControlToValidate="FileUploadExcel" />
     <asp:RegularExpressionValidator ID="revFileUploadExcel" runat="server" EnableClientScript="false" ControlToValidate="FileUploadExcel" ValidationExpression=".*" />
     <asp:Label ID="lblMessage" runat="server" />
-    <asp:LinkButton ID="lnkLayout" Text="Layout" runat="server" OnClick="lnkLayout_OnClick" />
+    <asp:LinkButton ID="lnkLayout" Text="Layout" runat="server" OnClick="lnkLayout_OnClick" CausesValidation="false" />
     <asp:RadioButtonList ID="RadioButtonListOption" runat="server"><asp:ListItem Value="0" Text="Add" Selected="True" /><asp:ListItem Value="1" Text="Overwrite" /></asp:RadioButtonList>
     <table><tr id="IdLog" runat="server"><td></td></tr></table>
     <asp:Label ID="lblMensajes" runat="server" />

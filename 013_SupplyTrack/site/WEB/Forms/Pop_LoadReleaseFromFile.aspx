@@ -6,7 +6,7 @@
     <asp:RequiredFieldValidator ID="rfvFileUploadExcel" runat="server" ControlToValidate="FileUploadExcel" />
     <asp:Button ID="BtnUploadFile" Text="Upload file" runat="server" OnClick="BtnUploadFile_Click" />
     <asp:Label ID="lblMessageFileExtension" runat="server" />
-    <asp:LinkButton ID="lnkLayout" Text="Layout" runat="server" OnClick="lnkLayout_OnClick" />
+    <asp:LinkButton ID="lnkLayout" Text="Layout" runat="server" OnClick="lnkLayout_OnClick" CausesValidation="false" />
     Button list option <asp:RadioButtonList ID="RadioButtonListOption" runat="server" />
     <asp:Label ID="lblErrors" runat="server" />
 </asp:Content>
