@@ -1069,6 +1069,14 @@ CREATE TABLE IF NOT EXISTS FacturaDetalle (
   TotalWeight DECIMAL(18,4) NOT NULL DEFAULT 0,
   IdPackageType INT NULL                -- GT_CATALOGOS domain 27
 );
+-- The serial numbers of an invoice line (PartModelSerialNumberDAL: an InvoiceDetail file's line, the packages' serial numbers
+-- on board, the sales invoices found by serial number)
+CREATE TABLE IF NOT EXISTS FacturaDetalleNumerosSerie (
+  IdSerialNumber INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdDetalleFactura INT NOT NULL,
+  IdParte INT NOT NULL,
+  SerialNumber VARCHAR(100) NOT NULL
+);
 CREATE TABLE IF NOT EXISTS ST_AttachmentType (
   IdAttachmentType INT PRIMARY KEY,
   TypeKey VARCHAR(50) NOT NULL,         -- the kind of file: PortEntry, Image, ...

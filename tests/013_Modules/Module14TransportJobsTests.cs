@@ -5,6 +5,8 @@
 // carrier of BL-9002, and of BL master MBL-9001 with its house, is changed in Pag_UpdateBL's window; the BL house menu
 // (Pag_BLHouseMenu) finds the BL masters of a number with their houses; the packing list search (ConsultarPackingList) by
 // invoice date lists the documents of that day's invoices, and none for a day without invoices.
+// A package's serial number on board (Pop_AddOnBoardSerialNumbers) is changed to another of its invoice line's, and one
+// that line lacks is refused.
 using System.Collections.Generic;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
@@ -136,6 +138,22 @@ namespace SupplyTrack.Tests.Modules
             Assert.Contains("Pag_AddBLMaster.aspx?IdBlMaster=9001\">MBL-9001<", c.Html);
             Assert.Contains("Pag_AddBLMaster.aspx?IdBlMaster=9002\">MBL-9002<", c.Html);
             Assert.Matches("IdDocumentoTransporte=9001&amp;Menu=0[^>]*>BL-9001<", c.Html);
+        }
+
+        [Fact]
+        public void APackagesSerialNumberOnBoardIsChangedToAnotherOfItsInvoiceLine()
+        {
+            const string Popup = "/WEB/Forms/Pop_AddOnBoardSerialNumbers.aspx?IdPackingList=9001";
+            var c = new SiteClient(site);
+            c.Get(Popup);
+            c.Post(new Dictionary<string, string> { { "grdSerialNumber$ctl01$txtSerialNumber", "SN-9999" }, { "btnApply", "OK" } });
+            Assert.Contains("No se encontró el número de serie en la partida de la factura.", c.Html);
+            c.Get(Popup);
+            c.Post(new Dictionary<string, string> { { "grdSerialNumber$ctl01$txtSerialNumber", "SN-0003" }, { "btnApply", "OK" } });
+            Assert.Equal("SN-0003/9003", Scalar("SELECT CONCAT(SerialNumber, '/', IdSerialNumber) FROM ST_RelPackageIdentifierSerialNumber WHERE IdRelPackageIdentifierSerialNumber = 9001"));
+            c.Get(Popup);
+            c.Post(new Dictionary<string, string> { { "grdSerialNumber$ctl02$txtSerialNumber", "SN-0001" }, { "btnApply", "OK" } }); // back, in the other box
+            Assert.Equal("SN-0001/9001", Scalar("SELECT CONCAT(SerialNumber, '/', IdSerialNumber) FROM ST_RelPackageIdentifierSerialNumber WHERE IdRelPackageIdentifierSerialNumber = 9001"));
         }
     }
 }
