@@ -123,7 +123,7 @@ namespace SupplyTrack.Tests.Modules
             c.Post(new Dictionary<string, string> { { "txtInvoiceDate", "08/12/2026" }, { "btnBuscar", "OK" } }); // AN-54300's and AN-55200's day
             Assert.Contains(">BL-54301<", c.Html);
             Assert.Contains(">BL-55200<", c.Html);
-            Assert.DoesNotContain(">BL-9001<", c.Html);
+            Assert.DoesNotContain(">BL-9002<", c.Html); // its invoices are of January and February
             c.Get("/Formas/ConsultarPackingList.aspx");
             c.Post(new Dictionary<string, string> { { "txtInvoiceDate", "15/03/2026" }, { "btnBuscar", "OK" } }); // no invoice that day
             Assert.DoesNotContain(">BL-", c.Html);
