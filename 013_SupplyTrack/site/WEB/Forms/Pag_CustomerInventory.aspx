@@ -4,7 +4,8 @@
 <%@ Register TagPrefix="uc" TagName="SupplyTrackAutocompleteAdd" Src="~/WEB/UserControls/SupplyTrackAutocompleteAdd.ascx" %>
 <%-- Pag_CustomerInventory (module 09, class Pag_CostumerInventory, at the path Urls.CustomerInventory_New/_Edit give): a
      customer's inventory (?inventory=guid): number, issue date and customer (btnApply), its lines (model, quantity,
-     settled, pending; a new one in the footer), which are deleted or settled, and its closing. --%>
+     settled, pending; a new one in the footer), which are deleted or settled, and its closing (one with quantities
+     pending asks first, in its dialog). --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:HiddenField ID="idInventory" runat="server" />
@@ -65,8 +66,9 @@
         <asp:Label ID="lblActionDetailsError" runat="server" Visible="false" />
     </asp:Panel>
     </ContentTemplate></asp:UpdatePanel>
-    <dramwind:Dialog ID="dlgIncompleteDocumentation" runat="server">
+    <dramwind:Dialog ID="dlgIncompleteDocumentation" runat="server" Title="<%$ Resources:SupplyTrack, PendingQuantity %>">
         <asp:UpdatePanel ID="upnlIncompleteDocumentation" runat="server"><ContentTemplate>
+            <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AreYouSureToContinue %>" />
             <asp:Button ID="btnAcceptToClose" runat="server" Text="OK" OnClientClick="__doPostBack('ClosePedimentoIncompleteDocumentation', ''); return false;" />
             <asp:Button ID="btnCancelToClose" runat="server" Text="X" OnClientClick="__doPostBack('CloseIncompleteDocDialog', ''); return false;" />
         </ContentTemplate></asp:UpdatePanel>
