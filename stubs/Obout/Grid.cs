@@ -9,6 +9,7 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Data;
+using System.Text.RegularExpressions;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
@@ -263,7 +264,7 @@ namespace Obout.Grid
         {
             if (source is DataSet ds) source = ds.Tables.Count > 0 ? ds.Tables[0] : null;
             if (source is DataTable dt) source = dt.DefaultView;
-            if (source is DataView dv && !string.IsNullOrEmpty(FilterExpression)) source = new DataView(dv.Table, FilterExpression, dv.Sort, DataViewRowState.CurrentRows);
+            if (source is DataView dv && !string.IsNullOrEmpty(FilterExpression)) source = new DataView(dv.Table, TextLike(dv.Table, FilterExpression), dv.Sort, DataViewRowState.CurrentRows);
             if (source is IListSource ls) source = ls.GetList();
             if (source is IEnumerable list && !(source is DataView)) return AsTable(list) ?? list;
             return source as IEnumerable;
@@ -291,7 +292,18 @@ namespace Obout.Grid
                 }
                 table.Rows.Add(row);
             }
-            return string.IsNullOrEmpty(FilterExpression) ? table.DefaultView : new DataView(table, FilterExpression, null, DataViewRowState.CurrentRows);
+            return string.IsNullOrEmpty(FilterExpression) ? table.DefaultView : new DataView(table, TextLike(table, FilterExpression), null, DataViewRowState.CurrentRows);
+        }
+
+        // Obout filters a record's values as text: a LIKE on a column of another type (an id the pop-ups filter by the digits
+        // typed, Pop_SearchMaxMinEvent's "IdMaxMinEvent like '91%'") compares the value's text.
+        private static string TextLike(DataTable table, string filter)
+        {
+            foreach (DataColumn c in table.Columns)
+                if (c.DataType != typeof(string))
+                    filter = Regex.Replace(filter, @"(?<![\w.])\[?" + Regex.Escape(c.ColumnName) + @"\]?(?=\s+like\s)",
+                        "Convert([" + c.ColumnName + "], 'System.String')", RegexOptions.IgnoreCase);
+            return filter;
         }
 
         protected override void RenderContents(HtmlTextWriter writer)
