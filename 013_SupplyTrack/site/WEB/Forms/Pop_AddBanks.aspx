@@ -11,7 +11,7 @@
     <asp:Label ID="lblMessages" runat="server" />
     <asp:Label ID="lblLanguage" runat="server" />
     <webc:DropDownListEx ID="cmbLanguage" runat="server" OnSelectedIndexChanged="cmbLanguage_SelectedIndexChanged" />
-    <obougrid:Grid ID="grdBanks" runat="server" OnUpdateCommand="grdBanks_UpdateCommand" OnInsertCommand="grdBanks_InsertCommand" OnRebind="grdBanks_Rebind" AutoGenerateColumns="false">
+    <obougrid:Grid ID="grdBanks" runat="server" ClientSideEvents-OnClientSelect="onSelectRecordGridObout" OnUpdateCommand="grdBanks_UpdateCommand" OnInsertCommand="grdBanks_InsertCommand" OnRebind="grdBanks_Rebind" AutoGenerateColumns="false">
         <Columns>
             <obougrid:Column DataField="IdCatalog" />
             <obougrid:Column DataField="Name" />

@@ -11,8 +11,9 @@
     Url page <asp:TextBox ID="lblUrlPage" runat="server" />
     <asp:RegularExpressionValidator ID="regPgWeb1" runat="server" ControlToValidate="lblUrlPage" ValidationExpression=".*" />
     <asp:Button ID="Apply" Text="Apply" runat="server" OnClick="Apply_Click" />
-    <obougrid:Grid ID="grdCarrier3" runat="server" AutoGenerateColumns="false">
+    <obougrid:Grid ID="grdCarrier3" runat="server" ClientSideEvents-OnClientSelect="onSelectRecordGridObout" AutoGenerateColumns="false">
       <Columns>
+        <obougrid:Column DataField="IdCarrier3" Visible="false" />
         <obougrid:Column DataField="NombreCorto" />
         <obougrid:Column DataField="UrlPage" />
       </Columns>

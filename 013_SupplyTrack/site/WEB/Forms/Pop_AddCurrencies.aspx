@@ -10,7 +10,7 @@
     <asp:Label ID="lblMessages" runat="server" />
     <asp:Label ID="lblLanguage" runat="server" />
     <webc:DropDownListEx ID="cmbLanguage" runat="server" OnSelectedIndexChanged="cmbLanguage_SelectedIndexChanged" />
-    <obougrid:Grid ID="grdCurrencies" runat="server" OnRebind="grdPaymentPeriods_Rebind" OnInsertCommand="grdPaymentPeriods_InsertCommand" OnUpdateCommand="grdPaymentPeriods_UpdateCommand" AutoGenerateColumns="false">
+    <obougrid:Grid ID="grdCurrencies" runat="server" ClientSideEvents-OnClientSelect="onSelectRecordGridObout" OnRebind="grdPaymentPeriods_Rebind" OnInsertCommand="grdPaymentPeriods_InsertCommand" OnUpdateCommand="grdPaymentPeriods_UpdateCommand" AutoGenerateColumns="false">
         <Columns>
             <obougrid:Column DataField="IdCatalog" />
             <obougrid:Column DataField="Name" />

@@ -10,8 +10,9 @@
     <asp:Label ID="lblMessages" runat="server" />
     <asp:Label ID="lblLanguage" runat="server" />
     <webc:DropDownListEx ID="cmbLanguage" runat="server" OnSelectedIndexChanged="cmbLanguage_SelectedIndexChanged" />
-    <obougrid:Grid ID="grdIncoterms" runat="server" OnRebind="grdIncoterms_Rebind" OnUpdateCommand="grdIncoterms_UpdateCommand" OnInsertCommand="grdIncoterms_InsertCommand" AutoGenerateColumns="false">
+    <obougrid:Grid ID="grdIncoterms" runat="server" ClientSideEvents-OnClientSelect="onSelectRecordGridObout" OnRebind="grdIncoterms_Rebind" OnUpdateCommand="grdIncoterms_UpdateCommand" OnInsertCommand="grdIncoterms_InsertCommand" AutoGenerateColumns="false">
       <Columns>
+        <obougrid:Column DataField="IdCatalog" Visible="false" />
         <obougrid:Column DataField="Name" />
         <obougrid:Column DataField="Description" />
       </Columns>

@@ -10,7 +10,7 @@
     <asp:Label ID="lblMessages" runat="server" />
     <asp:Label ID="lblLanguage" runat="server" />
     <webc:DropDownListEx ID="cmbLanguage" runat="server" OnSelectedIndexChanged="cmbLanguage_SelectedIndexChanged" />
-    <obougrid:Grid ID="grdPaymentTerms" runat="server" OnRebind="grdPaymentTerms_Rebind" OnInsertCommand="grdPaymentTerms_InsertCommand" OnUpdateCommand="grdPaymentTerms_UpdateCommand" AutoGenerateColumns="false">
+    <obougrid:Grid ID="grdPaymentTerms" runat="server" ClientSideEvents-OnClientSelect="onSelectRecordGridObout" OnRebind="grdPaymentTerms_Rebind" OnInsertCommand="grdPaymentTerms_InsertCommand" OnUpdateCommand="grdPaymentTerms_UpdateCommand" AutoGenerateColumns="false">
         <Columns>
             <obougrid:Column DataField="IdCatalog" />
             <obougrid:Column DataField="Name" />

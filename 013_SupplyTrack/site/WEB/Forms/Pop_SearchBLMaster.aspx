@@ -5,7 +5,17 @@
     <asp:ScriptManager ID="scriptManager" runat="server" />
     <div id="H1" runat="server"></div>
     <asp:Label ID="lblMessages" runat="server" />
-    <obougrid:Grid ID="grdBLMaster" runat="server" />
+    <script type="text/javascript">
+    function onSelectRecordGridObout(records) { var id; for (var i = 0; i < records.length; i++) id = records[i].IdBLMaster;
+        window.opener.__doPostBack('<%= HttpUtility.JavaScriptStringEncode((Request.QueryString["controlClientId"] ?? "").Replace("_", "$")) %>', id); window.close(); }
+    </script>
+    <obougrid:Grid ID="grdBLMaster" runat="server" ClientSideEvents-OnClientSelect="onSelectRecordGridObout" AutoGenerateColumns="false">
+      <Columns>
+        <obougrid:Column DataField="IdBLMaster" Visible="false" />
+        <obougrid:Column DataField="BLMasterNumber" />
+        <obougrid:Column DataField="Carrier" />
+      </Columns>
+    </obougrid:Grid>
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
 </asp:Content>

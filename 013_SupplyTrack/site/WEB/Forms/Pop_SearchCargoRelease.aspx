@@ -4,7 +4,7 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <div id="lblTitulo" runat="server"></div>
     <asp:Label ID="lblMessages" runat="server" />
-    <obougrid:Grid ID="grdReception" runat="server" AutoGenerateColumns="false">
+    <obougrid:Grid ID="grdReception" runat="server" ClientSideEvents-OnClientSelect="onSelectRecordGridObout" AutoGenerateColumns="false">
         <Columns>
             <obougrid:Column DataField="IdCargoRelease" Visible="false" />
             <obougrid:Column DataField="Number" />

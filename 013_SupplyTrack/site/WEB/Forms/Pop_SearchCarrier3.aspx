@@ -4,8 +4,9 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <div id="lblTitulo" runat="server"></div>
     <asp:Label ID="lblMessages" runat="server" />
-    <obougrid:Grid ID="grdCarrier3" runat="server" AutoGenerateColumns="false">
+    <obougrid:Grid ID="grdCarrier3" runat="server" ClientSideEvents-OnClientSelect="onSelectRecordGridObout" AutoGenerateColumns="false">
       <Columns>
+        <obougrid:Column DataField="IdCarrier3" Visible="false" />
         <obougrid:Column DataField="NombreCorto" />
         <obougrid:Column DataField="UrlPage" />
       </Columns>

@@ -4,8 +4,9 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <div id="lblTitulo" runat="server"></div>
     <asp:Label ID="lblMessages" runat="server" />
-    <obougrid:Grid ID="grdContract" runat="server" AutoGenerateColumns="false">
+    <obougrid:Grid ID="grdContract" runat="server" ClientSideEvents-OnClientSelect="onSelectRecordGridObout" AutoGenerateColumns="false">
       <Columns>
+        <obougrid:Column DataField="IdContrato" Visible="false" />
         <obougrid:Column DataField="Numero" />
         <obougrid:Column DataField="FechaInicial" />
         <obougrid:Column DataField="FechaFinal" />

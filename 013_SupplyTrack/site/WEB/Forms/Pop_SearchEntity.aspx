@@ -3,7 +3,7 @@
 <%-- Pop_SearchEntity (module 21): the entities of the type its opener asks for (filtered by number); the chosen row hands back its IdEntidad. --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:Label ID="lblMessages" runat="server" />
-    <obougrid:Grid ID="grdEntities" runat="server" AutoGenerateColumns="false">
+    <obougrid:Grid ID="grdEntities" runat="server" ClientSideEvents-OnClientSelect="onSelectRecordGridObout" AutoGenerateColumns="false">
       <Columns>
         <obougrid:Column DataField="IdEntidad" Visible="false" />
         <obougrid:Column DataField="NumeroEntidad" />

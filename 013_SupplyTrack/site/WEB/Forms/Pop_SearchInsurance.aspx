@@ -2,7 +2,7 @@
 <%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
 <%-- Pop_SearchInsurance (module 21). --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
-    <obougrid:Grid ID="gridInsurances" runat="server" AutoGenerateColumns="false">
+    <obougrid:Grid ID="gridInsurances" runat="server" ClientSideEvents-OnClientSelect="onSelectRecordGridObout" AutoGenerateColumns="false">
         <Columns>
             <obougrid:Column DataField="IdInsurance" Visible="false" />
             <obougrid:Column DataField="InsuranceNumber" />

@@ -1,10 +1,15 @@
 <%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.Pop_SearchOrderDetails" %>
 <%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
-<%-- Pop_SearchOrderDetails (module 08) --%>
+<%-- Pop_SearchOrderDetails (module 08): the order lines its opener asks for; the chosen row's IdPartesXOrdenCompra is
+     posted back to the opener's controlClientId. --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <div id="lblTitulo" runat="server"></div>
     <asp:Label ID="lblMessages" runat="server" />
-    <obougrid:Grid ID="grdOrderDetails" runat="server" AutoGenerateColumns="false">
+    <script type="text/javascript">
+    function onSelectRecordGridObout(records) { var id; for (var i = 0; i < records.length; i++) id = records[i].IdPartesXOrdenCompra;
+        window.opener.__doPostBack('<%= HttpUtility.JavaScriptStringEncode((Request.QueryString["controlClientId"] ?? "").Replace("_", "$")) %>', id); window.close(); }
+    </script>
+    <obougrid:Grid ID="grdOrderDetails" runat="server" AutoGenerateColumns="false" ClientSideEvents-OnClientSelect="onSelectRecordGridObout">
       <Columns>
         <obougrid:Column DataField="IdPartesXOrdenCompra" />
         <obougrid:Column DataField="Item" />

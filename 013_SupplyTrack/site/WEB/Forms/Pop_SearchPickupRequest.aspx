@@ -3,7 +3,11 @@
 <%-- Pop_SearchPickupRequest (module 16) --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:Label ID="lblMessages" runat="server" />
-    <obougrid:Grid ID="grdPickupRequest" runat="server" AutoGenerateColumns="false">
+    <script type="text/javascript">
+    function onSelectRecordGridObout(records) { var id; for (var i = 0; i < records.length; i++) id = records[i].IdPickupRequest;
+        window.opener.__doPostBack('<%= HttpUtility.JavaScriptStringEncode((Request.QueryString["controlClientId"] ?? "").Replace("_", "$")) %>', id); window.close(); }
+    </script>
+    <obougrid:Grid ID="grdPickupRequest" runat="server" ClientSideEvents-OnClientSelect="onSelectRecordGridObout" AutoGenerateColumns="false">
         <Columns>
             <obougrid:Column DataField="IdPickupRequest" />
             <obougrid:Column DataField="Carrier" />

@@ -3,7 +3,11 @@
 <%-- Pop_SearchPorts (module 21): the ports it finds by name; the chosen row hands back its IdPort. --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:Label ID="lblMessages" runat="server" />
-    <obougrid:Grid ID="grdPorts" runat="server" AutoGenerateColumns="false">
+    <script type="text/javascript">
+    function onSelectRecordGridObout(records) { var id; for (var i = 0; i < records.length; i++) id = records[i].IdPort;
+        window.opener.__doPostBack('<%= HttpUtility.JavaScriptStringEncode((Request.QueryString["controlClientId"] ?? "").Replace("_", "$")) %>', id); window.close(); }
+    </script>
+    <obougrid:Grid ID="grdPorts" runat="server" ClientSideEvents-OnClientSelect="onSelectRecordGridObout" AutoGenerateColumns="false">
       <Columns>
         <obougrid:Column DataField="IdPort" Visible="false" />
         <obougrid:Column DataField="LOCODE" />

@@ -2,6 +2,16 @@
 <%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:Label ID="lblMessages" runat="server" />
-    <obougrid:Grid ID="grdPrePackingNumber" runat="server" />
+    <script type="text/javascript">
+    function onSelectRecordGridObout(records) { var id; for (var i = 0; i < records.length; i++) id = records[i].IdPrePackingList;
+        window.opener.__doPostBack('<%= HttpUtility.JavaScriptStringEncode((Request.QueryString["controlClientId"] ?? "").Replace("_", "$")) %>', id); window.close(); }
+    </script>
+    <obougrid:Grid ID="grdPrePackingNumber" runat="server" ClientSideEvents-OnClientSelect="onSelectRecordGridObout" AutoGenerateColumns="false">
+      <Columns>
+        <obougrid:Column DataField="IdPrePackingList" Visible="false" />
+        <obougrid:Column DataField="PrePackingListNumber" />
+        <obougrid:Column DataField="CreationDate" />
+      </Columns>
+    </obougrid:Grid>
     <obougrid:GridTemplate ID="part" runat="server" />
 </asp:Content>

@@ -6,7 +6,7 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <div id="lblTitulo" runat="server"></div>
     <asp:Label ID="lblMessages" runat="server" />
-    <obougrid:Grid ID="grdPurchaseOrders" runat="server" AutoGenerateColumns="false">
+    <obougrid:Grid ID="grdPurchaseOrders" runat="server" ClientSideEvents-OnClientSelect="onSelectRecordGridObout" AutoGenerateColumns="false">
       <Columns>
         <obougrid:Column DataField="IdOrden" />
         <obougrid:Column DataField="NumeroOrden" />

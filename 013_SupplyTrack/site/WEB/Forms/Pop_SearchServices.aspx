@@ -6,7 +6,7 @@
     <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" />
     <asp:UpdatePanel ID="udpGrdPaymentPeriods" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblMessages" runat="server" />
-    <obougrid:Grid ID="grdServices" runat="server" AutoGenerateColumns="false">
+    <obougrid:Grid ID="grdServices" runat="server" ClientSideEvents-OnClientSelect="onSelectRecordGridObout" AutoGenerateColumns="false">
       <Columns>
         <obougrid:Column DataField="IdCatalog" Visible="false" />
         <obougrid:Column DataField="ServiceNumber" />

@@ -3,7 +3,7 @@
 <%-- Pop_SearchSuppliers (module 21): the supplier locations it finds (filtered by location number); the chosen row hands back its IdUbicacion. --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:Label ID="lblMessages" runat="server" />
-    <obougrid:Grid ID="grdSuppliers" runat="server" AutoGenerateColumns="false">
+    <obougrid:Grid ID="grdSuppliers" runat="server" ClientSideEvents-OnClientSelect="onSelectRecordGridObout" AutoGenerateColumns="false">
       <Columns>
         <obougrid:Column DataField="IdUbicacion" Visible="false" />
         <obougrid:Column DataField="NumeroEntidad" />
