@@ -25,17 +25,18 @@
     <asp:UpdatePanel ID="UpdatePanel3" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:GridView ID="grdDatesFinal" runat="server" AutoGenerateColumns="true" />
     <asp:Button ID="btnContinueFinal" Text="Continue final" runat="server" OnClick="btnContinueFinal_Click" />
-    <dramwind:Window ID="wdwSheduleNEvents" runat="server" />
+    <dramwind:Window ID="wdwSheduleNEvents" runat="server">
+        No events <asp:TextBox ID="txtNoEvents" runat="server" />
+        <asp:RequiredFieldValidator ID="rfvNoEvents" runat="server" ControlToValidate="txtNoEvents" ValidationGroup="schedule" />
+        <asp:CompareValidator ID="cmpNoEvents" runat="server" ControlToValidate="txtNoEvents" Operator="DataTypeCheck" Type="Integer" ValidationGroup="schedule" />
+        Time <asp:TextBox ID="txtTime" runat="server" />
+        Time unit <asp:DropDownList ID="ddlTimeUnit" runat="server" />
+        <asp:RequiredFieldValidator ID="rfvTime" runat="server" ControlToValidate="txtTime" ValidationGroup="schedule" />
+        <asp:CompareValidator ID="cmpTime" runat="server" ControlToValidate="txtTime" Operator="DataTypeCheck" Type="Double" ValidationGroup="schedule" />
+        <asp:CompareValidator ID="cvTimeUnit" runat="server" ControlToValidate="ddlTimeUnit" Operator="NotEqual" ValueToCompare="-1" ValidationGroup="schedule" />
+        <asp:Button ID="btnCreateSchedule" Text="Create schedule" runat="server" OnClick="btnCreateSchedule_Click" ValidationGroup="schedule" />
+    </dramwind:Window>
     <asp:UpdatePanel ID="UpdatePanel1" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    No events <asp:TextBox ID="txtNoEvents" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvNoEvents" runat="server" ControlToValidate="txtNoEvents" ValidationGroup="schedule" />
-    <asp:CompareValidator ID="cmpNoEvents" runat="server" ControlToValidate="txtNoEvents" Operator="DataTypeCheck" Type="Integer" ValidationGroup="schedule" />
-    Time <asp:TextBox ID="txtTime" runat="server" />
-    Time unit <asp:DropDownList ID="ddlTimeUnit" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvTime" runat="server" ControlToValidate="txtTime" ValidationGroup="schedule" />
-    <asp:CompareValidator ID="cmpTime" runat="server" ControlToValidate="txtTime" Operator="DataTypeCheck" Type="Double" ValidationGroup="schedule" />
-    <asp:CompareValidator ID="cvTimeUnit" runat="server" ControlToValidate="ddlTimeUnit" Operator="NotEqual" ValueToCompare="-1" ValidationGroup="schedule" />
-    <asp:Button ID="btnCreateSchedule" Text="Create schedule" runat="server" OnClick="btnCreateSchedule_Click" ValidationGroup="schedule" />
     <asp:UpdatePanel ID="udpReleaseToolBar" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="h1Title" runat="server"></div>
     <input type="button" id="btnNew" value="New" runat="server" />
@@ -150,7 +151,7 @@
         <a id="aViewChangeConfiguration" runat="server"></a>
         <asp:Button ID="btnChangeConfiguration" runat="server" OnClick="btnChangeConfiguration_Click" />
         <asp:Button ID="btnAddScheduledQuantity" Text="Add scheduled quantity" runat="server" OnClick="btnAddScheduledQuantity_Click" ValidationGroup="quantity" />
-        <asp:Button ID="btnAddScheduleNEvents" Text="Add schedule n events" runat="server" />
+        <asp:Button ID="btnAddScheduleNEvents" Text="Add schedule n events" runat="server" OnClientClick="wdwSheduleNEvents.Open(); return false;" />
     </td></tr></table>
     <table id="tableLoadLayout" runat="server"><tr><td></td></tr></table>
     <asp:UpdatePanel ID="udpReleaseEvents" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -235,7 +236,7 @@
     <asp:Button ID="btnCancelShip" Text="Cancel ship" runat="server" OnClick="btnCancelShip_Click" />
     <asp:Label ID="lblCancelShip" runat="server" />
     <asp:Button ID="btnPrePacking" Text="Pre packing" runat="server" />
-    <asp:Button ID="BtnUploadFile2" Text="Upload file 2" runat="server" />
+    <asp:Button ID="BtnUploadFile2" Text="Upload file 2" runat="server" OnClientClick="stOpenWindow('Pop_LoadReleaseFromFile.aspx', 600, 400); return false;" />
     <dramflyo:Flyout ID="flyAuthorizeReject" runat="server" />
     Authorize reject remarks <asp:TextBox ID="txtAuthorizeRejectRemarks" runat="server" />
     <asp:RequiredFieldValidator ID="rfvRejectRemarks" runat="server" ControlToValidate="txtAuthorizeRejectRemarks" ValidationGroup="reject" />
