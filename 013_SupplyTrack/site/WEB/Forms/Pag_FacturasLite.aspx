@@ -251,7 +251,7 @@
     <asp:Button ID="btnCloseAuthorizeInvoice" Text="Close authorize invoice" runat="server" CausesValidation="false" OnClick="btnCloseAuthorizeInvoice_OnClick" />
     <asp:Button ID="btnAuthorize" Text="Authorize" runat="server" CausesValidation="false" OnClick="btnAuthorize_OnClick" />
     <asp:Label ID="lblMessage" runat="server" />
-    <asp:Button ID="btnShowInvoiceDetali" Text="Show invoice detali" runat="server" />
+    <asp:Button ID="btnShowInvoiceDetali" Text="Show invoice detali" runat="server" OnClick="btnShowInvoiceDetails_OnClick" />
     <dramwind:Dialog ID="dlgRetention" runat="server" />
     <asp:UpdatePanel ID="updRetentions" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblAddRetentionControls" runat="server"><tr><td></td></tr></table>

@@ -20,8 +20,8 @@
     <asp:TextBox ID="txtSupplierClientLocation" runat="server" />
     <asp:HiddenField ID="hdnSupplierLocationNumber" runat="server" />
     <asp:Button ID="btnValSupplierClientLocation" Text="Val supplier client location" runat="server" OnClick="btnValSupplierClientLocation_Click" />
-    <asp:Button ID="btnSearchSupplierLocation" Text="Search supplier location" runat="server" />
-    <asp:Button ID="btnSearchClientLocation" Text="Search client location" runat="server" />
+    <asp:Button ID="btnSearchSupplierLocation" Text="Search supplier location" runat="server" OnClientClick="OpenWindowSearchSupplier(); return false;" />
+    <asp:Button ID="btnSearchClientLocation" Text="Search client location" runat="server" OnClientClick="OpenWindowSearchCustomer(); return false;" />
     <asp:Label ID="lblLocation" runat="server" />
     Location <asp:TextBox ID="txtLocation" runat="server" />
     <asp:HiddenField ID="hdnDestinationLocationId" runat="server" />

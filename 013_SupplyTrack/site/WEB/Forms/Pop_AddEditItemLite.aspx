@@ -10,7 +10,7 @@
     <asp:HiddenField ID="hdnSeries" runat="server" />
     <asp:Label ID="lblMessage" runat="server" />
     <asp:Button ID="btnClear" Text="Clear" runat="server" OnClick="btnClear_OnClick" />
-    <asp:Button ID="btnClose" Text="Close" runat="server" />
+    <asp:Button ID="btnClose" Text="Close" runat="server" OnClientClick="window.close(); return false;" />
     <asp:UpdatePanel ID="upSearch" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:TextBox ID="txtParteModelo" runat="server" />
     <asp:HiddenField ID="hdnIdPartModel" runat="server" />

@@ -51,5 +51,5 @@
         </Columns>
     </asp:GridView>
     <asp:Button ID="btnLink" Text="Link" runat="server" OnClick="btnLink_Click" />
-    <asp:Button ID="btnCancel" Text="Cancel" runat="server" />
+    <asp:Button ID="btnCancel" Text="Cancel" runat="server" OnClientClick="window.close(); return false;" />
 </asp:Content>
