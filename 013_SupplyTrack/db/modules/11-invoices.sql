@@ -5,9 +5,9 @@
 
 -- Pages (Type P, the menu's Role) and the rights inside them (Type R). The ids the pages check:
 -- Pag_PurchaseInvoiceMenu 1000 (SCM; FacturaCompraBLL's rights: 1002 save, 1003 approve; 1001 search, 1301 new, 1174 new from BL, 1175 new from pedimento) and 1171
--- (extra charges; 1172, 1167, 1176, 1173, 1300 approve), 775 (purchase invoices; 780, 1230, 1308); Pag_AddPurchaseInvoice 1093 (SCM)
--- and 1091; Pag_CarrierInvoiceApproval 1102 (1103 approve, 1104 reject); the pages that check none get ids of module 11
--- (11101-11106).
+-- (extra charges; 1172, 1167, 1176, 1173, 1300 approve), 775 (purchase invoices; 780, 1230 new, 1308); Pag_AddPurchaseInvoice 1093 (SCM)
+-- and 1091 (1230 its New, 1400 its MAINX30 of a closed invoice); Pag_CarrierInvoiceApproval 1102 (1103 approve, 1104 reject);
+-- the pages that check none get ids of module 11 (11101-11106).
 INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VALUES
   (1000, NULL, 'P', 'SCM factura', 'SCM invoice', '/WEB/Forms/Pag_PurchaseInvoiceMenu.aspx?SCM=1'),
   (1001, 1000, 'R', 'Buscar facturas SCM', 'Search SCM invoices', NULL),
@@ -33,11 +33,13 @@ INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VAL
   (11104, NULL, 'P', 'Buscar TPS facturas', 'Search TPS invoices', '/WEB/Forms/Pag_SearchTPSInvoice.aspx'),
   (11105, NULL, 'P', 'Factura de compra desde BL', 'Purchase invoice from a BL', '/WEB/Forms/Pag_PurchaseInvoiceFromBL.aspx'),
   (11106, NULL, 'P', 'Factura de compra de órdenes de servicio de BL', 'Purchase invoice of BL service orders', '/WEB/Forms/Pag_PurchaseInvoiceOrderServiceBL.aspx'),
-  (1308, 775, 'R', 'Nueva factura de compra desde proformas', 'New purchase invoice from proformas', NULL);
+  (1308, 775, 'R', 'Nueva factura de compra desde proformas', 'New purchase invoice from proformas', NULL),
+  (1230, 775, 'R', 'Nueva factura de compra', 'New purchase invoice', NULL),
+  (1400, 1091, 'R', 'MAINX30 de la factura de compra', 'Purchase invoice MAINX30', NULL);
 INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
   (1, 1000), (1, 1001), (1, 1301), (1, 1174), (1, 1175), (1, 1171), (1, 1172), (1, 1167), (1, 1176), (1, 1173),
   (1, 1002), (1, 1003), (1, 1300), (1, 1093), (1, 1091), (1, 1102), (1, 1103), (1, 1104), (1, 11101), (1, 11102), (1, 11103), (1, 11104), (1, 11105),
-  (1, 11106), (1, 1308);
+  (1, 11106), (1, 1308), (1, 1230), (1, 1400);
 
 -- The service lines of a TPS invoice (TPSInvoiceDetail): service, annex, quantity, unit price, total and its taxes
 CREATE TABLE IF NOT EXISTS ST_TPSInvoiceDetail (

@@ -33,9 +33,9 @@
     <asp:Button ID="ButtonGenerateInvoiceFromCanceled" Text="Generate invoice from canceled" runat="server" OnClick="ButtonGenerateInvoiceFromCanceled_Click" />
     <input type="button" id="btnLandedCost" value="Landed cost" runat="server" />
     <asp:Button ID="btnEventManagement" Text="Event management" runat="server" />
-    <asp:Button ID="btnSCMInvoice" Text="SCM invoice" runat="server" />
+    <asp:Button ID="btnSCMInvoice" Text="SCM invoice" runat="server" style="display:none" OnClientClick="var p = stControl('pnlSCMInvoice'); p.style.display = p.style.display == 'none' ? '' : 'none'; return false;" />
     <ajax:HoverMenuExtender ID="hmeSCMInvoice" runat="server" />
-    <asp:Panel ID="pnlSCMInvoice" runat="server" />
+    <asp:Panel ID="pnlSCMInvoice" runat="server" style="display:none">
     <asp:GridView ID="grdSCMInvoice" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdSCMInvoice_RowDataBound">
       <Columns>
         <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbInvoice" runat="server" Text='<%# Eval("NumeroFactura") %>' /></ItemTemplate></asp:TemplateField>
@@ -43,6 +43,7 @@
         <asp:BoundField DataField="Total" />
       </Columns>
     </asp:GridView>
+    </asp:Panel>
     <input type="button" id="btnClose" value="Close" runat="server" />
     <table><tr><td id="tdException" runat="server"></td></tr></table>
     <uc:ManualException ID="exception" runat="server" />
@@ -468,8 +469,8 @@
       </Templates>
     </obougrid:Grid>
     <div id="tblPartDetail2" runat="server"></div>
-    <asp:Button ID="btnAddNewItem" runat="server" />
-    <asp:Button ID="btnAddDetailsFromOrderDetails" runat="server" />
+    <asp:Button ID="btnAddNewItem" runat="server" OnClientClick="OpenWindowAddInvoicePartDetails(); return false;" />
+    <asp:Button ID="btnAddDetailsFromOrderDetails" runat="server" OnClientClick="AddDetailsFromOrder(); return false;" />
     <asp:Button ID="btnDeleteSelectedItems" Text="Delete selected items" runat="server" />
     <asp:Button ID="btnDeleteAllDetails" Text="Delete all details" runat="server" />
     <asp:UpdatePanel ID="udpTotalsSummary" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -520,7 +521,7 @@
     <asp:Button ID="btnPackingRelease" Text="Packing release" runat="server" OnClick="btnPackingRelease_Click" />
     <input type="button" id="btnBarCodeLabel" runat="server" />
     <input type="button" id="btnInvoiceDetailsCC" runat="server" />
-    <asp:Button ID="btnMainx30" Text="Mainx 30" runat="server" />
+    <asp:Button ID="btnMainx30" Text="Mainx 30" runat="server" OnClientClick="SendMainx30(); return false;" />
     <asp:Button ID="btnLinkInvoice" Text="Link invoice" runat="server" />
     <asp:Button ID="btnCopyInvoice" Text="Copy invoice" runat="server" />
     <asp:Button ID="btnFirmarFactura" Text="Firmar factura" runat="server" />
@@ -589,7 +590,7 @@
     <dramwind:Dialog ID="DialogFolios" runat="server" />
     <div id="divDialogFolios" runat="server"></div>
     <asp:Label ID="lblDialogFolios" runat="server" />
-    <dramwind:Dialog ID="dlgMessageProformas" runat="server" />
+    <dramwind:Dialog ID="dlgMessageProformas" runat="server">
     <asp:Label ID="lblDlgMessageProformas" runat="server" />
     <asp:Label ID="lblDlgMessagetext" runat="server" />
     <obougrid:Grid ID="grdProformaInvoices" runat="server" AutoGenerateColumns="false" OnSelect="grdProformaInvoices_Select">
@@ -599,7 +600,8 @@
         <obougrid:GridTemplate ID="DateTemplateDlg" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
       </Templates>
     </obougrid:Grid>
-    <asp:Button ID="btnAcceptDlg" Text="Accept dlg" runat="server" />
+    <asp:Button ID="btnAcceptDlg" Text="Accept dlg" runat="server" OnClientClick="dlgMessageProformas.Close(); return false;" />
+    </dramwind:Dialog>
     <dramwind:Dialog ID="dlgMessageDifferencePrePackinglist" runat="server" />
     <asp:Button ID="btnShowPrePackingList" Text="Show pre packing list" runat="server" OnClick="btnShowPrePackingList_Click" />
     <dramwind:Dialog ID="dlgNoCoded" runat="server" />
@@ -612,11 +614,12 @@
     </obougrid:Grid>
     <asp:Button ID="btnApplyNoCoded" Text="Apply no coded" runat="server" />
     <input type="button" id="btnCancelNoCoded" value="Cancel no coded" runat="server" />
-    <dramwind:Dialog ID="dlgInvoiceTemplate" runat="server" />
+    <dramwind:Dialog ID="dlgInvoiceTemplate" runat="server">
     <asp:Label ID="lblMessage" runat="server" />
     <asp:Label ID="lblInvoiceTemplatedlg" runat="server" />
     <asp:DropDownList ID="ddlInvoiceTemplatedlg" runat="server" DataTextField="TemplateName" DataValueField="IdInvoiceTemplate" />
-    <asp:Button ID="btnContinue" Text="Continue" runat="server" />
+    <asp:Button ID="btnContinue" Text="Continue" runat="server" OnClientClick="ContinueInvoiceTemplate(); return false;" />
+    </dramwind:Dialog>
     <dramwind:Dialog ID="dlgCopyInvoice" runat="server" />
     <asp:Button ID="btnCancelRedirectInvoiceCopy" Text="Cancel redirect invoice copy" runat="server" />
     <asp:Button ID="btnContinueRedirectInvoiceCopy" Text="Continue redirect invoice copy" runat="server" />
@@ -661,7 +664,7 @@
     City <asp:DropDownList ID="dropCity" runat="server" />
     <asp:Label ID="lblCP" runat="server" />
     CP <asp:TextBox ID="txtCP" runat="server" />
-    <asp:Button ID="btnCloseDialog" Text="Close dialog" runat="server" />
+    <asp:Button ID="btnCloseDialog" Text="Close dialog" runat="server" OnClientClick="__doPostBack('closeDlgEditLocation', ''); return false;" />
     <dramflyo:Flyout ID="flyOrder" runat="server" />
     <dramflyo:Flyout ID="flyLogisticOrder" runat="server" />
     <dramflyo:Flyout ID="flyOrderDate" runat="server" />
@@ -677,6 +680,13 @@ function ConfirmSave() { if (confirm('<%= GetGlobalResourceObject("SupplyTrack",
 function showDialogFolios(message) { stControl('lblDialogFolios').innerHTML = message; DialogFolios.Open(); }
 function SelectPreformaInvoice(button) { dlgMessageProformas.Open(); }
 function SelectPreformaInvoiceSCM(button) { dlgMessageProformas.Open(); }
+// an SCM invoice adds the details of its service orders (OpenWindowAddServiceDetails), another one those of its orders,
+// in the window the page opens when an order is picked
+function AddDetailsFromOrder() { if (stControl('hdnBoolSCM').value == 'true') OpenWindowAddServiceDetails(); else window.open('Out_AddPurchaseInvoiceDetails.aspx', 'MyOpenWindow', 'fullscreen=yes'); }
+// the invoice's MAINX30 file, also sent to the customs broker when the site sends it there and the user agrees
+function SendMainx30() { __doPostBack('SendMainx30ToCustomBroker', <%= bFTPSendMainx30ToCustomBrokerFTP ? "confirm('" + HttpUtility.JavaScriptStringEncode((string)GetGlobalResourceObject("SupplyTrack", "WantSendToCustomBroker")) + "')" : "false" %> ? 'TRUE' : 'FALSE'); }
+// the new invoice of the template chosen (the IdInvoiceTemplate the page reads), of the same kind (SCM)
+function ContinueInvoiceTemplate() { var scm = location.search.match(/[?&](SCM=\d)/); location.href = 'Pag_AddPurchaseInvoice.aspx?' + (scm ? scm[1] + '&' : '') + 'IdInvoiceTemplate=' + stControl('ddlInvoiceTemplatedlg').value; }
 </script>
 <script type="text/javascript">
 function ShowBlockFieldsMessage() { alert('<%= GetGlobalResourceObject("SupplyTrack", "DocumentRelatedToAnotherInvoice") %>'); }

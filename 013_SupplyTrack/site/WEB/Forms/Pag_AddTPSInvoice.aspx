@@ -9,9 +9,9 @@
     <ajax:ToolkitScriptManager ID="ToolkitScriptManager1" runat="server" />
     <asp:Button ID="ButtonNew" Text="New" runat="server" OnClick="ButtonNew_Click" />
     <asp:Button ID="ButtonSearch" Text="Search" runat="server" OnClick="ButtonSearch_Click" />
-    <asp:Button ID="btnSCMInvoice" Text="SCM invoice" runat="server" />
+    <asp:Button ID="btnSCMInvoice" Text="SCM invoice" runat="server" Visible="false" OnClientClick="var p = stControl('pnlSCMInvoice'); p.style.display = p.style.display == 'none' ? '' : 'none'; return false;" />
     <ajax:HoverMenuExtender ID="hmeSCMInvoice" runat="server" />
-    <asp:Panel ID="pnlSCMInvoice" runat="server" />
+    <asp:Panel ID="pnlSCMInvoice" runat="server" style="display:none">
     <asp:GridView ID="grdSCMInvoice" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdSCMInvoice_RowDataBound">
       <Columns>
         <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbInvoice" runat="server" Text='<%# Eval("NumeroFactura") %>' /></ItemTemplate></asp:TemplateField>
@@ -19,6 +19,7 @@
         <asp:BoundField DataField="Total" />
       </Columns>
     </asp:GridView>
+    </asp:Panel>
     <asp:UpdatePanel ID="UpdatePanelError" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="LabelError" runat="server" />
     <asp:HiddenField ID="HiddenFieldModoPagina" runat="server" Value="N" />

@@ -47,7 +47,7 @@
     <asp:HiddenField ID="hdnSupplierLocationNumber" runat="server" />
     <asp:Button ID="btnValidateSupplierLocation" Text="Validate supplier location" runat="server" OnClick="btnValidateSupplierLocation_Click1" />
     <input type="button" id="btnOpenSearchSupplierLocation" value="Open search supplier location" runat="server" />
-    <asp:Button ID="btnDeleteSupplier" Text="Delete supplier" runat="server" />
+    <asp:Button ID="btnDeleteSupplier" Text="Delete supplier" runat="server" CausesValidation="false" OnClick="btnDeletesupplier_Click" />
     <asp:RequiredFieldValidator ID="rfvSupplierLocation" runat="server" ControlToValidate="txtSupplierLocation" />
     Customer location <asp:TextBox ID="txtCustomerLocation" runat="server" />
     <asp:HiddenField ID="hdnCustomerLocationNumber" runat="server" />

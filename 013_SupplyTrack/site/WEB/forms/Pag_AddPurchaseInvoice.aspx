@@ -33,9 +33,9 @@
     <asp:Button ID="ButtonGenerateInvoiceFromCanceled" Text="Generate invoice from canceled" runat="server" OnClick="ButtonGenerateInvoiceFromCanceled_Click" />
     <input type="button" id="btnLandedCost" value="Landed cost" runat="server" />
     <asp:Button ID="btnEventManagement" Text="Event management" runat="server" />
-    <asp:Button ID="btnSCMInvoice" Text="SCM invoice" runat="server" />
+    <asp:Button ID="btnSCMInvoice" Text="SCM invoice" runat="server" style="display:none" OnClientClick="var p = stControl('pnlSCMInvoice'); p.style.display = p.style.display == 'none' ? '' : 'none'; return false;" />
     <ajax:HoverMenuExtender ID="hmeSCMInvoice" runat="server" />
-    <asp:Panel ID="pnlSCMInvoice" runat="server" />
+    <asp:Panel ID="pnlSCMInvoice" runat="server" style="display:none">
     <asp:GridView ID="grdSCMInvoice" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdSCMInvoice_RowDataBound">
       <Columns>
         <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbInvoice" runat="server" Text='<%# Eval("NumeroFactura") %>' /></ItemTemplate></asp:TemplateField>
@@ -43,6 +43,7 @@
         <asp:BoundField DataField="Total" />
       </Columns>
     </asp:GridView>
+    </asp:Panel>
     <input type="button" id="btnClose" value="Close" runat="server" />
     <table><tr><td id="tdException" runat="server"></td></tr></table>
     <uc:ManualException ID="exception" runat="server" />
@@ -72,8 +73,8 @@
     <input type="button" id="btnPendingSerialNumbers" value="Pending serial numbers" runat="server" />
     <div id="divAuthorized" runat="server"></div>
     <div id="divReject" runat="server"></div>
-    <asp:RadioButton ID="rdbFiscalInvoice" runat="server" />
-    <asp:RadioButton ID="rdbTemporaryInvoice" runat="server" />
+    <asp:RadioButton ID="rdbFiscalInvoice" runat="server" AutoPostBack="true" OnCheckedChanged="temporary_CheckedChanged" />
+    <asp:RadioButton ID="rdbTemporaryInvoice" runat="server" AutoPostBack="true" OnCheckedChanged="temporary_CheckedChanged" />
     <asp:RadioButton ID="rbdTransitType" runat="server" />
     <asp:RadioButton ID="rdbMiscelaneous" runat="server" OnCheckedChanged="rdbMiscelaneous_CheckedChanged" />
     <asp:Label ID="lblInvoiceTemplate" runat="server" />
@@ -137,7 +138,7 @@
     <asp:Button ID="btnValidateSupplierLocation" Text="Validate supplier location" runat="server" CausesValidation="false" OnClick="btnValidateSupplierLocation_Click" />
     <input type="button" id="btnOpenSearchSupplierLocation" value="Open search supplier location" runat="server" />
     <asp:Button ID="btnEditSupplierLocation" Text="Edit supplier location" runat="server" CausesValidation="false" />
-    <asp:Button ID="btnDeleteSupplier" runat="server" CausesValidation="false" />
+    <asp:Button ID="btnDeleteSupplier" runat="server" CausesValidation="false" OnClick="btnDeletesupplier_Click" />
     <asp:RequiredFieldValidator ID="rfvSupplierLocation" runat="server" ValidationGroup="Invoice" ControlToValidate="txtSupplierLocation" />
     Customer location <asp:TextBox ID="txtCustomerLocation" runat="server" />
     <asp:HiddenField ID="hdnCustomerLocationNumber" runat="server" />
@@ -206,7 +207,7 @@
     <asp:HiddenField ID="hdnReceptorIdPais" runat="server" Value="-1" />
     <table><tr id="trBehalfTo" runat="server"><td></td></tr></table>
     <asp:TextBox ID="txtAutoBehalfCompany" runat="server" />
-    <asp:HiddenField ID="hdnIdCompanyShipper" runat="server" Value="-1" />
+    <asp:HiddenField ID="hdnIdCompanyShipper" runat="server" Value="-1" OnValueChanged="hdnCompanyChange_event" />
     <asp:Button ID="btnEditCompanyShipperLocation" Text="Edit company shipper location" runat="server" CausesValidation="false" />
     Auto deliver to <asp:TextBox ID="txtAutoDeliverTo" runat="server" />
     <asp:HiddenField ID="hdnDeliverTo" runat="server" Value="-1" />
@@ -461,15 +462,15 @@
         <obougrid:GridTemplate ID="showDetailMode" runat="server"><Template><asp:Button ID="btnDetailMode" Text="Detail mode" runat="server" /></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="MultiDeleteMode" runat="server"><Template><asp:CheckBox ID="chkMultiDelete" runat="server" /></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="IdDetalleFacturaMultiDelete" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
-        <obougrid:GridTemplate ID="lnkReleaseTemplate" runat="server"><Template><%# Container.Value %><img id="imgWarning" runat="server" alt="" /><input type="button" id="lnkRelease" value="Release" runat="server" /><asp:Button ID="btnRelease" Text="Release" runat="server" /><input type="button" id="lnkMaxMinEvent" value="Max min event" runat="server" /><asp:Button ID="btnMaxMinEvent" Text="Max min event" runat="server" /><asp:Panel ID="pnlRelease" runat="server"><asp:GridView ID="grdRelease" runat="server" /><asp:GridView ID="grdMaxMinEvent" runat="server" /></asp:Panel></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="lnkReleaseTemplate" runat="server"><Template><%# Container.Value %><img id="imgWarning" runat="server" alt="" /><input type="button" id="lnkRelease" value="Release" runat="server" /><asp:Button ID="btnRelease" Text="Release" runat="server" /><input type="button" id="lnkMaxMinEvent" value="Max min event" runat="server" /><asp:Button ID="btnMaxMinEvent" Text="Max min event" runat="server" /><asp:Panel ID="pnlRelease" runat="server"><asp:GridView ID="grdRelease" runat="server" OnRowDataBound="grdRelease_RowDataBound" /><asp:GridView ID="grdMaxMinEvent" runat="server" OnRowDataBound="grdMaxMinEvent_RowDataBound" /></asp:Panel></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="NotesTemplate" runat="server"><Template><asp:Button ID="lnkNotesDetail" Text="Notes detail" runat="server" /></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="eDocumentTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="Hazmat" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
       </Templates>
     </obougrid:Grid>
     <div id="tblPartDetail2" runat="server"></div>
-    <asp:Button ID="btnAddNewItem" runat="server" />
-    <asp:Button ID="btnAddDetailsFromOrderDetails" runat="server" />
+    <asp:Button ID="btnAddNewItem" runat="server" OnClientClick="OpenWindowAddInvoicePartDetails(); return false;" />
+    <asp:Button ID="btnAddDetailsFromOrderDetails" runat="server" OnClientClick="AddDetailsFromOrder(); return false;" />
     <asp:Button ID="btnDeleteSelectedItems" Text="Delete selected items" runat="server" />
     <asp:Button ID="btnDeleteAllDetails" Text="Delete all details" runat="server" />
     <asp:UpdatePanel ID="udpTotalsSummary" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -520,7 +521,7 @@
     <asp:Button ID="btnPackingRelease" Text="Packing release" runat="server" OnClick="btnPackingRelease_Click" />
     <input type="button" id="btnBarCodeLabel" runat="server" />
     <input type="button" id="btnInvoiceDetailsCC" runat="server" />
-    <asp:Button ID="btnMainx30" Text="Mainx 30" runat="server" />
+    <asp:Button ID="btnMainx30" Text="Mainx 30" runat="server" OnClientClick="SendMainx30(); return false;" />
     <asp:Button ID="btnLinkInvoice" Text="Link invoice" runat="server" />
     <asp:Button ID="btnCopyInvoice" Text="Copy invoice" runat="server" />
     <asp:Button ID="btnFirmarFactura" Text="Firmar factura" runat="server" />
@@ -589,7 +590,7 @@
     <dramwind:Dialog ID="DialogFolios" runat="server" />
     <div id="divDialogFolios" runat="server"></div>
     <asp:Label ID="lblDialogFolios" runat="server" />
-    <dramwind:Dialog ID="dlgMessageProformas" runat="server" />
+    <dramwind:Dialog ID="dlgMessageProformas" runat="server">
     <asp:Label ID="lblDlgMessageProformas" runat="server" />
     <asp:Label ID="lblDlgMessagetext" runat="server" />
     <obougrid:Grid ID="grdProformaInvoices" runat="server" AutoGenerateColumns="false" OnSelect="grdProformaInvoices_Select">
@@ -599,7 +600,8 @@
         <obougrid:GridTemplate ID="DateTemplateDlg" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
       </Templates>
     </obougrid:Grid>
-    <asp:Button ID="btnAcceptDlg" Text="Accept dlg" runat="server" />
+    <asp:Button ID="btnAcceptDlg" Text="Accept dlg" runat="server" OnClientClick="dlgMessageProformas.Close(); return false;" />
+    </dramwind:Dialog>
     <dramwind:Dialog ID="dlgMessageDifferencePrePackinglist" runat="server" />
     <asp:Button ID="btnShowPrePackingList" Text="Show pre packing list" runat="server" OnClick="btnShowPrePackingList_Click" />
     <dramwind:Dialog ID="dlgNoCoded" runat="server" />
@@ -612,11 +614,12 @@
     </obougrid:Grid>
     <asp:Button ID="btnApplyNoCoded" Text="Apply no coded" runat="server" />
     <input type="button" id="btnCancelNoCoded" value="Cancel no coded" runat="server" />
-    <dramwind:Dialog ID="dlgInvoiceTemplate" runat="server" />
+    <dramwind:Dialog ID="dlgInvoiceTemplate" runat="server">
     <asp:Label ID="lblMessage" runat="server" />
     <asp:Label ID="lblInvoiceTemplatedlg" runat="server" />
     <asp:DropDownList ID="ddlInvoiceTemplatedlg" runat="server" DataTextField="TemplateName" DataValueField="IdInvoiceTemplate" />
-    <asp:Button ID="btnContinue" Text="Continue" runat="server" />
+    <asp:Button ID="btnContinue" Text="Continue" runat="server" OnClientClick="ContinueInvoiceTemplate(); return false;" />
+    </dramwind:Dialog>
     <dramwind:Dialog ID="dlgCopyInvoice" runat="server" />
     <asp:Button ID="btnCancelRedirectInvoiceCopy" Text="Cancel redirect invoice copy" runat="server" />
     <asp:Button ID="btnContinueRedirectInvoiceCopy" Text="Continue redirect invoice copy" runat="server" />
@@ -661,7 +664,7 @@
     City <asp:DropDownList ID="dropCity" runat="server" />
     <asp:Label ID="lblCP" runat="server" />
     CP <asp:TextBox ID="txtCP" runat="server" />
-    <asp:Button ID="btnCloseDialog" Text="Close dialog" runat="server" />
+    <asp:Button ID="btnCloseDialog" Text="Close dialog" runat="server" OnClientClick="__doPostBack('closeDlgEditLocation', ''); return false;" />
     <dramflyo:Flyout ID="flyOrder" runat="server" />
     <dramflyo:Flyout ID="flyLogisticOrder" runat="server" />
     <dramflyo:Flyout ID="flyOrderDate" runat="server" />
@@ -677,6 +680,13 @@ function ConfirmSave() { if (confirm('<%= GetGlobalResourceObject("SupplyTrack",
 function showDialogFolios(message) { stControl('lblDialogFolios').innerHTML = message; DialogFolios.Open(); }
 function SelectPreformaInvoice(button) { dlgMessageProformas.Open(); }
 function SelectPreformaInvoiceSCM(button) { dlgMessageProformas.Open(); }
+// an SCM invoice adds the details of its service orders (OpenWindowAddServiceDetails), another one those of its orders,
+// in the window the page opens when an order is picked
+function AddDetailsFromOrder() { if (stControl('hdnBoolSCM').value == 'true') OpenWindowAddServiceDetails(); else window.open('Out_AddPurchaseInvoiceDetails.aspx', 'MyOpenWindow', 'fullscreen=yes'); }
+// the invoice's MAINX30 file, also sent to the customs broker when the site sends it there and the user agrees
+function SendMainx30() { __doPostBack('SendMainx30ToCustomBroker', <%= bFTPSendMainx30ToCustomBrokerFTP ? "confirm('" + HttpUtility.JavaScriptStringEncode((string)GetGlobalResourceObject("SupplyTrack", "WantSendToCustomBroker")) + "')" : "false" %> ? 'TRUE' : 'FALSE'); }
+// the new invoice of the template chosen (the IdInvoiceTemplate the page reads), of the same kind (SCM)
+function ContinueInvoiceTemplate() { var scm = location.search.match(/[?&](SCM=\d)/); location.href = 'Pag_AddPurchaseInvoice.aspx?' + (scm ? scm[1] + '&' : '') + 'IdInvoiceTemplate=' + stControl('ddlInvoiceTemplatedlg').value; }
 </script>
 <script type="text/javascript">
 function ShowBlockFieldsMessage() { alert('<%= GetGlobalResourceObject("SupplyTrack", "DocumentRelatedToAnotherInvoice") %>'); }

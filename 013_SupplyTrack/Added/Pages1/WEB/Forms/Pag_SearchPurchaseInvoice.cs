@@ -2,8 +2,9 @@
 // first-commit file holds. Its openers (the purchase invoice menu's Consult, Pag_AddPurchaseInvoice's search button,
 // Pag_Facturas for a purchase invoice that is not found) pass nothing; the page lists the company's purchase invoices
 // (FacturaCompraBLL.Select, the statement the other purchase invoice searches use) whose number holds the text typed,
-// each opening Pag_AddPurchaseInvoice with its IdInvoice, and New opens an empty one. The right is the purchase
-// invoices' consult (742), the one Pag_Facturas sends to this page with.
+// each opening Pag_AddPurchaseInvoice as the first commit's invoice searches open it (Pag_SearchSCMInvoice: the invoice
+// kept in Session["tmpIdPurchaseInvoice"], which the page loads and its openers, such as Add new item's, name), and New
+// opens an empty one. The right is the purchase invoices' consult (742), the one Pag_Facturas sends to this page with.
 using System;
 using System.Web.UI.WebControls;
 using SupplyTrack.BLL;
@@ -41,6 +42,13 @@ namespace SupplyTrack.WEB.Forms
         protected void btnSearch_Click(object sender, EventArgs e)
         {
             Search();
+        }
+
+        protected void grdInvoices_RowCommand(object sender, GridViewCommandEventArgs e)
+        {
+            if (e.CommandName != "Open") return;
+            Session["tmpIdPurchaseInvoice"] = int.Parse(e.CommandArgument.ToString());
+            Response.Redirect("Pag_AddPurchaseInvoice.aspx", true);
         }
 
         protected void btnNew_Click(object sender, EventArgs e)
