@@ -10,7 +10,7 @@
     <asp:HiddenField ID="hdnSeries" runat="server" />
     <asp:Label ID="lblMessage" runat="server" />
     <asp:Button ID="btnClear" Text="Clear" runat="server" OnClick="btnClear_OnClick" />
-    <asp:Button ID="btnClose" Text="Close" runat="server" />
+    <asp:Button ID="btnClose" Text="Close" runat="server" OnClientClick="window.close(); return false;" />
     </ContentTemplate></asp:UpdatePanel>
     <asp:UpdatePanel ID="upSearch" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <asp:TextBox ID="txtParteModelo" runat="server" />
