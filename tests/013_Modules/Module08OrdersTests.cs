@@ -2,7 +2,8 @@
 // and shown with its lines; a release configuration typed into its page (locations, part, start, events, quantity) is
 // stored and shown again, then changed; a release no later release follows is deleted with its events (one that another
 // follows is kept); an order number that no order has gets the search page's own message; the order
-// shipment status page lists the sales orders with a shipment status of the one typed.
+// shipment status page lists the sales orders with a shipment status of the one typed; the release search lists the
+// releases of the part, of the order and with events between the dates typed, not all of them.
 using System;
 using System.Collections.Generic;
 using MySqlConnector;
@@ -88,6 +89,32 @@ namespace SupplyTrack.Tests.Modules
             c.Post(new Dictionary<string, string> { { "btnDelete", "x" } });
             Assert.Equal(0L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_Release WHERE IdRelease = 10822")));
             Assert.Equal(0L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_ReleaseDetail WHERE IdRelease = 10822")));
+        }
+
+        [Fact]
+        public void TheReleaseSearchListsTheReleasesOfThePartOrderAndEventDatesTyped()
+        {
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_SearchRelease.aspx?Tipo=P");
+            c.Post(new Dictionary<string, string> { { "searchPartModel$txtReferenceNumber", "PN-1002" }, { "searchPartModel$ValidateButton", "Ok" } });
+            c.Post(new Dictionary<string, string> { { "btnSearch", "OK" } });
+            Assert.Contains(">REL-9002<", c.Html);
+            Assert.Contains(">REL-10821<", c.Html);
+            Assert.DoesNotContain(">REL-9001<", c.Html);
+
+            c.Get("/WEB/Forms/Pag_SearchRelease.aspx?Tipo=P");
+            c.Post(new Dictionary<string, string> { { "searchOrder$txtReferenceNumber", "OC-9002" }, { "searchOrder$ValidateButton", "Ok" } });
+            c.Post(new Dictionary<string, string> { { "btnSearch", "OK" } });
+            Assert.Contains(">REL-9002<", c.Html);
+            Assert.DoesNotContain(">REL-10821<", c.Html);
+            Assert.DoesNotContain(">REL-9001<", c.Html);
+
+            c.Get("/WEB/Forms/Pag_SearchRelease.aspx?Tipo=P");
+            c.Post(new Dictionary<string, string> { { "txtEventInitialDate", "21/12/2026" }, { "txtEventEndDate", "23/12/2026" }, { "btnSearch", "OK" } });
+            Assert.Contains(">REL-9001<", c.Html);
+            Assert.Contains(">REL-9002<", c.Html);
+            Assert.DoesNotContain(">REL-10821<", c.Html);
+            Assert.DoesNotContain(">REL-53400<", c.Html);
         }
 
         [Fact]
