@@ -28,6 +28,26 @@
     <asp:HiddenField ID="hdnIdParte" runat="server" Value="-1" />
     <asp:RequiredFieldValidator ID="rfvParte" runat="server" ControlToValidate="txtParte" />
     <asp:CustomValidator ID="cvParte" runat="server" />
+    <script type="text/javascript">
+    $('#<%= txtAgenteAduanal.ClientID %>').autocomplete({
+        source: function (request, response) {
+            $.ajax({ url: '<%= URLSearchCustomBroker %>', type: 'POST', contentType: 'application/json; charset=utf-8', dataType: 'json',
+                data: JSON.stringify({ value: request.term }),
+                success: function (data) { response($.map(data.d, function (item) { return { label: item.NumeroEntidad + ' / ' + item.RazonSocial, value: item.NumeroEntidad + ' / ' + item.RazonSocial, id: item.IdEntidad }; })); }
+            });
+        },
+        select: function (event, ui) { $('#<%= hdnIdAgenteAduanal.ClientID %>').val(ui.item.id); }
+    });
+    $('#<%= txtParte.ClientID %>').autocomplete({
+        source: function (request, response) {
+            $.ajax({ url: '<%= URLSearchPartNumber %>', type: 'POST', contentType: 'application/json; charset=utf-8', dataType: 'json',
+                data: JSON.stringify({ value: JSON.stringify({ Value: request.term }) }),
+                success: function (data) { response($.map(data.d, function (item) { return { label: item.Value, value: item.Value, id: item.ID }; })); }
+            });
+        },
+        select: function (event, ui) { $('#<%= hdnIdParte.ClientID %>').val(ui.item.id); }
+    });
+    </script>
     <asp:Label ID="lblActivo" runat="server" />
     Active <asp:CheckBox ID="chkActive" runat="server" />
     <asp:Label ID="lblDefault" runat="server" />
