@@ -54,7 +54,7 @@ namespace SupplyTrack.WEB.Forms
                 {
                     HiddenTotal.Value = MigrarDocumentos.tblImagenes.Rows.Count.ToString();
                     lbNumRegister.Text = "Loading 0 Document of " + HiddenTotal.Value;
-                    ScriptManager.RegisterStartupScript(UpdatePanelmigracion, this.Page.GetType(), "callMigrationDocument", "callMigrationDocument()", true);
+                    ScriptManager.RegisterStartupScript(UpdatePanelmigracion, this.Page.GetType(), "callMigrationDocument", "callMigrationDocument();", true);
                 }
                 else
                     lbNumRegister.Text = "There aren't Files Pending for Load.";
@@ -65,7 +65,7 @@ namespace SupplyTrack.WEB.Forms
                 {
                     if (MigrarImagen())
                         lbNumRegister.Text = "Loading " + HiddenCount.Value + " Document of " + HiddenTotal.Value;
-                    ScriptManager.RegisterStartupScript(UpdatePanelmigracion, this.Page.GetType(), "callMigrationDocument", "callMigrationDocument()", true);
+                    ScriptManager.RegisterStartupScript(UpdatePanelmigracion, this.Page.GetType(), "callMigrationDocument", "callMigrationDocument();", true);
                 }
                 else
                 {
