@@ -148,6 +148,7 @@ namespace SupplyTrack.WEB.Reports
                 FileStream filestream = new FileStream(ConfigurationSettings.AppSettings["ReportPath"] + temporalArchivo, FileMode.Create, FileAccess.Write, FileShare.None);
                 iTextSharp.text.pdf.PdfReader pdfRead = new iTextSharp.text.pdf.PdfReader(pdf);
                 iTextSharp.text.pdf.PdfEncryptor.Encrypt(pdfRead, filestream, true, string.Empty, System.Configuration.ConfigurationSettings.AppSettings["PDFEncryptPassword"], iTextSharp.text.pdf.PdfWriter.ALLOW_PRINTING);
+                filestream.Close();
 
 
                 FileStream oF = System.IO.File.Open(ConfigurationSettings.AppSettings["ReportPath"] + temporalArchivo, FileMode.Open);

@@ -136,6 +136,7 @@ namespace SupplyTrack.WEB.Forms
                 PdfReader pdfReader = new PdfReader(pdf);
                 PdfEncryptor.Encrypt(pdfReader, pdfFile, true,
                     String.Empty, ConfigurationSettings.AppSettings["PDFEncryptPassword"], PdfWriter.ALLOW_PRINTING);
+                pdfFile.Close();
 
                 FileStream fs = System.IO.File.Open(ConfigurationSettings.AppSettings["ReportPath"] + Name, FileMode.Open);
                 byte[] btFile = new byte[fs.Length];

@@ -129,6 +129,7 @@ namespace SupplyTrack.WEB.Forms
                 iTextSharp.text.pdf.PdfReader reader = new iTextSharp.text.pdf.PdfReader(pdf);
 
                 iTextSharp.text.pdf.PdfEncryptor.Encrypt(reader, outFile, true, string.Empty, ConfigurationSettings.AppSettings["PDFEncryptPassword"], iTextSharp.text.pdf.PdfWriter.AllowPrinting);
+                outFile.Close();
 
                 FileStream fs = File.Open(ConfigurationSettings.AppSettings["ReportPath"] + name, FileMode.Open);
                 Byte[] MyData1 = new Byte[fs.Length];
