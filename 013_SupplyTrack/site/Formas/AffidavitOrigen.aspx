@@ -2,6 +2,7 @@
 <%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
 <%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
 <%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
+<%@ Register TagPrefix="st" Namespace="SupplyTrack.WEB.Controls" Assembly="SupplyTrack" %>
 <%-- AffidavitOrigen (module 23): an affidavit of origin of a supplier (reference, validity, notes), its parts with their
      countries of origin (added from ConsultaPorParteFacturasAffidavit, which the detail footer's part or invoice search
      opens through the ShowPartsXPart postback) and its history. --%>
@@ -97,7 +98,7 @@
             <asp:BoundColumn DataField="HTSOrigin" />
             <asp:BoundColumn DataField="HTSDestiny" />
             <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblOriginCountryPrimary" runat="server" /> <asp:Label ID="lblPercentageOriginCountryPrimary" runat="server" /></ItemTemplate></asp:TemplateColumn>
-            <asp:TemplateColumn><ItemTemplate><asp:DataGrid ID="grdLstOtrosPaises" runat="server" AutoGenerateColumns="false" ShowHeader="false"><Columns><asp:BoundColumn DataField="CountryOrigin" /><asp:BoundColumn DataField="PercentageString" /></Columns></asp:DataGrid></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><st:StyleStateDataGrid ID="grdLstOtrosPaises" runat="server" AutoGenerateColumns="false" ShowHeader="false"><Columns><asp:BoundColumn DataField="CountryOrigin" /><asp:BoundColumn DataField="PercentageString" /></Columns></st:StyleStateDataGrid></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate>Eliminar <asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
         </Columns>
     </asp:DataGrid>
