@@ -930,10 +930,11 @@ INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, C
 -- its screws' line (7318.15.01) has a NAFTA origin certificate that expired in 2025
 -- (ImportExportFormWithOriginCertificateExpiredVigency, for a TL partida of that fraction); the line of F-54502 (below)
 -- has a T-MEC certificate of 2026 (ImportExportFormIGIRateGreatherThanTradeAgreement, for an IG partida)
+-- Both are import certificates of the supplier (Aceros del Norte) to the company under T-MEC, as the import search lists them
 INSERT IGNORE INTO ST_CertificadoOrigen (IdCertificadoOrigen, IdCompania, TipoCertificado, Referencia, Vigencia, FechaIni, FechaFin, NumHojas,
-  Activo, IsCertificate, FechaCreacion) VALUES
-  (53201, 1, 'TLC', 'CO-53201', 1, '2025-01-01', '2025-12-31', 1, 1, 1, '2025-01-01'),
-  (54500, 1, 'TLC', 'CO-54500', 1, '2026-01-01', '2026-12-31', 1, 1, 1, '2026-01-01');
+  Activo, IsCertificate, FechaCreacion, IdPaisOperacion, IdPaisImportacion, IdExportador, IdImportador, IdTratado) VALUES
+  (53201, 1, 'Imp', 'CO-53201', 1, '2025-01-01', '2025-12-31', 1, 1, 1, '2025-01-01', 1, 1, 9001, 1, 20021),
+  (54500, 1, 'Imp', 'CO-54500', 1, '2026-01-01', '2026-12-31', 1, 1, 1, '2026-01-01', 1, 1, 9001, 1, 20021);
 INSERT IGNORE INTO ST_CertificadoOrigenDetalle (IdCertificadoOrigenDetalle, IdCertificadoOrigen, IdDetalleFactura, IdParte, IdFraccion,
   FechaInicial, FechaFinal) VALUES
   (53201, 53201, 53203, 52771, 10302, '2025-01-01', '2025-12-31'),
