@@ -13,7 +13,7 @@
     <input type="hidden" id="txtDatosGenerales" runat="server" />
     <asp:Label ID="lblUbicacion" runat="server" />
     <asp:DropDownList ID="cmbAnexos" runat="server" OnSelectedIndexChanged="cmbAnexos_SelectedIndexChanged" />
-    <asp:Button ID="btnEditTaxes" Text="Edit taxes" runat="server" />
+    <asp:Button ID="btnEditTaxes" Text="Edit taxes" runat="server" OnClick="Unnamed1_Click" />
     Default <asp:CheckBox ID="chkDefault" runat="server" />
     <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
     <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" />

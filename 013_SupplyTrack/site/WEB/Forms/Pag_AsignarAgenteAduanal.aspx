@@ -9,7 +9,7 @@
     <asp:UpdatePanel ID="UpdatePanel1" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="lblTitulo" runat="server"></div>
     <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
-    <asp:Button ID="btnCloseWindow" Text="Close window" runat="server" />
+    <asp:Button ID="btnCloseWindow" Text="Close window" runat="server" Visible="false" OnClientClick="window.close(); return false;" />
     <asp:Label ID="lblAgenteAduanal" runat="server" />
     Agente aduanal <asp:DropDownList ID="ddlAgenteAduanal" runat="server" />
     <asp:RequiredFieldValidator ID="CompareValidatorCB" runat="server" ControlToValidate="ddlAgenteAduanal" InitialValue="-1" />
@@ -17,7 +17,7 @@
     Fiel <asp:DropDownList ID="ddlFiel" runat="server" />
     <asp:RequiredFieldValidator ID="CompareValidatorRFCFiel" runat="server" ControlToValidate="ddlFiel" InitialValue="-1" />
     <asp:Label ID="lblRFCConsulta" runat="server" />
-    <asp:Button ID="btnRFCs" Text="RF cs" runat="server" />
+    <asp:Button ID="btnRFCs" Text="RF cs" runat="server" OnClientClick="dlgRFcsConsulta.Open(); return false;" />
     <asp:Label ID="idlabel" runat="server" />
     <asp:Label ID="Label14" runat="server" />
     <asp:PlaceHolder ID="phOptionsFilters" runat="server" />
@@ -77,7 +77,7 @@
         <asp:TemplateField><ItemTemplate><asp:Label ID="lblCoveReqQty" runat="server" Text='<%# Eval("CoveReqQty") %>' /></ItemTemplate></asp:TemplateField>
         <asp:TemplateField />
         <asp:TemplateField />
-        <asp:TemplateField><ItemTemplate><asp:Button ID="btnUM" runat="server" Text="UM" CommandArgument='<%# Eval("IdFactura") %>' OnCommand="btnUM_Click" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Button ID="btnUM" runat="server" Text="UM" OnCommand="btnUM_Click" CommandArgument='<%# Eval("IdFactura") %>' /></ItemTemplate></asp:TemplateField>
       </Columns>
     </asp:GridView>
     <asp:Button ID="btnRevalidarCampos" runat="server" />
@@ -85,7 +85,7 @@
     <asp:Button ID="btnRequestCOVE" Text="Request COVE" runat="server" OnClick="btnRequestCOVE_Click" />
     <asp:HiddenField ID="hdnMultipleInvoices" runat="server" />
     <input type="button" id="btnSATSettings" runat="server" />
-    <asp:Button ID="btnSATFiel" runat="server" />
+    <asp:Button ID="btnSATFiel" runat="server" OnClick="btnRedirect" CausesValidation="false" />
     <asp:Button ID="btnDeleteCOVE" Text="Delete COVE" runat="server" OnClick="btnDeleteCOVE_Click" />
     <asp:UpdatePanel ID="udpFacturasXRemesa" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgFacturasXRemesa" runat="server" />
@@ -98,25 +98,27 @@
     <asp:Button ID="btnConfirmDelete" Text="Confirm delete" runat="server" OnClick="btnConfirmDelete_Click" />
     <asp:Button ID="btnCancelDelete" Text="Cancel delete" runat="server" OnClick="btnCancelDelete_Click" />
     <asp:UpdatePanel ID="updUMtoCOVE" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <dramwind:Dialog ID="dlgUMtoCOVE" runat="server" />
-    <asp:HiddenField ID="hdnFacturaActual" runat="server" />
-    <asp:Label ID="lblInvoiceNumber" runat="server" />
-    <asp:GridView ID="grdUMtoCOVE" runat="server" AutoGenerateColumns="false" DataKeyNames="IdDetalleFactura" AllowPaging="true" OnRowDataBound="grdUMtoCOVE_RowDataBound" OnPageIndexChanging="grdUMtoCOVE_OnPageIndexChanging">
-      <Columns>
-        <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdDetalleFacturaUMCOVE" runat="server" Text='<%# Eval("IdDetalleFactura") %>' /></ItemTemplate></asp:TemplateField>
-        <asp:BoundField DataField="NumeroParteCompania" />
-        <asp:TemplateField><HeaderTemplate><asp:DropDownList ID="ddlUMCOVE" runat="server" /><asp:Button ID="btnUMCOVECabecera" runat="server" Text="OK" OnClick="btnUMCOVECabecera_Click" /></HeaderTemplate><ItemTemplate>UMCOVE registro <asp:DropDownList ID="ddlUMCOVERegistro" runat="server" /></ItemTemplate></asp:TemplateField>
-      </Columns>
-    </asp:GridView>
-    <asp:Button ID="btnContinuarUMtoCOVE" Text="Continuar u mto COVE" runat="server" OnClick="btnContinuarUMtoCOVE_OnClick" />
-    <asp:Button ID="btnClosedlgUMtoCOVE" Text="Closedlg u mto COVE" runat="server" OnClick="btnClosedlgUMtoCOVE_Click" />
+    <dramwind:Dialog ID="dlgUMtoCOVE" runat="server">
+        <asp:HiddenField ID="hdnFacturaActual" runat="server" />
+        <asp:Label ID="lblInvoiceNumber" runat="server" />
+        <asp:GridView ID="grdUMtoCOVE" runat="server" AutoGenerateColumns="false" DataKeyNames="IdDetalleFactura" AllowPaging="true" OnRowDataBound="grdUMtoCOVE_RowDataBound" OnPageIndexChanging="grdUMtoCOVE_OnPageIndexChanging">
+          <Columns>
+            <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdDetalleFacturaUMCOVE" runat="server" Text='<%# Eval("IdDetalleFactura") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="NumeroParteCompania" />
+            <asp:TemplateField><HeaderTemplate><asp:DropDownList ID="ddlUMCOVE" runat="server" /><asp:Button ID="btnUMCOVECabecera" runat="server" Text="OK" OnClick="btnUMCOVECabecera_Click" /></HeaderTemplate><ItemTemplate>UMCOVE registro <asp:DropDownList ID="ddlUMCOVERegistro" runat="server" /></ItemTemplate></asp:TemplateField>
+          </Columns>
+        </asp:GridView>
+        <asp:Button ID="btnContinuarUMtoCOVE" Text="Continuar u mto COVE" runat="server" OnClick="btnContinuarUMtoCOVE_OnClick" />
+        <asp:Button ID="btnClosedlgUMtoCOVE" Text="Closedlg u mto COVE" runat="server" OnClick="btnClosedlgUMtoCOVE_Click" />
+    </dramwind:Dialog>
     <asp:UpdatePanel ID="UpdatePanel2" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <dramwind:Dialog ID="dlgRFcsConsulta" runat="server" />
+    <dramwind:Dialog ID="dlgRFcsConsulta" runat="server">
     <asp:Label ID="Label1" runat="server" />
     <asp:Panel ID="panelRFCConsulta" runat="server" />
     <asp:Repeater ID="repeaterRFCConsulta" runat="server">
       <ItemTemplate>RFC consulta <asp:CheckBox ID="chkRFCConsulta" runat="server" /><asp:Label ID="lblRFCConsulta" runat="server" Text='<%# Eval("RFC") %>' /><br /></ItemTemplate>
     </asp:Repeater>
+    </dramwind:Dialog>
     <dramwind:Dialog ID="dlgObservaciones" runat="server" />
     <asp:UpdatePanel ID="UdpSecciones" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:TextBox ID="txtObservaciones" runat="server" />
