@@ -336,7 +336,10 @@ CREATE TABLE IF NOT EXISTS ST_MovementNoticeLng (
 );
 INSERT IGNORE INTO ST_MovementNoticeLng (IdMovementNoticeLng, Category, Type, Sequence, Descripcion, Description) VALUES
   (1, 'TipoDomicilio', 'L', '1', 'Planta', 'Plant'),
-  (2, 'TipoDomicilio', 'L', '2', 'Bodega', 'Warehouse');
+  (2, 'TipoDomicilio', 'L', '2', 'Bodega', 'Warehouse'),
+  -- the location notice's movement types (Pag_MovementNoticeLocation's dialog of Validate and Generate validation file)
+  (3, 'TipoMovimiento', 'L', '1', 'Alta', 'New'),
+  (4, 'TipoMovimiento', 'L', '2', 'Baja', 'Removal');
 
 -- A location's movement notice data (MovementNoticeLocationDAL): patent, address type, validity, who prepares it
 CREATE TABLE IF NOT EXISTS ST_MovementNoticeLocation (

@@ -13,7 +13,7 @@
     <asp:HiddenField ID="hiddenIdServicio" runat="server" />
     <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" />
     <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
-    <asp:Button ID="btnCerrar" Text="Cerrar" runat="server" />
+    <asp:Button ID="btnCerrar" Text="Cerrar" runat="server" Visible="false" OnClientClick="window.close(); return false;" />
     Numero servicio <asp:TextBox ID="txtNumeroServicio" runat="server" />
     <asp:RequiredFieldValidator ID="reqNumeroServicio" runat="server" ControlToValidate="txtNumeroServicio" />
     Lenguaje <asp:DropDownList ID="cmbLenguaje" runat="server" />

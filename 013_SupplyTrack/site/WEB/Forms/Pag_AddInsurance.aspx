@@ -20,11 +20,11 @@
     <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="ButtonSave_Click" />
     <asp:Button ID="btnCreateSCMInvoice" Text="Create SCM invoice" runat="server" />
     <asp:Button ID="btnDelete" Text="Delete" runat="server" OnClick="btnDelete_Click" />
-    <asp:Button ID="btnNew" Text="New" runat="server" />
+    <asp:Button ID="btnNew" Text="New" runat="server" OnClientClick="location.href = 'Pag_AddInsurance.aspx'; return false;" />
     <input type="button" id="btnOpenSearchSupplier" value="Open search supplier" runat="server" />
     <asp:Button ID="btnRemoveFromCoverage" Text="Remove from coverage" runat="server" OnClick="btnRemoveFromCoverage_Click" />
     <asp:Button ID="btnSCMInvoice" Text="SCM invoice" runat="server" />
-    <asp:Button ID="btnSearch" Text="Search" runat="server" />
+    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClientClick="location.href = 'Pag_SearchInsurance.aspx'; return false;" />
     <asp:Button ID="btnValidateSupplier" Text="Validate supplier" runat="server" OnClick="btnValidateSupplier_Click" />
     <dramcale:Calendar ID="calendarDateFrom" runat="server" DatePickerMode="true" TextBoxId="TextBoxDateFrom" />
     <dramcale:Calendar ID="calendarDateTo" runat="server" DatePickerMode="true" TextBoxId="TextBoxDateTo" />

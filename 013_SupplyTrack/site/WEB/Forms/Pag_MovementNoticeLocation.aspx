@@ -37,9 +37,10 @@
     <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
     <asp:Button ID="btnValidate" Text="Validate" runat="server" OnClick="btnValidate_Click" />
     <asp:Button ID="btnGenerateValidationFile" Text="Generate validation file" runat="server" OnClick="btnGenerateValidationFile_Click" />
-    <asp:Button ID="btnConsultAnswer" Text="Consult answer" runat="server" />
-    <dramwind:Dialog ID="dlgMovementType" runat="server" />
-    Movement type <asp:RadioButtonList ID="rblMovementType" runat="server" />
-    <asp:Button ID="btnApplyMessage" Text="Apply message" runat="server" OnClick="btnApplyMessage_Click" />
-    <asp:Button ID="btnCancelMessage" Text="Cancel message" runat="server" />
+    <asp:Button ID="btnConsultAnswer" Text="Consult answer" runat="server" OnClick="btnConsultarAnswer_Click" />
+    <dramwind:Dialog ID="dlgMovementType" runat="server">
+        Movement type <asp:RadioButtonList ID="rblMovementType" runat="server" DataSource='<%# getMovementType() %>' DataTextField="Description" DataValueField="IdMovementNoticeLng" />
+        <asp:Button ID="btnApplyMessage" Text="Apply message" runat="server" OnClick="btnApplyMessage_Click" />
+        <asp:Button ID="btnCancelMessage" Text="Cancel message" runat="server" OnClientClick="dlgMovementType.Close(); return false;" />
+    </dramwind:Dialog>
 </asp:Content>
