@@ -107,8 +107,8 @@
         <obougrid:GridTemplate ID="NumeroDocumento" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="eDocument" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="StatusVUCEM" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
-        <obougrid:GridTemplate ID="XMLDownloadRequest" runat="server"><Template><asp:LinkButton ID="lkbXMLDownloadRequest" Text="XML download request" runat="server" CommandArgument='<%# Container.Value %>' OnClick="lkbXMLDownloadRequest_Click" /></Template></obougrid:GridTemplate>
-        <obougrid:GridTemplate ID="XMLDownload" runat="server"><Template><asp:LinkButton ID="lkbXMLDownload" Text="XML download" runat="server" CommandArgument='<%# Container.Value %>' OnClick="lkbXMLDownload_Click" /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="XMLDownloadRequest" runat="server"><Template><asp:LinkButton ID="lkbXMLDownloadRequest" Text="XML download request" runat="server" OnClick="lkbXMLDownloadRequest_Click" CommandArgument='<%# Container.Value %>' /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="XMLDownload" runat="server"><Template><asp:LinkButton ID="lkbXMLDownload" Text="XML download" runat="server" OnClick="lkbXMLDownload_Click" CommandArgument='<%# Container.Value %>' /></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="AcuseDownload" runat="server"><Template><asp:LinkButton ID="lkbAcuseDownload" Text="Acuse download" runat="server" CommandArgument='<%# Container.Value %>' OnClick="lkbAcuseDownload_OnClick" /></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="Select" runat="server"><Template><asp:CheckBox ID="cbSelect" runat="server" /><asp:HiddenField ID="hdnGUID" runat="server" Value='<%# Container.Value %>' /></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="IdAttachedFile" runat="server"><Template><asp:HiddenField ID="hdnIdAttachedFile" runat="server" Value='<%# Container.Value %>' /></Template></obougrid:GridTemplate>
@@ -128,5 +128,5 @@
     <asp:Panel ID="pnlPopup" runat="server" />
     <dramwind:Dialog ID="dlgRFC" runat="server" />
     RFC <asp:RadioButtonList ID="rblRFC" runat="server" OnSelectedIndexChanged="rblRFC_SelectedIndexChanged" />
-    <asp:Button ID="btnApplyRFC" Text="Apply RFC" runat="server" />
+    <asp:Button ID="btnApplyRFC" Text="Apply RFC" runat="server" OnClick="btnDigitalizarFielPedimento_Click" />
 </asp:Content>
