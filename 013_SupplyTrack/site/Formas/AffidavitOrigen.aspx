@@ -102,7 +102,7 @@
             <asp:TemplateColumn><ItemTemplate>Eliminar <asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
         </Columns>
     </asp:DataGrid>
-    <asp:Button ID="btnNuevoDetalle" Text="Nuevo detalle" runat="server" />
+    <asp:Button ID="btnNuevoDetalle" Text="Nuevo detalle" runat="server" OnClientClick="__doPostBack('ShowPartsXPart', 'Part'); return false;" />
     <asp:Button ID="btnEliminarDetalle" Text="Eliminar detalle" runat="server" OnClick="btnEliminarDetalle_Click" />
     <asp:Button ID="btnVerTodos" Text="Ver todos" runat="server" />
     <asp:Button ID="btnCerrarDetalle" Text="Cerrar detalle" runat="server" OnClick="btnCerrarDetalle_Click" />
