@@ -45,8 +45,8 @@
     </asp:GridView>
     <asp:Label ID="lblMessages" runat="server" />
     <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_OnClick" />
-    <asp:Button ID="btnPermissions" Text="Permissions" runat="server" CausesValidation="false" />
-    <asp:Button ID="btnIdentifiers" Text="Identifiers" runat="server" CausesValidation="false" />
+    <asp:Button ID="btnPermissions" Text="Permissions" runat="server" CausesValidation="false" OnClientClick="stOpenWindow('Pop_PermisosXMaterial.aspx?IdGroup=' + stControl('ddlGroup').value); return false;" />
+    <asp:Button ID="btnIdentifiers" Text="Identifiers" runat="server" CausesValidation="false" OnClientClick="stOpenWindow('Pop_IdentificadoresXMaterial.aspx?IdGroup=' + stControl('ddlGroup').value); return false;" />
     <dramwind:Dialog ID="dlgUpdateMaterials" runat="server">
         <asp:Button ID="btnCancelUpdateMaterials" Text="Cancel update materials" runat="server" OnClick="btnCancelUpdateMaterials_OnClick" CausesValidation="false" />
         <asp:Button ID="btnAcceptUpdateMaterials" Text="Accept update materials" runat="server" OnClick="btnAcceptUpdateMaterials_OnClick" CausesValidation="false" />
