@@ -125,7 +125,7 @@
         <obougrid:Column DataField="Active"><TemplateSettings TemplateId="tplActive" /></obougrid:Column>
       </Columns>
       <Templates>
-        <obougrid:GridTemplate ID="tplSelect" runat="server"><Template><asp:LinkButton ID="lkbSelectIN" Text="Select IN" runat="server" CommandArgument='<%# Container.Value %>' OnCommand="grdInvoiceSequence_SelectRow" /><asp:LinkButton ID="lkbDeleteIN" Text="Delete IN" runat="server" CommandArgument='<%# Container.Value %>' OnCommand="grdInvoiceSequence_DeleteRow" /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="tplSelect" runat="server"><Template><asp:LinkButton ID="lkbSelectIN" Text="Select IN" runat="server" OnCommand="grdInvoiceSequence_SelectRow" CommandArgument='<%# Container.Value %>' /><asp:LinkButton ID="lkbDeleteIN" Text="Delete IN" runat="server" OnCommand="grdInvoiceSequence_DeleteRow" CommandArgument='<%# Container.Value %>' /></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="tplActive" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
       </Templates>
     </obougrid:Grid>
