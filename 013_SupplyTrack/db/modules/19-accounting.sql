@@ -844,7 +844,12 @@ INSERT IGNORE INTO ST_CuentasBancarias (IdCuenta, IdEntidad, IdBanco, Sucursal, 
 INSERT IGNORE INTO ST_Movimiento (IdMovimiento, IdCuenta, Fecha, Tipo, Referencia, Concepto, Importe, Saldo, Login) VALUES
   (1901, 1903, '2025-12-15', 'D', 'ANT-1901', 'Anticipo pedido de lámina', 800, 600, 'admin'),
   (1902, 1903, '2026-01-05', 'D', 'ANT-1902', 'Anticipo pedido de tornillos', 150, 150, 'admin');
-INSERT IGNORE INTO ST_RelFacturaMovimiento (IdFactura, IdMovimiento, Cantidad) VALUES (1911, 1901, 200);
+-- the payment movement an applied advance makes (FacturaCompraBLL.InsertAdvancePayment: P, the amount negated, taken
+-- back when the advance is removed from the invoice)
+ALTER TABLE ST_RelFacturaMovimiento ADD COLUMN IF NOT EXISTS IdMovimientoPago INT NULL;
+INSERT IGNORE INTO ST_Movimiento (IdMovimiento, IdCuenta, Fecha, Tipo, Referencia, Concepto, Importe, Saldo, Login) VALUES
+  (1903, 1903, '2025-12-15', 'P', 'AN-1911', 'AN-1911', -200, 0, 'admin');
+INSERT IGNORE INTO ST_RelFacturaMovimiento (IdFactura, IdMovimiento, Cantidad, IdMovimientoPago) VALUES (1911, 1901, 200, 1903);
 
 -- A statement of the dollar account 1902 for February 2026: the opening balance, a deposit and the payment of the
 -- seeded pedimento 902 (patent 3901, customs 240)

@@ -85,6 +85,10 @@ CREATE TABLE IF NOT EXISTS ST_ConsecutiveNumbersXPatente (
 );
 -- its id (the page tells a kind it has from one to add by it)
 ALTER TABLE ST_ConsecutiveNumbersXPatente ADD COLUMN IF NOT EXISTS IdConsecutiveNumbersXPatente INT NOT NULL AUTO_INCREMENT UNIQUE;
+-- the last movement notice file number given and its day (ConsecutiveNumberXMovementNoticeBLL.GetConsecutiveNumber,
+-- Pag_SearchMovementNotice's file: one a day from 1, or from the start of the patent's range up to its end)
+ALTER TABLE ST_ConsecutiveNumbersXPatente ADD COLUMN IF NOT EXISTS ConsecutiveNumber INT NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS JulianoDay INT NULL;
 -- Patent 3901's SAAI M3 file numbers (Patentes1's range of consecutive numbers)
 INSERT IGNORE INTO ST_ConsecutiveNumbersXPatente (IdPatente, Kind, ConsecutiveNumberStarting, ConsecutiveNumberEnding) VALUES
   (3901, 'SAAIM3', 1, 500);

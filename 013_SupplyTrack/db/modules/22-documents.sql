@@ -888,3 +888,23 @@ BEGIN
   FROM GT_Instrucciones i WHERE i.IdCartaInstrucciones = id ORDER BY i.Numero;
 END //
 DELIMITER ;
+
+-- A file's VUCEM digitalization receipt (AcuseDigitalizacionDAL: SATDocumentoVUCEM's registration stores the applicant,
+-- the document and its seal, the consult adds the operation number and the eDocument; Pag_DocumentManager's receipt link
+-- shows once it has one)
+CREATE TABLE IF NOT EXISTS ST_AcuseDigitalizacion (
+  IdAcuseDigitalizacion INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdAttachedFile INT NOT NULL,
+  RFCSolicitante VARCHAR(20) NULL,
+  NombreSolicitante VARCHAR(250) NULL,
+  VUCEMDocumentCode INT NULL,
+  CadenaOriginal TEXT NULL,
+  DocumentName VARCHAR(260) NULL,
+  SelloDigital TEXT NULL,
+  RFCConsulta VARCHAR(250) NULL,
+  FechaRegistro DATETIME NULL,
+  NumeroOperacion VARCHAR(50) NULL,
+  eDocument VARCHAR(50) NULL,
+  UserModified VARCHAR(50) NULL,
+  ModifiedDate DATETIME NULL
+);

@@ -1053,3 +1053,17 @@ INSERT IGNORE INTO ST_WebService (IdWebService, WebServiceName, Name, Url, Xsd, 
 -- InventoryReportBLL.ExplodeInventory (after InventoryReport.ReceiveInventory stores a counted month): whom the company
 -- tells that the month's inventory was exploded (Settings.ExplodedPhysicalInventoryNotification, PhisycalInventory.htm)
 UPDATE Settings SET ExplodedPhysicalInventoryNotification = 'inventarios@127.0.0.1' WHERE IdCompany = 1 AND ExplodedPhysicalInventoryNotification IS NULL;
+-- Servicios/V2/ServiceTransfer.svc (DataTransfer, DataTransferText): each call's document and the address it came from
+-- (CallWCF_LogDAL: stored on arrival, marked transferred once WSTransfer took it), and the addresses it takes documents
+-- from (CallWCFValidDomainDAL): this machine's
+CREATE TABLE IF NOT EXISTS ST_CallWCF_Log (
+  IdCallWCF_Log INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Domain VARCHAR(100) NULL,
+  Date DATETIME NULL,
+  Data LONGTEXT NULL,
+  Transferred TINYINT(1) NOT NULL DEFAULT 0
+);
+CREATE TABLE IF NOT EXISTS ST_CallWCFValidDomain (
+  Domain VARCHAR(100) NOT NULL PRIMARY KEY
+);
+INSERT IGNORE INTO ST_CallWCFValidDomain (Domain) VALUES ('127.0.0.1');
