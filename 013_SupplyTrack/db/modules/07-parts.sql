@@ -122,6 +122,21 @@ CREATE TABLE IF NOT EXISTS ST_PartXPlanner (
   IdParteProveedor INT NOT NULL PRIMARY KEY,
   Login VARCHAR(50) NOT NULL
 );
+-- its buyer (PartXBuyer: PartesProveedor's buyer) and the carriers it was given as default, with their expiration
+-- (HistoricCarrier: PartesProveedor's default carrier of a material)
+CREATE TABLE IF NOT EXISTS ST_PartXBuyer (
+  IdParteProveedor INT NOT NULL PRIMARY KEY,
+  Login VARCHAR(50) NOT NULL
+);
+CREATE TABLE IF NOT EXISTS ST_HistoricCarrier (
+  IdHistoricCarrier INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdParteProveedor INT NULL,
+  IdParte INT NOT NULL,
+  IdProveedor INT NOT NULL,
+  IdCarrier INT NOT NULL,
+  ExpirationDate DATETIME NULL,
+  ModifiedDate DATETIME NOT NULL
+);
 
 -- Unit of measure conversions, general or of a part / a supplier's part
 CREATE TABLE IF NOT EXISTS GT_ConversionesUnidadesMedida (
@@ -490,7 +505,9 @@ BEGIN
          CASE WHEN Culture = 'en-US' THEN COALESCE(pa.Name, pa.Nombre) ELSE pa.Nombre END AS Pais,
          CASE WHEN Culture = 'en-US' THEN COALESCE(um.Name, um.Nombre) ELSE um.Nombre END AS UMC,
          pp.Precio, pp.IdMoneda AS Moneda, NULL AS Alto, NULL AS Ancho, NULL AS Largo, pp.IdEntidad, pp.IdPais,
-         pp.IdUnidadMedida AS IdUMC, pp.DescripcionFraccion, NULL AS Planner, NULL AS Buyer, NULL AS IdTipoTransporte,
+         pp.IdUnidadMedida AS IdUMC, pp.DescripcionFraccion,
+         (SELECT x.Login FROM ST_PartXPlanner x WHERE x.IdParteProveedor = pp.IdParteProveedor) AS Planner,
+         (SELECT b.Login FROM ST_PartXBuyer b WHERE b.IdParteProveedor = pp.IdParteProveedor) AS Buyer, NULL AS IdTipoTransporte,
          NULL AS IdEquipo, pp.Porcentaje, NULL AS DiasAntesNotificacion, NULL AS IdCarrier, NULL AS VencimientoCarrier,
          NULL AS IdAgenteAduanal, NULL AS VencimientoAgenteAduanal, pp.MetodoValoracion, NULL AS Peso, NULL AS SOLMEREN,
          NULL AS REV, NULL AS Status, NULL AS SupplierData, NULL AS IdSpecialProgram, NULL AS IdEligibilityStatus,

@@ -615,6 +615,69 @@ CREATE TABLE IF NOT EXISTS ST_EEI (
 );
 INSERT IGNORE INTO ST_EEI (IdEEI, IdCompany, ShipmentReferenceNumber, InternalTransactionNumber, EntryNumber) VALUES
   (52601, 1, 'SRN-52601', 'X20261201526010', 'ENT-52601'), (52602, 1, 'SRN-52602', 'X20261202526020', 'ENT-52602');
+-- Pag_SearchEEI and WSTransfer's EEI document (EEIBLL.LoadXML): the whole EEI as AES gets it (its XML, shown through
+-- Recursos/Plantillas/AESView.xslt), its commodity lines (EEIDetailDAL) and its parties (EEIPartiesDAL)
+ALTER TABLE ST_EEI ADD COLUMN IF NOT EXISTS BatchControlNumber VARCHAR(100) NULL, ADD COLUMN IF NOT EXISTS BatchID VARCHAR(100) NULL, ADD COLUMN IF NOT EXISTS CarrierID VARCHAR(100) NULL, ADD COLUMN IF NOT EXISTS CarrierName VARCHAR(100) NULL, ADD COLUMN IF NOT EXISTS CountryOfUltimateDestiantion VARCHAR(100) NULL, ADD COLUMN IF NOT EXISTS EquipmentNumber VARCHAR(100) NULL, ADD COLUMN IF NOT EXISTS EstimatedDateofExport VARCHAR(100) NULL, ADD COLUMN IF NOT EXISTS FilingOptionIndicator VARCHAR(100) NULL, ADD COLUMN IF NOT EXISTS ForeignTradeZoneIdentifier VARCHAR(100) NULL, ADD COLUMN IF NOT EXISTS HazardousMaterialIndicator VARCHAR(100) NULL, ADD COLUMN IF NOT EXISTS InbondCode VARCHAR(100) NULL, ADD COLUMN IF NOT EXISTS MarksandNumbers VARCHAR(500) NULL, ADD COLUMN IF NOT EXISTS MessageType VARCHAR(100) NULL, ADD COLUMN IF NOT EXISTS ModeofTransportation VARCHAR(100) NULL, ADD COLUMN IF NOT EXISTS PortofExportation VARCHAR(100) NULL, ADD COLUMN IF NOT EXISTS PortofUnlading VARCHAR(100) NULL, ADD COLUMN IF NOT EXISTS Receiver VARCHAR(100) NULL, ADD COLUMN IF NOT EXISTS RelatedCompanyIndicator VARCHAR(100) NULL, ADD COLUMN IF NOT EXISTS RoutedExportTransaction VARCHAR(100) NULL, ADD COLUMN IF NOT EXISTS SealNumber VARCHAR(100) NULL, ADD COLUMN IF NOT EXISTS Sender VARCHAR(100) NULL, ADD COLUMN IF NOT EXISTS ShipmentFilingActionRequest VARCHAR(100) NULL, ADD COLUMN IF NOT EXISTS TransportationReferenceNumber VARCHAR(100) NULL, ADD COLUMN IF NOT EXISTS USStateofOriginCode VARCHAR(100) NULL, ADD COLUMN IF NOT EXISTS VesselName VARCHAR(100) NULL, ADD COLUMN IF NOT EXISTS XML LONGTEXT NULL;
+CREATE TABLE IF NOT EXISTS ST_EEIDetail (
+  IdEEIDetail INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdEEI INT NOT NULL,
+  LineNumber VARCHAR(100) NULL,
+  CommodityDescription VARCHAR(500) NULL,
+  LineItemFilingActionRequestIndicator VARCHAR(100) NULL,
+  LicenseCode VARCHAR(100) NULL,
+  ForeignDomesticOriginIndicator VARCHAR(100) NULL,
+  ScheduleBHTSNumber VARCHAR(100) NULL,
+  UnitofMeasure1 VARCHAR(100) NULL,
+  Quantity1 VARCHAR(100) NULL,
+  ValueofGoods2 VARCHAR(100) NULL,
+  UnitofMeasure2 VARCHAR(100) NULL,
+  Quantity2 VARCHAR(100) NULL,
+  ShippingWeight VARCHAR(100) NULL,
+  VehicleIdentificationNumber VARCHAR(100) NULL,
+  VehicleIDQualifier VARCHAR(100) NULL,
+  VehicleTitleNumber VARCHAR(100) NULL,
+  VehicleTitleStateCode VARCHAR(100) NULL,
+  DDTCITARExemptionNumber VARCHAR(100) NULL,
+  DDTCRegistrationNumber VARCHAR(100) NULL,
+  DDTCSignificantMilitaryEquipmentIndicator VARCHAR(100) NULL,
+  DDTCEligiblePartyCertificationIndicator VARCHAR(100) NULL,
+  DDTCUSMLCategoryCode VARCHAR(100) NULL,
+  DDTCUnitofMeasureCode VARCHAR(100) NULL,
+  DDTCQuantity VARCHAR(100) NULL,
+  IdPackingListDetail INT NULL,
+  ExportInformationCode VARCHAR(100) NULL,
+  ExportControlClassificationNumber VARCHAR(100) NULL,
+  ExportLicenseNumber VARCHAR(100) NULL,
+  Weight VARCHAR(100) NULL,
+  USStateofOriginCode VARCHAR(100) NULL
+);
+CREATE TABLE IF NOT EXISTS ST_EEIParties (
+  IdEEIParties INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdEEI INT NOT NULL,
+  USPPIID VARCHAR(100) NULL,
+  USPPIIDType VARCHAR(100) NULL,
+  USPPIName VARCHAR(100) NULL,
+  PartyID VARCHAR(100) NULL,
+  PartyIDType VARCHAR(100) NULL,
+  PartyType VARCHAR(100) NULL,
+  PartyName VARCHAR(100) NULL,
+  ContactIdentification VARCHAR(100) NULL,
+  ToBeSoldEnRouteIndicator VARCHAR(100) NULL,
+  AddressforParty VARCHAR(500) NULL,
+  ContactPhoneNumberforParty VARCHAR(100) NULL,
+  City VARCHAR(100) NULL,
+  StateCode VARCHAR(100) NULL,
+  CountryCode VARCHAR(100) NULL,
+  PostalCode VARCHAR(100) NULL,
+  USPPIIRSNumber VARCHAR(100) NULL,
+  USPPIIRSIDType VARCHAR(100) NULL
+);
+-- the seeded EEIs as they came (Pag_SearchEEI's view of one)
+UPDATE ST_EEI SET Sender = '1', MessageType = 'EEI',
+  XML = CONCAT('<EEI><messageType>EEI</messageType><sender>1</sender><SHIPMENTREFERENCENUMBER>', ShipmentReferenceNumber,
+    '</SHIPMENTREFERENCENUMBER><INTERNALTRANSACTIONNUMBER>', InternalTransactionNumber, '</INTERNALTRANSACTIONNUMBER><ENTRYNUMBER>',
+    EntryNumber, '</ENTRYNUMBER><PORTOFEXPORTATION>2304</PORTOFEXPORTATION><COUNTRYOFULTIMATEDESTIANTION>MX</COUNTRYOFULTIMATEDESTIANTION></EEI>')
+WHERE IdEEI IN (52601, 52602) AND XML IS NULL;
 -- Documents.asmx GetImportExportConsolidatedList, GetInvoiceByAFI: two consolidated pedimentos of the company (an import,
 -- an export); the import one carries invoice AFI-52601's fixed asset
 INSERT IGNORE INTO GT_Prepedimento (IdPrepedimento, IdCompany, TipoOperacion, IdClavePedimento, FechaPresentacion, FechaPago,
