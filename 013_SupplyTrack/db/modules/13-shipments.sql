@@ -522,6 +522,14 @@ CREATE TABLE IF NOT EXISTS ST_ShipmentTypeLocation (
 ALTER TABLE ST_ShipmentTransportType ADD COLUMN IF NOT EXISTS Image VARCHAR(300) NULL;
 -- the customs broker the shipment's MAINX30 is sent to (Pop_PartialShipments: PartialShipmentDAL.UpdateShipmentCustomBroker)
 ALTER TABLE ST_PartialShipment ADD COLUMN IF NOT EXISTS IdCustomBroker INT NULL;
+-- the day's consecutive of the MAINX30 files sent (MAINX30ConsecutiveDAL: one row, the day it counts and the shipment it
+-- was first taken for)
+CREATE TABLE IF NOT EXISTS ST_MAINX30Consecutive (
+  IdMainX30Consecutive INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  ConsecutiveNumber INT NOT NULL,
+  ShipmentNumber BIGINT NULL,
+  JulianoDay INT NOT NULL
+);
 -- the days before shipping a supplier's part is noticed (Pag_ShippingNoticeBeforeByRegion; none: NULL)
 ALTER TABLE GT_PartesProveedor ADD COLUMN IF NOT EXISTS DaysNotification INT NULL;
 -- the seeded partial shipment 1 goes out with pedimento 6000901 by carrier 902, whose CAAT Pag_DODA gives its DODA line

@@ -1005,6 +1005,9 @@ INSERT IGNORE INTO ST_PackageSettings (IdPackageSetting, SettingNumber, IdSuppli
 -- A package level's net and gross weights (PackageSettingsBLL.Insert works them out; Pop_AddPackingSettings' tree shows them)
 -- and MP-902's unit weight (the first level of its package settings takes it)
 ALTER TABLE ST_PackageSettings ADD COLUMN IF NOT EXISTS NetWeight DECIMAL(18,5) NULL, ADD COLUMN IF NOT EXISTS GrossWeight DECIMAL(18,5) NULL;
+-- why a package setting was authorized or not (Pop_AddPackingSettings' comments: PackageSettingsDAL.AuthorizePackageSettings,
+-- DeAuthorizePackageSettings)
+ALTER TABLE ST_PackageSettings ADD COLUMN IF NOT EXISTS Motivo VARCHAR(500) NULL;
 UPDATE Parte SET Peso = 0.25 WHERE IdParte = 902 AND Peso IS NULL;
 -- A packing list's totals (PackingListBLL.UpdateTotals) and the invoice and order each package content comes from
 -- (RelPackageContentInvoiceOrderDAL)

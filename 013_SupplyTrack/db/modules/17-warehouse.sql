@@ -162,6 +162,13 @@ CREATE TABLE IF NOT EXISTS ST_WMSLocation (
 INSERT IGNORE INTO ST_WMSLocation (IdWMSLocation, IdLocation, Code, Description, IdStatusWMS, Predeterminado, Rejected) VALUES
   (11701, 11702, 'R01-N1', 'Rack 1 nivel 1', 1, 1, 0), (11702, 11702, 'REJ-01', 'Rechazos', 2, 0, 1),
   (11703, 11702, 'R01-N2', 'Rack 1 nivel 2', 1, 0, 0);
+-- the parts a storage place is for (RelPartWMSLocationDAL: Pag_AddWMSLocation's part relations, copied with the place,
+-- deleted with it)
+CREATE TABLE IF NOT EXISTS ST_RelPartWMSLocation (
+  IdWMSLocation INT NOT NULL,
+  IdPart INT NOT NULL,
+  PRIMARY KEY (IdWMSLocation, IdPart)
+);
 -- Received lines sent to a submaquila supplier with the process they undergo (Pag_WMSReception's submaquila dialog:
 -- SubMaquilaDAL; dropped with the reception's line)
 CREATE TABLE IF NOT EXISTS ST_SubMaquilaMovement (
@@ -176,6 +183,14 @@ UPDATE ST_WMSLocation SET STCode = Code WHERE STCode IS NULL AND IdWMSLocationP 
 -- The statuses a storage place of ALM01 takes (Pag_AddWMSLocation's status list; of ST_InventoryStatusWMS)
 INSERT IGNORE INTO ST_RelStatusWMS (IdUbicacion, IdStatusWMS, Code, Description, Name) VALUES
   (11702, 1, 'DISP', 'Disponible', 'Available'), (11702, 2, 'INSP', 'En inspección', 'In inspection'), (11702, 3, 'RES', 'Reservado', 'Reserved');
+-- The status changes merchandise may take when it is moved to a storage place of another status (RelStatusWMSDAL,
+-- StorageWMSBLL.ValidateStatusWMS: Pag_WMSRelocation refuses any other): into and out of inspection and reserve
+CREATE TABLE IF NOT EXISTS ST_RelStatusWMSStatusWMS (
+  IdStatusWMSP INT NOT NULL,
+  IdStatusWMSH INT NOT NULL,
+  PRIMARY KEY (IdStatusWMSP, IdStatusWMSH)
+);
+INSERT IGNORE INTO ST_RelStatusWMSStatusWMS (IdStatusWMSP, IdStatusWMSH) VALUES (1, 2), (2, 1), (1, 3), (3, 1);
 
 -- Merchandise received into a warehouse reception (Pop_SearchReceptionMerchandise): a packing list line reaching its
 -- receiver location is pending until a reception takes it in; what the reception typed for it (tracking and control

@@ -1020,6 +1020,11 @@ BEGIN
 END //
 DELIMITER ;
 
+-- A material variance's origin (W: WSTransfer's MaterialVariances document), its unit's id, its key and the consumption
+-- order it became (MaterialVariancesBLL.CreateConsumption: used once the order is made)
+ALTER TABLE MaterialVariance ADD COLUMN IF NOT EXISTS Origin CHAR(1) NULL, ADD COLUMN IF NOT EXISTS IdUOM INT NULL,
+  ADD COLUMN IF NOT EXISTS ObjectGUID VARCHAR(50) NULL, ADD COLUMN IF NOT EXISTS IdConsumptionOrder INT NULL,
+  ADD COLUMN IF NOT EXISTS Used TINYINT(1) NOT NULL DEFAULT 0;
 -- Staging rows of the MaterialVariances file (MaterialVariancesProcessFile): a part (by number), the change of its
 -- quantity (the new amount less the old one) on a work order, in a unit (domain 15, by name or code; else the part's)
 CREATE TABLE IF NOT EXISTS DataMassLoading_MaterialVariances (

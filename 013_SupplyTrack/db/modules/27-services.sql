@@ -678,6 +678,14 @@ UPDATE ST_EEI SET Sender = '1', MessageType = 'EEI',
     '</SHIPMENTREFERENCENUMBER><INTERNALTRANSACTIONNUMBER>', InternalTransactionNumber, '</INTERNALTRANSACTIONNUMBER><ENTRYNUMBER>',
     EntryNumber, '</ENTRYNUMBER><PORTOFEXPORTATION>2304</PORTOFEXPORTATION><COUNTRYOFULTIMATEDESTIANTION>MX</COUNTRYOFULTIMATEDESTIANTION></EEI>')
 WHERE IdEEI IN (52601, 52602) AND XML IS NULL;
+-- WSCompanyUser.asmx GetGroupByIndustrySector: the industry sectors a company registers under, each with the user group
+-- (GT_GROUPS) its users start in (IndustrySectorDAL)
+CREATE TABLE IF NOT EXISTS ST_IndustrySector (
+  IndustrySectorID INT NOT NULL PRIMARY KEY,
+  Nombre VARCHAR(100) NOT NULL,
+  Name VARCHAR(100) NOT NULL,
+  GroupID INT NOT NULL
+);
 -- Documents.asmx GetImportExportConsolidatedList, GetInvoiceByAFI: two consolidated pedimentos of the company (an import,
 -- an export); the import one carries invoice AFI-52601's fixed asset
 INSERT IGNORE INTO GT_Prepedimento (IdPrepedimento, IdCompany, TipoOperacion, IdClavePedimento, FechaPresentacion, FechaPago,
