@@ -180,9 +180,11 @@ CREATE TABLE IF NOT EXISTS ST_SubMaquilaMovement (
 -- A storage place's code under its parents' (WMSLocationBLL: "parent / code", unique at the location)
 ALTER TABLE ST_WMSLocation ADD COLUMN IF NOT EXISTS STCode VARCHAR(500) NULL;
 UPDATE ST_WMSLocation SET STCode = Code WHERE STCode IS NULL AND IdWMSLocationP IS NULL;
--- The statuses a storage place of ALM01 takes (Pag_AddWMSLocation's status list; of ST_InventoryStatusWMS)
+-- The statuses a storage place of ALM01 and of PLANTA01 (where the seeded receptions' stock is) takes (Pag_AddWMSLocation's
+-- status list; of ST_InventoryStatusWMS)
 INSERT IGNORE INTO ST_RelStatusWMS (IdUbicacion, IdStatusWMS, Code, Description, Name) VALUES
-  (11702, 1, 'DISP', 'Disponible', 'Available'), (11702, 2, 'INSP', 'En inspección', 'In inspection'), (11702, 3, 'RES', 'Reservado', 'Reserved');
+  (11702, 1, 'DISP', 'Disponible', 'Available'), (11702, 2, 'INSP', 'En inspección', 'In inspection'), (11702, 3, 'RES', 'Reservado', 'Reserved'),
+  (9003, 1, 'DISP', 'Disponible', 'Available'), (9003, 2, 'INSP', 'En inspección', 'In inspection'), (9003, 3, 'RES', 'Reservado', 'Reserved');
 -- The status changes merchandise may take when it is moved to a storage place of another status (RelStatusWMSDAL,
 -- StorageWMSBLL.ValidateStatusWMS: Pag_WMSRelocation refuses any other): into and out of inspection and reserve
 CREATE TABLE IF NOT EXISTS ST_RelStatusWMSStatusWMS (
@@ -444,3 +446,38 @@ BEGIN
   WHERE u.Login = login AND u.Email IS NOT NULL AND REPLACE(COALESCE(actores, ''), ',', '') <> '';
 END //
 DELIMITER ;
+-- the WMS statuses as Pop_AddStatusWMS keeps them (CatStatusWMSDAL): a description, a type (W: the status moves the
+-- location's max/min, ReceptionBLL and StorageWMSBLL) and whether it is still offered (its delete)
+ALTER TABLE ST_InventoryStatusWMS ADD COLUMN IF NOT EXISTS Description VARCHAR(200) NULL;
+ALTER TABLE ST_InventoryStatusWMS ADD COLUMN IF NOT EXISTS Type CHAR(1) NULL;
+ALTER TABLE ST_InventoryStatusWMS ADD COLUMN IF NOT EXISTS Active TINYINT(1) NOT NULL DEFAULT 1;
+-- the package identifiers a withdrawal line takes out (RelWWithdrawalDetailPackageIdentifierDAL: Pop_SearchMerchandiseWWithdrawal's
+-- Add; Pag_AddWWithdrawal's deletes)
+CREATE TABLE IF NOT EXISTS ST_RelWWithdrawalDetailPackageIdentifier (
+  IdRelWWithdrawalDetailPackageIdentifier INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdWWithdrawalDetail INT NOT NULL,
+  IdPackageIdentifier INT NOT NULL,
+  KEY IX_RelWWithdrawalDetailPackageIdentifier (IdPackageIdentifier)
+);
+-- the goods of a YMS reception's equipment kept outside it, at a yard location (YMSReceptionGoodDAL: YMSReceptionDetailBLL)
+CREATE TABLE IF NOT EXISTS ST_YMSReceptionGood (
+  IdYMSReceptionGood INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdYMSReception INT NOT NULL,
+  IdPackingList INT NULL,
+  IdPackingListDetail INT NULL,
+  IdPackageIdentifier INT NULL,
+  IdYMSLocation INT NULL,
+  InEquipment TINYINT(1) NOT NULL DEFAULT 0,
+  Date DATETIME NULL,
+  Login VARCHAR(50) NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+-- whether a package's serial number was shipped again (RelPackageIdentifierSerialNumberDAL.Update: the reships)
+ALTER TABLE ST_RelPackageIdentifierSerialNumber ADD COLUMN IF NOT EXISTS ReShipped TINYINT(1) NOT NULL DEFAULT 0;
+-- the models a storage place keeps (RelModelWMSLocationDAL: Pag_AddWMSLocation)
+CREATE TABLE IF NOT EXISTS ST_RelModelWMSLocation (
+  IdRelModelWMSLocation INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdWMSLocation INT NOT NULL,
+  IdModel INT NOT NULL,
+  UNIQUE KEY UX_RelModelWMSLocation (IdWMSLocation, IdModel)
+);

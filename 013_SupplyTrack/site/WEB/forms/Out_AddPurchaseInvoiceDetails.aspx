@@ -1,0 +1,1 @@
+../Forms/Out_AddPurchaseInvoiceDetails.aspx

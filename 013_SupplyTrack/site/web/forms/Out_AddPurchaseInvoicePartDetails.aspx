@@ -1,0 +1,1 @@
+../../WEB/Forms/Out_AddPurchaseInvoicePartDetails.aspx
