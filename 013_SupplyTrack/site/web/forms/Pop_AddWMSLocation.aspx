@@ -50,8 +50,8 @@
     <asp:Panel ID="pnlTrvLocation" runat="server" />
     <asp:Literal ID="treYMSLocation" runat="server" />
     <table id="tblPartModel" runat="server"><tr><td></td></tr></table>
-    <asp:RadioButton ID="rdbParte" runat="server" OnClick="rdbParte_Click" />
-    <asp:RadioButton ID="rdbModelo" runat="server" OnClick="rdbModelo_Click" />
+    <asp:RadioButton ID="rdbParte" Text="Parte" GroupName="PartModel" runat="server" AutoPostBack="true" OnCheckedChanged="rdbParte_Click" />
+    <asp:RadioButton ID="rdbModelo" Text="Modelo" GroupName="PartModel" runat="server" AutoPostBack="true" OnCheckedChanged="rdbModelo_Click" />
     <asp:TextBox ID="txtNumParteModelo" runat="server" />
     <asp:Button ID="btnValidatePartClient" Text="Validate part client" runat="server" OnClick="btnValidatePartClient_Click" />
     <input type="button" id="btnSearchPart" value="Search part" runat="server" />
