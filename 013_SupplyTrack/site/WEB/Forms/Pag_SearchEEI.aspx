@@ -6,7 +6,9 @@
     <table id="tblSearchFilter" runat="server"><tr><td></td></tr></table>
     Content <asp:TextBox ID="txtContent" runat="server" />
     <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
-    <asp:GridView ID="grdResultEEIs" runat="server" AutoGenerateColumns="true" OnSelectedIndexChanged="grdResultEEIs_SelectedIndexChanged" />
+    <asp:GridView ID="grdResultEEIs" runat="server" AutoGenerateColumns="true" OnSelectedIndexChanged="grdResultEEIs_SelectedIndexChanged">
+      <Columns><asp:CommandField ShowSelectButton="true" /><asp:TemplateField><ItemTemplate><asp:HiddenField ID="hdnIdEEI" runat="server" Value='<%# Eval("IdEEI") %>' /></ItemTemplate></asp:TemplateField></Columns>
+    </asp:GridView>
     <asp:Panel ID="Panel1" runat="server" />
     <asp:Literal ID="LtlGridEEI" runat="server" />
     <asp:Panel ID="Panel2" runat="server" />
@@ -14,5 +16,7 @@
     <asp:Panel ID="Panel3" runat="server" />
     <asp:Literal ID="LtlGridEEIParties" runat="server" />
     <table><tr id="trRelatedDocuments" runat="server"><td></td></tr></table>
-    <asp:GridView ID="grdRelatedDocuments" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdRelatedDocuments_RowDataBound" />
+    <asp:GridView ID="grdRelatedDocuments" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdRelatedDocuments_RowDataBound">
+      <Columns><asp:BoundField DataField="Number" /><asp:TemplateField><ItemTemplate><a id="hrefLinkCargoRelease" runat="server">Cargo release</a><asp:HiddenField ID="hdnIdCargoRelease" runat="server" Value='<%# Eval("IdCargoRelease") %>' /></ItemTemplate></asp:TemplateField></Columns>
+    </asp:GridView>
 </asp:Content>
