@@ -17,7 +17,7 @@
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
     <div id="h1TypeOfDocument" runat="server"></div>
     <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" />
-    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" />
+    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
     <input type="button" id="btnImprimir" value="Imprimir" runat="server" />
     <asp:Button ID="btnSendNotification" Text="Send notification" runat="server" OnClick="btnSendNotification_Click" />
     <input type="button" id="btnCerrar" value="Cerrar" runat="server" />
