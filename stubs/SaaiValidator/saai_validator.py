@@ -2,7 +2,9 @@
 # an FTP server on 127.0.0.1 (Debian's python3-pyftpdlib), one folder per user. Each file put in the validator's
 # upload folder is answered in its answers folder as the prevalidator answers: NAME.err with an F line for each
 # pedimento of the file (register 501's number, 7 digits, then a 10-character acknowledgment taken from the file's
-# content) and NAME.cla with the validator's XML answer (no errors found); the SAT's own checks are not rebuilt.
+# content) and NAME.cla with the validator's XML answer (no errors found); a location's movement notice file (ENAME, its
+# registers 2201 naming the RFC) is answered in RNAME with 2200|RFC|acknowledgment for each; the SAT's own checks are not
+# rebuilt.
 # Usage: saai_validator.py --port P --root DIR --user NAME:PASSWORD:FOLDER,FOLDER... [--user ...]
 #        --validator NAME:UPLOADFOLDER:ANSWERSFOLDER
 import argparse
@@ -39,6 +41,12 @@ def answer(path):
     pedimentos = [line.split("|")[2] for line in content.decode("latin-1").splitlines()
                   if line.startswith("501|") and len(line.split("|")) > 2]
     stem = os.path.splitext(os.path.basename(path))[0]
+    locations = [line.split("|")[1] for line in content.decode("latin-1").splitlines() if line.startswith("2201|")]
+    if stem.startswith("E") and locations:
+        with open(os.path.join(answers_dir, "R" + os.path.basename(path)[1:]), "w") as r:
+            for rfc in locations:
+                r.write("2200|" + rfc + "|" + acknowledgment + "\r\n")
+        return
     with open(os.path.join(answers_dir, stem + ".err"), "w") as err:
         for number in pedimentos:
             err.write("F" + number[-7:].rjust(7, "0") + acknowledgment + "\r\n")

@@ -910,6 +910,10 @@ CREATE TABLE IF NOT EXISTS ST_RelatedFileMovementNoticeLocation (
   SendDate DATETIME NOT NULL,
   Error TINYINT(1) NOT NULL DEFAULT 0
 );
+-- the attachment types the location's file and the validator's answer to it are kept under (AttachedFileToMovementNotice)
+INSERT IGNORE INTO ST_AttachmentType (IdAttachmentType, TypeKey, DisplayName, DisplayNameEn, MaximumCount) VALUES
+  (2103, 'Movement Notice Location', 'Aviso de domicilio', 'Movement notice location', 0),
+  (2104, 'Movement Notice Location Acknowledgment', 'Acuse del aviso de domicilio', 'Movement notice location acknowledgment', 0);
 -- clsUbicacion.ConsultarAdministradores (the AUD actor of the invoice, order and transport document notifications): the
 -- users who administer a location, those linked to it (Accesos?IdUbicacion=)
 DELIMITER //

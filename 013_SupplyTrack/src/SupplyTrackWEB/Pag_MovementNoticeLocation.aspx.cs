@@ -367,6 +367,7 @@ namespace SupplyTrack.WEB
                         {
                             st.CopyTo(memoryStream);
                             mnLocationBLL.AttachedFileToMovementNotice(idMovementNoticeLocation, memoryStream, fileAcknowledge, "text/plain", "Movement Notice Location Acknowledgment");
+                            memoryStream.Position = 0;
                             mnLocationBLL.ActualizaAcuseDeValidacion(new StreamReader(memoryStream));
                             loadData();
                         }
