@@ -132,6 +132,17 @@ INSERT IGNORE INTO ST_ShippingNotice (IdShippingNotice, IdCompany, Folio, Shippi
   (13901, 1, '0000013901', '2026-12-10', 901, 1201, 'EN-13901', 'Luis Garza', 'Resina a CLN01', 0, '2026-12-10');
 INSERT IGNORE INTO ST_ShippingNoticeDetail (IdShippingNoticeDetail, IdShippingNotice, IdSalesOrder, IdSalesOrderDetail, IdParte, LineNumber,
   QuantityRequest, QuantityShipped, IdUnitOfMeasure) VALUES (13901, 13901, 13901, 13901, 13901, 1, 8, 8, 102);
+-- what Pag_AddShippingNotice's Add detail (and a line edited in its grid, or sent by the ShippingNotice document) types
+-- into a notice's line besides the columns above: the customer's invoice, the carrier's instructions, its SKIDs, boxes,
+-- bundles, weights and measures, the packing list line it came from, its delivery time and when it was last changed
+ALTER TABLE ST_ShippingNoticeDetail ADD COLUMN IF NOT EXISTS CustomerInvoice VARCHAR(50) NULL,
+  ADD COLUMN IF NOT EXISTS CarriersShippingInstructions VARCHAR(500) NULL, ADD COLUMN IF NOT EXISTS PackagePercentWeight DECIMAL(18,4) NULL,
+  ADD COLUMN IF NOT EXISTS QuantityOfBundles DECIMAL(18,4) NULL, ADD COLUMN IF NOT EXISTS SKID TINYINT(1) NULL,
+  ADD COLUMN IF NOT EXISTS SKIDNumber VARCHAR(50) NULL, ADD COLUMN IF NOT EXISTS IdPackingListDetail INT NULL,
+  ADD COLUMN IF NOT EXISTS QuantityBoxesPerSKID DECIMAL(18,4) NULL, ADD COLUMN IF NOT EXISTS QuantityPiecesPerBox DECIMAL(18,4) NULL,
+  ADD COLUMN IF NOT EXISTS WeightPerBox DECIMAL(18,4) NULL, ADD COLUMN IF NOT EXISTS SKIDHeight DECIMAL(18,4) NULL,
+  ADD COLUMN IF NOT EXISTS SKIDLength DECIMAL(18,4) NULL, ADD COLUMN IF NOT EXISTS SKIDWidth DECIMAL(18,4) NULL,
+  ADD COLUMN IF NOT EXISTS DeliveryTime DATETIME NULL, ADD COLUMN IF NOT EXISTS LastModification DATETIME NULL;
 
 -- The company's setting Pag_AddShippingNotice reads when a notice's lines change: send the sales order to the notice
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS TransmitSalesOrderToShippingNotice TINYINT(1) NOT NULL DEFAULT 0;
