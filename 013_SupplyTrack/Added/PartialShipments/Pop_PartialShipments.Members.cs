@@ -249,7 +249,7 @@ namespace SupplyTrack.WEB.Forms
         /// </summary>
         private bool bPermisoCongelados(string carrier)
         {
-            bool editable = !string.IsNullOrEmpty(carrier);
+            bool editable = true;
             if (editable && new SecurityBLL(getLoginInfo()).IsInRole("1681"))
             {
                 if (hdfTransportistaRazonSocial.Value != "" || hdfTransportistaDireccion.Value != "" || hdfTransportistaRFC.Value != "" ||

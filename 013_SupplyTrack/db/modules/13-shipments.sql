@@ -439,6 +439,11 @@ ALTER TABLE ST_PartialShipment ADD COLUMN IF NOT EXISTS Bultos BIGINT NULL;
 ALTER TABLE ST_PartialShipment ADD COLUMN IF NOT EXISTS IdEntryNumber INT NOT NULL DEFAULT -1;
 ALTER TABLE ST_PartialShipment ADD COLUMN IF NOT EXISTS NombreTransportista VARCHAR(200) NULL;
 ALTER TABLE ST_PartialShipment ADD COLUMN IF NOT EXISTS Login VARCHAR(50) NULL;
+-- the carrier's location as Pop_PartialShipments' "Editar ubicación transportista" dialog gives it for the shipment
+ALTER TABLE ST_PartialShipment ADD COLUMN IF NOT EXISTS TransportistaRazonSocial VARCHAR(200) NULL,
+  ADD COLUMN IF NOT EXISTS TransportistaDireccion VARCHAR(300) NULL, ADD COLUMN IF NOT EXISTS TransportistaRFC VARCHAR(20) NULL,
+  ADD COLUMN IF NOT EXISTS TransportistaCurp VARCHAR(20) NULL, ADD COLUMN IF NOT EXISTS TransportistaIdEstado INT NOT NULL DEFAULT -1,
+  ADD COLUMN IF NOT EXISTS TransportistaIdCiudad INT NOT NULL DEFAULT -1, ADD COLUMN IF NOT EXISTS TransportistaCAAT VARCHAR(20) NULL;
 -- the MAINX30 files of a partial shipment sent to its customs broker, with the broker's response file and log
 -- (ITNProcessDAL: MAINX30BLL; Pop_PartialShipments' delete, open and cancel of a sending ask for the last one)
 CREATE TABLE IF NOT EXISTS ST_ITNProcess (
