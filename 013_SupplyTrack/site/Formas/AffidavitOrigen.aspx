@@ -112,7 +112,7 @@
     <div id="lblTipoEntidadE" runat="server"></div>
     <asp:Label ID="lblExpandableContainer" runat="server" />
     <table><tr id="trGrd" runat="server"><td></td></tr></table>
-    <obougrid:Grid ID="grdHistory" runat="server" AutoGenerateColumns="false" OnSelect="grdHistory_Select" OnRowDataBound="grdHistory_OnRowDataBound">
+    <obougrid:Grid ID="grdHistory" runat="server" AutoGenerateColumns="false" AutoPostBackOnSelect="true" OnSelect="grdHistory_Select" OnRowDataBound="grdHistory_OnRowDataBound">
         <Columns>
             <obougrid:Column DataField="IdAffidavitOrigin" Visible="false" />
             <obougrid:Column DataField="StartDate" />

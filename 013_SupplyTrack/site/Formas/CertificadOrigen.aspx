@@ -191,7 +191,7 @@
     <div id="lblTipoEntidadE" runat="server"></div>
     <asp:Label ID="lblExpandableContainer" runat="server" />
     <table><tr id="trGrd" runat="server"><td></td></tr></table>
-    <obougrid:Grid ID="grdHistory" runat="server" AutoGenerateColumns="false" OnSelect="grdHistory_Select">
+    <obougrid:Grid ID="grdHistory" runat="server" AutoGenerateColumns="false" AutoPostBackOnSelect="true" OnSelect="grdHistory_Select">
         <Columns>
             <obougrid:Column DataField="IdCertificadoOrigen" Visible="false" />
             <obougrid:Column DataField="FechaIni" />

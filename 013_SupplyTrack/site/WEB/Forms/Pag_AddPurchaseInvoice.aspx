@@ -593,7 +593,7 @@
     <dramwind:Dialog ID="dlgMessageProformas" runat="server">
     <asp:Label ID="lblDlgMessageProformas" runat="server" />
     <asp:Label ID="lblDlgMessagetext" runat="server" />
-    <obougrid:Grid ID="grdProformaInvoices" runat="server" AutoGenerateColumns="false" OnSelect="grdProformaInvoices_Select">
+    <obougrid:Grid ID="grdProformaInvoices" runat="server" AutoGenerateColumns="false" AutoPostBackOnSelect="true" OnSelect="grdProformaInvoices_Select">
       <Columns>
       </Columns>
       <Templates>

@@ -16,7 +16,7 @@
     <asp:UpdatePanel ID="upResult2" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
     <asp:Panel ID="PanelColumns" runat="server" />
-    <obougrid:Grid ID="tblDetails" runat="server" AutoGenerateColumns="false" OnSelect="grdPurchaseInvoice_Select">
+    <obougrid:Grid ID="tblDetails" runat="server" AutoGenerateColumns="false" AutoPostBackOnSelect="true" OnSelect="grdPurchaseInvoice_Select">
       <Columns>
         <obougrid:Column DataField="IdFIEL"><TemplateSettings TemplateId="tplIdFIEL" /></obougrid:Column>
         <obougrid:Column DataField="Code" />

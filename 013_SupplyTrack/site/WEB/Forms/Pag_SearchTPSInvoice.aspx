@@ -42,7 +42,7 @@
     Active <asp:CheckBox ID="chkActive" runat="server" />
     <input type="button" id="btnSearch" value="OK" onclick="__doPostBack('<%= UpdatePanelResults.UniqueID %>', 'Search');" />
     <asp:UpdatePanel ID="UpdatePanelResults" runat="server" OnLoad="UpdatePanelResults_Load"><ContentTemplate>
-    <obougrid:Grid ID="gridTPSInvoices" runat="server" AutoGenerateColumns="false" OnSelect="OnRecordSelected">
+    <obougrid:Grid ID="gridTPSInvoices" runat="server" AutoGenerateColumns="false" AutoPostBackOnSelect="true" OnSelect="OnRecordSelected">
       <Columns>
         <obougrid:Column DataField="IdTPSInvoice" Visible="false" />
         <obougrid:Column DataField="NumeroFactura" />

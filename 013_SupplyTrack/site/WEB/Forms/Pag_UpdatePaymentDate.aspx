@@ -71,7 +71,7 @@
             field.value = kept.join('|');
         }
     </script>
-    <obougrid:Grid ID="grdPurchaseInvoice" runat="server" AutoGenerateColumns="false" OnSelect="grdPurchaseInvoice_Select">
+    <obougrid:Grid ID="grdPurchaseInvoice" runat="server" AutoGenerateColumns="false" AutoPostBackOnSelect="true" OnSelect="grdPurchaseInvoice_Select">
       <Columns>
         <obougrid:Column DataField="IdFactura" Visible="false" />
         <obougrid:Column DataField="IdFactura" HeaderText="Select"><TemplateSettings TemplateId="cbSelect" /></obougrid:Column>

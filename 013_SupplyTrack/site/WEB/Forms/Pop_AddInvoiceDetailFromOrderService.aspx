@@ -59,7 +59,7 @@
         </ItemTemplate></asp:TemplateField>
       </Columns>
     </asp:GridView>
-    <obougrid:Grid ID="grdPurchaseOrders" runat="server" AutoGenerateColumns="false" OnSelect="grdPurchaseOrders_Select">
+    <obougrid:Grid ID="grdPurchaseOrders" runat="server" AutoGenerateColumns="false" AutoPostBackOnSelect="true" OnSelect="grdPurchaseOrders_Select">
       <Columns>
         <obougrid:Column DataField="IdOrder" Visible="false" />
         <obougrid:Column DataField="OrderNumber" />

@@ -7,7 +7,7 @@
     <asp:Label ID="lblErrorMessage" runat="server" />
     <input type="button" id="btnClose" value="Close" runat="server" />
     <asp:UpdatePanel ID="upOrders" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <obougrid:Grid ID="grdOrders" runat="server" AutoGenerateColumns="false" OnSelect="grdOrders_Select">
+    <obougrid:Grid ID="grdOrders" runat="server" AutoGenerateColumns="false" AutoPostBackOnSelect="true" OnSelect="grdOrders_Select">
       <Columns>
         <obougrid:Column DataField="OrderNumber" />
         <obougrid:Column DataField="DateCreated" />

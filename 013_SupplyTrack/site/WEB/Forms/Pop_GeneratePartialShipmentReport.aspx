@@ -5,6 +5,8 @@
     <div id="lblTitulo" runat="server"></div>
     <asp:Button ID="btnClose" Text="Close" runat="server" OnClientClick="window.close(); return false;" />
     <asp:UpdatePanel ID="udpGeneral" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <obougrid:Grid ID="grdPrepedimentosForPartialShipmentReport" runat="server" OnSelect="grdPrepedimentosForPartialShipmentReport_Select" />
+    <obougrid:Grid ID="grdPrepedimentosForPartialShipmentReport" runat="server" AutoPostBackOnSelect="true" OnSelect="grdPrepedimentosForPartialShipmentReport_Select">
+      <Columns><obougrid:Column DataField="IdPrepedimento" Visible="false" /><obougrid:Column DataField="NumeroPedimento" /><obougrid:Column DataField="TipoOperacion" /><obougrid:Column DataField="FechaPago" /></Columns>
+    </obougrid:Grid>
     <obougrid:GridTemplate ID="IdPrepedimento" runat="server" />
 </asp:Content>
