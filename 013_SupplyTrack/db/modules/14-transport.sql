@@ -1040,9 +1040,10 @@ INSERT IGNORE INTO ST_PackingListDetail (IdPackingListDetail, IdPackingList, IdD
 VALUES (9003, 9003, 1912, 902, 5, 5);
 -- A reception line of the seeded packing list PL-9001 for Pag_AddLORMETO (a reception's popup, opened by
 -- Pag_WMSReception as Pop_AddLORMETO.aspx?IdReceptionDetail=1401&lormeto=1): reception REC-9001 (db/seed.sql) took 13
--- of the 15 pieces of MP-901 of line 9001, 2 missing to justify. (ReceptionDetail: in schema.sql)
+-- of the 15 pieces of MP-901 of line 9001, 2 missing to justify, all 13 put away (its storage row 2701 at PLANTA01,
+-- db/modules/27-services.sql), none left without storage. (ReceptionDetail: in schema.sql)
 INSERT IGNORE INTO ReceptionDetail (IdReceptionDetail, IdReception, IdPackingListDetail, QuantityCUM, Difference, QuantityWithoutStorage)
-VALUES (1401, 9001, 9001, 13, -2, 13);
+VALUES (1401, 9001, 9001, 13, -2, 0);
 -- What a reception line's LORMETOs justify of its difference (DRMBLL.Insert adds each LORMETO's quantity and checks it
 -- against the difference; Pag_AddLORMETO shows it; ReceptionDetailBLL.Select marks the line complete when they match)
 ALTER TABLE ReceptionDetail ADD COLUMN IF NOT EXISTS JustifiedQuantity DECIMAL(18,4) NOT NULL DEFAULT 0;
