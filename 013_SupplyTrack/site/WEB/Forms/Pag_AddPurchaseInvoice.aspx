@@ -595,6 +595,10 @@
     <asp:Label ID="lblDlgMessagetext" runat="server" />
     <obougrid:Grid ID="grdProformaInvoices" runat="server" AutoGenerateColumns="false" AutoPostBackOnSelect="true" OnSelect="grdProformaInvoices_Select">
       <Columns>
+        <obougrid:Column DataField="IdFactura" Visible="false" />
+        <obougrid:Column DataField="NumeroFactura" />
+        <obougrid:Column DataField="FechaFactura"><TemplateSettings TemplateId="DateTemplateDlg" /></obougrid:Column>
+        <obougrid:Column DataField="Total" />
       </Columns>
       <Templates>
         <obougrid:GridTemplate ID="DateTemplateDlg" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
