@@ -33,16 +33,16 @@
     <webc:DropDownListEx ID="DropDownListCurrency" runat="server" />
     <webc:DropDownListEx ID="DropDownListAnnex" runat="server" />
     Service number <asp:TextBox ID="txtServiceNumber" runat="server" />
-    <input type="radio" id="RadioInvoiceStateAll" runat="server" />
-    <input type="radio" id="RadioInvoiceStateActive" runat="server" />
-    <input type="radio" id="RadioInvoiceStateClosed" runat="server" />
-    <input type="radio" id="RadioInvoiceStateCanceled" runat="server" />
+    <input type="radio" id="RadioInvoiceStateAll" runat="server" name="RadioInvoiceState" />
+    <input type="radio" id="RadioInvoiceStateActive" runat="server" name="RadioInvoiceState" />
+    <input type="radio" id="RadioInvoiceStateClosed" runat="server" name="RadioInvoiceState" />
+    <input type="radio" id="RadioInvoiceStateCanceled" runat="server" name="RadioInvoiceState" />
     <asp:HiddenField ID="HiddenFieldInvoiceState" runat="server" />
     <asp:Label ID="lblActive" runat="server" />
     Active <asp:CheckBox ID="chkActive" runat="server" />
     <input type="button" id="btnSearch" value="OK" onclick="__doPostBack('<%= UpdatePanelResults.UniqueID %>', 'Search');" />
     <asp:UpdatePanel ID="UpdatePanelResults" runat="server" OnLoad="UpdatePanelResults_Load"><ContentTemplate>
-    <obougrid:Grid ID="gridTPSInvoices" runat="server" AutoGenerateColumns="false" OnSelect="OnRecordSelected">
+    <obougrid:Grid ID="gridTPSInvoices" runat="server" AutoGenerateColumns="false" AutoPostBackOnSelect="true" OnSelect="OnRecordSelected">
       <Columns>
         <obougrid:Column DataField="IdTPSInvoice" Visible="false" />
         <obougrid:Column DataField="NumeroFactura" />
