@@ -3,7 +3,9 @@
 // instantiated in their cells), raises ColumnsCreated, RowCreated and RowDataBound, renders an HTML table, and reads back the record posted in its
 // hidden field ("update|insert|delete|select|page" + '|' + url-encoded fields) to raise the matching server event (after an
 // update, insert or delete, Rebind too, as Obout's grid asks the page for its records again after each of them). A row
-// clicked in the browser calls ClientSideEvents.OnClientSelect with its record.
+// clicked in the browser calls ClientSideEvents.OnClientSelect with its record; each row carries its record (hidden columns
+// too) in data-record, as Obout's grid keeps its records in the browser; a command whose handler throws hands the message
+// to ClientSideEvents.OnClientCallbackError, as Obout's callback does, when the page names one.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -132,6 +134,7 @@ namespace Obout.Grid
         public GridRowType RowType { get; private set; }
         public object DataItem { get; private set; }
         internal Hashtable Values { get; } = new Hashtable();
+        internal List<string> Record { get; } = new List<string>();
         /// <summary>The row's record: data field -> bound value.</summary>
         public Hashtable ToHashtable() => (Hashtable)Values.Clone();
     }
@@ -141,7 +144,7 @@ namespace Obout.Grid
     /// <summary>A grid nested in a master grid's row (master-detail); it behaves as a Grid.</summary>
     public class DetailGrid : Grid { }
 
-    public class GridClientSideEvents { public string OnClientSelect { get; set; } }
+    public class GridClientSideEvents { public string OnClientSelect { get; set; } public string OnClientCallbackError { get; set; } }
 
     [ParseChildren(true), PersistChildren(false)]
     public class Grid : WebControl, INamingContainer, IPostBackDataHandler
@@ -213,6 +216,7 @@ namespace Obout.Grid
                     object raw = string.IsNullOrEmpty(col.DataField) ? null : DataBinder.Eval(item, col.DataField);
                     if (raw != null) row.Values[col.DataField] = raw;
                     string value = raw == null ? "" : string.Format(string.IsNullOrEmpty(col.DataFormatString) ? "{0}" : col.DataFormatString, raw);
+                    if (raw != null) row.Record.Add(HttpUtility.UrlEncode(col.DataField) + "=" + HttpUtility.UrlEncode(value));
                     GridTemplate tpl = Templates.Find(t => t.ID == col.TemplateSettings.TemplateId);
                     if (tpl?.Template != null)
                     {
@@ -339,6 +343,7 @@ namespace Obout.Grid
                         + HttpUtility.JavaScriptStringEncode("select|" + string.Join("&", fields), true) + ";"
                         + (AutoPostBackOnSelect ? "document.forms[0].submit();" : ""));
                 }
+                writer.AddAttribute("data-record", string.Join("&", row.Record));
                 writer.RenderBeginTag(HtmlTextWriterTag.Tr);
                 foreach (GridDataControlFieldCell cell in row.Cells)
                     if (cell.Column.Visible) cell.RenderControl(writer);
@@ -389,14 +394,25 @@ namespace Obout.Grid
 
         public void UpdateRow(GridRecordEventArgs e) => UpdateCommand?.Invoke(this, e);
 
+        private void Command(Action command)
+        {
+            if (string.IsNullOrEmpty(ClientSideEvents.OnClientCallbackError)) { command(); Rebind?.Invoke(this, EventArgs.Empty); return; }
+            try { command(); Rebind?.Invoke(this, EventArgs.Empty); }
+            catch (Exception x)
+            {
+                Page.ClientScript.RegisterStartupScript(GetType(), UniqueID + ":error", ClientSideEvents.OnClientCallbackError + "("
+                    + HttpUtility.JavaScriptStringEncode(x.Message, true) + ", " + HttpUtility.JavaScriptStringEncode(postedCommand, true) + ");", true);
+            }
+        }
+
         public void RaisePostDataChangedEvent()
         {
             var args = new GridRecordEventArgs(postedRecord);
             switch (postedCommand)
             {
-                case "update": UpdateRow(args); Rebind?.Invoke(this, EventArgs.Empty); break;
-                case "insert": InsertCommand?.Invoke(this, args); Rebind?.Invoke(this, EventArgs.Empty); break;
-                case "delete": DeleteCommand?.Invoke(this, args); Rebind?.Invoke(this, EventArgs.Empty); break;
+                case "update": Command(() => UpdateRow(args)); break;
+                case "insert": Command(() => InsertCommand?.Invoke(this, args)); break;
+                case "delete": Command(() => DeleteCommand?.Invoke(this, args)); break;
                 case "select": Select?.Invoke(this, args); break;
                 case "rebind": Rebind?.Invoke(this, EventArgs.Empty); break;
                 case "page":

@@ -30,7 +30,7 @@
     <asp:RegularExpressionValidator ID="revItem" runat="server" ControlToValidate="txtItem" ValidationExpression=".*" />
     Part model supplier <asp:TextBox ID="txtPartModelSupplier" runat="server" />
     Reference number <asp:TextBox ID="txtReferenceNumber" runat="server" />
-    Part model <asp:TextBox ID="txtPartModel" runat="server" />
+    Part model <asp:TextBox ID="txtPartModel" runat="server" onchange="ValidatePartModel()" />
     <asp:HiddenField ID="hdnIdPartModel" runat="server" Value="-1" />
     <div id="lblItemCategory" runat="server"></div>
     Item category <asp:DropDownList ID="ddlItemCategory" runat="server" />
@@ -111,13 +111,14 @@
     <obougrid:GridTemplate ID="saveSerialNumbersTemplate" runat="server" />
     <asp:HiddenField ID="hdnCurrentSerialNumbersLst" runat="server" />
     <asp:HiddenField ID="hdnDeletedOriginalSerialNumbersLst" runat="server" />
-    <obougrid:Grid ID="grdTaxes" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdTaxes_update" OnDeleteCommand="grdTaxes_delete">
+    <obougrid:Grid ID="grdTaxes" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdTaxes_update" OnDeleteCommand="grdTaxes_delete" ClientSideEvents-OnClientCallbackError="grdTaxes_OnCallbackError">
       <Columns>
         <obougrid:Column DataField=""></obougrid:Column>
         <obougrid:Column DataField="IdTax" Visible="false"></obougrid:Column>
         <obougrid:Column DataField="Name"></obougrid:Column>
         <obougrid:Column DataField="Rate"></obougrid:Column>
         <obougrid:Column DataField="TaxOverTax"></obougrid:Column>
+        <obougrid:Column DataField="InitialEffectiveDate" Visible="false" DataFormatString="{0:d}"></obougrid:Column>
       </Columns>
     </obougrid:Grid>
     <obougrid:GridTemplate ID="addTemplate" runat="server" />
@@ -136,14 +137,47 @@
     <asp:Button ID="btnValidatePartServer" Text="Validate part server" runat="server" OnClick="btnValidatePartServer_Click" />
     <asp:Button ID="btnValidateModelServer" Text="Validate model server" runat="server" OnClick="btnValidateModelServer_Click" />
     <asp:HiddenField ID="hdnNewSerialNumbersLst" runat="server" />
+    <input type="button" id="btnAddPartModel" value="Add part model" onclick="AddPartModel()" />
 <script type="text/javascript">
 function ValidatePart(idPart) {
     stPageMethod('validatePart', { txtPartModel: stControl('txtPartModel').value, idPart: idPart, idSupplier: stControl('hdnIdSupplier').value, idTipoMaterial: stControl('hdnIdTipoMaterial').value || -1 },
-        function (part) { stShowItem(part, 'NumeroParte', 'Descripcion'); });
+        function (part) { stShowItem(part, 'NumeroParteCompania', 'DescParte'); FillPartModel(part); });
 }
 function ValidateModel(idModel) {
     stPageMethod('validateModel', { txtPartModel: stControl('txtPartModel').value, idModel: idModel, idCustomer: stControl('hdnIdCustomer').value || -1, idTipoMaterial: stControl('hdnIdTipoMaterial').value || -1 },
-        function (model) { stShowItem(model, 'NumeroModelo', 'Descripcion'); });
+        function (model) { stShowItem(model, 'NumeroParteCompania', 'DescParte'); FillPartModel(model); });
+}
+function ValidatePartModel() { if (/[?&]Sale=/i.test(location.search)) ValidateModel(-1); else ValidatePart(-1); }
+// the part (or model) found fills the fields the line is stored with
+function FillPartModel(item) {
+    if (!item || item.IdParte <= 0) return;
+    stControl('hdnIdPartModel').value = item.IdParte;
+    stControl('txtPartModelDescriptionEN').value = item.DescParteIngles || '';
+    stControl('txtHtscode').value = item.Fraccion || '';
+    stControl('hdnIdFraction').value = item.IdFraccion;
+    var units = { ddlCMU: item.IdUMC, ddlPMU: item.IdUMP > 0 ? item.IdUMP : item.IdUMC, cmbUMT: item.IdUMT };
+    for (var id in units) if (stControl(id).querySelector('option[value="' + units[id] + '"]')) stControl(id).value = units[id];
+}
+// the line typed and the taxes listed go to the taxes grid's update command ("AddDetail"), as Obout's grid sends them
+function AddPartModel() {
+    var taxes = [], rows = document.querySelectorAll('table[id$="grdTaxes"] tr[data-record]');
+    for (var i = 0; i < rows.length; i++) {
+        var r = new URLSearchParams(rows[i].getAttribute('data-record'));
+        taxes.push({ IdTax: r.get('IdTax'), Name: r.get('Name'), Rate: r.get('Rate'), TaxOverTax: r.get('TaxOverTax'), InitialEffectiveDate: r.get('InitialEffectiveDate') });
+    }
+    var form = document.forms[0];
+    form.elements['<%= grdTaxes.UniqueID %>'].value = 'update|ItemType=AddDetail&Taxes=' + encodeURIComponent(JSON.stringify(taxes));
+    form.submit();
+}
+// the grid's answer: the line stored refreshes the opener's invoice lines (its grid's rebind) and closes the popup
+function grdTaxes_OnCallbackError(message, command) {
+    if (message == 'AddDetail') {
+        var opener = window.opener.document.forms[0], grid = opener.querySelector('input[name$="grdPurchaseInvoiceItems"]');
+        if (grid) { grid.value = 'rebind|'; opener.submit(); window.close(); } else stRefreshOpener();
+    } else if (message == 'CloseAndPostBack') {
+        window.opener.document.getElementById(location.search.match(/[?&]controlClientId=([^&]*)/i)[1]).click();
+        window.close();
+    } else alert(message);
 }
 function BloquearModulado() {
     var fields = document.querySelectorAll('input[type="text"], select, textarea');
