@@ -115,6 +115,17 @@ namespace Obout.Grid
         public GridDataControlFieldCell(Column column) { Column = column; }
         public Column Column { get; private set; }
 
+        // Obout's cell keeps its template's controls when the page sets its text (Pag_AddPurchaseInvoice writes a line's release
+        // reference in its release cell, then shows the template's warning image there): the text is written before them
+        private string text;
+        private bool textOverControls;
+        public override string Text { get { return text ?? string.Empty; } set { text = value; textOverControls = HasControls(); } }
+        protected override void RenderContents(HtmlTextWriter writer)
+        {
+            if (textOverControls) writer.Write(text);
+            base.RenderContents(writer);
+        }
+
         /// <summary>A template cell finds the controls of its template (RowDataBound: e.Row.Cells[i].FindControl("x")).</summary>
         protected override Control FindControl(string id, int pathOffset)
         {

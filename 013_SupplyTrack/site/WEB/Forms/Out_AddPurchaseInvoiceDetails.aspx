@@ -22,7 +22,7 @@
     <dramspli:HorizontalSplitter ID="splOrders" runat="server" />
     <div id="ordersTitle" runat="server"></div>
     <table id="tblGrid" runat="server"><tr><td></td></tr></table>
-    <obougrid:Grid ID="grdPurchaseOrders" runat="server" AutoGenerateColumns="false">
+    <obougrid:Grid ID="grdPurchaseOrders" runat="server" AutoGenerateColumns="false" ClientSideEvents-OnClientSelect="grdPurchaseOrders_OnClientSelect">
       <Columns>
         <obougrid:Column DataField="IdOrden" />
         <obougrid:Column DataField="NumeroOrden" />
@@ -65,7 +65,7 @@
         <obougrid:Column Visible="false" />
       </Columns>
       <Templates>
-        <obougrid:GridTemplate ID="SelectTemplate" runat="server"><Template><asp:HiddenField ID="hdnEnableSelection" runat="server" Value="true" /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="SelectTemplate" runat="server"><Template><asp:HiddenField ID="hdnEnableSelection" runat="server" Value="true" /><input type="checkbox" name="chkSelect" /> Quantity <input type="text" name="txtQuantity" value='<%# Eval("CantidadPorFacturarUMC") %>' /> Unitary price <input type="text" name="txtUnitaryPrice" value='<%# Eval("PrecioUnitario") %>' /></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="MaxMinEvent" runat="server"><Template>Max min event <asp:DropDownList ID="cmbMaxMinEvent" runat="server" /></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="SelectEventTemplate" runat="server"><Template>Release event <asp:DropDownList ID="cmbReleaseEvent" runat="server" /><asp:Label ID="lblMaxMinEventDate" runat="server" /></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="Hazmat" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
@@ -98,7 +98,7 @@
         <obougrid:GridTemplate ID="HazmatInvoiceItems" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
       </Templates>
     </obougrid:Grid>
-    <input type="button" id="btnSaveAllChanges" runat="server" />
+    <input type="button" id="btnSaveAllChanges" runat="server" onclick="SaveAllChanges()" />
     <asp:HiddenField ID="hdnOrder" runat="server" />
     <asp:HiddenField ID="hdnEnableUnitPrice" runat="server" />
     <asp:HiddenField ID="hdnOrderStatus" runat="server" />
@@ -126,6 +126,31 @@
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
     <input type="text" id="txtRelseaseRefrence" runat="server" />
+<script type="text/javascript">
+// an order picked lists its lines (the lines grid's update command with the order's IdOrden, as Obout's grid sends it)
+function grdPurchaseOrders_OnClientSelect(records) {
+    document.forms[0].elements['<%= grdPurchaseOrderItems.UniqueID %>'].value = 'update|IdOrden=' + encodeURIComponent(records[0].IdOrden);
+    document.forms[0].submit();
+}
+// the lines ticked go to the invoice (the opener's invoice lines grid, "Rel": eight values a line: order line, quantity, unit price,
+// inventory event, release event, release reference (or the marks of a line with or without its release event), unit, factor)
+function SaveAllChanges() {
+    var items = [], rows = document.querySelectorAll('table[id$="grdPurchaseOrderItems"] tr[data-record]');
+    for (var i = 0; i < rows.length; i++) {
+        var row = rows[i], value = function (selector, none) { var e = row.querySelector(selector); return e && e.value ? e.value : none; };
+        if (!row.querySelector('input[name="chkSelect"]').checked || value('input[id*="hdnEnableSelection"]') == 'false') continue;
+        var record = new URLSearchParams(row.getAttribute('data-record')), release = value('select[id*="cmbReleaseEvent"]', '-1');
+        items.push(record.get('IdPartesXOrdenCompra'), value('input[name="txtQuantity"]', '0'), value('input[name="txtUnitaryPrice"]', '0'),
+            value('select[id*="cmbMaxMinEvent"]', '-1'), release, release != '-1' ? '\u2193' : value('input[id$="txtRelseaseRefrence"]', '\u2191'),
+            record.get('UMC') || '-', '1');
+    }
+    if (!items.length) return;
+    var opener = window.opener.document.forms[0];
+    opener.querySelector('input[name$="grdPurchaseInvoiceItems"]').value = 'update|ItemType=Rel&LstOrderItems=' + encodeURIComponent(items.join('|'));
+    opener.submit();
+    window.close();
+}
+</script>
 </form>
 </body>
 </html>
