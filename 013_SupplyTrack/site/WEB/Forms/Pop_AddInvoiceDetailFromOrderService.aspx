@@ -59,7 +59,7 @@
         </ItemTemplate></asp:TemplateField>
       </Columns>
     </asp:GridView>
-    <obougrid:Grid ID="grdPurchaseOrders" runat="server" AutoGenerateColumns="false" OnSelect="grdPurchaseOrders_Select">
+    <obougrid:Grid ID="grdPurchaseOrders" runat="server" AutoGenerateColumns="false" AutoPostBackOnSelect="true" OnSelect="grdPurchaseOrders_Select">
       <Columns>
         <obougrid:Column DataField="IdOrder" Visible="false" />
         <obougrid:Column DataField="OrderNumber" />
@@ -73,6 +73,7 @@
     <table><tr><td id="tdSearchService" runat="server"></td></tr></table>
     <asp:TextBox ID="txtSearchOrder" runat="server" />
     Search service <asp:TextBox ID="txtSearchService" runat="server" />
+    <input type="button" id="btnSaveOrderItems" value="Save order items" onclick="if (window.__doPostBack) __doPostBack('SaveOrderItems', '')" />
 <script type="text/javascript">
 function cmbMethodType_OnClientChange(combo) {
     var amount = combo.closest('tr').querySelector('input[id$="txtAmount"]');
