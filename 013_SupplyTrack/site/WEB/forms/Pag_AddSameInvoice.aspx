@@ -14,7 +14,7 @@
     <asp:HiddenField ID="hdnInvoiceId" runat="server" />
     <asp:HiddenField ID="hdnAuthorize" runat="server" />
     <asp:HiddenField ID="hdnlblOrders" runat="server" />
-    <asp:HiddenField ID="hdnSameSupplier" runat="server" />
+    <asp:HiddenField ID="hdnSameSupplier" runat="server" Value="-1" />
     <asp:HiddenField ID="hdnDateInvoice" runat="server" />
     <asp:HiddenField ID="hdnCancel" runat="server" />
     <asp:HiddenField ID="hdnLink" runat="server" />
