@@ -73,6 +73,7 @@
     <table><tr><td id="tdSearchService" runat="server"></td></tr></table>
     <asp:TextBox ID="txtSearchOrder" runat="server" />
     Search service <asp:TextBox ID="txtSearchService" runat="server" />
+    <input type="button" id="btnSaveOrderItems" value="Save order items" onclick="if (window.__doPostBack) __doPostBack('SaveOrderItems', '')" />
 <script type="text/javascript">
 function cmbMethodType_OnClientChange(combo) {
     var amount = combo.closest('tr').querySelector('input[id$="txtAmount"]');
