@@ -4,7 +4,8 @@
 // invoice typed into Pag_AddTPSInvoice is stored and found by Pag_SearchTPSInvoice; the seeded SCM-1101, which bills
 // BL-9001, is approved in Pag_CarrierInvoiceApproval; an SCM invoice typed with its buyer is approved on its own page;
 // service lines are added to an SCM invoice with their tax: typed on its services page, from a BL, a pedimento, a cargo
-// release, a storage reception and a service order; a service order's lines become a BL's charges
+// release, a storage reception and a service order; an order's lines listed by Out_AddPurchaseInvoiceDetails are billed to a
+// purchase invoice; a service order's lines become a BL's charges
 // (Pop_ConsultingServiceOrders), and a BL's service orders become a purchase invoice (Pag_PurchaseInvoiceOrderServiceBL).
 using System;
 using System.Collections.Generic;
@@ -247,6 +248,25 @@ namespace SupplyTrack.Tests.Modules
             Assert.Equal(1101, Convert.ToInt32(Scalar("SELECT x.IdPartesXOrdenCompra FROM ST_InvoiceServiceDetailXOrderDetail x " +
                 "JOIN InvoiceServiceDetail d ON d.IdInvoiceServiceDetail = x.IdDetalleFacturaServicio WHERE d.IdInvoice = " + id)));
             Assert.True(Convert.ToDecimal(Scalar("SELECT Tax FROM InvoiceServiceDetail WHERE IdService = 1101 AND IdInvoice = " + id)) > 0);
+        }
+
+        [Fact]
+        public void AnOrdersLinesAreListedAndBilledToAPurchaseInvoice()
+        {
+            Scalar("DELETE x, d FROM FacturaDetalle d JOIN ST_FacturaXOrdenCompra x ON x.IdDetalleFactura = d.IdDetalleFactura " +
+                "WHERE d.IdFactura = 10321 AND x.IdPartesXOrdenCompra = 2702");
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_AddPurchaseInvoice.aspx?IdInvoice=10321");
+            c.Get("/WEB/Forms/Out_AddPurchaseInvoiceDetails.aspx");
+            c.Post(new Dictionary<string, string> { { "grdPurchaseOrderItems", "update|IdOrden=2701" } }); // OC-2701 picked
+            Assert.Contains("name=\"txtQuantity\" value='2000.0000'", c.Html); // line 2 (PI-TAP-50) offers all it has not billed
+            // its line 2 ticked, 50 pieces at 0.80 (no inventory nor release event), as Apply hands it to the invoice's lines
+            c.Get("/WEB/Forms/Pag_AddPurchaseInvoice.aspx?IdInvoice=10321");
+            c.Post(new Dictionary<string, string> { { "grdPurchaseInvoiceItems",
+                "update|ItemType=Rel&LstOrderItems=" + Uri.EscapeDataString("2702|50|0.80|-1|-1|\u2191|PZA|1") } });
+            Assert.Equal(46.40m, Convert.ToDecimal(Scalar("SELECT d.Total FROM FacturaDetalle d JOIN ST_FacturaXOrdenCompra x " +
+                "ON x.IdDetalleFactura = d.IdDetalleFactura WHERE d.IdFactura = 10321 AND x.IdPartesXOrdenCompra = 2702 AND x.Cantidad = 50")));
+            Assert.Contains("Tapa de pl", c.Html);
         }
 
         [Fact]
