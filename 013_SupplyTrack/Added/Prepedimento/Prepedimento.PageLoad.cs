@@ -19,6 +19,7 @@
 //   pedimento's locations (llenarcmbUbicacionPedimento) and the destination, transport and entry customs lists
 //   (CargarCombosHeader), and the traffic and invoice popups' links (llenalstUbicacionPedimento, as a load, not the combo's
 //   event, calls it: the header's query then changes them for the pedimento's location); for a stored one its header (ConsultarPrepedimento) and the popups' links (atributosBotones);
+//   its tracking numbers grid (LoadgrdTrackingNumber: the Tracking number button and the grid's Add read its footer);
 //   then the user's rights (VerifyUserRights). The operation country is Mexico (1, the countries catalogue's id the
 //   seeded customs brokers and patents carry).
 using System;
@@ -89,6 +90,7 @@ namespace SupplyTrack.Formas
                 ConsultarPrepedimento();
                 atributosBotones();
             }
+            LoadgrdTrackingNumber();
             VerifyUserRights();
         }
     }

@@ -276,7 +276,7 @@
     <div id="lblFactorIncML" runat="server"></div>
     <asp:Label ID="lblFactorIncST" runat="server" />
     <asp:HiddenField ID="hdCreatedBy" runat="server" />
-    <asp:Button ID="btnTrackingNumber" Text="Tracking number" runat="server" />
+    <asp:Button ID="btnTrackingNumber" Text="Tracking number" runat="server" CausesValidation="false" OnClick="btnTrackingNumber_Click" />
     <table><tr id="trNumeroAcuse" runat="server"><td></td></tr></table>
     <asp:TextBox ID="txtNumAcuseValor" runat="server" />
     <asp:RequiredFieldValidator ID="reqTxtNumAcuseValor" runat="server" ControlToValidate="txtNumAcuseValor" Enabled="false" ValidationGroup="Encabezado" />

@@ -9,7 +9,7 @@
     <asp:Label ID="lblMessage" runat="server" />
     <asp:GridView ID="grdInvoices" runat="server" AutoGenerateColumns="false" OnRowCommand="grdInvoices_RowCommand">
         <Columns>
-            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lnkInvoice" runat="server" Text='<%# Eval("NumeroFactura") %>' CommandName="Open" CommandArgument='<%# Eval("IdFactura") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lnkInvoice" runat="server" CommandName="Open" CommandArgument='<%# Eval("IdFactura") %>' Text='<%# Eval("NumeroFactura") %>' /></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="DProveedor" />
             <asp:BoundField DataField="FechaFactura" DataFormatString="{0:d}" />
             <asp:BoundField DataField="Total" DataFormatString="{0:N2}" />
