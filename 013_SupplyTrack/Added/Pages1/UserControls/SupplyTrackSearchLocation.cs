@@ -72,7 +72,8 @@ namespace SupplyTrack.WEB.UserControls
         }
 
         /// <summary>
-        /// Validates the location of the entity specified (its only location of the control's type) and fills the control.
+        /// Validates the location of the entity specified (its only location of the control's type) and fills the control;
+        /// an entity of several locations leaves the control for the user to fill.
         /// </summary>
         /// <param name="idEntity">The id of the entity that owns the location.</param>
         public virtual void ValidateByEntityAndFill(int idEntity)
@@ -84,12 +85,11 @@ namespace SupplyTrack.WEB.UserControls
             finder.IdEntidad = idEntity;
 
             Ubicacion location = null;
-            Exception error = null;
 
             try { location = this.FindLocation(finder); if (location != null) Fill(location); else Clear(); }
-            catch (SupplyTrackValidationException ex) { error = ex; }
+            catch (SupplyTrackValidationException) { return; }
 
-            if (validatedHandler != null) validatedHandler(this, new SupplyTrackSearchControlEventArgs<Ubicacion>(location, location != null, error));
+            if (validatedHandler != null) validatedHandler(this, new SupplyTrackSearchControlEventArgs<Ubicacion>(location, location != null, null));
         }
 
         private Ubicacion FindLocation(UbicacionFinder finder)
