@@ -67,7 +67,9 @@ namespace SupplyTrack.Tests.Modules
                 string xml = Encoding.UTF8.GetString(pedime.ToArray());
                 Assert.Equal(2, Regex.Matches(xml, "<renglon>").Count); // a row each pedimento
                 Assert.Contains("<NUM_PEDI>6054501</NUM_PEDI>", xml);
-                Assert.True(archive.ContainsEntry("espejo.nfo"));
+                var nfo = new MemoryStream();
+                archive["espejo.nfo"].Extract(nfo);
+                Assert.Equal("espejo;1;3901/240\r\n", Encoding.UTF8.GetString(nfo.ToArray())); // the patent and the customs office
             }
         }
 
