@@ -22,11 +22,22 @@
     <asp:TextBox ID="txtNumeroOrdenCarga" runat="server" />
     Orden carga <asp:CheckBox ID="chkOrdenCarga" runat="server" />
     <asp:Label ID="lblOrdenCarga" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredFolio" runat="server" ControlToValidate="ddlMonedaFlete" />
+    <asp:RequiredFieldValidator ID="RequiredFolio" runat="server" ControlToValidate="txtNumeroOrdenCarga" ValidationGroup="CargoOrder" />
     <asp:Label ID="lblOficina" runat="server" />
     Oficina <asp:TextBox ID="txtOficina" runat="server" />
     <input type="hidden" id="txtIdOficina" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredOficina" runat="server" ControlToValidate="txtOficina" />
+    <script type="text/javascript">
+    $('#<%= txtOficina.ClientID %>').autocomplete({
+        source: function (request, response) {
+            $.ajax({ url: '<%= URLWSOfficeLocation %>', type: 'POST', contentType: 'application/json; charset=utf-8', dataType: 'json',
+                data: JSON.stringify({ value: request.term }),
+                success: function (data) { response($.map(data.d, function (item) { return { label: item.NumeroUbicacion + ' / ' + item.Descripcion, value: item.NumeroUbicacion, id: item.IdUbicacion }; })); }
+            });
+        },
+        select: function (event, ui) { $(this).val(ui.item.value); $('#<%= txtIdOficina.ClientID %>').val(ui.item.id); __doPostBack('DesplegarUbicacionCargoOrder', ui.item.id); }
+    });
+    </script>
+    <asp:RequiredFieldValidator ID="RequiredOficina" runat="server" ControlToValidate="txtOficina" ValidationGroup="CargoOrder" />
     <asp:Button ID="btnOficina" Text="Oficina" runat="server" CausesValidation="false" OnChange="btnOficina_Change" OnClick="btnOficina_Click" />
     <asp:Label ID="lblTipoOperacion" runat="server" />
     Operacion <asp:RadioButtonList ID="rblOperacion" runat="server"><asp:ListItem Value="I" Text="I" /><asp:ListItem Value="O" Text="O" /></asp:RadioButtonList>
@@ -82,19 +93,19 @@
     Costo flete <asp:TextBox ID="txtCostoFlete" runat="server" />
     <asp:Label ID="lblMonedaFlete" runat="server" />
     Moneda flete <asp:DropDownList ID="ddlMonedaFlete" runat="server" />
-    <asp:RegularExpressionValidator ID="ValidaCostoFlete" runat="server" ControlToValidate="txtCostoFlete" ValidationExpression=".*" />
+    <asp:RegularExpressionValidator ID="ValidaCostoFlete" runat="server" ControlToValidate="txtCostoFlete" ValidationExpression=".*" ValidationGroup="CargoOrder" />
     <asp:Label ID="lblCargoType" runat="server" />
     Cargo type <asp:DropDownList ID="ddlCargoType" runat="server" />
     <asp:Label ID="lblTipoFlete" runat="server" />
     Tipo flete <asp:DropDownList ID="ddlTipoFlete" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredTipoFlete" runat="server" ControlToValidate="ddlTipoFlete" />
+    <asp:RequiredFieldValidator ID="RequiredTipoFlete" runat="server" ControlToValidate="ddlTipoFlete" ValidationGroup="CargoOrder" />
     <asp:Label ID="lblEquipo" runat="server" />
     Equipment <uc:SupplyTrackAutocompleteAdd ID="txtEquipment" runat="server" WebServiceType="Equipment" />
     <asp:Label ID="lblFacturarA" runat="server" />
     Facturar a <asp:RadioButtonList ID="rdlFacturarA" runat="server"><asp:ListItem Value="C" Text="C" /><asp:ListItem Value="A" Text="A" /></asp:RadioButtonList>
     <asp:Label ID="lblNumeroEquipo" runat="server" />
     Numero equipo <asp:TextBox ID="txtNumeroEquipo" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredNumeroEquipo" runat="server" ControlToValidate="txtNumeroEquipo" />
+    <asp:RequiredFieldValidator ID="RequiredNumeroEquipo" runat="server" ControlToValidate="txtNumeroEquipo" ValidationGroup="CargoOrder" />
     <asp:Label ID="lblEntregarA" runat="server" />
     Entregar a <asp:RadioButtonList ID="rdlEntregarA" runat="server"><asp:ListItem Value="C" Text="C" /><asp:ListItem Value="A" Text="A" /></asp:RadioButtonList>
     <asp:Label ID="lblBoxType" runat="server" />
@@ -107,22 +118,22 @@
     Fecha <asp:TextBox ID="txtFecha" runat="server" />
     <dramcale:Calendar ID="calStartDate" runat="server" DatePickerMode="true" TextBoxId="txtFecha" />
     <ajax:MaskedEditExtender ID="meeCreatedDate" runat="server" TargetControlID="txtFecha" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="mevETA" runat="server" ControlExtender="meeCreatedDate" ControlToValidate="txtFecha" />
-    <asp:RequiredFieldValidator ID="RequiredFechaSalida" runat="server" ControlToValidate="txtFecha" />
+    <ajax:MaskedEditValidator ID="mevETA" runat="server" ControlExtender="meeCreatedDate" ControlToValidate="txtFecha" ValidationGroup="CargoOrder" />
+    <asp:RequiredFieldValidator ID="RequiredFechaSalida" runat="server" ControlToValidate="txtFecha" ValidationGroup="CargoOrder" />
     <asp:Label ID="lblOperador" runat="server" />
     Operador <asp:TextBox ID="txtOperador" runat="server" />
     <asp:Label ID="lblETA" runat="server" />
     ETA <asp:TextBox ID="txtETA" runat="server" />
     <dramcale:Calendar ID="calETA" runat="server" DatePickerMode="true" TextBoxId="txtETA" />
     <ajax:MaskedEditExtender ID="mskETA" runat="server" TargetControlID="txtETA" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="vldETA" runat="server" ControlExtender="mskETA" ControlToValidate="txtETA" />
+    <ajax:MaskedEditValidator ID="vldETA" runat="server" ControlExtender="mskETA" ControlToValidate="txtETA" ValidationGroup="CargoOrder" />
     <asp:Label ID="lblDocAdjuntos" runat="server" />
     <input type="button" id="btnImagen" value="Imagen" runat="server" />
     <asp:Label ID="lblInstrucciones" runat="server" />
     <textarea id="txaInstrucciones" runat="server"></textarea>
     <asp:Label ID="lblErrorCO" runat="server" />
     <table><tr id="Tr28" runat="server"><td></td></tr></table>
-    <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_OnClick" />
+    <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_OnClick" ValidationGroup="CargoOrder" />
     <asp:HiddenField ID="hdnIdSTEPOPD" runat="server" />
     <asp:UpdatePanel ID="updEquiposPOPD" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:GridView ID="grdEquipmentPOPD" runat="server" AutoGenerateColumns="true" DataKeyNames="IdShipmentEquipment" OnRowCommand="grdEquipmentPOPD_RowCommand" OnRowDataBound="grdEquipmentPOPD_RowDataBound" />
