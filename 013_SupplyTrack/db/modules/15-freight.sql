@@ -355,3 +355,7 @@ INSERT IGNORE INTO ST_WebService (IdWebService, WebServiceName, Name, Url, Xsd, 
 INSERT IGNORE INTO ST_ServiceQuoteDetail (IdQuoteDetail, IdQuote, Item, IdService, IdLogisticRoute, IdEquipment, IdTransport,
   Quantity, Cost, Premium) VALUES
   (1501, 9101, 1, 1101, 1501, 10311, 3, 1, 1200, 0), (1502, 9101, 2, 1101, 1502, 10312, 4, 1, 1450, 0);
+-- The supplier's location and the company's location of the seeded quotes COT-9101 and COT-9102, which Pag_Quote shows
+-- and requires (vldUbicacionProv, vldUbicacionComp) before its buttons post
+UPDATE ST_ServiceQuote SET LocationSupplier = 1102, Customer = 1, LocationCustomer = 9003
+  WHERE IdQuote IN (9101, 9102) AND LocationSupplier IS NULL AND LocationCustomer IS NULL;

@@ -115,9 +115,10 @@
     <asp:Button ID="btnClose" Text="Close" runat="server" OnClick="btnClose_Click" />
     <input type="button" id="btnCopyQuote" value="Copy quote" runat="server" />
     <asp:Button ID="btnCreatePO" Text="Create PO" runat="server" OnClick="btnCreatePO_Click" />
-    <dramwind:Dialog ID="DialogCloseQuote" runat="server" />
+    <dramwind:Dialog ID="DialogCloseQuote" runat="server">
     <asp:Label ID="lblDialogCloseQuote" runat="server" />
     <asp:Button ID="btnCloseQuote" Text="Close quote" runat="server" OnClick="btnCloseQuote_Click" />
+    </dramwind:Dialog>
     <asp:HiddenField ID="hdnIdQuote" runat="server" />
     <dramwind:Dialog ID="dlgAddDetail" runat="server"><asp:UpdatePanel ID="UpdateAddDetail" runat="server" UpdateMode="Always"><ContentTemplate>
     <asp:HiddenField ID="hdnQuoteDetail" runat="server" />
