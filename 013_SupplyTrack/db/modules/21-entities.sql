@@ -358,6 +358,12 @@ CREATE TABLE IF NOT EXISTS ST_MovementNoticeLocation (
 
 -- the location notice file's signature and its certificate's serial number (UpdateFirmaElectronicaSerieMNL)
 ALTER TABLE ST_MovementNoticeLocation ADD COLUMN IF NOT EXISTS FirmaElectronica TEXT NULL, ADD COLUMN IF NOT EXISTS NumeroSerie VARCHAR(50) NULL;
+-- How often (seconds) and how many times the validator's answer to a movement notice file sent by Validate is looked for
+-- (MovementNoticeLocationBLL.CheckResponse, MovementNoticeBLL.CheckResponse)
+INSERT INTO AppSettings ([Key], Value, Description, Type, Category, Active) VALUES
+  ('ResponseTimeOfValidation', '5', 'Seconds between two looks for the validator''s answer to a movement notice', 'int', 'Customs', 1),
+  ('NumberOfTimesOfResponse', '5', 'Times the validator''s answer to a movement notice is looked for', 'int', 'Customs', 1)
+ON DUPLICATE KEY UPDATE Value = VALUES(Value), Active = 1;
 -- The incoterms a global insurance covers (IncotermXInsuranceDAL, Pag_AddInsurance)
 CREATE TABLE IF NOT EXISTS ST_IncotermXInsurance (
   IdInsurance INT NOT NULL,
