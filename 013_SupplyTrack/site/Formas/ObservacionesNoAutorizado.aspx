@@ -2,6 +2,7 @@
 <%-- ObservacionesNoAutorizado (?IdPrepedimento=N&Accion=L|E, from Prepedimento): the observations of a prepedimento not
      authorized (L: read and justify them) or the fields to reject with an observation each (E) --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <table id="Table2" runat="server"><tr><td><input type="button" id="btnClose" runat="server" onclick="window.close();" value="&#10007;" /></td></tr></table>
     <asp:Label ID="lblMesage" runat="server" />
     <table id="tblGrid" runat="server"><tr><td>
