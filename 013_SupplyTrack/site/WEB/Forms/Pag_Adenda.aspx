@@ -94,7 +94,7 @@
                 Tipo operacion <asp:TextBox ID="txtTipoOperacion" runat="server" />
                 RFC consulta <asp:TextBox ID="txtRFCConsulta" runat="server" />
                 Observaciones <asp:TextBox ID="txtObservaciones" runat="server" />
-                <asp:TextBox ID="txtAdendaNumber" runat="server" />
+                Numero adenda <asp:TextBox ID="txtAdendaNumber" runat="server" />
                 <asp:Label ID="lblEstatusAdendaValue" runat="server" />
                 <asp:LinkButton ID="lnkEstatusAdenda" Text="Estatus adenda" runat="server" OnClick="lnkEstatusAdenda_Click" />
                 <asp:LinkButton ID="lnkEditarUbicaciones" runat="server" Visible="false" OnClick="lnkEditarUbicaciones_Click" />

@@ -9,52 +9,52 @@
     <input type="button" id="btnClose" value="Close" runat="server" />
     <asp:GridView ID="grdDescargos" runat="server" AutoGenerateColumns="false" DataKeyNames="IdPrepedimentoDescargo" AllowPaging="true" OnPageIndexChanging="grdDescargos_PageIndexChanging" OnRowEditing="grdDescargos_RowEditing" OnRowUpdating="grdDescargos_RowUpdating" OnRowCancelingEdit="grdDescargos_RowCancelingEdit" OnRowDeleting="grdDescargos_RowDeleting" OnRowCommand="grdDescargos_RowCommand">
         <Columns>
-            <asp:TemplateField>
+            <asp:TemplateField HeaderText="Año pedimento">
                 <ItemTemplate><%# Eval("AnioPedimentoOriginal") %></ItemTemplate>
                 <EditItemTemplate><asp:TextBox ID="txtAnioPedimento" runat="server" Text='<%# Eval("AnioPedimentoOriginal") %>' /></EditItemTemplate>
                 <FooterTemplate><asp:TextBox ID="txtAnioPedimentoN" runat="server" /></FooterTemplate>
             </asp:TemplateField>
-            <asp:TemplateField>
+            <asp:TemplateField HeaderText="Numero pedimento">
                 <ItemTemplate><%# Eval("NumeroPedimentoOriginal") %></ItemTemplate>
                 <EditItemTemplate><asp:TextBox ID="txtNumeroPedimento" runat="server" /></EditItemTemplate>
                 <FooterTemplate><asp:TextBox ID="txtNumeroPedimentoN" runat="server" /></FooterTemplate>
             </asp:TemplateField>
-            <asp:TemplateField>
+            <asp:TemplateField HeaderText="Patente">
                 <ItemTemplate><%# Eval("NumeroPatenteOriginal") %></ItemTemplate>
                 <EditItemTemplate><asp:TextBox ID="txtPatente" runat="server" /></EditItemTemplate>
                 <FooterTemplate><asp:TextBox ID="txtPatenteN" runat="server" /></FooterTemplate>
             </asp:TemplateField>
-            <asp:TemplateField>
+            <asp:TemplateField HeaderText="Aduana">
                 <ItemTemplate><%# Eval("NumeroAduanaOriginal") %></ItemTemplate>
                 <EditItemTemplate><asp:TextBox ID="txtAduana" runat="server" /></EditItemTemplate>
                 <FooterTemplate><asp:TextBox ID="txtAduanaN" runat="server" /></FooterTemplate>
             </asp:TemplateField>
-            <asp:TemplateField>
+            <asp:TemplateField HeaderText="Clave">
                 <ItemTemplate><%# Eval("NombreClaveOriginal") %></ItemTemplate>
                 <EditItemTemplate><asp:TextBox ID="txtClave" runat="server" /></EditItemTemplate>
                 <FooterTemplate><asp:TextBox ID="txtClaveN" runat="server" /></FooterTemplate>
             </asp:TemplateField>
-            <asp:TemplateField>
+            <asp:TemplateField HeaderText="Fecha operacion">
                 <ItemTemplate><%# Eval("TextFechaOperacionOriginal") %></ItemTemplate>
                 <EditItemTemplate><uc:DateTimePicker ID="dtpFechaOp" runat="server" /></EditItemTemplate>
                 <FooterTemplate><uc:DateTimePicker ID="dtpFechaOpN" runat="server" /></FooterTemplate>
             </asp:TemplateField>
-            <asp:TemplateField>
+            <asp:TemplateField HeaderText="Fraccion">
                 <ItemTemplate><%# Eval("NumeroFraccionOriginal") %></ItemTemplate>
                 <EditItemTemplate><asp:TextBox ID="txtHTSCode" runat="server" /></EditItemTemplate>
                 <FooterTemplate><asp:TextBox ID="txtHTSCodeN" runat="server" /></FooterTemplate>
             </asp:TemplateField>
-            <asp:TemplateField>
+            <asp:TemplateField HeaderText="Unidad medida">
                 <ItemTemplate><%# Eval("NombreUnidadMedidaOriginal") %></ItemTemplate>
                 <EditItemTemplate><asp:DropDownList ID="ddlUM" runat="server" DataSource='<%# fillDdl() %>' DataTextField="Descripcion" DataValueField="Codigo" AppendDataBoundItems="true"><asp:ListItem Value="-1" Text="(---)" /></asp:DropDownList></EditItemTemplate>
                 <FooterTemplate><asp:DropDownList ID="ddlUMN" runat="server" DataSource='<%# fillDdl() %>' DataTextField="Descripcion" DataValueField="Codigo" AppendDataBoundItems="true"><asp:ListItem Value="-1" Text="(---)" /></asp:DropDownList></FooterTemplate>
             </asp:TemplateField>
-            <asp:TemplateField>
+            <asp:TemplateField HeaderText="Cantidad">
                 <ItemTemplate><%# Eval("CantidadDescargada") %></ItemTemplate>
                 <EditItemTemplate><asp:TextBox ID="txtCantidad" runat="server" /></EditItemTemplate>
                 <FooterTemplate><asp:TextBox ID="txtCantidadN" runat="server" /></FooterTemplate>
             </asp:TemplateField>
-            <asp:TemplateField>
+            <asp:TemplateField HeaderText="Activo">
                 <ItemTemplate><%# Eval("Active") %></ItemTemplate>
                 <EditItemTemplate><asp:CheckBox ID="chkActivo" runat="server" /></EditItemTemplate>
                 <FooterTemplate><asp:CheckBox ID="chkActivoN" runat="server" Checked="true" /></FooterTemplate>
