@@ -38,7 +38,7 @@
     <asp:Image ID="imgWarningCurrency" runat="server" />
     <asp:Label ID="lblHazmat" runat="server" />
     <asp:UpdatePanel ID="udpGeneral" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="ButtonLastInvoice" Text="Last invoice" runat="server" OnClick="ButtonLastInvoice_Click" />
+    <asp:Button ID="ButtonLastInvoice" Text="Last invoice" runat="server" CausesValidation="false" OnClick="ButtonLastInvoice_Click" />
     <asp:Button ID="btnReload" Text="Reload" runat="server" OnClick="btnReload_Click" />
     <asp:Label ID="lblExceptions" runat="server" />
     <div id="labelInvoiceState" runat="server"></div>
