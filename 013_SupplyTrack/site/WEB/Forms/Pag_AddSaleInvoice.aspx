@@ -23,7 +23,7 @@
     <asp:HiddenField ID="hdnIdInvoiceForRedirect" runat="server" />
     <asp:HiddenField ID="hdnHabilitarCamposCOVE" runat="server" />
     <div id="lblTitulo" runat="server"></div>
-    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" />
+    <asp:Button ID="btnNew" Text="New" runat="server" CausesValidation="false" OnClick="btnNew_Click" />
     <input type="button" id="btnSearch" value="Search" runat="server" />
     <input type="button" id="btnPrint" value="Print" runat="server" />
     <asp:Button ID="btnSameInvoiceNew" Text="Same invoice new" runat="server" OnClick="btnSameInvoiceNew_Click" />
@@ -476,8 +476,9 @@
     <dramwind:Dialog ID="dlgRechazo" runat="server" />
     <asp:Label ID="lblRejectMessage" runat="server" />
     <asp:Label ID="lblRejectComment" runat="server" />
-    <dramwind:Dialog ID="dlgCreateOrder" runat="server" />
+    <dramwind:Dialog ID="dlgCreateOrder" runat="server">
     <div id="divMessageCreateOrder" runat="server"></div>
+    </dramwind:Dialog>
     <dramwind:Dialog ID="dlgRetention" runat="server" />
     <asp:UpdatePanel ID="updRetentions" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblAddRetentionControls" runat="server"><tr><td></td></tr></table>
@@ -521,11 +522,12 @@
     <obougrid:GridTemplate ID="DDL" runat="server" />
     <asp:Button ID="btnApplyNoCoded" Text="Apply no coded" runat="server" OnClick="btnApplyNoCoded_Click" />
     <input type="button" id="btnCancelNoCoded" value="Cancel no coded" runat="server" />
-    <dramwind:Dialog ID="dlgInvoiceTemplate" runat="server" />
+    <dramwind:Dialog ID="dlgInvoiceTemplate" runat="server">
     <asp:Label ID="lblMessage" runat="server" />
     <asp:Label ID="lblInvoiceTemplatedlg" runat="server" />
     <asp:DropDownList ID="ddlInvoiceTemplatedlg" runat="server" DataTextField="TemplateName" DataValueField="IdInvoiceTemplate" />
-    <asp:Button ID="btnContinue" Text="Continue" runat="server" OnClick="btnContinue_Click" />
+    <asp:Button ID="btnContinue" Text="Continue" runat="server" CausesValidation="false" OnClick="btnContinue_Click" />
+    </dramwind:Dialog>
     <input type="button" id="Button1" runat="server" />
     <dramwind:Dialog ID="dlgCopyInvoice" runat="server" />
     <asp:Button ID="btnCancelRedirectInvoiceCopy" Text="Cancel redirect invoice copy" runat="server" OnClick="btnCancelRedirectInvoiceCopy_OnClick" />

@@ -551,8 +551,9 @@
     Obs exception <asp:TextBox ID="txtObsException" runat="server" />
     <asp:HiddenField ID="hdnReinvoiceType" runat="server" />
     <asp:Label ID="lblMessageCritical" runat="server" />
-    <dramwind:Dialog ID="dlgCreateOrder" runat="server" />
+    <dramwind:Dialog ID="dlgCreateOrder" runat="server">
     <div id="divMessageCreateOrder" runat="server"></div>
+    </dramwind:Dialog>
     <dramwind:Dialog ID="dlgRetention" runat="server" />
     <asp:UpdatePanel ID="updRetentions" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblAddRetentionControls" runat="server"><tr><td></td></tr></table>
