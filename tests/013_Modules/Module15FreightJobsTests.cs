@@ -2,7 +2,8 @@
 // Pag_AddServiceRate is stored, found in its history and changed; Pag_QuoteMenu's search filters the quotes; a quote's
 // validity and line price are changed in Pag_QuoteLogisticRoute and the quote is copied there, and so in
 // Pag_QuoteLogisticRouteOld; a rate table is copied with a new cost in Pag_CopyFreightQuotation; a new quote with a
-// number already stored (COT-9102) gets Pag_Quote's own message and is not stored.
+// number already stored (COT-9102) gets Pag_Quote's own message and is not stored; a closed quote's checked lines go on
+// the purchase order Pag_PurchaseOrderByQuote makes for it.
 using System.Collections.Generic;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
@@ -77,6 +78,29 @@ namespace SupplyTrack.Tests.Modules
                 { "cmbUbicacionesProveedor", "9001" }, { "cmbUbicacionesCompania", "9003" }, { "BtnApply", "OK" } });
             Assert.Contains("Ya existe una cotización con ese número.", c.Html);
             Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_ServiceQuote WHERE QuoteNumber = 'COT-9102'")));
+        }
+
+        [Fact]
+        public void AClosedQuotesCheckedLinesGoOnItsNewPurchaseOrder()
+        {
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_Quote.aspx?IdQuote=9102");
+            c.Post(new Dictionary<string, string> { { "btnCloseQuote", "OK" } });
+            Assert.Contains("OpenPop('9102')", c.Html);
+            c.Get("/WEB/Forms/Pag_PurchaseOrderByQuote.aspx?idQuote=9102");
+            var typed = new Dictionary<string, string> { { "btnAdd", "Add" } };
+            foreach (System.Text.RegularExpressions.Match m in System.Text.RegularExpressions.Regex.Matches(c.Html, "name=\"([^\"]*chkSelect)\""))
+                typed[m.Groups[1].Value] = "on";
+            c.Post(typed);
+            Assert.Contains("closeReload()", c.Html);
+            object order = Scalar("SELECT IdOrder FROM ST_ServiceQuote WHERE IdQuote = 9102");
+            Assert.Equal("COT-9102", Scalar("SELECT NumeroOrden FROM ST_OrdenCompra WHERE IdOrden = " + order));
+            Assert.Equal(0L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_ServiceQuoteDetail d LEFT JOIN ST_PartesXOrdenCompra x " +
+                "ON x.IdPartesXOrdenCompra = d.IdOrderDetail AND x.IdOrden = " + order + " WHERE d.IdQuote = 9102 AND x.IdOrden IS NULL")));
+            Scalar("UPDATE ST_ServiceQuoteDetail SET IdOrderDetail = NULL WHERE IdQuote = 9102");
+            Scalar("DELETE FROM ST_PartesXOrdenCompra WHERE IdOrden = " + order);
+            Scalar("DELETE FROM ST_OrdenCompra WHERE IdOrden = " + order);
+            Scalar("UPDATE ST_ServiceQuote SET DateClose = NULL, IdOrder = NULL WHERE IdQuote = 9102");
         }
 
         [Fact]

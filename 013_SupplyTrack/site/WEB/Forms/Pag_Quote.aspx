@@ -114,7 +114,7 @@
     <asp:Button ID="btnAddDetail" Text="Add detail" runat="server" OnClick="btnAddDetail_Click" />
     <asp:Button ID="btnClose" Text="Close" runat="server" OnClick="btnClose_Click" />
     <input type="button" id="btnCopyQuote" value="Copy quote" runat="server" />
-    <asp:Button ID="btnCreatePO" Text="Create PO" runat="server" OnClick="btnCreatePO_Click" />
+    <asp:Button ID="btnCreatePO" Text="Create PO" runat="server" Visible="false" OnClick="btnCreatePO_Click" />
     <dramwind:Dialog ID="DialogCloseQuote" runat="server">
     <asp:Label ID="lblDialogCloseQuote" runat="server" />
     <asp:Button ID="btnCloseQuote" Text="Close quote" runat="server" OnClick="btnCloseQuote_Click" />

@@ -102,6 +102,7 @@ namespace SupplyTrack.WEB.Forms
                 OrdenDetalleBLL ordenDetalleLogic = new OrdenDetalleBLL(getLoginInfo());
                 OrdenDetalle ordenDetalleobj = new OrdenDetalle();
                 DataSet ds = new DataSet();
+                int idOrden = Request.QueryString["IdOrden"] != null ? int.Parse(Request.QueryString["IdOrden"]) : 0;
 
                     foreach (GridViewRow Item in grdQuote.Rows)
                     {
@@ -111,10 +112,12 @@ namespace SupplyTrack.WEB.Forms
                             Label lblIdDetail = ((Label)Item.FindControl("lblIdDetail"));
                             int IdQuoteDetail = Convert.ToInt32(lblIdDetail.Text);
                             idQuoteDetail.Add(IdQuoteDetail);
-                            ds = clsOrdenesCompra.selectInfoPurchaseOrderByQuote(SupplyTrack.Tools.ApplicationSettings.ConnectionString,IdQuoteDetail,int.Parse(Request.QueryString["IdOrden"]), Convert.ToString(Session["Culture"]));
+                            if (idOrden == 0)
+                                idOrden = this.insertOrderOfQuote(OrdenCompraLogic);
+                            ds = clsOrdenesCompra.selectInfoPurchaseOrderByQuote(SupplyTrack.Tools.ApplicationSettings.ConnectionString,IdQuoteDetail,idOrden, Convert.ToString(Session["Culture"]));
                             if (ds.Tables.Count>0)
                             {
-                                ordenDetalleobj.IdOrden = int.Parse(Request.QueryString["IdOrden"]);
+                                ordenDetalleobj.IdOrden = idOrden;
                                 ordenDetalleobj.Item = Convert.ToInt32(ds.Tables[0].Rows[0]["Item"].ToString());
                                 ordenDetalleobj.IdParte = Convert.ToInt32(ds.Tables[0].Rows[0]["IdParte"].ToString());
                                 ordenDetalleobj.PrecioUnitario = Convert.ToDecimal(ds.Tables[0].Rows[0]["PrecioUnitario"].ToString());
@@ -139,13 +142,37 @@ namespace SupplyTrack.WEB.Forms
                        }
                     }
 
-                    Session["IdOrden"] = int.Parse(Request.QueryString["IdOrden"]);
+                    Session["IdOrden"] = idOrden;
                     ScriptManager.RegisterStartupScript(this.Page, this.Page.ClientScript.GetType(), "selectDetail", "javascript:closeReload();", true);
             }
             catch (SupplyTrackValidationException vex)
             {
                 lblMessages.Text = this.getSupplyTrackErrorMessage((vex).Message);
             }
-        }    
+        }
+
+        /// <summary>
+        /// Creates the purchase order of the quote (opened with no order) and relates the quote to it.
+        /// </summary>
+        /// <param name="OrdenCompraLogic">The purchase order logic.</param>
+        /// <returns>The id of the new order</returns>
+        protected int insertOrderOfQuote(OrdenCompraBLL OrdenCompraLogic)
+        {
+            ServiceQuoteFinder finder = new ServiceQuoteFinder();
+            finder.IdQuote = Convert.ToInt32(Request.QueryString["idQuote"]);
+            ServiceQuote quote = new ServiceQuoteBLL(getLoginInfo()).SelectQuoteByIdFull(finder)[0];
+            OrdenCompra order = new OrdenCompra();
+            order.IdCompania = quote.IdCompany;
+            order.NumeroOrden = quote.QuoteNumber;
+            order.IdProveedor = quote.IdSupplier;
+            order.IdMoneda = quote.IdCurrency;
+            order.FechaCreacion = DateTime.Now;
+            order.Activo = true;
+            order.Tipo = "A";
+            order.IdServiceQuote = quote.IdQuote;
+            order.IdOrden = OrdenCompraLogic.InsertPurchaseOrder(order);
+            OrdenCompraLogic.InsertIdQuoteOnPurchase(order);
+            return order.IdOrden;
+        }
     }
 }
