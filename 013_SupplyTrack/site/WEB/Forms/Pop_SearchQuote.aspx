@@ -11,6 +11,10 @@
     </ContentTemplate></asp:UpdatePanel>
     <asp:Button ID="BtnSearch" Text="Search" runat="server" OnClick="SearchQuotes" />
     <asp:Label ID="lblMessages" runat="server" />
+    <script type="text/javascript">
+    function onSelectRecordGridObout(records) { var id; for (var i = 0; i < records.length; i++) id = records[i].IdQuote;
+        window.opener.__doPostBack('<%= HttpUtility.JavaScriptStringEncode((Request.QueryString["controlClientId"] ?? "").Replace("_", "$")) %>', id); window.close(); }
+    </script>
     <obougrid:Grid ID="grdQuote" runat="server" AutoGenerateColumns="false">
         <Columns>
             <obougrid:Column DataField="IdQuote" />
