@@ -115,7 +115,7 @@
     <asp:Button ID="btnAddDetail" Text="Add detail" runat="server" OnClick="btnAddDetail_Click" />
     <asp:Button ID="btnDelete" Text="Delete" runat="server" OnClick="btnDelete_Click" />
     <asp:Button ID="btnCancelAdd" Text="Cancel add" runat="server" OnClick="btnCancelAdd_Click" />
-    <asp:Button ID="btnClose" Text="Close" runat="server" OnClick="btnClose_Click" />
+    <asp:Button ID="btnClose" Text="Close" runat="server" Visible="false" OnClick="btnClose_Click" />
 <script type="text/javascript">
 function RepeatDetail() { var box = document.querySelector('table[id*="grd"] input[type="text"]'); if (box) box.focus(); }
 </script>
