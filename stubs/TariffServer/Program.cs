@@ -9,7 +9,9 @@
 //    "swFraccionesSoap"): FiltrarFracciones (first column IdFraccion) and ConsultarImpuestosXId (first column UMT), as
 //    ParteUMTBLL.TaskUpdateUMTFromTarifa reads them;
 //  - the HTS web service (ParteModeloBLL.GetHTSCode: GET <HTSWebService>?PartNumber=P&IdCountry=N): the fracción
-//    classified for that part and country, as plain text; 404 when there is none.
+//    classified for that part and country, as plain text; 404 when there is none;
+//  - tariff@ccess's fracción page (Pop_Fracciones frames <TariffAccess2URL>/Pages/Fracciones.aspx?Fraccion=X): GET, a plain
+//    HTML page of the fracción's loaded fields and its lists in tables; a "not loaded" page with 404 when there is none.
 // The operation of a POST is its SOAPAction (else the name of the body's element). Nothing is canned: the answers come
 // from the data loaded with --data FILE or posted to /TariffServer/Load (the stand-in's own path, since the real
 // services get their data elsewhere), JSON of this shape, every field optional but Fraccion:
@@ -114,6 +116,18 @@ namespace Tariff.Server
                         text = "No HTS code for part " + request.QueryString["PartNumber"] + " and country " + request.QueryString["IdCountry"];
                     }
                 }
+                else if (request.HttpMethod == "GET" && request.Url.AbsolutePath.EndsWith("/Pages/Fracciones.aspx", StringComparison.OrdinalIgnoreCase))
+                {
+                    type = "text/html; charset=utf-8";
+                    lock (store)
+                        text = store.Page(request.QueryString["Fraccion"]);
+                    if (text == null)
+                    {
+                        status = 404;
+                        text = "<html><head><title>Fracción " + WebUtility.HtmlEncode(request.QueryString["Fraccion"]) + "</title></head><body><p>Fracción "
+                               + WebUtility.HtmlEncode(request.QueryString["Fraccion"]) + ": not loaded</p></body></html>";
+                    }
+                }
                 else if (request.HttpMethod == "POST" && request.Url.AbsolutePath.TrimEnd('/').Equals("/TariffServer/Load", StringComparison.OrdinalIgnoreCase))
                 {
                     type = "text/plain; charset=utf-8";
@@ -126,7 +140,7 @@ namespace Tariff.Server
                 {
                     status = 405;
                     type = "text/plain; charset=utf-8";
-                    text = "POST a SOAP request, or GET ?PartNumber=P&IdCountry=N";
+                    text = "POST a SOAP request, or GET ?PartNumber=P&IdCountry=N or /Pages/Fracciones.aspx?Fraccion=X";
                 }
             }
             catch (Exception ex)
@@ -338,6 +352,29 @@ namespace Tariff.Server
             foreach (var f in fracciones.Where(f => Text(f, "IdFraccion") == idFraccion.ToString(CultureInfo.InvariantCulture)))
                 Add(table, f, null);
             return table;
+        }
+
+        // tariff@ccess's Pages/Fracciones.aspx: the fracción's fields in a table, each list of rows (Tratados, Prosec, ...) in one more.
+        public string Page(string fraccion)
+        {
+            var f = Asked(fraccion).FirstOrDefault();
+            if (f == null) return null;
+            Func<object, string> cell = v => WebUtility.HtmlEncode(v is object[] many ? string.Join(", ", many.Select(x => Convert.ToString(x, CultureInfo.InvariantCulture)))
+                                                                                      : Convert.ToString(v, CultureInfo.InvariantCulture));
+            var html = new StringBuilder("<html><head><title>Fracción " + cell(Text(f, "Fraccion")) + "</title></head><body><table border=\"1\">");
+            foreach (var p in f.Where(p => !List(f, p.Key).Any()))
+                html.Append("<tr><th>" + cell(p.Key) + "</th><td>" + cell(p.Value) + "</td></tr>");
+            html.Append("</table>");
+            foreach (var p in f.Where(p => List(f, p.Key).Any()))
+            {
+                var rows = List(f, p.Key).ToList();
+                var columns = rows.SelectMany(r => r.Keys).Distinct().ToList();
+                html.Append("<h3>" + cell(p.Key) + "</h3><table border=\"1\"><tr>" + string.Concat(columns.Select(c => "<th>" + cell(c) + "</th>")) + "</tr>");
+                foreach (var r in rows)
+                    html.Append("<tr>" + string.Concat(columns.Select(c => "<td>" + (r.ContainsKey(c) ? cell(r[c]) : "") + "</td>")) + "</tr>");
+                html.Append("</table>");
+            }
+            return html.Append("</body></html>").ToString();
         }
 
         public string Hts(string partNumber, int country)
