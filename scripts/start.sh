@@ -24,8 +24,8 @@ scripts/start-mariadb.sh "$DB_DIR" "$DB_PORT"
 for f in 013_SupplyTrack/db/{schema,procedures,seed}.sql 013_SupplyTrack/db/modules/*.sql; do
   [ -f "$f" ] && mariadb --socket="$DB_DIR/sock" supplytrack <"$f"
 done
-# the outside services' rows, pointed at the stand-ins started below (VUCEM on PORT+1, ANAM on PORT+2, the manuals in this site)
-sed -e "s/__VUCEM_PORT__/$((PORT + 1))/g" -e "s/__ANAM_PORT__/$((PORT + 2))/g" -e "s/__SITE_PORT__/$PORT/g" -e "s/__FTP_PORT__/$((PORT + 6))/g" -e "s/__SIS_PORT__/$((PORT + 7))/g" -e "s/__NAD_PORT__/$((PORT + 8))/g" 013_SupplyTrack/db/seed-external.sql \
+# the outside services' rows, pointed at the stand-ins started below (VUCEM on PORT+1, ANAM on PORT+2, tariffs on PORT+3, the manuals in this site)
+sed -e "s/__VUCEM_PORT__/$((PORT + 1))/g" -e "s/__ANAM_PORT__/$((PORT + 2))/g" -e "s/__TARIFF_PORT__/$((PORT + 3))/g" -e "s/__SITE_PORT__/$PORT/g" -e "s/__FTP_PORT__/$((PORT + 6))/g" -e "s/__SIS_PORT__/$((PORT + 7))/g" -e "s/__NAD_PORT__/$((PORT + 8))/g" 013_SupplyTrack/db/seed-external.sql \
   | mariadb --socket="$DB_DIR/sock" supplytrack
 
 echo "== Filling $site/bin from 013's build output"

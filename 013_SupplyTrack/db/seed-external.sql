@@ -76,6 +76,12 @@ INSERT INTO AppSettings ([Key], Value, Description, Type, Category, Active) VALU
   ('WSUrlManualsModule', 'http://127.0.0.1:__SITE_PORT__/WEB/Public/Manual/Manual.asmx', 'Manual web service (user manuals and help videos)', 'string', 'WebService', 1)
 ON DUPLICATE KEY UPDATE Value = VALUES(Value), Active = 1;
 
+-- tariff@ccess, whose Pages/Fracciones.aspx?Fraccion=X Pop_Fracciones frames (ApplicationSettings.TariffAccess2URL): the tariff
+-- stand-in stubs/TariffServer; __TARIFF_PORT__ is its port (no trailing slash: the page appends "/Pages/...")
+INSERT INTO AppSettings ([Key], Value, Description, Type, Category, Active) VALUES
+  ('TariffAccess2URL', 'http://127.0.0.1:__TARIFF_PORT__', 'Tarif@ccess site (fracción page)', 'string', 'WebService', 1)
+ON DUPLICATE KEY UPDATE Value = VALUES(Value), Active = 1;
+
 -- The barcode and QR image service a printed DODA links to (URLBarCodeService): this site's Servicios/BarCode.ashx
 INSERT INTO AppSettings ([Key], Value, Description, Type, Category, Active) VALUES
   ('URLBarCodeService', 'http://127.0.0.1:__SITE_PORT__/Servicios/BarCode.ashx', 'Barcode/QR image service', 'string', 'WebService', 1)
