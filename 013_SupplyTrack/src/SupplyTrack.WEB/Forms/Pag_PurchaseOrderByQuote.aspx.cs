@@ -149,7 +149,7 @@ namespace SupplyTrack.WEB.Forms
             {
                 lblMessages.Text = this.getSupplyTrackErrorMessage((vex).Message);
             }
-        }
+        }    
 
         /// <summary>
         /// Creates the purchase order of the quote (opened with no order) and relates the quote to it.
