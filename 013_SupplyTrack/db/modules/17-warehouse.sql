@@ -234,6 +234,21 @@ INSERT IGNORE INTO ST_PackingList (IdPackingList, IdCompany, IdTransportDocument
   (11703, 1, 11702, 'PL-11703', 10312, 'CAJA-53-119', 'P');
 INSERT IGNORE INTO ST_PackingListDetail (IdPackingListDetail, IdPackingList, IdDetalleFactura, IdPart, Quantity, QtyWhitoutPackage) VALUES
   (11701, 11701, 1911, 901, 20, 20), (11702, 11701, 1912, 902, 10, 10);
+-- A third equipment of BL-11701 (PL-11704, CAJA-53-120) whose two lines ALM01 (11702) took in without a storage place
+-- (REC-11701, available), and the cargo release that leaves ALM01 for PLANTA01 (CR-11701):
+-- Pop_AddCrossDocking?idCargoRelease=11701&idLocation=11702 puts the equipment ticked on it (Aplicar: a cargo release
+-- line for each part taken in, CargoReleaseBLL.AddCrossDocking)
+INSERT IGNORE INTO ST_PackingList (IdPackingList, IdCompany, IdTransportDocument, PackingListNumber, IdEquipmentType, EquipmentNumber, TipoPago) VALUES
+  (11704, 1, 11701, 'PL-11704', 10312, 'CAJA-53-120', 'P');
+INSERT IGNORE INTO ST_PackingListDetail (IdPackingListDetail, IdPackingList, IdDetalleFactura, IdPart, Quantity, QtyWhitoutPackage) VALUES
+  (11703, 11704, 1911, 901, 8, 8), (11704, 11704, 1912, 902, 5, 5);
+INSERT IGNORE INTO Reception (IdReception, IdCompany, Number, Date, IdLocation, Login, TipoOperacion, Status) VALUES
+  (11701, 1, 'REC-11701', '2026-12-01 09:00:00', 11702, 'admin', '1', 'O');
+INSERT IGNORE INTO ReceptionDetail (IdReceptionDetail, IdReception, IdPackingListDetail, QuantityCUM, QuantityWithoutStorage, IdStatusWMS) VALUES
+  (11701, 11701, 11703, 8, 8, 1), (11702, 11701, 11704, 5, 5, 1);
+INSERT IGNORE INTO CargoRelease (IdCargoRelease, IdCompany, Number, Date, IdLocation, Login, TrackingNumber, TipoOperacion, DocumentStatus) VALUES
+  (11701, 1, 'CR-11701', '2026-12-02', 11702, 'admin', 'TRK-11701', '1', 'O');
+INSERT IGNORE INTO RelCargoReleaseDestination (IdCargoRelease, IdDestinationLocation) VALUES (11701, 9003);
 -- Whether the company's receptions, relocations and withdrawals change the inventory (SettingsDAL.SelectInventoryModificationFlag)
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS AlterInventory TINYINT(1) NOT NULL DEFAULT 1;
 -- The stock an inventory row had after each warehouse movement (InventoryHistoricalMovementDAL)
