@@ -378,15 +378,18 @@ BEGIN
   SELECT c.COVE, c.CompensoPago AS Total FROM ST_MVCove c WHERE c.IdNManifestacionValor = IdNMV AND c.COVE = COVE;
 END //
 
--- PartialShipmentsReport: the partial shipment (parte II) of a pedimento (its bar code image is added by the report),
--- the pedimento's items and its containers
+-- PartialShipmentsReport: the partial shipment (parte II, as Pop_PartialShipments stores it) of a pedimento (the one
+-- Pop_GeneratePartialShipmentReport picked: its own or its items'; its consecutive number, its creation as the exit; the
+-- bar code patente + pedimento + consecutive, whose image is added by the report), the pedimento's items and its containers
 CREATE OR REPLACE PROCEDURE ST_ReportePartialShipments(IN IdPartialShipment INT, IN IdPrepedimento INT)
 BEGIN
-  SELECT ps.IdPartialShipment, ps.Consecutivo, pp.NumeroPedimento, pp.ClaveAduana AS Aduana, pp.Patente, e.RazonSocial AS Compania,
-         e.RFC, ps.FechaSalida, ps.PlateNumber, ps.CodigoBarras, CAST('' AS CHAR(10000)) AS ImgCodigoBarras
-  FROM GT_PartialShipment ps JOIN GT_Prepedimento pp ON pp.IdPrepedimento = ps.IdPrepedimento
+  SELECT ps.IdPartialShipment, ps.ShipmentNumber AS Consecutivo, pp.NumeroPedimento, pp.ClaveAduana AS Aduana, pp.Patente, e.RazonSocial AS Compania,
+         e.RFC, ps.CreatedDate AS FechaSalida, ps.PlateNumber,
+         CONCAT(pp.Patente, pp.NumeroPedimento, LPAD(ps.ShipmentNumber, GREATEST(2, CHAR_LENGTH(ps.ShipmentNumber)), '0')) AS CodigoBarras,
+         CAST('' AS CHAR(10000)) AS ImgCodigoBarras
+  FROM ST_PartialShipment ps JOIN GT_Prepedimento pp ON pp.IdPrepedimento = IdPrepedimento
     JOIN GT_ENTIDADES e ON e.IdEntidad = pp.IdCompany
-  WHERE ps.IdPartialShipment = IdPartialShipment AND ps.IdPrepedimento = IdPrepedimento;
+  WHERE ps.IdPartialShipment = IdPartialShipment;
   SELECT d.NumeroPartida, d.Fraccion, d.Descripcion, d.Cantidad, d.CantidadUMT, d.ValorComercial
   FROM GT_DetallePrepedimento d WHERE d.IdPrepedimento = IdPrepedimento ORDER BY d.NumeroPartida;
   SELECT c.NumeroContenedor FROM GT_ContenedoresXPedimento c WHERE c.IdPrepedimento = IdPrepedimento;
