@@ -1,0 +1,1 @@
+../Forms/ZonasAduaneras.aspx

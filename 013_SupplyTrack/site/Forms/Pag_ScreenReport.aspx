@@ -1,0 +1,1 @@
+../Formas/Pag_ScreenReport.aspx

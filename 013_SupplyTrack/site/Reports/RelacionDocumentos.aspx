@@ -1,0 +1,1 @@
+../WEB/Reports/RelacionDocumentos.aspx

@@ -1,0 +1,1 @@
+Forms/Pop_SearchCarriers.aspx
