@@ -15,7 +15,7 @@
     <asp:Button ID="btnStartTransfer" Text="Start transfer" runat="server" OnClick="btnStartTransfer_Click" />
     <asp:CustomValidator ID="lblMessage" runat="server" />
     <asp:Label ID="lblMensajes" runat="server" />
-    <dramwind:Dialog ID="dlgAduanas" runat="server" />
+    <dramwind:Dialog ID="dlgAduanas" runat="server">
     <asp:GridView ID="grdCustoms" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnRowDataBound="grdCustoms_RowDataBound" OnPageIndexChanging="grdCustoms_PageIndexChanging">
         <Columns>
             <asp:BoundField DataField="Folio" />
@@ -23,6 +23,7 @@
             <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlCustoms" runat="server" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
-    <asp:Button ID="btnApplyMsg" Text="Apply msg" runat="server" OnClick="btnApplyMsg_Click" />
-    <asp:Button ID="btnCancelMsg" Text="Cancel msg" runat="server" OnClick="btnCancelMsg_Click" />
+    <asp:Button ID="btnApplyMsg" Text="Apply msg" runat="server" OnClick="btnApplyMsg_Click" CausesValidation="false" />
+    <asp:Button ID="btnCancelMsg" Text="Cancel msg" runat="server" OnClick="btnCancelMsg_Click" CausesValidation="false" />
+    </dramwind:Dialog>
 </asp:Content>
