@@ -738,7 +738,7 @@
         <asp:Label ID="lblPatent" runat="server" />
         Patent <asp:DropDownList ID="ddlPatent" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPatentPN_SelectedIndexChanged" />
         <asp:Label ID="lblMovementType" runat="server" />
-        Movement type <asp:RadioButtonList ID="rblMovementType" runat="server"><asp:ListItem Value="1" /><asp:ListItem Value="2" /></asp:RadioButtonList>
+        Movement type <asp:RadioButtonList ID="rblMovementType" runat="server"><asp:ListItem Value="A" /><asp:ListItem Value="B" /></asp:RadioButtonList>
         <asp:Label ID="lblCustom" runat="server" />
         Custom <asp:DropDownList ID="ddlCustom" runat="server" />
         <asp:Button ID="btnMovementNotice" Text="Movement notice" runat="server" OnClick="btnMovementNotice_Click" ValidationGroup="MovementNotice" />
