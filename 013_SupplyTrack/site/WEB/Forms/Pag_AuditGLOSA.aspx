@@ -99,7 +99,7 @@
     </td></tr></table>
     <table><tr id="trAudit" runat="server" visible="false"><td>
         <asp:Label ID="LabelImpoExport" runat="server" />
-        <asp:LinkButton ID="LinkButtonClickHere" Text="Click here" runat="server" OnClick="viewN2_Click" CausesValidation="false" />
+        <asp:LinkButton ID="LinkButtonClickHere" Text="<%$ Resources:SupplyTrack, ClickHere %>" runat="server" OnClick="viewN2_Click" CausesValidation="false" />
     </td></tr></table>
     <table><tr id="trNivel2" runat="server" visible="false"><td id="tdNivel2" runat="server">
         <asp:Label ID="titleN2" runat="server" />

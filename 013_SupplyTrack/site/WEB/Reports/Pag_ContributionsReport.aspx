@@ -28,8 +28,8 @@
     Operation type <asp:RadioButtonList ID="rblOperationType" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="B" Text="<%$ Resources:SupplyTrack, Ambos %>" /><asp:ListItem Value="I" Text="<%$ Resources:SupplyTrack, Import %>" /><asp:ListItem Value="E" Text="<%$ Resources:SupplyTrack, Export %>" /></asp:RadioButtonList>
     <asp:Label ID="lblPedimentoType" runat="server" />
     Pedimento type <asp:RadioButtonList ID="rblPedimentoType" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="B" Text="<%$ Resources:SupplyTrack, Ambos %>" /><asp:ListItem Value="I" Text="<%$ Resources:SupplyTrack, Individual_ %>" /><asp:ListItem Value="C" Text="<%$ Resources:SupplyTrack, Consolidated %>" /></asp:RadioButtonList>
-    <asp:RadioButton ID="rdbIntervalo" runat="server" />
-    <asp:RadioButton ID="rdbRango" runat="server" />
+    <asp:RadioButton ID="rdbIntervalo" runat="server" GroupName="PaymentDates" Text="<%$ Resources:SupplyTrack, Interval %>" />
+    <asp:RadioButton ID="rdbRango" runat="server" GroupName="PaymentDates" Text="<%$ Resources:SupplyTrack, Range %>" />
     <asp:Label ID="lblPaymentDateIntervalo" runat="server" />
     Payment date intervalo <asp:DropDownList ID="ddlPaymentDateIntervalo" runat="server" />
     <asp:Label ID="lblPDPOriginalIntervalo" runat="server" />
