@@ -7,8 +7,9 @@
 // with that type and listed by the search popup, and the same short name again gives the popup's own message; a contract
 // typed for an entity is kept with its dates and listed; a corporate typed is kept with a company added to it and found; a
 // carrier typed with its transport type is kept and found by name; the entity search popup lists the entities of the type
-// its opener asks for; a movement notices file uploaded is recorded (its notices and lines) and a notice is reported; a
-// movement notice typed from the search page's New (Pag_MovementNotice) is kept and found by its folio.
+// its opener asks for; a movement notices file uploaded is recorded (its notices, each with its own transfer type, and lines)
+// and a notice is reported; a movement notice typed from the search page's New (Pag_MovementNotice) is kept and found by
+// its folio.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -233,7 +234,7 @@ namespace SupplyTrack.Tests.Modules
             "2110|SDE010101AB1|AT-T21-01|1|Tornillo hexagonal 1/4|1|500|125.50\r\n" +
             "2198|SDE010101AB1|AT-T21-01|3945|RUMM800101MNLZRR09|X|X\r\n" +
             "2101|SDE010101AB1|AT-T21-02|A\r\n" +
-            "2102|SDE010101AB1|AT-T21-02|1|1|IM|PRG-001|NLD01|SDE010101AB1|IM|PRG-002|MTY01|02032026\r\n" +
+            "2102|SDE010101AB1|AT-T21-02|1|2|IM|PRG-001|NLD01|SDE010101AB1|IM|PRG-002|MTY01|02032026\r\n" +
             "2110|SDE010101AB1|AT-T21-02|1|Tornillo hexagonal 1/4|1|20|80.00\r\n" +
             "2198|SDE010101AB1|AT-T21-02|3945|RUMM800101MNLZRR09|X|X\r\n" +
             "2199|2|8\r\n";
@@ -292,6 +293,9 @@ namespace SupplyTrack.Tests.Modules
             Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_MovementNotice n JOIN GT_UBICACIONES o ON o.IdUbicacion = n.IdOriginLocation" +
                 " JOIN GT_UBICACIONES t ON t.IdUbicacion = n.IdDestinationLocation WHERE n.Folio = 'AT-T21-01' AND o.NumeroUbicacion = 'MTY01'" +
                 " AND t.NumeroUbicacion = 'NLD01' AND DATE(n.MovementDate) = '2026-03-01'")));
+            // each notice with its own transfer type (1 between plants, 2 to submaquila)
+            Assert.Equal("AT-T21-01:2103,AT-T21-02:2104", Scalar("SELECT GROUP_CONCAT(Folio, ':', IdMovementNoticeType ORDER BY Folio)" +
+                " FROM ST_MovementNotice WHERE Folio LIKE 'AT-T21-%'"));
 
             var c = new SiteClient(site);
             c.Get("/WEB/Forms/Pag_SearchMovementNotice.aspx");
