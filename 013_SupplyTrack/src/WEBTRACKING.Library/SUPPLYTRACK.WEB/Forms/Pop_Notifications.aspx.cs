@@ -940,7 +940,7 @@ namespace SupplyTrack.WEB.Forms
                         _objNotContent.IdNotificationTemplate = _idNotTemplate;
 
                         _objNotContent.Subject = RemplazaHtml((string)_content["Subject"]);
-                        _objNotContent.Body = RemplazaHtml((string)_content["Body"]);
+                        _objNotContent.Body = (string)_content["Body"];
                         _objNotContent.Active = true;
                         _objNotContent.IsDefault = bool.Parse(_content["IsDefault"].ToString());
                         string _culture = (string)_content["Language"];
