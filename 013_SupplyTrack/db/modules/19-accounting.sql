@@ -911,7 +911,9 @@ DELIMITER //
 -- clsPartes.GetReporteActivosFijos (Pag_ReporteActivosFijos): the company's fixed assets, the pedimento partidas marked
 -- ActivoFijo, with their invoice, pedimento (and its rectification) and part; by part number, description, invoice,
 -- pedimento prefixes and by invoice or payment dates (yyyyMMdd; TipoFecha FechaFactura or FechaPago), or, when no date is
--- given, in the default interval (MesActual: this month; AnioActual: this year; otherwise all)
+-- given, in the default interval (MesActual: this month; AnioActual: this year; otherwise all); a partida's invoice line
+-- (IdDetalleFactura) gives its brand and model and one row for each asset Pag_ActivosFijos tagged on it: its serial number
+-- (NS) and TAG, a TAG given to the line alone, a serial number without a TAG
 CREATE OR REPLACE PROCEDURE GT_ReporteActivosFijos(IN BusquedaAvanzada VARCHAR(5), IN IdCompany INT, IN Material VARCHAR(100),
   IN Descripcion VARCHAR(250), IN IdTipo INT, IN Marca VARCHAR(100), IN Modelo VARCHAR(100), IN NS VARCHAR(100),
   IN TAG VARCHAR(100), IN Factura VARCHAR(50), IN COVE VARCHAR(50), IN FechaFacturaI VARCHAR(8), IN FechaFacturaF VARCHAR(8),
@@ -922,13 +924,20 @@ BEGIN
                                   WHEN Intervalo = 'AnioActual' THEN DATE_FORMAT(CURDATE(), '%Y-01-01') END;
   SELECT COALESCE(f.IdFactura, -1) AS IdFactura, p.IdPrepedimento AS IdPedimento,
          COALESCE(p.IdPrepedimentoRectificado, -1) AS IdRectificacion, p.TipoOperacion AS Operacion, COALESCE(d.IdParte, -1) AS IdParte,
-         pa.NumeroParteCompania AS Material, d.Descripcion, NULL AS Marca, NULL AS Modelo, NULL AS NS, NULL AS TAG,
+         pa.NumeroParteCompania AS Material, d.Descripcion, fd.Marca, fd.Modelo, a.SerialNumber AS NS, a.TagNumber AS TAG,
          d.NumeroFactura AS Factura, d.FechaFactura, p.NumeroPedimento AS Pedimento, p.FechaPago, d.Fraccion,
          d.Cantidad, d.ValorDolares, d.ValorAduana
   FROM GT_DetallePrepedimento d
   JOIN GT_Prepedimento p ON p.IdPrepedimento = d.IdPrepedimento
   LEFT JOIN Parte pa ON pa.IdParte = d.IdParte
   LEFT JOIN Factura f ON f.NumeroFactura = d.NumeroFactura AND f.IdCompania = p.IdCompany
+  LEFT JOIN FacturaDetalle fd ON fd.IdDetalleFactura = d.IdDetalleFactura
+  LEFT JOIN (SELECT t.IdDetalleFactura, s.SerialNumber, t.TagNumber FROM ST_TagNumberXSerialNumberActivosFijos t
+               LEFT JOIN ST_SerialNumberActivosFijos s ON s.IdSerialNumber = t.IdSerialNumber
+             UNION ALL
+             SELECT s.IdDetalleFactura, s.SerialNumber, NULL FROM ST_SerialNumberActivosFijos s
+             WHERE NOT EXISTS (SELECT 1 FROM ST_TagNumberXSerialNumberActivosFijos t WHERE t.IdSerialNumber = s.IdSerialNumber)) a
+    ON a.IdDetalleFactura = d.IdDetalleFactura
   WHERE d.ActivoFijo = 1 AND p.IdCompany = IdCompany
     AND (NULLIF(Material, '') IS NULL OR pa.NumeroParteCompania LIKE CONCAT(Material, '%'))
     AND (NULLIF(Descripcion, '') IS NULL OR d.Descripcion LIKE CONCAT('%', Descripcion, '%'))
@@ -940,18 +949,19 @@ BEGIN
     AND (NULLIF(FechaPagoF, '') IS NULL OR p.FechaPago < STR_TO_DATE(FechaPagoF, '%Y%m%d') + INTERVAL 1 DAY)
     AND (desde IS NULL OR COALESCE(NULLIF(FechaFacturaI, ''), NULLIF(FechaFacturaF, ''), NULLIF(FechaPagoI, ''), NULLIF(FechaPagoF, '')) IS NOT NULL
          OR (CASE WHEN TipoFecha = 'FechaPago' THEN p.FechaPago ELSE d.FechaFactura END) >= desde)
-  ORDER BY p.FechaPago, p.NumeroPedimento, d.NumeroPartida;
+  ORDER BY p.FechaPago, p.NumeroPedimento, d.NumeroPartida, a.TagNumber, a.SerialNumber;
 END //
 DELIMITER ;
--- A pedimento of the company importing a machine as a fixed asset (the report's second row)
+-- A pedimento of the company importing a machine as a fixed asset (the report's second row): a press of invoice AN-1921's
+-- line (below), whose serial number and TAGs the report lists
 INSERT IGNORE INTO GT_Prepedimento (IdPrepedimento, IdCompany, TipoOperacion, IdClavePedimento, FechaPresentacion, FechaPago,
   NumeroPedimento, IdAduanaDespacho, ClaveAduana, IdPatente, Patente, Referencia, Activo) VALUES
   (1901, 1, 1, 901, '2026-03-02', '2026-03-03', '6001901', 240, '240', 3901, '3901', 'REF-1901', 1);
 INSERT IGNORE INTO GT_DetallePrepedimento (IdDetallePrepedimento, IdPrepedimento, NumeroPartida, NumeroFactura, FechaFactura,
   IdParte, Descripcion, Fraccion, Cantidad, CantidadUMT, SaldoActual, PrecioUnitario, ValorDolares, ValorComercial, ValorAduana,
-  ActivoFijo) VALUES
-  (1901, 1901, 1, 'AN-1911', '2026-01-08', NULL, 'Prensa hidráulica de 50 toneladas', '84623901', 1, 1, 1, 18500, 18500,
-   351500, 352000, 1);
+  ActivoFijo, IdDetalleFactura) VALUES
+  (1901, 1901, 1, 'AN-1921', '2026-03-01', NULL, 'Prensa hidráulica de 50 toneladas', '84623901', 1, 1, 1, 18500, 18500,
+   351500, 352000, 1, 1921);
 
 -- Pag_ActivosFijos (ActivosFijosDAL): the serial numbers of a fixed-asset invoice line (at most its quantity) and the TAG
 -- numbers given to a serial number or to the line alone, with where the asset stands; the line's brand and models
@@ -971,7 +981,8 @@ CREATE TABLE IF NOT EXISTS ST_TagNumberXSerialNumberActivosFijos (
 );
 ALTER TABLE FacturaDetalle ADD COLUMN IF NOT EXISTS Marca VARCHAR(50) NULL, ADD COLUMN IF NOT EXISTS Modelo VARCHAR(50) NULL,
   ADD COLUMN IF NOT EXISTS SubModelo VARCHAR(50) NULL;
--- A purchase invoice of two presses (in no pedimento yet): one serial number with its TAG and one TAG alone
+-- A purchase invoice of two presses (not linked to a pedimento, FacturaXPedimento, so its serial numbers may change;
+-- pedimento 6001901's fixed-asset partida above covers its line): one serial number with its TAG and one TAG alone
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, IdProveedor, Compra, IdUbicacionProveedor, IdUbicacionCliente) VALUES
   (1921, 'AN-1921', 1, 2, 1, '2026-03-01', 9001, 1, 9001, 1);
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, PrecioUnitario, Descripcion, Marca, Modelo, SubModelo) VALUES

@@ -375,7 +375,7 @@ namespace SupplyTrack.WEB.Reports
             {
                 switch (item.Key)
                 {
-                    case "AdvancedSearch":
+                    case "BusquedaAvanzada":
                         RVFilter.hdnBusquedaAvanzadaValue(Convert.ToString(item.Value));
                         break;
                     case "IntervalDefault":
