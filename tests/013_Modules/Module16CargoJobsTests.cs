@@ -4,7 +4,7 @@
 // and shown scanned; a cargo order's print button opens Pop_GenerateCargoOrderReport, which prints the cargo order; a
 // new cargo order closed on its page is closed; a port entry line picked for a new cargo order is added to it; a stored
 // cargo release's driver, carrier and currency changed on its page are kept; the cargo release search by part or by
-// invoice lists only the releases that hold them.
+// invoice lists only the releases that hold them, and by supplier only the releases with a line of that supplier.
 using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
@@ -142,7 +142,7 @@ namespace SupplyTrack.Tests.Modules
         }
 
         [Fact]
-        public void TheCargoReleaseSearchByPartListsOnlyTheReleasesHoldingIt()
+        public void TheCargoReleaseSearchByPartInvoiceOrSupplierListsOnlyTheReleasesHoldingThem()
         {
             var c = new SiteClient(site);
             c.Get("/WEB/Forms/Pag_SearchCargoRelease.aspx");
@@ -153,6 +153,15 @@ namespace SupplyTrack.Tests.Modules
             c.Get("/WEB/Forms/Pag_SearchCargoRelease.aspx");
             c.Post(new Dictionary<string, string> { { "txtInvoice", "FAC-53900" }, { "btnSearch", "" } });
             Assert.Contains("CR-53901", c.Html);
+            Assert.DoesNotContain("CR-16901", c.Html);
+            c.Get("/WEB/Forms/Pag_SearchCargoRelease.aspx");
+            c.Post(new Dictionary<string, string> { { "txtSupplier", "PROV001" }, { "btnSupplier", "" } });
+            c.Post(new Dictionary<string, string> { { "btnSearch", "" } });
+            Assert.Contains("CR-16901", c.Html);
+            Assert.DoesNotContain("CR-54800", c.Html);
+            c.Get("/WEB/Forms/Pag_SearchCargoRelease.aspx");
+            c.Post(new Dictionary<string, string> { { "txtSupplier", "PROV002" }, { "btnSupplier", "" } });
+            c.Post(new Dictionary<string, string> { { "btnSearch", "" } });
             Assert.DoesNotContain("CR-16901", c.Html);
         }
     }
