@@ -300,9 +300,10 @@ INSERT IGNORE INTO WebForms (IdWebForm, WebFormName) VALUES (11501, 'Pag_Surchar
 -- equipment a road route takes (GT_RelacionCatalogos: equipment 10311, 10312 of transport type 3)
 INSERT IGNORE INTO GT_RelacionCatalogos (IdCatalogoP, IdCatalogoH) VALUES (10311, 3), (10312, 3);
 INSERT IGNORE INTO GT_Tabulador (IdTabulador, NumReferencia, IdEntidad, IdProveedorTransporte, IdRutaLogistica, IdEquipo,
-  IdTipoTransporte, IdMoneda, TiempoTransito, UMTiempo, MontoMinimo, TipoRango, Fecha, Activo, Valida, CreadoPor) VALUES
-  (1501, 'TAB-1501', 1, 9003, 1501, 10311, 3, 1902, 1, 'D', 500, 'P', '2026-01-15', 1, 1, 'admin'),
-  (1502, 'TAB-1502', 1, 9003, 1501, 10312, 3, 1902, 2, 'D', 650, 'P', '2026-02-15', 1, 1, 'admin');
+  IdTipoTransporte, IdMoneda, TiempoTransito, UMTiempo, MontoMinimo, TipoRango, Fecha, Activo, Valida, CreadoPor,
+  IdTipoCarga, IdServicio, IdUC, IdTipoRuta, IdContrato) VALUES
+  (1501, 'TAB-1501', 1, 9003, 1501, 10311, 3, 1902, 1, 'D', 500, 'P', '2026-01-15', 1, 1, 'admin', 71521, 71531, 71501, 71541, 1501),
+  (1502, 'TAB-1502', 1, 9003, 1501, 10312, 3, 1902, 2, 'D', 650, 'P', '2026-02-15', 1, 1, 'admin', 71521, 71531, 71501, 71541, 1501);
 
 -- A freight rate table's cost ranges (De-Hasta, the cost of a service and its annex) and surcharges (a service's cost
 -- in a country, Tipo how it is charged, Total)
@@ -330,7 +331,7 @@ CREATE TABLE IF NOT EXISTS ST_CargoExtraTabulador (
 ALTER TABLE GT_Annexe MODIFY Type VARCHAR(20) NOT NULL;
 INSERT IGNORE INTO GT_Annexe (IdAnnexe, Type, Nombre, Name) VALUES (1501, 'TRANSPORT', 'Transporte', 'Transport');
 INSERT IGNORE INTO ST_CostoTabulador (Id, IdTabulador, IdServicio, IdAnexo, De, Hasta, Costo) VALUES
-  (1501, 1501, 1101, NULL, 0, 0, 1200), (1502, 1502, 1101, NULL, 0, 0, 1450);
+  (1501, 1501, 1101, 1501, 0, 0, 1200), (1502, 1502, 1101, 1501, 0, 0, 1450);
 INSERT IGNORE INTO ST_CargoExtraTabulador (Id, IdTabulador, IdServicio, IdAnexo, IdPais, Costo, Tipo, Total) VALUES
   (1501, 1501, 1102, NULL, NULL, 85, 'T', 85), (1502, 1501, 1101, NULL, NULL, 40, 'T', 40);
 -- The contracts of transport suppliers 9003 and 902 that their freight rate tables name (Tabuladores: one is required on a

@@ -61,7 +61,7 @@
     Num referencia <asp:TextBox ID="txtNumReferencia" runat="server" />
     Fecha <asp:TextBox ID="txtFecha" runat="server" />
     <ajax:MaskedEditExtender ID="meeDate" runat="server" TargetControlID="txtFecha" Mask="99/99/9999" MaskType="Date" />
-    <dramcale:Calendar ID="cldOrderDate" runat="server" TextBoxId="txtFecha" />
+    <dramcale:Calendar ID="cldOrderDate" runat="server" DatePickerMode="true" TextBoxId="txtFecha" />
     <ajax:MaskedEditValidator ID="mevDate" runat="server" ControlExtender="meeDate" ControlToValidate="txtFecha" />
     <asp:RequiredFieldValidator ID="reqFecha" runat="server" Enabled="false" ControlToValidate="txtFecha" />
     <asp:CompareValidator ID="compFecha" runat="server" ControlToValidate="txtFecha" Operator="DataTypeCheck" Type="Date" ErrorMessage="*" />

@@ -16,7 +16,7 @@
     <asp:Button ID="btnEtiquetas" Text="Etiquetas" runat="server" />
     <input type="button" id="btnImagen" value="Imagen" runat="server" />
     <input type="button" id="btnImprimir" value="Imprimir" runat="server" />
-    <dramcale:Calendar ID="calStartDate" runat="server" />
+    <dramcale:Calendar ID="calStartDate" runat="server" DatePickerMode="true" TextBoxId="txtFecha" />
     <asp:HiddenField ID="hdnIdPOE" runat="server" />
     <asp:HiddenField ID="hdnIdTrafico" runat="server" />
     <asp:HiddenField ID="hdnIsPop" runat="server" />
