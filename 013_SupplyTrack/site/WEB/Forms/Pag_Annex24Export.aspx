@@ -9,13 +9,13 @@
     <table>
         <tr><td><asp:Label ID="lblStartDate" Text="Start date" runat="server" /></td><td>
             <asp:TextBox ID="txtStartDate" runat="server" />
-            <dramcale:Calendar ID="dteStartDate" runat="server" DatePickerMode="true" TextBoxId="txtStartDate" />
+            <dramcale:Calendar ID="dteStartDate" runat="server" DatePickerMode="true" TextBoxId="txtStartDate" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
             <ajaxToolkit:MaskedEditExtender ID="mskStartDate" runat="server" TargetControlID="txtStartDate" Mask="99/99/9999" MaskType="Date" />
             <ajaxToolkit:MaskedEditValidator ID="vldStartDate" runat="server" ControlExtender="mskStartDate" ControlToValidate="txtStartDate" />
             <asp:RequiredFieldValidator ID="reqStartDate" runat="server" ControlToValidate="txtStartDate" Text="*" /></td></tr>
         <tr><td><asp:Label ID="lblEndDate" Text="End date" runat="server" /></td><td>
             <asp:TextBox ID="txtEndDate" runat="server" />
-            <dramcale:Calendar ID="dteEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" />
+            <dramcale:Calendar ID="dteEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
             <ajaxToolkit:MaskedEditExtender ID="mskEndDate" runat="server" TargetControlID="txtEndDate" Mask="99/99/9999" MaskType="Date" />
             <ajaxToolkit:MaskedEditValidator ID="vldEndDate" runat="server" ControlExtender="mskEndDate" ControlToValidate="txtEndDate" />
             <asp:RequiredFieldValidator ID="reqEndDate" runat="server" ControlToValidate="txtEndDate" Text="*" /></td></tr>

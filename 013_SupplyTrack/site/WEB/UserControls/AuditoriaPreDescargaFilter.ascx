@@ -3,9 +3,9 @@
 <%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
 <table>
   <tr><td><asp:Label ID="lblStartDate" Text="Start date" runat="server" /></td>
-      <td><asp:TextBox ID="txtStartDate" runat="server" /><dramcale:Calendar ID="dteStart" runat="server" DatePickerMode="true" TextBoxId="txtStartDate" DateFormat="dd/MM/yyyy" /></td>
+      <td><asp:TextBox ID="txtStartDate" runat="server" /><dramcale:Calendar ID="dteStart" runat="server" DatePickerMode="true" TextBoxId="txtStartDate" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" /></td>
       <td><asp:Label ID="lblEndDate" Text="End date" runat="server" /></td>
-      <td><asp:TextBox ID="txtEndDate" runat="server" /><dramcale:Calendar ID="dteEnd" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" DateFormat="dd/MM/yyyy" /></td></tr>
+      <td><asp:TextBox ID="txtEndDate" runat="server" /><dramcale:Calendar ID="dteEnd" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" /></td></tr>
   <tr><td><asp:RadioButton ID="rdbCompany" runat="server" GroupName="CompanyOrRFC" Checked="true" AutoPostBack="true" OnCheckedChanged="OnCheckedChanged_rdbCompany" /><asp:Label ID="lblCompany" runat="server" /></td>
       <td>Company <asp:DropDownList ID="ddlCompany" runat="server" /></td>
       <td><asp:RadioButton ID="rdbRFC" runat="server" GroupName="CompanyOrRFC" AutoPostBack="true" OnCheckedChanged="OnCheckedChanged_rdbRFC" /><asp:Label ID="lblRFC" runat="server" /></td>

@@ -1,4 +1,5 @@
-<%-- Filter of the values by operation type report: operation type (import / export) and a date range. --%>
+<%-- Filter of the values by operation type report: operation type (import / export) and a date range, written in the user's
+     culture as OperacionesSinBOM reads it (ValoresTipoOperacion, which reads MM/dd/yyyy, has ValoresTipoOperacionFilterMMdd.ascx). --%>
 <%@ Control Language="C#" AutoEventWireup="true" Inherits="SupplyTrack.WEB.UserControls.ValoresTipoOperacionFilter" %>
 <%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
 <table>

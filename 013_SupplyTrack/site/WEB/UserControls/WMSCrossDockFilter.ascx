@@ -20,16 +20,16 @@ BLWMS reception <uc:SupplyTrackSearchBL ID="CtrlSearchBLWMSReception" runat="ser
 WMS reception <uc:SupplyTrackSearchWMSReception ID="CtrlSearchWMSReception" runat="server" />
 Serie invoice WMS reception <asp:TextBox ID="txtSerieInvoiceWMSReception" runat="server" />
 Invoice date WMS reception <asp:TextBox ID="txtInvoiceDateWMSReception" runat="server" />
-<dramcale:Calendar ID="calInvoiceDateWMSReception" runat="server" DatePickerMode="true" TextBoxId="txtInvoiceDateWMSReception" DateFormat="dd/MM/yyyy" />
+<dramcale:Calendar ID="calInvoiceDateWMSReception" runat="server" DatePickerMode="true" TextBoxId="txtInvoiceDateWMSReception" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
 <ajax:MaskedEditExtender ID="meeInvoiceDateWMSReception" runat="server" TargetControlID="txtInvoiceDateWMSReception" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="mevInvoiceDateWMSReception" runat="server" ControlExtender="meeInvoiceDateWMSReception" ControlToValidate="txtInvoiceDateWMSReception" />
 From WMS reception <asp:TextBox ID="txtFromWMSReception" runat="server" />
-<dramcale:Calendar ID="CalendarFromWMSReception" runat="server" DatePickerMode="true" TextBoxId="txtFromWMSReception" DateFormat="dd/MM/yyyy" />
+<dramcale:Calendar ID="CalendarFromWMSReception" runat="server" DatePickerMode="true" TextBoxId="txtFromWMSReception" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
 <ajax:MaskedEditExtender ID="mmeFromWMSReception" runat="server" TargetControlID="txtFromWMSReception" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="mevFromWMSReception" runat="server" ControlExtender="mmeFromWMSReception" ControlToValidate="txtFromWMSReception" />
 <asp:RequiredFieldValidator ID="reqTxtFromWMSReception" runat="server" ControlToValidate="txtFromWMSReception" />
 To WMS reception <asp:TextBox ID="txtToWMSReception" runat="server" />
-<dramcale:Calendar ID="CalendarToWMSReception" runat="server" DatePickerMode="true" TextBoxId="txtToWMSReception" DateFormat="dd/MM/yyyy" />
+<dramcale:Calendar ID="CalendarToWMSReception" runat="server" DatePickerMode="true" TextBoxId="txtToWMSReception" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
 <ajax:MaskedEditExtender ID="meeToWMSReception" runat="server" TargetControlID="txtToWMSReception" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="mevToWMSReception" runat="server" ControlExtender="meeToWMSReception" ControlToValidate="txtToWMSReception" />
 <asp:RequiredFieldValidator ID="reqTxtToWMSReception" runat="server" ControlToValidate="txtToWMSReception" />
@@ -52,6 +52,6 @@ Patent <asp:TextBox ID="txtPatent" runat="server" />
 Code <asp:TextBox ID="txtCode" runat="server" />
 <asp:Label ID="lblDispatchDate" runat="server" />
 Dispatch date <asp:TextBox ID="txtDispatchDate" runat="server" />
-<dramcale:Calendar ID="CalendarDispatchDate" runat="server" DatePickerMode="true" TextBoxId="txtDispatchDate" DateFormat="dd/MM/yyyy" />
+<dramcale:Calendar ID="CalendarDispatchDate" runat="server" DatePickerMode="true" TextBoxId="txtDispatchDate" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
 <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtDispatchDate" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlExtender="MaskedEditExtender1" ControlToValidate="txtDispatchDate" />
