@@ -162,8 +162,10 @@ ALTER TABLE ST_Storehouse ADD COLUMN IF NOT EXISTS Type VARCHAR(5) NULL;
 INSERT IGNORE INTO ST_Storehouse (IdStorehouse, IdLocation, StorehouseName, IsDefault, Active, Type) VALUES
   (601, 1, 'Submaquila Norte', 1, 1, 'SM'), (602, 1, 'Submaquila Bajío', 0, 1, 'SM');
 
--- The volume of operations of a year (Pag_ReporteVolumetrico): the company's paid pedimentos by month, counted and
--- valued (USD) as imports and exports; the same two tables again for the charts
+-- The volume of operations of a year (Pag_ReporteVolumetrico): the company's pedimentos by month, counted and valued
+-- (USD) as imports and exports; the same two tables again for the charts. The filter's patent, paid or not (Estatus C:
+-- paid), aduana (IdAduanaDespacho, or its clave), transport type (entrada, arribo or salida) and with or without
+-- related invoices (FacturaXPedimento); NULL (the filter left on '(-----)' or both): any
 DELIMITER //
 CREATE OR REPLACE PROCEDURE ST_GetVolumeOfOperations(IN Year VARCHAR(4), IN Payed INT, IN IdPatente INT, IN IdCustom INT,
   IN IdTransportType INT, IN RelatedInvoices INT, IN Culture VARCHAR(10), IN IdCompany INT)
@@ -171,22 +173,38 @@ BEGIN
   SELECT MONTH(p.FechaPago) AS Month, SUM(p.TipoOperacion = 1) AS Import, SUM(p.TipoOperacion = 2) AS Export
   FROM GT_Prepedimento p
   WHERE p.IdCompany = IdCompany AND YEAR(p.FechaPago) = Year AND (IdPatente IS NULL OR p.IdPatente = IdPatente)
+    AND (Payed IS NULL OR (p.Estatus = 'C') = (Payed = 1)) AND (IdCustom IS NULL OR IdCustom <= 0 OR p.IdAduanaDespacho = IdCustom
+         OR p.ClaveAduana = (SELECT a.StringVar1 FROM GT_CATALOGOS a WHERE a.IdCatalogo = IdCustom))
+    AND (IdTransportType IS NULL OR IdTransportType <= 0 OR IdTransportType IN (p.IdTransporteEntrada, p.IdTransporteArribo, p.IdTransporteSalida))
+    AND (RelatedInvoices IS NULL OR EXISTS (SELECT 1 FROM FacturaXPedimento x WHERE x.IdPrepedimento = p.IdPrepedimento) = (RelatedInvoices = 1))
   GROUP BY MONTH(p.FechaPago) ORDER BY Month;
   SELECT MONTH(p.FechaPago) AS Month,
          SUM(CASE WHEN p.TipoOperacion = 1 THEN (SELECT COALESCE(SUM(d.ValorDolares), 0) FROM GT_DetallePrepedimento d WHERE d.IdPrepedimento = p.IdPrepedimento) ELSE 0 END) AS Import,
          SUM(CASE WHEN p.TipoOperacion = 2 THEN (SELECT COALESCE(SUM(d.ValorDolares), 0) FROM GT_DetallePrepedimento d WHERE d.IdPrepedimento = p.IdPrepedimento) ELSE 0 END) AS Export
   FROM GT_Prepedimento p
   WHERE p.IdCompany = IdCompany AND YEAR(p.FechaPago) = Year AND (IdPatente IS NULL OR p.IdPatente = IdPatente)
+    AND (Payed IS NULL OR (p.Estatus = 'C') = (Payed = 1)) AND (IdCustom IS NULL OR IdCustom <= 0 OR p.IdAduanaDespacho = IdCustom
+         OR p.ClaveAduana = (SELECT a.StringVar1 FROM GT_CATALOGOS a WHERE a.IdCatalogo = IdCustom))
+    AND (IdTransportType IS NULL OR IdTransportType <= 0 OR IdTransportType IN (p.IdTransporteEntrada, p.IdTransporteArribo, p.IdTransporteSalida))
+    AND (RelatedInvoices IS NULL OR EXISTS (SELECT 1 FROM FacturaXPedimento x WHERE x.IdPrepedimento = p.IdPrepedimento) = (RelatedInvoices = 1))
   GROUP BY MONTH(p.FechaPago) ORDER BY Month;
   SELECT MONTH(p.FechaPago) AS Month, SUM(p.TipoOperacion = 1) AS Import, SUM(p.TipoOperacion = 2) AS Export
   FROM GT_Prepedimento p
   WHERE p.IdCompany = IdCompany AND YEAR(p.FechaPago) = Year AND (IdPatente IS NULL OR p.IdPatente = IdPatente)
+    AND (Payed IS NULL OR (p.Estatus = 'C') = (Payed = 1)) AND (IdCustom IS NULL OR IdCustom <= 0 OR p.IdAduanaDespacho = IdCustom
+         OR p.ClaveAduana = (SELECT a.StringVar1 FROM GT_CATALOGOS a WHERE a.IdCatalogo = IdCustom))
+    AND (IdTransportType IS NULL OR IdTransportType <= 0 OR IdTransportType IN (p.IdTransporteEntrada, p.IdTransporteArribo, p.IdTransporteSalida))
+    AND (RelatedInvoices IS NULL OR EXISTS (SELECT 1 FROM FacturaXPedimento x WHERE x.IdPrepedimento = p.IdPrepedimento) = (RelatedInvoices = 1))
   GROUP BY MONTH(p.FechaPago) ORDER BY Month;
   SELECT MONTH(p.FechaPago) AS Month,
          SUM(CASE WHEN p.TipoOperacion = 1 THEN (SELECT COALESCE(SUM(d.ValorDolares), 0) FROM GT_DetallePrepedimento d WHERE d.IdPrepedimento = p.IdPrepedimento) ELSE 0 END) AS Import,
          SUM(CASE WHEN p.TipoOperacion = 2 THEN (SELECT COALESCE(SUM(d.ValorDolares), 0) FROM GT_DetallePrepedimento d WHERE d.IdPrepedimento = p.IdPrepedimento) ELSE 0 END) AS Export
   FROM GT_Prepedimento p
   WHERE p.IdCompany = IdCompany AND YEAR(p.FechaPago) = Year AND (IdPatente IS NULL OR p.IdPatente = IdPatente)
+    AND (Payed IS NULL OR (p.Estatus = 'C') = (Payed = 1)) AND (IdCustom IS NULL OR IdCustom <= 0 OR p.IdAduanaDespacho = IdCustom
+         OR p.ClaveAduana = (SELECT a.StringVar1 FROM GT_CATALOGOS a WHERE a.IdCatalogo = IdCustom))
+    AND (IdTransportType IS NULL OR IdTransportType <= 0 OR IdTransportType IN (p.IdTransporteEntrada, p.IdTransporteArribo, p.IdTransporteSalida))
+    AND (RelatedInvoices IS NULL OR EXISTS (SELECT 1 FROM FacturaXPedimento x WHERE x.IdPrepedimento = p.IdPrepedimento) = (RelatedInvoices = 1))
   GROUP BY MONTH(p.FechaPago) ORDER BY Month;
 END //
 DELIMITER ;
