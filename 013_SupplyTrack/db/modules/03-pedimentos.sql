@@ -124,6 +124,8 @@ BEGIN
     AND (patente IS NULL OR patente = '' OR p.Patente = patente)
     AND (autorizado IS NULL OR p.Autorizado = autorizado)
     AND (consolidado IS NULL OR consolidado = 0 OR p.Consolidated = IF(consolidado = 1, 1, 0))
+    AND (idUbicacion IS NULL OR p.IdUbicacion = idUbicacion) AND (createdBy IS NULL OR createdBy = '' OR p.CreatedBy = createdBy)
+    AND (multiLocation IS NULL OR p.MultiUbicacion = multiLocation) AND (sentToCustomBroker IS NULL OR sentToCustomBroker = 0 OR p.EnviadoAA = 1)
   ORDER BY p.FechaPago DESC, p.IdPrepedimento DESC;
 END //
 
@@ -150,6 +152,14 @@ BEGIN
       AND (IdClavePedReal IS NULL OR IdClavePedReal <= 0 OR p.IdClavePedimento = IdClavePedReal)
       AND (IdRegimenReal IS NULL OR IdRegimenReal <= 0 OR p.IdRegimen = IdRegimenReal)
       AND (IdAduanaDespacho IS NULL OR IdAduanaDespacho <= 0 OR p.IdAduanaDespacho = IdAduanaDespacho)
+      AND (Consolidado IS NULL OR p.Consolidated = Consolidado)
+      AND (IdTranspEntradaReal IS NULL OR IdTranspEntradaReal <= 0 OR p.IdTransporteEntrada = IdTranspEntradaReal)
+      AND (IdTranspArribo IS NULL OR IdTranspArribo <= 0 OR p.IdTransporteArribo = IdTranspArribo)
+      AND (IdTranspSalida IS NULL OR IdTranspSalida <= 0 OR p.IdTransporteSalida = IdTranspSalida)
+      AND (StartFechaOriginal IS NULL OR p.FechaOriginal >= StartFechaOriginal)
+      AND (EndFechaOriginal IS NULL OR p.FechaOriginal < DATE_ADD(EndFechaOriginal, INTERVAL 1 DAY))
+      AND (PedCerrado IS NULL OR (p.Estatus = 'C') = (PedCerrado = 1)) AND (Estatus IS NULL OR (p.Estatus = 'C') = (Estatus = 1))
+      AND (PedAutorizado IS NULL OR p.Autorizado = PedAutorizado)
       AND (StartFechaPago IS NULL OR p.FechaPago >= StartFechaPago)
       AND (EndFechaPago IS NULL OR p.FechaPago < DATE_ADD(EndFechaPago, INTERVAL 1 DAY))
       AND (StartFechaPresentacion IS NULL OR p.FechaPresentacion >= StartFechaPresentacion)
@@ -468,6 +478,9 @@ BEGIN
     AND (COVE IS NULL OR COVE = '' OR r.EDocument LIKE CONCAT('%', COVE, '%'))
     AND (Factura IS NULL OR Factura = '' OR EXISTS (SELECT 1 FROM (SELECT DISTINCT IdRemesa, IdInvoice AS IdFactura FROM GT_RemesaDetail) rf JOIN Factura f ON f.IdFactura = rf.IdFactura
          WHERE rf.IdRemesa = r.IdRemesa AND f.NumeroFactura LIKE CONCAT('%', Factura, '%')))
+    AND (FechaFacturaInicial IS NULL AND FechaFacturaFinal IS NULL OR EXISTS (SELECT 1 FROM GT_RemesaDetail rf JOIN Factura f ON f.IdFactura = rf.IdInvoice
+         WHERE rf.IdRemesa = r.IdRemesa AND (FechaFacturaInicial IS NULL OR f.FechaFactura >= FechaFacturaInicial)
+           AND (FechaFacturaFinal IS NULL OR f.FechaFactura < DATE_ADD(FechaFacturaFinal, INTERVAL 1 DAY))))
     AND (FechaRemesaInicial IS NULL OR r.FechaRemesa >= FechaRemesaInicial)
     AND (FechaRemesaFinal IS NULL OR r.FechaRemesa < DATE_ADD(FechaRemesaFinal, INTERVAL 1 DAY))
     AND (FechaPagoInicial IS NULL OR p.FechaPago >= FechaPagoInicial)
@@ -679,8 +692,13 @@ BEGIN
       JOIN GT_Prepedimento p ON p.IdPrepedimento = c.IdPrepedimento
       JOIN GT_Cuotas cu ON cu.IdCuota = c.IdCuota
       LEFT JOIN GT_ClavesPedimento cp ON cp.IdClave = p.IdClavePedimento
+      LEFT JOIN GT_Prepedimento o ON o.IdPrepedimento = p.IdPrepedimentoRectificado
     WHERE p.Activo = 1 AND (IdCompany IS NULL OR p.IdCompany = IdCompany)
       AND (PedimentoNumber IS NULL OR p.NumeroPedimento LIKE CONCAT('%', PedimentoNumber, '%'))
+      AND (OriginalPedimento IS NULL OR o.NumeroPedimento LIKE CONCAT('%', OriginalPedimento, '%'))
+      AND (IdOriginalPCode IS NULL OR IdOriginalPCode <= 0 OR o.IdClavePedimento = IdOriginalPCode)
+      AND (OriginalPD IS NULL OR p.FechaOriginal >= OriginalPD)
+      AND (ToOriginalPD IS NULL OR p.FechaOriginal < DATE_ADD(ToOriginalPD, INTERVAL 1 DAY))
       AND (IdPedimentoCode IS NULL OR IdPedimentoCode <= 0 OR p.IdClavePedimento = IdPedimentoCode)
       AND (IdRegimen IS NULL OR IdRegimen <= 0 OR p.IdRegimen = IdRegimen)
       AND (IdCustoms IS NULL OR IdCustoms <= 0 OR p.IdAduanaDespacho = IdCustoms)
