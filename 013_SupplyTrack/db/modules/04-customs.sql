@@ -745,7 +745,8 @@ INSERT IGNORE INTO ST_MainCode (IdMainCode, Tipo, Code, Descripcion, Description
   (10411, 'P', 'BOX', 'Caja', 'Box'), (10412, 'P', 'PLT', 'Tarima', 'Pallet');
 INSERT IGNORE INTO ST_MainCodeXCatalogo (IdCatalogo, Tipo, IdMainCode) VALUES (70701, 'U', 10401), (70702, 'U', 10402);
 -- MVMetodoValoracionBLL.SearchMetodoValoracion (Pag_SearchValueManifestByPed): the company's value manifests by pedimento,
--- operation number, eDocument, status, COVE, invoice, supplier, valuation method or relationship (each when given)
+-- operation number, eDocument, status, COVE, invoice, supplier (picked, else its name typed), valuation method or
+-- relationship (each when given)
 DELIMITER //
 CREATE OR REPLACE PROCEDURE ST_SearchNManifestacionValor(IN Supplier TEXT, IN IdSupplier INT, IN OperationType TEXT,
   IN ExistsVinculation TEXT, IN Invoice TEXT, IN IdFactura INT, IN OperationNumber TEXT, IN eDocument TEXT, IN Estatus TEXT,
@@ -768,6 +769,7 @@ BEGIN
     AND (IdFactura IS NULL OR IdFactura <= 0 OR f.IdFactura = IdFactura)
     AND (Invoice IS NULL OR f.NumeroFactura LIKE CONCAT('%', Invoice, '%'))
     AND (IdSupplier IS NULL OR IdSupplier <= 0 OR c.IdProveedor = IdSupplier)
+    AND (Supplier IS NULL OR IdSupplier > 0 OR EXISTS (SELECT 1 FROM GT_ENTIDADES e WHERE e.IdEntidad = c.IdProveedor AND e.RazonSocial LIKE CONCAT('%', Supplier, '%')))
     AND (IdMVMetodoValoracion IS NULL OR IdMVMetodoValoracion <= 0 OR c.IdMetodoValoracion = IdMVMetodoValoracion)
     AND (ExistsVinculation IS NULL OR ExistsVinculation NOT IN ('0', '1') OR c.ExisteVinculacion = ExistsVinculation)
   GROUP BY m.IdNManifestacionValor, m.NumeroPedimento, m.Patente, m.Aduana, m.FechaPagoP, m.TipoCambioP, m.OperationNumber,
