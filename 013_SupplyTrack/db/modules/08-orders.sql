@@ -117,7 +117,8 @@ INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
 
 DELIMITER //
 
--- clsOrdenesCompra.ConsultaOrdenCompra: the orders of the company by number, supplier, dates, part, business unit and state
+-- clsOrdenesCompra.ConsultaOrdenCompra: the orders of the company by number, supplier, dates (order, delivery), part
+-- (supplier's or the company's), business unit, creation mode, location, requisition, petitioner, area, flex field and state
 -- (Compra 1: purchase orders, those with a supplier; 0: sales orders, with a customer). Columns as the grid binds them;
 -- UrlFacturas is the page the row's invoices button opens.
 CREATE OR REPLACE PROCEDURE ST_MotorBusquedaOrdenCompra(IN IdProveedor INT, IN IdComprador VARCHAR(50), IN TipoOrden VARCHAR(5),
@@ -142,6 +143,13 @@ BEGIN
     AND (TipoOrden IS NULL OR (TipoOrden = 'A' AND o.Abierta = 1) OR (TipoOrden = 'C' AND o.Abierta = 0))
     AND (FecOrdenIni IS NULL OR o.FechaOrden >= STR_TO_DATE(FecOrdenIni, '%Y%m%d'))
     AND (FecOrdenFin IS NULL OR o.FechaOrden < STR_TO_DATE(FecOrdenFin, '%Y%m%d') + INTERVAL 1 DAY)
+    AND (FecEntregaIni IS NULL OR o.FechaEntrega >= STR_TO_DATE(FecEntregaIni, '%Y%m%d'))
+    AND (FecEntregaFin IS NULL OR o.FechaEntrega < STR_TO_DATE(FecEntregaFin, '%Y%m%d') + INTERVAL 1 DAY)
+    AND (NumPartePlanta IS NULL OR EXISTS (SELECT 1 FROM ST_PartesXOrdenCompra d JOIN Parte pa ON pa.IdParte = d.IdParte
+                                          WHERE d.IdOrden = o.IdOrden AND pa.NumeroParteCompania LIKE CONCAT('%', NumPartePlanta, '%')))
+    AND (ModoCreacion IS NULL OR o.ModoCreacion = ModoCreacion) AND (IdUbicacionCompania IS NULL OR o.IdUbicacionCompania = IdUbicacionCompania)
+    AND (Requisition IS NULL OR o.NoRequisicion LIKE CONCAT('%', Requisition, '%')) AND (Area IS NULL OR Area = '' OR o.AreaSolicitante LIKE CONCAT('%', Area, '%'))
+    AND (Solicitante IS NULL OR Solicitante = '' OR o.Solicitante LIKE CONCAT('%', Solicitante, '%')) AND (FlexField IS NULL OR o.FlexField1 LIKE CONCAT('%', FlexField, '%'))
     AND (NumParteProv IS NULL OR EXISTS (SELECT 1 FROM ST_PartesXOrdenCompra d WHERE d.IdOrden = o.IdOrden
                                         AND d.NumeroParteXProveedor LIKE CONCAT('%', NumParteProv, '%')))
     AND (ReleaseNumber IS NULL OR EXISTS (SELECT 1 FROM ST_PartesXOrdenCompra d JOIN ST_Release r ON r.IdOrderDetail = d.IdPartesXOrdenCompra
