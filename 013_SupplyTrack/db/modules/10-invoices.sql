@@ -107,7 +107,10 @@ CREATE TABLE IF NOT EXISTS ST_RelRetentionInvoice (
 
 -- The invoices report (Pag_ReporteFacturas through clsFacturas.GetReporteFacturas): the company's purchase (Compra '1') or
 -- sales invoices by number, COVE, supplier, customer, status (0 all, 1 open, 2 closed or cancelled), invoice dates (yyyyMMdd), pedimento and the
--- carrier of the invoice in its pedimento, with the pedimento that holds each (FacturaXPedimento); the other filters of the page are taken and not applied here.
+-- carrier of the invoice in its pedimento, part, with or without pedimento (FacturasPedimentos 1 / 2, 0 all), the pedimento's
+-- patent, aduanas, transports, regime, clave, type (TipoPedimento 0 individual / 1 consolidated, 2 both), payment dates
+-- and container, and the remittance dates, with the pedimento that holds each (FacturaXPedimento); the other filters of
+-- the page are taken and not applied here.
 DELIMITER //
 CREATE OR REPLACE PROCEDURE ST_GetInvoicesReport(IN BusquedaAvanzada VARCHAR(10), IN NumeroFactura VARCHAR(50),
   IN Cove VARCHAR(50), IN IdProveedor INT, IN IdCliente INT, IN IdEnviadoPor INT, IN IdEnviadoA INT, IN Estatus VARCHAR(10),
@@ -141,6 +144,25 @@ BEGIN
     AND (FacturaFinal IS NULL OR FacturaFinal = '' OR f.FechaFactura < STR_TO_DATE(FacturaFinal, '%Y%m%d') + INTERVAL 1 DAY)
     AND (NumeroPedimento IS NULL OR NumeroPedimento = '' OR pe.NumeroPedimento = NumeroPedimento)
     AND (IdTransportista IS NULL OR IdTransportista <= 0 OR fp.IdTransportista = IdTransportista)
+    AND (NumeroParte IS NULL OR NumeroParte = '' OR EXISTS (SELECT 1 FROM FacturaDetalle d JOIN Parte pa ON pa.IdParte = d.IdParte
+         WHERE d.IdFactura = f.IdFactura AND pa.NumeroParteCompania LIKE CONCAT('%', NumeroParte, '%')))
+    AND (FacturasPedimentos IS NULL OR FacturasPedimentos NOT IN ('1', '2') OR (fp.IdPrepedimento IS NULL) = (FacturasPedimentos = '2'))
+    AND (IdPatente IS NULL OR IdPatente <= 0 OR pe.IdPatente = IdPatente)
+    AND (IdAduanaDespacho IS NULL OR IdAduanaDespacho <= 0 OR pe.IdAduanaDespacho = IdAduanaDespacho)
+    AND (IdAduanaES IS NULL OR IdAduanaES <= 0 OR pe.IdAduanaES = IdAduanaES)
+    AND (IdTransporteEntrada IS NULL OR IdTransporteEntrada <= 0 OR pe.IdTransporteEntrada = IdTransporteEntrada)
+    AND (IdTransporteSalida IS NULL OR IdTransporteSalida <= 0 OR pe.IdTransporteSalida = IdTransporteSalida)
+    AND (IdRegimen IS NULL OR IdRegimen <= 0 OR pe.IdRegimen = IdRegimen)
+    AND (IdClavePedimento IS NULL OR IdClavePedimento <= 0 OR pe.IdClavePedimento = IdClavePedimento)
+    AND (TipoPedimento IS NULL OR TipoPedimento NOT IN ('0', '1') OR pe.Consolidated = (TipoPedimento = '1'))
+    AND (PagoInicial IS NULL OR PagoInicial = '' OR pe.FechaPago >= STR_TO_DATE(PagoInicial, '%Y%m%d'))
+    AND (PagoFinal IS NULL OR PagoFinal = '' OR pe.FechaPago < STR_TO_DATE(PagoFinal, '%Y%m%d') + INTERVAL 1 DAY)
+    AND (Contenedor IS NULL OR Contenedor = '' OR EXISTS (SELECT 1 FROM GT_ContenedoresXPedimento k
+         WHERE k.IdPrepedimento = pe.IdPrepedimento AND k.NumeroContenedor LIKE CONCAT('%', Contenedor, '%')))
+    AND (COALESCE(RemesaInicial, '') = '' AND COALESCE(RemesaFinal, '') = '' OR EXISTS (SELECT 1 FROM GT_RemesaDetail rd
+         JOIN GT_Remesa r ON r.IdRemesa = rd.IdRemesa WHERE rd.IdInvoice = f.IdFactura
+           AND (RemesaInicial IS NULL OR RemesaInicial = '' OR r.FechaRemesa >= STR_TO_DATE(RemesaInicial, '%Y%m%d'))
+           AND (RemesaFinal IS NULL OR RemesaFinal = '' OR r.FechaRemesa < STR_TO_DATE(RemesaFinal, '%Y%m%d') + INTERVAL 1 DAY)))
   ORDER BY f.FechaFactura DESC, f.NumeroFactura;
 END //
 DELIMITER ;
