@@ -1057,7 +1057,8 @@ DELIMITER //
 -- it), carrier, route origin and destination port, part or invoice (number, series and date: one invoice) of a packing list
 -- line, equipment type, operation, departure and ETA range (text dates: yyyy-mm-dd, yyyymmdd or the user's culture's),
 -- arriving today, in transit (1: a line not received or none) or received (2), active or not; in the columns and result
--- sets of the search by number. Orders, releases and SCM are not kept with a document: not filtered.
+-- sets of the search by number; the order (of a packing list line, or of its invoice) and the release (of the line's order
+-- line). SCM is not kept with a document: not filtered.
 CREATE OR REPLACE PROCEDURE ST_ConsultarDocumentosTransporte(IN IdTipoTransporte INT, IN IdEmbarcador INT, IN IdReceptor INT,
   IN IdTransportista INT, IN IdOrigen INT, IN IdDestino INT, IN Parte VARCHAR(100), IN ArribanHoy TINYINT, IN Estatus INT,
   IN culture VARCHAR(10), IN IdEquipo INT, IN TipoOperacion INT, IN Factura VARCHAR(100), IN Activo TINYINT, IN IdCarrier INT,
@@ -1095,6 +1096,14 @@ BEGIN
          AND (NULLIF(Serie, '') IS NULL OR f.Serie = Serie) AND (invoiceDate IS NULL OR DATE(f.FechaFactura) = DATE(invoiceDate))))
     AND (IdEquipo IS NULL OR EXISTS (SELECT 1 FROM ST_PackingList p WHERE p.IdTransportDocument = d.IdDocumentoTransporte
          AND p.Active = 1 AND p.IdEquipmentType = IdEquipo))
+    AND (NULLIF(Orden, '') IS NULL OR EXISTS (SELECT 1 FROM ST_PackingList p JOIN ST_PackingListDetail l ON l.IdPackingList = p.IdPackingList
+         LEFT JOIN FacturaDetalle fd ON fd.IdDetalleFactura = l.IdDetalleFactura LEFT JOIN Factura f ON f.IdFactura = fd.IdFactura
+         LEFT JOIN ST_PartesXOrdenCompra od ON od.IdPartesXOrdenCompra = l.IdOrderDetail
+         JOIN ST_OrdenCompra o ON o.IdOrden = COALESCE(od.IdOrden, f.IdOrden)
+         WHERE p.IdTransportDocument = d.IdDocumentoTransporte AND o.NumeroOrden LIKE CONCAT('%', Orden, '%')))
+    AND (NULLIF(`Release`, '') IS NULL OR EXISTS (SELECT 1 FROM ST_PackingList p JOIN ST_PackingListDetail l ON l.IdPackingList = p.IdPackingList
+         JOIN ST_Release rl ON rl.IdOrderDetail = l.IdOrderDetail
+         WHERE p.IdTransportDocument = d.IdDocumentoTransporte AND rl.Number LIKE CONCAT('%', `Release`, '%')))
     AND (salIni IS NULL OR DATE(d.FechaSalida) >= salIni) AND (salFin IS NULL OR DATE(d.FechaSalida) <= salFin)
     AND (etaIni IS NULL OR DATE(d.FechaETA) >= etaIni) AND (etaFin IS NULL OR DATE(d.FechaETA) <= etaFin)
     AND (COALESCE(ArribanHoy, 0) = 0 OR DATE(d.FechaETA) = CURDATE())
@@ -1115,15 +1124,20 @@ END //
 DELIMITER ;
 DELIMITER //
 -- clsDocumentoTransporte.ConsultarPlantillas (ConsultarDocumentoTransporte's and ConsultarPackingList's templates search,
--- txtAreaVisible 3): the company's documents of the transport type, carrier and shipper given, in the grid's columns and
--- the columns a template is told by (transport type, route's ports, final location, carrier, its number, shipper; the
--- caller keeps the first of each run of equal ones), then their shippers and receivers
+-- txtAreaVisible 3): the company's documents by the same filters as the search by fields (ST_ConsultarDocumentosTransporte),
+-- in the grid's columns and the columns a template is told by (transport type, route's ports, final location, carrier,
+-- its number, shipper; the caller keeps the first of each run of equal ones), then their shippers and receivers
 CREATE OR REPLACE PROCEDURE ST_ConsultarPlantillasDocumentosTransporte(IN IdTipoTransporte INT, IN IdEmbarcador INT,
   IN IdReceptor INT, IN IdTransportista INT, IN IdOrigen INT, IN IdDestino INT, IN Parte VARCHAR(100), IN ArribanHoy TINYINT,
   IN Estatus INT, IN culture VARCHAR(10), IN IdEquipo INT, IN TipoOperacion INT, IN Factura VARCHAR(100), IN Activo TINYINT,
   IN IdCarrier INT, IN idCompania INT, IN Orden VARCHAR(100), IN FechaSalidaIni VARCHAR(30), IN FechaSalidaFin VARCHAR(30),
   IN FechaETAIni VARCHAR(30), IN FechaETAFin VARCHAR(30), IN `Release` VARCHAR(100))
 BEGIN
+  DECLARE fmt VARCHAR(10) DEFAULT CASE WHEN culture LIKE 'en%' THEN '%m/%d/%Y' ELSE '%d/%m/%Y' END;
+  DECLARE salIni DATE DEFAULT COALESCE(STR_TO_DATE(NULLIF(FechaSalidaIni, ''), '%Y-%m-%d'), IF(FechaSalidaIni REGEXP '^[0-9]{8}$', STR_TO_DATE(FechaSalidaIni, '%Y%m%d'), NULL), STR_TO_DATE(NULLIF(FechaSalidaIni, ''), fmt));
+  DECLARE salFin DATE DEFAULT COALESCE(STR_TO_DATE(NULLIF(FechaSalidaFin, ''), '%Y-%m-%d'), IF(FechaSalidaFin REGEXP '^[0-9]{8}$', STR_TO_DATE(FechaSalidaFin, '%Y%m%d'), NULL), STR_TO_DATE(NULLIF(FechaSalidaFin, ''), fmt));
+  DECLARE etaIni DATE DEFAULT COALESCE(STR_TO_DATE(NULLIF(FechaETAIni, ''), '%Y-%m-%d'), IF(FechaETAIni REGEXP '^[0-9]{8}$', STR_TO_DATE(FechaETAIni, '%Y%m%d'), NULL), STR_TO_DATE(NULLIF(FechaETAIni, ''), fmt));
+  DECLARE etaFin DATE DEFAULT COALESCE(STR_TO_DATE(NULLIF(FechaETAFin, ''), '%Y-%m-%d'), IF(FechaETAFin REGEXP '^[0-9]{8}$', STR_TO_DATE(FechaETAFin, '%Y%m%d'), NULL), STR_TO_DATE(NULLIF(FechaETAFin, ''), fmt));
   DROP TEMPORARY TABLE IF EXISTS tmpPlantillas;
   CREATE TEMPORARY TABLE tmpPlantillas AS
   SELECT d.IdDocumentoTransporte, CONCAT(d.IdDocumentoTransporte, '&IdTipoTransporte=', COALESCE(d.IdTipoTransporte, 3)) AS Liga,
@@ -1149,7 +1163,34 @@ BEGIN
     AND (IdTipoTransporte IS NULL OR d.IdTipoTransporte = IdTipoTransporte)
     AND (IdTransportista IS NULL OR d.IdTransportista = IdTransportista)
     AND (IdEmbarcador IS NULL OR EXISTS (SELECT 1 FROM ST_UbicacionesXDocumentoTransporte u
-         WHERE u.IdDocumentoTransporte = d.IdDocumentoTransporte AND u.IdEntidad = IdEmbarcador));
+         WHERE u.IdDocumentoTransporte = d.IdDocumentoTransporte AND u.IdEntidad = IdEmbarcador))
+    AND (IdCarrier IS NULL OR d.IdCarrier3 = IdCarrier) AND (TipoOperacion IS NULL OR d.TipoOperacion = TipoOperacion)
+    AND (IdOrigen IS NULL OR r.IdOrigen = IdOrigen) AND (IdDestino IS NULL OR r.IdDestinoFinal = IdDestino)
+    AND (IdReceptor IS NULL OR EXISTS (SELECT 1 FROM ST_UbicacionesXDocumentoTransporte u
+         WHERE u.IdDocumentoTransporte = d.IdDocumentoTransporte AND u.Tipo = 'R' AND u.IdEntidad = IdReceptor))
+    AND (NULLIF(Parte, '') IS NULL OR EXISTS (SELECT 1 FROM ST_PackingList p JOIN ST_PackingListDetail l ON l.IdPackingList = p.IdPackingList
+         JOIN Parte pa ON pa.IdParte = l.IdPart WHERE p.IdTransportDocument = d.IdDocumentoTransporte AND pa.NumeroParteCompania LIKE CONCAT('%', Parte, '%')))
+    AND (NULLIF(Factura, '') IS NULL OR EXISTS (SELECT 1 FROM ST_PackingList p JOIN ST_PackingListDetail l ON l.IdPackingList = p.IdPackingList
+         JOIN FacturaDetalle fd ON fd.IdDetalleFactura = l.IdDetalleFactura JOIN Factura f ON f.IdFactura = fd.IdFactura
+         WHERE p.IdTransportDocument = d.IdDocumentoTransporte AND f.NumeroFactura LIKE CONCAT('%', Factura, '%')))
+    AND (IdEquipo IS NULL OR EXISTS (SELECT 1 FROM ST_PackingList p WHERE p.IdTransportDocument = d.IdDocumentoTransporte
+         AND p.Active = 1 AND p.IdEquipmentType = IdEquipo))
+    AND (NULLIF(Orden, '') IS NULL OR EXISTS (SELECT 1 FROM ST_PackingList p JOIN ST_PackingListDetail l ON l.IdPackingList = p.IdPackingList
+         LEFT JOIN FacturaDetalle fd ON fd.IdDetalleFactura = l.IdDetalleFactura LEFT JOIN Factura f ON f.IdFactura = fd.IdFactura
+         LEFT JOIN ST_PartesXOrdenCompra od ON od.IdPartesXOrdenCompra = l.IdOrderDetail
+         JOIN ST_OrdenCompra o ON o.IdOrden = COALESCE(od.IdOrden, f.IdOrden)
+         WHERE p.IdTransportDocument = d.IdDocumentoTransporte AND o.NumeroOrden LIKE CONCAT('%', Orden, '%')))
+    AND (NULLIF(`Release`, '') IS NULL OR EXISTS (SELECT 1 FROM ST_PackingList p JOIN ST_PackingListDetail l ON l.IdPackingList = p.IdPackingList
+         JOIN ST_Release rl ON rl.IdOrderDetail = l.IdOrderDetail
+         WHERE p.IdTransportDocument = d.IdDocumentoTransporte AND rl.Number LIKE CONCAT('%', `Release`, '%')))
+    AND (salIni IS NULL OR DATE(d.FechaSalida) >= salIni) AND (salFin IS NULL OR DATE(d.FechaSalida) <= salFin)
+    AND (etaIni IS NULL OR DATE(d.FechaETA) >= etaIni) AND (etaFin IS NULL OR DATE(d.FechaETA) <= etaFin)
+    AND (COALESCE(ArribanHoy, 0) = 0 OR DATE(d.FechaETA) = CURDATE())
+    AND (Estatus IS NULL
+         OR (Estatus = 1 AND NOT EXISTS (SELECT 1 FROM ST_PackingList p JOIN ST_PackingListDetail l ON l.IdPackingList = p.IdPackingList
+             WHERE p.IdTransportDocument = d.IdDocumentoTransporte AND l.Recibida = 1))
+         OR (Estatus = 2 AND EXISTS (SELECT 1 FROM ST_PackingList p JOIN ST_PackingListDetail l ON l.IdPackingList = p.IdPackingList
+             WHERE p.IdTransportDocument = d.IdDocumentoTransporte AND l.Recibida = 1)));
   SELECT * FROM tmpPlantillas
   ORDER BY TipoTransporte, Origen, Destino, UbicacionFinal, ProveedorTransporte, Carrier, IdEmbarcador, IdDocumentoTransporte;
   SELECT u.IdDocumentoTransporte, e.RazonSocial AS Embarcador
