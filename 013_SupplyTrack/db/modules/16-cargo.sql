@@ -223,7 +223,8 @@ ALTER TABLE CargoOrder
 INSERT IGNORE INTO ST_CargoOrderNumberPattern (IdCargoOrderNumberPattern, IdOfficeLocation, OperationType, Prefix, SequenceLength, InitialValue, Active) VALUES
   (1, 9003, '1', 'OCI-', 5, 1, 1), (2, 9003, '2', 'OCE-', 5, 1, 1);
 DELIMITER //
--- Pag_SearchCargoOrder: the company's cargo orders of the operation, by the filters given (NULL / -1 / 'T': any)
+-- Pag_SearchCargoOrder: the company's cargo orders of the operation, by the filters given (NULL / -1 / 'T': any; PDADF is
+-- the transport type the page's ddlTipoTransporte gives)
 CREATE OR REPLACE PROCEDURE ST_SearchCargoOrder(IN IdCompany INT, IN CargoOrderNumber VARCHAR(50), IN IdOfficeLocation INT,
   IN OperationType VARCHAR(1), IN IdDestinoFinal INT, IN Carrier VARCHAR(150), IN EquipmentNumber VARCHAR(50), IN PlatesVehicle VARCHAR(20),
   IN IdEquipment INT, IN Operator VARCHAR(100), IN GuideNumber VARCHAR(50), IN IdFreightPaidTo INT, IN OutDate DATETIME,
@@ -248,6 +249,13 @@ BEGIN
     AND (BillTo IS NULL OR BillTo IN ('', 'T') OR o.BillTo = BillTo)
     AND (DetiverTo IS NULL OR DetiverTo IN ('', 'T') OR o.DeliverTo = DetiverTo)
     AND (Transbordo IS NULL OR Transbordo IN ('', 'T') OR o.Transbordo = (Transbordo = 'Y'))
+    AND (IdEquipment IS NULL OR IdEquipment <= 0 OR o.IdEquipment = IdEquipment)
+    AND (IdFreightPaidTo IS NULL OR IdFreightPaidTo <= 0 OR o.IdFreightPaidTo = IdFreightPaidTo)
+    AND (DeliverInstructions IS NULL OR o.DeliverInstructions LIKE CONCAT('%', DeliverInstructions, '%'))
+    AND (Transfer IS NULL OR o.Transfer LIKE CONCAT('%', Transfer, '%'))
+    AND (PDADF IS NULL OR PDADF <= 0 OR o.IdShipmentTransportType = PDADF)
+    AND (IdFactura IS NULL OR IdFactura <= 0 OR EXISTS (SELECT 1 FROM CargoOrderDetail d JOIN Factura f ON f.NumeroFactura = d.NumeroFactura
+         WHERE d.IdCargoOrder = o.IdCargoOrder AND f.IdFactura = IdFactura))
   ORDER BY o.IdCargoOrder DESC;
 END //
 DELIMITER ;
