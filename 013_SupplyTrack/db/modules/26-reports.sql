@@ -126,9 +126,8 @@ INSERT IGNORE INTO ST_ScheduledReportConfigParameters (IdScheduledReportConfigPa
   (2612, 3, '@IdMfrCountry', NULL, 'Int', 'MfrCountry');
 
 -- INEGIComplementaryReport (PedimentoBLL.GetInformationForINEGI): the company's pedimentos paid in the period with their
--- values summed from their invoices (SAT_PedimentoFactura); -1 (or null) filters nothing. The customs office and the
--- pedimento code are catalogue ids the SAT pedimento keeps no link to, so they filter nothing; SAT_Pedimento keeps no
--- added value (0).
+-- values summed from their invoices (SAT_PedimentoFactura); -1 (or null) filters nothing. The customs office (catalogue
+-- 44 id) and the pedimento code (GT_ClavesPedimento id) are matched by their claves; SAT_Pedimento keeps no added value (0).
 DELIMITER //
 CREATE OR REPLACE PROCEDURE ST_INEGIComplementaryReport(IN PedimentoNumber VARCHAR(20), IN IdPatent INT, IN IdCustoms INT,
   IN IdPedimentoCode INT, IN StartDate DATETIME, IN EndDate DATETIME, IN IdCompany INT, IN type VARCHAR(5),
@@ -151,9 +150,12 @@ BEGIN
       AND (IdPatent IS NULL OR IdPatent <= 0 OR p.PatenteAduanal = (SELECT pa.Numero FROM GT_Patentes pa WHERE pa.IdPatente = IdPatent))
       AND (StartDate IS NULL OR p.FechaPago >= StartDate) AND (EndDate IS NULL OR p.FechaPago < EndDate + INTERVAL 1 DAY)
       AND (type IS NULL OR type = '' OR p.ClaveTipoOperacion = type)
+      AND (IdCustoms IS NULL OR IdCustoms <= 0 OR p.AduanaDespacho = (SELECT a.StringVar1 FROM GT_CATALOGOS a WHERE a.IdCatalogo = IdCustoms))
+      AND (IdPedimentoCode IS NULL OR IdPedimentoCode <= 0 OR p.ClaveDocumento = (SELECT k.Clave FROM GT_ClavesPedimento k WHERE k.IdClave = IdPedimentoCode))
     GROUP BY p.IdSATPedimento, p.NumeroPedimento, p.PatenteAduanal, p.AduanaDespacho, p.ClaveDocumento, p.FechaPago, p.ClaveTipoOperacion, p.Impuestos
   ) r
   WHERE (ExchangeRate IS NULL OR ExchangeRate < 0 OR r.ExchangeRate >= ExchangeRate) AND (ToExchangeRate IS NULL OR ToExchangeRate < 0 OR r.ExchangeRate <= ToExchangeRate)
+    AND (AddedValue IS NULL OR AddedValue < 0 OR r.AddedValue >= AddedValue) AND (ToAddedValue IS NULL OR ToAddedValue < 0 OR r.AddedValue <= ToAddedValue)
     AND (DollarValue IS NULL OR DollarValue < 0 OR r.DollarValue >= DollarValue) AND (ToDollarValue IS NULL OR ToDollarValue < 0 OR r.DollarValue <= ToDollarValue)
     AND (CommercialValue IS NULL OR CommercialValue < 0 OR r.CommercialValue >= CommercialValue) AND (ToCommercialValue IS NULL OR ToCommercialValue < 0 OR r.CommercialValue <= ToCommercialValue)
     AND (CustomsValue IS NULL OR CustomsValue < 0 OR r.CustomsValue >= CustomsValue) AND (ToCustomsValue IS NULL OR ToCustomsValue < 0 OR r.CustomsValue <= ToCustomsValue)
