@@ -220,6 +220,7 @@ BEGIN
   WHERE (login IS NULL OR u.Login = login)
     AND (Active IS NULL OR Active = 0 OR u.Active = 1)
     AND (IdEntidad IS NULL OR EXISTS (SELECT 1 FROM GT_USUARIOSXENTIDADES ue WHERE ue.Login = u.Login AND ue.IdEntidad = IdEntidad))
+    AND (IdUbicacion IS NULL OR EXISTS (SELECT 1 FROM GT_UbicacionesXUsuario x WHERE x.Login = u.Login AND x.IdUbicacion = IdUbicacion AND x.Activo = 1))
     AND (nombre IS NULL OR u.Login LIKE CONCAT('%', nombre, '%'))
     AND (descripcion IS NULL OR u.UserName LIKE CONCAT('%', descripcion, '%'))
     AND (email IS NULL OR u.Email LIKE CONCAT('%', email, '%'))
