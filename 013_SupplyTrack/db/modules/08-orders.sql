@@ -145,11 +145,11 @@ BEGIN
     AND (FecOrdenFin IS NULL OR o.FechaOrden < STR_TO_DATE(FecOrdenFin, '%Y%m%d') + INTERVAL 1 DAY)
     AND (FecEntregaIni IS NULL OR o.FechaEntrega >= STR_TO_DATE(FecEntregaIni, '%Y%m%d'))
     AND (FecEntregaFin IS NULL OR o.FechaEntrega < STR_TO_DATE(FecEntregaFin, '%Y%m%d') + INTERVAL 1 DAY)
-    AND (NumPartePlanta IS NULL OR EXISTS (SELECT 1 FROM ST_PartesXOrdenCompra d JOIN Parte pa ON pa.IdParte = d.IdParte
+    AND (NumPartePlanta IS NULL OR NumPartePlanta = '' OR EXISTS (SELECT 1 FROM ST_PartesXOrdenCompra d JOIN Parte pa ON pa.IdParte = d.IdParte
                                           WHERE d.IdOrden = o.IdOrden AND pa.NumeroParteCompania LIKE CONCAT('%', NumPartePlanta, '%')))
-    AND (ModoCreacion IS NULL OR o.ModoCreacion = ModoCreacion) AND (IdUbicacionCompania IS NULL OR o.IdUbicacionCompania = IdUbicacionCompania)
-    AND (Requisition IS NULL OR o.NoRequisicion LIKE CONCAT('%', Requisition, '%')) AND (Area IS NULL OR Area = '' OR o.AreaSolicitante LIKE CONCAT('%', Area, '%'))
-    AND (Solicitante IS NULL OR Solicitante = '' OR o.Solicitante LIKE CONCAT('%', Solicitante, '%')) AND (FlexField IS NULL OR o.FlexField1 LIKE CONCAT('%', FlexField, '%'))
+    AND (ModoCreacion IS NULL OR ModoCreacion IN ('', '-1') OR o.ModoCreacion = ModoCreacion) AND (IdUbicacionCompania IS NULL OR IdUbicacionCompania <= 0 OR o.IdUbicacionCompania = IdUbicacionCompania)
+    AND (Requisition IS NULL OR Requisition = '' OR o.NoRequisicion LIKE CONCAT('%', Requisition, '%')) AND (Area IS NULL OR Area = '' OR o.AreaSolicitante LIKE CONCAT('%', Area, '%'))
+    AND (Solicitante IS NULL OR Solicitante = '' OR o.Solicitante LIKE CONCAT('%', Solicitante, '%')) AND (FlexField IS NULL OR FlexField = '' OR o.FlexField1 LIKE CONCAT('%', FlexField, '%'))
     AND (NumParteProv IS NULL OR EXISTS (SELECT 1 FROM ST_PartesXOrdenCompra d WHERE d.IdOrden = o.IdOrden
                                         AND d.NumeroParteXProveedor LIKE CONCAT('%', NumParteProv, '%')))
     AND (ReleaseNumber IS NULL OR EXISTS (SELECT 1 FROM ST_PartesXOrdenCompra d JOIN ST_Release r ON r.IdOrderDetail = d.IdPartesXOrdenCompra
