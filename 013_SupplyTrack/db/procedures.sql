@@ -517,7 +517,8 @@ DELIMITER ;
 DELIMITER //
 
 -- clsEntidad.ConsultarPatentes (idCompany: the company's patents) and ConsultarPatentesXEntidad (idEntidad: the
--- entity's patents): IdPatente, Numero, Nombre of the active ones (activo 1) or all
+-- entity's patents): IdPatente, Numero, Nombre of the active ones (activo 1) or all, by the search's number, name, RFC and
+-- CURP (prefixes, as clsEntidad passes them), type and country
 CREATE OR REPLACE PROCEDURE GT_ConsultarPatentesXEntidad(IN idEntidad INT, IN numero VARCHAR(10), IN nombre VARCHAR(200),
   IN tipo VARCHAR(10), IN idPais INT, IN activo TINYINT, IN culture VARCHAR(10), IN rfc VARCHAR(20), IN curp VARCHAR(20),
   IN idCompany INT)
@@ -532,7 +533,8 @@ BEGIN
     AND (activo IS NULL OR activo = 0 OR p.Activo = 1)
     AND (numero IS NULL OR p.Numero = numero)
     AND (nombre IS NULL OR p.Nombre LIKE CONCAT('%', nombre, '%'))
-    AND (rfc IS NULL OR p.RFC = rfc)
+    AND (rfc IS NULL OR p.RFC LIKE rfc) AND (curp IS NULL OR p.CURP LIKE curp)
+    AND (tipo IS NULL OR p.Tipo = tipo) AND (idPais IS NULL OR p.IdPais = idPais)
   ORDER BY p.Numero;
 END //
 
@@ -1141,6 +1143,10 @@ BEGIN
     AND (Activo IS NULL OR u.Activo = Activo)
     AND (NumeroUbicacion IS NULL OR u.NumeroUbicacion LIKE CONCAT('%', NumeroUbicacion, '%'))
     AND (Descripcion IS NULL OR u.Descripcion LIKE CONCAT('%', Descripcion, '%'))
+    AND (IdTipoUbicacion IS NULL OR IdTipoUbicacion <= 0 OR u.IdTipoUbicacion = IdTipoUbicacion)
+    AND (Domicilio IS NULL OR u.Domicilio LIKE CONCAT('%', Domicilio, '%')) AND (Estado IS NULL OR u.Estado LIKE CONCAT('%', Estado, '%'))
+    AND (IdCiudad IS NULL OR IdCiudad <= 0 OR u.IdCiudad = IdCiudad) AND (IdPais IS NULL OR IdPais <= 0 OR u.IdPais = IdPais)
+    AND (CP IS NULL OR u.CP LIKE CONCAT(CP, '%'))
   ORDER BY u.Descripcion;
 END //
 DELIMITER ;
@@ -1198,8 +1204,8 @@ DELIMITER ;
 
 DELIMITER //
 -- clsUbicacion.BuscarUbicaciones (Pag_Shipment shows its office: IdUbicacion; the other overloads: the entity, the
--- location's number, name, description, city, state): the company's locations with their entity's name (int.MinValue
--- and -1 ids: any); with the entity's country and type (the transport document's shippers and receivers)
+-- location's number, name, description, city, state, the entity's country): the company's locations with their entity's
+-- name (int.MinValue and -1 ids: any); with the entity's country and type (the transport document's shippers and receivers)
 CREATE OR REPLACE PROCEDURE GT_BuscarUbicaciones(IN IdCompania INT, IN IdEntidad INT, IN IdUbicacion INT,
   IN NumeroUbicacion VARCHAR(50), IN Login VARCHAR(50), IN Entidad VARCHAR(200), IN RazonSocial VARCHAR(200),
   IN Descripcion VARCHAR(200), IN Ciudad VARCHAR(100), IN Estado VARCHAR(100), IN Pais VARCHAR(100), IN Culture VARCHAR(10))
@@ -1215,6 +1221,7 @@ BEGIN
     AND (Descripcion IS NULL OR u.Descripcion LIKE CONCAT('%', Descripcion, '%'))
     AND (Ciudad IS NULL OR u.Ciudad LIKE CONCAT('%', Ciudad, '%'))
     AND (Estado IS NULL OR u.Estado LIKE CONCAT('%', Estado, '%'))
+    AND (Pais IS NULL OR e.Pais LIKE CONCAT('%', Pais, '%'))
   ORDER BY u.Descripcion;
 END //
 DELIMITER ;

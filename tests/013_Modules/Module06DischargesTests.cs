@@ -3,7 +3,8 @@
 // "Temporales IMMEX" against the seeded temporary import pedimentos, and Pag_DischargesRollback undoes it; a
 // destruction whose folio the company already has is refused with the page's own message, and the invoices added to a
 // new one are stored with their totals (before, 0); a manual discharge of the
-// regularization 6000603 (A3) takes part of a domestic sale's result and is found again.
+// regularization 6000603 (A3) takes part of a domestic sale's result and is found again; the volume of operations
+// (Pag_ReporteVolumetrico) is filtered by the customs office and transport type picked.
 using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
@@ -171,6 +172,22 @@ namespace SupplyTrack.Tests.Modules
             Assert.Equal(1160m, Convert.ToDecimal(Scalar(stored + 1203)));
             Assert.Matches("1,?740\\.0000", c.Html);
             Assert.Matches("1,?160\\.0000", c.Html);
+        }
+
+        [Fact]
+        public void TheVolumeOfOperationsIsFilteredByCustomsAndTransport()
+        {
+            // Pag_ReporteVolumetrico on screen: 2026 with no filter lists the months of the year's pedimentos; with customs
+            // "800 / Colombia" and transport "Aéreo", which no 2026 pedimento has, it lists none
+            var c = new SiteClient(site);
+            var report = new Dictionary<string, string> { { "ddlYear", "2026" }, { "rblFormats", "Screen" }, { "btnGenerate", "Generar" } };
+            c.Get("/WEB/Reports/Pag_ReporteVolumetrico.aspx");
+            c.Post(report);
+            Assert.Matches("id=\"[^\"]*grdCantidadOperaciones\"[^>]*>\\s*<tr>[\\s\\S]*?</tr><tr>\\s*<td>1</td>", c.Html);
+            c.Get("/WEB/Reports/Pag_ReporteVolumetrico.aspx");
+            c.Post(new Dictionary<string, string>(report) { { "ddlAduana", "10" }, { "ddlTransportType", "210401" } });
+            Assert.Contains("selected=\"selected\" value=\"210401\"", c.Html);
+            Assert.DoesNotContain("grdCantidadOperaciones", c.Html);
         }
     }
 }
