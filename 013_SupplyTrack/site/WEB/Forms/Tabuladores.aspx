@@ -1,0 +1,1 @@
+../../Formas/Tabuladores.aspx

@@ -1,0 +1,1 @@
+../Forms/Pag_SearchInsurance.aspx

@@ -1,0 +1,1 @@
+../Forms/Pop_LoadReleaseFromFile.aspx

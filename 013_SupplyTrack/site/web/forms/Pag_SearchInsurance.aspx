@@ -1,0 +1,1 @@
+../../WEB/Forms/Pag_SearchInsurance.aspx
