@@ -38,8 +38,15 @@
     <asp:CustomValidator ID="custError" runat="server" />
     <asp:Button ID="btnValidate" Text="Validate" runat="server" OnClick="btnValidate_Click" />
     <asp:Button ID="btnGenerateFile" Text="Generate file" runat="server" OnClick="btnGenerateFile_Click" />
-    <dramwind:Dialog ID="dlgMovementType" runat="server" />
-    <asp:GridView ID="grdMovementType" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdMovementType_RowDataBound" OnPageIndexChange="grdMovementType_PageIndexChange" />
+    <dramwind:Dialog ID="dlgMovementType" runat="server">
+    <asp:GridView ID="grdMovementType" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnRowDataBound="grdMovementType_RowDataBound" OnPageIndexChanging="grdMovementType_PageIndexChange">
+        <Columns>
+            <asp:BoundField DataField="Folio" />
+            <asp:BoundField DataField="ControlNumber" />
+            <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlMovementType" runat="server" DataSource='<%# getMovementType() %>' DataValueField="IdMovementNoticeLng" DataTextField="Description" /></ItemTemplate></asp:TemplateField>
+        </Columns>
+    </asp:GridView>
     <asp:Button ID="btnApplyMsg" Text="Apply msg" runat="server" OnClick="btnApplyMsg_Click" />
     <asp:Button ID="btnCancelMsg" Text="Cancel msg" runat="server" OnClick="btnCancelMsg_Click" />
+    </dramwind:Dialog>
 </asp:Content>
