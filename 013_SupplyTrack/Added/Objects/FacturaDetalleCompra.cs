@@ -16,10 +16,10 @@ namespace SupplyTrack.Objects
         public decimal ImpuestoSobreImpuesto { get; set; }
         public IList<SupplyTrack.Objects.PartModelSerialNumber> NumerosSerie { get; set; }
         public decimal TotalImpuesto { get; set; }
-        public string accesorios { get; set; }
+        public string accesorios { get { return Accesorios; } set { Accesorios = value; } }
         public string Fraccion { get; set; }
         public string DescFraccion { get; set; }
-        public int? idItemCategory { get; set; }
+        public int? idItemCategory { get { return IdItemCategory; } set { IdItemCategory = value; } }
         public bool Vehiculo { get; set; }
     }
 }

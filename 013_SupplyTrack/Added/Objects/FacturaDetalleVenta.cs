@@ -21,10 +21,10 @@ namespace SupplyTrack.Objects
         public string NumeroOrden { get; set; }
         public IList<SupplyTrack.Objects.PartModelSerialNumber> NumerosSerie { get; set; }
         public decimal? Rate { get; set; }
-        public string accesorios { get; set; }
+        public string accesorios { get { return Accesorios; } set { Accesorios = value; } }
         public string Fraccion { get; set; }
         public int? IdCommentBlock { get; set; }
-        public int? idItemCategory { get; set; }
+        public int? idItemCategory { get { return IdItemCategory; } set { IdItemCategory = value; } }
         public bool Vehiculo { get; set; }
     }
 }

@@ -69,6 +69,16 @@ ALTER TABLE Settings ADD COLUMN IF NOT EXISTS ShowWeightAs CHAR(1) NOT NULL DEFA
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS IdCurrency INT NULL;  -- the company's default currency (CatCurrency)
 -- the reference number typed on a lite invoice's line (Pop_AddEditItemLite), which Pag_SearchSaleInvoice searches by
 ALTER TABLE FacturaDetalle ADD COLUMN IF NOT EXISTS ReferenceNumber VARCHAR(50) NULL;
+-- the rest of what the invoice item popup (Pop_AddEditInvoiceItem) sets on a purchase or sale line and reads back when the
+-- line is edited: its unit of purchase and tariff unit with their quantities, item category, vehicle PIN, title and title
+-- state, package weight percent, accessories, country of origin, notes (CommentBlock) and, on a sale line, its value-added rate
+ALTER TABLE FacturaDetalle ADD COLUMN IF NOT EXISTS IdUMP INT NULL, ADD COLUMN IF NOT EXISTS CantidadUMP DECIMAL(18,4) NULL,
+  ADD COLUMN IF NOT EXISTS IdUMT INT NULL, ADD COLUMN IF NOT EXISTS CantidadUMT DECIMAL(18,4) NULL,
+  ADD COLUMN IF NOT EXISTS IdItemCategory INT NULL, ADD COLUMN IF NOT EXISTS PIN VARCHAR(50) NULL,
+  ADD COLUMN IF NOT EXISTS NumeroDeTitulo VARCHAR(50) NULL, ADD COLUMN IF NOT EXISTS IdEstadoTitulo INT NULL,
+  ADD COLUMN IF NOT EXISTS PackagePercentWeight DECIMAL(18,4) NULL, ADD COLUMN IF NOT EXISTS Accesorios VARCHAR(500) NULL,
+  ADD COLUMN IF NOT EXISTS IdCountryOfOrigin INT NULL, ADD COLUMN IF NOT EXISTS IdCommentBlock INT NULL,
+  ADD COLUMN IF NOT EXISTS Rate DECIMAL(18,4) NULL;
 
 -- Invoice templates (InvoiceTemplateDAL, Pag_InvoiceTemplate): the header values a company's new purchase (Compra 1)
 -- or sales invoice starts from, and its number pattern (prefix, sequence length, start number)

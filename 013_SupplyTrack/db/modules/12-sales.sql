@@ -145,6 +145,9 @@ ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdFacturaAscendente INT NULL;
 ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Serie VARCHAR(20) NULL;
 ALTER TABLE Factura ADD COLUMN IF NOT EXISTS ExtraCharges TINYINT(1) NOT NULL DEFAULT 0;
 ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdTransportista INT NULL;
+-- the cargo release a sale or purchase invoice was made from (Pag_AddSaleInvoice's and Pag_AddPurchaseInvoice's invoice of a
+-- cargo release, IdCrossDock; the sale invoice's cancel cancels the cargo release's invoice too)
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdCrossDock INT NULL;
 -- a sale invoice line blocked (FacturaDetalleVentaDAL.BlockUnblockCTM, Pag_AddSaleInvoice)
 ALTER TABLE FacturaDetalle ADD COLUMN IF NOT EXISTS BlockCTM TINYINT(1) NOT NULL DEFAULT 0;
 
