@@ -510,13 +510,12 @@ BEGIN
   END IF;
 END //
 -- GroupMassUpdateHistory (MaterialGroupHistoricBLL.GetMaterialGroupHistory): the changes of the group (NULL: all) made
--- between the dates (text as the filter gives them: dd/MM/yyyy, MM/dd/yyyy in en-US), with the group, types of material, HTS codes, units and countries before and after by name
-CREATE OR REPLACE PROCEDURE ST_GetMaterialGroupHistory(IN StartDate VARCHAR(30), IN EndDate VARCHAR(30), IN IdGroupMaterial INT,
+-- between the dates (the page passes them as dates), with the group, types of material, HTS codes, units and countries before and after by name
+CREATE OR REPLACE PROCEDURE ST_GetMaterialGroupHistory(IN StartDate DATETIME, IN EndDate DATETIME, IN IdGroupMaterial INT,
   IN Culture TEXT)
 BEGIN
-  DECLARE fmt VARCHAR(10) DEFAULT CASE WHEN Culture = 'en-US' THEN '%m/%d/%Y' ELSE '%d/%m/%Y' END;
-  DECLARE fromDate DATETIME DEFAULT STR_TO_DATE(NULLIF(StartDate, ''), fmt);
-  DECLARE toDate DATETIME DEFAULT STR_TO_DATE(NULLIF(EndDate, ''), fmt);
+  DECLARE fromDate DATETIME DEFAULT StartDate;
+  DECLARE toDate DATETIME DEFAULT EndDate;
   SELECT g.Name AS GroupName, NULL AS InvoiceNumber, NULL AS InvoiceItem, p.NumeroParteCompania AS MaterialNumber,
          tmo.Nombre AS OldMaterialType, tmn.Nombre AS NewMaterialType, fo.Fraccion AS OldHTSCode, fn.Fraccion AS NewHTSCode,
          uo.Nombre AS OldTUM, un.Nombre AS NewTUM, po.Nombre AS OldCountry, pn.Nombre AS NewCountry, h.UserLogin AS `User`,
