@@ -399,7 +399,8 @@ INSERT IGNORE INTO ST_Corporate (IdCorporate, CorporateName, CorporateNumber, Ac
   (2102, 'Grupo Logístico del Bajío', 'CORP2102', 1, '2026-01-05', 'admin');
 
 -- Movement notices (avisos de traslado, MovementNoticeDAL) between two locations, with their catalogue entries
--- (operation, transfer and movement types) and two notices of the seeded company
+-- (operation, transfer and movement types) and two notices of the seeded company, under the customs broker's patent 1 and
+-- its CURP that the company's movement notice settings give (27-services.sql), which their file's 2198 register signs with
 INSERT IGNORE INTO ST_MovementNoticeLng (IdMovementNoticeLng, Category, Type, Sequence, Descripcion, Description) VALUES
   (2101, 'TipoOperacion', 'M', '1', 'Entrada', 'Entry'),
   (2102, 'TipoOperacion', 'M', '2', 'Salida', 'Exit'),
@@ -427,9 +428,9 @@ CREATE TABLE IF NOT EXISTS ST_MovementNotice (
 -- the notice's file signature and its certificate's serial number (MovementNoticeDAL.UpdateFirmaElectronicaSerie)
 ALTER TABLE ST_MovementNotice ADD COLUMN IF NOT EXISTS FirmaElectronica TEXT NULL, ADD COLUMN IF NOT EXISTS NumeroSerie VARCHAR(50) NULL;
 INSERT IGNORE INTO ST_MovementNotice (IdMovementNotice, IdCompany, Folio, ControlNumber, CreationDate, IdOperationType,
-  IdMovementNoticeType, IdMovementType, IdOriginLocation, IdDestinationLocation, NameElaborate) VALUES
-  (2101, 1, 'AT-2101', 'CN2101', '2026-02-10', 2102, 2103, 2105, 1, 2, 'admin'),
-  (2102, 1, 'AT-2102', 'CN2102', '2026-03-05', 2101, 2103, NULL, 2, 1, 'admin');
+  IdMovementNoticeType, IdMovementType, IdOriginLocation, IdDestinationLocation, NameElaborate, IdPatente, CURP) VALUES
+  (2101, 1, 'AT-2101', 'CN2101', '2026-02-10', 2102, 2103, 2105, 1, 2, 'admin', 1, 'GOAM800101HNLRRN09'),
+  (2102, 1, 'AT-2102', 'CN2102', '2026-03-05', 2101, 2103, NULL, 2, 1, 'admin', 1, 'GOAM800101HNLRRN09');
 
 -- The movement notice reports (EXEC text): ST_HeadersMovementNoticeReport (MovementNoticeReport) gives the company's
 -- notices of the folios (comma list), control number, origin and destination locations and notice (N: created) and
