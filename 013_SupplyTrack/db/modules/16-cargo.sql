@@ -355,6 +355,7 @@ INSERT IGNORE INTO ST_PortEntryDetail (IdPortEntryDetail, IdPortEntry, Item, Ori
 -- A purchase invoice made of a cargo release's lines (Pag_AddPurchaseInvoice?IdCargoRelease=16901&IdProveedor=9001&IdCliente=1
 -- &IdCompania=1, FacturaCompraBLL.GetInvoiceDetail): a packing list line knows its purchase order line, a
 -- release line its unit; CR-16901 releases 10 of part 901 received (REC-9001) on such a line of PL-9001 (OC-54300's line),
+-- cross-docking the equipment PL-9001 to the customer's plant CLN01 (1201: BL-13002's cross-docking, 14-transport.sql),
 -- which the invoice saved bills and takes as its line (CargoReleaseDAL.LinkInvoicesToCargoRelease); the packing list line
 -- carries the invoice line that bills that order line (AN-54300's, 28-events.sql), which the close of REC-9001 reads
 -- (Pag_WMSReception); its reception line's relation is in 27-services.sql, beside its table
@@ -365,8 +366,9 @@ INSERT IGNORE INTO ReceptionDetail (IdReceptionDetail, IdReception, IdPackingLis
   (16901, 9001, 16901, 10, 0, 10);
 INSERT IGNORE INTO CargoRelease (IdCargoRelease, IdCompany, Number, Date, IdLocation, Login, TrackingNumber, TipoOperacion, DocumentStatus) VALUES
   (16901, 1, 'CR-16901', '2026-12-10', 9003, 'admin', 'BL-16901', '1', 'O');
-INSERT IGNORE INTO CargoReleaseDetail (IdCargoReleaseDetail, IdCargoRelease, Item, IdPart, IdSupplier, IdPackingListDetail, IdCUM, Description,
-  RequiredQuantity, ShippedQuantity, Status) VALUES (16901, 16901, 1, 901, 9001, 16901, 102, 'Parte 901 de PL-9001', 10, 10, 'A');
+INSERT IGNORE INTO CargoReleaseDetail (IdCargoReleaseDetail, IdCargoRelease, Item, IdPart, IdSupplier, IdPackingListDetail, IdPackingList,
+  IdDestinationLocation, IdCUM, Description, RequiredQuantity, ShippedQuantity, Status) VALUES
+  (16901, 16901, 1, 901, 9001, 16901, 9001, 1201, 102, 'Parte 901 de PL-9001', 10, 10, 'A');
 -- The pickup request notice and its cancellation (report 48 of Recursos/xmlReportes.xml, Reportes.LoadReport; its
 -- print: ImpresionDocumentos Tipo=PR), run with the company, the language and then, as each caller hands them (each
 -- NULL or '' when not given): SupplyTrackGeneratePickupRequest and the print the pickup request (P3); Pag_CarrierRelease
