@@ -288,7 +288,8 @@ INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, IdCatalogoP, Codigo, Nom
   (71502, 15, 71511, 'MI', 'Milla', 'Mile', '71511', 'D', 1),
   (71503, 15, 71512, 'TON', 'Tonelada', 'Ton', '71512', 'P', 1),
   (71504, 15, NULL, 'DIA', 'Día', 'Day', '1149620', 'T', 1),
-  (71505, 15, NULL, 'HR', 'Hora', 'Hour', '1149620', 'T', 1);
+  (71505, 15, NULL, 'HR', 'Hora', 'Hour', '1149620', 'T', 1),
+  (71506, 15, NULL, 'CCM', 'Centímetro cúbico', 'Cubic centimeter', NULL, 'V', 1);
 INSERT IGNORE INTO ST_RutaLogistica (IdRutaLogistica, IdCompany, Numero, IdTipoTransporte, IdOrigen, CPOrigen, IdDestinoFinal,
   CPDestinoFinal, Distancia, IdUMDistancia, Activo, VisibleForEveryone) VALUES
   (1501, 1, 'RL-1501', 3, 1503, '78040', 1502, '64000', 240, 71501, 1, 0),

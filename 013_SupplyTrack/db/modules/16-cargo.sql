@@ -367,8 +367,8 @@ INSERT IGNORE INTO ReceptionDetail (IdReceptionDetail, IdReception, IdPackingLis
 INSERT IGNORE INTO CargoRelease (IdCargoRelease, IdCompany, Number, Date, IdLocation, Login, TrackingNumber, TipoOperacion, DocumentStatus) VALUES
   (16901, 1, 'CR-16901', '2026-12-10', 9003, 'admin', 'BL-16901', '1', 'O');
 INSERT IGNORE INTO CargoReleaseDetail (IdCargoReleaseDetail, IdCargoRelease, Item, IdPart, IdSupplier, IdPackingListDetail, IdPackingList,
-  IdDestinationLocation, IdCUM, Description, RequiredQuantity, ShippedQuantity, Status) VALUES
-  (16901, 16901, 1, 901, 9001, 16901, 9001, 1201, 102, 'Parte 901 de PL-9001', 10, 10, 'A');
+  IdDestinationLocation, IdCUM, EquipmentNumber, Description, RequiredQuantity, ShippedQuantity, Status) VALUES
+  (16901, 16901, 1, 901, 9001, 16901, 9001, 1201, 102, 'CAJA-16901', 'Parte 901 de PL-9001', 10, 10, 'A');
 -- The pickup request notice and its cancellation (report 48 of Recursos/xmlReportes.xml, Reportes.LoadReport; its
 -- print: ImpresionDocumentos Tipo=PR), run with the company, the language and then, as each caller hands them (each
 -- NULL or '' when not given): SupplyTrackGeneratePickupRequest and the print the pickup request (P3); Pag_CarrierRelease
