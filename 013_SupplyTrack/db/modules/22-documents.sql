@@ -233,7 +233,9 @@ BEGIN
     CASE WHEN culture LIKE 'en%' THEN COALESCE(d.DescripcionEN, x.DescParteIngles, d.Descripcion, x.DescParte)
          ELSE COALESCE(d.Descripcion, x.DescParte) END AS Descripcion,
     COALESCE(fr.Fraccion, x.Fraccion) AS Fraccion, d.CantidadUMC, u.Nombre AS UMC, d.PrecioUnitario, d.Importe, d.Impuesto, d.Total,
-    d.NetWeight AS PesoNeto
+    d.NetWeight AS PesoNeto, d.IdDetalleFactura AS IdDetalle, (SELECT GROUP_CONCAT(DISTINCT o.NumeroOrden ORDER BY o.NumeroOrden SEPARATOR ', ')
+      FROM ST_FacturaXOrdenCompra xo JOIN ST_PartesXOrdenCompra po ON po.IdPartesXOrdenCompra = xo.IdPartesXOrdenCompra
+      JOIN ST_OrdenCompra o ON o.IdOrden = po.IdOrden WHERE xo.IdDetalleFactura = d.IdDetalleFactura) AS Orden_Anexo
   FROM FacturaDetalle d LEFT JOIN Parte x ON x.IdParte = d.IdParte LEFT JOIN GT_Fracciones fr ON fr.IdFraccion = d.IdFraccion
     LEFT JOIN GT_CATALOGOS u ON u.IdCatalogo = d.IdUMC
   WHERE d.IdFactura = idFactura ORDER BY d.Item;
