@@ -309,11 +309,12 @@ BEGIN
 END //
 
 -- clsDocumentoTransporte.ConsultarEmbarcadores / ConsultarReceptores (the transport document's PDF, Pag_DocumentManager):
--- its shippers' ('E') or receivers' ('R') locations with their entity
+-- its shippers' ('E') or receivers' ('R') locations with their entity (Ubicacion: the entity and location that
+-- ImpresionDocumentos' shipper and receiver lists show)
 CREATE OR REPLACE PROCEDURE ST_ConsultarUbicacionesXDocumentoTransporteTipo(IN idDocumentoTransporte INT, IN tipo CHAR(1))
 BEGIN
   SELECT u.IdDocumentoTransporte, u.IdEntidad, u.IdUbicacion, e.NumeroEntidad, e.RazonSocial, l.NumeroUbicacion, l.Descripcion,
-         l.Domicilio, l.Ciudad, l.Estado, l.CP
+         l.Domicilio, l.Ciudad, l.Estado, l.CP, CONCAT(e.RazonSocial, ' - ', COALESCE(l.Descripcion, l.NumeroUbicacion, '')) AS Ubicacion
   FROM ST_UbicacionesXDocumentoTransporte u JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad
     LEFT JOIN GT_UBICACIONES l ON l.IdUbicacion = u.IdUbicacion
   WHERE u.IdDocumentoTransporte = idDocumentoTransporte AND u.Tipo = tipo ORDER BY u.IdUbicacion;
