@@ -624,10 +624,10 @@
         <asp:BoundColumn DataField="Vinculo" ReadOnly="true" />
         <asp:BoundColumn DataField="ComercialValue" ReadOnly="true" />
         <asp:BoundColumn DataField="CurrencyName" ReadOnly="true" />
-        <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnEditRemesaDetail" runat="server" CommandName="Edit" Visible="false" /></ItemTemplate>
+        <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnEditRemesaDetail" Text="Edit remesa detail" runat="server" CommandName="Edit" Visible="false" /></ItemTemplate>
           <EditItemTemplate><asp:Button ID="btnUpdateRemesaDetail" Text="Update remesa detail" runat="server" CommandName="Update" /><asp:Button ID="btnCancelRemesaDetail" Text="Cancel remesa detail" runat="server" CommandName="Cancel" /></EditItemTemplate></asp:TemplateColumn>
-        <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnDeleteRemesaDetail" runat="server" CommandName="Delete" Visible="false" /></ItemTemplate></asp:TemplateColumn>
-        <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnOpenPopAddInvoicesToRemesas" runat="server" Visible="false" /></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnDeleteRemesaDetail" Text="Delete remesa detail" runat="server" CommandName="Delete" Visible="false" /></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnOpenPopAddInvoicesToRemesas" Text="Open pop add invoices to remesas" runat="server" Visible="false" /></ItemTemplate></asp:TemplateColumn>
       </Columns>
     </asp:DataGrid>
     <asp:Label ID="lblNoDataRemesasDetail" runat="server" />

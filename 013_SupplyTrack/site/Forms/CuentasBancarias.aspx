@@ -44,7 +44,7 @@
         <tr><td colspan="2"><input type="hidden" id="txtIdCuenta" runat="server" />
             Activo <asp:CheckBox ID="chkActivo" runat="server" Checked="true" />
             <input type="hidden" id="Hidden1" runat="server" />
-            <asp:LinkButton ID="lkbReportStatementsAccount" runat="server" Visible="false" /></td></tr>
+            <asp:LinkButton ID="lkbReportStatementsAccount" Text="Report statements account" runat="server" Visible="false" /></td></tr>
     </table>
     </ContentTemplate></asp:UpdatePanel>
     <asp:UpdatePanel ID="udpMessages" runat="server"><ContentTemplate>

@@ -447,7 +447,7 @@
     <asp:Button ID="btnCFDI" Text="CFDI" runat="server" />
     <input type="button" id="btnAudit" runat="server" />
     <input type="button" id="btnAuthorizeReject" runat="server" />
-    <asp:Button ID="btnGoBackRU" runat="server" OnClick="btnGoBackRU_Click" Visible="false" />
+    <asp:Button ID="btnGoBackRU" Text="Go back RU" runat="server" OnClick="btnGoBackRU_Click" Visible="false" />
     <asp:Button ID="btnSendNotification" runat="server" OnClick="btnSendNotification_Click" />
     <asp:Button ID="btnOpenInvoice" Text="Open invoice" runat="server" OnClick="btnOpenInvoice_Click" />
     <asp:Button ID="btnPrePacking" Text="Pre packing" runat="server" OnClick="btnPrePacking_Click" />
@@ -537,7 +537,7 @@
     <asp:GridView ID="grdNoDischarges" runat="server" AutoGenerateColumns="true" />
     <asp:Label ID="lblAlert" runat="server" />
     <input type="button" id="btnAccept" value="Accept" runat="server" CausesValidation="false" OnServerClick="dialogDischarges_Click" />
-    <asp:Button ID="btnAcceptRollac" runat="server" Visible="false" />
+    <asp:Button ID="btnAcceptRollac" Text="Accept rollac" runat="server" Visible="false" />
     <dramwind:Dialog ID="dlgFirmarFactura" runat="server" />
     Custom broker for related invoices <asp:DropDownList ID="ddlCustomBrokerForRelatedInvoices" runat="server" />
     <asp:RangeValidator ID="CompareValidatorCBForRelatedInvoices" runat="server" ControlToValidate="ddlCustomBrokerForRelatedInvoices" MinimumValue="0" MaximumValue="999999999" Type="Double" ValidationGroup="RelatedInvoices" />

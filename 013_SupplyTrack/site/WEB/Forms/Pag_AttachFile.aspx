@@ -45,7 +45,7 @@
             <asp:TemplateField><ItemTemplate><asp:Image ID="imgCompartir" runat="server" /><asp:HiddenField ID="hdnImageData" runat="server" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
-    <asp:Button ID="btnApply" runat="server" Visible="false" OnClick="btnApply_Click" />
+    <asp:Button ID="btnApply" Text="Apply" runat="server" Visible="false" OnClick="btnApply_Click" />
     <asp:Button ID="btnDelete" Text="Delete" runat="server" OnClick="btnDelete_Click" />
     <dramwind:Dialog ID="dlgRlatedInvoice" runat="server" />
     <asp:Label ID="lblRIDT" runat="server" />

@@ -77,7 +77,7 @@
             <asp:TemplateField><ItemTemplate><asp:HiddenField ID="AvailableScrap" runat="server" Value='<%# Eval("AvailableScrap") %>' /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
-    <asp:Button ID="btnAplicar" runat="server" Visible="false" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" Visible="false" OnClick="btnAplicar_Click" />
 <script type="text/javascript">
 function SelectAndVisible() {
     var boxes = document.querySelectorAll('input[id$="ckdSeleccionado"]');

@@ -8,7 +8,7 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Label ID="lblTitle" runat="server" />
     <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" CausesValidation="false" />
-    <asp:Button ID="btnSearchDistributionLists" runat="server" OnClick="btnSearchDistributionLists_Click" CausesValidation="false" Visible="false" />
+    <asp:Button ID="btnSearchDistributionLists" Text="Search distribution lists" runat="server" OnClick="btnSearchDistributionLists_Click" CausesValidation="false" Visible="false" />
     <asp:Button ID="btnReload" runat="server" OnClick="btnReload_Click" CausesValidation="false" Visible="false" />
     <table width="100%">
         <tr id="trSearch" runat="server"><td>

@@ -39,7 +39,7 @@
             <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkPedimento" runat="server" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
-    <asp:Button ID="btnGenerateSaaim3" runat="server" Visible="false" CausesValidation="false" OnClientClick="dlgPrevalidatorCode.Open(); return false;" />
+    <asp:Button ID="btnGenerateSaaim3" Text="Generate SAAIM3" runat="server" Visible="false" CausesValidation="false" OnClientClick="dlgPrevalidatorCode.Open(); return false;" />
     <asp:UpdatePanel ID="udpPanel" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgPrevalidatorCode" runat="server">
         <asp:Label ID="lblPrevalidadorCode" runat="server" />

@@ -93,7 +93,7 @@
     <asp:Button ID="btnFilters" Text="Filters" runat="server" OnClick="btnFilters_Click" />
     <asp:UpdatePanel ID="UpdateGrdiDetails" runat="server" UpdateMode="Always"><ContentTemplate>
     <asp:GridView ID="grdListDetail" runat="server" AutoGenerateColumns="false" AllowPaging="true" PageSize="20" DataKeyNames="IdQuoteDetail" OnRowDataBound="grdListDetail_RowDataBound" OnPageIndexChanging="grdListDetail_PageIndexChanging"><Columns>
-        <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lbVariance" runat="server" Visible="false" /><asp:Label ID="lblVariance" runat="server" Visible="false" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lbVariance" Text="Variance" runat="server" Visible="false" /><asp:Label ID="lblVariance" runat="server" Visible="false" /></ItemTemplate></asp:TemplateField>
         <asp:BoundField DataField="Item" />
         <asp:BoundField DataField="NumberLibrary" />
         <asp:BoundField DataField="Service" />

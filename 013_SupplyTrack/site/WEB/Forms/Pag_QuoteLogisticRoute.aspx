@@ -43,7 +43,7 @@
                             <asp:BoundField DataField="Service" />
                             <asp:BoundField DataField="Range" />
                             <asp:BoundField DataField="UnitPrice" />
-                            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lbVariance" runat="server" Visible="false" /><asp:Label ID="lblVariance" runat="server" Visible="false" /></ItemTemplate></asp:TemplateField>
+                            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lbVariance" Text="Variance" runat="server" Visible="false" /><asp:Label ID="lblVariance" runat="server" Visible="false" /></ItemTemplate></asp:TemplateField>
                             <asp:BoundField DataField="Minimum" />
                             <asp:BoundField DataField="SubTotal" />
                         </Columns>
@@ -62,7 +62,7 @@
                         <Columns>
                             <asp:BoundField DataField="Service" />
                             <asp:BoundField DataField="Range" />
-                            <asp:TemplateField><ItemTemplate><asp:Label ID="hdnIdQuoteDetail" runat="server" Visible="false" Text='<%# Eval("IdQuoteDetail") %>' /><asp:TextBox ID="txtUnitPrice" runat="server" Text='<%# Eval("UnitPrice") %>' /><asp:LinkButton ID="lbVariance" runat="server" Visible="false" /><asp:Label ID="lblVariance" runat="server" Visible="false" /></ItemTemplate></asp:TemplateField>
+                            <asp:TemplateField><ItemTemplate><asp:Label ID="hdnIdQuoteDetail" runat="server" Visible="false" Text='<%# Eval("IdQuoteDetail") %>' /><asp:TextBox ID="txtUnitPrice" runat="server" Text='<%# Eval("UnitPrice") %>' /><asp:LinkButton ID="lbVariance" Text="Variance" runat="server" Visible="false" /><asp:Label ID="lblVariance" runat="server" Visible="false" /></ItemTemplate></asp:TemplateField>
                             <asp:BoundField DataField="Minimum" />
                             <asp:BoundField DataField="SubTotal" />
                         </Columns>

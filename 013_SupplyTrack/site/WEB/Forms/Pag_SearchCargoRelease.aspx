@@ -9,7 +9,7 @@
     <div id="lblTitle" runat="server"></div>
     <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" />
     <asp:Button ID="btnNewSearch" Text="New search" runat="server" OnClick="btnNewSearch_Click" />
-    <input type="button" id="btnClose" runat="server" visible="false" />
+    <input type="button" id="btnClose" value="Close" runat="server" visible="false" />
     <asp:Label ID="lblEntity" runat="server" />
     <asp:Label ID="lblEntityData" runat="server" />
     <asp:Label ID="lblCargoReleaseNumber" runat="server" />
@@ -130,7 +130,7 @@
 <asp:TemplateField><ItemTemplate><asp:Label ID="lblCustomer" runat="server" /><asp:Button ID="btnCustomer" Text="Customer" runat="server" /><asp:Panel ID="pnlCustomer" runat="server"><asp:GridView ID="grdCustomer" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdCustomer_OnRowDataBound"><Columns><asp:BoundField /></Columns></asp:GridView></asp:Panel></ItemTemplate></asp:TemplateField>
 <asp:TemplateField><ItemTemplate><asp:Label ID="lblPurchaseOrders" runat="server" /><asp:Button ID="btnPurchaseOrders" Text="Purchase orders" runat="server" /><asp:Panel ID="pnlPurchaseOrders" runat="server"><asp:GridView ID="grdPurchaseOrders" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdPurchaseOrders_OnRowDataBound"><Columns><asp:HyperLinkField /><asp:BoundField /></Columns></asp:GridView></asp:Panel></ItemTemplate></asp:TemplateField>
 <asp:TemplateField><ItemTemplate><asp:Label ID="lblSaleOrders" runat="server" /><asp:Button ID="btnSaleOrders" Text="Sale orders" runat="server" /><asp:Panel ID="pnlSaleOrders" runat="server"><asp:GridView ID="grdSaleOrders" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdSaleOrders_OnRowDataBound"><Columns><asp:HyperLinkField /><asp:BoundField /></Columns></asp:GridView></asp:Panel></ItemTemplate></asp:TemplateField>
-<asp:TemplateField><ItemTemplate><asp:Button ID="btnRelease" runat="server" Visible="false" /><asp:Panel ID="pnlRelease" runat="server"><asp:GridView ID="grdRelease" runat="server" AutoGenerateColumns="false"><Columns><asp:HyperLinkField /></Columns></asp:GridView></asp:Panel></ItemTemplate></asp:TemplateField>
+<asp:TemplateField><ItemTemplate><asp:Button ID="btnRelease" Text="Release" runat="server" Visible="false" /><asp:Panel ID="pnlRelease" runat="server"><asp:GridView ID="grdRelease" runat="server" AutoGenerateColumns="false"><Columns><asp:HyperLinkField /></Columns></asp:GridView></asp:Panel></ItemTemplate></asp:TemplateField>
 <asp:TemplateField><ItemTemplate><asp:Label ID="lblPurchaseInvoices" runat="server" /><asp:Button ID="btnPurchaseInvoices" Text="Purchase invoices" runat="server" /><asp:Panel ID="pnlPurchaseInvoices" runat="server"><asp:GridView ID="grdPurchaseInvoices" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdPurchaseInvoices_OnRowDataBound"><Columns><asp:HyperLinkField /><asp:BoundField /></Columns></asp:GridView></asp:Panel></ItemTemplate></asp:TemplateField>
 <asp:TemplateField><ItemTemplate><asp:Label ID="lblSaleInvoices" runat="server" /><asp:Button ID="btnSaleInvoices" Text="Sale invoices" runat="server" /><asp:Panel ID="pnlSaleInvoices" runat="server"><asp:GridView ID="grdSaleInvoices" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdSaleInvoices_OnRowDataBound"><Columns><asp:HyperLinkField /><asp:BoundField /></Columns></asp:GridView></asp:Panel></ItemTemplate></asp:TemplateField>
 </Columns></asp:GridView></ItemTemplate></asp:TemplateField>

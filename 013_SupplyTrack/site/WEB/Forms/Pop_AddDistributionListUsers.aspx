@@ -28,6 +28,6 @@
             </Columns>
         </asp:GridView>
         <asp:Label ID="lblQtyUsers" runat="server" />
-        <asp:Button ID="btnAdd" runat="server" OnClick="btnAdd_Click" Visible="false" CausesValidation="false" />
+        <asp:Button ID="btnAdd" Text="Add" runat="server" OnClick="btnAdd_Click" Visible="false" CausesValidation="false" />
     </ContentTemplate></asp:UpdatePanel>
 </asp:Content>

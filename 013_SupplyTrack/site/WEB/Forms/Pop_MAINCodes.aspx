@@ -8,7 +8,7 @@
     <asp:Label ID="lblMainCode" runat="server" />
     <asp:DropDownList ID="ddlMainCode" runat="server" />
     <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_OnClick" />
-    <asp:Button ID="btnUpdate" runat="server" OnClick="btnUpdate_OnClick" Visible="false" />
+    <asp:Button ID="btnUpdate" Text="Update" runat="server" OnClick="btnUpdate_OnClick" Visible="false" />
     <asp:Label ID="lblErrorMessage" runat="server" />
     <asp:Label ID="lblRecordsNotFound" runat="server" />
     <asp:DataGrid ID="grdMainCode" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanged="grdMainCode_SelectedIndexChanged" OnDeleteCommand="grdMainCode_DeleteCommand" OnItemDataBound="grdMainCode_ItemDataBound">

@@ -56,7 +56,7 @@
             <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlFinalLocation" runat="server" DataTextField="FullDescription" DataValueField="IdUbicacion" /><asp:Label ID="lblIdFinalLocation" runat="server" Text='<%# Eval("IdFinalLocation") %>' /><asp:Label ID="lblIdPackingListDetail" runat="server" Text='<%# Eval("IdPackingListDetail") %>' /><asp:Button ID="btnUpdateRow" Text="Update row" runat="server" CommandName="Update" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblBLPackage" runat="server" Text='<%# Eval("IdBLPackage") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkDelete" runat="server" /><asp:Button ID="btnDeleteIdentifier" Text="Delete identifier" runat="server" CommandName="DeleteIdentifier" /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Button ID="btnUndoSearch" runat="server" CommandName="UndoSearch" Visible="false" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Button ID="btnUndoSearch" Text="Undo search" runat="server" CommandName="UndoSearch" Visible="false" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate>Select <asp:CheckBox ID="chkSelect" runat="server" />Pack <asp:CheckBox ID="chkPack" runat="server" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>

@@ -14,7 +14,7 @@
     <input type="button" id="btnCancelarNuevo" value="Cancelar nuevo" runat="server" />
     <input type="button" id="btnNuevaRuta" value="Nueva ruta" runat="server" />
     <asp:Button ID="btnNuevaBusqueda" Text="Nueva busqueda" runat="server" OnClick="btnNuevaBusqueda_Click" CausesValidation="false" />
-    <input type="button" id="btnClose" runat="server" visible="false" />
+    <input type="button" id="btnClose" value="Close" runat="server" visible="false" />
     <asp:UpdatePanel ID="udpPage" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     Tipos transporte <asp:DropDownList ID="cboTiposTransporte" runat="server" />
     Numero <asp:TextBox ID="txtNumero" runat="server" />

@@ -46,9 +46,9 @@
     <uc:TargetInventoryFilter ID="tgInventory" runat="server" Visible="false" />
     <uc:HTSConfigReportLogFilter ID="stHTS" runat="server" Visible="false" />
     <uc:CertificateOfOriginReportLogFilter ID="COFilter" runat="server" Visible="false" />
-    <asp:Button ID="btnSaveFilterCertificateOrigin" runat="server" OnClick="btnSaveFilterCertificateOrigin_Click" Visible="false" />
-    <asp:Button ID="btnSaveFiltersHTSConfigReportLog" runat="server" OnClick="btnSaveFiltersHTSConfigReportLog_Onclick" Visible="false" />
-    <asp:Button ID="btnSaveFilters" runat="server" OnClick="btnSaveFilters_Onclick" Visible="false" />
+    <asp:Button ID="btnSaveFilterCertificateOrigin" Text="Save filter certificate origin" runat="server" OnClick="btnSaveFilterCertificateOrigin_Click" Visible="false" />
+    <asp:Button ID="btnSaveFiltersHTSConfigReportLog" Text="Save filters HTS config report log" runat="server" OnClick="btnSaveFiltersHTSConfigReportLog_Onclick" Visible="false" />
+    <asp:Button ID="btnSaveFilters" Text="Save filters" runat="server" OnClick="btnSaveFilters_Onclick" Visible="false" />
     <asp:GridView ID="grdSchedule" runat="server" AutoGenerateColumns="false" DataKeyNames="IdScheduledReportConfig" AllowPaging="true" OnRowCommand="grdSchedule_RowCommand" OnPageIndexChanging="grdSchedule_PageIndexChanging">
         <Columns>
             <asp:ButtonField CommandName="select" DataTextField="report" />

@@ -512,7 +512,7 @@
     <asp:Button ID="btnExportInvoice" runat="server" OnClick="btnExportInvoice_Click" />
     <input type="button" id="btnAudit" runat="server" />
     <input type="button" id="btnAuthorizeReject" runat="server" />
-    <asp:Button ID="btnGoBackRU" runat="server" OnClick="btnGoBackRU_Click" Visible="false" />
+    <asp:Button ID="btnGoBackRU" Text="Go back RU" runat="server" OnClick="btnGoBackRU_Click" Visible="false" />
     <asp:Button ID="btnSendNotification" runat="server" OnClick="btnSendNotification_Click" />
     <asp:Button ID="btnOpenInvoice" Text="Open invoice" runat="server" OnClick="btnOpenInvoice_Click" />
     <asp:Button ID="ButtonCancelInvoice" runat="server" OnClick="ButtonCancelInvoice_Click" />
