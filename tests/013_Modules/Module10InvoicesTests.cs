@@ -12,7 +12,8 @@
 // invoices report generated for an invoice number lists it; the invoices of a cargo release are listed in
 // Pop_CreateViewInvoices as the cargo release page opens it; an invoice line picked in ConsultaPorParteFacturas, opened
 // from /Formas/ with CertificadOrigen's query string, is added to the certificate with the criterion picked; the line of
-// INV-10931, ticked in OldFacturas, is unlinked from the order line it bills (OC-10801) and stays on the invoice.
+// INV-10931, ticked in OldFacturas, is unlinked from the order line it bills (OC-10801) and stays on the invoice; sales
+// invoice FV-54401, picked in OldFacturas, prints (ImpresionDocumentos' Continuar) with its line.
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using MySqlConnector;
@@ -225,6 +226,20 @@ namespace SupplyTrack.Tests.Modules
             Assert.Equal(0L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_FacturaXOrdenCompra WHERE IdDetalleFactura = 10931")));
             Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM FacturaDetalle WHERE IdDetalleFactura = 10931")));
             Assert.DoesNotContain("OC-10801", c.Html);
+        }
+
+        [Fact]
+        public void AnOldSalesInvoicePrintsWithItsLine()
+        {
+            var c = new SiteClient(site);
+            c.Get("/Forms/OldFacturas.aspx?TipoFactura=V");
+            c.Post(new Dictionary<string, string> { { "txtFolio", "FV-54401" }, { "btnBuscar", "Buscar" } });
+            c.Post(new Dictionary<string, string>(), "grdFacturas$ctl01$lnkSeleccionar");
+            Assert.Contains("ImpresionDocumentos.aspx?Tipo=F&amp;Id=54401", c.Html);
+            c.Get("/Forms/ImpresionDocumentos.aspx?Tipo=F&Id=54401");
+            c.Post(new Dictionary<string, string> { { "btnContinuar", "Continuar" } });
+            Assert.StartsWith("%PDF", c.Html);
+            Assert.Contains("Tornillo hexagonal 1/4", c.Html);
         }
 
         [Fact]

@@ -6,7 +6,8 @@
 // (Pag_BLHouseMenu) finds the BL masters of a number with their houses; the packing list search (ConsultarPackingList) by
 // invoice date lists the documents of that day's invoices, and none for a day without invoices.
 // A package's serial number on board (Pop_AddOnBoardSerialNumbers) is changed to another of its invoice line's, and one
-// that line lacks is refused.
+// that line lacks is refused. BL-9002's print (ImpresionDocumentos, Tipo DT) lists its shipper and its two receivers by
+// name and prints for the receiver picked.
 using System.Collections.Generic;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
@@ -138,6 +139,18 @@ namespace SupplyTrack.Tests.Modules
             Assert.Contains("Pag_AddBLMaster.aspx?IdBlMaster=9001\">MBL-9001<", c.Html);
             Assert.Contains("Pag_AddBLMaster.aspx?IdBlMaster=9002\">MBL-9002<", c.Html);
             Assert.Matches("IdDocumentoTransporte=9001&amp;Menu=0[^>]*>BL-9001<", c.Html);
+        }
+
+        [Fact]
+        public void ABillOfLadingPrintsForTheReceiverPicked()
+        {
+            var c = new SiteClient(site);
+            c.Get("/Formas/ImpresionDocumentos.aspx?Tipo=DT&Id=9002");
+            Assert.Contains(">Pl&#225;sticos Industriales, S.A. de C.V. - Bodega Pl&#225;sticos Industriales<", c.Html);
+            Assert.Contains("value=\"2\">SupplyTrack Demo, S.A. de C.V. - Almac&#233;n Nuevo Laredo<", c.Html);
+            c.Post(new Dictionary<string, string> { { "cboReceptor", "2" }, { "btnContinuar", "Continuar" } });
+            Assert.StartsWith("%PDF", c.Html);
+            Assert.Contains("BL-9002", c.Html);
         }
 
         [Fact]
