@@ -553,6 +553,9 @@ ALTER TABLE Settings ADD COLUMN IF NOT EXISTS PuertoEntradaSalida INT NULL;
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS UpdateRelationshipA24 TINYINT(1) NULL;
 -- Pag_GeneralSettings' invoice sequences list the company's material types (Settings.MaterialType ERP: catalogue domain 21)
 UPDATE Settings SET MaterialType = 'ERP' WHERE IdCompany = 1 AND MaterialType IS NULL;
+-- The supplier location whose supplier a cargo release's invoices are made for (FacturaCompraBLL.GetInvoices,
+-- Pop_CreateViewInvoices): UBPROV001, of supplier 9001, whose parts the seeded cargo releases carry
+UPDATE Settings SET IdSupplierLocationDefault = 9001 WHERE IdCompany = 1 AND IdSupplierLocationDefault IS NULL;
 -- Pag_CompanySettings' radio lists show the company's choices (their first items): the invoice layout's status and
 -- indicator, the DML invoice's and the A24's invoice type, status indicator and status
 UPDATE Settings SET InvoiceLayoutStatus = '1', InvoiceLayoutStatusIndicator = 'O', InvoiceDMLLiteType = 'C',
