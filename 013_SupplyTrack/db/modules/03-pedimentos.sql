@@ -212,19 +212,32 @@ BEGIN
 END //
 
 -- clsPrepedimento.ConsultarFacturasSinPrepedimento / ConsultarTraficosSinPrepedimento (resultado 'F' invoices, else
--- traffics): the company's active invoices that no pedimento holds yet (FacturaXPedimento), by number and operation
+-- traffics): the company's active invoices that no pedimento holds yet (FacturaXPedimento), by number and operation, with
+-- the traffic carrying each (ST_InvoiceXShipmentTrafico); else the company's traffics carrying such invoices, by the number
+-- typed: the tracking number (Trafico, which the popup also shows as its number), date and shipper of each
 CREATE OR REPLACE PROCEDURE ST_ConsultarTraficosSinPrepedimento(IN idCompania INT, IN idUbicacion VARCHAR(20),
   IN login VARCHAR(50), IN trafico VARCHAR(50), IN factura VARCHAR(50), IN resultado CHAR(1), IN tipoOperacion VARCHAR(5),
   IN idPaisOperacion INT, IN IdUbicacionExportador INT, IN Code VARCHAR(50), IN multiLocation TINYINT, IN IdPrepedimento INT)
 BEGIN
-  SELECT f.IdFactura, f.NumeroFactura, f.FechaFactura, e.RazonSocial AS Entidad, CAST(f.IdFactura AS CHAR) AS Trafico,
-         f.IdFactura AS IdTrafico, 1 AS StatusCOVE, '' AS RequestCOVE, '' AS eDocument
+  IF resultado = 'F' THEN
+  SELECT f.IdFactura, f.NumeroFactura, f.FechaFactura, e.RazonSocial AS Entidad, t.TrackingNumber AS Trafico,
+         t.IdShipmentTrafico AS IdTrafico, 1 AS StatusCOVE, '' AS RequestCOVE, '' AS eDocument
   FROM Factura f LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = f.IdCliente
+       LEFT JOIN ST_ShipmentTrafico t ON t.IdShipmentTrafico = (SELECT MIN(x.IdShipmentTrafico) FROM ST_InvoiceXShipmentTrafico x WHERE x.IdInvoice = f.IdFactura)
   WHERE f.Activo = 1 AND (idCompania IS NULL OR f.IdCompania = idCompania)
     AND (factura IS NULL OR factura = '' OR f.NumeroFactura LIKE CONCAT(factura, '%'))
     AND NOT EXISTS (SELECT 1 FROM FacturaXPedimento fp WHERE fp.IdFactura = f.IdFactura AND fp.IdPrepedimento IS NOT NULL
                     AND (IdPrepedimento IS NULL OR fp.IdPrepedimento <> IdPrepedimento))
   ORDER BY f.NumeroFactura;
+  ELSE
+  SELECT t.IdShipmentTrafico AS IdTrafico, t.TrackingNumber AS Trafico, t.TrackingNumber AS NumeroFactura, t.CreatedDate AS FechaFactura,
+         e.RazonSocial AS Entidad
+  FROM ST_ShipmentTrafico t LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = t.IdShipmentOf
+  WHERE t.IdCompany = idCompania AND (trafico IS NULL OR trafico = '' OR t.TrackingNumber LIKE CONCAT(trafico, '%'))
+    AND EXISTS (SELECT 1 FROM ST_InvoiceXShipmentTrafico x JOIN Factura f ON f.IdFactura = x.IdInvoice WHERE x.IdShipmentTrafico = t.IdShipmentTrafico
+                AND f.Activo = 1 AND NOT EXISTS (SELECT 1 FROM FacturaXPedimento fp WHERE fp.IdFactura = f.IdFactura AND fp.IdPrepedimento IS NOT NULL))
+  ORDER BY t.TrackingNumber;
+  END IF;
 END //
 
 -- clsCatalogos.ConsultarObservaciones (ConsultaObservaciones): the observations catalogue (GT_CATALOGOS domain 4) by
