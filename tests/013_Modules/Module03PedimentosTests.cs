@@ -7,8 +7,9 @@
 // typed in Prepedimento's remesas row is stored and listed; an invoice found by its number in Pop_AddInvoicesToRemesas
 // is put, line by line, into the remittance chosen for it; an invoice typed on a new pedimento shows its lines, the lines
 // checked become the pedimento's lines in a partida of their fraction, and the pedimento's contributions computed on
-// Prepedimento are listed by partida; a pedimento deleted on Prepedimento (its delete button's postback) is kept as
-// deleted, with its invoices given back.
+// Prepedimento are listed by partida; a traffic picked in the Numero trafico popup, which lists traffics, shows its
+// invoice's lines; a pedimento deleted on Prepedimento (its delete button's postback) is kept as deleted, with its
+// invoices given back.
 using System.Collections.Generic;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
@@ -220,6 +221,25 @@ namespace SupplyTrack.Tests.Modules
                 + " WHERE c.IdPrepedimento = " + idPrepedimento + " AND c.IdPartida IS NOT NULL AND q.Clave = 'IGI'")));
             c.Get("/Formas/ContribucionesPorPartida.aspx?IdPrepedimento=" + idPrepedimento);
             Assert.Contains(">IGI<", c.Html);
+        }
+
+        [Fact]
+        public void TrafficPickedInItsPopupShowsItsInvoiceLines()
+        {
+            // traffic TR-10331 carries FAC-10323 (MP-902), which no pedimento holds
+            Scalar("INSERT IGNORE INTO ST_ShipmentTrafico (IdShipmentTrafico, TrackingNumber, IdCompany, OperationType, CreatedDate) VALUES (10331, 'TR-10331', 1, 'I', '2026-03-18')");
+            Scalar("INSERT IGNORE INTO ST_InvoiceXShipmentTrafico (IdInvoiceXShipmentTrafico, IdShipmentTrafico, IdInvoice) VALUES (10331, 10331, 10323)");
+            var c = new SiteClient(site);
+            // Prepedimento's Numero trafico popup, "TR-1033" typed, lists the traffics by number; the one picked is handed back
+            c.Get("/Formas/ConsultarTraficosSinPrepedimento.aspx?IdUbicacion=1&Funcion=DesplegarDetalleXTrafico&Trafico=TR-1033&IdTipoOperacion=1&IdPaisOperacion=1&IdUbicacionPedimento=-1");
+            Assert.DoesNotContain(">FAC-10323<", c.Html);
+            c.Post(new Dictionary<string, string>(), System.Text.RegularExpressions.Regex.Match(c.Html, "__doPostBack\\(&#39;([^&]*)&#39;,&#39;&#39;\\)\">TR-10331<").Groups[1].Value);
+            Assert.Contains("__doPostBack('DesplegarDetalleXTrafico','10331|TR-10331')", c.Html);
+            c.Get("/Formas/Prepedimento.aspx?IdTipoOperacion=1&Consolidado=0&Nuevo=1");
+            c.Post(new Dictionary<string, string> { { "txtNumImpoExpo", "ST001" }, { "btnValImpoExpo", "x" } });
+            c.Post(new Dictionary<string, string> { { "__EVENTARGUMENT", "10331|TR-10331" } }, "DesplegarDetalleXTrafico");
+            Assert.Matches("txtNumeroTrafico\"[^>]*value=\"TR-10331\"", c.Html);
+            Assert.Contains("MP-902", c.Html);
         }
 
         [Fact]
