@@ -11,6 +11,7 @@
 -- users, 1527 delete profiles), CambiarPassword PermissionType.ModificarPassword (22), Pag_Permissions 843,
 -- Pag_FIELXUsuario 1765, Pag_UserActionReport 1680 (all entities), Autorizaciones 968-973 (by the account's entity
 -- type); the pages that check none get ids of module 01 (10101-10106).
+-- Other rights its pages check that show a button or allow a job: Accesos 953, 954, 955, 956, 957, 958.
 INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VALUES
   (682, NULL, 'P', 'Usuarios y perfiles', 'Users and profiles', '/Forms/Accesos.aspx'),
   (1789, 682, 'R', 'Cambiar los accesos de usuarios y perfiles', 'Change the access of users and profiles', NULL),
@@ -35,11 +36,18 @@ INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VAL
   (970, NULL, 'R', 'Autorizaciones de cuentas de clientes', 'Authorizations of customer accounts', NULL),
   (971, NULL, 'R', 'Autorizaciones de cuentas de proveedores', 'Authorizations of supplier accounts', NULL),
   (972, NULL, 'R', 'Autorizaciones de cuentas de transportistas', 'Authorizations of carrier accounts', NULL),
-  (973, NULL, 'R', 'Autorizaciones de cuentas de almacenes', 'Authorizations of warehouse accounts', NULL);
+  (973, NULL, 'R', 'Autorizaciones de cuentas de almacenes', 'Authorizations of warehouse accounts', NULL),
+  (953, 682, 'R', 'Usuarios de clientes', 'Users of customers', NULL),
+  (954, 682, 'R', 'Usuarios de proveedores', 'Users of suppliers', NULL),
+  (955, 682, 'R', 'Usuarios de almacenes', 'Users of warehouses', NULL),
+  (956, 682, 'R', 'Usuarios de transportistas', 'Users of carriers', NULL),
+  (957, 682, 'R', 'Usuarios de agentes aduanales', 'Users of customs brokers', NULL),
+  (958, 682, 'R', 'Usuarios de compañías', 'Users of companies', NULL);
 INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
   (1, 682), (1, 1789), (1, 1220), (1, 1260), (1, 1524), (1, 1525), (1, 1526), (1, 1527), (1, 22), (1, 843), (1, 1765),
   (1, 10101), (1, 10102), (1, 10103), (1, 1680), (1, 10104), (1, 10105), (1, 10106),
-  (1, 968), (1, 969), (1, 970), (1, 971), (1, 972), (1, 973);
+  (1, 968), (1, 969), (1, 970), (1, 971), (1, 972), (1, 973),
+  (1, 953), (1, 954), (1, 955), (1, 956), (1, 957), (1, 958);
 
 -- Profile 2 "Operaciones" and its user "operador": the welcome page and the password change only (no permits, 843)
 INSERT IGNORE INTO GT_GROUPS (IdGroup, Nombre, Descripcion, Name, Description, Code)

@@ -8,6 +8,8 @@
 -- Pag_ReportePedimentos 1673, Pag_ReportePedimentosEliminados 1672, Pop_AddInvoicesToRemesas 1756, Pop_LinkInvoicePedimento
 -- 1623-1626, ReportePedimentos 987, ReportePedimentosBRINOVO 1761, Par 748 (757, 758, 897, 901-907, 1003, 1544, 1568,
 -- 1570, 1658), ConsultaObservaciones PermissionType 11/18/23; the pages that check none get ids of module 03 (10301-).
+-- Other rights its pages check that show a button or allow a job: Prepedimento 1305, 1341, 1521, 1573, 1609, 1640,
+-- 1703, 1746; Pag_PrepedimentoContent 1806, 1808.
 INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VALUES
   (835, NULL, 'P', 'Pedimentos', 'Pedimentos', '/Formas/ConsultarPrepedimentos.aspx'),
   (844, 835, 'R', 'Nuevo pedimento', 'New pedimento', NULL),
@@ -56,13 +58,24 @@ INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VAL
   (10304, NULL, 'P', 'Pedimentos USA', 'USA pedimentos', '/WEB/Forms/Pag_PedimentosUSA.aspx'),
   (10305, NULL, 'P', 'Reporte de remesas', 'Remittances report', '/WEB/Reports/Pag_ReporteRemesas.aspx'),
   (10306, NULL, 'P', 'Actualizar fecha de pago', 'Update payment date', '/WEB/Forms/Pag_UpdatePaymentDate.aspx'),
-  (10307, NULL, 'P', 'Cargar pedimento de layout', 'Upload pedimento from layout', '/WEB/Forms/Pag_UploadPedimentoFromLayout.aspx');
+  (10307, NULL, 'P', 'Cargar pedimento de layout', 'Upload pedimento from layout', '/WEB/Forms/Pag_UploadPedimentoFromLayout.aspx'),
+  (1305, 835, 'R', 'Desligar facturas del pedimento', 'Unlink invoices from the pedimento', NULL),
+  (1341, 835, 'R', 'Operación IE full (PAA)', 'IE full operation (PAA)', NULL),
+  (1521, 835, 'R', 'Abrir pedimento', 'Open pedimento', NULL),
+  (1573, 835, 'R', 'Abrir remesas', 'Open remittances', NULL),
+  (1609, 835, 'R', 'Cambiar la UMT de las partidas', 'Change the items'' tariff unit', NULL),
+  (1640, 835, 'R', 'Pagar pedimento', 'Pay pedimento', NULL),
+  (1703, 835, 'R', 'Aplicar partidas', 'Apply items', NULL),
+  (1746, 835, 'R', 'Ver el detalle de auditoría', 'See the audit detail', NULL),
+  (1806, 835, 'R', 'Generar archivo SAAI M3', 'Generate the SAAI M3 file', NULL),
+  (1808, 835, 'R', 'Espejo SAAI M3', 'SAAI M3 mirror', NULL);
 INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
   (1, 835), (1, 844), (1, 845), (1, 982), (1, 983), (1, 985), (1, 986), (1, 1797), (1, 1798), (1, 1756), (1, 1623),
   (1, 1624), (1, 1625), (1, 1626), (1, 1673), (1, 1672), (1, 987), (1, 1761), (1, 748), (1, 757), (1, 758), (1, 897),
   (1, 901), (1, 903), (1, 905), (1, 907), (1, 1003), (1, 1544), (1, 1568), (1, 1570), (1, 1658), (1, 11), (1, 18),
   (1, 23), (1, 10301), (1, 10302), (1, 10303), (1, 10304), (1, 10305), (1, 10306), (1, 10307), (1, 1539), (1, 1550),
-  (1, 1551), (1, 1638), (1, 1641), (1, 1662), (1, 1744);
+  (1, 1551), (1, 1638), (1, 1641), (1, 1662), (1, 1744),
+  (1, 1305), (1, 1341), (1, 1521), (1, 1573), (1, 1609), (1, 1640), (1, 1703), (1, 1746), (1, 1806), (1, 1808);
 
 -- What the search, the reports and the forms of the module read of a pedimento beside what db/schema.sql gives
 ALTER TABLE GT_Prepedimento

@@ -4,6 +4,7 @@
 -- ST_Release). Re-runnable.
 -- The rights the module's pages check (ids from the pages' own IsInRole calls; 10801-10803 for the pages that check none)
 -- and their grant to the seeded administrator's group
+-- Other rights its pages check that show a button or allow a job: ConsultaOrdenesCompra 1228, 1256, 1558.
 INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VALUES
   (741, NULL, 'R', 'Ventas-OrdenesVenta', 'Ventas-OrdenesVenta', NULL),
   (757, NULL, 'R', 'Compras-ConsultarParteOC-Nueva', 'Compras-ConsultarParteOC-Nueva', NULL),
@@ -58,7 +59,10 @@ INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VAL
   (1557, NULL, 'P', 'OrderShipmentStatus', 'OrderShipmentStatus', '/WEB/Forms/Pag_OrderShipmentStatus.aspx'),
   (10801, NULL, 'P', 'ReleaseOrderEvents', 'ReleaseOrderEvents', '/WEB/Forms/Pag_AddReleaseOrderEvents.aspx'),
   (10802, NULL, 'P', 'PurchaseOrderByQuote', 'PurchaseOrderByQuote', '/WEB/Forms/Pag_PurchaseOrderByQuote.aspx'),
-  (10803, NULL, 'P', 'ConsumptionOrderBatchCases', 'ConsumptionOrderBatchCases', '/WEB/Reports/ConsumptionOrderBatchCases.aspx');
+  (10803, NULL, 'P', 'ConsumptionOrderBatchCases', 'ConsumptionOrderBatchCases', '/WEB/Reports/ConsumptionOrderBatchCases.aspx'),
+  (1228, NULL, 'R', 'Compras-ConsultaOC-Nuevo', 'Compras-ConsultaOC-Nuevo', NULL),
+  (1256, NULL, 'R', 'Compras-ConsultaOC-NuevoOC', 'Compras-ConsultaOC-NuevoOC', NULL),
+  (1558, NULL, 'R', 'Ventas-ConsultarOV-ElijeVendedor', 'Ventas-ConsultarOV-ElijeVendedor', NULL);
 INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
   (1, 741),
   (1, 757),
@@ -113,7 +117,10 @@ INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
   (1, 1557),
   (1, 10801),
   (1, 10802),
-  (1, 10803);
+  (1, 10803),
+  (1, 1228),
+  (1, 1256),
+  (1, 1558);
 
 DELIMITER //
 

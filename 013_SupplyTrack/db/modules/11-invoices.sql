@@ -8,6 +8,9 @@
 -- (extra charges; 1172, 1167, 1176, 1173, 1300 approve), 775 (purchase invoices; 780, 1230 new, 1308); Pag_AddPurchaseInvoice 1093 (SCM)
 -- and 1091 (1230 its New, 1400 its MAINX30 of a closed invoice); Pag_CarrierInvoiceApproval 1102 (1103 approve, 1104 reject);
 -- the pages that check none get ids of module 11 (11101-11106).
+-- Other rights its pages check that show a button or allow a job: Pag_AddPurchaseInvoice 1079, 1080, 1270, 1271,
+-- 1272, 1326, 1346, 1347, 1349, 1351, 1473, 1476, 1519, 1628, 1630, 1631, 1657, 1674, 1675;
+-- Pag_SearchNotRelatedSCMInvoice 1180.
 INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VALUES
   (1000, NULL, 'P', 'SCM factura', 'SCM invoice', '/WEB/Forms/Pag_PurchaseInvoiceMenu.aspx?SCM=1'),
   (1001, 1000, 'R', 'Buscar facturas SCM', 'Search SCM invoices', NULL),
@@ -35,11 +38,33 @@ INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VAL
   (11106, NULL, 'P', 'Factura de compra de órdenes de servicio de BL', 'Purchase invoice of BL service orders', '/WEB/Forms/Pag_PurchaseInvoiceOrderServiceBL.aspx'),
   (1308, 775, 'R', 'Nueva factura de compra desde proformas', 'New purchase invoice from proformas', NULL),
   (1230, 775, 'R', 'Nueva factura de compra', 'New purchase invoice', NULL),
-  (1400, 1091, 'R', 'MAINX30 de la factura de compra', 'Purchase invoice MAINX30', NULL);
+  (1400, 1091, 'R', 'MAINX30 de la factura de compra', 'Purchase invoice MAINX30', NULL),
+  (1079, 1091, 'R', 'Auditar facturas de compra', 'Audit purchase invoices', NULL),
+  (1080, 1091, 'R', 'Crear orden desde factura de compra', 'Create order from purchase invoice', NULL),
+  (1180, 1000, 'R', 'Facturas SCM sin relacionar', 'Not related SCM invoices', NULL),
+  (1270, 1091, 'R', 'Excepciones de facturas de compra', 'Purchase invoice exceptions', NULL),
+  (1271, 1000, 'R', 'Excepciones de facturas SCM', 'SCM invoice exceptions', NULL),
+  (1272, 1171, 'R', 'Excepciones de facturas SCM extracharges', 'SCM invoice extracharges exceptions', NULL),
+  (1326, 1091, 'R', 'Detalle de cuenta corriente de la factura de compra', 'Purchase invoice current account detail', NULL),
+  (1346, 1091, 'R', 'Nuevo documento de transportista', 'New carrier document', NULL),
+  (1347, 1091, 'R', 'Documento de transportista existente', 'Existing carrier document', NULL),
+  (1349, 1091, 'R', 'Refacturar', 'Rebilling', NULL),
+  (1351, 1091, 'R', 'Etiquetas de código de barras', 'Barcode labels', NULL),
+  (1473, 1091, 'R', 'Activar facturas de compra', 'Activate purchase invoices', NULL),
+  (1476, 1091, 'R', 'Ligar factura de compra a pedimento consolidado', 'Link purchase invoice to a consolidated pedimento', NULL),
+  (1519, 1091, 'R', 'Reabrir facturas de compra', 'Reopen purchase invoices', NULL),
+  (1628, 1091, 'R', 'Documento electrónico de la factura de compra', 'Purchase invoice electronic document', NULL),
+  (1630, 1091, 'R', 'Ver número de auditoría de la factura de compra', 'See the purchase invoice audit number', NULL),
+  (1631, 1091, 'R', 'Editar número de auditoría de la factura de compra', 'Edit the purchase invoice audit number', NULL),
+  (1657, 1091, 'R', 'Copiar facturas de compra', 'Copy purchase invoices', NULL),
+  (1674, 1091, 'R', 'Editar ubicaciones de entidades genéricas de la factura de compra', 'Edit dummy entity locations of the purchase invoice', NULL),
+  (1675, 1091, 'R', 'Editar ubicaciones de la factura de compra', 'Edit purchase invoice locations', NULL);
 INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
   (1, 1000), (1, 1001), (1, 1301), (1, 1174), (1, 1175), (1, 1171), (1, 1172), (1, 1167), (1, 1176), (1, 1173),
   (1, 1002), (1, 1003), (1, 1300), (1, 1093), (1, 1091), (1, 1102), (1, 1103), (1, 1104), (1, 11101), (1, 11102), (1, 11103), (1, 11104), (1, 11105),
-  (1, 11106), (1, 1308), (1, 1230), (1, 1400);
+  (1, 11106), (1, 1308), (1, 1230), (1, 1400),
+  (1, 1079), (1, 1080), (1, 1180), (1, 1270), (1, 1271), (1, 1272), (1, 1326), (1, 1346), (1, 1347), (1, 1349),
+  (1, 1351), (1, 1473), (1, 1476), (1, 1519), (1, 1628), (1, 1630), (1, 1631), (1, 1657), (1, 1674), (1, 1675);
 
 -- The service lines of a TPS invoice (TPSInvoiceDetail): service, annex, quantity, unit price, total and its taxes
 CREATE TABLE IF NOT EXISTS ST_TPSInvoiceDetail (

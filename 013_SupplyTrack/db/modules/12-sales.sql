@@ -7,6 +7,8 @@
 -- 1146 create order, 1303 edit the commercial terms, 1520 reopen, 1627 e-document, 1632/1633 audit number, 803 carrier
 -- documents, 1399 the MAINX30 file of a closed invoice; Pag_CompleteInvoiceCFDI 1091 (1093 SCM); Pop_CFDIComplementoComercioExterior 1583; the CFDI searches 1660;
 -- Pag_Adenda 1720 (1721 apply, 1722 apply and send); ReporteVentasDesglose 1588; the pages that check none get ids of module 12 (11201-11206).
+-- Other rights its pages check that show a button or allow a job: Pag_AddSaleInvoice 1325, 1477, 1529, 1656, 1666,
+-- 1676, 1677.
 INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VALUES
   (742, NULL, 'P', 'Facturas de venta', 'Sales invoices', '/WEB/Forms/Pag_SaleInvoiceMenu.aspx'),
   (746, 742, 'R', 'Generar facturas de venta', 'Apply sales invoices', NULL),
@@ -34,11 +36,19 @@ INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VAL
   (11203, NULL, 'P', 'Comercio exterior', 'Foreign trade', '/WEB/Forms/Pag_ComercioExterior.aspx'),
   (11204, NULL, 'P', 'Completar factura', 'Complete invoice', '/WEB/Forms/Pag_CompleteInvoice.aspx'),
   (11205, NULL, 'P', 'Selección de transportista', 'Carrier selection', '/WEB/Forms/Pag_SaleCarrierSelection.aspx'),
-  (11206, NULL, 'P', 'Buscar facturas de venta', 'Search sales invoices', '/WEB/Forms/Pag_SearchSaleInvoice.aspx');
+  (11206, NULL, 'P', 'Buscar facturas de venta', 'Search sales invoices', '/WEB/Forms/Pag_SearchSaleInvoice.aspx'),
+  (1325, 742, 'R', 'Detalle de cuenta corriente de la factura de venta', 'Sales invoice current account detail', NULL),
+  (1477, 742, 'R', 'Ligar factura de venta a pedimento consolidado', 'Link sales invoice to a consolidated pedimento', NULL),
+  (1529, 742, 'R', 'Bloquear PTG', 'Block PTG', NULL),
+  (1656, 742, 'R', 'Copiar facturas de venta', 'Copy sales invoices', NULL),
+  (1666, 742, 'R', 'Liberar mercancía de la factura de venta', 'Release the sales invoice merchandise', NULL),
+  (1676, 742, 'R', 'Editar ubicaciones de entidades genéricas de la factura de venta', 'Edit dummy entity locations of the sales invoice', NULL),
+  (1677, 742, 'R', 'Editar ubicaciones de la factura de venta', 'Edit sales invoice locations', NULL);
 INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
   (1, 742), (1, 746), (1, 747), (1, 1144), (1, 1145), (1, 1146), (1, 1303), (1, 1520), (1, 1627), (1, 1632),
   (1, 1633), (1, 803), (1, 1399), (1, 1091), (1, 1093), (1, 1583), (1, 1660), (1, 1720), (1, 1721), (1, 1722), (1, 1588), (1, 11201), (1, 11202),
-  (1, 11203), (1, 11204), (1, 11205), (1, 11206);
+  (1, 11203), (1, 11204), (1, 11205), (1, 11206),
+  (1, 1325), (1, 1477), (1, 1529), (1, 1656), (1, 1666), (1, 1676), (1, 1677);
 
 -- The settings the sale invoice pages read: temporary sale invoices allowed, the hours a carrier's event may be cancelled,
 -- contingency mode (invoices outside the usual flow), remittances (remesas) and online discharges enabled, whether an

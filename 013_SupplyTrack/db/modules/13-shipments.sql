@@ -11,6 +11,8 @@
 -- the user types it; 1751 the date, 1788 apply changes on the shipment controls),
 -- Pag_SearchShipment 1648 (1649 the purchase shipments), Pag_CustomsClearance 1774 (1775 clear), Pag_PortEntry 1727;
 -- the pages that check none get ids of module 13 (11301-11305).
+-- Other rights its pages check that show a button or allow a job: Pop_PartialShipments 1634, 1667, 1684, 1691, 1692,
+-- 1716, 1717, 1718, 1719, 1723, 1724; ShipmentTraficoMerchandise 1752, 1754, 1766.
 INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VALUES
   (1391, NULL, 'P', 'Aviso de embarque', 'Shipping notice', '/WEB/Forms/Pag_AddShippingNotice.aspx'),
   (1392, 1391, 'R', 'Editar avisos de embarque', 'Edit shipping notices', NULL),
@@ -33,11 +35,27 @@ INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VAL
   (11304, NULL, 'P', 'Rastreo', 'Tracking', '/WEB/Forms/Pag_Tracking.aspx'),
   (1774, NULL, 'P', 'Desaduanamiento', 'Customs clearance', '/WEB/Forms/Pag_CustomsClearance.aspx'),
   (1775, 1774, 'R', 'Desaduanar', 'Clear', NULL),
-  (1727, NULL, 'P', 'Entrada a puerto', 'Port entry', '/WEB/Forms/Pag_PortEntry.aspx');
+  (1727, NULL, 'P', 'Entrada a puerto', 'Port entry', '/WEB/Forms/Pag_PortEntry.aspx'),
+  (1634, 1648, 'R', 'Reabrir embarques parciales', 'Reopen partial shipments', NULL),
+  (1667, 1648, 'R', 'Liberación de mercancía de embarques de compra', 'Merchandise release of purchase shipments', NULL),
+  (1684, 1648, 'R', 'Liberación de mercancía de embarques de venta', 'Merchandise release of sales shipments', NULL),
+  (1691, 1648, 'R', 'Enviar embarques de compra a OPTIMA', 'Send purchase shipments to OPTIMA', NULL),
+  (1692, 1648, 'R', 'Enviar embarques de venta a OPTIMA', 'Send sales shipments to OPTIMA', NULL),
+  (1716, 1648, 'R', 'Descargar XML ITN de embarques de compra', 'Download the ITN XML of purchase shipments', NULL),
+  (1717, 1648, 'R', 'Descargar XML ITN de embarques de venta', 'Download the ITN XML of sales shipments', NULL),
+  (1718, 1648, 'R', 'Descargar XML RBS de embarques de compra', 'Download the RBS XML of purchase shipments', NULL),
+  (1719, 1648, 'R', 'Descargar XML RBS de embarques de venta', 'Download the RBS XML of sales shipments', NULL),
+  (1723, 1648, 'R', 'Enviar por correo el XML ITN de embarques de venta', 'Mail the ITN XML of sales shipments', NULL),
+  (1724, 1648, 'R', 'Enviar por correo el XML ITN de embarques de compra', 'Mail the ITN XML of purchase shipments', NULL),
+  (1752, 1749, 'R', 'Auditoría documental del embarque', 'Shipment documentary audit', NULL),
+  (1754, 1749, 'R', 'Enviar notificación de la mercancía del embarque', 'Send the shipment merchandise notification', NULL),
+  (1766, 1727, 'R', 'Auditoría documental de la entrada a puerto', 'Port entry documentary audit', NULL);
 INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
   (1, 1391), (1, 1392), (1, 1393), (1, 1394), (1, 1478), (1, 1523), (1, 1528), (1, 1542), (1, 11301), (1, 11302),
   (1, 1749), (1, 1751), (1, 1788), (1, 1648), (1, 1649), (1, 11303), (1, 11304), (1, 1774), (1, 1775),
-  (1, 1727);
+  (1, 1727),
+  (1, 1634), (1, 1667), (1, 1684), (1, 1691), (1, 1692), (1, 1716), (1, 1717), (1, 1718), (1, 1719), (1, 1723),
+  (1, 1724), (1, 1752), (1, 1754), (1, 1766);
 -- 1402 to the seeded administrator alone (the Apply of Pag_ShippingNoticeBeforeByRegion): holding it hides the "new" and
 -- apply buttons of a stored shipping notice for admin, while group 1's other login (desarrollo) keeps them
 INSERT IGNORE INTO GT_OBJECTSXUSERS (Login, IdObject) VALUES ('admin', 1402);

@@ -8,6 +8,8 @@
 -- master pages 1099 (1100 new, 1101 search), Pag_UpdateBL 1155, Pag_AddLORMETO 1062 (1063 apply), Pop_PackagesConfiguration
 -- 1296/1297, Pop_UnpackMerchandise 1250/1251, Pop_AddPackingSettings 1188; Pag_PackIssues and Pag_SearchPackageSettings
 -- check none and get ids of module 14 (11401, 11402).
+-- Other rights its pages check that show a button or allow a job: DocumentoTransporte, PackingList 1092;
+-- DocumentoTransporte 1294, 1295.
 INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VALUES
   (784, NULL, 'P', 'Documentos de transporte', 'Transport documents', '/Formas/ConsultarDocumentoTransporte.aspx'),
   (804, 784, 'R', 'Buscar documentos de transporte', 'Search transport documents', NULL),
@@ -33,11 +35,15 @@ INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VAL
   (1296, 1086, 'R', 'Crear configuración de paquetes', 'Create packages configuration', NULL),
   (1297, 1086, 'R', 'Ver configuración de paquetes', 'See packages configuration', NULL),
   (11401, NULL, 'P', 'Incidencias de empaque', 'Pack issues', '/WEB/Forms/Pag_PackIssues.aspx'),
-  (11402, NULL, 'P', 'Buscar configuraciones de empaque', 'Search package settings', '/WEB/Forms/Pag_SearchPackageSettings.aspx');
+  (11402, NULL, 'P', 'Buscar configuraciones de empaque', 'Search package settings', '/WEB/Forms/Pag_SearchPackageSettings.aspx'),
+  (1092, 784, 'R', 'Cliente collect: equipos prepagados', 'Collect customer: prepaid equipment', NULL),
+  (1294, 784, 'R', 'Contactos del emisor y del receptor', 'Issuer and receiver contacts', NULL),
+  (1295, 784, 'R', 'Información del agente aduanal', 'Customs broker information', NULL);
 INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
   (1, 784), (1, 803), (1, 804), (1, 891), (1, 892), (1, 893), (1, 895), (1, 1085), (1, 1248), (1, 1268), (1, 1086), (1, 1067),
   (1, 1098), (1, 1099), (1, 1100), (1, 1101), (1, 1155), (1, 1062), (1, 1063), (1, 1188), (1, 1250), (1, 1251),
-  (1, 1296), (1, 1297), (1, 11401), (1, 11402);
+  (1, 1296), (1, 1297), (1, 11401), (1, 11402),
+  (1, 1092), (1, 1294), (1, 1295);
 
 -- Transport modes (GT_CATALOGOS domain 70706, CatTransportModeDAL.SelectTransportMode: the BL master search's filter)
 INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Activo) VALUES

@@ -7,6 +7,9 @@
 -- (ObjectRol), the cross-dock report 1471; the pages that check none get ids of module 17 (11701-11704). Not in the
 -- menu: UbicacionesAlmacenamientoXUbicacion, a location's popup (IdUbicacion from the locations page), and
 -- Pag_WMSConfirmationMobile, reached only with the reception the mobile reception page (not in the source) keeps.
+-- Other rights its pages check that show a button or allow a job: Pag_AddYMSLocation 1014, 1015, 1023, 1024, 1032,
+-- 1033, 1041, 1042, 1050, 1051; Pag_AddWMSLocation 1017, 1018, 1026, 1027, 1035, 1036, 1044, 1045, 1053, 1054;
+-- Pag_WMSReception 1096, 1522; WMSCrossDockReport 1574.
 INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VALUES
   (860, NULL, 'P', 'Recepción de almacén (WMS)', 'Warehouse reception (WMS)', '/WEB/Forms/Pag_WMSReceptionPending.aspx'),
   (859, 860, 'R', 'Guardar recepciones', 'Save receptions', NULL),
@@ -31,11 +34,37 @@ INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VAL
   (11701, NULL, 'P', 'Menú de recepciones WMS', 'WMS receptions menu', '/WEB/Forms/Pag_WMSReceptionMenu.aspx'),
   (11702, NULL, 'P', 'Menú de recepciones YMS', 'YMS receptions menu', '/WEB/Forms/Pag_YMSReceptionMenu.aspx'),
   (11703, NULL, 'P', 'Menú de salidas de almacén', 'Warehouse withdrawals menu', '/WEB/Forms/Pag_WWithdrawalMenu.aspx'),
-  (11704, NULL, 'P', 'Reporte de inventario', 'Inventory report', '/WEB/Reports/InventoryReport.aspx');
+  (11704, NULL, 'P', 'Reporte de inventario', 'Inventory report', '/WEB/Reports/InventoryReport.aspx'),
+  (1014, 1004, 'R', 'Modificar ubicaciones de patio unitizadas', 'Update unitized yard locations', NULL),
+  (1015, 1004, 'R', 'Borrar ubicaciones de patio unitizadas', 'Delete unitized yard locations', NULL),
+  (1017, 1007, 'R', 'Modificar ubicaciones de almacén unitizadas', 'Update unitized warehouse locations', NULL),
+  (1018, 1007, 'R', 'Borrar ubicaciones de almacén unitizadas', 'Delete unitized warehouse locations', NULL),
+  (1023, 1004, 'R', 'Modificar ubicaciones de patio OOG', 'Update OOG yard locations', NULL),
+  (1024, 1004, 'R', 'Borrar ubicaciones de patio OOG', 'Delete OOG yard locations', NULL),
+  (1026, 1007, 'R', 'Modificar ubicaciones de almacén OOG', 'Update OOG warehouse locations', NULL),
+  (1027, 1007, 'R', 'Borrar ubicaciones de almacén OOG', 'Delete OOG warehouse locations', NULL),
+  (1032, 1004, 'R', 'Modificar ubicaciones de patio unitizadas FTL', 'Update unitized FTL yard locations', NULL),
+  (1033, 1004, 'R', 'Borrar ubicaciones de patio unitizadas FTL', 'Delete unitized FTL yard locations', NULL),
+  (1035, 1007, 'R', 'Modificar ubicaciones de almacén unitizadas FTL', 'Update unitized FTL warehouse locations', NULL),
+  (1036, 1007, 'R', 'Borrar ubicaciones de almacén unitizadas FTL', 'Delete unitized FTL warehouse locations', NULL),
+  (1041, 1004, 'R', 'Modificar ubicaciones de patio unitizadas LTL', 'Update unitized LTL yard locations', NULL),
+  (1042, 1004, 'R', 'Borrar ubicaciones de patio unitizadas LTL', 'Delete unitized LTL yard locations', NULL),
+  (1044, 1007, 'R', 'Modificar ubicaciones de almacén unitizadas LTL', 'Update unitized LTL warehouse locations', NULL),
+  (1045, 1007, 'R', 'Borrar ubicaciones de almacén unitizadas LTL', 'Delete unitized LTL warehouse locations', NULL),
+  (1050, 1004, 'R', 'Modificar ubicaciones de patio OOG FTL', 'Update OOG FTL yard locations', NULL),
+  (1051, 1004, 'R', 'Borrar ubicaciones de patio OOG FTL', 'Delete OOG FTL yard locations', NULL),
+  (1053, 1007, 'R', 'Modificar ubicaciones de almacén OOG FTL', 'Update OOG FTL warehouse locations', NULL),
+  (1054, 1007, 'R', 'Borrar ubicaciones de almacén OOG FTL', 'Delete OOG FTL warehouse locations', NULL),
+  (1096, 860, 'R', 'Generar prepedimento de la recepción', 'Generate the reception''s prepedimento', NULL),
+  (1522, 860, 'R', 'Abrir recepciones cerradas', 'Open closed receptions', NULL),
+  (1574, 1471, 'R', 'Reporte de cross dock de almacén', 'WMS cross-dock report', NULL);
 INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
   (1, 860), (1, 859), (1, 1274), (1, 1475), (1, 1474), (1, 1257), (1, 1059), (1, 1060), (1, 1061), (1, 1072), (1, 1075), (1, 1076),
   (1, 1078), (1, 1004), (1, 1005), (1, 1006), (1, 1007), (1, 1008), (1, 1009), (1, 1471), (1, 11701), (1, 11702),
-  (1, 11703), (1, 11704);
+  (1, 11703), (1, 11704),
+  (1, 1014), (1, 1015), (1, 1017), (1, 1018), (1, 1023), (1, 1024), (1, 1026), (1, 1027), (1, 1032), (1, 1033),
+  (1, 1035), (1, 1036), (1, 1041), (1, 1042), (1, 1044), (1, 1045), (1, 1050), (1, 1051), (1, 1053), (1, 1054),
+  (1, 1096), (1, 1522), (1, 1574);
 
 -- A yard (YMS) and a warehouse (WMS) location of the company, managed by the seeded administrator
 INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Descripcion, Domicilio, Ciudad, Estado, CP, YMS, WMS, LocationManager, Activo) VALUES

@@ -6,6 +6,8 @@
 -- hides its search: not granted), Pag_EventManagement 1165, Pag_Milestone 1339 (edit), Pag_AddNotificationsCopy 1263
 -- (1264: every user's copies), Pop_WorkSchedule 1358-1362 (by the entity's type); the pages that check none get ids
 -- of module 18 (11801-11813).
+-- Other rights its pages check that show a button or allow a job: Pop_WorkSchedule 1363; Pop_ViewExceptions 1547,
+-- 1548.
 INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VALUES
   (11801, NULL, 'P', 'Causas de excepción', 'Exception causes', '/WEB/Forms/Pag_AddCauses.aspx'),
   (1263, NULL, 'P', 'Copias de notificaciones', 'Notification copies', '/WEB/Forms/Pag_AddNotificationsCopy.aspx'),
@@ -29,11 +31,15 @@ INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VAL
   (1359, NULL, 'R', 'Horario de trabajo de proveedores', 'Suppliers'' work schedule', NULL),
   (1360, NULL, 'R', 'Horario de trabajo de maquiladoras', 'Maquiladoras'' work schedule', NULL),
   (1361, NULL, 'R', 'Horario de trabajo de transportistas', 'Carriers'' work schedule', NULL),
-  (1362, NULL, 'R', 'Horario de trabajo de agentes aduanales', 'Customs brokers'' work schedule', NULL);
+  (1362, NULL, 'R', 'Horario de trabajo de agentes aduanales', 'Customs brokers'' work schedule', NULL),
+  (1363, NULL, 'R', 'Horario de trabajo de aseguradoras', 'Insurance companies'' work schedule', NULL),
+  (1547, NULL, 'R', 'Acciones de excepciones', 'Exception actions', NULL),
+  (1548, NULL, 'R', 'Agregar excepciones', 'Add exceptions', NULL);
 INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
   (1, 11801), (1, 1263), (1, 1264), (1, 1200), (1, 1165), (1, 1339), (1, 11802), (1, 11803), (1, 11804), (1, 11805),
   (1, 11806), (1, 11807), (1, 11808), (1, 11809), (1, 11810), (1, 11811), (1, 11812), (1, 1358), (1, 1359), (1, 1360),
-  (1, 1361), (1, 1362);
+  (1, 1361), (1, 1362),
+  (1, 1363), (1, 1547), (1, 1548);
 
 -- The addresses that get a copy of a user's notifications in a company (Pag_AddNotificationsCopy)
 CREATE TABLE IF NOT EXISTS ST_NotificationsCopy (

@@ -9,6 +9,8 @@
 -- 979 (980, 981); EstructuraCostos and CostosHistoricos 978 (906); CostoEstandar 904; Pag_ReporteActivosFijos 1709;
 -- the landed cost charts 1153 (purchase invoices) and 1154 (sales invoices); the pages that check none get ids of
 -- module 19 (11901-11909).
+-- Other rights its pages check that show a button or allow a job: CuentasBancarias 925, 926, 927, 928, 929, 930, 931,
+-- 932, 933, 936.
 INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VALUES
   (924, NULL, 'P', 'Cuentas bancarias', 'Bank accounts', '/Forms/CuentasBancarias.aspx?IdEntidad=1&Master=normal'),
   (923, 924, 'R', 'Agregar y cambiar cuentas bancarias de compañías', 'Add and change company bank accounts', NULL),
@@ -39,11 +41,22 @@ INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VAL
   (11905, NULL, 'P', 'Costo de importación por año', 'Landed cost by year', '/WEB/Forms/Pag_LandedCostYear.aspx'),
   (11906, NULL, 'P', 'Índice nacional de precios al consumidor', 'Consumer price index', '/WEB/Forms/Pag_ConsumerPriceIndex.aspx'),
   (11907, NULL, 'P', 'Activos fijos', 'Fixed assets', '/WEB/Forms/Pag_ActivosFijos.aspx'),
-  (11908, NULL, 'P', 'Impuesto corporativo', 'Corporate tax', '/WEB/Forms/Pag_ImpuestoCorporativo.aspx');
+  (11908, NULL, 'P', 'Impuesto corporativo', 'Corporate tax', '/WEB/Forms/Pag_ImpuestoCorporativo.aspx'),
+  (925, 924, 'R', 'Agregar y cambiar cuentas bancarias de clientes', 'Add and change customer bank accounts', NULL),
+  (926, 924, 'R', 'Ver cuentas bancarias de clientes', 'See customer bank accounts', NULL),
+  (927, 924, 'R', 'Agregar y cambiar cuentas bancarias de proveedores', 'Add and change supplier bank accounts', NULL),
+  (928, 924, 'R', 'Ver cuentas bancarias de proveedores', 'See supplier bank accounts', NULL),
+  (929, 924, 'R', 'Agregar y cambiar cuentas bancarias de almacenes', 'Add and change warehouse bank accounts', NULL),
+  (930, 924, 'R', 'Ver cuentas bancarias de almacenes', 'See warehouse bank accounts', NULL),
+  (931, 924, 'R', 'Agregar y cambiar cuentas bancarias de transportistas', 'Add and change carrier bank accounts', NULL),
+  (932, 924, 'R', 'Ver cuentas bancarias de transportistas', 'See carrier bank accounts', NULL),
+  (933, 924, 'R', 'Agregar y cambiar cuentas bancarias de agentes aduanales', 'Add and change customs broker bank accounts', NULL),
+  (936, 924, 'R', 'Ver cuentas bancarias de agentes aduanales', 'See customs broker bank accounts', NULL);
 INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
   (1, 924), (1, 923), (1, 965), (1, 966), (1, 967), (1, 1603), (1, 962), (1, 963), (1, 964), (1, 1604), (1, 697), (1, 720),
   (1, 721), (1, 979), (1, 980), (1, 981), (1, 978), (1, 906), (1, 904), (1, 1709), (1, 1153), (1, 1154), (1, 11901),
-  (1, 11902), (1, 11903), (1, 11904), (1, 11905), (1, 11906), (1, 11907), (1, 11908);
+  (1, 11902), (1, 11903), (1, 11904), (1, 11905), (1, 11906), (1, 11907), (1, 11908),
+  (1, 925), (1, 926), (1, 927), (1, 928), (1, 929), (1, 930), (1, 931), (1, 932), (1, 933), (1, 936);
 
 -- Related catalogue entries (a currency, IdCatalogoP, and the countries that use it, IdCatalogoH) and the currencies'
 -- factors over a date range (FactorMoneda)
