@@ -924,7 +924,8 @@ DELIMITER //
 -- clsPartes.GetReporteActivosFijos (Pag_ReporteActivosFijos): the company's fixed assets, the pedimento partidas marked
 -- ActivoFijo, with their invoice, pedimento (and its rectification) and part; by part number, description, invoice,
 -- pedimento prefixes and by invoice or payment dates (yyyyMMdd; TipoFecha FechaFactura or FechaPago), or, when no date is
--- given, in the default interval (MesActual: this month; AnioActual: this year; otherwise all); a partida's invoice line
+-- given, in the default interval (MesActual: this month; AnioActual: this year; otherwise all); by the part's material type
+-- (IdTipo), the line's brand and model, the asset's serial number and TAG, the invoice's COVE; a partida's invoice line
 -- (IdDetalleFactura) gives its brand and model and one row for each asset Pag_ActivosFijos tagged on it: its serial number
 -- (NS) and TAG, a TAG given to the line alone, a serial number without a TAG
 CREATE OR REPLACE PROCEDURE GT_ReporteActivosFijos(IN BusquedaAvanzada VARCHAR(5), IN IdCompany INT, IN Material VARCHAR(100),
@@ -955,6 +956,12 @@ BEGIN
     AND (NULLIF(Material, '') IS NULL OR pa.NumeroParteCompania LIKE CONCAT(Material, '%'))
     AND (NULLIF(Descripcion, '') IS NULL OR d.Descripcion LIKE CONCAT('%', Descripcion, '%'))
     AND (NULLIF(Factura, '') IS NULL OR d.NumeroFactura LIKE CONCAT(Factura, '%'))
+    AND (COALESCE(IdTipo, -1) <= 0 OR pa.IdTipoMaterial = IdTipo)
+    AND (NULLIF(Marca, '') IS NULL OR fd.Marca LIKE CONCAT('%', Marca, '%'))
+    AND (NULLIF(Modelo, '') IS NULL OR fd.Modelo LIKE CONCAT('%', Modelo, '%'))
+    AND (NULLIF(NS, '') IS NULL OR a.SerialNumber LIKE CONCAT(NS, '%'))
+    AND (NULLIF(TAG, '') IS NULL OR a.TagNumber LIKE CONCAT(TAG, '%'))
+    AND (NULLIF(COVE, '') IS NULL OR f.EDocument LIKE CONCAT(COVE, '%'))
     AND (NULLIF(Pedimento, '') IS NULL OR p.NumeroPedimento LIKE CONCAT('%', Pedimento, '%'))
     AND (NULLIF(FechaFacturaI, '') IS NULL OR d.FechaFactura >= STR_TO_DATE(FechaFacturaI, '%Y%m%d'))
     AND (NULLIF(FechaFacturaF, '') IS NULL OR d.FechaFactura < STR_TO_DATE(FechaFacturaF, '%Y%m%d') + INTERVAL 1 DAY)
