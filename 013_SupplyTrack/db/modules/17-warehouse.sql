@@ -246,8 +246,8 @@ INSERT IGNORE INTO ST_DocumentoTransporte (IdDocumentoTransporte, IdCompania, Gu
   (11701, 1, 'BL-11701', 'Terrestre');
 INSERT IGNORE INTO ST_UbicacionesXDocumentoTransporte (IdDocumentoTransporte, Tipo, IdEntidad, IdUbicacion) VALUES
   (11701, 'E', 9001, 9001), (11701, 'R', 1, 11702);
--- and a second equipment of it (PL-11702, empty): both listed for cross-docking (Pop_AddCrossDocking) with their
--- freight payment (TipoPago: P prepaid, C collect)
+-- and a second equipment of it (PL-11702, empty), each with its freight payment (TipoPago: P prepaid, C collect), which
+-- Pop_AddCrossDocking shows for an equipment taken in (PL-11704, below)
 INSERT IGNORE INTO ST_PackingList (IdPackingList, IdCompany, IdTransportDocument, PackingListNumber, IdEquipmentType, EquipmentNumber, TipoPago) VALUES
   (11701, 1, 11701, 'PL-11701', 10312, 'CAJA-53-117', 'P'), (11702, 1, 11701, 'PL-11702', 10312, 'CAJA-53-118', 'C');
 UPDATE ST_PackingList SET TipoPago = 'P' WHERE IdPackingList = 11701 AND TipoPago IS NULL;
