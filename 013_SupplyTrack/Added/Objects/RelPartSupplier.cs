@@ -8,5 +8,11 @@ namespace SupplyTrack.Objects
     public class RelPartSupplier
     {
         public int IdPartSupplier { get; set; } = -1;
+        public int IdPart { get; set; } = -1;
+        public int IdSupplier { get; set; } = -1;
+        public string NumberPart { get; set; }
+        public string DescriptionPart { get; set; }
+        public string NumberSupplier { get; set; }
+        public string Supplier { get; set; }
     }
 }

@@ -49,7 +49,7 @@
             <asp:BoundField DataField="DescriptionPart" />
             <asp:BoundField DataField="NumberSupplier" />
             <asp:BoundField DataField="Supplier" />
-            <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtFrequencyParts" runat="server" /><asp:Label ID="idPart" runat="server" /><asp:Label ID="idSupplier" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtFrequencyParts" runat="server" /><asp:Label ID="idPart" runat="server" Visible="false" Text='<%# Eval("IdPart") %>' /><asp:Label ID="idSupplier" runat="server" Visible="false" Text='<%# Eval("IdSupplier") %>' /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
     <asp:Panel ID="pnlGrdClientsModelo" runat="server" />
