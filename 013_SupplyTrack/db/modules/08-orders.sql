@@ -287,7 +287,7 @@ BEGIN
 END //
 
 -- clsOrdenesCompra.ConsultarOrdenCompraSinFacturar (ConsultaFacturaOC): the open orders of a supplier (or customer) that
--- an invoice can take; the columns the picker's grid binds (Numero is what it hands back)
+-- an invoice can take (Compra 1: purchase and service orders, 0: sales orders); the columns the picker's grid binds (Numero is what it hands back)
 CREATE OR REPLACE PROCEDURE ST_OrdenCompraSinFacturar(IN IdProveedor INT, IN IdCompania INT, IN Compra INT, IN Culture VARCHAR(10))
 BEGIN
   SELECT o.IdOrden, o.NumeroOrden AS Numero, o.FechaOrden, o.FechaOrden AS FechaEntrega, '' AS Moneda, '' AS FormaPago,
@@ -295,6 +295,7 @@ BEGIN
   FROM ST_OrdenCompra o LEFT JOIN CatIncoterm ci ON ci.IdCatalog = o.IdIncoterm
   WHERE o.IdCompania = IdCompania AND o.Activo = 1 AND o.Abierta = 1
     AND (IdProveedor IS NULL OR o.IdProveedor = IdProveedor OR o.IdCliente = IdProveedor)
+    AND (Compra IS NULL OR (Compra = 1 AND o.Tipo IN ('P', 'S')) OR (Compra = 0 AND o.Tipo = 'V'))
   ORDER BY o.NumeroOrden;
 END //
 

@@ -234,8 +234,8 @@ INSERT IGNORE INTO InventoryReport (IdInventoryReport, IdCompany, IdUbicacion, I
 DELIMITER //
 -- TargetInventoryReport (InventoryReportBLL.generateTargetInventoryReport): each material's target quantity against
 -- its counted unrestricted stock (InventoryReport) by company location and storage location, with the difference;
--- filters: material (a part of its number), production line, location, storage location and quantity ranges;
--- withTarget / withInventory: only materials with a target / a count
+-- filters: material (a part of its number), material group (IdGroup), production line, location, storage location and
+-- quantity ranges; withTarget / withInventory: only materials with a target / a count
 CREATE OR REPLACE PROCEDURE ST_TargetInventoryReport(IN withTarget TINYINT, IN withInventory TINYINT, IN Material VARCHAR(50),
   IN IdGroup INT, IN IdProductionLine INT, IN IdCompanyLocation INT, IN TargetQtyFrom DECIMAL(18,5), IN TargetQtyTo DECIMAL(18,5),
   IN StorageLocation VARCHAR(50), IN UnrestrictedQtyFrom DECIMAL(18,5), IN UnrestrictedQtyTo DECIMAL(18,5), IN Culture VARCHAR(10),
@@ -256,6 +256,7 @@ BEGIN
     WHERE p.Activo = 1 AND p.Tipo = 'P'
       AND (Material IS NULL OR p.NumeroParteCompania LIKE CONCAT('%', Material, '%'))
       AND (COALESCE(IdProductionLine, 0) <= 0 OR EXISTS (SELECT 1 FROM PartsByProductionLines pl WHERE pl.IdParte = p.IdParte AND pl.IdLine = IdProductionLine))
+      AND (COALESCE(IdGroup, 0) <= 0 OR p.IdGroup = IdGroup)
   ) x
   WHERE (COALESCE(withTarget, 0) = 0 OR x.HasTarget IS NOT NULL)
     AND (COALESCE(withInventory, 0) = 0 OR x.HasInventory IS NOT NULL)

@@ -270,7 +270,9 @@ BEGIN
   INSERT INTO tmpDocumentosTransporte
   SELECT d.IdDocumentoTransporte FROM ST_DocumentoTransporte d
   WHERE d.Activo = 1 AND d.IdCompania = idCompania AND d.Guia1 LIKE CONCAT('%', Guia, '%')
-    AND (COALESCE(idTransportista, -1) <= 0 OR d.IdTransportista = idTransportista);
+    AND (COALESCE(idTransportista, -1) <= 0 OR d.IdTransportista = idTransportista)
+    AND (COALESCE(IdProveedor, -1) <= 0 OR EXISTS (SELECT 1 FROM ST_UbicacionesXDocumentoTransporte s
+                                                  WHERE s.IdDocumentoTransporte = d.IdDocumentoTransporte AND s.Tipo = 'E' AND s.IdEntidad = IdProveedor));
   CALL ST_ConsultarDocumentosTransporteGrid(1);
   SELECT u.IdDocumentoTransporte, e.RazonSocial AS Embarcador
   FROM ST_UbicacionesXDocumentoTransporte u JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad
@@ -293,7 +295,9 @@ BEGIN
   SELECT d.IdDocumentoTransporte FROM ST_DocumentoTransporte d
     JOIN ST_RelBLMaster r ON r.IdDocumentoTransporte = d.IdDocumentoTransporte JOIN ST_BLMaster m ON m.IdBLMaster = r.IdBLMaster
   WHERE d.Activo = 1 AND d.IdCompania = idCompania AND m.BLMasterNumber LIKE CONCAT('%', Master, '%')
-    AND (COALESCE(idTransportista, -1) <= 0 OR d.IdTransportista = idTransportista);
+    AND (COALESCE(idTransportista, -1) <= 0 OR d.IdTransportista = idTransportista)
+    AND (COALESCE(IdProveedor, -1) <= 0 OR EXISTS (SELECT 1 FROM ST_UbicacionesXDocumentoTransporte s
+                                                  WHERE s.IdDocumentoTransporte = d.IdDocumentoTransporte AND s.Tipo = 'E' AND s.IdEntidad = IdProveedor));
   CALL ST_ConsultarDocumentosTransporteGrid(1);
   SELECT u.IdDocumentoTransporte, e.RazonSocial AS Embarcador
   FROM ST_UbicacionesXDocumentoTransporte u JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad
@@ -944,6 +948,14 @@ BEGIN
     AND (Compra IS NULL OR Compra = '' OR f.Compra = CASE WHEN Compra IN ('1', 'Compra', 'C') THEN 1 ELSE 0 END)
     AND (NumeroParte IS NULL OR EXISTS (SELECT 1 FROM FacturaDetalle fd JOIN Parte p ON p.IdParte = fd.IdParte
                                         WHERE fd.IdFactura = f.IdFactura AND p.NumeroParteCompania LIKE CONCAT(NumeroParte, '%')))
+    AND (FechaFactura IS NULL OR DATE(f.FechaFactura) = STR_TO_DATE(FechaFactura, '%Y%m%d'))
+    AND (IdIncoterm IS NULL OR f.IdIncoterm = IdIncoterm) AND (IdUbicacionEnviara IS NULL OR f.IdUbicacion = IdUbicacionEnviara)
+    AND (IdCondicionesPago IS NULL OR f.IdFormaPago = IdCondicionesPago) AND (IdBanco IS NULL OR f.IdBanco = IdBanco)
+    AND (TipoCambio IS NULL OR ABS(f.TipoCambio - TipoCambio) < 0.0001) AND (FactorMoneda IS NULL OR ABS(f.FactorMoneda - FactorMoneda) < 0.0001)
+    AND (FleteOtros IS NULL OR ABS(f.Fletes - FleteOtros) < 0.0001) AND (Login IS NULL OR f.Login = Login)
+    AND (NumeroOrden IS NULL OR EXISTS (SELECT 1 FROM ST_OrdenCompra o WHERE o.NumeroOrden LIKE CONCAT(NumeroOrden, '%') AND (o.IdOrden = f.IdOrden
+         OR o.IdOrden IN (SELECT od.IdOrden FROM FacturaDetalle fd JOIN ST_FacturaXOrdenCompra x ON x.IdDetalleFactura = fd.IdDetalleFactura
+                          JOIN ST_PartesXOrdenCompra od ON od.IdPartesXOrdenCompra = x.IdPartesXOrdenCompra WHERE fd.IdFactura = f.IdFactura))))
   ORDER BY f.NumeroFactura;
 END //
 

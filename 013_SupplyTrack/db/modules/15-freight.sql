@@ -141,7 +141,8 @@ BEGIN
   ORDER BY v.Orden;
 END //
 -- clsRutasLogisticas.Consultar (search): the company's routes (and those seen by all) by transport type, origin and
--- destination ports, postal codes and number; Tabuladores: how many freight rate tables the route has
+-- destination ports, their cities and countries (the city's state's), postal codes and number; Tabuladores: how many
+-- freight rate tables the route has
 CREATE OR REPLACE PROCEDURE ST_ConsultarRutasLogisticas(IN idPaisOrigen INT, IN idPaisDestino INT, IN idCdOrigen INT,
   IN idCdDestino INT, IN idOrigen INT, IN idDestino INT, IN CPOrigen VARCHAR(10), IN CPDestino VARCHAR(10),
   IN idTipoTransporte INT, IN activo TINYINT, IN culture VARCHAR(10), IN numero VARCHAR(50), IN idProveedorTransporte INT,
@@ -163,6 +164,10 @@ BEGIN
     AND (CPOrigen IS NULL OR r.CPOrigen = CPOrigen) AND (CPDestino IS NULL OR r.CPDestinoFinal = CPDestino)
     AND (idCdOrigen IS NULL OR idCdOrigen <= 0 OR o.IdCity = idCdOrigen)
     AND (idCdDestino IS NULL OR idCdDestino <= 0 OR d.IdCity = idCdDestino)
+    AND (idPaisOrigen IS NULL OR idPaisOrigen <= 0 OR (SELECT es.IdCatalogoP FROM GT_CATALOGOS ci
+         JOIN GT_CATALOGOS es ON es.IdCatalogo = ci.IdCatalogoP WHERE ci.IdCatalogo = o.IdCity) = idPaisOrigen)
+    AND (idPaisDestino IS NULL OR idPaisDestino <= 0 OR (SELECT es.IdCatalogoP FROM GT_CATALOGOS ci
+         JOIN GT_CATALOGOS es ON es.IdCatalogo = ci.IdCatalogoP WHERE ci.IdCatalogo = d.IdCity) = idPaisDestino)
     AND (numero IS NULL OR r.Numero LIKE CONCAT(numero, '%'))
     AND (activo IS NULL OR activo = 0 OR r.Activo = 1)
   ORDER BY r.Numero;

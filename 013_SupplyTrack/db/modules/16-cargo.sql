@@ -224,7 +224,7 @@ INSERT IGNORE INTO ST_CargoOrderNumberPattern (IdCargoOrderNumberPattern, IdOffi
   (1, 9003, '1', 'OCI-', 5, 1, 1), (2, 9003, '2', 'OCE-', 5, 1, 1);
 DELIMITER //
 -- Pag_SearchCargoOrder: the company's cargo orders of the operation, by the filters given (NULL / -1 / 'T': any; PDADF is
--- the transport type the page's ddlTipoTransporte gives)
+-- the transport type the page's ddlTipoTransporte gives; the entry and traffic numbers, those of its lines' port entries)
 CREATE OR REPLACE PROCEDURE ST_SearchCargoOrder(IN IdCompany INT, IN CargoOrderNumber VARCHAR(50), IN IdOfficeLocation INT,
   IN OperationType VARCHAR(1), IN IdDestinoFinal INT, IN Carrier VARCHAR(150), IN EquipmentNumber VARCHAR(50), IN PlatesVehicle VARCHAR(20),
   IN IdEquipment INT, IN Operator VARCHAR(100), IN GuideNumber VARCHAR(50), IN IdFreightPaidTo INT, IN OutDate DATETIME,
@@ -256,6 +256,10 @@ BEGIN
     AND (PDADF IS NULL OR PDADF <= 0 OR o.IdShipmentTransportType = PDADF)
     AND (IdFactura IS NULL OR IdFactura <= 0 OR EXISTS (SELECT 1 FROM CargoOrderDetail d JOIN Factura f ON f.NumeroFactura = d.NumeroFactura
          WHERE d.IdCargoOrder = o.IdCargoOrder AND f.IdFactura = IdFactura))
+    AND (EntryNumber IS NULL AND TrackingNumber IS NULL OR EXISTS (SELECT 1 FROM CargoOrderDetail d
+         JOIN ST_PortEntryDetail pd ON pd.IdPortEntryDetail = d.IdPortEntryDetail JOIN ST_PortEntry e ON e.IdPortEntry = pd.IdPortEntry
+         LEFT JOIN ST_ShipmentTrafico t ON t.IdShipmentTrafico = e.IdShipmentTrafico WHERE d.IdCargoOrder = o.IdCargoOrder
+         AND (EntryNumber IS NULL OR e.Number LIKE CONCAT('%', EntryNumber, '%')) AND (TrackingNumber IS NULL OR t.TrackingNumber LIKE CONCAT('%', TrackingNumber, '%'))))
   ORDER BY o.IdCargoOrder DESC;
 END //
 DELIMITER ;

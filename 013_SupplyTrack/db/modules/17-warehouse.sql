@@ -373,7 +373,8 @@ INSERT IGNORE INTO ST_RelWWithdrawalDetailReceptionDetail (IdRelWWithdrawalDetai
 
 -- WMSCrossDockReport (ReasonBLL.GenerateWMSCrossDockReport, ST_WMSCrossDockReport): the company's WMS reception lines with
 -- their packing list line (shipped quantity, packages, vehicle), transport document, invoice, part, supplier and the
--- reception's pedimento, by the filter's searches (ids NULL or not above 0: any) and dates (text as the page gives them)
+-- reception's pedimento, by the filter's searches (ids NULL or not above 0: any; the release, that the invoice line was
+-- billed on: ST_FacturaXOrdenCompra) and dates (text as the page gives them)
 DELIMITER //
 CREATE OR REPLACE PROCEDURE ST_WMSCrossDockReport(IN IdCompany INT, IN IdOrdenCompra INT, IN IdRelease INT, IN IdInvoice INT,
   IN IdPart INT, IN IdTransportD INT, IN IdReception INT, IN Serie VARCHAR(50), IN InvoiceDate VARCHAR(40), IN StartDate VARCHAR(40),
@@ -399,6 +400,8 @@ BEGIN
       WHERE x.IdCompany = r.IdCompany AND x.NumeroPedimento = r.ImportExportFormNumber)
     LEFT JOIN GT_ClavesPedimento c ON c.IdClave = ped.IdClavePedimento
   WHERE r.IdCompany = IdCompany AND (COALESCE(IdOrdenCompra, 0) <= 0 OR f.IdOrden = IdOrdenCompra)
+    AND (COALESCE(IdRelease, 0) <= 0 OR EXISTS (SELECT 1 FROM ST_FacturaXOrdenCompra x JOIN ST_ReleaseDetail d ON d.IdReleaseDetail = x.IdReleaseDetail
+                                               WHERE x.IdDetalleFactura = pld.IdDetalleFactura AND d.IdRelease = IdRelease))
     AND (COALESCE(IdInvoice, 0) <= 0 OR f.IdFactura = IdInvoice) AND (COALESCE(IdInvoiceTemp, 0) <= 0 OR f.IdFactura = IdInvoiceTemp)
     AND (COALESCE(IdPart, 0) <= 0 OR pld.IdPart = IdPart) AND (COALESCE(IdTransportD, 0) <= 0 OR pl.IdTransportDocument = IdTransportD)
     AND (COALESCE(IdReception, 0) <= 0 OR r.IdReception = IdReception) AND (Serie IS NULL OR f.Serie = Serie)

@@ -321,7 +321,7 @@ BEGIN
                                   WHERE x.IdClave = idClave AND x.IdCompania IN (0, idCompany))
   ORDER BY i.Clave;
 END //
--- clsCatalogos.ConsultarPerfilesAduaneros: the customs profiles (domain 46) by name
+-- clsCatalogos.ConsultarPerfilesAduaneros: the customs profiles (domain 46) by name and description
 CREATE OR REPLACE PROCEDURE GT_ConsultarPerfilesAduaneros(IN idPais INT, IN nombre VARCHAR(200), IN name VARCHAR(200),
   IN descripcion VARCHAR(500), IN description VARCHAR(500), IN activo TINYINT, IN culture VARCHAR(10))
 BEGIN
@@ -333,6 +333,7 @@ BEGIN
     LEFT JOIN GT_Identificadores i ON i.IdIdentificador = p.StringVar2
   WHERE p.IdDominio = 46 AND (idPais IS NULL OR p.IdCatalogoP = idPais)
     AND (nombre IS NULL OR p.Nombre LIKE nombre) AND (name IS NULL OR p.Name LIKE name)
+    AND (descripcion IS NULL OR p.Descripcion LIKE descripcion) AND (description IS NULL OR p.Description LIKE description)
     AND (activo IS NULL OR activo = 0 OR p.Activo = 1)
   ORDER BY p.Nombre;
 END //

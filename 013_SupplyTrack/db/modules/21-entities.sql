@@ -583,7 +583,7 @@ BEGIN
 END //
 
 -- clsDestinos.Consultar (ConsultarOrigenesDestinos, from the destinations' ports): the active ports whose name is like the
--- one given, in the page's grid order (LOCODE, country, state, city, port, functions, IATA, id)
+-- one given, of the country given (its city's state's), in the page's grid order (LOCODE, country, state, city, port, functions, IATA, id)
 CREATE OR REPLACE PROCEDURE ST_ConsultarDestinosXTipoTransporte(IN idTipoTransporte INT, IN idPais INT, IN nombre VARCHAR(100),
   IN activo TINYINT, IN culture VARCHAR(10))
 BEGIN
@@ -592,6 +592,8 @@ BEGIN
   FROM ST_Port p
   WHERE (activo IS NULL OR p.Active = activo)
     AND (nombre IS NULL OR p.Name LIKE nombre OR p.LOCODE LIKE nombre)
+    AND (idPais IS NULL OR (SELECT es.IdCatalogoP FROM GT_CATALOGOS ci JOIN GT_CATALOGOS es ON es.IdCatalogo = ci.IdCatalogoP
+                            WHERE ci.IdCatalogo = p.IdCity) = idPais)
   ORDER BY p.Name;
 END //
 DELIMITER ;
