@@ -760,7 +760,8 @@ BEGIN
 END //
 
 -- ReportImportInventoryBalances: the balances of the imported lines (company, or RFC when idCompany is -1), by
--- supplier, part, clave, HTS code, patent, pedimento, customs and the entry / payment / invoice dates
+-- supplier, part, clave (a virtual one, when Virtual), HTS code, patent, pedimento, customs and the entry / payment /
+-- invoice dates
 CREATE OR REPLACE PROCEDURE ST_ReportImportInventoryBalances(IN idCompany INT, IN RFC VARCHAR(20), IN IdSupplier INT,
   IN IdPart INT, IN IdCode INT, IN Virtual TINYINT, IN Temporal TINYINT, IN HTSCode VARCHAR(10), IN Patent VARCHAR(4),
   IN Document VARCHAR(7), IN Customs VARCHAR(3), IN EntryDateStart DATETIME, IN EntryDateEnd DATETIME,
@@ -779,6 +780,7 @@ BEGIN
     AND ((idCompany IS NOT NULL AND idCompany <> -1 AND p.IdCompany = idCompany) OR ((idCompany IS NULL OR idCompany = -1) AND e.RFC = RFC))
     AND (IdSupplier IS NULL OR IdSupplier <= 0 OR f.IdProveedor = IdSupplier) AND (IdPart IS NULL OR IdPart <= 0 OR f.IdParte = IdPart)
     AND (IdCode IS NULL OR IdCode <= 0 OR c.IdClave = IdCode) AND (HTSCode IS NULL OR f.Fraccion = HTSCode)
+    AND (COALESCE(Virtual, 0) = 0 OR c.Virtual = 1)
     AND (Patent IS NULL OR p.PatenteAduanal = Patent) AND (Document IS NULL OR p.NumeroPedimento = Document)
     AND (Customs IS NULL OR p.AduanaDespacho = Customs)
     AND (EntryDateStart IS NULL OR p.FechaPago >= EntryDateStart) AND (EntryDateEnd IS NULL OR p.FechaPago < EntryDateEnd + INTERVAL 1 DAY)
@@ -876,7 +878,8 @@ BEGIN
 END //
 
 -- RectificationBLL.SelectValidRectifications: the rectifications (GT_Prepedimento) of the period whose original pedimento
--- is not among the processed ones (ListaPedimentosProcesados: ids separated by commas)
+-- is not among the processed ones (ListaPedimentosProcesados: ids separated by commas), by the balance report's number,
+-- patent and customs office, and with a line of its part, invoice and supplier (with balance, TipoReporte 'S')
 CREATE OR REPLACE PROCEDURE ST_SelectValidRectifications(IN culture VARCHAR(10), IN fechaInicial DATETIME,
   IN fechaFinal DATETIME, IN CompanyReport INT, IN rfcCompany VARCHAR(20), IN ImportForm VARCHAR(1),
   IN TipoReporte VARCHAR(10), IN NumeroPedimento INT, IN IdParte INT, IN NumeroFactura VARCHAR(50), IN IdProveedor INT,
@@ -889,7 +892,14 @@ BEGIN
     AND e.RFC = rfcCompany
     AND (fechaInicial IS NULL OR r.FechaPago >= fechaInicial) AND (fechaFinal IS NULL OR r.FechaPago < fechaFinal + INTERVAL 1 DAY)
     AND (ListaPedimentosProcesados IS NULL OR ListaPedimentosProcesados = ''
-         OR FIND_IN_SET(r.IdPrepedimentoRectificado, ListaPedimentosProcesados) = 0);
+         OR FIND_IN_SET(r.IdPrepedimentoRectificado, ListaPedimentosProcesados) = 0)
+    AND (NumeroPedimento IS NULL OR NumeroPedimento = -1 OR r.NumeroPedimento = NumeroPedimento)
+    AND (Patente IS NULL OR Patente IN ('', '-1') OR r.IdPatente = Patente) AND (Aduana IS NULL OR Aduana IN ('', '-1') OR r.ClaveAduana = Aduana)
+    AND ((COALESCE(IdParte, -1) = -1 AND COALESCE(NumeroFactura, '-1') = '-1' AND COALESCE(IdProveedor, -1) = -1 AND COALESCE(TipoReporte, '') <> 'S')
+      OR EXISTS (SELECT 1 FROM GT_DetallePrepedimento d LEFT JOIN Factura f ON f.NumeroFactura = d.NumeroFactura AND f.IdCompania = r.IdCompany
+                WHERE d.IdPrepedimento = r.IdPrepedimento AND (TipoReporte IS NULL OR TipoReporte <> 'S' OR d.SaldoActual > 0)
+                  AND (IdParte IS NULL OR IdParte = -1 OR d.IdParte = IdParte) AND (NumeroFactura IS NULL OR NumeroFactura = '-1' OR d.NumeroFactura = NumeroFactura)
+                  AND (IdProveedor IS NULL OR IdProveedor = -1 OR f.IdProveedor = IdProveedor)));
 END //
 
 DELIMITER ;
