@@ -4,7 +4,7 @@
 // reception opened in Pag_WMSReception at ALM01 (11702) is stored, and the same number again at that location gets the
 // page's own message; one is found by its number in Pag_SearchWMSReception (the menu's Consult) and opened from there; the pending packing list line of MP-902 is received into a reception
 // (Pop_SearchReceptionMerchandise), placed at R01-N1 and part of it relocated to R01-N2 (Pag_WMSRelocation); the
-// cross-dock popup lists the equipments going to ALM01 with their freight payment; a storage place typed into ALM01's
+// cross-dock popup lists the equipments ALM01 took in and placed nowhere, with their freight payment; a storage place typed into ALM01's
 // WMS locations popup (where Ubicaciones opens it) with one of the location's statuses is stored.
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
@@ -146,11 +146,12 @@ namespace SupplyTrack.Tests.Modules
         }
 
         [Fact]
-        public void TheCrossDockPopupListsTheEquipmentsGoingToTheLocation()
+        public void TheCrossDockPopupListsTheEquipmentsTakenInAtTheLocation()
         {
             var c = new SiteClient(site);
-            c.Get("/WEB/Forms/Pop_AddCrossDocking.aspx?idCargoRelease=1&idLocation=11702");
-            Assert.Contains("CAJA-53-118", c.Html);
+            c.Get("/WEB/Forms/Pop_AddCrossDocking.aspx?idCargoRelease=11701&idLocation=11702");
+            Assert.Contains("CAJA-53-120", c.Html);          // its lines received at ALM01, placed nowhere: Aplicar cross-docks them
+            Assert.DoesNotContain("CAJA-53-118", c.Html);    // going to ALM01, not received there
             Assert.Matches("selected=\"selected\" value=\"[PC]\"", c.Html);
         }
 

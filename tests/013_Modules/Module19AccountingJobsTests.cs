@@ -2,7 +2,7 @@
 // given a country; a cost concept typed into ConceptosCostos is listed and picked; a standard cost picked in
 // CostoEstandar is changed; an account picked in CuentasBancarias fills its fields; a consumer price index is added,
 // picked, changed and deleted in Pag_ConsumerPriceIndex; the cost structure of a historic cost (EstructuraCostos) offers
-// the cost concepts of the type picked and keeps one added.
+// the cost concepts of the type picked and keeps one added; the fixed assets report lists the asset of the TAG typed.
 using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
@@ -159,6 +159,17 @@ namespace SupplyTrack.Tests.Modules
             {
                 Scalar("DELETE FROM GT_EstructuraCostos WHERE IdCostoHistorico = 1901 AND IdConcepto = 1954");
             }
+        }
+
+        [Fact]
+        public void TheFixedAssetsReportListsTheAssetOfTheTagTyped()
+        {
+            var c = new SiteClient(site);
+            c.Get("/WEB/Reports/Pag_ReporteActivosFijos.aspx");
+            c.Post(new Dictionary<string, string> { { "hdnBusquedaAvanzada", "1" }, { "txtFacturaInicial", "25/02/2026" }, { "txtFacturaFinal", "05/03/2026" },
+                { "txtTag", "AF-0001" }, { "rblFormats", "Screen" }, { "btnGenerate", "Generar" } });
+            Assert.Contains("<td>HP50-0001</td><td>AF-0001</td>", c.Html);
+            Assert.DoesNotContain("<td>AF-0002</td>", c.Html);   // the line's other asset
         }
     }
 }

@@ -3,7 +3,8 @@
 // on a bank account found by its number is kept with the account's balance after it and listed; a supplier found by its
 // number is punctuated by hand for a cause; the movement notice transfer report lists the notices of the operation type
 // chosen created between the dates given; a location's movement notice data (patent, address type, validity picked in
-// its calendars, who prepares it) is kept, shown again and changed.
+// its calendars, who prepares it) is kept, shown again and changed; the inspection popup of a location lists the suppliers
+// of the part validated, and one is given its inspection frequency.
 using System;
 using System.Collections.Generic;
 using MySqlConnector;
@@ -117,6 +118,20 @@ namespace SupplyTrack.Tests.Modules
             c.Post(data);
             Assert.Equal("Elaboro T21 B", Scalar("SELECT GROUP_CONCAT(NameElaborate) FROM ST_MovementNoticeLocation WHERE IdUbicacion = 2"));
             Scalar("DELETE FROM ST_MovementNoticeLocation WHERE IdUbicacion = 2");
+        }
+
+        [Fact]
+        public void ThePartValidatedInTheInspectionPopupListsItsSuppliersAndOneIsInspected()
+        {
+            Scalar("DELETE FROM ST_RelPartLocationSupplier WHERE IdLocation = 9003 AND IdPart = 902");
+            var c = new SiteClient(site);
+            c.Get("/web/forms/Pop_AddRelLocationPart.aspx?IdLocation=9003");
+            c.Post(new Dictionary<string, string> { { "rdbParteModelo", "rdbParte" } }, "ctl00$ContentPlaceHolder1$rdbParte");
+            c.Post(new Dictionary<string, string> { { "txtNumParteModelo", "MP-902" }, { "btnValidatePartClient", "x" } });
+            Assert.Contains("<td>PROV001</td><td>Aceros del Norte, S.A. de C.V.</td>", c.Html);
+            c.Post(new Dictionary<string, string> { { "txtFrequencyParts", "3" }, { "btnAplicar", "x" } });
+            Assert.Equal(3, Convert.ToInt32(Scalar("SELECT Frequency FROM ST_RelPartLocationSupplier WHERE IdLocation = 9003 AND IdPart = 902 AND IdSupplier = 9001")));
+            Scalar("DELETE FROM ST_RelPartLocationSupplier WHERE IdLocation = 9003 AND IdPart = 902");
         }
     }
 }
