@@ -190,22 +190,30 @@ INSERT IGNORE INTO ST_ManifestacionValorXPeriodo (IdManifestacionValorXPeriodo, 
   IdProveedorXPeriodo, IdCompany, IdPatente) VALUES
   (401, '2026-01-01', '2026-01-31', 7, 9001, 1, 3901), (402, '2026-02-01', '2026-02-28', 7, 9001, 1, 3901);
 -- The invoices a value manifest by period covers (Pop_FacturasManifestacionValor, clsPrepedimento
--- .ConsultarManifestacionValorXPeriodo): with PopUp or a saved manifest, the company's purchase invoices of the period
--- with their currency; for the page (Pag_ManifestacionValorXPeriodo's information step) five tables: the pedimentos of
--- the period, regime, patent and supplier, the supplier's data, the importer's (the company's), the invoices of those
--- pedimentos and each pedimento's total
+-- .ConsultarManifestacionValorXPeriodo): with PopUp or a saved manifest (its period, regime, supplier and patent), the
+-- invoices of the pedimentos of the period, regime, patent and supplier with their currency; for the page
+-- (Pag_ManifestacionValorXPeriodo's information step) five tables: the pedimentos of the period, regime, patent and
+-- supplier, the supplier's data, the importer's (the company's), the invoices of those pedimentos and each pedimento's
+-- total
 DELIMITER //
 CREATE OR REPLACE PROCEDURE GT_ManifestacionValorXPeriodo(IN IdCompany INT, IN IdManifestacionValorXPeriodo INT,
   IN FechaInicial DATETIME, IN FechaFinal DATETIME, IN IdRegimen INT, IN IdProveedor INT, IN PopUp TINYINT, IN IdPatente INT)
 BEGIN
   IF COALESCE(PopUp, 0) = 1 OR COALESCE(IdManifestacionValorXPeriodo, 0) > 0 THEN
-    SELECT f.IdFactura, f.NumeroFactura, f.FechaFactura, COALESCE(m.Codigo, 'USD') AS Moneda,
+    IF COALESCE(IdManifestacionValorXPeriodo, 0) > 0 THEN
+      SELECT v.FechaInicial, v.FechaFinal, v.IdRegimenXPeriodo, v.IdProveedorXPeriodo, v.IdPatente
+        INTO FechaInicial, FechaFinal, IdRegimen, IdProveedor, IdPatente
+      FROM ST_ManifestacionValorXPeriodo v WHERE v.IdManifestacionValorXPeriodo = IdManifestacionValorXPeriodo AND v.IdCompany = IdCompany;
+    END IF;
+    SELECT DISTINCT f.IdFactura, f.NumeroFactura, f.FechaFactura, COALESCE(m.Codigo, 'USD') AS Moneda,
            COALESCE((SELECT SUM(d.Importe) FROM FacturaDetalle d WHERE d.IdFactura = f.IdFactura), 0) AS Total, '' AS TotalLetra
-    FROM Factura f
+    FROM GT_Prepedimento p
+    JOIN FacturaXPedimento x ON x.IdPrepedimento = p.IdPrepedimento
+    JOIN Factura f ON f.IdFactura = x.IdFactura
     LEFT JOIN GT_CATALOGOS m ON m.IdCatalogo = f.IdMoneda AND m.IdDominio = 2
-    WHERE f.IdCompania = IdCompany
-      AND (FechaInicial IS NULL OR FechaInicial = '0001-01-01' OR f.FechaFactura >= FechaInicial)
-      AND (FechaFinal IS NULL OR FechaFinal = '0001-01-01' OR f.FechaFactura <= FechaFinal)
+    WHERE p.IdCompany = IdCompany AND COALESCE(p.FechaPago, p.FechaEntrada) BETWEEN FechaInicial AND FechaFinal
+      AND (IdRegimen IS NULL OR IdRegimen <= 0 OR p.IdRegimen = IdRegimen)
+      AND (IdPatente IS NULL OR IdPatente <= 0 OR p.IdPatente = IdPatente)
       AND (IdProveedor IS NULL OR IdProveedor <= 0 OR f.IdProveedor = IdProveedor)
     ORDER BY f.FechaFactura, f.NumeroFactura;
   ELSE

@@ -59,7 +59,7 @@
     <asp:Label ID="lblPatenteAnexo" runat="server" />
     Patente anexo <asp:DropDownList ID="ddlPatenteAnexo" runat="server" />
     </Fields></uc:AbstractReport>
-    <asp:UpdatePanel ID="UdpSecciones" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="UdpSecciones" runat="server"><ContentTemplate>
     <div id="divSecciones" runat="server"></div>
     <table id="tblInformacionGeneral" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblGeneralInformation" runat="server" />
@@ -289,6 +289,7 @@
     Representante legal nombre <asp:TextBox ID="txtRepresentanteLegalNombre" runat="server" />
     <asp:Label ID="lblRepresentanteLegalNombre" runat="server" />
     <asp:Button ID="btnAceptar" Text="Aceptar" runat="server" OnClick="btnAceptar_OnClick" />
+    </ContentTemplate></asp:UpdatePanel>
     <asp:UpdatePanel ID="UdpGrdManifestaciones" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="divManifestaciones" runat="server"></div>
     <obougrid:Grid ID="GrdManifestaciones" runat="server" AutoGenerateColumns="false">
