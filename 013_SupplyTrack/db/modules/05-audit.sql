@@ -783,6 +783,30 @@ CREATE TABLE IF NOT EXISTS ST_PartidasGLOSA (
   ValorComercial DECIMAL(18,2) NULL,
   CantidadUMT DECIMAL(18,4) NULL
 );
+-- Report 63 (Recursos/xmlReportes.xml, Pag_TransferGLOSSA's Print report: company, language Es/En, dates): the company's
+-- pedimento partidas paid in the period (as SelectPrepedimentosST gives them) beside the partida the latest GLOSA file
+-- sent gives for the same patent, pedimento, section and sequence, and whether it is equal, different or not found
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ST_CompareGLOSA(IN IdCompany INT, IN Idioma VARCHAR(2), IN FechaInicial DATETIME, IN FechaFinal DATETIME)
+BEGIN
+  SELECT s.Patente, s.Pedimento, s.SAdu, s.Sec, s.FechaPagoReal, s.CveDocto, s.Fraccion, s.ValorAduana, s.ValorComercial, s.CantidadUMT,
+         g.CveDocto AS CveDoctoGLOSA, g.Fraccion AS FraccionGLOSA, g.ValorAduana AS ValorAduanaGLOSA,
+         g.ValorComercial AS ValorComercialGLOSA, g.CantidadUMT AS CantidadUMTGLOSA,
+         CASE WHEN g.IdPartidaGLOSA IS NULL THEN IF(Idioma = 'En', 'Not found', 'No encontrado')
+              WHEN s.CveDocto <=> g.CveDocto AND s.Fraccion <=> g.Fraccion AND s.ValorAduana <=> g.ValorAduana
+                   AND s.ValorComercial <=> g.ValorComercial AND s.CantidadUMT <=> g.CantidadUMT THEN IF(Idioma = 'En', 'Equal', 'Igual')
+              ELSE IF(Idioma = 'En', 'Different', 'Diferente') END AS Estado
+  FROM (SELECT v.Patente, v.NumeroPedimento AS Pedimento, v.ClaveAduana AS SAdu, v.NumeroPartida AS Sec, v.FechaPago AS FechaPagoReal,
+               v.ClavePedimento AS CveDocto, MIN(v.Fraccion) AS Fraccion, SUM(v.ValorAduana) AS ValorAduana,
+               SUM(v.ValorComercial) AS ValorComercial, SUM(v.CantidadUMT) AS CantidadUMT
+        FROM ST_vPartidasPedimento v
+        WHERE v.IdCompany = IdCompany AND DATE(v.FechaPago) BETWEEN DATE(FechaInicial) AND DATE(FechaFinal)
+        GROUP BY v.IdPrepedimento, v.Patente, v.NumeroPedimento, v.ClaveAduana, v.NumeroPartida, v.FechaPago, v.ClavePedimento) s
+  LEFT JOIN ST_PartidasGLOSA g ON g.IdPartidaGLOSA = (SELECT MAX(x.IdPartidaGLOSA) FROM ST_PartidasGLOSA x WHERE x.IdCompany = IdCompany
+       AND x.Patente = s.Patente AND x.Pedimento = s.Pedimento AND x.SAdu = s.SAdu AND x.Sec = s.Sec)
+  ORDER BY s.Patente, s.Pedimento, s.SAdu, s.Sec;
+END //
+DELIMITER ;
 
 DELIMITER //
 -- GLOSADAL.ST_CreatePedimentoFromGLOSAData (GLOSABLL.CreatePedimentoAutomatically, GeneraStatusPedimento): a pedimento
