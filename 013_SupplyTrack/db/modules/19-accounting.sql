@@ -921,6 +921,35 @@ END //
 DELIMITER ;
 
 DELIMITER //
+-- Report 69 (Recursos/xmlReportes.xml: the statement of account CuentasBancarias opens in Formas/Reportes.aspx, with
+-- the values Reportes.GeneraURL hands: company, culture, initial date, its month's first day, final date, account):
+-- the account's movements of the bank statements loaded for it in the period, each with the account's holder, number,
+-- bank, branch and currency, its withdrawal, deposit and balance, and the balances before and at the end of the period
+-- (the page's heading); the month's first day is not needed, the balance before the initial date being the bank's
+CREATE OR REPLACE PROCEDURE ST_ReporteEstadoCuenta(IN IdCompany INT, IN Cultura VARCHAR(10), IN FechaInicial VARCHAR(20),
+  IN FechaInicialMes VARCHAR(20), IN FechaFinal VARCHAR(20), IN IdCuenta INT)
+BEGIN
+  DECLARE desde DATETIME DEFAULT COALESCE(CAST(NULLIF(FechaInicial, '') AS DATETIME), '1900-01-01');
+  DECLARE hasta DATETIME DEFAULT COALESCE(CAST(NULLIF(FechaFinal, '') AS DATETIME), '9000-12-31');
+  DECLARE saldoInicial DECIMAL(18,2) DEFAULT COALESCE((SELECT s.Balance FROM ST_BankStatement s JOIN ST_BankStatementFile f ON f.IdFile = s.IdFile
+      WHERE f.IdAccount = IdCuenta AND s.OperationDate < desde ORDER BY s.OperationDate DESC, s.IdBankStatement DESC LIMIT 1), 0);
+  DECLARE saldoFinal DECIMAL(18,2) DEFAULT COALESCE((SELECT s.Balance FROM ST_BankStatement s JOIN ST_BankStatementFile f ON f.IdFile = s.IdFile
+      WHERE f.IdAccount = IdCuenta AND s.OperationDate < hasta + INTERVAL 1 DAY ORDER BY s.OperationDate DESC, s.IdBankStatement DESC LIMIT 1), saldoInicial);
+  SELECT e.RazonSocial, c.NumeroCuenta, b.Nombre AS Banco, c.Sucursal, m.Codigo AS Moneda, s.OperationDate AS Fecha,
+         s.Description AS Concepto, COALESCE(s.Withdrawal, 0) AS Retiro, COALESCE(s.Deposits, 0) AS Deposito,
+         saldoInicial AS SaldoInicial, saldoFinal AS SaldoFinal, s.Balance AS SaldoAcumulado
+  FROM ST_CuentasBancarias c
+  JOIN GT_ENTIDADES e ON e.IdEntidad = c.IdEntidad
+  JOIN ST_BankStatementFile f ON f.IdAccount = c.IdCuenta
+  JOIN ST_BankStatement s ON s.IdFile = f.IdFile
+  LEFT JOIN GT_CATALOGOS b ON b.IdCatalogo = c.IdBanco
+  LEFT JOIN GT_CATALOGOS m ON m.IdCatalogo = c.IdMoneda
+  WHERE c.IdCuenta = IdCuenta AND s.OperationDate >= desde AND s.OperationDate < hasta + INTERVAL 1 DAY
+  ORDER BY s.OperationDate, s.IdBankStatement;
+END //
+DELIMITER ;
+
+DELIMITER //
 -- clsPartes.GetReporteActivosFijos (Pag_ReporteActivosFijos): the company's fixed assets, the pedimento partidas marked
 -- ActivoFijo, with their invoice, pedimento (and its rectification) and part; by part number, description, invoice,
 -- pedimento prefixes and by invoice or payment dates (yyyyMMdd; TipoFecha FechaFactura or FechaPago), or, when no date is

@@ -137,7 +137,7 @@ namespace SupplyTrack.Formas
                     CargaReporte(url, false, "");
                     return;
 
-                case "35": //Parte y Proveedor Activo
+                case "22": //Parte y Proveedor Activo
                     url += "&IdProveedor=" + (CtrlActiveItemsSearchSupplierEntity.ObjectId <= 0 ? string.Empty : CtrlActiveItemsSearchSupplierEntity.ObjectId.ToString());
                     url += "&IdParte=" + (CtrlActiveItemsSearchCostPart.ObjectId <= 0 ? string.Empty : CtrlActiveItemsSearchCostPart.ObjectId.ToString());
                     url += "&IdOrden=" + (CtrlActiveItemsSearchCostOrder.ObjectId <= 0 ? string.Empty : CtrlActiveItemsSearchCostOrder.ObjectId.ToString());
@@ -223,7 +223,7 @@ namespace SupplyTrack.Formas
                     CargaReporte(url, false, "");
                     return;
 
-                case "50": //Resumen diario de pedidos en Espera
+                case "35": //Resumen diario de pedidos en Espera
                     url += "&NumeroAlmacen=" + ctrlSearchLocationDailyBack.ReferenceNumber;
                     url += "&Planner=" + (string.IsNullOrEmpty(cmbPlannerDailyBack.Text) || cmbPlannerDailyBack.valueID == "0" || string.IsNullOrEmpty(cmbPlannerDailyBack.valueID) ? string.Empty : cmbPlannerDailyBack.valueID);
                     CargaReporte(url, false, "");
@@ -379,7 +379,7 @@ namespace SupplyTrack.Formas
 
                     return;
 
-                case "69":   //   PART NUMBER TRANSIT LOG 
+                case "50":   //   PART NUMBER TRANSIT LOG 
 
                     url += "&IdPart=" + (sspTransitLogPartSearch.ObjectId <= 0 ? string.Empty : sspTransitLogPartSearch.ObjectId.ToString());
                     CargaReporte(url, false, "");
@@ -547,7 +547,7 @@ namespace SupplyTrack.Formas
                     CargaReporte(url, false, "");
                     return;
 
-                case "85": //Estado de Cuenta
+                case "69": //Estado de Cuenta
                     url += "&fechainicial=" + (!(txtFechaInicial.Text.Trim() == string.Empty) ? Convert.ToDateTime(txtFechaInicial.Text).ToString("yyyy/MM/dd") : string.Empty);
                     url += "&fechainicialmes=" + (!(txtFechaInicial.Text.Trim() == string.Empty) ? Convert.ToDateTime(txtFechaInicial.Text).ToString("yyyy/MM/01") : string.Empty);
                     url += "&fechafinal=" + (!(txtFechaFinal.Text.Trim() == string.Empty) ? Convert.ToDateTime(txtFechaFinal.Text).ToString("yyyy/MM/dd") : string.Empty);
