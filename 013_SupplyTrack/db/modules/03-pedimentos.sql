@@ -1243,10 +1243,10 @@ CREATE TABLE IF NOT EXISTS GT_PartialShipmentSubdivision (
 -- Pop_AddInvoicesToRemesas' searches: purchase invoices no remittance carries yet, one found by its number, one by the
 -- traffic that carries it (TR-10321) and one for a partial shipment to carry (ST_PartialShipment is module 13's, loaded later)
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, IdProveedor, IndicadorEstado,
-  IdUbicacionProveedor, IdCliente, IdUbicacionCliente) VALUES
-  (10321, 'FAC-10321', 1, 1, 1, '2026-03-16', 'F', 1, 9001, 'O', 9001, 1, 1),
-  (10322, 'FAC-10322', 1, 1, 1, '2026-03-17', 'F', 1, 9001, 'O', 9001, 1, 1),
-  (10323, 'FAC-10323', 1, 1, 1, '2026-03-18', 'F', 1, 9001, 'O', 9001, 1, 1);
+  IdUbicacionProveedor, IdCliente, IdUbicacionCliente, EmisorIdPais, ReceptorIdPais) VALUES
+  (10321, 'FAC-10321', 1, 1, 1, '2026-03-16', 'F', 1, 9001, 'O', 9001, 1, 1, 1, 1),
+  (10322, 'FAC-10322', 1, 1, 1, '2026-03-17', 'F', 1, 9001, 'O', 9001, 1, 1, 1, 1),
+  (10323, 'FAC-10323', 1, 1, 1, '2026-03-18', 'F', 1, 9001, 'O', 9001, 1, 1, 1, 1);
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, IdUMC, PrecioUnitario, Importe, Total, Descripcion, IdFraccion) VALUES
   (10321, 10321, 1, 901, 120, 10326, 2.5, 300, 300, 'Lámina de acero', 10301),
   (10322, 10321, 2, 902, 800, 10326, 0.1, 80, 80, 'Tornillo', 10302),
