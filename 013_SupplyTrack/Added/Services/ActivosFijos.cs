@@ -1,7 +1,8 @@
 // Written for the build: the fixed assets' invoices autocomplete service (Reportes/Autocomplete/ActivosFijos.asmx
 // SelectInvoicesAvtivosFijosWS) that WebService.URLWS(WService.ActivosFijos) names (Pag_ActivosFijos' invoice box, whose id
 // Select invoice reads) and no first-commit file holds. It answers through ActivosFijosBLL.SelectInvoicesAvtivosFijosWS:
-// the signed-in company's active invoices whose number holds the typed value.
+// the signed-in company's active invoices whose number holds the typed value; ActivosFijosSerialNumberTagNumber (named by
+// WService.ActivosFijosSerialNumberTagNumber) answers the page's serial or TAG number box the same way.
 using System.Collections.Generic;
 using System.Linq;
 using SupplyTrack.BLL;
@@ -17,6 +18,14 @@ namespace SupplyTrack.Reportes.Autocomplete
         public List<ActivosFijosWS> SelectInvoicesAvtivosFijosWS(string value)
         {
             return new ActivosFijosBLL().SelectInvoicesAvtivosFijosWS(value).ToList();
+        }
+
+        // WebService.URLWS(WService.ActivosFijosSerialNumberTagNumber): Pag_ActivosFijos' serial or TAG number box, whose id
+        // Select serial tag number reads (ActivosFijosBLL.ActivosFijosSerialNumberTagNumber)
+        [System.Web.Services.WebMethod(EnableSession = true)]
+        public List<ActivosFijosWS> ActivosFijosSerialNumberTagNumber(string value)
+        {
+            return new ActivosFijosBLL().ActivosFijosSerialNumberTagNumber(value).ToList();
         }
     }
 }

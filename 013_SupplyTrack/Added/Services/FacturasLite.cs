@@ -29,5 +29,14 @@ namespace SupplyTrack.Reportes.Autocomplete
         {
             return new FacturasLiteBLL().SelectFacturasLiteWS(value, compra).ToList();
         }
+
+        // WebService.URLWS(WService.GetInvoicesAutocompleteTrafico): the invoice box of Pag_Shipment's invoices
+        // (ShipmentTraficoInvoices), the company's invoices of the shipment's kind that the shipment does not carry yet
+        // (FacturasLiteBLL.SelectFacturasForTraficoWS)
+        [System.Web.Services.WebMethod(EnableSession = true)]
+        public List<FacturasLiteWS> GetInvoicesAutocompleteTrafico(string value, string IdShipmentTrafico, string compra)
+        {
+            return new FacturasLiteBLL().SelectFacturasForTraficoWS(value, IdShipmentTrafico, compra).ToList();
+        }
     }
 }

@@ -1,6 +1,19 @@
 <%-- The shipment's invoices and orders (SupplyTrack.WEB.Controls.ShipmentTraficoInvoices) on Pag_Shipment --%>
 <%@ Control Language="C#" AutoEventWireup="true" Inherits="SupplyTrack.WEB.Controls.ShipmentTraficoInvoices" %>
 <%@ Register TagPrefix="dramflyo" Namespace="DrameTec.Flyout2" Assembly="DrameTec" %>
+<script type="text/javascript">
+Sys.Application.add_load(function () {
+    $('#<%= txtSearchInvoicesAutoComplete.ClientID %>').autocomplete({
+        source: function (request, response) {
+            $.ajax({ url: '<%= URLWSFacturasTrafico %>', type: 'POST', contentType: 'application/json; charset=utf-8', dataType: 'json',
+                data: JSON.stringify({ value: request.term, IdShipmentTrafico: $('#<%= hdnIDShipmentTrafico.ClientID %>').val(), compra: $('#<%= hdnOperationType.ClientID %>').val() }),
+                success: function (data) { response($.map(data.d, function (item) { return { label: item.Value, value: item.Value, id: item.ID }; })); }
+            });
+        },
+        select: function (event, ui) { $('#<%= hdfIdFacturaAutoComplete.ClientID %>').val(ui.item.id); }
+    });
+});
+</script>
 <asp:UpdatePanel ID="updInvoices" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <table id="tblSearchInvoices" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblSearchInvioceFormat" runat="server" />

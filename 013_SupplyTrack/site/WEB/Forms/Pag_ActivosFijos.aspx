@@ -29,6 +29,15 @@
         },
         select: function (event, ui) { $('#<%= hdfIdFacturaAutoComplete.ClientID %>').val(ui.item.id); }
     });
+    $('#<%= txtSearchSerialNumberTagNumber.ClientID %>').autocomplete({
+        source: function (request, response) {
+            $.ajax({ url: '<%= URLWSActivosFijosSerialNumberTagNumber %>', type: 'POST', contentType: 'application/json; charset=utf-8', dataType: 'json',
+                data: JSON.stringify({ value: request.term }),
+                success: function (data) { response($.map(data.d, function (item) { return { label: item.Value, value: item.Value, id: item.ID }; })); }
+            });
+        },
+        select: function (event, ui) { $('#<%= hdfIdSerialNumberAutoComplete.ClientID %>').val(ui.item.id); }
+    });
     </script>
     <asp:Button ID="btnSelectInvoice" Text="Select invoice" runat="server" OnClick="btnSelectInvoice_OnClick" />
     <asp:Button ID="btnSelectSerialTagNumber" Text="Select serial tag number" runat="server" OnClick="btnSelectSerialTagNumber_OnClick" />

@@ -46,6 +46,19 @@
     <asp:RequiredFieldValidator ID="RequiredFieldValidatorExport" runat="server" ControlToValidate="ddlExportKind" InitialValue="-1" />
     <div id="AreaCompaniesXFiel" runat="server"></div>
     <table id="Table1" runat="server"><tr><td></td></tr></table>
+    <script type="text/javascript">
+    function pageLoad() {
+        $('#<%= txtCompañia.ClientID %>').autocomplete({
+            source: function (request, response) {
+                $.ajax({ url: '<%= URLWSSearchCompanies %>', type: 'POST', contentType: 'application/json; charset=utf-8', dataType: 'json',
+                    data: JSON.stringify({ keyword: request.term }),
+                    success: function (data) { response($.map(data.d, function (item) { return { label: item.NumeroEntidad + ' / ' + item.RazonSocial, value: item.NumeroEntidad + ' / ' + item.RazonSocial, id: item.IdEntidad }; })); }
+                });
+            },
+            select: function (event, ui) { $('#<%= hdnIdCompany.ClientID %>').val(ui.item.id); }
+        });
+    }
+    </script>
     <asp:UpdatePanel ID="upCompXFiel" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <input type="hidden" id="txtDesplegarCompXFiel" runat="server" />
     Compañia <asp:TextBox ID="txtCompañia" runat="server" />

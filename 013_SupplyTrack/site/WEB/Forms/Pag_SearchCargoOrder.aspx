@@ -13,6 +13,17 @@
     <asp:Label ID="lblOficina" runat="server" />
     Oficina <asp:TextBox ID="txtOficina" runat="server" />
     <input type="hidden" id="txtIdOficina" runat="server" />
+    <script type="text/javascript">
+    $('#<%= txtOficina.ClientID %>').autocomplete({
+        source: function (request, response) {
+            $.ajax({ url: '<%= URLWSOfficeLocation %>', type: 'POST', contentType: 'application/json; charset=utf-8', dataType: 'json',
+                data: JSON.stringify({ value: request.term }),
+                success: function (data) { response($.map(data.d, function (item) { return { label: item.NumeroUbicacion + ' / ' + item.Descripcion, value: item.NumeroUbicacion, id: item.IdUbicacion }; })); }
+            });
+        },
+        select: function (event, ui) { $(this).val(ui.item.value); $('#<%= txtIdOficina.ClientID %>').val(ui.item.id); __doPostBack('DesplegarUbicacionCargoOrder', ui.item.id); }
+    });
+    </script>
     <asp:Label ID="lblNumeroTrafico" runat="server" />
     Numero trafico <asp:TextBox ID="txtNumeroTrafico" runat="server" />
     <asp:Label ID="lblNumeroTalonGuia" runat="server" />

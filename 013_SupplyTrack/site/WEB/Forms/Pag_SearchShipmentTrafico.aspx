@@ -118,4 +118,20 @@
     <asp:Panel ID="pnlResults" runat="server">
     <asp:GridView ID="grdBusqueda" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdBusqueda_OnPageIndexChanging" />
     </asp:Panel>
+    <script type="text/javascript">
+    function searchShipmentAutocomplete(box, url, hidden, label, id) {
+        $('#' + box).autocomplete({
+            source: function (request, response) {
+                $.ajax({ url: url, type: 'POST', contentType: 'application/json; charset=utf-8', dataType: 'json',
+                    data: JSON.stringify({ value: request.term }),
+                    success: function (data) { response($.map(data.d, function (item) { return { label: label(item), value: label(item), id: item[id] }; })); }
+                });
+            },
+            select: function (event, ui) { $('#' + hidden).val(ui.item.id); }
+        });
+    }
+    searchShipmentAutocomplete('<%= txtCustomsBroker.ClientID %>', '<%= URLWSCustomsBroker %>', '<%= hdnIdCustomsBroker.ClientID %>', function (item) { return item.NumeroEntidad + ' / ' + item.RazonSocial; }, 'IdEntidad');
+    searchShipmentAutocomplete('<%= txtOffice.ClientID %>', '<%= URLWSOfficeLocation %>', '<%= hdnIdOffice.ClientID %>', function (item) { return item.NumeroUbicacion + ' / ' + item.RazonSocial + ' / ' + item.Descripcion; }, 'IdUbicacion');
+    searchShipmentAutocomplete('<%= txtShipmentOf.ClientID %>', 'Pag_Shipment.aspx/SearchShipmentOf', '<%= hdnIdShipmentOf.ClientID %>', function (item) { return item.ShipmentOf; }, 'IdShipmentOfTrafico');
+    </script>
 </asp:Content>

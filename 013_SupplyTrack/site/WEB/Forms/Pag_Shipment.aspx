@@ -138,6 +138,29 @@
     <ajax:ModalPopupExtender ID="ModalProgressShipment" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
 <script type="text/javascript">
+function shipmentAutocomplete(box, url, label, select) {
+    $('#' + box).autocomplete({
+        source: function (request, response) {
+            $.ajax({ url: url, type: 'POST', contentType: 'application/json; charset=utf-8', dataType: 'json',
+                data: JSON.stringify({ value: request.term }),
+                success: function (data) { response($.map(data.d, function (item) { return { label: label(item), value: label(item), item: item }; })); }
+            });
+        },
+        select: function (event, ui) { select(ui.item.item); }
+    });
+}
+shipmentAutocomplete('<%= txtCustomsBroker.ClientID %>', '<%= URLWSCustomsBroker %>', function (item) { return item.NumeroEntidad + ' / ' + item.RazonSocial; }, function (item) {
+    $('#<%= hdnIdCustomsBroker.ClientID %>').val(item.IdEntidad); $('#<%= hdnCorporateNameD.ClientID %>').val(item.RazonSocial);
+    $('#<%= hdnRFCD.ClientID %>').val(item.RFC); $('#<%= hdnAddressD.ClientID %>').val(item.Dir1);
+    $('#<%= lblCorporateNameD.ClientID %>').text(item.RazonSocial || ''); $('#<%= lblRFCD.ClientID %>').text(item.RFC || ''); $('#<%= lblAddressD.ClientID %>').text(item.Dir1 || '');
+});
+shipmentAutocomplete('<%= txtOffice.ClientID %>', '<%= URLWSOfficeLocation %>', function (item) { return item.NumeroUbicacion + ' / ' + item.RazonSocial + ' / ' + item.Descripcion; }, function (item) {
+    $('#<%= hdnIdOffice.ClientID %>').val(item.IdUbicacion);
+});
+shipmentAutocomplete('<%= txtShipmentOf.ClientID %>', '<%= URLWSShipmentOf %>', function (item) { return item.ShipmentOf; }, function (item) {
+    $('#<%= hdnIdShipmentOf.ClientID %>').val(item.IdShipmentOfTrafico); $('#<%= hdnTextShipmentOf.ClientID %>').val(item.ShipmentOf);
+});
+$('#<%= txtShipmentOf.ClientID %>').on('input', function () { $('#<%= hdnIdShipmentOf.ClientID %>').val('-1'); $('#<%= hdnTextShipmentOf.ClientID %>').val(this.value); });
 function printShipment() { stOpenWindow('<%= ResolveUrl("~/Formas/ImpresionDocumentos.aspx") %>?Tipo=ST&Id=<%= idShipment %>'); }
 function openUrgent() { window['dlgTraficoUrgente'].Open(); }
 function markUrgent() {

@@ -19,6 +19,17 @@
     <div id="BuscarPorTrafico" runat="server"></div>
     Numero trafico <asp:TextBox ID="txtNumeroTrafico" runat="server" />
     <input type="hidden" id="txtIdNumeroTrafico" runat="server" />
+    <script type="text/javascript">
+    $('#<%= txtNumeroTrafico.ClientID %>').autocomplete({
+        source: function (request, response) {
+            $.ajax({ url: '<%= URLWSOD %>', type: 'POST', contentType: 'application/json; charset=utf-8', dataType: 'json',
+                data: JSON.stringify({ value: request.term, IdPrepedimento: $('#<%= hdnIdPrepedimento.ClientID %>').val() }),
+                success: function (data) { response($.map(data.d, function (item) { return { label: item.Value, value: item.Value, id: item.ID }; })); }
+            });
+        },
+        select: function (event, ui) { $('#<%= txtIdNumeroTrafico.ClientID %>').val(ui.item.id); }
+    });
+    </script>
     <div id="BuscarPorEmbarque" runat="server"></div>
     Numero embarque <asp:TextBox ID="txtNumeroEmbarque" runat="server" />
     <input type="hidden" id="txtIdNumeroEmbarque" runat="server" />
