@@ -270,7 +270,7 @@
             <asp:BoundColumn DataField="NumeroSerie" />
             <asp:BoundColumn DataField="EntidadFederativa" />
             <asp:BoundColumn DataField="Bultos" />
-            <asp:BoundColumn />
+            <asp:TemplateColumn><ItemTemplate>Eliminar <asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><asp:HyperLink ID="hlkEmpaques" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn />
             <asp:TemplateColumn><ItemTemplate><asp:HyperLink ID="hlkQuotation" runat="server" /></ItemTemplate></asp:TemplateColumn>
