@@ -300,7 +300,7 @@
             <asp:BoundColumn DataField="Tipo" Visible="false" />
             <asp:BoundColumn DataField="NumeroProveedor" Visible="false" />
             <asp:BoundColumn DataField="IdTransportista" Visible="false" />
-            <asp:BoundColumn Visible="false" />
+            <asp:BoundColumn DataField="IdCliente" Visible="false" />
             <asp:BoundColumn DataField="IdUbicacionProveedor" Visible="false" />
         </Columns>
     </asp:DataGrid>
