@@ -164,6 +164,12 @@ INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Nombre, Name, Activo) VA
   (210301, 14, 'Planta', 'Plant', 1),
   (210302, 14, 'Almacén', 'Warehouse', 1);
 
+-- A location's reception time limit and time zone, and whether it is a bank, receives merchandise and is inspected (the
+-- locations page keeps them, its grid shows them)
+ALTER TABLE GT_UBICACIONES ADD COLUMN IF NOT EXISTS TimeLimit DATETIME NOT NULL DEFAULT '2000-01-01 00:00:00',
+  ADD COLUMN IF NOT EXISTS Bank TINYINT(1) NOT NULL DEFAULT 0, ADD COLUMN IF NOT EXISTS CanReceive TINYINT(1) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS IdTimeZone INT NULL, ADD COLUMN IF NOT EXISTS Inspection TINYINT(1) NOT NULL DEFAULT 0;
+
 DELIMITER //
 -- clsUbicacion.ConsultarNumeroUbicacion (the locations page): an entity's location of that number, if any
 CREATE OR REPLACE PROCEDURE GT_ConsultarNumeroUbicacion(IN IdEntidad INT, IN NumeroUbicacion VARCHAR(50))
@@ -181,15 +187,17 @@ CREATE OR REPLACE PROCEDURE GT_AplicarUbicaciones(IN IdUbicacion INT, IN IdTipoU
 BEGIN
   IF IdUbicacion IS NULL OR IdUbicacion <= 0 THEN
     INSERT INTO GT_UBICACIONES (IdEntidad, IdTipoUbicacion, NumeroUbicacion, Descripcion, Domicilio, IdCiudad, Ciudad, IdEstado,
-      Estado, IdPais, CP, Activo, Nacional, IdAduana, YMS, WMS)
+      Estado, IdPais, CP, Activo, Nacional, IdAduana, YMS, WMS, TimeLimit, Bank, CanReceive, IdTimeZone, Inspection)
     VALUES (IdEntidad, IdTipoUbicacion, NumeroUbicacion, Descripcion, Domicilio, IdCiudad, Ciudad, IdEstado, Estado, IdPais, CP,
-      IFNULL(Activo, 1), IFNULL(Nacional, 0), IdAduana, IFNULL(YMS, 0), IFNULL(WMS, 0));
+      IFNULL(Activo, 1), IFNULL(Nacional, 0), IdAduana, IFNULL(YMS, 0), IFNULL(WMS, 0), IFNULL(TimeLimit, '2000-01-01'),
+      IFNULL(Bank, 0), IFNULL(CanReceive, 0), IdTimeZone, IFNULL(Inspection, 0));
     SELECT LAST_INSERT_ID();
   ELSE
     UPDATE GT_UBICACIONES u SET u.IdTipoUbicacion = IdTipoUbicacion, u.NumeroUbicacion = NumeroUbicacion,
       u.Descripcion = Descripcion, u.Domicilio = Domicilio, u.IdCiudad = IdCiudad, u.Ciudad = Ciudad, u.IdEstado = IdEstado,
       u.Estado = Estado, u.IdPais = IdPais, u.CP = CP, u.Activo = IFNULL(Activo, u.Activo), u.Nacional = IFNULL(Nacional, 0),
-      u.IdAduana = IdAduana, u.YMS = IFNULL(YMS, 0), u.WMS = IFNULL(WMS, 0)
+      u.IdAduana = IdAduana, u.YMS = IFNULL(YMS, 0), u.WMS = IFNULL(WMS, 0), u.TimeLimit = IFNULL(TimeLimit, u.TimeLimit),
+      u.Bank = IFNULL(Bank, 0), u.CanReceive = IFNULL(CanReceive, 0), u.IdTimeZone = IdTimeZone, u.Inspection = IFNULL(Inspection, 0)
     WHERE u.IdUbicacion = IdUbicacion;
     SELECT IdUbicacion;
   END IF;
@@ -243,7 +251,8 @@ CREATE OR REPLACE PROCEDURE GT_ConsultarProductores(IN numeroEntidad VARCHAR(50)
 BEGIN
   SELECT e.IdEntidad AS IDENTIDAD, e.IdEntidadP, e.NumeroEntidad, e.Tipo, e.RazonSocial, e.NombreCorto, e.RFC,
          e.Dir1, e.Dir2, e.Telefono1, e.Contacto, e.Activo, e.Ciudad, e.Estado, e.Pais, e.CP, e.IdPais,
-         e.NumeroEntidad AS NumeroCorporativo, e.IdEstado, e.IdCiudad, e.Productor, e.IsDummy
+         e.NumeroEntidad AS NumeroCorporativo, e.IdEstado, e.IdCiudad, e.Productor, e.IsDummy, e.URLLogo, e.Telefono2, e.Fax, e.Email,
+         e.pgWeb1, e.pgWeb2, e.Siglas, e.CURP, e.IdGiro, e.IdDefaultLocation, e.IdDefaultInvoiceType, e.CAAT
   FROM GT_ENTIDADES e
   WHERE e.Productor = 1 AND (IdCompania IS NULL OR e.IdEntidadP = IdCompania)
     AND (numeroEntidad IS NULL OR numeroEntidad IN ('', '%') OR e.NumeroEntidad LIKE numeroEntidad)

@@ -172,7 +172,7 @@
             <asp:BoundColumn DataField="NumeroEntidad" />
             <asp:BoundColumn DataField="NumeroCorporativo" />
             <asp:BoundColumn DataField="RazonSocial" />
-            <asp:BoundColumn />
+            <asp:BoundColumn DataField="URLLogo" />
             <asp:HyperLinkColumn DataNavigateUrlField="IDENTIDAD" DataNavigateUrlFormatString="Ubicaciones.aspx?IdEntidad={0}&amp;Refresh=0" />
             <asp:HyperLinkColumn DataNavigateUrlField="IDENTIDAD" DataNavigateUrlFormatString="Contratos.aspx?IdEntidad={0}" />
             <asp:HyperLinkColumn />
@@ -185,18 +185,18 @@
             <asp:BoundColumn DataField="Ciudad" />
             <asp:BoundColumn DataField="CP" />
             <asp:BoundColumn DataField="Telefono1" />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
+            <asp:BoundColumn DataField="Telefono2" />
+            <asp:BoundColumn DataField="Fax" />
             <asp:BoundColumn DataField="RFC" />
             <asp:BoundColumn DataField="Contacto" />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
+            <asp:BoundColumn DataField="Email" />
+            <asp:BoundColumn DataField="pgWeb1" />
+            <asp:BoundColumn DataField="pgWeb2" />
             <asp:BoundColumn DataField="Activo" />
-            <asp:BoundColumn />
+            <asp:BoundColumn DataField="Siglas" />
             <asp:BoundColumn DataField="Estado" />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
+            <asp:BoundColumn DataField="CURP" />
+            <asp:BoundColumn DataField="IdGiro" />
             <asp:HyperLinkColumn DataNavigateUrlField="IDENTIDAD" DataNavigateUrlFormatString="Patentes.aspx?IdEntidad={0}" />
             <asp:HyperLinkColumn />
             <asp:HyperLinkColumn DataNavigateUrlField="IDENTIDAD" DataNavigateUrlFormatString="PerfilAduaneroEntidad.aspx?IdEntidad={0}" />
@@ -210,13 +210,13 @@
             <asp:BoundColumn />
             <asp:BoundColumn />
             <asp:BoundColumn />
+            <asp:BoundColumn DataField="IdDefaultLocation" />
             <asp:BoundColumn />
             <asp:BoundColumn />
+            <asp:BoundColumn DataField="IdDefaultInvoiceType" />
             <asp:BoundColumn />
             <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
+            <asp:BoundColumn DataField="CAAT" />
             <asp:BoundColumn />
             <asp:BoundColumn DataField="IsDummy" />
         </Columns>

@@ -62,7 +62,7 @@
     <input type="button" id="btnUbicacionEmb" value="Ubicacion emb" runat="server" />
     <asp:Label ID="lblErrorUbicacionEmb" runat="server" />
     <asp:DataGrid ID="grdEmbarcadores" runat="server" OnItemCommand="grdEmbarcadores_ItemCommand"  AutoGenerateColumns="false">
-        <Columns><asp:BoundColumn DataField="NumeroEntidad" /><asp:BoundColumn DataField="TipoEntidad" /><asp:BoundColumn DataField="RazonSocial" /><asp:BoundColumn DataField="NumeroUbicacion" /><asp:BoundColumn DataField="Descripcion" /><asp:BoundColumn DataField="Domicilio" /><asp:BoundColumn DataField="CP" /><asp:BoundColumn DataField="Ciudad" /><asp:BoundColumn DataField="Estado" /><asp:BoundColumn DataField="Pais" /><asp:BoundColumn DataField="IdEntidad" /><asp:BoundColumn DataField="IdUbicacion" /><asp:BoundColumn /><asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn></Columns>
+        <Columns><asp:BoundColumn DataField="NumeroEntidad" /><asp:BoundColumn DataField="TipoEntidad" /><asp:BoundColumn DataField="RazonSocial" /><asp:BoundColumn DataField="NumeroUbicacion" /><asp:BoundColumn DataField="Descripcion" /><asp:BoundColumn DataField="Domicilio" /><asp:BoundColumn DataField="CP" /><asp:BoundColumn DataField="Ciudad" /><asp:BoundColumn DataField="Estado" /><asp:BoundColumn DataField="Pais" /><asp:BoundColumn DataField="IdEntidad" /><asp:BoundColumn DataField="IdUbicacion" /><asp:BoundColumn DataField="TipoEntidad" /><asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn></Columns>
     </asp:DataGrid>
     <table><tr id="trContacto1" runat="server"><td></td></tr></table>
     Contacto emisor <asp:DropDownList ID="cmbContactoEmisor" runat="server" />
@@ -71,7 +71,7 @@
     <input type="button" id="btnUbicacionRec" value="Ubicacion rec" runat="server" />
     <asp:Label ID="lblErrorUbicacionRec" runat="server" />
     <asp:DataGrid ID="grdReceptores" runat="server" OnItemCommand="grdReceptores_ItemCommand"  AutoGenerateColumns="false">
-        <Columns><asp:BoundColumn DataField="NumeroEntidad" /><asp:BoundColumn DataField="TipoEntidad" /><asp:BoundColumn DataField="RazonSocial" /><asp:BoundColumn DataField="NumeroUbicacion" /><asp:BoundColumn DataField="Descripcion" /><asp:BoundColumn DataField="Domicilio" /><asp:BoundColumn DataField="CP" /><asp:BoundColumn DataField="Ciudad" /><asp:BoundColumn DataField="Estado" /><asp:BoundColumn DataField="Pais" /><asp:BoundColumn DataField="IdEntidad" /><asp:BoundColumn DataField="IdUbicacion" /><asp:BoundColumn /><asp:TemplateColumn><ItemTemplate>Eliminar receptor <asp:CheckBox ID="chkEliminarReceptor" runat="server" /></ItemTemplate></asp:TemplateColumn></Columns>
+        <Columns><asp:BoundColumn DataField="NumeroEntidad" /><asp:BoundColumn DataField="TipoEntidad" /><asp:BoundColumn DataField="RazonSocial" /><asp:BoundColumn DataField="NumeroUbicacion" /><asp:BoundColumn DataField="Descripcion" /><asp:BoundColumn DataField="Domicilio" /><asp:BoundColumn DataField="CP" /><asp:BoundColumn DataField="Ciudad" /><asp:BoundColumn DataField="Estado" /><asp:BoundColumn DataField="Pais" /><asp:BoundColumn DataField="IdEntidad" /><asp:BoundColumn DataField="IdUbicacion" /><asp:BoundColumn DataField="TipoEntidad" /><asp:TemplateColumn><ItemTemplate>Eliminar receptor <asp:CheckBox ID="chkEliminarReceptor" runat="server" /></ItemTemplate></asp:TemplateColumn></Columns>
     </asp:DataGrid>
     <table><tr id="trContacto2" runat="server"><td></td></tr></table>
     Contacto receptor <asp:DropDownList ID="cmbContactoReceptor" runat="server" />
@@ -242,7 +242,7 @@
             <asp:BoundColumn />
             <asp:BoundColumn DataField="IdPartesXOrdenCompra" />
             <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn />
+            <asp:BoundColumn DataField="IdPartesXOrdenCompra" />
             <asp:ButtonColumn CommandName="Delete" />
             <asp:BoundColumn />
             <asp:BoundColumn DataField="Recibida" />

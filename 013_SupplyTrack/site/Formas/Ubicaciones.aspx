@@ -82,30 +82,30 @@
             <asp:BoundColumn />
             <asp:BoundColumn />
             <asp:BoundColumn DataField="IdUbicacion" />
-            <asp:BoundColumn />
+            <asp:BoundColumn DataField="IdTipoUbicacion" />
             <asp:BoundColumn DataField="Domicilio" />
-            <asp:BoundColumn />
+            <asp:BoundColumn DataField="IdPais" />
             <asp:BoundColumn DataField="Estado" />
-            <asp:BoundColumn />
+            <asp:BoundColumn DataField="IdCiudad" />
             <asp:BoundColumn DataField="CP" />
             <asp:BoundColumn />
+            <asp:BoundColumn DataField="IdEstado" />
             <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
+            <asp:BoundColumn DataField="IdAduana" />
+            <asp:BoundColumn DataField="YMS" />
+            <asp:BoundColumn DataField="WMS" />
             <asp:BoundColumn />
             <asp:BoundColumn />
             <asp:BoundColumn />
             <asp:BoundColumn />
             <asp:HyperLinkColumn DataNavigateUrlField="IdUbicacion" DataNavigateUrlFormatString="UbicacionesAlmacenamientoXUbicacion.aspx?IdUbicacion={0}" DataTextField="NumeroUbicacion" Target="_blank" />
             <asp:HyperLinkColumn DataNavigateUrlField="IdUbicacion" DataNavigateUrlFormatString="UbicacionesImpuestos.aspx?IdUbicacion={0}" Target="_blank" />
+            <asp:BoundColumn DataField="TimeLimit" />
+            <asp:BoundColumn DataField="Bank" />
+            <asp:BoundColumn DataField="CanReceive" />
             <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
+            <asp:BoundColumn DataField="IdTimeZone" />
+            <asp:BoundColumn DataField="Inspection" />
         </Columns>
     </asp:DataGrid>
     <asp:CheckBox ID="Checkbox1" runat="server" />
