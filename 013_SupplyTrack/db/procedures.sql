@@ -1103,7 +1103,8 @@ CREATE OR REPLACE PROCEDURE GT_ConsultarEntidad(IN idEntidad INT, IN numeroEntid
 BEGIN
   SELECT e.IdEntidad AS IDENTIDAD, e.IdEntidadP, e.NumeroEntidad, e.Tipo, e.RazonSocial, e.NombreCorto, e.RFC,
          e.Dir1, e.Dir2, e.Telefono1, e.Contacto, e.Activo, e.Ciudad, e.Estado, e.Pais, e.CP, e.IdPais,
-         e.NumeroEntidad AS NumeroCorporativo, e.IdEstado, e.IdCiudad, e.Productor, e.IsDummy
+         e.NumeroEntidad AS NumeroCorporativo, e.IdEstado, e.IdCiudad, e.Productor, e.IsDummy, e.URLLogo, e.Telefono2, e.Fax, e.Email,
+         e.pgWeb1, e.pgWeb2, e.Siglas, e.CURP, e.IdGiro, e.IdDefaultLocation, e.IdDefaultInvoiceType, e.CAAT
   FROM GT_ENTIDADES e
   WHERE (idEntidad IS NULL OR e.IdEntidad = idEntidad)
     AND (numeroEntidad IS NULL OR numeroEntidad IN ('', '%') OR e.NumeroEntidad LIKE numeroEntidad)
@@ -1147,7 +1148,9 @@ CREATE OR REPLACE PROCEDURE GT_ConsultarUbicaciones(IN IdEntidad INT, IN IdTipoU
 BEGIN
   SELECT u.IdUbicacion, u.IdEntidad, u.NumeroUbicacion, u.Descripcion, u.Domicilio, u.Ciudad, u.Estado, u.CP, u.Activo,
          CONCAT(u.Descripcion, ' - ', COALESCE(u.Ciudad, '')) AS DescripcionyCiudad,
-         CONCAT(u.Descripcion, ' - ', COALESCE(u.Ciudad, ''), ' (', COALESCE(u.NumeroUbicacion, ''), ')') AS DescripcionyCiudadyNumero
+         CONCAT(u.Descripcion, ' - ', COALESCE(u.Ciudad, ''), ' (', COALESCE(u.NumeroUbicacion, ''), ')') AS DescripcionyCiudadyNumero,
+         COALESCE(u.IdTipoUbicacion, -1) AS IdTipoUbicacion, COALESCE(u.IdPais, -1) AS IdPais, COALESCE(u.IdEstado, -1) AS IdEstado,
+         COALESCE(u.IdCiudad, -1) AS IdCiudad, u.IdAduana, u.YMS, u.WMS, u.TimeLimit, u.Bank, u.CanReceive, u.IdTimeZone, u.Inspection
   FROM GT_UBICACIONES u JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad
   WHERE (IdEntidad IS NULL OR u.IdEntidad = IdEntidad OR e.IdEntidadP = IdEntidad)
     AND (Activo IS NULL OR u.Activo = Activo)
