@@ -243,6 +243,20 @@ namespace SupplyTrack.Tests.Modules
         }
 
         [Fact]
+        public void AnOldPurchaseInvoiceOpensItsTransportDocuments()
+        {
+            var c = new SiteClient(site);
+            c.Get("/Forms/OldFacturas.aspx?TipoFactura=C");
+            c.Post(new Dictionary<string, string> { { "txtFolio", "FC-53301" }, { "btnBuscar", "Buscar" } });
+            c.Post(new Dictionary<string, string>(), "grdFacturas$ctl01$lnkSeleccionar");
+            // existing documents ("E"): the invoice's customer (the company, 1) goes as IdCliente
+            c.Post(new Dictionary<string, string> { { "radlDocumentoTransporte", "E" }, { "btnDocumentoTransporte", "OK" } });
+            Assert.Contains("ConsultarDocumentoTransporte.aspx?IdFactura=53301&", c.Url);
+            Assert.Contains("&IdCliente=1&", c.Url);
+            Assert.DoesNotContain("FormatException", c.Html);
+        }
+
+        [Fact]
         public void TheInvoicesReportListsAnInvoice()
         {
             var c = new SiteClient(site);
