@@ -171,74 +171,74 @@ namespace SupplyTrack.WEB.Forms
                     PartidasGLOSA reference = list[0];
                     DataRowView source = e.Row.DataItem as DataRowView;
 
-                    if(reference.TOper != (string)source[Resources.SupplyTrack.TypeOperation])
+                    if(reference.TOper != (string)source["TOper"])
                     {
                         ((TableRow)e.Row).Cells[grdPartidasGlosa.Columns[Resources.SupplyTrack.TypeOperation].Index].BackColor = System.Drawing.Color.Red;
                         ((TableRow)e.Row).Cells[grdPartidasGlosa.Columns[Resources.SupplyTrack.TypeOperation].Index].ForeColor = System.Drawing.Color.White;
                     }
-                    if (reference.CveDocto != (string)source[Resources.SupplyTrack.KeyDocument])
+                    if (reference.CveDocto != (string)source["CveDocto"])
                     {
                         ((TableRow)e.Row).Cells[grdPartidasGlosa.Columns[Resources.SupplyTrack.KeyDocument].Index].BackColor = System.Drawing.Color.Red;
                         ((TableRow)e.Row).Cells[grdPartidasGlosa.Columns[Resources.SupplyTrack.KeyDocument].Index].ForeColor = System.Drawing.Color.White;
                     }
-                    if (reference.RFC != (string)source[Resources.SupplyTrack.RFC])
+                    if (reference.RFC != (string)source["RFC"])
                     {
                         ((TableRow)e.Row).Cells[grdPartidasGlosa.Columns[Resources.SupplyTrack.RFC].Index].BackColor = System.Drawing.Color.Red;
                         ((TableRow)e.Row).Cells[grdPartidasGlosa.Columns[Resources.SupplyTrack.RFC].Index].ForeColor = System.Drawing.Color.White;
                     }
-                    if (reference.Contribuyente != (string)source[Resources.SupplyTrack.Contributor])
+                    if (reference.Contribuyente != (string)source["Contribuyente"])
                     {
                         ((TableRow)e.Row).Cells[grdPartidasGlosa.Columns[Resources.SupplyTrack.Contributor].Index].BackColor = System.Drawing.Color.Red;
                         ((TableRow)e.Row).Cells[grdPartidasGlosa.Columns[Resources.SupplyTrack.Contributor].Index].ForeColor = System.Drawing.Color.White;
                     }
 
-                    if (source[Resources.SupplyTrack.RealPaymentDate] == null || source[Resources.SupplyTrack.RealPaymentDate].ToString() == string.Empty)
+                    if (source["FechaPagoReal"] == null || source["FechaPagoReal"].ToString() == string.Empty)
                     {
                         ((TableRow)e.Row).Cells[grdPartidasGlosa.Columns[Resources.SupplyTrack.RealPaymentDate].Index].BackColor = System.Drawing.Color.Red;
                         ((TableRow)e.Row).Cells[grdPartidasGlosa.Columns[Resources.SupplyTrack.RealPaymentDate].Index].ForeColor = System.Drawing.Color.White;
                     }
-                    else if (reference.FechaPagoReal != (DateTime?)source[Resources.SupplyTrack.RealPaymentDate])
+                    else if (reference.FechaPagoReal != (DateTime?)source["FechaPagoReal"])
                     {
                         ((TableRow)e.Row).Cells[grdPartidasGlosa.Columns[Resources.SupplyTrack.RealPaymentDate].Index].BackColor = System.Drawing.Color.Red;
                         ((TableRow)e.Row).Cells[grdPartidasGlosa.Columns[Resources.SupplyTrack.RealPaymentDate].Index].ForeColor = System.Drawing.Color.White;
                     }
 
-                    if (reference.TipoPed != (int)source[Resources.SupplyTrack.ImpoExpoFormType])
+                    if (reference.TipoPed != (int)source["TipoPed"])
                     {
                         ((TableRow)e.Row).Cells[grdPartidasGlosa.Columns[Resources.SupplyTrack.ImpoExpoFormType].Index].BackColor = System.Drawing.Color.Red;
                         ((TableRow)e.Row).Cells[grdPartidasGlosa.Columns[Resources.SupplyTrack.ImpoExpoFormType].Index].ForeColor = System.Drawing.Color.White;
                     }
-                    if (reference.Fraccion != (string)source[Resources.SupplyTrack.Fraction])
+                    if (reference.Fraccion != (string)source["Fraccion"])
                     {
                         ((TableRow)e.Row).Cells[grdPartidasGlosa.Columns[Resources.SupplyTrack.Fraction].Index].BackColor = System.Drawing.Color.Red;
                         ((TableRow)e.Row).Cells[grdPartidasGlosa.Columns[Resources.SupplyTrack.Fraction].Index].ForeColor = System.Drawing.Color.White;
                     }
-                    if (reference.Descripcion != (string)source[Resources.SupplyTrack.Description])
+                    if (reference.Descripcion != (string)source["Descripcion"])
                     {
                         ((TableRow)e.Row).Cells[grdPartidasGlosa.Columns[Resources.SupplyTrack.Description].Index].BackColor = System.Drawing.Color.Red;
                         ((TableRow)e.Row).Cells[grdPartidasGlosa.Columns[Resources.SupplyTrack.Description].Index].ForeColor = System.Drawing.Color.White;
                     }
-                    if (reference.PaisOD != (string)source[Resources.SupplyTrack.OriginDestinyCountry])
+                    if (reference.PaisOD != (string)source["PaisOD"])
                     {
                         ((TableRow)e.Row).Cells[grdPartidasGlosa.Columns[Resources.SupplyTrack.OriginDestinyCountry].Index].BackColor = System.Drawing.Color.Red;
                         ((TableRow)e.Row).Cells[grdPartidasGlosa.Columns[Resources.SupplyTrack.OriginDestinyCountry].Index].ForeColor = System.Drawing.Color.White;
                     }
-                    if (reference.PaisCV != (string)source[Resources.SupplyTrack.BuyerSellerCountry])
+                    if (reference.PaisCV != (string)source["PaisCV"])
                     {
                         ((TableRow)e.Row).Cells[grdPartidasGlosa.Columns[Resources.SupplyTrack.BuyerSellerCountry].Index].BackColor = System.Drawing.Color.Red;
                         ((TableRow)e.Row).Cells[grdPartidasGlosa.Columns[Resources.SupplyTrack.BuyerSellerCountry].Index].ForeColor = System.Drawing.Color.White;
                     }
-                    if (reference.ValorAduana != (decimal)source[Resources.SupplyTrack.CustomValue])
+                    if (reference.ValorAduana != (decimal)source["ValorAduana"])
                     {
                         ((TableRow)e.Row).Cells[grdPartidasGlosa.Columns[Resources.SupplyTrack.CustomValue].Index].BackColor = System.Drawing.Color.Red;
                         ((TableRow)e.Row).Cells[grdPartidasGlosa.Columns[Resources.SupplyTrack.CustomValue].Index].ForeColor = System.Drawing.Color.White;
                     }
-                    if (reference.ValorComercial != (decimal)source[Resources.SupplyTrack.ComercialValue])
+                    if (reference.ValorComercial != (decimal)source["ValorComercial"])
                     {
                         ((TableRow)e.Row).Cells[grdPartidasGlosa.Columns[Resources.SupplyTrack.ComercialValue].Index].BackColor = System.Drawing.Color.Red;
                         ((TableRow)e.Row).Cells[grdPartidasGlosa.Columns[Resources.SupplyTrack.ComercialValue].Index].ForeColor = System.Drawing.Color.White;
                     }
-                    if (reference.CantidadUMT != (decimal)source[Resources.SupplyTrack.QtyUMT])
+                    if (reference.CantidadUMT != (decimal)source["CantidadUMT"])
                     {
                         ((TableRow)e.Row).Cells[grdPartidasGlosa.Columns[Resources.SupplyTrack.QtyUMT].Index].BackColor = System.Drawing.Color.Red;
                         ((TableRow)e.Row).Cells[grdPartidasGlosa.Columns[Resources.SupplyTrack.QtyUMT].Index].ForeColor = System.Drawing.Color.White;
