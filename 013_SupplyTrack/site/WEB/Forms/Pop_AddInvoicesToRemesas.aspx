@@ -48,7 +48,7 @@
           <asp:HiddenField ID="hdnIdFactura" runat="server" Value='<%# Eval("IdFactura") %>' />
           <asp:LinkButton ID="lblInvoiceNumber" runat="server" Text='<%# Eval("NumeroFactura") %>' />
           <asp:LinkButton ID="lblShipmentNumber" runat="server" Text='<%# Eval("PartialShipmentNumber") %>' />
-          <asp:DropDownList ID="ddlRemesaFactura" runat="server" onchange="var r=this.parentNode.querySelectorAll('input[id$=hdnSelectedIdRemesa]');for(var i=0;i&lt;r.length;i++){r[i].value=this.value;}" />
+          <asp:DropDownList ID="ddlRemesaFactura" runat="server" onchange="var r=this.parentNode.querySelectorAll('input[name$=hdnSelectedIdRemesa]');for(var i=0;i&lt;r.length;i++){r[i].value=this.value;}" />
           <asp:GridView ID="grdDetalleFactura" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdDetalleFacturas_RowDataBound"
               OnRowCommand="grdDetalleFacturas_RowCommand" OnRowEditing="grdDetalleFacturas_RowEditing" OnRowCancelingEdit="grdDetalleFacturas_RowCancelingEdit" OnRowUpdating="grdDetalleFacturas_RowUpdating">
             <Columns>
@@ -106,5 +106,6 @@
     <uc:ModalProgress ID="modal" runat="server" />
 <script type="text/javascript">
 function WindowCloseWithOutPostBack() { window.close(); }
+function WindowClose() { if (window.opener && !window.opener.closed) window.opener.location.reload(); window.close(); }
 </script>
 </asp:Content>
