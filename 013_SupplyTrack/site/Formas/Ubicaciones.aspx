@@ -43,9 +43,9 @@
     Nacional <asp:CheckBox ID="chkNacional" runat="server" />
     <table><tr id="trActivateYMS" runat="server"><td></td></tr></table>
     Activate YMS <asp:CheckBox ID="chkActivateYMS" runat="server" />
-    Time limit <asp:TextBox ID="txtTimeLimit" runat="server" />
+    <div id="timelimit">Time limit <asp:TextBox ID="txtTimeLimit" runat="server" />
     <ajax:MaskedEditExtender ID="meeHour" runat="server" TargetControlID="txtTimeLimit" Mask="99:99" MaskType="Time" />
-    <ajax:MaskedEditValidator ID="mevHour" runat="server" ControlToValidate="txtTimeLimit" ControlExtender="meeHour" />
+    <ajax:MaskedEditValidator ID="mevHour" runat="server" ControlToValidate="txtTimeLimit" ControlExtender="meeHour" /></div>
     Bank <asp:CheckBox ID="chkBank" runat="server" />
     <table><tr id="trActivateWMS" runat="server"><td></td></tr></table>
     Activate WMS <asp:CheckBox ID="chkActivateWMS" runat="server" OnCheckedChanged="chkActivateWMS_CheckedChanged" />
@@ -60,7 +60,7 @@
     <input type="hidden" id="paisentidad" runat="server" />
     <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
     <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
-    <asp:Button ID="btnInspection" Text="Inspection" runat="server" OnClick="btnInspection_Click" />
+    <asp:Button ID="btnInspection" Text="Inspection" runat="server" OnClick="btnInspection_Click" CausesValidation="false" />
     <asp:Button ID="btnYMS" Text="YMS" runat="server" OnClick="btnYMS_Click" />
     <asp:Button ID="btnWMS" Text="WMS" runat="server" OnClick="btnWMS_Click" />
     <asp:Button ID="btnStorehouse" Text="Storehouse" runat="server" OnClick="btnStorehouse_Click" />
@@ -115,7 +115,7 @@
     Tipo administrador <asp:DropDownList ID="cboTipoAdministrador" runat="server" />
     Telefono <asp:TextBox ID="txtTelefono" runat="server" />
     Email <asp:TextBox ID="txtEmail" runat="server" />
-    <asp:RequiredFieldValidator ID="reqFechaInicial" runat="server" ControlToValidate="txtFechaInicial" />
+    <asp:RequiredFieldValidator ID="reqFechaInicial" runat="server" ControlToValidate="txtFechaInicial" Visible="false" />
     <asp:CompareValidator ID="compFechaFinal" runat="server" ControlToValidate="txtFechaFinal" Operator="DataTypeCheck" Type="String" />
     <table><tr><td id="tdMenu" runat="server"></td></tr></table>
     <table id="tblUbicaciones" runat="server"><tr><td></td></tr></table>
