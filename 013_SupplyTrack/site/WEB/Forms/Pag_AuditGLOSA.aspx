@@ -90,7 +90,7 @@
             <asp:HyperLink ID="hlViewCreated" runat="server" />
         </td></tr></table>
         <asp:Label ID="loadDetail" runat="server" Visible="false" />
-        <asp:HyperLink ID="ClikLoadDetail" runat="server" Visible="false" />
+        <asp:HyperLink ID="ClikLoadDetail" Text="Clik load detail" runat="server" Visible="false" />
         <asp:Label ID="loadDetail22" runat="server" Visible="false" />
         <asp:Label ID="Label1" runat="server" />
         <asp:Label ID="Label2" runat="server" />
