@@ -12,5 +12,10 @@ namespace SupplyTrack.Objects
         public int IdLocation { get; set; } = -1;
         public int IdModel { get; set; } = -1;
         public int ReceptionCounter { get; set; }
+        public string NumberLocation { get; set; }
+        public string NumberModel { get; set; }
+        public string DescriptionModel { get; set; }
+        public string NumberCustomer { get; set; }
+        public string Customer { get; set; }
     }
 }

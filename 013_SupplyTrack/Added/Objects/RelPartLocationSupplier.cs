@@ -12,5 +12,10 @@ namespace SupplyTrack.Objects
         public int IdPart { get; set; } = -1;
         public int IdSupplier { get; set; } = -1;
         public int ReceptionCounter { get; set; }
+        public string NumberLocation { get; set; }
+        public string NumberPart { get; set; }
+        public string DescriptionPart { get; set; }
+        public string NumberSupplier { get; set; }
+        public string Supplier { get; set; }
     }
 }

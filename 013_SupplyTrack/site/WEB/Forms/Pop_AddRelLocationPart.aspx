@@ -67,25 +67,25 @@
     <asp:Panel ID="pnlGridParteUbicacion" runat="server" />
     <asp:GridView ID="grdPartLocation" runat="server" AutoGenerateColumns="false">
         <Columns>
-            <asp:BoundField DataField="IdLocation" />
-            <asp:BoundField DataField="IdPart" />
-            <asp:BoundField />
-            <asp:BoundField DataField="IdSupplier" />
-            <asp:BoundField />
+            <asp:BoundField DataField="NumberLocation" />
+            <asp:BoundField DataField="NumberPart" />
+            <asp:BoundField DataField="DescriptionPart" />
+            <asp:BoundField DataField="NumberSupplier" />
+            <asp:BoundField DataField="Supplier" />
             <asp:BoundField DataField="Frequency" />
-            <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkDeletePart" runat="server" /><asp:Label ID="idPartLocation" runat="server" Text='<%# Eval("IdPart") %>' /><asp:Label ID="idSupplierLocation" runat="server" Text='<%# Eval("IdSupplier") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkDeletePart" runat="server" /><asp:Label ID="idPartLocation" runat="server" Visible="false" Text='<%# Eval("IdPart") %>' /><asp:Label ID="idSupplierLocation" runat="server" Visible="false" Text='<%# Eval("IdSupplier") %>' /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
     <asp:Panel ID="pnlGridModeloUbicacion" runat="server" />
     <asp:GridView ID="grdModelLocation" runat="server" AutoGenerateColumns="false">
         <Columns>
-            <asp:BoundField DataField="IdLocation" />
-            <asp:BoundField DataField="IdModel" />
-            <asp:BoundField />
-            <asp:BoundField DataField="IdCustomer" />
-            <asp:BoundField />
+            <asp:BoundField DataField="NumberLocation" />
+            <asp:BoundField DataField="NumberModel" />
+            <asp:BoundField DataField="DescriptionModel" />
+            <asp:BoundField DataField="NumberCustomer" />
+            <asp:BoundField DataField="Customer" />
             <asp:BoundField DataField="Frequency" />
-            <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkDeleteModel" runat="server" /><asp:Label ID="idModelLocation" runat="server" Text='<%# Eval("IdModel") %>' /><asp:Label ID="idCustomerLocation" runat="server" Text='<%# Eval("IdCustomer") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkDeleteModel" runat="server" /><asp:Label ID="idModelLocation" runat="server" Visible="false" Text='<%# Eval("IdModel") %>' /><asp:Label ID="idCustomerLocation" runat="server" Visible="false" Text='<%# Eval("IdCustomer") %>' /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
     <asp:Button ID="btnEliminar" runat="server" OnClick="btnEliminar_Click" />
