@@ -1306,8 +1306,8 @@ CREATE OR REPLACE PROCEDURE ST_ConsultarDetalleTraficoParaPrepedimento(IN idComp
 BEGIN
   CREATE OR REPLACE TEMPORARY TABLE tmpDetTraf AS
     SELECT f.IdFactura, f.NumeroFactura, f.EDocument, f.Tipo, f.IdUbicacion, f.IdProveedor, f.FactorMoneda,
-           (SELECT MIN(t.TrackingNumber) FROM ST_InvoiceXShipmentTrafico x JOIN ST_ShipmentTrafico t ON t.IdShipmentTrafico = x.IdShipmentTrafico
-            WHERE x.IdInvoice = f.IdFactura) AS Trafico
+           (SELECT t.TrackingNumber FROM ST_InvoiceXShipmentTrafico x JOIN ST_ShipmentTrafico t ON t.IdShipmentTrafico = x.IdShipmentTrafico
+            WHERE x.IdInvoice = f.IdFactura ORDER BY t.IdShipmentTrafico = idTrafico OR t.TrackingNumber = trafico DESC, t.TrackingNumber LIMIT 1) AS Trafico
     FROM Factura f
     WHERE f.IdCompania = idCompania AND f.Activo = 1
       AND (idFactura IS NULL OR idFactura <= 0 OR f.IdFactura = idFactura)
