@@ -529,9 +529,10 @@
     <asp:Button ID="btnContinue" Text="Continue" runat="server" CausesValidation="false" OnClick="btnContinue_Click" />
     </dramwind:Dialog>
     <input type="button" id="Button1" runat="server" />
-    <dramwind:Dialog ID="dlgCopyInvoice" runat="server" />
+    <dramwind:Dialog ID="dlgCopyInvoice" runat="server">
     <asp:Button ID="btnCancelRedirectInvoiceCopy" Text="Cancel redirect invoice copy" runat="server" OnClick="btnCancelRedirectInvoiceCopy_OnClick" />
     <asp:Button ID="btnContinueRedirectInvoiceCopy" Text="Continue redirect invoice copy" runat="server" OnClick="btnContinueRedirectInvoiceCopy_OnClick" />
+    </dramwind:Dialog>
     <dramwind:Dialog ID="dlgDischarges" runat="server" />
     <asp:GridView ID="grdDischarges" runat="server" AutoGenerateColumns="true" />
     <asp:GridView ID="grdNoDischarges" runat="server" AutoGenerateColumns="true" />
