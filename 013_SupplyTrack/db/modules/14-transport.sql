@@ -926,7 +926,7 @@ CREATE OR REPLACE PROCEDURE ST_ConsultarFacturas(IN IdFactura INT, IN IdProveedo
 BEGIN
   SELECT f.IdFactura, f.NumeroFactura, f.IdCompania,
          CASE WHEN f.Compra = 1 THEN f.IdProveedor ELSE f.IdCliente END AS IdProveedor, e.RazonSocial AS Proveedor,
-         e.NumeroEntidad AS NumeroProveedor, CASE WHEN f.Compra = 1 THEN f.IdCliente ELSE f.IdProveedor END AS IdCliente, f.FechaFactura, f.IdMoneda, COALESCE(m.CodigoISO3, gm.Nombre) AS Moneda,
+         e.NumeroEntidad AS NumeroProveedor, CASE WHEN f.Compra = 1 THEN f.IdCliente ELSE f.IdCompania END AS IdCliente, f.FechaFactura, f.IdMoneda, COALESCE(m.CodigoISO3, gm.Nombre) AS Moneda,
          f.IdIncoterm, COALESCE(i.Name, gi.Nombre) AS Incoterm, f.Subtotal AS ValorFactura, f.Fletes AS FleteOtros,
          f.Total AS ValorTotal, f.IdUbicacion AS IdUbicacionEnviara, f.IdBanco, f.IdFormaPago AS IdCondicionesPago, f.TipoCambio,
          f.FactorMoneda, f.ValorDolar, f.Observaciones, d.Tipo AS IdTipoEntidad, u.IdEntidad, f.Login, f.Tipo, f.IdTransportista,
