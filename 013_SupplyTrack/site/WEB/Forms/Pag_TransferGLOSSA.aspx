@@ -8,7 +8,7 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     Glosa <asp:FileUpload ID="uplGlosa" runat="server" />
-    <asp:Button ID="btnUpload" Text="Upload" runat="server" OnClick="btnUpload_Click" />
+    <asp:Button ID="btnUpload" Text="Upload" runat="server" CausesValidation="false" OnClick="btnUpload_Click" />
     <asp:Label ID="lblError" runat="server" />
     Initial date <asp:TextBox ID="txtInitialDate" runat="server" />
     <ajax:MaskedEditExtender ID="mskInitialDate" runat="server" />
