@@ -5,7 +5,9 @@
 // update, insert or delete, Rebind too, as Obout's grid asks the page for its records again after each of them). A row
 // clicked in the browser calls ClientSideEvents.OnClientSelect with its record; each row carries its record (hidden columns
 // too) in data-record, as Obout's grid keeps its records in the browser; a command whose handler throws hands the message
-// to ClientSideEvents.OnClientCallbackError, as Obout's callback does, when the page names one.
+// to ClientSideEvents.OnClientCallbackError, as Obout's callback does, when the page names one. Where the page handles them, it draws
+// Obout's "Add New" (unless AllowAddingRecords is turned off), each row's Edit and Delete, and an edit row with a box for each
+// column, whose Save posts the record typed in the hidden field.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -184,7 +186,7 @@ namespace Obout.Grid
         public object DataSource { get; set; }
         public string FilterExpression { get; set; }
         public bool AutoGenerateColumns { get; set; }
-        public bool AllowAddingRecords { get; set; }
+        public bool AllowAddingRecords { get; set; } = true;
         public bool AllowRecordSelection { get; set; }
         public bool AutoPostBackOnSelect { get; set; }
         public bool KeepSelectedRecords { get; set; }
@@ -358,6 +360,10 @@ namespace Obout.Grid
                 writer.RenderBeginTag(HtmlTextWriterTag.Tr);
                 foreach (GridDataControlFieldCell cell in row.Cells)
                     if (cell.Column.Visible) cell.RenderControl(writer);
+                // Obout's Edit and Delete of the row, where the page handles them: Edit fills the edit row with the record, Delete posts it
+                if (UpdateCommand != null || DeleteCommand != null)
+                    writer.Write("<td>" + (UpdateCommand != null ? "<a href=\"#\" onclick=\"event.stopPropagation();return obGridEdit('" + ClientID + "','update',this.parentNode.parentNode);\">Edit</a> " : "")
+                        + (DeleteCommand != null ? "<a href=\"#\" onclick=\"event.stopPropagation();return obGridPost('" + UniqueID + "','delete|'+this.parentNode.parentNode.getAttribute('data-record'));\">Delete</a>" : "") + "</td>");
                 writer.RenderEndTag();
             }
         }
@@ -379,10 +385,36 @@ namespace Obout.Grid
                 writer.RenderEndTag();
                 writer.Write(" ");
             }
+            // Obout's "Add New" (AllowAddingRecords) and the edit row, a box for each of the record's columns, whose Save posts
+            // "insert|" or "update|" with the record's fields as typed (an edited record keeps its other fields)
+            if (InsertCommand != null && AllowAddingRecords)
+                writer.Write("<a href=\"#\" onclick=\"return obGridEdit('" + ClientID + "','insert',null);\">Add New</a> ");
+            if (InsertCommand != null && AllowAddingRecords || UpdateCommand != null)
+            {
+                writer.Write("<div id=\"" + ClientID + "_edit\" style=\"display:none\">");
+                var boxes = new HashSet<string>();
+                foreach (Column col in Columns)
+                    if (col.Visible && !string.IsNullOrEmpty(col.DataField) && boxes.Add(col.DataField))
+                        writer.Write(HttpUtility.HtmlEncode(col.HeaderText ?? col.DataField) + " <input type=\"text\" data-field=\"" + HttpUtility.HtmlAttributeEncode(col.DataField) + "\" /> ");
+                writer.Write("<a href=\"#\" onclick=\"return obGridSave('" + ClientID + "','" + UniqueID + "');\">Save</a> <a href=\"#\" onclick=\"document.getElementById('"
+                    + ClientID + "_edit').style.display='none';return false;\">Cancel</a></div>");
+            }
             writer.AddAttribute(HtmlTextWriterAttribute.Type, "hidden");
             writer.AddAttribute(HtmlTextWriterAttribute.Name, UniqueID);
             writer.RenderBeginTag(HtmlTextWriterTag.Input);
             writer.RenderEndTag();
+        }
+
+        protected override void OnPreRender(EventArgs e)
+        {
+            base.OnPreRender(e);
+            Page.ClientScript.RegisterClientScriptBlock(typeof(Grid), "edit", "function obGridPost(field,value){var f=document.forms[0];f.elements[field].value=value;f.submit();return false;}\n"
+                + "function obGridEdit(id,command,row){var e=document.getElementById(id+'_edit'),r=new URLSearchParams(row?row.getAttribute('data-record'):'');e.style.display='';"
+                + "e.setAttribute('data-command',command);e.setAttribute('data-record',r.toString());"
+                + "e.querySelectorAll('input[data-field]').forEach(function(b){b.value=r.get(b.getAttribute('data-field'))||'';});return false;}\n"
+                + "function obGridSave(id,field){var e=document.getElementById(id+'_edit'),r=new URLSearchParams(e.getAttribute('data-record'));"
+                + "e.querySelectorAll('input[data-field]').forEach(function(b){r.set(b.getAttribute('data-field'),b.value);});"
+                + "return obGridPost(field,e.getAttribute('data-command')+'|'+r.toString());}", true);
         }
 
         public bool LoadPostData(string postDataKey, NameValueCollection postCollection)

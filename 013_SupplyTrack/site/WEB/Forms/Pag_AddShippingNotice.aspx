@@ -44,7 +44,7 @@
     <asp:Label ID="lblMessage" runat="server" />
     <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="Apply" />
     <asp:Panel ID="PanelColumns" runat="server" />
-    <obougrid:Grid ID="grdResults" runat="server" AutoGenerateColumns="false" OnRowDataBound="onRowDataBound" OnUpdateCommand="EditShippingNotice" OnInsertCommand="InsertShippingNotice">
+    <obougrid:Grid ID="grdResults" runat="server" AutoGenerateColumns="false" AllowAddingRecords="false" OnRowDataBound="onRowDataBound" OnUpdateCommand="EditShippingNotice" OnInsertCommand="InsertShippingNotice">
       <Columns>
         <obougrid:Column DataField="IdShippingNoticeDetail"><TemplateSettings TemplateId="ShippedMode" /></obougrid:Column>
         <obougrid:Column DataField="IdShippingNoticeDetail" />
