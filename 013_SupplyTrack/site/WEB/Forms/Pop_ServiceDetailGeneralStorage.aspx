@@ -13,7 +13,7 @@
     <asp:UpdatePanel ID="udpWMSReception" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     Swr reception <uc:SupplyTrackSearchWMSReception ID="swrReception" runat="server" OnValidated="swrReception_Validated" />
     <asp:UpdatePanel ID="udpReceptions" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <obougrid:Grid ID="grdWHRToRelate" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdWHRToRelate_update" OnDeleteCommand="grdWHRToRelate_delete">
+    <obougrid:Grid ID="grdWHRToRelate" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdWHRToRelate_update" OnDeleteCommand="grdWHRToRelate_delete" ClientSideEvents-OnClientCallbackError="grdWHRToRelate_OnCallbackError">
       <Columns>
         <obougrid:Column DataField="IdReception"><TemplateSettings TemplateId="tmpDeleteInvoiceDetail" /></obougrid:Column>
         <obougrid:Column DataField="Number"><TemplateSettings TemplateId="tplReceptionNumber" /></obougrid:Column>
@@ -26,6 +26,14 @@
     </obougrid:Grid>
     <asp:HiddenField ID="hdnReceptions" runat="server" />
     <asp:HiddenField ID="hdnReceptionsCount" runat="server" />
+<script type="text/javascript">
+// the grid's answer to a reception added or deleted: "lst&=" and the receptions left, which the page keeps
+function grdWHRToRelate_OnCallbackError(message) {
+    if (message.indexOf('lst&=') != 0) { alert(message); return; }
+    document.getElementById('<%= hdnReceptions.ClientID %>').value = message.substring(5);
+    document.getElementById('<%= hdnReceptionsCount.ClientID %>').value = JSON.parse(message.substring(5)).length;
+}
+</script>
     Receptions count <asp:TextBox ID="txtReceptionsCount" runat="server" />
     <asp:CustomValidator ID="cusReceptionsCount" runat="server" />
     <asp:UpdatePanel ID="udpApply" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
