@@ -1,6 +1,6 @@
 // Dundas.Charting.WebControl: a plain stand-in for Dundas Chart for ASP.NET, written from what SupplyTrack (013)
 // calls. It keeps the series, points, areas and legends it is given; the chart image renderer is not rebuilt
-// (the control renders an empty placeholder).
+// (the control lists each series' points, with their label and value, each a link to its Href where the code gives one).
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -216,6 +216,29 @@ namespace Dundas.Charting.WebControl
         public NamedList<Title> Titles { get; } = new NamedList<Title>();
         /// <summary>Whether the image may be zoomed and scrolled in the browser (no effect: the image is not rendered).</summary>
         public bool AJAXZoomEnabled { get; set; }
+        protected override System.Web.UI.HtmlTextWriterTag TagKey => System.Web.UI.HtmlTextWriterTag.Div;
+
+        /// <summary>The points' links post back (__doPostBack), as the chart's image map does.</summary>
+        protected override void OnPreRender(EventArgs e) { base.OnPreRender(e); Page.ClientScript.GetPostBackEventReference(this, ""); }
+
+        /// <summary>No image: each series' points, with their label and value, each a link to its Href where the code gives one.</summary>
+        protected override void RenderContents(System.Web.UI.HtmlTextWriter writer)
+        {
+            foreach (Series s in Series)
+            {
+                if (s.Points.Count == 0) continue;
+                writer.Write("<ul title=\"" + System.Web.HttpUtility.HtmlAttributeEncode(s.Name) + "\">");
+                for (int i = 0; i < s.Points.Count; i++)
+                {
+                    DataPoint p = s.Points[i]; // the label without its keywords (#VALY, #PERCENT); the Href's #SER and #INDEX are the point's series and index
+                    string label = System.Web.HttpUtility.HtmlEncode(System.Text.RegularExpressions.Regex.Replace(Array.Find(new[] { p.Label, p.AxisLabel, p.LegendText, (p.ToolTip ?? "").Split('\n')[0] }, t => !string.IsNullOrEmpty(t)) ?? "", @"\s*#[A-Z]+(\{[^}]*\})?", ""))
+                        + ": " + string.Join(", ", p.YValues);
+                    writer.Write(string.IsNullOrEmpty(p.Href) ? "<li>" + label + "</li>" : "<li><a href=\"" + System.Web.HttpUtility.HtmlAttributeEncode(p.Href.Replace("#SER", s.Name).Replace("#INDEX", i.ToString())) + "\">" + label + "</a></li>");
+                }
+                writer.Write("</ul>");
+            }
+        }
+
         public event Action<Chart, CustomizeLegendEventArgs> CustomizeLegend;
         public event EventHandler<ChartPaintEventArgs> PrePaint;
 
