@@ -1,8 +1,12 @@
 // Module 02 (home, dashboards, content and help) through the running site: a content typed into Pag_EditContent's
 // editor is stored and shows on the welcome page; searching a content that does not exist gives the page's own
-// message; the transport location dashboard adds up the seeded operations of the current month.
+// message; the transport location dashboard adds up the seeded operations of the current month; in the global
+// transportation dashboard, a type of load's slice pressed lists that type's locations.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
+using System.Net;
+using System.Text.RegularExpressions;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
 using Xunit;
@@ -80,6 +84,23 @@ namespace SupplyTrack.Tests.Modules
             Assert.Matches("lblTotal\"[^>]*>52,000.000<", c.Html);
             Assert.Matches("lblEstimatedTotal\"[^>]*>52,000.000<", c.Html);
             Assert.Contains("Transportes R", c.Html);
+        }
+
+        [Fact]
+        public void ATypeOfLoadPressedInTheGlobalTransportationDashboardListsItsLocations()
+        {
+            // the consolidated loads (type 2) of the current month (02-home.sql): 9,000 at MTY01 and 5,200 at location 2
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_GlobalTransportationDashboard.aspx");
+            c.Post(new Dictionary<string, string> { { "DropDownListMonth", new CultureInfo("es-MX").DateTimeFormat.GetMonthName(DateTime.Now.Month) },
+                { "DropDownListYear", DateTime.Now.Year.ToString() }, { "Type", "rbTotal" }, { "btnUpdate", "OK" } });
+            string type = (string)Scalar("SELECT Name FROM CatTypeOfLoad WHERE IdCatalog = 2 AND Culture = 'en-US'");
+            Match slice = Regex.Match(c.Html, "<a href=\"javascript:__doPostBack\\((?:&#39;|')([^&']*btnShowDashboardType)(?:&#39;|'), (?:&#39;|')(" + type + ",\\d+)(?:&#39;|')");
+            Assert.True(slice.Success, "no link of the slice " + type);
+            c.Post(new Dictionary<string, string> { { "__EVENTARGUMENT", WebUtility.HtmlDecode(slice.Groups[2].Value) } }, slice.Groups[1].Value);
+            string locations = Regex.Match(c.Html, "<ul title=\"SerieLocation\">.*?</ul>", RegexOptions.Singleline).Value;
+            Assert.Contains("MTY01: 9000<", locations);
+            Assert.Contains(": 5200<", locations);
         }
     }
 }

@@ -2,7 +2,8 @@
 // given a country; a cost concept typed into ConceptosCostos is listed and picked; a standard cost picked in
 // CostoEstandar is changed; an account picked in CuentasBancarias fills its fields; a consumer price index is added,
 // picked, changed and deleted in Pag_ConsumerPriceIndex; the cost structure of a historic cost (EstructuraCostos) offers
-// the cost concepts of the type picked and keeps one added; the fixed assets report lists the asset of the TAG typed.
+// the cost concepts of the type picked and keeps one added; the fixed assets report lists the asset of the TAG typed; a
+// bank typed in Pop_AddBanks' edit row, opened by its grid's Add New link, is stored and listed.
 using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
@@ -170,6 +171,30 @@ namespace SupplyTrack.Tests.Modules
                 { "txtTag", "AF-0001" }, { "rblFormats", "Screen" }, { "btnGenerate", "Generar" } });
             Assert.Contains("<td>HP50-0001</td><td>AF-0001</td>", c.Html);
             Assert.DoesNotContain("<td>AF-0002</td>", c.Html);   // the line's other asset
+        }
+
+        [Fact]
+        public void ABankTypedAfterTheAddNewLinkOfPopAddBanksIsStoredAndListed()
+        {
+            string name = "Banco " + DateTime.Now.Ticks % 1000000;
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pop_AddBanks.aspx?controlClientId=cmbBank");
+            // the grid's Add New link opens its edit row, a box for each column, whose Save posts "insert|" and the fields typed
+            Assert.Matches("onclick=\"return obGridEdit\\('[^']*grdBanks','insert',null\\);\">Add New</a>", c.Html);
+            string edit = Regex.Match(c.Html, "<div id=\"[^\"]*grdBanks_edit\".*?</div>", RegexOptions.Singleline).Value;
+            Assert.Contains("data-field=\"Name\"", edit);
+            Assert.Contains("data-field=\"Description\"", edit);
+            string field = Regex.Match(edit, "obGridSave\\('[^']*','([^']*)'\\)").Groups[1].Value;
+            c.Post(new Dictionary<string, string> { { field, "insert|IdCatalog=&Name=" + Uri.EscapeDataString(name) + "&Description=Banco+de+prueba" } });
+            try
+            {
+                Assert.Equal("Banco de prueba", Scalar("SELECT Description FROM CatBank WHERE Culture = 'es' AND Name = '" + name + "'"));
+                Assert.Contains("<td>" + name + "</td>", c.Html);
+            }
+            finally
+            {
+                Scalar("DELETE FROM CatBank WHERE Name = '" + name + "'");
+            }
         }
     }
 }
