@@ -142,7 +142,8 @@ BEGIN
   ORDER BY p.FechaPago DESC, p.IdPrepedimento DESC;
 END //
 
--- PedimentoBLL.GetPedimentoReport (Pag_ReportePedimentos): the company's active pedimentos by the filter, then their
+-- PedimentoBLL.GetPedimentoReport (Pag_ReportePedimentos): the company's active pedimentos by the filter (the opening
+-- date: the presentation, as the SAAI M3 opening file gives it; the validation date: its SAAI M3 file's sending), then their
 -- values by clave, their contributions by kind and their operations by customs office (the report's four charts)
 CREATE OR REPLACE PROCEDURE ST_GetPedimentoReport(IN IdEntidadOperacion INT, IN Cultura VARCHAR(10), IN IdEntidadDespacho INT,
   IN IdPatente INT, IN NumeroPedimento VARCHAR(30), IN TipoOperacion TINYINT, IN Consolidado TINYINT, IN IdClavePedReal INT,
@@ -177,6 +178,11 @@ BEGIN
       AND (EndFechaPago IS NULL OR p.FechaPago < DATE_ADD(EndFechaPago, INTERVAL 1 DAY))
       AND (StartFechaPresentacion IS NULL OR p.FechaPresentacion >= StartFechaPresentacion)
       AND (EndFechaPresentacion IS NULL OR p.FechaPresentacion < DATE_ADD(EndFechaPresentacion, INTERVAL 1 DAY))
+      AND (StartFechaApertura IS NULL OR p.FechaPresentacion >= StartFechaApertura)
+      AND (EndFechaApertura IS NULL OR p.FechaPresentacion < DATE_ADD(EndFechaApertura, INTERVAL 1 DAY))
+      AND (StartFechaValidacion IS NULL AND EndFechaValidacion IS NULL OR EXISTS (SELECT 1 FROM GT_RelatedFilesSAAIM3ToPedimento v
+           WHERE v.IdPrepedimento = p.IdPrepedimento AND (StartFechaValidacion IS NULL OR v.SendDate >= StartFechaValidacion)
+             AND (EndFechaValidacion IS NULL OR v.SendDate < DATE_ADD(EndFechaValidacion, INTERVAL 1 DAY))))
       AND (NumeroFactura IS NULL OR NumeroFactura = '' OR EXISTS (SELECT 1 FROM GT_DetallePrepedimento d
            WHERE d.IdPrepedimento = p.IdPrepedimento AND d.NumeroFactura LIKE CONCAT('%', NumeroFactura, '%')));
   SELECT t.NumeroPedimento AS "Pedimento", t.Referencia AS "Referencia",
@@ -479,7 +485,8 @@ UPDATE Factura SET IdMoneda = 1902 WHERE IdFactura IN (9001, 9002) AND IdMoneda 
 DELIMITER //
 -- clsPedimentos.GetRemesas (Pag_ReporteRemesas): the company's remittances with their pedimento and invoices, by
 -- operation, clave, invoice, remittance number, customs office (its clave), patent (the GT_PATENTES id picked: the
--- pedimentos of its number), pedimento and dates
+-- pedimentos of its number), pedimento and dates (the opening: the pedimento's presentation; the COVE's: its invoices'
+-- DateRequestCOVE)
 CREATE OR REPLACE PROCEDURE ST_ReporteRemesas(IN IdCompany INT, IN OperationType INT, IN IdClavePedimento INT, IN Factura VARCHAR(50),
   IN FechaAperturaInicial VARCHAR(8), IN FechaFacturaInicial VARCHAR(8), IN FechaFacturaFinal VARCHAR(8),
   IN FechaAperturaFinal VARCHAR(8), IN FechaPagoInicial VARCHAR(8), IN FechaPagoFinal VARCHAR(8), IN COVE VARCHAR(50),
@@ -511,6 +518,11 @@ BEGIN
     AND (FechaRemesaFinal IS NULL OR r.FechaRemesa < DATE_ADD(FechaRemesaFinal, INTERVAL 1 DAY))
     AND (FechaPagoInicial IS NULL OR p.FechaPago >= FechaPagoInicial)
     AND (FechaPagoFinal IS NULL OR p.FechaPago < DATE_ADD(FechaPagoFinal, INTERVAL 1 DAY))
+    AND (FechaAperturaInicial IS NULL OR p.FechaPresentacion >= FechaAperturaInicial)
+    AND (FechaAperturaFinal IS NULL OR p.FechaPresentacion < DATE_ADD(FechaAperturaFinal, INTERVAL 1 DAY))
+    AND (FechaCOVEInicial IS NULL AND FechaCOVEFinal IS NULL OR EXISTS (SELECT 1 FROM GT_RemesaDetail rf JOIN Factura f ON f.IdFactura = rf.IdInvoice
+         WHERE rf.IdRemesa = r.IdRemesa AND (FechaCOVEInicial IS NULL OR f.DateRequestCOVE >= FechaCOVEInicial)
+           AND (FechaCOVEFinal IS NULL OR f.DateRequestCOVE < DATE_ADD(FechaCOVEFinal, INTERVAL 1 DAY))))
   ORDER BY p.NumeroPedimento, r.Number;
   -- the remittances by month of imports and of exports (the report's chart)
   SELECT DATE_FORMAT(r.FechaRemesa, '%Y-%m') AS Mes, COUNT(*) AS conteo

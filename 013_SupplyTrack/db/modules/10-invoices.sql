@@ -118,9 +118,10 @@ CREATE TABLE IF NOT EXISTS ST_RelRetentionInvoice (
 -- The invoices report (Pag_ReporteFacturas through clsFacturas.GetReporteFacturas): the company's purchase (Compra '1') or
 -- sales invoices by number, COVE, supplier, customer, status (0 all, 1 open, 2 closed or cancelled), invoice dates (yyyyMMdd), pedimento and the
 -- carrier of the invoice in its pedimento, part, with or without pedimento (FacturasPedimentos 1 / 2, 0 all), the pedimento's
--- patent, aduanas, transports, regime, clave, type (TipoPedimento 0 individual / 1 consolidated, 2 both), payment dates
--- and container, and the remittance dates, with the pedimento that holds each (FacturaXPedimento); the other filters of
--- the page are taken and not applied here.
+-- patent, aduanas, transports, regime, clave, type (TipoPedimento 0 individual / 1 consolidated, 2 both), payment, opening
+-- (its presentation) and validation dates (its SAAI M3 file sent to the validator) and container, the COVE's dates (the
+-- invoice's DateRequestCOVE) and the remittance dates, with the pedimento that holds each (FacturaXPedimento); the other
+-- filters of the page are taken and not applied here.
 DELIMITER //
 CREATE OR REPLACE PROCEDURE ST_GetInvoicesReport(IN BusquedaAvanzada VARCHAR(10), IN NumeroFactura VARCHAR(50),
   IN Cove VARCHAR(50), IN IdProveedor INT, IN IdCliente INT, IN IdEnviadoPor INT, IN IdEnviadoA INT, IN Estatus VARCHAR(10),
@@ -167,6 +168,13 @@ BEGIN
     AND (TipoPedimento IS NULL OR TipoPedimento NOT IN ('0', '1') OR pe.Consolidated = (TipoPedimento = '1'))
     AND (PagoInicial IS NULL OR PagoInicial = '' OR pe.FechaPago >= STR_TO_DATE(PagoInicial, '%Y%m%d'))
     AND (PagoFinal IS NULL OR PagoFinal = '' OR pe.FechaPago < STR_TO_DATE(PagoFinal, '%Y%m%d') + INTERVAL 1 DAY)
+    AND (CoveInicial IS NULL OR CoveInicial = '' OR f.DateRequestCOVE >= STR_TO_DATE(CoveInicial, '%Y%m%d'))
+    AND (CoveFinal IS NULL OR CoveFinal = '' OR f.DateRequestCOVE < STR_TO_DATE(CoveFinal, '%Y%m%d') + INTERVAL 1 DAY)
+    AND (AperturaInicial IS NULL OR AperturaInicial = '' OR pe.FechaPresentacion >= STR_TO_DATE(AperturaInicial, '%Y%m%d'))
+    AND (AperturaFinal IS NULL OR AperturaFinal = '' OR pe.FechaPresentacion < STR_TO_DATE(AperturaFinal, '%Y%m%d') + INTERVAL 1 DAY)
+    AND (COALESCE(ValidacionInicial, '') = '' AND COALESCE(ValidacionFinal, '') = '' OR EXISTS (SELECT 1 FROM GT_RelatedFilesSAAIM3ToPedimento v
+         WHERE v.IdPrepedimento = pe.IdPrepedimento AND (COALESCE(ValidacionInicial, '') = '' OR v.SendDate >= STR_TO_DATE(ValidacionInicial, '%Y%m%d'))
+           AND (COALESCE(ValidacionFinal, '') = '' OR v.SendDate < STR_TO_DATE(ValidacionFinal, '%Y%m%d') + INTERVAL 1 DAY)))
     AND (Contenedor IS NULL OR Contenedor = '' OR EXISTS (SELECT 1 FROM GT_ContenedoresXPedimento k
          WHERE k.IdPrepedimento = pe.IdPrepedimento AND k.NumeroContenedor LIKE CONCAT('%', Contenedor, '%')))
     AND (COALESCE(RemesaInicial, '') = '' AND COALESCE(RemesaFinal, '') = '' OR EXISTS (SELECT 1 FROM GT_RemesaDetail rd

@@ -374,7 +374,8 @@ INSERT IGNORE INTO ST_RelWWithdrawalDetailReceptionDetail (IdRelWWithdrawalDetai
 -- WMSCrossDockReport (ReasonBLL.GenerateWMSCrossDockReport, ST_WMSCrossDockReport): the company's WMS reception lines with
 -- their packing list line (shipped quantity, packages, vehicle), transport document, invoice, part, supplier and the
 -- reception's pedimento, by the filter's searches (ids NULL or not above 0: any; the release, that the invoice line was
--- billed on: ST_FacturaXOrdenCompra) and dates (text as the page gives them)
+-- billed on: ST_FacturaXOrdenCompra), the cross dock (the cargo release that took the line: ST_RelCargoReleaseDetailReceptionDetail),
+-- the pedimento number (GALDARIONumber: the reception's) and dates (text as the page gives them)
 DELIMITER //
 CREATE OR REPLACE PROCEDURE ST_WMSCrossDockReport(IN IdCompany INT, IN IdOrdenCompra INT, IN IdRelease INT, IN IdInvoice INT,
   IN IdPart INT, IN IdTransportD INT, IN IdReception INT, IN Serie VARCHAR(50), IN InvoiceDate VARCHAR(40), IN StartDate VARCHAR(40),
@@ -411,6 +412,9 @@ BEGIN
     AND (COALESCE(IdSupplier, 0) <= 0 OR f.IdProveedor = IdSupplier) AND (Custom IS NULL OR ped.ClaveAduana = Custom)
     AND (Patent IS NULL OR ped.Patente = Patent) AND (Code IS NULL OR c.Clave = Code)
     AND (DispatchDate IS NULL OR DATE(dt.FechaSalida) = DATE(ST_FechaTexto(DispatchDate)))
+    AND (GALDARIONumber IS NULL OR r.ImportExportFormNumber LIKE CONCAT('%', GALDARIONumber, '%'))
+    AND (CDNumber IS NULL OR EXISTS (SELECT 1 FROM ST_RelCargoReleaseDetailReceptionDetail x JOIN CargoReleaseDetail d ON d.IdCargoReleaseDetail = x.IdCargoReleaseDetail
+         JOIN CargoRelease cr ON cr.IdCargoRelease = d.IdCargoRelease WHERE x.IdReceptionDetail = rd.IdReceptionDetail AND cr.Number LIKE CONCAT('%', CDNumber, '%')))
   ORDER BY r.Date, r.Number, rd.IdReceptionDetail;
 END //
 DELIMITER ;
