@@ -2105,3 +2105,10 @@ INSERT IGNORE INTO ST_PackingListDetail (IdPackingListDetail, IdPackingList, IdD
 -- every invoice has the login of who made it (Pag_FacturasLite's header shows it: FillCustomerSupplierLogin): the seeded
 -- invoices that name none were made by admin
 UPDATE Factura SET Login = 'admin' WHERE Login IS NULL;
+-- every invoice has its issuer's and receiver's country, as the invoice pages write them (EnvelopeCOVEBLL's COVE reads
+-- them): the issuer's location's (the supplier's of a purchase, the company's of a sale), else its entity's, and the
+-- entity's of the receiver's location; the seeded invoices that name none
+UPDATE Factura f LEFT JOIN GT_UBICACIONES ue ON ue.IdUbicacion = IF(f.Compra = 1, f.IdUbicacionProveedor, f.IdUbicacionCompania)
+  LEFT JOIN GT_ENTIDADES ee ON ee.IdEntidad = IF(f.Compra = 1, ue.IdEntidad, f.IdCompania)
+  LEFT JOIN GT_UBICACIONES ur ON ur.IdUbicacion = f.IdUbicacionCliente LEFT JOIN GT_ENTIDADES er ON er.IdEntidad = ur.IdEntidad
+SET f.EmisorIdPais = COALESCE(f.EmisorIdPais, ue.IdPais, ee.IdPais), f.ReceptorIdPais = COALESCE(f.ReceptorIdPais, er.IdPais);
