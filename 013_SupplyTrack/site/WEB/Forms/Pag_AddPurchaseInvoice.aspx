@@ -344,7 +344,7 @@
     <table id="tblBank" runat="server"><tr><td></td></tr></table>
     <webc:DropDownListEx ID="cmbBank" runat="server" />
     <asp:Button ID="btnValidateBank" Text="Validate bank" runat="server" CausesValidation="false" OnClick="btnValidateBank_Click" />
-    <input type="button" id="btnOpenSearchBank" value="Open search bank" runat="server" />
+    <input type="button" id="btnOpenSearchBank" value="Open search bank" runat="server" onclick="OpenWindowSearchBank()" />
     <asp:TextBox ID="txtContract" runat="server" />
     <asp:Button ID="btnValidateContract" Text="Validate contract" runat="server" CausesValidation="false" OnClick="btnValidateContract_Click" />
     <input type="button" id="btnSearchContract" value="Search contract" runat="server" />

@@ -153,7 +153,7 @@
     <table id="tblBank" runat="server"><tr><td></td></tr></table>
     <drop:DropDownListEx ID="cmbBank" runat="server" />
     <asp:Button ID="btnValidateBank" Text="Validate bank" runat="server" OnClick="btnValidateBank_Click" />
-    <input type="button" id="btnOpenSearchBank" value="Open search bank" runat="server" />
+    <input type="button" id="btnOpenSearchBank" value="Open search bank" runat="server" onclick="OpenWindowSearchBank()" />
     <asp:Label ID="lblContract" runat="server" />
     Contract <asp:TextBox ID="txtContract" runat="server" />
     <asp:Button ID="btnValidateContract" Text="Validate contract" runat="server" OnClick="btnValidateContract_Click" />
