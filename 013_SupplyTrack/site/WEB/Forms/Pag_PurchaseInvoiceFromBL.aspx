@@ -133,7 +133,7 @@
     <asp:Label ID="lblPaymentTerms" runat="server" />
     <drop:DropDownListEx ID="cmbPaymentTerms" runat="server" OnSelectedIndexChanged="cmbPaymentTerms_SelectedIndexChanged" />
     <asp:Button ID="btnValidatePayment" Text="Validate payment" runat="server" OnClick="btnValidatePayment_Click" />
-    <input type="button" id="btnOpenSearchPayment" value="Open search payment" runat="server" />
+    <input type="button" id="btnOpenSearchPayment" value="Open search payment" runat="server" onclick="OpenWindowSearchPayment()" />
     <asp:CompareValidator ID="vldPaymentTerms" runat="server" ControlToValidate="txtAmountRetention" Operator="DataTypeCheck" Type="String" />
     <asp:Label ID="lblPaymentTermsDescription" runat="server" />
     <asp:Label ID="lblCurrencyConversion" runat="server" />
@@ -142,7 +142,7 @@
     <asp:RequiredFieldValidator ID="vldCurrencyFactor" runat="server" ControlToValidate="txtCurrencyFactor" />
     <drop:DropDownListEx ID="cmbIncoterm" runat="server" />
     <asp:Button ID="btnValidateIncoterm" Text="Validate incoterm" runat="server" OnClick="btnValidateIncoterm_Click" />
-    <input type="button" id="btnOpenSearchIncoterm" value="Open search incoterm" runat="server" />
+    <input type="button" id="btnOpenSearchIncoterm" value="Open search incoterm" runat="server" onclick="OpenWindowSearchIncoterm()" />
     <asp:CompareValidator ID="vldIncoterms" runat="server" ControlToValidate="txtInvoiceDate" Operator="DataTypeCheck" Type="String" />
     <asp:Label ID="lblUSDExchangeRate" runat="server" />
     Currency change <asp:TextBox ID="txtCurrencyChange" runat="server" />
