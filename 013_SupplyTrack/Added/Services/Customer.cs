@@ -1,6 +1,8 @@
 // Written for the build: the customers' autocomplete service (Reportes/Autocomplete/Customer.asmx GetListCustomer) that
 // WebService.URLWS(WService.Customer) names and no first-commit file holds. It answers as Supplier.asmx's GetListSupplier
-// does: the company's active customers (entities of Tipo L) whose number or name holds the typed value.
+// does: the company's active customers (entities of Tipo L) whose number or name holds the typed value; GetCustomerSupplierBehalfTo
+// and CustomerSupplierDeliverTo (WService.CustomerSupplierBehalfTo / CustomerSupplierDeliverTo) answer the invoices' senders and
+// receivers.
 using System.Collections.Generic;
 using System.Configuration;
 using System.Linq;
@@ -32,6 +34,22 @@ namespace SupplyTrack.Reportes.Autocomplete
             LoginInfo LI = WebServiceClass.GetLoginInfo(ConfigurationSettings.AppSettings["WebServiceCN_User"], ConfigurationSettings.AppSettings["WebServiceCN_Password"]);
             EntidadFinder filtro = new EntidadFinder { IdCompania = LI.IdCompany, NumeroEntidad = objCustomer.Value, RazonSocial = objCustomer.Value, NumeroUbicacion = objCustomer.Value };
             return new ClienteBLL(LI).selectCustomerLocationWS(filtro).Take(8).ToList();
+        }
+
+        // WService.CustomerSupplierBehalfTo: the customers and suppliers of the company that send (on behalf of) or, through
+        // CustomerSupplierDeliverTo, receive its invoices (ClienteBLL.GetCustomerSupplierBehalfToWS), by the text typed
+        [System.Web.Services.WebMethod(EnableSession = true)]
+        public List<ObjectWS> GetCustomerSupplierBehalfTo(string value)
+        {
+            LoginInfo LI = WebServiceClass.GetLoginInfo(ConfigurationSettings.AppSettings["WebServiceCN_User"], ConfigurationSettings.AppSettings["WebServiceCN_Password"]);
+            EntidadFinder filtro = new EntidadFinder { IdCompania = LI.IdCompany, NumeroEntidad = value, RazonSocial = value };
+            return new ClienteBLL(LI).GetCustomerSupplierBehalfToWS(filtro).Take(8).ToList();
+        }
+
+        [System.Web.Services.WebMethod(EnableSession = true)]
+        public List<ObjectWS> CustomerSupplierDeliverTo(string value)
+        {
+            return GetCustomerSupplierBehalfTo(value);
         }
     }
 }

@@ -116,7 +116,8 @@ CREATE TABLE IF NOT EXISTS ST_RelRetentionInvoice (
 );
 
 -- The invoices report (Pag_ReporteFacturas through clsFacturas.GetReporteFacturas): the company's purchase (Compra '1') or
--- sales invoices by number, COVE, supplier, customer, status (0 all, 1 open, 2 closed or cancelled), invoice dates (yyyyMMdd), pedimento and the
+-- sales invoices by number, COVE, supplier, customer, sender and receiver (the invoice's IdCompanyShipper and IdDeliverTo),
+-- status (0 all, 1 open, 2 closed or cancelled), invoice dates (yyyyMMdd), pedimento and the
 -- carrier of the invoice in its pedimento, part, with or without pedimento (FacturasPedimentos 1 / 2, 0 all), the pedimento's
 -- patent, aduanas, transports, regime, clave, type (TipoPedimento 0 individual / 1 consolidated, 2 both), payment, opening
 -- (its presentation) and validation dates (its SAAI M3 file sent to the validator) and container, the COVE's dates (the
@@ -150,6 +151,8 @@ BEGIN
     AND (Cove IS NULL OR Cove = '' OR f.EDocument = Cove)
     AND (IdProveedor IS NULL OR IdProveedor <= 0 OR f.IdProveedor = IdProveedor)
     AND (IdCliente IS NULL OR IdCliente <= 0 OR f.IdCliente = IdCliente)
+    AND (IdEnviadoPor IS NULL OR IdEnviadoPor <= 0 OR f.IdCompanyShipper = IdEnviadoPor)
+    AND (IdEnviadoA IS NULL OR IdEnviadoA <= 0 OR f.IdDeliverTo = IdEnviadoA)
     AND (Estatus IS NULL OR Estatus IN ('', '0') OR (Estatus = '1' AND f.IndicadorEstado = 'O') OR (Estatus = '2' AND f.IndicadorEstado <> 'O'))
     AND (FacturaInicial IS NULL OR FacturaInicial = '' OR f.FechaFactura >= STR_TO_DATE(FacturaInicial, '%Y%m%d'))
     AND (FacturaFinal IS NULL OR FacturaFinal = '' OR f.FechaFactura < STR_TO_DATE(FacturaFinal, '%Y%m%d') + INTERVAL 1 DAY)

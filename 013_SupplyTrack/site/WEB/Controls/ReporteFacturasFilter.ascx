@@ -29,6 +29,22 @@ Auto comp enviado por <asp:TextBox ID="txtAutoCompEnviadoPor" runat="server" />
 <asp:Label ID="lblEnviadoA" runat="server" />
 Auto comp enviado a <asp:TextBox ID="txtAutoCompEnviadoA" runat="server" />
 <asp:HiddenField ID="hdnEnviadoA" runat="server" Value="-1" />
+<script type="text/javascript">
+function pageLoad() {
+    $.each([['<%= txtAutoCompEnviadoPor.ClientID %>', '<%= URLWSCustomersBehalfTo %>', '<%= hdnEnviadoPor.ClientID %>'],
+            ['<%= txtAutoCompEnviadoA.ClientID %>', '<%= URLWSCustomersDeliverTo %>', '<%= hdnEnviadoA.ClientID %>']], function (i, box) {
+        $('#' + box[0]).autocomplete({
+            source: function (request, response) {
+                $.ajax({ url: box[1], type: 'POST', contentType: 'application/json; charset=utf-8', dataType: 'json',
+                    data: JSON.stringify({ value: request.term }),
+                    success: function (data) { response($.map(data.d, function (item) { return { label: item.Value, value: item.Value, id: item.ID }; })); }
+                });
+            },
+            select: function (event, ui) { $('#' + box[2]).val(ui.item.id); }
+        });
+    });
+}
+</script>
 <asp:Label ID="lblEstatus" runat="server" />
 Estatus <asp:RadioButtonList ID="rblEstatus" runat="server" RepeatDirection="Horizontal">
   <asp:ListItem Value="0" Selected="True" />
