@@ -120,7 +120,7 @@
     <asp:HiddenField ID="hdnEmisorIntNumber" runat="server" />
     <asp:HiddenField ID="hdnEmisorNeighborhood" runat="server" />
     <asp:Button ID="btnValidateSupplierLocation" Text="Validate supplier location" runat="server" CausesValidation="false" OnClick="btnValidateSupplierLocation_Click" />
-    <input type="button" id="btnOpenSearchSupplierLocation" value="Open search supplier location" runat="server" />
+    <input type="button" id="btnOpenSearchSupplierLocation" value="Open search supplier location" runat="server" onclick="OpenWindowSearchSupplierLocation()" />
     <asp:Button ID="btnDeleteSupplier" runat="server" OnClick="btnDeletesupplier_Click" />
     <asp:RequiredFieldValidator ID="rfvSupplierLocation" runat="server" ControlToValidate="txtSupplierLocation" />
     Customer location <asp:TextBox ID="txtCustomerLocation" runat="server" />
@@ -138,7 +138,7 @@
     <asp:HiddenField ID="hdnReceptorIntNumber" runat="server" />
     <asp:HiddenField ID="hdnReceptorNeighborhood" runat="server" />
     <asp:Button ID="btnValidateCustomerLocation" Text="Validate customer location" runat="server" CausesValidation="false" OnClick="btnValidateCustomerLocation_Click" />
-    <input type="button" id="btnOpenSearchCustomerLocation" value="Open search customer location" runat="server" />
+    <input type="button" id="btnOpenSearchCustomerLocation" value="Open search customer location" runat="server" onclick="OpenWindowSearchCustomerLocation()" />
     <asp:Button ID="btnEditCustomerLocation" Text="Edit customer location" runat="server" OnClick="btnEditLocationCustomer_Click" />
     <asp:HiddenField ID="hdnCompanyShipperRazonSocial" runat="server" />
     <asp:HiddenField ID="hdnCompanyShipperTaxId" runat="server" />
@@ -280,7 +280,7 @@
     Auto comp seller <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompSeller" runat="server" WebServiceType="UsersUserName" />
     <webc:DropDownListEx ID="cmbCurrency" runat="server" OnSelectedIndexChanged="cmbCurrency_SelectedIndexChanged" />
     <asp:Button ID="btnValidateCurrency" Text="Validate currency" runat="server" CausesValidation="false" OnClick="btnValidateCurrency_Click" />
-    <input type="button" id="btnOpenSearchCurrency" value="Open search currency" runat="server" />
+    <input type="button" id="btnOpenSearchCurrency" value="Open search currency" runat="server" onclick="OpenWindowSearchCurrency()" />
     <asp:CompareValidator ID="vldCurrency" runat="server" ControlToValidate="cmbCurrency" Operator="NotEqual" ValueToCompare="-1" />
     <asp:Label ID="lblPaymentTerms" runat="server" />
     <webc:DropDownListEx ID="cmbPaymentTerms" runat="server" OnSelectedIndexChanged="cmbPaymentTerms_SelectedIndexChanged" />

@@ -62,7 +62,7 @@
     Supplier location <asp:TextBox ID="txtSupplierLocation" runat="server" />
     <asp:HiddenField ID="hdnSupplierLocationNumber" runat="server" />
     <asp:Button ID="btnValidateSupplierLocation" Text="Validate supplier location" runat="server" CausesValidation="false" OnClick="btnValidateSupplierLocation_Click" />
-    <input type="button" id="btnOpenSearchSupplierLocation" value="Open search supplier location" runat="server" />
+    <input type="button" id="btnOpenSearchSupplierLocation" value="Open search supplier location" runat="server" onclick="OpenWindowSearchSupplierLocation()" />
     <asp:Button ID="btnDeleteSupplier" Text="Delete supplier" runat="server" OnClick="btnDeletesupplier_Click" />
     <asp:RequiredFieldValidator ID="rfvSupplierLocation" runat="server" ControlToValidate="txtSupplierLocation" />
     Customer location <asp:TextBox ID="txtCustomerLocation" runat="server" />
@@ -138,11 +138,11 @@
     <asp:TextBox ID="txtOrder" runat="server" />
     <asp:HiddenField ID="hdnOrderId" runat="server" />
     <asp:Button ID="btnValidateOrder" Text="Validate order" runat="server" CausesValidation="false" OnClick="btnValidateOrder_Click" />
-    <input type="button" id="btnOpenSearchOrder" value="Open search order" runat="server" />
+    <input type="button" id="btnOpenSearchOrder" value="Open search order" runat="server" onclick="OpenWindowSearchOrder()" />
     Auto comp buyer <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
     <webc:DropDownListEx ID="cmbCurrency" runat="server" OnSelectedIndexChanged="cmbCurrency_SelectedIndexChanged" />
     <asp:Button ID="btnValidateCurrency" Text="Validate currency" runat="server" CausesValidation="false" OnClick="btnValidateCurrency_Click" />
-    <input type="button" id="btnOpenSearchCurrency" value="Open search currency" runat="server" />
+    <input type="button" id="btnOpenSearchCurrency" value="Open search currency" runat="server" onclick="OpenWindowSearchCurrency()" />
     <asp:CompareValidator ID="vldCurrency" runat="server" ControlToValidate="cmbCurrency" Operator="NotEqual" ValueToCompare="-1" />
     <asp:Label ID="lblPaymentTerms" runat="server" />
     <webc:DropDownListEx ID="cmbPaymentTerms" runat="server" OnSelectedIndexChanged="cmbPaymentTerms_SelectedIndexChanged" />
