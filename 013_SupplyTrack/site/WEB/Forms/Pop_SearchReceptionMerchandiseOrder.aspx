@@ -39,7 +39,26 @@
     <asp:Label ID="lblTransitTittle" runat="server" />
     <table id="TransitTable" runat="server"><tr><td></td></tr></table>
     <div id="grid1_4" runat="server"></div>
-    <asp:GridView ID="grdMerchandise" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdMerchandise_PageIndexChanging" OnRowDataBound="grdMerchandise_RowDataBound" OnPreRender="grdMerchandise_PreRender" />
+    <asp:GridView ID="grdMerchandise" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnPageIndexChanging="grdMerchandise_PageIndexChanging" OnRowDataBound="grdMerchandise_RowDataBound" OnPreRender="grdMerchandise_PreRender">
+      <Columns>
+        <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Received %>"><ItemTemplate><asp:CheckBox ID="chkReceive" runat="server" /><asp:Label ID="lblIdPartesXOrdenCompra" runat="server" Visible="false" Text='<%# Eval("IdPartesXOrdenCompra") %>' /><asp:Label ID="lblIdOrden" runat="server" Visible="false" Text='<%# Eval("IdOrden") %>' /></ItemTemplate></asp:TemplateField>
+        <asp:BoundField DataField="NumeroOrden" HeaderText="<%$ Resources:SupplyTrack, PurchaseOrder %>" />
+        <asp:BoundField DataField="Item" HeaderText="<%$ Resources:SupplyTrack, Item %>" />
+        <asp:BoundField DataField="NumeroParte" HeaderText="<%$ Resources:SupplyTrack, PartNumber %>" />
+        <asp:BoundField DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
+        <asp:BoundField DataField="CantidadUMC" HeaderText="<%$ Resources:SupplyTrack, QuantityUMC %>" />
+        <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, ReceivedQuantity %>"><ItemTemplate><asp:TextBox ID="txtReceivedQuantity" runat="server" Width="70px" Text='<%# Eval("CantidadUMC") %>' /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, TrackingNumber %>"><ItemTemplate><asp:TextBox ID="txtTrackingNumber" runat="server" Width="90px" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, ControlNumber %>"><ItemTemplate><asp:TextBox ID="txtControlNumber" runat="server" Width="90px" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, OriginCountry %>"><ItemTemplate><asp:DropDownList ID="ddlCOO" runat="server" /><asp:HiddenField ID="hdnCountryOfOrigins" runat="server" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, PackageType %>"><ItemTemplate><asp:DropDownList ID="ddlPackage" runat="server" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Bundles %>"><ItemTemplate><asp:TextBox ID="txtBundle" runat="server" Width="50px" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, GrossWeight %>"><ItemTemplate><asp:TextBox ID="txtWeight" runat="server" Width="70px" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, PercentWeight %>"><ItemTemplate><asp:TextBox ID="txtPercentWeight" runat="server" Width="50px" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><HeaderTemplate><asp:Literal ID="litStorehouse" runat="server" Text="<%$ Resources:SupplyTrack, Storehouse %>" /> <asp:DropDownList ID="ddlStorehousesAll" runat="server" DataTextField="StorehouseName" DataValueField="IdStorehouse" /></HeaderTemplate><ItemTemplate><asp:DropDownList ID="ddlStorehouse" runat="server" DataTextField="StorehouseName" DataValueField="IdStorehouse" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><HeaderTemplate><asp:Literal ID="litInspection" runat="server" Text="<%$ Resources:SupplyTrack, Inspection %>" /> <asp:CheckBox ID="chkInspectionAll" runat="server" /></HeaderTemplate><ItemTemplate><asp:CheckBox ID="chkInspection" runat="server" /></ItemTemplate></asp:TemplateField>
+      </Columns>
+    </asp:GridView>
     <asp:UpdatePanel ID="UpdateControls" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblTipoCargo" runat="server" />
     <asp:DropDownList ID="ddlTypeCharge" runat="server" />
