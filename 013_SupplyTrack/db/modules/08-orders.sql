@@ -1,5 +1,5 @@
 -- Module 08 (purchase orders and releases): the rights of its pages, the procedures clsOrdenesCompra calls for the
--- order search (ConsultaOrdenesCompra) and the order with its lines (DetalleOrdenCompra), and a few seed rows.
+-- order search (ConsultaOrdenesCompra), the order with its lines (DetalleOrdenCompra) and the order form (OrdenesCompra), and a few seed rows.
 -- The orders, order lines and releases themselves are in schema.sql / seed.sql (ST_OrdenCompra, ST_PartesXOrdenCompra,
 -- ST_Release). Re-runnable.
 -- The rights the module's pages check (ids from the pages' own IsInRole calls; 10801-10803 for the pages that check none)
@@ -138,7 +138,7 @@ CREATE OR REPLACE PROCEDURE ST_MotorBusquedaOrdenCompra(IN IdProveedor INT, IN I
 BEGIN
   SELECT o.IdOrden, CONCAT('ConsultaFacturaOC.aspx?IdOrden=', o.IdOrden) AS UrlFacturas, o.NumeroOrden AS Numero,
          CASE WHEN o.Abierta = 1 THEN 'A' ELSE 'C' END AS Tipo, o.FechaOrden, '' AS Comprador, '' AS NumComprador,
-         e.RazonSocial AS Proveedor, e.NumeroEntidad AS NumProveedor, o.FechaOrden AS FechaEntrega, ci.Name AS Clave
+         e.RazonSocial AS Proveedor, e.NumeroEntidad AS NumProveedor, COALESCE(o.FechaEntrega, o.FechaOrden) AS FechaEntrega, ci.Name AS Clave
   FROM ST_OrdenCompra o
   LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = COALESCE(o.IdProveedor, o.IdCliente)
   LEFT JOIN CatIncoterm ci ON ci.IdCatalog = o.IdIncoterm
@@ -166,17 +166,21 @@ BEGIN
   ORDER BY o.FechaOrden DESC, o.NumeroOrden;
 END //
 
--- clsOrdenesCompra.ConsultarDatos: the order's header (DetalleOrdenCompra); Tipo A open / C closed, Compra 1 purchase
+-- clsOrdenesCompra.ConsultarDatos: the order's header (DetalleOrdenCompra): its currency, payment terms, location and
+-- notes as OrdenesCompra stored them; Tipo A open / C closed, Compra 1 purchase
 CREATE OR REPLACE PROCEDURE ST_ConsultarDatosOrdenCompra(IN IdOrdenCompra INT)
 BEGIN
   SELECT o.IdOrden, o.NumeroOrden AS Numero, p.RazonSocial AS Proveedor, c.RazonSocial AS Cliente,
-         o.FechaOrden AS FechaCreacion, o.FechaOrden AS FechaEntrega, '' AS Moneda, '' AS FormaPago, ci.Name AS Incoterm,
-         '' AS Ubicacion, '' AS Observacion, CASE WHEN o.Abierta = 1 THEN 'A' ELSE 'C' END AS Tipo,
+         o.FechaOrden AS FechaCreacion, COALESCE(o.FechaEntrega, o.FechaOrden) AS FechaEntrega, COALESCE(m.Nombre, '') AS Moneda,
+         COALESCE(fp.Nombre, '') AS FormaPago, ci.Name AS Incoterm, COALESCE(u.Descripcion, '') AS Ubicacion,
+         COALESCE(o.Observaciones, '') AS Observacion, CASE WHEN o.Abierta = 1 THEN 'A' ELSE 'C' END AS Tipo,
          CASE WHEN o.IdProveedor IS NOT NULL THEN 1 ELSE 0 END AS Compra
   FROM ST_OrdenCompra o
   LEFT JOIN GT_ENTIDADES p ON p.IdEntidad = o.IdProveedor
   LEFT JOIN GT_ENTIDADES c ON c.IdEntidad = o.IdCliente
   LEFT JOIN CatIncoterm ci ON ci.IdCatalog = o.IdIncoterm
+  LEFT JOIN GT_CATALOGOS m ON m.IdCatalogo = o.IdMoneda LEFT JOIN GT_CATALOGOS fp ON fp.IdCatalogo = o.IdFormaPago
+  LEFT JOIN GT_UBICACIONES u ON u.IdUbicacion = o.IdUbicacion
   WHERE o.IdOrden = IdOrdenCompra;
 END //
 
@@ -269,6 +273,20 @@ BEGIN
     WHERE d.IdPartesXOrdenCompra = vId;
   END IF;
   SELECT vId;
+END //
+
+-- clsOrdenesCompra.VerificaItem (OrdenesCompra's line added): how many lines of the order, other than the one given,
+-- have that item number
+CREATE OR REPLACE PROCEDURE ST_OrdenCompraVerificaItem(IN IdPartesXOrdenCompra INT, IN Item INT, IN IdOrdenCompra INT)
+BEGIN
+  SELECT COUNT(*) FROM ST_PartesXOrdenCompra d
+  WHERE d.IdOrden = IdOrdenCompra AND d.Item = Item AND (IdPartesXOrdenCompra IS NULL OR d.IdPartesXOrdenCompra <> IdPartesXOrdenCompra);
+END //
+
+-- clsOrdenesCompra.BorraDetalleOrdenCompra (OrdenesCompra's line removed): the order line
+CREATE OR REPLACE PROCEDURE ST_OrdenCompraBorraDetalle(IN IdPartesXOrdenCompra INT)
+BEGIN
+  DELETE FROM ST_PartesXOrdenCompra WHERE ST_PartesXOrdenCompra.IdPartesXOrdenCompra = IdPartesXOrdenCompra;
 END //
 
 -- clsOrdenesCompra.selectInfoPurchaseOrderByQuote (Pag_PurchaseOrderByQuote's add): a quote line as the order's next

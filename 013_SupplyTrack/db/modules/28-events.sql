@@ -1731,17 +1731,21 @@ CREATE OR REPLACE PROCEDURE ST_OrdenCompraAplicar(IN IdOrdenCompra INT, IN Login
 BEGIN
   DECLARE vOrden INT DEFAULT NULLIF(IdOrdenCompra, -1);
   DECLARE vFecha DATETIME DEFAULT COALESCE(STR_TO_DATE(FechaCreacion, '%Y%m%d'), NOW());
+  -- the delivery date given (OrdenesCompra's), else the order's date; a sales order's (Compra 0) entity is its customer
+  DECLARE vEntrega DATETIME DEFAULT COALESCE(STR_TO_DATE(FechaEntrega, '%Y%m%d'), STR_TO_DATE(FechaCreacion, '%Y%m%d'), NOW());
   IF vOrden IS NULL OR vOrden <= 0 THEN
-    INSERT INTO ST_OrdenCompra (IdCompania, NumeroOrden, Tipo, IdProveedor, IdIncoterm, FechaOrden, Abierta, Activo, IdUbicacionCompania,
+    INSERT INTO ST_OrdenCompra (IdCompania, NumeroOrden, Tipo, IdProveedor, IdCliente, IdIncoterm, FechaOrden, Abierta, Activo, IdUbicacionCompania,
       IdUbicacionProveedor, IdUbicacion, IdMoneda, IdFormaPago, FechaEntrega, Login, Observaciones, ModoCreacion, NoRequisicion, SpotBuy,
       IdCauseSpotBuy, FechaCreacion, Service, IdCostCenter, IdLedgerAccount, IdSubLedgerAccount)
-    VALUES (IdCompania, NumeroOrdenCompra, CASE WHEN Compra = 0 THEN 'V' WHEN Service = 1 THEN 'S' ELSE 'P' END, NULLIF(IdProveedor, -1),
+    VALUES (IdCompania, NumeroOrdenCompra, CASE WHEN Compra = 0 THEN 'V' WHEN Service = 1 THEN 'S' ELSE 'P' END,
+      CASE WHEN Compra = 0 THEN NULL ELSE NULLIF(IdProveedor, -1) END, CASE WHEN Compra = 0 THEN NULLIF(IdProveedor, -1) END,
       NULLIF(IdIncoterm, -1), vFecha, 1, COALESCE(Activo, 1), NULLIF(IdUbicacionCompania, -1), NULLIF(IdUbicacionProveedor, -1),
-      NULLIF(IdUbicacion, -1), NULLIF(IdMoneda, -1), NULLIF(IdFormaPago, -1), vFecha, Login, Observaciones, ModoCreacion, Requisition,
+      NULLIF(IdUbicacion, -1), NULLIF(IdMoneda, -1), NULLIF(IdFormaPago, -1), vEntrega, Login, Observaciones, ModoCreacion, Requisition,
       COALESCE(SpotBuy, 0), IdCausaSpotBuy, NOW(), COALESCE(Service, 0), IdCostCenter, IdLedgerAccount, IdSubLedgerAccount);
     SET vOrden = LAST_INSERT_ID();
   ELSE
-    UPDATE ST_OrdenCompra o SET o.NumeroOrden = COALESCE(NumeroOrdenCompra, o.NumeroOrden), o.IdProveedor = COALESCE(NULLIF(IdProveedor, -1), o.IdProveedor),
+    UPDATE ST_OrdenCompra o SET o.NumeroOrden = COALESCE(NumeroOrdenCompra, o.NumeroOrden), o.IdProveedor = CASE WHEN Compra = 0 THEN o.IdProveedor ELSE COALESCE(NULLIF(IdProveedor, -1), o.IdProveedor) END,
+      o.IdCliente = CASE WHEN Compra = 0 THEN COALESCE(NULLIF(IdProveedor, -1), o.IdCliente) ELSE o.IdCliente END, o.FechaEntrega = COALESCE(STR_TO_DATE(FechaEntrega, '%Y%m%d'), o.FechaEntrega),
       o.IdMoneda = COALESCE(NULLIF(IdMoneda, -1), o.IdMoneda), o.IdFormaPago = COALESCE(NULLIF(IdFormaPago, -1), o.IdFormaPago),
       o.IdUbicacion = COALESCE(NULLIF(IdUbicacion, -1), o.IdUbicacion), o.IdIncoterm = COALESCE(NULLIF(IdIncoterm, -1), o.IdIncoterm),
       o.Activo = COALESCE(Activo, o.Activo), o.Observaciones = COALESCE(Observaciones, o.Observaciones), o.Login = COALESCE(Login, o.Login)

@@ -32,6 +32,14 @@ function SetValue(idParte, descParte, fraccion, numParteProveedor, idUMC, idUMP,
     if (box(query.get('Ctl2'))) box(query.get('Ctl2')).value = idParte;
     window.close();
 }
+// The part chosen for an order's line (win=OC) back in the order form (OrdenesCompra's SetValueOC), with its number as its row shows it
+function SetValueOC(idParte, descParte, precio, idUMP, idUMC, item, win) {
+    var rows = document.getElementById('grdParte').rows, numeroParte = '';
+    for (var i = 1; i < rows.length; i++)
+        if (rows[i].cells[1].textContent.trim() == idParte) numeroParte = rows[i].cells[0].textContent.trim();
+    window.opener.SetValueOC(idParte, descParte, precio, idUMP, idUMC, item, win, numeroParte);
+    window.close();
+}
 </script>
 </form>
 </body>

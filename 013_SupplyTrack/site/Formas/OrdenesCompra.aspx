@@ -1,42 +1,55 @@
-<%@ Page Language="C#" AutoEventWireup="true" Inherits="SupplyTrack.Forms.DetalleOrdenCompra1" %>
-<%-- OrdenesCompra: an order's header and lines (class DetalleOrdenCompra1: IdOrden, a purchase or a sales order) at the path the
-     pages' links to an order open (TipoOrden=C|V&IdOrden=N); a copy of DetalleOrdenCompra.aspx. --%>
-<!DOCTYPE html>
-<html>
-<head runat="server"><title>SupplyTrack</title></head>
-<body>
-<form id="Form1" runat="server">
-    <asp:Label ID="lblNumeroOrden" runat="server" />
-    <input type="button" id="btnCerrar" value="Cerrar" runat="server" />
-    <asp:Label ID="lblProveedor" runat="server" />
-    <asp:Label ID="lblCliente" runat="server" />
-    <asp:Label ID="lblFechaCreacion" runat="server" />
-    <asp:Label ID="lblFechaEntrega" runat="server" />
-    <asp:Label ID="lblMoneda" runat="server" />
-    <asp:Label ID="lblFormaPago" runat="server" />
-    <asp:Label ID="lblIncoterm" runat="server" />
-    <asp:Label ID="lblTipo" runat="server" />
-    <asp:Label ID="lblUbicacion" runat="server" />
-    <asp:Label ID="lblObservaciones" runat="server" />
-    <div id="lblProceso" runat="server"></div>
-    <div id="EncabezadoGrid" runat="server"></div>
-    <asp:DataGrid ID="grdDetalle" runat="server" AutoGenerateColumns="false">
-        <Columns>
-            <asp:BoundColumn DataField="Item" />
-            <asp:BoundColumn DataField="NumeroParteCompania" />
-            <asp:BoundColumn DataField="FraccionPlanta" />
-            <asp:BoundColumn DataField="FraccionProveedor" />
-            <asp:BoundColumn DataField="Descripcion" />
-            <asp:BoundColumn DataField="CantidadUMP" />
-            <asp:BoundColumn DataField="CantidadUMC" />
-            <asp:BoundColumn DataField="PrecioUnitario" />
-            <asp:BoundColumn DataField="UnidadM" />
-            <asp:BoundColumn DataField="Departamento" />
-            <asp:BoundColumn DataField="Proveedor" />
-            <asp:BoundColumn DataField="ParteProv" />
-        </Columns>
-    </asp:DataGrid>
-    <asp:Label ID="lblError" runat="server" />
-</form>
-</body>
-</html>
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.Forms.OrdenesCompra" %>
+<%-- OrdenesCompra (module 08): the order form ConsultaOrdenesCompra's New opens (TipoOrden=C|V): the header stored, then its
+     lines (the part picked in ConsultarParteOC?win=OC, which hands it to SetValueOC) added and removed; the pages' links
+     to an order (TipoOrden=..&IdOrden=N) show it as DetalleOrdenCompra.aspx does. --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <h3><asp:Label ID="lblTitulo" runat="server" /></h3>
+    <input type="hidden" id="txtIdOrden" runat="server" />
+    <table>
+        <tr><td><asp:Label ID="lblProveedorCliente" runat="server" /></td><td><asp:DropDownList ID="cmbProveedor" runat="server" /></td></tr>
+        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OrderNumber %>" /></td><td><asp:TextBox ID="txtNumeroOrden" runat="server" /></td></tr>
+        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CreationDate %>" /></td><td><asp:TextBox ID="txtFechaCreacion" runat="server" /></td></tr>
+        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DeliveryDate %>" /></td><td><asp:TextBox ID="txtFechaEntrega" runat="server" /></td></tr>
+        <tr><td><%= LocRM.GetString("Moneda") %></td><td><asp:DropDownList ID="cmbMoneda" runat="server" /></td></tr>
+        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PaymentTerms %>" /></td><td><asp:DropDownList ID="cmbFormaPago" runat="server" /></td></tr>
+        <tr><td><%= LocRM.GetString("Incoterm") %></td><td><asp:DropDownList ID="cmbIncoterm" runat="server" /></td></tr>
+        <tr><td><%= LocRM.GetString("Ubicacion") %></td><td><asp:DropDownList ID="cmbUbicacion" runat="server" /></td></tr>
+        <tr><td><%= LocRM.GetString("Observaciones") %></td><td><asp:TextBox ID="txtObservaciones" runat="server" TextMode="MultiLine" /></td></tr>
+    </table>
+    <asp:Button ID="btnGuardar" Text="Guardar" runat="server" OnClick="btnGuardar_Click" />
+    <asp:Panel ID="pnlDetalle" runat="server">
+        <table>
+            <tr><td><%= LocRM.GetString("Item") %></td><td><asp:TextBox ID="txtItem" runat="server" /></td></tr>
+            <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PartNumber %>" /></td><td><asp:TextBox ID="txtNumeroParte" runat="server" />
+                <input type="button" id="btnPartes" value="..." runat="server" />
+                <input type="hidden" id="txtIdParte" runat="server" /><input type="hidden" id="txtIdUMC" runat="server" /><input type="hidden" id="txtIdUMP" runat="server" /></td></tr>
+            <tr><td><%= LocRM.GetString("Descripcion") %></td><td><asp:TextBox ID="txtDescripcion" runat="server" ReadOnly="true" /></td></tr>
+            <tr><td><%= LocRM.GetString("Cantidad") %></td><td><asp:TextBox ID="txtCantidad" runat="server" /></td></tr>
+            <tr><td><%= LocRM.GetString("PrecioUnitario") %></td><td><asp:TextBox ID="txtPrecioUnitario" runat="server" /></td></tr>
+        </table>
+        <asp:Button ID="btnAgregar" Text="Agregar" runat="server" OnClick="btnAgregar_Click" />
+        <asp:DataGrid ID="grdDetalle" runat="server" AutoGenerateColumns="false" DataKeyField="IdPartesXOrdenCompra" OnDeleteCommand="grdDetalle_DeleteCommand">
+            <Columns>
+                <asp:BoundColumn DataField="Item" />
+                <asp:BoundColumn DataField="NumeroParte" />
+                <asp:BoundColumn DataField="Descripcion" />
+                <asp:BoundColumn DataField="CantidadOrdenada" />
+                <asp:BoundColumn DataField="PrecioUnitario" />
+                <asp:ButtonColumn CommandName="Delete" Text="<%$ Resources:SupplyTrack, Delete %>" />
+            </Columns>
+        </asp:DataGrid>
+    </asp:Panel>
+    <asp:Label ID="lblMensajes" runat="server" />
+<script type="text/javascript">
+// The part ConsultarParteOC (win=OC) picked: its id, number, description, price, units and item, into the line's boxes
+function SetValueOC(idParte, descParte, precio, idUMP, idUMC, item, win, numeroParte) {
+    stControl('<%= txtIdParte.ClientID %>').value = idParte;
+    stControl('<%= txtNumeroParte.ClientID %>').value = numeroParte || '';
+    stControl('<%= txtDescripcion.ClientID %>').value = descParte;
+    stControl('<%= txtPrecioUnitario.ClientID %>').value = precio;
+    stControl('<%= txtIdUMP.ClientID %>').value = idUMP;
+    stControl('<%= txtIdUMC.ClientID %>').value = idUMC;
+    if (item && item != '0') stControl('<%= txtItem.ClientID %>').value = item;
+}
+</script>
+</asp:Content>
