@@ -1310,7 +1310,8 @@ DELIMITER //
 -- (Prepedimento, a traffic or an invoice typed or picked): 1) the goods' locations of the invoices found (one row each),
 -- 2) their lines as grdDetalleTrafico shows them (traffic, invoice, fraction, part, quantities and units, country, rates,
 -- the ids the partidas are made from), 3) the mistakes (FacturaInexistente: no such invoice of the company).
--- The invoices are the company's active ones by id or number, or those the traffic (ST_ShipmentTrafico) carries.
+-- The invoices are the company's active ones by id or number, or those the traffic (ST_ShipmentTrafico) carries that no
+-- pedimento holds yet (FacturaXPedimento, as ST_ConsultarTraficosSinPrepedimento lists the traffics).
 CREATE OR REPLACE PROCEDURE ST_ConsultarDetalleTraficoParaPrepedimento(IN idCompania INT, IN idEntidadOperacion INT,
   IN idTrafico INT, IN trafico VARCHAR(50), IN idFactura INT, IN factura VARCHAR(50), IN idUbicacion INT, IN login VARCHAR(50),
   IN tipoOperacion VARCHAR(10), IN fechaPago VARCHAR(20), IN culture VARCHAR(10), IN idPaisOperacion INT, IN code VARCHAR(10),
@@ -1326,7 +1327,8 @@ BEGIN
       AND (factura IS NULL OR factura = '' OR f.NumeroFactura = factura)
       AND (((idTrafico IS NULL OR idTrafico <= 0) AND (trafico IS NULL OR trafico = ''))
            OR EXISTS (SELECT 1 FROM ST_InvoiceXShipmentTrafico x JOIN ST_ShipmentTrafico t ON t.IdShipmentTrafico = x.IdShipmentTrafico
-                      WHERE x.IdInvoice = f.IdFactura AND (t.IdShipmentTrafico = idTrafico OR t.TrackingNumber = trafico)))
+                      WHERE x.IdInvoice = f.IdFactura AND (t.IdShipmentTrafico = idTrafico OR t.TrackingNumber = trafico))
+              AND NOT EXISTS (SELECT 1 FROM FacturaXPedimento fp WHERE fp.IdFactura = f.IdFactura AND fp.IdPrepedimento IS NOT NULL))
       AND ((idFactura IS NOT NULL AND idFactura > 0) OR (factura IS NOT NULL AND factura <> '')
            OR (idTrafico IS NOT NULL AND idTrafico > 0) OR (trafico IS NOT NULL AND trafico <> ''));
   SELECT DISTINCT IFNULL(t.IdUbicacion, IF(idUbicacion > 0, idUbicacion, NULL)) AS IdUbicacion FROM tmpDetTraf t;
