@@ -480,7 +480,7 @@ END //
 CREATE OR REPLACE PROCEDURE ST_ConsultarFacturasXIdOrdenCompra(IN IdOrdenCompra INT, IN IdProveedor INT, IN Compra INT)
 BEGIN
   SELECT f.IdFactura, f.NumeroFactura, f.IdCompania, e.IdEntidad AS IdProveedor, e.RazonSocial AS Proveedor,
-         e.NumeroEntidad AS NumeroProveedor, CASE WHEN f.Compra = 1 THEN f.IdCliente ELSE f.IdCompania END AS IdCliente, f.FechaFactura, f.IdMoneda, COALESCE(m.CodigoISO3, gm.Nombre) AS Moneda,
+         e.NumeroEntidad AS NumeroProveedor, CASE WHEN f.Compra = 1 THEN COALESCE(f.IdCliente, f.IdCompania) ELSE f.IdCompania END AS IdCliente, f.FechaFactura, f.IdMoneda, COALESCE(m.CodigoISO3, gm.Nombre) AS Moneda,
          f.IdIncoterm, COALESCE(i.Name, gi.Nombre) AS Incoterm, f.Subtotal AS ValorFactura, f.Fletes AS FleteOtros,
          f.Total AS ValorTotal, f.IdUbicacion AS IdUbicacionEnviara, f.IdBanco, f.IdFormaPago AS IdCondicionesPago, f.TipoCambio,
          f.FactorMoneda, f.ValorDolar, f.Observaciones, d.Tipo AS IdTipoEntidad, u.IdEntidad, f.Login, f.Tipo, f.IdTransportista,

@@ -918,7 +918,8 @@ END //
 -- (a purchase) or customer (a sale) as IdProveedor with name and number, currency and incoterm (CatCurrency, CatIncoterm,
 -- or the catalogue entry the old form picks them from), value, freight and others, total, where it is sent (the
 -- location, its entity and the entity's type), bank, payment terms, dollar value, notes, buyer, type, carrier and the
--- supplier's or customer's location.
+-- supplier's or customer's location; as IdCliente a purchase's customer (the company where it holds none, as
+-- ST_AplicaFactura saves a purchase) and a sale's company.
 CREATE OR REPLACE PROCEDURE ST_ConsultarFacturas(IN IdFactura INT, IN IdProveedor INT, IN IdCompania INT, IN NumeroFactura VARCHAR(50),
   IN FechaFactura VARCHAR(30), IN IdIncoterm INT, IN IdUbicacionEnviara INT, IN IdCondicionesPago INT, IN IdMoneda INT,
   IN TipoCambio FLOAT, IN FactorMoneda FLOAT, IN IdBanco INT, IN Login VARCHAR(50), IN FleteOtros FLOAT, IN Activo TINYINT,
@@ -926,7 +927,7 @@ CREATE OR REPLACE PROCEDURE ST_ConsultarFacturas(IN IdFactura INT, IN IdProveedo
 BEGIN
   SELECT f.IdFactura, f.NumeroFactura, f.IdCompania,
          CASE WHEN f.Compra = 1 THEN f.IdProveedor ELSE f.IdCliente END AS IdProveedor, e.RazonSocial AS Proveedor,
-         e.NumeroEntidad AS NumeroProveedor, CASE WHEN f.Compra = 1 THEN f.IdCliente ELSE f.IdCompania END AS IdCliente, f.FechaFactura, f.IdMoneda, COALESCE(m.CodigoISO3, gm.Nombre) AS Moneda,
+         e.NumeroEntidad AS NumeroProveedor, CASE WHEN f.Compra = 1 THEN COALESCE(f.IdCliente, f.IdCompania) ELSE f.IdCompania END AS IdCliente, f.FechaFactura, f.IdMoneda, COALESCE(m.CodigoISO3, gm.Nombre) AS Moneda,
          f.IdIncoterm, COALESCE(i.Name, gi.Nombre) AS Incoterm, f.Subtotal AS ValorFactura, f.Fletes AS FleteOtros,
          f.Total AS ValorTotal, f.IdUbicacion AS IdUbicacionEnviara, f.IdBanco, f.IdFormaPago AS IdCondicionesPago, f.TipoCambio,
          f.FactorMoneda, f.ValorDolar, f.Observaciones, d.Tipo AS IdTipoEntidad, u.IdEntidad, f.Login, f.Tipo, f.IdTransportista,
