@@ -9,7 +9,8 @@
 // checked become the pedimento's lines in a partida of their fraction, and the pedimento's contributions computed on
 // Prepedimento are listed by partida; a traffic picked in the Numero trafico popup, which lists traffics, shows its
 // invoice's lines; a pedimento deleted on Prepedimento (its delete button's postback) is kept as deleted, with its
-// invoices given back.
+// invoices given back; a traffic picked on an open pedimento shows the lines of its invoices no other pedimento holds,
+// and the items linked to a partida without their Sec kept are listed to unlink, each under its partida's number.
 using System.Collections.Generic;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
@@ -240,6 +241,32 @@ namespace SupplyTrack.Tests.Modules
             c.Post(new Dictionary<string, string> { { "__EVENTARGUMENT", "10331|TR-10331" } }, "DesplegarDetalleXTrafico");
             Assert.Matches("txtNumeroTrafico\"[^>]*value=\"TR-10331\"", c.Html);
             Assert.Contains("MP-902", c.Html);
+        }
+
+        [Fact]
+        public void TrafficPickedOnAnOpenPedimentoLeavesOutItsInvoiceInAnotherPedimento()
+        {
+            // TR-0001 carries FAC-9001, which pedimento 6000123 holds (FacturaXPedimento 8001, no location), and FAC-9002 (location 1)
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM FacturaXPedimento WHERE IdFactura = 9001 AND IdPrepedimento = 9001")));
+            var c = new SiteClient(site);
+            c.Get("/Formas/Prepedimento.aspx?IdPrepedimento=53201&IdTipoOperacion=1");
+            c.Post(new Dictionary<string, string> { { "__EVENTARGUMENT", "1|TR-0001" } }, "DesplegarDetalleXTrafico");
+            Assert.Matches("txtNumeroTrafico\"[^>]*value=\"TR-0001\"", c.Html);
+            Assert.DoesNotContain("afine la b", c.Html);
+            Assert.Contains(">FAC-9002<", c.Html);
+            Assert.DoesNotContain(">FAC-9001<", c.Html);
+        }
+
+        [Fact]
+        public void LinkedItemsWithoutTheirSecAreListedToUnlink()
+        {
+            // item 53201 of pedimento 6053201 is in partida 1 (53201) with no Sec kept, as seeded
+            Scalar("UPDATE GT_DetallePrepedimento SET IdPartida = 53201, Sec = NULL, NumeroPartida = 1 WHERE IdDetallePrepedimento = 53201");
+            var c = new SiteClient(site);
+            c.Get("/Web/Forms/Pop_LinkInvoiceImportExport.aspx?Unlink=1&IdPrepedimento=53201");
+            Assert.Contains("F-53201", c.Html);
+            Assert.Matches("<option[^>]*value=\"53201\"[^>]*>1</option>", c.Html);
+            Assert.Contains("73181599", c.Html);
         }
 
         [Fact]

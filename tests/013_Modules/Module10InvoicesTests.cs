@@ -13,7 +13,8 @@
 // Pop_CreateViewInvoices as the cargo release page opens it; an invoice line picked in ConsultaPorParteFacturas, opened
 // from /Formas/ with CertificadOrigen's query string, is added to the certificate with the criterion picked; the line of
 // INV-10931, ticked in OldFacturas, is unlinked from the order line it bills (OC-10801) and stays on the invoice; sales
-// invoice FV-54401, picked in OldFacturas, prints (ImpresionDocumentos' Continuar) with its line.
+// invoice FV-54401, picked in OldFacturas, prints (ImpresionDocumentos' Continuar) with its line; purchase INV-10931, saved
+// without its customer, opens its transport documents from OldFacturas with the company as customer.
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using MySqlConnector;
@@ -252,6 +253,21 @@ namespace SupplyTrack.Tests.Modules
             // existing documents ("E"): the invoice's customer (the company, 1) goes as IdCliente
             c.Post(new Dictionary<string, string> { { "radlDocumentoTransporte", "E" }, { "btnDocumentoTransporte", "OK" } });
             Assert.Contains("ConsultarDocumentoTransporte.aspx?IdFactura=53301&", c.Url);
+            Assert.Contains("&IdCliente=1&", c.Url);
+            Assert.DoesNotContain("FormatException", c.Html);
+        }
+
+        [Fact]
+        public void AnOldPurchaseInvoiceWithoutCustomerOpensItsTransportDocuments()
+        {
+            // INV-10931, a purchase saved without its customer (IdCliente NULL): the company is its customer
+            Assert.Equal(System.DBNull.Value, Scalar("SELECT IdCliente FROM Factura WHERE IdFactura = 10931"));
+            var c = new SiteClient(site);
+            c.Get("/Forms/OldFacturas.aspx?TipoFactura=C");
+            c.Post(new Dictionary<string, string> { { "txtFolio", "INV-10931" }, { "btnBuscar", "Buscar" } });
+            c.Post(new Dictionary<string, string>(), "grdFacturas$ctl01$lnkSeleccionar");
+            c.Post(new Dictionary<string, string> { { "radlDocumentoTransporte", "E" }, { "btnDocumentoTransporte", "OK" } });
+            Assert.Contains("ConsultarDocumentoTransporte.aspx?IdFactura=10931&", c.Url);
             Assert.Contains("&IdCliente=1&", c.Url);
             Assert.DoesNotContain("FormatException", c.Html);
         }
