@@ -19,20 +19,20 @@
                 <input type="radio" id="rdbNo" runat="server" name="rdbActive" />
                 <input type="radio" id="rdbAll" runat="server" name="rdbActive" />
                 <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" CausesValidation="false" />
+                <table><tr id="trGridResults" runat="server" visible="false"><td>
+                    <asp:GridView ID="grdDistributionLists" runat="server" AutoGenerateColumns="false" AllowPaging="true" PageSize="20"
+                        DataKeyNames="IdDistributionList" OnRowDataBound="grdDistributionLists_DataBound"
+                        OnPageIndexChanging="grdDistributionLists_PageIndexChanging" OnRowCommand="grdDistributionLists_RowCommand">
+                        <Columns>
+                            <asp:BoundField DataField="Name" />
+                            <asp:BoundField DataField="Description" />
+                            <asp:TemplateField><ItemTemplate><asp:Label ID="lblActive" runat="server" /></ItemTemplate></asp:TemplateField>
+                            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lnkEdit" runat="server" CommandName="EditDistributionList"
+                                CommandArgument='<%# Eval("IdDistributionList") %>' CausesValidation="false" Text='<%# Eval("Name") %>' /></ItemTemplate></asp:TemplateField>
+                        </Columns>
+                    </asp:GridView>
+                </td></tr></table>
             </ContentTemplate></asp:UpdatePanel>
-        </td></tr>
-        <tr id="trGridResults" runat="server" visible="false"><td>
-            <asp:GridView ID="grdDistributionLists" runat="server" AutoGenerateColumns="false" AllowPaging="true" PageSize="20"
-                DataKeyNames="IdDistributionList" OnRowDataBound="grdDistributionLists_DataBound"
-                OnPageIndexChanging="grdDistributionLists_PageIndexChanging" OnRowCommand="grdDistributionLists_RowCommand">
-                <Columns>
-                    <asp:BoundField DataField="Name" />
-                    <asp:BoundField DataField="Description" />
-                    <asp:TemplateField><ItemTemplate><asp:Label ID="lblActive" runat="server" /></ItemTemplate></asp:TemplateField>
-                    <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lnkEdit" runat="server" CommandName="EditDistributionList"
-                        CommandArgument='<%# Eval("IdDistributionList") %>' CausesValidation="false" Text='<%# Eval("Name") %>' /></ItemTemplate></asp:TemplateField>
-                </Columns>
-            </asp:GridView>
         </td></tr>
         <tr id="trNew" runat="server" visible="false"><td>
             <asp:UpdatePanel ID="UpdatePanelCreate" runat="server" UpdateMode="Conditional"><ContentTemplate>
