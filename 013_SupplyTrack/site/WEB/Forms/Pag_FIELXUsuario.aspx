@@ -33,7 +33,7 @@
         <tr><td><asp:Label ID="lblActive" Text="Active" runat="server" AssociatedControlID="chkActive" /></td><td><asp:CheckBox ID="chkActive" runat="server" Checked="true" /></td></tr>
         <tr><td><asp:Label ID="lblRFCsConsulta" runat="server" /></td>
             <td><asp:UpdatePanel ID="udpRFCsConsulta" runat="server"><ContentTemplate>
-                <asp:Button ID="btnRFCsConsulta" Text="RF cs consulta" runat="server" CausesValidation="false" OnClientClick="return false;" />
+                <asp:Button ID="btnRFCsConsulta" Text="RF cs consulta" runat="server" CausesValidation="false" OnClientClick="dlgRFCs.Open(); return false;" />
             </ContentTemplate></asp:UpdatePanel></td></tr>
     </table>
     <asp:Label ID="lblError" runat="server" />
@@ -70,12 +70,22 @@
                     </asp:TemplateField>
                     <asp:TemplateField>
                         <ItemTemplate><asp:Button ID="btnDeleteRFCConsulta" runat="server" CommandName="Delete" CausesValidation="false" Text="&#10007;" /></ItemTemplate>
-                        <FooterTemplate><asp:Button ID="btnEditRFCConsulta" runat="server" CausesValidation="false" Text="+" OnClientClick="return false;" />
-                            <asp:Button ID="btnCancelRFCConsulta" runat="server" CausesValidation="false" Text="&#8617;" OnClientClick="return false;" />
-                            <asp:Button ID="btnAddRFCConsulta" runat="server" CommandName="AddRFC" CausesValidation="false" Text="&#10003;" /></FooterTemplate>
+                        <FooterTemplate><asp:Button ID="btnEditRFCConsulta" runat="server" CommandName="AddRFC" CausesValidation="false" Text="&#10003;" />
+                            <asp:Button ID="btnCancelRFCConsulta" runat="server" CausesValidation="false" Text="&#8617;" OnClientClick="return stRFCAddRow(this, false);" />
+                            <asp:Button ID="btnAddRFCConsulta" runat="server" CausesValidation="false" Text="+" OnClientClick="return stRFCAddRow(this, true);" /></FooterTemplate>
                     </asp:TemplateField>
                 </Columns>
             </asp:GridView>
         </ContentTemplate></asp:UpdatePanel>
     </dtwin:Dialog>
+<script type="text/javascript">
+// The RFCs dialog's add row, whose boxes and save and cancel buttons the page's code hides: "+" shows them, cancel hides them again.
+function stRFCAddRow(button, show) {
+    var row = button.parentNode.parentNode, boxes = row.querySelectorAll('input[type="text"], select');
+    for (var i = 0; i < boxes.length; i++) boxes[i].style.visibility = show ? 'visible' : 'hidden';
+    row.querySelector('[id*="btnEditRFCConsulta"]').style.display = row.querySelector('[id*="btnCancelRFCConsulta"]').style.display = show ? 'inline' : 'none';
+    row.querySelector('[id*="btnAddRFCConsulta"]').style.display = show ? 'none' : 'inline';
+    return false;
+}
+</script>
 </asp:Content>
