@@ -28,5 +28,5 @@
             <asp:CommandField ShowDeleteButton="true" />
         </Columns>
     </asp:GridView>
-    </ContentTemplate></asp:UpdatePanel>
+    </ContentTemplate><Triggers><asp:AsyncPostBackTrigger ControlID="btnSearchRFC" EventName="Click" /></Triggers></asp:UpdatePanel>
 </asp:Content>
