@@ -290,7 +290,7 @@
     <asp:Label ID="lblRepresentanteLegalNombre" runat="server" />
     <asp:Button ID="btnAceptar" Text="Aceptar" runat="server" OnClick="btnAceptar_OnClick" />
     </ContentTemplate></asp:UpdatePanel>
-    <asp:UpdatePanel ID="UdpGrdManifestaciones" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="UdpGrdManifestaciones" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <div id="divManifestaciones" runat="server"></div>
     <obougrid:Grid ID="GrdManifestaciones" runat="server" AutoGenerateColumns="false">
       <Columns>
@@ -301,6 +301,7 @@
         <obougrid:Column DataField="ProveedorRazonSocial" />
       </Columns>
     </obougrid:Grid>
+    </ContentTemplate><Triggers><asp:AsyncPostBackTrigger ControlID="btnBuscar" EventName="Click" /></Triggers></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgConfirmChanges" runat="server" />
     <asp:Button ID="btnCancelValueManifest" Text="Cancel value manifest" runat="server" OnClick="btnCancelValueManifest_OnClick" />
     <asp:Button ID="btnAcceptValueManifest" Text="Accept value manifest" runat="server" OnClick="btnAcceptValueManifest_OnClick" />
