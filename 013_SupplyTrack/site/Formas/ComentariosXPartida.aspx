@@ -20,6 +20,7 @@
             <asp:BoundField DataField="NumeroPartida" />
             <asp:TemplateField><ItemTemplate>
                 <asp:HiddenField ID="hdIdPartida" runat="server" Value='<%# Eval("IdPartida") %>' />
+                <asp:UpdatePanel ID="updAddNote" runat="server"><ContentTemplate>
                 <asp:Repeater ID="RptComentariosCabecera" runat="server" OnItemCommand="RptComentariosCabecera_OnItemCommand">
                     <ItemTemplate>
                         <asp:HiddenField ID="hdIdPedimentoNote" runat="server" Value='<%# Eval("IdNote") %>' />
@@ -29,7 +30,6 @@
                 </asp:Repeater>
                 <asp:TextBox ID="TextBoxNote" runat="server" />
                 <asp:RequiredFieldValidator ID="reqComments" runat="server" ControlToValidate="TextBoxNote" ValidationGroup="valComments" Enabled="false" />
-                <asp:UpdatePanel ID="updAddNote" runat="server"><ContentTemplate>
                     <asp:Button ID="btnAddNote" runat="server" Text="+" OnClick="grdComentarios_RowCommand" CausesValidation="false" />
                 </ContentTemplate></asp:UpdatePanel>
             </ItemTemplate></asp:TemplateField>
