@@ -165,5 +165,5 @@
         <asp:Label ID="titleN4" runat="server" />
         <asp:GridView ID="GridAudit" runat="server" AutoGenerateColumns="false" OnRowDataBound="GridAudit_RowDataBound" />
     </td></tr></table>
-    </ContentTemplate></asp:UpdatePanel>
+    </ContentTemplate><Triggers><asp:AsyncPostBackTrigger ControlID="SearchLinkAudit" EventName="Click" /></Triggers></asp:UpdatePanel>
 </asp:Content>
