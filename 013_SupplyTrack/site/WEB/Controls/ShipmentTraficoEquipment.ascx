@@ -41,7 +41,7 @@
             <asp:BoundField DataField="BoxType" />
         </Columns>
     </asp:GridView>
-</ContentTemplate></asp:UpdatePanel>
+</ContentTemplate><Triggers><asp:AsyncPostBackTrigger ControlID="btnApplyEquipment" EventName="Click" /><asp:AsyncPostBackTrigger ControlID="btnCancel" EventName="Click" /><asp:AsyncPostBackTrigger ControlID="btnContinue" EventName="Click" /></Triggers></asp:UpdatePanel>
 <asp:UpdatePanel ID="UpdConfirmaEliminacion" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <dramwind:Dialog ID="dlgConfirmarEliminar" runat="server">
         <asp:Button ID="btnCancel" Text="Cancel" runat="server" OnClick="btnCancel_Click" />

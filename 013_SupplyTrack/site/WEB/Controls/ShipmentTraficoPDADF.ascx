@@ -130,7 +130,7 @@
         <asp:Button ID="btnAplyReceipt" Text="Aply receipt" runat="server" ValidationGroup="Receipt" OnClick="btnAplyReceipt_Click" />
         <input type="button" id="CancelAplyReceipt" value="Cancel aply receipt" runat="server" onclick="dlgReceipt.Close();" />
     </dramwind:Dialog>
-</ContentTemplate></asp:UpdatePanel>
+</ContentTemplate><Triggers><asp:AsyncPostBackTrigger ControlID="btnAplyIE" EventName="Click" /><asp:AsyncPostBackTrigger ControlID="btnAplyEIR" EventName="Click" /></Triggers></asp:UpdatePanel>
 <script type="text/javascript">
 function OpenDialogIE(idShipmentTraficoPDADF, invoice, specialInstructions) {
     document.getElementById('<%= hdnIdShipmentTraficoPDADF.ClientID %>').value = idShipmentTraficoPDADF;

@@ -87,7 +87,7 @@
             <asp:BoundField DataField="BoxType" />
         </Columns>
     </asp:GridView>
-</ContentTemplate></asp:UpdatePanel>
+</ContentTemplate><Triggers><asp:AsyncPostBackTrigger ControlID="btnApplyEquipmentPEPO" EventName="Click" /><asp:AsyncPostBackTrigger ControlID="btnContinueEliminarEquipmentPEPO" EventName="Click" /></Triggers></asp:UpdatePanel>
 <asp:UpdatePanel ID="UPDeletePEPO" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <dramwind:Dialog ID="dlgEliminarEquipmentPEPO" runat="server">
         <input type="button" id="btnCancelEliminarEquipmentPEPO" value="Cancel eliminar equipment PEPO" runat="server" onclick="dlgEliminarEquipmentPEPO.Close();" />

@@ -87,7 +87,7 @@
             <asp:BoundField DataField="BoxType" />
         </Columns>
     </asp:GridView>
-</ContentTemplate></asp:UpdatePanel>
+</ContentTemplate><Triggers><asp:AsyncPostBackTrigger ControlID="btnApply" EventName="Click" /><asp:AsyncPostBackTrigger ControlID="btnApplyEquipmentPOPD" EventName="Click" /><asp:AsyncPostBackTrigger ControlID="btnContinueEliminarEquipmentPOPD" EventName="Click" /></Triggers></asp:UpdatePanel>
 <asp:UpdatePanel ID="UpdatePanel1" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <dramwind:Dialog ID="dlgEliminarEquipmentPOPD" runat="server">
         <input type="button" id="btnCancelEliminarEquipmentPOPD" value="Cancel eliminar equipment POPD" runat="server" onclick="dlgEliminarEquipmentPOPD.Close();" />
