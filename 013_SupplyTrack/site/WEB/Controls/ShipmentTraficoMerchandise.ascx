@@ -155,7 +155,7 @@
     <asp:PlaceHolder ID="PlaceHolder2" runat="server" />
     <img id="imgCompartirMercancia" runat="server" alt="" />
     <uc:VisorImagenes ID="CtrlVisorImagenesMat" runat="server" />
-</ContentTemplate></asp:UpdatePanel>
+</ContentTemplate><Triggers><asp:AsyncPostBackTrigger ControlID="grdMerchandise" EventName="RowCommand" /></Triggers></asp:UpdatePanel>
 <asp:UpdatePanel ID="UpdatePanel6" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <asp:Label ID="lblErrorMerchandise" runat="server" />
     <asp:Button ID="btnApplyMerchandise" Text="Apply merchandise" runat="server" ValidationGroup="Merchandise" OnClick="btnApplyMerchandise_Click" />
@@ -182,7 +182,7 @@
             <asp:TemplateField><ItemTemplate><asp:Button ID="btnDeleteMerchandise" Text="Delete merchandise" runat="server" CommandName="ParaEliminar" CommandArgument='<%# Eval("IdPortEntryDetail") %>' OnClick="btnDeleteMerchandise_Click" CausesValidation="false" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
-</ContentTemplate></asp:UpdatePanel>
+</ContentTemplate><Triggers><asp:AsyncPostBackTrigger ControlID="btnApplyMerchandise" EventName="Click" /><asp:AsyncPostBackTrigger ControlID="btnCancelDelMerch" EventName="Click" /><asp:AsyncPostBackTrigger ControlID="btnContinueDelMerch" EventName="Click" /><asp:AsyncPostBackTrigger ControlID="btnApplyDividir" EventName="Click" /><asp:AsyncPostBackTrigger ControlID="btnAlertUpdate" EventName="Click" /></Triggers></asp:UpdatePanel>
 <asp:UpdatePanel ID="UpdatePanel7" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <asp:GridView ID="grdEntrada" runat="server" AutoGenerateColumns="false">
         <Columns>
@@ -195,7 +195,7 @@
             <asp:BoundField DataField="PesoKg" />
         </Columns>
     </asp:GridView>
-</ContentTemplate></asp:UpdatePanel>
+</ContentTemplate><Triggers><asp:AsyncPostBackTrigger ControlID="btnApplyMerchandise" EventName="Click" /><asp:AsyncPostBackTrigger ControlID="btnCancelDelMerch" EventName="Click" /><asp:AsyncPostBackTrigger ControlID="btnContinueDelMerch" EventName="Click" /><asp:AsyncPostBackTrigger ControlID="btnApplyDividir" EventName="Click" /></Triggers></asp:UpdatePanel>
 <asp:UpdatePanel ID="UpdConfirmaEliminacion" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <dramwind:Dialog ID="dlgConfirmarEliminarMerchandise" runat="server">
         <asp:Button ID="btnCancelDelMerch" Text="Cancel del merch" runat="server" OnClick="btnCancelDelMerch_Click" />
@@ -241,7 +241,7 @@
         <asp:Button ID="btnContinuarEnvioEmailXMLITN" Text="Continuar envio email XMLITN" runat="server" OnClick="btnContinuarEnvioEmail_OnClick" />
         <asp:Button ID="btnClosedlgEnvioEmail" Text="Closedlg envio email" runat="server" OnClientClick="dlgEnvioEmail.Close(); return false;" />
     </dramwind:Dialog>
-</ContentTemplate></asp:UpdatePanel>
+</ContentTemplate><Triggers><asp:AsyncPostBackTrigger ControlID="grdMerchandise" EventName="RowCommand" /></Triggers></asp:UpdatePanel>
 <asp:UpdatePanel ID="updConfirmacionEmail" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <asp:HiddenField ID="hdnEnvioXMLCorreo" runat="server" />
     <dramwind:Dialog ID="dlgConfirmaNotificacion" runat="server">
