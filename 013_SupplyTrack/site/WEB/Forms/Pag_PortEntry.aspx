@@ -15,7 +15,7 @@
     <asp:Button ID="btnApplyCabecera" Text="Apply cabecera" runat="server" OnClick="btnApplyCabecera_Click" />
     <asp:Button ID="btnEtiquetas" Text="Etiquetas" runat="server" />
     <input type="button" id="btnImagen" value="Imagen" runat="server" />
-    <input type="button" id="btnImprimir" value="Imprimir" runat="server" />
+    <input type="button" id="btnImprimir" value="Imprimir" runat="server" CausesValidation="false" onserverclick="btnPrint_Click" />
     <dramcale:Calendar ID="calStartDate" runat="server" DatePickerMode="true" TextBoxId="txtFecha" />
     <asp:HiddenField ID="hdnIdPOE" runat="server" />
     <asp:HiddenField ID="hdnIdTrafico" runat="server" />
