@@ -66,6 +66,41 @@ INSERT IGNORE INTO ST_AttachmentType (IdAttachmentType, TypeKey, DisplayName, Di
 INSERT IGNORE INTO ST_AttachmentTypeXDocument (IdAttachmentType, DocCode, IdCompany, Mandatory, NotificationDefault) VALUES
   (12203, 'SOR', NULL, 0, 0), (12202, 'SOR', NULL, 0, 0);
 
+-- The files of each other document the pages open Pag_AttachFile with (DocType=..., written or built from
+-- DocumentGeneralType's name; the Image=1 openers list the code's 'Image' types): a shipment (Pag_Shipment's Imagen, TRA)
+-- takes its shipment file and commercial invoice (the documentary audit's types of document 64) and images; a location
+-- notice (Pag_MovementNoticeLocation, ATL) its notice and acknowledgment; the others images. Each code is a document type
+-- (AttachedFileBLL.AttachFile looks it up by code; ids of DocumentGeneralType, TPSInvoice's 403 being Prepedimentos';
+-- PURCHASEINVOICE, Pag_PurchaseInvoiceFromBL's, is PurchaseInvoice's, as the codes compare without case).
+INSERT IGNORE INTO ST_DocumentType (IdDocumentType, Code, Nombre, Name) VALUES
+  (24, 'PMS', 'Pedimento', 'Import/export form'), (46, 'SNO', 'Aviso de embarque', 'Shipping notice'),
+  (56, 'ATL', 'Aviso de domicilio', 'Movement notice location'), (63, 'CAO', 'Orden de carga', 'Cargo order'),
+  (65, 'CAT', 'Tipo de equipo', 'Equipment type'), (66, 'PED', 'Detalle de entrada a puerto', 'Port entry detail'),
+  (67, 'PEE', 'Equipo de entrada a puerto', 'Port entry equipment'), (105, 'Cash', 'Deposito', 'Deposit'),
+  (107, 'Catalogos', 'Catalogo', 'Catalogue'), (112, 'CommercialInvoice', 'Factura comercial', 'Commercial invoice'),
+  (129, 'Custom', 'Forma aduanera', 'Customs form'), (143, 'DocumenteTransporte', 'Documento de transporte', 'Transport document'),
+  (144, 'DocumentoTransporte', 'Documento de transporte', 'Transport document'), (170, 'FormadeOrigen', 'Certificado de origen', 'Certificate of origin'),
+  (172, 'FreightQuotes', 'Cotizacion de flete', 'Freight quote'), (190, 'Incrementables', 'Incrementables', 'Incrementables'),
+  (191, 'Invoice', 'Factura', 'Invoice'),
+  (263, 'PartesModelos', 'Parte', 'Part'), (292, 'PurchInvoice', 'Factura de compra', 'Purchase invoice'),
+  (294, 'PurchaseInvoice', 'Factura de compra', 'Purchase invoice'), (305, 'Quotation', 'Cotizacion', 'Quotation'),
+  (314, 'Recepcion', 'Recepcion de almacen', 'Warehouse reception'), (334, 'SCMInvoice', 'Factura SCM', 'SCM invoice'),
+  (342, 'SaleInvoice', 'Factura de venta', 'Sales invoice'), (344, 'SalesInvoice', 'Factura de venta', 'Sales invoice'),
+  (371, 'TransferProof', 'Constancia de transferencia', 'Transfer proof'),
+  (372, 'TransferenciasEntreCuentasBancarias', 'Transferencia entre cuentas bancarias', 'Transfer between bank accounts'),
+  (22403, 'TPSInvoice', 'Factura TPS', 'TPS invoice');
+INSERT IGNORE INTO ST_AttachmentTypeXDocument (IdAttachmentType, DocCode, IdCompany, Mandatory, NotificationDefault) VALUES
+  (10510, 'TRA', NULL, 0, 0), (10511, 'TRA', NULL, 0, 0), (12202, 'TRA', NULL, 0, 0), (2103, 'ATL', NULL, 0, 0), (2104, 'ATL', NULL, 0, 0),
+  (12202, 'CAO', NULL, 0, 0), (12202, 'CAT', NULL, 0, 0), (12202, 'PED', NULL, 0, 0), (12202, 'PEE', NULL, 0, 0), (12202, 'SNO', NULL, 0, 0),
+  (12202, 'PMS', NULL, 0, 0), (12202, 'Cash', NULL, 0, 0), (12202, 'Catalogos', NULL, 0, 0), (12202, 'CommercialInvoice', NULL, 0, 0),
+  (12202, 'Custom', NULL, 0, 0), (12202, 'DocumenteTransporte', NULL, 0, 0), (12202, 'DocumentoTransporte', NULL, 0, 0),
+  (12202, 'FormadeOrigen', NULL, 0, 0), (12202, 'FreightQuotes', NULL, 0, 0), (12202, 'Incrementables', NULL, 0, 0),
+  (12202, 'Invoice', NULL, 0, 0), (12202, 'PartesModelos', NULL, 0, 0),
+  (12202, 'PurchInvoice', NULL, 0, 0), (12202, 'PurchaseInvoice', NULL, 0, 0), (12202, 'Quotation', NULL, 0, 0),
+  (12202, 'Recepcion', NULL, 0, 0), (12202, 'SCMInvoice', NULL, 0, 0), (12202, 'SaleInvoice', NULL, 0, 0),
+  (12202, 'SalesInvoice', NULL, 0, 0), (12202, 'TransferProof', NULL, 0, 0), (12202, 'TransferenciasEntreCuentasBancarias', NULL, 0, 0),
+  (12202, 'TPSInvoice', NULL, 0, 0);
+
 -- The attachment type keys whose files the company relates to invoices (SettingsBLL.SelectAttachmentFileInvoice)
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS AttachmentFileInvoice VARCHAR(500) NULL;
 
