@@ -45,7 +45,7 @@ namespace SupplyTrack.Formas
                 {
                     if (Request.Params[postEventSourceID] == btnRefreshRoute.UniqueID && !string.IsNullOrEmpty(Request.Params[postEventArgumentID]))
                         txtIdRutaNueva.Value = Request.Params[postEventArgumentID].Trim();
-                    if (txtIdRutaNueva.Value.Trim() != string.Empty && grdUbicacionFinal.Items.Count > 0)
+                    if (txtIdRutaNueva.Value.Trim() != string.Empty)
                     {
                         txtUbicacionPagina.Value = "RT";
                         DesplegarDatosRuta(lblDatosRuta, int.Parse(txtIdRutaNueva.Value));
@@ -177,7 +177,7 @@ namespace SupplyTrack.Formas
 
             ActualizaScriptRuta();
             string idRuta = registro.Rows[0]["IdRutaLogistica"].ToString();
-            if (idRuta != string.Empty && idRuta != "0" && idRuta != "-1" && grdUbicacionFinal.Items.Count > 0)
+            if (idRuta != string.Empty && idRuta != "0" && idRuta != "-1")
             {
                 txtIdRutaNueva.Value = idRuta;
                 DesplegarDatosRuta(lblDatosRuta, int.Parse(idRuta));

@@ -467,8 +467,8 @@ namespace SupplyTrack.Formas
                 lblRT.Text = "<table border='0' width='100%'>" +
                     "<tr><td width=14%>" + LocRM.GetString("Origen") + ":</td><td width=36%><b>" + strPaisOrigen + "/" + strEstadoOrigen + "/" + strCiudadOrigen + "/" + strNombreOrigen + "</b></td><td width=15%>" + LocRM.GetString("Destino") + ":</td>" +
                     "<td width=35%><b>" + strPaisDestino + "/" + strEstadoDestino + "/" + strCiudadDestino + "/" + strNombreDestino + "</b></td></tr>" +
-                    "<tr><td>" + LocRM.GetString("UbicacionDestino") + ":</td><td><b>" + grdUbicacionFinal.Items[0].Cells[2].Text + "</b></td>" +
-                    "<td>" + LocRM.GetString("Tipo") + ":</td><td><b>" + grdUbicacionFinal.Items[0].Cells[1].Text + "</b></td></tr></table>";
+                    "<tr><td>" + LocRM.GetString("UbicacionDestino") + ":</td><td><b>" + (grdUbicacionFinal.Items.Count > 0 ? grdUbicacionFinal.Items[0].Cells[2].Text : string.Empty) + "</b></td>" +
+                    "<td>" + LocRM.GetString("Tipo") + ":</td><td><b>" + (grdUbicacionFinal.Items.Count > 0 ? grdUbicacionFinal.Items[0].Cells[1].Text : string.Empty) + "</b></td></tr></table>";
 
                 string runChildWindow = "window.open('../WEB/Forms/Pop_LogisticRouteViewer.aspx?IdLogisticRoute=" + IdRuta.ToString()
                     + "&TipoTransporte=" + strTipoTransporte.ToString() + "', 'logisticRouteViewer', 'location=0,status=0,scrollbars=1,menubar=0,resizable=1,toolbar=0,width=750,height=600')";
