@@ -1025,7 +1025,7 @@ CREATE TABLE IF NOT EXISTS ST_AuditXDocumentType (
 );
 CREATE TABLE IF NOT EXISTS ST_AttachedFile (
   IdAttachedFile INT AUTO_INCREMENT PRIMARY KEY,
-  DocumentType VARCHAR(10) NOT NULL,    -- document code: TRA shipment, PED port entry, CAT catalogue, ...
+  DocumentType VARCHAR(50) NOT NULL,    -- document code: TRA shipment, PED port entry, CAT catalogue, ...
   DocumentID INT NOT NULL,
   IdAttachmentType INT NULL,
   FileName VARCHAR(260) NOT NULL,
@@ -1090,7 +1090,7 @@ CREATE TABLE IF NOT EXISTS ST_AttachmentType (
 );
 CREATE TABLE IF NOT EXISTS ST_AttachmentTypeXDocument (
   IdAttachmentType INT NOT NULL,
-  DocCode VARCHAR(10) NOT NULL,         -- document code: POE port entry, TRA shipment, ...
+  DocCode VARCHAR(50) NOT NULL,         -- document code: POE port entry, TRA shipment, ... (DocumentGeneralType's name)
   IdCompany INT NULL,                   -- NULL: every company
   Mandatory TINYINT(1) NOT NULL DEFAULT 0,
   NotificationDefault TINYINT(1) NOT NULL DEFAULT 0,
@@ -1772,7 +1772,7 @@ ALTER TABLE ST_BusinessEvent ADD COLUMN IF NOT EXISTS EventCode VARCHAR(50) NULL
 ALTER TABLE ST_BusinessEvent ADD COLUMN IF NOT EXISTS IdDocumentType INT NULL;   -- null: not related to a document
 CREATE TABLE IF NOT EXISTS ST_DocumentType (
   IdDocumentType INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-  Code VARCHAR(20) NOT NULL,
+  Code VARCHAR(50) NOT NULL,
   Nombre VARCHAR(100) NOT NULL,
   Name VARCHAR(100) NOT NULL
 );

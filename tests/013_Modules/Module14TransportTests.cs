@@ -11,7 +11,9 @@
 // is stored, listed and kept as the line's justified quantity; a new packing list's route is picked in the route search
 // its form opens (ConsultarRutasLogisticas) and is stored with the document and its final location; a transport document
 // started from its search's "new" (DocumentoTransporte) takes its shipper, receiver, departure, carrier and guide, is
-// stored and opens again from the search's link with them.
+// stored and opens again from the search's link with them; a stored transport document with no final location (BL-54303)
+// takes the route picked in the route search its route button opens (posted back as btnRefreshRoute's argument): shown
+// and stored on Aplicar.
 using System.Collections.Generic;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
@@ -212,6 +214,30 @@ namespace SupplyTrack.Tests.Modules
             c.Post(new Dictionary<string, string> { { "txtIdRutaNueva", "1501" } }, "__Page");
             c.Post(new Dictionary<string, string> { { "btnSiguienteRT", "OK" } });
             Assert.Equal(1501, System.Convert.ToInt32(Scalar("SELECT IdRutaLogistica FROM ST_DocumentoTransporte WHERE Guia1 = 'BL-T14-RT' AND IdUbicacionFinal = 1201")));
+            Assert.Contains("RL-1501", c.Html);
+        }
+
+        [Fact]
+        public void AStoredDocumentTakesTheRoutePicked()
+        {
+            Scalar("UPDATE ST_DocumentoTransporte SET IdRutaLogistica = NULL WHERE IdDocumentoTransporte = 54303");
+            var c = new SiteClient(site);
+            c.Get("/Formas/DocumentoTransporte.aspx?IdDocumentoTransporte=54303&IdTipoTransporte=3");
+            Assert.DoesNotContain("RL-1501", c.Html);
+            var popup = System.Text.RegularExpressions.Regex.Match(System.Net.WebUtility.HtmlDecode(c.Html), "window.open\\('(ConsultarRutasLogisticas.aspx[^']*)'").Groups[1].Value;
+            Assert.Contains("controlClientId=btnRefreshRoute", popup);
+            var r = new SiteClient(site);
+            r.Get("/Formas/" + popup);
+            Assert.Contains(">RL-1501<", r.Html);
+            r.Post(new Dictionary<string, string>(), System.Text.RegularExpressions.Regex.Match(r.Html, "(?:__doPostBack\\(&#39;|WebForm_DoPostback\\(&quot;)([^&]*grdRutas[^&]*)&").Groups[1].Value);
+            Assert.Contains("window.opener.__doPostBack('btnRefreshRoute', '1501')", r.Html);
+
+            c.Post(new Dictionary<string, string> { { "__EVENTARGUMENT", "1501" } }, "btnRefreshRoute");
+            Assert.Contains("RL-1501", c.Html);
+            Assert.Matches("name=\"txtIdRuta\"[^>]*value=\"1501\"|value=\"1501\"[^>]*name=\"txtIdRuta\"", c.Html);
+            c.Post(new Dictionary<string, string> { { "btnAplicar", "Aplicar" } });
+            Assert.Equal(1501, System.Convert.ToInt32(Scalar("SELECT IdRutaLogistica FROM ST_DocumentoTransporte WHERE IdDocumentoTransporte = 54303")));
+            c.Get("/Formas/DocumentoTransporte.aspx?IdDocumentoTransporte=54303&IdTipoTransporte=3");
             Assert.Contains("RL-1501", c.Html);
         }
 
