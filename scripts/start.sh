@@ -69,8 +69,8 @@ nohup /usr/bin/python3 stubs/NADGlobal/nad_global.py --port $((PORT + 8)) --stor
   >"$services/nad_global.log" 2>&1 &
 echo $! >"$services/nad_global.pid"
 
-# The site's own address (the tick's URL, the portal's sign-in redirect) and those of the stand-ins, for this port,
-# over Web.config's values.
+# The site's own address (the tick's URL, the portal's sign-in redirect, HandlerImage's SiteURL), those of the stand-ins and the
+# database the user notifications are logged in (BrimelorConnectionString), for this port, over Web.config's values.
 cat >"$site/start.config" <<XML
 <?xml version="1.0" encoding="utf-8"?>
 <!-- Written by scripts/start.sh for port $PORT. -->
@@ -84,6 +84,9 @@ cat >"$site/start.config" <<XML
   <add key="TarifaWebService" value="http://127.0.0.1:$((PORT + 3))/TarifaObrilio/Tarifa.asmx" />
   <add key="MailPort" value="$((PORT + 4))" />
   <add key="WSNotificationsEngineURL" value="http://127.0.0.1:$((PORT + 5))/NotificationsEngine/Notifications.asmx" />
+  <add key="SiteURL" value="http://127.0.0.1:$PORT" />
+  <add key="Tarifa" value="http://127.0.0.1:$((PORT + 3))" />
+  <add key="BrimelorConnectionString" value="${SUPPLYTRACK_DB:-Server=127.0.0.1;Port=$DB_PORT;Database=supplytrack;User Id=supplytrack;Password=supplytrack;}" />
 </appSettings>
 XML
 mkdir -p /tmp/supplytrack-site/temp /tmp/supplytrack-site/imports /tmp/supplytrack-site/log
