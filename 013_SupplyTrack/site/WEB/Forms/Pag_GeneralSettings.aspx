@@ -17,7 +17,7 @@
     <input type="hidden" id="txtShowPedimentosNumber" runat="server" />
     Pedimento number <asp:RadioButtonList ID="rblPedimentoNumber" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblPedimentoNumber_IndexChanged"><asp:ListItem Value="true" /><asp:ListItem Value="false" Selected="True" /></asp:RadioButtonList>
     <asp:Label ID="lblPatentPN" runat="server" />
-    Patent PN <asp:DropDownList ID="ddlPatentPN" runat="server" OnSelectedIndexChanged="ddlPatentPN_SelectedIndexChanged" />
+    Patent PN <asp:DropDownList ID="ddlPatentPN" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPatentPN_SelectedIndexChanged" />
     <asp:RequiredFieldValidator ID="rfvddlPatentPN" runat="server" ControlToValidate="ddlPatentPN" ValidationGroup="PN" InitialValue="-1" />
     <asp:Label ID="lblCustomsPN" runat="server" />
     Customs PN <asp:DropDownList ID="ddlCustomsPN" runat="server" OnSelectedIndexChanged="ddlCustomsPN_SelectedIndexChanged" />
@@ -49,7 +49,7 @@
     <div id="lblSecPedimentosReference" runat="server"></div>
     <input type="hidden" id="txtShowPedimentosReference" runat="server" />
     <asp:Label ID="lblPatentPR" runat="server" />
-    <asp:DropDownList ID="ddlPatentPR" runat="server" OnSelectedIndexChanged="ddlPatentPR_SelectedIndexChanged" />
+    <asp:DropDownList ID="ddlPatentPR" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPatentPR_SelectedIndexChanged" />
     <asp:RequiredFieldValidator ID="rfvddlPatentPR" runat="server" ControlToValidate="ddlPatentPR" ValidationGroup="PR" InitialValue="-1" />
     <asp:Label ID="lblCustomPR" runat="server" />
     Customs PR <asp:DropDownList ID="ddlCustomsPR" runat="server" OnSelectedIndexChanged="ddlCustomsPR_SelectedIndexChanged" />
@@ -154,7 +154,7 @@
     <table><tr id="Tr14" runat="server"><td></td></tr></table>
     <table><tr id="Tr15" runat="server"><td></td></tr></table>
     <asp:Label ID="lblPatenteFD" runat="server" />
-    Patent FD <asp:DropDownList ID="ddlPatentFD" runat="server" OnSelectedIndexChanged="ddlPatentFD_SelectedIndexChanged" />
+    Patent FD <asp:DropDownList ID="ddlPatentFD" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPatentFD_SelectedIndexChanged" />
     <asp:RequiredFieldValidator ID="rfvddlPatenteFD" runat="server" ControlToValidate="ddlPatentFD" ValidationGroup="FD" InitialValue="-1" />
     <asp:Label ID="lblCustomFD" runat="server" />
     Customs FD <asp:DropDownList ID="ddlCustomsFD" runat="server" OnSelectedIndexChanged="ddlCustomsFD_SelectedIndexChanged" />
