@@ -13,12 +13,12 @@
     <asp:Button ID="btnClear" Text="Clear" runat="server" OnClick="btnClear_Onclick" CausesValidation="false" />
     <asp:UpdatePanel ID="udpSchedule" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblModule" runat="server" />
-    Module <asp:DropDownList ID="ddlModule" runat="server" DataTextField="ModuleName" DataValueField="IdModule" AutoPostBack="true" OnSelectedIndexChanged="ddlModuleSelected" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="ddlModule" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator4" runat="server" ControlToValidate="ddlModule" />
+    Module <asp:DropDownList ID="ddlModule" runat="server" DataTextField="ModuleName" DataValueField="IdModule" AppendDataBoundItems="true" AutoPostBack="true" OnSelectedIndexChanged="ddlModuleSelected"><asp:ListItem Value="-1" Text="(---)" /></asp:DropDownList>
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="ddlModule" InitialValue="-1" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator4" runat="server" ControlToValidate="ddlModule" InitialValue="-1" />
     <asp:Label ID="lblReport" runat="server" />
     Report <asp:DropDownList ID="ddlReport" runat="server" DataTextField="ReportDescription" DataValueField="IdReport" AutoPostBack="true" OnSelectedIndexChanged="ddlReportSelected" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator2" runat="server" ControlToValidate="ddlReport" InitialValue="(---)" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator2" runat="server" ControlToValidate="ddlReport" InitialValue="-1" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator5" runat="server" ControlToValidate="ddlReport" />
     <asp:Label ID="lblTime" runat="server" />
     Hours <asp:DropDownList ID="ddlHours" runat="server"><asp:ListItem>0</asp:ListItem><asp:ListItem>1</asp:ListItem><asp:ListItem>2</asp:ListItem><asp:ListItem>3</asp:ListItem><asp:ListItem>4</asp:ListItem><asp:ListItem>5</asp:ListItem><asp:ListItem>6</asp:ListItem><asp:ListItem>7</asp:ListItem><asp:ListItem>8</asp:ListItem><asp:ListItem>9</asp:ListItem><asp:ListItem>10</asp:ListItem><asp:ListItem>11</asp:ListItem><asp:ListItem>12</asp:ListItem><asp:ListItem>13</asp:ListItem><asp:ListItem>14</asp:ListItem><asp:ListItem>15</asp:ListItem><asp:ListItem>16</asp:ListItem><asp:ListItem>17</asp:ListItem><asp:ListItem>18</asp:ListItem><asp:ListItem>19</asp:ListItem><asp:ListItem>20</asp:ListItem><asp:ListItem>21</asp:ListItem><asp:ListItem>22</asp:ListItem><asp:ListItem>23</asp:ListItem></asp:DropDownList>
