@@ -18,12 +18,12 @@
     <input type="button" id="ButtonConsultar" value="Consultar" runat="server" />
     <asp:UpdatePanel ID="udpTitle" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <input type="button" id="ButtonConsultar2" value="Consultar 2" runat="server" />
-    Nuevo rectificacion <asp:RadioButtonList ID="rblNuevoRectificacion" runat="server" OnSelectedIndexChanged="rblNuevoRectificacion_OnSelectedIndexChanged" />
+    Nuevo rectificacion <asp:RadioButtonList ID="rblNuevoRectificacion" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblNuevoRectificacion_OnSelectedIndexChanged" />
     <asp:UpdatePanel ID="udpNuevo" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="lblConsolidado" runat="server"></div>
     Consolidated <asp:CheckBox ID="chkConsolidated" runat="server" />
     <asp:Label ID="lblTipoOperacion" runat="server" />
-    Tipo operacion nuevo <asp:DropDownList ID="cmbTipoOperacionNuevo" runat="server" OnSelectedIndexChanged="cmbTipoOperacionNuevo_SelectedIndexChanged"><asp:ListItem Value="-1" /><asp:ListItem Value="1" /><asp:ListItem Value="2" /></asp:DropDownList>
+    Tipo operacion nuevo <asp:DropDownList ID="cmbTipoOperacionNuevo" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbTipoOperacionNuevo_SelectedIndexChanged"><asp:ListItem Value="-1" /><asp:ListItem Value="1" /><asp:ListItem Value="2" /></asp:DropDownList>
     <asp:UpdatePanel ID="udpRectificacion" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblNumeroPedimentoR1" runat="server" />
     Numero pedimento R1 <asp:TextBox ID="txtNumeroPedimentoR1" runat="server" />
@@ -48,7 +48,7 @@
     <asp:UpdatePanel ID="udpTipoEntidadD" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="Table3" runat="server"><tr><td></td></tr></table>
     <div id="lblTipoEntidadD" runat="server"></div>
-    Tipos entidades d <asp:RadioButtonList ID="radTiposEntidadesD" runat="server" OnSelectedIndexChanged="radTiposEntidadesD_SelectedIndexChanged" />
+    Tipos entidades d <asp:RadioButtonList ID="radTiposEntidadesD" runat="server" AutoPostBack="true" OnSelectedIndexChanged="radTiposEntidadesD_SelectedIndexChanged" />
     <input type="hidden" id="txtDesplegarEntidadD" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel4" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <input type="text" id="txtEntidad" runat="server" />
@@ -58,17 +58,17 @@
     <asp:UpdatePanel ID="udpTipoEntidadO" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="Table2" runat="server"><tr><td></td></tr></table>
     <div id="lblTipoEntidadO" runat="server"></div>
-    Tipos entidades o <asp:RadioButtonList ID="radTiposEntidadesO" runat="server" OnSelectedIndexChanged="radTiposEntidadesO_SelectedIndexChanged" />
+    Tipos entidades o <asp:RadioButtonList ID="radTiposEntidadesO" runat="server" AutoPostBack="true" OnSelectedIndexChanged="radTiposEntidadesO_SelectedIndexChanged" />
     <input type="hidden" id="txtDesplegarEntidadO" runat="server" />
     <asp:UpdatePanel ID="udpTipoEntidadO_1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    Entidades o <asp:DropDownList ID="cmbEntidadesO" runat="server" OnSelectedIndexChanged="cmbEntidadesO_SelectedIndexChanged" />
+    Entidades o <asp:DropDownList ID="cmbEntidadesO" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbEntidadesO_SelectedIndexChanged" />
     <asp:UpdatePanel ID="udpTiposOperación" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    Tipos operacion <asp:DropDownList ID="cmbTiposOperacion" runat="server" OnSelectedIndexChanged="cmbTiposOperacion_SelectedIndexChanged"><asp:ListItem Value="1" /><asp:ListItem Value="2" /><asp:ListItem Value="-1" Selected="True" /></asp:DropDownList>
+    Tipos operacion <asp:DropDownList ID="cmbTiposOperacion" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbTiposOperacion_SelectedIndexChanged"><asp:ListItem Value="1" /><asp:ListItem Value="2" /><asp:ListItem Value="-1" Selected="True" /></asp:DropDownList>
     <asp:UpdatePanel ID="udpClavesPedimentos" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    Claves pedimentos <asp:DropDownList ID="cmbClavesPedimentos" runat="server" OnSelectedIndexChanged="cmbClavesPedimentos_SelectedIndexChanged"><asp:ListItem Value="-1" /></asp:DropDownList>
+    Claves pedimentos <asp:DropDownList ID="cmbClavesPedimentos" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbClavesPedimentos_SelectedIndexChanged"><asp:ListItem Value="-1" /></asp:DropDownList>
     <table><tr id="trCampos7" runat="server"><td></td></tr></table>
     <asp:UpdatePanel ID="udpRegimenes" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    Regimenes <asp:DropDownList ID="cmbRegimenes" runat="server" OnSelectedIndexChanged="cmbRegimenes_SelectedIndexChanged" />
+    Regimenes <asp:DropDownList ID="cmbRegimenes" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbRegimenes_SelectedIndexChanged" />
     Patente <asp:TextBox ID="txtPatente" runat="server" />
     Activo <asp:CheckBox ID="cheActivo" runat="server" Checked="true" />
     Fecha inicial <asp:TextBox ID="txtFechaInicial" runat="server" />

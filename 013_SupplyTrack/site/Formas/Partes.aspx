@@ -71,7 +71,7 @@
     Peso <asp:TextBox ID="txtPeso" runat="server" />
     <asp:RangeValidator ID="ranPeso" runat="server" ControlToValidate="txtPeso" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <input type="hidden" id="txtUnidadPeso" runat="server" />
-    Pesos <asp:RadioButtonList ID="radPesos" runat="server" OnSelectedIndexChanged="radPesos_SelectedIndexChanged"><asp:ListItem Value="K" Selected="True" /><asp:ListItem Value="L" /></asp:RadioButtonList>
+    Pesos <asp:RadioButtonList ID="radPesos" runat="server" AutoPostBack="true" OnSelectedIndexChanged="radPesos_SelectedIndexChanged"><asp:ListItem Value="K" Selected="True" /><asp:ListItem Value="L" /></asp:RadioButtonList>
     <table><tr id="trPesoNeto" runat="server"><td></td></tr></table>
     Peso neto <asp:TextBox ID="txtPesoNeto" runat="server" />
     <asp:RangeValidator ID="RangeValidator4" runat="server" ControlToValidate="txtPesoNeto" MinimumValue="0" MaximumValue="999999999" Type="Double" />
@@ -85,7 +85,7 @@
     Anexo <asp:DropDownList ID="cmbAnexo" runat="server" />
     <input type="button" id="btnAnexos" value="Anexos" runat="server" CausesValidation="false" OnServerClick="btnAnexos_Click" />
     <table><tr id="tr8" runat="server"><td></td></tr></table>
-    Tipos materiales <asp:DropDownList ID="cmbTiposMateriales" runat="server" OnSelectedIndexChanged="cmbTiposMateriales_SelectedIndexChanged" />
+    Tipos materiales <asp:DropDownList ID="cmbTiposMateriales" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbTiposMateriales_SelectedIndexChanged" />
     <input type="button" id="btnTiposMaterial" value="Tipos material" runat="server" />
     <table><tr id="tr9" runat="server"><td></td></tr></table>
     Descripcion mat <asp:TextBox ID="txtDescripcionMat" runat="server" />
@@ -151,8 +151,8 @@
     <asp:Literal ID="lblHazmat" runat="server" />
     Hazmat <asp:CheckBox ID="chkHazmat" runat="server" />
     <table><tr id="tr14" runat="server"><td></td></tr></table>
-    Tipo <asp:RadioButtonList ID="radTipo" runat="server" OnSelectedIndexChanged="radTipo_SelectedIndexChanged"><asp:ListItem Value="Part" Selected="True" /><asp:ListItem Value="Model" /><asp:ListItem Value="Service" /></asp:RadioButtonList>
-    Equivale a modelo <asp:CheckBox ID="cheEquivaleAModelo" runat="server" OnCheckedChanged="cheEquivaleAModelo_CheckedChanged" />
+    Tipo <asp:RadioButtonList ID="radTipo" runat="server" AutoPostBack="true" OnSelectedIndexChanged="radTipo_SelectedIndexChanged"><asp:ListItem Value="Part" Selected="True" /><asp:ListItem Value="Model" /><asp:ListItem Value="Service" /></asp:RadioButtonList>
+    Equivale a modelo <asp:CheckBox ID="cheEquivaleAModelo" runat="server" AutoPostBack="true" OnCheckedChanged="cheEquivaleAModelo_CheckedChanged" />
     Model <uc:SupplyTrackSearchPartModel ID="searchModel" runat="server" />
     <table id="tblRelaciones" runat="server"><tr><td></td></tr></table>
     <asp:Button ID="btnProveedor" Text="Proveedor" runat="server" OnClick="btnProveedor_Click" />

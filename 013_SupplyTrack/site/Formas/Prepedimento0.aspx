@@ -82,7 +82,7 @@
     <asp:HiddenField ID="hdfEntidadOperacionCurp" runat="server" />
     <asp:HiddenField ID="hdfEntidadOperacionCodigoPostal" runat="server" />
     <asp:Label ID="lblUbicacionPedimento" runat="server" />
-    <asp:DropDownList ID="cmbUbicacionPedimento" runat="server" OnSelectedIndexChanged="cmbUbicacionPedimento_SelectedIndexChanged" />
+    <asp:DropDownList ID="cmbUbicacionPedimento" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbUbicacionPedimento_SelectedIndexChanged" />
     <asp:Button ID="btnEditarUbicacionPedimento" Text="Editar ubicacion pedimento" runat="server" OnClick="btnEditUbicacionPedimento_Click" />
     <asp:HiddenField ID="hdfUbicacionPedimentoNumeroUbicacion" runat="server" />
     <asp:HiddenField ID="hdfUbicacionPedimentoTipoUbicacion" runat="server" />
@@ -149,10 +149,10 @@
     <asp:HiddenField ID="hdTransporteSalida" runat="server" />
     <asp:HiddenField ID="hdAduanaES" runat="server" />
     <asp:HiddenField ID="hdnCopyContainer" runat="server" />
-    Aduanas <asp:DropDownList ID="cmbAduanas" runat="server" OnSelectedIndexChanged="cmbAduanas_SelectedIndexChanged" />
+    Aduanas <asp:DropDownList ID="cmbAduanas" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbAduanas_SelectedIndexChanged" />
     <input type="button" id="btnAduanaDespacho" value="Aduana despacho" runat="server" />
     <asp:CompareValidator ID="compAduana" runat="server" ControlToValidate="cmbAduanas" Operator="DataTypeCheck" Type="String" ValidationGroup="Encabezado" />
-    Patentes <asp:DropDownList ID="cmbPatentes" runat="server" OnSelectedIndexChanged="cmbPatentes_SelectedIndexChanged" />
+    Patentes <asp:DropDownList ID="cmbPatentes" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbPatentes_SelectedIndexChanged" />
     <input type="button" id="btnPatente" value="Patente" runat="server" />
     <asp:Button ID="btnEditarAgente" Text="Editar agente" runat="server" OnClick="btnEditAgente_Click" />
     <asp:HiddenField ID="hdfAgenteNombre" runat="server" />
@@ -163,7 +163,7 @@
     Numero <asp:TextBox ID="txtNumero" runat="server" />
     <asp:RequiredFieldValidator ID="reqNumero" runat="server" ControlToValidate="txtNumero" ValidationGroup="Encabezado" />
     <asp:RegularExpressionValidator ID="regNumeroPedimento" runat="server" ControlToValidate="txtNumeroShipmentTrafico" ValidationExpression=".*" ValidationGroup="Encabezado" />
-    Claves pedimentos <st:RebindableDropDownList ID="cmbClavesPedimentos" runat="server" OnSelectedIndexChanged="cmbClavesPedimentos_SelectedIndexChanged" />
+    Claves pedimentos <st:RebindableDropDownList ID="cmbClavesPedimentos" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbClavesPedimentos_SelectedIndexChanged" />
     <asp:CompareValidator ID="compClave" runat="server" ControlToValidate="txtEditCommercialValue" Operator="DataTypeCheck" Type="String" ValidationGroup="Encabezado" />
     <asp:Label ID="lblRecintoFiscalizado" runat="server" />
     Recinto fiscalizado <asp:DropDownList ID="ddlRecintoFiscalizado" runat="server" />

@@ -9,7 +9,7 @@
     <asp:UpdatePanel ID="udpGrdObservations" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblMessages" runat="server" />
     <asp:Label ID="lblLanguage" runat="server" />
-    <webc:DropDownListEx ID="cmbLanguage" runat="server" OnSelectedIndexChanged="cmbLanguage_SelectedIndexChanged" />
+    <webc:DropDownListEx ID="cmbLanguage" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbLanguage_SelectedIndexChanged" />
     <obougrid:Grid ID="grdObservations" runat="server" ClientSideEvents-OnClientSelect="onSelectRecordGridObout" AutoGenerateColumns="false" OnRebind="grdObservations_Rebind" OnInsertCommand="grdObservations_InsertCommand" OnUpdateCommand="grdObservations_UpdateCommand" OnDeleteCommand="grdObservations_DeleteCommand">
       <Columns>
         <obougrid:Column DataField="IdCatalog" />
