@@ -89,7 +89,7 @@
     <asp:Button ID="btnAddContainer" Text="Add container" runat="server" OnClientClick="btnAddContainer_Click(); return false;" />
     <asp:HiddenField ID="hdnContainer" runat="server" />
     <span id="spnContainers"></span>
-    Chl pedimentos <asp:CheckBoxList ID="chlPedimentos" runat="server" OnSelectedIndexChanged="chlPedimentos_SelectedIndexChanged" />
+    Chl pedimentos <asp:CheckBoxList ID="chlPedimentos" runat="server" AutoPostBack="true" OnSelectedIndexChanged="chlPedimentos_SelectedIndexChanged" />
     Chl invoices <asp:CheckBoxList ID="chlInvoices" runat="server" />
     Chl containers <asp:CheckBoxList ID="chlContainers" runat="server" />
     <asp:UpdatePanel ID="udpButtons" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>

@@ -116,14 +116,14 @@
     <asp:Label ID="lblCPImportador" runat="server" />
     CP importador <asp:TextBox ID="txtCPImportador" runat="server" />
     <asp:Label ID="lblPais" runat="server" />
-    Pais <asp:DropDownList ID="cboPais" runat="server" OnSelectedIndexChanged="cboPais_SelectedIndexChanged" />
+    Pais <asp:DropDownList ID="cboPais" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboPais_SelectedIndexChanged" />
     <table><tr id="c7" runat="server"><td></td></tr></table>
     <asp:Label ID="lblMunicipioDelegacionImportador" runat="server" />
     <asp:UpdatePanel ID="updCities" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     Ciudad <asp:DropDownList ID="cboCiudad" runat="server" />
     <asp:Label ID="lblEntidadFederativaImportador" runat="server" />
     <asp:UpdatePanel ID="updStates" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    Estado <asp:DropDownList ID="cboEstado" runat="server" OnSelectedIndexChanged="cboEstado_SelectedIndexChanged" />
+    Estado <asp:DropDownList ID="cboEstado" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboEstado_SelectedIndexChanged" />
     <table><tr id="c8" runat="server"><td></td></tr></table>
     <asp:Label ID="lblTelefonoImportador" runat="server" />
     Telefono importador <asp:TextBox ID="txtTelefonoImportador" runat="server" />
@@ -160,7 +160,7 @@
     Metodo valoracion aplicado 6 <asp:TextBox ID="txtMetodoValoracionAplicado6" runat="server" />
     <asp:Label ID="lblAnexos" runat="server" />
     <asp:UpdatePanel ID="udpAnexaDocumentacion" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    Anexa documentacion <asp:CheckBox ID="chkAnexaDocumentacion" runat="server" OnCheckedChanged="chkAnexaDocumentacion_OnCheckedChanged" />
+    Anexa documentacion <asp:CheckBox ID="chkAnexaDocumentacion" runat="server" AutoPostBack="true" OnCheckedChanged="chkAnexaDocumentacion_OnCheckedChanged" />
     <asp:Label ID="lblNumeroHojasAnexas" runat="server" />
     Numero hojas anexas <asp:TextBox ID="txtNumeroHojasAnexas" runat="server" />
     <table id="tblValorTransaccionMercancias" runat="server"><tr><td></td></tr></table>
@@ -207,7 +207,7 @@
     Precio pagado comprende importe conceptos art 65 <asp:CheckBoxList ID="rblPrecioPagadoComprendeImporteConceptosArt65" runat="server"><asp:ListItem Value="1" /><asp:ListItem Value="0" /></asp:CheckBoxList>
     <asp:Label ID="lblAcompanarFacturasOtrosDocumentosManifestacionValor" runat="server" />
     Acompanar facturas otros documentos manifestacion valor <asp:CheckBoxList ID="rblAcompanarFacturasOtrosDocumentosManifestacionValor" runat="server"><asp:ListItem Value="1" /><asp:ListItem Value="0" /></asp:CheckBoxList>
-    Si anexa documentacion art 65 <asp:CheckBox ID="chkSiAnexaDocumentacionArt65" runat="server" OnCheckedChanged="chkSiAnexaDocumentacionArt65_OnCheckedChanged" />
+    Si anexa documentacion art 65 <asp:CheckBox ID="chkSiAnexaDocumentacionArt65" runat="server" AutoPostBack="true" OnCheckedChanged="chkSiAnexaDocumentacionArt65_OnCheckedChanged" />
     <asp:Label ID="lblSiAnexaDocumentacionArt65NumerarAnexosYRelacionarlos" runat="server" />
     <asp:Label ID="lblSiAnexaDocumentacionArt65ConceptosPrevistosArt65" runat="server" />
     Si anexa documentacion art 65 numerar anexos y relacionarlos 1 <asp:TextBox ID="txtSiAnexaDocumentacionArt65NumerarAnexosYRelacionarlos1" runat="server" />
@@ -216,7 +216,7 @@
     Si anexa documentacion art 65 conceptos previstos art 65 2 <asp:TextBox ID="txtSiAnexaDocumentacionArt65ConceptosPrevistosArt65_2" runat="server" />
     Si anexa documentacion art 65 numerar anexos y relacionarlos 3 <asp:TextBox ID="txtSiAnexaDocumentacionArt65NumerarAnexosYRelacionarlos3" runat="server" />
     Si anexa documentacion art 65 conceptos previstos art 65 3 <asp:TextBox ID="txtSiAnexaDocumentacionArt65ConceptosPrevistosArt65_3" runat="server" />
-    No anexa documentacion art 65 <asp:CheckBox ID="chkNoAnexaDocumentacionArt65" runat="server" OnCheckedChanged="chkNoAnexaDocumentacionArt65_OnCheckedChanged" />
+    No anexa documentacion art 65 <asp:CheckBox ID="chkNoAnexaDocumentacionArt65" runat="server" AutoPostBack="true" OnCheckedChanged="chkNoAnexaDocumentacionArt65_OnCheckedChanged" />
     <asp:Label ID="lblNoAnexaDocumentacionArt65No" runat="server" />
     <asp:Label ID="lblNoAnexaDocumentacionArt65Mercancia" runat="server" />
     <asp:Label ID="lblNoAnexaDocumentacionArt65Factura" runat="server" />
