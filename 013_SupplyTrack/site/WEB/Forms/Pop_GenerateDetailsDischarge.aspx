@@ -18,7 +18,7 @@
     <table id="tblDescargosInfo" runat="server"><tr><td></td></tr></table>
     <asp:UpdatePanel ID="upDetails" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:DataGrid ID="tblDetalles" runat="server" OnItemDataBound="tblDetalles_ItemDataBound" />
-    <asp:CheckBox ID="chkFiltrarFraccionOriginal" runat="server" OnCheckedChanged="chkFiltrarFraccionOriginal_CheckedChanged" />
+    <asp:CheckBox ID="chkFiltrarFraccionOriginal" runat="server" AutoPostBack="true" OnCheckedChanged="chkFiltrarFraccionOriginal_CheckedChanged" />
     <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
     <asp:HiddenField ID="idPrepedimento_Descargo" runat="server" />
     <asp:HiddenField ID="idUnidadMedida_Descargo" runat="server" />
