@@ -98,7 +98,7 @@
     <asp:Label ID="lblDedicatedTime" runat="server" />
     <asp:Literal ID="Literal2" runat="server" />
     <asp:UpdatePanel ID="updateDedicated" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:TextBox ID="txtDedicated" runat="server" OnTextChanged="txtDedicated_TextChanged" />
+    <asp:TextBox ID="txtDedicated" runat="server" AutoPostBack="true" OnTextChanged="txtDedicated_TextChanged" />
     <asp:Label ID="lblDays" runat="server" />
     <asp:Label ID="lblRequired" runat="server" />
     <asp:RegularExpressionValidator ID="revDedicatedTime" runat="server" ControlToValidate="txtDedicated" ValidationExpression=".*" />
@@ -106,7 +106,7 @@
     <asp:Label ID="lblTransitTime" runat="server" />
     <asp:Literal ID="Literal3" runat="server" />
     <asp:UpdatePanel ID="updateTransit" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    Transit <asp:TextBox ID="txtTransit" runat="server" OnTextChanged="txtTransit_TextChanged" />
+    Transit <asp:TextBox ID="txtTransit" runat="server" AutoPostBack="true" OnTextChanged="txtTransit_TextChanged" />
     <asp:Label ID="Label1" runat="server" />
     <asp:Label ID="lblRequiredTransit" runat="server" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidator1" runat="server" ControlToValidate="txtParteProveedor" ValidationExpression=".*" />
@@ -114,7 +114,7 @@
     <asp:Label ID="lblHandlingTime" runat="server" />
     <asp:Literal ID="Literal7" runat="server" />
     <asp:UpdatePanel ID="updateHandling" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    Handling <asp:TextBox ID="txtHandling" runat="server" OnTextChanged="txtHandling_textChanged" />
+    Handling <asp:TextBox ID="txtHandling" runat="server" AutoPostBack="true" OnTextChanged="txtHandling_textChanged" />
     <asp:Label ID="Label3" runat="server" />
     <asp:Label ID="lblRequiredHandaling" runat="server" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidator2" runat="server" ControlToValidate="txtParteProveedor" ValidationExpression=".*" />
