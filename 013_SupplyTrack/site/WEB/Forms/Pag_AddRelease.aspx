@@ -103,8 +103,8 @@
     <asp:UpdatePanel ID="udpCustomerLocation" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <%-- UNKNOWN TYPE UserControls.SupplyTrackSearchLocation slCustomer --%>
     <asp:CompareValidator ID="cmvCustomer" runat="server" ControlToValidate="txtTime" Operator="DataTypeCheck" Type="String" />
-    <asp:CheckBox ID="ckbSameAsSupplier" runat="server" OnCheckedChanged="ckbSameAsSupplier_CheckedChanged" />
-    Ckb same as customer <asp:CheckBox ID="ckbSameAsCustomer" runat="server" OnCheckedChanged="ckbSameAsCustomer_CheckedChanged" />
+    <asp:CheckBox ID="ckbSameAsSupplier" runat="server" AutoPostBack="true" OnCheckedChanged="ckbSameAsSupplier_CheckedChanged" />
+    Ckb same as customer <asp:CheckBox ID="ckbSameAsCustomer" runat="server" AutoPostBack="true" OnCheckedChanged="ckbSameAsCustomer_CheckedChanged" />
     <asp:UpdatePanel ID="udpOriginLocation" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <%-- UNKNOWN TYPE UserControls.SupplyTrackSearchLocation slOriginLocation --%>
     <asp:CompareValidator ID="cmvOrigin" runat="server" ControlToValidate="ddlCarrier" Operator="DataTypeCheck" Type="String" />

@@ -7,7 +7,7 @@
     <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
     <asp:Label ID="lblErrors" runat="server" />
     <asp:UpdatePanel ID="udpChartTypes" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:RadioButtonList ID="rdlChartTypes" runat="server" OnSelectedIndexChanged="rdlChartTypes_SelectedIndexChanged" ><asp:ListItem Value="0" Selected="True" /></asp:RadioButtonList>
+    <asp:RadioButtonList ID="rdlChartTypes" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rdlChartTypes_SelectedIndexChanged" ><asp:ListItem Value="0" Selected="True" /></asp:RadioButtonList>
     <asp:UpdatePanel ID="udpFilterParameters" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     Initial date <asp:TextBox ID="txtInitialDate" runat="server" />
     <ajaxToolkit:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="txtInitialDate" Mask="99/99/9999" MaskType="Date" />

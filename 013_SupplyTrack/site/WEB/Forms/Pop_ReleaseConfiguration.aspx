@@ -13,8 +13,8 @@
     <dramcale:Calendar ID="calInitialDate" runat="server" DatePickerMode="true" TextBoxId="txtInitialDate" />
     Ckb generate automatically <asp:CheckBox ID="ckbGenerateAutomatically" runat="server" />
     Ckb generate number consecutives <asp:CheckBox ID="ckbGenerateNumberConsecutives" runat="server" />
-    Ckb same as customer <asp:CheckBox ID="ckbSameAsCustomer" runat="server" OnCheckedChanged="ckbSameAsCustomer_CheckedChanged" />
-    Ckb same as supplier <asp:CheckBox ID="ckbSameAsSupplier" runat="server" OnCheckedChanged="ckbSameAsSupplier_CheckedChanged" />
+    Ckb same as customer <asp:CheckBox ID="ckbSameAsCustomer" runat="server" AutoPostBack="true" OnCheckedChanged="ckbSameAsCustomer_CheckedChanged" />
+    Ckb same as supplier <asp:CheckBox ID="ckbSameAsSupplier" runat="server" AutoPostBack="true" OnCheckedChanged="ckbSameAsSupplier_CheckedChanged" />
     Package settings <asp:DropDownList ID="ddlPackageSettings" runat="server"><asp:ListItem Value="-1" /></asp:DropDownList>
     Time unit <asp:DropDownList ID="ddlTimeUnit" runat="server" />
     <div id="h1Title" runat="server"></div>
