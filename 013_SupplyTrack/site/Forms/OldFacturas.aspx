@@ -33,7 +33,7 @@
     <asp:Label ID="lblFacturasCompraVenta" runat="server" />
     <asp:ValidationSummary ID="ValidationSummary1" runat="server" />
     <table><tr id="trTipoFactura" runat="server"><td></td></tr></table>
-    Tipo factura <asp:RadioButtonList ID="rbtnTipoFactura" runat="server" OnSelectedIndexChanged="rbtnTipoFactura_SelectedIndexChanged"><asp:ListItem Value="Venta" /><asp:ListItem Value="Compra" /></asp:RadioButtonList>
+    Tipo factura <asp:RadioButtonList ID="rbtnTipoFactura" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rbtnTipoFactura_SelectedIndexChanged"><asp:ListItem Value="Venta" /><asp:ListItem Value="Compra" /></asp:RadioButtonList>
     <input type="hidden" id="txtIdFactura" runat="server" />
     <input type="hidden" id="txtTipoFactura" runat="server" />
     <input type="hidden" id="txtNuevo" runat="server" />
@@ -65,7 +65,7 @@
     <table><tr id="trUbicacionProveedor" runat="server"><td></td></tr></table>
     <img id="ImgUbicacionProveedor" runat="server" alt="" />
     <asp:Label ID="lblUbicacionProveedor" runat="server" />
-    Ubicacion proveedor <asp:DropDownList ID="cmbUbicacionProveedor" runat="server" OnSelectedIndexChanged="cmbUbicacionProveedor_SelectedIndexChanged" />
+    Ubicacion proveedor <asp:DropDownList ID="cmbUbicacionProveedor" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbUbicacionProveedor_SelectedIndexChanged" />
     <asp:CompareValidator ID="cmpUbicacionProveedor2" runat="server" ControlToValidate="cmbUbicacionProveedor" Operator="DataTypeCheck" Type="String" />
     <div id="lstUbicacionProveedor" runat="server"></div>
     <table><tr id="trOrdenCompra" runat="server"><td></td></tr></table>
@@ -83,7 +83,7 @@
     <asp:CompareValidator ID="CompareValidator2" runat="server" ControlToValidate="cmbEntidad" Operator="DataTypeCheck" Type="String" />
     <table><tr id="trMoneda" runat="server"><td></td></tr></table>
     <img id="imgMoneda" runat="server" alt="" />
-    Moneda <asp:DropDownList ID="cboMoneda" runat="server" OnSelectedIndexChanged="cboMoneda_SelectedIndexChanged" />
+    Moneda <asp:DropDownList ID="cboMoneda" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboMoneda_SelectedIndexChanged" />
     <input type="button" id="btnMonedas" value="Monedas" runat="server" />
     <asp:RangeValidator ID="RangeValidator5" runat="server" ControlToValidate="cboMoneda" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <img id="imgCondicionPago" runat="server" alt="" />
@@ -108,7 +108,7 @@
     <table><tr id="trValorFactura" runat="server"><td></td></tr></table>
     Valor factura <asp:TextBox ID="txtValorFactura" runat="server" />
     <table><tr id="trTipoEntidad" runat="server"><td></td></tr></table>
-    Tipo entidad <asp:DropDownList ID="cmbTipoEntidad" runat="server" OnSelectedIndexChanged="cmbTipoEntidad_SelectedIndexChanged" />
+    Tipo entidad <asp:DropDownList ID="cmbTipoEntidad" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbTipoEntidad_SelectedIndexChanged" />
     <asp:CompareValidator ID="cmpTipEntidad" runat="server" ControlToValidate="cmbTipoEntidad" Operator="DataTypeCheck" Type="String" />
     <input type="text" id="txtTransportista" runat="server" />
     <asp:Button ID="btnDesplegarTransportista" Text="Desplegar transportista" runat="server" OnClick="btnDesplegarTransportista_Click" />
@@ -117,11 +117,11 @@
     <asp:HyperLink ID="lnkGuia" runat="server" />
     <input type="button" id="btnTransportista" value="Transportista" runat="server" />
     <table><tr id="trEntidad" runat="server"><td></td></tr></table>
-    Entidad <asp:DropDownList ID="cmbEntidad" runat="server" OnSelectedIndexChanged="cmbEntidad_SelectedIndexChanged"><asp:ListItem Value="-1" /></asp:DropDownList>
+    Entidad <asp:DropDownList ID="cmbEntidad" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbEntidad_SelectedIndexChanged"><asp:ListItem Value="-1" /></asp:DropDownList>
     <asp:CompareValidator ID="cmpEntidad" runat="server" ControlToValidate="cmbEntidad" Operator="DataTypeCheck" Type="String" />
     Valor total <asp:TextBox ID="txtValorTotal" runat="server" />
     <table><tr id="trUbicacion" runat="server"><td></td></tr></table>
-    Ubicacion <asp:DropDownList ID="cmbUbicacion" runat="server" OnSelectedIndexChanged="cmbUbicacion_SelectedIndexChanged"><asp:ListItem Value="-1" /></asp:DropDownList>
+    Ubicacion <asp:DropDownList ID="cmbUbicacion" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbUbicacion_SelectedIndexChanged"><asp:ListItem Value="-1" /></asp:DropDownList>
     <asp:CompareValidator ID="CompareValidator6" runat="server" ControlToValidate="cmbEntidad" Operator="DataTypeCheck" Type="String" />
     Valor dolar <asp:TextBox ID="txtValorDolar" runat="server" />
     <table><tr id="trFletes" runat="server"><td></td></tr></table>

@@ -42,7 +42,7 @@
     <asp:Label ID="lblInvoiceNumber" runat="server" />
     <asp:UpdatePanel ID="udpAutocomplete" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     Invoice number <asp:TextBox ID="txtInvoiceNumber" runat="server" />
-    Autogenerate invoice number <asp:CheckBox ID="chkAutogenerateInvoiceNumber" runat="server" OnCheckedChanged="chkAutogenerateInvoiceNumber_OnCheckedChanged" />
+    Autogenerate invoice number <asp:CheckBox ID="chkAutogenerateInvoiceNumber" runat="server" AutoPostBack="true" OnCheckedChanged="chkAutogenerateInvoiceNumber_OnCheckedChanged" />
     <asp:RequiredFieldValidator ID="rfvTxtInvoiceNumber" runat="server" ControlToValidate="txtInvoiceNumber" />
     <asp:RegularExpressionValidator ID="revInvoiceNumber" runat="server" ControlToValidate="txtInvoiceNumber" ValidationExpression=".*" />
     <asp:Label ID="lblTypeOfInvoice" runat="server" />
@@ -130,7 +130,7 @@
     <table id="tblOtherDataPort" runat="server"><tr><td></td></tr></table>
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblOtherDataCurrency" runat="server"><tr><td></td></tr></table>
-    <webc:DropDownListEx ID="cmbCurrency" runat="server" OnSelectedIndexChanged="cmbCurrency_SelectedIndexChanged" />
+    <webc:DropDownListEx ID="cmbCurrency" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbCurrency_SelectedIndexChanged" />
     <asp:CompareValidator ID="cvcmbCurrency" runat="server" ControlToValidate="cmbCurrency" Operator="NotEqual" ValueToCompare="-1" />
     <asp:Label ID="lblCurrencyConversion" runat="server" />
     Currency conversion <asp:TextBox ID="txtCurrencyConversion" runat="server" />

@@ -39,7 +39,7 @@
     <asp:HiddenField ID="hdnPartModelDescription" runat="server" />
     Part model description EN <asp:TextBox ID="txtPartModelDescriptionEN" runat="server" />
     <asp:HiddenField ID="hdnPartModelDescriptionEN" runat="server" />
-    CMU <asp:DropDownList ID="ddlCMU" runat="server" OnSelectedIndexChanged="ddlCMU_SelectedIndexChanged" />
+    CMU <asp:DropDownList ID="ddlCMU" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlCMU_SelectedIndexChanged" />
     <asp:Label ID="lblCMU" runat="server" />
     <asp:HiddenField ID="hdnIdCMU" runat="server" />
     CMU quantity <asp:TextBox ID="txtCMUQuantity" runat="server" />
@@ -60,11 +60,11 @@
     <asp:RegularExpressionValidator ID="rexpValueAdded" runat="server" ControlToValidate="txtValueAdded" ValidationExpression=".*" />
     <asp:RegularExpressionValidator ID="rexpRate" runat="server" ControlToValidate="txtRate" ValidationExpression=".*" />
     Notas <asp:TextBox ID="txtNotas" runat="server" />
-    Htscode <asp:TextBox ID="txtHtscode" runat="server" OnTextChanged="txtHtscode_TextChanged" />
+    Htscode <asp:TextBox ID="txtHtscode" runat="server" AutoPostBack="true" OnTextChanged="txtHtscode_TextChanged" />
     <asp:HiddenField ID="hdnIdFraction" runat="server" Value="-1" />
     Cantidad UMT <asp:TextBox ID="txtCantidadUMT" runat="server" />
     <asp:HiddenField ID="hdnUMTObligatorio" runat="server" />
-    UMT <asp:DropDownList ID="cmbUMT" runat="server" OnSelectedIndexChanged="cmbUMT_SelectedIndexChanged" />
+    UMT <asp:DropDownList ID="cmbUMT" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbUMT_SelectedIndexChanged" />
     Brand <asp:TextBox ID="txtBrand" runat="server" />
     Title <asp:TextBox ID="txtTitle" runat="server" />
     State <asp:DropDownList ID="ddlState" runat="server" DataTextField="Name" DataValueField="IdCatalog" />

@@ -41,7 +41,7 @@
     <asp:RequiredFieldValidator ID="reqCantUMP" runat="server" ControlToValidate="txtCantidadUMP" />
     <asp:RegularExpressionValidator ID="revPMUQuantity" runat="server" ControlToValidate="txtCantidadUMT" ValidationExpression=".*" />
     <asp:Label ID="lblFraccion" runat="server" />
-    Fraccion <asp:TextBox ID="txtFraccion" runat="server" OnTextChanged="txtFraccion_TextChanged" />
+    Fraccion <asp:TextBox ID="txtFraccion" runat="server" AutoPostBack="true" OnTextChanged="txtFraccion_TextChanged" />
     <asp:RequiredFieldValidator ID="reqFraccion" runat="server" ControlToValidate="txtFraccion" />
     <asp:RegularExpressionValidator ID="RegExFraccion" runat="server" ControlToValidate="txtFraccion" ValidationExpression=".*" />
     <asp:Label ID="lblPrecioUnitario" runat="server" />
@@ -49,7 +49,7 @@
     <asp:RequiredFieldValidator ID="reqPrecioUni" runat="server" ControlToValidate="txtPrecioUnitario" />
     <asp:RegularExpressionValidator ID="revUnitaryPrice" runat="server" ControlToValidate="txtPrecioUnitario" ValidationExpression=".*" />
     <asp:Label ID="lblUMC" runat="server" />
-    UMC <asp:DropDownList ID="ddlUMC" runat="server" OnSelectedIndexChanged="ddlUMC_SelectedIndexChanged" />
+    UMC <asp:DropDownList ID="ddlUMC" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlUMC_SelectedIndexChanged" />
     <asp:HiddenField ID="hdnUMC" runat="server" />
     <asp:RequiredFieldValidator ID="reqUMC" runat="server" ControlToValidate="ddlUMC" />
     <asp:Label ID="lblUMP" runat="server" />
@@ -57,7 +57,7 @@
     <asp:HiddenField ID="hdnUMP" runat="server" />
     <asp:RequiredFieldValidator ID="redUMP" runat="server" ControlToValidate="ddlUMP" />
     <asp:Label ID="lblUMO" runat="server" />
-    UMO <asp:DropDownList ID="ddlUMO" runat="server" OnSelectedIndexChanged="ddlUMO_SelectedIndexChanged" />
+    UMO <asp:DropDownList ID="ddlUMO" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlUMO_SelectedIndexChanged" />
     <asp:HiddenField ID="hdnUMO" runat="server" />
     <asp:RequiredFieldValidator ID="reqUMO" runat="server" ControlToValidate="ddlUMO" />
     <asp:Label ID="lblCantidadUMT" runat="server" />
