@@ -59,7 +59,7 @@
     <div id="lblStateCustomer" runat="server"></div>
     <div id="lblCountryCustomer" runat="server"></div>
     <asp:UpdatePanel ID="UpdatePanelCurrency" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <webc:DropDownListEx ID="DropDownListCurrency" runat="server" OnSelectedIndexChanged="DropDownListCurrency_SelectedIndexChanged" />
+    <webc:DropDownListEx ID="DropDownListCurrency" runat="server" AutoPostBack="true" OnSelectedIndexChanged="DropDownListCurrency_SelectedIndexChanged" />
     <asp:CompareValidator ID="CompareValidatorCurrency" runat="server" ControlToValidate="DropDownListCurrency" Operator="NotEqual" ValueToCompare="-1" />
     Box currency conversion <asp:TextBox ID="TextBoxCurrencyConversion" runat="server" />
     Box exchange rate <asp:TextBox ID="TextBoxExchangeRate" runat="server" />

@@ -45,7 +45,7 @@
     Unidad n <asp:TextBox ID="txtUnidadN" runat="server" />
     <input type="button" id="btnUnidadN" value="Unidad n" runat="server" OnServerClick="btnUnidadN_ServerClick" CausesValidation="false" />
     <input type="hidden" id="txtIdUnidadN" runat="server" />
-    Cost center <asp:DropDownList ID="ddlCostCenter" runat="server" OnSelectedIndexChanged="ddlCostCenter_SelectedIndexChanged" />
+    Cost center <asp:DropDownList ID="ddlCostCenter" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlCostCenter_SelectedIndexChanged" />
     <table><tr id="tdFecEntIni" runat="server"><td></td></tr></table>
     Fec ent ini <asp:TextBox ID="txtFecEntIni" runat="server" />
     <dramcale:Calendar ID="CalendarFecEntIni" runat="server" DatePickerMode="true" TextBoxId="txtFecEntIni" />
@@ -57,7 +57,7 @@
     <ajax:MaskedEditExtender ID="MaskedEditExtenderFecEntFin" runat="server" TargetControlID="txtFecEntFin" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator3" runat="server" ControlExtender="MaskedEditExtenderFecEntFin" ControlToValidate="txtFecEntFin" />
     <asp:CompareValidator ID="CompareFecEntrada" runat="server" ControlToValidate="txtFecEntIni" Operator="DataTypeCheck" Type="String" />
-    Account <asp:DropDownList ID="ddlAccount" runat="server" OnSelectedIndexChanged="ddlAccount_SelectedIndexChanged"><asp:ListItem Value="-1" Text="" /></asp:DropDownList>
+    Account <asp:DropDownList ID="ddlAccount" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlAccount_SelectedIndexChanged"><asp:ListItem Value="-1" Text="" /></asp:DropDownList>
     Sub account <asp:DropDownList ID="ddlSubAccount" runat="server"><asp:ListItem Value="-1" Text="" /></asp:DropDownList>
     <asp:Label ID="Label1" runat="server" />
     Area <asp:TextBox ID="txtArea" runat="server" />

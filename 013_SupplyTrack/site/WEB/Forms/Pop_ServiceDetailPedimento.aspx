@@ -8,7 +8,7 @@
     <asp:Button ID="btnAddAndClose" Text="Add and close" runat="server" OnClick="btnAdd_Click" />
     <uc:ServiceDetailCommonControl ID="common" runat="server" />
     <asp:CompareValidator ID="cvPedimento" runat="server" ControlToValidate="ddlContribuciones" Operator="DataTypeCheck" Type="String" />
-    Contribuciones <asp:DropDownList ID="ddlContribuciones" runat="server" OnSelectedIndexChanged="ddlContribuciones_SelectedIndexChanged" />
+    Contribuciones <asp:DropDownList ID="ddlContribuciones" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlContribuciones_SelectedIndexChanged" />
     <obougrid:Grid ID="grdPedimentosToRelate" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdPedimentosToRelate_update" OnDeleteCommand="grdPedimentosToRelate_delete">
       <Columns>
       </Columns>
@@ -17,7 +17,7 @@
     <asp:HiddenField ID="hdnPedimentosToRelate" runat="server" />
     <asp:Image ID="imgDocumentRelatedToAnotherInvoice" runat="server" />
     <asp:Label ID="lblMessage" runat="server" />
-    <asp:RadioButtonList ID="rblContribuciones" runat="server" OnSelectedIndexChanged="rblContribuciones_SelectedIndexChanged" />
+    <asp:RadioButtonList ID="rblContribuciones" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblContribuciones_SelectedIndexChanged" />
     Pedimento <uc:SupplyTrackSearchPedimento ID="ssPedimento" runat="server" OnCleared="ssPedimento_Cleared" OnValidated="ssPedimento_Validated" />
     Quotation <uc:SupplyTrackSearchQuotation ID="ssQuotation" runat="server" OnValidated="ssQuotation_Validated" />
     <table id="tblPedimentosToRelate" runat="server"><tr><td></td></tr></table>
