@@ -38,8 +38,8 @@
         <asp:HiddenField ID="hdnLstDetalleFactura" runat="server" />
         <asp:Table ID="tblSearchInvoice" runat="server">
             <asp:TableRow><asp:TableCell>
-                Agente aduanal <asp:DropDownList ID="ddlAgenteAduanal" runat="server" OnSelectedIndexChanged="ddlAgenteAduanal_SelectedIndexChanged" />
-                FIEL <asp:DropDownList ID="ddlFIEL" runat="server" OnSelectedIndexChanged="ddlFIEL_SelectedIndexChanged" />
+                Agente aduanal <asp:DropDownList ID="ddlAgenteAduanal" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlAgenteAduanal_SelectedIndexChanged" />
+                FIEL <asp:DropDownList ID="ddlFIEL" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlFIEL_SelectedIndexChanged" />
                 <asp:RadioButton ID="rbIndividual" Text="Individual" GroupName="TipoAdenda" AutoPostBack="true" runat="server" OnCheckedChanged="rbIndividual_CheckedChanged" />
                 <asp:RadioButton ID="rbRelacion" Text="Relacion" GroupName="TipoAdenda" AutoPostBack="true" runat="server" />
             </asp:TableCell></asp:TableRow>
@@ -110,8 +110,8 @@
                 Identificacion emisor <asp:TextBox ID="txtIdentificacionEmisor" runat="server" />
                 Num ext emisor <asp:TextBox ID="txtNumExtEmisor" runat="server" />
                 Num int emisor <asp:TextBox ID="txtNumIntEmisor" runat="server" />
-                Pais emisor <asp:DropDownList ID="ddlPaisEmisor" runat="server" OnSelectedIndexChanged="ddlPaisEmisor_SelectedIndexChanged" />
-                Estado emisor <asp:DropDownList ID="ddlEstadoEmisor" runat="server" OnSelectedIndexChanged="ddlEstadoEmisor_SelectedIndexChanged" />
+                Pais emisor <asp:DropDownList ID="ddlPaisEmisor" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPaisEmisor_SelectedIndexChanged" />
+                Estado emisor <asp:DropDownList ID="ddlEstadoEmisor" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlEstadoEmisor_SelectedIndexChanged" />
                 Municipio emisor <asp:DropDownList ID="ddlMunicipioEmisor" runat="server" />
                 Colonia emisor <asp:TextBox ID="txtColoniaEmisor" runat="server" />
                 Codigo postal emisor <asp:TextBox ID="txtCodigoPostalEmisor" runat="server" />
@@ -127,8 +127,8 @@
                 Identificacion destinatario <asp:TextBox ID="txtIdentificacionDestinatario" runat="server" />
                 Num ext destinatario <asp:TextBox ID="txtNumExtDestinatario" runat="server" />
                 Num int destinatario <asp:TextBox ID="txtNumIntDestinatario" runat="server" />
-                Pais destinatario <asp:DropDownList ID="ddlPaisDestinatario" runat="server" OnSelectedIndexChanged="ddlPaisDestinatario_SelectedIndexChanged" />
-                Estado destinatario <asp:DropDownList ID="ddlEstadoDestinatario" runat="server" OnSelectedIndexChanged="ddlEstadoDestinatario_SelectedIndexChanged" />
+                Pais destinatario <asp:DropDownList ID="ddlPaisDestinatario" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPaisDestinatario_SelectedIndexChanged" />
+                Estado destinatario <asp:DropDownList ID="ddlEstadoDestinatario" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlEstadoDestinatario_SelectedIndexChanged" />
                 Municipio destinatario <asp:DropDownList ID="ddlMunicipioDestinatario" runat="server" />
                 Colonia destinatario <asp:TextBox ID="txtColoniaDestinatario" runat="server" />
                 Codigo postal destinatario <asp:TextBox ID="txtCodigoPostalDestinatario" runat="server" />
