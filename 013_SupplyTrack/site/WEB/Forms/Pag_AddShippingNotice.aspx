@@ -28,7 +28,7 @@
     <asp:RequiredFieldValidator ID="RequiredFieldFolio" runat="server" ControlToValidate="txtFolio" />
     <div id="lblTransportType" runat="server"></div>
     <asp:HiddenField ID="hdnIdTransportType" runat="server" />
-    Transport type <asp:DropDownList ID="txtTransportType" runat="server" OnSelectedIndexChanged="txtTransportType_SelectedIndexChanged" />
+    Transport type <asp:DropDownList ID="txtTransportType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="txtTransportType_SelectedIndexChanged" />
     Destination <uc:SupplyTrackAutocompleteAdd ID="txtDestination" runat="server" WebServiceType="CustomerLocation" />
     <div id="lblContainer" runat="server"></div>
     <asp:Button ID="btnContainers" Text="Containers" runat="server" CausesValidation="false" OnClick="btnContainer_Click" />

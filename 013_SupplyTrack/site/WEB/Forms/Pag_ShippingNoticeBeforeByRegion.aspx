@@ -4,7 +4,7 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="miScriptManager" runat="server" />
     <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
-    Region <asp:RadioButtonList ID="rblRegion" runat="server" OnSelectedIndexChanged="rblRegion_SelectedIndexChanged" />
+    Region <asp:RadioButtonList ID="rblRegion" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblRegion_SelectedIndexChanged" />
     <asp:Label ID="Label1" runat="server" />
     <asp:Label ID="lblDaysNotification" runat="server" />
     Days notification <asp:TextBox ID="txtDaysNotification" runat="server" />
