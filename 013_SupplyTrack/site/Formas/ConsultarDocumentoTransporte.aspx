@@ -44,11 +44,11 @@
     <table><tr><td id="ConsultaMaster2" runat="server"></td></tr></table>
     <input type="text" id="txtNumeroMaster" runat="server" />
     <table><tr id="Consulta1" runat="server"><td></td></tr></table>
-    Tipos transporte <asp:DropDownList ID="cmbTiposTransporte" runat="server" OnSelectedIndexChanged="cmbTiposTransporte_SelectedIndexChanged" />
+    Tipos transporte <asp:DropDownList ID="cmbTiposTransporte" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbTiposTransporte_SelectedIndexChanged" />
     Tipos operacion <asp:DropDownList ID="cmbTiposOperacion" runat="server" />
     <table><tr id="Consulta3" runat="server"><td></td></tr></table>
     <div id="lblTipoEntidadE" runat="server"></div>
-    Tipos entidades e <asp:RadioButtonList ID="radTiposEntidadesE" runat="server" OnSelectedIndexChanged="radTiposEntidadesE_SelectedIndexChanged" />
+    Tipos entidades e <asp:RadioButtonList ID="radTiposEntidadesE" runat="server" AutoPostBack="true" OnSelectedIndexChanged="radTiposEntidadesE_SelectedIndexChanged" />
     <input type="hidden" id="txtDesplegarEntidadE" runat="server" />
     <input type="hidden" id="txtIdProveedorCliente" runat="server" />
     <input type="text" id="txtEntidad" runat="server" />

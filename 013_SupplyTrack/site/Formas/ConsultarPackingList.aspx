@@ -20,10 +20,10 @@
     <input type="radio" id="radMaster" runat="server" name="radBusqueda" />
     <input type="text" id="txtNumeroGuia" runat="server" />
     <input type="text" id="txtNumeroMaster" runat="server" />
-    Tipos transporte <asp:DropDownList ID="cmbTiposTransporte" runat="server" OnSelectedIndexChanged="cmbTiposTransporte_SelectedIndexChanged" />
+    Tipos transporte <asp:DropDownList ID="cmbTiposTransporte" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbTiposTransporte_SelectedIndexChanged" />
     Tipos operacion <asp:DropDownList ID="cmbTiposOperacion" runat="server" />
     <div id="lblTipoEntidadE" runat="server"></div>
-    Tipos entidades e <asp:RadioButtonList ID="radTiposEntidadesE" runat="server" OnSelectedIndexChanged="radTiposEntidadesE_SelectedIndexChanged" />
+    Tipos entidades e <asp:RadioButtonList ID="radTiposEntidadesE" runat="server" AutoPostBack="true" OnSelectedIndexChanged="radTiposEntidadesE_SelectedIndexChanged" />
     <input type="hidden" id="txtDesplegarEntidadE" runat="server" />
     <input type="hidden" id="txtIdProveedorCliente" runat="server" value="-1" />
     <input type="text" id="txtEntidad" runat="server" />

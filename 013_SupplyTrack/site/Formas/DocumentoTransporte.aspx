@@ -94,8 +94,8 @@
     <input type="text" id="txtFechaRTA" runat="server" />
     <asp:UpdatePanel ID="udpShipperReceiver" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table><tr id="trEmbarcarRecibir" runat="server"><td></td></tr></table>
-    <asp:RadioButton ID="rbtnEmbarcar" runat="server" OnCheckedChanged="rbtnEmbarcar_CheckedChanged" />
-    <asp:RadioButton ID="rbtnRecibir" runat="server" OnCheckedChanged="rbtnRecibir_CheckedChanged" />
+    <asp:RadioButton ID="rbtnEmbarcar" runat="server" AutoPostBack="true" OnCheckedChanged="rbtnEmbarcar_CheckedChanged" />
+    <asp:RadioButton ID="rbtnRecibir" runat="server" AutoPostBack="true" OnCheckedChanged="rbtnRecibir_CheckedChanged" />
     <asp:UpdatePanel ID="udpShipperNumber" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <input type="text" id="txtUbicacionEmb" runat="server" />
     <asp:Button ID="btnValUbicacionEmb" Text="Val ubicacion emb" runat="server" OnClick="btnValUbicacionEmb_Click" />
@@ -138,16 +138,16 @@
     <table><tr id="trFiltrarPor" runat="server"><td></td></tr></table>
     <table id="Table2" runat="server"><tr><td></td></tr></table>
     <div id="lblFiltrarPor" runat="server"></div>
-    Filtrar por <asp:RadioButtonList ID="radFiltrarPor" runat="server" OnSelectedIndexChanged="radFiltrarPor_SelectedIndexChanged" />
+    Filtrar por <asp:RadioButtonList ID="radFiltrarPor" runat="server" AutoPostBack="true" OnSelectedIndexChanged="radFiltrarPor_SelectedIndexChanged" />
     <input type="hidden" id="txtDesplegarFiltrarPor" runat="server" />
     <asp:UpdatePanel ID="udpCarrier" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    Proveedores transporte <asp:DropDownList ID="cmbProveedoresTransporte" runat="server" OnSelectedIndexChanged="cmbProveedoresTransporte_SelectedIndexChanged" />
+    Proveedores transporte <asp:DropDownList ID="cmbProveedoresTransporte" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbProveedoresTransporte_SelectedIndexChanged" />
     <input type="button" id="btnTransportista" value="Transportista" runat="server" />
     <asp:Label ID="lblGuia1" runat="server" />
     <asp:TextBox ID="txtGuia1" runat="server" />
     <asp:RegularExpressionValidator ID="revGuia1" runat="server" ControlToValidate="txtGuia1" ValidationExpression=".*" />
     <asp:UpdatePanel ID="udpCurrency" runat="server" OnPreRender="udpCurrency_PreRender"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    BL currency <asp:DropDownList ID="ddlBLCurrency" runat="server" OnSelectedIndexChanged="ddlBLCurrency_SelectedIndexChanged" />
+    BL currency <asp:DropDownList ID="ddlBLCurrency" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlBLCurrency_SelectedIndexChanged" />
     <table><tr id="trGuia2" runat="server"><td></td></tr></table>
     <asp:Label ID="lblGuia2" runat="server" />
     <asp:TextBox ID="txtGuia2" runat="server" />
@@ -177,7 +177,7 @@
     <input type="text" id="txtUbicacionFinal" runat="server" />
     <asp:Button ID="btnValUbicacionFinal" Text="Val ubicacion final" runat="server" OnClick="btnValUbicacionFinal_Click" />
     <input type="button" id="btnUbicacionFinal" value="Ubicacion final" runat="server" />
-    Ckb same location <asp:CheckBox ID="ckbSameLocation" runat="server" OnCheckedChanged="ckbSameLocation_CheckedChanged" />
+    Ckb same location <asp:CheckBox ID="ckbSameLocation" runat="server" AutoPostBack="true" OnCheckedChanged="ckbSameLocation_CheckedChanged" />
     <asp:Label ID="lblErrorUbicacionFinal" runat="server" />
     <asp:UpdatePanel ID="udpGrdFinalReceiver" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblUbicacionFinal" runat="server"><tr><td></td></tr></table>
@@ -185,7 +185,7 @@
     <table><tr><td id="trPatentes" runat="server"></td></tr></table>
     <asp:UpdatePanel ID="udpPatents" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="lblPatentesExportacion" runat="server"></div>
-    Patentes exportacion <asp:DropDownList ID="cmbPatentesExportacion" runat="server" OnSelectedIndexChanged="cmbPatentesExportacion_SelectedIndexChanged"><asp:ListItem Value="-1" /></asp:DropDownList>
+    Patentes exportacion <asp:DropDownList ID="cmbPatentesExportacion" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbPatentesExportacion_SelectedIndexChanged"><asp:ListItem Value="-1" /></asp:DropDownList>
     <div id="lblAduanasExportacion" runat="server"></div>
     Aduanas exportacion <asp:DropDownList ID="cmbAduanasExportacion" runat="server"><asp:ListItem Value="-1" /></asp:DropDownList>
     <div id="lblPatentesImportacion" runat="server"></div>
@@ -201,7 +201,7 @@
     <asp:UpdatePanel ID="udpMasterNumber" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblMasterNumber" runat="server"><tr><td></td></tr></table>
     <table><tr id="trDdlMasterNumber" runat="server"><td></td></tr></table>
-    <asp:DropDownList ID="ddlMasterNumber" runat="server" OnSelectedIndexChanged="ddlMasterNumber_SelectedIndexChanged" />
+    <asp:DropDownList ID="ddlMasterNumber" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlMasterNumber_SelectedIndexChanged" />
     <table><tr id="trSelectMasterBL" runat="server"><td></td></tr></table>
     Chl BL master <asp:CheckBoxList ID="chlBLMaster" runat="server" />
     <asp:UpdatePanel ID="udpRouteStatus" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>

@@ -55,8 +55,8 @@
     <asp:Label ID="lblFechaETA" runat="server" />
     <input type="text" id="txtFechaRTA" runat="server" />
     <table><tr id="trEmbarcarRecibir" runat="server"><td></td></tr></table>
-    <asp:RadioButton ID="rbtnEmbarcar" runat="server" OnCheckedChanged="rbtnEmbarcar_CheckedChanged" />
-    <asp:RadioButton ID="rbtnRecibir" runat="server" OnCheckedChanged="rbtnRecibir_CheckedChanged" />
+    <asp:RadioButton ID="rbtnEmbarcar" runat="server" AutoPostBack="true" OnCheckedChanged="rbtnEmbarcar_CheckedChanged" />
+    <asp:RadioButton ID="rbtnRecibir" runat="server" AutoPostBack="true" OnCheckedChanged="rbtnRecibir_CheckedChanged" />
     <input type="text" id="txtUbicacionEmb" runat="server" />
     <asp:Button ID="btnValUbicacionEmb" Text="Val ubicacion emb" runat="server" OnClick="btnValUbicacionEmb_Click" />
     <input type="button" id="btnUbicacionEmb" value="Ubicacion emb" runat="server" />
@@ -91,9 +91,9 @@
     <table><tr id="trFiltrarPor" runat="server"><td></td></tr></table>
     <table id="Table2" runat="server"><tr><td></td></tr></table>
     <div id="lblFiltrarPor" runat="server"></div>
-    Filtrar por <asp:RadioButtonList ID="radFiltrarPor" runat="server" OnSelectedIndexChanged="radFiltrarPor_SelectedIndexChanged" />
+    Filtrar por <asp:RadioButtonList ID="radFiltrarPor" runat="server" AutoPostBack="true" OnSelectedIndexChanged="radFiltrarPor_SelectedIndexChanged" />
     <input type="hidden" id="txtDesplegarFiltrarPor" runat="server" />
-    Proveedores transporte <asp:DropDownList ID="cmbProveedoresTransporte" runat="server" OnSelectedIndexChanged="cmbProveedoresTransporte_SelectedIndexChanged" />
+    Proveedores transporte <asp:DropDownList ID="cmbProveedoresTransporte" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbProveedoresTransporte_SelectedIndexChanged" />
     <input type="button" id="btnTransportista" value="Transportista" runat="server" />
     <div id="lblDatosTransportista" runat="server"></div>
     <asp:Label ID="lblGuia1" runat="server" />
@@ -106,7 +106,7 @@
     <asp:TextBox ID="txtGuia3" runat="server" />
     <input type="hidden" id="txtIdCarrier" runat="server" />
     Num original <asp:TextBox ID="txtNumOriginal" runat="server" />
-    BL currency <asp:DropDownList ID="ddlBLCurrency" runat="server" OnSelectedIndexChanged="ddlBLCurrency_SelectedIndexChanged" />
+    BL currency <asp:DropDownList ID="ddlBLCurrency" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlBLCurrency_SelectedIndexChanged" />
     <asp:Button ID="btnSiguienteDI" runat="server" />
     <table><tr id="EncabezadoRT" runat="server"><td></td></tr></table>
     <img id="btnRutaTransito" runat="server" alt="" />
@@ -119,7 +119,7 @@
         <Columns><asp:BoundColumn DataField="NumeroEntidad" /><asp:BoundColumn DataField="TipoEntidad" /><asp:BoundColumn DataField="RazonSocial" /><asp:BoundColumn DataField="NumeroUbicacion" /><asp:BoundColumn DataField="Descripcion" /><asp:BoundColumn DataField="Domicilio" /><asp:BoundColumn DataField="CP" /><asp:BoundColumn DataField="Ciudad" /><asp:BoundColumn DataField="Estado" /><asp:BoundColumn DataField="Pais" /><asp:BoundColumn DataField="IdEntidad" /><asp:BoundColumn DataField="IdUbicacion" /></Columns>
     </asp:DataGrid>
     <table><tr><td id="trPatentes" runat="server"></td></tr></table>
-    Patentes exportacion <asp:DropDownList ID="cmbPatentesExportacion" runat="server" OnSelectedIndexChanged="cmbPatentesExportacion_SelectedIndexChanged"><asp:ListItem Value="-1" /></asp:DropDownList>
+    Patentes exportacion <asp:DropDownList ID="cmbPatentesExportacion" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbPatentesExportacion_SelectedIndexChanged"><asp:ListItem Value="-1" /></asp:DropDownList>
     Aduanas exportacion <asp:DropDownList ID="cmbAduanasExportacion" runat="server"><asp:ListItem Value="-1" /></asp:DropDownList>
     Patentes importacion <asp:DropDownList ID="cmbPatentesImportacion" runat="server"><asp:ListItem Value="-1" /></asp:DropDownList>
     <input type="button" id="btnRuta" runat="server" />

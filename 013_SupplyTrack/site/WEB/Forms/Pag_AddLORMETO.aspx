@@ -9,8 +9,8 @@
     <asp:Label ID="lblPartModel" runat="server" />
     <asp:Label ID="lblPartModelData" runat="server" />
     <asp:Label ID="lblType" runat="server" />
-    <asp:RadioButton ID="rdbLORMETO" runat="server" OnCheckedChanged="rdbLORMETO_CheckedChanged" />
-    <asp:RadioButton ID="rdbPPM" runat="server" OnCheckedChanged="rdbPPM_CheckedChanged" />
+    <asp:RadioButton ID="rdbLORMETO" runat="server" AutoPostBack="true" OnCheckedChanged="rdbLORMETO_CheckedChanged" />
+    <asp:RadioButton ID="rdbPPM" runat="server" AutoPostBack="true" OnCheckedChanged="rdbPPM_CheckedChanged" />
     <asp:Label ID="lblDescription" runat="server" />
     <asp:Label ID="lblDescriptionData" runat="server" />
     <asp:Label ID="lblReason" runat="server" />

@@ -9,7 +9,7 @@
     <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
     <asp:UpdatePanel ID="udpSearchControls" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:UpdatePanel ID="udpDocumentSearchType" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    Document search type <asp:RadioButtonList ID="rblDocumentSearchType" runat="server" OnSelectedIndexChanged="rblDocumentSearchType_SelectedIndexChanged">
+    Document search type <asp:RadioButtonList ID="rblDocumentSearchType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblDocumentSearchType_SelectedIndexChanged">
         <asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, BLNumber %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, BLMasterNumber %>" />
     </asp:RadioButtonList>
     <asp:UpdatePanel ID="udpNumberText" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>

@@ -7,7 +7,7 @@
     <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
     <asp:UpdatePanel ID="udpData" runat="server" OnLoad="udpData_Load"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblPackageType" runat="server" />
-    <asp:RadioButtonList ID="rblPartModel" runat="server" OnSelectedIndexChanged="rblPartModel_SelectedIndexChanged" />
+    <asp:RadioButtonList ID="rblPartModel" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblPartModel_SelectedIndexChanged" />
     <uc:SupplyTrackSearchPartModel ID="sePartModel" runat="server" />
     Name <asp:TextBox ID="txtName" runat="server" />
     <asp:RequiredFieldValidator ID="rfvName" runat="server" ControlToValidate="txtName" />

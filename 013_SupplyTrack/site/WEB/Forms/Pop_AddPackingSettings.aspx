@@ -20,7 +20,7 @@
     <asp:Panel ID="pnlInfo" runat="server">
     <asp:Label ID="lblConfiguration" runat="server" />
     <asp:Label ID="lbl_Configuration" runat="server" />
-    <asp:RadioButtonList ID="rblPartModel" runat="server" OnSelectedIndexChanged="rblPartModel_SelectedIndexChanged" />
+    <asp:RadioButtonList ID="rblPartModel" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblPartModel_SelectedIndexChanged" />
     <asp:Label ID="lblSKU" runat="server" />
     <asp:TextBox ID="txtSKU" runat="server" />
     <asp:Label ID="lblLevel" runat="server" />
@@ -35,7 +35,7 @@
     <asp:Button ID="btnMaterials" Text="Materials" runat="server" OnClientClick="OpenWindowMaterials(); return false;" />
     <asp:CompareValidator ID="cvMaterialType" runat="server" ControlToValidate="txtCapacity" Operator="DataTypeCheck" Type="String" />
     <asp:Label ID="lblPackageType" runat="server" />
-    <webc:DropDownListEx ID="ddlPackageType" runat="server" OnSelectedIndexChanged="ddlPackageType_SelectedIndexChanged" />
+    <webc:DropDownListEx ID="ddlPackageType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPackageType_SelectedIndexChanged" />
     <asp:Button ID="btnPackage" Text="Package" runat="server" OnClientClick="OpenWindowPackaging(); return false;" />
     <asp:CompareValidator ID="cvPackageType" runat="server" ControlToValidate="txtPackagekg" Operator="DataTypeCheck" Type="String" />
     <asp:Label ID="lblUseType" runat="server" />
@@ -43,7 +43,7 @@
     <asp:Button ID="btnUse" Text="Use" runat="server" OnClientClick="OpenWindowUse(); return false;" />
     <asp:CompareValidator ID="cvUsetype" runat="server" ControlToValidate="txtEndDate" Operator="DataTypeCheck" Type="String" />
     <asp:Label ID="lblPackageTypeTemplate" runat="server" />
-    <webc:DropDownListEx ID="ddlPackageTypeTemplate" runat="server" OnSelectedIndexChanged="ddlPackageTypeTemplate_SelectedIndexChanged" />
+    <webc:DropDownListEx ID="ddlPackageTypeTemplate" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPackageTypeTemplate_SelectedIndexChanged" />
     <asp:Label ID="lblCapacity" runat="server" />
     <asp:HiddenField ID="hdnIdUMC" runat="server" />
     <asp:TextBox ID="txtCapacity" runat="server" />
