@@ -87,7 +87,7 @@
     <div id="lblWarning1" runat="server"></div>
     <asp:Button ID="btnComparaDestinoFlete" Text="Compara destino flete" runat="server" OnClick="btnComparaDestinoFlete_Click" />
     <asp:Label ID="lblTransbordo" runat="server" />
-    Transbordo <asp:RadioButtonList ID="rblTransbordo" runat="server" OnSelectedIndexChanged="rblTransbordo_OnSelectedIndexChanged"><asp:ListItem Value="Y" Text="Y" /><asp:ListItem Value="N" Text="N" /></asp:RadioButtonList>
+    Transbordo <asp:RadioButtonList ID="rblTransbordo" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblTransbordo_OnSelectedIndexChanged"><asp:ListItem Value="Y" Text="Y" /><asp:ListItem Value="N" Text="N" /></asp:RadioButtonList>
     <asp:HiddenField ID="rblTransbordoStatus" runat="server" />
     <asp:Label ID="lblCostoFlete" runat="server" />
     Costo flete <asp:TextBox ID="txtCostoFlete" runat="server" />
@@ -156,7 +156,7 @@
     <asp:UpdatePanel ID="UpdEditarDestinoFinal" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgEditarDestinoFinal" runat="server">
         <asp:Panel ID="panelEditarDestinoFinal" runat="server" />
-        <asp:RadioButtonList ID="rdlListaDestinoFinal" runat="server" OnSelectedIndexChanged="rdlListaDestinoFinal_SelectedIndexChanged" />
+        <asp:RadioButtonList ID="rdlListaDestinoFinal" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rdlListaDestinoFinal_SelectedIndexChanged" />
         <asp:Label ID="lblPaisEditarDestino" runat="server" />
         Pais editar destino <uc:SupplyTrackAutocompleteAdd ID="txtPaisEditarDestino" runat="server" WebServiceType="Country" />
         <asp:Label ID="lblEstadoEditarDestino" runat="server" />

@@ -15,10 +15,10 @@
     <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearAllFilters_Click" />
     <asp:Label ID="lblErrors" runat="server" />
     <table><tr id="trRadioButtonRelease" runat="server"><td></td></tr></table>
-    <asp:RadioButtonList ID="rblPickupType" runat="server" OnSelectedIndexChanged="rblPickupType_OnSelectedIndexChanged" />
+    <asp:RadioButtonList ID="rblPickupType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblPickupType_OnSelectedIndexChanged" />
     <asp:HiddenField ID="hdnRelease_Cargo" runat="server" Value="release" />
     <table><tr id="trOptions" runat="server"><td></td></tr></table>
-    Options <asp:RadioButtonList ID="rblOptions" runat="server" OnSelectedIndexChanged="rblOptions_OnSelectedIndexChanged" />
+    Options <asp:RadioButtonList ID="rblOptions" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblOptions_OnSelectedIndexChanged" />
     <table><tr id="trFilters" runat="server"><td></td></tr></table>
     Release <uc:SupplyTrackSearchRelease ID="ctrlSearchRelease" runat="server" />
     Release date <asp:TextBox ID="txtReleaseDate" runat="server" />

@@ -9,7 +9,7 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Label ID="lblErrors" runat="server" />
-    <asp:RadioButtonList ID="rblSelectReleaseCargo" runat="server" OnSelectedIndexChanged="rblSelectReleaseCargo_OnSelectedIndexChanged"><asp:ListItem Value="Release" Text="Release" Selected="True" /><asp:ListItem Value="CargoRelease" Text="CargoRelease" /></asp:RadioButtonList>
+    <asp:RadioButtonList ID="rblSelectReleaseCargo" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblSelectReleaseCargo_OnSelectedIndexChanged"><asp:ListItem Value="Release" Text="Release" Selected="True" /><asp:ListItem Value="CargoRelease" Text="CargoRelease" /></asp:RadioButtonList>
     <table id="tbl_Release" runat="server"><tr><td></td></tr></table>
     Release <uc:SupplyTrackSearchRelease ID="ctrlSearchRelease" runat="server" />
     Release date <asp:TextBox ID="txtReleaseDate" runat="server" />
