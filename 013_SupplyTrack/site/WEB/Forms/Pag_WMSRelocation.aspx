@@ -106,7 +106,7 @@
       </Columns>
     </asp:GridView>
     <asp:Label ID="lblGoodsPackageTitle" runat="server" />
-    <asp:CheckBox ID="ckbChangeDisaggregate" runat="server" OnCheckedChanged="ckbChangeDisaggregate_CheckedChanged" />
+    <asp:CheckBox ID="ckbChangeDisaggregate" runat="server" AutoPostBack="true" OnCheckedChanged="ckbChangeDisaggregate_CheckedChanged" />
     <table id="Table2" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdChangePackageFC" runat="server" AutoGenerateColumns="false" OnPageIndexChanging="grdChangePackageFC_PageIndexChanging">
       <Columns>

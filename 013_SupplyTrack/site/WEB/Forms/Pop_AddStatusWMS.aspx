@@ -9,7 +9,7 @@
     <asp:UpdatePanel ID="udpGrdPaymentPeriods" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblMessages" runat="server" />
     <asp:Label ID="lblLanguage" runat="server" />
-    <webc:DropDownListEx ID="cmbLanguage" runat="server" OnSelectedIndexChanged="cmbLanguage_SelectedIndexChanged" />
+    <webc:DropDownListEx ID="cmbLanguage" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbLanguage_SelectedIndexChanged" />
     <obougrid:Grid ID="grdStatusWMS" runat="server" OnInsertCommand="grdStatusWMS_InsertCommand" OnRebind="grdStatusWMS_Rebind" OnUpdateCommand="grdStatusWMS_UpdateCommand" OnSelectedIndexChanged="grdStatusWMS_SelectedIndexChanged" OnDeleteCommand="grdStatusWMS_DeleteCommand" AutoGenerateColumns="false">
       <Columns><obougrid:Column DataField="IdCatalog" /><obougrid:Column DataField="Description" /><obougrid:Column DataField="Name" /></Columns>
     </obougrid:Grid>

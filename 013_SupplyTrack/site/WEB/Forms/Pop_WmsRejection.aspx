@@ -20,8 +20,8 @@
     <asp:Label ID="lblDescDesc" runat="server" />
     <asp:Label ID="lblLocationRej" runat="server" />
     Location <asp:DropDownList ID="ddlLocation" runat="server" DataTextField="Code" DataValueField="IdWMSLocation" />
-    <asp:RadioButton ID="rbPlant" runat="server" OnCheckedChanged="rbPlantChanged" />
-    <asp:RadioButton ID="rbReturn" runat="server" OnCheckedChanged="rbReturnChanged" />
+    <asp:RadioButton ID="rbPlant" runat="server" AutoPostBack="true" OnCheckedChanged="rbPlantChanged" />
+    <asp:RadioButton ID="rbReturn" runat="server" AutoPostBack="true" OnCheckedChanged="rbReturnChanged" />
     <div id="dvLine" runat="server"></div>
     <asp:Label ID="lblLine" runat="server" />
     Line <asp:DropDownList ID="ddlLine" runat="server" DataTextField="Descripcion" DataValueField="Line" />
