@@ -10,7 +10,7 @@
     <asp:UpdatePanel ID="udpGrdPaymentPeriods" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblMessages" runat="server" />
     <asp:Label ID="lblLanguage" runat="server" />
-    <webc:DropDownListEx ID="cmbLanguage" runat="server" OnSelectedIndexChanged="cmbLanguage_SelectedIndexChanged" />
+    <webc:DropDownListEx ID="cmbLanguage" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbLanguage_SelectedIndexChanged" />
     <obougrid:Grid ID="grdBanks" runat="server" ClientSideEvents-OnClientSelect="onSelectRecordGridObout" OnUpdateCommand="grdBanks_UpdateCommand" OnInsertCommand="grdBanks_InsertCommand" OnRebind="grdBanks_Rebind" AutoGenerateColumns="false">
         <Columns>
             <obougrid:Column DataField="IdCatalog" />

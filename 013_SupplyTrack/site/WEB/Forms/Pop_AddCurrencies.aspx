@@ -9,7 +9,7 @@
     <asp:UpdatePanel ID="updGrdCurrencies" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblMessages" runat="server" />
     <asp:Label ID="lblLanguage" runat="server" />
-    <webc:DropDownListEx ID="cmbLanguage" runat="server" OnSelectedIndexChanged="cmbLanguage_SelectedIndexChanged" />
+    <webc:DropDownListEx ID="cmbLanguage" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbLanguage_SelectedIndexChanged" />
     <obougrid:Grid ID="grdCurrencies" runat="server" ClientSideEvents-OnClientSelect="onSelectRecordGridObout" OnRebind="grdPaymentPeriods_Rebind" OnInsertCommand="grdPaymentPeriods_InsertCommand" OnUpdateCommand="grdPaymentPeriods_UpdateCommand" AutoGenerateColumns="false">
         <Columns>
             <obougrid:Column DataField="IdCatalog" />

@@ -9,7 +9,7 @@
     <asp:UpdatePanel ID="udpGrdPaymentTerms" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblMessages" runat="server" />
     <asp:Label ID="lblLanguage" runat="server" />
-    <webc:DropDownListEx ID="cmbLanguage" runat="server" OnSelectedIndexChanged="cmbLanguage_SelectedIndexChanged" />
+    <webc:DropDownListEx ID="cmbLanguage" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbLanguage_SelectedIndexChanged" />
     <obougrid:Grid ID="grdPaymentTerms" runat="server" ClientSideEvents-OnClientSelect="onSelectRecordGridObout" OnRebind="grdPaymentTerms_Rebind" OnInsertCommand="grdPaymentTerms_InsertCommand" OnUpdateCommand="grdPaymentTerms_UpdateCommand" AutoGenerateColumns="false">
         <Columns>
             <obougrid:Column DataField="IdCatalog" />
