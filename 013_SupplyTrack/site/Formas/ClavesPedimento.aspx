@@ -10,7 +10,7 @@
     <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" />
     <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" />
     <input type="button" id="btnClose" value="Close" runat="server" />
-    Pais <asp:DropDownList ID="cboPais" runat="server" OnSelectedIndexChanged="cboPais_SelectedIndexChanged" />
+    Pais <asp:DropDownList ID="cboPais" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboPais_SelectedIndexChanged" />
     <asp:CompareValidator ID="compPais" runat="server" ControlToValidate="cboPais" Operator="DataTypeCheck" Type="String" />
     <input type="hidden" id="txtIdClave" runat="server" />
     Clave <asp:TextBox ID="txtClave" runat="server" />

@@ -7,7 +7,7 @@
     <asp:Label ID="lblEntidad" runat="server" />
     <asp:Label ID="lblPaisEntidad" runat="server" />
     <input type="button" id="btnCerrar" value="Cerrar" runat="server" />
-    Perfil aduanero <asp:DropDownList ID="cboPerfilAduanero" runat="server" OnSelectedIndexChanged="cboPerfilAduanero_SelectedIndexChanged" />
+    Perfil aduanero <asp:DropDownList ID="cboPerfilAduanero" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboPerfilAduanero_SelectedIndexChanged" />
     Autorizacion <asp:TextBox ID="txtAutorizacion" runat="server" />
     <asp:RequiredFieldValidator ID="reqAutorizacion" runat="server" ControlToValidate="txtAutorizacion" />
     <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" />

@@ -20,7 +20,7 @@
     <ajax:MaskedEditValidator ID="mevFromDate" runat="server" ControlToValidate="txtStartDate" ControlExtender="mmeFromDate" />
     <asp:RequiredFieldValidator ID="reqtxtStartDate" runat="server" ControlToValidate="txtStartDate" />
     <asp:Label ID="lblCountry" runat="server" />
-    Country <asp:DropDownList ID="ddlCountry" runat="server" OnSelectedIndexChanged="ddlCountry_SelectedIndexChanged" />
+    Country <asp:DropDownList ID="ddlCountry" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlCountry_SelectedIndexChanged" />
     <asp:CompareValidator ID="cmpCountry" runat="server" ControlToValidate="ddlCountry" Operator="DataTypeCheck" Type="String" />
     <asp:Label ID="lblEndDate" runat="server" />
     End date <asp:TextBox ID="txtEndDate" runat="server" />
