@@ -27,7 +27,7 @@
     <input type="button" id="btnClose" value="Close" runat="server" />
     <asp:Label ID="lblError" runat="server" />
     <table><tr id="trTipos" runat="server"><td>
-    Radl tipos entidades <asp:RadioButtonList ID="radlTiposEntidades" runat="server" OnSelectedIndexChanged="radlTiposEntidades_SelectedIndexChanged">
+    Radl tipos entidades <asp:RadioButtonList ID="radlTiposEntidades" runat="server" AutoPostBack="true" OnSelectedIndexChanged="radlTiposEntidades_SelectedIndexChanged">
         <asp:ListItem Value="C" />
         <asp:ListItem Value="P" />
         <asp:ListItem Value="L" />
@@ -60,11 +60,11 @@
     <table><tr id="tr2" runat="server"><td></td></tr></table>
     Dir 2 <asp:TextBox ID="txtDir2" runat="server" />
     <table><tr id="tr3" runat="server"><td></td></tr></table>
-    Pais <asp:DropDownList ID="cboPais" runat="server" OnSelectedIndexChanged="cboPais_SelectedIndexChanged" />
+    Pais <asp:DropDownList ID="cboPais" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboPais_SelectedIndexChanged" />
     <input type="button" id="btnPais" value="Pais" runat="server" />
     <asp:CompareValidator ID="compPais" runat="server" ControlToValidate="cboPais" Operator="DataTypeCheck" Type="String" />
     <asp:UpdatePanel ID="updStates" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    Estado <asp:DropDownList ID="cboEstado" runat="server" OnSelectedIndexChanged="cboEstado_SelectedIndexChanged" />
+    Estado <asp:DropDownList ID="cboEstado" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboEstado_SelectedIndexChanged" />
     <input type="button" id="btnEstado" value="Estado" runat="server" />
     <asp:CompareValidator ID="compEstado" runat="server" ControlToValidate="cboEstado" Operator="DataTypeCheck" Type="String" />
     <table><tr id="tr4" runat="server"><td></td></tr></table>

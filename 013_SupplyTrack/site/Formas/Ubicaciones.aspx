@@ -27,11 +27,11 @@
     <asp:RequiredFieldValidator ID="rfvNumExt" runat="server" ControlToValidate="txtNumExt" />
     Num int <asp:TextBox ID="txtNumInt" runat="server" />
     Neighbord <asp:TextBox ID="txtNeighbord" runat="server" />
-    Pais <asp:DropDownList ID="cboPais" runat="server" OnSelectedIndexChanged="cboPais_SelectedIndexChanged" />
+    Pais <asp:DropDownList ID="cboPais" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboPais_SelectedIndexChanged" />
     <asp:CompareValidator ID="compPais" runat="server" ControlToValidate="cboPais" Operator="DataTypeCheck" Type="String" />
     <asp:UpdatePanel ID="updStates" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     Estado <asp:TextBox ID="txtEstado" runat="server" />
-    Estado <asp:DropDownList ID="cboEstado" runat="server" OnSelectedIndexChanged="cboEstado_SelectedIndexChanged" />
+    Estado <asp:DropDownList ID="cboEstado" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboEstado_SelectedIndexChanged" />
     <asp:RequiredFieldValidator ID="reqEstado" runat="server" ControlToValidate="txtEstado" />
     <asp:UpdatePanel ID="updCities" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     Ciudad <asp:DropDownList ID="cboCiudad" runat="server" />
@@ -39,7 +39,7 @@
     CP <asp:TextBox ID="txtCP" runat="server" />
     Aduana <asp:DropDownList ID="cboAduana" runat="server" />
     <webc:DropDownListEx ID="ddlTimeZone" runat="server" />
-    Can receive <asp:CheckBox ID="chkCanReceive" runat="server" OnCheckedChanged="chkCanReceive_CheckedChanged" />
+    Can receive <asp:CheckBox ID="chkCanReceive" runat="server" AutoPostBack="true" OnCheckedChanged="chkCanReceive_CheckedChanged" />
     Nacional <asp:CheckBox ID="chkNacional" runat="server" />
     <table><tr id="trActivateYMS" runat="server"><td></td></tr></table>
     Activate YMS <asp:CheckBox ID="chkActivateYMS" runat="server" />
@@ -48,14 +48,14 @@
     <ajax:MaskedEditValidator ID="mevHour" runat="server" ControlToValidate="txtTimeLimit" ControlExtender="meeHour" /></div>
     Bank <asp:CheckBox ID="chkBank" runat="server" />
     <table><tr id="trActivateWMS" runat="server"><td></td></tr></table>
-    Activate WMS <asp:CheckBox ID="chkActivateWMS" runat="server" OnCheckedChanged="chkActivateWMS_CheckedChanged" />
+    Activate WMS <asp:CheckBox ID="chkActivateWMS" runat="server" AutoPostBack="true" OnCheckedChanged="chkActivateWMS_CheckedChanged" />
     Activo <asp:CheckBox ID="chkActivo" runat="server" />
     <table><tr id="trAutomaticRelease" runat="server"><td></td></tr></table>
     <asp:Label ID="lblRecintoFiscal" runat="server" />
     Recinto fiscal <asp:CheckBox ID="chkRecintoFiscal" runat="server" />
     Auto release confirmation <asp:CheckBox ID="chkAutoReleaseConfirmation" runat="server" />
     <table><tr id="trInspection" runat="server"><td></td></tr></table>
-    Inspection <asp:CheckBox ID="chkInspection" runat="server" OnCheckedChanged="chkInspection_CheckedChanged" />
+    Inspection <asp:CheckBox ID="chkInspection" runat="server" AutoPostBack="true" OnCheckedChanged="chkInspection_CheckedChanged" />
     <input type="hidden" id="txtIdUbicacion" runat="server" />
     <input type="hidden" id="paisentidad" runat="server" />
     <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />

@@ -9,7 +9,7 @@
     <asp:UpdatePanel ID="udpGrdPaymentPeriods" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblMessages" runat="server" />
     <asp:Label ID="lblLanguage" runat="server" />
-    <webc:DropDownListEx ID="cmbLanguage" runat="server" OnSelectedIndexChanged="cmbLanguage_SelectedIndexChanged" />
+    <webc:DropDownListEx ID="cmbLanguage" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbLanguage_SelectedIndexChanged" />
     <obougrid:Grid ID="grdIncoterms" runat="server" ClientSideEvents-OnClientSelect="onSelectRecordGridObout" OnRebind="grdIncoterms_Rebind" OnUpdateCommand="grdIncoterms_UpdateCommand" OnInsertCommand="grdIncoterms_InsertCommand" AutoGenerateColumns="false">
       <Columns>
         <obougrid:Column DataField="IdCatalog" Visible="false" />

@@ -9,6 +9,6 @@
     <asp:UpdatePanel ID="udpGrdPaymentPeriods" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblMessages" runat="server" />
     <asp:Label ID="lblLanguage" runat="server" />
-    <webc:DropDownListEx ID="cmbLanguage" runat="server" OnSelectedIndexChanged="cmbLanguage_SelectedIndexChanged" />
+    <webc:DropDownListEx ID="cmbLanguage" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbLanguage_SelectedIndexChanged" />
     <obougrid:Grid ID="grdTaxesByLocation" runat="server" OnInsertCommand="grdTaxesByLocation_InsertCommand" OnUpdateCommand="grdTaxesByLocation_UpdateCommand" OnRebind="grdTaxesByLocation_Rebind" />
 </asp:Content>

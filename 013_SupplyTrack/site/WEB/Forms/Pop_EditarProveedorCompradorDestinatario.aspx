@@ -25,10 +25,10 @@
     <asp:Label ID="lblColoniaProveedor" runat="server" />
     Colonia proveedor <asp:TextBox ID="txtColoniaProveedor" runat="server" />
     <asp:Label ID="lblPaisProveedor" runat="server" />
-    Pais proveedor <asp:DropDownList ID="ddlPaisProveedor" runat="server" OnSelectedIndexChanged="ddlPaisProveedor_SelectedIndexChanged" />
+    Pais proveedor <asp:DropDownList ID="ddlPaisProveedor" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPaisProveedor_SelectedIndexChanged" />
     <asp:CompareValidator ID="cvrPaisPC" runat="server" ControlToValidate="ddlPaisProveedor" Operator="DataTypeCheck" Type="String" />
     <asp:Label ID="lblEstadoProveedor" runat="server" />
-    Estado proveedor <asp:DropDownList ID="ddlEstadoProveedor" runat="server" OnSelectedIndexChanged="ddlEstadoProveedor_SelectedIndexChanged" />
+    Estado proveedor <asp:DropDownList ID="ddlEstadoProveedor" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlEstadoProveedor_SelectedIndexChanged" />
     <asp:Label ID="lblCiudadProveedor" runat="server" />
     Ciudad proveedor <asp:DropDownList ID="ddlCiudadProveedor" runat="server" />
     <asp:Label ID="lblCpProveedor" runat="server" />
@@ -71,10 +71,10 @@
     <asp:Label ID="lblColoniaDestinatario" runat="server" />
     Colonia destinatario <asp:TextBox ID="txtColoniaDestinatario" runat="server" />
     <asp:Label ID="lblPaisDestinatario" runat="server" />
-    Pais destinatario <asp:DropDownList ID="ddlPaisDestinatario" runat="server" OnSelectedIndexChanged="ddlPaisDestinatario_SelectedIndexChanged" />
+    Pais destinatario <asp:DropDownList ID="ddlPaisDestinatario" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPaisDestinatario_SelectedIndexChanged" />
     <asp:CompareValidator ID="cvrPaisD" runat="server" ControlToValidate="ddlPaisProveedor" Operator="DataTypeCheck" Type="String" />
     <asp:Label ID="lblEstadoDestinatario" runat="server" />
-    Estado destinatario <asp:DropDownList ID="ddlEstadoDestinatario" runat="server" OnSelectedIndexChanged="ddlEstadoDestinatario_SelectedIndexChanged" />
+    Estado destinatario <asp:DropDownList ID="ddlEstadoDestinatario" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlEstadoDestinatario_SelectedIndexChanged" />
     <asp:CompareValidator ID="cvrEstadoD" runat="server" ControlToValidate="ddlEstadoProveedor" Operator="DataTypeCheck" Type="String" />
     <asp:Label ID="lblCiudadDestinatario" runat="server" />
     Ciudad destinatario <asp:DropDownList ID="ddlCiudadDestinatario" runat="server" />
