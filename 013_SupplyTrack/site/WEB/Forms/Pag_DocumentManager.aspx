@@ -47,7 +47,7 @@
     A containers <uc:SupplyTrackAutocompleteAdd ID="aContainers" runat="server" WebServiceType="SelectContainerWS" />
     <table><tr id="trCheckBoxFilter" runat="server"><td></td></tr></table>
     <asp:Label ID="lblGetAttachments" runat="server" />
-    Filters <asp:CheckBoxList ID="cblFilters" runat="server" OnSelectedIndexChanged="cblFilters_SelectedIndexChanged" />
+    Filters <asp:CheckBoxList ID="cblFilters" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cblFilters_SelectedIndexChanged" />
     <asp:Label ID="lblNotRelatedDocuments" runat="server" />
     <obougrid:Grid ID="obgDocuments" runat="server" AutoGenerateColumns="false" OnRowDataBound="obgDocuments_RowDataBound">
       <Columns>
@@ -127,6 +127,6 @@
     <ajax:ModalPopupExtender ID="MP" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
     <dramwind:Dialog ID="dlgRFC" runat="server" />
-    RFC <asp:RadioButtonList ID="rblRFC" runat="server" OnSelectedIndexChanged="rblRFC_SelectedIndexChanged" />
+    RFC <asp:RadioButtonList ID="rblRFC" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblRFC_SelectedIndexChanged" />
     <asp:Button ID="btnApplyRFC" Text="Apply RFC" runat="server" OnClick="btnDigitalizarFielPedimento_Click" />
 </asp:Content>
