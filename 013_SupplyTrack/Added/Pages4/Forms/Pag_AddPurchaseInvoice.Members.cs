@@ -1,5 +1,5 @@
 // Written for the build: members of the purchase-invoice page (SupplyTrack.WEB.Forms.Pag_AddPurchaseInvoice) that its
-// fragments call and no fragment holds. Each one does for the purchase invoice what the sale-invoice page's member of the
+// fragments or its markup call and no fragment holds. Each one does for the purchase invoice what the sale-invoice page's member of the
 // same name does (src/SupplyTrack.WEB/Forms/Pag_AddSaleInvoice.aspx.cs, src/WEB/Forms/Pag_AddSaleInvoice.4.aspx.cs,
 // src/Forms/Pag_AddSaleInvoice.aspx.cs) and what the purchase side of Pop_AddEditItemLite does
 // (src/Sitio_Web/Formas/Pop_AddEditItemLite.aspx.cs): purchase invoices take operation type '1' and Compra = true.
@@ -486,6 +486,38 @@ namespace SupplyTrack.WEB.Forms
                 hdnCustomerId.Value = string.Empty;
             }
             udpGeneral.Update();
+        }
+
+        // "Copy invoice" (shown with right 1657): the invoice copied through FacturaBLL.CopyInvoice, as the sale page's
+        // btnCopyInvoice_OnClick does, and the dialog asks whether to open the copy
+        protected void btnCopyInvoice_OnClick(object sender, EventArgs e)
+        {
+            int idInvoice;
+            if (!new SecurityBLL(getLoginInfo()).IsInRole("1657") || !int.TryParse(hdnInvoiceId.Value, out idInvoice) || idInvoice < 1)
+                return;
+            Factura factura = new Factura();
+            factura.IdFactura = idInvoice;
+            factura.Login = getLoginInfo().Login;
+            factura.ModoCreacion = 'M';
+            IdFacturaCopia = new FacturaBLL(getLoginInfo()).CopyInvoice(factura);
+            dlgCopyInvoice.VisibleOnLoad = true;
+        }
+
+        protected void btnCancelRedirectInvoiceCopy_OnClick(object sender, EventArgs e)
+        {
+            IdFacturaCopia = -1;
+            dlgCopyInvoice.VisibleOnLoad = false;
+        }
+
+        protected void btnContinueRedirectInvoiceCopy_OnClick(object sender, EventArgs e)
+        {
+            if (IdFacturaCopia > 0)
+            {
+                Session["tmpIdPurchaseInvoice"] = IdFacturaCopia;
+                Response.Redirect("Pag_AddPurchaseInvoice.aspx" + QueryString, true);
+            }
+            IdFacturaCopia = -1;
+            dlgCopyInvoice.VisibleOnLoad = false;
         }
     }
 }

@@ -523,7 +523,7 @@
     <input type="button" id="btnInvoiceDetailsCC" runat="server" />
     <asp:Button ID="btnMainx30" Text="Mainx 30" runat="server" OnClientClick="SendMainx30(); return false;" />
     <asp:Button ID="btnLinkInvoice" Text="Link invoice" runat="server" />
-    <asp:Button ID="btnCopyInvoice" Text="Copy invoice" runat="server" />
+    <asp:Button ID="btnCopyInvoice" Text="Copy invoice" runat="server" CausesValidation="false" OnClick="btnCopyInvoice_OnClick" />
     <asp:Button ID="btnFirmarFactura" Text="Firmar factura" runat="server" />
     <dramflyo:Flyout ID="Flyout1" runat="server" />
     <asp:TextBox ID="txtComments" runat="server" />
@@ -625,9 +625,10 @@
     <asp:DropDownList ID="ddlInvoiceTemplatedlg" runat="server" DataTextField="TemplateName" DataValueField="IdInvoiceTemplate" />
     <asp:Button ID="btnContinue" Text="Continue" runat="server" OnClientClick="ContinueInvoiceTemplate(); return false;" />
     </dramwind:Dialog>
-    <dramwind:Dialog ID="dlgCopyInvoice" runat="server" />
-    <asp:Button ID="btnCancelRedirectInvoiceCopy" Text="Cancel redirect invoice copy" runat="server" />
-    <asp:Button ID="btnContinueRedirectInvoiceCopy" Text="Continue redirect invoice copy" runat="server" />
+    <dramwind:Dialog ID="dlgCopyInvoice" runat="server">
+    <asp:Button ID="btnCancelRedirectInvoiceCopy" Text="Cancel redirect invoice copy" runat="server" CausesValidation="false" OnClick="btnCancelRedirectInvoiceCopy_OnClick" />
+    <asp:Button ID="btnContinueRedirectInvoiceCopy" Text="Continue redirect invoice copy" runat="server" CausesValidation="false" OnClick="btnContinueRedirectInvoiceCopy_OnClick" />
+    </dramwind:Dialog>
     <dramwind:Dialog ID="dlgFirmarFactura" runat="server" />
     Custom broker for related invoices <asp:DropDownList ID="ddlCustomBrokerForRelatedInvoices" runat="server" />
     <asp:RangeValidator ID="CompareValidatorCBForRelatedInvoices" runat="server" ValidationGroup="Other" ControlToValidate="ddlCustomBrokerForRelatedInvoices" MinimumValue="0" MaximumValue="999999999" Type="Double" />
