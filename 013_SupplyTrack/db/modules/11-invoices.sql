@@ -347,3 +347,17 @@ DELIMITER ;
 
 -- The seed's purchase invoices FAC-9301 and FAC-9302 (of pedimento 9301) have their invoice date (Pag_AddPurchaseInvoice)
 UPDATE Factura SET FechaFactura = '2026-01-05' WHERE IdFactura IN (9301, 9302) AND FechaFactura IS NULL;
+
+-- ImpresionDocumentos (Tipo BC, Pag_AddPurchaseInvoice's bar code label button, OpenBarCodePrint): one label a part line of
+-- the invoice, its number and the line's part, description and quantity, the bar code text invoice number-item
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ST_BarCodeLabel(IN culture VARCHAR(10), IN idFactura INT)
+BEGIN
+  SELECT f.NumeroFactura, d.Item, x.NumeroParteCompania AS NumeroParte,
+    CASE WHEN culture LIKE 'en%' THEN COALESCE(d.DescripcionEN, x.DescParteIngles, d.Descripcion, x.DescParte)
+         ELSE COALESCE(d.Descripcion, x.DescParte) END AS Descripcion,
+    d.CantidadUMC, CONCAT(f.NumeroFactura, '-', d.Item) AS CodigoBarras
+  FROM Factura f JOIN FacturaDetalle d ON d.IdFactura = f.IdFactura LEFT JOIN Parte x ON x.IdParte = d.IdParte
+  WHERE f.IdFactura = idFactura AND d.IdParte IS NOT NULL ORDER BY d.Item;
+END //
+DELIMITER ;

@@ -2548,6 +2548,9 @@ CREATE TABLE IF NOT EXISTS ST_VucemTransference (
 -- supplier's invoice FAC-24001 to that plant: what UpdateBLL.CompleteFillTransportDocumentsXML reads of it
 INSERT IGNORE INTO GT_ENTIDADES (IdEntidad, IdEntidadP, NumeroEntidad, Tipo, RazonSocial, NombreCorto, RFC, Contacto, Activo) VALUES
   (24001, 1, 'TR24001', 'T', 'Autotransportes del Norte, S.A. de C.V.', 'Autotransportes del Norte', 'ANO010101AB1', 'mperez', 1);
+-- its location, which the invoice pages show of an invoice's carrier (Show_Carrier reads the location's country)
+INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Descripcion, Domicilio, Ciudad, Estado, CP, IdPais, Activo) VALUES
+  (24001, 24001, 'UBTR24001', 'Autotransportes del Norte, Monterrey', 'Av. Constitución 2400', 'Monterrey', 'Nuevo León', '64000', 1, 1);
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, Activo, IdProveedor,
   IdUbicacionProveedor, IdUbicacion, IdUbicacionCliente) VALUES (24001, 'FAC-24001', 1, 2, 0, '2026-12-10', 'F', 1, 1, 9001, 9001, 1, 1);
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, PrecioUnitario, Importe, Total, Descripcion) VALUES

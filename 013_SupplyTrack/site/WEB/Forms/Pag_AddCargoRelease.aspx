@@ -87,7 +87,7 @@
     <asp:Label ID="lblDestination" runat="server" />
     <asp:TextBox ID="txtDestination" runat="server" />
     <asp:Button ID="btnDestination" Text="Destination" runat="server" CausesValidation="false" OnClick="btnDestination_Click" />
-    <input type="button" id="btnSearchDestination" value="Search destination" runat="server" />
+    <input type="button" id="btnSearchDestination" value="Search destination" runat="server" onclick="OpenWindowSearchDestination()" />
     <asp:RequiredFieldValidator ID="rfvDestination" runat="server" ControlToValidate="txtDestination" />
     <asp:RegularExpressionValidator ID="revDestination" runat="server" ControlToValidate="txtDestination" ValidationExpression="[^,]*" />
     ITN <asp:TextBox ID="txtITN" runat="server" />

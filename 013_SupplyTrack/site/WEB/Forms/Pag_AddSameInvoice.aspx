@@ -130,12 +130,12 @@
     <asp:TextBox ID="txtCarrierLocation" runat="server" />
     <asp:HiddenField ID="hdnCarrierLocationNumber" runat="server" />
     <asp:Button ID="btnValidateCarrier" Text="Validate carrier" runat="server" CausesValidation="false" OnClick="btnValidateCarrier_Click" />
-    <input type="button" id="btnOpenSearchCarrier" value="Open search carrier" runat="server" />
+    <input type="button" id="btnOpenSearchCarrier" value="Open search carrier" runat="server" onclick="OpenWindowSearchCarrierLocation()" />
     <asp:Label ID="lblDestinationNumber" runat="server" />
     <asp:TextBox ID="txtDestinationLocation" runat="server" />
     <asp:HiddenField ID="hdnDestinationLocationNumber" runat="server" />
     <asp:Button ID="btnValidateDestination" Text="Validate destination" runat="server" CausesValidation="false" OnClick="btnValidateDestination_Click1" />
-    <input type="button" id="btnSearchDestinationLocation" value="Search destination location" runat="server" />
+    <input type="button" id="btnSearchDestinationLocation" value="Search destination location" runat="server" onclick="OpenWindowSearchDestinationLocation()" />
     <asp:RequiredFieldValidator ID="rfvDestinationLocation" runat="server" ControlToValidate="txtDestinationLocation" />
     <asp:Label ID="lblCarrierName" runat="server" />
     <asp:Label ID="lblInfoCarrierName" runat="server" />
@@ -206,13 +206,13 @@
     <asp:Label ID="lblContract" runat="server" />
     <asp:TextBox ID="txtContract" runat="server" />
     <asp:Button ID="btnValidateContract" Text="Validate contract" runat="server" CausesValidation="false" OnClick="btnValidateContract_Click" />
-    <input type="button" id="btnSearchContract" value="Search contract" runat="server" />
+    <input type="button" id="btnSearchContract" value="Search contract" runat="server" onclick="OpenWindowSearchContract()" />
     <asp:Label ID="lblActive" runat="server" />
     <asp:CheckBox ID="chkActive" runat="server" />
     <asp:Label ID="lblObservations" runat="server" />
     <asp:TextBox ID="txtObservations" runat="server" />
     <asp:Button ID="btnValidateObservations" Text="Validate observations" runat="server" CausesValidation="false" OnClick="btnValidateObservations_Click" />
-    <input type="button" id="btnSearchObservations" value="Search observations" runat="server" />
+    <input type="button" id="btnSearchObservations" value="Search observations" runat="server" onclick="OpenWindowSearchObservations()" />
     <asp:RegularExpressionValidator ID="vldtxtObservations" runat="server" ControlToValidate="txtObservations" ValidationExpression=".*" />
     <table id="tblTotals" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblSubTotal" runat="server" />

@@ -27,7 +27,7 @@
     <asp:HiddenField ID="hdnDestinationLocationId" runat="server" />
     <asp:HiddenField ID="hdnDestinationLocationNumber" runat="server" />
     <asp:Button ID="btnValLocation" Text="Val location" runat="server" OnClick="btnValLocation_Click" />
-    <asp:Button ID="btnSearchLocation" Text="Search location" runat="server" OnClick="btnSearchLocation_Click" />
+    <asp:Button ID="btnSearchLocation" Text="Search location" runat="server" OnClientClick="OpenWindowSearchDestinationLocation(); return false;" OnClick="btnSearchLocation_Click" />
     <asp:Label ID="lblInfoSupplierEntityNumber" runat="server" />
     <asp:Label ID="lblInfoDestinationNumber" runat="server" />
     <asp:Label ID="lblInfoSupplierName" runat="server" />
@@ -81,7 +81,7 @@
     <asp:HiddenField ID="hdnCarrierLocationId" runat="server" />
     <asp:HiddenField ID="hdnCarrierLocationNumber" runat="server" />
     <asp:Button ID="btnValCarrier" Text="Val carrier" runat="server" OnClick="btnValCarrier_Click" />
-    <asp:Button ID="btnSearchCarrier" Text="Search carrier" runat="server" OnClick="btnSearchCarrier_Click" />
+    <asp:Button ID="btnSearchCarrier" Text="Search carrier" runat="server" OnClientClick="OpenWindowSearchCarrierLocation(); return false;" OnClick="btnSearchCarrier_Click" />
     <asp:Label ID="lblPaymentTerms" runat="server" />
     Payment terms <asp:DropDownList ID="ddlPaymentTerms" runat="server" DataTextField="Name" DataValueField="IdCatalog" />
     <asp:Label ID="lblCarrierName" runat="server" />

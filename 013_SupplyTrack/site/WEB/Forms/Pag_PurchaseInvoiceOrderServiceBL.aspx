@@ -88,11 +88,11 @@
     Carrier location <asp:TextBox ID="txtCarrierLocation" runat="server" />
     <asp:HiddenField ID="hdnCarrierLocationNumber" runat="server" />
     <asp:Button ID="btnValidateCarrier" Text="Validate carrier" runat="server" OnClick="btnValidateCarrier_Click" />
-    <input type="button" id="btnOpenSearchCarrier" value="Open search carrier" runat="server" />
+    <input type="button" id="btnOpenSearchCarrier" value="Open search carrier" runat="server" onclick="OpenWindowSearchCarrierLocation()" />
     Destination location <asp:TextBox ID="txtDestinationLocation" runat="server" />
     <asp:HiddenField ID="hdnDestinationLocationNumber" runat="server" />
     <asp:Button ID="btnValidateDestination" Text="Validate destination" runat="server" OnClick="btnValidateDestination_Click1" />
-    <input type="button" id="btnSearchDestinationLocation" value="Search destination location" runat="server" />
+    <input type="button" id="btnSearchDestinationLocation" value="Search destination location" runat="server" onclick="OpenWindowSearchDestinationLocation()" />
     <asp:RequiredFieldValidator ID="rfvDestinationLocation" runat="server" ControlToValidate="txtDestinationLocation" />
     <asp:Label ID="lblCarrierName" runat="server" />
     <asp:Label ID="lblInfoCarrierName" runat="server" />
@@ -153,11 +153,11 @@
     <asp:Label ID="lblContract" runat="server" />
     <asp:TextBox ID="txtContract" runat="server" />
     <asp:Button ID="btnValidateContract" Text="Validate contract" runat="server" OnClick="btnValidateContract_Click" />
-    <input type="button" id="btnSearchContract" value="Search contract" runat="server" />
+    <input type="button" id="btnSearchContract" value="Search contract" runat="server" onclick="OpenWindowSearchContract()" />
     Active <asp:CheckBox ID="chkActive" runat="server" />
     Observations <asp:TextBox ID="txtObservations" runat="server" />
     <asp:Button ID="btnValidateObservations" Text="Validate observations" runat="server" OnClick="btnValidateObservations_Click" />
-    <input type="button" id="btnSearchObservations" value="Search observations" runat="server" />
+    <input type="button" id="btnSearchObservations" value="Search observations" runat="server" onclick="OpenWindowSearchObservations()" />
     <asp:RegularExpressionValidator ID="vldtxtObservations" runat="server" ControlToValidate="txtObservations" ValidationExpression=".*" />
     <asp:Label ID="lblSubTotal" runat="server" />
     <asp:Label ID="lblInfoSubTotal" runat="server" />

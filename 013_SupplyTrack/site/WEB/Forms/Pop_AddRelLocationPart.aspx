@@ -19,7 +19,7 @@
     <asp:Label ID="lblNumUbicacion" runat="server" />
     <asp:TextBox ID="txtNumUbicacion" runat="server" />
     <asp:Button ID="btnValidateLocation" Text="Validate location" runat="server" OnClick="btnValidateLocation_Click" />
-    <input type="button" id="btnSearchDestinationLocation" value="Search destination location" runat="server" />
+    <input type="button" id="btnSearchDestinationLocation" value="Search destination location" runat="server" onclick="OpenWindowSearchDestinationLocation()" />
     <asp:Label ID="lblTipo" runat="server" />
     <asp:Label ID="lblRTipo" runat="server" />
     <asp:Label ID="lblDomicilio" runat="server" />

@@ -25,7 +25,7 @@
     <asp:Label ID="lblPendingQuantityData" runat="server" />
     <asp:UpdatePanel ID="udpMessage" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblMessage" runat="server" />
-    <input type="button" id="btnAddWarehouse" runat="server" />
+    <input type="button" id="btnAddWarehouse" runat="server" onclick="OpenWindowAddMerchandiseWarehouse()" />
     <asp:UpdatePanel ID="udpGrids" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblWithoutPackageTitle" runat="server" />
     <table id="WithoutPackageTable" runat="server"><tr><td></td></tr></table>

@@ -251,7 +251,7 @@
     Carrier location <asp:TextBox ID="txtCarrierLocation" runat="server" />
     <asp:HiddenField ID="hdnCarrierLocationNumber" runat="server" />
     <asp:Button ID="btnValidateCarrier" Text="Validate carrier" runat="server" CausesValidation="false" OnClick="btnValidateCarrier_Click" />
-    <input type="button" id="btnOpenSearchCarrier" value="Open search carrier" runat="server" />
+    <input type="button" id="btnOpenSearchCarrier" value="Open search carrier" runat="server" onclick="OpenWindowSearchCarrierLocation()" />
     <asp:Button ID="btnEditCarrierLocation" Text="Edit carrier location" runat="server" CausesValidation="false" />
     <asp:HiddenField ID="hdnCarrierRazonSocial" runat="server" />
     <asp:HiddenField ID="hdnCarrierTaxId" runat="server" />
@@ -265,7 +265,7 @@
     Destination location <asp:TextBox ID="txtDestinationLocation" runat="server" />
     <asp:HiddenField ID="hdnDestinationLocationNumber" runat="server" />
     <asp:Button ID="btnValidateDestination" Text="Validate destination" runat="server" CausesValidation="false" OnClick="btnValidateDestination_Click1" />
-    <input type="button" id="btnSearchDestinationLocation" value="Search destination location" runat="server" />
+    <input type="button" id="btnSearchDestinationLocation" value="Search destination location" runat="server" onclick="OpenWindowSearchDestinationLocation()" />
     <asp:RequiredFieldValidator ID="rfvDestinationLocation" runat="server" ValidationGroup="Invoice" ControlToValidate="txtDestinationLocation" />
     <asp:Label ID="lblCarrierName" runat="server" />
     <asp:Label ID="lblInfoCarrierName" runat="server" />
@@ -347,12 +347,12 @@
     <input type="button" id="btnOpenSearchBank" value="Open search bank" runat="server" onclick="OpenWindowSearchBank()" />
     <asp:TextBox ID="txtContract" runat="server" />
     <asp:Button ID="btnValidateContract" Text="Validate contract" runat="server" CausesValidation="false" OnClick="btnValidateContract_Click" />
-    <input type="button" id="btnSearchContract" value="Search contract" runat="server" />
+    <input type="button" id="btnSearchContract" value="Search contract" runat="server" onclick="OpenWindowSearchContract()" />
     <asp:Label ID="lblChkActive" runat="server" />
     Active <asp:CheckBox ID="chkActive" runat="server" Checked="true" />
     <asp:HiddenField ID="hdnChkActive" runat="server" />
     Observations <asp:TextBox ID="txtObservations" runat="server" />
-    <input type="button" id="btnSearchObservations" value="Search observations" runat="server" />
+    <input type="button" id="btnSearchObservations" value="Search observations" runat="server" onclick="OpenWindowSearchObservations()" />
     <asp:Button ID="btnValidateObservations" Text="Validate observations" runat="server" CausesValidation="false" OnClick="btnValidateObservations_Click" />
     <input type="button" id="btnAttachedFiles" value="Attached files" runat="server" />
     <asp:Label ID="lblFlexField1" runat="server" />
@@ -487,7 +487,7 @@
     <input type="button" id="Button4" runat="server" />
     <asp:Label ID="lblAnticipos" runat="server" />
     <asp:TextBox ID="txtAdvances" runat="server" />
-    <input type="button" id="btnAnticipo" value="Anticipo" runat="server" />
+    <input type="button" id="btnAnticipo" value="Anticipo" runat="server" onclick="OpenWindowAddAdvances()" />
     <asp:Label ID="lblValorSeguros" runat="server" />
     Valor seguros <asp:TextBox ID="txtValorSeguros" runat="server" />
     <asp:Label ID="lblMonedaValorSeguros" runat="server" />
@@ -510,7 +510,7 @@
     <asp:Label ID="lblValorDolar" runat="server" />
     <asp:Label ID="lblTotalDolares" runat="server" />
     <asp:Button ID="btnExportInvoice" runat="server" OnClick="btnExportInvoice_Click" />
-    <input type="button" id="btnAudit" runat="server" />
+    <input type="button" id="btnAudit" runat="server" onclick="OpenAuditInvoice()" />
     <input type="button" id="btnAuthorizeReject" runat="server" />
     <asp:Button ID="btnGoBackRU" Text="Go back RU" runat="server" OnClick="btnGoBackRU_Click" Visible="false" />
     <asp:Button ID="btnSendNotification" runat="server" OnClick="btnSendNotification_Click" />
@@ -519,7 +519,7 @@
     <asp:Button ID="btnRebilling" runat="server" />
     <asp:Button ID="btnPrePacking" Text="Pre packing" runat="server" OnClick="btnPrePacking_Click" />
     <asp:Button ID="btnPackingRelease" Text="Packing release" runat="server" OnClick="btnPackingRelease_Click" />
-    <input type="button" id="btnBarCodeLabel" runat="server" />
+    <input type="button" id="btnBarCodeLabel" runat="server" onclick="OpenBarCodePrint()" />
     <input type="button" id="btnInvoiceDetailsCC" runat="server" />
     <asp:Button ID="btnMainx30" Text="Mainx 30" runat="server" OnClientClick="SendMainx30(); return false;" />
     <asp:Button ID="btnLinkInvoice" Text="Link invoice" runat="server" />

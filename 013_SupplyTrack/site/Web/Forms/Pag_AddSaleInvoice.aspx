@@ -233,7 +233,7 @@
     Carrier location <asp:TextBox ID="txtCarrierLocation" runat="server" />
     <asp:HiddenField ID="hdnCarrierLocationNumber" runat="server" />
     <asp:Button ID="btnValidateCarrier" Text="Validate carrier" runat="server" CausesValidation="false" OnClick="btnValidateCarrier_Click" />
-    <input type="button" id="btnOpenSearchCarrier" value="Open search carrier" runat="server" />
+    <input type="button" id="btnOpenSearchCarrier" value="Open search carrier" runat="server" onclick="OpenWindowSearchCarrierLocation()" />
     <asp:Button ID="btnEditCarrierLocation" Text="Edit carrier location" runat="server" OnClick="btnEditLocationCarrier_Click" />
     <asp:HiddenField ID="hdnCarrierRazonSocial" runat="server" />
     <asp:HiddenField ID="hdnCarrierTaxId" runat="server" />
@@ -247,7 +247,7 @@
     Destination location <asp:TextBox ID="txtDestinationLocation" runat="server" />
     <asp:HiddenField ID="hdnDestinationLocationNumber" runat="server" />
     <asp:Button ID="btnValidateDestination" Text="Validate destination" runat="server" CausesValidation="false" OnClick="btnValidateDestination_Click" />
-    <input type="button" id="btnSearchDestinationLocation" value="Search destination location" runat="server" />
+    <input type="button" id="btnSearchDestinationLocation" value="Search destination location" runat="server" onclick="OpenWindowSearchDestinationLocation()" />
     <asp:RequiredFieldValidator ID="rfvDestinationLocation" runat="server" ControlToValidate="txtDestinationLocation" />
     <asp:Label ID="lblCarrierName" runat="server" />
     <asp:Label ID="lblInfoCarrierName" runat="server" />
@@ -311,12 +311,12 @@
     <input type="button" id="btnOpenSearchBank" value="Open search bank" runat="server" onclick="OpenWindowSearchBank()" />
     Contract <asp:TextBox ID="txtContract" runat="server" />
     <asp:Button ID="btnValidateContract" Text="Validate contract" runat="server" CausesValidation="false" OnClick="btnValidateContract_Click" />
-    <input type="button" id="btnSearchContract" value="Search contract" runat="server" />
+    <input type="button" id="btnSearchContract" value="Search contract" runat="server" onclick="OpenWindowSearchContract()" />
     Active <asp:CheckBox ID="chkActive" runat="server" />
     Observations <asp:TextBox ID="txtObservations" runat="server" />
-    <input type="button" id="btnSearchObservations" value="Search observations" runat="server" />
+    <input type="button" id="btnSearchObservations" value="Search observations" runat="server" onclick="OpenWindowSearchObservations()" />
     <asp:Button ID="btnValidateObservations" Text="Validate observations" runat="server" CausesValidation="false" OnClick="btnValidateObservations_Click" />
-    <input type="button" id="btnAttachedFiles" value="Attached files" runat="server" />
+    <input type="button" id="btnAttachedFiles" value="Attached files" runat="server" onclick="OpenAddImages()" />
     <table><tr id="trLinkInvoiceToPedimentoConsolidated" runat="server"><td></td></tr></table>
     <div id="divLinkConsolidated" runat="server"></div>
     Pedimento consolidated <asp:TextBox ID="txtPedimentoConsolidated" runat="server" />
@@ -445,7 +445,7 @@
     <asp:Label ID="lblValorDolar" runat="server" />
     <asp:Label ID="lblTotalDolares" runat="server" />
     <asp:Button ID="btnCFDI" Text="CFDI" runat="server" />
-    <input type="button" id="btnAudit" runat="server" />
+    <input type="button" id="btnAudit" runat="server" onclick="OpenAuditInvoice()" />
     <input type="button" id="btnAuthorizeReject" runat="server" />
     <asp:Button ID="btnGoBackRU" Text="Go back RU" runat="server" OnClick="btnGoBackRU_Click" Visible="false" />
     <asp:Button ID="btnSendNotification" runat="server" OnClick="btnSendNotification_Click" />
