@@ -28,8 +28,8 @@
         <asp:BoundColumn DataField="ValorAgregado" />
         <asp:BoundColumn DataField="Seccion" />
         <asp:BoundColumn DataField="Tasa" />
-        <asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtQty" runat="server" /></ItemTemplate></asp:TemplateColumn>
-        <asp:TemplateColumn><ItemTemplate>Select <asp:CheckBox ID="cbSelect" runat="server" /></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtQty" runat="server" Visible='<%# Convert.ToString(Eval("IdFactura")) != "" %>' /></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate>Select <asp:CheckBox ID="cbSelect" runat="server" Visible='<%# Convert.ToString(Eval("IdFactura")) != "" %>' /></ItemTemplate></asp:TemplateColumn>
         <asp:BoundColumn DataField="FraccionFactura" />
         <asp:BoundColumn DataField="FraccionPartida" />
         <asp:BoundColumn DataField="TipoFactura" />
