@@ -176,6 +176,7 @@ namespace SupplyTrack.Formas
                 BuscarEnCombo(ddlBLCurrency, registro.Rows[0]["IdMoneda"].ToString().Trim());
 
             ActualizaScriptRuta();
+            btnRuta.Value = LocRM.GetString("BuscarRuta") + "...";
             string idRuta = registro.Rows[0]["IdRutaLogistica"].ToString();
             if (idRuta != string.Empty && idRuta != "0" && idRuta != "-1")
             {
