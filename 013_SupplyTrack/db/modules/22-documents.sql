@@ -100,6 +100,15 @@ INSERT IGNORE INTO ST_AttachmentTypeXDocument (IdAttachmentType, DocCode, IdComp
   (12202, 'Recepcion', NULL, 0, 0), (12202, 'SCMInvoice', NULL, 0, 0), (12202, 'SaleInvoice', NULL, 0, 0),
   (12202, 'SalesInvoice', NULL, 0, 0), (12202, 'TransferProof', NULL, 0, 0), (12202, 'TransferenciasEntreCuentasBancarias', NULL, 0, 0),
   (12202, 'TPSInvoice', NULL, 0, 0);
+-- The shipment's own files (Pag_Shipment's pre-alert, dispatch and yard buttons open Pag_AttachFile?DocType=TRA&AType=key,
+-- whose type LoadDocType takes by its key: SelectAttachmentTypeByEnumeratedKey)
+INSERT IGNORE INTO ST_AttachmentType (IdAttachmentType, TypeKey, DisplayName, DisplayNameEn, MaximumCount) VALUES
+  (10512, 'PreAlert', 'Prealerta', 'Pre-alert', 0), (10513, 'RevBL', 'Revision de BL', 'BL review', 0),
+  (10514, 'PrevRequest', 'Solicitud de previo', 'Previous inspection request', 0), (10515, 'Prev', 'Previo', 'Previous inspection', 0),
+  (10516, 'DocGlosa', 'Glosa del expediente', 'File audit', 0), (10517, 'AdvRequest', 'Solicitud de anticipo', 'Advance request', 0),
+  (10518, 'DispatchAppoiment', 'Cita de despacho', 'Dispatch appointment', 0), (10519, 'Decons', 'Desconsolidacion', 'Deconsolidation', 0),
+  (10520, 'TransReq', 'Requerimiento de transporte', 'Transport requirement', 0), (10521, 'EIR', 'EIR (intercambio de equipo)', 'EIR (equipment interchange)', 0),
+  (10522, 'REC', 'Recepcion', 'Reception', 0);
 
 -- The attachment type keys whose files the company relates to invoices (SettingsBLL.SelectAttachmentFileInvoice)
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS AttachmentFileInvoice VARCHAR(500) NULL;
