@@ -41,10 +41,10 @@
             <asp:BoundField DataField="BoxType" />
         </Columns>
     </asp:GridView>
-</ContentTemplate><Triggers><asp:AsyncPostBackTrigger ControlID="btnApplyEquipment" EventName="Click" /><asp:AsyncPostBackTrigger ControlID="btnCancel" EventName="Click" /><asp:AsyncPostBackTrigger ControlID="btnContinue" EventName="Click" /></Triggers></asp:UpdatePanel>
+</ContentTemplate><Triggers><asp:AsyncPostBackTrigger ControlID="btnApplyEquipment" EventName="Click" /><asp:AsyncPostBackTrigger ControlID="btnCancel" EventName="Click" /><asp:AsyncPostBackTrigger ControlID="btnContinue" EventName="Click" /><asp:AsyncPostBackTrigger ControlID="rblTransbordoEquipment" EventName="SelectedIndexChanged" /></Triggers></asp:UpdatePanel>
 <asp:UpdatePanel ID="UpdConfirmaEliminacion" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <dramwind:Dialog ID="dlgConfirmarEliminar" runat="server">
         <asp:Button ID="btnCancel" Text="Cancel" runat="server" OnClick="btnCancel_Click" />
         <asp:Button ID="btnContinue" Text="Continue" runat="server" OnClick="btnContinue_Click" />
     </dramwind:Dialog>
-</ContentTemplate></asp:UpdatePanel>
+</ContentTemplate><Triggers><asp:AsyncPostBackTrigger ControlID="grdEquipment" EventName="RowCommand" /></Triggers></asp:UpdatePanel>

@@ -204,7 +204,7 @@
     <dramwind:Dialog ID="dlgMostrarTexto" runat="server">
         <textarea id="txaTexto" runat="server"></textarea>
     </dramwind:Dialog>
-</ContentTemplate></asp:UpdatePanel>
+</ContentTemplate><Triggers><asp:AsyncPostBackTrigger ControlID="grdMerchandise" EventName="RowCommand" /></Triggers></asp:UpdatePanel>
 <asp:UpdatePanel ID="UpdDividir" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <dramwind:Dialog ID="dlgDividir" runat="server">
         <asp:HiddenField ID="idPortEntryDetailDividir" runat="server" />
