@@ -344,11 +344,12 @@ INSERT IGNORE INTO GT_Prepedimento (IdPrepedimento, IdCompany, TipoOperacion, Id
   (9001, 1, 1, 1, '2026-01-19', '2026-01-19', '26 24 3420 6000123', 'REF-9001'),
   (9002, 1, 2, 1, '2026-02-14', '2026-02-14', '26 24 3420 6000124', 'REF-9002');
 -- Module 00 (shared controls): two shipments of the demo company, waiting for pick-up (Status 1), that the dashboard
--- controls show; the first one marked urgent
+-- controls show; the first one marked urgent; their customs broker (AA3420) and office (MTY01), which the shipment page's
+-- header requires (without them its sections' postbacks stop at the header's validators)
 INSERT IGNORE INTO ST_ShipmentTrafico (IdShipmentTrafico, TrackingNumber, IdCompany, IdShipmentOf, Inbound, OperationType, Status,
-                                       IsUrgent, SendNotification, CreatedDate)
-VALUES (1, 'TR-0001', 1, 1, 'I', 'I', '1', 1, 0, NOW()),
-       (2, 'TR-0002', 1, 1, 'E', 'E', '1', 0, 0, NOW());
+                                       IsUrgent, SendNotification, CreatedDate, IdCustomsBroker, IdOfficeLocation)
+VALUES (1, 'TR-0001', 1, 1, 'I', 'I', '1', 1, 0, NOW(), 9103, 1),
+       (2, 'TR-0002', 1, 1, 'E', 'E', '1', 0, 0, NOW(), 9103, 1);
 
 -- Global notification placeholders (NotificationBody lists them; the second one only in exception notifications)
 INSERT IGNORE INTO ST_GlobalReplacement (IdGlobalReplacement, Placeholder, Description, Exception)
