@@ -10,7 +10,7 @@
 <form id="Facturas" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:DropDownList ID="cmbCliente" runat="server" />
-    <asp:RequiredFieldValidator ID="reqUser" runat="server" ControlToValidate="txtObserv" />
+    <asp:RequiredFieldValidator ID="reqUser" runat="server" ControlToValidate="txtObserv" Enabled="false" />
     <asp:CustomValidator ID="CusValidator" runat="server" />
     <asp:Label ID="lblOrden" runat="server" />
     <div id="lblMensajeDetalleOrdenOrden" runat="server"></div>
