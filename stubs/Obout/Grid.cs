@@ -220,7 +220,7 @@ namespace Obout.Grid
             {
                 if (skip-- > 0) continue;
                 if (PageSize > 0 && i == PageSize) break;
-                var row = new GridRow(i, i % 2 == 0 ? GridRowType.DataRow : GridRowType.AlternatingDataRow, item);
+                var row = new GridRow(i, GridRowType.DataRow, item);   // every record a DataRow: the pages set up their rows on DataRow alone
                 for (int c = 0; c < Columns.Count; c++)
                 {
                     Column col = Columns[c];
