@@ -6,8 +6,8 @@ namespace SupplyTrack.Objects
 {
     public enum PedimentoObjectType
     {
-        Number,
-        Reference,
+        Number = 'N',
+        Reference = 'R',
         Unknown
     }
 }
