@@ -481,9 +481,9 @@ INSERT IGNORE INTO CatService (IdService, IdCompany, IdAnnex, ServiceNumber, Nam
 INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Descripcion, Domicilio, Ciudad, Estado, CP, IdPais, Activo) VALUES
   (902, 902, 'UBTR902', 'Transportes del Bajío', 'Carretera 57 km 10', 'Querétaro', 'Querétaro', '76000', 1, 1);
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, IdProveedor, Compra, IdUbicacionProveedor, IdUbicacionCliente) VALUES
-  (1911, 'AN-1911', 1, 2, 1, '2026-01-08', 9001, 1, 9001, 1),
-  (1912, 'AN-1912', 1, 2, 1, '2026-01-09', 9001, 1, 9001, 1),
-  (1913, 'AA-1913', 1, 2, 1, '2026-01-14', 902, 1, 902, 1);
+  (1911, 'AN-1911', 1, 1902, 1, '2026-01-08', 9001, 1, 9001, 1),
+  (1912, 'AN-1912', 1, 1902, 1, '2026-01-09', 9001, 1, 9001, 1),
+  (1913, 'AA-1913', 1, 1902, 1, '2026-01-14', 902, 1, 902, 1);
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, TotalWeight, PrecioUnitario) VALUES
   (1911, 1911, 1, 901, 100, 800, 12.5),
   (1912, 1911, 2, 902, 1000, 200, 0.25),

@@ -167,7 +167,7 @@ INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Desc
   (12302, 12302, 'UBPR12302', 'Productora de Arneses Saltillo', 'Av. Industrial 12', 'Saltillo', 'Coahuila', '25000', 1, 1);
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, Activo, IdProveedor,
   IdUbicacionProveedor, IdCliente, IdUbicacionCliente) VALUES
-  (12301, 'FAC-12301', 1, 2, 0, '2026-02-15', 'F', 1, 1, 12302, 12302, 1, 1);
+  (12301, 'FAC-12301', 1, 1902, 0, '2026-02-15', 'F', 1, 1, 12302, 12302, 1, 1);
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, PrecioUnitario, Importe, Total, Descripcion, IdFraccion) VALUES
   (12301, 12301, 10, 12301, 100, 12.5, 1250, 1250, 'Arnés eléctrico', 12301), (12302, 12301, 20, 12302, 40, 30, 1200, 1200, 'Arnés de tablero', 12302);
 INSERT IGNORE INTO ST_ProductoresXCertificadoOrigen (IdCertificadoOrigen, IdProductor) VALUES (12301, 1), (12302, 12302);
