@@ -455,8 +455,8 @@ INSERT IGNORE INTO GT_ENTIDADES (IdEntidad, IdEntidadP, NumeroEntidad, Tipo, Raz
   (9301, 1, 'PROV9301', 'P', 'Proveedora del Norte, S.A. de C.V.', 'Proveedora Norte', 'PNO010101AA1', 1),
   (9302, 1, 'PROV9302', 'P', 'Proveedora del Sur, S.A. de C.V.', 'Proveedora Sur', 'PSU010101AA1', 1);
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, IdProveedor, IdUbicacionProveedor, IdUbicacionCliente) VALUES
-  (9301, 'FAC-9301', 1, 1, 0, 9301, 1203, 1),
-  (9302, 'FAC-9302', 1, 1, 0, 9301, 1203, 1);
+  (9301, 'FAC-9301', 1, 1901, 0, 9301, 1203, 1),
+  (9302, 'FAC-9302', 1, 1901, 0, 9301, 1203, 1);
 INSERT IGNORE INTO FacturaXPedimento (IdFacturaXPrepedimento, IdFactura, IdPrepedimento) VALUES
   (9301, 9301, 9301),
   (9302, 9302, 9301);
