@@ -357,6 +357,7 @@ namespace Obout.Grid
                         + (AutoPostBackOnSelect ? "document.forms[0].submit();" : ""));
                 }
                 writer.AddAttribute("data-record", string.Join("&", row.Record));
+                row.ControlStyle.AddAttributesToRender(writer);   // the row's colours and class the page's handler set (Pag_TransferGLOSSA's yellow)
                 writer.RenderBeginTag(HtmlTextWriterTag.Tr);
                 foreach (GridDataControlFieldCell cell in row.Cells)
                     if (cell.Column.Visible) cell.RenderControl(writer);
