@@ -151,6 +151,7 @@ namespace SupplyTrack.Objects
         public decimal ValorAgregadoUnitario { get; set; }
         public int? IdCountryOfOrigin { get; set; } = -1;
         public int IdPartesXOrdenCompra { get; set; } = -1;
+        public string NumeroOrden { get; set; }
         public string TipoUMC { get; set; }
         public string TipoUMP { get; set; }
         public string DescripcionEN { get; set; }

@@ -125,7 +125,7 @@
         <obougrid:Column DataField=""><TemplateSettings TemplateId="tplHzmt" /></obougrid:Column>
         <obougrid:Column DataField="IdDetalleFactura"><TemplateSettings TemplateId="tpExcept" /></obougrid:Column>
         <obougrid:Column DataField="Item"><TemplateSettings TemplateId="tpItem" /></obougrid:Column>
-        <obougrid:Column DataField=""><TemplateSettings TemplateId="tplNumeroOrden" /></obougrid:Column>
+        <obougrid:Column DataField="NumeroOrden"><TemplateSettings TemplateId="tplNumeroOrden" /></obougrid:Column>
         <obougrid:Column DataField="Fraccion"><TemplateSettings TemplateId="tplFraccion" /></obougrid:Column>
         <obougrid:Column DataField=""><TemplateSettings TemplateId="tplUSFraccion" /></obougrid:Column>
         <obougrid:Column DataField="CantidadUMT"><TemplateSettings TemplateId="tplCantidadUMT" /></obougrid:Column>
