@@ -13,6 +13,12 @@ S=$(readlink -f "${3:-/tmp/supplytrack-host}")
 "$(dirname "$0")/stop-host.sh" "$S" >/dev/null 2>&1 || true
 trap '[ $? -eq 0 ] || "$(dirname "$0")/stop-host.sh" "$S" >/dev/null 2>&1' EXIT  # a failed start leaves nothing running
 mkdir -p "$S/tmp"
+# the folders the site writes to: Web.config's ReportPath, FTPImports and StrLogFile, the SAAI M3, payment and movement
+# notice uploads (Server.MapPath("../SAAIM3/"), as the pages write it) and the Excel files the load pages (conversion
+# factors, customs codes, release details, units) save for their SSIS packages, and the PDFs and workbooks the documents
+# and reports write before sending them (Server.MapPath("../Reportes/Temp/"))
+mkdir -p /tmp/supplytrack-site/temp /tmp/supplytrack-site/imports /tmp/supplytrack-site/log "$SITE/SAAIM3" "$SITE/Reportes/Temp"
+mkdir -p "$SITE"/SSIS/{TempLoadConversionFactor,TempLoadConversionFactorBySupplier,TempLoadCustomsCodes,TempLoadReleaseDetails,TempMeasurementUnits}/Excel_Files
 rm -f "$S/fcgi.sock"
 
 # The Windows time-zone name the code asks for (TimeZoneInfo.FindSystemTimeZoneById("Central Standard Time (Mexico)"),

@@ -89,13 +89,6 @@ cat >"$site/start.config" <<XML
   <add key="BrimelorConnectionString" value="${SUPPLYTRACK_DB:-Server=127.0.0.1;Port=$DB_PORT;Database=supplytrack;User Id=supplytrack;Password=supplytrack;}" />
 </appSettings>
 XML
-mkdir -p /tmp/supplytrack-site/temp /tmp/supplytrack-site/imports /tmp/supplytrack-site/log
-# where the SAAI M3, payment and movement notice uploads are kept (Server.MapPath("../SAAIM3/"), as the pages write it)
-mkdir -p "$site/SAAIM3"
-# and the Excel files the load pages (conversion factors, customs codes, release details, units) save for their SSIS packages
-mkdir -p "$site"/SSIS/{TempLoadConversionFactor,TempLoadConversionFactorBySupplier,TempLoadCustomsCodes,TempLoadReleaseDetails,TempMeasurementUnits}/Excel_Files
-# and the PDFs and workbooks the documents and reports write before sending them (Server.MapPath("../Reportes/Temp/"))
-mkdir -p "$site/Reportes/Temp"
 
 echo "== Starting the host"
 export SUPPLYTRACK_DB="${SUPPLYTRACK_DB:-Server=127.0.0.1;Port=$DB_PORT;Database=supplytrack;User Id=supplytrack;Password=supplytrack;}"

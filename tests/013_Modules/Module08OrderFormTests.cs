@@ -62,7 +62,7 @@ namespace SupplyTrack.Tests.Modules
             Assert.Contains("Form test", v.Html);
 
             // the line removed
-            c.Post(new Dictionary<string, string>(), Regex.Match(c.Html, "[\\w$]*grdDetalle\\$ctl\\d+\\$ctl\\d+").Value);
+            c.Post(new Dictionary<string, string>(), Regex.Match(c.Html, "__doPostBack\\((?:'|&#39;)([\\w$]*grdDetalle\\$ctl\\d+\\$ctl\\d+)").Groups[1].Value);
             Assert.Equal(0L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_PartesXOrdenCompra WHERE IdOrden = " + id)));
         }
     }

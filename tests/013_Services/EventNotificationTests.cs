@@ -147,39 +147,16 @@ namespace SupplyTrack.Tests.Services
             }
         }
 
-        /// <summary>Runs the action with the site's portal inbox listening until done (given the requests got so far; or a
-        /// minute and a half) and returns the SendMessage elements it got.</summary>
+        /// <summary>Runs the action and waits until done (given the requests the site's portal inbox got since; or a minute
+        /// and a half), and returns the SendMessage elements got since the action began.</summary>
         internal static IList<XElement> Inbox(SiteFixture site, Action action, Func<IEnumerable<string>, bool> done)
         {
-            var inbox = new HttpListener();
-            inbox.Prefixes.Add("http://127.0.0.1:" + site.InboxPort + "/");
-            inbox.Start();
-            var sent = new System.Collections.Concurrent.ConcurrentQueue<string>();
-            Task.Run(() =>
-            {
-                while (inbox.IsListening)
-                {
-                    HttpListenerContext call;
-                    try { call = inbox.GetContext(); } catch (HttpListenerException) { return; } catch (ObjectDisposedException) { return; }
-                    sent.Enqueue(new StreamReader(call.Request.InputStream, Encoding.UTF8).ReadToEnd());
-                    byte[] reply = Encoding.UTF8.GetBytes("<s:Envelope xmlns:s=\"http://schemas.xmlsoap.org/soap/envelope/\"><s:Body>"
-                        + "<SendMessageResponse xmlns=\"http://tempuri.org/\" /></s:Body></s:Envelope>");
-                    call.Response.ContentType = "text/xml; charset=utf-8";
-                    call.Response.OutputStream.Write(reply, 0, reply.Length);
-                    call.Response.Close();
-                }
-            });
-            try
-            {
-                action();
-                for (int i = 0; i < 180 && !done(sent); i++)
-                    System.Threading.Thread.Sleep(500);
-            }
-            finally
-            {
-                inbox.Close();
-            }
-            return sent.Select(text => XDocument.Parse(text).Descendants().First(e => e.Name.LocalName == "SendMessage")).ToList();
+            string earlier;
+            while (site.InboxRequests.TryDequeue(out earlier)) { }
+            action();
+            for (int i = 0; i < 180 && !done(site.InboxRequests); i++)
+                System.Threading.Thread.Sleep(500);
+            return site.InboxRequests.Select(text => XDocument.Parse(text).Descendants().First(e => e.Name.LocalName == "SendMessage")).ToList();
         }
 
         internal static string Field(XElement message, string name)

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
@@ -6,6 +7,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Text.RegularExpressions;
+using System.Threading;
 using MySqlConnector;
 using Xunit;
 
@@ -24,8 +26,13 @@ namespace SupplyTrack.Tests.Start
         public readonly string BaseUrl;
         /// <summary>Where the site's Tarifa client (TarifaWebService) looks for the tariff stand-in a test starts.</summary>
         public readonly int TariffPort;
-        /// <summary>Where the site looks for the portal (BRIMELORSite: the notification center's inbox) that a test starts.</summary>
+        /// <summary>Where the site looks for the portal (BRIMELORSite: the notification center's inbox), which listens for the
+        /// whole run as start.sh's stand-in does: a call refused, or sent on a connection an earlier listener left, holds
+        /// Mono's WCF client until its timeout (a minute) and the page with it.</summary>
         public readonly int InboxPort;
+        /// <summary>The SOAP requests the inbox got, oldest first.</summary>
+        public readonly ConcurrentQueue<string> InboxRequests = new ConcurrentQueue<string>();
+        readonly HttpListener inbox = new HttpListener();
         readonly string state, site;
 
         public SiteFixture()
@@ -42,6 +49,17 @@ namespace SupplyTrack.Tests.Start
             inbox.Start();
             InboxPort = ((IPEndPoint)inbox.LocalEndpoint).Port;
             inbox.Stop();
+            this.inbox.Prefixes.Add("http://127.0.0.1:" + InboxPort + "/");
+            this.inbox.Start();
+            new Thread(() =>
+            {
+                while (true)
+                {
+                    HttpListenerContext call;
+                    try { call = this.inbox.GetContext(); } catch (HttpListenerException) { return; } catch (ObjectDisposedException) { return; }
+                    ThreadPool.QueueUserWorkItem(_ => Answer(call));
+                }
+            }) { IsBackground = true }.Start();
             BaseUrl = "http://127.0.0.1:" + port;
             state = Path.Combine(Path.GetTempPath(), "supplytrack-013-host-" + port);
             site = Path.Combine(Path.GetTempPath(), "supplytrack-013-site-" + port);
@@ -54,6 +72,16 @@ namespace SupplyTrack.Tests.Start
                 + "\" /><add key=\"BRIMELORSite\" value=\"http://127.0.0.1:" + InboxPort + "\" /><add key=\"TarifaWebService\" value=\"http://127.0.0.1:" + TariffPort
                 + "/TarifaObrilio/Tarifa.asmx\" /></appSettings>");
             Run("bash", "scripts/start-host.sh " + site + " " + port + " " + state, null);
+        }
+
+        void Answer(HttpListenerContext call)
+        {
+            InboxRequests.Enqueue(new StreamReader(call.Request.InputStream, Encoding.UTF8).ReadToEnd());
+            byte[] reply = Encoding.UTF8.GetBytes("<s:Envelope xmlns:s=\"http://schemas.xmlsoap.org/soap/envelope/\"><s:Body>"
+                + "<SendMessageResponse xmlns=\"http://tempuri.org/\" /></s:Body></s:Envelope>");
+            call.Response.ContentType = "text/xml; charset=utf-8";
+            call.Response.OutputStream.Write(reply, 0, reply.Length);
+            call.Response.Close();
         }
 
         static bool loaded;
@@ -106,6 +134,7 @@ namespace SupplyTrack.Tests.Start
         public void Dispose()
         {
             Run("bash", "scripts/stop-host.sh " + state, null);
+            inbox.Close();
             Run("rm", "-rf " + state + " " + site, null);
         }
     }
