@@ -78,7 +78,7 @@ namespace SupplyTrack.Tests.Modules
             c.Post(new Dictionary<string, string> { { "txtClave", "K21" }, { "btnBuscar", "Buscar" } });
             Assert.Contains("Test key 21", c.Html);
 
-            c.Post(new Dictionary<string, string> { { "__EVENTARGUMENT", "" } }, Regex.Match(c.Html, "[\\w$]*grdClaves\\$ctl\\d+\\$ctl00").Value); // the row's "Select"
+            c.Post(new Dictionary<string, string> { { "__EVENTARGUMENT", "" } }, Regex.Match(c.Html, "__doPostBack\\((?:'|&#39;)([\\w$]*grdClaves\\$ctl\\d+\\$ctl00)").Groups[1].Value); // the row's "Select"
             c.Post(new Dictionary<string, string> { { "txtDescription", "Test key 21 changed" }, { "btnAplicar", "Aplicar" } });
             Assert.Equal("Test key 21 changed", Scalar("SELECT Description FROM GT_ClavesPedimento WHERE Clave = 'K21'"));
             Assert.Contains("Test key 21 changed", c.Html);
