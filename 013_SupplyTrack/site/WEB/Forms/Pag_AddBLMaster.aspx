@@ -13,7 +13,7 @@
     Carrier <asp:TextBox ID="txtCarrier" runat="server" />
     <asp:HiddenField ID="hdnCarrier" runat="server" Value="-1" />
     <asp:Button ID="btnCarrier" Text="Carrier" runat="server" OnClick="btnValidateCarrier_Click" CausesValidation="false" />
-    <input type="button" id="btnSearchCarrier" value="Search carrier" runat="server" />
+    <input type="button" id="btnSearchCarrier" value="Search carrier" runat="server" onclick="OpenWindowSearchCarrier()" />
     <asp:RequiredFieldValidator ID="rfvCarrier" runat="server" ControlToValidate="txtCarrier" />
     <asp:Label ID="lblCarrierDescription" runat="server" />
     <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />

@@ -63,7 +63,7 @@
     <asp:Label ID="lblLocationNumber" runat="server" />
     <asp:TextBox ID="txtLocationNumber" runat="server" />
     <asp:Button ID="btnLocationNumber" Text="Location number" runat="server" CausesValidation="false" OnClick="btnLocationNumber_Click" />
-    <input type="button" id="btnSearchLocationNumber" value="Search location number" runat="server" />
+    <input type="button" id="btnSearchLocationNumber" value="Search location number" runat="server" onclick="OpenWindowSearchLocationNumber()" />
     <asp:RequiredFieldValidator ID="rfvLocationNumber" runat="server" ControlToValidate="txtLocationNumber" />
     <asp:HiddenField ID="hdnLocationNumber" runat="server" />
     <asp:HiddenField ID="hdnIdLocationCity" runat="server" />

@@ -17,7 +17,7 @@
     <asp:Label ID="lblPart" runat="server" />
     <asp:TextBox ID="txtPart" runat="server" />
     <asp:Button ID="btnPartNumber" Text="Part number" runat="server" OnClick="btnPart_Click" />
-    <input type="button" id="btnSearchPartNumber" value="Search part number" runat="server" />
+    <input type="button" id="btnSearchPartNumber" value="Search part number" runat="server" onclick="OpenWindowSearchPart()" />
     <asp:RequiredFieldValidator ID="rfvPartNumber" runat="server" Enabled="false" ControlToValidate="txtPart" />
     <asp:Label ID="lblPartDescription" runat="server" />
     <asp:HiddenField ID="hdnPart" runat="server" />
@@ -28,14 +28,14 @@
     <asp:Label ID="lblModel" runat="server" />
     <asp:TextBox ID="txtModel" runat="server" />
     <asp:Button ID="btnModel" Text="Model" runat="server" OnClick="btnModel_Click" />
-    <input type="button" id="btnSearchModel" value="Search model" runat="server" />
+    <input type="button" id="btnSearchModel" value="Search model" runat="server" onclick="OpenWindowSearchModel()" />
     <asp:RequiredFieldValidator ID="rfvModel" runat="server" Enabled="false" ControlToValidate="txtModel" />
     <asp:Label ID="lblModelDescription" runat="server" />
     <asp:HiddenField ID="hdnModel" runat="server" />
     <asp:Label ID="lblLocationNumber" runat="server" />
     <asp:TextBox ID="txtLocationNumber" runat="server" />
     <asp:Button ID="btnLocationNumber" Text="Location number" runat="server" OnClick="btnLocationNumber_Click" />
-    <input type="button" id="btnSearchLocationNumber" value="Search location number" runat="server" />
+    <input type="button" id="btnSearchLocationNumber" value="Search location number" runat="server" onclick="OpenWindowSearchLocationNumber()" />
     <asp:RequiredFieldValidator ID="rfvLocationNumber" runat="server" Enabled="false" ControlToValidate="txtLocationNumber" />
     <asp:RequiredFieldValidator ID="rfvLocation" runat="server" Enabled="false" ControlToValidate="txtLocationNumber" />
     <asp:HiddenField ID="hdnLocationNumber" runat="server" />
@@ -44,7 +44,7 @@
     <asp:Label ID="lblCarrier" runat="server" />
     <asp:TextBox ID="txtCarrier" runat="server" />
     <asp:Button ID="btnCarrier" Text="Carrier" runat="server" OnClick="btnValidateCarrier_Click" />
-    <input type="button" id="btnSearchCarrier" value="Search carrier" runat="server" />
+    <input type="button" id="btnSearchCarrier" value="Search carrier" runat="server" onclick="OpenWindowSearchCarrier()" />
     <asp:RequiredFieldValidator ID="rfvCarrier" runat="server" Enabled="false" ControlToValidate="txtCarrier" />
     <asp:Label ID="lblCarrierDescription" runat="server" />
     <asp:HiddenField ID="hdnCarrier" runat="server" />
@@ -55,7 +55,7 @@
     <asp:Label ID="lblSupplier" runat="server" />
     <asp:TextBox ID="txtSupplier" runat="server" />
     <asp:Button ID="btnSupplier" Text="Supplier" runat="server" OnClick="btnSupplier_Click" />
-    <input type="button" id="btnSearchSupplier" value="Search supplier" runat="server" />
+    <input type="button" id="btnSearchSupplier" value="Search supplier" runat="server" onclick="OpenWindowSearchSupplier()" />
     <asp:RequiredFieldValidator ID="rfvSupplier" runat="server" Enabled="false" ControlToValidate="txtSupplier" />
     <asp:Label ID="lblSupplierDescription" runat="server" />
     <asp:HiddenField ID="hdnSupplier" runat="server" />
@@ -66,7 +66,7 @@
     <asp:Label ID="lblCustomer" runat="server" />
     <asp:TextBox ID="txtCustomer" runat="server" />
     <asp:Button ID="btnCustomer" Text="Customer" runat="server" OnClick="btnCustomer_Click" />
-    <input type="button" id="btnSearchCustomer" value="Search customer" runat="server" />
+    <input type="button" id="btnSearchCustomer" value="Search customer" runat="server" onclick="OpenWindowSearchCustomer()" />
     <asp:RequiredFieldValidator ID="RrfvCustomer" runat="server" Enabled="false" ControlToValidate="txtCustomer" />
     <asp:Label ID="lblCustomerDescription" runat="server" />
     <asp:HiddenField ID="hdnCustomer" runat="server" />

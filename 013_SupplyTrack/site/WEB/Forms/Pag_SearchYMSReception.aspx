@@ -29,7 +29,7 @@
     <asp:TextBox ID="txtLocationNumber" runat="server" />
     <asp:HiddenField ID="hdnDestinationId" runat="server" />
     <asp:Button ID="btnValidateLocation" Text="Validate location" runat="server" OnClick="btnValidateLocation_Click" />
-    <input type="button" id="btnSearchLocationNumber" value="Search location number" runat="server" />
+    <input type="button" id="btnSearchLocationNumber" value="Search location number" runat="server" onclick="OpenWindowSearchLocation()" />
     <asp:RequiredFieldValidator ID="rfvLocation" runat="server" ValidationGroup="Location" ControlToValidate="txtLocationNumber" />
     <asp:Label ID="lblEquipmentNumber" runat="server" />
     <asp:TextBox ID="txtEquipmentNumber" runat="server" />
@@ -57,7 +57,7 @@
     <asp:TextBox ID="txtShipper" runat="server" />
     <asp:HiddenField ID="hdnIdShipper" runat="server" />
     <asp:Button ID="btnValidateShipper" Text="Validate shipper" runat="server" OnClick="btnValidateShipper_Click" OnPreRender="btnValidateShipper_PreRender" />
-    <input type="button" id="SearchShipper" value="Search shipper" runat="server" />
+    <input type="button" id="SearchShipper" value="Search shipper" runat="server" onclick="OpenWindowSearchShipper()" />
     <asp:Label ID="lblCity" runat="server" />
     <asp:Label ID="lblCityData" runat="server" />
     <asp:Label ID="lblSerieInvoice" runat="server" />
@@ -78,18 +78,18 @@
     <asp:TextBox ID="txtSupplier" runat="server" />
     <asp:HiddenField ID="hdnSupplier" runat="server" />
     <asp:Button ID="btnSupplier" Text="Supplier" runat="server" OnClick="btnSupplier_Click" />
-    <input type="button" id="btnSearchSupplier" value="Search supplier" runat="server" />
+    <input type="button" id="btnSearchSupplier" value="Search supplier" runat="server" onclick="OpenWindowSearchSupplier()" />
     <asp:RequiredFieldValidator ID="rfvSupplier" runat="server" ValidationGroup="Supplier" ControlToValidate="txtSupplier" />
     <asp:Label ID="lblCarrier" runat="server" />
     <asp:TextBox ID="txtCarrier" runat="server" />
     <asp:HiddenField ID="hdnIdCarrier" runat="server" />
     <asp:Button ID="btnValidateCarrier" Text="Validate carrier" runat="server" OnClick="btnValidateCarrier_Click" />
-    <input type="button" id="SearchCarrier" value="Search carrier" runat="server" />
+    <input type="button" id="SearchCarrier" value="Search carrier" runat="server" onclick="OpenWindowSearchCarrier()" />
     <asp:Label ID="lblCustomer" runat="server" />
     <asp:TextBox ID="txtCustomer" runat="server" />
     <asp:HiddenField ID="hdnCustomers" runat="server" />
     <asp:Button ID="btnCustomer" Text="Customer" runat="server" OnClick="btnCustomer_Click" />
-    <input type="button" id="btnSearchCustomer" value="Search customer" runat="server" />
+    <input type="button" id="btnSearchCustomer" value="Search customer" runat="server" onclick="OpenWindowSearchCustomer()" />
     <asp:RequiredFieldValidator ID="rfvCustomer" runat="server" ValidationGroup="Customer" ControlToValidate="txtCustomer" />
     <asp:Label ID="lblReceivedby" runat="server" />
     <asp:TextBox ID="txtReceivedby" runat="server" />

@@ -14,7 +14,7 @@
     <asp:Label ID="lblPart" runat="server" />
     <asp:TextBox ID="txtPart" runat="server" />
     <asp:Button ID="btnValidatePart" Text="Validate part" runat="server" OnClick="btnValidatePart_Click" />
-    <input type="button" id="btnSearchPart" value="Search part" runat="server" />
+    <input type="button" id="btnSearchPart" value="Search part" runat="server" onclick="OpenWindowSearchPart()" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" Text="*" ControlToValidate="txtSupplier" />
     <asp:HiddenField ID="hdnPartId" runat="server" />
     <asp:Label ID="lblStoreHouse" runat="server" />

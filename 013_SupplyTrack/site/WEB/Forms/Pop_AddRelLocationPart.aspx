@@ -37,8 +37,8 @@
     <asp:RadioButton ID="rdbModelo" runat="server" GroupName="rdbParteModelo" AutoPostBack="true" OnCheckedChanged="rdbModelo_CheckedChanged" />
     <asp:TextBox ID="txtNumParteModelo" runat="server" />
     <asp:Button ID="btnValidatePartClient" Text="Validate part client" runat="server" OnClick="btnValidatePartClient_Click" />
-    <input type="button" id="btnSearchPart" value="Search part" runat="server" />
-    <input type="button" id="btnSearchModel" value="Search model" runat="server" />
+    <input type="button" id="btnSearchPart" value="Search part" runat="server" onclick="OpenWindowSearchPart()" />
+    <input type="button" id="btnSearchModel" value="Search model" runat="server" onclick="OpenWindowSearchModel()" />
     <asp:Button ID="btnValidatePartServer" Text="Validate part server" runat="server" OnClick="btnValidatePartServer_Click" />
     <asp:Label ID="lblMessage" runat="server" />
     <asp:Label ID="lblTitle1" runat="server" />

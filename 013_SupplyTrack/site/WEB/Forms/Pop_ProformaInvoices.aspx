@@ -35,7 +35,7 @@
     <asp:HiddenField ID="hdnIdSupplier" runat="server" />
     <asp:HiddenField ID="hdnIdSupplierLocation" runat="server" />
     <asp:Button ID="btnValidateSupplier" Text="Validate supplier" runat="server" OnClick="btnValidateSupplier_Click" />
-    <input type="button" id="btnOpenSearchSupplier" value="Open search supplier" runat="server" />
+    <input type="button" id="btnOpenSearchSupplier" value="Open search supplier" runat="server" onclick="OpenWindowSearchSupplier()" />
     <asp:RequiredFieldValidator ID="rfvSupplierLocation" runat="server" ControlToValidate="txtSupplierNumber" />
     <asp:Label ID="lblCustomerAdress" runat="server" />
     <asp:Label ID="lblInfoCustomerAdress" runat="server" />

@@ -20,9 +20,9 @@
     <div id="divValidateModel" runat="server"></div>
     <asp:Button ID="btnValidateModel" Text="Validate model" runat="server" OnClick="btnValidateModel_Click" />
     <div id="divSearchPart" runat="server"></div>
-    <input type="button" id="btnSearchPart" value="Search part" runat="server" />
+    <input type="button" id="btnSearchPart" value="Search part" runat="server" onclick="OpenWindowSearchPart()" />
     <div id="divSearchModel" runat="server"></div>
-    <input type="button" id="btnSearchModel" value="Search model" runat="server" />
+    <input type="button" id="btnSearchModel" value="Search model" runat="server" onclick="OpenWindowSearchModel()" />
     <asp:Label ID="lblPartModelDescription" runat="server" />
     <asp:Label ID="lblReception" runat="server" />
     <asp:TextBox ID="txtReception" runat="server" />
@@ -38,9 +38,9 @@
     <div id="divValidateCustomer" runat="server"></div>
     <asp:Button ID="btnValidateCustomer" Text="Validate customer" runat="server" OnClick="btnValidateCustomer_Click" />
     <div id="divSearchSupplier" runat="server"></div>
-    <input type="button" id="btnSearchSupplier" value="Search supplier" runat="server" />
+    <input type="button" id="btnSearchSupplier" value="Search supplier" runat="server" onclick="OpenWindowSearchSupplier()" />
     <div id="divSearchCustomer" runat="server"></div>
-    <input type="button" id="btnSearchCustomer" value="Search customer" runat="server" />
+    <input type="button" id="btnSearchCustomer" value="Search customer" runat="server" onclick="OpenWindowSearchCustomer()" />
     <asp:Label ID="lblSupplierCustomerDescription" runat="server" />
     <asp:Label ID="lblDate" runat="server" />
     <asp:TextBox ID="txtDate" runat="server" />

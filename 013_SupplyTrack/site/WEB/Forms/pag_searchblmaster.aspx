@@ -20,7 +20,7 @@
     Carrier <asp:TextBox ID="txtCarrier" runat="server" />
     <asp:HiddenField ID="hdnCarrier" runat="server" Value="-1" />
     <asp:Button ID="btnCarrier" Text="Carrier" runat="server" OnClick="btnValidateCarrier_Click" />
-    <input type="button" id="btnSearchCarrier" value="Search carrier" runat="server" />
+    <input type="button" id="btnSearchCarrier" value="Search carrier" runat="server" onclick="OpenWindowSearchCarrier()" />
     <asp:Label ID="lblCarrierDescription" runat="server" />
     <asp:UpdatePanel ID="udpButtons" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />

@@ -16,7 +16,7 @@
     <asp:Label ID="lblPart" runat="server" />
     Part <asp:TextBox ID="txtPart" runat="server" />
     <asp:Button ID="btnPartNumber" Text="Part number" runat="server" OnClick="btnPart_Click" />
-    <input type="button" id="btnSearchPartNumber" value="Search part number" runat="server" />
+    <input type="button" id="btnSearchPartNumber" value="Search part number" runat="server" onclick="OpenWindowSearchPart()" />
     <asp:HiddenField ID="hdnPart" runat="server" />
     <asp:Label ID="lblPartDescription" runat="server" />
     <asp:Label ID="lblCompanyName" runat="server" />
@@ -26,20 +26,20 @@
     <asp:Label ID="lblModel" runat="server" />
     Model <asp:TextBox ID="txtModel" runat="server" />
     <asp:Button ID="btnModel" Text="Model" runat="server" OnClick="btnModel_Click" />
-    <input type="button" id="btnSearchModel" value="Search model" runat="server" />
+    <input type="button" id="btnSearchModel" value="Search model" runat="server" onclick="OpenWindowSearchModel()" />
     <asp:HiddenField ID="hdnModel" runat="server" />
     <asp:Label ID="lblModelDescription" runat="server" />
     <asp:Label ID="lblLocationNumber" runat="server" />
     Location number <asp:TextBox ID="txtLocationNumber" runat="server" />
     <asp:Button ID="btnLocationNumber" Text="Location number" runat="server" OnClick="btnLocationNumber_Click" />
-    <input type="button" id="btnSearchLocationNumber1" value="Search location number 1" runat="server" />
+    <input type="button" id="btnSearchLocationNumber1" value="Search location number 1" runat="server" onclick="OpenWindowSearchLocationNumber()" />
     <asp:HiddenField ID="hdnLocationNumber" runat="server" />
     <asp:Label ID="lblTrackingNumber" runat="server" />
     Tracking number <asp:TextBox ID="txtTrackingNumber" runat="server" />
     <asp:Label ID="lblCarrier" runat="server" />
     Carrier <asp:TextBox ID="txtCarrier" runat="server" />
     <asp:Button ID="btnCarrier" Text="Carrier" runat="server" OnClick="btnValidateCarrier_Click" />
-    <input type="button" id="btnSearchCarrier" value="Search carrier" runat="server" />
+    <input type="button" id="btnSearchCarrier" value="Search carrier" runat="server" onclick="OpenWindowSearchCarrier()" />
     <asp:HiddenField ID="hdnCarrier" runat="server" />
     <asp:Label ID="lblCarrierDescription" runat="server" />
     <asp:Label ID="lblType" runat="server" />
@@ -49,7 +49,7 @@
     <asp:Label ID="lblSupplier" runat="server" />
     Supplier <asp:TextBox ID="txtSupplier" runat="server" />
     <asp:Button ID="btnSupplier" Text="Supplier" runat="server" OnClick="btnSupplier_Click" />
-    <input type="button" id="btnSearchSupplier" value="Search supplier" runat="server" />
+    <input type="button" id="btnSearchSupplier" value="Search supplier" runat="server" onclick="OpenWindowSearchSupplier()" />
     <asp:HiddenField ID="hdnSupplier" runat="server" />
     <asp:Label ID="lblSupplierDescription" runat="server" />
     <asp:Label ID="lblAdress" runat="server" />
@@ -59,7 +59,7 @@
     <asp:Label ID="lblCustomer" runat="server" />
     Customer <asp:TextBox ID="txtCustomer" runat="server" />
     <asp:Button ID="btnCustomer" Text="Customer" runat="server" OnClick="btnCustomer_Click" />
-    <input type="button" id="btnSearchCustomer" value="Search customer" runat="server" />
+    <input type="button" id="btnSearchCustomer" value="Search customer" runat="server" onclick="OpenWindowSearchCustomer()" />
     <asp:HiddenField ID="hdnCustomer" runat="server" />
     <asp:Label ID="lblCustomerDescription" runat="server" />
     <asp:Label ID="lblCity" runat="server" />

@@ -54,8 +54,8 @@
     <asp:RadioButton ID="rdbModelo" Text="Modelo" GroupName="PartModel" runat="server" AutoPostBack="true" OnCheckedChanged="rdbModelo_Click" />
     <asp:TextBox ID="txtNumParteModelo" runat="server" />
     <asp:Button ID="btnValidatePartClient" Text="Validate part client" runat="server" OnClick="btnValidatePartClient_Click" />
-    <input type="button" id="btnSearchPart" value="Search part" runat="server" />
-    <input type="button" id="btnSearchModel" value="Search model" runat="server" />
+    <input type="button" id="btnSearchPart" value="Search part" runat="server" onclick="OpenWindowSearchPart()" />
+    <input type="button" id="btnSearchModel" value="Search model" runat="server" onclick="OpenWindowSearchModel()" />
     <asp:Button ID="btnValidatePartServer" Text="Validate part server" runat="server" OnClick="btnValidatePartServer_Click" />
     <asp:Label ID="lblNumParteModelo" runat="server" />
     <asp:Label ID="lblHorrors" runat="server" />
