@@ -168,7 +168,7 @@
     <table id="tblEntities" runat="server"><tr><td></td></tr></table>
     <asp:DataGrid ID="grdEntidades" runat="server" OnSelectedIndexChanged="grdEntidades_SelectedIndexChanged" OnItemCreated="grdEntidades_ItemCreated" AutoGenerateColumns="false" DataKeyField="IDENTIDAD">
         <Columns>
-            <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" CausesValidation="false" Text="Select" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="NumeroEntidad" />
             <asp:BoundColumn DataField="NumeroCorporativo" />
             <asp:BoundColumn DataField="RazonSocial" />

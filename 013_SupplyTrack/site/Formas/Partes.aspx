@@ -53,7 +53,7 @@
     <input type="button" id="btnPaises" value="Paises" runat="server" CausesValidation="false" OnServerClick="btnPaises_Click" />
     <table><tr id="tr3" runat="server"><td></td></tr></table>
     <input type="text" id="txtFraccion" runat="server" />
-    <a id="lnkSummaryHTS" runat="server"></a>
+    <a id="lnkSummaryHTS" runat="server">Summary HTS</a>
     <table><tr id="tr4" runat="server"><td></td></tr></table>
     <div id="lbl_UMT" runat="server"></div>
     UMT <asp:DropDownList ID="cmbUMT" runat="server" />

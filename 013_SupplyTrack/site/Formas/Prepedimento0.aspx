@@ -688,8 +688,8 @@
     <asp:Button ID="btnCancelToClose" Text="Cancel to close" runat="server" />
     <dramwind:Dialog ID="dlgTopeFraccionAutorizada" runat="server">
     <asp:UpdatePanel ID="UpdatePanel1" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="Button1" runat="server" OnClick="CerrarPedimento_Click" />
-    <asp:Button ID="Button2" runat="server" OnClientClick="dlgTopeFraccionAutorizada.Close(); return false;" />
+    <asp:Button ID="Button1" Text="Cerrar pedimento" runat="server" OnClick="CerrarPedimento_Click" />
+    <asp:Button ID="Button2" Text="Close" runat="server" OnClientClick="dlgTopeFraccionAutorizada.Close(); return false;" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="rectificarPanel" runat="server" />
     <asp:Label ID="lblMessageStatusRectificacion" runat="server" />
@@ -820,7 +820,7 @@
     <asp:Label ID="lblPrevCod" runat="server" />
     Prev cod <asp:TextBox ID="txtPrevCod" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator5" runat="server" ControlToValidate="txtPrevCod" ValidationGroup="ElectSigDel" />
-    <asp:Button ID="Button11" runat="server" ValidationGroup="ElectSigDel" OnClick="GenerateDeleteSignature_Click" />
+    <asp:Button ID="Button11" Text="Generate delete signature" runat="server" ValidationGroup="ElectSigDel" OnClick="GenerateDeleteSignature_Click" />
     <asp:Button ID="Button12" runat="server" />
     <asp:UpdatePanel ID="udpDlgAgente" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgEditarAgente" runat="server" />

@@ -71,14 +71,14 @@
         <Columns>
             <asp:BoundColumn DataField="IdCuenta" /><asp:BoundColumn DataField="NumeroCuenta" /><asp:BoundColumn DataField="Banco" />
             <asp:BoundColumn DataField="Sucursal" /><asp:BoundColumn DataField="RazonSocial" /><asp:BoundColumn DataField="Saldo" />
-            <asp:BoundColumn DataField="Moneda" /><asp:BoundColumn DataField="IdBanco" /><asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lnkSeleccionar" runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
+            <asp:BoundColumn DataField="Moneda" /><asp:BoundColumn DataField="IdBanco" /><asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lnkSeleccionar" Text="Seleccionar" runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
         </Columns>
     </asp:DataGrid>
     <asp:DataGrid ID="grdProveedores" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanged="grdProveedores_SelectedIndexChanged">
         <Columns>
             <asp:BoundColumn DataField="IdCuenta" /><asp:BoundColumn DataField="NumeroCuenta" /><asp:BoundColumn DataField="Banco" />
             <asp:BoundColumn DataField="Sucursal" /><asp:BoundColumn DataField="RazonSocial" /><asp:BoundColumn DataField="Saldo" />
-            <asp:BoundColumn DataField="Moneda" /><asp:BoundColumn DataField="IdBanco" /><asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lnkSeleccionar" runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
+            <asp:BoundColumn DataField="Moneda" /><asp:BoundColumn DataField="IdBanco" /><asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lnkSeleccionar" Text="Seleccionar" runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
         </Columns>
     </asp:DataGrid>
     <asp:Label ID="lblImporteDeclarado" runat="server" />

@@ -12,7 +12,7 @@
     <asp:RequiredFieldValidator ID="RequiredFieldValidator3" runat="server" ControlToValidate="Pedimento" />
     <asp:Label ID="Label1" runat="server" />
     <asp:Label ID="lbltransferencia" runat="server" />
-    <asp:Button ID="Button1" runat="server" OnClick="Button1_Click" />
+    <asp:Button ID="Button1" Text="Transfer" runat="server" OnClick="Button1_Click" />
 </form>
 </body>
 </html>

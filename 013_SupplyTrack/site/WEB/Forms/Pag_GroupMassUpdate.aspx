@@ -20,7 +20,8 @@
     <asp:Label ID="lblHTSCodeValue" runat="server" />
     <a id="lnkFraccion" runat="server"></a>
     <input type="button" id="btnTarifa" value="Tarifa" runat="server" onserverclick="btnTarifa_ServerClick" CausesValidation="false" />
-    <a id="lnkSummaryHTS" runat="server"></a>
+    <a id="lnkSummaryHTS" runat="server">Summary HTS</a>
+    <script type="text/javascript">function OpenPopHTSSummary(id) { window.open('Pop_HTSSummary.aspx?IdGroup=' + id, 'HTSSummary', 'width=800,height=600,scrollbars=yes,resizable=yes'); }</script>
     <asp:Label ID="lblTypeOfMaterial" runat="server" />
     <asp:DropDownList ID="ddlTypeOfMaterial" runat="server" />
     <asp:Label ID="lblUSMaterialType" runat="server" />

@@ -382,7 +382,7 @@
     </obougrid:Grid>
     <asp:Label ID="lblCanceledRejected" runat="server" />
     <asp:Button ID="btnAply" Text="Aply" runat="server" OnClick="btnAply_Click" ValidationGroup="Invoice" />
-    <asp:Button ID="btnSaveAnyway" runat="server" OnClick="btnSaveAnyway_Click" />
+    <asp:Button ID="btnSaveAnyway" Text="Save anyway" runat="server" OnClick="btnSaveAnyway_Click" />
     <asp:Label ID="lblHeaderMessages" runat="server" />
     <asp:Label ID="lblDetalles" runat="server" />
     <asp:Label ID="lblErrorDetail" runat="server" />
