@@ -137,8 +137,8 @@ INSERT IGNORE INTO ST_ShippingSchedule (IdShippingSchedule, IdRelMaxMinConfigLoc
 -- Shipping notice 0000013901 of customer 901 shipping 8 of SO-13901's line of the raw material P13-RESINA (material type
 -- ROH): its close on Pag_AddShippingNotice, while the company creates consumptions on a notice's close and for a raw
 -- material shipped (Pag_CompanySettings), makes the line's consumption (CreateConsumptionByShippingNoticeDetail)
-INSERT IGNORE INTO Parte (IdParte, IdCompania, NumeroParteCompania, Tipo, DescParte, DescParteIngles, IdTipoMaterial, Activo) VALUES
-  (13901, 1, 'P13-RESINA', 'P', 'Resina epóxica', 'Epoxy resin', 24621, 1);
+INSERT IGNORE INTO Parte (IdParte, IdCompania, NumeroParteCompania, Tipo, DescParte, DescParteIngles, IdTipoMaterial, Activo, IdUMP, IdUMC) VALUES
+  (13901, 1, 'P13-RESINA', 'P', 'Resina epóxica', 'Epoxy resin', 24621, 1, 102, 102);
 INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdCliente, FechaOrden, Abierta, Activo, IdMoneda) VALUES
   (13901, 1, 'SO-13901', 'V', 901, '2026-12-08', 1, 1, 1902);
 -- the order line's quantity and units in the part's unit (24-massloading.sql's columns, loaded after this file)
@@ -161,6 +161,14 @@ ALTER TABLE ST_ShippingNoticeDetail ADD COLUMN IF NOT EXISTS CustomerInvoice VAR
   ADD COLUMN IF NOT EXISTS WeightPerBox DECIMAL(18,4) NULL, ADD COLUMN IF NOT EXISTS SKIDHeight DECIMAL(18,4) NULL,
   ADD COLUMN IF NOT EXISTS SKIDLength DECIMAL(18,4) NULL, ADD COLUMN IF NOT EXISTS SKIDWidth DECIMAL(18,4) NULL,
   ADD COLUMN IF NOT EXISTS DeliveryTime DATETIME NULL, ADD COLUMN IF NOT EXISTS LastModification DATETIME NULL;
+-- the sales invoice a notice makes (Create invoice from SNO: FacturaVentaBLL.CreateInvoice, else Pag_AddSaleInvoice's
+-- popup) reads the line's SKID as Add detail types it, the order's seller (its Login: 27-services.sql), the company's sales number pattern
+-- of the lines' material type (P13-RESINA's ROH: FV13-1, ...) and the company's own location (numbered as the company)
+UPDATE ST_ShippingNoticeDetail SET SKID = 0 WHERE IdShippingNoticeDetail = 13901 AND SKID IS NULL;
+INSERT IGNORE INTO ST_InvoiceNumberPattern (IdInvoiceNumberPattern, IdCompany, OperationType, IdMaterialType, Prefix, NextNumber, Active)
+  VALUES (13901, 1, '2', 24621, 'FV13-', 1, 1);
+INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Descripcion, Domicilio, CP, Activo, IdPais, IdEstado, IdCiudad)
+  VALUES (13902, 1, 'ST001', 'ST001', 'Av. Industrial 100, Monterrey, N.L.', '64000', 1, 1, 1921, 1931);
 
 -- The company's setting Pag_AddShippingNotice reads when a notice's lines change: send the sales order to the notice
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS TransmitSalesOrderToShippingNotice TINYINT(1) NOT NULL DEFAULT 0;
