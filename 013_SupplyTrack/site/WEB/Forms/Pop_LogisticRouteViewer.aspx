@@ -4,4 +4,11 @@
     <asp:Label ID="lblError" runat="server" />
     <asp:HiddenField ID="hdnInitialParameters" runat="server" />
     <asp:HiddenField ID="hdnTipoTransporte" runat="server" />
+    <div id="divMap"></div>
+<script type="text/javascript">
+function FillMap() {
+    stControl('divMap').appendChild(document.createTextNode(stControl('hdnInitialParameters').value.split('|').join(' - ')));
+}
+FillMap();
+</script>
 </asp:Content>
