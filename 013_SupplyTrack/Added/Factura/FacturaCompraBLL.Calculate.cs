@@ -50,9 +50,14 @@ namespace SupplyTrack.BLL
             CalculateInvoice(invoiceCurrent);
         }
 
-        /// <summary>Subtotal, taxes, taxes over taxes and total of the invoice from its detail lines; saves the header.</summary>
+        /// <summary>Subtotal, taxes, taxes over taxes and total of the invoice from its detail lines (read when it comes without them, as the header Pag_AddPurchaseInvoice saves); saves the header.</summary>
         public void CalculateInvoice(FacturaCompra invoiceCurrent)
         {
+            if (invoiceCurrent.Detalles == null)
+            {
+                invoiceCurrent.Detalles = SelectPartsDetails(invoiceCurrent.IdFactura);
+                invoiceCurrent.DetallesServicios = SelectServiceDetails(invoiceCurrent.IdFactura);
+            }
             SetInvoiceAmounts(invoiceCurrent, CalculatePartsDetails(invoiceCurrent.Detalles), CalculateServicesDetails(invoiceCurrent.DetallesServicios));
             FacturaCompraDAL facturaCompraDAL = new FacturaCompraDAL();
             facturaCompraDAL.Map = this.mapper;

@@ -1464,6 +1464,9 @@ INSERT IGNORE INTO InvoiceServiceDetail (IdInvoiceServiceDetail, IdInvoice, Item
   (54200, 54200, 10, 1101, 10301, 2, 2, 350.00, 700.00, 112.00, 812.00, 812.00, 1, 1, 'Maniobras de carga'),
   (54201, 54201, 10, 1101, 10301, 2, 1, 1500.00, 1500.00, 0, 1500.00, 1500.00, 1, 1, 'Flete Laredo - Monterrey'),
   (54202, 54202, 10, 1101, 10301, 2, 2, 400.00, 800.00, 128.00, 928.00, 928.00, 1, 1, 'Maniobras con flete premium');
+-- the lines' tax (IVA 16%), which the invoice's recalculation (FacturaCompraBLL.CalculateInvoice) reads from the line's taxes
+INSERT IGNORE INTO ST_TaxXInvoiceDetail (IdTaxXInvoiceDetail, IdTax, IdFacturaDetalleServicio, Importe) VALUES
+  (54200, 1, 54200, 112.00), (54202, 1, 54202, 128.00);
 -- SRV-54202 (national, 9001 to the plant 9003), whose maneuvers line bills the line of the service order OS-54200 (2 at 400)
 -- quoted in COT-54200 at 350 with premium freight: its close sends LogisticBillingNationalClosed,
 -- LogisticBillingServiceDetailsCostDifferentToServiceQuote (400 over the quote's 350) and LogisticBillingWithPremiumFreight.
