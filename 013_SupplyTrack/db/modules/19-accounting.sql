@@ -1056,3 +1056,34 @@ CREATE TABLE IF NOT EXISTS ST_ConsumerPriceIndex (
 );
 INSERT IGNORE INTO ST_ConsumerPriceIndex (IdConsumerPriceIndex, IdCountry, Month, Year, Value, Surcharge, Extension) VALUES
   (1901, 1, 1, 2026, 140.405000, 0.550000, NULL), (1902, 1, 2, 2026, 140.913000, 0.550000, NULL);
+
+-- The corporate tax report (Pag_ImpuestoCorporativo, Maps/ImpuestoCorporativo.xml): two pedimentos of the company paid in
+-- May 2026 as a GLOSA load's data stage holds them (header 501, contributions 510: 1 DTA, 3 IVA, 6 IGI, 15 PRV; invoice
+-- 505, entry date 506, item 551); the first is also on the SAT's web (SAT_Pedimento and its IVA), the second is not.
+INSERT IGNORE INTO ST_GLOSA501 (IdGLOSA501, IdField, Patente, Pedimento, CustomSection, OperationType, KeyDocument, RFC,
+  ContributorName, ContributorStreet, ContributorCP, ExchangeType, RealPaymentDate) VALUES
+  (19001, 19001, '3420', '6001901', '240', '1', 'A1', 'SDE010101AB1', 'SupplyTrack Demo, S.A. de C.V.', 'Av. Industrial 100', '64000', 18.500000, '2026-05-12'),
+  (19002, 19001, '3420', '6001902', '240', '1', 'A1', 'SDE010101AB1', 'SupplyTrack Demo, S.A. de C.V.', 'Av. Industrial 100', '64000', 18.250000, '2026-05-20');
+INSERT IGNORE INTO ST_GLOSA510 (IdGLOSA510, IdField, Patente, Pedimento, CustomSection, KeyContributions, MethodPayment, Ammount, RealPaymentDate) VALUES
+  (19001, 19001, '3420', '6001901', '240', 1, 0, 350.000000, '2026-05-12'),
+  (19002, 19001, '3420', '6001901', '240', 3, 0, 4120.000000, '2026-05-12'),
+  (19003, 19001, '3420', '6001901', '240', 6, 0, 900.000000, '2026-05-12'),
+  (19004, 19001, '3420', '6001901', '240', 15, 0, 290.000000, '2026-05-12'),
+  (19005, 19001, '3420', '6001902', '240', 1, 0, 210.000000, '2026-05-20'),
+  (19006, 19001, '3420', '6001902', '240', 3, 0, 2560.000000, '2026-05-20'),
+  (19007, 19001, '3420', '6001902', '240', 15, 0, 290.000000, '2026-05-20');
+INSERT IGNORE INTO ST_GLOSA505 (IdGLOSA505, IdField, Patente, Pedimento, CustomSection, InvoiceDate, InvoiceNumber, Currency,
+  DollarValue, InvoiceCountry, SupplierRFC, Supplier, RealPaymentDate) VALUES
+  (19001, 19001, '3420', '6001901', '240', '2026-05-08', 'INV-1901', 'USD', 1351.35, 'USA', 'WSI990101AA1', 'Wirex Supply Inc.', '2026-05-12'),
+  (19002, 19001, '3420', '6001902', '240', '2026-05-15', 'INV-1902', 'USD', 876.71, 'CHN', 'TCC990101BB2', 'Termix Components Co.', '2026-05-20');
+INSERT IGNORE INTO ST_GLOSA506 (IdGLOSA506, IdField, Patente, Pedimento, CustomSection, TypeDate, OperationDate, RealPaymentDate) VALUES
+  (19001, 19001, '3420', '6001901', '240', 1, '2026-05-10', '2026-05-12'),
+  (19002, 19001, '3420', '6001902', '240', 1, '2026-05-18', '2026-05-20');
+INSERT IGNORE INTO ST_GLOSA551 (IdGLOSA551, IdField, Patente, Pedimento, CustomSection, Fraction, FractionSecuency, CustomValue, RealPaymentDate) VALUES
+  (19001, 19001, '3420', '6001901', '240', '85444299', 1, 25000.000000, '2026-05-12'),
+  (19002, 19001, '3420', '6001902', '240', '85369099', 1, 16000.000000, '2026-05-20');
+INSERT IGNORE INTO SAT_Pedimento (IdSATPedimento, PatenteAduanal, NumeroPedimento, AduanaDespacho, ClaveDocumento,
+  ClaveTipoOperacion, RfcContribuyente, DataSource, IdCompany, FechaPago) VALUES
+  (1901, '3420', '6001901', '240', 'A1', '1', 'SDE010101AB1', 'S', 1, '2026-05-12');
+INSERT IGNORE INTO SAT_PedimentoContribucion (IdSATPedimentoContribucion, IdSATPedimento, ClaveContribucion, ClaveFormaPago, Importe) VALUES
+  (1901, 1901, '3', '0', 4120.00);
