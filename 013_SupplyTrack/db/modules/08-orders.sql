@@ -127,7 +127,8 @@ DELIMITER //
 -- clsOrdenesCompra.ConsultaOrdenCompra: the orders of the company by number, supplier, dates (order, delivery), part
 -- (supplier's or the company's), business unit, creation mode, location, requisition, petitioner, area, flex field and state
 -- (Compra 1: purchase orders, those with a supplier; 0: sales orders, with a customer). Columns as the grid binds them;
--- UrlFacturas is the page the row's invoices button opens.
+-- UrlFacturas is the page the row's invoices button opens (Facturas, the invoices' redirector, sends an order to the
+-- purchase or sales invoice search, which lists the order's invoices).
 CREATE OR REPLACE PROCEDURE ST_MotorBusquedaOrdenCompra(IN IdProveedor INT, IN IdComprador VARCHAR(50), IN TipoOrden VARCHAR(5),
   IN IdUnidadN INT, IN numeroOrden VARCHAR(50), IN FecOrdenIni VARCHAR(8), IN FecOrdenFin VARCHAR(8), IN FecEntregaIni VARCHAR(8),
   IN FecEntregaFin VARCHAR(8), IN Culture CHAR(5), IN NumParteProv VARCHAR(50), IN NumPartePlanta VARCHAR(50), IN IdCompania INT,
@@ -136,7 +137,7 @@ CREATE OR REPLACE PROCEDURE ST_MotorBusquedaOrdenCompra(IN IdProveedor INT, IN I
   IN IdSubLedgerAccount INT, IN IdPetitioner INT, IN Area VARCHAR(100), IN Solicitante VARCHAR(100), IN IdUbicacionDestino INT,
   IN FlexField VARCHAR(100))
 BEGIN
-  SELECT o.IdOrden, CONCAT('ConsultaFacturaOC.aspx?IdOrden=', o.IdOrden) AS UrlFacturas, o.NumeroOrden AS Numero,
+  SELECT o.IdOrden, CONCAT('Facturas.aspx?IdOrdenCompra=', o.IdOrden, '&TipoFactura=', CASE WHEN o.IdProveedor IS NULL THEN 'V' ELSE 'C' END) AS UrlFacturas, o.NumeroOrden AS Numero,
          CASE WHEN o.Abierta = 1 THEN 'A' ELSE 'C' END AS Tipo, o.FechaOrden, '' AS Comprador, '' AS NumComprador,
          e.RazonSocial AS Proveedor, e.NumeroEntidad AS NumProveedor, COALESCE(o.FechaEntrega, o.FechaOrden) AS FechaEntrega, ci.Name AS Clave
   FROM ST_OrdenCompra o

@@ -1,6 +1,7 @@
 // Written for the build: the purchase invoice search that ~/WEB/Forms/Pag_SearchPurchaseInvoice.aspx answers and no
 // first-commit file holds. Its openers (the purchase invoice menu's Consult, Pag_AddPurchaseInvoice's search button,
-// Pag_Facturas for a purchase invoice that is not found) pass nothing; the page lists the company's purchase invoices
+// Pag_Facturas for a purchase invoice that is not found) pass nothing, but Pag_Facturas for an order (the order search's
+// Invoice button), which keeps the order in Session["IdOrdenCompra"], that order's invoices only; the page lists the company's purchase invoices
 // (FacturaCompraBLL.Select, the statement the other purchase invoice searches use) whose number holds the text typed,
 // each opening Pag_AddPurchaseInvoice as the first commit's invoice searches open it (Pag_SearchSCMInvoice: the invoice
 // kept in Session["tmpIdPurchaseInvoice"], which the page loads and its openers, such as Add new item's, name), and New
@@ -35,6 +36,12 @@ namespace SupplyTrack.WEB.Forms
                 grdInvoices.Columns[1].HeaderText = rm.GetString("Supplier");
                 grdInvoices.Columns[2].HeaderText = rm.GetString("Date");
                 grdInvoices.Columns[3].HeaderText = rm.GetString("Total");
+                // opened for an order (Pag_Facturas keeps it in the session, as Pag_SearchSCMInvoice takes it): its invoices
+                if (Session["IdOrdenCompra"] != null)
+                {
+                    ViewState["IdOrdenCompra"] = Session["IdOrdenCompra"];
+                    Session.Remove("IdOrdenCompra");
+                }
                 Search();
             }
         }
@@ -62,6 +69,8 @@ namespace SupplyTrack.WEB.Forms
             {
                 LoginInfo li = getLoginInfo();
                 FacturaFinder finder = new FacturaFinder { IdCompania = li.IdCompany, Folio = txtInvoiceNumber.Text.Trim() };
+                if (ViewState["IdOrdenCompra"] != null)
+                    finder.IdOrden = (int)ViewState["IdOrdenCompra"];
                 grdInvoices.DataSource = new FacturaCompraBLL(li).Select(finder);
                 grdInvoices.DataBind();
                 lblMessage.Text = string.Empty;
