@@ -9,7 +9,8 @@ namespace SupplyTrack.Objects
     public class ProcessingFiles
     {
         [KeyProperty] public int IdProcessingFile { get; set; }
-        public int? IdProcessType { get; set; }
+        // the process type is the process parent (the maps give it as IdProcessType): one value under both names
+        public int? IdProcessType { get { return IdProcessParent; } set { IdProcessParent = value; } }
         public string ProcessType { get; set; }
         public string ProcessStatusType { get; set; }
         public string ProcessStatusSTR { get; set; }
