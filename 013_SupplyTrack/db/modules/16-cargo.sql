@@ -302,8 +302,8 @@ INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Esta
   (16011, 'FAC-16011', 1, 1902, 1, '2025-06-20', 'F', 1, 1, 9001, 'O', 2701, 9001, 1),
   (16012, 'FAC-16012', 1, 1902, 1, '2025-06-27', 'F', 1, 1, 9001, 'O', 2701, 9001, 1);
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, IdUMC, PrecioUnitario, Importe, Total) VALUES
-  (16011, 16011, 1, 9001, 200, 102, 12.5, 2500, 2500), (16012, 16011, 2, 9002, 1000, 102, 0.75, 750, 750),
-  (16013, 16012, 1, 9001, 200, 102, 12.5, 2500, 2500);
+  (16011, 16011, 1, 9001, 200, 70703, 12.5, 2500, 2500), (16012, 16011, 2, 9002, 1000, 70703, 0.75, 750, 750),
+  (16013, 16012, 1, 9001, 200, 70703, 12.5, 2500, 2500);
 -- clsNotificaciones.ConsultarDatosNotificacionCargoRelease (CargoReleaseBLL.EnviarNotificacion: Pag_AddCargoRelease's send
 -- notification, authorize and cancel): the cargo release with the user who acts (URG_) and its lines
 DELIMITER //
