@@ -355,7 +355,7 @@ BEGIN
 END //
 
 -- clsNotificaciones.ConsultarConfiguracionNotificaciones (CambiarPassword, Accesos): the notifications configured for
--- a module and action of a company; none is configured here, so the pages send none
+-- a module and action of a company (the seed rows: 25-settings.sql)
 CREATE TABLE IF NOT EXISTS GT_ConfiguracionNotificaciones (
   IdConfiguracion INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
   Modulo VARCHAR(10) NOT NULL,
