@@ -13,6 +13,11 @@
         <asp:Label ID="lblExceptions" runat="server" ForeColor="Red" />
         <asp:Button ID="btnUpdatelbls" runat="server" style="display:none" />
         <div id="<%= ElementID %>">
+            <% if (Messages != null) foreach (var message in Messages) { %>
+            <div class="message"><b><%= HttpUtility.HtmlEncode(message.SenderEmail) %></b> <%= HttpUtility.HtmlEncode(message.Text) %>
+                <% if (message.ChildsMLD != null) foreach (var child in message.ChildsMLD) { %><div class="messagechild"><b><%= HttpUtility.HtmlEncode(child.SenderEmail) %></b> <%= HttpUtility.HtmlEncode(child.Text) %></div><% } %>
+            </div>
+            <% } %>
             <st:MessageParent ID="messageItemDB" runat="server" Visible="false" />
         </div>
     </ContentTemplate>
