@@ -574,9 +574,10 @@ INSERT IGNORE INTO GT_ConfiguracionNotificaciones (IdConfiguracion, Modulo, Acci
   (2501, 'MU', 'Update', 1, 'datos@127.0.0.1', 1, 'es');
 -- and each other module and action whose notification the code looks up there (clsNotificaciones.ConsultarConfiguracionNotificaciones):
 -- releases of purchase, sale and receipt (ReleaseBLL: RC, RV, RR), certificates of origin (CO), cargo releases (CR),
--- prepedimentos (PP), letters of instruction (CI), receptions (RU, RW, RY), transport documents (DT), invoices (FV, FS),
--- orders (OC, OV), max/min events (EC), pre packing lists (CS), packing settings (PS), withdrawals (WW), deposits (DW) and
--- password changes (CU): each its personalized row, the notices' address
+-- prepedimentos (PP), letters of instruction (CI), receptions (RU, RW, RY), transport documents (DT), invoices (FC, FV, FS),
+-- orders (OC, OV), max/min events (EC), pre packing lists (CS), packing settings (PS), withdrawals (WW), deposits (DW),
+-- bank accounts' minimum balance (BA), packing lists (PL) and password changes (CU): each its personalized row, the
+-- notices' address
 INSERT IGNORE INTO GT_ConfiguracionNotificaciones (IdConfiguracion, Modulo, Accion, IdCompany, Actor, Personalizada, IdiomaNotificacion) VALUES
   (2502, 'RC', 'Solicitud', 1, 'avisos@127.0.0.1', 1, 'es'),
   (2503, 'RC', 'Autorizar', 1, 'avisos@127.0.0.1', 1, 'es'),
@@ -629,4 +630,36 @@ INSERT IGNORE INTO GT_ConfiguracionNotificaciones (IdConfiguracion, Modulo, Acci
   (2550, 'RY', 'Solicitud', 1, 'avisos@127.0.0.1', 1, 'es'),
   (2551, 'DW', 'Exception', 1, 'avisos@127.0.0.1', 1, 'es'),
   (2552, 'FS', 'Exception', 1, 'avisos@127.0.0.1', 1, 'es'),
-  (2553, 'CU', 'Modificar', 1, 'avisos@127.0.0.1', 1, 'es');
+  (2553, 'CU', 'Modificar', 1, 'avisos@127.0.0.1', 1, 'es'),
+  (2554, 'FC', 'Generar', 1, 'avisos@127.0.0.1', 1, 'es'),
+  (2555, 'FC', 'Modificar', 1, 'avisos@127.0.0.1', 1, 'es'),
+  (2556, 'FC', 'Cancelar', 1, 'avisos@127.0.0.1', 1, 'es'),
+  (2557, 'FC', 'Solicitud', 1, 'avisos@127.0.0.1', 1, 'es'),
+  (2558, 'FC', 'Autorizar', 1, 'avisos@127.0.0.1', 1, 'es'),
+  (2559, 'FC', 'Rechazar', 1, 'avisos@127.0.0.1', 1, 'es'),
+  (2560, 'FV', 'Generar', 1, 'avisos@127.0.0.1', 1, 'es'),
+  (2561, 'FV', 'Modificar', 1, 'avisos@127.0.0.1', 1, 'es'),
+  (2562, 'FV', 'Cancelar', 1, 'avisos@127.0.0.1', 1, 'es'),
+  (2563, 'FV', 'Autorizar', 1, 'avisos@127.0.0.1', 1, 'es'),
+  (2564, 'FV', 'Rechazar', 1, 'avisos@127.0.0.1', 1, 'es'),
+  (2565, 'FS', 'Solicitud', 1, 'avisos@127.0.0.1', 1, 'es'),
+  (2566, 'FS', 'Cancelar', 1, 'avisos@127.0.0.1', 1, 'es'),
+  (2567, 'FS', 'Autorizar', 1, 'avisos@127.0.0.1', 1, 'es'),
+  (2568, 'FS', 'Rechazar', 1, 'avisos@127.0.0.1', 1, 'es'),
+  (2569, 'DW', 'Generar', 1, 'avisos@127.0.0.1', 1, 'es'),
+  (2570, 'DW', 'Modificar', 1, 'avisos@127.0.0.1', 1, 'es'),
+  (2571, 'DW', 'Cancelar', 1, 'avisos@127.0.0.1', 1, 'es'),
+  (2572, 'BA', 'Critical', 1, 'avisos@127.0.0.1', 1, 'es'),
+  (2573, 'CR', 'Modificar', 1, 'avisos@127.0.0.1', 1, 'es'),
+  (2574, 'RY', 'Generar', 1, 'avisos@127.0.0.1', 1, 'es'),
+  (2575, 'RY', 'Modificar', 1, 'avisos@127.0.0.1', 1, 'es'),
+  (2576, 'DT', 'Generar', 1, 'avisos@127.0.0.1', 1, 'es'),
+  (2577, 'DT', 'Modificar', 1, 'avisos@127.0.0.1', 1, 'es'),
+  (2578, 'DT', 'Cancelar', 1, 'avisos@127.0.0.1', 1, 'es'),
+  (2579, 'DT', 'Autorizar', 1, 'avisos@127.0.0.1', 1, 'es'),
+  (2580, 'DT', 'Aceptar', 1, 'avisos@127.0.0.1', 1, 'es'),
+  (2581, 'DT', 'Rechazar', 1, 'avisos@127.0.0.1', 1, 'es'),
+  (2582, 'PL', 'Generar', 1, 'avisos@127.0.0.1', 1, 'es'),
+  (2583, 'PL', 'Modificar', 1, 'avisos@127.0.0.1', 1, 'es'),
+  (2584, 'PL', 'Cancelar', 1, 'avisos@127.0.0.1', 1, 'es'),
+  (2585, 'PL', 'Solicitud', 1, 'avisos@127.0.0.1', 1, 'es');
