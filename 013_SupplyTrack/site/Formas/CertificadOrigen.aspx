@@ -19,7 +19,7 @@
     <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" />
     <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
     <input type="button" id="btnImprimir" value="Imprimir" runat="server" />
-    <asp:Button ID="btnSendNotification" Text="Send notification" runat="server" OnClick="btnSendNotification_Click" />
+    <asp:Button ID="btnSendNotification" Text="Send notification" runat="server" OnClick="btnSendNotification_Click" CausesValidation="false" />
     <input type="button" id="btnCerrar" value="Cerrar" runat="server" />
     <asp:RadioButtonList ID="rbtnTipoCertifShow" runat="server" Enabled="false"><asp:ListItem Value="Exp" Selected="True" /><asp:ListItem Value="Imp" /></asp:RadioButtonList>
     Tipo certif <asp:RadioButtonList ID="rbtnTipoCertif" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rbtnTipoCertif_SelectedIndexChanged"><asp:ListItem Value="Exp" Selected="True" /><asp:ListItem Value="Imp" /></asp:RadioButtonList>
@@ -110,7 +110,7 @@
     <table><tr><td id="tdOriginCertificate_02" runat="server"></td></tr></table>
     Fax <asp:TextBox ID="txtFax" runat="server" />
     Fecha firma <asp:TextBox ID="txtFechaFirma" runat="server" />
-    <asp:Button ID="btnSign" Text="Sign" runat="server" OnClick="btSign_click_ok" />
+    <asp:Button ID="btnSign" Text="Sign" runat="server" OnClick="btSign_click_ok" CausesValidation="false" />
     <table><tr><td id="tdOriginCertificate_03" runat="server"></td></tr></table>
     <table><tr><td id="tdOriginCertificate_04" runat="server">
     Num hojas <asp:TextBox ID="txtNumHojas" runat="server" />
