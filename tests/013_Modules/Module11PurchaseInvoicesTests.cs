@@ -10,6 +10,7 @@
 using System;
 using System.Collections.Generic;
 using System.Net;
+using System.Text.RegularExpressions;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
 using Xunit;
@@ -300,6 +301,29 @@ namespace SupplyTrack.Tests.Modules
             Assert.Equal(3190m, Convert.ToDecimal(Scalar("SELECT Total FROM Factura WHERE IdFactura = " + id)));
             Assert.Equal(2L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_CargoExtraDocumento c JOIN InvoiceServiceDetail d " +
                 "ON d.IdInvoiceServiceDetail = c.IdInvoiceDetailService WHERE d.IdInvoice = " + id)));
+        }
+
+        [Fact]
+        public void AnObservationTypedAfterTheAddNewLinkOfPopAddObservationsIsStoredAndListed()
+        {
+            string name = "Dock unload " + DateTime.Now.Ticks % 1000000;
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pop_AddObservations.aspx?controlClientId=txtObservations");
+            // the grid's Add New link opens its edit row, whose Save posts "insert|" and the fields typed
+            string edit = Regex.Match(c.Html, "<div id=\"[^\"]*grdObservations_edit\".*?</div>", RegexOptions.Singleline).Value;
+            string field = Regex.Match(edit, "obGridSave\\('[^']*','([^']*)'\\)").Groups[1].Value;
+            c.Post(new Dictionary<string, string> { { field, "insert|IdCatalog=&Name=" + Uri.EscapeDataString(name) + "&Description=Descarga+en+anden" } });
+            try
+            {
+                // stored in the observations catalogue (GT_CATALOGOS domain 4) in Spanish, its English marked not translated
+                Assert.Equal("Descarga en anden", Scalar("SELECT Descripcion FROM GT_CATALOGOS WHERE IdDominio = 4 AND Nombre = '" + name + "'"));
+                Assert.Equal(name + " - NT", Scalar("SELECT Name FROM GT_CATALOGOS WHERE IdDominio = 4 AND Nombre = '" + name + "'"));
+                Assert.Contains("<td>" + name + "</td>", c.Html);
+            }
+            finally
+            {
+                Scalar("DELETE FROM GT_CATALOGOS WHERE IdDominio = 4 AND Nombre = '" + name + "'");
+            }
         }
     }
 }

@@ -196,5 +196,30 @@ namespace SupplyTrack.Tests.Modules
                 Scalar("DELETE FROM CatBank WHERE Name = '" + name + "'");
             }
         }
+
+        [Fact]
+        public void TheCorporateTaxReportGathersAPeriodsPedimentosAndPrintsThem()
+        {
+            var c = new SiteClient(site, culture: "en-US");
+            c.Get("/WEB/Forms/Pag_ImpuestoCorporativo.aspx");
+            c.Post(new Dictionary<string, string> { { "txtDateFrom", "05/01/2026" }, { "txtDateTo", "05/31/2026" }, { "btnSearch", "x" } });
+            Assert.Contains("6001901", c.Html);
+            Assert.Contains("6001902", c.Html);
+            Assert.Contains("4,120.00", c.Html);
+            Assert.Contains("2,560.00", c.Html);
+            c.Post(new Dictionary<string, string> { { "btnPrint", "x" } });
+            Assert.Contains("ImpresionDocumentos.aspx?Tipo=IC", c.Html);
+            string pdf = c.Get("/Formas/ImpresionDocumentos.aspx?Tipo=IC&Format=1&Period=05%2F01%2F2026");
+            Assert.StartsWith("%PDF", pdf);
+            Assert.Contains("6001901", pdf);
+            Assert.Contains("6001902", pdf);
+            Assert.Contains("4120", pdf);
+            Assert.Contains("2560", pdf);
+
+            c.Get("/WEB/Forms/Pag_ImpuestoCorporativo.aspx");
+            c.Post(new Dictionary<string, string> { { "txtDateFrom", "05/01/2031" }, { "txtDateTo", "05/31/2031" }, { "btnSearch", "x" } });
+            Assert.Contains("There are no results.", c.Html);
+            Assert.DoesNotContain("6001901", c.Html);
+        }
     }
 }

@@ -305,6 +305,8 @@ UPDATE ST_TPSInvoice SET IdProveedorUbicacion = 1102, IdClienteUbicacion = 1 WHE
 -- The amount each tax of an invoice line comes to (FacturaCompraBLL.CalculateServicesDetails/CalculatePartsDetails write it
 -- when the invoice is recalculated: RelFacturaDetalleTaxDAL.Update); ST_TaxXInvoiceDetail is module 10's table
 ALTER TABLE ST_TaxXInvoiceDetail ADD COLUMN IF NOT EXISTS Importe DECIMAL(18,4) NOT NULL DEFAULT 0;
+-- SCM-1101's freight line's IVA 16% (the recalculation of Pag_AddPurchaseInvoice's Aply reads it)
+INSERT IGNORE INTO ST_TaxXInvoiceDetail (IdTaxXInvoiceDetail, IdTax, IdFacturaDetalleServicio, Importe) VALUES (1101, 1, 1101, 240.00);
 
 -- An annex's classification within its type (PN own national, PI own international, TN third-party national, TI
 -- third-party international): a service line typed on the SCM invoice (Out_AddPurchaseInvoiceServiceDetails) takes the
