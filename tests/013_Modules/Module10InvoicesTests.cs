@@ -313,5 +313,18 @@ namespace SupplyTrack.Tests.Modules
             Assert.Contains("window.opener.__doPostBack('CargarDetalleCO'", c.Html);
             Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_CertificadoOrigenDetalle WHERE IdCertificadoOrigen = 12302 AND IdParte = 902 AND IdCriterioPreferen = 230102 AND IdMetodoCosteo = 230301")));
         }
+
+        [Fact]
+        public void ALiteInvoicesItemIsEditedWithItsFractionAndUnit()
+        {
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pop_AddEditItemLite.aspx?IdFactura=10321&Compra=1&IdProveedor=9001");
+            Assert.Contains("72091601", c.Html);
+            c.Post(new Dictionary<string, string> { { "btnEdit", "Edit" } });
+            Assert.Matches("value=\"72091601\"[^>]*\\$txtFraccion\"", c.Html);
+            Assert.Matches("<option selected=\"selected\" value=\"70703\">", c.Html);
+            c.Post(new Dictionary<string, string> { { "txtCantidadUMC", "130" }, { "btnSave", "OK" } });
+            Assert.Equal("130.0000,10301,70703", System.Convert.ToString(Scalar("SELECT CONCAT(CantidadUMC, ',', IdFraccion, ',', IdUMC) FROM FacturaDetalle WHERE IdDetalleFactura = 10321")));
+        }
     }
 }
