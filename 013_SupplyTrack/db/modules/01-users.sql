@@ -258,7 +258,8 @@ BEGIN
   SELECT o.IdObject, o.IdObjectP, o.Type, CASE WHEN culture LIKE 'es%' THEN o.Nombre ELSE o.Name END AS ObjectDescription
   FROM GT_OBJECTSXGROUPS og JOIN GT_OBJECTS o ON o.IdObject = og.IdObject
   WHERE og.IdGroup = idGroup AND (idObject IS NULL OR o.IdObject = idObject)
-    AND ((IdObjectP IS NULL AND o.IdObjectP IS NULL) OR o.IdObjectP = IdObjectP)
+    AND ((IdObjectP IS NULL AND (o.IdObjectP IS NULL OR NOT EXISTS (SELECT 1 FROM GT_OBJECTSXGROUPS pg
+           WHERE pg.IdGroup = idGroup AND pg.IdObject = o.IdObjectP))) OR o.IdObjectP = IdObjectP)
   ORDER BY o.IdObject;
 END //
 CREATE OR REPLACE PROCEDURE gt_sp_Select_ObjectsXUsers(IN login VARCHAR(50), IN idObject INT, IN Type CHAR(1), IN IdObjectP INT, IN culture VARCHAR(10))
@@ -266,7 +267,8 @@ BEGIN
   SELECT o.IdObject, o.IdObjectP, o.Type, CASE WHEN culture LIKE 'es%' THEN o.Nombre ELSE o.Name END AS ObjectDescription
   FROM GT_OBJECTSXUSERS ou JOIN GT_OBJECTS o ON o.IdObject = ou.IdObject
   WHERE ou.Login = login AND (idObject IS NULL OR o.IdObject = idObject)
-    AND ((IdObjectP IS NULL AND o.IdObjectP IS NULL) OR o.IdObjectP = IdObjectP)
+    AND ((IdObjectP IS NULL AND (o.IdObjectP IS NULL OR NOT EXISTS (SELECT 1 FROM GT_OBJECTSXUSERS pu
+           WHERE pu.Login = login AND pu.IdObject = o.IdObjectP))) OR o.IdObjectP = IdObjectP)
   ORDER BY o.IdObject;
 END //
 
