@@ -240,7 +240,7 @@ CREATE OR REPLACE PROCEDURE ST_ConsultarTraficosSinPrepedimento(IN idCompania IN
 BEGIN
   IF resultado = 'F' THEN
   SELECT f.IdFactura, f.NumeroFactura, f.FechaFactura, e.RazonSocial AS Entidad, t.TrackingNumber AS Trafico,
-         t.IdShipmentTrafico AS IdTrafico, 1 AS StatusCOVE, '' AS RequestCOVE, '' AS eDocument
+         t.IdShipmentTrafico AS IdTrafico, f.StatusCOVE, f.RequestCOVE, f.EDocument AS eDocument
   FROM Factura f LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = f.IdCliente
        LEFT JOIN ST_ShipmentTrafico t ON t.IdShipmentTrafico = (SELECT MIN(x.IdShipmentTrafico) FROM ST_InvoiceXShipmentTrafico x WHERE x.IdInvoice = f.IdFactura)
   WHERE f.Activo = 1 AND (idCompania IS NULL OR f.IdCompania = idCompania)
