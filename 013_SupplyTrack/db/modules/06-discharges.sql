@@ -508,3 +508,8 @@ BEGIN
   ORDER BY r.Date, r.Number;
 END //
 DELIMITER ;
+
+-- The items Pop_GenerateDetailsDischarge adds to a pedimento for one of its discharges (512 records): the discharge, the
+-- original pedimento's item they take and their quantity in the part's unit (SelectDetailsByDescargo sums it)
+ALTER TABLE GT_DetallePrepedimento ADD COLUMN IF NOT EXISTS IdPrepedimentoDescargo INT NULL,
+  ADD COLUMN IF NOT EXISTS IdDetallePrepedimentoOriginal INT NULL, ADD COLUMN IF NOT EXISTS CantidadUMP DECIMAL(18,4) NULL;
