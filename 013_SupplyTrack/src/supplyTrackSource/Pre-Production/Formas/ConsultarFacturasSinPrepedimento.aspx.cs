@@ -186,6 +186,10 @@ namespace SupplyTrack.Formas
             }
             else
             {
+                // the e.firma the COVE was requested with (its acknowledgement's RFC), which signs the query
+                AcuseCOVE acuseCOVE = new AcuseCOVEBLL(getLoginInfo()).SearchAcuseCOVEbyIdInvoice(envelopeCoveBLL.idFactura);
+                FIEL fiel = new FielBLL(getLoginInfo()).SelectFielByRFCandIdCompany(new FIELFinder() { RFC = acuseCOVE.RFCsolicitante, IdCompany = getLoginInfo().IdCompany });
+                envelopeCoveBLL.getInformation(-1, fiel.IdFIEL, fiel.IdCompany);
                 int N3 = envelopeCoveBLL.ConsultarRespuestaCoveServicio(int.Parse(paramNumeroDeOperacion), out eDocument);
                 if (N3 == 3)
                     ScriptManager.RegisterStartupScript(UpdatePanel1, Page.GetType(), "DisableValidators", "javascript:alert('Error in xml document sent.'); __doPostBack('', '');", true);
