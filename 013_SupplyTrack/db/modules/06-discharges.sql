@@ -513,3 +513,5 @@ DELIMITER ;
 -- original pedimento's item they take and their quantity in the part's unit (SelectDetailsByDescargo sums it)
 ALTER TABLE GT_DetallePrepedimento ADD COLUMN IF NOT EXISTS IdPrepedimentoDescargo INT NULL,
   ADD COLUMN IF NOT EXISTS IdDetallePrepedimentoOriginal INT NULL, ADD COLUMN IF NOT EXISTS CantidadUMP DECIMAL(18,4) NULL;
+-- Pop_GenerateDetailsDischarge writes the action log when its Apply copies the invoice (LogActionBLL looks the page up by its file name)
+INSERT IGNORE INTO WebForms (IdWebForm, WebFormName) VALUES (10601, 'Pop_GenerateDetailsDischarge.aspx');
