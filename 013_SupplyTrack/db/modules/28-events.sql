@@ -1431,9 +1431,9 @@ UPDATE ST_ShippingNotice SET IdDestinationLocation = 1201 WHERE IdShippingNotice
 -- reopening a sales invoice writes the action log of its page
 INSERT IGNORE INTO WebForms (IdWebForm, WebFormName) VALUES (54100, 'Pag_AddSaleInvoice.aspx');
 -- the sales invoice FV-54100 of the demo company (a copy of FV-1201) with a line of the hazardous part HZ-54100: its close
--- is also a hazmat sale closed (SelectObjectFactura's Hazmat)
-INSERT IGNORE INTO Parte (IdParte, IdCompania, NumeroParteCompania, Tipo, DescParte, Activo, Hazmat) VALUES
-  (54100, 1, 'HZ-54100', 'P', 'Solvente inflamable', 1, 1);
+-- is also a hazmat sale closed (SelectObjectFactura's Hazmat); its units (pieces), which its lines on a notice's sales invoice take
+INSERT IGNORE INTO Parte (IdParte, IdCompania, NumeroParteCompania, Tipo, DescParte, Activo, Hazmat, IdUMP, IdUMC) VALUES
+  (54100, 1, 'HZ-54100', 'P', 'Solvente inflamable', 1, 1, 102, 102);
 CREATE TEMPORARY TABLE hu_factura AS SELECT * FROM Factura WHERE IdFactura = 1201;
 UPDATE hu_factura SET IdFactura = 54100, NumeroFactura = 'FV-54100', IndicadorEstado = 'O';
 INSERT IGNORE INTO Factura SELECT * FROM hu_factura;
@@ -1963,9 +1963,10 @@ INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, C
   (54600, 54600, 10, 54100, 20, 25, 500, 500, 'Solvente inflamable');
 -- FV-54601, an open sales invoice of customer 901 without lines (as FV-1201), to which Pag_AddSaleInvoice's item grid adds
 -- the line of sales order SO-54600 for the hazardous part HZ-54100 (10 at 100) at another price
--- (PartModelHazmatSaleInvoice, SalesInvoicePartUnitaryPriceDifferentToOrder)
-INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdCliente, FechaOrden, Abierta, Activo, IdMoneda) VALUES
-  (54600, 1, 'SO-54600', 'V', 901, '2026-12-08', 1, 1, 1902);
+-- (PartModelHazmatSaleInvoice, SalesInvoicePartUnitaryPriceDifferentToOrder); its seller, whom notice 0000054600's sales invoice takes
+-- (Pag_AddSaleInvoice's popup of Create invoice from SNO: ShippingNoticeBLL.GetSeller)
+INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdCliente, FechaOrden, Abierta, Activo, IdMoneda, Login) VALUES
+  (54600, 1, 'SO-54600', 'V', 901, '2026-12-08', 1, 1, 1902, 'admin');
 INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, IdParte, CantidadUMC, CantidadUMP, IdUMC, IdUMP, PrecioUnitario) VALUES
   (54600, 54600, 10, 54100, 10, 10, 102, 102, 100);
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, IdCliente, FechaFactura, Tipo, Activo, Compra,
@@ -1992,7 +1993,7 @@ INSERT IGNORE INTO ST_ShippingNotice (IdShippingNotice, IdCompany, Folio, Shippi
   DriverName, Comment, Closed, CreatedDate) VALUES
   (54600, 1, '0000054600', '2026-12-09', 901, 1201, 'EN-54600', 'Luis Garza', 'Solvente a CLN01', 0, '2026-12-09');
 INSERT IGNORE INTO ST_ShippingNoticeDetail (IdShippingNoticeDetail, IdShippingNotice, IdSalesOrder, IdSalesOrderDetail, IdParte, LineNumber,
-  QuantityRequest, QuantityShipped) VALUES (54600, 54600, 54600, 54600, 54100, 1, 5, 5);
+  QuantityRequest, QuantityShipped, SKID) VALUES (54600, 54600, 54600, 54600, 54100, 1, 5, 5, 0);
 -- The max/min levels on a cargo release's close (CargoReleaseBLL.CloseCargoRelease): a release line's warehouse status (the
 -- inventory it leaves); CR-54600, an open cargo release of the plant 9003 (to the customer's CLN01) whose close on
 -- Pag_AddCargoRelease?IdCargoRelease=54600 finds the plant under the minimum of part 9001 of supplier 9001 (120 in stock, the

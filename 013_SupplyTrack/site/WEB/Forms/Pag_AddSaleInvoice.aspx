@@ -312,7 +312,7 @@
     Contract <asp:TextBox ID="txtContract" runat="server" />
     <asp:Button ID="btnValidateContract" Text="Validate contract" runat="server" CausesValidation="false" OnClick="btnValidateContract_Click" />
     <input type="button" id="btnSearchContract" value="Search contract" runat="server" onclick="OpenWindowSearchContract()" />
-    Active <asp:CheckBox ID="chkActive" runat="server" />
+    Active <asp:CheckBox ID="chkActive" runat="server" Checked="true" />
     Observations <asp:TextBox ID="txtObservations" runat="server" />
     <input type="button" id="btnSearchObservations" value="Search observations" runat="server" onclick="OpenWindowSearchObservations()" />
     <asp:Button ID="btnValidateObservations" Text="Validate observations" runat="server" CausesValidation="false" OnClick="btnValidateObservations_Click" />
@@ -421,7 +421,7 @@
     <asp:Label ID="lblRetencionesTotales" runat="server" />
     <input type="button" id="Button4" runat="server" />
     <asp:Label ID="lblAnticipos" runat="server" />
-    <asp:TextBox ID="txtAdvances" runat="server" />
+    <asp:TextBox ID="txtAdvances" runat="server" Text="0.0000" />
     <input type="button" id="btnAnticipo" value="Anticipo" runat="server" onclick="OpenWindowAddAdvances()" />
     <asp:Label ID="lblValorSeguros" runat="server" />
     Valor seguros <asp:TextBox ID="txtValorSeguros" runat="server" />

@@ -530,6 +530,7 @@ namespace SupplyTrack.WEB.Forms
                     if (cmbCurrency.Items.FindByValue(iCurrency.Value.ToString()) != null)
                     {
                         cmbCurrency.SelectedValue = iCurrency.Value.ToString();
+                        cmbCurrency_SelectedIndexChanged(this, new EventArgs());
                     }
                 }
 
