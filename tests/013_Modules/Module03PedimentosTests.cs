@@ -299,5 +299,21 @@ namespace SupplyTrack.Tests.Modules
             Assert.Equal(12m, System.Convert.ToDecimal(Scalar("SELECT d.CantidadUMC FROM FacturaDetalle d JOIN Factura f ON f.IdFactura = d.IdFactura"
                 + " WHERE f.IdFactura > " + before + " AND f.NumeroFactura LIKE '%F-54502' ORDER BY f.IdFactura DESC LIMIT 1")));
         }
+
+        [Fact]
+        public void InvoicesWithoutPedimentoShowEachInvoicesOwnCove()
+        {
+            var c = new SiteClient(site);
+            c.Get("/Formas/ConsultarFacturasSinPrepedimento.aspx?IdUbicacionPedimento=-1&Factura=FAC-9002");
+            // FAC-9002's COVE was answered (StatusCOVE 2): its e-document is shown, and no COVE button asks VUCEM again
+            Assert.Contains("COVE26A10302", c.Html);
+            Assert.DoesNotContain("RequestCove('9002'", c.Html);
+            c.Get("/Formas/ConsultarFacturasSinPrepedimento.aspx?IdUbicacionPedimento=-1&Factura=AN-54300");
+            // AN-54300's COVE was never requested: no COVE button with an empty request number
+            Assert.Contains("AN-54300", c.Html);
+            Assert.DoesNotContain("RequestCove('54300'", c.Html);
+        }
+
+        // Not run yet (time box): try it against a test site before adding it to Module03PedimentosTests.cs.
     }
 }

@@ -165,5 +165,31 @@ namespace SupplyTrack.Tests.Modules
             Assert.Contains("Pop_PartialShipments.aspx?IdPartialShipment=" + sent, c.Url);
             Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_PartialShipment WHERE IdPartialShipment = " + sent)));
         }
+
+        [Fact]
+        public void ANoticeOfSoldLinesMakesItsSalesInvoice()
+        {
+            Scalar("DELETE d FROM FacturaDetalle d JOIN Factura f ON f.IdFactura = d.IdFactura WHERE f.IdShippingNotice = 13901");
+            Scalar("DELETE FROM Factura WHERE IdShippingNotice = 13901");
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_AddShippingNotice.aspx?IdShippingNotice=13901");
+            c.Post(new Dictionary<string, string> { { "btnCreateInvoiceFromSNO", "" } });
+            Assert.Contains("openCreatedInvoiceFromShippingNotice(", c.Html);
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM Factura WHERE IdShippingNotice = 13901 AND IdCliente = 901 AND NumeroFactura LIKE 'FV13-%'")));
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM FacturaDetalle d JOIN Factura f ON f.IdFactura = d.IdFactura WHERE f.IdShippingNotice = 13901 AND d.IdParte = 13901 AND d.CantidadUMC = 8")));
+        }
+
+        [Fact]
+        public void TheManualInvoicePopupOfANoticeStoresItsInvoiceWithItsLines()
+        {
+            Scalar("DELETE d FROM FacturaDetalle d JOIN Factura f ON f.IdFactura = d.IdFactura WHERE f.IdShippingNotice = 54600");
+            Scalar("DELETE FROM Factura WHERE IdShippingNotice = 54600");
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_AddSaleInvoice.aspx?MasterType=pop&IdShippingNotice=54600");
+            Assert.Contains("value=\"1.000000\"", c.Html);
+            c.Post(new Dictionary<string, string> { { "txtInvoiceNumber", "FV-SNO-T13" }, { "cmbPaymentTerms", "10301" }, { "cmbIncoterm", "2" }, { "btnApply", "OK" } });
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM Factura WHERE NumeroFactura = 'FV-SNO-T13' AND IdShippingNotice = 54600 AND IdCliente = 901 AND Activo = 1 AND Login = 'admin' AND IdIncoterm = 2 AND IdFormaPago = 10301")));
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM FacturaDetalle d JOIN Factura f ON f.IdFactura = d.IdFactura WHERE f.NumeroFactura = 'FV-SNO-T13' AND d.IdParte = 54100 AND d.CantidadUMC = 5")));
+        }
     }
 }

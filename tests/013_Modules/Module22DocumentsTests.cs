@@ -293,5 +293,27 @@ namespace SupplyTrack.Tests.Modules
             Assert.Equal("", Label(c, "lblMessage"));
             Assert.Contains("hdnIdDoc\" value=\"9002\"", c.Html);
         }
+
+        [Fact]
+        public void TheProofSearchTakesEachFilter()
+        {
+            var s = new SiteClient(site);
+            s.Get("/WEB/Forms/Pag_TransferProofSearch.aspx");
+            s.Post(new Dictionary<string, string> { { "rblSearch", "D" }, { "txtQuantityInit", "30" }, { "txtQuantityEnd", "50" },
+                { "acPart$txtAutoCompleteAdd", "MP-902" }, { "acPart$hfdId", "902" }, { "btnSearch", "OK" } });
+            Assert.Contains(">35.0000<", s.Html);
+            Assert.DoesNotContain(">20.0000<", s.Html);
+
+            s.Get("/WEB/Forms/Pag_TransferProofSearch.aspx");
+            s.Post(new Dictionary<string, string> { { "rblSearch", "D" }, { "txtFolio", "CTM-2403" }, { "btnSearch", "OK" } });
+            Assert.Contains("CTM-2403-001", s.Html);
+            Assert.DoesNotContain("CTM-2026-001", s.Html);
+
+            s.Get("/WEB/Forms/Pag_TransferProofSearch.aspx");
+            s.Post(new Dictionary<string, string> { { "rblSearch", "C" }, { "acPart$txtAutoCompleteAdd", "MP-901" }, { "acPart$hfdId", "901" }, { "btnSearch", "OK" } });
+            Assert.Contains(">CTM-2026-001</a>", s.Html);
+            Assert.DoesNotContain(">CTM-2026-002</a>", s.Html);
+            Assert.DoesNotContain(">CTM-2403-001</a>", s.Html);
+        }
     }
 }
