@@ -25,7 +25,7 @@
     <div id="lblTitulo" runat="server"></div>
     <asp:Button ID="btnNew" Text="New" runat="server" CausesValidation="false" OnClick="btnNew_Click" />
     <input type="button" id="btnSearch" value="Search" runat="server" />
-    <input type="button" id="btnPrint" value="Print" runat="server" />
+    <input type="button" id="btnPrint" value="Print" runat="server" onclick="OpenPrintInvoice()" />
     <asp:Button ID="btnSameInvoiceNew" Text="Same invoice new" runat="server" OnClick="btnSameInvoiceNew_Click" />
     <input type="button" id="btnCreateOrder" value="Create order" runat="server" />
     <input type="button" id="btnCarrierDocumentNew" value="Carrier document new" runat="server" />
@@ -382,7 +382,7 @@
     </obougrid:Grid>
     <asp:Label ID="lblCanceledRejected" runat="server" />
     <asp:Button ID="btnAply" Text="Aply" runat="server" OnClick="btnAply_Click" ValidationGroup="Invoice" />
-    <asp:Button ID="btnSaveAnyway" runat="server" OnClick="btnSaveAnyway_Click" />
+    <asp:Button ID="btnSaveAnyway" Text="Save anyway" runat="server" OnClick="btnSaveAnyway_Click" />
     <asp:Label ID="lblHeaderMessages" runat="server" />
     <asp:Label ID="lblDetalles" runat="server" />
     <asp:Label ID="lblErrorDetail" runat="server" />
