@@ -294,7 +294,7 @@ namespace SupplyTrack.Tests.Modules
             var c = new SiteClient(site);
             c.Get("/WEB/Forms/Pop_ComplementoPrePedimento.aspx?IdPrepedimento=54502");
             c.Post(new Dictionary<string, string> { { "grdDetalles$ctl01$txtQty", "12" }, { "grdDetalles$ctl01$cbSelect", "on" }, { "btnApply", "Apply" } });
-            Assert.Equal("3", System.Convert.ToString(Scalar("SELECT Status FROM Factura WHERE IdFactura > " + before
+            Assert.Equal("3 1", System.Convert.ToString(Scalar("SELECT CONCAT(Status, ' ', Activo) FROM Factura WHERE IdFactura > " + before
                 + " AND NumeroFactura LIKE '%F-54502' AND Compra = 1 ORDER BY IdFactura DESC LIMIT 1")));
             Assert.Equal(12m, System.Convert.ToDecimal(Scalar("SELECT d.CantidadUMC FROM FacturaDetalle d JOIN Factura f ON f.IdFactura = d.IdFactura"
                 + " WHERE f.IdFactura > " + before + " AND f.NumeroFactura LIKE '%F-54502' ORDER BY f.IdFactura DESC LIMIT 1")));

@@ -28,8 +28,8 @@
     <input type="button" id="btnPrint" value="Print" runat="server" onclick="OpenPrintInvoice()" />
     <asp:Button ID="btnSameInvoiceNew" Text="Same invoice new" runat="server" OnClick="btnSameInvoiceNew_Click" />
     <input type="button" id="btnCreateOrder" value="Create order" runat="server" />
-    <input type="button" id="btnCarrierDocumentNew" value="Carrier document new" runat="server" />
-    <input type="button" id="btnCarrierDocumentExist" value="Carrier document exist" runat="server" />
+    <input type="button" id="btnCarrierDocumentNew" value="Carrier document new" runat="server" onclick="OpenCarrierDocumentNew()" />
+    <input type="button" id="btnCarrierDocumentExist" value="Carrier document exist" runat="server" onclick="OpenCarrierDocumentExist()" />
     <asp:Button ID="ButtonGenerateInvoiceFromCanceled" Text="Generate invoice from canceled" runat="server" OnClick="ButtonGenerateInvoiceFromCanceled_Click" />
     <input type="button" id="btnLandedCost" value="Landed cost" runat="server" />
     <asp:Button ID="btnEventManagement" Text="Event management" runat="server" />
