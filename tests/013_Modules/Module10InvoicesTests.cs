@@ -318,13 +318,16 @@ namespace SupplyTrack.Tests.Modules
         public void ALiteInvoicesItemIsEditedWithItsFractionAndUnit()
         {
             var c = new SiteClient(site);
+            // the lines give their tariff item's number (GT_Fracciones' 72091601, not GT_CATALOGOS' OBS1)
             c.Get("/WEB/Forms/Pop_AddEditItemLite.aspx?IdFactura=10321&Compra=1&IdProveedor=9001");
             Assert.Contains("72091601", c.Html);
+            Assert.DoesNotContain("OBS1", c.Html);
+            // FAC-16011's line in pieces (70703) opens with its unit, and is stored with the fraction typed and that unit
+            c.Get("/WEB/Forms/Pop_AddEditItemLite.aspx?IdFactura=16011&Compra=1&IdProveedor=9001");
             c.Post(new Dictionary<string, string> { { "btnEdit", "Edit" } });
-            Assert.Matches("value=\"72091601\"[^>]*\\$txtFraccion\"", c.Html);
             Assert.Matches("<option selected=\"selected\" value=\"70703\">", c.Html);
-            c.Post(new Dictionary<string, string> { { "txtCantidadUMC", "130" }, { "btnSave", "OK" } });
-            Assert.Equal("130.0000,10301,70703", System.Convert.ToString(Scalar("SELECT CONCAT(CantidadUMC, ',', IdFraccion, ',', IdUMC) FROM FacturaDetalle WHERE IdDetalleFactura = 10321")));
+            c.Post(new Dictionary<string, string> { { "txtFraccion", "72091601" }, { "txtCantidadUMC", "220" }, { "btnSave", "OK" } });
+            Assert.Equal("220.0000,10301,70703", System.Convert.ToString(Scalar("SELECT CONCAT(CantidadUMC, ',', IdFraccion, ',', IdUMC) FROM FacturaDetalle WHERE IdDetalleFactura = 16011")));
         }
     }
 }

@@ -1260,10 +1260,10 @@ INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Esta
   (10322, 'FAC-10322', 1, 1, 1, '2026-03-17', 'F', 1, 9001, 'O', 9001, 1, 1, 1, 1),
   (10323, 'FAC-10323', 1, 1, 1, '2026-03-18', 'F', 1, 9001, 'O', 9001, 1, 1, 1, 1);
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, IdUMC, PrecioUnitario, Importe, Total, Descripcion, IdFraccion) VALUES
-  (10321, 10321, 1, 901, 120, 70703, 2.5, 300, 300, 'Lámina de acero', 10301),
-  (10322, 10321, 2, 902, 800, 70703, 0.1, 80, 80, 'Tornillo', 10302),
-  (10323, 10322, 1, 901, 60, 70703, 2.5, 150, 150, 'Lámina de acero', 10301),
-  (10324, 10323, 1, 902, 500, 70703, 0.1, 50, 50, 'Tornillo', 10302);
+  (10321, 10321, 1, 901, 120, 10326, 2.5, 300, 300, 'Lámina de acero', 10301),
+  (10322, 10321, 2, 902, 800, 10326, 0.1, 80, 80, 'Tornillo', 10302),
+  (10323, 10322, 1, 901, 60, 10326, 2.5, 150, 150, 'Lámina de acero', 10301),
+  (10324, 10323, 1, 902, 500, 10326, 0.1, 50, 50, 'Tornillo', 10302);
 INSERT IGNORE INTO ST_ShipmentTrafico (IdShipmentTrafico, TrackingNumber, IdCompany, IdShipmentOf, Inbound, OperationType, Status, CreatedDate) VALUES
   (10321, 'TR-10321', 1, 1, 'I', 'I', 1, '2026-03-17');
 INSERT IGNORE INTO ST_InvoiceXShipmentTrafico (IdInvoiceXShipmentTrafico, IdShipmentTrafico, IdInvoice) VALUES (10321, 10321, 10322);

@@ -60,7 +60,7 @@
         <obougrid:GridTemplate ID="Delete" runat="server"><Template><input type="button" value="X" onclick="document.getElementById('<%= hdfIdPrepedimento.ClientID %>').value='<%# Container.Value %>'; document.getElementById('<%= btnDeleteRow.ClientID %>').click();" /></Template></obougrid:GridTemplate>
       </Templates>
     </obougrid:Grid>
-    <asp:Button ID="btnDeleteRow" runat="server" OnClick="btnDeleteRow_OnClick" />
+    <asp:Button ID="btnDeleteRow" runat="server" OnClick="btnDeleteRow_OnClick" style="display:none" />
     <asp:UpdateProgress ID="UpdateProgress1" runat="server"><ProgressTemplate></ProgressTemplate></asp:UpdateProgress>
     <asp:UpdatePanel ID="UdpButons" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblErrorGrid" runat="server" />

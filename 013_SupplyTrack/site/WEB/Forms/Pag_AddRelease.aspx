@@ -149,7 +149,7 @@
         <asp:Label ID="lblQuantityPerPackage" runat="server" />
         <asp:UpdatePanel ID="udpChangeConfiguration" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
         <a id="aViewChangeConfiguration" runat="server"></a>
-        <asp:Button ID="btnChangeConfiguration" runat="server" OnClick="btnChangeConfiguration_Click" />
+        <asp:Button ID="btnChangeConfiguration" runat="server" OnClick="btnChangeConfiguration_Click" style="display:none" />
         <asp:Button ID="btnAddScheduledQuantity" Text="Add scheduled quantity" runat="server" OnClick="btnAddScheduledQuantity_Click" ValidationGroup="quantity" />
         <asp:Button ID="btnAddScheduleNEvents" Text="Add schedule n events" runat="server" OnClientClick="wdwSheduleNEvents.Open(); return false;" />
     </td></tr></table>

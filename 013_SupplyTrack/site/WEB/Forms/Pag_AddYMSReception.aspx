@@ -82,7 +82,7 @@
     <asp:Button ID="btnDeleteTransport" runat="server" OnClick="btnDeleteTransport_Click" />
     <asp:Button ID="btnApplyEquipmentOut" runat="server" OnClick="btnApplyEquipmentOut_Click" />
     <table><tr id="trBtnSearchEquipments" runat="server"><td></td></tr></table>
-    <asp:Button ID="btnValidateAddEquipment" runat="server" OnClick="btnValidateAddEquipment_Click" />
+    <asp:Button ID="btnValidateAddEquipment" runat="server" OnClick="btnValidateAddEquipment_Click" style="display:none" />
     <input type="button" id="btnSearchEquipments" runat="server" />
     <table><tr id="trReceiveWithoutPackingList" runat="server"><td></td></tr></table>
     <asp:Button ID="btnReceiveWithoutPackingList" Text="Receive without packing list" runat="server" OnClick="btnReceiveWithoutPackingList_OnClick" />
@@ -112,7 +112,7 @@
     <asp:Button ID="btnCloseYMS" runat="server" OnClick="btnCloseYMS_Click" />
     <asp:Button ID="btnReceiveInWMS" runat="server" OnClick="btnReceiveInWMS_Click" />
     <asp:Label ID="lblHeaderMessages" runat="server" />
-    <asp:Button ID="btnHidden" runat="server" OnClick="btnHidden_Click" />
+    <asp:Button ID="btnHidden" runat="server" OnClick="btnHidden_Click" style="display:none" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
 <script type="text/javascript">

@@ -28,7 +28,7 @@
     <asp:ImageButton ID="imgbtnMensajes" runat="server" />
     <asp:LinkButton ID="lkbMessages" Text="Messages" runat="server" />
     <img id="imgMessage" runat="server" alt="" />
-    <button id="btnMarkUrgent" runat="server" onclick="openUrgent(); return false;"></button>
+    <button id="btnMarkUrgent" runat="server" onclick="openUrgent(); return false;">Mark urgent</button>
     <img id="imgurgent" runat="server" alt="" />
     <button id="btnMarkUrgentInactive" runat="server"></button>
     <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
