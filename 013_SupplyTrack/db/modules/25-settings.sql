@@ -575,9 +575,10 @@ INSERT IGNORE INTO GT_ConfiguracionNotificaciones (IdConfiguracion, Modulo, Acci
 -- and each other module and action whose notification the code looks up there (clsNotificaciones.ConsultarConfiguracionNotificaciones):
 -- releases of purchase, sale and receipt (ReleaseBLL: RC, RV, RR), certificates of origin (CO), cargo releases (CR),
 -- prepedimentos (PP), letters of instruction (CI), receptions (RU, RW, RY), transport documents (DT), invoices (FC, FV, FS),
--- orders (OC, OV), max/min events (EC), pre packing lists (CS), packing settings (PS), withdrawals (WW), deposits (DW),
--- bank accounts' minimum balance (BA), packing lists (PL) and password changes (CU): each its personalized row, the
--- notices' address
+-- orders (OC, OV), max/min events (EC), packing settings (PS), withdrawals (WW), deposits (DW), bank accounts' minimum
+-- balance (BA), packing lists (PL) and password changes (CU): each its personalized row, the notices' address. Not pre
+-- packing lists' close (CS): its notice reads the first line's release confirmed date (PrePackingListBLL.SendCarrierSelection),
+-- which a list made from an invoice has none of, so a CS row would stop that close
 INSERT IGNORE INTO GT_ConfiguracionNotificaciones (IdConfiguracion, Modulo, Accion, IdCompany, Actor, Personalizada, IdiomaNotificacion) VALUES
   (2502, 'RC', 'Solicitud', 1, 'avisos@127.0.0.1', 1, 'es'),
   (2503, 'RC', 'Autorizar', 1, 'avisos@127.0.0.1', 1, 'es'),
@@ -623,7 +624,6 @@ INSERT IGNORE INTO GT_ConfiguracionNotificaciones (IdConfiguracion, Modulo, Acci
   (2543, 'OV', 'Generar', 1, 'avisos@127.0.0.1', 1, 'es'),
   (2544, 'EC', 'Generar', 1, 'avisos@127.0.0.1', 1, 'es'),
   (2545, 'EC', 'Critical', 1, 'avisos@127.0.0.1', 1, 'es'),
-  (2546, 'CS', 'Generar', 1, 'avisos@127.0.0.1', 1, 'es'),
   (2547, 'PS', 'Generar', 1, 'avisos@127.0.0.1', 1, 'es'),
   (2548, 'WW', 'Solicitud', 1, 'avisos@127.0.0.1', 1, 'es'),
   (2549, 'WW', 'Cancelar', 1, 'avisos@127.0.0.1', 1, 'es'),
