@@ -1990,12 +1990,14 @@ CREATE TABLE IF NOT EXISTS ST_TransferProofSettling (
 );
 
 -- A transfer proof of March 2026 to the customer CL901 with a line of part 902, and a line of that part on the
--- customer's sales invoice FV-1202 of March, which the settling of the proof's line takes
+-- customer's sales invoice FV-1202 of March, which the settling of the proof's line takes (in pieces, of the part's
+-- fraction, at 0.10: what Pop_AddEditInvoiceItem needs to store it again when the line is edited)
 INSERT IGNORE INTO ST_TransferProof (IdTransferProof, IdCompany, IdCustomer, Number, AdministrationCode, IssueDate, PeriodStartDate, PeriodEndDate, IsComplementary) VALUES
   (2430, 1, 901, 'CTM-2403-001', '080', '2026-04-05', '2026-03-01', '2026-03-31', 0);
 INSERT IGNORE INTO ST_TransferProofDetail (IdTransferProofDetail, IdTransferProof, Item, IdTransferProofDestination, IdPart, Quantity) VALUES
   (2430, 2430, 1, 2, 902, 20);
-INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC) VALUES (24301, 1202, 1, 902, 35);
+INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, IdUMC, CantidadUMP, IdUMP, IdFraccion, PrecioUnitario, Importe, Total) VALUES
+  (24301, 1202, 1, 902, 35, 70703, 35, 70703, 10302, 0.10, 3.50, 3.50);
 
 DELIMITER //
 -- Upload of a TransferProofSettling file (layout Folio, Item, Quantity, InvoiceNumber, InvoiceItem, OrderNumber,

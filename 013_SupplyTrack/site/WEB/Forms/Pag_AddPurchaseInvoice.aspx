@@ -457,7 +457,7 @@
         <obougrid:GridTemplate ID="PartTemplate" runat="server"><Template><input type="button" id="lnkPart" runat="server" value="<%# Container.Value %>" /></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="ItemTemplate" runat="server"><Template><input type="button" id="btnItem" value="Item" runat="server" /></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="OrderTemplate" runat="server"><Template><input type="button" id="btnOrder" value="Order" runat="server" /><input type="button" id="grid_link" value="Grid link" runat="server" /></Template></obougrid:GridTemplate>
-        <obougrid:GridTemplate ID="EditMode" runat="server"><Template><asp:Button ID="btnEdit" Text="Edit" runat="server" /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="EditMode" runat="server"><Template><asp:Button ID="btnEdit" Text="Edit" runat="server" CausesValidation="false" OnClientClick='<%# "editInvoiceItem(" + Eval("IdFactura") + ", " + Eval("IdDetalleFactura") + "); return false;" %>' /></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="DeleteMode" runat="server"><Template><asp:Button ID="btnDelete" Text="Delete" runat="server" /></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="showDetailMode" runat="server"><Template><asp:Button ID="btnDetailMode" Text="Detail mode" runat="server" /></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="MultiDeleteMode" runat="server"><Template><asp:CheckBox ID="chkMultiDelete" runat="server" /></Template></obougrid:GridTemplate>
@@ -682,6 +682,8 @@
     <dramflyo:Flyout ID="Flyout" runat="server" />
     <asp:Panel ID="Temp" runat="server" />
 <script type="text/javascript">
+// a line's Edit: Pop_AddEditInvoiceItem with that line loaded (its quantities open while the invoice is)
+function editInvoiceItem(idInvoice, idInvoiceDetail) { stOpenWindow('Pop_AddEditInvoiceItem.aspx?IdInvoice=' + idInvoice + '&idInvoiceDetail=' + idInvoiceDetail + '&update=true', 750, 550); }
 function ConfirmSave() { if (confirm('<%= GetGlobalResourceObject("SupplyTrack", "InvoiceDateOutsideLimit") %>')) stControl('btnSaveAnyway').click(); }
 function showDialogFolios(message) { stControl('lblDialogFolios').innerHTML = message; DialogFolios.Open(); }
 function SelectPreformaInvoice(button) { dlgMessageProformas.Open(); }

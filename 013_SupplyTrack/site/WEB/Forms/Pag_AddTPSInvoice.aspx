@@ -86,7 +86,7 @@
       </Columns>
       <Templates>
         <obougrid:GridTemplate ID="TaxesTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
-        <obougrid:GridTemplate ID="DeleteMode" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="DeleteMode" runat="server"><Template><input type="button" value="Delete" onclick="DeleteDetail(<%# Container.Value %>)" /></Template></obougrid:GridTemplate>
       </Templates>
     </obougrid:Grid>
     <div id="labelAmountDetails" runat="server"></div>
@@ -104,4 +104,8 @@
     <input type="hidden" id="HiddenIDTPSDetail" runat="server" />
     <asp:UpdatePanel ID="udpLoading" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Button ID="btnSave" Text="Save" runat="server" OnClick="ButtonSave_Click" />
+<script type="text/javascript">
+// a line's Delete: the page method DeleteDetail removes it, then Refresh details lists the lines and totals again
+function DeleteDetail(idDetail) { stPageMethod('DeleteDetail', { idDetail: idDetail }, function (deleted) { if (deleted) stControl('ButtonRefreshDetails').click(); }); }
+</script>
 </asp:Content>
