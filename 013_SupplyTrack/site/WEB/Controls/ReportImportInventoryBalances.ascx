@@ -38,10 +38,10 @@ Company <asp:DropDownList ID="ddlCompany" runat="server" />
   <asp:Label ID="lblHTSCode" runat="server" />
   HTS code <asp:TextBox ID="txtHTSCode" runat="server" />
   <asp:Label ID="lblPart" runat="server" />
-  Part <uc:SupplyTrackAutocompleteNoRequired ID="acPart" runat="server" />
+  Part <uc:SupplyTrackAutocompleteNoRequired ID="acPart" runat="server" WebServiceType="Part" />
 </asp:Panel>
 <asp:Label ID="lblSupplier" runat="server" />
-Supplier <uc:SupplyTrackAutocompleteNoRequired ID="acSupplier" runat="server" />
+Supplier <uc:SupplyTrackAutocompleteNoRequired ID="acSupplier" runat="server" WebServiceType="Supplier" />
 <asp:Panel ID="pnlSpecificFilters" runat="server">
   <asp:Label ID="lblPatentNumber" runat="server" />
   Patent number <asp:TextBox ID="txtPatentNumber" runat="server" />

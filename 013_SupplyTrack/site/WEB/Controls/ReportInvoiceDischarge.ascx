@@ -4,9 +4,9 @@
 <%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
 <%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
 <asp:Label ID="lblCustomerDischargeOnline" runat="server" />
-Customer discharge online <uc:SupplyTrackAutocompleteNoRequired ID="acCustomerDischargeOnline" runat="server" />
+Customer discharge online <uc:SupplyTrackAutocompleteNoRequired ID="acCustomerDischargeOnline" runat="server" WebServiceType="Customer" />
 <asp:Label ID="lblInvoiceDischargeOnline" runat="server" />
-Discharge online invoice <uc:SupplyTrackAutocompleteNoRequired ID="acDischargeOnlineInvoice" runat="server" />
+Discharge online invoice <uc:SupplyTrackAutocompleteNoRequired ID="acDischargeOnlineInvoice" runat="server" WebServiceType="FacturasVenta" />
 DO from date <asp:TextBox ID="txtDOFromDate" runat="server" />
 <dramcale:Calendar ID="calDOFromDate" runat="server" DatePickerMode="true" TextBoxId="txtDOFromDate" />
 <ajax:MaskedEditExtender ID="meeDOFromDate" runat="server" TargetControlID="txtDOFromDate" Mask="99/99/9999" MaskType="Date" />

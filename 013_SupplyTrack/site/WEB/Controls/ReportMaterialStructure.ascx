@@ -6,8 +6,8 @@ Type <asp:RadioButtonList ID="RadioType" runat="server" AutoPostBack="true">
   <asp:ListItem Value="Standard" Selected="True" />
   <asp:ListItem Value="Actual" />
 </asp:RadioButtonList>
-Auto model <uc:SupplyTrackAutocompleteNoRequired ID="AutoModel" runat="server" />
-Auto sales order <uc:SupplyTrackAutocompleteNoRequired ID="AutoSalesOrder" runat="server" />
+Auto model <uc:SupplyTrackAutocompleteNoRequired ID="AutoModel" runat="server" WebServiceType="Modelo" />
+Auto sales order <uc:SupplyTrackAutocompleteNoRequired ID="AutoSalesOrder" runat="server" WebServiceType="SaleOrder" />
 Date <uc:DateTimePicker ID="dtpDate" runat="server" />
 Ckb exploded <asp:CheckBox ID="ckbExploded" runat="server" AutoPostBack="true" />
 <asp:Label ID="lblCantidad" runat="server" />

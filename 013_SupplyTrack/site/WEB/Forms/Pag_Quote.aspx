@@ -82,9 +82,9 @@
     <asp:Label ID="Label1" runat="server" />
     <table><tr id="trFilterControls" runat="server"><td></td></tr></table>
     <asp:DropDownList ID="ddlFilterService" runat="server" DataTextField="Service" DataValueField="IdService" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList>
-    <uc:SupplyTrackAutocompleteNoRequired ID="acOrigin" runat="server" />
+    <uc:SupplyTrackAutocompleteNoRequired ID="acOrigin" runat="server" WebServiceType="OriginDestination" />
     Route <uc:SupplyTrackAutoCompleteRoutes ID="ctrlRoute" runat="server" />
-    Destination <uc:SupplyTrackAutocompleteNoRequired ID="acDestination" runat="server" />
+    Destination <uc:SupplyTrackAutocompleteNoRequired ID="acDestination" runat="server" WebServiceType="OriginDestination" />
     Filter equipment <asp:DropDownList ID="ddlFilterEquipment" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList>
     <asp:DropDownList ID="ddlFilterRouteType" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList>
     <asp:DropDownList ID="ddlFilterTransport" runat="server" DataTextField="Name" DataValueField="IdCatalog" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList>
@@ -130,8 +130,8 @@
                 <asp:TemplateField><ItemTemplate>Service <asp:DropDownList ID="ddlService" runat="server" DataTextField="Service" DataValueField="IdService" AppendDataBoundItems="true" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="ddlService_selectedIndexChanged"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList></ItemTemplate></asp:TemplateField>
                 <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlQuote" runat="server" DataTextField="Name" DataValueField="IdCatalog" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList></ItemTemplate></asp:TemplateField>
                 <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlTransport" runat="server" DataTextField="Name" DataValueField="IdCatalog" AppendDataBoundItems="true" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="ddlTransport_selectedIndexChanged"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList><asp:HiddenField ID="hdnTrasnport" runat="server" /></ItemTemplate></asp:TemplateField>
-                <asp:TemplateField><ItemTemplate><uc:SupplyTrackAutocompleteNoRequired ID="AutoCompleteOrigin" runat="server" /></ItemTemplate></asp:TemplateField>
-                <asp:TemplateField><ItemTemplate>Auto complete destination <uc:SupplyTrackAutocompleteNoRequired ID="AutoCompleteDestination" runat="server" /></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField><ItemTemplate><uc:SupplyTrackAutocompleteNoRequired ID="AutoCompleteOrigin" runat="server" WebServiceType="OriginDestination" /></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField><ItemTemplate>Auto complete destination <uc:SupplyTrackAutocompleteNoRequired ID="AutoCompleteDestination" runat="server" WebServiceType="OriginDestination" /></ItemTemplate></asp:TemplateField>
                 <asp:TemplateField><ItemTemplate>Auto complete routes <uc:SupplyTrackAutoCompleteRoutes ID="AutoCompleteRoutes" runat="server" /></ItemTemplate></asp:TemplateField>
             </Columns></asp:GridView>
             <asp:GridView ID="grdQuoteOptions" runat="server" AutoGenerateColumns="false"><Columns>

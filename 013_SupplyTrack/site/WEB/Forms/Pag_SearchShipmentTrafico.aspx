@@ -103,7 +103,7 @@
     Auto proveedor <uc:SupplyTrackAutocompleteAdd ID="txtAutoProveedor" runat="server" WebServiceType="Supplier" />
     <asp:Label ID="lblNumeroParte" runat="server" />
     <asp:UpdatePanel ID="updNumeroParte" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    Auto numero parte <uc:SupplyTrackAutocompleteAdd ID="txtAutoNumeroParte" runat="server" />
+    Auto numero parte <uc:SupplyTrackAutocompleteAdd ID="txtAutoNumeroParte" runat="server" WebServiceType="PartModel" />
     <asp:Label ID="lblCliente" runat="server" />
     <asp:UpdatePanel ID="updCliente" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     Auto cliente <uc:SupplyTrackAutocompleteAdd ID="txtAutoCliente" runat="server" WebServiceType="Customer" />

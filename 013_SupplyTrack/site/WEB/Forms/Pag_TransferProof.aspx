@@ -48,7 +48,7 @@
             </asp:TemplateField>
             <asp:TemplateField>
                 <ItemTemplate><a id="tpPartModel" runat="server"><%# Eval("PartNumber") %></a></ItemTemplate>
-                <FooterTemplate><uc:SupplyTrackAutocompleteNoRequired ID="txtPartModel" runat="server" /></FooterTemplate>
+                <FooterTemplate><uc:SupplyTrackAutocompleteNoRequired ID="txtPartModel" runat="server" WebServiceType="Part" /></FooterTemplate>
             </asp:TemplateField>
             <asp:TemplateField>
                 <ItemTemplate><%# Eval("DestinationCode") %></ItemTemplate>
@@ -60,7 +60,7 @@
             </asp:TemplateField>
             <asp:CommandField ShowDeleteButton="true" />
         </Columns>
-        <EmptyDataTemplate>Destiny <asp:DropDownList ID="ddlDestiny" runat="server" />Part model <uc:SupplyTrackAutocompleteNoRequired ID="txtPartModel" runat="server" />Qty <asp:TextBox ID="txtQty" runat="server" /><asp:Button ID="btnAddNewItem" Text="Add new item" runat="server" OnClick="btnAddNewItem_Click" CausesValidation="false" /></EmptyDataTemplate>
+        <EmptyDataTemplate>Destiny <asp:DropDownList ID="ddlDestiny" runat="server" />Part model <uc:SupplyTrackAutocompleteNoRequired ID="txtPartModel" runat="server" WebServiceType="Part" />Qty <asp:TextBox ID="txtQty" runat="server" /><asp:Button ID="btnAddNewItem" Text="Add new item" runat="server" OnClick="btnAddNewItem_Click" CausesValidation="false" /></EmptyDataTemplate>
     </asp:GridView>
     <asp:Button ID="btnSaldar" Text="Saldar" runat="server" OnClick="btnSaldar_Click" />
     <asp:Label ID="lblMessage" runat="server" />

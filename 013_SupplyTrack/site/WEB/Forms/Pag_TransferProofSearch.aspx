@@ -29,7 +29,7 @@
     <asp:Label ID="lblType" runat="server" />
     Type <asp:RadioButtonList ID="rblType" runat="server"><asp:ListItem Value="A" Selected="True">A</asp:ListItem><asp:ListItem Value="O">O</asp:ListItem><asp:ListItem Value="C">C</asp:ListItem></asp:RadioButtonList>
     <asp:Label ID="lblCustomer" runat="server" />
-    <uc:SupplyTrackAutocompleteNoRequired ID="acCustomer" runat="server" />
+    <uc:SupplyTrackAutocompleteNoRequired ID="acCustomer" runat="server" WebServiceType="Customer" />
     <asp:Label ID="lblSearch" runat="server" />
     Search <asp:RadioButtonList ID="rblSearch" runat="server"><asp:ListItem Value="C" Selected="True">C</asp:ListItem><asp:ListItem Value="D">D</asp:ListItem></asp:RadioButtonList>
     <table><tr id="trDetails" runat="server"><td></td></tr></table>
