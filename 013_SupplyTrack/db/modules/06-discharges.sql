@@ -515,3 +515,12 @@ ALTER TABLE GT_DetallePrepedimento ADD COLUMN IF NOT EXISTS IdPrepedimentoDescar
   ADD COLUMN IF NOT EXISTS IdDetallePrepedimentoOriginal INT NULL, ADD COLUMN IF NOT EXISTS CantidadUMP DECIMAL(18,4) NULL;
 -- Pop_GenerateDetailsDischarge writes the action log when its Apply copies the invoice (LogActionBLL looks the page up by its file name)
 INSERT IGNORE INTO WebForms (IdWebForm, WebFormName) VALUES (10601, 'Pop_GenerateDetailsDischarge.aspx');
+-- The invoice INV-A902 the seeded pedimento 6000902's items came with (supplier 903), its lines for MP-901 (Kilo) and
+-- MP-902 (Pieza): Pop_GenerateDetailsDischarge copies the invoice of the item a discharge takes onto the pedimento
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, IdProveedor, FechaFactura, Tipo) VALUES
+  (605, 'INV-A902', 1, 2, 1, 903, '2026-02-02', 'C');
+INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, IdUMC) VALUES
+  (605, 605, 1, 901, 800, 10325), (606, 605, 2, 902, 2000, 10326);
+ALTER TABLE GT_DetallePrepedimento ADD COLUMN IF NOT EXISTS IdDetalleFactura INT NULL;
+UPDATE GT_DetallePrepedimento SET IdDetalleFactura = 605 WHERE IdDetallePrepedimento = 903 AND IdDetalleFactura IS NULL;
+UPDATE GT_DetallePrepedimento SET IdDetalleFactura = 606 WHERE IdDetallePrepedimento = 904 AND IdDetalleFactura IS NULL;

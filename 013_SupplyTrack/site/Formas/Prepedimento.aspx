@@ -330,7 +330,19 @@
     <input type="hidden" id="txtDesplegarDescargos" runat="server" />
     <asp:Label ID="txtsinDescargos" runat="server" />
     <table id="tblDescargosInfo" runat="server"><tr><td></td></tr></table>
-    <asp:DataGrid ID="grdDescargos" runat="server" />
+    <%-- the pedimento's discharges (DesplegarDescargos: cell 0 the original pedimento's link or warning, 2-4 its aduana, patent and number) --%>
+    <asp:DataGrid ID="grdDescargos" runat="server" AutoGenerateColumns="false">
+        <Columns>
+            <asp:TemplateColumn><ItemTemplate><asp:Image ID="btnSearchPedimentoDescargos" runat="server" ImageUrl="~/WEB/Images/view_details.png" AlternateText="Pedimento" /><asp:Image ID="imgWarningDescargos" runat="server" ImageUrl="~/WEB/Images/icons/Warning.PNG" AlternateText="!" /></ItemTemplate></asp:TemplateColumn>
+            <asp:BoundColumn DataField="AnioPedimentoOriginal" HeaderText="Año" />
+            <asp:BoundColumn DataField="NumeroAduanaOriginal" HeaderText="Aduana" />
+            <asp:BoundColumn DataField="NumeroPatenteOriginal" HeaderText="Patente" />
+            <asp:BoundColumn DataField="NumeroPedimentoOriginal" HeaderText="Pedimento" />
+            <asp:BoundColumn DataField="NumeroFraccionOriginal" HeaderText="Fracción" />
+            <asp:BoundColumn DataField="CantidadDescargada" HeaderText="Cantidad" />
+            <asp:BoundColumn DataField="NombreUnidadMedidaOriginal" HeaderText="Unidad" />
+        </Columns>
+    </asp:DataGrid>
     <input type="button" id="btnAddRecord512" value="Add record 512" runat="server" />
     <table id="Table2" runat="server"><tr><td></td></tr></table>
     <asp:UpdatePanel ID="updPartidasResumen" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
