@@ -18,7 +18,9 @@
 //   regime, patent and customs lists empty ("(---)") until the importer and the customs broker are validated; the
 //   pedimento's locations (llenarcmbUbicacionPedimento) and the destination, transport and entry customs lists
 //   (CargarCombosHeader), and the traffic and invoice popups' links (llenalstUbicacionPedimento, as a load, not the combo's
-//   event, calls it: the header's query then changes them for the pedimento's location); for a stored one its header (ConsultarPrepedimento) and the popups' links (atributosBotones);
+//   event, calls it: the header's query then changes them for the pedimento's location); for a stored one its header (ConsultarPrepedimento) and the popups' links (atributosBotones),
+//   and for a consolidated one its remittance form (CargaPedimentoConRemesas, Prepedimentico, which no fragment calls: with
+//   its electronic acknowledge it lists the remittances and their invoices, as saving the header does);
 //   its tracking numbers grid (LoadgrdTrackingNumber: the Tracking number button and the grid's Add read its footer);
 //   then the user's rights (VerifyUserRights). The operation country is Mexico (1, the countries catalogue's id the
 //   seeded customs brokers and patents carry).
@@ -89,6 +91,8 @@ namespace SupplyTrack.Formas
                 txtIdPrepedimento.Value = IdPrepedimento.ToString();
                 ConsultarPrepedimento();
                 atributosBotones();
+                if (Consolidado)
+                    CargaPedimentoConRemesas();
             }
             LoadgrdTrackingNumber();
             VerifyUserRights();

@@ -913,10 +913,12 @@ INSERT IGNORE INTO ST_AffidavitOriginDetail (IdAffidavitOriginDetail, IdAffidavi
 INSERT IGNORE INTO ST_UserSign (IdUserSign, Login, IdCompany, ImageExt, Authotized, AuthorizedDate, ChangeDate) VALUES
   (53201, 'admin', 1, 'png', 1, '2026-12-01', '2026-12-01');
 -- A consolidated import pedimento of the demo company (6053210) with its remittance 1, whose payment the bank's files
--- confirm on TransferenciaPagos (ImportExportFormPaymentProcessed, RemesaModulated)
+-- confirm on TransferenciaPagos (ImportExportFormPaymentProcessed, RemesaModulated); it holds the electronic acknowledge
+-- its remittances go under (Prepedimento lists them for a consolidated pedimento that has it)
 INSERT IGNORE INTO GT_Prepedimento (IdPrepedimento, IdCompany, TipoOperacion, IdClavePedimento, Consolidated, FechaPresentacion, FechaPago,
-  NumeroPedimento, IdAduanaDespacho, ClaveAduana, IdPatente, Patente, FechaEntrada, Referencia, IdEntidadDespacho, IdRegimen, IdEntidadOperacion, Activo, Estatus) VALUES
-  (53210, 1, 1, 901, 1, '2026-12-01', '2026-12-01', '6053210', 240, '240', 3901, '3901', '2026-12-02', 'REF-53210', 9103, 7, 1, 1, 'P');
+  NumeroPedimento, IdAduanaDespacho, ClaveAduana, IdPatente, Patente, FechaEntrada, Referencia, IdEntidadDespacho, IdRegimen, IdEntidadOperacion, Activo, Estatus,
+  ElectronicAcknowledge) VALUES
+  (53210, 1, 1, 901, 1, '2026-12-01', '2026-12-01', '6053210', 240, '240', 3901, '3901', '2026-12-02', 'REF-53210', 9103, 7, 1, 1, 'P', 'AE53210K');
 INSERT IGNORE INTO GT_Remesa (IdRemesa, IdPrepedimento, Number, FechaRemesa, Bundles, UserCreated) VALUES
   (53210, 53210, 1, '2026-12-02 09:00:00', 4, 'admin');
 -- Invoice F-53202 of Aceros del Norte: 500 kg of cold-rolled steel sheet (7209.16.01), which a SAAI M3 file naming it takes

@@ -14,7 +14,7 @@
     <asp:Label ID="lblTitle" runat="server" />
     <asp:Button ID="btnNew" Text="New" runat="server" CausesValidation="false" OnClick="btnNew_OnClick" />
     <asp:Button ID="btnSearch" Text="Search" runat="server" CausesValidation="false" OnClick="btnSearch_OnClick" />
-    <asp:Button ID="btnPrint" Text="Print" runat="server" />
+    <asp:Button ID="btnPrint" Text="Print" runat="server" OnClientClick="return OpenPrintInvoice();" />
     <asp:UpdatePanel ID="udpSearchInvoices" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblSearchInvoicesTitle" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblSearchInvoicesTitle" runat="server" />
@@ -278,6 +278,10 @@ function openItemsLite() {
     var id = stControl('hdfIdFacturaAutoComplete').value;
     if (id != '' && id != '-1')
         window.open('Pop_AddEditItemLite.aspx?IdFactura=' + id + '&Compra=<%= Request.QueryString["Compra"] == "1" ? "1" : "0" %>', 'AddEditItemLite', 'location=0,status=0,scrollbars=1,menubar=0,resizable=1,toolbar=0,width=960,height=600');
+    return false;
+}
+function OpenPrintInvoice() {
+    window.open('../../formas/Impresiondocumentos.aspx?Tipo=F&Id=' + stControl('hdfIdFacturaAutoComplete').value, 'MyOpenWindowOpenPrintInvoice', 'location=0,status=0,scrollbars=1,menubar=0,resizable=1,toolbar=0,width=800,height=600');
     return false;
 }
 </script>
