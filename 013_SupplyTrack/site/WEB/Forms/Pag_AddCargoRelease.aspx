@@ -7,7 +7,7 @@
 <%@ Register TagPrefix="dramflyo" Namespace="DrameTec.Flyout2" Assembly="DrameTec" %>
 <%-- Pag_AddCargoRelease (module 16) --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
-    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:ScriptManager ID="ScriptManager1" runat="server" EnablePageMethods="true" />
     <uc:MerchandiseRequestNotificationWindow ID="stwMerchandiseRequest" runat="server" />
     <dramwind:Window ID="wdwApply" runat="server" />
     <asp:UpdatePanel ID="udpApply" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -122,8 +122,8 @@
     <asp:CompareValidator ID="cmvTransportType" runat="server" ControlToValidate="ddlTransportType" Operator="NotEqual" ValueToCompare="-1" />
     Logistic route number <asp:TextBox ID="txtLogisticRouteNumber" runat="server" />
     <asp:HiddenField ID="hdnIdLogisticRoute" runat="server" />
-    <input type="button" id="btnValidateLogisticRouteNumber" value="Validate logistic route number" runat="server" />
-    <asp:Button ID="btnSearchLogisticRoute" Text="Search logistic route" runat="server" OnClick="btnSearchLogisticRoute_Click" />
+    <input type="button" id="btnValidateLogisticRouteNumber" value="Validate logistic route number" runat="server" onclick="validateLogisticRouteNumber()" />
+    <asp:Button ID="btnSearchLogisticRoute" Text="Search logistic route" runat="server" CausesValidation="false" OnClick="btnSearchLogisticRoute_Click" />
     <asp:GridView ID="grdDestination" runat="server" AutoGenerateColumns="false">
         <Columns>
             <asp:BoundField DataField="IdUbicacion" />
@@ -136,10 +136,10 @@
             <asp:BoundField DataField="Ciudad" />
             <asp:BoundField DataField="Estado" />
             <asp:BoundField DataField="Pais" />
-            <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkDelete" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkDelete" runat="server" /><asp:HiddenField ID="hdnIdCity" runat="server" Value='<%# Eval("IdCiudad") %>' /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
-    <asp:Button ID="btnDeleteDestination" runat="server" OnClick="btnDeleteDestination_Click" />
+    <asp:Button ID="btnDeleteDestination" runat="server" CausesValidation="false" OnClick="btnDeleteDestination_Click" />
     <asp:Label ID="lblComments" runat="server" />
     <asp:TextBox ID="txtComments" runat="server" />
     <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
@@ -174,8 +174,10 @@
                 </Columns>
             </asp:GridView></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Button ID="btnSeeDetails" Text="See details" runat="server" /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Label ID="lblComments" runat="server" /><asp:GridView ID="grdSee" runat="server" AutoGenerateColumns="false" OnPreRender="grdSee_PreRender"><Columns><asp:BoundField /></Columns></asp:GridView></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:GridView ID="grdSeeComments" runat="server" AutoGenerateColumns="true" OnPreRender="grdSeeComments_PreRender" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Label ID="lblComments" runat="server" /><asp:GridView ID="grdSee" runat="server" AutoGenerateColumns="false" Visible="false" DataSource='<%# Eval("LstCargoReleaseDetails") %>' OnPreRender="grdSee_PreRender"><Columns><asp:BoundField DataField="Remarks" /></Columns></asp:GridView></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:GridView ID="grdSeeComments" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstCargoReleaseDetails") %>' OnPreRender="grdSeeComments_PreRender" OnRowDataBound="grdSeeComments_RowDataBound">
+                <Columns><asp:TemplateField><ItemTemplate><asp:Label ID="lblComments" runat="server" /><asp:Button ID="btnComments" Text="Comments" runat="server" Visible="false" OnClientClick="return false;" /><asp:Panel ID="pnlComments" runat="server" style="display:none"><asp:Label ID="lblContentComments" runat="server" Text='<%# Eval("Remarks") %>' /></asp:Panel></ItemTemplate></asp:TemplateField></Columns>
+            </asp:GridView></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
     <asp:Button ID="btnDeleteDetail" runat="server" OnClick="btnDeleteDetail_Click" />
@@ -229,5 +231,12 @@ function dlgErrorText(text) { document.getElementById('lblErrorText').innerHTML 
 function dlgErrorTextCont(text) { document.getElementById('lblErrorTextCont').innerHTML = text; }
 function OpenPopViewInvoices(url) { stOpenWindow(url, 860, 600); }
 function ShowMessage(message) { alert(message); }
+function validateLogisticRouteNumber() { PageMethods.validateLogisticRoute(stControl('txtLogisticRouteNumber').value, -1, showLogisticRoute, function () { showLogisticRoute([]); }); }
+function validateIdLogisticRouteNumber() { PageMethods.validateLogisticRoute('', parseInt(stControl('hdnIdLogisticRoute').value, 10), showLogisticRoute, function () { showLogisticRoute([]); }); }
+function showLogisticRoute(route) {
+    stControl('hdnIdLogisticRoute').value = route.length > 1 ? route[1] : '';
+    if (route.length > 1) stControl('txtLogisticRouteNumber').value = route[0];
+    else alert('<%= GetGlobalResourceObject("SupplyTrack", "LogisticRouteWasNotFound") %>');
+}
 </script>
 </asp:Content>

@@ -383,6 +383,7 @@ namespace SupplyTrack.WEB
                     LoadDropDownTrasportDlg();
 
                     loadTypesOfTransport();
+                    loadTransportTypes();
 
                     if (Int32.Parse(idCargoRelease.Value) < 0)
                     {
