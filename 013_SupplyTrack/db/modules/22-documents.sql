@@ -150,9 +150,10 @@ CREATE TABLE IF NOT EXISTS ST_TransferProofDetail (
 INSERT IGNORE INTO ST_TransferProof (IdTransferProof, IdCompany, IdCustomer, Number, AdministrationCode, IssueDate, PeriodStartDate, PeriodEndDate, IsComplementary) VALUES
   (12201, 1, 901, 'CTM-2026-001', '080', '2026-02-10', '2026-01-01', '2026-01-31', 0),
   (12202, 1, 901, 'CTM-2026-002', '080', '2026-03-10', '2026-02-01', '2026-02-28', 1);
--- where the goods of a proof go, and the lines of CTM-2026-001: one settled by invoice EXP-901, one still pending
+-- where the goods of a proof go (code A: the destination whose reference is a document, as the proof lines' load reads
+-- it; any other code takes a pedimento), and the lines of CTM-2026-001: one settled by invoice EXP-901, one still pending
 INSERT IGNORE INTO ST_TransferProofDestination (IdTransferProofDestination, Code, Description, AppliesDocument, AppliesPedimento) VALUES
-  (1, 'EXP', 'Exportación', 1, 1), (2, 'NAC', 'Mercado nacional', 1, 0);
+  (1, 'EXP', 'Exportación', 1, 1), (2, 'A', 'Mercado nacional', 1, 0);
 INSERT IGNORE INTO ST_TransferProofDetail (IdTransferProofDetail, IdTransferProof, Item, IdTransferProofDestination, IdPart, Quantity, IdMeasureUnit, ReferenceDocument) VALUES
   (12201, 12201, 1, 1, 901, 120, NULL, 'EXP-901'), (12202, 12201, 2, 2, 902, 35, NULL, NULL);
 

@@ -587,9 +587,12 @@ BEGIN
     AND (FechaEnvioF IS NULL OR t.Fecha < DATE_ADD(FechaEnvioF, INTERVAL 1 DAY))
   ORDER BY t.Fecha DESC;
 END //
--- clsPrepedimento.ConsultarHojaCalculoValorAduana (Pag_HojaCalculo): the pre-pedimento's customs value worksheet data,
--- eight result sets: heading (price paid, freight, insurance, packing, other increments, customs value, patent), goods,
--- invoices, suppliers, identifiers, signature, annex, goods again
+-- clsPrepedimento.ConsultarHojaCalculoValorAduana (Pag_HojaCalculo; its print, ImpresionDocumentos HC, and
+-- AttachedFileBLL): the pre-pedimento's customs value worksheet data, eight result sets: heading (price paid, freight,
+-- insurance, packing, other increments, customs value, patent, and the first goods', invoice's and supplier's columns,
+-- empty, that the print copies into it with Anexo), goods (its partidas: fraction, UMC, origin and seller countries),
+-- invoices (type, place of issue: the supplier's city, state and country), suppliers (street, number, city, state,
+-- country), identifiers, signature, annex, goods again
 CREATE OR REPLACE PROCEDURE GT_HojaCalculoValorAduana(IN idPrepedimento INT, IN fechaElaboracion VARCHAR(20),
   IN userLogin VARCHAR(50))
 BEGIN
@@ -598,13 +601,26 @@ BEGIN
   SELECT precio AS PrecioPagado, precio AS PrecioPagado1, COALESCE(p.Seguros, 0) AS Seguros, COALESCE(p.Fletes, 0) AS Fletes,
          COALESCE(p.Embalajes, 0) AS Embalajes, COALESCE(p.OtrosIncrementables, 0) AS OtrosIncrementables,
          precio + COALESCE(p.Seguros, 0) + COALESCE(p.Fletes, 0) + COALESCE(p.Embalajes, 0) + COALESCE(p.OtrosIncrementables, 0) AS ValorAduana,
-         p.Patente AS Patente_Numero, p.NumeroPedimento, fechaElaboracion AS FechaElaboracion, userLogin AS Usuario
+         p.Patente AS Patente_Numero, p.NumeroPedimento, fechaElaboracion AS FechaElaboracion, userLogin AS Usuario,
+         CAST(NULL AS CHAR(250)) AS Descripcion, CAST(NULL AS CHAR(20)) AS Fraccion, CAST(NULL AS DECIMAL(18,4)) AS CantidadUMC,
+         CAST(NULL AS CHAR(100)) AS UMC, CAST(NULL AS CHAR(10)) AS PaisOrigen, CAST(NULL AS CHAR(10)) AS PaisVendedor,
+         CAST(NULL AS CHAR(100)) AS PaisOrigenFull, CAST(NULL AS CHAR(100)) AS PaisVendedorFull, CAST(NULL AS SIGNED) AS NumeroPartida,
+         CAST(NULL AS CHAR(50)) AS NumeroFactura, CAST(NULL AS DATETIME) AS FechaFactura, CAST(NULL AS CHAR(10)) AS TipoFactura,
+         CAST(NULL AS CHAR(250)) AS LugarEmisionFactura, CAST(NULL AS CHAR(250)) AS Proveedor_RazonSocial,
+         CAST(NULL AS CHAR(20)) AS Proveedor_RFC, CAST(NULL AS CHAR(200)) AS Proveedor_Calle, CAST(NULL AS CHAR(20)) AS Proveedor_NoExt,
+         CAST(NULL AS CHAR(10)) AS Proveedor_CP, CAST(NULL AS CHAR(100)) AS Proveedor_Ciudad, CAST(NULL AS CHAR(100)) AS Proveedor_Estado,
+         CAST(NULL AS CHAR(100)) AS Proveedor_Pais, 0 AS Anexo
   FROM GT_Prepedimento p WHERE p.IdPrepedimento = idPrepedimento;
-  SELECT p.NumeroParteCompania AS NumeroParte, d.Descripcion, d.CantidadUMC AS Cantidad, d.PrecioUnitario FROM FacturaDetalle d
-    LEFT JOIN Parte p ON p.IdParte = d.IdParte JOIN FacturaXPedimento x ON x.IdFactura = d.IdFactura WHERE x.IdPrepedimento = idPrepedimento;
-  SELECT f.NumeroFactura, f.FechaFactura, f.Total FROM Factura f
-    JOIN FacturaXPedimento x ON x.IdFactura = f.IdFactura WHERE x.IdPrepedimento = idPrepedimento;
-  SELECT DISTINCT e.NumeroEntidad, e.RazonSocial, e.RFC FROM Factura f JOIN FacturaXPedimento x ON x.IdFactura = f.IdFactura
+  SELECT x.NumeroPartida, x.Fraccion, x.Descripcion, x.CantidadUMC, x.CantidadUMC AS Cantidad, x.PrecioUnitario, umc.Nombre AS UMC,
+         po.Codigo AS PaisOrigen, pv.Codigo AS PaisVendedor, po.Nombre AS PaisOrigenFull, pv.Nombre AS PaisVendedorFull
+  FROM GT_PartidasXPedimentoSAAIM3 x LEFT JOIN GT_CATALOGOS umc ON umc.IdCatalogo = x.IdUMC
+    LEFT JOIN GT_CATALOGOS po ON po.IdCatalogo = x.IdPaisOrigenDestino LEFT JOIN GT_CATALOGOS pv ON pv.IdCatalogo = x.IdPaisVendedorComprador
+  WHERE x.IdPrepedimento = idPrepedimento ORDER BY x.NumeroPartida;
+  SELECT f.NumeroFactura, f.FechaFactura, f.Total, f.Tipo AS TipoFactura, CONCAT_WS(', ', e.Ciudad, e.Estado, e.Pais) AS LugarEmisionFactura
+  FROM Factura f JOIN FacturaXPedimento x ON x.IdFactura = f.IdFactura LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = f.IdProveedor
+  WHERE x.IdPrepedimento = idPrepedimento;
+  SELECT DISTINCT e.NumeroEntidad, e.RazonSocial, e.RFC, e.Dir1 AS Calle, '' AS NoExt, e.CP, e.Ciudad, e.Estado, e.Pais
+  FROM Factura f JOIN FacturaXPedimento x ON x.IdFactura = f.IdFactura
     JOIN GT_ENTIDADES e ON e.IdEntidad = f.IdProveedor WHERE x.IdPrepedimento = idPrepedimento;
   SELECT i.Clave, i.Descripcion FROM GT_IdentificadoresXPedimento ip JOIN GT_Identificadores i ON i.IdIdentificador = ip.IdIdentificador
     WHERE ip.IdPrepedimento = idPrepedimento;
@@ -613,6 +629,11 @@ BEGIN
   SELECT p.NumeroParteCompania AS NumeroParte, d.Descripcion, d.CantidadUMC AS Cantidad FROM FacturaDetalle d
     LEFT JOIN Parte p ON p.IdParte = d.IdParte JOIN FacturaXPedimento x ON x.IdFactura = d.IdFactura WHERE x.IdPrepedimento = idPrepedimento;
 END //
+-- clsPrepedimento.ConsultarMetodoValoracion (ImpresionDocumentos HC, Pag_HojaCalculo's print): the codes of the valuation
+-- methods of the pre-pedimento's partidas, comma separated ('1': transaction value)
+CREATE OR REPLACE FUNCTION GT_MetodoValoracionXPedimento(idPrepedimento INT) RETURNS VARCHAR(100) READS SQL DATA
+  RETURN (SELECT GROUP_CONCAT(DISTINCT c.Codigo ORDER BY c.Codigo SEPARATOR ',') FROM GT_PartidasXPedimentoSAAIM3 x
+          JOIN GT_CATALOGOS c ON c.IdCatalogo = x.IdMetodoValoracion WHERE x.IdPrepedimento = idPrepedimento);
 -- clsTransferencias.Aplicar: a new transfer (IdTransferencia NULL) or the update of one (Fecha yyyyMMdd, Hora HH:mm);
 -- returns its id
 CREATE OR REPLACE PROCEDURE ST_AplicaTransferencias(IN IdTransferencia INT, IN IdCuentaBancariaOrigen INT,
@@ -2014,7 +2035,7 @@ END //
 -- The automatic settling of a transfer proof's line: what the line still has unsettled is taken, in invoice date order,
 -- from the lines of the same part on the proof customer's sales invoices of the company (not cancelled, dated up to the
 -- proof's period end) that still have quantity not settled; the settlings made are returned (the invoice's number as
--- ReferenceDocument, the quantity taken)
+-- ReferenceDocument, the quantity taken, and on each row how many were made as TotalDetailTransfer)
 CREATE OR REPLACE PROCEDURE ST_SettleTransferProof(IN pIdTransferProofDetail INT)
 BEGIN
   DECLARE pending DECIMAL(18,4);
@@ -2022,6 +2043,7 @@ BEGIN
   DECLARE vIdDetalle INT;
   DECLARE vAvailable DECIMAL(18,4);
   DECLARE vTake DECIMAL(18,4);
+  DECLARE vCount INT DEFAULT 0;
   DECLARE cur CURSOR FOR
     SELECT fd.IdDetalleFactura,
            fd.CantidadUMC - COALESCE((SELECT SUM(s.SettledQuantity) FROM ST_TransferProofSettling s WHERE s.IdInvoiceDetail = fd.IdDetalleFactura), 0)
@@ -2047,11 +2069,11 @@ BEGIN
       VALUES (pIdTransferProofDetail, vIdDetalle, vTake);
       INSERT INTO tmp_settled SELECT pIdTransferProofDetail, f.NumeroFactura, vTake
         FROM FacturaDetalle fd JOIN Factura f ON f.IdFactura = fd.IdFactura WHERE fd.IdDetalleFactura = vIdDetalle;
-      SET pending = pending - vTake;
+      SET pending = pending - vTake, vCount = vCount + 1;
     END IF;
   END LOOP;
   CLOSE cur;
-  SELECT IdTransferProofDetail, ReferenceDocument, Quantity FROM tmp_settled;
+  SELECT IdTransferProofDetail, ReferenceDocument, Quantity, vCount AS TotalDetailTransfer FROM tmp_settled;
   DROP TEMPORARY TABLE tmp_settled;
 END //
 DELIMITER ;

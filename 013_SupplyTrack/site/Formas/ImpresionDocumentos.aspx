@@ -50,17 +50,17 @@
     Form <asp:DropDownList ID="ddlForm" runat="server" />
     <table id="tblPackingList" runat="server"><tr><td></td></tr></table>
     Identifiers <asp:CheckBox ID="chkIdentifiers" runat="server" />
-    <table id="tblDeterminacionMetodo" runat="server"><tr><td></td></tr></table>
+    <table id="tblDeterminacionMetodo" runat="server" visible="false"><tr><td></td></tr></table>
     Resp 1 si <asp:CheckBox ID="chkResp1Si" runat="server" />
     Resp 1 no <asp:CheckBox ID="chkResp1No" runat="server" />
     Respuesta 2 <asp:RadioButtonList ID="rblRespuesta2" runat="server" />
     Respuesta 3 <asp:RadioButtonList ID="rblRespuesta3" runat="server" />
     Respuesta 4 <asp:RadioButtonList ID="rblRespuesta4" runat="server" />
     Respuesta 5 <asp:RadioButtonList ID="rblRespuesta5" runat="server" />
-    <table id="tblValorTransaccion" runat="server"><tr><td></td></tr></table>
+    <table id="tblValorTransaccion" runat="server" visible="false"><tr><td></td></tr></table>
     <asp:Label ID="Label1" runat="server" />
     VT respuesta <asp:RadioButtonList ID="rblVTRespuesta" runat="server" />
-    <table id="tblMetValAduana" runat="server"><tr><td></td></tr></table>
+    <table id="tblMetValAduana" runat="server" visible="false"><tr><td></td></tr></table>
     <table><tr id="trMetodoV" runat="server"><td></td></tr></table>
     <asp:Label ID="lblMetodoV" runat="server" />
     <table><tr id="trResMetodoV" runat="server"><td></td></tr></table>
@@ -72,7 +72,7 @@
     <asp:Label ID="lblNotExistsRate" runat="server" />
     <asp:HyperLink ID="hlCreateRate" runat="server" />
     <table><tr id="trFormat" runat="server"><td></td></tr></table>
-    Format <asp:RadioButtonList ID="rblFormat" runat="server" />
+    Format <asp:RadioButtonList ID="rblFormat" runat="server"><asp:ListItem Text="PDF" Selected="True" /><asp:ListItem Text="Word" /></asp:RadioButtonList>
     <asp:UpdatePanel ID="updPage" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Button ID="btnContinuar" Text="Continuar" runat="server" OnClick="btnContinuar_Click" />
     <asp:CustomValidator ID="cust" runat="server" />

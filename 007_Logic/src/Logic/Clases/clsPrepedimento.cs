@@ -3411,15 +3411,7 @@ namespace MELTEMEX.SupplyTrack.Clases
             {
                 string _result = "";
                 string _sql = "SELECT dbo.GT_MetodoValoracionXPedimento(@idPrepedimento) as MetodosValoracion";
-                using (SqlConnection conn = new SqlConnection(cNet))
-                {
-                    SqlCommand cmd = new SqlCommand(_sql, conn);
-                    cmd.Parameters.Add("@idPrepedimento", SqlDbType.Int);
-                    cmd.Parameters["@idPrepedimento"].Value = p_IdPrepedimento;
-                    conn.Open();
-                    _result = cmd.ExecuteScalar().ToString();
-                    conn.Close();
-                }
+                _result = SqlHelper.ExecuteDataset(cNet, CommandType.Text, _sql, new SqlParameter("@idPrepedimento", p_IdPrepedimento)).Tables[0].Rows[0][0].ToString();
 
                 return _result;
             }
