@@ -376,7 +376,9 @@ INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, I
   (10801, 10801, 1, 9001, 300, 12.5, 'AN-LAM-1', 300, 102, 102),
   (10802, 10801, 2, 9002, 800, 0.75, 'PI-TAP-50', 800, 102, 102);
 -- A line of PROV002's order OC-10821 with two releases, REL-10822 following REL-10821 (IdPreviousRelease): Pag_AddRelease's
--- Delete refuses REL-10821 while REL-10822 follows it, and deletes REL-10822 with its event
+-- Delete refuses REL-10821 while REL-10822 follows it, and deletes REL-10822 with its event; REL-10821 is authorized,
+-- REL-10822 new (N), its first confirmation not typed yet: each event has the date and quantity it was made with as its
+-- confirmed ones, as the page makes an event (a confirmation is typed over them)
 ALTER TABLE ST_OrdenCompra ADD COLUMN IF NOT EXISTS IdMoneda INT NULL;
 INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdProveedor, IdCliente, IdIncoterm, FechaOrden, Abierta, Activo, IdMoneda) VALUES
   (10821, 1, 'OC-10821', 'P', 9002, NULL, 2, '2026-03-09', 1, 1, 1902);
@@ -386,10 +388,11 @@ INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, I
 INSERT IGNORE INTO ST_Release (IdRelease, IdCompany, Number, IdOrderDetail, IdSupplierLocation, IdCustomerLocation, IdOriginLocation,
                                IdDestinationLocation, IdPreviousRelease, Date, Type, Status, CreationMode, Closed, Accumulated, OrderQuantity, CreatedBy) VALUES
   (10821, 1, 'REL-10821', 10821, 9002, 9003, 9002, 9003, -1, '2026-03-10', 'P', 'A', 'M', 0, 0, 400, 'admin'),
-  (10822, 1, 'REL-10822', 10821, 9002, 9003, 9002, 9003, 10821, '2026-03-11', 'P', 'A', 'M', 0, 0, 400, 'admin');
-INSERT IGNORE INTO ST_ReleaseDetail (IdReleaseDetail, IdRelease, IdReleaseDetailP, Item, Date, Quantity, Firm, Status, CreatedBy) VALUES
-  (10821, 10821, -1, 1, '2026-03-20 09:00:00', 200, 1, 'A', 'admin'),
-  (10822, 10822, -1, 1, '2026-03-27 09:00:00', 200, 1, 'A', 'admin');
+  (10822, 1, 'REL-10822', 10821, 9002, 9003, 9002, 9003, 10821, '2026-03-11', 'P', 'N', 'M', 0, 0, 400, 'admin');
+ALTER TABLE ST_ReleaseDetail ADD COLUMN IF NOT EXISTS ConfirmedDate DATETIME NULL;
+INSERT IGNORE INTO ST_ReleaseDetail (IdReleaseDetail, IdRelease, IdReleaseDetailP, Item, Date, Quantity, Firm, Status, ConfirmedDate, ConfirmedQuantity, CreatedBy) VALUES
+  (10821, 10821, -1, 1, '2026-03-20 09:00:00', 200, 1, 'A', '2026-03-20 09:00:00', 200, 'admin'),
+  (10822, 10822, -1, 1, '2026-03-27 09:00:00', 200, 1, 'N', '2026-03-27 09:00:00', 200, 'admin');
 
 -- A release's status changes (ReleaseHistoricalStatusDAL: who, when, the status and the remarks)
 CREATE TABLE IF NOT EXISTS ST_ReleaseHistoricalStatus (
@@ -420,14 +423,20 @@ INSERT IGNORE INTO ST_WebService (IdWebService, WebServiceName, Name, Url, Xsd, 
 -- finally by itself (UbicacionDAL.SelectAutoReleaseFinalConfirmation)
 ALTER TABLE ST_Release ADD COLUMN IF NOT EXISTS LastTransference DATETIME NULL;
 ALTER TABLE GT_UBICACIONES ADD COLUMN IF NOT EXISTS AutoReleaseFinalConfirmation TINYINT(1) NOT NULL DEFAULT 0;
--- clsNotificaciones.SelectReleaseNotificationData (ReleaseBLL.SendMail): the release, its order, part and supplier, and the
--- user it is sent from (User_Email: the planner or the company's contact, ReleaseBLL.SelectLoginToSendMail)
+-- clsNotificaciones.SelectReleaseNotificationData (ReleaseBLL.SendMail): the release, its order, part and supplier, the
+-- companies of its supplier, customer, origin and destination locations (Supplier_, Customer_, Origin_, Destination_: the
+-- lines of ReleaseNotification.xslt, as UpdateBLL fills them) and the user it is sent from (User_Email: the planner or the
+-- company's contact, ReleaseBLL.SelectLoginToSendMail)
 DELIMITER //
 CREATE OR REPLACE PROCEDURE ST_SelectReleaseNotificationData(IN idRelease INT, IN login VARCHAR(50), IN culture VARCHAR(10))
 BEGIN
   SELECT r.IdRelease, r.Number, r.Date, r.DateMax, o.NumeroOrden AS OrderNumber, p.NumeroParteCompania AS PartNumber,
          p.DescParte AS PartDescription, e.NumeroEntidad AS SupplierNumber, e.RazonSocial AS Supplier, u.Login AS User_Login,
-         u.UserName AS User_Name, u.Email AS User_Email
+         u.UserName AS User_Name, u.Email AS User_Email,
+         (SELECT x.RazonSocial FROM GT_UBICACIONES l JOIN GT_ENTIDADES x ON x.IdEntidad = l.IdEntidad WHERE l.IdUbicacion = r.IdSupplierLocation) AS Supplier_,
+         (SELECT x.RazonSocial FROM GT_UBICACIONES l JOIN GT_ENTIDADES x ON x.IdEntidad = l.IdEntidad WHERE l.IdUbicacion = r.IdCustomerLocation) AS Customer_,
+         (SELECT x.RazonSocial FROM GT_UBICACIONES l JOIN GT_ENTIDADES x ON x.IdEntidad = l.IdEntidad WHERE l.IdUbicacion = r.IdOriginLocation) AS Origin_,
+         (SELECT x.RazonSocial FROM GT_UBICACIONES l JOIN GT_ENTIDADES x ON x.IdEntidad = l.IdEntidad WHERE l.IdUbicacion = r.IdDestinationLocation) AS Destination_
   FROM ST_Release r LEFT JOIN ST_PartesXOrdenCompra d ON d.IdPartesXOrdenCompra = r.IdOrderDetail
        LEFT JOIN ST_OrdenCompra o ON o.IdOrden = d.IdOrden LEFT JOIN Parte p ON p.IdParte = d.IdParte
        LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = COALESCE(o.IdProveedor, o.IdCliente) LEFT JOIN GT_USERS u ON u.Login = login

@@ -285,15 +285,18 @@ CREATE TABLE IF NOT EXISTS ST_PickupConfirmation (
   Date DATETIME NOT NULL,
   Login VARCHAR(50) NULL
 );
--- Two authorized release events (of module 08's releases REL-9001 and REL-9002) waiting for a carrier
-INSERT IGNORE INTO ST_ReleaseDetail (IdReleaseDetail, IdRelease, IdReleaseDetailP, Item, Date, Quantity, Firm, Status, CreatedBy, FinalAuthorizationDate) VALUES
-  (9001, 9001, -1, 1, '2026-12-20 09:00:00', 100, 1, 'A', 'admin', '2026-12-10 12:00:00'),
-  (9002, 9002, -1, 1, '2026-12-21 09:00:00', 250, 1, 'A', 'admin', '2026-12-10 12:00:00');
+-- Two authorized release events (of module 08's releases REL-9001 and REL-9002) waiting for a carrier, confirmed as made
+-- (their confirmed date and quantity, which Pag_AddRelease shows; the column is 08-orders.sql's)
+INSERT IGNORE INTO ST_ReleaseDetail (IdReleaseDetail, IdRelease, IdReleaseDetailP, Item, Date, Quantity, Firm, Status, CreatedBy, FinalAuthorizationDate,
+  ConfirmedDate, ConfirmedQuantity) VALUES
+  (9001, 9001, -1, 1, '2026-12-20 09:00:00', 100, 1, 'A', 'admin', '2026-12-10 12:00:00', '2026-12-20 09:00:00', 100),
+  (9002, 9002, -1, 1, '2026-12-21 09:00:00', 250, 1, 'A', 'admin', '2026-12-10 12:00:00', '2026-12-21 09:00:00', 250);
 -- Two events of the same releases whose carrier's pickup was requested (pickup requests 9101, 9102), to confirm on
 -- Pag_PickupConfirmation
-INSERT IGNORE INTO ST_ReleaseDetail (IdReleaseDetail, IdRelease, IdReleaseDetailP, Item, Date, Quantity, Firm, Status, CreatedBy, FinalAuthorizationDate, IdCarrier) VALUES
-  (9003, 9001, -1, 2, '2026-12-22 09:00:00', 80, 1, 'A', 'admin', '2026-12-10 12:00:00', 9101),
-  (9004, 9002, -1, 2, '2026-12-23 09:00:00', 120, 1, 'A', 'admin', '2026-12-10 12:00:00', 9101);
+INSERT IGNORE INTO ST_ReleaseDetail (IdReleaseDetail, IdRelease, IdReleaseDetailP, Item, Date, Quantity, Firm, Status, CreatedBy, FinalAuthorizationDate, IdCarrier,
+  ConfirmedDate, ConfirmedQuantity) VALUES
+  (9003, 9001, -1, 2, '2026-12-22 09:00:00', 80, 1, 'A', 'admin', '2026-12-10 12:00:00', 9101, '2026-12-22 09:00:00', 80),
+  (9004, 9002, -1, 2, '2026-12-23 09:00:00', 120, 1, 'A', 'admin', '2026-12-10 12:00:00', 9101, '2026-12-23 09:00:00', 120);
 INSERT IGNORE INTO ST_PickupRequestDetail (IdPickupRequest, IdReleaseDetail, IdCargoReleaseDetail) VALUES (9101, 9003, 0), (9102, 9004, 0);
 -- ==== ht: the closed purchase order OC-2701's purchase invoices (module 27's order, its lines' parts) awaiting a carrier
 -- on Pag_CarrierRelease's closed orders (Factura.IdTransportista, NULL: none yet)

@@ -173,8 +173,14 @@
                 <EditItemTemplate><asp:Label ID="lblDate" runat="server" Text='<%# Eval("Date") %>' /><uc:SupplyTrackTimeZoneControl ID="stTimeZoneControl" runat="server" /></EditItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblQuantity" runat="server" Text='<%# Eval("Quantity", "{0:N3}") %>' /></ItemTemplate>
                 <EditItemTemplate><asp:Label ID="lblQuantity" runat="server" Text='<%# Eval("Quantity", "{0:N3}") %>' /><table id="tblQuantity" runat="server"><tr><td><asp:TextBox ID="txtQuantity" runat="server" Text='<%# Eval("Quantity") %>' /></td></tr></table></EditItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:HiddenField ID="hdnEditingConfirmation" runat="server" Value="False" /><asp:GridView ID="grdConfirmedValues" runat="server" AutoGenerateColumns="false" ShowHeader="false">
-                    <Columns><asp:BoundField DataField="ConfirmedDate" /><asp:BoundField DataField="ConfirmedQuantity" DataFormatString="{0:N3}" /></Columns>
+            <asp:TemplateField><ItemTemplate><asp:HiddenField ID="hdnEditingConfirmation" runat="server" Value="False" /><asp:GridView ID="grdConfirmedValues" runat="server" AutoGenerateColumns="false" ShowHeader="false" OnRowCommand="grdConfirmedValues_RowCommand" OnRowDataBound="grdConfirmedValues_RowDataBound" OnDataBound="grdConfirmedValues_DataBound">
+                    <Columns>
+                        <asp:TemplateField><ItemTemplate><asp:Label ID="lblConfirmedDate" runat="server" Text='<%# Eval("Date") %>' />
+                            <table id="tblConfirmedDateTime" runat="server" visible="false"><tr><td><asp:TextBox ID="txtConfirmedDate" runat="server" Text='<%# Eval("Date", "{0:d}") %>' />Confirmed time <asp:TextBox ID="txtConfirmedTime" runat="server" Text='<%# Eval("Date", "{0:HH:mm}") %>' /></td></tr></table></ItemTemplate></asp:TemplateField>
+                        <asp:TemplateField><ItemTemplate><asp:Label ID="lblConfirmedQuantity" runat="server" Text='<%# Eval("Quantity", "{0:N3}") %>' />
+                            <table id="tblConfirmedQuantity" runat="server" visible="false"><tr><td><asp:TextBox ID="txtConfirmedQuantity" runat="server" Text='<%# Eval("Quantity") %>' /></td></tr></table></ItemTemplate></asp:TemplateField>
+                        <asp:TemplateField><ItemTemplate><table id="tblAddConfirmation" runat="server" visible="false"><tr><td><asp:Button ID="btnAddConfirmation" Text="Add confirmation" runat="server" CommandName="AddConfirmation" CommandArgument="true" CausesValidation="false" /><asp:Button ID="btnDeleteConfirmation" Text="Delete confirmation" runat="server" CommandName="DeleteConfirmation" CommandArgument="true" CausesValidation="false" /></td></tr></table></ItemTemplate></asp:TemplateField>
+                    </Columns>
                 </asp:GridView></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:HiddenField ID="hdnEditingFinalConfirmation" runat="server" Value="False" /><asp:Label ID="lblDifference" runat="server" />
                 <asp:GridView ID="grdFinalConfirmedValues" runat="server" AutoGenerateColumns="false" ShowHeader="false" DataKeyNames="IdReleaseDetail" OnRowDataBound="grdFinalConfirmedValues_RowDataBound" OnDataBound="grdFinalConfirmedValues_DataBound" OnRowCommand="grdFinalConfirmedValues_RowCommand">
@@ -211,8 +217,14 @@
                 <EditItemTemplate><asp:Label ID="lblDate" runat="server" Text='<%# Eval("Date") %>' /><uc:SupplyTrackTimeZoneControl ID="stTimeZoneControl" runat="server" /></EditItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblQuantity" runat="server" Text='<%# Eval("Quantity", "{0:N3}") %>' /></ItemTemplate>
                 <EditItemTemplate><asp:Label ID="lblQuantity" runat="server" Text='<%# Eval("Quantity", "{0:N3}") %>' /><table id="tblQuantity" runat="server"><tr><td><asp:TextBox ID="txtQuantity" runat="server" Text='<%# Eval("Quantity") %>' /></td></tr></table></EditItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:GridView ID="grdConfirmedValues" runat="server" AutoGenerateColumns="false" ShowHeader="false">
-                    <Columns><asp:BoundField DataField="ConfirmedDate" /><asp:BoundField DataField="ConfirmedQuantity" DataFormatString="{0:N3}" /></Columns>
+            <asp:TemplateField><ItemTemplate><asp:HiddenField ID="hdnEditingConfirmation" runat="server" Value="False" /><asp:GridView ID="grdConfirmedValues" runat="server" AutoGenerateColumns="false" ShowHeader="false" OnRowCommand="grdConfirmedValues_RowCommand" OnRowDataBound="grdConfirmedValues_RowDataBound" OnDataBound="grdConfirmedValues_DataBound">
+                    <Columns>
+                        <asp:TemplateField><ItemTemplate><asp:Label ID="lblConfirmedDate" runat="server" Text='<%# Eval("Date") %>' />
+                            <table id="tblConfirmedDateTime" runat="server" visible="false"><tr><td><asp:TextBox ID="txtConfirmedDate" runat="server" Text='<%# Eval("Date", "{0:d}") %>' />Confirmed time <asp:TextBox ID="txtConfirmedTime" runat="server" Text='<%# Eval("Date", "{0:HH:mm}") %>' /></td></tr></table></ItemTemplate></asp:TemplateField>
+                        <asp:TemplateField><ItemTemplate><asp:Label ID="lblConfirmedQuantity" runat="server" Text='<%# Eval("Quantity", "{0:N3}") %>' />
+                            <table id="tblConfirmedQuantity" runat="server" visible="false"><tr><td><asp:TextBox ID="txtConfirmedQuantity" runat="server" Text='<%# Eval("Quantity") %>' /></td></tr></table></ItemTemplate></asp:TemplateField>
+                        <asp:TemplateField><ItemTemplate><table id="tblAddConfirmation" runat="server" visible="false"><tr><td><asp:Button ID="btnAddConfirmation" Text="Add confirmation" runat="server" CommandName="AddConfirmation" CommandArgument="false" CausesValidation="false" /><asp:Button ID="btnDeleteConfirmation" Text="Delete confirmation" runat="server" CommandName="DeleteConfirmation" CommandArgument="false" CausesValidation="false" /></td></tr></table></ItemTemplate></asp:TemplateField>
+                    </Columns>
                 </asp:GridView></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="Accumulated" DataFormatString="{0:N3}" ReadOnly="true" />
             <asp:BoundField DataField="Variation" DataFormatString="{0:N3}" ReadOnly="true" />

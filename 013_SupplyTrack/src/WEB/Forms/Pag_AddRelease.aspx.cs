@@ -517,7 +517,7 @@ namespace SupplyTrack.WEB.Forms
                 TextBox txtConfirmedDate = currentRow.FindControl("txtConfirmedDate") as TextBox;
                 TextBox txtConfirmedTime = currentRow.FindControl("txtConfirmedTime") as TextBox;
 
-                if (item.IdReleaseDetail == -1)
+                if (item.IdReleaseDetail == -1 || counter == 0)
                 {
                     if (isFinalConfirmed)
                     {
