@@ -10,7 +10,8 @@
 // Prepedimento are listed by partida; a traffic picked in the Numero trafico popup, which lists traffics, shows its
 // invoice's lines; a pedimento deleted on Prepedimento (its delete button's postback) is kept as deleted, with its
 // invoices given back; a traffic picked on an open pedimento shows the lines of its invoices no other pedimento holds,
-// and the items linked to a partida without their Sec kept are listed to unlink, each under its partida's number.
+// and the items linked to a partida without their Sec kept are listed to unlink, each under its partida's number; a
+// consolidated pedimento opened again lists its stored remittances.
 using System.Collections.Generic;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
@@ -314,6 +315,20 @@ namespace SupplyTrack.Tests.Modules
             Assert.DoesNotContain("RequestCove('54300'", c.Html);
         }
 
-        // Not run yet (time box): try it against a test site before adding it to Module03PedimentosTests.cs.
+        [Fact]
+        public void StoredRemittancesAreListedWhenThePedimentoIsOpenedAgain()
+        {
+            var c = new SiteClient(site);
+            c.Get("/Formas/Prepedimento.aspx?IdPrepedimento=53210&IdTipoOperacion=1");
+            c.Post(new Dictionary<string, string> { { "btnNewRemesa", "x" } });
+            string number = (System.Convert.ToInt64(Scalar("SELECT IFNULL(MAX(Number), 0) FROM GT_Remesa WHERE IdPrepedimento = 53210")) + 1).ToString();
+            c.Post(new Dictionary<string, string> { { "txtRemesaNumber", number }, { "txtBundles", "14" }, { "txtGrossWeight", "3250.75" },
+                { "btnUpdateRemesa", "x" } });
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM GT_Remesa WHERE IdPrepedimento = 53210 AND Number = " + number
+                + " AND Bundles = 14 AND PesoBruto = 3250.75")));
+            c.Get("/Formas/Prepedimento.aspx?IdPrepedimento=53210&IdTipoOperacion=1");
+            Assert.Matches("id=\"[^\"]*lblRemesaNumber[^\"]*\">1<", c.Html);
+            Assert.Matches("id=\"[^\"]*lblRemesaNumber[^\"]*\">" + number + "<", c.Html);
+        }
     }
 }

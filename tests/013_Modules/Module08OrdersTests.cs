@@ -3,7 +3,8 @@
 // stored and shown again, then changed; a release no later release follows is deleted with its events (one that another
 // follows is kept); an order number that no order has gets the search page's own message; the order
 // shipment status page lists the sales orders with a shipment status of the one typed; the release search lists the
-// releases of the part, of the order and with events between the dates typed, not all of them.
+// releases of the part, of the order and with events between the dates typed, not all of them; a first confirmation
+// typed on a release's firm event is stored and shown.
 using System;
 using System.Collections.Generic;
 using MySqlConnector;
@@ -136,6 +137,31 @@ namespace SupplyTrack.Tests.Modules
             c.Post(new Dictionary<string, string> { { "txtOrdenCompra", "OC-NONE-" + DateTime.Now.Ticks }, { "btnBusqueda", "x" } });
             Assert.DoesNotContain("DetalleOrdenCompra.aspx?IdOrden=", c.Html);
             Assert.Matches("lblMensajes\">[^<]+<", c.Html);
+        }
+
+        [Fact]
+        public void AFirstConfirmationTypedOnAReleaseIsStoredAndShown()
+        {
+            // REL-10822 as seeded: new, its event's first confirmation not typed yet (the delete test may have removed it)
+            Scalar("REPLACE INTO ST_Release (IdRelease, IdCompany, Number, IdOrderDetail, IdSupplierLocation, IdCustomerLocation, IdOriginLocation,"
+                 + " IdDestinationLocation, IdPreviousRelease, Date, Type, Status, CreationMode, Closed, Accumulated, OrderQuantity, CreatedBy)"
+                 + " VALUES (10822, 1, 'REL-10822', 10821, 9002, 9003, 9002, 9003, 10821, '2026-03-11', 'P', 'N', 'M', 0, 0, 400, 'admin')");
+            Scalar("REPLACE INTO ST_ReleaseDetail (IdReleaseDetail, IdRelease, IdReleaseDetailP, Item, Date, Quantity, Firm, Status, ConfirmedDate,"
+                 + " ConfirmedQuantity, CreatedBy) VALUES (10822, 10822, -1, 1, '2026-03-27 09:00:00', 200, 1, 'N', '2026-03-27 09:00:00', 200, 'admin')");
+
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_AddRelease.aspx?Tipo=P&IdRelease=10822");
+            c.Post(new Dictionary<string, string> { { "btnEditFirmEvent", "x" } });
+            c.Post(new Dictionary<string, string> { { "txtConfirmedDate", "30/03/2026" }, { "txtConfirmedTime", "14:30" },
+                                                         { "txtConfirmedQuantity", "180" }, { "btnUpdateFirmEvent", "x" } });
+            c.Post(new Dictionary<string, string> { { "btnConfirm", "x" } });
+
+            Assert.Equal(new DateTime(2026, 3, 30, 14, 30, 0), Convert.ToDateTime(Scalar("SELECT ConfirmedDate FROM ST_ReleaseDetail WHERE IdReleaseDetail = 10822")));
+            Assert.Equal(180m, Convert.ToDecimal(Scalar("SELECT ConfirmedQuantity FROM ST_ReleaseDetail WHERE IdReleaseDetail = 10822")));
+            Assert.Equal("C", Scalar("SELECT Status FROM ST_ReleaseDetail WHERE IdReleaseDetail = 10822"));
+            c.Get("/WEB/Forms/Pag_AddRelease.aspx?Tipo=P&IdRelease=10822");
+            Assert.Matches("lblConfirmedDate[^\"]*\"[^>]*>30/03/2026 ", c.Html);
+            Assert.Matches("lblConfirmedQuantity[^\"]*\"[^>]*>180.000<", c.Html);
         }
     }
 }

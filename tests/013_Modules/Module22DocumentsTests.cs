@@ -7,7 +7,8 @@
 // and the invoice that took a line to the report stand-in; an image attached to a purchase order through Pag_AttachFile is
 // stored zipped, its page opens and lists it, and it is downloaded; the images of a part are listed in Imagenes and shown
 // by VisorImagenes; a purchase order and a transport document's shipping instructions print through ImpresionDocumentos;
-// choosing the purchase order type in the document manager, then OC-9002, lists the order without an error.
+// choosing the purchase order type in the document manager, then OC-9002, lists the order without an error; a line
+// typed on CTM-2403-001 and settled by Saldar takes its quantity from the customer's invoices and the page says so.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -314,6 +315,33 @@ namespace SupplyTrack.Tests.Modules
             Assert.Contains(">CTM-2026-001</a>", s.Html);
             Assert.DoesNotContain(">CTM-2026-002</a>", s.Html);
             Assert.DoesNotContain(">CTM-2403-001</a>", s.Html);
+        }
+
+        // A line of 3 of MP-902 typed on CTM-2403-001 (customer CL901, whose sales invoices carry part 902), ticked on
+        // Pag_TransferProof and settled by Saldar: the 3 are taken from the invoices and the page gives its success message
+        // (ST_SettleTransferProof returns TotalDetailTransfer, which TransferProofBLL.SettleDetails counts)
+        [Fact]
+        public void ALineSettledBySaldarTakesItsQuantityAndSaysSo()
+        {
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_TransferProofDetail.aspx?IdTransferProof=2430");
+            c.Post(new Dictionary<string, string> { { "ddlDestiny", "2" }, { "txtQuantity", "3" }, { "acPart$txtAutoCompleteAdd", "MP-902" },
+                { "acPart$hfdId", "902" }, { "btnApply", "OK" } });
+            string line = Regex.Match(c.Url, "IdTransferProofDetail=(\\d+)").Groups[1].Value;
+            Assert.NotEqual("", line);
+            try
+            {
+                c.Get("/WEB/Forms/Pag_TransferProof.aspx?IdTransferProof=2430");
+                string box = Regex.Match(c.Html, "name=\"([^\"]*\\$cbSettle)\"[^>]*>\\s*<span[^>]*>" + line + "<").Groups[1].Value;
+                Assert.NotEqual("", box);
+                c.Post(new Dictionary<string, string> { { box, "on" }, { "btnSaldar", "Saldar" } });
+                Assert.Equal(3m, Convert.ToDecimal(Scalar("SELECT COALESCE(SUM(SettledQuantity), 0) FROM ST_TransferProofSettling WHERE IdTransferProofDetail = " + line)));
+                Assert.Equal("Se liquidaron los detalles seleccionados.", Label(c, "lblMessage"));
+            }
+            finally
+            {
+                Scalar("DELETE FROM ST_TransferProofSettling WHERE IdTransferProofDetail = " + line + "; DELETE FROM ST_TransferProofDetail WHERE IdTransferProofDetail = " + line);
+            }
         }
     }
 }
