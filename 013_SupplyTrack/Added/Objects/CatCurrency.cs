@@ -7,7 +7,7 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class CatCurrency : Catalog
     {
-        public bool Active { get; set; }
+        public bool Active { get; set; } = true;    // a new currency is active (LoadXML sets the document's)
         public string CodigoISO2 { get; set; }
         public string CodigoISO3 { get; set; }
         public decimal Factor { get; set; }

@@ -144,6 +144,8 @@ INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, De
   (1901, 2, 'MXN', 'Peso mexicano', 'Mexican peso', 'Moneda de México', 'Currency of Mexico', '484', 'MXN', 'MX', 1),
   (1902, 2, 'USD', 'DOLAR ESTADOUNIDENSE', 'US dollar', 'Moneda de Estados Unidos', 'Currency of the United States', '840', 'USD', 'US', 1);
 UPDATE GT_ENTIDADES SET IdPais = 1 WHERE IdEntidad = 1 AND IdPais IS NULL;
+-- a currency's ISO number (Pop_AddCurrencies' CodigoISONum: 124 of the Canadian dollar)
+ALTER TABLE CatCurrency ADD COLUMN IF NOT EXISTS CodigoISONum VARCHAR(3) NULL;
 -- The months ConciliacionBancaria lists (domain 59, StringVar1 the month's number)
 INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, StringVar1, Activo) VALUES
   (1961, 59, '01', 'Enero', 'January', '01', 1), (1962, 59, '02', 'Febrero', 'February', '02', 1),
@@ -1061,9 +1063,9 @@ INSERT IGNORE INTO ST_ConsumerPriceIndex (IdConsumerPriceIndex, IdCountry, Month
 -- May 2026 as a GLOSA load's data stage holds them (header 501, contributions 510: 1 DTA, 3 IVA, 6 IGI, 15 PRV; invoice
 -- 505, entry date 506, item 551); the first is also on the SAT's web (SAT_Pedimento and its IVA), the second is not.
 INSERT IGNORE INTO ST_GLOSA501 (IdGLOSA501, IdField, Patente, Pedimento, CustomSection, OperationType, KeyDocument, RFC,
-  ContributorName, ContributorStreet, ContributorCP, ExchangeType, RealPaymentDate) VALUES
-  (19001, 19001, '3420', '6001901', '240', '1', 'A1', 'SDE010101AB1', 'SupplyTrack Demo, S.A. de C.V.', 'Av. Industrial 100', '64000', 18.500000, '2026-05-12'),
-  (19002, 19001, '3420', '6001902', '240', '1', 'A1', 'SDE010101AB1', 'SupplyTrack Demo, S.A. de C.V.', 'Av. Industrial 100', '64000', 18.250000, '2026-05-20');
+  ContributorName, ContributorStreet, ContributorCP, ExchangeType, RealPaymentDate, CompanyNumber) VALUES
+  (19001, 19001, '3420', '6001901', '240', '1', 'A1', 'SDE010101AB1', 'SupplyTrack Demo, S.A. de C.V.', 'Av. Industrial 100', '64000', 18.500000, '2026-05-12', 'ST001'),
+  (19002, 19001, '3420', '6001902', '240', '1', 'A1', 'SDE010101AB1', 'SupplyTrack Demo, S.A. de C.V.', 'Av. Industrial 100', '64000', 18.250000, '2026-05-20', 'ST001');
 INSERT IGNORE INTO ST_GLOSA510 (IdGLOSA510, IdField, Patente, Pedimento, CustomSection, KeyContributions, MethodPayment, Ammount, RealPaymentDate) VALUES
   (19001, 19001, '3420', '6001901', '240', 1, 0, 350.000000, '2026-05-12'),
   (19002, 19001, '3420', '6001901', '240', 3, 0, 4120.000000, '2026-05-12'),

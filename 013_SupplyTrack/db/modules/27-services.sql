@@ -792,6 +792,7 @@ INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, St
 INSERT IGNORE INTO Parte (IdParte, IdCompania, NumeroParteCompania, Tipo, DescParte, DescParteIngles, IdUMP, IdTipoMaterial, Fraccion, Activo) VALUES
   (52771, 1, 'M52-SOPORTE', 'M', 'Soporte de lamina', 'Sheet bracket', 70703, 6, '73181501', 1),
   (52772, 1, 'P52-LAMINA', 'P', 'Lamina rolada', 'Rolled sheet', 70703, 6, '72091601', 1);
+UPDATE Parte SET IdUMC = 70703 WHERE IdParte IN (52771, 52772) AND IdUMC IS NULL;
 INSERT IGNORE INTO GT_PARTESPROVEEDOR (IdParteProveedor, IdParte, IdEntidad, NumeroParteProveedor, Fraccion, Tipo, Activo) VALUES
   (52771, 52771, 901, 'CN-SOP-52', '73181501', 'M', 1), (52772, 52772, 9001, 'AN-LAM-52', '72091601', 'P', 1);
 INSERT IGNORE INTO GT_PARTESUMT (IdParte, IdUMT) VALUES (52771, 70703), (52772, 70703);

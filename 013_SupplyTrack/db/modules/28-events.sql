@@ -1815,6 +1815,7 @@ INSERT IGNORE INTO GT_ContribucionesXPedimentoSAAIM3 (IdContribucionesXPedimento
 -- ImportExportFormIGIRateGreatherThanTradeAgreement and ImportExportFormDetailUMCQuantityDifferentToInvoiceDetail
 INSERT IGNORE INTO Parte (IdParte, IdCompania, NumeroParteCompania, Tipo, DescParte, Fraccion, Activo) VALUES
   (54502, 1, 'MP-54502', 'P', 'Lámina de acero rolada en caliente', '72091601', 1);
+UPDATE Parte SET IdUMP = 10325, IdUMC = 10325 WHERE IdParte IN (54500, 54501, 54502) AND IdUMP IS NULL;
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, IdProveedor, IdUbicacionProveedor, IdUbicacionCliente) VALUES
   (54502, 'F-54502', 1, 2, 0, '2026-12-03', 'I', 1, 9001, 9001, 1);
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, IdUMC, IdFraccion, PrecioUnitario, Total) VALUES
@@ -2095,6 +2096,7 @@ ALTER TABLE GT_PartesProveedor ADD COLUMN IF NOT EXISTS IdEquipment INT NULL;
 -- sends the three events
 INSERT IGNORE INTO Parte (IdParte, IdCompania, NumeroParteCompania, Tipo, DescParte, DescParteIngles, IdUMP, IdTipoMaterial, Fraccion, Activo) VALUES
   (55200, 1, 'P55200-BRIDA', 'P', 'Brida de acero', 'Steel flange', 70703, 6, '73079199', 1);
+UPDATE Parte SET IdUMC = 70703 WHERE IdParte IN (54700, 55200) AND IdUMC IS NULL;
 INSERT IGNORE INTO GT_PartesProveedor (IdParteProveedor, IdParte, IdEntidad, NumeroParteProveedor, Tipo, Activo, IdCarrier, TransportType, IdEquipment) VALUES
   (55200, 55200, 9001, 'AN-BRI-552', 'P', 1, 902, 4, 10311);
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, Compra, IdMoneda, Estatus, Tipo, FechaFactura, IdProveedor, IdCliente,
