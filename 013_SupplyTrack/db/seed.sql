@@ -166,9 +166,9 @@ INSERT IGNORE INTO ST_DODA (IdDoda, IdCompany, IntegrationNumber, TransactionNum
 INSERT IGNORE INTO FacturaXPedimento (IdFacturaXPrepedimento, IdFactura, IdPrepedimento) VALUES (8001, 9001, 9001);
 -- The shared report user controls (module 00): two rows of what each report lists, for the company ST001 (ids 901+)
 INSERT IGNORE INTO GT_ENTIDADES (IdEntidad, IdEntidadP, NumeroEntidad, Tipo, RazonSocial, NombreCorto, RFC, Activo, IdPais) VALUES
-  (901, 1, 'CL901', 'L', 'Cliente Norte, S.A. de C.V.', 'Cliente Norte', 'CNO010101AB1', 1, 1),
-  (902, 1, 'TR902', 'T', 'Transportes del Bajío, S.A. de C.V.', 'Transp. Bajío', 'TBA010101AB2', 1, 1),
-  (903, 1, 'PR903', 'P', 'Proveedora Industrial, S.A. de C.V.', 'Prov. Industrial', 'PIN010101AB3', 1, 1);
+  (901, 1, 'CL901', 'L', 'Cliente Norte, S.A. de C.V.', 'Cliente Norte', 'CNO010101AB1', 1, 193),
+  (902, 1, 'TR902', 'T', 'Transportes del Bajío, S.A. de C.V.', 'Transp. Bajío', 'TBA010101AB2', 1, 193),
+  (903, 1, 'PR903', 'P', 'Proveedora Industrial, S.A. de C.V.', 'Prov. Industrial', 'PIN010101AB3', 1, 193);
 INSERT IGNORE INTO Parte (IdParte, IdCompania, NumeroParteCompania, Tipo, DescParte, Activo) VALUES
   (901, 1, 'MP-901', 'P', 'Lámina de acero rolada en frío', 1),
   (902, 1, 'MP-902', 'P', 'Tornillo hexagonal 1/4', 1),
@@ -287,8 +287,8 @@ INSERT IGNORE INTO ST_PickupRequest (IdPickupRequest, IdCompany, Date, Login, Id
   (9101, 1, '2026-01-27', 'admin', 9101, 9101, 'Recolectar en andén 3', 1, 1),
   (9102, 1, '2026-02-22', 'admin', 9101, 9101, NULL, 0, 1);
 INSERT IGNORE INTO GT_Patentes (IdPatente, Numero, Nombre, CURP, RFC, Tipo, IdPais, Pais, Activo) VALUES
-  (9101, '3420', 'Juan Pérez Garza', 'PEGJ700101HNLRRN09', 'PEGJ700101AB1', '1', 1, 'México', 1),
-  (9102, '3945', 'María López Treviño', 'LOTM750202MNLPRR01', 'LOTM750202CD2', '1', 1, 'México', 1);
+  (9101, '3420', 'Juan Pérez Garza', 'PEGJ700101HNLRRN09', 'PEGJ700101AB1', '1', 193, 'México', 1),
+  (9102, '3945', 'María López Treviño', 'LOTM750202MNLPRR01', 'LOTM750202CD2', '1', 193, 'México', 1);
 INSERT IGNORE INTO GT_EntidadesXPatente (IdEntidadesXPatente, IdPatente, IdEntidad, Activo) VALUES
   (9101, 9101, 9103, 1), (9102, 9102, 9103, 1);
 INSERT IGNORE INTO ST_PrePackingList (IdPrePackingList, IdCompany, PrePackingListNumber, IdSupplier, CreationDate, Closed) VALUES
@@ -305,9 +305,9 @@ INSERT IGNORE INTO GT_USUARIOSXENTIDADES (Login, IdEntidad) VALUES ('planner1', 
 -- supplier and a plant of the company (with its yard), two parts, invoices, BLs, incoterms, purchase orders with a
 -- line each, releases, WMS and YMS receptions, cargo releases and pedimentos
 INSERT IGNORE INTO GT_ENTIDADES (IdEntidad, IdEntidadP, NumeroEntidad, Tipo, RazonSocial, NombreCorto, RFC, Dir1, Ciudad, Estado, Pais, IdPais, CP, Activo) VALUES
-  (9001, 1, 'PROV001', 'P', 'Aceros del Norte, S.A. de C.V.', 'Aceros Norte', 'ANO990101AA1', 'Av. Acero 10', 'Monterrey', 'Nuevo León', 'México', 1, '64000', 1),
-  (9002, 1, 'PROV002', 'P', 'Plásticos Industriales, S.A. de C.V.', 'Plásticos', 'PIN980202BB2', 'Calle Resina 22', 'Saltillo', 'Coahuila', 'México', 1, '25000', 1),
-  (9003, 1, 'TRANS001', 'T', 'Transportes Rápidos, S.A. de C.V.', 'Transportes', 'TRA970303CC3', 'Carretera 57 km 5', 'San Luis Potosí', 'San Luis Potosí', 'México', 1, '78000', 1);
+  (9001, 1, 'PROV001', 'P', 'Aceros del Norte, S.A. de C.V.', 'Aceros Norte', 'ANO990101AA1', 'Av. Acero 10', 'Monterrey', 'Nuevo León', 'México', 193, '64000', 1),
+  (9002, 1, 'PROV002', 'P', 'Plásticos Industriales, S.A. de C.V.', 'Plásticos', 'PIN980202BB2', 'Calle Resina 22', 'Saltillo', 'Coahuila', 'México', 193, '25000', 1),
+  (9003, 1, 'TRANS001', 'T', 'Transportes Rápidos, S.A. de C.V.', 'Transportes', 'TRA970303CC3', 'Carretera 57 km 5', 'San Luis Potosí', 'San Luis Potosí', 'México', 193, '78000', 1);
 INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Descripcion, Domicilio, Ciudad, Estado, CP, YMS, WMS, LocationManager, Activo) VALUES
   (9001, 9001, 'UBPROV001', 'Planta Aceros del Norte', 'Av. Acero 10', 'Monterrey', 'Nuevo León', '64000', 0, 0, NULL, 1),
   (9002, 9002, 'UBPROV002', 'Bodega Plásticos Industriales', 'Calle Resina 22', 'Saltillo', 'Coahuila', '25000', 0, 0, NULL, 1),
@@ -358,7 +358,7 @@ VALUES (1, '#CompanyName#', 'Company name', 0),
 -- Module 00 report filters: what their drop-downs list
 -- General catalog: countries (1), transport types (3), material types (21), regímenes (38), aduanas (44)
 INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Descripcion, Description, StringVar1, Activo) VALUES
-  (1, 1, 'MX', 'México', 'Mexico', 'México', 'Mexico', 'MEX', 1),
+  (193, 1, 'MX', 'México', 'Mexico', 'México', 'Mexico', 'MEX', 1),
   (2, 1, 'US', 'Estados Unidos', 'United States', 'Estados Unidos de América', 'United States of America', 'USA', 1),
   (3, 3, 'T', 'Terrestre', 'Road', 'Autotransporte', 'Road freight', '7', 1),
   (4, 3, 'M', 'Marítimo', 'SEA', 'Transporte marítimo', 'Sea freight', '1', 1),

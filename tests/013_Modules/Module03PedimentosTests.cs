@@ -208,13 +208,13 @@ namespace SupplyTrack.Tests.Modules
             foreach (System.Text.RegularExpressions.Match m in System.Text.RegularExpressions.Regex.Matches(c.Html, "name=\"([^\"]*\\$chkDetalleFactura)\""))
                 lines[m.Groups[1].Value] = "on";
             foreach (System.Text.RegularExpressions.Match m in System.Text.RegularExpressions.Regex.Matches(c.Html, "name=\"([^\"]*\\$cmbPaises)\""))
-                lines[m.Groups[1].Value] = "1";
+                lines[m.Groups[1].Value] = "193";
             Assert.Equal(2, lines.Count);
             lines["btnAgregarDetalle"] = "x";
             c.Post(lines);
             Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM GT_DetallePrepedimento d JOIN GT_Prepedimento p ON p.IdPrepedimento = d.IdPrepedimento"
                 + " JOIN GT_PartidasXPedimentoSAAIM3 x ON x.IdPartida = d.IdPartida WHERE p.NumeroPedimento = '" + number + "' AND d.IdDetalleFactura = 10323"
-                + " AND d.Cantidad = 60 AND x.Fraccion = '72091601' AND x.IdPaisOrigenDestino = 1 AND x.NumeroPartida = 1")));
+                + " AND d.Cantidad = 60 AND x.Fraccion = '72091601' AND x.IdPaisOrigenDestino = 193 AND x.NumeroPartida = 1")));
             Assert.Matches(new System.Text.RegularExpressions.Regex("id=\"[^\"]*grdDetalles\".*MP-901", System.Text.RegularExpressions.RegexOptions.Singleline), c.Html);
             c.Post(new Dictionary<string, string> { { "btnCalcularContribuciones", "x" } });
             string idPrepedimento = Scalar("SELECT IdPrepedimento FROM GT_Prepedimento WHERE NumeroPedimento = '" + number + "'").ToString();
@@ -232,7 +232,7 @@ namespace SupplyTrack.Tests.Modules
             Scalar("INSERT IGNORE INTO ST_InvoiceXShipmentTrafico (IdInvoiceXShipmentTrafico, IdShipmentTrafico, IdInvoice) VALUES (10331, 10331, 10323)");
             var c = new SiteClient(site);
             // Prepedimento's Numero trafico popup, "TR-1033" typed, lists the traffics by number; the one picked is handed back
-            c.Get("/Formas/ConsultarTraficosSinPrepedimento.aspx?IdUbicacion=1&Funcion=DesplegarDetalleXTrafico&Trafico=TR-1033&IdTipoOperacion=1&IdPaisOperacion=1&IdUbicacionPedimento=-1");
+            c.Get("/Formas/ConsultarTraficosSinPrepedimento.aspx?IdUbicacion=1&Funcion=DesplegarDetalleXTrafico&Trafico=TR-1033&IdTipoOperacion=1&IdPaisOperacion=193&IdUbicacionPedimento=-1");
             Assert.DoesNotContain(">FAC-10323<", c.Html);
             c.Post(new Dictionary<string, string>(), System.Text.RegularExpressions.Regex.Match(c.Html, "__doPostBack\\(&#39;([^&]*)&#39;,&#39;&#39;\\)\">TR-10331<").Groups[1].Value);
             Assert.Contains("__doPostBack('DesplegarDetalleXTrafico','10331|TR-10331')", c.Html);

@@ -39,7 +39,7 @@ namespace SupplyTrack.Tests.Modules
             c.Get("/Forms/PartesProveedor.aspx?Tipo=Parte&IdParte=70702&TipoVentana=M");
             c.Post(new Dictionary<string, string> { { "__EVENTARGUMENT", "9002" } }, "ConsultarEntidad1"); // the supplier the entities popup gives back
             c.Post(new Dictionary<string, string> { { "__EVENTARGUMENT", "" }, { "txtParteProveedor", "PI-NUT-07" },
-                { "txtFraccion", "73181699" }, { "cmbPaises", "1" }, { "cmbUMC", "70701" }, { "txtWeight", "0.2" }, { "btnAplicar", "Aplicar" } });
+                { "txtFraccion", "73181699" }, { "cmbPaises", "193" }, { "cmbUMC", "70701" }, { "txtWeight", "0.2" }, { "btnAplicar", "Aplicar" } });
             Assert.Equal("73181699", Scalar("SELECT Fraccion FROM GT_PartesProveedor WHERE IdParte = 70702 AND NumeroParteProveedor = 'PI-NUT-07'"));
 
             c.Get("/Forms/PartesProveedor.aspx?Tipo=Parte&IdParte=70702&TipoVentana=M"); // the part's suppliers, opened again
@@ -75,7 +75,7 @@ namespace SupplyTrack.Tests.Modules
             c.Get("/Formas/ConsultarPartes.aspx");
             c.Post(new Dictionary<string, string> { { "radTipo", "P" }, { "ButtonNuevo", "x" } }); // to Partes.aspx?Tipo=P&IdParte=-1
             c.Post(new Dictionary<string, string> { { "txtNumeroParte", "P07-BUJE" }, { "txtDescripcionEspanol", "Buje de bronce 1/2" },
-                { "txtDescripcionIngles", "Bronze bushing 1/2" }, { "cmbUMP", "70703" }, { "cmbPaises", "1" }, { "txtFraccion", "73181599" },
+                { "txtDescripcionIngles", "Bronze bushing 1/2" }, { "cmbUMP", "70703" }, { "cmbPaises", "193" }, { "txtFraccion", "73181599" },
                 { "chkActivo", "on" }, { "btnAplicar", "Aplicar" } });
             Assert.Equal("73181599", Scalar("SELECT Fraccion FROM Parte WHERE NumeroParteCompania = 'P07-BUJE' AND Tipo = 'P' AND Activo = 1"));
 
@@ -107,7 +107,7 @@ namespace SupplyTrack.Tests.Modules
             c.Get("/Formas/ConsultarPartes.aspx");
             c.Post(new Dictionary<string, string> { { "txtNumeroParte", "P07-ARANDELA" }, { "btnBusqueda", "x" } });
             c.Post(new Dictionary<string, string> { { "__EVENTARGUMENT", "" } }, "grdPartes$ctl01$ctl00"); // the part picked: its form
-            c.Post(new Dictionary<string, string> { { "cmbPaises", "1" } }, "cmbPaises"); // the country picked (the form shows its fraction)
+            c.Post(new Dictionary<string, string> { { "cmbPaises", "193" } }, "cmbPaises"); // the country picked (the form shows its fraction)
             c.Post(new Dictionary<string, string> { { "txtDescripcionIngles", "Flat washer 1/4" }, { "cmbUMP", "70703" },
                 { "txtFraccion", "73181599" }, { "btnAplicar", "Aplicar" } }); // the English description and unit the form requires
             Assert.Equal("73181599", Scalar("SELECT Fraccion FROM Parte WHERE IdParte = 70704"));

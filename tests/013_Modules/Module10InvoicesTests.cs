@@ -106,7 +106,7 @@ namespace SupplyTrack.Tests.Modules
                 { "hdnIdParteXProveedor", "0" }, { "hdnDetalleFactura", "-1" }, { "txtDescParteEs", "Tornillo hexagonal 1/4" },
                 { "txtDescParteEn", "Hex screw 1/4" }, { "txtCantidadUMC", "100" }, { "txtCantidadUMP", "100" }, { "txtFraccion", "73181599" },
                 { "txtPrecioUnitario", "2.50" }, { "ddlUMC", "70703" }, { "hdnUMC", "70703" }, { "ddlUMP", "70703" }, { "hdnUMP", "70703" },
-                { "ddlUMO", "70701" }, { "ddlPaisOrigen", "1" }, { "txtItem", "1" }, { "btnSave", "OK" } });
+                { "ddlUMO", "70701" }, { "ddlPaisOrigen", "193" }, { "txtItem", "1" }, { "btnSave", "OK" } });
             Assert.Equal(250m, System.Convert.ToDecimal(Scalar("SELECT Importe FROM FacturaDetalle WHERE IdFactura = " + id + " AND IdParte = 902 AND CantidadUMC = 100")));
             Assert.Equal(250m, System.Convert.ToDecimal(Scalar("SELECT Total FROM Factura WHERE IdFactura = " + id)));
             c.Get("/WEB/Forms/Pag_FacturasLite.aspx?Compra=1&IdFactura=" + id);
@@ -152,7 +152,7 @@ namespace SupplyTrack.Tests.Modules
             Record.Exception(() => c.Post(new Dictionary<string, string> { { "txtItem", "1" }, { "txtPartModel", "MP-902" }, { "hdnIdPartModel", "902" },
                 { "txtPartModelDescription", "Tornillo hexagonal 1/4" }, { "ddlCMU", "70703" }, { "txtCMUQuantity", "100" }, { "ddlPMU", "70703" },
                 { "txtPMUQuantity", "100" }, { "txtUnitaryPrice", "2.50" }, { "txtHtscode", "73181599" }, { "cmbUMT", "70703" },
-                { "txtCantidadUMT", "100" }, { "ddlCOO", "1" }, { "txtWeight", "12" }, { "txtNetWeight", "10" },
+                { "txtCantidadUMT", "100" }, { "ddlCOO", "193" }, { "txtWeight", "12" }, { "txtNetWeight", "10" },
                 { "grdTaxes", "update|ItemType=AddDetail&Taxes=[]" } }));
             Assert.Contains("AddDetail", c.Html);
             Assert.Equal(250m, System.Convert.ToDecimal(Scalar("SELECT Importe FROM FacturaDetalle WHERE IdFactura = " + id + " AND IdParte = 902 AND CantidadUMC = 100")));

@@ -33,12 +33,12 @@ namespace SupplyTrack.Tests.Modules
         [Fact]
         public void AServiceRateIsStoredFoundAndChanged()
         {
-            const string rate = "FROM ST_ServiceRate WHERE IdService = 1102 AND IdEquipment = 1 AND IdCountry = 1";
+            const string rate = "FROM ST_ServiceRate WHERE IdService = 1102 AND IdEquipment = 1 AND IdCountry = 193";
             Scalar("DELETE " + rate);
             var c = new SiteClient(site);
             c.Get("/WEB/Forms/Pag_AddServiceRate.aspx");
             c.Post(new Dictionary<string, string> {
-                { "ddlServices", "1102" }, { "txtCost", "12.5" }, { "ddlType", "F" }, { "ddlCountries", "1" },
+                { "ddlServices", "1102" }, { "txtCost", "12.5" }, { "ddlType", "F" }, { "ddlCountries", "193" },
                 { "ddlEquipmentType", "1" }, { "txtInitialDate", "01/02/2026" }, { "btnApply", "OK" } });
             Assert.Equal(12.5m, System.Convert.ToDecimal(Scalar("SELECT Cost " + rate + " AND InitialDate = '2026-02-01'")));
 

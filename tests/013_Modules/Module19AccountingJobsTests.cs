@@ -54,10 +54,10 @@ namespace SupplyTrack.Tests.Modules
                 c.Post(new Dictionary<string, string> { { "txtNombre", name }, { "btnBuscar", "x" } });
                 c.Post(new Dictionary<string, string>(), Link(c.Html, "grdMonedas"));
                 Assert.Contains("value=\"XTQ\"", c.Html);
-                c.Post(new Dictionary<string, string> { { "lstPaises", "1" }, { "btnAgregarPais", "x" } });
+                c.Post(new Dictionary<string, string> { { "lstPaises", "193" }, { "btnAgregarPais", "x" } });
                 c.Post(new Dictionary<string, string> { { "txtDescripcion", "Moneda cambiada" }, { "btnAplicar", "x" } });
                 Assert.Equal("Moneda cambiada", Scalar("SELECT Descripcion FROM GT_Catalogos WHERE IdCatalogo = " + id));
-                Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM GT_RelacionCatalogos WHERE IdCatalogoP = " + id + " AND IdCatalogoH = 1")));
+                Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM GT_RelacionCatalogos WHERE IdCatalogoP = " + id + " AND IdCatalogoH = 193")));
             }
             finally
             {
@@ -119,11 +119,11 @@ namespace SupplyTrack.Tests.Modules
         public void AConsumerPriceIndexIsAddedPickedChangedAndDeleted()
         {
             int year = 2100 + (int)(DateTime.Now.Ticks % 800);
-            const string kept = "SELECT IdConsumerPriceIndex FROM ST_ConsumerPriceIndex WHERE IdCountry = 1 AND Month = 3 AND Year = ";
+            const string kept = "SELECT IdConsumerPriceIndex FROM ST_ConsumerPriceIndex WHERE IdCountry = 193 AND Month = 3 AND Year = ";
             var c = new SiteClient(site);
             c.Get("/WEB/Forms/Pag_ConsumerPriceIndex.aspx");
             c.Post(new Dictionary<string, string> { { "btnNew", "x" } });
-            c.Post(new Dictionary<string, string> { { "cmbCountry", "1" }, { "ctlMonthYear$ddlMonth", "3" }, { "ctlMonthYear$txtYear", year.ToString() },
+            c.Post(new Dictionary<string, string> { { "cmbCountry", "193" }, { "ctlMonthYear$ddlMonth", "3" }, { "ctlMonthYear$txtYear", year.ToString() },
                 { "ctlValue$textbox", "141.25" }, { "ctlSurcharge$textbox", "0.55" }, { "btnApply2", "x" } });
             object id = Scalar(kept + year);
             Assert.NotNull(id);

@@ -41,10 +41,10 @@ namespace SupplyTrack.Tests.Modules
             Scalar("DELETE FROM GT_CATALOGOS WHERE IdDominio = 44 AND StringVar1 = '920'");
             var c = new SiteClient(site, culture: "en-US");
             c.Get("/Formas/Aduanas.aspx");
-            c.Post(new Dictionary<string, string> { { "cboPais", "1" }, { "txtClave", "920" }, { "txtNombre", "Aduana de prueba 20" },
+            c.Post(new Dictionary<string, string> { { "cboPais", "193" }, { "txtClave", "920" }, { "txtNombre", "Aduana de prueba 20" },
                 { "txtName", "Test customs 20" }, { "chkActivo", "on" }, { "btnAplicar", "Aplicar" } });
             Assert.Equal(1L, System.Convert.ToInt64(Scalar(
-                "SELECT COUNT(*) FROM GT_CATALOGOS a JOIN GT_RelacionCatalogos r ON r.IdCatalogoH = a.IdCatalogo AND r.IdCatalogoP = 1 " +
+                "SELECT COUNT(*) FROM GT_CATALOGOS a JOIN GT_RelacionCatalogos r ON r.IdCatalogoH = a.IdCatalogo AND r.IdCatalogoP = 193 " +
                 "WHERE a.IdDominio = 44 AND a.StringVar1 = '920' AND a.Name = 'Test customs 20'")));
 
             c.Get("/Formas/Aduanas.aspx");
@@ -66,13 +66,13 @@ namespace SupplyTrack.Tests.Modules
             c.Get("/Formas/ClavesPedimento.aspx");
             string regime = Regex.Match(c.Html, "chklRegimenes\\$0\" value=\"(\\d+)\"").Groups[1].Value;
             string annex = Regex.Match(c.Html, "chklAnexos\\$0\" value=\"(\\d+)\"").Groups[1].Value;
-            c.Post(new Dictionary<string, string> { { "cboPais", "1" }, { "txtClave", "K21" }, { "cboTipoOperacion", "1" },
+            c.Post(new Dictionary<string, string> { { "cboPais", "193" }, { "txtClave", "K21" }, { "cboTipoOperacion", "1" },
                 { "txtDescripcion", "Clave de prueba 21" }, { "txtDescription", "Test key 21" }, { "txtCantidadTemporalidad", "18" },
                 { "cboPeriodoTemporalidad", "M" }, { "txtFechaInicial", "01/01/2026" }, { "chklRegimenes$0", regime }, { "chklAnexos$0", annex },
                 { "chkActivo", "on" }, { "btnAplicar", "Aplicar" } });
             Assert.Equal(2L, System.Convert.ToInt64(Scalar(
                 "SELECT COUNT(*) FROM GT_ClavesPedimento k JOIN GT_CatalogosXClavePedimento x ON x.IdClave = k.IdClave " +
-                "WHERE k.Clave = 'K21' AND k.IdPais = 1 AND k.Description = 'Test key 21' AND k.CantidadTemporalidad = 18 AND k.PeriodoTemporalidad = 'M'")));
+                "WHERE k.Clave = 'K21' AND k.IdPais = 193 AND k.Description = 'Test key 21' AND k.CantidadTemporalidad = 18 AND k.PeriodoTemporalidad = 'M'")));
 
             c.Get("/Formas/ClavesPedimento.aspx");
             c.Post(new Dictionary<string, string> { { "txtClave", "K21" }, { "btnBuscar", "Buscar" } });

@@ -40,7 +40,7 @@ namespace SupplyTrack.Tests.Modules
             Scalar("DELETE FROM ST_Port WHERE LOCODE = 'MXT21'");
             var c = new SiteClient(site);
             c.Get("/Forms/Destinos.aspx");
-            c.Post(new Dictionary<string, string> { { "cboPais", "1" } }, "cboPais");
+            c.Post(new Dictionary<string, string> { { "cboPais", "193" } }, "cboPais");
             Assert.Contains("Tamaulipas", c.Html);
             c.Post(new Dictionary<string, string> { { "cboEstado", "1921" } }, "cboEstado");
             c.Post(new Dictionary<string, string> { { "cboCiudad", "1931" }, { "txtLOCODE", "MXT21" }, { "txtIATA", "T21" },

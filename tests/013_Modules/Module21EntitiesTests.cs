@@ -202,7 +202,7 @@ namespace SupplyTrack.Tests.Modules
             var c = new SiteClient(site);
             c.Get("/Forms/Carriers.aspx");
             c.Post(new Dictionary<string, string> { { "lstTiposTransportes", "3" }, { "btnAgregar", "" } });
-            c.Post(new Dictionary<string, string> { { "txtCarrier", "Fletes de Prueba T21" }, { "txtIATA", "FPT" }, { "cmbPaises", "1" },
+            c.Post(new Dictionary<string, string> { { "txtCarrier", "Fletes de Prueba T21" }, { "txtIATA", "FPT" }, { "cmbPaises", "193" },
                 { "chkActivo", "on" }, { "btnAplicar", "Aplicar" } });
             object id = Scalar("SELECT IdCatalogo FROM GT_CATALOGOS WHERE Nombre = 'Fletes de Prueba T21' AND StringVar1 = 'FPT'");
             Assert.NotNull(id);

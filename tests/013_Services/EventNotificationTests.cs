@@ -317,7 +317,7 @@ namespace SupplyTrack.Tests.Services
         {
             var c = new Modules.SiteClient(site);
             c.Get("/Formas/Partes.aspx?IdParte=70701&Tipo=P");
-            IList<string> subjects = Subjects(() => c.Post(new Dictionary<string, string> { { "txtFraccion", "73181699" }, { "cmbPaises", "1" }, { "btnAplicar", "" } }), "cambio a 73181699");
+            IList<string> subjects = Subjects(() => c.Post(new Dictionary<string, string> { { "txtFraccion", "73181699" }, { "cmbPaises", "193" }, { "btnAplicar", "" } }), "cambio a 73181699");
             Assert.True(subjects.Contains("La fraccion de la parte P07-TORNILLO cambio a 73181699 (pedimentos 6053201)"), string.Join(" | ", subjects) + "; " + Said(c));
         }
 

@@ -1103,7 +1103,7 @@ END //
 DELIMITER ;
 -- The seeded customs broker (9103, who dispatches the module's pedimentos) is Mexican: the header of a pedimento keeps
 -- its country
-UPDATE GT_ENTIDADES SET IdPais = 1 WHERE IdEntidad = 9103 AND IdPais IS NULL;
+UPDATE GT_ENTIDADES SET IdPais = 193 WHERE IdEntidad = 9103 AND IdPais IS NULL;
 
 -- The RFCs a customs broker bills a pedimento with (RFCFacturacionXAduanaDAL; Prepedimento's ddlRFCFacturacion): of the
 -- broker (IdEntidad) or of one of its patents (IdEntidadesXPatente)
@@ -1256,9 +1256,9 @@ CREATE TABLE IF NOT EXISTS GT_PartialShipmentSubdivision (
 -- traffic that carries it (TR-10321) and one for a partial shipment to carry (ST_PartialShipment is module 13's, loaded later)
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, IdProveedor, IndicadorEstado,
   IdUbicacionProveedor, IdCliente, IdUbicacionCliente, EmisorIdPais, ReceptorIdPais) VALUES
-  (10321, 'FAC-10321', 1, 1, 1, '2026-03-16', 'F', 1, 9001, 'O', 9001, 1, 1, 1, 1),
-  (10322, 'FAC-10322', 1, 1, 1, '2026-03-17', 'F', 1, 9001, 'O', 9001, 1, 1, 1, 1),
-  (10323, 'FAC-10323', 1, 1, 1, '2026-03-18', 'F', 1, 9001, 'O', 9001, 1, 1, 1, 1);
+  (10321, 'FAC-10321', 1, 1, 1, '2026-03-16', 'F', 1, 9001, 'O', 9001, 1, 1, 193, 193),
+  (10322, 'FAC-10322', 1, 1, 1, '2026-03-17', 'F', 1, 9001, 'O', 9001, 1, 1, 193, 193),
+  (10323, 'FAC-10323', 1, 1, 1, '2026-03-18', 'F', 1, 9001, 'O', 9001, 1, 1, 193, 193);
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, IdUMC, PrecioUnitario, Importe, Total, Descripcion, IdFraccion) VALUES
   (10321, 10321, 1, 901, 120, 10326, 2.5, 300, 300, 'Lámina de acero', 10301),
   (10322, 10321, 2, 902, 800, 10326, 0.1, 80, 80, 'Tornillo', 10302),
@@ -1454,7 +1454,7 @@ DELIMITER ;
 
 DELIMITER //
 -- clsPartes.ConsultarIdFraccion (Prepedimento, the lines made partidas): the fraction typed, of the operation's country
--- first (the seeded Mexican fractions carry 193 or 1); "update rates" reads its import rate (TIGI, whole) and export rate
+-- first (the seeded Mexican fractions carry 193); "update rates" reads its import rate (TIGI, whole) and export rate
 -- (TIGE: none kept)
 CREATE OR REPLACE PROCEDURE GT_ConsultarIdFraccion(IN Fraccion VARCHAR(20), IN IdPais INT)
 BEGIN

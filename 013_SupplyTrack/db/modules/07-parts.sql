@@ -84,8 +84,8 @@ INSERT IGNORE INTO Parte (IdParte, IdCompania, NumeroParteCompania, Tipo, DescPa
   (70702, 1, 'P07-TUERCA', 'P', 'Tuerca hexagonal 1/4', 1),
   (70703, 1, 'M07-ENSAMBLE', 'M', 'Ensamble de soporte', 1),
   (70704, 1, 'P07-ARANDELA', 'P', 'Arandela plana 1/4', 1);
-UPDATE Parte SET DescParteIngles = 'Steel screw 1/4', IdUMP = 70703, Fraccion = '73181599', IdPais = 1 WHERE IdParte = 70701 AND DescParteIngles IS NULL;
-UPDATE Parte SET DescParteIngles = 'Hex nut 1/4', IdUMP = 70703, Fraccion = '73181699', IdPais = 1 WHERE IdParte = 70702 AND DescParteIngles IS NULL;
+UPDATE Parte SET DescParteIngles = 'Steel screw 1/4', IdUMP = 70703, Fraccion = '73181599', IdPais = 193 WHERE IdParte = 70701 AND DescParteIngles IS NULL;
+UPDATE Parte SET DescParteIngles = 'Hex nut 1/4', IdUMP = 70703, Fraccion = '73181699', IdPais = 193 WHERE IdParte = 70702 AND DescParteIngles IS NULL;
 UPDATE Parte SET DescParteIngles = 'Bracket assembly', IdUMP = 70703 WHERE IdParte = 70703 AND DescParteIngles IS NULL;
 -- the seed's raw materials are used by the piece (102), the unit of the pedimento items the discharge engine draws on, so
 -- the forecast simulator (SimulatorForecastPiecesPartsReport) discharges a quantity of them
@@ -94,8 +94,8 @@ UPDATE Parte SET IdUMP = 102 WHERE IdParte IN (901, 902) AND IdUMP IS NULL;
 -- Tariff fractions of a country (GT_CATALOGOS domain 1)
 -- GT_Fracciones is in schema.sql (modules 03 and 07)
 INSERT IGNORE INTO GT_Fracciones (IdFraccion, IdPais, Fraccion, Descripcion, IdUMT, Arancel, Activo) VALUES
-  (70701, 1, '73181599', 'Los demás tornillos y pernos', 70701, 5, 1),
-  (70702, 1, '73181699', 'Las demás tuercas', 70701, 5, 1);
+  (70701, 193, '73181599', 'Los demás tornillos y pernos', 70701, 5, 1),
+  (70702, 193, '73181699', 'Las demás tuercas', 70701, 5, 1);
 
 -- A part as a supplier (Tipo P) or customer (L) knows it: its number, fraction, unit and price there
 CREATE TABLE IF NOT EXISTS GT_PartesProveedor (
@@ -115,7 +115,7 @@ CREATE TABLE IF NOT EXISTS GT_PartesProveedor (
   Activo TINYINT(1) NOT NULL DEFAULT 1
 );
 INSERT IGNORE INTO GT_PartesProveedor (IdParteProveedor, IdParte, IdEntidad, NumeroParteProveedor, Fraccion, IdPais, Tipo) VALUES
-  (70701, 70703, 901, 'CN-ENS-0703', '73269099', 1, 'M');
+  (70701, 70703, 901, 'CN-ENS-0703', '73269099', 193, 'M');
 -- The planner (login) of a supplier's part (PartXPlanner: PartesProveedor's planner; PartsXSupplier.IdPlanner, whom
 -- ReleaseBLL.SelectLoginToSendMail sends the release notification from)
 CREATE TABLE IF NOT EXISTS ST_PartXPlanner (

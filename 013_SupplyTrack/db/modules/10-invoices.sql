@@ -416,7 +416,7 @@ DELIMITER ;
 -- the module's seeded purchase invoices of supplier 9001 (Mexico) to the company (1, Mexico) with their issuer's and
 -- receiver's country and their customer, as the purchase invoice form saves them and reads them back when it opens one
 -- (Show_Supplier reads the issuer's country)
-UPDATE Factura SET EmisorIdPais = COALESCE(EmisorIdPais, 1), ReceptorIdPais = COALESCE(ReceptorIdPais, 1),
+UPDATE Factura SET EmisorIdPais = COALESCE(EmisorIdPais, 193), ReceptorIdPais = COALESCE(ReceptorIdPais, 193),
   IdCliente = COALESCE(IdCliente, 1), IdUbicacionCliente = COALESCE(IdUbicacionCliente, 1)
   WHERE IdFactura IN (9310, 10911, 10912, 10913, 10921, 10922);
 

@@ -94,8 +94,8 @@ CREATE TABLE IF NOT EXISTS ST_RelTPSInvoiceDetailTaxes (
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, Compra, IdMoneda, Estatus, Tipo, Serie, FechaFactura, IdProveedor,
   IdUbicacionProveedor, IdUbicacionCliente, IndicadorEstado, Activo, ExtraCharges, ValorServicios, Total, IdTPSInvoice,
   EmisorIdPais, ReceptorIdPais) VALUES
-  (1101, 'SCM-1101', 1, 1, 2, 0, 'S', 'A', '2026-11-20', 9001, 9001, 1, 'O', 1, 0, 1500.00, 1740.00, 9101, 1, 1),
-  (1102, 'SCM-1102', 1, 1, 1, 0, 'S', 'A', '2026-11-25', 9002, 9002, 1, 'O', 1, 0, 820.00, 951.20, NULL, 1, 1);
+  (1101, 'SCM-1101', 1, 1, 2, 0, 'S', 'A', '2026-11-20', 9001, 9001, 1, 'O', 1, 0, 1500.00, 1740.00, 9101, 193, 193),
+  (1102, 'SCM-1102', 1, 1, 1, 0, 'S', 'A', '2026-11-25', 9002, 9002, 1, 'O', 1, 0, 820.00, 951.20, NULL, 193, 193);
 -- their customer (the company), destination, incoterm, currency factor and who made them, which approving one checks
 UPDATE Factura SET IdCliente = 1, IdEntidadDestino = 1, IdUbicacion = 1, IdIncoterm = 1101, FactorMoneda = 1, Login = 'admin'
 WHERE IdFactura IN (1101, 1102) AND IdCliente IS NULL;
@@ -293,12 +293,12 @@ DELIMITER ;
 -- The carrier's (TRANS001) office that bills the BLs it carries (Pag_PurchaseInvoiceOrderServiceBL's supplier: the invoice of a
 -- BL's services is the carrier's), with the default tax of its invoices' service lines
 INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Descripcion, Domicilio, Ciudad, Estado, CP, IdPais, Activo) VALUES
-  (1101, 9003, 'TRANS001-MTY', 'Transportes Rápidos Monterrey', 'Av. Constitución 100', 'Monterrey', 'Nuevo León', '64000', 1, 1);
+  (1101, 9003, 'TRANS001-MTY', 'Transportes Rápidos Monterrey', 'Av. Constitución 100', 'Monterrey', 'Nuevo León', '64000', 193, 1);
 INSERT IGNORE INTO ST_TaxXLocation (IdLocation, IdTax, IsDefault) VALUES (1101, 1, 1);
 -- The office of the seeded TPS invoices' supplier (PROV101) that bills them to the Monterrey plant: the TPS line popup takes
 -- the taxes of the invoice's supplier location
 INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Descripcion, Domicilio, Ciudad, Estado, CP, IdPais, Activo) VALUES
-  (1102, 9101, 'UBPROV101', 'Logística Global del Bajío Laredo', 'Av. Héroes 20', 'Nuevo Laredo', 'Tamaulipas', '88000', 1, 1);
+  (1102, 9101, 'UBPROV101', 'Logística Global del Bajío Laredo', 'Av. Héroes 20', 'Nuevo Laredo', 'Tamaulipas', '88000', 193, 1);
 INSERT IGNORE INTO ST_TaxXLocation (IdLocation, IdTax, IsDefault) VALUES (1102, 1, 1);
 UPDATE ST_TPSInvoice SET IdProveedorUbicacion = 1102, IdClienteUbicacion = 1 WHERE IdTPSInvoice IN (9101, 9102) AND IdProveedorUbicacion IS NULL;
 

@@ -297,7 +297,7 @@ CREATE TABLE IF NOT EXISTS ST_InvoiceDetailCFDDocument (
 -- Seed: the fiscal address of the supplier whose CFDIs are loaded (Proveedora del Norte, RFC PNO010101AA1), the
 -- location Pag_LoadCfdi's purchase invoice takes from the CFDI's DomicilioFiscal (street and postal code)
 INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Descripcion, Domicilio, Ciudad, Estado, CP, IdPais, Activo) VALUES
-  (1203, 9301, 'PNO01', 'Planta Proveedora del Norte', 'Av. Ruiz Cortines 2100', 'Monterrey', 'Nuevo León', '64440', 1, 1);
+  (1203, 9301, 'PNO01', 'Planta Proveedora del Norte', 'Av. Ruiz Cortines 2100', 'Monterrey', 'Nuevo León', '64440', 193, 1);
 -- and a purchase invoice of that supplier (serie A, number 1260) that a loaded CFDI of the same folio is linked to
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, IdCliente, FechaFactura, Tipo, Activo, Compra,
   IdProveedor, IdUbicacionProveedor, IdUbicacionCliente, IdUbicacion, IdEntidadDestino, IdIncoterm, FactorMoneda, TipoCambio,

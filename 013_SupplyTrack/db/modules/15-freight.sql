@@ -49,7 +49,7 @@ INSERT IGNORE INTO ST_SalesInvoiceRate (Id_SalesInvoiceRate, IdCompany, Rate, Da
   (1501, 1, 8.00000, '2025-01-01', '2025-12-31', '2025-01-01', 'admin'),
   (1502, 1, 10.00000, '2026-01-01', '2026-06-30', '2026-01-01', 'admin');
 INSERT IGNORE INTO ST_ServiceRate (IdServiceRate, IdService, Cost, Type, IdEquipment, IdCountry, InitialDate, EndDate) VALUES
-  (1501, 1101, 350.00000, 'F', 1, 1, '2026-01-01', NULL),
+  (1501, 1101, 350.00000, 'F', 1, 193, '2026-01-01', NULL),
   (1502, 1102, 120.00000, 'V', 2, 2, '2026-01-01', '2026-12-31');
 
 -- A logistic route (clsRutasLogisticas): its transport type (GT_CATALOGOS domain 3), origin and final destination

@@ -133,17 +133,17 @@ CREATE TABLE IF NOT EXISTS CatBank (
 
 -- Catalogue entries (GT_CATALOGOS): banks (domain 9), currencies (domain 2; the dollar under the name the invoices and
 -- the partners' services look it up by), a state of Mexico (domain 23, under the
--- country 1) and a city of it (domain 10, under the state); the seeded company's country (Mexico)
+-- country 193) and a city of it (domain 10, under the state); the seeded company's country (Mexico)
 INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, IdCatalogoP, Codigo, Nombre, Name, StringVar1, Activo) VALUES
   (1911, 9, NULL, '002', 'Banamex', 'Banamex', '002', 1),
   (1912, 9, NULL, '012', 'BBVA México', 'BBVA Mexico', '012', 1),
-  (1921, 23, 1, 'NL', 'Nuevo León', 'Nuevo Leon', 'NL', 1),
+  (1921, 23, 193, 'NL', 'Nuevo León', 'Nuevo Leon', 'NL', 1),
   (1931, 10, 1921, 'MTY', 'Monterrey', 'Monterrey', 'MTY', 1);
 INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Descripcion, Description, StringVar1, StringVar2,
   StringVar3, Activo) VALUES
   (1901, 2, 'MXN', 'Peso mexicano', 'Mexican peso', 'Moneda de México', 'Currency of Mexico', '484', 'MXN', 'MX', 1),
   (1902, 2, 'USD', 'DOLAR ESTADOUNIDENSE', 'US dollar', 'Moneda de Estados Unidos', 'Currency of the United States', '840', 'USD', 'US', 1);
-UPDATE GT_ENTIDADES SET IdPais = 1 WHERE IdEntidad = 1 AND IdPais IS NULL;
+UPDATE GT_ENTIDADES SET IdPais = 193 WHERE IdEntidad = 1 AND IdPais IS NULL;
 -- The months ConciliacionBancaria lists (domain 59, StringVar1 the month's number)
 INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, StringVar1, Activo) VALUES
   (1961, 59, '01', 'Enero', 'January', '01', 1), (1962, 59, '02', 'Febrero', 'February', '02', 1),
@@ -157,12 +157,12 @@ INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, St
 INSERT IGNORE INTO ST_CuentasBancarias (IdCuenta, IdEntidad, IdBanco, Sucursal, NumeroCuenta, ABA, SWIFT, Ejecutivo, Domicilio,
   IdPais, IdEstado, IdCiudad, Telefono, Email, Activo, ResponsableCuenta, IdMoneda, MinimumBalance, DayBalance, ClaveBanco, PECE) VALUES
   (1901, 1, 1911, 'Monterrey Centro', '0123456789', NULL, 'BNMXMXMM', 'Laura Garza', 'Av. Juárez 100, Monterrey',
-   1, 1921, 1931, '81 8100 0000', 'cuentas@supplytrack.mx', 1, 'admin', 1901, 50000, 1, '002', '00201'),
+   193, 1921, 1931, '81 8100 0000', 'cuentas@supplytrack.mx', 1, 'admin', 1901, 50000, 1, '002', '00201'),
   (1902, 1, 1912, 'San Pedro', '9876543210', '021000021', 'BCMRMXMM', 'Jorge Treviño', 'Calzada del Valle 200, San Pedro',
-   1, 1921, 1931, '81 8200 0000', 'dolares@supplytrack.mx', 1, 'admin', 1902, 10000, 15, '012', '01201');
+   193, 1921, 1931, '81 8200 0000', 'dolares@supplytrack.mx', 1, 'admin', 1902, 10000, 15, '012', '01201');
 -- The countries of the currencies, two factors of the dollar and one of the peso (the invoices' current factor: the
 -- last one begun, ST_ConsultarFactorMoneda and SelectExchangeFM)
-INSERT IGNORE INTO GT_RelacionCatalogos (IdCatalogoP, IdCatalogoH) VALUES (1901, 1), (1902, 2);
+INSERT IGNORE INTO GT_RelacionCatalogos (IdCatalogoP, IdCatalogoH) VALUES (1901, 193), (1902, 2);
 INSERT IGNORE INTO GT_FactorMoneda (IdFactorMoneda, IdMoneda, Factor, FechaInicial, FechaFinal) VALUES
   (1901, 1902, 1.000000, '2026-01-01', '2026-01-31'),
   (1902, 1902, 1.000000, '2026-02-01', '2026-02-28'),
@@ -479,7 +479,7 @@ INSERT IGNORE INTO CatService (IdService, IdCompany, IdAnnex, ServiceNumber, Nam
   (1913, 1, NULL, 'IMP', 'Impuestos de importación', 'Import duties', 1),
   (1914, 1, NULL, 'LIB', 'Liberación de carga', 'Cargo release', 1);
 INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Descripcion, Domicilio, Ciudad, Estado, CP, IdPais, Activo) VALUES
-  (902, 902, 'UBTR902', 'Transportes del Bajío', 'Carretera 57 km 10', 'Querétaro', 'Querétaro', '76000', 1, 1);
+  (902, 902, 'UBTR902', 'Transportes del Bajío', 'Carretera 57 km 10', 'Querétaro', 'Querétaro', '76000', 193, 1);
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, IdProveedor, Compra, IdUbicacionProveedor, IdUbicacionCliente) VALUES
   (1911, 'AN-1911', 1, 1902, 1, '2026-01-08', 9001, 1, 9001, 1),
   (1912, 'AN-1912', 1, 1902, 1, '2026-01-09', 9001, 1, 9001, 1),
@@ -1055,7 +1055,7 @@ CREATE TABLE IF NOT EXISTS ST_ConsumerPriceIndex (
   UNIQUE KEY UQ_ConsumerPriceIndex (IdCountry, Year, Month)
 );
 INSERT IGNORE INTO ST_ConsumerPriceIndex (IdConsumerPriceIndex, IdCountry, Month, Year, Value, Surcharge, Extension) VALUES
-  (1901, 1, 1, 2026, 140.405000, 0.550000, NULL), (1902, 1, 2, 2026, 140.913000, 0.550000, NULL);
+  (1901, 193, 1, 2026, 140.405000, 0.550000, NULL), (1902, 193, 2, 2026, 140.913000, 0.550000, NULL);
 
 -- The corporate tax report (Pag_ImpuestoCorporativo, Maps/ImpuestoCorporativo.xml): two pedimentos of the company paid in
 -- May 2026 as a GLOSA load's data stage holds them (header 501, contributions 510: 1 DTA, 3 IVA, 6 IGI, 15 PRV; invoice

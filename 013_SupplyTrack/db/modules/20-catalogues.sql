@@ -209,11 +209,11 @@ END //
 DELIMITER ;
 
 -- Seed: the seeded aduanas are in Mexico; one port of Nuevo Laredo
-UPDATE GT_CATALOGOS SET IdCatalogoP = 1 WHERE IdDominio = 44 AND IdCatalogoP IS NULL;
+UPDATE GT_CATALOGOS SET IdCatalogoP = 193 WHERE IdDominio = 44 AND IdCatalogoP IS NULL;
 INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, IdCatalogoP, Codigo, Nombre, Name, StringVar2, StringVar3, Activo) VALUES
-  (20001, 47, 1, 'MXNLD', 'Puente Internacional II', 'International Bridge II', 'Tamaulipas', 'Nuevo Laredo', 1);
+  (20001, 47, 193, 'MXNLD', 'Puente Internacional II', 'International Bridge II', 'Tamaulipas', 'Nuevo Laredo', 1);
 INSERT IGNORE INTO GT_PuertosXAduana (IdAduana, IdPuerto) VALUES (9, 20001);
-INSERT IGNORE INTO GT_RelacionCatalogos (IdCatalogoP, IdCatalogoH) VALUES (20021, 1), (20021, 2), (20022, 1), (1, 20031), (1, 20032);
+INSERT IGNORE INTO GT_RelacionCatalogos (IdCatalogoP, IdCatalogoH) VALUES (20021, 193), (20021, 2), (20022, 193), (193, 20031), (193, 20032);
 
 -- The identifiers' country and kind (A applies to pedimento keys, as the customs profiles page asks for)
 ALTER TABLE GT_Identificadores ADD COLUMN IF NOT EXISTS IdPais INT NULL;
@@ -339,12 +339,12 @@ BEGIN
 END //
 DELIMITER ;
 INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, IdCatalogoP, Codigo, Nombre, Name, Descripcion, Description, Activo) VALUES
-  (20031, 40, 1, 'ZF', 'Zona fronteriza norte', 'Northern border zone', 'Franja fronteriza norte', 'Northern border strip', 1),
-  (20032, 40, 1, 'RF', 'Región fronteriza sur', 'Southern border region', 'Región fronteriza sur', 'Southern border region', 1),
+  (20031, 40, 193, 'ZF', 'Zona fronteriza norte', 'Northern border zone', 'Franja fronteriza norte', 'Northern border strip', 1),
+  (20032, 40, 193, 'RF', 'Región fronteriza sur', 'Southern border region', 'Región fronteriza sur', 'Southern border region', 1),
   (20021, 45, NULL, 'TLCAN', 'T-MEC', 'USMCA', 'Tratado entre México, Estados Unidos y Canadá', 'United States-Mexico-Canada Agreement', 1),
   (20022, 45, NULL, 'TLCUE', 'TLCUEM', 'EU-Mexico FTA', 'Tratado de libre comercio con la Unión Europea', 'EU-Mexico free trade agreement', 1),
-  (20011, 46, 1, 'IMMEX', 'Perfil IMMEX', 'IMMEX profile', 'Operaciones IMMEX', 'IMMEX operations', 1),
-  (20012, 46, 1, 'DEF', 'Perfil definitivo', 'Definitive profile', 'Importaciones definitivas', 'Definitive imports', 1);
+  (20011, 46, 193, 'IMMEX', 'Perfil IMMEX', 'IMMEX profile', 'Operaciones IMMEX', 'IMMEX operations', 1),
+  (20012, 46, 193, 'DEF', 'Perfil definitivo', 'Definitive profile', 'Importaciones definitivas', 'Definitive imports', 1);
 UPDATE GT_CATALOGOS SET StringVar1 = Codigo WHERE IdCatalogo IN (20031, 20032) AND StringVar1 IS NULL;
 -- The kinds of patent (PatenteType: Code as GT_PATENTES.Tipo) and the kinds of entity each is kept for
 CREATE TABLE IF NOT EXISTS GT_TiposPatente (
@@ -478,7 +478,7 @@ CREATE TABLE IF NOT EXISTS ST_COVEInfoDetail (
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS SimulateResponseForCOVE TINYINT(1) NOT NULL DEFAULT 0;
 -- the invoices PRO-10911/10912 (supplier Aceros del Norte to the company) are issued and received in Mexico: the COVE's
 -- issuer and addressee countries (FacturaCongelado)
-UPDATE Factura SET EmisorIdPais = 1, ReceptorIdPais = 1 WHERE IdFactura IN (10911, 10912) AND EmisorIdPais IS NULL;
+UPDATE Factura SET EmisorIdPais = 193, ReceptorIdPais = 193 WHERE IdFactura IN (10911, 10912) AND EmisorIdPais IS NULL;
 -- the units of measure (domain 15) Pag_CatalogoRegla8va lists name themselves with their description: none is NULL
 UPDATE GT_CATALOGOS SET Descripcion = COALESCE(Descripcion, ''), Description = COALESCE(Description, '')
 WHERE IdDominio = 15 AND (Descripcion IS NULL OR Description IS NULL);
@@ -582,9 +582,9 @@ BEGIN
 END //
 DELIMITER ;
 -- the seeded keys A1, IN and V1 are Mexico's (import, temporary import, virtual export) from 2020
-UPDATE GT_ClavesPedimento SET IdPais = 1, TipoOperacion = 1, Descripcion = 'Importación o exportación definitiva', Description = 'Definitive import or export', FechaInicial = '2020-01-01' WHERE IdClave = 1 AND IdPais IS NULL;
-UPDATE GT_ClavesPedimento SET IdPais = 1, TipoOperacion = 1, Descripcion = 'Importación temporal IMMEX', Description = 'IMMEX temporary import', FechaInicial = '2020-01-01' WHERE IdClave = 2 AND IdPais IS NULL;
-UPDATE GT_ClavesPedimento SET IdPais = 1, TipoOperacion = 2, Descripcion = 'Operación virtual', Description = 'Virtual operation', FechaInicial = '2020-01-01', Virtual = 1 WHERE IdClave = 902 AND IdPais IS NULL;
+UPDATE GT_ClavesPedimento SET IdPais = 193, TipoOperacion = 1, Descripcion = 'Importación o exportación definitiva', Description = 'Definitive import or export', FechaInicial = '2020-01-01' WHERE IdClave = 1 AND IdPais IS NULL;
+UPDATE GT_ClavesPedimento SET IdPais = 193, TipoOperacion = 1, Descripcion = 'Importación temporal IMMEX', Description = 'IMMEX temporary import', FechaInicial = '2020-01-01' WHERE IdClave = 2 AND IdPais IS NULL;
+UPDATE GT_ClavesPedimento SET IdPais = 193, TipoOperacion = 2, Descripcion = 'Operación virtual', Description = 'Virtual operation', FechaInicial = '2020-01-01', Virtual = 1 WHERE IdClave = 902 AND IdPais IS NULL;
 INSERT IGNORE INTO GT_CatalogosXClavePedimento (IdClave, IdCatalogo) VALUES (1, 7);
 
 -- The customs profiles page (PerfilesAduaneros): a profile is a GT_CATALOGOS row of domain 46 (its country as
@@ -664,8 +664,8 @@ BEGIN
 END //
 DELIMITER ;
 INSERT IGNORE INTO GT_FormasAduaneras (IdFormaAduanera, IdPais, Nombre, TipoOperacion, Descripcion, Description, FechaEntradaVigencia, URL) VALUES
-  (2001, 1, 'Pedimento', 3, 'Formato de pedimento', 'Pedimento form', '2020-01-01', 'http://127.0.0.1/formas/pedimento'),
-  (2002, 1, 'Manifestación de valor', 1, 'Manifestación de valor en aduana', 'Customs value declaration', '2020-01-01', NULL);
+  (2001, 193, 'Pedimento', 3, 'Formato de pedimento', 'Pedimento form', '2020-01-01', 'http://127.0.0.1/formas/pedimento'),
+  (2002, 193, 'Manifestación de valor', 1, 'Manifestación de valor en aduana', 'Customs value declaration', '2020-01-01', NULL);
 -- The LOCODE functions catalogue (FuncionesLOCODE): clsDestinos.AplicarFuncionesLOCODE adds a function or changes the
 -- one of that code (ST_ConsultarFuncionesLOCODE is in procedures.sql)
 DELIMITER //
@@ -699,7 +699,7 @@ END //
 DELIMITER ;
 -- The Rule 8 catalogue (Pag_CatalogoRegla8va): the company's authorized 9802 fractions (ST_FraccionAutorizada, module 18's
 -- db file; FraccionAutorizadaDAL, Maps/FraccionAutorizada.xml), two 9802 fractions of Mexico (country 193)
--- to authorize, two authorized ones, and module 18's rows given their unit's id. Mexico is country 193 here, as the page
+-- to authorize, two authorized ones, and module 18's rows given their unit's id. Mexico is country 193, as the page
 -- sends it (desplegarDatosTarifa, the row's "Select") and module 18's table defaults it
 INSERT IGNORE INTO GT_Fracciones (IdFraccion, IdPais, Fraccion, Descripcion, Activo) VALUES
   (20081, 193, '98020001', 'Mercancías para la industria eléctrica (Regla 8a)', 1),

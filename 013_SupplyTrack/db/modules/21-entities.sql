@@ -555,9 +555,9 @@ CREATE TABLE IF NOT EXISTS ST_Codigos (
   UNIQUE KEY UQ_Codigos (IdCatalogo, IdPais, Codigo, Tipo)
 );
 INSERT IGNORE INTO ST_Codigos (IdCodigo, IdCatalogo, IdPais, Codigo, Nombre, Name, Descripcion, Description, Tipo, Activo, OfficialAnnex22) VALUES
-  (2101, 3, 1, '7', 'Carretero', 'Road', 'Transporte carretero', 'Road transport', 'A', 1, 1),
-  (2102, 4, 1, '1', 'Marítimo', 'Sea', 'Transporte marítimo', 'Sea transport', 'A', 1, 1),
-  (2111, 1, 1, 'MEX', 'México', 'Mexico', 'México', 'Mexico', 'I', 1, 0),
+  (2101, 3, 193, '7', 'Carretero', 'Road', 'Transporte carretero', 'Road transport', 'A', 1, 1),
+  (2102, 4, 193, '1', 'Marítimo', 'Sea', 'Transporte marítimo', 'Sea transport', 'A', 1, 1),
+  (2111, 193, 193, 'MEX', 'México', 'Mexico', 'México', 'Mexico', 'I', 1, 0),
   (2112, 2, 2, 'USA', 'Estados Unidos', 'United States', 'Estados Unidos', 'United States', 'I', 1, 0),
   (2113, 201, 201, 'USA', 'Estados Unidos', 'United States', 'Estados Unidos', 'United States', 'I', 1, 0),
   (2114, 202, 202, 'CHN', 'China', 'China', 'China', 'China', 'I', 1, 0);
@@ -565,7 +565,7 @@ INSERT IGNORE INTO ST_Codigos (IdCodigo, IdCatalogo, IdPais, Codigo, Nombre, Nam
 -- discharges (record 512) are stored with: Pop_AddPrepedimentoDescargos' edited row shows it
 -- (CustomCodeBLL.selectCatalogueCustomCodeTraffic) among the customs units its list holds
 INSERT IGNORE INTO ST_Codigos (IdCodigo, IdCatalogo, IdPais, Codigo, Nombre, Name, Descripcion, Description, Tipo, Activo, OfficialAnnex22) VALUES
-  (601, 10325, 1, '1', 'Kilo', 'Kilo', 'Kilogramo', 'Kilogram', 'A', 1, 1);
+  (601, 10325, 193, '1', 'Kilo', 'Kilo', 'Kilogramo', 'Kilogram', 'A', 1, 1);
 
 DELIMITER //
 -- clsCodigo.Aplicar: adds (idCodigo NULL) or changes a code; returns its id (a repeated code: SQL Server's 2627)
@@ -635,7 +635,7 @@ INSERT IGNORE INTO ST_AttachmentType (IdAttachmentType, TypeKey, DisplayName, Di
   (2102, 'Movement Notice Acknowledgment', 'Acuse del aviso de traslado', 'Movement notice acknowledgment', 0);
 -- The customs unit of measure code 1 (kilo) of the kilogram, which the file's goods lines name
 INSERT IGNORE INTO ST_Codigos (IdCodigo, IdCatalogo, IdPais, Codigo, Nombre, Name, Descripcion, Description, Tipo, Activo, OfficialAnnex22) VALUES
-  (2103, 70701, 1, '1', 'Kilo', 'Kilo', 'Kilogramo', 'Kilogram', 'A', 1, 1);
+  (2103, 70701, 193, '1', 'Kilo', 'Kilo', 'Kilogramo', 'Kilogram', 'A', 1, 1);
 -- The document type the notice's file is attached under (DocumentGeneralType.MovementNotice)
 INSERT IGNORE INTO ST_DocumentType (IdDocumentType, Code, Nombre, Name) VALUES (2101, 'MovementNotice', 'Aviso de traslado', 'Movement notice');
 
@@ -675,7 +675,7 @@ INSERT IGNORE INTO ST_PrepedimentoProveedorComprador (IdPrepedimentoProveedorCom
   (2101, 603, 'Steel Supply Inc.', 'SSI990101', 'Main St.', '100', '78040', 2, 0);
 INSERT IGNORE INTO ST_PrepedimentoDatosDestinatario (IdPrepedimentoDatosDestinatario, IdPrepedimento, RazonSocial, RFC, Direccion,
   ExtNumber, CP, IdPais) VALUES
-  (2101, 603, 'Distribuidora del Norte, S.A. de C.V.', 'DNO010101AA1', 'Av. Juárez', '21', '64000', 1);
+  (2101, 603, 'Distribuidora del Norte, S.A. de C.V.', 'DNO010101AA1', 'Av. Juárez', '21', '64000', 193);
 
 -- Two paid customs documents (one import, one export) dispatched for the supplier Aceros del Norte (9001), which a
 -- service invoice of that supplier reconciles (Pop_AddImpoReferences, Pop_AddExpoReferences of the SCM invoice)

@@ -148,23 +148,23 @@ ALTER TABLE ST_RelPartModelSupplierCustomerLocation ADD COLUMN IF NOT EXISTS Fin
 -- affidavit of the producer, two log rows
 INSERT IGNORE INTO GT_ENTIDADES (IdEntidad, IdEntidadP, NumeroEntidad, Tipo, RazonSocial, RFC, Dir1, Ciudad, Estado, Pais, CP, IdPais, Activo) VALUES
   (12301, 1, 'CL12301', 'L', 'Importadora Texas, Inc.', 'XEXX010101000', '100 Main St.', 'Laredo', 'Texas', 'Estados Unidos', '78040', 2, 1),
-  (12302, 1, 'PR12302', 'P', 'Productora de Arneses, S.A. de C.V.', 'PAR010101AB1', 'Av. Industrial 12', 'Saltillo', 'Coahuila', 'México', '25000', 1, 1);
+  (12302, 1, 'PR12302', 'P', 'Productora de Arneses, S.A. de C.V.', 'PAR010101AB1', 'Av. Industrial 12', 'Saltillo', 'Coahuila', 'México', '25000', 193, 1);
 INSERT IGNORE INTO Parte (IdParte, IdCompania, NumeroParteCompania, Tipo, DescParte, DescParteIngles, Fraccion, IdPais, Activo) VALUES
-  (12301, 1, 'ARN-100', 'M', 'Arnés eléctrico', 'Wire harness', '85443001', 1, 1),
-  (12302, 1, 'ARN-200', 'M', 'Arnés de tablero', 'Dashboard harness', '85443002', 1, 1);
+  (12301, 1, 'ARN-100', 'M', 'Arnés eléctrico', 'Wire harness', '85443001', 193, 1),
+  (12302, 1, 'ARN-200', 'M', 'Arnés de tablero', 'Dashboard harness', '85443002', 193, 1);
 INSERT IGNORE INTO GT_PartesProveedor (IdParteProveedor, IdParte, IdEntidad, NumeroParteProveedor, Fraccion, IdPais, Activo) VALUES
-  (12301, 12301, 12302, 'PA-100', '85443001', 1, 1), (12302, 12302, 12302, 'PA-200', '85443002', 1, 1);
+  (12301, 12301, 12302, 'PA-100', '85443001', 193, 1), (12302, 12302, 12302, 'PA-200', '85443002', 193, 1);
 INSERT IGNORE INTO ST_CertificadoOrigen (IdCertificadoOrigen, IdCompania, TipoCertificado, Referencia, Vigencia, FechaIni, FechaFin,
     IdPaisOperacion, IdPaisImportacion, IdExportador, IdImportador, IdTratado, RepresLegal, RepresEmpresa, RepresCargo, NumHojas, Activo, IsCertificate) VALUES
-  (12301, 1, 'Exp', 'CO-2026-001', 1, '2026-01-01', '2026-12-31', 1, 2, 1, 12301, 20021, 'Juan Pérez', 'SupplyTrack Demo', 'Gerente de comercio exterior', 1, 1, 1),
-  (12302, 1, 'Imp', 'CO-2026-002', 0, NULL, NULL, 1, 1, 12302, 1, 20021, 'Ana López', 'Productora de Arneses', 'Directora', 1, 1, 1);
+  (12301, 1, 'Exp', 'CO-2026-001', 1, '2026-01-01', '2026-12-31', 193, 2, 1, 12301, 20021, 'Juan Pérez', 'SupplyTrack Demo', 'Gerente de comercio exterior', 1, 1, 1),
+  (12302, 1, 'Imp', 'CO-2026-002', 0, NULL, NULL, 193, 193, 12302, 1, 20021, 'Ana López', 'Productora de Arneses', 'Directora', 1, 1, 1);
 INSERT IGNORE INTO ST_ImportadoresXCertificadoOrigen (IdCertificadoOrigen, IdImportador) VALUES (12301, 12301), (12302, 1);
 -- the producer's invoice FAC-12301 to the company with both parts, whose lines the import certificate CO-2026-002 takes
 -- (ConsultaPorParteFacturas, opened from its detail's part or invoice search); each line with the parts' tariff item
 INSERT IGNORE INTO GT_Fracciones (IdFraccion, IdPais, Fraccion, Descripcion, Activo) VALUES
-  (12301, 1, '85443001', 'Juegos de cables para vehículos', 1), (12302, 1, '85443002', 'Los demás juegos de cables para vehículos', 1);
+  (12301, 193, '85443001', 'Juegos de cables para vehículos', 1), (12302, 193, '85443002', 'Los demás juegos de cables para vehículos', 1);
 INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Descripcion, Domicilio, Ciudad, Estado, CP, IdPais, Activo) VALUES
-  (12302, 12302, 'UBPR12302', 'Productora de Arneses Saltillo', 'Av. Industrial 12', 'Saltillo', 'Coahuila', '25000', 1, 1);
+  (12302, 12302, 'UBPR12302', 'Productora de Arneses Saltillo', 'Av. Industrial 12', 'Saltillo', 'Coahuila', '25000', 193, 1);
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, Activo, IdProveedor,
   IdUbicacionProveedor, IdCliente, IdUbicacionCliente) VALUES
   (12301, 'FAC-12301', 1, 1902, 0, '2026-02-15', 'F', 1, 1, 12302, 12302, 1, 1);
@@ -176,8 +176,8 @@ INSERT IGNORE INTO ST_AffidavitOrigin (IdAffidavitOrigin, IdCompany, Reference, 
   (12302, 1, 'AFF-2026-002', 0, NULL, NULL, 12302, NULL, '2026-02-10', 1);
 INSERT IGNORE INTO ST_CertificateOfOriginLog (IdLog, IdCompany, FileName, LoadDate, PartNumber, DUNSNumber, IdNAFTACountry, IdMfrCountry,
     CertificateOrigin, IdCertificateStatus, EffectiveDate, TerminationDate, ValidRegister, LogMessage) VALUES
-  (12301, 1, 'co_enero.xlsx', '2026-01-10', 'ARN-100', '123456789', 1, 1, 'CO-2026-001', 1, '2026-01-01', '2026-12-31', 1, 'Cargado'),
-  (12302, 1, 'co_enero.xlsx', '2026-01-10', 'ARN-200', '123456789', 1, 2, 'CO-2026-003', 1, '2026-01-01', '2026-12-31', 0, 'Parte no encontrada');
+  (12301, 1, 'co_enero.xlsx', '2026-01-10', 'ARN-100', '123456789', 193, 193, 'CO-2026-001', 1, '2026-01-01', '2026-12-31', 1, 'Cargado'),
+  (12302, 1, 'co_enero.xlsx', '2026-01-10', 'ARN-200', '123456789', 193, 2, 'CO-2026-003', 1, '2026-01-01', '2026-12-31', 0, 'Parte no encontrada');
 
 -- The detail's catalogues of the T-MEC (20021): preference criteria, producer, costing method (NC takes a period), other instances
 INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, IdCatalogoP, Codigo, Nombre, Name, StringVar1, Activo) VALUES

@@ -1801,7 +1801,7 @@ CREATE TABLE IF NOT EXISTS DataMassLoading_RelInvoicesToPedimento (
 -- A closed purchase invoice of supplier PR903 at the company's Monterrey location with part MP-901 on its item 1 (the
 -- supplier's part PR903-901), which the RelInvoicesToPedimento file puts on pedimento 6002490
 INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Descripcion, Domicilio, Ciudad, Estado, CP, IdPais, Activo) VALUES
-  (903, 903, 'UBPR903', 'Proveedora Industrial', 'Av. Industria 903', 'Monterrey', 'Nuevo León', '64000', 1, 1);
+  (903, 903, 'UBPR903', 'Proveedora Industrial', 'Av. Industria 903', 'Monterrey', 'Nuevo León', '64000', 193, 1);
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, IdCliente, FechaFactura, Tipo, Compra,
   IdProveedor, IdUbicacion, IdUbicacionCompania, IndicadorEstado, ModoCreacion, IdUbicacionProveedor, IdUbicacionCliente) VALUES
   (2490, 'REL-2490', 1, 1902, 1, '2026-03-01', 'C', 1, 903, 1, 1, 'A', 'F', 903, 1);
@@ -2478,7 +2478,7 @@ INSERT IGNORE INTO GT_Prepedimento (IdPrepedimento, IdCompany, TipoOperacion, Id
 INSERT IGNORE INTO Parte (IdParte, IdCompania, NumeroParteCompania, Tipo, DescParte, Activo) VALUES
   (24024, 1, 'MP-A24', 'P', 'Tornillo hexagonal de acero', 1), (24025, 1, 'MOD-A24', 'M', 'Ensamble de tornillería', 1);
 INSERT IGNORE INTO GT_PartesProveedor (IdParteProveedor, IdParte, IdEntidad, NumeroParteProveedor, IdPais, Activo) VALUES
-  (24024, 24024, 903, 'PR903-A24', 2, 1), (24025, 24025, 901, 'CL901-A24', 1, 1);
+  (24024, 24024, 903, 'PR903-A24', 2, 1), (24025, 24025, 901, 'CL901-A24', 193, 1);
 
 DELIMITER //
 -- Upload of a FacturaPedimentoA24 file (layout Factura, A24, FacturaPadre, NumeroPedimento, Aduana, Patente,
@@ -2552,7 +2552,7 @@ INSERT IGNORE INTO GT_ENTIDADES (IdEntidad, IdEntidadP, NumeroEntidad, Tipo, Raz
   (24001, 1, 'TR24001', 'T', 'Autotransportes del Norte, S.A. de C.V.', 'Autotransportes del Norte', 'ANO010101AB1', 'mperez', 1);
 -- its location, which the invoice pages show of an invoice's carrier (Show_Carrier reads the location's country)
 INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Descripcion, Domicilio, Ciudad, Estado, CP, IdPais, Activo) VALUES
-  (24001, 24001, 'UBTR24001', 'Autotransportes del Norte, Monterrey', 'Av. Constitución 2400', 'Monterrey', 'Nuevo León', '64000', 1, 1);
+  (24001, 24001, 'UBTR24001', 'Autotransportes del Norte, Monterrey', 'Av. Constitución 2400', 'Monterrey', 'Nuevo León', '64000', 193, 1);
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, Activo, IdProveedor,
   IdUbicacionProveedor, IdUbicacion, IdUbicacionCliente) VALUES (24001, 'FAC-24001', 1, 2, 0, '2026-12-10', 'F', 1, 1, 9001, 9001, 1, 1);
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, PrecioUnitario, Importe, Total, Descripcion) VALUES

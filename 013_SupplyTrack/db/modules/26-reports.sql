@@ -121,7 +121,7 @@ CREATE TABLE IF NOT EXISTS ST_CountryRegion (
   PRIMARY KEY (IdRegion, IdCountry)
 );
 INSERT IGNORE INTO ST_Region (IdRegion, Nombre, Name) VALUES (1, 'Norteamérica', 'North America'), (2, 'Europa', 'Europe');
-INSERT IGNORE INTO ST_CountryRegion (IdRegion, IdCountry) VALUES (1, 1), (1, 2), (2, 3);
+INSERT IGNORE INTO ST_CountryRegion (IdRegion, IdCountry) VALUES (1, 193), (1, 2), (2, 3);
 
 -- Scheduled reports (ScheduleReport): the modules and the reports that can be scheduled, the schedules (time, time zone,
 -- frequency, attachment type, next execution), their receivers and the filters kept with them

@@ -341,11 +341,11 @@ INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Fech
 INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, StringVar1, Activo) VALUES
   (27541, 7, '30', '30 días', '30 days', NULL, 1), (27542, 8, 'FCA', 'FCA', 'FCA', NULL, 1),
   (27543, 69, 'C', 'FACTURA', 'INVOICE', 'C', 1), (27544, 69, 'R', 'NOTA DE CREDITO', 'CREDIT MEMO', 'R', 1);
-UPDATE GT_UBICACIONES SET IdCiudad = 1931, IdEstado = 1921, IdPais = 1 WHERE IdUbicacion = 1 AND IdCiudad IS NULL;
+UPDATE GT_UBICACIONES SET IdCiudad = 1931, IdEstado = 1921, IdPais = 193 WHERE IdUbicacion = 1 AND IdCiudad IS NULL;
 INSERT IGNORE INTO GT_ENTIDADES (IdEntidad, IdEntidadP, NumeroEntidad, Tipo, RazonSocial, NombreCorto, RFC, Activo)
   VALUES (92754, 1, 'PROV2754', 'P', 'Laminados del Norte, S.A. de C.V.', 'Laminados Norte', 'LNO990101BB2', 1);
 INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Descripcion, Domicilio, Ciudad, Estado, CP, Activo, IdPais, IdEstado, IdCiudad)
-  VALUES (92754, 92754, 'UBPROV2754', 'Planta Laminados del Norte', 'Av. Constitución 100', 'Monterrey', 'Nuevo León', '64000', 1, 1, 1921, 1931);
+  VALUES (92754, 92754, 'UBPROV2754', 'Planta Laminados del Norte', 'Av. Constitución 100', 'Monterrey', 'Nuevo León', '64000', 1, 193, 1921, 1931);
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, FechaFactura, Tipo, Compra, IdProveedor, IdUbicacionProveedor,
   IdUbicacion, IdIncoterm, IdFormaPago, TipoCambio, FactorMoneda, ValorMateriales, Subtotal, Impuestos, Total, ValorDolar, NoControl, Login, IdUbicacionCliente)
   VALUES (2754, 'AN-2754', 1, 2, '2026-10-15', 'C', 1, 92754, 92754, 1, 2, 10302, 1, 1, 1500, 1500, 240, 1740, 1740, 'CTRL-2754', 'admin', 1);
@@ -420,7 +420,7 @@ INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Ac
   (27546, 2, NULL, 'DOLAR ESTADOUNIDENSE', 'US DOLLAR', 1), (27547, 14, 'UC', 'UBICACION CLIENTE', 'CUSTOMER LOCATION', 1);
 -- the customer's location the portal's invoices go to (its entity number as the location's number, of type customer location)
 INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Descripcion, Domicilio, CP, Activo, IdTipoUbicacion, IdPais, IdEstado, IdCiudad)
-  VALUES (2757, 901, 'CL901', 'CL901', 'Av. Norte 1', '64000', 1, 27547, 1, 1921, 1931);
+  VALUES (2757, 901, 'CL901', 'CL901', 'Av. Norte 1', '64000', 1, 27547, 193, 1921, 1931);
 -- the number the portal's sales invoices of the demo company take when it has no automatic sales number pattern
 UPDATE Settings SET InvoicePrefix = 'KEN-2758' WHERE IdCompany = 1 AND InvoicePrefix IS NULL;
 -- ==== hj: InventoryEngineSynchronization.ashx SyncWindowOpen / SyncWindowClose (SyncWindowDAL, ResultReportDAL,

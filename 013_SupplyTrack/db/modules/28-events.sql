@@ -100,7 +100,7 @@ INSERT IGNORE INTO ST_NotificationContent (IdNotificationContent, IdNotification
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, Activo, IdProveedor,
   IdUbicacionProveedor, IdUbicacion, IndicadorEstado, ModoCreacion, Login, ValorMateriales, Subtotal, Total, EmisorIdPais,
   ReceptorIdPais, IdCliente, IdUbicacionCliente) VALUES
-  (53300, 'FC-53300', 1, 2, 0, '2026-12-01', 'F', 1, 1, 9001, 9001, 1, 'O', 'F', 'admin', 500, 500, 500, 1, 1, 1, 1);
+  (53300, 'FC-53300', 1, 2, 0, '2026-12-01', 'F', 1, 1, 9001, 9001, 1, 'O', 'F', 'admin', 500, 500, 500, 193, 193, 1, 1);
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, PrecioUnitario, Importe, Total, Descripcion) VALUES
   (53300, 53300, 10, 901, 200, 2.5, 500, 500, 'Lámina de acero rolada en frío');
 -- a purchase and a sales invoice to which Pop_AddEditItemLite (?IdFactura=53301&Compra=1&IdProveedor=9001, and
@@ -511,9 +511,9 @@ ALTER TABLE Factura ADD COLUMN IF NOT EXISTS TransitType TINYINT(1) NULL;
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, Activo,
   IdProveedor, IdUbicacionProveedor, IdCliente, IdUbicacionCliente, IdUbicacion, IdEntidadDestino, IdIncoterm, EmisorIdPais,
   ReceptorIdPais, IndicadorEstado, ModoCreacion, Login, TypeMiscelaneous, TransitType, ValorMateriales, Subtotal, Total) VALUES
-  (53400, 'FAC-53400', 1, 2, 0, '2026-12-01', 'F', 1, 1, 9001, 9001, 1, 1, 1, 1, 1, 1, 1, 'O', 'F', 'admin', NULL, NULL, 500, 500, 500),
-  (53401, 'FAC-53401', 1, 2, 0, '2026-12-02', 'F', 1, 1, 9001, 9001, 1, 1, 1, 1, 1, 1, 1, 'O', 'F', 'admin', 1, NULL, 300, 300, 300),
-  (53402, 'FAC-53402', 1, 2, 0, '2026-12-03', 'F', 1, 1, 9001, 9001, 1, 1, 1, 1, 1, 1, 1, 'O', 'F', 'admin', NULL, 1, 400, 400, 400);
+  (53400, 'FAC-53400', 1, 2, 0, '2026-12-01', 'F', 1, 1, 9001, 9001, 1, 1, 1, 1, 1, 193, 193, 'O', 'F', 'admin', NULL, NULL, 500, 500, 500),
+  (53401, 'FAC-53401', 1, 2, 0, '2026-12-02', 'F', 1, 1, 9001, 9001, 1, 1, 1, 1, 1, 193, 193, 'O', 'F', 'admin', 1, NULL, 300, 300, 300),
+  (53402, 'FAC-53402', 1, 2, 0, '2026-12-03', 'F', 1, 1, 9001, 9001, 1, 1, 1, 1, 1, 193, 193, 'O', 'F', 'admin', NULL, 1, 400, 400, 400);
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, PrecioUnitario, Importe, Total, Descripcion) VALUES
   (53400, 53400, 10, 52772, 20, 25, 500, 500, 'Lamina rolada'),
   (53401, 53401, 10, 52772, 10, 30, 300, 300, 'Lamina rolada'),
@@ -539,8 +539,8 @@ INSERT IGNORE INTO ST_ReleaseDetail (IdReleaseDetail, IdRelease, IdReleaseDetail
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, Activo,
   IdProveedor, IdUbicacionProveedor, IdCliente, IdUbicacionCliente, IdUbicacion, IdEntidadDestino, IdIncoterm, EmisorIdPais,
   ReceptorIdPais, IndicadorEstado, ModoCreacion, Login, ValorMateriales, Subtotal, Total) VALUES
-  (53403, 'FAC-53403', 1, 2, 0, '2026-12-06', 'F', 1, 1, 9001, 9001, 1, 1, 1, 1, 1, 1, 1, 'O', 'F', 'admin', 400, 400, 400),
-  (53404, 'FAC-53404', 1, 2, 0, '2026-12-06', 'F', 1, 1, 9001, 9001, 1, 1, 1, 1, 1, 1, 1, 'O', 'F', 'admin', 1200, 1200, 1200);
+  (53403, 'FAC-53403', 1, 2, 0, '2026-12-06', 'F', 1, 1, 9001, 9001, 1, 1, 1, 1, 1, 193, 193, 'O', 'F', 'admin', 400, 400, 400),
+  (53404, 'FAC-53404', 1, 2, 0, '2026-12-06', 'F', 1, 1, 9001, 9001, 1, 1, 1, 1, 1, 193, 193, 'O', 'F', 'admin', 1200, 1200, 1200);
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, IdUMC, PrecioUnitario, Importe, Total, Descripcion) VALUES
   (53403, 53403, 10, 52772, 10, 70703, 40, 400, 400, 'Lamina rolada'),
   (53404, 53404, 10, 52772, 30, 70703, 40, 1200, 1200, 'Lamina rolada');
@@ -552,7 +552,7 @@ INSERT IGNORE INTO ST_FacturaXOrdenCompra (IdFacturaXOrdenCompra, IdDetalleFactu
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, Activo,
   IdProveedor, IdUbicacionProveedor, IdCliente, IdUbicacionCliente, IdUbicacion, IdEntidadDestino, IdIncoterm, EmisorIdPais,
   ReceptorIdPais, IndicadorEstado, ModoCreacion, Login) VALUES
-  (53405, 'FAC-53405', 1, 2, 0, '2026-12-07', 'F', 1, 1, 9001, 9001, 1, 1, 1, 1, 1, 1, 1, 'O', 'F', 'admin');
+  (53405, 'FAC-53405', 1, 2, 0, '2026-12-07', 'F', 1, 1, 9001, 9001, 1, 1, 1, 1, 1, 193, 193, 'O', 'F', 'admin');
 
 -- Area: the import/export form (pedimento) and its customs documents (affidavit of origin, DODA, partial shipment,
 -- document list, remittance): each event's catalogue row (document type 402, GALDARIO: the pedimento), the placeholders
@@ -879,8 +879,8 @@ CREATE TABLE IF NOT EXISTS ST_RuleValidation (
 -- under R8-2026-5322, past the 1,000 authorized (ImportExportFormWithHTSCodeReachesAuthorizedValues: the close asks first)
 INSERT IGNORE INTO ST_FraccionAutorizada (IdFraccionAutorizada, IdCompania, NumeroAutorizacion, IdCountry, IdFraccion, HTSCode, Descripcion,
   Cantidad, IdUMC, CUM, ValorDolaresFactura, FechaInicio, FechaFin, CantidadNotificacion, ValorDolaresNotificacion, FechaNotificacion, Activo) VALUES
-  (53201, 1, 'R8-2026-5321', 1, 70701, '73181599', 'Tornillos de acero', 50000, 70701, 'KG', 250000, '2026-01-01', '2026-12-31', 45000, NULL, '2026-12-01', 1),
-  (53202, 1, 'R8-2026-5322', 1, 70701, '73181599', 'Tornillos de acero', 1000, 70701, 'KG', 25000, '2026-01-01', '2026-12-31', NULL, NULL, NULL, 1);
+  (53201, 1, 'R8-2026-5321', 193, 70701, '73181599', 'Tornillos de acero', 50000, 70701, 'KG', 250000, '2026-01-01', '2026-12-31', 45000, NULL, '2026-12-01', 1),
+  (53202, 1, 'R8-2026-5322', 193, 70701, '73181599', 'Tornillos de acero', 1000, 70701, 'KG', 25000, '2026-01-01', '2026-12-31', NULL, NULL, NULL, 1);
 INSERT IGNORE INTO GT_Prepedimento (IdPrepedimento, IdCompany, TipoOperacion, IdClavePedimento, FechaPresentacion, FechaPago, NumeroPedimento,
   IdAduanaDespacho, ClaveAduana, IdPatente, Patente, FechaEntrada, Referencia, IdEntidadDespacho, IdRegimen, IdEntidadOperacion, Activo, Estatus) VALUES
   (53201, 1, 1, 901, '2026-12-01', '2026-12-01', '6053201', 240, '240', 3901, '3901', '2026-12-02', 'REF-53201', 9103, 7, 1, 1, 'P');
@@ -933,8 +933,8 @@ INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, C
 -- Both are import certificates of the supplier (Aceros del Norte) to the company under T-MEC, as the import search lists them
 INSERT IGNORE INTO ST_CertificadoOrigen (IdCertificadoOrigen, IdCompania, TipoCertificado, Referencia, Vigencia, FechaIni, FechaFin, NumHojas,
   Activo, IsCertificate, FechaCreacion, IdPaisOperacion, IdPaisImportacion, IdExportador, IdImportador, IdTratado) VALUES
-  (53201, 1, 'Imp', 'CO-53201', 1, '2025-01-01', '2025-12-31', 1, 1, 1, '2025-01-01', 1, 1, 9001, 1, 20021),
-  (54500, 1, 'Imp', 'CO-54500', 1, '2026-01-01', '2026-12-31', 1, 1, 1, '2026-01-01', 1, 1, 9001, 1, 20021);
+  (53201, 1, 'Imp', 'CO-53201', 1, '2025-01-01', '2025-12-31', 1, 1, 1, '2025-01-01', 193, 193, 9001, 1, 20021),
+  (54500, 1, 'Imp', 'CO-54500', 1, '2026-01-01', '2026-12-31', 1, 1, 1, '2026-01-01', 193, 193, 9001, 1, 20021);
 INSERT IGNORE INTO ST_CertificadoOrigenDetalle (IdCertificadoOrigenDetalle, IdCertificadoOrigen, IdDetalleFactura, IdParte, IdFraccion,
   FechaInicial, FechaFinal) VALUES
   (53201, 53201, 53203, 52771, 10302, '2025-01-01', '2025-12-31'),
@@ -1032,8 +1032,8 @@ INSERT IGNORE INTO CargoReleaseDetail (IdCargoReleaseDetail, IdCargoRelease, Ite
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, Activo,
   IdProveedor, IdUbicacionProveedor, IdCliente, IdUbicacionCliente, IdUbicacion, IdEntidadDestino, IdIncoterm, EmisorIdPais,
   ReceptorIdPais, IndicadorEstado, ModoCreacion, Login, ValorMateriales, Subtotal, Total) VALUES
-  (53900, 'FAC-53900', 1, 2, 0, '2026-12-08', 'F', 1, 1, 9001, 9001, 1, 1, 1, 1, 1, 1, 1, 'O', 'F', 'admin', 250, 250, 250),
-  (53901, 'FAC-53901', 1, 2, 0, '2026-12-08', 'F', 1, 1, 9001, 9001, 1, 1, 1, 1, 1, 1, 1, 'O', 'F', 'admin', 250, 250, 250);
+  (53900, 'FAC-53900', 1, 2, 0, '2026-12-08', 'F', 1, 1, 9001, 9001, 1, 1, 1, 1, 1, 193, 193, 'O', 'F', 'admin', 250, 250, 250),
+  (53901, 'FAC-53901', 1, 2, 0, '2026-12-08', 'F', 1, 1, 9001, 9001, 1, 1, 1, 1, 1, 193, 193, 'O', 'F', 'admin', 250, 250, 250);
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, PrecioUnitario, Importe, Total, Descripcion) VALUES
   (53900, 53900, 10, 52772, 10, 25, 250, 250, 'Lamina rolada'),
   (53901, 53901, 10, 52772, 10, 25, 250, 250, 'Lamina rolada');
@@ -1454,11 +1454,11 @@ INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, Compra, IdMone
   IdUbicacionProveedor, IdUbicacion, IdUbicacionCliente, IdEntidadDestino, IdIncoterm, IndicadorEstado, Activo, ExtraCharges, ValorServicios,
   Subtotal, Impuestos, Total, TipoCambio, FactorMoneda, EmisorIdPais, ReceptorIdPais, Login) VALUES
   (54200, 'SRV-54200', 1, 1, 2, 0, 'S', 'A', '2026-12-10', 9001, 1, 9001, 9003, 9003, 1, 1101, 'O', 1, 0, 700.00, 700.00, 112.00, 812.00,
-   1, 1, 1, 1, 'admin'),
+   1, 1, 193, 193, 'admin'),
   (54201, 'SRV-54201', 1, 1, 2, 0, 'S', 'A', '2026-12-10', 9001, 1, 54200, 1, 1, 1, 1101, 'O', 1, 0, 1500.00, 1500.00, 0, 1500.00,
-   1, 1, 2, 1, 'admin'),
+   1, 1, 2, 193, 'admin'),
   (54202, 'SRV-54202', 1, 1, 2, 0, 'S', 'A', '2026-12-10', 9001, 1, 9001, 9003, 9003, 1, 1101, 'O', 1, 0, 800.00, 800.00, 128.00, 928.00,
-   1, 1, 1, 1, 'admin');
+   1, 1, 193, 193, 'admin');
 INSERT IGNORE INTO InvoiceServiceDetail (IdInvoiceServiceDetail, IdInvoice, Item, IdService, IdAnnex, IdCurrency, Quantity, UnitaryPrice,
   Amount, Tax, Total, TotalServiceCurrency, ExchangeRate, CurrencyConversion, Comments) VALUES
   (54200, 54200, 10, 1101, 10301, 2, 2, 350.00, 700.00, 112.00, 812.00, 812.00, 1, 1, 'Maniobras de carga'),
@@ -1580,8 +1580,8 @@ INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, I
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, Activo,
   IdProveedor, IdUbicacionProveedor, IdCliente, IdUbicacionCliente, IdUbicacion, IdEntidadDestino, IdIncoterm, EmisorIdPais,
   ReceptorIdPais, IndicadorEstado, ModoCreacion, Login, TypeMiscelaneous, TransitType, ValorMateriales, Subtotal, Total) VALUES
-  (54400, 'FAC-54400', 1, 2, 0, '2026-12-05', 'F', 1, 1, 9001, 9001, 1, 1, 1, 1, 1, 1, 1, 'F', 'F', 'admin', NULL, 1, 400, 400, 400),
-  (54402, 'FAC-54402', 1, 2, 0, '2026-12-05', 'F', 1, 1, 9001, 9001, 1, 1, 1, 1, 1, 1, 1, 'F', 'F', 'admin', 1, NULL, 400, 400, 400);
+  (54400, 'FAC-54400', 1, 2, 0, '2026-12-05', 'F', 1, 1, 9001, 9001, 1, 1, 1, 1, 1, 193, 193, 'F', 'F', 'admin', NULL, 1, 400, 400, 400),
+  (54402, 'FAC-54402', 1, 2, 0, '2026-12-05', 'F', 1, 1, 9001, 9001, 1, 1, 1, 1, 1, 193, 193, 'F', 'F', 'admin', 1, NULL, 400, 400, 400);
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, IdUMC, PrecioUnitario, Importe, Total, Descripcion) VALUES
   (54400, 54400, 10, 52772, 10, 70703, 40, 400, 400, 'Lamina rolada'),
   (54402, 54402, 10, 52772, 10, 70703, 40, 400, 400, 'Lamina rolada');
@@ -1607,7 +1607,7 @@ INSERT IGNORE INTO CargoReleaseDetail (IdCargoReleaseDetail, IdCargoRelease, Ite
 -- in the United States), a copy of FV-1201 with a line of screws, whose COVE Pag_AsignarAgenteAduanal requests as
 -- exporter (SalesInvoiceCOVERequired, SalesInvoiceCOVEGenerated)
 CREATE TEMPORARY TABLE hx_factura AS SELECT * FROM Factura WHERE IdFactura = 1201;
-UPDATE hx_factura SET IdFactura = 54401, NumeroFactura = 'FV-54401', IndicadorEstado = 'F', EmisorIdPais = 1, ReceptorIdPais = 2,
+UPDATE hx_factura SET IdFactura = 54401, NumeroFactura = 'FV-54401', IndicadorEstado = 'F', EmisorIdPais = 193, ReceptorIdPais = 2,
   ObjectGuid = UUID(), Subtotal = 200, Total = 200, ValorDolar = 200;
 INSERT IGNORE INTO Factura SELECT * FROM hx_factura;
 DROP TEMPORARY TABLE hx_factura;
@@ -1682,7 +1682,7 @@ INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, Compra, IdMone
   IdUbicacionProveedor, IdUbicacion, IdUbicacionCliente, IdEntidadDestino, IdIncoterm, IndicadorEstado, Activo, ExtraCharges, ValorServicios,
   Subtotal, Impuestos, Total, TipoCambio, FactorMoneda, EmisorIdPais, ReceptorIdPais, Login) VALUES
   (54700, 'SRV-54700', 1, 1, 2, 0, 'S', 'A', '2026-12-11', 9001, 1, 54200, 1, 1, 1, 1101, 'O', 1, 0, 1800.00, 1800.00, 0, 1800.00,
-   1, 1, 2, 1, 'admin');
+   1, 1, 2, 193, 'admin');
 INSERT IGNORE INTO InvoiceServiceDetail (IdInvoiceServiceDetail, IdInvoice, Item, IdService, IdAnnex, IdCurrency, Quantity, UnitaryPrice,
   Amount, Tax, Total, TotalServiceCurrency, ExchangeRate, CurrencyConversion, Comments) VALUES
   (54700, 54700, 10, 1101, 10301, 2, 1, 1800.00, 1800.00, 0, 1800.00, 1800.00, 1, 1, 'Flete Laredo - Monterrey');
@@ -1770,14 +1770,14 @@ INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, De
   (54502, 34, 'ANX-IT', 'IT', 'IT', 'Claves de importación temporal de mercancías del anexo I', 'Temporary import keys of annex I goods', 0);
 -- the key AF (fixed assets) in the annex I list (IT) and the key BO in the annex IV list (IV)
 INSERT IGNORE INTO GT_ClavesPedimento (IdClave, Clave, IdPais, TipoOperacion, Descripcion, Description, FechaInicial, Activo) VALUES
-  (54500, 'AF', 1, 1, 'Importación temporal de activo fijo', 'Temporary import of fixed assets', '2020-01-01', 1),
-  (54501, 'BO', 1, 1, 'Importación temporal de mercancías del anexo IV', 'Temporary import of annex IV goods', '2020-01-01', 1);
+  (54500, 'AF', 193, 1, 'Importación temporal de activo fijo', 'Temporary import of fixed assets', '2020-01-01', 1),
+  (54501, 'BO', 193, 1, 'Importación temporal de mercancías del anexo IV', 'Temporary import of annex IV goods', '2020-01-01', 1);
 INSERT IGNORE INTO GT_CatalogosXClavePedimento (IdClave, IdCatalogo) VALUES (54500, 54502), (54501, 54501);
 -- an importer of the demo company certified AAA (customs profile, domain 46)
 INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, IdCatalogoP, Codigo, Nombre, Name, Descripcion, Description, Activo) VALUES
-  (54503, 46, 1, 'AAA', 'AAA', 'AAA', 'Empresa certificada en IVA e IEPS, rubro AAA', 'VAT and IEPS certified company, AAA', 1);
+  (54503, 46, 193, 'AAA', 'AAA', 'AAA', 'Empresa certificada en IVA e IEPS, rubro AAA', 'VAT and IEPS certified company, AAA', 1);
 INSERT IGNORE INTO GT_ENTIDADES (IdEntidad, IdEntidadP, NumeroEntidad, Tipo, RazonSocial, NombreCorto, RFC, IdPais, Activo) VALUES
-  (54500, 1, 'IMP54500', 'L', 'Importadora Certificada del Norte, S.A. de C.V.', 'Imp. Certificada', 'ICN010101AB5', 1, 1);
+  (54500, 1, 'IMP54500', 'L', 'Importadora Certificada del Norte, S.A. de C.V.', 'Imp. Certificada', 'ICN010101AB5', 193, 1);
 INSERT IGNORE INTO GT_PerfilesAduanerosXEntidad (IdPerfilXEntidad, IdEntidad, IdPerfil, Autorizacion, FechaAutorizacion) VALUES
   (54500, 54500, 54503, 'IVA-AAA-54500', '2026-01-15');
 -- a part of annex IV (MP-54500) and one of annex I (MP-54501), each billed by Aceros del Norte on its own invoice
@@ -1801,8 +1801,8 @@ INSERT IGNORE INTO GT_Prepedimento (IdPrepedimento, IdCompany, TipoOperacion, Id
 INSERT IGNORE INTO FacturaXPedimento (IdFacturaXPrepedimento, IdFactura, IdPrepedimento) VALUES (54500, 54500, 54500), (54501, 54501, 54501);
 INSERT IGNORE INTO GT_PartidasXPedimentoSAAIM3 (IdPartida, IdPrepedimento, NumeroPartida, IdFraccion, Fraccion, Descripcion, ValorAduana,
   CantidadUMC, IdUMC, CantidadUMT, ValorComercial, ValorUSD, IdPaisVendedorComprador, IdPaisOrigenDestino) VALUES
-  (54500, 54500, 1, 10301, '72091601', 'Lámina de acero rolada', 4560, 100, 10325, 100, 4560, 240, 1, 1),
-  (54501, 54501, 1, 10301, '72091601', 'Lámina de acero rolada', 9120, 200, 10325, 200, 9120, 480, 1, 1);
+  (54500, 54500, 1, 10301, '72091601', 'Lámina de acero rolada', 4560, 100, 10325, 100, 4560, 240, 193, 193),
+  (54501, 54501, 1, 10301, '72091601', 'Lámina de acero rolada', 9120, 200, 10325, 200, 9120, 480, 193, 193);
 INSERT IGNORE INTO GT_DetallePrepedimento (IdDetallePrepedimento, IdPrepedimento, NumeroPartida, NumeroFactura, IdParte, Descripcion, Fraccion,
   Cantidad, CantidadUMT, PrecioUnitario, ValorDolares, ValorComercial, ValorAduana, IdDetalleFactura, IdPartida) VALUES
   (54500, 54500, 1, 'F-54500', 54500, 'Lámina de acero rolada', '72091601', 100, 100, 2.4, 240, 4560, 4560, 54500, 54500),
@@ -1825,7 +1825,7 @@ INSERT IGNORE INTO GT_Prepedimento (IdPrepedimento, IdCompany, TipoOperacion, Id
 INSERT IGNORE INTO FacturaXPedimento (IdFacturaXPrepedimento, IdFactura, IdPrepedimento) VALUES (54502, 54502, 54502);
 INSERT IGNORE INTO GT_PartidasXPedimentoSAAIM3 (IdPartida, IdPrepedimento, NumeroPartida, IdFraccion, Fraccion, Descripcion, ValorAduana,
   CantidadUMC, IdUMC, CantidadUMT, ValorComercial, ValorUSD, IdPaisVendedorComprador, IdPaisOrigenDestino) VALUES
-  (54502, 54502, 1, 10301, '72091601', 'Lámina de acero rolada en caliente', 11400, 250, 10325, 250, 11400, 600, 1, 1);
+  (54502, 54502, 1, 10301, '72091601', 'Lámina de acero rolada en caliente', 11400, 250, 10325, 250, 11400, 600, 193, 193);
 INSERT IGNORE INTO GT_DetallePrepedimento (IdDetallePrepedimento, IdPrepedimento, NumeroPartida, NumeroFactura, IdParte, Descripcion, Fraccion,
   Cantidad, CantidadUMT, PrecioUnitario, ValorDolares, ValorComercial, ValorAduana, IdDetalleFactura, IdPartida) VALUES
   (54502, 54502, 1, 'F-54502', 54502, 'Lámina de acero rolada en caliente', '72091601', 250, 250, 2.4, 600, 11400, 11400, 54502, 54502);
@@ -1958,7 +1958,7 @@ INSERT IGNORE INTO ST_InvoiceNumberPattern (IdInvoiceNumberPattern, IdCompany, O
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, Activo,
   IdProveedor, IdUbicacionProveedor, IdCliente, IdUbicacionCliente, IdUbicacion, IdEntidadDestino, IdIncoterm, EmisorIdPais,
   ReceptorIdPais, IndicadorEstado, ModoCreacion, Login, ValorMateriales, Subtotal, Total) VALUES
-  (54600, 'FAC-54600', 1, 2, 0, '2026-12-08', 'F', 1, 1, 9001, 9001, 1, 1, 1, 1, 1, 1, 1, 'O', 'F', 'admin', 500, 500, 500);
+  (54600, 'FAC-54600', 1, 2, 0, '2026-12-08', 'F', 1, 1, 9001, 9001, 1, 1, 1, 1, 1, 193, 193, 'O', 'F', 'admin', 500, 500, 500);
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, PrecioUnitario, Importe, Total, Descripcion) VALUES
   (54600, 54600, 10, 54100, 20, 25, 500, 500, 'Solvente inflamable');
 -- FV-54601, an open sales invoice of customer 901 without lines (as FV-1201), to which Pag_AddSaleInvoice's item grid adds
@@ -1982,7 +1982,7 @@ INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, I
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, Activo,
   IdProveedor, IdUbicacionProveedor, IdCliente, IdUbicacionCliente, IdUbicacion, IdEntidadDestino, IdIncoterm, EmisorIdPais,
   ReceptorIdPais, IndicadorEstado, ModoCreacion, Login) VALUES
-  (54602, 'FAC-54602', 1, 2, 0, '2026-12-08', 'F', 1, 1, 9001, 9001, 1, 1, 1, 1, 1, 1, 1, 'O', 'F', 'admin');
+  (54602, 'FAC-54602', 1, 2, 0, '2026-12-08', 'F', 1, 1, 9001, 9001, 1, 1, 1, 1, 1, 193, 193, 'O', 'F', 'admin');
 -- the document type the Confirmation event names a purchase order's milestone confirmation by (its #DocumentName#: the
 -- document reference's DocumentGeneralType, PurchaseOrder), sent by Pag_MilestoneManagement's approvals
 INSERT IGNORE INTO ST_DocumentType (IdDocumentType, Code, Nombre, Name) VALUES (54600, 'PurchaseOrder', 'Orden de compra', 'Purchase order');
@@ -2062,9 +2062,9 @@ INSERT IGNORE INTO ST_CargoExtraDocumento (IdCargoExtraDocumento, IdDocumentoTra
 -- Shipment TR-61301's legs on Pag_Shipment (jh, ids 55100-55199): its shipping point and port of origin (Laredo, 1503)
 -- and port of destination (Nuevo Laredo, 1501) show as "city, state, country, LOCODE" (SelectOrigenDestino, the city's
 -- state and country by SelectCatalogoByCatalogoXCatalogo): the two ports' cities (domain 10) under their states (domain 23)
--- under the seeded countries Mexico (1) and the United States (2)
+-- under the seeded countries Mexico (193) and the United States (2)
 INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, IdCatalogoP, Codigo, Nombre, Name, StringVar1, Activo) VALUES
-  (55100, 23, 1, 'TAM', 'Tamaulipas', 'Tamaulipas', 'TAM', 1),
+  (55100, 23, 193, 'TAM', 'Tamaulipas', 'Tamaulipas', 'TAM', 1),
   (55101, 23, 2, 'TX', 'Texas', 'Texas', 'TX', 1),
   (55102, 10, 55100, 'NLD', 'Nuevo Laredo', 'Nuevo Laredo', 'NLD', 1),
   (55103, 10, 55101, 'LRD', 'Laredo', 'Laredo', 'LRD', 1);

@@ -165,7 +165,7 @@ namespace SupplyTrack.WEB.Forms
                                         Fraccion fracc = new Fraccion();
                                         TextBox txtFraccion = (TextBox)tblDetalles.Items[i].Cells[3].FindControl("txtFraccion");
                                         fracc.Fraccion_Number = txtFraccion.Text;
-                                        fracc.IdPais = 193;
+                                        fracc.IdPais = this.IdTransactionCountry;
                                         FraccionBLL fraccBLL = new FraccionBLL(getLoginInfo());
 
                                         int idFraccion = fraccBLL.ValidateFraccion(fracc);
