@@ -327,8 +327,8 @@ INSERT IGNORE INTO GT_AduanasXPatente (IdPatente, IdAduana) VALUES (3901, 9);
 INSERT IGNORE INTO GT_EntidadesXPatente (IdEntidadesXPatente, IdPatente, IdEntidad, Activo) VALUES (3901, 3901, 9103, 1);
 INSERT IGNORE INTO ST_DODA (IdDoda, IdCompany, IntegrationNumber, TransactionNumber, IdRFCFirma, TransporteID, CAAT, FastID,
   NumeroGafeteUnico, OperationType, IdStatusML, IdStatusSAT, IdPatent, IdCustoms, IdSection, IdCarrier, NumeroPedimento, CreatedBy, FechaEmision) VALUES
-  (401, 1, 'IN2600000401', 'TX-DODA-401', 401, 'TX-4F52A1', 'CAAT902', 'FAST401', 'GAF401', 1, 2, 11, 1, 9, 1, 902, '6000901', 'admin', '2026-01-14'),
-  (402, 1, NULL, 'TX-DODA-402', 401, 'TX-7H21B9', 'CAAT902', 'FAST402', 'GAF402', 1, 1, NULL, 1, 9, 1, 902, '6000902', 'admin', '2026-02-12');
+  (401, 1, 'IN2600000401', 'TX-DODA-401', 401, 'TX-4F52A1', 'CAAT902', 'FAST401', 'GAF401', 1, 2, 11, 1, 9, 9, 902, '6000901', 'admin', '2026-01-14'),
+  (402, 1, NULL, 'TX-DODA-402', 401, 'TX-7H21B9', 'CAAT902', 'FAST402', 'GAF402', 1, 1, NULL, 1, 9, 9, 902, '6000902', 'admin', '2026-02-12');
 -- the new DODA 402's line: the whole pedimento 6000902, to add at the SAT (Pag_DODA's send); DODA 401's, 6000901, sent
 INSERT IGNORE INTO DODADetail (IdDODADetail, IdDODA, IdPrepedimento, PedimentNumber, Active, OperacionARealizar) VALUES (40201, 402, 902, '6000902', 1, 'A');
 INSERT IGNORE INTO DODADetail (IdDODADetail, IdDODA, IdPrepedimento, PedimentNumber, Active, OperacionARealizar, SentToSAT, SentLastOperationToSAT) VALUES
