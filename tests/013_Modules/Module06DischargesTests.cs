@@ -4,7 +4,8 @@
 // destruction whose folio the company already has is refused with the page's own message, and the invoices added to a
 // new one are stored with their totals (before, 0); a manual discharge of the
 // regularization 6000603 (A3) takes part of a domestic sale's result and is found again; the volume of operations
-// (Pag_ReporteVolumetrico) is filtered by the customs office and transport type picked.
+// (Pag_ReporteVolumetrico) is filtered by the customs office and transport type picked; a discharge's details, an
+// original item ticked with its quantity and units, are generated and stored.
 using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
@@ -188,6 +189,30 @@ namespace SupplyTrack.Tests.Modules
             c.Post(new Dictionary<string, string>(report) { { "ddlAduana", "10" }, { "ddlTransportType", "210401" } });
             Assert.Contains("selected=\"selected\" value=\"210401\"", c.Html);
             Assert.DoesNotContain("grdCantidadOperaciones", c.Html);
+        }
+
+        [Fact]
+        public void ADischargesDetailsAreGeneratedAndStored()
+        {
+            // a discharge (record 512) of the open export pedimento 9002 on the original pedimento 6000902 (patent 3901,
+            // aduana 240, clave IN, fraction 73181599) of 100 Kilo (code 1), as Pop_AddPrepedimentoDescargos' new row stores it
+            Scalar("DELETE FROM GT_DetallePrepedimento WHERE IdPrepedimentoDescargo IN (SELECT IdPrepedimentoDescargo FROM GT_PrepedimentoDescargo WHERE IdPrepedimento = 9002 AND NumeroPedimentoOriginal = 6000902)");
+            Scalar("DELETE FROM GT_PrepedimentoDescargo WHERE IdPrepedimento = 9002 AND NumeroPedimentoOriginal = 6000902");
+            Scalar("CALL ST_CreatePedimentoDescargo(9002, '6000902', '3901', '240', 'IN', '2026-02-10', '73181599', 1, 100, NULL, 1, '2026')");
+            long descargo = Convert.ToInt64(Scalar("SELECT MAX(IdPrepedimentoDescargo) FROM GT_PrepedimentoDescargo WHERE IdPrepedimento = 9002"));
+
+            // Details: the original item 904 (MP-902) ticked, 25 typed, Kilo as UMC and UMT, Apply
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pop_GenerateDetailsDischarge.aspx?IdPrepedimentoDescargo=" + descargo + "&returnCtlClick=");
+            Assert.Contains("MP-902", c.Html);
+            string row = RowOf(c.Html, "tblDetalles", "idDetallePrepedimento", "904");
+            c.Post(new Dictionary<string, string> { { row + "$chkSelect", "on" }, { row + "$txtCantidadUMC", "25" }, { row + "$cmbUMCPredimento", "10325" },
+                { row + "$cmbUMTPredimento", "10325" }, { row + "$cmbPaises", "10325" }, { "btnApply", "Apply" } });
+
+            Assert.DoesNotContain("La fracción real no es válida", c.Html);
+            Assert.DoesNotContain("No hay conversión de unidades", c.Html);
+            Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM GT_DetallePrepedimento WHERE IdPrepedimentoDescargo = " + descargo
+                + " AND IdPrepedimento = 9002 AND IdDetallePrepedimentoOriginal = 904 AND Fraccion = '73181501' AND Cantidad = 25")));
         }
     }
 }
