@@ -6,7 +6,7 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Label ID="lblTitleHojaCalculo" runat="server" />
-    <asp:Button ID="btnPrint" Text="Print" runat="server" OnClick="btnPrint_Click" CausesValidation="false" />
+    <asp:Button ID="btnPrint" Text="Print" runat="server" OnClick="btnPrint_Click" CausesValidation="false" Visible="false" />
     <asp:HiddenField ID="hdnIdOrder" runat="server" />
     <div id="lblRegimen" runat="server"></div>
     Regimen <asp:DropDownList ID="ddlRegimen" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlRegimen_SelectedIndexChanged" />
