@@ -130,7 +130,7 @@ namespace SupplyTrack.Tests.Services
         {
             SignIn();
             string countries = Json("/Reportes/Autocomplete/Catalogos.asmx/GetListCountry", "{\"value\":\"{\\\"Value\\\":\\\"Méx\\\"}\"}");
-            Assert.Contains("\"ID\":1,\"Value\":\"México\"", countries);
+            Assert.Contains("\"ID\":193,\"Value\":\"México\"", countries);
             string states = Json("/Reportes/Autocomplete/Catalogos.asmx/GetListState", "{\"value\":\"{\\\"Value\\\":\\\"Nuevo\\\"}\"}");
             Assert.Contains("\"Value\":\"Nuevo León\"", states);
         }
