@@ -22,7 +22,7 @@
 //   and for a consolidated one its remittance form (CargaPedimentoConRemesas, Prepedimentico, which no fragment calls: with
 //   its electronic acknowledge it lists the remittances and their invoices, as saving the header does);
 //   its tracking numbers grid (LoadgrdTrackingNumber: the Tracking number button and the grid's Add read its footer);
-//   then the user's rights (VerifyUserRights). The operation country is Mexico (1, the countries catalogue's id the
+//   then the user's rights (VerifyUserRights). The operation country is Mexico (193, the countries catalogue's id the
 //   seeded customs brokers and patents carry).
 using System;
 using SupplyTrack.Objects.Others;
@@ -64,7 +64,7 @@ namespace SupplyTrack.Formas
             ViewState["IdPrepedimento"] = nuevo ? string.Empty : IdPrepedimento.ToString();
             ViewState["IdTipoOperacion"] = IdTipoOperacion > 0 ? IdTipoOperacion.ToString() : "1";
             if (ViewState["IdPaisOperacion"] == null)
-                ViewState["IdPaisOperacion"] = "1";
+                ViewState["IdPaisOperacion"] = "193";
             ViewState["Transferencia"] = "False";
             if (nuevo)
                 Session["IdPrepedimento"] = null;
