@@ -205,7 +205,7 @@ CREATE OR REPLACE PROCEDURE gt_sp_Select_Groups(IN idGroup INT, IN nombre VARCHA
 BEGIN
   SELECT g.IdGroup AS mId, g.Nombre AS Login, NULL AS Email, g.Descripcion AS UserName, g.Name, g.Description, g.Code,
          NULL AS Telefono, NULL AS IdiomaNotificacion, NULL AS NumeroEmpleado, g.Nombre, g.Descripcion,
-         CASE WHEN g.IdGroup = 1 THEN 1 ELSE 0 END AS NoBorrable, 1 AS Active
+         CASE WHEN g.IdGroup = 1 THEN 'True' ELSE 'False' END AS NoBorrable, 1 AS Active
   FROM GT_GROUPS g
   WHERE (idGroup IS NULL OR g.IdGroup = idGroup)
     AND (nombre IS NULL OR g.Nombre LIKE CONCAT('%', nombre, '%'))

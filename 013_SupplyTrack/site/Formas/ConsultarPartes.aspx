@@ -24,7 +24,7 @@
         <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
         <asp:UpdatePanel ID="udpFields" runat="server" OnLoad="udpFields_Load"><ContentTemplate>
             Tipo <asp:RadioButtonList ID="radTipo" runat="server" AutoPostBack="true" OnSelectedIndexChanged="radTipo_SelectedIndexChanged">
-                <asp:ListItem Value="P" Selected="True" /><asp:ListItem Value="M" /><asp:ListItem Value="S" />
+                <asp:ListItem Value="Parte" Selected="True" /><asp:ListItem Value="Modelo" /><asp:ListItem Value="Servicio" />
             </asp:RadioButtonList>
             <asp:Label ID="lblNumeroParte" runat="server" />
             <input type="text" id="txtNumeroParte" runat="server" />

@@ -108,7 +108,7 @@
         </Columns>
     </asp:DataGrid>
     <table id="tblEmptyData" runat="server"><tr><td></td></tr></table>
-    </ContentTemplate></asp:UpdatePanel>
+    </ContentTemplate><Triggers><asp:PostBackTrigger ControlID="grdItems" /></Triggers></asp:UpdatePanel>
     <asp:Label ID="lblAtributos" runat="server" />
     <asp:UpdatePanel ID="updAttributes" runat="server"><ContentTemplate>
     <table>

@@ -162,6 +162,11 @@ var grdPurchaseInvoice = {
     }
 };
 
+// Mono's form submit (WebForm_OnSubmit) calls window.ValidatorOnSubmit, which Mono defines only after the page's startup
+// scripts: a startup script that posts back (a confirm's __doPostBack) stopped on it. Until then nothing is validated, as on
+// ASP.NET, where validation is active only once the validators' startup script has run.
+window.ValidatorOnSubmit = function () { return true; };
+
 // The partial postbacks' script loader (MicrosoftAjax.js of Mono's ScriptManager) takes every browser whose user agent
 // names Safari (Chrome, Edge) for the old Safari that ran no load event on scripts, and so handles each script a partial
 // update loads twice: the second time finds no task ("Cannot read properties of null (reading '_notified')"). Those
