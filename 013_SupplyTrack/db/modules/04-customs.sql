@@ -69,8 +69,9 @@ INSERT IGNORE INTO ST_ReportFrecuencyType (IdReportFrecuencyType, Culture, Frecu
   (1, 'es-MX', 'Diario', 'Cada n días'), (2, 'es-MX', 'Semanal', 'Cada n semanas'), (3, 'es-MX', 'Mensual', 'Cada n meses'),
   (1, 'en-US', 'Daily', 'Every n days'), (2, 'en-US', 'Weekly', 'Every n weeks'), (3, 'en-US', 'Monthly', 'Every n months');
 -- The NAD files' scheduled sends (Pag_SendNADFileFTP): Schedule carries no company, so a send is stored without one;
--- the pedimento filters of each send (ScheduleParametersDAL: name, value, "Date" for the dates, as yyyyMMdd)
-ALTER TABLE ST_Schedule MODIFY IdCompany INT NULL;
+-- its time zone is the zone's id (ddlTimeZone's value, as America/Monterrey); the pedimento filters of each send
+-- (ScheduleParametersDAL: name, value, "Date" for the dates, as yyyyMMdd)
+ALTER TABLE ST_Schedule MODIFY IdCompany INT NULL, MODIFY ExecutionTimeZoneUTC VARCHAR(100) NULL;
 CREATE TABLE IF NOT EXISTS ST_ScheduleParameters (
   IdScheduleParameter INT AUTO_INCREMENT PRIMARY KEY,
   IdSchedule INT NOT NULL,

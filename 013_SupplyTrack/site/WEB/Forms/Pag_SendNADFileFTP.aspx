@@ -16,8 +16,8 @@
     <asp:Label ID="lblTime" runat="server" />
     Hours <asp:DropDownList ID="ddlHours" runat="server"><asp:ListItem>0</asp:ListItem><asp:ListItem>1</asp:ListItem><asp:ListItem>2</asp:ListItem><asp:ListItem>3</asp:ListItem><asp:ListItem>4</asp:ListItem><asp:ListItem>5</asp:ListItem><asp:ListItem>6</asp:ListItem><asp:ListItem>7</asp:ListItem><asp:ListItem>8</asp:ListItem><asp:ListItem>9</asp:ListItem><asp:ListItem>10</asp:ListItem><asp:ListItem>11</asp:ListItem><asp:ListItem>12</asp:ListItem><asp:ListItem>13</asp:ListItem><asp:ListItem>14</asp:ListItem><asp:ListItem>15</asp:ListItem><asp:ListItem>16</asp:ListItem><asp:ListItem>17</asp:ListItem><asp:ListItem>18</asp:ListItem><asp:ListItem>19</asp:ListItem><asp:ListItem>20</asp:ListItem><asp:ListItem>21</asp:ListItem><asp:ListItem>22</asp:ListItem><asp:ListItem>23</asp:ListItem></asp:DropDownList>
     <asp:DropDownList ID="ddlMinutes" runat="server"><asp:ListItem>0</asp:ListItem><asp:ListItem>1</asp:ListItem><asp:ListItem>2</asp:ListItem><asp:ListItem>3</asp:ListItem><asp:ListItem>4</asp:ListItem><asp:ListItem>5</asp:ListItem><asp:ListItem>6</asp:ListItem><asp:ListItem>7</asp:ListItem><asp:ListItem>8</asp:ListItem><asp:ListItem>9</asp:ListItem><asp:ListItem>10</asp:ListItem><asp:ListItem>11</asp:ListItem><asp:ListItem>12</asp:ListItem><asp:ListItem>13</asp:ListItem><asp:ListItem>14</asp:ListItem><asp:ListItem>15</asp:ListItem><asp:ListItem>16</asp:ListItem><asp:ListItem>17</asp:ListItem><asp:ListItem>18</asp:ListItem><asp:ListItem>19</asp:ListItem><asp:ListItem>20</asp:ListItem><asp:ListItem>21</asp:ListItem><asp:ListItem>22</asp:ListItem><asp:ListItem>23</asp:ListItem><asp:ListItem>24</asp:ListItem><asp:ListItem>25</asp:ListItem><asp:ListItem>26</asp:ListItem><asp:ListItem>27</asp:ListItem><asp:ListItem>28</asp:ListItem><asp:ListItem>29</asp:ListItem><asp:ListItem>30</asp:ListItem><asp:ListItem>31</asp:ListItem><asp:ListItem>32</asp:ListItem><asp:ListItem>33</asp:ListItem><asp:ListItem>34</asp:ListItem><asp:ListItem>35</asp:ListItem><asp:ListItem>36</asp:ListItem><asp:ListItem>37</asp:ListItem><asp:ListItem>38</asp:ListItem><asp:ListItem>39</asp:ListItem><asp:ListItem>40</asp:ListItem><asp:ListItem>41</asp:ListItem><asp:ListItem>42</asp:ListItem><asp:ListItem>43</asp:ListItem><asp:ListItem>44</asp:ListItem><asp:ListItem>45</asp:ListItem><asp:ListItem>46</asp:ListItem><asp:ListItem>47</asp:ListItem><asp:ListItem>48</asp:ListItem><asp:ListItem>49</asp:ListItem><asp:ListItem>50</asp:ListItem><asp:ListItem>51</asp:ListItem><asp:ListItem>52</asp:ListItem><asp:ListItem>53</asp:ListItem><asp:ListItem>54</asp:ListItem><asp:ListItem>55</asp:ListItem><asp:ListItem>56</asp:ListItem><asp:ListItem>57</asp:ListItem><asp:ListItem>58</asp:ListItem><asp:ListItem>59</asp:ListItem></asp:DropDownList>
-    <asp:DropDownList ID="ddlTimeZone" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator3" runat="server" ControlToValidate="ddlValidadoN" />
+    <asp:DropDownList ID="ddlTimeZone" runat="server" DataTextField="DisplayName" DataValueField="Id" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator3" runat="server" ControlToValidate="ddlTimeZone" />
     <asp:Label ID="lblStartDate" runat="server" />
     Start date <uc:DateTimePicker ID="dtpStartDate" runat="server" />
     <asp:Label ID="lblEndDate" runat="server" />
@@ -78,7 +78,7 @@
     Payment date <uc:DateTimePicker ID="dtpPaymentDate" runat="server" />
     <asp:Label ID="lblPatenteN" runat="server" />
     Patente n <asp:TextBox ID="txtPatenteN" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvPatenteN" runat="server" ControlToValidate="txtPatenteN" />
+    <asp:RequiredFieldValidator ID="rfvPatenteN" runat="server" ControlToValidate="txtPatenteN" ValidationGroup="SendNow" />
     <asp:Label ID="lblAduanaN" runat="server" />
     Aduana n <asp:TextBox ID="txtAduanaN" runat="server" />
     <asp:Label ID="lblFechaEntradaN" runat="server" />
@@ -97,7 +97,7 @@
     Autorizado n <asp:DropDownList ID="ddlAutorizadoN" runat="server" />
     <asp:Label ID="lblCerradoN" runat="server" />
     Cerrado n <asp:DropDownList ID="ddlCerradoN" runat="server" />
-    <asp:Button ID="btnSend" Text="Send" runat="server" OnClick="btnSend_OnClick" />
+    <asp:Button ID="btnSend" Text="Send" runat="server" OnClick="btnSend_OnClick" ValidationGroup="SendNow" />
     <asp:Label ID="lblMsg" runat="server" />
     <asp:GridView ID="grdTransfer" runat="server" AutoGenerateColumns="true" />
     <asp:Label ID="lblIDTransaction" runat="server" />
