@@ -322,7 +322,7 @@ CREATE TABLE IF NOT EXISTS DODAHistoryDetail (
 -- the containers of a crossing notice's lines (ST_Container, module 03)
 ALTER TABLE ST_Container ADD COLUMN IF NOT EXISTS IdAVCDetail INT NULL;
 -- the patent 3901 of the seeded pedimentos clears at Nuevo Laredo (Pag_DODA lists it for the aduana)
-INSERT IGNORE INTO GT_AduanasXPatente (IdPatente, IdAduana) VALUES (3901, 9);
+INSERT IGNORE INTO GT_AduanasXPatente (IdPatente, IdAduana) VALUES (3901, 240);
 -- and is held by the customs broker that clears them (its SAAI M3 files are named after it)
 INSERT IGNORE INTO GT_EntidadesXPatente (IdEntidadesXPatente, IdPatente, IdEntidad, Activo) VALUES (3901, 3901, 9103, 1);
 INSERT IGNORE INTO ST_DODA (IdDoda, IdCompany, IntegrationNumber, TransactionNumber, IdRFCFirma, TransporteID, CAAT, FastID,

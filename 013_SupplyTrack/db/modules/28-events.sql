@@ -1801,6 +1801,8 @@ INSERT IGNORE INTO GT_Prepedimento (IdPrepedimento, IdCompany, TipoOperacion, Id
   (54500, 1, 1, 54500, '2026-12-04', '2026-12-04', '6054500', 240, '240', 3901, '3901', '2026-12-05', 'REF-54500', 9103, 7, 54500, 1, 'P'),
   (54501, 1, 1, 54501, '2026-12-04', '2026-12-04', '6054501', 240, '240', 3901, '3901', '2026-12-05', 'REF-54501', 9103, 7, 1, 1, 'P');
 INSERT IGNORE INTO FacturaXPedimento (IdFacturaXPrepedimento, IdFactura, IdPrepedimento) VALUES (54500, 54500, 54500), (54501, 54501, 54501);
+-- paid at the exchange rate their partidas' values were taken at (19: ValorComercial over ValorDolares)
+UPDATE GT_Prepedimento SET TipoCambio = 19 WHERE IdPrepedimento IN (54500, 54501) AND TipoCambio IS NULL;
 INSERT IGNORE INTO GT_PartidasXPedimentoSAAIM3 (IdPartida, IdPrepedimento, NumeroPartida, IdFraccion, Fraccion, Descripcion, ValorAduana,
   CantidadUMC, IdUMC, CantidadUMT, ValorComercial, ValorUSD, IdPaisVendedorComprador, IdPaisOrigenDestino) VALUES
   (54500, 54500, 1, 10301, '72091601', 'Lámina de acero rolada', 4560, 100, 10325, 100, 4560, 240, 193, 193),

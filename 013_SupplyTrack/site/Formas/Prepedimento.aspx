@@ -871,7 +871,7 @@
     <asp:Button ID="btnResetHeader" Text="Reset header" runat="server" OnClick="btnResetHeader_Click" />
     </dramwind:Dialog>
     <asp:UpdatePanel ID="UpdTrackingNumber" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <dramwind:Dialog ID="dlgTrackingNumber" runat="server" />
+    <dramwind:Dialog ID="dlgTrackingNumber" runat="server">
     <asp:GridView ID="grdTrackingNumber" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdTrackingNumberXPedimento" OnRowDeleting="grdTrackingNumber_RowDeleting" OnRowEditing="grdTrackingNumber_RowEditing" OnRowCancelingEdit="grdTrackingNumber_RowCancelingEdit" OnRowUpdating="grdTrackingNumber_RowUpdating">
       <Columns>
         <asp:TemplateField><ItemTemplate><asp:Label ID="grdlblTrackingType" runat="server" Text='<%# Eval("TrackingType") %>' /></ItemTemplate>
@@ -884,6 +884,7 @@
       </Columns>
     </asp:GridView>
     <span id="lblErrorTrackingNumber"></span>
+    </dramwind:Dialog>
     <asp:UpdatePanel ID="UpdEmbarques" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgEmbarques" runat="server" />
     <asp:HiddenField ID="hdnGrdIdDetallePrepedimento" runat="server" />
