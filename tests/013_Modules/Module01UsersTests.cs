@@ -126,5 +126,42 @@ namespace SupplyTrack.Tests.Modules
             Assert.Contains("SignIn.aspx", new SiteClient(site, Operador, OperadorHash).Url);
             Scalar("UPDATE GT_USERS SET PasswordHash = '" + OperadorHash + "' WHERE Login = 'operador'");
         }
+
+        [Fact]
+        public void AProfileTypedInAccesosIsDeletedByItsXOnceConfirmedAndTheSystemProfileIsNot()
+        {
+            Scalar("DELETE FROM GT_GROUPS WHERE Code = 'DEL01'");
+            var admin = new SiteClient(site);
+            admin.Get("/Forms/Accesos.aspx");
+            admin.Post(new Dictionary<string, string> { { "rbList", "Grupos" } }, "rbList");
+            // the grid posts back in full (its X's confirm is a startup script, which a partial postback does not render)
+            Assert.Contains("['ctl00$ContentPlaceHolder1$grdItems']", admin.Html);
+            admin.Post(new Dictionary<string, string> { { "btnAplicar", "Nuevo" } });
+            admin.Post(new Dictionary<string, string> { { "txtNombreGrid", "Borrable" }, { "txtDescripcionGrid", "Perfil a borrar" },
+                { "txtNombreGridEn", "Deletable" }, { "txtDescripcionGridEn", "Profile to delete" }, { "txtCodeGrid", "DEL01" }, { "Actualizar", "ok" } });
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM GT_GROUPS WHERE Code = 'DEL01'")));
+
+            // the system profile "Empresa" (1): its X, the confirm accepted, refused with the page's message
+            admin.Get("/Forms/Accesos.aspx");
+            admin.Post(new Dictionary<string, string> { { "rbList", "Grupos" } }, "rbList");
+            PressXAndConfirm(admin, "COMP");
+            Assert.Contains("No se puede eliminar un perfil del sistema.", admin.Html);
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM GT_GROUPS WHERE IdGroup = 1")));
+
+            // the profile typed: its X, the confirm accepted, deleted and no longer listed
+            PressXAndConfirm(admin, "DEL01");
+            Assert.Equal(0L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM GT_GROUPS WHERE Code = 'DEL01'")));
+            Assert.DoesNotContain("Perfil a borrar", admin.Html);
+        }
+
+        static void PressXAndConfirm(SiteClient admin, string code)
+        {
+            string row = System.Text.RegularExpressions.Regex.Match(admin.Html, "<tr(?:(?!</tr>).)*>" + code + "<(?:(?!</tr>).)*</tr>",
+                System.Text.RegularExpressions.RegexOptions.Singleline).Value;
+            admin.Post(new Dictionary<string, string> { { System.Text.RegularExpressions.Regex.Match(row, "name=\"([^\"]*\\$btnDelete)\"").Groups[1].Value, "X" } });
+            var confirm = System.Text.RegularExpressions.Regex.Match(admin.Html, "confirm\\('[^']*'\\);if \\(Respuesta==true\\)__doPostBack\\('Eliminar','(\\d+)'\\)");
+            Assert.True(confirm.Success, "the X asks its confirm");
+            admin.Post(new Dictionary<string, string> { { "__EVENTARGUMENT", confirm.Groups[1].Value } }, "Eliminar");
+        }
     }
 }

@@ -140,5 +140,18 @@ namespace SupplyTrack.Tests.Modules
             Assert.Matches("id=\"cusError\"[^>]*>[^<]+<", c.Html);
             Assert.DoesNotContain("P07-TORNILLO", c.Html);
         }
+
+
+        [Fact]
+        public void ASupplierValidatedInThePartSearchListsOnlyItsParts()
+        {
+            var c = new SiteClient(site);
+            c.Get("/Formas/ConsultarPartes.aspx");
+            c.Post(new Dictionary<string, string> { { "txtProveedor", "PROV001" }, { "btnValidarProveedor", "Validar proveedor" } });
+            Assert.Contains("PROV001 / Aceros del Norte, S.A. de C.V.", c.Html); // before: "La entidad no existe." (looked up as a customer)
+            c.Post(new Dictionary<string, string> { { "btnBusqueda", "Buscar" } });
+            Assert.Contains("P55200-BRIDA", c.Html); // a part of PROV001 (GT_PartesProveedor of 9001: MP-902, P52-LAMINA, P54700-BUJE, P55200-BRIDA)
+            Assert.DoesNotContain("CAB-200", c.Html); // a part of none of its supplier links (before: every part listed)
+        }
     }
 }
