@@ -7,11 +7,12 @@ namespace SupplyTrack.Objects
 {
     public partial class ReleaseDetail
     {
-        /// <summary>A new event (detail) of a release for the given date and quantity.</summary>
+        /// <summary>A new event (detail) of a release for the given date and quantity, which are also its confirmed ones (as
+        /// the page makes every event: a confirmation is typed over them).</summary>
         public ReleaseDetail(DateTime? date, decimal quantity)
         {
-            Date = date;
-            Quantity = quantity;
+            Date = ConfirmedDate = date;
+            Quantity = ConfirmedQuantity = quantity;
         }
 
         /// <summary>A copy of this detail (the values of its properties).</summary>
