@@ -87,9 +87,9 @@ INSERT IGNORE INTO Parte (IdParte, IdCompania, NumeroParteCompania, Tipo, DescPa
 UPDATE Parte SET DescParteIngles = 'Steel screw 1/4', IdUMP = 70703, Fraccion = '73181599', IdPais = 193 WHERE IdParte = 70701 AND DescParteIngles IS NULL;
 UPDATE Parte SET DescParteIngles = 'Hex nut 1/4', IdUMP = 70703, Fraccion = '73181699', IdPais = 193 WHERE IdParte = 70702 AND DescParteIngles IS NULL;
 UPDATE Parte SET DescParteIngles = 'Bracket assembly', IdUMP = 70703 WHERE IdParte = 70703 AND DescParteIngles IS NULL;
--- the seed's raw materials are used by the piece (102), the unit of the pedimento items the discharge engine draws on, so
+-- the seed's raw materials are used by the piece (70703), the unit of the pedimento items the discharge engine draws on, so
 -- the forecast simulator (SimulatorForecastPiecesPartsReport) discharges a quantity of them
-UPDATE Parte SET IdUMP = 102 WHERE IdParte IN (901, 902) AND IdUMP IS NULL;
+UPDATE Parte SET IdUMP = 70703 WHERE IdParte IN (901, 902) AND IdUMP IS NULL;
 
 -- Tariff fractions of a country (GT_CATALOGOS domain 1)
 -- GT_Fracciones is in schema.sql (modules 03 and 07)
@@ -775,8 +775,8 @@ UPDATE Parte SET IdTipoMaterial = 5, IdUMC = 70703, PesoNeto = 0.010, Peso = 0.0
 UPDATE Parte SET IdTipoMaterial = 5, IdUMC = 70703, PesoNeto = 0.005, Peso = 0.006 WHERE IdParte = 70702 AND IdTipoMaterial IS NULL;
 UPDATE Parte SET IdTipoMaterial = 6, IdUMC = 70703, PesoNeto = 2.500, Peso = 3.000 WHERE IdParte = 70703 AND IdTipoMaterial IS NULL;
 -- the parts seeded without units that notice, order and invoice lines use have both, as their lines: MP-901, MP-902, PT-903
--- and module 01's brake parts in pieces (102), P07-ARANDELA in this module's pieces (70703)
-UPDATE Parte SET IdUMP = 102, IdUMC = 102 WHERE IdParte IN (901, 902, 903, 10101, 10102) AND IdUMC IS NULL;
+-- and module 01's brake parts, P07-ARANDELA in this module's pieces (70703, the unit list's: domain 15)
+UPDATE Parte SET IdUMP = 70703, IdUMC = 70703 WHERE IdParte IN (901, 902, 903, 10101, 10102) AND IdUMC IS NULL;
 UPDATE Parte SET IdUMP = 70703, IdUMC = 70703 WHERE IdParte = 70704 AND IdUMC IS NULL;
 INSERT IGNORE INTO GT_Fracciones (IdFraccion, IdPais, Fraccion, Descripcion, IdUMT, Arancel, Activo) VALUES
   (70703, 2, '7318152065', 'Other screws and bolts, of iron or steel', 70701, 0, 1);

@@ -367,7 +367,7 @@ INSERT IGNORE INTO ST_Causa (IdCausa, IdDocumentType, Nombre, Name, IsDefault, A
 
 -- An order line's purchase quantity and units (in pieces: the seeded OC-9001/OC-9002 lines too), which invoicing a line reads
 ALTER TABLE ST_PartesXOrdenCompra ADD COLUMN IF NOT EXISTS CantidadUMP DECIMAL(18,4) NULL, ADD COLUMN IF NOT EXISTS IdUMP INT NULL, ADD COLUMN IF NOT EXISTS IdUMC INT NULL;
-UPDATE ST_PartesXOrdenCompra SET CantidadUMP = CantidadUMC, IdUMP = 102, IdUMC = 102 WHERE IdPartesXOrdenCompra IN (9001, 9002) AND IdUMC IS NULL;
+UPDATE ST_PartesXOrdenCompra SET CantidadUMP = CantidadUMC, IdUMP = 70703, IdUMC = 70703 WHERE IdPartesXOrdenCompra IN (9001, 9002) AND IdUMC IS NULL;
 -- A purchase order with two lines that have no release yet (the seeded OC-9001/OC-9002 lines have theirs)
 INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdProveedor, IdCliente, IdIncoterm, FechaOrden, Abierta, Activo) VALUES
   (10801, 1, 'OC-10801', 'P', 9001, NULL, 1, '2026-03-02', 1, 1);

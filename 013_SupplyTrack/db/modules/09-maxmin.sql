@@ -150,7 +150,7 @@ CREATE TABLE IF NOT EXISTS ST_MaterialTargetQuantities (
 -- by admin, who confirms its requests) to Planta Monterrey (9003), and PROV002 (9002) part PN-1002 (9002) from its
 -- warehouse (9002); both by carrier TRANS001 (9003). The plant holds 120 and 900 pieces, the first under its minimum
 -- (200), so the console shows a request of 380 (maximum 500 - 120). Both parts come in pieces (their units).
-UPDATE Parte SET IdUMP = 102, IdUMC = 102 WHERE IdParte IN (9001, 9002) AND IdUMP IS NULL;
+UPDATE Parte SET IdUMP = 70703, IdUMC = 70703 WHERE IdParte IN (9001, 9002) AND IdUMP IS NULL;
 INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Descripcion, Domicilio, Ciudad, Estado, CP, YMS, WMS, LocationManager, Activo) VALUES
   (9091, 9001, 'CONSPROV001', 'Almacén de consignación Aceros del Norte', 'Av. Industrial 100', 'Monterrey', 'Nuevo León', '64000', 0, 1, 'admin', 1);
 INSERT IGNORE INTO ST_MaxMinConfig (IdMaxMinConfig, IdCompany, IdSupplierCustomer, IdPartModel, StartDate, EndDate, IsPartSupplier) VALUES

@@ -152,7 +152,7 @@ INSERT IGNORE INTO GT_ENTIDADES (IdEntidad, IdEntidadP, NumeroEntidad, Tipo, Raz
 INSERT IGNORE INTO Parte (IdParte, IdCompania, NumeroParteCompania, Tipo, DescParte, DescParteIngles, Fraccion, IdPais, Activo) VALUES
   (12301, 1, 'ARN-100', 'M', 'Arnés eléctrico', 'Wire harness', '85443001', 193, 1),
   (12302, 1, 'ARN-200', 'M', 'Arnés de tablero', 'Dashboard harness', '85443002', 193, 1);
-UPDATE Parte SET IdUMP = 102, IdUMC = 102 WHERE IdParte IN (12301, 12302) AND IdUMP IS NULL;
+UPDATE Parte SET IdUMP = 70703, IdUMC = 70703 WHERE IdParte IN (12301, 12302) AND IdUMP IS NULL;
 INSERT IGNORE INTO GT_PartesProveedor (IdParteProveedor, IdParte, IdEntidad, NumeroParteProveedor, Fraccion, IdPais, Activo) VALUES
   (12301, 12301, 12302, 'PA-100', '85443001', 193, 1), (12302, 12302, 12302, 'PA-200', '85443002', 193, 1);
 INSERT IGNORE INTO ST_CertificadoOrigen (IdCertificadoOrigen, IdCompania, TipoCertificado, Referencia, Vigencia, FechaIni, FechaFin,

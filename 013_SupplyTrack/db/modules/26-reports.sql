@@ -345,6 +345,6 @@ INSERT IGNORE INTO ST_AttachedFile (IdAttachedFile, DocumentType, DocumentID, Id
 -- the preset Present (no claves: it takes every import), the finished good PT-903's unit (piece, the unit the discharge
 -- engine reads its bill of materials in) and its bill of materials in MaterialStructure, as ST_MaterialStructure has it
 INSERT IGNORE INTO DischargeScenario (IdScenario, IdCompany, Name, PresetCode, Active) VALUES (2601, 1, 'Presente', 'Present', 1);
-UPDATE Parte SET IdUMP = 102 WHERE IdParte = 903 AND IdUMP IS NULL;
+UPDATE Parte SET IdUMP = 70703 WHERE IdParte = 903 AND IdUMP IS NULL;
 INSERT IGNORE INTO MaterialStructure (IdMaterialStructure, IdCompany, IdPartModelParent, IdPartModel, Item, RequiredQty, ScrapQty, WasteQty, IdUM, StartDate) VALUES
   (2601, 1, 903, 901, 10, 2.5, 0.05, 0.1, 102, '2026-01-01'), (2602, 1, 903, 902, 20, 12, 0.5, 0, 102, '2026-01-01');

@@ -889,7 +889,7 @@ INSERT IGNORE INTO ST_ShipmentTraficoPDADF (IdShipmentTraficoPDADF, IdShipmentTr
 UPDATE Settings SET AllowInsertEmptyRelease = 1, PrefijoReleaseBase = COALESCE(PrefijoReleaseBase, 'BASE') WHERE IdCompany = 1;
 INSERT IGNORE INTO CatCurrency (IdCatalog, CodigoISO2, CodigoISO3, Name, Description, Culture, Active) VALUES
   (1902, 'US', 'USD', 'US DOLLAR', 'US dollar', 'es-MX', 1);
-UPDATE ST_PartesXOrdenCompra SET IdUMC = 102, IdUMP = 102, CantidadUMP = CantidadUMC WHERE IdOrden = 2701 AND IdUMC IS NULL;
+UPDATE ST_PartesXOrdenCompra SET IdUMC = 70703, IdUMP = 70703, CantidadUMP = CantidadUMC WHERE IdOrden = 2701 AND IdUMC IS NULL;
 -- ==== hb: InventoryEngineSynchronization.ashx DataSynchronization and SyncWindowClose with a result report (SyncObjectDAL's
 -- object type commands, SynchronizationDAL, ResultPositiveDAL, ResultNegativeDAL): each of the 30 object types the server
 -- sends the client's inventory engine is a row known by its guid with a version, which the tables keep as ObjectGuid (a new

@@ -1817,7 +1817,7 @@ INSERT IGNORE INTO GT_ContribucionesXPedimentoSAAIM3 (IdContribucionesXPedimento
 -- ImportExportFormIGIRateGreatherThanTradeAgreement and ImportExportFormDetailUMCQuantityDifferentToInvoiceDetail
 INSERT IGNORE INTO Parte (IdParte, IdCompania, NumeroParteCompania, Tipo, DescParte, Fraccion, Activo) VALUES
   (54502, 1, 'MP-54502', 'P', 'Lámina de acero rolada en caliente', '72091601', 1);
-UPDATE Parte SET IdUMP = 10325, IdUMC = 10325 WHERE IdParte IN (54500, 54501, 54502) AND IdUMP IS NULL;
+UPDATE Parte SET IdUMP = 70701, IdUMC = 70701 WHERE IdParte IN (54500, 54501, 54502) AND IdUMP IS NULL;
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, IdProveedor, IdUbicacionProveedor, IdUbicacionCliente) VALUES
   (54502, 'F-54502', 1, 2, 0, '2026-12-03', 'I', 1, 9001, 9001, 1);
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, IdUMC, IdFraccion, PrecioUnitario, Total) VALUES
@@ -2124,3 +2124,12 @@ UPDATE Factura f LEFT JOIN GT_UBICACIONES ue ON ue.IdUbicacion = IF(f.Compra = 1
   LEFT JOIN GT_ENTIDADES ee ON ee.IdEntidad = IF(f.Compra = 1, ue.IdEntidad, f.IdCompania)
   LEFT JOIN GT_UBICACIONES ur ON ur.IdUbicacion = f.IdUbicacionCliente LEFT JOIN GT_ENTIDADES er ON er.IdEntidad = ur.IdEntidad
 SET f.EmisorIdPais = COALESCE(f.EmisorIdPais, ue.IdPais, ee.IdPais), f.ReceptorIdPais = COALESCE(f.ReceptorIdPais, er.IdPais);
+-- The seeded parts and the invoice, order and shipping notice lines that used units of other catalogues (the piece 102 of
+-- domain 5, the Annex 22's piece 10326 and kilo 10325) use those of the unit lists their pages show (domain 15: the piece
+-- 70703, the kilogram 70701), as Partes.aspx and Pop_AddEditInvoiceItem list them
+UPDATE Parte SET IdUMP = 70703 WHERE IdUMP = 102;
+UPDATE Parte SET IdUMC = 70703 WHERE IdUMC = 102;
+UPDATE FacturaDetalle SET IdUMC = IF(IdUMC = 10325, 70701, 70703) WHERE IdUMC IN (102, 10325, 10326);
+UPDATE ST_PartesXOrdenCompra SET IdUMC = 70703 WHERE IdUMC = 102;
+UPDATE ST_PartesXOrdenCompra SET IdUMP = 70703 WHERE IdUMP = 102;
+UPDATE ST_ShippingNoticeDetail SET IdUnitOfMeasure = 70703 WHERE IdUnitOfMeasure = 102;

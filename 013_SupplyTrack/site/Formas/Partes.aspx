@@ -38,15 +38,15 @@
     <asp:Label ID="lblPartNumberMesssage" runat="server" />
     <asp:Label ID="lblNumeroParteCompania" runat="server" />
     <input type="text" id="txtNumeroParte" runat="server" />
-    <asp:RequiredFieldValidator ID="reqParte" runat="server" ControlToValidate="txtNumeroParte" />
+    <asp:RequiredFieldValidator ID="reqParte" runat="server" ControlToValidate="txtNumeroParte" Text="*" />
     Descripcion espanol <asp:TextBox ID="txtDescripcionEspanol" runat="server" />
-    <asp:RequiredFieldValidator ID="reqDesEs" runat="server" ControlToValidate="txtDescripcionEspanol" />
+    <asp:RequiredFieldValidator ID="reqDesEs" runat="server" ControlToValidate="txtDescripcionEspanol" Text="*" />
     Descripcion ingles <asp:TextBox ID="txtDescripcionIngles" runat="server" />
-    <asp:RequiredFieldValidator ID="reqDesIngles" runat="server" ControlToValidate="txtDescripcionIngles" />
+    <asp:RequiredFieldValidator ID="reqDesIngles" runat="server" ControlToValidate="txtDescripcionIngles" Text="*" />
     <table><tr id="tr1" runat="server"><td>
     UMP <asp:DropDownList ID="cmbUMP" runat="server" />
     <input type="button" id="btnUMPS" value="UMPS" runat="server" />
-    <asp:RangeValidator ID="ranUMP" runat="server" ControlToValidate="cmbUMP" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <asp:RangeValidator ID="ranUMP" runat="server" ControlToValidate="cmbUMP" MinimumValue="0" MaximumValue="999999999" Type="Double" Text="*" />
     </td></tr></table>
     <table><tr id="tr2" runat="server"><td></td></tr></table>
     Paises <asp:DropDownList ID="cmbPaises" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbPaises_SelectedIndexChanged" />
