@@ -518,14 +518,15 @@ DELIMITER //
 
 -- clsEntidad.ConsultarPatentes (idCompany: the company's patents) and ConsultarPatentesXEntidad (idEntidad: the
 -- entity's patents): IdPatente, Numero, Nombre of the active ones (activo 1) or all, by the search's number, name, RFC and
--- CURP (prefixes, as clsEntidad passes them), type and country
+-- CURP (prefixes, as clsEntidad passes them), type (the one the entity holds it as, else the patent's own) and country
 CREATE OR REPLACE PROCEDURE GT_ConsultarPatentesXEntidad(IN idEntidad INT, IN numero VARCHAR(10), IN nombre VARCHAR(200),
   IN tipo VARCHAR(10), IN idPais INT, IN activo TINYINT, IN culture VARCHAR(10), IN rfc VARCHAR(20), IN curp VARCHAR(20),
   IN idCompany INT)
 BEGIN
   SELECT p.IdPatente, p.Numero, p.Nombre, p.RFC, p.CURP, p.Activo, p.IdCompany, p.IdEntidad,
-         CONCAT(p.Numero, ' - ', p.Nombre) AS DisplayPatente, p.Tipo, p.IdPais, COALESCE(p.Pais, c.Nombre) AS Pais
+         CONCAT(p.Numero, ' - ', p.Nombre) AS DisplayPatente, COALESCE(h.Tipo, p.Tipo) AS Tipo, p.IdPais, COALESCE(p.Pais, c.Nombre) AS Pais
   FROM GT_PATENTES p LEFT JOIN GT_CATALOGOS c ON c.IdCatalogo = p.IdPais
+  LEFT JOIN GT_EntidadesXPatente h ON h.IdPatente = p.IdPatente AND h.IdEntidad = idEntidad AND h.Activo = 1
   WHERE (idCompany IS NULL OR p.IdCompany = idCompany)
     AND (idEntidad IS NULL OR p.IdEntidad = idEntidad
          OR p.IdPatente IN (SELECT pe.IdPatente FROM GT_PATENTESXENTIDAD pe WHERE pe.IdEntidad = idEntidad)
@@ -534,7 +535,7 @@ BEGIN
     AND (numero IS NULL OR p.Numero = numero)
     AND (nombre IS NULL OR p.Nombre LIKE CONCAT('%', nombre, '%'))
     AND (rfc IS NULL OR p.RFC LIKE rfc) AND (curp IS NULL OR p.CURP LIKE curp)
-    AND (tipo IS NULL OR p.Tipo = tipo) AND (idPais IS NULL OR p.IdPais = idPais)
+    AND (tipo IS NULL OR COALESCE(h.Tipo, p.Tipo) = tipo) AND (idPais IS NULL OR p.IdPais = idPais)
   ORDER BY p.Numero;
 END //
 

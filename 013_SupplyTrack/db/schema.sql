@@ -1530,6 +1530,7 @@ CREATE TABLE IF NOT EXISTS GT_EntidadesXPatente (
   IdEntidadesXPatente INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
   IdPatente INT NOT NULL,
   IdEntidad INT NOT NULL,
+  Tipo CHAR(1) NULL,                   -- the type the entity holds it as (GT_TiposPatente.Code, AgregarPatentes' pick)
   Activo TINYINT(1) NOT NULL DEFAULT 1
 );
 -- Pre-packing lists of a supplier for a release (MLDPrePackingList, PrePackingListDAL)

@@ -43,7 +43,7 @@
     <table id="tblAduanas" runat="server"><tr><td></td></tr></table>
     <asp:DataGrid ID="grdAduanas" runat="server" AutoGenerateColumns="false" DataKeyField="IdAduana" AllowPaging="true" AllowSorting="true" OnSelectedIndexChanged="grdAduanas_SelectedIndexChanged" OnItemCreated="grdAduanas_ItemCreated">
         <Columns>
-            <asp:ButtonColumn CommandName="Select" />
+            <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="IdPais" />
             <asp:BoundColumn DataField="Pais" SortExpression="Pais" />
             <asp:BoundColumn DataField="Clave" SortExpression="Clave" />

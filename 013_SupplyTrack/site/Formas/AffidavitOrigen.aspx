@@ -16,8 +16,8 @@
     <input type="hidden" id="txtCatalogo" runat="server" />
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
     <div id="h1TypeOfDocument" runat="server"></div>
-    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" />
-    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" />
+    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
+    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
     <input type="button" id="btnImprimir" value="Imprimir" runat="server" />
     <asp:Button ID="btnSendNotification" Text="Send notification" runat="server" OnClick="btnSendNotification_Click" />
     <input type="button" id="btnCerrar" value="Cerrar" runat="server" />
@@ -71,7 +71,7 @@
     <asp:Button ID="btnDetalle" Text="Detalle" runat="server" OnClick="btnDetalle_Click" />
     <asp:DataGrid ID="grdCertificadOrigen" runat="server" AutoGenerateColumns="false">
         <Columns>
-            <asp:ButtonColumn CommandName="Select" Text="Select" />
+            <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" Text="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="IdCompania" Visible="false" />
             <asp:BoundColumn DataField="IdCertificadoOrigen" Visible="false" />
             <asp:BoundColumn DataField="TipoCertificado" />

@@ -11,8 +11,8 @@
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:HiddenField ID="hiddenIdServicio" runat="server" />
-    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" />
-    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
+    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
+    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
     <asp:Button ID="btnCerrar" Text="Cerrar" runat="server" Visible="false" OnClientClick="window.close(); return false;" />
     Numero servicio <asp:TextBox ID="txtNumeroServicio" runat="server" />
     <asp:RequiredFieldValidator ID="reqNumeroServicio" runat="server" ControlToValidate="txtNumeroServicio" />
@@ -28,12 +28,12 @@
     Doc conciliar <asp:CheckBoxList ID="chkDocConciliar" runat="server" />
     Activo <asp:CheckBox ID="chkActivo" runat="server" />
     <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
-    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
+    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
     <asp:Label ID="lblMensajes" runat="server" />
     <table id="tblEncabezado" runat="server"><tr><td></td></tr></table>
     <asp:DataGrid ID="grdServicios" runat="server" OnItemCreated="grdServicios_ItemCreated" OnSelectedIndexChanged="grdServicios_SelectedIndexChanged" OnItemDataBound="grdServicios_ItemDataBound" OnPageIndexChanged="grdServicios_PageIndexChanged" AutoGenerateColumns="false">
         <Columns>
-            <asp:ButtonColumn CommandName="Select" />
+            <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="IdCatalog" />
             <asp:BoundColumn DataField="ServiceNumber" />
             <asp:BoundColumn DataField="Name" />

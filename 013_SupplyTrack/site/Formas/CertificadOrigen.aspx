@@ -16,7 +16,7 @@
     <input type="hidden" id="hdnExport" runat="server" />
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
     <div id="h1TypeOfDocument" runat="server"></div>
-    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" />
+    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
     <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
     <input type="button" id="btnImprimir" value="Imprimir" runat="server" />
     <asp:Button ID="btnSendNotification" Text="Send notification" runat="server" OnClick="btnSendNotification_Click" CausesValidation="false" />
@@ -127,7 +127,7 @@
     <asp:Button ID="btnDetalle" runat="server" OnClick="btnDetalle_Click" />
     <asp:DataGrid ID="grdCertificadOrigen" runat="server" AutoGenerateColumns="false" AllowPaging="true" PageSize="20" AllowSorting="true" OnSelectedIndexChanged="grdCertificadOrigen_SelectedIndexChanged">
         <Columns>
-            <asp:ButtonColumn CommandName="Select" Text="Select" />
+            <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" Text="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="IdCompania" Visible="false" />
             <asp:BoundColumn DataField="IdCertificadoOrigen" Visible="false" />
             <asp:BoundColumn DataField="TipoCertificado" SortExpression="TipoCertificado" />

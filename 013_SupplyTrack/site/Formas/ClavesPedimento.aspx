@@ -7,8 +7,8 @@
     <asp:ScriptManager ID="scriptManager1" runat="server" />
     <uc:PageLayout ID="pageContent" runat="server" />
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
-    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" />
-    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" />
+    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
+    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" CausesValidation="false" />
     <input type="button" id="btnClose" value="Close" runat="server" />
     Pais <asp:DropDownList ID="cboPais" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboPais_SelectedIndexChanged" />
     <asp:CompareValidator ID="compPais" runat="server" ControlToValidate="cboPais" Operator="DataTypeCheck" Type="String" />
@@ -71,7 +71,7 @@
     <div id="lnkPerfilesAduaneros" runat="server"></div>
     <asp:DataGrid ID="grdClaves" runat="server" DataKeyField="IdClave" OnSelectedIndexChanged="grdClaves_SelectedIndexChanged" OnItemCreated="grdClaves_ItemCreated" AutoGenerateColumns="false">
         <Columns>
-            <asp:ButtonColumn CommandName="Select" />
+            <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="IdPais" />
             <asp:BoundColumn DataField="Pais" />
             <asp:BoundColumn DataField="Clave" />

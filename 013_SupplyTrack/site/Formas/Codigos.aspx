@@ -8,7 +8,7 @@
 <script src="../WEB/Resources/Scripts/SupplyTrack.js" type="text/javascript"></script>
     <asp:ScriptManager ID="scriptManager1" runat="server" />
     <asp:Label ID="lblCodigos" runat="server" />
-    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" />
+    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
     <input type="button" id="btnCerrar" value="Cerrar" runat="server" />
     <asp:UpdatePanel ID="udpFields" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblCatalogo" runat="server" />
@@ -33,12 +33,12 @@
     <asp:ValidationSummary ID="valCatalogos" runat="server" />
     <asp:CustomValidator ID="cust" runat="server" />
     <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
-    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" />
+    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
     <asp:UpdatePanel ID="udpGrid" runat="server" OnLoad="udpGrid_Load"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblResultado" runat="server" />
     <asp:DataGrid ID="grdCodigos" runat="server" OnSelectedIndexChanged="grdCodigos_SelectedIndexChanged" OnItemCreated="grdCodigos_ItemCreated" DataKeyField="IdCodigo" AutoGenerateColumns="false" AllowPaging="true">
         <Columns>
-            <asp:ButtonColumn CommandName="Select" />
+            <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="IdPais" />
             <asp:BoundColumn DataField="Pais" />
             <asp:BoundColumn DataField="Codigo" />

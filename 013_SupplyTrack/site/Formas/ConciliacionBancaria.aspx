@@ -11,7 +11,7 @@
     <asp:Button ID="btnPrintReport" Text="Print report" runat="server" />
     <input type="hidden" id="txtIdCuenta" runat="server" ClientIDMode="Static" />
     <input type="text" id="txtCuenta" runat="server" ClientIDMode="Static" />
-    <asp:Button ID="btnConsultarCuenta" Text="Consultar cuenta" runat="server" OnClick="btnConsultarCuenta_Click" />
+    <asp:Button ID="btnConsultarCuenta" Text="Consultar cuenta" runat="server" OnClick="btnConsultarCuenta_Click" CausesValidation="false" />
     <input type="button" id="btnConsultarCuentas" value="Consultar cuentas" runat="server" />
     <asp:RequiredFieldValidator ID="reqCuenta" runat="server" ControlToValidate="txtCuenta" Text="*" />
     Type <asp:RadioButtonList ID="rblType" runat="server"><asp:ListItem Value="M" Selected="True" /><asp:ListItem Value="B" /></asp:RadioButtonList>

@@ -11,14 +11,14 @@
     <asp:Label ID="lblNumero" runat="server" />
     <asp:TextBox ID="txtClave" runat="server" />
     <asp:RequiredFieldValidator ID="reqEstado" runat="server" ControlToValidate="txtClave" />
-    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" />
+    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
     <asp:ValidationSummary ID="valError" runat="server" />
     <asp:CustomValidator ID="custError" runat="server" />
     <asp:Label ID="lblMensajes" runat="server" />
     <asp:DataGrid ID="grdDocumento" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnSelectedIndexChanged="grdDocumento_SelectedIndexChanged">
         <Columns>
             <asp:BoundColumn DataField="IDREFERENCIA" />
-            <asp:ButtonColumn DataTextField="REFERENCIA" CommandName="Select" />
+            <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" Text='<%# Eval("REFERENCIA") %>' CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="DESCRIPCION" />
         </Columns>
     </asp:DataGrid>

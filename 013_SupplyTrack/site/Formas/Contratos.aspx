@@ -15,8 +15,8 @@
 <form id="Form1" runat="server">
     <asp:ScriptManager ID="scriptManager" runat="server" />
     <asp:CompareValidator ID="compFechaInicial" runat="server" ControlToValidate="txtFechaInicial" Operator="DataTypeCheck" Type="String" />
-    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" />
-    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
+    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
+    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
     <asp:UpdatePanel ID="updData" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblTipoEntidad" runat="server" />
     <asp:Label ID="lblRazonSocial" runat="server" />
@@ -55,13 +55,13 @@
     <asp:ValidationSummary ID="valTabulador" runat="server" />
     <asp:CustomValidator ID="cust" runat="server" />
     <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
-    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
+    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
     <asp:UpdatePanel ID="updGrid" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblResultado" runat="server" />
     <table id="tblContracts" runat="server"><tr><td></td></tr></table>
     <asp:DataGrid ID="grdContratos" runat="server" OnSelectedIndexChanged="grdContratos_SelectedIndexChanged" OnItemCreated="grdContratos_ItemCreated" AutoGenerateColumns="false" DataKeyField="IdContrato">
         <Columns>
-            <asp:ButtonColumn CommandName="Select" />
+            <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="Numero" />
             <asp:BoundColumn DataField="FechaInicial" />
             <asp:BoundColumn DataField="FechaFinal" />

@@ -28,7 +28,7 @@
         <table id="tblGrid" runat="server"><tr><td>
             <asp:DataGrid ID="grdConversionesUM" runat="server" AutoGenerateColumns="false" DataKeyField="IdConversion" OnSelectedIndexChanged="grdConversionesUM_SelectedIndexChanged">
                 <Columns>
-                    <asp:ButtonColumn CommandName="Select" />
+                    <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
                     <asp:BoundColumn DataField="IdUMOrigen" />
                     <asp:BoundColumn DataField="UMOrigen" />
                     <asp:BoundColumn DataField="IdUMDestino" />

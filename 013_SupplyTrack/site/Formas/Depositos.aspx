@@ -8,8 +8,8 @@
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
     <asp:UpdatePanel ID="udpFields" runat="server" UpdateMode="Conditional" OnLoad="udpFields_Load"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" CausesValidation="false" OnClick="btnNuevo_Click" />
-    <asp:Button ID="ButtonConsultar" Text="Consultar" runat="server" OnClick="ButtonConsultar_Click" />
-    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
+    <asp:Button ID="ButtonConsultar" Text="Consultar" runat="server" OnClick="ButtonConsultar_Click" CausesValidation="false" />
+    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
     <input type="hidden" id="txtIdCuenta" runat="server" />
     <input type="text" id="txtCuenta" runat="server" />
     <asp:Button ID="btnConsultarCuenta" Text="Consultar cuenta" runat="server" CausesValidation="false" OnClick="btnConsultarCuenta_Click" />
@@ -56,7 +56,7 @@
     <asp:ValidationSummary ID="ValidationSummary" runat="server" />
     <asp:CustomValidator ID="cust" runat="server" />
     <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
-    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" />
+    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
     <asp:Button ID="btnEliminar" Text="Eliminar" runat="server" OnClick="btnEliminar_Click" />
     <asp:UpdatePanel ID="udpGrid" runat="server" OnLoad="udpGrid_Load"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblResultado" runat="server" />
@@ -64,7 +64,7 @@
     <div id="EncabezadoGrid" runat="server"></div>
     <asp:DataGrid ID="grdDepositos" runat="server" OnSelectedIndexChanged="grdDepositos_SelectedIndexChanged" OnItemCreated="grdDepositos_ItemCreated" AutoGenerateColumns="false" DataKeyField="IdMovimiento">
         <Columns>
-            <asp:ButtonColumn CommandName="Select" />
+            <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="NumeroCuenta" />
             <asp:BoundColumn DataField="Banco" />
             <asp:BoundColumn DataField="Entidad" />

@@ -21,9 +21,9 @@
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
     <asp:Label ID="lblEntidad" runat="server" />
     <input type="hidden" id="txtConectando" runat="server" />
-    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" />
-    <asp:Button ID="btnConsultar" Text="Consultar" runat="server" OnClick="btnConsultar_Click" />
-    <asp:Button ID="bntNuevaBusqueda" Text="Bnt nueva busqueda" runat="server" OnClick="bntNuevaBusqueda_Click" />
+    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
+    <asp:Button ID="btnConsultar" Text="Consultar" runat="server" OnClick="btnConsultar_Click" CausesValidation="false" />
+    <asp:Button ID="bntNuevaBusqueda" Text="Bnt nueva busqueda" runat="server" OnClick="bntNuevaBusqueda_Click" CausesValidation="false" />
     <input type="button" id="btnClose" value="Close" runat="server" />
     <asp:Label ID="lblError" runat="server" />
     <table><tr id="trTipos" runat="server"><td>

@@ -8,7 +8,7 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:DataGrid ID="grdEstructuraCostos" runat="server" AutoGenerateColumns="false" DataKeyField="IdEstructuraCostos" OnSelectedIndexChanged="grdEstructuraCostos_SelectedIndexChanged">
         <Columns>
-            <asp:ButtonColumn CommandName="Select" />
+            <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="Tipo" />
             <asp:BoundColumn DataField="IdConcepto" />
             <asp:BoundColumn DataField="Concepto" />

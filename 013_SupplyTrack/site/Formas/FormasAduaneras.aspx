@@ -6,8 +6,8 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server" OnLoad="UpdatePanel1_Load"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
-    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" />
-    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
+    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" CausesValidation="false" />
+    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
     Pais <asp:DropDownList ID="cboPais" runat="server" />
     <asp:CompareValidator ID="compPais" runat="server" ControlToValidate="cboPais" Operator="DataTypeCheck" Type="String" />
     Nombre <asp:TextBox ID="txtNombre" runat="server" />
@@ -35,7 +35,7 @@
     <table id="tblGrid" runat="server"><tr><td></td></tr></table>
     <asp:DataGrid ID="grdFormasAduaneras" runat="server" DataKeyField="IdFormaAduanera" OnSelectedIndexChanged="grdFormasAduaneras_SelectedIndexChanged" OnItemCreated="grdFormasAduaneras_ItemCreated1" AutoGenerateColumns="false">
         <Columns>
-            <asp:ButtonColumn CommandName="Select" />
+            <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="IdPais" />
             <asp:BoundColumn DataField="Pais" />
             <asp:BoundColumn DataField="Nombre" />

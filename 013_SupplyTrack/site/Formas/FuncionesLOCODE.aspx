@@ -5,8 +5,8 @@
     <asp:ValidationSummary ID="valError" runat="server" />
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
     <asp:UpdatePanel ID="udpFields" runat="server" OnLoad="udpFields_Load"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" />
-    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
+    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" CausesValidation="false" />
+    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
     Codigo <asp:TextBox ID="txtCodigo" runat="server" />
     <asp:RequiredFieldValidator ID="reqCodigo" runat="server" ControlToValidate="txtCodigo" />
     Tipo transporte <asp:DropDownList ID="cboTipoTransporte" runat="server" />
@@ -25,7 +25,7 @@
     <table id="tblGrid" runat="server"><tr><td></td></tr></table>
     <asp:DataGrid ID="grdFunciones" runat="server" OnSelectedIndexChanged="grdFunciones_SelectedIndexChanged" OnItemCreated="grdFunciones_ItemCreated1" AutoGenerateColumns="false">
         <Columns>
-            <asp:ButtonColumn CommandName="Select" />
+            <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="Codigo" />
             <asp:BoundColumn DataField="DescripcionEs" />
             <asp:BoundColumn DataField="Description" />

@@ -7,8 +7,8 @@
     <div id="lblProceso" runat="server"></div>
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
     <asp:UpdatePanel ID="udpPage" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" />
-    <asp:Button ID="ButtonClearFields" Text="Clear fields" runat="server" OnClick="ButtonClearFields_Click" />
+    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
+    <asp:Button ID="ButtonClearFields" Text="Clear fields" runat="server" OnClick="ButtonClearFields_Click" CausesValidation="false" />
     Pais <asp:DropDownList ID="cboPais" runat="server" />
     <asp:CompareValidator ID="compPais" runat="server" ControlToValidate="cboPais" Operator="DataTypeCheck" Type="String" />
     Clave <asp:TextBox ID="txtClave" runat="server" />
@@ -44,7 +44,7 @@
     <div id="EncabezadoGrid" runat="server"></div>
     <asp:DataGrid ID="grdIdentificadores" runat="server" DataKeyField="IdIdentificador" OnSelectedIndexChanged="grdIdentificadores_SelectedIndexChanged" AutoGenerateColumns="false">
         <Columns>
-            <asp:ButtonColumn CommandName="Select" />
+            <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="IdPais" />
             <asp:BoundColumn DataField="Pais" />
             <asp:BoundColumn DataField="Clave" />

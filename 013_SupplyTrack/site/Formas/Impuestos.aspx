@@ -8,7 +8,7 @@
 <body>
 <form id="form1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
-    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" />
+    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
     <asp:Button ID="btnCerrar" Text="Cerrar" runat="server" />
     <asp:TextBox ID="txtTasa" runat="server" />
     <asp:RequiredFieldValidator ID="reqTasa" runat="server" ControlToValidate="txtTasa" />
@@ -33,7 +33,7 @@
     <table id="tblGrid" runat="server"><tr><td></td></tr></table>
     <asp:DataGrid ID="grdImpuestos" runat="server" OnSelectedIndexChanged="grdImpuestos_SelectedIndexChanged" OnPageIndexChanged="grdImpuestos_PageIndexChanged" OnItemDataBound="grdImpuestos_ItemDataBound" OnItemCreated="grdImpuestos_ItemCreated" AutoGenerateColumns="false">
         <Columns>
-            <asp:ButtonColumn CommandName="Select" />
+            <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="IdTax" />
             <asp:BoundColumn DataField="Name" />
             <asp:BoundColumn DataField="Rate" />

@@ -62,7 +62,7 @@
     <div id="EncabezadoGrid" runat="server"></div>
     <asp:DataGrid ID="grdIncrementables" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyField="Id" OnSelectedIndexChanged="grdIncrementables_SelectedIndexChanged">
         <Columns>
-            <asp:ButtonColumn CommandName="Select" />
+            <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="Incrementable" />
             <asp:BoundColumn DataField="NombreIncrementable" />
             <asp:BoundColumn DataField="Descripcion" />

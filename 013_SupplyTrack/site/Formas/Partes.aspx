@@ -32,7 +32,7 @@
     <asp:Button ID="btnOK" Text="OK" runat="server" OnClick="btnOK_Click" />
     <asp:Label ID="lblMensajes" runat="server" />
     <asp:Label ID="lblFormType" runat="server" />
-    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" />
+    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
     <asp:Button ID="btnConsultar" Text="Consultar" runat="server" OnClick="lnkConsultar_Click" CausesValidation="false" />
     <asp:Label ID="lblMessageError" runat="server" />
     <asp:Label ID="lblPartNumberMesssage" runat="server" />
@@ -178,7 +178,7 @@
     <div id="EncabezadoGrid" runat="server"></div>
     <asp:DataGrid ID="grdPartes" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanged="grdPartes_SelectedIndexChanged">
       <Columns>
-        <asp:ButtonColumn CommandName="Select" Text="&gt;" />
+        <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" Text="&gt;" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
         <asp:BoundColumn DataField="IdParte" />
         <asp:BoundColumn DataField="NumeroParteCompania" />
         <asp:BoundColumn DataField="DescParte" />

@@ -494,8 +494,8 @@
     <input type="radio" id="rdbTypePart" runat="server" name="rdbType" />
     <input type="radio" id="rdbTypeModel" runat="server" name="rdbType" />
     <asp:Button ID="btnGenerar" runat="server" OnClick="btnGenerar_Click" />
-    <asp:Button ID="btnClear" Text="Clear" runat="server" OnClick="btnClear_Click" />
-    <asp:Button ID="btnConsultarCuenta" Text="Consultar cuenta" runat="server" OnClick="btnConsultarCuenta_Click" />
+    <asp:Button ID="btnClear" Text="Clear" runat="server" OnClick="btnClear_Click" CausesValidation="false" />
+    <asp:Button ID="btnConsultarCuenta" Text="Consultar cuenta" runat="server" OnClick="btnConsultarCuenta_Click" CausesValidation="false" />
     <asp:UpdatePanel ID="udpFields" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:RequiredFieldValidator ID="reqCuenta" runat="server" ControlToValidate="txtCuenta" />
     <asp:RadioButton ID="rdbHTSWithout" runat="server" />

@@ -7,8 +7,8 @@
 <form id="Form1" runat="server">
     <asp:ScriptManager ID="scriptManager" runat="server" />
     <asp:ValidationSummary ID="valServicios" runat="server" />
-    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" />
-    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
+    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
+    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
     <input type="button" id="btnCerrar" value="Cerrar" runat="server" />
     <asp:UpdatePanel ID="updData" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblRazonSocial" runat="server" />
@@ -23,7 +23,7 @@
     <asp:RegularExpressionValidator ID="regEmail" runat="server" ControlToValidate="txtEmail" ValidationExpression=".*" />
     Activo <asp:CheckBox ID="chkActivo" runat="server" />
     <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
-    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" />
+    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
     <input type="hidden" id="txtIdServicio" runat="server" />
     <asp:CustomValidator ID="cust" runat="server" />
     <input type="hidden" id="txtBusqueda" runat="server" />
@@ -32,7 +32,7 @@
     <table id="tblServices" runat="server"><tr><td></td></tr></table>
     <asp:DataGrid ID="grdServicios" runat="server" OnSelectedIndexChanged="grdServicios_SelectedIndexChanged" AutoGenerateColumns="false" AllowPaging="true">
         <Columns>
-            <asp:ButtonColumn CommandName="Select" />
+            <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="TipoTransporte" />
             <asp:BoundColumn DataField="Ejecutivo" />
             <asp:BoundColumn DataField="Telefono" />

@@ -26,7 +26,7 @@
     Attachment type <asp:DropDownList ID="ddlAttachmentType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlAttachmentType_OnSelectedIndexChanged" />
     <asp:CompareValidator ID="cvAttachmentType" runat="server" ControlToValidate="ddlAttachmentType" Operator="DataTypeCheck" Type="String" />
     <asp:Button ID="btnSubirArchivo" Text="Subir archivo" runat="server" OnClick="btnSubirArchivo_Click" />
-    <asp:Button ID="btnClearList" Text="Clear list" runat="server" OnClick="btnClearList_Click" />
+    <asp:Button ID="btnClearList" Text="Clear list" runat="server" OnClick="btnClearList_Click" CausesValidation="false" />
     <asp:ValidationSummary ID="ValidationSummary1" runat="server" />
     <asp:CustomValidator ID="cust" runat="server" />
     <asp:UpdatePanel ID="udpResponseValidator" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>

@@ -4,8 +4,8 @@
 <%-- Ubicaciones (module 21). --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
-    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" />
-    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
+    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
+    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
     <input type="button" id="btnCerrar" value="Cerrar" runat="server" />
     <asp:UpdatePanel ID="updData" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="workdiv1" runat="server"></div>
@@ -59,7 +59,7 @@
     <input type="hidden" id="txtIdUbicacion" runat="server" />
     <input type="hidden" id="paisentidad" runat="server" />
     <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
-    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
+    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" CausesValidation="false" />
     <asp:Button ID="btnInspection" Text="Inspection" runat="server" OnClick="btnInspection_Click" CausesValidation="false" />
     <asp:Button ID="btnYMS" Text="YMS" runat="server" OnClick="btnYMS_Click" />
     <asp:Button ID="btnWMS" Text="WMS" runat="server" OnClick="btnWMS_Click" />
@@ -75,7 +75,7 @@
     <table id="EncabezadoGrid" runat="server"><tr><td></td></tr></table>
     <asp:DataGrid ID="grdUbicaciones" runat="server" OnSelectedIndexChanged="grdUbicaciones_SelectedIndexChanged" AutoGenerateColumns="false">
         <Columns>
-            <asp:ButtonColumn CommandName="Select" />
+            <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="NumeroUbicacion" />
             <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblActive" runat="server" Text='<%# Eval("Activo").ToString() == "1" || Eval("Activo").ToString() == "True" %>' /><asp:Label ID="lblAutoFinalConfirmation" runat="server" Text="False" /><asp:Label ID="lblNational" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="Descripcion" />

@@ -11,12 +11,12 @@
     Activo <asp:CheckBox ID="chkActivo" runat="server" />
     <asp:ValidationSummary ID="valError" runat="server" />
     <asp:CustomValidator ID="cust" runat="server" />
-    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" />
+    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
     <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
-    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" />
+    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
     <input type="button" id="btnCerrar" value="Cerrar" runat="server" />
     <asp:Label ID="lblResultado" runat="server" />
     <asp:DataGrid ID="grdUbicacionesAlmacenamiento" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanged="grdUbicacionesAlmacenamiento_SelectedIndexChanged">
-      <Columns><asp:ButtonColumn CommandName="Select" DataTextField="IdUbicacionAlmacenamiento" /><asp:BoundColumn DataField="Clave" /><asp:BoundColumn DataField="Descripcion" /><asp:BoundColumn DataField="Description" /></Columns>
+      <Columns><asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" Text='<%# Eval("IdUbicacionAlmacenamiento") %>' CausesValidation="false" /></ItemTemplate></asp:TemplateColumn><asp:BoundColumn DataField="Clave" /><asp:BoundColumn DataField="Descripcion" /><asp:BoundColumn DataField="Description" /></Columns>
     </asp:DataGrid>
 </asp:Content>

@@ -35,7 +35,7 @@
         <asp:DataGrid ID="grdAutorizaciones" runat="server" AutoGenerateColumns="false" DataKeyField="IdAutorizacion" AllowPaging="true" PageSize="10"
             OnSelectedIndexChanged="grdAutorizaciones_SelectedIndexChanged" OnItemCreated="grdAutorizaciones_ItemCreated">
             <Columns>
-                <asp:ButtonColumn CommandName="Select" />
+                <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
                 <asp:BoundColumn DataField="EntidadDespacho" />
                 <asp:BoundColumn DataField="Patente" />
                 <asp:BoundColumn DataField="FechaInicial" DataFormatString="{0:d}" />

@@ -5,8 +5,8 @@
     <asp:ScriptManager ID="scriptManager" runat="server" />
     <uc:PageLayout ID="pageContent" runat="server" />
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
-    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" />
-    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
+    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
+    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
     <input type="button" id="btnCerrar" value="Cerrar" runat="server" CausesValidation="false" OnServerClick="btnCerrar_ServerClick" />
     <asp:UpdatePanel ID="udpData" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     Carrier <asp:TextBox ID="txtCarrier" runat="server" />
@@ -27,12 +27,12 @@
     <table><tr><td id="tdLogo" runat="server"></td></tr></table>
     <asp:ValidationSummary ID="valError" runat="server" />
     <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
-    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" />
+    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
     <asp:Label ID="lblResultado" runat="server" />
     <asp:UpdatePanel ID="udpGrid" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:DataGrid ID="grdCarriers" runat="server" OnSelectedIndexChanged="grdCarriers_SelectedIndexChanged" AutoGenerateColumns="false">
         <Columns>
-            <asp:ButtonColumn CommandName="Select" />
+            <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="IdCatalogo" />
             <asp:BoundColumn DataField="Nombre" />
             <asp:BoundColumn DataField="StringVar1" />

@@ -28,8 +28,8 @@
     <table><tr><td id="trContenido" runat="server"></td></tr></table>
     <table><tr id="trInterface" runat="server"><td></td></tr></table>
     <asp:Label ID="lblTitulo" runat="server" />
-    <asp:Button ID="ButtonNuevo" Text="Nuevo" runat="server" OnClick="ButtonNuevo_Click" />
-    <asp:Button ID="ButtonConsultar" Text="Consultar" runat="server" OnClick="ButtonConsultar_Click" />
+    <asp:Button ID="ButtonNuevo" Text="Nuevo" runat="server" OnClick="ButtonNuevo_Click" CausesValidation="false" />
+    <asp:Button ID="ButtonConsultar" Text="Consultar" runat="server" OnClick="ButtonConsultar_Click" CausesValidation="false" />
     <asp:Label ID="lblFacturasCompraVenta" runat="server" />
     <asp:ValidationSummary ID="ValidationSummary1" runat="server" />
     <table><tr id="trTipoFactura" runat="server"><td></td></tr></table>
@@ -159,7 +159,7 @@
     <input type="hidden" id="txtIdOrden1" runat="server" />
     <asp:Label ID="lblParteModeloBuscar" runat="server" />
     <input type="text" id="txtParteBuscar" runat="server" />
-    <asp:Button ID="btnBuscarParteXOrden" Text="Buscar parte x orden" runat="server" OnClick="btnBuscarParteXOrden_Click" />
+    <asp:Button ID="btnBuscarParteXOrden" Text="Buscar parte x orden" runat="server" OnClick="btnBuscarParteXOrden_Click" CausesValidation="false" />
     <input type="button" id="btnCancelarBuscar" value="Cancelar buscar" runat="server" />
     <asp:Label ID="lblMensajeDetalleOrden" runat="server" />
     <input type="button" id="btnDesplegarBuscarParte" value="Desplegar buscar parte" runat="server" />
@@ -250,16 +250,16 @@
     <table id="tblBotones" runat="server"><tr><td></td></tr></table>
     Factura similar <asp:CheckBox ID="cheFacturaSimilar" runat="server" />
     Misma orden <asp:CheckBox ID="cheMismaOrden" runat="server" />
-    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" />
+    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
     <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
     <asp:Button ID="btnBuscar" Text="Buscar" runat="server" CausesValidation="false" OnClick="btnBuscar_Click" />
-    <asp:Button ID="btnNuevaBusqueda" Text="Nueva busqueda" runat="server" OnClick="btnNuevaBusqueda_Click" />
+    <asp:Button ID="btnNuevaBusqueda" Text="Nueva busqueda" runat="server" OnClick="btnNuevaBusqueda_Click" CausesValidation="false" />
     <input type="button" id="btnNuevoDetalle" value="Nuevo detalle" runat="server" />
     <asp:Button ID="btnDesligar" Text="Desligar" runat="server" CausesValidation="false" OnClick="btnDesligar_Click" />
     <input type="button" id="btnImprimir" value="Imprimir" runat="server" />
     <asp:Button ID="btnEnviarNotificacion" Text="Enviar notificacion" runat="server" OnClick="btnEnviarNotificacion_Click" />
     <input type="button" id="btnCerrar" value="Cerrar" runat="server" />
-    <asp:LinkButton ID="lnkConsultar" Text="Consultar" runat="server" OnClick="lnkConsultar_Click" />
+    <asp:LinkButton ID="lnkConsultar" Text="Consultar" runat="server" OnClick="lnkConsultar_Click" CausesValidation="false" />
     <input type="button" id="btnRegresarRU" value="Regresar RU" runat="server" />
     <asp:Button ID="btnOrdenAutomatica" Text="Orden automatica" runat="server" OnClick="btnOrdenAutomatica_Click" />
     <asp:Button ID="btnDocumentoTransporte" Text="Documento transporte" runat="server" OnClick="btnDocumentoTransporte_Click" />

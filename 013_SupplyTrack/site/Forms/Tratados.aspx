@@ -6,8 +6,8 @@
     <uc:PageLayout ID="pageContent" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
-    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" />
-    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
+    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" CausesValidation="false" />
+    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
     <input type="button" id="btnClose" value="Close" runat="server" />
     <select id="cboPaisOperacion" runat="server"></select>
     <asp:CompareValidator ID="compPaisOPeracion" runat="server" ControlToValidate="cboPaisOperacion" Operator="DataTypeCheck" Type="String" />
@@ -35,7 +35,7 @@
     <table id="tblGrid" runat="server"><tr><td></td></tr></table>
     <asp:DataGrid ID="grdTratados" runat="server" OnSelectedIndexChanged="grdTratados_SelectedIndexChanged" OnItemCreated="grdTratados_ItemCreated" AutoGenerateColumns="false">
         <Columns>
-            <asp:ButtonColumn CommandName="Select" />
+            <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="IdTratado" />
             <asp:BoundColumn DataField="Nombre" />
             <asp:BoundColumn DataField="Name" />

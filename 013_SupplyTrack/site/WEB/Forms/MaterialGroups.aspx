@@ -35,7 +35,7 @@
         <asp:Label ID="lblMensajes" runat="server" />
         <asp:DataGrid ID="grdResults" runat="server" AutoGenerateColumns="false" AllowPaging="true">
             <Columns>
-                <asp:ButtonColumn CommandName="Select" />
+                <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
                 <asp:BoundColumn DataField="IdMaterial" />
                 <asp:BoundColumn DataField="Name" />
                 <asp:BoundColumn DataField="Description" />

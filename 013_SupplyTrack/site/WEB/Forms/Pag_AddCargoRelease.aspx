@@ -39,12 +39,12 @@
     <input type="button" id="btnCancel" runat="server" />
     <asp:UpdatePanel ID="udpCargoRelease" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="lblTitle" runat="server"></div>
-    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" />
-    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
+    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" CausesValidation="false" />
+    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" CausesValidation="false" />
     <input type="button" id="btnPrint" value="Print" runat="server" />
     <asp:Button ID="btnSendNotification" Text="Send notification" runat="server" OnClick="btnSendNotification_Click" />
-    <asp:Button ID="btnNewTransportDocument" Text="New transport document" runat="server" OnClick="btnNewTransportDocument_Click" />
-    <asp:Button ID="btnSearchTransportDocument" Text="Search transport document" runat="server" OnClick="btnSearchTransportDocument_Click" />
+    <asp:Button ID="btnNewTransportDocument" Text="New transport document" runat="server" OnClick="btnNewTransportDocument_Click" CausesValidation="false" />
+    <asp:Button ID="btnSearchTransportDocument" Text="Search transport document" runat="server" OnClick="btnSearchTransportDocument_Click" CausesValidation="false" />
     <asp:Button ID="btnCreateBL" Text="Create BL" runat="server" OnClick="btnCreateBL_Click" />
     <asp:Button ID="btnSCMInvoice" Text="SCM invoice" runat="server" Visible="false" OnClientClick="var p = stControl('pnlSCMInvoice'); p.style.display = p.style.display == 'none' ? '' : 'none'; return false;" />
     <asp:Button ID="btnEventManagement" Text="Event management" runat="server" />

@@ -9,9 +9,9 @@
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:HiddenField ID="HFIdCorporate" runat="server" />
     <asp:Label ID="lblTitle" runat="server" />
-    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" />
-    <asp:Button ID="btnNewSearch" Text="New search" runat="server" OnClick="btnNewSearch_Click" />
-    <asp:Button ID="btnClear" Text="Clear" runat="server" OnClick="btnClear_Click" />
+    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" CausesValidation="false" />
+    <asp:Button ID="btnNewSearch" Text="New search" runat="server" OnClick="btnNewSearch_Click" CausesValidation="false" />
+    <asp:Button ID="btnClear" Text="Clear" runat="server" OnClick="btnClear_Click" CausesValidation="false" />
     <asp:Label ID="lblCorporateNumber" runat="server" />
     Corporate number <asp:TextBox ID="txtCorporateNumber" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredCorporateNumber" runat="server" ControlToValidate="txtCorporateNumber" />

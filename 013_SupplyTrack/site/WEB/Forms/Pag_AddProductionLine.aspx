@@ -17,7 +17,7 @@
         <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" CausesValidation="false" />
         <asp:GridView ID="grdLines" runat="server" AutoGenerateColumns="false" DataKeyNames="IdLine" AllowPaging="true" OnRowDataBound="grdLines_OnRowDataBound" OnSelectedIndexChanged="grdLines_SelectedIndexChanged" OnPageIndexChanging="grdLines_PageIndexChanging">
             <Columns>
-                <asp:CommandField ShowSelectButton="true" />
+                <asp:CommandField ShowSelectButton="true" CausesValidation="false" />
                 <asp:BoundField DataField="Number" />
                 <asp:BoundField DataField="Description" />
             </Columns>

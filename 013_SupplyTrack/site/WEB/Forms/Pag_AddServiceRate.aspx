@@ -60,7 +60,7 @@
     <asp:GridView ID="grdHistoricServiceRates" runat="server" AutoGenerateColumns="false" DataKeyNames="IdServiceRate" AllowPaging="true"
         OnRowDataBound="grdHistoricServiceRates_RowDataBound" OnSelectedIndexChanged="grdHistoricServiceRates_SelectedIndexChanged" OnPageIndexChanging="grdHistoricServiceRates_PageIndexChanging">
         <Columns>
-            <asp:CommandField ShowSelectButton="true" />
+            <asp:CommandField ShowSelectButton="true" CausesValidation="false" />
             <asp:BoundField DataField="IdServiceRate" />
             <asp:BoundField DataField="IdService" />
             <asp:BoundField DataField="Cost" DataFormatString="{0:F5}" />

@@ -7,8 +7,8 @@
 <%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <ajax:ToolkitScriptManager ID="ToolkitScriptManager1" runat="server" />
-    <asp:Button ID="ButtonNew" Text="New" runat="server" OnClick="ButtonNew_Click" />
-    <asp:Button ID="ButtonSearch" Text="Search" runat="server" OnClick="ButtonSearch_Click" />
+    <asp:Button ID="ButtonNew" Text="New" runat="server" OnClick="ButtonNew_Click" CausesValidation="false" />
+    <asp:Button ID="ButtonSearch" Text="Search" runat="server" OnClick="ButtonSearch_Click" CausesValidation="false" />
     <asp:Button ID="btnSCMInvoice" Text="SCM invoice" runat="server" Visible="false" OnClientClick="var p = stControl('pnlSCMInvoice'); p.style.display = p.style.display == 'none' ? '' : 'none'; return false;" />
     <ajax:HoverMenuExtender ID="hmeSCMInvoice" runat="server" />
     <asp:Panel ID="pnlSCMInvoice" runat="server" style="display:none">
@@ -34,7 +34,7 @@
     <ajax:MaskedEditValidator ID="maskedEditValidatorDate" runat="server" ControlExtender="maskedEditExtenderDate" ControlToValidate="TextBoxDate" />
     <asp:UpdatePanel ID="UpdatePanelSupplier" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     Supplier location <asp:TextBox ID="txtSupplierLocation" runat="server" />
-    <asp:Button ID="btnValidateSupplier" Text="Validate supplier" runat="server" OnClick="btnValidateSupplier_Click" />
+    <asp:Button ID="btnValidateSupplier" Text="Validate supplier" runat="server" OnClick="btnValidateSupplier_Click" CausesValidation="false" />
     <asp:HiddenField ID="hdnIdSupplierLocation" runat="server" />
     <asp:RequiredFieldValidator ID="rfvSupplier" runat="server" ControlToValidate="txtSupplierLocation" />
     <div id="lblNumberSupplier" runat="server"></div>
@@ -47,7 +47,7 @@
     <div id="lblCountrySupplier" runat="server"></div>
     <asp:UpdatePanel ID="UpdatePanelCustomer" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     Customer location <asp:TextBox ID="txtCustomerLocation" runat="server" />
-    <asp:Button ID="btnValidateCustomer" Text="Validate customer" runat="server" OnClick="btnValidateCustomer_Click" />
+    <asp:Button ID="btnValidateCustomer" Text="Validate customer" runat="server" OnClick="btnValidateCustomer_Click" CausesValidation="false" />
     <asp:HiddenField ID="hdnIdCustomerLocation" runat="server" />
     <asp:RequiredFieldValidator ID="rfvCustomerLocation" runat="server" ControlToValidate="txtCustomerLocation" />
     <div id="lblNumberCustomer" runat="server"></div>

@@ -36,8 +36,8 @@
     <asp:UpdatePanel ID="udpWWithdrawal" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="lblTitle" runat="server"></div>
     <asp:HiddenField ID="idWWithdrawal" runat="server" />
-    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" />
-    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
+    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" CausesValidation="false" />
+    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" CausesValidation="false" />
     <input type="button" id="btnPrint" value="Print" runat="server" />
     <asp:Button ID="btnSendNotification" Text="Send notification" runat="server" OnClick="btnSendNotification_Click" />
     <asp:Button ID="btnEventManagement" Text="Event management" runat="server" />
@@ -69,7 +69,7 @@
     Time zone control <uc:SupplyTrackTimeZoneControl ID="stTimeZoneControl" runat="server" />
     <asp:Label ID="lblCostCenter" runat="server" />
     <webc:DropDownListEx ID="ddlCostCenter" runat="server" />
-    <asp:Button ID="btnValidateCostCenter" Text="Validate cost center" runat="server" OnClick="btnValidateCostCenter_Click" />
+    <asp:Button ID="btnValidateCostCenter" Text="Validate cost center" runat="server" OnClick="btnValidateCostCenter_Click" CausesValidation="false" />
     <input type="button" id="btnSearchCostCenter" value="Search cost center" runat="server" onclick="OpenWindowCostCenter()" />
     <asp:Label ID="lblCreatedBy" runat="server" />
     <asp:Label ID="lblCreatedByData" runat="server" />

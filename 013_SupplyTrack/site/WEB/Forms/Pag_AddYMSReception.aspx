@@ -15,8 +15,8 @@
     <asp:HiddenField ID="IdReception" runat="server" />
     <asp:HiddenField ID="ReceivedWMS" runat="server" />
     <asp:HiddenField ID="ClosedYMS" runat="server" />
-    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" />
-    <asp:Button ID="btnConsult" Text="Consult" runat="server" OnClick="btnConsult_Click" />
+    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" CausesValidation="false" />
+    <asp:Button ID="btnConsult" Text="Consult" runat="server" OnClick="btnConsult_Click" CausesValidation="false" />
     <asp:Button ID="btnSendNotification" Text="Send notification" runat="server" OnClick="btnSendNotification_Click" />
     <input type="button" id="btnClose" value="Close" runat="server" />
     <asp:Label ID="lblLocation" runat="server" />

@@ -8,7 +8,7 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="lblTitulo" runat="server"></div>
-    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
+    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
     <asp:Button ID="btnCloseWindow" Text="Close window" runat="server" Visible="false" OnClientClick="window.close(); return false;" />
     <asp:Label ID="lblAgenteAduanal" runat="server" />
     Agente aduanal <asp:DropDownList ID="ddlAgenteAduanal" runat="server" />
@@ -43,7 +43,7 @@
     <input type="checkbox" id="chkRequested" runat="server" />
     Supplier number <asp:TextBox ID="txtSupplierNumber" runat="server" />
     <asp:HiddenField ID="hdnIdSupplier" runat="server" />
-    <asp:Button ID="btnValidateSupplier" Text="Validate supplier" runat="server" OnClick="btnValidateSupplier_Click" />
+    <asp:Button ID="btnValidateSupplier" Text="Validate supplier" runat="server" OnClick="btnValidateSupplier_Click" CausesValidation="false" />
     <input type="checkbox" id="chkWithEDocument" runat="server" />
     <input type="checkbox" id="chkWithError" runat="server" />
     <asp:Label ID="lblInfoSupplierName" runat="server" />
@@ -51,7 +51,7 @@
     <input type="checkbox" id="chkAll" runat="server" />
     <asp:TextBox ID="txtNumeroRelacionFacturas" runat="server" />
     Subdivided <asp:RadioButtonList ID="rblSubdivided" runat="server"><asp:ListItem Value="" Selected="True" /><asp:ListItem Value="true" /><asp:ListItem Value="false" /></asp:RadioButtonList>
-    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" />
+    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
     <asp:PlaceHolder ID="phRelatedInvoices" runat="server" />
     Custom broker for related invoices <asp:DropDownList ID="ddlCustomBrokerForRelatedInvoices" runat="server" />
     <asp:RequiredFieldValidator ID="CompareValidatorCBForRelatedInvoices" runat="server" ControlToValidate="ddlCustomBrokerForRelatedInvoices" InitialValue="-1" />

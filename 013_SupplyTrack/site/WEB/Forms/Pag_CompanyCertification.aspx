@@ -32,7 +32,7 @@
     <asp:Button ID="btnSearch" runat="server" OnClick="OnClicK_Search" CausesValidation="false" />
     <asp:GridView ID="grdCompanyCertification" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanged="grdCompanyCertification_OnSelectedIndexChanged">
         <Columns>
-            <asp:CommandField ShowSelectButton="true" />
+            <asp:CommandField ShowSelectButton="true" CausesValidation="false" />
             <asp:BoundField DataField="Code" />
             <asp:BoundField DataField="StartDate" DataFormatString="{0:d}" />
             <asp:BoundField DataField="EndDate" DataFormatString="{0:d}" />

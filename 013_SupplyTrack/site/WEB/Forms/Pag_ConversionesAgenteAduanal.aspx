@@ -5,7 +5,7 @@
     <asp:ScriptManager ID="sm1" runat="server" />
     <asp:UpdatePanel ID="udpTitle" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblTitle" runat="server" />
-    <asp:Button ID="btnClear" Text="Clear" runat="server" OnClick="btnClear_Click" />
+    <asp:Button ID="btnClear" Text="Clear" runat="server" OnClick="btnClear_Click" CausesValidation="false" />
     <asp:UpdatePanel ID="udpForm" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:HiddenField ID="hdnIdConversion" runat="server" Value="-1" />
     <asp:Label ID="lblOrigen" runat="server" />
@@ -57,7 +57,7 @@
     <asp:Label ID="lblErrorConversiones" runat="server" />
     <asp:GridView ID="grdConversiones" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdConversiones_RowDataBound" OnSelectedIndexChanged="grdConversiones_SelectedIndexChanged">
         <Columns>
-            <asp:CommandField ShowSelectButton="true" />
+            <asp:CommandField ShowSelectButton="true" CausesValidation="false" />
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblGrdIdConversion" runat="server" Text='<%# Eval("IdConversion") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblGrdAgenteAduanal" runat="server" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblGrdParte" runat="server" /></ItemTemplate></asp:TemplateField>

@@ -6,8 +6,8 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:UpdatePanel ID="udpDODA" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Button ID="btnPrint" Text="Print" runat="server" OnClientClick="OpenPrintInvoice(); return false;" />
-    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
-    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" />
+    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" CausesValidation="false" />
+    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" CausesValidation="false" />
     <asp:Button ID="btnClear" Text="Clear" runat="server" CausesValidation="false" OnClick="ClearFilters" />
     <asp:Panel ID="Panel1" runat="server" />
     <asp:Label ID="lblError" runat="server" />

@@ -42,7 +42,7 @@
         <asp:GridView ID="grdResult" runat="server" AutoGenerateColumns="false" DataKeyNames="IdFIELXUser"
             OnSelectedIndexChanged="grdResult_SelectedIndexChanged" OnRowDeleting="grdResult_OnRowDeleting">
             <Columns>
-                <asp:CommandField ShowSelectButton="true" />
+                <asp:CommandField ShowSelectButton="true" CausesValidation="false" />
                 <asp:BoundField DataField="RFC" />
                 <asp:BoundField DataField="Name" />
                 <asp:BoundField DataField="KeyFileName" />

@@ -4,8 +4,8 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Label ID="lblTitle" runat="server" />
-    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" />
-    <asp:Button ID="btnClear" Text="Clear" runat="server" OnClick="btnClear_Click" />
+    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" CausesValidation="false" />
+    <asp:Button ID="btnClear" Text="Clear" runat="server" OnClick="btnClear_Click" CausesValidation="false" />
     <asp:Panel ID="Panel1" runat="server" />
     <asp:Label ID="lblError" runat="server" />
     <asp:HiddenField ID="hdnCustomerSupplierLocationId" runat="server" />
@@ -101,10 +101,10 @@
     Legend ES <asp:TextBox ID="txtLegendES" runat="server" />
     <asp:HiddenField ID="hdnIdInvoiceTemplate" runat="server" />
     <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
-    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
+    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" CausesValidation="false" />
     <asp:GridView ID="grdResults" runat="server" AutoGenerateColumns="false" DataKeyNames="IdInvoiceTemplate" AllowPaging="true" OnRowDeleting="grdResults_OnRowDeletingClick" OnPageIndexChanging="grdResults_PageIndexChanging" OnSelectedIndexChanged="grdResults_SelectedIndexChanged">
         <Columns>
-            <asp:CommandField ShowSelectButton="true" />
+            <asp:CommandField ShowSelectButton="true" CausesValidation="false" />
             <asp:BoundField DataField="TemplateName" />
             <asp:BoundField DataField="SupplierClientLocation" />
             <asp:BoundField DataField="DestinationLocation" />

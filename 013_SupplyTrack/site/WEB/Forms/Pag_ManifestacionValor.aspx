@@ -14,8 +14,8 @@
     <asp:Button ID="btnOpenIncrementables" Text="Open incrementables" runat="server" CausesValidation="false" style="display:none" OnClick="btnOpenIncrementables_Click" />
     <asp:Button ID="btnOpenDecrementables" Text="Open decrementables" runat="server" CausesValidation="false" style="display:none" OnClick="btnOpenDecrementables_Click" />
     <asp:Label ID="lblTitle" runat="server" />
-    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_OnClick" />
-    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_OnClick" />
+    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_OnClick" CausesValidation="false" />
+    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_OnClick" CausesValidation="false" />
     <asp:Button ID="btnPrint" Text="Print" runat="server" OnClick="btnPrint_OnClick" />
     <asp:Button ID="btnSearch" Text="Search" runat="server" />
     <asp:UpdatePanel ID="updHeader" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>

@@ -5,7 +5,7 @@
 <%-- Pag_MovementNoticeLocation (module 21). --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="Manager" runat="server" />
-    <asp:Button ID="btnClear" Text="Clear" runat="server" OnClick="btnClear_Click" />
+    <asp:Button ID="btnClear" Text="Clear" runat="server" OnClick="btnClear_Click" CausesValidation="false" />
     <input type="button" id="btnClose" value="Close" runat="server" />
     <asp:Label ID="lblPersonData" runat="server" />
     <asp:Label ID="lblLocationNumber" runat="server" />
@@ -37,7 +37,7 @@
     <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
     <asp:Button ID="btnValidate" Text="Validate" runat="server" OnClick="btnValidate_Click" />
     <asp:Button ID="btnGenerateValidationFile" Text="Generate validation file" runat="server" OnClick="btnGenerateValidationFile_Click" />
-    <asp:Button ID="btnConsultAnswer" Text="Consult answer" runat="server" OnClick="btnConsultarAnswer_Click" />
+    <asp:Button ID="btnConsultAnswer" Text="Consult answer" runat="server" OnClick="btnConsultarAnswer_Click" CausesValidation="false" />
     <dramwind:Dialog ID="dlgMovementType" runat="server">
         Movement type <asp:RadioButtonList ID="rblMovementType" runat="server" DataSource='<%# getMovementType() %>' DataTextField="Description" DataValueField="IdMovementNoticeLng" />
         <asp:Button ID="btnApplyMessage" Text="Apply message" runat="server" OnClick="btnApplyMessage_Click" />

@@ -45,13 +45,13 @@
     <asp:HiddenField ID="hdnCustomerId" runat="server" />
     Supplier location <asp:TextBox ID="txtSupplierLocation" runat="server" />
     <asp:HiddenField ID="hdnSupplierLocationNumber" runat="server" />
-    <asp:Button ID="btnValidateSupplierLocation" Text="Validate supplier location" runat="server" OnClick="btnValidateSupplierLocation_Click1" />
+    <asp:Button ID="btnValidateSupplierLocation" Text="Validate supplier location" runat="server" OnClick="btnValidateSupplierLocation_Click1" CausesValidation="false" />
     <input type="button" id="btnOpenSearchSupplierLocation" value="Open search supplier location" runat="server" onclick="OpenWindowSearchSupplierLocation()" />
     <asp:Button ID="btnDeleteSupplier" Text="Delete supplier" runat="server" CausesValidation="false" OnClick="btnDeletesupplier_Click" />
     <asp:RequiredFieldValidator ID="rfvSupplierLocation" runat="server" ControlToValidate="txtSupplierLocation" />
     Customer location <asp:TextBox ID="txtCustomerLocation" runat="server" />
     <asp:HiddenField ID="hdnCustomerLocationNumber" runat="server" />
-    <asp:Button ID="btnValidateCustomerLocation" Text="Validate customer location" runat="server" OnClick="btnValidateCustomerLocation_Click1" />
+    <asp:Button ID="btnValidateCustomerLocation" Text="Validate customer location" runat="server" OnClick="btnValidateCustomerLocation_Click1" CausesValidation="false" />
     <input type="button" id="btnOpenSearchCustomerLocation" runat="server" value="..." onclick="OpenWindowSearchCustomerLocation()" />
     <asp:RequiredFieldValidator ID="rfvCustomerLocation" runat="server" ControlToValidate="txtCustomerLocation" />
     <asp:Label ID="lblInfoSupplierEntityNumber" runat="server" />
@@ -91,11 +91,11 @@
     <asp:Label ID="lblCarrierNumber" runat="server" />
     Carrier location <asp:TextBox ID="txtCarrierLocation" runat="server" />
     <asp:HiddenField ID="hdnCarrierLocationNumber" runat="server" />
-    <asp:Button ID="btnValidateCarrier" Text="Validate carrier" runat="server" OnClick="btnValidateCarrier_Click" />
+    <asp:Button ID="btnValidateCarrier" Text="Validate carrier" runat="server" OnClick="btnValidateCarrier_Click" CausesValidation="false" />
     <input type="button" id="btnOpenSearchCarrier" value="Open search carrier" runat="server" onclick="OpenWindowSearchCarrierLocation()" />
     Destination location <asp:TextBox ID="txtDestinationLocation" runat="server" />
     <asp:HiddenField ID="hdnDestinationLocationNumber" runat="server" />
-    <asp:Button ID="btnValidateDestination" Text="Validate destination" runat="server" OnClick="btnValidateDestination_Click1" />
+    <asp:Button ID="btnValidateDestination" Text="Validate destination" runat="server" OnClick="btnValidateDestination_Click1" CausesValidation="false" />
     <input type="button" id="btnSearchDestinationLocation" value="Search destination location" runat="server" onclick="OpenWindowSearchDestinationLocation()" />
     <asp:RequiredFieldValidator ID="rfvDestinationLocation" runat="server" ControlToValidate="txtDestinationLocation" />
     <asp:Label ID="lblCarrierName" runat="server" />
@@ -123,16 +123,16 @@
     <table><tr><td id="tdOrder" runat="server"></td></tr></table>
     Order <asp:TextBox ID="txtOrder" runat="server" />
     <asp:HiddenField ID="hdnOrderId" runat="server" />
-    <asp:Button ID="btnValidateOrder" Text="Validate order" runat="server" OnClick="btnValidateOrder_Click" />
+    <asp:Button ID="btnValidateOrder" Text="Validate order" runat="server" OnClick="btnValidateOrder_Click" CausesValidation="false" />
     <input type="button" id="btnOpenSearchOrder" value="Open search order" runat="server" onclick="OpenWindowSearchOrder()" />
     Auto comp buyer <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
     <drop:DropDownListEx ID="cmbCurrency" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbCurrency_SelectedIndexChanged" />
-    <asp:Button ID="btnValidateCurrency" Text="Validate currency" runat="server" OnClick="btnValidateCurrency_Click" />
+    <asp:Button ID="btnValidateCurrency" Text="Validate currency" runat="server" OnClick="btnValidateCurrency_Click" CausesValidation="false" />
     <input type="button" id="btnOpenSearchCurrency" value="Open search currency" runat="server" onclick="OpenWindowSearchCurrency()" />
     <asp:CompareValidator ID="vldCurrency" runat="server" ControlToValidate="txtCurrencyFactor" Operator="DataTypeCheck" Type="String" />
     <asp:Label ID="lblPaymentTerms" runat="server" />
     <drop:DropDownListEx ID="cmbPaymentTerms" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbPaymentTerms_SelectedIndexChanged" />
-    <asp:Button ID="btnValidatePayment" Text="Validate payment" runat="server" OnClick="btnValidatePayment_Click" />
+    <asp:Button ID="btnValidatePayment" Text="Validate payment" runat="server" OnClick="btnValidatePayment_Click" CausesValidation="false" />
     <input type="button" id="btnOpenSearchPayment" value="Open search payment" runat="server" onclick="OpenWindowSearchPayment()" />
     <asp:CompareValidator ID="vldPaymentTerms" runat="server" ControlToValidate="txtAmountRetention" Operator="DataTypeCheck" Type="String" />
     <asp:Label ID="lblPaymentTermsDescription" runat="server" />
@@ -141,7 +141,7 @@
     <asp:RegularExpressionValidator ID="revCurrencyFactor" runat="server" ControlToValidate="txtCurrencyFactor" ValidationExpression=".*" />
     <asp:RequiredFieldValidator ID="vldCurrencyFactor" runat="server" ControlToValidate="txtCurrencyFactor" />
     <drop:DropDownListEx ID="cmbIncoterm" runat="server" />
-    <asp:Button ID="btnValidateIncoterm" Text="Validate incoterm" runat="server" OnClick="btnValidateIncoterm_Click" />
+    <asp:Button ID="btnValidateIncoterm" Text="Validate incoterm" runat="server" OnClick="btnValidateIncoterm_Click" CausesValidation="false" />
     <input type="button" id="btnOpenSearchIncoterm" value="Open search incoterm" runat="server" onclick="OpenWindowSearchIncoterm()" />
     <asp:CompareValidator ID="vldIncoterms" runat="server" ControlToValidate="txtInvoiceDate" Operator="DataTypeCheck" Type="String" />
     <asp:Label ID="lblUSDExchangeRate" runat="server" />
@@ -152,15 +152,15 @@
     <asp:Label ID="lblBank" runat="server" />
     <table id="tblBank" runat="server"><tr><td></td></tr></table>
     <drop:DropDownListEx ID="cmbBank" runat="server" />
-    <asp:Button ID="btnValidateBank" Text="Validate bank" runat="server" OnClick="btnValidateBank_Click" />
+    <asp:Button ID="btnValidateBank" Text="Validate bank" runat="server" OnClick="btnValidateBank_Click" CausesValidation="false" />
     <input type="button" id="btnOpenSearchBank" value="Open search bank" runat="server" onclick="OpenWindowSearchBank()" />
     <asp:Label ID="lblContract" runat="server" />
     Contract <asp:TextBox ID="txtContract" runat="server" />
-    <asp:Button ID="btnValidateContract" Text="Validate contract" runat="server" OnClick="btnValidateContract_Click" />
+    <asp:Button ID="btnValidateContract" Text="Validate contract" runat="server" OnClick="btnValidateContract_Click" CausesValidation="false" />
     <input type="button" id="btnSearchContract" value="Search contract" runat="server" onclick="OpenWindowSearchContract()" />
     Active <asp:CheckBox ID="chkActive" runat="server" />
     Observations <asp:TextBox ID="txtObservations" runat="server" />
-    <asp:Button ID="btnValidateObservations" Text="Validate observations" runat="server" OnClick="btnValidateObservations_Click" />
+    <asp:Button ID="btnValidateObservations" Text="Validate observations" runat="server" OnClick="btnValidateObservations_Click" CausesValidation="false" />
     <input type="button" id="btnSearchObservations" value="Search observations" runat="server" onclick="OpenWindowSearchObservations()" />
     <asp:RegularExpressionValidator ID="vldtxtObservations" runat="server" ControlToValidate="txtObservations" ValidationExpression=".*" />
     <asp:Label ID="lblSubTotal" runat="server" />

@@ -12,7 +12,7 @@
     <asp:Label ID="lblScheduleSending" runat="server" />
     <input type="hidden" id="txtSchedule" runat="server" />
     <asp:Button ID="btnNew" Text="New" runat="server" CausesValidation="false" OnClick="BtnNew_Onclick" />
-    <asp:Button ID="btnClear" Text="Clear" runat="server" Onclick="btnClear_Onclick" />
+    <asp:Button ID="btnClear" Text="Clear" runat="server" Onclick="btnClear_Onclick" CausesValidation="false" />
     <asp:Label ID="lblTime" runat="server" />
     Hours <asp:DropDownList ID="ddlHours" runat="server"><asp:ListItem>0</asp:ListItem><asp:ListItem>1</asp:ListItem><asp:ListItem>2</asp:ListItem><asp:ListItem>3</asp:ListItem><asp:ListItem>4</asp:ListItem><asp:ListItem>5</asp:ListItem><asp:ListItem>6</asp:ListItem><asp:ListItem>7</asp:ListItem><asp:ListItem>8</asp:ListItem><asp:ListItem>9</asp:ListItem><asp:ListItem>10</asp:ListItem><asp:ListItem>11</asp:ListItem><asp:ListItem>12</asp:ListItem><asp:ListItem>13</asp:ListItem><asp:ListItem>14</asp:ListItem><asp:ListItem>15</asp:ListItem><asp:ListItem>16</asp:ListItem><asp:ListItem>17</asp:ListItem><asp:ListItem>18</asp:ListItem><asp:ListItem>19</asp:ListItem><asp:ListItem>20</asp:ListItem><asp:ListItem>21</asp:ListItem><asp:ListItem>22</asp:ListItem><asp:ListItem>23</asp:ListItem></asp:DropDownList>
     <asp:DropDownList ID="ddlMinutes" runat="server"><asp:ListItem>0</asp:ListItem><asp:ListItem>1</asp:ListItem><asp:ListItem>2</asp:ListItem><asp:ListItem>3</asp:ListItem><asp:ListItem>4</asp:ListItem><asp:ListItem>5</asp:ListItem><asp:ListItem>6</asp:ListItem><asp:ListItem>7</asp:ListItem><asp:ListItem>8</asp:ListItem><asp:ListItem>9</asp:ListItem><asp:ListItem>10</asp:ListItem><asp:ListItem>11</asp:ListItem><asp:ListItem>12</asp:ListItem><asp:ListItem>13</asp:ListItem><asp:ListItem>14</asp:ListItem><asp:ListItem>15</asp:ListItem><asp:ListItem>16</asp:ListItem><asp:ListItem>17</asp:ListItem><asp:ListItem>18</asp:ListItem><asp:ListItem>19</asp:ListItem><asp:ListItem>20</asp:ListItem><asp:ListItem>21</asp:ListItem><asp:ListItem>22</asp:ListItem><asp:ListItem>23</asp:ListItem><asp:ListItem>24</asp:ListItem><asp:ListItem>25</asp:ListItem><asp:ListItem>26</asp:ListItem><asp:ListItem>27</asp:ListItem><asp:ListItem>28</asp:ListItem><asp:ListItem>29</asp:ListItem><asp:ListItem>30</asp:ListItem><asp:ListItem>31</asp:ListItem><asp:ListItem>32</asp:ListItem><asp:ListItem>33</asp:ListItem><asp:ListItem>34</asp:ListItem><asp:ListItem>35</asp:ListItem><asp:ListItem>36</asp:ListItem><asp:ListItem>37</asp:ListItem><asp:ListItem>38</asp:ListItem><asp:ListItem>39</asp:ListItem><asp:ListItem>40</asp:ListItem><asp:ListItem>41</asp:ListItem><asp:ListItem>42</asp:ListItem><asp:ListItem>43</asp:ListItem><asp:ListItem>44</asp:ListItem><asp:ListItem>45</asp:ListItem><asp:ListItem>46</asp:ListItem><asp:ListItem>47</asp:ListItem><asp:ListItem>48</asp:ListItem><asp:ListItem>49</asp:ListItem><asp:ListItem>50</asp:ListItem><asp:ListItem>51</asp:ListItem><asp:ListItem>52</asp:ListItem><asp:ListItem>53</asp:ListItem><asp:ListItem>54</asp:ListItem><asp:ListItem>55</asp:ListItem><asp:ListItem>56</asp:ListItem><asp:ListItem>57</asp:ListItem><asp:ListItem>58</asp:ListItem><asp:ListItem>59</asp:ListItem></asp:DropDownList>
@@ -56,10 +56,10 @@
     <asp:Label ID="lblValidacion" runat="server" />
     Validacion <asp:DropDownList ID="ddlValidacion" runat="server" />
     <asp:Button ID="btnSchedule" Text="Schedule" runat="server" Onclick="btnSchedule_Onclick" />
-    <asp:Button ID="btnSearch" Text="Search" runat="server" Onclick="btnSearch_Onclick" />
+    <asp:Button ID="btnSearch" Text="Search" runat="server" Onclick="btnSearch_Onclick" CausesValidation="false" />
     <asp:GridView ID="grdSchedule" runat="server" AutoGenerateColumns="false" DataKeyNames="IdSchedule" AllowPaging="true" OnRowCommand="grdSchedule_RowCommand" OnPageIndexChanging="grdSchedule_PageIndexChanging">
         <Columns>
-            <asp:ButtonField CommandName="select" DataTextField="Time" />
+            <asp:ButtonField CommandName="select" DataTextField="Time" CausesValidation="false" />
             <asp:BoundField DataField="Frequency" />
             <asp:BoundField DataField="FrecuencyDescription" />
             <asp:BoundField DataField="Parameters" HtmlEncode="false" />

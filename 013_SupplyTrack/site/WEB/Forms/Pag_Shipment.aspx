@@ -31,9 +31,9 @@
     <button id="btnMarkUrgent" runat="server" onclick="openUrgent(); return false;">Mark urgent</button>
     <img id="imgurgent" runat="server" alt="" />
     <button id="btnMarkUrgentInactive" runat="server"></button>
-    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
-    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" />
-    <asp:Button ID="btnClear" Text="Clear" runat="server" OnClick="btnClear_Click" />
+    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" CausesValidation="false" />
+    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" CausesValidation="false" />
+    <asp:Button ID="btnClear" Text="Clear" runat="server" OnClick="btnClear_Click" CausesValidation="false" />
     <asp:Button ID="btnPrintReport" Text="Print report" runat="server" OnClientClick="printShipment(); return false;" />
     <asp:Button ID="btnImprimir" Text="Imprimir" runat="server" OnClientClick="printShipment(); return false;" />
     <asp:HiddenField ID="hdnIdShipment" runat="server" />

@@ -3,7 +3,7 @@
 <%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="miScriptManager" runat="server" />
-    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
+    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
     Region <asp:RadioButtonList ID="rblRegion" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblRegion_SelectedIndexChanged" />
     <asp:Label ID="Label1" runat="server" />
     <asp:Label ID="lblDaysNotification" runat="server" />
@@ -25,7 +25,7 @@
     Filter days <uc:SupplyTrackFilterControl ID="FilterDays" runat="server" />
     <asp:RegularExpressionValidator ID="rxvFilterDays" runat="server" ControlToValidate="txtDaysNotification" ValidationExpression=".*" />
     <asp:Label ID="lblMensajesFiltro" runat="server" />
-    <asp:Button ID="ButtonSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
+    <asp:Button ID="ButtonSearch" Text="Search" runat="server" OnClick="btnSearch_Click" CausesValidation="false" />
     <asp:Label ID="lbRegisterFound" runat="server" />
     <%-- the check boxes and the supplier part's id btnApply_Click reads: SelectAll sets the days for every part the region
          and filters give, else each row checked --%>

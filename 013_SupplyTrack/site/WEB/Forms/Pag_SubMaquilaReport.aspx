@@ -3,17 +3,17 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <div id="lblTitulo" runat="server"></div>
-    <asp:Button ID="btnClear" Text="Clear" runat="server" OnClick="btnClear_Click" />
+    <asp:Button ID="btnClear" Text="Clear" runat="server" OnClick="btnClear_Click" CausesValidation="false" />
     <asp:UpdatePanel ID="udpControls" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblSupplier" runat="server" />
     <asp:TextBox ID="txtSupplier" runat="server" />
-    <asp:Button ID="btnValidateSupplier" Text="Validate supplier" runat="server" OnClick="btnValidateSupplier_Click" />
+    <asp:Button ID="btnValidateSupplier" Text="Validate supplier" runat="server" OnClick="btnValidateSupplier_Click" CausesValidation="false" />
     <input type="button" id="btnSearchSupplier" value="Search supplier" runat="server" />
     <asp:RequiredFieldValidator ID="rfvSupplier" runat="server" Text="*" ControlToValidate="txtSupplier" />
     <asp:HiddenField ID="hdnIdInsuranceSupplier" runat="server" />
     <asp:Label ID="lblPart" runat="server" />
     <asp:TextBox ID="txtPart" runat="server" />
-    <asp:Button ID="btnValidatePart" Text="Validate part" runat="server" OnClick="btnValidatePart_Click" />
+    <asp:Button ID="btnValidatePart" Text="Validate part" runat="server" OnClick="btnValidatePart_Click" CausesValidation="false" />
     <input type="button" id="btnSearchPart" value="Search part" runat="server" onclick="OpenWindowSearchPart()" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" Text="*" ControlToValidate="txtSupplier" />
     <asp:HiddenField ID="hdnPartId" runat="server" />

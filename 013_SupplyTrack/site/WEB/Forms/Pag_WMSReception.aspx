@@ -12,8 +12,8 @@
     <uc:MerchandiseRequestNotificationWindow ID="stwMerchandiseRequest" runat="server" />
     <div id="lblTitulo" runat="server"></div>
     <asp:UpdatePanel ID="udpButtons" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" />
-    <asp:Button ID="btnConsult" Text="Consult" runat="server" OnClick="btnConsult_Click" />
+    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" CausesValidation="false" />
+    <asp:Button ID="btnConsult" Text="Consult" runat="server" OnClick="btnConsult_Click" CausesValidation="false" />
     <asp:Button ID="btnSendNotification" Text="Send notification" runat="server" OnClick="btnSendNotification_Click" />
     <asp:Button ID="btnEventManagement" Text="Event management" runat="server" />
     <asp:Button ID="btnSCMInvoice" Text="SCM invoice" runat="server" Visible="false" OnClientClick="var p = stControl('pnlSCMInvoice'); p.style.display = p.style.display == 'none' ? '' : 'none'; return false;" />
@@ -72,8 +72,8 @@
     <table><tr id="trImage" runat="server"><td></td></tr></table>
     <input type="button" id="btnAttachedFiles" value="Attached files" runat="server" />
     <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
-    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
-    <asp:Button ID="btnSearchInOrders" Text="Search in orders" runat="server" OnClick="btnSearchInOrders_Click" />
+    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" CausesValidation="false" />
+    <asp:Button ID="btnSearchInOrders" Text="Search in orders" runat="server" OnClick="btnSearchInOrders_Click" CausesValidation="false" />
     <asp:UpdatePanel ID="udpReception" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="divWRP" runat="server"></div>
     <asp:Label ID="lblReceivedTitle" runat="server" />

@@ -9,7 +9,7 @@
     <asp:HiddenField ID="hdnDetalleFactura" runat="server" />
     <asp:HiddenField ID="hdnSeries" runat="server" />
     <asp:Label ID="lblMessage" runat="server" />
-    <asp:Button ID="btnClear" Text="Clear" runat="server" OnClick="btnClear_OnClick" />
+    <asp:Button ID="btnClear" Text="Clear" runat="server" OnClick="btnClear_OnClick" CausesValidation="false" />
     <asp:Button ID="btnClose" Text="Close" runat="server" OnClientClick="window.close(); return false;" />
     </ContentTemplate></asp:UpdatePanel>
     <asp:UpdatePanel ID="upSearch" runat="server" UpdateMode="Conditional"><ContentTemplate>

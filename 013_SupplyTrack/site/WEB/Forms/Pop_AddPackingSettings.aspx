@@ -145,7 +145,7 @@
     </asp:Panel>
     <asp:Label ID="lblMessage" runat="server" />
     <ajax:ConfirmButtonExtender ID="cbeDelete" runat="server" />
-    <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" />
+    <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" CausesValidation="false" />
     <asp:Button ID="btnAddConfiguration" runat="server" OnClick="btnAddConfiguration_Click" />
     <asp:Button ID="btnActivateConfiguration" Text="Activate configuration" runat="server" OnClick="btnActivateConfiguration_Click" />
     <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />

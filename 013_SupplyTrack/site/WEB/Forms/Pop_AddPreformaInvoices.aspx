@@ -7,7 +7,7 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <div id="h1Title" runat="server"></div>
-    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
+    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
     <input type="button" id="btnClose" value="Close" runat="server" />
     <asp:Label ID="lblTemporaryNumber" runat="server" />
     Temporary number <asp:TextBox ID="txbTemporaryNumber" runat="server" />
@@ -22,7 +22,7 @@
     <asp:TextBox ID="txtCustomerNumber" runat="server" />
     <asp:HiddenField ID="hdnIdCustomer" runat="server" />
     <asp:HiddenField ID="hdnIdCustomerLocation" runat="server" />
-    <asp:Button ID="btnValidateCustomer" Text="Validate customer" runat="server" OnClick="btnValidateCustomer_Click" />
+    <asp:Button ID="btnValidateCustomer" Text="Validate customer" runat="server" OnClick="btnValidateCustomer_Click" CausesValidation="false" />
     <asp:Label ID="lblInvoiceNumber" runat="server" />
     <asp:TextBox ID="txtInvoiceNumber" runat="server" />
     <asp:Label ID="lblCustomerName" runat="server" />
@@ -31,7 +31,7 @@
     <asp:TextBox ID="txtSupplierNumber" runat="server" />
     <asp:HiddenField ID="hdnIdSupplier" runat="server" />
     <asp:HiddenField ID="hdnIdSupplierLocation" runat="server" />
-    <asp:Button ID="btnValidateSupplier" Text="Validate supplier" runat="server" OnClick="btnValidateSupplier_Click" />
+    <asp:Button ID="btnValidateSupplier" Text="Validate supplier" runat="server" OnClick="btnValidateSupplier_Click" CausesValidation="false" />
     <input type="button" id="btnOpenSearchSupplier" value="Open search supplier" runat="server" onclick="OpenWindowSearchSupplier()" />
     <asp:RequiredFieldValidator ID="rfvSupplierLocation" runat="server" ControlToValidate="txtSupplierNumber" />
     <asp:Label ID="lblCustomerAdress" runat="server" />
@@ -70,7 +70,7 @@
     <asp:TextBox ID="txtSerieNumber" runat="server" />
     <asp:Label ID="lblService" runat="server" />
     <webc:DropDownListEx ID="cmbService" runat="server" />
-    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
+    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" CausesValidation="false" />
     <asp:Label ID="lblMessages" runat="server" />
     <asp:UpdatePanel ID="udpGrdDocs" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lbltitleGrdInvoices" runat="server" />

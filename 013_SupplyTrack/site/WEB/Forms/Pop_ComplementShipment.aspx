@@ -6,7 +6,7 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:HiddenField ID="chkHeader" runat="server" />
     <asp:Label ID="lblInfoExtra" runat="server" />
-    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
+    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
     <asp:Button ID="btnCerrar" Text="Cerrar" runat="server" OnClientClick="window.close(); return false;" />
     <asp:HiddenField ID="hdnIdComplementShipment" runat="server" />
     <asp:Label ID="lblExportador" runat="server" />

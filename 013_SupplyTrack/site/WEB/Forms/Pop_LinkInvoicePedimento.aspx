@@ -39,7 +39,7 @@
     Num remesa <asp:TextBox ID="txtNumRemesa" runat="server" />
     <asp:Label ID="lblError" runat="server" />
     <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_OnClick" />
-    <asp:Button ID="btnNewlink" Text="Newlink" runat="server" OnClick="btnNewLink_OnClick" />
+    <asp:Button ID="btnNewlink" Text="Newlink" runat="server" OnClick="btnNewLink_OnClick" CausesValidation="false" />
     <asp:GridView ID="grdLinkedForms" runat="server" AutoGenerateColumns="false" DataKeyNames="IdFacturaXPrepedimento,IdPrepedimento">
         <Columns>
             <asp:BoundField DataField="NumeroPedimento" />

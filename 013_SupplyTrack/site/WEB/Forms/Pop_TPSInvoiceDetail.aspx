@@ -53,7 +53,7 @@
     </obougrid:Grid>
     <asp:Button ID="ButtonAdd" Text="Add" runat="server" OnClick="ButtonAdd_Click" />
     <asp:UpdatePanel ID="udpAuxiliar" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnValidateService" Text="Validate service" runat="server" OnClick="btnValidateService_Click" />
+    <asp:Button ID="btnValidateService" Text="Validate service" runat="server" OnClick="btnValidateService_Click" CausesValidation="false" />
     <asp:Button ID="btnContract" Text="Contract" runat="server" OnClick="btnContract_Click" />
 <script type="text/javascript">
 // the service typed or picked (Pop_SearchServices) and its annex of the origin and owner ticked (P/T own or third, N/I

@@ -7,7 +7,7 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="sm" runat="server" />
     <asp:UpdatePanel ID="udpManufacturingTime" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
+    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
     <input type="button" id="btnClose" value="Close" runat="server" />
     <asp:Label ID="lblMessage" runat="server" />
     <asp:RadioButtonList ID="rdblManufacturingTime" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rdblManufacturingTime_SelectedIndexChanged"><asp:ListItem Value="C" Selected="True" /><asp:ListItem Value="S" /></asp:RadioButtonList>
@@ -47,7 +47,7 @@
     <asp:GridView ID="grdMT" runat="server" AutoGenerateColumns="false" OnRowDeleting="grdMT_RowDeleting" OnRowCommand="grdMT_RowCommand">
         <Columns>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdRelPartModelSupplierCustomerLocation" runat="server" Text='<%# Eval("IdRelPartModelSupplierCustomerLocation") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:ButtonField CommandName="Select" DataTextField="LocationDescription" />
+            <asp:ButtonField CommandName="Select" DataTextField="LocationDescription" CausesValidation="false" />
             <asp:BoundField DataField="PiecesPerDay" />
             <asp:BoundField DataField="RequiredStock" />
             <asp:BoundField DataField="InitialDate" DataFormatString="{0:d}" />

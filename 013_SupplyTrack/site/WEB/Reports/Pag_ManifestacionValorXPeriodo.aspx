@@ -9,8 +9,8 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Label ID="lblTitle" runat="server" />
     <asp:Button ID="btnPrint" Text="Print" runat="server" OnClick="btnPrint_OnClick" />
-    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_OnClick" />
-    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_OnClick" />
+    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_OnClick" CausesValidation="false" />
+    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_OnClick" CausesValidation="false" />
     <asp:Button ID="btnClean" Text="Clean" runat="server" OnClick="btnClean_OnClick" />
     Opcion <asp:RadioButtonList ID="rblOpcion" runat="server" AutoPostBack="true" RepeatDirection="Horizontal" OnSelectedIndexChanged="rblOpcion_OnSelectedIndexChanged"><asp:ListItem Value="0" /><asp:ListItem Value="1" /></asp:RadioButtonList>
     <asp:UpdatePanel ID="udpFiltros" runat="server" UpdateMode="Conditional"><ContentTemplate>
@@ -36,8 +36,8 @@
     Numero factura <asp:TextBox ID="txtNumeroFactura" runat="server" />
     <asp:Label ID="lblPatente" runat="server" />
     Patente <asp:DropDownList ID="ddlPatente" runat="server" />
-    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_OnClick" />
-    <asp:Button ID="btnBuscarInformacion" Text="Buscar informacion" runat="server" OnClick="btnBuscarInformacion_OnClick" />
+    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_OnClick" CausesValidation="false" />
+    <asp:Button ID="btnBuscarInformacion" Text="Buscar informacion" runat="server" OnClick="btnBuscarInformacion_OnClick" CausesValidation="false" />
     </ContentTemplate></asp:UpdatePanel>
     <uc:AbstractReport ID="AbstractReport1" runat="server"><Fields>
     Fecha inicial anexo <asp:TextBox ID="txtFechaInicialAnexo" runat="server" AutoPostBack="true" OnTextChanged="BuscarProveedores" />

@@ -38,7 +38,7 @@
     <asp:RegularExpressionValidator ID="RegularExpressionValidator2" runat="server" ControlToValidate="txtAdditionalEMails" ValidationExpression="^\s*[\w.+-]+@[\w-]+(\.[\w-]+)+(\s*[,;]\s*[\w.+-]+@[\w-]+(\.[\w-]+)+)*\s*$" />
     <asp:RequiredFieldValidator ID="reqName" runat="server" ControlToValidate="rblAttachment" />
     <asp:Button ID="btnSchedule" Text="Schedule" runat="server" OnClick="btnSchedule_Onclick" />
-    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Onclick" />
+    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Onclick" CausesValidation="false" />
     <table id="Table1" runat="server" visible="false"><tr><td></td></tr></table>
     <table><tr id="trPedimentoNum" runat="server"><td></td></tr></table>
     <div id="lblSecPedimentoNumber" runat="server"></div>
@@ -51,7 +51,7 @@
     <asp:Button ID="btnSaveFilters" Text="Save filters" runat="server" OnClick="btnSaveFilters_Onclick" Visible="false" />
     <asp:GridView ID="grdSchedule" runat="server" AutoGenerateColumns="false" DataKeyNames="IdScheduledReportConfig" AllowPaging="true" OnRowCommand="grdSchedule_RowCommand" OnPageIndexChanging="grdSchedule_PageIndexChanging">
         <Columns>
-            <asp:ButtonField CommandName="select" DataTextField="report" />
+            <asp:ButtonField CommandName="select" DataTextField="report" CausesValidation="false" />
             <asp:BoundField DataField="time" />
             <asp:BoundField DataField="frequency" />
             <asp:BoundField DataField="parameters" HtmlEncode="false" />

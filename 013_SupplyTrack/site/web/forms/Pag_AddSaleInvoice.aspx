@@ -26,7 +26,7 @@
     <asp:Button ID="btnNew" Text="New" runat="server" CausesValidation="false" OnClick="btnNew_Click" />
     <input type="button" id="btnSearch" value="Search" runat="server" />
     <input type="button" id="btnPrint" value="Print" runat="server" onclick="OpenPrintInvoice()" />
-    <asp:Button ID="btnSameInvoiceNew" Text="Same invoice new" runat="server" OnClick="btnSameInvoiceNew_Click" />
+    <asp:Button ID="btnSameInvoiceNew" Text="Same invoice new" runat="server" OnClick="btnSameInvoiceNew_Click" CausesValidation="false" />
     <input type="button" id="btnCreateOrder" value="Create order" runat="server" />
     <input type="button" id="btnCarrierDocumentNew" value="Carrier document new" runat="server" onclick="OpenCarrierDocumentNew()" />
     <input type="button" id="btnCarrierDocumentExist" value="Carrier document exist" runat="server" onclick="OpenCarrierDocumentExist()" />
