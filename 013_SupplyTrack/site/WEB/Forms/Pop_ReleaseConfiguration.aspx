@@ -6,7 +6,7 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
-    <asp:Button ID="btnGenerateRelease" Text="Generate release" runat="server" />
+    <input type="button" id="btnGenerateRelease" value="Generate release" runat="server" />
     <input type="button" id="btnNew" value="New" runat="server" />
     <input type="button" id="btnSearch" value="Search" runat="server" />
     <dramcale:Calendar ID="calEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" />

@@ -5,7 +5,7 @@ namespace SupplyTrack.WEB.Forms
     public partial class Pop_ReleaseConfiguration
     {
         protected global::System.Web.UI.WebControls.Button btnApply;
-        protected global::System.Web.UI.WebControls.Button btnGenerateRelease;
+        protected global::System.Web.UI.HtmlControls.HtmlInputButton btnGenerateRelease;
         protected global::System.Web.UI.HtmlControls.HtmlInputButton btnNew;
         protected global::System.Web.UI.HtmlControls.HtmlInputButton btnSearch;
         protected global::DrameTec.Calendar2.Calendar calEndDate;
