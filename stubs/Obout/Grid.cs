@@ -7,7 +7,8 @@
 // too) in data-record, as Obout's grid keeps its records in the browser; a command whose handler throws hands the message
 // to ClientSideEvents.OnClientCallbackError, as Obout's callback does, when the page names one. Where the page handles them, it draws
 // Obout's "Add New" (unless AllowAddingRecords is turned off), each row's Edit and Delete, and an edit row with a box for each
-// column, whose Save posts the record typed in the hidden field.
+// column, whose Save (and a row's Delete) sends the record by a callback, as Obout's grid saves its records without reloading
+// the page: the page's scripts stay, and the grid's rows come back drawn again.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -160,7 +161,7 @@ namespace Obout.Grid
     public class GridClientSideEvents { public string OnClientSelect { get; set; } public string OnClientCallbackError { get; set; } }
 
     [ParseChildren(true), PersistChildren(false)]
-    public class Grid : WebControl, INamingContainer, IPostBackDataHandler
+    public class Grid : WebControl, INamingContainer, IPostBackDataHandler, ICallbackEventHandler
     {
         private string postedCommand;
         private Hashtable postedRecord;
@@ -208,7 +209,7 @@ namespace Obout.Grid
             OnDataBinding(EventArgs.Empty);
             ColumnsCreated?.Invoke(this, EventArgs.Empty);
             rows.Clear();
-            ViewState["Bound"] = true;
+            ViewState["Bound"] = boundNow = true;
             Controls.Clear();
             IEnumerable items = Resolve(DataSource);
             if (items == null) return;
@@ -361,10 +362,10 @@ namespace Obout.Grid
                 writer.RenderBeginTag(HtmlTextWriterTag.Tr);
                 foreach (GridDataControlFieldCell cell in row.Cells)
                     if (cell.Column.Visible) cell.RenderControl(writer);
-                // Obout's Edit and Delete of the row, where the page handles them: Edit fills the edit row with the record, Delete posts it
+                // Obout's Edit and Delete of the row, where the page handles them: Edit fills the edit row with the record, Delete sends it (obGridCall)
                 if (UpdateCommand != null || DeleteCommand != null)
                     writer.Write("<td>" + (UpdateCommand != null ? "<a href=\"#\" onclick=\"event.stopPropagation();return obGridEdit('" + ClientID + "','update',this.parentNode.parentNode);\">Edit</a> " : "")
-                        + (DeleteCommand != null ? "<a href=\"#\" onclick=\"event.stopPropagation();return obGridPost('" + UniqueID + "','delete|'+this.parentNode.parentNode.getAttribute('data-record'));\">Delete</a>" : "") + "</td>");
+                        + (DeleteCommand != null ? "<a href=\"#\" onclick=\"event.stopPropagation();return obGridCall('" + ClientID + "','" + UniqueID + "','delete|'+this.parentNode.parentNode.getAttribute('data-record'));\">Delete</a>" : "") + "</td>");
                 writer.RenderEndTag();
             }
         }
@@ -409,13 +410,21 @@ namespace Obout.Grid
         protected override void OnPreRender(EventArgs e)
         {
             base.OnPreRender(e);
+            if (InsertCommand != null || UpdateCommand != null || DeleteCommand != null)
+                Page.ClientScript.GetCallbackEventReference(this, "value", "null", "null");   // the page's callback script (WebForm_DoCallback)
             Page.ClientScript.RegisterClientScriptBlock(typeof(Grid), "edit", "function obGridPost(field,value){var f=document.forms[0];f.elements[field].value=value;f.submit();return false;}\n"
                 + "function obGridEdit(id,command,row){var e=document.getElementById(id+'_edit'),r=new URLSearchParams(row?row.getAttribute('data-record'):'');e.style.display='';"
                 + "e.setAttribute('data-command',command);e.setAttribute('data-record',r.toString());"
                 + "e.querySelectorAll('input[data-field]').forEach(function(b){b.value=r.get(b.getAttribute('data-field'))||'';});return false;}\n"
                 + "function obGridSave(id,field){var e=document.getElementById(id+'_edit'),r=new URLSearchParams(e.getAttribute('data-record'));"
                 + "e.querySelectorAll('input[data-field]').forEach(function(b){r.set(b.getAttribute('data-field'),b.value);});"
-                + "return obGridPost(field,e.getAttribute('data-command')+'|'+r.toString());}", true);
+                + "return obGridCall(id,field,e.getAttribute('data-command')+'|'+r.toString());}\n"
+                // the callback's answer: the grid's rows drawn again ("r"), which take the place of the rows under its header, or the
+                // script of a command that failed ("s")
+                + "function obGridCall(id,field,value){WebForm_DoCallback(field,value,function(a){if(a.charAt(0)=='s'){eval(a.substring(1));return;}"
+                + "var t=document.getElementById(id),n=document.createElement('div'),e=document.getElementById(id+'_edit');n.innerHTML=a.substring(1);"
+                + "while(t.rows.length>1)t.deleteRow(1);[].slice.call(n.querySelectorAll('tr'),1).forEach(function(r){t.rows[0].parentNode.appendChild(r);});"
+                + "if(e)e.style.display='none';},null,null,true);return false;}", true);
         }
 
         public bool LoadPostData(string postDataKey, NameValueCollection postCollection)
@@ -440,13 +449,35 @@ namespace Obout.Grid
 
         private void Command(Action command)
         {
-            if (string.IsNullOrEmpty(ClientSideEvents.OnClientCallbackError)) { command(); Rebind?.Invoke(this, EventArgs.Empty); return; }
+            if (string.IsNullOrEmpty(ClientSideEvents.OnClientCallbackError) && Page?.IsCallback != true) { command(); Rebind?.Invoke(this, EventArgs.Empty); return; }
             try { command(); Rebind?.Invoke(this, EventArgs.Empty); }
             catch (Exception x)
             {
-                Page.ClientScript.RegisterStartupScript(GetType(), UniqueID + ":error", ClientSideEvents.OnClientCallbackError + "("
-                    + HttpUtility.JavaScriptStringEncode(x.Message, true) + ", " + HttpUtility.JavaScriptStringEncode(postedCommand, true) + ");", true);
+                // the page's OnClientCallbackError has the message, else (in a callback) the browser shows it
+                string error = string.IsNullOrEmpty(ClientSideEvents.OnClientCallbackError) ? "alert(" + HttpUtility.JavaScriptStringEncode(x.Message, true) + ");"
+                    : ClientSideEvents.OnClientCallbackError + "(" + HttpUtility.JavaScriptStringEncode(x.Message, true) + ", " + HttpUtility.JavaScriptStringEncode(postedCommand, true) + ");";
+                if (Page?.IsCallback == true) callbackError = error;
+                else Page.ClientScript.RegisterStartupScript(GetType(), UniqueID + ":error", error, true);
             }
+        }
+
+        private bool boundNow;
+        private string callbackError;
+
+        // A record saved by the callback of obGridCall: the command is raised as if posted, and the answer is the grid's rows
+        // (bound again by the page's Rebind, else those kept), or the failed command's script.
+        public void RaiseCallbackEvent(string eventArgument)
+        {
+            if (LoadPostData(UniqueID, new NameValueCollection { { UniqueID, eventArgument } })) RaisePostDataChangedEvent();
+        }
+
+        public string GetCallbackResult()
+        {
+            if (callbackError != null) return "s" + callbackError;
+            if (!boundNow && Page.Session?[SessionKey] is DataTable kept) { DataSource = kept; DataBind(); }
+            var html = new System.IO.StringWriter();
+            base.Render(new HtmlTextWriter(html));
+            return "r" + html;
         }
 
         public void RaisePostDataChangedEvent()
