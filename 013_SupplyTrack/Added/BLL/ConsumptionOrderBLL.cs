@@ -67,7 +67,7 @@ namespace SupplyTrack.BLL
         public DataSet SelectForReport(ConsumptionOrder filter)
         {
             return SqlHelper.ExecuteDataset(ApplicationSettings.ConnectionString, CommandType.StoredProcedure, "ST_SelectConsumptionOrderForReport",
-                new SqlParameter("@IdCompany", filter.IdCompany), new SqlParameter("@Origin", filter.Origin == default(char) ? (object)DBNull.Value : filter.Origin.ToString()),
+                new SqlParameter("@IdCompany", filter.IdCompany), new SqlParameter("@Origin", filter.Origin == null ? (object)DBNull.Value : filter.Origin.ToString()),
                 new SqlParameter("@DateInit", (object)filter.DateInit ?? DBNull.Value), new SqlParameter("@DateEnd", (object)filter.DateEnd ?? DBNull.Value),
                 new SqlParameter("@IdModel", filter.IdModel), new SqlParameter("@IdPart", filter.IdPart), new SqlParameter("@IdSalesOrder", filter.IdSalesOrder),
                 new SqlParameter("@WorkOrderNumber", (object)filter.WorkOrderNumber ?? DBNull.Value), new SqlParameter("@IdShippingNotice", (object)filter.IdShippingNotice ?? DBNull.Value));

@@ -279,7 +279,10 @@ INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, De
   (10302, 4, 'OBS2', 'Revisión en origen', 'Inspection at origin', 'Se realizó revisión en origen', 'Inspected at origin', 1);
 
 -- The contributions of the seeded pedimento 901 (header level), as SAAIM3 computed them
-INSERT IGNORE INTO GT_Cuotas (IdCuota, Clave, TipoAplicacion) VALUES (10301, 'DTA', 'E'), (10302, 'IVA', 'P'), (10303, 'IGI', 'P');
+INSERT IGNORE INTO GT_Cuotas (IdCuota, Clave, TipoAplicacion, Aplicacion, Descripcion, Description, IdPais) VALUES
+  (10301, 'DTA', 'E', 0.008, 'Derecho de trámite aduanero', 'Customs processing fee', 193),
+  (10302, 'IVA', 'P', 16, 'Impuesto al valor agregado', 'Value added tax', 193),
+  (10303, 'IGI', 'P', 0, 'Impuesto general de importación', 'General import duty', 193);
 -- their SAT codes (Annex 22 appendix 12: 1 DTA, 3 IVA, 6 IGI/IGE), which the contributions' calculation looks them up by
 UPDATE GT_Cuotas SET CodigoAduana = CASE Clave WHEN 'DTA' THEN '1' WHEN 'IVA' THEN '3' WHEN 'IGI' THEN '6' END
   WHERE IdCuota IN (10301, 10302, 10303) AND CodigoAduana IS NULL;

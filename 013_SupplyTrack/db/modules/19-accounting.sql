@@ -781,7 +781,7 @@ BEGIN
   END IF;
 END //
 
--- clsPrepedimento: the sums of the pedimento's incrementables (in dollars) to its header
+-- clsPrepedimento: the sums of the pedimento's incrementables (in dollars) to its header; gives their total
 CREATE OR REPLACE PROCEDURE GT_AplicarIncrementablesXPrepedimentoEnGT_Prepedimento(IN idPrepedimento INT)
 BEGIN
   UPDATE GT_Prepedimento p SET
@@ -790,6 +790,7 @@ BEGIN
     p.Embalajes = (SELECT SUM(i.Importe * i.FactorMoneda) FROM GT_IncrementablesXPrepedimento i WHERE i.IdPrepedimento = p.IdPrepedimento AND i.Incrementable = 'E'),
     p.OtrosIncrementables = (SELECT SUM(i.Importe * i.FactorMoneda) FROM GT_IncrementablesXPrepedimento i WHERE i.IdPrepedimento = p.IdPrepedimento AND i.Incrementable = 'O')
   WHERE p.IdPrepedimento = idPrepedimento;
+  SELECT COALESCE(SUM(i.Importe * i.FactorMoneda), 0) FROM GT_IncrementablesXPrepedimento i WHERE i.IdPrepedimento = idPrepedimento;
 END //
 
 -- clsPrepedimento.EliminarIncrementablesXPrepedimento: deletes the ones whose ids are in the comma-separated list, gives

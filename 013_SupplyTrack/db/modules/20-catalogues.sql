@@ -279,7 +279,8 @@ END //
 DELIMITER ;
 
 -- The header contributions a pedimento key may carry (Pag_ContributionsByPedimentoKey): module 03 seeds DTA, IVA, IGI
-INSERT IGNORE INTO GT_Cuotas (IdCuota, Clave, TipoAplicacion) VALUES (2002, 'PRV', 'E');
+INSERT IGNORE INTO GT_Cuotas (IdCuota, Clave, TipoAplicacion, Aplicacion, CodigoAduana, CodigoNumerico, Descripcion, Description, IdPais) VALUES
+  (2002, 'PRV', 'E', 290, '15', '15', 'Prevalidación', 'Prevalidation', 193);
 
 -- Customs profiles (GT_CATALOGOS domain 46) and the pedimento keys each allows
 CREATE TABLE IF NOT EXISTS GT_ClavesPedimentoXPerfilAduanero (

@@ -497,7 +497,7 @@
     <asp:Button ID="btnClear" Text="Clear" runat="server" OnClick="btnClear_Click" />
     <asp:Button ID="btnConsultarCuenta" Text="Consultar cuenta" runat="server" OnClick="btnConsultarCuenta_Click" />
     <asp:UpdatePanel ID="udpFields" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:RequiredFieldValidator ID="reqCuenta" runat="server" ControlToValidate="txtCuenta" />
+    <asp:RequiredFieldValidator ID="reqCuenta" runat="server" ControlToValidate="txtCuenta" ValidationGroup="Cuenta" />
     <asp:RadioButton ID="rdbHTSWithout" runat="server" />
     <asp:RadioButton ID="rdbClassifNoCoded" runat="server" />
     <asp:RadioButton ID="rdbClassifCoded" runat="server" />

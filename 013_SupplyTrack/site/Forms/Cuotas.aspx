@@ -47,7 +47,7 @@
     <table id="tblGrid" runat="server"><tr><td></td></tr></table>
     <asp:DataGrid ID="grdCuotas" runat="server" OnSelectedIndexChanged="grdCuotas_SelectedIndexChanged" OnItemCreated="grdCuotas_ItemCreated" AutoGenerateColumns="false">
         <Columns>
-            <asp:ButtonColumn CommandName="Select" />
+            <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="IdCuota" />
             <asp:BoundColumn DataField="Clave" />
             <asp:BoundColumn DataField="CodigoAduana" />
