@@ -330,5 +330,59 @@ namespace SupplyTrack.Tests.Modules
             Assert.Matches("id=\"[^\"]*lblRemesaNumber[^\"]*\">1<", c.Html);
             Assert.Matches("id=\"[^\"]*lblRemesaNumber[^\"]*\">" + number + "<", c.Html);
         }
+
+
+        [Fact]
+        public void SeededPedimentoOfPatent3901KeepsItsCustomsOfficeAndExchangeRate()
+        {
+            var c = new SiteClient(site);
+            c.Get("/Formas/Prepedimento.aspx?IdPrepedimento=54501&IdTipoOperacion=1");
+            // patent 3901 clears at customs office 240 (GT_AduanasXPatente), where the pedimento is: it is the one selected
+            Assert.Matches("<option selected=\"selected\" value=\"240\">240</option>", System.Text.RegularExpressions.Regex.Match(c.Html,
+                "name=\"[^\"]*cmbAduanas\".*?</select>", System.Text.RegularExpressions.RegexOptions.Singleline).Value);
+            Assert.Matches("<input[^>]*name=\"[^\"]*txtTipoCambio\"[^>]*value=\"19.0000\"|value=\"19.0000\"[^>]*name=\"[^\"]*txtTipoCambio\"", c.Html);
+            c.Post(new Dictionary<string, string> { { "cmbUbicacionPedimento", "11702" } }, "cmbUbicacionPedimento");
+            c.Post(new Dictionary<string, string> { { "txtNumUbicacionMerc", "ALM01" }, { "hdnNumUbicacionMerc", "ALM01" }, { "btnValUbicacionMerc", "x" } });
+            c.Post(new Dictionary<string, string> { { "btnAplicarEncabezado", "x" } });
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM GT_Prepedimento WHERE IdPrepedimento = 54501"
+                + " AND IdAduanaDespacho = 240 AND ClaveAduana = '240' AND TipoCambio = 19")));
+        }
+
+        [Fact]
+        public void TrackingNumberTypedInItsDialogIsStoredAndListedThere()
+        {
+            Scalar("DELETE FROM GT_GuiasXPedimento WHERE IdPrepedimento = 54500");
+            string guia = "HAWB-" + System.DateTime.Now.Ticks.ToString().Substring(10);
+            var c = new SiteClient(site);
+            c.Get("/Formas/Prepedimento.aspx?IdPrepedimento=54500&IdTipoOperacion=1");
+            c.Post(new Dictionary<string, string> { { "btnTrackingNumber", "x" } });
+            // the dialog is shown and holds the grid and its Add
+            string dialog = System.Text.RegularExpressions.Regex.Match(c.Html, "id=\"[^\"]*dlgTrackingNumber\" style=\"display:block.*?lblErrorTrackingNumber",
+                System.Text.RegularExpressions.RegexOptions.Singleline).Value;
+            Assert.Contains("btnAddTrackingNumber", dialog);
+            string type = System.Text.RegularExpressions.Regex.Match(dialog, "name=\"([^\"]*\\$ddlTrackingTypeDlg)\"").Groups[1].Value;
+            string number = System.Text.RegularExpressions.Regex.Match(dialog, "name=\"([^\"]*\\$grdtxtTrackingNumber)\"").Groups[1].Value;
+            string add = System.Text.RegularExpressions.Regex.Match(dialog, "name=\"([^\"]*\\$btnAddTrackingNumber)\"").Groups[1].Value;
+            c.Post(new Dictionary<string, string> { { type, "H" }, { number, guia }, { add, "x" } });
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM GT_GuiasXPedimento WHERE IdPrepedimento = 54500"
+                + " AND Guia = '" + guia + "' AND IdentificadorGuia = 'H'")));
+            dialog = System.Text.RegularExpressions.Regex.Match(c.Html, "id=\"[^\"]*dlgTrackingNumber\" style=\"display:block.*?lblErrorTrackingNumber",
+                System.Text.RegularExpressions.RegexOptions.Singleline).Value;
+            Assert.Contains(guia, dialog); // listed in the dialog, shown again after the Add
+        }
+
+        [Fact]
+        public void GlosaAuditPedimentoOpensAndItsIncrementablesAreAudited()
+        {
+            var c = new SiteClient(site);
+            c.Get("/Formas/Prepedimento.aspx?IdPrepedimento=50501&IdTipoOperacion=1");
+            Assert.DoesNotContain("There is no row at position 0", c.Html);
+            Assert.Matches("value=\"ST001\"", c.Html);   // its importer
+            Assert.Matches("value=\"AA3420\"", c.Html);  // its customs broker
+            Assert.Contains("AuditoriaIncrementables.aspx?IdPrepedimento=", c.Html);
+            c.Get("/Formas/AuditoriaIncrementables.aspx?IdPrepedimento=50501");
+            Assert.Equal("100.00", System.Text.RegularExpressions.Regex.Match(c.Html, "lblFletesST\">([^<]*)<").Groups[1].Value);
+            Assert.Equal("10.00", System.Text.RegularExpressions.Regex.Match(c.Html, "lblSegurosST\">([^<]*)<").Groups[1].Value);
+        }
     }
 }

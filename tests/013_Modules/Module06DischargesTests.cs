@@ -214,5 +214,44 @@ namespace SupplyTrack.Tests.Modules
             Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM GT_DetallePrepedimento WHERE IdPrepedimentoDescargo = " + descargo
                 + " AND IdPrepedimento = 9002 AND IdDetallePrepedimentoOriginal = 904 AND Fraccion = '73181501' AND Cantidad = 25")));
         }
+
+
+        [Fact]
+        public void ADischargedDestructionIsPrintedWithWhatItTookAndRolledBack()
+        {
+            // an export invoice of 5 gabinetes GM-1 (model 903: MP-901 2.5 and MP-902 12 a piece), taken by a new destruction
+            string number = "EXP-D" + DateTime.Now.ToString("HHmmssfff");
+            Scalar("INSERT INTO Factura (NumeroFactura, IdCompania, IdMoneda, Estatus, IdCliente, FechaFactura, Tipo, FinalDestinationType) VALUES ('"
+                + number + "', 1, 2, 1, 901, '2026-03-30', 'V', 'F')");
+            long invoice = Convert.ToInt64(Scalar("SELECT IdFactura FROM Factura WHERE NumeroFactura = '" + number + "'"));
+            Scalar("INSERT INTO FacturaDetalle (IdFactura, Item, IdParte, CantidadUMC, IdUMC) VALUES (" + invoice + ", 1, 903, 5, 102)");
+
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_DischargeForDestruction.aspx");
+            string folio = "DES-D" + DateTime.Now.ToString("HHmmssfff");
+            c.Post(new Dictionary<string, string> { { "txtFolio", folio }, { "txtDate", "30/03/2026" }, { "btnApply", "OK" } });
+            long destruction = Convert.ToInt64(Scalar("SELECT IdDestruction FROM ST_Destruction WHERE IdCompany = 1 AND Folio = '" + folio + "'"));
+            c.Post(new Dictionary<string, string> { { "txtAutoCompleteAdd", number }, { "hfdId", invoice.ToString() }, { "hfdName", number }, { "btnAddInvoice", "+" } });
+            c.Post(new Dictionary<string, string> { { "btnDischarge", "OK" } });
+
+            // the results are the destruction's, and its print (the report's fields, a line each in the
+            // PDF) lists what each took: material, pedimento, item, quantities
+            string results = "SELECT COUNT(*) FROM ResultDischarge WHERE IdOutputDestruction = " + destruction + " AND Rollbacked = 0";
+            Assert.Equal(2L, Convert.ToInt64(Scalar(results)));
+            c.Post(new Dictionary<string, string> { { "btnPrint", "P" } });
+            Assert.Contains("<field name=\"Material\">MP-901</field>", c.Html);
+            Assert.Contains("<field name=\"Material\">MP-902</field>", c.Html);
+            Assert.Matches("<field name=\"Pedimento\">\\d+</field>", c.Html);
+            Assert.Matches("<field name=\"NumeroPartida\">\\d+</field>", c.Html);
+            Assert.Contains("<field name=\"RequiredQty\">12.500000</field>", c.Html);
+            Assert.Contains("<field name=\"RequiredQty\">60.000000</field>", c.Html);
+
+            // Pag_ManualRollback: the destruction's folio (type D) undoes them
+            c.Get("/WEB/Forms/Pag_ManualRollback.aspx");
+            c.Post(new Dictionary<string, string> { { "rdbOperationType", "D" } });
+            c.Post(new Dictionary<string, string> { { "txtAutoCompleteAdd", folio }, { "hfdId", destruction.ToString() }, { "hfdName", folio }, { "btnApply", "OK" } });
+            Assert.Contains(folio, c.Html);
+            Assert.Equal(0L, Convert.ToInt64(Scalar(results)));
+        }
     }
 }

@@ -153,5 +153,17 @@ namespace SupplyTrack.Tests.Modules
             Assert.Contains("P55200-BRIDA", c.Html); // a part of PROV001 (GT_PartesProveedor of 9001: MP-902, P52-LAMINA, P54700-BUJE, P55200-BRIDA)
             Assert.DoesNotContain("CAB-200", c.Html); // a part of none of its supplier links (before: every part listed)
         }
+
+        [Fact]
+        public void ASeededPartOpensWithItsUnitAndIsStoredWithIt()
+        {
+            var c = new SiteClient(site);
+            c.Get("/Formas/Partes.aspx?IdParte=54501&Tipo=P");
+            Assert.Matches("<option selected=\"selected\" value=\"70701\">", c.Html);     // KG - Kilogramo, the part's unit
+            c.Post(new Dictionary<string, string> { { "txtDescripcionEspanol", "Lámina de acero rolada T07" },
+                { "txtDescripcionIngles", "Rolled steel sheet" }, { "btnAplicar", "Aplicar" } });
+            Assert.Equal("Lámina de acero rolada T07,70701,70701", System.Convert.ToString(Scalar(
+                "SELECT CONCAT(DescParte, ',', IdUMP, ',', IdUMC) FROM Parte WHERE IdParte = 54501")));
+        }
     }
 }

@@ -163,5 +163,44 @@ namespace SupplyTrack.Tests.Modules
             Assert.Matches("lblConfirmedDate[^\"]*\"[^>]*>30/03/2026 ", c.Html);
             Assert.Matches("lblConfirmedQuantity[^\"]*\"[^>]*>180.000<", c.Html);
         }
+
+
+        [Fact]
+        public void AForecastEventOfAReleaseMadeFromAConfigurationIsConfirmed()
+        {
+            // a release configuration of PROV001's location to the plant for PN-1002: 1 firm event and 2 forecast ones of
+            // 100 a week apart; the release this test made before is removed (its number is the company's for the part)
+            Scalar("REPLACE INTO EC_CONFIGURACION_ENTREGA (IdReleaseConfiguration, IdCompany, IdSupplierLocation, IdCustomerLocation, IdOriginLocation,"
+                 + " IdDestinationLocation, IdPartModel, InitialDate, NumberFirmEvents, NumberForecastEvents, MaxTimeBetweenEvents, UMTime,"
+                 + " QuantityPerEvent, Type, Active) VALUES (10891, 1, 9001, 9003, 9001, 9003, 9002, '2000-01-01', 1, 2, 7, 'D', 100, 'P', 1)");
+            Scalar("DELETE d FROM ST_ReleaseDetail d JOIN ST_Release r ON r.IdRelease = d.IdRelease WHERE r.Number = 'REL-10891-F'");
+            Scalar("DELETE FROM ST_Release WHERE Number = 'REL-10891-F'");
+            DateTime firm = DateTime.Today.AddDays(7).AddHours(9);
+
+            // Generate release (Pop_ReleaseConfiguration) opens the page with the configuration's locations; the line and
+            // one event typed, the configuration adds the two forecast events after it
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_AddRelease.aspx?Tipo=P&IdReleaseConfiguration=10891");
+            c.Post(new Dictionary<string, string> { { "soOrder$txtReferenceNumber", "OC-10801" }, { "soOrder$ValidateButton", "Ok" } });
+            c.Post(new Dictionary<string, string> { { "soiOrderItem$txtReferenceNumber", "2" }, { "soiOrderItem$ValidateButton", "Ok" } });
+            c.Post(new Dictionary<string, string> { { "txtReleaseNumber", "REL-10891-F" }, { "tzcDate$txtTime", firm.ToString("dd/MM/yyyy HH:mm") },
+                                                         { "txtScheduledQuantity", "100" }, { "btnAddScheduledQuantity", "x" } });
+            c.Post(new Dictionary<string, string> { { "btnApply", "x" } });
+            int id = Convert.ToInt32(Scalar("SELECT IdRelease FROM ST_Release WHERE Number = 'REL-10891-F'"));
+            int forecast = Convert.ToInt32(Scalar("SELECT MIN(IdReleaseDetail) FROM ST_ReleaseDetail WHERE IdRelease = " + id + " AND Firm = 0"));
+            Assert.Equal(2L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_ReleaseDetail WHERE IdRelease = " + id + " AND Firm = 0")));
+            // each forecast event is stored with its date and quantity as its confirmed ones
+            Assert.Equal(0L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_ReleaseDetail WHERE IdRelease = " + id
+                                                   + " AND (ConfirmedDate IS NULL OR ConfirmedDate <> Date OR ConfirmedQuantity <> Quantity)")));
+
+            // the release opens (before: a 500, String was not recognized as a valid DateTime), each forecast event showing its
+            // first confirmation, and Confirm takes them
+            c.Get("/WEB/Forms/Pag_AddRelease.aspx?Tipo=P&IdRelease=" + id);
+            Assert.Matches("grdForecastEvents[^\"]*lblConfirmedDate[^\"]*\"[^>]*>" + firm.AddDays(7).ToString("dd/MM/yyyy") + " ", c.Html);
+            c.Post(new Dictionary<string, string> { { "btnConfirm", "x" } });
+            Assert.Equal(firm.AddDays(7), Convert.ToDateTime(Scalar("SELECT ConfirmedDate FROM ST_ReleaseDetail WHERE IdReleaseDetail = " + forecast)));
+            Assert.Equal(100m, Convert.ToDecimal(Scalar("SELECT ConfirmedQuantity FROM ST_ReleaseDetail WHERE IdReleaseDetail = " + forecast)));
+            Assert.NotEqual("N", Scalar("SELECT Status FROM ST_Release WHERE IdRelease = " + id));
+        }
     }
 }

@@ -65,7 +65,7 @@ namespace SupplyTrack.Tests.Modules
                 { "txtCapacity", "100" }, { "txtlenghtcm", "120" }, { "txtWidhtcm", "100" }, { "txtHeightcm", "90" }, { "txtPackagekg", "20" },
                 { "hdnNetWeight", "25" }, { "hdnGrossWeight", "45" }, { "txtStartDate", "12/15/2026" }, { "txtEndDate", "12/31/2026" }, { "btnApply", "OK" } });
             Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_PackageSettings WHERE IdPart = 902 AND IdSupplier = 9001 AND SettingNumber = 2 " +
-                "AND IdPackageType = 2 AND IdUseType = 11401001 AND Total = 100 AND IdUMC = 102 AND UnitWeight = 0.25 AND GrossWeight = 45 AND Active = 1")));
+                "AND IdPackageType = 2 AND IdUseType = 11401001 AND Total = 100 AND IdUMC = 70703 AND UnitWeight = 0.25 AND GrossWeight = 45 AND Active = 1")));
             Assert.Contains("Pallet, Returnable", p.Html);
             Scalar("DELETE FROM ST_PackageSettings WHERE IdPart = 902 AND IdPackageSetting <> 1401");
         }

@@ -183,5 +183,38 @@ namespace SupplyTrack.Tests.Modules
                 Scalar(kept);
             }
         }
+
+        [Fact]
+        public void AnIncrementableIsDeletedAndThePedimentosTotalsFollow()
+        {
+            const string kept = "DELETE FROM GT_IncrementablesXPrepedimento WHERE IdPrepedimento = 9002 AND Factura IN ('T19-EMB', 'T19-FLT')";
+            Scalar(kept);
+            try
+            {
+                var c = new SiteClient(site);
+                c.Get("/Formas/Incrementables.aspx?IdPrepedimento=9002");
+                c.Post(new Dictionary<string, string> { { "cboIncrementable", "E" }, { "txtDescripcion", "Tarimas" }, { "txtFactura", "T19-EMB" },
+                    { "txtFecha", "10/03/2026" }, { "txtImporte", "2400" }, { "cboMoneda", "1901" }, { "txtFactorMoneda", "0.05" }, { "btnAplicar", "x" } });
+                c.Post(new Dictionary<string, string> { { "btnNew", "x" } });
+                c.Post(new Dictionary<string, string> { { "cboIncrementable", "F" }, { "txtDescripcion", "Flete terrestre" }, { "txtFactura", "T19-FLT" },
+                    { "txtFecha", "11/03/2026" }, { "txtImporte", "850" }, { "cboMoneda", "1902" }, { "txtFactorMoneda", "1" }, { "btnAplicar", "x" } });
+                Assert.Contains("<td>T19-EMB</td>", c.Html);
+                Assert.Contains("<td>T19-FLT</td>", c.Html);
+
+                // the freight's row is ticked and deleted
+                string box = Regex.Match(c.Html, "<td>T19-FLT</td>.*?name=\"([^\"]*chkEliminar)\"", RegexOptions.Singleline).Groups[1].Value;
+                c.Post(new Dictionary<string, string> { { box, "on" }, { "btnEliminar", "x" } });
+                Assert.DoesNotContain("<td>T19-FLT</td>", c.Html);
+                Assert.Contains("<td>T19-EMB</td>", c.Html);
+                Assert.Equal(0L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM GT_IncrementablesXPrepedimento WHERE IdPrepedimento = 9002 AND Factura = 'T19-FLT'")));
+                // the header keeps the packing's dollars (2,400 x 0.05) and no freight
+                Assert.Equal("120.00 -", Scalar("SELECT CONCAT_WS(' ', Embalajes, COALESCE(Fletes, '-')) FROM GT_Prepedimento WHERE IdPrepedimento = 9002"));
+            }
+            finally
+            {
+                Scalar(kept);
+                Scalar("CALL GT_AplicarIncrementablesXPrepedimentoEnGT_Prepedimento(9002)");
+            }
+        }
     }
 }

@@ -154,5 +154,62 @@ namespace SupplyTrack.Tests.Modules
                 "AND IdCountry = 193 AND Cantidad = 75 AND Descripcion = 'ARNESES DE PRUEBA'")));
             Assert.Contains("R8-TEST-20", c.Html);
         }
+
+
+        // Issue #131 items 2-3: the search, select, lookup, new and clear buttons of the catalogue pages post without the
+        // edit form's validators (CausesValidation="false"): no client validation call is rendered on them, and a grid's
+        // "Select" is a plain postback (Mono's DataGrid ButtonColumn ignores CausesValidation, so the markup uses a
+        // template column's LinkButton).
+        [Fact]
+        public void SearchAndSelectButtonsDoNotRunTheEditFormsValidators()
+        {
+            var c = new SiteClient(site);
+            foreach (var page in new[] { "/Formas/CatServicios.aspx|btnBuscar", "/Forms/Carriers.aspx|btnBuscar",
+                "/Formas/Patentes1.aspx|btnBuscar", "/Formas/Entidades.aspx?Tipo=P|btnConsultar", "/Formas/ClavesPedimento.aspx|btnBuscar" })
+            {
+                string[] p = page.Split('|');
+                c.Get(p[0]);
+                Match button = Regex.Match(c.Html, "<input[^>]*name=\"([^\"]*\\$)?" + p[1] + "\"[^>]*>");
+                Assert.True(button.Success, p[0]);
+                Assert.DoesNotContain("WebForm_DoPostback", button.Value);
+            }
+
+            c.Get("/Formas/CatServicios.aspx");
+            c.Post(new Dictionary<string, string> { { "txtName", "Almacenaje" }, { "chkActivo", "on" }, { "btnBuscar", "Buscar" } });
+            Assert.Contains("SRV-ALM", c.Html);
+
+            c.Get("/Formas/ClavesPedimento.aspx");
+            c.Post(new Dictionary<string, string> { { "cboPais", "193" }, { "txtClave", "BO" }, { "btnBuscar", "Buscar" } });
+            Match select = Regex.Match(c.Html, "__doPostBack\\((?:'|&#39;)([\\w$]*grdClaves\\$ctl\\d+\\$ctl00)"); // a plain postback
+            Assert.True(select.Success);
+            c.Post(new Dictionary<string, string> { { "__EVENTARGUMENT", "" } }, select.Groups[1].Value); // the row's "Seleccionar"
+            Assert.Matches("id=\"[\\w]*btnIdentificadores\"", c.Html); // shown once a key is loaded
+        }
+
+        // Issue #131 item 4: AgregarPatentes keeps the type picked for each patent (GT_EntidadesXPatente.Tipo) and the
+        // entity's patents list shows it, not the patent's own type.
+        [Fact]
+        public void PatentAddedToAnEntityKeepsTheTypePicked()
+        {
+            Scalar("DELETE FROM GT_EntidadesXPatente WHERE IdEntidad = 1 AND IdPatente IN (9101, 3901)");
+            var c = new SiteClient(site);
+            c.Get("/Formas/AgregarPatentes.aspx?IdEntidad=1");
+            var typed = new Dictionary<string, string> { { "btnAgregar", "Agregar" } };
+            foreach (var pick in new[] { "3420|2", "3901|1" }) // 2 Apoderado aduanal, 1 Agente aduanal (GT_TiposPatente)
+            {
+                string[] p = pick.Split('|');
+                Match row = Regex.Match(c.Html, "<tr[^>]*>(?:(?!</tr>).)*>" + p[0] + "<(?:(?!</tr>).)*</tr>", RegexOptions.Singleline);
+                Assert.True(row.Success, p[0]);
+                typed[Regex.Match(row.Value, "<select[^>]*name=\"([^\"]*cboTipo)\"").Groups[1].Value] = p[1];
+                typed[Regex.Match(row.Value, "name=\"([^\"]*chkAgregar)\"").Groups[1].Value] = "on";
+            }
+            c.Post(typed);
+            Assert.Equal("2", Scalar("SELECT Tipo FROM GT_EntidadesXPatente WHERE IdEntidad = 1 AND IdPatente = 9101"));
+            Assert.Equal("1", Scalar("SELECT Tipo FROM GT_EntidadesXPatente WHERE IdEntidad = 1 AND IdPatente = 3901"));
+
+            c.Get("/Formas/Patentes.aspx?IdEntidad=1");
+            Assert.Matches(new Regex("<tr[^>]*>(?:(?!</tr>).)*>3420<(?:(?!</tr>).)*Apoderado aduanal(?:(?!</tr>).)*</tr>", RegexOptions.Singleline), c.Html);
+            Assert.Matches(new Regex("<tr[^>]*>(?:(?!</tr>).)*>3901<(?:(?!</tr>).)*Agente aduanal(?:(?!</tr>).)*</tr>", RegexOptions.Singleline), c.Html);
+        }
     }
 }

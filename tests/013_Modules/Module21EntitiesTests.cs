@@ -335,5 +335,32 @@ namespace SupplyTrack.Tests.Modules
             Assert.Contains("CN-T21", c.Html);
             Assert.Contains("ALM01", c.Html);
         }
+
+
+        [Fact]
+        public void ACostCenterAddedInPopSearchCostCenterComesBackByTheGridsCallbackWithItsPick()
+        {
+            string code = "CC-T" + DateTime.Now.Ticks % 100000;
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pop_SearchCostCenter.aspx?controlClientId=ctl00_ContentPlaceHolder1_btnValidateCostCenter");
+            Assert.Contains("function onSelectRecordGridObout", c.Html);   // registered on the first load only
+            string edit = Regex.Match(c.Html, "<div id=\"[^\"]*grdCostCenter_edit\".*?</div>", RegexOptions.Singleline).Value;
+            string field = Regex.Match(edit, "obGridSave\\('[^']*','([^']*)'\\)").Groups[1].Value;
+            try
+            {
+                // the Save of the edit row: the grid's callback with the record typed
+                c.Post(new Dictionary<string, string> { { "__CALLBACKID", field },
+                    { "__CALLBACKPARAM", "insert|IdCatalog=&Name=" + Uri.EscapeDataString(code) + "&Description=Centro+de+prueba" } });
+                Assert.Equal("Centro de prueba", Scalar("SELECT Description FROM CostCenter WHERE CostCenterNumber = '" + code + "'"));
+                // the answer is the grid's rows only (the page in the browser stays, with its script), the new one picked as the others
+                Assert.Matches("^\\d+\\|r<table id=\"[^\"]*grdCostCenter\"", c.Html);
+                Assert.DoesNotContain("<html", c.Html);
+                Assert.Matches("<tr onclick=\"onSelectRecordGridObout\\(\\[\\{[^\"]*&quot;Name&quot;:&quot;" + code + "&quot;", c.Html);
+            }
+            finally
+            {
+                Scalar("DELETE FROM CostCenter WHERE CostCenterNumber = '" + code + "'");
+            }
+        }
     }
 }

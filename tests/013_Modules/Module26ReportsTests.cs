@@ -140,5 +140,19 @@ namespace SupplyTrack.Tests.Modules
             c.Get("/Test/TestMilestoneConfig.aspx?login=admin&password=supplytrack&idCompanySite=1");
             Assert.Contains("btnProcess", c.Html);
         }
+
+        [Fact]
+        public void TheConsumptionReportOfAnyOriginListsTheSeededConsumption()
+        {
+            var c = new SiteClient(site);
+            c.Get("/Formas/Reportes.aspx?IdReporte=92");
+            c.Post(new Dictionary<string, string> { { "rptConsumption$acPart$txtAutoCompleteAdd", "MP-902" }, { "rptConsumption$acPart$hfdId", "902" },
+                { "rptConsumption$txtDate", "01/03/2026" }, { "rptConsumption$txtDateEnd", "31/03/2026" }, { "rptConsumption$rblStatus", "0" },
+                { "rblFormatos", "4" }, { "btnGenerar", "Generar" } });
+            Assert.Contains("Pag_ScreenReport.aspx", c.Html);
+            c.Get("/Formas/Pag_ScreenReport.aspx");
+            Assert.Contains("MP-902", c.Html);
+            Assert.Contains("WO-901", c.Html);
+        }
     }
 }

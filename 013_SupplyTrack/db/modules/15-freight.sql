@@ -295,6 +295,9 @@ INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, IdCatalogoP, Codigo, Nom
   (71504, 15, NULL, 'DIA', 'Día', 'Day', '1149620', 'T', 1),
   (71505, 15, NULL, 'HR', 'Hora', 'Hour', '1149620', 'T', 1),
   (71506, 15, NULL, 'CCM', 'Centímetro cúbico', 'Cubic centimeter', NULL, 'V', 1);
+-- described as the unit lists show them (the part page and the invoice line popup list domain 15 by its description)
+UPDATE GT_CATALOGOS SET Descripcion = CONCAT(Codigo, ' - ', Nombre), Description = CONCAT(Codigo, ' - ', Name)
+WHERE IdCatalogo BETWEEN 71501 AND 71506 AND IdDominio = 15 AND Descripcion IS NULL;
 INSERT IGNORE INTO ST_RutaLogistica (IdRutaLogistica, IdCompany, Numero, IdTipoTransporte, IdOrigen, CPOrigen, IdDestinoFinal,
   CPDestinoFinal, Distancia, IdUMDistancia, Activo, VisibleForEveryone) VALUES
   (1501, 1, 'RL-1501', 3, 1503, '78040', 1502, '64000', 240, 71501, 1, 0),
