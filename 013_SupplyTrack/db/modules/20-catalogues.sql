@@ -711,7 +711,10 @@ INSERT IGNORE INTO ST_FraccionAutorizada (IdFraccionAutorizada, IdCompania, IdFr
   (20082, 1, 20082, '98020019', 193, 'R8-2026-002', '2026-01-01', '2026-12-31', 70703, 500, 12000, 'PARTES AUTOMOTRICES');
 UPDATE ST_FraccionAutorizada f JOIN GT_CATALOGOS u ON u.IdDominio = 15 AND u.Codigo = f.CUM SET f.IdUMC = u.IdCatalogo WHERE f.IdUMC = -1;
 -- The customs broker conversions (Pag_ConversionesAgenteAduanal): the factor a customs broker converts a part's unit by
--- (ConversionesUnidadesMedidaDAL's *CustomBrokerConversion statements, Maps/CustomBrokerConversion.xml)
+-- (ConversionesUnidadesMedidaDAL's *CustomBrokerConversion statements, Maps/CustomBrokerConversion.xml). Pop_AddInvoicesToRemesas
+-- puts an invoice line whose unit is no customs unit into a remittance by the part's default one, and Prepedimento keeps the
+-- one of a line made a partida: from the line's unit to the pedimento's, so broker AA3420's (9103) go from the piece the
+-- seeded invoice lines of MP-901 and MP-902 are in (70703, domain 15) to the Annex 22 piece (10326)
 CREATE TABLE IF NOT EXISTS ST_ConversionesAgenteAduanal (
   IdConversion INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
   IdCustomsBroker INT NOT NULL,
@@ -723,7 +726,7 @@ CREATE TABLE IF NOT EXISTS ST_ConversionesAgenteAduanal (
   Activo TINYINT(1) NOT NULL DEFAULT 1
 );
 INSERT IGNORE INTO ST_ConversionesAgenteAduanal (IdConversion, IdCustomsBroker, IdParte, IdUnidadOrigen, IdUnidadDestino, Factor, IsDefault) VALUES
-  (2001, 9103, 901, 70702, 10325, 0.453592, 1),
+  (2001, 9103, 901, 70703, 10326, 1, 1),
   (2002, 9103, 902, 70703, 10326, 1, 1);
 
 -- The tariff updates (ActualizacionesTarifa) bring from the tariff service (007's Tarifa client) the treaty rates, the

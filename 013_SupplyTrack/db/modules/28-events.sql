@@ -2135,3 +2135,8 @@ UPDATE FacturaDetalle SET IdUMC = IF(IdUMC = 10325, 70701, 70703) WHERE IdUMC IN
 UPDATE ST_PartesXOrdenCompra SET IdUMC = 70703 WHERE IdUMC = 102;
 UPDATE ST_PartesXOrdenCompra SET IdUMP = 70703 WHERE IdUMP = 102;
 UPDATE ST_ShippingNoticeDetail SET IdUnitOfMeasure = 70703 WHERE IdUnitOfMeasure = 102;
+-- and the Annex 22 units the pedimento pages list (domain 34) are reached from those two by a general conversion of 1 (the
+-- piece to the piece, the kilogram to the kilo), by which Pop_AddInvoicesToRemesas checks the quantity of a line it puts into
+-- a remittance in a customs unit and shows it not exceeded (SelectFactorUMCtoUMT: none marks it with its Exception button)
+INSERT IGNORE INTO GT_ConversionesUnidadesMedida (IdConversion, IdUMOrigen, IdUMDestino, Factor, IdParteProveedor, IdParte, Activo) VALUES
+  (2801, 70703, 10326, 1, NULL, NULL, 1), (2802, 70701, 10325, 1, NULL, NULL, 1);
