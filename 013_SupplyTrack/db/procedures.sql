@@ -1005,7 +1005,8 @@ END //
 
 -- clsPrepedimento.ConsultarPrepedimento (AuditoriaIncrementables; the Prepedimento page's header): a pedimento and its
 -- incrementables, as SupplyTrack holds them (...ST) and as the SAT holds them (the newest SAT_Pedimento of its patente,
--- number and aduana: the pedimento's M3 file); the factor is the incrementables over the dollar value of its items.
+-- number and aduana: the pedimento's M3 file; without one, its own, in each and in their total); the factor is the
+-- incrementables over the dollar value of its items.
 -- For the Prepedimento page also its header (ids the page looks its lists up with, flags as 'True'/'False', dates as
 -- the page's date fields take them in the culture given: mm/dd/yyyy in en-US, else dd/mm/yyyy; values as 0 when none),
 -- then its rates and contributions (second result), its contributions' totals by key and form of payment (third), the
@@ -1018,10 +1019,10 @@ BEGIN
          COALESCE(e.TotalFletes, p.Fletes, 0) AS Fletes, p.Embalajes AS EmbalajesST, COALESCE(e.TotalEmbalajes, p.Embalajes, 0) AS Embalajes,
          p.OtrosIncrementables AS OtrosIncrementablesST, COALESCE(e.TotalOtrosIncrementables, p.OtrosIncrementables, 0) AS OtrosIncrementables,
          COALESCE(p.Seguros, 0) + COALESCE(p.Fletes, 0) + COALESCE(p.Embalajes, 0) + COALESCE(p.OtrosIncrementables, 0) AS IncrementablesST,
-         COALESCE(e.TotalSeguros, 0) + COALESCE(e.TotalFletes, 0) + COALESCE(e.TotalEmbalajes, 0) + COALESCE(e.TotalOtrosIncrementables, 0) AS Incrementables,
+         COALESCE(e.TotalSeguros, p.Seguros, 0) + COALESCE(e.TotalFletes, p.Fletes, 0) + COALESCE(e.TotalEmbalajes, p.Embalajes, 0) + COALESCE(e.TotalOtrosIncrementables, p.OtrosIncrementables, 0) AS Incrementables,
          COALESCE(ROUND((COALESCE(p.Seguros, 0) + COALESCE(p.Fletes, 0) + COALESCE(p.Embalajes, 0) + COALESCE(p.OtrosIncrementables, 0))
                / NULLIF(v.Valor, 0), 4), 0) AS FactorIncrementablesST,
-         COALESCE(ROUND((COALESCE(e.TotalSeguros, 0) + COALESCE(e.TotalFletes, 0) + COALESCE(e.TotalEmbalajes, 0) + COALESCE(e.TotalOtrosIncrementables, 0))
+         COALESCE(ROUND((COALESCE(e.TotalSeguros, p.Seguros, 0) + COALESCE(e.TotalFletes, p.Fletes, 0) + COALESCE(e.TotalEmbalajes, p.Embalajes, 0) + COALESCE(e.TotalOtrosIncrementables, p.OtrosIncrementables, 0))
                / NULLIF(v.Valor, 0), 4), 0) AS FactorIncrementables,
          p.TipoOperacion, p.Referencia, IF(p.Autorizado = 1, 'True', 'False') AS Autorizado, 'False' AS RelatedToSCM,
          IF(p.MultiUbicacion = 1, 'True', 'False') AS MultiUbicacion, IF(p.Consolidated = 1, 'True', 'False') AS Consolidated,

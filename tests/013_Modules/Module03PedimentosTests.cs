@@ -210,7 +210,13 @@ namespace SupplyTrack.Tests.Modules
                 lines[m.Groups[1].Value] = "on";
             foreach (System.Text.RegularExpressions.Match m in System.Text.RegularExpressions.Regex.Matches(c.Html, "name=\"([^\"]*\\$cmbPaises)\""))
                 lines[m.Groups[1].Value] = "193";
-            Assert.Equal(2, lines.Count);
+            // the line is in the invoice's piece (70703, no customs unit): the page asks for the pedimento's quantity and unit,
+            // typed as the Annex 22 piece (10326)
+            foreach (System.Text.RegularExpressions.Match m in System.Text.RegularExpressions.Regex.Matches(c.Html, "name=\"([^\"]*\\$txtCantidadUMCPedimento)\""))
+                lines[m.Groups[1].Value] = "60";
+            foreach (System.Text.RegularExpressions.Match m in System.Text.RegularExpressions.Regex.Matches(c.Html, "name=\"([^\"]*\\$cmbUMCPredimento)\""))
+                lines[m.Groups[1].Value] = "10326";
+            Assert.Equal(4, lines.Count);
             lines["btnAgregarDetalle"] = "x";
             c.Post(lines);
             Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM GT_DetallePrepedimento d JOIN GT_Prepedimento p ON p.IdPrepedimento = d.IdPrepedimento"

@@ -1,11 +1,12 @@
 <%@ Control Language="C#" AutoEventWireup="true" Inherits="SupplyTrack.WEB.UserControls.SupplyTrackAutoCompleteRemesasWebFormFolder" %>
 <%@ Register TagPrefix="st" Namespace="SupplyTrack.Controls" Assembly="SupplyTrack" %>
-<%-- SupplyTrackAutoCompleteRemesasWebFormFolder: the autocomplete of a remesa number (Remesas.asmx); hfdId keeps the chosen id. --%>
+<%-- SupplyTrackAutoCompleteRemesasWebFormFolder: the autocomplete of a remesa number (Remesas.asmx); hfdId keeps the chosen id; an empty
+     number is no remesa (valueID "0" when not IsRequired, and no page requires it), so its required check is off. --%>
 <asp:UpdatePanel ID="pnlAutoComAdd" runat="server" UpdateMode="Conditional"><ContentTemplate>
 Auto complete add <asp:TextBox ID="txtAutoCompleteAdd" runat="server" />
 <asp:HiddenField ID="hfdId" runat="server" Value="0" />
 <asp:HiddenField ID="hfdName" runat="server" />
-<asp:RequiredFieldValidator ID="requiredtxtAutoCompleteAdd" runat="server" ControlToValidate="txtAutoCompleteAdd" Display="Dynamic" />
+<asp:RequiredFieldValidator ID="requiredtxtAutoCompleteAdd" runat="server" ControlToValidate="txtAutoCompleteAdd" Display="Dynamic" Enabled="false" />
 <asp:CustomValidator ID="customtxtAutoCompleteAdd" runat="server" ControlToValidate="txtAutoCompleteAdd" EnableClientScript="false" Display="Dynamic" />
 </ContentTemplate></asp:UpdatePanel>
 <st:ScriptSection ID="ScriptSection1" runat="server"><script type="text/javascript">
