@@ -8,7 +8,8 @@
 //  enumCatalogo.Paises = 1: Identificadores lists countries with ConsultaCatalogo(cn, int.MinValue, enumCatalogo.Paises,
 //    true, culture), the call Carriers/Cuotas/ZonasAduaneras write with 1.
 //  eTipoCatalogo (Carriers): ePaises = 1 and eTipoTransporte = 3 as above; eTransportista, the carriers' own domain,
-//    is given by no file: 4, the next after the transport types (chosen, README).
+//    is given by no file: 6, the first domain no file and no seed row uses (4 is the observations', which
+//    ConsultaObservaciones stores in; 5 the units') (chosen, README).
 //  eTipoRelacion (Carriers): the child domain whose relations EliminarRelacionesH drops: ePaises = 1, as Tratados and
 //    Monedas pass it for countries; eRelTransportistaTransporte = 3, the transport types.
 namespace MELTEMEX.SupplyTrack.Clases
@@ -33,7 +34,7 @@ namespace MELTEMEX.SupplyTrack.Clases
         {
             ePaises = 1,
             eTipoTransporte = 3,
-            eTransportista = 4
+            eTransportista = 6
         }
 
         /// <summary>Related domains of a catalog entry (the child domain of GT_CatalogoRelacion).</summary>
