@@ -93,9 +93,11 @@ namespace SupplyTrack.Tests.Modules
 
         string Send(string url, string post)
         {
+            var watch = System.Diagnostics.Stopwatch.StartNew();
             HttpStatusCode status = SendOnce(url, post);
             for (int again = 0; again < 3 && Html.Contains("<title>Error 500</title>") && Array.Exists(MonoAbortFailures, Html.Contains); again++)
                 status = SendOnce(url, post);
+            if (watch.Elapsed.TotalSeconds > 60) Console.WriteLine("slow answer (" + (int)watch.Elapsed.TotalSeconds + " s): " + url);
             Assert.True(status == HttpStatusCode.OK && !Html.Contains("<title>Error 500</title>"),
                 url + ": " + (int)status + " " + Regex.Match(Html, "<h2[^>]*>(.*?)</h2>", RegexOptions.Singleline).Groups[1].Value);
             return Html;
@@ -105,6 +107,7 @@ namespace SupplyTrack.Tests.Modules
         {
             var request = (HttpWebRequest)WebRequest.Create(url);
             request.CookieContainer = cookies;
+            request.Timeout = request.ReadWriteTimeout = 600000; // as nginx waits for the site: a loaded machine's page can take minutes
             if (post != null)
             {
                 request.Method = "POST";
