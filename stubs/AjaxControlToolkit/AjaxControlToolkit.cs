@@ -1,9 +1,10 @@
 // AjaxControlToolkit: a working replacement of the toolkit's server side, written from what SupplyTrack (013) calls.
 // Extenders keep their settings for the control they extend (their browser script is not rebuilt; ConfirmButton
-// adds its confirm to the target's onclick, MaskedEdit gives a date or time in its box the mask's form); MaskedEditValidator checks on the server that a value fits its extender's mask, type and range.
+// adds its confirm to the target's onclick, MaskedEdit puts the digits typed in a date or time box into its mask and gives a date or time in its box the mask's form); MaskedEditValidator checks on the server that a value fits its extender's mask, type and range.
 using System;
 using System.Globalization;
 using System.Linq;
+using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 
@@ -31,7 +32,11 @@ namespace AjaxControlToolkit
         {
             base.OnPreRender(e);
             if (!Enabled || MaskType == MaskedEditType.None || MaskType == MaskedEditType.Number) return;
-            if (!(NamingContainer?.FindControl(TargetControlID ?? "") is TextBox box) || string.IsNullOrEmpty(box.Text)) return;
+            if (!(NamingContainer?.FindControl(TargetControlID ?? "") is TextBox box)) return;
+            // as the toolkit's script, the digits typed fill the mask's 9s and its other characters are put between them
+            box.Attributes["oninput"] = "var m='" + HttpUtility.JavaScriptStringEncode(Mask ?? "") + "',v=this.value,r='',j=0;for(var i=0;i<m.length&&j<v.length;i++){"
+                + "if(m[i]!='9'){r+=m[i];if(v[j]==m[i])j++;continue;}while(j<v.length&&!/\\d/.test(v[j]))j++;if(j<v.length)r+=v[j++];}if(r!=v)this.value=r;";
+            if (string.IsNullOrEmpty(box.Text)) return;
             var culture = string.IsNullOrEmpty(CultureName) ? CultureInfo.CurrentCulture : CultureInfo.GetCultureInfo(CultureName);
             if (!DateTime.TryParse(box.Text.Trim(), culture, DateTimeStyles.None, out DateTime value)) return;
             string mask = Mask ?? "", pattern = culture.DateTimeFormat.ShortDatePattern;

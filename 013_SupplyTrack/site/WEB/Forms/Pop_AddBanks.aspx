@@ -13,7 +13,7 @@
     <webc:DropDownListEx ID="cmbLanguage" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbLanguage_SelectedIndexChanged" />
     <obougrid:Grid ID="grdBanks" runat="server" ClientSideEvents-OnClientSelect="onSelectRecordGridObout" OnUpdateCommand="grdBanks_UpdateCommand" OnInsertCommand="grdBanks_InsertCommand" OnRebind="grdBanks_Rebind" AutoGenerateColumns="false">
         <Columns>
-            <obougrid:Column DataField="IdCatalog" />
+            <obougrid:Column DataField="IdCatalog" Visible="false" />
             <obougrid:Column DataField="Name" />
             <obougrid:Column DataField="Description" />
         </Columns>
