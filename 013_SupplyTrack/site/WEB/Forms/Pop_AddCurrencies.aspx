@@ -12,7 +12,7 @@
     <webc:DropDownListEx ID="cmbLanguage" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbLanguage_SelectedIndexChanged" />
     <obougrid:Grid ID="grdCurrencies" runat="server" ClientSideEvents-OnClientSelect="onSelectRecordGridObout" OnRebind="grdPaymentPeriods_Rebind" OnInsertCommand="grdPaymentPeriods_InsertCommand" OnUpdateCommand="grdPaymentPeriods_UpdateCommand" AutoGenerateColumns="false">
         <Columns>
-            <obougrid:Column DataField="IdCatalog" />
+            <obougrid:Column DataField="IdCatalog" Visible="false" />
             <obougrid:Column DataField="Name" />
             <obougrid:Column DataField="Description" />
             <obougrid:Column DataField="CodigoISONum" />

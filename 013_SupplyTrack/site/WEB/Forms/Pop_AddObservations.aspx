@@ -12,7 +12,7 @@
     <webc:DropDownListEx ID="cmbLanguage" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbLanguage_SelectedIndexChanged" />
     <obougrid:Grid ID="grdObservations" runat="server" ClientSideEvents-OnClientSelect="onSelectRecordGridObout" AutoGenerateColumns="false" OnRebind="grdObservations_Rebind" OnInsertCommand="grdObservations_InsertCommand" OnUpdateCommand="grdObservations_UpdateCommand" OnDeleteCommand="grdObservations_DeleteCommand">
       <Columns>
-        <obougrid:Column DataField="IdCatalog" />
+        <obougrid:Column DataField="IdCatalog" Visible="false" />
         <obougrid:Column DataField="Name" />
         <obougrid:Column DataField="Description" />
       </Columns>
