@@ -348,10 +348,11 @@ BEGIN
          c.CantidadTemporalidad, c.PeriodoTemporalidad
   FROM GT_ClavesPedimento c WHERE c.IdClave = idClavePedimento;
 END //
+-- ConsultarConversion: a supplier's part of 0 or NULL are the general conversions (Actualizar UMC pedimento asks by both)
 CREATE OR REPLACE PROCEDURE GT_ConsultarConversion(IN IdUMCFactura INT, IN IdUMCPedimento INT, IN IdParteProveedor INT)
 BEGIN
   SELECT c.IdConversion, c.Factor FROM GT_ConversionesUnidadesMedida c
-  WHERE c.Activo = 1 AND c.IdUMOrigen = IdUMCFactura AND c.IdUMDestino = IdUMCPedimento AND c.IdParteProveedor <=> IdParteProveedor;
+  WHERE c.Activo = 1 AND c.IdUMOrigen = IdUMCFactura AND c.IdUMDestino = IdUMCPedimento AND IFNULL(c.IdParteProveedor, 0) = IFNULL(IdParteProveedor, 0);
 END //
 CREATE OR REPLACE PROCEDURE GT_ConsultarTL(IN IdPais INT, IN IdFraccion INT)
 BEGIN
@@ -906,11 +907,12 @@ CREATE OR REPLACE PROCEDURE ST_ConsultarCodigosXDominioCatalogo(IN IdDominio INT
 BEGIN
   SELECT c.IdCatalogo AS IdCodigo, c.Codigo FROM GT_CATALOGOS c WHERE c.IdDominio = IdDominio AND c.Activo = 1 ORDER BY c.Codigo;
 END //
--- clsPrepedimento.ConsultarUnidadesMedida: the units of measure (GT_CATALOGOS domain 34, the Annex 22 units)
+-- clsPrepedimento.ConsultarUnidadesMedida: the units of measure (GT_CATALOGOS domain 34, the Annex 22 units); with an
+-- invoice unit (ConsultarUMCFactura, Actualizar UMC pedimento) that unit if it is one: none, and the page converts the quantity
 CREATE OR REPLACE PROCEDURE GT_ConsultarUMCFactura(IN IdPaisOperacion INT, IN IdUMCFactura INT, IN Tipo VARCHAR(5), IN culture VARCHAR(10))
 BEGIN
   SELECT c.IdCatalogo, IF(culture LIKE 'en%', IFNULL(c.Name, c.Nombre), c.Nombre) AS Nombre
-  FROM GT_CATALOGOS c WHERE c.IdDominio = 34 AND c.Activo = 1 ORDER BY c.Codigo;
+  FROM GT_CATALOGOS c WHERE c.IdDominio = 34 AND c.Activo = 1 AND (IdUMCFactura IS NULL OR c.IdCatalogo = IdUMCFactura) ORDER BY c.Codigo;
 END //
 DELIMITER ;
 INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Activo) VALUES

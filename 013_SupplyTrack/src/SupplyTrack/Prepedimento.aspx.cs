@@ -339,6 +339,7 @@ namespace SupplyTrack.Formas
                         {
 
                             dt = clsPrepedimento.ConsultarConversion(SupplyTrack.Tools.ApplicationSettings.ConnectionString, intIdUMC, intIdUMCPedimento, int.MinValue);
+                            fConvertion = dt.Rows.Count.Equals(0) ? 0 : float.Parse(dt.Rows[0]["Factor"].ToString());
                             TextBox agregarConvertion = ((TextBox)grdDetalleTrafico.Items[intIndex].Cells[10].FindControl("txtCantidadUMCPedimento"));
                             TextBox txtCantidadUMCPedimento1 = ((TextBox)grdDetalleTrafico.Items[intIndex].Cells[8].FindControl("txtCantidadUMC")); ;
                             fCantidad1 = float.Parse(txtCantidadUMCPedimento1.Text);
