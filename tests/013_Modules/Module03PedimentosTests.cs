@@ -205,23 +205,26 @@ namespace SupplyTrack.Tests.Modules
                 { "txtFechaPago", "03/11/2026" }, { "txtTipoCambio", "17.25" }, { "btnAplicarEncabezado", "x" } });
             c.Post(new Dictionary<string, string> { { "txtNumeroFactura", "FAC-10322" }, { "btnValFactura", "x" } });
             Assert.Contains("MP-901", c.Html);
+            // the line is in the invoice's piece (70703, no customs unit): "Actualizar UMC pedimento" gives its quantity in the
+            // pedimento unit picked, the Annex 22 piece (10326) by the general conversion piece -> Pieza; none in the kilo (10325),
+            // which no conversion reaches
+            System.Func<string> quantity = () => System.Text.RegularExpressions.Regex.Match(System.Text.RegularExpressions.Regex.Match(c.Html,
+                "<input[^>]*\\$txtCantidadUMCPedimento\"[^>]*>").Value, "value=\"([^\"]*)\"").Groups[1].Value;
+            c.Post(new Dictionary<string, string> { { "cmbUMCPredimento", "10325" }, { "btnActualizarUMCPedimento", "x" } });
+            Assert.Equal("0", quantity());
+            c.Post(new Dictionary<string, string> { { "cmbUMCPredimento", "10326" }, { "btnActualizarUMCPedimento", "x" } });
+            Assert.Equal("60", quantity());
             var lines = new Dictionary<string, string>();
             foreach (System.Text.RegularExpressions.Match m in System.Text.RegularExpressions.Regex.Matches(c.Html, "name=\"([^\"]*\\$chkDetalleFactura)\""))
                 lines[m.Groups[1].Value] = "on";
             foreach (System.Text.RegularExpressions.Match m in System.Text.RegularExpressions.Regex.Matches(c.Html, "name=\"([^\"]*\\$cmbPaises)\""))
                 lines[m.Groups[1].Value] = "193";
-            // the line is in the invoice's piece (70703, no customs unit): the page asks for the pedimento's quantity and unit,
-            // typed as the Annex 22 piece (10326)
-            foreach (System.Text.RegularExpressions.Match m in System.Text.RegularExpressions.Regex.Matches(c.Html, "name=\"([^\"]*\\$txtCantidadUMCPedimento)\""))
-                lines[m.Groups[1].Value] = "60";
-            foreach (System.Text.RegularExpressions.Match m in System.Text.RegularExpressions.Regex.Matches(c.Html, "name=\"([^\"]*\\$cmbUMCPredimento)\""))
-                lines[m.Groups[1].Value] = "10326";
-            Assert.Equal(4, lines.Count);
+            Assert.Equal(2, lines.Count);
             lines["btnAgregarDetalle"] = "x";
             c.Post(lines);
             Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM GT_DetallePrepedimento d JOIN GT_Prepedimento p ON p.IdPrepedimento = d.IdPrepedimento"
                 + " JOIN GT_PartidasXPedimentoSAAIM3 x ON x.IdPartida = d.IdPartida WHERE p.NumeroPedimento = '" + number + "' AND d.IdDetalleFactura = 10323"
-                + " AND d.Cantidad = 60 AND x.Fraccion = '72091601' AND x.IdPaisOrigenDestino = 193 AND x.NumeroPartida = 1")));
+                + " AND d.Cantidad = 60 AND x.CantidadUMC = 60 AND x.IdUMC = 10326 AND x.Fraccion = '72091601' AND x.IdPaisOrigenDestino = 193 AND x.NumeroPartida = 1")));
             Assert.Matches(new System.Text.RegularExpressions.Regex("id=\"[^\"]*grdDetalles\".*MP-901", System.Text.RegularExpressions.RegexOptions.Singleline), c.Html);
             c.Post(new Dictionary<string, string> { { "btnCalcularContribuciones", "x" } });
             string idPrepedimento = Scalar("SELECT IdPrepedimento FROM GT_Prepedimento WHERE NumeroPedimento = '" + number + "'").ToString();
