@@ -41,7 +41,7 @@
                 Agente aduanal <asp:DropDownList ID="ddlAgenteAduanal" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlAgenteAduanal_SelectedIndexChanged" />
                 FIEL <asp:DropDownList ID="ddlFIEL" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlFIEL_SelectedIndexChanged" />
                 <asp:RadioButton ID="rbIndividual" Text="Individual" GroupName="TipoAdenda" AutoPostBack="true" runat="server" OnCheckedChanged="rbIndividual_CheckedChanged" />
-                <asp:RadioButton ID="rbRelacion" Text="Relacion" GroupName="TipoAdenda" AutoPostBack="true" runat="server" />
+                <asp:RadioButton ID="rbRelacion" Text="Relacion" GroupName="TipoAdenda" AutoPostBack="true" runat="server" OnCheckedChanged="rbIndividual_CheckedChanged" />
             </asp:TableCell></asp:TableRow>
             <asp:TableRow><asp:TableCell>
                 <asp:Table ID="tblBuscarFactura" runat="server" Visible="false">

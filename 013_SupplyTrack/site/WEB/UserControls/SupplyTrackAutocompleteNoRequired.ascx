@@ -11,7 +11,8 @@ Auto complete add <asp:TextBox ID="txtAutoCompleteAdd" runat="server" />
 $('#<%= txtAutoCompleteAdd.ClientID %>').autocomplete({
     source: function (request, response) {
         $.ajax({ url: '<%= URLWebService %>', type: 'POST', contentType: 'application/json; charset=utf-8', dataType: 'json',
-            data: JSON.stringify({ value: JSON.stringify({ Value: request.term, idFilter: <%= idFilter.HasValue ? idFilter.ToString() : "null" %>, KeysValues: <%= KeysValuesSerialize ?? "null" %> }) }),
+            <%-- ShippingNotice.asmx GetListTrackingNumber, Invoices.asmx GetListSalesInvoices and PickupRequest.asmx GetListPickupRequest take the text typed itself, the other services its ObjectWS --%>
+            data: JSON.stringify({ value: <%= System.Array.IndexOf(new[] { SupplyTrack.Tools.WService.TrackingNumber, SupplyTrack.Tools.WService.FacturasVenta, SupplyTrack.Tools.WService.PickupRequest }, WebServiceType) >= 0 ? "request.term" : "JSON.stringify({ Value: request.term, idFilter: " + (idFilter.HasValue ? idFilter.ToString() : "null") + ", KeysValues: " + (KeysValuesSerialize ?? "null") + " })" %> }),
             success: function (data) { response($.map(data.d, function (item) { return { label: item.Value, value: item.Value, id: item.ID }; })); }
         });
     },
