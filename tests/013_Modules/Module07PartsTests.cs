@@ -91,10 +91,11 @@ namespace SupplyTrack.Tests.Modules
             Scalar("DELETE FROM Parte WHERE NumeroParteCompania = 'S07-FLETE'");
             var c = new SiteClient(site);
             c.Get("/Formas/Partes.aspx?IdParte=-1&Tipo=S"); // as ConsultarPartes' "New" opens a service
+            Assert.Contains("value=\"210401\">", c.Html); // the transport modes are the transport types (Aéreo), as routes and documents hold them
             c.Post(new Dictionary<string, string> { { "txtNumeroParte", "S07-FLETE" }, { "txtDescripcionEspanol", "Flete aereo" },
                 { "txtDescripcionIngles", "Air freight" }, { "txtName", "Flete" }, { "cmbAnexoServicio", "10302" }, { "cmbClasificacion", "1" },
-                { "cmbTipoTransporte", "70706002" }, { "chkActivo", "on" }, { "btnAplicar", "Aplicar" } });
-            Assert.Equal("10302/70706002", Scalar("SELECT CONCAT(s.IdAnnex, '/', s.IdTransportMode) FROM CatService s WHERE s.ServiceNumber = 'S07-FLETE'"));
+                { "cmbTipoTransporte", "210401" }, { "chkActivo", "on" }, { "btnAplicar", "Aplicar" } });
+            Assert.Equal("10302/210401", Scalar("SELECT CONCAT(s.IdAnnex, '/', s.IdTransportMode) FROM CatService s WHERE s.ServiceNumber = 'S07-FLETE'"));
             Assert.Equal(10302, Scalar("SELECT IdAnexo FROM Parte WHERE NumeroParteCompania = 'S07-FLETE' AND Tipo = 'S'"));
         }
 

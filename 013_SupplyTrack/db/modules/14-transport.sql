@@ -45,7 +45,7 @@ INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
   (1, 1296), (1, 1297), (1, 11401), (1, 11402),
   (1, 1092), (1, 1294), (1, 1295);
 
--- Transport modes (GT_CATALOGOS domain 70706, CatTransportModeDAL.SelectTransportMode: the BL master search's filter)
+-- GT_CATALOGOS domain 70706 (Parts.xml's SelectEquipo); the transport modes are the transport types of domain 3
 INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Activo) VALUES
   (70706001, 70706, 'SEA', 'Marítimo', 'Sea', 1),
   (70706002, 70706, 'AIR', 'Aéreo', 'Air', 1);
@@ -69,8 +69,8 @@ CREATE TABLE IF NOT EXISTS ST_RelBLMaster (
   PRIMARY KEY (IdBLMaster, IdDocumentoTransporte)
 );
 INSERT IGNORE INTO ST_BLMaster (IdBLMaster, IdCompany, BLMasterNumber, IdCarrier, IdTransportType) VALUES
-  (9001, 1, 'MBL-9001', 9003, 70706001),
-  (9002, 1, 'MBL-9002', 902, 70706002);
+  (9001, 1, 'MBL-9001', 9003, 4),
+  (9002, 1, 'MBL-9002', 902, 210401);
 INSERT IGNORE INTO ST_RelBLMaster (IdBLMaster, IdDocumentoTransporte) VALUES (9001, 9001);
 UPDATE ST_DocumentoTransporte SET IdTipoTransporte = 3 WHERE IdDocumentoTransporte IN (9001, 9002) AND IdTipoTransporte IS NULL;
 
