@@ -191,5 +191,18 @@ namespace SupplyTrack.Tests.Modules
             Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM Factura WHERE NumeroFactura = 'FV-SNO-T13' AND IdShippingNotice = 54600 AND IdCliente = 901 AND Activo = 1 AND Login = 'admin' AND IdIncoterm = 2 AND IdFormaPago = 10301")));
             Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM FacturaDetalle d JOIN Factura f ON f.IdFactura = d.IdFactura WHERE f.NumeroFactura = 'FV-SNO-T13' AND d.IdParte = 54100 AND d.CantidadUMC = 5")));
         }
+
+        [Fact]
+        public void TheTrafficSearchOfExportsListsTheExportShipments()
+        {
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_SearchShipmentTrafico.aspx");
+            c.Post(new Dictionary<string, string> { { "rblOperationType", "O" } }, "rblOperationType");
+            // the page's own "O" (exports): the supplier is the company
+            Assert.Contains("value=\"SupplyTrack Demo", System.Text.RegularExpressions.Regex.Match(c.Html, "<input[^>]*txtAutoProveedor_txtAutoCompleteAdd[^>]*>").Value);
+            c.Post(new Dictionary<string, string> { { "btnSearch", "" } });
+            Assert.Contains("<td>TR-0002</td>", c.Html); // the seeded export shipment (stored 'E'), with the company's invoice EXP-901
+            Assert.DoesNotContain("<td>TR-0001</td>", c.Html); // an import
+        }
     }
 }

@@ -223,7 +223,7 @@ BEGIN
     AND (TrackingNumber IS NULL OR s.TrackingNumber LIKE CONCAT('%', TrackingNumber, '%'))
     AND (IdCustomsBroker IS NULL OR IdCustomsBroker <= 0 OR s.IdCustomsBroker = IdCustomsBroker)
     AND (IdOffice IS NULL OR IdOffice <= 0 OR s.IdOfficeLocation = IdOffice)
-    AND (OperationType IS NULL OR OperationType IN ('', 'A') OR s.OperationType = OperationType)
+    AND (OperationType IS NULL OR OperationType IN ('', 'A') OR s.OperationType = IF(OperationType = 'O', 'E', OperationType))
     AND (Inbound IS NULL OR Inbound IN ('', 'A') OR s.Inbound = Inbound)
     AND (FechaIniCrea IS NULL OR s.CreatedDate >= FechaIniCrea)
     AND (FechaFinCrea IS NULL OR s.CreatedDate < DATE_ADD(FechaFinCrea, INTERVAL 1 DAY))
@@ -614,6 +614,8 @@ ALTER TABLE ST_InvoiceMerchandiseTrafico ADD COLUMN IF NOT EXISTS InvoiceSubdivi
 INSERT IGNORE INTO ST_ShipmentTrafico (IdShipmentTrafico, TrackingNumber, IdCompany, IdShipmentOf, Inbound, OperationType, Status, CreatedDate) VALUES
   (13001, 'TR-13001', 1, 1, 'I', 'I', 1, '2026-12-01');
 INSERT IGNORE INTO ST_InvoiceXShipmentTrafico (IdInvoiceXShipmentTrafico, IdShipmentTrafico, IdInvoice, OrderNumber) VALUES (13001, 13001, 9002, 'PO-1002');
+-- the seeded export shipment TR-0002 carries the company's invoice EXP-901, which Pag_SearchShipmentTrafico's exports list
+INSERT IGNORE INTO ST_InvoiceXShipmentTrafico (IdInvoiceXShipmentTrafico, IdShipmentTrafico, IdInvoice) VALUES (13002, 2, 901);
 INSERT IGNORE INTO ST_ShipmentTraficoEquipment (IdShipmentTraficoEquipment, IdShipmentTrafico, Transbordo) VALUES (13001, 13001, 0);
 INSERT IGNORE INTO ST_ShipmentEquipment (IdShipmentEquipment, IdShipmentTrafico, IdShipmentTraficoEquipment, EquipmentNumber, IdEquipmentType) VALUES
   (13001, 13001, 13001, 'TRL-13001', 1);

@@ -14,7 +14,7 @@
     Customs broker <asp:TextBox ID="txtCustomsBroker" runat="server" />
     <input type="hidden" id="hdnIdCustomsBroker" runat="server" />
     <asp:Label ID="lblOperationType" runat="server" />
-    Operation type <asp:RadioButtonList ID="rblOperationType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblOperationType_SelectedIndexChanged"><asp:ListItem Value="A" Selected="True" /><asp:ListItem Value="I" /><asp:ListItem Value="E" /></asp:RadioButtonList>
+    Operation type <asp:RadioButtonList ID="rblOperationType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblOperationType_SelectedIndexChanged"><asp:ListItem Value="A" Selected="True" /><asp:ListItem Value="I" /><asp:ListItem Value="O" /></asp:RadioButtonList>
     <asp:Label ID="lblOffice" runat="server" />
     Office <asp:TextBox ID="txtOffice" runat="server" />
     <input type="hidden" id="hdnIdOffice" runat="server" />
