@@ -19,7 +19,7 @@
     <asp:Label ID="lblState" runat="server" />
     <asp:Label ID="lblEstado" runat="server" />
     <asp:TextBox ID="txtDateFrom" runat="server" />
-    <ajax:MaskedEditExtender ID="mskInitialDate" runat="server" />
+    <ajax:MaskedEditExtender ID="mskInitialDate" runat="server" TargetControlID="txtDateFrom" Mask="99/99/9999" MaskType="Date" />
     <dramcale:Calendar ID="dteInitialDate" runat="server" DatePickerMode="true" TextBoxId="txtDateFrom" />
     <div id="lblAttachedFile" runat="server"></div>
     <asp:HiddenField ID="hdnIdShippingNotice" runat="server" />

@@ -11,19 +11,19 @@
     <asp:Label ID="lblModifiedDate" runat="server" />
     Modified from <asp:TextBox ID="txtModifiedFrom" runat="server" />
     <dramcale:Calendar ID="calModFrom" runat="server" />
-    <ajax:MaskedEditExtender ID="mmeModFrom" runat="server" />
+    <ajax:MaskedEditExtender ID="mmeModFrom" runat="server" TargetControlID="txtModifiedFrom" Mask="99/99/9999" MaskType="Date" />
     Modified to <asp:TextBox ID="txtModifiedTo" runat="server" />
     <dramcale:Calendar ID="calModTo" runat="server" />
-    <ajax:MaskedEditExtender ID="meeModTo" runat="server" />
+    <ajax:MaskedEditExtender ID="meeModTo" runat="server" TargetControlID="txtModifiedTo" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblDescription" runat="server" />
     Description <asp:TextBox ID="txtDescription" runat="server" />
     <asp:Label ID="lblCreationDate" runat="server" />
     Creation from <asp:TextBox ID="txtCreationFrom" runat="server" />
     <dramcale:Calendar ID="calCreaFrom" runat="server" />
-    <ajax:MaskedEditExtender ID="meeCreaFrom" runat="server" />
+    <ajax:MaskedEditExtender ID="meeCreaFrom" runat="server" TargetControlID="txtCreationFrom" Mask="99/99/9999" MaskType="Date" />
     Crea to <asp:TextBox ID="txtCreaTo" runat="server" />
     <dramcale:Calendar ID="calCreaTo" runat="server" />
-    <ajax:MaskedEditExtender ID="meeCreaTo" runat="server" />
+    <ajax:MaskedEditExtender ID="meeCreaTo" runat="server" TargetControlID="txtCreaTo" Mask="99/99/9999" MaskType="Date" />
     <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
     <asp:Label ID="lblExceptions" runat="server" />
     <asp:UpdatePanel ID="upResult" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>

@@ -13,11 +13,11 @@
     <asp:CompareValidator ID="compPais" runat="server" ControlToValidate="txtCURP" Operator="DataTypeCheck" Type="String" />
     Start date <asp:TextBox ID="txtStartDate" runat="server" />
     <dramcale:Calendar ID="CalCalendarStartDate" runat="server" DatePickerMode="true" TextBoxId="txtStartDate" />
-    <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" />
+    <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtStartDate" Mask="99/99/9999" MaskType="Date" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtEndDate" />
     End date <asp:TextBox ID="txtEndDate" runat="server" />
     <dramcale:Calendar ID="CalendarEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" />
-    <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" />
+    <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" TargetControlID="txtEndDate" Mask="99/99/9999" MaskType="Date" />
     <asp:RequiredFieldValidator ID="rfvSupplierLocation" runat="server" ControlToValidate="ddlPatente" />
     <asp:Label ID="lblClavePlanta" runat="server" />
     Clave planta <asp:TextBox ID="txtClavePlanta" runat="server" />

@@ -13,10 +13,10 @@
     <asp:Label ID="Label1" runat="server" />
     Cal fecha pago inicio <asp:TextBox ID="calFechaPagoInicio" runat="server" />
     <dramcale:Calendar ID="calFrom" runat="server" DatePickerMode="true" TextBoxId="calFechaPagoInicio" />
-    <ajax:MaskedEditExtender ID="meeDateTo" runat="server" />
+    <ajax:MaskedEditExtender ID="meeDateTo" runat="server" TargetControlID="calFechaPagoInicio" Mask="99/99/9999" MaskType="Date" />
     Cal fecha pago fin <asp:TextBox ID="calFechaPagoFin" runat="server" />
     <dramcale:Calendar ID="Calendar1" runat="server" DatePickerMode="true" TextBoxId="calFechaPagoFin" />
-    <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" />
+    <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="calFechaPagoFin" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="Label2" runat="server" />
     Tipo operacion <asp:RadioButtonList ID="grpTipoOperacion" runat="server"><asp:ListItem Value="" Selected="True" /><asp:ListItem Value="1" /><asp:ListItem Value="2" /></asp:RadioButtonList>
     <asp:Label ID="Label3" runat="server" />

@@ -22,11 +22,11 @@
     Release <uc:SupplyTrackSearchRelease ID="ctrlSearchRelease" runat="server" />
     Release date <asp:TextBox ID="txtReleaseDate" runat="server" />
     <dramcale:Calendar ID="dteRelease" runat="server" DatePickerMode="true" TextBoxId="txtReleaseDate" />
-    <ajax:MaskedEditExtender ID="meeReleaseDate" runat="server" />
+    <ajax:MaskedEditExtender ID="meeReleaseDate" runat="server" TargetControlID="txtReleaseDate" Mask="99/99/9999" MaskType="Date" />
     Location <uc:SupplyTrackSearchLocation ID="ctrlSearchLocation" runat="server" />
     Confirmed date <asp:TextBox ID="txtConfirmedDate" runat="server" />
     <dramcale:Calendar ID="dteConfirmed" runat="server" DatePickerMode="true" TextBoxId="txtConfirmedDate" />
-    <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" />
+    <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtConfirmedDate" Mask="99/99/9999" MaskType="Date" />
     Part model <uc:SupplyTrackSearchPartModel ID="ctrlSearchPartModel" runat="server" />
     Filter carrier <asp:DropDownList ID="cmbFilterCarrier" runat="server" />
     Only editable <asp:CheckBox ID="chkOnlyEditable" runat="server" />
@@ -35,11 +35,11 @@
     Cargo release <uc:SupplyTrackSearchCargoRelease ID="scCargoRelease" runat="server" />
     Cargo release date <asp:TextBox ID="txtCargoReleaseDate" runat="server" />
     <dramcale:Calendar ID="dteCargoRelease" runat="server" DatePickerMode="true" TextBoxId="txtCargoReleaseDate" />
-    <ajax:MaskedEditExtender ID="meeCargoReleaseDate" runat="server" />
+    <ajax:MaskedEditExtender ID="meeCargoReleaseDate" runat="server" TargetControlID="txtCargoReleaseDate" Mask="99/99/9999" MaskType="Date" />
     Part model cargo release <uc:SupplyTrackSearchPartModel ID="ctrlSearchPartModelCargoRelease" runat="server" />
     Confirmed date cargo release <asp:TextBox ID="txtConfirmedDateCargoRelease" runat="server" />
     <dramcale:Calendar ID="dteConfirmedCargoRelease" runat="server" DatePickerMode="true" TextBoxId="txtConfirmedDateCargoRelease" />
-    <ajax:MaskedEditExtender ID="MaskedEditExtender3" runat="server" />
+    <ajax:MaskedEditExtender ID="MaskedEditExtender3" runat="server" TargetControlID="txtConfirmedDateCargoRelease" Mask="99/99/9999" MaskType="Date" />
     Search location cargo <uc:SupplyTrackSearchLocation ID="stSearchLocationCargo" runat="server" />
     Filter carrier cargo release <asp:DropDownList ID="cmbFilterCarrierCargoRelease" runat="server" />
     Only editable cargo release <asp:CheckBox ID="chkOnlyEditableCargoRelease" runat="server" />
@@ -50,7 +50,7 @@
     Location order closed <uc:SupplyTrackSearchLocation ID="ctrlSearchLocationOrderClosed" runat="server" />
     Delivery date <asp:TextBox ID="txtDeliveryDate" runat="server" />
     <dramcale:Calendar ID="calDeliveryDate" runat="server" DatePickerMode="true" TextBoxId="txtDeliveryDate" />
-    <ajax:MaskedEditExtender ID="meeDeliveryDate" runat="server" />
+    <ajax:MaskedEditExtender ID="meeDeliveryDate" runat="server" TargetControlID="txtDeliveryDate" Mask="99/99/9999" MaskType="Date" />
     Carrier order closed <asp:DropDownList ID="ddlCarrierOrderClosed" runat="server" />
     <asp:Button ID="btnApplyFilterOrderClosed" Text="Apply filter order closed" runat="server" OnClick="btnApplyFilterOrderClosed_OnClick" />
     <table><tr id="trException" runat="server"><td></td></tr></table>

@@ -12,7 +12,7 @@
     <asp:Label ID="Label2" runat="server" />
     Creation date <asp:TextBox ID="txtCreationDate" runat="server" />
     <dramcale:Calendar ID="calCreationDate" runat="server" DatePickerMode="true" TextBoxId="txtCreationDate" />
-    <ajax:MaskedEditExtender ID="meeInitialDate" runat="server" />
+    <ajax:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="txtCreationDate" Mask="99/99/9999" MaskType="Date" />
     Operation type <asp:DropDownList ID="ddlOperationType" runat="server" />
     <asp:Label ID="Label3" runat="server" />
     Transfer type <asp:DropDownList ID="ddlTransferType" runat="server" />

@@ -23,11 +23,11 @@
     <asp:Label ID="lblCreatedDate" runat="server" />
     Fecha <asp:TextBox ID="txtFecha" runat="server" />
     <dramcale:Calendar ID="calStartDate" runat="server" DatePickerMode="true" TextBoxId="txtFecha" />
-    <ajax:MaskedEditExtender ID="meeStartDate" runat="server" />
+    <ajax:MaskedEditExtender ID="meeStartDate" runat="server" TargetControlID="txtFecha" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblFechaA" runat="server" />
     Fecha a <asp:TextBox ID="txtFechaA" runat="server" />
     <dramcale:Calendar ID="calEndDate" runat="server" DatePickerMode="true" TextBoxId="txtFechaA" />
-    <ajax:MaskedEditExtender ID="meeEndDate" runat="server" />
+    <ajax:MaskedEditExtender ID="meeEndDate" runat="server" TargetControlID="txtFechaA" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblReceivedBy" runat="server" />
     Auto comp buyer <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
     <asp:Label ID="lblDatosPEPO" runat="server" />
@@ -55,19 +55,19 @@
     <asp:Label ID="lblDepartureDate" runat="server" />
     Deperture date <asp:TextBox ID="txtDepertureDate" runat="server" />
     <dramcale:Calendar ID="Calendar1" runat="server" DatePickerMode="true" TextBoxId="txtDepertureDate" />
-    <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" />
+    <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtDepertureDate" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblDepertureDateTo" runat="server" />
     Deperture date to <asp:TextBox ID="txtDepertureDateTo" runat="server" />
     <dramcale:Calendar ID="Calendar2" runat="server" DatePickerMode="true" TextBoxId="txtDepertureDateTo" />
-    <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" />
+    <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" TargetControlID="txtDepertureDateTo" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblShipmentDate" runat="server" />
     Shipment date <asp:TextBox ID="txtShipmentDate" runat="server" />
     <dramcale:Calendar ID="Calendar3" runat="server" DatePickerMode="true" TextBoxId="txtShipmentDate" />
-    <ajax:MaskedEditExtender ID="MaskedEditExtender3" runat="server" />
+    <ajax:MaskedEditExtender ID="MaskedEditExtender3" runat="server" TargetControlID="txtShipmentDate" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="Label1" runat="server" />
     Shipment date to <asp:TextBox ID="txtShipmentDateTo" runat="server" />
     <dramcale:Calendar ID="Calendar4" runat="server" DatePickerMode="true" TextBoxId="txtShipmentDateTo" />
-    <ajax:MaskedEditExtender ID="MaskedEditExtender4" runat="server" />
+    <ajax:MaskedEditExtender ID="MaskedEditExtender4" runat="server" TargetControlID="txtShipmentDateTo" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblDatosPDA" runat="server" />
     <asp:Label ID="lblTransportTypePOPD" runat="server" />
     Transport type POPD <asp:DropDownList ID="ddlTransportTypePOPD" runat="server" />
@@ -76,19 +76,19 @@
     <asp:Label ID="lblDateArrivalPort" runat="server" />
     Date arrival port <asp:TextBox ID="txtDateArrivalPort" runat="server" />
     <dramcale:Calendar ID="Calendar5" runat="server" DatePickerMode="true" TextBoxId="txtDateArrivalPort" />
-    <ajax:MaskedEditExtender ID="MaskedEditExtender5" runat="server" />
+    <ajax:MaskedEditExtender ID="MaskedEditExtender5" runat="server" TargetControlID="txtDateArrivalPort" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblDateArrivalPortTo" runat="server" />
     Date arrival port to <asp:TextBox ID="txtDateArrivalPortTo" runat="server" />
     <dramcale:Calendar ID="Calendar6" runat="server" DatePickerMode="true" TextBoxId="txtDateArrivalPortTo" />
-    <ajax:MaskedEditExtender ID="MaskedEditExtender6" runat="server" />
+    <ajax:MaskedEditExtender ID="MaskedEditExtender6" runat="server" TargetControlID="txtDateArrivalPortTo" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblWarehouseDate" runat="server" />
     Warehouse date <asp:TextBox ID="txtWarehouseDate" runat="server" />
     <dramcale:Calendar ID="Calendar7" runat="server" DatePickerMode="true" TextBoxId="txtWarehouseDate" />
-    <ajax:MaskedEditExtender ID="MaskedEditExtender7" runat="server" />
+    <ajax:MaskedEditExtender ID="MaskedEditExtender7" runat="server" TargetControlID="txtWarehouseDate" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblWarehouseDateTo" runat="server" />
     Warehouse date to <asp:TextBox ID="txtWarehouseDateTo" runat="server" />
     <dramcale:Calendar ID="Calendar8" runat="server" DatePickerMode="true" TextBoxId="txtWarehouseDateTo" />
-    <ajax:MaskedEditExtender ID="MaskedEditExtender8" runat="server" />
+    <ajax:MaskedEditExtender ID="MaskedEditExtender8" runat="server" TargetControlID="txtWarehouseDateTo" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblCargoOrderNumber" runat="server" />
     Cargo order number <asp:TextBox ID="txtCargoOrderNumber" runat="server" />
     <asp:Label ID="lblPortEntryNumber" runat="server" />

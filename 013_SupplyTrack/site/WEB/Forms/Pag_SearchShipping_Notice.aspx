@@ -10,10 +10,10 @@
     <asp:UpdatePanel ID="UpdatePanel1" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Panel ID="Panel1" runat="server" />
     Date from <asp:TextBox ID="txtDateFrom" runat="server" />
-    <ajax:MaskedEditExtender ID="mskInitialDate" runat="server" />
+    <ajax:MaskedEditExtender ID="mskInitialDate" runat="server" TargetControlID="txtDateFrom" Mask="99/99/9999" MaskType="Date" />
     <dramcale:Calendar ID="dteInitialDate" runat="server" DatePickerMode="true" TextBoxId="txtDateFrom" />
     Date to <asp:TextBox ID="txtDateTo" runat="server" />
-    <ajax:MaskedEditExtender ID="mskFinalDate" runat="server" />
+    <ajax:MaskedEditExtender ID="mskFinalDate" runat="server" TargetControlID="txtDateTo" Mask="99/99/9999" MaskType="Date" />
     <dramcale:Calendar ID="dteFinalDate" runat="server" DatePickerMode="true" TextBoxId="txtDateTo" />
     Entry number <asp:TextBox ID="txtEntryNumber" runat="server" />
     Folio <asp:TextBox ID="txtFolio" runat="server" />

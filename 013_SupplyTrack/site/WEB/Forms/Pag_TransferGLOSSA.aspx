@@ -11,11 +11,11 @@
     <asp:Button ID="btnUpload" Text="Upload" runat="server" CausesValidation="false" OnClick="btnUpload_Click" />
     <asp:Label ID="lblError" runat="server" />
     Initial date <asp:TextBox ID="txtInitialDate" runat="server" />
-    <ajax:MaskedEditExtender ID="mskInitialDate" runat="server" />
+    <ajax:MaskedEditExtender ID="mskInitialDate" runat="server" TargetControlID="txtInitialDate" Mask="99/99/9999" MaskType="Date" />
     <dramcale:Calendar ID="dteInitialDate" runat="server" DatePickerMode="true" TextBoxId="txtInitialDate" />
     <asp:RequiredFieldValidator ID="vldRequieredInvoiceDate" runat="server" ControlToValidate="txtInitialDate" />
     Final date <asp:TextBox ID="txtFinalDate" runat="server" />
-    <ajax:MaskedEditExtender ID="mskFinalDate" runat="server" />
+    <ajax:MaskedEditExtender ID="mskFinalDate" runat="server" TargetControlID="txtFinalDate" Mask="99/99/9999" MaskType="Date" />
     <dramcale:Calendar ID="dteFinalDate" runat="server" DatePickerMode="true" TextBoxId="txtFinalDate" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtFinalDate" />
     <asp:Button ID="btnCreateReport" Text="Create report" runat="server" OnClick="btnCreateReport_Click" />
