@@ -1,9 +1,20 @@
-<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.Formas.Depositos" %>
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="SupplyTrack.Formas.Depositos" %>
 <%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
 <%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
 <%@ Register TagPrefix="dramwind" Namespace="DrameTec.Window" Assembly="DrameTec" %>
-<%-- Depositos (module 21). --%>
-<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+<%-- Depositos (module 21). It stands alone (no master page), as its code finds udpFields on the page itself (Consultar
+     cuenta's script opening ConsultarCuentas) and the picker writes the chosen account back to txtIdCuenta, txtCuenta,
+     lblBanco... lblTaxID by those ids (lblTaxID only it fills). --%>
+<!DOCTYPE html>
+<html>
+<head runat="server"><title>SupplyTrack</title>
+    <link href="~/WEB/Resources/Autocomplete/jquery.ui.css" rel="stylesheet" type="text/css" />
+</head>
+<body>
+<script src="<%= ResolveUrl("~/WEB/Resources/Autocomplete/jquery.js") %>" type="text/javascript"></script>
+<script src="<%= ResolveUrl("~/WEB/Resources/Autocomplete/jquery.ui.js") %>" type="text/javascript"></script>
+<script src="<%= ResolveUrl("~/WEB/Resources/Scripts/SupplyTrack.js") %>" type="text/javascript"></script>
+<form id="Form1" runat="server">
     <asp:ScriptManager ID="scriptManager1" runat="server" />
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
     <asp:UpdatePanel ID="udpFields" runat="server" UpdateMode="Conditional" OnLoad="udpFields_Load"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -45,6 +56,7 @@
     <ajax:MaskedEditValidator ID="MaskedEditValidToDate" runat="server" ControlToValidate="txtToDate" ControlExtender="MaskedEditToDate" />
     </td></tr></table>
     <asp:Label ID="lblRazonSocial" runat="server" />
+    <asp:Label ID="lblTaxID" runat="server" />
     Importe <asp:TextBox ID="txtImporte" runat="server" />
     <asp:Label ID="lblMoneda" runat="server" />
     <asp:RequiredFieldValidator ID="reqImporte" runat="server" ControlToValidate="txtImporte" />
@@ -91,4 +103,6 @@
     <asp:Label ID="lblCurrentBalanceValue" runat="server" />
     <div id="lblProceso" runat="server"></div>
     <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
-</asp:Content>
+</form>
+</body>
+</html>

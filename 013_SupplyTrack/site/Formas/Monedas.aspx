@@ -1,8 +1,19 @@
-<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.Formas.Monedas" %>
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="SupplyTrack.Formas.Monedas" %>
 <%@ Register TagPrefix="uc" TagName="PageLayout" Src="~/WEB/Sections/PageLayout.ascx" %>
 <%@ Register TagPrefix="oboulist" Namespace="Obout.ListBox" Assembly="Obout" %>
 <%-- Monedas (module 19): the plainest markup binding the controls and handlers its code-behind uses. --%>
-<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+<%-- It stands alone (no master page), as its code finds udpMessages on the page itself (the return script to the page
+     that opened it with ActCatalogo). --%>
+<!DOCTYPE html>
+<html>
+<head runat="server"><title>SupplyTrack</title>
+    <link href="~/WEB/Resources/Autocomplete/jquery.ui.css" rel="stylesheet" type="text/css" />
+</head>
+<body>
+<script src="<%= ResolveUrl("~/WEB/Resources/Autocomplete/jquery.js") %>" type="text/javascript"></script>
+<script src="<%= ResolveUrl("~/WEB/Resources/Autocomplete/jquery.ui.js") %>" type="text/javascript"></script>
+<script src="<%= ResolveUrl("~/WEB/Resources/Scripts/SupplyTrack.js") %>" type="text/javascript"></script>
+<form id="Form1" runat="server">
     <asp:ScriptManager ID="scriptManager1" runat="server" />
     <div id="lblProceso" runat="server"></div>
     <uc:PageLayout ID="pageContent" runat="server" />
@@ -56,4 +67,6 @@
 <script type="text/javascript">
 function closePage(idDominio) { stRefreshOpener(); }
 </script>
-</asp:Content>
+</form>
+</body>
+</html>
