@@ -168,5 +168,22 @@ namespace SupplyTrack.Tests.Modules
             c.Post(new Dictionary<string, string> { { "txtCode", "T17-A" }, { "txtERPCode", "ERP-T17" }, { "txtDescription", "Anaquel T17" }, { "rblStatus", "2" }, { "btnApply", "Apply" } });
             Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_WMSLocation WHERE IdLocation = 11702 AND Code = 'T17-A' AND ERPCode = 'ERP-T17' AND IdStatusWMS = 2 AND CanRecive = 1")));
         }
+
+        [Fact]
+        public void AShipmentDateRangeListsOnlyTheYardReceptionsShippedInIt()
+        {
+            var s = new SiteClient(site);
+            s.Get("/WEB/Forms/Pag_SearchYMSReception.aspx");
+            s.Post(new Dictionary<string, string> { { "txtInitShipmentDate", "02/12/2026" }, { "txtFinalShipmentDate", "02/12/2026" }, { "btnSearch", "Search" } });
+            Assert.Contains(">53701<", s.Html);
+            Assert.DoesNotContain(">53702<", s.Html);
+            Assert.DoesNotContain(">53704<", s.Html);
+
+            s.Get("/WEB/Forms/Pag_SearchYMSReception.aspx");
+            s.Post(new Dictionary<string, string> { { "txtInitShipmentDate", "01/11/2026" }, { "txtFinalShipmentDate", "30/11/2026" }, { "btnSearch", "Search" } });
+            Assert.DoesNotContain(">53701<", s.Html);
+            Assert.DoesNotContain(">53702<", s.Html);
+            Assert.DoesNotContain(">11701<", s.Html);
+        }
     }
 }
