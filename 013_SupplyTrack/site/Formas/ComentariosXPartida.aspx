@@ -29,7 +29,7 @@
                     </ItemTemplate>
                 </asp:Repeater>
                 <asp:TextBox ID="TextBoxNote" runat="server" />
-                <asp:RequiredFieldValidator ID="reqComments" runat="server" ControlToValidate="TextBoxNote" ValidationGroup="valComments" Enabled="false" />
+                <asp:RequiredFieldValidator ID="reqComments" runat="server" ControlToValidate="TextBoxNote" ValidationGroup="valComments" Enabled="false" Text="*" />
                     <asp:Button ID="btnAddNote" runat="server" Text="+" OnClick="grdComentarios_RowCommand" CausesValidation="false" />
                 </ContentTemplate></asp:UpdatePanel>
             </ItemTemplate></asp:TemplateField>

@@ -37,14 +37,14 @@
     <table><tr id="tdFecOrdenIni" runat="server"><td></td></tr></table>
     Fec orden ini <asp:TextBox ID="txtFecOrdenIni" runat="server" />
     <dramcale:Calendar ID="CalendarFecOrdenIni" runat="server" DatePickerMode="true" TextBoxId="txtFecOrdenIni" />
-    <asp:CompareValidator ID="compFechaOrdenInicial" runat="server" ControlToValidate="txtFecOrdenIni" Operator="DataTypeCheck" Type="Date" />
+    <asp:CompareValidator ID="compFechaOrdenInicial" runat="server" ControlToValidate="txtFecOrdenIni" Operator="DataTypeCheck" Type="Date" Text="*" />
     <ajaxToolkit:MaskedEditExtender ID="meeOrderDate" runat="server" TargetControlID="txtFecOrdenIni" Mask="99/99/9999" MaskType="Date" />
-    <ajaxToolkit:MaskedEditValidator ID="MaskedEditValidatorOrderDate" runat="server" ControlExtender="meeOrderDate" ControlToValidate="txtFecOrdenIni" />
+    <ajaxToolkit:MaskedEditValidator ID="MaskedEditValidatorOrderDate" runat="server" ControlExtender="meeOrderDate" ControlToValidate="txtFecOrdenIni" Text="*" />
     Fec orden fin <asp:TextBox ID="txtFecOrdenFin" runat="server" />
     <dramcale:Calendar ID="CalendarFecOrdenFin" runat="server" DatePickerMode="true" TextBoxId="txtFecOrdenFin" />
-    <asp:CompareValidator ID="CompareFecOrden" runat="server" ControlToValidate="txtFecOrdenFin" ControlToCompare="txtFecOrdenIni" Operator="GreaterThanEqual" Type="Date" />
+    <asp:CompareValidator ID="CompareFecOrden" runat="server" ControlToValidate="txtFecOrdenFin" ControlToCompare="txtFecOrdenIni" Operator="GreaterThanEqual" Type="Date" Text="*" />
     <ajaxToolkit:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtFecOrdenFin" Mask="99/99/9999" MaskType="Date" />
-    <ajaxToolkit:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlExtender="MaskedEditExtender1" ControlToValidate="txtFecOrdenFin" />
+    <ajaxToolkit:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlExtender="MaskedEditExtender1" ControlToValidate="txtFecOrdenFin" Text="*" />
     Ubicaciones compania <asp:DropDownList ID="cmbUbicacionesCompania" runat="server" />
     <table><tr id="tdTipoOrden" runat="server"><td></td></tr></table>
     Tipo orden <asp:RadioButtonList ID="rbTipoOrden" runat="server"><asp:ListItem Value="T" Selected="True" /><asp:ListItem Value="A" /><asp:ListItem Value="C" /></asp:RadioButtonList>
@@ -68,14 +68,14 @@
     <asp:Label ID="lbPorFecEnt" runat="server" />
     Fec ent ini <asp:TextBox ID="txtFecEntIni" runat="server" />
     <dramcale:Calendar ID="CalendarFecEntIni" runat="server" DatePickerMode="true" TextBoxId="txtFecEntIni" />
-    <asp:CompareValidator ID="compFechaEntInicial" runat="server" ControlToValidate="txtFecEntIni" Operator="DataTypeCheck" Type="Date" />
+    <asp:CompareValidator ID="compFechaEntInicial" runat="server" ControlToValidate="txtFecEntIni" Operator="DataTypeCheck" Type="Date" Text="*" />
     <ajaxToolkit:MaskedEditExtender ID="MaskedEditExtenderFecEntIni" runat="server" TargetControlID="txtFecEntIni" Mask="99/99/9999" MaskType="Date" />
-    <ajaxToolkit:MaskedEditValidator ID="MaskedEditValidator2" runat="server" ControlExtender="MaskedEditExtenderFecEntIni" ControlToValidate="txtFecEntIni" />
+    <ajaxToolkit:MaskedEditValidator ID="MaskedEditValidator2" runat="server" ControlExtender="MaskedEditExtenderFecEntIni" ControlToValidate="txtFecEntIni" Text="*" />
     <asp:Label ID="lbAl" runat="server" />
     Fec ent fin <asp:TextBox ID="txtFecEntFin" runat="server" />
     <dramcale:Calendar ID="CalendarFecEntFin" runat="server" DatePickerMode="true" TextBoxId="txtFecEntFin" />
     <ajaxToolkit:MaskedEditExtender ID="MaskedEditExtenderFecEntFin" runat="server" TargetControlID="txtFecEntFin" Mask="99/99/9999" MaskType="Date" />
-    <ajaxToolkit:MaskedEditValidator ID="MaskedEditValidator3" runat="server" ControlExtender="MaskedEditExtenderFecEntFin" ControlToValidate="txtFecEntFin" />
+    <ajaxToolkit:MaskedEditValidator ID="MaskedEditValidator3" runat="server" ControlExtender="MaskedEditExtenderFecEntFin" ControlToValidate="txtFecEntFin" Text="*" />
     <asp:CompareValidator ID="CompareFecEntrada" runat="server" ControlToValidate="txtFecEntFin" ControlToCompare="txtFecEntIni" Operator="GreaterThanEqual" Type="Date" />
     Account <asp:DropDownList ID="ddlAccount" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlAccount_SelectedIndexChanged"><asp:ListItem Value="-1" /></asp:DropDownList>
     <asp:Label ID="lblMaterials_Services" runat="server" />

@@ -27,13 +27,13 @@
     <asp:UpdatePanel ID="udpRectificacion" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblNumeroPedimentoR1" runat="server" />
     Numero pedimento R1 <asp:TextBox ID="txtNumeroPedimentoR1" runat="server" />
-    <asp:RequiredFieldValidator ID="reqTxtNumeroPedimentoR1" runat="server" ControlToValidate="txtNumeroPedimentoR1" ValidationGroup="R1" />
+    <asp:RequiredFieldValidator ID="reqTxtNumeroPedimentoR1" runat="server" ControlToValidate="txtNumeroPedimentoR1" ValidationGroup="R1" Text="*" />
     <asp:Label ID="lblPatenteR1" runat="server" />
     Patente R1 <asp:TextBox ID="txtPatenteR1" runat="server" />
-    <asp:RequiredFieldValidator ID="reqTxtPatenteR1" runat="server" ControlToValidate="txtPatenteR1" ValidationGroup="R1" />
+    <asp:RequiredFieldValidator ID="reqTxtPatenteR1" runat="server" ControlToValidate="txtPatenteR1" ValidationGroup="R1" Text="*" />
     <asp:Label ID="lblAduanaR1" runat="server" />
     Aduana R1 <asp:TextBox ID="txtAduanaR1" runat="server" />
-    <asp:RequiredFieldValidator ID="reqTxtAduanaR1" runat="server" ControlToValidate="txtAduanaR1" ValidationGroup="R1" />
+    <asp:RequiredFieldValidator ID="reqTxtAduanaR1" runat="server" ControlToValidate="txtAduanaR1" ValidationGroup="R1" Text="*" />
     <asp:Button ID="btnRectificar" Text="Rectificar" runat="server" OnClick="btnRectificar_OnClick" ValidationGroup="R1" />
     <asp:HiddenField ID="hdfIdPrepedimentoToR1" runat="server" />
     <asp:HiddenField ID="hdfTipoOperacionToR1" runat="server" />
@@ -74,12 +74,12 @@
     Fecha inicial <asp:TextBox ID="txtFechaInicial" runat="server" />
     <ajax:MaskedEditExtender ID="meeDate" runat="server" TargetControlID="txtFechaInicial" Mask="99/99/9999" MaskType="Date" />
     <dramcale:Calendar ID="calFechaInicial" runat="server" DatePickerMode="true" TextBoxId="txtFechaInicial" />
-    <ajax:MaskedEditValidator ID="mevDate" runat="server" ControlExtender="meeDate" ControlToValidate="txtFechaInicial" />
+    <ajax:MaskedEditValidator ID="mevDate" runat="server" ControlExtender="meeDate" ControlToValidate="txtFechaInicial" Text="*" />
     Fecha final <asp:TextBox ID="txtFechaFinal" runat="server" />
     <ajax:MaskedEditExtender ID="meeFechaFinal" runat="server" TargetControlID="txtFechaFinal" Mask="99/99/9999" MaskType="Date" />
     <dramcale:Calendar ID="calFechaFinal" runat="server" DatePickerMode="true" TextBoxId="txtFechaFinal" />
-    <asp:CompareValidator ID="compFechaFinal" runat="server" ControlToValidate="txtFechaFinal" ControlToCompare="txtFechaInicial" Operator="GreaterThanEqual" Type="Date" />
-    <ajax:MaskedEditValidator ID="mevFechaFinal" runat="server" ControlExtender="meeFechaFinal" ControlToValidate="txtFechaFinal" />
+    <asp:CompareValidator ID="compFechaFinal" runat="server" ControlToValidate="txtFechaFinal" ControlToCompare="txtFechaInicial" Operator="GreaterThanEqual" Type="Date" Text="*" />
+    <ajax:MaskedEditValidator ID="mevFechaFinal" runat="server" ControlExtender="meeFechaFinal" ControlToValidate="txtFechaFinal" Text="*" />
     Estatus <asp:DropDownList ID="cmbEstatus" runat="server"><asp:ListItem Value="-1" /></asp:DropDownList>
     SAAIM3 <asp:DropDownList ID="ddlSAAIM3" runat="server" />
     Autorizado <asp:DropDownList ID="cboAutorizado" runat="server" />

@@ -27,7 +27,7 @@
     <asp:CheckBoxList ID="chlItems" runat="server" DataTextField="Descripcion" DataValueField="IdPartida" />
     <asp:Label ID="lblIdentifierCode" runat="server" />
     Identifier code <asp:DropDownList ID="ddlIdentifierCode" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlIdentificador_SelectedIndexChanged" DataTextField="Identificador" DataValueField="IdIdentificador" />
-    <asp:CompareValidator ID="cvIdentifierCode" runat="server" ControlToValidate="ddlIdentifierCode" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="cvIdentifierCode" runat="server" ControlToValidate="ddlIdentifierCode" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Label ID="lblIdentifierDescription" runat="server" />
     <asp:Label ID="lblIdentifierDescriptionStr" runat="server" />
     <asp:Label ID="lblComplemento1" runat="server" />

@@ -11,17 +11,17 @@
     <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
     <asp:Button ID="btnCerrar" Text="Cerrar" runat="server" />
     <asp:TextBox ID="txtTasa" runat="server" />
-    <asp:RequiredFieldValidator ID="reqTasa" runat="server" ControlToValidate="txtTasa" />
-    <asp:CompareValidator ID="compRate" runat="server" ControlToValidate="txtNombre" Operator="DataTypeCheck" Type="String" />
+    <asp:RequiredFieldValidator ID="reqTasa" runat="server" ControlToValidate="txtTasa" Text="*" />
+    <asp:CompareValidator ID="compRate" runat="server" ControlToValidate="txtNombre" Operator="DataTypeCheck" Type="String" Text="*" />
     Redondeo <asp:CheckBox ID="chkRedondeo" runat="server" />
     Nombre <asp:TextBox ID="txtNombre" runat="server" />
-    <asp:RequiredFieldValidator ID="reqNombre" runat="server" ControlToValidate="txtNombre" />
+    <asp:RequiredFieldValidator ID="reqNombre" runat="server" ControlToValidate="txtNombre" Text="*" />
     Impuesto sobre impuesto <asp:CheckBox ID="chkImpuestoSobreImpuesto" runat="server" />
     Fecha inicial <asp:TextBox ID="txtFechaInicial" runat="server" />
     <dramcale:Calendar ID="cldInitialDate" runat="server" />
     <ajax:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="txtFechaInicial" Mask="99/99/9999" MaskType="Date" />
-    <asp:RequiredFieldValidator ID="reqFechaInicial" runat="server" ControlToValidate="txtFechaInicial" />
-    <ajax:MaskedEditValidator ID="mevInitialDate" runat="server" ControlToValidate="txtFechaInicial" ControlExtender="meeInitialDate" />
+    <asp:RequiredFieldValidator ID="reqFechaInicial" runat="server" ControlToValidate="txtFechaInicial" Text="*" />
+    <ajax:MaskedEditValidator ID="mevInitialDate" runat="server" ControlToValidate="txtFechaInicial" ControlExtender="meeInitialDate" Text="*" />
     Activo <asp:CheckBox ID="chkActivo" runat="server" />
     <asp:HiddenField ID="hiddenIdTax" runat="server" />
     Fecha final <asp:TextBox ID="txtFechaFinal" runat="server" />
@@ -44,7 +44,7 @@
             <asp:BoundColumn DataField="Active" />
         </Columns>
     </asp:DataGrid>
-    <asp:CustomValidator ID="custError" runat="server" />
+    <asp:CustomValidator ID="custError" runat="server" Text="*" />
     <asp:CustomValidator ID="cusError" runat="server" />
 </form>
 </body>

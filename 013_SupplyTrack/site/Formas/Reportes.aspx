@@ -415,7 +415,7 @@
         <uc:RptProximosXVencer ID="RptProximosXVencer" runat="server" Visible="false" />
         <uc:FormResultReport ID="ResultReport" runat="server" Visible="false" />
     </asp:PlaceHolder>
-    <asp:CompareValidator ID="cmvPartModel" runat="server" ControlToValidate="spmReleasePartModel" Operator="GreaterThan" ValueToCompare="0" Type="Integer" />
+    <asp:CompareValidator ID="cmvPartModel" runat="server" ControlToValidate="spmReleasePartModel" Operator="GreaterThan" ValueToCompare="0" Type="Integer" Text="*" />
     Ckb history <asp:CheckBox ID="ckbHistory" runat="server" />
     <dramcale:Calendar ID="calToExceptionDate" runat="server" DatePickerMode="true" TextBoxId="txtToExceptionDate" />
     <dramcale:Calendar ID="calFromExceptionDate" runat="server" DatePickerMode="true" TextBoxId="txtFromExceptionDate" />
@@ -497,7 +497,7 @@
     <asp:Button ID="btnClear" Text="Clear" runat="server" OnClick="btnClear_Click" CausesValidation="false" />
     <asp:Button ID="btnConsultarCuenta" Text="Consultar cuenta" runat="server" OnClick="btnConsultarCuenta_Click" CausesValidation="false" />
     <asp:UpdatePanel ID="udpFields" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:RequiredFieldValidator ID="reqCuenta" runat="server" ControlToValidate="txtCuenta" ValidationGroup="Cuenta" />
+    <asp:RequiredFieldValidator ID="reqCuenta" runat="server" ControlToValidate="txtCuenta" ValidationGroup="Cuenta" Text="*" />
     <asp:RadioButton ID="rdbHTSWithout" runat="server" />
     <asp:RadioButton ID="rdbClassifNoCoded" runat="server" />
     <asp:RadioButton ID="rdbClassifCoded" runat="server" />

@@ -42,7 +42,7 @@
     <input type="hidden" id="txtIdProveedor" runat="server" />
     Proveedor transporte <asp:DropDownList ID="cboProveedorTransporte" runat="server" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="cboProveedorTransporte_SelectedIndexChanged" />
     <input type="button" id="btnProveedores" value="Proveedores" runat="server" />
-    <asp:CustomValidator ID="custProveedor" runat="server" ValidationGroup="Tabulador" OnServerValidate="custProveedor_ServerValidate" />
+    <asp:CustomValidator ID="custProveedor" runat="server" ValidationGroup="Tabulador" OnServerValidate="custProveedor_ServerValidate" Text="*" />
     Equipo <asp:DropDownList ID="cboEquipo" runat="server" OnSelectedIndexChanged="cboEquipo_SelectedIndexChanged" />
     <input type="button" id="btnEquipos" value="Equipos" runat="server" />
     <asp:CompareValidator ID="cmvEquipo" runat="server" ValidationGroup="Tabulador" ControlToValidate="cboEquipo" Operator="NotEqual" ValueToCompare="-1" ErrorMessage="*" />
@@ -62,22 +62,22 @@
     Fecha <asp:TextBox ID="txtFecha" runat="server" />
     <ajax:MaskedEditExtender ID="meeDate" runat="server" TargetControlID="txtFecha" Mask="99/99/9999" MaskType="Date" />
     <dramcale:Calendar ID="cldOrderDate" runat="server" DatePickerMode="true" TextBoxId="txtFecha" />
-    <ajax:MaskedEditValidator ID="mevDate" runat="server" ControlExtender="meeDate" ControlToValidate="txtFecha" />
-    <asp:RequiredFieldValidator ID="reqFecha" runat="server" Enabled="false" ControlToValidate="txtFecha" />
+    <ajax:MaskedEditValidator ID="mevDate" runat="server" ControlExtender="meeDate" ControlToValidate="txtFecha" Text="*" />
+    <asp:RequiredFieldValidator ID="reqFecha" runat="server" Enabled="false" ControlToValidate="txtFecha" Text="*" />
     <asp:CompareValidator ID="compFecha" runat="server" ControlToValidate="txtFecha" Operator="DataTypeCheck" Type="Date" ErrorMessage="*" />
     Tiempo transito <asp:TextBox ID="txtTiempoTransito" runat="server" />
     UM tiempo <asp:DropDownList ID="cboUMTiempo" runat="server" />
-    <asp:CustomValidator ID="custTiempoTransito" runat="server" OnServerValidate="custTiempoTransito_ServerValidate" />
+    <asp:CustomValidator ID="custTiempoTransito" runat="server" OnServerValidate="custTiempoTransito_ServerValidate" Text="*" />
     Tipo servicio <asp:DropDownList ID="cboTipoServicio" runat="server" />
     <input type="button" id="btnServicio" value="Servicio" runat="server" />
     Contrato <asp:DropDownList ID="cboContrato" runat="server" />
     <input type="button" id="btnContrato" value="Contrato" runat="server" />
-    <asp:CustomValidator ID="custContrato" runat="server" OnServerValidate="custContrato_ServerValidate" />
+    <asp:CustomValidator ID="custContrato" runat="server" OnServerValidate="custContrato_ServerValidate" Text="*" />
     Moneda <asp:DropDownList ID="cboMoneda" runat="server" />
     <input type="button" id="btnMoneda" value="Moneda" runat="server" />
     <asp:CompareValidator ID="cmvMoneda" runat="server" ControlToValidate="cboMoneda" Operator="NotEqual" ValueToCompare="-1" ErrorMessage="*" />
     Tipo rango <asp:DropDownList ID="cboTipoRango" runat="server" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="cboTipoRango_SelectedIndexChanged" />
-    <asp:CustomValidator ID="cuvTipoRango" runat="server" OnServerValidate="cuvTipoRango_ServerValidate" />
+    <asp:CustomValidator ID="cuvTipoRango" runat="server" OnServerValidate="cuvTipoRango_ServerValidate" Text="*" />
     Monto minimo <asp:TextBox ID="txtMontoMinimo" runat="server" />
     <asp:CompareValidator ID="compMontoMinimo" runat="server" ControlToValidate="txtMontoMinimo" Operator="DataTypeCheck" Type="Double" ErrorMessage="*" />
     <asp:HiddenField ID="hdnActive" runat="server" Value="True" />

@@ -14,28 +14,28 @@
     <asp:Label ID="lblTipoEntidad" runat="server" />
     <asp:Label ID="lblRazonSocial" runat="server" />
     Tipo ubicacion <asp:DropDownList ID="cboTipoUbicacion" runat="server" />
-    <asp:CompareValidator ID="compTipoUbicacion" runat="server" ControlToValidate="cboTipoUbicacion" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="compTipoUbicacion" runat="server" ControlToValidate="cboTipoUbicacion" Operator="DataTypeCheck" Type="String" Text="*" />
     Numero <asp:TextBox ID="txtNumero" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtDomicilio" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtDomicilio" Text="*" />
     Consecutivo <asp:CheckBox ID="chkConsecutivo" runat="server" />
     Descripcion <asp:TextBox ID="txtDescripcion" runat="server" />
-    <asp:RequiredFieldValidator ID="reqDescripcion" runat="server" ControlToValidate="txtDescripcion" />
+    <asp:RequiredFieldValidator ID="reqDescripcion" runat="server" ControlToValidate="txtDescripcion" Text="*" />
     Domicilio <asp:TextBox ID="txtDomicilio" runat="server" />
     Street <asp:TextBox ID="txtStreet" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvStreet" runat="server" ControlToValidate="txtStreet" />
+    <asp:RequiredFieldValidator ID="rfvStreet" runat="server" ControlToValidate="txtStreet" Text="*" />
     Num ext <asp:TextBox ID="txtNumExt" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvNumExt" runat="server" ControlToValidate="txtNumExt" />
+    <asp:RequiredFieldValidator ID="rfvNumExt" runat="server" ControlToValidate="txtNumExt" Text="*" />
     Num int <asp:TextBox ID="txtNumInt" runat="server" />
     Neighbord <asp:TextBox ID="txtNeighbord" runat="server" />
     Pais <asp:DropDownList ID="cboPais" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboPais_SelectedIndexChanged" />
-    <asp:CompareValidator ID="compPais" runat="server" ControlToValidate="cboPais" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="compPais" runat="server" ControlToValidate="cboPais" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:UpdatePanel ID="updStates" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     Estado <asp:TextBox ID="txtEstado" runat="server" />
     Estado <asp:DropDownList ID="cboEstado" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboEstado_SelectedIndexChanged" />
-    <asp:RequiredFieldValidator ID="reqEstado" runat="server" ControlToValidate="txtEstado" />
+    <asp:RequiredFieldValidator ID="reqEstado" runat="server" ControlToValidate="txtEstado" Text="*" />
     <asp:UpdatePanel ID="updCities" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     Ciudad <asp:DropDownList ID="cboCiudad" runat="server" />
-    <asp:CompareValidator ID="compCiudad" runat="server" ControlToValidate="cboCiudad" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="compCiudad" runat="server" ControlToValidate="cboCiudad" Operator="DataTypeCheck" Type="String" Text="*" />
     CP <asp:TextBox ID="txtCP" runat="server" />
     Aduana <asp:DropDownList ID="cboAduana" runat="server" />
     <webc:DropDownListEx ID="ddlTimeZone" runat="server" />
@@ -45,7 +45,7 @@
     Activate YMS <asp:CheckBox ID="chkActivateYMS" runat="server" />
     <div id="timelimit">Time limit <asp:TextBox ID="txtTimeLimit" runat="server" />
     <ajax:MaskedEditExtender ID="meeHour" runat="server" TargetControlID="txtTimeLimit" Mask="99:99" MaskType="Time" />
-    <ajax:MaskedEditValidator ID="mevHour" runat="server" ControlToValidate="txtTimeLimit" ControlExtender="meeHour" /></div>
+    <ajax:MaskedEditValidator ID="mevHour" runat="server" ControlToValidate="txtTimeLimit" ControlExtender="meeHour" Text="*" /></div>
     Bank <asp:CheckBox ID="chkBank" runat="server" />
     <table><tr id="trActivateWMS" runat="server"><td></td></tr></table>
     Activate WMS <asp:CheckBox ID="chkActivateWMS" runat="server" AutoPostBack="true" OnCheckedChanged="chkActivateWMS_CheckedChanged" />
@@ -115,8 +115,8 @@
     Tipo administrador <asp:DropDownList ID="cboTipoAdministrador" runat="server" />
     Telefono <asp:TextBox ID="txtTelefono" runat="server" />
     Email <asp:TextBox ID="txtEmail" runat="server" />
-    <asp:RequiredFieldValidator ID="reqFechaInicial" runat="server" ControlToValidate="txtFechaInicial" Visible="false" />
-    <asp:CompareValidator ID="compFechaFinal" runat="server" ControlToValidate="txtFechaFinal" Operator="DataTypeCheck" Type="String" />
+    <asp:RequiredFieldValidator ID="reqFechaInicial" runat="server" ControlToValidate="txtFechaInicial" Visible="false" Text="*" />
+    <asp:CompareValidator ID="compFechaFinal" runat="server" ControlToValidate="txtFechaFinal" Operator="DataTypeCheck" Type="String" Text="*" />
     <table><tr><td id="tdMenu" runat="server"></td></tr></table>
     <table id="tblUbicaciones" runat="server"><tr><td></td></tr></table>
     <input type="text" id="txtFechaInicial" runat="server" />

@@ -31,7 +31,7 @@
             <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnDelete" runat="server" CommandName="Update" Text="X" /></ItemTemplate></asp:TemplateColumn>
         </Columns>
     </asp:DataGrid>
-    <asp:CustomValidator ID="custError" runat="server" />
+    <asp:CustomValidator ID="custError" runat="server" Text="*" />
     <input type="text" id="Text1" runat="server" />
     <input type="text" id="Text2" runat="server" />
     <asp:CheckBox ID="CheckBox1" runat="server" />

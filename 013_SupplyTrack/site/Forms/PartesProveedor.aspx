@@ -16,7 +16,7 @@
     <input type="text" id="txtEntidad" runat="server" />
     <asp:Button ID="btnDetalleProveedor" Text="Detalle proveedor" runat="server" OnClick="btnDetalleProveedor_Click" />
     <asp:Button ID="lnkProveedores" Text="Proveedores" runat="server" OnClick="lnkProveedores_Click" />
-    <asp:RequiredFieldValidator ID="reqEntidad" runat="server" ControlToValidate="txtEntidad" />
+    <asp:RequiredFieldValidator ID="reqEntidad" runat="server" ControlToValidate="txtEntidad" Text="*" />
     <input type="hidden" id="txtIdEntidad" runat="server" />
     <table><tr id="tr18" runat="server"><td></td></tr></table>
     <div id="lblSupplierName" runat="server"></div>
@@ -27,7 +27,7 @@
     <input type="hidden" id="txtIdUMP" runat="server" />
     <table><tr id="tr3" runat="server"><td></td></tr></table>
     <asp:DropDownList ID="cmbUMC" runat="server" />
-    <asp:RangeValidator ID="ranUMC" runat="server" ControlToValidate="cmbUMC" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <asp:RangeValidator ID="ranUMC" runat="server" ControlToValidate="cmbUMC" MinimumValue="0" MaximumValue="999999999" Type="Double" Text="*" />
     <table><tr id="tr4" runat="server"><td></td></tr></table>
     <table><tr id="tr5" runat="server"><td></td></tr></table>
     <table><tr id="tr6" runat="server"><td></td></tr></table>
@@ -52,7 +52,7 @@
     <table><tr id="tr9" runat="server"><td></td></tr></table>
     <asp:Label ID="lblPrice" runat="server" />
     <asp:TextBox ID="txtPrice" runat="server" />
-    <asp:RegularExpressionValidator ID="revPrice" runat="server" ControlToValidate="txtPrice" ValidationExpression=".*" />
+    <asp:RegularExpressionValidator ID="revPrice" runat="server" ControlToValidate="txtPrice" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblCurrency" runat="server" />
     <asp:DropDownList ID="ddlCurrency" runat="server" />
     <table><tr id="tr10" runat="server"><td></td></tr></table>
@@ -64,16 +64,16 @@
     Unidades medida <asp:CheckBoxList ID="chkUnidadesMedida" runat="server" />
     <table><tr id="tr13" runat="server"><td></td></tr></table>
     Height <asp:TextBox ID="txtHeight" runat="server" OnTextChanged="txtHeight_TextChanged" />
-    <asp:RangeValidator ID="Rangevalidator1" runat="server" ControlToValidate="txtWidth" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <asp:RangeValidator ID="Rangevalidator1" runat="server" ControlToValidate="txtWidth" MinimumValue="0" MaximumValue="999999999" Type="Double" Text="*" />
     <input type="radio" id="rdbInches" runat="server" name="rdbInches" />
     Width <asp:TextBox ID="txtWidth" runat="server" />
-    <asp:RangeValidator ID="Rangevalidator2" runat="server" ControlToValidate="txtWidth" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <asp:RangeValidator ID="Rangevalidator2" runat="server" ControlToValidate="txtWidth" MinimumValue="0" MaximumValue="999999999" Type="Double" Text="*" />
     Length <asp:TextBox ID="txtLength" runat="server" />
-    <asp:RangeValidator ID="Rangevalidator3" runat="server" ControlToValidate="txtWidth" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <asp:RangeValidator ID="Rangevalidator3" runat="server" ControlToValidate="txtWidth" MinimumValue="0" MaximumValue="999999999" Type="Double" Text="*" />
     <table><tr id="tr14" runat="server"><td></td></tr></table>
     Weight <asp:TextBox ID="txtWeight" runat="server" />
-    <asp:RequiredFieldValidator ID="reqWeight" runat="server" ControlToValidate="txtWeight" />
-    <asp:RegularExpressionValidator ID="regexpWeight" runat="server" ControlToValidate="txtWeight" ValidationExpression=".*" />
+    <asp:RequiredFieldValidator ID="reqWeight" runat="server" ControlToValidate="txtWeight" Text="*" />
+    <asp:RegularExpressionValidator ID="regexpWeight" runat="server" ControlToValidate="txtWeight" ValidationExpression=".*" Text="*" />
     <input type="radio" id="rdbPounds" runat="server" name="rdbPounds" />
     <table><tr id="tr15" runat="server"><td></td></tr></table>
     <table><tr id="tr16" runat="server"><td></td></tr></table>
@@ -92,8 +92,8 @@
     Assigned percentage <asp:TextBox ID="txtAssignedPercentage" runat="server" />
     <asp:Label ID="Label7" runat="server" />
     <asp:Label ID="lblValidPercentage" runat="server" />
-    <asp:RegularExpressionValidator ID="revAssignedPercentage" runat="server" ControlToValidate="txtAssignedPercentage" ValidationExpression=".*" />
-    <asp:CustomValidator ID="cvMaximumAllowedPercentage" runat="server" />
+    <asp:RegularExpressionValidator ID="revAssignedPercentage" runat="server" ControlToValidate="txtAssignedPercentage" ValidationExpression=".*" Text="*" />
+    <asp:CustomValidator ID="cvMaximumAllowedPercentage" runat="server" Text="*" />
     <table><tr id="tr20" runat="server"><td></td></tr></table>
     <asp:Label ID="lblDedicatedTime" runat="server" />
     <asp:Literal ID="Literal2" runat="server" />
@@ -101,7 +101,7 @@
     <asp:TextBox ID="txtDedicated" runat="server" AutoPostBack="true" OnTextChanged="txtDedicated_TextChanged" />
     <asp:Label ID="lblDays" runat="server" />
     <asp:Label ID="lblRequired" runat="server" />
-    <asp:RegularExpressionValidator ID="revDedicatedTime" runat="server" ControlToValidate="txtDedicated" ValidationExpression=".*" />
+    <asp:RegularExpressionValidator ID="revDedicatedTime" runat="server" ControlToValidate="txtDedicated" ValidationExpression=".*" Text="*" />
     <table><tr id="tr21" runat="server"><td></td></tr></table>
     <asp:Label ID="lblTransitTime" runat="server" />
     <asp:Literal ID="Literal3" runat="server" />
@@ -109,7 +109,7 @@
     Transit <asp:TextBox ID="txtTransit" runat="server" AutoPostBack="true" OnTextChanged="txtTransit_TextChanged" />
     <asp:Label ID="Label1" runat="server" />
     <asp:Label ID="lblRequiredTransit" runat="server" />
-    <asp:RegularExpressionValidator ID="RegularExpressionValidator1" runat="server" ControlToValidate="txtParteProveedor" ValidationExpression=".*" />
+    <asp:RegularExpressionValidator ID="RegularExpressionValidator1" runat="server" ControlToValidate="txtParteProveedor" ValidationExpression=".*" Text="*" />
     <table><tr id="tr22" runat="server"><td></td></tr></table>
     <asp:Label ID="lblHandlingTime" runat="server" />
     <asp:Literal ID="Literal7" runat="server" />
@@ -117,7 +117,7 @@
     Handling <asp:TextBox ID="txtHandling" runat="server" AutoPostBack="true" OnTextChanged="txtHandling_textChanged" />
     <asp:Label ID="Label3" runat="server" />
     <asp:Label ID="lblRequiredHandaling" runat="server" />
-    <asp:RegularExpressionValidator ID="RegularExpressionValidator2" runat="server" ControlToValidate="txtParteProveedor" ValidationExpression=".*" />
+    <asp:RegularExpressionValidator ID="RegularExpressionValidator2" runat="server" ControlToValidate="txtParteProveedor" ValidationExpression=".*" Text="*" />
     <table><tr id="tr23" runat="server"><td></td></tr></table>
     <asp:Label ID="lblTotalLeadTime" runat="server" />
     <asp:Literal ID="Literal4" runat="server" />
@@ -165,13 +165,13 @@
     Eligibility start date <asp:TextBox ID="txtEligibilityStartDate" runat="server" />
     <dramcale:Calendar ID="dteEligibilityStartDate" runat="server" DatePickerMode="true" TextBoxId="txtEligibilityStartDate" />
     <ajax:MaskedEditExtender ID="meeEligibilityStartDate" runat="server" TargetControlID="txtEligibilityStartDate" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="mevEligibilityStartDate" runat="server" ControlExtender="meeEligibilityStartDate" ControlToValidate="txtEligibilityStartDate" />
+    <ajax:MaskedEditValidator ID="mevEligibilityStartDate" runat="server" ControlExtender="meeEligibilityStartDate" ControlToValidate="txtEligibilityStartDate" Text="*" />
     <asp:Label ID="lblEligibilityEndDate" runat="server" />
     <asp:Literal ID="literal14" runat="server" />
     Eligibility end date <asp:TextBox ID="txtEligibilityEndDate" runat="server" />
     <dramcale:Calendar ID="dteEligibilityEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEligibilityEndDate" />
     <ajax:MaskedEditExtender ID="meeEligibilityEndDate" runat="server" TargetControlID="txtEligibilityEndDate" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="mevEligibilityEndDate" runat="server" ControlExtender="meeEligibilityEndDate" ControlToValidate="txtEligibilityEndDate" />
+    <ajax:MaskedEditValidator ID="mevEligibilityEndDate" runat="server" ControlExtender="meeEligibilityEndDate" ControlToValidate="txtEligibilityEndDate" Text="*" />
     <asp:Label ID="lblDefaultCarrier" runat="server" />
     <asp:Literal ID="literalCarrier" runat="server" />
     Default carrier <asp:DropDownList ID="ddlDefaultCarrier" runat="server" />
@@ -180,7 +180,7 @@
     Carrier expiration <asp:TextBox ID="txtCarrierExpiration" runat="server" />
     <dramcale:Calendar ID="dteCarrierExpiration" runat="server" DatePickerMode="true" TextBoxId="txtCarrierExpiration" />
     <ajax:MaskedEditExtender ID="meeCarrierExpiration" runat="server" TargetControlID="txtCarrierExpiration" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="mevCarrierExpiration" runat="server" ControlExtender="meeCarrierExpiration" ControlToValidate="txtCarrierExpiration" />
+    <ajax:MaskedEditValidator ID="mevCarrierExpiration" runat="server" ControlExtender="meeCarrierExpiration" ControlToValidate="txtCarrierExpiration" Text="*" />
     <asp:Label ID="lbFormatoFechaCarrier" runat="server" />
     <asp:Label ID="lbDefaultCustomBroker" runat="server" />
     <asp:Literal ID="literal9" runat="server" />
@@ -190,7 +190,7 @@
     Custom broker expiration <asp:TextBox ID="txtCustomBrokerExpiration" runat="server" />
     <dramcale:Calendar ID="dteCustomBrokerExpiration" runat="server" DatePickerMode="true" TextBoxId="txtCustomBrokerExpiration" />
     <ajax:MaskedEditExtender ID="meeCustomBrokerExpiration" runat="server" TargetControlID="txtCustomBrokerExpiration" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="mevCustomBrokerExpiration" runat="server" ControlExtender="meeCustomBrokerExpiration" ControlToValidate="txtCustomBrokerExpiration" />
+    <ajax:MaskedEditValidator ID="mevCustomBrokerExpiration" runat="server" ControlExtender="meeCustomBrokerExpiration" ControlToValidate="txtCustomBrokerExpiration" Text="*" />
     <asp:Label ID="lbFormatoFechaCustomBroker" runat="server" />
     <table><tr id="tr26" runat="server"><td></td></tr></table>
     <asp:CustomValidator ID="custError" runat="server" />

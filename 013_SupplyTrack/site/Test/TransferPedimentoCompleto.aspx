@@ -5,11 +5,11 @@
 <body>
 <form id="form1" runat="server">
     <asp:TextBox ID="Pedimento" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="Pedimento" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="Pedimento" Text="*" />
     Patente <asp:TextBox ID="Patente" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator2" runat="server" ControlToValidate="Pedimento" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator2" runat="server" ControlToValidate="Pedimento" Text="*" />
     Aduana <asp:TextBox ID="Aduana" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator3" runat="server" ControlToValidate="Pedimento" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator3" runat="server" ControlToValidate="Pedimento" Text="*" />
     <asp:Label ID="Label1" runat="server" />
     <asp:Label ID="lbltransferencia" runat="server" />
     <asp:Button ID="Button1" Text="Transfer" runat="server" OnClick="Button1_Click" />

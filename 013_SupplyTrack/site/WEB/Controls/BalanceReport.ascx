@@ -6,11 +6,11 @@
 Dtp fecha inicio <asp:TextBox ID="dtpFechaInicio" runat="server" />
 <dramcale:Calendar ID="calInitialDate" runat="server" DatePickerMode="true" TextBoxId="dtpFechaInicio" />
 <ajax:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="dtpFechaInicio" Mask="99/99/9999" MaskType="Date" />
-<ajax:MaskedEditValidator ID="mevInitialDate" runat="server" ControlToValidate="dtpFechaInicio" ControlExtender="meeInitialDate" />
+<ajax:MaskedEditValidator ID="mevInitialDate" runat="server" ControlToValidate="dtpFechaInicio" ControlExtender="meeInitialDate" Text="*" />
 Dtp fecha fin <asp:TextBox ID="dtpFechaFin" runat="server" />
 <dramcale:Calendar ID="calendar10" runat="server" DatePickerMode="true" TextBoxId="dtpFechaFin" />
 <ajax:MaskedEditExtender ID="meeFinalUpcommingRelease" runat="server" TargetControlID="dtpFechaFin" Mask="99/99/9999" MaskType="Date" />
-<ajax:MaskedEditValidator ID="mevFinalUpcommingRelease" runat="server" ControlToValidate="dtpFechaFin" ControlExtender="meeFinalUpcommingRelease" />
+<ajax:MaskedEditValidator ID="mevFinalUpcommingRelease" runat="server" ControlToValidate="dtpFechaFin" ControlExtender="meeFinalUpcommingRelease" Text="*" />
 Import form <asp:RadioButtonList ID="rdbImportForm" runat="server">
   <asp:ListItem Value="1" Selected="True" />
   <asp:ListItem Value="2" />

@@ -7,12 +7,12 @@ Pedimento <asp:TextBox ID="txtPedimento" runat="server" />
 Date <asp:TextBox ID="txtDate" runat="server" />
 <ajax:MaskedEditExtender ID="mskDate" runat="server" TargetControlID="txtDate" Mask="99/99/9999" MaskType="Date" />
 <dramcale:Calendar ID="dateCal" runat="server" DatePickerMode="true" TextBoxId="txtDate" />
-<ajax:MaskedEditValidator ID="txtStartDateMaskedEdit_Validator" runat="server" ControlToValidate="txtDate" ControlExtender="mskDate" />
+<ajax:MaskedEditValidator ID="txtStartDateMaskedEdit_Validator" runat="server" ControlToValidate="txtDate" ControlExtender="mskDate" Text="*" />
 Date end <asp:TextBox ID="txtDateEnd" runat="server" />
 <ajax:MaskedEditExtender ID="mskDateEnd" runat="server" TargetControlID="txtDateEnd" Mask="99/99/9999" MaskType="Date" />
 <dramcale:Calendar ID="dateEndCal" runat="server" DatePickerMode="true" TextBoxId="txtDateEnd" />
-<ajax:MaskedEditValidator ID="txtEndDateMaskedEdit_Validator" runat="server" ControlToValidate="txtDateEnd" ControlExtender="mskDateEnd" />
-<asp:CompareValidator ID="compFechaFinal" runat="server" ControlToValidate="txtDateEnd" ControlToCompare="txtDate" Operator="GreaterThanEqual" Type="Date" />
+<ajax:MaskedEditValidator ID="txtEndDateMaskedEdit_Validator" runat="server" ControlToValidate="txtDateEnd" ControlExtender="mskDateEnd" Text="*" />
+<asp:CompareValidator ID="compFechaFinal" runat="server" ControlToValidate="txtDateEnd" ControlToCompare="txtDate" Operator="GreaterThanEqual" Type="Date" Text="*" />
 <asp:Label ID="lblAduana" runat="server" />
 Aduana <asp:TextBox ID="txtAduana" runat="server" />
 <asp:Label ID="lblPatente" runat="server" />

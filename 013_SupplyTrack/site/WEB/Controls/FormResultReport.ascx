@@ -2,4 +2,4 @@
 <%-- Report of a reconciliation result (inventory engine result report) --%>
 <asp:Label ID="lblReconciliation" runat="server" />
 Reconciliation <asp:DropDownList ID="ddlReconciliation" runat="server" />
-<asp:RequiredFieldValidator ID="rfvReconciliation" runat="server" ControlToValidate="ddlReconciliation" InitialValue="(---)" />
+<asp:RequiredFieldValidator ID="rfvReconciliation" runat="server" ControlToValidate="ddlReconciliation" InitialValue="(---)" Text="*" />

@@ -13,9 +13,9 @@ Sta purchase order <uc:SupplyTrackAutocompleteNoRequired ID="staPurchaseOrder" r
 From buyers report <asp:TextBox ID="txtFromBuyersReport" runat="server" />
 <dramcale:Calendar ID="calFromBuyersReport" runat="server" DatePickerMode="true" TextBoxId="txtFromBuyersReport" />
 <ajax:MaskedEditExtender ID="meeFromBuyersReport" runat="server" TargetControlID="txtFromBuyersReport" Mask="99/99/9999" MaskType="Date" />
-<ajax:MaskedEditValidator ID="mevFromBuyersReport" runat="server" ControlToValidate="txtFromBuyersReport" ControlExtender="meeFromBuyersReport" />
+<ajax:MaskedEditValidator ID="mevFromBuyersReport" runat="server" ControlToValidate="txtFromBuyersReport" ControlExtender="meeFromBuyersReport" Text="*" />
 To buyers report <asp:TextBox ID="txtToBuyersReport" runat="server" />
 <dramcale:Calendar ID="calToBuyersReport" runat="server" DatePickerMode="true" TextBoxId="txtToBuyersReport" />
 <ajax:MaskedEditExtender ID="meeToBuyersReport" runat="server" TargetControlID="txtToBuyersReport" Mask="99/99/9999" MaskType="Date" />
-<ajax:MaskedEditValidator ID="mevToBuyersReport" runat="server" ControlToValidate="txtToBuyersReport" ControlExtender="meeToBuyersReport" />
+<ajax:MaskedEditValidator ID="mevToBuyersReport" runat="server" ControlToValidate="txtToBuyersReport" ControlExtender="meeToBuyersReport" Text="*" />
 Sta project <uc:SupplyTrackAutocompleteNoRequired ID="staProject" runat="server" />

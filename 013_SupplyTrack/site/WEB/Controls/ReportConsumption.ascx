@@ -12,11 +12,11 @@ Shipping notice <uc:SupplyTrackAutocompleteAdd ID="txtShippingNotice" runat="ser
 Date <asp:TextBox ID="txtDate" runat="server" />
 <ajax:MaskedEditExtender ID="mskDate" runat="server" TargetControlID="txtDate" Mask="99/99/9999" MaskType="Date" />
 <dramcale:Calendar ID="dateCal" runat="server" DatePickerMode="true" TextBoxId="txtDate" />
-<ajax:MaskedEditValidator ID="txtStartDateMaskedEdit_Validator" runat="server" ControlToValidate="txtDate" ControlExtender="mskDate" />
+<ajax:MaskedEditValidator ID="txtStartDateMaskedEdit_Validator" runat="server" ControlToValidate="txtDate" ControlExtender="mskDate" Text="*" />
 Date end <asp:TextBox ID="txtDateEnd" runat="server" />
 <ajax:MaskedEditExtender ID="mskDateEnd" runat="server" TargetControlID="txtDateEnd" Mask="99/99/9999" MaskType="Date" />
 <dramcale:Calendar ID="dateEndCal" runat="server" DatePickerMode="true" TextBoxId="txtDateEnd" />
-<ajax:MaskedEditValidator ID="txtEndDateMaskedEdit_Validator" runat="server" ControlToValidate="txtDateEnd" ControlExtender="mskDateEnd" />
+<ajax:MaskedEditValidator ID="txtEndDateMaskedEdit_Validator" runat="server" ControlToValidate="txtDateEnd" ControlExtender="mskDateEnd" Text="*" />
 Status <asp:RadioButtonList ID="rblStatus" runat="server">
     <asp:ListItem Value="0" Selected="True" />
     <asp:ListItem Value="1" />

@@ -10,10 +10,10 @@ Discharge online invoice <uc:SupplyTrackAutocompleteNoRequired ID="acDischargeOn
 DO from date <asp:TextBox ID="txtDOFromDate" runat="server" />
 <dramcale:Calendar ID="calDOFromDate" runat="server" DatePickerMode="true" TextBoxId="txtDOFromDate" />
 <ajax:MaskedEditExtender ID="meeDOFromDate" runat="server" TargetControlID="txtDOFromDate" Mask="99/99/9999" MaskType="Date" />
-<ajax:MaskedEditValidator ID="mevDOFromDate" runat="server" ControlToValidate="txtDOFromDate" ControlExtender="meeDOFromDate" />
-<asp:RequiredFieldValidator ID="rfvDOFromDate" runat="server" ControlToValidate="txtDOFromDate" />
+<ajax:MaskedEditValidator ID="mevDOFromDate" runat="server" ControlToValidate="txtDOFromDate" ControlExtender="meeDOFromDate" Text="*" />
+<asp:RequiredFieldValidator ID="rfvDOFromDate" runat="server" ControlToValidate="txtDOFromDate" Text="*" />
 DO to date <asp:TextBox ID="txtDOToDate" runat="server" />
 <dramcale:Calendar ID="calDOToDate" runat="server" DatePickerMode="true" TextBoxId="txtDOToDate" />
 <ajax:MaskedEditExtender ID="meeDOToDate" runat="server" TargetControlID="txtDOToDate" Mask="99/99/9999" MaskType="Date" />
-<ajax:MaskedEditValidator ID="mevDOToDate" runat="server" ControlToValidate="txtDOToDate" ControlExtender="meeDOToDate" />
-<asp:RequiredFieldValidator ID="rfvDOToDate" runat="server" ControlToValidate="txtDOToDate" />
+<ajax:MaskedEditValidator ID="mevDOToDate" runat="server" ControlToValidate="txtDOToDate" ControlExtender="meeDOToDate" Text="*" />
+<asp:RequiredFieldValidator ID="rfvDOToDate" runat="server" ControlToValidate="txtDOToDate" Text="*" />

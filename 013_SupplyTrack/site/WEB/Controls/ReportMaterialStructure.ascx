@@ -12,4 +12,4 @@ Date <uc:DateTimePicker ID="dtpDate" runat="server" />
 Ckb exploded <asp:CheckBox ID="ckbExploded" runat="server" AutoPostBack="true" />
 <asp:Label ID="lblCantidad" runat="server" />
 Cantidad inicial <asp:TextBox ID="txtCantidadInicial" runat="server" />
-<asp:RegularExpressionValidator ID="RegularExpressionValidator1" runat="server" ControlToValidate="txtCantidadInicial" ValidationExpression="^\d+$" />
+<asp:RegularExpressionValidator ID="RegularExpressionValidator1" runat="server" ControlToValidate="txtCantidadInicial" ValidationExpression="^\d+$" Text="*" />

@@ -10,19 +10,19 @@ Invoice number <asp:TextBox ID="txtInvoiceNumber" runat="server" />
 Start date <asp:TextBox ID="txtStartDate" runat="server" />
 <dramcale:Calendar ID="cldDateStart" runat="server" DatePickerMode="true" TextBoxId="txtStartDate" />
 <ajax:MaskedEditExtender ID="txtStartDateMaskedEdit" runat="server" TargetControlID="txtStartDate" Mask="99/99/9999" MaskType="Date" />
-<ajax:MaskedEditValidator ID="txtStartDateMaskedEdit_Validator" runat="server" ControlToValidate="txtStartDate" ControlExtender="txtStartDateMaskedEdit" />
+<ajax:MaskedEditValidator ID="txtStartDateMaskedEdit_Validator" runat="server" ControlToValidate="txtStartDate" ControlExtender="txtStartDateMaskedEdit" Text="*" />
 End date <asp:TextBox ID="txtEndDate" runat="server" />
 <dramcale:Calendar ID="cldDateEnd" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" />
 <ajax:MaskedEditExtender ID="txtEndDateMaskedEdit" runat="server" TargetControlID="txtEndDate" Mask="99/99/9999" MaskType="Date" />
-<ajax:MaskedEditValidator ID="txtEndDateMaskedEdit_Validator" runat="server" ControlToValidate="txtEndDate" ControlExtender="txtEndDateMaskedEdit" />
+<ajax:MaskedEditValidator ID="txtEndDateMaskedEdit_Validator" runat="server" ControlToValidate="txtEndDate" ControlExtender="txtEndDateMaskedEdit" Text="*" />
 Invoice date from <asp:TextBox ID="txtInvoiceDateFrom" runat="server" />
 <dramcale:Calendar ID="cldInvoiceDateFrom" runat="server" DatePickerMode="true" TextBoxId="txtInvoiceDateFrom" />
 <ajax:MaskedEditExtender ID="mskInvoiceDateFrom" runat="server" TargetControlID="txtInvoiceDateFrom" Mask="99/99/9999" MaskType="Date" />
-<ajax:MaskedEditValidator ID="mskValidatorInvoiceDateFrom" runat="server" ControlToValidate="txtInvoiceDateFrom" ControlExtender="mskInvoiceDateFrom" />
+<ajax:MaskedEditValidator ID="mskValidatorInvoiceDateFrom" runat="server" ControlToValidate="txtInvoiceDateFrom" ControlExtender="mskInvoiceDateFrom" Text="*" />
 Invoice date to <asp:TextBox ID="txtInvoiceDateTo" runat="server" />
 <dramcale:Calendar ID="cldInvoiceDateTo" runat="server" DatePickerMode="true" TextBoxId="txtInvoiceDateTo" />
 <ajax:MaskedEditExtender ID="mskInvoiceDateTo" runat="server" TargetControlID="txtInvoiceDateTo" Mask="99/99/9999" MaskType="Date" />
-<ajax:MaskedEditValidator ID="mskValidatorInvoiceDateTo" runat="server" ControlToValidate="txtInvoiceDateTo" ControlExtender="mskInvoiceDateTo" />
+<ajax:MaskedEditValidator ID="mskValidatorInvoiceDateTo" runat="server" ControlToValidate="txtInvoiceDateTo" ControlExtender="mskInvoiceDateTo" Text="*" />
 Import export <asp:TextBox ID="txtImportExport" runat="server" />
 Part number <asp:TextBox ID="txtPartNumber" runat="server" />
 Brand <asp:TextBox ID="txtBrand" runat="server" />

@@ -10,11 +10,11 @@
 <asp:Label ID="txtQuantityMsj" runat="server" />
 Quantity <asp:TextBox ID="txtQuantity" runat="server" />
 <asp:Label ID="labelUMP" runat="server" />
-<asp:RequiredFieldValidator ID="RegularExpressionValidator1" runat="server" ControlToValidate="txtQuantity" />
+<asp:RequiredFieldValidator ID="RegularExpressionValidator1" runat="server" ControlToValidate="txtQuantity" Text="*" />
 <asp:Label ID="txtDateMsj" runat="server" />
 <asp:TextBox ID="txtDate" runat="server" />
-<asp:RequiredFieldValidator ID="RequiredFieldValidator_values" runat="server" ControlToValidate="txtDate" />
+<asp:RequiredFieldValidator ID="RequiredFieldValidator_values" runat="server" ControlToValidate="txtDate" Text="*" />
 <dramcale:Calendar ID="cldDateStart" runat="server" DatePickerMode="true" TextBoxId="txtDate" />
 <ajax:MaskedEditExtender ID="txtDateMaskedEdit" runat="server" TargetControlID="txtDate" Mask="99/99/9999" MaskType="Date" />
-<ajax:MaskedEditValidator ID="txtStartDateMaskedEdit_Validator" runat="server" ControlToValidate="txtDate" ControlExtender="txtDateMaskedEdit" />
+<ajax:MaskedEditValidator ID="txtStartDateMaskedEdit_Validator" runat="server" ControlToValidate="txtDate" ControlExtender="txtDateMaskedEdit" Text="*" />
 <asp:Label ID="lblErrorMessage" runat="server" />

@@ -17,11 +17,11 @@
 </table>
 Fecha emision <uc:DateTimePicker ID="dtpFechaEmision" runat="server" />
 Patente <asp:DropDownList ID="ddlPatente" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPatente_SelectedIndexChanged" />
-<asp:CompareValidator ID="cmpddlPatente" runat="server" ControlToValidate="ddlPatente" Operator="NotEqual" ValueToCompare="-1" />
+<asp:CompareValidator ID="cmpddlPatente" runat="server" ControlToValidate="ddlPatente" Operator="NotEqual" ValueToCompare="-1" Text="*" />
 <asp:Label ID="Label2" runat="server" />
 A txt carrier <uc:SupplyTrackAutocompleteAdd ID="aTxtCarrier" runat="server" OnSelect="Carrier_Select" WebServiceType="Carrier" />
 Aduana despacho <asp:DropDownList ID="ddlAduanaDespacho" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlAduanaDespacho_SelectedIndexChanged" />
-<asp:CompareValidator ID="cmpddlAduanaDespacho" runat="server" ControlToValidate="ddlAduanaDespacho" Operator="NotEqual" ValueToCompare="-1" />
+<asp:CompareValidator ID="cmpddlAduanaDespacho" runat="server" ControlToValidate="ddlAduanaDespacho" Operator="NotEqual" ValueToCompare="-1" Text="*" />
 <asp:Label ID="Label3" runat="server" />
 <asp:Label ID="lblCAAT" runat="server" />
 <asp:Label ID="lblOperationType" runat="server" />

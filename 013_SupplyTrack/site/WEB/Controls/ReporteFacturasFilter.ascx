@@ -57,20 +57,20 @@ Numero parte <asp:TextBox ID="txtNumeroParte" runat="server" />
 Cove inicial <asp:TextBox ID="txtCoveInicial" runat="server" />
 <dramcale:Calendar ID="cldCoveInicial" runat="server" DatePickerMode="true" TextBoxId="txtCoveInicial" />
 <ajax:MaskedEditExtender ID="mskCoveInicial" runat="server" TargetControlID="txtCoveInicial" Mask="99/99/9999" MaskType="Date" />
-<ajax:MaskedEditValidator ID="vldCoveInicial" runat="server" ControlExtender="mskCoveInicial" ControlToValidate="txtCoveInicial" />
+<ajax:MaskedEditValidator ID="vldCoveInicial" runat="server" ControlExtender="mskCoveInicial" ControlToValidate="txtCoveInicial" Text="*" />
 Cove final <asp:TextBox ID="txtCoveFinal" runat="server" />
 <dramcale:Calendar ID="cldCoveFinal" runat="server" DatePickerMode="true" TextBoxId="txtCoveFinal" />
 <ajax:MaskedEditExtender ID="mskCoveFinal" runat="server" TargetControlID="txtCoveFinal" Mask="99/99/9999" MaskType="Date" />
-<ajax:MaskedEditValidator ID="vldCoveFinal" runat="server" ControlExtender="mskCoveFinal" ControlToValidate="txtCoveFinal" />
+<ajax:MaskedEditValidator ID="vldCoveFinal" runat="server" ControlExtender="mskCoveFinal" ControlToValidate="txtCoveFinal" Text="*" />
 <asp:Label ID="lblFechaFactura" runat="server" />
 Factura inicial <asp:TextBox ID="txtFacturaInicial" runat="server" />
 <dramcale:Calendar ID="cldFacturaInicial" runat="server" DatePickerMode="true" TextBoxId="txtFacturaInicial" />
 <ajax:MaskedEditExtender ID="mskFacturaInicial" runat="server" TargetControlID="txtFacturaInicial" Mask="99/99/9999" MaskType="Date" />
-<ajax:MaskedEditValidator ID="vldFacturaInicial" runat="server" ControlExtender="mskFacturaInicial" ControlToValidate="txtFacturaInicial" />
+<ajax:MaskedEditValidator ID="vldFacturaInicial" runat="server" ControlExtender="mskFacturaInicial" ControlToValidate="txtFacturaInicial" Text="*" />
 Factura final <asp:TextBox ID="txtFacturaFinal" runat="server" />
 <dramcale:Calendar ID="cldFacturaFinal" runat="server" DatePickerMode="true" TextBoxId="txtFacturaFinal" />
 <ajax:MaskedEditExtender ID="mskFacturaFinal" runat="server" TargetControlID="txtFacturaFinal" Mask="99/99/9999" MaskType="Date" />
-<ajax:MaskedEditValidator ID="vldFacturaFinal" runat="server" ControlExtender="mskFacturaFinal" ControlToValidate="txtFacturaFinal" />
+<ajax:MaskedEditValidator ID="vldFacturaFinal" runat="server" ControlExtender="mskFacturaFinal" ControlToValidate="txtFacturaFinal" Text="*" />
 <asp:Label ID="lblFiltrosPedimento" runat="server" />
 <asp:Label ID="lblFacturasPedimentos" runat="server" />
 Facturas pedimentos <asp:RadioButtonList ID="rblFacturasPedimentos" runat="server" RepeatDirection="Horizontal" AutoPostBack="true" OnSelectedIndexChanged="SelectedIndexChanged">
@@ -108,36 +108,36 @@ Tipo pedimento <asp:RadioButtonList ID="rblTipoPedimento" runat="server" RepeatD
 Pago inicial <asp:TextBox ID="txtPagoInicial" runat="server" />
 <dramcale:Calendar ID="cldPagoInicial" runat="server" DatePickerMode="true" TextBoxId="txtPagoInicial" />
 <ajax:MaskedEditExtender ID="mskPagoInicial" runat="server" TargetControlID="txtPagoInicial" Mask="99/99/9999" MaskType="Date" />
-<ajax:MaskedEditValidator ID="vldPagoInicial" runat="server" ControlExtender="mskPagoInicial" ControlToValidate="txtPagoInicial" />
+<ajax:MaskedEditValidator ID="vldPagoInicial" runat="server" ControlExtender="mskPagoInicial" ControlToValidate="txtPagoInicial" Text="*" />
 Pago final <asp:TextBox ID="txtPagoFinal" runat="server" />
 <dramcale:Calendar ID="cldPagoFinal" runat="server" DatePickerMode="true" TextBoxId="txtPagoFinal" />
 <ajax:MaskedEditExtender ID="mskPagoFinal" runat="server" TargetControlID="txtPagoFinal" Mask="99/99/9999" MaskType="Date" />
-<ajax:MaskedEditValidator ID="vldPagoFinal" runat="server" ControlExtender="mskPagoFinal" ControlToValidate="txtPagoFinal" />
+<ajax:MaskedEditValidator ID="vldPagoFinal" runat="server" ControlExtender="mskPagoFinal" ControlToValidate="txtPagoFinal" Text="*" />
 <asp:Label ID="lblFechaApertura" runat="server" />
 Apertura inicial <asp:TextBox ID="txtAperturaInicial" runat="server" />
 <dramcale:Calendar ID="cldAperturaInicial" runat="server" DatePickerMode="true" TextBoxId="txtAperturaInicial" />
 <ajax:MaskedEditExtender ID="mskAperturaInicial" runat="server" TargetControlID="txtAperturaInicial" Mask="99/99/9999" MaskType="Date" />
-<ajax:MaskedEditValidator ID="vldAperturaInicial" runat="server" ControlExtender="mskAperturaInicial" ControlToValidate="txtAperturaInicial" />
+<ajax:MaskedEditValidator ID="vldAperturaInicial" runat="server" ControlExtender="mskAperturaInicial" ControlToValidate="txtAperturaInicial" Text="*" />
 Apertura final <asp:TextBox ID="txtAperturaFinal" runat="server" />
 <dramcale:Calendar ID="cldAperturaFinal" runat="server" DatePickerMode="true" TextBoxId="txtAperturaFinal" />
 <ajax:MaskedEditExtender ID="mskAperturaFinal" runat="server" TargetControlID="txtAperturaFinal" Mask="99/99/9999" MaskType="Date" />
-<ajax:MaskedEditValidator ID="vldAperturaFinal" runat="server" ControlExtender="mskAperturaFinal" ControlToValidate="txtAperturaFinal" />
+<ajax:MaskedEditValidator ID="vldAperturaFinal" runat="server" ControlExtender="mskAperturaFinal" ControlToValidate="txtAperturaFinal" Text="*" />
 <asp:Label ID="lblFechaValidacion" runat="server" />
 Validacion inicial <asp:TextBox ID="txtValidacionInicial" runat="server" />
 <dramcale:Calendar ID="cldValidacionInicial" runat="server" DatePickerMode="true" TextBoxId="txtValidacionInicial" />
 <ajax:MaskedEditExtender ID="mskValidacionInicial" runat="server" TargetControlID="txtValidacionInicial" Mask="99/99/9999" MaskType="Date" />
-<ajax:MaskedEditValidator ID="vldValidacionInicial" runat="server" ControlExtender="mskValidacionInicial" ControlToValidate="txtValidacionInicial" />
+<ajax:MaskedEditValidator ID="vldValidacionInicial" runat="server" ControlExtender="mskValidacionInicial" ControlToValidate="txtValidacionInicial" Text="*" />
 Validacion final <asp:TextBox ID="txtValidacionFinal" runat="server" />
 <dramcale:Calendar ID="cldValidacionFinal" runat="server" DatePickerMode="true" TextBoxId="txtValidacionFinal" />
 <ajax:MaskedEditExtender ID="mskValidacionFinal" runat="server" TargetControlID="txtValidacionFinal" Mask="99/99/9999" MaskType="Date" />
-<ajax:MaskedEditValidator ID="vldValidacionFinal" runat="server" ControlExtender="mskValidacionFinal" ControlToValidate="txtValidacionFinal" />
+<ajax:MaskedEditValidator ID="vldValidacionFinal" runat="server" ControlExtender="mskValidacionFinal" ControlToValidate="txtValidacionFinal" Text="*" />
 <asp:Label ID="lblFechaRemesa" runat="server" />
 Remesa inicial <asp:TextBox ID="txtRemesaInicial" runat="server" />
 <dramcale:Calendar ID="cldRemesaInicial" runat="server" DatePickerMode="true" TextBoxId="txtRemesaInicial" />
 <ajax:MaskedEditExtender ID="mskRemesaInicial" runat="server" TargetControlID="txtRemesaInicial" Mask="99/99/9999" MaskType="Date" />
-<ajax:MaskedEditValidator ID="vldRemesaInicial" runat="server" ControlExtender="mskRemesaInicial" ControlToValidate="txtRemesaInicial" />
+<ajax:MaskedEditValidator ID="vldRemesaInicial" runat="server" ControlExtender="mskRemesaInicial" ControlToValidate="txtRemesaInicial" Text="*" />
 Remesa final <asp:TextBox ID="txtRemesaFinal" runat="server" />
 <dramcale:Calendar ID="cldRemesaFinal" runat="server" DatePickerMode="true" TextBoxId="txtRemesaFinal" />
 <ajax:MaskedEditExtender ID="mskRemesaFinal" runat="server" TargetControlID="txtRemesaFinal" Mask="99/99/9999" MaskType="Date" />
-<ajax:MaskedEditValidator ID="vldRemesaFinal" runat="server" ControlExtender="mskRemesaFinal" ControlToValidate="txtRemesaFinal" />
+<ajax:MaskedEditValidator ID="vldRemesaFinal" runat="server" ControlExtender="mskRemesaFinal" ControlToValidate="txtRemesaFinal" Text="*" />
 </div>

@@ -8,11 +8,11 @@ Company <asp:DropDownList ID="ddlCompany" runat="server" />
 Dtp fecha inicio <asp:TextBox ID="dtpFechaInicio" runat="server" />
 <dramcale:Calendar ID="calInitialDate" runat="server" DatePickerMode="true" TextBoxId="dtpFechaInicio" />
 <ajax:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="dtpFechaInicio" Mask="99/99/9999" MaskType="Date" />
-<ajax:MaskedEditValidator ID="mevInitialDate" runat="server" ControlToValidate="dtpFechaInicio" ControlExtender="meeInitialDate" />
+<ajax:MaskedEditValidator ID="mevInitialDate" runat="server" ControlToValidate="dtpFechaInicio" ControlExtender="meeInitialDate" Text="*" />
 Dtp fecha final <asp:TextBox ID="dtpFechaFinal" runat="server" />
 <dramcale:Calendar ID="Calendar1" runat="server" DatePickerMode="true" TextBoxId="dtpFechaFinal" />
 <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="dtpFechaFinal" Mask="99/99/9999" MaskType="Date" />
-<ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlToValidate="dtpFechaFinal" ControlExtender="MaskedEditExtender1" />
+<ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlToValidate="dtpFechaFinal" ControlExtender="MaskedEditExtender1" Text="*" />
 Import form <asp:RadioButtonList ID="rdbImportForm" runat="server">
     <asp:ListItem Value="GEN" Selected="True" />
     <asp:ListItem Value="30" />

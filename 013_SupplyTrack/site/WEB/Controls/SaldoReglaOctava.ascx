@@ -13,4 +13,4 @@ Numero certificado <asp:TextBox ID="txtNumeroCertificado" runat="server" />
 Fecha pago <asp:TextBox ID="txtFechaPago" runat="server" />
 <dramcale:Calendar ID="calInitialDate" runat="server" DatePickerMode="true" TextBoxId="txtFechaPago" />
 <ajax:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="txtFechaPago" Mask="99/99/9999" MaskType="Date" />
-<ajax:MaskedEditValidator ID="mevInitialDate" runat="server" ControlToValidate="txtFechaPago" ControlExtender="meeInitialDate" />
+<ajax:MaskedEditValidator ID="mevInitialDate" runat="server" ControlToValidate="txtFechaPago" ControlExtender="meeInitialDate" Text="*" />

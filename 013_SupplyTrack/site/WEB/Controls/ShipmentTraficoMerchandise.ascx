@@ -49,9 +49,9 @@
     <asp:Label ID="lblFecha" runat="server" />
     Fecha <asp:TextBox ID="txtFecha" runat="server" />
     <dramcale:Calendar ID="calStartDate" runat="server" DatePickerMode="true" TextBoxId="txtFecha" />
-    <asp:CompareValidator ID="compFecha" runat="server" ValidationGroup="Header" ControlToValidate="txtFecha" Operator="DataTypeCheck" Type="Date" />
+    <asp:CompareValidator ID="compFecha" runat="server" ValidationGroup="Header" ControlToValidate="txtFecha" Operator="DataTypeCheck" Type="Date" Text="*" />
     <ajax:MaskedEditExtender ID="meeDate" runat="server" TargetControlID="txtFecha" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="MaskedEditValidatorOrderDate" runat="server" ValidationGroup="Header" ControlExtender="meeDate" ControlToValidate="txtFecha" />
+    <ajax:MaskedEditValidator ID="MaskedEditValidatorOrderDate" runat="server" ValidationGroup="Header" ControlExtender="meeDate" ControlToValidate="txtFecha" Text="*" />
     <asp:Label ID="lblMaterialQtyDiscr" runat="server" />
     Material qty discr <asp:RadioButtonList ID="rblMaterialQtyDiscr" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="Y" /><asp:ListItem Value="N" Selected="True" /></asp:RadioButtonList>
     <asp:Label ID="lblReferencia" runat="server" />

@@ -73,7 +73,7 @@
         Txtdlg EIR date <asp:TextBox ID="txtdlgEIRDate" runat="server" />
         <dramcale:Calendar ID="caldlgEIRDate" runat="server" DatePickerMode="true" TextBoxId="txtdlgEIRDate" />
         <ajax:MaskedEditExtender ID="meedlgEIRDate" runat="server" TargetControlID="txtdlgEIRDate" Mask="99/99/9999" MaskType="Date" />
-        <ajax:MaskedEditValidator ID="mevdlgEIRDate" runat="server" ValidationGroup="EIR" ControlExtender="meedlgEIRDate" ControlToValidate="txtdlgEIRDate" />
+        <ajax:MaskedEditValidator ID="mevdlgEIRDate" runat="server" ValidationGroup="EIR" ControlExtender="meedlgEIRDate" ControlToValidate="txtdlgEIRDate" Text="*" />
         <asp:HiddenField ID="hdnIdShipmentTraficoPDADFdlgEIR" runat="server" />
         <asp:Label ID="lblDocAdjuntos" runat="server" />
         <input type="button" id="btnImagen" value="Imagen" runat="server" />
@@ -120,7 +120,7 @@
         <asp:TextBox ID="txtdlgReceiptDate" runat="server" />
         <dramcale:Calendar ID="caldlgReceiptDate" runat="server" DatePickerMode="true" TextBoxId="txtdlgReceiptDate" />
         <ajax:MaskedEditExtender ID="meedlgReceiptDate" runat="server" TargetControlID="txtdlgReceiptDate" Mask="99/99/9999" MaskType="Date" />
-        <ajax:MaskedEditValidator ID="mevdlgReceiptDate" runat="server" ValidationGroup="Receipt" ControlExtender="meedlgReceiptDate" ControlToValidate="txtdlgReceiptDate" />
+        <ajax:MaskedEditValidator ID="mevdlgReceiptDate" runat="server" ValidationGroup="Receipt" ControlExtender="meedlgReceiptDate" ControlToValidate="txtdlgReceiptDate" Text="*" />
         <asp:Label ID="lbldlgNameWhoReceived" runat="server" />
         Txtdlg name who received <asp:TextBox ID="txtdlgNameWhoReceived" runat="server" />
         <asp:Label ID="lblAttachedReception" runat="server" />

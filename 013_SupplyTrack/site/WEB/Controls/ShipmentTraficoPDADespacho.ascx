@@ -12,7 +12,7 @@
     <asp:TextBox ID="txtBLDate" runat="server" />
     <dramcale:Calendar ID="calBLDate" runat="server" DatePickerMode="true" TextBoxId="txtBLDate" />
     <ajax:MaskedEditExtender ID="meeBLDate" runat="server" TargetControlID="txtBLDate" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="mskBLDate" runat="server" ControlExtender="meeBLDate" ControlToValidate="txtBLDate" />
+    <ajax:MaskedEditValidator ID="mskBLDate" runat="server" ControlExtender="meeBLDate" ControlToValidate="txtBLDate" Text="*" />
     <input type="button" id="btnImagenBL" value="Imagen BL" runat="server" />
     <asp:Label ID="lblLastCOVE" runat="server" />
 </ContentTemplate></asp:UpdatePanel>
@@ -22,7 +22,7 @@
     <asp:TextBox ID="txtApplicationDatePrevio" runat="server" />
     <dramcale:Calendar ID="calApplicationDatePrevio" runat="server" DatePickerMode="true" TextBoxId="txtApplicationDatePrevio" />
     <ajax:MaskedEditExtender ID="meeApplicationDatePrevio" runat="server" TargetControlID="txtApplicationDatePrevio" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="mskApplicationDatePrevio" runat="server" ControlExtender="meeApplicationDatePrevio" ControlToValidate="txtApplicationDatePrevio" />
+    <ajax:MaskedEditValidator ID="mskApplicationDatePrevio" runat="server" ControlExtender="meeApplicationDatePrevio" ControlToValidate="txtApplicationDatePrevio" Text="*" />
     <input type="button" id="btnSolPrevio" value="Sol previo" runat="server" />
     <asp:Label ID="lblPaidPedimento" runat="server" />
 </ContentTemplate></asp:UpdatePanel>
@@ -32,7 +32,7 @@
     <asp:TextBox ID="txtPrevioDate" runat="server" />
     <dramcale:Calendar ID="calPrevioDate" runat="server" DatePickerMode="true" TextBoxId="txtPrevioDate" />
     <ajax:MaskedEditExtender ID="meePrevioDate" runat="server" TargetControlID="txtPrevioDate" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="mskPrevioDate" runat="server" ControlExtender="meePrevioDate" ControlToValidate="txtPrevioDate" />
+    <ajax:MaskedEditValidator ID="mskPrevioDate" runat="server" ControlExtender="meePrevioDate" ControlToValidate="txtPrevioDate" Text="*" />
     <input type="button" id="btnPrevio" value="Previo" runat="server" />
     <asp:Label ID="lblLastRemesa" runat="server" />
 </ContentTemplate></asp:UpdatePanel>
@@ -42,31 +42,31 @@
     <asp:TextBox ID="txtGlosaExpediente" runat="server" />
     <dramcale:Calendar ID="calGlosaExpediente" runat="server" DatePickerMode="true" TextBoxId="txtGlosaExpediente" />
     <ajax:MaskedEditExtender ID="meeGlosaExpediente" runat="server" TargetControlID="txtGlosaExpediente" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="mskGlosaExpediente" runat="server" ControlExtender="meeGlosaExpediente" ControlToValidate="txtGlosaExpediente" />
+    <ajax:MaskedEditValidator ID="mskGlosaExpediente" runat="server" ControlExtender="meeGlosaExpediente" ControlToValidate="txtGlosaExpediente" Text="*" />
     <input type="button" id="btnGlosaExpediente" value="Glosa expediente" runat="server" />
     <asp:Label ID="lblAdvanceExpenseRequirement" runat="server" />
     Application date advance <asp:TextBox ID="txtApplicationDateAdvance" runat="server" />
     <dramcale:Calendar ID="calApplicationDateAdvance" runat="server" DatePickerMode="true" TextBoxId="txtApplicationDateAdvance" />
     <ajax:MaskedEditExtender ID="meeApplicationDateAdvance" runat="server" TargetControlID="txtApplicationDateAdvance" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="mskApplicationDateAdvance" runat="server" ControlExtender="meeApplicationDateAdvance" ControlToValidate="txtApplicationDateAdvance" />
+    <ajax:MaskedEditValidator ID="mskApplicationDateAdvance" runat="server" ControlExtender="meeApplicationDateAdvance" ControlToValidate="txtApplicationDateAdvance" Text="*" />
     <input type="button" id="btnSolAnt" value="Sol ant" runat="server" />
     <asp:Label ID="lblCitaDespacho" runat="server" />
     Cita despacho <asp:TextBox ID="txtCitaDespacho" runat="server" />
     <dramcale:Calendar ID="calCitaDespacho" runat="server" DatePickerMode="true" TextBoxId="txtCitaDespacho" />
     <ajax:MaskedEditExtender ID="meeCitaDespacho" runat="server" TargetControlID="txtCitaDespacho" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="mskCitaDespacho" runat="server" ControlExtender="meeCitaDespacho" ControlToValidate="txtCitaDespacho" />
+    <ajax:MaskedEditValidator ID="mskCitaDespacho" runat="server" ControlExtender="meeCitaDespacho" ControlToValidate="txtCitaDespacho" Text="*" />
     <input type="button" id="btnCitaDespacho" value="Cita despacho" runat="server" />
     <asp:Label ID="lblDesconsolidacion" runat="server" />
     Desconsolidacion <asp:TextBox ID="txtDesconsolidacion" runat="server" />
     <dramcale:Calendar ID="calDesconsolidacion" runat="server" DatePickerMode="true" TextBoxId="txtDesconsolidacion" />
     <ajax:MaskedEditExtender ID="meeDesconsolidacion" runat="server" TargetControlID="txtDesconsolidacion" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="mskDesconsolidacion" runat="server" ControlExtender="meeDesconsolidacion" ControlToValidate="txtDesconsolidacion" />
+    <ajax:MaskedEditValidator ID="mskDesconsolidacion" runat="server" ControlExtender="meeDesconsolidacion" ControlToValidate="txtDesconsolidacion" Text="*" />
     <input type="button" id="btnDesconsolidacion" value="Desconsolidacion" runat="server" />
     <asp:Label ID="lblRequerimientoTransporte" runat="server" />
     Requerimiento transporte <asp:TextBox ID="txtRequerimientoTransporte" runat="server" />
     <dramcale:Calendar ID="calRequerimientoTransporte" runat="server" DatePickerMode="true" TextBoxId="txtRequerimientoTransporte" />
     <ajax:MaskedEditExtender ID="meeRequerimientoTransporte" runat="server" TargetControlID="txtRequerimientoTransporte" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="mskRequerimientoTransporte" runat="server" ControlExtender="meeRequerimientoTransporte" ControlToValidate="txtRequerimientoTransporte" />
+    <ajax:MaskedEditValidator ID="mskRequerimientoTransporte" runat="server" ControlExtender="meeRequerimientoTransporte" ControlToValidate="txtRequerimientoTransporte" Text="*" />
     <input type="button" id="btnRequerimientoTransporte" value="Requerimiento transporte" runat="server" />
     <asp:Label ID="lblErrorPDADesp" runat="server" />
     <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />

@@ -38,7 +38,7 @@
     Shipment date <asp:TextBox ID="txtShipmentDate" runat="server" />
     <dramcale:Calendar ID="calShipmentDate" runat="server" DatePickerMode="true" TextBoxId="txtShipmentDate" />
     <ajax:MaskedEditExtender ID="meeShipmentDate" runat="server" TargetControlID="txtShipmentDate" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="mevShipmentDate" runat="server" ValidationGroup="PEPO" ControlExtender="meeShipmentDate" ControlToValidate="txtShipmentDate" />
+    <ajax:MaskedEditValidator ID="mevShipmentDate" runat="server" ValidationGroup="PEPO" ControlExtender="meeShipmentDate" ControlToValidate="txtShipmentDate" Text="*" />
     <asp:Label ID="lblOriginPort" runat="server" />
     Origin port <uc:SupplyTrackAutocompleteAdd ID="txtOriginPort" runat="server" WebServiceType="OriginDestination" />
     <asp:Label ID="lblLinea1" runat="server" />
@@ -47,7 +47,7 @@
     POS arrival date <asp:TextBox ID="txtPOSArrivalDate" runat="server" />
     <dramcale:Calendar ID="calPOSArrivalDate" runat="server" DatePickerMode="true" TextBoxId="txtPOSArrivalDate" />
     <ajax:MaskedEditExtender ID="meePOSArrivalDate" runat="server" TargetControlID="txtPOSArrivalDate" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="mevPOSArrivalDate" runat="server" ValidationGroup="PEPO" ControlExtender="meePOSArrivalDate" ControlToValidate="txtPOSArrivalDate" />
+    <ajax:MaskedEditValidator ID="mevPOSArrivalDate" runat="server" ValidationGroup="PEPO" ControlExtender="meePOSArrivalDate" ControlToValidate="txtPOSArrivalDate" Text="*" />
     <asp:Label ID="lblLinea2" runat="server" />
     <asp:TextBox ID="txtLinea2" runat="server" />
     <asp:Label ID="LblShipperReference" runat="server" />

@@ -13,17 +13,17 @@
     ETA <asp:TextBox ID="txtETA" runat="server" />
     <dramcale:Calendar ID="calETA" runat="server" DatePickerMode="true" TextBoxId="txtETA" />
     <ajax:MaskedEditExtender ID="meeETA" runat="server" TargetControlID="txtETA" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="mevETA" runat="server" ValidationGroup="POPD" ControlExtender="meeETA" ControlToValidate="txtETA" />
+    <ajax:MaskedEditValidator ID="mevETA" runat="server" ValidationGroup="POPD" ControlExtender="meeETA" ControlToValidate="txtETA" Text="*" />
     <asp:Label ID="lblDateArrivalPort" runat="server" />
     Date arrival port <asp:TextBox ID="txtDateArrivalPort" runat="server" />
     <dramcale:Calendar ID="calDateArrivalPort" runat="server" DatePickerMode="true" TextBoxId="txtDateArrivalPort" />
     <ajax:MaskedEditExtender ID="meeDateArrivalPort" runat="server" TargetControlID="txtDateArrivalPort" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="mevDateArrivalPort" runat="server" ValidationGroup="POPD" ControlExtender="meeDateArrivalPort" ControlToValidate="txtDateArrivalPort" />
+    <ajax:MaskedEditValidator ID="mevDateArrivalPort" runat="server" ValidationGroup="POPD" ControlExtender="meeDateArrivalPort" ControlToValidate="txtDateArrivalPort" Text="*" />
     <asp:Label ID="lblETAPreAlert" runat="server" />
     ETA pre alert <asp:TextBox ID="txtETAPreAlert" runat="server" />
     <dramcale:Calendar ID="calETAPreAlert" runat="server" DatePickerMode="true" TextBoxId="txtETAPreAlert" />
     <ajax:MaskedEditExtender ID="meeETAPreAlert" runat="server" TargetControlID="txtETAPreAlert" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="mevETAPreAlert" runat="server" ValidationGroup="POPD" ControlExtender="meeETAPreAlert" ControlToValidate="txtETAPreAlert" />
+    <ajax:MaskedEditValidator ID="mevETAPreAlert" runat="server" ValidationGroup="POPD" ControlExtender="meeETAPreAlert" ControlToValidate="txtETAPreAlert" Text="*" />
     <input type="button" id="btnImagenPreAlert" value="Imagen pre alert" runat="server" />
     <asp:Label ID="lblTransportType" runat="server" />
     Transport type <asp:DropDownList ID="ddlTransportType" runat="server" />
@@ -35,7 +35,7 @@
     Departure date <asp:TextBox ID="txtDepartureDate" runat="server" />
     <dramcale:Calendar ID="calDepartureDate" runat="server" DatePickerMode="true" TextBoxId="txtDepartureDate" />
     <ajax:MaskedEditExtender ID="meeDepartureDate" runat="server" TargetControlID="txtDepartureDate" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="mevDepartureDate" runat="server" ValidationGroup="POPD" ControlExtender="meeDepartureDate" ControlToValidate="txtDepartureDate" />
+    <ajax:MaskedEditValidator ID="mevDepartureDate" runat="server" ValidationGroup="POPD" ControlExtender="meeDepartureDate" ControlToValidate="txtDepartureDate" Text="*" />
     <asp:Label ID="lblLinea1POPD" runat="server" />
     <asp:TextBox ID="txtLinea1POPD" runat="server" />
     <asp:HiddenField ID="HFLinea1" runat="server" />

@@ -9,13 +9,13 @@
     <asp:UpdatePanel ID="udpResults" runat="server"><ContentTemplate>
         <asp:Label ID="lblName" runat="server" />
         Name <asp:TextBox ID="txtName" runat="server" />
-        <asp:RequiredFieldValidator ID="reqTxtName" runat="server" ControlToValidate="txtName" />
+        <asp:RequiredFieldValidator ID="reqTxtName" runat="server" ControlToValidate="txtName" Text="*" />
         <asp:Label ID="lblDescriptionES" runat="server" />
         Description ES <asp:TextBox ID="txtDescriptionES" runat="server" />
-        <asp:RequiredFieldValidator ID="reqTxtDescriptionES" runat="server" ControlToValidate="txtDescriptionES" />
+        <asp:RequiredFieldValidator ID="reqTxtDescriptionES" runat="server" ControlToValidate="txtDescriptionES" Text="*" />
         <asp:Label ID="lblDescriptionEN" runat="server" />
         Description EN <asp:TextBox ID="txtDescriptionEN" runat="server" />
-        <asp:RequiredFieldValidator ID="reqTxtDescriptionEN" runat="server" ControlToValidate="txtDescriptionEN" />
+        <asp:RequiredFieldValidator ID="reqTxtDescriptionEN" runat="server" ControlToValidate="txtDescriptionEN" Text="*" />
         Same as english <asp:CheckBox ID="chkSameAsEnglish" runat="server" AutoPostBack="true" OnCheckedChanged="chkSameAsEnglish_CheckedChanged" />
         Same as spanish <asp:CheckBox ID="chkSameAsSpanish" runat="server" AutoPostBack="true" OnCheckedChanged="chkSameAsSpanish_CheckedChanged" />
         <asp:Label ID="lblActive" runat="server" />

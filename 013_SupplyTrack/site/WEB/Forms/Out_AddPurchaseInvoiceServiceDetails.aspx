@@ -51,9 +51,9 @@
     <asp:HiddenField ID="hdnIdDocumentoTransporte" runat="server" Value="-1" />
     <asp:HiddenField ID="hdnIdSurcharge" runat="server" Value="-1" />
     Add quantity <asp:TextBox ID="txtAddQuantity" runat="server" />
-    <asp:RegularExpressionValidator ID="revAddQuantity" runat="server" ControlToValidate="txtAddQuantity" ValidationExpression=".*" />
+    <asp:RegularExpressionValidator ID="revAddQuantity" runat="server" ControlToValidate="txtAddQuantity" ValidationExpression=".*" Text="*" />
     Add unit price <asp:TextBox ID="txtAddUnitPrice" runat="server" />
-    <asp:RegularExpressionValidator ID="revAddUnitPrice" runat="server" ControlToValidate="txtAddUnitPrice" ValidationExpression=".*" />
+    <asp:RegularExpressionValidator ID="revAddUnitPrice" runat="server" ControlToValidate="txtAddUnitPrice" ValidationExpression=".*" Text="*" />
     Comments <asp:TextBox ID="txtComments" runat="server" />
     <obougrid:Grid ID="grdSupplierTaxes" runat="server" AutoGenerateColumns="false">
       <Columns>

@@ -64,7 +64,7 @@
     <asp:TextBox ID="txtLocationNumber" runat="server" />
     <asp:Button ID="btnLocationNumber" Text="Location number" runat="server" CausesValidation="false" OnClick="btnLocationNumber_Click" />
     <input type="button" id="btnSearchLocationNumber" value="Search location number" runat="server" onclick="OpenWindowSearchLocationNumber()" />
-    <asp:RequiredFieldValidator ID="rfvLocationNumber" runat="server" ControlToValidate="txtLocationNumber" />
+    <asp:RequiredFieldValidator ID="rfvLocationNumber" runat="server" ControlToValidate="txtLocationNumber" Text="*" />
     <asp:HiddenField ID="hdnLocationNumber" runat="server" />
     <asp:HiddenField ID="hdnIdLocationCity" runat="server" />
     <asp:Label ID="lblType" runat="server" />
@@ -88,8 +88,8 @@
     <asp:TextBox ID="txtDestination" runat="server" />
     <asp:Button ID="btnDestination" Text="Destination" runat="server" CausesValidation="false" OnClick="btnDestination_Click" />
     <input type="button" id="btnSearchDestination" value="Search destination" runat="server" onclick="OpenWindowSearchDestination()" />
-    <asp:RequiredFieldValidator ID="rfvDestination" runat="server" ControlToValidate="txtDestination" />
-    <asp:RegularExpressionValidator ID="revDestination" runat="server" ControlToValidate="txtDestination" ValidationExpression="[^,]*" />
+    <asp:RequiredFieldValidator ID="rfvDestination" runat="server" ControlToValidate="txtDestination" Text="*" />
+    <asp:RegularExpressionValidator ID="revDestination" runat="server" ControlToValidate="txtDestination" ValidationExpression="[^,]*" Text="*" />
     ITN <asp:TextBox ID="txtITN" runat="server" />
     <a id="hrefLinkViewEEIs" runat="server"></a>
     <asp:Label ID="lblLinkViewEEIs" runat="server" />
@@ -107,7 +107,7 @@
     <asp:Label ID="lblContainers" runat="server" />
     <asp:Button ID="btnContainers" Text="Containers" runat="server" CausesValidation="false" OnClick="btnContainer_Click" />
     Transport ID <asp:TextBox ID="txtTransportID" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvTransportID" runat="server" ControlToValidate="txtTransportID" />
+    <asp:RequiredFieldValidator ID="rfvTransportID" runat="server" ControlToValidate="txtTransportID" Text="*" />
     Weight <asp:TextBox ID="txtWeight" runat="server" />
     Unit of measure <asp:DropDownList ID="cmbUnitOfMeasure" runat="server" />
     Bundles <asp:TextBox ID="txtBundles" runat="server" />
@@ -117,9 +117,9 @@
     <asp:Button ID="btnAddFile" Text="Add file" runat="server" />
     Transport types <asp:DropDownList ID="ddlTransportTypes" runat="server" AppendDataBoundItems="true" />
     Currency <asp:DropDownList ID="ddlCurrency" runat="server" AppendDataBoundItems="true" />
-    <asp:CompareValidator ID="cmvCurrency" runat="server" ControlToValidate="ddlCurrency" Operator="NotEqual" ValueToCompare="-1" />
+    <asp:CompareValidator ID="cmvCurrency" runat="server" ControlToValidate="ddlCurrency" Operator="NotEqual" ValueToCompare="-1" Text="*" />
     Transport type <asp:DropDownList ID="ddlTransportType" runat="server" />
-    <asp:CompareValidator ID="cmvTransportType" runat="server" ControlToValidate="ddlTransportType" Operator="NotEqual" ValueToCompare="-1" />
+    <asp:CompareValidator ID="cmvTransportType" runat="server" ControlToValidate="ddlTransportType" Operator="NotEqual" ValueToCompare="-1" Text="*" />
     Logistic route number <asp:TextBox ID="txtLogisticRouteNumber" runat="server" />
     <asp:HiddenField ID="hdnIdLogisticRoute" runat="server" />
     <input type="button" id="btnValidateLogisticRouteNumber" value="Validate logistic route number" runat="server" onclick="validateLogisticRouteNumber()" />

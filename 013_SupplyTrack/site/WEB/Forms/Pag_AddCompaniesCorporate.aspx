@@ -14,10 +14,10 @@
     <asp:Button ID="btnClear" Text="Clear" runat="server" OnClick="btnClear_Click" CausesValidation="false" />
     <asp:Label ID="lblCorporateNumber" runat="server" />
     Corporate number <asp:TextBox ID="txtCorporateNumber" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredCorporateNumber" runat="server" ControlToValidate="txtCorporateNumber" />
+    <asp:RequiredFieldValidator ID="RequiredCorporateNumber" runat="server" ControlToValidate="txtCorporateNumber" Text="*" />
     <asp:Label ID="lblCorporateName" runat="server" />
     Corporate name <asp:TextBox ID="txtCorporateName" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredCorporateName" runat="server" ControlToValidate="txtCorporateName" />
+    <asp:RequiredFieldValidator ID="RequiredCorporateName" runat="server" ControlToValidate="txtCorporateName" Text="*" />
     <asp:Label ID="lblActive" runat="server" />
     Active <asp:CheckBox ID="chkActive" runat="server" />
     <asp:Label ID="lblCompanies" runat="server" />
@@ -39,7 +39,7 @@
         select: function (event, ui) { $('#<%= hdnIdNumberNameCompany.ClientID %>').val(ui.item.id); }
     });
     </script>
-    <asp:RequiredFieldValidator ID="RequiredNumberNameCompany" runat="server" ControlToValidate="txtNumberNameCompany" />
+    <asp:RequiredFieldValidator ID="RequiredNumberNameCompany" runat="server" ControlToValidate="txtNumberNameCompany" Text="*" />
     <asp:Button ID="btnAdd" Text="Add" runat="server" OnClick="btnAdd_Click" />
     <asp:Label ID="lblError" runat="server" />
     <table><tr id="Tr1" runat="server"><td></td></tr></table>

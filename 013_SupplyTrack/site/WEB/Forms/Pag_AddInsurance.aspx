@@ -29,7 +29,7 @@
     <dramcale:Calendar ID="calendarDateFrom" runat="server" DatePickerMode="true" TextBoxId="TextBoxDateFrom" />
     <dramcale:Calendar ID="calendarDateTo" runat="server" DatePickerMode="true" TextBoxId="TextBoxDateTo" />
     Ckl incoterms <asp:CheckBoxList ID="cklIncoterms" runat="server" DataTextField="Name" DataValueField="IdCatalog" />
-    <asp:CompareValidator ID="cmvCurrency" runat="server" ControlToValidate="DropDownListCurrency" Operator="GreaterThan" ValueToCompare="0" Type="Integer" Enabled="false" />
+    <asp:CompareValidator ID="cmvCurrency" runat="server" ControlToValidate="DropDownListCurrency" Operator="GreaterThan" ValueToCompare="0" Type="Integer" Enabled="false" Text="*" />
     Coverage <asp:DropDownList ID="ddlCoverage" runat="server"><asp:ListItem Value="false" /><asp:ListItem Value="true" /></asp:DropDownList>
     <div id="divGlobalCoverage" runat="server"></div>
     <div id="divInvoices" runat="server"></div>
@@ -56,7 +56,7 @@
     <asp:RadioButtonList ID="rblMaterialsInvoiceNationality" runat="server"><asp:ListItem Value="N" /><asp:ListItem Value="E" /><asp:ListItem Value="B" /></asp:RadioButtonList>
     Materials invoice type <asp:RadioButtonList ID="rblMaterialsInvoiceType" runat="server"><asp:ListItem Value="P" /><asp:ListItem Value="S" /></asp:RadioButtonList>
     Amount type <asp:RadioButtonList ID="rdlAmountType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rdlAmountType_SelectedIndexChanged"><asp:ListItem Value="P" Selected="True" /><asp:ListItem Value="Q" /></asp:RadioButtonList>
-    <asp:RequiredFieldValidator ID="rfvMaterialsInvoiceNationality" runat="server" ControlToValidate="rblMaterialsInvoiceNationality" Enabled="false" />
-    <asp:RequiredFieldValidator ID="rfvMaterialsInvoiceType" runat="server" ControlToValidate="rblMaterialsInvoiceType" Enabled="false" />
+    <asp:RequiredFieldValidator ID="rfvMaterialsInvoiceNationality" runat="server" ControlToValidate="rblMaterialsInvoiceNationality" Enabled="false" Text="*" />
+    <asp:RequiredFieldValidator ID="rfvMaterialsInvoiceType" runat="server" ControlToValidate="rblMaterialsInvoiceType" Enabled="false" Text="*" />
     <table><tr id="trCoverage" runat="server"><td></td></tr></table>
 </asp:Content>

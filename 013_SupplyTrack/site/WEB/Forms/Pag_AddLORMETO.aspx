@@ -15,7 +15,7 @@
     <asp:Label ID="lblDescriptionData" runat="server" />
     <asp:Label ID="lblReason" runat="server" />
     <webc:DropDownListEx ID="cmbReason" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvReason" runat="server" ControlToValidate="txtComments" />
+    <asp:RequiredFieldValidator ID="rfvReason" runat="server" ControlToValidate="txtComments" Text="*" />
     <asp:Label ID="lblAmountShipped" runat="server" />
     <asp:Label ID="lblAmountShippedData" runat="server" />
     <asp:Label ID="lblComments" runat="server" />

@@ -5,7 +5,7 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     Button list option <asp:RadioButtonList ID="RadioButtonListOption" runat="server"><asp:ListItem Value="0" Text="Add" Selected="True" /><asp:ListItem Value="1" Text="Overwrite" /></asp:RadioButtonList>
     Excel <asp:FileUpload ID="FileUploadExcel" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvFileUploadExcel" runat="server" ControlToValidate="FileUploadExcel" />
+    <asp:RequiredFieldValidator ID="rfvFileUploadExcel" runat="server" ControlToValidate="FileUploadExcel" Text="*" />
     <asp:Label ID="lblMessageFileExtension" runat="server" />
     <asp:LinkButton ID="lnkLayout" Text="Layout" runat="server" OnClick="lnkLayout_OnClick" CausesValidation="false" />
     <asp:Button ID="ButtonApply" Text="Apply" runat="server" OnClick="ButtonApply_Click" />

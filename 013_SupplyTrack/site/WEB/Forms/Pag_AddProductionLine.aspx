@@ -9,10 +9,10 @@
         <asp:Button ID="btnClean" Text="Clean" runat="server" OnClick="btnClean_Click" CausesValidation="false" />
         <asp:Label ID="lbNumber" runat="server" />
         Number <asp:TextBox ID="txtNumber" runat="server" />
-        <asp:RequiredFieldValidator ID="rfvNumber" runat="server" ControlToValidate="txtNumber" />
+        <asp:RequiredFieldValidator ID="rfvNumber" runat="server" ControlToValidate="txtNumber" Text="*" />
         <asp:Label ID="lbDescription" runat="server" />
         Description <asp:TextBox ID="txtDescription" runat="server" />
-        <asp:RequiredFieldValidator ID="rfvDescription" runat="server" ControlToValidate="txtDescription" />
+        <asp:RequiredFieldValidator ID="rfvDescription" runat="server" ControlToValidate="txtDescription" Text="*" />
         <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
         <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" CausesValidation="false" />
         <asp:GridView ID="grdLines" runat="server" AutoGenerateColumns="false" DataKeyNames="IdLine" AllowPaging="true" OnRowDataBound="grdLines_OnRowDataBound" OnSelectedIndexChanged="grdLines_SelectedIndexChanged" OnPageIndexChanging="grdLines_PageIndexChanging">

@@ -27,13 +27,13 @@
     <asp:Button ID="btnContinueFinal" Text="Continue final" runat="server" OnClick="btnContinueFinal_Click" />
     <dramwind:Window ID="wdwSheduleNEvents" runat="server">
         No events <asp:TextBox ID="txtNoEvents" runat="server" />
-        <asp:RequiredFieldValidator ID="rfvNoEvents" runat="server" ControlToValidate="txtNoEvents" ValidationGroup="schedule" />
-        <asp:CompareValidator ID="cmpNoEvents" runat="server" ControlToValidate="txtNoEvents" Operator="DataTypeCheck" Type="Integer" ValidationGroup="schedule" />
+        <asp:RequiredFieldValidator ID="rfvNoEvents" runat="server" ControlToValidate="txtNoEvents" ValidationGroup="schedule" Text="*" />
+        <asp:CompareValidator ID="cmpNoEvents" runat="server" ControlToValidate="txtNoEvents" Operator="DataTypeCheck" Type="Integer" ValidationGroup="schedule" Text="*" />
         Time <asp:TextBox ID="txtTime" runat="server" />
         Time unit <asp:DropDownList ID="ddlTimeUnit" runat="server" />
-        <asp:RequiredFieldValidator ID="rfvTime" runat="server" ControlToValidate="txtTime" ValidationGroup="schedule" />
-        <asp:CompareValidator ID="cmpTime" runat="server" ControlToValidate="txtTime" Operator="DataTypeCheck" Type="Double" ValidationGroup="schedule" />
-        <asp:CompareValidator ID="cvTimeUnit" runat="server" ControlToValidate="ddlTimeUnit" Operator="NotEqual" ValueToCompare="-1" ValidationGroup="schedule" />
+        <asp:RequiredFieldValidator ID="rfvTime" runat="server" ControlToValidate="txtTime" ValidationGroup="schedule" Text="*" />
+        <asp:CompareValidator ID="cmpTime" runat="server" ControlToValidate="txtTime" Operator="DataTypeCheck" Type="Double" ValidationGroup="schedule" Text="*" />
+        <asp:CompareValidator ID="cvTimeUnit" runat="server" ControlToValidate="ddlTimeUnit" Operator="NotEqual" ValueToCompare="-1" ValidationGroup="schedule" Text="*" />
         <asp:Button ID="btnCreateSchedule" Text="Create schedule" runat="server" OnClick="btnCreateSchedule_Click" ValidationGroup="schedule" />
     </dramwind:Window>
     <asp:UpdatePanel ID="UpdatePanel1" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -78,7 +78,7 @@
     <asp:Label ID="lblSummaryERPTransfer" runat="server" />
     <asp:UpdatePanel ID="udpReleaseHeader" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:TextBox ID="txtReleaseNumber" runat="server" />
-    <asp:RegularExpressionValidator ID="revReleaseNumber" runat="server" ControlToValidate="txtReleaseNumber" ValidationExpression=".*" />
+    <asp:RegularExpressionValidator ID="revReleaseNumber" runat="server" ControlToValidate="txtReleaseNumber" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblDate" runat="server" />
     <asp:TextBox ID="txtERPTransferNumber" runat="server" />
     <asp:UpdatePanel ID="udpMaxDate" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -86,38 +86,38 @@
     <dramcale:Calendar ID="calMaxDate" runat="server" DatePickerMode="true" TextBoxId="txtMaxDate" />
     <asp:Image ID="imgMaxDateWarning" runat="server" />
     <ajaxToolkit:MaskedEditExtender ID="meeMaxDate" runat="server" TargetControlID="txtMaxDate" Mask="99/99/9999" MaskType="Date" />
-    <ajaxToolkit:MaskedEditValidator ID="mevMaxDate" runat="server" ControlExtender="meeMaxDate" ControlToValidate="txtMaxDate" />
+    <ajaxToolkit:MaskedEditValidator ID="mevMaxDate" runat="server" ControlExtender="meeMaxDate" ControlToValidate="txtMaxDate" Text="*" />
     ERP transfer date <asp:TextBox ID="txtERPTransferDate" runat="server" />
     <dramcale:Calendar ID="CalendarFrom" runat="server" DatePickerMode="true" TextBoxId="txtERPTransferDate" />
     <ajaxToolkit:MaskedEditExtender ID="meeOrderDate" runat="server" TargetControlID="txtERPTransferDate" Mask="99/99/9999" MaskType="Date" />
-    <ajaxToolkit:MaskedEditValidator ID="MaskedEditValidatorOrderDate" runat="server" ControlExtender="meeOrderDate" ControlToValidate="txtERPTransferDate" />
-    <asp:CompareValidator ID="compFechaOrdenInicial" runat="server" ControlToValidate="txtERPTransferDate" Operator="DataTypeCheck" Type="String" />
+    <ajaxToolkit:MaskedEditValidator ID="MaskedEditValidatorOrderDate" runat="server" ControlExtender="meeOrderDate" ControlToValidate="txtERPTransferDate" Text="*" />
+    <asp:CompareValidator ID="compFechaOrdenInicial" runat="server" ControlToValidate="txtERPTransferDate" Operator="DataTypeCheck" Type="String" Text="*" />
     ERP transfer hour <asp:TextBox ID="txtERPTransferHour" runat="server" />
     <ajaxToolkit:MaskedEditExtender ID="maskTime" runat="server" TargetControlID="txtERPTransferHour" Mask="99:99" MaskType="Time" />
-    <asp:RegularExpressionValidator ID="regexpHour" runat="server" ControlToValidate="txtERPTransferHour" ValidationExpression=".*" />
+    <asp:RegularExpressionValidator ID="regexpHour" runat="server" ControlToValidate="txtERPTransferHour" ValidationExpression=".*" Text="*" />
     <asp:UpdatePanel ID="udpDeliveryDate" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblDeliveryDate" runat="server" />
     <asp:UpdatePanel ID="udpSupplierLocation" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <%-- UNKNOWN TYPE UserControls.SupplyTrackSearchLocation slSupplier --%>
-    <asp:CompareValidator ID="cmvSupplier" runat="server" ControlToValidate="ddlCarrier" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="cmvSupplier" runat="server" ControlToValidate="ddlCarrier" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:UpdatePanel ID="udpCustomerLocation" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <%-- UNKNOWN TYPE UserControls.SupplyTrackSearchLocation slCustomer --%>
-    <asp:CompareValidator ID="cmvCustomer" runat="server" ControlToValidate="txtTime" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="cmvCustomer" runat="server" ControlToValidate="txtTime" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:CheckBox ID="ckbSameAsSupplier" runat="server" AutoPostBack="true" OnCheckedChanged="ckbSameAsSupplier_CheckedChanged" />
     Ckb same as customer <asp:CheckBox ID="ckbSameAsCustomer" runat="server" AutoPostBack="true" OnCheckedChanged="ckbSameAsCustomer_CheckedChanged" />
     <asp:UpdatePanel ID="udpOriginLocation" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <%-- UNKNOWN TYPE UserControls.SupplyTrackSearchLocation slOriginLocation --%>
-    <asp:CompareValidator ID="cmvOrigin" runat="server" ControlToValidate="ddlCarrier" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="cmvOrigin" runat="server" ControlToValidate="ddlCarrier" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:UpdatePanel ID="udpDestinationLocation" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <%-- UNKNOWN TYPE UserControls.SupplyTrackSearchLocation slDestinationLocation --%>
-    <asp:CompareValidator ID="cmvDestinationLocation" runat="server" ControlToValidate="txtObservations" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="cmvDestinationLocation" runat="server" ControlToValidate="txtObservations" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Image ID="imgDestinationWarning" runat="server" />
     <asp:UpdatePanel ID="udpOrder" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <%-- UNKNOWN TYPE UserControls.SupplyTrackSearchOrder soOrder --%>
-    <asp:CompareValidator ID="cmvOrder" runat="server" ControlToValidate="ddlCarrier" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="cmvOrder" runat="server" ControlToValidate="ddlCarrier" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:UpdatePanel ID="udpOrderItem" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <%-- UNKNOWN TYPE UserControls.SupplyTrackSearchOrderItem soiOrderItem --%>
-    <asp:CompareValidator ID="cmvOrderItem" runat="server" ControlToValidate="txtMaxDate" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="cmvOrderItem" runat="server" ControlToValidate="txtMaxDate" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:UpdatePanel ID="udpInitialAccumulated" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblInitialAccumulated" runat="server" />
     <asp:Image ID="imgWarningAccumulated" runat="server" />
@@ -144,8 +144,8 @@
     <table id="tblAddEventControls" runat="server"><tr><td>
         <uc:SupplyTrackTimeZoneControl ID="tzcDate" runat="server" />
         Scheduled quantity <asp:TextBox ID="txtScheduledQuantity" runat="server" />
-        <asp:RequiredFieldValidator ID="rfvScheduledQuantity" runat="server" ControlToValidate="txtScheduledQuantity" ValidationGroup="quantity" />
-        <asp:CompareValidator ID="cmvScheduledQuantity" runat="server" ControlToValidate="txtScheduledQuantity" Operator="DataTypeCheck" Type="Double" ValidationGroup="quantity" />
+        <asp:RequiredFieldValidator ID="rfvScheduledQuantity" runat="server" ControlToValidate="txtScheduledQuantity" ValidationGroup="quantity" Text="*" />
+        <asp:CompareValidator ID="cmvScheduledQuantity" runat="server" ControlToValidate="txtScheduledQuantity" Operator="DataTypeCheck" Type="Double" ValidationGroup="quantity" Text="*" />
         <asp:Label ID="lblQuantityPerPackage" runat="server" />
         <asp:UpdatePanel ID="udpChangeConfiguration" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
         <a id="aViewChangeConfiguration" runat="server"></a>
@@ -251,12 +251,12 @@
     <asp:Button ID="BtnUploadFile2" Text="Upload file 2" runat="server" OnClientClick="stOpenWindow('Pop_LoadReleaseFromFile.aspx', 600, 400); return false;" />
     <dramflyo:Flyout ID="flyAuthorizeReject" runat="server" />
     Authorize reject remarks <asp:TextBox ID="txtAuthorizeRejectRemarks" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvRejectRemarks" runat="server" ControlToValidate="txtAuthorizeRejectRemarks" ValidationGroup="reject" />
+    <asp:RequiredFieldValidator ID="rfvRejectRemarks" runat="server" ControlToValidate="txtAuthorizeRejectRemarks" ValidationGroup="reject" Text="*" />
     <asp:Button ID="btnAuthorize" Text="Authorize" runat="server" OnCommand="btnAuthorizeReject_Command" CommandName="Authorize" CausesValidation="false" />
     <asp:Button ID="btnReject" Text="Reject" runat="server" OnCommand="btnAuthorizeReject_Command" CommandName="Reject" ValidationGroup="reject" />
     <dramflyo:Flyout ID="flyAuthorizeFinal" runat="server" />
     Final authorization remarks <asp:TextBox ID="txtFinalAuthorizationRemarks" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvFinalRejectRemarks" runat="server" ControlToValidate="txtFinalAuthorizationRemarks" ValidationGroup="rejectFinal" />
+    <asp:RequiredFieldValidator ID="rfvFinalRejectRemarks" runat="server" ControlToValidate="txtFinalAuthorizationRemarks" ValidationGroup="rejectFinal" Text="*" />
     <asp:Button ID="btnAuthorizeFinal" Text="Authorize final" runat="server" OnCommand="btnAuthorizeReject_Command" CommandName="AuthorizeFinal" CausesValidation="false" />
     <asp:Button ID="btnRejectFinal" Text="Reject final" runat="server" OnCommand="btnAuthorizeReject_Command" CommandName="RejectFinal" ValidationGroup="rejectFinal" />
     <asp:HiddenField ID="hdnReleaseStatus" runat="server" />
@@ -266,15 +266,15 @@
     <dramwind:Dialog ID="dlgSelectCarrier" runat="server" />
     <asp:Label ID="lblSelectCarrier" runat="server" />
     Carrier <asp:DropDownList ID="ddlCarrier" runat="server" />
-    <asp:CompareValidator ID="CompareValidator1" runat="server" ControlToValidate="txtMaxDate" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="CompareValidator1" runat="server" ControlToValidate="txtMaxDate" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:HiddenField ID="hdnIdCarrier" runat="server" />
     <asp:Button ID="btnApplyCarrier" Text="Apply carrier" runat="server" OnClick="btnApplyCarrier_Click" />
     <dramwind:Dialog ID="dlgForumCreate" runat="server" />
     <asp:UpdatePanel ID="updCriticalForumCreate" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     Causa <asp:DropDownList ID="ddlCausa" runat="server" />
-    <asp:CompareValidator ID="cmvCausa" runat="server" ControlToValidate="ddlCausa" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="cmvCausa" runat="server" ControlToValidate="ddlCausa" Operator="DataTypeCheck" Type="String" Text="*" />
     Cause factor <asp:DropDownList ID="DropDownCauseFactor" runat="server" />
-    <asp:CompareValidator ID="CmvCauseFactor" runat="server" ControlToValidate="DropDownCauseFactor" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="CmvCauseFactor" runat="server" ControlToValidate="DropDownCauseFactor" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:UpdatePanel ID="UpdForumCreate" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     Forum create <asp:CheckBox ID="chkForumCreate" runat="server" />
     Observations <asp:TextBox ID="txtObservations" runat="server" />

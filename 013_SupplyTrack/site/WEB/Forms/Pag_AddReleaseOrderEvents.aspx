@@ -8,15 +8,15 @@
     <asp:UpdatePanel ID="updatepanelrelease" runat="server" OnLoad="updatepanelrelease_Load"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     Supplier <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplier" runat="server" RaiseServerEvent="true" />
     <asp:HiddenField ID="hdnSupplier" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvCtrlSearchSupplier" runat="server" EnableClientScript="false" ControlToValidate="ddlSupplierLocationNumber" />
+    <asp:RequiredFieldValidator ID="rfvCtrlSearchSupplier" runat="server" EnableClientScript="false" ControlToValidate="ddlSupplierLocationNumber" Text="*" />
     <table id="tableLocation" runat="server"><tr><td></td></tr></table>
     Supplier location number <asp:DropDownList ID="ddlSupplierLocationNumber" runat="server" />
-    <asp:RequiredFieldValidator ID="cbSupplierLocationNumber" runat="server" EnableClientScript="false" ControlToValidate="ddlSupplierLocationNumber" />
+    <asp:RequiredFieldValidator ID="cbSupplierLocationNumber" runat="server" EnableClientScript="false" ControlToValidate="ddlSupplierLocationNumber" Text="*" />
     Part model <uc:SupplyTrackSearchPartModel ID="spmPartModel" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvspmPartModel" runat="server" EnableClientScript="false" ControlToValidate="FileUploadExcel" />
+    <asp:RequiredFieldValidator ID="rfvspmPartModel" runat="server" EnableClientScript="false" ControlToValidate="FileUploadExcel" Text="*" />
     Excel <asp:FileUpload ID="FileUploadExcel" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvFileUploadExcel" runat="server" EnableClientScript="false" ControlToValidate="FileUploadExcel" />
-    <asp:RegularExpressionValidator ID="revFileUploadExcel" runat="server" EnableClientScript="false" ControlToValidate="FileUploadExcel" ValidationExpression=".*" />
+    <asp:RequiredFieldValidator ID="rfvFileUploadExcel" runat="server" EnableClientScript="false" ControlToValidate="FileUploadExcel" Text="*" />
+    <asp:RegularExpressionValidator ID="revFileUploadExcel" runat="server" EnableClientScript="false" ControlToValidate="FileUploadExcel" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblMessage" runat="server" />
     <asp:LinkButton ID="lnkLayout" Text="Layout" runat="server" OnClick="lnkLayout_OnClick" CausesValidation="false" />
     <asp:RadioButtonList ID="RadioButtonListOption" runat="server"><asp:ListItem Value="0" Text="Add" Selected="True" /><asp:ListItem Value="1" Text="Overwrite" /></asp:RadioButtonList>

@@ -25,7 +25,7 @@
     <asp:HiddenField ID="hdnIdShippingNotice" runat="server" />
     <asp:Button ID="btnAttachedFiles" Text="Attached files" runat="server" OnClick="btnAttachedFiles_Click" />
     Folio <asp:TextBox ID="txtFolio" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredFieldFolio" runat="server" ControlToValidate="txtFolio" />
+    <asp:RequiredFieldValidator ID="RequiredFieldFolio" runat="server" ControlToValidate="txtFolio" Text="*" />
     <div id="lblTransportType" runat="server"></div>
     <asp:HiddenField ID="hdnIdTransportType" runat="server" />
     Transport type <asp:DropDownList ID="txtTransportType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="txtTransportType_SelectedIndexChanged" />
@@ -36,7 +36,7 @@
     Transport ID <asp:TextBox ID="txtTransportID" runat="server" />
     <div id="lblEntryNumber" runat="server"></div>
     Entry number <asp:TextBox ID="txtEntryNumber" runat="server" />
-    <asp:RequiredFieldValidator ID="requiredtxtEntryNumber" runat="server" ControlToValidate="txtEntryNumber" />
+    <asp:RequiredFieldValidator ID="requiredtxtEntryNumber" runat="server" ControlToValidate="txtEntryNumber" Text="*" />
     <div id="lblDriverName" runat="server"></div>
     Driver name <asp:TextBox ID="txtDriverName" runat="server" />
     <div id="lblComment" runat="server"></div>
@@ -101,54 +101,54 @@
     <dramwind:Dialog ID="addPanel" runat="server">
     Sales order <asp:TextBox ID="txtSalesOrder" runat="server" />
     <asp:HiddenField ID="hfdIdSalesOrder" runat="server" />
-    <asp:CustomValidator ID="ValidatorFieldSalesOrder" runat="server" ValidationGroup="Detail" />
+    <asp:CustomValidator ID="ValidatorFieldSalesOrder" runat="server" ValidationGroup="Detail" Text="*" />
     Customer PO <asp:TextBox ID="txtCustomerPO" runat="server" />
     Customs invoice <asp:TextBox ID="txtCustomsInvoice" runat="server" />
     Line number <asp:TextBox ID="txtLineNumber" runat="server" />
     <asp:HiddenField ID="hfdIdSalesOrderItem" runat="server" />
-    <asp:CustomValidator ID="customtxtLineNumber" runat="server" ValidationGroup="Detail" />
+    <asp:CustomValidator ID="customtxtLineNumber" runat="server" ValidationGroup="Detail" Text="*" />
     Quantity request <asp:TextBox ID="txtQuantityRequest" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ValidationGroup="Detail" ControlToValidate="requiredQtyByModel" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ValidationGroup="Detail" ControlToValidate="requiredQtyByModel" Text="*" />
     Carrier instructions <asp:TextBox ID="txtCarrierInstructions" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredFieldCarrierInstructions" runat="server" ValidationGroup="Detail" ControlToValidate="txtCarrierInstructions" />
+    <asp:RequiredFieldValidator ID="RequiredFieldCarrierInstructions" runat="server" ValidationGroup="Detail" ControlToValidate="txtCarrierInstructions" Text="*" />
     Project <asp:TextBox ID="txtProject" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredFieldProject" runat="server" ValidationGroup="Detail" ControlToValidate="txtProject" />
+    <asp:RequiredFieldValidator ID="RequiredFieldProject" runat="server" ValidationGroup="Detail" ControlToValidate="txtProject" Text="*" />
     Qty per SKID <asp:TextBox ID="txtQtyPerSKID" runat="server" />
-    <asp:RangeValidator ID="RgvQtyPerSKID" runat="server" ValidationGroup="Detail" ControlToValidate="txtQtyPerSKID" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <asp:RangeValidator ID="RgvQtyPerSKID" runat="server" ValidationGroup="Detail" ControlToValidate="txtQtyPerSKID" MinimumValue="0" MaximumValue="999999999" Type="Double" Text="*" />
     PL number <asp:TextBox ID="txtPLNumber" runat="server" />
     Total weight <asp:TextBox ID="txtTotalWeight" runat="server" />
-    <asp:RangeValidator ID="RgvTotalWeight" runat="server" ValidationGroup="Detail" ControlToValidate="txtTotalWeight" MinimumValue="0" MaximumValue="999999999" Type="Double" />
-    <asp:RequiredFieldValidator ID="RequiredFieldWeight" runat="server" ValidationGroup="Detail" ControlToValidate="txtSKIDHeight" />
+    <asp:RangeValidator ID="RgvTotalWeight" runat="server" ValidationGroup="Detail" ControlToValidate="txtTotalWeight" MinimumValue="0" MaximumValue="999999999" Type="Double" Text="*" />
+    <asp:RequiredFieldValidator ID="RequiredFieldWeight" runat="server" ValidationGroup="Detail" ControlToValidate="txtSKIDHeight" Text="*" />
     Qty bundles <asp:TextBox ID="txtQtyBundles" runat="server" />
-    <asp:RangeValidator ID="RgvQtyBundles" runat="server" ValidationGroup="Detail" ControlToValidate="txtQtyBundles" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <asp:RangeValidator ID="RgvQtyBundles" runat="server" ValidationGroup="Detail" ControlToValidate="txtQtyBundles" MinimumValue="0" MaximumValue="999999999" Type="Double" Text="*" />
     Package percent weight <asp:TextBox ID="txtPackagePercentWeight" runat="server" />
-    <asp:RangeValidator ID="RgvPackagePercentWeight" runat="server" ValidationGroup="Detail" ControlToValidate="txtPackagePercentWeight" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <asp:RangeValidator ID="RgvPackagePercentWeight" runat="server" ValidationGroup="Detail" ControlToValidate="txtPackagePercentWeight" MinimumValue="0" MaximumValue="999999999" Type="Double" Text="*" />
     Qty per box <asp:TextBox ID="txtQtyPerBox" runat="server" />
-    <asp:RangeValidator ID="RgvQtyPerBox" runat="server" ValidationGroup="Detail" ControlToValidate="txtQtyPerBox" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <asp:RangeValidator ID="RgvQtyPerBox" runat="server" ValidationGroup="Detail" ControlToValidate="txtQtyPerBox" MinimumValue="0" MaximumValue="999999999" Type="Double" Text="*" />
     Quantity shipped <asp:TextBox ID="txtQuantityShipped" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredFieldQuantityShipped" runat="server" ValidationGroup="Detail" ControlToValidate="txtQuantityShipped" />
+    <asp:RequiredFieldValidator ID="RequiredFieldQuantityShipped" runat="server" ValidationGroup="Detail" ControlToValidate="txtQuantityShipped" Text="*" />
     Weight per box <asp:TextBox ID="txtWeightPerBox" runat="server" />
-    <asp:RangeValidator ID="RgvWeightPerBox" runat="server" ValidationGroup="Detail" ControlToValidate="txtWeightPerBox" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <asp:RangeValidator ID="RgvWeightPerBox" runat="server" ValidationGroup="Detail" ControlToValidate="txtWeightPerBox" MinimumValue="0" MaximumValue="999999999" Type="Double" Text="*" />
     SKID number <asp:TextBox ID="txtSKIDNumber" runat="server" />
     Tracking number <asp:TextBox ID="txtTrackingNumber" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredFieldTrackingNumber" runat="server" ValidationGroup="Detail" ControlToValidate="txtTrackingNumber" />
+    <asp:RequiredFieldValidator ID="RequiredFieldTrackingNumber" runat="server" ValidationGroup="Detail" ControlToValidate="txtTrackingNumber" Text="*" />
     BXSSKID <asp:RadioButtonList ID="radBXSSKID" runat="server" />
     Comments <asp:TextBox ID="txtComments" runat="server" />
     SKID height <asp:TextBox ID="txtSKIDHeight" runat="server" />
-    <asp:RangeValidator ID="RgvSKIDHeight" runat="server" ValidationGroup="Detail" ControlToValidate="txtSKIDHeight" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <asp:RangeValidator ID="RgvSKIDHeight" runat="server" ValidationGroup="Detail" ControlToValidate="txtSKIDHeight" MinimumValue="0" MaximumValue="999999999" Type="Double" Text="*" />
     SKID width <asp:TextBox ID="txtSKIDWidth" runat="server" />
-    <asp:RangeValidator ID="RgvSKIDWidth" runat="server" ValidationGroup="Detail" ControlToValidate="txtSKIDWidth" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <asp:RangeValidator ID="RgvSKIDWidth" runat="server" ValidationGroup="Detail" ControlToValidate="txtSKIDWidth" MinimumValue="0" MaximumValue="999999999" Type="Double" Text="*" />
     SKID length <asp:TextBox ID="txtSKIDLength" runat="server" />
-    <asp:RangeValidator ID="RgvSKIDLength" runat="server" ValidationGroup="Detail" ControlToValidate="txtSKIDLength" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <asp:RangeValidator ID="RgvSKIDLength" runat="server" ValidationGroup="Detail" ControlToValidate="txtSKIDLength" MinimumValue="0" MaximumValue="999999999" Type="Double" Text="*" />
     <asp:Button ID="btnUpdate" Text="Update" runat="server" CausesValidation="false" OnClientClick="insertShippingNoticeDetail();" />
     <asp:Button ID="btnCancel" Text="Cancel" runat="server" OnClientClick="addPanel.Close(); return false;" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="DialogDetailByModel" runat="server" />
     Auto model <asp:TextBox ID="txtAutoModel" runat="server" />
     <asp:HiddenField ID="hdfIdModel" runat="server" />
-    <asp:RequiredFieldValidator ID="validartorModel" runat="server" ValidationGroup="Detail" ControlToValidate="txtAutoModel" />
+    <asp:RequiredFieldValidator ID="validartorModel" runat="server" ValidationGroup="Detail" ControlToValidate="txtAutoModel" Text="*" />
     Required qty by model <asp:TextBox ID="requiredQtyByModel" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredRequiredQtyByModel" runat="server" ValidationGroup="Detail" ControlToValidate="requiredQtyByModel" />
+    <asp:RequiredFieldValidator ID="RequiredRequiredQtyByModel" runat="server" ValidationGroup="Detail" ControlToValidate="requiredQtyByModel" Text="*" />
     <asp:Panel ID="Panel1" runat="server" />
     <obougrid:Grid ID="grdDetailByModel" runat="server" OnRebind="grdDetailByModel_Rebind" OnDataBound="grdDetailByModel_DataBound" />
     <obougrid:GridTemplate ID="TmplQtyRequired" runat="server" />

@@ -25,18 +25,18 @@
     <asp:HiddenField ID="HiddenFieldModoPagina" runat="server" Value="N" />
     <asp:HiddenField ID="HiddenFieldIdTPSInvoice" runat="server" />
     <asp:TextBox ID="TextBoxInvoiceNumber" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidatorInvoiceNumber" runat="server" ControlToValidate="TextBoxInvoiceNumber" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidatorInvoiceNumber" runat="server" ControlToValidate="TextBoxInvoiceNumber" Text="*" />
     Box control number <asp:TextBox ID="TextBoxControlNumber" runat="server" />
     Box date <asp:TextBox ID="TextBoxDate" runat="server" />
     <dramcale:Calendar ID="calendarDate" runat="server" DatePickerMode="true" TextBoxId="TextBoxDate" />
-    <asp:RequiredFieldValidator ID="vldRequieredInvoiceDate" runat="server" ControlToValidate="TextBoxDate" />
+    <asp:RequiredFieldValidator ID="vldRequieredInvoiceDate" runat="server" ControlToValidate="TextBoxDate" Text="*" />
     <ajax:MaskedEditExtender ID="maskedEditExtenderDate" runat="server" TargetControlID="TextBoxDate" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="maskedEditValidatorDate" runat="server" ControlExtender="maskedEditExtenderDate" ControlToValidate="TextBoxDate" />
+    <ajax:MaskedEditValidator ID="maskedEditValidatorDate" runat="server" ControlExtender="maskedEditExtenderDate" ControlToValidate="TextBoxDate" Text="*" />
     <asp:UpdatePanel ID="UpdatePanelSupplier" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     Supplier location <asp:TextBox ID="txtSupplierLocation" runat="server" />
     <asp:Button ID="btnValidateSupplier" Text="Validate supplier" runat="server" OnClick="btnValidateSupplier_Click" CausesValidation="false" />
     <asp:HiddenField ID="hdnIdSupplierLocation" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvSupplier" runat="server" ControlToValidate="txtSupplierLocation" />
+    <asp:RequiredFieldValidator ID="rfvSupplier" runat="server" ControlToValidate="txtSupplierLocation" Text="*" />
     <div id="lblNumberSupplier" runat="server"></div>
     <div id="lblCompanyNameSupplier" runat="server"></div>
     <div id="lblTaxIDSupplier" runat="server"></div>
@@ -49,7 +49,7 @@
     Customer location <asp:TextBox ID="txtCustomerLocation" runat="server" />
     <asp:Button ID="btnValidateCustomer" Text="Validate customer" runat="server" OnClick="btnValidateCustomer_Click" CausesValidation="false" />
     <asp:HiddenField ID="hdnIdCustomerLocation" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvCustomerLocation" runat="server" ControlToValidate="txtCustomerLocation" />
+    <asp:RequiredFieldValidator ID="rfvCustomerLocation" runat="server" ControlToValidate="txtCustomerLocation" Text="*" />
     <div id="lblNumberCustomer" runat="server"></div>
     <div id="lblCompanyNameCustomer" runat="server"></div>
     <div id="lblTaxIDCustomer" runat="server"></div>
@@ -60,7 +60,7 @@
     <div id="lblCountryCustomer" runat="server"></div>
     <asp:UpdatePanel ID="UpdatePanelCurrency" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <webc:DropDownListEx ID="DropDownListCurrency" runat="server" AutoPostBack="true" OnSelectedIndexChanged="DropDownListCurrency_SelectedIndexChanged" />
-    <asp:CompareValidator ID="CompareValidatorCurrency" runat="server" ControlToValidate="DropDownListCurrency" Operator="NotEqual" ValueToCompare="-1" />
+    <asp:CompareValidator ID="CompareValidatorCurrency" runat="server" ControlToValidate="DropDownListCurrency" Operator="NotEqual" ValueToCompare="-1" Text="*" />
     Box currency conversion <asp:TextBox ID="TextBoxCurrencyConversion" runat="server" />
     Box exchange rate <asp:TextBox ID="TextBoxExchangeRate" runat="server" />
     Box comments <asp:TextBox ID="TextBoxComments" runat="server" />
@@ -69,9 +69,9 @@
     <div id="labelSubtotalTotals" runat="server"></div>
     <div id="labelTaxesTotals" runat="server"></div>
     Box retentions <asp:TextBox ID="TextBoxRetentions" runat="server" />
-    <asp:RegularExpressionValidator ID="RegularExpressionValidatorRetentions" runat="server" ControlToValidate="TextBoxRetentions" ValidationExpression="^\d+(\.\d+)?$" />
+    <asp:RegularExpressionValidator ID="RegularExpressionValidatorRetentions" runat="server" ControlToValidate="TextBoxRetentions" ValidationExpression="^\d+(\.\d+)?$" Text="*" />
     Box advance payment <asp:TextBox ID="TextBoxAdvancePayment" runat="server" />
-    <asp:RegularExpressionValidator ID="RegularExpressionValidatorAnticipo" runat="server" ControlToValidate="TextBoxAdvancePayment" ValidationExpression="^\d+(\.\d+)?$" />
+    <asp:RegularExpressionValidator ID="RegularExpressionValidatorAnticipo" runat="server" ControlToValidate="TextBoxAdvancePayment" ValidationExpression="^\d+(\.\d+)?$" Text="*" />
     <div id="labelTotalTotals" runat="server"></div>
     <input type="button" id="buttonAttachedFiles" value="Attached files" runat="server" onclick="OpenAddImages()" />
     <asp:UpdatePanel ID="UpdatePanelDetails" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>

@@ -14,12 +14,12 @@
     <asp:TextBox ID="txtStartDate" runat="server" />
     <dramcale:Calendar ID="dteStartDate" runat="server" DatePickerMode="true" TextBoxId="txtStartDate" />
     <ajax:MaskedEditExtender ID="mskStartDate" runat="server" TargetControlID="txtStartDate" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="vldStartDate" runat="server" ControlToValidate="txtStartDate" ControlExtender="mskStartDate" />
+    <ajax:MaskedEditValidator ID="vldStartDate" runat="server" ControlToValidate="txtStartDate" ControlExtender="mskStartDate" Text="*" />
     <asp:Label ID="lblEndDate" runat="server" />
     End date <asp:TextBox ID="txtEndDate" runat="server" />
     <dramcale:Calendar ID="dteEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" />
     <ajax:MaskedEditExtender ID="mskEndDate" runat="server" TargetControlID="txtEndDate" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="vldEndDate" runat="server" ControlToValidate="txtEndDate" ControlExtender="mskEndDate" />
+    <ajax:MaskedEditValidator ID="vldEndDate" runat="server" ControlToValidate="txtEndDate" ControlExtender="mskEndDate" Text="*" />
     <asp:Label ID="lblRate" runat="server" />
     <asp:TextBox ID="txtRate" runat="server" />
     <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />

@@ -50,8 +50,8 @@
     <asp:HiddenField ID="hdnLocationNumber" runat="server" />
     <asp:Button ID="btnLocationNumber" Text="Location number" runat="server" OnClick="btnLocationNumber_Click" ValidationGroup="Location" />
     <input type="button" id="btnSearchLocationNumber" value="Search location number" runat="server" onclick="OpenWindowSearchLocationNumber()" />
-    <asp:RequiredFieldValidator ID="rfvLocationNumber" runat="server" ControlToValidate="txtLocationNumber" ValidationGroup="Location" />
-    <asp:RequiredFieldValidator ID="rfvLocation" runat="server" ControlToValidate="txtLocationNumber" />
+    <asp:RequiredFieldValidator ID="rfvLocationNumber" runat="server" ControlToValidate="txtLocationNumber" ValidationGroup="Location" Text="*" />
+    <asp:RequiredFieldValidator ID="rfvLocation" runat="server" ControlToValidate="txtLocationNumber" Text="*" />
     <asp:Label ID="lblType" runat="server" />
     <asp:Label ID="lblTypeData" runat="server" />
     <asp:Label ID="lblAddress" runat="server" />
@@ -64,8 +64,8 @@
     <asp:Label ID="lblCountryData" runat="server" />
     <asp:Label ID="lblWWithdrawalNumber" runat="server" />
     W withdrawal number <asp:TextBox ID="txtWWithdrawalNumber" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvWWithdrawalNumber" runat="server" ControlToValidate="txtWWithdrawalNumber" />
-    <asp:RegularExpressionValidator ID="revWWithdrawalNumber" runat="server" ControlToValidate="txtWWithdrawalNumber" ValidationExpression=".*" />
+    <asp:RequiredFieldValidator ID="rfvWWithdrawalNumber" runat="server" ControlToValidate="txtWWithdrawalNumber" Text="*" />
+    <asp:RegularExpressionValidator ID="revWWithdrawalNumber" runat="server" ControlToValidate="txtWWithdrawalNumber" ValidationExpression=".*" Text="*" />
     Time zone control <uc:SupplyTrackTimeZoneControl ID="stTimeZoneControl" runat="server" />
     <asp:Label ID="lblCostCenter" runat="server" />
     <webc:DropDownListEx ID="ddlCostCenter" runat="server" />

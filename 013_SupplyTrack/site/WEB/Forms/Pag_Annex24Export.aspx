@@ -11,13 +11,13 @@
             <asp:TextBox ID="txtStartDate" runat="server" />
             <dramcale:Calendar ID="dteStartDate" runat="server" DatePickerMode="true" TextBoxId="txtStartDate" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
             <ajaxToolkit:MaskedEditExtender ID="mskStartDate" runat="server" TargetControlID="txtStartDate" Mask="99/99/9999" MaskType="Date" />
-            <ajaxToolkit:MaskedEditValidator ID="vldStartDate" runat="server" ControlExtender="mskStartDate" ControlToValidate="txtStartDate" />
+            <ajaxToolkit:MaskedEditValidator ID="vldStartDate" runat="server" ControlExtender="mskStartDate" ControlToValidate="txtStartDate" Text="*" />
             <asp:RequiredFieldValidator ID="reqStartDate" runat="server" ControlToValidate="txtStartDate" Text="*" /></td></tr>
         <tr><td><asp:Label ID="lblEndDate" Text="End date" runat="server" /></td><td>
             <asp:TextBox ID="txtEndDate" runat="server" />
             <dramcale:Calendar ID="dteEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
             <ajaxToolkit:MaskedEditExtender ID="mskEndDate" runat="server" TargetControlID="txtEndDate" Mask="99/99/9999" MaskType="Date" />
-            <ajaxToolkit:MaskedEditValidator ID="vldEndDate" runat="server" ControlExtender="mskEndDate" ControlToValidate="txtEndDate" />
+            <ajaxToolkit:MaskedEditValidator ID="vldEndDate" runat="server" ControlExtender="mskEndDate" ControlToValidate="txtEndDate" Text="*" />
             <asp:RequiredFieldValidator ID="reqEndDate" runat="server" ControlToValidate="txtEndDate" Text="*" /></td></tr>
     </table>
     <asp:Label ID="lblFiles" runat="server" />

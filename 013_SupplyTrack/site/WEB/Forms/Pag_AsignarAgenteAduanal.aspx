@@ -12,10 +12,10 @@
     <asp:Button ID="btnCloseWindow" Text="Close window" runat="server" Visible="false" OnClientClick="window.close(); return false;" />
     <asp:Label ID="lblAgenteAduanal" runat="server" />
     Agente aduanal <asp:DropDownList ID="ddlAgenteAduanal" runat="server" />
-    <asp:RequiredFieldValidator ID="CompareValidatorCB" runat="server" ControlToValidate="ddlAgenteAduanal" InitialValue="-1" />
+    <asp:RequiredFieldValidator ID="CompareValidatorCB" runat="server" ControlToValidate="ddlAgenteAduanal" InitialValue="-1" Text="*" />
     <asp:Label ID="lblRFCFIEL" runat="server" />
     Fiel <asp:DropDownList ID="ddlFiel" runat="server" />
-    <asp:RequiredFieldValidator ID="CompareValidatorRFCFiel" runat="server" ControlToValidate="ddlFiel" InitialValue="-1" />
+    <asp:RequiredFieldValidator ID="CompareValidatorRFCFiel" runat="server" ControlToValidate="ddlFiel" InitialValue="-1" Text="*" />
     <asp:Label ID="lblRFCConsulta" runat="server" />
     <asp:Button ID="btnRFCs" Text="RF cs" runat="server" OnClientClick="dlgRFcsConsulta.Open(); return false;" />
     <asp:Label ID="idlabel" runat="server" />
@@ -32,11 +32,11 @@
     Invoice date <asp:TextBox ID="txtInvoiceDate" runat="server" />
     <dramcale:Calendar ID="calInvoiceDate" runat="server" DatePickerMode="true" TextBoxId="txtInvoiceDate" />
     <ajax:MaskedEditExtender ID="mskeInvoiceDate" runat="server" TargetControlID="txtInvoiceDate" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="mskvInvoiceDate" runat="server" ControlToValidate="txtInvoiceDate" ControlExtender="mskeInvoiceDate" />
+    <ajax:MaskedEditValidator ID="mskvInvoiceDate" runat="server" ControlToValidate="txtInvoiceDate" ControlExtender="mskeInvoiceDate" Text="*" />
     End invoice date <asp:TextBox ID="txtEndInvoiceDate" runat="server" />
     <dramcale:Calendar ID="calEndInvoiceDate" runat="server" DatePickerMode="true" TextBoxId="txtEndInvoiceDate" />
     <ajax:MaskedEditExtender ID="mskeEndInvoiceDate" runat="server" TargetControlID="txtEndInvoiceDate" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="mskvEndInvoiceDate" runat="server" ControlToValidate="txtEndInvoiceDate" ControlExtender="mskeEndInvoiceDate" />
+    <ajax:MaskedEditValidator ID="mskvEndInvoiceDate" runat="server" ControlToValidate="txtEndInvoiceDate" ControlExtender="mskeEndInvoiceDate" Text="*" />
     <asp:PlaceHolder ID="phOthersFilters" runat="server" />
     Invoice number <asp:TextBox ID="TxtInvoiceNumber" runat="server" />
     <input type="checkbox" id="chkNoRequested" runat="server" />
@@ -54,9 +54,9 @@
     <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
     <asp:PlaceHolder ID="phRelatedInvoices" runat="server" />
     Custom broker for related invoices <asp:DropDownList ID="ddlCustomBrokerForRelatedInvoices" runat="server" />
-    <asp:RequiredFieldValidator ID="CompareValidatorCBForRelatedInvoices" runat="server" ControlToValidate="ddlCustomBrokerForRelatedInvoices" InitialValue="-1" />
+    <asp:RequiredFieldValidator ID="CompareValidatorCBForRelatedInvoices" runat="server" ControlToValidate="ddlCustomBrokerForRelatedInvoices" InitialValue="-1" Text="*" />
     RFC fiel for related invoices <asp:DropDownList ID="ddlRFCFielForRelatedInvoices" runat="server" />
-    <asp:RequiredFieldValidator ID="CompareValidatorRFCFielForRelatedInvoices" runat="server" ControlToValidate="ddlRFCFielForRelatedInvoices" InitialValue="-1" />
+    <asp:RequiredFieldValidator ID="CompareValidatorRFCFielForRelatedInvoices" runat="server" ControlToValidate="ddlRFCFielForRelatedInvoices" InitialValue="-1" Text="*" />
     <asp:Label ID="lblMessages" runat="server" />
     <asp:Label ID="lblMsgRequestedCOVE" runat="server" />
     <%-- columns by the indexes the code reads: 1 IdFactura, 5/6 entity, 8 delete, 9 IdDetalleFactura, 10 Item, 11 part, 12 COVE requests, 13/14 broker and RFC --%>

@@ -31,18 +31,18 @@
             <asp:TextBox ID="txtDateFrom" runat="server" />
             <dramcale:Calendar ID="calFrom" runat="server" />
             <ajax:MaskedEditExtender ID="meeDateFrom" runat="server" TargetControlID="txtDateFrom" Mask="99/99/9999" MaskType="Date" />
-            <ajax:MaskedEditValidator ID="mevDateFrom" runat="server" ControlToValidate="txtDateFrom" ControlExtender="meeDateFrom" ValidationGroup="Dates" />
-            <asp:RequiredFieldValidator ID="rfvtxtDateFrom" runat="server" ControlToValidate="txtDateFrom" ValidationGroup="Dates" />
+            <ajax:MaskedEditValidator ID="mevDateFrom" runat="server" ControlToValidate="txtDateFrom" ControlExtender="meeDateFrom" ValidationGroup="Dates" Text="*" />
+            <asp:RequiredFieldValidator ID="rfvtxtDateFrom" runat="server" ControlToValidate="txtDateFrom" ValidationGroup="Dates" Text="*" />
             Date to <asp:TextBox ID="txtDateTo" runat="server" />
             <dramcale:Calendar ID="calTo" runat="server" />
             <ajax:MaskedEditExtender ID="meeDateTo" runat="server" TargetControlID="txtDateTo" Mask="99/99/9999" MaskType="Date" />
-            <asp:RequiredFieldValidator ID="rfvtxtDateTo" runat="server" ControlToValidate="txtDateTo" ValidationGroup="Dates" />
-            <ajax:MaskedEditValidator ID="mevDateTo" runat="server" ControlToValidate="txtDateTo" ControlExtender="meeDateTo" ValidationGroup="Dates" />
+            <asp:RequiredFieldValidator ID="rfvtxtDateTo" runat="server" ControlToValidate="txtDateTo" ValidationGroup="Dates" Text="*" />
+            <ajax:MaskedEditValidator ID="mevDateTo" runat="server" ControlToValidate="txtDateTo" ControlExtender="meeDateTo" ValidationGroup="Dates" Text="*" />
         </td></tr></table>
         <table><tr id="trSearchByReference" runat="server"><td id="tdByReference" runat="server">
             <asp:Label ID="lblSearchReference" runat="server" />
             Search reference <asp:TextBox ID="txtSearchReference" runat="server" />
-            <asp:RequiredFieldValidator ID="rfvSearchReference" runat="server" ControlToValidate="txtSearchReference" ValidationGroup="Reference" />
+            <asp:RequiredFieldValidator ID="rfvSearchReference" runat="server" ControlToValidate="txtSearchReference" ValidationGroup="Reference" Text="*" />
         </td></tr></table>
         </ContentTemplate></asp:UpdatePanel>
         <img id="imgSearch" runat="server" alt="" />

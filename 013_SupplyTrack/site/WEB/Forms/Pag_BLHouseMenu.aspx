@@ -42,7 +42,7 @@
     <asp:HiddenField ID="hdnIdLogisticRoute" runat="server" />
     <asp:HiddenField ID="hdnIdTransportDocument" runat="server" />
     <asp:HiddenField ID="hdnIdBLCurrency" runat="server" />
-    <asp:CompareValidator ID="cmvTransportSupplier" runat="server" ControlToValidate="ddlTransportType" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="cmvTransportSupplier" runat="server" ControlToValidate="ddlTransportType" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:UpdatePanel ID="udpWindowMessages" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblWindowMessages" runat="server" />
     <asp:UpdatePanel ID="udpEquipments" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>

@@ -46,5 +46,5 @@
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblAmount" runat="server" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
-    <asp:CustomValidator ID="cust" runat="server" />
+    <asp:CustomValidator ID="cust" runat="server" Text="*" />
 </asp:Content>

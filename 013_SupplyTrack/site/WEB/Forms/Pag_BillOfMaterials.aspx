@@ -14,9 +14,9 @@
     Model <uc:SupplyTrackAutocompleteAdd ID="txtModel" runat="server" OnSelect="txtModel_Select" WebServiceType="Modelo" />
     Date <asp:TextBox ID="txtDate" runat="server" />
     <dramcale:Calendar ID="CalendarDate" runat="server" DatePickerMode="true" TextBoxId="txtDate" />
-    <asp:CompareValidator ID="CompareDate" runat="server" ControlToValidate="txtDate" Operator="DataTypeCheck" Type="Date" />
+    <asp:CompareValidator ID="CompareDate" runat="server" ControlToValidate="txtDate" Operator="DataTypeCheck" Type="Date" Text="*" />
     <ajax:MaskedEditExtender ID="MaskEditDate" runat="server" TargetControlID="txtDate" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="MaskedEditValidDate" runat="server" ControlExtender="MaskEditDate" ControlToValidate="txtDate" />
+    <ajax:MaskedEditValidator ID="MaskedEditValidDate" runat="server" ControlExtender="MaskEditDate" ControlToValidate="txtDate" Text="*" />
     <asp:Label ID="lblDescriptionParent" runat="server" />
     <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" CausesValidation="false" />
     <table id="tblControls" runat="server"><tr><td></td></tr></table>
@@ -30,27 +30,27 @@
     <asp:Label ID="lbldescription" runat="server" />
     <asp:TextBox ID="txtStartDate" runat="server" />
     <dramcale:Calendar ID="CalendarStartDate" runat="server" DatePickerMode="true" TextBoxId="txtStartDate" />
-    <asp:CompareValidator ID="CompareStartDate" runat="server" ControlToValidate="txtStartDate" Operator="DataTypeCheck" Type="Date" />
+    <asp:CompareValidator ID="CompareStartDate" runat="server" ControlToValidate="txtStartDate" Operator="DataTypeCheck" Type="Date" Text="*" />
     <ajax:MaskedEditExtender ID="MaskEditStartDate" runat="server" TargetControlID="txtStartDate" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="MaskedEditValidStartDate" runat="server" ControlExtender="MaskEditStartDate" ControlToValidate="txtStartDate" />
+    <ajax:MaskedEditValidator ID="MaskedEditValidStartDate" runat="server" ControlExtender="MaskEditStartDate" ControlToValidate="txtStartDate" Text="*" />
     End date <asp:TextBox ID="txtEndDate" runat="server" />
     <dramcale:Calendar ID="CalendarEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" />
-    <asp:CompareValidator ID="CompareEndDate" runat="server" ControlToValidate="txtEndDate" Operator="DataTypeCheck" Type="Date" />
+    <asp:CompareValidator ID="CompareEndDate" runat="server" ControlToValidate="txtEndDate" Operator="DataTypeCheck" Type="Date" Text="*" />
     <ajax:MaskedEditExtender ID="MaskedEditEndDate" runat="server" TargetControlID="txtEndDate" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="MaskedEditValidEndDate" runat="server" ControlExtender="MaskedEditEndDate" ControlToValidate="txtEndDate" />
+    <ajax:MaskedEditValidator ID="MaskedEditValidEndDate" runat="server" ControlExtender="MaskedEditEndDate" ControlToValidate="txtEndDate" Text="*" />
     Required qty <asp:TextBox ID="txtRequiredQty" runat="server" />
     <div id="labelUnidadM1" runat="server"></div>
-    <asp:CompareValidator ID="cvRequiredQty" runat="server" ControlToValidate="txtRequiredQty" Operator="DataTypeCheck" Type="Double" />
-    <asp:RegularExpressionValidator ID="revRequiredQty" runat="server" ControlToValidate="txtRequiredQty" ValidationExpression="^\d*\.?\d*$" />
-    <asp:RequiredFieldValidator ID="rfvRequiredQty" runat="server" ControlToValidate="txtRequiredQty" />
+    <asp:CompareValidator ID="cvRequiredQty" runat="server" ControlToValidate="txtRequiredQty" Operator="DataTypeCheck" Type="Double" Text="*" />
+    <asp:RegularExpressionValidator ID="revRequiredQty" runat="server" ControlToValidate="txtRequiredQty" ValidationExpression="^\d*\.?\d*$" Text="*" />
+    <asp:RequiredFieldValidator ID="rfvRequiredQty" runat="server" ControlToValidate="txtRequiredQty" Text="*" />
     Scrap qty <asp:TextBox ID="txtScrapQty" runat="server" />
     <div id="labelUnidadM2" runat="server"></div>
-    <asp:RegularExpressionValidator ID="revScrapQty" runat="server" ControlToValidate="txtScrapQty" ValidationExpression="^\d*\.?\d*$" />
-    <asp:RequiredFieldValidator ID="rfvScrapQty" runat="server" ControlToValidate="txtScrapQty" />
+    <asp:RegularExpressionValidator ID="revScrapQty" runat="server" ControlToValidate="txtScrapQty" ValidationExpression="^\d*\.?\d*$" Text="*" />
+    <asp:RequiredFieldValidator ID="rfvScrapQty" runat="server" ControlToValidate="txtScrapQty" Text="*" />
     Waste qty <asp:TextBox ID="txtWasteQty" runat="server" />
     <div id="labelUnidadM3" runat="server"></div>
-    <asp:RegularExpressionValidator ID="revWasteQty" runat="server" ControlToValidate="txtWasteQty" ValidationExpression="^\d*\.?\d*$" />
-    <asp:RequiredFieldValidator ID="rfvWasteQty" runat="server" ControlToValidate="txtWasteQty" />
+    <asp:RegularExpressionValidator ID="revWasteQty" runat="server" ControlToValidate="txtWasteQty" ValidationExpression="^\d*\.?\d*$" Text="*" />
+    <asp:RequiredFieldValidator ID="rfvWasteQty" runat="server" ControlToValidate="txtWasteQty" Text="*" />
     <asp:Label ID="lblTotalQty" runat="server" />
     <div id="labelUnidadM4" runat="server"></div>
     <asp:GridView ID="grdsubStitutes" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdsubStitutes_RowDataBound" OnSelectedIndexChanged="grdsubStitutes_SelectedIndexChanged"><Columns><asp:TemplateField><ItemTemplate><asp:HiddenField ID="hdfIdMaterialSubstitute" runat="server" Value='<%# Eval("IdMaterialSubstitute") %>' /><asp:HiddenField ID="hdfIdMaterialStructure" runat="server" Value='<%# Eval("IdMaterialStructure") %>' /><asp:Label ID="lblPriority" runat="server" Text='<%# Eval("Priority") %>' /><input type="button" id="btnEditSubstitute" value="Edit substitute" runat="server" /><asp:Button ID="btnDeleteSubstitute" Text="Delete substitute" runat="server" OnClick="btnDeleteSubstitute_Click" /></ItemTemplate></asp:TemplateField></Columns></asp:GridView>

@@ -22,7 +22,7 @@
     <asp:TextBox ID="txtNumeroOrdenCarga" runat="server" />
     Orden carga <asp:CheckBox ID="chkOrdenCarga" runat="server" />
     <asp:Label ID="lblOrdenCarga" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredFolio" runat="server" ControlToValidate="txtNumeroOrdenCarga" ValidationGroup="CargoOrder" />
+    <asp:RequiredFieldValidator ID="RequiredFolio" runat="server" ControlToValidate="txtNumeroOrdenCarga" ValidationGroup="CargoOrder" Text="*" />
     <asp:Label ID="lblOficina" runat="server" />
     Oficina <asp:TextBox ID="txtOficina" runat="server" />
     <input type="hidden" id="txtIdOficina" runat="server" />
@@ -37,7 +37,7 @@
         select: function (event, ui) { $(this).val(ui.item.value); $('#<%= txtIdOficina.ClientID %>').val(ui.item.id); __doPostBack('DesplegarUbicacionCargoOrder', ui.item.id); }
     });
     </script>
-    <asp:RequiredFieldValidator ID="RequiredOficina" runat="server" ControlToValidate="txtOficina" ValidationGroup="CargoOrder" />
+    <asp:RequiredFieldValidator ID="RequiredOficina" runat="server" ControlToValidate="txtOficina" ValidationGroup="CargoOrder" Text="*" />
     <asp:Button ID="btnOficina" Text="Oficina" runat="server" CausesValidation="false" OnChange="btnOficina_Change" OnClick="btnOficina_Click" />
     <asp:Label ID="lblTipoOperacion" runat="server" />
     Operacion <asp:RadioButtonList ID="rblOperacion" runat="server"><asp:ListItem Value="I" Text="I" /><asp:ListItem Value="O" Text="O" /></asp:RadioButtonList>
@@ -78,7 +78,7 @@
     <asp:TextBox ID="txtCarrier" runat="server" />
     <asp:Label ID="lblTipoTransporte" runat="server" />
     Tipo transporte <asp:DropDownList ID="ddlTipoTransporte" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtCPEditarDestino" ValidationGroup="EditarDestino" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtCPEditarDestino" ValidationGroup="EditarDestino" Text="*" />
     <asp:Label ID="lblPlacasVehiculo" runat="server" />
     <asp:TextBox ID="txtPlacasVehiculo" runat="server" />
     <asp:Label ID="lblFleteGuiaPagadoHasta" runat="server" />
@@ -93,19 +93,19 @@
     Costo flete <asp:TextBox ID="txtCostoFlete" runat="server" />
     <asp:Label ID="lblMonedaFlete" runat="server" />
     Moneda flete <asp:DropDownList ID="ddlMonedaFlete" runat="server" />
-    <asp:RegularExpressionValidator ID="ValidaCostoFlete" runat="server" ControlToValidate="txtCostoFlete" ValidationExpression=".*" ValidationGroup="CargoOrder" />
+    <asp:RegularExpressionValidator ID="ValidaCostoFlete" runat="server" ControlToValidate="txtCostoFlete" ValidationExpression=".*" ValidationGroup="CargoOrder" Text="*" />
     <asp:Label ID="lblCargoType" runat="server" />
     Cargo type <asp:DropDownList ID="ddlCargoType" runat="server" />
     <asp:Label ID="lblTipoFlete" runat="server" />
     Tipo flete <asp:DropDownList ID="ddlTipoFlete" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredTipoFlete" runat="server" ControlToValidate="ddlTipoFlete" ValidationGroup="CargoOrder" />
+    <asp:RequiredFieldValidator ID="RequiredTipoFlete" runat="server" ControlToValidate="ddlTipoFlete" ValidationGroup="CargoOrder" Text="*" />
     <asp:Label ID="lblEquipo" runat="server" />
     Equipment <uc:SupplyTrackAutocompleteAdd ID="txtEquipment" runat="server" WebServiceType="Equipment" />
     <asp:Label ID="lblFacturarA" runat="server" />
     Facturar a <asp:RadioButtonList ID="rdlFacturarA" runat="server"><asp:ListItem Value="C" Text="C" /><asp:ListItem Value="A" Text="A" /></asp:RadioButtonList>
     <asp:Label ID="lblNumeroEquipo" runat="server" />
     Numero equipo <asp:TextBox ID="txtNumeroEquipo" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredNumeroEquipo" runat="server" ControlToValidate="txtNumeroEquipo" ValidationGroup="CargoOrder" />
+    <asp:RequiredFieldValidator ID="RequiredNumeroEquipo" runat="server" ControlToValidate="txtNumeroEquipo" ValidationGroup="CargoOrder" Text="*" />
     <asp:Label ID="lblEntregarA" runat="server" />
     Entregar a <asp:RadioButtonList ID="rdlEntregarA" runat="server"><asp:ListItem Value="C" Text="C" /><asp:ListItem Value="A" Text="A" /></asp:RadioButtonList>
     <asp:Label ID="lblBoxType" runat="server" />
@@ -118,15 +118,15 @@
     Fecha <asp:TextBox ID="txtFecha" runat="server" />
     <dramcale:Calendar ID="calStartDate" runat="server" DatePickerMode="true" TextBoxId="txtFecha" />
     <ajax:MaskedEditExtender ID="meeCreatedDate" runat="server" TargetControlID="txtFecha" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="mevETA" runat="server" ControlExtender="meeCreatedDate" ControlToValidate="txtFecha" ValidationGroup="CargoOrder" />
-    <asp:RequiredFieldValidator ID="RequiredFechaSalida" runat="server" ControlToValidate="txtFecha" ValidationGroup="CargoOrder" />
+    <ajax:MaskedEditValidator ID="mevETA" runat="server" ControlExtender="meeCreatedDate" ControlToValidate="txtFecha" ValidationGroup="CargoOrder" Text="*" />
+    <asp:RequiredFieldValidator ID="RequiredFechaSalida" runat="server" ControlToValidate="txtFecha" ValidationGroup="CargoOrder" Text="*" />
     <asp:Label ID="lblOperador" runat="server" />
     Operador <asp:TextBox ID="txtOperador" runat="server" />
     <asp:Label ID="lblETA" runat="server" />
     ETA <asp:TextBox ID="txtETA" runat="server" />
     <dramcale:Calendar ID="calETA" runat="server" DatePickerMode="true" TextBoxId="txtETA" />
     <ajax:MaskedEditExtender ID="mskETA" runat="server" TargetControlID="txtETA" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="vldETA" runat="server" ControlExtender="mskETA" ControlToValidate="txtETA" ValidationGroup="CargoOrder" />
+    <ajax:MaskedEditValidator ID="vldETA" runat="server" ControlExtender="mskETA" ControlToValidate="txtETA" ValidationGroup="CargoOrder" Text="*" />
     <asp:Label ID="lblDocAdjuntos" runat="server" />
     <input type="button" id="btnImagen" value="Imagen" runat="server" />
     <asp:Label ID="lblInstrucciones" runat="server" />

@@ -70,9 +70,9 @@
     <asp:Button ID="btnApplyFilterOrderClosed" Text="Apply filter order closed" runat="server" OnClick="btnApplyFilterOrderClosed_OnClick" />
     <table><tr id="trException" runat="server"><td></td></tr></table>
     Causa <asp:DropDownList ID="ddlCausa" runat="server" />
-    <asp:CompareValidator ID="cmvCausa" runat="server" ControlToValidate="ddlCausa" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="cmvCausa" runat="server" ControlToValidate="ddlCausa" Operator="DataTypeCheck" Type="String" Text="*" />
     Cause factor <asp:DropDownList ID="DropDownCauseFactor" runat="server" />
-    <asp:CompareValidator ID="CmvCauseFactor" runat="server" ControlToValidate="DropDownCauseFactor" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="CmvCauseFactor" runat="server" ControlToValidate="DropDownCauseFactor" Operator="DataTypeCheck" Type="String" Text="*" />
     Critical <asp:CheckBox ID="chkCritical" runat="server" />
     Observations <asp:TextBox ID="txtObservations" runat="server" />
     <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />

@@ -12,42 +12,42 @@
     <asp:UpdatePanel ID="udpForm" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblAuthorizationNumber" runat="server" />
     Authorization number <asp:TextBox ID="txtAuthorizationNumber" runat="server" />
-    <asp:RequiredFieldValidator ID="reqtxtAuthorizationNumber" runat="server" ControlToValidate="txtAuthorizationNumber" />
+    <asp:RequiredFieldValidator ID="reqtxtAuthorizationNumber" runat="server" ControlToValidate="txtAuthorizationNumber" Text="*" />
     <asp:Label ID="lblStartDate" runat="server" />
     Start date <asp:TextBox ID="txtStartDate" runat="server" />
     <dramcale:Calendar ID="CalendarFromDate" runat="server" DatePickerMode="true" TextBoxId="txtStartDate" />
     <ajax:MaskedEditExtender ID="mmeFromDate" runat="server" TargetControlID="txtStartDate" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="mevFromDate" runat="server" ControlToValidate="txtStartDate" ControlExtender="mmeFromDate" />
-    <asp:RequiredFieldValidator ID="reqtxtStartDate" runat="server" ControlToValidate="txtStartDate" />
+    <ajax:MaskedEditValidator ID="mevFromDate" runat="server" ControlToValidate="txtStartDate" ControlExtender="mmeFromDate" Text="*" />
+    <asp:RequiredFieldValidator ID="reqtxtStartDate" runat="server" ControlToValidate="txtStartDate" Text="*" />
     <asp:Label ID="lblCountry" runat="server" />
     Country <asp:DropDownList ID="ddlCountry" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlCountry_SelectedIndexChanged" />
-    <asp:CompareValidator ID="cmpCountry" runat="server" ControlToValidate="ddlCountry" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="cmpCountry" runat="server" ControlToValidate="ddlCountry" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Label ID="lblEndDate" runat="server" />
     End date <asp:TextBox ID="txtEndDate" runat="server" />
     <dramcale:Calendar ID="CalendarEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" />
     <ajax:MaskedEditExtender ID="mmeToDate" runat="server" TargetControlID="txtEndDate" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="mevToDate" runat="server" ControlToValidate="txtEndDate" ControlExtender="mmeToDate" />
-    <asp:RequiredFieldValidator ID="reqtxtEndDate" runat="server" ControlToValidate="txtEndDate" />
+    <ajax:MaskedEditValidator ID="mevToDate" runat="server" ControlToValidate="txtEndDate" ControlExtender="mmeToDate" Text="*" />
+    <asp:RequiredFieldValidator ID="reqtxtEndDate" runat="server" ControlToValidate="txtEndDate" Text="*" />
     <asp:Label ID="lblHTSCode" runat="server" />
     HTS code <asp:TextBox ID="txtHTSCode" runat="server" />
     <asp:Label ID="lblHTSCodeValue" runat="server" />
     <a id="lnkFraccion" runat="server"></a>
     <input type="button" id="btnTarifa" value="Tarifa" runat="server" CausesValidation="false" OnServerClick="btnTarifa_ServerClick" />
-    <asp:RequiredFieldValidator ID="reqtxtHTSCode" runat="server" ControlToValidate="txtHTSCode" />
+    <asp:RequiredFieldValidator ID="reqtxtHTSCode" runat="server" ControlToValidate="txtHTSCode" Text="*" />
     <asp:Label ID="lblCUM" runat="server" />
     CUM <asp:DropDownList ID="ddlCUM" runat="server" />
-    <asp:CompareValidator ID="comCUM" runat="server" ControlToValidate="ddlCUM" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="comCUM" runat="server" ControlToValidate="ddlCUM" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Label ID="lblQuantity" runat="server" />
     Quantity <asp:TextBox ID="txtQuantity" runat="server" />
-    <asp:RegularExpressionValidator ID="RegQuantity" runat="server" ControlToValidate="txtQuantity" ValidationExpression=".*" />
-    <asp:RequiredFieldValidator ID="reqtxtQuantity" runat="server" ControlToValidate="txtQuantity" />
+    <asp:RegularExpressionValidator ID="RegQuantity" runat="server" ControlToValidate="txtQuantity" ValidationExpression=".*" Text="*" />
+    <asp:RequiredFieldValidator ID="reqtxtQuantity" runat="server" ControlToValidate="txtQuantity" Text="*" />
     <asp:Label ID="lblDollarValue" runat="server" />
     Dollar value <asp:TextBox ID="txtDollarValue" runat="server" />
-    <asp:RegularExpressionValidator ID="RegtxtDollarValue" runat="server" ControlToValidate="txtDollarValue" ValidationExpression=".*" />
-    <asp:RequiredFieldValidator ID="reqtxtDollarValue" runat="server" ControlToValidate="txtDollarValue" />
+    <asp:RegularExpressionValidator ID="RegtxtDollarValue" runat="server" ControlToValidate="txtDollarValue" ValidationExpression=".*" Text="*" />
+    <asp:RequiredFieldValidator ID="reqtxtDollarValue" runat="server" ControlToValidate="txtDollarValue" Text="*" />
     <asp:Label ID="LblDescripcion" runat="server" />
     Descripcion <asp:TextBox ID="TxtDescripcion" runat="server" />
-    <asp:RequiredFieldValidator ID="RqdDescripcion" runat="server" ControlToValidate="TxtDescripcion" />
+    <asp:RequiredFieldValidator ID="RqdDescripcion" runat="server" ControlToValidate="TxtDescripcion" Text="*" />
     <asp:HiddenField ID="hdnIdFraccionAutorizada" runat="server" Value="-1" />
     <asp:HiddenField ID="hdnNumeroAutorizacion" runat="server" />
     <asp:HiddenField ID="hdnFechaInicio" runat="server" />

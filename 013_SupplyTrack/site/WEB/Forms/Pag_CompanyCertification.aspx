@@ -10,14 +10,14 @@
     <asp:HiddenField ID="hdnIdCompanyCertification" runat="server" Value="-1" />
     <asp:Label ID="lblCertification" runat="server" />
     Certification <asp:DropDownList ID="ddlCertification" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvCertification" runat="server" ControlToValidate="ddlCertification" InitialValue="-1" />
+    <asp:RequiredFieldValidator ID="rfvCertification" runat="server" ControlToValidate="ddlCertification" InitialValue="-1" Text="*" />
     <asp:Label ID="lblActive" runat="server" />
     Active <asp:CheckBox ID="chkActive" runat="server" Checked="true" />
     <asp:Label ID="Label1" runat="server" />
     Start date <asp:TextBox ID="txtStartDate" runat="server" />
     <dramcale:Calendar ID="dteStartDate" runat="server" DatePickerMode="true" TextBoxId="txtStartDate" DateFormat="MM/dd/yyyy" />
     <ajax:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="txtStartDate" Mask="99/99/9999" MaskType="Date" />
-    <asp:RequiredFieldValidator ID="rfvStartDate" runat="server" ControlToValidate="txtStartDate" />
+    <asp:RequiredFieldValidator ID="rfvStartDate" runat="server" ControlToValidate="txtStartDate" Text="*" />
     <asp:Label ID="lblEndDate" runat="server" />
     End date <asp:TextBox ID="txtEndDate" runat="server" />
     <dramcale:Calendar ID="dteEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" DateFormat="MM/dd/yyyy" />

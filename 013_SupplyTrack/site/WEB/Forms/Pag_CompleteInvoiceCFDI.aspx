@@ -37,24 +37,24 @@
     <div id="divAuthorized" runat="server"></div>
     <div id="divReject" runat="server"></div>
     <asp:TextBox ID="txtSerie" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtSerie" />
-    <asp:RegularExpressionValidator ID="RegularExpressionValidator1" runat="server" ControlToValidate="txtSerie" ValidationExpression=".*" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtSerie" Text="*" />
+    <asp:RegularExpressionValidator ID="RegularExpressionValidator1" runat="server" ControlToValidate="txtSerie" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblFechaLiberacion" runat="server" />
     <asp:TextBox ID="txtInvoiceNumber" runat="server" />
-    <asp:RequiredFieldValidator ID="requiredtxtInvoiceNumber" runat="server" ControlToValidate="txtInvoiceNumber" />
-    <asp:RegularExpressionValidator ID="revInvoiceNumber" runat="server" ControlToValidate="txtInvoiceNumber" ValidationExpression=".*" />
+    <asp:RequiredFieldValidator ID="requiredtxtInvoiceNumber" runat="server" ControlToValidate="txtInvoiceNumber" Text="*" />
+    <asp:RegularExpressionValidator ID="revInvoiceNumber" runat="server" ControlToValidate="txtInvoiceNumber" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblInvoiceType" runat="server" />
     Invoice type <asp:DropDownList ID="ddlInvoiceType" runat="server" />
-    <asp:CompareValidator ID="cmvInvoiceType" runat="server" ControlToValidate="ddlInvoiceType" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="cmvInvoiceType" runat="server" ControlToValidate="ddlInvoiceType" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Literal ID="Literal1" runat="server" />
     <asp:Label ID="lblInvoiceERPType" runat="server" />
     <asp:Label ID="lblControlNumber" runat="server" />
     <asp:TextBox ID="txtControlNumber" runat="server" />
     Invoice date <asp:TextBox ID="txtInvoiceDate" runat="server" />
     <dramcale:Calendar ID="dteInvoice" runat="server" DatePickerMode="true" TextBoxId="txtInvoiceDate" OnDateChanged="dteInvoice_DateChanged1" />
-    <asp:RequiredFieldValidator ID="vldRequieredInvoiceDate" runat="server" ControlToValidate="txtInvoiceDate" />
+    <asp:RequiredFieldValidator ID="vldRequieredInvoiceDate" runat="server" ControlToValidate="txtInvoiceDate" Text="*" />
     <ajax:MaskedEditExtender ID="mskInvoiceDate" runat="server" TargetControlID="txtInvoiceDate" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="vldInvoiceDate" runat="server" ControlExtender="mskInvoiceDate" ControlToValidate="txtInvoiceDate" />
+    <ajax:MaskedEditValidator ID="vldInvoiceDate" runat="server" ControlExtender="mskInvoiceDate" ControlToValidate="txtInvoiceDate" Text="*" />
     <asp:HiddenField ID="hdnSupplierLocationId" runat="server" />
     <asp:HiddenField ID="hdnSupplierId" runat="server" />
     <asp:HiddenField ID="hdnCustomerLocationId" runat="server" />
@@ -64,12 +64,12 @@
     <asp:Button ID="btnValidateSupplierLocation" Text="Validate supplier location" runat="server" CausesValidation="false" OnClick="btnValidateSupplierLocation_Click" />
     <input type="button" id="btnOpenSearchSupplierLocation" value="Open search supplier location" runat="server" onclick="OpenWindowSearchSupplierLocation()" />
     <asp:Button ID="btnDeleteSupplier" Text="Delete supplier" runat="server" OnClick="btnDeletesupplier_Click" />
-    <asp:RequiredFieldValidator ID="rfvSupplierLocation" runat="server" ControlToValidate="txtSupplierLocation" />
+    <asp:RequiredFieldValidator ID="rfvSupplierLocation" runat="server" ControlToValidate="txtSupplierLocation" Text="*" />
     Customer location <asp:TextBox ID="txtCustomerLocation" runat="server" />
     <asp:HiddenField ID="hdnCustomerLocationNumber" runat="server" />
     <asp:Button ID="btnValidateCustomerLocation" Text="Validate customer location" runat="server" CausesValidation="false" OnClick="btnValidateCustomerLocation_Click1" />
     <input type="button" id="btnOpenSearchCustomerLocation" runat="server" value="..." onclick="OpenWindowSearchCustomerLocation()" />
-    <asp:RequiredFieldValidator ID="rfvCustomerLocation" runat="server" ControlToValidate="txtCustomerLocation" />
+    <asp:RequiredFieldValidator ID="rfvCustomerLocation" runat="server" ControlToValidate="txtCustomerLocation" Text="*" />
     <asp:Label ID="lblInfoSupplierEntityNumber" runat="server" />
     <asp:Label ID="lblInfoCustomerEntityNumber" runat="server" />
     <asp:Label ID="lblInfoSupplierName" runat="server" />
@@ -113,7 +113,7 @@
     <asp:HiddenField ID="hdnDestinationLocationNumber" runat="server" />
     <asp:Button ID="btnValidateDestination" Text="Validate destination" runat="server" CausesValidation="false" OnClick="btnValidateDestination_Click1" />
     <input type="button" id="btnSearchDestinationLocation" value="Search destination location" runat="server" onclick="OpenWindowSearchDestinationLocation()" />
-    <asp:RequiredFieldValidator ID="rfvDestinationLocation" runat="server" ControlToValidate="txtDestinationLocation" />
+    <asp:RequiredFieldValidator ID="rfvDestinationLocation" runat="server" ControlToValidate="txtDestinationLocation" Text="*" />
     <asp:Label ID="lblCarrierName" runat="server" />
     <asp:Label ID="lblInfoCarrierName" runat="server" />
     <asp:Label ID="lblInfoDestinationName" runat="server" />
@@ -143,24 +143,24 @@
     <webc:DropDownListEx ID="cmbCurrency" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbCurrency_SelectedIndexChanged" />
     <asp:Button ID="btnValidateCurrency" Text="Validate currency" runat="server" CausesValidation="false" OnClick="btnValidateCurrency_Click" />
     <input type="button" id="btnOpenSearchCurrency" value="Open search currency" runat="server" onclick="OpenWindowSearchCurrency()" />
-    <asp:CompareValidator ID="vldCurrency" runat="server" ControlToValidate="cmbCurrency" Operator="NotEqual" ValueToCompare="-1" />
+    <asp:CompareValidator ID="vldCurrency" runat="server" ControlToValidate="cmbCurrency" Operator="NotEqual" ValueToCompare="-1" Text="*" />
     <asp:Label ID="lblPaymentTerms" runat="server" />
     <webc:DropDownListEx ID="cmbPaymentTerms" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbPaymentTerms_SelectedIndexChanged" />
     <asp:Button ID="btnValidatePayment" Text="Validate payment" runat="server" CausesValidation="false" OnClick="btnValidatePayment_Click" />
     <input type="button" id="btnOpenSearchPayment" value="Open search payment" runat="server" onclick="OpenWindowSearchPayment()" />
-    <asp:CompareValidator ID="vldPaymentTerms" runat="server" ControlToValidate="cmbPaymentTerms" Operator="NotEqual" ValueToCompare="-1" />
+    <asp:CompareValidator ID="vldPaymentTerms" runat="server" ControlToValidate="cmbPaymentTerms" Operator="NotEqual" ValueToCompare="-1" Text="*" />
     <asp:Label ID="lblPaymentTermsDescription" runat="server" />
     <asp:TextBox ID="txtCurrencyFactor" runat="server" />
-    <asp:RegularExpressionValidator ID="revCurrencyFactor" runat="server" ControlToValidate="txtCurrencyFactor" ValidationExpression="\d+(\.\d+)?" />
-    <asp:RequiredFieldValidator ID="vldCurrencyFactor" runat="server" ControlToValidate="txtCurrencyFactor" />
+    <asp:RegularExpressionValidator ID="revCurrencyFactor" runat="server" ControlToValidate="txtCurrencyFactor" ValidationExpression="\d+(\.\d+)?" Text="*" />
+    <asp:RequiredFieldValidator ID="vldCurrencyFactor" runat="server" ControlToValidate="txtCurrencyFactor" Text="*" />
     <webc:DropDownListEx ID="cmbIncoterm" runat="server" />
     <asp:Button ID="btnValidateIncoterm" Text="Validate incoterm" runat="server" CausesValidation="false" OnClick="btnValidateIncoterm_Click" />
     <input type="button" id="btnOpenSearchIncoterm" value="Open search incoterm" runat="server" onclick="OpenWindowSearchIncoterm()" />
-    <asp:CompareValidator ID="vldIncoterms" runat="server" ControlToValidate="cmbIncoterm" Operator="NotEqual" ValueToCompare="-1" />
+    <asp:CompareValidator ID="vldIncoterms" runat="server" ControlToValidate="cmbIncoterm" Operator="NotEqual" ValueToCompare="-1" Text="*" />
     Currency change <asp:TextBox ID="txtCurrencyChange" runat="server" />
     <asp:Image ID="imgWarningCurrency" runat="server" />
-    <asp:RegularExpressionValidator ID="revCurrencyChange" runat="server" ControlToValidate="txtCurrencyChange" ValidationExpression="\d+(\.\d+)?" />
-    <asp:RequiredFieldValidator ID="rfvCurrencyChange" runat="server" ControlToValidate="txtCurrencyChange" />
+    <asp:RegularExpressionValidator ID="revCurrencyChange" runat="server" ControlToValidate="txtCurrencyChange" ValidationExpression="\d+(\.\d+)?" Text="*" />
+    <asp:RequiredFieldValidator ID="rfvCurrencyChange" runat="server" ControlToValidate="txtCurrencyChange" Text="*" />
     <asp:Label ID="lblBank" runat="server" />
     <table id="tblBank" runat="server"><tr><td></td></tr></table>
     <webc:DropDownListEx ID="cmbBank" runat="server" />
@@ -173,7 +173,7 @@
     Observations <asp:TextBox ID="txtObservations" runat="server" />
     <input type="button" id="btnSearchObservations" value="Search observations" runat="server" onclick="OpenWindowSearchObservations()" />
     <asp:Button ID="btnValidateObservations" Text="Validate observations" runat="server" CausesValidation="false" OnClick="btnValidateObservations_Click" />
-    <asp:RegularExpressionValidator ID="vldtxtObservations" runat="server" ControlToValidate="txtObservations" ValidationExpression=".*" />
+    <asp:RegularExpressionValidator ID="vldtxtObservations" runat="server" ControlToValidate="txtObservations" ValidationExpression=".*" Text="*" />
     <table id="tblTotals" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblSubTotal" runat="server" />
     <asp:Label ID="lblInfoSubTotal" runat="server" />
@@ -184,8 +184,8 @@
     <asp:Label ID="lblAdvances" runat="server" />
     <asp:TextBox ID="txtAdvances" runat="server" />
     <input type="button" id="btnAddAdvances" value="Add advances" runat="server" onclick="OpenWindowAddAdvances()" />
-    <asp:RequiredFieldValidator ID="vldAdvances" runat="server" ControlToValidate="txtAdvances" />
-    <asp:RegularExpressionValidator ID="revAdvances" runat="server" ControlToValidate="txtAdvances" ValidationExpression="\d+(\.\d+)?" />
+    <asp:RequiredFieldValidator ID="vldAdvances" runat="server" ControlToValidate="txtAdvances" Text="*" />
+    <asp:RegularExpressionValidator ID="revAdvances" runat="server" ControlToValidate="txtAdvances" ValidationExpression="\d+(\.\d+)?" Text="*" />
     <asp:Label ID="lblInfoTotalValue" runat="server" />
     <asp:Label ID="lblSubTotalUSD" runat="server" />
     <asp:Label ID="lblInfoSubtotalUSD" runat="server" Text="0" />
@@ -238,11 +238,11 @@
     <asp:UpdatePanel ID="updRetentions" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblAddRetentionControls" runat="server"><tr><td></td></tr></table>
     <webc:DropDownListEx ID="ddlRetention" runat="server" />
-    <asp:CompareValidator ID="cvRetention" runat="server" ControlToValidate="ddlRetention" Operator="NotEqual" ValueToCompare="-1" ValidationGroup="Retention" />
-    <asp:CustomValidator ID="cuvRepeatedRetention" runat="server" ControlToValidate="ddlRetention" ValidationGroup="Retention" OnServerValidate="cuvRepeatedRetention_ServerValidate" />
+    <asp:CompareValidator ID="cvRetention" runat="server" ControlToValidate="ddlRetention" Operator="NotEqual" ValueToCompare="-1" ValidationGroup="Retention" Text="*" />
+    <asp:CustomValidator ID="cuvRepeatedRetention" runat="server" ControlToValidate="ddlRetention" ValidationGroup="Retention" OnServerValidate="cuvRepeatedRetention_ServerValidate" Text="*" />
     <asp:TextBox ID="txtAmountRetention" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvAmount" runat="server" ControlToValidate="txtAmountRetention" ValidationGroup="Retention" />
-    <asp:CompareValidator ID="cvAmount" runat="server" ControlToValidate="txtAmountRetention" Operator="DataTypeCheck" Type="Double" ValidationGroup="Retention" />
+    <asp:RequiredFieldValidator ID="rfvAmount" runat="server" ControlToValidate="txtAmountRetention" ValidationGroup="Retention" Text="*" />
+    <asp:CompareValidator ID="cvAmount" runat="server" ControlToValidate="txtAmountRetention" Operator="DataTypeCheck" Type="Double" ValidationGroup="Retention" Text="*" />
     <asp:Button ID="btnAddRetention" Text="Add retention" runat="server" ValidationGroup="Retention" OnClick="btnAddRetention_Click" />
     <table id="tblGridDetalle" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdRetentions" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdRetentions_RowDataBound" OnRowEditing="grdRetentions_RowEditing" OnRowCancelingEdit="grdRetentions_RowCancelingEdit" OnRowUpdating="grdRetentions_RowUpdating" OnRowDeleting="grdRetentions_RowDeleting" />

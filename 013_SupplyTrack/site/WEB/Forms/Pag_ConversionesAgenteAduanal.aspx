@@ -10,24 +10,24 @@
     <asp:HiddenField ID="hdnIdConversion" runat="server" Value="-1" />
     <asp:Label ID="lblOrigen" runat="server" />
     Origen <asp:DropDownList ID="ddlOrigen" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvOrigen" runat="server" ControlToValidate="ddlOrigen" InitialValue="-1" />
+    <asp:RequiredFieldValidator ID="rfvOrigen" runat="server" ControlToValidate="ddlOrigen" InitialValue="-1" Text="*" />
     <asp:Label ID="lblDestino" runat="server" />
     Destino <asp:DropDownList ID="ddlDestino" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvDestino" runat="server" ControlToValidate="ddlDestino" InitialValue="-1" />
+    <asp:RequiredFieldValidator ID="rfvDestino" runat="server" ControlToValidate="ddlDestino" InitialValue="-1" Text="*" />
     <asp:Label ID="lblFactor" runat="server" />
     Factor <asp:TextBox ID="txtFactor" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvFactor" runat="server" ControlToValidate="txtFactor" />
-    <asp:CompareValidator ID="cvFactor" runat="server" ControlToValidate="txtFactor" Operator="DataTypeCheck" Type="String" />
+    <asp:RequiredFieldValidator ID="rfvFactor" runat="server" ControlToValidate="txtFactor" Text="*" />
+    <asp:CompareValidator ID="cvFactor" runat="server" ControlToValidate="txtFactor" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Label ID="lblAgenteAduanal" runat="server" />
     Agente aduanal <asp:TextBox ID="txtAgenteAduanal" runat="server" />
     <asp:HiddenField ID="hdnIdAgenteAduanal" runat="server" Value="-1" />
-    <asp:RequiredFieldValidator ID="rfvAgenteAduanal" runat="server" ControlToValidate="txtAgenteAduanal" />
-    <asp:CustomValidator ID="cvAgenteAduanal" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvAgenteAduanal" runat="server" ControlToValidate="txtAgenteAduanal" Text="*" />
+    <asp:CustomValidator ID="cvAgenteAduanal" runat="server" Text="*" />
     <asp:Label ID="lblParte" runat="server" />
     Parte <asp:TextBox ID="txtParte" runat="server" />
     <asp:HiddenField ID="hdnIdParte" runat="server" Value="-1" />
-    <asp:RequiredFieldValidator ID="rfvParte" runat="server" ControlToValidate="txtParte" />
-    <asp:CustomValidator ID="cvParte" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvParte" runat="server" ControlToValidate="txtParte" Text="*" />
+    <asp:CustomValidator ID="cvParte" runat="server" Text="*" />
     <script type="text/javascript">
     $('#<%= txtAgenteAduanal.ClientID %>').autocomplete({
         source: function (request, response) {

@@ -8,18 +8,18 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:UpdatePanel ID="udpTransportSupplier" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     Transport supplier <uc:SupplyTrackSearchEntity ID="seTransportSupplier" runat="server" />
-    <asp:CompareValidator ID="cvtTransportSupplier" runat="server" ControlToValidate="txtQuotationNumber" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="cvtTransportSupplier" runat="server" ControlToValidate="txtQuotationNumber" Operator="DataTypeCheck" Type="String" Text="*" />
     Quotation number <asp:TextBox ID="txtQuotationNumber" runat="server" />
     <webc:DropDownListEx ID="ddlTransportType" runat="server" />
     <webc:DropDownListEx ID="ddlEquipmentType" runat="server" />
     Initial date <asp:TextBox ID="txtInitialDate" runat="server" />
     <dramcale:Calendar ID="calInitialDate" runat="server" DatePickerMode="true" TextBoxId="txtInitialDate" />
     <ajax:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="txtInitialDate" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="mevInitialDate" runat="server" ControlExtender="meeInitialDate" ControlToValidate="txtInitialDate" />
+    <ajax:MaskedEditValidator ID="mevInitialDate" runat="server" ControlExtender="meeInitialDate" ControlToValidate="txtInitialDate" Text="*" />
     Final date <asp:TextBox ID="txtFinalDate" runat="server" />
     <dramcale:Calendar ID="calFinalDate" runat="server" DatePickerMode="true" TextBoxId="txtFinalDate" />
     <ajax:MaskedEditExtender ID="meeFinalDate" runat="server" TargetControlID="txtFinalDate" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="mevFinalDate" runat="server" ControlExtender="meeFinalDate" ControlToValidate="txtFinalDate" />
+    <ajax:MaskedEditValidator ID="mevFinalDate" runat="server" ControlExtender="meeFinalDate" ControlToValidate="txtFinalDate" Text="*" />
     Status <asp:RadioButtonList ID="rdlStatus" runat="server"><asp:ListItem Value="0" Selected="True">*</asp:ListItem><asp:ListItem Value="1">1</asp:ListItem><asp:ListItem Value="2">0</asp:ListItem></asp:RadioButtonList>
     <asp:UpdatePanel ID="udpSearch" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />

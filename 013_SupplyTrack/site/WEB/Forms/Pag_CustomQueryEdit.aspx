@@ -10,11 +10,11 @@
     <asp:Label ID="lblError" runat="server" />
     <asp:Label ID="lblName" runat="server" />
     <asp:TextBox ID="txtName" runat="server" />
-    <asp:RequiredFieldValidator ID="reqName" runat="server" ControlToValidate="txtName" />
+    <asp:RequiredFieldValidator ID="reqName" runat="server" ControlToValidate="txtName" Text="*" />
     <asp:Label ID="lblTables" runat="server" />
     <asp:Label ID="lblDescription" runat="server" />
     <textarea id="txtDescription" runat="server"></textarea>
-    <asp:RequiredFieldValidator ID="reqDescription" runat="server" ControlToValidate="txtDescription" />
+    <asp:RequiredFieldValidator ID="reqDescription" runat="server" ControlToValidate="txtDescription" Text="*" />
     <asp:Panel ID="pnlTrvLocation" runat="server" />
     <asp:Literal ID="trvTables" runat="server" />
     <asp:UpdatePanel ID="upSQLEditor" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>

@@ -21,7 +21,7 @@
             <asp:TextBox ID="txtIssueDateStart" runat="server" />
             <ajaxToolkit:MaskedEditExtender ID="meeDate" runat="server" TargetControlID="txtIssueDateStart" Mask="99/99/9999" MaskType="Date" />
             <dramcale:Calendar ID="calFechaInicial" runat="server" DatePickerMode="true" TextBoxId="txtIssueDateStart" />
-            <ajaxToolkit:MaskedEditValidator ID="mevDate" runat="server" ControlExtender="meeDate" ControlToValidate="txtIssueDateStart" />
+            <ajaxToolkit:MaskedEditValidator ID="mevDate" runat="server" ControlExtender="meeDate" ControlToValidate="txtIssueDateStart" Text="*" />
             <asp:Label ID="lblIssueDateError" runat="server" Visible="false" />
         </td></tr>
         <tr><td><asp:Label ID="lblCustomer" runat="server" /></td><td>

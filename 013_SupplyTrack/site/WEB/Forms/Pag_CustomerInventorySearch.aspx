@@ -16,12 +16,12 @@
             Issue date start <asp:TextBox ID="txtIssueDateStart" runat="server" />
             <ajaxToolkit:MaskedEditExtender ID="meeDate" runat="server" TargetControlID="txtIssueDateStart" Mask="99/99/9999" MaskType="Date" />
             <dramcale:Calendar ID="calFechaInicial" runat="server" DatePickerMode="true" TextBoxId="txtIssueDateStart" />
-            <ajaxToolkit:MaskedEditValidator ID="mevDate" runat="server" ControlExtender="meeDate" ControlToValidate="txtIssueDateStart" />
+            <ajaxToolkit:MaskedEditValidator ID="mevDate" runat="server" ControlExtender="meeDate" ControlToValidate="txtIssueDateStart" Text="*" />
             <asp:Label ID="lblIssueDateTo" runat="server" />
             Issue date end <asp:TextBox ID="txtIssueDateEnd" runat="server" />
             <ajaxToolkit:MaskedEditExtender ID="meeFechaFinal" runat="server" TargetControlID="txtIssueDateEnd" Mask="99/99/9999" MaskType="Date" />
             <dramcale:Calendar ID="calFechaFinal" runat="server" DatePickerMode="true" TextBoxId="txtIssueDateEnd" />
-            <ajaxToolkit:MaskedEditValidator ID="mevFechaFinal" runat="server" ControlExtender="meeFechaFinal" ControlToValidate="txtIssueDateEnd" />
+            <ajaxToolkit:MaskedEditValidator ID="mevFechaFinal" runat="server" ControlExtender="meeFechaFinal" ControlToValidate="txtIssueDateEnd" Text="*" />
             <asp:Label ID="lblIssueDateError" runat="server" Visible="false" />
         </td></tr>
         <tr><td><asp:Label ID="lblCustomer" runat="server" /></td><td><uc:SupplyTrackAutocompleteAdd ID="txtCustomer" runat="server" WebServiceType="Customer" /></td></tr>

@@ -38,33 +38,33 @@
     Carrier <uc:SupplyTrackAutocompleteAdd ID="txtCarrier" runat="server" OnSelect="txtCarrier_Select" WebServiceType="Carrier" />
     <asp:Label ID="lblCustoms" runat="server" />
     Customs <asp:DropDownList ID="ddlCustoms" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlCustoms_SelectedIndexChanged" />
-    <asp:RequiredFieldValidator ID="requiredDdlCustoms" runat="server" ControlToValidate="ddlCustoms" />
+    <asp:RequiredFieldValidator ID="requiredDdlCustoms" runat="server" ControlToValidate="ddlCustoms" Text="*" />
     <asp:Label ID="FacturasSinTransportista" runat="server" />
     Facturas sin transportista <asp:CheckBox ID="chkFacturasSinTransportista" runat="server" />
     <asp:HiddenField ID="hdnFacturasSinTransportista" runat="server" />
     <asp:Label ID="lblPatentNumber" runat="server" />
     Patent number <asp:DropDownList ID="ddlPatentNumber" runat="server" />
-    <asp:RequiredFieldValidator ID="requiredDdlPatentNumber" runat="server" ControlToValidate="ddlPatentNumber" />
+    <asp:RequiredFieldValidator ID="requiredDdlPatentNumber" runat="server" ControlToValidate="ddlPatentNumber" Text="*" />
     <asp:Label ID="lblCAAT" runat="server" />
     <asp:Label ID="lblCAATValue" runat="server" />
     <asp:Label ID="lblCustomsSection" runat="server" />
     Customs section <asp:DropDownList ID="ddlCustomsSection" runat="server" />
-    <asp:RequiredFieldValidator ID="requiredDdlCustomsSection" runat="server" ControlToValidate="ddlCustomsSection" />
+    <asp:RequiredFieldValidator ID="requiredDdlCustomsSection" runat="server" ControlToValidate="ddlCustomsSection" Text="*" />
     <asp:Label ID="lblTransportType" runat="server" />
     Transport type <asp:DropDownList ID="ddlTransportType" runat="server" />
-    <asp:RequiredFieldValidator ID="requiredDdlTransportType" runat="server" ControlToValidate="ddlTransportType" />
+    <asp:RequiredFieldValidator ID="requiredDdlTransportType" runat="server" ControlToValidate="ddlTransportType" Text="*" />
     <asp:Label ID="lblRFC" runat="server" />
     RFC <asp:DropDownList ID="ddlRFC" runat="server" />
-    <asp:RequiredFieldValidator ID="requiredDdlRFC" runat="server" ControlToValidate="ddlRFC" />
+    <asp:RequiredFieldValidator ID="requiredDdlRFC" runat="server" ControlToValidate="ddlRFC" Text="*" />
     <asp:Label ID="lblTransportId" runat="server" />
     Transport id <asp:TextBox ID="txtTransportId" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredtxtTransportId" runat="server" ControlToValidate="txtTransportId" />
+    <asp:RequiredFieldValidator ID="RequiredtxtTransportId" runat="server" ControlToValidate="txtTransportId" Text="*" />
     <asp:Label ID="lblCartaPorteE" runat="server" />
     <asp:Button ID="btnCartaPorte" Text="Carta porte" runat="server" OnClick="btnCartaPorte_Click" />
     <asp:Label ID="lblUniqueBadgeNumber" runat="server" />
     Unique badge number <asp:TextBox ID="txtUniqueBadgeNumber" runat="server" />
-    <asp:RequiredFieldValidator ID="requiredUniqueBadgeNumber" runat="server" ControlToValidate="txtUniqueBadgeNumber" />
-    <asp:RegularExpressionValidator ID="regexUniqueBadgeNumber" runat="server" ControlToValidate="txtUniqueBadgeNumber" ValidationExpression=".*" />
+    <asp:RequiredFieldValidator ID="requiredUniqueBadgeNumber" runat="server" ControlToValidate="txtUniqueBadgeNumber" Text="*" />
+    <asp:RegularExpressionValidator ID="regexUniqueBadgeNumber" runat="server" ControlToValidate="txtUniqueBadgeNumber" ValidationExpression=".*" Text="*" />
     <asp:Button ID="btnEditHeader" Text="Edit header" runat="server" OnClick="btnEditHeader_Click" />
     <asp:Button ID="btnContinue" Text="Continue" runat="server" OnClick="btnContinue_Click" />
     <dramwind:Dialog ID="dlgEditHeader" runat="server">
@@ -81,7 +81,7 @@
     <asp:Panel ID="Panel2" runat="server" />
     <asp:Label ID="lblContainer" runat="server" />
     Container <asp:TextBox ID="txtContainer" runat="server" />
-    <asp:CustomValidator ID="requiredTxtContainer" runat="server" />
+    <asp:CustomValidator ID="requiredTxtContainer" runat="server" Text="*" />
     <asp:Label ID="lblPedimentos" runat="server" />
     <asp:Label ID="lblInvoices" runat="server" />
     <asp:Label ID="lblSeal" runat="server" />

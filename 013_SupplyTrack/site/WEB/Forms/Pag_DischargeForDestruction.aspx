@@ -17,7 +17,7 @@
             <dramcale:Calendar ID="calDate" runat="server" DatePickerMode="true" TextBoxId="txtDate" />
             <asp:RequiredFieldValidator ID="rfvDate" runat="server" ControlToValidate="txtDate" ValidationGroup="Header" Text="*" />
             <ajaxToolkit:MaskedEditExtender ID="meeDate" runat="server" TargetControlID="txtDate" Mask="99/99/9999" MaskType="Date" />
-            <ajaxToolkit:MaskedEditValidator ID="vldDate" runat="server" ControlExtender="meeDate" ControlToValidate="txtDate" ValidationGroup="Header" /></td></tr>
+            <ajaxToolkit:MaskedEditValidator ID="vldDate" runat="server" ControlExtender="meeDate" ControlToValidate="txtDate" ValidationGroup="Header" Text="*" /></td></tr>
     </table>
     <asp:Button ID="btnApply" runat="server" Text="OK" OnClick="btnApply_Click" ValidationGroup="Header" />
     <asp:CustomValidator ID="cusError" runat="server" Display="Dynamic" ValidationGroup="Header" />

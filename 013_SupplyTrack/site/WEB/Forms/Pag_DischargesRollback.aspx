@@ -16,12 +16,12 @@
             <dramcale:Calendar ID="CalendarFromDate" runat="server" DatePickerMode="true" TextBoxId="txtFromDate" />
             <asp:CompareValidator ID="CompareFromDate" runat="server" ControlToValidate="txtFromDate" Operator="DataTypeCheck" Type="Date" Text="*" />
             <ajaxToolkit:MaskedEditExtender ID="MaskEditFromDate" runat="server" TargetControlID="txtFromDate" Mask="99/99/9999" MaskType="Date" />
-            <ajaxToolkit:MaskedEditValidator ID="MaskedEditValidFromDate" runat="server" ControlExtender="MaskEditFromDate" ControlToValidate="txtFromDate" />
+            <ajaxToolkit:MaskedEditValidator ID="MaskedEditValidFromDate" runat="server" ControlExtender="MaskEditFromDate" ControlToValidate="txtFromDate" Text="*" />
             To date <asp:TextBox ID="txtToDate" runat="server" />
             <dramcale:Calendar ID="CalendarToDate" runat="server" DatePickerMode="true" TextBoxId="txtToDate" />
             <asp:CompareValidator ID="CompareToDate" runat="server" ControlToValidate="txtToDate" ControlToCompare="txtFromDate" Operator="GreaterThanEqual" Type="Date" Text="*" />
             <ajaxToolkit:MaskedEditExtender ID="MaskedEditToDate" runat="server" TargetControlID="txtToDate" Mask="99/99/9999" MaskType="Date" />
-            <ajaxToolkit:MaskedEditValidator ID="MaskedEditValidToDate" runat="server" ControlExtender="MaskedEditToDate" ControlToValidate="txtToDate" /></td></tr>
+            <ajaxToolkit:MaskedEditValidator ID="MaskedEditValidToDate" runat="server" ControlExtender="MaskedEditToDate" ControlToValidate="txtToDate" Text="*" /></td></tr>
         <tr><td>Customer <uc:SupplyTrackAutocompleteAdd ID="txtCustomer" runat="server" WebServiceType="CustomerLocation" OnSelect="txtCustomer_Select" /></td>
             <td>Supplier <uc:SupplyTrackAutocompleteAdd ID="txtSupplier" runat="server" OnSelect="txtSupplier_Select" WebServiceType="SupplierLocations" /></td></tr>
         <tr><td><asp:Label ID="lblNameCustomer" runat="server" /></td><td><asp:Label ID="lblNameSupplier" runat="server" /></td></tr>

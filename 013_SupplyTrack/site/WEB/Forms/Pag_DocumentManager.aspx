@@ -42,7 +42,7 @@
     Fecha inicial <asp:TextBox ID="txtFechaInicial" runat="server" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtFechaInicial" Mask="99/99/9999" MaskType="Date" />
         <dramcale:Calendar ID="CalendarFecSalidaIni" runat="server" />
-    <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlToValidate="txtFechaInicial" ControlExtender="MaskedEditExtender1" />
+    <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlToValidate="txtFechaInicial" ControlExtender="MaskedEditExtender1" Text="*" />
     <asp:Label ID="lblContainer" runat="server" />
     A containers <uc:SupplyTrackAutocompleteAdd ID="aContainers" runat="server" WebServiceType="SelectContainerWS" />
     <table><tr id="trCheckBoxFilter" runat="server"><td></td></tr></table>

@@ -51,11 +51,11 @@
     Part model no <uc:SupplyTrackSearchPartModel ID="searchPartModelNo" runat="server" OnValidated="partModel_Validated" />
     Initial date <asp:TextBox ID="txtInitialDate" runat="server" />
     <ajax:MaskedEditExtender ID="mskInitialDate" runat="server" TargetControlID="txtInitialDate" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="vldInitialDate" runat="server" ControlExtender="mskInitialDate" ControlToValidate="txtInitialDate" />
+    <ajax:MaskedEditValidator ID="vldInitialDate" runat="server" ControlExtender="mskInitialDate" ControlToValidate="txtInitialDate" Text="*" />
     <dramcale:Calendar ID="cldrInitialDate" runat="server" DatePickerMode="true" TextBoxId="txtInitialDate" />
     Final date <asp:TextBox ID="txtFinalDate" runat="server" />
     <ajax:MaskedEditExtender ID="mskFinalDate" runat="server" TargetControlID="txtFinalDate" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="vldFinalDate" runat="server" ControlExtender="mskFinalDate" ControlToValidate="txtFinalDate" />
+    <ajax:MaskedEditValidator ID="vldFinalDate" runat="server" ControlExtender="mskFinalDate" ControlToValidate="txtFinalDate" Text="*" />
     <dramcale:Calendar ID="cldrFinalDate" runat="server" DatePickerMode="true" TextBoxId="txtFinalDate" />
     <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" />
     <div id="divHere" runat="server"></div>

@@ -43,16 +43,16 @@
     <asp:UpdatePanel ID="udpAutocomplete" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     Invoice number <asp:TextBox ID="txtInvoiceNumber" runat="server" />
     Autogenerate invoice number <asp:CheckBox ID="chkAutogenerateInvoiceNumber" runat="server" AutoPostBack="true" OnCheckedChanged="chkAutogenerateInvoiceNumber_OnCheckedChanged" />
-    <asp:RequiredFieldValidator ID="rfvTxtInvoiceNumber" runat="server" ControlToValidate="txtInvoiceNumber" />
-    <asp:RegularExpressionValidator ID="revInvoiceNumber" runat="server" ControlToValidate="txtInvoiceNumber" ValidationExpression=".*" />
+    <asp:RequiredFieldValidator ID="rfvTxtInvoiceNumber" runat="server" ControlToValidate="txtInvoiceNumber" Text="*" />
+    <asp:RegularExpressionValidator ID="revInvoiceNumber" runat="server" ControlToValidate="txtInvoiceNumber" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblTypeOfInvoice" runat="server" />
     Type of invoice <asp:DropDownList ID="ddlTypeOfInvoice" runat="server" />
-    <asp:CompareValidator ID="cmvInvoiceType" runat="server" ControlToValidate="ddlTypeOfInvoice" Operator="NotEqual" ValueToCompare="-1" />
+    <asp:CompareValidator ID="cmvInvoiceType" runat="server" ControlToValidate="ddlTypeOfInvoice" Operator="NotEqual" ValueToCompare="-1" Text="*" />
     <asp:Label ID="lblInvoiceDate" runat="server" />
     Invoice date <asp:TextBox ID="txtInvoiceDate" runat="server" />
     <dramcale:Calendar ID="calInvoiceDate" runat="server" DatePickerMode="true" TextBoxId="txtInvoiceDate" />
     <ajax:MaskedEditExtender ID="meeInvoiceDate" runat="server" TargetControlID="txtInvoiceDate" Mask="99/99/9999" MaskType="Date" />
-    <asp:RequiredFieldValidator ID="rfvtxtInvoiceDate" runat="server" ControlToValidate="txtInvoiceDate" />
+    <asp:RequiredFieldValidator ID="rfvtxtInvoiceDate" runat="server" ControlToValidate="txtInvoiceDate" Text="*" />
     <asp:Label ID="lblUUID" runat="server" />
     UUID <asp:TextBox ID="txtUUID" runat="server" />
     <asp:Label ID="lblControlNumber" runat="server" />
@@ -75,7 +75,7 @@
     Suplier location number <asp:TextBox ID="txtSuplierLocationNumber" runat="server" />
     <asp:HiddenField ID="hdnSupplierLocationId" runat="server" />
     <asp:HiddenField ID="hdnSupplierId" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvtxtSuplierLocationNumber" runat="server" ControlToValidate="txtSuplierLocationNumber" />
+    <asp:RequiredFieldValidator ID="rfvtxtSuplierLocationNumber" runat="server" ControlToValidate="txtSuplierLocationNumber" Text="*" />
     <asp:Label ID="lblSupplierLocationNumber" runat="server" />
     <asp:Label ID="lblSupplierCorporateName" runat="server" />
     <asp:Label ID="lblSupplierTaxIdNumber" runat="server" />
@@ -100,7 +100,7 @@
     Customer location number <asp:TextBox ID="txtCustomerLocationNumber" runat="server" />
     <asp:HiddenField ID="hdnCustomerLocationId" runat="server" />
     <asp:HiddenField ID="hdnCustomerId" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvtxtCustomerLocationNumber" runat="server" ControlToValidate="txtCustomerLocationNumber" />
+    <asp:RequiredFieldValidator ID="rfvtxtCustomerLocationNumber" runat="server" ControlToValidate="txtCustomerLocationNumber" Text="*" />
     <asp:Label ID="lblCustomerNumber" runat="server" />
     <asp:Label ID="lblCustomerCorporateName" runat="server" />
     <asp:Label ID="lblCustomerTaxIDNumber" runat="server" />
@@ -131,21 +131,21 @@
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblOtherDataCurrency" runat="server"><tr><td></td></tr></table>
     <webc:DropDownListEx ID="cmbCurrency" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbCurrency_SelectedIndexChanged" />
-    <asp:CompareValidator ID="cvcmbCurrency" runat="server" ControlToValidate="cmbCurrency" Operator="NotEqual" ValueToCompare="-1" />
+    <asp:CompareValidator ID="cvcmbCurrency" runat="server" ControlToValidate="cmbCurrency" Operator="NotEqual" ValueToCompare="-1" Text="*" />
     <asp:Label ID="lblCurrencyConversion" runat="server" />
     Currency conversion <asp:TextBox ID="txtCurrencyConversion" runat="server" />
-    <asp:RegularExpressionValidator ID="revCurrencyFactor" runat="server" ControlToValidate="txtCurrencyConversion" ValidationExpression=".*" />
-    <asp:RequiredFieldValidator ID="vldCurrencyFactor" runat="server" ControlToValidate="txtCurrencyConversion" />
+    <asp:RegularExpressionValidator ID="revCurrencyFactor" runat="server" ControlToValidate="txtCurrencyConversion" ValidationExpression=".*" Text="*" />
+    <asp:RequiredFieldValidator ID="vldCurrencyFactor" runat="server" ControlToValidate="txtCurrencyConversion" Text="*" />
     <asp:Label ID="lblUSDExchangeRate" runat="server" />
     Exchange rate <asp:TextBox ID="txtExchangeRate" runat="server" />
     <asp:Label ID="lblExchangeCurrency" runat="server" />
     <asp:Image ID="imgWarningCurrency" runat="server" />
-    <asp:RegularExpressionValidator ID="revCurrencyChange" runat="server" ControlToValidate="txtExchangeRate" ValidationExpression=".*" />
-    <asp:RequiredFieldValidator ID="rfvCurrencyChange" runat="server" ControlToValidate="txtExchangeRate" />
+    <asp:RegularExpressionValidator ID="revCurrencyChange" runat="server" ControlToValidate="txtExchangeRate" ValidationExpression=".*" Text="*" />
+    <asp:RequiredFieldValidator ID="rfvCurrencyChange" runat="server" ControlToValidate="txtExchangeRate" Text="*" />
     <table id="tblOtherData" runat="server"><tr><td></td></tr></table>
     Auto comp buyer <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
     <webc:DropDownListEx ID="cmbIncoterm" runat="server" />
-    <asp:CompareValidator ID="CompareValidator1" runat="server" ControlToValidate="txtInvoiceDate" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="CompareValidator1" runat="server" ControlToValidate="txtInvoiceDate" Operator="DataTypeCheck" Type="String" Text="*" />
     Observations <asp:TextBox ID="txtObservations" runat="server" />
     <table><tr id="trAttachedFiles" runat="server"><td></td></tr></table>
     <asp:Button ID="btnAttachedFiles" Text="Attached files" runat="server" />
@@ -153,7 +153,7 @@
     Destination <asp:TextBox ID="txtDestination" runat="server" />
     <asp:HiddenField ID="hdnDestinationLocationId" runat="server" />
     <asp:HiddenField ID="hdnDestinationId" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvtxtDestination" runat="server" ControlToValidate="txtDestination" />
+    <asp:RequiredFieldValidator ID="rfvtxtDestination" runat="server" ControlToValidate="txtDestination" Text="*" />
     <asp:Label ID="lblDestinationCorporateName" runat="server" />
     <asp:Label ID="lblDestinationNumber" runat="server" />
     <asp:Label ID="lblDestinationLocationType" runat="server" />
@@ -256,11 +256,11 @@
     <asp:UpdatePanel ID="updRetentions" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblAddRetentionControls" runat="server"><tr><td></td></tr></table>
     <webc:DropDownListEx ID="ddlRetention" runat="server" />
-    <asp:CompareValidator ID="cvRetention" runat="server" ControlToValidate="ddlRetention" Operator="NotEqual" ValueToCompare="-1" ValidationGroup="Retention" />
-    <asp:CustomValidator ID="cuvRepeatedRetention" runat="server" ControlToValidate="ddlRetention" OnServerValidate="cuvRepeatedRetention_ServerValidate" ValidationGroup="Retention" />
+    <asp:CompareValidator ID="cvRetention" runat="server" ControlToValidate="ddlRetention" Operator="NotEqual" ValueToCompare="-1" ValidationGroup="Retention" Text="*" />
+    <asp:CustomValidator ID="cuvRepeatedRetention" runat="server" ControlToValidate="ddlRetention" OnServerValidate="cuvRepeatedRetention_ServerValidate" ValidationGroup="Retention" Text="*" />
     Amount retention <asp:TextBox ID="txtAmountRetention" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvAmount" runat="server" ControlToValidate="txtAmountRetention" ValidationGroup="Retention" />
-    <asp:CompareValidator ID="cvAmount" runat="server" ControlToValidate="txtAmountRetention" Operator="DataTypeCheck" Type="Double" ValidationGroup="Retention" />
+    <asp:RequiredFieldValidator ID="rfvAmount" runat="server" ControlToValidate="txtAmountRetention" ValidationGroup="Retention" Text="*" />
+    <asp:CompareValidator ID="cvAmount" runat="server" ControlToValidate="txtAmountRetention" Operator="DataTypeCheck" Type="Double" ValidationGroup="Retention" Text="*" />
     <asp:Button ID="btnAddRetention" Text="Add retention" runat="server" OnClick="btnAddRetention_Click" ValidationGroup="Retention" />
     <table id="tblGridDetalle" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdRetentions" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdRetentions_RowDataBound" OnRowEditing="grdRetentions_RowEditing" OnRowCancelingEdit="grdRetentions_RowCancelingEdit" OnRowUpdating="grdRetentions_RowUpdating" OnRowDeleting="grdRetentions_RowDeleting">

@@ -21,14 +21,14 @@
     Fecha inicial <asp:TextBox ID="txtFechaInicial" runat="server" />
     <dramcale:Calendar ID="CalendarFechaInicial" runat="server" DatePickerMode="true" TextBoxId="txtFechaInicial" />
     <ajax:MaskedEditExtender ID="MaskedEditExtenderFechaInicial" runat="server" TargetControlID="txtFechaInicial" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="MaskedEditValidatorFechaInicial" runat="server" ControlExtender="MaskedEditExtenderFechaInicial" ControlToValidate="txtFechaInicial" />
+    <ajax:MaskedEditValidator ID="MaskedEditValidatorFechaInicial" runat="server" ControlExtender="MaskedEditExtenderFechaInicial" ControlToValidate="txtFechaInicial" Text="*" />
     <asp:RequiredFieldValidator ID="reqFecha" runat="server" ControlToValidate="txtFechaFinal" Text="*" />
     <asp:CompareValidator ID="compFecha" runat="server" ControlToValidate="txtFechaFinal" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Label ID="LabelFinalDate" runat="server" />
     Fecha final <asp:TextBox ID="txtFechaFinal" runat="server" />
     <dramcale:Calendar ID="CalendarFechaFinal" runat="server" DatePickerMode="true" TextBoxId="txtFechaFinal" />
     <ajax:MaskedEditExtender ID="MaskedEditExtenderFechaFinal" runat="server" TargetControlID="txtFechaFinal" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="MaskedEditValidatorFechaFinal" runat="server" ControlExtender="MaskedEditExtenderFechaFinal" ControlToValidate="txtFechaFinal" />
+    <ajax:MaskedEditValidator ID="MaskedEditValidatorFechaFinal" runat="server" ControlExtender="MaskedEditExtenderFechaFinal" ControlToValidate="txtFechaFinal" Text="*" />
     <asp:RequiredFieldValidator ID="Requiredfieldvalidator1" runat="server" ControlToValidate="txtFechaFinal" Text="*" />
     <asp:CompareValidator ID="Comparevalidator1" runat="server" ControlToValidate="txtFechaFinal" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Button ID="btnSearch" Text="Search" runat="server" CausesValidation="false" OnClick="btnSearch_Click" />

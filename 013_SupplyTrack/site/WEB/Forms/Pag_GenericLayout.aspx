@@ -5,10 +5,10 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="scm1" runat="server" />
     Layout <asp:DropDownList ID="ddLayout" runat="server" />
-    <asp:CompareValidator ID="vldLayout" runat="server" ControlToValidate="ddLayout" Operator="NotEqual" ValueToCompare="-1" />
+    <asp:CompareValidator ID="vldLayout" runat="server" ControlToValidate="ddLayout" Operator="NotEqual" ValueToCompare="-1" Text="*" />
     <asp:LinkButton ID="lnkLayout" Text="Layout" runat="server" OnClick="lnkLayout_OnClick" CausesValidation="false" />
     Supplier <asp:FileUpload ID="uplSupplier" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvUplSupplier" runat="server" ControlToValidate="uplSupplier" />
+    <asp:RequiredFieldValidator ID="rfvUplSupplier" runat="server" ControlToValidate="uplSupplier" Text="*" />
     <asp:Label ID="lblMessage" runat="server" />
     <asp:Button ID="btnUploadFile" Text="Upload file" runat="server" OnClick="btnUploadFile_Click" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />

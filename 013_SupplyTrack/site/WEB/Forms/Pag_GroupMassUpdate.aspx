@@ -8,11 +8,11 @@
     <asp:Label ID="lblTitle" runat="server" />
     <asp:Label ID="lblGroup" runat="server" />
     Group <asp:DropDownList ID="ddlGroup" runat="server" AutoPostBack="true" OnSelectedIndexChanged="Group_OnSelectedIndexChanged" />
-    <asp:CompareValidator ID="comGroup" runat="server" ControlToValidate="ddlGroup" Operator="NotEqual" ValueToCompare="-1" />
+    <asp:CompareValidator ID="comGroup" runat="server" ControlToValidate="ddlGroup" Operator="NotEqual" ValueToCompare="-1" Text="*" />
     <asp:HiddenField ID="hdnIdGroup" runat="server" />
     <asp:Label ID="lblCountry" runat="server" />
     Country <asp:DropDownList ID="ddlCountry" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlCountry_SelectedIndexChanged" />
-    <asp:CompareValidator ID="CompareValidatorCountry" runat="server" ControlToValidate="ddlCountry" Operator="NotEqual" ValueToCompare="-1" />
+    <asp:CompareValidator ID="CompareValidatorCountry" runat="server" ControlToValidate="ddlCountry" Operator="NotEqual" ValueToCompare="-1" Text="*" />
     <asp:Label ID="lblTypeOfMaterialML" runat="server" />
     Type of material ML <asp:DropDownList ID="ddlTypeOfMaterialML" runat="server" />
     <asp:Label ID="lblHTSCode" runat="server" />

@@ -10,7 +10,7 @@
     <asp:HiddenField ID="hdnIdOrder" runat="server" />
     <div id="lblRegimen" runat="server"></div>
     Regimen <asp:DropDownList ID="ddlRegimen" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlRegimen_SelectedIndexChanged" />
-    <asp:RequiredFieldValidator ID="RFVRegimen" runat="server" ControlToValidate="ddlRegimen" />
+    <asp:RequiredFieldValidator ID="RFVRegimen" runat="server" ControlToValidate="ddlRegimen" Text="*" />
     <div id="lblReview" runat="server"></div>
     <table id="tblDatosImportadorExportador" runat="server"><tr><td></td></tr></table>
     <div id="divDatosImportadorExportador" runat="server"></div>
@@ -67,15 +67,15 @@
     <div id="divNoIncrementables" runat="server"></div>
     <input type="hidden" id="txtNoIncrementables" runat="server" />
     NI gastos no rel <asp:TextBox ID="txtNIGastosNoRel" runat="server" />
-    <asp:RangeValidator ID="RangeValidator10" runat="server" ControlToValidate="txtNIGastosNoRel" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <asp:RangeValidator ID="RangeValidator10" runat="server" ControlToValidate="txtNIGastosNoRel" MinimumValue="0" MaximumValue="999999999" Type="Double" Text="*" />
     NI fletes seguros <asp:TextBox ID="txtNIFletesSeguros" runat="server" />
-    <asp:RangeValidator ID="RangeValidator11" runat="server" ControlToValidate="txtNIFletesSeguros" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <asp:RangeValidator ID="RangeValidator11" runat="server" ControlToValidate="txtNIFletesSeguros" MinimumValue="0" MaximumValue="999999999" Type="Double" Text="*" />
     NI gastos const <asp:TextBox ID="txtNIGastosConst" runat="server" />
-    <asp:RangeValidator ID="RangeValidator12" runat="server" ControlToValidate="txtNIGastosConst" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <asp:RangeValidator ID="RangeValidator12" runat="server" ControlToValidate="txtNIGastosConst" MinimumValue="0" MaximumValue="999999999" Type="Double" Text="*" />
     NI contribuciones <asp:TextBox ID="txtNIContribuciones" runat="server" />
-    <asp:RangeValidator ID="RangeValidator13" runat="server" ControlToValidate="txtNIContribuciones" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <asp:RangeValidator ID="RangeValidator13" runat="server" ControlToValidate="txtNIContribuciones" MinimumValue="0" MaximumValue="999999999" Type="Double" Text="*" />
     NI dividendos <asp:TextBox ID="txtNIDividendos" runat="server" />
-    <asp:RangeValidator ID="RangeValidator14" runat="server" ControlToValidate="txtNIDividendos" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <asp:RangeValidator ID="RangeValidator14" runat="server" ControlToValidate="txtNIDividendos" MinimumValue="0" MaximumValue="999999999" Type="Double" Text="*" />
     <table id="tblValorAduanaValorTransaccion" runat="server"><tr><td></td></tr></table>
     <div id="divValorAduanaValorTransaccion" runat="server"></div>
     <input type="hidden" id="txtValorAduanaValorTransaccion" runat="server" />

@@ -13,7 +13,7 @@
     <asp:HiddenField ID="hdnCustomerSupplierIdAux" runat="server" />
     <asp:Label ID="lblTemplateName" runat="server" />
     <asp:TextBox ID="txtTemplateName" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvTemplateName" runat="server" ControlToValidate="txtTemplateName" />
+    <asp:RequiredFieldValidator ID="rfvTemplateName" runat="server" ControlToValidate="txtTemplateName" Text="*" />
     <asp:Label ID="lblOperationType" runat="server" />
     Operation type <asp:RadioButtonList ID="rdbOperationType" runat="server" RepeatDirection="Horizontal" AutoPostBack="true" OnSelectedIndexChanged="rdbOperationType_OnSelectedIndexChanged"><asp:ListItem Value="1" Selected="True" /><asp:ListItem Value="2" /></asp:RadioButtonList>
     <asp:Label ID="lblSupplierClientLocation" runat="server" />
@@ -66,8 +66,8 @@
     <input type="text" id="inpDeliverToCountry" runat="server" />
     <asp:Label ID="lblSequence" runat="server" />
     Sequence <asp:TextBox ID="txtSequence" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvSequence" runat="server" ControlToValidate="txtSequence" />
-    <asp:CompareValidator ID="cvSequence" runat="server" ControlToValidate="txtSequence" Operator="DataTypeCheck" Type="Integer" />
+    <asp:RequiredFieldValidator ID="rfvSequence" runat="server" ControlToValidate="txtSequence" Text="*" />
+    <asp:CompareValidator ID="cvSequence" runat="server" ControlToValidate="txtSequence" Operator="DataTypeCheck" Type="Integer" Text="*" />
     <asp:Label ID="lblPrefix" runat="server" />
     Prefix <asp:TextBox ID="txtPrefix" runat="server" />
     <asp:Label ID="lblInitialValue" runat="server" />

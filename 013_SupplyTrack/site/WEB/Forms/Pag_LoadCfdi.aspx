@@ -18,7 +18,7 @@
     Upload file <asp:FileUpload ID="txtUploadFile" runat="server" />
     <asp:Label ID="lblAttachmentType" runat="server" />
     <asp:DropDownList ID="ddlAttachmentType" runat="server" />
-    <asp:CompareValidator ID="cvAttachmentType" runat="server" ControlToValidate="ddlAttachmentType" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="cvAttachmentType" runat="server" ControlToValidate="ddlAttachmentType" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Button ID="btnLoadFile" Text="Load file" runat="server" OnClick="btnLoadFile_Click" />
     <asp:GridView ID="grdPdf" runat="server" AutoGenerateColumns="false">
         <Columns>
@@ -37,7 +37,7 @@
     Date 1 <asp:TextBox ID="txtDate1" runat="server" />
     <ajax:MaskedEditExtender ID="mskInitialDate" runat="server" TargetControlID="txtDate1" Mask="99/99/9999" MaskType="Date" />
     <dramcale:Calendar ID="dteDate" runat="server" DatePickerMode="true" TextBoxId="txtDate1" />
-    <ajax:MaskedEditValidator ID="mevInitialDate" runat="server" ControlExtender="mskInitialDate" ControlToValidate="txtDate1" />
+    <ajax:MaskedEditValidator ID="mevInitialDate" runat="server" ControlExtender="mskInitialDate" ControlToValidate="txtDate1" Text="*" />
     <asp:Button ID="btnSearchCfdi" Text="Search cfdi" runat="server" OnClick="btnSearchCFDI_Click" />
     <asp:GridView ID="grdInvoice" runat="server" AutoGenerateColumns="false" AllowPaging="true" DataKeyNames="IdInvoiceCFD" OnPageIndexChanging="grdInvoice_PageIndexChanging" OnRowEditing="grdInvoice_RowEditing">
         <Columns>

@@ -41,12 +41,12 @@
             <asp:TextBox ID="txtInitialDate" runat="server" />
             <dramcale:Calendar ID="calInitialDate" runat="server" DatePickerMode="true" TextBoxId="txtInitialDate" />
             <ajaxToolkit:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="txtInitialDate" Mask="99/99/9999" MaskType="Date" />
-            <ajaxToolkit:MaskedEditValidator ID="mevInitialDate" runat="server" ControlExtender="meeInitialDate" ControlToValidate="txtInitialDate" ValidationGroup="Header" />
+            <ajaxToolkit:MaskedEditValidator ID="mevInitialDate" runat="server" ControlExtender="meeInitialDate" ControlToValidate="txtInitialDate" ValidationGroup="Header" Text="*" />
             <asp:RequiredFieldValidator ID="rfvInitialDate" runat="server" ControlToValidate="txtInitialDate" Text="*" ValidationGroup="Header" />
             End date <asp:TextBox ID="txtEndDate" runat="server" />
             <dramcale:Calendar ID="calEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" />
             <ajaxToolkit:MaskedEditExtender ID="meeEndDate" runat="server" TargetControlID="txtEndDate" Mask="99/99/9999" MaskType="Date" />
-            <ajaxToolkit:MaskedEditValidator ID="mevEndDate" runat="server" ControlExtender="meeEndDate" ControlToValidate="txtEndDate" ValidationGroup="Header" />
+            <ajaxToolkit:MaskedEditValidator ID="mevEndDate" runat="server" ControlExtender="meeEndDate" ControlToValidate="txtEndDate" ValidationGroup="Header" Text="*" />
         </td></tr>
     </table>
     <asp:Button ID="btnApplyHeader" runat="server" Text="OK" OnClick="btnApplyHeader_Click" ValidationGroup="Header" />

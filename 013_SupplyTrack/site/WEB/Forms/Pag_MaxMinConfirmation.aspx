@@ -48,7 +48,7 @@
             <dramcale:Calendar ID="calShipmentDate" runat="server" DatePickerMode="true" TextBoxId="txtShipmentDate" />
             <ajaxToolkit:MaskedEditExtender ID="meeShipmentDate" runat="server" TargetControlID="txtShipmentDate" Mask="99/99/9999" MaskType="Date" />
             <asp:RequiredFieldValidator ID="rfvShipmentDate" runat="server" ControlToValidate="txtShipmentDate" Text="*" ValidationGroup="Confirm" />
-            <ajaxToolkit:MaskedEditValidator ID="mevShipmentDate" runat="server" ControlExtender="meeShipmentDate" ControlToValidate="txtShipmentDate" ValidationGroup="Confirm" />
+            <ajaxToolkit:MaskedEditValidator ID="mevShipmentDate" runat="server" ControlExtender="meeShipmentDate" ControlToValidate="txtShipmentDate" ValidationGroup="Confirm" Text="*" />
         </td></tr>
         <tr><td>Transport supplier</td><td>
             <asp:DropDownList ID="ddlTransportSupplier" runat="server" />

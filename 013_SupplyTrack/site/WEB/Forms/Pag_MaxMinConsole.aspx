@@ -40,31 +40,31 @@
         <tr><td>Initial last delivery YMS date</td><td>
             <asp:TextBox ID="txtInitialLastDeliveryYMSDate" runat="server" />
             <ajaxToolkit:MaskedEditExtender ID="mskInitialLastDeliveryYMSDate" runat="server" TargetControlID="txtInitialLastDeliveryYMSDate" Mask="99/99/9999" MaskType="Date" />
-            <ajaxToolkit:MaskedEditValidator ID="vldInitialLastDeliveryYMSDate" runat="server" ControlExtender="mskInitialLastDeliveryYMSDate" ControlToValidate="txtInitialLastDeliveryYMSDate" />
+            <ajaxToolkit:MaskedEditValidator ID="vldInitialLastDeliveryYMSDate" runat="server" ControlExtender="mskInitialLastDeliveryYMSDate" ControlToValidate="txtInitialLastDeliveryYMSDate" Text="*" />
             <dramcale:Calendar ID="cldrInitialLastDeliveryYMSDate" runat="server" DatePickerMode="true" TextBoxId="txtInitialLastDeliveryYMSDate" />
             Final last delivery YMS date <asp:TextBox ID="txtFinalLastDeliveryYMSDate" runat="server" />
             <ajaxToolkit:MaskedEditExtender ID="mskFinalLastDeliveryYMSDate" runat="server" TargetControlID="txtFinalLastDeliveryYMSDate" Mask="99/99/9999" MaskType="Date" />
-            <ajaxToolkit:MaskedEditValidator ID="vldFinalLastDeliveryYMSDate" runat="server" ControlExtender="mskFinalLastDeliveryYMSDate" ControlToValidate="txtFinalLastDeliveryYMSDate" />
+            <ajaxToolkit:MaskedEditValidator ID="vldFinalLastDeliveryYMSDate" runat="server" ControlExtender="mskFinalLastDeliveryYMSDate" ControlToValidate="txtFinalLastDeliveryYMSDate" Text="*" />
             <dramcale:Calendar ID="cldrFinalLastDeliveryYMSDate" runat="server" DatePickerMode="true" TextBoxId="txtFinalLastDeliveryYMSDate" />
         </td></tr>
         <tr><td>Initial next date</td><td>
             <asp:TextBox ID="txtInitialNextDate" runat="server" />
             <ajaxToolkit:MaskedEditExtender ID="mskInitialNextDate" runat="server" TargetControlID="txtInitialNextDate" Mask="99/99/9999" MaskType="Date" />
-            <ajaxToolkit:MaskedEditValidator ID="vldInitialNextDate" runat="server" ControlExtender="mskInitialNextDate" ControlToValidate="txtInitialNextDate" />
+            <ajaxToolkit:MaskedEditValidator ID="vldInitialNextDate" runat="server" ControlExtender="mskInitialNextDate" ControlToValidate="txtInitialNextDate" Text="*" />
             <dramcale:Calendar ID="cldrInitialNextDate" runat="server" DatePickerMode="true" TextBoxId="txtInitialNextDate" />
             Final next date <asp:TextBox ID="txtFinalNextDate" runat="server" />
             <ajaxToolkit:MaskedEditExtender ID="mskFinalNextDate" runat="server" TargetControlID="txtFinalNextDate" Mask="99/99/9999" MaskType="Date" />
-            <ajaxToolkit:MaskedEditValidator ID="vldFinalNextDate" runat="server" ControlExtender="mskFinalNextDate" ControlToValidate="txtFinalNextDate" />
+            <ajaxToolkit:MaskedEditValidator ID="vldFinalNextDate" runat="server" ControlExtender="mskFinalNextDate" ControlToValidate="txtFinalNextDate" Text="*" />
             <dramcale:Calendar ID="cldrFinalNextDate" runat="server" DatePickerMode="true" TextBoxId="txtFinalNextDate" />
         </td></tr>
         <tr><td>Initial last delivery WMS date</td><td>
             <asp:TextBox ID="txtInitialLastDeliveryWMSDate" runat="server" />
             <ajaxToolkit:MaskedEditExtender ID="mskInitialLastDeliveryWMSDate" runat="server" TargetControlID="txtInitialLastDeliveryWMSDate" Mask="99/99/9999" MaskType="Date" />
-            <ajaxToolkit:MaskedEditValidator ID="vldInitialLastDeliveryWMSDate" runat="server" ControlExtender="mskInitialLastDeliveryWMSDate" ControlToValidate="txtInitialLastDeliveryWMSDate" />
+            <ajaxToolkit:MaskedEditValidator ID="vldInitialLastDeliveryWMSDate" runat="server" ControlExtender="mskInitialLastDeliveryWMSDate" ControlToValidate="txtInitialLastDeliveryWMSDate" Text="*" />
             <dramcale:Calendar ID="cldInitialLastDeliveryWMSDate" runat="server" DatePickerMode="true" TextBoxId="txtInitialLastDeliveryWMSDate" />
             Final last delivery WMS date <asp:TextBox ID="txtFinalLastDeliveryWMSDate" runat="server" />
             <ajaxToolkit:MaskedEditExtender ID="mskFinalLastDeliveryWMSDate" runat="server" TargetControlID="txtFinalLastDeliveryWMSDate" Mask="99/99/9999" MaskType="Date" />
-            <ajaxToolkit:MaskedEditValidator ID="vldFinalLastDeliveryWMSDate" runat="server" ControlExtender="mskFinalLastDeliveryWMSDate" ControlToValidate="txtFinalLastDeliveryWMSDate" />
+            <ajaxToolkit:MaskedEditValidator ID="vldFinalLastDeliveryWMSDate" runat="server" ControlExtender="mskFinalLastDeliveryWMSDate" ControlToValidate="txtFinalLastDeliveryWMSDate" Text="*" />
             <dramcale:Calendar ID="cldFinalLastDeliveryWMSDate" runat="server" DatePickerMode="true" TextBoxId="txtFinalLastDeliveryWMSDate" />
         </td></tr>
         <tr><td></td><td>

@@ -7,7 +7,7 @@
     <asp:ScriptManager ID="scm1" runat="server" />
     <asp:UpdatePanel ID="pnlMilestone" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     Document type <asp:DropDownList ID="ddlDocumentType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlDocumentType_SelectedIndexChange" />
-    <asp:CompareValidator ID="vldDocType" runat="server" ControlToValidate="ddlDocumentType" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="vldDocType" runat="server" ControlToValidate="ddlDocumentType" Operator="DataTypeCheck" Type="String" Text="*" />
     Doc number <uc:SupplyTrackAutocompleteAdd ID="txtDocNumber" runat="server" OnSelect="txtDocNumber_Select" />
     <asp:Label ID="lblCodeMilestone" runat="server" />
     <uc:SupplyTrackAutocompleteAdd ID="txtLocation" runat="server" WebServiceType="Ciudades" />

@@ -143,12 +143,12 @@
     <asp:HiddenField ID="hdfIdCompany" runat="server" />
     <asp:HiddenField ID="hdfIdSupplier" runat="server" />
     Insert consecutive <asp:TextBox ID="txtInsertConsecutive" runat="server" />
-    <asp:RequiredFieldValidator ID="validateInsertConsecutive" runat="server" ControlToValidate="txtInsertConsecutive" />
-    <asp:CompareValidator ID="numValidatorConsecutive" runat="server" ControlToValidate="txtInsertConsecutive" Operator="DataTypeCheck" Type="Integer" />
+    <asp:RequiredFieldValidator ID="validateInsertConsecutive" runat="server" ControlToValidate="txtInsertConsecutive" Text="*" />
+    <asp:CompareValidator ID="numValidatorConsecutive" runat="server" ControlToValidate="txtInsertConsecutive" Operator="DataTypeCheck" Type="Integer" Text="*" />
     Insert code <asp:TextBox ID="txtInsertCode" runat="server" />
-    <asp:RequiredFieldValidator ID="validatorCode" runat="server" ControlToValidate="txtInsertCode" />
+    <asp:RequiredFieldValidator ID="validatorCode" runat="server" ControlToValidate="txtInsertCode" Text="*" />
     Insert display description <asp:TextBox ID="txtInsertDisplayDescription" runat="server" />
-    <asp:RequiredFieldValidator ID="validatorDescription" runat="server" ControlToValidate="txtInsertDisplayDescription" />
+    <asp:RequiredFieldValidator ID="validatorDescription" runat="server" ControlToValidate="txtInsertDisplayDescription" Text="*" />
     Insert trad exception <asp:DropDownList ID="ddpInsertTradException" runat="server"><asp:ListItem Value="">---</asp:ListItem><asp:ListItem Value="True" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="False" Text="<%$ Resources:SupplyTrack, No %>" /></asp:DropDownList>
     <asp:DropDownList ID="ddpInsertStatus" runat="server" />
     Insert document type <asp:DropDownList ID="ddpInsertDocumentType" runat="server" />

@@ -15,12 +15,12 @@
             <dramcale:Calendar ID="CalendarFecOrdenIni" runat="server" />
             <asp:CompareValidator ID="compFechaOrdenInicial" runat="server" ControlToValidate="txtFecOrdenIni" Operator="DataTypeCheck" Type="Date" Text="*" />
             <ajax:MaskedEditExtender ID="meeOrderDate" runat="server" TargetControlID="txtFecOrdenIni" Mask="99/99/9999" MaskType="Date" />
-            <ajax:MaskedEditValidator ID="MaskedEditValidatorOrderDate" runat="server" ControlExtender="meeOrderDate" ControlToValidate="txtFecOrdenIni" /></td></tr>
+            <ajax:MaskedEditValidator ID="MaskedEditValidatorOrderDate" runat="server" ControlExtender="meeOrderDate" ControlToValidate="txtFecOrdenIni" Text="*" /></td></tr>
         <tr><td><asp:Label ID="lblDateEnd" runat="server" /></td><td><asp:TextBox ID="txtFecOrdenFin" runat="server" />
             <dramcale:Calendar ID="CalendarFecOrdenFin" runat="server" />
             <asp:CompareValidator ID="CompareFecOrden" runat="server" ControlToValidate="txtFecOrdenFin" ControlToCompare="txtFecOrdenIni" Operator="GreaterThanEqual" Type="Date" Text="*" />
             <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtFecOrdenFin" Mask="99/99/9999" MaskType="Date" />
-            <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlExtender="MaskedEditExtender1" ControlToValidate="txtFecOrdenFin" /></td></tr>
+            <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlExtender="MaskedEditExtender1" ControlToValidate="txtFecOrdenFin" Text="*" /></td></tr>
     </table>
     Actionin apply <asp:RadioButtonList ID="radioActioninApply" runat="server" RepeatDirection="Horizontal">
         <asp:ListItem Value="SendApprovals" /><asp:ListItem Value="CreateMilestones" /><asp:ListItem Value="ProgramMilestones" />
@@ -60,9 +60,9 @@
         <asp:Label ID="lblAvilableDocs" runat="server" />
         <asp:ListBox ID="lstDocuments" runat="server" SelectionMode="Multiple" />
         <asp:Button ID="btnAddDocument" runat="server" Text="&gt;" OnClick="btnAddDocument_Click" />
-        <asp:CustomValidator ID="custValAddDocument" runat="server" />
+        <asp:CustomValidator ID="custValAddDocument" runat="server" Text="*" />
         <asp:Button ID="btnDeleteDocument" runat="server" Text="&lt;" OnClick="btnDeleteDocument_Click" />
-        <asp:CustomValidator ID="cutValDeleteDocument" runat="server" />
+        <asp:CustomValidator ID="cutValDeleteDocument" runat="server" Text="*" />
         <asp:Label ID="lblAddedDocs" runat="server" />
         <asp:UpdatePanel ID="updGroups" runat="server"><ContentTemplate>
             <asp:ListBox ID="lstAddedDocuments" runat="server" SelectionMode="Multiple" />

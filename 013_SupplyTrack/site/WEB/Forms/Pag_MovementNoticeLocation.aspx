@@ -10,29 +10,29 @@
     <asp:Label ID="lblPersonData" runat="server" />
     <asp:Label ID="lblLocationNumber" runat="server" />
     Address type <asp:DropDownList ID="ddlAddressType" runat="server" />
-    <asp:CompareValidator ID="compPais" runat="server" ControlToValidate="txtCURP" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="compPais" runat="server" ControlToValidate="txtCURP" Operator="DataTypeCheck" Type="String" Text="*" />
     Start date <asp:TextBox ID="txtStartDate" runat="server" />
     <dramcale:Calendar ID="CalCalendarStartDate" runat="server" DatePickerMode="true" TextBoxId="txtStartDate" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtEndDate" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtEndDate" Text="*" />
     End date <asp:TextBox ID="txtEndDate" runat="server" />
     <dramcale:Calendar ID="CalendarEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvSupplierLocation" runat="server" ControlToValidate="ddlPatente" />
+    <asp:RequiredFieldValidator ID="rfvSupplierLocation" runat="server" ControlToValidate="ddlPatente" Text="*" />
     <asp:Label ID="lblClavePlanta" runat="server" />
     Clave planta <asp:TextBox ID="txtClavePlanta" runat="server" />
-    <asp:RegularExpressionValidator ID="RegularExpressionValidator1" runat="server" ControlToValidate="ddlAddressType" ValidationExpression=".*" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator3" runat="server" ControlToValidate="txtEndDate" />
+    <asp:RegularExpressionValidator ID="RegularExpressionValidator1" runat="server" ControlToValidate="ddlAddressType" ValidationExpression=".*" Text="*" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator3" runat="server" ControlToValidate="txtEndDate" Text="*" />
     <asp:Label ID="Label2" runat="server" />
     Name <asp:TextBox ID="txtName" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator2" runat="server" ControlToValidate="txtEndDate" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator2" runat="server" ControlToValidate="txtEndDate" Text="*" />
     CURP <asp:TextBox ID="txtCURP" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator4" runat="server" ControlToValidate="txtEndDate" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator4" runat="server" ControlToValidate="txtEndDate" Text="*" />
     Patente <asp:DropDownList ID="ddlPatente" runat="server" />
-    <asp:CompareValidator ID="CompareValidator1" runat="server" ControlToValidate="txtEndDate" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="CompareValidator1" runat="server" ControlToValidate="txtEndDate" Operator="DataTypeCheck" Type="String" Text="*" />
     Acknoledgment <asp:TextBox ID="txtAcknoledgment" runat="server" />
     <input type="button" id="btnImagen" value="Imagen" runat="server" />
-    <asp:CustomValidator ID="CustomValidator1" runat="server" />
+    <asp:CustomValidator ID="CustomValidator1" runat="server" Text="*" />
     <asp:CustomValidator ID="custError" runat="server" />
     <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
     <asp:Button ID="btnValidate" Text="Validate" runat="server" OnClick="btnValidate_Click" />

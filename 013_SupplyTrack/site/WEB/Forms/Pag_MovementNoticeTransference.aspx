@@ -5,13 +5,13 @@
     <asp:Label ID="lblTitleDischargeForDestruction" runat="server" />
     <asp:Label ID="Label1" runat="server" />
     Upload file <asp:FileUpload ID="txtUploadFile" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidatorUpload" runat="server" ControlToValidate="txtUploadFile" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidatorUpload" runat="server" ControlToValidate="txtUploadFile" Text="*" />
     <asp:Label ID="Label2" runat="server" />
     File type <asp:DropDownList ID="ddlFileType" runat="server">
         <asp:ListItem Value="AvisoTraslado" />
         <asp:ListItem Value="AcuseValidacion" />
     </asp:DropDownList>
-    <asp:CompareValidator ID="CompareValidator3" runat="server" ControlToValidate="ddlFileType" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="CompareValidator3" runat="server" ControlToValidate="ddlFileType" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Button ID="btnStartTransfer" Text="Start transfer" runat="server" OnClick="btnStartTransfer_Click" />
     <asp:CustomValidator ID="lblMessage" runat="server" />
     <asp:Label ID="lblMensajes" runat="server" />

@@ -16,13 +16,13 @@
     Dtp order date from <asp:TextBox ID="dtpOrderDateFrom" runat="server" />
     <dramcale:Calendar ID="calOrderDateFrom" runat="server" DatePickerMode="true" TextBoxId="dtpOrderDateFrom" />
     <ajaxToolkit:MaskedEditExtender ID="meeDate" runat="server" TargetControlID="dtpOrderDateFrom" Mask="99/99/9999" MaskType="Date" />
-    <ajaxToolkit:MaskedEditValidator ID="mevOrderDateFrom" runat="server" ControlExtender="meeDate" ControlToValidate="dtpOrderDateFrom" />
+    <ajaxToolkit:MaskedEditValidator ID="mevOrderDateFrom" runat="server" ControlExtender="meeDate" ControlToValidate="dtpOrderDateFrom" Text="*" />
     <asp:Label ID="lblTo" runat="server" />
     Dtp order date to <asp:TextBox ID="dtpOrderDateTo" runat="server" />
     <dramcale:Calendar ID="calOrderDateTo" runat="server" DatePickerMode="true" TextBoxId="dtpOrderDateTo" />
     <ajaxToolkit:MaskedEditExtender ID="meeFechaFinal" runat="server" TargetControlID="dtpOrderDateTo" Mask="99/99/9999" MaskType="Date" />
-    <asp:CompareValidator ID="compFechaFinal" runat="server" ControlToValidate="dtpOrderDateTo" ControlToCompare="dtpOrderDateFrom" Operator="GreaterThanEqual" Type="Date" />
-    <ajaxToolkit:MaskedEditValidator ID="mevFechaFinal" runat="server" ControlExtender="meeFechaFinal" ControlToValidate="dtpOrderDateTo" />
+    <asp:CompareValidator ID="compFechaFinal" runat="server" ControlToValidate="dtpOrderDateTo" ControlToCompare="dtpOrderDateFrom" Operator="GreaterThanEqual" Type="Date" Text="*" />
+    <ajaxToolkit:MaskedEditValidator ID="mevFechaFinal" runat="server" ControlExtender="meeFechaFinal" ControlToValidate="dtpOrderDateTo" Text="*" />
     <asp:Label ID="lblShipmentStatus" runat="server" />
     Shipmentstatus <asp:TextBox ID="txtShipmentstatus" runat="server" />
     <asp:Label ID="lblModel" runat="server" />

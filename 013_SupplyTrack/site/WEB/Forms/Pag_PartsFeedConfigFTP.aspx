@@ -8,30 +8,30 @@
     <asp:Button ID="btnClear" Text="Clear" runat="server" OnClick="btnClear_Click" CausesValidation="false" />
     <asp:Label ID="lblURLFTP" runat="server" />
     URLFTP <asp:TextBox ID="txtURLFTP" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvURLFTP" runat="server" ControlToValidate="txtURLFTP" />
+    <asp:RequiredFieldValidator ID="rfvURLFTP" runat="server" ControlToValidate="txtURLFTP" Text="*" />
     <asp:Label ID="lblPort" runat="server" />
     Port <asp:TextBox ID="txtPort" runat="server" />
     <asp:Label ID="lblUserFTP" runat="server" />
     User FTP <asp:TextBox ID="txtUserFTP" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvUserFTP" runat="server" ControlToValidate="txtUserFTP" />
+    <asp:RequiredFieldValidator ID="rfvUserFTP" runat="server" ControlToValidate="txtUserFTP" Text="*" />
     <asp:Label ID="lblPaswordFTP" runat="server" />
     Password FTP <asp:TextBox ID="txtPasswordFTP" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvPasswordFTP" runat="server" ControlToValidate="txtPasswordFTP" />
+    <asp:RequiredFieldValidator ID="rfvPasswordFTP" runat="server" ControlToValidate="txtPasswordFTP" Text="*" />
     <asp:Label ID="lblDirectory" runat="server" />
     Directory <asp:TextBox ID="txtDirectory" runat="server" />
     <asp:Label ID="lblProtocolo" runat="server" />
     Protocolo <asp:DropDownList ID="ddlProtocolo" runat="server">
         <asp:ListItem Value="-1" Text="(---)" /><asp:ListItem Value="1" Text="FTP" /><asp:ListItem Value="2" Text="SFTP" /><asp:ListItem Value="3" Text="FTPS" />
     </asp:DropDownList>
-    <asp:CompareValidator ID="cvProtocolo" runat="server" ControlToValidate="ddlProtocolo" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="cvProtocolo" runat="server" ControlToValidate="ddlProtocolo" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Label ID="lblClientName" runat="server" />
     Client name <asp:TextBox ID="txtClientName" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvClientName" runat="server" ControlToValidate="txtClientName" />
+    <asp:RequiredFieldValidator ID="rfvClientName" runat="server" ControlToValidate="txtClientName" Text="*" />
     <asp:Label ID="lblEntidades" runat="server" />
     Entidades <asp:TextBox ID="txtEntidades" runat="server" />
     <asp:Label ID="lblCulture" runat="server" />
     Culture <asp:DropDownList ID="ddlCulture" runat="server"><asp:ListItem Value="-1" Text="(---)" /><asp:ListItem Value="es-MX" /><asp:ListItem Value="en-US" /></asp:DropDownList>
-    <asp:CompareValidator ID="CompareValidator1" runat="server" ControlToValidate="txtDirectory" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="CompareValidator1" runat="server" ControlToValidate="txtDirectory" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Label ID="lblDelete" runat="server" />
     Delete <asp:RadioButtonList ID="rblDelete" runat="server"><asp:ListItem Value="true" Selected="True" /><asp:ListItem Value="false" /></asp:RadioButtonList>
     <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_OnClick" />

@@ -5,10 +5,10 @@
     <asp:Button ID="btnClose" Text="Close" runat="server" OnClientClick="window.close(); return false;" />
     <asp:Label ID="lblOperationTypeUSA" runat="server" />
     <asp:DropDownList ID="ddlOperationTypeUSA" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlOperationType_SelectedIndexChanged" />
-    <asp:RequiredFieldValidator ID="rfvddl" runat="server" ControlToValidate="txtValue" />
+    <asp:RequiredFieldValidator ID="rfvddl" runat="server" ControlToValidate="txtValue" Text="*" />
     <asp:Label ID="lblValue" runat="server" />
     <asp:TextBox ID="txtValue" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvOperationType" runat="server" ControlToValidate="ddlOperationTypeUSA" InitialValue="-1" />
+    <asp:RequiredFieldValidator ID="rfvOperationType" runat="server" ControlToValidate="ddlOperationTypeUSA" InitialValue="-1" Text="*" />
     <asp:CustomValidator ID="cusError" runat="server" />
     <asp:Label ID="lblMjeError" runat="server" />
     <asp:Label ID="lblError" runat="server" />

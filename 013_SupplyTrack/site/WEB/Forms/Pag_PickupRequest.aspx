@@ -16,14 +16,14 @@
     <asp:Label ID="lblEventsD" runat="server" />
     From <asp:TextBox ID="txtFrom" runat="server" />
     <dramcale:Calendar ID="CalendarFrom" runat="server" />
-    <asp:CompareValidator ID="compFechaOrdenInicial" runat="server" ControlToValidate="txtFrom" Operator="DataTypeCheck" Type="Date" />
+    <asp:CompareValidator ID="compFechaOrdenInicial" runat="server" ControlToValidate="txtFrom" Operator="DataTypeCheck" Type="Date" Text="*" />
     <ajax:MaskedEditExtender ID="meeOrderDate" runat="server" TargetControlID="txtFrom" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="MaskedEditValidatorOrderDate" runat="server" ControlExtender="meeOrderDate" ControlToValidate="txtFrom" />
+    <ajax:MaskedEditValidator ID="MaskedEditValidatorOrderDate" runat="server" ControlExtender="meeOrderDate" ControlToValidate="txtFrom" Text="*" />
     To <asp:TextBox ID="txtTo" runat="server" />
     <dramcale:Calendar ID="CalendarTo" runat="server" />
-    <asp:CompareValidator ID="CompareFecOrden" runat="server" ControlToValidate="txtTo" ControlToCompare="txtFrom" Operator="GreaterThanEqual" Type="Date" />
+    <asp:CompareValidator ID="CompareFecOrden" runat="server" ControlToValidate="txtTo" ControlToCompare="txtFrom" Operator="GreaterThanEqual" Type="Date" Text="*" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtTo" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlExtender="MaskedEditExtender1" ControlToValidate="txtTo" />
+    <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlExtender="MaskedEditExtender1" ControlToValidate="txtTo" Text="*" />
     <asp:Label ID="lblUnsent" runat="server" />
     Notification status <asp:RadioButtonList ID="rblNotificationStatus" runat="server">
         <asp:ListItem Value="A" Selected="True" />

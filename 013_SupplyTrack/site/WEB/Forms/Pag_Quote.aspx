@@ -17,23 +17,23 @@
     <input type="hidden" id="txtIdQuote" runat="server" />
     <asp:Label ID="lblSupplierNumberQuote" runat="server" />
     <asp:TextBox ID="txtSupplierNumberQuote" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvnumberQuote" runat="server" ControlToValidate="txtSupplierNumberQuote" />
+    <asp:RequiredFieldValidator ID="rfvnumberQuote" runat="server" ControlToValidate="txtSupplierNumberQuote" Text="*" />
     <asp:Label ID="lblValidity" runat="server" />
     <asp:Label ID="lblSupplierDateQuote" runat="server" />
     Order date <asp:TextBox ID="txtOrderDate" runat="server" />
     <dramcale:Calendar ID="calSupplierQuoteDate" runat="server" />
     <ajax:MaskedEditExtender ID="meeSupplierQuoteDate" runat="server" TargetControlID="txtOrderDate" Mask="99/99/9999" MaskType="Date" />
-    <asp:RequiredFieldValidator ID="rfvtxtOrderDate" runat="server" ControlToValidate="txtOrderDate" />
-    <ajax:MaskedEditValidator ID="MEValidatorOrderDate" runat="server" ControlExtender="meeSupplierQuoteDate" ControlToValidate="txtOrderDate" />
+    <asp:RequiredFieldValidator ID="rfvtxtOrderDate" runat="server" ControlToValidate="txtOrderDate" Text="*" />
+    <ajax:MaskedEditValidator ID="MEValidatorOrderDate" runat="server" ControlExtender="meeSupplierQuoteDate" ControlToValidate="txtOrderDate" Text="*" />
     <asp:Label ID="Label4" runat="server" />
     Order date v <asp:TextBox ID="txtOrderDateV" runat="server" />
     <dramcale:Calendar ID="calendarDateValidate" runat="server" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtOrderDateV" Mask="99/99/9999" MaskType="Date" />
-    <asp:RequiredFieldValidator ID="rfvtxtOrderDateV" runat="server" ControlToValidate="txtOrderDateV" />
-    <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlExtender="MaskedEditExtender1" ControlToValidate="txtOrderDateV" />
+    <asp:RequiredFieldValidator ID="rfvtxtOrderDateV" runat="server" ControlToValidate="txtOrderDateV" Text="*" />
+    <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlExtender="MaskedEditExtender1" ControlToValidate="txtOrderDateV" Text="*" />
     <asp:Label ID="lblbNumber" runat="server" />
     Number <asp:TextBox ID="txtNumber" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvtxtNumber" runat="server" ControlToValidate="txtNumber" />
+    <asp:RequiredFieldValidator ID="rfvtxtNumber" runat="server" ControlToValidate="txtNumber" Text="*" />
     <asp:Label ID="lblFromatV" runat="server" />
     <asp:Label ID="lblComments" runat="server" />
     Comments <asp:TextBox ID="txtComments" runat="server" />
@@ -44,8 +44,8 @@
     <asp:Label ID="lblFormatTo" runat="server" />
     <table><tr id="trImage" runat="server"><td></td></tr></table>
     <input type="button" id="btnAttachedFiles" value="Attached files" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvtxtOrderDateTo" runat="server" ControlToValidate="txtOrderDateTo" />
-    <ajax:MaskedEditValidator ID="MaskedEditValidator2" runat="server" ControlExtender="MaskedEditExtender2" ControlToValidate="txtOrderDateTo" />
+    <asp:RequiredFieldValidator ID="rfvtxtOrderDateTo" runat="server" ControlToValidate="txtOrderDateTo" Text="*" />
+    <ajax:MaskedEditValidator ID="MaskedEditValidator2" runat="server" ControlExtender="MaskedEditExtender2" ControlToValidate="txtOrderDateTo" Text="*" />
     Quote currency <asp:DropDownList ID="ddlQuoteCurrency" runat="server" />
     <asp:HiddenField ID="hdnCurrencyValue" runat="server" />
     <asp:CompareValidator ID="vldQuoteCurrency" runat="server" ControlToValidate="ddlQuoteCurrency" Operator="NotEqual" ValueToCompare="-1" ErrorMessage="*" />

@@ -28,14 +28,14 @@
     <dramcale:Calendar ID="calValFrom" runat="server" DatePickerMode="true" TextBoxId="txtValFrom" Visible="false" />
     <asp:Label ID="lblReqValFrom" runat="server" />
     <ajax:MaskedEditExtender ID="meeFromDateQuote" runat="server" TargetControlID="txtValFrom" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="mevFromDateQuote" runat="server" ControlExtender="meeFromDateQuote" ControlToValidate="txtValFrom" />
+    <ajax:MaskedEditValidator ID="mevFromDateQuote" runat="server" ControlExtender="meeFromDateQuote" ControlToValidate="txtValFrom" Text="*" />
     <asp:Label ID="lblFormatoFrom" runat="server" Visible="false" />
     <asp:Label ID="lblTo" runat="server" Visible="false" />
     <asp:TextBox ID="txtValTo" runat="server" Visible="false" />
     <dramcale:Calendar ID="calValTo" runat="server" DatePickerMode="true" TextBoxId="txtValTo" Visible="false" />
     <asp:Label ID="lblReqValTo" runat="server" />
     <ajax:MaskedEditExtender ID="meeToDateQuote" runat="server" TargetControlID="txtValTo" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="mevToDateQuote" runat="server" ControlExtender="meeToDateQuote" ControlToValidate="txtValTo" />
+    <ajax:MaskedEditValidator ID="mevToDateQuote" runat="server" ControlExtender="meeToDateQuote" ControlToValidate="txtValTo" Text="*" />
     <asp:Label ID="lblFormatoTo" runat="server" Visible="false" />
     <uc:SupplyTrackSearchEntity ID="ctrlSupplier" runat="server" Visible="false" />
     <asp:Label ID="lblQuoteStatus" runat="server" Visible="false" />

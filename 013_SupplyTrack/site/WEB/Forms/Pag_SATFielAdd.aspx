@@ -12,27 +12,27 @@
     <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNueva_Click" CausesValidation="false" />
     <asp:Label ID="lblMessages" runat="server" />
     Code <asp:TextBox ID="txtCode" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator4" runat="server" ControlToValidate="txtCode" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator4" runat="server" ControlToValidate="txtCode" Text="*" />
     RFC <asp:TextBox ID="txtRFC" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtRFC" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtRFC" Text="*" />
     Name <asp:TextBox ID="txtName" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator2" runat="server" ControlToValidate="txtName" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator2" runat="server" ControlToValidate="txtName" Text="*" />
     User ceic <asp:TextBox ID="txtUserCeic" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvUserCeic" runat="server" ControlToValidate="txtUserCeic" />
+    <asp:RequiredFieldValidator ID="rfvUserCeic" runat="server" ControlToValidate="txtUserCeic" Text="*" />
     Password ciec <asp:TextBox ID="txtPasswordCiec" runat="server" TextMode="Password" />
     <asp:Label ID="lblPasswordCiec" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvPasswordCiec" runat="server" ControlToValidate="txtPasswordCiec" />
+    <asp:RequiredFieldValidator ID="rfvPasswordCiec" runat="server" ControlToValidate="txtPasswordCiec" Text="*" />
     User ANAM <asp:TextBox ID="txtUserANAM" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvUserANAM" runat="server" ControlToValidate="txtUserANAM" />
+    <asp:RequiredFieldValidator ID="rfvUserANAM" runat="server" ControlToValidate="txtUserANAM" Text="*" />
     Password ANAM <asp:TextBox ID="txtPasswordANAM" runat="server" TextMode="Password" />
     <asp:Label ID="lblPasswordANAM" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvPasswordANAM" runat="server" ControlToValidate="txtPasswordANAM" />
+    <asp:RequiredFieldValidator ID="rfvPasswordANAM" runat="server" ControlToValidate="txtPasswordANAM" Text="*" />
     Upload primary key <asp:FileUpload ID="UploadPrimaryKey" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvUploadPrimaryKey" runat="server" ControlToValidate="UploadPrimaryKey" />
-    <asp:RegularExpressionValidator ID="RegularExpressionValidator1" runat="server" ControlToValidate="UploadPrimaryKey" ValidationExpression=".*\.(key|KEY)$" />
+    <asp:RequiredFieldValidator ID="rfvUploadPrimaryKey" runat="server" ControlToValidate="UploadPrimaryKey" Text="*" />
+    <asp:RegularExpressionValidator ID="RegularExpressionValidator1" runat="server" ControlToValidate="UploadPrimaryKey" ValidationExpression=".*\.(key|KEY)$" Text="*" />
     Upload certificado <asp:FileUpload ID="UploadCertificado" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvUploadCertificado" runat="server" ControlToValidate="UploadCertificado" />
-    <asp:RegularExpressionValidator ID="RegularExpressionValidator2" runat="server" ControlToValidate="UploadCertificado" ValidationExpression=".*\.(cer|CER)$" />
+    <asp:RequiredFieldValidator ID="rfvUploadCertificado" runat="server" ControlToValidate="UploadCertificado" Text="*" />
+    <asp:RegularExpressionValidator ID="RegularExpressionValidator2" runat="server" ControlToValidate="UploadCertificado" ValidationExpression=".*\.(cer|CER)$" Text="*" />
     <asp:Label ID="lblKeyFile" runat="server" />
     <asp:Label ID="lblCertificateFile" runat="server" />
     Password <asp:TextBox ID="textPassword" runat="server" TextMode="Password" />
@@ -41,9 +41,9 @@
     Active <asp:CheckBox ID="chkActive" runat="server" Checked="true" />
     Automotive industry <asp:CheckBox ID="chkAutomotiveIndustry" runat="server" />
     Import kind <asp:DropDownList ID="ddlImportKind" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidatorImport" runat="server" ControlToValidate="ddlImportKind" InitialValue="-1" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidatorImport" runat="server" ControlToValidate="ddlImportKind" InitialValue="-1" Text="*" />
     Export kind <asp:DropDownList ID="ddlExportKind" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidatorExport" runat="server" ControlToValidate="ddlExportKind" InitialValue="-1" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidatorExport" runat="server" ControlToValidate="ddlExportKind" InitialValue="-1" Text="*" />
     <div id="AreaCompaniesXFiel" runat="server"></div>
     <table id="Table1" runat="server"><tr><td></td></tr></table>
     <script type="text/javascript">

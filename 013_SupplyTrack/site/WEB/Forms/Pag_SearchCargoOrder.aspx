@@ -68,7 +68,7 @@
     ETA <asp:TextBox ID="txtETA" runat="server" />
     <dramcale:Calendar ID="dteETA" runat="server" DatePickerMode="true" TextBoxId="txtETA" />
     <ajax:MaskedEditExtender ID="mskETA" runat="server" TargetControlID="txtETA" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="vldETA" runat="server" ControlExtender="mskETA" ControlToValidate="txtETA" />
+    <ajax:MaskedEditValidator ID="vldETA" runat="server" ControlExtender="mskETA" ControlToValidate="txtETA" Text="*" />
     <asp:Label ID="lblTransfer" runat="server" />
     Transfer <asp:TextBox ID="txtTransfer" runat="server" />
     <asp:Label ID="lblTransbordo" runat="server" />

@@ -18,7 +18,7 @@
     <asp:TextBox ID="txtPart" runat="server" />
     <asp:Button ID="btnPartNumber" Text="Part number" runat="server" OnClick="btnPart_Click" />
     <input type="button" id="btnSearchPartNumber" value="Search part number" runat="server" onclick="OpenWindowSearchPart()" />
-    <asp:RequiredFieldValidator ID="rfvPartNumber" runat="server" Enabled="false" ControlToValidate="txtPart" />
+    <asp:RequiredFieldValidator ID="rfvPartNumber" runat="server" Enabled="false" ControlToValidate="txtPart" Text="*" />
     <asp:Label ID="lblPartDescription" runat="server" />
     <asp:HiddenField ID="hdnPart" runat="server" />
     <asp:Label ID="lblCompanyName" runat="server" />
@@ -29,15 +29,15 @@
     <asp:TextBox ID="txtModel" runat="server" />
     <asp:Button ID="btnModel" Text="Model" runat="server" OnClick="btnModel_Click" />
     <input type="button" id="btnSearchModel" value="Search model" runat="server" onclick="OpenWindowSearchModel()" />
-    <asp:RequiredFieldValidator ID="rfvModel" runat="server" Enabled="false" ControlToValidate="txtModel" />
+    <asp:RequiredFieldValidator ID="rfvModel" runat="server" Enabled="false" ControlToValidate="txtModel" Text="*" />
     <asp:Label ID="lblModelDescription" runat="server" />
     <asp:HiddenField ID="hdnModel" runat="server" />
     <asp:Label ID="lblLocationNumber" runat="server" />
     <asp:TextBox ID="txtLocationNumber" runat="server" />
     <asp:Button ID="btnLocationNumber" Text="Location number" runat="server" OnClick="btnLocationNumber_Click" />
     <input type="button" id="btnSearchLocationNumber" value="Search location number" runat="server" onclick="OpenWindowSearchLocationNumber()" />
-    <asp:RequiredFieldValidator ID="rfvLocationNumber" runat="server" Enabled="false" ControlToValidate="txtLocationNumber" />
-    <asp:RequiredFieldValidator ID="rfvLocation" runat="server" Enabled="false" ControlToValidate="txtLocationNumber" />
+    <asp:RequiredFieldValidator ID="rfvLocationNumber" runat="server" Enabled="false" ControlToValidate="txtLocationNumber" Text="*" />
+    <asp:RequiredFieldValidator ID="rfvLocation" runat="server" Enabled="false" ControlToValidate="txtLocationNumber" Text="*" />
     <asp:HiddenField ID="hdnLocationNumber" runat="server" />
     <asp:Label ID="lblPRONumber" runat="server" />
     <asp:TextBox ID="txtPRONumber" runat="server" />
@@ -45,7 +45,7 @@
     <asp:TextBox ID="txtCarrier" runat="server" />
     <asp:Button ID="btnCarrier" Text="Carrier" runat="server" OnClick="btnValidateCarrier_Click" />
     <input type="button" id="btnSearchCarrier" value="Search carrier" runat="server" onclick="OpenWindowSearchCarrier()" />
-    <asp:RequiredFieldValidator ID="rfvCarrier" runat="server" Enabled="false" ControlToValidate="txtCarrier" />
+    <asp:RequiredFieldValidator ID="rfvCarrier" runat="server" Enabled="false" ControlToValidate="txtCarrier" Text="*" />
     <asp:Label ID="lblCarrierDescription" runat="server" />
     <asp:HiddenField ID="hdnCarrier" runat="server" />
     <asp:Label ID="lblType" runat="server" />
@@ -56,7 +56,7 @@
     <asp:TextBox ID="txtSupplier" runat="server" />
     <asp:Button ID="btnSupplier" Text="Supplier" runat="server" OnClick="btnSupplier_Click" />
     <input type="button" id="btnSearchSupplier" value="Search supplier" runat="server" onclick="OpenWindowSearchSupplier()" />
-    <asp:RequiredFieldValidator ID="rfvSupplier" runat="server" Enabled="false" ControlToValidate="txtSupplier" />
+    <asp:RequiredFieldValidator ID="rfvSupplier" runat="server" Enabled="false" ControlToValidate="txtSupplier" Text="*" />
     <asp:Label ID="lblSupplierDescription" runat="server" />
     <asp:HiddenField ID="hdnSupplier" runat="server" />
     <asp:Label ID="lblAdress" runat="server" />
@@ -67,7 +67,7 @@
     <asp:TextBox ID="txtCustomer" runat="server" />
     <asp:Button ID="btnCustomer" Text="Customer" runat="server" OnClick="btnCustomer_Click" />
     <input type="button" id="btnSearchCustomer" value="Search customer" runat="server" onclick="OpenWindowSearchCustomer()" />
-    <asp:RequiredFieldValidator ID="RrfvCustomer" runat="server" Enabled="false" ControlToValidate="txtCustomer" />
+    <asp:RequiredFieldValidator ID="RrfvCustomer" runat="server" Enabled="false" ControlToValidate="txtCustomer" Text="*" />
     <asp:Label ID="lblCustomerDescription" runat="server" />
     <asp:HiddenField ID="hdnCustomer" runat="server" />
     <asp:Label ID="lblCity" runat="server" />
@@ -78,12 +78,12 @@
     <asp:TextBox ID="txtInitialDate" runat="server" />
     <dramcale:Calendar ID="calInitialDate" runat="server" DatePickerMode="true" TextBoxId="txtInitialDate" />
     <ajax:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="txtInitialDate" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="mevInitialDate" runat="server" ControlExtender="meeInitialDate" ControlToValidate="txtInitialDate" />
+    <ajax:MaskedEditValidator ID="mevInitialDate" runat="server" ControlExtender="meeInitialDate" ControlToValidate="txtInitialDate" Text="*" />
     <asp:Label ID="lblAl" runat="server" />
     <asp:TextBox ID="txtEndDate" runat="server" />
     <dramcale:Calendar ID="calEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" />
     <ajax:MaskedEditExtender ID="meeEndDate" runat="server" TargetControlID="txtEndDate" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="mevEndDate" runat="server" ControlExtender="meeEndDate" ControlToValidate="txtEndDate" />
+    <ajax:MaskedEditValidator ID="mevEndDate" runat="server" ControlExtender="meeEndDate" ControlToValidate="txtEndDate" Text="*" />
     <asp:Label ID="lblDateFormat" runat="server" />
     <asp:Label ID="lblState" runat="server" />
     <asp:Label ID="lblStateData" runat="server" />
@@ -105,7 +105,7 @@
     <dramcale:Calendar ID="calInvoiceDate" runat="server" DatePickerMode="true" TextBoxId="txtInvoiceDate" />
     <ajax:MaskedEditExtender ID="meeInvoiceDate" runat="server" TargetControlID="txtInvoiceDate" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblInvoiceDateFormat" runat="server" />
-    <ajax:MaskedEditValidator ID="mevInvoiceDate" runat="server" ControlExtender="meeInvoiceDate" ControlToValidate="txtInvoiceDate" />
+    <ajax:MaskedEditValidator ID="mevInvoiceDate" runat="server" ControlExtender="meeInvoiceDate" ControlToValidate="txtInvoiceDate" Text="*" />
     <asp:TextBox ID="txtPedimento" runat="server" />
     <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
     <asp:UpdatePanel ID="udpSearchCargoRelease" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>

@@ -32,12 +32,12 @@
         Textbox from <asp:TextBox ID="textboxFrom" runat="server" />
         <ajax:MaskedEditExtender ID="mask" runat="server" TargetControlID="textboxFrom" />
         <dramcale:Calendar ID="dtpModifTimeFrom" runat="server" DatePickerMode="true" TextBoxId="textboxFrom" />
-        <asp:CustomValidator ID="validator" runat="server" />
+        <asp:CustomValidator ID="validator" runat="server" Text="*" />
         <asp:Label ID="Label1" runat="server" />
         Textbox to <asp:TextBox ID="textboxTo" runat="server" />
         <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="textboxTo" />
         <dramcale:Calendar ID="dtpModifTimeTo" runat="server" DatePickerMode="true" TextBoxId="textboxTo" />
-        <asp:CustomValidator ID="CustomValidator1" runat="server" />
+        <asp:CustomValidator ID="CustomValidator1" runat="server" Text="*" />
         Paused <asp:CheckBox ID="chkPaused" runat="server" Checked="true" />
         Queued <asp:CheckBox ID="chkQueued" runat="server" Checked="true" />
         Not started <asp:CheckBox ID="chkNotStarted" runat="server" Checked="true" />

@@ -13,7 +13,7 @@
     Release date <asp:TextBox ID="txtReleaseDate" runat="server" />
     <dramcale:Calendar ID="dteInvoiceDate" runat="server" />
     <ajax:MaskedEditExtender ID="mskInvoiceDate" runat="server" TargetControlID="txtReleaseDate" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="vldInvoiceDate" runat="server" ControlToValidate="txtReleaseDate" ControlExtender="mskInvoiceDate" />
+    <ajax:MaskedEditValidator ID="vldInvoiceDate" runat="server" ControlToValidate="txtReleaseDate" ControlExtender="mskInvoiceDate" Text="*" />
     Broker <asp:DropDownList ID="ddlBroker" runat="server" />
     Clearance <asp:TextBox ID="txtClearance" runat="server" />
     Dispatch <asp:DropDownList ID="ddlDispatch" runat="server" />

@@ -23,11 +23,11 @@
             <asp:TextBox ID="txtInitialDate" runat="server" />
             <dramcale:Calendar ID="calInitialDate" runat="server" DatePickerMode="true" TextBoxId="txtInitialDate" />
             <ajaxToolkit:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="txtInitialDate" Mask="99/99/9999" MaskType="Date" />
-            <ajaxToolkit:MaskedEditValidator ID="mevInitialDate" runat="server" ControlExtender="meeInitialDate" ControlToValidate="txtInitialDate" />
+            <ajaxToolkit:MaskedEditValidator ID="mevInitialDate" runat="server" ControlExtender="meeInitialDate" ControlToValidate="txtInitialDate" Text="*" />
             End date <asp:TextBox ID="txtEndDate" runat="server" />
             <dramcale:Calendar ID="calEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" />
             <ajaxToolkit:MaskedEditExtender ID="meeEndDate" runat="server" TargetControlID="txtEndDate" Mask="99/99/9999" MaskType="Date" />
-            <ajaxToolkit:MaskedEditValidator ID="mevEndDate" runat="server" ControlExtender="meeEndDate" ControlToValidate="txtEndDate" />
+            <ajaxToolkit:MaskedEditValidator ID="mevEndDate" runat="server" ControlExtender="meeEndDate" ControlToValidate="txtEndDate" Text="*" />
         </td></tr>
         <tr><td>Supplier location</td><td><uc:SupplyTrackSearchLocation ID="searchSupplierLocation" runat="server" /></td></tr>
         <tr><td>Customer location</td><td><uc:SupplyTrackSearchLocation ID="searchCustomerLocation" runat="server" /></td></tr>
@@ -40,24 +40,24 @@
             <asp:TextBox ID="txtEventInitialDate" runat="server" />
             <dramcale:Calendar ID="calEventInitialDate" runat="server" DatePickerMode="true" TextBoxId="txtEventInitialDate" />
             <ajaxToolkit:MaskedEditExtender ID="meeEventInitialDate" runat="server" TargetControlID="txtEventInitialDate" Mask="99/99/9999" MaskType="Date" />
-            <ajaxToolkit:MaskedEditValidator ID="mevEventInitialDate" runat="server" ControlExtender="meeEventInitialDate" ControlToValidate="txtEventInitialDate" />
+            <ajaxToolkit:MaskedEditValidator ID="mevEventInitialDate" runat="server" ControlExtender="meeEventInitialDate" ControlToValidate="txtEventInitialDate" Text="*" />
             Event end date <asp:TextBox ID="txtEventEndDate" runat="server" />
             <dramcale:Calendar ID="calEventEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEventEndDate" />
             <ajaxToolkit:MaskedEditExtender ID="meeEventEndDate" runat="server" TargetControlID="txtEventEndDate" Mask="99/99/9999" MaskType="Date" />
-            <ajaxToolkit:MaskedEditValidator ID="mevEventEndDate" runat="server" ControlExtender="meeEventEndDate" ControlToValidate="txtEventEndDate" />
+            <ajaxToolkit:MaskedEditValidator ID="mevEventEndDate" runat="server" ControlExtender="meeEventEndDate" ControlToValidate="txtEventEndDate" Text="*" />
         </td></tr>
         <tr><td>ERP transfer number</td><td><asp:TextBox ID="txtERPTransferNumber" runat="server" /></td></tr>
         <tr><td>From</td><td>
             <asp:TextBox ID="txtFrom" runat="server" />
             <dramcale:Calendar ID="CalendarFrom" runat="server" DatePickerMode="true" TextBoxId="txtFrom" />
-            <asp:CompareValidator ID="compFechaOrdenInicial" runat="server" ControlToValidate="txtFrom" Operator="DataTypeCheck" Type="Date" />
+            <asp:CompareValidator ID="compFechaOrdenInicial" runat="server" ControlToValidate="txtFrom" Operator="DataTypeCheck" Type="Date" Text="*" />
             <ajaxToolkit:MaskedEditExtender ID="meeOrderDate" runat="server" TargetControlID="txtFrom" Mask="99/99/9999" MaskType="Date" />
-            <ajaxToolkit:MaskedEditValidator ID="MaskedEditValidatorOrderDate" runat="server" ControlExtender="meeOrderDate" ControlToValidate="txtFrom" />
+            <ajaxToolkit:MaskedEditValidator ID="MaskedEditValidatorOrderDate" runat="server" ControlExtender="meeOrderDate" ControlToValidate="txtFrom" Text="*" />
             To <asp:TextBox ID="txtTo" runat="server" />
             <dramcale:Calendar ID="CalendarTo" runat="server" DatePickerMode="true" TextBoxId="txtTo" />
-            <asp:CompareValidator ID="CompareFecOrden" runat="server" ControlToValidate="txtTo" ControlToCompare="txtFrom" Operator="GreaterThanEqual" Type="Date" />
+            <asp:CompareValidator ID="CompareFecOrden" runat="server" ControlToValidate="txtTo" ControlToCompare="txtFrom" Operator="GreaterThanEqual" Type="Date" Text="*" />
             <ajaxToolkit:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtTo" Mask="99/99/9999" MaskType="Date" />
-            <ajaxToolkit:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlExtender="MaskedEditExtender1" ControlToValidate="txtTo" />
+            <ajaxToolkit:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlExtender="MaskedEditExtender1" ControlToValidate="txtTo" Text="*" />
         </td></tr>
         <tr><td>Status</td><td>
             <asp:RadioButtonList ID="rblStatus" runat="server" RepeatDirection="Horizontal">

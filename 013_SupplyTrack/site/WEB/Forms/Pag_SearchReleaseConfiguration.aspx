@@ -15,11 +15,11 @@
     Initial date 1 <asp:TextBox ID="txtInitialDate1" runat="server" />
     <dramcale:Calendar ID="calInitialDate1" runat="server" DatePickerMode="true" TextBoxId="txtInitialDate1" />
     <ajaxToolkit:MaskedEditExtender ID="meeInitialDate1" runat="server" TargetControlID="txtInitialDate1" Mask="99/99/9999" MaskType="Date" />
-    <ajaxToolkit:MaskedEditValidator ID="mevInitialDate1" runat="server" ControlExtender="meeInitialDate1" ControlToValidate="txtInitialDate1" />
+    <ajaxToolkit:MaskedEditValidator ID="mevInitialDate1" runat="server" ControlExtender="meeInitialDate1" ControlToValidate="txtInitialDate1" Text="*" />
     End date 1 <asp:TextBox ID="txtEndDate1" runat="server" />
     <dramcale:Calendar ID="calEndDate1" runat="server" DatePickerMode="true" TextBoxId="txtEndDate1" />
     <ajaxToolkit:MaskedEditExtender ID="meeEndDate1" runat="server" TargetControlID="txtEndDate1" Mask="99/99/9999" MaskType="Date" />
-    <ajaxToolkit:MaskedEditValidator ID="mevEndDate1" runat="server" ControlExtender="meeEndDate1" ControlToValidate="txtEndDate1" />
+    <ajaxToolkit:MaskedEditValidator ID="mevEndDate1" runat="server" ControlExtender="meeEndDate1" ControlToValidate="txtEndDate1" Text="*" />
     <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
     <asp:UpdatePanel ID="udpMessages" runat="server"><ContentTemplate><asp:Label ID="lblError" runat="server" /></ContentTemplate></asp:UpdatePanel>
     <asp:UpdatePanel ID="udpSearchResults" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>

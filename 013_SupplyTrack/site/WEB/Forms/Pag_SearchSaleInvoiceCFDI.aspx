@@ -20,7 +20,7 @@
     Invoice date <asp:TextBox ID="txtInvoiceDate" runat="server" />
     <dramcale:Calendar ID="cldInitDate" runat="server" />
     <ajax:MaskedEditExtender ID="mskInvoiceDate" runat="server" TargetControlID="txtInvoiceDate" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="vldInvoiceDate" runat="server" ControlExtender="mskInvoiceDate" ControlToValidate="txtInvoiceDate" />
+    <ajax:MaskedEditValidator ID="vldInvoiceDate" runat="server" ControlExtender="mskInvoiceDate" ControlToValidate="txtInvoiceDate" Text="*" />
     <asp:Label ID="lblNoControl" runat="server" />
     No control <asp:TextBox ID="txtNoControl" runat="server" />
     <asp:Label ID="lblEndDate" runat="server" />
@@ -29,7 +29,7 @@
     UUID <asp:TextBox ID="txtUUID" runat="server" />
     <dramcale:Calendar ID="cldEndtDate" runat="server" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtEndDate" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlExtender="MaskedEditExtender1" ControlToValidate="txtEndDate" />
+    <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlExtender="MaskedEditExtender1" ControlToValidate="txtEndDate" Text="*" />
     <asp:Label ID="lblUploadFile" runat="server" />
     Upload file <asp:FileUpload ID="fupUploadFile" runat="server" />
     <asp:Label ID="lblMensaje" runat="server" />

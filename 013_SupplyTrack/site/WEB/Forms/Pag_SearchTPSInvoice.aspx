@@ -12,11 +12,11 @@
     Invoice date <asp:TextBox ID="txtInvoiceDate" runat="server" />
     <dramcale:Calendar ID="dteInvoiceDate" runat="server" DatePickerMode="true" TextBoxId="txtInvoiceDate" />
     <ajax:MaskedEditExtender ID="mskInvoiceDate" runat="server" TargetControlID="txtInvoiceDate" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="vldInvoiceDate" runat="server" ControlExtender="mskInvoiceDate" ControlToValidate="txtInvoiceDate" />
+    <ajax:MaskedEditValidator ID="vldInvoiceDate" runat="server" ControlExtender="mskInvoiceDate" ControlToValidate="txtInvoiceDate" Text="*" />
     Box date to <asp:TextBox ID="TextBoxDateTo" runat="server" />
     <dramcale:Calendar ID="CalendarTo" runat="server" DatePickerMode="true" TextBoxId="TextBoxDateTo" />
     <ajax:MaskedEditExtender ID="MaskedEditExtenderDateTo" runat="server" TargetControlID="TextBoxDateTo" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="MaskedEditValidatorDateTo" runat="server" ControlExtender="MaskedEditExtenderDateTo" ControlToValidate="TextBoxDateTo" />
+    <ajax:MaskedEditValidator ID="MaskedEditValidatorDateTo" runat="server" ControlExtender="MaskedEditExtenderDateTo" ControlToValidate="TextBoxDateTo" Text="*" />
     <asp:UpdatePanel ID="UpdatePanelSupplier" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     Supplier location <asp:TextBox ID="txtSupplierLocation" runat="server" />
     <asp:Button ID="btnValidateSupplier" Text="Validate supplier" runat="server" OnClick="btnValidateSupplier_Click" />

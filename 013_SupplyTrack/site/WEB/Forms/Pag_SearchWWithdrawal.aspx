@@ -17,7 +17,7 @@
     Part <asp:TextBox ID="txtPart" runat="server" />
     <asp:Button ID="btnPartNumber" Text="Part number" runat="server" OnClick="btnPart_Click" ValidationGroup="Part" />
     <input type="button" id="btnSearchPartNumber" value="Search part number" runat="server" onclick="OpenWindowSearchPart()" />
-    <asp:RequiredFieldValidator ID="rfvPartNumber" runat="server" ControlToValidate="txtPart" ValidationGroup="Part" />
+    <asp:RequiredFieldValidator ID="rfvPartNumber" runat="server" ControlToValidate="txtPart" ValidationGroup="Part" Text="*" />
     <asp:Label ID="lblPartDescription" runat="server" />
     <asp:HiddenField ID="hdnPart" runat="server" />
     <asp:Label ID="lblCompanyName" runat="server" />
@@ -28,15 +28,15 @@
     Model <asp:TextBox ID="txtModel" runat="server" />
     <asp:Button ID="btnModel" Text="Model" runat="server" OnClick="btnModel_Click" ValidationGroup="Model" />
     <input type="button" id="btnSearchModel" value="Search model" runat="server" onclick="OpenWindowSearchModel()" />
-    <asp:RequiredFieldValidator ID="rfvModel" runat="server" ControlToValidate="txtModel" ValidationGroup="Model" />
+    <asp:RequiredFieldValidator ID="rfvModel" runat="server" ControlToValidate="txtModel" ValidationGroup="Model" Text="*" />
     <asp:Label ID="lblModelDescription" runat="server" />
     <asp:HiddenField ID="hdnModel" runat="server" />
     <asp:Label ID="lblLocationNumber" runat="server" />
     Location number <asp:TextBox ID="txtLocationNumber" runat="server" />
     <asp:Button ID="btnLocationNumber" Text="Location number" runat="server" OnClick="btnLocationNumber_Click" ValidationGroup="Location" />
     <input type="button" id="btnSearchLocationNumber" value="Search location number" runat="server" onclick="OpenWindowSearchLocationNumber()" />
-    <asp:RequiredFieldValidator ID="rfvLocation" runat="server" ControlToValidate="txtLocationNumber" ValidationGroup="Location" />
-    <asp:RequiredFieldValidator ID="rfvLocationNumber" runat="server" ControlToValidate="txtLocationNumber" ValidationGroup="Location" />
+    <asp:RequiredFieldValidator ID="rfvLocation" runat="server" ControlToValidate="txtLocationNumber" ValidationGroup="Location" Text="*" />
+    <asp:RequiredFieldValidator ID="rfvLocationNumber" runat="server" ControlToValidate="txtLocationNumber" ValidationGroup="Location" Text="*" />
     <asp:HiddenField ID="hdnLocationNumber" runat="server" />
     <asp:Label ID="lblEquipment" runat="server" />
     Equipment <asp:TextBox ID="txtEquipment" runat="server" />
@@ -44,7 +44,7 @@
     Supplier <asp:TextBox ID="txtSupplier" runat="server" />
     <asp:Button ID="btnSupplier" Text="Supplier" runat="server" OnClick="btnSupplier_Click" ValidationGroup="Supplier" />
     <input type="button" id="btnSearchSupplier" value="Search supplier" runat="server" onclick="OpenWindowSearchSupplier()" />
-    <asp:RequiredFieldValidator ID="rfvSupplier" runat="server" ControlToValidate="txtSupplier" ValidationGroup="Supplier" />
+    <asp:RequiredFieldValidator ID="rfvSupplier" runat="server" ControlToValidate="txtSupplier" ValidationGroup="Supplier" Text="*" />
     <asp:Label ID="lblSupplierDescription" runat="server" />
     <asp:HiddenField ID="hdnSupplier" runat="server" />
     <asp:Label ID="lblType" runat="server" />
@@ -55,7 +55,7 @@
     Customer <asp:TextBox ID="txtCustomer" runat="server" />
     <asp:Button ID="btnCustomer" Text="Customer" runat="server" OnClick="btnCustomer_Click" ValidationGroup="Customer" />
     <input type="button" id="btnSearchCustomer" value="Search customer" runat="server" onclick="OpenWindowSearchCustomer()" />
-    <asp:RequiredFieldValidator ID="RrfvCustomer" runat="server" ControlToValidate="txtCustomer" ValidationGroup="Customer" />
+    <asp:RequiredFieldValidator ID="RrfvCustomer" runat="server" ControlToValidate="txtCustomer" ValidationGroup="Customer" Text="*" />
     <asp:Label ID="lblCustomerDescription" runat="server" />
     <asp:HiddenField ID="hdnCustomer" runat="server" />
     <asp:Label ID="lblAdress" runat="server" />
@@ -64,12 +64,12 @@
     <asp:Label ID="lblDate" runat="server" />
     Initial date <asp:TextBox ID="txtInitialDate" runat="server" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtInitialDate" />
-    <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlToValidate="txtInitialDate" ControlExtender="MaskedEditExtender1" />
+    <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlToValidate="txtInitialDate" ControlExtender="MaskedEditExtender1" Text="*" />
     <dramcale:Calendar ID="calInitialDate" runat="server" />
     <asp:Label ID="lblAl" runat="server" />
     End date <asp:TextBox ID="txtEndDate" runat="server" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" TargetControlID="txtEndDate" />
-    <ajax:MaskedEditValidator ID="MaskedEditValidator2" runat="server" ControlToValidate="txtEndDate" ControlExtender="MaskedEditExtender2" />
+    <ajax:MaskedEditValidator ID="MaskedEditValidator2" runat="server" ControlToValidate="txtEndDate" ControlExtender="MaskedEditExtender2" Text="*" />
     <dramcale:Calendar ID="calEndDate" runat="server" />
     <asp:Label ID="lblDateFormat" runat="server" />
     <asp:Label ID="lblCity" runat="server" />

@@ -16,7 +16,7 @@
     <asp:Label ID="lblIdLocationData" runat="server" />
     <asp:Label ID="lblIdYMSReception" runat="server" />
     <asp:TextBox ID="txtIdYMSReception" runat="server" />
-    <asp:RegularExpressionValidator ID="regExpTxtIdYMSReception" runat="server" ControlToValidate="txtIdYMSReception" ValidationExpression=".*" />
+    <asp:RegularExpressionValidator ID="regExpTxtIdYMSReception" runat="server" ControlToValidate="txtIdYMSReception" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblEquipmentType" runat="server" />
     <webc:DropDownListEx ID="ddlEquipmentType" runat="server" />
     <asp:Label ID="lblCompanyName" runat="server" />
@@ -30,7 +30,7 @@
     <asp:HiddenField ID="hdnDestinationId" runat="server" />
     <asp:Button ID="btnValidateLocation" Text="Validate location" runat="server" OnClick="btnValidateLocation_Click" />
     <input type="button" id="btnSearchLocationNumber" value="Search location number" runat="server" onclick="OpenWindowSearchLocation()" />
-    <asp:RequiredFieldValidator ID="rfvLocation" runat="server" ValidationGroup="Location" ControlToValidate="txtLocationNumber" />
+    <asp:RequiredFieldValidator ID="rfvLocation" runat="server" ValidationGroup="Location" ControlToValidate="txtLocationNumber" Text="*" />
     <asp:Label ID="lblEquipmentNumber" runat="server" />
     <asp:TextBox ID="txtEquipmentNumber" runat="server" />
     <asp:Label ID="lblInitShipmentDate" runat="server" />
@@ -38,7 +38,7 @@
     <dramcale:Calendar ID="cldInitShipmentDate" runat="server" />
     <ajax:MaskedEditExtender ID="meeInitShipmentDate" runat="server" TargetControlID="txtInitShipmentDate" />
     <asp:Label ID="lblDateFormat" runat="server" />
-    <ajax:MaskedEditValidator ID="mevInitShipmentDate" runat="server" ControlToValidate="txtInitShipmentDate" ControlExtender="meeInitShipmentDate" />
+    <ajax:MaskedEditValidator ID="mevInitShipmentDate" runat="server" ControlToValidate="txtInitShipmentDate" ControlExtender="meeInitShipmentDate" Text="*" />
     <asp:Label ID="lblLocationType" runat="server" />
     <asp:Label ID="lblLocationTypeData" runat="server" />
     <asp:Label ID="lblYMSLocation" runat="server" />
@@ -48,7 +48,7 @@
     <dramcale:Calendar ID="cldFinalShipmentDate" runat="server" />
     <ajax:MaskedEditExtender ID="meeFinalShipmentDate" runat="server" TargetControlID="txtFinalShipmentDate" />
     <asp:Label ID="lblDateFormatFS" runat="server" />
-    <ajax:MaskedEditValidator ID="mevFinalShipmentDate" runat="server" ControlToValidate="txtFinalShipmentDate" ControlExtender="meeFinalShipmentDate" />
+    <ajax:MaskedEditValidator ID="mevFinalShipmentDate" runat="server" ControlToValidate="txtFinalShipmentDate" ControlExtender="meeFinalShipmentDate" Text="*" />
     <asp:Label ID="lblAdress" runat="server" />
     <asp:Label ID="lblAdressData" runat="server" />
     <asp:Label ID="lblInvoiceNumber" runat="server" />
@@ -66,7 +66,7 @@
     <dramcale:Calendar ID="calInvoiceDate" runat="server" />
     <ajax:MaskedEditExtender ID="meeInvoiceDate" runat="server" TargetControlID="txtInvoiceDate" />
     <asp:Label ID="lblInvoiceDateFormat" runat="server" />
-    <ajax:MaskedEditValidator ID="mevInvoiceDate" runat="server" ControlToValidate="txtInvoiceDate" ControlExtender="meeInvoiceDate" />
+    <ajax:MaskedEditValidator ID="mevInvoiceDate" runat="server" ControlToValidate="txtInvoiceDate" ControlExtender="meeInvoiceDate" Text="*" />
     <asp:Label ID="lblState" runat="server" />
     <asp:Label ID="lblStateData" runat="server" />
     <asp:Label ID="lblOrderNumber" runat="server" />
@@ -79,7 +79,7 @@
     <asp:HiddenField ID="hdnSupplier" runat="server" />
     <asp:Button ID="btnSupplier" Text="Supplier" runat="server" OnClick="btnSupplier_Click" />
     <input type="button" id="btnSearchSupplier" value="Search supplier" runat="server" onclick="OpenWindowSearchSupplier()" />
-    <asp:RequiredFieldValidator ID="rfvSupplier" runat="server" ValidationGroup="Supplier" ControlToValidate="txtSupplier" />
+    <asp:RequiredFieldValidator ID="rfvSupplier" runat="server" ValidationGroup="Supplier" ControlToValidate="txtSupplier" Text="*" />
     <asp:Label ID="lblCarrier" runat="server" />
     <asp:TextBox ID="txtCarrier" runat="server" />
     <asp:HiddenField ID="hdnIdCarrier" runat="server" />
@@ -90,7 +90,7 @@
     <asp:HiddenField ID="hdnCustomers" runat="server" />
     <asp:Button ID="btnCustomer" Text="Customer" runat="server" OnClick="btnCustomer_Click" />
     <input type="button" id="btnSearchCustomer" value="Search customer" runat="server" onclick="OpenWindowSearchCustomer()" />
-    <asp:RequiredFieldValidator ID="rfvCustomer" runat="server" ValidationGroup="Customer" ControlToValidate="txtCustomer" />
+    <asp:RequiredFieldValidator ID="rfvCustomer" runat="server" ValidationGroup="Customer" ControlToValidate="txtCustomer" Text="*" />
     <asp:Label ID="lblReceivedby" runat="server" />
     <asp:TextBox ID="txtReceivedby" runat="server" />
     <asp:Label ID="lblDate" runat="server" />
@@ -98,13 +98,13 @@
     <dramcale:Calendar ID="calInitialDate" runat="server" />
     <ajax:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="txtInitialDate" />
     <asp:Label ID="lblFinalDateFormat" runat="server" />
-    <ajax:MaskedEditValidator ID="mevInitialDate" runat="server" ControlToValidate="txtInitialDate" ControlExtender="meeInitialDate" />
+    <ajax:MaskedEditValidator ID="mevInitialDate" runat="server" ControlToValidate="txtInitialDate" ControlExtender="meeInitialDate" Text="*" />
     <asp:Label ID="lblAl" runat="server" />
     <asp:TextBox ID="txtEndDate" runat="server" />
     <dramcale:Calendar ID="calEndDate" runat="server" />
     <ajax:MaskedEditExtender ID="meeEndDate" runat="server" TargetControlID="txtEndDate" />
     <asp:Label ID="lblDateFormatED" runat="server" />
-    <ajax:MaskedEditValidator ID="mevEndDate" runat="server" ControlToValidate="txtEndDate" ControlExtender="meeEndDate" />
+    <ajax:MaskedEditValidator ID="mevEndDate" runat="server" ControlToValidate="txtEndDate" ControlExtender="meeEndDate" Text="*" />
     <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
     <table><tr id="trGridYMSReception" runat="server"><td></td></tr></table>
     <asp:UpdatePanel ID="udpAddYMSReception" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>

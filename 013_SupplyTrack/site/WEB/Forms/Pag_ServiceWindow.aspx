@@ -7,9 +7,9 @@
     Start date <asp:TextBox ID="txbStartDate" runat="server" />
     End date <asp:TextBox ID="txbEndDate" runat="server" />
     Additional e mails <asp:TextBox ID="txbAdditionalEMails" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvName" runat="server" ControlToValidate="txbEndDate" />
+    <asp:RequiredFieldValidator ID="rfvName" runat="server" ControlToValidate="txbEndDate" Text="*" />
     Status <asp:DropDownList ID="ddlStatus" runat="server" />
-    <asp:CompareValidator ID="cvStatus" runat="server" ControlToValidate="ddlStatus" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="cvStatus" runat="server" ControlToValidate="ddlStatus" Operator="DataTypeCheck" Type="String" Text="*" />
     Default <asp:CheckBox ID="chkDefault" runat="server" />
     <asp:Button ID="btnSendNotification" Text="Send notification" runat="server" OnClick="btnSendNotification_Click" />
     <asp:Label ID="lblError" runat="server" />

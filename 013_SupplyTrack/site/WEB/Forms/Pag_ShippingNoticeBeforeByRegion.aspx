@@ -9,8 +9,8 @@
     <asp:Label ID="lblDaysNotification" runat="server" />
     Days notification <asp:TextBox ID="txtDaysNotification" runat="server" />
     <asp:Label ID="lblDays" runat="server" />
-    <asp:RegularExpressionValidator ID="revDaysNotification" runat="server" ControlToValidate="txtDaysNotification" ValidationExpression=".*" />
-    <asp:RequiredFieldValidator ID="rfvDaysNotification" runat="server" ControlToValidate="txtDaysNotification" />
+    <asp:RegularExpressionValidator ID="revDaysNotification" runat="server" ControlToValidate="txtDaysNotification" ValidationExpression=".*" Text="*" />
+    <asp:RequiredFieldValidator ID="rfvDaysNotification" runat="server" ControlToValidate="txtDaysNotification" Text="*" />
     <asp:Label ID="lblMensajes" runat="server" />
     <table><tr id="trHeaderFilters" runat="server"><td></td></tr></table>
     <asp:Label ID="lblHeaderInfo" runat="server" />
@@ -23,7 +23,7 @@
     Filter description part <uc:SupplyTrackFilterControl ID="FilterDescriptionPart" runat="server" />
     <asp:Label ID="lbShippingNoticeBefore" runat="server" />
     Filter days <uc:SupplyTrackFilterControl ID="FilterDays" runat="server" />
-    <asp:RegularExpressionValidator ID="rxvFilterDays" runat="server" ControlToValidate="txtDaysNotification" ValidationExpression=".*" />
+    <asp:RegularExpressionValidator ID="rxvFilterDays" runat="server" ControlToValidate="txtDaysNotification" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblMensajesFiltro" runat="server" />
     <asp:Button ID="ButtonSearch" Text="Search" runat="server" OnClick="btnSearch_Click" CausesValidation="false" />
     <asp:Label ID="lbRegisterFound" runat="server" />

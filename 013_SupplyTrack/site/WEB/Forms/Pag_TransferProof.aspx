@@ -12,24 +12,24 @@
     <asp:HiddenField ID="hdnIdTransfer" runat="server" />
     <asp:Label ID="lblFolio" runat="server" />
     Folio <asp:TextBox ID="txtFolio" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvFolio" runat="server" ControlToValidate="txtFolio" />
-    <asp:RegularExpressionValidator ID="revFolio" runat="server" ControlToValidate="txtFolio" ValidationExpression=".*" />
+    <asp:RequiredFieldValidator ID="rfvFolio" runat="server" ControlToValidate="txtFolio" Text="*" />
+    <asp:RegularExpressionValidator ID="revFolio" runat="server" ControlToValidate="txtFolio" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblArace" runat="server" />
     Arace <asp:TextBox ID="txtArace" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvArace" runat="server" ControlToValidate="txtArace" />
-    <asp:RegularExpressionValidator ID="revArace" runat="server" ControlToValidate="txtArace" ValidationExpression=".*" />
+    <asp:RequiredFieldValidator ID="rfvArace" runat="server" ControlToValidate="txtArace" Text="*" />
+    <asp:RegularExpressionValidator ID="revArace" runat="server" ControlToValidate="txtArace" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblPeriod" runat="server" />
     Month <asp:DropDownList ID="ddlMonth" runat="server"><asp:ListItem Value="1">1</asp:ListItem><asp:ListItem Value="2">2</asp:ListItem><asp:ListItem Value="3">3</asp:ListItem><asp:ListItem Value="4">4</asp:ListItem><asp:ListItem Value="5">5</asp:ListItem><asp:ListItem Value="6">6</asp:ListItem><asp:ListItem Value="7">7</asp:ListItem><asp:ListItem Value="8">8</asp:ListItem><asp:ListItem Value="9">9</asp:ListItem><asp:ListItem Value="10">10</asp:ListItem><asp:ListItem Value="11">11</asp:ListItem><asp:ListItem Value="12">12</asp:ListItem></asp:DropDownList>
-    <asp:CompareValidator ID="cvMonth" runat="server" ControlToValidate="ddlMonth" Operator="DataTypeCheck" Type="Integer" />
+    <asp:CompareValidator ID="cvMonth" runat="server" ControlToValidate="ddlMonth" Operator="DataTypeCheck" Type="Integer" Text="*" />
     <asp:TextBox ID="txtYear" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvYear" runat="server" ControlToValidate="txtYear" />
-    <asp:RegularExpressionValidator ID="revYear" runat="server" ControlToValidate="txtYear" ValidationExpression=".*" />
+    <asp:RequiredFieldValidator ID="rfvYear" runat="server" ControlToValidate="txtYear" Text="*" />
+    <asp:RegularExpressionValidator ID="revYear" runat="server" ControlToValidate="txtYear" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblIssueDate" runat="server" />
     Expedition date <asp:TextBox ID="txtExpeditionDate" runat="server" />
     <dramcale:Calendar ID="calExpDate" runat="server" DatePickerMode="true" TextBoxId="txtExpeditionDate" />
-    <asp:RequiredFieldValidator ID="rfvDate" runat="server" ControlToValidate="txtExpeditionDate" />
+    <asp:RequiredFieldValidator ID="rfvDate" runat="server" ControlToValidate="txtExpeditionDate" Text="*" />
     <ajax:MaskedEditExtender ID="meeExpDate" runat="server" TargetControlID="txtExpeditionDate" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="vldDate" runat="server" ControlToValidate="txtExpeditionDate" ControlExtender="meeExpDate" />
+    <ajax:MaskedEditValidator ID="vldDate" runat="server" ControlToValidate="txtExpeditionDate" ControlExtender="meeExpDate" Text="*" />
     <asp:Label ID="lblCustomer" runat="server" />
     Customer req <uc:SupplyTrackAutocompleteAdd ID="acCustomerReq" runat="server" WebServiceType="Customer" />
     <asp:Label ID="lblType" runat="server" />

@@ -15,10 +15,10 @@
     <asp:Label ID="lblDatePeriod" runat="server" />
     <asp:Label ID="lblDestiny" runat="server" />
     Destiny <asp:DropDownList ID="ddlDestiny" runat="server" />
-    <asp:CompareValidator ID="cvDestiny" runat="server" ControlToValidate="ddlDestiny" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="cvDestiny" runat="server" ControlToValidate="ddlDestiny" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Label ID="lblCantidad" runat="server" />
     Quantity <asp:TextBox ID="txtQuantity" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvQty" runat="server" ControlToValidate="txtQuantity" />
+    <asp:RequiredFieldValidator ID="rfvQty" runat="server" ControlToValidate="txtQuantity" Text="*" />
     <asp:Label ID="lblPartModel" runat="server" />
     Part <uc:SupplyTrackAutocompleteAdd ID="acPart" runat="server" WebServiceType="Part" />
     <asp:Label ID="lblQuantity" runat="server" />

@@ -3,7 +3,7 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:Label ID="lblTitle" runat="server" />
     File <asp:FileUpload ID="uplFile" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvuplFile" runat="server" ControlToValidate="uplFile" />
+    <asp:RequiredFieldValidator ID="rfvuplFile" runat="server" ControlToValidate="uplFile" Text="*" />
     <asp:Label ID="lblMessage" runat="server" />
     <asp:Button ID="btnUpload" Text="Upload" runat="server" OnClick="btnUpload_Click" />
     <asp:Label ID="lblCount" runat="server" />

@@ -19,7 +19,7 @@
     <asp:UpdatePanel ID="updHeader" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblRFCFirmar" runat="server" />
     RFC firmar <asp:DropDownList ID="ddlRFCFirmar" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredRFCFirmar" runat="server" ControlToValidate="ddlRFCFirmar" />
+    <asp:RequiredFieldValidator ID="RequiredRFCFirmar" runat="server" ControlToValidate="ddlRFCFirmar" Text="*" />
     <asp:Label ID="lblOperationNumber" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblVOperationNumber" runat="server" />
@@ -37,14 +37,14 @@
         select: function (event, ui) { $('#<%= hdnIdPedimento.ClientID %>').val(ui.item.id); }
     });
     </script>
-    <asp:RequiredFieldValidator ID="rfvPedimento" runat="server" ControlToValidate="txtPedimento" />
+    <asp:RequiredFieldValidator ID="rfvPedimento" runat="server" ControlToValidate="txtPedimento" Text="*" />
     <asp:Label ID="lbleDocument" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel2" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblVeDocument" runat="server" />
     <asp:Label ID="lblTCP" runat="server" />
     <asp:TextBox ID="txtTCP" runat="server" />
-    <asp:RegularExpressionValidator ID="revCurrencyChange" runat="server" ControlToValidate="txtIncrementablesTotal" ValidationExpression=".*" />
-    <asp:RequiredFieldValidator ID="rfvTCP" runat="server" ControlToValidate="txtTCP" />
+    <asp:RegularExpressionValidator ID="revCurrencyChange" runat="server" ControlToValidate="txtIncrementablesTotal" ValidationExpression=".*" Text="*" />
+    <asp:RequiredFieldValidator ID="rfvTCP" runat="server" ControlToValidate="txtTCP" Text="*" />
     <asp:Image ID="imgWarningCurrency" runat="server" />
     <asp:Label ID="lblSATStatus" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel3" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -53,7 +53,7 @@
     FPP <asp:TextBox ID="txtFPP" runat="server" />
     <dramcale:Calendar ID="calFPP" runat="server" DatePickerMode="true" TextBoxId="txtFPP" />
     <ajax:MaskedEditExtender ID="meeInvoiceDate" runat="server" TargetControlID="txtFPP" Mask="99/99/9999" MaskType="Date" />
-    <asp:RequiredFieldValidator ID="rfvtxtFFP" runat="server" ControlToValidate="txtTCP" />
+    <asp:RequiredFieldValidator ID="rfvtxtFFP" runat="server" ControlToValidate="txtTCP" Text="*" />
     <asp:Label ID="lblAttachedDocuments" runat="server" />
     <input type="button" id="btnAttachedDocs" value="Attached docs" runat="server" />
     <asp:Label ID="lblConfirmationUser" runat="server" />
@@ -166,28 +166,28 @@
     <asp:Label ID="lblPrecioPagadoTotal" runat="server" />
     <div id="spMoneda" runat="server"></div>
     Precio pagado total <asp:TextBox ID="txtPrecioPagadoTotal" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvtxtPrecioPagadoTotal" runat="server" ControlToValidate="txtPrecioPagadoTotal" />
+    <asp:RequiredFieldValidator ID="rfvtxtPrecioPagadoTotal" runat="server" ControlToValidate="txtPrecioPagadoTotal" Text="*" />
     <asp:Button ID="btnEditTotals" Text="Edit totals" runat="server" OnClick="btnEditTotals_OnClick" />
     <asp:Button ID="btnAcceptTotals" Text="Accept totals" runat="server" OnClick="btnAcceptTotals_OnClick" />
     <asp:Button ID="btnCancelTotals" Text="Cancel totals" runat="server" OnClick="btnCancelTotals_OnClick" />
     <asp:Label ID="lblPrecioPorPagarTotal" runat="server" />
     <div id="spMoneda2" runat="server"></div>
     Precio por pagar total <asp:TextBox ID="txtPrecioPorPagarTotal" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvtxtPrecioPorPagarTotal" runat="server" ControlToValidate="txtPrecioPorPagarTotal" />
+    <asp:RequiredFieldValidator ID="rfvtxtPrecioPorPagarTotal" runat="server" ControlToValidate="txtPrecioPorPagarTotal" Text="*" />
     <asp:Label ID="lblIncrementablesTotal" runat="server" />
     <div id="spMoneda3" runat="server"></div>
     Incrementables total <asp:TextBox ID="txtIncrementablesTotal" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvtxtIncrementablesTotal" runat="server" ControlToValidate="txtIncrementablesTotal" />
+    <asp:RequiredFieldValidator ID="rfvtxtIncrementablesTotal" runat="server" ControlToValidate="txtIncrementablesTotal" Text="*" />
     <asp:Label ID="lblDecrementablesTotal" runat="server" />
     <div id="spMoneda4" runat="server"></div>
     Decrementables total <asp:TextBox ID="txtDecrementablesTotal" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvtxtDecrementablesTotal" runat="server" ControlToValidate="txtDecrementablesTotal" />
+    <asp:RequiredFieldValidator ID="rfvtxtDecrementablesTotal" runat="server" ControlToValidate="txtDecrementablesTotal" Text="*" />
     <asp:HiddenField ID="hdnValorAduanaTotalPed" runat="server" />
     <asp:Label ID="lblValorAduanaTotal" runat="server" />
     <div id="spMoneda5" runat="server"></div>
     Valor aduana total <asp:TextBox ID="txtValorAduanaTotal" runat="server" />
     <img id="imgValidation" runat="server" alt="" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtPedimento" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtPedimento" Text="*" />
     <asp:UpdatePanel ID="UpdatePanelAuditoria" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="Table2" runat="server"><tr><td></td></tr></table>
     <div id="lblAuditoria" runat="server"></div>

@@ -47,8 +47,8 @@
     <asp:Label ID="lbl_Country" runat="server" />
     <asp:Label ID="lblReceptionNumber" runat="server" />
     <asp:TextBox ID="txtReceptionNumber" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvReceptionNumber" runat="server" ControlToValidate="txtReceptionNumber" />
-    <asp:RegularExpressionValidator ID="revReceptionNumber" runat="server" ControlToValidate="txtReceptionNumber" ValidationExpression=".*" />
+    <asp:RequiredFieldValidator ID="rfvReceptionNumber" runat="server" ControlToValidate="txtReceptionNumber" Text="*" />
+    <asp:RegularExpressionValidator ID="revReceptionNumber" runat="server" ControlToValidate="txtReceptionNumber" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblComments" runat="server" />
     <asp:TextBox ID="txtComments" runat="server" />
     <table><tr id="trReverse" runat="server"><td></td></tr></table>

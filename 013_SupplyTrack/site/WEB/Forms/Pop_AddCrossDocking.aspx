@@ -30,7 +30,7 @@
     <asp:Label ID="lblMessage" runat="server" />
     <asp:Label ID="lblDestiny" runat="server" />
     <webc:DropDownListEx ID="ddlDestiny" runat="server" />
-    <asp:CompareValidator ID="cvDestiny" runat="server" ControlToValidate="ddlDestiny" Operator="NotEqual" ValueToCompare="-1" />
+    <asp:CompareValidator ID="cvDestiny" runat="server" ControlToValidate="ddlDestiny" Operator="NotEqual" ValueToCompare="-1" Text="*" />
     <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" OnClientClick="return applyCrossDocking();" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />

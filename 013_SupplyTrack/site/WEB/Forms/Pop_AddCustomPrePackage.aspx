@@ -42,39 +42,39 @@
     <asp:Label ID="lblLength" runat="server" />
     <asp:TextBox ID="txtlenghtcm" runat="server" />
     <asp:Label ID="lbllenghtin" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvlenghtcm" runat="server" ControlToValidate="txtlenghtcm" />
-    <asp:RegularExpressionValidator ID="revlenghtcm" runat="server" ControlToValidate="txtlenghtcm" ValidationExpression=".*" />
+    <asp:RequiredFieldValidator ID="rfvlenghtcm" runat="server" ControlToValidate="txtlenghtcm" Text="*" />
+    <asp:RegularExpressionValidator ID="revlenghtcm" runat="server" ControlToValidate="txtlenghtcm" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lbllenghtcm" runat="server" />
     <asp:TextBox ID="txtlenghtin" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvlenghtin" runat="server" ControlToValidate="txtlenghtin" />
-    <asp:RegularExpressionValidator ID="revlenghtin" runat="server" ControlToValidate="txtlenghtin" ValidationExpression=".*" />
+    <asp:RequiredFieldValidator ID="rfvlenghtin" runat="server" ControlToValidate="txtlenghtin" Text="*" />
+    <asp:RegularExpressionValidator ID="revlenghtin" runat="server" ControlToValidate="txtlenghtin" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblPackage" runat="server" />
     <asp:TextBox ID="txtPackagekg" runat="server" />
     <asp:Label ID="lblPackagelb" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvPackagekg" runat="server" ControlToValidate="txtPackagekg" />
-    <asp:RegularExpressionValidator ID="revPackagekg" runat="server" ControlToValidate="txtPackagekg" ValidationExpression=".*" />
+    <asp:RequiredFieldValidator ID="rfvPackagekg" runat="server" ControlToValidate="txtPackagekg" Text="*" />
+    <asp:RegularExpressionValidator ID="revPackagekg" runat="server" ControlToValidate="txtPackagekg" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblPackagekg" runat="server" />
     <asp:TextBox ID="txtPackagelb" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvPackagelb" runat="server" ControlToValidate="txtPackagelb" />
-    <asp:RegularExpressionValidator ID="revPackagelb" runat="server" ControlToValidate="txtPackagelb" ValidationExpression=".*" />
+    <asp:RequiredFieldValidator ID="rfvPackagelb" runat="server" ControlToValidate="txtPackagelb" Text="*" />
+    <asp:RegularExpressionValidator ID="revPackagelb" runat="server" ControlToValidate="txtPackagelb" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblWidth" runat="server" />
     <asp:TextBox ID="txtWidhtcm" runat="server" />
     <asp:Label ID="lblWidhtin" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvWidhtcm" runat="server" ControlToValidate="txtWidhtcm" />
-    <asp:RegularExpressionValidator ID="revWidhtcm" runat="server" ControlToValidate="txtWidhtcm" ValidationExpression=".*" />
+    <asp:RequiredFieldValidator ID="rfvWidhtcm" runat="server" ControlToValidate="txtWidhtcm" Text="*" />
+    <asp:RegularExpressionValidator ID="revWidhtcm" runat="server" ControlToValidate="txtWidhtcm" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblWidhtcm" runat="server" />
     <asp:TextBox ID="txtWidhtin" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvWidhtin" runat="server" ControlToValidate="txtWidhtin" />
-    <asp:RegularExpressionValidator ID="revWidhtin" runat="server" ControlToValidate="txtWidhtin" ValidationExpression=".*" />
+    <asp:RequiredFieldValidator ID="rfvWidhtin" runat="server" ControlToValidate="txtWidhtin" Text="*" />
+    <asp:RegularExpressionValidator ID="revWidhtin" runat="server" ControlToValidate="txtWidhtin" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblHeight" runat="server" />
     <asp:TextBox ID="txtHeightcm" runat="server" />
     <asp:Label ID="lblHeightin" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvHeightcm" runat="server" ControlToValidate="txtHeightcm" />
-    <asp:RegularExpressionValidator ID="revHeightcm" runat="server" ControlToValidate="txtHeightcm" ValidationExpression=".*" />
+    <asp:RequiredFieldValidator ID="rfvHeightcm" runat="server" ControlToValidate="txtHeightcm" Text="*" />
+    <asp:RegularExpressionValidator ID="revHeightcm" runat="server" ControlToValidate="txtHeightcm" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblHeightcm" runat="server" />
     <asp:TextBox ID="txtHeightin" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvHeightin" runat="server" ControlToValidate="txtHeightin" />
-    <asp:RegularExpressionValidator ID="revHeightin" runat="server" ControlToValidate="txtHeightin" ValidationExpression=".*" />
+    <asp:RequiredFieldValidator ID="rfvHeightin" runat="server" ControlToValidate="txtHeightin" Text="*" />
+    <asp:RegularExpressionValidator ID="revHeightin" runat="server" ControlToValidate="txtHeightin" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblPackagelessMercancy" runat="server" />
     <table id="PackagelessTable" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdPackageMercancy" runat="server" AutoGenerateColumns="false" DataKeyNames="IdSupplier,IdInvoiceDetail,IdReleaseDetail,IdPrePackageDetail">

@@ -27,7 +27,7 @@
     <asp:HiddenField ID="hdnUMT" runat="server" />
     <asp:HiddenField ID="hdnInvoiceCreatedManually" runat="server" />
     <asp:TextBox ID="txtItem" runat="server" />
-    <asp:RegularExpressionValidator ID="revItem" runat="server" ControlToValidate="txtItem" ValidationExpression=".*" />
+    <asp:RegularExpressionValidator ID="revItem" runat="server" ControlToValidate="txtItem" ValidationExpression=".*" Text="*" />
     Part model supplier <asp:TextBox ID="txtPartModelSupplier" runat="server" />
     Reference number <asp:TextBox ID="txtReferenceNumber" runat="server" />
     Part model <asp:TextBox ID="txtPartModel" runat="server" onchange="ValidatePartModel()" />
@@ -43,22 +43,22 @@
     <asp:Label ID="lblCMU" runat="server" />
     <asp:HiddenField ID="hdnIdCMU" runat="server" />
     CMU quantity <asp:TextBox ID="txtCMUQuantity" runat="server" />
-    <asp:RegularExpressionValidator ID="revCMUQuantity" runat="server" ControlToValidate="txtCMUQuantity" ValidationExpression=".*" />
+    <asp:RegularExpressionValidator ID="revCMUQuantity" runat="server" ControlToValidate="txtCMUQuantity" ValidationExpression=".*" Text="*" />
     PMU <asp:DropDownList ID="ddlPMU" runat="server" />
     <asp:Label ID="lblPMU" runat="server" />
     <asp:HiddenField ID="hdnIdPMU" runat="server" />
     PMU quantity <asp:TextBox ID="txtPMUQuantity" runat="server" />
-    <asp:RegularExpressionValidator ID="revPMUQuantity" runat="server" ControlToValidate="txtPMUQuantity" ValidationExpression=".*" />
+    <asp:RegularExpressionValidator ID="revPMUQuantity" runat="server" ControlToValidate="txtPMUQuantity" ValidationExpression=".*" Text="*" />
     Unitary price <asp:TextBox ID="txtUnitaryPrice" runat="server" />
-    <asp:RegularExpressionValidator ID="revUnitaryPrice" runat="server" ControlToValidate="txtUnitaryPrice" ValidationExpression=".*" />
+    <asp:RegularExpressionValidator ID="revUnitaryPrice" runat="server" ControlToValidate="txtUnitaryPrice" ValidationExpression=".*" Text="*" />
     PIN <asp:TextBox ID="txtPIN" runat="server" />
     <table><tr><td id="ValueAddOrRate" runat="server"></td></tr></table>
     Rate <asp:RadioButtonList ID="rbl_Rate" runat="server" RepeatDirection="Horizontal" AutoPostBack="true" OnSelectedIndexChanged="rbl_Rate_OnSelectedIndexChanged"><asp:ListItem Value="0" Selected="True" /><asp:ListItem Value="1" /></asp:RadioButtonList>
     <asp:HiddenField ID="hddValueAddOrRate" runat="server" />
     Rate <asp:TextBox ID="txtRate" runat="server" />
     Value added <asp:TextBox ID="txtValueAdded" runat="server" />
-    <asp:RegularExpressionValidator ID="rexpValueAdded" runat="server" ControlToValidate="txtValueAdded" ValidationExpression=".*" />
-    <asp:RegularExpressionValidator ID="rexpRate" runat="server" ControlToValidate="txtRate" ValidationExpression=".*" />
+    <asp:RegularExpressionValidator ID="rexpValueAdded" runat="server" ControlToValidate="txtValueAdded" ValidationExpression=".*" Text="*" />
+    <asp:RegularExpressionValidator ID="rexpRate" runat="server" ControlToValidate="txtRate" ValidationExpression=".*" Text="*" />
     Notas <asp:TextBox ID="txtNotas" runat="server" />
     Htscode <asp:TextBox ID="txtHtscode" runat="server" AutoPostBack="true" OnTextChanged="txtHtscode_TextChanged" />
     <asp:HiddenField ID="hdnIdFraction" runat="server" Value="-1" />
@@ -72,18 +72,18 @@
     Model <asp:TextBox ID="txtModel" runat="server" />
     Submodel <asp:TextBox ID="txtSubmodel" runat="server" />
     Bundles <asp:TextBox ID="txtBundles" runat="server" />
-    <asp:RegularExpressionValidator ID="revTxtBundles" runat="server" ControlToValidate="txtBundles" ValidationExpression=".*" />
+    <asp:RegularExpressionValidator ID="revTxtBundles" runat="server" ControlToValidate="txtBundles" ValidationExpression=".*" Text="*" />
     <table><tr><td id="tdrblshowweight" runat="server"></td></tr></table>
     Show weight <asp:RadioButtonList ID="rblShowWeight" runat="server" />
     <asp:HiddenField ID="hdnShowWeight" runat="server" />
     Weight <asp:TextBox ID="txtWeight" runat="server" />
-    <asp:RegularExpressionValidator ID="revTxtWeight" runat="server" ControlToValidate="txtWeight" ValidationExpression=".*" />
+    <asp:RegularExpressionValidator ID="revTxtWeight" runat="server" ControlToValidate="txtWeight" ValidationExpression=".*" Text="*" />
     <table><tr id="TrNetWeight" runat="server"><td></td></tr></table>
     Net weight <asp:TextBox ID="txtNetWeight" runat="server" />
-    <asp:RegularExpressionValidator ID="revTxtNetWeight" runat="server" ControlToValidate="txtNetWeight" ValidationExpression=".*" />
+    <asp:RegularExpressionValidator ID="revTxtNetWeight" runat="server" ControlToValidate="txtNetWeight" ValidationExpression=".*" Text="*" />
     <table><tr id="TrPercentWeight" runat="server"><td></td></tr></table>
     Package percent weight <asp:TextBox ID="txtPackagePercentWeight" runat="server" />
-    <asp:RegularExpressionValidator ID="revTxtPackagePercentWeight" runat="server" ControlToValidate="txtPackagePercentWeight" ValidationExpression=".*" />
+    <asp:RegularExpressionValidator ID="revTxtPackagePercentWeight" runat="server" ControlToValidate="txtPackagePercentWeight" ValidationExpression=".*" Text="*" />
     COO <asp:DropDownList ID="ddlCOO" runat="server" />
     <asp:Label ID="lblCOO" runat="server" />
     <asp:HiddenField ID="hdnIdCOO" runat="server" />

@@ -16,7 +16,7 @@
     <asp:TextBox ID="txtParteModelo" runat="server" />
     <asp:HiddenField ID="hdnIdPartModel" runat="server" />
     <asp:HiddenField ID="hdnNumeroParteModelo" runat="server" />
-    <asp:RequiredFieldValidator ID="reqParteModelo" runat="server" ControlToValidate="txtParteModelo" />
+    <asp:RequiredFieldValidator ID="reqParteModelo" runat="server" ControlToValidate="txtParteModelo" Text="*" />
     Parte proveedor <asp:TextBox ID="txtParteProveedor" runat="server" />
     <asp:HiddenField ID="hdnIdParteXProveedor" runat="server" />
     <asp:HiddenField ID="hdnParteProveedor" runat="server" />
@@ -26,51 +26,51 @@
     <asp:UpdatePanel ID="upDetail" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <asp:Label ID="lblDescParteEs" runat="server" />
     Desc parte es <asp:TextBox ID="txtDescParteEs" runat="server" />
-    <asp:RequiredFieldValidator ID="reqDescParteEs" runat="server" ControlToValidate="txtDescParteEs" />
+    <asp:RequiredFieldValidator ID="reqDescParteEs" runat="server" ControlToValidate="txtDescParteEs" Text="*" />
     <asp:Label ID="lblDescParteEn" runat="server" />
     Desc parte en <asp:TextBox ID="txtDescParteEn" runat="server" />
-    <asp:RequiredFieldValidator ID="reqDescParteEn" runat="server" ControlToValidate="txtDescParteEn" />
+    <asp:RequiredFieldValidator ID="reqDescParteEn" runat="server" ControlToValidate="txtDescParteEn" Text="*" />
     <asp:Label ID="lblCantidadUMC" runat="server" />
     Cantidad UMC <asp:TextBox ID="txtCantidadUMC" runat="server" />
     <asp:HiddenField ID="hdnNetWeight" runat="server" />
     <asp:HiddenField ID="hdnGrossWeight" runat="server" />
-    <asp:RequiredFieldValidator ID="reqCantUMC" runat="server" ControlToValidate="txtCantidadUMC" />
-    <asp:RegularExpressionValidator ID="revCMUQuantity" runat="server" ControlToValidate="txtCantidadUMT" ValidationExpression=".*" />
+    <asp:RequiredFieldValidator ID="reqCantUMC" runat="server" ControlToValidate="txtCantidadUMC" Text="*" />
+    <asp:RegularExpressionValidator ID="revCMUQuantity" runat="server" ControlToValidate="txtCantidadUMT" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblCantidadUMP" runat="server" />
     Cantidad UMP <asp:TextBox ID="txtCantidadUMP" runat="server" />
-    <asp:RequiredFieldValidator ID="reqCantUMP" runat="server" ControlToValidate="txtCantidadUMP" />
-    <asp:RegularExpressionValidator ID="revPMUQuantity" runat="server" ControlToValidate="txtCantidadUMT" ValidationExpression=".*" />
+    <asp:RequiredFieldValidator ID="reqCantUMP" runat="server" ControlToValidate="txtCantidadUMP" Text="*" />
+    <asp:RegularExpressionValidator ID="revPMUQuantity" runat="server" ControlToValidate="txtCantidadUMT" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblFraccion" runat="server" />
     Fraccion <asp:TextBox ID="txtFraccion" runat="server" AutoPostBack="true" OnTextChanged="txtFraccion_TextChanged" />
-    <asp:RequiredFieldValidator ID="reqFraccion" runat="server" ControlToValidate="txtFraccion" />
-    <asp:RegularExpressionValidator ID="RegExFraccion" runat="server" ControlToValidate="txtFraccion" ValidationExpression=".*" />
+    <asp:RequiredFieldValidator ID="reqFraccion" runat="server" ControlToValidate="txtFraccion" Text="*" />
+    <asp:RegularExpressionValidator ID="RegExFraccion" runat="server" ControlToValidate="txtFraccion" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblPrecioUnitario" runat="server" />
     Precio unitario <asp:TextBox ID="txtPrecioUnitario" runat="server" />
-    <asp:RequiredFieldValidator ID="reqPrecioUni" runat="server" ControlToValidate="txtPrecioUnitario" />
-    <asp:RegularExpressionValidator ID="revUnitaryPrice" runat="server" ControlToValidate="txtPrecioUnitario" ValidationExpression=".*" />
+    <asp:RequiredFieldValidator ID="reqPrecioUni" runat="server" ControlToValidate="txtPrecioUnitario" Text="*" />
+    <asp:RegularExpressionValidator ID="revUnitaryPrice" runat="server" ControlToValidate="txtPrecioUnitario" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblUMC" runat="server" />
     UMC <asp:DropDownList ID="ddlUMC" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlUMC_SelectedIndexChanged" />
     <asp:HiddenField ID="hdnUMC" runat="server" />
-    <asp:RequiredFieldValidator ID="reqUMC" runat="server" ControlToValidate="ddlUMC" />
+    <asp:RequiredFieldValidator ID="reqUMC" runat="server" ControlToValidate="ddlUMC" Text="*" />
     <asp:Label ID="lblUMP" runat="server" />
     UMP <asp:DropDownList ID="ddlUMP" runat="server" />
     <asp:HiddenField ID="hdnUMP" runat="server" />
-    <asp:RequiredFieldValidator ID="redUMP" runat="server" ControlToValidate="ddlUMP" />
+    <asp:RequiredFieldValidator ID="redUMP" runat="server" ControlToValidate="ddlUMP" Text="*" />
     <asp:Label ID="lblUMO" runat="server" />
     UMO <asp:DropDownList ID="ddlUMO" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlUMO_SelectedIndexChanged" />
     <asp:HiddenField ID="hdnUMO" runat="server" />
-    <asp:RequiredFieldValidator ID="reqUMO" runat="server" ControlToValidate="ddlUMO" />
+    <asp:RequiredFieldValidator ID="reqUMO" runat="server" ControlToValidate="ddlUMO" Text="*" />
     <asp:Label ID="lblCantidadUMT" runat="server" />
     Cantidad UMT <asp:TextBox ID="txtCantidadUMT" runat="server" />
-    <asp:RequiredFieldValidator ID="reqCantidadUMT" runat="server" ControlToValidate="txtCantidadUMT" />
-    <asp:RegularExpressionValidator ID="regCantidadUMT" runat="server" ControlToValidate="txtCantidadUMT" ValidationExpression=".*" />
+    <asp:RequiredFieldValidator ID="reqCantidadUMT" runat="server" ControlToValidate="txtCantidadUMT" Text="*" />
+    <asp:RegularExpressionValidator ID="regCantidadUMT" runat="server" ControlToValidate="txtCantidadUMT" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblItem" runat="server" />
     Item <asp:TextBox ID="txtItem" runat="server" />
-    <asp:RegularExpressionValidator ID="RegExItem" runat="server" ControlToValidate="txtItem" ValidationExpression=".*" />
+    <asp:RegularExpressionValidator ID="RegExItem" runat="server" ControlToValidate="txtItem" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblPaisOrigen" runat="server" />
     Pais origen <asp:DropDownList ID="ddlPaisOrigen" runat="server" />
     <asp:HiddenField ID="hdnPO" runat="server" />
-    <asp:RequiredFieldValidator ID="reqPais" runat="server" ControlToValidate="ddlPaisOrigen" />
+    <asp:RequiredFieldValidator ID="reqPais" runat="server" ControlToValidate="ddlPaisOrigen" Text="*" />
     <asp:Label ID="lblMarca" runat="server" />
     Marca <asp:TextBox ID="txtMarca" runat="server" />
     <asp:Label ID="lblNumeroReferencia" runat="server" />
@@ -83,13 +83,13 @@
     Peso <asp:TextBox ID="txtPeso" runat="server" />
     <asp:Label ID="lblPaquetes" runat="server" />
     Paquetes <asp:TextBox ID="txtPaquetes" runat="server" />
-    <asp:RegularExpressionValidator ID="RegExPaquetes" runat="server" ControlToValidate="txtPaquetes" ValidationExpression=".*" />
+    <asp:RegularExpressionValidator ID="RegExPaquetes" runat="server" ControlToValidate="txtPaquetes" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblEmpaque" runat="server" />
     Empaque <asp:DropDownList ID="ddlEmpaque" runat="server" />
     <asp:HiddenField ID="hdnEmpaque" runat="server" />
     <asp:Label ID="lblPesoNeto" runat="server" />
     Peso neto <asp:TextBox ID="txtPesoNeto" runat="server" />
-    <asp:RegularExpressionValidator ID="RegExPesoNeto" runat="server" ControlToValidate="txtPesoNeto" ValidationExpression=".*" />
+    <asp:RegularExpressionValidator ID="RegExPesoNeto" runat="server" ControlToValidate="txtPesoNeto" ValidationExpression=".*" Text="*" />
     <asp:Label ID="Label2" runat="server" />
     <table id="tblServices" runat="server"><tr><td></td></tr></table>
     </ContentTemplate></asp:UpdatePanel>
@@ -110,7 +110,7 @@
     <table><tr id="tasaTxt" runat="server"><td></td></tr></table>
     Tasa VA <asp:TextBox ID="txtTasaVA" runat="server" />
     Impuestos <asp:TextBox ID="txtImpuestos" runat="server" />
-    <asp:RegularExpressionValidator ID="RegExImpuestos" runat="server" ControlToValidate="txtImpuestos" ValidationExpression=".*" />
+    <asp:RegularExpressionValidator ID="RegExImpuestos" runat="server" ControlToValidate="txtImpuestos" ValidationExpression=".*" Text="*" />
     Accesorios <asp:TextBox ID="txtAccesorios" runat="server" />
     </ContentTemplate></asp:UpdatePanel>
     <asp:UpdatePanel ID="botonesGuardado" runat="server" UpdateMode="Conditional"><ContentTemplate>

@@ -10,41 +10,41 @@
     <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
     <table><tr id="trSupplier" runat="server"><td></td></tr></table>
     Supplier <uc:SupplyTrackSearchEntity ID="searchSupplier" runat="server" />
-    <asp:CompareValidator ID="validateSupplier" runat="server" ControlToValidate="txtInicialFolio" Operator="DataTypeCheck" Type="Integer" />
+    <asp:CompareValidator ID="validateSupplier" runat="server" ControlToValidate="txtInicialFolio" Operator="DataTypeCheck" Type="Integer" Text="*" />
     <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" CausesValidation="false" />
     <asp:Label ID="lblinicialFolio" runat="server" />
     Inicial folio <asp:TextBox ID="txtInicialFolio" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtInicialFolio" />
-    <asp:RegularExpressionValidator ID="RegularExpressionValidator1" runat="server" ControlToValidate="txtInicialFolio" ValidationExpression="\d+" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtInicialFolio" Text="*" />
+    <asp:RegularExpressionValidator ID="RegularExpressionValidator1" runat="server" ControlToValidate="txtInicialFolio" ValidationExpression="\d+" Text="*" />
     <asp:Label ID="lblFinalFolio" runat="server" />
     Final folio <asp:TextBox ID="txtFinalFolio" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator4" runat="server" ControlToValidate="txtFinalFolio" />
-    <asp:RegularExpressionValidator ID="RegularExpressionValidator2" runat="server" ControlToValidate="txtFinalFolio" ValidationExpression="\d+" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator4" runat="server" ControlToValidate="txtFinalFolio" Text="*" />
+    <asp:RegularExpressionValidator ID="RegularExpressionValidator2" runat="server" ControlToValidate="txtFinalFolio" ValidationExpression="\d+" Text="*" />
     <asp:Label ID="lblSerie" runat="server" />
     Serie <asp:TextBox ID="txtSerie" runat="server" />
     <asp:Label ID="lblApDate" runat="server" />
     Approv <asp:TextBox ID="txtApprov" runat="server" />
     <ajax:MaskedEditExtender ID="meetxtApprov" runat="server" TargetControlID="txtApprov" Mask="99/99/9999" MaskType="Date" />
     <dramcale:Calendar ID="calendarDate" runat="server" DatePickerMode="true" TextBoxId="txtApprov" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator2" runat="server" ControlToValidate="txtApprov" />
-    <ajax:MaskedEditValidator ID="mevtxtApprov" runat="server" ControlExtender="meetxtApprov" ControlToValidate="txtApprov" />
-    <asp:CompareValidator ID="cmptxtApprov" runat="server" ControlToValidate="txtApprov" Operator="DataTypeCheck" Type="Date" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator2" runat="server" ControlToValidate="txtApprov" Text="*" />
+    <ajax:MaskedEditValidator ID="mevtxtApprov" runat="server" ControlExtender="meetxtApprov" ControlToValidate="txtApprov" Text="*" />
+    <asp:CompareValidator ID="cmptxtApprov" runat="server" ControlToValidate="txtApprov" Operator="DataTypeCheck" Type="Date" Text="*" />
     <asp:Label ID="lblApYear" runat="server" />
     App year <asp:TextBox ID="txtAppYear" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator5" runat="server" ControlToValidate="txtAppYear" />
-    <asp:RegularExpressionValidator ID="RegularExpressionValidator3" runat="server" ControlToValidate="txtAppYear" ValidationExpression="\d+" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator5" runat="server" ControlToValidate="txtAppYear" Text="*" />
+    <asp:RegularExpressionValidator ID="RegularExpressionValidator3" runat="server" ControlToValidate="txtAppYear" ValidationExpression="\d+" Text="*" />
     <asp:Label ID="lblAppNumber" runat="server" />
     App number <asp:TextBox ID="txtAppNumber" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator7" runat="server" ControlToValidate="txtAppNumber" />
-    <asp:RegularExpressionValidator ID="RegularExpressionValidator4" runat="server" ControlToValidate="txtAppNumber" ValidationExpression="\d+" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator7" runat="server" ControlToValidate="txtAppNumber" Text="*" />
+    <asp:RegularExpressionValidator ID="RegularExpressionValidator4" runat="server" ControlToValidate="txtAppNumber" ValidationExpression="\d+" Text="*" />
     <asp:Label ID="lblFormatDate" runat="server" />
     <asp:Label ID="lblVigencia" runat="server" />
     Validity <asp:TextBox ID="txtValidity" runat="server" />
     <ajax:MaskedEditExtender ID="meetxtValidity" runat="server" TargetControlID="txtValidity" Mask="99/99/9999" MaskType="Date" />
     <dramcale:Calendar ID="calendar1" runat="server" DatePickerMode="true" TextBoxId="txtValidity" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator3" runat="server" ControlToValidate="txtValidity" />
-    <ajax:MaskedEditValidator ID="mevtxtValidity" runat="server" ControlExtender="meetxtValidity" ControlToValidate="txtValidity" />
-    <asp:CompareValidator ID="cmptxtValidity" runat="server" ControlToValidate="txtValidity" Operator="DataTypeCheck" Type="Date" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator3" runat="server" ControlToValidate="txtValidity" Text="*" />
+    <ajax:MaskedEditValidator ID="mevtxtValidity" runat="server" ControlExtender="meetxtValidity" ControlToValidate="txtValidity" Text="*" />
+    <asp:CompareValidator ID="cmptxtValidity" runat="server" ControlToValidate="txtValidity" Operator="DataTypeCheck" Type="Date" Text="*" />
     <asp:Label ID="lblFormatDate0" runat="server" />
     <asp:Label ID="lblMessages" runat="server" />
     <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />

@@ -22,9 +22,9 @@
     <asp:Button ID="btnAddService" Text="Add service" runat="server" OnClick="btnAddService_Click" />
     <dramwind:Dialog ID="dlgForumCreate" runat="server" />
     <asp:DropDownList ID="ddlCausa" runat="server" />
-    <asp:CompareValidator ID="cmvCausa" runat="server" ControlToValidate="ddlCausa" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="cmvCausa" runat="server" ControlToValidate="ddlCausa" Operator="DataTypeCheck" Type="String" Text="*" />
     Cause factor <asp:DropDownList ID="DropDownCauseFactor" runat="server" />
-    <asp:CompareValidator ID="CmvCauseFactor" runat="server" ControlToValidate="DropDownCauseFactor" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="CmvCauseFactor" runat="server" ControlToValidate="DropDownCauseFactor" Operator="DataTypeCheck" Type="String" Text="*" />
     Observations <asp:TextBox ID="txtObservations" runat="server" />
     <asp:Button ID="btnApplyEx" Text="Apply ex" runat="server" OnClick="btnApplyEx_Click" />
     <asp:Label ID="lblMessageCritical" runat="server" />

@@ -71,16 +71,16 @@
               <asp:TemplateField><ItemTemplate>
                 <asp:Label ID="lblCantidadUMC" runat="server" Text='<%# Eval("CantidadUMC") %>' />
                 <asp:TextBox ID="txtCantidadUMCFactura" runat="server" Visible="false" />
-                <asp:RequiredFieldValidator ID="rfvCantidadUMCFactura" runat="server" ControlToValidate="txtCantidadUMCFactura" Enabled="false" />
+                <asp:RequiredFieldValidator ID="rfvCantidadUMCFactura" runat="server" ControlToValidate="txtCantidadUMCFactura" Enabled="false" Text="*" />
                 <asp:Label ID="lblUMC" runat="server" Text='<%# Eval("CUM") %>' />
               </ItemTemplate></asp:TemplateField>
               <asp:TemplateField><ItemTemplate>
                 <asp:TextBox ID="txtCantidadUMC" runat="server" />
-                <asp:RequiredFieldValidator ID="rfvCantidadUMC" runat="server" ControlToValidate="txtCantidadUMC" Enabled="false" />
-                <asp:RequiredFieldValidator ID="rfv2CantidadUMC" runat="server" ControlToValidate="txtCantidadUMC" Enabled="false" />
+                <asp:RequiredFieldValidator ID="rfvCantidadUMC" runat="server" ControlToValidate="txtCantidadUMC" Enabled="false" Text="*" />
+                <asp:RequiredFieldValidator ID="rfv2CantidadUMC" runat="server" ControlToValidate="txtCantidadUMC" Enabled="false" Text="*" />
                 UMC <asp:DropDownList ID="ddlUMC" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlUMC_SelectedIndexChanged" />
-                <asp:RequiredFieldValidator ID="rfvUMC" runat="server" ControlToValidate="ddlUMC" InitialValue="-1" Enabled="false" />
-                <asp:RequiredFieldValidator ID="rfv2UMC" runat="server" ControlToValidate="ddlUMC" InitialValue="-1" Enabled="false" />
+                <asp:RequiredFieldValidator ID="rfvUMC" runat="server" ControlToValidate="ddlUMC" InitialValue="-1" Enabled="false" Text="*" />
+                <asp:RequiredFieldValidator ID="rfv2UMC" runat="server" ControlToValidate="ddlUMC" InitialValue="-1" Enabled="false" Text="*" />
                 <asp:Button ID="btnException" Text="Exception" runat="server" />
               </ItemTemplate></asp:TemplateField>
               <asp:TemplateField><ItemTemplate><asp:Label ID="lblTotal" runat="server" Text='<%# Eval("Total") %>' /></ItemTemplate></asp:TemplateField>

@@ -12,17 +12,17 @@
     <asp:Label ID="lblDescriptionSubstitute" runat="server" />
     Required qty <asp:TextBox ID="txtRequiredQty" runat="server" />
     <div id="labelUnidadM1" runat="server"></div>
-    <asp:CompareValidator ID="cvRequiredQty" runat="server" ControlToValidate="txtRequiredQty" Operator="DataTypeCheck" Type="String" />
-    <asp:RegularExpressionValidator ID="revRequiredQty" runat="server" ControlToValidate="txtRequiredQty" ValidationExpression=".*" />
-    <asp:RequiredFieldValidator ID="rfvRequieredQty" runat="server" ControlToValidate="txtRequiredQty" />
+    <asp:CompareValidator ID="cvRequiredQty" runat="server" ControlToValidate="txtRequiredQty" Operator="DataTypeCheck" Type="String" Text="*" />
+    <asp:RegularExpressionValidator ID="revRequiredQty" runat="server" ControlToValidate="txtRequiredQty" ValidationExpression=".*" Text="*" />
+    <asp:RequiredFieldValidator ID="rfvRequieredQty" runat="server" ControlToValidate="txtRequiredQty" Text="*" />
     Scrap qty <asp:TextBox ID="txtScrapQty" runat="server" />
     <div id="labelUnidadM2" runat="server"></div>
-    <asp:RegularExpressionValidator ID="revScrapQty" runat="server" ControlToValidate="txtScrapQty" ValidationExpression=".*" />
-    <asp:RequiredFieldValidator ID="rfvScrapQty" runat="server" ControlToValidate="txtScrapQty" />
+    <asp:RegularExpressionValidator ID="revScrapQty" runat="server" ControlToValidate="txtScrapQty" ValidationExpression=".*" Text="*" />
+    <asp:RequiredFieldValidator ID="rfvScrapQty" runat="server" ControlToValidate="txtScrapQty" Text="*" />
     Waste qty <asp:TextBox ID="txtWasteQty" runat="server" />
     <div id="labelUnidadM3" runat="server"></div>
-    <asp:RegularExpressionValidator ID="revWasteQty" runat="server" ControlToValidate="txtWasteQty" ValidationExpression=".*" />
-    <asp:RequiredFieldValidator ID="rfvWasteQty" runat="server" ControlToValidate="txtWasteQty" />
+    <asp:RegularExpressionValidator ID="revWasteQty" runat="server" ControlToValidate="txtWasteQty" ValidationExpression=".*" Text="*" />
+    <asp:RequiredFieldValidator ID="rfvWasteQty" runat="server" ControlToValidate="txtWasteQty" Text="*" />
     <asp:Label ID="lblTotalQty" runat="server" />
     <div id="labelUnidadM4" runat="server"></div>
     <asp:Label ID="lblMessage" runat="server" />

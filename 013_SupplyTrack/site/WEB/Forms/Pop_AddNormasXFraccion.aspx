@@ -31,7 +31,7 @@
     <asp:Label ID="lblFraccionV" runat="server" />
     <asp:Label ID="lblPermisoCode" runat="server" />
     <asp:DropDownList ID="ddlPermisoCode" runat="server" DataTextField="ClavePermiso" DataValueField="IdPermiso" />
-    <asp:CompareValidator ID="cvPermisoCode" runat="server" ControlToValidate="ddlPermisoCode" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="cvPermisoCode" runat="server" ControlToValidate="ddlPermisoCode" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Label ID="lblNumeroPermiso" runat="server" />
     Numero permiso <asp:TextBox ID="txtNumeroPermiso" runat="server" />
     <asp:Label ID="lblFirmaDescargo" runat="server" />

@@ -10,7 +10,7 @@
     <asp:RadioButtonList ID="rblPartModel" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblPartModel_SelectedIndexChanged" />
     <uc:SupplyTrackSearchPartModel ID="sePartModel" runat="server" />
     Name <asp:TextBox ID="txtName" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvName" runat="server" ControlToValidate="txtName" />
+    <asp:RequiredFieldValidator ID="rfvName" runat="server" ControlToValidate="txtName" Text="*" />
     <asp:RadioButton ID="rdbKilograms" runat="server" />
     <asp:RadioButton ID="rdbPounds" runat="server" />
     Language <asp:DropDownList ID="ddlLanguage" runat="server" />
@@ -18,12 +18,12 @@
     <asp:Label ID="lblWeightKg" runat="server" />
     <asp:TextBox ID="txtWeightLb" runat="server" />
     <asp:Label ID="lblWeightLb" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvWeightKg" runat="server" ControlToValidate="txtWeightKg" />
-    <asp:RequiredFieldValidator ID="rfvWeightLb" runat="server" ControlToValidate="txtWeightLb" />
-    <asp:RegularExpressionValidator ID="revWeightKg" runat="server" ControlToValidate="txtWeightKg" ValidationExpression=".*" />
-    <asp:RegularExpressionValidator ID="revWeightLb" runat="server" ControlToValidate="txtWeightLb" ValidationExpression=".*" />
+    <asp:RequiredFieldValidator ID="rfvWeightKg" runat="server" ControlToValidate="txtWeightKg" Text="*" />
+    <asp:RequiredFieldValidator ID="rfvWeightLb" runat="server" ControlToValidate="txtWeightLb" Text="*" />
+    <asp:RegularExpressionValidator ID="revWeightKg" runat="server" ControlToValidate="txtWeightKg" ValidationExpression=".*" Text="*" />
+    <asp:RegularExpressionValidator ID="revWeightLb" runat="server" ControlToValidate="txtWeightLb" ValidationExpression=".*" Text="*" />
     <asp:DropDownList ID="ddlUseType" runat="server" />
-    <asp:CompareValidator ID="cmvUseType" runat="server" ControlToValidate="ddlUseType" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="cmvUseType" runat="server" ControlToValidate="ddlUseType" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:RadioButton ID="rdbCm" runat="server" />
     <asp:RadioButton ID="rdbIn" runat="server" />
     Active <asp:CheckBox ID="chkActive" runat="server" />
@@ -31,26 +31,26 @@
     <asp:Label ID="lblLenghtCm" runat="server" />
     <asp:TextBox ID="txtLenghtIn" runat="server" />
     <asp:Label ID="lblLenghtIn" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvLenghtCm" runat="server" ControlToValidate="txtLenghtCm" />
-    <asp:RequiredFieldValidator ID="rfvLenghtIn" runat="server" ControlToValidate="txtLenghtIn" />
-    <asp:RegularExpressionValidator ID="revLenghtCm" runat="server" ControlToValidate="txtLenghtCm" ValidationExpression=".*" />
-    <asp:RegularExpressionValidator ID="revLenghtIn" runat="server" ControlToValidate="txtLenghtIn" ValidationExpression=".*" />
+    <asp:RequiredFieldValidator ID="rfvLenghtCm" runat="server" ControlToValidate="txtLenghtCm" Text="*" />
+    <asp:RequiredFieldValidator ID="rfvLenghtIn" runat="server" ControlToValidate="txtLenghtIn" Text="*" />
+    <asp:RegularExpressionValidator ID="revLenghtCm" runat="server" ControlToValidate="txtLenghtCm" ValidationExpression=".*" Text="*" />
+    <asp:RegularExpressionValidator ID="revLenghtIn" runat="server" ControlToValidate="txtLenghtIn" ValidationExpression=".*" Text="*" />
     <asp:TextBox ID="txtWidthCm" runat="server" />
     <asp:Label ID="lblWidthCm" runat="server" />
     <asp:TextBox ID="txtWidthIn" runat="server" />
     <asp:Label ID="lblWidthIn" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvWidthCm" runat="server" ControlToValidate="txtWidthCm" />
-    <asp:RequiredFieldValidator ID="rfvWidthIn" runat="server" ControlToValidate="txtWidthIn" />
-    <asp:RegularExpressionValidator ID="revWidthCm" runat="server" ControlToValidate="txtWidthCm" ValidationExpression=".*" />
-    <asp:RegularExpressionValidator ID="revWidthIn" runat="server" ControlToValidate="txtWidthIn" ValidationExpression=".*" />
+    <asp:RequiredFieldValidator ID="rfvWidthCm" runat="server" ControlToValidate="txtWidthCm" Text="*" />
+    <asp:RequiredFieldValidator ID="rfvWidthIn" runat="server" ControlToValidate="txtWidthIn" Text="*" />
+    <asp:RegularExpressionValidator ID="revWidthCm" runat="server" ControlToValidate="txtWidthCm" ValidationExpression=".*" Text="*" />
+    <asp:RegularExpressionValidator ID="revWidthIn" runat="server" ControlToValidate="txtWidthIn" ValidationExpression=".*" Text="*" />
     <asp:TextBox ID="txtHeightCm" runat="server" />
     <asp:Label ID="lblHeightCm" runat="server" />
     <asp:TextBox ID="txtHeightIn" runat="server" />
     <asp:Label ID="lblHeightIn" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvHeightCm" runat="server" ControlToValidate="txtHeightCm" />
-    <asp:RequiredFieldValidator ID="rfvHeightIn" runat="server" ControlToValidate="txtHeightIn" />
-    <asp:RegularExpressionValidator ID="revHeightCm" runat="server" ControlToValidate="txtHeightCm" ValidationExpression=".*" />
-    <asp:RegularExpressionValidator ID="revHeightIn" runat="server" ControlToValidate="txtHeightIn" ValidationExpression=".*" />
+    <asp:RequiredFieldValidator ID="rfvHeightCm" runat="server" ControlToValidate="txtHeightCm" Text="*" />
+    <asp:RequiredFieldValidator ID="rfvHeightIn" runat="server" ControlToValidate="txtHeightIn" Text="*" />
+    <asp:RegularExpressionValidator ID="revHeightCm" runat="server" ControlToValidate="txtHeightCm" ValidationExpression=".*" Text="*" />
+    <asp:RegularExpressionValidator ID="revHeightIn" runat="server" ControlToValidate="txtHeightIn" ValidationExpression=".*" Text="*" />
     <asp:UpdatePanel ID="udpButtons" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
     <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" CausesValidation="false" />

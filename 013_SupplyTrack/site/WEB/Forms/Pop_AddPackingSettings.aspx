@@ -33,23 +33,23 @@
     <asp:Label ID="lblMaterial" runat="server" />
     <webc:DropDownListEx ID="ddlMaterial" runat="server" />
     <asp:Button ID="btnMaterials" Text="Materials" runat="server" OnClientClick="OpenWindowMaterials(); return false;" />
-    <asp:CompareValidator ID="cvMaterialType" runat="server" ControlToValidate="txtCapacity" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="cvMaterialType" runat="server" ControlToValidate="txtCapacity" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Label ID="lblPackageType" runat="server" />
     <webc:DropDownListEx ID="ddlPackageType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPackageType_SelectedIndexChanged" />
     <asp:Button ID="btnPackage" Text="Package" runat="server" OnClientClick="OpenWindowPackaging(); return false;" />
-    <asp:CompareValidator ID="cvPackageType" runat="server" ControlToValidate="txtPackagekg" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="cvPackageType" runat="server" ControlToValidate="txtPackagekg" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Label ID="lblUseType" runat="server" />
     <webc:DropDownListEx ID="ddlUseType" runat="server" />
     <asp:Button ID="btnUse" Text="Use" runat="server" OnClientClick="OpenWindowUse(); return false;" />
-    <asp:CompareValidator ID="cvUsetype" runat="server" ControlToValidate="txtEndDate" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="cvUsetype" runat="server" ControlToValidate="txtEndDate" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Label ID="lblPackageTypeTemplate" runat="server" />
     <webc:DropDownListEx ID="ddlPackageTypeTemplate" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPackageTypeTemplate_SelectedIndexChanged" />
     <asp:Label ID="lblCapacity" runat="server" />
     <asp:HiddenField ID="hdnIdUMC" runat="server" />
     <asp:TextBox ID="txtCapacity" runat="server" />
     <asp:Label ID="lblUMC" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvCapacity" runat="server" ControlToValidate="txtCapacity" />
-    <asp:RegularExpressionValidator ID="revCapacity" runat="server" ControlToValidate="txtCapacity" ValidationExpression=".*" />
+    <asp:RequiredFieldValidator ID="rfvCapacity" runat="server" ControlToValidate="txtCapacity" Text="*" />
+    <asp:RegularExpressionValidator ID="revCapacity" runat="server" ControlToValidate="txtCapacity" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblDimentions" runat="server" />
     <asp:Label ID="lblWeight" runat="server" />
     <asp:Label ID="lblDimentionalWeight" runat="server" />
@@ -60,21 +60,21 @@
     <asp:Label ID="lblLenght" runat="server" />
     <asp:TextBox ID="txtlenghtcm" runat="server" />
     <asp:Label ID="lbllenghtin" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvlenghtcm" runat="server" ControlToValidate="txtlenghtcm" />
-    <asp:RegularExpressionValidator ID="revlenghtcm" runat="server" ControlToValidate="txtlenghtcm" ValidationExpression=".*" />
+    <asp:RequiredFieldValidator ID="rfvlenghtcm" runat="server" ControlToValidate="txtlenghtcm" Text="*" />
+    <asp:RegularExpressionValidator ID="revlenghtcm" runat="server" ControlToValidate="txtlenghtcm" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lbllenghtcm" runat="server" />
     <asp:TextBox ID="txtlenghtin" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvlenghtin" runat="server" ControlToValidate="txtlenghtin" />
-    <asp:RegularExpressionValidator ID="revlenghtin" runat="server" ControlToValidate="txtlenghtin" ValidationExpression=".*" />
+    <asp:RequiredFieldValidator ID="rfvlenghtin" runat="server" ControlToValidate="txtlenghtin" Text="*" />
+    <asp:RegularExpressionValidator ID="revlenghtin" runat="server" ControlToValidate="txtlenghtin" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblPreviosPackage" runat="server" />
     <asp:TextBox ID="txtPreviousPackagekg" runat="server" />
     <asp:Label ID="lblPreviousPackagelb" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvPreviosPackagekg" runat="server" ControlToValidate="txtPreviousPackagekg" />
-    <asp:RegularExpressionValidator ID="revPreviosPackagekg" runat="server" ControlToValidate="txtPreviousPackagekg" ValidationExpression=".*" />
+    <asp:RequiredFieldValidator ID="rfvPreviosPackagekg" runat="server" ControlToValidate="txtPreviousPackagekg" Text="*" />
+    <asp:RegularExpressionValidator ID="revPreviosPackagekg" runat="server" ControlToValidate="txtPreviousPackagekg" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblPreviousPackagekg" runat="server" />
     <asp:TextBox ID="txtPreviousPackagelb" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvPreviosPackagelb" runat="server" ControlToValidate="txtPreviousPackagelb" />
-    <asp:RegularExpressionValidator ID="revPreviosPackagelb" runat="server" ControlToValidate="txtPreviousPackagelb" ValidationExpression=".*" />
+    <asp:RequiredFieldValidator ID="rfvPreviosPackagelb" runat="server" ControlToValidate="txtPreviousPackagelb" Text="*" />
+    <asp:RegularExpressionValidator ID="revPreviosPackagelb" runat="server" ControlToValidate="txtPreviousPackagelb" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblMaritime" runat="server" />
     <asp:Label ID="lbl_Maritimekg" runat="server" />
     <asp:HiddenField ID="hdnMaritimekg" runat="server" />
@@ -83,12 +83,12 @@
     <asp:Label ID="lblWidht" runat="server" />
     <asp:TextBox ID="txtWidhtcm" runat="server" />
     <asp:Label ID="lblWidhtin" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvWidhtcm" runat="server" ControlToValidate="txtWidhtcm" />
-    <asp:RegularExpressionValidator ID="revWidhtcm" runat="server" ControlToValidate="txtWidhtcm" ValidationExpression=".*" />
+    <asp:RequiredFieldValidator ID="rfvWidhtcm" runat="server" ControlToValidate="txtWidhtcm" Text="*" />
+    <asp:RegularExpressionValidator ID="revWidhtcm" runat="server" ControlToValidate="txtWidhtcm" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblWidhtcm" runat="server" />
     <asp:TextBox ID="txtWidhtin" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvWidhtin" runat="server" ControlToValidate="txtWidhtin" />
-    <asp:RegularExpressionValidator ID="revWidhtin" runat="server" ControlToValidate="txtWidhtin" ValidationExpression=".*" />
+    <asp:RequiredFieldValidator ID="rfvWidhtin" runat="server" ControlToValidate="txtWidhtin" Text="*" />
+    <asp:RegularExpressionValidator ID="revWidhtin" runat="server" ControlToValidate="txtWidhtin" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblNetWeight" runat="server" />
     <asp:Label ID="lbl_NetWeight" runat="server" />
     <asp:HiddenField ID="hdnNetWeight" runat="server" />
@@ -101,21 +101,21 @@
     <asp:Label ID="lblHeight" runat="server" />
     <asp:TextBox ID="txtHeightcm" runat="server" />
     <asp:Label ID="lblHeightin" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvHeightcm" runat="server" ControlToValidate="txtHeightcm" />
-    <asp:RegularExpressionValidator ID="revHeightcm" runat="server" ControlToValidate="txtHeightcm" ValidationExpression=".*" />
+    <asp:RequiredFieldValidator ID="rfvHeightcm" runat="server" ControlToValidate="txtHeightcm" Text="*" />
+    <asp:RegularExpressionValidator ID="revHeightcm" runat="server" ControlToValidate="txtHeightcm" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblHeightcm" runat="server" />
     <asp:TextBox ID="txtHeightin" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvHeightin" runat="server" ControlToValidate="txtHeightin" />
-    <asp:RegularExpressionValidator ID="revHeightin" runat="server" ControlToValidate="txtHeightin" ValidationExpression=".*" />
+    <asp:RequiredFieldValidator ID="rfvHeightin" runat="server" ControlToValidate="txtHeightin" Text="*" />
+    <asp:RegularExpressionValidator ID="revHeightin" runat="server" ControlToValidate="txtHeightin" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblPackage" runat="server" />
     <asp:TextBox ID="txtPackagekg" runat="server" />
     <asp:Label ID="lblPackagelb" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvPackagekg" runat="server" ControlToValidate="txtPackagekg" />
-    <asp:RegularExpressionValidator ID="revPackagekg" runat="server" ControlToValidate="txtPackagekg" ValidationExpression=".*" />
+    <asp:RequiredFieldValidator ID="rfvPackagekg" runat="server" ControlToValidate="txtPackagekg" Text="*" />
+    <asp:RegularExpressionValidator ID="revPackagekg" runat="server" ControlToValidate="txtPackagekg" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblPackagekg" runat="server" />
     <asp:TextBox ID="txtPackagelb" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvPackagelb" runat="server" ControlToValidate="txtPackagelb" />
-    <asp:RegularExpressionValidator ID="revPackagelb" runat="server" ControlToValidate="txtPackagelb" ValidationExpression=".*" />
+    <asp:RequiredFieldValidator ID="rfvPackagelb" runat="server" ControlToValidate="txtPackagelb" Text="*" />
+    <asp:RegularExpressionValidator ID="revPackagelb" runat="server" ControlToValidate="txtPackagelb" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblRailway" runat="server" />
     <asp:Label ID="lbl_Railwaykg" runat="server" />
     <asp:HiddenField ID="hdnRailWaykg" runat="server" />
@@ -135,13 +135,13 @@
     <dramcale:Calendar ID="dteStartDate" runat="server" DatePickerMode="true" TextBoxId="txtStartDate" />
     <asp:Label ID="lblStartDateFormat" runat="server" />
     <ajax:MaskedEditExtender ID="meeStartDate" runat="server" TargetControlID="txtStartDate" />
-    <ajax:MaskedEditValidator ID="mevStartDate" runat="server" ControlToValidate="txtStartDate" ControlExtender="meeStartDate" />
+    <ajax:MaskedEditValidator ID="mevStartDate" runat="server" ControlToValidate="txtStartDate" ControlExtender="meeStartDate" Text="*" />
     <asp:Label ID="lblEndDate" runat="server" />
     <asp:TextBox ID="txtEndDate" runat="server" />
     <dramcale:Calendar ID="dteEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" />
     <asp:Label ID="lblEndDateFormat" runat="server" />
     <ajax:MaskedEditExtender ID="meeEndDate" runat="server" TargetControlID="txtEndDate" />
-    <ajax:MaskedEditValidator ID="mevEndDate" runat="server" ControlToValidate="txtEndDate" ControlExtender="meeEndDate" />
+    <ajax:MaskedEditValidator ID="mevEndDate" runat="server" ControlToValidate="txtEndDate" ControlExtender="meeEndDate" Text="*" />
     </asp:Panel>
     <asp:Label ID="lblMessage" runat="server" />
     <ajax:ConfirmButtonExtender ID="cbeDelete" runat="server" />
@@ -153,7 +153,7 @@
     <input type="button" id="btnAuthorize" value="Authorize" runat="server" />
     <dramflyo:Flyout ID="Flyout1" runat="server" />
     <asp:TextBox ID="txtComments" runat="server" />
-    <asp:RequiredFieldValidator ID="vldTxtComents" runat="server" ControlToValidate="txtComments" ValidationGroup="Authorize" />
+    <asp:RequiredFieldValidator ID="vldTxtComents" runat="server" ControlToValidate="txtComments" ValidationGroup="Authorize" Text="*" />
     <asp:Button ID="btnAuthorizePackage" Text="Authorize package" runat="server" OnClick="btnAuthorizePackage_Click" ValidationGroup="Authorize" />
     <asp:Button ID="btnRejectPackage" Text="Reject package" runat="server" OnClick="btnRejectPackage_Click" ValidationGroup="Authorize" />
     <asp:Panel ID="pnlTrvLocation" runat="server" />

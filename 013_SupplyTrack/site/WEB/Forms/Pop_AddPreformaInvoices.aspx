@@ -15,7 +15,7 @@
     <asp:TextBox ID="txtInvoiceDate" runat="server" />
     <dramcale:Calendar ID="dteInvoiceDate" runat="server" DatePickerMode="true" TextBoxId="txtInvoiceDate" />
     <ajax:MaskedEditExtender ID="mskInvoiceDate" runat="server" TargetControlID="txtInvoiceDate" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="vldInvoiceDate" runat="server" ControlExtender="mskInvoiceDate" ControlToValidate="txtInvoiceDate" />
+    <ajax:MaskedEditValidator ID="vldInvoiceDate" runat="server" ControlExtender="mskInvoiceDate" ControlToValidate="txtInvoiceDate" Text="*" />
     <asp:Label ID="lblInvoiceSerie" runat="server" />
     <asp:TextBox ID="txtInvoiceSerie" runat="server" />
     <asp:Label ID="lblCustomer" runat="server" />
@@ -33,7 +33,7 @@
     <asp:HiddenField ID="hdnIdSupplierLocation" runat="server" />
     <asp:Button ID="btnValidateSupplier" Text="Validate supplier" runat="server" OnClick="btnValidateSupplier_Click" CausesValidation="false" />
     <input type="button" id="btnOpenSearchSupplier" value="Open search supplier" runat="server" onclick="OpenWindowSearchSupplier()" />
-    <asp:RequiredFieldValidator ID="rfvSupplierLocation" runat="server" ControlToValidate="txtSupplierNumber" />
+    <asp:RequiredFieldValidator ID="rfvSupplierLocation" runat="server" ControlToValidate="txtSupplierNumber" Text="*" />
     <asp:Label ID="lblCustomerAdress" runat="server" />
     <asp:Label ID="lblInfoCustomerAdress" runat="server" />
     <asp:Label ID="lblSupplierName" runat="server" />

@@ -10,12 +10,12 @@
     <dramcale:Calendar ID="CalendarFromDate" runat="server" DatePickerMode="true" TextBoxId="txtFromDate" />
     <asp:CompareValidator ID="cmvFromDate" runat="server" ControlToValidate="txtFromDate" Operator="DataTypeCheck" Type="String" Text="*" />
     <ajax:MaskedEditExtender ID="mskFromDate" runat="server" TargetControlID="txtFromDate" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="mke" runat="server" ControlExtender="mskFromDate" ControlToValidate="txtFromDate" />
+    <ajax:MaskedEditValidator ID="mke" runat="server" ControlExtender="mskFromDate" ControlToValidate="txtFromDate" Text="*" />
     To date <asp:TextBox ID="txtToDate" runat="server" />
     <dramcale:Calendar ID="CalendarToDate" runat="server" DatePickerMode="true" TextBoxId="txtToDate" />
     <asp:CompareValidator ID="cmvToDate" runat="server" ControlToValidate="txtToDate" Operator="DataTypeCheck" Type="String" Text="*" />
     <ajax:MaskedEditExtender ID="mskToDate" runat="server" TargetControlID="txtToDate" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="mkeToDate" runat="server" ControlExtender="mskToDate" ControlToValidate="txtToDate" />
+    <ajax:MaskedEditValidator ID="mkeToDate" runat="server" ControlExtender="mskToDate" ControlToValidate="txtToDate" Text="*" />
     <asp:Button ID="btnUpdate" Text="Update" runat="server" OnClick="btnUpdate_Click" />
     <asp:UpdatePanel ID="pnlChart" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dundcharwebc:Chart ID="crtMovimientos" runat="server" OnPrePaint="crtMovimientos_PrePaint" />

@@ -21,19 +21,19 @@
     Fecha expo <asp:TextBox ID="txtFechaExpo" runat="server" />
     <dramcale:Calendar ID="dteFechaExpo" runat="server" DatePickerMode="true" TextBoxId="txtFechaExpo" />
     <ajax:MaskedEditExtender ID="meeFechaExpo" runat="server" TargetControlID="txtFechaExpo" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="mevFechaExpo" runat="server" ControlExtender="meeFechaExpo" ControlToValidate="txtFechaExpo" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtFilingOption" />
+    <ajax:MaskedEditValidator ID="mevFechaExpo" runat="server" ControlExtender="meeFechaExpo" ControlToValidate="txtFechaExpo" Text="*" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtFilingOption" Text="*" />
     <asp:Label ID="lblTipoTransporte" runat="server" />
     Tipo transporte <asp:DropDownList ID="ddlTipoTransporte" runat="server" />
     <asp:Label ID="lblPortUnloading" runat="server" />
     Port unloading <asp:TextBox ID="txtPortUnloading" runat="server" />
-    <asp:RegularExpressionValidator ID="revPortUnloading" runat="server" ControlToValidate="txtPortUnloading" ValidationExpression=".*" />
+    <asp:RegularExpressionValidator ID="revPortUnloading" runat="server" ControlToValidate="txtPortUnloading" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblFilingOption" runat="server" />
     Filing option <asp:TextBox ID="txtFilingOption" runat="server" />
-    <asp:RegularExpressionValidator ID="revFilingOption" runat="server" ControlToValidate="txtFilingOption" ValidationExpression=".*" />
+    <asp:RegularExpressionValidator ID="revFilingOption" runat="server" ControlToValidate="txtFilingOption" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblSEDLabel" runat="server" />
     SED label <asp:TextBox ID="txtSEDLabel" runat="server" />
-    <asp:RegularExpressionValidator ID="revSEDLabel" runat="server" ControlToValidate="txtSEDLabel" ValidationExpression=".*" />
+    <asp:RegularExpressionValidator ID="revSEDLabel" runat="server" ControlToValidate="txtSEDLabel" ValidationExpression=".*" Text="*" />
     <asp:GridView ID="grdMerchandise" runat="server" AutoGenerateColumns="false" AllowPaging="true" DataKeyNames="IdPartialShipmentDetail" OnPageIndexChanging="grdMerchandise_PageIndexChanging" OnRowDataBound="grdMerchandise_RowDataBound">
       <Columns>
         <asp:TemplateField><ItemTemplate><asp:CheckBox ID="grdchkActive" runat="server" /></ItemTemplate></asp:TemplateField>

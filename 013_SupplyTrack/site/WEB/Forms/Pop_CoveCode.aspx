@@ -7,7 +7,7 @@
     <asp:Label ID="lblUnit" runat="server" />
     <asp:Label ID="lblCodeCove" runat="server" />
     Cove code <asp:TextBox ID="txtCoveCode" runat="server" />
-    <asp:RequiredFieldValidator ID="reqCoveCode" runat="server" ControlToValidate="txtCoveCode" />
+    <asp:RequiredFieldValidator ID="reqCoveCode" runat="server" ControlToValidate="txtCoveCode" Text="*" />
     <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_OnClick" />
     <asp:Button ID="btnUpdate" Text="Update" runat="server" OnClick="btnUpdate_OnClick" />
     <asp:Label ID="lblErrorMessage" runat="server" />

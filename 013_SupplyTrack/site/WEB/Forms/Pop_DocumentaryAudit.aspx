@@ -17,7 +17,7 @@
     <asp:TextBox ID="txtFecha" runat="server" />
     <dramcale:Calendar ID="calCreatedDate" runat="server" DatePickerMode="true" TextBoxId="txtFecha" />
     <ajax:MaskedEditExtender ID="meeCreatedDate" runat="server" TargetControlID="txtFecha" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="mevETA" runat="server" ControlToValidate="txtFecha" ControlExtender="meeCreatedDate" />
+    <ajax:MaskedEditValidator ID="mevETA" runat="server" ControlToValidate="txtFecha" ControlExtender="meeCreatedDate" Text="*" />
     <asp:Label ID="lblReceivedBy" runat="server" />
     <asp:Label ID="lblDReceivedBy" runat="server" />
     <asp:Label ID="lblError" runat="server" />
@@ -30,7 +30,7 @@
             <asp:TemplateField>
                 <ItemTemplate>
                     <asp:TextBox ID="txtDocumentName" runat="server" Visible="false" />
-                    <asp:RequiredFieldValidator ID="rfvDocumentName" runat="server" ControlToValidate="txtDocumentName" Enabled="false" />
+                    <asp:RequiredFieldValidator ID="rfvDocumentName" runat="server" ControlToValidate="txtDocumentName" Enabled="false" Text="*" />
                 </ItemTemplate>
             </asp:TemplateField>
             <asp:TemplateField>

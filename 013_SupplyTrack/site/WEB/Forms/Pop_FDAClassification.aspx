@@ -5,16 +5,16 @@
     <asp:Button ID="btnClose" Text="Close" runat="server" OnClientClick="window.close(); return false;" />
     <asp:Label ID="lblProductCode" runat="server" />
     Product code <asp:TextBox ID="txtProductCode" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvProductCode" runat="server" ControlToValidate="txtProductCode" />
+    <asp:RequiredFieldValidator ID="rfvProductCode" runat="server" ControlToValidate="txtProductCode" Text="*" />
     <asp:Label ID="lblMarker" runat="server" />
     Marker <asp:TextBox ID="txtMarker" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvMarker" runat="server" ControlToValidate="txtMarker" />
+    <asp:RequiredFieldValidator ID="rfvMarker" runat="server" ControlToValidate="txtMarker" Text="*" />
     <asp:Label ID="lblStorage" runat="server" />
     Storage <asp:DropDownList ID="ddlStorage" runat="server" />
-    <asp:RangeValidator ID="rfvStorage" runat="server" ControlToValidate="ddlStorage" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <asp:RangeValidator ID="rfvStorage" runat="server" ControlToValidate="ddlStorage" MinimumValue="0" MaximumValue="999999999" Type="Double" Text="*" />
     <asp:Label ID="lblCountry" runat="server" />
     Country <asp:DropDownList ID="ddlCountry" runat="server" />
-    <asp:RangeValidator ID="rfvCountry" runat="server" ControlToValidate="ddlCountry" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <asp:RangeValidator ID="rfvCountry" runat="server" ControlToValidate="ddlCountry" MinimumValue="0" MaximumValue="999999999" Type="Double" Text="*" />
     <asp:Label ID="lblAffirmations" runat="server" />
     <asp:GridView ID="grdAffirmations" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdFDAAffirmation" OnRowEditing="grdAffirmationsRowEdit" OnRowCancelingEdit="grdAffirmationsCancelCommand" OnRowUpdating="grdAffirmationsRowUpdating" OnRowDeleting="grdAffirmationsRowDeleting">
       <Columns>

@@ -19,17 +19,17 @@
     <asp:TextBox ID="txtInitialDate" runat="server" />
     <ajax:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="txtInitialDate" />
     <dramcale:Calendar ID="calInitialDate" runat="server" DatePickerMode="true" TextBoxId="txtInitialDate" />
-    <ajax:MaskedEditValidator ID="mevInitialDate" runat="server" ControlToValidate="txtInitialDate" ControlExtender="meeInitialDate" />
+    <ajax:MaskedEditValidator ID="mevInitialDate" runat="server" ControlToValidate="txtInitialDate" ControlExtender="meeInitialDate" Text="*" />
     End date <asp:TextBox ID="txtEndDate" runat="server" />
     <ajax:MaskedEditExtender ID="meeEndDate" runat="server" TargetControlID="txtEndDate" />
     <dramcale:Calendar ID="calEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" />
-    <ajax:MaskedEditValidator ID="mevEndDate" runat="server" ControlToValidate="txtEndDate" ControlExtender="meeEndDate" />
+    <ajax:MaskedEditValidator ID="mevEndDate" runat="server" ControlToValidate="txtEndDate" ControlExtender="meeEndDate" Text="*" />
     Initial time <asp:TextBox ID="txtInitialTime" runat="server" />
     <ajax:MaskedEditExtender ID="meeInitialTime" runat="server" TargetControlID="txtInitialTime" />
-    <ajax:MaskedEditValidator ID="mevInitialTime" runat="server" ControlToValidate="txtInitialTime" ControlExtender="meeInitialTime" />
+    <ajax:MaskedEditValidator ID="mevInitialTime" runat="server" ControlToValidate="txtInitialTime" ControlExtender="meeInitialTime" Text="*" />
     End time <asp:TextBox ID="txtEndTime" runat="server" />
     <ajax:MaskedEditExtender ID="meeEndTime" runat="server" TargetControlID="txtEndTime" />
-    <ajax:MaskedEditValidator ID="mevEndTime" runat="server" ControlToValidate="txtEndTime" ControlExtender="meeEndTime" />
+    <ajax:MaskedEditValidator ID="mevEndTime" runat="server" ControlToValidate="txtEndTime" ControlExtender="meeEndTime" Text="*" />
     <asp:Button ID="btnUpdate" Text="Update" runat="server" OnClick="btnUpdate_Click" />
     <asp:UpdatePanel ID="udpChartType" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     Chart type <asp:RadioButtonList ID="rblChartType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblChartType_SelectedIndexChanged" />

@@ -10,17 +10,17 @@
     <asp:Label ID="lblInvoice" runat="server" />
     <asp:Label ID="lblGALDARIONumber" runat="server" />
     GALDARIO number <asp:TextBox ID="txtGALDARIONumber" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtGALDARIONumber" />
-    <asp:RegularExpressionValidator ID="revGALDARIONumber" runat="server" ControlToValidate="txtGALDARIONumber" ValidationExpression=".*" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtGALDARIONumber" Text="*" />
+    <asp:RegularExpressionValidator ID="revGALDARIONumber" runat="server" ControlToValidate="txtGALDARIONumber" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblPatentNumber" runat="server" />
     Patent number <asp:DropDownList ID="ddlPatentNumber" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPatentNumber_SelectedIndexChanged" />
-    <asp:CompareValidator ID="vldPatentNumber" runat="server" ControlToValidate="ddlPatentNumber" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="vldPatentNumber" runat="server" ControlToValidate="ddlPatentNumber" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Label ID="lblCustomCode" runat="server" />
     Custom code <asp:DropDownList ID="ddlCustomCode" runat="server" />
-    <asp:CompareValidator ID="CompareValidator1" runat="server" ControlToValidate="txtGALDARIONumber" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="CompareValidator1" runat="server" ControlToValidate="txtGALDARIONumber" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Label ID="lblTransportID" runat="server" />
     Transport ID <asp:TextBox ID="txtTransportID" runat="server" />
-    <asp:RegularExpressionValidator ID="revTransportID" runat="server" ControlToValidate="txtTransportID" ValidationExpression=".*" />
+    <asp:RegularExpressionValidator ID="revTransportID" runat="server" ControlToValidate="txtTransportID" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblContainers" runat="server" />
     <asp:Button ID="btnContainers" Text="Containers" runat="server" CausesValidation="false" OnClick="btnContainer_Click" />
     Seals <asp:TextBox ID="txtSeals" runat="server" />

@@ -4,7 +4,7 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <table id="tableLoadLayout" runat="server"><tr><td></td></tr></table>
     Excel <asp:FileUpload ID="FileUploadExcel" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvFileUploadExcel" runat="server" ControlToValidate="FileUploadExcel" />
+    <asp:RequiredFieldValidator ID="rfvFileUploadExcel" runat="server" ControlToValidate="FileUploadExcel" Text="*" />
     <asp:Button ID="BtnUploadFile" Text="Upload file" runat="server" OnClick="BtnUploadFile_Click" />
     <asp:Label ID="lblMessageFileExtension" runat="server" />
     <asp:LinkButton ID="lnkLayout" Text="Layout" runat="server" OnClick="lnkLayout_OnClick" CausesValidation="false" />

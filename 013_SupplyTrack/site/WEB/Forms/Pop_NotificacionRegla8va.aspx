@@ -11,7 +11,7 @@
     Date for notification <asp:TextBox ID="txtDateForNotification" runat="server" />
     <dramcale:Calendar ID="CalendarFromDate" runat="server" />
     <ajax:MaskedEditExtender ID="mmeFromDate" runat="server" TargetControlID="txtDateForNotification" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="mevFromDate" runat="server" ControlExtender="mmeFromDate" ControlToValidate="txtDateForNotification" />
+    <ajax:MaskedEditValidator ID="mevFromDate" runat="server" ControlExtender="mmeFromDate" ControlToValidate="txtDateForNotification" Text="*" />
     <asp:RequiredFieldValidator ID="reqtxtDateForNotification" runat="server" ControlToValidate="txtDateForNotification" Text="*" />
     <asp:Label ID="lblQuantityForNotification" runat="server" />
     Quantity for notification <asp:TextBox ID="txtQuantityForNotification" runat="server" />

@@ -17,7 +17,7 @@
     <asp:HiddenField ID="hdnAuto" runat="server" />
     <asp:HiddenField ID="hdnSerialNumberRequired" runat="server" />
     <asp:TextBox ID="txtItem" runat="server" />
-    <asp:RegularExpressionValidator ID="revItem" runat="server" ControlToValidate="txtItem" ValidationExpression=".*" />
+    <asp:RegularExpressionValidator ID="revItem" runat="server" ControlToValidate="txtItem" ValidationExpression=".*" Text="*" />
     Part model <asp:TextBox ID="txtPartModel" runat="server" />
     <asp:HiddenField ID="hdnIdPartModel" runat="server" />
     <asp:Label ID="lblPartModelDescription" runat="server" />
@@ -25,13 +25,13 @@
     <asp:Label ID="lblCMU" runat="server" />
     <asp:HiddenField ID="hdnIdCMU" runat="server" />
     <asp:TextBox ID="txtCMUQuantity" runat="server" />
-    <asp:RegularExpressionValidator ID="revCMUQuantity" runat="server" ControlToValidate="txtCMUQuantity" ValidationExpression=".*" />
+    <asp:RegularExpressionValidator ID="revCMUQuantity" runat="server" ControlToValidate="txtCMUQuantity" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblPMU" runat="server" />
     <asp:HiddenField ID="hdnIdPMU" runat="server" />
     <asp:TextBox ID="txtPMUQuantity" runat="server" />
-    <asp:RegularExpressionValidator ID="revPMUQuantity" runat="server" ControlToValidate="txtPMUQuantity" ValidationExpression=".*" />
+    <asp:RegularExpressionValidator ID="revPMUQuantity" runat="server" ControlToValidate="txtPMUQuantity" ValidationExpression=".*" Text="*" />
     Unitary price <asp:TextBox ID="txtUnitaryPrice" runat="server" />
-    <asp:RegularExpressionValidator ID="revUnitaryPrice" runat="server" ControlToValidate="txtUnitaryPrice" ValidationExpression=".*" />
+    <asp:RegularExpressionValidator ID="revUnitaryPrice" runat="server" ControlToValidate="txtUnitaryPrice" ValidationExpression=".*" Text="*" />
     PIN <asp:TextBox ID="txtPIN" runat="server" />
     Title <asp:TextBox ID="txtTitle" runat="server" />
     State <asp:DropDownList ID="ddlState" runat="server" />

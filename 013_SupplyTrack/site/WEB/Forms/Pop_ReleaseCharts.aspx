@@ -12,17 +12,17 @@
     Initial date <asp:TextBox ID="txtInitialDate" runat="server" />
     <ajaxToolkit:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="txtInitialDate" Mask="99/99/9999" MaskType="Date" />
     <dramcale:Calendar ID="calInitialDate" runat="server" DatePickerMode="true" TextBoxId="txtInitialDate" />
-    <ajaxToolkit:MaskedEditValidator ID="mevInitialDate" runat="server" ControlExtender="meeInitialDate" ControlToValidate="txtInitialDate" />
+    <ajaxToolkit:MaskedEditValidator ID="mevInitialDate" runat="server" ControlExtender="meeInitialDate" ControlToValidate="txtInitialDate" Text="*" />
     End date <asp:TextBox ID="txtEndDate" runat="server" />
     <ajaxToolkit:MaskedEditExtender ID="meeEndDate" runat="server" TargetControlID="txtEndDate" Mask="99/99/9999" MaskType="Date" />
     <dramcale:Calendar ID="calEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" />
-    <ajaxToolkit:MaskedEditValidator ID="mevEndDate" runat="server" ControlExtender="meeEndDate" ControlToValidate="txtEndDate" />
+    <ajaxToolkit:MaskedEditValidator ID="mevEndDate" runat="server" ControlExtender="meeEndDate" ControlToValidate="txtEndDate" Text="*" />
     Initial time <asp:TextBox ID="txtInitialTime" runat="server" />
     <ajaxToolkit:MaskedEditExtender ID="meeInitialTime" runat="server" TargetControlID="txtInitialTime" Mask="99:99" MaskType="Time" />
-    <ajaxToolkit:MaskedEditValidator ID="mevInitialTime" runat="server" ControlExtender="meeInitialTime" ControlToValidate="txtInitialTime" />
+    <ajaxToolkit:MaskedEditValidator ID="mevInitialTime" runat="server" ControlExtender="meeInitialTime" ControlToValidate="txtInitialTime" Text="*" />
     End time <asp:TextBox ID="txtEndTime" runat="server" />
     <ajaxToolkit:MaskedEditExtender ID="meeEndTime" runat="server" TargetControlID="txtEndTime" Mask="99:99" MaskType="Time" />
-    <ajaxToolkit:MaskedEditValidator ID="mevEndTime" runat="server" ControlExtender="meeEndTime" ControlToValidate="txtEndTime" />
+    <ajaxToolkit:MaskedEditValidator ID="mevEndTime" runat="server" ControlExtender="meeEndTime" ControlToValidate="txtEndTime" Text="*" />
     <asp:Button ID="btnUpdate" Text="Update" runat="server" OnClick="btnUpdate_Click" />
     <asp:UpdatePanel ID="udpCharts" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dundcharwebc:Chart ID="crtInvoicedScheduledComparative" runat="server" OnPrePaint="crtInvoicedScheduledComparative_PrePaint" />

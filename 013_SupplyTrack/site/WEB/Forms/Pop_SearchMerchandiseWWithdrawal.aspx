@@ -41,7 +41,7 @@
     <asp:TextBox ID="txtDate" runat="server" />
     <dramcale:Calendar ID="calDate" runat="server" />
     <ajax:MaskedEditExtender ID="meeDate" runat="server" TargetControlID="txtDate" />
-    <ajax:MaskedEditValidator ID="mevDate" runat="server" ControlToValidate="txtDate" ControlExtender="meeDate" />
+    <ajax:MaskedEditValidator ID="mevDate" runat="server" ControlToValidate="txtDate" ControlExtender="meeDate" Text="*" />
     <asp:Label ID="lblDateFormat" runat="server" />
     <asp:RadioButton ID="rdbDesc" runat="server" />
     <asp:RadioButton ID="rdbAsc" runat="server" />

@@ -46,7 +46,7 @@
     <asp:TextBox ID="txtDate" runat="server" />
     <dramcale:Calendar ID="calDate" runat="server" DatePickerMode="true" TextBoxId="txtDate" />
     <ajax:MaskedEditExtender ID="meeDate" runat="server" TargetControlID="txtDate" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="mevDate" runat="server" ControlExtender="meeDate" ControlToValidate="txtDate" />
+    <ajax:MaskedEditValidator ID="mevDate" runat="server" ControlExtender="meeDate" ControlToValidate="txtDate" Text="*" />
     <asp:Label ID="lblDateFormat" runat="server" />
     <asp:RadioButton ID="rdbDesc" runat="server" />
     <asp:RadioButton ID="rdbAsc" runat="server" />
@@ -65,7 +65,7 @@
     <webc:DropDownListEx ID="ddlWMSLocation" runat="server" />
     <asp:Label ID="lblDestiny" runat="server" />
     <webc:DropDownListEx ID="ddlDestiny" runat="server" />
-    <asp:CompareValidator ID="cvDestiny" runat="server" ControlToValidate="txtReception" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="cvDestiny" runat="server" ControlToValidate="txtReception" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Label ID="Label1" runat="server" />
     <asp:TextBox ID="TxtPackingListTrackingNumber" runat="server" />
     <asp:Label ID="lblControlNumber" runat="server" />

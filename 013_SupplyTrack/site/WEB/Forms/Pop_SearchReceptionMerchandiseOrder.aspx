@@ -62,7 +62,7 @@
     <asp:UpdatePanel ID="UpdateControls" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblTipoCargo" runat="server" />
     <asp:DropDownList ID="ddlTypeCharge" runat="server" />
-    <asp:CompareValidator ID="cmvTypeCharge" runat="server" ControlToValidate="ddlTypeCharge" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="cmvTypeCharge" runat="server" ControlToValidate="ddlTypeCharge" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
     <asp:UpdatePanel ID="udpDialog" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgMaterialsNoCodded" runat="server" />

@@ -9,29 +9,29 @@
     <asp:HiddenField ID="hdnIdLocationSupplier" runat="server" />
     <asp:HiddenField ID="hdnIdLocationCustomer" runat="server" />
     <asp:TextBox ID="txtItem" runat="server" />
-    <asp:RegularExpressionValidator ID="revItem" runat="server" ControlToValidate="txtItem" ValidationExpression=".*" />
+    <asp:RegularExpressionValidator ID="revItem" runat="server" ControlToValidate="txtItem" ValidationExpression=".*" Text="*" />
     Quantity <asp:TextBox ID="txtQuantity" runat="server" />
-    <asp:RegularExpressionValidator ID="revQuantity" runat="server" ControlToValidate="txtQuantity" ValidationExpression=".*" />
+    <asp:RegularExpressionValidator ID="revQuantity" runat="server" ControlToValidate="txtQuantity" ValidationExpression=".*" Text="*" />
     <asp:UpdatePanel ID="udpBL" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:HiddenField ID="hdnIdDocumentoTransporte" runat="server" />
     BL <uc:SupplyTrackSearchBL ID="ssBL" runat="server" OnCleared="ssBL_Cleared" OnValidated="ssBL_Validated" />
     <asp:Image ID="imgDocumentRelatedToAnotherInvoice" runat="server" />
-    <asp:CompareValidator ID="cvBL" runat="server" ControlToValidate="txtItem" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="cvBL" runat="server" ControlToValidate="txtItem" Operator="DataTypeCheck" Type="String" Text="*" />
     Unit price <asp:TextBox ID="txtUnitPrice" runat="server" />
-    <asp:RegularExpressionValidator ID="revUnitaryPrice" runat="server" ControlToValidate="txtUnitPrice" ValidationExpression=".*" />
+    <asp:RegularExpressionValidator ID="revUnitaryPrice" runat="server" ControlToValidate="txtUnitPrice" ValidationExpression=".*" Text="*" />
     <asp:UpdatePanel ID="udpService" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <select id="Services" runat="server"></select>
     <asp:HiddenField ID="hdnIdSurcharge" runat="server" />
     <asp:HiddenField ID="hdnIdService" runat="server" />
     <asp:HiddenField ID="hdnIdAnnex" runat="server" />
     Currency <asp:DropDownList ID="ddlCurrency" runat="server" />
-    <asp:CompareValidator ID="cvCurrency" runat="server" ControlToValidate="ddlCurrency" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="cvCurrency" runat="server" ControlToValidate="ddlCurrency" Operator="DataTypeCheck" Type="String" Text="*" />
     Currency conversion <asp:TextBox ID="txtCurrencyConversion" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvCurrencyConversion" runat="server" ControlToValidate="txtCurrencyConversion" />
-    <asp:RegularExpressionValidator ID="revCurrencyConversion" runat="server" ControlToValidate="txtCurrencyConversion" ValidationExpression=".*" />
+    <asp:RequiredFieldValidator ID="rfvCurrencyConversion" runat="server" ControlToValidate="txtCurrencyConversion" Text="*" />
+    <asp:RegularExpressionValidator ID="revCurrencyConversion" runat="server" ControlToValidate="txtCurrencyConversion" ValidationExpression=".*" Text="*" />
     Exchange rate <asp:TextBox ID="txtExchangeRate" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvExchangeRate" runat="server" ControlToValidate="txtExchangeRate" />
-    <asp:RegularExpressionValidator ID="revExchangeRate" runat="server" ControlToValidate="txtExchangeRate" ValidationExpression=".*" />
+    <asp:RequiredFieldValidator ID="rfvExchangeRate" runat="server" ControlToValidate="txtExchangeRate" Text="*" />
+    <asp:RegularExpressionValidator ID="revExchangeRate" runat="server" ControlToValidate="txtExchangeRate" ValidationExpression=".*" Text="*" />
     <obougrid:Grid ID="grdTaxes" runat="server" AutoGenerateColumns="false" Onupdate="grdTaxes_update">
       <Columns>
       </Columns>

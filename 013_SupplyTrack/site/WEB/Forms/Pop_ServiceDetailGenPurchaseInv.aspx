@@ -21,7 +21,7 @@
     <asp:HiddenField ID="hdnPurchaseInvoices" runat="server" />
     <asp:HiddenField ID="hdnPurchaseInvoicesCount" runat="server" />
     Purchase invoices count <asp:TextBox ID="txtPurchaseInvoicesCount" runat="server" />
-    <asp:CustomValidator ID="cusPurchaseInvoicesCount" runat="server" />
+    <asp:CustomValidator ID="cusPurchaseInvoicesCount" runat="server" Text="*" />
     <asp:UpdatePanel ID="udpApply" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Button ID="btnAddAndClose" Text="Add and close" runat="server" OnClick="btnAdd_Click" />
     <asp:Button ID="btnAddAndClearFields" Text="Add and clear fields" runat="server" OnClick="btnAdd_Click" />

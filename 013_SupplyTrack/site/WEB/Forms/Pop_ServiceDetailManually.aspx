@@ -13,7 +13,7 @@
     <table id="tableContract" runat="server"><tr><td></td></tr></table>
     Add contract <asp:TextBox ID="txtAddContract" runat="server" />
     <asp:TextBox ID="txtIdContract" runat="server" Text="-1" />
-    <asp:CustomValidator ID="customValidatorIdContract" runat="server" />
+    <asp:CustomValidator ID="customValidatorIdContract" runat="server" Text="*" />
     <asp:HiddenField ID="hdnAddIdContract" runat="server" Value="-1" />
     Auto comp buyer <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
     <asp:UpdatePanel ID="udpApply" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>

@@ -7,7 +7,7 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Button ID="btnAddAndClose" Text="Add and close" runat="server" OnClick="btnAdd_Click" />
     <uc:ServiceDetailCommonControl ID="common" runat="server" />
-    <asp:CompareValidator ID="cvPedimento" runat="server" ControlToValidate="ddlContribuciones" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="cvPedimento" runat="server" ControlToValidate="ddlContribuciones" Operator="DataTypeCheck" Type="String" Text="*" />
     Contribuciones <asp:DropDownList ID="ddlContribuciones" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlContribuciones_SelectedIndexChanged" />
     <obougrid:Grid ID="grdPedimentosToRelate" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdPedimentosToRelate_update" OnDeleteCommand="grdPedimentosToRelate_delete">
       <Columns>

@@ -27,7 +27,7 @@
     <asp:HiddenField ID="hdnTPSInvoices" runat="server" />
     TPS invoices count <asp:TextBox ID="txtTPSInvoicesCount" runat="server" />
     <asp:HiddenField ID="hdnTPSInvoicesCount" runat="server" />
-    <asp:CustomValidator ID="cusTPSInvoicesCount" runat="server" />
+    <asp:CustomValidator ID="cusTPSInvoicesCount" runat="server" Text="*" />
     <asp:UpdatePanel ID="udpApply" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Button ID="btnAddAndClose" Text="Add and close" runat="server" OnClick="btnAdd_Click" />
     <asp:Button ID="btnAddAndClearFields" Text="Add and clear fields" runat="server" OnClick="btnAdd_Click" />

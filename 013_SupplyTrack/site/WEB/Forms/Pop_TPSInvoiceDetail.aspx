@@ -13,15 +13,15 @@
     <asp:HiddenField ID="HiddenFieldCerrar" runat="server" />
     <asp:Label ID="lblMessage" runat="server" />
     Item <asp:TextBox ID="txtItem" runat="server" />
-    <asp:RegularExpressionValidator ID="revItem" runat="server" ControlToValidate="txtItem" ValidationExpression=".*" />
+    <asp:RegularExpressionValidator ID="revItem" runat="server" ControlToValidate="txtItem" ValidationExpression=".*" Text="*" />
     Quantity <asp:TextBox ID="txtQuantity" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidatorQuantity" runat="server" ControlToValidate="txtQuantity" />
-    <asp:RegularExpressionValidator ID="revQuantity" runat="server" ControlToValidate="txtQuantity" ValidationExpression=".*" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidatorQuantity" runat="server" ControlToValidate="txtQuantity" Text="*" />
+    <asp:RegularExpressionValidator ID="revQuantity" runat="server" ControlToValidate="txtQuantity" ValidationExpression=".*" Text="*" />
     Service number <asp:TextBox ID="txtServiceNumber" runat="server" onchange="ValidateService(-1)" /><input type="button" value="..." onclick="OpenWindowSearchService()" />
     <asp:HiddenField ID="hdnIdService" runat="server" />
     Unit price <asp:TextBox ID="txtUnitPrice" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidatorUnitPrice" runat="server" ControlToValidate="txtUnitPrice" />
-    <asp:RegularExpressionValidator ID="revUnitaryPrice" runat="server" ControlToValidate="txtUnitPrice" ValidationExpression=".*" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidatorUnitPrice" runat="server" ControlToValidate="txtUnitPrice" Text="*" />
+    <asp:RegularExpressionValidator ID="revUnitaryPrice" runat="server" ControlToValidate="txtUnitPrice" ValidationExpression=".*" Text="*" />
     <asp:HiddenField ID="hdnIdAnnex" runat="server" Value="0" />
     National <input type="radio" id="rdbNational" name="Origin" runat="server" checked="true" onclick="SelectAnnex()" />
     International <input type="radio" id="rdbInternational" name="Origin" runat="server" onclick="SelectAnnex()" />

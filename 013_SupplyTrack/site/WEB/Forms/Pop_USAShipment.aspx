@@ -13,8 +13,8 @@
     Arrival date <asp:TextBox ID="txtArrivalDate" runat="server" />
     <dramcale:Calendar ID="calArrivalDate" runat="server" DatePickerMode="true" TextBoxId="txtArrivalDate" />
     <ajax:MaskedEditExtender ID="meeArrivalDate" runat="server" TargetControlID="txtArrivalDate" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="mevArrivalDate" runat="server" ControlExtender="meeArrivalDate" ControlToValidate="txtArrivalDate" />
-    <asp:RequiredFieldValidator ID="reqArrivalDate" runat="server" ControlToValidate="txtArrivalDate" />
+    <ajax:MaskedEditValidator ID="mevArrivalDate" runat="server" ControlExtender="meeArrivalDate" ControlToValidate="txtArrivalDate" Text="*" />
+    <asp:RequiredFieldValidator ID="reqArrivalDate" runat="server" ControlToValidate="txtArrivalDate" Text="*" />
     <asp:Label ID="lblArrivalPort" runat="server" />
     Arrival port <asp:DropDownList ID="ddlArrivalPort" runat="server" />
     <asp:Label ID="lblTransportType" runat="server" />
@@ -23,8 +23,8 @@
     Manifest date <asp:TextBox ID="txtManifestDate" runat="server" />
     <dramcale:Calendar ID="calManifestDate" runat="server" DatePickerMode="true" TextBoxId="txtManifestDate" />
     <ajax:MaskedEditExtender ID="meeManifestDate" runat="server" TargetControlID="txtManifestDate" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="mevManifestDate" runat="server" ControlExtender="meeManifestDate" ControlToValidate="txtManifestDate" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtArrivalDate" />
+    <ajax:MaskedEditValidator ID="mevManifestDate" runat="server" ControlExtender="meeManifestDate" ControlToValidate="txtManifestDate" Text="*" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtArrivalDate" Text="*" />
     <asp:Label ID="lblLadingPort" runat="server" />
     Lading port <asp:DropDownList ID="ddlLadingPort" runat="server" />
     <asp:Label ID="lblDestinationPort" runat="server" />

@@ -11,13 +11,13 @@
     Date start <asp:TextBox ID="txtDateStart" runat="server" />
     <dramcale:Calendar ID="calStart" runat="server" DatePickerMode="true" TextBoxId="txtDateStart" />
     <ajax:MaskedEditExtender ID="meeStart" runat="server" TargetControlID="txtDateStart" Mask="99/99/9999" MaskType="Date" />
-    <asp:RequiredFieldValidator ID="rfvStart" runat="server" ControlToValidate="txtDateStart" />
+    <asp:RequiredFieldValidator ID="rfvStart" runat="server" ControlToValidate="txtDateStart" Text="*" />
     To <asp:TextBox ID="txtTo" runat="server" />
     <dramcale:Calendar ID="calTo" runat="server" DatePickerMode="true" TextBoxId="txtTo" />
     <ajax:MaskedEditExtender ID="meeTo" runat="server" TargetControlID="txtTo" Mask="99/99/9999" MaskType="Date" />
-    <asp:RequiredFieldValidator ID="rfvTo" runat="server" ControlToValidate="txtTo" />
+    <asp:RequiredFieldValidator ID="rfvTo" runat="server" ControlToValidate="txtTo" Text="*" />
     Cost <asp:TextBox ID="txtCost" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvCost" runat="server" ControlToValidate="txtCost" />
+    <asp:RequiredFieldValidator ID="rfvCost" runat="server" ControlToValidate="txtCost" Text="*" />
     <asp:HiddenField ID="hdnIdQuoteDetail" runat="server" />
     <asp:HiddenField ID="hdnIdCostVariance" runat="server" />
     <asp:HiddenField ID="hdnIdTemp" runat="server" />
@@ -28,11 +28,11 @@
     Search ini <asp:TextBox ID="txtSearchIni" runat="server" />
     <dramcale:Calendar ID="calSearchIni" runat="server" />
     <ajax:MaskedEditExtender ID="meeSearchIni" runat="server" TargetControlID="txtSearchIni" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="mevSearchIni" runat="server" ControlExtender="meeSearchIni" ControlToValidate="txtSearchIni" />
+    <ajax:MaskedEditValidator ID="mevSearchIni" runat="server" ControlExtender="meeSearchIni" ControlToValidate="txtSearchIni" Text="*" />
     Search end <asp:TextBox ID="txtSearchEnd" runat="server" />
     <dramcale:Calendar ID="calSearchEnd" runat="server" />
     <ajax:MaskedEditExtender ID="meeSearchEnd" runat="server" TargetControlID="txtSearchEnd" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="mevSearchEnd" runat="server" ControlExtender="meeSearchEnd" ControlToValidate="txtSearchEnd" />
+    <ajax:MaskedEditValidator ID="mevSearchEnd" runat="server" ControlExtender="meeSearchEnd" ControlToValidate="txtSearchEnd" Text="*" />
     <asp:Button ID="btnSearchHistory" Text="Search history" runat="server" OnClick="btnSearchHistory_Click" CausesValidation="false" />
     <asp:GridView ID="grdCost" runat="server" AutoGenerateColumns="false" DataKeyNames="IdServiceQuoteDetailCostVariance" OnSelectedIndexChanged="grdCost_SelectedIndexChanged"><Columns><asp:BoundField DataField="DateStart" /><asp:BoundField DataField="DateEnd" /><asp:BoundField DataField="Cost" /><asp:TemplateField><ItemTemplate><asp:CheckBox ID="cbDelete" runat="server" /></ItemTemplate></asp:TemplateField><asp:CommandField ShowSelectButton="true" CausesValidation="false" /></Columns></asp:GridView>
     <asp:Button ID="btnDelete" Text="Delete" runat="server" OnClick="btnDelete_Click" />

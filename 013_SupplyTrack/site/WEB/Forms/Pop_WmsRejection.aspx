@@ -15,7 +15,7 @@
     <asp:Label ID="lblPartDesc" runat="server" />
     <asp:Label ID="lbl_Qty" runat="server" />
     Qty <asp:TextBox ID="txt_Qty" runat="server" />
-    <asp:RequiredFieldValidator ID="requiredQty" runat="server" ControlToValidate="txt_Qty" />
+    <asp:RequiredFieldValidator ID="requiredQty" runat="server" ControlToValidate="txt_Qty" Text="*" />
     <asp:Label ID="lblDescription" runat="server" />
     <asp:Label ID="lblDescDesc" runat="server" />
     <asp:Label ID="lblLocationRej" runat="server" />

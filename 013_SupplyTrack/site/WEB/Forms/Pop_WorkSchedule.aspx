@@ -14,7 +14,7 @@
     Year <asp:DropDownList ID="ddlYear" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlYear_OnSelectedIndexChanged" />
     <asp:UpdatePanel ID="udpCalendar" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramcale:Calendar ID="calWorkSchedule" runat="server" />
-    <asp:CustomValidator ID="cusHolidays" runat="server" />
+    <asp:CustomValidator ID="cusHolidays" runat="server" Text="*" />
     <asp:UpdatePanel ID="udpApply" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
     <asp:Button ID="btnNextFromActual" Text="Next from actual" runat="server" OnClick="btnNextFromActual_Click" />

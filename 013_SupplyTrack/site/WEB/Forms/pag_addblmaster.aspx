@@ -8,13 +8,13 @@
     <asp:UpdatePanel ID="udpMessage" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblMessage" runat="server" />
     Bl master number <asp:TextBox ID="txtBlMasterNumber" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvBlMasterNumber" runat="server" ControlToValidate="txtBlMasterNumber" />
+    <asp:RequiredFieldValidator ID="rfvBlMasterNumber" runat="server" ControlToValidate="txtBlMasterNumber" Text="*" />
     <asp:UpdatePanel ID="udpCarrier" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     Carrier <asp:TextBox ID="txtCarrier" runat="server" />
     <asp:HiddenField ID="hdnCarrier" runat="server" Value="-1" />
     <asp:Button ID="btnCarrier" Text="Carrier" runat="server" OnClick="btnValidateCarrier_Click" CausesValidation="false" />
     <input type="button" id="btnSearchCarrier" value="Search carrier" runat="server" onclick="OpenWindowSearchCarrier()" />
-    <asp:RequiredFieldValidator ID="rfvCarrier" runat="server" ControlToValidate="txtCarrier" />
+    <asp:RequiredFieldValidator ID="rfvCarrier" runat="server" ControlToValidate="txtCarrier" Text="*" />
     <asp:Label ID="lblCarrierDescription" runat="server" />
     <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
     <asp:UpdatePanel ID="udpSelectBL" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>

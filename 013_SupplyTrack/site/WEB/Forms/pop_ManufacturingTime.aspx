@@ -12,35 +12,35 @@
     <asp:Label ID="lblMessage" runat="server" />
     <asp:RadioButtonList ID="rdblManufacturingTime" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rdblManufacturingTime_SelectedIndexChanged"><asp:ListItem Value="C" Selected="True" /><asp:ListItem Value="S" /></asp:RadioButtonList>
     Location <uc:SupplyTrackSearchLocation ID="searchLocation" runat="server" />
-    <asp:CustomValidator ID="cvLocation" runat="server" />
+    <asp:CustomValidator ID="cvLocation" runat="server" Text="*" />
     Initial date <asp:TextBox ID="txtInitialDate" runat="server" />
     <dramcale:Calendar ID="calInitialDate" runat="server" DatePickerMode="true" TextBoxId="txtInitialDate" />
     <ajax:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="txtInitialDate" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="mevInitialDate" runat="server" ControlExtender="meeInitialDate" ControlToValidate="txtInitialDate" />
-    <asp:RequiredFieldValidator ID="rfvInitialDate" runat="server" ControlToValidate="txtInitialDate" />
+    <ajax:MaskedEditValidator ID="mevInitialDate" runat="server" ControlExtender="meeInitialDate" ControlToValidate="txtInitialDate" Text="*" />
+    <asp:RequiredFieldValidator ID="rfvInitialDate" runat="server" ControlToValidate="txtInitialDate" Text="*" />
     Final date <asp:TextBox ID="txtFinalDate" runat="server" />
     <dramcale:Calendar ID="calFinalDate" runat="server" DatePickerMode="true" TextBoxId="txtFinalDate" />
     <ajax:MaskedEditExtender ID="meeFinalDate" runat="server" TargetControlID="txtFinalDate" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="mevFinalDate" runat="server" ControlExtender="meeFinalDate" ControlToValidate="txtFinalDate" />
+    <ajax:MaskedEditValidator ID="mevFinalDate" runat="server" ControlExtender="meeFinalDate" ControlToValidate="txtFinalDate" Text="*" />
     <div id="divCalculate" runat="server">
     Cycle time <asp:TextBox ID="txtCycleTime" runat="server" />
-    <asp:RegularExpressionValidator ID="revCycleTime" runat="server" ControlToValidate="txtCycleTime" ValidationExpression="^\d+(\.\d+)?$" />
-    <asp:CustomValidator ID="custCycleTime" runat="server" />
+    <asp:RegularExpressionValidator ID="revCycleTime" runat="server" ControlToValidate="txtCycleTime" ValidationExpression="^\d+(\.\d+)?$" Text="*" />
+    <asp:CustomValidator ID="custCycleTime" runat="server" Text="*" />
     Cycle time UM <asp:DropDownList ID="ddlCycleTimeUM" runat="server"><asp:ListItem Value="-1" Text="(---)" /><asp:ListItem Value="1" /><asp:ListItem Value="2" /></asp:DropDownList>
-    <asp:CustomValidator ID="custCycleTimeUM" runat="server" />
+    <asp:CustomValidator ID="custCycleTimeUM" runat="server" Text="*" />
     Hours shift <asp:TextBox ID="txtHoursShift" runat="server" />
-    <asp:RegularExpressionValidator ID="revHoursShift" runat="server" ControlToValidate="txtHoursShift" ValidationExpression="^\d+(\.\d+)?$" />
-    <asp:CustomValidator ID="cvHoursShift" runat="server" />
+    <asp:RegularExpressionValidator ID="revHoursShift" runat="server" ControlToValidate="txtHoursShift" ValidationExpression="^\d+(\.\d+)?$" Text="*" />
+    <asp:CustomValidator ID="cvHoursShift" runat="server" Text="*" />
     Shifts day <asp:TextBox ID="txtShiftsDay" runat="server" />
-    <asp:RegularExpressionValidator ID="revShiftsDay" runat="server" ControlToValidate="txtShiftsDay" ValidationExpression="^\d+(\.\d+)?$" />
-    <asp:CustomValidator ID="cvShiftsDay" runat="server" />
+    <asp:RegularExpressionValidator ID="revShiftsDay" runat="server" ControlToValidate="txtShiftsDay" ValidationExpression="^\d+(\.\d+)?$" Text="*" />
+    <asp:CustomValidator ID="cvShiftsDay" runat="server" Text="*" />
     </div>
     Cicle time total <asp:TextBox ID="txtCicleTimeTotal" runat="server" />
-    <asp:RegularExpressionValidator ID="revCicleTimeTotal" runat="server" ControlToValidate="txtCicleTimeTotal" ValidationExpression="^\d+(\.\d+)?$" />
-    <asp:CustomValidator ID="cvCicleTimeTotal" runat="server" />
+    <asp:RegularExpressionValidator ID="revCicleTimeTotal" runat="server" ControlToValidate="txtCicleTimeTotal" ValidationExpression="^\d+(\.\d+)?$" Text="*" />
+    <asp:CustomValidator ID="cvCicleTimeTotal" runat="server" Text="*" />
     Required stock <asp:TextBox ID="txtRequiredStock" runat="server" />
-    <asp:RegularExpressionValidator ID="revRequiredStock" runat="server" ControlToValidate="txtRequiredStock" ValidationExpression="^\d+(\.\d+)?$" />
-    <asp:RequiredFieldValidator ID="rfvRequiredStock" runat="server" ControlToValidate="txtRequiredStock" />
+    <asp:RegularExpressionValidator ID="revRequiredStock" runat="server" ControlToValidate="txtRequiredStock" ValidationExpression="^\d+(\.\d+)?$" Text="*" />
+    <asp:RequiredFieldValidator ID="rfvRequiredStock" runat="server" ControlToValidate="txtRequiredStock" Text="*" />
     Ckl work days <asp:CheckBoxList ID="cklWorkDays" runat="server"><asp:ListItem Value="0" /><asp:ListItem Value="1" Selected="True" /><asp:ListItem Value="2" Selected="True" /><asp:ListItem Value="3" Selected="True" /><asp:ListItem Value="4" Selected="True" /><asp:ListItem Value="5" Selected="True" /><asp:ListItem Value="6" /></asp:CheckBoxList>
     <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
     <asp:HiddenField ID="hdnIdRelPartModelSupplierCustomer" runat="server" Value="-1" />

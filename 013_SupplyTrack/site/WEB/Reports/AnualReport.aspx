@@ -12,9 +12,9 @@
     From status date <asp:TextBox ID="txtFromStatusDate" runat="server" />
     <dramcale:Calendar ID="calFromStatusInvoice" runat="server" DatePickerMode="true" TextBoxId="txtFromStatusDate" />
     <ajax:MaskedEditExtender ID="meeFromStatusDate" runat="server" TargetControlID="txtFromStatusDate" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="mevFromStatusDate" runat="server" ControlToValidate="txtFromStatusDate" ControlExtender="meeFromStatusDate" />
+    <ajax:MaskedEditValidator ID="mevFromStatusDate" runat="server" ControlToValidate="txtFromStatusDate" ControlExtender="meeFromStatusDate" Text="*" />
     To status date <asp:TextBox ID="txtToStatusDate" runat="server" />
     <dramcale:Calendar ID="calStatusInvoice" runat="server" DatePickerMode="true" TextBoxId="txtToStatusDate" />
     <ajax:MaskedEditExtender ID="meeToStatusDate" runat="server" TargetControlID="txtToStatusDate" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="mevToStatusDate" runat="server" ControlToValidate="txtToStatusDate" ControlExtender="meeToStatusDate" />
+    <ajax:MaskedEditValidator ID="mevToStatusDate" runat="server" ControlToValidate="txtToStatusDate" ControlExtender="meeToStatusDate" Text="*" />
 </asp:Content>

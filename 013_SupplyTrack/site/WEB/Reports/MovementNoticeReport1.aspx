@@ -10,11 +10,11 @@
     Dtp fecha inicio <asp:TextBox ID="dtpFechaInicio" runat="server" />
     <dramcale:Calendar ID="calInitialDate" runat="server" DatePickerMode="true" TextBoxId="dtpFechaInicio" />
     <ajax:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="dtpFechaInicio" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="mevInitialDate" runat="server" ControlToValidate="dtpFechaInicio" ControlExtender="meeInitialDate" />
+    <ajax:MaskedEditValidator ID="mevInitialDate" runat="server" ControlToValidate="dtpFechaInicio" ControlExtender="meeInitialDate" Text="*" />
     Dtp fecha final <asp:TextBox ID="dtpFechaFinal" runat="server" />
     <dramcale:Calendar ID="calEndDate" runat="server" DatePickerMode="true" TextBoxId="dtpFechaFinal" />
     <ajax:MaskedEditExtender ID="meeEndDate" runat="server" TargetControlID="dtpFechaFinal" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="mevEndDate" runat="server" ControlToValidate="dtpFechaFinal" ControlExtender="meeEndDate" />
+    <ajax:MaskedEditValidator ID="mevEndDate" runat="server" ControlToValidate="dtpFechaFinal" ControlExtender="meeEndDate" Text="*" />
     Transfer type <asp:DropDownList ID="ddlTransferType" runat="server" />
 <script type="text/javascript">
 function MyFunction(title) { document.title = title; }

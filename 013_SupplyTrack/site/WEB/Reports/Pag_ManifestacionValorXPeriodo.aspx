@@ -17,19 +17,19 @@
     Fecha inicial <asp:TextBox ID="txtFechaInicial" runat="server" AutoPostBack="true" OnTextChanged="BuscarProveedorPatente" />
     <dramcale:Calendar ID="cldtxtFechaInicial" runat="server" DatePickerMode="true" TextBoxId="txtFechaInicial" />
     <ajax:MaskedEditExtender ID="msktxtFechaInicial" runat="server" TargetControlID="txtFechaInicial" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="vldtxtFechaInicial" runat="server" ControlExtender="msktxtFechaInicial" ControlToValidate="txtFechaInicial" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator5" runat="server" ControlToValidate="txtFechaInicial" />
+    <ajax:MaskedEditValidator ID="vldtxtFechaInicial" runat="server" ControlExtender="msktxtFechaInicial" ControlToValidate="txtFechaInicial" Text="*" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator5" runat="server" ControlToValidate="txtFechaInicial" Text="*" />
     Fecha final <asp:TextBox ID="txtFechaFinal" runat="server" AutoPostBack="true" OnTextChanged="BuscarProveedorPatente" />
     <dramcale:Calendar ID="cldtxtFechaFinal" runat="server" DatePickerMode="true" TextBoxId="txtFechaFinal" />
     <ajax:MaskedEditExtender ID="msktxtFechaFinal" runat="server" TargetControlID="txtFechaFinal" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="vldtxtFechaFinal" runat="server" ControlExtender="msktxtFechaFinal" ControlToValidate="txtFechaFinal" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator6" runat="server" ControlToValidate="txtFechaFinal" />
+    <ajax:MaskedEditValidator ID="vldtxtFechaFinal" runat="server" ControlExtender="msktxtFechaFinal" ControlToValidate="txtFechaFinal" Text="*" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator6" runat="server" ControlToValidate="txtFechaFinal" Text="*" />
     <asp:Label ID="lblRegimen" runat="server" />
     Regimen <asp:DropDownList ID="ddlRegimen" runat="server" AutoPostBack="true" OnSelectedIndexChanged="BuscarProveedorPatente" />
-    <asp:RequiredFieldValidator ID="RFVddlRegimen" runat="server" ControlToValidate="ddlRegimen" InitialValue="-1" />
+    <asp:RequiredFieldValidator ID="RFVddlRegimen" runat="server" ControlToValidate="ddlRegimen" InitialValue="-1" Text="*" />
     <asp:Label ID="lblProveedor" runat="server" />
     Proveedor <asp:DropDownList ID="ddlProveedor" runat="server" />
-    <asp:RequiredFieldValidator ID="RFVddlProveedor" runat="server" ControlToValidate="ddlProveedor" InitialValue="-1" />
+    <asp:RequiredFieldValidator ID="RFVddlProveedor" runat="server" ControlToValidate="ddlProveedor" InitialValue="-1" Text="*" />
     <asp:Label ID="lblNumeroPedimento" runat="server" />
     Numero pedimento <asp:TextBox ID="txtNumeroPedimento" runat="server" />
     <asp:Label ID="lblNumeroFactura" runat="server" />
@@ -43,19 +43,19 @@
     Fecha inicial anexo <asp:TextBox ID="txtFechaInicialAnexo" runat="server" AutoPostBack="true" OnTextChanged="BuscarProveedores" />
     <dramcale:Calendar ID="cldtxtFechaInicialAnexo" runat="server" DatePickerMode="true" TextBoxId="txtFechaInicialAnexo" />
     <ajax:MaskedEditExtender ID="msktxtFechaInicialAnexo" runat="server" TargetControlID="txtFechaInicialAnexo" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="vldtxtFechaInicialAnexo" runat="server" ControlExtender="msktxtFechaInicialAnexo" ControlToValidate="txtFechaInicialAnexo" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator4" runat="server" ControlToValidate="txtFechaInicialAnexo" />
+    <ajax:MaskedEditValidator ID="vldtxtFechaInicialAnexo" runat="server" ControlExtender="msktxtFechaInicialAnexo" ControlToValidate="txtFechaInicialAnexo" Text="*" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator4" runat="server" ControlToValidate="txtFechaInicialAnexo" Text="*" />
     Fecha final anexo <asp:TextBox ID="txtFechaFinalAnexo" runat="server" AutoPostBack="true" OnTextChanged="BuscarProveedores" />
     <dramcale:Calendar ID="cldtxtFechaFinalAnexo" runat="server" DatePickerMode="true" TextBoxId="txtFechaFinalAnexo" />
     <ajax:MaskedEditExtender ID="msktxtFechaFinalAnexo" runat="server" TargetControlID="txtFechaFinalAnexo" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="vldtxtFechaFinalAnexo" runat="server" ControlExtender="msktxtFechaFinalAnexo" ControlToValidate="txtFechaFinalAnexo" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator3" runat="server" ControlToValidate="txtFechaFinalAnexo" />
+    <ajax:MaskedEditValidator ID="vldtxtFechaFinalAnexo" runat="server" ControlExtender="msktxtFechaFinalAnexo" ControlToValidate="txtFechaFinalAnexo" Text="*" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator3" runat="server" ControlToValidate="txtFechaFinalAnexo" Text="*" />
     <asp:Label ID="Label1" runat="server" />
     Regimen anexo <asp:DropDownList ID="ddlRegimenAnexo" runat="server" AutoPostBack="true" OnSelectedIndexChanged="BuscarProveedores" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator2" runat="server" ControlToValidate="ddlRegimenAnexo" InitialValue="-1" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator2" runat="server" ControlToValidate="ddlRegimenAnexo" InitialValue="-1" Text="*" />
     <asp:Label ID="Label2" runat="server" />
     Proveedor anexo <asp:DropDownList ID="ddlProveedorAnexo" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="ddlProveedorAnexo" InitialValue="-1" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="ddlProveedorAnexo" InitialValue="-1" Text="*" />
     <asp:Label ID="lblPatenteAnexo" runat="server" />
     Patente anexo <asp:DropDownList ID="ddlPatenteAnexo" runat="server" />
     </Fields></uc:AbstractReport>

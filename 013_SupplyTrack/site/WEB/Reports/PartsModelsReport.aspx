@@ -51,16 +51,16 @@
     <table><tr id="Tr14" runat="server"><td></td></tr></table>
     <asp:Label ID="lblNetWeight" runat="server" />
     Net weight <asp:TextBox ID="txtNetWeight" runat="server" />
-    <asp:RegularExpressionValidator ID="regNetWeight" runat="server" ControlToValidate="txtNetWeight" ValidationExpression=".*" />
+    <asp:RegularExpressionValidator ID="regNetWeight" runat="server" ControlToValidate="txtNetWeight" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblToNetweight" runat="server" />
     To netweight <asp:TextBox ID="txtToNetweight" runat="server" />
-    <asp:RegularExpressionValidator ID="regToNetWeight" runat="server" ControlToValidate="txtToNetweight" ValidationExpression=".*" />
+    <asp:RegularExpressionValidator ID="regToNetWeight" runat="server" ControlToValidate="txtToNetweight" ValidationExpression=".*" Text="*" />
     <table><tr id="Tr15" runat="server"><td></td></tr></table>
     <asp:Label ID="lblGrossWeight" runat="server" />
     <table><tr id="Tr16" runat="server"><td></td></tr></table>
     Gross weight <asp:TextBox ID="txtGrossWeight" runat="server" />
-    <asp:RegularExpressionValidator ID="regGrossWeight" runat="server" ControlToValidate="txtGrossWeight" ValidationExpression=".*" />
+    <asp:RegularExpressionValidator ID="regGrossWeight" runat="server" ControlToValidate="txtGrossWeight" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblToGrossWeight" runat="server" />
     To gross weight <asp:TextBox ID="txtToGrossWeight" runat="server" />
-    <asp:RegularExpressionValidator ID="RegToGrossWeight" runat="server" ControlToValidate="txtToGrossWeight" ValidationExpression=".*" />
+    <asp:RegularExpressionValidator ID="RegToGrossWeight" runat="server" ControlToValidate="txtToGrossWeight" ValidationExpression=".*" Text="*" />
 </asp:Content>

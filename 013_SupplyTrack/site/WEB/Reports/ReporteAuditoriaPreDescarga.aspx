@@ -13,19 +13,19 @@
     From status date <asp:TextBox ID="txtFromStatusDate" runat="server" />
     <dramcale:Calendar ID="calFromStatusInvoice" runat="server" />
     <ajax:MaskedEditExtender ID="meeFromStatusDate" runat="server" TargetControlID="txtFromStatusDate" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="mevFromStatusDate" runat="server" ControlToValidate="txtFromStatusDate" ControlExtender="meeFromStatusDate" IsValidEmpty="false" />
+    <ajax:MaskedEditValidator ID="mevFromStatusDate" runat="server" ControlToValidate="txtFromStatusDate" ControlExtender="meeFromStatusDate" IsValidEmpty="false" Text="*" />
     To status date <asp:TextBox ID="txtToStatusDate" runat="server" />
     <dramcale:Calendar ID="calStatusInvoice" runat="server" />
     <ajax:MaskedEditExtender ID="meeToStatusDate" runat="server" TargetControlID="txtToStatusDate" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="mevToStatusDate" runat="server" ControlToValidate="txtToStatusDate" ControlExtender="meeToStatusDate" IsValidEmpty="false" />
+    <ajax:MaskedEditValidator ID="mevToStatusDate" runat="server" ControlToValidate="txtToStatusDate" ControlExtender="meeToStatusDate" IsValidEmpty="false" Text="*" />
     From status date exp <asp:TextBox ID="txtFromStatusDateExp" runat="server" />
     <dramcale:Calendar ID="Calendar1" runat="server" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtFromStatusDateExp" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlToValidate="txtFromStatusDateExp" ControlExtender="MaskedEditExtender1" IsValidEmpty="false" />
+    <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlToValidate="txtFromStatusDateExp" ControlExtender="MaskedEditExtender1" IsValidEmpty="false" Text="*" />
     To status date exp <asp:TextBox ID="txtToStatusDateExp" runat="server" />
     <dramcale:Calendar ID="Calendar2" runat="server" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" TargetControlID="txtToStatusDateExp" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="MaskedEditValidator2" runat="server" ControlToValidate="txtToStatusDateExp" ControlExtender="MaskedEditExtender2" IsValidEmpty="false" />
+    <ajax:MaskedEditValidator ID="MaskedEditValidator2" runat="server" ControlToValidate="txtToStatusDateExp" ControlExtender="MaskedEditExtender2" IsValidEmpty="false" Text="*" />
     Import form <asp:RadioButtonList ID="rdbImportForm" runat="server">
         <asp:ListItem Value="1" Selected="True" />
         <asp:ListItem Value="2" />

@@ -8,10 +8,10 @@
     From status date <asp:TextBox ID="txtFromStatusDate" runat="server" />
     <dramcale:Calendar ID="calFromStatusInvoice" runat="server" />
     <ajax:MaskedEditExtender ID="meeFromStatusDate" runat="server" TargetControlID="txtFromStatusDate" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="mevFromStatusDate" runat="server" ControlExtender="meeFromStatusDate" ControlToValidate="txtFromStatusDate" />
+    <ajax:MaskedEditValidator ID="mevFromStatusDate" runat="server" ControlExtender="meeFromStatusDate" ControlToValidate="txtFromStatusDate" Text="*" />
     To status date <asp:TextBox ID="txtToStatusDate" runat="server" />
     <dramcale:Calendar ID="calStatusInvoice" runat="server" />
     <ajax:MaskedEditExtender ID="meeToStatusDate" runat="server" TargetControlID="txtToStatusDate" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="mevToStatusDate" runat="server" ControlExtender="meeToStatusDate" ControlToValidate="txtToStatusDate" />
+    <ajax:MaskedEditValidator ID="mevToStatusDate" runat="server" ControlExtender="meeToStatusDate" ControlToValidate="txtToStatusDate" Text="*" />
     <uc:AbstractReport ID="AbstractReport1" runat="server" />
 </asp:Content>

@@ -11,8 +11,8 @@
     End date <asp:TextBox ID="txtEndDate" runat="server" />
     <dramcale:Calendar ID="cldEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" />
     <ajax:MaskedEditExtender ID="mskEndDate" runat="server" TargetControlID="txtEndDate" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="mskValidatorEndDate" runat="server" ControlExtender="mskEndDate" ControlToValidate="txtEndDate" />
-    <asp:RequiredFieldValidator ID="reqTxtEndDate" runat="server" ControlToValidate="txtEndDate" />
+    <ajax:MaskedEditValidator ID="mskValidatorEndDate" runat="server" ControlExtender="mskEndDate" ControlToValidate="txtEndDate" Text="*" />
+    <asp:RequiredFieldValidator ID="reqTxtEndDate" runat="server" ControlToValidate="txtEndDate" Text="*" />
     <asp:UpdatePanel ID="upCodePedimentos" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Repeater ID="RepeaterCodePedimentos" runat="server" OnItemCommand="RepeaterCodePedimentos_ItemCommand" OnItemDataBound="RepeaterCodePedimentos_ItemDataBound">
         <ItemTemplate><asp:DropDownList ID="ddlClavesPedimento" runat="server" /><asp:Button ID="btnAddClavePedimento" Text="Add clave pedimento" runat="server" CommandName="AddClavePedimento" CausesValidation="false" /></ItemTemplate>

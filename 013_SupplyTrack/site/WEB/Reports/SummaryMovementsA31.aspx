@@ -12,11 +12,11 @@
     From status date <asp:TextBox ID="txtFromStatusDate" runat="server" />
     <dramcale:Calendar ID="calFromStatusInvoice" runat="server" DatePickerMode="true" TextBoxId="txtFromStatusDate" />
     <ajax:MaskedEditExtender ID="meeFromStatusDate" runat="server" TargetControlID="txtFromStatusDate" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="mevFromStatusDate" runat="server" ControlExtender="meeFromStatusDate" ControlToValidate="txtFromStatusDate" />
+    <ajax:MaskedEditValidator ID="mevFromStatusDate" runat="server" ControlExtender="meeFromStatusDate" ControlToValidate="txtFromStatusDate" Text="*" />
     <asp:RequiredFieldValidator ID="rfvDOFromDate" runat="server" Text="*" ControlToValidate="txtFromStatusDate" />
     To status date <asp:TextBox ID="txtToStatusDate" runat="server" />
     <dramcale:Calendar ID="calStatusInvoice" runat="server" DatePickerMode="true" TextBoxId="txtToStatusDate" />
     <ajax:MaskedEditExtender ID="meeToStatusDate" runat="server" TargetControlID="txtToStatusDate" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="mevToStatusDate" runat="server" ControlExtender="meeToStatusDate" ControlToValidate="txtToStatusDate" />
+    <ajax:MaskedEditValidator ID="mevToStatusDate" runat="server" ControlExtender="meeToStatusDate" ControlToValidate="txtToStatusDate" Text="*" />
     <asp:RequiredFieldValidator ID="rfvDOToDate" runat="server" Text="*" ControlToValidate="txtToStatusDate" />
 </asp:Content>

@@ -9,11 +9,11 @@
     Init date <asp:TextBox ID="txtInitDate" runat="server" />
     <dramcale:Calendar ID="cldInitDate" runat="server" />
     <ajax:MaskedEditExtender ID="mskInvoiceInitDate" runat="server" TargetControlID="txtInitDate" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="mskValidatorInvoiceDateFrom" runat="server" ControlToValidate="txtInitDate" ControlExtender="mskInvoiceInitDate" />
-    <asp:RequiredFieldValidator ID="reqTxtInitDate" runat="server" ControlToValidate="txtInitDate" />
+    <ajax:MaskedEditValidator ID="mskValidatorInvoiceDateFrom" runat="server" ControlToValidate="txtInitDate" ControlExtender="mskInvoiceInitDate" Text="*" />
+    <asp:RequiredFieldValidator ID="reqTxtInitDate" runat="server" ControlToValidate="txtInitDate" Text="*" />
     End date <asp:TextBox ID="txtEndDate" runat="server" />
     <dramcale:Calendar ID="cldEndDate" runat="server" />
     <ajax:MaskedEditExtender ID="mskEndDate" runat="server" TargetControlID="txtEndDate" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="mskValidatorEndDate" runat="server" ControlToValidate="txtEndDate" ControlExtender="mskEndDate" />
-    <asp:RequiredFieldValidator ID="reqTxtEndDate" runat="server" ControlToValidate="txtEndDate" />
+    <ajax:MaskedEditValidator ID="mskValidatorEndDate" runat="server" ControlToValidate="txtEndDate" ControlExtender="mskEndDate" Text="*" />
+    <asp:RequiredFieldValidator ID="reqTxtEndDate" runat="server" ControlToValidate="txtEndDate" Text="*" />
 </asp:Content>

@@ -20,7 +20,7 @@
                             <asp:DropDownList ID="ddlCurrentMerchandiseRequests" runat="server" DataSource='<%# Eval("LstCurrentMaxMinEvents") %>' DataValueField="IdMaxMinEvent" DataTextField="FullDescription" AppendDataBoundItems="true">
                                 <asp:ListItem Value="0" Text="" />
                             </asp:DropDownList>
-                            <asp:CustomValidator ID="cuvMerchandiseRequest" runat="server" ControlToValidate="ddlCurrentMerchandiseRequests" ClientValidationFunction="validateRecordsSendNotification" OnServerValidate="cuvMerchandiseRequest_ServerValidate" ValidationGroup="SendNotification" />
+                            <asp:CustomValidator ID="cuvMerchandiseRequest" runat="server" ControlToValidate="ddlCurrentMerchandiseRequests" ClientValidationFunction="validateRecordsSendNotification" OnServerValidate="cuvMerchandiseRequest_ServerValidate" ValidationGroup="SendNotification" Text="*" />
                         </ItemTemplate>
                     </asp:TemplateField>
                     <asp:TemplateField>

@@ -6,8 +6,8 @@
 Auto complete add <asp:TextBox ID="txtAutoCompleteAdd" runat="server" />
 <asp:HiddenField ID="hfdId" runat="server" Value="0" />
 <asp:HiddenField ID="hfdName" runat="server" />
-<asp:RequiredFieldValidator ID="requiredtxtAutoCompleteAdd" runat="server" ControlToValidate="txtAutoCompleteAdd" Display="Dynamic" Enabled="false" />
-<asp:CustomValidator ID="customtxtAutoCompleteAdd" runat="server" ControlToValidate="txtAutoCompleteAdd" EnableClientScript="false" Display="Dynamic" />
+<asp:RequiredFieldValidator ID="requiredtxtAutoCompleteAdd" runat="server" ControlToValidate="txtAutoCompleteAdd" Display="Dynamic" Enabled="false" Text="*" />
+<asp:CustomValidator ID="customtxtAutoCompleteAdd" runat="server" ControlToValidate="txtAutoCompleteAdd" EnableClientScript="false" Display="Dynamic" Text="*" />
 </ContentTemplate></asp:UpdatePanel>
 <st:ScriptSection ID="ScriptSection1" runat="server"><script type="text/javascript">
 $('#<%= txtAutoCompleteAdd.ClientID %>').autocomplete({

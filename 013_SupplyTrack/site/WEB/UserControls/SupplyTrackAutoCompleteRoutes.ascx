@@ -6,6 +6,6 @@ Auto complete add <asp:TextBox ID="txtAutoCompleteAdd" runat="server" />
 <asp:DropDownList ID="fltRoutes" runat="server" Visible="false" AutoPostBack="true" DataTextField="Numero" DataValueField="IdRutaLogistica" OnSelectedIndexChanged="grdRoutes_SelectedIndexChanged" />
 <div id="dValid" runat="server">
 <asp:HiddenField ID="hfdId" runat="server" />
-<asp:CustomValidator ID="CustomValidator1" runat="server" OnServerValidate="ServerValidation" Display="Dynamic" />
+<asp:CustomValidator ID="CustomValidator1" runat="server" OnServerValidate="ServerValidation" Display="Dynamic" Text="*" />
 </div>
 <st:ScriptSection ID="ScriptAutocomplete" runat="server" />

@@ -5,8 +5,8 @@
 Auto compl <asp:TextBox ID="txtAutoCompl" runat="server" />
 <asp:HiddenField ID="hfdNameUser" runat="server" />
 <asp:HiddenField ID="hfdloginUser" runat="server" />
-<asp:RequiredFieldValidator ID="requiredtxtAutoCompl" runat="server" ControlToValidate="txtAutoCompl" Display="Dynamic" />
-<asp:CustomValidator ID="customtxtAutoCompl" runat="server" ControlToValidate="txtAutoCompl" EnableClientScript="false" Display="Dynamic" />
+<asp:RequiredFieldValidator ID="requiredtxtAutoCompl" runat="server" ControlToValidate="txtAutoCompl" Display="Dynamic" Text="*" />
+<asp:CustomValidator ID="customtxtAutoCompl" runat="server" ControlToValidate="txtAutoCompl" EnableClientScript="false" Display="Dynamic" Text="*" />
 <st:ScriptSection ID="ScriptSection1" runat="server"><script type="text/javascript">
 $('#<%= txtAutoCompl.ClientID %>').autocomplete({
     source: function (request, response) {

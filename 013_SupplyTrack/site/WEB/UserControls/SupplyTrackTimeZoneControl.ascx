@@ -16,8 +16,8 @@
             <asp:TextBox ID="txtTime" runat="server" OnTextChanged="btnCompanyTime_Click" />
             <dc:Calendar ID="calTime" runat="server" DatePickerMode="true" TextBoxId="txtTime" />
             <ajaxToolkit:MaskedEditExtender ID="meeTime" runat="server" TargetControlID="txtTime" Mask="99/99/9999 99:99" MaskType="DateTime" />
-            <ajaxToolkit:MaskedEditValidator ID="mevTime" runat="server" ControlExtender="meeTime" ControlToValidate="txtTime" Display="Dynamic" />
-            <asp:RequiredFieldValidator ID="rfvTime" runat="server" ControlToValidate="txtTime" Display="Dynamic" />
+            <ajaxToolkit:MaskedEditValidator ID="mevTime" runat="server" ControlExtender="meeTime" ControlToValidate="txtTime" Display="Dynamic" Text="*" />
+            <asp:RequiredFieldValidator ID="rfvTime" runat="server" ControlToValidate="txtTime" Display="Dynamic" Text="*" />
             <asp:HiddenField ID="hdnCompanyTimeIndex" runat="server" Value="0" />
         </td>
     </tr>

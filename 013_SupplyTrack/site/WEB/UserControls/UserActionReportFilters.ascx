@@ -9,11 +9,11 @@
   <tr><td><asp:Label ID="lblActionDate" Text="Action date start" runat="server" /></td>
       <td><asp:TextBox ID="txtActionDateStart" runat="server" /><dramcale:Calendar ID="dteActionDateStart" runat="server" DatePickerMode="true" TextBoxId="txtActionDateStart" />
           <ajax:MaskedEditExtender ID="meeActionDateStart" runat="server" TargetControlID="txtActionDateStart" Mask="99/99/9999" MaskType="Date" />
-          <ajax:MaskedEditValidator ID="mevFecIniValidacion" runat="server" ControlExtender="meeActionDateStart" ControlToValidate="txtActionDateStart" /></td>
+          <ajax:MaskedEditValidator ID="mevFecIniValidacion" runat="server" ControlExtender="meeActionDateStart" ControlToValidate="txtActionDateStart" Text="*" /></td>
       <td><asp:Label ID="Label2" Text="Action date end" runat="server" /></td>
       <td><asp:TextBox ID="txtActionDateEnd" runat="server" /><dramcale:Calendar ID="dteActionDateEnd" runat="server" DatePickerMode="true" TextBoxId="txtActionDateEnd" />
           <ajax:MaskedEditExtender ID="meeActionDateEnd" runat="server" TargetControlID="txtActionDateEnd" Mask="99/99/9999" MaskType="Date" />
-          <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlExtender="meeActionDateEnd" ControlToValidate="txtActionDateEnd" /></td></tr>
+          <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlExtender="meeActionDateEnd" ControlToValidate="txtActionDateEnd" Text="*" /></td></tr>
   <tr><td><asp:Label ID="lblFormName" Text="Form name" runat="server" /></td><td><asp:DropDownList ID="ddlFormName" runat="server" /></td>
       <td><asp:Label ID="lblDocument" Text="Document" runat="server" /></td><td><asp:TextBox ID="txtDocument" runat="server" /></td></tr>
 </table>

@@ -22,17 +22,17 @@ Serie invoice WMS reception <asp:TextBox ID="txtSerieInvoiceWMSReception" runat=
 Invoice date WMS reception <asp:TextBox ID="txtInvoiceDateWMSReception" runat="server" />
 <dramcale:Calendar ID="calInvoiceDateWMSReception" runat="server" DatePickerMode="true" TextBoxId="txtInvoiceDateWMSReception" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
 <ajax:MaskedEditExtender ID="meeInvoiceDateWMSReception" runat="server" TargetControlID="txtInvoiceDateWMSReception" Mask="99/99/9999" MaskType="Date" />
-<ajax:MaskedEditValidator ID="mevInvoiceDateWMSReception" runat="server" ControlExtender="meeInvoiceDateWMSReception" ControlToValidate="txtInvoiceDateWMSReception" />
+<ajax:MaskedEditValidator ID="mevInvoiceDateWMSReception" runat="server" ControlExtender="meeInvoiceDateWMSReception" ControlToValidate="txtInvoiceDateWMSReception" Text="*" />
 From WMS reception <asp:TextBox ID="txtFromWMSReception" runat="server" />
 <dramcale:Calendar ID="CalendarFromWMSReception" runat="server" DatePickerMode="true" TextBoxId="txtFromWMSReception" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
 <ajax:MaskedEditExtender ID="mmeFromWMSReception" runat="server" TargetControlID="txtFromWMSReception" Mask="99/99/9999" MaskType="Date" />
-<ajax:MaskedEditValidator ID="mevFromWMSReception" runat="server" ControlExtender="mmeFromWMSReception" ControlToValidate="txtFromWMSReception" />
-<asp:RequiredFieldValidator ID="reqTxtFromWMSReception" runat="server" ControlToValidate="txtFromWMSReception" />
+<ajax:MaskedEditValidator ID="mevFromWMSReception" runat="server" ControlExtender="mmeFromWMSReception" ControlToValidate="txtFromWMSReception" Text="*" />
+<asp:RequiredFieldValidator ID="reqTxtFromWMSReception" runat="server" ControlToValidate="txtFromWMSReception" Text="*" />
 To WMS reception <asp:TextBox ID="txtToWMSReception" runat="server" />
 <dramcale:Calendar ID="CalendarToWMSReception" runat="server" DatePickerMode="true" TextBoxId="txtToWMSReception" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
 <ajax:MaskedEditExtender ID="meeToWMSReception" runat="server" TargetControlID="txtToWMSReception" Mask="99/99/9999" MaskType="Date" />
-<ajax:MaskedEditValidator ID="mevToWMSReception" runat="server" ControlExtender="meeToWMSReception" ControlToValidate="txtToWMSReception" />
-<asp:RequiredFieldValidator ID="reqTxtToWMSReception" runat="server" ControlToValidate="txtToWMSReception" />
+<ajax:MaskedEditValidator ID="mevToWMSReception" runat="server" ControlExtender="meeToWMSReception" ControlToValidate="txtToWMSReception" Text="*" />
+<asp:RequiredFieldValidator ID="reqTxtToWMSReception" runat="server" ControlToValidate="txtToWMSReception" Text="*" />
 Invoice temporary WMS reception <uc:SupplyTrackSearchInvoice ID="CtrlSearchInvoiceTemporaryWMSReception" runat="server" />
 <asp:Label ID="lblStatus" runat="server" />
 Status <asp:RadioButtonList ID="rblStatus" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="All" Selected="True" /></asp:RadioButtonList>
@@ -54,4 +54,4 @@ Code <asp:TextBox ID="txtCode" runat="server" />
 Dispatch date <asp:TextBox ID="txtDispatchDate" runat="server" />
 <dramcale:Calendar ID="CalendarDispatchDate" runat="server" DatePickerMode="true" TextBoxId="txtDispatchDate" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
 <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtDispatchDate" Mask="99/99/9999" MaskType="Date" />
-<ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlExtender="MaskedEditExtender1" ControlToValidate="txtDispatchDate" />
+<ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlExtender="MaskedEditExtender1" ControlToValidate="txtDispatchDate" Text="*" />

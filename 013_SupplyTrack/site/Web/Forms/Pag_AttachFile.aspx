@@ -15,8 +15,8 @@
     <div id="divLoad" runat="server" visible="false">
         <asp:Label ID="lblfile" runat="server" />
         <table>
-            <tr id="File1" runat="server"><td><asp:FileUpload ID="fuFile" runat="server" /><asp:RequiredFieldValidator ID="rfvFile" runat="server" ControlToValidate="fuFile" /></td></tr>
-            <tr id="File2" runat="server"><td>File 2 <asp:FileUpload ID="fuFile2" runat="server" /><asp:RequiredFieldValidator ID="rfvFile2" runat="server" ControlToValidate="fuFile2" /></td></tr>
+            <tr id="File1" runat="server"><td><asp:FileUpload ID="fuFile" runat="server" /><asp:RequiredFieldValidator ID="rfvFile" runat="server" ControlToValidate="fuFile" Text="*" /></td></tr>
+            <tr id="File2" runat="server"><td>File 2 <asp:FileUpload ID="fuFile2" runat="server" /><asp:RequiredFieldValidator ID="rfvFile2" runat="server" ControlToValidate="fuFile2" Text="*" /></td></tr>
         </table>
         <asp:Label ID="lblFormato" runat="server" />
     <asp:Label ID="lblDescription" runat="server" />
@@ -24,7 +24,7 @@
     <input type="button" id="btnViewViewDocumentaryAuditReport" value="View view documentary audit report" runat="server" CausesValidation="false" onserverclick="btnViewViewDocumentaryAuditReport_Click" />
     <asp:Label ID="lblDocumentType" runat="server" />
     <asp:DropDownList ID="ddlDocumentType" runat="server" />
-    <asp:CompareValidator ID="cvDocumentType" runat="server" ControlToValidate="ddlDocumentType" Operator="NotEqual" ValueToCompare="-1" />
+    <asp:CompareValidator ID="cvDocumentType" runat="server" ControlToValidate="ddlDocumentType" Operator="NotEqual" ValueToCompare="-1" Text="*" />
     <asp:Label ID="lblCompartir" runat="server" />
     Compartir <asp:RadioButtonList ID="rblCompartir" runat="server" />
     <asp:Label ID="lblComentario" runat="server" />

@@ -35,10 +35,10 @@
     <asp:TextBox ID="txtPlateNumber" runat="server" />
     <asp:Label ID="lblVehicleModel" runat="server" />
     Vehicle model <asp:TextBox ID="txtVehicleModel" runat="server" />
-    <asp:RequiredFieldValidator ID="reqtxtVehicleModel" runat="server" ValidationGroup="Shipment" ControlToValidate="txtVehicleModel" />
+    <asp:RequiredFieldValidator ID="reqtxtVehicleModel" runat="server" ValidationGroup="Shipment" ControlToValidate="txtVehicleModel" Text="*" />
     <asp:Label ID="lblSerieNo" runat="server" />
     Serie no <asp:TextBox ID="txtSerieNo" runat="server" />
-    <asp:RequiredFieldValidator ID="reqtxtSerieNo" runat="server" ValidationGroup="Shipment" ControlToValidate="txtSerieNo" />
+    <asp:RequiredFieldValidator ID="reqtxtSerieNo" runat="server" ValidationGroup="Shipment" ControlToValidate="txtSerieNo" Text="*" />
     <asp:Label ID="lblDatosVehiculo" runat="server" />
     Datos vehiculo <asp:TextBox ID="txtDatosVehiculo" runat="server" />
     <asp:Label ID="lblContainers" runat="server" />
@@ -58,7 +58,7 @@
     <asp:Label ID="lblAddressEntityCarrier" runat="server" />
     <asp:Label ID="lblTransportID" runat="server" />
     <asp:TextBox ID="txtTransportID" runat="server" />
-    <asp:RegularExpressionValidator ID="revTransportID" runat="server" ValidationGroup="Shipment" ControlToValidate="txtTransportID" ValidationExpression=".*" />
+    <asp:RegularExpressionValidator ID="revTransportID" runat="server" ValidationGroup="Shipment" ControlToValidate="txtTransportID" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblEntityCarrier" runat="server" />
     <asp:Label ID="lblInvoiceNumber" runat="server" />
     <asp:TextBox ID="txtInvoiceNumber" runat="server" />
@@ -66,12 +66,12 @@
     <asp:Button ID="btnID" Text="ID" runat="server" />
     <asp:Label ID="lblCountryOrigin" runat="server" />
     Country origin <asp:DropDownList ID="ddlCountryOrigin" runat="server" />
-    <asp:CompareValidator ID="compDdlCountryOrigin" runat="server" ValidationGroup="Shipment" ControlToValidate="ddlCountryOrigin" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="compDdlCountryOrigin" runat="server" ValidationGroup="Shipment" ControlToValidate="ddlCountryOrigin" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Label ID="Label1" runat="server" />
     Box comentarios <asp:TextBox ID="txtBoxComentarios" runat="server" />
     <asp:Label ID="lbltotalbulks" runat="server" />
     Txttotalbulks <asp:TextBox ID="Txttotalbulks" runat="server" />
-    <asp:RegularExpressionValidator ID="RegularExpressionValidatorBulks" runat="server" ValidationGroup="Shipment" ControlToValidate="Txttotalbulks" ValidationExpression=".*" />
+    <asp:RegularExpressionValidator ID="RegularExpressionValidatorBulks" runat="server" ValidationGroup="Shipment" ControlToValidate="Txttotalbulks" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblPedimentos" runat="server" />
     Ac pedimento <asp:TextBox ID="acPedimento" runat="server" />
     <asp:HiddenField ID="hdfAcIdPedimento" runat="server" />
@@ -80,7 +80,7 @@
     <asp:Label ID="lblRemesa" runat="server" />
     Remesa <asp:DropDownList ID="ddlRemesa" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlRemesa_SelectedIndexChanged" />
     <asp:HiddenField ID="hdnIdRemesaSelected" runat="server" Value="-1" />
-    <asp:CompareValidator ID="cvDdlRemesa" runat="server" ValidationGroup="Shipment" ControlToValidate="ddlRemesa" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="cvDdlRemesa" runat="server" ValidationGroup="Shipment" ControlToValidate="ddlRemesa" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:HiddenField ID="hdnIdPartialShipment" runat="server" Value="-1" />
     <asp:HiddenField ID="hdnIdPrepedimento" runat="server" Value="-1" />
     <asp:HiddenField ID="hdnIdEntryNumber" runat="server" Value="-1" />
@@ -96,7 +96,7 @@
     Edit transportista curp <asp:TextBox ID="txtEditTransportistaCurp" runat="server" />
     <asp:Label ID="lblEditTransportistaIdPais" runat="server" />
     Edit transportista id pais <asp:DropDownList ID="ddlEditTransportistaIdPais" runat="server" />
-    <asp:CompareValidator ID="rfvCountry" runat="server" ValidationGroup="CarrierLocation" ControlToValidate="ddlCountryOrigin" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="rfvCountry" runat="server" ValidationGroup="CarrierLocation" ControlToValidate="ddlCountryOrigin" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Label ID="lblEditTransportistaIdEstado" runat="server" />
     Edit transportista id estado <asp:DropDownList ID="ddlEditTransportistaIdEstado" runat="server" />
     <asp:Label ID="lblEditTransportistaIdCiudad" runat="server" />
@@ -122,11 +122,11 @@
         <asp:TemplateField><ItemTemplate><asp:Label ID="grdlblItem" runat="server" Text='<%# Eval("Item") %>' /></ItemTemplate></asp:TemplateField>
         <asp:TemplateField><ItemTemplate><asp:Label ID="grdlblDescripcion" runat="server" Text='<%# Eval("Descripcion") %>' /></ItemTemplate></asp:TemplateField>
         <asp:TemplateField>
-          <ItemTemplate><asp:Label ID="grdlblCMUQuantity" runat="server" Text='<%# Eval("CantidadUMC") %>' /><asp:TextBox ID="grdtxtCMUQuantity" runat="server" Text='<%# Eval("CantidadUMC") %>' /><asp:RegularExpressionValidator ID="ReggrdtxtCMUQuantity" runat="server" ValidationGroup="Shipment" ControlToValidate="grdtxtCMUQuantity" ValidationExpression="^\d+(\.\d+)?$" /></ItemTemplate>
+          <ItemTemplate><asp:Label ID="grdlblCMUQuantity" runat="server" Text='<%# Eval("CantidadUMC") %>' /><asp:TextBox ID="grdtxtCMUQuantity" runat="server" Text='<%# Eval("CantidadUMC") %>' /><asp:RegularExpressionValidator ID="ReggrdtxtCMUQuantity" runat="server" ValidationGroup="Shipment" ControlToValidate="grdtxtCMUQuantity" ValidationExpression="^\d+(\.\d+)?$" Text="*" /></ItemTemplate>
         </asp:TemplateField>
         <asp:BoundField DataField="NumeroParte" />
         <asp:TemplateField>
-          <ItemTemplate><asp:Label ID="grdlblTUMQuantity" runat="server" Text='<%# Eval("CantidadUMT") %>' /><asp:TextBox ID="grdtxtTUMQuantity" runat="server" Text='<%# Eval("CantidadUMT") %>' /><asp:RegularExpressionValidator ID="ReggrdtxtTUMQuantity" runat="server" ValidationGroup="Shipment" ControlToValidate="grdtxtTUMQuantity" ValidationExpression="^\d+(\.\d+)?$" /></ItemTemplate>
+          <ItemTemplate><asp:Label ID="grdlblTUMQuantity" runat="server" Text='<%# Eval("CantidadUMT") %>' /><asp:TextBox ID="grdtxtTUMQuantity" runat="server" Text='<%# Eval("CantidadUMT") %>' /><asp:RegularExpressionValidator ID="ReggrdtxtTUMQuantity" runat="server" ValidationGroup="Shipment" ControlToValidate="grdtxtTUMQuantity" ValidationExpression="^\d+(\.\d+)?$" Text="*" /></ItemTemplate>
         </asp:TemplateField>
       </Columns>
     </asp:GridView>
@@ -196,7 +196,7 @@
     Datos faltantes <asp:TextBox ID="txtDatosFaltantes" runat="server" />
     <asp:Label ID="lblCustomBrokers" runat="server" />
     Custom brokers <asp:DropDownList ID="ddlCustomBrokers" runat="server" />
-    <asp:CompareValidator ID="CompareValidatorCB" runat="server" ValidationGroup="SendShipment" ControlToValidate="txtDatosVehiculo" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="CompareValidatorCB" runat="server" ValidationGroup="SendShipment" ControlToValidate="txtDatosVehiculo" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Button ID="btnAcceptSend" Text="Accept send" runat="server" ValidationGroup="SendShipment" OnClick="btnAcceptSend_OnClick" />
     <asp:Button ID="btnCancelSend" Text="Cancel send" runat="server" OnClick="btnCancelSend_OnClick" />
     <asp:UpdatePanel ID="udpEditEntryNumber" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>

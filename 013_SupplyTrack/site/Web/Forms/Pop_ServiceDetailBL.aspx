@@ -12,7 +12,7 @@
     <asp:HiddenField ID="hdnIdDocumentoTransporte" runat="server" />
     BL <uc:SupplyTrackSearchBL ID="ssBL" runat="server" OnCleared="ssBL_Cleared" OnValidated="ssBL_Validated" />
     <asp:Image ID="imgDocumentRelatedToAnotherInvoice" runat="server" />
-    <asp:CompareValidator ID="cvBL" runat="server" ControlToValidate="ssBL" Operator="GreaterThan" Type="Integer" ValueToCompare="0" />
+    <asp:CompareValidator ID="cvBL" runat="server" ControlToValidate="ssBL" Operator="GreaterThan" Type="Integer" ValueToCompare="0" Text="*" />
     <table id="tblBLsToRelate" runat="server"><tr><td></td></tr></table>
     <obougrid:Grid ID="grdBLsToRelate" runat="server" AutoGenerateColumns="false" Onupdate="grdBLsToRelate_update" Ondelete="grdBLsToRelate_delete">
       <Columns>

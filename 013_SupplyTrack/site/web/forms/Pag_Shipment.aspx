@@ -41,7 +41,7 @@
     <asp:UpdatePanel ID="updTrackingNumber" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     Tracking number <asp:TextBox ID="txtTrackingNumber" runat="server" />
     Autogenerate tracking number <asp:CheckBox ID="chkAutogenerateTrackingNumber" runat="server" AutoPostBack="true" OnCheckedChanged="GetTrackingNumberCheck" />
-    <asp:RequiredFieldValidator ID="rfvTxtTrackingNumber" runat="server" ControlToValidate="txtTrackingNumber" />
+    <asp:RequiredFieldValidator ID="rfvTxtTrackingNumber" runat="server" ControlToValidate="txtTrackingNumber" Text="*" />
     <asp:Label ID="lblOperationType" runat="server" />
     Operation type <asp:RadioButtonList ID="rblOperationType" runat="server"><asp:ListItem Value="I" Selected="True" /><asp:ListItem Value="E" /></asp:RadioButtonList>
     <asp:Label ID="lblInbound" runat="server" />
@@ -53,7 +53,7 @@
     Fecha <asp:TextBox ID="txtFecha" runat="server" />
     <dramcale:Calendar ID="calCreatedDate" runat="server" DatePickerMode="true" TextBoxId="txtFecha" />
     <ajax:MaskedEditExtender ID="meeCreatedDate" runat="server" TargetControlID="txtFecha" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="mevETA" runat="server" ControlExtender="meeCreatedDate" ControlToValidate="txtFecha" />
+    <ajax:MaskedEditValidator ID="mevETA" runat="server" ControlExtender="meeCreatedDate" ControlToValidate="txtFecha" Text="*" />
     <asp:Label ID="lblAttachedDocuments" runat="server" />
     <input type="button" id="btnImagen" value="Imagen" runat="server" />
     <input type="button" id="lkbAudit" value="Audit" runat="server" />
@@ -61,7 +61,7 @@
     <asp:Label ID="lblCustomsBroker" runat="server" />
     <input type="hidden" id="hdnIdCustomsBroker" runat="server" value="-1" />
     Customs broker <asp:TextBox ID="txtCustomsBroker" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredCustomsBroker" runat="server" ControlToValidate="txtCustomsBroker" />
+    <asp:RequiredFieldValidator ID="RequiredCustomsBroker" runat="server" ControlToValidate="txtCustomsBroker" Text="*" />
     <asp:Label ID="lblCorporateName" runat="server" />
     <asp:Label ID="lblCorporateNameD" runat="server" />
     <asp:Label ID="lblRFC" runat="server" />
@@ -77,7 +77,7 @@
     <asp:Label ID="lblOffice" runat="server" />
     <input type="hidden" id="hdnIdOffice" runat="server" value="-1" />
     <asp:TextBox ID="txtOffice" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredOffice" runat="server" ControlToValidate="txtOffice" />
+    <asp:RequiredFieldValidator ID="RequiredOffice" runat="server" ControlToValidate="txtOffice" Text="*" />
     <asp:Label ID="lblShipmentOf" runat="server" />
     Shipment of <asp:TextBox ID="txtShipmentOf" runat="server" />
     <input type="hidden" id="hdnIdShipmentOf" runat="server" value="-1" />
@@ -123,15 +123,15 @@
     <dramwind:Dialog ID="dlgTraficoUrgente" runat="server">
     <asp:Label ID="lblComentarioUrgente" runat="server" />
     Comment urgent <asp:TextBox ID="txtCommentUrgent" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredCommentUrgent" runat="server" ValidationGroup="Urgent" ControlToValidate="txtCommentUrgent" />
+    <asp:RequiredFieldValidator ID="RequiredCommentUrgent" runat="server" ValidationGroup="Urgent" ControlToValidate="txtCommentUrgent" Text="*" />
     Notificacion <asp:CheckBox ID="chkNotificacion" runat="server" />
     <asp:Label ID="lblAsunto" runat="server" />
     Asunto <asp:TextBox ID="txtAsunto" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredSubjectUrgent" runat="server" ValidationGroup="Urgent" ControlToValidate="txtAsunto" />
+    <asp:RequiredFieldValidator ID="RequiredSubjectUrgent" runat="server" ValidationGroup="Urgent" ControlToValidate="txtAsunto" Text="*" />
     <asp:Label ID="lblDestintario" runat="server" />
     Recipients dash <uc:Autocomplete_Recipients ID="RecipientsDash" runat="server" />
     Recipients <asp:TextBox ID="TextRecipients" runat="server" />
-    <asp:CompareValidator ID="ValidatorRecipients" runat="server" ValidationGroup="Urgent" ControlToValidate="TextRecipients" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="ValidatorRecipients" runat="server" ValidationGroup="Urgent" ControlToValidate="TextRecipients" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Button ID="btnAceptar" Text="Aceptar" runat="server" ValidationGroup="Urgent" OnClientClick="markUrgent(); return false;" />
     <asp:Button ID="btnCancelar" Text="Cancelar" runat="server" OnClientClick="window['dlgTraficoUrgente'].Close(); return false;" />
     </dramwind:Dialog>

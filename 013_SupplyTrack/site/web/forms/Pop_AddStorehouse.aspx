@@ -6,9 +6,9 @@
     <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" />
     <asp:Button ID="btnClose" Text="Close" runat="server" OnClientClick="window.close(); return false;" />
     Name <asp:TextBox ID="txbName" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvName" runat="server" ControlToValidate="txbName" ValidationGroup="Apply" />
+    <asp:RequiredFieldValidator ID="rfvName" runat="server" ControlToValidate="txbName" ValidationGroup="Apply" Text="*" />
     Status <asp:DropDownList ID="ddlStatus" runat="server" />
-    <asp:CompareValidator ID="cvStatus" runat="server" ControlToValidate="ddlStatus" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="cvStatus" runat="server" ControlToValidate="ddlStatus" Operator="DataTypeCheck" Type="String" Text="*" />
     Default <asp:CheckBox ID="chkDefault" runat="server" />
     <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" ValidationGroup="Apply" />
     <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />

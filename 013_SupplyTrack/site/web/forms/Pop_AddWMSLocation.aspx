@@ -11,12 +11,12 @@
     <asp:Button ID="btnClose" Text="Close" runat="server" OnClientClick="window.close(); return false;" />
     <asp:Label ID="lblParentLocation" runat="server" />
     <asp:TextBox ID="txtParentLocation" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredtxtLocation" runat="server" ControlToValidate="txtParentLocation" ValidationGroup="Apply" />
+    <asp:RequiredFieldValidator ID="RequiredtxtLocation" runat="server" ControlToValidate="txtParentLocation" ValidationGroup="Apply" Text="*" />
     <asp:Label ID="lblCanReceive" runat="server" />
     <asp:CheckBox ID="chkCanReceive" runat="server" AutoPostBack="true" OnCheckedChanged="chkCanReceive_Click" />
     <asp:Label ID="lblCode" runat="server" />
     <asp:TextBox ID="txtCode" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredtxtCode" runat="server" ControlToValidate="txtCode" ValidationGroup="Apply" />
+    <asp:RequiredFieldValidator ID="RequiredtxtCode" runat="server" ControlToValidate="txtCode" ValidationGroup="Apply" Text="*" />
     <asp:Label ID="lblAutomaticGeneration" runat="server" />
     <asp:CheckBox ID="chkAutomaticGeneration" runat="server" AutoPostBack="true" OnCheckedChanged="chkAutomaticGeneration_CheckedChanged" />
     <asp:Label ID="lblERPCode" runat="server" />
@@ -28,18 +28,18 @@
     <asp:TextBox ID="txtRangeB" runat="server" />
     <ajax:MaskedEditExtender ID="vldRangeA" runat="server" TargetControlID="txtRangeA" />
     <ajax:MaskedEditExtender ID="vldRangeB" runat="server" TargetControlID="txtRangeB" />
-    <asp:RequiredFieldValidator ID="rfvRangeA" runat="server" ControlToValidate="txtRangeA" ValidationGroup="Copy" />
-    <asp:RequiredFieldValidator ID="rfvRangeB" runat="server" ControlToValidate="txtRangeB" ValidationGroup="Copy" />
+    <asp:RequiredFieldValidator ID="rfvRangeA" runat="server" ControlToValidate="txtRangeA" ValidationGroup="Copy" Text="*" />
+    <asp:RequiredFieldValidator ID="rfvRangeB" runat="server" ControlToValidate="txtRangeB" ValidationGroup="Copy" Text="*" />
     </div>
     <asp:Label ID="lblDescription" runat="server" />
     <asp:TextBox ID="txtDescription" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredtxtDescription" runat="server" ControlToValidate="txtDescription" ValidationGroup="Apply" />
+    <asp:RequiredFieldValidator ID="RequiredtxtDescription" runat="server" ControlToValidate="txtDescription" ValidationGroup="Apply" Text="*" />
     <asp:Label ID="lblDefault" runat="server" />
     <asp:CheckBox ID="chkDefault" runat="server" />
     <table><tr id="trStatus" runat="server"><td>
     <asp:Label ID="lblStatus" runat="server" />
     <asp:RadioButtonList ID="rblStatus" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvStatus" runat="server" ControlToValidate="rblStatus" ValidationGroup="Apply" />
+    <asp:RequiredFieldValidator ID="rfvStatus" runat="server" ControlToValidate="rblStatus" ValidationGroup="Apply" Text="*" />
     </td></tr></table>
     <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" ValidationGroup="Apply" />
     <asp:Button ID="btnCreateCopy" runat="server" OnClick="btnCreateCopy_Click" ValidationGroup="Copy" />
