@@ -56,19 +56,19 @@
     Release number <asp:TextBox ID="txtReleaseNumber" runat="server" />
     Fec salida ini <asp:TextBox ID="txtFecSalidaIni" runat="server" />
     <dramcale:Calendar ID="CalendarFecSalidaIni" runat="server" />
-    <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtFecSalidaIni" />
+    <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtFecSalidaIni" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlToValidate="txtFecSalidaIni" ControlExtender="MaskedEditExtender1" />
     Fec salida fin <asp:TextBox ID="txtFecSalidaFin" runat="server" />
     <dramcale:Calendar ID="cldFecSalidaFin" runat="server" />
-    <ajax:MaskedEditExtender ID="meeDate" runat="server" TargetControlID="txtFecSalidaFin" />
+    <ajax:MaskedEditExtender ID="meeDate" runat="server" TargetControlID="txtFecSalidaFin" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevDate" runat="server" ControlToValidate="txtFecSalidaFin" ControlExtender="meeDate" />
     Fec ETA ini <asp:TextBox ID="txtFecETAIni" runat="server" />
     <dramcale:Calendar ID="CalendarFecETAIni" runat="server" />
-    <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" TargetControlID="txtFecETAIni" />
+    <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" TargetControlID="txtFecETAIni" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator2" runat="server" ControlToValidate="txtFecETAIni" ControlExtender="MaskedEditExtender2" />
     Fec ETA fin <asp:TextBox ID="txtFecETAFin" runat="server" />
     <dramcale:Calendar ID="CalendarFecETAFin" runat="server" />
-    <ajax:MaskedEditExtender ID="MaskedEditExtender3" runat="server" TargetControlID="txtFecETAFin" />
+    <ajax:MaskedEditExtender ID="MaskedEditExtender3" runat="server" TargetControlID="txtFecETAFin" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator3" runat="server" ControlToValidate="txtFecETAFin" ControlExtender="MaskedEditExtender3" />
     Activo <asp:CheckBox ID="cheActivo" runat="server" Checked="true" />
     Arriban hoy <asp:CheckBox ID="cheArribanHoy" runat="server" />

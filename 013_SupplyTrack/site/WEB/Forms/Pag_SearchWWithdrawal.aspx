@@ -63,12 +63,12 @@
     Release <asp:TextBox ID="txtRelease" runat="server" />
     <asp:Label ID="lblDate" runat="server" />
     Initial date <asp:TextBox ID="txtInitialDate" runat="server" />
-    <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtInitialDate" />
+    <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtInitialDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlToValidate="txtInitialDate" ControlExtender="MaskedEditExtender1" />
     <dramcale:Calendar ID="calInitialDate" runat="server" />
     <asp:Label ID="lblAl" runat="server" />
     End date <asp:TextBox ID="txtEndDate" runat="server" />
-    <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" TargetControlID="txtEndDate" />
+    <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" TargetControlID="txtEndDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator2" runat="server" ControlToValidate="txtEndDate" ControlExtender="MaskedEditExtender2" />
     <dramcale:Calendar ID="calEndDate" runat="server" />
     <asp:Label ID="lblDateFormat" runat="server" />

@@ -36,7 +36,7 @@
     <asp:Label ID="lblInitShipmentDate" runat="server" />
     <asp:TextBox ID="txtInitShipmentDate" runat="server" />
     <dramcale:Calendar ID="cldInitShipmentDate" runat="server" />
-    <ajax:MaskedEditExtender ID="meeInitShipmentDate" runat="server" TargetControlID="txtInitShipmentDate" />
+    <ajax:MaskedEditExtender ID="meeInitShipmentDate" runat="server" TargetControlID="txtInitShipmentDate" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblDateFormat" runat="server" />
     <ajax:MaskedEditValidator ID="mevInitShipmentDate" runat="server" ControlToValidate="txtInitShipmentDate" ControlExtender="meeInitShipmentDate" />
     <asp:Label ID="lblLocationType" runat="server" />
@@ -46,7 +46,7 @@
     <asp:Label ID="lblFinalShipmentDate" runat="server" />
     <asp:TextBox ID="txtFinalShipmentDate" runat="server" />
     <dramcale:Calendar ID="cldFinalShipmentDate" runat="server" />
-    <ajax:MaskedEditExtender ID="meeFinalShipmentDate" runat="server" TargetControlID="txtFinalShipmentDate" />
+    <ajax:MaskedEditExtender ID="meeFinalShipmentDate" runat="server" TargetControlID="txtFinalShipmentDate" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblDateFormatFS" runat="server" />
     <ajax:MaskedEditValidator ID="mevFinalShipmentDate" runat="server" ControlToValidate="txtFinalShipmentDate" ControlExtender="meeFinalShipmentDate" />
     <asp:Label ID="lblAdress" runat="server" />
@@ -64,7 +64,7 @@
     <asp:TextBox ID="txtSerieInvoice" runat="server" />
     Invoice date <asp:TextBox ID="txtInvoiceDate" runat="server" />
     <dramcale:Calendar ID="calInvoiceDate" runat="server" />
-    <ajax:MaskedEditExtender ID="meeInvoiceDate" runat="server" TargetControlID="txtInvoiceDate" />
+    <ajax:MaskedEditExtender ID="meeInvoiceDate" runat="server" TargetControlID="txtInvoiceDate" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblInvoiceDateFormat" runat="server" />
     <ajax:MaskedEditValidator ID="mevInvoiceDate" runat="server" ControlToValidate="txtInvoiceDate" ControlExtender="meeInvoiceDate" />
     <asp:Label ID="lblState" runat="server" />
@@ -96,13 +96,13 @@
     <asp:Label ID="lblDate" runat="server" />
     <asp:TextBox ID="txtInitialDate" runat="server" />
     <dramcale:Calendar ID="calInitialDate" runat="server" />
-    <ajax:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="txtInitialDate" />
+    <ajax:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="txtInitialDate" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblFinalDateFormat" runat="server" />
     <ajax:MaskedEditValidator ID="mevInitialDate" runat="server" ControlToValidate="txtInitialDate" ControlExtender="meeInitialDate" />
     <asp:Label ID="lblAl" runat="server" />
     <asp:TextBox ID="txtEndDate" runat="server" />
     <dramcale:Calendar ID="calEndDate" runat="server" />
-    <ajax:MaskedEditExtender ID="meeEndDate" runat="server" TargetControlID="txtEndDate" />
+    <ajax:MaskedEditExtender ID="meeEndDate" runat="server" TargetControlID="txtEndDate" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblDateFormatED" runat="server" />
     <ajax:MaskedEditValidator ID="mevEndDate" runat="server" ControlToValidate="txtEndDate" ControlExtender="meeEndDate" />
     <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />

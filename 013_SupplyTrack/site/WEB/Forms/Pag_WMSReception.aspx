@@ -68,7 +68,7 @@
     <asp:TextBox ID="txtImportExportForm" runat="server" />
     Payment date <asp:TextBox ID="txtPaymentDate" runat="server" />
     <dramcale:Calendar ID="calPaymentDate" runat="server" />
-    <ajax:MaskedEditExtender ID="meePaymentDate" runat="server" TargetControlID="txtPaymentDate" />
+    <ajax:MaskedEditExtender ID="meePaymentDate" runat="server" TargetControlID="txtPaymentDate" Mask="99/99/9999" MaskType="Date" />
     <table><tr id="trImage" runat="server"><td></td></tr></table>
     <input type="button" id="btnAttachedFiles" value="Attached files" runat="server" />
     <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />

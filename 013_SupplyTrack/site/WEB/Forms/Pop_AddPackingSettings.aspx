@@ -134,13 +134,13 @@
     <asp:TextBox ID="txtStartDate" runat="server" />
     <dramcale:Calendar ID="dteStartDate" runat="server" DatePickerMode="true" TextBoxId="txtStartDate" />
     <asp:Label ID="lblStartDateFormat" runat="server" />
-    <ajax:MaskedEditExtender ID="meeStartDate" runat="server" TargetControlID="txtStartDate" />
+    <ajax:MaskedEditExtender ID="meeStartDate" runat="server" TargetControlID="txtStartDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevStartDate" runat="server" ControlToValidate="txtStartDate" ControlExtender="meeStartDate" />
     <asp:Label ID="lblEndDate" runat="server" />
     <asp:TextBox ID="txtEndDate" runat="server" />
     <dramcale:Calendar ID="dteEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" />
     <asp:Label ID="lblEndDateFormat" runat="server" />
-    <ajax:MaskedEditExtender ID="meeEndDate" runat="server" TargetControlID="txtEndDate" />
+    <ajax:MaskedEditExtender ID="meeEndDate" runat="server" TargetControlID="txtEndDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevEndDate" runat="server" ControlToValidate="txtEndDate" ControlExtender="meeEndDate" />
     </asp:Panel>
     <asp:Label ID="lblMessage" runat="server" />

@@ -17,18 +17,18 @@
     <asp:Label ID="lblLocation" runat="server" />
     <asp:UpdatePanel ID="udpFilterParameters" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:TextBox ID="txtInitialDate" runat="server" />
-    <ajax:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="txtInitialDate" />
+    <ajax:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="txtInitialDate" Mask="99/99/9999" MaskType="Date" />
     <dramcale:Calendar ID="calInitialDate" runat="server" DatePickerMode="true" TextBoxId="txtInitialDate" />
     <ajax:MaskedEditValidator ID="mevInitialDate" runat="server" ControlToValidate="txtInitialDate" ControlExtender="meeInitialDate" />
     End date <asp:TextBox ID="txtEndDate" runat="server" />
-    <ajax:MaskedEditExtender ID="meeEndDate" runat="server" TargetControlID="txtEndDate" />
+    <ajax:MaskedEditExtender ID="meeEndDate" runat="server" TargetControlID="txtEndDate" Mask="99/99/9999" MaskType="Date" />
     <dramcale:Calendar ID="calEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" />
     <ajax:MaskedEditValidator ID="mevEndDate" runat="server" ControlToValidate="txtEndDate" ControlExtender="meeEndDate" />
     Initial time <asp:TextBox ID="txtInitialTime" runat="server" />
-    <ajax:MaskedEditExtender ID="meeInitialTime" runat="server" TargetControlID="txtInitialTime" />
+    <ajax:MaskedEditExtender ID="meeInitialTime" runat="server" TargetControlID="txtInitialTime" Mask="99:99" MaskType="Time" />
     <ajax:MaskedEditValidator ID="mevInitialTime" runat="server" ControlToValidate="txtInitialTime" ControlExtender="meeInitialTime" />
     End time <asp:TextBox ID="txtEndTime" runat="server" />
-    <ajax:MaskedEditExtender ID="meeEndTime" runat="server" TargetControlID="txtEndTime" />
+    <ajax:MaskedEditExtender ID="meeEndTime" runat="server" TargetControlID="txtEndTime" Mask="99:99" MaskType="Time" />
     <ajax:MaskedEditValidator ID="mevEndTime" runat="server" ControlToValidate="txtEndTime" ControlExtender="meeEndTime" />
     <asp:Button ID="btnUpdate" Text="Update" runat="server" OnClick="btnUpdate_Click" />
     <asp:UpdatePanel ID="udpChartType" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>

@@ -40,7 +40,7 @@
     <asp:Label ID="lblDate" runat="server" />
     <asp:TextBox ID="txtDate" runat="server" />
     <dramcale:Calendar ID="calDate" runat="server" />
-    <ajax:MaskedEditExtender ID="meeDate" runat="server" TargetControlID="txtDate" />
+    <ajax:MaskedEditExtender ID="meeDate" runat="server" TargetControlID="txtDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevDate" runat="server" ControlToValidate="txtDate" ControlExtender="meeDate" />
     <asp:Label ID="lblDateFormat" runat="server" />
     <asp:RadioButton ID="rdbDesc" runat="server" />
