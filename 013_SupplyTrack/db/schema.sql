@@ -2811,8 +2811,8 @@ CREATE TABLE IF NOT EXISTS ST_FuncionesLOCODE (
   Activo TINYINT(1) NOT NULL DEFAULT 1
 );
 INSERT IGNORE INTO ST_FuncionesLOCODE (Codigo, Descripcion, Description, IdTipoTransporte) VALUES
-  ('1', 'Puerto', 'Port', 1), ('2', 'Terminal ferroviaria', 'Rail terminal', 2), ('3', 'Terminal carretera', 'Road terminal', 3),
-  ('4', 'Aeropuerto', 'Airport', 4), ('B', 'Cruce fronterizo', 'Border crossing', NULL);
+  ('1', 'Puerto', 'Port', 4), ('2', 'Terminal ferroviaria', 'Rail terminal', 225), ('3', 'Terminal carretera', 'Road terminal', 3),
+  ('4', 'Aeropuerto', 'Airport', 210401), ('B', 'Cruce fronterizo', 'Border crossing', NULL);
 
 -- The document types a service is reconciled with and bills (RelCatServiceCatDocumentDAL; modules 11 and 21)
 CREATE TABLE IF NOT EXISTS ST_RelCatServiceCatDocument (
