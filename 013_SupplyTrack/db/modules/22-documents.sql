@@ -534,7 +534,8 @@ BEGIN
   SELECT i.Numero, i.IdInstruccion, i.Instruccion, i.Estatus FROM GT_Instrucciones i
   WHERE i.IdCartaInstrucciones = IdCartaInstrucciones ORDER BY i.Numero;
 END //
--- a new instruction (the letter's next number) or the new text of one; returns its id
+-- a new instruction (the letter's next number; returns its id) or the new text of one (returns its letter's id, which
+-- CartaInstrucciones notifies)
 CREATE OR REPLACE PROCEDURE GT_AplicarDetalleCartaInstrucciones(IN IdInstruccion INT, IN IdCartaInstrucciones INT,
   IN Instruccion VARCHAR(2000), IN Estatus CHAR(1))
 BEGIN
@@ -545,7 +546,7 @@ BEGIN
     SELECT LAST_INSERT_ID();
   ELSE
     UPDATE GT_Instrucciones i SET i.Instruccion = Instruccion WHERE i.IdInstruccion = IdInstruccion;
-    SELECT IdInstruccion;
+    SELECT i.IdCartaInstrucciones FROM GT_Instrucciones i WHERE i.IdInstruccion = IdInstruccion;
   END IF;
 END //
 CREATE OR REPLACE PROCEDURE GT_EliminarInstrucciones(IN IdInstrucciones VARCHAR(4000))
