@@ -277,5 +277,17 @@ function OcultarOpcion3() { generalSettingsShow('trPedimentoRef', false); }
 function OcultarOpcion4() { generalSettingsShow('grdInvoiceSequenceResults', false); }
 function showMovementNoticePatternNumber() { generalSettingsShow('SequenceMovementNotice', true); stControl('txtMovementNotice').value = '1'; }
 function showTraficoPatternNumber() { generalSettingsShow('FoliosDoc', true); }
+function generalSettingsOffice(box, url, hidden) {
+    $('#' + box).autocomplete({
+        source: function (request, response) {
+            $.ajax({ url: url, type: 'POST', contentType: 'application/json; charset=utf-8', dataType: 'json', data: JSON.stringify({ value: request.term }),
+                success: function (data) { response($.map(data.d, function (item) { return { label: item.NumeroUbicacion + ' / ' + item.Descripcion, value: item.NumeroUbicacion, id: item.IdUbicacion }; })); }
+            });
+        },
+        select: function (event, ui) { $('#' + hidden).val(ui.item.id); }
+    });
+}
+generalSettingsOffice('<%= txtOfficeLocationCO.ClientID %>', '<%= URLWSOfficeLocationCO %>', '<%= txtIdOfficeLocationCO.ClientID %>');
+generalSettingsOffice('<%= txtOfficeTrafico.ClientID %>', '<%= URLWSOfficeLocation %>', '<%= hdnIdOfficeTrafico.ClientID %>');
 </script>
 </asp:Content>
