@@ -343,5 +343,28 @@ namespace SupplyTrack.Tests.Modules
                 Scalar("DELETE FROM ST_TransferProofSettling WHERE IdTransferProofDetail = " + line + "; DELETE FROM ST_TransferProofDetail WHERE IdTransferProofDetail = " + line);
             }
         }
+
+        [Fact]
+        public void AnInstructionEditedOnItsLetterIsStoredAndThePageAnswers()
+        {
+            Scalar("DELETE FROM GT_Instrucciones WHERE IdCartaInstrucciones = 12202 AND Instruccion LIKE 'Instruccion T22%'");
+            long mails = System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM MensajeCorreo WHERE Modulo = 'CI' AND IdDocumento = '12202'"));
+            var c = new SiteClient(site);
+            c.Get("/Formas/CartaInstrucciones.aspx?IdCI=12202");
+            c.Post(new Dictionary<string, string> { { "txtInstruccionNueva", "Instruccion T22 por editar" } }, FooterLink(c, "lnkAgregar"));
+            object id = Scalar("SELECT IdInstruccion FROM GT_Instrucciones WHERE IdCartaInstrucciones = 12202 AND Instruccion = 'Instruccion T22 por editar'");
+            Assert.NotNull(id);
+            string row = Regex.Match(c.Html, "<tr>(?:(?!</tr>).)*Instruccion T22 por editar(?:(?!</tr>).)*</tr>", RegexOptions.Singleline).Value;
+            string edit = Regex.Match(row, "__doPostBack\\((?:&#39;|')([^&']*\\$lnkEditar)").Groups[1].Value;
+            c.Post(new Dictionary<string, string>(), edit);
+            string update = Regex.Match(c.Html, "__doPostBack\\((?:&#39;|')([^&']*\\$lnkActualizar)").Groups[1].Value;
+            c.Post(new Dictionary<string, string> { { "txtInstruccion", "Instruccion T22 editada: revisar sellos" } }, update); // no 500 (SiteClient)
+            Assert.Equal("Instruccion T22 editada: revisar sellos", Scalar("SELECT Instruccion FROM GT_Instrucciones WHERE IdInstruccion = " + id));
+            Assert.Contains("Instruccion T22 editada: revisar sellos", c.Html);
+            Assert.Contains("Aceros del Norte", System.Net.WebUtility.HtmlDecode(c.Html)); // the letter is still shown
+            // the letter's notification was sent for the edit too (the add and the edit)
+            Assert.Equal(mails + 2, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM MensajeCorreo WHERE Modulo = 'CI' AND IdDocumento = '12202'")));
+            Scalar("DELETE FROM GT_Instrucciones WHERE IdInstruccion = " + id);
+        }
     }
 }
