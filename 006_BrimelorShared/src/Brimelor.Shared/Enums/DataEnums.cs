@@ -252,7 +252,7 @@ namespace Brimelor.Shared.Enums
         ManifestStock = 219,
         Maniobra = 220,
         MaxMIn = 221,
-        MaxMin = 222,
+        MaxMin = MaxMIn,     // another name of MaxMIn (DocumentIdentifier writes it, DocumentReferenceBLL reads MaxMIn)
         MaxMinEvent = 223,
         MecanismoTransferencia = 224,
         MoveControl = 225,
