@@ -61,7 +61,7 @@ DrameTec.Flyout.prototype.AttachTo = function (target) {
 DrameTec.Flyout.prototype.Open = function (element) {
     var flyout = document.getElementById(this.id);
     clearTimeout(this.timer);
-    if (flyout.parentNode != document.body) document.body.appendChild(flyout);
+    if (!flyout.closest('form') && flyout.parentNode != document.body) document.body.appendChild(flyout); // its buttons post inside their form
     if (element) {
         var box = element.getBoundingClientRect();
         flyout.style.left = (box.left + window.pageXOffset) + 'px';

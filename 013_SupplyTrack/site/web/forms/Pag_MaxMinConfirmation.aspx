@@ -79,10 +79,10 @@
     <asp:UpdatePanel ID="udpButtons" runat="server"><ContentTemplate>
         <asp:Button ID="btnConfirm" runat="server" Text="OK" OnClick="btnConfirm_Click" ValidationGroup="Confirm" />
         <input type="button" id="btnAuthorizeReject" runat="server" value="..." />
-        <dramflyo:Flyout ID="flyAuthorizeReject" runat="server">
+        <dramflyo:Flyout ID="flyAuthorizeReject" runat="server" AttachTo="btnAuthorizeReject">
             Authorize reject remarks <asp:TextBox ID="txtAuthorizeRejectRemarks" runat="server" TextMode="MultiLine" />
             <asp:Button ID="btnAuthorize" runat="server" Text="A" CommandName="Authorize" OnCommand="btnAuthorizeReject_Command" ValidationGroup="Authorize" />
-            <asp:Button ID="btnReject" runat="server" Text="R" CommandName="Reject" OnCommand="btnAuthorizeReject_Command" CausesValidation="false" />
+            <asp:Button ID="btnReject" runat="server" Text="R" CommandName="Reject" OnCommand="btnAuthorizeReject_Command" />
         </dramflyo:Flyout>
     </ContentTemplate></asp:UpdatePanel>
     <asp:UpdatePanel ID="udpErrors" runat="server"><ContentTemplate>
