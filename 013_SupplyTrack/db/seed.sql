@@ -265,9 +265,9 @@ INSERT IGNORE INTO ST_TPSInvoice (IdTPSInvoice, IdCompania, NumeroFactura, Fecha
 INSERT IGNORE INTO ST_WWithdrawal (IdWWithdrawal, IdCompany, Number, Date, Login, Remarks) VALUES
   (9101, 1, 'SAL-9101', '2026-01-26', 'admin', NULL),
   (9102, 1, 'SAL-9102', '2026-02-21', 'admin', NULL);
-INSERT IGNORE INTO ST_MaxMinEvent (IdMaxMinEvent, IdCompany, Date, DeliveryDate, RequiredQty, Status, Actor) VALUES
-  (9101, 1, '2026-01-12', '2026-01-19', 200, 'P', 'admin'),
-  (9102, 1, '2026-02-09', '2026-02-16', 350, 'P', 'admin');
+INSERT IGNORE INTO ST_MaxMinEvent (IdMaxMinEvent, IdCompany, IdPartModel, IdSupplierCustomer, IdOriginLocation, IdDestinationLocation, Date, DeliveryDate, RequiredQty, Status, Actor) VALUES
+  (9101, 1, 9001, 9001, 9091, 9003, '2026-01-12', '2026-01-19', 200, 'P', 'admin'),
+  (9102, 1, 9002, 9002, 9002, 9003, '2026-02-09', '2026-02-16', 350, 'P', 'admin');
 INSERT IGNORE INTO ST_ShipmentTransportType (IdShipmentTransportType, CODE, Description) VALUES
   (1, 'AIR', 'Aéreo'), (2, 'SEA', 'Marítimo'), (3, 'LAND', 'Terrestre');
 INSERT IGNORE INTO ST_Carrier3 (IdCarrier3, IdCompany, NombreCorto, Nombre, Tipo, UrlPage, Activo) VALUES
