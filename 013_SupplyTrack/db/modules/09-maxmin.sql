@@ -187,6 +187,33 @@ INSERT IGNORE INTO ST_Causa (IdCausa, IdDocumentType, Nombre, Name, IsDefault, A
   (9901, 9901, 'Envío incompleto', 'Under Shipment', 0, 1),
   (9902, 9901, 'Envío excedente', 'Over Shipment', 0, 1);
 
+-- The notices of a request (MaxMinEventBLL.SendNotification: Pag_MaxMinConfirmation's confirmation, authorization,
+-- rejection and critical exception, when the company's notification settings of EC name recipients for the action:
+-- actores, comma separated): who it goes to (the user who acts) and, second, their notification languages; then the
+-- request with its part, supplier, locations and the user it is sent from (User_Email), the lines of
+-- MaxMinConfirmationNotification.xslt
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ST_SelectMaxMinConfirmationRecipients(IN idMaxMinEvent INT, IN actores VARCHAR(500), IN login VARCHAR(50), IN idCompany INT)
+BEGIN
+  SELECT u.Email, u.Login, COALESCE(u.IdiomaNotificacion, 'es') AS NotificationLanguage
+  FROM GT_USERS u
+  WHERE u.Login = login AND u.Email IS NOT NULL AND REPLACE(COALESCE(actores, ''), ',', '') <> '';
+  SELECT DISTINCT COALESCE(u.IdiomaNotificacion, 'es') AS NotificationLanguage
+  FROM GT_USERS u
+  WHERE u.Login = login AND u.Email IS NOT NULL AND REPLACE(COALESCE(actores, ''), ',', '') <> '';
+END //
+CREATE OR REPLACE PROCEDURE ST_SelectMaxMinConfirmationNotificationData(IN idMaxMinEvent INT, IN login VARCHAR(50), IN culture VARCHAR(10))
+BEGIN
+  SELECT e.IdMaxMinEvent, e.Date, e.ShippingDate, e.RequiredQty, e.ConfirmedQty, p.NumeroParteCompania AS PartNumber,
+         p.DescParte AS PartDescription, s.NumeroEntidad AS SupplierNumber, s.RazonSocial AS Supplier,
+         o.Descripcion AS Origin, d.Descripcion AS Destination, u.Login AS User_Login, u.UserName AS User_Name, u.Email AS User_Email
+  FROM ST_MaxMinEvent e LEFT JOIN Parte p ON p.IdParte = e.IdPartModel LEFT JOIN GT_ENTIDADES s ON s.IdEntidad = e.IdSupplierCustomer
+       LEFT JOIN GT_UBICACIONES o ON o.IdUbicacion = e.IdOriginLocation LEFT JOIN GT_UBICACIONES d ON d.IdUbicacion = e.IdDestinationLocation
+       LEFT JOIN GT_USERS u ON u.Login = login
+  WHERE e.IdMaxMinEvent = idMaxMinEvent;
+END //
+DELIMITER ;
+
 -- Customer inventories: a customer's count of our models on a date (ObjectGuid: the pages' links), its lines and what
 -- the sales invoices settled of each line
 CREATE TABLE IF NOT EXISTS ST_CustomerInventory (
