@@ -109,5 +109,22 @@ namespace SupplyTrack.Tests.Modules
             Assert.Contains("PT-903", c.Html);
             Assert.Contains("Gabinete metálico GM-2", System.Net.WebUtility.HtmlDecode(c.Html));
         }
+
+        [Fact]
+        public void AnExceptionOfARequestIsStoredForItAndListed()
+        {
+            Scalar("DELETE FROM ST_ExceptionTrack WHERE DocumentType IN ('MaxMinEvent', 'MMI') AND IdDocument = 9001");
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_MaxMinConfirmation.aspx?Id=9001");
+            // cause "Supplier delay" (1), factor Proveedor (1), a forum, remarks of our own
+            c.Post(new Dictionary<string, string> { { "ddlCausa", "1" }, { "ddlCauseFactor", "1" }, { "chkForumCreate", "on" },
+                { "txtObservations", "Láminas retenidas en la aduana de Colombia" }, { "btnAddException", "OK" } });
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_ExceptionTrack WHERE DocumentType = 'MMI' AND IdDocument = 9001 AND IdCausa = 1 AND Critico = 1 AND Observaciones = 'Láminas retenidas en la aduana de Colombia'")));
+
+            c.Get("/WEB/Forms/Pag_MaxMinConfirmation.aspx?Id=9001"); // the request again: its exception is shown
+            Assert.Equal("Crítico", Label(c, "lblCritical")); // the forum ticked: a critical exception
+            Assert.Contains("Láminas retenidas en la aduana de Colombia", System.Net.WebUtility.HtmlDecode(c.Html));
+            Scalar("DELETE FROM ST_ExceptionTrack WHERE DocumentType = 'MMI' AND IdDocument = 9001");
+        }
     }
 }
