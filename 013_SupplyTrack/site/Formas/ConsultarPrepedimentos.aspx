@@ -140,10 +140,11 @@
     <input type="hidden" id="txtTipoConsulta" runat="server" />
     <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
     <asp:UpdatePanel ID="udpRectificarPedimento" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <dramwind:Dialog ID="dlgRectificarPedimento" runat="server" />
-    <asp:Label ID="lblMessageStatusRectificacion" runat="server" />
+    <dramwind:Dialog ID="dlgRectificarPedimento" runat="server">
+    <asp:Label ID="lblMessageStatusRectificacion" runat="server" Text="<%$ Resources:SupplyTrack, ConfirmRectificationText2 %>" />
     <asp:Button ID="btnAcceptRectificacion" Text="Accept rectificacion" runat="server" OnClick="btnAcceptRectificacion_OnClick" />
     <asp:Button ID="btnCancelRectificacion" Text="Cancel rectificacion" runat="server" OnClick="btnCancelRectificacion_OnClick" />
+    </dramwind:Dialog>
 <script type="text/javascript">
 var ConsultarPrepedimentos = { txtNumUbicacionMerc: document.getElementById('<%= txtNumUbicacionMerc.ClientID %>'), txtAreaVisible: document.getElementById('<%= txtAreaVisible.ClientID %>') };
 </script>
