@@ -83,12 +83,13 @@
     </asp:DataGrid>
     <asp:Label ID="lblMessage" runat="server" />
     <asp:UpdatePanel ID="updMinBalanceReached" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <dramwind:Dialog ID="popMinimumBalanceReached" runat="server" />
+    <dramwind:Dialog ID="popMinimumBalanceReached" runat="server">
     <asp:Label ID="lblHeaderMinimumBalancePopup" runat="server" />
     <asp:Label ID="lblMinimumBalance" runat="server" />
     <asp:Label ID="lblMinimumBalanceValue" runat="server" />
     <asp:Label ID="lblCurrentBalance" runat="server" />
     <asp:Label ID="lblCurrentBalanceValue" runat="server" />
+    </dramwind:Dialog>
     <div id="lblProceso" runat="server"></div>
     <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
 </asp:Content>

@@ -71,7 +71,7 @@
         </Columns>
     </asp:DataGrid>
     <asp:UpdatePanel ID="udpConsecutiveNumbersSAAIM3" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <dramwind:Dialog ID="dlgRangeConsecutiveNumbersSAAIM3" runat="server" />
+    <dramwind:Dialog ID="dlgRangeConsecutiveNumbersSAAIM3" runat="server">
     <asp:Label ID="lbltitledlgRangeConsecutiveNumbersSAAIM3" runat="server" />
     <asp:Label ID="lblConsecutivoInicialSAAIM3" runat="server" />
     <asp:TextBox ID="txtConsecutivoInicialSAAIM3" runat="server" />
@@ -82,8 +82,9 @@
     <asp:Label ID="lblErrorMessageSAAIM3" runat="server" />
     <asp:Button ID="btnCancelConsecutiveNumbersSAAIM3" Text="Cancel consecutive numbers SAAIM3" runat="server" OnClick="btnCancelConsecutiveNumbersSAAIM3_OnClick" />
     <asp:Button ID="btnAcceptConsecutiveNumbersSAAIM3" Text="Accept consecutive numbers SAAIM3" runat="server" OnClick="btnAcceptConsecutiveNumbersSAAIM3_OnClick" />
+    </dramwind:Dialog>
     <asp:UpdatePanel ID="udpConsecutiveNumbersAvisoTraslado" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <dramwind:Dialog ID="dlgRangeConsecutiveNumbersAvisoTraslado" runat="server" />
+    <dramwind:Dialog ID="dlgRangeConsecutiveNumbersAvisoTraslado" runat="server">
     <asp:Label ID="lblTitledlgRangeConsecutiveNumbersAvisoTraslado" runat="server" />
     <asp:Label ID="lblConsecutivoInicialAvisoTraslado" runat="server" />
     <asp:TextBox ID="txtConsecutivoInicialAvisoTraslado" runat="server" />
@@ -94,8 +95,9 @@
     <asp:Label ID="lblErrorMessageAvisoTraslado" runat="server" />
     <asp:Button ID="btnCancelConsecutiveNumbersAvisoTraslado" Text="Cancel consecutive numbers aviso traslado" runat="server" OnClick="btnCancelConsecutiveNumbersAvisoTraslado_OnClick" />
     <asp:Button ID="btnAcceptConsecutiveNumbersAvisoTraslado" Text="Accept consecutive numbers aviso traslado" runat="server" OnClick="btnAcceptConsecutiveNumbersAvisoTraslado_OnClick" />
+    </dramwind:Dialog>
     <asp:UpdatePanel ID="udpConsecutiveNumbersArchivoPago" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <dramwind:Dialog ID="dlgRangeConsecutiveNumbersArchivoPago" runat="server" />
+    <dramwind:Dialog ID="dlgRangeConsecutiveNumbersArchivoPago" runat="server">
     <asp:Label ID="lblTitledlgRangeConsecutiveNumbersArchivoPago" runat="server" />
     <asp:Label ID="lblConsecutivoInicialArchivoPago" runat="server" />
     <asp:TextBox ID="txtConsecutivoInicialArchivoPago" runat="server" />
@@ -106,6 +108,7 @@
     <asp:Label ID="lblErrorMessageArchivoPago" runat="server" />
     <asp:Button ID="btnCancelConsecutiveNumbersArchivoPago" Text="Cancel consecutive numbers archivo pago" runat="server" OnClick="btnCancelConsecutiveNumbersArchivoPago_OnClick" />
     <asp:Button ID="btnAcceptConsecutiveNumbersArchivoPago" Text="Accept consecutive numbers archivo pago" runat="server" OnClick="btnAcceptConsecutiveNumbersArchivoPago_OnClick" />
+    </dramwind:Dialog>
 </form>
 </body>
 </html>

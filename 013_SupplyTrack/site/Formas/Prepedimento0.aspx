@@ -555,9 +555,10 @@
     Importe pago <asp:TextBox ID="txtImportePago" runat="server" />
     <asp:RegularExpressionValidator ID="revImportePago" runat="server" ControlToValidate="txtImportePago" ValidationExpression=".*" ValidationGroup="BankFields" />
     <asp:Button ID="btnSaveBankFields" Text="Save bank fields" runat="server" OnClick="btnSaveBankFields_Click" ValidationGroup="BankFields" />
-    <dramwind:Dialog ID="dlgSaveBankFields" runat="server" />
+    <dramwind:Dialog ID="dlgSaveBankFields" runat="server">
     <asp:Button ID="btnContinueBankFields" Text="Continue bank fields" runat="server" OnClick="btnContinueBankFields_Click" />
     <asp:Button ID="btnCancelBankFields" Text="Cancel bank fields" runat="server" OnClick="btnCancelBankFields_Click" />
+    </dramwind:Dialog>
     <asp:UpdatePanel ID="updatePanelRemesas" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:CustomValidator ID="cusErrorRemesas" runat="server" />
     <table id="TableRemesas" runat="server"><tr><td></td></tr></table>
@@ -731,7 +732,7 @@
     <asp:RequiredFieldValidator ID="reqtxtPrevalidatorCode" runat="server" ControlToValidate="txtPrevalidatorCode" ValidationGroup="PrevalidatorCode" />
     <asp:Button ID="btnGeneratePrevalidatorCode" Text="Generate prevalidator code" runat="server" ValidationGroup="PrevalidatorCode" OnClick="GenerateSAAIM3_Click" />
     <asp:Button ID="btnClosedlgPrevalidatorCode" Text="Closedlg prevalidator code" runat="server" />
-    <dramwind:Dialog ID="dlgConfirmModulatePedimento" runat="server" />
+    <dramwind:Dialog ID="dlgConfirmModulatePedimento" runat="server">
     <asp:Label ID="ModulatePedimentoMsg" runat="server" />
     <asp:HiddenField ID="hdnIdInvoiceTemplateDlg" runat="server" />
     Fecha modulacion 2 <asp:TextBox ID="txtFechaModulacion2" runat="server" />
@@ -740,13 +741,14 @@
     <ajax:MaskedEditValidator ID="mevModulacionDate2" runat="server" ControlExtender="meeModulacionDate2" ControlToValidate="txtFechaModulacion2" ValidationGroup="ModularPedimento" />
     <asp:Button ID="btnYesPedimento" Text="Yes pedimento" runat="server" OnClick="btnYesPedimento_Click" ValidationGroup="ModularPedimento" />
     <input type="button" id="btnNoPedimento" value="No pedimento" runat="server" OnServerClick="btnNoPedimento_Click" CausesValidation="false" />
+    </dramwind:Dialog>
     <dramwind:Dialog ID="dlgGeneratePaymentRequesition" runat="server" />
     <asp:Label ID="lblCuentasBancarias" runat="server" />
     Cuentas bancarias <asp:DropDownList ID="ddlCuentasBancarias" runat="server" />
     <asp:CompareValidator ID="compDdlCuentasBancarias" runat="server" ControlToValidate="ddlCuentasBancarias" Operator="DataTypeCheck" Type="String" ValidationGroup="PaymentRequisition" />
     <asp:Button ID="btnAceptarPaymentRequisition" Text="Aceptar payment requisition" runat="server" ValidationGroup="PaymentRequisition" OnClick="btnGeneratePaymentRequsition_Click" />
     <asp:Button ID="btnCancelarPaymentRequisition" Text="Cancelar payment requisition" runat="server" />
-    <dramwind:Dialog ID="dlgEditarEntidad" runat="server" />
+    <dramwind:Dialog ID="dlgEditarEntidad" runat="server">
     <asp:Label ID="lblEditarEntidadRazonSocial" runat="server" />
     Editar entidad razon social <asp:TextBox ID="txtEditarEntidadRazonSocial" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtEditarEntidadRazonSocial" ValidationGroup="EditarEntidad" />
@@ -791,7 +793,8 @@
     Editar entidad id ciudad <asp:DropDownList ID="dropEditarEntidadIdCiudad" runat="server" />
     <asp:Button ID="btnEditarEntidadAceptar" Text="Editar entidad aceptar" runat="server" OnClick="btnEditarEntidadAceptar_OnClick" ValidationGroup="EditarEntidad" />
     <asp:Button ID="btnEditarEntidadCancelar" Text="Editar entidad cancelar" runat="server" OnClick="btnEditarEntidadCancelar_OnClick" />
-    <dramwind:Dialog ID="dlgEditarUbicacion" runat="server" />
+    </dramwind:Dialog>
+    <dramwind:Dialog ID="dlgEditarUbicacion" runat="server">
     <asp:Label ID="lblEditarUbicacionNumeroUbicacion" runat="server" />
     Editar ubicacion numero ubicacion <asp:TextBox ID="txtEditarUbicacionNumeroUbicacion" runat="server" />
     <asp:Label ID="lblEditarUbicacionTipoUbicacion" runat="server" />
@@ -810,6 +813,7 @@
     Editar ubicacion id ciudad <asp:DropDownList ID="dropEditarUbicacionIdCiudad" runat="server" />
     <asp:Button ID="btnEditarUbicacionAceptar" Text="Editar ubicacion aceptar" runat="server" OnClick="btnEditarUbicacionAceptar_OnClick" />
     <asp:Button ID="btnEditarUbicacionCancelar" Text="Editar ubicacion cancelar" runat="server" OnClick="btnEditarUbicacionCancelar_OnClick" />
+    </dramwind:Dialog>
     <dramwind:Dialog ID="PrevalidatorCodeDesist" runat="server" />
     <asp:Label ID="lblPVDCD" runat="server" />
     PVDCD desist <asp:TextBox ID="txtPVDCDDesist" runat="server" />
@@ -823,7 +827,7 @@
     <asp:Button ID="Button11" Text="Generate delete signature" runat="server" ValidationGroup="ElectSigDel" OnClick="GenerateDeleteSignature_Click" />
     <asp:Button ID="Button12" runat="server" />
     <asp:UpdatePanel ID="udpDlgAgente" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <dramwind:Dialog ID="dlgEditarAgente" runat="server" />
+    <dramwind:Dialog ID="dlgEditarAgente" runat="server">
     <asp:Label ID="lblEditarAgenteNombre" runat="server" />
     Editar agente nombre <asp:TextBox ID="txtEditarAgenteNombre" runat="server" />
     <asp:Label ID="lblEditarAgenteRFC" runat="server" />
@@ -832,6 +836,7 @@
     Editar agente CURP <asp:TextBox ID="txtEditarAgenteCURP" runat="server" />
     <asp:Button ID="btnEditarAgenteAceptar" Text="Editar agente aceptar" runat="server" OnClick="btnEditarAgenteAceptar_OnClick" />
     <asp:Button ID="btnEditarAgenteCancelarr" Text="Editar agente cancelarr" runat="server" OnClick="btnEditarAgenteCancelar_OnClick" />
+    </dramwind:Dialog>
     <dramwind:Dialog ID="dlgBrandsNumbersBulks" runat="server">
     <asp:Label ID="lblNumeroRemesa_dlgBNB" runat="server" />
     Brands numbers bulks <asp:TextBox ID="txtBrandsNumbersBulks" runat="server" TextMode="MultiLine" />
@@ -875,21 +880,23 @@
     <span id="lblErrorTrackingNumber"></span>
     </dramwind:Dialog>
     <asp:UpdatePanel ID="UpdEmbarques" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <dramwind:Dialog ID="dlgEmbarques" runat="server" />
+    <dramwind:Dialog ID="dlgEmbarques" runat="server">
     <asp:HiddenField ID="hdnGrdIdDetallePrepedimento" runat="server" />
     <asp:HiddenField ID="hdnShowDlgEmbarque" runat="server" />
     <asp:GridView ID="grdEmbarques" runat="server" AutoGenerateColumns="true" />
     <asp:Button ID="btnAplicarEmbarques" Text="Aplicar embarques" runat="server" OnClick="btnAplicarEmbarques_OnClick" />
+    </dramwind:Dialog>
     <dramwind:Dialog ID="dlgEmbarquesRemesas" runat="server" />
     <asp:UpdatePanel ID="UpdEmbarquesRemesas" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:HiddenField ID="hdnIdRemesaEmbarques" runat="server" />
     <asp:GridView ID="grdEmbarquesRemesas" runat="server" AutoGenerateColumns="true" />
     <asp:Button ID="btnAplicarEmbarquesRemesas" Text="Aplicar embarques remesas" runat="server" OnClick="btnAplicarEmbarquesRemesas_OnClick" />
     <asp:UpdatePanel ID="UpdShipments" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <dramwind:Dialog ID="dlgShipments" runat="server" />
+    <dramwind:Dialog ID="dlgShipments" runat="server">
     <asp:Label ID="Label5" runat="server" />
     <asp:HiddenField ID="hdnShowDlgShipments" runat="server" />
     <asp:GridView ID="grdShipments" runat="server" AutoGenerateColumns="true" OnSelectedIndexChanged="grdShipments_SelectedIndexChanged" OnRowDataBound="grdShipments_RowDataBound" />
+    </dramwind:Dialog>
     <asp:CompareValidator ID="comFechaPago" runat="server" ControlToValidate="txtFechaPago" Operator="DataTypeCheck" Type="String" ValidationGroup="Encabezado" />
     <asp:Label ID="lblSeparacion" runat="server" />
 <script type="text/javascript">

@@ -2,8 +2,9 @@
 <%@ Register TagPrefix="dramwind" Namespace="DrameTec.Window" Assembly="DrameTec" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="script" runat="server" />
-    <dramwind:Dialog ID="dlgPendingLinks" runat="server" />
+    <dramwind:Dialog ID="dlgPendingLinks" runat="server">
     <asp:GridView ID="grdPendingLinks" runat="server" AutoGenerateColumns="true" />
+    </dramwind:Dialog>
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
     <input type="text" id="txtNumEntidadDespacho" runat="server" />
     <asp:Button ID="btnValEntidadDespacho" Text="Val entidad despacho" runat="server" OnClick="btnValEntidadDespacho_Click" />

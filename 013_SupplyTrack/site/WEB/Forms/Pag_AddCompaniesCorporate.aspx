@@ -24,10 +24,11 @@
     <asp:Button ID="btnCompanies" Text="Companies" runat="server" OnClick="btnCompanies_Click" />
     <asp:Label ID="lblExceptions" runat="server" />
     <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
-    <dramwind:Dialog ID="dlgCompanies" runat="server" />
+    <dramwind:Dialog ID="dlgCompanies" runat="server">
     <asp:Label ID="lblNumberNameCompany" runat="server" />
     <asp:TextBox ID="txtNumberNameCompany" runat="server" />
     <input type="hidden" id="hdnIdNumberNameCompany" runat="server" />
+    </dramwind:Dialog>
     <script type="text/javascript">
     $('#<%= txtNumberNameCompany.ClientID %>').autocomplete({
         source: function (request, response) {

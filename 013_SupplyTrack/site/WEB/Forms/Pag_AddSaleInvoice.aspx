@@ -473,9 +473,10 @@
     New order number <asp:TextBox ID="txtNewOrderNumber" runat="server" />
     <asp:RequiredFieldValidator ID="vldNewOrderNumber" runat="server" ControlToValidate="txtNewOrderNumber" ValidationGroup="NewOrder" />
     <asp:Button ID="btnAcceptNewOrder" Text="Accept new order" runat="server" OnClick="btnAcceptNewOrder_Click" ValidationGroup="NewOrder" />
-    <dramwind:Dialog ID="dlgRechazo" runat="server" />
+    <dramwind:Dialog ID="dlgRechazo" runat="server">
     <asp:Label ID="lblRejectMessage" runat="server" />
     <asp:Label ID="lblRejectComment" runat="server" />
+    </dramwind:Dialog>
     <dramwind:Dialog ID="dlgCreateOrder" runat="server">
     <div id="divMessageCreateOrder" runat="server"></div>
     </dramwind:Dialog>
@@ -506,22 +507,27 @@
       </Columns>
     </asp:GridView>
     <table><tr id="trRetentionMessage" runat="server"><td></td></tr></table>
-    <dramwind:Dialog ID="dlgCreatePrePacking" runat="server" />
+    <dramwind:Dialog ID="dlgCreatePrePacking" runat="server">
     <div id="divMessageCreatePrePacking" runat="server"></div>
-    <dramwind:Dialog ID="dlgUpdateInvoicesHTSCode" runat="server" />
+    </dramwind:Dialog>
+    <dramwind:Dialog ID="dlgUpdateInvoicesHTSCode" runat="server">
     <div id="divMessageUpdateInvoicesHTSCode" runat="server"></div>
     <asp:Label ID="lblUpdateInvoicesHTSCode" runat="server" />
-    <dramwind:Dialog ID="dlgCloseInvoiceWithoutUMT" runat="server" />
+    </dramwind:Dialog>
+    <dramwind:Dialog ID="dlgCloseInvoiceWithoutUMT" runat="server">
     <div id="div2" runat="server"></div>
     <asp:Label ID="Label1" runat="server" />
-    <dramwind:Dialog ID="dlgUpdateInvoicesTipoCambio" runat="server" />
+    </dramwind:Dialog>
+    <dramwind:Dialog ID="dlgUpdateInvoicesTipoCambio" runat="server">
     <div id="div1" runat="server"></div>
     <asp:Label ID="lblUpdateInvoicesTipoCambio" runat="server" />
-    <dramwind:Dialog ID="dlgNoCoded" runat="server" />
+    </dramwind:Dialog>
+    <dramwind:Dialog ID="dlgNoCoded" runat="server">
     <obougrid:Grid ID="grdNoCoded" runat="server" OnRowBound="grdNoCoded_RowBound" />
     <obougrid:GridTemplate ID="DDL" runat="server" />
     <asp:Button ID="btnApplyNoCoded" Text="Apply no coded" runat="server" OnClick="btnApplyNoCoded_Click" />
     <input type="button" id="btnCancelNoCoded" value="Cancel no coded" runat="server" />
+    </dramwind:Dialog>
     <dramwind:Dialog ID="dlgInvoiceTemplate" runat="server">
     <asp:Label ID="lblMessage" runat="server" />
     <asp:Label ID="lblInvoiceTemplatedlg" runat="server" />
@@ -533,21 +539,23 @@
     <asp:Button ID="btnCancelRedirectInvoiceCopy" Text="Cancel redirect invoice copy" runat="server" OnClick="btnCancelRedirectInvoiceCopy_OnClick" />
     <asp:Button ID="btnContinueRedirectInvoiceCopy" Text="Continue redirect invoice copy" runat="server" OnClick="btnContinueRedirectInvoiceCopy_OnClick" />
     </dramwind:Dialog>
-    <dramwind:Dialog ID="dlgDischarges" runat="server" />
+    <dramwind:Dialog ID="dlgDischarges" runat="server">
     <asp:GridView ID="grdDischarges" runat="server" AutoGenerateColumns="true" />
     <asp:GridView ID="grdNoDischarges" runat="server" AutoGenerateColumns="true" />
     <asp:Label ID="lblAlert" runat="server" />
     <input type="button" id="btnAccept" value="Accept" runat="server" CausesValidation="false" OnServerClick="dialogDischarges_Click" />
     <asp:Button ID="btnAcceptRollac" Text="Accept rollac" runat="server" Visible="false" />
-    <dramwind:Dialog ID="dlgFirmarFactura" runat="server" />
+    </dramwind:Dialog>
+    <dramwind:Dialog ID="dlgFirmarFactura" runat="server">
     Custom broker for related invoices <asp:DropDownList ID="ddlCustomBrokerForRelatedInvoices" runat="server" />
     <asp:RangeValidator ID="CompareValidatorCBForRelatedInvoices" runat="server" ControlToValidate="ddlCustomBrokerForRelatedInvoices" MinimumValue="0" MaximumValue="999999999" Type="Double" ValidationGroup="RelatedInvoices" />
     RFC fiel for related invoices <asp:DropDownList ID="ddlRFCFielForRelatedInvoices" runat="server" />
     <asp:RangeValidator ID="CompareValidatorRFCFielForRelatedInvoices" runat="server" ControlToValidate="ddlRFCFielForRelatedInvoices" MinimumValue="0" MaximumValue="999999999" Type="Double" ValidationGroup="RelatedInvoices" />
     <asp:Button ID="btnCancelarFirma" Text="Cancelar firma" runat="server" OnClick="btnCancelarFirma_OnClick" />
     <asp:Button ID="btnContinuarFirma" Text="Continuar firma" runat="server" OnClick="btnContinuarFirma_OnClick" />
+    </dramwind:Dialog>
     <asp:UpdatePanel ID="UdpLocationModify" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <dramwind:Dialog ID="dlgEditLocationInfo" runat="server" />
+    <dramwind:Dialog ID="dlgEditLocationInfo" runat="server">
     <asp:Label ID="lblRazonSocial" runat="server" />
     Razon social <asp:TextBox ID="txtRazonSocial" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator4" runat="server" ControlToValidate="txtRazonSocial" ValidationGroup="EditLocation" />
@@ -581,6 +589,7 @@
     <asp:Label ID="lblCP" runat="server" />
     CP <asp:TextBox ID="txtCP" runat="server" />
     <asp:Button ID="btnCloseDialog" Text="Close dialog" runat="server" OnClick="btnEditLocationClose_OnClick" />
+    </dramwind:Dialog>
     <dramflyo:Flyout ID="flyOrder" runat="server" />
     <dramflyo:Flyout ID="flyReception" runat="server" />
     <dramflyo:Flyout ID="Flyout" runat="server" />

@@ -88,7 +88,7 @@
     <asp:Button ID="btnSATFiel" runat="server" OnClick="btnRedirect" CausesValidation="false" />
     <asp:Button ID="btnDeleteCOVE" Text="Delete COVE" runat="server" OnClick="btnDeleteCOVE_Click" />
     <asp:UpdatePanel ID="udpFacturasXRemesa" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <dramwind:Dialog ID="dlgFacturasXRemesa" runat="server" />
+    <dramwind:Dialog ID="dlgFacturasXRemesa" runat="server">
     <asp:GridView ID="grdFacturasXRemesa" runat="server" AutoGenerateColumns="false">
       <Columns>
         <asp:TemplateField><ItemTemplate><asp:CheckBox ID="grdChkFacturasXRemesa" runat="server" /><asp:Label ID="grdLblIdFactura" runat="server" Visible="false" Text='<%# Eval("IdFactura") %>' /></ItemTemplate></asp:TemplateField>
@@ -97,6 +97,7 @@
     </asp:GridView>
     <asp:Button ID="btnConfirmDelete" Text="Confirm delete" runat="server" OnClick="btnConfirmDelete_Click" />
     <asp:Button ID="btnCancelDelete" Text="Cancel delete" runat="server" OnClick="btnCancelDelete_Click" />
+    </dramwind:Dialog>
     <asp:UpdatePanel ID="updUMtoCOVE" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgUMtoCOVE" runat="server">
         <asp:HiddenField ID="hdnFacturaActual" runat="server" />
@@ -119,11 +120,12 @@
       <ItemTemplate>RFC consulta <asp:CheckBox ID="chkRFCConsulta" runat="server" /><asp:Label ID="lblRFCConsulta" runat="server" Text='<%# Eval("RFC") %>' /><br /></ItemTemplate>
     </asp:Repeater>
     </dramwind:Dialog>
-    <dramwind:Dialog ID="dlgObservaciones" runat="server" />
+    <dramwind:Dialog ID="dlgObservaciones" runat="server">
     <asp:UpdatePanel ID="UdpSecciones" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:TextBox ID="txtObservaciones" runat="server" />
     <asp:Button ID="btnObservacionesFromInvoices" Text="Observaciones from invoices" runat="server" OnClick="btnObservacionesFromInvoices_Click" />
     <asp:Button ID="btnRatioInvoices" Text="Ratio invoices" runat="server" OnClick="btnRatioInvoices_Click" />
+    </dramwind:Dialog>
     <uc:ModalProgress ID="ModalProgress1" runat="server" />
 <script type="text/javascript">
 function DisableValidators(selectAllId) {

@@ -186,7 +186,7 @@
     </dramwind:Dialog>
     <asp:HiddenField ID="hdnRegistroContenedor" runat="server" Value="0" />
     <asp:HiddenField ID="hdnIdContainer" runat="server" Value="-1" />
-    <dramwind:Dialog ID="dlgAddEntryDetails" runat="server" />
+    <dramwind:Dialog ID="dlgAddEntryDetails" runat="server">
     <table><tr id="Tr4" runat="server"><td></td></tr></table>
     <asp:Label ID="lblNumeroTraficoDetalles" runat="server" />
     <uc:SupplyTrackAutocompleteAdd ID="txtShipment" runat="server" WebServiceType="Shipment" OnSelect="Shipment_Select" />
@@ -206,13 +206,16 @@
     </asp:GridView>
     <table><tr id="Tr2" runat="server"><td></td></tr></table>
     <asp:Button ID="btnApplyEntryDetail" Text="Apply entry detail" runat="server" OnClick="btnApplyEntryDetail_Click" />
+    </dramwind:Dialog>
     <asp:UpdatePanel ID="updConfirmarCerrar" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <dramwind:Dialog ID="dlgConfirmarCerrar" runat="server" />
+    <dramwind:Dialog ID="dlgConfirmarCerrar" runat="server">
     <asp:Button ID="btnCancelClose" Text="Cancel close" runat="server" OnClick="btnCancelClose_Click" />
     <asp:Button ID="btnContinueClose" Text="Continue close" runat="server" OnClick="btnContinueClose_Click" />
+    </dramwind:Dialog>
     <asp:UpdatePanel ID="updAdvertenciaTransbordo" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <dramwind:Dialog ID="dlgAdvertenciaTransbordo" runat="server" />
+    <dramwind:Dialog ID="dlgAdvertenciaTransbordo" runat="server">
     <asp:Button ID="dlgBtnAceptar" Text="Dlg btn aceptar" runat="server" OnClick="dlgBtnAceptar_Click" />
+    </dramwind:Dialog>
     <dramwind:Dialog ID="dlgConfirmDeleteDetail" runat="server">
         <asp:Label ID="lblCargoOrderDelete_dlg" runat="server" />
         <asp:HiddenField ID="hdnIdCargoOrderDetail" runat="server" />

@@ -8,10 +8,11 @@
 <%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="scm1" runat="server" />
-    <dramwind:Dialog ID="dlgAlreadySent" runat="server" />
+    <dramwind:Dialog ID="dlgAlreadySent" runat="server">
     <asp:Label ID="Label2" runat="server" />
     <asp:Button ID="btnContinue" Text="Continue" runat="server" OnClick="btnContinue_Click" />
     <input type="button" id="Button1" runat="server" />
+    </dramwind:Dialog>
     <div id="lblTitulo" runat="server"></div>
     <asp:Label ID="lblMessage" runat="server" />
     <asp:DropDownList ID="ddlDocType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlDocType_SelectedIndexChanged" />

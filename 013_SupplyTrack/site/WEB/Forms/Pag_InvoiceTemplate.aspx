@@ -112,9 +112,10 @@
             <asp:CommandField ShowDeleteButton="true" Visible="false" />
         </Columns>
     </asp:GridView>
-    <dramwind:Dialog ID="dlgInvoiceTemplate" runat="server" />
+    <dramwind:Dialog ID="dlgInvoiceTemplate" runat="server">
     <asp:Label ID="lblInvoiceTemplatedlg" runat="server" />
     <asp:HiddenField ID="hdnIdInvoiceTemplateDlg" runat="server" />
     <asp:Button ID="btnContinue" Text="Continue" runat="server" OnClick="btnContinue_Click" />
     <asp:Button ID="btnCancel" Text="Cancel" runat="server" OnClick="btnCancel_Click" />
+    </dramwind:Dialog>
 </asp:Content>

@@ -50,8 +50,9 @@
     <asp:HiddenField ID="hdnMonth" runat="server" />
     </ContentTemplate></asp:UpdatePanel>
     <asp:UpdatePanel ID="UpdDelete" runat="server" UpdateMode="Conditional"><ContentTemplate>
-    <dramwind:Dialog ID="dlgConfirmDelete" runat="server" Visible="false" />
+    <dramwind:Dialog ID="dlgConfirmDelete" runat="server" Visible="false">
     <asp:Button ID="BtnConfirmDelete" Text="Confirm delete" runat="server" OnClick="BtnConfirmDelete_Click" CausesValidation="false" />
     <asp:Button ID="BtnCancelDelete" Text="Cancel delete" runat="server" OnClick="BtnCancelDelete_Click" CausesValidation="false" />
+    </dramwind:Dialog>
     </ContentTemplate></asp:UpdatePanel>
 </asp:Content>

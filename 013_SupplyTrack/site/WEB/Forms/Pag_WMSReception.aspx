@@ -150,12 +150,13 @@
     <asp:Button ID="btnReload" Text="Reload" runat="server" OnClick="btnReload_Click" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
-    <dramwind:Dialog ID="dlgSubMaquila" runat="server" />
+    <dramwind:Dialog ID="dlgSubMaquila" runat="server">
     <asp:UpdatePanel ID="upnlSubMaquila" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     Supplier <uc:SupplyTrackSearchEntity ID="stSupplier" runat="server" />
     <asp:Label ID="lblProcessDescription" runat="server" />
     <asp:TextBox ID="txtProcessDescription" runat="server" />
     <asp:Button ID="btnApplySubMaquila" Text="Apply sub maquila" runat="server" OnClick="btnApplySubMaquila_Click" />
+    </dramwind:Dialog>
     <input type="hidden" id="txtIdDocumento" runat="server" />
 <script type="text/javascript">
 function OpenExceptionReverse(id) { $(function () { __doPostBack('ApplyReverse', id); }); }

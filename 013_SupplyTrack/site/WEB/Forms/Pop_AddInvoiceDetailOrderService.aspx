@@ -20,7 +20,7 @@
     <asp:Button ID="btnContract" Text="Contract" runat="server" OnClick="btnContract_Click" />
     <asp:HiddenField ID="hdnRowDetailClientName" runat="server" />
     <asp:Button ID="btnAddService" Text="Add service" runat="server" OnClick="btnAddService_Click" />
-    <dramwind:Dialog ID="dlgForumCreate" runat="server" />
+    <dramwind:Dialog ID="dlgForumCreate" runat="server">
     <asp:DropDownList ID="ddlCausa" runat="server" />
     <asp:CompareValidator ID="cmvCausa" runat="server" ControlToValidate="ddlCausa" Operator="DataTypeCheck" Type="String" />
     Cause factor <asp:DropDownList ID="DropDownCauseFactor" runat="server" />
@@ -28,4 +28,5 @@
     Observations <asp:TextBox ID="txtObservations" runat="server" />
     <asp:Button ID="btnApplyEx" Text="Apply ex" runat="server" OnClick="btnApplyEx_Click" />
     <asp:Label ID="lblMessageCritical" runat="server" />
+    </dramwind:Dialog>
 </asp:Content>

@@ -93,7 +93,7 @@
         </ItemTemplate></asp:TemplateField>
       </Columns>
     </asp:GridView>
-    <dramwind:Dialog ID="dlgShipments" runat="server" />
+    <dramwind:Dialog ID="dlgShipments" runat="server">
     <asp:Label ID="Label1" runat="server" />
     <asp:HiddenField ID="hdnShowDlgShipments" runat="server" />
     <asp:GridView ID="grdShipments" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanged="grdShipments_SelectedIndexChanged" OnRowDataBound="grdShipments_RowDataBound">
@@ -103,6 +103,7 @@
         <asp:CommandField ShowSelectButton="true" />
       </Columns>
     </asp:GridView>
+    </dramwind:Dialog>
     <uc:ModalProgress ID="modal" runat="server" />
 <script type="text/javascript">
 function WindowCloseWithOutPostBack() { window.close(); }

@@ -53,15 +53,18 @@
     </asp:GridView>
     <asp:HiddenField ID="hdnIdFacturaXPedimento" runat="server" Value="-1" />
     <asp:HiddenField ID="hdnIdPedimento" runat="server" Value="-1" />
-    <dramwind:Dialog ID="dlgGALDARIOExists" runat="server" />
+    <dramwind:Dialog ID="dlgGALDARIOExists" runat="server">
     <asp:Button ID="btnCancelGALDARIOExists" Text="Cancel GALDARIO exists" runat="server" OnClick="btnCancelGALDARIOExists_Click" />
     <asp:Button ID="btnAcceptGALDARIOExists" Text="Accept GALDARIO exists" runat="server" OnClick="btnAcceptGALDARIOExists_Click" />
-    <dramwind:Dialog ID="dlgOverride" runat="server" />
+    </dramwind:Dialog>
+    <dramwind:Dialog ID="dlgOverride" runat="server">
     <asp:Button ID="btnCancelOverride" Text="Cancel override" runat="server" OnClick="btnCancelOverride_Click" />
     <asp:Button ID="btnAcceptOverride" Text="Accept override" runat="server" OnClick="btnAcceptOverride_Click" />
-    <dramwind:Dialog ID="dlgDelete" runat="server" />
+    </dramwind:Dialog>
+    <dramwind:Dialog ID="dlgDelete" runat="server">
     <asp:Button ID="btnCancelDelete" Text="Cancel delete" runat="server" OnClick="btnCancelDelete_Click" />
     <asp:Button ID="btnAcceptDelete" Text="Accept delete" runat="server" OnClick="btnAcceptDelete_Click" />
+    </dramwind:Dialog>
     <asp:UpdatePanel ID="UpdContainers" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgContainer" runat="server">
         <asp:GridView ID="grdContainers" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdContainer" OnRowDeleting="grdContainers_RowDeleting" OnRowCommand="grdContainers_RowCommand" OnPageIndexChanging="grdContainers_PageIndexChanging" OnRowEditing="grdContainers_RowEditing" OnRowCancelingEdit="grdContainers_RowCancelingEdit" OnRowUpdating="grdContainers_RowUpdating">

@@ -191,7 +191,7 @@
     <asp:HiddenField ID="hdnRegistroContenedor" runat="server" Value="-1" />
     <asp:HiddenField ID="hdnIdContainer" runat="server" Value="-1" />
     <asp:UpdatePanel ID="UdpSendShipment" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <dramwind:Dialog ID="dlgSendShipment" runat="server" />
+    <dramwind:Dialog ID="dlgSendShipment" runat="server">
     <asp:Label ID="lblMissigFields" runat="server" />
     Datos faltantes <asp:TextBox ID="txtDatosFaltantes" runat="server" />
     <asp:Label ID="lblCustomBrokers" runat="server" />
@@ -199,13 +199,16 @@
     <asp:CompareValidator ID="CompareValidatorCB" runat="server" ValidationGroup="SendShipment" ControlToValidate="txtDatosVehiculo" Operator="DataTypeCheck" Type="String" />
     <asp:Button ID="btnAcceptSend" Text="Accept send" runat="server" ValidationGroup="SendShipment" OnClick="btnAcceptSend_OnClick" />
     <asp:Button ID="btnCancelSend" Text="Cancel send" runat="server" OnClick="btnCancelSend_OnClick" />
+    </dramwind:Dialog>
     <asp:UpdatePanel ID="udpEditEntryNumber" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <dramwind:Dialog ID="dlgEditEntryNumber" runat="server" />
+    <dramwind:Dialog ID="dlgEditEntryNumber" runat="server">
     <asp:Button ID="btnAcceptEdit" Text="Accept edit" runat="server" OnClick="btnAcceptEdit_OnClick" />
     <asp:Button ID="btnCancelEdit" Text="Cancel edit" runat="server" OnClick="btnCancelEdit_OnClick" />
+    </dramwind:Dialog>
     <asp:UpdatePanel ID="UdpITNLog" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <dramwind:Dialog ID="dlgITNLog" runat="server" />
+    <dramwind:Dialog ID="dlgITNLog" runat="server">
     ITN log <asp:TextBox ID="txtITNLog" runat="server" />
+    </dramwind:Dialog>
     <asp:UpdatePanel ID="UdpITNProcess" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgITNProcess" runat="server" />
     <asp:UpdatePanel ID="udpPrintParteII" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -223,12 +226,13 @@
     <asp:Button ID="btnClosedlgSentToOPTIMA" Text="Closedlg sent to OPTIMA" runat="server" OnClientClick="dlgSendToOPTIMA.Close(); return false;" />
     </dramwind:Dialog>
     <asp:UpdatePanel ID="updXMLDownload" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <dramwind:Dialog ID="dlgXMLFileIncomplete" runat="server" />
+    <dramwind:Dialog ID="dlgXMLFileIncomplete" runat="server">
     <asp:Label ID="lblMissingInfo" runat="server" />
     Msg <asp:TextBox ID="txtMsg" runat="server" />
     <asp:Label ID="lblGenerarXML" runat="server" />
     <asp:Button ID="btnCancelar" Text="Cancelar" runat="server" OnClick="btnClosedlgXMLDownload_OnClick" />
     <asp:Button ID="btnContinuar" Text="Continuar" runat="server" OnClick="btnContinueXMLDownload_OnClick" />
+    </dramwind:Dialog>
     <asp:UpdatePanel ID="udpEnvioEmailXMLITN" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgEnvioEmailXMLITN" runat="server">
     <asp:Label ID="lblTipoXML" runat="server" />
@@ -245,21 +249,24 @@
     <asp:Button ID="btnClosedlgEnvioEmail" Text="Closedlg envio email" runat="server" OnClick="btnClosedlgEnvioEmail_OnClick" />
     </dramwind:Dialog>
     <asp:UpdatePanel ID="udpSelectContainersXMLFile" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <dramwind:Dialog ID="dlgXMLFileContainers" runat="server" />
+    <dramwind:Dialog ID="dlgXMLFileContainers" runat="server">
     <asp:Label ID="lblSelectContainer" runat="server" />
     <asp:DropDownList ID="ddlContainerXMLFile" runat="server" />
     <asp:HiddenField ID="hdnTipoXML" runat="server" />
     <asp:Button ID="btnContinuaDescargarXMLITN" Text="Continua descargar XMLITN" runat="server" OnClick="btnContinuaDescargarXMLITN_OnClick" />
     <asp:Button ID="btnClosedlgXMLFileContainers" Text="Closedlg XML file containers" runat="server" OnClick="btnClosedlgXMLFileContainers_OnClick" />
+    </dramwind:Dialog>
     <asp:UpdatePanel ID="UpdPedimentos" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <dramwind:Dialog ID="dlgPedimentos" runat="server" />
+    <dramwind:Dialog ID="dlgPedimentos" runat="server">
     <asp:GridView ID="grdPedimentos" runat="server" AutoGenerateColumns="true" />
     <asp:Button ID="btnAplicarPedimentos" Text="Aplicar pedimentos" runat="server" OnClick="btnAplicarPedimentos_OnClick" />
+    </dramwind:Dialog>
     <asp:UpdatePanel ID="UpdShipments" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <dramwind:Dialog ID="dlgShipments" runat="server" />
+    <dramwind:Dialog ID="dlgShipments" runat="server">
     <asp:Label ID="Label5" runat="server" />
     <asp:HiddenField ID="hdnShowDlgShipments" runat="server" Value="0" />
     <asp:GridView ID="grdShipments" runat="server" AutoGenerateColumns="true" OnSelectedIndexChanged="grdShipments_SelectedIndexChanged" OnRowDataBound="grdShipments_RowDataBound" />
+    </dramwind:Dialog>
     <uc:ModalProgress ID="ModalProgress1" runat="server" />
 <script type="text/javascript">
 function dlgErrorText(text) { document.getElementById('lblErrorText').innerHTML = text; }

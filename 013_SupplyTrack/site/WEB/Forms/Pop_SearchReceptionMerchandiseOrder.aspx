@@ -65,10 +65,11 @@
     <asp:CompareValidator ID="cmvTypeCharge" runat="server" ControlToValidate="ddlTypeCharge" Operator="DataTypeCheck" Type="String" />
     <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
     <asp:UpdatePanel ID="udpDialog" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <dramwind:Dialog ID="dlgMaterialsNoCodded" runat="server" />
+    <dramwind:Dialog ID="dlgMaterialsNoCodded" runat="server">
     <asp:GridView ID="grdNoCodded" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdNoCodded_RowDataBound" OnPageIndexChanging="grdNoCodded_PageIndexChanging" />
     <asp:Button ID="btnApplyMaterials" Text="Apply materials" runat="server" OnClick="btnApplyMaterials_Click" />
     <asp:Button ID="btnCancelMaterials" Text="Cancel materials" runat="server" OnClick="btncancelMaterials_Click" />
+    </dramwind:Dialog>
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
     <uc:ModalProgress ID="ModalProgress1" runat="server" />

@@ -534,12 +534,14 @@
     New order number <asp:TextBox ID="txtNewOrderNumber" runat="server" />
     <asp:RequiredFieldValidator ID="vldNewOrderNumber" runat="server" ValidationGroup="Other" ControlToValidate="txtNewOrderNumber" />
     <asp:Button ID="btnAcceptNewOrder" Text="Accept new order" runat="server" OnClick="btnAcceptNewOrder_Click" />
-    <dramwind:Dialog ID="DlgConfirmClose" runat="server" />
+    <dramwind:Dialog ID="DlgConfirmClose" runat="server">
     <asp:Button ID="btnCancelCloseInv" Text="Cancel close inv" runat="server" OnClick="btnCancelCloseInv_Click" />
     <asp:Button ID="btnContinueCloseInv" Text="Continue close inv" runat="server" OnClick="btnContinueCloseInv_Click" />
-    <dramwind:Dialog ID="dlgRechazo" runat="server" />
+    </dramwind:Dialog>
+    <dramwind:Dialog ID="dlgRechazo" runat="server">
     <asp:Label ID="lblRejectMessage" runat="server" />
     <asp:Label ID="lblRejectComment" runat="server" />
+    </dramwind:Dialog>
     <dramwind:Dialog ID="dlgForumCreate" runat="server" />
     <asp:UpdatePanel ID="updCriticalForumCreate" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:DropDownList ID="ddlCausa" runat="server" />
@@ -577,20 +579,25 @@
       </Columns>
     </asp:GridView>
     <table><tr id="trRetentionMessage" runat="server"><td></td></tr></table>
-    <dramwind:Dialog ID="dlgCreatePrePacking" runat="server" />
+    <dramwind:Dialog ID="dlgCreatePrePacking" runat="server">
     <div id="divMessageCreatePrePacking" runat="server"></div>
-    <dramwind:Dialog ID="dlgUpdateInvoicesHTSCode" runat="server" />
+    </dramwind:Dialog>
+    <dramwind:Dialog ID="dlgUpdateInvoicesHTSCode" runat="server">
     <div id="divMessageUpdateInvoicesHTSCode" runat="server"></div>
     <asp:Label ID="lblUpdateInvoicesHTSCode" runat="server" />
-    <dramwind:Dialog ID="dlgCloseInvoiceWithoutUMT" runat="server" />
+    </dramwind:Dialog>
+    <dramwind:Dialog ID="dlgCloseInvoiceWithoutUMT" runat="server">
     <div id="div2" runat="server"></div>
     <asp:Label ID="Label1" runat="server" />
-    <dramwind:Dialog ID="dlgUpdateInvoicesTipoCambio" runat="server" />
+    </dramwind:Dialog>
+    <dramwind:Dialog ID="dlgUpdateInvoicesTipoCambio" runat="server">
     <div id="div1" runat="server"></div>
     <asp:Label ID="lblUpdateInvoicesTipoCambio" runat="server" />
-    <dramwind:Dialog ID="DialogFolios" runat="server" />
+    </dramwind:Dialog>
+    <dramwind:Dialog ID="DialogFolios" runat="server">
     <div id="divDialogFolios" runat="server"></div>
     <asp:Label ID="lblDialogFolios" runat="server" />
+    </dramwind:Dialog>
     <dramwind:Dialog ID="dlgMessageProformas" runat="server">
     <asp:Label ID="lblDlgMessageProformas" runat="server" />
     <asp:Label ID="lblDlgMessagetext" runat="server" />
@@ -607,9 +614,10 @@
     </obougrid:Grid>
     <asp:Button ID="btnAcceptDlg" Text="Accept dlg" runat="server" OnClientClick="dlgMessageProformas.Close(); return false;" />
     </dramwind:Dialog>
-    <dramwind:Dialog ID="dlgMessageDifferencePrePackinglist" runat="server" />
+    <dramwind:Dialog ID="dlgMessageDifferencePrePackinglist" runat="server">
     <asp:Button ID="btnShowPrePackingList" Text="Show pre packing list" runat="server" OnClick="btnShowPrePackingList_Click" />
-    <dramwind:Dialog ID="dlgNoCoded" runat="server" />
+    </dramwind:Dialog>
+    <dramwind:Dialog ID="dlgNoCoded" runat="server">
     <obougrid:Grid ID="grdNoCoded" runat="server" AutoGenerateColumns="false">
       <Columns>
       </Columns>
@@ -619,6 +627,7 @@
     </obougrid:Grid>
     <asp:Button ID="btnApplyNoCoded" Text="Apply no coded" runat="server" />
     <input type="button" id="btnCancelNoCoded" value="Cancel no coded" runat="server" />
+    </dramwind:Dialog>
     <dramwind:Dialog ID="dlgInvoiceTemplate" runat="server">
     <asp:Label ID="lblMessage" runat="server" />
     <asp:Label ID="lblInvoiceTemplatedlg" runat="server" />

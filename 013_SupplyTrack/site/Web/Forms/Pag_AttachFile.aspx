@@ -47,7 +47,7 @@
     </asp:GridView>
     <asp:Button ID="btnApply" Text="Apply" runat="server" Visible="false" OnClick="btnApply_Click" />
     <asp:Button ID="btnDelete" Text="Delete" runat="server" OnClick="btnDelete_Click" />
-    <dramwind:Dialog ID="dlgRlatedInvoice" runat="server" />
+    <dramwind:Dialog ID="dlgRlatedInvoice" runat="server">
     <asp:Label ID="lblRIDT" runat="server" />
     <asp:GridView ID="grdRlatedInvoice" runat="server" AutoGenerateColumns="false" ShowFooter="true" OnPageIndexChanging="grdRlatedInvoiceIndexChanged" OnRowUpdating="grdRlatedInvoiceRowUpdating" OnRowDeleting="grdRlatedInvoiceRowDeleting" OnRowCancelingEdit="grdRlatedInvoiceCancelCommand">
         <Columns>
@@ -57,6 +57,7 @@
             </asp:TemplateField>
         </Columns>
     </asp:GridView>
+    </dramwind:Dialog>
     <dramwind:Dialog ID="dlgCompartir" runat="server" />
     <asp:Label ID="lblComentarioModal" runat="server" />
     Comentario modal <asp:TextBox ID="txtComentarioModal" runat="server" />

@@ -94,10 +94,11 @@
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
     <asp:UpdatePanel ID="udpDlgInvoiceTemplate" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <dramwind:Dialog ID="dlgInvoiceTemplate" runat="server" />
+    <dramwind:Dialog ID="dlgInvoiceTemplate" runat="server">
     <asp:Label ID="lblMessage" runat="server" />
     <asp:Label ID="lblInvoiceTemplate" runat="server" />
-    <asp:DropDownList ID="ddlInvoiceTemplate" runat="server" />
+    <asp:DropDownList ID="ddlInvoiceTemplate" runat="server" DataTextField="TemplateName" DataValueField="IdInvoiceTemplate" />
     <asp:Button ID="btnContinue" Text="Continue" runat="server" OnClick="btnContinue_Click" />
     <input type="button" id="Button1" runat="server" />
+    </dramwind:Dialog>
 </asp:Content>
