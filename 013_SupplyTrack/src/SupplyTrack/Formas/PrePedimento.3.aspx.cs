@@ -548,7 +548,7 @@ namespace SupplyTrack.Formas
                 ped.ImportePagoPECE = decimal.Parse(txtImportePago.Text);
             }
 
-            _objPedimentoBLL.UpdateLineaCaptura(ped);
+            objPedimentoBLL.UpdateLineaCaptura(ped);
             dlgSaveBankFields.VisibleOnLoad = false;
 
         }
