@@ -393,5 +393,38 @@ namespace SupplyTrack.Tests.Modules
             Assert.Equal("100.00", System.Text.RegularExpressions.Regex.Match(c.Html, "lblFletesST\">([^<]*)<").Groups[1].Value);
             Assert.Equal("10.00", System.Text.RegularExpressions.Regex.Match(c.Html, "lblSegurosST\">([^<]*)<").Groups[1].Value);
         }
+
+        [Fact]
+        public void RectificarAsksItsConfirmInItsDialogAndAcceptOpensTheRectification()
+        {
+            var c = new SiteClient(site);
+            c.Get("/Formas/ConsultarPrepedimentos.aspx");
+            // pedimento 6052601, patent 3420, customs office 240: Rectificar shows the dialog holding its message and its two buttons
+            c.Post(new Dictionary<string, string> { { "txtNumeroPedimentoR1", "6052601" }, { "txtPatenteR1", "3420" }, { "txtAduanaR1", "240" }, { "btnRectificar", "x" } });
+            string dialog = System.Text.RegularExpressions.Regex.Match(c.Html, "id=\"[^\"]*dlgRectificarPedimento\" style=\"display:block.*?</div>\\s*</div>",
+                System.Text.RegularExpressions.RegexOptions.Singleline).Value;
+            Assert.Contains("btnAcceptRectificacion", dialog);
+            Assert.Contains("btnCancelRectificacion", dialog);
+            Assert.Contains("Confirme la rectificaci", dialog);
+            // Accept opens the pedimento to rectify
+            c.Post(new Dictionary<string, string> { { "btnAcceptRectificacion", "x" } });
+            Assert.Contains("Prepedimento.aspx?IdPrepedimento=52601&IdTipoOperacion=1&IdPedimentoRectificar=52601&Nuevo=1", c.Url);
+        }
+
+        [Fact]
+        public void SaveBankFieldsAsksInItsDialogAndContinueStoresThem()
+        {
+            Scalar("DELETE FROM GT_PagoPedimentoSAAIM3 WHERE IdPrepedimento = 52601");
+            var c = new SiteClient(site);
+            c.Get("/Formas/Prepedimento.aspx?IdPrepedimento=52601&IdTipoOperacion=1");
+            c.Post(new Dictionary<string, string> { { "txtLineaCaptura", "LC134000222" }, { "txtImportePago", "1500.25" }, { "btnSaveBankFields", "x" } });
+            string dialog = System.Text.RegularExpressions.Regex.Match(c.Html, "id=\"[^\"]*dlgSaveBankFields\" style=\"display:block.*?</div>\\s*</div>",
+                System.Text.RegularExpressions.RegexOptions.Singleline).Value;
+            Assert.Contains("btnContinueBankFields", dialog);
+            Assert.Contains("btnCancelBankFields", dialog);
+            c.Post(new Dictionary<string, string> { { "btnContinueBankFields", "x" } });
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM GT_PagoPedimentoSAAIM3 WHERE IdPrepedimento = 52601"
+                + " AND LineaCaptura = 'LC134000222' AND PagoTotal = 1500.25")));
+        }
     }
 }
