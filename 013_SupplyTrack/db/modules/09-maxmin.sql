@@ -195,12 +195,7 @@ INSERT IGNORE INTO ST_Causa (IdCausa, IdDocumentType, Nombre, Name, IsDefault, A
 DELIMITER //
 CREATE OR REPLACE PROCEDURE ST_SelectMaxMinConfirmationRecipients(IN idMaxMinEvent INT, IN actores VARCHAR(500), IN login VARCHAR(50), IN idCompany INT)
 BEGIN
-  SELECT u.Email, u.Login, COALESCE(u.IdiomaNotificacion, 'es') AS NotificationLanguage
-  FROM GT_USERS u
-  WHERE u.Login = login AND u.Email IS NOT NULL AND REPLACE(COALESCE(actores, ''), ',', '') <> '';
-  SELECT DISTINCT COALESCE(u.IdiomaNotificacion, 'es') AS NotificationLanguage
-  FROM GT_USERS u
-  WHERE u.Login = login AND u.Email IS NOT NULL AND REPLACE(COALESCE(actores, ''), ',', '') <> '';
+  CALL ST_SelectReleaseNotificationRecipients(idMaxMinEvent, actores, login, idCompany, NULL); -- the same recipients as a release's
 END //
 CREATE OR REPLACE PROCEDURE ST_SelectMaxMinConfirmationNotificationData(IN idMaxMinEvent INT, IN login VARCHAR(50), IN culture VARCHAR(10))
 BEGIN
