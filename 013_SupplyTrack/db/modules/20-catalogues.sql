@@ -89,9 +89,9 @@ ALTER TABLE ST_ConsecutiveNumbersXPatente ADD COLUMN IF NOT EXISTS IdConsecutive
 -- Pag_SearchMovementNotice's file: one a day from 1, or from the start of the patent's range up to its end)
 ALTER TABLE ST_ConsecutiveNumbersXPatente ADD COLUMN IF NOT EXISTS ConsecutiveNumber INT NOT NULL DEFAULT 0,
   ADD COLUMN IF NOT EXISTS JulianoDay INT NULL;
--- Patent 3901's SAAI M3 file numbers (Patentes1's range of consecutive numbers)
-INSERT IGNORE INTO ST_ConsecutiveNumbersXPatente (IdPatente, Kind, ConsecutiveNumberStarting, ConsecutiveNumberEnding) VALUES
-  (3901, 'SAAIM3', 1, 500);
+-- Patent 3901's SAAI M3 file numbers (Patentes1's range of consecutive numbers, the file name's consecutive)
+INSERT IGNORE INTO GT_ConsecutiveNumberXPatentSAAIm3 (IdConsecutiveNumberXPatentSAAIm3, PatentNumber, IdPatente, ConsecutiveNumber, JustinianoDay,
+  ConsecutiveNumberStarting, ConsecutiveNumberEnding) VALUES (3901, 3901, 3901, 0, 0, 1, 500);
 
 -- The ports of an aduana (the ports are GT_CATALOGOS entries too, domain 47)
 CREATE TABLE IF NOT EXISTS GT_PuertosXAduana (
