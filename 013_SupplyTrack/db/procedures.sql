@@ -1047,8 +1047,8 @@ BEGIN
          IF(p.Activo = 1, 'True', 'False') AS Activo, p.Estatus, COALESCE(p.CreatedBy, 'U') AS CreatedBy,
          p.ElectronicAcknowledgePedComplete, IF(p.ElectronicPayment = 1, 'True', 'False') AS Electronico,
          CASE p.TipoOperacion WHEN 1 THEN 'IMP' ELSE 'EXP' END AS Operacion,
-         '' AS Banco, '' AS CodigoBanco, '' AS Caja, '' AS Turno, '' AS LineaCaptura, '' AS NumeroTransaccionSAT,
-         '' AS FechaPagoBanco, '' AS HoraPagoBanco, 0 AS ImportePagoPECE, 0 AS PagoEfectivo, 0 AS PagoTotal,
+         '' AS Banco, '' AS CodigoBanco, '' AS Caja, '' AS Turno, COALESCE(pp.LineaCaptura, '') AS LineaCaptura, '' AS NumeroTransaccionSAT,
+         '' AS FechaPagoBanco, '' AS HoraPagoBanco, COALESCE(pp.PagoTotal, 0) AS ImportePagoPECE, 0 AS PagoEfectivo, 0 AS PagoTotal,
          '' AS FechaAutorizacion, '' AS NombreAutorizo, COALESCE(p.MotiveAuthorize, '') AS MotiveAuthorize
   FROM GT_Prepedimento p
     LEFT JOIN (SELECT d.IdPrepedimento, SUM(d.ValorDolares) AS Valor FROM GT_DetallePrepedimento d GROUP BY d.IdPrepedimento) v
@@ -1065,6 +1065,7 @@ BEGIN
     LEFT JOIN GT_CATALOGOS te ON te.IdCatalogo = p.IdTransporteEntrada
     LEFT JOIN GT_CATALOGOS ta ON ta.IdCatalogo = p.IdTransporteArribo
     LEFT JOIN GT_CATALOGOS ts ON ts.IdCatalogo = p.IdTransporteSalida
+    LEFT JOIN GT_PagoPedimentoSAAIM3 pp ON pp.IdPrepedimento = p.IdPrepedimento
   WHERE p.IdPrepedimento = idPrepedimento;
   SELECT c.IdPartida, cu.Clave AS Contribucion, c.TipoTasa, c.Tasa, CAST(c.IdFormaPago AS CHAR) AS FormaPago, c.Importe
   FROM GT_ContribucionesXPedimentoSAAIM3 c JOIN GT_Cuotas cu ON cu.IdCuota = c.IdCuota
