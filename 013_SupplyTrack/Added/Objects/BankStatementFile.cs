@@ -23,6 +23,8 @@ namespace SupplyTrack.Objects
         public string NumeroCuenta { get; set; }
         public string RazonSocial { get; set; }
         public string Sucursal { get; set; }
+        /// <summary>The account holder's tax id (RFC; ConsultarCuentas' hidden column, the picker's lblTaxID).</summary>
+        public string TaxID { get; set; }
         public DateTime? UploadDate { get; set; }
         public string User { get; set; }
     }

@@ -17,7 +17,7 @@
             <asp:BoundColumn DataField="Sucursal" />
             <asp:BoundColumn DataField="RazonSocial" />
             <asp:BoundColumn DataField="Moneda" />
-            <asp:TemplateColumn Visible="false" />
+            <asp:BoundColumn DataField="TaxID" Visible="false" />
         </Columns>
     </asp:DataGrid>
 </asp:Content>
