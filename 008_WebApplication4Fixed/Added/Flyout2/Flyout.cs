@@ -7,9 +7,9 @@ namespace DrameTec.Flyout2
     /// <summary>
     /// A pop-up panel holding its child controls, shown next to the control named by AttachTo while the mouse
     /// is over it. On the client the script object named by its ClientID opens it (Open), closes it (Close)
-    /// and attaches it to another element (AttachTo).
+    /// and attaches it to another element (AttachTo). Like the real control it is a naming container for its children.
     /// </summary>
-    public class Flyout : Panel
+    public class Flyout : Panel, INamingContainer
     {
         /// <summary>The ID of the control the flyout opens from; none when empty.</summary>
         public string AttachTo
