@@ -37,6 +37,7 @@ function igualarows(j, grid1, grid2) {
 function cambia_hover(button, panel) {
     button = stControl(button); panel = stControl(panel);
     if (!button || !panel) return;
+    if (!panel.nodeType && panel.Open) { if (!panel.stAttached) panel.AttachTo(panel.stAttached = button); return panel.Open(button); } // a flyout's script object (Pag_BLHouseMenu): opens and closes as the flyout
     panel.style.display = 'block';
     panel.style.visibility = 'visible';
     button.onmouseout = function () { panel.style.display = 'none'; };
