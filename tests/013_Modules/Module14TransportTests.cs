@@ -264,5 +264,27 @@ namespace SupplyTrack.Tests.Modules
             Assert.Contains(">UBPROV001<", s.Html);
             Assert.Contains(">CLN01<", s.Html);
         }
+
+        [Fact]
+        public void ThePackageIdentifiersFlyoutFiltersAndPages()
+        {
+            Scalar("INSERT INTO ST_PackageIdentifier (IdPackageIdentifier, IdPackingList, Number, IdPackageType, IdPart, Quantity, SerialNumber, Active, IdBLPackage, IdPackingListDetail) " +
+                   "SELECT 9700 + seq, 9001, CONCAT('T14ID-', LPAD(seq, 3, '0')), 1, 901, 1, CONCAT('T14SN-', seq), 1, 9001, 9001 FROM seq_1_to_14");
+            try
+            {
+                var c = new SiteClient(site);
+                c.Get("/WEB/Forms/Pop_AddCustomPackage.aspx?ListaPLD=&ListaBLP=9001,9002&IdPackingList=9001");
+                Assert.Contains("grdPackages$ctl02$FlyoutVer$grdIdentifier", c.Html);
+                c.Post(new Dictionary<string, string> { { "ctl00$ContentPlaceHolder1$grdPackages$ctl02$FlyoutVer$grdIdentifier$ctl12$txtNumber", "T14ID-007" },
+                    { "ctl00$ContentPlaceHolder1$grdPackages$ctl02$FlyoutVer$btnFilter", "Filter" } });
+                Assert.Matches(">\\s*T14ID-007\\s*<", c.Html);
+                Assert.DoesNotContain("T14ID-006", c.Html);
+                c.Get("/WEB/Forms/Pop_AddCustomPackage.aspx?ListaPLD=&ListaBLP=9001,9002&IdPackingList=9001");
+                c.Post(new Dictionary<string, string> { { "__EVENTARGUMENT", "Page$2" } }, "ctl00$ContentPlaceHolder1$grdPackages$ctl02$FlyoutVer$grdIdentifier"); // its pager "2"
+                Assert.Contains("T14ID-014", c.Html);
+                Assert.DoesNotContain("T14ID-001", c.Html);
+            }
+            finally { Scalar("DELETE FROM ST_PackageIdentifier WHERE IdPackageIdentifier BETWEEN 9701 AND 9714"); }
+        }
     }
 }

@@ -211,5 +211,28 @@ namespace SupplyTrack.Tests.Modules
             Assert.Matches(new Regex("<tr[^>]*>(?:(?!</tr>).)*>3420<(?:(?!</tr>).)*Apoderado aduanal(?:(?!</tr>).)*</tr>", RegexOptions.Singleline), c.Html);
             Assert.Matches(new Regex("<tr[^>]*>(?:(?!</tr>).)*>3901<(?:(?!</tr>).)*Agente aduanal(?:(?!</tr>).)*</tr>", RegexOptions.Singleline), c.Html);
         }
+
+        [Fact]
+        public void SaaiM3ConsecutiveNumbersAreKeptAndShownAgain()
+        {
+            Scalar("DELETE FROM GT_ConsecutiveNumberXPatentSAAIm3 WHERE IdPatente = 3 OR (IdPatente IS NULL AND PatentNumber = 3420)");
+            var c = new SiteClient(site, culture: "en-US");
+            c.Get("/Formas/Patentes1.aspx?Numero=3420"); // patent 3420 of the company (IdPatente 3) selected
+            c.Post(new Dictionary<string, string> { { "btnConsecutiveNumbersSAAIM3", "x" } });
+            c.Post(new Dictionary<string, string> { { "txtConsecutivoInicialSAAIM3", "120" }, { "txtConsecutivoFinalSAAIM3", "480" },
+                { "btnAcceptConsecutiveNumbersSAAIM3", "x" } });
+            Assert.Equal("120-480", Scalar("SELECT CONCAT(ConsecutiveNumberStarting, '-', ConsecutiveNumberEnding) FROM GT_ConsecutiveNumberXPatentSAAIm3 " +
+                "WHERE IdPatente = 3 AND PatentNumber = 3420"));
+
+            c.Get("/Formas/Patentes1.aspx?Numero=3420");
+            Assert.Matches("<input(?=[^>]*id=\"[^\"]*txtConsecutivoInicialSAAIM3\")(?=[^>]*value=\"120\")", c.Html);
+            Assert.Matches("<input(?=[^>]*id=\"[^\"]*txtConsecutivoFinalSAAIM3\")(?=[^>]*value=\"480\")", c.Html);
+
+            c.Post(new Dictionary<string, string> { { "btnConsecutiveNumbersSAAIM3", "x" } });
+            c.Post(new Dictionary<string, string> { { "txtConsecutivoInicialSAAIM3", "130" }, { "txtConsecutivoFinalSAAIM3", "490" },
+                { "btnAcceptConsecutiveNumbersSAAIM3", "x" } });
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM GT_ConsecutiveNumberXPatentSAAIm3 WHERE IdPatente = 3")));
+            Assert.Equal("130-490", Scalar("SELECT CONCAT(ConsecutiveNumberStarting, '-', ConsecutiveNumberEnding) FROM GT_ConsecutiveNumberXPatentSAAIm3 WHERE IdPatente = 3"));
+        }
     }
 }

@@ -366,5 +366,17 @@ namespace SupplyTrack.Tests.Modules
             Assert.Equal(mails + 2, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM MensajeCorreo WHERE Modulo = 'CI' AND IdDocumento = '12202'")));
             Scalar("DELETE FROM GT_Instrucciones WHERE IdInstruccion = " + id);
         }
+
+        [Fact]
+        public void AMultiLineBoxHoldsNoIndentation()
+        {
+            var c = new SiteClient(site);
+            c.Get("/Formas/CartaInstrucciones.aspx?IdCI=12202");
+            Assert.Matches("<textarea[^>]*txtInstruccionNueva\"[^>]*>\r?\n</textarea>", c.Html);
+            Assert.DoesNotMatch("<textarea[^>]*>\r?\n\t", c.Html);
+            c.Get("/WEB/Forms/Pag_MaxMinConfirmation.aspx?Id=9101");
+            Assert.Matches("<textarea[^>]*txtAuthorizeRejectRemarks\"[^>]*>\r?\n</textarea>", c.Html);
+            Assert.DoesNotMatch("<textarea[^>]*>\r?\n\t", c.Html);
+        }
     }
 }
