@@ -23,7 +23,7 @@
         <tr><td><asp:Label ID="lblSummaryCritical" runat="server" /></td><td><asp:Label ID="lblReference" runat="server" /></td></tr>
         <tr><td></td><td><asp:Label ID="lblStatus" runat="server" />
             <input type="button" id="btnRemarks" runat="server" value="..." />
-            <dramflyo:Flyout ID="flyRemarks" runat="server"><asp:Label ID="lblRemarks" runat="server" /></dramflyo:Flyout>
+            <dramflyo:Flyout ID="flyRemarks" runat="server" AttachTo="btnRemarks"><asp:Label ID="lblRemarks" runat="server" /></dramflyo:Flyout>
             <asp:Label ID="lblCritical" runat="server" Visible="false" /></td></tr>
         <tr><td></td><td><asp:Label ID="lblSupplier" runat="server" /> <asp:Label ID="lblCustomer" runat="server" /></td></tr>
         <tr><td></td><td><asp:HiddenField ID="idOrigin" runat="server" /><asp:Label ID="lblOrigin" runat="server" /></td></tr>
