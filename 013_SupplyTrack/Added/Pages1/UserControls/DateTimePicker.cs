@@ -2,6 +2,7 @@
 // first-commit file holds it. It keeps the chosen date in a text box of its own, written and read in the user's culture.
 using System;
 using System.Globalization;
+using System.Text.RegularExpressions;
 using System.Web.UI.WebControls;
 
 namespace SupplyTrack.WEB.UserControls
@@ -23,7 +24,9 @@ namespace SupplyTrack.WEB.UserControls
             {
                 EnsureChildControls();
                 DateTime date;
-                return DateTime.TryParse(txtDate.Text, UserCulture, DateTimeStyles.None, out date) ? date : (DateTime?)null;
+                // as the site's other date boxes (their 99/99/9999 mask), digits typed alone are read as the date in that mask
+                string text = Regex.Replace(txtDate.Text.Trim(), @"^(\d\d)(\d\d)(\d{4})$", "$1/$2/$3");
+                return DateTime.TryParse(text, UserCulture, DateTimeStyles.None, out date) ? date : (DateTime?)null;
             }
             set
             {
