@@ -283,11 +283,16 @@ INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, IdCatalogoP, Codigo, Nom
   (71542, 53, NULL, 'RED', 'Redondo', 'Round trip', NULL, NULL, 1),
   (71551, 73, NULL, 'FIJ', 'Fijo', 'Fixed', NULL, NULL, 1),
   (71552, 73, NULL, 'VAR', 'Variable', 'Variable', NULL, NULL, 1);
-INSERT IGNORE INTO ST_Port (IdPort, Name, LOCODE, City, State, Country) VALUES
-  (1501, 'Nuevo Laredo', 'MXNLD', 'Nuevo Laredo', 'Tamaulipas', 'México'),
-  (1502, 'Monterrey', 'MXMTY', 'Monterrey', 'Nuevo León', 'México'),
-  (1503, 'Laredo', 'USLRD', 'Laredo', 'Texas', 'Estados Unidos'),
-  (1504, 'Manzanillo', 'MXZLO', 'Manzanillo', 'Colima', 'México');
+-- the ports' cities (domain 10), by which ConsultarRutaLogistica's Cd origen / Cd destino find the routes: Monterrey (1931),
+-- Manzanillo under its state Colima (domain 23) of Mexico (193); Nuevo Laredo's and Laredo's are set by module 28
+INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, IdCatalogoP, Codigo, Nombre, Name, Activo) VALUES
+  (71561, 23, 193, 'COL', 'Colima', 'Colima', 1),
+  (71562, 10, 71561, 'ZLO', 'Manzanillo', 'Manzanillo', 1);
+INSERT IGNORE INTO ST_Port (IdPort, Name, LOCODE, City, State, Country, IdCity) VALUES
+  (1501, 'Nuevo Laredo', 'MXNLD', 'Nuevo Laredo', 'Tamaulipas', 'México', NULL),
+  (1502, 'Monterrey', 'MXMTY', 'Monterrey', 'Nuevo León', 'México', 1931),
+  (1503, 'Laredo', 'USLRD', 'Laredo', 'Texas', 'Estados Unidos', NULL),
+  (1504, 'Manzanillo', 'MXZLO', 'Manzanillo', 'Colima', 'México', 71562);
 INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, IdCatalogoP, Codigo, Nombre, Name, StringVar3, StringVar4, Activo) VALUES
   (71501, 15, 71511, 'KM', 'Kilómetro', 'Kilometer', '71511', 'D', 1),
   (71502, 15, 71511, 'MI', 'Milla', 'Mile', '71511', 'D', 1),

@@ -28,6 +28,22 @@
     Cd origen <asp:TextBox ID="txtCdOrigen" runat="server" />
     <input type="hidden" id="txtIdCdDestino" runat="server" />
     Cd destino <asp:TextBox ID="txtCdDestino" runat="server" />
+    <script type="text/javascript">
+    function rutaCiudad(box, hidden) {
+        $('#' + box).autocomplete({
+            source: function (request, response) {
+                $.ajax({ url: '<%= ResolveUrl("~/Reportes/Autocomplete/Catalogos.asmx/GetListCity") %>', type: 'POST', contentType: 'application/json; charset=utf-8', dataType: 'json',
+                    data: JSON.stringify({ value: JSON.stringify({ Value: request.term }) }),
+                    success: function (data) { response($.map(data.d, function (item) { return { label: item.Value, value: item.Value, id: item.ID }; })); }
+                });
+            },
+            select: function (event, ui) { $('#' + hidden).val(ui.item.id); },
+            change: function (event, ui) { if (!ui.item) { $(this).val(''); $('#' + hidden).val(''); } }
+        });
+    }
+    rutaCiudad('<%= txtCdOrigen.ClientID %>', '<%= txtIdCdOrigen.ClientID %>');
+    rutaCiudad('<%= txtCdDestino.ClientID %>', '<%= txtIdCdDestino.ClientID %>');
+    </script>
     Origin <uc:SupplyTrackSearchPort ID="spOrigin" runat="server" OnValidated="ports_Validated" />
     Destination <uc:SupplyTrackSearchPort ID="spDestination" runat="server" OnValidated="ports_Validated" />
     CP origen <asp:TextBox ID="txtCPOrigen" runat="server" />
