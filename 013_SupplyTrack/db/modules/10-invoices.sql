@@ -722,6 +722,41 @@ BEGIN
 END //
 DELIMITER ;
 
+-- clsNotificaciones.ConsultarDatosNotificacionOrdenes (the order notices of OldFacturas' Generar orden, OrdenCompraBLL and
+-- FacturaCompraBLL, OC/OV): the order (Numero for the subject, Fecha and FechaEntrega written out in the recipients'
+-- language, its destination IdUbicacionDestino, and the names NotificacionOrdenCompra.xslt shows) and the users its
+-- notification may go to by actor: URG the acting user (the sender), PC the supplier's contact (a sale's customer's), CV
+-- and UD the user who made the order, COM the company's contact; TR (the carrier) none here
+DELIMITER //
+CREATE OR REPLACE PROCEDURE GT_ConsultarDatosNotificacionOrdenes(IN id INT, IN login VARCHAR(50), IN culture VARCHAR(10))
+BEGIN
+  SELECT o.IdOrden, o.NumeroOrden AS Numero, o.NumeroOrden, COALESCE(o.FechaOrden, o.FechaCreacion, NOW()) AS Fecha,
+         COALESCE(o.FechaEntrega, o.FechaOrden, NOW()) AS FechaEntrega, 'False' AS Temporary, COALESCE(o.IdUbicacion, 0) AS IdUbicacionDestino,
+         p.RazonSocial AS ProveedorCliente_, c.RazonSocial AS EntidadCompradorVendedor, d.Descripcion AS UbicacionDestino,
+         de.RazonSocial AS EntidadDestino,
+         u.Login AS URG_Login, u.UserName AS URG_Nombre, u.Email AS URG_Email, u.IdiomaNotificacion AS URG_IdiomaNotificacion,
+         pc.Login AS PC_Login, pc.Email AS PC_Email, pc.IdiomaNotificacion AS PC_IdiomaNotificacion,
+         CASE WHEN pc.Active = 1 THEN 'True' ELSE 'False' END AS PC_Activo,
+         cv.Login AS CV_Login, cv.Email AS CV_Email, cv.IdiomaNotificacion AS CV_IdiomaNotificacion,
+         CASE WHEN cv.Active = 1 THEN 'True' ELSE 'False' END AS CV_Activo,
+         cv.Login AS UD_Login, cv.Email AS UD_Email, cv.IdiomaNotificacion AS UD_IdiomaNotificacion,
+         CASE WHEN cv.Active = 1 THEN 'True' ELSE 'False' END AS UD_Activo,
+         com.Login AS COM_Login, com.Email AS COM_Email, com.IdiomaNotificacion AS COM_IdiomaNotificacion,
+         CAST(NULL AS CHAR(50)) AS TR_Login, CAST(NULL AS CHAR(100)) AS TR_Nombre, CAST(NULL AS CHAR(30)) AS TR_Telefono,
+         CAST(NULL AS CHAR(100)) AS TR_Email, CAST(NULL AS CHAR(5)) AS TR_IdiomaNotificacion
+  FROM ST_OrdenCompra o
+  LEFT JOIN GT_ENTIDADES p ON p.IdEntidad = COALESCE(o.IdProveedor, o.IdCliente)
+  LEFT JOIN GT_USERS pc ON pc.Login = p.Contacto
+  LEFT JOIN GT_ENTIDADES c ON c.IdEntidad = o.IdCompania
+  LEFT JOIN GT_USERS com ON com.Login = c.Contacto
+  LEFT JOIN GT_USERS cv ON cv.Login = o.Login
+  LEFT JOIN GT_UBICACIONES d ON d.IdUbicacion = o.IdUbicacion
+  LEFT JOIN GT_ENTIDADES de ON de.IdEntidad = d.IdEntidad
+  LEFT JOIN GT_USERS u ON u.Login = login
+  WHERE o.IdOrden = id;
+END //
+DELIMITER ;
+
 -- The material types a company takes as miscellaneous (MaterialTypeMiscelaneousDAL: Pop_AddEditInvoiceItem)
 CREATE TABLE IF NOT EXISTS ST_MaterialTypeMiscelaneous (
   IdCompany INT NOT NULL,
