@@ -252,7 +252,8 @@ BEGIN
   SELECT e.IdEntidad AS IDENTIDAD, e.IdEntidadP, e.NumeroEntidad, e.Tipo, e.RazonSocial, e.NombreCorto, e.RFC,
          e.Dir1, e.Dir2, e.Telefono1, e.Contacto, e.Activo, e.Ciudad, e.Estado, e.Pais, e.CP, e.IdPais,
          e.NumeroEntidad AS NumeroCorporativo, e.IdEstado, e.IdCiudad, e.Productor, e.IsDummy, e.URLLogo, e.Telefono2, e.Fax, e.Email,
-         e.pgWeb1, e.pgWeb2, e.Siglas, e.CURP, e.IdGiro, e.IdDefaultLocation, e.IdDefaultInvoiceType, e.CAAT
+         e.pgWeb1, e.pgWeb2, e.Siglas, e.CURP, e.IdGiro, e.IdDefaultLocation, e.IdDefaultInvoiceType, e.CAAT,
+         e.RepresentanteLegal, e.RFCRepresentanteLegal
   FROM GT_ENTIDADES e
   WHERE e.Productor = 1 AND (IdCompania IS NULL OR e.IdEntidadP = IdCompania)
     AND (numeroEntidad IS NULL OR numeroEntidad IN ('', '%') OR e.NumeroEntidad LIKE numeroEntidad)

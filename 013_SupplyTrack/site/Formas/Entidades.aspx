@@ -205,8 +205,8 @@
             <asp:BoundColumn DataField="Productor" />
             <asp:BoundColumn DataField="NombreCorto" />
             <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
+            <asp:BoundColumn DataField="RepresentanteLegal" />
+            <asp:BoundColumn DataField="RFCRepresentanteLegal" />
             <asp:BoundColumn />
             <asp:BoundColumn />
             <asp:BoundColumn />
