@@ -60,7 +60,7 @@ namespace DrameTec.Window
             writer.AddStyleAttribute(HtmlTextWriterStyle.ZIndex, "1001");
             writer.AddStyleAttribute(HtmlTextWriterStyle.BackgroundColor, "#fff");
             writer.AddStyleAttribute("border", "1px solid #888");
-            if (CssClass.Length == 0) writer.AddAttribute(HtmlTextWriterAttribute.Class, "dtWindow");
+            if (CssClass.Length == 0) writer.AddAttribute(HtmlTextWriterAttribute.Class, "dtWindow ui-front"); // ui-front: jQuery UI puts the suggestion lists of the lookup boxes inside the window, above its overlay
             base.AddAttributesToRender(writer);
         }
 

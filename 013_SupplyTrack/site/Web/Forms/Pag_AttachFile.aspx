@@ -52,7 +52,7 @@
     <asp:GridView ID="grdRlatedInvoice" runat="server" AutoGenerateColumns="false" ShowFooter="true" OnPageIndexChanging="grdRlatedInvoiceIndexChanged" OnRowUpdating="grdRlatedInvoiceRowUpdating" OnRowDeleting="grdRlatedInvoiceRowDeleting" OnRowCancelingEdit="grdRlatedInvoiceCancelCommand">
         <Columns>
             <asp:TemplateField>
-                <ItemTemplate><asp:Label ID="lblAttFI" runat="server" /><asp:Button ID="btnDeleteAT" Text="Delete AT" runat="server" CommandName="Delete" /></ItemTemplate>
+                <ItemTemplate><asp:Label ID="lblAttFI" runat="server" Text='<%# Eval("NumeroFactura") %>' /><asp:Button ID="btnDeleteAT" Text="Delete AT" runat="server" CommandName="Delete" /></ItemTemplate>
                 <FooterTemplate><uc:SupplyTrackAutocompleteInvoiceByPedimento ID="idFacturaByPedimento" runat="server" WebServiceType="SelectInvoiceByPedimentoWS" /><asp:Button ID="btnAddAT" Text="Add AT" runat="server" OnClick="On_clickBtnAddAT" /><asp:Button ID="btnApplyAT" Text="Apply AT" runat="server" OnClick="On_clickBtnApplyAT" /><asp:Button ID="btnCancelAT" Text="Cancel AT" runat="server" OnClick="On_clickBtnCancel" /></FooterTemplate>
             </asp:TemplateField>
         </Columns>
