@@ -25,7 +25,7 @@
     <dramcale:Calendar ID="calEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" />
     <ajax:MaskedEditExtender ID="meeEndDate" runat="server" TargetControlID="txtEndDate" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblType" runat="server" />
-    Type <asp:RadioButtonList ID="rblType" runat="server" />
+    Type <asp:RadioButtonList ID="rblType" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Import %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Export %>" /></asp:RadioButtonList>
     <asp:Label ID="lblExchangeRate" runat="server" />
     Exchange rate <asp:TextBox ID="txtExchangeRate" runat="server" />
     <asp:Label ID="lblToExchangeRate" runat="server" />
