@@ -5,7 +5,8 @@
 // new one are stored with their totals (before, 0); a manual discharge of the
 // regularization 6000603 (A3) takes part of a domestic sale's result and is found again; the volume of operations
 // (Pag_ReporteVolumetrico) is filtered by the customs office and transport type picked; a discharge's details, an
-// original item ticked with its quantity and units, are generated and stored.
+// original item ticked with its quantity and units, are generated and stored; a discharge whose date is typed as digits
+// alone in Pop_AddPrepedimentoDescargos is stored with that date.
 using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
@@ -252,6 +253,25 @@ namespace SupplyTrack.Tests.Modules
             c.Post(new Dictionary<string, string> { { "txtAutoCompleteAdd", folio }, { "hfdId", destruction.ToString() }, { "hfdName", folio }, { "btnApply", "OK" } });
             Assert.Contains(folio, c.Html);
             Assert.Equal(0L, Convert.ToInt64(Scalar(results)));
+        }
+
+        [Fact]
+        public void ADischargeWithItsDateTypedAsDigitsIsStoredWithThatDate()
+        {
+            // Pop_AddPrepedimentoDescargos of pedimento 603: New, the original pedimento 7000138 (patent 3420, aduana 240,
+            // clave A3, fraction 72091601, 4 Kilo) with its operation date typed as digits alone (05032026), Add new
+            Scalar("DELETE FROM GT_PrepedimentoDescargo WHERE IdPrepedimento = 603 AND NumeroPedimentoOriginal = 7000138");
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pop_AddPrepedimentoDescargos.aspx?IdPrepedimento=603");
+            c.Post(new Dictionary<string, string> { { "btnNew", "New" } });
+            c.Post(new Dictionary<string, string> { { "txtAnioPedimentoN", "2026" }, { "txtNumeroPedimentoN", "7000138" }, { "txtPatenteN", "3420" },
+                { "txtAduanaN", "240" }, { "txtClaveN", "A3" }, { "dtpFechaOpN$txtDate", "05032026" }, { "txtHTSCodeN", "72091601" },
+                { "ddlUMN", "1" }, { "txtCantidadN", "4" }, { "chkActivoN", "on" }, { "btnAddNew", "Add new" } });
+
+            // stored on 5 March 2026 (as the site's other date boxes read digits typed alone: their 99/99/9999 mask), and listed
+            Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM GT_PrepedimentoDescargo WHERE IdPrepedimento = 603"
+                + " AND NumeroPedimentoOriginal = 7000138 AND FechaOperacionOriginal = '2026-03-05'")));
+            Assert.Contains("05/03/2026", c.Html);
         }
     }
 }

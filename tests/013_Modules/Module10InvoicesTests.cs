@@ -14,7 +14,8 @@
 // from /Formas/ with CertificadOrigen's query string, is added to the certificate with the criterion picked; the line of
 // INV-10931, ticked in OldFacturas, is unlinked from the order line it bills (OC-10801) and stays on the invoice; sales
 // invoice FV-54401, picked in OldFacturas, prints (ImpresionDocumentos' Continuar) with its line; purchase INV-10931, saved
-// without its customer, opens its transport documents from OldFacturas with the company as customer.
+// without its customer, opens its transport documents from OldFacturas with the company as customer; purchase INV-A902
+// makes its order from OldFacturas (Generar orden), its lines linked to it, and the order's notice is logged.
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using MySqlConnector;
@@ -328,6 +329,30 @@ namespace SupplyTrack.Tests.Modules
             Assert.Matches("<option selected=\"selected\" value=\"70703\">", c.Html);
             c.Post(new Dictionary<string, string> { { "txtFraccion", "72091601" }, { "txtCantidadUMC", "220" }, { "btnSave", "OK" } });
             Assert.Equal("220.0000,10301,70703", System.Convert.ToString(Scalar("SELECT CONCAT(CantidadUMC, ',', IdFraccion, ',', IdUMC) FROM FacturaDetalle WHERE IdDetalleFactura = 16011")));
+        }
+
+        [Fact]
+        public void AnOldInvoiceMakesItsOrderAndSendsItsNotice()
+        {
+            // INV-A902 (supplier 903, MP-901 800 and MP-902 2000), picked in OldFacturas, Generar orden: the order with both
+            // lines, the invoice's lines linked to it, and its notice (OC, Generar) made and logged in MensajeCorreo
+            Scalar("DELETE x FROM ST_FacturaXOrdenCompra x JOIN ST_PartesXOrdenCompra d ON d.IdPartesXOrdenCompra = x.IdPartesXOrdenCompra " +
+                "JOIN ST_OrdenCompra o ON o.IdOrden = d.IdOrden WHERE o.NumeroOrden = 'INV-A902'; " +
+                "DELETE d FROM ST_PartesXOrdenCompra d JOIN ST_OrdenCompra o ON o.IdOrden = d.IdOrden WHERE o.NumeroOrden = 'INV-A902'; " +
+                "DELETE FROM ST_OrdenCompra WHERE NumeroOrden = 'INV-A902'");
+            var c = new SiteClient(site);
+            c.Get("/Forms/OldFacturas.aspx?TipoFactura=C");
+            c.Post(new Dictionary<string, string> { { "txtFolio", "INV-A902" }, { "btnBuscar", "Buscar" } });
+            c.Post(new Dictionary<string, string>(), "grdFacturas$ctl01$lnkSeleccionar");
+            c.Post(new Dictionary<string, string> { { "btnOrdenAutomatica", "Generar orden" } });
+            Assert.DoesNotContain("Object reference", c.Html);
+            string id = System.Convert.ToString(Scalar("SELECT MAX(IdOrden) FROM ST_OrdenCompra WHERE NumeroOrden = 'INV-A902' AND IdProveedor = 903"));
+            Assert.False(string.IsNullOrEmpty(id));
+            Assert.Equal(2L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_PartesXOrdenCompra WHERE IdOrden = " + id +
+                " AND ((IdParte = 901 AND CantidadUMC = 800) OR (IdParte = 902 AND CantidadUMC = 2000))")));
+            Assert.Equal(2L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_FacturaXOrdenCompra x JOIN ST_PartesXOrdenCompra d " +
+                "ON d.IdPartesXOrdenCompra = x.IdPartesXOrdenCompra WHERE d.IdOrden = " + id + " AND x.IdDetalleFactura IN (605, 606)")));
+            Assert.Equal("Notificacion orden compra INV-A902", Scalar("SELECT Asunto FROM MensajeCorreo WHERE Modulo = 'OC' AND IdDocumento = '" + id + "'"));
         }
     }
 }

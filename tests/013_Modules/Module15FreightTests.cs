@@ -2,7 +2,8 @@
 // stored and shown again, and Pag_CopyQuote makes a new quote of it and closes it; a logistic route typed into
 // RutasLogisticas is stored and found by ConsultarRutaLogistica; a surcharge rate typed in Pag_SurchargeRate is stored,
 // and a month that already has one gets the page's own message; a value rate whose period overlaps another is refused;
-// a line typed into a quote over a logistic route is stored and listed.
+// a line typed into a quote over a logistic route is stored and listed; ConsultarRutaLogistica finds a route by the
+// cities picked as origin and destination.
 using System.Collections.Generic;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
@@ -127,6 +128,23 @@ namespace SupplyTrack.Tests.Modules
             Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_ServiceQuoteDetail WHERE IdQuote = 9102 AND IdService = 1101 AND IdLogisticRoute = 1501 AND IdEquipment = 10311 AND Cost = 4.5 AND RankFinal = 240")));
             Assert.Contains(">RL-1501<", c.Html); // the quote's lines
             Assert.Contains(">Maniobras<", c.Html);
+        }
+
+        [Fact]
+        public void ARouteIsFoundByItsCities()
+        {
+            var s = new SiteClient(site);
+            s.Get("/Formas/ConsultarRutaLogistica.aspx");
+            Assert.Contains("Catalogos.asmx/GetListCity", s.Html); // the boxes' lookup
+            s.Post(new Dictionary<string, string> { { "txtCdOrigen", "Laredo" }, { "txtIdCdOrigen", "55103" }, { "btnBuscar", "OK" } });
+            Assert.Contains("RL-1501", s.Html);
+            Assert.DoesNotContain("RL-1502", s.Html);
+
+            s.Get("/Formas/ConsultarRutaLogistica.aspx");
+            s.Post(new Dictionary<string, string> { { "txtCdOrigen", "Manzanillo" }, { "txtIdCdOrigen", "71562" },
+                { "txtCdDestino", "Monterrey" }, { "txtIdCdDestino", "1931" }, { "btnBuscar", "OK" } });
+            Assert.Contains("RL-1502", s.Html);
+            Assert.DoesNotContain("RL-1501", s.Html);
         }
     }
 }

@@ -4,6 +4,7 @@
 // Pag_AppSettings is read back by the sign-in (DEV_IP_LIST: an address list without 127.0.0.1 refuses it); a price
 // tolerance typed into Pag_CompanySettings is kept by currency and listed, and its quantity tolerance read back; an
 // external application and its user are added, changed and deleted in Pag_ExternalApplication (006's object commands).
+// Attachment types added one after another in Pag_CompanySettings as relating to invoices are all kept and listed.
 using System.Collections.Generic;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
@@ -129,6 +130,31 @@ namespace SupplyTrack.Tests.Modules
             c.Post(new Dictionary<string, string> { { "btnAppDelete", "Delete" } });
             Assert.Equal(0L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ExternalApplication WHERE ApplicationID = 'TMS-SUR'")));
             Assert.DoesNotContain("TMS-SUR", c.Html);
+        }
+
+        [Fact]
+        public void InvoiceAttachmentTypesAreAddedAndListed()
+        {
+            Scalar("UPDATE Settings SET AttachmentFileInvoice = NULL WHERE IdCompany = 1");
+            try
+            {
+                var c = new SiteClient(site);
+                c.Get("/WEB/Forms/Pag_CompanySettings.aspx");
+                c.Post(new Dictionary<string, string> { { "btnAddAT", "Add AT" } });
+                c.Post(new Dictionary<string, string> { { "ddlAttachmentManager", "77" }, { "btnApplyAT", "Apply AT" } }); // Archivo de respuesta de pago
+                Assert.Matches("lblAttFI[^>]*>Archivo de respuesta de pago<", c.Html);
+
+                c.Post(new Dictionary<string, string> { { "btnAddAT", "Add AT" } });
+                c.Post(new Dictionary<string, string> { { "ddlAttachmentManager", "1" }, { "btnApplyAT", "Apply AT" } }); // Acuse de recibo firmado
+                Assert.Equal(",PaymentConfirmation,PortEntry", Scalar("SELECT AttachmentFileInvoice FROM Settings WHERE IdCompany = 1"));
+                string html = System.Net.WebUtility.HtmlDecode(c.Html);
+                Assert.Matches("lblAttFI[^>]*>Archivo de respuesta de pago<", html);
+                Assert.Matches("lblAttFI[^>]*>Acuse de recibo firmado<", html);
+            }
+            finally
+            {
+                Scalar("UPDATE Settings SET AttachmentFileInvoice = NULL WHERE IdCompany = 1");
+            }
         }
     }
 }

@@ -3,7 +3,8 @@
 // to report for a pedimento that does not exist; a report scheduled in ScheduleReport is kept with its receivers and listed;
 // a report asked on screen is left in the session and shown by Pag_ScreenReport; a report asked as Excel comes out as a
 // workbook (the initial inventory report) or is handed to the report stand-in as Excel (the export report); the anual
-// report is produced from its layout's data sets; a test page opens for the user its query string names.
+// report is produced from its layout's data sets; a test page opens for the user its query string names; the INEGI
+// complementary report run for exports lists the export pedimentos only.
 using System.Collections.Generic;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
@@ -153,6 +154,17 @@ namespace SupplyTrack.Tests.Modules
             c.Get("/Formas/Pag_ScreenReport.aspx");
             Assert.Contains("MP-902", c.Html);
             Assert.Contains("WO-901", c.Html);
+        }
+
+        [Fact]
+        public void TheINEGIComplementaryReportIsRunByType()
+        {
+            var c = new SiteClient(site);
+            c.Get("/WEB/Reports/INEGIComplementaryReport.aspx");
+            Assert.Contains("Exportación", c.Html); // rblType: Importación (1) and Exportación (2), SAT_Pedimento.ClaveTipoOperacion
+            c.Post(new Dictionary<string, string> { { "rblFormats", "Screen" }, { "rblType", "2" }, { "btnGenerate", "Generar reporte" } });
+            Assert.Contains("6001002", c.Html);       // an export pedimento
+            Assert.DoesNotContain("6001001", c.Html); // an import pedimento
         }
     }
 }

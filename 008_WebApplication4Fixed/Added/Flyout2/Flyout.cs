@@ -36,6 +36,7 @@ namespace DrameTec.Flyout2
             writer.AddStyleAttribute(HtmlTextWriterStyle.Display, "none");
             writer.AddStyleAttribute(HtmlTextWriterStyle.Position, "absolute");
             writer.AddStyleAttribute(HtmlTextWriterStyle.ZIndex, "1002");
+            if (BackColor.IsEmpty) writer.AddStyleAttribute(HtmlTextWriterStyle.BackgroundColor, "white"); // a pop-up hides what it covers
             base.AddAttributesToRender(writer);
         }
     }

@@ -136,7 +136,11 @@ INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
 INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Nombre, Name, StringVar1, Activo) VALUES
   (210101, 2101, 'Proveedor', 'Supplier', 'P', 1),
   (210102, 2101, 'Cliente', 'Customer', 'L', 1),
-  (210103, 2101, 'Transportista', 'Carrier', 'T', 1);
+  (210103, 2101, 'Transportista', 'Carrier', 'T', 1),
+  (210104, 2101, 'Compañía', 'Company', 'C', 1),
+  (210105, 2101, 'Agente aduanal', 'Customs broker', 'A', 1),
+  (210106, 2101, 'Almacén', 'Warehouse', 'M', 1),
+  (210107, 2101, 'Servicios', 'Services', 'X', 1);
 
 -- Air transport in the transport types (GT_CATALOGOS domain 3, "Tipos de Transporte"): its name, AIR, is what the
 -- air/sea carriers search box and its popups (Pop_SearchCarrier3, Pop_AddCarrier3) read of a transport document's type
