@@ -24,11 +24,10 @@
     <asp:Button ID="btnCompanies" Text="Companies" runat="server" OnClick="btnCompanies_Click" />
     <asp:Label ID="lblExceptions" runat="server" />
     <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
-    <dramwind:Dialog ID="dlgCompanies" runat="server">
+    <dramwind:Dialog ID="dlgCompanies" runat="server" CssClass="ui-front">
     <asp:Label ID="lblNumberNameCompany" runat="server" />
     <asp:TextBox ID="txtNumberNameCompany" runat="server" />
     <input type="hidden" id="hdnIdNumberNameCompany" runat="server" />
-    </dramwind:Dialog>
     <script type="text/javascript">
     $('#<%= txtNumberNameCompany.ClientID %>').autocomplete({
         source: function (request, response) {
@@ -40,8 +39,8 @@
         select: function (event, ui) { $('#<%= hdnIdNumberNameCompany.ClientID %>').val(ui.item.id); }
     });
     </script>
-    <asp:RequiredFieldValidator ID="RequiredNumberNameCompany" runat="server" ControlToValidate="txtNumberNameCompany" Text="*" />
-    <asp:Button ID="btnAdd" Text="Add" runat="server" OnClick="btnAdd_Click" />
+    <asp:RequiredFieldValidator ID="RequiredNumberNameCompany" runat="server" ControlToValidate="txtNumberNameCompany" Text="*" ValidationGroup="Companies" />
+    <asp:Button ID="btnAdd" Text="Add" runat="server" OnClick="btnAdd_Click" ValidationGroup="Companies" />
     <asp:Label ID="lblError" runat="server" />
     <table><tr id="Tr1" runat="server"><td></td></tr></table>
     <asp:GridView ID="grdCompanies" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnRowDeleting="gridDelete" OnPageIndexChanging="OnPageIndexChanging">
@@ -51,4 +50,5 @@
             <asp:CommandField ShowDeleteButton="true" />
         </Columns>
     </asp:GridView>
+    </dramwind:Dialog>
 </asp:Content>

@@ -525,7 +525,7 @@
     <dramwind:Dialog ID="dlgNoCoded" runat="server">
     <obougrid:Grid ID="grdNoCoded" runat="server" OnRowBound="grdNoCoded_RowBound" />
     <obougrid:GridTemplate ID="DDL" runat="server" />
-    <asp:Button ID="btnApplyNoCoded" Text="Apply no coded" runat="server" OnClick="btnApplyNoCoded_Click" />
+    <asp:Button ID="btnApplyNoCoded" Text="Apply no coded" runat="server" OnClick="btnApplyNoCoded_Click" CausesValidation="false" />
     <input type="button" id="btnCancelNoCoded" value="Cancel no coded" runat="server" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgInvoiceTemplate" runat="server">

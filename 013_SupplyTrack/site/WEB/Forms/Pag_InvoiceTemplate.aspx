@@ -113,9 +113,9 @@
         </Columns>
     </asp:GridView>
     <dramwind:Dialog ID="dlgInvoiceTemplate" runat="server">
-    <asp:Label ID="lblInvoiceTemplatedlg" runat="server" />
+    <asp:Label ID="lblInvoiceTemplatedlg" runat="server" Text="<%$ Resources:SupplyTrack, DeleteCurrentRegister %>" />
     <asp:HiddenField ID="hdnIdInvoiceTemplateDlg" runat="server" />
-    <asp:Button ID="btnContinue" Text="Continue" runat="server" OnClick="btnContinue_Click" />
-    <asp:Button ID="btnCancel" Text="Cancel" runat="server" OnClick="btnCancel_Click" />
+    <asp:Button ID="btnContinue" Text="Continue" runat="server" OnClick="btnContinue_Click" CausesValidation="false" />
+    <asp:Button ID="btnCancel" Text="Cancel" runat="server" OnClick="btnCancel_Click" CausesValidation="false" />
     </dramwind:Dialog>
 </asp:Content>

@@ -155,7 +155,7 @@
     Supplier <uc:SupplyTrackSearchEntity ID="stSupplier" runat="server" />
     <asp:Label ID="lblProcessDescription" runat="server" />
     <asp:TextBox ID="txtProcessDescription" runat="server" />
-    <asp:Button ID="btnApplySubMaquila" Text="Apply sub maquila" runat="server" OnClick="btnApplySubMaquila_Click" />
+    <asp:Button ID="btnApplySubMaquila" Text="Apply sub maquila" runat="server" OnClick="btnApplySubMaquila_Click" CausesValidation="false" />
     </dramwind:Dialog>
     <input type="hidden" id="txtIdDocumento" runat="server" />
 <script type="text/javascript">
