@@ -24,7 +24,7 @@
     <asp:Button ID="btnCompanies" Text="Companies" runat="server" OnClick="btnCompanies_Click" />
     <asp:Label ID="lblExceptions" runat="server" />
     <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
-    <dramwind:Dialog ID="dlgCompanies" runat="server" CssClass="ui-front">
+    <dramwind:Dialog ID="dlgCompanies" runat="server">
     <asp:Label ID="lblNumberNameCompany" runat="server" />
     <asp:TextBox ID="txtNumberNameCompany" runat="server" />
     <input type="hidden" id="hdnIdNumberNameCompany" runat="server" />
