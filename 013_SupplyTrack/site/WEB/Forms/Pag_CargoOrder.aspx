@@ -184,7 +184,7 @@
         <span id="lblErrorText"></span>
         <asp:Button ID="btnApplySeal" Text="Apply seal" runat="server" CausesValidation="false" OnClick="btnApplySeal_Click" />
     </dramwind:Dialog>
-    <asp:HiddenField ID="hdnRegistroContenedor" runat="server" Value="0" />
+    <asp:HiddenField ID="hdnRegistroContenedor" runat="server" Value="-1" />
     <asp:HiddenField ID="hdnIdContainer" runat="server" Value="-1" />
     <dramwind:Dialog ID="dlgAddEntryDetails" runat="server">
     <table><tr id="Tr4" runat="server"><td></td></tr></table>
