@@ -67,9 +67,9 @@ INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
   (1, 1096), (1, 1522), (1, 1574);
 
 -- A yard (YMS) and a warehouse (WMS) location of the company, managed by the seeded administrator
-INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Descripcion, Domicilio, Ciudad, Estado, CP, YMS, WMS, LocationManager, Activo) VALUES
-  (11701, 1, 'PATIO01', 'Patio de recepción', 'Av. Industrial 100', 'Monterrey', 'Nuevo León', '64000', 1, 0, 'admin', 1),
-  (11702, 1, 'ALM01', 'Almacén general', 'Av. Industrial 100', 'Monterrey', 'Nuevo León', '64000', 0, 1, 'admin', 1);
+INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Descripcion, Domicilio, Ciudad, Estado, CP, IdPais, IdEstado, IdCiudad, YMS, WMS, LocationManager, Activo) VALUES
+  (11701, 1, 'PATIO01', 'Patio de recepción', 'Av. Industrial 100', 'Monterrey', 'Nuevo León', '64000', 193, 1921, 1931, 1, 0, 'admin', 1),
+  (11702, 1, 'ALM01', 'Almacén general', 'Av. Industrial 100', 'Monterrey', 'Nuevo León', '64000', 193, 1921, 1931, 0, 1, 'admin', 1);
 
 -- The guard houses of a yard location (CatGuardHouseDAL) and the yard's own places (YMSLocationDAL)
 CREATE TABLE IF NOT EXISTS ST_CatGuardHouse (
