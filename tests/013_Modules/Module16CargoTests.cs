@@ -4,6 +4,8 @@
 // (office, operator, guide, departure, freight) takes its number from the office's pattern and is found by its operator;
 // the carrier page's pickup requests for two release events open in Pop_PickupRequest by their own ids; a closed order's
 // invoice moved to another carrier asks for the exception (cause, factor, observations) and, applied, takes the new carrier.
+// Two seals typed into a new cargo order's Sellos dialog are stored with its container; a final destination picked from
+// the cargo order's list gives its postal code, city, state and country, and the order keeps them.
 using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
@@ -131,6 +133,40 @@ namespace SupplyTrack.Tests.Modules
             Assert.Equal(902, Convert.ToInt32(Scalar("SELECT IdTransportista FROM Factura WHERE IdFactura = 16012")));
             Assert.Equal(902, Convert.ToInt32(Scalar("SELECT IdCarrier FROM ST_PickupRequest WHERE IdInvoice = 16012 AND Active = 1")));
             Scalar("UPDATE Factura SET IdTransportista = NULL WHERE IdFactura = 16012");
+        }
+
+        [Fact]
+        public void ANewCargoOrdersSealsAreStoredWithItsContainer()
+        {
+            string operador = "Operador S" + DateTime.Now.Ticks % 100000000;
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_CargoOrder.aspx?OperationType=1");
+            c.Post(new Dictionary<string, string> { { "txtOficina", "PLANTA01" }, { "txtIdOficina", "9003" }, { "btnOficina", "x" } });
+            foreach (string seal in new[] { "SEAL-T16-A", "SEAL-T16-B" })
+            {
+                c.Post(new Dictionary<string, string> { { "btnSellos", "x" } });
+                string box = Regex.Match(c.Html, "name=\"([^\"]*grdtxtSeal)\"").Groups[1].Value;
+                c.Post(new Dictionary<string, string> { { box, seal }, { "btnApplySeal", "x" } });
+            }
+            c.Post(new Dictionary<string, string> { { "txtOperador", operador }, { "txtFecha", "15/12/2026" }, { "ddlTipoFlete", "1" },
+                                                     { "ddlTipoTransporte", "3" }, { "ddlMonedaFlete", "1" }, { "txtCostoFlete", "1500" },
+                                                     { "txtEquipment$txtAutoCompleteAdd", "53TR - CAJA 53 PIES" }, { "txtEquipment$hfdId", "2" },
+                                                     { "txtNumeroEquipo", "TRL-T16-1" }, { "rdlFacturarA", "C" }, { "rdlEntregarA", "A" }, { "btnAplicar", "x" } });
+            Assert.Equal("SEAL-T16-A,SEAL-T16-B", (string)Scalar("SELECT GROUP_CONCAT(s.Seal ORDER BY s.Seal) FROM ST_SealXContainer s"
+                + " JOIN ST_Container k ON k.IdContainer = s.IdContainer JOIN CargoOrder o ON o.IdCargoOrder = k.IdCargoOrder WHERE o.Operator = '" + operador + "'"));
+        }
+
+        [Fact]
+        public void ACargoOrdersFinalDestinationPickedFromTheListKeepsItsPlace()
+        {
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_CargoOrder.aspx?OperationType=1&Id=2");
+            c.Post(new Dictionary<string, string> { { "__EVENTTARGET", "ctl00$ContentPlaceHolder1$rdlListaDestinoFinal$3" }, { "rdlListaDestinoFinal", "11701" } });
+            Assert.Contains("value=\"64000\"", c.Html);
+            Assert.DoesNotContain("30 días", c.Html);
+            c.Post(new Dictionary<string, string> { { "btnAplicarEditarDestino", "x" } });
+            c.Post(new Dictionary<string, string> { { "btnAplicar", "x" } });
+            Assert.Equal("1931/1921/193/64000", (string)Scalar("SELECT CONCAT(DFCiudad, '/', DFEstado, '/', DFPais, '/', DFCodigoPostal) FROM CargoOrder WHERE IdCargoOrder = 2"));
         }
     }
 }
