@@ -116,6 +116,10 @@ CREATE TABLE IF NOT EXISTS ST_CargoOrderScan (
 );
 UPDATE CargoOrderDetail SET IdPortEntryDetail = IdCargoOrderDetail WHERE IdCargoOrderDetail IN (1, 2) AND IdPortEntryDetail IS NULL;
 UPDATE CargoOrder SET IdOfficeLocation = 9003 WHERE IdCargoOrder IN (1, 2) AND IdOfficeLocation = -1;
+-- Pag_CargoOrder's final destinations (the company's locations) with their country, state and city (LlenarEditarDestino):
+-- PLANTA01 in Monterrey, Nuevo León (1931, 1921: 19-accounting.sql); NLD01 in Nuevo Laredo, Tamaulipas (55102, 55100: 28-events.sql)
+UPDATE GT_UBICACIONES SET IdPais = 193, IdEstado = 1921, IdCiudad = 1931 WHERE IdUbicacion = 9003 AND IdCiudad IS NULL;
+UPDATE GT_UBICACIONES SET IdPais = 193, IdEstado = 55100, IdCiudad = 55102 WHERE IdUbicacion = 2 AND IdCiudad IS NULL;
 DELIMITER //
 -- Pag_ScanCargoOrder: each package of a cargo order's port entry lines (1 to the line's Quantity), scanned or not
 CREATE OR REPLACE PROCEDURE GetScannedItems(IN IdCargoOrder INT)
@@ -359,6 +363,8 @@ INSERT IGNORE INTO ST_PortEntry (IdPortEntry, IdCompany, IdShipmentTrafico, Numb
   (1601, 1, 1601, 'PE-1601', 'REF-1601', '2026-12-02 10:00', 'admin');
 INSERT IGNORE INTO ST_PortEntryDetail (IdPortEntryDetail, IdPortEntry, Item, OriginalItem, IdPackingType, Quantity, GrossWeightKg,
   IdShipmentEquipment) VALUES (1601, 1601, 1, 1, 2702, 3, 450, 1601), (1602, 1601, 2, 2, 2701, 5, 120, 1601);
+-- Its two lines on the leg to the final destination, on no cargo order yet (Pop_CargoOrderDetailsAvailable?IdShipmentTrafico=1601)
+INSERT IGNORE INTO ST_ShipmentTraficoPDADF (IdShipmentTraficoPDADF, IdShipmentTrafico, IdPortEntryDetail) VALUES (1601, 1601, 1601), (1602, 1601, 1602);
 -- A purchase invoice made of a cargo release's lines (Pag_AddPurchaseInvoice?IdCargoRelease=16901&IdProveedor=9001&IdCliente=1
 -- &IdCompania=1, FacturaCompraBLL.GetInvoiceDetail): a packing list line knows its purchase order line, a
 -- release line its unit; CR-16901 releases 10 of part 901 received (REC-9001) on such a line of PL-9001 (OC-54300's line),

@@ -153,8 +153,8 @@
     <asp:Button ID="btnCerrar" Text="Cerrar" runat="server" CausesValidation="false" OnClick="btnCerrar_Click" />
     <asp:Button ID="btnAbrir" Text="Abrir" runat="server" CausesValidation="false" OnClick="btnAbrir_Click" />
     <asp:Button ID="btnCloseWindow" Text="Close window" runat="server" OnClick="btnCloseWindow_Click" />
-    <asp:UpdatePanel ID="UpdEditarDestinoFinal" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgEditarDestinoFinal" runat="server">
+        <asp:UpdatePanel ID="UpdEditarDestinoFinal" runat="server" UpdateMode="Conditional"><ContentTemplate>
         <asp:Panel ID="panelEditarDestinoFinal" runat="server" />
         <asp:RadioButtonList ID="rdlListaDestinoFinal" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rdlListaDestinoFinal_SelectedIndexChanged" />
         <asp:Label ID="lblPaisEditarDestino" runat="server" />
@@ -169,6 +169,7 @@
         <input type="hidden" id="txtRazonSocialEditarDestino" runat="server" />
         <asp:Label ID="lblCPEditarDestino" runat="server" />
         CP editar destino <asp:TextBox ID="txtCPEditarDestino" runat="server" />
+        </ContentTemplate></asp:UpdatePanel>
         <input type="button" id="btnAplicarEditarDestino" value="Aplicar editar destino" runat="server" CausesValidation="false" OnServerClick="btnAplicarEditarDestino_Click" />
         <input type="button" id="btnCancelarEditarDestino" value="Cancelar editar destino" runat="server" onclick="dlgEditarDestinoFinal.Close();" />
     </dramwind:Dialog>
