@@ -363,8 +363,6 @@ INSERT IGNORE INTO ST_PortEntry (IdPortEntry, IdCompany, IdShipmentTrafico, Numb
   (1601, 1, 1601, 'PE-1601', 'REF-1601', '2026-12-02 10:00', 'admin');
 INSERT IGNORE INTO ST_PortEntryDetail (IdPortEntryDetail, IdPortEntry, Item, OriginalItem, IdPackingType, Quantity, GrossWeightKg,
   IdShipmentEquipment) VALUES (1601, 1601, 1, 1, 2702, 3, 450, 1601), (1602, 1601, 2, 2, 2701, 5, 120, 1601);
--- Its two lines on the leg to the final destination, on no cargo order yet (Pop_CargoOrderDetailsAvailable?IdShipmentTrafico=1601)
-INSERT IGNORE INTO ST_ShipmentTraficoPDADF (IdShipmentTraficoPDADF, IdShipmentTrafico, IdPortEntryDetail) VALUES (1601, 1601, 1601), (1602, 1601, 1602);
 -- A purchase invoice made of a cargo release's lines (Pag_AddPurchaseInvoice?IdCargoRelease=16901&IdProveedor=9001&IdCliente=1
 -- &IdCompania=1, FacturaCompraBLL.GetInvoiceDetail): a packing list line knows its purchase order line, a
 -- release line its unit; CR-16901 releases 10 of part 901 received (REC-9001) on such a line of PL-9001 (OC-54300's line),
