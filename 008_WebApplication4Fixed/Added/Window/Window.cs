@@ -57,6 +57,8 @@ namespace DrameTec.Window
             writer.AddStyleAttribute(HtmlTextWriterStyle.Position, "fixed");
             writer.AddStyleAttribute(HtmlTextWriterStyle.Left, "30%");
             writer.AddStyleAttribute(HtmlTextWriterStyle.Top, "20%");
+            writer.AddStyleAttribute("max-height", "75%"); // a window taller than the screen scrolls inside
+            writer.AddStyleAttribute(HtmlTextWriterStyle.OverflowY, "auto");
             writer.AddStyleAttribute(HtmlTextWriterStyle.ZIndex, "1001");
             writer.AddStyleAttribute(HtmlTextWriterStyle.BackgroundColor, "#fff");
             writer.AddStyleAttribute("border", "1px solid #888");
