@@ -101,7 +101,7 @@ namespace SupplyTrack.Tests.DrameTecControls
                 panel.Controls.Add(flyout);
             });
 
-            Assert.Contains("id=\"flyCreateOrder\" style=\"display:none;position:absolute;z-index:1002;\">", html);
+            Assert.Contains("id=\"flyCreateOrder\" style=\"display:none;position:absolute;z-index:1002;background-color:white;\">", html);
             Assert.Contains("Crear orden", html);
             Assert.Contains("window['flyCreateOrder'] = new DrameTec.Flyout('flyCreateOrder', 'btnCreateOrder');", html);
         }
