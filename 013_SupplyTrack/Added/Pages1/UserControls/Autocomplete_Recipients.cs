@@ -1,7 +1,8 @@
 // Written for the build: no first-commit file holds the recipients user control (Autocomplete_Recipients.ascx) that
-// the notification pages and trafic controls declare or load. The user types addresses in "to"; the chosen recipients
-// (e-mails or logins separated by commas, as ShipmentTraficoMerchandise splits them) are kept in ValueRecipientsID and
-// shown in the "recipients" box; a notification that already has a distribution list starts with that list's e-mails.
+// the notification pages and trafic controls declare or load. The user types in "to" and picks from Users.asmx
+// GetRecipients' suggestions; the chosen recipients ("identifier|type" items separated by commas, as
+// ShipmentTraficoMerchandise and ActualizarTraficoUrgente split them) are kept in ValueRecipientsID and shown in the
+// "recipients" box; a notification that already has a distribution list starts with that list's e-mails.
 using System;
 using System.Collections.Generic;
 using System.Web;
@@ -72,16 +73,16 @@ namespace SupplyTrack.WEB.UserControls
             {
                 IList<string> emails = new DistributionListBLL(SupplyTrackPage.getLoginInfo()).GetListEmails(IdDistributionList.Value);
                 if (emails != null)
-                    hdnRecipientsID.Value = string.Join(",", emails);
+                    hdnRecipientsID.Value = string.Join(",", new List<string>(emails).ConvertAll(m => m + "|Mail").ToArray());
             }
 
-            to.Disabled = !EnableControl;
+            if (!EnableControl) to.Disabled = true;
             recipients.Controls.Clear();
             foreach (string recipient in hdnRecipientsID.Value.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
             {
                 HtmlGenericControl item = new HtmlGenericControl("span");
                 item.Attributes["class"] = "recipient";
-                item.InnerText = recipient.Trim();
+                item.InnerText = recipient.Split('|')[0].Trim();
                 recipients.Controls.Add(item);
             }
         }

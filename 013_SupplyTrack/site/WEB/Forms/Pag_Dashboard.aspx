@@ -112,5 +112,7 @@ function MarcarUrgente() {
         subject: field('txtAsunto').value, NotificationBefore: field('hdnSendNotification').value == '1' }));
     return false;
 }
+// the recipients box, disabled when the dialog is set up, is open while the notice is asked for
+$('[id$="chkNotificacion"]').click(function () { $('[id$="RecipientsDash_to"]').prop('disabled', !this.checked); });
 </script>
 </asp:Content>

@@ -140,6 +140,8 @@
 <script type="text/javascript">
 function printShipment() { stOpenWindow('<%= ResolveUrl("~/Formas/ImpresionDocumentos.aspx") %>?Tipo=ST&Id=<%= idShipment %>'); }
 function openUrgent() { window['dlgTraficoUrgente'].Open(); }
+// the recipients box, disabled when the dialog is set up, is open while the notice is asked for
+$('#<%= chkNotificacion.ClientID %>').click(function () { $('#<%= RecipientsDash.ClientID %>_to').prop('disabled', !this.checked); });
 function markUrgent() {
     if (typeof Page_ClientValidate == 'function' && !Page_ClientValidate('Urgent')) return;
     var request = new XMLHttpRequest();
