@@ -114,7 +114,7 @@ namespace SupplyTrack.WEB.UserControls
             set
             {
                 if (value == string.Empty) ViewState["valueid"] = hfdId.Value = "0";
-                else ViewState["valueid"] = value;
+                else ViewState["valueid"] = hfdId.Value = value;
                 Refresh();
             }
         }
