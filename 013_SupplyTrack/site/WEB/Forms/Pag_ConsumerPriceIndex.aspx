@@ -24,8 +24,12 @@
     <asp:Button ID="btnDelete" Text="Delete" runat="server" Visible="false" CausesValidation="false" OnClientClick="__doPostBack('', 'action_delete'); return false;" />
     <asp:Panel ID="pnlResults" runat="server" Visible="false">
     <asp:Label ID="lblResultsCount" runat="server" />
-    <asp:GridView ID="grdResults" runat="server" AutoGenerateColumns="true" OnRowCommand="grdResults_RowCommand">
-        <Columns><asp:TemplateField><ItemTemplate><asp:LinkButton runat="server" CommandName="action_edit" CommandArgument='<%# Eval("IdConsumerPriceIndex") %>' CausesValidation="false" Text="<%$ Resources:SupplyTrack, Edit %>" /></ItemTemplate></asp:TemplateField></Columns>
+    <asp:GridView ID="grdResults" runat="server" AutoGenerateColumns="false" OnRowCommand="grdResults_RowCommand">
+        <Columns><asp:TemplateField><ItemTemplate><asp:LinkButton runat="server" CommandName="action_edit" CommandArgument='<%# Eval("IdConsumerPriceIndex") %>' CausesValidation="false" Text="<%$ Resources:SupplyTrack, Edit %>" /></ItemTemplate></asp:TemplateField>
+        <asp:BoundField DataField="CountryName" HeaderText="<%$ Resources:SupplyTrack, Country %>" />
+        <asp:BoundField DataField="Month" HeaderText="<%$ Resources:SupplyTrack, Month %>" />
+        <asp:BoundField DataField="Year" HeaderText="<%$ Resources:SupplyTrack, Year %>" />
+        <asp:BoundField DataField="Value" HeaderText="<%$ Resources:SupplyTrack, Value %>" /></Columns>
     </asp:GridView>
     </asp:Panel>
     <asp:Label ID="lblErrorMessage" runat="server" />

@@ -5,7 +5,29 @@
     <asp:Label ID="lblTitulo" runat="server" />
     <asp:Button ID="btnNew" Text="New" runat="server" />
     <asp:Button ID="btnClose" Text="Close" runat="server" OnClientClick="window.close(); return false;" />
-    <asp:DataGrid ID="grdPDADFDes" runat="server" OnItemDataBound="grdPDADFDes_ItemDataBound" />
+    <asp:DataGrid ID="grdPDADFDes" runat="server" AutoGenerateColumns="false" OnItemDataBound="grdPDADFDes_ItemDataBound">
+        <Columns>
+            <asp:TemplateColumn><ItemTemplate><asp:HiddenField ID="IdShipmentTraficoHidden" runat="server" Value='<%# Eval("IdShipmentTrafico") %>' /></ItemTemplate></asp:TemplateColumn>
+            <asp:BoundColumn DataField="IdShipmentTraficoPDADF" />
+            <asp:BoundColumn DataField="IdPortEntryDetail" />
+            <asp:TemplateColumn></asp:TemplateColumn>
+            <asp:TemplateColumn></asp:TemplateColumn>
+            <asp:BoundColumn DataField="IdCargoOrderDetail" />
+            <asp:BoundColumn DataField="QuantityBundlesScanned" />
+            <asp:TemplateColumn></asp:TemplateColumn>
+            <asp:TemplateColumn></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbCargoOrder" Text="Cargo order" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbEntryItem" Text="Entry item" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbInvoice" Text="Invoice" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbPedimento" Text="Pedimento" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:BoundColumn DataField="ReceiptDate" />
+            <asp:BoundColumn DataField="ReceivedBy" />
+            <asp:TemplateColumn></asp:TemplateColumn>
+            <asp:TemplateColumn></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkSeleccion" runat="server" /></ItemTemplate></asp:TemplateColumn>
+        </Columns>
+    </asp:DataGrid>
     <asp:Label ID="lblNoDataDes" runat="server" />
     <asp:Label ID="lblErrorPDADF" runat="server" />
     <asp:Button ID="btnAdd" Text="Add" runat="server" OnClick="btnAdd_Click" />

@@ -12,5 +12,12 @@
     <asp:Button ID="btnUpdate" Text="Update" runat="server" OnClick="btnUpdate_OnClick" />
     <asp:Label ID="lblErrorMessage" runat="server" />
     <asp:Label ID="lblRecordsNotFound" runat="server" />
-    <asp:DataGrid ID="grdFDACode" runat="server" OnSelectedIndexChanged="grdFDACode_SelectedIndexChanged" OnItemDataBound="grdFDACode_ItemDataBound" />
+    <asp:DataGrid ID="grdFDACode" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanged="grdFDACode_SelectedIndexChanged" OnDeleteCommand="grdFDACode_DeleteCommand" OnItemDataBound="grdFDACode_ItemDataBound">
+      <Columns>
+        <asp:ButtonColumn CommandName="Select" Text="Select" />
+        <asp:BoundColumn DataField="IdCatalogo" />
+        <asp:BoundColumn DataField="Description" />
+        <asp:ButtonColumn CommandName="Delete" Text="Delete" />
+      </Columns>
+    </asp:DataGrid>
 </asp:Content>
