@@ -49,7 +49,13 @@
         <obougrid:Column DataField="FechaFactura" />
       </Columns>
     </obougrid:Grid>
-    <asp:GridView ID="grdSCMInvoice" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdSCMInvoice_RowDataBound" />
+    <asp:GridView ID="grdSCMInvoice" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdSCMInvoice_RowDataBound">
+      <Columns>
+        <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbInvoice" runat="server" Text='<%# Eval("NumeroFactura") %>' /></ItemTemplate></asp:TemplateField>
+        <asp:BoundField DataField="FechaFactura" />
+        <asp:BoundField DataField="Total" />
+      </Columns>
+    </asp:GridView>
     <asp:HiddenField ID="hdnIdInsuranceSupplier" runat="server" />
     <asp:Label ID="lblMinimum" runat="server" />
     <asp:Label ID="lblSupplierName" runat="server" />

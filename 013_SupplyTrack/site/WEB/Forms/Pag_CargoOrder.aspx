@@ -136,7 +136,7 @@
     <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_OnClick" ValidationGroup="CargoOrder" />
     <asp:HiddenField ID="hdnIdSTEPOPD" runat="server" />
     <asp:UpdatePanel ID="updEquiposPOPD" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:GridView ID="grdEquipmentPOPD" runat="server" AutoGenerateColumns="true" DataKeyNames="IdShipmentEquipment" OnRowCommand="grdEquipmentPOPD_RowCommand" OnRowDataBound="grdEquipmentPOPD_RowDataBound" />
+    <asp:GridView ID="grdEquipmentPOPD" runat="server" AutoGenerateColumns="true" DataKeyNames="IdShipmentEquipment" AutoGenerateSelectButton="true" OnRowCommand="grdEquipmentPOPD_RowCommand" OnRowDataBound="grdEquipmentPOPD_RowDataBound" />
     <table id="Table1" runat="server"><tr><td></td></tr></table>
     <input type="hidden" id="txtDesplegarDetalles" runat="server" />
     <div id="divGrdDetalles" runat="server"></div>

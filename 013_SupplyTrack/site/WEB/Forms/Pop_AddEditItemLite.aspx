@@ -100,7 +100,14 @@
     <asp:Label ID="Label1" runat="server" />
     </ContentTemplate></asp:UpdatePanel>
     <asp:UpdatePanel ID="UpdatePaneGrdSerialNumbers" runat="server"><ContentTemplate>
-    <asp:GridView ID="grdSerialNumbers" runat="server" AutoGenerateColumns="true" OnRowCommand="grdSerialNumbers_OnRowCommand" OnPageIndexChanging="grdSerialNumbers_OnPageIndexChanging" />
+    <asp:GridView ID="grdSerialNumbers" runat="server" AutoGenerateColumns="false" OnRowCommand="grdSerialNumbers_OnRowCommand" OnPageIndexChanging="grdSerialNumbers_OnPageIndexChanging">
+        <Columns>
+            <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdSerialNumber" runat="server" Text='<%# Eval("IdSerialNumber") %>' Visible="false" /></ItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="SerialNumber" HeaderText="<%$ Resources:SupplyTrack, SerialNumber %>" />
+            <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtTagNumber" runat="server" Text='<%# Eval("TagNumber") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:ButtonField CommandName="Borrar" Text="<%$ Resources:SupplyTrack, Delete %>" CausesValidation="false" />
+        </Columns>
+    </asp:GridView>
     <asp:HiddenField ID="hdnCurrentSerialNumbersLst" runat="server" />
     <asp:HiddenField ID="hdnDeletedOriginalSerialNumbersLst" runat="server" />
     <table><tr id="tasaLbl" runat="server"><td></td></tr></table>

@@ -57,7 +57,18 @@
     <asp:UpdatePanel ID="udpErrors" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblErrors" runat="server" />
     <asp:UpdatePanel ID="udpGrid" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:GridView ID="grdPackageTypeTemplate" runat="server" AutoGenerateColumns="true" OnSelectedIndexChanged="grdPackageTypeTemplate_SelectedIndexChanged" />
+    <asp:GridView ID="grdPackageTypeTemplate" runat="server" AutoGenerateColumns="false" DataKeyNames="IdCatalog" OnSelectedIndexChanged="grdPackageTypeTemplate_SelectedIndexChanged">
+        <Columns>
+            <asp:CommandField ShowSelectButton="true" CausesValidation="false" />
+            <asp:BoundField DataField="Name" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
+            <asp:BoundField DataField="UseType" />
+            <asp:BoundField DataField="PartModelNumber" HeaderText="<%$ Resources:SupplyTrack, PartModel %>" />
+            <asp:BoundField DataField="Weight" HeaderText="<%$ Resources:SupplyTrack, Weight %>" />
+            <asp:BoundField DataField="Lenght" HeaderText="<%$ Resources:SupplyTrack, Length %>" />
+            <asp:BoundField DataField="Width" HeaderText="<%$ Resources:SupplyTrack, Width %>" />
+            <asp:BoundField DataField="Height" HeaderText="<%$ Resources:SupplyTrack, Height %>" />
+        </Columns>
+    </asp:GridView>
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
 <script type="text/javascript">

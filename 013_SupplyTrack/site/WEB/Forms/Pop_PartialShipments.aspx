@@ -265,7 +265,15 @@
     <dramwind:Dialog ID="dlgShipments" runat="server">
     <asp:Label ID="Label5" runat="server" />
     <asp:HiddenField ID="hdnShowDlgShipments" runat="server" Value="0" />
-    <asp:GridView ID="grdShipments" runat="server" AutoGenerateColumns="true" OnSelectedIndexChanged="grdShipments_SelectedIndexChanged" OnRowDataBound="grdShipments_RowDataBound" />
+    <asp:GridView ID="grdShipments" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanged="grdShipments_SelectedIndexChanged" OnRowDataBound="grdShipments_RowDataBound">
+        <Columns>
+            <asp:TemplateField><ItemTemplate><asp:HyperLink ID="NumeroPedimento" runat="server" Text='<%# Eval("NumeroPedimento") %>' /><asp:HiddenField ID="IdPrepedimento" runat="server" Value='<%# Eval("IdPrepedimento") %>' /><asp:HiddenField ID="IdRemesa" runat="server" Value='<%# Eval("IdRemesa") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="AduanaDespacho" />
+            <asp:BoundField DataField="Patente" />
+            <asp:BoundField DataField="ClavePedimento" />
+            <asp:CommandField ShowSelectButton="true" CausesValidation="false" />
+        </Columns>
+    </asp:GridView>
     </dramwind:Dialog>
     <uc:ModalProgress ID="ModalProgress1" runat="server" />
 <script type="text/javascript">
