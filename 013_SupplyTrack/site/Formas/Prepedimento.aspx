@@ -23,7 +23,13 @@
     <asp:Button ID="btnSCMInvoice" Text="SCM invoice" runat="server" OnClientClick="var p = Prepedimento.pnlSCMInvoice; p.style.display = p.style.display == 'none' ? '' : 'none'; return false;" />
     <ajax:HoverMenuExtender ID="hmeSCMInvoice" runat="server" TargetControlID="btnSCMInvoice" />
     <asp:Panel ID="pnlSCMInvoice" runat="server" style="display: none">
-    <asp:GridView ID="grdSCMInvoice" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdSCMInvoice_RowDataBound" />
+    <asp:GridView ID="grdSCMInvoice" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdSCMInvoice_RowDataBound">
+      <Columns>
+        <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbInvoice" runat="server" Text='<%# Eval("NumeroFactura") %>' /></ItemTemplate></asp:TemplateField>
+        <asp:BoundField DataField="FechaFactura" />
+        <asp:BoundField DataField="Total" />
+      </Columns>
+    </asp:GridView>
     </asp:Panel>
     <input type="button" id="btnClose" value="Close" runat="server" />
     <uc:ManualException ID="exception" runat="server" />
@@ -894,19 +900,40 @@
     <dramwind:Dialog ID="dlgEmbarques" runat="server">
     <asp:HiddenField ID="hdnGrdIdDetallePrepedimento" runat="server" />
     <asp:HiddenField ID="hdnShowDlgEmbarque" runat="server" />
-    <asp:GridView ID="grdEmbarques" runat="server" AutoGenerateColumns="true" />
+    <asp:GridView ID="grdEmbarques" runat="server" AutoGenerateColumns="false">
+      <Columns>
+        <asp:BoundField DataField="IdPartialShipment" />
+        <asp:BoundField DataField="ShipmentNumber" />
+        <asp:BoundField DataField="PlateNumber" />
+        <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkSelect" runat="server" /></ItemTemplate></asp:TemplateField>
+      </Columns>
+    </asp:GridView>
     <asp:Button ID="btnAplicarEmbarques" Text="Aplicar embarques" runat="server" OnClick="btnAplicarEmbarques_OnClick" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgEmbarquesRemesas" runat="server" />
     <asp:UpdatePanel ID="UpdEmbarquesRemesas" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:HiddenField ID="hdnIdRemesaEmbarques" runat="server" />
-    <asp:GridView ID="grdEmbarquesRemesas" runat="server" AutoGenerateColumns="true" />
+    <asp:GridView ID="grdEmbarquesRemesas" runat="server" AutoGenerateColumns="false">
+      <Columns>
+        <asp:BoundField DataField="IdPartialShipment" />
+        <asp:BoundField DataField="ShipmentNumber" />
+        <asp:BoundField DataField="PlateNumber" />
+        <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkSelect" runat="server" /></ItemTemplate></asp:TemplateField>
+      </Columns>
+    </asp:GridView>
     <asp:Button ID="btnAplicarEmbarquesRemesas" Text="Aplicar embarques remesas" runat="server" OnClick="btnAplicarEmbarquesRemesas_OnClick" />
     <asp:UpdatePanel ID="UpdShipments" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgShipments" runat="server">
     <asp:Label ID="Label5" runat="server" />
     <asp:HiddenField ID="hdnShowDlgShipments" runat="server" />
-    <asp:GridView ID="grdShipments" runat="server" AutoGenerateColumns="true" OnSelectedIndexChanged="grdShipments_SelectedIndexChanged" OnRowDataBound="grdShipments_RowDataBound" />
+    <asp:GridView ID="grdShipments" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanged="grdShipments_SelectedIndexChanged" OnRowDataBound="grdShipments_RowDataBound">
+      <Columns>
+        <asp:TemplateField><ItemTemplate><asp:HyperLink ID="ShipmentNumber" runat="server" Text='<%# Eval("IdPartialShipment") %>' /><asp:HiddenField ID="IdPartialShipment" runat="server" Value='<%# Eval("IdPartialShipment") %>' /></ItemTemplate></asp:TemplateField>
+        <asp:BoundField DataField="ShipmentNumber" />
+        <asp:BoundField DataField="PlateNumber" />
+        <asp:CommandField ShowSelectButton="true" CausesValidation="false" />
+      </Columns>
+    </asp:GridView>
     </dramwind:Dialog>
     <asp:CompareValidator ID="comFechaPago" runat="server" ControlToValidate="txtFechaPago" Operator="DataTypeCheck" Type="String" ValidationGroup="Encabezado" />
     <asp:Label ID="lblSeparacion" runat="server" />
