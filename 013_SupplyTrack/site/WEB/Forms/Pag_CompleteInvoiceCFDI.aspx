@@ -245,7 +245,13 @@
     <asp:CompareValidator ID="cvAmount" runat="server" ControlToValidate="txtAmountRetention" Operator="DataTypeCheck" Type="Double" ValidationGroup="Retention" Text="*" />
     <asp:Button ID="btnAddRetention" Text="Add retention" runat="server" ValidationGroup="Retention" OnClick="btnAddRetention_Click" />
     <table id="tblGridDetalle" runat="server"><tr><td></td></tr></table>
-    <asp:GridView ID="grdRetentions" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdRetentions_RowDataBound" OnRowEditing="grdRetentions_RowEditing" OnRowCancelingEdit="grdRetentions_RowCancelingEdit" OnRowUpdating="grdRetentions_RowUpdating" OnRowDeleting="grdRetentions_RowDeleting" />
+    <asp:GridView ID="grdRetentions" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdRetentions_RowDataBound" OnRowEditing="grdRetentions_RowEditing" OnRowCancelingEdit="grdRetentions_RowCancelingEdit" OnRowUpdating="grdRetentions_RowUpdating" OnRowDeleting="grdRetentions_RowDeleting">
+        <Columns>
+            <asp:TemplateField><ItemTemplate><%# Eval("RetentionName") %></ItemTemplate><EditItemTemplate><asp:DropDownList ID="ddlGrdRetention" runat="server" /></EditItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("Amount") %></ItemTemplate><EditItemTemplate><asp:TextBox ID="txtGrdAmountRetention" runat="server" Text='<%# Eval("Amount") %>' /></EditItemTemplate></asp:TemplateField>
+            <asp:CommandField ShowEditButton="true" ShowDeleteButton="true" CausesValidation="false" />
+        </Columns>
+    </asp:GridView>
     <table><tr id="trRetentionMessage" runat="server"><td></td></tr></table>
     <dramflyo:Flyout ID="flyOrder" runat="server" />
     <dramflyo:Flyout ID="flyReception" runat="server" />
