@@ -66,7 +66,14 @@
     <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
     <asp:UpdatePanel ID="udpDialog" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgMaterialsNoCodded" runat="server">
-    <asp:GridView ID="grdNoCodded" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdNoCodded_RowDataBound" OnPageIndexChanging="grdNoCodded_PageIndexChanging" />
+    <asp:GridView ID="grdNoCodded" runat="server" AutoGenerateColumns="false" DataKeyNames="IdPartesXOrdenCompra" OnRowDataBound="grdNoCodded_RowDataBound" OnPageIndexChanging="grdNoCodded_PageIndexChanging">
+      <Columns>
+        <asp:BoundField DataField="NumeroOrden" HeaderText="<%$ Resources:SupplyTrack, PurchaseOrder %>" />
+        <asp:BoundField DataField="NumeroParte" HeaderText="<%$ Resources:SupplyTrack, PartNumber %>" />
+        <asp:BoundField DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
+        <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlMaterialClass" runat="server" /></ItemTemplate></asp:TemplateField>
+      </Columns>
+    </asp:GridView>
     <asp:Button ID="btnApplyMaterials" Text="Apply materials" runat="server" OnClick="btnApplyMaterials_Click" />
     <asp:Button ID="btnCancelMaterials" Text="Cancel materials" runat="server" OnClick="btncancelMaterials_Click" />
     </dramwind:Dialog>
