@@ -169,7 +169,7 @@ namespace MELTEMEX.SupplyTrack.Clases
             StringBuilder lista = new StringBuilder();
             if (destinatarios != null)
                 foreach (DataRow row in destinatarios.Rows)
-                    lista.Append(lista.Length > 0 ? "," : string.Empty).Append(Convert.ToString(row[0]));
+                    lista.Append(lista.Length > 0 ? "," : string.Empty).Append(Convert.ToString(destinatarios.Columns.Contains("Email") ? row["Email"] : row[0]));
             AplicarBitacoraNotificaciones(cNet, modulo, idDocumento, login, remitente, asunto, resultado, lista.ToString());
         }
 
