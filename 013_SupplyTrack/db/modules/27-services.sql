@@ -337,10 +337,12 @@ INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Fech
 -- Invoice_Broker.GetInvoces: the catalogue entries an invoice is handed over with (a payment term, domain 7, and an incoterm,
 -- domain 8, under the names of the company's payment conditions and incoterms; the invoice types, domain 69, by their
 -- letter); the city, state and country of the demo company's plant; a supplier's invoice of October with two lines, from
--- its plant in Monterrey
+-- its plant in Monterrey (in US dollars and FCA, the entries of domains 2 and 8 the old invoice page lists, the incoterm
+-- under the same id in CatIncoterm)
 INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, StringVar1, Activo) VALUES
   (27541, 7, '30', '30 días', '30 days', NULL, 1), (27542, 8, 'FCA', 'FCA', 'FCA', NULL, 1),
   (27543, 69, 'C', 'FACTURA', 'INVOICE', 'C', 1), (27544, 69, 'R', 'NOTA DE CREDITO', 'CREDIT MEMO', 'R', 1);
+INSERT IGNORE INTO CatIncoterm (IdCatalog, Name, Description, Active) VALUES (27542, 'FCA', 'Free Carrier', 1);
 UPDATE GT_UBICACIONES SET IdCiudad = 1931, IdEstado = 1921, IdPais = 193 WHERE IdUbicacion = 1 AND IdCiudad IS NULL;
 INSERT IGNORE INTO GT_ENTIDADES (IdEntidad, IdEntidadP, NumeroEntidad, Tipo, RazonSocial, NombreCorto, RFC, Activo)
   VALUES (92754, 1, 'PROV2754', 'P', 'Laminados del Norte, S.A. de C.V.', 'Laminados Norte', 'LNO990101BB2', 1);
@@ -348,7 +350,7 @@ INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Desc
   VALUES (92754, 92754, 'UBPROV2754', 'Planta Laminados del Norte', 'Av. Constitución 100', 'Monterrey', 'Nuevo León', '64000', 1, 193, 1921, 1931);
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, FechaFactura, Tipo, Compra, IdProveedor, IdUbicacionProveedor,
   IdUbicacion, IdIncoterm, IdFormaPago, TipoCambio, FactorMoneda, ValorMateriales, Subtotal, Impuestos, Total, ValorDolar, NoControl, Login, IdUbicacionCliente)
-  VALUES (2754, 'AN-2754', 1, 2, '2026-10-15', 'C', 1, 92754, 92754, 1, 2, 10302, 1, 1, 1500, 1500, 240, 1740, 1740, 'CTRL-2754', 'admin', 1);
+  VALUES (2754, 'AN-2754', 1, 1902, '2026-10-15', 'C', 1, 92754, 92754, 1, 27542, 10302, 1, 1, 1500, 1500, 240, 1740, 1740, 'CTRL-2754', 'admin', 1);
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, IdUMC, PrecioUnitario, Importe, Impuesto, Total, Descripcion) VALUES
   (2754, 2754, 1, 901, 100, 102, 12.5, 1250, 200, 1450, 'Lamina de acero'),
   (2755, 2754, 2, 902, 1000, 102, 0.25, 250, 40, 290, 'Tapon plastico');
