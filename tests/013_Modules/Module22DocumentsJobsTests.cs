@@ -1,6 +1,8 @@
 // Module 22's jobs through the running site, beside Module22DocumentsTests: a line typed on a transfer proof shows its
 // proof and takes a reference, which is then removed; record keeping FTP settings are stored, chosen and deleted; a list of documents found by
 // Pag_SearchListDocuments opens; a list of documents is applied on a pedimento's container and deleted.
+// A list of documents reopened, its header edited (Continue edit drops its lines) and its pedimento picked again shows
+// the container and Apply, takes the line back and opens again with its header.
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using MySqlConnector;
@@ -109,5 +111,45 @@ namespace SupplyTrack.Tests.Modules
             Assert.Equal(0L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_ListDocument WHERE IdListDocument = " + list)));
             Assert.Equal(0L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_ListDocumentDetail WHERE IdListDocument = " + list)));
         }
+
+        [Fact]
+        public void AListOfDocumentsWithItsHeaderEditedTakesItsContainerAgain()
+        {
+            Scalar("DELETE d, l FROM ST_ListDocument l LEFT JOIN ST_ListDocumentDetail d ON d.IdListDocument = l.IdListDocument WHERE l.Folio = 'RD-T22E'");
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_RelacionDocumentos.aspx");
+            c.Post(new Dictionary<string, string> { { "ddlPatente", "3901" } }, "ddlPatente");
+            c.Post(new Dictionary<string, string> { { "ddlAduanaDespacho", "240" } }, "ddlAduanaDespacho");
+            string pedimento = Regex.Match(c.Html, "name=\"([^\"]*chlPedimentos\\$\\d+)\"[^>]*value=\"901\"").Groups[1].Value;
+            c.Post(new Dictionary<string, string> { { pedimento, "901" }, { "btnChangeVehiclesNumbers", "OK" } });
+            string container = Regex.Match(c.Html, "name=\"([^\"]*chlRemesas\\$\\d+)\"[^>]*value=\"901\"").Groups[1].Value;
+            c.Post(new Dictionary<string, string> { { container, "901" }, { "txtFolio", "RD-T22E" }, { "dtpFechaEmision$txtDate", "12/12/2026" }, { "btnApply", "OK" } });
+            object list = Scalar("SELECT IdListDocument FROM ST_ListDocument WHERE Folio = 'RD-T22E'");
+            Assert.NotNull(list);
+            try
+            {
+                c.Get("/WEB/Forms/Pag_RelacionDocumentos.aspx?idListDoc=" + list);
+                c.Post(new Dictionary<string, string> { { "btnEditHeader", "OK" } });
+                c.Post(new Dictionary<string, string> { { "btnContinueEdit", "OK" } });
+                c.Post(new Dictionary<string, string> { { "dtpFechaEmision$txtDate", "14/12/2026" }, { "btnSearchDetails", "OK" } });
+                pedimento = Regex.Match(c.Html, "name=\"([^\"]*chlPedimentos\\$\\d+)\"[^>]*value=\"901\"").Groups[1].Value;
+                Assert.NotEqual("", pedimento);
+                c.Post(new Dictionary<string, string> { { pedimento, "901" }, { "btnChangeVehiclesNumbers", "OK" } });
+                container = Regex.Match(c.Html, "name=\"([^\"]*chlRemesas\\$\\d+)\"[^>]*value=\"901\"").Groups[1].Value;
+                Assert.NotEqual("", container);
+                Assert.Contains("btnApply\"", c.Html);
+                c.Post(new Dictionary<string, string> { { container, "901" }, { "btnApply", "OK" } });
+                Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_ListDocumentDetail WHERE IdListDocument = " + list + " AND IdPrepedimento = 901 AND IdContainer = 901")));
+                Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_ListDocument WHERE IdListDocument = " + list + " AND DATE(ReleaseDate) = '2026-12-14'")));
+
+                c.Get("/WEB/Forms/Pag_RelacionDocumentos.aspx?idListDoc=" + list);
+                Assert.Contains("value=\"RD-T22E\"", c.Html);
+            }
+            finally
+            {
+                Scalar("DELETE d, l FROM ST_ListDocument l LEFT JOIN ST_ListDocumentDetail d ON d.IdListDocument = l.IdListDocument WHERE l.IdListDocument = " + list);
+            }
+        }
+
     }
 }

@@ -5,6 +5,8 @@
 // tolerance typed into Pag_CompanySettings is kept by currency and listed, and its quantity tolerance read back; an
 // external application and its user are added, changed and deleted in Pag_ExternalApplication (006's object commands).
 // Attachment types added one after another in Pag_CompanySettings as relating to invoices are all kept and listed.
+// The reports' defaults applied in Pag_CompanySettings are shown selected when the page opens again, and applying them
+// again as shown keeps them.
 using System.Collections.Generic;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
@@ -156,5 +158,44 @@ namespace SupplyTrack.Tests.Modules
                 Scalar("UPDATE Settings SET AttachmentFileInvoice = NULL WHERE IdCompany = 1");
             }
         }
+
+        [Fact]
+        public void TheReportsDefaultsAreReadBackAndKept()
+        {
+            const string stored = "SELECT CONCAT_WS('|', DateTypeDefaultPedimentosReport, IntervalDefaultPedimentosReport, IntervalDefaultPurchaseInvoice, " +
+                "IntervalDefaultSalesInvoice, IdIntervalContributionsReport, IdIntervalOriginalContributionsreport, ShowMessageOrderReport, " +
+                "SignificativeDifferenceLowerLimit, SignificativeDifferenceUpperLimit) FROM Settings WHERE IdCompany = 1";
+            const string expected = "1|3|MesActual|SemanaActual|1|3|1|5|15";
+            try
+            {
+                var c = new SiteClient(site);
+                c.Get("/WEB/Forms/Pag_CompanySettings.aspx");
+                c.Post(new Dictionary<string, string> { { "ddlTipoFechaReportePedimentos", "1" }, { "ddlIntervaloReportePedimentos", "3" },
+                    { "ddlIntervaloCompra", "MesActual" }, { "ddlIntervaloVenta", "SemanaActual" }, { "ddlIntervaloFPContribuciones", "1" },
+                    { "ddlIntervalFPOContributions", "3" }, { "ckbShowMessageOrderReport", "on" }, { "txtSignificativeDifferenceLowerLimit", "5" },
+                    { "txtSignificativeDifferenceUpperLimit", "15" }, { "btnAplicarConfiguracionReportes", "Aplicar configuracion reportes" } });
+                Assert.Equal(expected, Scalar(stored));
+
+                c.Get("/WEB/Forms/Pag_CompanySettings.aspx");
+                string html = c.Html.Replace("\r", "").Replace("\n", "");
+                foreach (var pair in new[] { new[] { "ddlTipoFechaReportePedimentos", "1" }, new[] { "ddlIntervaloReportePedimentos", "3" },
+                    new[] { "ddlIntervaloCompra", "MesActual" }, new[] { "ddlIntervaloVenta", "SemanaActual" },
+                    new[] { "ddlIntervaloFPContribuciones", "1" }, new[] { "ddlIntervalFPOContributions", "3" } })
+                    Assert.Matches("<select[^>]*id=\"[^\"]*" + pair[0] + "\"[^>]*>(?:(?!</select>).)*<option[^>]*selected[^>]*value=\"" + pair[1] + "\"", html);
+                Assert.Matches("<input[^>]*id=\"[^\"]*ckbShowMessageOrderReport\"[^>]*checked", html);
+                Assert.Matches("<input[^>]*value=\"5\"[^>]*txtSignificativeDifferenceLowerLimit|<input[^>]*txtSignificativeDifferenceLowerLimit[^>]*value=\"5\"", html);
+                Assert.Matches("<input[^>]*value=\"15\"[^>]*txtSignificativeDifferenceUpperLimit|<input[^>]*txtSignificativeDifferenceUpperLimit[^>]*value=\"15\"", html);
+
+                c.Post(new Dictionary<string, string> { { "btnAplicarConfiguracionReportes", "Aplicar configuracion reportes" } }); // applied again as shown
+                Assert.Equal(expected, Scalar(stored));
+            }
+            finally
+            {
+                Scalar("UPDATE Settings SET DateTypeDefaultPedimentosReport = NULL, IntervalDefaultPedimentosReport = NULL, IntervalDefaultPurchaseInvoice = NULL, " +
+                    "IntervalDefaultSalesInvoice = NULL, IdIntervalContributionsReport = NULL, IdIntervalOriginalContributionsreport = NULL, " +
+                    "ShowMessageOrderReport = 0, SignificativeDifferenceLowerLimit = NULL, SignificativeDifferenceUpperLimit = NULL WHERE IdCompany = 1");
+            }
+        }
+
     }
 }
