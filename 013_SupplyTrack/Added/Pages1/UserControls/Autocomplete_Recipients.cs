@@ -2,7 +2,7 @@
 // the notification pages and trafic controls declare or load. The user types in "to" and picks from Users.asmx
 // GetRecipients' suggestions; the chosen recipients ("identifier|type" items separated by commas, as
 // ShipmentTraficoMerchandise and ActualizarTraficoUrgente split them) are kept in ValueRecipientsID and shown in the
-// "recipients" box; a notification that already has a distribution list starts with that list's e-mails.
+// "recipients" box; a notification that already has a distribution list starts with that list's items.
 using System;
 using System.Collections.Generic;
 using System.Web;
@@ -71,9 +71,10 @@ namespace SupplyTrack.WEB.UserControls
 
             if (!IsPostBack && string.IsNullOrEmpty(hdnRecipientsID.Value) && IdDistributionList.HasValue && IdDistributionList.Value > 0)
             {
-                IList<string> emails = new DistributionListBLL(SupplyTrackPage.getLoginInfo()).GetListEmails(IdDistributionList.Value);
-                if (emails != null)
-                    hdnRecipientsID.Value = string.Join(",", new List<string>(emails).ConvertAll(m => m + "|Mail").ToArray());
+                IList<SupplyTrack.Objects.DistributionItem> items = new DistributionListBLL(SupplyTrackPage.getLoginInfo()).SelectActiveItems(IdDistributionList.Value);
+                if (items != null)
+                    hdnRecipientsID.Value = string.Join(",", new List<SupplyTrack.Objects.DistributionItem>(items).ConvertAll(i => (i.RecipientType == "Mail" ? i.RecipientMail
+                        : i.RecipientType == "Login" ? i.RecipientLogin : i.RecipientType == "DL" ? i.RecipientDistributionList.ToString() : i.RecipientDynamicUser.ToString()) + "|" + i.RecipientType).ToArray());
             }
 
             if (!EnableControl) to.Disabled = true;
