@@ -6,6 +6,7 @@
 // shipment built in Pop_PartialShipments from pedimento 603's items is stored, found in Pag_SearchShipment and reopened;
 // a partial shipment deleted in Pop_PartialShipments is gone with its items (the search page shown), while one sent to
 // its customs broker (an ITN process kept) is not deleted.
+// Pag_SearchShipping_Notice by a sales order picked from its lookup lists only the notice whose lines carry the order.
 using System.Collections.Generic;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
@@ -204,5 +205,19 @@ namespace SupplyTrack.Tests.Modules
             Assert.Contains("<td>TR-0002</td>", c.Html); // the seeded export shipment (stored 'E'), with the company's invoice EXP-901
             Assert.DoesNotContain("<td>TR-0001</td>", c.Html); // an import
         }
+
+        [Fact]
+        public void TheShippingNoticeSearchByOrderListsOnlyItsNotice()
+        {
+            var c = new SiteClient(site, culture: "en-US");
+            c.Get("/WEB/Forms/Pag_SearchShipping_Notice.aspx");
+            c.Post(new Dictionary<string, string> {
+                { "txtDateFrom", "" }, { "txtDateTo", "" }, { "radStatus", "All" },
+                { "txtSalesOrder$txtAutoCompleteAdd", "SO-2701" }, { "txtSalesOrder$hfdId", "13903" }, { "btnSearch", "" } });
+            Assert.Contains(">0000002701</a>", c.Html);
+            Assert.DoesNotContain(">0000013901</a>", c.Html);
+            Assert.DoesNotContain(">0000054600</a>", c.Html);
+        }
+
     }
 }
