@@ -1698,18 +1698,21 @@ CREATE TABLE IF NOT EXISTS GT_ADUANASXPATENTE (
 );
 
 -- The date types a report filters on (CodigoReporte: the report) and the date intervals, per culture
+-- each date type and interval under one id in every culture (a company's setting keeps the id; each culture's list shows it)
 CREATE TABLE IF NOT EXISTS TiposFechaReportes (
-  IdTipoFecha INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdTipoFecha INT NOT NULL,
   Codigo VARCHAR(50) NOT NULL,
   CodigoReporte VARCHAR(50) NOT NULL,
   Descripcion VARCHAR(200) NOT NULL,
-  Cultura VARCHAR(10) NOT NULL
+  Cultura VARCHAR(10) NOT NULL,
+  PRIMARY KEY (IdTipoFecha, Cultura)
 );
 CREATE TABLE IF NOT EXISTS IntervaloFechaReportes (
-  IdIntervalo INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdIntervalo INT NOT NULL,
   CodigoIntervalo VARCHAR(50) NOT NULL,
   Descripcion VARCHAR(200) NOT NULL,
-  Cultura VARCHAR(10) NOT NULL
+  Cultura VARCHAR(10) NOT NULL,
+  PRIMARY KEY (IdIntervalo, Cultura)
 );
 -- A company's default date type and interval of the remesas, deleted-pedimentos and fixed-assets reports
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS TipoFechaRemesa INT NULL;

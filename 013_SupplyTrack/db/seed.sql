@@ -379,29 +379,29 @@ INSERT IGNORE INTO GT_ADUANASXPATENTE (IdPatente, IdAduana) VALUES (1, 9), (1, 1
 -- Claves de pedimento
 INSERT IGNORE INTO GT_ClavesPedimento (IdClave, Clave) VALUES (1, 'A1'), (2, 'IN');
 
--- Date types of the reports and date intervals, in Spanish and English
+-- Date types of the reports and date intervals, in Spanish and English (each under the same id in both)
 INSERT IGNORE INTO TiposFechaReportes (IdTipoFecha, Codigo, CodigoReporte, Descripcion, Cultura) VALUES
   (1, 'FechaPago', 'ReportePedimentos', 'Fecha de pago', 'es-MX'),
-  (2, 'FechaPago', 'ReportePedimentos', 'Payment date', 'en-US'),
+  (1, 'FechaPago', 'ReportePedimentos', 'Payment date', 'en-US'),
   (3, 'FechaPresentacion', 'ReportePedimentos', 'Fecha de presentación', 'es-MX'),
-  (4, 'FechaPresentacion', 'ReportePedimentos', 'Presentation date', 'en-US'),
+  (3, 'FechaPresentacion', 'ReportePedimentos', 'Presentation date', 'en-US'),
   (5, 'FechaRemesa', 'Remesas', 'Fecha de remesa', 'es-MX'),
-  (6, 'FechaRemesa', 'Remesas', 'Shipment date', 'en-US'),
+  (5, 'FechaRemesa', 'Remesas', 'Shipment date', 'en-US'),
   (7, 'FechaPago', 'Remesas', 'Fecha de pago', 'es-MX'),
-  (8, 'FechaPago', 'Remesas', 'Payment date', 'en-US'),
+  (7, 'FechaPago', 'Remesas', 'Payment date', 'en-US'),
   (9, 'FechaApertura', 'PedimentosEliminados', 'Fecha de apertura', 'es-MX'),
-  (10, 'FechaApertura', 'PedimentosEliminados', 'Opening date', 'en-US'),
+  (9, 'FechaApertura', 'PedimentosEliminados', 'Opening date', 'en-US'),
   (11, 'FechaEliminacion', 'PedimentosEliminados', 'Fecha de eliminación', 'es-MX'),
-  (12, 'FechaEliminacion', 'PedimentosEliminados', 'Deletion date', 'en-US'),
+  (11, 'FechaEliminacion', 'PedimentosEliminados', 'Deletion date', 'en-US'),
   (13, 'FechaFactura', 'ActivosFijos', 'Fecha de factura', 'es-MX'),
-  (14, 'FechaFactura', 'ActivosFijos', 'Invoice date', 'en-US'),
+  (13, 'FechaFactura', 'ActivosFijos', 'Invoice date', 'en-US'),
   (15, 'FechaPago', 'ActivosFijos', 'Fecha de pago', 'es-MX'),
-  (16, 'FechaPago', 'ActivosFijos', 'Payment date', 'en-US');
+  (15, 'FechaPago', 'ActivosFijos', 'Payment date', 'en-US');
 INSERT IGNORE INTO IntervaloFechaReportes (IdIntervalo, CodigoIntervalo, Descripcion, Cultura) VALUES
   (1, 'SemanaActual', 'Semana actual', 'es-MX'),
-  (2, 'SemanaActual', 'Current week', 'en-US'),
+  (1, 'SemanaActual', 'Current week', 'en-US'),
   (3, 'MesActual', 'Mes actual', 'es-MX'),
-  (4, 'MesActual', 'Current month', 'en-US');
+  (3, 'MesActual', 'Current month', 'en-US');
 -- The company's settings row with its report defaults (the rest keep their defaults)
 INSERT IGNORE INTO Settings (IdCompany) VALUES (1);
 UPDATE Settings SET TipoFechaRemesa = 5, IntervaloFechaRemesa = 3, DateTypeDefaultPedimentosEliminados = 'FechaEliminacion',

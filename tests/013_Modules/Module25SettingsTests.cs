@@ -5,8 +5,8 @@
 // tolerance typed into Pag_CompanySettings is kept by currency and listed, and its quantity tolerance read back; an
 // external application and its user are added, changed and deleted in Pag_ExternalApplication (006's object commands).
 // Attachment types added one after another in Pag_CompanySettings as relating to invoices are all kept and listed.
-// The reports' defaults applied in Pag_CompanySettings are shown selected when the page opens again, and applying them
-// again as shown keeps them.
+// The reports' defaults applied in Pag_CompanySettings are shown selected when the page opens again in English, and
+// applying them again as shown keeps them.
 using System.Collections.Generic;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
@@ -176,8 +176,9 @@ namespace SupplyTrack.Tests.Modules
                     { "txtSignificativeDifferenceUpperLimit", "15" }, { "btnAplicarConfiguracionReportes", "Aplicar configuracion reportes" } });
                 Assert.Equal(expected, Scalar(stored));
 
-                c.Get("/WEB/Forms/Pag_CompanySettings.aspx");
-                string html = c.Html.Replace("\r", "").Replace("\n", "");
+                var e = new SiteClient(site, culture: "en-US");
+                e.Get("/WEB/Forms/Pag_CompanySettings.aspx");
+                string html = e.Html.Replace("\r", "").Replace("\n", "");
                 foreach (var pair in new[] { new[] { "ddlTipoFechaReportePedimentos", "1" }, new[] { "ddlIntervaloReportePedimentos", "3" },
                     new[] { "ddlIntervaloCompra", "MesActual" }, new[] { "ddlIntervaloVenta", "SemanaActual" },
                     new[] { "ddlIntervaloFPContribuciones", "1" }, new[] { "ddlIntervalFPOContributions", "3" } })
@@ -186,7 +187,7 @@ namespace SupplyTrack.Tests.Modules
                 Assert.Matches("<input[^>]*value=\"5\"[^>]*txtSignificativeDifferenceLowerLimit|<input[^>]*txtSignificativeDifferenceLowerLimit[^>]*value=\"5\"", html);
                 Assert.Matches("<input[^>]*value=\"15\"[^>]*txtSignificativeDifferenceUpperLimit|<input[^>]*txtSignificativeDifferenceUpperLimit[^>]*value=\"15\"", html);
 
-                c.Post(new Dictionary<string, string> { { "btnAplicarConfiguracionReportes", "Aplicar configuracion reportes" } }); // applied again as shown
+                e.Post(new Dictionary<string, string> { { "btnAplicarConfiguracionReportes", "Aplicar configuracion reportes" } }); // applied again as shown
                 Assert.Equal(expected, Scalar(stored));
             }
             finally
