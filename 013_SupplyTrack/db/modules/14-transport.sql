@@ -838,7 +838,8 @@ BEGIN
 END //
 
 -- clsDocumentoTransporte.ConsultarDetalleFacturasParaPL (PackingList, an invoice picked to load): its lines with a
--- quantity still to load, in the columns of the form's invoice lines grid (what is loaded: the packing list lines of it)
+-- quantity still to load, in the columns of the form's invoice lines grid (what is loaded: the packing list lines of it);
+-- DocumentoTransporte's also reads the part, and the line's release and max-min event (none: -1, NULL)
 CREATE OR REPLACE PROCEDURE ST_ConsultarDetalleFacturasParaPL(IN IdFactura INT)
 BEGIN
   SELECT fd.IdDetalleFactura, NULL AS Orden, p.NumeroParteCompania AS Parte, fd.CantidadUMC AS CantidadFacturada,
@@ -847,7 +848,8 @@ BEGIN
          fd.IdFactura, fd.CantidadUMC - COALESCE(x.Embarcada, 0) AS CantidadUMP, fd.CantidadUMC * fd.PrecioUnitario AS CostoTotal,
          fd.PrecioUnitario, fd.NetWeight AS PesoNeto, fd.TotalWeight AS PesoBruto, NULL AS IdZona,
          CASE WHEN fd.CantidadUMC > 0 THEN fd.TotalWeight / fd.CantidadUMC ELSE 0 END AS PesoUnitario,
-         fd.IdUMC, fd.TotalWeight AS GrossWeight, NULL AS TareaEquipo, NULL AS PesoBrutoEquipo, NULL AS VolumenEquipo
+         fd.IdUMC, fd.TotalWeight AS GrossWeight, NULL AS TareaEquipo, NULL AS PesoBrutoEquipo, NULL AS VolumenEquipo,
+         fd.IdParte, -1 AS IdRelease, NULL AS IdMaxMinEvent
   FROM FacturaDetalle fd
   LEFT JOIN Parte p ON p.IdParte = fd.IdParte
   LEFT JOIN GT_CATALOGOS u ON u.IdCatalogo = fd.IdUMC

@@ -285,7 +285,32 @@
     <asp:DropDownList ID="cmbFacturas" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbFacturas_SelectedIndexChanged" />
     <table><tr id="trGridFacturas" runat="server"><td></td></tr></table>
     <asp:Label ID="lblMensajesFactura" runat="server" />
-    <asp:DataGrid ID="grdDetalleFactura" runat="server" OnItemDataBound="grdDetalleFactura_ItemDataBound" />
+    <asp:DataGrid ID="grdDetalleFactura" runat="server" OnItemDataBound="grdDetalleFactura_ItemDataBound" AutoGenerateColumns="false">
+        <Columns>
+            <asp:BoundColumn DataField="IdDetalleFactura" Visible="false" />
+            <asp:BoundColumn DataField="Parte" HeaderText="<%$ Resources:SupplyTrack, PartNumber %>" />
+            <asp:BoundColumn DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
+            <asp:BoundColumn DataField="UMC" HeaderText="<%$ Resources:SupplyTrack, InvoiceUMC %>" />
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, Release %>"><ItemTemplate> <a id="aRelease" runat="server" href="#"></a> <asp:Label ID="lblNoRelease" runat="server" Visible="false" /> </ItemTemplate></asp:TemplateColumn>
+            <asp:BoundColumn DataField="CantidadFacturada" HeaderText="<%$ Resources:SupplyTrack, Invoiced %>" />
+            <asp:BoundColumn DataField="CantidadEmbarcada" HeaderText="<%$ Resources:SupplyTrack, Shipped %>" />
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, MaxMinEvent %>"><ItemTemplate><asp:LinkButton ID="lkbMaxMinEvent" runat="server" Text='<%# Eval("IdMaxMinEvent") %>' /></ItemTemplate></asp:TemplateColumn>
+            <asp:BoundColumn DataField="CantidadPorEmbarcar" HeaderText="<%$ Resources:SupplyTrack, Pending %>" />
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, Quantity %>"><ItemTemplate> <asp:TextBox ID="txtCantidadXPacking" runat="server" Text='<%# Eval("CantidadPorEmbarcar") %>' /></ItemTemplate></asp:TemplateColumn>
+            <asp:BoundColumn DataField="IdParte" Visible="false" />
+            <asp:BoundColumn DataField="IdUMP" Visible="false" />
+            <asp:BoundColumn DataField="PesoUnitario" Visible="false" />
+            <asp:BoundColumn Visible="false" />
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, UnitPrice %>"><ItemTemplate> <asp:TextBox ID="txtFTotalPartida" runat="server" Text='<%# Eval("PrecioUnitario") %>' /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate> <asp:CheckBox ID="chkAsociar" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:BoundColumn DataField="IdUMC" Visible="false" />
+            <asp:BoundColumn DataField="CostoTotal" HeaderText="<%$ Resources:SupplyTrack, Amount %>" />
+            <asp:BoundColumn Visible="false" />
+            <asp:BoundColumn DataField="Empaques" HeaderText="<%$ Resources:SupplyTrack, Bulks %>" />
+            <asp:BoundColumn Visible="false" />
+            <asp:BoundColumn Visible="false" />
+        </Columns>
+    </asp:DataGrid>
     <table><tr id="trLigarFactura0" runat="server"><td></td></tr></table>
     <asp:DropDownList ID="cmbUbicacionOrigen" runat="server" />
     <table><tr id="trLigarFactura" runat="server"><td></td></tr></table>
