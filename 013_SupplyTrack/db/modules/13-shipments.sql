@@ -638,3 +638,16 @@ BEGIN
   ORDER BY h.Date, h.IdShippingNoticeHistory;
 END //
 DELIMITER ;
+-- Pop_PartialShipments' pedimentos dialog (ObtenerPedimentosXEmbarque): the items of the shipment's pedimento (its own or
+-- its merchandise's) that it can be subdivided into, with the item's id (cell 0), no remittance (cell 1, -1), the
+-- pedimento's number, the item's number, description and quantity
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ObtenerPedimentosXEmbarque(IN IdPartialShipment INT, IN Culture VARCHAR(10))
+BEGIN
+  SELECT d.IdDetallePrepedimento, -1 AS IdRemesa, p.NumeroPedimento, d.NumeroPartida, d.Descripcion, d.Cantidad
+  FROM GT_DetallePrepedimento d JOIN GT_Prepedimento p ON p.IdPrepedimento = d.IdPrepedimento
+  WHERE d.IdPrepedimento IN (SELECT s.IdPrepedimento FROM ST_PartialShipment s WHERE s.IdPartialShipment = IdPartialShipment
+                             UNION SELECT s.IdPrepedimento FROM ST_PartialShipmentDetail s WHERE s.IdPartialShipment = IdPartialShipment AND s.Active = 1)
+  ORDER BY p.NumeroPedimento, d.NumeroPartida;
+END //
+DELIMITER ;

@@ -256,9 +256,20 @@
     <asp:Button ID="btnContinuaDescargarXMLITN" Text="Continua descargar XMLITN" runat="server" OnClick="btnContinuaDescargarXMLITN_OnClick" />
     <asp:Button ID="btnClosedlgXMLFileContainers" Text="Closedlg XML file containers" runat="server" OnClick="btnClosedlgXMLFileContainers_OnClick" />
     </dramwind:Dialog>
+    <asp:Button ID="btnPedimentos" Text="Pedimentos" runat="server" OnClick="btnPedimentos_OnClick" />
     <asp:UpdatePanel ID="UpdPedimentos" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgPedimentos" runat="server">
-    <asp:GridView ID="grdPedimentos" runat="server" AutoGenerateColumns="true" />
+    <asp:GridView ID="grdPedimentos" runat="server" AutoGenerateColumns="false">
+        <Columns>
+            <asp:BoundField DataField="IdDetallePrepedimento" />
+            <asp:BoundField DataField="IdRemesa" />
+            <asp:BoundField DataField="NumeroPedimento" HeaderText="<%$ Resources:SupplyTrack, NumPedimento %>" />
+            <asp:BoundField DataField="NumeroPartida" HeaderText="<%$ Resources:SupplyTrack, Item %>" />
+            <asp:BoundField DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
+            <asp:BoundField DataField="Cantidad" HeaderText="<%$ Resources:SupplyTrack, Quantity %>" />
+            <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkSelect" runat="server" /></ItemTemplate></asp:TemplateField>
+        </Columns>
+    </asp:GridView>
     <asp:Button ID="btnAplicarPedimentos" Text="Aplicar pedimentos" runat="server" OnClick="btnAplicarPedimentos_OnClick" />
     </dramwind:Dialog>
     <asp:UpdatePanel ID="UpdShipments" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
