@@ -6,5 +6,13 @@
     <asp:UpdatePanel ID="udpMessage" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblMessage" runat="server" />
     <asp:GridView ID="grdReceivedWithoutPackage" runat="server" AutoGenerateColumns="true" />
-    <asp:GridView ID="grdReceivedPackages" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdReceivedPackages_RowDataBound" />
+    <asp:GridView ID="grdReceivedPackages" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdReceivedPackages_RowDataBound">
+        <Columns>
+            <asp:BoundField DataField="IdBLPackage" HeaderText="<%$ Resources:SupplyTrack, Package %>" />
+            <asp:BoundField DataField="Quantity" HeaderText="<%$ Resources:SupplyTrack, Quantity %>" />
+            <asp:BoundField DataField="GrossWeight" HeaderText="<%$ Resources:SupplyTrack, GrossWeight %>" />
+            <asp:BoundField DataField="NetWeight" HeaderText="<%$ Resources:SupplyTrack, NetWeight %>" />
+            <asp:TemplateField><ItemTemplate><asp:GridView ID="grdPackageContent" runat="server" AutoGenerateColumns="false"><Columns><asp:BoundField DataField="PartModelNumber" HeaderText="<%$ Resources:SupplyTrack, PartNumber %>" /><asp:BoundField DataField="PartModelDescription" HeaderText="<%$ Resources:SupplyTrack, Description %>" /><asp:BoundField DataField="Total" HeaderText="<%$ Resources:SupplyTrack, Quantity %>" /></Columns></asp:GridView></ItemTemplate></asp:TemplateField>
+        </Columns>
+    </asp:GridView>
 </asp:Content>
