@@ -50,7 +50,7 @@ namespace SupplyTrack.Objects
         public string PackTypeConfirmed { get; set; }
         public string PartModelDescription { get; set; }
         public string PartModelNumber { get; set; }
-        public System.DateTime PickConfirmationDate { get; set; }
+        public System.DateTime? PickConfirmationDate { get; set; }
         public string SupplierCustomer { get; set; }
         public string SupplierCustomerNumber { get; set; }
         public bool ToConfirm { get; set; }

@@ -88,6 +88,32 @@
         </Columns>
     </asp:GridView>
     <table><tr id="trGrdCargoRelease" runat="server"><td></td></tr></table>
-    <asp:GridView ID="grdCarrierCargoRelease" runat="server" AutoGenerateColumns="true" OnRowCancelingEdit="grdCarrierCargoRelease_RowCancelingEdit" OnRowEditing="grdCarrierCargoRelease_RowEditing" OnRowUpdating="grdCarrierCargoRelease_RowUpdating" OnPageIndexChanging="grdCarrierCargoRelease_PageIndexChanging" OnRowCommand="grdCarrierCargoRelease_RowCommand" OnRowDataBound="grdCarrierCargoRelease_RowDataBound" />
+    <asp:GridView ID="grdCarrierCargoRelease" runat="server" AutoGenerateColumns="false" OnRowCancelingEdit="grdCarrierCargoRelease_RowCancelingEdit" OnRowEditing="grdCarrierCargoRelease_RowEditing" OnRowUpdating="grdCarrierCargoRelease_RowUpdating" OnPageIndexChanging="grdCarrierCargoRelease_PageIndexChanging" OnRowCommand="grdCarrierCargoRelease_RowCommand" OnRowDataBound="grdCarrierCargoRelease_RowDataBound" >
+        <Columns>
+            <asp:TemplateField><ItemTemplate><%# Eval("IdPickupConfirmation") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("IdBLPackage") %><asp:Label ID="lblPreBL" runat="server" Text='<%# Eval("IdBLPackage") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("IdPackType") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("IdCargoReleaseDetail") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("PickConfirmationDate", "{0:d}") %><asp:Label ID="lblPickConfirmationDate" runat="server" Text='<%# Eval("PickConfirmationDate", "{0:d}") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Button ID="BtnEx" Text="Ex" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Label ID="lblPickupNumber" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("IdCargoRelease") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("Item") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("PartModelNumber") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("PartModelDescription") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("SupplierCustomer") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("EquipmentNumber") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("Description") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("PackQty") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("ShippedQuantity") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("PickConfirmationDate", "{0:d}") %></ItemTemplate><EditItemTemplate><asp:TextBox ID="txtConfirmationCargo" runat="server" /></EditItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Label ID="lblQtyPackConfirmation" runat="server" Text='<%# Eval("ConfirmedQty") %>' /></ItemTemplate><EditItemTemplate><asp:TextBox ID="txtQtyPackConfirmationCargo" runat="server" Text='<%# Eval("ConfirmedQty") %>' /></EditItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("PackTypeConfirmed") %></ItemTemplate><EditItemTemplate><asp:DropDownList ID="ddlPackageTypeCargo" runat="server" DataSource='<%# LoadPackageType() %>' DataTextField="Name" DataValueField="IdCatalog" /></EditItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Button ID="btnEditCargo" Text="Edit" runat="server" CommandName="Edit" /><asp:Label ID="lblMessageEditCargo" runat="server" Visible="false" /></ItemTemplate><EditItemTemplate><asp:Button ID="btnUpdateCargo" Text="Update" runat="server" CommandName="Update" /><asp:Button ID="btnCancelEditCargo" Text="Cancel edit" runat="server" CommandName="Cancel" /></EditItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:CheckBox ID="cbConfirmCargo" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Label ID="lblPackType" runat="server" Text='<%# Eval("IdPackTypeConfirmed") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Label ID="lblPickupRequest" runat="server" Text='<%# Eval("IdPickupRequest") %>' /></ItemTemplate></asp:TemplateField>
+        </Columns>
+    </asp:GridView>
     <asp:Button ID="btnConfirm" Text="Confirm" runat="server" OnClick="btnConfirm_OnClick" />
 </asp:Content>
