@@ -972,9 +972,10 @@ BEGIN
          COALESCE(p.IdPrepedimentoRectificado, -1) AS IdRectificacion, p.TipoOperacion AS Operacion, COALESCE(d.IdParte, -1) AS IdParte,
          pa.NumeroParteCompania AS Material, d.Descripcion, fd.Marca, fd.Modelo, a.SerialNumber AS NS, a.TagNumber AS TAG,
          d.NumeroFactura AS Factura, d.FechaFactura, p.NumeroPedimento AS Pedimento, p.FechaPago, d.Fraccion,
-         d.Cantidad, d.ValorDolares, d.ValorAduana
+         d.Cantidad, d.ValorDolares, d.ValorAduana, COALESCE(pr.NumeroPedimento, '') AS PedimentoRectificacion
   FROM GT_DetallePrepedimento d
   JOIN GT_Prepedimento p ON p.IdPrepedimento = d.IdPrepedimento
+  LEFT JOIN GT_Prepedimento pr ON pr.IdPrepedimento = p.IdPrepedimentoRectificado
   LEFT JOIN Parte pa ON pa.IdParte = d.IdParte
   LEFT JOIN Factura f ON f.NumeroFactura = d.NumeroFactura AND f.IdCompania = p.IdCompany
   LEFT JOIN FacturaDetalle fd ON fd.IdDetalleFactura = d.IdDetalleFactura
