@@ -168,6 +168,14 @@ var grdPurchaseInvoice = {
 // ASP.NET, where validation is active only once the validators' startup script has run.
 window.ValidatorOnSubmit = function () { return true; };
 
+// Mono's validators' script has no ValidatorValidate, which ASP.NET's has and a control's change calls to check its own
+// validator at once (MonthYearSelector's month): it checks that validator as Mono's Page_ClientValidate checks each.
+window.ValidatorValidate = window.ValidatorValidate || function (vo, group) {
+    if (!vo || typeof vo.evaluationfunction != 'function') return;
+    if (vo._enabled === false || !IsValidationGroupMatch(vo, group)) { ValidatorSucceeded(vo); vo._isvalid = true; }
+    else vo._isvalid = vo.evaluationfunction.call(window, vo);
+};
+
 // The partial postbacks' script loader (MicrosoftAjax.js of Mono's ScriptManager) takes every browser whose user agent
 // names Safari (Chrome, Edge) for the old Safari that ran no load event on scripts, and so handles each script a partial
 // update loads twice: the second time finds no task ("Cannot read properties of null (reading '_notified')"). Those
