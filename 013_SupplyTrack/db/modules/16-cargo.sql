@@ -380,16 +380,6 @@ INSERT IGNORE INTO CargoRelease (IdCargoRelease, IdCompany, Number, Date, IdLoca
 INSERT IGNORE INTO CargoReleaseDetail (IdCargoReleaseDetail, IdCargoRelease, Item, IdPart, IdSupplier, IdPackingListDetail, IdPackingList,
   IdDestinationLocation, IdCUM, EquipmentNumber, Description, RequiredQuantity, ShippedQuantity, Status) VALUES
   (16901, 16901, 1, 901, 9001, 16901, 9001, 1201, 102, 'CAJA-16901', 'Parte 901 de PL-9001', 10, 10, 'A');
--- A cargo release whose line's carrier (9101) was given and its pickup requested (9103), to confirm on
--- Pag_PickupConfirmation's cargo releases
-INSERT IGNORE INTO CargoRelease (IdCargoRelease, IdCompany, Number, Date, IdLocation, Login, TrackingNumber, TipoOperacion, DocumentStatus) VALUES
-  (16902, 1, 'CR-16902', '2026-12-11', 9003, 'admin', 'BL-16902', '1', 'O');
-INSERT IGNORE INTO CargoReleaseDetail (IdCargoReleaseDetail, IdCargoRelease, Item, IdPart, IdSupplier, IdDestinationLocation, IdCarrier,
-  EquipmentNumber, Description, RequiredQuantity, ShippedQuantity, Status) VALUES
-  (16902, 16902, 1, 901, 9001, 1201, 9101, 'CAJA-16902', 'Parte 901 a recolectar', 12, 0, 'A');
-INSERT IGNORE INTO ST_PickupRequest (IdPickupRequest, IdCompany, Date, Login, IdSupplier, IdCarrier, IdCargoReleaseDetail, TypeEvent, Sent, Active) VALUES
-  (9103, 1, '2026-12-11', 'admin', 9001, 9101, 16902, 'C', 1, 1);
-INSERT IGNORE INTO ST_PickupRequestDetail (IdPickupRequest, IdReleaseDetail, IdCargoReleaseDetail) VALUES (9103, 0, 16902);
 -- The pickup request notice and its cancellation (report 48 of Recursos/xmlReportes.xml, Reportes.LoadReport; its
 -- print: ImpresionDocumentos Tipo=PR), run with the company, the language and then, as each caller hands them (each
 -- NULL or '' when not given): SupplyTrackGeneratePickupRequest and the print the pickup request (P3); Pag_CarrierRelease
