@@ -12,5 +12,13 @@
     <asp:Button ID="btnUpdate" Text="Update" runat="server" OnClick="btnUpdate_OnClick" />
     <asp:Label ID="lblErrorMessage" runat="server" />
     <asp:Label ID="lblRecordsNotFound" runat="server" />
-    <asp:DataGrid ID="grdCoveCode" runat="server" OnSelectedIndexChanged="grdCoveCode_SelectedIndexChanged" OnDeleteCommand="grdCoveCode_DeleteCommand" />
+    <asp:DataGrid ID="grdCoveCode" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanged="grdCoveCode_SelectedIndexChanged" OnDeleteCommand="grdCoveCode_DeleteCommand">
+      <Columns>
+        <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lnkSelect" runat="server" CommandName="Select" Text="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
+        <asp:BoundColumn DataField="IdCatalogo" />
+        <asp:BoundColumn DataField="Unit" />
+        <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblgrdCoveCod" runat="server" Text='<%# Eval("ClaveUM") %>' /></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lnkDelete" runat="server" CommandName="Delete" Text="Delete" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
+      </Columns>
+    </asp:DataGrid>
 </asp:Content>
