@@ -74,7 +74,15 @@
     <dramwind:Dialog ID="dlgCartaPorte" runat="server">
         <asp:UpdatePanel ID="upCartaPorte" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
         <asp:HiddenField ID="hdnRegistroCartaPorte" runat="server" />
-        <asp:GridView ID="grdCartaPorte" runat="server" AutoGenerateColumns="true" OnRowDeleting="grdCartaPorte_RowDeleting" OnRowCommand="grdCartaPorte_RowCommand" OnRowCancelingEdit="grdCartaPorte_RowCancelingEdit" OnRowUpdating="grdCartaPorte_RowUpdating" OnRowEditing="grdCartaPorte_RowEditing" />
+        <asp:GridView ID="grdCartaPorte" runat="server" AutoGenerateColumns="false" ShowFooter="true" OnRowDeleting="grdCartaPorte_RowDeleting" OnRowCommand="grdCartaPorte_RowCommand" OnRowCancelingEdit="grdCartaPorte_RowCancelingEdit" OnRowUpdating="grdCartaPorte_RowUpdating" OnRowEditing="grdCartaPorte_RowEditing">
+          <Columns>
+            <asp:CommandField ShowDeleteButton="true" CausesValidation="false" />
+            <asp:TemplateField HeaderText="Folio">
+              <ItemTemplate><asp:Label ID="grdlblCartaPorte" runat="server" Text='<%# Eval("Folio") %>' /></ItemTemplate>
+              <FooterTemplate><asp:TextBox ID="grdtxtCartaPorte" runat="server" /> <asp:Button ID="btnAddCartaPorte" Text="Add carta porte" runat="server" CausesValidation="false" OnClick="btnAddCartaPorte_Click" /></FooterTemplate>
+            </asp:TemplateField>
+          </Columns>
+        </asp:GridView>
         <asp:Button ID="btnCloseCartaPorte" Text="Close carta porte" runat="server" OnClick="btnCloseCartaPorte_Click" />
     </dramwind:Dialog>
     <asp:UpdatePanel ID="udpCheckList" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
