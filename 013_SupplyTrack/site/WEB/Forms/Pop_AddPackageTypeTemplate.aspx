@@ -23,7 +23,7 @@
     <asp:RegularExpressionValidator ID="revWeightKg" runat="server" ControlToValidate="txtWeightKg" ValidationExpression=".*" Text="*" />
     <asp:RegularExpressionValidator ID="revWeightLb" runat="server" ControlToValidate="txtWeightLb" ValidationExpression=".*" Text="*" />
     <asp:DropDownList ID="ddlUseType" runat="server" />
-    <asp:CompareValidator ID="cmvUseType" runat="server" ControlToValidate="ddlUseType" Operator="DataTypeCheck" Type="String" Text="*" />
+    <asp:CompareValidator ID="cmvUseType" runat="server" ControlToValidate="ddlUseType" Operator="DataTypeCheck" Type="String" Text="*" EnableClientScript="false" />
     <asp:RadioButton ID="rdbCm" runat="server" />
     <asp:RadioButton ID="rdbIn" runat="server" />
     Active <asp:CheckBox ID="chkActive" runat="server" />
