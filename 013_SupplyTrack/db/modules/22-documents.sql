@@ -704,15 +704,41 @@ BEGIN
   DELETE FROM GT_AvancesXInstruccion WHERE GT_AvancesXInstruccion.IdInstruccion = IdInstruccion AND FIND_IN_SET(IdAvance, IdAvances) > 0;
   CALL GT_EstatusXAvances(IdInstruccion);
 END //
--- the document a progress entry refers to, by its kind (O order, F invoice, DT transport document) and number
+-- the document a progress entry refers to, by its kind (O order, F invoice, DT transport document, RU reception) and number;
+-- with the columns Referencias.aspx's grdReferencia shows when more than one matches (O/F: date, purchase, supplier,
+-- customer; RU: date, the location's entity, the location)
 CREATE OR REPLACE PROCEDURE GT_ConsultarIDReferencia(IN TipoReferencia VARCHAR(2), IN Referencia VARCHAR(50), IN Culture VARCHAR(10))
 BEGIN
-  SELECT o.IdOrden AS IdReferencia, o.NumeroOrden AS Referencia FROM ST_OrdenCompra o WHERE TipoReferencia = 'O' AND o.NumeroOrden = Referencia
-  UNION ALL SELECT f.IdFactura, f.NumeroFactura FROM Factura f WHERE TipoReferencia = 'F' AND f.NumeroFactura = Referencia
-  UNION ALL SELECT dt.IdDocumentoTransporte, dt.Guia1 FROM ST_DocumentoTransporte dt WHERE TipoReferencia = 'DT' AND dt.Guia1 = Referencia
-  UNION ALL SELECT r.IdReception, r.Number FROM Reception r WHERE TipoReferencia = 'RU' AND r.Number = Referencia;
+  IF TipoReferencia = 'DT' THEN
+    -- Referencias.aspx's grdDocumentosTransporte: the documents, their shippers and their receivers
+    SELECT dt.IdDocumentoTransporte AS IdReferencia, dt.Guia1 AS Referencia, dt.FechaSalida AS Fecha, dt.TipoTransporte
+    FROM ST_DocumentoTransporte dt WHERE dt.Guia1 = Referencia;
+    SELECT x.IdDocumentoTransporte, e.RazonSocial FROM ST_DocumentoTransporte dt JOIN ST_UbicacionesXDocumentoTransporte x
+      ON x.IdDocumentoTransporte = dt.IdDocumentoTransporte AND x.Tipo = 'E' LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = x.IdEntidad WHERE dt.Guia1 = Referencia;
+    SELECT x.IdDocumentoTransporte, e.RazonSocial FROM ST_DocumentoTransporte dt JOIN ST_UbicacionesXDocumentoTransporte x
+      ON x.IdDocumentoTransporte = dt.IdDocumentoTransporte AND x.Tipo = 'R' LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = x.IdEntidad WHERE dt.Guia1 = Referencia;
+  ELSE
+  SELECT o.IdOrden AS IdReferencia, o.NumeroOrden AS Referencia, o.FechaOrden AS Fecha, IF(o.IdProveedor IS NULL, 'False', 'True') AS Tipo,
+         p.RazonSocial AS Proveedor, c.RazonSocial AS Cliente
+  FROM ST_OrdenCompra o LEFT JOIN GT_ENTIDADES p ON p.IdEntidad = o.IdProveedor LEFT JOIN GT_ENTIDADES c ON c.IdEntidad = o.IdCliente
+  WHERE TipoReferencia = 'O' AND o.NumeroOrden = Referencia
+  UNION ALL SELECT f.IdFactura, f.NumeroFactura, f.FechaFactura, IF(f.Compra, 'True', 'False'), p.RazonSocial, c.RazonSocial
+  FROM Factura f LEFT JOIN GT_ENTIDADES p ON p.IdEntidad = f.IdProveedor LEFT JOIN GT_ENTIDADES c ON c.IdEntidad = f.IdCliente
+  WHERE TipoReferencia = 'F' AND f.NumeroFactura = Referencia
+  UNION ALL SELECT r.IdReception, r.Number, r.Date, e.RazonSocial, u.Descripcion, NULL
+  FROM Reception r LEFT JOIN GT_UBICACIONES u ON u.IdUbicacion = r.IdLocation LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad
+  WHERE TipoReferencia = 'RU' AND r.Number = Referencia;
+  END IF;
 END //
 DELIMITER ;
+-- One order number and one transport document number each matching two records (a purchase and a sale; two documents
+-- with their shippers and receivers): RegistrarAvancesCI opens Referencias.aspx to pick one
+INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdProveedor, IdCliente, FechaOrden, Abierta, Activo) VALUES
+  (14201, 1, 'OC-14201', 'P', 9001, NULL, '2026-04-01', 1, 1), (14202, 1, 'OC-14201', 'V', NULL, 901, '2026-04-02', 1, 1);
+INSERT IGNORE INTO ST_DocumentoTransporte (IdDocumentoTransporte, IdCompania, Guia1, TipoTransporte, FechaSalida) VALUES
+  (14201, 1, 'BL-14201', 'Terrestre', '2026-04-03'), (14202, 1, 'BL-14201', 'Maritimo', '2026-04-04');
+INSERT IGNORE INTO ST_UbicacionesXDocumentoTransporte (IdDocumentoTransporte, Tipo, IdEntidad, IdUbicacion) VALUES
+  (14201, 'E', 9001, 9001), (14201, 'R', 1, 1), (14202, 'E', 9002, 9002), (14202, 'R', 1, 1);
 
 -- clsDocumentoTransporte.ConsultarDatosImpresionInstruccionesEmbarque (ImpresionDocumentos, Tipo IE: the shipping
 -- instruction letter of a transport document, which the packing list prints): the document with its carrier and the

@@ -1,8 +1,26 @@
 <%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.Formas.Referencias" %>
 <%-- Referencias (module 21). --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
-    <asp:DataGrid ID="grdReferencia" runat="server" OnSelectedIndexChanged="grdReferencia_SelectedIndexChanged" />
-    <asp:DataGrid ID="grdDocumentosTransporte" runat="server" OnSelectedIndexChanged="grdDocumentosTransporte_SelectedIndexChanged" />
+    <asp:DataGrid ID="grdReferencia" runat="server" AutoGenerateColumns="False" DataKeyField="IdReferencia" OnSelectedIndexChanged="grdReferencia_SelectedIndexChanged">
+        <Columns>
+            <asp:ButtonColumn DataTextField="Referencia" CommandName="Select" />
+            <asp:BoundColumn DataField="IdReferencia" />
+            <asp:BoundColumn DataField="Referencia" />
+            <asp:BoundColumn DataField="Fecha" DataFormatString="{0:d}" />
+            <asp:BoundColumn DataField="Tipo" />
+            <asp:BoundColumn DataField="Proveedor" />
+            <asp:BoundColumn DataField="Cliente" />
+        </Columns>
+    </asp:DataGrid>
+    <asp:DataGrid ID="grdDocumentosTransporte" runat="server" AutoGenerateColumns="False" DataKeyField="IdReferencia" OnSelectedIndexChanged="grdDocumentosTransporte_SelectedIndexChanged">
+        <Columns>
+            <asp:ButtonColumn DataTextField="Referencia" CommandName="Select" />
+            <asp:BoundColumn DataField="Fecha" DataFormatString="{0:d}" />
+            <asp:BoundColumn DataField="TipoTransporte" />
+            <asp:TemplateColumn><ItemTemplate><asp:Repeater runat="server" DataSource='<%# GetChildView(Container.DataItem, "EmbarcadoresXDocumentoTransporte") %>'><ItemTemplate><%# Eval("RazonSocial") %><br /></ItemTemplate></asp:Repeater></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:Repeater runat="server" DataSource='<%# GetChildView(Container.DataItem, "ReceptoresXDocumentoTransporte") %>'><ItemTemplate><%# Eval("RazonSocial") %><br /></ItemTemplate></asp:Repeater></ItemTemplate></asp:TemplateColumn>
+        </Columns>
+    </asp:DataGrid>
     <asp:CustomValidator ID="cust" runat="server" />
     <asp:ValidationSummary ID="ValidationSummary" runat="server" />
 </asp:Content>
