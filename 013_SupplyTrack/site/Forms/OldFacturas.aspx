@@ -150,7 +150,7 @@
         </Columns>
     </asp:DataGrid>
     <table><tr id="trImagen" runat="server"><td></td></tr></table>
-    <input type="button" id="btnImagen" value="Imagen" runat="server" />
+    <input type="button" id="btnImagen" value="Imagen" runat="server" onclick="window.open('Imagenes.aspx?Tipo=2&IdFactura=' + Facturas.txtIdFactura.value,null,'width=800,height=400,location=no,menubar=no,status=no,toolbar=no,scrollbars=yes,resizable=yes')" />
     <asp:ValidationSummary ID="valErrores" runat="server" />
     <div id="divAgregarParte"></div>
     <asp:Label ID="lblVentanaBuscarPartOrdenes" runat="server" />
@@ -288,9 +288,9 @@
             <asp:BoundColumn DataField="IdFactura" Visible="false" />
             <asp:BoundColumn DataField="TipoCambio" Visible="false" />
             <asp:BoundColumn DataField="FactorMoneda" Visible="false" />
-            <asp:TemplateColumn><ItemTemplate><asp:HyperLink ID="lnkDetalle" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:HyperLink ID="lnkDetalle" runat="server" NavigateUrl='<%# "OldFacturas.aspx?TipoFactura=" + Request.QueryString["TipoFactura"] + "&IdFactura=" + Eval("IdFactura") %>' /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="Activo" Visible="false" />
-            <asp:TemplateColumn><ItemTemplate><asp:HyperLink ID="lnkImagen" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:HyperLink ID="lnkImagen" runat="server" Target="_blank" NavigateUrl='<%# "Imagenes.aspx?Tipo=2&IdFactura=" + Eval("IdFactura") %>' /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="Activo" Visible="false" />
             <asp:BoundColumn DataField="ValorDolar" Visible="false" />
             <asp:BoundColumn DataField="Observaciones" Visible="false" />
