@@ -351,7 +351,7 @@ BEGIN
                  WHERE FIND_IN_SET(d.IdCargoRelease, REPLACE(IdsCargoRelease, ' ', '')) AND d.IdPackingListDetail > 0);
 END //
 DELIMITER ;
--- An import shipment (arrived by land) with a port entry whose two lines (on one trailer) no cargo order carries yet
+-- An import shipment (arrived by land) with a port entry whose two lines (on one trailer, of invoice FAC-9001) no cargo order carries yet
 -- (Pag_CargoOrder's port entry lines to add; the order then shows the shipment's carrier and its close reads the trailer)
 INSERT IGNORE INTO ST_ShipmentTrafico (IdShipmentTrafico, TrackingNumber, IdCompany, OperationType, CreatedDate) VALUES
   (1601, 'TR-1601', 1, 'I', '2026-12-01 09:00');
@@ -361,8 +361,10 @@ INSERT IGNORE INTO ST_ShipmentEquipment (IdShipmentEquipment, IdShipmentTrafico,
   (1601, 1601, 'TRLR1601', 1);
 INSERT IGNORE INTO ST_PortEntry (IdPortEntry, IdCompany, IdShipmentTrafico, Number, Reference, ArrivalDate, IdReceivedBy) VALUES
   (1601, 1, 1601, 'PE-1601', 'REF-1601', '2026-12-02 10:00', 'admin');
+INSERT IGNORE INTO ST_InvoiceXShipmentTrafico (IdInvoiceXShipmentTrafico, IdShipmentTrafico, IdInvoice, OrderNumber) VALUES (1601, 1601, 9001, 'PO-1001');
+INSERT IGNORE INTO ST_InvoiceMerchandiseTrafico (IdInvoiceMerchandiseTrafico, IdShipmentTrafico, IdInvoiceXShipmentTrafico, IdShipmentEquipment) VALUES (1601, 1601, 1601, 1601);
 INSERT IGNORE INTO ST_PortEntryDetail (IdPortEntryDetail, IdPortEntry, Item, OriginalItem, IdPackingType, Quantity, GrossWeightKg,
-  IdShipmentEquipment) VALUES (1601, 1601, 1, 1, 2702, 3, 450, 1601), (1602, 1601, 2, 2, 2701, 5, 120, 1601);
+  IdShipmentEquipment, IdInvoiceMerchandiseTrafico) VALUES (1601, 1601, 1, 1, 2702, 3, 450, 1601, 1601), (1602, 1601, 2, 2, 2701, 5, 120, 1601, 1601);
 -- A purchase invoice made of a cargo release's lines (Pag_AddPurchaseInvoice?IdCargoRelease=16901&IdProveedor=9001&IdCliente=1
 -- &IdCompania=1, FacturaCompraBLL.GetInvoiceDetail): a packing list line knows its purchase order line, a
 -- release line its unit; CR-16901 releases 10 of part 901 received (REC-9001) on such a line of PL-9001 (OC-54300's line),
