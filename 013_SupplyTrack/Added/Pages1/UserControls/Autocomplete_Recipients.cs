@@ -1,7 +1,7 @@
 // Written for the build: no first-commit file holds the recipients user control (Autocomplete_Recipients.ascx) that
 // the notification pages and trafic controls declare or load. The user types in "to" and picks from Users.asmx
 // GetRecipients' suggestions; the chosen recipients ("identifier|type" items separated by commas, as
-// ShipmentTraficoMerchandise and ActualizarTraficoUrgente split them) are kept in ValueRecipientsID and shown in the
+// ShipmentTraficoMerchandise and ActualizarTraficoUrgente split them) are kept in ValueRecipientsID and shown by name in the
 // "recipients" box; a notification that already has a distribution list starts with that list's items.
 using System;
 using System.Collections.Generic;
@@ -69,12 +69,16 @@ namespace SupplyTrack.WEB.UserControls
             base.OnPreRender(e);
             EnsureChildControls();
 
-            if (!IsPostBack && string.IsNullOrEmpty(hdnRecipientsID.Value) && IdDistributionList.HasValue && IdDistributionList.Value > 0)
+            // the list's items, by "identifier|type": the recipients it starts with and the names their chips show
+            Dictionary<string, string> names = new Dictionary<string, string>();
+            if (IdDistributionList.HasValue && IdDistributionList.Value > 0)
             {
                 IList<SupplyTrack.Objects.DistributionItem> items = new DistributionListBLL(SupplyTrackPage.getLoginInfo()).SelectActiveItems(IdDistributionList.Value);
-                if (items != null)
-                    hdnRecipientsID.Value = string.Join(",", new List<SupplyTrack.Objects.DistributionItem>(items).ConvertAll(i => (i.RecipientType == "Mail" ? i.RecipientMail
-                        : i.RecipientType == "Login" ? i.RecipientLogin : i.RecipientType == "DL" ? i.RecipientDistributionList.ToString() : i.RecipientDynamicUser.ToString()) + "|" + i.RecipientType).ToArray());
+                foreach (SupplyTrack.Objects.DistributionItem i in items ?? new List<SupplyTrack.Objects.DistributionItem>())
+                    names[(i.RecipientType == "Mail" ? i.RecipientMail : i.RecipientType == "Login" ? i.RecipientLogin : i.RecipientType == "DL" ? i.RecipientDistributionList.ToString()
+                        : i.RecipientDynamicUser.ToString()) + "|" + i.RecipientType] = i.DisplayItem;
+                if (!IsPostBack && string.IsNullOrEmpty(hdnRecipientsID.Value) && items != null)
+                    hdnRecipientsID.Value = string.Join(",", new List<string>(names.Keys).ToArray());
             }
 
             if (!EnableControl) to.Disabled = true;
@@ -83,7 +87,8 @@ namespace SupplyTrack.WEB.UserControls
             {
                 HtmlGenericControl item = new HtmlGenericControl("span");
                 item.Attributes["class"] = "recipient";
-                item.InnerText = recipient.Split('|')[0].Trim();
+                string name;
+                item.InnerText = names.TryGetValue(recipient.Trim(), out name) && !string.IsNullOrEmpty(name) ? name : recipient.Split('|')[0].Trim();
                 recipients.Controls.Add(item);
             }
         }
