@@ -237,7 +237,7 @@ INSERT IGNORE INTO ST_FacturaXOrdenCompra (IdFacturaXOrdenCompra, IdDetalleFactu
 ALTER TABLE ST_DocumentoTransporte ADD COLUMN IF NOT EXISTS IdRutaLogistica INT NULL, ADD COLUMN IF NOT EXISTS IdUbicacionFinal INT NULL;
 -- the seeded BL-9001 (road, in US dollars) goes by the seeded road route RL-1501 (module 15: Nuevo Laredo 1503 to Monterrey 1502)
 UPDATE ST_DocumentoTransporte SET IdRutaLogistica = 1501, IdUbicacionFinal = 1 WHERE IdDocumentoTransporte = 9001 AND IdRutaLogistica IS NULL;
-UPDATE ST_DocumentoTransporte SET IdMoneda = 2 WHERE IdDocumentoTransporte = 9001 AND IdMoneda IS NULL;
+UPDATE ST_DocumentoTransporte SET IdMoneda = 1902 WHERE IdDocumentoTransporte = 9001 AND IdMoneda IS NULL;
 -- An authorized quote of the BL's route, each of its lines ordered on a line of the service order OS-1101 (the services
 -- Pop_OrdersServiceBL offers for the BL)
 INSERT IGNORE INTO ST_ServiceQuote (IdQuote, IdCompany, QuoteNumber, IdSupplier, IdCurrency, Date, DateStart, DateEnd, DateAuthorized, IdOrder) VALUES

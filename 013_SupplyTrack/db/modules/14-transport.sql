@@ -194,8 +194,8 @@ CREATE TABLE IF NOT EXISTS ST_PackageTypeTemplate (
   Active TINYINT(1) NOT NULL DEFAULT 1
 );
 INSERT IGNORE INTO ST_PackageTypeTemplate (IdCatalog, IdPackageType, IdCompany, Culture, Name, IdUseType, Weight, Lenght, Width, Height) VALUES
-  (9001, 1, 1, 'es-MX', 'Caja chica', 11401002, 0.5, 30, 20, 20),
-  (9002, 2, 1, 'es-MX', 'Tarima estándar', 11401001, 25, 120, 100, 15);
+  (9001, 1, 1, 'es', 'Caja chica', 11401002, 0.5, 30, 20, 20),
+  (9002, 2, 1, 'es', 'Tarima estándar', 11401001, 25, 120, 100, 15);
 
 -- The log of the notifications sent (MensajeCorreo: GT_AplicarBitacoraNotificaciones writes it, GT_ConsultarBitacoraNotificaciones
 -- reads an invoice's)

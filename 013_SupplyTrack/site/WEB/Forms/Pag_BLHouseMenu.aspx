@@ -23,7 +23,13 @@
     <asp:Label ID="lblMessages" runat="server" />
     <asp:UpdatePanel ID="udpResults" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblResultGrids" runat="server"><tr><td></td></tr></table>
-    <asp:GridView ID="grdTransportDocuments" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdTransportDocuments_RowDataBound" />
+    <asp:GridView ID="grdTransportDocuments" runat="server" AutoGenerateColumns="false" DataSource="<%# TransportDocuments %>" OnRowCommand="grdResults_RowCommand" OnRowDataBound="grdTransportDocuments_RowDataBound">
+        <Columns>
+            <asp:TemplateField><ItemTemplate><a id="aNumber" runat="server" href="#"><%# Eval("Guia1") %></a></ItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="ProveedorTransporte" />
+            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbUpdate" runat="server" CommandName="UpdateBL" CommandArgument='<%# Eval("IdDocumentoTransporte") %>' Text="<%$ Resources:SupplyTrack, Edit %>" /></ItemTemplate></asp:TemplateField>
+        </Columns>
+    </asp:GridView>
     <asp:GridView ID="grdBLMaster" runat="server" AutoGenerateColumns="false" DataSource="<%# BLMasters %>" OnRowCommand="grdResults_RowCommand" OnRowDataBound="grdBLMaster_RowDataBound">
         <Columns>
             <asp:TemplateField Visible="false"><ItemTemplate><asp:LinkButton ID="lkbSelect" runat="server" CommandName="SelectBLMaster" CommandArgument='<%# Eval("IdBLMaster") %>' Text="<%$ Resources:SupplyTrack, Select %>" /></ItemTemplate></asp:TemplateField>
@@ -36,8 +42,8 @@
                 </asp:GridView></dramflyo:Flyout></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
-    <dramwind:Window ID="wdwUpdateBL" runat="server" />
-    <asp:UpdatePanel ID="udpTransportDocumentData" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <dramwind:Window ID="wdwUpdateBL" runat="server">
+    <asp:UpdatePanel ID="udpTransportDocumentData" runat="server"><ContentTemplate>
     <uc:SupplyTrackSearchEntity ID="seNewTransportSupplier" runat="server" OnValidated="seNewTransportSupplier_Validated" OnCleared="seNewTransportSupplier_Cleared" />
     <asp:HiddenField ID="hdnIdLogisticRoute" runat="server" />
     <asp:HiddenField ID="hdnIdTransportDocument" runat="server" />
@@ -46,12 +52,18 @@
     <asp:UpdatePanel ID="udpWindowMessages" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblWindowMessages" runat="server" />
     <asp:UpdatePanel ID="udpEquipments" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:GridView ID="grdEquipments" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdEquipments_RowDataBound" />
+    <asp:GridView ID="grdEquipments" runat="server" AutoGenerateColumns="true" DataSource="<%# EditingEquipments %>" OnRowDataBound="grdEquipments_RowDataBound">
+        <Columns>
+            <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlQuotation" runat="server" AutoPostBack="true" AppendDataBoundItems="true" DataSource='<%# Eval("LstTabulador") %>' DataTextField="NumReferencia" DataValueField="IdTabulador" OnSelectedIndexChanged="ddlQuotation_SelectedIndexChanged"><asp:ListItem Value="-1" Text="" /></asp:DropDownList><input type="button" id="btnSearchQuotation" runat="server" value="..." /></ItemTemplate></asp:TemplateField>
+        </Columns>
+    </asp:GridView>
     <asp:UpdatePanel ID="udpSurcharges" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:GridView ID="grdSurcharges" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdSurcharges_RowDataBound" />
+    <asp:GridView ID="grdSurcharges" runat="server" AutoGenerateColumns="true" DataSource="<%# EditingSurcharges %>" OnRowDataBound="grdSurcharges_RowDataBound" />
     <asp:UpdatePanel ID="udpApply" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
     <input type="button" id="btnCancel" value="Cancel" runat="server" />
+    </ContentTemplate></asp:UpdatePanel>
+    </dramwind:Window>
     <dramflyo:Flyout ID="Flyout" runat="server" />
     <asp:Panel ID="Temp" runat="server" />
 <script type="text/javascript">
