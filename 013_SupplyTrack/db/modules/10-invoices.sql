@@ -121,8 +121,10 @@ CREATE TABLE IF NOT EXISTS ST_RelRetentionInvoice (
 -- carrier of the invoice in its pedimento, part, with or without pedimento (FacturasPedimentos 1 / 2, 0 all), the pedimento's
 -- patent, aduanas, transports, regime, clave, type (TipoPedimento 0 individual / 1 consolidated, 2 both), payment, opening
 -- (its presentation) and validation dates (its SAAI M3 file sent to the validator) and container, the COVE's dates (the
--- invoice's DateRequestCOVE) and the remittance dates, with the pedimento that holds each (FacturaXPedimento); the other
--- filters of the page are taken and not applied here.
+-- invoice's DateRequestCOVE) and the remittance dates, with the pedimento that holds each (FacturaXPedimento); when no
+-- invoice date is given, the invoice date interval picked (IntervalDefaultInvoice SemanaActual: this week, from Sunday;
+-- MesActual: this month); the supplier, customer, sender, receiver and carrier as typed (number / name); an entity's
+-- session (IdEntidad, -1 for the company's) sees the invoices it supplies or buys.
 DELIMITER //
 CREATE OR REPLACE PROCEDURE ST_GetInvoicesReport(IN BusquedaAvanzada VARCHAR(10), IN NumeroFactura VARCHAR(50),
   IN Cove VARCHAR(50), IN IdProveedor INT, IN IdCliente INT, IN IdEnviadoPor INT, IN IdEnviadoA INT, IN Estatus VARCHAR(10),
@@ -132,10 +134,12 @@ CREATE OR REPLACE PROCEDURE ST_GetInvoicesReport(IN BusquedaAvanzada VARCHAR(10)
   IN IdTransporteSalida INT, IN IdRegimen INT, IN IdClavePedimento INT, IN TipoPedimento VARCHAR(10), IN PagoInicial VARCHAR(8),
   IN PagoFinal VARCHAR(8), IN AperturaInicial VARCHAR(8), IN AperturaFinal VARCHAR(8), IN ValidacionInicial VARCHAR(8),
   IN ValidacionFinal VARCHAR(8), IN RemesaInicial VARCHAR(8), IN RemesaFinal VARCHAR(8), IN IdCompany INT,
-  IN TipoSession VARCHAR(10), IN Cultura VARCHAR(10), IN Compra VARCHAR(1), IN IntervalDefaultInvoice VARCHAR(10),
+  IN TipoSession VARCHAR(10), IN Cultura VARCHAR(10), IN Compra VARCHAR(1), IN IntervalDefaultInvoice VARCHAR(50),
   IN Proveedor VARCHAR(200), IN Cliente VARCHAR(200), IN EnviadoPor VARCHAR(200), IN EnviadoA VARCHAR(200),
   IN Transportista VARCHAR(200), IN IdEntidad INT)
 BEGIN
+  DECLARE desde DATE DEFAULT CASE IntervalDefaultInvoice WHEN 'SemanaActual' THEN CURDATE() - INTERVAL DAYOFWEEK(CURDATE()) - 1 DAY
+                                                         WHEN 'MesActual' THEN DATE_FORMAT(CURDATE(), '%Y-%m-01') END;
   SELECT f.IdFactura, f.NumeroFactura, f.IndicadorEstado AS Estatus, f.FechaFactura, f.ValorDolar AS ValorUSD,
          p.NumeroEntidad AS Proveedor, c.NumeroEntidad AS Cliente, m.CodigoISO3 AS Moneda, f.Total, f.EDocument AS Cove,
          COALESCE(fp.IdPrepedimento, 0) AS IdPedimento, pe.NumeroPedimento, pe.TipoOperacion AS IdTipoOperacion
@@ -156,6 +160,17 @@ BEGIN
     AND (Estatus IS NULL OR Estatus IN ('', '0') OR (Estatus = '1' AND f.IndicadorEstado = 'O') OR (Estatus = '2' AND f.IndicadorEstado <> 'O'))
     AND (FacturaInicial IS NULL OR FacturaInicial = '' OR f.FechaFactura >= STR_TO_DATE(FacturaInicial, '%Y%m%d'))
     AND (FacturaFinal IS NULL OR FacturaFinal = '' OR f.FechaFactura < STR_TO_DATE(FacturaFinal, '%Y%m%d') + INTERVAL 1 DAY)
+    AND (desde IS NULL OR COALESCE(NULLIF(FacturaInicial, ''), NULLIF(FacturaFinal, '')) IS NOT NULL OR f.FechaFactura >= desde
+         AND f.FechaFactura < IF(IntervalDefaultInvoice = 'MesActual', desde + INTERVAL 1 MONTH, desde + INTERVAL 7 DAY))
+    AND (NULLIF(Proveedor, '') IS NULL OR CONCAT(p.NumeroEntidad, ' / ', p.RazonSocial) LIKE CONCAT('%', Proveedor, '%'))
+    AND (NULLIF(Cliente, '') IS NULL OR CONCAT(c.NumeroEntidad, ' / ', c.RazonSocial) LIKE CONCAT('%', Cliente, '%'))
+    AND (NULLIF(EnviadoPor, '') IS NULL OR EXISTS (SELECT 1 FROM GT_ENTIDADES e WHERE e.IdEntidad = f.IdCompanyShipper
+         AND CONCAT(e.NumeroEntidad, ' / ', e.RazonSocial) LIKE CONCAT('%', EnviadoPor, '%')))
+    AND (NULLIF(EnviadoA, '') IS NULL OR EXISTS (SELECT 1 FROM GT_ENTIDADES e WHERE e.IdEntidad = f.IdDeliverTo
+         AND CONCAT(e.NumeroEntidad, ' / ', e.RazonSocial) LIKE CONCAT('%', EnviadoA, '%')))
+    AND (NULLIF(Transportista, '') IS NULL OR EXISTS (SELECT 1 FROM GT_ENTIDADES e WHERE e.IdEntidad = fp.IdTransportista
+         AND CONCAT(e.NumeroEntidad, ' / ', e.RazonSocial) LIKE CONCAT('%', Transportista, '%')))
+    AND (IdEntidad IS NULL OR IdEntidad <= 0 OR IdEntidad IN (f.IdProveedor, f.IdCliente))
     AND (NumeroPedimento IS NULL OR NumeroPedimento = '' OR pe.NumeroPedimento = NumeroPedimento)
     AND (IdTransportista IS NULL OR IdTransportista <= 0 OR fp.IdTransportista = IdTransportista)
     AND (NumeroParte IS NULL OR NumeroParte = '' OR EXISTS (SELECT 1 FROM FacturaDetalle d JOIN Parte pa ON pa.IdParte = d.IdParte

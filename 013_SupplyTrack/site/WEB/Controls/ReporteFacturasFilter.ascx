@@ -47,9 +47,9 @@ function pageLoad() {
 </script>
 <asp:Label ID="lblEstatus" runat="server" />
 Estatus <asp:RadioButtonList ID="rblEstatus" runat="server" RepeatDirection="Horizontal">
-  <asp:ListItem Value="0" Selected="True" />
-  <asp:ListItem Value="1" />
-  <asp:ListItem Value="2" />
+  <asp:ListItem Value="0" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" />
+  <asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Abierta %>" />
+  <asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Cerrada %>" />
 </asp:RadioButtonList>
 <asp:Label ID="lblNumeroParte" runat="server" />
 Numero parte <asp:TextBox ID="txtNumeroParte" runat="server" />
@@ -74,9 +74,9 @@ Factura final <asp:TextBox ID="txtFacturaFinal" runat="server" />
 <asp:Label ID="lblFiltrosPedimento" runat="server" />
 <asp:Label ID="lblFacturasPedimentos" runat="server" />
 Facturas pedimentos <asp:RadioButtonList ID="rblFacturasPedimentos" runat="server" RepeatDirection="Horizontal" AutoPostBack="true" OnSelectedIndexChanged="SelectedIndexChanged">
-  <asp:ListItem Value="0" Selected="True" />
-  <asp:ListItem Value="1" />
-  <asp:ListItem Value="2" />
+  <asp:ListItem Value="0" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" />
+  <asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, InvoicesWithPedimento %>" />
+  <asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, InvoicesWithoutPedimento %>" />
 </asp:RadioButtonList>
 <asp:Label ID="lblNumeroPedimento" runat="server" />
 Numero pedimento <asp:TextBox ID="txtNumeroPedimento" runat="server" />
@@ -100,9 +100,9 @@ Regimen <asp:DropDownList ID="ddlRegimen" runat="server" />
 Clave pedimento <asp:DropDownList ID="ddlClavePedimento" runat="server" />
 <asp:Label ID="lblTipoPedimento" runat="server" />
 Tipo pedimento <asp:RadioButtonList ID="rblTipoPedimento" runat="server" RepeatDirection="Horizontal">
-  <asp:ListItem Value="0" />
-  <asp:ListItem Value="1" />
-  <asp:ListItem Value="2" Selected="True" />
+  <asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, Individual_ %>" />
+  <asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Consolidated %>" />
+  <asp:ListItem Value="2" Selected="True" Text="<%$ Resources:SupplyTrack, Ambos %>" />
 </asp:RadioButtonList>
 <asp:Label ID="lblFechaPago" runat="server" />
 Pago inicial <asp:TextBox ID="txtPagoInicial" runat="server" />
