@@ -15,7 +15,8 @@
 // INV-10931, ticked in OldFacturas, is unlinked from the order line it bills (OC-10801) and stays on the invoice; sales
 // invoice FV-54401, picked in OldFacturas, prints (ImpresionDocumentos' Continuar) with its line; purchase INV-10931, saved
 // without its customer, opens its transport documents from OldFacturas with the company as customer; purchase INV-A902
-// makes its order from OldFacturas (Generar orden), its lines linked to it, and the order's notice is logged.
+// makes its order from OldFacturas (Generar orden), its lines linked to it, and the order's notice is logged; the
+// purchase invoices report opened with the company's default interval "Semana actual" lists only this week's invoices.
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using MySqlConnector;
@@ -353,6 +354,32 @@ namespace SupplyTrack.Tests.Modules
             Assert.Equal(2L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_FacturaXOrdenCompra x JOIN ST_PartesXOrdenCompra d " +
                 "ON d.IdPartesXOrdenCompra = x.IdPartesXOrdenCompra WHERE d.IdOrden = " + id + " AND x.IdDetalleFactura IN (605, 606)")));
             Assert.Equal("Notificacion orden compra INV-A902", Scalar("SELECT Asunto FROM MensajeCorreo WHERE Modulo = 'OC' AND IdDocumento = '" + id + "'"));
+        }
+
+        // The purchase invoices report, opened and generated with the company's default interval "Semana actual", lists this week's invoice and not last week's of the same number typed.
+        [Fact]
+        public void TheInvoicesReportAppliesTheDefaultInterval()
+        {
+            Scalar("DELETE FROM Factura WHERE IdFactura IN (10951, 10952)");
+            Scalar("INSERT INTO Factura (IdFactura, NumeroFactura, FechaFactura, Compra, IndicadorEstado, IdProveedor, IdCompania, Activo, IdMoneda, Total) VALUES " +
+                "(10951, 'INT-TEST-1', CURDATE(), 1, 'O', 9001, 1, 1, 2, 100), (10952, 'INT-TEST-2', CURDATE() - INTERVAL 7 DAY, 1, 'O', 9001, 1, 1, 2, 100)");
+            Scalar("UPDATE Settings SET IntervalDefaultPurchaseInvoice = 'SemanaActual' WHERE IdCompany = 1");
+            try
+            {
+                var c = new SiteClient(site);
+                c.Get("/WEB/Reports/Pag_ReporteFacturas.aspx?Compra=1");
+                Assert.Contains(">INT-TEST-1<", c.Html);
+                // the advanced search opened and both invoices' number typed: the interval alone tells them apart
+                c.Post(new Dictionary<string, string> { { "ddlFechaFactura", "SemanaActual" }, { "hdnBusquedaAvanzada", "1" }, { "txtNumeroFactura", "INT-TEST-" },
+                    { "rblFormats", "Screen" }, { "btnGenerate", "OK" } });
+                Assert.Contains(">INT-TEST-1<", c.Html);
+                Assert.DoesNotContain(">INT-TEST-2<", c.Html);
+            }
+            finally
+            {
+                Scalar("UPDATE Settings SET IntervalDefaultPurchaseInvoice = NULL WHERE IdCompany = 1");
+                Scalar("DELETE FROM Factura WHERE IdFactura IN (10951, 10952)");
+            }
         }
     }
 }
