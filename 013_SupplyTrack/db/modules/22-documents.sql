@@ -622,13 +622,16 @@ BEGIN
   SELECT a.IdAvance, a.IdInstruccion, DATE_FORMAT(a.Fecha, '%d/%m/%Y %H:%i') AS Fecha, COALESCE(us.UserName, a.Login) AS Registro,
          a.Avance, COALESCE(a.Nota, '') AS Nota, COALESCE(a.TipoReferencia, '') AS TipoReferencia, a.IdReferencia,
          COALESCE(CASE a.TipoReferencia WHEN 'O' THEN CONCAT(o.NumeroOrden, '1') WHEN 'F' THEN CONCAT(f.NumeroFactura, '1')
-           WHEN 'DT' THEN CONCAT(dt.Guia1, ',', COALESCE(dt.IdTipoTransporte, '')) WHEN 'RU' THEN r.Number END, '') AS Referencia
+           WHEN 'DT' THEN CONCAT(dt.Guia1, ',', COALESCE(dt.IdTipoTransporte, '')) WHEN 'RU' THEN r.Number WHEN 'PP' THEN pp.Referencia
+           WHEN 'CO' THEN co.Referencia END, '') AS Referencia
   FROM GT_AvancesXInstruccion a
     LEFT JOIN GT_USERS us ON us.Login = a.Login
     LEFT JOIN ST_OrdenCompra o ON a.TipoReferencia = 'O' AND o.IdOrden = a.IdReferencia
     LEFT JOIN Factura f ON a.TipoReferencia = 'F' AND f.IdFactura = a.IdReferencia
     LEFT JOIN ST_DocumentoTransporte dt ON a.TipoReferencia = 'DT' AND dt.IdDocumentoTransporte = a.IdReferencia
     LEFT JOIN Reception r ON a.TipoReferencia = 'RU' AND r.IdReception = a.IdReferencia
+    LEFT JOIN GT_Prepedimento pp ON a.TipoReferencia = 'PP' AND pp.IdPrepedimento = a.IdReferencia
+    LEFT JOIN ST_CertificadoOrigen co ON a.TipoReferencia = 'CO' AND co.IdCertificadoOrigen = a.IdReferencia
   WHERE a.IdInstruccion IN (SELECT t.IdInstruccion FROM tmpCI t WHERE (Recibidas = 1 AND t.Recibida = 1) OR (Recibidas = 0))
   ORDER BY a.IdInstruccion, a.Fecha;
 END //
@@ -661,13 +664,15 @@ BEGIN
          DATE_FORMAT(a.Fecha, '%H:%i') AS Hora, COALESCE(us.UserName, a.Login) AS Registro, a.Avance, COALESCE(a.Nota, '') AS Nota,
          COALESCE(a.TipoReferencia, '') AS TipoReferencia, a.IdReferencia,
          COALESCE(CASE a.TipoReferencia WHEN 'O' THEN o.NumeroOrden WHEN 'F' THEN f.NumeroFactura WHEN 'DT' THEN dt.Guia1
-           WHEN 'RU' THEN r.Number END, '') AS Referencia
+           WHEN 'RU' THEN r.Number WHEN 'PP' THEN pp.Referencia WHEN 'CO' THEN co.Referencia END, '') AS Referencia
   FROM GT_AvancesXInstruccion a
     LEFT JOIN GT_USERS us ON us.Login = a.Login
     LEFT JOIN ST_OrdenCompra o ON a.TipoReferencia = 'O' AND o.IdOrden = a.IdReferencia
     LEFT JOIN Factura f ON a.TipoReferencia = 'F' AND f.IdFactura = a.IdReferencia
     LEFT JOIN ST_DocumentoTransporte dt ON a.TipoReferencia = 'DT' AND dt.IdDocumentoTransporte = a.IdReferencia
     LEFT JOIN Reception r ON a.TipoReferencia = 'RU' AND r.IdReception = a.IdReferencia
+    LEFT JOIN GT_Prepedimento pp ON a.TipoReferencia = 'PP' AND pp.IdPrepedimento = a.IdReferencia
+    LEFT JOIN ST_CertificadoOrigen co ON a.TipoReferencia = 'CO' AND co.IdCertificadoOrigen = a.IdReferencia
   WHERE a.IdInstruccion = IdInstruccion ORDER BY a.Fecha, a.IdAvance;
 END //
 CREATE OR REPLACE PROCEDURE GT_ConsultarAvancesXInstruccion(IN IdInstruccion INT, IN Culture VARCHAR(10))
@@ -704,9 +709,10 @@ BEGIN
   DELETE FROM GT_AvancesXInstruccion WHERE GT_AvancesXInstruccion.IdInstruccion = IdInstruccion AND FIND_IN_SET(IdAvance, IdAvances) > 0;
   CALL GT_EstatusXAvances(IdInstruccion);
 END //
--- the document a progress entry refers to, by its kind (O order, F invoice, DT transport document, RU reception) and number;
--- with the columns Referencias.aspx's grdReferencia shows when more than one matches (O/F: date, purchase, supplier,
--- customer; RU: date, the location's entity, the location)
+-- the document a progress entry refers to, by its kind (O order, F invoice, DT transport document, RU reception, PP pedimento,
+-- CO certificate of origin) and number; with the columns Referencias.aspx's grdReferencia shows when more than one matches
+-- (O/F: date, purchase, supplier, customer; RU: date, the location's entity, the location; PP: patent, pedimento, customs,
+-- operation; CO: exporter, importer, treaty)
 CREATE OR REPLACE PROCEDURE GT_ConsultarIDReferencia(IN TipoReferencia VARCHAR(2), IN Referencia VARCHAR(50), IN Culture VARCHAR(10))
 BEGIN
   IF TipoReferencia = 'DT' THEN
@@ -717,6 +723,18 @@ BEGIN
       ON x.IdDocumentoTransporte = dt.IdDocumentoTransporte AND x.Tipo = 'E' LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = x.IdEntidad WHERE dt.Guia1 = Referencia;
     SELECT x.IdDocumentoTransporte, e.RazonSocial FROM ST_DocumentoTransporte dt JOIN ST_UbicacionesXDocumentoTransporte x
       ON x.IdDocumentoTransporte = dt.IdDocumentoTransporte AND x.Tipo = 'R' LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = x.IdEntidad WHERE dt.Guia1 = Referencia;
+  ELSEIF TipoReferencia = 'PP' THEN
+    -- a pedimento by its reference: patent, pedimento, customs office, operation (1 import, 2 export)
+    SELECT p.IdPrepedimento AS IdReferencia, p.Referencia, p.Patente AS Fecha, p.NumeroPedimento AS Tipo, p.ClaveAduana AS Proveedor,
+           p.TipoOperacion AS Cliente
+    FROM GT_Prepedimento p WHERE p.Referencia = Referencia;
+  ELSEIF TipoReferencia = 'CO' THEN
+    -- a certificate of origin (not a history copy) by its reference: exporter, importer, treaty
+    SELECT c.IdCertificadoOrigen AS IdReferencia, c.Referencia, ex.RazonSocial AS Fecha, im.RazonSocial AS Tipo,
+           CASE WHEN Culture LIKE 'en%' THEN COALESCE(t.Name, t.Nombre) ELSE t.Nombre END AS Proveedor, NULL AS Cliente
+    FROM ST_CertificadoOrigen c LEFT JOIN GT_ENTIDADES ex ON ex.IdEntidad = c.IdExportador
+      LEFT JOIN GT_ENTIDADES im ON im.IdEntidad = c.IdImportador LEFT JOIN GT_CATALOGOS t ON t.IdCatalogo = c.IdTratado
+    WHERE c.Referencia = Referencia AND c.IdCOValid IS NULL;
   ELSE
   SELECT o.IdOrden AS IdReferencia, o.NumeroOrden AS Referencia, o.FechaOrden AS Fecha, IF(o.IdProveedor IS NULL, 'False', 'True') AS Tipo,
          p.RazonSocial AS Proveedor, c.RazonSocial AS Cliente
