@@ -6,7 +6,8 @@
 // service lines are added to an SCM invoice with their tax: typed on its services page, from a BL, a pedimento, a cargo
 // release, a storage reception and a service order; an order's lines listed by Out_AddPurchaseInvoiceDetails are billed to a
 // purchase invoice; a service order's lines become a BL's charges
-// (Pop_ConsultingServiceOrders), and a BL's service orders become a purchase invoice (Pag_PurchaseInvoiceOrderServiceBL).
+// (Pop_ConsultingServiceOrders), and a BL's service orders become a purchase invoice (Pag_PurchaseInvoiceOrderServiceBL);
+// a TPS invoice is found by the service number and annex of its lines only.
 using System;
 using System.Collections.Generic;
 using System.Net;
@@ -324,6 +325,44 @@ namespace SupplyTrack.Tests.Modules
             {
                 Scalar("DELETE FROM GT_CATALOGOS WHERE IdDominio = 4 AND Nombre = '" + name + "'");
             }
+        }
+
+        // A TPS invoice stored with no lines is not found by a service number or an annex, and once it has a line of SRV-MAN under Customs services it is found by those and not by SRV-ALM or Freight.
+        [Fact]
+        public void ATpsInvoiceIsFoundByItsLinesServiceAndAnnex()
+        {
+            Scalar("DELETE FROM ST_TPSInvoiceDetail WHERE IdTPSInvoice IN (SELECT IdTPSInvoice FROM ST_TPSInvoice WHERE NumeroFactura = 'TPS-A-5521')");
+            Scalar("DELETE FROM ST_TPSInvoice WHERE NumeroFactura = 'TPS-A-5521'");
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_AddTPSInvoice.aspx");
+            c.Post(new Dictionary<string, string> { { "txtSupplierLocation", "UBPROV001" }, { "btnValidateSupplier", "Ok" } });
+            c.Post(new Dictionary<string, string> { { "txtCustomerLocation", "MTY01" }, { "btnValidateCustomer", "Ok" } });
+            c.Post(new Dictionary<string, string> {
+                { "TextBoxInvoiceNumber", "TPS-A-5521" }, { "TextBoxControlNumber", "CTL-5521" }, { "TextBoxDate", "11/12/2026" },
+                { "DropDownListCurrency", "2" }, { "TextBoxCurrencyConversion", "1" }, { "TextBoxExchangeRate", "17.25" },
+                { "TextBoxComments", "Sin líneas" }, { "btnSave", "Ok" } });
+            object id = Scalar("SELECT IdTPSInvoice FROM ST_TPSInvoice WHERE NumeroFactura = 'TPS-A-5521'");
+            Assert.NotNull(id);
+
+            var s = new SiteClient(site);
+            s.Get("/WEB/Forms/Pag_SearchTPSInvoice.aspx");
+            Func<string, string, bool> found = (service, annex) =>
+            {
+                s.Post(new Dictionary<string, string> { { "txtServiceNumber", service }, { "DropDownListAnnex", annex },
+                    { "__EVENTARGUMENT", "Search" } }, "UpdatePanelResults");
+                return s.Html.Contains(">TPS-A-5521<");
+            };
+            Assert.True(found("", ""));
+            Assert.False(found("SRV-MAN", ""));
+            Assert.False(found("SRV-ALM", ""));
+            Assert.False(found("", "10301"));
+            Assert.False(found("", "10302"));
+
+            Scalar("INSERT INTO ST_TPSInvoiceDetail (IdTPSInvoice, Item, IdServicio, IdAnexo, Cantidad, PrecioUnitario, Total) VALUES (" + id + ", 10, 1101, 10301, 3, 250, 750)");
+            Assert.True(found("SRV-MAN", ""));
+            Assert.False(found("SRV-ALM", ""));
+            Assert.True(found("", "10301"));
+            Assert.False(found("", "10302"));
         }
     }
 }

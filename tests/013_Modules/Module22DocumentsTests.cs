@@ -8,7 +8,8 @@
 // stored zipped, its page opens and lists it, and it is downloaded; the images of a part are listed in Imagenes and shown
 // by VisorImagenes; a purchase order and a transport document's shipping instructions print through ImpresionDocumentos;
 // choosing the purchase order type in the document manager, then OC-9002, lists the order without an error; a line
-// typed on CTM-2403-001 and settled by Saldar takes its quantity from the customer's invoices and the page says so.
+// typed on CTM-2403-001 and settled by Saldar takes its quantity from the customer's invoices and the page says so; a
+// progress line that refers to a pedimento (REF-1310) or a certificate of origin (CO-54500) is stored with it.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -377,6 +378,24 @@ namespace SupplyTrack.Tests.Modules
             c.Get("/WEB/Forms/Pag_MaxMinConfirmation.aspx?Id=9101");
             Assert.Matches("<textarea[^>]*txtAuthorizeRejectRemarks\"[^>]*>\r?\n</textarea>", c.Html);
             Assert.DoesNotMatch("<textarea[^>]*>\r?\n\t", c.Html);
+        }
+
+        // A progress line that refers to a pedimento by its reference (REF-1310) or to a certificate of origin (CO-54500) is stored with that document and shown.
+        [Fact]
+        public void APedimentoOrACertificateOfOriginIsAProgressReference()
+        {
+            Scalar("DELETE FROM GT_AvancesXInstruccion WHERE Nota LIKE 'Avance T22 PP/CO%'");
+            var c = new SiteClient(site);
+            c.Get("/Formas/RegistrarAvancesCI.aspx?IdInstruccion=12202");
+            c.Post(new Dictionary<string, string> { { "txtAvanceNuevo", "20" }, { "txtNotaNueva", "Avance T22 PP/CO pedimento" },
+                { "cboTipoReferenciaNuevo", "PP" }, { "txtReferenciaNuevo", "REF-1310" } }, FooterLink(c, "lnkAgregar"));
+            c.Post(new Dictionary<string, string> { { "txtAvanceNuevo", "30" }, { "txtNotaNueva", "Avance T22 PP/CO certificado" },
+                { "cboTipoReferenciaNuevo", "CO" }, { "txtReferenciaNuevo", "CO-54500" } }, FooterLink(c, "lnkAgregar"));
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM GT_AvancesXInstruccion WHERE IdInstruccion = 12202 AND Nota = 'Avance T22 PP/CO pedimento' AND TipoReferencia = 'PP' AND IdReferencia = 1310")));
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM GT_AvancesXInstruccion WHERE IdInstruccion = 12202 AND Nota = 'Avance T22 PP/CO certificado' AND TipoReferencia = 'CO' AND IdReferencia = 54500")));
+            Assert.DoesNotMatch("[Dd]ocumento no existe", c.Html);
+            Assert.Contains("REF-1310", c.Html);
+            Assert.Contains("CO-54500", c.Html);
         }
     }
 }
