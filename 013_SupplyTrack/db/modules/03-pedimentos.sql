@@ -959,7 +959,8 @@ UPDATE GT_PartidasXPedimentoSAAIM3 SET IdFraccion = 10302 WHERE IdPartida = 1030
 -- The module's pages that write the action log (LogActionBLL looks the page up by its file name)
 INSERT IGNORE INTO WebForms (IdWebForm, WebFormName) VALUES
   (10301, 'IdentificadoresXPedimento.aspx'), (10302, 'Pop_PartidasXPedimento.aspx'), (10303, 'Prepedimento.aspx'),
-  (10304, 'Pop_LinkInvoicePedimento.aspx'), (10305, 'ComentariosXPartida.aspx');
+  (10304, 'Pop_LinkInvoicePedimento.aspx'), (10305, 'ComentariosXPartida.aspx'), (10306, 'Pop_GroupPedimentoItems.aspx'),
+  (10307, 'Prepedimento0.aspx');
 
 -- The header Prepedimento.aspx stores (clsPrepedimento.AplicarPrepedimento): the importer/exporter, the goods' and the
 -- pedimento's locations, exchange rate, transports, entry customs, weight, packages, values and the user who typed it

@@ -40,6 +40,8 @@ INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
   (1, 952), (1, 982), (1, 983), (1, 985), (1, 986), (1, 1304), (1, 959), (1, 1554), (1, 1668), (1, 1786), (1, 1592),
   (1, 1593), (1, 1598), (1, 1600), (1, 1764), (1, 1771), (1, 1777), (1, 1779), (1, 1780), (1, 1781), (1, 1782),
   (1, 1795), (1, 1802), (1, 1803), (1, 10401), (1, 10402), (1, 10403);
+-- The module's page that writes the action log (LogActionBLL looks the page up by its file name)
+INSERT IGNORE INTO WebForms (IdWebForm, WebFormName) VALUES (10401, 'TransferenciaSAAIM3.aspx');
 
 -- The customs brokers' FTP folders of their SAAI M3 files (Pag_ConfigFTPSAAIM3); Protocolo 1 FTP, 2 SFTP, 3 FTPS
 CREATE TABLE IF NOT EXISTS ST_SAAIM3ConfigFTP (
