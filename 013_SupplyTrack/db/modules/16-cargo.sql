@@ -323,6 +323,18 @@ BEGIN
   SELECT d.IdCargoRelease, d.Item, d.EquipmentNumber, d.Description, d.RequiredQuantity, d.ShippedQuantity, d.MissingQuantity, d.Remarks
   FROM CargoReleaseDetail d WHERE d.IdCargoRelease = id ORDER BY d.Item;
 END //
+-- clsNotificaciones.ConsultarDatosNotificacionCargoReleasePickUpNotification (the cargo release pickup notice of
+-- Pag_CarrierRelease, Pag_SaleCarrierSelection and SupplyTrackGeneratePickupRequest): the cargo release of the line given
+-- (id: its IdCargoReleaseDetail) with the user who acts (URG_), and that line
+CREATE OR REPLACE PROCEDURE GT_ConsultarDatosNotificacionCargoReleasePickUpNotification(IN id INT, IN login VARCHAR(50), IN culture VARCHAR(10))
+BEGIN
+  SELECT c.IdCargoRelease, c.Number AS Numero, c.Date AS Fecha, c.PRONumber, c.TrackingNumber, c.Driver, c.Remarks,
+         u.Login AS URG_Login, u.Email AS URG_Email, u.IdiomaNotificacion AS URG_IdiomaNotificacion
+  FROM CargoReleaseDetail d JOIN CargoRelease c ON c.IdCargoRelease = d.IdCargoRelease LEFT JOIN GT_USERS u ON u.Login = login
+  WHERE d.IdCargoReleaseDetail = id;
+  SELECT d.IdCargoRelease, d.Item, d.EquipmentNumber, d.Description, d.RequiredQuantity, d.ShippedQuantity, d.MissingQuantity, d.Remarks
+  FROM CargoReleaseDetail d WHERE d.IdCargoReleaseDetail = id;
+END //
 -- clsNotificaciones.ConsultarDestinatariosCargoRelease: who the cargo release's notification goes to: the user who acts,
 -- when the company's notification settings name recipients for it (actores: their actors, comma separated)
 CREATE OR REPLACE PROCEDURE GT_ConsultarDestinatariosCargoRelease(IN id INT, IN actores VARCHAR(500), IN login VARCHAR(50),

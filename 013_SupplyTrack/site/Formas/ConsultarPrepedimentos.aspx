@@ -18,7 +18,7 @@
     <input type="button" id="ButtonConsultar" value="Consultar" runat="server" />
     <asp:UpdatePanel ID="udpTitle" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <input type="button" id="ButtonConsultar2" value="Consultar 2" runat="server" />
-    Nuevo rectificacion <asp:RadioButtonList ID="rblNuevoRectificacion" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblNuevoRectificacion_OnSelectedIndexChanged" />
+    Nuevo rectificacion <asp:RadioButtonList ID="rblNuevoRectificacion" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblNuevoRectificacion_OnSelectedIndexChanged"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, New %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, Rectification %>" /></asp:RadioButtonList>
     <asp:UpdatePanel ID="udpNuevo" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="lblConsolidado" runat="server"></div>
     Consolidated <asp:CheckBox ID="chkConsolidated" runat="server" />

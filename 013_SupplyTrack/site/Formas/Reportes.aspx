@@ -85,8 +85,8 @@
     Cause spot buy <asp:DropDownList ID="ddlCauseSpotBuy" runat="server" />
     Currency <asp:DropDownList ID="ddlCurrency" runat="server" />
     Critico exception <asp:DropDownList ID="ddlCriticoException" runat="server" />
-    Band rejected parts <asp:DropDownList ID="ddlBandRejectedParts" runat="server" />
-    Release type <asp:DropDownList ID="ddlReleaseType" runat="server" />
+    Band rejected parts <asp:DropDownList ID="ddlBandRejectedParts" runat="server"><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" Selected="True" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /></asp:DropDownList>
+    Release type <asp:DropDownList ID="ddlReleaseType" runat="server"><asp:ListItem Value="" Text="<%$ Resources:SupplyTrack, All %>" Selected="True" /><asp:ListItem Value="P" Text="<%$ Resources:SupplyTrack, Part %>" /><asp:ListItem Value="S" Text="<%$ Resources:SupplyTrack, Model %>" /></asp:DropDownList>
     Release status <asp:DropDownList ID="ddlReleaseStatus" runat="server" />
     Status <asp:DropDownList ID="dropDownStatus" runat="server" />
     Spot buy order <asp:DropDownList ID="ddlSpotBuyOrder" runat="server" />

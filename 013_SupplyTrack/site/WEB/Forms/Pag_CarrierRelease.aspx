@@ -14,12 +14,14 @@
     <div id="h1Title" runat="server"></div>
     <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearAllFilters_Click" />
     <asp:Label ID="lblErrors" runat="server" />
-    <table><tr id="trRadioButtonRelease" runat="server"><td></td></tr></table>
-    <asp:RadioButtonList ID="rblPickupType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblPickupType_OnSelectedIndexChanged" />
+    <table><tr id="trRadioButtonRelease" runat="server"><td>
+    <asp:RadioButtonList ID="rblPickupType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblPickupType_OnSelectedIndexChanged"><asp:ListItem Value="Supplier" Text="<%$ Resources:SupplyTrack, Supplier %>" Selected="True" /><asp:ListItem Value="Warehouse" Text="<%$ Resources:SupplyTrack, CargoRelease %>" /></asp:RadioButtonList>
+    </td></tr></table>
     <asp:HiddenField ID="hdnRelease_Cargo" runat="server" Value="release" />
-    <table><tr id="trOptions" runat="server"><td></td></tr></table>
-    Options <asp:RadioButtonList ID="rblOptions" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblOptions_OnSelectedIndexChanged" />
-    <table><tr id="trFilters" runat="server"><td></td></tr></table>
+    <table><tr id="trOptions" runat="server"><td>
+    Options <asp:RadioButtonList ID="rblOptions" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblOptions_OnSelectedIndexChanged"><asp:ListItem Value="Release" Text="<%$ Resources:SupplyTrack, Release %>" Selected="True" /><asp:ListItem Value="OrderClosed" Text="<%$ Resources:SupplyTrack, OrderClosed %>" /></asp:RadioButtonList>
+    </td></tr></table>
+    <table><tr id="trFilters" runat="server"><td>
     Release <uc:SupplyTrackSearchRelease ID="ctrlSearchRelease" runat="server" />
     Release date <asp:TextBox ID="txtReleaseDate" runat="server" />
     <dramcale:Calendar ID="dteRelease" runat="server" DatePickerMode="true" TextBoxId="txtReleaseDate" />
@@ -39,7 +41,8 @@
     <asp:CheckBox ID="chkOnlyEditable" runat="server" />
     <asp:Button ID="btnApplyFilter" Text="Apply filter" runat="server" OnClick="btnApplyFilter_OnClick" />
     <asp:Label ID="lblNoChecked" runat="server" />
-    <table><tr id="trFiltersWarehouse" runat="server"><td></td></tr></table>
+    </td></tr></table>
+    <table><tr id="trFiltersWarehouse" runat="server" Visible="false"><td>
     Cargo release <uc:SupplyTrackSearchCargoRelease ID="scCargoRelease" runat="server" />
     Cargo release date <asp:TextBox ID="txtCargoReleaseDate" runat="server" />
     <dramcale:Calendar ID="dteCargoRelease" runat="server" DatePickerMode="true" TextBoxId="txtCargoReleaseDate" />
@@ -58,7 +61,8 @@
     <asp:HiddenField ID="hdnIdUbicacionDestinoCargoRelease" runat="server" Value="-1" />
     <asp:CheckBox ID="chkOnlyEditableCargoRelease" runat="server" />
     <asp:Button ID="btnApplyFilterCargoRelease" Text="Apply filter cargo release" runat="server" OnClick="btnApplyFilterCargoRelease_OnClick" />
-    <table><tr id="trFiltersOrderClosed" runat="server"><td></td></tr></table>
+    </td></tr></table>
+    <table><tr id="trFiltersOrderClosed" runat="server" Visible="false"><td>
     Order <uc:SupplyTrackSearchOrder ID="ctrlSearchOrder" runat="server" />
     Invoice <uc:SupplyTrackSearchInvoice ID="ctrlSearchInvoice" runat="server" />
     Supplier order closed <uc:SupplyTrackSearchEntity ID="ctrlSearchSupplierOrderClosed" runat="server" />
@@ -68,7 +72,8 @@
     <dramcale:Calendar ID="calDeliveryDate" runat="server" DatePickerMode="true" TextBoxId="txtDeliveryDate" />
     <ajax:MaskedEditExtender ID="meeDeliveryDate" runat="server" TargetControlID="txtDeliveryDate" Mask="99/99/9999" MaskType="Date" />
     <asp:Button ID="btnApplyFilterOrderClosed" Text="Apply filter order closed" runat="server" OnClick="btnApplyFilterOrderClosed_OnClick" />
-    <table><tr id="trException" runat="server"><td></td></tr></table>
+    </td></tr></table>
+    <table><tr id="trException" runat="server" Visible="false"><td>
     Causa <asp:DropDownList ID="ddlCausa" runat="server" />
     <asp:CompareValidator ID="cmvCausa" runat="server" ControlToValidate="ddlCausa" Operator="DataTypeCheck" Type="String" Text="*" />
     Cause factor <asp:DropDownList ID="DropDownCauseFactor" runat="server" />
@@ -78,7 +83,8 @@
     <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
     <asp:Button ID="btnCancel" Text="Cancel" runat="server" OnClick="btnCancelException_Click" />
     <asp:Label ID="lblMessageCritical" runat="server" />
-    <table><tr id="trGrid" runat="server"><td></td></tr></table>
+    </td></tr></table>
+    <table><tr id="trGrid" runat="server"><td>
     <asp:GridView ID="grdCarrierRelease" runat="server" AutoGenerateColumns="false" OnRowEditing="grdCarrierRelease_RowEditing" OnRowUpdating="grdCarrierRelease_RowUpdating" OnRowCancelingEdit="grdCarrierRelease_RowCancelingEdit" OnPageIndexChanging="grdCarrierRelease_PageIndexChanging" OnRowDataBound="grdCarrierRelease_RowDataBound">
         <Columns>
             <asp:TemplateField><ItemTemplate><%# Eval("IdReleaseDetail") %></ItemTemplate></asp:TemplateField>
@@ -99,7 +105,8 @@
             <asp:TemplateField><ItemTemplate><asp:CheckBox ID="CheckBoxSelect" runat="server" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
-    <table><tr id="trGridCargoRelease" runat="server"><td></td></tr></table>
+    </td></tr></table>
+    <table><tr id="trGridCargoRelease" runat="server" Visible="false"><td>
     <asp:GridView ID="grdCarrierCargoRelease" runat="server" AutoGenerateColumns="false" OnRowCancelingEdit="grdCarrierCargoRelease_RowCancelingEdit" OnRowEditing="grdCarrierCargoRelease_RowEditing" OnRowUpdating="grdCarrierCargoRelease_RowUpdating" OnPageIndexChanging="grdCarrierCargoRelease_PageIndexChanging" OnRowCommand="grdCarrierCargoRelease_RowCommand" OnRowDataBound="grdCarrierCargoRelease_RowDataBound">
         <Columns>
             <asp:TemplateField><ItemTemplate><%# Eval("IdCargoReleaseDetail") %></ItemTemplate></asp:TemplateField>
@@ -119,7 +126,8 @@
             <asp:TemplateField><ItemTemplate><asp:CheckBox ID="CheckBoxSelect" runat="server" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
-    <table><tr id="trGridOrderClosed" runat="server"><td></td></tr></table>
+    </td></tr></table>
+    <table><tr id="trGridOrderClosed" runat="server" Visible="false"><td>
     <asp:GridView ID="grdCarrierOrderClosed" runat="server" AutoGenerateColumns="false" DataKeyNames="IdInvoice" OnPageIndexChanging="grdCarrierOrderClosed_PageIndexChanging" OnRowDataBound="grdCarrierOrderClosed_RowDataBound" OnRowCancelingEdit="grdCarrierOrderClosed_RowCancelingEdit" OnRowEditing="grdCarrierOrderClosed_RowEditing" OnRowUpdating="grdCarrierOrderClosed_RowUpdating">
         <Columns>
             <asp:TemplateField><ItemTemplate><%# Eval("IdInvoice") %></ItemTemplate></asp:TemplateField>
@@ -136,6 +144,7 @@
             <asp:TemplateField><ItemTemplate><asp:Button ID="btnEdit" Text="Edit" runat="server" CommandName="Edit" /><asp:Label ID="lblMessageEdit" runat="server" Visible="false" /></ItemTemplate><EditItemTemplate><asp:Button ID="btnUpdate" Text="Update" runat="server" CommandName="Update" /><asp:Button ID="btnCancelEdit" Text="Cancel edit" runat="server" CommandName="Cancel" /></EditItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
+    </td></tr></table>
     <asp:Button ID="ButtonApply" Text="Apply" runat="server" OnClick="ButtonApply_Click" />
-    <asp:Button ID="ButtonApplyCargoRelease" Text="Apply cargo release" runat="server" OnClick="ButtonApplyCargoRelease_Click" />
+    <asp:Button ID="ButtonApplyCargoRelease" Text="Apply cargo release" runat="server" Visible="false" OnClick="ButtonApplyCargoRelease_Click" />
 </asp:Content>

@@ -38,7 +38,7 @@
     <asp:Label ID="lblOperationType" runat="server" />
     Operation type <asp:DropDownList ID="ddlOperationType" runat="server" />
     <asp:Label ID="lblConsolidated" runat="server" />
-    Consolidated <asp:RadioButtonList ID="rblConsolidated" runat="server" />
+    Consolidated <asp:RadioButtonList ID="rblConsolidated" runat="server"><asp:ListItem Value="-1" Text="<%$ Resources:SupplyTrack, All %>" Selected="True" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
     <asp:Label ID="lblPaymentDateI" runat="server" />
     Payment date i <uc:DateTimePicker ID="dpPaymentDateI" runat="server" />
     <asp:Label ID="lblPaymentDateF" runat="server" />
@@ -86,7 +86,7 @@
     <asp:Label ID="lblOperacionN" runat="server" />
     Operacion n <asp:DropDownList ID="ddlOperacionN" runat="server" />
     <asp:Label ID="lblConsolidadoN" runat="server" />
-    Consolidate n <asp:RadioButtonList ID="rblConsolidateN" runat="server" />
+    Consolidate n <asp:RadioButtonList ID="rblConsolidateN" runat="server"><asp:ListItem Value="-1" Text="<%$ Resources:SupplyTrack, All %>" Selected="True" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
     <asp:Label ID="lblValidadoN" runat="server" />
     Validado n <asp:DropDownList ID="ddlValidadoN" runat="server" />
     <asp:Label ID="lblFechaCreacionN" runat="server" />

@@ -74,7 +74,7 @@
     Bundles <asp:TextBox ID="txtBundles" runat="server" />
     <asp:RegularExpressionValidator ID="revTxtBundles" runat="server" ControlToValidate="txtBundles" ValidationExpression=".*" Text="*" />
     <table><tr><td id="tdrblshowweight" runat="server"></td></tr></table>
-    Show weight <asp:RadioButtonList ID="rblShowWeight" runat="server" />
+    Show weight <asp:RadioButtonList ID="rblShowWeight" runat="server"><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, NetWeight %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, PercentWeight %>" /></asp:RadioButtonList>
     <asp:HiddenField ID="hdnShowWeight" runat="server" />
     Weight <asp:TextBox ID="txtWeight" runat="server" />
     <asp:RegularExpressionValidator ID="revTxtWeight" runat="server" ControlToValidate="txtWeight" ValidationExpression=".*" Text="*" />

@@ -111,7 +111,7 @@
     <asp:HiddenField ID="hdnCurrentSerialNumbersLst" runat="server" />
     <asp:HiddenField ID="hdnDeletedOriginalSerialNumbersLst" runat="server" />
     <table><tr id="tasaLbl" runat="server"><td></td></tr></table>
-    Tasa VA <asp:RadioButtonList ID="rblTasaVA" runat="server" />
+    Tasa VA <asp:RadioButtonList ID="rblTasaVA" runat="server"><asp:ListItem Value="tasa" Text="Tasa" /><asp:ListItem Value="valor" Text="Valor" /></asp:RadioButtonList>
     <asp:Label ID="lblImpuestos" runat="server" />
     <asp:Label ID="lblAccesorios" runat="server" />
     <table><tr id="tasaTxt" runat="server"><td></td></tr></table>

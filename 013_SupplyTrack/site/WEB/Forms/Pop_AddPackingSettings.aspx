@@ -20,7 +20,7 @@
     <asp:Panel ID="pnlInfo" runat="server">
     <asp:Label ID="lblConfiguration" runat="server" />
     <asp:Label ID="lbl_Configuration" runat="server" />
-    <asp:RadioButtonList ID="rblPartModel" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblPartModel_SelectedIndexChanged" />
+    <asp:RadioButtonList ID="rblPartModel" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblPartModel_SelectedIndexChanged"><asp:ListItem Value="P" Text="<%$ Resources:SupplyTrack, Part %>" Selected="True" /><asp:ListItem Value="M" Text="<%$ Resources:SupplyTrack, Model %>" /></asp:RadioButtonList>
     <asp:Label ID="lblSKU" runat="server" />
     <asp:TextBox ID="txtSKU" runat="server" />
     <asp:Label ID="lblLevel" runat="server" />

@@ -32,7 +32,7 @@
     <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlExtender="MaskedEditExtender1" ControlToValidate="txtFecOrdenFin" />
     Ubicaciones compania <asp:DropDownList ID="cmbUbicacionesCompania" runat="server" />
     <table><tr id="tdTipoOrden" runat="server"><td></td></tr></table>
-    Tipo orden <asp:RadioButtonList ID="rbTipoOrden" runat="server" OnChanged="rbTipoOrden_Changed" />
+    Tipo orden <asp:RadioButtonList ID="rbTipoOrden" runat="server" OnChanged="rbTipoOrden_Changed"><asp:ListItem Value="T" Text="<%$ Resources:SupplyTrack, All %>" Selected="True" /><asp:ListItem Value="A" Text="<%$ Resources:SupplyTrack, Abierta %>" /><asp:ListItem Value="C" Text="<%$ Resources:SupplyTrack, Cerrada %>" /></asp:RadioButtonList>
     Saldo <asp:RadioButtonList ID="rblSaldo" runat="server" />
     <table><tr id="Tr1" runat="server"><td></td></tr></table>
     Partes <asp:RadioButtonList ID="rbPartes" runat="server"><asp:ListItem Value="Pr" Selected="True" /><asp:ListItem Value="Pl" /></asp:RadioButtonList>

@@ -6,7 +6,7 @@
     <asp:UpdatePanel ID="udpPage" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:HiddenField ID="hdnIdPrePackingList" runat="server" />
     <table><tr id="trPrePackingOptions" runat="server"><td></td></tr></table>
-    Package search <asp:RadioButtonList ID="rblPackageSearch" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblPackageSearch_SelectedIndexChanged" />
+    Package search <asp:RadioButtonList ID="rblPackageSearch" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblPackageSearch_SelectedIndexChanged"><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, New %>" Selected="True" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Search %>" /></asp:RadioButtonList>
     <table><tr id="trPrePackingSearch" runat="server"><td></td></tr></table>
     Pre packing list <uc:SupplyTrackSearchPrePackingList ID="stsPrePackingList" runat="server" OnValidated="stsPrePackingList_Validated" />
     <table><tr id="trPrePackingNumber" runat="server"><td></td></tr></table>

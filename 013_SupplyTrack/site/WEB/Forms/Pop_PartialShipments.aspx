@@ -236,7 +236,7 @@
     <asp:UpdatePanel ID="udpEnvioEmailXMLITN" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgEnvioEmailXMLITN" runat="server">
     <asp:Label ID="lblTipoXML" runat="server" />
-    Tipo XML <asp:RadioButtonList ID="rblTipoXML" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblTipoXML_OnSelectedIndexChanged" />
+    Tipo XML <asp:RadioButtonList ID="rblTipoXML" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblTipoXML_OnSelectedIndexChanged"><asp:ListItem Value="1" Text="ITN" Selected="True" /><asp:ListItem Value="0" Text="RBS" /></asp:RadioButtonList>
     <asp:Label ID="lblAssunto" runat="server" />
     Asunto <asp:TextBox ID="txtAsunto" runat="server" />
     <asp:Label ID="lblEmails" runat="server" />

@@ -17,7 +17,7 @@
     <asp:HiddenField ID="hdnPedimentosToRelate" runat="server" />
     <asp:Image ID="imgDocumentRelatedToAnotherInvoice" runat="server" />
     <asp:Label ID="lblMessage" runat="server" />
-    <asp:RadioButtonList ID="rblContribuciones" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblContribuciones_SelectedIndexChanged" />
+    <asp:RadioButtonList ID="rblContribuciones" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblContribuciones_SelectedIndexChanged"><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, Rate %>" Selected="True" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, ExtraChargesPedimento %>" /></asp:RadioButtonList>
     Pedimento <uc:SupplyTrackSearchPedimento ID="ssPedimento" runat="server" OnCleared="ssPedimento_Cleared" OnValidated="ssPedimento_Validated" />
     Quotation <uc:SupplyTrackSearchQuotation ID="ssQuotation" runat="server" OnValidated="ssQuotation_Validated" />
     <table id="tblPedimentosToRelate" runat="server"><tr><td></td></tr></table>

@@ -409,7 +409,7 @@ namespace SupplyTrack.WEB.UserControls
                             }
                             if (objevents.IdCargoReleaseDetail > 0)
                             {
-                                SendMailCargoRelease(objTransit.Email, "PickupRequest", objTransit.IdiomaNotificacion, 1, idReq, Resources.SupplyTrack.PickUpNotification, strAtt);
+                                SendMailCargoRelease(objTransit.Email, "PickupRequest", objTransit.IdiomaNotificacion, objevents.IdCargoReleaseDetail, idReq, Resources.SupplyTrack.PickUpNotification, strAtt);
                                 System.IO.File.Delete(strAtt);
                             }
                         }
@@ -431,7 +431,7 @@ namespace SupplyTrack.WEB.UserControls
                 }
                 if (objevents.IdCargoReleaseDetail > 0)
                 {
-                    SendTrafficNotificationCargoRelease(lstTransit, Finder.IdCompany, idCarrier, 1, idReq);
+                    SendTrafficNotificationCargoRelease(lstTransit, Finder.IdCompany, idCarrier, objevents.IdCargoReleaseDetail, idReq);
                 }
             }
             updatesent(idReq);

@@ -776,7 +776,7 @@ namespace SupplyTrack.WEB.Forms
             Formas.Reportes rptTransportDocument = new Formas.Reportes();
             string reportFile =
                 ConfigurationSettings.AppSettings["ReportPath"]
-                        + "Reportes_CarrierAndTrafficNotificatio" + myDateTime + ".pdf";
+                        + "Reportes_CarrierAndTrafficNotification" + myDateTime + ".pdf";
             // 'Validacion para mandar notificacion de cambios de carrier a usuarios del carrier que se le asigno el release
             UserXGroup filGroup2 = new UserXGroup();
             filGroup2.IdEntidad = idCarrier;
@@ -873,7 +873,7 @@ namespace SupplyTrack.WEB.Forms
             Formas.Reportes rptInv = new Formas.Reportes();
             string reportFile =
             ConfigurationSettings.AppSettings["ReportPath"] +
-            "Reportes_CarrierAndTrafficNotificatio" + myDateTime + ".pdf";
+            "Reportes_CarrierAndTrafficNotification" + myDateTime + ".pdf";
 
             foreach (UserXGroup usrTransit in lstTransit)
             {
@@ -902,7 +902,7 @@ namespace SupplyTrack.WEB.Forms
             Formas.Reportes rptInv = new Formas.Reportes();
             string reportFile =
             ConfigurationSettings.AppSettings["ReportPath"] +
-            "Reportes_CarrierAndTrafficNotificatio" + myDateTime + ".pdf";
+            "Reportes_CarrierAndTrafficNotification" + myDateTime + ".pdf";
 
             foreach (UserXGroup usrTransit in lstTransit)
             {
@@ -933,7 +933,7 @@ namespace SupplyTrack.WEB.Forms
             Formas.Reportes rptTransportDocument = new Formas.Reportes();
             string reportFile =
             ConfigurationSettings.AppSettings["ReportPath"] +
-            "Reportes_CarrierAndTrafficNotificatio" + myDateTime + ".pdf";
+            "Reportes_CarrierAndTrafficNotification" + myDateTime + ".pdf";
             string parameters;
             // 'Validacion para mandar notificacion de cambios de carrier a usuarios del carrier que se le asigno el release
 
@@ -1901,7 +1901,7 @@ namespace SupplyTrack.WEB.Forms
             Formas.Reportes rptInv = new Formas.Reportes();
             string reportFile =
             ConfigurationSettings.AppSettings["ReportPath"] +
-            "Reportes_CarrierAndTrafficNotificatio" + myDateTime + ".pdf";
+            "Reportes_CarrierAndTrafficNotification" + myDateTime + ".pdf";
 
             foreach (UserXGroup usrTransit in lstTransit)
             {
