@@ -4,7 +4,8 @@
 // and shown scanned; a cargo order's print button opens Pop_GenerateCargoOrderReport, which prints the cargo order; a
 // new cargo order closed on its page is closed; a port entry line picked for a new cargo order is added to it; a stored
 // cargo release's driver, carrier and currency changed on its page are kept; the cargo release search by part or by
-// invoice lists only the releases that hold them, and by supplier only the releases with a line of that supplier.
+// invoice lists only the releases that hold them, and by supplier only the releases with a line of that supplier; an
+// authorized cargo release line takes the carrier picked on Pag_CarrierRelease, with its pickup request.
 using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
@@ -163,6 +164,27 @@ namespace SupplyTrack.Tests.Modules
             c.Post(new Dictionary<string, string> { { "txtSupplier", "PROV002" }, { "btnSupplier", "" } });
             c.Post(new Dictionary<string, string> { { "btnSearch", "" } });
             Assert.DoesNotContain("CR-16901", c.Html);
+        }
+
+        // A carrier chosen on Pag_CarrierRelease (cargo release) for an authorized cargo release line, ticked and applied, is stored on the line with its pickup request, whose popup opens.
+        [Fact]
+        public void ACarrierIsGivenToAnAuthorizedCargoReleaseLine()
+        {
+            Scalar("DELETE q, qd FROM ST_PickupRequest q JOIN ST_PickupRequestDetail qd ON qd.IdPickupRequest = q.IdPickupRequest WHERE qd.IdCargoReleaseDetail = 54900");
+            Scalar("UPDATE CargoReleaseDetail SET Status = 'A', DateAuthorized = NOW(), Authorized = 'admin', IdCarrier = NULL WHERE IdCargoReleaseDetail = 54900");
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_CarrierRelease.aspx");
+            c.Post(new Dictionary<string, string> { { "rblPickupType", "Warehouse" } }, "rblPickupType");
+            c.Post(new Dictionary<string, string> { { "btnApplyFilterCargoRelease", "" } });
+            string row = Regex.Match(c.Html, "<tr[^>]*>\\s*<td>\\s*54900\\s*</td>(?:(?!</tr>).)*</tr>", RegexOptions.Singleline).Value;
+            Assert.DoesNotContain("La liberación no está autorizada.", row);
+            string carrier = Regex.Match(row, "<select name=\"([^\"]*cmbSelectCarrierCargoRelease)\"").Groups[1].Value;
+            string check = Regex.Match(row, "name=\"([^\"]*CheckBoxSelect)\"").Groups[1].Value;
+            Assert.DoesNotContain("disabled", Regex.Match(row, "<select[^>]*>").Value);
+            c.Post(new Dictionary<string, string> { { carrier, "9003" }, { check, "on" }, { "ButtonApplyCargoRelease", "" } });
+            Assert.Equal(9003, Convert.ToInt32(Scalar("SELECT IdCarrier FROM CargoReleaseDetail WHERE IdCargoReleaseDetail = 54900")));
+            Assert.Equal(9003, Convert.ToInt32(Scalar("SELECT q.IdCarrier FROM ST_PickupRequest q JOIN ST_PickupRequestDetail qd ON qd.IdPickupRequest = q.IdPickupRequest WHERE qd.IdCargoReleaseDetail = 54900 AND q.Active = 1")));
+            Assert.Contains("Pop_PickupRequest.aspx?", c.Html);
         }
     }
 }

@@ -363,11 +363,11 @@ BEGIN
                  WHERE FIND_IN_SET(d.IdCargoRelease, REPLACE(IdsCargoRelease, ' ', '')) AND d.IdPackingListDetail > 0);
 END //
 DELIMITER ;
--- An import shipment (arrived by land) with a port entry whose two lines (on one trailer, of invoice FAC-9001) no cargo order carries yet
+-- An import shipment (arrived by land) with a port entry whose two lines (on one trailer, of invoice FAC-9001) no cargo order carries yet (office PLANTA01)
 -- (Pag_CargoOrder's port entry lines to add; the order then shows the shipment's carrier and its close reads the trailer);
 -- its office, customs broker and first leg, as a shipment saved on Pag_Shipment has (whose merchandise 'Gestión entrada' opens the port entry)
 INSERT IGNORE INTO ST_ShipmentTrafico (IdShipmentTrafico, TrackingNumber, IdCompany, IdOfficeLocation, IdCustomsBroker, OperationType, CreatedDate) VALUES
-  (1601, 'TR-1601', 1, 1, 9103, 'I', '2026-12-01 09:00');
+  (1601, 'TR-1601', 1, 9003, 9103, 'I', '2026-12-01 09:00');
 INSERT IGNORE INTO ST_ShipmentTraficoPEPO (IdShipmentTraficoPEPO, IdShipmentTrafico, CarrierName, IdShipmentTransportType, Linea1) VALUES
   (1601, 1601, 'Transportes del Norte', 3, 'Transportes del Norte');
 INSERT IGNORE INTO ST_ShipmentTraficoPOPD (IdShipmentTraficoPOPD, IdShipmentTrafico, IdShipmentTransportType, Linea1) VALUES
