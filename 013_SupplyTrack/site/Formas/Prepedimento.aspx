@@ -468,7 +468,7 @@
     </asp:DataGrid>
     <input type="button" id="btnVerPartidas" value="Ver partidas" runat="server" />
     <input type="button" id="btnDetallesContribuciones" value="Detalles contribuciones" runat="server" />
-    <input type="button" id="btnAddIdentificadoresXFraccion" value="Add identificadores x fraccion" runat="server" />
+    <input type="button" id="btnAddIdentificadoresXFraccion" value="Add identificadores x fraccion" runat="server" onclick="window.open('../WEB/Forms/Pop_AddIdentificadoresXFraccion.aspx?IdPrepedimento=' + Prepedimento.txtIdPrepedimento.value, null, 'width=790,height=600,location=no,menubar=no,status=yes,toolbar=no,scrollbars=yes,resizable=yes');" />
     <input type="button" id="btnItemIdentifier" value="Item identifier" runat="server" />
     <input type="button" id="Button9" runat="server" />
     <input type="button" id="btnItemPermissions" value="Item permissions" runat="server" />
