@@ -522,7 +522,7 @@
     <input type="button" id="btnBarCodeLabel" runat="server" onclick="OpenBarCodePrint()" />
     <input type="button" id="btnInvoiceDetailsCC" runat="server" />
     <asp:Button ID="btnMainx30" Text="Mainx 30" runat="server" OnClientClick="SendMainx30(); return false;" />
-    <asp:Button ID="btnLinkInvoice" Text="Link invoice" runat="server" />
+    <asp:Button ID="btnLinkInvoice" Text="Link invoice" runat="server" OnClientClick="stOpenWindow('../../WEB/Forms/Pop_LinkInvoicePedimento.aspx?IdInvoice=' + stControl('hdnInvoiceId').value); return false;" />
     <asp:Button ID="btnCopyInvoice" Text="Copy invoice" runat="server" CausesValidation="false" OnClick="btnCopyInvoice_OnClick" />
     <asp:Button ID="btnFirmarFactura" Text="Firmar factura" runat="server" />
     <dramflyo:Flyout ID="Flyout1" runat="server" />
