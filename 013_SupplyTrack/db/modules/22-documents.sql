@@ -100,6 +100,11 @@ INSERT IGNORE INTO ST_AttachmentTypeXDocument (IdAttachmentType, DocCode, IdComp
   (12202, 'Recepcion', NULL, 0, 0), (12202, 'SCMInvoice', NULL, 0, 0), (12202, 'SaleInvoice', NULL, 0, 0),
   (12202, 'SalesInvoice', NULL, 0, 0), (12202, 'TransferProof', NULL, 0, 0), (12202, 'TransferenciasEntreCuentasBancarias', NULL, 0, 0),
   (12202, 'TPSInvoice', NULL, 0, 0);
+-- a cargo release's files (Pag_AddCargoRelease's Add file opens Pag_AttachFile?DocType=CargoRelease, DocumentGeneralType's
+-- name, as AttachedFileBLL reads a cargo release's files)
+INSERT IGNORE INTO ST_DocumentType (IdDocumentType, Code, Nombre, Name) VALUES (103, 'CargoRelease', 'Liberacion de carga', 'Cargo release');
+INSERT IGNORE INTO ST_AttachmentTypeXDocument (IdAttachmentType, DocCode, IdCompany, Mandatory, NotificationDefault) VALUES
+  (12202, 'CargoRelease', NULL, 0, 0);
 -- The shipment's own files (Pag_Shipment's pre-alert, dispatch and yard buttons open Pag_AttachFile?DocType=TRA&AType=key,
 -- whose type LoadDocType takes by its key: SelectAttachmentTypeByEnumeratedKey)
 INSERT IGNORE INTO ST_AttachmentType (IdAttachmentType, TypeKey, DisplayName, DisplayNameEn, MaximumCount) VALUES

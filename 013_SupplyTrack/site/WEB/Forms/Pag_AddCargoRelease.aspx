@@ -114,7 +114,7 @@
     Package type <asp:DropDownList ID="cmbPackageType" runat="server" />
     Packing list <asp:CheckBox ID="chkPackingList" runat="server" />
     <asp:Label ID="lblSelectAddFile" runat="server" />
-    <asp:Button ID="btnAddFile" Text="Add file" runat="server" />
+    <asp:Button ID="btnAddFile" Text="Add file" runat="server" OnClientClick="openWindowImages(stControl('idCargoRelease').value, 'CargoRelease'); return false;" />
     Transport types <asp:DropDownList ID="ddlTransportTypes" runat="server" AppendDataBoundItems="true" />
     Currency <asp:DropDownList ID="ddlCurrency" runat="server" AppendDataBoundItems="true" />
     <asp:CompareValidator ID="cmvCurrency" runat="server" ControlToValidate="ddlCurrency" Operator="NotEqual" ValueToCompare="-1" Text="*" />

@@ -148,7 +148,7 @@
     <asp:CompareValidator ID="CompareValidator1" runat="server" ControlToValidate="txtInvoiceDate" Operator="DataTypeCheck" Type="String" Text="*" />
     Observations <asp:TextBox ID="txtObservations" runat="server" />
     <table><tr id="trAttachedFiles" runat="server"><td></td></tr></table>
-    <asp:Button ID="btnAttachedFiles" Text="Attached files" runat="server" />
+    <asp:Button ID="btnAttachedFiles" Text="Attached files" runat="server" OnClientClick="openWindowImages(stControl('hdfIdFacturaAutoComplete').value, /[?&]Compra=1/.test(location.search) ? 'PurchaseInvoice' : 'SaleInvoice'); return false;" />
     <table id="tblPort" runat="server"><tr><td></td></tr></table>
     Destination <asp:TextBox ID="txtDestination" runat="server" />
     <asp:HiddenField ID="hdnDestinationLocationId" runat="server" />
