@@ -455,12 +455,12 @@
         <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
       </Columns>
     </asp:DataGrid>
-    <input type="button" id="btnVerPartidas" value="Ver partidas" runat="server" />
-    <input type="button" id="btnDetallesContribuciones" value="Detalles contribuciones" runat="server" />
+    <input type="button" id="btnVerPartidas" value="Ver partidas" runat="server" onclick="window.open('../WEB/Forms/Pop_PartidasXPedimento.aspx?IdPrepedimento=' + Prepedimento.txtIdPrepedimento.value, null, 'width=790,height=600,location=no,menubar=no,status=yes,toolbar=no,scrollbars=yes,resizable=yes');" />
+    <input type="button" id="btnDetallesContribuciones" value="Detalles contribuciones" runat="server" onclick="window.open('ContribucionesPorPartida.aspx?IdPrepedimento=' + Prepedimento.txtIdPrepedimento.value, null, 'width=790,height=600,location=no,menubar=no,status=yes,toolbar=no,scrollbars=yes,resizable=yes');" />
     <input type="button" id="btnAddIdentificadoresXFraccion" value="Add identificadores x fraccion" runat="server" onclick="window.open('../WEB/Forms/Pop_AddIdentificadoresXFraccion.aspx?IdPrepedimento=' + Prepedimento.txtIdPrepedimento.value, null, 'width=790,height=600,location=no,menubar=no,status=yes,toolbar=no,scrollbars=yes,resizable=yes');" />
     <input type="button" id="btnItemIdentifier" value="Item identifier" runat="server" />
     <input type="button" id="Button9" runat="server" />
-    <input type="button" id="btnItemPermissions" value="Item permissions" runat="server" />
+    <input type="button" id="btnItemPermissions" value="Item permissions" runat="server" onclick="window.open('../WEB/Forms/Pop_PermisosXPartida.aspx?IdPrepedimento=' + Prepedimento.txtIdPrepedimento.value, null, 'width=790,height=600,location=no,menubar=no,status=yes,toolbar=no,scrollbars=yes,resizable=yes');" />
     <input type="button" id="btnComentariosXPartida" value="Comentarios x partida" runat="server" />
     <asp:Label ID="lblErrorPartida" runat="server" />
     <asp:Button ID="btnVerDetalles" Text="Ver detalles" runat="server" OnClick="btnVerDetalles_Click" />
