@@ -114,7 +114,7 @@ function ocultaColumnasEdicion() {
 function OpenQuotation(idQuote) { stOpenWindow('Pag_Quote.aspx?IdQuote=' + idQuote); }
 function OpenPop(idQuote) { stOpenWindow('Pag_PurchaseOrderByQuote.aspx?idQuote=' + idQuote); }
 function SelectAllCheckboxes(selectAll) {
-    var boxes = selectAll.closest('table').querySelectorAll('input[id$="grdChbItem"]');
+    var boxes = selectAll.closest('table').querySelectorAll('input[id*="grdChbItem"]');
     for (var i = 0; i < boxes.length; i++) { boxes[i].checked = selectAll.checked; EnableDisableTextBoxes(boxes[i]); }
 }
 function EnableDisableTextBoxes(checkBox) {
@@ -122,9 +122,9 @@ function EnableDisableTextBoxes(checkBox) {
     for (var i = 0; i < boxes.length; i++) boxes[i].disabled = !checkBox.checked;
 }
 function IsAllChecked(checkBox) {
-    var table = checkBox.closest('table'), boxes = table.querySelectorAll('input[id$="grdChbItem"]'), all = true;
+    var table = checkBox.closest('table'), boxes = table.querySelectorAll('input[id*="grdChbItem"]'), all = true;
     for (var i = 0; i < boxes.length; i++) all = all && boxes[i].checked;
-    table.querySelector('input[id$="grdChbAll"]').checked = all;
+    table.querySelector('input[id*="grdChbAll"]').checked = all;
 }
 function stClearWhenEmpty(txt, fields) {
     if (!stControl(txt) || stControl(txt).value != '') return;
