@@ -17,8 +17,8 @@
     <asp:LinkButton ID="lnkNuevo" Text="Nuevo" runat="server" />
     <asp:LinkButton ID="lnkConsulta" Text="Consulta" runat="server" />
     <asp:RequiredFieldValidator ID="reqItem" runat="server" ValidationGroup="Detalle" ControlToValidate="txtItem" />
-    <asp:RequiredFieldValidator ID="reqPartePlanta" runat="server" ValidationGroup="Detalle" ControlToValidate="txtPartePlanta" />
-    <asp:RequiredFieldValidator ID="reqParteproveedor" runat="server" ValidationGroup="Detalle" ControlToValidate="txtParteProveedor" />
+    <asp:RequiredFieldValidator ID="reqPartePlanta" runat="server" Enabled="false" ValidationGroup="Detalle" ControlToValidate="txtPartePlanta" />
+    <asp:RequiredFieldValidator ID="reqParteproveedor" runat="server" Enabled="false" ValidationGroup="Detalle" ControlToValidate="txtParteProveedor" />
     <asp:RequiredFieldValidator ID="reqCantidadUMP" runat="server" ValidationGroup="Detalle" ControlToValidate="txtCantidadUMP" />
     <asp:RequiredFieldValidator ID="reqCantidadUMC" runat="server" ValidationGroup="Detalle" ControlToValidate="txtCantidadUMC" />
     <asp:RequiredFieldValidator ID="reqPrecio" runat="server" ValidationGroup="Detalle" ControlToValidate="txtPrecioUnitarioN" />
@@ -54,7 +54,7 @@
     <asp:Label ID="lblProveedorCliente" runat="server" />
     <input type="hidden" id="txtIdProveedorCliente" runat="server" />
     <input type="text" id="txtProveedor" runat="server" />
-    <asp:Button ID="btnDetalleProveedor" Text="Detalle proveedor" runat="server" OnClick="btnDetalleProveedor_Click" />
+    <asp:Button ID="btnDetalleProveedor" Text="Detalle proveedor" runat="server" OnClick="btnDetalleProveedor_Click" CausesValidation="false" />
     <input type="button" id="btnProveedores" value="Proveedores" runat="server" />
     <asp:RequiredFieldValidator ID="reqProveedor" runat="server" ControlToValidate="txtProveedor" />
     <asp:Label ID="lblEmpresa" runat="server" />
