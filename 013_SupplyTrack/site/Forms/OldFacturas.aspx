@@ -73,7 +73,7 @@
     <asp:Label ID="lblOrdenCompra" runat="server" />
     <table><tr><td id="tdOrdenCompra" runat="server"></td></tr></table>
     Orden compra <asp:TextBox ID="txtOrdenCompra" runat="server" />
-    <asp:Button ID="btnDetalleOrden" Text="Detalle orden" runat="server" OnClick="btnDetalleOrden_Click" />
+    <asp:Button ID="btnDetalleOrden" Text="Detalle orden" runat="server" OnClick="btnDetalleOrden_Click" CausesValidation="false" />
     <input type="button" id="btnOrdenCompra" value="Orden compra" runat="server" />
     <table><tr><td id="tdOCEspacio" runat="server"></td></tr></table>
     <table><tr><td id="tdCompradorVendedor" runat="server"></td></tr></table>
@@ -111,7 +111,7 @@
     Tipo entidad <asp:DropDownList ID="cmbTipoEntidad" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbTipoEntidad_SelectedIndexChanged" />
     <asp:CompareValidator ID="cmpTipEntidad" runat="server" ControlToValidate="cmbTipoEntidad" Operator="DataTypeCheck" Type="String" />
     <input type="text" id="txtTransportista" runat="server" />
-    <asp:Button ID="btnDesplegarTransportista" Text="Desplegar transportista" runat="server" OnClick="btnDesplegarTransportista_Click" />
+    <asp:Button ID="btnDesplegarTransportista" Text="Desplegar transportista" runat="server" OnClick="btnDesplegarTransportista_Click" CausesValidation="false" />
     <asp:Label ID="lblTransportista" runat="server" />
     <input type="hidden" id="txtIdTransportista" runat="server" />
     <asp:HyperLink ID="lnkGuia" runat="server" />
