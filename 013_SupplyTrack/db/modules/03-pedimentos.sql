@@ -92,11 +92,12 @@ ALTER TABLE GT_Prepedimento
 -- the seeded pedimentos: dispatched by the seeded customs broker, regime IMD; 9002 deleted
 UPDATE GT_Prepedimento SET IdEntidadDespacho = 9103, IdRegimen = 7 WHERE IdPrepedimento IN (901, 902, 9001, 9002) AND IdEntidadDespacho IS NULL;
 UPDATE GT_Prepedimento SET Estatus = 'C' WHERE IdPrepedimento IN (901, 902);
+-- two deleted pedimentos: 9031 today (in the deleted-pedimentos report's default interval, this month), 9032 in March
 INSERT IGNORE INTO GT_Prepedimento (IdPrepedimento, IdCompany, TipoOperacion, IdClavePedimento, FechaPresentacion, FechaPago,
   NumeroPedimento, IdAduanaDespacho, ClaveAduana, IdPatente, Patente, Referencia, IdEntidadDespacho, IdRegimen, Activo,
   FechaEliminacion, UsuarioEliminacion, MotivoEliminacion) VALUES
   (9031, 1, 1, 1, '2026-03-02', '2026-03-02', '26 24 3420 6000131', 240, '240', 3901, '3420', 'REF-9031', 9103, 7, 0,
-   '2026-03-05', 'admin', 'Capturado dos veces'),
+   CURDATE(), 'admin', 'Capturado dos veces'),
   (9032, 1, 2, 1, '2026-03-09', '2026-03-09', '26 24 3420 6000132', 240, '240', 3901, '3420', 'REF-9032', 9103, 7, 0,
    '2026-03-10', 'admin', 'Operación cancelada');
 
@@ -144,7 +145,9 @@ END //
 
 -- PedimentoBLL.GetPedimentoReport (Pag_ReportePedimentos): the company's active pedimentos by the filter (the opening
 -- date: the presentation, as the SAAI M3 opening file gives it; the validation date: its SAAI M3 file's sending), then their
--- values by clave, their contributions by kind and their operations by customs office (the report's four charts)
+-- values by clave, their contributions by kind and their operations by customs office (the report's four charts); when no
+-- date is given, the interval picked (Intervalo, its code or text: SemanaActual this week, from Sunday; MesActual this
+-- month) on the date type picked (TipoFecha, its code or text: FechaPresentacion, else FechaPago)
 CREATE OR REPLACE PROCEDURE ST_GetPedimentoReport(IN IdEntidadOperacion INT, IN Cultura VARCHAR(10), IN IdEntidadDespacho INT,
   IN IdPatente INT, IN NumeroPedimento VARCHAR(30), IN TipoOperacion TINYINT, IN Consolidado TINYINT, IN IdClavePedReal INT,
   IN IdRegimenReal INT, IN IdAduanaDespacho INT, IN IdTranspEntradaReal INT, IN IdTranspArribo INT, IN IdTranspSalida INT,
@@ -154,6 +157,11 @@ CREATE OR REPLACE PROCEDURE ST_GetPedimentoReport(IN IdEntidadOperacion INT, IN 
   IN PedAutorizado TINYINT, IN Estatus TINYINT, IN NumeroFactura VARCHAR(50), IN SetUp TINYINT, IN TipoFecha VARCHAR(50),
   IN Intervalo VARCHAR(50))
 BEGIN
+  DECLARE codigo VARCHAR(50) DEFAULT (SELECT MIN(i.CodigoIntervalo) FROM IntervaloFechaReportes i WHERE Intervalo IN (i.CodigoIntervalo, i.Descripcion));
+  DECLARE desde DATE DEFAULT CASE codigo WHEN 'SemanaActual' THEN CURDATE() - INTERVAL DAYOFWEEK(CURDATE()) - 1 DAY
+                                         WHEN 'MesActual' THEN DATE_FORMAT(CURDATE(), '%Y-%m-01') END;
+  DECLARE presentacion TINYINT DEFAULT EXISTS (SELECT 1 FROM TiposFechaReportes t WHERE t.CodigoReporte = 'ReportePedimentos'
+                                                 AND t.Codigo = 'FechaPresentacion' AND TipoFecha IN (t.Codigo, t.Descripcion));
   CREATE OR REPLACE TEMPORARY TABLE tmpPedRpt AS
     SELECT p.IdPrepedimento, p.NumeroPedimento, p.Referencia, p.TipoOperacion, cp.Clave, p.ClaveAduana, p.Patente,
            p.FechaPago, p.FechaPresentacion, p.IdCompany, p.IdEntidadDespacho
@@ -183,6 +191,10 @@ BEGIN
       AND (StartFechaValidacion IS NULL AND EndFechaValidacion IS NULL OR EXISTS (SELECT 1 FROM GT_RelatedFilesSAAIM3ToPedimento v
            WHERE v.IdPrepedimento = p.IdPrepedimento AND (StartFechaValidacion IS NULL OR v.SendDate >= StartFechaValidacion)
              AND (EndFechaValidacion IS NULL OR v.SendDate < DATE_ADD(EndFechaValidacion, INTERVAL 1 DAY))))
+      AND (desde IS NULL OR COALESCE(StartFechaPresentacion, EndFechaPresentacion, StartFechaOriginal, EndFechaOriginal, StartFechaPago,
+           EndFechaPago, StartFechaApertura, EndFechaApertura, StartFechaValidacion, EndFechaValidacion) IS NOT NULL
+           OR IF(presentacion, p.FechaPresentacion, p.FechaPago) >= desde
+           AND IF(presentacion, p.FechaPresentacion, p.FechaPago) < IF(codigo = 'MesActual', desde + INTERVAL 1 MONTH, desde + INTERVAL 7 DAY))
       AND (NumeroFactura IS NULL OR NumeroFactura = '' OR EXISTS (SELECT 1 FROM GT_DetallePrepedimento d
            WHERE d.IdPrepedimento = p.IdPrepedimento AND d.NumeroFactura LIKE CONCAT('%', NumeroFactura, '%')));
   SELECT t.NumeroPedimento AS "Pedimento", t.Referencia AS "Referencia",
@@ -204,12 +216,16 @@ BEGIN
 END //
 
 -- PedimentoBLL.GetPedimentosEliminados (Pag_ReportePedimentosEliminados): the company's deleted pedimentos by customs
--- office, number, patent, clave, operation and the dates they were deleted and presented
+-- office, number, patent, clave, operation and the dates they were deleted and presented; when no date is given, the
+-- interval picked (Intervalo SemanaActual: this week, from Sunday; MesActual: this month) on the date type picked (Tipo
+-- FechaApertura: the presentation, else FechaEliminacion)
 CREATE OR REPLACE PROCEDURE ST_GetPedimentosEliminados(IN IdCompany INT, IN Tipo VARCHAR(50), IN SetUp TINYINT,
   IN Intervalo VARCHAR(50), IN Culture VARCHAR(10), IN Aduana INT, IN Pedimento INT, IN Patente INT, IN Clave INT,
   IN Operacion INT, IN tipoPedimento INT, IN AperturafechaEliminado VARCHAR(8), IN FinalfechaEliminado VARCHAR(8),
   IN AperturafechaApertura VARCHAR(8), IN FinalfechaApertura VARCHAR(8))
 BEGIN
+  DECLARE desde DATE DEFAULT CASE Intervalo WHEN 'SemanaActual' THEN CURDATE() - INTERVAL DAYOFWEEK(CURDATE()) - 1 DAY
+                                            WHEN 'MesActual' THEN DATE_FORMAT(CURDATE(), '%Y-%m-01') END;
   SELECT p.NumeroPedimento AS "Pedimento", p.Referencia AS "Referencia", IF(p.TipoOperacion = 1, 'IMP', 'EXP') AS "Operación",
          cp.Clave AS "Clave", p.ClaveAduana AS "Aduana", p.Patente AS "Patente",
          DATE_FORMAT(p.FechaPresentacion, IF(Culture LIKE 'en%', '%m/%d/%Y', '%d/%m/%Y')) AS "Fecha de presentación",
@@ -227,6 +243,9 @@ BEGIN
     AND (FinalfechaEliminado IS NULL OR p.FechaEliminacion < DATE_ADD(FinalfechaEliminado, INTERVAL 1 DAY))
     AND (AperturafechaApertura IS NULL OR p.FechaPresentacion >= AperturafechaApertura)
     AND (FinalfechaApertura IS NULL OR p.FechaPresentacion < DATE_ADD(FinalfechaApertura, INTERVAL 1 DAY))
+    AND (desde IS NULL OR COALESCE(AperturafechaEliminado, FinalfechaEliminado, AperturafechaApertura, FinalfechaApertura) IS NOT NULL
+         OR IF(Tipo = 'FechaApertura', p.FechaPresentacion, p.FechaEliminacion) >= desde
+         AND IF(Tipo = 'FechaApertura', p.FechaPresentacion, p.FechaEliminacion) < IF(Intervalo = 'MesActual', desde + INTERVAL 1 MONTH, desde + INTERVAL 7 DAY))
   ORDER BY p.FechaEliminacion DESC;
 END //
 
@@ -490,7 +509,8 @@ DELIMITER //
 -- clsPedimentos.GetRemesas (Pag_ReporteRemesas): the company's remittances with their pedimento and invoices, by
 -- operation, clave, invoice, remittance number, customs office (its clave), patent (the GT_PATENTES id picked: the
 -- pedimentos of its number), pedimento and dates (the opening: the pedimento's presentation; the COVE's: its invoices'
--- DateRequestCOVE)
+-- DateRequestCOVE); when no date is given, the interval picked (Intervalo SemanaActual: this week, from Sunday; MesActual:
+-- this month) on the date type picked (Tipo FechaPago: the pedimento's payment, else FechaRemesa)
 CREATE OR REPLACE PROCEDURE ST_ReporteRemesas(IN IdCompany INT, IN OperationType INT, IN IdClavePedimento INT, IN Factura VARCHAR(50),
   IN FechaAperturaInicial VARCHAR(8), IN FechaFacturaInicial VARCHAR(8), IN FechaFacturaFinal VARCHAR(8),
   IN FechaAperturaFinal VARCHAR(8), IN FechaPagoInicial VARCHAR(8), IN FechaPagoFinal VARCHAR(8), IN COVE VARCHAR(50),
@@ -498,6 +518,8 @@ CREATE OR REPLACE PROCEDURE ST_ReporteRemesas(IN IdCompany INT, IN OperationType
   IN FechaRemesaFinal VARCHAR(8), IN Tipo VARCHAR(50), IN Intervalo VARCHAR(50), IN Patente VARCHAR(10), IN Aduana VARCHAR(10),
   IN IdEntity INT, IN Culture VARCHAR(10), IN SetUp TINYINT, IN Pedimento VARCHAR(30))
 BEGIN
+  DECLARE desde DATE DEFAULT CASE Intervalo WHEN 'SemanaActual' THEN CURDATE() - INTERVAL DAYOFWEEK(CURDATE()) - 1 DAY
+                                            WHEN 'MesActual' THEN DATE_FORMAT(CURDATE(), '%Y-%m-01') END;
   SELECT p.NumeroPedimento AS "Pedimento", p.Patente AS "Patente", p.ClaveAduana AS "Aduana", r.Number AS "Remesa",
          DATE_FORMAT(r.FechaRemesa, IF(Culture LIKE 'en%', '%m/%d/%Y %H:%i', '%d/%m/%Y %H:%i')) AS "Fecha de remesa",
          (SELECT GROUP_CONCAT(f.NumeroFactura SEPARATOR ', ') FROM (SELECT DISTINCT IdRemesa, IdInvoice AS IdFactura FROM GT_RemesaDetail) rf JOIN Factura f ON f.IdFactura = rf.IdFactura
@@ -527,6 +549,10 @@ BEGIN
     AND (FechaCOVEInicial IS NULL AND FechaCOVEFinal IS NULL OR EXISTS (SELECT 1 FROM GT_RemesaDetail rf JOIN Factura f ON f.IdFactura = rf.IdInvoice
          WHERE rf.IdRemesa = r.IdRemesa AND (FechaCOVEInicial IS NULL OR f.DateRequestCOVE >= FechaCOVEInicial)
            AND (FechaCOVEFinal IS NULL OR f.DateRequestCOVE < DATE_ADD(FechaCOVEFinal, INTERVAL 1 DAY))))
+    AND (desde IS NULL OR COALESCE(FechaAperturaInicial, FechaAperturaFinal, FechaFacturaInicial, FechaFacturaFinal, FechaPagoInicial,
+         FechaPagoFinal, FechaCOVEInicial, FechaCOVEFinal, FechaRemesaInicial, FechaRemesaFinal) IS NOT NULL
+         OR IF(Tipo = 'FechaPago', p.FechaPago, r.FechaRemesa) >= desde
+         AND IF(Tipo = 'FechaPago', p.FechaPago, r.FechaRemesa) < IF(Intervalo = 'MesActual', desde + INTERVAL 1 MONTH, desde + INTERVAL 7 DAY))
   ORDER BY p.NumeroPedimento, r.Number;
   -- the remittances by month of imports and of exports (the report's chart)
   SELECT DATE_FORMAT(r.FechaRemesa, '%Y-%m') AS Mes, COUNT(*) AS conteo
@@ -719,13 +745,21 @@ DELIMITER ;
 
 DELIMITER //
 -- PedimentoBLL.GetContribucionesReport (Pag_ContributionsReport): the contributions of the company's pedimentos by
--- the filter, then their amounts by payment form, by clave de pedimento and by contribution, and the totals
+-- the filter, then their amounts by payment form, by clave de pedimento and by contribution, and the totals; when no payment
+-- (original payment) date is given, its interval picked (IdPaymentDateInterval, IdPDOriginalInterval: the IntervaloFechaReportes
+-- id of SemanaActual, this week from Sunday, or MesActual, this month)
 CREATE OR REPLACE PROCEDURE ST_ContributionsReport(IN IdCompany INT, IN Culture VARCHAR(10), IN PedimentoNumber VARCHAR(30),
   IN IdPedimentoCode INT, IN IdRegimen INT, IN IdCustoms INT, IN IdContribution INT, IN OriginalPedimento VARCHAR(30),
   IN IdOriginalPCode INT, IN IdPaymentType INT, IN OperationType VARCHAR(1), IN PedimentoType VARCHAR(1),
   IN IdPaymentDateInterval INT, IN IdPDOriginalInterval INT, IN PaymentDate DATETIME, IN ToPaymentDate DATETIME,
   IN OriginalPD DATETIME, IN ToOriginalPD DATETIME)
 BEGIN
+  DECLARE pago VARCHAR(50) DEFAULT (SELECT MIN(i.CodigoIntervalo) FROM IntervaloFechaReportes i WHERE i.IdIntervalo = IdPaymentDateInterval);
+  DECLARE original VARCHAR(50) DEFAULT (SELECT MIN(i.CodigoIntervalo) FROM IntervaloFechaReportes i WHERE i.IdIntervalo = IdPDOriginalInterval);
+  DECLARE desdePago DATE DEFAULT CASE pago WHEN 'SemanaActual' THEN CURDATE() - INTERVAL DAYOFWEEK(CURDATE()) - 1 DAY
+                                           WHEN 'MesActual' THEN DATE_FORMAT(CURDATE(), '%Y-%m-01') END;
+  DECLARE desdeOriginal DATE DEFAULT CASE original WHEN 'SemanaActual' THEN CURDATE() - INTERVAL DAYOFWEEK(CURDATE()) - 1 DAY
+                                                   WHEN 'MesActual' THEN DATE_FORMAT(CURDATE(), '%Y-%m-01') END;
   CREATE OR REPLACE TEMPORARY TABLE tmpContrib AS
     SELECT p.NumeroPedimento, p.Referencia, cp.Clave AS ClavePedimento, p.ClaveAduana, p.FechaPago,
            IF(p.TipoOperacion = 1, 'IMP', 'EXP') AS Operacion, cu.Clave AS Concepto, CAST(c.IdFormaPago AS CHAR) AS FormaPago,
@@ -749,7 +783,11 @@ BEGIN
       AND (OperationType IS NULL OR OperationType = 'B' OR p.TipoOperacion = IF(OperationType = 'E', 2, 1))
       AND (PedimentoType IS NULL OR PedimentoType = 'B' OR p.Consolidated = IF(PedimentoType = 'C', 1, 0))
       AND (PaymentDate IS NULL OR p.FechaPago >= PaymentDate)
-      AND (ToPaymentDate IS NULL OR p.FechaPago < DATE_ADD(ToPaymentDate, INTERVAL 1 DAY));
+      AND (ToPaymentDate IS NULL OR p.FechaPago < DATE_ADD(ToPaymentDate, INTERVAL 1 DAY))
+      AND (desdePago IS NULL OR COALESCE(PaymentDate, ToPaymentDate) IS NOT NULL OR p.FechaPago >= desdePago
+           AND p.FechaPago < IF(pago = 'MesActual', desdePago + INTERVAL 1 MONTH, desdePago + INTERVAL 7 DAY))
+      AND (desdeOriginal IS NULL OR COALESCE(OriginalPD, ToOriginalPD) IS NOT NULL OR p.FechaOriginal >= desdeOriginal
+           AND p.FechaOriginal < IF(original = 'MesActual', desdeOriginal + INTERVAL 1 MONTH, desdeOriginal + INTERVAL 7 DAY));
   SELECT NumeroPedimento AS "Pedimento", Referencia AS "Referencia", ClavePedimento AS "Clave", ClaveAduana AS "Aduana",
          DATE_FORMAT(FechaPago, IF(Culture LIKE 'en%', '%m/%d/%Y', '%d/%m/%Y')) AS "Fecha de pago", Operacion AS "Operación", Concepto AS "Contribución",
          FormaPago AS "Forma de pago", Importe AS "Importe"

@@ -956,7 +956,8 @@ DELIMITER //
 -- clsPartes.GetReporteActivosFijos (Pag_ReporteActivosFijos): the company's fixed assets, the pedimento partidas marked
 -- ActivoFijo, with their invoice, pedimento (and its rectification) and part; by part number, description, invoice,
 -- pedimento prefixes and by invoice or payment dates (yyyyMMdd; TipoFecha FechaFactura or FechaPago), or, when no date is
--- given, in the default interval (MesActual: this month; AnioActual: this year; otherwise all); by the part's material type
+-- given, in the default interval (SemanaActual: this week, from Sunday; MesActual: this month; AnioActual: this year;
+-- otherwise all); by the part's material type
 -- (IdTipo), the line's brand and model, the asset's serial number and TAG, the invoice's COVE; a partida's invoice line
 -- (IdDetalleFactura) gives its brand and model and one row for each asset Pag_ActivosFijos tagged on it: its serial number
 -- (NS) and TAG, a TAG given to the line alone, a serial number without a TAG
@@ -966,7 +967,8 @@ CREATE OR REPLACE PROCEDURE GT_ReporteActivosFijos(IN BusquedaAvanzada VARCHAR(5
   IN Pedimento VARCHAR(30), IN FechaPagoI VARCHAR(8), IN FechaPagoF VARCHAR(8), IN IdEntidad INT, IN TipoFecha VARCHAR(30),
   IN Cultura VARCHAR(10), IN Intervalo VARCHAR(30), IN TipoSesion VARCHAR(5))
 BEGIN
-  DECLARE desde DATE DEFAULT CASE WHEN Intervalo = 'MesActual' THEN DATE_FORMAT(CURDATE(), '%Y-%m-01')
+  DECLARE desde DATE DEFAULT CASE WHEN Intervalo = 'SemanaActual' THEN CURDATE() - INTERVAL DAYOFWEEK(CURDATE()) - 1 DAY
+                                  WHEN Intervalo = 'MesActual' THEN DATE_FORMAT(CURDATE(), '%Y-%m-01')
                                   WHEN Intervalo = 'AnioActual' THEN DATE_FORMAT(CURDATE(), '%Y-01-01') END;
   SELECT COALESCE(f.IdFactura, -1) AS IdFactura, p.IdPrepedimento AS IdPedimento,
          COALESCE(p.IdPrepedimentoRectificado, -1) AS IdRectificacion, p.TipoOperacion AS Operacion, COALESCE(d.IdParte, -1) AS IdParte,
@@ -1001,7 +1003,9 @@ BEGIN
     AND (NULLIF(FechaPagoI, '') IS NULL OR p.FechaPago >= STR_TO_DATE(FechaPagoI, '%Y%m%d'))
     AND (NULLIF(FechaPagoF, '') IS NULL OR p.FechaPago < STR_TO_DATE(FechaPagoF, '%Y%m%d') + INTERVAL 1 DAY)
     AND (desde IS NULL OR COALESCE(NULLIF(FechaFacturaI, ''), NULLIF(FechaFacturaF, ''), NULLIF(FechaPagoI, ''), NULLIF(FechaPagoF, '')) IS NOT NULL
-         OR (CASE WHEN TipoFecha = 'FechaPago' THEN p.FechaPago ELSE d.FechaFactura END) >= desde)
+         OR (CASE WHEN TipoFecha = 'FechaPago' THEN p.FechaPago ELSE d.FechaFactura END) >= desde
+         AND (CASE WHEN TipoFecha = 'FechaPago' THEN p.FechaPago ELSE d.FechaFactura END) < CASE Intervalo
+             WHEN 'SemanaActual' THEN desde + INTERVAL 7 DAY WHEN 'MesActual' THEN desde + INTERVAL 1 MONTH ELSE desde + INTERVAL 1 YEAR END)
   ORDER BY p.FechaPago, p.NumeroPedimento, d.NumeroPartida, a.TagNumber, a.SerialNumber;
 END //
 DELIMITER ;
