@@ -185,6 +185,7 @@ namespace SupplyTrack.Tests.Modules
             Assert.Equal(9003, Convert.ToInt32(Scalar("SELECT IdCarrier FROM CargoReleaseDetail WHERE IdCargoReleaseDetail = 54900")));
             Assert.Equal(9003, Convert.ToInt32(Scalar("SELECT q.IdCarrier FROM ST_PickupRequest q JOIN ST_PickupRequestDetail qd ON qd.IdPickupRequest = q.IdPickupRequest WHERE qd.IdCargoReleaseDetail = 54900 AND q.Active = 1")));
             Assert.Contains("Pop_PickupRequest.aspx?", c.Html);
+            Scalar("DELETE q, qd FROM ST_PickupRequest q JOIN ST_PickupRequestDetail qd ON qd.IdPickupRequest = q.IdPickupRequest WHERE qd.IdCargoReleaseDetail = 54900");
         }
     }
 }

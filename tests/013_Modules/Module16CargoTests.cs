@@ -121,6 +121,7 @@ namespace SupplyTrack.Tests.Modules
             Scalar("UPDATE Factura SET IdTransportista = 9003 WHERE IdFactura = 16012");
             var c = new SiteClient(site);
             c.Get("/WEB/Forms/Pag_CarrierRelease.aspx");
+            c.Post(new Dictionary<string, string> { { "rblOptions", "OrderClosed" } }, "rblOptions");
             string row = Regex.Match(c.Html, "<td>16012</td><td>9003</td><td><input type=\"submit\" name=\"([^\"]*\\$)BtnEx\"").Groups[1].Value;
             Assert.NotEqual("", row);
             c.Post(new Dictionary<string, string> { { row + "btnEdit", "Edit" } });

@@ -625,15 +625,15 @@ BEGIN
   DECLARE vId INT DEFAULT idDetalleFactura;
   DECLARE vImporte DECIMAL(18,4) DEFAULT ROUND(COALESCE(precioUnitario, 0) * COALESCE(cantidadUMC, 0), 4);
   IF vId IS NULL OR vId <= 0 THEN
-    INSERT INTO FacturaDetalle (IdFactura, Item, IdParte, CantidadUMC, CantidadActual, IdUMC, PrecioUnitario, Importe, Impuesto,
+    INSERT INTO FacturaDetalle (IdFactura, Item, IdParte, CantidadUMC, CantidadActual, IdUMC, CantidadUMP, IdUMP, PrecioUnitario, Importe, Impuesto,
       ValorAgregadoUnitario, Total, Descripcion)
     VALUES (idFactura, COALESCE(item, (SELECT COALESCE(MAX(d.Item), 0) + 10 FROM FacturaDetalle d WHERE d.IdFactura = idFactura)),
-      idParte, COALESCE(cantidadUMC, 0), COALESCE(cantidadUMC, 0), NULLIF(idUMC, -1), COALESCE(precioUnitario, 0), vImporte, 0,
+      idParte, COALESCE(cantidadUMC, 0), COALESCE(cantidadUMC, 0), NULLIF(idUMC, -1), cantidadUMP, NULLIF(idUMP, -1), COALESCE(precioUnitario, 0), vImporte, 0,
       COALESCE(valorAgregadoUnitario, 0), vImporte, descripcion);
     SET vId = LAST_INSERT_ID();
   ELSE
     UPDATE FacturaDetalle d SET d.Item = COALESCE(item, d.Item), d.IdParte = idParte, d.CantidadUMC = COALESCE(cantidadUMC, 0),
-      d.IdUMC = NULLIF(idUMC, -1), d.PrecioUnitario = COALESCE(precioUnitario, 0), d.Importe = vImporte,
+      d.IdUMC = NULLIF(idUMC, -1), d.CantidadUMP = cantidadUMP, d.IdUMP = NULLIF(idUMP, -1), d.PrecioUnitario = COALESCE(precioUnitario, 0), d.Importe = vImporte,
       d.ValorAgregadoUnitario = COALESCE(valorAgregadoUnitario, 0), d.Total = vImporte + COALESCE(d.Impuesto, 0), d.Descripcion = descripcion
     WHERE d.IdDetalleFactura = vId;
   END IF;
