@@ -3,7 +3,7 @@
 <%@ Register TagPrefix="uc" TagName="ModalProgress" Src="~/WEB/Sections/ModalProgress.ascx" %>
 <%-- Pop_AddEditItemLite (module 10): adds or edits an item of a lite invoice. --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
-    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:ScriptManager ID="ScriptManager1" runat="server" ScriptMode="Release" />
     <asp:UpdatePanel ID="upTitle" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <asp:Label ID="lblTitulo" runat="server" />
     <asp:HiddenField ID="hdnDetalleFactura" runat="server" />
@@ -95,8 +95,8 @@
     </ContentTemplate></asp:UpdatePanel>
     <asp:UpdatePanel ID="UpdatePanelTxtSeries" runat="server"><ContentTemplate>
     Numeros serie <asp:TextBox ID="txtNumerosSerie" runat="server" />
-    <asp:Button ID="ButtonAddSerie" Text="Add serie" runat="server" OnClick="ButtonAddSerie_Click" />
-    <asp:Button ID="ButtonDeleteAllSerie" Text="Delete all serie" runat="server" OnClick="ButtonDeleteAllSerie_Click" />
+    <asp:Button ID="ButtonAddSerie" Text="Add serie" runat="server" OnClick="ButtonAddSerie_Click" CausesValidation="false" />
+    <asp:Button ID="ButtonDeleteAllSerie" Text="Delete all serie" runat="server" OnClick="ButtonDeleteAllSerie_Click" CausesValidation="false" />
     <asp:Label ID="Label1" runat="server" />
     </ContentTemplate></asp:UpdatePanel>
     <asp:UpdatePanel ID="UpdatePaneGrdSerialNumbers" runat="server"><ContentTemplate>
