@@ -36,8 +36,8 @@
     Title <asp:TextBox ID="txtTitle" runat="server" />
     State <asp:DropDownList ID="ddlState" runat="server" />
     Series <asp:TextBox ID="TxtSeries" runat="server" />
-    <asp:Button ID="ButtonAddSerie" Text="Add serie" runat="server" OnClick="ButtonAddSerie_Click" />
-    <asp:Button ID="ButtonDeleteAllSerie" Text="Delete all serie" runat="server" OnClick="ButtonDeleteAllSerie_Click" />
+    <asp:Button ID="ButtonAddSerie" Text="Add serie" runat="server" OnClick="ButtonAddSerie_Click" CausesValidation="false" />
+    <asp:Button ID="ButtonDeleteAllSerie" Text="Delete all serie" runat="server" OnClick="ButtonDeleteAllSerie_Click" CausesValidation="false" />
     <asp:Label ID="Label1" runat="server" />
     <obougrid:Grid ID="grdSerialNumbers" runat="server" Ondelete="grdSerialNumbers_delete" />
     <obougrid:GridTemplate ID="Delete" runat="server" />
