@@ -613,6 +613,9 @@ ALTER TABLE ST_PackingList ADD COLUMN IF NOT EXISTS TipoPago CHAR(1) NULL, ADD C
   ADD COLUMN IF NOT EXISTS Bultos INT NULL;
 -- and the cargo and service types the transport document page picks for it (its idCargoType, idServiceType)
 ALTER TABLE ST_PackingList ADD COLUMN IF NOT EXISTS IdTipoCarga INT NULL, ADD COLUMN IF NOT EXISTS IdTipoServicio INT NULL;
+-- and the rate table its freight comes from (PackingList.IdTabulator: DocumentoTransporteBLL.UpdateTransportSupplier, the
+-- update BL window's rate table of each equipment)
+ALTER TABLE ST_PackingList ADD COLUMN IF NOT EXISTS IdTabulador INT NULL;
 ALTER TABLE ST_DocumentoTransporte ADD COLUMN IF NOT EXISTS RutaAceptada TINYINT(1) NULL;
 -- The document's logistic route, final location (its entity and location) and arrival by route, which the transport
 -- document and packing list forms save (clsDocumentoTransporte.Aplicar) and read back (Consultar); the third carrier and
