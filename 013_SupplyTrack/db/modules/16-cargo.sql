@@ -466,6 +466,10 @@ INSERT IGNORE INTO GT_USUARIOSXENTIDADES (Login, IdEntidad) VALUES ('despacho910
 INSERT IGNORE INTO GT_GROUPS (IdGroup, Nombre, Descripcion, Name, Description, Code) VALUES
   (1601, 'Tránsito', 'Usuarios de tráfico en tránsito', 'Transit', 'Transit traffic users', 'TRANSIT');
 INSERT IGNORE INTO GT_USERSXGROUPS (Login, IdGroup) VALUES ('transito1', 1601);
+-- and the company's traffic users (UserProfile.Traffic: Pag_CarrierRelease's and Pag_SaleCarrierSelection's traffic notices)
+INSERT IGNORE INTO GT_GROUPS (IdGroup, Nombre, Descripcion, Name, Description, Code) VALUES
+  (1602, 'Tráfico', 'Usuarios de tráfico', 'Traffic', 'Traffic users', 'Traffic');
+INSERT IGNORE INTO GT_USERSXGROUPS (Login, IdGroup) VALUES ('mperez', 1602);
 -- the package identifiers (the root of each package taken) a cargo release line carries (RelCargoReleaseDetailPackageIdentifierDAL:
 -- Pop_SearchMerchandizeCargoRelease's Add, the CargoRelease service; Pag_AddCargoRelease's deletes)
 CREATE TABLE IF NOT EXISTS ST_RelCargoReleaseDetailPackageIdentifier (

@@ -1830,9 +1830,9 @@ namespace SupplyTrack.WEB.Forms
                 request.Date = DateTime.Now;
                 request.Login = login.Login;
                 request.IdCompany = login.IdCompany;
-                requestBLL.Insert(request);
+                int idReq = requestBLL.Insert(request);
                 grdCarrierRelease.EditIndex = -1;
-                SendOrderClosedPickUpRequest(carrier, idOrderClosed, 0);
+                SendOrderClosedPickUpRequest(carrier, idOrderClosed, idReq);
                 FillCarrierOrderClosedGrd();
             }
             if (grdCarrierOrderClosed.EditIndex >= 0)
