@@ -154,7 +154,7 @@
     <asp:Label ID="lblGuia3" runat="server" />
     <asp:TextBox ID="txtGuia3" runat="server" />
     Num original <asp:TextBox ID="txtNumOriginal" runat="server" />
-    <input type="button" id="btnImagen" value="Imagen" runat="server" />
+    <input type="button" id="btnImagen" value="Imagen" runat="server" onclick="window.open('../Web/Forms/Pag_AttachFile.aspx?DocType=DocumentoTransporte&Id=' + document.getElementById('txtIdDocumento').value, null, 'width=800,height=600,location=no,menubar=no,status=no,toolbar=no,scrollbars=yes,resizable=yes');" />
     <table><tr id="trIsMaster" runat="server"><td></td></tr></table>
     Is master <asp:CheckBox ID="chkIsMaster" runat="server" />
     <table><tr id="trMaster" runat="server"><td></td></tr></table>

@@ -101,7 +101,7 @@
     <asp:Label ID="lblGuia2" runat="server" />
     <input type="hidden" id="txtIdTransportista" runat="server" />
     <asp:TextBox ID="txtGuia2" runat="server" />
-    <input type="button" id="btnImagen" value="Imagen" runat="server" />
+    <input type="button" id="btnImagen" value="Imagen" runat="server" onclick="window.open('../Web/Forms/Pag_AttachFile.aspx?DocType=DocumenteTransporte&Id=' + document.getElementById('txtIdDocumento').value, null, 'width=800,height=600,location=no,menubar=no,status=no,toolbar=no,scrollbars=yes,resizable=yes');" />
     <asp:Label ID="lblGuia3" runat="server" />
     <asp:TextBox ID="txtGuia3" runat="server" />
     <input type="hidden" id="txtIdCarrier" runat="server" />

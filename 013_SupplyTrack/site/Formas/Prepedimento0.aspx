@@ -49,7 +49,7 @@
     <asp:Label ID="lblEstatus" runat="server" />
     <asp:UpdatePanel ID="UpdatePaneLink" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <input type="button" id="lnkAutorizadoONo" runat="server" />
-    <input type="button" id="btnImagen" value="Imagen" runat="server" />
+    <input type="button" id="btnImagen" value="Imagen" runat="server" onclick="window.open('../Web/Forms/Pag_AttachFile.aspx?DocType=GALDARIO&Id=' + Prepedimento.txtIdPrepedimento.value, null, 'width=800,height=600,location=no,menubar=no,status=no,toolbar=no,scrollbars=yes,resizable=yes');" />
     <asp:Label ID="lblDatosAutorizacion" runat="server" />
     <table id="tblDatosRectificacion" runat="server"><tr><td></td></tr></table>
     <asp:HyperLink ID="lnkRectificadoPor" runat="server" />
