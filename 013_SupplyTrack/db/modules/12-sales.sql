@@ -238,7 +238,7 @@ BEGIN
     FROM FacturaDetalle d JOIN Factura f ON f.IdFactura = d.IdFactura WHERE d.IdFactura = idfactura;
   ELSE
     SELECT m.IdMercanciasCFDI, m.NoIdentificacion AS IdParte, p.NumeroParteCompania AS NumeroParte, m.IdFraccion,
-           p.DescParte AS Descripcion, m.CantidadAduana AS CantidadUMT, m.UnidadAduana AS UMT, m.ValorUnitarioAduana,
+           p.DescParte AS Descripcion, NULL AS CantidadUMC, NULL AS UMC, m.CantidadAduana AS CantidadUMT, m.UnidadAduana AS UMT, m.ValorUnitarioAduana,
            m.ValorDolares
     FROM ST_MercanciasCFDI m JOIN ST_ComercioExterior c ON c.IdComercioExterior = m.IdComercioExterior
     LEFT JOIN Parte p ON p.IdParte = m.NoIdentificacion

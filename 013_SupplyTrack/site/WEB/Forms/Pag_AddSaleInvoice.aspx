@@ -444,7 +444,7 @@
     <asp:Label ID="lblTotalFactorMonedaTotal" runat="server" />
     <asp:Label ID="lblValorDolar" runat="server" />
     <asp:Label ID="lblTotalDolares" runat="server" />
-    <asp:Button ID="btnCFDI" Text="CFDI" runat="server" OnClientClick="stOpenWindow('../../WEB/Forms/Pop_CFDIComplementoComercioExterior.aspx?IdInvoice=' + stControl('hdnInvoiceId').value + '&IdUbicacionCompania=' + stControl('hdnSupplierLocationId').value + '&IdUbicacionCliente=' + stControl('hdnCustomerLocationId').value); return false;" />
+    <asp:Button ID="btnCFDI" Text="CFDI" runat="server" OnClientClick="stOpenWindow('../../WEB/Forms/Pop_CFDIComplementoComercioExterior.aspx?IdInvoice=' + stControl('hdnInvoiceId').value + '&IdUbicacionCompania=' + stControl('hdnSupplierLocationId').value + '&IdUbicacionCliente=' + stControl('hdnCustomerLocationId').value + (stControl('hdnDeliverTo').value > 0 ? '&IdUbicacion=' + stControl('hdnDeliverTo').value : '')); return false;" />
     <input type="button" id="btnAudit" runat="server" onclick="OpenAuditInvoice()" />
     <input type="button" id="btnAuthorizeReject" runat="server" />
     <asp:Button ID="btnGoBackRU" Text="Go back RU" runat="server" OnClick="btnGoBackRU_Click" Visible="false" />

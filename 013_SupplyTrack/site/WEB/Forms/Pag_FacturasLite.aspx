@@ -148,7 +148,7 @@
     <asp:CompareValidator ID="CompareValidator1" runat="server" ControlToValidate="txtInvoiceDate" Operator="DataTypeCheck" Type="String" Text="*" />
     Observations <asp:TextBox ID="txtObservations" runat="server" />
     <table><tr id="trAttachedFiles" runat="server"><td></td></tr></table>
-    <asp:Button ID="btnAttachedFiles" Text="Attached files" runat="server" OnClientClick="openWindowImages(stControl('hdfIdFacturaAutoComplete').value, /[?&]Compra=1/.test(location.search) ? 'PurchaseInvoice' : 'SaleInvoice'); return false;" />
+    <asp:Button ID="btnAttachedFiles" Text="Attached files" runat="server" OnClientClick="openWindowImages(stControl('hdfIdFacturaAutoComplete').value, docTypeAttachedFiles); return false;" />
     <table id="tblPort" runat="server"><tr><td></td></tr></table>
     Destination <asp:TextBox ID="txtDestination" runat="server" />
     <asp:HiddenField ID="hdnDestinationLocationId" runat="server" />
@@ -274,6 +274,7 @@
 <script type="text/javascript">
 function URLSinIdFactura() { history.replaceState(null, '', location.pathname); }
 function updateURLWithNoPostBack() { history.replaceState(null, '', location.pathname + '?IdFactura=' + stControl('hdfIdFacturaAutoComplete').value); }
+var docTypeAttachedFiles = '<%= Request.QueryString["Compra"] == "1" ? "PurchaseInvoice" : "SaleInvoice" %>';
 function openItemsLite() {
     var id = stControl('hdfIdFacturaAutoComplete').value;
     if (id != '' && id != '-1')
