@@ -281,6 +281,27 @@ function openItemsLite() {
         window.open('Pop_AddEditItemLite.aspx?IdFactura=' + id + '&Compra=<%= Request.QueryString["Compra"] == "1" ? "1" : "0" %>', 'AddEditItemLite', 'location=0,status=0,scrollbars=1,menubar=0,resizable=1,toolbar=0,width=960,height=600');
     return false;
 }
+function liteLocation(box, url, ids, labels) {
+    $('#' + box).autocomplete({
+        source: function (request, response) {
+            $.ajax({ url: url, type: 'POST', contentType: 'application/json; charset=utf-8', dataType: 'json',
+                data: JSON.stringify({ value: request.term }),
+                success: function (data) { response($.map(data.d, function (item) { return { label: item.NumeroUbicacion + ' - ' + item.RazonSocial, value: item.NumeroUbicacion, u: item }; })); }
+            });
+        },
+        select: function (event, ui) {
+            var u = ui.item.u, v = [u.NumeroUbicacion, u.RazonSocial, u.RFC, u.TipoUbicacion, u.Domicilio, (u.Ciudad || '') + ' / ' + (u.CP || ''), u.Estado, u.Pais];
+            $('#' + ids[0]).val(u.IdEntidad); $('#' + ids[1]).val(u.IdUbicacion);
+            $.each(labels, function (i, l) { if (l) $('#' + l).text(v[i] || ''); });
+        }
+    });
+}
+liteLocation('<%= txtSuplierLocationNumber.ClientID %>', '<%= URLWSSupplierLocation %>', ['<%= hdnSupplierId.ClientID %>', '<%= hdnSupplierLocationId.ClientID %>'],
+    ['<%= lblSupplierLocationNumber.ClientID %>', '<%= lblSupplierCorporateName.ClientID %>', '<%= lblSupplierTaxIdNumber.ClientID %>', '<%= lblSupplierLocationType.ClientID %>', '<%= lblSupplierAddress.ClientID %>', '<%= lblSupplierCityZipCode.ClientID %>', '<%= lblSupplierState.ClientID %>', '<%= lblSupplierCountry.ClientID %>']);
+liteLocation('<%= txtCustomerLocationNumber.ClientID %>', '<%= URLWSCustomerLocation %>', ['<%= hdnCustomerId.ClientID %>', '<%= hdnCustomerLocationId.ClientID %>'],
+    ['<%= lblCustomerNumber.ClientID %>', '<%= lblCustomerCorporateName.ClientID %>', '<%= lblCustomerTaxIDNumber.ClientID %>', '<%= lblCustomerLocationType.ClientID %>', '<%= lblCustomerAddress.ClientID %>', '<%= lblCustomerCityZipCode.ClientID %>', '<%= lblCustomerState.ClientID %>', '<%= lblCustomerCountry.ClientID %>']);
+liteLocation('<%= txtDestination.ClientID %>', '<%= URLWSPortIO %>', ['<%= hdnDestinationId.ClientID %>', '<%= hdnDestinationLocationId.ClientID %>'],
+    ['<%= lblDestinationNumber.ClientID %>', '<%= lblDestinationCorporateName.ClientID %>', null, '<%= lblDestinationLocationType.ClientID %>', '<%= lblDestinationAddress.ClientID %>', '<%= lblDestinationCityZipCode.ClientID %>', '<%= lblDestinationState.ClientID %>', '<%= lblDestinationCountry.ClientID %>']);
 function OpenPrintInvoice() {
     window.open('../../formas/Impresiondocumentos.aspx?Tipo=F&Id=' + stControl('hdfIdFacturaAutoComplete').value, 'MyOpenWindowOpenPrintInvoice', 'location=0,status=0,scrollbars=1,menubar=0,resizable=1,toolbar=0,width=800,height=600');
     return false;
