@@ -14,7 +14,7 @@
     <asp:Button ID="btnConsultarCuenta" Text="Consultar cuenta" runat="server" OnClick="btnConsultarCuenta_Click" CausesValidation="false" />
     <input type="button" id="btnConsultarCuentas" value="Consultar cuentas" runat="server" />
     <asp:RequiredFieldValidator ID="reqCuenta" runat="server" ControlToValidate="txtCuenta" Text="*" />
-    Type <asp:RadioButtonList ID="rblType" runat="server"><asp:ListItem Value="M" Selected="True" /><asp:ListItem Value="B" /></asp:RadioButtonList>
+    Type <asp:RadioButtonList ID="rblType" runat="server"><asp:ListItem Value="M" Selected="True" Text="<%$ Resources:SupplyTrack, Month %>" /><asp:ListItem Value="B" Text="<%$ Resources:SupplyTrack, BalanceReport %>" /></asp:RadioButtonList>
     <input type="hidden" id="txtDay" runat="server" />
     <input type="hidden" id="txtMinimumBalance" runat="server" />
     <input type="hidden" id="txtMoneda" runat="server" />

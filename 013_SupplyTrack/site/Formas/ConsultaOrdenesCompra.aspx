@@ -33,7 +33,7 @@
     Orden compra <asp:TextBox ID="txtOrdenCompra" runat="server" />
     <input type="button" id="btnOrdenCompra" value="Orden compra" runat="server" CausesValidation="false" OnServerClick="btnOrdenCompra_ServerClick" />
     <input type="hidden" id="txtIdOrdenCompra" runat="server" />
-    Mod creacion <asp:DropDownList ID="cmbModCreacion" runat="server"><asp:ListItem Value="-1" /></asp:DropDownList>
+    Mod creacion <asp:DropDownList ID="cmbModCreacion" runat="server"><asp:ListItem Value="-1" Text="<%$ Resources:SupplyTrack, All %>" /></asp:DropDownList>
     <table><tr id="tdFecOrdenIni" runat="server"><td></td></tr></table>
     Fec orden ini <asp:TextBox ID="txtFecOrdenIni" runat="server" />
     <dramcale:Calendar ID="CalendarFecOrdenIni" runat="server" DatePickerMode="true" TextBoxId="txtFecOrdenIni" />
@@ -79,7 +79,7 @@
     <asp:CompareValidator ID="CompareFecEntrada" runat="server" ControlToValidate="txtFecEntFin" ControlToCompare="txtFecEntIni" Operator="GreaterThanEqual" Type="Date" />
     Account <asp:DropDownList ID="ddlAccount" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlAccount_SelectedIndexChanged"><asp:ListItem Value="-1" /></asp:DropDownList>
     <asp:Label ID="lblMaterials_Services" runat="server" />
-    Materials services <asp:RadioButtonList ID="rblMaterials_Services" runat="server"><asp:ListItem Value="M" /><asp:ListItem Value="S" /></asp:RadioButtonList>
+    Materials services <asp:RadioButtonList ID="rblMaterials_Services" runat="server"><asp:ListItem Value="M" Text="<%$ Resources:SupplyTrack, Materials %>" /><asp:ListItem Value="S" Text="<%$ Resources:SupplyTrack, Services %>" /></asp:RadioButtonList>
     Sub account <asp:DropDownList ID="ddlSubAccount" runat="server" />
     <asp:Label ID="Label1" runat="server" />
     Area <asp:TextBox ID="txtArea" runat="server" />

@@ -18,7 +18,7 @@
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
     <asp:Button ID="btnCleanFields" Text="Clean fields" runat="server" OnClick="btnCleanFields_Click" />
     <asp:Label ID="lblTypeAffidavit" runat="server" />
-    <asp:RadioButtonList ID="rbtnTipoAffidavit" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rbtnTipoAffidavit_SelectedIndexChanged"><asp:ListItem Value="Exp" /><asp:ListItem Value="Imp" Selected="True" /></asp:RadioButtonList>
+    <asp:RadioButtonList ID="rbtnTipoAffidavit" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rbtnTipoAffidavit_SelectedIndexChanged"><asp:ListItem Value="Exp" Text="<%$ Resources:SupplyTrack, Export %>" /><asp:ListItem Value="Imp" Selected="True" Text="<%$ Resources:SupplyTrack, Import %>" /></asp:RadioButtonList>
     <asp:Label ID="lblFechaInicial" runat="server" />
     <asp:TextBox ID="txtInitialDate" runat="server" />
     <dramcale:Calendar ID="cldOrderDate" runat="server" DatePickerMode="true" TextBoxId="txtInitialDate" />

@@ -63,7 +63,7 @@
     <asp:UpdatePanel ID="udpTipoEntidadO_1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     Entidades o <asp:DropDownList ID="cmbEntidadesO" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbEntidadesO_SelectedIndexChanged" />
     <asp:UpdatePanel ID="udpTiposOperación" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    Tipos operacion <asp:DropDownList ID="cmbTiposOperacion" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbTiposOperacion_SelectedIndexChanged"><asp:ListItem Value="1" /><asp:ListItem Value="2" /><asp:ListItem Value="-1" Selected="True" /></asp:DropDownList>
+    Tipos operacion <asp:DropDownList ID="cmbTiposOperacion" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbTiposOperacion_SelectedIndexChanged"><asp:ListItem Value="1" /><asp:ListItem Value="2" /><asp:ListItem Value="-1" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /></asp:DropDownList>
     <asp:UpdatePanel ID="udpClavesPedimentos" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     Claves pedimentos <asp:DropDownList ID="cmbClavesPedimentos" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbClavesPedimentos_SelectedIndexChanged"><asp:ListItem Value="-1" /></asp:DropDownList>
     <table><tr id="trCampos7" runat="server"><td></td></tr></table>
@@ -80,7 +80,7 @@
     <dramcale:Calendar ID="calFechaFinal" runat="server" DatePickerMode="true" TextBoxId="txtFechaFinal" />
     <asp:CompareValidator ID="compFechaFinal" runat="server" ControlToValidate="txtFechaFinal" ControlToCompare="txtFechaInicial" Operator="GreaterThanEqual" Type="Date" Text="*" />
     <ajax:MaskedEditValidator ID="mevFechaFinal" runat="server" ControlExtender="meeFechaFinal" ControlToValidate="txtFechaFinal" Text="*" />
-    Estatus <asp:DropDownList ID="cmbEstatus" runat="server"><asp:ListItem Value="-1" /></asp:DropDownList>
+    Estatus <asp:DropDownList ID="cmbEstatus" runat="server"><asp:ListItem Value="-1" Text="<%$ Resources:SupplyTrack, All %>" /></asp:DropDownList>
     SAAIM3 <asp:DropDownList ID="ddlSAAIM3" runat="server" />
     Autorizado <asp:DropDownList ID="cboAutorizado" runat="server" />
     Created by <asp:DropDownList ID="ddlCreatedBy" runat="server" />
@@ -91,9 +91,9 @@
     <asp:Button ID="btnValUbicacionMerc" Text="Val ubicacion merc" runat="server" OnClick="btnValUbicacionMerc_Click" />
     <asp:Button ID="DesplegarDatosUbicacionMerc" Text="Desplegar datos ubicacion merc" runat="server" />
     <input type="button" id="btnUbicacionMercancia" value="Ubicacion mercancia" runat="server" />
-    Multi location <asp:RadioButtonList ID="rdbMultiLocation" runat="server"><asp:ListItem Value="0" Selected="True" /><asp:ListItem Value="1" /><asp:ListItem Value="2" /></asp:RadioButtonList>
+    Multi location <asp:RadioButtonList ID="rdbMultiLocation" runat="server"><asp:ListItem Value="0" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
     Tracking number <asp:TextBox ID="txtTrackingNumber" runat="server" />
-    Type pedimento <asp:RadioButtonList ID="rdbTypePedimento" runat="server"><asp:ListItem Value="0" Selected="True" /><asp:ListItem Value="1" /><asp:ListItem Value="2" /></asp:RadioButtonList>
+    Type pedimento <asp:RadioButtonList ID="rdbTypePedimento" runat="server"><asp:ListItem Value="0" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Consolidated %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Individual_ %>" /></asp:RadioButtonList>
     Sent to custom broker <asp:CheckBox ID="chkSentToCustomBroker" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel2" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="lblDatosUbicacion" runat="server"></div>

@@ -28,15 +28,7 @@
     <asp:Label ID="lblError" runat="server" />
     <table><tr id="trTipos" runat="server"><td>
     Radl tipos entidades <asp:RadioButtonList ID="radlTiposEntidades" runat="server" AutoPostBack="true" OnSelectedIndexChanged="radlTiposEntidades_SelectedIndexChanged">
-        <asp:ListItem Value="C" />
-        <asp:ListItem Value="P" />
-        <asp:ListItem Value="L" />
-        <asp:ListItem Value="T" />
-        <asp:ListItem Value="A" />
-        <asp:ListItem Value="S" />
-        <asp:ListItem Value="U" />
-        <asp:ListItem Value="M" />
-        <asp:ListItem Value="X" />
+        <asp:ListItem Value="U" Text="<%$ Resources:SupplyTrack, UENS %>" />
     </asp:RadioButtonList>
     </td></tr></table>
     Numero entidad <asp:TextBox ID="txtNumeroEntidad" runat="server" />

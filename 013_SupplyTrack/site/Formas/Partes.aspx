@@ -71,7 +71,7 @@
     Peso <asp:TextBox ID="txtPeso" runat="server" />
     <asp:RangeValidator ID="ranPeso" runat="server" ControlToValidate="txtPeso" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <input type="hidden" id="txtUnidadPeso" runat="server" />
-    Pesos <asp:RadioButtonList ID="radPesos" runat="server" AutoPostBack="true" OnSelectedIndexChanged="radPesos_SelectedIndexChanged"><asp:ListItem Value="K" Selected="True" /><asp:ListItem Value="L" /></asp:RadioButtonList>
+    Pesos <asp:RadioButtonList ID="radPesos" runat="server" AutoPostBack="true" OnSelectedIndexChanged="radPesos_SelectedIndexChanged"><asp:ListItem Value="K" Selected="True" Text="<%$ Resources:SupplyTrack, Kilograms %>" /><asp:ListItem Value="L" Text="<%$ Resources:SupplyTrack, Pounds %>" /></asp:RadioButtonList>
     <table><tr id="trPesoNeto" runat="server"><td></td></tr></table>
     Peso neto <asp:TextBox ID="txtPesoNeto" runat="server" />
     <asp:RangeValidator ID="RangeValidator4" runat="server" ControlToValidate="txtPesoNeto" MinimumValue="0" MaximumValue="999999999" Type="Double" />

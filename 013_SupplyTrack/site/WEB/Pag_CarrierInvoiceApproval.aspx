@@ -11,9 +11,9 @@
     <asp:UpdatePanel ID="udpCarrier" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     Carrier <asp:TextBox ID="txtCarrier" runat="server" />
     <asp:HiddenField ID="hdnCarrier" runat="server" />
-    <asp:Button ID="btnCarrier" Text="Carrier" runat="server" OnClick="btnValidateCarrier_Click" />
+    <asp:Button ID="btnCarrier" Text="Carrier" runat="server" OnClick="btnValidateCarrier_Click" ValidationGroup="Carrier" />
     <input type="button" id="btnSearchCarrier" value="Search carrier" runat="server" onclick="OpenWindowSearchCarrier()" />
-    <asp:RequiredFieldValidator ID="rfvCarrier" runat="server" ControlToValidate="txtCarrier" Text="*" />
+    <asp:RequiredFieldValidator ID="rfvCarrier" runat="server" ControlToValidate="txtCarrier" Text="*" ValidationGroup="Carrier" />
     <asp:Label ID="lblCarrierDescription" runat="server" />
     <asp:TextBox ID="txtLogisticRouteNumber" runat="server" />
     <asp:HiddenField ID="hdnIdLogisticRoute" runat="server" />
@@ -25,15 +25,15 @@
     <dramcale:Calendar ID="calFinalDate" runat="server" DatePickerMode="true" TextBoxId="txtFinalDate" />
     <ajax:MaskedEditExtender ID="meeFinalDate" runat="server" TargetControlID="txtFinalDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevFinalDate" runat="server" ControlExtender="meeFinalDate" ControlToValidate="txtFinalDate" Text="*" />
-    <asp:RadioButton ID="rdbPending" runat="server" GroupName="Status" Checked="true" />
-    <asp:RadioButton ID="rdbApproved" runat="server" GroupName="Status" />
-    <asp:RadioButton ID="rdbRejected" runat="server" GroupName="Status" />
-    <asp:RadioButton ID="rdbWithoutDocuments" runat="server" GroupName="Status" />
-    <asp:RadioButton ID="rdbAll" runat="server" GroupName="Status" />
+    <asp:RadioButton ID="rdbPending" runat="server" GroupName="Status" Checked="true" Text="<%$ Resources:SupplyTrack, Pending %>" />
+    <asp:RadioButton ID="rdbApproved" runat="server" GroupName="Status" Text="<%$ Resources:SupplyTrack, Approved %>" />
+    <asp:RadioButton ID="rdbRejected" runat="server" GroupName="Status" Text="<%$ Resources:SupplyTrack, Rejected %>" />
+    <asp:RadioButton ID="rdbWithoutDocuments" runat="server" GroupName="Status" Text="<%$ Resources:SupplyTrack, WithoutDocuments %>" />
+    <asp:RadioButton ID="rdbAll" runat="server" GroupName="Status" Text="<%$ Resources:SupplyTrack, All %>" />
     Invoice type <asp:RadioButtonList ID="rblInvoiceType" runat="server">
-      <asp:ListItem Value="A" Selected="True" />
-      <asp:ListItem Value="S" />
-      <asp:ListItem Value="E" />
+      <asp:ListItem Value="A" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" />
+      <asp:ListItem Value="S" Text="<%$ Resources:SupplyTrack, WithoutExtraCharges %>" />
+      <asp:ListItem Value="E" Text="<%$ Resources:SupplyTrack, ExtraCharges %>" />
     </asp:RadioButtonList>
     <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" CausesValidation="false" />
     <asp:UpdatePanel ID="udpGrid" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -70,7 +70,7 @@
         <asp:TemplateField>
           <ItemTemplate>
             <asp:DropDownList ID="ddlStatusIndicator" runat="server">
-              <asp:ListItem Value="3" /><asp:ListItem Value="1" /><asp:ListItem Value="2" /><asp:ListItem Value="4" />
+              <asp:ListItem Value="3" Text="<%$ Resources:SupplyTrack, Pending %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Approved %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Rejected %>" /><asp:ListItem Value="4" Text="<%$ Resources:SupplyTrack, WithoutDocuments %>" />
             </asp:DropDownList>
           </ItemTemplate>
         </asp:TemplateField>

@@ -8,9 +8,9 @@
     Patent <asp:TextBox ID="txtPatent" runat="server" />
     <asp:RequiredFieldValidator ID="rfvPatent" runat="server" ControlToValidate="txtPatent" Text="*" />
     Operation <asp:DropDownList ID="ddlOperation" runat="server">
-        <asp:ListItem Value="" />
-        <asp:ListItem Value="1" />
-        <asp:ListItem Value="2" />
+        <asp:ListItem Value="" Text="<%$ Resources:SupplyTrack, All %>" />
+        <asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Import %>" />
+        <asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Export %>" />
     </asp:DropDownList>
     <asp:RequiredFieldValidator ID="rfvOperation" runat="server" ControlToValidate="ddlOperation" Text="*" />
     Company <asp:TextBox ID="txtCompany" runat="server" />

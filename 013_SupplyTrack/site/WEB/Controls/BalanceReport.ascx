@@ -12,8 +12,8 @@ Dtp fecha fin <asp:TextBox ID="dtpFechaFin" runat="server" />
 <ajax:MaskedEditExtender ID="meeFinalUpcommingRelease" runat="server" TargetControlID="dtpFechaFin" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="mevFinalUpcommingRelease" runat="server" ControlToValidate="dtpFechaFin" ControlExtender="meeFinalUpcommingRelease" Text="*" />
 Import form <asp:RadioButtonList ID="rdbImportForm" runat="server">
-  <asp:ListItem Value="1" Selected="True" />
-  <asp:ListItem Value="2" />
+  <asp:ListItem Value="1" Selected="True" Text="<%$ Resources:SupplyTrack, Import %>" />
+  <asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Export %>" />
 </asp:RadioButtonList>
 Report type <asp:DropDownList ID="ddlReportType" runat="server" />
 <asp:Label ID="lblGALDARIONumber" runat="server" />

@@ -3,8 +3,8 @@
 <%@ Register TagPrefix="uc" TagName="DateTimePicker" Src="~/WEB/UserControls/DateTimePicker.ascx" %>
 <asp:Label ID="LabelOperationType" runat="server" />
 Operation type <asp:RadioButtonList ID="radioOperationType" runat="server">
-  <asp:ListItem Value="1" Selected="True" />
-  <asp:ListItem Value="2" />
+  <asp:ListItem Value="1" Selected="True" Text="<%$ Resources:SupplyTrack, Import %>" />
+  <asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Export %>" />
 </asp:RadioButtonList>
 <asp:Label ID="lblPatent" runat="server" />
 Patent <asp:TextBox ID="txtPatent" runat="server" />

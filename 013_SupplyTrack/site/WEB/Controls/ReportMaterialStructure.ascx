@@ -3,8 +3,8 @@
 <%@ Register TagPrefix="uc" TagName="SupplyTrackAutocompleteNoRequired" Src="~/WEB/UserControls/SupplyTrackAutocompleteNoRequired.ascx" %>
 <%@ Register TagPrefix="uc" TagName="DateTimePicker" Src="~/WEB/UserControls/DateTimePicker.ascx" %>
 Type <asp:RadioButtonList ID="RadioType" runat="server" AutoPostBack="true">
-  <asp:ListItem Value="Standard" Selected="True" />
-  <asp:ListItem Value="Actual" />
+  <asp:ListItem Value="Standard" Selected="True" Text="<%$ Resources:SupplyTrack, BOMStandard %>" />
+  <asp:ListItem Value="Actual" Text="<%$ Resources:SupplyTrack, BOMActual %>" />
 </asp:RadioButtonList>
 Auto model <uc:SupplyTrackAutocompleteNoRequired ID="AutoModel" runat="server" WebServiceType="Modelo" />
 Auto sales order <uc:SupplyTrackAutocompleteNoRequired ID="AutoSalesOrder" runat="server" WebServiceType="SaleOrder" />

@@ -3,8 +3,8 @@
 <%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
 <%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
 Import export <asp:RadioButtonList ID="rdblImportExport" runat="server">
-  <asp:ListItem Value="1" Selected="True" />
-  <asp:ListItem Value="2" />
+  <asp:ListItem Value="1" Selected="True" Text="<%$ Resources:SupplyTrack, Import %>" />
+  <asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Export %>" />
 </asp:RadioButtonList>
 Invoice number <asp:TextBox ID="txtInvoiceNumber" runat="server" />
 Start date <asp:TextBox ID="txtStartDate" runat="server" />

@@ -14,9 +14,9 @@ End date <asp:TextBox ID="txtEndDate" runat="server" />
 <ajax:MaskedEditValidator ID="txtEndDateMaskedEdit_Validator" runat="server" ControlToValidate="txtEndDate" ControlExtender="txtEndDateMaskedEdit" Text="*" />
 Patente <asp:TextBox ID="txtPatente" runat="server" />
 Operation type <asp:RadioButtonList ID="radioOperationType" runat="server">
-  <asp:ListItem Value="1" />
-  <asp:ListItem Value="2" />
-  <asp:ListItem Value="" Selected="True" />
+  <asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Import %>" />
+  <asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Export %>" />
+  <asp:ListItem Value="" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" />
 </asp:RadioButtonList>
 Pediment <asp:TextBox ID="txtPediment" runat="server" />
 Code <asp:DropDownList ID="dropDownCode" runat="server" />

@@ -14,8 +14,8 @@ Dtp fecha final <asp:TextBox ID="dtpFechaFinal" runat="server" />
 <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="dtpFechaFinal" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlToValidate="dtpFechaFinal" ControlExtender="MaskedEditExtender1" Text="*" />
 Import form <asp:RadioButtonList ID="rdbImportForm" runat="server">
-    <asp:ListItem Value="GEN" Selected="True" />
-    <asp:ListItem Value="30" />
-    <asp:ListItem Value="60" />
-    <asp:ListItem Value="90" />
+    <asp:ListItem Value="GEN" Selected="True" Text="<%$ Resources:SupplyTrack, General %>" />
+    <asp:ListItem Value="30" Text="<%$ Resources:SupplyTrack, Days30 %>" />
+    <asp:ListItem Value="60" Text="<%$ Resources:SupplyTrack, Days60 %>" />
+    <asp:ListItem Value="90" Text="<%$ Resources:SupplyTrack, Days90 %>" />
 </asp:RadioButtonList>

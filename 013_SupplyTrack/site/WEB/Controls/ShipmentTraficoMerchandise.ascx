@@ -53,7 +53,7 @@
     <ajax:MaskedEditExtender ID="meeDate" runat="server" TargetControlID="txtFecha" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidatorOrderDate" runat="server" ValidationGroup="Header" ControlExtender="meeDate" ControlToValidate="txtFecha" Text="*" />
     <asp:Label ID="lblMaterialQtyDiscr" runat="server" />
-    Material qty discr <asp:RadioButtonList ID="rblMaterialQtyDiscr" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="Y" /><asp:ListItem Value="N" Selected="True" /></asp:RadioButtonList>
+    Material qty discr <asp:RadioButtonList ID="rblMaterialQtyDiscr" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="Y" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="N" Selected="True" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
     <asp:Label ID="lblReferencia" runat="server" />
     Referencia <asp:TextBox ID="txtReferencia" runat="server" />
     <asp:Label ID="lblDescripcionMercancia" runat="server" />
@@ -88,7 +88,7 @@
     <asp:Label ID="lblInvoiceValueV" runat="server" />
     <asp:Label ID="lblSubdivisionError" runat="server" />
     <dramwind:Dialog ID="dlgSubdivisionInvoice" runat="server">
-        <asp:RadioButtonList ID="rblInvoiceSubdivision" runat="server"><asp:ListItem Value="FC" Selected="True" /><asp:ListItem Value="IC" /><asp:ListItem Value="PI" /></asp:RadioButtonList>
+        <asp:RadioButtonList ID="rblInvoiceSubdivision" runat="server"><asp:ListItem Value="FC" Selected="True" Text="<%$ Resources:SupplyTrack, FullInvoice %>" /><asp:ListItem Value="IC" Text="<%$ Resources:SupplyTrack, CompleteItems %>" /><asp:ListItem Value="PI" Text="<%$ Resources:SupplyTrack, PartialItems %>" /></asp:RadioButtonList>
         <input type="button" id="btnCancelSubdivision" value="Cancel subdivision" runat="server" onserverclick="btnCancelSubdivision_Click" CausesValidation="false" />
         <asp:Button ID="btnContinueSubdivision" Text="Continue subdivision" runat="server" OnClick="btnContinueSubdivision_Click" />
     </dramwind:Dialog>

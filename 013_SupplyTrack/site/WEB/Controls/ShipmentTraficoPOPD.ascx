@@ -28,7 +28,7 @@
     <asp:Label ID="lblTransportType" runat="server" />
     Transport type <asp:DropDownList ID="ddlTransportType" runat="server" />
     <asp:Label ID="lblTranshipmentPOPD" runat="server" />
-    Transhipment POPD <asp:RadioButtonList ID="rblTranshipmentPOPD" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="1" /><asp:ListItem Value="0" Selected="True" /></asp:RadioButtonList>
+    Transhipment POPD <asp:RadioButtonList ID="rblTranshipmentPOPD" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Selected="True" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
     <asp:HiddenField ID="rblTranshipmentPOPDstatus" runat="server" />
     <table><tr id="trTransbordo2" runat="server"><td></td></tr></table>
     <asp:Label ID="lblDepartureDate" runat="server" />
@@ -45,7 +45,7 @@
     <table><tr><td id="tdTransbordo" runat="server"></td></tr></table>
     <asp:Label ID="lblTransbordo" runat="server" />
     <table><tr><td id="tdTransbordo2" runat="server"></td></tr></table>
-    Transbordo POPD <asp:RadioButtonList ID="rblTransbordoPOPD" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="Y" /><asp:ListItem Value="N" Selected="True" /></asp:RadioButtonList>
+    Transbordo POPD <asp:RadioButtonList ID="rblTransbordoPOPD" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="Y" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="N" Selected="True" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
     <table><tr><td id="tdTransbordo3" runat="server"></td></tr></table>
     <asp:Label ID="lblLinea2POPD" runat="server" />
     <asp:TextBox ID="txtLinea2POPD" runat="server" />

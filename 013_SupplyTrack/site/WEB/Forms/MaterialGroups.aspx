@@ -21,7 +21,7 @@
         <asp:Label ID="lblActive" runat="server" />
         Active <asp:CheckBox ID="chkActive" runat="server" Checked="true" />
         Material type <asp:RadioButtonList ID="rdbMaterialType" runat="server">
-            <asp:ListItem Value="1" Selected="True" /><asp:ListItem Value="0" />
+            <asp:ListItem Value="1" Selected="True" Text="<%$ Resources:SupplyTrack, Part %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, Model %>" />
         </asp:RadioButtonList>
         <asp:HiddenField ID="hdnIdMaterial" runat="server" />
         <asp:HiddenField ID="hdnName" runat="server" />

@@ -16,7 +16,7 @@
         <tr><td></td><td><asp:UpdatePanel ID="upEvaluationCriteria" runat="server"><ContentTemplate>
             Evaluation criteria <asp:DropDownList ID="ddlEvaluationCriteria" runat="server" />
         </ContentTemplate></asp:UpdatePanel></td></tr>
-        <tr><td>Language</td><td><asp:DropDownList ID="ddlLanguage" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlLanguage_Change"><asp:ListItem Value="es-MX" Text="es-MX" /><asp:ListItem Value="en-US" Text="en-US" /></asp:DropDownList></td></tr>
+        <tr><td>Language</td><td><asp:DropDownList ID="ddlLanguage" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlLanguage_Change"><asp:ListItem Value="es-MX" Text="<%$ Resources:SupplyTrack, Spanish %>" /><asp:ListItem Value="en-US" Text="<%$ Resources:SupplyTrack, English %>" /></asp:DropDownList></td></tr>
         <tr><td>Active</td><td><asp:CheckBox ID="cbActive" runat="server" Checked="true" /></td></tr>
     </table>
     <asp:Button ID="btnApply" runat="server" Text="Apply" OnClick="btnApply_Click" ValidationGroup="Apply" />

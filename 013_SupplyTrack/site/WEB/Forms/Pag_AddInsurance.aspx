@@ -59,9 +59,9 @@
     <asp:HiddenField ID="hdnIdInsuranceSupplier" runat="server" />
     <asp:Label ID="lblMinimum" runat="server" />
     <asp:Label ID="lblSupplierName" runat="server" />
-    <asp:RadioButtonList ID="rblMaterialsInvoiceNationality" runat="server"><asp:ListItem Value="N" /><asp:ListItem Value="E" /><asp:ListItem Value="B" /></asp:RadioButtonList>
+    <asp:RadioButtonList ID="rblMaterialsInvoiceNationality" runat="server"><asp:ListItem Value="N" Text="<%$ Resources:SupplyTrack, National %>" /><asp:ListItem Value="E" Text="<%$ Resources:SupplyTrack, Foreign %>" /><asp:ListItem Value="B" Text="<%$ Resources:SupplyTrack, Both %>" /></asp:RadioButtonList>
     Materials invoice type <asp:RadioButtonList ID="rblMaterialsInvoiceType" runat="server"><asp:ListItem Value="P" /><asp:ListItem Value="S" /></asp:RadioButtonList>
-    Amount type <asp:RadioButtonList ID="rdlAmountType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rdlAmountType_SelectedIndexChanged"><asp:ListItem Value="P" Selected="True" /><asp:ListItem Value="Q" /></asp:RadioButtonList>
+    Amount type <asp:RadioButtonList ID="rdlAmountType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rdlAmountType_SelectedIndexChanged"><asp:ListItem Value="P" Selected="True" Text="<%$ Resources:SupplyTrack, Percentage %>" /><asp:ListItem Value="Q" Text="<%$ Resources:SupplyTrack, Amount %>" /></asp:RadioButtonList>
     <asp:RequiredFieldValidator ID="rfvMaterialsInvoiceNationality" runat="server" ControlToValidate="rblMaterialsInvoiceNationality" Enabled="false" Text="*" />
     <asp:RequiredFieldValidator ID="rfvMaterialsInvoiceType" runat="server" ControlToValidate="rblMaterialsInvoiceType" Enabled="false" Text="*" />
     <table><tr id="trCoverage" runat="server"><td></td></tr></table>

@@ -9,7 +9,7 @@
     Category <asp:DropDownList ID="ddlCategory" runat="server" />
     <asp:Label ID="lblActive" runat="server" />
     Active <asp:RadioButtonList ID="rblActive" runat="server">
-        <asp:ListItem Value="1" /><asp:ListItem Value="0" /><asp:ListItem Value="-1" Selected="True" />
+        <asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Active %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, Inactive %>" /><asp:ListItem Value="-1" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" />
     </asp:RadioButtonList>
     <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
     <asp:UpdatePanel ID="udpGrdResults" runat="server"><ContentTemplate>
@@ -29,7 +29,7 @@
             <asp:TemplateField>
                 <ItemTemplate><%# Eval("Type") %></ItemTemplate>
                 <FooterTemplate><asp:DropDownList ID="ddlAddType" runat="server" Visible="false">
-                    <asp:ListItem Value="System.String" /><asp:ListItem Value="System.Int32" /><asp:ListItem Value="System.Boolean" /><asp:ListItem Value="System.Decimal" />
+                    <asp:ListItem Value="System.String" Text="<%$ Resources:SupplyTrack, String %>" /><asp:ListItem Value="System.Int32" Text="<%$ Resources:SupplyTrack, Integer %>" /><asp:ListItem Value="System.Boolean" Text="<%$ Resources:SupplyTrack, Boolean %>" /><asp:ListItem Value="System.Decimal" Text="<%$ Resources:SupplyTrack, Decimal %>" />
                 </asp:DropDownList></FooterTemplate>
             </asp:TemplateField>
             <asp:TemplateField>

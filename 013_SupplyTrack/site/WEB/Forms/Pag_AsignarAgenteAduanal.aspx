@@ -21,7 +21,7 @@
     <asp:Label ID="idlabel" runat="server" />
     <asp:Label ID="Label14" runat="server" />
     <asp:PlaceHolder ID="phOptionsFilters" runat="server" />
-    <asp:RadioButtonList ID="radioImpExp" runat="server"><asp:ListItem Value="5" Selected="True" /><asp:ListItem Value="4" /></asp:RadioButtonList>
+    <asp:RadioButtonList ID="radioImpExp" runat="server"><asp:ListItem Value="5" Selected="True" Text="<%$ Resources:SupplyTrack, Import %>" /><asp:ListItem Value="4" Text="<%$ Resources:SupplyTrack, Export %>" /></asp:RadioButtonList>
     <table><tr><td id="tdByInvoiceDetail" runat="server"></td></tr></table>
     By invoice detail <asp:CheckBox ID="chkByInvoiceDetail" runat="server" />
     <asp:HiddenField ID="hdnExportImport" runat="server" />
@@ -50,7 +50,7 @@
     <input type="checkbox" id="chkDeleted" runat="server" />
     <input type="checkbox" id="chkAll" runat="server" />
     <asp:TextBox ID="txtNumeroRelacionFacturas" runat="server" />
-    Subdivided <asp:RadioButtonList ID="rblSubdivided" runat="server"><asp:ListItem Value="" Selected="True" /><asp:ListItem Value="true" /><asp:ListItem Value="false" /></asp:RadioButtonList>
+    Subdivided <asp:RadioButtonList ID="rblSubdivided" runat="server"><asp:ListItem Value="" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="true" Text="<%$ Resources:SupplyTrack, Subdivided %>" /><asp:ListItem Value="false" Text="<%$ Resources:SupplyTrack, NotSubdivided %>" /></asp:RadioButtonList>
     <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
     <asp:PlaceHolder ID="phRelatedInvoices" runat="server" />
     Custom broker for related invoices <asp:DropDownList ID="ddlCustomBrokerForRelatedInvoices" runat="server" />

@@ -40,7 +40,7 @@
     <asp:RequiredFieldValidator ID="RequiredOficina" runat="server" ControlToValidate="txtOficina" ValidationGroup="CargoOrder" Text="*" />
     <asp:Button ID="btnOficina" Text="Oficina" runat="server" CausesValidation="false" OnChange="btnOficina_Change" OnClick="btnOficina_Click" />
     <asp:Label ID="lblTipoOperacion" runat="server" />
-    Operacion <asp:RadioButtonList ID="rblOperacion" runat="server"><asp:ListItem Value="I" Text="I" /><asp:ListItem Value="O" Text="O" /></asp:RadioButtonList>
+    Operacion <asp:RadioButtonList ID="rblOperacion" runat="server"><asp:ListItem Value="I" Text="<%$ Resources:SupplyTrack, Import %>" /><asp:ListItem Value="O" Text="<%$ Resources:SupplyTrack, Export %>" /></asp:RadioButtonList>
     <asp:Label ID="lblOficinaRazonSocial" runat="server" />
     <asp:Label ID="lblDOficinaRazonSocial" runat="server" />
     <asp:Label ID="lblDestinoFinal" runat="server" />
@@ -69,7 +69,7 @@
     <asp:Label ID="lblPaisOficina" runat="server" />
     <asp:Label ID="lblDPaisOficina" runat="server" />
     <asp:Label ID="lblTranshipment" runat="server" />
-    <asp:RadioButtonList ID="rblTranshipment" runat="server"><asp:ListItem Value="Y" Text="Y" /><asp:ListItem Value="N" Text="N" /></asp:RadioButtonList>
+    <asp:RadioButtonList ID="rblTranshipment" runat="server"><asp:ListItem Value="Y" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="N" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
     <asp:HiddenField ID="rblTranshipmentStatus" runat="server" />
     <asp:Label ID="lblNumeroTalonGuia" runat="server" />
     Numero talon guia <asp:TextBox ID="txtNumeroTalonGuia" runat="server" />
@@ -87,7 +87,7 @@
     <div id="lblWarning1" runat="server"></div>
     <asp:Button ID="btnComparaDestinoFlete" Text="Compara destino flete" runat="server" OnClick="btnComparaDestinoFlete_Click" />
     <asp:Label ID="lblTransbordo" runat="server" />
-    Transbordo <asp:RadioButtonList ID="rblTransbordo" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblTransbordo_OnSelectedIndexChanged"><asp:ListItem Value="Y" Text="Y" /><asp:ListItem Value="N" Text="N" /></asp:RadioButtonList>
+    Transbordo <asp:RadioButtonList ID="rblTransbordo" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblTransbordo_OnSelectedIndexChanged"><asp:ListItem Value="Y" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="N" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
     <asp:HiddenField ID="rblTransbordoStatus" runat="server" />
     <asp:Label ID="lblCostoFlete" runat="server" />
     Costo flete <asp:TextBox ID="txtCostoFlete" runat="server" />
@@ -102,12 +102,12 @@
     <asp:Label ID="lblEquipo" runat="server" />
     Equipment <uc:SupplyTrackAutocompleteAdd ID="txtEquipment" runat="server" WebServiceType="Equipment" />
     <asp:Label ID="lblFacturarA" runat="server" />
-    Facturar a <asp:RadioButtonList ID="rdlFacturarA" runat="server"><asp:ListItem Value="C" Text="C" /><asp:ListItem Value="A" Text="A" /></asp:RadioButtonList>
+    Facturar a <asp:RadioButtonList ID="rdlFacturarA" runat="server"><asp:ListItem Value="C" Text="<%$ Resources:SupplyTrack, Company %>" /><asp:ListItem Value="A" Text="<%$ Resources:SupplyTrack, CustomsBroker %>" /></asp:RadioButtonList>
     <asp:Label ID="lblNumeroEquipo" runat="server" />
     Numero equipo <asp:TextBox ID="txtNumeroEquipo" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredNumeroEquipo" runat="server" ControlToValidate="txtNumeroEquipo" ValidationGroup="CargoOrder" Text="*" />
     <asp:Label ID="lblEntregarA" runat="server" />
-    Entregar a <asp:RadioButtonList ID="rdlEntregarA" runat="server"><asp:ListItem Value="C" Text="C" /><asp:ListItem Value="A" Text="A" /></asp:RadioButtonList>
+    Entregar a <asp:RadioButtonList ID="rdlEntregarA" runat="server"><asp:ListItem Value="C" Text="<%$ Resources:SupplyTrack, Company %>" /><asp:ListItem Value="A" Text="<%$ Resources:SupplyTrack, CustomsBroker %>" /></asp:RadioButtonList>
     <asp:Label ID="lblBoxType" runat="server" />
     Box type <asp:DropDownList ID="ddlBoxType" runat="server" />
     <asp:Label ID="lblTransfer" runat="server" />

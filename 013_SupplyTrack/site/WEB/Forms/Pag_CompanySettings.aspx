@@ -235,7 +235,7 @@
         <asp:Label ID="lblIsUsingSTTASPartMasterInterface" runat="server" />
         Is using STTAS part master interface <asp:CheckBox ID="chkIsUsingSTTASPartMasterInterface" runat="server" />
         <asp:Label ID="lblSTTASMasterInterfaceCulture" runat="server" />
-        STTAS master interface culture <asp:DropDownList ID="ddlSTTASMasterInterfaceCulture" runat="server"><asp:ListItem Value="es-MX" /><asp:ListItem Value="en-US" /></asp:DropDownList>
+        STTAS master interface culture <asp:DropDownList ID="ddlSTTASMasterInterfaceCulture" runat="server"><asp:ListItem Value="es-MX" Text="<%$ Resources:SupplyTrack, Spanish %>" /><asp:ListItem Value="en-US" Text="<%$ Resources:SupplyTrack, English %>" /></asp:DropDownList>
         <asp:Label ID="lblInvoiceDeliveryIndicadorEstado" runat="server" />
         Invoice delivery indicador estado <asp:RadioButtonList ID="rdbInvoiceDeliveryIndicadorEstado" runat="server"><asp:ListItem Value="O" /><asp:ListItem Value="F" /></asp:RadioButtonList>
         <asp:Label ID="lblInvoiceDeliveryStatus" runat="server" />
@@ -477,7 +477,7 @@
         <asp:Label ID="lblSendCrossDockToExternalWebService" runat="server" />
         Ckb send cross dock to external web service <asp:CheckBox ID="ckbSendCrossDockToExternalWebService" runat="server" />
         <asp:Label ID="lblEEIUpdateCrossDockITN" runat="server" />
-        EEI update cross dock ITN <asp:DropDownList ID="ddlEEIUpdateCrossDockITN" runat="server"><asp:ListItem Value="0" /><asp:ListItem Value="1" /></asp:DropDownList>
+        EEI update cross dock ITN <asp:DropDownList ID="ddlEEIUpdateCrossDockITN" runat="server"><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /></asp:DropDownList>
         <asp:Label ID="lblEEISearchCrossDockByEntryNumber" runat="server" />
         Ckb EEI search cross dock by entry number <asp:CheckBox ID="ckbEEISearchCrossDockByEntryNumber" runat="server" />
         <asp:Label ID="lblWMSFieldsVisible" runat="server" />
@@ -589,7 +589,7 @@
         <asp:Label ID="lblFTPPasswordRecordKeeping" runat="server" />
         FTP password record keeping <asp:TextBox ID="txtFTPPasswordRecordKeeping" runat="server" />
         <asp:Label ID="lblFTPUserRecordKeepingProtocol" runat="server" />
-        FTP user record keeping protocol <asp:DropDownList ID="ddlFTPUserRecordKeepingProtocol" runat="server"><asp:ListItem Value="0" /><asp:ListItem Value="1" /></asp:DropDownList>
+        FTP user record keeping protocol <asp:DropDownList ID="ddlFTPUserRecordKeepingProtocol" runat="server"><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, SFTP %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, FTP %>" /></asp:DropDownList>
         <asp:Label ID="lblWSOPTIMA" runat="server" />
         WSOPTIMA <asp:TextBox ID="txtWSOPTIMA" runat="server" />
         <asp:Label ID="lblToken_OPTIMA" runat="server" />
@@ -651,7 +651,7 @@
         Companies sharing suppliers customer <asp:TextBox ID="txtCompaniesSharingSuppliersCustomer" runat="server" />
         Using STTAS master interface <asp:CheckBox ID="chkUsingSTTASMasterInterface" runat="server" />
         <asp:Label ID="Label3" runat="server" />
-        Culture <asp:DropDownList ID="ddlCulture" runat="server"><asp:ListItem Value="es-MX" /><asp:ListItem Value="en-US" /></asp:DropDownList>
+        Culture <asp:DropDownList ID="ddlCulture" runat="server"><asp:ListItem Value="es-MX" Text="<%$ Resources:SupplyTrack, Spanish %>" /><asp:ListItem Value="en-US" Text="<%$ Resources:SupplyTrack, English %>" /></asp:DropDownList>
         <asp:Label ID="lblUpdateMaterialDescESFromSAP" runat="server" />
         Update material desc ES from SAP <asp:CheckBox ID="chkUpdateMaterialDescESFromSAP" runat="server" />
         <asp:Label ID="lblAutomaticallyLinkCreatedParts" runat="server" />
@@ -674,7 +674,7 @@
         <asp:Label ID="lblFTPUpdateHTSPass" runat="server" />
         FTP update HTS pass <asp:TextBox ID="txtFTPUpdateHTSPass" runat="server" />
         <asp:Label ID="lblFTPUpdateHTSProtocol" runat="server" />
-        FTP update HTS protocol <asp:DropDownList ID="ddlFTPUpdateHTSProtocol" runat="server"><asp:ListItem Value="0" /><asp:ListItem Value="1" /></asp:DropDownList>
+        FTP update HTS protocol <asp:DropDownList ID="ddlFTPUpdateHTSProtocol" runat="server"><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, SFTP %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, FTP %>" /></asp:DropDownList>
         <asp:Label ID="lblFTPUpdateHTSDirectory" runat="server" />
         FTP update HTS directory <asp:TextBox ID="txtFTPUpdateHTSDirectory" runat="server" />
         <asp:Label ID="lblFTPUpdateHTSDPort" runat="server" />
@@ -697,7 +697,7 @@
         <asp:Label ID="lblDateRangeMandatory" runat="server" />
         Date range mandatory cost method <asp:CheckBox ID="chkDateRangeMandatoryCostMethod" runat="server" />
         Using STTAS certificate of origin <asp:CheckBox ID="chkUsingSTTASCertificateOfOrigin" runat="server" />
-        Certificate of origin interface culture <asp:DropDownList ID="ddlCertificateOfOriginInterfaceCulture" runat="server"><asp:ListItem Value="es-MX" /><asp:ListItem Value="en-US" /></asp:DropDownList>
+        Certificate of origin interface culture <asp:DropDownList ID="ddlCertificateOfOriginInterfaceCulture" runat="server"><asp:ListItem Value="es-MX" Text="<%$ Resources:SupplyTrack, Spanish %>" /><asp:ListItem Value="en-US" Text="<%$ Resources:SupplyTrack, English %>" /></asp:DropDownList>
         <asp:Label ID="lblFTPCertificateOfOriginURL" runat="server" />
         FTP certificate of origin URL <asp:TextBox ID="txtFTPCertificateOfOriginURL" runat="server" />
         <asp:Label ID="lblFTPCertificateOfOriginUser" runat="server" />
@@ -705,7 +705,7 @@
         <asp:Label ID="lblFTPCertificateOfOriginPass" runat="server" />
         FTP certificate of origin pass <asp:TextBox ID="txtFTPCertificateOfOriginPass" runat="server" />
         <asp:Label ID="lblFTPCertificateOfOriginProtocol" runat="server" />
-        FTP certificate of origin protocol <asp:DropDownList ID="ddlFTPCertificateOfOriginProtocol" runat="server"><asp:ListItem Value="0" /><asp:ListItem Value="1" /></asp:DropDownList>
+        FTP certificate of origin protocol <asp:DropDownList ID="ddlFTPCertificateOfOriginProtocol" runat="server"><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, SFTP %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, FTP %>" /></asp:DropDownList>
         <asp:Label ID="lblFTPCertificateOfOriginDirectory" runat="server" />
         FTP certificate of origin directory <asp:TextBox ID="txtFTPCertificateOfOriginDirectory" runat="server" />
         <asp:Label ID="lblFTPCertificateOfOriginPort" runat="server" />
@@ -921,7 +921,7 @@
     <table><tr id="PortEntry" runat="server"><td>
         <asp:Label ID="lblPortEntryTitle" runat="server" />
         <asp:Label ID="lblDiscrepancia" runat="server" />
-        Discrepancia <asp:RadioButtonList ID="rblDiscrepancia" runat="server"><asp:ListItem Value="Y" /><asp:ListItem Value="N" /></asp:RadioButtonList>
+        Discrepancia <asp:RadioButtonList ID="rblDiscrepancia" runat="server"><asp:ListItem Value="Y" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="N" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
         <asp:Label ID="lblDocumentosXEnviar" runat="server" />
         <div id="div1" runat="server"></div>
         Attachment merchandise <asp:CheckBoxList ID="chkAttachmentMerchandise" runat="server" />
@@ -974,7 +974,7 @@
         Entrada salida A24 <uc:SupplyTrackAutocompleteAdd ID="txtEntradaSalidaA24" runat="server" WebServiceType="AllEntities" />
         <asp:Label ID="lblSubtituloFacturaPedimentoA242" runat="server" />
         <asp:Label ID="lblRelationshipA24" runat="server" />
-        Relationship A24 <asp:RadioButtonList ID="rblRelationshipA24" runat="server"><asp:ListItem Value="1" /><asp:ListItem Value="0" /></asp:RadioButtonList>
+        Relationship A24 <asp:RadioButtonList ID="rblRelationshipA24" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
         <asp:Button ID="btnApplyA24" Text="Apply A24" runat="server" OnClick="btnApplyA24_Click" ValidationGroup="A24" />
     </td></tr></table>
     <table><tr id="trValueManifest" runat="server"><td>

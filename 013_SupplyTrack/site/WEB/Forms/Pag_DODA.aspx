@@ -29,11 +29,11 @@
     <asp:Label ID="lblSATStatus" runat="server" />
     <asp:Label ID="lblSATStatusValue" runat="server" />
     <asp:Label ID="lblOperationType" runat="server" />
-    Operation type <asp:RadioButtonList ID="rdbOperationType" runat="server"><asp:ListItem Value="1" Selected="True" /><asp:ListItem Value="2" /></asp:RadioButtonList>
+    Operation type <asp:RadioButtonList ID="rdbOperationType" runat="server"><asp:ListItem Value="1" Selected="True" Text="<%$ Resources:SupplyTrack, Import %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Export %>" /></asp:RadioButtonList>
     <asp:Label ID="lblFastId" runat="server" />
     Fast id <asp:TextBox ID="txtFastId" runat="server" />
     <asp:Label ID="lblDocumentType" runat="server" />
-    Document type <asp:RadioButtonList ID="rdbDocumentType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rdbDocumentType_SelectedIndexChanged"><asp:ListItem Value="DODA" Selected="True" /><asp:ListItem Value="PITA" /></asp:RadioButtonList>
+    Document type <asp:RadioButtonList ID="rdbDocumentType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rdbDocumentType_SelectedIndexChanged"><asp:ListItem Value="DODA" Selected="True" Text="<%$ Resources:SupplyTrack, DODA %>" /><asp:ListItem Value="PITA" Text="<%$ Resources:SupplyTrack, PITA %>" /></asp:RadioButtonList>
     <asp:Label ID="lblCarrier" runat="server" />
     Carrier <uc:SupplyTrackAutocompleteAdd ID="txtCarrier" runat="server" OnSelect="txtCarrier_Select" WebServiceType="Carrier" />
     <asp:Label ID="lblCustoms" runat="server" />

@@ -38,7 +38,7 @@
     A inv <uc:SupplyTrackAutocompleteAdd ID="aInv" runat="server" />
     A inv ped <uc:SupplyTrackAutocompleteInvoiceByPedimento ID="aInvPed" runat="server" WebServiceType="SelectInvoiceByPedimentoWS" />
     A inv AFI <uc:SupplyTrackAutocompleteAdd ID="aInvAFI" runat="server" WebServiceType="SelectInvoiceByAFIWS" />
-    All docs <asp:RadioButtonList ID="rblAllDocs" runat="server"><asp:ListItem Value="N" Selected="True" /><asp:ListItem Value="S" /></asp:RadioButtonList>
+    All docs <asp:RadioButtonList ID="rblAllDocs" runat="server"><asp:ListItem Value="N" Selected="True" Text="<%$ Resources:SupplyTrack, No %>" /><asp:ListItem Value="S" Text="<%$ Resources:SupplyTrack, Yes %>" /></asp:RadioButtonList>
     <asp:Label ID="lblInvoiceDate" runat="server" />
     Fecha inicial <asp:TextBox ID="txtFechaInicial" runat="server" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtFechaInicial" Mask="99/99/9999" MaskType="Date" />

@@ -85,7 +85,7 @@
     <asp:DropDownList ID="ddlMaterialType" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="ddlMaterialType" ValidationGroup="IN" InitialValue="-1" Text="*" />
     <asp:Label ID="lblOperationType" runat="server" />
-    Operation type <asp:RadioButtonList ID="rblOperationType" runat="server"><asp:ListItem Value="C" Selected="True" /><asp:ListItem Value="V" /></asp:RadioButtonList>
+    Operation type <asp:RadioButtonList ID="rblOperationType" runat="server"><asp:ListItem Value="C" Selected="True" Text="<%$ Resources:SupplyTrack, Purchase %>" /><asp:ListItem Value="V" Text="<%$ Resources:SupplyTrack, Sale %>" /></asp:RadioButtonList>
     <table><tr id="Tr5" runat="server"><td></td></tr></table>
     <table><tr id="Tr6" runat="server"><td></td></tr></table>
     <asp:Label ID="lblSequenceLengthIN" runat="server" />
@@ -202,7 +202,7 @@
     <input type="hidden" id="txtIdOfficeLocationCO" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator7" runat="server" ControlToValidate="txtOfficeLocationCO" ValidationGroup="CO" Text="*" />
     <asp:Label ID="lblOperationTypeCO" runat="server" />
-    Operation type CO <asp:RadioButtonList ID="rblOperationTypeCO" runat="server"><asp:ListItem Value="1" Selected="True" /><asp:ListItem Value="2" /></asp:RadioButtonList>
+    Operation type CO <asp:RadioButtonList ID="rblOperationTypeCO" runat="server"><asp:ListItem Value="1" Selected="True" Text="<%$ Resources:SupplyTrack, Import %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Export %>" /></asp:RadioButtonList>
     <asp:Label ID="lblSequenceLengthCO" runat="server" />
     Sequence length CO <asp:TextBox ID="txtSequenceLengthCO" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator8" runat="server" ControlToValidate="txtSequenceLengthCO" ValidationGroup="CO" Text="*" />
@@ -240,7 +240,7 @@
     <input type="hidden" id="hdnIdOfficeTrafico" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredOffice" runat="server" ControlToValidate="txtOfficeTrafico" ValidationGroup="Trafico" Text="*" />
     <asp:Label ID="lblOperationTypeTrafico" runat="server" />
-    Operation type trafico <asp:RadioButtonList ID="rblOperationTypeTrafico" runat="server"><asp:ListItem Value="I" Selected="True" /><asp:ListItem Value="E" /></asp:RadioButtonList>
+    Operation type trafico <asp:RadioButtonList ID="rblOperationTypeTrafico" runat="server"><asp:ListItem Value="I" Selected="True" Text="<%$ Resources:SupplyTrack, Import %>" /><asp:ListItem Value="E" Text="<%$ Resources:SupplyTrack, Export %>" /></asp:RadioButtonList>
     <asp:Label ID="lblSequenceTrafico" runat="server" />
     Secuence trafico <asp:TextBox ID="txtSecuenceTrafico" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator10" runat="server" ControlToValidate="txtSecuenceTrafico" ValidationGroup="Trafico" Text="*" />

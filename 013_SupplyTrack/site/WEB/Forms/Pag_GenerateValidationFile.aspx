@@ -18,13 +18,13 @@
     <asp:Label ID="lblGALDARIONumber" runat="server" />
     GALDARIO number <asp:TextBox ID="txtGALDARIONumber" runat="server" />
     <asp:Label ID="lblOperationType" runat="server" />
-    Operation type <asp:RadioButtonList ID="rblOperationType" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="0" Selected="True" /><asp:ListItem Value="1" /><asp:ListItem Value="2" /></asp:RadioButtonList>
+    Operation type <asp:RadioButtonList ID="rblOperationType" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="0" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Import %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Export %>" /></asp:RadioButtonList>
     <asp:Label ID="lblGALDARIOCode" runat="server" />
     GALDARIO code <asp:DropDownList ID="ddlGALDARIOCode" runat="server" />
     <asp:Label ID="lblRegime" runat="server" />
     Regime <asp:DropDownList ID="ddlRegime" runat="server" />
     <asp:Label ID="lblConsolidated" runat="server" Visible="false" />
-    <asp:RadioButtonList ID="rblConsolidated" runat="server" RepeatDirection="Horizontal" Visible="false"><asp:ListItem Value="0" Selected="True" /><asp:ListItem Value="1" /><asp:ListItem Value="2" /></asp:RadioButtonList>
+    <asp:RadioButtonList ID="rblConsolidated" runat="server" RepeatDirection="Horizontal" Visible="false"><asp:ListItem Value="0" Selected="True" Text="<%$ Resources:SupplyTrack, Ambos %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Consolidated %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Individual_ %>" /></asp:RadioButtonList>
     <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" ValidationGroup="Search" />
     <asp:Label ID="lblErrorMessage" runat="server" />
     <asp:GridView ID="grdResults" runat="server" AutoGenerateColumns="false" DataKeyNames="IdPrepedimento" AllowPaging="true" PageSize="50" Visible="false"

@@ -15,7 +15,7 @@
     <asp:TextBox ID="txtTemplateName" runat="server" />
     <asp:RequiredFieldValidator ID="rfvTemplateName" runat="server" ControlToValidate="txtTemplateName" Text="*" />
     <asp:Label ID="lblOperationType" runat="server" />
-    Operation type <asp:RadioButtonList ID="rdbOperationType" runat="server" RepeatDirection="Horizontal" AutoPostBack="true" OnSelectedIndexChanged="rdbOperationType_OnSelectedIndexChanged"><asp:ListItem Value="1" Selected="True" /><asp:ListItem Value="2" /></asp:RadioButtonList>
+    Operation type <asp:RadioButtonList ID="rdbOperationType" runat="server" RepeatDirection="Horizontal" AutoPostBack="true" OnSelectedIndexChanged="rdbOperationType_OnSelectedIndexChanged"><asp:ListItem Value="1" Selected="True" Text="<%$ Resources:SupplyTrack, Purchase %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Sale %>" /></asp:RadioButtonList>
     <asp:Label ID="lblSupplierClientLocation" runat="server" />
     <asp:TextBox ID="txtSupplierClientLocation" runat="server" />
     <asp:HiddenField ID="hdnSupplierLocationNumber" runat="server" />

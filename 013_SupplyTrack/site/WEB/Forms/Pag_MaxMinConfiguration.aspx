@@ -20,8 +20,8 @@
         <tr><td></td><td>
             <asp:UpdatePanel ID="udpOperationType" runat="server"><ContentTemplate>
                 <asp:RadioButtonList ID="rblConfigurationType" runat="server" AutoPostBack="true" RepeatDirection="Horizontal" OnSelectedIndexChanged="rblConfigurationType_SelectedIndexChanged">
-                    <asp:ListItem Value="0" Selected="True" />
-                    <asp:ListItem Value="1" />
+                    <asp:ListItem Value="0" Selected="True" Text="<%$ Resources:SupplyTrack, PartSupplier %>" />
+                    <asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, ModelCustomer %>" />
                 </asp:RadioButtonList>
             </ContentTemplate></asp:UpdatePanel>
         </td></tr>
@@ -72,9 +72,9 @@
         <table id="tblLocationInformation" runat="server" visible="false">
             <tr><td></td><td>
                 <asp:RadioButtonList ID="rblLocationPosition" runat="server" AutoPostBack="true" RepeatDirection="Horizontal" OnSelectedIndexChanged="rblLocationPosition_SelectedIndexChanged">
-                    <asp:ListItem Value="O" Selected="True" />
-                    <asp:ListItem Value="I" />
-                    <asp:ListItem Value="D" />
+                    <asp:ListItem Value="O" Selected="True" Text="<%$ Resources:SupplyTrack, Origin %>" />
+                    <asp:ListItem Value="I" Text="<%$ Resources:SupplyTrack, Intermediate %>" />
+                    <asp:ListItem Value="D" Text="<%$ Resources:SupplyTrack, FinalDestination %>" />
                 </asp:RadioButtonList>
             </td></tr>
             <tr><td></td><td>

@@ -38,8 +38,8 @@
         <tr><td></td><td><asp:Label ID="lblDeliveryDate" runat="server" /></td></tr>
         <tr><td>Transport supplier</td><td>
             <asp:RadioButtonList ID="rblTransportSupplier" runat="server" AutoPostBack="true" RepeatDirection="Horizontal" OnSelectedIndexChanged="rblTransportSupplier_Changed">
-                <asp:ListItem Value="1" Selected="True" />
-                <asp:ListItem Value="0" />
+                <asp:ListItem Value="1" Selected="True" Text="<%$ Resources:SupplyTrack, Yes %>" />
+                <asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" />
             </asp:RadioButtonList>
         </td></tr>
         <tr><td>Shipment date</td><td>

@@ -72,9 +72,9 @@
             Order by <asp:DropDownList ID="cmbOrderBy" runat="server" />
             Order by <asp:RadioButtonList ID="rblOrderBy" runat="server" RepeatDirection="Horizontal" />
             With conf <asp:RadioButtonList ID="rblWithConf" runat="server" RepeatDirection="Horizontal">
-                <asp:ListItem Value="" Selected="True" />
-                <asp:ListItem Value="true" />
-                <asp:ListItem Value="false" />
+                <asp:ListItem Value="" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" />
+                <asp:ListItem Value="true" Text="<%$ Resources:SupplyTrack, WithConfirmation %>" />
+                <asp:ListItem Value="false" Text="<%$ Resources:SupplyTrack, WithoutConfirmation %>" />
             </asp:RadioButtonList>
         </td></tr>
         <tr id="trGridPager" runat="server"><td></td><td><uc:SupplyTrackGridViewPager ID="gridPager" runat="server" OnPageSizeChanged="gridPager_PageSizeChanged" /></td></tr>

@@ -8,7 +8,7 @@
     <asp:ScriptManager ID="scm1" runat="server" EnablePageMethods="true" />
     <div id="lblTitle" runat="server"></div>
     Tipo operacion <asp:RadioButtonList ID="rblTipoOperacion" runat="server" AutoPostBack="true" RepeatDirection="Horizontal" OnSelectedIndexChanged="rblTipoOperacion_Changed">
-        <asp:ListItem Value="1" Selected="True" /><asp:ListItem Value="2" />
+        <asp:ListItem Value="1" Selected="True" Text="<%$ Resources:SupplyTrack, Inbound %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Outbound %>" />
     </asp:RadioButtonList>
     Enable <asp:CheckBox ID="cbEnable" runat="server" />
     <asp:Label ID="lblSupplierCustomer" runat="server" />

@@ -23,8 +23,8 @@
             <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlExtender="MaskedEditExtender1" ControlToValidate="txtFecOrdenFin" Text="*" /></td></tr>
     </table>
     Actionin apply <asp:RadioButtonList ID="radioActioninApply" runat="server" RepeatDirection="Horizontal">
-        <asp:ListItem Value="SendApprovals" /><asp:ListItem Value="CreateMilestones" /><asp:ListItem Value="ProgramMilestones" />
-        <asp:ListItem Value="QueryMilestones" /><asp:ListItem Value="QueryProgramMilestones" /><asp:ListItem Value="QueryMilestonesApprovals" />
+        <asp:ListItem Value="SendApprovals" Text="<%$ Resources:SupplyTrack, SendApprovals %>" /><asp:ListItem Value="CreateMilestones" Text="<%$ Resources:SupplyTrack, CreateMilestones %>" /><asp:ListItem Value="ProgramMilestones" Text="<%$ Resources:SupplyTrack, ProgramMilestones %>" />
+        <asp:ListItem Value="QueryMilestones" Text="<%$ Resources:SupplyTrack, QueryMilestones %>" /><asp:ListItem Value="QueryProgramMilestones" Text="<%$ Resources:SupplyTrack, QueryProgramMilestones %>" /><asp:ListItem Value="QueryMilestonesApprovals" Text="<%$ Resources:SupplyTrack, QueryMilestonesApprovals %>" />
     </asp:RadioButtonList>
     <asp:Button ID="btnSearch" runat="server" Text="Search" OnClick="btnSearch_Click" />
     <asp:Label ID="lblMensajesEntidad" runat="server" />
@@ -55,7 +55,7 @@
         <asp:Label ID="lblMsjsGrid" runat="server" /></div>
     <div id="documentsSearch" runat="server" visible="false"><asp:Label ID="lblDocs" runat="server" />
         <asp:RadioButtonList ID="radioDocTypes" runat="server" AutoPostBack="true" RepeatDirection="Horizontal" OnSelectedIndexChanged="docTypeChanged">
-            <asp:ListItem Value="PurchaseOrder" /><asp:ListItem Value="PurchaseOrderRelease" /><asp:ListItem Value="TransportDocument" />
+            <asp:ListItem Value="PurchaseOrder" Text="<%$ Resources:SupplyTrack, PurchaseOrder %>" /><asp:ListItem Value="PurchaseOrderRelease" Text="<%$ Resources:SupplyTrack, PurchaseOrderRelease %>" /><asp:ListItem Value="TransportDocument" Text="<%$ Resources:SupplyTrack, TransportDocument %>" />
         </asp:RadioButtonList>
         <asp:Label ID="lblAvilableDocs" runat="server" />
         <asp:ListBox ID="lstDocuments" runat="server" SelectionMode="Multiple" />

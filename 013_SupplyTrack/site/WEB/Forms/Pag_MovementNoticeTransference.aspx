@@ -8,8 +8,8 @@
     <asp:RequiredFieldValidator ID="RequiredFieldValidatorUpload" runat="server" ControlToValidate="txtUploadFile" Text="*" />
     <asp:Label ID="Label2" runat="server" />
     File type <asp:DropDownList ID="ddlFileType" runat="server">
-        <asp:ListItem Value="AvisoTraslado" />
-        <asp:ListItem Value="AcuseValidacion" />
+        <asp:ListItem Value="AvisoTraslado" Text="<%$ Resources:SupplyTrack, AvisoTraslado %>" />
+        <asp:ListItem Value="AcuseValidacion" Text="<%$ Resources:SupplyTrack, AcuseValidacion %>" />
     </asp:DropDownList>
     <asp:CompareValidator ID="CompareValidator3" runat="server" ControlToValidate="ddlFileType" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Button ID="btnStartTransfer" Text="Start transfer" runat="server" OnClick="btnStartTransfer_Click" />

@@ -30,10 +30,10 @@
     <asp:Label ID="lblEntidades" runat="server" />
     Entidades <asp:TextBox ID="txtEntidades" runat="server" />
     <asp:Label ID="lblCulture" runat="server" />
-    Culture <asp:DropDownList ID="ddlCulture" runat="server"><asp:ListItem Value="-1" Text="(---)" /><asp:ListItem Value="es-MX" /><asp:ListItem Value="en-US" /></asp:DropDownList>
+    Culture <asp:DropDownList ID="ddlCulture" runat="server"><asp:ListItem Value="-1" Text="(---)" /><asp:ListItem Value="es-MX" Text="<%$ Resources:SupplyTrack, Spanish %>" /><asp:ListItem Value="en-US" Text="<%$ Resources:SupplyTrack, English %>" /></asp:DropDownList>
     <asp:CompareValidator ID="CompareValidator1" runat="server" ControlToValidate="txtDirectory" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Label ID="lblDelete" runat="server" />
-    Delete <asp:RadioButtonList ID="rblDelete" runat="server"><asp:ListItem Value="true" Selected="True" /><asp:ListItem Value="false" /></asp:RadioButtonList>
+    Delete <asp:RadioButtonList ID="rblDelete" runat="server"><asp:ListItem Value="true" Selected="True" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="false" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
     <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_OnClick" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />

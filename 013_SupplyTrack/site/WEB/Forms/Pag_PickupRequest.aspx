@@ -26,9 +26,9 @@
     <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlExtender="MaskedEditExtender1" ControlToValidate="txtTo" Text="*" />
     <asp:Label ID="lblUnsent" runat="server" />
     Notification status <asp:RadioButtonList ID="rblNotificationStatus" runat="server">
-        <asp:ListItem Value="A" Selected="True" />
-        <asp:ListItem Value="S" />
-        <asp:ListItem Value="U" />
+        <asp:ListItem Value="A" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" />
+        <asp:ListItem Value="S" Text="<%$ Resources:SupplyTrack, Sent %>" />
+        <asp:ListItem Value="U" Text="<%$ Resources:SupplyTrack, Unsent %>" />
     </asp:RadioButtonList>
     <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
     <uc:SupplyTrackGeneratePickupRequest ID="grdPickUpRequest" runat="server" />

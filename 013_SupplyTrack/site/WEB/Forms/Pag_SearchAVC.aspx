@@ -41,7 +41,7 @@
     <asp:HiddenField ID="hdfGafete" runat="server" />
     <table id="tblOperacionGafete" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblOperationType" runat="server" />
-    Operation type <asp:RadioButtonList ID="rdbOperationType" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="1" Selected="True" /><asp:ListItem Value="2" /></asp:RadioButtonList>
+    Operation type <asp:RadioButtonList ID="rdbOperationType" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="1" Selected="True" Text="<%$ Resources:SupplyTrack, Import %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Export %>" /></asp:RadioButtonList>
     <asp:Label ID="lblTag" runat="server" />
     TAG <asp:TextBox ID="txtTAG" runat="server" />
     <table id="Table1" runat="server"><tr><td></td></tr></table>

@@ -53,7 +53,7 @@
     <asp:Label ID="lblOperador" runat="server" />
     Operador <asp:TextBox ID="txtOperador" runat="server" />
     <asp:Label ID="lblFacturarA" runat="server" />
-    Facturar a <asp:RadioButtonList ID="rdlFacturarA" runat="server"><asp:ListItem Value="C" /><asp:ListItem Value="A" /><asp:ListItem Value="T" Selected="True" /></asp:RadioButtonList>
+    Facturar a <asp:RadioButtonList ID="rdlFacturarA" runat="server"><asp:ListItem Value="C" Text="<%$ Resources:SupplyTrack, Company %>" /><asp:ListItem Value="A" Text="<%$ Resources:SupplyTrack, CustomsBroker %>" /><asp:ListItem Value="T" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /></asp:RadioButtonList>
     <asp:Label ID="lblFechaSalida" runat="server" />
     Fecha <asp:TextBox ID="txtFecha" runat="server" />
     <dramcale:Calendar ID="calStartDate" runat="server" />
@@ -63,7 +63,7 @@
     <dramcale:Calendar ID="calEndDate" runat="server" />
     <ajax:MaskedEditExtender ID="meeEndDate" runat="server" TargetControlID="txtFechaA" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblEntregarA" runat="server" />
-    Entregar a <asp:RadioButtonList ID="rdlEntregarA" runat="server"><asp:ListItem Value="C" /><asp:ListItem Value="A" /><asp:ListItem Value="T" Selected="True" /></asp:RadioButtonList>
+    Entregar a <asp:RadioButtonList ID="rdlEntregarA" runat="server"><asp:ListItem Value="C" Text="<%$ Resources:SupplyTrack, Company %>" /><asp:ListItem Value="A" Text="<%$ Resources:SupplyTrack, CustomsBroker %>" /><asp:ListItem Value="T" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /></asp:RadioButtonList>
     <asp:Label ID="lblETA" runat="server" />
     ETA <asp:TextBox ID="txtETA" runat="server" />
     <dramcale:Calendar ID="dteETA" runat="server" DatePickerMode="true" TextBoxId="txtETA" />
@@ -72,7 +72,7 @@
     <asp:Label ID="lblTransfer" runat="server" />
     Transfer <asp:TextBox ID="txtTransfer" runat="server" />
     <asp:Label ID="lblTransbordo" runat="server" />
-    Transbordo <asp:RadioButtonList ID="rblTransbordo" runat="server"><asp:ListItem Value="Y" /><asp:ListItem Value="N" /><asp:ListItem Value="T" Selected="True" /></asp:RadioButtonList>
+    Transbordo <asp:RadioButtonList ID="rblTransbordo" runat="server"><asp:ListItem Value="Y" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="N" Text="<%$ Resources:SupplyTrack, No %>" /><asp:ListItem Value="T" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /></asp:RadioButtonList>
     <asp:Label ID="lblSearchInvioceFormat" runat="server" />
     Search invoice <uc:SupplyTrackAutocompleteAdd ID="txtSearchInvoice" runat="server" WebServiceType="InvoicesSearchTrafico" />
     <asp:Label ID="lblInstruccionesEntrega" runat="server" />

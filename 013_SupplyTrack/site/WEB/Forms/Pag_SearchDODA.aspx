@@ -17,7 +17,7 @@
     <asp:Label ID="lblSATStatus" runat="server" />
     SAT status <asp:DropDownList ID="ddlSATStatus" runat="server" />
     <asp:Label ID="lblOperationType" runat="server" />
-    Operation type <asp:RadioButtonList ID="rdbOperationType" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="1" Selected="True" /><asp:ListItem Value="2" /></asp:RadioButtonList>
+    Operation type <asp:RadioButtonList ID="rdbOperationType" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="1" Selected="True" Text="<%$ Resources:SupplyTrack, Import %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Export %>" /></asp:RadioButtonList>
     <asp:Label ID="lblFastId" runat="server" />
     Fast id <asp:TextBox ID="txtFastId" runat="server" />
     <asp:Label ID="lblCustoms" runat="server" />
@@ -33,7 +33,7 @@
     <asp:Label ID="lblUniqueBadgeNumber" runat="server" />
     Unique badge number <asp:TextBox ID="txtUniqueBadgeNumber" runat="server" />
     <asp:Label ID="Label2" runat="server" />
-    Select DP <asp:RadioButtonList ID="SelectDP" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="0" /><asp:ListItem Value="1" /><asp:ListItem Value="2" Selected="True" /></asp:RadioButtonList>
+    Select DP <asp:RadioButtonList ID="SelectDP" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, DODA %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, PITA %>" /><asp:ListItem Value="2" Selected="True" Text="<%$ Resources:SupplyTrack, Ambos %>" /></asp:RadioButtonList>
     <asp:Label ID="Label1" runat="server" />
     Numero pedimento <asp:TextBox ID="txtNumeroPedimento" runat="server" />
     <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />

@@ -27,8 +27,8 @@
         <tr><td></td><td>
             <asp:UpdatePanel ID="udpType" runat="server"><ContentTemplate>
                 Type <asp:RadioButtonList ID="rblType" runat="server" AutoPostBack="true" RepeatDirection="Horizontal" OnSelectedIndexChanged="rblType_SelectedIndexChanged">
-                    <asp:ListItem Value="0" Selected="True" />
-                    <asp:ListItem Value="1" />
+                    <asp:ListItem Value="0" Selected="True" Text="<%$ Resources:SupplyTrack, PartSupplier %>" />
+                    <asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, ModelCustomer %>" />
                 </asp:RadioButtonList>
             </ContentTemplate></asp:UpdatePanel>
         </td></tr>
@@ -54,11 +54,11 @@
         </td></tr>
         <tr><td>Status</td><td>
             <asp:RadioButtonList ID="rblStatus" runat="server" RepeatDirection="Horizontal">
-                <asp:ListItem Value="X" Selected="True" />
-                <asp:ListItem Value="N" />
-                <asp:ListItem Value="C" />
-                <asp:ListItem Value="A" />
-                <asp:ListItem Value="R" />
+                <asp:ListItem Value="X" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" />
+                <asp:ListItem Value="N" Text="<%$ Resources:SupplyTrack, New %>" />
+                <asp:ListItem Value="C" Text="<%$ Resources:SupplyTrack, Confirmed %>" />
+                <asp:ListItem Value="A" Text="<%$ Resources:SupplyTrack, Authorized %>" />
+                <asp:ListItem Value="R" Text="<%$ Resources:SupplyTrack, Rejected %>" />
             </asp:RadioButtonList>
         </td></tr>
     </table>

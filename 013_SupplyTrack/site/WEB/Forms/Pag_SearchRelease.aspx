@@ -61,9 +61,9 @@
         </td></tr>
         <tr><td>Status</td><td>
             <asp:RadioButtonList ID="rblStatus" runat="server" RepeatDirection="Horizontal">
-                <asp:ListItem Value="-1" Selected="True" />
-                <asp:ListItem Value="true" />
-                <asp:ListItem Value="false" />
+                <asp:ListItem Value="-1" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" />
+                <asp:ListItem Value="true" Text="<%$ Resources:SupplyTrack, WithBalance %>" />
+                <asp:ListItem Value="false" Text="<%$ Resources:SupplyTrack, WithoutBalance %>" />
             </asp:RadioButtonList>
         </td></tr>
         <tr><td><asp:Label ID="lblConf1" Text="Conf 1" runat="server" /></td><td>

@@ -14,12 +14,12 @@
     Customs broker <asp:TextBox ID="txtCustomsBroker" runat="server" />
     <input type="hidden" id="hdnIdCustomsBroker" runat="server" />
     <asp:Label ID="lblOperationType" runat="server" />
-    Operation type <asp:RadioButtonList ID="rblOperationType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblOperationType_SelectedIndexChanged"><asp:ListItem Value="A" Selected="True" /><asp:ListItem Value="I" /><asp:ListItem Value="O" /></asp:RadioButtonList>
+    Operation type <asp:RadioButtonList ID="rblOperationType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblOperationType_SelectedIndexChanged"><asp:ListItem Value="A" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="I" Text="<%$ Resources:SupplyTrack, Import %>" /><asp:ListItem Value="O" Text="<%$ Resources:SupplyTrack, Export %>" /></asp:RadioButtonList>
     <asp:Label ID="lblOffice" runat="server" />
     Office <asp:TextBox ID="txtOffice" runat="server" />
     <input type="hidden" id="hdnIdOffice" runat="server" />
     <asp:Label ID="lblInbound" runat="server" />
-    Inbound <asp:RadioButtonList ID="rblInbound" runat="server"><asp:ListItem Value="A" Selected="True" /><asp:ListItem Value="I" /><asp:ListItem Value="E" /></asp:RadioButtonList>
+    Inbound <asp:RadioButtonList ID="rblInbound" runat="server"><asp:ListItem Value="A" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="I" Text="<%$ Resources:SupplyTrack, Inbound %>" /><asp:ListItem Value="E" Text="<%$ Resources:SupplyTrack, Outbound %>" /></asp:RadioButtonList>
     <asp:Label ID="lblCreatedDate" runat="server" />
     Fecha <asp:TextBox ID="txtFecha" runat="server" />
     <dramcale:Calendar ID="calStartDate" runat="server" DatePickerMode="true" TextBoxId="txtFecha" />

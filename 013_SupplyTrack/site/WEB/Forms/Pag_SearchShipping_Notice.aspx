@@ -24,7 +24,7 @@
     Sales order <uc:SupplyTrackAutocompleteAdd ID="txtSalesOrder" runat="server" WebServiceType="SaleOrder" />
     <div id="lblTransportType" runat="server"></div>
     Transport type <asp:DropDownList ID="txtTransportType" runat="server" />
-    Status <asp:RadioButtonList ID="radStatus" runat="server"><asp:ListItem Value="Open" Selected="True" /><asp:ListItem Value="Closed" /><asp:ListItem Value="All" /></asp:RadioButtonList>
+    Status <asp:RadioButtonList ID="radStatus" runat="server"><asp:ListItem Value="Open" Selected="True" Text="<%$ Resources:SupplyTrack, Abierta %>" /><asp:ListItem Value="Closed" Text="<%$ Resources:SupplyTrack, Cerrada %>" /><asp:ListItem Value="All" Text="<%$ Resources:SupplyTrack, All %>" /></asp:RadioButtonList>
     <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="Search" />
     <obougrid:Grid ID="grdResults" runat="server" AutoGenerateColumns="false" OnRowDataBound="onRowDataBound" OnDeleteCommand="DeleteShippingNotice">
       <Columns>

@@ -53,7 +53,7 @@
     <asp:RegularExpressionValidator ID="revUnitaryPrice" runat="server" ControlToValidate="txtUnitaryPrice" ValidationExpression=".*" Text="*" />
     PIN <asp:TextBox ID="txtPIN" runat="server" />
     <table><tr><td id="ValueAddOrRate" runat="server"></td></tr></table>
-    Rate <asp:RadioButtonList ID="rbl_Rate" runat="server" RepeatDirection="Horizontal" AutoPostBack="true" OnSelectedIndexChanged="rbl_Rate_OnSelectedIndexChanged"><asp:ListItem Value="0" Selected="True" /><asp:ListItem Value="1" /></asp:RadioButtonList>
+    Rate <asp:RadioButtonList ID="rbl_Rate" runat="server" RepeatDirection="Horizontal" AutoPostBack="true" OnSelectedIndexChanged="rbl_Rate_OnSelectedIndexChanged"><asp:ListItem Value="0" Selected="True" Text="<%$ Resources:SupplyTrack, Rate %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, ValueAdded %>" /></asp:RadioButtonList>
     <asp:HiddenField ID="hddValueAddOrRate" runat="server" />
     Rate <asp:TextBox ID="txtRate" runat="server" />
     Value added <asp:TextBox ID="txtValueAdded" runat="server" />

@@ -18,7 +18,7 @@
     Orden compra <asp:TextBox ID="txtOrdenCompra" runat="server" />
     <input type="button" id="btnOrdenCompra" value="Orden compra" runat="server" OnServerClick="btnOrdenCompra_ServerClick" CausesValidation="false" />
     <input type="hidden" id="txtIdOrdenCompra" runat="server" />
-    Mod creacion <asp:DropDownList ID="cmbModCreacion" runat="server"><asp:ListItem Value="" /></asp:DropDownList>
+    Mod creacion <asp:DropDownList ID="cmbModCreacion" runat="server"><asp:ListItem Value="" Text="<%$ Resources:SupplyTrack, All %>" /></asp:DropDownList>
     <table><tr id="tdFecOrdenIni" runat="server"><td></td></tr></table>
     Fec orden ini <asp:TextBox ID="txtFecOrdenIni" runat="server" />
     <dramcale:Calendar ID="CalendarFecOrdenIni" runat="server" DatePickerMode="true" TextBoxId="txtFecOrdenIni" />
@@ -35,7 +35,7 @@
     Tipo orden <asp:RadioButtonList ID="rbTipoOrden" runat="server" OnChanged="rbTipoOrden_Changed"><asp:ListItem Value="T" Text="<%$ Resources:SupplyTrack, All %>" Selected="True" /><asp:ListItem Value="A" Text="<%$ Resources:SupplyTrack, Abierta %>" /><asp:ListItem Value="C" Text="<%$ Resources:SupplyTrack, Cerrada %>" /></asp:RadioButtonList>
     Saldo <asp:RadioButtonList ID="rblSaldo" runat="server" />
     <table><tr id="Tr1" runat="server"><td></td></tr></table>
-    Partes <asp:RadioButtonList ID="rbPartes" runat="server"><asp:ListItem Value="Pr" Selected="True" /><asp:ListItem Value="Pl" /></asp:RadioButtonList>
+    Partes <asp:RadioButtonList ID="rbPartes" runat="server"><asp:ListItem Value="Pr" Selected="True" Text="<%$ Resources:SupplyTrack, Supplier %>" /><asp:ListItem Value="Pl" Text="<%$ Resources:SupplyTrack, Plant %>" /></asp:RadioButtonList>
     <table><tr id="tdOptParteProv" runat="server"><td></td></tr></table>
     Num parte <asp:TextBox ID="txtNumParte" runat="server" />
     <input type="button" id="btnPartes" value="Partes" runat="server" OnServerClick="btnPartes_ServerClick" CausesValidation="false" />

@@ -15,11 +15,11 @@
                 <EditItemTemplate>
                     <asp:HiddenField ID="hdfIdCause" runat="server" Value='<%# Eval("IdCausa") %>' /><asp:DropDownList ID="ddpDescCausa" runat="server" />
                     <asp:HiddenField ID="hdfIdCauseFactor" runat="server" Value='<%# Eval("IdCauseFactor") %>' />Desc causa factor <asp:DropDownList ID="ddpDescCausaFactor" runat="server" />
-                    <asp:HiddenField ID="hdfIsDefault" runat="server" Value='<%# Eval("DefaultCause") %>' />Is default <asp:DropDownList ID="ddpIsDefault" runat="server"><asp:ListItem Value="False" /><asp:ListItem Value="True" /></asp:DropDownList>
+                    <asp:HiddenField ID="hdfIsDefault" runat="server" Value='<%# Eval("DefaultCause") %>' />Is default <asp:DropDownList ID="ddpIsDefault" runat="server"><asp:ListItem Value="False" Text="<%$ Resources:SupplyTrack, No %>" /><asp:ListItem Value="True" Text="<%$ Resources:SupplyTrack, Yes %>" /></asp:DropDownList>
                 </EditItemTemplate>
                 <FooterTemplate>
                     Add desc causa <asp:DropDownList ID="ddpAddDescCausa" runat="server" />Add desc causa factor <asp:DropDownList ID="ddpAddDescCausaFactor" runat="server" />
-                    Add is default <asp:DropDownList ID="ddpAddIsDefault" runat="server"><asp:ListItem Value="False" /><asp:ListItem Value="True" /></asp:DropDownList>
+                    Add is default <asp:DropDownList ID="ddpAddIsDefault" runat="server"><asp:ListItem Value="False" Text="<%$ Resources:SupplyTrack, No %>" /><asp:ListItem Value="True" Text="<%$ Resources:SupplyTrack, Yes %>" /></asp:DropDownList>
                 </FooterTemplate>
             </asp:TemplateField>
             <asp:TemplateField>
@@ -31,7 +31,7 @@
         </Columns>
         <EmptyDataTemplate>
             Cause <asp:DropDownList ID="ddlCause" runat="server" />Cause factor <asp:DropDownList ID="ddlCauseFactor" runat="server" />
-            Is default <asp:DropDownList ID="ddlIsDefault" runat="server"><asp:ListItem Value="False" /><asp:ListItem Value="True" /></asp:DropDownList>
+            Is default <asp:DropDownList ID="ddlIsDefault" runat="server"><asp:ListItem Value="False" Text="<%$ Resources:SupplyTrack, No %>" /><asp:ListItem Value="True" Text="<%$ Resources:SupplyTrack, Yes %>" /></asp:DropDownList>
             <asp:Button ID="btnAddNewItem" runat="server" Text="+" OnClick="btnAddNewItem_Click" />
         </EmptyDataTemplate>
     </st:RowIndexGridView>

@@ -9,7 +9,7 @@
     <asp:Label ID="lblMessage" runat="server" />
     <asp:Label ID="lblLocation" runat="server" />
     <asp:UpdatePanel ID="udpWorkDays" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    Ckl work days <asp:CheckBoxList ID="cklWorkDays" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="0" /><asp:ListItem Value="1" /><asp:ListItem Value="2" /><asp:ListItem Value="3" /><asp:ListItem Value="4" /><asp:ListItem Value="5" /><asp:ListItem Value="6" /></asp:CheckBoxList>
+    Ckl work days <asp:CheckBoxList ID="cklWorkDays" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, Sunday %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Monday %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Tuesday %>" /><asp:ListItem Value="3" Text="<%$ Resources:SupplyTrack, Wednesday %>" /><asp:ListItem Value="4" Text="<%$ Resources:SupplyTrack, Thursday %>" /><asp:ListItem Value="5" Text="<%$ Resources:SupplyTrack, Friday %>" /><asp:ListItem Value="6" Text="<%$ Resources:SupplyTrack, Saturday %>" /></asp:CheckBoxList>
     <asp:UpdatePanel ID="udpYear" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     Year <asp:DropDownList ID="ddlYear" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlYear_OnSelectedIndexChanged" />
     <asp:UpdatePanel ID="udpCalendar" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>

@@ -10,7 +10,7 @@
     <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
     <input type="button" id="btnClose" value="Close" runat="server" />
     <asp:Label ID="lblMessage" runat="server" />
-    <asp:RadioButtonList ID="rdblManufacturingTime" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rdblManufacturingTime_SelectedIndexChanged"><asp:ListItem Value="C" Selected="True" /><asp:ListItem Value="S" /></asp:RadioButtonList>
+    <asp:RadioButtonList ID="rdblManufacturingTime" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rdblManufacturingTime_SelectedIndexChanged"><asp:ListItem Value="C" Selected="True" Text="<%$ Resources:SupplyTrack, Calculated %>" /><asp:ListItem Value="S" Text="<%$ Resources:SupplyTrack, Specified %>" /></asp:RadioButtonList>
     Location <uc:SupplyTrackSearchLocation ID="searchLocation" runat="server" />
     <asp:CustomValidator ID="cvLocation" runat="server" Text="*" />
     Initial date <asp:TextBox ID="txtInitialDate" runat="server" />
@@ -26,7 +26,7 @@
     Cycle time <asp:TextBox ID="txtCycleTime" runat="server" />
     <asp:RegularExpressionValidator ID="revCycleTime" runat="server" ControlToValidate="txtCycleTime" ValidationExpression="^\d+(\.\d+)?$" Text="*" />
     <asp:CustomValidator ID="custCycleTime" runat="server" Text="*" />
-    Cycle time UM <asp:DropDownList ID="ddlCycleTimeUM" runat="server"><asp:ListItem Value="-1" Text="(---)" /><asp:ListItem Value="1" /><asp:ListItem Value="2" /></asp:DropDownList>
+    Cycle time UM <asp:DropDownList ID="ddlCycleTimeUM" runat="server"><asp:ListItem Value="-1" Text="(---)" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Days %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Hours %>" /></asp:DropDownList>
     <asp:CustomValidator ID="custCycleTimeUM" runat="server" Text="*" />
     Hours shift <asp:TextBox ID="txtHoursShift" runat="server" />
     <asp:RegularExpressionValidator ID="revHoursShift" runat="server" ControlToValidate="txtHoursShift" ValidationExpression="^\d+(\.\d+)?$" Text="*" />
@@ -41,7 +41,7 @@
     Required stock <asp:TextBox ID="txtRequiredStock" runat="server" />
     <asp:RegularExpressionValidator ID="revRequiredStock" runat="server" ControlToValidate="txtRequiredStock" ValidationExpression="^\d+(\.\d+)?$" Text="*" />
     <asp:RequiredFieldValidator ID="rfvRequiredStock" runat="server" ControlToValidate="txtRequiredStock" Text="*" />
-    Ckl work days <asp:CheckBoxList ID="cklWorkDays" runat="server"><asp:ListItem Value="0" /><asp:ListItem Value="1" Selected="True" /><asp:ListItem Value="2" Selected="True" /><asp:ListItem Value="3" Selected="True" /><asp:ListItem Value="4" Selected="True" /><asp:ListItem Value="5" Selected="True" /><asp:ListItem Value="6" /></asp:CheckBoxList>
+    Ckl work days <asp:CheckBoxList ID="cklWorkDays" runat="server"><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, Sunday %>" /><asp:ListItem Value="1" Selected="True" Text="<%$ Resources:SupplyTrack, Monday %>" /><asp:ListItem Value="2" Selected="True" Text="<%$ Resources:SupplyTrack, Tuesday %>" /><asp:ListItem Value="3" Selected="True" Text="<%$ Resources:SupplyTrack, Wednesday %>" /><asp:ListItem Value="4" Selected="True" Text="<%$ Resources:SupplyTrack, Thursday %>" /><asp:ListItem Value="5" Selected="True" Text="<%$ Resources:SupplyTrack, Friday %>" /><asp:ListItem Value="6" Text="<%$ Resources:SupplyTrack, Saturday %>" /></asp:CheckBoxList>
     <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
     <asp:HiddenField ID="hdnIdRelPartModelSupplierCustomer" runat="server" Value="-1" />
     <asp:GridView ID="grdMT" runat="server" AutoGenerateColumns="false" OnRowDeleting="grdMT_RowDeleting" OnRowCommand="grdMT_RowCommand">

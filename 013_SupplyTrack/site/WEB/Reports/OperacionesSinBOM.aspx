@@ -5,5 +5,5 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <uc:AlternativeAbstractReport ID="AbstractReport1" runat="server" />
     <uc:ValoresTipoOperacionFilter ID="vtpFilter" runat="server" />
-    BOM <asp:RadioButtonList ID="rblBOM" runat="server"><asp:ListItem Value="0" Selected="True" /><asp:ListItem Value="1" /></asp:RadioButtonList>
+    BOM <asp:RadioButtonList ID="rblBOM" runat="server"><asp:ListItem Value="0" Selected="True" Text="<%$ Resources:SupplyTrack, BOMStandard %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, BOMActual %>" /></asp:RadioButtonList>
 </asp:Content>

@@ -12,7 +12,7 @@
     <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_OnClick" CausesValidation="false" />
     <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_OnClick" CausesValidation="false" />
     <asp:Button ID="btnClean" Text="Clean" runat="server" OnClick="btnClean_OnClick" />
-    Opcion <asp:RadioButtonList ID="rblOpcion" runat="server" AutoPostBack="true" RepeatDirection="Horizontal" OnSelectedIndexChanged="rblOpcion_OnSelectedIndexChanged"><asp:ListItem Value="0" /><asp:ListItem Value="1" /></asp:RadioButtonList>
+    Opcion <asp:RadioButtonList ID="rblOpcion" runat="server" AutoPostBack="true" RepeatDirection="Horizontal" OnSelectedIndexChanged="rblOpcion_OnSelectedIndexChanged"><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, ValueManifest %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Annex %>" /></asp:RadioButtonList>
     <asp:UpdatePanel ID="udpFiltros" runat="server" UpdateMode="Conditional"><ContentTemplate>
     Fecha inicial <asp:TextBox ID="txtFechaInicial" runat="server" AutoPostBack="true" OnTextChanged="BuscarProveedorPatente" />
     <dramcale:Calendar ID="cldtxtFechaInicial" runat="server" DatePickerMode="true" TextBoxId="txtFechaInicial" />
@@ -83,9 +83,9 @@
     </obougrid:Grid>
     <asp:Label ID="lblVinculacion" runat="server" />
     <asp:Label ID="lblExisteVinculacionImportadorVendedor" runat="server" />
-    Si no 1 <asp:CheckBoxList ID="rblSiNo1" runat="server"><asp:ListItem Value="1" /><asp:ListItem Value="0" /></asp:CheckBoxList>
+    Si no 1 <asp:CheckBoxList ID="rblSiNo1" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:CheckBoxList>
     <asp:Label ID="lblInfluyoValorTransaccion" runat="server" />
-    Si no 2 <asp:CheckBoxList ID="rblSiNo2" runat="server"><asp:ListItem Value="1" /><asp:ListItem Value="0" /></asp:CheckBoxList>
+    Si no 2 <asp:CheckBoxList ID="rblSiNo2" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:CheckBoxList>
     <table><tr id="c1" runat="server"><td></td></tr></table>
     <asp:Label ID="lblC" runat="server" />
     <asp:Label ID="lblDatosImportador" runat="server" />
@@ -145,7 +145,7 @@
     <table><tr id="e2" runat="server"><td></td></tr></table>
     <asp:Button ID="btnVerFactura" Text="Ver factura" runat="server" />
     <asp:Label ID="lblMetodoValoracion" runat="server" />
-    Metodo valoracion <asp:CheckBoxList ID="rblMetodoValoracion" runat="server"><asp:ListItem Value="1" /><asp:ListItem Value="0" /></asp:CheckBoxList>
+    Metodo valoracion <asp:CheckBoxList ID="rblMetodoValoracion" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, UnMetodoValoracion %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, MasDeUnMetodoValoracion %>" /></asp:CheckBoxList>
     Metodo valoracion aplicado 1 <asp:CheckBox ID="cblMetodoValoracionAplicado1" runat="server" />
     Metodo valoracion aplicado 1 <asp:TextBox ID="txtMetodoValoracionAplicado1" runat="server" />
     Metodo valoracion aplicado 2 <asp:CheckBox ID="cblMetodoValoracionAplicado2" runat="server" />
@@ -171,7 +171,7 @@
     <table><tr id="ValorTransaccionMercancias2" runat="server"><td></td></tr></table>
     <asp:Button ID="btnVerTotales" Text="Ver totales" runat="server" />
     <asp:Label ID="lblInformacionArt66" runat="server" />
-    Informacion art 66 <asp:CheckBoxList ID="cblInformacionArt66" runat="server"><asp:ListItem Value="1" /><asp:ListItem Value="2" /><asp:ListItem Value="3" /><asp:ListItem Value="4" /></asp:CheckBoxList>
+    Informacion art 66 <asp:CheckBoxList ID="cblInformacionArt66" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, PrecioPrevistoFactura %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, PrecioOtrosDocumentos %>" /><asp:ListItem Value="3" Text="<%$ Resources:SupplyTrack, ExistenConceptosArt66 %>" /><asp:ListItem Value="4" Text="<%$ Resources:SupplyTrack, ConceptosArticulo66FacturaComercial %>" /></asp:CheckBoxList>
     <asp:Label ID="lblAnexarDocManifestacionValor" runat="server" />
     <asp:Label ID="lblNumerarAnexos" runat="server" />
     <asp:Label ID="lblConceptosPrevistosArt66" runat="server" />
@@ -204,9 +204,9 @@
     No anexar documentacion art 66 concepto cargo 3 <asp:TextBox ID="txtNoAnexarDocumentacionArt66ConceptoCargo3" runat="server" />
     <asp:Label ID="lblInformacionArt65" runat="server" />
     <asp:Label ID="lblPrecioPagadoComprendeImporteConceptosArt65" runat="server" />
-    Precio pagado comprende importe conceptos art 65 <asp:CheckBoxList ID="rblPrecioPagadoComprendeImporteConceptosArt65" runat="server"><asp:ListItem Value="1" /><asp:ListItem Value="0" /></asp:CheckBoxList>
+    Precio pagado comprende importe conceptos art 65 <asp:CheckBoxList ID="rblPrecioPagadoComprendeImporteConceptosArt65" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:CheckBoxList>
     <asp:Label ID="lblAcompanarFacturasOtrosDocumentosManifestacionValor" runat="server" />
-    Acompanar facturas otros documentos manifestacion valor <asp:CheckBoxList ID="rblAcompanarFacturasOtrosDocumentosManifestacionValor" runat="server"><asp:ListItem Value="1" /><asp:ListItem Value="0" /></asp:CheckBoxList>
+    Acompanar facturas otros documentos manifestacion valor <asp:CheckBoxList ID="rblAcompanarFacturasOtrosDocumentosManifestacionValor" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:CheckBoxList>
     Si anexa documentacion art 65 <asp:CheckBox ID="chkSiAnexaDocumentacionArt65" runat="server" AutoPostBack="true" OnCheckedChanged="chkSiAnexaDocumentacionArt65_OnCheckedChanged" />
     <asp:Label ID="lblSiAnexaDocumentacionArt65NumerarAnexosYRelacionarlos" runat="server" />
     <asp:Label ID="lblSiAnexaDocumentacionArt65ConceptosPrevistosArt65" runat="server" />
@@ -241,7 +241,7 @@
     <asp:Label ID="lblOtrosMetodos" runat="server" />
     <div id="divOtrosMetodos" runat="server"></div>
     <asp:Label ID="lblBaseGravableCompraventaExportacionTerritorioNacional" runat="server" />
-    Base gravable compraventa exportacion territorio nacional <asp:CheckBoxList ID="rblBaseGravableCompraventaExportacionTerritorioNacional" runat="server"><asp:ListItem Value="1" /><asp:ListItem Value="0" /></asp:CheckBoxList>
+    Base gravable compraventa exportacion territorio nacional <asp:CheckBoxList ID="rblBaseGravableCompraventaExportacionTerritorioNacional" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:CheckBoxList>
     <asp:Label ID="lblArt67y71" runat="server" />
     <asp:Label ID="lblNumerarAnexosYRelacionarlosArt67y71" runat="server" />
     <asp:Label ID="lblMercanciasArt67y71" runat="server" />
@@ -254,7 +254,7 @@
     Metodo valor art 67 y 71 <asp:TextBox ID="txtMetodoValorArt67y71" runat="server" />
     Motivo art 67 y 71 <asp:TextBox ID="txtMotivoArt67y71" runat="server" />
     <asp:Label ID="lblDocumentosValorAduana" runat="server" />
-    Documentos valor aduana <asp:CheckBoxList ID="rblDocumentosValorAduana" runat="server"><asp:ListItem Value="1" /><asp:ListItem Value="0" /></asp:CheckBoxList>
+    Documentos valor aduana <asp:CheckBoxList ID="rblDocumentosValorAduana" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:CheckBoxList>
     <asp:Label ID="lblNoDesignadoDocumentoAnexado" runat="server" />
     <asp:Label ID="lblMercanciaRelaciona" runat="server" />
     No designado documento anexado <asp:TextBox ID="txtNoDesignadoDocumentoAnexado" runat="server" />
@@ -263,9 +263,9 @@
     <asp:Label ID="lblImportacionTemporal" runat="server" />
     <div id="divImportacionTemporal" runat="server"></div>
     <asp:Label ID="lblValorDeterminadoProvisional" runat="server" />
-    Valor determinado provisional <asp:CheckBoxList ID="rblValorDeterminadoProvisional" runat="server"><asp:ListItem Value="1" /><asp:ListItem Value="0" /></asp:CheckBoxList>
+    Valor determinado provisional <asp:CheckBoxList ID="rblValorDeterminadoProvisional" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:CheckBoxList>
     <asp:Label ID="lblAnexaDocumentacionConstaValorMercancia" runat="server" />
-    Anexa documentacion consta valor mercancia <asp:CheckBoxList ID="rblAnexaDocumentacionConstaValorMercancia" runat="server"><asp:ListItem Value="1" /><asp:ListItem Value="0" /></asp:CheckBoxList>
+    Anexa documentacion consta valor mercancia <asp:CheckBoxList ID="rblAnexaDocumentacionConstaValorMercancia" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:CheckBoxList>
     <asp:Label ID="lblTipoMercancia" runat="server" />
     <asp:Label ID="lblValorProvisional" runat="server" />
     Tipo mercancia 1 <asp:TextBox ID="txtTipoMercancia1" runat="server" />
@@ -278,7 +278,7 @@
     <asp:Label ID="lblPeriocidadManifestacion" runat="server" />
     <div id="divPeriocidadManifestacion" runat="server"></div>
     <asp:Label ID="lblPorOperacionPeriodo" runat="server" />
-    Por operacion periodo <asp:CheckBoxList ID="rblPorOperacionPeriodo" runat="server"><asp:ListItem Value="1" /><asp:ListItem Value="0" /></asp:CheckBoxList>
+    Por operacion periodo <asp:CheckBoxList ID="rblPorOperacionPeriodo" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, PorOperacion %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, PorPeriodoSeisMeses %>" /></asp:CheckBoxList>
     <asp:Label ID="lblRepresentanteLegalRFC" runat="server" />
     Representante legal RFC <asp:TextBox ID="txtRepresentanteLegalRFC" runat="server" />
     <asp:Label ID="lblRepresentanteLegalFecha" runat="server" />

@@ -4,7 +4,7 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <uc:AbstractReport ID="AbstractReport1" runat="server" />
-    Material <asp:RadioButtonList ID="rblMaterial" runat="server"><asp:ListItem Value="P" Selected="True" /><asp:ListItem Value="M" /></asp:RadioButtonList>
+    Material <asp:RadioButtonList ID="rblMaterial" runat="server"><asp:ListItem Value="P" Selected="True" Text="<%$ Resources:SupplyTrack, Part %>" /><asp:ListItem Value="M" Text="<%$ Resources:SupplyTrack, Model %>" /></asp:RadioButtonList>
     <table id="Table1" runat="server"><tr><td></td></tr></table>
     <div id="lblOtrosFiltros" runat="server"></div>
     <input type="hidden" id="txtShowOtrosFiltros" runat="server" />
@@ -29,7 +29,7 @@
     <asp:Label ID="lblDescriptionMaterial" runat="server" />
     Description material <asp:TextBox ID="txtDescriptionMaterial" runat="server" />
     <table><tr id="Tr8" runat="server"><td></td></tr></table>
-    Active <asp:RadioButtonList ID="rblActive" runat="server"><asp:ListItem Value="1" Selected="True" /><asp:ListItem Value="0" /></asp:RadioButtonList>
+    Active <asp:RadioButtonList ID="rblActive" runat="server"><asp:ListItem Value="1" Selected="True" Text="<%$ Resources:SupplyTrack, Active %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, Inactive %>" /></asp:RadioButtonList>
     <table><tr id="Tr1" runat="server"><td></td></tr></table>
     <asp:Label ID="lblPUM" runat="server" />
     PUM <asp:DropDownList ID="ddlPUM" runat="server" />

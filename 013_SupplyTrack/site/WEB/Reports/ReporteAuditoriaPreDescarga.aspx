@@ -27,7 +27,7 @@
     <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" TargetControlID="txtToStatusDateExp" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator2" runat="server" ControlToValidate="txtToStatusDateExp" ControlExtender="MaskedEditExtender2" IsValidEmpty="false" Text="*" />
     Import form <asp:RadioButtonList ID="rdbImportForm" runat="server">
-        <asp:ListItem Value="1" Selected="True" />
-        <asp:ListItem Value="2" />
+        <asp:ListItem Value="1" Selected="True" Text="<%$ Resources:SupplyTrack, Import %>" />
+        <asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Export %>" />
     </asp:RadioButtonList>
 </asp:Content>

@@ -19,8 +19,8 @@
       <td><asp:TextBox ID="txtTerminationDate" runat="server" /><dramcale:Calendar ID="CalTerminationDate" runat="server" DatePickerMode="true" TextBoxId="txtTerminationDate" /></td>
       <td><asp:Label ID="lblValidRegisters" Text="Valid register" runat="server" /></td>
       <td><asp:RadioButtonList ID="rblValidRegister" runat="server" RepeatDirection="Horizontal">
-            <asp:ListItem Value="-1" Selected="True" />
-            <asp:ListItem Value="1" />
-            <asp:ListItem Value="0" />
+            <asp:ListItem Value="-1" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" />
+            <asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Valid %>" />
+            <asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, Invalid %>" />
           </asp:RadioButtonList></td></tr>
 </table>

@@ -26,9 +26,9 @@
     <td><asp:Label ID="lblCanHTSCode" Text="Can HTS code" runat="server" /></td><td><asp:TextBox ID="txtCanHTSCode" runat="server" /></td>
     <td><asp:Label ID="lblValidRegisters" Text="Valid register" runat="server" /></td>
     <td><asp:RadioButtonList ID="rblValidRegister" runat="server" RepeatDirection="Horizontal">
-          <asp:ListItem Value="-1" Selected="True" />
-          <asp:ListItem Value="1" />
-          <asp:ListItem Value="0" />
+          <asp:ListItem Value="-1" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" />
+          <asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Valid %>" />
+          <asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, Invalid %>" />
         </asp:RadioButtonList></td>
   </tr>
 </table>

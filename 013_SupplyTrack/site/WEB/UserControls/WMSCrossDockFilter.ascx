@@ -35,7 +35,7 @@ To WMS reception <asp:TextBox ID="txtToWMSReception" runat="server" />
 <asp:RequiredFieldValidator ID="reqTxtToWMSReception" runat="server" ControlToValidate="txtToWMSReception" Text="*" />
 Invoice temporary WMS reception <uc:SupplyTrackSearchInvoice ID="CtrlSearchInvoiceTemporaryWMSReception" runat="server" />
 <asp:Label ID="lblStatus" runat="server" />
-Status <asp:RadioButtonList ID="rblStatus" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="All" Selected="True" /></asp:RadioButtonList>
+Status <asp:RadioButtonList ID="rblStatus" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="All" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /></asp:RadioButtonList>
 <asp:Label ID="lblVehicle" runat="server" />
 Vehicle <asp:TextBox ID="txtVehicle" runat="server" />
 <asp:Label ID="lblSupplier" runat="server" />
