@@ -541,7 +541,8 @@ BEGIN
   SELECT t.NumeroPedimento, t.Patente, t.ClaveAduana, t.Clave, t.FechaPago FROM tmpMLDTS t WHERE t.IdSATPedimento IS NULL ORDER BY t.NumeroPedimento;
   SELECT s.NumeroPedimento, s.PatenteAduanal, s.AduanaDespacho, s.ClaveDocumento, s.FechaPago FROM SAT_Pedimento s
   WHERE s.IdCompany = IdCompany AND s.FechaPago >= StartDate AND s.FechaPago < EndDate + INTERVAL 1 DAY
-    AND (NumPedimento = 'N' OR s.NumeroPedimento = NumPedimento) AND (Patent = 'N' OR s.PatenteAduanal = Patent)
+    AND (NumPedimento = 'N' OR s.NumeroPedimento = NumPedimento) AND (TipoOperacion = 3 OR s.ClaveTipoOperacion = TipoOperacion)
+    AND (Patent = 'N' OR s.PatenteAduanal = Patent)
     AND (Aduan = 'N' OR s.AduanaDespacho = Aduan) AND (ClaveDoc = 'N' OR s.ClaveDocumento = ClaveDoc)
     AND NOT EXISTS (SELECT 1 FROM GT_Prepedimento p WHERE p.NumeroPedimento = s.NumeroPedimento AND p.Patente = s.PatenteAduanal
                     AND p.ClaveAduana = s.AduanaDespacho AND p.Activo = 1)
@@ -583,6 +584,9 @@ BEGIN
   SELECT t.NumeroPedimento, s.Impuestos FROM tmpMLDTS t JOIN SAT_Pedimento s ON s.IdSATPedimento = t.IdSATPedimento ORDER BY t.NumeroPedimento;
   SELECT s.NumeroPedimento, s.PatenteAduanal, s.AduanaDespacho, s.Impuestos FROM SAT_Pedimento s
   WHERE s.IdCompany = IdCompany AND s.FechaPago >= StartDate AND s.FechaPago < EndDate + INTERVAL 1 DAY AND s.Impuestos IS NOT NULL
+    AND (NumPedimento = 'N' OR s.NumeroPedimento = NumPedimento) AND (TipoOperacion = 3 OR s.ClaveTipoOperacion = TipoOperacion)
+    AND (Patent = 'N' OR s.PatenteAduanal = Patent)
+    AND (Aduan = 'N' OR s.AduanaDespacho = Aduan) AND (ClaveDoc = 'N' OR s.ClaveDocumento = ClaveDoc)
   ORDER BY s.NumeroPedimento;
   SELECT NumeroPedimento, NumeroPartida, NumeroFactura, Identificador FROM tmpMLDTSPartidas WHERE COALESCE(Identificador, '') <> ''
   ORDER BY NumeroPedimento, NumeroPartida;
