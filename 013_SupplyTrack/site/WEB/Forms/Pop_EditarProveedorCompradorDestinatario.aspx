@@ -11,13 +11,13 @@
     <asp:HiddenField ID="hdfIdProveedorComprador" runat="server" />
     <asp:Label ID="lblRazonSocialProveedorComprador" runat="server" />
     Razon social proveedor comprador <asp:TextBox ID="txtRazonSocialProveedorComprador" runat="server" />
-    <asp:RequiredFieldValidator ID="crvRazonSocialPC" runat="server" ControlToValidate="txtRazonSocialProveedorComprador" Text="*" />
+    <asp:RequiredFieldValidator ID="crvRazonSocialPC" runat="server" ValidationGroup="ProveedorComprador" ControlToValidate="txtRazonSocialProveedorComprador" Text="*" />
     <asp:Label ID="lblRFCProveedorComprador" runat="server" />
     RFC proveedor comprador <asp:TextBox ID="txtRFCProveedorComprador" runat="server" />
-    <asp:RequiredFieldValidator ID="cvrRFCPC" runat="server" ControlToValidate="txtRFCProveedorComprador" Text="*" />
+    <asp:RequiredFieldValidator ID="cvrRFCPC" runat="server" ValidationGroup="ProveedorComprador" ControlToValidate="txtRFCProveedorComprador" Text="*" />
     <asp:Label ID="lblDireccionProveedorComprador" runat="server" />
     Direccion proveedor comprador <asp:TextBox ID="txtDireccionProveedorComprador" runat="server" />
-    <asp:RequiredFieldValidator ID="cvrDireccionPC" runat="server" ControlToValidate="txtDireccionProveedorComprador" Text="*" />
+    <asp:RequiredFieldValidator ID="cvrDireccionPC" runat="server" ValidationGroup="ProveedorComprador" ControlToValidate="txtDireccionProveedorComprador" Text="*" />
     <asp:Label ID="lblIntNumProveedor" runat="server" />
     Int num proveedor <asp:TextBox ID="txtIntNumProveedor" runat="server" />
     <asp:Label ID="lblExtNumProveedor" runat="server" />
@@ -26,7 +26,7 @@
     Colonia proveedor <asp:TextBox ID="txtColoniaProveedor" runat="server" />
     <asp:Label ID="lblPaisProveedor" runat="server" />
     Pais proveedor <asp:DropDownList ID="ddlPaisProveedor" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPaisProveedor_SelectedIndexChanged" />
-    <asp:CompareValidator ID="cvrPaisPC" runat="server" ControlToValidate="ddlPaisProveedor" Operator="DataTypeCheck" Type="String" Text="*" />
+    <asp:CompareValidator ID="cvrPaisPC" runat="server" ValidationGroup="ProveedorComprador" ControlToValidate="ddlPaisProveedor" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Label ID="lblEstadoProveedor" runat="server" />
     Estado proveedor <asp:DropDownList ID="ddlEstadoProveedor" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlEstadoProveedor_SelectedIndexChanged" />
     <asp:Label ID="lblCiudadProveedor" runat="server" />
@@ -35,7 +35,7 @@
     Cp proveedor <asp:TextBox ID="txtCpProveedor" runat="server" />
     <asp:Label ID="lblVinculacionProveedorComprador" runat="server" />
     Vinculacion proveedor comprador <asp:CheckBox ID="chkVinculacionProveedorComprador" runat="server" />
-    <asp:Button ID="btnApplyProveedorComprador" Text="Apply proveedor comprador" runat="server" OnClick="btnApplyProveedorComprador_OnClick" />
+    <asp:Button ID="btnApplyProveedorComprador" Text="Apply proveedor comprador" runat="server" ValidationGroup="ProveedorComprador" OnClick="btnApplyProveedorComprador_OnClick" />
     <obougrid:Grid ID="grdProveedorComprador" runat="server" AutoGenerateColumns="false" OnDelete="grdProveedorComprador_Delete" AutoPostBackOnSelect="true" OnSelect="grdProveedorComprador_Select">
       <Columns>
         <obougrid:Column DataField="IdPrepedimentoProveedorComprador" />
@@ -57,13 +57,13 @@
     <asp:HiddenField ID="hdfIdPrepedimentoDatosDestinatario" runat="server" />
     <asp:Label ID="lblRazonSocialDestinatario" runat="server" />
     Razon social destinatario <asp:TextBox ID="txtRazonSocialDestinatario" runat="server" />
-    <asp:RequiredFieldValidator ID="cvrRazonSocialD" runat="server" ControlToValidate="txtRazonSocialDestinatario" Text="*" />
+    <asp:RequiredFieldValidator ID="cvrRazonSocialD" runat="server" ValidationGroup="Destinatario" ControlToValidate="txtRazonSocialDestinatario" Text="*" />
     <asp:Label ID="lblRFCDestinatario" runat="server" />
     RFC destinatario <asp:TextBox ID="txtRFCDestinatario" runat="server" />
-    <asp:RequiredFieldValidator ID="cvrRFCD" runat="server" ControlToValidate="txtRFCDestinatario" Text="*" />
+    <asp:RequiredFieldValidator ID="cvrRFCD" runat="server" ValidationGroup="Destinatario" ControlToValidate="txtRFCDestinatario" Text="*" />
     <asp:Label ID="lblDireccionDesinatario" runat="server" />
     Direccion desinatario <asp:TextBox ID="txtDireccionDesinatario" runat="server" />
-    <asp:RequiredFieldValidator ID="cvrDireccionD" runat="server" ControlToValidate="txtDireccionDesinatario" Text="*" />
+    <asp:RequiredFieldValidator ID="cvrDireccionD" runat="server" ValidationGroup="Destinatario" ControlToValidate="txtDireccionDesinatario" Text="*" />
     <asp:Label ID="lblIntNumDestinatario" runat="server" />
     Int num destinatario <asp:TextBox ID="txtIntNumDestinatario" runat="server" />
     <asp:Label ID="lblExtNumDestinatario" runat="server" />
@@ -72,16 +72,16 @@
     Colonia destinatario <asp:TextBox ID="txtColoniaDestinatario" runat="server" />
     <asp:Label ID="lblPaisDestinatario" runat="server" />
     Pais destinatario <asp:DropDownList ID="ddlPaisDestinatario" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPaisDestinatario_SelectedIndexChanged" />
-    <asp:CompareValidator ID="cvrPaisD" runat="server" ControlToValidate="ddlPaisProveedor" Operator="DataTypeCheck" Type="String" Text="*" />
+    <asp:CompareValidator ID="cvrPaisD" runat="server" ValidationGroup="Destinatario" ControlToValidate="ddlPaisDestinatario" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Label ID="lblEstadoDestinatario" runat="server" />
     Estado destinatario <asp:DropDownList ID="ddlEstadoDestinatario" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlEstadoDestinatario_SelectedIndexChanged" />
-    <asp:CompareValidator ID="cvrEstadoD" runat="server" ControlToValidate="ddlEstadoProveedor" Operator="DataTypeCheck" Type="String" Text="*" />
+    <asp:CompareValidator ID="cvrEstadoD" runat="server" ValidationGroup="Destinatario" ControlToValidate="ddlEstadoDestinatario" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Label ID="lblCiudadDestinatario" runat="server" />
     Ciudad destinatario <asp:DropDownList ID="ddlCiudadDestinatario" runat="server" />
-    <asp:CompareValidator ID="cvrCiudadD" runat="server" ControlToValidate="ddlCiudadProveedor" Operator="DataTypeCheck" Type="String" Text="*" />
+    <asp:CompareValidator ID="cvrCiudadD" runat="server" ValidationGroup="Destinatario" ControlToValidate="ddlCiudadDestinatario" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Label ID="lblCPDesinatario" runat="server" />
     CP desinatario <asp:TextBox ID="txtCPDesinatario" runat="server" />
-    <asp:Button ID="btnApplyDestinatario" Text="Apply destinatario" runat="server" OnClick="btnApplyDestinatario_OnClick" />
+    <asp:Button ID="btnApplyDestinatario" Text="Apply destinatario" runat="server" ValidationGroup="Destinatario" OnClick="btnApplyDestinatario_OnClick" />
     <obougrid:Grid ID="grdDestinatario" runat="server" AutoGenerateColumns="false" OnDelete="grdDestinatario_Delete" AutoPostBackOnSelect="true" OnSelect="grdDestinatario_Select">
       <Columns>
         <obougrid:Column DataField="IdPrepedimentoDatosDestinatario" />
