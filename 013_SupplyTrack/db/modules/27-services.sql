@@ -328,12 +328,14 @@ CREATE TABLE IF NOT EXISTS ST_Payment (
 ALTER TABLE ST_StatusInvoicesERP ADD COLUMN IF NOT EXISTS Acronym VARCHAR(10) NULL;
 UPDATE ST_StatusInvoicesERP SET Acronym = CASE IdStatusInvoicesERP WHEN 1 THEN 'R' WHEN 2 THEN 'P' WHEN 3 THEN 'C' END WHERE Acronym IS NULL;
 -- CustomBrokerInvoice_OBRILIO: when a customs broker's invoice to the company was handed to OBRILIO (confirmTransference);
--- an invoice of the demo company's customs broker not handed over yet
+-- an invoice of the demo company's customs broker not handed over yet, in US dollars at 30 days with no incoterm (the
+-- entries of domains 2, 7 and 8 the old invoice page lists; the dollar and the term under the same ids in CatCurrency and
+-- GT_PaymentCondition, which the hand-over reads)
 ALTER TABLE Factura ADD COLUMN IF NOT EXISTS OBRILIOTransferenceDate DATETIME NULL;
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, FechaFactura, Tipo, Compra, IdProveedor, TipoCambio, FactorMoneda,
-  ValorServicios, Subtotal, Impuestos, Retenciones, Total, ValorDolar, NoControl, Observaciones, Login, IdFormaPago, Contrato, IdUbicacionProveedor, IdUbicacionCliente)
-  VALUES (2753, 'AAF-2753', 1, 2, '2026-11-25', 'C', 1, 9103, 1, 1, 1250, 1250, 200, 25, 1425, 1425, 'CTRL-2753', 'Honorarios del pedimento 6000901',
-  'admin', 10302, 'CT-AAF-01', 53701, 1);
+  ValorServicios, Subtotal, Impuestos, Retenciones, Total, ValorDolar, NoControl, Observaciones, Login, IdFormaPago, Contrato, IdUbicacionProveedor, IdUbicacionCliente, IdIncoterm)
+  VALUES (2753, 'AAF-2753', 1, 1902, '2026-11-25', 'C', 1, 9103, 1, 1, 1250, 1250, 200, 25, 1425, 1425, 'CTRL-2753', 'Honorarios del pedimento 6000901',
+  'admin', 27541, 'CT-AAF-01', 53701, 1, 1201);
 -- Invoice_Broker.GetInvoces: the catalogue entries an invoice is handed over with (a payment term, domain 7, and an incoterm,
 -- domain 8, under the names of the company's payment conditions and incoterms; the invoice types, domain 69, by their
 -- letter); the city, state and country of the demo company's plant; a supplier's invoice of October with two lines, from
@@ -343,6 +345,8 @@ INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, St
   (27541, 7, '30', '30 días', '30 days', NULL, 1), (27542, 8, 'FCA', 'FCA', 'FCA', NULL, 1),
   (27543, 69, 'C', 'FACTURA', 'INVOICE', 'C', 1), (27544, 69, 'R', 'NOTA DE CREDITO', 'CREDIT MEMO', 'R', 1);
 INSERT IGNORE INTO CatIncoterm (IdCatalog, Name, Description, Active) VALUES (27542, 'FCA', 'Free Carrier', 1);
+INSERT IGNORE INTO GT_PaymentCondition (IdPaymentCondition, Nombre, Name, Descripcion, Description, RequiredQuantity, IdPeriod) VALUES
+  (27541, '30 días', '30 days', 'Pago a 30 días', 'Payment in 30 days', 30, 1);
 UPDATE GT_UBICACIONES SET IdCiudad = 1931, IdEstado = 1921, IdPais = 193 WHERE IdUbicacion = 1 AND IdCiudad IS NULL;
 INSERT IGNORE INTO GT_ENTIDADES (IdEntidad, IdEntidadP, NumeroEntidad, Tipo, RazonSocial, NombreCorto, RFC, Activo)
   VALUES (92754, 1, 'PROV2754', 'P', 'Laminados del Norte, S.A. de C.V.', 'Laminados Norte', 'LNO990101BB2', 1);
