@@ -20,7 +20,7 @@ namespace MELTEMEX.SupplyTrack.Clases
         /// </summary>
         private static string Enviar(string remitente, string destinatarios, string copia, string asunto, XmlDocument xmlMensaje,
             string plantilla, XsltArgumentList argumentos, StringBuilder detalles, IEnumerable<Attachment> adjuntos, char importancia,
-            string login, int company, string site, ref string messageExeption, ref string correosExeption, XmlNode xmlResult)
+            string login, int company, string site, ref string messageExeption, ref string correosExeption, XmlNode xmlResult, string cultura)
         {
             messageExeption = string.Empty;
             correosExeption = string.Empty;
@@ -32,7 +32,7 @@ namespace MELTEMEX.SupplyTrack.Clases
                 AddAddresses(mail.To, destinatarios);
                 AddAddresses(mail.CC, copia);
                 mail.Subject = asunto;
-                mail.Body = Transformar(xmlMensaje, plantilla, argumentos) + (detalles != null ? detalles.ToString() : string.Empty);
+                mail.Body = DeLaCultura(Transformar(xmlMensaje, plantilla, argumentos), cultura) + (detalles != null ? detalles.ToString() : string.Empty);
                 mail.IsBodyHtml = true;
                 if (adjuntos != null)
                     foreach (Attachment adjunto in adjuntos)
@@ -83,6 +83,23 @@ namespace MELTEMEX.SupplyTrack.Clases
             }
         }
 
+        /// <summary>
+        /// A template that writes one element a culture (templates/div culture="es-MX", ...): the content of the recipients'
+        /// culture's (selectTemplateByCulture); any other body as it is.
+        /// </summary>
+        private static string DeLaCultura(string cuerpo, string cultura)
+        {
+            if (!cuerpo.TrimStart().StartsWith("<templates"))
+                return cuerpo;
+            return selectTemplateByCulture(new StringBuilder(cuerpo), cultura).InnerXml;
+        }
+
+        /// <summary>The recipients' language (culture) the caller hands over, else the sender's (language).</summary>
+        private static string Cultura(string culture, string language)
+        {
+            return string.IsNullOrEmpty(culture) ? language : culture;
+        }
+
         private static IEnumerable<Attachment> Archivos(string[] archivosAdjuntos)
         {
             List<Attachment> list = new List<Attachment>();
@@ -95,69 +112,69 @@ namespace MELTEMEX.SupplyTrack.Clases
 
         public static string EnviarNotificacion(string remitente, string destinatarios, string asunto, XmlDataDocument xmlMensaje, string plantilla, string culture, string servidorSMTP, bool confirmacionLectura, string[] archivosAdjuntos, string language, string login, int company, string site, ref string messageExeption, ref string correosExeption)
         {
-            return Enviar(remitente, destinatarios, null, asunto, xmlMensaje, plantilla, null, null, Archivos(archivosAdjuntos), 'M', login, company, site, ref messageExeption, ref correosExeption, null);
+            return Enviar(remitente, destinatarios, null, asunto, xmlMensaje, plantilla, null, null, Archivos(archivosAdjuntos), 'M', login, company, site, ref messageExeption, ref correosExeption, null, Cultura(culture, language));
         }
 
         public static string EnviarNotificacion(string remitente, string destinatarios, string asunto, XmlDataDocument xmlMensaje, string plantilla, string culture, string servidorSMTP, bool confirmacionLectura, string language, string login, int company, string site, ref string messageExeption, ref string correosExeption)
         {
-            return Enviar(remitente, destinatarios, null, asunto, xmlMensaje, plantilla, null, null, null, 'M', login, company, site, ref messageExeption, ref correosExeption, null);
+            return Enviar(remitente, destinatarios, null, asunto, xmlMensaje, plantilla, null, null, null, 'M', login, company, site, ref messageExeption, ref correosExeption, null, Cultura(culture, language));
         }
 
         public static string EnviarNotificacion(string destinatarios, string asunto, XmlDataDocument xmlMensaje, string plantilla, string culture, bool confirmacionLectura, string language, string login, int company, string site, ref string messageExeption, ref string correosExeption)
         {
-            return Enviar(null, destinatarios, null, asunto, xmlMensaje, plantilla, null, null, null, 'M', login, company, site, ref messageExeption, ref correosExeption, null);
+            return Enviar(null, destinatarios, null, asunto, xmlMensaje, plantilla, null, null, null, 'M', login, company, site, ref messageExeption, ref correosExeption, null, Cultura(culture, language));
         }
 
         public static string EnviarNotificacion(string destinatarios, string asunto, XmlDataDocument xmlMensaje, string plantilla, string culture, bool confirmacionLectura, XsltArgumentList xsltArgumentList, string language, string login, int company, string site, ref string messageExeption, ref string correosExeption)
         {
-            return Enviar(null, destinatarios, null, asunto, xmlMensaje, plantilla, xsltArgumentList, null, null, 'M', login, company, site, ref messageExeption, ref correosExeption, null);
+            return Enviar(null, destinatarios, null, asunto, xmlMensaje, plantilla, xsltArgumentList, null, null, 'M', login, company, site, ref messageExeption, ref correosExeption, null, Cultura(culture, language));
         }
 
         public static string EnviarNotificacion(string destinatarios, string CCopy, string asunto, XmlDataDocument xmlMensaje, string plantilla, string culture, bool confirmacionLectura, XsltArgumentList xsltArgumentList, string language, string login, int company, string site, ref string messageExeption, ref string correosExeption, XmlNode xmlResult)
         {
-            return Enviar(null, destinatarios, CCopy, asunto, xmlMensaje, plantilla, xsltArgumentList, null, null, 'M', login, company, site, ref messageExeption, ref correosExeption, xmlResult);
+            return Enviar(null, destinatarios, CCopy, asunto, xmlMensaje, plantilla, xsltArgumentList, null, null, 'M', login, company, site, ref messageExeption, ref correosExeption, xmlResult, Cultura(culture, language));
         }
 
         public static string EnviarNotificacion(string destinatarios, string asunto, string plantilla, string culture, bool confirmacionLectura, XmlDataDocument xmlMensaje, StringBuilder details, string language, string login, int company, string site, ref string messageExeption, ref string correosExeption)
         {
-            return Enviar(null, destinatarios, null, asunto, xmlMensaje, plantilla, null, details, null, 'M', login, company, site, ref messageExeption, ref correosExeption, null);
+            return Enviar(null, destinatarios, null, asunto, xmlMensaje, plantilla, null, details, null, 'M', login, company, site, ref messageExeption, ref correosExeption, null, Cultura(culture, language));
         }
 
         public static string EnviarNotificacion(string remitente, string destinatarios, string asunto, XmlDataDocument xmlMensaje, string plantilla, string culture, string servidorSMTP, bool confirmacionLectura, List<Attachment> lstAttachments, string language, string login, int company, string site, ref string messageExeption, ref string correosExeption)
         {
-            return Enviar(remitente, destinatarios, null, asunto, xmlMensaje, plantilla, null, null, lstAttachments, 'M', login, company, site, ref messageExeption, ref correosExeption, null);
+            return Enviar(remitente, destinatarios, null, asunto, xmlMensaje, plantilla, null, null, lstAttachments, 'M', login, company, site, ref messageExeption, ref correosExeption, null, Cultura(culture, language));
         }
 
         public static string EnviarNotificacion(string remitente, string destinatarios, string asunto, XmlDataDocument xmlMensaje, string plantilla, string culture, string servidorSMTP, bool confirmacionLectura, string language, string login, int company, string site, bool DoNotReply, ref string messageExeption, ref string correosExeption)
         {
-            return Enviar(remitente, destinatarios, null, asunto, xmlMensaje, plantilla, null, null, null, 'M', login, company, site, ref messageExeption, ref correosExeption, null);
+            return Enviar(remitente, destinatarios, null, asunto, xmlMensaje, plantilla, null, null, null, 'M', login, company, site, ref messageExeption, ref correosExeption, null, Cultura(culture, language));
         }
 
         public static string EnviarNotificacion(string destinatarios, string asunto, XmlDataDocument xmlMensaje, string plantilla, string culture, bool confirmacionLectura, string[] archivosAdjuntos, string language, string login, int company, string site, ref string messageExeption, ref string correosExeption)
         {
-            return Enviar(null, destinatarios, null, asunto, xmlMensaje, plantilla, null, null, Archivos(archivosAdjuntos), 'M', login, company, site, ref messageExeption, ref correosExeption, null);
+            return Enviar(null, destinatarios, null, asunto, xmlMensaje, plantilla, null, null, Archivos(archivosAdjuntos), 'M', login, company, site, ref messageExeption, ref correosExeption, null, Cultura(culture, language));
         }
 
         public static string EnviarNotificacion(string remitente, string destinatarios, string asunto, XmlDataDocument xmlMensaje, string plantilla, string culture, string servidorSMTP, bool confirmacionLectura, string[] archivosAdjuntos, int company, string login, string site, ref string messageExeption, ref string correosExeption)
         {
-            return Enviar(remitente, destinatarios, null, asunto, xmlMensaje, plantilla, null, null, Archivos(archivosAdjuntos), 'M', login, company, site, ref messageExeption, ref correosExeption, null);
+            return Enviar(remitente, destinatarios, null, asunto, xmlMensaje, plantilla, null, null, Archivos(archivosAdjuntos), 'M', login, company, site, ref messageExeption, ref correosExeption, null, culture);
         }
 
         /// <summary>Sends with the importance given by type (M medium, U urgent, H high, L low).</summary>
         public static string EnviarNotificacion(string remitente, string destinatarios, string asunto, XmlDataDocument xmlMensaje, string plantilla, string culture, string servidorSMTP, bool confirmacionLectura, string[] archivosAdjuntos, string language, string login, int company, string site, ref string messageExeption, ref string correosExeption, int? IdException, bool SsPKYK, char type)
         {
-            return Enviar(remitente, destinatarios, null, asunto, xmlMensaje, plantilla, null, null, Archivos(archivosAdjuntos), type, login, company, site, ref messageExeption, ref correosExeption, null);
+            return Enviar(remitente, destinatarios, null, asunto, xmlMensaje, plantilla, null, null, Archivos(archivosAdjuntos), type, login, company, site, ref messageExeption, ref correosExeption, null, Cultura(culture, language));
         }
 
         /// <summary>Sends an urgent notification.</summary>
         public static string EnviarNotificacionCritico(string remitente, string destinatarios, string asunto, XmlDataDocument xmlMensaje, string plantilla, string culture, string servidorSMTP, bool confirmacionLectura, string[] archivosAdjuntos, string language, string login, int company, string site, ref string messageExeption, ref string correosExeption, int? IdException, bool SsPKYK)
         {
-            return Enviar(remitente, destinatarios, null, asunto, xmlMensaje, plantilla, null, null, Archivos(archivosAdjuntos), 'U', login, company, site, ref messageExeption, ref correosExeption, null);
+            return Enviar(remitente, destinatarios, null, asunto, xmlMensaje, plantilla, null, null, Archivos(archivosAdjuntos), 'U', login, company, site, ref messageExeption, ref correosExeption, null, Cultura(culture, language));
         }
 
         public static string EnviarNotificacionCritico(string remitente, string destinatarios, string asunto, XmlDataDocument xmlMensaje, string plantilla, string culture, string servidorSMTP, bool confirmacionLectura, IList<Attachment> lstAttachments, string language, string login, int company, string site, ref string messageExeption, ref string correosExeption)
         {
-            return Enviar(remitente, destinatarios, null, asunto, xmlMensaje, plantilla, null, null, lstAttachments, 'U', login, company, site, ref messageExeption, ref correosExeption, null);
+            return Enviar(remitente, destinatarios, null, asunto, xmlMensaje, plantilla, null, null, lstAttachments, 'U', login, company, site, ref messageExeption, ref correosExeption, null, Cultura(culture, language));
         }
     }
 }

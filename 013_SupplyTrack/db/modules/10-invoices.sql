@@ -711,13 +711,14 @@ INSERT IGNORE INTO ST_ItemCategory (IdItemCategory, Nombre, Name) VALUES (1001, 
 -- and of FacturaCompraBLL, FacturaBLL, ComplementoPrepedimentoBLL, Pop_6sPKYK, InvoiceFromKentico): the invoice (Numero for
 -- the subject, Fecha written out in the recipients' language) and the users its notification may go to by actor: URG the
 -- acting user (the sender), PC the supplier's contact, CV the customer's; UD (the destination's), COM (the buyer) and TR
--- (the carrier) none here
+-- (the carrier) none here; and the names NotificacionFacturaCompra.xslt shows (NumeroFactura, the supplier
+-- ProveedorCliente_, the buyer company EntidadCompradorVendedor)
 DELIMITER //
 CREATE OR REPLACE PROCEDURE GT_ConsultarDatosNotificacionFacturas(IN id INT, IN login VARCHAR(50), IN culture VARCHAR(10))
 BEGIN
-  SELECT f.IdFactura, f.NumeroFactura AS Numero, COALESCE(f.FechaFactura, f.CreationDate, NOW()) AS Fecha, f.Temporary,
+  SELECT f.IdFactura, f.NumeroFactura AS Numero, f.NumeroFactura, COALESCE(f.FechaFactura, f.CreationDate, NOW()) AS Fecha, f.Temporary,
          COALESCE(f.IdUbicacionCompania, 0) AS IdUbicacionDestino,
-         p.RazonSocial AS Proveedor, c.RazonSocial AS Cliente,
+         p.RazonSocial AS Proveedor, c.RazonSocial AS Cliente, p.RazonSocial AS ProveedorCliente_, co.RazonSocial AS EntidadCompradorVendedor,
          u.Login AS URG_Login, u.UserName AS URG_Nombre, u.Email AS URG_Email, u.IdiomaNotificacion AS URG_IdiomaNotificacion,
          pc.Login AS PC_Login, pc.Email AS PC_Email, pc.IdiomaNotificacion AS PC_IdiomaNotificacion,
          CASE WHEN pc.Active = 1 THEN 'True' ELSE 'False' END AS PC_Activo,
@@ -732,6 +733,7 @@ BEGIN
   LEFT JOIN GT_USERS pc ON pc.Login = p.Contacto
   LEFT JOIN GT_ENTIDADES c ON c.IdEntidad = f.IdCliente
   LEFT JOIN GT_USERS cv ON cv.Login = c.Contacto
+  LEFT JOIN GT_ENTIDADES co ON co.IdEntidad = f.IdCompania
   LEFT JOIN GT_USERS u ON u.Login = login
   WHERE f.IdFactura = id;
 END //
