@@ -510,10 +510,10 @@ ALTER TABLE Factura ADD COLUMN IF NOT EXISTS TransitType TINYINT(1) NULL;
 -- authorizes, reopens and cancels (FAC-53400 fiscal, FAC-53401 miscellaneous, FAC-53402 of goods in transit)
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, Activo,
   IdProveedor, IdUbicacionProveedor, IdCliente, IdUbicacionCliente, IdUbicacion, IdEntidadDestino, IdIncoterm, EmisorIdPais,
-  ReceptorIdPais, IndicadorEstado, ModoCreacion, Login, TypeMiscelaneous, TransitType, ValorMateriales, Subtotal, Total) VALUES
-  (53400, 'FAC-53400', 1, 2, 0, '2026-12-01', 'F', 1, 1, 9001, 9001, 1, 1, 1, 1, 1, 193, 193, 'O', 'F', 'admin', NULL, NULL, 500, 500, 500),
-  (53401, 'FAC-53401', 1, 2, 0, '2026-12-02', 'F', 1, 1, 9001, 9001, 1, 1, 1, 1, 1, 193, 193, 'O', 'F', 'admin', 1, NULL, 300, 300, 300),
-  (53402, 'FAC-53402', 1, 2, 0, '2026-12-03', 'F', 1, 1, 9001, 9001, 1, 1, 1, 1, 1, 193, 193, 'O', 'F', 'admin', NULL, 1, 400, 400, 400);
+  ReceptorIdPais, IndicadorEstado, ModoCreacion, Login, TypeMiscelaneous, TransitType, ValorMateriales, Subtotal, Total, IdFormaPago) VALUES
+  (53400, 'FAC-53400', 1, 1902, 0, '2026-12-01', 'F', 1, 1, 9001, 9001, 1, 1, 1, 1, 27542, 193, 193, 'O', 'F', 'admin', NULL, NULL, 500, 500, 500, 27541),
+  (53401, 'FAC-53401', 1, 1902, 0, '2026-12-02', 'F', 1, 1, 9001, 9001, 1, 1, 1, 1, 27542, 193, 193, 'O', 'F', 'admin', 1, NULL, 300, 300, 300, 27541),
+  (53402, 'FAC-53402', 1, 1902, 0, '2026-12-03', 'F', 1, 1, 9001, 9001, 1, 1, 1, 1, 27542, 193, 193, 'O', 'F', 'admin', NULL, 1, 400, 400, 400, 27541);
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, PrecioUnitario, Importe, Total, Descripcion) VALUES
   (53400, 53400, 10, 52772, 20, 25, 500, 500, 'Lamina rolada'),
   (53401, 53401, 10, 52772, 10, 30, 300, 300, 'Lamina rolada'),
@@ -2140,3 +2140,11 @@ UPDATE ST_ShippingNoticeDetail SET IdUnitOfMeasure = 70703 WHERE IdUnitOfMeasure
 -- a remittance in a customs unit and shows it not exceeded (SelectFactorUMCtoUMT: none marks it with its Exception button)
 INSERT IGNORE INTO GT_ConversionesUnidadesMedida (IdConversion, IdUMOrigen, IdUMDestino, Factor, IdParteProveedor, IdParte, Activo) VALUES
   (2801, 70703, 10326, 1, NULL, NULL, 1), (2802, 70701, 10325, 1, NULL, NULL, 1);
+-- Each seeded recipient of an event's or a milestone's notification (those above and 18-milestones.sql's) has a list of
+-- its own, as Pop_Notifications gives each recipient it adds (type RL, under the recipient's id), whose one item is the
+-- traffic notices list 9301: recipients given to one event's notification there are that event's, not every event's
+INSERT IGNORE INTO ST_DistributionList (IdDistributionList, IdCompany, Type, Active, CreatedBy)
+  SELECT IdNotificationRecipient, 1, 'RL', 1, 'admin' FROM ST_NotificationRecipient WHERE IdDistributionList = 9301;
+INSERT IGNORE INTO ST_DistributionItem (IdDistributionItem, IdDistributionList, RecipientType, RecipientDistributionList, RecipientDynamicUser, Active)
+  SELECT IdNotificationRecipient, IdNotificationRecipient, 'DL', 9301, 0, 1 FROM ST_NotificationRecipient WHERE IdDistributionList = 9301;
+UPDATE ST_NotificationRecipient SET IdDistributionList = IdNotificationRecipient WHERE IdDistributionList = 9301;
