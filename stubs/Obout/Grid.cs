@@ -181,8 +181,18 @@ namespace Obout.Grid
         [PersistenceMode(PersistenceMode.InnerProperty)]
         public GridClientSideEvents ClientSideEvents { get; private set; }
         private readonly GridRowCollection rows = new GridRowCollection();
-        /// <summary>The rows bound; null while the grid has never been bound, as Obout's (pages test Rows != null before Rows[0]).</summary>
-        public GridRowCollection Rows => ViewState["Bound"] == null ? null : rows;
+        /// <summary>The rows bound; null while the grid has never been bound, as Obout's (pages test Rows != null before Rows[0]).
+        /// On a postback the page has not bound the grid in, its rows are those kept, as Obout's grid keeps its records between
+        /// postbacks: a button beside the grid reads them (Pop_AddEditInvoiceItem's Delete all serie).</summary>
+        public GridRowCollection Rows
+        {
+            get
+            {
+                if (ViewState["Bound"] == null) return null;
+                if (loaded && !boundNow && rows.Count == 0 && Page?.IsPostBack == true && Page.Session?[SessionKey] is DataTable kept) { DataSource = kept; DataBind(); }
+                return rows;
+            }
+        }
         public ArrayList SelectedRecords { get; set; }
         public object DataSource { get; set; }
         public string FilterExpression { get; set; }
