@@ -2,7 +2,8 @@
 // GetInvoicesAutocompleteSearchTrafico) that WebService.URLWS(WService.InvoicesSearchTrafico) names (the invoice box of
 // Pag_SearchCargoOrder and Pag_SearchShipmentTrafico, whose id they search by) and no first-commit file holds. It answers
 // as Customer.asmx's GetListCustomer does, through FacturasLiteBLL.SelectFacturasFullForTraficoWS: the signed-in company's
-// active invoices, purchase or sale, whose number holds the typed value.
+// active invoices, purchase or sale, whose number holds the typed value; GetPartModelAutocomplete answers the lite invoice
+// line's part box.
 using System.Collections.Generic;
 using System.Linq;
 using Newtonsoft.Json;
@@ -37,6 +38,19 @@ namespace SupplyTrack.Reportes.Autocomplete
         public List<FacturasLiteWS> GetInvoicesAutocompleteTrafico(string value, string IdShipmentTrafico, string compra)
         {
             return new FacturasLiteBLL().SelectFacturasForTraficoWS(value, IdShipmentTrafico, compra).ToList();
+        }
+
+        // WebService.URLWS(WService.GetPartModelAutocomplete): Pop_AddEditItemLite's part box, the company's active parts
+        // (purchase, compra "1") or parts and models (sale) whose number holds the text typed, as Modelo.asmx's GetPartList and
+        // GetPartModelList give them (ParteModeloBLL.SelectPartWS / SelectPartModelWS): ID the part, Value its number, sID its description
+        [System.Web.Services.WebMethod(EnableSession = true)]
+        public List<ObjectWS> GetPartModelAutocomplete(string value, string compra)
+        {
+            LoginInfo li = LoginInfo.CurrentLoginInfo;
+            var parts = new ParteModeloBLL(li);
+            var finder = new ParteModelo { IdCompania = li.IdCompany };
+            return (compra == "1" ? parts.SelectPartWS(finder) : parts.SelectPartModelWS(finder))
+                .Where(p => p.Value != null && p.Value.ToUpper().Contains((value ?? "").ToUpper())).Take(8).ToList();
         }
     }
 }

@@ -272,13 +272,13 @@
     </asp:GridView>
     <table><tr id="trRetentionMessage" runat="server"><td></td></tr></table>
 <script type="text/javascript">
-function URLSinIdFactura() { history.replaceState(null, '', location.pathname); }
-function updateURLWithNoPostBack() { history.replaceState(null, '', location.pathname + '?IdFactura=' + stControl('hdfIdFacturaAutoComplete').value); }
+function URLSinIdFactura() { history.replaceState(null, '', location.pathname + '?Compra=<%= Request.QueryString["Compra"] == "1" ? "1" : "0" %>'); }
+function updateURLWithNoPostBack() { history.replaceState(null, '', location.pathname + '?Compra=<%= Request.QueryString["Compra"] == "1" ? "1" : "0" %>&IdFactura=' + stControl('hdfIdFacturaAutoComplete').value); }
 var docTypeAttachedFiles = '<%= Request.QueryString["Compra"] == "1" ? "PurchaseInvoice" : "SaleInvoice" %>';
 function openItemsLite() {
-    var id = stControl('hdfIdFacturaAutoComplete').value;
+    var id = stControl('hdfIdFacturaAutoComplete').value, compra = '<%= Request.QueryString["Compra"] == "1" ? "1" : "0" %>';
     if (id != '' && id != '-1')
-        window.open('Pop_AddEditItemLite.aspx?IdFactura=' + id + '&Compra=<%= Request.QueryString["Compra"] == "1" ? "1" : "0" %>', 'AddEditItemLite', 'location=0,status=0,scrollbars=1,menubar=0,resizable=1,toolbar=0,width=960,height=600');
+        window.open('Pop_AddEditItemLite.aspx?IdFactura=' + id + '&Compra=' + compra + '&IdProveedor=' + stControl(compra == '1' ? 'hdnSupplierId' : 'hdnCustomerId').value, 'AddEditItemLite', 'location=0,status=0,scrollbars=1,menubar=0,resizable=1,toolbar=0,width=960,height=600');
     return false;
 }
 function liteLocation(box, url, ids, labels) {

@@ -6,7 +6,7 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" ScriptMode="Release" />
     <asp:UpdatePanel ID="upTitle" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <asp:Label ID="lblTitulo" runat="server" />
-    <asp:HiddenField ID="hdnDetalleFactura" runat="server" />
+    <asp:HiddenField ID="hdnDetalleFactura" runat="server" Value="-1" />
     <asp:HiddenField ID="hdnSeries" runat="server" />
     <asp:Label ID="lblMessage" runat="server" />
     <asp:Button ID="btnClear" Text="Clear" runat="server" OnClick="btnClear_OnClick" CausesValidation="false" />
@@ -14,11 +14,11 @@
     </ContentTemplate></asp:UpdatePanel>
     <asp:UpdatePanel ID="upSearch" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <asp:TextBox ID="txtParteModelo" runat="server" />
-    <asp:HiddenField ID="hdnIdPartModel" runat="server" />
+    <asp:HiddenField ID="hdnIdPartModel" runat="server" Value="-1" />
     <asp:HiddenField ID="hdnNumeroParteModelo" runat="server" />
     <asp:RequiredFieldValidator ID="reqParteModelo" runat="server" ControlToValidate="txtParteModelo" Text="*" />
     Parte proveedor <asp:TextBox ID="txtParteProveedor" runat="server" />
-    <asp:HiddenField ID="hdnIdParteXProveedor" runat="server" />
+    <asp:HiddenField ID="hdnIdParteXProveedor" runat="server" Value="-1" />
     <asp:HiddenField ID="hdnParteProveedor" runat="server" />
     <asp:Image ID="imgWarningCurrency" runat="server" />
     <asp:Label ID="lblHazmat" runat="server" />
@@ -50,7 +50,7 @@
     <asp:RegularExpressionValidator ID="revUnitaryPrice" runat="server" ControlToValidate="txtPrecioUnitario" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblUMC" runat="server" />
     UMC <asp:DropDownList ID="ddlUMC" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlUMC_SelectedIndexChanged" />
-    <asp:HiddenField ID="hdnUMC" runat="server" />
+    <asp:HiddenField ID="hdnUMC" runat="server" Value="-1" />
     <asp:RequiredFieldValidator ID="reqUMC" runat="server" ControlToValidate="ddlUMC" Text="*" />
     <asp:Label ID="lblUMP" runat="server" />
     UMP <asp:DropDownList ID="ddlUMP" runat="server" />
@@ -213,6 +213,23 @@
     <uc:ModalProgress ID="ModalProgress1" runat="server" />
 <script type="text/javascript">
 function openOrden(url) { stOpenWindow(url, 900, 600); }
+// the part box offers the company's parts (models too on a sale) as one types; the one picked is the line's part, its unit
+// picked the one its supplier's part is kept with (after each partial postback too: pageLoad)
+function pageLoad() {
+    $('#<%= txtParteModelo.ClientID %>').autocomplete({
+        source: function (request, response) {
+            $.ajax({ url: '<%= URLWSGetPartModelAutocomplete %>', type: 'POST', contentType: 'application/json; charset=utf-8', dataType: 'json',
+                data: JSON.stringify({ value: request.term, compra: '<%= Request.QueryString["Compra"] == "1" ? "1" : "0" %>' }),
+                success: function (data) { response($.map(data.d, function (p) { return { label: p.Value + ' - ' + (p.sID || ''), value: p.Value, p: p }; })); }
+            });
+        },
+        select: function (event, ui) {
+            $('#<%= hdnIdPartModel.ClientID %>').val(ui.item.p.ID); $('#<%= hdnNumeroParteModelo.ClientID %>').val(ui.item.p.Value);
+            if (!$('#<%= txtDescParteEs.ClientID %>').val()) $('#<%= txtDescParteEs.ClientID %>').val(ui.item.p.sID || '');
+        }
+    });
+    $('#<%= ddlUMC.ClientID %>').on('change', function () { $('#<%= hdnUMC.ClientID %>').val(this.value); });
+}
 function ShowModalProgress() { document.getElementById('<%= ModalProgress1.ClientID %>_pnlPopup').style.display = ''; }
 function HideModalProgress() { document.getElementById('<%= ModalProgress1.ClientID %>_pnlPopup').style.display = 'none'; }
 </script>
