@@ -530,6 +530,8 @@ INSERT IGNORE INTO Tipo_ReporteSaldo (IdTipoReporteSaldos, Codigo, Descripcion, 
 INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Activo) VALUES
   (201, 1, 'USA', 'Estados Unidos', 'United States', 1),
   (202, 1, 'CHN', 'China', 'China', 1);
+-- a country's three-letter code (StringVar2), which the pedimento pages' country lists show (Pop_PartidasXPedimento, Prepedimento)
+UPDATE GT_CATALOGOS SET StringVar2 = COALESCE(StringVar1, Codigo) WHERE IdDominio = 1 AND StringVar2 IS NULL;
 
 -- The languages
 INSERT IGNORE INTO CatLanguage (IdCatalog, Nombre, Name, Description, Active) VALUES
