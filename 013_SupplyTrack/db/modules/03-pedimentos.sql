@@ -1702,7 +1702,8 @@ ALTER TABLE GT_Prepedimento ADD COLUMN IF NOT EXISTS ValoresManuales TINYINT(1) 
 DELIMITER //
 -- PedimentoDAL.AgruparPartidasXPedimento (Pop_GroupPedimentoItems' Continue): the pedimento's partidas of the same
 -- fraction, units, valuation method, country of origin, rate and sector become the first of them (their items with it;
--- the others' rates, contributions and identifiers go), numbered again from 1 and totalled from their items
+-- the others' rates, contributions and identifiers go), numbered again from 1 and totalled from the partidas grouped (a
+-- partida typed in Pop_PartidasXPedimento, with no items, adds its own quantities and values)
 CREATE OR REPLACE PROCEDURE ST_AgruparPartidasXPedimento(IN idPrepedimento INT)
 BEGIN
   CREATE OR REPLACE TEMPORARY TABLE tmpGrupo AS
@@ -1711,6 +1712,10 @@ BEGIN
              AND y.IdPaisOrigenDestino <=> x.IdPaisOrigenDestino AND y.TipoTasa <=> x.TipoTasa AND y.Tasa <=> x.Tasa
              AND y.IdSector <=> x.IdSector) AS IdGrupo
     FROM GT_PartidasXPedimentoSAAIM3 x WHERE x.IdPrepedimento = idPrepedimento;
+  CREATE OR REPLACE TEMPORARY TABLE tmpSuma AS
+    SELECT g.IdGrupo, SUM(y.CantidadUMC) AS Cantidad, SUM(y.CantidadUMT) AS CantidadUMT, SUM(y.ValorUSD) AS USD,
+           SUM(y.ValorComercial) AS Comercial, SUM(y.ValorAduana) AS Aduana, SUM(y.ValorAgregado) AS Agregado
+    FROM tmpGrupo g JOIN GT_PartidasXPedimentoSAAIM3 y ON y.IdPartida = g.IdPartida GROUP BY g.IdGrupo;
   DELETE FROM tmpGrupo WHERE IdGrupo = IdPartida;
   UPDATE GT_DetallePrepedimento d JOIN tmpGrupo g ON g.IdPartida = d.IdPartida SET d.IdPartida = g.IdGrupo;
   DELETE c FROM GT_ContribucionesXPedimentoSAAIM3 c JOIN tmpGrupo g ON g.IdPartida = c.IdPartida;
@@ -1721,12 +1726,10 @@ BEGIN
   SET @numero := 0;
   UPDATE GT_PartidasXPedimentoSAAIM3 x SET x.NumeroPartida = (@numero := @numero + 1)
   WHERE x.IdPrepedimento = idPrepedimento ORDER BY x.NumeroPartida, x.IdPartida;
-  UPDATE GT_PartidasXPedimentoSAAIM3 x
-    JOIN (SELECT p.IdPartida, SUM(p.Cantidad) AS Cantidad, SUM(p.CantidadUMT) AS CantidadUMT, SUM(p.ValorDolares) AS USD,
-                 SUM(p.ValorComercial) AS Comercial, SUM(p.ValorAduana) AS Aduana
-          FROM GT_DetallePrepedimento p WHERE p.IdPrepedimento = idPrepedimento GROUP BY p.IdPartida) s ON s.IdPartida = x.IdPartida
+  UPDATE GT_PartidasXPedimentoSAAIM3 x JOIN tmpSuma s ON s.IdGrupo = x.IdPartida
     SET x.CantidadUMC = s.Cantidad, x.CantidadUMT = s.CantidadUMT, x.ValorUSD = s.USD, x.ValorComercial = s.Comercial,
-        x.ValorAduana = s.Aduana, x.PrecioUnitario = IF(s.Cantidad > 0, s.Comercial / s.Cantidad, 0);
+        x.ValorAduana = s.Aduana, x.ValorAgregado = s.Agregado, x.PrecioUnitario = IF(s.Cantidad > 0, s.Comercial / s.Cantidad, 0);
+  DROP TEMPORARY TABLE tmpSuma;
   UPDATE GT_DetallePrepedimento d JOIN GT_PartidasXPedimentoSAAIM3 x ON x.IdPartida = d.IdPartida SET d.NumeroPartida = x.NumeroPartida
   WHERE d.IdPrepedimento = idPrepedimento;
   SELECT COUNT(*) FROM GT_PartidasXPedimentoSAAIM3 x WHERE x.IdPrepedimento = idPrepedimento;

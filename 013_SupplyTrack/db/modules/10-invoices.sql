@@ -204,10 +204,9 @@ END //
 DELIMITER ;
 
 -- Tariff items of the country the invoice item popups look a typed tariff item up in (FraccionBLL.GetFraccionByFraccionNumber
--- with IdPais 193, as Pop_AddEditItemLite and Pop_AddEditInvoiceItem pass it for Mexico's tariff)
-INSERT IGNORE INTO GT_Fracciones (IdFraccion, IdPais, Fraccion, Descripcion, IdUMT, Arancel, Activo) VALUES
-  (11001, 193, '73181599', 'Los demás tornillos y pernos', 70701, 5, 1),
-  (11002, 193, '72091601', 'Laminados planos de hierro o acero sin alear', 70701, 0, 1);
+-- with IdPais 193, as Pop_AddEditItemLite and Pop_AddEditInvoiceItem pass it for Mexico's tariff): module 03's 72091601 (10301)
+-- and module 07's 73181599 (70701); a fraction's number is held once for a country, so a partida typed and one made from
+-- items of the same number share its id
 
 -- The invoices of a pedimento (FacturasXPrepedimento through clsPrepedimento.ConsultarFacturasSAAIM3): the invoices
 -- FacturaXPedimento links to it, with the supplier (purchase) or customer (sale), currency and values, and the type
