@@ -85,19 +85,21 @@
     <table><tr id="trGridCargoRelease" runat="server"><td></td></tr></table>
     <asp:GridView ID="grdCarrierCargoRelease" runat="server" AutoGenerateColumns="false" OnRowCancelingEdit="grdCarrierCargoRelease_RowCancelingEdit" OnRowEditing="grdCarrierCargoRelease_RowEditing" OnRowUpdating="grdCarrierCargoRelease_RowUpdating" OnRowDataBound="grdCarrierCargoRelease_RowDataBound">
         <Columns>
-            <asp:TemplateField><ItemTemplate><%# Eval("IdInvoiceDetail") %></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><%# Eval("InvoiceNumber") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("IdCargoReleaseDetail") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("IdCargoRelease") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("IdCarrier") %></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><%# Eval("PurchaseOrder") %></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><%# Eval("IdInvoice") %></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><%# Eval("InvoiceDate") %></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><%# Eval("NumeroParteCompania") %></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><%# Eval("DescParte") %></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><%# Eval("CarrierName") %></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><%# Eval("CompaniaDestino") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Button ID="BtnEx" Text="Ex" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("CargoReleaseDate", "{0:d}") %></ItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="CargoReleaseNumber" ReadOnly="true" />
+            <asp:BoundField DataField="NumeroParteCompania" ReadOnly="true" />
+            <asp:BoundField DataField="DescParte" ReadOnly="true" />
+            <asp:BoundField DataField="Proveedor" ReadOnly="true" />
+            <asp:BoundField DataField="Customer" ReadOnly="true" />
+            <asp:BoundField DataField="CompaniaDestino" ReadOnly="true" />
+            <asp:TemplateField><ItemTemplate><%# Eval("CarrierName") %></ItemTemplate><EditItemTemplate>Select carrier cargo release <asp:DropDownList ID="cmbSelectCarrierCargoRelease" runat="server" DataSource='<%# FillCarriers(false) %>' DataTextField="RazonSocial" DataValueField="IdEntidad" /></EditItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="AuthorizationcargoReleaseDate" DataFormatString="{0:d}" ReadOnly="true" />
             <asp:TemplateField><ItemTemplate><%# Eval("PackQty") %></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><%# Eval("CarrierName") %></ItemTemplate><EditItemTemplate>Select carrier cargo release <asp:DropDownList ID="cmbSelectCarrierCargoRelease" runat="server" /></EditItemTemplate></asp:TemplateField>
-            <asp:CommandField ShowEditButton="true" />
+            <asp:TemplateField><ItemTemplate><asp:Button ID="btnEdit" Text="Edit" runat="server" CommandName="Edit" /><asp:Label ID="lblMessageEdit" runat="server" Visible="false" /></ItemTemplate><EditItemTemplate><asp:Button ID="btnUpdate" Text="Update" runat="server" CommandName="Update" /><asp:Button ID="btnCancelEdit" Text="Cancel edit" runat="server" CommandName="Cancel" /></EditItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
     <table><tr id="trGridOrderClosed" runat="server"><td></td></tr></table>
