@@ -190,6 +190,30 @@
     <asp:HiddenField ID="hdnIdCompanyShipper" runat="server" Value="-1" />
     Deliver to <asp:TextBox ID="txtDeliverTo" runat="server" />
     <asp:HiddenField ID="hdnDeliverTo" runat="server" Value="-1" OnValueChanged="hdnDeliverToChange_event" />
+<script type="text/javascript">
+// Deliver to: the company's customer locations (Customer.asmx GetListCustomerLocation, its id the location's) by customer
+// number or name or location number; a pick, or a location number typed whole, gives hdnDeliverTo that location
+(function () {
+    var box = '#<%= txtDeliverTo.ClientID %>', hdn = '#<%= hdnDeliverTo.ClientID %>', picked = null;
+    function find(term, done) {
+        $.ajax({ url: '<%= new SupplyTrack.Tools.WebService().URLWS(SupplyTrack.Tools.WService.CustomerLocation) %>', type: 'POST',
+            contentType: 'application/json; charset=utf-8', dataType: 'json', data: JSON.stringify({ value: JSON.stringify({ Value: term }) }),
+            success: function (data) { done(data.d); } });
+    }
+    $(box).autocomplete({
+        source: function (request, response) { find(request.term, function (d) { response($.map(d, function (item) { return { label: item.Value, value: item.Value, id: item.ID }; })); }); },
+        select: function (event, ui) { picked = ui.item.value; $(hdn).val(ui.item.id); }
+    }).change(function () {
+        var t = $.trim($(box).val());
+        if (t == '' || t == picked) return;
+        $(hdn).val('-1');
+        find(t, function (d) {
+            var m = $.grep(d, function (item) { return item.Value.split(' - ').pop().toUpperCase() == t.toUpperCase(); });
+            if (m.length == 1) { picked = m[0].Value; $(box).val(m[0].Value); $(hdn).val(m[0].ID); }
+        });
+    });
+})();
+</script>
     <asp:Button ID="btnEditDeliverToLocation" Text="Edit deliver to location" runat="server" OnClick="btnEditLocationDeliverTo_Click" />
     <asp:HiddenField ID="hdnDeliverToRazonSocial" runat="server" />
     <asp:HiddenField ID="hdnDeliverToTaxId" runat="server" />
