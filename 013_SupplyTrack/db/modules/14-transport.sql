@@ -1426,13 +1426,13 @@ CREATE TABLE IF NOT EXISTS ST_RelPackingListDetailRelCargoReleaseDetailReception
   PRIMARY KEY (IdPackingListDetail, IdRelCargoReleaseDetailReceptionDetail)
 );
 -- a cross-docking bill of lading: BL-13002 leaves the warehouse PLANTA01 (9003), where CR-16901 (16-cargo.sql) holds 10 of
--- part 901 received in REC-9001, for the customer's plant CLN01 (1201) in the trailer CAJA-13-002 (PL-13002), empty:
+-- part 901 received in REC-9001, for the customer's plant CLN01 (1201, its final location) in the trailer CAJA-13-002 (PL-13002), empty:
 -- Pop_SearchNotShippedMerchandise, opened from DocumentoTransporte.aspx?IdDocumentoTransporte=13002 with the trailer
 -- picked, lists what the cargo releases of its shipper's location hold and reships the lines picked into the trailer; with
 -- no equipment picked (cross-docking), the equipment those cargo releases cross-dock: PL-9001 by CR-16901 to CLN01
 INSERT IGNORE INTO ST_DocumentoTransporte (IdDocumentoTransporte, IdCompania, Guia1, TipoTransporte, IdTipoTransporte, TipoOperacion,
-  IdTransportista, IdRutaLogistica, IdMoneda, FechaSalida, FechaETA, TotalCollect, TotalPrepaid, CreatedBy, DateCreated, Activo) VALUES
-  (13002, 1, 'BL-13002', 'Terrestre', 3, 1, 9003, 1501, 1902, '2026-12-12 08:00:00', '2026-12-12 18:00:00', 0, 0, 'admin', '2026-12-11 10:00:00', 1);
+  IdTransportista, IdRutaLogistica, IdEntidadFinal, IdUbicacionFinal, IdMoneda, FechaSalida, FechaETA, TotalCollect, TotalPrepaid, CreatedBy, DateCreated, Activo) VALUES
+  (13002, 1, 'BL-13002', 'Terrestre', 3, 1, 9003, 1501, 901, 1201, 1902, '2026-12-12 08:00:00', '2026-12-12 18:00:00', 0, 0, 'admin', '2026-12-11 10:00:00', 1);
 INSERT IGNORE INTO ST_UbicacionesXDocumentoTransporte (IdDocumentoTransporte, Tipo, IdEntidad, IdUbicacion) VALUES
   (13002, 'E', 1, 9003), (13002, 'R', 901, 1201);
 INSERT IGNORE INTO ST_PackingList (IdPackingList, IdCompany, IdTransportDocument, PackingListNumber, IdEquipmentType, EquipmentNumber, Active) VALUES
