@@ -29,7 +29,7 @@ ALTER TABLE Settings ADD COLUMN IF NOT EXISTS RestrictLocationsByUserInCrossDock
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS TimeRefreshCOM INT NOT NULL DEFAULT 60000;
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS LastCargoOrderScan INT NOT NULL DEFAULT 10;
 -- A cargo release's own data (Pag_AddCargoRelease): carrier, PRO and tracking numbers, driver, customer, weight and
--- packages, transport type, currency, route, ITN, remarks, who made it, its status (A open, F closed) and operation
+-- packages, transport type, currency, route, ITN, remarks, who made it, its status (O open, F closed: Pag_AddCargoRelease, FacturaBLL) and operation
 ALTER TABLE CargoRelease
   ADD COLUMN IF NOT EXISTS Login VARCHAR(50) NULL,
   ADD COLUMN IF NOT EXISTS IdTransportSupplier INT NOT NULL DEFAULT -1,
@@ -51,7 +51,7 @@ ALTER TABLE CargoRelease
   ADD COLUMN IF NOT EXISTS TipoOperacion CHAR(1) NULL,
   ADD COLUMN IF NOT EXISTS IdentificadorTransporte VARCHAR(50) NULL,
   ADD COLUMN IF NOT EXISTS Remarks VARCHAR(1000) NULL,
-  ADD COLUMN IF NOT EXISTS DocumentStatus CHAR(1) NOT NULL DEFAULT 'A',
+  ADD COLUMN IF NOT EXISTS DocumentStatus CHAR(1) NOT NULL DEFAULT 'O',
   ADD COLUMN IF NOT EXISTS ReShipped TINYINT(1) NOT NULL DEFAULT 0;
 UPDATE CargoRelease SET Login = 'admin', PRONumber = CONCAT('PRO-', IdCargoRelease), TipoOperacion = '1' WHERE IdCargoRelease IN (9001, 9002) AND Login IS NULL;
 -- The locations a cargo release goes to (RelCargoReleaseDestinationDAL)

@@ -99,7 +99,7 @@
     Entry number <asp:TextBox ID="txtEntryNumber" runat="server" />
     <asp:Label ID="lblSerieInvoice" runat="server" />
     <asp:TextBox ID="txtSerieInvoice" runat="server" />
-    Status <asp:RadioButtonList ID="rblStatus" runat="server"><asp:ListItem Value="" Text="*" Selected="True" /><asp:ListItem Value="A" /><asp:ListItem Value="F" /></asp:RadioButtonList>
+    Status <asp:RadioButtonList ID="rblStatus" runat="server"><asp:ListItem Value="" Text="*" Selected="True" /><asp:ListItem Value="O" /><asp:ListItem Value="F" /></asp:RadioButtonList>
     ITN <asp:TextBox ID="txtITN" runat="server" />
     Invoice date <asp:TextBox ID="txtInvoiceDate" runat="server" />
     <dramcale:Calendar ID="calInvoiceDate" runat="server" DatePickerMode="true" TextBoxId="txtInvoiceDate" />
