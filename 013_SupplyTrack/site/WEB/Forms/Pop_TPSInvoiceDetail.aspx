@@ -31,7 +31,7 @@
     <asp:Label ID="lblInfoAnnexDescription" runat="server" />
     <asp:Label ID="lblInfoServiceDescripcion" runat="server" />
     <div id="divContract" runat="server"></div>
-    Add contract <asp:TextBox ID="txtAddContract" runat="server" />
+    Add contract <asp:TextBox ID="txtAddContract" runat="server" /><input type="button" value="..." onclick="OpenWindowSearchContract()" />
     <asp:HiddenField ID="hdnAddIdContract" runat="server" Value="0" />
     Auto comp buyer <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
     <obougrid:Grid ID="grdTaxes" runat="server" AutoGenerateColumns="false" Onupdate="grdTaxes_update">
