@@ -354,7 +354,7 @@ INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Desc
   VALUES (92754, 92754, 'UBPROV2754', 'Planta Laminados del Norte', 'Av. Constitución 100', 'Monterrey', 'Nuevo León', '64000', 1, 193, 1921, 1931);
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, FechaFactura, Tipo, Compra, IdProveedor, IdUbicacionProveedor,
   IdUbicacion, IdIncoterm, IdFormaPago, TipoCambio, FactorMoneda, ValorMateriales, Subtotal, Impuestos, Total, ValorDolar, NoControl, Login, IdUbicacionCliente)
-  VALUES (2754, 'AN-2754', 1, 1902, '2026-10-15', 'C', 1, 92754, 92754, 1, 27542, 10302, 1, 1, 1500, 1500, 240, 1740, 1740, 'CTRL-2754', 'admin', 1);
+  VALUES (2754, 'AN-2754', 1, 1902, '2026-10-15', 'C', 1, 92754, 92754, 1, 27542, 27541, 1, 1, 1500, 1500, 240, 1740, 1740, 'CTRL-2754', 'admin', 1);
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, IdUMC, PrecioUnitario, Importe, Impuesto, Total, Descripcion) VALUES
   (2754, 2754, 1, 901, 100, 102, 12.5, 1250, 200, 1450, 'Lamina de acero'),
   (2755, 2754, 2, 902, 1000, 102, 0.25, 250, 40, 290, 'Tapon plastico');

@@ -538,9 +538,9 @@ INSERT IGNORE INTO ST_ReleaseDetail (IdReleaseDetail, IdRelease, IdReleaseDetail
   (53400, 53400, -1, 1, '2026-12-05', 20, 20, 1, 'C', '2026-12-05', 20, 'admin');
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, Activo,
   IdProveedor, IdUbicacionProveedor, IdCliente, IdUbicacionCliente, IdUbicacion, IdEntidadDestino, IdIncoterm, EmisorIdPais,
-  ReceptorIdPais, IndicadorEstado, ModoCreacion, Login, ValorMateriales, Subtotal, Total) VALUES
-  (53403, 'FAC-53403', 1, 2, 0, '2026-12-06', 'F', 1, 1, 9001, 9001, 1, 1, 1, 1, 1, 193, 193, 'O', 'F', 'admin', 400, 400, 400),
-  (53404, 'FAC-53404', 1, 2, 0, '2026-12-06', 'F', 1, 1, 9001, 9001, 1, 1, 1, 1, 1, 193, 193, 'O', 'F', 'admin', 1200, 1200, 1200);
+  ReceptorIdPais, IndicadorEstado, ModoCreacion, Login, ValorMateriales, Subtotal, Total, IdFormaPago) VALUES
+  (53403, 'FAC-53403', 1, 1902, 0, '2026-12-06', 'F', 1, 1, 9001, 9001, 1, 1, 1, 1, 27542, 193, 193, 'O', 'F', 'admin', 400, 400, 400, 27541),
+  (53404, 'FAC-53404', 1, 1902, 0, '2026-12-06', 'F', 1, 1, 9001, 9001, 1, 1, 1, 1, 27542, 193, 193, 'O', 'F', 'admin', 1200, 1200, 1200, 27541);
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, IdUMC, PrecioUnitario, Importe, Total, Descripcion) VALUES
   (53403, 53403, 10, 52772, 10, 70703, 40, 400, 400, 'Lamina rolada'),
   (53404, 53404, 10, 52772, 30, 70703, 40, 1200, 1200, 'Lamina rolada');
