@@ -11,7 +11,8 @@
 // invoice's lines; a pedimento deleted on Prepedimento (its delete button's postback) is kept as deleted, with its
 // invoices given back; a traffic picked on an open pedimento shows the lines of its invoices no other pedimento holds,
 // and the items linked to a partida without their Sec kept are listed to unlink, each under its partida's number; a
-// consolidated pedimento opened again lists its stored remittances.
+// consolidated pedimento opened again lists its stored remittances; a partida made from items, edited in
+// Pop_PartidasXPedimento (its description and its countries' codes shown), is stored with its items.
 using System.Collections.Generic;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
@@ -425,6 +426,41 @@ namespace SupplyTrack.Tests.Modules
             c.Post(new Dictionary<string, string> { { "btnContinueBankFields", "x" } });
             Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM GT_PagoPedimentoSAAIM3 WHERE IdPrepedimento = 52601"
                 + " AND LineaCaptura = 'LC134000222' AND PagoTotal = 1500.25")));
+        }
+
+        [Fact]
+        public void PartidaMadeFromItemsIsEditedAndStoredWithItsItems()
+        {
+            // pedimento 603's items become its partidas (Prepedimento's Create partidas): none picked a rate type
+            var c = new SiteClient(site);
+            c.Get("/Formas/Prepedimento.aspx?IdPrepedimento=603&IdTipoOperacion=1");
+            c.Post(new Dictionary<string, string> { { "btnCreatePartidas", "x" } });
+            string idPartida = System.Convert.ToString(Scalar("SELECT IdPartida FROM GT_PartidasXPedimentoSAAIM3 WHERE IdPrepedimento = 603"
+                + " AND Fraccion = '72091601'"));
+            Assert.NotEqual("", idPartida);
+            // Ver partidas, Edit partida on the first one (72091601): its description box holds the partida's description, and
+            // the country lists show each country's code
+            c.Get("/WEB/Forms/Pop_PartidasXPedimento.aspx?IdPrepedimento=603");
+            c.Post(new Dictionary<string, string> { { "btnEditPartida", "Edit partida" } });
+            string box = System.Text.RegularExpressions.Regex.Match(c.Html, "<textarea[^>]*txtaDescripcion[^>]*>(.*?)</textarea>",
+                System.Text.RegularExpressions.RegexOptions.Singleline).Groups[1].Value;
+            Assert.Equal("Lámina de acero rolada en frío", System.Net.WebUtility.HtmlDecode(box).Trim());
+            string countries = System.Text.RegularExpressions.Regex.Match(c.Html, "name=\"[^\"]*ddlPaisVendedorComprador\".*?</select>",
+                System.Text.RegularExpressions.RegexOptions.Singleline).Value;
+            Assert.Matches("<option[^>]*value=\"2\">USA</option>", countries);
+            // typed: the description, Sub 0, Vinc 0, valor agregado 12.50, the countries 2 (USA), the unit Kilo; Update partida
+            c.Post(new Dictionary<string, string> { { "txtaDescripcion", "Lámina rolada en frío, calibre 18" }, { "txtSub", "0" }, { "txtVinc", "0" },
+                { "txtValorAgregado", "12.50" }, { "ddlPaisVendedorComprador", "2" }, { "ddlPaisOrigenDestino", "2" }, { "ddlUMC", "10325" },
+                { "btnUpdatePartida", "Update partida" } });
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM GT_PartidasXPedimentoSAAIM3 WHERE IdPartida = " + idPartida
+                + " AND Descripcion = 'Lámina rolada en frío, calibre 18' AND ValorAgregado = 12.50 AND Subdivision = '0' AND Vinculacion = '0'"
+                + " AND IdPaisVendedorComprador = 2 AND IdPaisOrigenDestino = 2 AND IdUMC = 10325")));
+            // its item carries the partida's subdivision, link and rate type (the general rate, none picked)
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM GT_DetallePrepedimento WHERE IdPartida = " + idPartida
+                + " AND IdDetallePrepedimento = 603 AND Subdivision = 0 AND Vinculacion = 0 AND Identificador = 'I'")));
+            // the grid lists it again, not in edit
+            Assert.Contains("Lámina rolada en frío, calibre 18", System.Net.WebUtility.HtmlDecode(c.Html));
+            Assert.DoesNotContain("btnUpdatePartida", c.Html);
         }
     }
 }

@@ -7,7 +7,8 @@
 // dates, and a new one of January to March for supplier 9001 and patent 3901 is saved with pedimento 6000901; a SAAI M3
 // file of a new pedimento 6000921, uploaded in TransferenciaSAAIM3 for the customs broker AA3420, is imported (its partidas,
 // identifiers, contributions and invoice stored) and the pedimento opens in Prepedimento; DODA 401 is found in
-// Pag_SearchDODA and prints with its QR and its e.firma's certificate number; DODA 402 sent gets the SAT's ticket.
+// Pag_SearchDODA and prints with its QR and its e.firma's certificate number; DODA 402 sent gets the SAT's ticket; an ERR
+// file's desist of a consolidated pedimento is stored as its concentrate's acknowledgement.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -338,6 +339,28 @@ namespace SupplyTrack.Tests.Modules
             using (var response = (HttpWebResponse)request.GetResponse())
             using (var reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
                 return reader.ReadToEnd();
+        }
+
+        [Fact]
+        public void AnErrFileDesistingAConsolidatedPedimentoStoresItsConcentratesAcknowledgement()
+        {
+            Scalar("UPDATE GT_Prepedimento SET ElectronicAcknowledge = NULL, ElectronicAcknowledgePedComplete = NULL WHERE IdPrepedimento = 1310");
+            var cookies = new CookieContainer();
+            string html = Send(cookies, "/WEB/Public/SignIn.aspx?company=1&login=admin&hash=C063C70BEB61708E9C54129EC4ED0762BDCA34B9&auto=true", null, null);
+            html = Send(cookies, "/Formas/TransferenciaSAAIM3.aspx", null, null);
+            html = Send(cookies, "/Formas/TransferenciaSAAIM3.aspx", Form(html, new Dictionary<string, string>
+                { { "txtNumEntidadDespacho", "AA3420" }, { "btnValEntidadDespacho", "Validate" } }), null);
+            html = Send(cookies, "/Formas/TransferenciaSAAIM3.aspx", Form(html, new Dictionary<string, string>
+                { { "ddlAttachmentType", "75" }, { "__EVENTTARGET", Regex.Match(html, "name=\"([^\"]*\\$ddlAttachmentType)\"").Groups[1].Value } }), null);
+            html = Send(cookies, "/Formas/TransferenciaSAAIM3.aspx", Form(html, new Dictionary<string, string>
+                { { "ddlAttachmentType", "75" }, { "ddlPatente", "3901" }, { "__EVENTTARGET", Regex.Match(html, "name=\"([^\"]*\\$ddlPatente)\"").Groups[1].Value } }), null);
+            html = Send(cookies, "/Formas/TransferenciaSAAIM3.aspx", Form(html, new Dictionary<string, string>
+                { { "ddlAttachmentType", "75" }, { "ddlPatente", "3901" }, { "ddlAduana", "240" }, { "btnSubirArchivo", "Transfer" } }),
+                Tuple.Create(Regex.Match(html, "name=\"([^\"]*\\$txtUploadFile)\"").Groups[1].Value, "m3901310.err", "F6001310DESISTIO\r\n"));
+            Assert.Contains("6001310", html);
+            // consolidated (Consolidated = 1): the signature is the concentrate's, the simple pedimento's stays empty
+            Assert.Equal("DESISTIO", Scalar("SELECT ElectronicAcknowledge FROM GT_Prepedimento WHERE IdPrepedimento = 1310"));
+            Assert.Equal(DBNull.Value, Scalar("SELECT ElectronicAcknowledgePedComplete FROM GT_Prepedimento WHERE IdPrepedimento = 1310"));
         }
     }
 }

@@ -16,7 +16,8 @@
 // invoice FV-54401, picked in OldFacturas, prints (ImpresionDocumentos' Continuar) with its line; purchase INV-10931, saved
 // without its customer, opens its transport documents from OldFacturas with the company as customer; purchase INV-A902
 // makes its order from OldFacturas (Generar orden), its lines linked to it, and the order's notice is logged; the
-// purchase invoices report opened with the company's default interval "Semana actual" lists only this week's invoices.
+// purchase invoices report opened with the company's default interval "Semana actual" lists only this week's invoices;
+// Delete all serie on an invoice line empties its serial numbers, the new and the stored ones.
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using MySqlConnector;
@@ -380,6 +381,28 @@ namespace SupplyTrack.Tests.Modules
                 Scalar("UPDATE Settings SET IntervalDefaultPurchaseInvoice = NULL WHERE IdCompany = 1");
                 Scalar("DELETE FROM Factura WHERE IdFactura IN (10951, 10952)");
             }
+        }
+
+        [Fact]
+        public void DeleteAllSerieEmptiesTheSerialNumbersOfAnInvoiceLine()
+        {
+            Scalar("DELETE FROM FacturaDetalleNumerosSerie WHERE IdDetalleFactura = 16011");
+            var c = new SiteClient(site);
+            // a line not saved yet: three serial numbers added, Delete all serie, one more added -> only that one listed
+            c.Get("/WEB/Forms/Pop_AddEditInvoiceItem.aspx?IdInvoice=16011&idInvoiceDetail=16011");
+            foreach (string serial in new[] { "SN-T-1", "SN-T-2", "SN-T-3" })
+                c.Post(new Dictionary<string, string> { { "TxtSeries", serial }, { "ButtonAddSerie", "Add serie" } });
+            Assert.Contains("SN-T-3", c.Html);
+            c.Post(new Dictionary<string, string> { { "ButtonDeleteAllSerie", "Delete all serie" } });
+            c.Post(new Dictionary<string, string> { { "TxtSeries", "SN-T-4" }, { "ButtonAddSerie", "Add serie" } });
+            Assert.Contains("SN-T-4", c.Html);
+            Assert.DoesNotContain("SN-T-1", c.Html);
+            // a saved line's serial numbers: Delete all serie deletes its rows
+            Scalar("INSERT INTO FacturaDetalleNumerosSerie (IdDetalleFactura, IdParte, SerialNumber) VALUES (16011, 9001, 'SN-T-5'), (16011, 9001, 'SN-T-6')");
+            c.Get("/WEB/Forms/Pop_AddEditInvoiceItem.aspx?IdInvoice=16011&idInvoiceDetail=16011");
+            Assert.Contains("SN-T-6", c.Html);
+            c.Post(new Dictionary<string, string> { { "ButtonDeleteAllSerie", "Delete all serie" } });
+            Assert.Equal(0L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM FacturaDetalleNumerosSerie WHERE IdDetalleFactura = 16011")));
         }
     }
 }

@@ -7,7 +7,8 @@
 // release, a storage reception and a service order; an order's lines listed by Out_AddPurchaseInvoiceDetails are billed to a
 // purchase invoice; a service order's lines become a BL's charges
 // (Pop_ConsultingServiceOrders), and a BL's service orders become a purchase invoice (Pag_PurchaseInvoiceOrderServiceBL);
-// a TPS invoice is found by the service number and annex of its lines only.
+// a TPS invoice is found by the service number and annex of its lines only; an SCM invoice stored inactive is found on
+// Pag_SearchSCMInvoice with Active unticked and not with it ticked.
 using System;
 using System.Collections.Generic;
 using System.Net;
@@ -363,6 +364,33 @@ namespace SupplyTrack.Tests.Modules
             Assert.False(found("SRV-ALM", ""));
             Assert.True(found("", "10301"));
             Assert.False(found("", "10302"));
+        }
+
+        [Fact]
+        public void AnInactiveScmInvoiceIsFoundWithActiveUnticked()
+        {
+            Scalar("DELETE FROM Factura WHERE NumeroFactura = 'SCM-OFF11'");
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_AddPurchaseInvoice.aspx?SCM=1");
+            c.Post(new Dictionary<string, string> { { "txtSupplierLocation", "UBPROV001" }, { "btnValidateSupplierLocation", "Ok" } });
+            c.Post(new Dictionary<string, string> { { "txtCustomerLocation", "MTY01" }, { "btnValidateCustomerLocation", "Ok" } });
+            c.Post(new Dictionary<string, string> { { "txtDestinationLocation", "MTY01" }, { "btnValidateDestination", "Ok" } });
+            DateTime today = DateTime.Today;
+            c.Post(new Dictionary<string, string> {
+                { "txtInvoiceNumber", "SCM-OFF11" }, { "txtSerie", "A" }, { "txtInvoiceDate", today.ToString("dd/MM/yyyy") },
+                { "dteInvoice", today.ToString("yyyy-MM-dd") }, { "cmbCurrency", "2" }, { "txtCurrencyFactor", "1" },
+                { "txtCurrencyChange", "17.25" }, { "cmbPaymentTerms", "10302" }, { "txtAdvances", "0" },
+                { "txtObservations", "Flete inactivo" }, { "chkActive", "" }, { "btnAply", "Ok" } });
+            Assert.Equal(0, Convert.ToInt32(Scalar("SELECT Activo FROM Factura WHERE NumeroFactura = 'SCM-OFF11' AND Tipo = 'S'")));
+
+            var s = new SiteClient(site, culture: "en-US");
+            s.Get("/WEB/Forms/Pag_SearchSCMInvoice.aspx");
+            s.Post(new Dictionary<string, string> { { "txtSCMInvoiceNumber", "SCM-OFF11" }, { "chkActive", "" }, { "btnSearch", "Ok" } });
+            Assert.Contains(">SCM-OFF11<", s.Html);          // Active unticked: the inactive invoice
+            s.Post(new Dictionary<string, string> { { "txtSCMInvoiceNumber", "SCM-OFF11" }, { "chkActive", "on" }, { "btnSearch", "Ok" } });
+            Assert.DoesNotContain(">SCM-OFF11<", s.Html);    // Active ticked: not it
+            s.Post(new Dictionary<string, string> { { "txtSCMInvoiceNumber", "SCM-110" }, { "chkActive", "on" }, { "btnSearch", "Ok" } });
+            Assert.Contains(">SCM-1101<", s.Html);           // the active ones still found
         }
     }
 }

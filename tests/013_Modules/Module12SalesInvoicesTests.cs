@@ -5,7 +5,9 @@
 // folio is below its initial one gets the page's own message; a loaded CFDI is completed on Pag_CompleteInvoiceCFDI as a purchase
 // invoice in the peso of the CFDIs and the page shows its lines again; a sales order's line added to a sale invoice through its
 // items grid is stored with its order link and listed again when the invoice is opened; the sale invoices whose CFDI is
-// loaded are found on Pag_SearchSaleInvoiceCFDI by their number and by their dates.
+// loaded are found on Pag_SearchSaleInvoiceCFDI by their number and by their dates; on Pag_SaleCarrierSelection the
+// lines of the open cargo releases are listed by the cargo release typed, all with none, and only authorized ones when asked;
+// a deliver-to location picked on a sale invoice is stored, shown when the invoice is opened again and kept by a second Aplicar.
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using MySqlConnector;
@@ -155,6 +157,61 @@ namespace SupplyTrack.Tests.Modules
             var c = ApplyFolios(site, "900", "100", "TSX");
             Assert.False(string.IsNullOrEmpty(Label(c, "lblMessages")));
             Assert.Equal(0L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_FoliosCFD WHERE Serie = 'TSX'")));
+        }
+
+        static string CargoReleaseGrid(SiteClient c)
+        {
+            return Regex.Match(c.Html, "id=\"ctl00_ContentPlaceHolder1_grdCarrierCargoRelease\".*?</table>", RegexOptions.Singleline).Value;
+        }
+
+        [Fact]
+        public void ACargoReleaseLineIsListedForItsCarrierChoice()
+        {
+            var c = new SiteClient(site, culture: "en-US");
+            c.Get("/WEB/Forms/Pag_SaleCarrierSelection.aspx");
+            // pickup type Cargo release, CR-54400 typed in the cargo release box and validated, Apply filter cargo release
+            c.Post(new Dictionary<string, string> { { "rblPickupType", "CargoRelease" } }, "rblPickupType");
+            c.Post(new Dictionary<string, string> { { "scCargoRelease$txtReferenceNumber", "CR-54400" }, { "scCargoRelease$ValidateButton", "Ok" } });
+            c.Post(new Dictionary<string, string> { { "btnApplyFilterCargoRelease", "Apply filter cargo release" } });
+            var grid = CargoReleaseGrid(c);
+            Assert.Contains("<td>54400</td>", grid);
+            Assert.Contains(">CR-54400<", grid);
+            Assert.Contains(">Lamina rolada<", grid);
+            Assert.DoesNotContain(">CR-54401<", grid);
+            // with no cargo release given: every open cargo release's lines, not the closed CR-53901's
+            c.Post(new Dictionary<string, string> { { "scCargoRelease$txtReferenceNumber", "" }, { "scCargoRelease$hdnObjectId", "" },
+                { "btnApplyFilterCargoRelease", "Apply filter cargo release" } });
+            grid = CargoReleaseGrid(c);
+            Assert.Contains(">CR-54400<", grid);
+            Assert.Contains(">CR-54401<", grid);
+            Assert.DoesNotContain(">CR-53901<", grid);
+            // only the authorized ones (Only editable cargo release): CR-54400's line is not authorized
+            c.Post(new Dictionary<string, string> { { "chkOnlyEditableCargoRelease", "on" }, { "btnApplyFilterCargoRelease", "Apply filter cargo release" } });
+            Assert.DoesNotContain(">CR-54400<", CargoReleaseGrid(c));
+        }
+
+        [Fact]
+        public void ADeliverToPickedAppliedReopenedAndAppliedAgainKeepsItsLocation()
+        {
+            Scalar("DELETE FROM Factura WHERE NumeroFactura = 'FV-TEST-DT'");
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_AddSaleInvoice.aspx");
+            c.Post(new Dictionary<string, string> { { "txtCustomerLocation", "CLN01" }, { "btnValidateCustomerLocation", "OK" } });
+            c.Post(new Dictionary<string, string> { { "txtDestinationLocation", "CLN01" }, { "btnValidateDestination", "OK" } });
+            var terms = Regex.Match(c.Html, "<select[^>]*cmbPaymentTerms\"[^>]*>.*?<option[^>]*value=\"(-1)\"[^>]*>[^<]*</option>\\s*<option[^>]*value=\"([^\"]+)\"", RegexOptions.Singleline).Groups[2].Value;
+            // the deliver-to box's pick of CLN01 (Customer.asmx GetListCustomerLocation) puts location 1201 in hdnDeliverTo
+            c.Post(new Dictionary<string, string> { { "txtInvoiceNumber", "FV-TEST-DT" }, { "ddlInvoiceType", "V" }, { "txtInvoiceDate", "11/12/2026" },
+                { "cmbCurrency", "2" }, { "txtCurrencyFactor", "1" }, { "txtCurrencyChange", "17.5" }, { "cmbPaymentTerms", terms },
+                { "cmbIncoterm", "1" }, { "txtAdvances", "0" }, { "txtAutoCompleteAdd", "admin" }, { "hfdId", "admin" }, { "hfdName", "admin" },
+                { "chkActive", "on" }, { "txtDeliverTo", "CL901 - CLN01" }, { "hdnDeliverTo", "1201" }, { "btnApply", "OK" } });
+            var id = System.Convert.ToInt32(Scalar("SELECT IdFactura FROM Factura WHERE NumeroFactura = 'FV-TEST-DT' AND Compra = 0 AND IdDeliverTo = 1201"));
+            // opened again: the deliver-to shown is the location, its id kept in hdnDeliverTo
+            c.Get("/WEB/Forms/Pag_AddSaleInvoice.aspx?IdInvoice=" + id);
+            Assert.Matches("id=\"ctl00_ContentPlaceHolder1_hdnDeliverTo\" value=\"1201\"", c.Html);
+            Assert.Contains("value=\"Cliente Norte, S.A. de C.V.\"", c.Html);
+            // applied again with nothing changed in the box: the location stays
+            c.Post(new Dictionary<string, string> { { "btnApply", "OK" } });
+            Assert.Equal(1201, System.Convert.ToInt32(Scalar("SELECT IdDeliverTo FROM Factura WHERE IdFactura = " + id)));
         }
     }
 }

@@ -3,7 +3,7 @@
 // RutasLogisticas is stored and found by ConsultarRutaLogistica; a surcharge rate typed in Pag_SurchargeRate is stored,
 // and a month that already has one gets the page's own message; a value rate whose period overlaps another is refused;
 // a line typed into a quote over a logistic route is stored and listed; ConsultarRutaLogistica finds a route by the
-// cities picked as origin and destination.
+// cities picked as origin and destination; Pag_CopyFreightQuotation finds a carrier's rate tables by the equipment type picked.
 using System.Collections.Generic;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
@@ -145,6 +145,20 @@ namespace SupplyTrack.Tests.Modules
                 { "txtCdDestino", "Monterrey" }, { "txtIdCdDestino", "1931" }, { "btnBuscar", "OK" } });
             Assert.Contains("RL-1502", s.Html);
             Assert.DoesNotContain("RL-1501", s.Html);
+        }
+
+        [Fact]
+        public void ACarriersRateTablesAreFoundByTheEquipmentTypePicked()
+        {
+            string equipment = "53TR", found = "TAB-1502", notFound = "TAB-1501";
+            var c = new SiteClient(site, culture: "en-US");
+            c.Get("/WEB/Forms/Pag_CopyFreightQuotation.aspx");
+            c.Post(new Dictionary<string, string> { { "seTransportSupplier$txtReferenceNumber", "TRANS001" }, { "seTransportSupplier$ValidateButton", "Ok" } });
+            string idEquipment = System.Text.RegularExpressions.Regex.Match(c.Html, "<option[^>]*value=\"(\\d+)\"[^>]*>" + equipment + "</option>").Groups[1].Value;
+            c.Post(new Dictionary<string, string> { { "ddlTransportType", "3" }, { "ddlEquipmentType", idEquipment },
+                                                         { "txtInitialDate", "01/01/2026" }, { "txtFinalDate", "12/31/2026" }, { "btnSearch", "Search" } });
+            Assert.Contains(found, c.Html);
+            Assert.DoesNotContain(notFound, c.Html);
         }
     }
 }

@@ -5,7 +5,8 @@
 // the carrier page's pickup requests for two release events open in Pop_PickupRequest by their own ids; a closed order's
 // invoice moved to another carrier asks for the exception (cause, factor, observations) and, applied, takes the new carrier.
 // Two seals typed into a new cargo order's Sellos dialog are stored with its container; a final destination picked from
-// the cargo order's list gives its postal code, city, state and country, and the order keeps them.
+// the cargo order's list gives its postal code, city, state and country, and the order keeps them; an open cargo release
+// is found by the open status and not by the closed one.
 using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
@@ -168,6 +169,19 @@ namespace SupplyTrack.Tests.Modules
             c.Post(new Dictionary<string, string> { { "btnAplicarEditarDestino", "x" } });
             c.Post(new Dictionary<string, string> { { "btnAplicar", "x" } });
             Assert.Equal("1931/1921/193/64000", (string)Scalar("SELECT CONCAT(DFCiudad, '/', DFEstado, '/', DFPais, '/', DFCodigoPostal) FROM CargoOrder WHERE IdCargoOrder = 2"));
+        }
+
+        [Fact]
+        public void OpenCargoReleasesAreFoundByTheOpenStatus()
+        {
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_SearchCargoRelease.aspx");
+            c.Post(new Dictionary<string, string> { { "rblStatus", "O" }, { "txtCargoReleaseNumber", "CR-16901" }, { "btnSearch", "x" } });
+            Assert.Contains("CR-16901", c.Html);
+            c.Get("/WEB/Forms/Pag_SearchCargoRelease.aspx");
+            c.Post(new Dictionary<string, string> { { "rblStatus", "F" }, { "txtCargoReleaseNumber", "CR-16901" }, { "btnSearch", "x" } });
+            Assert.DoesNotContain(">CR-16901<", c.Html);
+            Assert.Equal("O", Scalar("SELECT DocumentStatus FROM CargoRelease WHERE IdCargoRelease = 9001"));
         }
     }
 }
