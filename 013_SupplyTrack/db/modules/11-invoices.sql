@@ -296,11 +296,14 @@ INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Desc
   (1101, 9003, 'TRANS001-MTY', 'Transportes Rápidos Monterrey', 'Av. Constitución 100', 'Monterrey', 'Nuevo León', '64000', 193, 1);
 INSERT IGNORE INTO ST_TaxXLocation (IdLocation, IdTax, IsDefault) VALUES (1101, 1, 1);
 -- The office of the seeded TPS invoices' supplier (PROV101) that bills them to the Monterrey plant: the TPS line popup takes
--- the taxes of the invoice's supplier location
+-- the taxes of the invoice's supplier location, and hands the location's id as the supplier of the contract search
+-- (Pop_SearchContract): the office bears its entity's id (as UBPROV001 does), and PROV101 has contract CT-1101
 INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Descripcion, Domicilio, Ciudad, Estado, CP, IdPais, Activo) VALUES
-  (1102, 9101, 'UBPROV101', 'Logística Global del Bajío Laredo', 'Av. Héroes 20', 'Nuevo Laredo', 'Tamaulipas', '88000', 193, 1);
-INSERT IGNORE INTO ST_TaxXLocation (IdLocation, IdTax, IsDefault) VALUES (1102, 1, 1);
-UPDATE ST_TPSInvoice SET IdProveedorUbicacion = 1102, IdClienteUbicacion = 1 WHERE IdTPSInvoice IN (9101, 9102) AND IdProveedorUbicacion IS NULL;
+  (9101, 9101, 'UBPROV101', 'Logística Global del Bajío Laredo', 'Av. Héroes 20', 'Nuevo Laredo', 'Tamaulipas', '88000', 193, 1);
+INSERT IGNORE INTO ST_TaxXLocation (IdLocation, IdTax, IsDefault) VALUES (9101, 1, 1);
+UPDATE ST_TPSInvoice SET IdProveedorUbicacion = 9101, IdClienteUbicacion = 1 WHERE IdTPSInvoice IN (9101, 9102) AND IdProveedorUbicacion IS NULL;
+INSERT IGNORE INTO ST_Contratos (IdContrato, IdEntidad, Numero, FechaInicial, FechaFinal, Activo) VALUES
+  (1101, 9101, 'CT-1101', '2026-01-01', '2027-12-31', 1);
 
 -- The amount each tax of an invoice line comes to (FacturaCompraBLL.CalculateServicesDetails/CalculatePartsDetails write it
 -- when the invoice is recalculated: RelFacturaDetalleTaxDAL.Update); ST_TaxXInvoiceDetail is module 10's table
