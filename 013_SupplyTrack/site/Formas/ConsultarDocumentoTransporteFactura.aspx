@@ -21,8 +21,8 @@
     <input type="button" id="btnNuevo2" value="Nuevo 2" runat="server" />
     <asp:Button ID="btnNueva" Text="Nueva" runat="server" />
     <div id="lblExplicacion" runat="server"></div>
-    <input type="radio" id="radGuia" runat="server" name="radBusqueda" />
-    <input type="radio" id="radMaster" runat="server" name="radBusqueda" />
+    <input type="radio" id="radGuia" runat="server" name="radBusqueda" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BLGuiaHouse %>" />
+    <input type="radio" id="radMaster" runat="server" name="radBusqueda" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BLGuiaMaster %>" />
     <input type="text" id="txtNumeroGuia" runat="server" />
     <input type="text" id="txtNumeroMaster" runat="server" />
     <asp:UpdatePanel ID="udpTipoTransporte" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>

@@ -16,8 +16,8 @@
     <input type="button" id="btnNuevoPlantilla2" value="Nuevo plantilla 2" runat="server" />
     <asp:Button ID="btnNueva" Text="Nueva" runat="server" OnClick="btnNueva_Click" />
     <div id="lblExplicacion" runat="server"></div>
-    <input type="radio" id="radGuia" runat="server" name="radBusqueda" />
-    <input type="radio" id="radMaster" runat="server" name="radBusqueda" />
+    <input type="radio" id="radGuia" runat="server" name="radBusqueda" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BLGuiaHouse %>" />
+    <input type="radio" id="radMaster" runat="server" name="radBusqueda" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BLGuiaMaster %>" />
     <input type="text" id="txtNumeroGuia" runat="server" />
     <input type="text" id="txtNumeroMaster" runat="server" />
     Tipos transporte <asp:DropDownList ID="cmbTiposTransporte" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbTiposTransporte_SelectedIndexChanged" />

@@ -40,7 +40,7 @@
     <asp:Label ID="lblErrorR1" runat="server" />
     <input type="button" id="btnNuevo2" value="Nuevo 2" runat="server" />
     <asp:Button ID="btnNueva" Text="Nueva" runat="server" OnClick="btnNueva_Click" CausesValidation="false" />
-    <input type="radio" id="radReferencia" name="radBusqueda" runat="server" />
+    <input type="radio" id="radReferencia" name="radBusqueda" runat="server" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Reference %>" />
     <input type="text" id="txtReferencia" runat="server" />
     <table><tr id="trCampos6" runat="server"><td></td></tr></table>
     Numero pedimento <asp:TextBox ID="txtNumeroPedimento" runat="server" />

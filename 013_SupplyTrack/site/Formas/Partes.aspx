@@ -62,7 +62,7 @@
     <table><tr id="tr15" runat="server"><td></td></tr></table>
     Height <asp:TextBox ID="txtHeight" runat="server" />
     <asp:RangeValidator ID="Rangevalidator1" runat="server" ControlToValidate="txtHeight" MinimumValue="0" MaximumValue="999999999" Type="Double" />
-    <input type="radio" id="rdbInches" runat="server" name="rdbInches" />
+    <input type="radio" id="rdbInches" runat="server" name="rdbInches" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, inches %>" />
     Width <asp:TextBox ID="txtWidth" runat="server" />
     <asp:RangeValidator ID="Rangevalidator2" runat="server" ControlToValidate="txtWidth" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     Length <asp:TextBox ID="txtLength" runat="server" />

@@ -491,8 +491,8 @@
     <dramcale:Calendar ID="Calendar2" runat="server" DatePickerMode="true" TextBoxId="TextBoxEndDateRating" />
     <dramcale:Calendar ID="Calendar1" runat="server" DatePickerMode="true" TextBoxId="TextBoxIniDateRating" />
     <asp:HiddenField ID="txtIdCuenta" runat="server" />
-    <input type="radio" id="rdbTypePart" runat="server" name="rdbType" />
-    <input type="radio" id="rdbTypeModel" runat="server" name="rdbType" />
+    <input type="radio" id="rdbTypePart" runat="server" name="rdbType" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Part %>" />
+    <input type="radio" id="rdbTypeModel" runat="server" name="rdbType" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Model %>" />
     <asp:Button ID="btnGenerar" runat="server" OnClick="btnGenerar_Click" />
     <asp:Button ID="btnClear" Text="Clear" runat="server" OnClick="btnClear_Click" CausesValidation="false" />
     <asp:Button ID="btnConsultarCuenta" Text="Consultar cuenta" runat="server" OnClick="btnConsultarCuenta_Click" CausesValidation="false" />

@@ -65,7 +65,7 @@
     <table><tr id="tr13" runat="server"><td></td></tr></table>
     Height <asp:TextBox ID="txtHeight" runat="server" OnTextChanged="txtHeight_TextChanged" />
     <asp:RangeValidator ID="Rangevalidator1" runat="server" ControlToValidate="txtWidth" MinimumValue="0" MaximumValue="999999999" Type="Double" Text="*" />
-    <input type="radio" id="rdbInches" runat="server" name="rdbInches" />
+    <input type="radio" id="rdbInches" runat="server" name="rdbInches" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, inches %>" />
     Width <asp:TextBox ID="txtWidth" runat="server" />
     <asp:RangeValidator ID="Rangevalidator2" runat="server" ControlToValidate="txtWidth" MinimumValue="0" MaximumValue="999999999" Type="Double" Text="*" />
     Length <asp:TextBox ID="txtLength" runat="server" />
@@ -74,7 +74,7 @@
     Weight <asp:TextBox ID="txtWeight" runat="server" />
     <asp:RequiredFieldValidator ID="reqWeight" runat="server" ControlToValidate="txtWeight" Text="*" />
     <asp:RegularExpressionValidator ID="regexpWeight" runat="server" ControlToValidate="txtWeight" ValidationExpression=".*" Text="*" />
-    <input type="radio" id="rdbPounds" runat="server" name="rdbPounds" />
+    <input type="radio" id="rdbPounds" runat="server" name="rdbPounds" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Pounds %>" />
     <table><tr id="tr15" runat="server"><td></td></tr></table>
     <table><tr id="tr16" runat="server"><td></td></tr></table>
     <asp:Label ID="lblLine" runat="server" />

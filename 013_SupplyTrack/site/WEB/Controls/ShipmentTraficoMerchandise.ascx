@@ -124,8 +124,8 @@
     <asp:Label ID="lblGrossWeightReceived" runat="server" />
     Gross weight received <asp:TextBox ID="txtGrossWeightReceived" runat="server" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidator1" runat="server" ValidationGroup="Merchandise" ControlToValidate="txtReceivedBulks" ValidationExpression="^\d+$" Text="*" />
-    <input type="radio" id="rdbKilos" runat="server" name="PesoBruto" />
-    <input type="radio" id="rdbLibras" runat="server" name="PesoBruto" />
+    <input type="radio" id="rdbKilos" runat="server" name="PesoBruto" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Kilograms %>" />
+    <input type="radio" id="rdbLibras" runat="server" name="PesoBruto" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Pounds %>" />
     <asp:Label ID="lblLocation" runat="server" />
     Location <asp:DropDownList ID="ddlLocation" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredLocation" runat="server" ValidationGroup="Merchandise" ControlToValidate="ddlLocation" InitialValue="-1" Text="*" />

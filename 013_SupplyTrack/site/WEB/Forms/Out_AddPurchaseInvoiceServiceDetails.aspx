@@ -20,8 +20,8 @@
     <asp:HiddenField ID="hdnIdAddService" runat="server" />
     <asp:Label ID="lblInfoAnnexName" runat="server" />
     <input type="hidden" id="hdnIdAnnex" runat="server" />
-    <input type="radio" id="rdbNational" runat="server" name="Origin" />
-    <input type="radio" id="rdbInternational" runat="server" name="Origin" />
+    <input type="radio" id="rdbNational" runat="server" name="Origin" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, National %>" />
+    <input type="radio" id="rdbInternational" runat="server" name="Origin" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, International %>" />
     <input type="hidden" id="hdnON" runat="server" />
     <input type="hidden" id="hdnOI" runat="server" />
     <input type="hidden" id="hdnTN" runat="server" />
@@ -34,8 +34,8 @@
     <input type="hidden" id="hdnIdOI" runat="server" />
     <input type="hidden" id="hdnIdTN" runat="server" />
     <input type="hidden" id="hdnIdTI" runat="server" />
-    <input type="radio" id="rdbOwn" runat="server" name="Owner" />
-    <input type="radio" id="rdbThird" runat="server" name="Owner" />
+    <input type="radio" id="rdbOwn" runat="server" name="Owner" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Own %>" />
+    <input type="radio" id="rdbThird" runat="server" name="Owner" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Third %>" />
     <asp:Label ID="lblInfoAnnexDescription" runat="server" />
     <asp:Label ID="lblInfoServiceDescripcion" runat="server" />
     <asp:TextBox ID="txtAddContract" runat="server" />

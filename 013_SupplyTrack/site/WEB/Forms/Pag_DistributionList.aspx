@@ -15,9 +15,9 @@
             <asp:UpdatePanel ID="UpdatePanelSearch" runat="server"><ContentTemplate>
                 <asp:TextBox ID="txtName" runat="server" />
                 Description <asp:TextBox ID="txtDescription" runat="server" />
-                <input type="radio" id="rdbYes" runat="server" name="rdbActive" checked="true" />
-                <input type="radio" id="rdbNo" runat="server" name="rdbActive" />
-                <input type="radio" id="rdbAll" runat="server" name="rdbActive" />
+                <input type="radio" id="rdbYes" runat="server" name="rdbActive" checked="true" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Yes %>" />
+                <input type="radio" id="rdbNo" runat="server" name="rdbActive" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, No %>" />
+                <input type="radio" id="rdbAll" runat="server" name="rdbActive" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, All %>" />
                 <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" CausesValidation="false" />
                 <table><tr id="trGridResults" runat="server" visible="false"><td>
                     <asp:GridView ID="grdDistributionLists" runat="server" AutoGenerateColumns="false" AllowPaging="true" PageSize="20"

@@ -121,8 +121,8 @@
                 </ContentTemplate></asp:UpdatePanel>
             </td></tr>
             <tr id="trInventoryLevels1" runat="server"><td></td><td>
-                <input type="radio" id="rdbLeadTimeHours" runat="server" name="leadTime" />
-                <input type="radio" id="rdbLeadTimeDays" runat="server" name="leadTime" checked="true" />
+                <input type="radio" id="rdbLeadTimeHours" runat="server" name="leadTime" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Hours %>" />
+                <input type="radio" id="rdbLeadTimeDays" runat="server" name="leadTime" checked="true" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Days %>" />
                 <asp:UpdatePanel ID="udpHoursPerDay" runat="server" UpdateMode="Conditional"><ContentTemplate><asp:Label ID="lblHoursPerDay" runat="server" /></ContentTemplate></asp:UpdatePanel>
                 <asp:CheckBox ID="ckbUpdateConsumptionFromRelease" runat="server" />
             </td></tr>
@@ -158,7 +158,7 @@
                 <asp:RequiredFieldValidator ID="rfvTransitTime" runat="server" ControlToValidate="txtTransitTime" Text="*" ValidationGroup="Location" />
                 <input type="radio" id="rdbStockInTimeUnit" runat="server" name="stockUnit" />
                 <asp:Label ID="lblStockTimeUnit" runat="server" />
-                <input type="radio" id="rdbStockInQuantityUnit" runat="server" name="stockUnit" checked="true" />
+                <input type="radio" id="rdbStockInQuantityUnit" runat="server" name="stockUnit" checked="true" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Quantity %>" />
             </td></tr>
             <tr id="trInventoryLevels6" runat="server"><td></td><td>
                 <asp:TextBox ID="txtHandlingTime" runat="server" Text="0" /><asp:HiddenField ID="hdnHandlingTime" runat="server" />

@@ -33,10 +33,10 @@
     <webc:DropDownListEx ID="DropDownListCurrency" runat="server" />
     <webc:DropDownListEx ID="DropDownListAnnex" runat="server" />
     Service number <asp:TextBox ID="txtServiceNumber" runat="server" />
-    <input type="radio" id="RadioInvoiceStateAll" runat="server" name="RadioInvoiceState" />
-    <input type="radio" id="RadioInvoiceStateActive" runat="server" name="RadioInvoiceState" />
-    <input type="radio" id="RadioInvoiceStateClosed" runat="server" name="RadioInvoiceState" />
-    <input type="radio" id="RadioInvoiceStateCanceled" runat="server" name="RadioInvoiceState" />
+    <input type="radio" id="RadioInvoiceStateAll" runat="server" name="RadioInvoiceState" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, All %>" />
+    <input type="radio" id="RadioInvoiceStateActive" runat="server" name="RadioInvoiceState" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" />
+    <input type="radio" id="RadioInvoiceStateClosed" runat="server" name="RadioInvoiceState" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Closed %>" />
+    <input type="radio" id="RadioInvoiceStateCanceled" runat="server" name="RadioInvoiceState" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Canceled %>" />
     <asp:HiddenField ID="HiddenFieldInvoiceState" runat="server" />
     <asp:Label ID="lblActive" runat="server" />
     Active <asp:CheckBox ID="chkActive" runat="server" />

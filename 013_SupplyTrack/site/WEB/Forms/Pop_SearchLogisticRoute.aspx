@@ -84,7 +84,7 @@
     Servicio <asp:DropDownList ID="cboServicio" runat="server" />
     <asp:DataGrid ID="grdTabuladores" runat="server" Visible="false" />
     <table id="tblEncabezado" runat="server"><tr><td></td></tr></table>
-    <input type="radio" id="radReferencia" runat="server" name="radReferencia" />
+    <input type="radio" id="radReferencia" runat="server" name="radReferencia" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Reference %>" />
     <input type="button" id="btnNuevoTabulador" value="Nuevo tabulador" runat="server" />
     <input type="hidden" id="txtTipoConsulta" runat="server" />
     <input type="button" id="btnNuevo" value="Nuevo" runat="server" />

@@ -20,8 +20,8 @@
             End date <asp:TextBox ID="txtEndDate" runat="server" />
         </td></tr>
         <tr><td></td><td>
-            <input type="radio" id="partSupplier" runat="server" name="type" checked="true" />
-            <input type="radio" id="modelCustomer" runat="server" name="type" />
+            <input type="radio" id="partSupplier" runat="server" name="type" checked="true" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PartSupplier %>" />
+            <input type="radio" id="modelCustomer" runat="server" name="type" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ModelCustomer %>" />
         </td></tr>
         <tr><td>Supplier</td><td>
             <asp:TextBox ID="txtSupplier" runat="server" />

@@ -7,8 +7,8 @@
             <asp:RequiredFieldValidator ID="ReqTipoEmpaque" runat="server" ControlToValidate="ddlTipoEmpaque" InitialValue="-1" Text="*" /></td></tr>
     <tr><td><asp:Label ID="lblPesoBruto" Text="Peso bruto" runat="server" /></td>
         <td><asp:TextBox ID="txtPesoBruto" runat="server" />
-            <input type="radio" id="rdbKilos" name="PesoBruto" runat="server" checked="true" />
-            <input type="radio" id="rdbLibras" name="PesoBruto" runat="server" /></td></tr>
+            <input type="radio" id="rdbKilos" name="PesoBruto" runat="server" checked="true" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Kilograms %>" />
+            <input type="radio" id="rdbLibras" name="PesoBruto" runat="server" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Pounds %>" /></td></tr>
     <tr><td><asp:Label ID="lblCantidad" Text="Cantidad" runat="server" /></td>
         <td><asp:TextBox ID="txtCantidad" runat="server" />
             <asp:RegularExpressionValidator ID="RegCantidad" runat="server" ControlToValidate="txtCantidad" ValidationExpression="^\d+$" Text="*" />

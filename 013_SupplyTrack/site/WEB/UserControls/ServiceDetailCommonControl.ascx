@@ -27,12 +27,12 @@
     <asp:RequiredFieldValidator ID="rfvUnitaryPrice" runat="server" ControlToValidate="txtUnitPrice" Text="*" />
     <asp:RegularExpressionValidator ID="revUnitaryPrice" runat="server" ControlToValidate="txtUnitPrice" ValidationExpression="^\d+(\.\d+)?$" Text="*" />
     <asp:Label ID="lblInfoServiceDescripcion" runat="server" />
-    <input type="radio" id="rdbNational" name="Nationality" runat="server" />
-    <input type="radio" id="rdbInternational" name="Nationality" runat="server" />
+    <input type="radio" id="rdbNational" name="Nationality" runat="server" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, National %>" />
+    <input type="radio" id="rdbInternational" name="Nationality" runat="server" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, International %>" />
     <asp:Label ID="lblInfoAnnexDescription" runat="server" />
     <asp:HiddenField ID="hdnIdAnnex" runat="server" Value="-1" />
-    <input type="radio" id="rdbOwn" name="Ownership" runat="server" />
-    <input type="radio" id="rdbThird" name="Ownership" runat="server" />
+    <input type="radio" id="rdbOwn" name="Ownership" runat="server" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Own %>" />
+    <input type="radio" id="rdbThird" name="Ownership" runat="server" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Third %>" />
     Comments <asp:TextBox ID="txtComments" runat="server" TextMode="MultiLine" />
     Currency <asp:DropDownList ID="ddlCurrency" runat="server" />
     <asp:CompareValidator ID="cvCurrency" runat="server" ControlToValidate="ddlCurrency" ValueToCompare="-1" Operator="NotEqual" Text="*" />

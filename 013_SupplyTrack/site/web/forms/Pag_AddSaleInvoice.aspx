@@ -485,8 +485,8 @@
     <asp:Button ID="btnUpdateUUID" Text="Update UUID" runat="server" OnClientClick="openUpdateUUID(); return false;" />
     <dramflyo:Flyout ID="FlyoutLandedCost" runat="server" />
     <asp:UpdatePanel ID="UpdatePanelLandedCost" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <input type="radio" id="rdbLandedCostPerWeight" runat="server" name="rdbLandedCost" />
-    <input type="radio" id="rdbLandedCostPerCost" runat="server" name="rdbLandedCost" />
+    <input type="radio" id="rdbLandedCostPerWeight" runat="server" name="rdbLandedCost" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Weight %>" />
+    <input type="radio" id="rdbLandedCostPerCost" runat="server" name="rdbLandedCost" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Cost %>" />
     <asp:Button ID="btnLandedCostReport" Text="Landed cost report" runat="server" />
     <dramflyo:Flyout ID="Flyout1" runat="server" />
     <asp:TextBox ID="txtComments" runat="server" />

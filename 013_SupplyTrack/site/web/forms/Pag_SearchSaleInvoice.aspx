@@ -57,10 +57,10 @@
     <webc:DropDownListEx ID="cmbService" runat="server" />
     <asp:Label ID="lblSerieNumber" runat="server" />
     <asp:TextBox ID="txtSerieNumber" runat="server" />
-    <input type="radio" id="RadioInvoiceStateAll" runat="server" name="RadioInvoiceState" />
-    <input type="radio" id="RadioInvoiceStateActive" runat="server" name="RadioInvoiceState" />
-    <input type="radio" id="RadioInvoiceStateClosed" runat="server" name="RadioInvoiceState" />
-    <input type="radio" id="RadioInvoiceStateCanceled" runat="server" name="RadioInvoiceState" />
+    <input type="radio" id="RadioInvoiceStateAll" runat="server" name="RadioInvoiceState" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, All %>" />
+    <input type="radio" id="RadioInvoiceStateActive" runat="server" name="RadioInvoiceState" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" />
+    <input type="radio" id="RadioInvoiceStateClosed" runat="server" name="RadioInvoiceState" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Closed %>" />
+    <input type="radio" id="RadioInvoiceStateCanceled" runat="server" name="RadioInvoiceState" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Canceled %>" />
     <asp:HiddenField ID="HiddenFieldInvoiceState" runat="server" />
     <asp:Label ID="lblSupplierPartNumber" runat="server" />
     <asp:TextBox ID="txtSupplierPartNumber" runat="server" />
