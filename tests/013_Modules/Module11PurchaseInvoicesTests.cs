@@ -8,7 +8,8 @@
 // purchase invoice; a service order's lines become a BL's charges
 // (Pop_ConsultingServiceOrders), and a BL's service orders become a purchase invoice (Pag_PurchaseInvoiceOrderServiceBL);
 // a TPS invoice is found by the service number and annex of its lines only; an SCM invoice stored inactive is found on
-// Pag_SearchSCMInvoice with Active unticked and not with it ticked.
+// Pag_SearchSCMInvoice with Active unticked and not with it ticked; a TPS line takes a contract of its invoice's
+// supplier, offered by the contract search.
 using System;
 using System.Collections.Generic;
 using System.Net;
@@ -391,6 +392,25 @@ namespace SupplyTrack.Tests.Modules
             Assert.DoesNotContain(">SCM-OFF11<", s.Html);    // Active ticked: not it
             s.Post(new Dictionary<string, string> { { "txtSCMInvoiceNumber", "SCM-110" }, { "chkActive", "on" }, { "btnSearch", "Ok" } });
             Assert.Contains(">SCM-1101<", s.Html);           // the active ones still found
+        }
+
+        [Fact]
+        public void ATpsLineTakesAContractOfTheInvoicesSupplier()
+        {
+            Scalar("DELETE FROM ST_TPSInvoiceDetail WHERE IdTPSInvoice = 9101 AND Item = 77");
+            var c = new SiteClient(site);
+            // the TPS line popup hands the invoice's supplier (UBPROV101, PROV101's office) to the contract search
+            c.Get("/WEB/Forms/Pop_TPSInvoiceDetail.aspx?TPSID=9101");
+            var s = new SiteClient(site);
+            s.Get("/WEB/Forms/Pop_TPSInvoiceDetail.aspx?TPSID=9101");
+            s.Get("/WEB/Forms/Pop_SearchContract.aspx?controlClientId=btnContract&val=01/01/2027&filterParam=CT-");
+            Assert.Contains("CT-1101", s.Html);
+            Assert.DoesNotContain("CT-1501", s.Html);   // a carrier's contract, not PROV101's
+            c.Post(new Dictionary<string, string> {
+                { "txtItem", "77" }, { "txtQuantity", "2" }, { "txtServiceNumber", "SRV-MAN" }, { "hdnIdService", "1101" },
+                { "txtUnitPrice", "125" }, { "hdnIdAnnex", "10301" }, { "txtAddContract", "CT-1101" }, { "hdnAddIdContract", "1101" },
+                { "ButtonAdd", "Add" } });
+            Assert.Equal("1101", Convert.ToString(Scalar("SELECT IdContrato FROM ST_TPSInvoiceDetail WHERE IdTPSInvoice = 9101 AND Item = 77")));
         }
     }
 }

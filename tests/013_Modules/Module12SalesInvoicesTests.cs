@@ -207,7 +207,7 @@ namespace SupplyTrack.Tests.Modules
             var id = System.Convert.ToInt32(Scalar("SELECT IdFactura FROM Factura WHERE NumeroFactura = 'FV-TEST-DT' AND Compra = 0 AND IdDeliverTo = 1201"));
             // opened again: the deliver-to shown is the location, its id kept in hdnDeliverTo
             c.Get("/WEB/Forms/Pag_AddSaleInvoice.aspx?IdInvoice=" + id);
-            Assert.Matches("id=\"ctl00_ContentPlaceHolder1_hdnDeliverTo\" value=\"1201\"", c.Html);
+            Assert.Matches("hdnDeliverTo\"[^>]*value=\"1201\"", c.Html);
             Assert.Contains("value=\"Cliente Norte, S.A. de C.V.\"", c.Html);
             // applied again with nothing changed in the box: the location stays
             c.Post(new Dictionary<string, string> { { "btnApply", "OK" } });
