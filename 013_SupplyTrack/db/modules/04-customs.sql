@@ -64,9 +64,9 @@ INSERT IGNORE INTO ST_CustomBrokerConfigFTP (IdCustomBrokerConfigFTP, IdEntidadD
   (402, 1, 1, '127.0.0.1:2222', 'supplytrack', 'st2026', '/upload', '/download', 2);
 
 -- The company's e.firmas with their ANAM users (Pag_TokenANAM asks the ANAM stand-in for a token with them)
-INSERT IGNORE INTO ST_FIEL (IdFIEL, IdCompany, RFC, Name, Code, Password, PasswordWS, ANAMUser, ANAMPassword, Active) VALUES
-  (401, 1, 'SDE010101AB1', 'SupplyTrack Demo, S.A. de C.V.', 'F01', 'fiel401', 'ws401', 'anam.sde', 'anam2026', 1),
-  (402, 1, 'CNO010101AB1', 'Cliente Norte, S.A. de C.V.', 'F02', 'fiel402', 'ws402', 'anam.cno', 'anam2026', 1);
+INSERT IGNORE INTO ST_FIEL (IdFIEL, IdCompany, RFC, Name, Code, Password, PasswordWS, ANAMUser, ANAMPassword, TipoFiguraImpo, TipoFiguraExpo, Active) VALUES
+  (401, 1, 'SDE010101AB1', 'SupplyTrack Demo, S.A. de C.V.', 'F01', 'fiel401', 'ws401', 'anam.sde', 'anam2026', 5, 4, 1),
+  (402, 1, 'CNO010101AB1', 'Cliente Norte, S.A. de C.V.', 'F02', 'fiel402', 'ws402', 'anam.cno', 'anam2026', 5, 4, 1);
 INSERT IGNORE INTO ST_ReportFrecuencyType (IdReportFrecuencyType, Culture, FrecuencyName, FrecuencyDescription) VALUES
   (1, 'es-MX', 'Diario', 'Cada n días'), (2, 'es-MX', 'Semanal', 'Cada n semanas'), (3, 'es-MX', 'Mensual', 'Cada n meses'),
   (1, 'en-US', 'Daily', 'Every n days'), (2, 'en-US', 'Weekly', 'Every n weeks'), (3, 'en-US', 'Monthly', 'Every n months');
