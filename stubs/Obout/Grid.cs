@@ -189,8 +189,18 @@ namespace Obout.Grid
             get
             {
                 if (ViewState["Bound"] == null) return null;
-                if (loaded && !boundNow && rows.Count == 0 && Page?.IsPostBack == true && Page.Session?[SessionKey] is DataTable kept) { DataSource = kept; DataBind(); }
+                if (loaded) BindKept();
                 return rows;
+            }
+        }
+        /// <summary>On a postback the page has not bound a grid bound before in, binds the records kept, as Obout's grid keeps
+        /// its records between postbacks.</summary>
+        private void BindKept()
+        {
+            if (Page?.IsPostBack == true && !boundNow && rows.Count == 0 && ViewState["Bound"] != null && Page.Session?[SessionKey] is DataTable kept)
+            {
+                DataSource = kept;
+                DataBind();
             }
         }
         public ArrayList SelectedRecords { get; set; }
@@ -420,9 +430,9 @@ namespace Obout.Grid
         protected override void OnPreRender(EventArgs e)
         {
             base.OnPreRender(e);
-            // a postback the page did not bind the grid in (it binds on its first load only) draws the records kept, as Obout's
-            // grid keeps its records between postbacks (Pop_EditarProveedorCompradorDestinatario's row picked, state changed)
-            if (Page.IsPostBack && !boundNow && rows.Count == 0 && ViewState["Bound"] != null && Page.Session?[SessionKey] is DataTable kept) { DataSource = kept; DataBind(); }
+            // a postback the page did not bind the grid in (it binds on its first load only) draws the records kept
+            // (Pop_EditarProveedorCompradorDestinatario's row picked, state changed)
+            BindKept();
             if (InsertCommand != null || UpdateCommand != null || DeleteCommand != null)
                 Page.ClientScript.GetCallbackEventReference(this, "value", "null", "null");   // the page's callback script (WebForm_DoCallback)
             Page.ClientScript.RegisterClientScriptBlock(typeof(Grid), "edit", "function obGridPost(field,value){var f=document.forms[0];f.elements[field].value=value;f.submit();return false;}\n"
