@@ -6,6 +6,6 @@
     Month <asp:DropDownList ID="ddl_month" runat="server" />
     <input type="radio" id="rdFromSAP" runat="server" name="rdFromSAP" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FromSAP %>" />
     Year <asp:TextBox ID="txtYear" runat="server" />
-    <input type="radio" id="rdRawMaterial" runat="server" name="rdRawMaterial" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, RawMaterial %>" />
+    <input type="radio" id="rdRawMaterial" runat="server" name="rdFromSAP" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, RawMaterial %>" />
     Number part <asp:TextBox ID="txtNumberPart" runat="server" />
 </asp:Content>
