@@ -53,6 +53,7 @@
         </asp:GridView>
         <asp:Label ID="lblStartDate" runat="server" /><asp:TextBox ID="txtStartDate" runat="server" /><dramcale:Calendar ID="cldrStartDate" runat="server" DatePickerMode="true" TextBoxId="txtStartDate" />
         <asp:Label ID="lblMsjsGrid" runat="server" /></div>
+    <asp:UpdatePanel ID="updGroups" runat="server"><ContentTemplate>
     <div id="documentsSearch" runat="server" visible="false"><asp:Label ID="lblDocs" runat="server" />
         <asp:RadioButtonList ID="radioDocTypes" runat="server" AutoPostBack="true" RepeatDirection="Horizontal" OnSelectedIndexChanged="docTypeChanged">
             <asp:ListItem Value="PurchaseOrder" Text="<%$ Resources:SupplyTrack, PurchaseOrder %>" /><asp:ListItem Value="PurchaseOrderRelease" Text="<%$ Resources:SupplyTrack, PurchaseOrderRelease %>" /><asp:ListItem Value="TransportDocument" Text="<%$ Resources:SupplyTrack, TransportDocument %>" />
@@ -64,10 +65,9 @@
         <asp:Button ID="btnDeleteDocument" runat="server" Text="&lt;" OnClick="btnDeleteDocument_Click" />
         <asp:CustomValidator ID="cutValDeleteDocument" runat="server" Text="*" />
         <asp:Label ID="lblAddedDocs" runat="server" />
-        <asp:UpdatePanel ID="updGroups" runat="server"><ContentTemplate>
-            <asp:ListBox ID="lstAddedDocuments" runat="server" SelectionMode="Multiple" />
-        </ContentTemplate></asp:UpdatePanel>
+        <asp:ListBox ID="lstAddedDocuments" runat="server" SelectionMode="Multiple" />
         <asp:Label ID="lblDocsMessage" runat="server" /></div>
+    </ContentTemplate></asp:UpdatePanel>
     <asp:Button ID="btnApply" runat="server" Text="Apply" OnClick="btnApply_Click" />
     <asp:Label ID="lblResults" runat="server" />
     </ContentTemplate></asp:UpdatePanel>
