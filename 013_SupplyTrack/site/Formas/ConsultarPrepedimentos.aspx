@@ -88,7 +88,7 @@
     <asp:UpdatePanel ID="udpUbicacionMerc" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <input type="text" id="txtNumUbicacionMerc" runat="server" />
     <input type="hidden" id="txtIdUbicacionMerc" runat="server" />
-    <asp:Button ID="btnValUbicacionMerc" Text="Val ubicacion merc" runat="server" OnClick="btnValUbicacionMerc_Click" />
+    <asp:Button ID="btnValUbicacionMerc" CausesValidation="false" Text="Val ubicacion merc" runat="server" OnClick="btnValUbicacionMerc_Click" />
     <asp:Button ID="DesplegarDatosUbicacionMerc" Text="Desplegar datos ubicacion merc" runat="server" />
     <input type="button" id="btnUbicacionMercancia" value="Ubicacion mercancia" runat="server" />
     Multi location <asp:RadioButtonList ID="rdbMultiLocation" runat="server"><asp:ListItem Value="0" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>

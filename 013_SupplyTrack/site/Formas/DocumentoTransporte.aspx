@@ -98,7 +98,7 @@
     <asp:RadioButton ID="rbtnRecibir" runat="server" AutoPostBack="true" OnCheckedChanged="rbtnRecibir_CheckedChanged" />
     <asp:UpdatePanel ID="udpShipperNumber" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <input type="text" id="txtUbicacionEmb" runat="server" />
-    <asp:Button ID="btnValUbicacionEmb" Text="Val ubicacion emb" runat="server" OnClick="btnValUbicacionEmb_Click" />
+    <asp:Button ID="btnValUbicacionEmb" CausesValidation="false" Text="Val ubicacion emb" runat="server" OnClick="btnValUbicacionEmb_Click" />
     <input type="button" id="btnUbicacionEmb" value="Ubicacion emb" runat="server" />
     <asp:Label ID="lblErrorUbicacionEmb" runat="server" />
     <asp:UpdatePanel ID="udpGrdShippers" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -112,7 +112,7 @@
     Contacto emisor <asp:DropDownList ID="cmbContactoEmisor" runat="server" />
     <asp:UpdatePanel ID="udpReceivers" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <input type="text" id="txtUbicacionRec" runat="server" />
-    <asp:Button ID="btnValUbicacionRec" Text="Val ubicacion rec" runat="server" OnClick="btnValUbicacionRec_Click" />
+    <asp:Button ID="btnValUbicacionRec" CausesValidation="false" Text="Val ubicacion rec" runat="server" OnClick="btnValUbicacionRec_Click" />
     <input type="button" id="btnUbicacionRec" value="Ubicacion rec" runat="server" />
     <asp:Label ID="lblErrorUbicacionRec" runat="server" />
     <asp:UpdatePanel ID="udpGrdReceivers" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -175,7 +175,7 @@
     <img id="btnRutaTransito" runat="server" alt="" />
     <asp:UpdatePanel ID="udpFinalReceiver" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <input type="text" id="txtUbicacionFinal" runat="server" />
-    <asp:Button ID="btnValUbicacionFinal" Text="Val ubicacion final" runat="server" OnClick="btnValUbicacionFinal_Click" />
+    <asp:Button ID="btnValUbicacionFinal" CausesValidation="false" Text="Val ubicacion final" runat="server" OnClick="btnValUbicacionFinal_Click" />
     <input type="button" id="btnUbicacionFinal" value="Ubicacion final" runat="server" />
     Ckb same location <asp:CheckBox ID="ckbSameLocation" runat="server" AutoPostBack="true" OnCheckedChanged="ckbSameLocation_CheckedChanged" />
     <asp:Label ID="lblErrorUbicacionFinal" runat="server" />

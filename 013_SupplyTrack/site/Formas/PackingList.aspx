@@ -58,7 +58,7 @@
     <asp:RadioButton ID="rbtnEmbarcar" runat="server" AutoPostBack="true" OnCheckedChanged="rbtnEmbarcar_CheckedChanged" />
     <asp:RadioButton ID="rbtnRecibir" runat="server" AutoPostBack="true" OnCheckedChanged="rbtnRecibir_CheckedChanged" />
     <input type="text" id="txtUbicacionEmb" runat="server" />
-    <asp:Button ID="btnValUbicacionEmb" Text="Val ubicacion emb" runat="server" OnClick="btnValUbicacionEmb_Click" />
+    <asp:Button ID="btnValUbicacionEmb" CausesValidation="false" Text="Val ubicacion emb" runat="server" OnClick="btnValUbicacionEmb_Click" />
     <input type="button" id="btnUbicacionEmb" value="Ubicacion emb" runat="server" />
     <asp:Label ID="lblErrorUbicacionEmb" runat="server" />
     <asp:DataGrid ID="grdEmbarcadores" runat="server" OnItemCommand="grdEmbarcadores_ItemCommand"  AutoGenerateColumns="false">
@@ -67,7 +67,7 @@
     <table><tr id="trContacto1" runat="server"><td></td></tr></table>
     Contacto emisor <asp:DropDownList ID="cmbContactoEmisor" runat="server" />
     <input type="text" id="txtUbicacionRec" runat="server" />
-    <asp:Button ID="btnValUbicacionRec" Text="Val ubicacion rec" runat="server" OnClick="btnValUbicacionRec_Click" />
+    <asp:Button ID="btnValUbicacionRec" CausesValidation="false" Text="Val ubicacion rec" runat="server" OnClick="btnValUbicacionRec_Click" />
     <input type="button" id="btnUbicacionRec" value="Ubicacion rec" runat="server" />
     <asp:Label ID="lblErrorUbicacionRec" runat="server" />
     <asp:DataGrid ID="grdReceptores" runat="server" OnItemCommand="grdReceptores_ItemCommand"  AutoGenerateColumns="false">
@@ -111,7 +111,7 @@
     <table><tr id="EncabezadoRT" runat="server"><td></td></tr></table>
     <img id="btnRutaTransito" runat="server" alt="" />
     <input type="text" id="txtUbicacionFinal" runat="server" />
-    <asp:Button ID="btnValUbicacionFinal" Text="Val ubicacion final" runat="server" OnClick="btnValUbicacionFinal_Click" />
+    <asp:Button ID="btnValUbicacionFinal" CausesValidation="false" Text="Val ubicacion final" runat="server" OnClick="btnValUbicacionFinal_Click" />
     <input type="button" id="btnUbicacionFinal" value="Ubicacion final" runat="server" />
     Ckb same location <asp:CheckBox ID="ckbSameLocation" runat="server" AutoPostBack="true" OnCheckedChanged="ckbSameLocation_CheckedChanged" />
     <asp:Label ID="lblErrorUbicacionFinal" runat="server" />

@@ -65,7 +65,7 @@
     <input type="hidden" id="txtDesplegarDatosImportadorExportador" runat="server" />
     <asp:Label ID="lblEntidadOperacion" runat="server" />
     <input type="text" id="txtNumImpoExpo" runat="server" />
-    <asp:Button ID="btnValImpoExpo" Text="Val impo expo" runat="server" OnClick="btnValImpoExpo_Click" />
+    <asp:Button ID="btnValImpoExpo" CausesValidation="false" Text="Val impo expo" runat="server" OnClick="btnValImpoExpo_Click" />
     <input type="button" id="btnImporExpor" value="Impor expor" runat="server" />
     <input type="hidden" id="txtIdImpoExpo" runat="server" />
     <asp:Button ID="btnEditarEntidadOperacion" Text="Editar entidad operacion" runat="server" OnClick="btnEditEntidadOperacion_Click" />
@@ -123,7 +123,7 @@
     <input type="text" id="txtNumEntidadDespacho" runat="server" />
     <asp:Button ID="hdnBtnDespacho" runat="server" OnClick="validateautocompleteDespacho_Click" style="display: none" />
     <asp:HiddenField ID="hdnnumDespacho" runat="server" />
-    <asp:Button ID="btnValEntidadDespacho" Text="Val entidad despacho" runat="server" OnClick="btnValEntidadDespacho_Click" />
+    <asp:Button ID="btnValEntidadDespacho" CausesValidation="false" Text="Val entidad despacho" runat="server" OnClick="btnValEntidadDespacho_Click" />
     <input type="hidden" id="txtIdEntidadDespacho" runat="server" />
     <asp:Button ID="btnEditarEntidadDespacho" Text="Editar entidad despacho" runat="server" OnClick="btnEditEntidadDespacho_Click" />
     <asp:HiddenField ID="hdfEntidadDespachoRazonSocial" runat="server" />
@@ -347,14 +347,14 @@
     Numero shipment trafico <asp:TextBox ID="txtNumeroShipmentTrafico" runat="server" />
     <input type="text" id="txtNumeroTrafico" runat="server" />
     <asp:Button ID="btnAddShipmentTrafico" Text="Add shipment trafico" runat="server" OnClick="btnAddShipmentTrafico_Click" />
-    <asp:Button ID="btnValNumeroTrafico" Text="Val numero trafico" runat="server" OnClick="btnValNumeroTrafico_Click" />
+    <asp:Button ID="btnValNumeroTrafico" CausesValidation="false" Text="Val numero trafico" runat="server" OnClick="btnValNumeroTrafico_Click" />
     <input type="button" id="btnNumeroTrafico" value="Numero trafico" runat="server" />
     <input type="hidden" id="txtIdRecepcion" runat="server" />
     <input type="hidden" id="txtIdNumeroTrafico" runat="server" />
     <asp:HiddenField ID="hdnIdPrepedimento" runat="server" />
     <div id="lblFacturas" runat="server"></div>
     <input type="text" id="txtNumeroFactura" runat="server" />
-    <asp:Button ID="btnValFactura" Text="Val factura" runat="server" OnClick="btnValFactura_Click" />
+    <asp:Button ID="btnValFactura" CausesValidation="false" Text="Val factura" runat="server" OnClick="btnValFactura_Click" />
     <input type="button" id="btnFactura" value="Factura" runat="server" />
     <input type="hidden" id="txtIdFactura" runat="server" />
     <div id="lblNumeroEmbarque" runat="server"></div>

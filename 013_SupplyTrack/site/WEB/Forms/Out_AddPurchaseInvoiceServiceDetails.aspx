@@ -15,8 +15,8 @@
     <asp:TextBox ID="txtAddItem" runat="server" />
     <ajax:MaskedEditExtender ID="mskAddItem" runat="server" TargetControlID="txtAddItem" Mask="99/99/9999" MaskType="Date" />
     Add service number <asp:TextBox ID="txtAddServiceNumber" runat="server" />
-    <asp:Button ID="btnValidateServiceClient" Text="Validate service client" runat="server" OnClick="btnValidateServiceClient_Click" />
-    <asp:Button ID="btnValidateServiceServer" Text="Validate service server" runat="server" OnClick="btnValidateServiceServer_Click" />
+    <asp:Button ID="btnValidateServiceClient" CausesValidation="false" Text="Validate service client" runat="server" OnClick="btnValidateServiceClient_Click" />
+    <asp:Button ID="btnValidateServiceServer" CausesValidation="false" Text="Validate service server" runat="server" OnClick="btnValidateServiceServer_Click" />
     <asp:HiddenField ID="hdnIdAddService" runat="server" />
     <asp:Label ID="lblInfoAnnexName" runat="server" />
     <input type="hidden" id="hdnIdAnnex" runat="server" />
@@ -39,8 +39,8 @@
     <asp:Label ID="lblInfoAnnexDescription" runat="server" />
     <asp:Label ID="lblInfoServiceDescripcion" runat="server" />
     <asp:TextBox ID="txtAddContract" runat="server" />
-    <asp:Button ID="btnValidateContractClient" Text="Validate contract client" runat="server" OnClick="btnValidateContractClient_Click" />
-    <asp:Button ID="btnValidateContractServer" Text="Validate contract server" runat="server" OnClick="btnValidateContractServer_Click" />
+    <asp:Button ID="btnValidateContractClient" CausesValidation="false" Text="Validate contract client" runat="server" OnClick="btnValidateContractClient_Click" />
+    <asp:Button ID="btnValidateContractServer" CausesValidation="false" Text="Validate contract server" runat="server" OnClick="btnValidateContractServer_Click" />
     <asp:HiddenField ID="hdnAddIdContract" runat="server" />
     Auto comp buyer <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
     <webc:DropDownListEx ID="ddlTransportType" runat="server" />

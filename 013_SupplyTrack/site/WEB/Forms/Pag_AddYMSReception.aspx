@@ -21,7 +21,7 @@
     <input type="button" id="btnClose" value="Close" runat="server" />
     <asp:Label ID="lblLocation" runat="server" />
     <asp:TextBox ID="txtUbicacion" runat="server" />
-    <asp:Button ID="btnValUbicacion" Text="Val ubicacion" runat="server" OnClick="btnValUbicacion_Click" />
+    <asp:Button ID="btnValUbicacion" CausesValidation="false" Text="Val ubicacion" runat="server" OnClick="btnValUbicacion_Click" />
     <input type="button" id="btnUbicacionEmb" value="Ubicacion emb" runat="server" />
     <asp:HiddenField ID="hdnIdUbicacion" runat="server" />
     <asp:Label ID="lblCompanyName" runat="server" />
@@ -82,7 +82,7 @@
     <asp:Button ID="btnDeleteTransport" runat="server" OnClick="btnDeleteTransport_Click" />
     <asp:Button ID="btnApplyEquipmentOut" runat="server" OnClick="btnApplyEquipmentOut_Click" />
     <table><tr id="trBtnSearchEquipments" runat="server"><td></td></tr></table>
-    <asp:Button ID="btnValidateAddEquipment" runat="server" OnClick="btnValidateAddEquipment_Click" style="display:none" />
+    <asp:Button ID="btnValidateAddEquipment" CausesValidation="false" runat="server" OnClick="btnValidateAddEquipment_Click" style="display:none" />
     <input type="button" id="btnSearchEquipments" runat="server" />
     <table><tr id="trReceiveWithoutPackingList" runat="server"><td></td></tr></table>
     <asp:Button ID="btnReceiveWithoutPackingList" Text="Receive without packing list" runat="server" OnClick="btnReceiveWithoutPackingList_OnClick" />

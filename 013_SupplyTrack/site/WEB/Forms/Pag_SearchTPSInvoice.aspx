@@ -19,13 +19,13 @@
     <ajax:MaskedEditValidator ID="MaskedEditValidatorDateTo" runat="server" ControlExtender="MaskedEditExtenderDateTo" ControlToValidate="TextBoxDateTo" Text="*" />
     <asp:UpdatePanel ID="UpdatePanelSupplier" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     Supplier location <asp:TextBox ID="txtSupplierLocation" runat="server" />
-    <asp:Button ID="btnValidateSupplier" Text="Validate supplier" runat="server" OnClick="btnValidateSupplier_Click" />
+    <asp:Button ID="btnValidateSupplier" CausesValidation="false" Text="Validate supplier" runat="server" OnClick="btnValidateSupplier_Click" />
     <asp:HiddenField ID="hdnIdSupplierLocation" runat="server" />
     <asp:Label ID="lblInfoSupplierName" runat="server" />
     <asp:Label ID="lblInfoSupplierAdress" runat="server" />
     <asp:UpdatePanel ID="UpdatePanelCustomer" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:TextBox ID="txtCustomerLocation" runat="server" />
-    <asp:Button ID="btnValidateCustomer" Text="Validate customer" runat="server" OnClick="btnValidateCustomer_Click" />
+    <asp:Button ID="btnValidateCustomer" CausesValidation="false" Text="Validate customer" runat="server" OnClick="btnValidateCustomer_Click" />
     <asp:HiddenField ID="hdnIdCustomerLocation" runat="server" />
     <asp:Label ID="lblInfoCustomerName" runat="server" />
     <asp:Label ID="lblInfoCustomerAdress" runat="server" />

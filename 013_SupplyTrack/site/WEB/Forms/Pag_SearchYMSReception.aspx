@@ -28,7 +28,7 @@
     <asp:Label ID="lblLocationNumber" runat="server" />
     <asp:TextBox ID="txtLocationNumber" runat="server" />
     <asp:HiddenField ID="hdnDestinationId" runat="server" />
-    <asp:Button ID="btnValidateLocation" Text="Validate location" runat="server" OnClick="btnValidateLocation_Click" />
+    <asp:Button ID="btnValidateLocation" CausesValidation="false" Text="Validate location" runat="server" OnClick="btnValidateLocation_Click" />
     <input type="button" id="btnSearchLocationNumber" value="Search location number" runat="server" onclick="OpenWindowSearchLocation()" />
     <asp:RequiredFieldValidator ID="rfvLocation" runat="server" ValidationGroup="Location" ControlToValidate="txtLocationNumber" Text="*" />
     <asp:Label ID="lblEquipmentNumber" runat="server" />
@@ -56,7 +56,7 @@
     <asp:Label ID="lblShipper" runat="server" />
     <asp:TextBox ID="txtShipper" runat="server" />
     <asp:HiddenField ID="hdnIdShipper" runat="server" />
-    <asp:Button ID="btnValidateShipper" Text="Validate shipper" runat="server" OnClick="btnValidateShipper_Click" OnPreRender="btnValidateShipper_PreRender" />
+    <asp:Button ID="btnValidateShipper" CausesValidation="false" Text="Validate shipper" runat="server" OnClick="btnValidateShipper_Click" OnPreRender="btnValidateShipper_PreRender" />
     <input type="button" id="SearchShipper" value="Search shipper" runat="server" onclick="OpenWindowSearchShipper()" />
     <asp:Label ID="lblCity" runat="server" />
     <asp:Label ID="lblCityData" runat="server" />
@@ -83,7 +83,7 @@
     <asp:Label ID="lblCarrier" runat="server" />
     <asp:TextBox ID="txtCarrier" runat="server" />
     <asp:HiddenField ID="hdnIdCarrier" runat="server" />
-    <asp:Button ID="btnValidateCarrier" Text="Validate carrier" runat="server" OnClick="btnValidateCarrier_Click" />
+    <asp:Button ID="btnValidateCarrier" CausesValidation="false" Text="Validate carrier" runat="server" OnClick="btnValidateCarrier_Click" />
     <input type="button" id="SearchCarrier" value="Search carrier" runat="server" onclick="OpenWindowSearchCarrier()" />
     <asp:Label ID="lblCustomer" runat="server" />
     <asp:TextBox ID="txtCustomer" runat="server" />

@@ -134,8 +134,8 @@
     <div id="lblAccessories" runat="server"></div>
     Accessories <asp:TextBox ID="txtAccessories" runat="server" />
     <asp:UpdatePanel ID="udpButtons" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnValidatePartServer" Text="Validate part server" runat="server" style="display:none" OnClick="btnValidatePartServer_Click" />
-    <asp:Button ID="btnValidateModelServer" Text="Validate model server" runat="server" style="display:none" OnClick="btnValidateModelServer_Click" />
+    <asp:Button ID="btnValidatePartServer" CausesValidation="false" Text="Validate part server" runat="server" style="display:none" OnClick="btnValidatePartServer_Click" />
+    <asp:Button ID="btnValidateModelServer" CausesValidation="false" Text="Validate model server" runat="server" style="display:none" OnClick="btnValidateModelServer_Click" />
     <asp:HiddenField ID="hdnNewSerialNumbersLst" runat="server" />
     <input type="button" id="btnAddPartModel" value="Add part model" onclick="AddPartModel()" />
 <script type="text/javascript">

@@ -11,9 +11,9 @@
     <asp:HiddenField ID="hdnPartModelId" runat="server" />
     Part model <asp:TextBox ID="txtPartModel" runat="server" />
     <div id="divValidatePart" runat="server"></div>
-    <asp:Button ID="btnValidatePart" Text="Validate part" runat="server" OnClick="btnValidatePart_Click" />
+    <asp:Button ID="btnValidatePart" CausesValidation="false" Text="Validate part" runat="server" OnClick="btnValidatePart_Click" />
     <div id="divValidateModel" runat="server"></div>
-    <asp:Button ID="btnValidateModel" Text="Validate model" runat="server" OnClick="btnValidateModel_Click" />
+    <asp:Button ID="btnValidateModel" CausesValidation="false" Text="Validate model" runat="server" OnClick="btnValidateModel_Click" />
     <div id="divSearchPart" runat="server"></div>
     <input type="button" id="btnSearchPart" value="Search part" runat="server" onclick="OpenWindowSearchPart()" />
     <div id="divSearchModel" runat="server"></div>
@@ -29,9 +29,9 @@
     <asp:HiddenField ID="hdnIdCustomer" runat="server" />
     <asp:TextBox ID="txtSupplierCustomer" runat="server" />
     <div id="divValidateSupplier" runat="server"></div>
-    <asp:Button ID="btnValidateSupplier" Text="Validate supplier" runat="server" OnClick="btnValidateSupplier_Click" />
+    <asp:Button ID="btnValidateSupplier" CausesValidation="false" Text="Validate supplier" runat="server" OnClick="btnValidateSupplier_Click" />
     <div id="divValidateCustomer" runat="server"></div>
-    <asp:Button ID="btnValidateCustomer" Text="Validate customer" runat="server" OnClick="btnValidateCustomer_Click" />
+    <asp:Button ID="btnValidateCustomer" CausesValidation="false" Text="Validate customer" runat="server" OnClick="btnValidateCustomer_Click" />
     <div id="divSearchSupplier" runat="server"></div>
     <input type="button" id="btnSearchSupplier" value="Search supplier" runat="server" onclick="OpenWindowSearchSupplier()" />
     <div id="divSearchCustomer" runat="server"></div>
