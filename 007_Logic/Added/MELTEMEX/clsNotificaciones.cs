@@ -72,6 +72,9 @@ namespace MELTEMEX.SupplyTrack.Clases
         {
             if (xmlMensaje == null)
                 return string.Empty;
+            // A template named by the site's address (PrePackingListBLL) is the file at that path of the site's folder
+            if (!string.IsNullOrEmpty(plantilla) && ApplicationSettings.SiteAddress.Length > 0 && plantilla.StartsWith(ApplicationSettings.SiteAddress + "/", StringComparison.OrdinalIgnoreCase))
+                plantilla = Path.Combine(System.Web.HttpRuntime.AppDomainAppPath ?? string.Empty, plantilla.Substring(ApplicationSettings.SiteAddress.Length + 1));
             if (string.IsNullOrEmpty(plantilla) || !File.Exists(plantilla))
                 return xmlMensaje.OuterXml;
             XslCompiledTransform xslt = new XslCompiledTransform();

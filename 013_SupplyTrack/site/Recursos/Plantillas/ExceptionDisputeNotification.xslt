@@ -10,7 +10,7 @@
       <xsl:for-each select="NewDataSet/Table">
       <div culture="es-MX">
           <p>Disputa <xsl:value-of select="IdExceptionDispute" /> de la excepción <xsl:value-of select="IdException" /> (<xsl:value-of select="Action" />)</p>
-          <p>Documento: <xsl:value-of select="TipoDocumento" /><xsl:value-of select="DocumentType" /> <xsl:value-of select="IdDocument" /></p>
+          <p>Documento: <xsl:value-of select="TipoDocumento" /><xsl:value-of select="DocumentType" /><xsl:text> </xsl:text><xsl:value-of select="IdDocument" /></p>
           <p>Fecha: <xsl:value-of select="Fecha" /></p>
           <p>Crítico: <xsl:value-of select="Critico" /></p>
           <p>Descripción: <xsl:value-of select="Description" /></p>
@@ -21,7 +21,7 @@
       </div>
       <div culture="en-US">
           <p>Dispute <xsl:value-of select="IdExceptionDispute" /> of exception <xsl:value-of select="IdException" /> (<xsl:value-of select="Action" />)</p>
-          <p>Document: <xsl:value-of select="TipoDocumento" /><xsl:value-of select="DocumentType" /> <xsl:value-of select="IdDocument" /></p>
+          <p>Document: <xsl:value-of select="TipoDocumento" /><xsl:value-of select="DocumentType" /><xsl:text> </xsl:text><xsl:value-of select="IdDocument" /></p>
           <p>Date: <xsl:value-of select="Fecha" /></p>
           <p>Critical: <xsl:value-of select="Critico" /></p>
           <p>Description: <xsl:value-of select="Description" /></p>
