@@ -11,5 +11,10 @@ namespace SupplyTrack.Objects
         public int IdCompania { get; set; } = -1;
         public int IdProveedor { get; set; } = -1;
         public string Value { get; set; }
+        // an item of the lite invoice line's supplier part lookup (FacturasLite.asmx GetPartModelSupplierAutocomplete): ID the
+        // supplier's part (GT_PartesProveedor), Value its supplier number, sID the company's part number, IdParte the part
+        public int ID { get; set; } = -1;
+        public string sID { get; set; }
+        public int IdParte { get; set; } = -1;
     }
 }

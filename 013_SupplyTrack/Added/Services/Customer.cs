@@ -1,8 +1,8 @@
 // Written for the build: the customers' autocomplete service (Reportes/Autocomplete/Customer.asmx GetListCustomer) that
 // WebService.URLWS(WService.Customer) names and no first-commit file holds. It answers as Supplier.asmx's GetListSupplier
 // does: the company's active customers (entities of Tipo L) whose number or name holds the typed value; GetCustomerSupplierBehalfTo
-// and CustomerSupplierDeliverTo (WService.CustomerSupplierBehalfTo / CustomerSupplierDeliverTo) answer the invoices' senders and
-// receivers.
+// (WService.CustomerSupplierBehalfTo) answers the invoices' senders and receivers, CustomerSupplierDeliverTo the locations an
+// invoice is delivered to.
 using System.Collections.Generic;
 using System.Configuration;
 using System.Linq;
@@ -46,10 +46,15 @@ namespace SupplyTrack.Reportes.Autocomplete
             return new ClienteBLL(LI).GetCustomerSupplierBehalfToWS(filtro).Take(8).ToList();
         }
 
+        // WService.CustomerSupplierDeliverTo: Pag_FacturasLite's Deliver to box, the locations an invoice is delivered to (its
+        // IdDeliverTo, a location, as Factura's statements join it and the page's FillDeliverToCompanyData reads it): the company's
+        // and its customers' and suppliers' active locations whose number or description, or entity number or name, holds the text
         [System.Web.Services.WebMethod(EnableSession = true)]
         public List<ObjectWS> CustomerSupplierDeliverTo(string value)
         {
-            return GetCustomerSupplierBehalfTo(value);
+            LoginInfo LI = WebServiceClass.GetLoginInfo(ConfigurationSettings.AppSettings["WebServiceCN_User"], ConfigurationSettings.AppSettings["WebServiceCN_Password"]);
+            EntidadFinder filtro = new EntidadFinder { IdCompania = LI.IdCompany, NumeroUbicacion = value ?? string.Empty };
+            return IBatisNet.DataMapper.Mapper.Instance().QueryForList<ObjectWS>("SelectDeliverToLocationWS", filtro).Take(8).ToList();
         }
     }
 }

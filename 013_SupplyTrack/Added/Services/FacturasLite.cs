@@ -3,7 +3,7 @@
 // Pag_SearchCargoOrder and Pag_SearchShipmentTrafico, whose id they search by) and no first-commit file holds. It answers
 // as Customer.asmx's GetListCustomer does, through FacturasLiteBLL.SelectFacturasFullForTraficoWS: the signed-in company's
 // active invoices, purchase or sale, whose number holds the typed value; GetPartModelAutocomplete answers the lite invoice
-// line's part box.
+// line's part box, GetPartModelSupplierAutocomplete the supplier's part of the part picked there.
 using System.Collections.Generic;
 using System.Linq;
 using Newtonsoft.Json;
@@ -51,6 +51,16 @@ namespace SupplyTrack.Reportes.Autocomplete
             var finder = new ParteModelo { IdCompania = li.IdCompany };
             return (compra == "1" ? parts.SelectPartWS(finder) : parts.SelectPartModelWS(finder))
                 .Where(p => p.Value != null && p.Value.ToUpper().Contains((value ?? "").ToUpper())).Take(8).ToList();
+        }
+
+        // WebService.URLWS(WService.GetPartModelSupplierAutocomplete): Pop_AddEditItemLite's supplier part, the invoice supplier's
+        // (IdProveedor) parts whose supplier or company number holds the text (FacturasLiteBLL.SelectPartModelSupplierWS): the line's
+        // hdnIdParteXProveedor, so a part the supplier already keeps is not added to it again on Save
+        [System.Web.Services.WebMethod(EnableSession = true)]
+        public List<ParteModeloWS> GetPartModelSupplierAutocomplete(string value, string idProveedor, string compra)
+        {
+            int id;
+            return new FacturasLiteBLL().SelectPartModelSupplierWS(value ?? string.Empty, int.TryParse(idProveedor, out id) ? id : -1, compra).Take(8).ToList();
         }
     }
 }

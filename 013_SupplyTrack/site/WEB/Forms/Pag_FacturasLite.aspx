@@ -302,6 +302,28 @@ liteLocation('<%= txtCustomerLocationNumber.ClientID %>', '<%= URLWSCustomerLoca
     ['<%= lblCustomerNumber.ClientID %>', '<%= lblCustomerCorporateName.ClientID %>', '<%= lblCustomerTaxIDNumber.ClientID %>', '<%= lblCustomerLocationType.ClientID %>', '<%= lblCustomerAddress.ClientID %>', '<%= lblCustomerCityZipCode.ClientID %>', '<%= lblCustomerState.ClientID %>', '<%= lblCustomerCountry.ClientID %>']);
 liteLocation('<%= txtDestination.ClientID %>', '<%= URLWSPortIO %>', ['<%= hdnDestinationId.ClientID %>', '<%= hdnDestinationLocationId.ClientID %>'],
     ['<%= lblDestinationNumber.ClientID %>', '<%= lblDestinationCorporateName.ClientID %>', null, '<%= lblDestinationLocationType.ClientID %>', '<%= lblDestinationAddress.ClientID %>', '<%= lblDestinationCityZipCode.ClientID %>', '<%= lblDestinationState.ClientID %>', '<%= lblDestinationCountry.ClientID %>']);
+// the Deliver to box offers the locations an invoice is delivered to; the one picked is its IdDeliverTo, its company's data
+// shown as the page method FillDeliverToCompanyData gives them
+$('#<%= txtDeliverTo.ClientID %>').autocomplete({
+    source: function (request, response) {
+        $.ajax({ url: '<%= URLWSCustomersDeliverTo %>', type: 'POST', contentType: 'application/json; charset=utf-8', dataType: 'json',
+            data: JSON.stringify({ value: request.term }),
+            success: function (data) { response($.map(data.d, function (item) { return { label: item.Value, value: item.Value, id: item.ID }; })); }
+        });
+    },
+    select: function (event, ui) {
+        $('#<%= hdnIdDeliverTo.ClientID %>').val(ui.item.id);
+        $.ajax({ url: 'Pag_FacturasLite.aspx/FillDeliverToCompanyData', type: 'POST', contentType: 'application/json; charset=utf-8', dataType: 'json',
+            data: JSON.stringify({ IdEntity: ui.item.id }),
+            success: function (data) {
+                var e = data.d || {};
+                $('#<%= lblDeliverToCorporateName.ClientID %>').text(e.RazonSocial || ''); $('#<%= lblDeliverToAddress.ClientID %>').text(e.Street || '');
+                $('#<%= lblDeliverToCityZipCode.ClientID %>').text((e.Ciudad || '') + ' ' + (e.CP || '')); $('#<%= lblDeliverToState.ClientID %>').text(e.Estado || '');
+                $('#<%= lblDeliverToCountry.ClientID %>').text(e.Pais || '');
+            }
+        });
+    }
+});
 function OpenPrintInvoice() {
     window.open('../../formas/Impresiondocumentos.aspx?Tipo=F&Id=' + stControl('hdfIdFacturaAutoComplete').value, 'MyOpenWindowOpenPrintInvoice', 'location=0,status=0,scrollbars=1,menubar=0,resizable=1,toolbar=0,width=800,height=600');
     return false;

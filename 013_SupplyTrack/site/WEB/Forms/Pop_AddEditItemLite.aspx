@@ -226,6 +226,16 @@ function pageLoad() {
         select: function (event, ui) {
             $('#<%= hdnIdPartModel.ClientID %>').val(ui.item.p.ID); $('#<%= hdnNumeroParteModelo.ClientID %>').val(ui.item.p.Value);
             if (!$('#<%= txtDescParteEs.ClientID %>').val()) $('#<%= txtDescParteEs.ClientID %>').val(ui.item.p.sID || '');
+            // the invoice supplier's own part of the part picked, if it keeps one (else -1: Save adds it to the supplier)
+            var part = ui.item.p;
+            $('#<%= hdnIdParteXProveedor.ClientID %>').val('-1'); $('#<%= txtParteProveedor.ClientID %>, #<%= hdnParteProveedor.ClientID %>').val('');
+            $.ajax({ url: '<%= URLWSGetPartModelSupplierAutocomplete %>', type: 'POST', contentType: 'application/json; charset=utf-8', dataType: 'json',
+                data: JSON.stringify({ value: part.Value, idProveedor: '<%= HttpUtility.JavaScriptStringEncode(Request.QueryString["IdProveedor"] ?? "") %>', compra: '<%= Request.QueryString["Compra"] == "1" ? "1" : "0" %>' }),
+                success: function (data) {
+                    var s = $.grep(data.d, function (x) { return x.IdParte == part.ID; })[0];
+                    if (s) { $('#<%= hdnIdParteXProveedor.ClientID %>').val(s.ID); $('#<%= txtParteProveedor.ClientID %>, #<%= hdnParteProveedor.ClientID %>').val(s.Value); }
+                }
+            });
         }
     });
     $('#<%= ddlUMC.ClientID %>').on('change', function () { $('#<%= hdnUMC.ClientID %>').val(this.value); });
