@@ -100,6 +100,18 @@ INSERT IGNORE INTO ST_AttachmentTypeXDocument (IdAttachmentType, DocCode, IdComp
   (12202, 'Recepcion', NULL, 0, 0), (12202, 'SCMInvoice', NULL, 0, 0), (12202, 'SaleInvoice', NULL, 0, 0),
   (12202, 'SalesInvoice', NULL, 0, 0), (12202, 'TransferProof', NULL, 0, 0), (12202, 'TransferenciasEntreCuentasBancarias', NULL, 0, 0),
   (12202, 'TPSInvoice', NULL, 0, 0);
+-- The documents Pag_DocumentManager picks a document of (its ddlDocType switch: POR, SOR, GALDARIO and MOV are seeded with
+-- their files elsewhere): a document type of each other code, under DocumentGeneralType's id where no other row holds the
+-- code, whose files are images
+INSERT IGNORE INTO ST_DocumentType (IdDocumentType, Code, Nombre, Name) VALUES
+  (4, 'COR', 'Certificado de origen', 'Certificate of origin'), (6, 'PQU', 'Cotizacion de compra', 'Purchase quote'),
+  (7, 'LPO', 'Orden de compra logistica', 'Logistic purchase order'), (10, 'CRE', 'Liberacion de carga', 'Cargo release'),
+  (16, 'SEI', 'Factura de venta', 'Sales invoice'), (18, 'AOR', 'Declaracion de origen', 'Affidavit of origin'),
+  (23, 'LBE', 'Cargos extra de factura logistica', 'Logistic invoice extra charges');
+INSERT IGNORE INTO ST_AttachmentTypeXDocument (IdAttachmentType, DocCode, IdCompany, Mandatory, NotificationDefault) VALUES
+  (12202, 'PIN', NULL, 0, 0), (12202, 'TDO', NULL, 0, 0), (12202, 'YRE', NULL, 0, 0), (12202, 'WRE', NULL, 0, 0),
+  (12202, 'PQU', NULL, 0, 0), (12202, 'LPO', NULL, 0, 0), (12202, 'CRE', NULL, 0, 0), (12202, 'LBI', NULL, 0, 0),
+  (12202, 'COR', NULL, 0, 0), (12202, 'SEI', NULL, 0, 0), (12202, 'AOR', NULL, 0, 0), (12202, 'LBE', NULL, 0, 0);
 -- a cargo release's files (Pag_AddCargoRelease's Add file opens Pag_AttachFile?DocType=CargoRelease, DocumentGeneralType's
 -- name, as AttachedFileBLL reads a cargo release's files)
 INSERT IGNORE INTO ST_DocumentType (IdDocumentType, Code, Nombre, Name) VALUES (103, 'CargoRelease', 'Liberacion de carga', 'Cargo release');
