@@ -174,12 +174,12 @@ INSERT IGNORE INTO Parte (IdParte, IdCompania, NumeroParteCompania, Tipo, DescPa
   (902, 1, 'MP-902', 'P', 'Tornillo hexagonal 1/4', 1),
   (903, 1, 'PT-903', 'M', 'Gabinete metálico GM-1', 1),
   (904, 1, 'PT-904', 'M', 'Gabinete metálico GM-2', 1);
-INSERT IGNORE INTO GT_ClavesPedimento (IdClave, Clave) VALUES (901, 'IN'), (902, 'V1');
+INSERT IGNORE INTO GT_ClavesPedimento (IdClave, Clave) VALUES (2, 'IN'), (902, 'V1');
 -- two temporary import pedimentos with two items each (balances, expiry, a Regla 8a permit)
 INSERT IGNORE INTO GT_Prepedimento (IdPrepedimento, IdCompany, TipoOperacion, IdClavePedimento, Rectificacion, Consolidated,
   FechaPresentacion, FechaPago, NumeroPedimento, IdAduanaDespacho, ClaveAduana, IdPatente, Patente, FechaEntrada) VALUES
-  (901, 1, 1, 901, 0, 0, '2026-01-12', '2026-01-12', '6000901', 240, '240', 3901, '3901', '2026-01-13'),
-  (902, 1, 1, 901, 0, 0, '2026-02-09', '2026-02-10', '6000902', 240, '240', 3901, '3901', '2026-02-11');
+  (901, 1, 1, 2, 0, 0, '2026-01-12', '2026-01-12', '6000901', 240, '240', 3901, '3901', '2026-01-13'),
+  (902, 1, 1, 2, 0, 0, '2026-02-09', '2026-02-10', '6000902', 240, '240', 3901, '3901', '2026-02-11');
 INSERT IGNORE INTO GT_DetallePrepedimento (IdDetallePrepedimento, IdPrepedimento, NumeroPartida, NumeroFactura, FechaFactura,
   IdParte, Descripcion, Fraccion, Cantidad, CantidadUMT, SaldoActual, PrecioUnitario, ValorDolares, ValorComercial,
   ValorAduana, FechaVencimiento, NumeroPermiso, ValorDolaresPermiso, CantidadPermiso, ActivoFijo) VALUES
@@ -209,8 +209,8 @@ INSERT IGNORE INTO ST_ConsumptionOrder (IdConsumptionOrder, IdCompany, WorkOrder
   (901, 1, 'WO-901', NULL, NULL, NULL, 903, 901, 100, 250, 5, 10, 0, '2026-03-03', 'W'),
   (902, 1, 'WO-901', NULL, NULL, NULL, 903, 902, 100, 1200, 50, 0, 0, '2026-03-03', 'W');
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, IdCliente, FechaFactura, IdUbicacionProveedor, IdUbicacionCliente) VALUES
-  (901, 'EXP-901', 1, 2, 1, 901, '2026-03-15', 1, 1201),
-  (902, 'EXP-902', 1, 2, 1, 901, '2026-03-20', 1, 1201);
+  (901, 'EXP-901', 1, 1902, 1, 901, '2026-03-15', 1, 1201),
+  (902, 'EXP-902', 1, 1902, 1, 901, '2026-03-20', 1, 1201);
 INSERT IGNORE INTO ST_InvoiceDischarge (IdInvoiceDischarge, IdFactura, IdModel, ModelQuantity, IdDetallePrepedimento, PreviousQty, Incorporado, Scrap, Merma) VALUES
   (901, 901, 903, 100, 901, 1000, 250, 5, 10),
   (902, 902, 903, 120, 901, 735, 300, 6, 12);
@@ -316,16 +316,16 @@ INSERT IGNORE INTO Parte (IdParte, IdCompania, NumeroParteCompania, Tipo, DescPa
   (9001, 1, 'PN-1001', 'P', 'Lámina de acero 1 mm', 1),
   (9002, 1, 'PN-1002', 'P', 'Tapa de plástico 50 mm', 1);
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, TemporaryNumber, Activo, IdUbicacionProveedor, IdUbicacionCliente) VALUES
-  (9001, 'FAC-9001', 1, 2, 0, '2026-01-15', 'F', 'T-9001', 1, 9001, 1),
-  (9002, 'FAC-9002', 1, 2, 0, '2026-02-10', 'F', 'T-9002', 1, 9002, 1);
+  (9001, 'FAC-9001', 1, 1902, 0, '2026-01-15', 'F', 'T-9001', 1, 9001, 1),
+  (9002, 'FAC-9002', 1, 1902, 0, '2026-02-10', 'F', 'T-9002', 1, 9002, 1);
 INSERT IGNORE INTO ST_DocumentoTransporte (IdDocumentoTransporte, IdCompania, Guia1, TipoTransporte, IdTransportista, FechaSalida, Activo) VALUES
   (9001, 1, 'BL-9001', 'Terrestre', 9003, '2026-01-16', 1),
   (9002, 1, 'BL-9002', 'Terrestre', 9003, '2026-02-11', 1);
 INSERT IGNORE INTO CatIncoterm (IdCatalog, Name, Description, Active) VALUES
-  (1, 'EXW', 'Ex Works', 1), (2, 'FCA', 'Free Carrier', 1), (3, 'DAP', 'Delivered At Place', 1);
+  (1, 'EXW', 'Ex Works', 1), (27542, 'FCA', 'Free Carrier', 1), (3, 'DAP', 'Delivered At Place', 1);
 INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdProveedor, IdCliente, IdIncoterm, FechaOrden, Abierta, Activo) VALUES
   (9001, 1, 'OC-9001', 'P', 9001, NULL, 1, '2026-01-05', 1, 1),
-  (9002, 1, 'OC-9002', 'P', 9002, NULL, 2, '2026-02-01', 1, 1);
+  (9002, 1, 'OC-9002', 'P', 9002, NULL, 27542, '2026-02-01', 1, 1);
 INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, IdParte, CantidadUMC, PrecioUnitario, NumeroParteXProveedor) VALUES
   (9001, 9001, 1, 9001, 500, 12.5, 'AN-LAM-1'),
   (9002, 9002, 2, 9002, 1000, 0.75, 'PI-TAP-50');

@@ -501,9 +501,8 @@ INSERT IGNORE INTO GT_Remesa (IdRemesa, IdPrepedimento, Number, FechaRemesa, Sea
   (10301, 901, 1, '2026-01-12 10:00:00', 'SEAL-301', 'TRK-7781', 'COVE26A10301', 1250.500, 12, 'admin'),
   (10302, 901, 2, '2026-01-12 15:30:00', 'SEAL-302', 'TRK-7790', 'COVE26A10302', 830.000, 8, 'admin');
 INSERT IGNORE INTO GT_RemesaDetail (IdRemesaDetail, IdRemesa, IdInvoice, IdInvoiceDetail, Quantity) VALUES (10301, 10301, 9001, 9001, 500), (10302, 10302, 9002, 9002, 40);
--- their invoices' COVEs and currency, the dollar (not the country 2), as the remittance carries them to the customs broker's system
+-- their invoices' COVEs, as the remittance carries them to the customs broker's system
 UPDATE Factura SET EDocument = CASE IdFactura WHEN 9001 THEN 'COVE26A10301' ELSE 'COVE26A10302' END WHERE IdFactura IN (9001, 9002) AND EDocument IS NULL;
-UPDATE Factura SET IdMoneda = 1902 WHERE IdFactura IN (9001, 9002) AND IdMoneda = 2;
 
 DELIMITER //
 -- clsPedimentos.GetRemesas (Pag_ReporteRemesas): the company's remittances with their pedimento and invoices, by
@@ -1300,9 +1299,9 @@ CREATE TABLE IF NOT EXISTS GT_PartialShipmentSubdivision (
 -- traffic that carries it (TR-10321) and one for a partial shipment to carry (ST_PartialShipment is module 13's, loaded later)
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, IdProveedor, IndicadorEstado,
   IdUbicacionProveedor, IdCliente, IdUbicacionCliente, EmisorIdPais, ReceptorIdPais) VALUES
-  (10321, 'FAC-10321', 1, 1, 1, '2026-03-16', 'F', 1, 9001, 'O', 9001, 1, 1, 193, 193),
-  (10322, 'FAC-10322', 1, 1, 1, '2026-03-17', 'F', 1, 9001, 'O', 9001, 1, 1, 193, 193),
-  (10323, 'FAC-10323', 1, 1, 1, '2026-03-18', 'F', 1, 9001, 'O', 9001, 1, 1, 193, 193);
+  (10321, 'FAC-10321', 1, 1901, 1, '2026-03-16', 'F', 1, 9001, 'O', 9001, 1, 1, 193, 193),
+  (10322, 'FAC-10322', 1, 1901, 1, '2026-03-17', 'F', 1, 9001, 'O', 9001, 1, 1, 193, 193),
+  (10323, 'FAC-10323', 1, 1901, 1, '2026-03-18', 'F', 1, 9001, 'O', 9001, 1, 1, 193, 193);
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, IdUMC, PrecioUnitario, Importe, Total, Descripcion, IdFraccion) VALUES
   (10321, 10321, 1, 901, 120, 10326, 2.5, 300, 300, 'Lámina de acero', 10301),
   (10322, 10321, 2, 902, 800, 10326, 0.1, 80, 80, 'Tornillo', 10302),

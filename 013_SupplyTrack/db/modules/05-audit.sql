@@ -456,12 +456,12 @@ CREATE TABLE IF NOT EXISTS GT_IncidenciasXPartida (
 
 -- two pedimentos of the company (patente 3420, aduana 240) with one invoice each and their incrementables, for the GLOSA
 -- and incrementables audits; the company imports them, dispatched by the seeded customs broker (9103)
-INSERT IGNORE INTO GT_ClavesPedimento (IdClave, Clave) VALUES (501, 'A1');
+INSERT IGNORE INTO GT_ClavesPedimento (IdClave, Clave) VALUES (1, 'A1');
 INSERT IGNORE INTO GT_Prepedimento (IdPrepedimento, IdCompany, TipoOperacion, IdClavePedimento, FechaPresentacion, FechaPago,
   NumeroPedimento, IdAduanaDespacho, ClaveAduana, IdPatente, Patente, Referencia, IdEntidadOperacion, IdEntidadDespacho, Fletes, Seguros,
   Embalajes, OtrosIncrementables) VALUES
-  (50501, 1, 1, 501, '2025-03-03', '2025-03-03', '5000101', 240, '240', 9101, '3420', 'GLOSA-A', 1, 9103, 100, 10, 0, 0),
-  (50502, 1, 1, 501, '2025-03-04', '2025-03-04', '5000102', 240, '240', 9101, '3420', 'GLOSA-B', 1, 9103, 60, 5, 0, 0);
+  (50501, 1, 1, 1, '2025-03-03', '2025-03-03', '5000101', 240, '240', 9101, '3420', 'GLOSA-A', 1, 9103, 100, 10, 0, 0),
+  (50502, 1, 1, 1, '2025-03-04', '2025-03-04', '5000102', 240, '240', 9101, '3420', 'GLOSA-B', 1, 9103, 60, 5, 0, 0);
 INSERT IGNORE INTO GT_DetallePrepedimento (IdDetallePrepedimento, IdPrepedimento, NumeroPartida, NumeroFactura, FechaFactura,
   Descripcion, Fraccion, Cantidad, ValorDolares) VALUES
   (50501, 50501, 1, 'INV-501', '2025-03-01', 'Resistor', '85331001', 100, 1500.00),

@@ -132,10 +132,9 @@ INSERT IGNORE INTO ST_Destruction (IdDestruction, IdCompany, Folio, Date, `User`
 -- Two export invoices of gabinetes GM-1 (model 903, whose bill of materials takes MP-901 and MP-902) to discharge
 -- against the temporary import pedimentos 901 and 902 of the seed
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, IdCliente, FechaFactura, Tipo, IdUbicacionProveedor, IdUbicacionCliente) VALUES
-  (601, 'EXP-601', 1, 2, 1, 901, '2026-03-25', 'V', 1, 1201), (602, 'EXP-602', 1, 2, 1, 901, '2026-03-27', 'V', 1, 1201);
+  (601, 'EXP-601', 1, 1902, 1, 901, '2026-03-25', 'V', 1, 1201), (602, 'EXP-602', 1, 1902, 1, 901, '2026-03-27', 'V', 1, 1201);
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, IdUMC) VALUES
   (601, 601, 1, 903, 10, 102), (602, 602, 1, 903, 4, 102);
-INSERT IGNORE INTO DischargeScenarioItem (IdScenarioItem, IdScenario, IdCode) VALUES (603, 602, 901);
 -- The destruction DES-602 takes the second invoice (its print lists it)
 INSERT IGNORE INTO ST_DestructionDetail (IdDestructionDetail, IdDestruction, IdInvoice, Quantity) VALUES (602, 602, 602, 4);
 
@@ -336,7 +335,7 @@ INSERT IGNORE INTO GT_DetallePrepedimento (IdDetallePrepedimento, IdPrepedimento
 INSERT IGNORE INTO FacturaXPedimento (IdFacturaXPrepedimento, IdFactura, IdPrepedimento) VALUES (604, 602, 604);
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, IdCliente, FechaFactura, Tipo, Discharged, FinalDestinationType,
   IdUbicacionProveedor, IdUbicacionCliente) VALUES
-  (603, 'NAC-603', 1, 2, 1, 901, '2026-03-20', 'V', 1, 'N', 1, 1201);
+  (603, 'NAC-603', 1, 1902, 1, 901, '2026-03-20', 'V', 1, 'N', 1, 1201);
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, IdUMC, CantidadActual) VALUES
   (603, 603, 1, 903, 4, 102, 0);
 INSERT IGNORE INTO ResultDischarge (IdRow, IdCompany, IdInputCustomsForm, IdInputCustomsFormDetail, IdOutputCustomer,
@@ -518,7 +517,7 @@ INSERT IGNORE INTO WebForms (IdWebForm, WebFormName) VALUES (10601, 'Pop_Generat
 -- The invoice INV-A902 the seeded pedimento 6000902's items came with (supplier 903), its lines for MP-901 (Kilo) and
 -- MP-902 (Pieza): Pop_GenerateDetailsDischarge copies the invoice of the item a discharge takes onto the pedimento
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, IdProveedor, FechaFactura, Tipo) VALUES
-  (605, 'INV-A902', 1, 2, 1, 903, '2026-02-02', 'C');
+  (605, 'INV-A902', 1, 1902, 1, 903, '2026-02-02', 'C');
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, IdUMC) VALUES
   (605, 605, 1, 901, 800, 10325), (606, 605, 2, 902, 2000, 10326);
 ALTER TABLE GT_DetallePrepedimento ADD COLUMN IF NOT EXISTS IdDetalleFactura INT NULL;

@@ -381,7 +381,7 @@ INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, I
 -- confirmed ones, as the page makes an event (a confirmation is typed over them)
 ALTER TABLE ST_OrdenCompra ADD COLUMN IF NOT EXISTS IdMoneda INT NULL;
 INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdProveedor, IdCliente, IdIncoterm, FechaOrden, Abierta, Activo, IdMoneda) VALUES
-  (10821, 1, 'OC-10821', 'P', 9002, NULL, 2, '2026-03-09', 1, 1, 1902);
+  (10821, 1, 'OC-10821', 'P', 9002, NULL, 27542, '2026-03-09', 1, 1, 1902);
 INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, IdParte, CantidadUMC, PrecioUnitario, NumeroParteXProveedor,
   CantidadUMP, IdUMP, IdUMC) VALUES
   (10821, 10821, 1, 9002, 400, 0.75, 'PI-TAP-50', 400, 102, 102);

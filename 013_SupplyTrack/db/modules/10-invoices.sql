@@ -314,7 +314,7 @@ INSERT IGNORE INTO WebForms (IdWebForm, WebFormName) VALUES (11002, 'Pag_Factura
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS ValidarLigadoFacturasManual TINYINT(1) NOT NULL DEFAULT 0;
 -- invoice INV-10901 of pedimento 901 with two items still without a partida
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, IdProveedor, IdUbicacionProveedor, IdUbicacionCliente) VALUES
-  (10901, 'INV-10901', 1, 1, 0, '2026-01-06', 'F', 1, 9001, 9001, 1);
+  (10901, 'INV-10901', 1, 1901, 0, '2026-01-06', 'F', 1, 9001, 9001, 1);
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, PrecioUnitario, Importe, Total, Descripcion) VALUES
   (10901, 10901, 10, 901, 200, 2.5, 500, 500, 'Lámina de acero rolada en frío'),
   (10902, 10901, 20, 902, 1000, 0.1, 100, 100, 'Tornillo hexagonal 1/4');
@@ -340,8 +340,8 @@ DELIMITER ;
 -- (Pop_MessageInvoiceFromProformas)
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, Activo,
   IdProveedor, IdUbicacionProveedor, IdUbicacion, IndicadorEstado, ModoCreacion, Login, ValorMateriales, Subtotal, Total) VALUES
-  (10911, 'PRO-10911', 1, 2, 0, '2026-03-02', 'P', 1, 1, 9001, 9001, 1, 'F', 'F', 'admin', 500, 500, 500),
-  (10912, 'PRO-10912', 1, 2, 0, '2026-03-03', 'P', 1, 1, 9001, 9001, 1, 'F', 'F', 'admin', 300, 300, 300);
+  (10911, 'PRO-10911', 1, 1902, 0, '2026-03-02', 'P', 1, 1, 9001, 9001, 1, 'F', 'F', 'admin', 500, 500, 500),
+  (10912, 'PRO-10912', 1, 1902, 0, '2026-03-03', 'P', 1, 1, 9001, 9001, 1, 'F', 'F', 'admin', 300, 300, 300);
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, PrecioUnitario, Importe, Total, Descripcion) VALUES
   (10911, 10911, 10, 901, 200, 2.5, 500, 500, 'Lámina de acero rolada en frío'),
   (10912, 10912, 10, 902, 3000, 0.1, 300, 300, 'Tornillo hexagonal 1/4');
@@ -353,17 +353,17 @@ CREATE TABLE IF NOT EXISTS ST_InvoiceXProforma (
 -- invoice INV-10913, made from both proformas
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, Activo,
   IdProveedor, IdUbicacionProveedor, IdUbicacion, IndicadorEstado, ModoCreacion, Login, ValorMateriales, Subtotal, Total) VALUES
-  (10913, 'INV-10913', 1, 2, 0, '2026-03-04', 'F', 1, 1, 9001, 9001, 1, 'O', 'F', 'admin', 800, 800, 800);
+  (10913, 'INV-10913', 1, 1902, 0, '2026-03-04', 'F', 1, 1, 9001, 9001, 1, 'O', 'F', 'admin', 800, 800, 800);
 INSERT IGNORE INTO ST_InvoiceXProforma (IdInvoiceXProforma, IdFactura, IdFacturaProforma) VALUES (10911, 10913, 10911), (10912, 10913, 10912);
 -- two invoices of type S of supplier 9001 a service line of a purchase invoice can refer to (Pop_AddInvoiceReferences)
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, Activo,
   IdProveedor, IdUbicacionProveedor, IdUbicacion, IndicadorEstado, ModoCreacion, Login, ValorServicios, Subtotal, Total) VALUES
-  (10921, 'SRV-10921', 1, 2, 0, '2026-03-10', 'S', 1, 1, 9001, 9001, 1, 'F', 'F', 'admin', 150, 150, 150),
-  (10922, 'SRV-10922', 1, 2, 0, '2026-03-11', 'S', 1, 1, 9001, 9001, 1, 'F', 'F', 'admin', 90, 90, 90);
+  (10921, 'SRV-10921', 1, 1902, 0, '2026-03-10', 'S', 1, 1, 9001, 9001, 1, 'F', 'F', 'admin', 150, 150, 150),
+  (10922, 'SRV-10922', 1, 1902, 0, '2026-03-11', 'S', 1, 1, 9001, 9001, 1, 'F', 'F', 'admin', 90, 90, 90);
 -- an open purchase invoice of supplier 9001 to which Pop_AddEditInvoiceItem?IdInvoice=9310 adds items
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, Activo,
   IdProveedor, IdUbicacionProveedor, IdUbicacionCliente, IdUbicacion, IndicadorEstado, ModoCreacion, Login) VALUES
-  (9310, 'FAC-9310', 1, 2, 0, '2026-03-12', 'F', 1, 1, 9001, 9001, 1, 1, 'O', 'F', 'admin');
+  (9310, 'FAC-9310', 1, 1902, 0, '2026-03-12', 'F', 1, 1, 9001, 9001, 1, 1, 'O', 'F', 'admin');
 -- the names of the weight units an invoice item's net weight is worked out from (FacturaDetalleBLL.calculateNetWeight):
 -- kilograms, and those converted from milligrams, grams, ounces, pounds and tons
 ALTER TABLE Settings
@@ -550,7 +550,7 @@ DELIMITER ;
 -- saves the header, notes required) unlinks and removes it
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, Activo,
   IdProveedor, IdUbicacionProveedor, IdUbicacionCliente, IdUbicacion, IndicadorEstado, ModoCreacion, Login, ValorMateriales, Subtotal, Total, Observaciones) VALUES
-  (10931, 'INV-10931', 1, 2, 0, '2026-03-05', 'C', 1, 1, 9001, 9001, 1, 1, 'O', 'F', 'admin', 125, 125, 125, 'Lamina de acero del proveedor');
+  (10931, 'INV-10931', 1, 1902, 0, '2026-03-05', 'C', 1, 1, 9001, 9001, 1, 1, 'O', 'F', 'admin', 125, 125, 125, 'Lamina de acero del proveedor');
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, PrecioUnitario, Importe, Total, Descripcion) VALUES
   (10931, 10931, 10, 9001, 10, 12.5, 125, 125, 'Lamina de acero');
 -- supplier 9001's order OC-10931 (in dollars, to the company's plant 9003), whose line in pieces OldFacturas adds to an

@@ -94,10 +94,10 @@ CREATE TABLE IF NOT EXISTS ST_RelTPSInvoiceDetailTaxes (
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, Compra, IdMoneda, Estatus, Tipo, Serie, FechaFactura, IdProveedor,
   IdUbicacionProveedor, IdUbicacionCliente, IndicadorEstado, Activo, ExtraCharges, ValorServicios, Total, IdTPSInvoice,
   EmisorIdPais, ReceptorIdPais) VALUES
-  (1101, 'SCM-1101', 1, 1, 2, 0, 'S', 'A', '2026-11-20', 9001, 9001, 1, 'O', 1, 0, 1500.00, 1740.00, 9101, 193, 193),
-  (1102, 'SCM-1102', 1, 1, 1, 0, 'S', 'A', '2026-11-25', 9002, 9002, 1, 'O', 1, 0, 820.00, 951.20, NULL, 193, 193);
+  (1101, 'SCM-1101', 1, 1, 1902, 0, 'S', 'A', '2026-11-20', 9001, 9001, 1, 'O', 1, 0, 1500.00, 1740.00, 9101, 193, 193),
+  (1102, 'SCM-1102', 1, 1, 1901, 0, 'S', 'A', '2026-11-25', 9002, 9002, 1, 'O', 1, 0, 820.00, 951.20, NULL, 193, 193);
 -- their customer (the company), destination, incoterm, currency factor and who made them, which approving one checks
-UPDATE Factura SET IdCliente = 1, IdEntidadDestino = 1, IdUbicacion = 1, IdIncoterm = 1101, FactorMoneda = 1, Login = 'admin'
+UPDATE Factura SET IdCliente = 1, IdEntidadDestino = 1, IdUbicacion = 1, IdIncoterm = 1201, FactorMoneda = 1, Login = 'admin'
 WHERE IdFactura IN (1101, 1102) AND IdCliente IS NULL;
 INSERT IGNORE INTO ST_TPSInvoiceDetail (IdTPSInvoiceDetail, IdTPSInvoice, Item, IdServicio, IdAnexo, Cantidad, PrecioUnitario, Total, Impuesto, Comentarios) VALUES
   (1101, 9101, 10, 1101, NULL, 1, 1500.00, 1500.00, 240.00, NULL),

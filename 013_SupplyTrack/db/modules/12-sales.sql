@@ -122,8 +122,8 @@ INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Desc
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, IdCliente, FechaFactura, Tipo, Activo, Compra,
   IdProveedor, IdUbicacionProveedor, IdUbicacionCliente, IdUbicacion, IdEntidadDestino, IdUbicacionCompania, IdIncoterm,
   FactorMoneda, TipoCambio, IndicadorEstado, ModoCreacion, Login, Subtotal, Impuestos, Total, ValorDolar) VALUES
-  (1201, 'FV-1201', 1, 2, 0, 901, '2026-03-05', 'V', 1, 0, 901, 1201, 1201, 1201, 901, 1, 1, 1, 17.5, 'O', 'F', 'admin', 1000, 0, 1000, 1000),
-  (1202, 'FV-1202', 1, 1, 0, 901, '2026-03-06', 'V', 1, 0, 901, 1201, 1201, 1201, 901, 1, 1, 0.058, 1, 'O', 'F', 'admin', 5000, 800, 5800, 336.4);
+  (1201, 'FV-1201', 1, 1902, 0, 901, '2026-03-05', 'V', 1, 0, 901, 1201, 1201, 1201, 901, 1, 27542, 1, 17.5, 'O', 'F', 'admin', 1000, 0, 1000, 1000),
+  (1202, 'FV-1202', 1, 1901, 0, 901, '2026-03-06', 'V', 1, 0, 901, 1201, 1201, 1201, 901, 1, 27542, 0.058, 1, 'O', 'F', 'admin', 5000, 800, 5800, 336.4);
 
 -- What a sale invoice keeps in Factura besides what the other invoice pages keep: payment terms and bank, contract,
 -- estimated payment date, who made it, delivery number, temporary and miscellaneous invoices, its shipping notice,
@@ -302,7 +302,7 @@ INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Desc
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, IdCliente, FechaFactura, Tipo, Activo, Compra,
   IdProveedor, IdUbicacionProveedor, IdUbicacionCliente, IdUbicacion, IdEntidadDestino, IdIncoterm, FactorMoneda, TipoCambio,
   IndicadorEstado, ModoCreacion, Login, Subtotal, Impuestos, Total, ValorDolar) VALUES
-  (1203, '1260', 1, 1, 0, 1, '2026-12-01', 'C', 1, 1, 9301, 1203, 1, 1, 1, 1, 1, 17.5, 'O', 'F', 'admin', 1000, 160, 1160, 66.29);
+  (1203, '1260', 1, 1901, 0, 1, '2026-12-01', 'C', 1, 1, 9301, 1203, 1, 1, 1, 27542, 1, 17.5, 'O', 'F', 'admin', 1000, 160, 1160, 66.29);
 -- The document types a loaded CFDI's files are attached to (AttachedFileBLL, by DocumentGeneralType's name and number):
 -- the purchase invoice (Invoicing 198) and the services invoice (InvoicingScm 199)
 INSERT IGNORE INTO ST_DocumentType (IdDocumentType, Code, Nombre, Name) VALUES

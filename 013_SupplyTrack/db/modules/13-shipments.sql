@@ -606,7 +606,7 @@ BEGIN
 END //
 DELIMITER ;
 -- the supplier and incoterm of shipment 1's invoices, which ShipmentTraficoMerchandise shows when one is subdivided
-UPDATE Factura SET IdProveedor = IdFactura, IdIncoterm = IdFactura - 9000 WHERE IdFactura IN (9001, 9002) AND IdProveedor IS NULL;
+UPDATE Factura SET IdProveedor = IdFactura, IdIncoterm = 27542 WHERE IdFactura IN (9001, 9002) AND IdProveedor IS NULL;
 -- how the invoice's merchandise a package line carries was taken (ShipmentTraficoMerchandise: FC whole, IC/PI by items)
 ALTER TABLE ST_InvoiceMerchandiseTrafico ADD COLUMN IF NOT EXISTS InvoiceSubdivision CHAR(2) NULL;
 -- an inbound shipment of invoice FAC-9002 in trailer TRL-13001 with no port entry yet, which Pag_PortEntry's new entry
@@ -623,7 +623,7 @@ INSERT IGNORE INTO ST_ShipmentEquipment (IdShipmentEquipment, IdShipmentTrafico,
 -- Pop_PartialShipments lists when the remittance is picked (DetailsWithoutShipmentConsolidated)
 INSERT IGNORE INTO GT_Prepedimento (IdPrepedimento, IdCompany, TipoOperacion, IdClavePedimento, Consolidated, FechaPresentacion, FechaPago,
   NumeroPedimento, IdAduanaDespacho, ClaveAduana, IdPatente, Patente, FechaEntrada, Referencia, IdEntidadDespacho, IdRegimen, IdEntidadOperacion, Activo, Estatus) VALUES
-  (1310, 1, 1, 901, 1, '2026-12-01', '2026-12-01', '6001310', 240, '240', 3901, '3901', '2026-12-02', 'REF-1310', 9103, 7, 1, 1, 'P');
+  (1310, 1, 1, 2, 1, '2026-12-01', '2026-12-01', '6001310', 240, '240', 3901, '3901', '2026-12-02', 'REF-1310', 9103, 7, 1, 1, 'P');
 INSERT IGNORE INTO GT_Remesa (IdRemesa, IdPrepedimento, Number, FechaRemesa, Bundles, UserCreated) VALUES (1310, 1310, 1, '2026-12-02 09:00:00', 3, 'admin');
 INSERT IGNORE INTO GT_RemesaDetail (IdRemesaDetail, IdRemesa, IdInvoice, IdInvoiceDetail, Quantity) VALUES (1310, 1310, 1911, 1911, 60), (1311, 1310, 1911, 1912, 400);
 -- ImpresionDocumentos Tipo=HSN (Pop_HistoryShippingNotice's Print): the history of a shipping notice's line, each change

@@ -484,7 +484,7 @@ CREATE TABLE IF NOT EXISTS ST_RelCargoReleaseDetailPackageIdentifier (
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, Compra, IdMoneda, Estatus, Tipo, Serie, FechaFactura, IdProveedor,
   IdUbicacionProveedor, IdUbicacionCliente, IndicadorEstado, Activo, ExtraCharges, ValorServicios, Total, EmisorIdPais, ReceptorIdPais,
   IdCliente, IdEntidadDestino, IdUbicacion, IdIncoterm, FactorMoneda, Login) VALUES
-  (16021, 'SCM-16021', 1, 1, 2, 0, 'S', 'A', '2026-12-05', 9003, 1101, 1, 'O', 1, 0, 800.00, 928.00, 193, 193, 1, 1, 1, 1101, 1, 'admin');
+  (16021, 'SCM-16021', 1, 1, 1902, 0, 'S', 'A', '2026-12-05', 9003, 1101, 1, 'O', 1, 0, 800.00, 928.00, 193, 193, 1, 1, 1, 1201, 1, 'admin');
 INSERT IGNORE INTO InvoiceServiceDetail (IdInvoiceServiceDetail, IdInvoice, Item, IdService, IdAnnex, IdCurrency, Quantity, UnitaryPrice,
   Amount, Tax, Total, TotalServiceCurrency, ExchangeRate, CurrencyConversion, Comments) VALUES
   (16021, 16021, 10, 1101, 10301, 2, 1, 800.00, 800.00, 128.00, 928.00, 928.00, 1, 1, 'Maniobras CR-9002');

@@ -1013,7 +1013,7 @@ DELIMITER ;
 -- line (below), whose serial number and TAGs the report lists
 INSERT IGNORE INTO GT_Prepedimento (IdPrepedimento, IdCompany, TipoOperacion, IdClavePedimento, FechaPresentacion, FechaPago,
   NumeroPedimento, IdAduanaDespacho, ClaveAduana, IdPatente, Patente, Referencia, Activo) VALUES
-  (1901, 1, 1, 901, '2026-03-02', '2026-03-03', '6001901', 240, '240', 3901, '3901', 'REF-1901', 1);
+  (1901, 1, 1, 2, '2026-03-02', '2026-03-03', '6001901', 240, '240', 3901, '3901', 'REF-1901', 1);
 INSERT IGNORE INTO GT_DetallePrepedimento (IdDetallePrepedimento, IdPrepedimento, NumeroPartida, NumeroFactura, FechaFactura,
   IdParte, Descripcion, Fraccion, Cantidad, CantidadUMT, SaldoActual, PrecioUnitario, ValorDolares, ValorComercial, ValorAduana,
   ActivoFijo, IdDetalleFactura) VALUES
@@ -1041,7 +1041,7 @@ ALTER TABLE FacturaDetalle ADD COLUMN IF NOT EXISTS Marca VARCHAR(50) NULL, ADD 
 -- A purchase invoice of two presses (not linked to a pedimento, FacturaXPedimento, so its serial numbers may change;
 -- pedimento 6001901's fixed-asset partida above covers its line): one serial number with its TAG and one TAG alone
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, IdProveedor, Compra, IdUbicacionProveedor, IdUbicacionCliente) VALUES
-  (1921, 'AN-1921', 1, 2, 1, '2026-03-01', 9001, 1, 9001, 1);
+  (1921, 'AN-1921', 1, 1902, 1, '2026-03-01', 9001, 1, 9001, 1);
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, PrecioUnitario, Descripcion, Marca, Modelo, SubModelo) VALUES
   (1921, 1921, 1, NULL, 2, 18500, 'Prensa hidráulica de 50 toneladas', 'Hidropres', 'HP-50', 'HP-50T');
 INSERT IGNORE INTO ST_SerialNumberActivosFijos (IdSerialNumber, IdFactura, IdDetalleFactura, SerialNumber) VALUES

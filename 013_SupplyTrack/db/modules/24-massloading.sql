@@ -1390,7 +1390,7 @@ ALTER TABLE MaterialStructureActual
 -- A sales invoice of the company with the model M07-ENSAMBLE on item 1 (10 pieces), whose consumptions the
 -- ConsumptionsByInvoice file loads against sales order SO-2401
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Tipo, FechaFactura, IdCliente, IdUbicacionProveedor, IdUbicacionCliente)
-  VALUES (2401, 'SI-2401', 1, 2, 'V', '2026-03-02', 901, 1, 1201);
+  VALUES (2401, 'SI-2401', 1, 1902, 'V', '2026-03-02', 901, 1, 1201);
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC) VALUES (2401, 2401, 1, 70703, 10);
 
 DELIMITER //
@@ -2576,7 +2576,7 @@ INSERT IGNORE INTO GT_ENTIDADES (IdEntidad, IdEntidadP, NumeroEntidad, Tipo, Raz
 INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Descripcion, Domicilio, Ciudad, Estado, CP, IdPais, Activo) VALUES
   (24001, 24001, 'UBTR24001', 'Autotransportes del Norte, Monterrey', 'Av. Constitución 2400', 'Monterrey', 'Nuevo León', '64000', 193, 1);
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, Activo, IdProveedor,
-  IdUbicacionProveedor, IdUbicacion, IdUbicacionCliente) VALUES (24001, 'FAC-24001', 1, 2, 0, '2026-12-10', 'F', 1, 1, 9001, 9001, 1, 1);
+  IdUbicacionProveedor, IdUbicacion, IdUbicacionCliente) VALUES (24001, 'FAC-24001', 1, 1902, 0, '2026-12-10', 'F', 1, 1, 9001, 9001, 1, 1);
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, PrecioUnitario, Importe, Total, Descripcion) VALUES
   (24001, 24001, 10, 902, 400, 0.1, 40, 40, 'Tornillo hexagonal 1/4');
 INSERT IGNORE INTO ST_DocumentoTransporte (IdDocumentoTransporte, IdCompania, Guia1, TipoTransporte, IdTipoTransporte, TipoOperacion,

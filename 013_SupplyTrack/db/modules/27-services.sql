@@ -421,9 +421,9 @@ ALTER TABLE ST_OrdenCompra ADD COLUMN IF NOT EXISTS Authorized VARCHAR(50) NULL,
   ADD COLUMN IF NOT EXISTS SpotBuy TINYINT(1) NULL, ADD COLUMN IF NOT EXISTS IdCauseSpotBuy INT NULL,
   ADD COLUMN IF NOT EXISTS IdLedgerAccount INT NULL, ADD COLUMN IF NOT EXISTS IdSubLedgerAccount INT NULL;
 -- InvoiceFromKentico.TransferSellInvoice: the catalogue entries its sales invoices take by name (the US dollar as the portal
--- names it, domain 2; a customer's location type, domain 14)
+-- names it is domain 2's 1902 of module 19; a customer's location type, domain 14)
 INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Activo) VALUES
-  (27546, 2, NULL, 'DOLAR ESTADOUNIDENSE', 'US DOLLAR', 1), (27547, 14, 'UC', 'UBICACION CLIENTE', 'CUSTOMER LOCATION', 1);
+  (27547, 14, 'UC', 'UBICACION CLIENTE', 'CUSTOMER LOCATION', 1);
 -- the customer's location the portal's invoices go to (its entity number as the location's number, of type customer location)
 INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Descripcion, Domicilio, CP, Activo, IdTipoUbicacion, IdPais, IdEstado, IdCiudad)
   VALUES (2757, 901, 'CL901', 'CL901', 'Av. Norte 1', '64000', 1, 27547, 193, 1921, 1931);
@@ -576,12 +576,12 @@ INSERT IGNORE INTO ST_Release (IdRelease, IdCompany, Number, IdOrderDetail, IdSu
   (52802, 1, 'RLV-52802', 2401, 1, 9003, 1, 9003, '2026-12-08', 'S', 'A', 'M', 0, 10, 'admin');
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, FechaFactura, Tipo, Compra, IdProveedor, IdCliente, TipoCambio,
   FactorMoneda, ValorServicios, Subtotal, Impuestos, Total, ValorDolar, ExtraCharges, Login, IdUbicacionProveedor, IdUbicacionCliente) VALUES
-  (52801, 'SRV-52801', 1, 2, '2026-12-02', 'S', 1, 9001, 1, 1, 1, 800, 800, 128, 928, 928, 1, 'admin', 9001, 1);
+  (52801, 'SRV-52801', 1, 1902, '2026-12-02', 'S', 1, 9001, 1, 1, 1, 800, 800, 128, 928, 928, 1, 'admin', 9001, 1);
 -- Invoices.asmx SelectInvoiceRelationForAdenda (Pag_Adenda): two sales invoices of customer 901 in the invoice relation REL-52801
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, FechaFactura, Tipo, Compra, IdCliente, TipoCambio, FactorMoneda,
-  Subtotal, Total, NumeroRelacionFacturas, Login, IdUbicacionProveedor, IdUbicacionCliente) VALUES
-  (52802, 'FV-52802', 1, 2, '2026-12-03', 'V', 0, 901, 1, 1, 500, 580, 'REL-52801', 'admin', 1, 1201),
-  (52803, 'FV-52803', 1, 2, '2026-12-03', 'V', 0, 901, 1, 1, 700, 812, 'REL-52801', 'admin', 1, 1201);
+  Subtotal, Total, NumeroRelacionFacturas, Login, IdUbicacionProveedor, IdUbicacionCliente, IdIncoterm, IdFormaPago) VALUES
+  (52802, 'FV-52802', 1, 1902, '2026-12-03', 'V', 0, 901, 1, 1, 500, 580, 'REL-52801', 'admin', 1, 1201, 27542, 27541),
+  (52803, 'FV-52803', 1, 1902, '2026-12-03', 'V', 0, 901, 1, 1, 700, 812, 'REL-52801', 'admin', 1, 1201, 27542, 27541);
 -- Catalogos.asmx GetConversionFactor: purchase order OC-52801 of supplier 901 with a line of part 70703 (the supplier's part
 -- 70701), whose pieces weigh 0.0125 kg each from that supplier
 INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdProveedor, FechaOrden, IdMoneda) VALUES (52801, 1, 'OC-52801', 'P', 901, '2026-12-01', 1902);
@@ -708,7 +708,7 @@ INSERT IGNORE INTO GT_Prepedimento (IdPrepedimento, IdCompany, TipoOperacion, Id
   (52601, 1, 1, 1, '2026-12-01', '2026-12-01', '6052601', 240, '240', 9101, '3420', 'REF-52601', 1, 1, 9103, 1),
   (52602, 1, 2, 1, '2026-12-02', '2026-12-02', '6052602', 240, '240', 9101, '3420', 'REF-52602', 1, 1, 9103, 1);
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, FechaFactura, Tipo, Compra, IdProveedor, Activo, IdUbicacionProveedor, IdUbicacionCliente) VALUES
-  (52601, 'AFI-52601', 1, 2, '2026-11-28', 'F', 1, 9001, 1, 9001, 1);
+  (52601, 'AFI-52601', 1, 1902, '2026-11-28', 'F', 1, 9001, 1, 9001, 1);
 INSERT IGNORE INTO GT_DetallePrepedimento (IdDetallePrepedimento, IdPrepedimento, NumeroPartida, NumeroFactura, FechaFactura,
   Descripcion, Fraccion, Cantidad, CantidadUMT, PrecioUnitario, ValorDolares, ActivoFijo) VALUES
   (52601, 52601, 1, 'AFI-52601', '2026-11-28', 'Montacargas electrico', '84271001', 1, 1, 24000, 24000, 1);
@@ -954,7 +954,7 @@ UPDATE GT_CATALOGOS SET ObjectGuid = 'c4a70000-0000-4000-8000-000000000102' WHER
 INSERT IGNORE INTO ST_ConsumptionsByScrap (IdConsumptionsByScrap, IdCompany, IdInvoiceDetail, IdMaterial, RequiredQty, ScrapQty, IdMeasureUnit, Discharged) VALUES
   (52901, 1, 601, 901, 2.5, 0.05, 102, 0);
 INSERT IGNORE INTO ST_TransferProofSettling (IdTransferProofSettling, IdTransferProofDetail, IdInvoiceDetail, SettledQuantity) VALUES (52901, 12202, 24301, 35);
-INSERT IGNORE INTO ST_CompanyCertificationDetail (IdCompanyCertification, IdClave, Temporality) VALUES (2, 901, 18);
+INSERT IGNORE INTO ST_CompanyCertificationDetail (IdCompanyCertification, IdClave, Temporality) VALUES (2, 2, 18);
 -- A data synchronization of a client: the versions of objects its engine holds (ObjectExists: the server still has it)
 CREATE TABLE IF NOT EXISTS ST_Synchronization (
   IdSynchronization INT NOT NULL AUTO_INCREMENT PRIMARY KEY,

@@ -99,8 +99,8 @@ INSERT IGNORE INTO ST_NotificationContent (IdNotificationContent, IdNotification
 -- (?SCM=1&IdInvoice=53300, "new order") creates a purchase order (PurchaseOrderCreatedFromInvoice)
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, Activo, IdProveedor,
   IdUbicacionProveedor, IdUbicacion, IndicadorEstado, ModoCreacion, Login, ValorMateriales, Subtotal, Total, EmisorIdPais,
-  ReceptorIdPais, IdCliente, IdUbicacionCliente) VALUES
-  (53300, 'FC-53300', 1, 2, 0, '2026-12-01', 'F', 1, 1, 9001, 9001, 1, 'O', 'F', 'admin', 500, 500, 500, 193, 193, 1, 1);
+  ReceptorIdPais, IdCliente, IdUbicacionCliente, IdIncoterm, IdFormaPago) VALUES
+  (53300, 'FC-53300', 1, 1902, 0, '2026-12-01', 'F', 1, 1, 9001, 9001, 1, 'O', 'F', 'admin', 500, 500, 500, 193, 193, 1, 1, 27542, 27541);
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, PrecioUnitario, Importe, Total, Descripcion) VALUES
   (53300, 53300, 10, 901, 200, 2.5, 500, 500, 'Lámina de acero rolada en frío');
 -- a purchase and a sales invoice to which Pop_AddEditItemLite (?IdFactura=53301&Compra=1&IdProveedor=9001, and
@@ -109,8 +109,8 @@ INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, C
 -- ExceptionNetWeigthSaleInvoiceDetail): the purchase invoice's line 53303, the sales invoice's line 53302
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, Compra, IdProveedor, IdUbicacionProveedor, IdCliente,
   IdUbicacionCliente, IdUbicacion, FechaFactura, Tipo, Login) VALUES
-  (53301, 'FC-53301', 1, 2, 0, 1, 9001, 9001, 1, 1, 1, '2026-12-01', 'C', 'admin'),
-  (53302, 'FV-53302', 1, 2, 0, 0, 901, 1201, 901, 1201, 1, '2026-12-01', 'C', 'admin');
+  (53301, 'FC-53301', 1, 1902, 0, 1, 9001, 9001, 1, 1, 1, '2026-12-01', 'C', 'admin'),
+  (53302, 'FV-53302', 1, 1902, 0, 0, 901, 1201, 901, 1201, 1, '2026-12-01', 'C', 'admin');
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, PrecioUnitario, Importe, Total, Descripcion) VALUES
   (53302, 53302, 10, 902, 100, 2.5, 250, 250, 'Tornillo hexagonal 1/4'),
   (53303, 53301, 10, 902, 100, 2.5, 250, 250, 'Tornillo hexagonal 1/4');
@@ -551,8 +551,8 @@ INSERT IGNORE INTO ST_FacturaXOrdenCompra (IdFacturaXOrdenCompra, IdDetalleFactu
 -- without a release line)
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, Activo,
   IdProveedor, IdUbicacionProveedor, IdCliente, IdUbicacionCliente, IdUbicacion, IdEntidadDestino, IdIncoterm, EmisorIdPais,
-  ReceptorIdPais, IndicadorEstado, ModoCreacion, Login) VALUES
-  (53405, 'FAC-53405', 1, 2, 0, '2026-12-07', 'F', 1, 1, 9001, 9001, 1, 1, 1, 1, 1, 193, 193, 'O', 'F', 'admin');
+  ReceptorIdPais, IndicadorEstado, ModoCreacion, Login, IdFormaPago) VALUES
+  (53405, 'FAC-53405', 1, 1902, 0, '2026-12-07', 'F', 1, 1, 9001, 9001, 1, 1, 1, 1, 27542, 193, 193, 'O', 'F', 'admin', 27541);
 
 -- Area: the import/export form (pedimento) and its customs documents (affidavit of origin, DODA, partial shipment,
 -- document list, remittance): each event's catalogue row (document type 402, GALDARIO: the pedimento), the placeholders
@@ -883,7 +883,7 @@ INSERT IGNORE INTO ST_FraccionAutorizada (IdFraccionAutorizada, IdCompania, Nume
   (53202, 1, 'R8-2026-5322', 193, 70701, '73181599', 'Tornillos de acero', 1000, 70701, 'KG', 25000, '2026-01-01', '2026-12-31', NULL, NULL, NULL, 1);
 INSERT IGNORE INTO GT_Prepedimento (IdPrepedimento, IdCompany, TipoOperacion, IdClavePedimento, FechaPresentacion, FechaPago, NumeroPedimento,
   IdAduanaDespacho, ClaveAduana, IdPatente, Patente, FechaEntrada, Referencia, IdEntidadDespacho, IdRegimen, IdEntidadOperacion, Activo, Estatus) VALUES
-  (53201, 1, 1, 901, '2026-12-01', '2026-12-01', '6053201', 240, '240', 3901, '3901', '2026-12-02', 'REF-53201', 9103, 7, 1, 1, 'P');
+  (53201, 1, 1, 2, '2026-12-01', '2026-12-01', '6053201', 240, '240', 3901, '3901', '2026-12-02', 'REF-53201', 9103, 7, 1, 1, 'P');
 INSERT IGNORE INTO GT_PartidasXPedimentoSAAIM3 (IdPartida, IdPrepedimento, NumeroPartida, IdFraccion, Fraccion, Descripcion, ValorAduana,
   CantidadUMC, CantidadUMT, ValorComercial, ValorUSD, IdPaisVendedorComprador, IdPaisOrigenDestino) VALUES
   (53201, 53201, 1, 70701, '73181599', 'Tornillo de acero', 19000, 46000, 46000, 19000, 1000, 2, 2),
@@ -893,7 +893,7 @@ INSERT IGNORE INTO GT_PartidasXPedimentoSAAIM3 (IdPartida, IdPrepedimento, Numer
 -- material without annex classification, fraction and seller/origin countries differing), and its line 2, in no partida
 -- yet, to link to partida 2 on Pop_LinkInvoiceImportExport (ImportExportFormItemHTSCodeDifferentToImportExportFormDetail)
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, IdProveedor, IdUbicacionProveedor, IdUbicacionCliente) VALUES
-  (53201, 'F-53201', 1, 2, 0, '2026-11-28', 'I', 1, 9001, 9001, 1);
+  (53201, 'F-53201', 1, 1902, 0, '2026-11-28', 'I', 1, 9001, 9001, 1);
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, IdFraccion) VALUES (53201, 53201, 1, 70701, 46000, NULL),
   (53204, 53201, 2, 70701, 1200, 70702);
 INSERT IGNORE INTO GT_DetallePrepedimento (IdDetallePrepedimento, IdPrepedimento, NumeroPartida, NumeroFactura, IdParte, Descripcion, Fraccion,
@@ -918,14 +918,14 @@ INSERT IGNORE INTO ST_UserSign (IdUserSign, Login, IdCompany, ImageExt, Authotiz
 INSERT IGNORE INTO GT_Prepedimento (IdPrepedimento, IdCompany, TipoOperacion, IdClavePedimento, Consolidated, FechaPresentacion, FechaPago,
   NumeroPedimento, IdAduanaDespacho, ClaveAduana, IdPatente, Patente, FechaEntrada, Referencia, IdEntidadDespacho, IdRegimen, IdEntidadOperacion, Activo, Estatus,
   ElectronicAcknowledge) VALUES
-  (53210, 1, 1, 901, 1, '2026-12-01', '2026-12-01', '6053210', 240, '240', 3901, '3901', '2026-12-02', 'REF-53210', 9103, 7, 1, 1, 'P', 'AE53210K');
+  (53210, 1, 1, 2, 1, '2026-12-01', '2026-12-01', '6053210', 240, '240', 3901, '3901', '2026-12-02', 'REF-53210', 9103, 7, 1, 1, 'P', 'AE53210K');
 INSERT IGNORE INTO GT_Remesa (IdRemesa, IdPrepedimento, Number, FechaRemesa, Bundles, UserCreated) VALUES
   (53210, 53210, 1, '2026-12-02 09:00:00', 4, 'admin');
 -- Invoice F-53202 of Aceros del Norte: 500 kg of cold-rolled steel sheet (7209.16.01), which a SAAI M3 file naming it takes
 -- as the line of its partida of that fraction (GT_AplicarDetallePrepedimentoSAAIM): a TL partida without an origin
 -- certificate of the line, the line's unit (kg) differing from the partida's and its quantity from the partida's
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, IdProveedor, IdUbicacionProveedor, IdUbicacionCliente) VALUES
-  (53202, 'F-53202', 1, 2, 0, '2026-12-05', 'I', 1, 9001, 9001, 1);
+  (53202, 'F-53202', 1, 1902, 0, '2026-12-05', 'I', 1, 9001, 9001, 1);
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, IdUMC, IdFraccion, PrecioUnitario, Total) VALUES
   (53202, 53202, 1, 52772, 500, 10325, 10301, 2.4, 1200),
   (53203, 53202, 2, 52771, 1000, 10326, 10302, 0.1, 100);
@@ -1034,8 +1034,8 @@ INSERT IGNORE INTO CargoReleaseDetail (IdCargoReleaseDetail, IdCargoRelease, Ite
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, Activo,
   IdProveedor, IdUbicacionProveedor, IdCliente, IdUbicacionCliente, IdUbicacion, IdEntidadDestino, IdIncoterm, EmisorIdPais,
   ReceptorIdPais, IndicadorEstado, ModoCreacion, Login, ValorMateriales, Subtotal, Total) VALUES
-  (53900, 'FAC-53900', 1, 2, 0, '2026-12-08', 'F', 1, 1, 9001, 9001, 1, 1, 1, 1, 1, 193, 193, 'O', 'F', 'admin', 250, 250, 250),
-  (53901, 'FAC-53901', 1, 2, 0, '2026-12-08', 'F', 1, 1, 9001, 9001, 1, 1, 1, 1, 1, 193, 193, 'O', 'F', 'admin', 250, 250, 250);
+  (53900, 'FAC-53900', 1, 1902, 0, '2026-12-08', 'F', 1, 1, 9001, 9001, 1, 1, 1, 1, 27542, 193, 193, 'O', 'F', 'admin', 250, 250, 250),
+  (53901, 'FAC-53901', 1, 1902, 0, '2026-12-08', 'F', 1, 1, 9001, 9001, 1, 1, 1, 1, 27542, 193, 193, 'O', 'F', 'admin', 250, 250, 250);
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, PrecioUnitario, Importe, Total, Descripcion) VALUES
   (53900, 53900, 10, 52772, 10, 25, 250, 250, 'Lamina rolada'),
   (53901, 53901, 10, 52772, 10, 25, 250, 250, 'Lamina rolada');
@@ -1455,11 +1455,11 @@ INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Desc
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, Compra, IdMoneda, Estatus, Tipo, Serie, FechaFactura, IdProveedor, IdCliente,
   IdUbicacionProveedor, IdUbicacion, IdUbicacionCliente, IdEntidadDestino, IdIncoterm, IndicadorEstado, Activo, ExtraCharges, ValorServicios,
   Subtotal, Impuestos, Total, TipoCambio, FactorMoneda, EmisorIdPais, ReceptorIdPais, Login) VALUES
-  (54200, 'SRV-54200', 1, 1, 2, 0, 'S', 'A', '2026-12-10', 9001, 1, 9001, 9003, 9003, 1, 1101, 'O', 1, 0, 700.00, 700.00, 112.00, 812.00,
+  (54200, 'SRV-54200', 1, 1, 1902, 0, 'S', 'A', '2026-12-10', 9001, 1, 9001, 9003, 9003, 1, 1201, 'O', 1, 0, 700.00, 700.00, 112.00, 812.00,
    1, 1, 193, 193, 'admin'),
-  (54201, 'SRV-54201', 1, 1, 2, 0, 'S', 'A', '2026-12-10', 9001, 1, 54200, 1, 1, 1, 1101, 'O', 1, 0, 1500.00, 1500.00, 0, 1500.00,
+  (54201, 'SRV-54201', 1, 1, 1902, 0, 'S', 'A', '2026-12-10', 9001, 1, 54200, 1, 1, 1, 1201, 'O', 1, 0, 1500.00, 1500.00, 0, 1500.00,
    1, 1, 2, 193, 'admin'),
-  (54202, 'SRV-54202', 1, 1, 2, 0, 'S', 'A', '2026-12-10', 9001, 1, 9001, 9003, 9003, 1, 1101, 'O', 1, 0, 800.00, 800.00, 128.00, 928.00,
+  (54202, 'SRV-54202', 1, 1, 1902, 0, 'S', 'A', '2026-12-10', 9001, 1, 9001, 9003, 9003, 1, 1201, 'O', 1, 0, 800.00, 800.00, 128.00, 928.00,
    1, 1, 193, 193, 'admin');
 INSERT IGNORE INTO InvoiceServiceDetail (IdInvoiceServiceDetail, IdInvoice, Item, IdService, IdAnnex, IdCurrency, Quantity, UnitaryPrice,
   Amount, Tax, Total, TotalServiceCurrency, ExchangeRate, CurrencyConversion, Comments) VALUES
@@ -1582,8 +1582,8 @@ INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, I
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, Activo,
   IdProveedor, IdUbicacionProveedor, IdCliente, IdUbicacionCliente, IdUbicacion, IdEntidadDestino, IdIncoterm, EmisorIdPais,
   ReceptorIdPais, IndicadorEstado, ModoCreacion, Login, TypeMiscelaneous, TransitType, ValorMateriales, Subtotal, Total) VALUES
-  (54400, 'FAC-54400', 1, 2, 0, '2026-12-05', 'F', 1, 1, 9001, 9001, 1, 1, 1, 1, 1, 193, 193, 'F', 'F', 'admin', NULL, 1, 400, 400, 400),
-  (54402, 'FAC-54402', 1, 2, 0, '2026-12-05', 'F', 1, 1, 9001, 9001, 1, 1, 1, 1, 1, 193, 193, 'F', 'F', 'admin', 1, NULL, 400, 400, 400);
+  (54400, 'FAC-54400', 1, 1902, 0, '2026-12-05', 'F', 1, 1, 9001, 9001, 1, 1, 1, 1, 27542, 193, 193, 'F', 'F', 'admin', NULL, 1, 400, 400, 400),
+  (54402, 'FAC-54402', 1, 1902, 0, '2026-12-05', 'F', 1, 1, 9001, 9001, 1, 1, 1, 1, 27542, 193, 193, 'F', 'F', 'admin', 1, NULL, 400, 400, 400);
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, IdUMC, PrecioUnitario, Importe, Total, Descripcion) VALUES
   (54400, 54400, 10, 52772, 10, 70703, 40, 400, 400, 'Lamina rolada'),
   (54402, 54402, 10, 52772, 10, 70703, 40, 400, 400, 'Lamina rolada');
@@ -1642,7 +1642,7 @@ INSERT IGNORE INTO ST_UbicacionesXDocumentoTransporte (IdDocumentoTransporte, Ti
   (54300, 'E', 9001, 9001), (54300, 'R', 1, 9003), (54301, 'E', 9001, 9001), (54301, 'R', 12301, 54300),
   (54302, 'E', 9001, 9001), (54302, 'R', 1, 9003), (54303, 'E', 9001, 9001), (54303, 'R', 1, 9003);
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, Compra, IdMoneda, Estatus, Tipo, FechaFactura, IdProveedor, IdCliente,
-  IdUbicacionProveedor, IdUbicacionCliente, IdUbicacion, Activo) VALUES (54300, 'AN-54300', 1, 1, 2, 0, 'F', '2026-12-08', 9001, 1, 9001, 9003, 9003, 1);
+  IdUbicacionProveedor, IdUbicacionCliente, IdUbicacion, Activo) VALUES (54300, 'AN-54300', 1, 1, 1902, 0, 'F', '2026-12-08', 9001, 1, 9001, 9003, 9003, 1);
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, IdUMC, PrecioUnitario) VALUES
   (54300, 54300, 1, 901, 10, 102, 12.5);
 -- the purchase order line it invoices (OC-54300; Pag_AddPurchaseInvoice reads the order of each invoiced order line)
@@ -1683,7 +1683,7 @@ INSERT IGNORE INTO ST_NotificationContent (IdNotificationContent, IdNotification
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, Compra, IdMoneda, Estatus, Tipo, Serie, FechaFactura, IdProveedor, IdCliente,
   IdUbicacionProveedor, IdUbicacion, IdUbicacionCliente, IdEntidadDestino, IdIncoterm, IndicadorEstado, Activo, ExtraCharges, ValorServicios,
   Subtotal, Impuestos, Total, TipoCambio, FactorMoneda, EmisorIdPais, ReceptorIdPais, Login) VALUES
-  (54700, 'SRV-54700', 1, 1, 2, 0, 'S', 'A', '2026-12-11', 9001, 1, 54200, 1, 1, 1, 1101, 'O', 1, 0, 1800.00, 1800.00, 0, 1800.00,
+  (54700, 'SRV-54700', 1, 1, 1902, 0, 'S', 'A', '2026-12-11', 9001, 1, 54200, 1, 1, 1, 1201, 'O', 1, 0, 1800.00, 1800.00, 0, 1800.00,
    1, 1, 2, 193, 'admin');
 INSERT IGNORE INTO InvoiceServiceDetail (IdInvoiceServiceDetail, IdInvoice, Item, IdService, IdAnnex, IdCurrency, Quantity, UnitaryPrice,
   Amount, Tax, Total, TotalServiceCurrency, ExchangeRate, CurrencyConversion, Comments) VALUES
@@ -1787,8 +1787,8 @@ INSERT IGNORE INTO Parte (IdParte, IdCompania, NumeroParteCompania, Tipo, DescPa
   (54500, 1, 'MP-54500', 'P', 'Lámina de acero rolada (activo fijo)', '72091601', 54501, 1),
   (54501, 1, 'MP-54501', 'P', 'Lámina de acero rolada', '72091601', 54500, 1);
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, IdProveedor, IdUbicacionProveedor, IdUbicacionCliente) VALUES
-  (54500, 'F-54500', 1, 2, 0, '2026-12-03', 'I', 1, 9001, 9001, 1),
-  (54501, 'F-54501', 1, 2, 0, '2026-12-03', 'I', 1, 9001, 9001, 1);
+  (54500, 'F-54500', 1, 1902, 0, '2026-12-03', 'I', 1, 9001, 9001, 1),
+  (54501, 'F-54501', 1, 1902, 0, '2026-12-03', 'I', 1, 9001, 9001, 1);
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, IdUMC, IdFraccion, PrecioUnitario, Total) VALUES
   (54500, 54500, 1, 54500, 100, 10325, 10301, 2.4, 240),
   (54501, 54501, 1, 54501, 200, 10325, 10301, 2.4, 480);
@@ -1821,12 +1821,12 @@ INSERT IGNORE INTO Parte (IdParte, IdCompania, NumeroParteCompania, Tipo, DescPa
   (54502, 1, 'MP-54502', 'P', 'Lámina de acero rolada en caliente', '72091601', 1);
 UPDATE Parte SET IdUMP = 70701, IdUMC = 70701 WHERE IdParte IN (54500, 54501, 54502) AND IdUMP IS NULL;
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, IdProveedor, IdUbicacionProveedor, IdUbicacionCliente) VALUES
-  (54502, 'F-54502', 1, 2, 0, '2026-12-03', 'I', 1, 9001, 9001, 1);
+  (54502, 'F-54502', 1, 1902, 0, '2026-12-03', 'I', 1, 9001, 9001, 1);
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, IdUMC, IdFraccion, PrecioUnitario, Total) VALUES
   (54502, 54502, 1, 54502, 300, 10325, 10301, 2.4, 720);
 INSERT IGNORE INTO GT_Prepedimento (IdPrepedimento, IdCompany, TipoOperacion, IdClavePedimento, FechaPresentacion, FechaPago, NumeroPedimento,
   IdAduanaDespacho, ClaveAduana, IdPatente, Patente, FechaEntrada, Referencia, IdEntidadDespacho, IdRegimen, IdEntidadOperacion, Activo, Estatus) VALUES
-  (54502, 1, 1, 901, '2026-12-04', '2026-12-04', '6054502', 240, '240', 3901, '3901', '2026-12-05', 'REF-54502', 9103, 7, 1, 1, 'P');
+  (54502, 1, 1, 2, '2026-12-04', '2026-12-04', '6054502', 240, '240', 3901, '3901', '2026-12-05', 'REF-54502', 9103, 7, 1, 1, 'P');
 INSERT IGNORE INTO FacturaXPedimento (IdFacturaXPrepedimento, IdFactura, IdPrepedimento) VALUES (54502, 54502, 54502);
 INSERT IGNORE INTO GT_PartidasXPedimentoSAAIM3 (IdPartida, IdPrepedimento, NumeroPartida, IdFraccion, Fraccion, Descripcion, ValorAduana,
   CantidadUMC, IdUMC, CantidadUMT, ValorComercial, ValorUSD, IdPaisVendedorComprador, IdPaisOrigenDestino) VALUES
@@ -1839,7 +1839,7 @@ INSERT IGNORE INTO GT_DetallePrepedimento (IdDetallePrepedimento, IdPrepedimento
 -- temporary import pedimentos to a national destination (ImportExportFormUrgentRegimeChangeDueDischarge)
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, IdCliente, FechaFactura, Tipo, FinalDestinationType,
   IdUbicacionProveedor, IdUbicacionCliente) VALUES
-  (54503, 'EXP-54503', 1, 2, 1, 901, '2026-03-30', 'V', 'N', 1, 1201);
+  (54503, 'EXP-54503', 1, 1902, 1, 901, '2026-03-30', 'V', 'N', 1, 1201);
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, IdUMC) VALUES (54503, 54503, 1, 903, 10, 102);
 -- The demo company's documentation rule for its pedimentos (ST_RuleValidation ImportExportFormDocumentation, checked by
 -- the Prepedimento page's close: ImportExportFormIncompleteAttachedDocumentation): a tree of rule items (RuleItem.Validate:
@@ -1963,7 +1963,7 @@ INSERT IGNORE INTO ST_InvoiceNumberPattern (IdInvoiceNumberPattern, IdCompany, O
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, Activo,
   IdProveedor, IdUbicacionProveedor, IdCliente, IdUbicacionCliente, IdUbicacion, IdEntidadDestino, IdIncoterm, EmisorIdPais,
   ReceptorIdPais, IndicadorEstado, ModoCreacion, Login, ValorMateriales, Subtotal, Total) VALUES
-  (54600, 'FAC-54600', 1, 2, 0, '2026-12-08', 'F', 1, 1, 9001, 9001, 1, 1, 1, 1, 1, 193, 193, 'O', 'F', 'admin', 500, 500, 500);
+  (54600, 'FAC-54600', 1, 1902, 0, '2026-12-08', 'F', 1, 1, 9001, 9001, 1, 1, 1, 1, 27542, 193, 193, 'O', 'F', 'admin', 500, 500, 500);
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, PrecioUnitario, Importe, Total, Descripcion) VALUES
   (54600, 54600, 10, 54100, 20, 25, 500, 500, 'Solvente inflamable');
 -- FV-54601, an open sales invoice of customer 901 without lines (as FV-1201), to which Pag_AddSaleInvoice's item grid adds
@@ -1977,7 +1977,7 @@ INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, I
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, IdCliente, FechaFactura, Tipo, Activo, Compra,
   IdProveedor, IdUbicacionProveedor, IdUbicacionCliente, IdUbicacion, IdEntidadDestino, IdUbicacionCompania, IdIncoterm,
   FactorMoneda, TipoCambio, IndicadorEstado, ModoCreacion, Login, Subtotal, Impuestos, Total, ValorDolar) VALUES
-  (54601, 'FV-54601', 1, 2, 0, 901, '2026-12-08', 'V', 1, 0, 901, 1201, 1201, 1201, 901, 1, 1, 1, 17.5, 'O', 'F', 'admin', 0, 0, 0, 0);
+  (54601, 'FV-54601', 1, 1902, 0, 901, '2026-12-08', 'V', 1, 0, 901, 1201, 1201, 1201, 901, 1, 27542, 1, 17.5, 'O', 'F', 'admin', 0, 0, 0, 0);
 -- FAC-54602, an open purchase invoice of supplier 9001 without lines, to which Pag_AddPurchaseInvoice's item grid adds
 -- the line of purchase order OC-54600 for the hazardous part HZ-54100 (PartModelHazmatPurchaseInvoice)
 INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdProveedor, FechaOrden, Abierta, Activo, IdMoneda) VALUES
@@ -1987,7 +1987,7 @@ INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, I
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, Activo,
   IdProveedor, IdUbicacionProveedor, IdCliente, IdUbicacionCliente, IdUbicacion, IdEntidadDestino, IdIncoterm, EmisorIdPais,
   ReceptorIdPais, IndicadorEstado, ModoCreacion, Login) VALUES
-  (54602, 'FAC-54602', 1, 2, 0, '2026-12-08', 'F', 1, 1, 9001, 9001, 1, 1, 1, 1, 1, 193, 193, 'O', 'F', 'admin');
+  (54602, 'FAC-54602', 1, 1902, 0, '2026-12-08', 'F', 1, 1, 9001, 9001, 1, 1, 1, 1, 27542, 193, 193, 'O', 'F', 'admin');
 -- the document type the Confirmation event names a purchase order's milestone confirmation by (its #DocumentName#: the
 -- document reference's DocumentGeneralType, PurchaseOrder), sent by Pag_MilestoneManagement's approvals
 INSERT IGNORE INTO ST_DocumentType (IdDocumentType, Code, Nombre, Name) VALUES (54600, 'PurchaseOrder', 'Orden de compra', 'Purchase order');
@@ -2053,8 +2053,8 @@ INSERT IGNORE INTO ST_ServiceQuoteDetail (IdQuoteDetail, IdQuote, Item, IdServic
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, Compra, IdMoneda, Estatus, Tipo, Serie, FechaFactura, IdProveedor, IdCliente,
   IdUbicacionProveedor, IdUbicacion, IndicadorEstado, Activo, ExtraCharges, ValorServicios, Subtotal, Impuestos, Total, TipoCambio, FactorMoneda,
   Login, IdUbicacionCliente) VALUES
-  (55000, 'SRV-55000', 1, 1, 2, 0, 'S', 'A', '2026-12-11', 9003, 1, 1101, 1, 'O', 1, 0, 1200.00, 1200.00, 0, 1200.00, 1, 1, 'admin', 1),
-  (55001, 'SRV-55001', 1, 1, 2, 0, 'S', 'A', '2026-12-11', 9003, 1, 1101, 1, 'O', 1, 0, 800.00, 800.00, 0, 800.00, 1, 1, 'admin', 1);
+  (55000, 'SRV-55000', 1, 1, 1902, 0, 'S', 'A', '2026-12-11', 9003, 1, 1101, 1, 'O', 1, 0, 1200.00, 1200.00, 0, 1200.00, 1, 1, 'admin', 1),
+  (55001, 'SRV-55001', 1, 1, 1902, 0, 'S', 'A', '2026-12-11', 9003, 1, 1101, 1, 'O', 1, 0, 800.00, 800.00, 0, 800.00, 1, 1, 'admin', 1);
 INSERT IGNORE INTO InvoiceServiceDetail (IdInvoiceServiceDetail, IdInvoice, Item, IdService, IdAnnex, IdCurrency, Quantity, UnitaryPrice,
   Amount, Tax, Total, TotalServiceCurrency, ExchangeRate, CurrencyConversion, Comments) VALUES
   (55000, 55000, 10, 1101, 10301, 2, 1, 1200.00, 1200.00, 0, 1200.00, 1200.00, 1, 1, 'Maniobras BL-55000'),
@@ -2104,7 +2104,7 @@ UPDATE Parte SET IdUMC = 70703 WHERE IdParte IN (54700, 55200) AND IdUMC IS NULL
 INSERT IGNORE INTO GT_PartesProveedor (IdParteProveedor, IdParte, IdEntidad, NumeroParteProveedor, Tipo, Activo, IdCarrier, TransportType, IdEquipment) VALUES
   (55200, 55200, 9001, 'AN-BRI-552', 'P', 1, 902, 4, 10311);
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, Compra, IdMoneda, Estatus, Tipo, FechaFactura, IdProveedor, IdCliente,
-  IdUbicacionProveedor, IdUbicacionCliente, IdUbicacion, Activo) VALUES (55200, 'AN-55200', 1, 1, 2, 0, 'F', '2026-12-08', 9001, 1, 9001, 9003, 9003, 1);
+  IdUbicacionProveedor, IdUbicacionCliente, IdUbicacion, Activo) VALUES (55200, 'AN-55200', 1, 1, 1902, 0, 'F', '2026-12-08', 9001, 1, 9001, 9003, 9003, 1);
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, IdUMC, PrecioUnitario) VALUES
   (55200, 55200, 1, 55200, 10, 102, 30);
 INSERT IGNORE INTO ST_DocumentoTransporte (IdDocumentoTransporte, IdCompania, Guia1, TipoTransporte, IdTipoTransporte, TipoOperacion,
