@@ -883,6 +883,7 @@ namespace SupplyTrack.Formas
 		{    
 			this.grdInstruccionesRecibidas.ItemDataBound += new System.Web.UI.WebControls.DataGridItemEventHandler(this.grdInstruccionesRecibidas_ItemDataBound);
 			this.grdInstruccionesGeneradas.ItemDataBound += new System.Web.UI.WebControls.DataGridItemEventHandler(this.grdInstruccionesGeneradas_ItemDataBound);
+			this.grdInstruccionesGeneradas.ItemCommand += new System.Web.UI.WebControls.DataGridCommandEventHandler(this.grdInstruccionesGeneradas_ItemCommand);
 
 		}
 		#endregion
