@@ -16,11 +16,25 @@ namespace DrameTec.Combobox
         public string ImageUrl { get; set; }
     }
 
+    /// <summary>Parses the Option tags written inside a Combobox, with or without runat="server", as Option controls.</summary>
+    public class ComboboxBuilder : ControlBuilder
+    {
+        public override Type GetChildControlType(string tagName, IDictionary attribs)
+        {
+            return tagName.EndsWith("Option", StringComparison.OrdinalIgnoreCase) ? typeof(Option) : null;
+        }
+
+        public override bool AllowWhitespaceLiterals()
+        {
+            return false;
+        }
+    }
+
     /// <summary>
     /// A drop-down list of its Option children (an option may show an icon). The selected option's Value
     /// posts back under the control's name; with a Change handler, picking an option posts back and raises Change.
     /// </summary>
-    [ParseChildren(false), PersistChildren(true)]
+    [ParseChildren(false), PersistChildren(true), ControlBuilder(typeof(ComboboxBuilder))]
     public class Combobox : WebControl, IPostBackDataHandler
     {
         private ArrayList added = new ArrayList();

@@ -68,7 +68,7 @@
             <dramcale:Calendar ID="cldFinalLastDeliveryWMSDate" runat="server" DatePickerMode="true" TextBoxId="txtFinalLastDeliveryWMSDate" />
         </td></tr>
         <tr><td></td><td>
-            <dramcomb:Combobox ID="cmbStatus" runat="server"><dramcomb:Option Value="" Text="(---)" /><dramcomb:Option Value="0" Text="0" /><dramcomb:Option Value="1" Text="1" /><dramcomb:Option Value="2" Text="2" /><dramcomb:Option Value="3" Text="3" /></dramcomb:Combobox>
+            <dramcomb:Combobox ID="cmbStatus" runat="server"><dramcomb:Option Value="" Text="(---)" /><dramcomb:Option Value="0" Text="<%$ Resources:SupplyTrack, UnderStock %>" /><dramcomb:Option Value="1" Text="<%$ Resources:SupplyTrack, UnderSafetyStock %>" /><dramcomb:Option Value="2" Text="<%$ Resources:SupplyTrack, Ok %>" /><dramcomb:Option Value="3" Text="<%$ Resources:SupplyTrack, OverStock %>" /></dramcomb:Combobox>
             Order by <asp:DropDownList ID="cmbOrderBy" runat="server" />
             Order by <asp:RadioButtonList ID="rblOrderBy" runat="server" RepeatDirection="Horizontal" />
             With conf <asp:RadioButtonList ID="rblWithConf" runat="server" RepeatDirection="Horizontal">
