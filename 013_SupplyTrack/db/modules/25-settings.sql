@@ -202,7 +202,8 @@ INSERT IGNORE INTO ST_CompanyCertification (IdCompanyCertification, IdCompany, I
 
 -- The number sequences of the general settings (Pag_GeneralSettings): pedimento numbers and references by patent and
 -- customs office (PatternType: the PedimentoObjectType code), the folios of the lists of documents, the movement
--- notices of a company and the cargo orders of an office (the traffic numbers' patterns are module 13's)
+-- notices of a company and the cargo orders of an office (the traffic numbers' patterns are module 13's); a pedimento
+-- number pattern that takes its numbers from the DML (UseDML) has no sequence: no length nor initial value
 CREATE TABLE IF NOT EXISTS ST_PedimentoNumberPattern (
   IdPedimentoNumberPattern INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
   IdPatente INT NOT NULL,
@@ -210,7 +211,7 @@ CREATE TABLE IF NOT EXISTS ST_PedimentoNumberPattern (
   PatternType CHAR(1) NOT NULL,
   Prefix VARCHAR(20) NULL,
   SecuenceLength INT NULL,
-  InitialValue BIGINT NOT NULL DEFAULT 1,
+  InitialValue BIGINT NULL DEFAULT 1,
   UseDML TINYINT(1) NOT NULL DEFAULT 0,
   Active TINYINT(1) NOT NULL DEFAULT 1
 );

@@ -20,7 +20,7 @@
     <dramcale:Calendar ID="calFinalDate" runat="server" DatePickerMode="true" TextBoxId="txtFinalDate" />
     <ajax:MaskedEditExtender ID="meeFinalDate" runat="server" TargetControlID="txtFinalDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevFinalDate" runat="server" ControlExtender="meeFinalDate" ControlToValidate="txtFinalDate" Text="*" />
-    Status <asp:RadioButtonList ID="rdlStatus" runat="server"><asp:ListItem Value="0" Selected="True">*</asp:ListItem><asp:ListItem Value="1">1</asp:ListItem><asp:ListItem Value="2">0</asp:ListItem></asp:RadioButtonList>
+    Status <asp:RadioButtonList ID="rdlStatus" runat="server"><asp:ListItem Value="0" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Active %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Inactive %>" /></asp:RadioButtonList>
     <asp:UpdatePanel ID="udpSearch" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
     <asp:UpdatePanel ID="udpGrid" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>

@@ -15,7 +15,7 @@
     <table><tr id="trPedimentoNum" runat="server"><td></td></tr></table>
     <div id="lblSecPedimentoNumber" runat="server"></div>
     <input type="hidden" id="txtShowPedimentosNumber" runat="server" />
-    Pedimento number <asp:RadioButtonList ID="rblPedimentoNumber" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblPedimentoNumber_IndexChanged"><asp:ListItem Value="true" /><asp:ListItem Value="false" Selected="True" /></asp:RadioButtonList>
+    Pedimento number <asp:RadioButtonList ID="rblPedimentoNumber" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblPedimentoNumber_IndexChanged"><asp:ListItem Value="true" Text="<%$ Resources:SupplyTrack, NumeroPedimento_DML %>" /><asp:ListItem Value="false" Selected="True" Text="<%$ Resources:SupplyTrack, NumeroPedimento_Sequence %>" /></asp:RadioButtonList>
     <asp:Label ID="lblPatentPN" runat="server" />
     Patent PN <asp:DropDownList ID="ddlPatentPN" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPatentPN_SelectedIndexChanged" />
     <asp:RequiredFieldValidator ID="rfvddlPatentPN" runat="server" ControlToValidate="ddlPatentPN" ValidationGroup="PN" InitialValue="-1" Text="*" />
