@@ -260,8 +260,8 @@ INSERT IGNORE INTO ST_ServiceQuote (IdQuote, IdCompany, QuoteNumber, IdSupplier,
   (9101, 1, 'COT-9101', 9101, 1902, '2026-01-10', '2026-01-10', '2026-12-31', 'LG-Q-501', '2026-01-08', 'N', 'admin'),
   (9102, 1, 'COT-9102', 9101, 1902, '2026-02-05', '2026-02-05', '2026-12-31', 'LG-Q-502', '2026-02-03', 'Y', 'admin');
 INSERT IGNORE INTO ST_TPSInvoice (IdTPSInvoice, IdCompania, NumeroFactura, FechaFactura, IdEntidadElaboro, IdMoneda, ValorServicios, Comentarios) VALUES
-  (9101, 1, 'TPS-9101', '2026-01-25', 9101, 2, 1500.00, 'Flete Laredo - Monterrey'),
-  (9102, 1, 'TPS-9102', '2026-02-20', 9101, 2, 2300.00, 'Flete Nuevo Laredo - Saltillo');
+  (9101, 1, 'TPS-9101', '2026-01-25', 1, 2, 1500.00, 'Flete Laredo - Monterrey'),
+  (9102, 1, 'TPS-9102', '2026-02-20', 1, 2, 2300.00, 'Flete Nuevo Laredo - Saltillo');
 INSERT IGNORE INTO ST_WWithdrawal (IdWWithdrawal, IdCompany, Number, Date, Login, Remarks) VALUES
   (9101, 1, 'SAL-9101', '2026-01-26', 'admin', NULL),
   (9102, 1, 'SAL-9102', '2026-02-21', 'admin', NULL);
