@@ -52,9 +52,10 @@
       </Templates>
     </obougrid:Grid>
     <asp:Button ID="ButtonAdd" Text="Add" runat="server" OnClick="ButtonAdd_Click" />
-    <asp:UpdatePanel ID="udpAuxiliar" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpAuxiliar" runat="server"><ContentTemplate>
     <asp:Button ID="btnValidateService" Text="Validate service" runat="server" OnClick="btnValidateService_Click" CausesValidation="false" />
     <asp:Button ID="btnContract" Text="Contract" runat="server" OnClick="btnContract_Click" />
+    </ContentTemplate></asp:UpdatePanel>
 <script type="text/javascript">
 // the service typed or picked (Pop_SearchServices) and its annex of the origin and owner ticked (P/T own or third, N/I
 // national or international); a contract picked (Pop_SearchContract); the line added closes the popup and refreshes the
