@@ -962,6 +962,8 @@ INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Ac
   (10325, 34, '1', 'Kilo', 'Kilogram', 1), (10326, 34, '6', 'Pieza', 'Piece', 1),
   (10327, 16, 'S1', 'Sector 1', 'Sector 1', 1);
 UPDATE GT_CATALOGOS SET StringVar1 = Nombre WHERE IdCatalogo = 10327 AND StringVar1 IS NULL;
+-- the units' description (Pag_GeneralSettings' material types of a company of material type MLD, domain 34, trim it)
+UPDATE GT_CATALOGOS SET Descripcion = Nombre, Description = Name WHERE IdCatalogo IN (10325, 10326) AND Descripcion IS NULL;
 
 DELIMITER //
 -- clsEntidad.ConsultarCatalogoXEntidad: the entries of a domain an entity uses (all of the domain: no entity holds its own)

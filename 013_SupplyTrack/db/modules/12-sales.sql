@@ -113,7 +113,7 @@ INSERT IGNORE INTO ST_InvoiceCFD (IdInvoiceCFD, IdInvoice, InvoiceNumber, Serie,
   (1203, NULL, '120', 'A', 'PNO010101AA1', 'SDE010101AB1', '2026-03-04', 'MXN', 2500, 400, 2900, 'admin', 0);
 
 -- Invoice number patterns (ST_InvoiceNumberPattern, as module 11 has it): a company's automatic numbering of its
--- purchase (C) or sales (V) invoices of a material type (-1: any); none seeded: invoice numbers are typed
+-- purchase ('1') or sales ('2') invoices of a material type (-1: any); none seeded: invoice numbers are typed
 -- ST_InvoiceNumberPattern: in schema.sql
 
 -- Seed: the customer's plant the sale invoices go to, and two sale invoices (Compra 0, type V) to it

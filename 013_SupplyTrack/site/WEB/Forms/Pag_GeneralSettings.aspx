@@ -85,7 +85,7 @@
     <asp:DropDownList ID="ddlMaterialType" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="ddlMaterialType" ValidationGroup="IN" InitialValue="-1" Text="*" />
     <asp:Label ID="lblOperationType" runat="server" />
-    Operation type <asp:RadioButtonList ID="rblOperationType" runat="server"><asp:ListItem Value="C" Selected="True" Text="<%$ Resources:SupplyTrack, Purchase %>" /><asp:ListItem Value="V" Text="<%$ Resources:SupplyTrack, Sale %>" /></asp:RadioButtonList>
+    Operation type <asp:RadioButtonList ID="rblOperationType" runat="server"><asp:ListItem Value="1" Selected="True" Text="<%$ Resources:SupplyTrack, Purchase %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Sale %>" /></asp:RadioButtonList>
     <table><tr id="Tr5" runat="server"><td></td></tr></table>
     <table><tr id="Tr6" runat="server"><td></td></tr></table>
     <asp:Label ID="lblSequenceLengthIN" runat="server" />
