@@ -367,11 +367,14 @@ namespace Obout.Grid
                     writer.AddAttribute(HtmlTextWriterAttribute.Onclick, ClientSideEvents.OnClientSelect + "([{" + string.Join(",", fields) + "}]);");
                 }
                 // else a row clicked (or a button of the row) is the record selected, which the grid's field sends with the next
-                // postback to the page's Select handler, as Obout's keeps its selected records (at once with AutoPostBackOnSelect)
-                else if (Select != null)
+                // postback as SelectedRecords and to the page's Select handler, as Obout's keeps its selected records (at once with
+                // AutoPostBackOnSelect) whether the page handles Select or reads SelectedRecords later (Pag_ActivosFijos)
+                else
                 {
                     var fields = new List<string>();
-                    foreach (DictionaryEntry v in row.Values)
+                    var record = new Hashtable();   // every column's field, an empty one too (AF-0002's serial number), as Obout's records have them
+                    foreach (Column col in Columns) if (!string.IsNullOrEmpty(col.DataField)) record[col.DataField] = row.Values[col.DataField] ?? "";
+                    foreach (DictionaryEntry v in record)
                         fields.Add(HttpUtility.UrlEncode(v.Key.ToString()) + "=" + HttpUtility.UrlEncode(v.Value.ToString()));
                     writer.AddAttribute(HtmlTextWriterAttribute.Onclick, "document.forms[0].elements['" + UniqueID + "'].value="
                         + HttpUtility.JavaScriptStringEncode("select|" + string.Join("&", fields), true) + ";"

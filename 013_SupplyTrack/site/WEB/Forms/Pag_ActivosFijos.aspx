@@ -63,7 +63,7 @@
     <obougrid:Grid ID="grdSerialTAGNumber" runat="server" Ondelete="grdSerialTAGNumber_delete" OnRowDataBound="grdSerialTAGNumber_OnRowDataBound">
       <Columns>
         <obougrid:Column DataField="IdFactura" /><obougrid:Column DataField="IdDetalleFactura" /><obougrid:Column DataField="IdSerialNumber" />
-        <obougrid:Column DataField="SerialNumber" /><obougrid:Column DataField="IdTagNumberXSerialNumber" /><obougrid:Column DataField="TagNumber" />
+        <obougrid:Column DataField="SerialNumber" /><obougrid:Column DataField="IdTagNumberXSerialNumber" /><obougrid:Column DataField="TAGNumber" />
         <obougrid:Column DataField="Location" /><obougrid:Column DataField="Comments" /><obougrid:Column /><obougrid:Column />
       </Columns>
     </obougrid:Grid>
