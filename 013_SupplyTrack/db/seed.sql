@@ -94,10 +94,11 @@ INSERT IGNORE INTO ST_MilestoneConfig (IdMilestoneConfig, IdCompany, Code, Descr
   (1, 1, 'ARR', 'Arribo a puerto', 'Port arrival', 1, 1, 1, 1, 0, 1, 1, 1),
   (2, 1, 'ARR-DLY', 'Retraso en arribo', 'Arrival delay', 1, 1, 1, 0, 1, 1, 1, 1),
   (3, 1, 'DLV', 'Entrega final', 'Final delivery', 2, 1, 2, 1, 0, 1, 1, 1);
--- Currencies (CatCurrency): the freight and service currency lists of the trafic and service-detail controls
+-- Currencies (CatCurrency): the freight and service currency lists of the trafic and service-detail controls, one row a
+-- code under the ids GT_CATALOGOS domain 2 gives it (the peso 1901, the dollar 1902: modules 12 and 27 name them too)
 INSERT IGNORE INTO CatCurrency (IdCatalog, CodigoISO2, CodigoISO3, Name, Description, Culture, Active) VALUES
-  (1, 'MX', 'MXN', 'Peso mexicano', 'Mexican peso', 'es-MX', 1),
-  (2, 'US', 'USD', 'Dolar americano', 'US dollar', 'es-MX', 1);
+  (1901, 'MX', 'MXN', 'MEXICAN PESO', 'Mexican peso', 'es-MX', 1),
+  (1902, 'US', 'USD', 'US DOLLAR', 'US dollar', 'es-MX', 1);
 -- Shipment legs of the seeded shipments 1 and 2 (ST_ShipmentTrafico): freight, cargo, box and equipment types, each
 -- leg with two equipments, and the clearance dispatch dates.
 INSERT IGNORE INTO ST_FreightType (IdFreightType, Descripcion, Description) VALUES (1, 'Prepagado', 'Prepaid'), (2, 'Por cobrar', 'Collect');
@@ -106,8 +107,8 @@ INSERT IGNORE INTO ST_TipoCaja (IdTipoCaja, Descripcion, Description) VALUES (1,
 INSERT IGNORE INTO ST_CatEquipmentType (IdCatalog, Code, Descripcion, Description) VALUES (1, '40HC', 'Contenedor 40 pies', '40 ft container'), (2, '53TR', 'Caja 53 pies', '53 ft trailer');
 INSERT IGNORE INTO ST_ShipmentTraficoPEPO (IdShipmentTraficoPEPO, IdShipmentTrafico, CarrierName, BLMasterGuide, BLHouseGuide, AmountFreight,
        IdCurrency, IdFreightType, Bulks, GenericDescription, ShipmentDate, IdShipmentTransportType, Linea1, Linea2, ArrivalPOSDate) VALUES
-  (1, 1, 'Naviera del Pacifico', 'MBL-0001', 'HBL-0001', 1500.0000, 2, 1, 12, 'Partes automotrices', '2026-01-02 10:00:00', 1, 'MSC', 'V-101', '2026-01-05 08:00:00'),
-  (2, 2, 'Transportes del Norte', 'MBL-0002', 'HBL-0002', 800.0000, 1, 2, 4, 'Arneses', '2026-01-03 12:00:00', 1, 'TDN', 'XYZ-123', '2026-01-04 09:00:00');
+  (1, 1, 'Naviera del Pacifico', 'MBL-0001', 'HBL-0001', 1500.0000, 1902, 1, 12, 'Partes automotrices', '2026-01-02 10:00:00', 1, 'MSC', 'V-101', '2026-01-05 08:00:00'),
+  (2, 2, 'Transportes del Norte', 'MBL-0002', 'HBL-0002', 800.0000, 1901, 2, 4, 'Arneses', '2026-01-03 12:00:00', 1, 'TDN', 'XYZ-123', '2026-01-04 09:00:00');
 INSERT IGNORE INTO ST_ShipmentTraficoPOPD (IdShipmentTraficoPOPD, IdShipmentTrafico, ETA, DateArrivalPort, ETAPreAlert, DepartureDate,
        IdShipmentTransportType, Transhipment, Transbordo, Linea1, Linea2) VALUES
   (1, 1, '2026-01-09 08:00:00', '2026-01-10 09:00:00', '2026-01-09 08:00:00', '2026-01-06 18:00:00', 1, 0, 0, 'MSC', 'V-101'),
@@ -260,8 +261,8 @@ INSERT IGNORE INTO ST_ServiceQuote (IdQuote, IdCompany, QuoteNumber, IdSupplier,
   (9101, 1, 'COT-9101', 9101, 1902, '2026-01-10', '2026-01-10', '2026-12-31', 'LG-Q-501', '2026-01-08', 'N', 'admin'),
   (9102, 1, 'COT-9102', 9101, 1902, '2026-02-05', '2026-02-05', '2026-12-31', 'LG-Q-502', '2026-02-03', 'Y', 'admin');
 INSERT IGNORE INTO ST_TPSInvoice (IdTPSInvoice, IdCompania, NumeroFactura, FechaFactura, IdEntidadElaboro, IdMoneda, ValorServicios, Comentarios) VALUES
-  (9101, 1, 'TPS-9101', '2026-01-25', 9101, 2, 1500.00, 'Flete Laredo - Monterrey'),
-  (9102, 1, 'TPS-9102', '2026-02-20', 9101, 2, 2300.00, 'Flete Nuevo Laredo - Saltillo');
+  (9101, 1, 'TPS-9101', '2026-01-25', 9101, 1902, 1500.00, 'Flete Laredo - Monterrey'),
+  (9102, 1, 'TPS-9102', '2026-02-20', 9101, 1902, 2300.00, 'Flete Nuevo Laredo - Saltillo');
 INSERT IGNORE INTO ST_WWithdrawal (IdWWithdrawal, IdCompany, Number, Date, Login, Remarks) VALUES
   (9101, 1, 'SAL-9101', '2026-01-26', 'admin', NULL),
   (9102, 1, 'SAL-9102', '2026-02-21', 'admin', NULL);
@@ -278,11 +279,11 @@ INSERT IGNORE INTO ST_Carrier3 (IdCarrier3, IdCompany, NombreCorto, Nombre, Tipo
 INSERT IGNORE INTO ST_Ship (IdShip, IdCarrier3, ShipName) VALUES
   (9101, 9101, 'MAERSK ESSEN'), (9102, 9102, 'MSC OSCAR');
 INSERT IGNORE INTO GT_Tabulador (IdTabulador, NumReferencia, IdEntidad, IdProveedorTransporte, IdMoneda, TiempoTransito, UMTiempo, MontoMinimo, Fecha, Activo, Valida, CreadoPor) VALUES
-  (9101, 'TAB-9101', 1, 9101, 2, 2, 'D', 850, '2026-01-05', 1, 1, 'admin'),
-  (9102, 'TAB-9102', 1, 9101, 2, 3, 'D', 1200, '2026-02-01', 1, 1, 'admin');
+  (9101, 'TAB-9101', 1, 9101, 1902, 2, 'D', 850, '2026-01-05', 1, 1, 'admin'),
+  (9102, 'TAB-9102', 1, 9101, 1902, 3, 'D', 1200, '2026-02-01', 1, 1, 'admin');
 INSERT IGNORE INTO ST_Insurance (IdInsurance, IdCompany, InsuranceNumber, Description, IdInsuranceSupplier, InsuranceType, IdCurrency, Percentage, Minimum, StartValidityDate, EndValidityDate) VALUES
-  (9101, 1, 'POL-9101', 'Póliza de carga terrestre', 2111, 'P', 2, 0.35, 50, '2026-01-01', '2026-12-31'),
-  (9102, 1, 'POL-9102', 'Póliza de carga marítima', 2111, 'P', 2, 0.45, 75, '2026-01-01', '2026-12-31');
+  (9101, 1, 'POL-9101', 'Póliza de carga terrestre', 2111, 'P', 1902, 0.35, 50, '2026-01-01', '2026-12-31'),
+  (9102, 1, 'POL-9102', 'Póliza de carga marítima', 2111, 'P', 1902, 0.45, 75, '2026-01-01', '2026-12-31');
 INSERT IGNORE INTO ST_PickupRequest (IdPickupRequest, IdCompany, Date, Login, IdSupplier, IdCarrier, SpecialInstructions, Sent, Active) VALUES
   (9101, 1, '2026-01-27', 'admin', 9101, 9101, 'Recolectar en andén 3', 1, 1),
   (9102, 1, '2026-02-22', 'admin', 9101, 9101, NULL, 0, 1);

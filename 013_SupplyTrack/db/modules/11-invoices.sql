@@ -146,7 +146,7 @@ CREATE TABLE IF NOT EXISTS RelFacturaDetalleServicioDocumento (
 -- SCM-1101's freight line bills the seeded BL-9001 (quoted at 1450), so the carrier invoice approval lists it pending
 INSERT IGNORE INTO InvoiceServiceDetail (IdInvoiceServiceDetail, IdInvoice, Item, IdService, IdAnnex, IdCurrency, Quantity, UnitaryPrice,
   Amount, Tax, Total, TotalServiceCurrency, ExchangeRate, CurrencyConversion, Comments) VALUES
-  (1101, 1101, 10, 1101, 10301, 2, 1, 1500.00, 1500.00, 240.00, 1740.00, 1740.00, 1, 1, 'Flete BL-9001');
+  (1101, 1101, 10, 1101, 10301, 1902, 1, 1500.00, 1500.00, 240.00, 1740.00, 1740.00, 1, 1, 'Flete BL-9001');
 INSERT IGNORE INTO RelFacturaDetalleServicioDocumento (IdRelFacturaDetalleServicioDocumento, IdDetalleServicio, IdTipoDocumento, IdDocumento,
   ValorEstimado, Module, Login) VALUES (1101, 1101, 3, 9001, 1450.00, 'SCM', 'admin');
 
@@ -211,7 +211,7 @@ CREATE TABLE IF NOT EXISTS ST_BLSurcharges (
   IdServiceDetail INT NULL
 );
 INSERT IGNORE INTO ST_BLSurcharges (IdBLSurcharge, IdBL, IdService, IdAnnex, IdCurrency, Amount, Type) VALUES
-  (1101, 9001, 1101, 10301, 2, 350.00, 'Maniobras');
+  (1101, 9001, 1101, 10301, 1902, 350.00, 'Maniobras');
 
 -- The order lines a purchase invoice's part line bills (FacturaDetalleOrdenDetalleDAL, InvoiceXPurchaseOrder's table
 -- ST_FacturaXOrdenCompra): the invoice line, the order line, the quantity billed and shipped, and the release line or
@@ -241,11 +241,11 @@ UPDATE ST_DocumentoTransporte SET IdMoneda = 1902 WHERE IdDocumentoTransporte = 
 -- An authorized quote of the BL's route, each of its lines ordered on a line of the service order OS-1101 (the services
 -- Pop_OrdersServiceBL offers for the BL)
 INSERT IGNORE INTO ST_ServiceQuote (IdQuote, IdCompany, QuoteNumber, IdSupplier, IdCurrency, Date, DateStart, DateEnd, DateAuthorized, IdOrder) VALUES
-  (1101, 1, 'COT-1101', 9001, 2, '2026-11-01', '2026-11-01', '2027-11-01', '2026-11-02', 1101);
+  (1101, 1, 'COT-1101', 9001, 1902, '2026-11-01', '2026-11-01', '2027-11-01', '2026-11-02', 1101);
 INSERT IGNORE INTO ST_ServiceQuoteDetail (IdQuoteDetail, IdQuote, Item, IdService, IdOrigin, IdDestination, IdTransport, Quantity, Cost,
   Premium, IdOrderDetail, AnnexType, TypeCost, IdCurrency) VALUES
-  (1101, 1101, 1, 1101, 1503, 1502, 3, 4, 350, 0, 1101, '10301', 1, 2),
-  (1102, 1101, 2, 1102, 1503, 1502, 3, 30, 45, 0, 1102, '10301', 1, 2);
+  (1101, 1101, 1, 1101, 1503, 1502, 3, 4, 350, 0, 1101, '10301', 1, 1902),
+  (1102, 1101, 2, 1102, 1503, 1502, 3, 30, 45, 0, 1102, '10301', 1, 1902);
 
 -- A BL's charges (CargoExtraDAL: Pop_OrdersServiceBL, Pop_ConsultingServiceOrders add the service order lines chosen for
 -- the BL; Pag_PurchaseInvoiceOrderServiceBL bills them): the BL and its packing list, the service, annex, currency, the

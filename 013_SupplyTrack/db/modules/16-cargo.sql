@@ -487,7 +487,7 @@ INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, Compra, IdMone
   (16021, 'SCM-16021', 1, 1, 1902, 0, 'S', 'A', '2026-12-05', 9003, 1101, 1, 'O', 1, 0, 800.00, 928.00, 193, 193, 1, 1, 1, 1201, 1, 'admin');
 INSERT IGNORE INTO InvoiceServiceDetail (IdInvoiceServiceDetail, IdInvoice, Item, IdService, IdAnnex, IdCurrency, Quantity, UnitaryPrice,
   Amount, Tax, Total, TotalServiceCurrency, ExchangeRate, CurrencyConversion, Comments) VALUES
-  (16021, 16021, 10, 1101, 10301, 2, 1, 800.00, 800.00, 128.00, 928.00, 928.00, 1, 1, 'Maniobras CR-9002');
+  (16021, 16021, 10, 1101, 10301, 1902, 1, 800.00, 800.00, 128.00, 928.00, 928.00, 1, 1, 'Maniobras CR-9002');
 INSERT IGNORE INTO ST_TaxXInvoiceDetail (IdTaxXInvoiceDetail, IdTax, IdFacturaDetalleServicio, Importe) VALUES (16021, 1, 16021, 128.00);
 INSERT IGNORE INTO RelFacturaDetalleServicioDocumento (IdRelFacturaDetalleServicioDocumento, IdDetalleServicio, IdTipoDocumento, IdDocumento,
   IdCargoRelease, ValorEstimado, Module, Login) VALUES (16021, 16021, 8, 9002, 9002, 800.00, 'SCM', 'admin');

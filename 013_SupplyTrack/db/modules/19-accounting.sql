@@ -733,8 +733,8 @@ CREATE TABLE IF NOT EXISTS GT_DecrementablesXPrepedimento (
 );
 INSERT IGNORE INTO GT_DecrementablesXPrepedimento (IdDecrementablesXPrepedimento, IdPrepedimento, DecrementablesXFletes,
   DecrementablesXSeguros, DecrementablesXCarga, DecrementablesXDescarga, OtrosDecrementables, Fecha, IdMoneda, FactorMoneda) VALUES
-  (1901, 901, 120.00, 15.00, NULL, 30.00, NULL, '2026-01-10', 2, 1),
-  (1902, 902, 80.00, NULL, 25.00, NULL, 10.00, '2026-02-05', 2, 1);
+  (1901, 901, 120.00, 15.00, NULL, 30.00, NULL, '2026-01-10', 1902, 1),
+  (1902, 902, 80.00, NULL, 25.00, NULL, 10.00, '2026-02-05', 1902, 1);
 
 DELIMITER //
 -- clsPrepedimento.ConsultarIncrementablesXPrepedimento

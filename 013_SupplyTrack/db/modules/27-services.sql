@@ -724,8 +724,8 @@ INSERT IGNORE INTO GT_USUARIOSXENTIDADES (Login, IdEntidad) VALUES ('wscn', 1);
 -- retention of the customs broker's invoice 2753
 INSERT IGNORE INTO InvoiceServiceDetail (IdInvoiceServiceDetail, IdInvoice, Item, IdService, IdAnnex, IdCurrency, Quantity, UnitaryPrice,
   Amount, Tax, Total, TotalServiceCurrency, ExchangeRate, CurrencyConversion, Comments) VALUES
-  (2753, 2753, 10, 1101, 10301, 2, 1, 750, 750, 120, 870, 870, 1, 1, 'Maniobras del pedimento 6000901'),
-  (2754, 2753, 20, 1102, 10301, 2, 5, 100, 500, 80, 580, 580, 1, 1, 'Almacenaje, 5 días');
+  (2753, 2753, 10, 1101, 10301, 1902, 1, 750, 750, 120, 870, 870, 1, 1, 'Maniobras del pedimento 6000901'),
+  (2754, 2753, 20, 1102, 10301, 1902, 5, 100, 500, 80, 580, 580, 1, 1, 'Almacenaje, 5 días');
 INSERT IGNORE INTO ST_TaxXInvoiceDetail (IdTaxXInvoiceDetail, IdTax, IdFacturaDetalleServicio, Importe) VALUES (2753, 1, 2753, 120), (2754, 1, 2754, 80);
 INSERT IGNORE INTO ST_RelRetentionInvoice (IdRelRetentionInvoice, IdInvoice, IdRetention, Amount) VALUES (2753, 2753, 2, 25);
 -- ==== hg: the multi-company report searches of Documents.asmx (GetListtxtSearchAduana, GetListtxtSearchPuertoAduenero,

@@ -1463,9 +1463,9 @@ INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, Compra, IdMone
    1, 1, 193, 193, 'admin');
 INSERT IGNORE INTO InvoiceServiceDetail (IdInvoiceServiceDetail, IdInvoice, Item, IdService, IdAnnex, IdCurrency, Quantity, UnitaryPrice,
   Amount, Tax, Total, TotalServiceCurrency, ExchangeRate, CurrencyConversion, Comments) VALUES
-  (54200, 54200, 10, 1101, 10301, 2, 2, 350.00, 700.00, 112.00, 812.00, 812.00, 1, 1, 'Maniobras de carga'),
-  (54201, 54201, 10, 1101, 10301, 2, 1, 1500.00, 1500.00, 0, 1500.00, 1500.00, 1, 1, 'Flete Laredo - Monterrey'),
-  (54202, 54202, 10, 1101, 10301, 2, 2, 400.00, 800.00, 128.00, 928.00, 928.00, 1, 1, 'Maniobras con flete premium');
+  (54200, 54200, 10, 1101, 10301, 1902, 2, 350.00, 700.00, 112.00, 812.00, 812.00, 1, 1, 'Maniobras de carga'),
+  (54201, 54201, 10, 1101, 10301, 1902, 1, 1500.00, 1500.00, 0, 1500.00, 1500.00, 1, 1, 'Flete Laredo - Monterrey'),
+  (54202, 54202, 10, 1101, 10301, 1902, 2, 400.00, 800.00, 128.00, 928.00, 928.00, 1, 1, 'Maniobras con flete premium');
 -- the lines' tax (IVA 16%), which the invoice's recalculation (FacturaCompraBLL.CalculateInvoice) reads from the line's taxes
 INSERT IGNORE INTO ST_TaxXInvoiceDetail (IdTaxXInvoiceDetail, IdTax, IdFacturaDetalleServicio, Importe) VALUES
   (54200, 1, 54200, 112.00), (54202, 1, 54202, 128.00);
@@ -1480,9 +1480,9 @@ INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, I
 INSERT IGNORE INTO ST_InvoiceServiceDetailXOrderDetail (IdInvoiceServiceDetailXOrderDetail, IdDetalleFacturaServicio, IdPartesXOrdenCompra, Cantidad)
   VALUES (54200, 54202, 54200, 2);
 INSERT IGNORE INTO ST_ServiceQuote (IdQuote, IdCompany, QuoteNumber, IdSupplier, IdCurrency, Date, DateStart, DateEnd, DateAuthorized, IdOrder, Premium)
-  VALUES (54200, 1, 'COT-54200', 9001, 2, '2026-12-01', '2026-12-01', '2027-12-01', '2026-12-01', 54200, 'Y');
+  VALUES (54200, 1, 'COT-54200', 9001, 1902, '2026-12-01', '2026-12-01', '2027-12-01', '2026-12-01', 54200, 'Y');
 INSERT IGNORE INTO ST_ServiceQuoteDetail (IdQuoteDetail, IdQuote, Item, IdService, Quantity, Cost, Premium, IdOrderDetail, IdCurrency) VALUES
-  (54200, 54200, 1, 1101, 2, 350, 1, 54200, 2);
+  (54200, 54200, 1, 1101, 2, 350, 1, 54200, 1902);
 
 -- Invoice creation and COVE (hx, ids 54400-54499): PurchaseInvoiceCreated, PurchasetransitInvoiceCreated,
 -- CargoReleaseInvoiceCreated, SalesInvoiceCreated and the purchase and sales COVE events are configured in hk's, hm's and
@@ -1687,7 +1687,7 @@ INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, Compra, IdMone
    1, 1, 2, 193, 'admin');
 INSERT IGNORE INTO InvoiceServiceDetail (IdInvoiceServiceDetail, IdInvoice, Item, IdService, IdAnnex, IdCurrency, Quantity, UnitaryPrice,
   Amount, Tax, Total, TotalServiceCurrency, ExchangeRate, CurrencyConversion, Comments) VALUES
-  (54700, 54700, 10, 1101, 10301, 2, 1, 1800.00, 1800.00, 0, 1800.00, 1800.00, 1, 1, 'Flete Laredo - Monterrey');
+  (54700, 54700, 10, 1101, 10301, 1902, 1, 1800.00, 1800.00, 0, 1800.00, 1800.00, 1, 1, 'Flete Laredo - Monterrey');
 -- the causes by which the close of a warehouse reception scores its supplier (SupplierPunctuation.PunctuateWithReception:
 -- CausaBLL.SelectCausaByName of the cause's name, for the warehouse reception document type WRE)
 INSERT IGNORE INTO ST_Causa (IdCausa, IdDocumentType, Nombre, Name, IsDefault, Activo) VALUES
@@ -2044,12 +2044,12 @@ INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdPro
 INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, IdParte, CantidadUMC, PrecioUnitario) VALUES
   (55000, 55000, 10, 1101, 1, 1000), (55001, 55000, 20, 1101, 1, 800);
 INSERT IGNORE INTO ST_ServiceQuote (IdQuote, IdCompany, QuoteNumber, IdSupplier, IdCurrency, Date, DateStart, DateEnd, DateAuthorized, IdOrder) VALUES
-  (55000, 1, 'COT-55000', 9003, 2, '2026-12-01', '2026-12-01', '2027-12-01', '2026-12-02', 55000),
-  (55001, 1, 'COT-55001', 9003, 2, '2026-12-01', '2026-12-01', '2027-12-01', '2026-12-02', 55000);
+  (55000, 1, 'COT-55000', 9003, 1902, '2026-12-01', '2026-12-01', '2027-12-01', '2026-12-02', 55000),
+  (55001, 1, 'COT-55001', 9003, 1902, '2026-12-01', '2026-12-01', '2027-12-01', '2026-12-02', 55000);
 INSERT IGNORE INTO ST_ServiceQuoteDetail (IdQuoteDetail, IdQuote, Item, IdService, IdOrigin, IdDestination, IdTransport, Quantity, Cost,
   Premium, IdOrderDetail, AnnexType, TypeCost, IdCurrency) VALUES
-  (55000, 55000, 1, 1101, 1503, 1502, 3, 1, 1000, 0, 55000, '10301', 1, 2),
-  (55001, 55001, 1, 1101, 1503, 1502, 3, 1, 800, 1, 55001, '10301', 1, 2);
+  (55000, 55000, 1, 1101, 1503, 1502, 3, 1, 1000, 0, 55000, '10301', 1, 1902),
+  (55001, 55001, 1, 1101, 1503, 1502, 3, 1, 800, 1, 55001, '10301', 1, 1902);
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, Compra, IdMoneda, Estatus, Tipo, Serie, FechaFactura, IdProveedor, IdCliente,
   IdUbicacionProveedor, IdUbicacion, IndicadorEstado, Activo, ExtraCharges, ValorServicios, Subtotal, Impuestos, Total, TipoCambio, FactorMoneda,
   Login, IdUbicacionCliente) VALUES
@@ -2057,12 +2057,12 @@ INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, Compra, IdMone
   (55001, 'SRV-55001', 1, 1, 1902, 0, 'S', 'A', '2026-12-11', 9003, 1, 1101, 1, 'O', 1, 0, 800.00, 800.00, 0, 800.00, 1, 1, 'admin', 1);
 INSERT IGNORE INTO InvoiceServiceDetail (IdInvoiceServiceDetail, IdInvoice, Item, IdService, IdAnnex, IdCurrency, Quantity, UnitaryPrice,
   Amount, Tax, Total, TotalServiceCurrency, ExchangeRate, CurrencyConversion, Comments) VALUES
-  (55000, 55000, 10, 1101, 10301, 2, 1, 1200.00, 1200.00, 0, 1200.00, 1200.00, 1, 1, 'Maniobras BL-55000'),
-  (55001, 55001, 10, 1101, 10301, 2, 1, 800.00, 800.00, 0, 800.00, 800.00, 1, 1, 'Flete premium BL-55001');
+  (55000, 55000, 10, 1101, 10301, 1902, 1, 1200.00, 1200.00, 0, 1200.00, 1200.00, 1, 1, 'Maniobras BL-55000'),
+  (55001, 55001, 10, 1101, 10301, 1902, 1, 800.00, 800.00, 0, 800.00, 800.00, 1, 1, 'Flete premium BL-55001');
 INSERT IGNORE INTO ST_CargoExtraDocumento (IdCargoExtraDocumento, IdDocumentoTransporte, IdPackingList, IdServicio, IdAnexo, IdMoneda, Monto,
   MontoOriginal, Total, Quantity, OriginalQuantity, IdTypeCost, IdOrderDetail, IdInvoiceDetailService) VALUES
-  (55000, 55000, 55000, 1101, 10301, 2, 1200, 1000, 1200, 1, 1, 1, 55000, 55000),
-  (55001, 55001, 55001, 1101, 10301, 2, 800, 800, 800, 1, 1, 1, 55001, 55001);
+  (55000, 55000, 55000, 1101, 10301, 1902, 1200, 1000, 1200, 1, 1, 1, 55000, 55000),
+  (55001, 55001, 55001, 1101, 10301, 1902, 800, 800, 800, 1, 1, 1, 55001, 55001);
 
 -- Shipment TR-61301's legs on Pag_Shipment (jh, ids 55100-55199): its shipping point and port of origin (Laredo, 1503)
 -- and port of destination (Nuevo Laredo, 1501) show as "city, state, country, LOCODE" (SelectOrigenDestino, the city's
