@@ -55,7 +55,7 @@ namespace SupplyTrack.Tests.Modules
             var c = new SiteClient(site);
             c.Get("/WEB/Forms/Pag_InvoiceTemplate.aspx");
             c.Post(new Dictionary<string, string> { { "txtTemplateName", name }, { "txtSequence", "5" }, { "txtPrefix", "TST" },
-                { "txtInitialValue", "100" }, { "ddlCurrency", "2" }, { "ddlPaymentTerms", "10301" }, { "btnApply", "OK" } });
+                { "txtInitialValue", "100" }, { "ddlCurrency", "1902" }, { "ddlPaymentTerms", "10301" }, { "btnApply", "OK" } });
             return c;
         }
 
@@ -64,7 +64,7 @@ namespace SupplyTrack.Tests.Modules
         {
             Scalar("DELETE FROM ST_InvoiceTemplate WHERE TemplateName = 'PRUEBA TST'");
             var c = ApplyTemplate(site, "PRUEBA TST");
-            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_InvoiceTemplate WHERE TemplateName = 'PRUEBA TST' AND Compra = 1 AND SequenceLength = 5 AND PatternPrefix = 'TST' AND StartNumber = 100 AND IdMoneda = 2")));
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_InvoiceTemplate WHERE TemplateName = 'PRUEBA TST' AND Compra = 1 AND SequenceLength = 5 AND PatternPrefix = 'TST' AND StartNumber = 100 AND IdMoneda = 1902")));
             Assert.Contains(">PRUEBA TST<", c.Html);
         }
 
@@ -88,9 +88,9 @@ namespace SupplyTrack.Tests.Modules
             // supplier location UBPROV001 of PROV001 (9001) and destination MTY01 of the company (1), as FillSupplierForPurchase and FillPortIO give them
             c.Post(new Dictionary<string, string> { { "txtInvoiceNumber", "FL-TEST-1" }, { "txtSuplierLocationNumber", "UBPROV001" },
                 { "hdnSupplierId", "9001" }, { "hdnSupplierLocationId", "9001" }, { "txtDestination", "MTY01" }, { "hdnDestinationId", "1" },
-                { "hdnDestinationLocationId", "1" }, { "cmbCurrency", "2" }, { "txtCurrencyConversion", "1" }, { "txtExchangeRate", "18.50" },
+                { "hdnDestinationLocationId", "1" }, { "cmbCurrency", "1902" }, { "txtCurrencyConversion", "1" }, { "txtExchangeRate", "18.50" },
                 { "txtObservations", "Prueba de modulo 10" }, { "btnApply", "OK" } });
-            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM Factura WHERE NumeroFactura = 'FL-TEST-1' AND Compra = 1 AND IdProveedor = 9001 AND IdUbicacionProveedor = 9001 AND IdUbicacion = 1 AND IdMoneda = 2 AND IndicadorEstado = 'O' AND Observaciones = 'Prueba de modulo 10'")));
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM Factura WHERE NumeroFactura = 'FL-TEST-1' AND Compra = 1 AND IdProveedor = 9001 AND IdUbicacionProveedor = 9001 AND IdUbicacion = 1 AND IdMoneda = 1902 AND IndicadorEstado = 'O' AND Observaciones = 'Prueba de modulo 10'")));
             Assert.Contains("FL-TEST-1", c.Html);
             Assert.False(string.IsNullOrEmpty(Label(c, "lblMesaggeOfbtnApply")));
         }
@@ -143,10 +143,10 @@ namespace SupplyTrack.Tests.Modules
             c.Post(new Dictionary<string, string> { { "txtInvoiceNumber", "CI-TEST-1" }, { "txtSupplierLocation", "UBPROV001" },
                 { "hdnSupplierLocationId", "9001" }, { "hdnSupplierId", "9001" }, { "hdnSupplierLocationNumber", "UBPROV001" },
                 { "txtDestinationLocation", "MTY01" }, { "hdnDestinationLocationId", "1" }, { "hdnDestinationId", "1" },
-                { "cmbCurrency", "2" }, { "cmbPaymentTerms", "10301" }, { "cmbIncoterm", "1" }, { "txtCurrencyFactor", "1" },
+                { "cmbCurrency", "1902" }, { "cmbPaymentTerms", "10301" }, { "cmbIncoterm", "1" }, { "txtCurrencyFactor", "1" },
                 { "txtCurrencyChange", "18.5000" }, { "txtAdvances", "0" }, { "txtObservations", "Factura comercial de prueba" },
                 { "txtAutoCompBuyer$txtAutoCompleteAdd", "Administrador SupplyTrack" }, { "txtAutoCompBuyer$hfdId", "admin" }, { "btnAply", "OK" } });
-            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM Factura WHERE NumeroFactura = 'CI-TEST-1' AND Compra = 1 AND Tipo = 'C' AND IdProveedor = 9001 AND IdUbicacion = 1 AND IdMoneda = 2 AND IndicadorEstado = 'O' AND Login = 'admin'")));
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM Factura WHERE NumeroFactura = 'CI-TEST-1' AND Compra = 1 AND Tipo = 'C' AND IdProveedor = 9001 AND IdUbicacion = 1 AND IdMoneda = 1902 AND IndicadorEstado = 'O' AND Login = 'admin'")));
             Assert.Contains("CI-TEST-1", c.Html);
             string id = System.Convert.ToString(Scalar("SELECT IdFactura FROM Factura WHERE NumeroFactura = 'CI-TEST-1'"));
             c.Get("/WEB/Forms/Pop_AddEditInvoiceItem.aspx?IdInvoice=" + id);

@@ -50,7 +50,7 @@ namespace SupplyTrack.Tests.Modules
             DateTime today = DateTime.Today;
             c.Post(new Dictionary<string, string> {
                 { "txtInvoiceNumber", number }, { "txtSerie", serie }, { "txtInvoiceDate", today.ToString("dd/MM/yyyy") },
-                { "dteInvoice", today.ToString("yyyy-MM-dd") }, { "cmbCurrency", "2" }, { "txtCurrencyFactor", "1" },
+                { "dteInvoice", today.ToString("yyyy-MM-dd") }, { "cmbCurrency", "1902" }, { "txtCurrencyFactor", "1" },
                 { "txtCurrencyChange", "17.25" }, { "cmbPaymentTerms", "10302" }, { "txtAdvances", "0" },
                 { "txtObservations", "Flete y maniobras" }, { "chkActive", "on" }, { "btnAply", "Ok" },
                 { "txtAutoCompBuyer$txtAutoCompleteAdd", buyer == null ? "" : "Administrador SupplyTrack" }, { "txtAutoCompBuyer$hfdId", buyer ?? "0" } });
@@ -64,7 +64,7 @@ namespace SupplyTrack.Tests.Modules
             var c = TypeScmInvoice(site, "SCM-T11", "T");
             Assert.Equal(1L, Convert.ToInt64(Scalar(
                 "SELECT COUNT(*) FROM Factura WHERE NumeroFactura = 'SCM-T11' AND Serie = 'T' AND Tipo = 'S' AND IdProveedor = 9001 " +
-                "AND IdUbicacionProveedor = 9001 AND IdUbicacionCliente = 1 AND IdMoneda = 2 AND Observaciones = 'Flete y maniobras'")));
+                "AND IdUbicacionProveedor = 9001 AND IdUbicacionCliente = 1 AND IdMoneda = 1902 AND Observaciones = 'Flete y maniobras'")));
             Assert.Contains("lblInvoiceNumberHeaderData\">SCM-T11<", c.Html); // the saved invoice is shown
 
             var s = new SiteClient(site);
@@ -109,11 +109,11 @@ namespace SupplyTrack.Tests.Modules
             c.Post(new Dictionary<string, string> { { "txtCustomerLocation", "MTY01" }, { "btnValidateCustomer", "Ok" } });
             c.Post(new Dictionary<string, string> {
                 { "TextBoxInvoiceNumber", "TPS-T11" }, { "TextBoxControlNumber", "CTL-T11" }, { "TextBoxDate", "11/12/2026" },
-                { "DropDownListCurrency", "2" }, { "TextBoxCurrencyConversion", "1" }, { "TextBoxExchangeRate", "17.25" },
+                { "DropDownListCurrency", "1902" }, { "TextBoxCurrencyConversion", "1" }, { "TextBoxExchangeRate", "17.25" },
                 { "TextBoxComments", "Maniobras de descarga" }, { "btnSave", "Ok" } });
             Assert.Equal(1L, Convert.ToInt64(Scalar(
                 "SELECT COUNT(*) FROM ST_TPSInvoice WHERE NumeroFactura = 'TPS-T11' AND NoControl = 'CTL-T11' " +
-                "AND IdProveedorUbicacion = 9001 AND IdClienteUbicacion = 1 AND IdMoneda = 2 AND Comentarios = 'Maniobras de descarga'")));
+                "AND IdProveedorUbicacion = 9001 AND IdClienteUbicacion = 1 AND IdMoneda = 1902 AND Comentarios = 'Maniobras de descarga'")));
 
             var s = new SiteClient(site);
             s.Get("/WEB/Forms/Pag_SearchTPSInvoice.aspx");
@@ -169,7 +169,7 @@ namespace SupplyTrack.Tests.Modules
         {
             c.Post(new Dictionary<string, string> { { "common$txtServiceNumber", service }, { "common$btnValidateService", "Ok" } });
             var fields = new Dictionary<string, string> { { "common$txtQuantity", quantity }, { "common$txtUnitPrice", price },
-                { "common$ddlCurrency", "2" }, { "common$txtCurrencyConversion", "1" }, { "common$txtExchangeRate", "17.25" },
+                { "common$ddlCurrency", "1902" }, { "common$txtCurrencyConversion", "1" }, { "common$txtExchangeRate", "17.25" },
                 { "btnAddAndClose", "Ok" } };
             foreach (var f in more) fields[f.Key] = f.Value;
             c.Post(fields);
@@ -341,7 +341,7 @@ namespace SupplyTrack.Tests.Modules
             c.Post(new Dictionary<string, string> { { "txtCustomerLocation", "MTY01" }, { "btnValidateCustomer", "Ok" } });
             c.Post(new Dictionary<string, string> {
                 { "TextBoxInvoiceNumber", "TPS-A-5521" }, { "TextBoxControlNumber", "CTL-5521" }, { "TextBoxDate", "11/12/2026" },
-                { "DropDownListCurrency", "2" }, { "TextBoxCurrencyConversion", "1" }, { "TextBoxExchangeRate", "17.25" },
+                { "DropDownListCurrency", "1902" }, { "TextBoxCurrencyConversion", "1" }, { "TextBoxExchangeRate", "17.25" },
                 { "TextBoxComments", "Sin líneas" }, { "btnSave", "Ok" } });
             object id = Scalar("SELECT IdTPSInvoice FROM ST_TPSInvoice WHERE NumeroFactura = 'TPS-A-5521'");
             Assert.NotNull(id);
@@ -379,7 +379,7 @@ namespace SupplyTrack.Tests.Modules
             DateTime today = DateTime.Today;
             c.Post(new Dictionary<string, string> {
                 { "txtInvoiceNumber", "SCM-OFF11" }, { "txtSerie", "A" }, { "txtInvoiceDate", today.ToString("dd/MM/yyyy") },
-                { "dteInvoice", today.ToString("yyyy-MM-dd") }, { "cmbCurrency", "2" }, { "txtCurrencyFactor", "1" },
+                { "dteInvoice", today.ToString("yyyy-MM-dd") }, { "cmbCurrency", "1902" }, { "txtCurrencyFactor", "1" },
                 { "txtCurrencyChange", "17.25" }, { "cmbPaymentTerms", "10302" }, { "txtAdvances", "0" },
                 { "txtObservations", "Flete inactivo" }, { "chkActive", "" }, { "btnAply", "Ok" } });
             Assert.Equal(0, Convert.ToInt32(Scalar("SELECT Activo FROM Factura WHERE NumeroFactura = 'SCM-OFF11' AND Tipo = 'S'")));

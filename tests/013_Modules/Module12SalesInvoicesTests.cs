@@ -54,10 +54,10 @@ namespace SupplyTrack.Tests.Modules
             // the first payment term the page lists
             var terms = Regex.Match(c.Html, "<select[^>]*cmbPaymentTerms\"[^>]*>.*?<option[^>]*value=\"(-1)\"[^>]*>[^<]*</option>\\s*<option[^>]*value=\"([^\"]+)\"", RegexOptions.Singleline).Groups[2].Value;
             c.Post(new Dictionary<string, string> { { "txtInvoiceNumber", "FV-TEST-1" }, { "ddlInvoiceType", "V" }, { "txtInvoiceDate", "11/12/2026" },
-                { "cmbCurrency", "2" }, { "txtCurrencyFactor", "1" }, { "txtCurrencyChange", "17.5" }, { "cmbPaymentTerms", terms },
+                { "cmbCurrency", "1902" }, { "txtCurrencyFactor", "1" }, { "txtCurrencyChange", "17.5" }, { "cmbPaymentTerms", terms },
                 { "cmbIncoterm", "1" }, { "txtAdvances", "0" }, { "txtObservations", "Prueba de modulo 12" }, { "txtAutoCompleteAdd", "admin" },
                 { "hfdId", "admin" }, { "hfdName", "admin" }, { "chkActive", "on" }, { "btnApply", "OK" } });
-            var id = System.Convert.ToInt32(Scalar("SELECT IdFactura FROM Factura WHERE NumeroFactura = 'FV-TEST-1' AND Compra = 0 AND IdCliente = 901 AND IdUbicacionCliente = 1201 AND IdUbicacion = 1201 AND IdMoneda = 2 AND IdIncoterm = 1 AND IdFormaPago = " + terms + " AND Login = 'admin' AND Observaciones = 'Prueba de modulo 12'"));
+            var id = System.Convert.ToInt32(Scalar("SELECT IdFactura FROM Factura WHERE NumeroFactura = 'FV-TEST-1' AND Compra = 0 AND IdCliente = 901 AND IdUbicacionCliente = 1201 AND IdUbicacion = 1201 AND IdMoneda = 1902 AND IdIncoterm = 1 AND IdFormaPago = " + terms + " AND Login = 'admin' AND Observaciones = 'Prueba de modulo 12'"));
             c.Get("/WEB/Forms/Pag_AddSaleInvoice.aspx?IdInvoice=" + id);
             Assert.Contains("value=\"FV-TEST-1\"", c.Html);
             Assert.Contains("value=\"Prueba de modulo 12\"", c.Html);
@@ -201,7 +201,7 @@ namespace SupplyTrack.Tests.Modules
             var terms = Regex.Match(c.Html, "<select[^>]*cmbPaymentTerms\"[^>]*>.*?<option[^>]*value=\"(-1)\"[^>]*>[^<]*</option>\\s*<option[^>]*value=\"([^\"]+)\"", RegexOptions.Singleline).Groups[2].Value;
             // the deliver-to box's pick of CLN01 (Customer.asmx GetListCustomerLocation) puts location 1201 in hdnDeliverTo
             c.Post(new Dictionary<string, string> { { "txtInvoiceNumber", "FV-TEST-DT" }, { "ddlInvoiceType", "V" }, { "txtInvoiceDate", "11/12/2026" },
-                { "cmbCurrency", "2" }, { "txtCurrencyFactor", "1" }, { "txtCurrencyChange", "17.5" }, { "cmbPaymentTerms", terms },
+                { "cmbCurrency", "1902" }, { "txtCurrencyFactor", "1" }, { "txtCurrencyChange", "17.5" }, { "cmbPaymentTerms", terms },
                 { "cmbIncoterm", "1" }, { "txtAdvances", "0" }, { "txtAutoCompleteAdd", "admin" }, { "hfdId", "admin" }, { "hfdName", "admin" },
                 { "chkActive", "on" }, { "txtDeliverTo", "CL901 - CLN01" }, { "hdnDeliverTo", "1201" }, { "btnApply", "OK" } });
             var id = System.Convert.ToInt32(Scalar("SELECT IdFactura FROM Factura WHERE NumeroFactura = 'FV-TEST-DT' AND Compra = 0 AND IdDeliverTo = 1201"));

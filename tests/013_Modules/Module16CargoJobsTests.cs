@@ -98,7 +98,7 @@ namespace SupplyTrack.Tests.Modules
             c.Get("/WEB/Forms/Pag_CargoOrder.aspx?OperationType=1");
             c.Post(new Dictionary<string, string> { { "txtOficina", "PLANTA01" }, { "txtIdOficina", "9003" }, { "btnOficina", "x" } });
             c.Post(new Dictionary<string, string> { { "txtOperador", operador }, { "txtNumeroTalonGuia", "G-C16" }, { "txtFecha", "15/12/2026" },
-                                                         { "ddlTipoFlete", "1" }, { "ddlTipoTransporte", "1" }, { "ddlMonedaFlete", "1" }, { "txtCostoFlete", "1500" },
+                                                         { "ddlTipoFlete", "1" }, { "ddlTipoTransporte", "1" }, { "ddlMonedaFlete", "1901" }, { "txtCostoFlete", "1500" },
                                                          { "rdlFacturarA", "C" }, { "rdlEntregarA", "A" }, { "btnAplicar", "x" } });
             int id = Convert.ToInt32(Scalar("SELECT IdCargoOrder FROM CargoOrder WHERE Operator = '" + operador + "'"));
             c.Get("/WEB/Forms/Pag_CargoOrder.aspx?OperationType=1&Id=" + id);
@@ -135,7 +135,7 @@ namespace SupplyTrack.Tests.Modules
             var c = new SiteClient(site);
             c.Get("/WEB/Forms/Pag_AddCargoRelease.aspx?idCargoRelease=9001");
             c.Post(new Dictionary<string, string> { { "txtCarrier$txtAutoCompleteAdd", "TRANS001 - Transportes Rápidos, S.A. de C.V." }, { "txtCarrier$hfdId", "9003" },
-                                                         { "ddlCurrency", "1" }, { "txtDriver", driver }, { "btnApply", "x" } });
+                                                         { "ddlCurrency", "1901" }, { "txtDriver", driver }, { "btnApply", "x" } });
             Assert.Equal(driver, Scalar("SELECT Driver FROM CargoRelease WHERE IdCargoRelease = 9001"));
             Assert.Equal(9003, Convert.ToInt32(Scalar("SELECT IdTransportSupplier FROM CargoRelease WHERE IdCargoRelease = 9001")));
             c.Get("/WEB/Forms/Pag_AddCargoRelease.aspx?idCargoRelease=9001");

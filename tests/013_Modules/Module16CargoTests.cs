@@ -81,7 +81,7 @@ namespace SupplyTrack.Tests.Modules
             c.Get("/WEB/Forms/Pag_CargoOrder.aspx?OperationType=1");
             c.Post(new Dictionary<string, string> { { "txtOficina", "PLANTA01" }, { "txtIdOficina", "9003" }, { "btnOficina", "x" } });
             c.Post(new Dictionary<string, string> { { "txtOperador", operador }, { "txtNumeroTalonGuia", "G-T16" }, { "txtFecha", "15/12/2026" },
-                                                         { "ddlTipoFlete", "1" }, { "ddlTipoTransporte", "1" }, { "ddlMonedaFlete", "1" }, { "txtCostoFlete", "1500" },
+                                                         { "ddlTipoFlete", "1" }, { "ddlTipoTransporte", "1" }, { "ddlMonedaFlete", "1901" }, { "txtCostoFlete", "1500" },
                                                          { "rdlFacturarA", "C" }, { "rdlEntregarA", "A" }, { "btnAplicar", "x" } });
             string number = (string)Scalar("SELECT CargoOrderNumber FROM CargoOrder WHERE Operator = '" + operador + "' ORDER BY IdCargoOrder DESC LIMIT 1");
             Assert.StartsWith("OCI-", number);
@@ -151,7 +151,7 @@ namespace SupplyTrack.Tests.Modules
                 c.Post(new Dictionary<string, string> { { box, seal }, { "btnApplySeal", "x" } });
             }
             c.Post(new Dictionary<string, string> { { "txtOperador", operador }, { "txtFecha", "15/12/2026" }, { "ddlTipoFlete", "1" },
-                                                     { "ddlTipoTransporte", "3" }, { "ddlMonedaFlete", "1" }, { "txtCostoFlete", "1500" },
+                                                     { "ddlTipoTransporte", "3" }, { "ddlMonedaFlete", "1901" }, { "txtCostoFlete", "1500" },
                                                      { "txtEquipment$txtAutoCompleteAdd", "53TR - CAJA 53 PIES" }, { "txtEquipment$hfdId", "2" },
                                                      { "txtNumeroEquipo", "TRL-T16-1" }, { "rdlFacturarA", "C" }, { "rdlEntregarA", "A" }, { "btnAplicar", "x" } });
             Assert.Equal("SEAL-T16-A,SEAL-T16-B", (string)Scalar("SELECT GROUP_CONCAT(s.Seal ORDER BY s.Seal) FROM ST_SealXContainer s"

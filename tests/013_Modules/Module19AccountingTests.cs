@@ -103,9 +103,9 @@ namespace SupplyTrack.Tests.Modules
             Assert.NotNull(id);
             try
             {
-                // the dollar of the invoices' currencies (CatCurrency 2) takes it in the decrementables of a pedimento
+                // the dollar of the invoices' currencies (CatCurrency 1902) takes it in the decrementables of a pedimento
                 c.Get("/Formas/Decrementables.aspx?IdPrepedimento=604");
-                c.Post(new Dictionary<string, string> { { "cmbCurrency", "2" } }, "cmbCurrency");
+                c.Post(new Dictionary<string, string> { { "cmbCurrency", "1902" } }, "cmbCurrency");
                 Assert.Matches("value=\"1.012300\" name=\"txtCurrencyConversion\"", c.Html);
             }
             finally

@@ -94,8 +94,8 @@ namespace SupplyTrack.Tests.Modules
             Scalar("DELETE FROM ST_TolerancePrice WHERE IdCompany = 1");
             var c = new SiteClient(site);
             c.Get("/WEB/Forms/Pag_CompanySettings.aspx");
-            c.Post(new Dictionary<string, string> { { "ddlCurrency", "2" }, { "txtPriceTolerance", "7.25" }, { "btnApplyTolerances", "" } });
-            Assert.Equal(7.25m, System.Convert.ToDecimal(Scalar("SELECT TolerancePriceValue FROM ST_TolerancePrice WHERE IdCompany = 1 AND IdCurrency = 2")));
+            c.Post(new Dictionary<string, string> { { "ddlCurrency", "1902" }, { "txtPriceTolerance", "7.25" }, { "btnApplyTolerances", "" } });
+            Assert.Equal(7.25m, System.Convert.ToDecimal(Scalar("SELECT TolerancePriceValue FROM ST_TolerancePrice WHERE IdCompany = 1 AND IdCurrency = 1902")));
             Assert.Matches(">7\\.2500</td><td>USD<", c.Html);
 
             c.Post(new Dictionary<string, string> { { "txtQtyTolerance", "4" }, { "btnApplyQuantity", "" } });
