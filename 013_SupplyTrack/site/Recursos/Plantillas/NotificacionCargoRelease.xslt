@@ -3,13 +3,14 @@
      and generate; the pickup notice of Pag_CarrierRelease, Pag_SaleCarrierSelection and SupplyTrackGeneratePickupRequest):
      NewDataSet/Table with GT_ConsultarDatosNotificacionCargoRelease(PickUpNotification)'s release (Numero, Fecha, PRONumber,
      TrackingNumber, Driver, Remarks, URG_ the user who acts), its lines nested (DetalleCR), URLSitio, URLSitioEstilo and
-     AccionRealizada; the pickup notice adds a second Numero (the pickup request) -->
+     AccionRealizada; the pickup notice adds a second Numero (the pickup request); one template a culture
+     (clsNotificaciones.selectTemplateByCulture) -->
 <xsl:stylesheet version="1.0" xmlns:xsl="http://www.w3.org/1999/XSL/Transform">
-  <xsl:output method="html" encoding="utf-8" />
+  <xsl:output method="xml" omit-xml-declaration="yes" encoding="utf-8" />
   <xsl:template match="/">
-    <xsl:for-each select="NewDataSet/Table">
-      <html>
-        <body>
+    <templates>
+      <xsl:for-each select="NewDataSet/Table">
+      <div culture="es-MX">
           <p>Cargo release <xsl:value-of select="Numero[1]" />: <xsl:value-of select="AccionRealizada" /></p>
           <xsl:if test="Numero[2]"><p>Solicitud de recolección: <xsl:value-of select="Numero[2]" /></p></xsl:if>
           <p>Fecha: <xsl:value-of select="substring(Fecha, 1, 10)" /></p>
@@ -26,7 +27,9 @@
                 <td><xsl:value-of select="MissingQuantity" /></td><td><xsl:value-of select="Remarks" /></td></tr>
             </xsl:for-each>
           </table>
-          <hr />
+          <p><a href="{URLSitio}"><xsl:value-of select="URLSitio" /></a></p>
+      </div>
+      <div culture="en-US">
           <p>Cargo release <xsl:value-of select="Numero[1]" />: <xsl:value-of select="AccionRealizada" /></p>
           <xsl:if test="Numero[2]"><p>Pickup request: <xsl:value-of select="Numero[2]" /></p></xsl:if>
           <p>Date: <xsl:value-of select="substring(Fecha, 1, 10)" /></p>
@@ -44,8 +47,8 @@
             </xsl:for-each>
           </table>
           <p><a href="{URLSitio}"><xsl:value-of select="URLSitio" /></a></p>
-        </body>
-      </html>
-    </xsl:for-each>
+      </div>
+      </xsl:for-each>
+    </templates>
   </xsl:template>
 </xsl:stylesheet>
