@@ -202,12 +202,14 @@ namespace MELTEMEX.SupplyTrack.Clases
 
         /// <summary>
         /// The template of the culture in a compiled set of templates: the element whose culture (or lang) attribute,
-        /// or whose name, starts with the culture's language; the whole set when none does.
+        /// or whose name, starts with the culture's language; the whole set when none does. The older callers name the
+        /// culture's template as //PlantillaEs or //PlantillaEn (PaymentBalance): its language is the name's end.
         /// </summary>
         public static XmlNode selectTemplateByCulture(StringBuilder templates, string culture)
         {
             XmlDocument doc = new XmlDocument();
             doc.LoadXml(templates.ToString());
+            if (culture != null && culture.StartsWith("//Plantilla")) culture = culture.Substring("//Plantilla".Length);
             string language = string.IsNullOrEmpty(culture) ? string.Empty : culture.Substring(0, Math.Min(2, culture.Length)).ToLowerInvariant();
             foreach (XmlElement element in doc.DocumentElement.SelectNodes("descendant-or-self::*"))
             {
