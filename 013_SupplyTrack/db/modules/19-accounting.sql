@@ -490,6 +490,15 @@ INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, C
   (1911, 1911, 1, 901, 100, 800, 12.5),
   (1912, 1911, 2, 902, 1000, 200, 0.25),
   (1913, 1912, 1, 901, 50, 400, 12.5);
+-- the purchase order of Aceros del Norte (9001) whose two lines AN-1911 bills (OC-1911, in dollars, no release yet): the
+-- order line each packing list line of AN-1911 carries (PL-9001, BL-11701's PL-11701 and PL-11704, PL-54300, ...), which
+-- the packing list's Nuevo empaque (BLPackageBLL.CreatePackages) relates the package content to, as PL-54301's
+INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdProveedor, IdCliente, FechaOrden, Abierta, Activo, IdMoneda) VALUES
+  (1911, 1, 'OC-1911', 'P', 9001, NULL, '2026-01-02', 1, 1, 1902);
+INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, IdParte, CantidadUMC, CantidadUMP, IdUMC, IdUMP,
+  PrecioUnitario) VALUES (1911, 1911, 1, 901, 100, 100, 70703, 70703, 12.5), (1912, 1911, 2, 902, 1000, 1000, 70703, 70703, 0.25);
+INSERT IGNORE INTO ST_FacturaXOrdenCompra (IdFacturaXOrdenCompra, IdDetalleFactura, IdPartesXOrdenCompra, Cantidad, CantidadEmbarcadaUMP) VALUES
+  (1911, 1911, 1911, 100, 100), (1912, 1912, 1912, 1000, 1000);
 INSERT IGNORE INTO FacturaXPedimento (IdFacturaXPrepedimento, IdFactura, IdPrepedimento) VALUES
   (1911, 1911, 901), (1912, 1912, 901);
 INSERT IGNORE INTO ST_LandedCostCharge (IdLandedCostCharge, IdPrepedimento, IdService, DocumentName, IdDocument, Number,

@@ -2588,6 +2588,14 @@ INSERT IGNORE INTO ST_PackingList (IdPackingList, IdCompany, IdTransportDocument
   (24001, 1, 24001, 'PL-24001', 10312, 'CAJA-53-240', 1);
 INSERT IGNORE INTO ST_PackingListDetail (IdPackingListDetail, IdPackingList, IdDetalleFactura, IdPart, Quantity, QtyWhitoutPackage) VALUES
   (24001, 24001, 24001, 902, 400, 400);
+-- the order line FAC-24001's line bills (OC-24001, no release yet), which the packing list's Nuevo empaque relates the
+-- package content to
+INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdProveedor, IdCliente, FechaOrden, Abierta, Activo, IdMoneda) VALUES
+  (24001, 1, 'OC-24001', 'P', 9001, NULL, '2026-12-01', 1, 1, 1902);
+INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, IdParte, CantidadUMC, CantidadUMP, IdUMC, IdUMP,
+  PrecioUnitario) VALUES (24001, 24001, 10, 902, 400, 400, 70703, 70703, 0.1);
+INSERT IGNORE INTO ST_FacturaXOrdenCompra (IdFacturaXOrdenCompra, IdDetalleFactura, IdPartesXOrdenCompra, Cantidad, CantidadEmbarcadaUMP) VALUES
+  (24001, 24001, 24001, 400, 400);
 -- The other transport documents a partner's Update sends notice of, BL-9002 and BL-54301, hold what the notice reads as
 -- BL-24001 does: their parties carry their contact user (the notice reads its name, mail and phone): BL-9002's shipper
 -- Plásticos Industriales (9002), BL-54301's receiver, the US customer CL12301, and their carrier TRANS001 (9003), whose
@@ -2599,6 +2607,9 @@ UPDATE ST_DocumentoTransporte SET FechaETA = '2026-02-12 09:00:00' WHERE IdDocum
 UPDATE Factura SET IdUbicacion = 1 WHERE IdFactura = 9002 AND IdUbicacion IS NULL;
 INSERT IGNORE INTO ST_PackingListDetail (IdPackingListDetail, IdPackingList, IdDetalleFactura, IdPart, Quantity, QtyWhitoutPackage) VALUES
   (24002, 9002, 9002, NULL, 40, 40);
+-- FAC-9002's line bills the line of its supplier's order OC-9002 (the order line Nuevo empaque relates the content to)
+INSERT IGNORE INTO ST_FacturaXOrdenCompra (IdFacturaXOrdenCompra, IdDetalleFactura, IdPartesXOrdenCompra, Cantidad, CantidadEmbarcadaUMP) VALUES
+  (9002, 9002, 9002, 40, 40);
 
 -- what the invoice pages keep of a line's serial number besides its text (PartModelSerialNumberDAL): its tag number,
 -- whether a package took it out (BLPackageBLL) and its transport document

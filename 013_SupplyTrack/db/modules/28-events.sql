@@ -2116,6 +2116,14 @@ INSERT IGNORE INTO ST_PackingList (IdPackingList, IdCompany, IdTransportDocument
   (55200, 1, 55200, 'PL-55200', 10312, 1);
 INSERT IGNORE INTO ST_PackingListDetail (IdPackingListDetail, IdPackingList, IdDetalleFactura, IdPart, Quantity, QtyWhitoutPackage) VALUES
   (55200, 55200, 55200, 55200, 10, 10);
+-- the order line AN-55200's line bills (OC-55200, no release yet), which the packing list's Nuevo empaque relates the
+-- package content to
+INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdProveedor, IdCliente, FechaOrden, Abierta, Activo, IdMoneda) VALUES
+  (55200, 1, 'OC-55200', 'P', 9001, NULL, '2026-12-01', 1, 1, 1902);
+INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, IdParte, CantidadUMC, CantidadUMP, IdUMC, IdUMP,
+  PrecioUnitario) VALUES (55200, 55200, 1, 55200, 10, 10, 102, 102, 30);
+INSERT IGNORE INTO ST_FacturaXOrdenCompra (IdFacturaXOrdenCompra, IdDetalleFactura, IdPartesXOrdenCompra, Cantidad, CantidadEmbarcadaUMP) VALUES
+  (55200, 55200, 55200, 10, 10);
 -- every invoice has the login of who made it (Pag_FacturasLite's header shows it: FillCustomerSupplierLogin): the seeded
 -- invoices that name none were made by admin
 UPDATE Factura SET Login = 'admin' WHERE Login IS NULL;
