@@ -72,6 +72,7 @@ namespace MELTEMEX.SupplyTrack.Clases
         {
             if (xmlMensaje == null)
                 return string.Empty;
+            plantilla = Archivo(plantilla);
             if (string.IsNullOrEmpty(plantilla) || !File.Exists(plantilla))
                 return xmlMensaje.OuterXml;
             XslCompiledTransform xslt = new XslCompiledTransform();
@@ -81,6 +82,19 @@ namespace MELTEMEX.SupplyTrack.Clases
                 xslt.Transform(xmlMensaje, argumentos, writer);
                 return writer.ToString();
             }
+        }
+
+        /// <summary>
+        /// The template's file: the path given, or the site's own file where the caller names it by this site's address
+        /// (ApplicationSettings.SiteAddress + "/Recursos/Plantillas/...", as Depositos and PrePackingListBLL do).
+        /// </summary>
+        private static string Archivo(string plantilla)
+        {
+            string sitio = (ApplicationSettings.SiteAddress ?? string.Empty).TrimEnd('/');
+            if (sitio.Length > 0 && plantilla != null && System.Web.HttpContext.Current != null
+                && plantilla.StartsWith(sitio + "/", StringComparison.OrdinalIgnoreCase))
+                return System.Web.HttpContext.Current.Server.MapPath("~" + plantilla.Substring(sitio.Length));
+            return plantilla;
         }
 
         /// <summary>
