@@ -33,7 +33,8 @@ namespace SupplyTrack.Tests.BLL
         /// <summary>The site's maps these tests use, listed in the application's SqlMap.config before its mapper is first built
         /// (Logic007Data.EnsureMapper).</summary>
         public static readonly string[] Maps = { "SATPedimento", "DischargeScenario", "ReleaseConfiguration", "CatService", "Factura", "TipoCambio", "InvoiceServiceDetail",
-            "WebServices", "CatCurrency", "Settings", "User", "Entidad", "ProcessingFiles", "Logs", "DataMassLoading", "BusinessEvent", "Release", "PedimentoContribuciones" };
+            "WebServices", "CatCurrency", "Settings", "User", "Entidad", "ProcessingFiles", "Logs", "DataMassLoading", "BusinessEvent", "Release", "PedimentoContribuciones",
+            "DistributionList", "Notifications" };
 
         /// <summary>Creates the tables and the stored procedures; the maps (by name) must be registered in the site's SqlMap.config and in Maps.</summary>
         public static void EnsureMaps(params string[] maps)

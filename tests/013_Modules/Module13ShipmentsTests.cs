@@ -188,8 +188,8 @@ namespace SupplyTrack.Tests.Modules
             var c = new SiteClient(site);
             c.Get("/WEB/Forms/Pag_AddSaleInvoice.aspx?MasterType=pop&IdShippingNotice=54600");
             Assert.Contains("value=\"1.000000\"", c.Html);
-            c.Post(new Dictionary<string, string> { { "txtInvoiceNumber", "FV-SNO-T13" }, { "cmbPaymentTerms", "10301" }, { "cmbIncoterm", "2" }, { "btnApply", "OK" } });
-            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM Factura WHERE NumeroFactura = 'FV-SNO-T13' AND IdShippingNotice = 54600 AND IdCliente = 901 AND Activo = 1 AND Login = 'admin' AND IdIncoterm = 2 AND IdFormaPago = 10301")));
+            c.Post(new Dictionary<string, string> { { "txtInvoiceNumber", "FV-SNO-T13" }, { "cmbPaymentTerms", "10301" }, { "cmbIncoterm", "27542" }, { "btnApply", "OK" } });
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM Factura WHERE NumeroFactura = 'FV-SNO-T13' AND IdShippingNotice = 54600 AND IdCliente = 901 AND Activo = 1 AND Login = 'admin' AND IdIncoterm = 27542 AND IdFormaPago = 10301")));
             Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM FacturaDetalle d JOIN Factura f ON f.IdFactura = d.IdFactura WHERE f.NumeroFactura = 'FV-SNO-T13' AND d.IdParte = 54100 AND d.CantidadUMC = 5")));
         }
 

@@ -27,6 +27,9 @@ namespace SupplyTrack.Tests.Services
     /// the template's content with the event's #Replacements# filled and sends it to the inbox service of BRIMELORSite
     /// (clsNotificaciones.SendInboxCN: WebService/CN_SendNotificationInbox.asmx), which this test stands in for on 127.0.0.1.
     /// Tables: Maps/BusinessEvent.xml (ST_*), User.xml, Entidad.xml, Logs.xml; the settings through the mapper's SelectAppSettingsByKey.
+    /// A sale invoice's notice as Pag_AddSaleInvoice's "Close send notification" sends it (FacturaVentaBLL.SendNotification with
+    /// the site's NotificacionFacturaVenta.xslt) to the notifications engine's SendEmail, which a test stands in for: its body
+    /// is the template's text with the invoice number, not the data set's XML (Factura.xml, DistributionList.xml, Notifications.xml).
     /// </summary>
     [Collection("Logic007 appSettings")] // sets process-wide appSettings that other tests of the collection set too
     public class EventNotificationTests
@@ -115,6 +118,82 @@ namespace SupplyTrack.Tests.Services
             Assert.Contains("<p>Sin saldo " + n + "</p>", field("body"));
             Assert.Equal("ventas" + n + "@example.com", field("recipients"));
             Assert.Equal(login, field("login"));
+        }
+
+        [Fact]
+        public void ASaleInvoicesNoticeCarriesItsInvoiceNumberAsText()
+        {
+            BllData.EnsureMaps("Settings", "User", "Entidad", "Logs", "Factura", "DistributionList", "Notifications");
+            int n = BllData.UniqueNumber();
+            int company = n; // a company of its own, with its FV notification (a personalized address, in Spanish)
+            string number = "FV-N" + n;
+            BllData.Execute("INSERT INTO GT_ENTIDADES (IdEntidad, NumeroEntidad, Tipo, RazonSocial) VALUES (" + n + ", 'NV" + n + "', 'C', 'Ventas " + n + "')");
+            BllData.Execute("INSERT INTO GT_ConfiguracionNotificaciones (Modulo, Accion, IdCompany, Actor, Personalizada, IdiomaNotificacion) VALUES ('FV', 'Generar', "
+                + company + ", 'ventas" + n + "@example.com', 1, 'es')");
+            int idInvoice = BllData.Insert("INSERT INTO Factura (NumeroFactura, IdCompania, IdMoneda, Estatus, IdCliente, FechaFactura, Tipo, Activo, Compra, "
+                + "IdProveedor, IdUbicacionCliente, IdUbicacion, IdEntidadDestino, FactorMoneda, TipoCambio, IndicadorEstado, ModoCreacion, Login, Subtotal, Impuestos, Total, ValorDolar) "
+                + "VALUES ('" + number + "', " + company + ", 1902, 0, 901, '2026-12-14', 'V', 1, 0, 901, 1201, 1201, 901, 1, 17.5, 'O', 'F', 'admin', 100, 0, 100, 100)");
+
+            // the notifications engine (WSNotificationsEngineURL): keeps the SOAP request it gets
+            var free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            int port = ((IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            var service = new HttpListener();
+            service.Prefixes.Add("http://127.0.0.1:" + port + "/");
+            service.Start();
+            Task<string> request = Task.Run(() =>
+            {
+                HttpListenerContext call = service.GetContext();
+                string text = new StreamReader(call.Request.InputStream, Encoding.UTF8).ReadToEnd();
+                byte[] reply = Encoding.UTF8.GetBytes("<s:Envelope xmlns:s=\"http://schemas.xmlsoap.org/soap/envelope/\"><s:Body>"
+                    + "<SendEmailResponse xmlns=\"http://www.brimelor.com/NotificationsEngine/Services/Notifications.asmx\" /></s:Body></s:Envelope>");
+                call.Response.ContentType = "text/xml; charset=utf-8";
+                call.Response.OutputStream.Write(reply, 0, reply.Length);
+                call.Response.Close();
+                return text;
+            });
+
+            var context = new HttpContext(new HttpRequest("", "http://127.0.0.1/WEB/Forms/Pag_AddSaleInvoice.aspx", ""), new HttpResponse(TextWriter.Null));
+            SessionStateUtility.AddHttpSessionStateToContext(context, new HttpSessionStateContainer("notice" + n, new SessionStateItemCollection(),
+                new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
+            LoginInfo li = BllData.Login(company);
+            li.Login = "admin";
+            context.Session[LoginInfo.SessionKey] = li;
+            context.Session["culture"] = li.Culture;
+            AppDomain.CurrentDomain.SetData(".appVPath", "/");
+            AppDomain.CurrentDomain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
+            HttpContext.Current = context;
+            string[] keys = { "WSNotificationsEngineURL", "AppStrings", "PublicKeyEncrypt", "NotificationsEngineConfigCode", "DirSitio" };
+            string[] kept = keys.Select(k => ConfigurationManager.AppSettings[k]).ToArray();
+            string site = Path.Combine(BllData.Root, "013_SupplyTrack/site");
+            string attachment = Path.Combine(Path.GetTempPath(), "FV" + number + ".pdf");
+            try
+            {
+                Logic007Data.SetAppSetting("WSNotificationsEngineURL", "http://127.0.0.1:" + port + "/NotificationsEngine/Notifications.asmx");
+                Logic007Data.SetAppSetting("AppStrings", "SupplyTrack.AppStrings");
+                Logic007Data.SetAppSetting("PublicKeyEncrypt", "StPublic");
+                Logic007Data.SetAppSetting("NotificationsEngineConfigCode", "SupplyTrack");
+                Logic007Data.SetAppSetting("DirSitio", "http://127.0.0.1:8080");
+                // as Pag_AddSaleInvoice's SendNotification hands them over (Server.MapPath of the template and the reports)
+                Assert.True(new SupplyTrack.BLL.FacturaVentaBLL(li).SendNotification(idInvoice,
+                    Path.Combine(site, "Recursos/Plantillas/NotificacionFacturaVenta.xslt"), new[] { attachment },
+                    new[] { Path.Combine(site, "Reportes/Facturas/FacturaDefault_es.rpt"), Path.Combine(site, "Reportes/Facturas/FacturaDefault_en.rpt") }, "Generar"));
+                Assert.True(request.Wait(TimeSpan.FromSeconds(30)), "no notice sent");
+            }
+            finally
+            {
+                HttpContext.Current = null;
+                for (int i = 0; i < keys.Length; i++)
+                    Logic007Data.SetAppSetting(keys[i], kept[i]);
+                service.Close();
+            }
+
+            XElement email = XDocument.Parse(request.Result).Descendants().First(e => e.Name.LocalName == "email");
+            string body = email.Descendants().First(e => e.Name.LocalName == "Body").Value;
+            Assert.Contains("Factura de venta " + number, body);
+            Assert.DoesNotContain("NewDataSet", body);
+            Assert.Equal("ventas" + n + "@example.com", email.Descendants().First(e => e.Name.LocalName == "To").Value.Trim());
         }
     }
 
