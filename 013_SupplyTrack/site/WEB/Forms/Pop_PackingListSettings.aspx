@@ -4,6 +4,12 @@
 <%@ Register TagPrefix="dramflyo" Namespace="DrameTec.Flyout2" Assembly="DrameTec" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <script type="text/javascript">
+        function openWindowIdentifiers(idBLPackage, reloadControlId) {
+            if (idBLPackage != '') window.open('Pop_AddPackageIdentifiers.aspx?IdBLPackage=' + idBLPackage, 'MyOpenWindowIdentifiers', 'location=0,status=0,scrollbars=1,menubar=0,resizable=1,toolbar=0,width=700,height=550');
+            __doPostBack(reloadControlId, '');
+        }
+    </script>
     <asp:UpdatePanel ID="udpPage" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="lblTitulo" runat="server"></div>
     <input type="button" id="btnClose" value="Close" runat="server" />

@@ -1,0 +1,1 @@
+../../WEB/Forms/Pop_AddPackageIdentifiers.aspx
