@@ -6,6 +6,7 @@
 // (Pop_SearchReceptionMerchandise), placed at R01-N1 and part of it relocated to R01-N2 (Pag_WMSRelocation); the
 // cross-dock popup lists the equipments ALM01 took in and placed nowhere, with their freight payment; a storage place typed into ALM01's
 // WMS locations popup (where Ubicaciones opens it) with one of the location's statuses is stored.
+// Pag_SearchYMSReception's release and supplier filters list only the yard receptions whose packing list lines bill that release or come from that supplier.
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using MySqlConnector;
@@ -184,6 +185,35 @@ namespace SupplyTrack.Tests.Modules
             Assert.DoesNotContain(">53701<", s.Html);
             Assert.DoesNotContain(">53702<", s.Html);
             Assert.DoesNotContain(">11701<", s.Html);
+        }
+
+        [Fact]
+        public void TheReleaseAndSupplierListOnlyTheYardReceptionsCarryingThem()
+        {
+            // BL-53702 (yard reception 53702) carries a packing list whose line is FAC-53403's (supplier 9001), which bills
+            // OC-53400's line under REL-53400
+            Scalar("INSERT IGNORE INTO ST_PackingList (IdPackingList, IdCompany, IdTransportDocument, PackingListNumber, Active) VALUES (51799, 1, 53702, 'PL-T17R', 1)");
+            Scalar("INSERT IGNORE INTO ST_PackingListDetail (IdPackingListDetail, IdPackingList, IdDetalleFactura, IdPart, Quantity, QtyWhitoutPackage) VALUES (51799, 51799, 53403, 52772, 10, 0)");
+            try
+            {
+                var s = new SiteClient(site);
+                s.Get("/WEB/Forms/Pag_SearchYMSReception.aspx");
+                s.Post(new Dictionary<string, string> { { "txtRelease", "REL-53400" }, { "btnSearch", "Search" } });
+                Assert.Contains(">53702<", s.Html);
+                Assert.DoesNotContain(">53701<", s.Html);
+                s.Get("/WEB/Forms/Pag_SearchYMSReception.aspx");
+                s.Post(new Dictionary<string, string> { { "txtRelease", "REL-9001" }, { "btnSearch", "Search" } });
+                Assert.DoesNotContain(">53702<", s.Html);
+
+                s.Get("/WEB/Forms/Pag_SearchYMSReception.aspx");
+                s.Post(new Dictionary<string, string> { { "txtSupplier", "PROV002" }, { "hdnSupplier", "9002" }, { "btnSearch", "Search" } });
+                Assert.DoesNotContain(">53702<", s.Html);
+            }
+            finally
+            {
+                Scalar("DELETE FROM ST_PackingListDetail WHERE IdPackingListDetail = 51799");
+                Scalar("DELETE FROM ST_PackingList WHERE IdPackingList = 51799");
+            }
         }
     }
 }
