@@ -1314,6 +1314,8 @@ INSERT IGNORE INTO ST_InvoiceXShipmentTrafico (IdInvoiceXShipmentTrafico, IdShip
 -- The number of the last remittance a pedimento was given (GT_UpdateRemesaNumber keeps it, SelectRemesaNumber reads it:
 -- Prepedimento numbers the next one from it when the company numbers its remittances itself)
 ALTER TABLE GT_Prepedimento ADD COLUMN IF NOT EXISTS NumeroRemesa INT NOT NULL DEFAULT 0;
+-- Whether a consolidated pedimento's remittances were closed (Prepedimento's Close remesa: UpdatePedimentoToConsolidatedClose)
+ALTER TABLE GT_Prepedimento ADD COLUMN IF NOT EXISTS ConsolidatedClose TINYINT(1) NOT NULL DEFAULT 0;
 -- How the pedimento was made ('U': typed by the user, whose items' IVA and DTA Prepedimento computes again when it removes
 -- items: PedimentoDAL.GetModoCreacionPedimento)
 ALTER TABLE GT_Prepedimento ADD COLUMN IF NOT EXISTS ModoCreacion CHAR(1) NULL;

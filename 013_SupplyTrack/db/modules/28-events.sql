@@ -914,13 +914,22 @@ INSERT IGNORE INTO ST_UserSign (IdUserSign, Login, IdCompany, ImageExt, Authotiz
   (53201, 'admin', 1, 'png', 1, '2026-12-01', '2026-12-01');
 -- A consolidated import pedimento of the demo company (6053210) with its remittance 1, whose payment the bank's files
 -- confirm on TransferenciaPagos (ImportExportFormPaymentProcessed, RemesaModulated); it holds the electronic acknowledge
--- its remittances go under (Prepedimento lists them for a consolidated pedimento that has it)
+-- its remittances go under (Prepedimento lists them for a consolidated pedimento that has it). Its invoice F-53210 of Aceros
+-- del Norte (two lines: steel sheet and supports) goes on the remittance, sealed and on its truck, the sheet's line on it:
+-- Prepedimento's STCB remesas sends it to the customs broker's system (patent 3901) and Close remesa then closes the pedimento
 INSERT IGNORE INTO GT_Prepedimento (IdPrepedimento, IdCompany, TipoOperacion, IdClavePedimento, Consolidated, FechaPresentacion, FechaPago,
   NumeroPedimento, IdAduanaDespacho, ClaveAduana, IdPatente, Patente, FechaEntrada, Referencia, IdEntidadDespacho, IdRegimen, IdEntidadOperacion, Activo, Estatus,
   ElectronicAcknowledge) VALUES
   (53210, 1, 1, 2, 1, '2026-12-01', '2026-12-01', '6053210', 240, '240', 3901, '3901', '2026-12-02', 'REF-53210', 9103, 7, 1, 1, 'P', 'AE53210K');
-INSERT IGNORE INTO GT_Remesa (IdRemesa, IdPrepedimento, Number, FechaRemesa, Bundles, UserCreated) VALUES
-  (53210, 53210, 1, '2026-12-02 09:00:00', 4, 'admin');
+INSERT IGNORE INTO GT_Remesa (IdRemesa, IdPrepedimento, Number, FechaRemesa, Seals, IdentificadorTransporte, Bundles, UserCreated) VALUES
+  (53210, 53210, 1, '2026-12-02 09:00:00', 'SEAL-53210', 'TRK-53210', 4, 'admin');
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, IdProveedor, IdUbicacionProveedor, IdUbicacionCliente, EDocument) VALUES
+  (53210, 'F-53210', 1, 1902, 0, '2026-12-01', 'I', 1, 9001, 9001, 1, 'COVE26A53210');
+INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, IdUMC, IdFraccion, PrecioUnitario, Total) VALUES
+  (53210, 53210, 1, 52772, 400, 10325, 10301, 2.4, 960),
+  (53211, 53210, 2, 52771, 600, 10326, 10302, 0.1, 60);
+INSERT IGNORE INTO FacturaXPedimento (IdFacturaXPrepedimento, IdFactura, IdPrepedimento) VALUES (53210, 53210, 53210);
+INSERT IGNORE INTO GT_RemesaDetail (IdRemesaDetail, IdRemesa, IdInvoice, IdInvoiceDetail, Quantity) VALUES (53210, 53210, 53210, 53210, 400);
 -- Invoice F-53202 of Aceros del Norte: 500 kg of cold-rolled steel sheet (7209.16.01), which a SAAI M3 file naming it takes
 -- as the line of its partida of that fraction (GT_AplicarDetallePrepedimentoSAAIM): a TL partida without an origin
 -- certificate of the line, the line's unit (kg) differing from the partida's and its quantity from the partida's
