@@ -70,7 +70,7 @@ namespace Altova.Xml
 		public static void Write(XmlNode node, MemberInfo info, T value)
 		{
 			object v = value;
-			if (v is string) XmlTreeOperations.SetValue(node, info, (string)v);
+			if (v is string || typeof(T) == typeof(string)) XmlTreeOperations.SetValue(node, info, (string)v);
 			else if (v is decimal) XmlTreeOperations.SetValue(node, info, (decimal)v);
 			else if (v is int) XmlTreeOperations.SetValue(node, info, (int)v);
 			else if (v is long) XmlTreeOperations.SetValue(node, info, (long)v);

@@ -566,7 +566,7 @@
     <asp:Button ID="btnCancelBankFields" Text="Cancel bank fields" runat="server" OnClick="btnCancelBankFields_Click" />
     </dramwind:Dialog>
     <asp:UpdatePanel ID="updatePanelRemesas" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:CustomValidator ID="cusErrorRemesas" runat="server" />
+    <asp:CustomValidator ID="cusErrorRemesas" runat="server" EnableClientScript="false" />
     <table id="TableRemesas" runat="server"><tr><td></td></tr></table>
     <div id="DivRemesas" runat="server"></div>
     <asp:DataGrid ID="grdRemesas" runat="server" AutoGenerateColumns="false" OnItemCommand="grdRemesas_Command" OnItemDataBound="grdRemesa_ItemDataBound"
