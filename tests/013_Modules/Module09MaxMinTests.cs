@@ -3,6 +3,7 @@
 // location's merchandise request (maximum - stock) and the request is confirmed in Pag_MaxMinConfirmation; an unknown
 // supplier gets the page's own message; a period that overlaps a configuration of the same part is refused (BLL290);
 // the target quantities and the customer inventories show the seeded stock.
+// Pag_MaxMinConsole's with and without confirmation list the locations whose last request is confirmed, or not.
 using System.Collections.Generic;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
@@ -125,6 +126,19 @@ namespace SupplyTrack.Tests.Modules
             Assert.Equal("Crítico", Label(c, "lblCritical")); // the forum ticked: a critical exception
             Assert.Contains("Láminas retenidas en la aduana de Colombia", System.Net.WebUtility.HtmlDecode(c.Html));
             Scalar("DELETE FROM ST_ExceptionTrack WHERE DocumentType = 'MMI' AND IdDocument = 9001");
+        }
+
+        [Fact]
+        public void WithAndWithoutConfirmationListTheLocationsWhoseLastRequestIsConfirmedOrNot()
+        {
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_MaxMinConsole.aspx");
+            c.Post(new Dictionary<string, string> { { "rblWithConf", "true" }, { "btnSearch", "OK" } });
+            Assert.Contains(">PN-1001<", c.Html); // its last request, 9101, is confirmed
+            Assert.DoesNotContain(">HZ-54100<", c.Html); // no request
+            c.Post(new Dictionary<string, string> { { "rblWithConf", "false" }, { "btnSearch", "OK" } });
+            Assert.Contains(">HZ-54100<", c.Html);
+            Assert.DoesNotContain(">PN-1001<", c.Html);
         }
     }
 }
