@@ -10,6 +10,7 @@
 // choosing the purchase order type in the document manager, then OC-9002, lists the order without an error; a line
 // typed on CTM-2403-001 and settled by Saldar takes its quantity from the customer's invoices and the page says so; a
 // progress line that refers to a pedimento (REF-1310) or a certificate of origin (CO-54500) is stored with it.
+// ConsultarCI's Cerrar closes the generated instruction of its row.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -396,6 +397,20 @@ namespace SupplyTrack.Tests.Modules
             Assert.DoesNotMatch("[Dd]ocumento no existe", c.Html);
             Assert.Contains("REF-1310", c.Html);
             Assert.Contains("CO-54500", c.Html);
+        }
+
+        [Fact]
+        public void CerrarClosesAGeneratedInstruction()
+        {
+            Scalar("UPDATE GT_Instrucciones SET Estatus = 'N' WHERE IdInstruccion = 12202");
+            var s = new SiteClient(site);
+            s.Get("/Formas/ConsultarCI.aspx");
+            s.Post(new Dictionary<string, string> { { "txtNumero", Scalar("SELECT Numero FROM GT_CartaInstrucciones WHERE IdCartaInstrucciones = 12201").ToString() }, { "btnBuscar", "Buscar" } });
+            string html = System.Net.WebUtility.HtmlDecode(s.Html);
+            string row = html.Substring(html.IndexOf("Separar las tapas dañadas"));
+            s.Post(new Dictionary<string, string>(), Regex.Match(row, "__doPostBack\\('([^']*lnkCerrar)'").Groups[1].Value);
+            Assert.Equal("C", Scalar("SELECT Estatus FROM GT_Instrucciones WHERE IdInstruccion = 12202"));
+            Assert.Equal("P", Scalar("SELECT Estatus FROM GT_Instrucciones WHERE IdInstruccion = 12201"));
         }
     }
 }
