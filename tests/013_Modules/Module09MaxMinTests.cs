@@ -134,11 +134,11 @@ namespace SupplyTrack.Tests.Modules
             var c = new SiteClient(site);
             c.Get("/WEB/Forms/Pag_MaxMinConsole.aspx");
             c.Post(new Dictionary<string, string> { { "rblWithConf", "true" }, { "btnSearch", "OK" } });
-            Assert.Contains(">PN-1001<", c.Html); // its last request, 9101, is confirmed
-            Assert.DoesNotContain(">HZ-54100<", c.Html); // no request
+            Assert.Matches("<td>\\s*PN-1001 ", c.Html); // its last request, 9101, is confirmed
+            Assert.DoesNotMatch("<td>\\s*HZ-54100 ", c.Html); // no request
             c.Post(new Dictionary<string, string> { { "rblWithConf", "false" }, { "btnSearch", "OK" } });
-            Assert.Contains(">HZ-54100<", c.Html);
-            Assert.DoesNotContain(">PN-1001<", c.Html);
+            Assert.Matches("<td>\\s*HZ-54100 ", c.Html);
+            Assert.DoesNotMatch("<td>\\s*PN-1001 ", c.Html);
         }
     }
 }
