@@ -407,7 +407,7 @@ namespace SupplyTrack.Tests.Modules
             s.Get("/Formas/ConsultarCI.aspx");
             s.Post(new Dictionary<string, string> { { "txtNumero", Scalar("SELECT Numero FROM GT_CartaInstrucciones WHERE IdCartaInstrucciones = 12201").ToString() }, { "btnBuscar", "Buscar" } });
             string html = System.Net.WebUtility.HtmlDecode(s.Html);
-            string row = html.Substring(html.IndexOf("Separar las tapas dañadas"));
+            string row = html.Substring(html.IndexOf("Separar las tapas dañadas", html.IndexOf("grdInstruccionesGeneradas"))); // received and generated
             s.Post(new Dictionary<string, string>(), Regex.Match(row, "__doPostBack\\('([^']*lnkCerrar)'").Groups[1].Value);
             Assert.Equal("C", Scalar("SELECT Estatus FROM GT_Instrucciones WHERE IdInstruccion = 12202"));
             Assert.Equal("P", Scalar("SELECT Estatus FROM GT_Instrucciones WHERE IdInstruccion = 12201"));
