@@ -27,8 +27,9 @@ namespace MELTEMEX.SupplyTrack.Clases
             try
             {
                 MailMessage mail = new MailMessage();
+                // the sender as the caller hands it: an address, or a login (SsPKYKProcessBLL) named on the site's MailFrom
                 if (!string.IsNullOrEmpty(remitente))
-                    mail.Sender = mail.From = new MailAddress(remitente);
+                    mail.Sender = mail.From = remitente.Contains("@") ? new MailAddress(remitente) : new MailAddress(System.Configuration.ConfigurationManager.AppSettings["MailFrom"], remitente);
                 AddAddresses(mail.To, destinatarios);
                 AddAddresses(mail.CC, copia);
                 mail.Subject = asunto;
