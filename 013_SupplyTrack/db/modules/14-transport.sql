@@ -1082,8 +1082,8 @@ DELIMITER //
 -- it), carrier, route origin and destination port, part or invoice (number, series and date: one invoice) of a packing list
 -- line, equipment type, operation, departure and ETA range (text dates: yyyy-mm-dd, yyyymmdd or the user's culture's),
 -- arriving today, in transit (1: a line not received or none) or received (2), active or not; in the columns and result
--- sets of the search by number; the order (of a packing list line, or of its invoice) and the release (of the line's order
--- line). SCM is not kept with a document: not filtered.
+-- sets of the search by number; the order (of a packing list line, of its invoice line: ST_FacturaXOrdenCompra, or of
+-- its invoice) and the release (of the line's order line). SCM is not kept with a document: not filtered.
 CREATE OR REPLACE PROCEDURE ST_ConsultarDocumentosTransporte(IN IdTipoTransporte INT, IN IdEmbarcador INT, IN IdReceptor INT,
   IN IdTransportista INT, IN IdOrigen INT, IN IdDestino INT, IN Parte VARCHAR(100), IN ArribanHoy TINYINT, IN Estatus INT,
   IN culture VARCHAR(10), IN IdEquipo INT, IN TipoOperacion INT, IN Factura VARCHAR(100), IN Activo TINYINT, IN IdCarrier INT,
@@ -1124,7 +1124,9 @@ BEGIN
     AND (NULLIF(Orden, '') IS NULL OR EXISTS (SELECT 1 FROM ST_PackingList p JOIN ST_PackingListDetail l ON l.IdPackingList = p.IdPackingList
          LEFT JOIN FacturaDetalle fd ON fd.IdDetalleFactura = l.IdDetalleFactura LEFT JOIN Factura f ON f.IdFactura = fd.IdFactura
          LEFT JOIN ST_PartesXOrdenCompra od ON od.IdPartesXOrdenCompra = l.IdOrderDetail
-         JOIN ST_OrdenCompra o ON o.IdOrden = COALESCE(od.IdOrden, f.IdOrden)
+         LEFT JOIN ST_FacturaXOrdenCompra x ON x.IdDetalleFactura = l.IdDetalleFactura
+         LEFT JOIN ST_PartesXOrdenCompra xd ON xd.IdPartesXOrdenCompra = x.IdPartesXOrdenCompra
+         JOIN ST_OrdenCompra o ON o.IdOrden IN (od.IdOrden, xd.IdOrden, f.IdOrden)
          WHERE p.IdTransportDocument = d.IdDocumentoTransporte AND o.NumeroOrden LIKE CONCAT('%', Orden, '%')))
     AND (NULLIF(`Release`, '') IS NULL OR EXISTS (SELECT 1 FROM ST_PackingList p JOIN ST_PackingListDetail l ON l.IdPackingList = p.IdPackingList
          JOIN ST_Release rl ON rl.IdOrderDetail = l.IdOrderDetail
@@ -1203,7 +1205,9 @@ BEGIN
     AND (NULLIF(Orden, '') IS NULL OR EXISTS (SELECT 1 FROM ST_PackingList p JOIN ST_PackingListDetail l ON l.IdPackingList = p.IdPackingList
          LEFT JOIN FacturaDetalle fd ON fd.IdDetalleFactura = l.IdDetalleFactura LEFT JOIN Factura f ON f.IdFactura = fd.IdFactura
          LEFT JOIN ST_PartesXOrdenCompra od ON od.IdPartesXOrdenCompra = l.IdOrderDetail
-         JOIN ST_OrdenCompra o ON o.IdOrden = COALESCE(od.IdOrden, f.IdOrden)
+         LEFT JOIN ST_FacturaXOrdenCompra x ON x.IdDetalleFactura = l.IdDetalleFactura
+         LEFT JOIN ST_PartesXOrdenCompra xd ON xd.IdPartesXOrdenCompra = x.IdPartesXOrdenCompra
+         JOIN ST_OrdenCompra o ON o.IdOrden IN (od.IdOrden, xd.IdOrden, f.IdOrden)
          WHERE p.IdTransportDocument = d.IdDocumentoTransporte AND o.NumeroOrden LIKE CONCAT('%', Orden, '%')))
     AND (NULLIF(`Release`, '') IS NULL OR EXISTS (SELECT 1 FROM ST_PackingList p JOIN ST_PackingListDetail l ON l.IdPackingList = p.IdPackingList
          JOIN ST_Release rl ON rl.IdOrderDetail = l.IdOrderDetail
