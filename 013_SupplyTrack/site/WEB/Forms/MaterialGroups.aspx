@@ -23,7 +23,7 @@
         Material type <asp:RadioButtonList ID="rdbMaterialType" runat="server">
             <asp:ListItem Value="1" Selected="True" Text="<%$ Resources:SupplyTrack, Part %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, Model %>" />
         </asp:RadioButtonList>
-        <asp:HiddenField ID="hdnIdMaterial" runat="server" />
+        <asp:HiddenField ID="hdnIdMaterial" runat="server" Value="-1" />
         <asp:HiddenField ID="hdnName" runat="server" />
         <asp:HiddenField ID="hdnDescES" runat="server" />
         <asp:HiddenField ID="hdnDescEN" runat="server" />

@@ -10,13 +10,13 @@
     <asp:Button ID="btnValidateSupplier" Text="Validate supplier" runat="server" OnClick="btnValidateSupplier_Click" CausesValidation="false" />
     <input type="button" id="btnSearchSupplier" value="Search supplier" runat="server" />
     <asp:RequiredFieldValidator ID="rfvSupplier" runat="server" Text="*" ControlToValidate="txtSupplier" />
-    <asp:HiddenField ID="hdnIdInsuranceSupplier" runat="server" />
+    <asp:HiddenField ID="hdnIdInsuranceSupplier" runat="server" Value="-1" />
     <asp:Label ID="lblPart" runat="server" />
     <asp:TextBox ID="txtPart" runat="server" />
     <asp:Button ID="btnValidatePart" Text="Validate part" runat="server" OnClick="btnValidatePart_Click" CausesValidation="false" />
     <input type="button" id="btnSearchPart" value="Search part" runat="server" onclick="OpenWindowSearchPart()" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" Text="*" ControlToValidate="txtSupplier" />
-    <asp:HiddenField ID="hdnPartId" runat="server" />
+    <asp:HiddenField ID="hdnPartId" runat="server" Value="-1" />
     <asp:Label ID="lblStoreHouse" runat="server" />
     <asp:DropDownList ID="ddlStoreHouse" runat="server" />
     <asp:CompareValidator ID="cvStoreHouse" runat="server" Text="*" ControlToValidate="ddlStoreHouse" Operator="DataTypeCheck" Type="String" />

@@ -20,7 +20,7 @@
     <ajax:MaskedEditExtender ID="mskInvoiceDate" runat="server" TargetControlID="txtInvoiceDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="vldInvoiceDate" runat="server" ControlExtender="mskInvoiceDate" ControlToValidate="txtInvoiceDate" Text="*" />
     Supplier number <asp:TextBox ID="txtSupplierNumber" runat="server" />
-    <asp:HiddenField ID="hdnIdSupplier" runat="server" />
+    <asp:HiddenField ID="hdnIdSupplier" runat="server" Value="-1" />
     <asp:HiddenField ID="hdnIdSupplierLocation" runat="server" />
     <asp:Button ID="btnValidateSupplier" CausesValidation="false" Text="Validate supplier" runat="server" OnClick="btnValidateSupplier_Click" />
     <asp:Label ID="lblCustomer" runat="server" />
