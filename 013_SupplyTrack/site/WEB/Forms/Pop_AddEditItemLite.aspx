@@ -151,7 +151,7 @@
         <obougrid:Column DataField="Total"><TemplateSettings TemplateId="tplTotal" /></obougrid:Column>
         <obougrid:Column DataField="IdDetalleFactura"><TemplateSettings TemplateId="EditMode" /></obougrid:Column>
         <obougrid:Column DataField="IdDetalleFactura"><TemplateSettings TemplateId="tplChkDetail" /></obougrid:Column>
-        <obougrid:Column DataField="UMT"><TemplateSettings TemplateId="tplUMT" /></obougrid:Column>
+        <obougrid:Column DataField="IdUMT"><TemplateSettings TemplateId="tplUMT" /></obougrid:Column>
         <obougrid:Column DataField="IdParte"><TemplateSettings TemplateId="tplIdPart" /></obougrid:Column>
         <obougrid:Column DataField="IdUMC"><TemplateSettings TemplateId="tplUMC" /></obougrid:Column>
         <obougrid:Column DataField=""><TemplateSettings TemplateId="tplPartSupp" /></obougrid:Column>
