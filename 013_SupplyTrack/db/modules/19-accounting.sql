@@ -1021,8 +1021,8 @@ DELIMITER ;
 -- A pedimento of the company importing a machine as a fixed asset (the report's second row): a press of invoice AN-1921's
 -- line (below), whose serial number and TAGs the report lists
 INSERT IGNORE INTO GT_Prepedimento (IdPrepedimento, IdCompany, TipoOperacion, IdClavePedimento, FechaPresentacion, FechaPago,
-  NumeroPedimento, IdAduanaDespacho, ClaveAduana, IdPatente, Patente, Referencia, Activo) VALUES
-  (1901, 1, 1, 2, '2026-03-02', '2026-03-03', '6001901', 240, '240', 3901, '3901', 'REF-1901', 1);
+  NumeroPedimento, IdAduanaDespacho, ClaveAduana, IdPatente, Patente, Referencia, Activo, IdEntidadOperacion, IdEntidadDespacho) VALUES
+  (1901, 1, 1, 2, '2026-03-02', '2026-03-03', '6001901', 240, '240', 3901, '3901', 'REF-1901', 1, 1, 9103);
 INSERT IGNORE INTO GT_DetallePrepedimento (IdDetallePrepedimento, IdPrepedimento, NumeroPartida, NumeroFactura, FechaFactura,
   IdParte, Descripcion, Fraccion, Cantidad, CantidadUMT, SaldoActual, PrecioUnitario, ValorDolares, ValorComercial, ValorAduana,
   ActivoFijo, IdDetalleFactura) VALUES

@@ -685,9 +685,9 @@ INSERT IGNORE INTO ST_PrepedimentoDatosDestinatario (IdPrepedimentoDatosDestinat
 -- Two paid customs documents (one import, one export) dispatched for the supplier Aceros del Norte (9001), which a
 -- service invoice of that supplier reconciles (Pop_AddImpoReferences, Pop_AddExpoReferences of the SCM invoice)
 INSERT IGNORE INTO GT_Prepedimento (IdPrepedimento, IdCompany, TipoOperacion, IdClavePedimento, FechaPresentacion, FechaPago,
-  NumeroPedimento, Referencia, IdEntidadDespacho) VALUES
-  (2101, 1, 1, 1, '2026-04-06', '2026-04-06', '26 24 3420 6002101', 'REF-2101', 9001),
-  (2102, 1, 2, 1, '2026-04-08', '2026-04-08', '26 24 3420 6002102', 'REF-2102', 9001);
+  NumeroPedimento, Referencia, IdEntidadDespacho, IdEntidadOperacion) VALUES
+  (2101, 1, 1, 1, '2026-04-06', '2026-04-06', '26 24 3420 6002101', 'REF-2101', 9001, 1),
+  (2102, 1, 2, 1, '2026-04-08', '2026-04-08', '26 24 3420 6002102', 'REF-2102', 9001, 1);
 
 -- The destinations page (Forms/Destinos.aspx, clsDestinos): a destination is a port (ST_Port, which the ports search and
 -- the origins and destinations search list) in a city of the catalogue (GT_CATALOGOS: city -> state -> country by

@@ -1751,8 +1751,8 @@ CREATE TABLE IF NOT EXISTS InvoiceXImportExportForm (
 
 -- An import pedimento of the company at its Monterrey location, whose invoices the InvoiceXImportExportForm file loads
 INSERT IGNORE INTO GT_Prepedimento (IdPrepedimento, IdCompany, TipoOperacion, IdClavePedimento, NumeroPedimento, Patente,
-  ClaveAduana, IdUbicacion, FechaPresentacion, FechaPago, Estatus) VALUES
-  (2490, 1, 1, 1, '6002490', '3420', '240', 1, '2026-03-02', '2026-03-02', 'P');
+  ClaveAduana, IdUbicacion, FechaPresentacion, FechaPago, Estatus, IdEntidadOperacion, IdEntidadDespacho) VALUES
+  (2490, 1, 1, 1, '6002490', '3420', '240', 1, '2026-03-02', '2026-03-02', 'P', 1, 9103);
 
 DELIMITER //
 -- Upload of an InvoiceXImportExportForm file (layout Invoice, PrefixInvoice, CompanyNumberPed, Pedimento, DatePed, Hour,
@@ -2494,9 +2494,9 @@ INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Desc
   LocationManager, Activo) VALUES
   (24024, 24024, 'NLD-PUENTE', 'Puente Colombia', 'Av. Puente Colombia 12', 'Nuevo Laredo', 'Tamaulipas', '88000', 0, 0, NULL, 1);
 INSERT IGNORE INTO GT_Prepedimento (IdPrepedimento, IdCompany, TipoOperacion, IdClavePedimento, NumeroPedimento, Patente,
-  ClaveAduana, IdUbicacion, TipoCambio, FechaPresentacion, FechaPago, Estatus) VALUES
-  (24024, 1, 1, 1, '6002424', '3420', '240', 24024, 17.5, '2026-03-02', '2026-03-02', 'P'),
-  (24025, 1, 2, 1, '6002425', '3420', '240', 24024, 17.5, '2026-03-03', '2026-03-03', 'P');
+  ClaveAduana, IdUbicacion, TipoCambio, FechaPresentacion, FechaPago, Estatus, IdEntidadOperacion, IdEntidadDespacho) VALUES
+  (24024, 1, 1, 1, '6002424', '3420', '240', 24024, 17.5, '2026-03-02', '2026-03-02', 'P', 1, 24024),
+  (24025, 1, 2, 1, '6002425', '3420', '240', 24024, 17.5, '2026-03-03', '2026-03-03', 'P', 1, 24024);
 INSERT IGNORE INTO Parte (IdParte, IdCompania, NumeroParteCompania, Tipo, DescParte, Activo) VALUES
   (24024, 1, 'MP-A24', 'P', 'Tornillo hexagonal de acero', 1), (24025, 1, 'MOD-A24', 'M', 'Ensamble de tornillería', 1);
 INSERT IGNORE INTO GT_PartesProveedor (IdParteProveedor, IdParte, IdEntidad, NumeroParteProveedor, IdPais, Activo) VALUES
