@@ -9,7 +9,8 @@
 //   (btnValNumeroTrafico_Click) shows its detail;
 // - the postbacks the page's own script raises and no fragment handles: EliminarPrepedimento (the delete button, after
 //   its confirm) runs EliminarPrepedimento, ConsultarIncrementables (Incrementables.aspx on closing) ConsultarIncrementables,
-//   CloseRemesa (the remittances' Close remesa button) CloseRemesa;
+//   CloseRemesa (the remittances' Close remesa button) CloseRemesa, OpenRemesas (the Open remesas button, after its confirm
+//   AreYouSureOpenRemesas) OpenRemesas;
 // - first load: the keys above from the query string (ConsultarPrepedimentos opens Prepedimento.aspx?IdTipoOperacion=N
 //   &Consolidado=0|1&Nuevo=1 for a new one, ?IdPrepedimento=N&IdTipoOperacion=N for a stored one); for a new one the
 //   session's last pedimento (IdPrepedimentoSession, which btnAplicarEncabezado_Click would update) is forgotten; the
@@ -34,6 +35,7 @@ namespace SupplyTrack.Formas
         protected void Page_Load(object sender, EventArgs e)
         {
             Cultura();
+            btnOpenRemesas.OnClientClick = "if (confirm('" + System.Web.HttpUtility.JavaScriptStringEncode(Resources.SupplyTrack.AreYouSureOpenRemesas) + "')) __doPostBack('OpenRemesas', ''); return false;";
             if (IsPostBack)
             {
                 // the invoice (traffic) picked in ConsultarFacturasSinPrepedimento (ConsultarTraficosSinPrepedimento), which
@@ -57,6 +59,8 @@ namespace SupplyTrack.Formas
                     ConsultarIncrementables();
                 else if (Request.Params[postEventSourceID] == "CloseRemesa")
                     CloseRemesa();
+                else if (Request.Params[postEventSourceID] == "OpenRemesas")
+                    OpenRemesas();
                 return;
             }
 
@@ -96,6 +100,19 @@ namespace SupplyTrack.Formas
             }
             LoadgrdTrackingNumber();
             VerifyUserRights();
+        }
+
+        // the remittances closed by Close remesa open again (clsPrepedimento.OpenRemesas: remesaOpen, logged as an Open of
+        // the pedimento), the buttons CloseRemesa disabled enabled again, and the remittance form shows them as a stored
+        // consolidated pedimento opens
+        private void OpenRemesas()
+        {
+            int id;
+            if (!int.TryParse(txtIdPrepedimento.Value, out id))
+                return;
+            MELTEMEX.SupplyTrack.Clases.clsPrepedimento.OpenRemesas(SupplyTrack.Tools.ApplicationSettings.ConnectionString, id);
+            btnCloseRemesa.Enabled = btnAddInvoice.Enabled = btnSTCBRemesas.Enabled = btnNewRemesa.Enabled = true;
+            CargaPedimentoConRemesas();
         }
     }
 }

@@ -1329,6 +1329,12 @@ CREATE OR REPLACE PROCEDURE GT_UpdateRemesaNumber(IN idPrepedimento INT, IN numb
 BEGIN
   UPDATE GT_Prepedimento SET NumeroRemesa = number WHERE GT_Prepedimento.IdPrepedimento = idPrepedimento;
 END //
+-- clsPrepedimento.OpenRemesas (Prepedimento's Open remesas, after its confirm): a consolidated pedimento's remittances,
+-- closed by Close remesa (UpdatePedimentoToConsolidatedClose), open again
+CREATE OR REPLACE PROCEDURE remesaOpen(IN IdPrepedimento INT)
+BEGIN
+  UPDATE GT_Prepedimento p SET p.ConsolidatedClose = 0 WHERE p.IdPrepedimento = IdPrepedimento;
+END //
 -- FacturaDetalleBLL.SelectCantidadDisponibleUMCFacturaDetalleToRemesa (Pop_AddInvoicesToRemesas): how much of an invoice
 -- line no remittance carries yet, in the unit the factor converts the line's unit to
 CREATE OR REPLACE FUNCTION SelectCantidadDisponibleUMCFacturaDetalleToRemesa(IDFACTURA INT, IDDETALLEFACTURA INT, Factor DECIMAL(18,6))
