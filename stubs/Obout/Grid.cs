@@ -205,6 +205,9 @@ namespace Obout.Grid
         }
         public ArrayList SelectedRecords { get; set; }
         public object DataSource { get; set; }
+        /// <summary>The data source control the grid binds to on each request it is not bound in otherwise, as Obout's grid does
+        /// (Pop_AddPackageIdentifiers' package identifiers, its ObjectDataSource).</summary>
+        public string DataSourceID { get; set; }
         public string FilterExpression { get; set; }
         public bool AutoGenerateColumns { get; set; }
         public bool AllowAddingRecords { get; set; } = true;
@@ -435,6 +438,9 @@ namespace Obout.Grid
             base.OnPreRender(e);
             // a postback the page did not bind the grid in (it binds on its first load only) draws the records kept
             // (Pop_EditarProveedorCompradorDestinatario's row picked, state changed)
+            if (!boundNow && !string.IsNullOrEmpty(DataSourceID))
+                ((IDataSource)(NamingContainer.FindControl(DataSourceID) ?? Page.FindControl(DataSourceID))).GetView(string.Empty)
+                    .Select(DataSourceSelectArguments.Empty, data => { DataSource = data; DataBind(); });
             BindKept();
             if (InsertCommand != null || UpdateCommand != null || DeleteCommand != null)
                 Page.ClientScript.GetCallbackEventReference(this, "value", "null", "null");   // the page's callback script (WebForm_DoCallback)

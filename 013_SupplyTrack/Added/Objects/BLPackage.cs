@@ -10,6 +10,7 @@ namespace SupplyTrack.Objects
         public int BulkQuantity { get; set; }
         public int BulkQuantityWMS { get; set; }
         public decimal GrossWeight { get; set; }
+        public decimal Height { get; set; }
         public int IdBLPackage { get; set; } = -1;
         public int IdBLPackageO { get; set; } = -1;
         public int IdCargoRelease { get; set; } = -1;
@@ -28,6 +29,7 @@ namespace SupplyTrack.Objects
         public int IdWMSLocation { get; set; } = -1;
         public int IdYMSLocation { get; set; } = -1;
         public bool InEquipment { get; set; }
+        public decimal Large { get; set; }
         public int Level { get; set; }
         public bool LORMETOComplete { get; set; }
         public IList<SupplyTrack.Objects.PackageContent> LstPackageContent { get; set; }
@@ -35,11 +37,13 @@ namespace SupplyTrack.Objects
         public List<SupplyTrack.Objects.WMSLocation> LstWMSLocation { get; set; }
         public decimal NetWeight { get; set; }
         public int PackageQuantity { get; set; }
+        public string PackageType { get; set; }
         public int QtyCUM { get; set; }
         public int Quantity { get; set; }
         public string SerialNumber { get; set; }
         public decimal SUMGrossWeightXQuantity { get; set; }
         public decimal SUMNetWeightXQuantity { get; set; }
         public string SUMQuantity { get; set; }
+        public decimal Width { get; set; }
     }
 }

@@ -739,6 +739,17 @@ INSERT IGNORE INTO ST_PackageContent (IdPackageContent, IdBLPackage, IdPart, IdI
   (9001, 9001, 901, 1911, 10), (9002, 9002, 902, 1912, 5);
 UPDATE ST_PackageIdentifier SET IdBLPackage = IdPackageIdentifier, IdPackingListDetail = IdPackageIdentifier
 WHERE IdPackageIdentifier IN (9001, 9002) AND IdBLPackage IS NULL;
+-- the packing list lines a package holds and how much of each (RelPackageIdentifierPackingListDetailDAL; a package of
+-- Pop_AddCustomPackage holds several lines; ST_PackageIdentifier keeps its first line and, as Quantity, the sum of them)
+CREATE TABLE IF NOT EXISTS ST_RelPackageIdentifierPackingListDetail (
+  IdRelPackageIdentifierPackingListDetail INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdPackageIdentifier INT NOT NULL,
+  IdPackingListDetail INT NOT NULL,
+  QtyCUM DECIMAL(18,4) NOT NULL DEFAULT 0,
+  KEY IX_RelPackageIdentifierPackingListDetail (IdPackageIdentifier)
+);
+INSERT IGNORE INTO ST_RelPackageIdentifierPackingListDetail (IdRelPackageIdentifierPackingListDetail, IdPackageIdentifier, IdPackingListDetail, QtyCUM) VALUES
+  (9001, 9001, 9001, 10), (9002, 9002, 9002, 5);
 
 DELIMITER //
 -- clsDocumentoTransporte.ConsultarUbicacionesDestinoXDocumentoTransporte (opening a document in PackingList): the receiver

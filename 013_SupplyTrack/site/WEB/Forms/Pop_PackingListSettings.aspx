@@ -52,10 +52,10 @@
                 <asp:TemplateField><ItemTemplate><%# Eval("SerialNumber") %></ItemTemplate><FooterTemplate>Serial number <asp:TextBox ID="txtSerialNumber" runat="server" /><asp:Button ID="btnFilter" Text="Filter" runat="server" CommandName="FilterIdentifier" /></FooterTemplate></asp:TemplateField>
                 <asp:TemplateField><ItemTemplate>Delete <asp:CheckBox ID="chkDelete" runat="server" /><asp:Label ID="lblIdPackageIdentifier" runat="server" Text='<%# Eval("IdPackageIdentifier") %>' /></ItemTemplate></asp:TemplateField></Columns>
             </asp:GridView></ItemTemplate></asp:TemplateField>
-            <asp:BoundField DataField="IdPackageType" />
-            <asp:BoundField />
-            <asp:BoundField />
-            <asp:BoundField />
+            <asp:BoundField DataField="PackageType" />
+            <asp:BoundField DataField="Large" DataFormatString="{0:0.##}" />
+            <asp:BoundField DataField="Width" DataFormatString="{0:0.##}" />
+            <asp:BoundField DataField="Height" DataFormatString="{0:0.##}" />
             <asp:BoundField DataField="NetWeight" />
             <asp:BoundField DataField="GrossWeight" />
             <asp:BoundField />
