@@ -2,7 +2,8 @@
 // customs broker's SAAI M3 FTP folder typed into Pag_ConfigFTPSAAIM3 is stored and listed, the crossing notices are
 // found by pedimento in Pag_SearchAVC, Pag_SearchAVC refuses a validity date before the emission date, and
 // Pag_GenerateValidationFile writes the SAAI M3 file of pedimento 6000901 (named after its patent, register 800 signed
-// with the broker's e.firma); a value manifest of pedimento 6000901 with a typed price paid goes to the VUCEM stand-in
+// with the broker's e.firma, register 501 with the dollar's rate of its payment date; its search keeps to the regime and
+// leaves out deleted pedimentos); a value manifest of pedimento 6000901 with a typed price paid goes to the VUCEM stand-in
 // (stubs/VucemServer, started here) and keeps its eDocument and acuse; value manifests by period are found by their
 // dates, and a new one of January to March for supplier 9001 and patent 3901 is saved with pedimento 6000901; a SAAI M3
 // file of a new pedimento 6000921, uploaded in TransferenciaSAAIM3 for the customs broker AA3420, is imported (its partidas,
@@ -98,7 +99,10 @@ namespace SupplyTrack.Tests.Modules
             {
                 { "chkPedimento", "on" }, { "txtPrevalidatorCode", "010" }, { "btnGenerateValidationFile", "Generate" }
             });
-            Assert.Contains("DownLoadFile(", c.Html);
+            string guid = Regex.Match(c.Html, "DownLoadFile\\('([0-9a-fA-F-]{36})'\\)").Groups[1].Value;
+            c.Get("/WEB/Forms/Pag_DownloadFile.aspx?GUID=" + guid);
+            // register 501: the rate of the payment date (12/01/2026: 17.15), not the lines' value ratio (19)
+            Assert.Contains("501|3901|6000901|240|1|IN|240||SDE010101AB1||17.150000|", c.Html);
 
             using (var db = new MySqlConnection(SiteFixture.Db))
             {
@@ -114,6 +118,20 @@ namespace SupplyTrack.Tests.Modules
                 }
             }
         }
+        [Fact]
+        public void ValidationFileSearchKeepsToTheRegimeAndLeavesOutDeletedPedimentos()
+        {
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_GenerateValidationFile.aspx?ValidationType=1");
+            c.Post(new Dictionary<string, string> { { "ddlBrokerNumber", "3901" } }, "ddlBrokerNumber");
+            c.Post(new Dictionary<string, string> { { "ddlRegime", "8" }, { "btnSearch", "Search" } }); // ITE: none of patent 3901's
+            Assert.DoesNotContain("6000901", c.Html);
+
+            c.Post(new Dictionary<string, string> { { "ddlRegime", "7" }, { "btnSearch", "Search" } }); // IMD
+            Assert.Contains("6000901", c.Html);
+            Assert.DoesNotContain("6000131", c.Html); // deleted (Activo = 0)
+        }
+
         [Fact]
         public void ValueManifestsByPeriodAreFoundAndANewOneIsSaved()
         {

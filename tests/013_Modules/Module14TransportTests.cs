@@ -13,7 +13,8 @@
 // started from its search's "new" (DocumentoTransporte) takes its shipper, receiver, departure, carrier and guide, is
 // stored and opens again from the search's link with them; a stored transport document with no final location (BL-54303)
 // takes the route picked in the route search its route button opens (posted back as btnRefreshRoute's argument): shown
-// and stored on Aplicar.
+// and stored on Aplicar; the packing list search by purchase order finds each transport document whose lines carry it,
+// by the packing list line's order line or by its invoice line (ST_FacturaXOrdenCompra).
 using System.Collections.Generic;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
@@ -285,6 +286,23 @@ namespace SupplyTrack.Tests.Modules
                 Assert.DoesNotContain("T14ID-001", c.Html);
             }
             finally { Scalar("DELETE FROM ST_PackageIdentifier WHERE IdPackageIdentifier BETWEEN 9701 AND 9714"); }
+        }
+
+        [Fact]
+        public void ThePackingListSearchByOrderFindsEachDocumentCarryingIt()
+        {
+            var c = new SiteClient(site);
+            c.Get("/Formas/ConsultarPackingList.aspx");
+            c.Post(new Dictionary<string, string> { { "txtOrden", "OC-54300" }, { "txtFecSalidaFin", "" }, { "btnBuscar", "OK" } });
+            foreach (var bl in new[] { "BL-9001", "BL-54301", "BL-54302", "BL-54303" })
+                Assert.Contains(">" + bl + "<", c.Html);
+            Assert.DoesNotContain(">BL-9002<", c.Html);
+
+            c.Get("/Formas/ConsultarPackingList.aspx");
+            c.Post(new Dictionary<string, string> { { "txtOrden", "OC-9002" }, { "txtFecSalidaFin", "" }, { "btnBuscar", "OK" } });
+            Assert.Contains(">BL-9002<", c.Html);
+            Assert.DoesNotContain(">BL-9001<", c.Html);
+            Assert.DoesNotContain(">BL-54301<", c.Html);
         }
     }
 }
