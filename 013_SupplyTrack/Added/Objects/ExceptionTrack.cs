@@ -41,5 +41,8 @@ namespace SupplyTrack.Objects
         public string DisputeReason { get; set; }
         public int? IdWMSReception { get; set; }
         public string ReviewComment { get; set; }
+        public DateTime CreationDate { get; set; }
+        public DateTime ReviewingDate { get; set; }
+        public string UserEmail { get; set; }
     }
 }

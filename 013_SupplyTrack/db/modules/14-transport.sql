@@ -1381,6 +1381,14 @@ BEGIN
   SELECT p.IdTransportDocument AS IdDocumentoTransporte, p.IdPackingList, p.EquipmentNumber AS NumeroEquipo, p.Plates
   FROM ST_PackingList p WHERE p.IdTransportDocument = id AND p.Active = 1;
 END //
+-- clsNotificaciones.ConsultarDatosNotificacionAutorizacionRuta (DocumentoTransporte.EnviarMailAutorizacion: the route
+-- authorized, accepted or rejected): the document's number (Guia1, the subject's) and the acting user (URG_Email, the sender)
+CREATE OR REPLACE PROCEDURE GT_ConsultarDatosNotificacionAutorizacionRuta(IN id INT, IN login VARCHAR(50))
+BEGIN
+  SELECT d.IdDocumentoTransporte, d.Guia1 AS Numero, u.UserName AS URG_Nombre, u.Email AS URG_Email
+  FROM ST_DocumentoTransporte d LEFT JOIN GT_USERS u ON u.Login = login
+  WHERE d.IdDocumentoTransporte = id;
+END //
 -- clsNotificaciones.ConsultarDatosNotificacionPackingList: the document (Guia1, URG_Email as above), then its equipment
 CREATE OR REPLACE PROCEDURE GT_ConsultarDatosNotificacionPackingList(IN id INT, IN login VARCHAR(50), IN culture VARCHAR(10))
 BEGIN

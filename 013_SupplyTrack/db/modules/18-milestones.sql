@@ -99,6 +99,10 @@ INSERT IGNORE INTO ST_ExceptionTrack (IdException, Compania, DocumentType, IdDoc
   (1802, 1, 'POR', 9001, 1, 1, 'A', '2026-12-01 08:00:00', 'La orden llegó 3 días tarde', 'admin', 'admin');
 INSERT IGNORE INTO ST_ExceptionDispute (IdExceptionDispute, IdException, IdCompany, Reason, Requester, RequestDate, Active) VALUES
   (3, 1802, 1, 'El retraso fue de la aduana, no del proveedor', 'jperez', '2026-12-02 09:30:00', 1);
+-- Who is told of the disputes (ExceptionDisputeBLL.SendNotification, module ED: a review requested, approved or rejected
+-- on Pop_DisputeException): the company's personalized row, the notices' address
+INSERT IGNORE INTO GT_ConfiguracionNotificaciones (IdConfiguracion, Modulo, Accion, IdCompany, Actor, Personalizada, IdiomaNotificacion) VALUES
+  (1801, 'ED', 'Generar', 1, 'avisos@127.0.0.1', 1, 'es');
 
 -- The company's inbound milestones customised for supplier 9001 (IdMilestoneConfigCustom: the company's milestone),
 -- which Pag_MilestoneManagement offers for that supplier's documents
