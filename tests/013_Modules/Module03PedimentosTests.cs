@@ -12,7 +12,9 @@
 // invoices given back; a traffic picked on an open pedimento shows the lines of its invoices no other pedimento holds,
 // and the items linked to a partida without their Sec kept are listed to unlink, each under its partida's number; a
 // consolidated pedimento opened again lists its stored remittances; a partida made from items, edited in
-// Pop_PartidasXPedimento (its description and its countries' codes shown), is stored with its items.
+// Pop_PartidasXPedimento (its description and its countries' codes shown), is stored with its items; the remittances
+// closed by Close remesa open again on Open remesas after its confirm; a pedimento whose lines come from no invoice line
+// (603) closes signed in English.
 using System.Collections.Generic;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
@@ -461,6 +463,44 @@ namespace SupplyTrack.Tests.Modules
             // the grid lists it again, not in edit
             Assert.Contains("Lámina rolada en frío, calibre 18", System.Net.WebUtility.HtmlDecode(c.Html));
             Assert.DoesNotContain("btnUpdatePartida", c.Html);
+        }
+
+        [Fact]
+        public void OpenRemesasOpensTheClosedRemittancesAgain()
+        {
+            // the consolidated pedimento 6053210 with its remittances closed, as Close remesa leaves it
+            Scalar("UPDATE GT_Prepedimento SET ConsolidatedClose = 1 WHERE IdPrepedimento = 53210");
+            var c = new SiteClient(site);
+            c.Get("/Formas/Prepedimento.aspx?IdPrepedimento=53210&IdTipoOperacion=1");
+            // Open remesas asks its confirm (AreYouSureOpenRemesas), then posts back OpenRemesas
+            Assert.Contains("confirm(&#39;¿Está seguro de abrir las remesas?&#39;)) __doPostBack(&#39;OpenRemesas&#39;, &#39;&#39;)", c.Html);
+            Assert.DoesNotContain("btnCloseRemesa\"", c.Html);
+            c.Post(new Dictionary<string, string>(), "OpenRemesas");
+            Assert.Equal(0L, System.Convert.ToInt64(Scalar("SELECT ConsolidatedClose FROM GT_Prepedimento WHERE IdPrepedimento = 53210")));
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM GT_ActionLog WHERE IdAction = 3 AND Description = 'openRemesas' AND IdDocument = 53210")));
+            // Close remesa is offered again, enabled, and Open remesas no more
+            Assert.Matches("<input type=\"submit\" name=\"[^\"]*\\$btnCloseRemesa\"[^>]*>", c.Html);
+            Assert.DoesNotMatch("name=\"[^\"]*\\$btnCloseRemesa\"[^>]*disabled", c.Html);
+            Assert.DoesNotContain("$btnOpenRemesas\"", c.Html);
+        }
+
+        [Fact]
+        public void APedimentoWhoseLinesHaveNoInvoiceLineClosesInEnglish()
+        {
+            try
+            {
+                var c = new SiteClient(site, culture: "en-US");
+                c.Get("/Formas/Prepedimento.aspx?IdPrepedimento=603&IdTipoOperacion=1");
+                c.Post(new Dictionary<string, string> { { "btnClosePedimento", "" } });
+                Assert.DoesNotContain("NullReferenceException", c.Html);
+                Assert.Equal("C", System.Convert.ToString(Scalar("SELECT Estatus FROM GT_Prepedimento WHERE IdPrepedimento = 603")));
+                c.Get("/Formas/Prepedimento.aspx?IdPrepedimento=603&IdTipoOperacion=1");
+                Assert.Matches("lblEstatus\"[^>]*>Paid<", c.Html);
+            }
+            finally
+            {
+                Scalar("UPDATE GT_Prepedimento SET Estatus = 'P', Autorizado = 0 WHERE IdPrepedimento = 603");
+            }
         }
     }
 }
