@@ -1058,6 +1058,13 @@ INSERT IGNORE INTO ST_SerialNumberActivosFijos (IdSerialNumber, IdFactura, IdDet
 INSERT IGNORE INTO ST_TagNumberXSerialNumberActivosFijos (IdTagNumberXSerialNumber, IdSerialNumber, IdDetalleFactura, TagNumber, Location, Comments) VALUES
   (1921, 1921, 1921, 'AF-0001', 'Nave 1', NULL),
   (1922, NULL, 1921, 'AF-0002', 'Nave 2', 'Sin número de serie');
+-- the images of a TAG (Pag_ActivosFijos' Upload image): files of the fixed asset document (AFI, DocumentGeneralType 61) under
+-- the attachment type its code reads by the key ActivosFijos
+INSERT IGNORE INTO ST_DocumentType (IdDocumentType, Code, Nombre, Name) VALUES (61, 'AFI', 'Activo fijo', 'Fixed asset');
+INSERT IGNORE INTO ST_AttachmentType (IdAttachmentType, TypeKey, DisplayName, DisplayNameEn, MaximumCount) VALUES
+  (1901, 'ActivosFijos', 'Imagen del activo fijo', 'Fixed asset image', 0);
+INSERT IGNORE INTO ST_AttachmentTypeXDocument (IdAttachmentType, DocCode, IdCompany, Mandatory, NotificationDefault) VALUES
+  (1901, 'AFI', NULL, 0, 0);
 
 -- Pag_ConsumerPriceIndex (ConsumerPriceIndexDAL): a country's consumer price index of a month, with its surcharge and
 -- extension; one a country and month

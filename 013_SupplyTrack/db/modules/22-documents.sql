@@ -834,6 +834,35 @@ DELIMITER ;
 INSERT IGNORE INTO ST_AttachmentType (IdAttachmentType, TypeKey, DisplayName, DisplayNameEn, MaximumCount) VALUES
   (22901, 'ImportExportForm', 'Pedimento completo', 'Complete pedimento', 0),
   (22902, 'ImportExportFormSimplified', 'Pedimento simplificado', 'Simplified pedimento', 0);
+-- and each other kind of file the code takes by its key (SelectAttachmentTypeByKey: with no row, a NullReferenceException
+-- or a file left unattached): the VUCEM COVE, DODA, value manifest and digitalization requests, answers and acknowledgments
+-- (COVEFilesBLL, COVEInfoBLL, AcuseCOVEBLL, DODAFilesBLL, MVFilesBLL, AcuseDigitalizacionBLL, DigitalizationFilesBLL), the
+-- files Pag_DocumentManager, TransferenciaPagos, Pag_DODA, Pag_GenerateRKDocumentsForHistoricOperations and FacturasLiteBLL
+-- attach, and Prepedimento's delete signature SAAI M3 file
+INSERT IGNORE INTO ST_AttachmentType (IdAttachmentType, TypeKey, DisplayName, DisplayNameEn, MaximumCount) VALUES
+  (22903, 'COVE', 'COVE', 'COVE', 0),
+  (22904, 'COVEXMLRequest', 'Solicitud XML del COVE', 'COVE XML request', 0),
+  (22905, 'COVEXMLResponse', 'Respuesta XML del COVE', 'COVE XML response', 0),
+  (22906, 'COVEDetail', 'Detalle del COVE', 'COVE detail', 0),
+  (22907, 'COVE Acknowledgment', 'Acuse del COVE', 'COVE acknowledgment', 0),
+  (22908, 'DODA', 'DODA', 'DODA', 0),
+  (22909, 'DODAXMLRequest', 'Solicitud XML del DODA', 'DODA XML request', 0),
+  (22910, 'DODAXMLResponse', 'Respuesta XML del DODA', 'DODA XML response', 0),
+  (22911, 'MOVXMLRequest', 'Solicitud XML de la manifestación de valor', 'Value manifest XML request', 0),
+  (22912, 'MOVXMLResponse', 'Respuesta XML de la manifestación de valor', 'Value manifest XML response', 0),
+  (22913, 'MOVAcknowledgment', 'Acuse de la manifestación de valor', 'Value manifest acknowledgment', 0),
+  (22914, 'DigitalXMLResponse', 'Respuesta XML de la digitalización', 'Digitalization XML response', 0),
+  (22915, 'DigitalizationAcknowledgment', 'Acuse de digitalización', 'Digitalization acknowledgment', 0),
+  (22916, 'AVC', 'Aviso de cruce (AVC)', 'Crossing notice (AVC)', 0),
+  (22917, 'ListOfDocuments', 'Relación de documentos', 'List of documents', 0),
+  (22918, 'SpreadSheet', 'Hoja de cálculo', 'Spreadsheet', 0),
+  (22919, 'PedimentoParteII', 'Pedimento parte II', 'Import/export form part II', 0),
+  (22920, 'InvoiceUS', 'Factura americana', 'US invoice', 0),
+  (22921, 'PackingList', 'Lista de empaque', 'Packing list', 0),
+  (22922, 'VirtualInvoice', 'Factura virtual', 'Virtual invoice', 0),
+  (22923, 'TransportDocument', 'Documento de transporte', 'Transport document', 0),
+  (22924, 'CrossDockDocument', 'Documento de cross dock', 'Cross dock document', 0),
+  (22925, 'SAAIM3DeleteSignature', 'Archivo de firma de eliminación SAAI M3', 'SAAI M3 delete signature file', 0);
 -- Report 74 (Recursos/xmlReportes.xml: the complete pedimento in the customs broker's format, Reportes.LoadReport for
 -- AttachedFileBLL.GetPedimentoComplete and ImpresionDocumentos PAA): the 22 data sets of its layout in the order
 -- clsPrepedimento.ST_GetPedimentoAgenteAduanal names them: the pedimento (Encabezado, with the barcode texts whose URLs the
