@@ -27,7 +27,7 @@
     <asp:RequiredFieldValidator ID="rfvregSequenceLengthPN" runat="server" ControlToValidate="txtSequenceLengthPN" ValidationGroup="PN" Text="*" />
     <asp:Label ID="lblPrefixPN" runat="server" />
     Prefix PN <asp:TextBox ID="txtPrefixPN" runat="server" />
-    <asp:RegularExpressionValidator ID="RegPrefixPN" runat="server" ControlToValidate="txtPrefixPN" ValidationGroup="PN" ValidationExpression="\w*" Text="*" />
+    <asp:RegularExpressionValidator ID="RegPrefixPN" runat="server" ControlToValidate="txtPrefixPN" ValidationGroup="PN" ValidationExpression="[\w-]*" Text="*" />
     <asp:Label ID="lblInitialValuePN" runat="server" />
     Initial value PN <asp:TextBox ID="txtInitialValuePN" runat="server" />
     <asp:RegularExpressionValidator ID="RegInitialValuePN" runat="server" ControlToValidate="txtInitialValuePN" ValidationGroup="PN" ValidationExpression="\d*" Text="*" />
@@ -36,10 +36,10 @@
     <asp:Button ID="btnApplyPN" Text="Apply PN" runat="server" ValidationGroup="PN" OnClick="btnApplyPN_OnClick" />
     <asp:GridView ID="grdPedimentoNumber" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdPedimentoNumber_RowDataBound" OnRowCommand="grdPedimentoNumber_RowCommand" OnPageIndexChanging="grdPedimentoNumber_PageIndexChanging">
         <Columns>
-            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="grdlblSelectPN" runat="server" CommandName="SelectPN" CommandArgument='<%# Eval("IdPedimentoNumberPattern") %>' Text='<%# Eval("Prefix") %>' CausesValidation="false" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="grdlblSelectPN" runat="server" CommandName="SelectPN" CommandArgument='<%# Eval("IdPedimentoNumberPattern") %>' Text='<%# Eval("UseDML").Equals(true) ? GetGlobalResourceObject("SupplyTrack", "NumeroPedimento_DML") : Eval("Prefix") %>' CausesValidation="false" /></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="SecuenceLength" />
             <asp:BoundField DataField="InitialValue" />
-            <asp:BoundField DataField="UseDML" />
+            <asp:TemplateField><ItemTemplate><%# GetGlobalResourceObject("SupplyTrack", Eval("UseDML").Equals(true) ? "Yes" : "No") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Button ID="grdbtnDeletePN" runat="server" CommandName="DeletePN" CommandArgument='<%# Eval("IdPedimentoNumberPattern") %>' Text="X" CausesValidation="false" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
@@ -59,7 +59,7 @@
     <asp:RequiredFieldValidator ID="rfvRegSequenceLengthPR" runat="server" ControlToValidate="txtSequenceLengthPR" ValidationGroup="PR" Text="*" />
     <asp:Label ID="lblPrefixPR" runat="server" />
     Prefix PR <asp:TextBox ID="txtPrefixPR" runat="server" />
-    <asp:RegularExpressionValidator ID="RegPrefixPR" runat="server" ControlToValidate="txtPrefixPR" ValidationGroup="PR" ValidationExpression="\w*" Text="*" />
+    <asp:RegularExpressionValidator ID="RegPrefixPR" runat="server" ControlToValidate="txtPrefixPR" ValidationGroup="PR" ValidationExpression="[\w-]*" Text="*" />
     <asp:Label ID="lblInitialValuePR" runat="server" />
     Initial value PR <asp:TextBox ID="txtInitialValuePR" runat="server" />
     <asp:RegularExpressionValidator ID="RegInitialValuePR" runat="server" ControlToValidate="txtInitialValuePR" ValidationGroup="PR" ValidationExpression="\d*" Text="*" />
@@ -95,7 +95,7 @@
     <asp:CompareValidator ID="CompareValidator1" runat="server" ControlToValidate="txtSequenceLengthIN" ValidationGroup="IN" Operator="DataTypeCheck" Type="Integer" Text="*" />
     <asp:Label ID="lblPrefixIN" runat="server" />
     Prefix IN <asp:TextBox ID="txtPrefixIN" runat="server" />
-    <asp:RegularExpressionValidator ID="RegularExpressionValidator2" runat="server" ControlToValidate="txtPrefixIN" ValidationGroup="IN" ValidationExpression="\w*" Text="*" />
+    <asp:RegularExpressionValidator ID="RegularExpressionValidator2" runat="server" ControlToValidate="txtPrefixIN" ValidationGroup="IN" ValidationExpression="[\w-]*" Text="*" />
     <asp:Label ID="lblInitialValueIN" runat="server" />
     Initial value IN <asp:TextBox ID="txtInitialValueIN" runat="server" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidator3" runat="server" ControlToValidate="txtInitialValueIN" ValidationGroup="IN" ValidationExpression="\d*" Text="*" />
@@ -121,12 +121,13 @@
         <obougrid:Column DataField="PatternPrefix" />
         <obougrid:Column DataField="Length" />
         <obougrid:Column DataField="StartNumber" />
-        <obougrid:Column DataField="OperationType" />
+        <obougrid:Column DataField="OperationType"><TemplateSettings TemplateId="tplOperationType" /></obougrid:Column>
         <obougrid:Column DataField="Active"><TemplateSettings TemplateId="tplActive" /></obougrid:Column>
       </Columns>
       <Templates>
         <obougrid:GridTemplate ID="tplSelect" runat="server"><Template><asp:LinkButton ID="lkbSelectIN" Text="Select IN" runat="server" OnCommand="grdInvoiceSequence_SelectRow" CommandArgument='<%# Container.Value %>' /><asp:LinkButton ID="lkbDeleteIN" Text="Delete IN" runat="server" OnCommand="grdInvoiceSequence_DeleteRow" CommandArgument='<%# Container.Value %>' /></Template></obougrid:GridTemplate>
-        <obougrid:GridTemplate ID="tplActive" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="tplOperationType" runat="server"><Template><%# GetGlobalResourceObject("SupplyTrack", Container.Value == "1" ? "Purchase" : "Sale") %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="tplActive" runat="server"><Template><%# GetGlobalResourceObject("SupplyTrack", Container.Value == "True" ? "Yes" : "No") %></Template></obougrid:GridTemplate>
       </Templates>
     </obougrid:Grid>
     <obougrid:GridTemplate ID="tplDelete" runat="server" />
@@ -168,7 +169,7 @@
     <asp:RequiredFieldValidator ID="RequiredFieldValidator6" runat="server" ControlToValidate="txtSequenceLengthFD" ValidationGroup="FD" Text="*" />
     <asp:Label ID="lblPrefixFD" runat="server" />
     Prefix FD <asp:TextBox ID="txtPrefixFD" runat="server" />
-    <asp:RegularExpressionValidator ID="RegPrefixFD" runat="server" ControlToValidate="txtPrefixFD" ValidationGroup="FD" ValidationExpression="\w*" Text="*" />
+    <asp:RegularExpressionValidator ID="RegPrefixFD" runat="server" ControlToValidate="txtPrefixFD" ValidationGroup="FD" ValidationExpression="[\w-]*" Text="*" />
     <asp:Label ID="lblInitialValueFD" runat="server" />
     Initial value FD <asp:TextBox ID="txtInitialValueFD" runat="server" />
     <asp:RegularExpressionValidator ID="RegInitialValueFD" runat="server" ControlToValidate="txtInitialValueFD" ValidationGroup="FD" ValidationExpression="\d*" Text="*" />
