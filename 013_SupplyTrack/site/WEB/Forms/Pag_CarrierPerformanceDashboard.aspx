@@ -28,7 +28,7 @@
     <asp:DropDownList ID="ddlTransportSupplier" runat="server" AutoPostBack="true" DataTextField="RazonSocial" DataValueField="IdTransportSupplier" OnSelectedIndexChanged="ddlTransportSupplier_SelectedIndexChanged" />
     Year <asp:DropDownList ID="ddlYear" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlYear_SelectedIndexChanged" />
     Location <asp:DropDownList ID="ddlLocation" runat="server" AutoPostBack="true" AppendDataBoundItems="true" DataTextField="UbicacionText" DataValueField="IdLocation" OnSelectedIndexChanged="ddlLocation_SelectedIndexChanged">
-        <asp:ListItem Value="-1" Text="*" />
+        <asp:ListItem Value="-1" Text="<%$ Resources:SupplyTrack, All %>" />
     </asp:DropDownList>
     <asp:ListView ID="lvLoadTypes" runat="server">
         <LayoutTemplate><span id="itemPlaceholder" runat="server" /></LayoutTemplate>

@@ -23,7 +23,7 @@
     <dramcale:Calendar ID="calTo" runat="server" DatePickerMode="true" TextBoxId="txtTo" />
     <ajax:MaskedEditExtender ID="meeTo" runat="server" TargetControlID="txtTo" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblInForce" runat="server" />
-    In force <asp:RadioButtonList ID="rbInForce" runat="server"><asp:ListItem Value="0" Selected="True">*</asp:ListItem><asp:ListItem Value="1">1</asp:ListItem></asp:RadioButtonList>
+    In force <asp:RadioButtonList ID="rbInForce" runat="server"><asp:ListItem Value="0" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, InForce %>" /></asp:RadioButtonList>
     <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
     <asp:Label ID="lblMessage" runat="server" />
     <table><tr id="trGrdQuotes" runat="server"><td></td></tr></table>

@@ -9,7 +9,7 @@
     Months <asp:DropDownList ID="ddlMonths" runat="server" />
     Year <asp:TextBox ID="txtYear" runat="server" />
     Operation type <asp:RadioButtonList ID="rblOperationType" runat="server" AppendDataBoundItems="true" DataTextField="Name" DataValueField="IdCatalog" RepeatDirection="Horizontal">
-        <asp:ListItem Value="-1" Selected="True" Text="*" />
+        <asp:ListItem Value="-1" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" />
     </asp:RadioButtonList>
     <asp:Button ID="btnUpdate" runat="server" Text="OK" OnClick="btnUpdate_Click" />
     <asp:GridView ID="grdFreightExpenses" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdFreightExpenses_RowDataBound">
