@@ -7,7 +7,8 @@
 // invoice date lists the documents of that day's invoices, and none for a day without invoices.
 // A package's serial number on board (Pop_AddOnBoardSerialNumbers) is changed to another of its invoice line's, and one
 // that line lacks is refused. BL-9002's print (ImpresionDocumentos, Tipo DT) lists its shipper and its two receivers by
-// name and prints for the receiver picked.
+// name and prints for the receiver picked. A package made in Pop_AddCustomPackage of two lines of PL-11704 keeps how
+// much of each line it holds, and its identifiers, type and dimensions show in its popups.
 using System.Collections.Generic;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
@@ -167,6 +168,38 @@ namespace SupplyTrack.Tests.Modules
             c.Get(Popup);
             c.Post(new Dictionary<string, string> { { "grdSerialNumber$ctl02$txtSerialNumber", "SN-0001" }, { "btnApply", "OK" } }); // back, in the other box
             Assert.Equal("SN-0001/9001", Scalar("SELECT CONCAT(SerialNumber, '/', IdSerialNumber) FROM ST_RelPackageIdentifierSerialNumber WHERE IdRelPackageIdentifierSerialNumber = 9001"));
+        }
+
+        [Fact]
+        public void ACustomPackageOfTwoLinesKeepsEachLineAndShowsItsIdentifiers()
+        {
+            Scalar("DELETE FROM ST_RelPackageIdentifierPackingListDetail WHERE IdPackageIdentifier IN (SELECT IdPackageIdentifier FROM ST_PackageIdentifier WHERE IdPackingList = 11704); " +
+                "DELETE FROM ST_PackageContent WHERE IdBLPackage IN (SELECT IdBLPackage FROM ST_BLPackage WHERE IdPackingList = 11704); " +
+                "DELETE FROM ST_PackageIdentifier WHERE IdPackingList = 11704; DELETE FROM ST_BLPackage WHERE IdPackingList = 11704; " +
+                "UPDATE ST_PackingListDetail SET QtyWhitoutPackage = Quantity WHERE IdPackingList = 11704");
+            var p = new SiteClient(site);
+            p.Get("/WEB/Forms/Pop_AddCustomPackage.aspx?ListaPLD=11703,11704&ListaBLP=&IdPackingList=11704");
+            p.Post(new Dictionary<string, string> { { "txtPrefix", "CJ-" }, { "txtStartIn", "31" }, { "ddlPackageType", "1" }, { "ddlUseType", "11401002" },
+                { "txtlenghtcm", "40" }, { "txtWidhtcm", "30" }, { "txtHeightcm", "25" }, { "txtPackagekg", "1.5" },
+                { "ctl02$txtPackingTemplate", "8" }, { "ctl02$txtPackageQuantityTemplate", "4" },
+                { "ctl03$txtPackingTemplate", "4" }, { "ctl03$txtPackageQuantityTemplate", "2" }, { "btnApply", "OK" } });
+            object idBLPackage = Scalar("SELECT MAX(IdBLPackage) FROM ST_BLPackage WHERE IdPackingList = 11704");
+            // each package holds 4 of line 11703 (MP-901) and 2 of line 11704 (MP-902)
+            Assert.Equal(4L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_RelPackageIdentifierPackingListDetail r JOIN ST_PackageIdentifier i ON i.IdPackageIdentifier = r.IdPackageIdentifier " +
+                "WHERE i.IdBLPackage = " + idBLPackage + " AND i.Number IN ('CJ-31', 'CJ-32') AND ((r.IdPackingListDetail = 11703 AND r.QtyCUM = 4) OR (r.IdPackingListDetail = 11704 AND r.QtyCUM = 2))")));
+            Assert.Equal(6m, System.Convert.ToDecimal(Scalar("SELECT Quantity FROM ST_PackageIdentifier WHERE IdBLPackage = " + idBLPackage + " AND Number = 'CJ-31'")));
+
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pop_AddPackageIdentifiers.aspx?IdBLPackage=" + idBLPackage);
+            Assert.Contains(">CJ-31<", c.Html);
+            Assert.Contains(">CJ-32<", c.Html);
+            Assert.Contains(">Caja<", c.Html);
+
+            c.Get("/WEB/Forms/Pop_PackingListSettings.aspx?idPackingList=11704&PackingListNumber=PL-11704");
+            Assert.Contains(">Caja<", c.Html);
+            Assert.Contains(">40<", c.Html);
+            Assert.Contains(">30<", c.Html);
+            Assert.Contains(">25<", c.Html);
         }
     }
 }
