@@ -423,9 +423,9 @@ INSERT IGNORE INTO Line (IdLine, IdCompany, Number, Description) VALUES
   (2, 1, 'L02', 'Línea de ensamble 2');
 
 -- The company's locations and its inventory's storage locations
-INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Descripcion, Domicilio, CP, IdAduana, Activo) VALUES
-  (1, 1, 'MTY01', 'Planta Monterrey', 'Av. Industrial 100, Monterrey, N.L.', '64000', 10, 1),
-  (2, 1, 'NLD01', 'Almacén Nuevo Laredo', 'Carretera Nacional km 5, Nuevo Laredo, Tamps.', '88000', 9, 1);
+INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Descripcion, Domicilio, Ciudad, Estado, CP, IdAduana, Activo) VALUES
+  (1, 1, 'MTY01', 'Planta Monterrey', 'Av. Industrial 100, Monterrey, N.L.', 'Monterrey', 'Nuevo León', '64000', 10, 1),
+  (2, 1, 'NLD01', 'Almacén Nuevo Laredo', 'Carretera Nacional km 5, Nuevo Laredo, Tamps.', 'Nuevo Laredo', 'Tamaulipas', '88000', 9, 1);
 INSERT IGNORE INTO InventoryReport (IdInventoryReport, IdCompany, IdUbicacion, MaterialNumber, StorageLocation, Quantity, IsTargetInventoryRecord, Year, Month) VALUES
   (1, 1, 1, 'MP-1001', 'SL01', 100, 1, 2026, 1),
   (2, 1, 2, 'PT-2001', 'SL02', 40, 1, 2026, 1);
@@ -529,7 +529,6 @@ INSERT IGNORE INTO GT_Patentes (IdPatente, IdCompany, IdEntidad, Numero, Nombre,
 INSERT IGNORE INTO Tipo_ReporteSaldo (IdTipoReporteSaldos, Codigo, Descripcion, Cultura) VALUES
   (1, 'S', 'Con saldo', 'es-MX'), (2, 'T', 'Todos', 'es-MX'), (3, 'S', 'With balance', 'en-US'), (4, 'T', 'All', 'en-US');
 INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Activo) VALUES
-  (201, 1, 'USA', 'Estados Unidos', 'United States', 1),
   (202, 1, 'CHN', 'China', 'China', 1);
 -- a country's three-letter code (StringVar2), which the pedimento pages' country lists show (Pop_PartidasXPedimento, Prepedimento)
 UPDATE GT_CATALOGOS SET StringVar2 = COALESCE(StringVar1, Codigo) WHERE IdDominio = 1 AND StringVar2 IS NULL;

@@ -850,8 +850,7 @@ CREATE TABLE IF NOT EXISTS GT_PaymentCondition (
   Activo TINYINT(1) NOT NULL DEFAULT 1
 );
 INSERT IGNORE INTO GT_PaymentCondition (IdPaymentCondition, Nombre, Name, Descripcion, Description) VALUES
-  (10301, 'Contado', 'Cash', 'Pago de contado', 'Cash payment'),
-  (10302, '30 días', '30 days', 'Pago a 30 días', 'Payment in 30 days');
+  (10301, 'Contado', 'Cash', 'Pago de contado', 'Cash payment');
 CREATE TABLE IF NOT EXISTS GT_Annexe (
   IdAnnexe INT AUTO_INCREMENT PRIMARY KEY,
   Type CHAR(1) NOT NULL,                 -- S services
@@ -952,11 +951,14 @@ BEGIN
   FROM GT_CATALOGOS c WHERE c.IdDominio = 34 AND c.Activo = 1 AND (IdUMCFactura IS NULL OR c.IdCatalogo = IdUMCFactura) ORDER BY c.Codigo;
 END //
 DELIMITER ;
+-- valuation methods; the payment forms (domain 43) ContribucionesPorPartida lists by their code: those the contributions'
+-- calculation gives (ApplicationSettings: 0, DTA's 9, DFC's 12, IVA's 21)
 INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Activo) VALUES
   (10321, 10303, '1', 'Valor de transacción', 'Transaction value', 1),
   (10322, 10303, '2', 'Mercancías idénticas', 'Identical goods', 1),
   (10323, 43, '0', 'Efectivo', 'Cash', 1),
-  (10324, 43, '9', 'Exento', 'Exempt', 1);
+  (10324, 43, '9', 'Exento', 'Exempt', 1),
+  (10328, 43, '12', 'Compensación', 'Offset', 1), (10329, 43, '21', 'Crédito en IVA e IEPS', 'VAT and IEPS credit', 1);
 INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Activo) VALUES
   (10325, 34, '1', 'Kilo', 'Kilogram', 1), (10326, 34, '6', 'Pieza', 'Piece', 1),
   (10327, 16, 'S1', 'Sector 1', 'Sector 1', 1);

@@ -774,9 +774,10 @@ ALTER TABLE Parte ADD COLUMN IF NOT EXISTS IdUMC INT NULL;
 UPDATE Parte SET IdTipoMaterial = 5, IdUMC = 70703, PesoNeto = 0.010, Peso = 0.012 WHERE IdParte = 70701 AND IdTipoMaterial IS NULL;
 UPDATE Parte SET IdTipoMaterial = 5, IdUMC = 70703, PesoNeto = 0.005, Peso = 0.006 WHERE IdParte = 70702 AND IdTipoMaterial IS NULL;
 UPDATE Parte SET IdTipoMaterial = 6, IdUMC = 70703, PesoNeto = 2.500, Peso = 3.000 WHERE IdParte = 70703 AND IdTipoMaterial IS NULL;
--- the parts seeded without units that notice, order and invoice lines use have both, as their lines: MP-901, MP-902, PT-903
--- and module 01's brake parts, P07-ARANDELA in this module's pieces (70703, the unit list's: domain 15)
-UPDATE Parte SET IdUMP = 70703, IdUMC = 70703 WHERE IdParte IN (901, 902, 903, 10101, 10102) AND IdUMC IS NULL;
+-- the parts seeded without units that notice, order and invoice lines use have both, as their lines: MP-901, MP-902, PT-903,
+-- PT-904 (Pag_MaxMinConfiguration's destination takes its unit) and module 01's brake parts, P07-ARANDELA in this
+-- module's pieces (70703, the unit list's: domain 15)
+UPDATE Parte SET IdUMP = 70703, IdUMC = 70703 WHERE IdParte IN (901, 902, 903, 904, 10101, 10102) AND IdUMC IS NULL;
 UPDATE Parte SET IdUMP = 70703, IdUMC = 70703 WHERE IdParte = 70704 AND IdUMC IS NULL;
 INSERT IGNORE INTO GT_Fracciones (IdFraccion, IdPais, Fraccion, Descripcion, IdUMT, Arancel, Activo) VALUES
   (70703, 2, '7318152065', 'Other screws and bolts, of iron or steel', 70701, 0, 1);

@@ -105,7 +105,7 @@ CREATE TABLE IF NOT EXISTS ST_InvoiceTemplate (
 );
 INSERT IGNORE INTO ST_InvoiceTemplate (IdInvoiceTemplate, IdCompany, TemplateName, Compra, SequenceLength, PatternPrefix, StartNumber, IdMoneda, IdPaymentTerms, ModifedUser) VALUES
   (1, 1, 'IMPORTACION USD', 1, 6, 'IMP', 1, 1902, 10301, 'admin'),
-  (2, 1, 'EXPORTACION USD', 0, 6, 'EXP', 1, 1902, 10302, 'admin');
+  (2, 1, 'EXPORTACION USD', 0, 6, 'EXP', 1, 1902, 27541, 'admin');
 
 -- The retentions of an invoice (RelRetentionInvoiceDAL): CatRetention and amount
 CREATE TABLE IF NOT EXISTS ST_RelRetentionInvoice (

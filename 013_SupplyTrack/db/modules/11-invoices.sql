@@ -104,10 +104,9 @@ INSERT IGNORE INTO ST_TPSInvoiceDetail (IdTPSInvoiceDetail, IdTPSInvoice, Item, 
   (1102, 9101, 20, 1102, NULL, 2, 100.00, 200.00, 32.00, NULL);
 
 -- Incoterms do not apply to SCM invoices: a new one takes the incoterm named by Settings.NotApplyIncotermValue, a saved
--- one shows the one named by the IncotermNotApply text of the user's language (Spanish and English: one row each)
-INSERT IGNORE INTO CatIncoterm (IdCatalog, Name, Description, Active) VALUES
-  (1101, 'Incoterm no aplicar', 'No aplica', 1), (1102, 'Incoterm not apply', 'Not applicable', 1);
-UPDATE Settings SET NotApplyIncotermValue = 'Incoterm no aplicar' WHERE IdCompany = 1 AND NotApplyIncotermValue IS NULL;
+-- one shows the one named by the IncotermNotApply text of the user's language: both name N/A, CatIncoterm's one row
+-- (1201, module 12)
+UPDATE Settings SET NotApplyIncotermValue = 'N/A' WHERE IdCompany = 1 AND NotApplyIncotermValue IS NULL;
 
 -- The seeded company's city, state and zip code, which the purchase invoice copies as the receiver's
 UPDATE GT_ENTIDADES SET Ciudad = 'Monterrey', Estado = 'Nuevo León', CP = '64000' WHERE IdEntidad = 1 AND CP IS NULL;

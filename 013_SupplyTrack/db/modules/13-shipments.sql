@@ -167,8 +167,8 @@ ALTER TABLE ST_ShippingNoticeDetail ADD COLUMN IF NOT EXISTS CustomerInvoice VAR
 UPDATE ST_ShippingNoticeDetail SET SKID = 0 WHERE IdShippingNoticeDetail = 13901 AND SKID IS NULL;
 INSERT IGNORE INTO ST_InvoiceNumberPattern (IdInvoiceNumberPattern, IdCompany, OperationType, IdMaterialType, Prefix, NextNumber, Active)
   VALUES (13901, 1, '2', 24621, 'FV13-', 1, 1);
-INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Descripcion, Domicilio, CP, Activo, IdPais, IdEstado, IdCiudad)
-  VALUES (13902, 1, 'ST001', 'ST001', 'Av. Industrial 100, Monterrey, N.L.', '64000', 1, 193, 1921, 1931);
+INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Descripcion, Domicilio, Ciudad, Estado, CP, Activo, IdPais, IdEstado, IdCiudad)
+  VALUES (13902, 1, 'ST001', 'ST001', 'Av. Industrial 100, Monterrey, N.L.', 'Monterrey', 'Nuevo León', '64000', 1, 193, 1921, 1931);
 
 -- The company's setting Pag_AddShippingNotice reads when a notice's lines change: send the sales order to the notice
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS TransmitSalesOrderToShippingNotice TINYINT(1) NOT NULL DEFAULT 0;

@@ -838,7 +838,6 @@ CREATE TABLE IF NOT EXISTS ST_PaymentPeriod (
 );
 INSERT IGNORE INTO ST_PaymentPeriod (IdPaymentPeriod, Nombre, Name, DaysQuantity) VALUES
   (1, 'Días', 'Days', 1), (2, 'Semanas', 'Weeks', 7), (3, 'Meses', 'Months', 30);
-UPDATE GT_PaymentCondition SET RequiredQuantity = 30, IdPeriod = 1 WHERE IdPaymentCondition = 10302 AND IdPeriod IS NULL;
 UPDATE GT_PaymentCondition SET IdPeriod = 1 WHERE IdPaymentCondition = 10301 AND IdPeriod IS NULL;
 
 -- Bank account movements (Pop_AddPrepaid): deposits D made as advances to a supplier (on the supplier's account), with

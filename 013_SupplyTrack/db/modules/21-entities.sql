@@ -564,7 +564,6 @@ INSERT IGNORE INTO ST_Codigos (IdCodigo, IdCatalogo, IdPais, Codigo, Nombre, Nam
   (2102, 4, 193, '1', 'Marítimo', 'Sea', 'Transporte marítimo', 'Sea transport', 'A', 1, 1),
   (2111, 193, 193, 'MEX', 'México', 'Mexico', 'México', 'Mexico', 'I', 1, 0),
   (2112, 2, 2, 'USA', 'Estados Unidos', 'United States', 'Estados Unidos', 'United States', 'I', 1, 0),
-  (2113, 201, 201, 'USA', 'Estados Unidos', 'United States', 'Estados Unidos', 'United States', 'I', 1, 0),
   (2114, 202, 202, 'CHN', 'China', 'China', 'China', 'China', 'I', 1, 0);
 -- The customs code (1) of the customs unit Kilo (GT_CATALOGOS 10325), the unit the original pedimentos a pedimento
 -- discharges (record 512) are stored with: Pop_AddPrepedimentoDescargos' edited row shows it
