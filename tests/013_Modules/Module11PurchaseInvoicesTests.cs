@@ -51,7 +51,7 @@ namespace SupplyTrack.Tests.Modules
             c.Post(new Dictionary<string, string> {
                 { "txtInvoiceNumber", number }, { "txtSerie", serie }, { "txtInvoiceDate", today.ToString("dd/MM/yyyy") },
                 { "dteInvoice", today.ToString("yyyy-MM-dd") }, { "cmbCurrency", "1902" }, { "txtCurrencyFactor", "1" },
-                { "txtCurrencyChange", "17.25" }, { "cmbPaymentTerms", "10302" }, { "txtAdvances", "0" },
+                { "txtCurrencyChange", "17.25" }, { "cmbPaymentTerms", "27541" }, { "txtAdvances", "0" },
                 { "txtObservations", "Flete y maniobras" }, { "chkActive", "on" }, { "btnAply", "Ok" },
                 { "txtAutoCompBuyer$txtAutoCompleteAdd", buyer == null ? "" : "Administrador SupplyTrack" }, { "txtAutoCompBuyer$hfdId", buyer ?? "0" } });
             return c;
@@ -380,7 +380,7 @@ namespace SupplyTrack.Tests.Modules
             c.Post(new Dictionary<string, string> {
                 { "txtInvoiceNumber", "SCM-OFF11" }, { "txtSerie", "A" }, { "txtInvoiceDate", today.ToString("dd/MM/yyyy") },
                 { "dteInvoice", today.ToString("yyyy-MM-dd") }, { "cmbCurrency", "1902" }, { "txtCurrencyFactor", "1" },
-                { "txtCurrencyChange", "17.25" }, { "cmbPaymentTerms", "10302" }, { "txtAdvances", "0" },
+                { "txtCurrencyChange", "17.25" }, { "cmbPaymentTerms", "27541" }, { "txtAdvances", "0" },
                 { "txtObservations", "Flete inactivo" }, { "chkActive", "" }, { "btnAply", "Ok" } });
             Assert.Equal(0, Convert.ToInt32(Scalar("SELECT Activo FROM Factura WHERE NumeroFactura = 'SCM-OFF11' AND Tipo = 'S'")));
 
