@@ -57,7 +57,7 @@
     <input type="radio" id="RadioInvoiceStateCanceled" runat="server" name="RadioInvoiceState" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Canceled %>" />
     <asp:HiddenField ID="HiddenFieldInvoiceState" runat="server" />
     <asp:Label ID="lblActive" runat="server" />
-    Active <asp:CheckBox ID="chkActive" runat="server" />
+    Active <asp:CheckBox ID="chkActive" runat="server" Checked="true" />
     <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
     <asp:Label ID="lblMessages" runat="server" />
     <asp:UpdatePanel ID="udpGrdPurchaseInvoice" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
