@@ -108,7 +108,7 @@
     <table><tr id="Tr11" runat="server"><td></td></tr></table>
     EN legend <asp:TextBox ID="txtENLegend" runat="server" />
     ES legend <asp:TextBox ID="txtESLegend" runat="server" />
-    <asp:HiddenField ID="hdnIdInvoiceNumberPattern" runat="server" />
+    <asp:HiddenField ID="hdnIdInvoiceNumberPattern" runat="server" Value="-1" />
     <asp:Label ID="lblErrorIN" runat="server" />
     <asp:CustomValidator ID="CustomValidator1" runat="server" Text="*" />
     <table><tr id="Tr8" runat="server"><td></td></tr></table>
