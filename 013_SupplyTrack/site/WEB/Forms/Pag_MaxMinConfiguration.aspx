@@ -56,7 +56,7 @@
     </ContentTemplate></asp:UpdatePanel>
     <asp:UpdatePanel ID="udpDestinationInformation" runat="server"><ContentTemplate>
     <div id="divDestinationsInformation" runat="server" visible="false">
-        <asp:UpdatePanel ID="udpTreeLocations" runat="server"><ContentTemplate>
+        <asp:UpdatePanel ID="udpTreeLocations" runat="server" UpdateMode="Conditional"><ContentTemplate>
         <table id="tblTreeLocations" runat="server">
             <tr><td id="tdTreeToolBar" runat="server">
                 <asp:Button ID="btnAddLocation" runat="server" Text="+" OnClick="btnAddLocation_Click" CausesValidation="false" />
@@ -68,7 +68,7 @@
             <tr><td><asp:TreeView ID="trvLocations" runat="server" OnSelectedNodeChanged="trvLocations_SelectedNodeChanged" /></td></tr>
         </table>
         </ContentTemplate></asp:UpdatePanel>
-        <asp:UpdatePanel ID="udpLocationInformation" runat="server"><ContentTemplate>
+        <asp:UpdatePanel ID="udpLocationInformation" runat="server" UpdateMode="Conditional"><ContentTemplate>
         <table id="tblLocationInformation" runat="server" visible="false">
             <tr><td></td><td>
                 <asp:RadioButtonList ID="rblLocationPosition" runat="server" AutoPostBack="true" RepeatDirection="Horizontal" OnSelectedIndexChanged="rblLocationPosition_SelectedIndexChanged">
