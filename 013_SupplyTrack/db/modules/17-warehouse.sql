@@ -370,6 +370,13 @@ INSERT IGNORE INTO ST_StorageWMS (IdStorageWMS, IdReceptionDetail, IdPackingList
   InStock, Date, Login) VALUES (9101, 2701, 9001, 9001, 9001, 9003, 10, 0, '2026-01-26 12:00:00', 'admin');
 INSERT IGNORE INTO ST_RelWWithdrawalDetailReceptionDetail (IdRelWWithdrawalDetailReceptionDetail, IdWWithdrawalDetail, IdReceptionDetail,
   IdStorageWMS, Quantity) VALUES (9101, 9101, 2701, 9101, 10);
+-- The stock of the merchandise seeded at PLANTA01 and ALM01, which a withdrawal's line (and a cargo release's) reads and
+-- takes out of ST_Inventory by location, part, supplier and unit (WWithdrawalDetailsBLL.SelectAvailableQuantity: the
+-- apply window's available inventory): PLANTA01's storage 2701 (13 of MP-901, REC-9001), ALM01's REC-11701 lines taken
+-- in available without a storage place (8 of MP-901, 5 of MP-902); all of AN-1911 (supplier 9001, pieces 70703)
+INSERT IGNORE INTO ST_Inventory (IdInventory, IdCompany, IdLocation, IdPart, IdSupplier, IdCUM, Stock, IdStatusWMS, Date) VALUES
+  (11701, 1, 9003, 901, 9001, 70703, 13, NULL, '2026-01-22 12:00:00'), (11702, 1, 11702, 901, 9001, 70703, 8, 1, '2026-12-01 09:00:00'),
+  (11703, 1, 11702, 902, 9001, 70703, 5, 1, '2026-12-01 09:00:00');
 
 -- WMSCrossDockReport (ReasonBLL.GenerateWMSCrossDockReport, ST_WMSCrossDockReport): the company's WMS reception lines with
 -- their packing list line (shipped quantity, packages, vehicle), transport document, invoice, part, supplier and the

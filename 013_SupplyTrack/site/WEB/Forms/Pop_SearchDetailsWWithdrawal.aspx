@@ -4,14 +4,14 @@
     <asp:Label ID="lblMessages" runat="server" />
     <asp:GridView ID="grdDetails" runat="server" AutoGenerateColumns="false">
       <Columns>
-        <asp:BoundField DataField="Item" />
-        <asp:BoundField DataField="PartModelNumber" />
-        <asp:BoundField DataField="PartModelDescription" />
-        <asp:BoundField DataField="SupplierCustomer" />
-        <asp:BoundField DataField="RequiredQuantity" />
-        <asp:BoundField DataField="ShippedQuantity" />
-        <asp:BoundField DataField="PendingQuantity" />
-        <asp:BoundField DataField="Remarks" />
+        <asp:BoundField DataField="Item" HeaderText="<%$ Resources:SupplyTrack, Item %>" />
+        <asp:BoundField DataField="PartModelNumber" HeaderText="<%$ Resources:SupplyTrack, PartModel %>" />
+        <asp:BoundField DataField="PartModelDescription" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
+        <asp:BoundField DataField="SupplierCustomer" HeaderText="<%$ Resources:SupplyTrack, Supplier %>" />
+        <asp:BoundField DataField="RequiredQuantity" HeaderText="<%$ Resources:SupplyTrack, RequiredQuantity %>" />
+        <asp:BoundField DataField="ShippedQuantity" HeaderText="<%$ Resources:SupplyTrack, ShippedQuantity %>" />
+        <asp:BoundField DataField="PendingQuantity" HeaderText="<%$ Resources:SupplyTrack, PendingQuantity %>" />
+        <asp:BoundField DataField="Remarks" HeaderText="<%$ Resources:SupplyTrack, Observations %>" />
       </Columns>
     </asp:GridView>
 </asp:Content>
