@@ -563,9 +563,9 @@ BEGIN
 END //
 DELIMITER ;
 
--- The partidas of the seeded pedimento 901 and the comments typed on them (ComentariosXPartida)
+-- The partidas of the seeded pedimentos 901 and 902 and the comments typed on 901's (ComentariosXPartida)
 INSERT IGNORE INTO GT_PartidasXPedimentoSAAIM3 (IdPartida, IdPrepedimento, NumeroPartida, ValorAduana, Tasa) VALUES
-  (10301, 901, 1, 47600.00, 0.0000), (10302, 901, 2, 9520.00, 0.0000);
+  (10301, 901, 1, 47600.00, 0.0000), (10302, 901, 2, 9520.00, 0.0000), (10303, 902, 1, 38100.00, 0.0000), (10304, 902, 2, 3810.00, 0.0000);
 CREATE TABLE IF NOT EXISTS GT_PedimentoDetailNote (
   IdNote INT AUTO_INCREMENT PRIMARY KEY,
   IdReference INT NOT NULL,                      -- the partida
@@ -616,9 +616,9 @@ ALTER TABLE GT_PartidasXPedimentoSAAIM3
   ADD COLUMN IF NOT EXISTS IdSector INT NULL;
 UPDATE GT_PartidasXPedimentoSAAIM3 x SET x.Fraccion = (SELECT MIN(d.Fraccion) FROM GT_DetallePrepedimento d
   WHERE d.IdPrepedimento = x.IdPrepedimento AND d.NumeroPartida = x.NumeroPartida) WHERE x.Fraccion IS NULL;
--- 901's partidas: pieces weighed in kilograms, from and sold by the United States (its full data sent to the customs broker's system)
+-- 901's and 902's partidas: pieces weighed in kilograms, from and sold by the United States (its full data sent to the customs broker's system)
 UPDATE GT_PartidasXPedimentoSAAIM3 SET IdUMC = 70703, IdUMT = 70701, IdPaisOrigenDestino = 2, IdPaisVendedorComprador = 2
-WHERE IdPartida IN (10301, 10302) AND IdUMC IS NULL;
+WHERE IdPartida IN (10301, 10302, 10303, 10304) AND IdUMC IS NULL;
 
 -- The identifiers of a pedimento (header, IdPartida NULL, or of a partida) with their three complements, and the
 -- catalogue of identifiers (SAT's Annex 22 appendix 8) the pages pick them from (IdentificadoresXPedimento)
@@ -993,8 +993,8 @@ DELIMITER ;
 INSERT IGNORE INTO GT_Fracciones (IdFraccion, IdPais, Fraccion, Descripcion, IdUMT, Arancel, Activo) VALUES
   (10301, 193, '72091601', 'Productos laminados planos de hierro o acero, en frío', 10325, 0, 1),
   (10302, 193, '73181501', 'Tornillos y pernos, incluso con sus tuercas', 10326, 5, 1);
-UPDATE GT_PartidasXPedimentoSAAIM3 SET IdFraccion = 10301 WHERE IdPartida = 10301 AND IdFraccion IS NULL;
-UPDATE GT_PartidasXPedimentoSAAIM3 SET IdFraccion = 10302 WHERE IdPartida = 10302 AND IdFraccion IS NULL;
+UPDATE GT_PartidasXPedimentoSAAIM3 SET IdFraccion = 10301 WHERE IdPartida IN (10301, 10303) AND IdFraccion IS NULL;
+UPDATE GT_PartidasXPedimentoSAAIM3 SET IdFraccion = 10302 WHERE IdPartida IN (10302, 10304) AND IdFraccion IS NULL;
 -- The module's pages that write the action log (LogActionBLL looks the page up by its file name)
 INSERT IGNORE INTO WebForms (IdWebForm, WebFormName) VALUES
   (10301, 'IdentificadoresXPedimento.aspx'), (10302, 'Pop_PartidasXPedimento.aspx'), (10303, 'Prepedimento.aspx'),

@@ -626,6 +626,11 @@ INSERT IGNORE INTO GT_Prepedimento (IdPrepedimento, IdCompany, TipoOperacion, Id
   (1310, 1, 1, 2, 1, '2026-12-01', '2026-12-01', '6001310', 240, '240', 3901, '3901', '2026-12-02', 'REF-1310', 9103, 7, 1, 1, 'P');
 INSERT IGNORE INTO GT_Remesa (IdRemesa, IdPrepedimento, Number, FechaRemesa, Bundles, UserCreated) VALUES (1310, 1310, 1, '2026-12-02 09:00:00', 3, 'admin');
 INSERT IGNORE INTO GT_RemesaDetail (IdRemesaDetail, IdRemesa, IdInvoice, IdInvoiceDetail, Quantity) VALUES (1310, 1310, 1911, 1911, 60), (1311, 1310, 1911, 1912, 400);
+-- its partidas, one for each line of the remittance (the SAAI M3 validation file, Pag_GenerateValidationFile, writes them)
+INSERT IGNORE INTO GT_PartidasXPedimentoSAAIM3 (IdPartida, IdPrepedimento, NumeroPartida, IdFraccion, Fraccion, Descripcion, ValorAduana,
+  CantidadUMC, IdUMC, CantidadUMT, ValorComercial, ValorUSD, IdPaisVendedorComprador, IdPaisOrigenDestino) VALUES
+  (1310, 1310, 1, 10301, '72091601', 'Lámina de acero rolada en frío', 14250, 60, 70703, 60, 14250, 750, 2, 2),
+  (1311, 1310, 2, 10302, '73181501', 'Tornillo hexagonal 1/4', 1900, 400, 70703, 400, 1900, 100, 2, 2);
 -- ImpresionDocumentos Tipo=HSN (Pop_HistoryShippingNotice's Print): the history of a shipping notice's line, each change
 -- with its date, who made it and what it was, with the notice's folio and the line's part, order and tracking number
 DELIMITER //

@@ -1028,6 +1028,11 @@ INSERT IGNORE INTO GT_DetallePrepedimento (IdDetallePrepedimento, IdPrepedimento
   ActivoFijo, IdDetalleFactura) VALUES
   (1901, 1901, 1, 'AN-1921', '2026-03-01', NULL, 'Prensa hidráulica de 50 toneladas', '84623901', 1, 1, 1, 18500, 18500,
    351500, 352000, 1, 1921);
+-- its partida (the SAAI M3 validation file, Pag_GenerateValidationFile, writes it), the line sitting in it
+INSERT IGNORE INTO GT_PartidasXPedimentoSAAIM3 (IdPartida, IdPrepedimento, NumeroPartida, Fraccion, Descripcion, ValorAduana,
+  CantidadUMC, IdUMC, CantidadUMT, ValorComercial, ValorUSD, IdPaisVendedorComprador, IdPaisOrigenDestino) VALUES
+  (1901, 1901, 1, '84623901', 'Prensa hidráulica de 50 toneladas', 352000, 1, 70703, 1, 351500, 18500, 193, 193);
+UPDATE GT_DetallePrepedimento SET IdPartida = 1901, Sec = '1' WHERE IdDetallePrepedimento = 1901 AND IdPartida IS NULL;
 
 -- Pag_ActivosFijos (ActivosFijosDAL): the serial numbers of a fixed-asset invoice line (at most its quantity) and the TAG
 -- numbers given to a serial number or to the line alone, with where the asset stands; the line's brand and models

@@ -930,6 +930,10 @@ INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, C
   (53211, 53210, 2, 52771, 600, 10326, 10302, 0.1, 60);
 INSERT IGNORE INTO FacturaXPedimento (IdFacturaXPrepedimento, IdFactura, IdPrepedimento) VALUES (53210, 53210, 53210);
 INSERT IGNORE INTO GT_RemesaDetail (IdRemesaDetail, IdRemesa, IdInvoice, IdInvoiceDetail, Quantity) VALUES (53210, 53210, 53210, 53210, 400);
+-- its partida, the sheet's line on the remittance (the SAAI M3 validation file, Pag_GenerateValidationFile, writes it)
+INSERT IGNORE INTO GT_PartidasXPedimentoSAAIM3 (IdPartida, IdPrepedimento, NumeroPartida, IdFraccion, Fraccion, Descripcion, ValorAduana,
+  CantidadUMC, IdUMC, CantidadUMT, ValorComercial, ValorUSD, IdPaisVendedorComprador, IdPaisOrigenDestino) VALUES
+  (53210, 53210, 1, 10301, '72091601', 'Lamina rolada', 18240, 400, 10325, 400, 18240, 960, 193, 193);
 -- Invoice F-53202 of Aceros del Norte: 500 kg of cold-rolled steel sheet (7209.16.01), which a SAAI M3 file naming it takes
 -- as the line of its partida of that fraction (GT_AplicarDetallePrepedimentoSAAIM): a TL partida without an origin
 -- certificate of the line, the line's unit (kg) differing from the partida's and its quantity from the partida's
