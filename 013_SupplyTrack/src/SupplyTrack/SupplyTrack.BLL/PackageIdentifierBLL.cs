@@ -45,6 +45,7 @@ namespace SupplyTrack.BLL
             finder.IdIdentifierP = 0;
             finder.LstIdBLPackage = (lstIdBLPackages != null && idBLPackage == -1 ) ? lstIdBLPackages : string.Empty;
             finder.WithPackageSettingFullDesc = withPackageSettingFullDesc;
+            finder.Culture = culture;
 
             try
             {
