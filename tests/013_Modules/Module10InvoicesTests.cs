@@ -17,7 +17,8 @@
 // without its customer, opens its transport documents from OldFacturas with the company as customer; purchase INV-A902
 // makes its order from OldFacturas (Generar orden), its lines linked to it, and the order's notice is logged; the
 // purchase invoices report opened with the company's default interval "Semana actual" lists only this week's invoices;
-// Delete all serie on an invoice line empties its serial numbers, the new and the stored ones.
+// Delete all serie on an invoice line empties its serial numbers, the new and the stored ones; closing AN-2754, whose
+// parts have no tariff unit, asks first and closes on Yes.
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using MySqlConnector;
@@ -354,7 +355,7 @@ namespace SupplyTrack.Tests.Modules
                 " AND ((IdParte = 901 AND CantidadUMC = 800) OR (IdParte = 902 AND CantidadUMC = 2000))")));
             Assert.Equal(2L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_FacturaXOrdenCompra x JOIN ST_PartesXOrdenCompra d " +
                 "ON d.IdPartesXOrdenCompra = x.IdPartesXOrdenCompra WHERE d.IdOrden = " + id + " AND x.IdDetalleFactura IN (605, 606)")));
-            Assert.Equal("Notificacion orden compra INV-A902", Scalar("SELECT Asunto FROM MensajeCorreo WHERE Modulo = 'OC' AND IdDocumento = '" + id + "'"));
+            Assert.Equal("Notificación de orden de compra INV-A902", Scalar("SELECT Asunto FROM MensajeCorreo WHERE Modulo = 'OC' AND IdDocumento = '" + id + "'"));
         }
 
         // The purchase invoices report, opened and generated with the company's default interval "Semana actual", lists this week's invoice and not last week's of the same number typed.
@@ -403,6 +404,28 @@ namespace SupplyTrack.Tests.Modules
             Assert.Contains("SN-T-6", c.Html);
             c.Post(new Dictionary<string, string> { { "ButtonDeleteAllSerie", "Delete all serie" } });
             Assert.Equal(0L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM FacturaDetalleNumerosSerie WHERE IdDetalleFactura = 16011")));
+        }
+
+        [Fact]
+        public void ClosingAnInvoiceWithoutTariffUnitsAsksAndYesClosesIt()
+        {
+            Scalar("UPDATE Factura SET IndicadorEstado = 'O' WHERE IdFactura = 2754");
+            try
+            {
+                var c = new SiteClient(site, culture: "en-US");
+                c.Get("/WEB/Forms/Pag_AddPurchaseInvoice.aspx?IdInvoice=2754");
+                c.Post(new Dictionary<string, string> { { "btnSendNotification", "Close send notification" } });
+                Assert.Equal("O", Scalar("SELECT IndicadorEstado FROM Factura WHERE IdFactura = 2754"));
+                Assert.Contains("Close the invoice anyway?", System.Net.WebUtility.HtmlDecode(c.Html));
+                Assert.Contains("__doPostBack(&#39;CloseInvoice&#39;", c.Html.Replace("'", "&#39;"));
+                c.Post(new Dictionary<string, string> { { "__EVENTARGUMENT", "2754" } }, "CloseInvoice");
+                Assert.Equal("F", Scalar("SELECT IndicadorEstado FROM Factura WHERE IdFactura = 2754"));
+                Assert.Contains("The invoice is closed.", System.Net.WebUtility.HtmlDecode(c.Html));
+            }
+            finally
+            {
+                Scalar("UPDATE Factura SET IndicadorEstado = 'O' WHERE IdFactura = 2754");
+            }
         }
     }
 }
