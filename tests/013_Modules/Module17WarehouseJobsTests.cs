@@ -1,5 +1,6 @@
 // Module 17 (warehouse and yard) jobs through the running site, beside Module17WarehouseTests: a warehouse withdrawal opened
-// at PLANTA01 (9003) in Pag_AddWWithdrawal takes placed merchandise (Pop_SearchMerchandiseWWithdrawal) and is closed; the
+// at PLANTA01 (9003) in Pag_AddWWithdrawal takes placed merchandise (Pop_SearchMerchandiseWWithdrawal) from the location's
+// stock and is closed; the
 // withdrawal search finds the withdrawals holding a line of the part typed; a guard house typed in the yard location's
 // popup is stored in both languages and changed; a storehouse typed in the location's popup (web/forms, where Ubicaciones
 // opens it) is stored, changed in its row and deleted; a yard place typed under PATIO01 in its popup is stored with its full
@@ -53,6 +54,8 @@ namespace SupplyTrack.Tests.Modules
             p.Post(new Dictionary<string, string> { { row + "ckbAdd", "on" }, { row + "txtQuantity", "1" }, { "btnAdd", "Add" } });
             Assert.Equal(1m, System.Convert.ToDecimal(Scalar("SELECT ShippedQuantity FROM ST_WWithdrawalDetails WHERE IdPart = 901 AND IdWWithdrawal = " + id)));
             Assert.Equal(before - 1, (decimal)Scalar("SELECT InStock FROM ST_StorageWMS WHERE IdStorageWMS = 2701"));
+            // taken from the location's stock of the part (ST_Inventory, which the line's apply window shows as available): no negative row beside it
+            Assert.Equal(0L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_Inventory WHERE IdLocation = 9003 AND IdPart = 901 AND Stock < 0")));
 
             c.Get("/WEB/Forms/Pag_AddWWithdrawal.aspx?idWWithdrawal=" + id);
             Assert.Contains("MP-901", c.Html);
