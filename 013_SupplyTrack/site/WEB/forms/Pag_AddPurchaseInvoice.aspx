@@ -486,7 +486,7 @@
     <asp:Label ID="lblRetencionesTotales" runat="server" />
     <input type="button" id="Button4" runat="server" />
     <asp:Label ID="lblAnticipos" runat="server" />
-    <asp:TextBox ID="txtAdvances" runat="server" />
+    <asp:TextBox ID="txtAdvances" runat="server" Text="0" />
     <input type="button" id="btnAnticipo" value="Anticipo" runat="server" onclick="OpenWindowAddAdvances()" />
     <asp:Label ID="lblValorSeguros" runat="server" />
     Valor seguros <asp:TextBox ID="txtValorSeguros" runat="server" />
