@@ -99,13 +99,14 @@
     <asp:Label ID="Error" runat="server" />
     <uc:ModalProgress ID="ModalProgress2" runat="server" />
     <dramwind:Dialog ID="addPanel" runat="server">
-    Sales order <asp:TextBox ID="txtSalesOrder" runat="server" />
+    Sales order <asp:TextBox ID="txtSalesOrder" runat="server" onchange="findSalesOrder();" />
     <asp:HiddenField ID="hfdIdSalesOrder" runat="server" />
     <asp:CustomValidator ID="ValidatorFieldSalesOrder" runat="server" ValidationGroup="Detail" Text="*" />
     Customer PO <asp:TextBox ID="txtCustomerPO" runat="server" />
     Customs invoice <asp:TextBox ID="txtCustomsInvoice" runat="server" />
-    Line number <asp:TextBox ID="txtLineNumber" runat="server" />
+    Line number <asp:TextBox ID="txtLineNumber" runat="server" onchange="findSalesOrderLine();" />
     <asp:HiddenField ID="hfdIdSalesOrderItem" runat="server" />
+    <span id="lblPartNumber"></span>
     <asp:CustomValidator ID="customtxtLineNumber" runat="server" ValidationGroup="Detail" Text="*" />
     Quantity request <asp:TextBox ID="txtQuantityRequest" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ValidationGroup="Detail" ControlToValidate="requiredQtyByModel" Text="*" />
@@ -140,7 +141,7 @@
     <asp:RangeValidator ID="RgvSKIDWidth" runat="server" ValidationGroup="Detail" ControlToValidate="txtSKIDWidth" MinimumValue="0" MaximumValue="999999999" Type="Double" Text="*" />
     SKID length <asp:TextBox ID="txtSKIDLength" runat="server" />
     <asp:RangeValidator ID="RgvSKIDLength" runat="server" ValidationGroup="Detail" ControlToValidate="txtSKIDLength" MinimumValue="0" MaximumValue="999999999" Type="Double" Text="*" />
-    <asp:Button ID="btnUpdate" Text="Update" runat="server" CausesValidation="false" OnClientClick="insertShippingNoticeDetail();" />
+    <asp:Button ID="btnUpdate" Text="Update" runat="server" CausesValidation="false" OnClientClick="if (!insertShippingNoticeDetail()) { this.disabled = false; return false; }" />
     <asp:Button ID="btnCancel" Text="Cancel" runat="server" OnClientClick="addPanel.Close(); return false;" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="DialogDetailByModel" runat="server" />
@@ -211,7 +212,34 @@ function dlgErrorText(text) { document.getElementById('lblErrorText').innerHTML 
 function dlgErrorTextCont(text) { document.getElementById('lblErrorTextCont').innerHTML = text; }
 function ConfirmDeleteShippedDetail() { return false; }
 function printShippingNotice() { stOpenWindow('<%= ResolveUrl("~/Formas/ImpresionDocumentos.aspx") %>?Tipo=DSN&Format=1&Id=' + document.getElementById('<%= hdnIdShippingNotice.ClientID %>').value); }
+function findSalesOrder() {
+    document.getElementById('<%= hfdIdSalesOrder.ClientID %>').value = document.getElementById('<%= hfdIdSalesOrderItem.ClientID %>').value = '';
+    var order = document.getElementById('<%= txtSalesOrder.ClientID %>').value;
+    if (order) stPageMethod('GetIDSalesOrder', { SalesOrderNumber: order }, function (id) { document.getElementById('<%= hfdIdSalesOrder.ClientID %>').value = id; findSalesOrderLine(); });
+}
+function findSalesOrderLine() {
+    var item = document.getElementById('<%= hfdIdSalesOrderItem.ClientID %>'), idOrder = document.getElementById('<%= hfdIdSalesOrder.ClientID %>').value, line = document.getElementById('<%= txtLineNumber.ClientID %>').value;
+    item.value = document.getElementById('lblPartNumber').innerHTML = '';
+    if (!idOrder || !line) return;
+    $.ajax({ url: '<%= URLWebServiceSalesOrderItem %>', type: 'POST', contentType: 'application/json; charset=utf-8', dataType: 'json',
+        data: JSON.stringify({ numeroSalesOrder: '', idSaleOrder: idOrder, item: line }),
+        success: function (data) {
+            if (data.d.length > 0) item.value = data.d[0].ID;
+            ValidatorValidate(document.getElementById('<%= customtxtLineNumber.ClientID %>'), 'Detail');
+            if (!item.value) return;
+            stPageMethod('GetPartNumber', { idSalesOrderDetail: String(data.d[0].ID), idShippingNoticeDetail: '' }, function (part) {
+                var quantity = document.getElementById('<%= txtQuantityRequest.ClientID %>');
+                document.getElementById('lblPartNumber').textContent = (part[0] || '') + ' ' + (part[1] || '');
+                if (!quantity.value && parseFloat(part[3]) > 0) quantity.value = part[3];
+            });
+        } });
+}
+function evaluaHfdIDSO(source, args) { args.IsValid = document.getElementById('<%= hfdIdSalesOrderItem.ClientID %>').value != ''; }
 function insertShippingNoticeDetail() {
+    var line = document.getElementById('<%= customtxtLineNumber.ClientID %>'), args = { IsValid: true };
+    ValidatorValidate(line, 'Detail');
+    evaluaHfdIDSO(line, args);
+    if (!args.IsValid) return false;
     var value = function (id) { var e = document.getElementById(id); return e ? e.value : ''; };
     var skid = document.querySelector('#<%= radBXSSKID.ClientID %> input:checked');
     var fields = { Project: '<%= txtProject.ClientID %>', CustomerPO: '<%= txtCustomerPO.ClientID %>', CustomerInvoice: '<%= txtCustomsInvoice.ClientID %>',
@@ -224,6 +252,7 @@ function insertShippingNoticeDetail() {
     var record = ['SKID=' + encodeURIComponent(skid ? skid.value : 'False'), 'IdPackingListDetail='];
     for (var name in fields) record.push(name + '=' + encodeURIComponent(value(fields[name])));
     document.forms[0].elements['<%= grdResults.UniqueID %>'].value = 'insert|' + record.join('&');
+    return true;
 }
 function ValidarCaracteres(textBox, maxLength) { if (textBox.value.length > maxLength) textBox.value = textBox.value.substring(0, maxLength); }
 function openCreatedInvoiceFromShippingNotice(idInvoice) { stOpenWindow('Pag_AddSaleInvoice.aspx?MasterType=pop&IdInvoice=' + idInvoice, 860, 600); }
