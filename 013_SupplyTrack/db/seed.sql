@@ -241,8 +241,7 @@ INSERT IGNORE INTO GT_PartialShipment (IdPartialShipment, IdPrepedimento, Consec
   (902, 901, 2, 'TX-7H21B9', '3901600090102', '2026-01-15 07:30');
 INSERT IGNORE INTO Settings (IdCompany) VALUES (1);
 INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, StringVar1, Activo) VALUES
-  (240, 44, '240', 'Nuevo Laredo, Tamps.', 'Nuevo Laredo, Tamps.', '240', 1),
-  (800, 44, '800', 'Colombia, N.L.', 'Colombia, N.L.', '800', 1);
+  (240, 44, '240', 'Nuevo Laredo, Tamps.', 'Nuevo Laredo, Tamps.', '240', 1);
 INSERT IGNORE INTO GT_Patentes (IdPatente, Numero, Patente, Nombre) VALUES
   (3901, '3901', '3901', 'Agencia Aduanal Norte'), (3902, '3902', '3902', 'Agencia Aduanal Frontera');
 INSERT IGNORE INTO ST_ListDocument (IdListDocument, IdCompany, Folio, IdAduana, IdPatente, IdCarrier, CAAT, OperationType, ReleaseDate, Modulated, Login, ModifiedDate) VALUES
@@ -367,7 +366,6 @@ INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, De
   (6, 21, 'HER', 'Herramienta', 'Tooling', 'Herramienta', 'Tooling', NULL, 1),
   (7, 38, 'IMD', 'Importación definitiva', 'Definitive import', 'Importación definitiva', 'Definitive import', 'IMD', 1),
   (8, 38, 'ITE', 'Importación temporal', 'Temporary import', 'Importación temporal (IMMEX)', 'Temporary import (IMMEX)', 'ITE', 1),
-  (9, 44, '240', 'Nuevo Laredo', 'Nuevo Laredo', 'Aduana de Nuevo Laredo', 'Nuevo Laredo customs', '240', 1),
   (10, 44, '800', 'Colombia', 'Colombia', 'Aduana de Colombia, N.L.', 'Colombia, N.L. customs', '800', 1);
 
 -- The company's customs brokers' patents and the aduanas they clear at
@@ -375,7 +373,7 @@ INSERT IGNORE INTO GT_PATENTES (IdPatente, IdCompany, Numero, Nombre, RFC, Activ
   (1, 1, '3945', 'Agencia Aduanal del Norte', 'AAN900101AA1', 1),
   (2, 1, '1627', 'Despachos Aduanales Frontera', 'DAF900101BB2', 1);
 INSERT IGNORE INTO GT_PATENTESXENTIDAD (IdPatente, IdEntidad) VALUES (1, 1), (2, 1);
-INSERT IGNORE INTO GT_ADUANASXPATENTE (IdPatente, IdAduana) VALUES (1, 9), (1, 10), (2, 9);
+INSERT IGNORE INTO GT_ADUANASXPATENTE (IdPatente, IdAduana) VALUES (1, 240), (1, 10), (2, 240);
 
 -- Claves de pedimento
 INSERT IGNORE INTO GT_ClavesPedimento (IdClave, Clave) VALUES (1, 'A1'), (2, 'IN');
@@ -425,7 +423,7 @@ INSERT IGNORE INTO Line (IdLine, IdCompany, Number, Description) VALUES
 -- The company's locations and its inventory's storage locations
 INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Descripcion, Domicilio, Ciudad, Estado, CP, IdAduana, Activo) VALUES
   (1, 1, 'MTY01', 'Planta Monterrey', 'Av. Industrial 100, Monterrey, N.L.', 'Monterrey', 'Nuevo León', '64000', 10, 1),
-  (2, 1, 'NLD01', 'Almacén Nuevo Laredo', 'Carretera Nacional km 5, Nuevo Laredo, Tamps.', 'Nuevo Laredo', 'Tamaulipas', '88000', 9, 1);
+  (2, 1, 'NLD01', 'Almacén Nuevo Laredo', 'Carretera Nacional km 5, Nuevo Laredo, Tamps.', 'Nuevo Laredo', 'Tamaulipas', '88000', 240, 1);
 INSERT IGNORE INTO InventoryReport (IdInventoryReport, IdCompany, IdUbicacion, MaterialNumber, StorageLocation, Quantity, IsTargetInventoryRecord, Year, Month) VALUES
   (1, 1, 1, 'MP-1001', 'SL01', 100, 1, 2026, 1),
   (2, 1, 2, 'PT-2001', 'SL02', 40, 1, 2026, 1);

@@ -104,7 +104,7 @@ INSERT IGNORE INTO ModalidadCruce (IdModalidadCruce, Code, Descripcion, Descript
 INSERT IGNORE INTO StatusAVCML (IdStatusAVCML, Code, Description, Active) VALUES
   (1, 'NEWNS', 'Nuevo no enviado', 1), (2, 'MODNS', 'Modificado no enviado', 1), (3, 'SENTD', 'Enviado', 1),
   (4, 'DELTD', 'Eliminado', 1), (5, 'ERROR', 'Error', 1);
-UPDATE AVC SET IdAduana = 9, IdPatente = 1, IdRFCFirma = 401, IdModalidadCruce = 1, IdLastStatusAVCML = 3,
+UPDATE AVC SET IdAduana = 240, IdPatente = 1, IdRFCFirma = 401, IdModalidadCruce = 1, IdLastStatusAVCML = 3,
   IdLastStatusANAMAVC = -1, FechaVigencia = '2026-12-31', FastID = CONCAT('FAST', IdAVC)
 WHERE IdAVC IN (901, 902) AND IdAduana IS NULL;
 -- the customs brokers' patents of a consolidated load (AVC.IdPatente2, IdPatente3: Pag_AVC, ANAM's consolidacion_carga)
@@ -114,7 +114,7 @@ INSERT IGNORE INTO AVC (IdAVC, IdCompany, NumeroAVC, FechaEmision, ClaveAduana, 
   NumeroGafete, Contenedor, Candados, NumeroPedimento, CartaPorte, DatosAdicionales, ValidacionAgencia, IdAduana, IdPatente,
   IdRFCFirma, IdTipoDocumento, IdModalidadCruce, IdLastStatusANAMAVC, IdLastStatusAVCML, FastID, FechaVigencia) VALUES
   (903, 1, NULL, '2026-03-20 08:00', '240', '1', 'Pedimento', 'Vehicular', 'TAG903', 'GAF903', 'CAJA-903', 'C9', '6000901', 'CP-903',
-   '', NULL, 9, 1, 401, 1, 1, -1, 1, 'FAST903', '2026-12-31');
+   '', NULL, 240, 1, 401, 1, 1, -1, 1, 'FAST903', '2026-12-31');
 INSERT IGNORE INTO AVCDetalle (IdAVCDetail, IdAVC, IdPedimento, IdTypePedimentoAVC, NumPedimento, Patente, RFC, Consecutivo, Action) VALUES
   (901, 901, 901, 1, '6000901', '3901', 'SDE010101AB1', 1, 'A'),
   (902, 902, 902, 1, '6000902', '3901', 'SDE010101AB1', 1, 'A'),
@@ -330,8 +330,8 @@ INSERT IGNORE INTO GT_AduanasXPatente (IdPatente, IdAduana) VALUES (3901, 240);
 INSERT IGNORE INTO GT_EntidadesXPatente (IdEntidadesXPatente, IdPatente, IdEntidad, Activo) VALUES (3901, 3901, 9103, 1);
 INSERT IGNORE INTO ST_DODA (IdDoda, IdCompany, IntegrationNumber, TransactionNumber, IdRFCFirma, TransporteID, CAAT, FastID,
   NumeroGafeteUnico, OperationType, IdStatusML, IdStatusSAT, IdPatent, IdCustoms, IdSection, IdCarrier, NumeroPedimento, CreatedBy, FechaEmision) VALUES
-  (401, 1, 'IN2600000401', 'TX-DODA-401', 401, 'TX-4F52A1', 'CAAT902', 'FAST401', 'GAF401', 1, 2, 11, 1, 9, 9, 902, '6000901', 'admin', '2026-01-14'),
-  (402, 1, NULL, 'TX-DODA-402', 401, 'TX-7H21B9', 'CAAT902', 'FAST402', 'GAF402', 1, 1, NULL, 1, 9, 9, 902, '6000902', 'admin', '2026-02-12');
+  (401, 1, 'IN2600000401', 'TX-DODA-401', 401, 'TX-4F52A1', 'CAAT902', 'FAST401', 'GAF401', 1, 2, 11, 1, 240, 240, 902, '6000901', 'admin', '2026-01-14'),
+  (402, 1, NULL, 'TX-DODA-402', 401, 'TX-7H21B9', 'CAAT902', 'FAST402', 'GAF402', 1, 1, NULL, 1, 240, 240, 902, '6000902', 'admin', '2026-02-12');
 -- the new DODA 402's line: the whole pedimento 6000902, to add at the SAT (Pag_DODA's send); DODA 401's, 6000901, sent
 INSERT IGNORE INTO DODADetail (IdDODADetail, IdDODA, IdPrepedimento, PedimentNumber, Active, OperacionARealizar) VALUES (40201, 402, 902, '6000902', 1, 'A');
 INSERT IGNORE INTO DODADetail (IdDODADetail, IdDODA, IdPrepedimento, PedimentNumber, Active, OperacionARealizar, SentToSAT, SentLastOperationToSAT) VALUES

@@ -297,7 +297,7 @@ INSERT IGNORE INTO GT_Catalogos (IdCatalogo, IdDominio, Codigo, Nombre, Name, De
   (225, 3, 'F', 'Ferroviario', 'Rail', 'Transporte ferroviario', 'Rail freight');
 INSERT IGNORE INTO ST_DODA (IdDoda, IdCompany, TransactionNumber, IdRFCFirma, TransporteID, CAAT, FastID, NumeroGafeteUnico,
   OperationType, IdStatusML, IdPatent, IdCustoms, IdSection, IdCarrier, NumeroPedimento, CreatedBy, FechaEmision, IdTransportType) VALUES
-  (70701, 1, 'TX-DODA-70701', 401, 'TX-RAIL01', 'CAAT902', 'FAST70701', 'GAF70701', 1, 1, 1, 9, 9, 902, '6000101', 'admin', '2026-03-02', 225);
+  (70701, 1, 'TX-DODA-70701', 401, 'TX-RAIL01', 'CAAT902', 'FAST70701', 'GAF70701', 1, 1, 1, 240, 240, 902, '6000101', 'admin', '2026-03-02', 225);
 
 DELIMITER //
 -- clsPartes.ConsultarPartesFraccion (PartesFraccion): the company's parts with their fraction of the country (NULL:

@@ -212,7 +212,7 @@ DELIMITER ;
 UPDATE GT_CATALOGOS SET IdCatalogoP = 193 WHERE IdDominio = 44 AND IdCatalogoP IS NULL;
 INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, IdCatalogoP, Codigo, Nombre, Name, StringVar2, StringVar3, Activo) VALUES
   (20001, 47, 193, 'MXNLD', 'Puente Internacional II', 'International Bridge II', 'Tamaulipas', 'Nuevo Laredo', 1);
-INSERT IGNORE INTO GT_PuertosXAduana (IdAduana, IdPuerto) VALUES (9, 20001);
+INSERT IGNORE INTO GT_PuertosXAduana (IdAduana, IdPuerto) VALUES (240, 20001);
 INSERT IGNORE INTO GT_RelacionCatalogos (IdCatalogoP, IdCatalogoH) VALUES (20021, 193), (20021, 2), (20022, 193), (193, 20031), (193, 20032);
 
 -- The identifiers' country and kind (A applies to pedimento keys, as the customs profiles page asks for)

@@ -1636,9 +1636,9 @@ ALTER TABLE ST_OrdenCompra
   ADD COLUMN IF NOT EXISTS IdCauseSpotBuy INT NULL,
   ADD COLUMN IF NOT EXISTS IdProcessingFile INT NULL;
 
--- The ways to pay (domain 7) an order names
+-- The ways to pay (domain 7) an order names (a wire transfer: 2491, code 03, below)
 INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Activo) VALUES
-  (24611, 7, 'TRANSF', 'Transferencia', 'Wire transfer', 1), (24612, 7, 'CHEQUE', 'Cheque', 'Check', 1);
+  (24612, 7, 'CHEQUE', 'Cheque', 'Check', 1);
 
 DELIMITER //
 -- Upload of an Order file (layout NumeroOrden, TipoOperacion, TipoOrden, FechaOrden, FechaEntrega, FechaConfirmacion,

@@ -169,7 +169,7 @@ UPDATE Settings SET AlterInventoryWS = 1 WHERE IdCompany = 1;
 -- operation Exit, the customs broker's patent 1 (with its CURP) and customs office; the movement type as the catalogue's
 -- sequence (A new, B removal: 21-entities.sql)
 UPDATE Settings SET IdMovementNoticeType = 2103, MovementType = 'A', IdOperationTypeMovementNotice = 2102, IdPatentMovementNotice = 1,
-  IdCustomMovementNotice = 9 WHERE IdCompany = 1 AND IdMovementNoticeType IS NULL;
+  IdCustomMovementNotice = 240 WHERE IdCompany = 1 AND IdMovementNoticeType IS NULL;
 UPDATE Settings SET MovementType = IF(MovementType = '2', 'B', 'A') WHERE MovementType IN ('1', '2');
 UPDATE GT_Patentes SET CURP = 'GOAM800101HNLRRN09' WHERE IdPatente = 1 AND CURP IS NULL;
 INSERT INTO ST_WebService (WebServiceName, Name, Xsd, Xslt, DisplayName, Active) SELECT 'MovementNotice', 'MovementNotice', '', '', 'Avisos de movimiento', 1 FROM DUAL

@@ -209,7 +209,7 @@ namespace SupplyTrack.WEB.Public
                 String Hash;
                 System.Data.SqlClient.SqlParameter[] Parametros = new System.Data.SqlClient.SqlParameter[1];
                 Parametros[0] = new System.Data.SqlClient.SqlParameter("@login", user);
-                System.Data.SqlClient.SqlDataReader DataReader = Microsoft.ApplicationBlocks.Data.SqlHelper.ExecuteReader(SqlConn, CommandType.StoredProcedure, "GT_CheckPassword", Parametros);
+                System.Data.DataTableReader DataReader = Microsoft.ApplicationBlocks.Data.SqlHelper.ExecuteDataset(ApplicationSettings.ConnectionString, CommandType.StoredProcedure, "GT_CheckPassword", Parametros).CreateDataReader();
                 DataReader.Read();
                 if (DataReader.HasRows)
                 {

@@ -195,8 +195,8 @@ namespace SupplyTrack.WEB.Public
             {
                 string passwordAsignado;
 
-                SqlDataReader data = SqlHelper.ExecuteReader(conn, CommandType.StoredProcedure, "GT_CheckPassword",
-                                     new SqlParameter("@login", user));
+                DataTableReader data = SqlHelper.ExecuteDataset(ApplicationSettings.ConnectionString, CommandType.StoredProcedure, "GT_CheckPassword",
+                                     new SqlParameter("@login", user)).CreateDataReader();
 
                 data.Read();
 
