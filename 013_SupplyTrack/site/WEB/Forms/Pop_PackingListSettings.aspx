@@ -10,7 +10,7 @@
             __doPostBack(reloadControlId, '');
         }
     </script>
-    <asp:UpdatePanel ID="udpPage" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpPage" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="lblTitulo" runat="server"></div>
     <input type="button" id="btnClose" value="Close" runat="server" />
     <asp:Label ID="lblPackingListNumber" runat="server" />
