@@ -989,6 +989,11 @@ ALTER TABLE ST_AttachedFile ADD COLUMN IF NOT EXISTS NumeroOperacion VARCHAR(50)
   ADD COLUMN IF NOT EXISTS TipoDigitalizacionVUCEM VARCHAR(20) NULL, ADD COLUMN IF NOT EXISTS CadenaOriginal TEXT NULL;
 -- An attachment type's VUCEM document type (digitalisation) and the prefix of the names of the files generated of it
 ALTER TABLE ST_AttachmentType ADD COLUMN IF NOT EXISTS IdTipoDocumentoVUCEM INT NULL, ADD COLUMN IF NOT EXISTS Prefix VARCHAR(20) NULL;
+-- the VUCEM document type of each type Pag_DocumentManager offers (SelectAttachmentsByDocument of its documents), which its
+-- Digitalizar sends (without one: "El tipo de documento no es válido."); VUCEM's catalogue is not in the project, the ids
+-- are chosen, one a kind: payment request and confirmation, value manifest, signed purchase order, image, sales order
+UPDATE ST_AttachmentType SET IdTipoDocumentoVUCEM = CASE IdAttachmentType WHEN 76 THEN 1 WHEN 77 THEN 2 WHEN 6801 THEN 3
+  WHEN 12201 THEN 4 WHEN 12202 THEN 5 WHEN 12203 THEN 6 END WHERE IdAttachmentType IN (76, 77, 6801, 12201, 12202, 12203);
 -- The VUCEM digitalisation of an attached file (DigitalizationFilesDAL): the request and response XML, and the file's pedimento
 CREATE TABLE IF NOT EXISTS ST_DigitalizationFiles (
   IdDigitalizationFiles INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
