@@ -121,9 +121,9 @@ INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Desc
   (1201, 901, 'CLN01', 'Planta Cliente Norte', 'Av. Constitución 500', 'Monterrey', 'Nuevo León', '64000', 1);
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, IdCliente, FechaFactura, Tipo, Activo, Compra,
   IdProveedor, IdUbicacionProveedor, IdUbicacionCliente, IdUbicacion, IdEntidadDestino, IdUbicacionCompania, IdIncoterm,
-  FactorMoneda, TipoCambio, IndicadorEstado, ModoCreacion, Login, Subtotal, Impuestos, Total, ValorDolar) VALUES
-  (1201, 'FV-1201', 1, 1902, 0, 901, '2026-03-05', 'V', 1, 0, 901, 1201, 1201, 1201, 901, 1, 27542, 1, 17.5, 'O', 'F', 'admin', 1000, 0, 1000, 1000),
-  (1202, 'FV-1202', 1, 1901, 0, 901, '2026-03-06', 'V', 1, 0, 901, 1201, 1201, 1201, 901, 1, 27542, 0.058, 1, 'O', 'F', 'admin', 5000, 800, 5800, 336.4);
+  FactorMoneda, TipoCambio, IndicadorEstado, ModoCreacion, Login, Subtotal, Impuestos, Total, ValorDolar, IdFormaPago) VALUES
+  (1201, 'FV-1201', 1, 1902, 0, 901, '2026-03-05', 'V', 1, 0, 901, 1201, 1201, 1201, 901, 1, 27542, 1, 17.5, 'O', 'F', 'admin', 1000, 0, 1000, 1000, 27541),
+  (1202, 'FV-1202', 1, 1901, 0, 901, '2026-03-06', 'V', 1, 0, 901, 1201, 1201, 1201, 901, 1, 27542, 0.058, 1, 'O', 'F', 'admin', 5000, 800, 5800, 336.4, 27541);
 
 -- What a sale invoice keeps in Factura besides what the other invoice pages keep: payment terms and bank, contract,
 -- estimated payment date, who made it, delivery number, temporary and miscellaneous invoices, its shipping notice,

@@ -579,9 +579,9 @@ INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Fech
   (52801, 'SRV-52801', 1, 1902, '2026-12-02', 'S', 1, 9001, 1, 1, 1, 800, 800, 128, 928, 928, 1, 'admin', 9001, 1);
 -- Invoices.asmx SelectInvoiceRelationForAdenda (Pag_Adenda): two sales invoices of customer 901 in the invoice relation REL-52801
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, FechaFactura, Tipo, Compra, IdCliente, TipoCambio, FactorMoneda,
-  Subtotal, Total, NumeroRelacionFacturas, Login, IdUbicacionProveedor, IdUbicacionCliente, IdIncoterm, IdFormaPago) VALUES
-  (52802, 'FV-52802', 1, 1902, '2026-12-03', 'V', 0, 901, 1, 1, 500, 580, 'REL-52801', 'admin', 1, 1201, 27542, 27541),
-  (52803, 'FV-52803', 1, 1902, '2026-12-03', 'V', 0, 901, 1, 1, 700, 812, 'REL-52801', 'admin', 1, 1201, 27542, 27541);
+  Subtotal, Total, NumeroRelacionFacturas, Login, IdUbicacionProveedor, IdUbicacionCliente, IdIncoterm, IdFormaPago, IdUbicacionCompania, IdUbicacion) VALUES
+  (52802, 'FV-52802', 1, 1902, '2026-12-03', 'V', 0, 901, 1, 1, 500, 580, 'REL-52801', 'admin', 1, 1201, 27542, 27541, 1, 1201),
+  (52803, 'FV-52803', 1, 1902, '2026-12-03', 'V', 0, 901, 1, 1, 700, 812, 'REL-52801', 'admin', 1, 1201, 27542, 27541, 1, 1201);
 -- Catalogos.asmx GetConversionFactor: purchase order OC-52801 of supplier 901 with a line of part 70703 (the supplier's part
 -- 70701), whose pieces weigh 0.0125 kg each from that supplier
 INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdProveedor, FechaOrden, IdMoneda) VALUES (52801, 1, 'OC-52801', 'P', 901, '2026-12-01', 1902);

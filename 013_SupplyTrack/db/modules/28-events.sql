@@ -108,9 +108,9 @@ INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, C
 -- whose line it edits to a net weight other than its quantity in kilograms (ExceptionNetWeightPurchaseInvoiceDetail,
 -- ExceptionNetWeigthSaleInvoiceDetail): the purchase invoice's line 53303, the sales invoice's line 53302
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, Compra, IdProveedor, IdUbicacionProveedor, IdCliente,
-  IdUbicacionCliente, IdUbicacion, FechaFactura, Tipo, Login) VALUES
-  (53301, 'FC-53301', 1, 1902, 0, 1, 9001, 9001, 1, 1, 1, '2026-12-01', 'C', 'admin'),
-  (53302, 'FV-53302', 1, 1902, 0, 0, 901, 1201, 901, 1201, 1, '2026-12-01', 'C', 'admin');
+  IdUbicacionCliente, IdUbicacion, FechaFactura, Tipo, Login, IdUbicacionCompania, IdIncoterm, IdFormaPago) VALUES
+  (53301, 'FC-53301', 1, 1902, 0, 1, 9001, 9001, 1, 1, 1, '2026-12-01', 'C', 'admin', NULL, NULL, NULL),
+  (53302, 'FV-53302', 1, 1902, 0, 0, 901, 1201, 901, 1201, 1, '2026-12-01', 'C', 'admin', 1, 27542, 27541);
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, PrecioUnitario, Importe, Total, Descripcion) VALUES
   (53302, 53302, 10, 902, 100, 2.5, 250, 250, 'Tornillo hexagonal 1/4'),
   (53303, 53301, 10, 902, 100, 2.5, 250, 250, 'Tornillo hexagonal 1/4');
@@ -1989,8 +1989,8 @@ INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, I
   (54600, 54600, 10, 54100, 10, 10, 102, 102, 100);
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, IdCliente, FechaFactura, Tipo, Activo, Compra,
   IdProveedor, IdUbicacionProveedor, IdUbicacionCliente, IdUbicacion, IdEntidadDestino, IdUbicacionCompania, IdIncoterm,
-  FactorMoneda, TipoCambio, IndicadorEstado, ModoCreacion, Login, Subtotal, Impuestos, Total, ValorDolar) VALUES
-  (54601, 'FV-54601', 1, 1902, 0, 901, '2026-12-08', 'V', 1, 0, 901, 1201, 1201, 1201, 901, 1, 27542, 1, 17.5, 'O', 'F', 'admin', 0, 0, 0, 0);
+  FactorMoneda, TipoCambio, IndicadorEstado, ModoCreacion, Login, Subtotal, Impuestos, Total, ValorDolar, IdFormaPago) VALUES
+  (54601, 'FV-54601', 1, 1902, 0, 901, '2026-12-08', 'V', 1, 0, 901, 1201, 1201, 1201, 901, 1, 27542, 1, 17.5, 'O', 'F', 'admin', 0, 0, 0, 0, 27541);
 -- FAC-54602, an open purchase invoice of supplier 9001 without lines, to which Pag_AddPurchaseInvoice's item grid adds
 -- the line of purchase order OC-54600 for the hazardous part HZ-54100 (PartModelHazmatPurchaseInvoice)
 INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdProveedor, FechaOrden, Abierta, Activo, IdMoneda) VALUES

@@ -540,7 +540,9 @@
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgCloseInvoiceWithoutUMT" runat="server">
     <div id="div2" runat="server"></div>
-    <asp:Label ID="Label1" runat="server" />
+    <asp:Label ID="Label1" runat="server" Text="<%$ Resources:SupplyTrack, CloseInvoiceWithoutUMT %>" />
+    <asp:Button ID="btnCloseInvoiceWithoutUMT" runat="server" Text="<%$ Resources:SupplyTrack, Yes %>" CausesValidation="false" OnClientClick="__doPostBack('CloseInvoice', stControl('hdnInvoiceId').value); return false;" />
+    <asp:Button ID="btnCancelCloseInvoiceWithoutUMT" runat="server" Text="<%$ Resources:SupplyTrack, No %>" CausesValidation="false" OnClientClick="dlgCloseInvoiceWithoutUMT.Close(); return false;" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgUpdateInvoicesTipoCambio" runat="server">
     <div id="div1" runat="server"></div>

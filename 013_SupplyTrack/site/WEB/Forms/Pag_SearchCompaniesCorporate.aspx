@@ -14,7 +14,7 @@
     <asp:Label ID="lblCompanyName" runat="server" />
     Company name <asp:TextBox ID="txtCompanyName" runat="server" />
     <asp:Label ID="lblActive" runat="server" />
-    Active <asp:CheckBox ID="chkActive" runat="server" />
+    Active <asp:CheckBox ID="chkActive" runat="server" Checked="true" />
     <asp:Label ID="lblExceptions" runat="server" />
     <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnBuscar_OnClick" />
     <asp:GridView ID="grdCorporateResult" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnRowCommand="grdCorporateResult_ItemCommand" OnPageIndexChanging="OnPageIndexChanging">

@@ -51,10 +51,10 @@
     <asp:TextBox ID="txtSupplierPartNumber" runat="server" />
     <webc:DropDownListEx ID="cmbService" runat="server" />
     Service number <asp:TextBox ID="txtServiceNumber" runat="server" />
-    <input type="radio" id="RadioInvoiceStateAll" runat="server" name="RadioInvoiceState" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, All %>" />
-    <input type="radio" id="RadioInvoiceStateActive" runat="server" name="RadioInvoiceState" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" />
-    <input type="radio" id="RadioInvoiceStateClosed" runat="server" name="RadioInvoiceState" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Closed %>" />
-    <input type="radio" id="RadioInvoiceStateCanceled" runat="server" name="RadioInvoiceState" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Canceled %>" />
+    <input type="radio" id="RadioInvoiceStateAll" runat="server" name="RadioInvoiceState" checked="true" onclick="stControl('HiddenFieldInvoiceState').value = ''" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, All %>" />
+    <input type="radio" id="RadioInvoiceStateActive" runat="server" name="RadioInvoiceState" onclick="stControl('HiddenFieldInvoiceState').value = 'O'" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" />
+    <input type="radio" id="RadioInvoiceStateClosed" runat="server" name="RadioInvoiceState" onclick="stControl('HiddenFieldInvoiceState').value = 'F'" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Closed %>" />
+    <input type="radio" id="RadioInvoiceStateCanceled" runat="server" name="RadioInvoiceState" onclick="stControl('HiddenFieldInvoiceState').value = 'C'" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Canceled %>" />
     <asp:HiddenField ID="HiddenFieldInvoiceState" runat="server" />
     <asp:Label ID="lblActive" runat="server" />
     Active <asp:CheckBox ID="chkActive" runat="server" Checked="true" />

@@ -6,7 +6,7 @@
     <asp:ScriptManager ID="sm" runat="server" />
     <input type="button" id="btnClose" value="Close" runat="server" />
     <asp:UpdatePanel ID="udpFields" runat="server" OnLoad="udpFields_Load"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    Activo <asp:CheckBox ID="chkActivo" runat="server" />
+    Activo <asp:CheckBox ID="chkActivo" runat="server" Checked="true" />
     <table><tr id="tdProveedor" runat="server"><td></td></tr></table>
     <asp:Label ID="lblProveedorCliente" runat="server" />
     <input type="hidden" id="txtIdProveedorCliente" runat="server" />
