@@ -2,7 +2,7 @@
 // Accesos and a user of that profile then finds its menu option and opens the page (before, the no-access page); a
 // stored user edited in Accesos takes the new description and language (before, refused as a duplicate email); a
 // recipient already in a distribution list is refused with the page's own message; a user changes his password and
-// signs in with the new one.
+// signs in with the new one; SignInG signs the seeded user in by his password and refuses a wrong one.
 using System.Collections.Generic;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
@@ -162,6 +162,22 @@ namespace SupplyTrack.Tests.Modules
             var confirm = System.Text.RegularExpressions.Regex.Match(admin.Html, "confirm\\('[^']*'\\);if \\(Respuesta==true\\)__doPostBack\\('Eliminar','(\\d+)'\\)");
             Assert.True(confirm.Success, "the X asks its confirm");
             admin.Post(new Dictionary<string, string> { { "__EVENTARGUMENT", confirm.Groups[1].Value } }, "Eliminar");
+        }
+
+        [Fact]
+        public void SignInGSignsTheSeededUserInAndRefusesAWrongHash()
+        {
+            // SignInG hashes the password typed with the user's salt and checks it against GT_CheckPassword
+            var refused = new SiteClient(site, "nobody", "x");
+            refused.Get("/WEB/Public/SignInG.aspx?company=1&login=admin&hash=wrongpassword&auto=true");
+            Assert.Contains("Invalid Credentials", refused.Html);
+            refused.Get("/Formas/Bienvenida.aspx");
+            Assert.Contains("SignIn.aspx", refused.Url);
+            var user = new SiteClient(site, "nobody", "x");
+            user.Get("/WEB/Public/SignInG.aspx?company=1&login=admin&hash=supplytrack&auto=true");
+            Assert.Contains("Bienvenida.aspx", user.Url);
+            user.Get("/Formas/Bienvenida.aspx");
+            Assert.DoesNotContain("SignIn.aspx", user.Url);
         }
     }
 }

@@ -7,7 +7,8 @@
 // items grid is stored with its order link and listed again when the invoice is opened; the sale invoices whose CFDI is
 // loaded are found on Pag_SearchSaleInvoiceCFDI by their number and by their dates; on Pag_SaleCarrierSelection the
 // lines of the open cargo releases are listed by the cargo release typed, all with none, and only authorized ones when asked;
-// a deliver-to location picked on a sale invoice is stored, shown when the invoice is opened again and kept by a second Aplicar.
+// a deliver-to location picked on a sale invoice is stored, shown when the invoice is opened again and kept by a second Aplicar;
+// Pag_SearchSaleInvoice finds active invoices as it opens and only the closed ones when Closed is picked.
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using MySqlConnector;
@@ -212,6 +213,23 @@ namespace SupplyTrack.Tests.Modules
             // applied again with nothing changed in the box: the location stays
             c.Post(new Dictionary<string, string> { { "btnApply", "OK" } });
             Assert.Equal(1201, System.Convert.ToInt32(Scalar("SELECT IdDeliverTo FROM Factura WHERE IdFactura = " + id)));
+        }
+
+        [Fact]
+        public void TheSaleInvoiceSearchFindsActiveInvoicesAndTheStatePicked()
+        {
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_SearchSaleInvoice.aspx");
+            // the Active box opens ticked, so FV-53302 (active) is found by its number
+            Assert.Matches("<input[^>]*id=\"ctl00_ContentPlaceHolder1_chkActive\"[^>]*checked", c.Html);
+            c.Post(new Dictionary<string, string> { { "txtInvoiceNumber", "FV-53302" }, { "btnSearch", "Search" } });
+            Assert.Contains("FV-53302", c.Html);
+            // the Closed radio writes F into the hidden field the code reads: of FV-54100, FV-54401 and FV-54601 only the closed FV-54401
+            Assert.Matches("id=\"ctl00_ContentPlaceHolder1_RadioInvoiceStateClosed\"[^>]*onclick=\"stControl\\(&#39;HiddenFieldInvoiceState&#39;\\).value = &#39;F&#39;\"", c.Html);
+            c.Post(new Dictionary<string, string> { { "txtInvoiceNumber", "FV-54" }, { "HiddenFieldInvoiceState", "F" }, { "btnSearch", "Search" } });
+            Assert.Contains("FV-54401", c.Html);
+            Assert.DoesNotContain("FV-54100", c.Html);
+            Assert.DoesNotContain("FV-54601", c.Html);
         }
     }
 }

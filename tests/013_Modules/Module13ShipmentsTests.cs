@@ -7,6 +7,7 @@
 // a partial shipment deleted in Pop_PartialShipments is gone with its items (the search page shown), while one sent to
 // its customs broker (an ITN process kept) is not deleted.
 // Pag_SearchShipping_Notice by a sales order picked from its lookup lists only the notice whose lines carry the order.
+// A line added to a shipping notice by its sales order line stores the order, part and line number.
 using System.Collections.Generic;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
@@ -219,5 +220,22 @@ namespace SupplyTrack.Tests.Modules
             Assert.DoesNotContain(">0000054600</a>", c.Html);
         }
 
+
+        [Fact]
+        public void ALineAddedToAShippingNoticeStoresItsOrderPartAndLine()
+        {
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_AddShippingNotice.aspx?IdShippingNotice=2");
+            // Add detail looks the typed order and line up (GetIDSalesOrder, the order's lines, GetPartNumber) and evaluaHfdIDSO
+            // asks for the line found before Update posts the grid's record with it: SO-10811's line 2 (10812, part 902)
+            Assert.Contains("stPageMethod('GetIDSalesOrder'", c.Html);
+            Assert.Contains("function evaluaHfdIDSO(", c.Html);
+            c.Post(new Dictionary<string, string> { { "grdResults", "insert|SKID=False&IdPackingListDetail=&Project=&CustomerPO=&CustomerInvoice="
+                + "&IdSalesOrderDetail=10812&CarriersShippingInstructions=&TrackingNumber=TRK-T13-SND&Comments=&PackagePercentWeight="
+                + "&QuantityShipped=100&QuantityOfBundles=&SKIDNumber=&QuantityBoxesPerSKID=&QuantityPiecesPerBox=&WeightPerBox=&TotalWeight="
+                + "&SKIDHeight=&SKIDLength=&SKIDWidth=&QuantityRequest=120&PackingListNumber=" } });
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_ShippingNoticeDetail WHERE TrackingNumber = 'TRK-T13-SND'"
+                + " AND IdShippingNotice = 2 AND IdSalesOrder = 10811 AND IdSalesOrderDetail = 10812 AND IdParte = 902 AND LineNumber = 2")));
+        }
     }
 }

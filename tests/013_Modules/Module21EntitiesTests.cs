@@ -285,11 +285,11 @@ namespace SupplyTrack.Tests.Modules
             foreach (Match m in Regex.Matches(html, "<input type=\"hidden\" name=\"(__V[^\"]+|__EVENTVALIDATION)\" id=\"[^\"]*\" value=\"([^\"]*)\""))
                 form.Append(WebUtility.UrlEncode(m.Groups[1].Value) + "=" + WebUtility.UrlEncode(WebUtility.HtmlDecode(m.Groups[2].Value)) + "&");
             foreach (Match m in Regex.Matches(html, "name=\"([^\"]*\\$ddlCustoms)\""))
-                form.Append(WebUtility.UrlEncode(m.Groups[1].Value) + "=9&");
+                form.Append(WebUtility.UrlEncode(m.Groups[1].Value) + "=240&");
             form.Append(WebUtility.UrlEncode(Regex.Match(html, "name=\"([^\"]*\\$btnApplyMsg)\"").Groups[1].Value) + "=x");
             SendForm(cookies, page, form.ToString(), "application/x-www-form-urlencoded");
             Assert.Equal("2/2", Scalar("SELECT CONCAT(COUNT(DISTINCT n.IdMovementNotice), '/', COUNT(d.IdMovementNoticeDetail)) FROM ST_MovementNotice n" +
-                " JOIN ST_MovementNoticeDetail d ON d.IdMovementNotice = n.IdMovementNotice WHERE n.Folio LIKE 'AT-T21-%' AND n.IdCustoms = 9"));
+                " JOIN ST_MovementNoticeDetail d ON d.IdMovementNotice = n.IdMovementNotice WHERE n.Folio LIKE 'AT-T21-%' AND n.IdCustoms = 240"));
             Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_MovementNotice n JOIN GT_UBICACIONES o ON o.IdUbicacion = n.IdOriginLocation" +
                 " JOIN GT_UBICACIONES t ON t.IdUbicacion = n.IdDestinationLocation WHERE n.Folio = 'AT-T21-01' AND o.NumeroUbicacion = 'MTY01'" +
                 " AND t.NumeroUbicacion = 'NLD01' AND DATE(n.MovementDate) = '2026-03-01'")));
