@@ -286,11 +286,11 @@ INSERT IGNORE INTO ST_Insurance (IdInsurance, IdCompany, InsuranceNumber, Descri
 INSERT IGNORE INTO ST_PickupRequest (IdPickupRequest, IdCompany, Date, Login, IdSupplier, IdCarrier, SpecialInstructions, Sent, Active) VALUES
   (9101, 1, '2026-01-27', 'admin', 9101, 9101, 'Recolectar en andén 3', 1, 1),
   (9102, 1, '2026-02-22', 'admin', 9101, 9101, NULL, 0, 1);
-INSERT IGNORE INTO GT_Patentes (IdPatente, Numero, Nombre, CURP, RFC, Tipo, IdPais, Pais, Activo) VALUES
-  (9101, '3420', 'Juan Pérez Garza', 'PEGJ700101HNLRRN09', 'PEGJ700101AB1', '1', 193, 'México', 1),
-  (9102, '3945', 'María López Treviño', 'LOTM750202MNLPRR01', 'LOTM750202CD2', '1', 193, 'México', 1);
+-- (one row a patent number: 3420 is 9101, also the company's; 3945 is seed.sql's 1, below)
+INSERT IGNORE INTO GT_Patentes (IdPatente, IdCompany, Numero, Nombre, CURP, RFC, Tipo, IdPais, Pais, Activo) VALUES
+  (9101, 1, '3420', 'Juan Pérez Garza', 'PEGJ700101HNLRRN09', 'PEGJ700101AB1', '1', 193, 'México', 1);
 INSERT IGNORE INTO GT_EntidadesXPatente (IdEntidadesXPatente, IdPatente, IdEntidad, Activo) VALUES
-  (9101, 9101, 9103, 1), (9102, 9102, 9103, 1);
+  (9101, 9101, 9103, 1), (9102, 1, 9103, 1);
 INSERT IGNORE INTO ST_PrePackingList (IdPrePackingList, IdCompany, PrePackingListNumber, IdSupplier, CreationDate, Closed) VALUES
   (9101, 1, 'PPL-9101', 9101, '2026-01-23', 0),
   (9102, 1, 'PPL-9102', 9101, '2026-02-18', 1);
@@ -522,7 +522,6 @@ INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Ac
   (101, 5, 'MTR', 'Metro', 'Meter', 1),
   (102, 5, 'PZA', 'Pieza', 'Piece', 1);
 INSERT IGNORE INTO GT_Patentes (IdPatente, IdCompany, IdEntidad, Numero, Nombre, Activo) VALUES
-  (3, 1, NULL, '3420', 'Agencia Aduanal del Norte', 1),
   (4, 1, NULL, '1234', 'Agencia Aduanal del Golfo', 1);
 INSERT IGNORE INTO Tipo_ReporteSaldo (IdTipoReporteSaldos, Codigo, Descripcion, Cultura) VALUES
   (1, 'S', 'Con saldo', 'es-MX'), (2, 'T', 'Todos', 'es-MX'), (3, 'S', 'With balance', 'en-US'), (4, 'T', 'All', 'en-US');

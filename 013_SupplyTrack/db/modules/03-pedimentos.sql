@@ -1165,13 +1165,10 @@ CREATE TABLE IF NOT EXISTS GT_RFCFacturacionXAduana (
 INSERT IGNORE INTO GT_RFCFacturacionXAduana (IdRFCFacturacionXAduana, IdEntidad, IdEntidadesXPatente, RFCFacturacion, IdCompania) VALUES
   (10301, 9103, NULL, 'AAF010101AB1', 1),
   (10302, NULL, 9101, 'PEGJ700101AB1', 1);
--- Patent 3420 of the seeded customs broker clears at Nuevo Laredo (240), where the seeded pedimentos are
+-- Patent 3420 of the seeded customs broker, also the company's (Pag_ReporteRemesas' patents), clears at Nuevo Laredo
+-- (240), where the seeded pedimentos are; patent 3901, whose pedimentos the company holds, is one of the company's
 INSERT INTO GT_ADUANASXPATENTE (IdPatente, IdAduana)
   SELECT 9101, 240 FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM GT_ADUANASXPATENTE WHERE IdPatente = 9101 AND IdAduana = 240);
--- and so does the company's patent 3420 (Pag_ReporteRemesas' patents); patent 3901, whose pedimentos the company holds,
--- is one of the company's
-INSERT INTO GT_ADUANASXPATENTE (IdPatente, IdAduana)
-  SELECT 3, 240 FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM GT_ADUANASXPATENTE WHERE IdPatente = 3 AND IdAduana = 240);
 UPDATE GT_PATENTES SET IdCompany = 1 WHERE IdPatente = 3901 AND IdCompany IS NULL;
 -- The pedimento numbers a patent's DML hands out (NumeroPedimentoDMLDAL): NumeroPedimentoUsado marks the number of a
 -- stored pedimento as used
