@@ -10,7 +10,8 @@
 // - the postbacks the page's own script raises and no fragment handles: EliminarPrepedimento (the delete button, after
 //   its confirm) runs EliminarPrepedimento, ConsultarIncrementables (Incrementables.aspx on closing) ConsultarIncrementables,
 //   CloseRemesa (the remittances' Close remesa button) CloseRemesa, OpenRemesas (the Open remesas button, after its confirm
-//   AreYouSureOpenRemesas) OpenRemesas;
+//   AreYouSureOpenRemesas) OpenRemesas, OpenPedimento (the Open pedimento button, after its confirm AreYouSureOpenPedimento)
+//   OpenPedimento;
 // - first load: the keys above from the query string (ConsultarPrepedimentos opens Prepedimento.aspx?IdTipoOperacion=N
 //   &Consolidado=0|1&Nuevo=1 for a new one, ?IdPrepedimento=N&IdTipoOperacion=N for a stored one); for a new one the
 //   session's last pedimento (IdPrepedimentoSession, which btnAplicarEncabezado_Click would update) is forgotten; the
@@ -36,6 +37,7 @@ namespace SupplyTrack.Formas
         {
             Cultura();
             btnOpenRemesas.OnClientClick = "if (confirm('" + System.Web.HttpUtility.JavaScriptStringEncode(Resources.SupplyTrack.AreYouSureOpenRemesas) + "')) __doPostBack('OpenRemesas', ''); return false;";
+            btnOpenPedimento.OnClientClick = "if (confirm('" + System.Web.HttpUtility.JavaScriptStringEncode(Resources.SupplyTrack.AreYouSureOpenPedimento) + "')) __doPostBack('OpenPedimento', ''); return false;";
             if (IsPostBack)
             {
                 // the invoice (traffic) picked in ConsultarFacturasSinPrepedimento (ConsultarTraficosSinPrepedimento), which
@@ -61,6 +63,8 @@ namespace SupplyTrack.Formas
                     CloseRemesa();
                 else if (Request.Params[postEventSourceID] == "OpenRemesas")
                     OpenRemesas();
+                else if (Request.Params[postEventSourceID] == "OpenPedimento")
+                    OpenPedimento();
                 return;
             }
 
@@ -113,6 +117,17 @@ namespace SupplyTrack.Formas
             MELTEMEX.SupplyTrack.Clases.clsPrepedimento.OpenRemesas(SupplyTrack.Tools.ApplicationSettings.ConnectionString, id);
             btnCloseRemesa.Enabled = btnAddInvoice.Enabled = btnSTCBRemesas.Enabled = btnNewRemesa.Enabled = true;
             CargaPedimentoConRemesas();
+        }
+
+        // the pedimento Close pedimento closed opens again (PedimentoBLL.ReOpen: no longer closed, reopened, logged, the
+        // ImportExportFormOpened event), and its form is shown again as a stored pedimento opens
+        private void OpenPedimento()
+        {
+            int id;
+            if (!int.TryParse(txtIdPrepedimento.Value, out id))
+                return;
+            new SupplyTrack.BLL.PedimentoBLL(getLoginInfo()).ReOpen(id);
+            RedirectToPrepedimentoForm(id, IdTipoOperacion, false);
         }
     }
 }
