@@ -131,8 +131,8 @@ INSERT IGNORE INTO ST_Destruction (IdDestruction, IdCompany, Folio, Date, `User`
 
 -- Two export invoices of gabinetes GM-1 (model 903, whose bill of materials takes MP-901 and MP-902) to discharge
 -- against the temporary import pedimentos 901 and 902 of the seed
-INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, IdCliente, FechaFactura, Tipo, IdUbicacionProveedor, IdUbicacionCliente) VALUES
-  (601, 'EXP-601', 1, 1902, 1, 901, '2026-03-25', 'V', 1, 1201), (602, 'EXP-602', 1, 1902, 1, 901, '2026-03-27', 'V', 1, 1201);
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, IdCliente, FechaFactura, Tipo, Compra, IdUbicacionProveedor, IdUbicacionCliente) VALUES
+  (601, 'EXP-601', 1, 1902, 1, 901, '2026-03-25', 'V', 0, 1, 1201), (602, 'EXP-602', 1, 1902, 1, 901, '2026-03-27', 'V', 0, 1, 1201);
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, IdUMC) VALUES
   (601, 601, 1, 903, 10, 102), (602, 602, 1, 903, 4, 102);
 -- The destruction DES-602 takes the second invoice (its print lists it)
@@ -333,9 +333,9 @@ INSERT IGNORE INTO GT_DetallePrepedimento (IdDetallePrepedimento, IdPrepedimento
   (603, 603, 1, 'NAC-603', '2026-03-20', 901, 'Lámina de acero rolada en frío', '72091601', 10.6, 10.6, 10.6, 2.5, 26.5, 503.5, 504, NULL, NULL, NULL, NULL, 0),
   (604, 603, 2, 'NAC-603', '2026-03-20', 902, 'Tornillo hexagonal 1/4', '73181501', 50, 0.125, 50, 0.1, 5, 95, 95, NULL, NULL, NULL, NULL, 0);
 INSERT IGNORE INTO FacturaXPedimento (IdFacturaXPrepedimento, IdFactura, IdPrepedimento) VALUES (604, 602, 604);
-INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, IdCliente, FechaFactura, Tipo, Discharged, FinalDestinationType,
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, IdCliente, FechaFactura, Tipo, Compra, Discharged, FinalDestinationType,
   IdUbicacionProveedor, IdUbicacionCliente) VALUES
-  (603, 'NAC-603', 1, 1902, 1, 901, '2026-03-20', 'V', 1, 'N', 1, 1201);
+  (603, 'NAC-603', 1, 1902, 1, 901, '2026-03-20', 'V', 0, 1, 'N', 1, 1201);
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, IdUMC, CantidadActual) VALUES
   (603, 603, 1, 903, 4, 102, 0);
 INSERT IGNORE INTO ResultDischarge (IdRow, IdCompany, IdInputCustomsForm, IdInputCustomsFormDetail, IdOutputCustomer,
@@ -490,7 +490,7 @@ DELIMITER ;
 
 DELIMITER //
 -- clsRecepcionUbicacion.ConsultarSubmaquilaReport (Pag_SubMaquilaReport's report, the SubMaquila.rpt): what was received
--- of the part from the supplier (its invoice's supplier), at the storehouse (-1: any), under the IMMEX program given
+-- of the part (-1: any) from the supplier (its invoice's supplier), at the storehouse (-1: any), under the IMMEX program given
 CREATE OR REPLACE PROCEDURE ST_ConsultarSubmaquilaReport(IN IdParte INT, IN IdProveedor INT, IN IdAlmacen INT, IN NumeroIMMEX VARCHAR(50))
 BEGIN
   SELECT NumeroIMMEX AS NumeroIMMEX, r.Number AS Recepcion, r.Date AS Fecha, p.NumeroParteCompania AS NumeroParte, p.DescParte AS Descripcion,
@@ -503,7 +503,7 @@ BEGIN
     LEFT JOIN Factura f ON f.IdFactura = fd.IdFactura
     LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = f.IdProveedor
     LEFT JOIN ST_Storehouse s ON s.IdStorehouse = rd.IdStorehouse
-  WHERE d.IdPart = IdParte AND f.IdProveedor = IdProveedor AND (IdAlmacen = -1 OR rd.IdStorehouse = IdAlmacen)
+  WHERE (IdParte = -1 OR d.IdPart = IdParte) AND f.IdProveedor = IdProveedor AND (IdAlmacen = -1 OR rd.IdStorehouse = IdAlmacen)
   ORDER BY r.Date, r.Number;
 END //
 DELIMITER ;

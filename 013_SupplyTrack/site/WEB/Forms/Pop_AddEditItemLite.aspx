@@ -213,7 +213,8 @@
     <uc:ModalProgress ID="ModalProgress1" runat="server" />
 <script type="text/javascript">
 function openOrden(url) { stOpenWindow(url, 900, 600); }
-// the part box offers the company's parts (models too on a sale) as one types; the one picked is the line's part, its unit
+// the part box offers the company's parts (models too on a sale) as one types; the one picked is the line's part (its description
+// replaces the one the box held), its unit
 // picked the one its supplier's part is kept with (after each partial postback too: pageLoad)
 function pageLoad() {
     $('#<%= txtParteModelo.ClientID %>').autocomplete({
@@ -225,7 +226,7 @@ function pageLoad() {
         },
         select: function (event, ui) {
             $('#<%= hdnIdPartModel.ClientID %>').val(ui.item.p.ID); $('#<%= hdnNumeroParteModelo.ClientID %>').val(ui.item.p.Value);
-            if (!$('#<%= txtDescParteEs.ClientID %>').val()) $('#<%= txtDescParteEs.ClientID %>').val(ui.item.p.sID || '');
+            $('#<%= txtDescParteEs.ClientID %>').val(ui.item.p.sID || '');
             // the invoice supplier's own part of the part picked, if it keeps one (else -1: Save adds it to the supplier)
             var part = ui.item.p;
             $('#<%= hdnIdParteXProveedor.ClientID %>').val('-1'); $('#<%= txtParteProveedor.ClientID %>, #<%= hdnParteProveedor.ClientID %>').val('');
