@@ -325,3 +325,10 @@ BEGIN
   END IF;
 END //
 DELIMITER ;
+
+-- The notifications are sent in each recipient's language (NotificationTemplateBLL.SendNotification: a message a culture
+-- of the template's contents, the rest the default one), and Pop_Notifications lets a template hold several contents and
+-- default any of them
+INSERT INTO AppSettings ([Key], Value, Description, Type, Category, Active) VALUES
+  ('ALLOW_SEVERAL_TEMPLATES_AND_TRANSLATIONS', 'true', 'Notifications sent in each recipient''s language; several templates and translations an event', 'bool', 'Notifications', 1)
+ON DUPLICATE KEY UPDATE Value = VALUES(Value), Active = 1;
