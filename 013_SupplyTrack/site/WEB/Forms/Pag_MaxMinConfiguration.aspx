@@ -8,6 +8,8 @@
      (origin O, intermediate I, final destination D) with contacts, carriers, packing lot and the inventory levels. --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="scriptManager" runat="server" />
+    <%-- The locations tree's script (TreeView_HoverNode, ...): the tree is first drawn by udpTreeLocations' partial update, which does not bring it --%>
+    <script type="text/javascript" src="<%= ClientScript.GetWebResourceUrl(typeof(TreeView), "TreeView.js") %>"></script>
     <h1 id="h1" runat="server"></h1>
     <asp:Button ID="btnNew" runat="server" Text="+" OnClientClick="location.href = 'Pag_MaxMinConfiguration.aspx'; return false;" CausesValidation="false" />
     <asp:Button ID="btnSearch" runat="server" Text="..." OnClientClick="location.href = 'Pag_SearchMaxMinConfiguration.aspx'; return false;" CausesValidation="false" />
