@@ -14,7 +14,7 @@
 // consolidated pedimento opened again lists its stored remittances; a partida made from items, edited in
 // Pop_PartidasXPedimento (its description and its countries' codes shown), is stored with its items; the remittances
 // closed by Close remesa open again on Open remesas after its confirm; a pedimento whose lines come from no invoice line
-// (603) closes signed in English.
+// (603) closes signed in English, and a closed pedimento opens again on Open pedimento after its confirm.
 using System.Collections.Generic;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
@@ -496,6 +496,31 @@ namespace SupplyTrack.Tests.Modules
                 Assert.Equal("C", System.Convert.ToString(Scalar("SELECT Estatus FROM GT_Prepedimento WHERE IdPrepedimento = 603")));
                 c.Get("/Formas/Prepedimento.aspx?IdPrepedimento=603&IdTipoOperacion=1");
                 Assert.Matches("lblEstatus\"[^>]*>Paid<", c.Html);
+            }
+            finally
+            {
+                Scalar("UPDATE GT_Prepedimento SET Estatus = 'P', Autorizado = 0 WHERE IdPrepedimento = 603");
+            }
+        }
+
+        [Fact]
+        public void AClosedPedimentoIsOpenedAgain()
+        {
+            try
+            {
+                // pedimento 603 closed, as Close pedimento leaves it
+                Scalar("UPDATE GT_Prepedimento SET Estatus = 'C' WHERE IdPrepedimento = 603");
+                var c = new SiteClient(site);
+                c.Get("/Formas/Prepedimento.aspx?IdPrepedimento=603&IdTipoOperacion=1");
+                // Open pedimento asks its confirm (AreYouSureOpenPedimento), then posts back OpenPedimento
+                Assert.Contains("confirm(&#39;¿Está seguro de abrir el pedimento?&#39;)) __doPostBack(&#39;OpenPedimento&#39;, &#39;&#39;)", c.Html);
+                c.Post(new Dictionary<string, string>(), "OpenPedimento");
+                // PedimentoBLL.ReOpen: no longer closed, logged as a reopen of the pedimento, and its form shown again
+                Assert.Equal("P", System.Convert.ToString(Scalar("SELECT Estatus FROM GT_Prepedimento WHERE IdPrepedimento = 603")));
+                Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM logaction WHERE IdDocument = 603"
+                    + " AND Description = 'SupplyTrack.Objects.PedimentoRe abrir'")));
+                Assert.Contains("6000603", c.Html);
+                Assert.Matches("<input type=\"submit\" name=\"[^\"]*\\$btnClosePedimento\"", c.Html);
             }
             finally
             {

@@ -14,7 +14,8 @@
 // stored and opens again from the search's link with them; a stored transport document with no final location (BL-54303)
 // takes the route picked in the route search its route button opens (posted back as btnRefreshRoute's argument): shown
 // and stored on Aplicar; the packing list search by purchase order finds each transport document whose lines carry it,
-// by the packing list line's order line or by its invoice line (ST_FacturaXOrdenCompra).
+// by the packing list line's order line or by its invoice line (ST_FacturaXOrdenCompra); a line whose invoice line has
+// serial numbers is packed and its package takes a serial number no package holds.
 using System.Collections.Generic;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
@@ -303,6 +304,23 @@ namespace SupplyTrack.Tests.Modules
             Assert.Contains(">BL-9002<", c.Html);
             Assert.DoesNotContain(">BL-9001<", c.Html);
             Assert.DoesNotContain(">BL-54301<", c.Html);
+        }
+
+        [Fact]
+        public void ALineWithSerialNumbersIsPackedAndItsPackagesTakeFreeSerialNumbers()
+        {
+            // PL-11701's MP-901 comes from invoice line 1911, which has serial numbers (SN-0001 and SN-0002 are on board PL-9001)
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pop_PackingListSettings.aspx?idPackingList=11701");
+            c.Post(new Dictionary<string, string> { { "ctl02$chkPack", "on" }, { "ctl02$txtPack", "20" }, { "btnGenPackages", "OK" } });
+            var popup = System.Text.RegularExpressions.Regex.Match(c.Html, "window.open\\('(Pop_AddPackages.aspx[^']*)'").Groups[1].Value;
+            c.Get("/WEB/Forms/" + System.Net.WebUtility.HtmlDecode(popup));
+            c.Post(new Dictionary<string, string> { { "txtPrefix", "ST-T14-" }, { "txtStartsIn", "1" }, { "btnGenPackages", "OK" } });
+            Assert.Equal(2L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_PackageIdentifier i JOIN ST_BLPackage b ON b.IdBLPackage = i.IdBLPackage WHERE i.IdPackingList = 11701"
+                + " AND i.Number IN ('ST-T14-1', 'ST-T14-2') AND i.IdPart = 901 AND i.Quantity = 10 AND b.IdPackageSetting = 1402")));
+            Assert.Equal(0m, System.Convert.ToDecimal(Scalar("SELECT QtyWhitoutPackage FROM ST_PackingListDetail WHERE IdPackingListDetail = 11701")));
+            Assert.Equal("SN-0003", Scalar("SELECT GROUP_CONCAT(r.SerialNumber) FROM ST_RelPackageIdentifierSerialNumber r JOIN ST_PackageIdentifier i"
+                + " ON i.IdPackageIdentifier = r.IdPackageIdentifier WHERE i.IdPackingList = 11701"));
         }
     }
 }

@@ -215,14 +215,14 @@ namespace SupplyTrack.Tests.Modules
         [Fact]
         public void SaaiM3ConsecutiveNumbersAreKeptAndShownAgain()
         {
-            Scalar("DELETE FROM GT_ConsecutiveNumberXPatentSAAIm3 WHERE IdPatente = 3 OR (IdPatente IS NULL AND PatentNumber = 3420)");
+            Scalar("DELETE FROM GT_ConsecutiveNumberXPatentSAAIm3 WHERE IdPatente = 9101 OR (IdPatente IS NULL AND PatentNumber = 3420)");
             var c = new SiteClient(site, culture: "en-US");
-            c.Get("/Formas/Patentes1.aspx?Numero=3420"); // patent 3420 of the company (IdPatente 3) selected
+            c.Get("/Formas/Patentes1.aspx?Numero=3420"); // patent 3420 of the company (IdPatente 9101) selected
             c.Post(new Dictionary<string, string> { { "btnConsecutiveNumbersSAAIM3", "x" } });
             c.Post(new Dictionary<string, string> { { "txtConsecutivoInicialSAAIM3", "120" }, { "txtConsecutivoFinalSAAIM3", "480" },
                 { "btnAcceptConsecutiveNumbersSAAIM3", "x" } });
             Assert.Equal("120-480", Scalar("SELECT CONCAT(ConsecutiveNumberStarting, '-', ConsecutiveNumberEnding) FROM GT_ConsecutiveNumberXPatentSAAIm3 " +
-                "WHERE IdPatente = 3 AND PatentNumber = 3420"));
+                "WHERE IdPatente = 9101 AND PatentNumber = 3420"));
 
             c.Get("/Formas/Patentes1.aspx?Numero=3420");
             Assert.Matches("<input(?=[^>]*id=\"[^\"]*txtConsecutivoInicialSAAIM3\")(?=[^>]*value=\"120\")", c.Html);
@@ -231,8 +231,8 @@ namespace SupplyTrack.Tests.Modules
             c.Post(new Dictionary<string, string> { { "btnConsecutiveNumbersSAAIM3", "x" } });
             c.Post(new Dictionary<string, string> { { "txtConsecutivoInicialSAAIM3", "130" }, { "txtConsecutivoFinalSAAIM3", "490" },
                 { "btnAcceptConsecutiveNumbersSAAIM3", "x" } });
-            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM GT_ConsecutiveNumberXPatentSAAIm3 WHERE IdPatente = 3")));
-            Assert.Equal("130-490", Scalar("SELECT CONCAT(ConsecutiveNumberStarting, '-', ConsecutiveNumberEnding) FROM GT_ConsecutiveNumberXPatentSAAIm3 WHERE IdPatente = 3"));
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM GT_ConsecutiveNumberXPatentSAAIm3 WHERE IdPatente = 9101")));
+            Assert.Equal("130-490", Scalar("SELECT CONCAT(ConsecutiveNumberStarting, '-', ConsecutiveNumberEnding) FROM GT_ConsecutiveNumberXPatentSAAIm3 WHERE IdPatente = 9101"));
         }
     }
 }

@@ -106,11 +106,11 @@ namespace SupplyTrack.Tests.Modules
             Scalar("DELETE FROM ST_MovementNoticeLocation WHERE IdUbicacion = 2");
             var c = new SiteClient(site);
             c.Get("/WEB/Forms/Pag_MovementNoticeLocation.aspx?IdLocation=2");
-            var data = new Dictionary<string, string> { { "ddlPatente", "9102" }, { "ddlAddressType", "1" }, { "txtStartDate", "01/12/2026" },
+            var data = new Dictionary<string, string> { { "ddlPatente", "1" }, { "ddlAddressType", "1" }, { "txtStartDate", "01/12/2026" },
                 { "txtEndDate", "28/12/2026" }, { "txtName", "Elaboro T21" }, { "txtCURP", "RUMM800101MNLZRR09" }, { "txtClavePlanta", "PL-T21" },
                 { "btnApply", "x" } };
             c.Post(data);
-            Assert.Equal("9102/1/2026-12-01/2026-12-28/PL-T21", Scalar("SELECT CONCAT(IdPatente, '/', IdAddressType, '/', DATE(StartDateValidity), '/'," +
+            Assert.Equal("1/1/2026-12-01/2026-12-28/PL-T21", Scalar("SELECT CONCAT(IdPatente, '/', IdAddressType, '/', DATE(StartDateValidity), '/'," +
                 " DATE(EndDateValidity), '/', ClavePlanta) FROM ST_MovementNoticeLocation WHERE IdUbicacion = 2 AND NameElaborate = 'Elaboro T21'"));
             c.Get("/WEB/Forms/Pag_MovementNoticeLocation.aspx?IdLocation=2");
             Assert.Contains("Elaboro T21", c.Html);
