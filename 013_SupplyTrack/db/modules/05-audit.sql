@@ -466,6 +466,11 @@ INSERT IGNORE INTO GT_DetallePrepedimento (IdDetallePrepedimento, IdPrepedimento
   Descripcion, Fraccion, Cantidad, ValorDolares) VALUES
   (50501, 50501, 1, 'INV-501', '2025-03-01', 'Resistor', '85331001', 100, 1500.00),
   (50502, 50502, 1, 'INV-502', '2025-03-02', 'Capacitor', '85322201', 200, 2500.00);
+-- their partidas, one each, the invoice's line sitting in it (the SAAI M3 validation file, Pag_GenerateValidationFile, writes them)
+INSERT IGNORE INTO GT_PartidasXPedimentoSAAIM3 (IdPartida, IdPrepedimento, NumeroPartida, Fraccion, Descripcion, ValorAduana,
+  CantidadUMC, IdUMC, CantidadUMT, ValorComercial, ValorUSD, IdPaisVendedorComprador, IdPaisOrigenDestino) VALUES
+  (50501, 50501, 1, '85331001', 'Resistor', 0, 100, 70703, 0, 0, 1500, 2, 2),
+  (50502, 50502, 1, '85322201', 'Capacitor', 0, 200, 70703, 0, 0, 2500, 2, 2);
 
 -- AuditoriaPreDescarga (PrepedimentoDescargoBLL.GenerateAuditoriaPreDescargaReport): what a discharge of the period would
 -- stumble on, for the company (IdCompany, -1: any) or the companies of an RFC: 0 the pedimentos paid in the period,

@@ -332,6 +332,11 @@ INSERT IGNORE INTO GT_DetallePrepedimento (IdDetallePrepedimento, IdPrepedimento
   ValorAduana, FechaVencimiento, NumeroPermiso, ValorDolaresPermiso, CantidadPermiso, ActivoFijo) VALUES
   (603, 603, 1, 'NAC-603', '2026-03-20', 901, 'Lámina de acero rolada en frío', '72091601', 10.6, 10.6, 10.6, 2.5, 26.5, 503.5, 504, NULL, NULL, NULL, NULL, 0),
   (604, 603, 2, 'NAC-603', '2026-03-20', 902, 'Tornillo hexagonal 1/4', '73181501', 50, 0.125, 50, 0.1, 5, 95, 95, NULL, NULL, NULL, NULL, 0);
+-- 603's partidas, one for each of its lines (the SAAI M3 validation file, Pag_GenerateValidationFile, writes them)
+INSERT IGNORE INTO GT_PartidasXPedimentoSAAIM3 (IdPartida, IdPrepedimento, NumeroPartida, IdFraccion, Fraccion, Descripcion, ValorAduana,
+  CantidadUMC, IdUMC, CantidadUMT, ValorComercial, ValorUSD, IdPaisVendedorComprador, IdPaisOrigenDestino) VALUES
+  (603, 603, 1, 10301, '72091601', 'Lámina de acero rolada en frío', 504, 10.6, 70703, 10.6, 503.5, 26.5, 2, 2),
+  (604, 603, 2, 10302, '73181501', 'Tornillo hexagonal 1/4', 95, 50, 70703, 0.125, 95, 5, 2, 2);
 INSERT IGNORE INTO FacturaXPedimento (IdFacturaXPrepedimento, IdFactura, IdPrepedimento) VALUES (604, 602, 604);
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, IdCliente, FechaFactura, Tipo, Discharged, FinalDestinationType,
   IdUbicacionProveedor, IdUbicacionCliente) VALUES

@@ -712,6 +712,11 @@ INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Fech
 INSERT IGNORE INTO GT_DetallePrepedimento (IdDetallePrepedimento, IdPrepedimento, NumeroPartida, NumeroFactura, FechaFactura,
   Descripcion, Fraccion, Cantidad, CantidadUMT, PrecioUnitario, ValorDolares, ActivoFijo) VALUES
   (52601, 52601, 1, 'AFI-52601', '2026-11-28', 'Montacargas electrico', '84271001', 1, 1, 24000, 24000, 1);
+-- its partida (the SAAI M3 validation file, Pag_GenerateValidationFile, writes it), the line sitting in it
+INSERT IGNORE INTO GT_PartidasXPedimentoSAAIM3 (IdPartida, IdPrepedimento, NumeroPartida, Fraccion, Descripcion, ValorAduana,
+  CantidadUMC, IdUMC, CantidadUMT, ValorComercial, ValorUSD, IdPaisVendedorComprador, IdPaisOrigenDestino) VALUES
+  (52601, 52601, 1, '84271001', 'Montacargas electrico', 0, 1, 70703, 1, 0, 24000, 193, 193);
+UPDATE GT_DetallePrepedimento SET IdPartida = 52601, Sec = '1' WHERE IdDetallePrepedimento = 52601 AND IdPartida IS NULL;
 -- Documents.asmx GetContainers: a container of cargo release CR-9001
 INSERT IGNORE INTO ST_Container (IdContainer, Container, IdCargoRelease, Active) VALUES (52601, 'TGHU5260117', 9001, 1);
 -- SsPKYK.asmx GetWasteList (and the other autocompletes that sign in with appSettings WebServiceCN_User /
