@@ -6,8 +6,8 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:UpdatePanel ID="udpHeader" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:RadioButton ID="rdbPart" runat="server" />
-    <asp:RadioButton ID="rdbModel" runat="server" />
+    <asp:RadioButton ID="rdbPart" runat="server" GroupName="partModel" Checked="true" />
+    <asp:RadioButton ID="rdbModel" runat="server" GroupName="partModel" />
     <asp:HiddenField ID="hdnPartModelId" runat="server" />
     Part model <asp:TextBox ID="txtPartModel" runat="server" />
     <div id="divValidatePart" runat="server"></div>
@@ -43,8 +43,8 @@
     <ajax:MaskedEditExtender ID="meeDate" runat="server" TargetControlID="txtDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevDate" runat="server" ControlToValidate="txtDate" ControlExtender="meeDate" Text="*" />
     <asp:Label ID="lblDateFormat" runat="server" />
-    <asp:RadioButton ID="rdbDesc" runat="server" />
-    <asp:RadioButton ID="rdbAsc" runat="server" />
+    <asp:RadioButton ID="rdbDesc" runat="server" GroupName="order" Checked="true" />
+    <asp:RadioButton ID="rdbAsc" runat="server" GroupName="order" />
     <asp:Label ID="lblInvoice" runat="server" />
     <asp:TextBox ID="txtInvoice" runat="server" />
     <asp:Label ID="lblOrder" runat="server" />
