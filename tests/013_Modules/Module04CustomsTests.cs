@@ -103,6 +103,8 @@ namespace SupplyTrack.Tests.Modules
             c.Get("/WEB/Forms/Pag_DownloadFile.aspx?GUID=" + guid);
             // register 501: the rate of the payment date (12/01/2026: 17.15), not the lines' value ratio (19)
             Assert.Contains("501|3901|6000901|240|1|IN|240||SDE010101AB1||17.150000|", c.Html);
+            // register 551: one a partida of the pedimento (two), not one a pedimento line
+            Assert.Equal(2, Regex.Matches(c.Html, "^551\\|6000901\\|", RegexOptions.Multiline).Count);
 
             using (var db = new MySqlConnection(SiteFixture.Db))
             {

@@ -4,7 +4,8 @@
 // follows is kept); an order number that no order has gets the search page's own message; the order
 // shipment status page lists the sales orders with a shipment status of the one typed; the release search lists the
 // releases of the part, of the order and with events between the dates typed, not all of them; a first confirmation
-// typed on a release's firm event is stored and shown.
+// typed on a release's firm event is stored and shown; the release search lists the releases whose firm events are in
+// the confirmation or authorization state picked.
 using System;
 using System.Collections.Generic;
 using MySqlConnector;
@@ -201,6 +202,34 @@ namespace SupplyTrack.Tests.Modules
             Assert.Equal(firm.AddDays(7), Convert.ToDateTime(Scalar("SELECT ConfirmedDate FROM ST_ReleaseDetail WHERE IdReleaseDetail = " + forecast)));
             Assert.Equal(100m, Convert.ToDecimal(Scalar("SELECT ConfirmedQuantity FROM ST_ReleaseDetail WHERE IdReleaseDetail = " + forecast)));
             Assert.NotEqual("N", Scalar("SELECT Status FROM ST_Release WHERE IdRelease = " + id));
+        }
+
+        [Fact]
+        public void TheReleaseSearchListsTheReleasesOfTheConfirmationAndAuthorizationPicked()
+        {
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_SearchRelease.aspx?Tipo=P");
+
+            // Conf 1, Without confirmation: REL-54300's event is new (no status yet); REL-9001's and REL-53800's are confirmed
+            c.Post(new Dictionary<string, string> { { "chbConf1", "on" }, { "hdnWithConf1", "false" }, { "btnSearch", "OK" } });
+            Assert.Contains(">REL-54300<", c.Html);
+            Assert.DoesNotContain(">REL-9001<", c.Html);
+            Assert.DoesNotContain(">REL-53800<", c.Html);
+
+            // Conf 2, With confirmation: REL-53801's event is finally confirmed, REL-53800's not yet
+            c.Get("/WEB/Forms/Pag_SearchRelease.aspx?Tipo=P");
+            c.Post(new Dictionary<string, string> { { "chbConf2", "on" }, { "hdnWithConf2", "true" }, { "btnSearch", "OK" } });
+            Assert.Contains(">REL-53801<", c.Html);
+            Assert.DoesNotContain(">REL-53800<", c.Html);
+            Assert.DoesNotContain(">REL-54300<", c.Html);
+
+            // Aut 2, Authorized: REL-9001's and REL-9002's events are finally authorized, REL-10821's only authorized
+            c.Get("/WEB/Forms/Pag_SearchRelease.aspx?Tipo=P");
+            c.Post(new Dictionary<string, string> { { "chbAut2", "on" }, { "hdnWithoutAut2", "false" }, { "hdnStatusAut2", "A" }, { "btnSearch", "OK" } });
+            Assert.Contains(">REL-9001<", c.Html);
+            Assert.Contains(">REL-9002<", c.Html);
+            Assert.DoesNotContain(">REL-10821<", c.Html);
+            Assert.DoesNotContain(">REL-53801<", c.Html);
         }
     }
 }
