@@ -8,7 +8,8 @@
      (origin O, intermediate I, final destination D) with contacts, carriers, packing lot and the inventory levels. --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="scriptManager" runat="server" />
-    <%-- The locations tree's script (TreeView_HoverNode, ...): the tree is first drawn by udpTreeLocations' partial update, which does not bring it --%>
+    <%-- The locations tree's script (TreeView_HoverNode, ...): the tree is first drawn by udpTreeLocations' partial update, which does not bring it
+         nor the tree's data block (..._trvLocations_data): the tree's expand/collapse posts back inside that panel (EnableClientScript false) --%>
     <script type="text/javascript" src="<%= ClientScript.GetWebResourceUrl(typeof(TreeView), "TreeView.js") %>"></script>
     <h1 id="h1" runat="server"></h1>
     <asp:Button ID="btnNew" runat="server" Text="+" OnClientClick="location.href = 'Pag_MaxMinConfiguration.aspx'; return false;" CausesValidation="false" />
@@ -67,7 +68,7 @@
                 <asp:Button ID="btnMoveLocationUp" runat="server" Text="^" OnClick="btnMoveLocationUp_Click" CausesValidation="false" />
                 <asp:Button ID="btnMoveLocationDown" runat="server" Text="v" OnClick="btnMoveLocationDown_Click" CausesValidation="false" />
             </td></tr>
-            <tr><td><asp:TreeView ID="trvLocations" runat="server" OnSelectedNodeChanged="trvLocations_SelectedNodeChanged" /></td></tr>
+            <tr><td><asp:TreeView ID="trvLocations" runat="server" EnableClientScript="false" OnSelectedNodeChanged="trvLocations_SelectedNodeChanged" /></td></tr>
         </table>
         </ContentTemplate></asp:UpdatePanel>
         <asp:UpdatePanel ID="udpLocationInformation" runat="server" UpdateMode="Conditional"><ContentTemplate>

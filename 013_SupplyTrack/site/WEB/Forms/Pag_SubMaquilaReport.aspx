@@ -3,7 +3,9 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <div id="lblTitulo" runat="server"></div>
-    <asp:Button ID="btnClear" Text="Clear" runat="server" OnClick="btnClear_Click" CausesValidation="false" />
+    <%-- Clear empties the boxes on the page, the hidden ids back to -1 and the storehouse to (---), which Apply parses (the
+         server's Clear left them empty and the storehouse list bare: Apply then failed on int.Parse("")) --%>
+    <asp:Button ID="btnClear" Text="Clear" runat="server" OnClick="btnClear_Click" CausesValidation="false" OnClientClick="stControl('txtSupplier').value = stControl('txtPart').value = ''; stControl('hdnIdInsuranceSupplier').value = stControl('hdnPartId').value = '-1'; stControl('ddlStoreHouse').selectedIndex = 0; return false;" />
     <asp:UpdatePanel ID="udpControls" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblSupplier" runat="server" />
     <asp:TextBox ID="txtSupplier" runat="server" />
