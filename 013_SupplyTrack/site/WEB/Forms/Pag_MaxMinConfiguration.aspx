@@ -8,9 +8,9 @@
      (origin O, intermediate I, final destination D) with contacts, carriers, packing lot and the inventory levels. --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="scriptManager" runat="server" />
-    <%-- The locations tree's script (TreeView_HoverNode, ...): the tree is first drawn by udpTreeLocations' partial update, which does not bring it
-         nor the tree's data block (..._trvLocations_data): the tree's expand/collapse posts back inside that panel (EnableClientScript false) --%>
-    <script type="text/javascript" src="<%= ClientScript.GetWebResourceUrl(typeof(TreeView), "TreeView.js") %>"></script>
+    <%-- The locations tree is first drawn by udpTreeLocations' partial update, which brings neither the TreeView's script
+         (TreeView_HoverNode, ...) nor its data block: the tree uses no client script (EnableClientScript false), its
+         expand/collapse posts back inside that panel --%>
     <h1 id="h1" runat="server"></h1>
     <asp:Button ID="btnNew" runat="server" Text="+" OnClientClick="location.href = 'Pag_MaxMinConfiguration.aspx'; return false;" CausesValidation="false" />
     <asp:Button ID="btnSearch" runat="server" Text="..." OnClientClick="location.href = 'Pag_SearchMaxMinConfiguration.aspx'; return false;" CausesValidation="false" />
