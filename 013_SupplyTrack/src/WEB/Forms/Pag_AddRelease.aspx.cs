@@ -183,7 +183,7 @@ namespace SupplyTrack.WEB.Forms
                 bool isFinal = e.CommandName.Contains("Final");
 
                 if (isFinal)
-                    authorizeReleaseFinal(e.CommandName.Contains("Authorize"), txtAuthorizeRejectRemarks.Text, false);
+                    authorizeReleaseFinal(e.CommandName.Contains("Authorize"), txtFinalAuthorizationRemarks.Text, false);
                 else
                     authorizeRelease(e.CommandName.Contains("Authorize"), txtAuthorizeRejectRemarks.Text, false);
 
