@@ -5,7 +5,8 @@
 // shipment status page lists the sales orders with a shipment status of the one typed; the release search lists the
 // releases of the part, of the order and with events between the dates typed, not all of them; a first confirmation
 // typed on a release's firm event is stored and shown; the release search lists the releases whose firm events are in
-// the confirmation or authorization state picked.
+// the confirmation or authorization state picked; a firm event added to a new release is new and Confirm confirms it; a
+// final reject is stored with the final remarks typed.
 using System;
 using System.Collections.Generic;
 using MySqlConnector;
@@ -230,6 +231,61 @@ namespace SupplyTrack.Tests.Modules
             Assert.Contains(">REL-9002<", c.Html);
             Assert.DoesNotContain(">REL-10821<", c.Html);
             Assert.DoesNotContain(">REL-53801<", c.Html);
+        }
+
+        [Fact]
+        public void AFirmEventAddedToANewReleaseIsNewAndConfirmIsTaken()
+        {
+            // the release this test made before is removed (its line, origin and destination take one first release)
+            Scalar("DELETE d FROM ST_ReleaseDetail d JOIN ST_Release r ON r.IdRelease = d.IdRelease WHERE r.Number = 'REL-10801-N'");
+            Scalar("DELETE FROM ST_Release WHERE Number = 'REL-10801-N'");
+            DateTime day = DateTime.Today.AddDays(7);
+            while (day.DayOfWeek == DayOfWeek.Saturday || day.DayOfWeek == DayOfWeek.Sunday) day = day.AddDays(1);
+
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_AddRelease.aspx?Tipo=P");
+            foreach (var pair in new[] { new[] { "slSupplier", "UBPROV001" }, new[] { "slCustomer", "PLANTA01" }, new[] { "slOriginLocation", "UBPROV001" },
+                                         new[] { "slDestinationLocation", "PLANTA01" }, new[] { "soOrder", "OC-10801" }, new[] { "soiOrderItem", "1" } })
+                c.Post(new Dictionary<string, string> { { pair[0] + "$txtReferenceNumber", pair[1] }, { pair[0] + "$ValidateButton", "Ok" } });
+            c.Post(new Dictionary<string, string> { { "txtReleaseNumber", "REL-10801-N" }, { "tzcDate$txtTime", day.AddHours(10).ToString("dd/MM/yyyy HH:mm") },
+                                                         { "txtScheduledQuantity", "150" }, { "btnAddScheduledQuantity", "x" } });
+            c.Post(new Dictionary<string, string> { { "btnApply", "x" } });
+            int id = Convert.ToInt32(Scalar("SELECT IdRelease FROM ST_Release WHERE Number = 'REL-10801-N'"));
+
+            // the event is new ('N', before: NULL) and the release's creator's (before: 0)
+            Assert.Equal("N", Scalar("SELECT Status FROM ST_ReleaseDetail WHERE IdRelease = " + id));
+            Assert.Equal("admin", Scalar("SELECT CreatedBy FROM ST_ReleaseDetail WHERE IdRelease = " + id));
+
+            // a first confirmation of another quantity, then Confirm: the event is confirmed (before: it stayed as it was)
+            c.Get("/WEB/Forms/Pag_AddRelease.aspx?Tipo=P&IdRelease=" + id);
+            c.Post(new Dictionary<string, string> { { "btnEditFirmEvent", "x" } });
+            c.Post(new Dictionary<string, string> { { "txtConfirmedDate", day.ToString("dd/MM/yyyy") }, { "txtConfirmedTime", "10:00" },
+                                                         { "txtConfirmedQuantity", "140" }, { "btnUpdateFirmEvent", "x" } });
+            c.Post(new Dictionary<string, string> { { "btnConfirm", "x" } });
+            Assert.Equal("C", Scalar("SELECT Status FROM ST_ReleaseDetail WHERE IdRelease = " + id));
+            Assert.Equal(140m, Convert.ToDecimal(Scalar("SELECT ConfirmedQuantity FROM ST_ReleaseDetail WHERE IdRelease = " + id)));
+        }
+
+        [Fact]
+        public void AFinalRejectIsStoredWithTheFinalRemarksTyped()
+        {
+            // REL-53801 as seeded: its event finally confirmed, waiting for its final authorization
+            Scalar("REPLACE INTO ST_Release (IdRelease, IdCompany, Number, IdOrderDetail, IdSupplierLocation, IdCustomerLocation, IdOriginLocation,"
+                 + " IdDestinationLocation, Date, Type, Status, CreationMode, Closed, Accumulated, OrderQuantity, CreatedBy)"
+                 + " VALUES (53801, 1, 'REL-53801', 53400, 9001, 1, 9001, 1, '2026-12-10', 'P', 'C', 'M', 1, 0, 100, 'admin')");
+            Scalar("REPLACE INTO ST_ReleaseDetail (IdReleaseDetail, IdRelease, IdReleaseDetailP, Item, Date, Quantity, Accumulated, Firm, Status,"
+                 + " ConfirmedDate, ConfirmedQuantity, FinalConfirmedDate, FinalConfirmedQuantity, FinalConfirmationDate, FinalConfirmedBy, CreatedBy)"
+                 + " VALUES (53802, 53801, -1, 1, '2026-12-20 09:00:00', 50, 50, 1, 'C', '2026-12-20 09:00:00', 50, '2026-12-22 09:00:00', 40,"
+                 + " '2026-12-11 09:00:00', 'admin', 'admin')");
+            string remarks = "Final date out of the dock window " + DateTime.Now.Ticks;
+
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_AddRelease.aspx?Tipo=P&IdRelease=53801");
+            c.Post(new Dictionary<string, string> { { "chkSelect", "on" }, { "txtFinalAuthorizationRemarks", remarks }, { "btnRejectFinal", "x" } });
+
+            Assert.Equal("R", Scalar("SELECT Status FROM ST_ReleaseDetail WHERE IdReleaseDetail = 53802"));
+            // stored with the final remarks typed (before: the first step's box, empty)
+            Assert.Equal(remarks, Scalar("SELECT Remarks FROM ST_ReleaseHistoricalStatus WHERE IdRelease = 53801 ORDER BY IdReleaseHistoricalStatus DESC LIMIT 1"));
         }
     }
 }
