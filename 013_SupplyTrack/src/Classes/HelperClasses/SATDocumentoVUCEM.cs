@@ -334,6 +334,7 @@ public static class SATDocumentoVUCEM
         System.Net.HttpWebResponse objResp = (System.Net.HttpWebResponse)objReq.GetResponse();
         System.IO.StreamReader sr = new System.IO.StreamReader(objResp.GetResponseStream(), System.Text.Encoding.UTF8);
         string strResp = sr.ReadToEnd();
+        objResp.Close();
         strResp = RemoveHeaders(strResp);
         try
         {
@@ -521,6 +522,7 @@ public static class SATDocumentoVUCEM
         System.Net.HttpWebResponse objResp = (System.Net.HttpWebResponse)objReq.GetResponse();
         System.IO.StreamReader sr = new System.IO.StreamReader(objResp.GetResponseStream(), System.Text.Encoding.UTF8);
         string strResp = sr.ReadToEnd();
+        objResp.Close();
         strResp = RemoveHeaders(strResp);
         try
         {
