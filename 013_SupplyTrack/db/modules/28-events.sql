@@ -2155,6 +2155,10 @@ UPDATE Parte SET IdUMC = 70703 WHERE IdUMC = 102;
 UPDATE FacturaDetalle SET IdUMC = IF(IdUMC = 10325, 70701, 70703) WHERE IdUMC IN (102, 10325, 10326);
 UPDATE ST_PartesXOrdenCompra SET IdUMC = 70703 WHERE IdUMC = 102;
 UPDATE ST_PartesXOrdenCompra SET IdUMP = 70703 WHERE IdUMP = 102;
+-- and the seeded sales order lines that name no unit take their part's (a shipping notice line added from one stores the
+-- order line's IdUMC as its unit: Pag_AddShippingNotice's Add detail on SO-10811 line 2 stored -1)
+UPDATE ST_PartesXOrdenCompra d JOIN ST_OrdenCompra o ON o.IdOrden = d.IdOrden AND o.Tipo = 'V' JOIN Parte p ON p.IdParte = d.IdParte
+SET d.IdUMC = COALESCE(d.IdUMC, p.IdUMC), d.IdUMP = COALESCE(d.IdUMP, p.IdUMP) WHERE d.IdUMC IS NULL OR d.IdUMP IS NULL;
 UPDATE ST_ShippingNoticeDetail SET IdUnitOfMeasure = 70703 WHERE IdUnitOfMeasure = 102;
 -- and the Annex 22 units the pedimento pages list (domain 34) are reached from those two by a general conversion of 1 (the
 -- piece to the piece, the kilogram to the kilo), by which Pop_AddInvoicesToRemesas checks the quantity of a line it puts into

@@ -275,7 +275,7 @@
 function generalSettingsShow(id, show) { if (stControl(id)) stControl(id).style.display = show ? '' : 'none'; }
 function OcultarOpcion2() { generalSettingsShow('trPedimentoNum', false); }
 function OcultarOpcion3() { generalSettingsShow('trPedimentoRef', false); }
-function OcultarOpcion4() { generalSettingsShow('grdInvoiceSequenceResults', false); }
+function OcultarOpcion4() { generalSettingsShow('tr2', false); }
 function showMovementNoticePatternNumber() { generalSettingsShow('SequenceMovementNotice', true); stControl('txtMovementNotice').value = '1'; }
 function showTraficoPatternNumber() { generalSettingsShow('FoliosDoc', true); }
 function generalSettingsOffice(box, url, hidden) {
