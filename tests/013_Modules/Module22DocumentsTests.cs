@@ -10,7 +10,8 @@
 // choosing the purchase order type in the document manager, then OC-9002, lists the order without an error; a line
 // typed on CTM-2403-001 and settled by Saldar takes its quantity from the customer's invoices and the page says so; a
 // progress line that refers to a pedimento (REF-1310) or a certificate of origin (CO-54500) is stored with it.
-// ConsultarCI's Cerrar closes the generated instruction of its row.
+// ConsultarCI's Cerrar closes the generated instruction of its row. Two PDFs of a purchase order digitalized one after
+// another in the document manager each reach the VUCEM stand-in and get their eDocument.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -411,6 +412,64 @@ namespace SupplyTrack.Tests.Modules
             s.Post(new Dictionary<string, string>(), Regex.Match(row, "__doPostBack\\('([^']*lnkCerrar)'").Groups[1].Value);
             Assert.Equal("C", Scalar("SELECT Estatus FROM GT_Instrucciones WHERE IdInstruccion = 12202"));
             Assert.Equal("P", Scalar("SELECT Estatus FROM GT_Instrucciones WHERE IdInstruccion = 12201"));
+        }
+
+        [Fact]
+        public void TwoPdfsDigitalizedOneAfterAnotherEachGetTheirEDocument()
+        {
+            const string Where = "FileName LIKE 'digital-t22-_.pdf' AND DocumentType = 'POR' AND DocumentID = 9001";
+            // the VUCEM stand-in (stubs/VucemServer, started here) at the rows scripts/start.sh loads from db/seed-external.sql
+            var free = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            int port = ((IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            new System.Threading.Thread(() => Vucem.Server.Program.Main(new[] { "--port", port.ToString() })) { IsBackground = true }.Start();
+            foreach (string name in new[] { "registroDigitalizarDocumento", "consultaDigitalizarDocumento" })
+                Scalar("INSERT INTO WebServiceExternal (Name, URL) VALUES ('" + name + "', 'http://127.0.0.1:" + port
+                    + "/VUCEM/DigitalizarDocumentoService') ON DUPLICATE KEY UPDATE URL = VALUES(URL)");
+            const string P = "ctl00$ContentPlaceHolder1$";
+            string page = site.BaseUrl + "/WEB/Forms/Pag_AttachFile.aspx?DocType=POR&Id=9001";
+            var cookies = new CookieContainer();
+            Http(cookies, site.BaseUrl + "/WEB/Public/SignIn.aspx?company=1&login=admin&hash=C063C70BEB61708E9C54129EC4ED0762BDCA34B9&auto=true", null, null);
+            for (int n = 1; n <= 2; n++)
+            {
+                // attached through Pag_AttachFile: the first as "Orden de compra firmada" (12201), the second as "Imagen" (12202)
+                var form = Form(Encoding.UTF8.GetString(Http(cookies, page, null, null)));
+                form["__EVENTTARGET"] = P + "btnNew";
+                form = Form(Encoding.UTF8.GetString(Http(cookies, page, Encoding.UTF8.GetBytes(string.Join("&", form.Select(f => WebUtility.UrlEncode(f.Key) + "=" + WebUtility.UrlEncode(f.Value)))),
+                    "application/x-www-form-urlencoded")));
+                form[P + "ddlDocumentType"] = n == 1 ? "12201" : "12202";
+                form[P + "txtDescription"] = "Digital T22 " + n;
+                form[P + "btnApply"] = "";
+                string boundary = Guid.NewGuid().ToString("N");
+                var body = new MemoryStream();
+                Action<string> write = t => { byte[] b = Encoding.UTF8.GetBytes(t); body.Write(b, 0, b.Length); };
+                foreach (var f in form)
+                    write("--" + boundary + "\r\nContent-Disposition: form-data; name=\"" + f.Key + "\"\r\n\r\n" + f.Value + "\r\n");
+                write("--" + boundary + "\r\nContent-Disposition: form-data; name=\"" + P + "fuFile\"; filename=\"digital-t22-" + n + ".pdf\"\r\nContent-Type: application/pdf\r\n\r\n");
+                write("%PDF-1.4\n1 0 obj << /Type /Catalog >> endobj\n% T22 file " + n + "\ntrailer << /Root 1 0 R >>\n%%EOF\n");
+                write("\r\n--" + boundary + "--\r\n");
+                Http(cookies, page, body.ToArray(), "multipart/form-data; boundary=" + boundary);
+                string guid = (string)Scalar("SELECT FileGUID FROM ST_AttachedFile WHERE FileName = 'digital-t22-" + n + ".pdf' AND DocumentType = 'POR' AND DocumentID = 9001");
+                Assert.NotNull(guid);
+
+                // the document manager: OC-9001, the file ticked, Digitalizar
+                var c = new SiteClient(site);
+                c.Get("/WEB/Forms/Pag_DocumentManager.aspx?DocType=POR&Id=9001");
+                c.Post(new Dictionary<string, string> { { "acPurchaseOrder$txtAutoCompleteAdd", "OC-9001" }, { "acPurchaseOrder$hfdId", "9001" },
+                    { "acPurchaseOrder$hfdName", "OC-9001" }, { "__EVENTARGUMENT", "Select" } }, "ctl00$ContentPlaceHolder1$acPurchaseOrder");
+                Match hidden = Regex.Match(c.Html, "name=\"([^\"]*)\\$hdnGUID\" value=\"" + guid + "\"");
+                Assert.True(hidden.Success, "the file " + n + " is not listed");
+                var watch = System.Diagnostics.Stopwatch.StartNew();
+                c.Post(new Dictionary<string, string> { { hidden.Groups[1].Value + "$cbSelect", "on" }, { "btnDigitalizar", "Digitalizar" } });
+                Assert.True(watch.Elapsed.TotalSeconds < 40, "Digitalizar of file " + n + " took " + (int)watch.Elapsed.TotalSeconds + " s");
+                string said = Regex.Match(c.Html, "id=\"[^\"]*lblVUCEMMessages\"[^>]*>(.*?)</span>", RegexOptions.Singleline).Groups[1].Value;
+                Assert.DoesNotContain("timed out", said);
+                string eDocument = (string)Scalar("SELECT eDocument FROM ST_AttachedFile WHERE FileGUID = '" + guid + "' AND StatusDigitalization = 1 AND NumeroOperacion IS NOT NULL");
+                Assert.False(string.IsNullOrEmpty(eDocument), "file " + n + " got no eDocument: " + said);
+                Assert.Contains(eDocument, said); // "Se obtuvo el documento electrónico: ..."
+            }
+            Assert.Equal(2L, System.Convert.ToInt64(Scalar("SELECT COUNT(DISTINCT eDocument) FROM ST_AttachedFile WHERE " + Where)));
         }
     }
 }
