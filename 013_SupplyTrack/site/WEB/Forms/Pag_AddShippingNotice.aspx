@@ -84,7 +84,7 @@
         <obougrid:GridTemplate ID="addTemplate" runat="server"><Template></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="deleteEditTemplate" runat="server"><Template><asp:Button ID="btnDelete" Text="Delete" runat="server" /></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="EditSNDTemplate" runat="server"><Template></Template></obougrid:GridTemplate>
-        <obougrid:GridTemplate ID="templateHistory" runat="server"><Template></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="templateHistory" runat="server"><Template><a href="#" onclick="event.stopPropagation(); window.open('Pop_HistoryShippingNotice.aspx?IdDetail=<%# Container.Value %>', 'MyOpenWindowHistory', 'location=0,status=0,scrollbars=1,menubar=0,resizable=1,toolbar=0,width=800,height=400'); return false;">History</a></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="templateModification" runat="server"><Template></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="tmpltComment" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="templateSalesOrder" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>

@@ -69,6 +69,8 @@
     <asp:Button ID="btnUpdate" runat="server" OnClick="btnUpdate_Click" />
     <asp:Button ID="btnNewPackage" runat="server" OnClick="btnNewPackage_Click" />
     <asp:Button ID="btnDelete" runat="server" OnClick="btnDelete_Click" />
+    <input type="button" id="btnPackageSeries" value="Package series" onclick="OpenWindowSerialNumbers();" />
+    <input type="button" id="btnOnBoardSeries" value="On board series" onclick="OpenWindowOnBoardSerialNumbers();" />
     Ddl <asp:DropDownList ID="ddl" runat="server" />
     <asp:Button ID="btnReload" Text="Reload" runat="server" OnClick="btnReload_Click" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
