@@ -14,7 +14,7 @@
     <dramcale:Calendar ID="dteInvoiceDate" runat="server" />
     <ajax:MaskedEditExtender ID="mskInvoiceDate" runat="server" TargetControlID="txtReleaseDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="vldInvoiceDate" runat="server" ControlToValidate="txtReleaseDate" ControlExtender="mskInvoiceDate" Text="*" />
-    Broker <asp:DropDownList ID="ddlBroker" runat="server" />
+    Broker <asp:DropDownList ID="ddlBroker" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlCustomBrokerNumber_SelectedIndexChanged" />
     Clearance <asp:TextBox ID="txtClearance" runat="server" />
     Dispatch <asp:DropDownList ID="ddlDispatch" runat="server" />
     Carrier <uc:SupplyTrackAutocompleteAdd ID="txtCarrier" runat="server" WebServiceType="Carrier" />

@@ -111,7 +111,7 @@
     Shipment of <asp:TextBox ID="txtShipmentOf" runat="server" />
     <input type="hidden" id="hdnIdShipmentOf" runat="server" />
     <asp:Label ID="lblEstatus" runat="server" />
-    Estatus <asp:RadioButtonList ID="rblEstatus" runat="server" />
+    Estatus <asp:RadioButtonList ID="rblEstatus" runat="server"><asp:ListItem Value="0" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, PendingShipmentSP %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, InTransitSPOP %>" /><asp:ListItem Value="3" Text="<%$ Resources:SupplyTrack, InPOS %>" /><asp:ListItem Value="4" Text="<%$ Resources:SupplyTrack, InTransitOPDAP %>" /><asp:ListItem Value="5" Text="<%$ Resources:SupplyTrack, InDAP %>" /><asp:ListItem Value="6" Text="<%$ Resources:SupplyTrack, DispatchProcess %>" /><asp:ListItem Value="7.a" Text="<%$ Resources:SupplyTrack, InTransitToFinalDestination %>" /><asp:ListItem Value="7.b" Text="<%$ Resources:SupplyTrack, InTransitPartiallyDelivered %>" /><asp:ListItem Value="8" Text="<%$ Resources:SupplyTrack, ShipmentsDelivered %>" /></asp:RadioButtonList>
     <asp:Label ID="lblError" runat="server" />
     <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnBuscar_OnClick" />
     <table><tr id="Tr29" runat="server"><td></td></tr></table>
