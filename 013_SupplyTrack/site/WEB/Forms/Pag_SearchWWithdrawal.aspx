@@ -86,7 +86,7 @@
     Warehouse relation <asp:CheckBox ID="chkWarehouseRelation" runat="server" />
     <asp:Label ID="lblCountry" runat="server" />
     <asp:Label ID="lblCountryData" runat="server" />
-    Status <asp:RadioButtonList ID="rdbStatus" runat="server" />
+    Status <asp:RadioButtonList ID="rdbStatus" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="O" Text="<%$ Resources:SupplyTrack, Abierta %>" /><asp:ListItem Value="F" Text="<%$ Resources:SupplyTrack, Cerrada %>" /></asp:RadioButtonList>
     <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
     <asp:UpdatePanel ID="udpSearchWWithdrawal" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblWWithdrawal" runat="server"><tr><td></td></tr></table>
