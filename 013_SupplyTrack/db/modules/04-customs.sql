@@ -560,6 +560,12 @@ BEGIN
          v.CreatedDateML, v.ModifiedDateML
   FROM ST_MVValorAduana v WHERE v.IdNManifestacionValor = IdNManifestacionValor;
 END //
+-- MVPersonaConsultaBLL.DeleteMVPersonaConsultaByIdNManifestacionValor (its T-SQL text "DELETE ST_MVPersonaConsulta
+-- WHERE ..." as a procedure): a stored manifest's consulting RFCs, cleared before its signer's are set again on Aplicar
+CREATE OR REPLACE PROCEDURE ST_DeleteMVPersonaConsultaByIdNManifestacionValor(IN IdNManifestacionValor INT)
+BEGIN
+  DELETE FROM ST_MVPersonaConsulta WHERE ST_MVPersonaConsulta.IdNManifestacionValor = IdNManifestacionValor;
+END //
 -- NManifestacionValorDAL.GetAuditoria: the manifest's values beside the pedimento's (commercial value: price paid and
 -- to pay; customs value), its increment and decrement lines by A22 key (ClaveA22, Importe), the pedimento's
 -- increments and its decrements: no table keeps the manifest's lines nor the pedimento's decrements yet

@@ -93,7 +93,7 @@ namespace SupplyTrack.BLL
 
              try
              {
-                 DataSetHelper.ExecuteNonQuery(ApplicationSettings.ConnectionString, CommandType.Text, strSQL, sqlParameters);
+                 DataSetHelper.ExecuteNonQuery(ApplicationSettings.ConnectionString, CommandType.StoredProcedure, "ST_DeleteMVPersonaConsultaByIdNManifestacionValor", sqlParameters); // strSQL as a procedure (db/modules/04-customs.sql)
              }
              catch (Exception ex)
              {
