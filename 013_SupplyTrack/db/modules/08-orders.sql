@@ -125,7 +125,8 @@ INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
 DELIMITER //
 
 -- clsOrdenesCompra.ConsultaOrdenCompra: the orders of the company by number, supplier, dates (order, delivery), part
--- (supplier's or the company's), business unit, creation mode, location, requisition, petitioner, area, flex field and state
+-- (supplier's or the company's), business unit, creation mode, location (the company's location, which OrdenesCompra
+-- stores in IdUbicacion), requisition, petitioner, area, flex field and state
 -- (Compra 1: purchase orders, those with a supplier; 0: sales orders, with a customer). Columns as the grid binds them;
 -- UrlFacturas is the page the row's invoices button opens (Facturas, the invoices' redirector, sends an order to the
 -- purchase or sales invoice search, which lists the order's invoices).
@@ -155,7 +156,7 @@ BEGIN
     AND (FecEntregaFin IS NULL OR o.FechaEntrega < STR_TO_DATE(FecEntregaFin, '%Y%m%d') + INTERVAL 1 DAY)
     AND (NumPartePlanta IS NULL OR NumPartePlanta = '' OR EXISTS (SELECT 1 FROM ST_PartesXOrdenCompra d JOIN Parte pa ON pa.IdParte = d.IdParte
                                           WHERE d.IdOrden = o.IdOrden AND pa.NumeroParteCompania LIKE CONCAT('%', NumPartePlanta, '%')))
-    AND (ModoCreacion IS NULL OR ModoCreacion IN ('', '-1') OR o.ModoCreacion = ModoCreacion) AND (IdUbicacionCompania IS NULL OR IdUbicacionCompania <= 0 OR o.IdUbicacionCompania = IdUbicacionCompania)
+    AND (ModoCreacion IS NULL OR ModoCreacion IN ('', '-1') OR o.ModoCreacion = ModoCreacion) AND (IdUbicacionCompania IS NULL OR IdUbicacionCompania <= 0 OR o.IdUbicacion = IdUbicacionCompania)
     AND (Requisition IS NULL OR Requisition = '' OR o.NoRequisicion LIKE CONCAT('%', Requisition, '%')) AND (Area IS NULL OR Area = '' OR o.AreaSolicitante LIKE CONCAT('%', Area, '%'))
     AND (Solicitante IS NULL OR Solicitante = '' OR o.Solicitante LIKE CONCAT('%', Solicitante, '%')) AND (FlexField IS NULL OR FlexField = '' OR o.FlexField1 LIKE CONCAT('%', FlexField, '%'))
     AND (NumParteProv IS NULL OR EXISTS (SELECT 1 FROM ST_PartesXOrdenCompra d WHERE d.IdOrden = o.IdOrden

@@ -586,7 +586,8 @@ DELIMITER ;
 UPDATE GT_ClavesPedimento SET IdPais = 193, TipoOperacion = 1, Descripcion = 'Importación o exportación definitiva', Description = 'Definitive import or export', FechaInicial = '2020-01-01' WHERE IdClave = 1 AND IdPais IS NULL;
 UPDATE GT_ClavesPedimento SET IdPais = 193, TipoOperacion = 1, Descripcion = 'Importación temporal IMMEX', Description = 'IMMEX temporary import', FechaInicial = '2020-01-01' WHERE IdClave = 2 AND IdPais IS NULL;
 UPDATE GT_ClavesPedimento SET IdPais = 193, TipoOperacion = 2, Descripcion = 'Operación virtual', Description = 'Virtual operation', FechaInicial = '2020-01-01', Virtual = 1 WHERE IdClave = 902 AND IdPais IS NULL;
-INSERT IGNORE INTO GT_CatalogosXClavePedimento (IdClave, IdCatalogo) VALUES (1, 7);
+-- the regimes of the keys (ConsultarPrepedimentos' regime list): IMD (7), which the seeded A1 and IN pedimentos hold
+INSERT IGNORE INTO GT_CatalogosXClavePedimento (IdClave, IdCatalogo) VALUES (1, 7), (2, 7);
 
 -- The customs profiles page (PerfilesAduaneros): a profile is a GT_CATALOGOS row of domain 46 (its country as
 -- IdCatalogoP, its identifier's id in StringVar2) with the pedimento keys of GT_ClavesPedimentoXPerfilAduanero

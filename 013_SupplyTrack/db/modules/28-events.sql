@@ -876,11 +876,12 @@ CREATE TABLE IF NOT EXISTS ST_RuleValidation (
 -- An open import pedimento of the demo company to close on the Prepedimento page (6053201): its partida 1 (steel screws,
 -- a fraction with restrictions, ImportExportFormControlDetected) declares 46,000 kg under rule 8 authorization
 -- R8-2026-5321, past its notice quantity (ImportExportFormWithHTSCodeAuthorizationOnTop); its partida 2 declares 1,200
--- under R8-2026-5322, past the 1,000 authorized (ImportExportFormWithHTSCodeReachesAuthorizedValues: the close asks first)
+-- under R8-2026-5322, past the 1,000 authorized (ImportExportFormWithHTSCodeReachesAuthorizedValues: the close asks first);
+-- both authorize the 9802 fraction 98020019 (module 20's), as the Rule 8 catalogue (Pag_CatalogoRegla8va) stores one
 INSERT IGNORE INTO ST_FraccionAutorizada (IdFraccionAutorizada, IdCompania, NumeroAutorizacion, IdCountry, IdFraccion, HTSCode, Descripcion,
   Cantidad, IdUMC, CUM, ValorDolaresFactura, FechaInicio, FechaFin, CantidadNotificacion, ValorDolaresNotificacion, FechaNotificacion, Activo) VALUES
-  (53201, 1, 'R8-2026-5321', 193, 70701, '73181599', 'Tornillos de acero', 50000, 70701, 'KG', 250000, '2026-01-01', '2026-12-31', 45000, NULL, '2026-12-01', 1),
-  (53202, 1, 'R8-2026-5322', 193, 70701, '73181599', 'Tornillos de acero', 1000, 70701, 'KG', 25000, '2026-01-01', '2026-12-31', NULL, NULL, NULL, 1);
+  (53201, 1, 'R8-2026-5321', 193, 20082, '98020019', 'TORNILLOS DE ACERO', 50000, 70701, 'KG', 250000, '2026-01-01', '2026-12-31', 45000, NULL, '2026-12-01', 1),
+  (53202, 1, 'R8-2026-5322', 193, 20082, '98020019', 'TORNILLOS DE ACERO', 1000, 70701, 'KG', 25000, '2026-01-01', '2026-12-31', NULL, NULL, NULL, 1);
 INSERT IGNORE INTO GT_Prepedimento (IdPrepedimento, IdCompany, TipoOperacion, IdClavePedimento, FechaPresentacion, FechaPago, NumeroPedimento,
   IdAduanaDespacho, ClaveAduana, IdPatente, Patente, FechaEntrada, Referencia, IdEntidadDespacho, IdRegimen, IdEntidadOperacion, Activo, Estatus) VALUES
   (53201, 1, 1, 2, '2026-12-01', '2026-12-01', '6053201', 240, '240', 3901, '3901', '2026-12-02', 'REF-53201', 9103, 7, 1, 1, 'P');
@@ -1787,7 +1788,8 @@ INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, De
 INSERT IGNORE INTO GT_ClavesPedimento (IdClave, Clave, IdPais, TipoOperacion, Descripcion, Description, FechaInicial, Activo) VALUES
   (54500, 'AF', 193, 1, 'Importación temporal de activo fijo', 'Temporary import of fixed assets', '2020-01-01', 1),
   (54501, 'BO', 193, 1, 'Importación temporal de mercancías del anexo IV', 'Temporary import of annex IV goods', '2020-01-01', 1);
-INSERT IGNORE INTO GT_CatalogosXClavePedimento (IdClave, IdCatalogo) VALUES (54500, 54502), (54501, 54501);
+-- and the regime their pedimentos hold, IMD (7), in the pedimento search's regime list (ConsultarPrepedimentos)
+INSERT IGNORE INTO GT_CatalogosXClavePedimento (IdClave, IdCatalogo) VALUES (54500, 54502), (54501, 54501), (54500, 7), (54501, 7);
 -- an importer of the demo company certified AAA (customs profile, domain 46)
 INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, IdCatalogoP, Codigo, Nombre, Name, Descripcion, Description, Activo) VALUES
   (54503, 46, 193, 'AAA', 'AAA', 'AAA', 'Empresa certificada en IVA e IEPS, rubro AAA', 'VAT and IEPS certified company, AAA', 1);
