@@ -527,5 +527,21 @@ namespace SupplyTrack.Tests.Modules
                 Scalar("UPDATE GT_Prepedimento SET Estatus = 'P', Autorizado = 0 WHERE IdPrepedimento = 603");
             }
         }
+
+        // key IN picked lists its regime IMD, and IN + IMD finds the active IN pedimentos of that regime, not an A1 one
+        [Fact]
+        public void PedimentoKeyPickedListsItsRegimeAndKeyAndRegimeFindTheirPedimentos()
+        {
+            var c = new SiteClient(site);
+            c.Get("/Formas/ConsultarPrepedimentos.aspx");
+            c.Post(new Dictionary<string, string> { { "cmbClavesPedimentos", "2" } }, "cmbClavesPedimentos");
+            string regimes = System.Text.RegularExpressions.Regex.Match(c.Html, "<select[^>]*cmbRegimenes\".*?</select>",
+                System.Text.RegularExpressions.RegexOptions.Singleline).Value;
+            Assert.Contains(">IMD<", regimes);
+            c.Post(new Dictionary<string, string> { { "cmbClavesPedimentos", "2" }, { "cmbRegimenes", "7" }, { "cheActivo", "on" }, { "btnBuscar", "Buscar" } });
+            Assert.Contains("REF-901", c.Html);
+            Assert.Contains("REF-53201", c.Html);
+            Assert.DoesNotContain("REF-9001", c.Html); // an A1 pedimento
+        }
     }
 }

@@ -382,5 +382,19 @@ namespace SupplyTrack.Tests.Modules
             Assert.Equal("DESISTIO", Scalar("SELECT ElectronicAcknowledge FROM GT_Prepedimento WHERE IdPrepedimento = 1310"));
             Assert.Equal(DBNull.Value, Scalar("SELECT ElectronicAcknowledgePedComplete FROM GT_Prepedimento WHERE IdPrepedimento = 1310"));
         }
+
+        // a stored value manifest edited and saved (Aplicar) stores the typed rate and sets its consulting RFCs again from its signer's
+        [Fact]
+        public void AStoredValueManifestIsEditedAndSaved()
+        {
+            Scalar("INSERT INTO ST_MVPersonaConsulta (IdNManifestacionValor, RFC, Nombre, IdMVTipoFigura) VALUES (402, 'OLD010101AA1', 'Consulta anterior', 1)");
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_ValueManifestByPed.aspx?Id=402");
+            c.Post(new Dictionary<string, string> { { "txtTCP", "17.3125" }, { "btnApply", "" } });
+            Assert.Contains("value=\"17.3125\"", c.Html);
+            Assert.Equal(17.3125m, Convert.ToDecimal(Scalar("SELECT TipoCambioP FROM ST_NManifestacionValor WHERE IdNManifestacionValor = 402")));
+            Assert.Equal(0L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_MVPersonaConsulta WHERE IdNManifestacionValor = 402 AND RFC = 'OLD010101AA1'")));
+            Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_MVPersonaConsulta WHERE IdNManifestacionValor = 402 AND RFC = 'SDE010101AB1'"))); // the signer's (ST_FIELXUser 10401)
+        }
     }
 }

@@ -287,5 +287,19 @@ namespace SupplyTrack.Tests.Modules
             // stored with the final remarks typed (before: the first step's box, empty)
             Assert.Equal(remarks, Scalar("SELECT Remarks FROM ST_ReleaseHistoricalStatus WHERE IdRelease = 53801 ORDER BY IdReleaseHistoricalStatus DESC LIMIT 1"));
         }
+
+        // the company location picked finds the orders stored at it (OrdenesCompra keeps it in IdUbicacion)
+        [Fact]
+        public void TheCompanyLocationPickedFindsTheOrdersAtIt()
+        {
+            var c = new SiteClient(site);
+            c.Get(OrderSearch);
+            c.Post(new Dictionary<string, string> { { "cmbUbicacionesCompania", "9003" }, { "txtFecOrdenIni", "01/01/2010" }, { "btnBusqueda", "x" } });
+            Assert.Contains("DetalleOrdenCompra.aspx?IdOrden=1911", c.Html);
+            Assert.Contains("DetalleOrdenCompra.aspx?IdOrden=9001", c.Html);
+            c.Get(OrderSearch);
+            c.Post(new Dictionary<string, string> { { "cmbUbicacionesCompania", "9001" }, { "txtFecOrdenIni", "01/01/2010" }, { "btnBusqueda", "x" } });
+            Assert.DoesNotContain("DetalleOrdenCompra.aspx?IdOrden=9001", c.Html);
+        }
     }
 }

@@ -237,5 +237,31 @@ namespace SupplyTrack.Tests.Modules
             Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_ShippingNoticeDetail WHERE TrackingNumber = 'TRK-T13-SND'"
                 + " AND IdShippingNotice = 2 AND IdSalesOrder = 10811 AND IdSalesOrderDetail = 10812 AND IdParte = 902 AND LineNumber = 2")));
         }
+
+        // a notice line's history column opens the line's changes
+        [Fact]
+        public void ANoticeLinesHistoryColumnOpensTheLinesHistory()
+        {
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_AddShippingNotice.aspx?IdShippingNotice=2701");
+            var popup = System.Text.RegularExpressions.Regex.Match(System.Net.WebUtility.HtmlDecode(c.Html), "window.open\\('(Pop_HistoryShippingNotice.aspx\\?IdDetail=\\d+)'").Groups[1].Value;
+            Assert.Equal("Pop_HistoryShippingNotice.aspx?IdDetail=2701", popup);
+            c.Get("/WEB/Forms/" + popup);
+            Assert.Contains("Cantidad enviada: 50", c.Html);
+        }
+
+        // the traffic search by status lists only the shipments in it; Clear picks All again
+        [Fact]
+        public void TheTrafficSearchByStatusListsOnlyThoseShipments()
+        {
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_SearchShipmentTrafico.aspx");
+            c.Post(new Dictionary<string, string> { { "rblEstatus", "5" }, { "btnSearch", "" } });
+            Assert.Contains("<td>TR-61302</td>", c.Html); // at its port of arrival (5)
+            Assert.DoesNotContain("<td>TR-61301</td>", c.Html); // delivered (8)
+            Assert.DoesNotContain("<td>TR-0001</td>", c.Html); // waiting for pick-up (1)
+            c.Post(new Dictionary<string, string> { { "btnClear", "" } });
+            Assert.Matches("value=\"0\" checked=\"checked\"|checked=\"checked\" value=\"0\"", c.Html);
+        }
     }
 }

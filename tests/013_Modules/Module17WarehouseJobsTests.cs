@@ -185,5 +185,22 @@ namespace SupplyTrack.Tests.Modules
             c.Post(new Dictionary<string, string> { { "btnDeleteWWithdrawal", "Delete" } });
             Assert.Equal(0L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_WWithdrawal WHERE IdWWithdrawal = " + id)));
         }
+
+        // the withdrawal search by order lists only its withdrawals; an order, release, equipment or invoice no withdrawal took lists none
+        [Fact]
+        public void TheWithdrawalSearchByOrderListsOnlyItsWithdrawals()
+        {
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_SearchWWithdrawal.aspx");
+            c.Post(new Dictionary<string, string> { { "txtOrder", "OC-1911" }, { "btnSearch", "Search" } });
+            Assert.Contains("SAL-9101", c.Html);
+            Assert.DoesNotContain("SAL-9102", c.Html);
+            foreach (var box in new[] { "txtOrder", "txtRelease", "txtEquipment", "txtInvoice" })
+            {
+                c.Get("/WEB/Forms/Pag_SearchWWithdrawal.aspx");
+                c.Post(new Dictionary<string, string> { { box, "NOPE-T17" }, { "btnSearch", "Search" } });
+                Assert.DoesNotContain("SAL-910", c.Html);
+            }
+        }
     }
 }

@@ -234,5 +234,28 @@ namespace SupplyTrack.Tests.Modules
             Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM GT_ConsecutiveNumberXPatentSAAIm3 WHERE IdPatente = 9101")));
             Assert.Equal("130-490", Scalar("SELECT CONCAT(ConsecutiveNumberStarting, '-', ConsecutiveNumberEnding) FROM GT_ConsecutiveNumberXPatentSAAIm3 WHERE IdPatente = 9101"));
         }
+
+        // a seeded rule 8 authorization (of a 9802 fraction) selected takes the quantity typed on Apply
+        [Fact]
+        public void SeededRuleEightAuthorizationSelectedIsChangedByApply()
+        {
+            string before = System.Convert.ToString(Scalar("SELECT Cantidad FROM ST_FraccionAutorizada WHERE IdFraccionAutorizada = 53202"));
+            var c = new SiteClient(site);
+            try
+            {
+                c.Get("/WEB/Forms/Pag_CatalogoRegla8va.aspx");
+                c.Post(new Dictionary<string, string> { { "btnSearch", "x" } });
+                Match select = Regex.Match(c.Html, "__doPostBack\\((?:'|&#39;)([\\w$]*lnkSelect)(?:'|&#39;)[^>]*>R8-2026-5322<");
+                Assert.True(select.Success);
+                c.Post(new Dictionary<string, string> { { "__EVENTARGUMENT", "" } }, select.Groups[1].Value);
+                c.Post(new Dictionary<string, string> { { "txtQuantity", "1500" }, { "btnApply", "x" } });
+                Assert.DoesNotContain("No pertenece a la 9802", c.Html);
+                Assert.Equal(1500m, System.Convert.ToDecimal(Scalar("SELECT Cantidad FROM ST_FraccionAutorizada WHERE IdFraccionAutorizada = 53202")));
+            }
+            finally
+            {
+                Scalar("UPDATE ST_FraccionAutorizada SET Cantidad = " + before + " WHERE IdFraccionAutorizada = 53202");
+            }
+        }
     }
 }

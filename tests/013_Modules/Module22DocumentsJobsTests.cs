@@ -151,5 +151,20 @@ namespace SupplyTrack.Tests.Modules
             }
         }
 
+
+        // the broker picked fills the customs offices, and lists of documents are found by the office picked
+        [Fact]
+        public void ListsOfDocumentsAreFoundByCustomsOffice()
+        {
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_SearchListDocuments.aspx");
+            c.Post(new Dictionary<string, string> { { "ddlBroker", "3901" } }, "ddlBroker");
+            Assert.Contains("<option value=\"240\">", c.Html);
+            c.Post(new Dictionary<string, string> { { "txtFolio", "RD-90" }, { "ddlDispatch", "240" }, { "btnSearch", "OK" } });
+            Assert.Contains("RD-901", c.Html);
+            c.Post(new Dictionary<string, string> { { "ddlBroker", "1" } }, "ddlBroker");
+            c.Post(new Dictionary<string, string> { { "txtFolio", "RD-90" }, { "ddlDispatch", "10" }, { "btnSearch", "OK" } });
+            Assert.DoesNotContain("RD-901", c.Html); // patent 3945's office 10 holds no list
+        }
     }
 }
