@@ -35,11 +35,13 @@ namespace SupplyTrack.BLL
             return details;
         }
 
-        /// <summary>A sale invoice read by its id comes with its model lines, as the original map's nested list gave them.</summary>
+        /// <summary>A sale invoice read by its id comes with its model lines and its retentions, as the original map's nested
+        /// lists gave them.</summary>
         public override FacturaVenta Select(int id)
         {
             FacturaVenta invoice = base.Select(id);
             if (invoice != null) invoice.Detalles = SelectModelsDetails(id);
+            if (invoice != null) invoice.LstRetentions = SelectRelRetentionInvoiceDAL(new RelFinder { SecondaryId = id });
             return invoice;
         }
 

@@ -11,7 +11,9 @@ namespace SupplyTrack.Objects
         public int IdInvoice { get; set; } = -1;
         public int IdRelRetentionInvoice { get; set; } = -1;
         public int IdRetention { get; set; } = -1;
-        public int IdRetentionType { get; set; } = -1;
+        /// <summary>The retention's kind (ISR, IVA): its CatRetention row, by which FacturaVentaBLL matches an invoice's typed
+        /// retentions with its stored ones and refuses one typed twice.</summary>
+        public int IdRetentionType { get { return IdRetention; } set { IdRetention = value; } }
         public string RetentionName { get; set; }
     }
 }
