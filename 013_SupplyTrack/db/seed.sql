@@ -95,10 +95,12 @@ INSERT IGNORE INTO ST_MilestoneConfig (IdMilestoneConfig, IdCompany, Code, Descr
   (2, 1, 'ARR-DLY', 'Retraso en arribo', 'Arrival delay', 1, 1, 1, 0, 1, 1, 1, 1),
   (3, 1, 'DLV', 'Entrega final', 'Final delivery', 2, 1, 2, 1, 0, 1, 1, 1);
 -- Currencies (CatCurrency): the freight and service currency lists of the trafic and service-detail controls, one row a
--- code under the ids GT_CATALOGOS domain 2 gives it (the peso 1901, the dollar 1902: modules 12 and 27 name them too)
-INSERT IGNORE INTO CatCurrency (IdCatalog, CodigoISO2, CodigoISO3, Name, Description, Culture, Active) VALUES
-  (1901, 'MX', 'MXN', 'MEXICAN PESO', 'Mexican peso', 'es-MX', 1),
-  (1902, 'US', 'USD', 'US DOLLAR', 'US dollar', 'es-MX', 1);
+-- code under the ids GT_CATALOGOS domain 2 gives it (the peso 1901, the dollar 1902: modules 12 and 27 name them too),
+-- named in English (Name, Description) and in Spanish (Nombre, Descripcion), as the lists give them in the user's culture
+ALTER TABLE CatCurrency ADD COLUMN IF NOT EXISTS Nombre VARCHAR(100) NULL, ADD COLUMN IF NOT EXISTS Descripcion VARCHAR(200) NULL;
+INSERT IGNORE INTO CatCurrency (IdCatalog, CodigoISO2, CodigoISO3, Name, Description, Nombre, Descripcion, Culture, Active) VALUES
+  (1901, 'MX', 'MXN', 'MEXICAN PESO', 'Mexican peso', 'PESO MEXICANO', 'Peso mexicano', 'en', 1),
+  (1902, 'US', 'USD', 'US DOLLAR', 'US dollar', 'DOLAR ESTADOUNIDENSE', 'Dólar estadounidense', 'en', 1);
 -- Shipment legs of the seeded shipments 1 and 2 (ST_ShipmentTrafico): freight, cargo, box and equipment types, each
 -- leg with two equipments, and the clearance dispatch dates.
 INSERT IGNORE INTO ST_FreightType (IdFreightType, Descripcion, Description) VALUES (1, 'Prepagado', 'Prepaid'), (2, 'Por cobrar', 'Collect');

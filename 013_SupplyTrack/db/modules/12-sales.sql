@@ -316,8 +316,8 @@ INSERT IGNORE INTO ST_WebService (IdWebService, WebServiceName, Name, Url, Displ
 -- domain 2 by the name "PESO MEXICANO" (id 1901, module 19's row) and reads it back from CatCurrency by that id, and
 -- Pag_CompleteInvoiceCFDI picks the currency named "MEXICAN PESO" for a CFDI's invoice: the peso under the catalogue's
 -- id and that name (its ISO code finds the factors of domain 2's 1901, FactorMoneda.xml)
-INSERT IGNORE INTO CatCurrency (IdCatalog, CodigoISO2, CodigoISO3, Name, Description, Culture, Active) VALUES
-  (1901, 'MX', 'MXN', 'MEXICAN PESO', 'Mexican peso', 'es-MX', 1);
+INSERT IGNORE INTO CatCurrency (IdCatalog, CodigoISO2, CodigoISO3, Name, Description, Nombre, Descripcion, Culture, Active) VALUES
+  (1901, 'MX', 'MXN', 'MEXICAN PESO', 'Mexican peso', 'PESO MEXICANO', 'Peso mexicano', 'en', 1);
 -- The incoterm a CFDI's invoice takes (PurchaseInvoice.CreateInvoice: GT_CATALOGOS domain 8, "No Aplica"), under the
 -- same id in the incoterms the invoice pages list (CatIncoterm)
 INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Descripcion, Description, Activo) VALUES

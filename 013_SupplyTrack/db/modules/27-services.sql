@@ -898,8 +898,8 @@ INSERT IGNORE INTO ST_ShipmentTraficoPDADF (IdShipmentTraficoPDADF, IdShipmentTr
 -- GT_CATALOGOS domain 2's 1902, under that id in CatCurrency, as module 12 gives the peso 1901) with the line's part in
 -- the line's unit (the pieces of OC-2701's lines)
 UPDATE Settings SET AllowInsertEmptyRelease = 1, PrefijoReleaseBase = COALESCE(PrefijoReleaseBase, 'BASE') WHERE IdCompany = 1;
-INSERT IGNORE INTO CatCurrency (IdCatalog, CodigoISO2, CodigoISO3, Name, Description, Culture, Active) VALUES
-  (1902, 'US', 'USD', 'US DOLLAR', 'US dollar', 'es-MX', 1);
+INSERT IGNORE INTO CatCurrency (IdCatalog, CodigoISO2, CodigoISO3, Name, Description, Nombre, Descripcion, Culture, Active) VALUES
+  (1902, 'US', 'USD', 'US DOLLAR', 'US dollar', 'DOLAR ESTADOUNIDENSE', 'Dólar estadounidense', 'en', 1);
 UPDATE ST_PartesXOrdenCompra SET IdUMC = 70703, IdUMP = 70703, CantidadUMP = CantidadUMC WHERE IdOrden = 2701 AND IdUMC IS NULL;
 -- ==== hb: InventoryEngineSynchronization.ashx DataSynchronization and SyncWindowClose with a result report (SyncObjectDAL's
 -- object type commands, SynchronizationDAL, ResultPositiveDAL, ResultNegativeDAL): each of the 30 object types the server
