@@ -314,7 +314,7 @@ INSERT IGNORE INTO ST_WebService (IdWebService, WebServiceName, Name, Url, Displ
   (1201, 'PurchaseInvoiceWS', 'PurchaseInvoice', 'http://WEB/Forms/Pag_LoadCfdi.aspx', 'Facturas de compra CFDI', 1);
 -- The peso of the CFDIs: the CFDI load (PurchaseInvoice.CreateInvoice) takes an invoice's currency from GT_CATALOGOS
 -- domain 2 by the name "PESO MEXICANO" (id 1901, module 19's row) and reads it back from CatCurrency by that id, and
--- Pag_CompleteInvoiceCFDI picks the currency whose English name is "MEXICAN PESO" for a CFDI's invoice: the peso under the
+-- Pag_CompleteInvoiceCFDI picks the currency named "MEXICAN PESO" ("PESO MEXICANO" in Spanish) for a CFDI's invoice: the peso under the
 -- catalogue's id and that name (its ISO code finds the factors of domain 2's 1901, FactorMoneda.xml)
 INSERT IGNORE INTO CatCurrency (IdCatalog, CodigoISO2, CodigoISO3, Name, Description, Nombre, Descripcion, Culture, Active) VALUES
   (1901, 'MX', 'MXN', 'MEXICAN PESO', 'Mexican peso', 'PESO MEXICANO', 'Peso mexicano', 'en', 1);

@@ -2386,7 +2386,7 @@ namespace SupplyTrack.WEB.Forms {
             lblInfoTotalValue.Text = invoiceCFD.Total.ToString();
             lblInfoSubTotal.Text = invoiceCFD.SubTotal.ToString();
 
-            this.cmbCurrency.SelectedIndex = this.cmbCurrency.Items.IndexOf(this.cmbCurrency.Items.FindByValue(new CatCurrencyBLL(SupplyTrackPage.getLoginInfo()).Select(new CatalogFinder { Culture = "en-US" }).Where(c => c.Name == "MEXICAN PESO").Select(c => c.IdCatalog.ToString()).FirstOrDefault()));
+            this.cmbCurrency.SelectedIndex = this.cmbCurrency.Items.IndexOf(this.cmbCurrency.Items.FindByText(Session["culture"].ToString().StartsWith("en") ? "MEXICAN PESO" : "PESO MEXICANO"));
             this.cmbCurrency.Enabled = false;
             this.btnOpenSearchCurrency.Disabled = true;
             Ubicacion supplier;
