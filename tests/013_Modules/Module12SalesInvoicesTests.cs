@@ -231,5 +231,22 @@ namespace SupplyTrack.Tests.Modules
             Assert.DoesNotContain("FV-54100", c.Html);
             Assert.DoesNotContain("FV-54601", c.Html);
         }
+
+        // FV-1202's ISR and IVA retentions added and applied are both stored, their sum the invoice's, and listed again when it is opened
+        [Fact]
+        public void TwoRetentionsOfASaleInvoiceAreStoredAndListedWhenItIsOpenedAgain()
+        {
+            Scalar("DELETE FROM ST_RelRetentionInvoice WHERE IdInvoice = 1202");
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_AddSaleInvoice.aspx?IdInvoice=1202");
+            c.Post(new Dictionary<string, string> { { "ddlRetention", "1" }, { "txtAmountRetention", "41.25" }, { "btnAddRetention", "Add retention" } });
+            c.Post(new Dictionary<string, string> { { "ddlRetention", "2" }, { "txtAmountRetention", "18.60" }, { "btnAddRetention", "Add retention" } });
+            c.Post(new Dictionary<string, string> { { "btnApply", "OK" } });
+            Assert.DoesNotContain("repetida", c.Html);
+            Assert.Equal("1:41.2500,2:18.6000", Scalar("SELECT GROUP_CONCAT(IdRetention, ':', Amount ORDER BY IdRetention) FROM ST_RelRetentionInvoice WHERE IdInvoice = 1202"));
+            Assert.Equal(59.85m, System.Convert.ToDecimal(Scalar("SELECT Retenciones FROM Factura WHERE IdFactura = 1202")));
+            c.Get("/WEB/Forms/Pag_AddSaleInvoice.aspx?IdInvoice=1202");
+            Assert.Matches("ISR[\\s\\S]*41\\.25[\\s\\S]*IVA[\\s\\S]*18\\.6", c.Html);
+        }
     }
 }

@@ -183,5 +183,20 @@ namespace SupplyTrack.Tests.Modules
             Assert.DoesNotContain(">CR-16901<", c.Html);
             Assert.Equal("O", Scalar("SELECT DocumentStatus FROM CargoRelease WHERE IdCargoRelease = 9001"));
         }
+
+        // Pag_AddCargoRelease's currency list names the currencies in the user's language
+        [Fact]
+        public void TheCurrenciesAreListedInTheUsersLanguage()
+        {
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_AddCargoRelease.aspx");
+            Assert.Contains(">PESO MEXICANO<", c.Html);
+            Assert.Contains(">DOLAR ESTADOUNIDENSE<", c.Html);
+            Assert.DoesNotContain(">MEXICAN PESO<", c.Html);
+            var e = new SiteClient(site, culture: "en-US");
+            e.Get("/WEB/Forms/Pag_AddCargoRelease.aspx");
+            Assert.Contains(">MEXICAN PESO<", e.Html);
+            Assert.Contains(">US DOLLAR<", e.Html);
+        }
     }
 }
