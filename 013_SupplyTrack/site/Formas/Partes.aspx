@@ -4,11 +4,12 @@
 <%@ Register TagPrefix="uc" TagName="SupplyTrackSearchPartModel" Src="~/WEB/UserControls/SupplyTrackSearchPartModel.ascx" %>
 <%@ Register TagPrefix="oboulist" Namespace="Obout.ListBox" Assembly="Obout" %>
 <%-- Partes: the part form (class Par, src/Forms/Pag_Pedimentos.aspx.cs) at the path ConsultarPartes and the links to a part
-     use, and Par itself ("Partes.aspx"). --%>
+     use, and Par itself ("Partes.aspx"). The form is the page's first control (no head runat="server"): btnOK_Click refills
+     the catalogue window's list found among the children of Controls[0]. --%>
 <!DOCTYPE html>
 <html>
-<head runat="server"><title>SupplyTrack</title>
-    <link href="~/WEB/Resources/Autocomplete/jquery.ui.css" rel="stylesheet" type="text/css" />
+<head><title>SupplyTrack</title>
+    <link href="<%= ResolveUrl("~/WEB/Resources/Autocomplete/jquery.ui.css") %>" rel="stylesheet" type="text/css" />
 </head>
 <body>
 <script src="<%= ResolveUrl("~/WEB/Resources/Autocomplete/jquery.js") %>" type="text/javascript"></script>

@@ -1838,14 +1838,21 @@ namespace SupplyTrack.WEB.Forms
             {
                 previousLocationNode = findNodeByDepth(previousLocationIndex);
                 for (var i = 0; i < previousLocationNode.ChildNodes.Count; i++)
-                    locationNode.ChildNodes.Add(previousLocationNode.ChildNodes[i]);
+                {
+                    // Mono's ChildNodes.Add leaves the node in its old parent too: take it out first, as .NET's Add does
+                    TreeNode childNode = previousLocationNode.ChildNodes[i];
+                    previousLocationNode.ChildNodes.RemoveAt(i);
+                    locationNode.ChildNodes.Add(childNode);
+                }
                 previousLocationNode.ChildNodes.Add(locationNode);
             }
             else
             {
                 for (var i = 0; i < trvLocations.Nodes.Count; i++)
                 {
-                    locationNode.ChildNodes.Add(trvLocations.Nodes[i]);
+                    TreeNode rootNode = trvLocations.Nodes[i];
+                    trvLocations.Nodes.RemoveAt(i);
+                    locationNode.ChildNodes.Add(rootNode);
                 }
                 trvLocations.Nodes.Add(locationNode);
             }
