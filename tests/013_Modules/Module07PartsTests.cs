@@ -166,5 +166,23 @@ namespace SupplyTrack.Tests.Modules
             Assert.Equal("Lámina de acero rolada T07,70701,70701", System.Convert.ToString(Scalar(
                 "SELECT CONCAT(DescParte, ',', IdUMP, ',', IdUMC) FROM Parte WHERE IdParte = 54501")));
         }
+
+        // a project typed in the part's Proyectos window is stored and the part's list is refilled with it chosen, without a reload
+        [Fact]
+        public void AProjectTypedInThePartsCatalogueWindowIsListedAndChosenAtOnce()
+        {
+            Scalar("DELETE FROM GT_CATALOGOS WHERE IdDominio = 30 AND Nombre = 'Proyecto Cobre 07'");
+            var c = new SiteClient(site);
+            c.Get("/Formas/Partes.aspx?IdParte=70701&Tipo=P");
+            c.Post(new Dictionary<string, string> { { "__EVENTARGUMENT", "" } }, "btnProyectos"); // the "Proyectos" window (an input button's server click)
+            c.Post(new Dictionary<string, string> { { "__EVENTTARGET", "" }, { "txtNomCatEs", "Proyecto Cobre 07" }, { "txtNomCatEn", "Copper project 07" },
+                { "txtDesCatEs", "Proyecto de cobre" }, { "txtDesCatEn", "Copper project" }, { "btnOK", "OK" } });
+            var id = Scalar("SELECT IdCatalogo FROM GT_CATALOGOS WHERE IdDominio = 30 AND Nombre = 'Proyecto Cobre 07' AND Name = 'Copper project 07'");
+            Assert.NotNull(id);
+            // the part's list is refilled and shows the new project chosen, without a reload
+            Assert.Matches("<option[^>]*selected=\"selected\"[^>]*value=\"" + id + "\"|<option[^>]*value=\"" + id + "\"[^>]*selected=\"selected\"",
+                System.Text.RegularExpressions.Regex.Match(c.Html, "<select[^>]*cmbProyectos.*?</select>", System.Text.RegularExpressions.RegexOptions.Singleline).Value);
+            Scalar("DELETE FROM GT_CATALOGOS WHERE IdCatalogo = " + id);
+        }
     }
 }

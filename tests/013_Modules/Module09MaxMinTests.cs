@@ -140,5 +140,32 @@ namespace SupplyTrack.Tests.Modules
             Assert.Matches("<td>\\s*HZ-54100 ", c.Html);
             Assert.DoesNotMatch("<td>\\s*PN-1001 ", c.Html);
         }
+
+        // configuration 9002 (UBPROV002 -> PLANTA01): NLD01 added after the origin, then at once ALM01 after NLD01; the chain is
+        // UBPROV002 -> NLD01 -> ALM01 -> PLANTA01, in the tree (each node once) and in the stored previous locations.
+        static void AddLocationAfter(SiteClient c, string nodePath, string location)
+        {
+            c.Post(new Dictionary<string, string> { { "__EVENTARGUMENT", "sel|" + nodePath } }, "ctl00$ContentPlaceHolder1$trvLocations"); // the node clicked ("sel|0", "sel|0_0": Mono's TreeView)
+            c.Post(new Dictionary<string, string> { { "__EVENTTARGET", "" }, { "__EVENTARGUMENT", "" }, { "btnAddLocation", "+" } });
+            c.Post(new Dictionary<string, string> { { "slDestination$txtReferenceNumber", location }, { "slDestination$ValidateButton", "Ok" } });
+            c.Post(new Dictionary<string, string> { { "seTransportSupplier$txtReferenceNumber", "TRANS001" }, { "seTransportSupplier$ValidateButton", "Ok" } });
+            c.Post(new Dictionary<string, string> { { "txtAlsoNotify", "compras@127.0.0.1" }, { "txtPackingLot", "10" }, { "txtSupplierCapacity", "1000" },
+                { "txtMinimumConsumption", "5" }, { "txtMaximumConsumption", "20" }, { "txtAverageConsumption", "10" }, { "txtTransitTime", "1" },
+                { "txtHandlingTime", "1" }, { "txtSafetyStockQty", "50" }, { "txtMinimumQty", "100" }, { "txtMaximumQty", "500" }, { "btnApplyDestination", "OK" } });
+        }
+
+        [Fact]
+        public void TwoLocationsAddedOneAfterAnotherKeepTheChain()
+        {
+            Scalar("DELETE FROM ST_RelMaxMinConfigLocation WHERE IdMaxMinConfig = 9002 AND IdRelMaxMinConfigLocation NOT IN (9003, 9004); UPDATE ST_RelMaxMinConfigLocation SET IdPreviousLocation = 9002 WHERE IdRelMaxMinConfigLocation = 9004");
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_MaxMinConfiguration.aspx?IdMaxMinConfiguration=9002");
+            AddLocationAfter(c, "0", "NLD01");
+            AddLocationAfter(c, "0_0", "ALM01");
+            Assert.Equal(1, System.Text.RegularExpressions.Regex.Matches(c.Html, "PLANTA01 Planta Monterrey").Count); // drawn once
+            Assert.Equal(2, System.Convert.ToInt32(Scalar("SELECT IdPreviousLocation FROM ST_RelMaxMinConfigLocation WHERE IdMaxMinConfig = 9002 AND IdLocation = 11702"))); // ALM01 after NLD01
+            Assert.Equal(11702, System.Convert.ToInt32(Scalar("SELECT IdPreviousLocation FROM ST_RelMaxMinConfigLocation WHERE IdRelMaxMinConfigLocation = 9004"))); // PLANTA01 after ALM01
+            Scalar("DELETE FROM ST_RelMaxMinConfigLocation WHERE IdMaxMinConfig = 9002 AND IdRelMaxMinConfigLocation NOT IN (9003, 9004); UPDATE ST_RelMaxMinConfigLocation SET IdPreviousLocation = 9002 WHERE IdRelMaxMinConfigLocation = 9004");
+        }
     }
 }
