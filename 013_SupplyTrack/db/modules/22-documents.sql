@@ -932,7 +932,7 @@ END //
 CREATE OR REPLACE PROCEDURE ST_ReportePedimentoSimplificado(IN Param1 INT, IN LoginActual VARCHAR(50))
 BEGIN
   SELECT p.IdPrepedimento, p.NumeroPedimento, p.Patente, p.ClaveAduana AS Aduana, c.Clave, IF(p.TipoOperacion = 1, 'IMP', 'EXP') AS TipoOperacion,
-         p.FechaPago, p.FechaPresentacion, p.TipoCambio, p.ValorDolares, p.ValorAduana, p.ValorComercial, p.PesoBruto, p.Bultos,
+         p.FechaPago, p.FechaPresentacion, p.TipoCambio, p.ValorDolares, p.ValorAduana, p.ValorComercial, COALESCE(p.PesoBruto, 0) AS PesoBruto, p.Bultos,
          p.ElectronicAcknowledge AS AcuseElectronico, e.RazonSocial AS Importador, e.RFC, LoginActual AS Usuario,
          CAST(CONCAT_WS(' ', p.Patente, p.NumeroPedimento, p.ClaveAduana) AS CHAR(500)) AS BarCODE, CAST('' AS CHAR(1000)) AS BarCODEURL,
          CAST(p.NumeroPedimento AS CHAR(500)) AS BarCodeLineaCaptura, CAST('' AS CHAR(1000)) AS BarCodeLineaCapturaURL,

@@ -53,21 +53,21 @@
     <table id="tblDeterminacionMetodo" runat="server" visible="false"><tr><td></td></tr></table>
     Resp 1 si <asp:CheckBox ID="chkResp1Si" runat="server" />
     Resp 1 no <asp:CheckBox ID="chkResp1No" runat="server" />
-    Respuesta 2 <asp:RadioButtonList ID="rblRespuesta2" runat="server" />
-    Respuesta 3 <asp:RadioButtonList ID="rblRespuesta3" runat="server" />
-    Respuesta 4 <asp:RadioButtonList ID="rblRespuesta4" runat="server" />
-    Respuesta 5 <asp:RadioButtonList ID="rblRespuesta5" runat="server" />
+    Respuesta 2 <asp:RadioButtonList ID="rblRespuesta2" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
+    Respuesta 3 <asp:RadioButtonList ID="rblRespuesta3" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
+    Respuesta 4 <asp:RadioButtonList ID="rblRespuesta4" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
+    Respuesta 5 <asp:RadioButtonList ID="rblRespuesta5" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
     <table id="tblValorTransaccion" runat="server" visible="false"><tr><td></td></tr></table>
     <asp:Label ID="Label1" runat="server" />
-    VT respuesta <asp:RadioButtonList ID="rblVTRespuesta" runat="server" />
+    VT respuesta <asp:RadioButtonList ID="rblVTRespuesta" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
     <table id="tblMetValAduana" runat="server" visible="false"><tr><td></td></tr></table>
     <table><tr id="trMetodoV" runat="server"><td></td></tr></table>
     <asp:Label ID="lblMetodoV" runat="server" />
     <table><tr id="trResMetodoV" runat="server"><td></td></tr></table>
-    Met respuesta <asp:RadioButtonList ID="rblMetRespuesta" runat="server" />
+    Met respuesta <asp:RadioButtonList ID="rblMetRespuesta" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
     <asp:Label ID="lblUnansweredQuestions" runat="server" />
     <table id="tblImportExportFull" runat="server"><tr><td></td></tr></table>
-    Import export full <asp:RadioButtonList ID="rblImportExportFull" runat="server" />
+    Import export full <asp:RadioButtonList ID="rblImportExportFull" runat="server"><asp:ListItem Value="1" Selected="True" Text="<%$ Resources:SupplyTrack, Import %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Export %>" /></asp:RadioButtonList>
     <table><tr id="trNotExistsRate" runat="server"><td></td></tr></table>
     <asp:Label ID="lblNotExistsRate" runat="server" />
     <asp:HyperLink ID="hlCreateRate" runat="server" />

@@ -54,18 +54,18 @@
         <asp:ListItem Value="5" Text="Csv" />
     </st:ItemEnabledRadioButtonList>
     Impor export CO <asp:RadioButtonList ID="rblImporExportCO" runat="server" />
-    Type aff <asp:RadioButtonList ID="rblTypeAff" runat="server" />
-    Type CO <asp:RadioButtonList ID="rblTypeCO" runat="server" />
-    Invoice authorized <asp:RadioButtonList ID="rblInvoiceAuthorized" runat="server" />
-    Imp exp <asp:RadioButtonList ID="radioImpExp" runat="server" />
-    Without detail <asp:RadioButtonList ID="rblWithoutDetail" runat="server" />
-    Unit measure error <asp:RadioButtonList ID="rblUnitMeasureError" runat="server" />
-    OBRILIO transfer <asp:RadioButtonList ID="rblOBRILIOTransfer" runat="server" />
-    Items error <asp:RadioButtonList ID="rblItemsError" runat="server" />
-    Fraction part error <asp:RadioButtonList ID="rblFractionPartError" runat="server" />
-    Fraction items error <asp:RadioButtonList ID="rblFractionItemsError" runat="server" />
-    Expenses account <asp:RadioButtonList ID="rblExpensesAccount" runat="server" />
-    Distinct fractions error <asp:RadioButtonList ID="rblDistinctFractionsError" runat="server" />
+    Type aff <asp:RadioButtonList ID="rblTypeAff" runat="server"><asp:ListItem Value="0" Selected="True" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, No %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, All %>" /></asp:RadioButtonList>
+    Type CO <asp:RadioButtonList ID="rblTypeCO" runat="server"><asp:ListItem Value="0" Selected="True" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, No %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, All %>" /></asp:RadioButtonList>
+    Invoice authorized <asp:RadioButtonList ID="rblInvoiceAuthorized" runat="server"><asp:ListItem Value="0" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Authorized %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, NotAuthorized %>" /></asp:RadioButtonList>
+    Imp exp <asp:RadioButtonList ID="radioImpExp" runat="server"><asp:ListItem Value="1" Selected="True" Text="<%$ Resources:SupplyTrack, Import %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Export %>" /></asp:RadioButtonList>
+    Without detail <asp:RadioButtonList ID="rblWithoutDetail" runat="server"><asp:ListItem Value="" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
+    Unit measure error <asp:RadioButtonList ID="rblUnitMeasureError" runat="server"><asp:ListItem Value="" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
+    OBRILIO transfer <asp:RadioButtonList ID="rblOBRILIOTransfer" runat="server"><asp:ListItem Value="" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
+    Items error <asp:RadioButtonList ID="rblItemsError" runat="server"><asp:ListItem Value="" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
+    Fraction part error <asp:RadioButtonList ID="rblFractionPartError" runat="server"><asp:ListItem Value="" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
+    Fraction items error <asp:RadioButtonList ID="rblFractionItemsError" runat="server"><asp:ListItem Value="" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
+    Expenses account <asp:RadioButtonList ID="rblExpensesAccount" runat="server"><asp:ListItem Value="" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
+    Distinct fractions error <asp:RadioButtonList ID="rblDistinctFractionsError" runat="server"><asp:ListItem Value="" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
     Reportes <asp:DropDownList ID="cmbReportes" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbReportes_SelectedIndexChanged" />
     Cause exception <asp:DropDownList ID="ddlCauseException" runat="server" />
     Causative exception <asp:DropDownList ID="ddlCausativeException" runat="server" />

@@ -56,7 +56,7 @@
     <asp:Label ID="lblTitulo" runat="server" />
     <div id="lblTransportTypeIcon" runat="server"></div>
     <asp:Label ID="lblTransportistaV" runat="server" />
-    <asp:RadioButtonList ID="rblMaterialQtyDiscr" runat="server" />
+    Material qty discr <asp:RadioButtonList ID="rblMaterialQtyDiscr" runat="server"><asp:ListItem Value="Y" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="N" Selected="True" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
     <textarea id="txaComentariosGenerales" runat="server"></textarea>
     <textarea id="txaDescripcionMercancia" runat="server"></textarea>
     Auto recibido por <uc:SupplyTrackAutocompleteAdd ID="txtAutoRecibidoPor" runat="server" WebServiceType="UsersUserName" />

@@ -5,7 +5,7 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <uc:AbstractReport ID="AbstractReport1" runat="server" />
     <asp:UpdatePanel ID="upDischargeReport" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    Report by <asp:RadioButtonList ID="rdbReportBy" runat="server" />
+    Report by <asp:RadioButtonList ID="rdbReportBy" runat="server"><asp:ListItem Value="C" Selected="True" Text="<%$ Resources:SupplyTrack, Company %>" /><asp:ListItem Value="R" Text="<%$ Resources:SupplyTrack, RFC %>" /></asp:RadioButtonList>
     Report type <asp:DropDownList ID="ddlReportType" runat="server" />
     <asp:RequiredFieldValidator ID="req_ddlReportType" runat="server" Text="*" ControlToValidate="ddlReportType" InitialValue="-1" />
     Period <asp:DropDownList ID="ddlPeriod" runat="server" />
