@@ -46,5 +46,17 @@ namespace SupplyTrack.Tests.Modules
             Assert.Equal(100m, Scalar("SELECT s.QuantityRequired" + line + " AND s.IdInvoiceDetail = 9001"));
             Assert.Contains("<td>24.1000</td>", c.Html);
         }
+
+        // the port entry's quantity discrepancy picked (Si/No) is what Aplicar cabecera stores on the entry
+        [Fact]
+        public void TheQuantityDiscrepancyPickedIsStoredOnThePortEntry()
+        {
+            Scalar("UPDATE ST_PortEntry SET MaterialQtyDiscr = NULL WHERE IdPortEntry = 1");
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_PortEntry.aspx?OperationType=1&IdTrafico=1&Id=1");
+            Assert.Matches("name=\"ctl00\\$ContentPlaceHolder1\\$rblMaterialQtyDiscr\" value=\"Y\"", c.Html);
+            c.Post(new Dictionary<string, string> { { "ctl00$ContentPlaceHolder1$rblMaterialQtyDiscr", "Y" }, { "btnApplyCabecera", "" } });
+            Assert.Equal("Y", Scalar("SELECT MaterialQtyDiscr FROM ST_PortEntry WHERE IdPortEntry = 1"));
+        }
     }
 }
