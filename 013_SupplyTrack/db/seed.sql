@@ -262,9 +262,9 @@ INSERT IGNORE INTO ST_ServiceQuote (IdQuote, IdCompany, QuoteNumber, IdSupplier,
 INSERT IGNORE INTO ST_TPSInvoice (IdTPSInvoice, IdCompania, NumeroFactura, FechaFactura, IdEntidadElaboro, IdMoneda, ValorServicios, Comentarios) VALUES
   (9101, 1, 'TPS-9101', '2026-01-25', 1, 1902, 1500.00, 'Flete Laredo - Monterrey'),
   (9102, 1, 'TPS-9102', '2026-02-20', 1, 1902, 2300.00, 'Flete Nuevo Laredo - Saltillo');
-INSERT IGNORE INTO ST_WWithdrawal (IdWWithdrawal, IdCompany, Number, Date, Login, Remarks) VALUES
-  (9101, 1, 'SAL-9101', '2026-01-26', 'admin', NULL),
-  (9102, 1, 'SAL-9102', '2026-02-21', 'admin', NULL);
+INSERT IGNORE INTO ST_WWithdrawal (IdWWithdrawal, IdCompany, Number, Date, IdLocation, Login, Remarks) VALUES
+  (9101, 1, 'SAL-9101', '2026-01-26', 9003, 'admin', NULL),
+  (9102, 1, 'SAL-9102', '2026-02-21', 9003, 'admin', NULL);
 INSERT IGNORE INTO ST_MaxMinEvent (IdMaxMinEvent, IdCompany, IdPartModel, IdSupplierCustomer, IdOriginLocation, IdDestinationLocation, Date, DeliveryDate, RequiredQty, Status, Actor) VALUES
   (9101, 1, 9001, 9001, 9091, 9003, '2026-01-12', '2026-01-19', 200, 'P', 'admin'),
   (9102, 1, 9002, 9002, 9002, 9003, '2026-02-09', '2026-02-16', 350, 'P', 'admin');

@@ -193,10 +193,11 @@ CREATE TABLE IF NOT EXISTS ST_FraccionAutorizada (
   FechaNotificacion DATETIME NULL,
   Activo TINYINT(1) NOT NULL DEFAULT 1
 );
-INSERT IGNORE INTO ST_FraccionAutorizada (IdFraccionAutorizada, IdCompania, NumeroAutorizacion, HTSCode, Descripcion, Cantidad,
-    CUM, ValorDolaresFactura, FechaInicio, FechaFin, CantidadNotificacion, ValorDolaresNotificacion, FechaNotificacion, Activo) VALUES
-  (1801, 1, 'R8-2026-0001', '98020019', 'Partes para arneses automotrices', 50000, 'KG', 250000, '2026-01-01', '2026-12-31', 45000, NULL, NULL, 1),
-  (1802, 1, 'R8-2026-0002', '98020007', 'Insumos para fabricación de plásticos', 12000, 'PZA', 80000, '2026-03-01', '2027-02-28', NULL, 70000, '2027-01-31', 0);
+-- two of module 20's 9802 fraction 98020019 (20082), in kilograms (70701) and pieces (70703), as the Rule 8 catalogue stores one
+INSERT IGNORE INTO ST_FraccionAutorizada (IdFraccionAutorizada, IdCompania, NumeroAutorizacion, IdFraccion, HTSCode, Descripcion, Cantidad,
+    IdUMC, ValorDolaresFactura, FechaInicio, FechaFin, CantidadNotificacion, ValorDolaresNotificacion, FechaNotificacion, Activo) VALUES
+  (1801, 1, 'R8-2026-0001', 20082, '98020019', 'PARTES PARA ARNESES AUTOMOTRICES', 50000, 70701, 250000, '2026-01-01', '2026-12-31', 45000, NULL, NULL, 1),
+  (1802, 1, 'R8-2026-0002', 20082, '98020019', 'INSUMOS PARA FABRICACIÓN DE PLÁSTICOS', 12000, 70703, 80000, '2026-03-01', '2027-02-28', NULL, 70000, '2027-01-31', 0);
 
 -- The quote lines of a supplier that a part bought from it may use at a premium (Pop_ExcepcionesPremium, opened from
 -- PartesProveedor with ?IdSupplier=N&IdParte=N): part 901 from supplier 9101, two lines of its quote 9102, one of them

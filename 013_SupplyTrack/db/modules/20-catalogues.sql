@@ -701,7 +701,7 @@ END //
 DELIMITER ;
 -- The Rule 8 catalogue (Pag_CatalogoRegla8va): the company's authorized 9802 fractions (ST_FraccionAutorizada, module 18's
 -- db file; FraccionAutorizadaDAL, Maps/FraccionAutorizada.xml), two 9802 fractions of Mexico (country 193)
--- to authorize, two authorized ones, and module 18's rows given their unit's id. Mexico is country 193, as the page
+-- to authorize and two authorized ones. Mexico is country 193, as the page
 -- sends it (desplegarDatosTarifa, the row's "Select") and module 18's table defaults it
 INSERT IGNORE INTO GT_Fracciones (IdFraccion, IdPais, Fraccion, Descripcion, Activo) VALUES
   (20081, 193, '98020001', 'Mercancías para la industria eléctrica (Regla 8a)', 1),
@@ -710,7 +710,6 @@ INSERT IGNORE INTO ST_FraccionAutorizada (IdFraccionAutorizada, IdCompania, IdFr
   FechaInicio, FechaFin, IdUMC, Cantidad, ValorDolaresFactura, Descripcion) VALUES
   (20081, 1, 20081, '98020001', 193, 'R8-2026-001', '2026-01-01', '2026-12-31', 70701, 1000, 25000, 'MATERIAL ELECTRICO'),
   (20082, 1, 20082, '98020019', 193, 'R8-2026-002', '2026-01-01', '2026-12-31', 70703, 500, 12000, 'PARTES AUTOMOTRICES');
-UPDATE ST_FraccionAutorizada f JOIN GT_CATALOGOS u ON u.IdDominio = 15 AND u.Codigo = f.CUM SET f.IdUMC = u.IdCatalogo WHERE f.IdUMC = -1;
 -- The customs broker conversions (Pag_ConversionesAgenteAduanal): the factor a customs broker converts a part's unit by
 -- (ConversionesUnidadesMedidaDAL's *CustomBrokerConversion statements, Maps/CustomBrokerConversion.xml). Pop_AddInvoicesToRemesas
 -- puts an invoice line whose unit is no customs unit into a remittance by the part's default one, and Prepedimento keeps the
