@@ -202,5 +202,20 @@ namespace SupplyTrack.Tests.Modules
                 Assert.DoesNotContain("SAL-910", c.Html);
             }
         }
+
+        // the withdrawal search's results show each withdrawal's equipment, supplier, order, invoice and status, and its number opens it
+        [Fact]
+        public void TheWithdrawalSearchShowsEachWithdrawalsDocumentsAndStatus()
+        {
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_SearchWWithdrawal.aspx");
+            c.Post(new Dictionary<string, string> { { "txtWWithdrawalNumber", "SAL-9101" }, { "btnSearch", "Search" } });
+            Assert.Contains("Pag_AddWWithdrawal.aspx?idWWithdrawal=9101", c.Html);
+            Assert.Contains("CAJA-53-001", c.Html);
+            Assert.Contains("Aceros del Norte", c.Html);
+            Assert.Contains(">OC-1911<", c.Html);
+            Assert.Contains(">AN-1911<", c.Html);
+            Assert.Matches("lblStatus[^>]*>Terminado<", c.Html);
+        }
     }
 }
