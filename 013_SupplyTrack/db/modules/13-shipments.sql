@@ -164,7 +164,7 @@ ALTER TABLE ST_ShippingNoticeDetail ADD COLUMN IF NOT EXISTS CustomerInvoice VAR
 -- the sales invoice a notice makes (Create invoice from SNO: FacturaVentaBLL.CreateInvoice, else Pag_AddSaleInvoice's
 -- popup) reads the line's SKID as Add detail types it, the order's seller (its Login: 27-services.sql), the company's sales number pattern
 -- of the lines' material type (P13-RESINA's ROH: FV13-1, ...) and the company's own location (numbered as the company)
-UPDATE ST_ShippingNoticeDetail SET SKID = 0 WHERE IdShippingNoticeDetail = 13901 AND SKID IS NULL;
+UPDATE ST_ShippingNoticeDetail SET SKID = 0, LastModification = '2026-12-10' WHERE IdShippingNoticeDetail = 13901 AND SKID IS NULL;
 INSERT IGNORE INTO ST_InvoiceNumberPattern (IdInvoiceNumberPattern, IdCompany, OperationType, IdMaterialType, Prefix, NextNumber, Active)
   VALUES (13901, 1, '2', 24621, 'FV13-', 1, 1);
 INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Descripcion, Domicilio, Ciudad, Estado, CP, Activo, IdPais, IdEstado, IdCiudad)

@@ -733,8 +733,8 @@ CREATE TABLE IF NOT EXISTS ST_PackageContent (
 );
 ALTER TABLE ST_PackageIdentifier ADD COLUMN IF NOT EXISTS IdBLPackage INT NULL, ADD COLUMN IF NOT EXISTS IdIdentifierP INT NULL,
   ADD COLUMN IF NOT EXISTS IdPackingListDetail INT NULL;
-INSERT IGNORE INTO ST_BLPackage (IdBLPackage, IdPackingList, IdPackageType, Quantity, GrossWeight, NetWeight) VALUES
-  (9001, 9001, 1, 1, 12, 10), (9002, 9001, 2, 1, 30, 25);
+INSERT IGNORE INTO ST_BLPackage (IdBLPackage, IdPackingList, IdPackageSetting, IdPackageType, Quantity, BulkQuantity, GrossWeight, NetWeight) VALUES
+  (9001, 9001, 1402, 1, 1, 1, 12, 10), (9002, 9001, 1401, 2, 1, 1, 30, 25);
 INSERT IGNORE INTO ST_PackageContent (IdPackageContent, IdBLPackage, IdPart, IdInvoiceDetail, Total) VALUES
   (9001, 9001, 901, 1911, 10), (9002, 9002, 902, 1912, 5);
 UPDATE ST_PackageIdentifier SET IdBLPackage = IdPackageIdentifier, IdPackingListDetail = IdPackageIdentifier

@@ -478,7 +478,7 @@ DELIMITER ;
 INSERT IGNORE INTO ST_ShippingNotice (IdShippingNotice, IdCompany, Folio, ShippingDate, IdCustomer, EntryNumber, SealNumber, DriverName,
   TrailerNumber, Comment, Closed, CreatedDate) VALUES (2701, 1, '0000002701', '2026-12-01', 901, 'EN-2701', 'SL-2701', 'Luis Garza', 'TR-55', 'Aviso de reporte', 0, '2026-12-01');
 INSERT IGNORE INTO ST_ShippingNoticeDetail (IdShippingNoticeDetail, IdShippingNotice, IdParte, LineNumber, CustomerPO, Project, QuantityRequest,
-  QuantityShipped, TrackingNumber, Comments, TotalWeight, IdSalesOrder, IdSalesOrderDetail, SKID) VALUES (2701, 2701, 903, 1, 'PO-CLI-77', 'Proyecto Norte', 50, 50, 'TRK-2701', 'Completo', 125.5, 13903, 13903, 0);
+  QuantityShipped, TrackingNumber, Comments, TotalWeight, IdSalesOrder, IdSalesOrderDetail, SKID, IdUnitOfMeasure, LastModification) VALUES (2701, 2701, 903, 1, 'PO-CLI-77', 'Proyecto Norte', 50, 50, 'TRK-2701', 'Completo', 125.5, 13903, 13903, 0, 102, '2026-12-02 09:00');
 -- the sales order line it ships, as a notice's lines come from (SO-2701 of the customer's PO-CLI-77: 50 of PT-903 at 12)
 INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdCliente, FechaOrden, Abierta, Activo, IdMoneda, Login) VALUES
   (13903, 1, 'SO-2701', 'V', 901, '2026-11-28', 1, 1, 1902, 'admin');

@@ -2013,7 +2013,7 @@ INSERT IGNORE INTO ST_ShippingNotice (IdShippingNotice, IdCompany, Folio, Shippi
   DriverName, Comment, Closed, CreatedDate) VALUES
   (54600, 1, '0000054600', '2026-12-09', 901, 1201, 'EN-54600', 'Luis Garza', 'Solvente a CLN01', 0, '2026-12-09');
 INSERT IGNORE INTO ST_ShippingNoticeDetail (IdShippingNoticeDetail, IdShippingNotice, IdSalesOrder, IdSalesOrderDetail, IdParte, LineNumber,
-  QuantityRequest, QuantityShipped, SKID) VALUES (54600, 54600, 54600, 54600, 54100, 1, 5, 5, 0);
+  QuantityRequest, QuantityShipped, SKID, IdUnitOfMeasure, LastModification) VALUES (54600, 54600, 54600, 54600, 54100, 1, 5, 5, 0, 102, '2026-12-09');
 -- The max/min levels on a cargo release's close (CargoReleaseBLL.CloseCargoRelease): a release line's warehouse status (the
 -- inventory it leaves); CR-54600, an open cargo release of the plant 9003 (to the customer's CLN01) whose close on
 -- Pag_AddCargoRelease?IdCargoRelease=54600 finds the plant under the minimum of part 9001 of supplier 9001 (120 in stock, the
