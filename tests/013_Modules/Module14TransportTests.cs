@@ -322,5 +322,19 @@ namespace SupplyTrack.Tests.Modules
             Assert.Equal("SN-0003", Scalar("SELECT GROUP_CONCAT(r.SerialNumber) FROM ST_RelPackageIdentifierSerialNumber r JOIN ST_PackageIdentifier i"
                 + " ON i.IdPackageIdentifier = r.IdPackageIdentifier WHERE i.IdPackingList = 11701"));
         }
+
+        // the seeded packing list's settings list its packages, and its serial number windows open with their titles
+        [Fact]
+        public void TheSeededPackingListShowsItsPackagesAndItsSerialPopupsTheirTitles()
+        {
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pop_PackingListSettings.aspx?idPackingList=9001&PackingListNumber=PL-9001");
+            Assert.Contains("PKG-9001-1 / SN-PKG-0001", c.Html);
+            Assert.Contains("PKG-9001-2 /", c.Html);
+            c.Get("/WEB/Forms/Pop_AddPackageSerialNumbers.aspx?controlClientId=btnPackageSeries&IdPackingList=9001");
+            Assert.Contains("Números de serie de empaques", System.Net.WebUtility.HtmlDecode(c.Html));
+            c.Get("/WEB/Forms/Pop_AddOnBoardSerialNumbers.aspx?controlClientId=btnOnBoardSeries&IdPackingList=9001");
+            Assert.Contains("Números de serie embarcados", System.Net.WebUtility.HtmlDecode(c.Html));
+        }
     }
 }
