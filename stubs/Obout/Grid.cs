@@ -7,7 +7,7 @@
 // too) in data-record, as Obout's grid keeps its records in the browser; a command whose handler throws hands the message
 // to ClientSideEvents.OnClientCallbackError, as Obout's callback does, when the page names one. Where the page handles them, it draws
 // Obout's "Add New" (unless AllowAddingRecords is turned off), each row's Edit and Delete, and an edit row with a box for each
-// column, whose Save (and a row's Delete) sends the record by a callback, as Obout's grid saves its records without reloading
+// column (the control of the column's edit template where it names one), whose Save (and a row's Delete) sends the record by a callback, as Obout's grid saves its records without reloading
 // the page: the page's scripts stay, and the grid's rows come back drawn again.
 using System;
 using System.Collections;
@@ -43,7 +43,8 @@ namespace Obout.Grid
     public delegate void GridRecordEventHandler(object sender, GridRecordEventArgs e);
     public delegate void GridRowEventHandler(object sender, GridRowEventArgs e);
 
-    public class GridTemplateSettings { public string TemplateId { get; set; } }
+    /// <summary>TemplateId: the template of the column's cells; EditTemplateId: the template of its box in the edit row.</summary>
+    public class GridTemplateSettings { public string TemplateId { get; set; } public string EditTemplateId { get; set; } }
 
     public class Column : DataControlField
     {
@@ -75,6 +76,8 @@ namespace Obout.Grid
 
         [PersistenceMode(PersistenceMode.InnerProperty), TemplateContainer(typeof(GridTemplateContainer))]
         public ITemplate Template { get; set; }
+        /// <summary>The control of an edit template whose value is the column's field in the record saved, as Obout's ControlID.</summary>
+        public string ControlID { get; set; }
 
         /// <summary>The template instantiated once outside the rows (the edit form's controls).</summary>
         public GridTemplateContainer Container
@@ -251,9 +254,10 @@ namespace Obout.Grid
                     col.Index = c;
                     var cell = new GridDataControlFieldCell(col);
                     object raw = string.IsNullOrEmpty(col.DataField) ? null : DataBinder.Eval(item, col.DataField);
+                    bool kept = row.Values.ContainsKey(col.DataField ?? "");   // a field two columns show is in the record once, as in Obout's records
                     if (raw != null) row.Values[col.DataField] = raw;
                     string value = raw == null ? "" : string.Format(string.IsNullOrEmpty(col.DataFormatString) ? "{0}" : col.DataFormatString, raw);
-                    if (raw != null) row.Record.Add(HttpUtility.UrlEncode(col.DataField) + "=" + HttpUtility.UrlEncode(value));
+                    if (raw != null && !kept) row.Record.Add(HttpUtility.UrlEncode(col.DataField) + "=" + HttpUtility.UrlEncode(value));
                     GridTemplate tpl = Templates.Find(t => t.ID == col.TemplateSettings.TemplateId);
                     if (tpl?.Template != null)
                     {
@@ -423,7 +427,18 @@ namespace Obout.Grid
                 var boxes = new HashSet<string>();
                 foreach (Column col in Columns)
                     if (col.Visible && !string.IsNullOrEmpty(col.DataField) && boxes.Add(col.DataField))
-                        writer.Write(HttpUtility.HtmlEncode(col.HeaderText ?? col.DataField) + " <input type=\"text\" data-field=\"" + HttpUtility.HtmlAttributeEncode(col.DataField) + "\" /> ");
+                    {
+                        // a column that names an edit template has its control (ControlID) as its box, as Obout's edit row (a list to pick from)
+                        GridTemplate edit = Templates.GetById(col.TemplateSettings.EditTemplateId ?? "");
+                        writer.Write(HttpUtility.HtmlEncode(col.HeaderText ?? col.DataField) + " ");
+                        if (edit?.Template != null && edit.Container.FindControl(edit.ControlID ?? "") is WebControl box)
+                        {
+                            box.Attributes["data-field"] = col.DataField;
+                            edit.Container.RenderControl(writer);
+                            writer.Write(" ");
+                        }
+                        else writer.Write("<input type=\"text\" data-field=\"" + HttpUtility.HtmlAttributeEncode(col.DataField) + "\" /> ");
+                    }
                 writer.Write("<a href=\"#\" onclick=\"return obGridSave('" + ClientID + "','" + UniqueID + "');\">Save</a> <a href=\"#\" onclick=\"document.getElementById('"
                     + ClientID + "_edit').style.display='none';return false;\">Cancel</a></div>");
             }
@@ -447,9 +462,9 @@ namespace Obout.Grid
             Page.ClientScript.RegisterClientScriptBlock(typeof(Grid), "edit", "function obGridPost(field,value){var f=document.forms[0];f.elements[field].value=value;f.submit();return false;}\n"
                 + "function obGridEdit(id,command,row){var e=document.getElementById(id+'_edit'),r=new URLSearchParams(row?row.getAttribute('data-record'):'');e.style.display='';"
                 + "e.setAttribute('data-command',command);e.setAttribute('data-record',r.toString());"
-                + "e.querySelectorAll('input[data-field]').forEach(function(b){b.value=r.get(b.getAttribute('data-field'))||'';});return false;}\n"
+                + "e.querySelectorAll('[data-field]').forEach(function(b){b.value=r.get(b.getAttribute('data-field'))||(b.options?b.value:'');});return false;}\n"
                 + "function obGridSave(id,field){var e=document.getElementById(id+'_edit'),r=new URLSearchParams(e.getAttribute('data-record'));"
-                + "e.querySelectorAll('input[data-field]').forEach(function(b){r.set(b.getAttribute('data-field'),b.value);});"
+                + "e.querySelectorAll('[data-field]').forEach(function(b){r.set(b.getAttribute('data-field'),b.value);});"
                 + "return obGridCall(id,field,e.getAttribute('data-command')+'|'+r.toString());}\n"
                 // the callback's answer: the grid's rows drawn again ("r"), which take the place of the rows under its header, or the
                 // script of a command that failed ("s")

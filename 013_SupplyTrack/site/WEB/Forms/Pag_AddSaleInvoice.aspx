@@ -636,7 +636,9 @@ function materialClass_change(combo, index) {
 function openLandedCostWindow(idInvoice) { stOpenWindow('Pop_LandedCost.aspx?IdInvoice=' + idInvoice); }
 // a line's Edit: Pop_AddEditInvoiceItem with that line loaded (its quantities and price open while the invoice is)
 function editInvoiceItem(idInvoice, idInvoiceDetail) { stOpenWindow('Pop_AddEditInvoiceItem.aspx?IdInvoice=' + idInvoice + '&Sale=True&idInvoiceDetail=' + idInvoiceDetail + '&update=true', 750, 550); }
-function deleteInvoiceItem(id) { document.forms[0].elements['<%= grdPurchaseInvoiceItems.UniqueID %>'].value = 'delete|IdDetalleFactura=' + id; }
+// a line's Delete: the grid's DeleteCommand with that line, set as the button posts the form (after the row's own click,
+// which sets the line as the record selected)
+function deleteInvoiceItem(id) { var f = document.forms[0]; f.addEventListener('submit', function () { f.elements['<%= grdPurchaseInvoiceItems.UniqueID %>'].value = 'delete|IdDetalleFactura=' + id; }, { once: true }); }
 function sendMainx30() { __doPostBack('SendMainx30ToCustomBroker', '<%= bFTPSendMainx30ToCustomBrokerFTP %>'); }
 function openLinkInvoice() { stOpenWindow('<%= ResolveUrl("~/WEB/Forms/Pop_LinkInvoicePedimento.aspx") %>?IdInvoice=' + document.getElementById('<%= hdnInvoiceId.ClientID %>').value); }
 function openUpdateUUID() { stOpenWindow('<%= ResolveUrl("~/WEB/Forms/Pop_SearchSaleInvoiceCFDI.aspx") %>?IdInvoice=' + document.getElementById('<%= hdnInvoiceId.ClientID %>').value); }

@@ -16,11 +16,11 @@
             <obougrid:Column DataField="Name" />
             <obougrid:Column DataField="Description" />
             <obougrid:Column DataField="RequiredQuantity" />
-            <obougrid:Column DataField="IdPeriod"><TemplateSettings TemplateId="PeriodTemplate" /></obougrid:Column>
+            <obougrid:Column DataField="IdPeriod"><TemplateSettings TemplateId="PeriodTemplate" EditTemplateId="EditPeriodTemplate" /></obougrid:Column>
         </Columns>
         <Templates>
             <obougrid:GridTemplate ID="PeriodTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
-            <obougrid:GridTemplate ID="EditPeriodTemplate" runat="server"><Template><webc:DropDownListEx ID="cmbPeriods" runat="server" /></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="EditPeriodTemplate" runat="server" ControlID="cmbPeriods"><Template><webc:DropDownListEx ID="cmbPeriods" runat="server" /></Template></obougrid:GridTemplate>
         </Templates>
     </obougrid:Grid>
 </asp:Content>

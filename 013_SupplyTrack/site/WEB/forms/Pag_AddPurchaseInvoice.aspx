@@ -392,7 +392,7 @@
     <asp:ValidationSummary ID="valError" runat="server" />
     <asp:Label ID="lblMaterialDetails" runat="server" />
     <asp:CheckBox ID="chkDeleteAll" runat="server" />
-    <obougrid:Grid ID="grdPurchaseInvoiceItems" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdPurchaseInvoiceItems_Update" OnDelete="grdPurchaseInvoiceItems_Delete" Onrebind="grdPurchaseInvoiceItems_rebind" OnRowDataBound="grdPurchaseInvoiceItems_RowDataBound">
+    <obougrid:Grid ID="grdPurchaseInvoiceItems" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdPurchaseInvoiceItems_Update" OnDeleteCommand="grdPurchaseInvoiceItems_Delete" Onrebind="grdPurchaseInvoiceItems_rebind" OnRowDataBound="grdPurchaseInvoiceItems_RowDataBound">
       <Columns>
         <obougrid:Column DataField="IdParte" Visible="false" />
         <obougrid:Column><TemplateSettings TemplateId="ExceptionTemplate" /></obougrid:Column>
@@ -458,7 +458,7 @@
         <obougrid:GridTemplate ID="ItemTemplate" runat="server"><Template><input type="button" id="btnItem" value="Item" runat="server" /></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="OrderTemplate" runat="server"><Template><input type="button" id="btnOrder" value="Order" runat="server" /><input type="button" id="grid_link" value="Grid link" runat="server" /></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="EditMode" runat="server"><Template><asp:Button ID="btnEdit" Text="Edit" runat="server" CausesValidation="false" OnClientClick='<%# "editInvoiceItem(" + Eval("IdFactura") + ", " + Eval("IdDetalleFactura") + "); return false;" %>' /></Template></obougrid:GridTemplate>
-        <obougrid:GridTemplate ID="DeleteMode" runat="server"><Template><asp:Button ID="btnDelete" Text="Delete" runat="server" /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="DeleteMode" runat="server"><Template><asp:Button ID="btnDelete" Text="Delete" runat="server" CausesValidation="false" OnClientClick='<%# "deleteInvoiceItem(" + Eval("IdDetalleFactura") + ");" %>' /></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="showDetailMode" runat="server"><Template><asp:Button ID="btnDetailMode" Text="Detail mode" runat="server" /></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="MultiDeleteMode" runat="server"><Template><asp:CheckBox ID="chkMultiDelete" runat="server" /></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="IdDetalleFacturaMultiDelete" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
@@ -695,6 +695,9 @@
 <script type="text/javascript">
 // a line's Edit: Pop_AddEditInvoiceItem with that line loaded (its quantities open while the invoice is)
 function editInvoiceItem(idInvoice, idInvoiceDetail) { stOpenWindow('Pop_AddEditInvoiceItem.aspx?IdInvoice=' + idInvoice + '&idInvoiceDetail=' + idInvoiceDetail + '&update=true', 750, 550); }
+// a line's Delete: the grid's DeleteCommand with that line, set as the button posts the form (after the row's own click,
+// which sets the line as the record selected)
+function deleteInvoiceItem(id) { var f = document.forms[0]; f.addEventListener('submit', function () { f.elements['<%= grdPurchaseInvoiceItems.UniqueID %>'].value = 'delete|IdDetalleFactura=' + id; }, { once: true }); }
 function ConfirmSave() { if (confirm('<%= GetGlobalResourceObject("SupplyTrack", "InvoiceDateOutsideLimit") %>')) stControl('btnSaveAnyway').click(); }
 function showDialogFolios(message) { stControl('lblDialogFolios').innerHTML = message; DialogFolios.Open(); }
 function SelectPreformaInvoice(button) { dlgMessageProformas.Open(); }
