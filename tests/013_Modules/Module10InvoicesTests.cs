@@ -427,5 +427,29 @@ namespace SupplyTrack.Tests.Modules
                 Scalar("UPDATE Factura SET IndicadorEstado = 'O' WHERE IdFactura = 2754");
             }
         }
+
+        // a payment term added in Pop_AddPaymentTerms takes the period picked from its edit row's list
+        [Fact]
+        public void APaymentTermAddedInPopAddPaymentTermsTakesThePeriodPickedFromItsList()
+        {
+            string name = "Plazo " + System.DateTime.Now.Ticks % 1000000;
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pop_AddPaymentTerms.aspx?controlClientId=ctl00_ContentPlaceHolder1_btnValidatePayment");
+            // the edit row's period is the list cmbPeriods (EditPeriodTemplate), not a text box
+            string edit = Regex.Match(c.Html, "<div id=\"[^\"]*grdPaymentTerms_edit\".*?</div>", RegexOptions.Singleline).Value;
+            Assert.Matches("<select[^>]*data-field=\"IdPeriod\"", edit);
+            Assert.Contains("<option value=\"3\">Meses</option>", edit);
+            Assert.DoesNotContain("<input type=\"text\" data-field=\"IdPeriod\"", edit);
+            string field = Regex.Match(edit, "obGridSave\\('[^']*','([^']*)'\\)").Groups[1].Value;
+            c.Post(new Dictionary<string, string> { { field, "insert|IdCatalog=&Name=" + System.Uri.EscapeDataString(name) + "&Description=Plazo+de+prueba&RequiredQuantity=2&IdPeriod=3" } });
+            try
+            {
+                Assert.Equal(3, System.Convert.ToInt32(Scalar("SELECT IdPeriod FROM GT_PaymentCondition WHERE Nombre = '" + name + "'")));
+            }
+            finally
+            {
+                Scalar("DELETE FROM GT_PaymentCondition WHERE Nombre = '" + name + "'");
+            }
+        }
     }
 }
