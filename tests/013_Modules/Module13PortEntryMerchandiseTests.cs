@@ -55,7 +55,7 @@ namespace SupplyTrack.Tests.Modules
             var c = new SiteClient(site);
             c.Get("/WEB/Forms/Pag_PortEntry.aspx?OperationType=1&IdTrafico=1&Id=1");
             Assert.Matches("name=\"ctl00\\$ContentPlaceHolder1\\$rblMaterialQtyDiscr\" value=\"Y\"", c.Html);
-            c.Post(new Dictionary<string, string> { { "ctl00$ContentPlaceHolder1$rblMaterialQtyDiscr", "Y" }, { "btnApplyCabecera", "" } });
+            c.Post(new Dictionary<string, string> { { "ctl00$ContentPlaceHolder1$rblMaterialQtyDiscr", "Y" }, { "ctl00$ContentPlaceHolder1$btnApplyCabecera", "" } });
             Assert.Equal("Y", Scalar("SELECT MaterialQtyDiscr FROM ST_PortEntry WHERE IdPortEntry = 1"));
         }
     }
