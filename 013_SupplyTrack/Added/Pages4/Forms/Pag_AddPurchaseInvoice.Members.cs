@@ -387,8 +387,9 @@ namespace SupplyTrack.WEB.Forms
 
         /// <summary>
         /// Deletes a line of the purchase invoice (not when it is cross-docked, in a pre-packing list or in a partial shipment)
-        /// and recomputes the header's weights. updateItem goes to FacturaCompraBLL.PhysicalDeletePartsDetails (true for
-        /// invoices made in the application, false for the ones the web service sent).
+        /// and recomputes the header's totals (as adding a line does, FacturaCompraBLL.InsertPartsDetails) and weights. updateItem
+        /// goes to FacturaCompraBLL.PhysicalDeletePartsDetails (true for invoices made in the application, false for the ones the
+        /// web service sent).
         /// </summary>
         private void DeleteInvoiceDetail(int idInvoice, int idInvoiceDetail, bool updateItem)
         {
@@ -404,6 +405,7 @@ namespace SupplyTrack.WEB.Forms
                 throw new Exception(Resources.SupplyTrack.CantDeleteItemInPrePackingList);
 
             bllFacturaCompra.PhysicalDeletePartsDetails(idInvoice, idInvoiceDetail, updateItem);
+            bllFacturaCompra.CalculateInvoice(idInvoice);
             CalcularPesosEncabezadoFactura(idInvoice);
         }
 

@@ -19,7 +19,7 @@
             <obougrid:Column DataField="IdPeriod"><TemplateSettings TemplateId="PeriodTemplate" EditTemplateId="EditPeriodTemplate" /></obougrid:Column>
         </Columns>
         <Templates>
-            <obougrid:GridTemplate ID="PeriodTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="PeriodTemplate" runat="server"><Template><%# Eval("PeriodDescription") %></Template></obougrid:GridTemplate>
             <obougrid:GridTemplate ID="EditPeriodTemplate" runat="server" ControlID="cmbPeriods"><Template><webc:DropDownListEx ID="cmbPeriods" runat="server" /></Template></obougrid:GridTemplate>
         </Templates>
     </obougrid:Grid>

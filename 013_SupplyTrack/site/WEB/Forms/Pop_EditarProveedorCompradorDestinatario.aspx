@@ -36,7 +36,7 @@
     <asp:Label ID="lblVinculacionProveedorComprador" runat="server" />
     Vinculacion proveedor comprador <asp:CheckBox ID="chkVinculacionProveedorComprador" runat="server" />
     <asp:Button ID="btnApplyProveedorComprador" Text="Apply proveedor comprador" runat="server" ValidationGroup="ProveedorComprador" OnClick="btnApplyProveedorComprador_OnClick" />
-    <obougrid:Grid ID="grdProveedorComprador" runat="server" AutoGenerateColumns="false" OnDelete="grdProveedorComprador_Delete" AutoPostBackOnSelect="true" OnSelect="grdProveedorComprador_Select">
+    <obougrid:Grid ID="grdProveedorComprador" runat="server" AutoGenerateColumns="false" OnDeleteCommand="grdProveedorComprador_Delete" AutoPostBackOnSelect="true" OnSelect="grdProveedorComprador_Select">
       <Columns>
         <obougrid:Column DataField="IdPrepedimentoProveedorComprador" />
         <obougrid:Column DataField="RazonSocial" />
@@ -82,7 +82,7 @@
     <asp:Label ID="lblCPDesinatario" runat="server" />
     CP desinatario <asp:TextBox ID="txtCPDesinatario" runat="server" />
     <asp:Button ID="btnApplyDestinatario" Text="Apply destinatario" runat="server" ValidationGroup="Destinatario" OnClick="btnApplyDestinatario_OnClick" />
-    <obougrid:Grid ID="grdDestinatario" runat="server" AutoGenerateColumns="false" OnDelete="grdDestinatario_Delete" AutoPostBackOnSelect="true" OnSelect="grdDestinatario_Select">
+    <obougrid:Grid ID="grdDestinatario" runat="server" AutoGenerateColumns="false" OnDeleteCommand="grdDestinatario_Delete" AutoPostBackOnSelect="true" OnSelect="grdDestinatario_Select">
       <Columns>
         <obougrid:Column DataField="IdPrepedimentoDatosDestinatario" />
         <obougrid:Column DataField="RazonSocial" />
