@@ -412,5 +412,27 @@ namespace SupplyTrack.Tests.Modules
                 { "ButtonAdd", "Add" } });
             Assert.Equal("1101", Convert.ToString(Scalar("SELECT IdContrato FROM ST_TPSInvoiceDetail WHERE IdTPSInvoice = 9101 AND Item = 77")));
         }
+
+        // an SCM invoice's line deleted from its grid is gone, and the invoice's totals are computed again without it
+        [Fact]
+        public void DeletingTheLinesOfAnScmInvoiceRecomputesItsTotals()
+        {
+            Scalar("DELETE FROM FacturaDetalle WHERE IdFactura = 1102");
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_AddPurchaseInvoice.aspx?SCM=1&IdInvoice=1102");   // the page keeps the invoice in the session
+            // part MP-901 (901), 3 pieces at 10.50, through the taxes grid's update command, as Add new item's popup saves it
+            c.Get("/WEB/Forms/Pop_AddEditInvoiceItem.aspx?IdInvoice=1102");
+            Record.Exception(() => c.Post(new Dictionary<string, string> { { "txtItem", "1" }, { "txtPartModel", "MP-901" }, { "hdnIdPartModel", "901" },
+                { "ddlCMU", "70703" }, { "txtCMUQuantity", "3" }, { "ddlPMU", "70703" }, { "txtPMUQuantity", "3" }, { "txtUnitaryPrice", "10.50" },
+                { "grdTaxes", "update|ItemType=AddDetail&Taxes=[]" } }));
+            string idDetail = Convert.ToString(Scalar("SELECT IdDetalleFactura FROM FacturaDetalle WHERE IdFactura = 1102 AND IdParte = 901"));
+            Assert.NotEqual(0m, Convert.ToDecimal(Scalar("SELECT Total FROM Factura WHERE IdFactura = 1102")));
+            // the line's Delete: the grid's delete command with that line (deleteInvoiceItem sets it as the form posts)
+            c.Get("/WEB/Forms/Pag_AddPurchaseInvoice.aspx?SCM=1&IdInvoice=1102");
+            c.Post(new Dictionary<string, string> { { "grdPurchaseInvoiceItems", "delete|IdDetalleFactura=" + idDetail } });
+            Assert.Equal(0L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM FacturaDetalle WHERE IdFactura = 1102")));
+            Assert.Equal(0m, Convert.ToDecimal(Scalar("SELECT Subtotal FROM Factura WHERE IdFactura = 1102")));
+            Assert.Equal(0m, Convert.ToDecimal(Scalar("SELECT Total FROM Factura WHERE IdFactura = 1102")));
+        }
     }
 }
