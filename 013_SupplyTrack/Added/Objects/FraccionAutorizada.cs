@@ -20,6 +20,8 @@ namespace SupplyTrack.Objects
         public decimal? ValorDolaresNotificacion { get; set; }
         public bool Activo { get; set; }
         public string Descripcion { get; set; }
+        /// <summary>The culture of the unit's name (CUM) the search reads: the request's, the signed-in user's.</summary>
+        public string Culture { get; set; } = System.Threading.Thread.CurrentThread.CurrentUICulture.Name;
         public int IdCompania { get; set; }
         public int IdCountry { get; set; }
         public int IdFraccion { get; set; }
