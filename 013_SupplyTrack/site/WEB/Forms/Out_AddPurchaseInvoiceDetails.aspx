@@ -39,7 +39,7 @@
     <asp:HiddenField ID="hdnHeigthOrders" runat="server" />
     <dramspli:HorizontalSplitter ID="splOrderItemsInvoiceItems" runat="server" />
     <table id="tblGridPurcharseOrderItems" runat="server"><tr><td></td></tr></table>
-    <obougrid:Grid ID="grdPurchaseOrderItems" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdPurchaseOrderItems_update" OnRebindGrid="grdPurchaseOrderItems_RebindGrid" OnRowDataBound="grdPurchaseOrderItems_RowDataBound">
+    <obougrid:Grid ID="grdPurchaseOrderItems" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdPurchaseOrderItems_update" OnRebind="grdPurchaseOrderItems_RebindGrid" OnRowDataBound="grdPurchaseOrderItems_RowDataBound">
       <Columns>
         <obougrid:Column><TemplateSettings TemplateId="Hazmat" /></obougrid:Column>
         <obougrid:Column><TemplateSettings TemplateId="SelectTemplate" /></obougrid:Column>

@@ -60,7 +60,7 @@
     <asp:Label ID="lblSubModel" runat="server" />
     <asp:Label ID="lblinfSubModel" runat="server" />
     <asp:UpdatePanel ID="udpGrdSerialTagNumber" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <obougrid:Grid ID="grdSerialTAGNumber" runat="server" Ondelete="grdSerialTAGNumber_delete" OnRowDataBound="grdSerialTAGNumber_OnRowDataBound">
+    <obougrid:Grid ID="grdSerialTAGNumber" runat="server" OnDeleteCommand="grdSerialTAGNumber_delete" OnRowDataBound="grdSerialTAGNumber_OnRowDataBound">
       <Columns>
         <obougrid:Column DataField="IdFactura" /><obougrid:Column DataField="IdDetalleFactura" /><obougrid:Column DataField="IdSerialNumber" />
         <obougrid:Column DataField="SerialNumber" /><obougrid:Column DataField="IdTagNumberXSerialNumber" /><obougrid:Column DataField="TAGNumber" />

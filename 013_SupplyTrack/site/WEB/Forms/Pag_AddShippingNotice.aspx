@@ -151,7 +151,7 @@
     Required qty by model <asp:TextBox ID="requiredQtyByModel" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredRequiredQtyByModel" runat="server" ValidationGroup="Detail" ControlToValidate="requiredQtyByModel" Text="*" />
     <asp:Panel ID="Panel1" runat="server" />
-    <obougrid:Grid ID="grdDetailByModel" runat="server" OnRebind="grdDetailByModel_Rebind" OnDataBound="grdDetailByModel_DataBound" />
+    <obougrid:Grid ID="grdDetailByModel" runat="server" OnRebind="grdDetailByModel_Rebind" OnRowDataBound="grdDetailByModel_DataBound" />
     <obougrid:GridTemplate ID="TmplQtyRequired" runat="server" />
     <obougrid:GridTemplate ID="TmplCustomerPO" runat="server" />
     <asp:Button ID="Button1" runat="server" />

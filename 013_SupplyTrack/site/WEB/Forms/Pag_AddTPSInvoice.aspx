@@ -93,7 +93,7 @@
     <div id="labelTaxesDetails" runat="server"></div>
     <div id="labelTotalDetails" runat="server"></div>
     <asp:Button ID="ButtonRefreshDetails" Text="Refresh details" runat="server" OnClick="ButtonRefreshDetails_Click" />
-    <obougrid:Grid ID="grdTaxes" runat="server" AutoGenerateColumns="false" OnUpdate="grdTaxes_update" OnDeleteCommand="grdTaxes_DeleteCommand" OnRebind="grdTaxes_Rebind">
+    <obougrid:Grid ID="grdTaxes" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdTaxes_update" OnDeleteCommand="grdTaxes_DeleteCommand" OnRebind="grdTaxes_Rebind">
       <Columns>
         <obougrid:Column DataField="IdTax" Visible="false" />
         <obougrid:Column DataField="Name" />

@@ -10,7 +10,7 @@
     <asp:Label ID="lblMessages" runat="server" />
     <asp:Label ID="lblLanguage" runat="server" />
     <webc:DropDownListEx ID="cmbLanguage" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbLanguage_SelectedIndexChanged" />
-    <obougrid:Grid ID="grdStatusWMS" runat="server" OnInsertCommand="grdStatusWMS_InsertCommand" OnRebind="grdStatusWMS_Rebind" OnUpdateCommand="grdStatusWMS_UpdateCommand" OnSelectedIndexChanged="grdStatusWMS_SelectedIndexChanged" OnDeleteCommand="grdStatusWMS_DeleteCommand" AutoGenerateColumns="false">
+    <obougrid:Grid ID="grdStatusWMS" runat="server" OnInsertCommand="grdStatusWMS_InsertCommand" OnRebind="grdStatusWMS_Rebind" OnUpdateCommand="grdStatusWMS_UpdateCommand" OnSelect="grdStatusWMS_SelectedIndexChanged" OnDeleteCommand="grdStatusWMS_DeleteCommand" AutoGenerateColumns="false">
       <Columns><obougrid:Column DataField="IdCatalog" Visible="false" /><obougrid:Column DataField="Description" /><obougrid:Column DataField="Name" /></Columns>
     </obougrid:Grid>
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />

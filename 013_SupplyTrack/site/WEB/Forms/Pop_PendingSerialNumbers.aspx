@@ -39,7 +39,7 @@
     <asp:Button ID="ButtonAddSerie" Text="Add serie" runat="server" OnClick="ButtonAddSerie_Click" CausesValidation="false" />
     <asp:Button ID="ButtonDeleteAllSerie" Text="Delete all serie" runat="server" OnClick="ButtonDeleteAllSerie_Click" CausesValidation="false" />
     <asp:Label ID="Label1" runat="server" />
-    <obougrid:Grid ID="grdSerialNumbers" runat="server" Ondelete="grdSerialNumbers_delete" />
+    <obougrid:Grid ID="grdSerialNumbers" runat="server" OnDeleteCommand="grdSerialNumbers_delete" />
     <obougrid:GridTemplate ID="Delete" runat="server" />
     <obougrid:GridTemplate ID="addSerialNumbersTemplate" runat="server" />
     <obougrid:GridTemplate ID="saveSerialNumbersTemplate" runat="server" />

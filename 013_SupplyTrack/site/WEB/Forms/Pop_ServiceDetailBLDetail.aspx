@@ -32,7 +32,7 @@
     Exchange rate <asp:TextBox ID="txtExchangeRate" runat="server" />
     <asp:RequiredFieldValidator ID="rfvExchangeRate" runat="server" ControlToValidate="txtExchangeRate" Text="*" />
     <asp:RegularExpressionValidator ID="revExchangeRate" runat="server" ControlToValidate="txtExchangeRate" ValidationExpression=".*" Text="*" />
-    <obougrid:Grid ID="grdTaxes" runat="server" AutoGenerateColumns="false" Onupdate="grdTaxes_update">
+    <obougrid:Grid ID="grdTaxes" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdTaxes_update">
       <Columns>
       </Columns>
       <Templates>

@@ -11,7 +11,7 @@
     Invoice <uc:SupplyTrackSearchInvoice ID="ssInvoice" runat="server" OnCleared="ssInvoice_Cleared" OnValidated="ssInvoice_Validated" />
     <asp:Image ID="imgDocumentRelatedToAnotherInvoice" runat="server" />
     <asp:UpdatePanel ID="udpInvoices" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <obougrid:Grid ID="grdPIParts" runat="server" AutoGenerateColumns="false" Onupdate="grdPIParts_update" Ondelete="grdPIParts_delete">
+    <obougrid:Grid ID="grdPIParts" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdPIParts_update" OnDeleteCommand="grdPIParts_delete">
       <Columns>
       </Columns>
       <Templates>

@@ -34,7 +34,7 @@
     Add contract <asp:TextBox ID="txtAddContract" runat="server" /><input type="button" value="..." onclick="OpenWindowSearchContract()" />
     <asp:HiddenField ID="hdnAddIdContract" runat="server" Value="0" />
     Auto comp buyer <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
-    <obougrid:Grid ID="grdTaxes" runat="server" AutoGenerateColumns="false" Onupdate="grdTaxes_update">
+    <obougrid:Grid ID="grdTaxes" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdTaxes_update">
       <Columns>
         <obougrid:Column DataField="IdTax" Visible="false" />
         <obougrid:Column DataField=""><TemplateSettings TemplateId="SelectTax" /></obougrid:Column>

@@ -549,7 +549,7 @@
     <asp:Label ID="lblUpdateInvoicesTipoCambio" runat="server" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgNoCoded" runat="server">
-    <obougrid:Grid ID="grdNoCoded" runat="server" OnRowBound="grdNoCoded_RowBound" />
+    <obougrid:Grid ID="grdNoCoded" runat="server" OnRowDataBound="grdNoCoded_RowBound" />
     <obougrid:GridTemplate ID="DDL" runat="server" />
     <asp:Button ID="btnApplyNoCoded" Text="Apply no coded" runat="server" OnClick="btnApplyNoCoded_Click" CausesValidation="false" />
     <input type="button" id="btnCancelNoCoded" value="Cancel no coded" runat="server" />
