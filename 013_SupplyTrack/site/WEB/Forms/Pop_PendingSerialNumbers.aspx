@@ -39,7 +39,13 @@
     <asp:Button ID="ButtonAddSerie" Text="Add serie" runat="server" OnClick="ButtonAddSerie_Click" CausesValidation="false" />
     <asp:Button ID="ButtonDeleteAllSerie" Text="Delete all serie" runat="server" OnClick="ButtonDeleteAllSerie_Click" CausesValidation="false" />
     <asp:Label ID="Label1" runat="server" />
-    <obougrid:Grid ID="grdSerialNumbers" runat="server" OnDeleteCommand="grdSerialNumbers_delete" />
+    <obougrid:Grid ID="grdSerialNumbers" runat="server" AutoGenerateColumns="false" OnDeleteCommand="grdSerialNumbers_delete">
+      <Columns>
+        <obougrid:Column DataField="IdSerialNumber" Visible="false" />
+        <obougrid:Column DataField="SerialNumber" />
+        <obougrid:Column DataField="TagNumber" />
+      </Columns>
+    </obougrid:Grid>
     <obougrid:GridTemplate ID="Delete" runat="server" />
     <obougrid:GridTemplate ID="addSerialNumbersTemplate" runat="server" />
     <obougrid:GridTemplate ID="saveSerialNumbersTemplate" runat="server" />
