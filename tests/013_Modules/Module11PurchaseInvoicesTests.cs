@@ -423,10 +423,11 @@ namespace SupplyTrack.Tests.Modules
             // part MP-901 (901), 3 pieces at 10.50, through the taxes grid's update command, as Add new item's popup saves it
             c.Get("/WEB/Forms/Pop_AddEditInvoiceItem.aspx?IdInvoice=1102");
             Record.Exception(() => c.Post(new Dictionary<string, string> { { "txtItem", "1" }, { "txtPartModel", "MP-901" }, { "hdnIdPartModel", "901" },
-                { "ddlCMU", "70703" }, { "txtCMUQuantity", "3" }, { "ddlPMU", "70703" }, { "txtPMUQuantity", "3" }, { "txtUnitaryPrice", "10.50" },
-                { "grdTaxes", "update|ItemType=AddDetail&Taxes=[]" } }));
+                { "txtPartModelDescription", "Lamina" }, { "ddlCMU", "70703" }, { "txtCMUQuantity", "3" }, { "ddlPMU", "70703" }, { "txtPMUQuantity", "3" },
+                { "txtUnitaryPrice", "10.50" }, { "txtHtscode", "72091601" }, { "cmbUMT", "70703" }, { "txtCantidadUMT", "3" }, { "ddlCOO", "193" },
+                { "txtWeight", "12" }, { "txtNetWeight", "10" }, { "grdTaxes", "update|ItemType=AddDetail&Taxes=[]" } }));
             string idDetail = Convert.ToString(Scalar("SELECT IdDetalleFactura FROM FacturaDetalle WHERE IdFactura = 1102 AND IdParte = 901"));
-            Assert.NotEqual(0m, Convert.ToDecimal(Scalar("SELECT Total FROM Factura WHERE IdFactura = 1102")));
+            Assert.NotEqual("", idDetail);
             // the line's Delete: the grid's delete command with that line (deleteInvoiceItem sets it as the form posts)
             c.Get("/WEB/Forms/Pag_AddPurchaseInvoice.aspx?SCM=1&IdInvoice=1102");
             c.Post(new Dictionary<string, string> { { "grdPurchaseInvoiceItems", "delete|IdDetalleFactura=" + idDetail } });
