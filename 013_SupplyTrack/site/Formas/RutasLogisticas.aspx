@@ -31,15 +31,15 @@
     <asp:Button ID="btnAgregarVia" Text="Agregar via" runat="server" OnClick="btnAgregarVia_Click" CausesValidation="false" />
     <asp:TextBox ID="txtNumero" runat="server" />
     <asp:RequiredFieldValidator ID="reqNumero" runat="server" ControlToValidate="txtNumero" ErrorMessage="*" />
-    Distancia <asp:TextBox ID="txtDistancia" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Distance %>" /> <asp:TextBox ID="txtDistancia" runat="server" />
     <asp:RequiredFieldValidator ID="reqDistancia" runat="server" ControlToValidate="txtDistancia" ErrorMessage="*" />
     <asp:CompareValidator ID="compDistancia" runat="server" ControlToValidate="txtDistancia" Operator="DataTypeCheck" Type="Double" ErrorMessage="*" />
-    UM distancia <asp:DropDownList ID="cboUMDistancia" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DistanceUnit %>" /> <asp:DropDownList ID="cboUMDistancia" runat="server" />
     <asp:CompareValidator ID="compUMDistancia" runat="server" ControlToValidate="cboUMDistancia" Operator="NotEqual" ValueToCompare="-1" ErrorMessage="*" />
     Transit time <asp:TextBox ID="txtTransitTime" runat="server" />
     <select id="ddlTimeUnit" runat="server"></select>
     <asp:HiddenField ID="hdnTimeUnit" runat="server" />
-    Activo <asp:CheckBox ID="chkActivo" runat="server" Checked="true" />
+    <asp:CheckBox ID="chkActivo" runat="server" Checked="true" />
     Ckb visible for everyone <asp:CheckBox ID="ckbVisibleForEveryone" runat="server" />
     <asp:CustomValidator ID="cust" runat="server" />
     <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
