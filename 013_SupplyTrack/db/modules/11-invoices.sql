@@ -102,6 +102,11 @@ WHERE IdFactura IN (1101, 1102) AND IdCliente IS NULL;
 INSERT IGNORE INTO ST_TPSInvoiceDetail (IdTPSInvoiceDetail, IdTPSInvoice, Item, IdServicio, IdAnexo, Cantidad, PrecioUnitario, Total, Impuesto, Comentarios) VALUES
   (1101, 9101, 10, 1101, NULL, 1, 1500.00, 1500.00, 240.00, NULL),
   (1102, 9101, 20, 1102, NULL, 2, 100.00, 200.00, 32.00, NULL);
+-- their IVA 16% (Pag_AddTPSInvoice's taxes grid): each line's own copy of the tax, as Pop_TPSInvoiceDetail stores a tax ticked
+INSERT IGNORE INTO ST_Tax (IdTax, Name, Rate, TaxOverTax, Template, InitialEffectiveDate, FinalEffectiveDate) VALUES
+  (1101, 'IVA 16%', 16, 0, 0, '2020-01-01', '2099-12-31'), (1102, 'IVA 16%', 16, 0, 0, '2020-01-01', '2099-12-31');
+INSERT IGNORE INTO ST_RelTPSInvoiceDetailTaxes (IdRelTPSInvoiceDetailTax, IdTPSInvoiceDetail, IdTax, Importe, Activo) VALUES
+  (1101, 1101, 1101, 240.00, 1), (1102, 1102, 1102, 32.00, 1);
 
 -- Incoterms do not apply to SCM invoices: a new one takes the incoterm named by Settings.NotApplyIncotermValue, a saved
 -- one shows the one named by the IncotermNotApply text of the user's language: both name N/A, CatIncoterm's one row

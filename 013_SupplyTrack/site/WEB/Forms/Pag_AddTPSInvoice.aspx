@@ -85,7 +85,7 @@
         <obougrid:Column DataField="IdTPSInvoiceDetail"><TemplateSettings TemplateId="DeleteMode" /></obougrid:Column>
       </Columns>
       <Templates>
-        <obougrid:GridTemplate ID="TaxesTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="TaxesTemplate" runat="server"><Template><a href="#" onclick="event.stopPropagation(); return ShowTaxes(this);"><%# Container.Value %></a></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="DeleteMode" runat="server"><Template><input type="button" value="Delete" onclick="DeleteDetail(<%# Container.Value %>)" /></Template></obougrid:GridTemplate>
       </Templates>
     </obougrid:Grid>
@@ -99,6 +99,9 @@
         <obougrid:Column DataField="Name" />
         <obougrid:Column DataField="Rate" />
         <obougrid:Column DataField="TaxOverTax" />
+        <obougrid:Column DataField="Rounding" Visible="false" />
+        <obougrid:Column DataField="InitialEffectiveDate" Visible="false" />
+        <obougrid:Column DataField="FinalEffectiveDate" Visible="false" />
       </Columns>
     </obougrid:Grid>
     <input type="hidden" id="HiddenIDTPSDetail" runat="server" />
@@ -107,5 +110,14 @@
 <script type="text/javascript">
 // a line's Delete: the page method DeleteDetail removes it, then Refresh details lists the lines and totals again
 function DeleteDetail(idDetail) { stPageMethod('DeleteDetail', { idDetail: idDetail }, function (deleted) { if (deleted) stControl('ButtonRefreshDetails').click(); }); }
+// a line's taxes amount clicked: the line goes in HiddenIDTPSDetail and the taxes grid asks for its records again (its
+// Rebind), where they are edited and deleted
+function ShowTaxes(link) {
+    stControl('HiddenIDTPSDetail').value = new URLSearchParams(link.parentNode.parentNode.getAttribute('data-record')).get('IdTPSInvoiceDetail');
+    var form = document.forms[0];
+    form.elements['<%= grdTaxes.UniqueID %>'].value = 'rebind|';
+    form.submit();
+    return false;
+}
 </script>
 </asp:Content>

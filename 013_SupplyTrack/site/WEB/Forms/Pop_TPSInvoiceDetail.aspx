@@ -77,6 +77,14 @@ function SelectAnnex() {
     stControl('lblInfoAnnexDescription').innerHTML = a ? a.Description : '';
 }
 function ValidateContract(idContract) { stControl('hdnAddIdContract').value = idContract; }
+// a tax edited in the grid and saved goes to its update command as an "Update" (ItemType), which lists the taxes again
+var grdTaxesSave = obGridSave;
+obGridSave = function (id, field) {
+    var e = document.getElementById(id + '_edit'), r = new URLSearchParams(e.getAttribute('data-record'));
+    r.set('ItemType', 'Update');
+    e.setAttribute('data-record', r.toString());
+    return grdTaxesSave(id, field);
+};
 if (stControl('HiddenFieldCerrar').value == 'True') {
     if (window.opener && !window.opener.closed && window.opener.stControl('ButtonRefreshDetails')) window.opener.stControl('ButtonRefreshDetails').click();
     window.close();
