@@ -622,12 +622,20 @@ INSERT INTO AppSettings ([Key], Value, Description, Type, Category, Active) VALU
   ('URLRutaTemporalCFDI', 'Temp', 'Temporary folder of certificates', 'string', 'General', 1)
 ON DUPLICATE KEY UPDATE Active = 1;
 -- (WebServiceExternalBLL.getXML, WebServiceExternalTest's btnSO: the status query's parameters go in an element named
--- RootElement; the envelope the template makes of them, its ElementDataName, takes the content of the request posted)
+-- RootElement; the envelope the template makes of them keeps it as its body's request, its ElementDataName, which takes the
+-- content of the request posted; the parameters Username and Password, the admin's e.firma's RFC and VUCEM password,
+-- make its UsernameToken)
 INSERT INTO WebServiceExternal (Name, XsltPath, XsdPath, RootElement, ElementDataName) VALUES
   ('WSSENTMV', '~/Recursos/Plantillas/ManifestacionValorSoap.xsl', '~/Recursos/Plantillas/ManifestacionValorSoap.xsd', NULL, NULL),
-  ('WSSTATUSMV', '~/Recursos/Plantillas/ManifestacionValorSoap.xsl', '~/Recursos/Plantillas/ManifestacionValorSoap.xsd', 'consultaManifestacion', 'soapenv:Envelope'),
+  ('WSSTATUSMV', '~/Recursos/Plantillas/ManifestacionValorSoap.xsl', '~/Recursos/Plantillas/ManifestacionValorSoap.xsd', 'consultaManifestacion', 'consultaManifestacion'),
   ('WSACUSEMV', '~/Recursos/Plantillas/ManifestacionValorSoap.xsl', '~/Recursos/Plantillas/ManifestacionValorSoap.xsd', NULL, NULL)
 ON DUPLICATE KEY UPDATE XsltPath = VALUES(XsltPath), XsdPath = VALUES(XsdPath), RootElement = VALUES(RootElement), ElementDataName = VALUES(ElementDataName);
+INSERT INTO WebServiceExternalParameter (IdWebServiceExternal, Name, Value)
+SELECT w.IdWebServiceExternal, p.Name, CASE p.Name WHEN 'Username' THEN u.RFC ELSE u.PasswordWS END
+FROM WebServiceExternal w JOIN ST_FIELXUser u ON u.IdFIELXUser = 10401
+  JOIN (SELECT 'Username' AS Name UNION ALL SELECT 'Password') p
+WHERE w.Name = 'WSSTATUSMV'
+  AND NOT EXISTS (SELECT 1 FROM WebServiceExternalParameter x WHERE x.IdWebServiceExternal = w.IdWebServiceExternal AND x.Name = p.Name);
 -- A value manifest's COVE lines (Pag_ValueManifestByPed): the pedimentos of each COVE (MVPedimentos, written when the
 -- COVE is added), the prices paid typed in its dialog (MVPrecioPagado, with VUCEM's payment kinds ST_MVTipoPago and
 -- their names ST_MVTipoPagoLng), prices to pay, compensations, increments and decrements (read for the cadena original)

@@ -87,6 +87,8 @@ CREATE TABLE IF NOT EXISTS CargoReleaseDetail (
 -- A cargo order's containers (ST_Container of module 03, ContainerDAL.SelectContainerByIdCargoOrder)
 ALTER TABLE ST_Container ADD COLUMN IF NOT EXISTS IdCargoOrder INT NULL;
 ALTER TABLE CargoReleaseDetail ADD COLUMN IF NOT EXISTS IdPackingList INT NOT NULL DEFAULT 0;
+-- and the payment type (P prepaid, C collect) a cross dock's equipment is shipped with (CargoReleaseBLL.AddCrossDocking)
+ALTER TABLE CargoReleaseDetail ADD COLUMN IF NOT EXISTS PaymentType CHAR(1) NULL;
 -- The cross dock settings the cargo release pages read (SettingsDAL): a transport document and an invoice made on a
 -- cross dock, the cross dock sent to the external web service, the release's default carrier, the purchase invoice's
 -- item updated

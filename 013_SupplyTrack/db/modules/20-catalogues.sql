@@ -897,6 +897,10 @@ CREATE TABLE IF NOT EXISTS GT_NormasXFraccion (
 -- (exception identifier EN); both its fractions carry an identifier (Pop_AddIdentificadoresXFraccion)
 INSERT IGNORE INTO GT_Identificadores (IdIdentificador, Clave, Descripcion, Activo) VALUES
   (2001, 'EN', 'No aplicación de NOM', 1);
+-- the seeded identifiers' kind (Identificadores' cboTipo: A profile authorization, O other authorizations, T rate
+-- identifier, I informative)
+UPDATE GT_Identificadores SET Tipo = CASE Clave WHEN 'TL' THEN 'T' WHEN 'IM' THEN 'A' WHEN 'CR' THEN 'O' WHEN 'EN' THEN 'O' ELSE 'I' END
+WHERE IdIdentificador IN (2001, 10301, 10302, 10303, 10304, 10305, 10306, 10307, 10308) AND Tipo IS NULL;
 INSERT IGNORE INTO GT_NormasXFraccion (IdNormaXFraccion, IdPermiso, IdFraccion, IdClavePedimento, TipoOperacion, NumeroPermiso,
   IdIdentificador, Complemento1, Complemento2, Complemento3, Origin) VALUES
   (2001, 10101, 10301, NULL, NULL, 'SE-2026-0001', 2001, NULL, 'NOM-050', NULL, 'M');

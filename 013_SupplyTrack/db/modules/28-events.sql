@@ -1609,6 +1609,9 @@ INSERT IGNORE INTO ST_FacturaXOrdenCompra (IdFacturaXOrdenCompra, IdDetalleFactu
 -- ?IdCargoRelease=54401 CR-54401 (its miscellaneous invoice: PurchaseInvoiceCreated, CargoReleaseInvoiceCreated), when the
 -- company creates an invoice on a cross dock (Pag_CompanySettings: Settings.CreateInvoiceInCrossDock)
 INSERT IGNORE INTO ST_PackingList (IdPackingList, IdCompany, PackingListNumber, ReShipped, Active) VALUES (54400, 1, 'PL-54400', 0, 1);
+-- the seeded packing lists' payment type (P prepaid, as DocumentoTransporte's packing list form stores P or C), which a
+-- cargo release line of theirs gives the equipment of the BL made of it (DocumentoTransporteBLL.RelateQuotationToEquipment)
+UPDATE ST_PackingList SET TipoPago = 'P' WHERE IdPackingList IN (9001, 9002, 9003, 13002, 24001, 53701, 54400) AND TipoPago IS NULL;
 INSERT IGNORE INTO ST_PackingListDetail (IdPackingListDetail, IdPackingList, IdDetalleFactura, IdPart, Quantity, QtyWhitoutPackage) VALUES
   (54400, 54400, 54400, 52772, 10, 0), (54401, 54400, 54402, 52772, 10, 0);
 INSERT IGNORE INTO CargoRelease (IdCargoRelease, IdCompany, Number, Date, IdLocation, Login, TipoOperacion, DocumentStatus) VALUES

@@ -1,6 +1,7 @@
 <?xml version="1.0" encoding="UTF-8"?>
 <!-- A VUCEM value-manifest request (registroManifestacion, consultaManifestacion as NManifestacionValorBLL serializes it)
-     in its SOAP 1.1 envelope: headerInfo's Username and Password become the WS-Security UsernameToken, the rest the body. -->
+     in its SOAP 1.1 envelope: headerInfo's Username and Password (else the service's parameters of those names, as
+     WebServiceExternalParameterBLL.getXML lists them) become the WS-Security UsernameToken, the rest the body. -->
 <xsl:stylesheet version="1.0" xmlns:xsl="http://www.w3.org/1999/XSL/Transform"
   xmlns:soapenv="http://schemas.xmlsoap.org/soap/envelope/"
   xmlns:wsse="http://docs.oasis-open.org/wss/2004/01/oasis-200401-wss-wssecurity-secext-1.0.xsd">
@@ -10,8 +11,8 @@
       <soapenv:Header>
         <wsse:Security>
           <wsse:UsernameToken>
-            <wsse:Username><xsl:value-of select="*[local-name() = 'headerInfo']/*[local-name() = 'Username']" /></wsse:Username>
-            <wsse:Password><xsl:value-of select="*[local-name() = 'headerInfo']/*[local-name() = 'Password']" /></wsse:Password>
+            <wsse:Username><xsl:value-of select="*[local-name() = 'headerInfo']/*[local-name() = 'Username'] | Parent/Parameter[@Name = 'Username']/@Value" /></wsse:Username>
+            <wsse:Password><xsl:value-of select="*[local-name() = 'headerInfo']/*[local-name() = 'Password'] | Parent/Parameter[@Name = 'Password']/@Value" /></wsse:Password>
           </wsse:UsernameToken>
         </wsse:Security>
       </soapenv:Header>
