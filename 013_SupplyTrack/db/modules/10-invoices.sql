@@ -443,6 +443,10 @@ CREATE TABLE IF NOT EXISTS GT_CargosAdicionales (
   IdCargo INT NOT NULL,                  -- GT_CATALOGOS, domain 61
   Importe DECIMAL(18,4) NOT NULL DEFAULT 0
 );
+-- the extra charges the form's grid lists (domain 61), one amount each
+INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Activo) VALUES
+  (10961, 61, 'FLE', 'Flete', 'Freight', 1),
+  (10962, 61, 'SEG', 'Seguro', 'Insurance', 1);
 DELIMITER //
 CREATE OR REPLACE PROCEDURE ST_ConsultarCargosAdicionales(IN IdFactura INT)
 BEGIN

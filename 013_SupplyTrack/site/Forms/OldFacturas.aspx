@@ -129,7 +129,7 @@
     <table><tr><td id="tdCargosAd" runat="server"></td></tr></table>
     <table><tr><td id="tdCargosAdText" runat="server"></td></tr></table>
     Flete otros <asp:TextBox ID="txtFleteOtros" runat="server" />
-    <asp:Button ID="btnCalcularCargosAd" Text="Calcular cargos ad" runat="server" OnClick="btnCalcularCargosAd_Click" />
+    <asp:Button ID="btnCalcularCargosAd" Text="Calcular cargos ad" runat="server" OnClick="btnCalcularCargosAd_Click" CausesValidation="false" />
     <table><tr id="trParte" runat="server"><td></td></tr></table>
     <img id="imgNumeroParteCompania" runat="server" alt="" />
     Parte compania <asp:TextBox ID="txtParteCompania" runat="server" />
@@ -146,7 +146,7 @@
         <Columns>
             <asp:BoundColumn DataField="IdCatalogo" Visible="false" />
             <asp:BoundColumn DataField="Nombre" />
-            <asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtImporteCargo" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtImporteCargo" runat="server" Text="0" /></ItemTemplate></asp:TemplateColumn>
         </Columns>
     </asp:DataGrid>
     <table><tr id="trImagen" runat="server"><td></td></tr></table>
