@@ -451,5 +451,32 @@ namespace SupplyTrack.Tests.Modules
                 Scalar("DELETE FROM GT_PaymentCondition WHERE Nombre = '" + name + "'");
             }
         }
+
+        // OldFacturas, F-54501 selected, then Nuevo: the additional charges grid lists the charges of domain 61 (Flete,
+        // Seguro); "Calcular cargos ad" sums the typed amounts into Fletes/otros, and the invoice applied stores each charge
+        [Fact]
+        public void AnOldInvoicesAdditionalChargesAreSummedAndStored()
+        {
+            Scalar("DELETE c FROM GT_CargosAdicionales c JOIN Factura f ON f.IdFactura = c.IdFactura WHERE f.NumeroFactura = 'OLD-TEST-2'; DELETE FROM Factura WHERE NumeroFactura = 'OLD-TEST-2'");
+            var c = new SiteClient(site);
+            c.Get("/Forms/OldFacturas.aspx?TipoFactura=C");
+            c.Post(new Dictionary<string, string> { { "txtFolio", "F-54501" }, { "btnBuscar", "Buscar" } });
+            c.Post(new Dictionary<string, string>(), "grdFacturas$ctl01$lnkSeleccionar");
+            c.Post(new Dictionary<string, string> { { "btnNuevo", "Nuevo" } });
+            Assert.Matches("<td>Flete</td>[\\s\\S]*<td>Seguro</td>", c.Html);
+            c.Post(new Dictionary<string, string> { { "grdCargosAdicionales$ctl01$txtImporteCargo", "120" },
+                { "grdCargosAdicionales$ctl02$txtImporteCargo", "35.5" }, { "btnCalcularCargosAd", "Calcular cargos ad" } });
+            Assert.Equal("155.5", Regex.Match(c.Html, "<input(?=[^>]*name=\"txtFleteOtros\")[^>]*value=\"([^\"]*)\"").Groups[1].Value);
+            // the invoice's header, as AnOldInvoiceIsStoredWithALine types it
+            c.Post(new Dictionary<string, string> { { "txtProveedor", "PROV001" }, { "btnDetalleProveedor", "OK" } });
+            c.Post(new Dictionary<string, string> { { "cmbTipoEntidad", "L" } }, "cmbTipoEntidad");
+            c.Post(new Dictionary<string, string> { { "cmbEntidad", "901" } }, "cmbEntidad");
+            c.Post(new Dictionary<string, string> { { "txtFolio", "OLD-TEST-2" }, { "txtFechaFactura", "10/12/2026" }, { "cboMoneda", "1902" },
+                { "cboIncoterm", "1201" }, { "txtFactorMoneda", "1" }, { "txtTipoCambio", "18.50" }, { "cmbUbicacionProveedor", "9001" },
+                { "cmbUbicacion", "1201" }, { "rbtnlTipo", "C" }, { "btnAplicar", "Aplicar" } });
+            Assert.Equal(155.5m, System.Convert.ToDecimal(Scalar("SELECT Fletes FROM Factura WHERE NumeroFactura = 'OLD-TEST-2' AND Compra = 1")));
+            Assert.Equal("FLE:120.0000,SEG:35.5000", Scalar("SELECT GROUP_CONCAT(g.Codigo, ':', c.Importe ORDER BY g.Codigo) FROM GT_CargosAdicionales c "
+                + "JOIN Factura f ON f.IdFactura = c.IdFactura JOIN GT_CATALOGOS g ON g.IdCatalogo = c.IdCargo WHERE f.NumeroFactura = 'OLD-TEST-2'"));
+        }
     }
 }

@@ -435,5 +435,52 @@ namespace SupplyTrack.Tests.Modules
             Assert.Equal(0m, Convert.ToDecimal(Scalar("SELECT Subtotal FROM Factura WHERE IdFactura = 1102")));
             Assert.Equal(0m, Convert.ToDecimal(Scalar("SELECT Total FROM Factura WHERE IdFactura = 1102")));
         }
+
+        [Fact]
+        public void ATpsLinesTaxIsListedChangedAndDeletedInItsGrid()
+        {
+            Scalar("DELETE FROM ST_RelTPSInvoiceDetailTaxes WHERE IdTPSInvoiceDetail IN (SELECT IdTPSInvoiceDetail FROM ST_TPSInvoiceDetail WHERE IdTPSInvoice = 9102 AND Item = 88)");
+            Scalar("DELETE FROM ST_TPSInvoiceDetail WHERE IdTPSInvoice = 9102 AND Item = 88");
+            Scalar("DELETE FROM ST_Tax WHERE Name = 'IVA 16% T11'");
+            // a line of 4 x 125 with its own copy of IVA 16% (80), as Pop_TPSInvoiceDetail stores a tax ticked
+            Scalar("INSERT INTO ST_Tax (Name, Rate, TaxOverTax, Rounding, Template, Active, InitialEffectiveDate, FinalEffectiveDate) " +
+                "VALUES ('IVA 16% T11', 16, 0, 0, 0, 1, '2020-01-01', '2099-12-31')");
+            string idTax = Convert.ToString(Scalar("SELECT IdTax FROM ST_Tax WHERE Name = 'IVA 16% T11'"));
+            Scalar("INSERT INTO ST_TPSInvoiceDetail (IdTPSInvoice, Item, IdServicio, IdAnexo, Cantidad, PrecioUnitario, Total, Impuesto) " +
+                "VALUES (9102, 88, 1101, 10301, 4, 125, 500, 80)");
+            string idDetail = Convert.ToString(Scalar("SELECT IdTPSInvoiceDetail FROM ST_TPSInvoiceDetail WHERE IdTPSInvoice = 9102 AND Item = 88"));
+            Scalar("INSERT INTO ST_RelTPSInvoiceDetailTaxes (IdTPSInvoiceDetail, IdTax, Importe, Activo) VALUES (" + idDetail + ", " + idTax + ", 80, 1)");
+
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_AddTPSInvoice.aspx?TPSKey=9102");
+            Assert.Contains("ShowTaxes(this)", c.Html);
+            Assert.DoesNotContain("data-record=\"IdTax=" + idTax + "&amp;", c.Html);
+            // what ShowTaxes posts: the line in HiddenIDTPSDetail and the taxes grid's rebind
+            c.Post(new Dictionary<string, string> { { "HiddenIDTPSDetail", idDetail }, { "grdTaxes", "rebind|" } });
+            string record = WebUtility.HtmlDecode(Regex.Match(c.Html, "data-record=\"(IdTax=" + idTax + "&amp;[^\"]*)\"").Groups[1].Value);
+            Assert.Contains("Name=IVA+16%25+T11", record);
+            // the edit row's Save: the row's record with the rate typed (8)
+            c.Post(new Dictionary<string, string> { { "grdTaxes", "update|" + Regex.Replace(record, "Rate=[^&]*", "Rate=8") } });
+            Assert.Equal(8m, Convert.ToDecimal(Scalar("SELECT Rate FROM ST_Tax WHERE IdTax = " + idTax)));
+            Assert.Equal("2020-01-01", Convert.ToDateTime(Scalar("SELECT InitialEffectiveDate FROM ST_Tax WHERE IdTax = " + idTax)).ToString("yyyy-MM-dd"));
+            Assert.Equal(40m, Convert.ToDecimal(Scalar("SELECT Importe FROM ST_RelTPSInvoiceDetailTaxes WHERE IdTPSInvoiceDetail = " + idDetail)));
+            Assert.Equal(40m, Convert.ToDecimal(Scalar("SELECT Impuesto FROM ST_TPSInvoiceDetail WHERE IdTPSInvoiceDetail = " + idDetail)));
+            Assert.Contains("<td>8.0000</td>", c.Html);
+            // the row's Delete
+            c.Post(new Dictionary<string, string> { { "grdTaxes", "delete|" + record } });
+            Assert.Equal(0L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_RelTPSInvoiceDetailTaxes WHERE IdTPSInvoiceDetail = " + idDetail)));
+            Assert.Equal(0m, Convert.ToDecimal(Scalar("SELECT Impuesto FROM ST_TPSInvoiceDetail WHERE IdTPSInvoiceDetail = " + idDetail)));
+            Assert.DoesNotContain("data-record=\"IdTax=" + idTax + "&amp;", c.Html);
+
+            // the line popup's taxes grid: an edited tax saved as an "Update" lists the location's taxes again
+            var p = new SiteClient(site);
+            p.Get("/WEB/Forms/Pop_TPSInvoiceDetail.aspx?TPSID=9102");
+            Assert.Contains("r.set('ItemType', 'Update')", p.Html);
+            string tax = WebUtility.HtmlDecode(Regex.Match(p.Html, "data-record=\"(IdTax=1&amp;[^\"]*)\"").Groups[1].Value);
+            Assert.NotEqual("", tax);
+            p.Post(new Dictionary<string, string> { { "grdTaxes", "update|" + Regex.Replace(tax, "Rate=[^&]*", "Rate=8") + "&ItemType=Update" } });
+            Assert.Contains("data-record=\"IdTax=1&amp;", p.Html);
+            Scalar("DELETE FROM ST_TPSInvoiceDetail WHERE IdTPSInvoiceDetail = " + idDetail);
+        }
     }
 }

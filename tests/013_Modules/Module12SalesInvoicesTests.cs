@@ -245,6 +245,7 @@ namespace SupplyTrack.Tests.Modules
             Assert.DoesNotContain("repetida", c.Html);
             Assert.Equal("1:41.2500,2:18.6000", Scalar("SELECT GROUP_CONCAT(IdRetention, ':', Amount ORDER BY IdRetention) FROM ST_RelRetentionInvoice WHERE IdInvoice = 1202"));
             Assert.Equal(59.85m, System.Convert.ToDecimal(Scalar("SELECT Retenciones FROM Factura WHERE IdFactura = 1202")));
+            Assert.Equal("1", System.Convert.ToString(Scalar("SELECT Subtotal > 0 AND Subtotal = ValorMateriales FROM Factura WHERE IdFactura = 1202")));
             c.Get("/WEB/Forms/Pag_AddSaleInvoice.aspx?IdInvoice=1202");
             Assert.Matches("ISR[\\s\\S]*41\\.25[\\s\\S]*IVA[\\s\\S]*18\\.6", c.Html);
         }

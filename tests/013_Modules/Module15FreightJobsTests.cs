@@ -161,5 +161,32 @@ namespace SupplyTrack.Tests.Modules
             Scalar("DELETE FROM GT_Tabulador WHERE IdTabulador = " + copy);
             Scalar("UPDATE GT_Tabulador SET Activo = 1 WHERE IdTabulador = 1501");
         }
+
+        // Pag_QuoteLogisticRoute's route box asks its page's getRoutes for what is typed (any part of the route's number);
+        // Search lists the quotes of the route picked
+        [Fact]
+        public void TheQuotesByRouteRouteBoxOffersTheRoutesTypedAndSearchesThePickedOne()
+        {
+            var c = new SiteClient(site, culture: "en-US");
+            c.Get("/WEB/Forms/Pag_QuoteLogisticRoute.aspx");
+            Assert.Contains("Pag_QuoteLogisticRoute.aspx/getRoutes", c.Html);
+            string offered = Module18MilestonesTests.PageMethod(site, "/WEB/Forms/Pag_QuoteLogisticRoute.aspx", "getRoutes", "{\"value\":\"1502\"}");
+            Assert.Contains("\"ID\":1502,\"Value\":\"RL-1502 [Manzanillo (MX) - Monterrey (MX)]\"", offered);
+            Assert.DoesNotContain("RL-1501", offered);
+            c.Post(new Dictionary<string, string> {
+                { "ctrlRoute$txtAutoCompleteAdd", "RL-1502 [Manzanillo (MX) - Monterrey (MX)]" }, { "ctrlRoute$hfdId", "1502" }, { "btnSearch", "Search" } });
+            Assert.Contains("RL-1502", c.Html);
+            Assert.DoesNotContain("RL-1501", c.Html);
+        }
+
+        [Fact]
+        public void TheLogisticRouteFormsCaptionsReadInEnglish()
+        {
+            var c = new SiteClient(site, culture: "en-US");
+            c.Get("/Formas/RutasLogisticas.aspx?IdRuta=1502");
+            Assert.Contains("Distance <input", c.Html);
+            Assert.Contains("Distance unit <select", c.Html);
+            Assert.DoesNotContain("Distancia <", c.Html);
+        }
     }
 }

@@ -257,5 +257,16 @@ namespace SupplyTrack.Tests.Modules
                 Scalar("UPDATE ST_FraccionAutorizada SET Cantidad = " + before + " WHERE IdFraccionAutorizada = 53202");
             }
         }
+
+        [Fact]
+        public void IdentifierSearchByKindListsOnlyThatKind()
+        {
+            var c = new SiteClient(site);
+            c.Get("/Formas/Identificadores.aspx");
+            c.Post(new Dictionary<string, string> { { "cboPais", "193" }, { "cboTipo", "T" }, { "chkActivo", "on" }, { "btnBuscar", "x" } });
+            Assert.Contains("Tratado de libre comercio", c.Html);
+            Assert.DoesNotContain("Activo fijo", c.Html);
+            Assert.DoesNotContain("Programa IMMEX", c.Html);
+        }
     }
 }
