@@ -135,7 +135,7 @@
                 <asp:CustomValidator ID="custValEliminaObjeto" runat="server" /></td>
             <td><asp:UpdatePanel ID="updRelatedObjects" runat="server"><ContentTemplate>Rel objetos <asp:ListBox ID="lstRelObjetos" runat="server" AutoPostBack="true" OnSelectedIndexChanged="lstRelObjetos_SelectedIndexChanged" /></ContentTemplate></asp:UpdatePanel></td></tr>
         <tr id="trAtributos5" runat="server"><td>
-            <asp:UpdatePanel ID="updPermissions" runat="server"><ContentTemplate>Chel permisos <asp:CheckBoxList ID="chelPermisos" runat="server" AutoPostBack="true" OnSelectedIndexChanged="chelPermisos_SelectedIndexChanged" /></ContentTemplate></asp:UpdatePanel></td></tr>
+            <asp:UpdatePanel ID="updPermissions" runat="server"><ContentTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Permissions %>" /> <asp:CheckBoxList ID="chelPermisos" runat="server" AutoPostBack="true" OnSelectedIndexChanged="chelPermisos_SelectedIndexChanged" /></ContentTemplate></asp:UpdatePanel></td></tr>
         <tr id="trAtributos11" runat="server">
             <td>Type transport <asp:ListBox ID="lstTypeTransport" runat="server" /></td>
             <td><asp:Button ID="AgregarUsuarioTipoTransporte" runat="server" Text="&#8594;" OnClick="btnAgregaUsuarioTransporte_Click" CausesValidation="false" />

@@ -68,9 +68,9 @@
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgEIR" runat="server">
         <asp:Label ID="lbldlgEIRNumber" runat="server" />
-        Txtdlg EIR number <asp:TextBox ID="txtdlgEIRNumber" runat="server" />
+        EIR number <asp:TextBox ID="txtdlgEIRNumber" runat="server" />
         <asp:Label ID="lbldlgEIRDate" runat="server" />
-        Txtdlg EIR date <asp:TextBox ID="txtdlgEIRDate" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EIRDate %>" /> <asp:TextBox ID="txtdlgEIRDate" runat="server" />
         <dramcale:Calendar ID="caldlgEIRDate" runat="server" DatePickerMode="true" TextBoxId="txtdlgEIRDate" />
         <ajax:MaskedEditExtender ID="meedlgEIRDate" runat="server" TargetControlID="txtdlgEIRDate" Mask="99/99/9999" MaskType="Date" />
         <ajax:MaskedEditValidator ID="mevdlgEIRDate" runat="server" ValidationGroup="EIR" ControlExtender="meedlgEIRDate" ControlToValidate="txtdlgEIRDate" Text="*" />
@@ -122,7 +122,7 @@
         <ajax:MaskedEditExtender ID="meedlgReceiptDate" runat="server" TargetControlID="txtdlgReceiptDate" Mask="99/99/9999" MaskType="Date" />
         <ajax:MaskedEditValidator ID="mevdlgReceiptDate" runat="server" ValidationGroup="Receipt" ControlExtender="meedlgReceiptDate" ControlToValidate="txtdlgReceiptDate" Text="*" />
         <asp:Label ID="lbldlgNameWhoReceived" runat="server" />
-        Txtdlg name who received <asp:TextBox ID="txtdlgNameWhoReceived" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ReceivedBy %>" /> <asp:TextBox ID="txtdlgNameWhoReceived" runat="server" />
         <asp:Label ID="lblAttachedReception" runat="server" />
         <input type="button" id="btnImagenReception" value="Imagen reception" runat="server" />
         <asp:Label ID="lblAllReceptionDisplayed" runat="server" />

@@ -120,7 +120,7 @@
     <asp:HiddenField ID="dlgHdnFactorBD" runat="server" />
     <asp:Label ID="dlgLabelQuantityPO" runat="server" />
     <asp:Label ID="dlgLabelUnitMeasurePO" runat="server" />
-    Dlg txt convertion factor <asp:TextBox ID="dlgTxtConvertionFactor" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ConversionFactor %>" /> <asp:TextBox ID="dlgTxtConvertionFactor" runat="server" />
     UMT <asp:DropDownList ID="cmbUMT" runat="server" />
     <asp:Label ID="dlglblMessage" runat="server" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />

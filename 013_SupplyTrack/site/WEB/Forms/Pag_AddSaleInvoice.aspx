@@ -88,7 +88,7 @@
     Delivery number <asp:TextBox ID="txtDeliveryNumber" runat="server" />
     Ref servicio almacen <asp:TextBox ID="txtRefServicioAlmacen" runat="server" />
     <asp:Label ID="lbleDocument" runat="server" />
-    Txte document <asp:TextBox ID="txteDocument" runat="server" />
+    eDocument <asp:TextBox ID="txteDocument" runat="server" />
     <asp:HyperLink ID="hlkVUCEM" runat="server" />
     <asp:Label ID="lblNumeroAuditoria" runat="server" />
     Numero auditoria <asp:TextBox ID="txbNumeroAuditoria" runat="server" />

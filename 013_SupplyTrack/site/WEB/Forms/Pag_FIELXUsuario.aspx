@@ -63,10 +63,10 @@
                     </asp:TemplateField>
                     <asp:TemplateField>
                         <ItemTemplate><%# Eval("Nombre") %></ItemTemplate>
-                        <FooterTemplate>Txtdlggrd nombre <asp:TextBox ID="txtdlggrdNombre" runat="server" /></FooterTemplate>
+                        <FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Name %>" /> <asp:TextBox ID="txtdlggrdNombre" runat="server" /></FooterTemplate>
                     </asp:TemplateField>
                     <asp:TemplateField>
-                        <FooterTemplate>Ddldlg RF cs tipo figura <asp:DropDownList ID="ddldlgRFCsTipoFigura" runat="server" /></FooterTemplate>
+                        <FooterTemplate>Tipo figura <asp:DropDownList ID="ddldlgRFCsTipoFigura" runat="server" /></FooterTemplate>
                     </asp:TemplateField>
                     <asp:TemplateField>
                         <ItemTemplate><asp:Button ID="btnDeleteRFCConsulta" runat="server" CommandName="Delete" CausesValidation="false" Text="&#10007;" /></ItemTemplate>

@@ -7,7 +7,7 @@
     <asp:Label ID="lblOperationNumber" runat="server" />
     Operation number <asp:TextBox ID="txtOperationNumber" runat="server" />
     <asp:Label ID="lbleDocument" runat="server" />
-    Txte document <asp:TextBox ID="txteDocument" runat="server" />
+    eDocument <asp:TextBox ID="txteDocument" runat="server" />
     <asp:Label ID="lblSupplier" runat="server" />
     Supplier <asp:TextBox ID="txtSupplier" runat="server" />
     <input type="hidden" id="hdnIdSupplier" runat="server" />

@@ -15,7 +15,7 @@
     Remesas number <uc:SupplyTrackAutoCompleteRemesasWebFormFolder ID="txtRemesasNumber" runat="server" WebServiceType="RemesasNumber" />
     Invoice number <asp:TextBox ID="txtInvoiceNumber" runat="server" />
     Supplier customer <asp:TextBox ID="txtSupplierCustomer" runat="server" />
-    Txte document <asp:TextBox ID="txteDocument" runat="server" />
+    eDocument <asp:TextBox ID="txteDocument" runat="server" />
     <div id="BuscarPorTrafico" runat="server"></div>
     Numero trafico <asp:TextBox ID="txtNumeroTrafico" runat="server" />
     <input type="hidden" id="txtIdNumeroTrafico" runat="server" />

@@ -117,7 +117,7 @@
     <table><tr id="trTransitControl" runat="server"><td></td></tr></table>
     Transit control <asp:TextBox ID="txtTransitControl" runat="server" />
     <asp:Label ID="lbleDocument" runat="server" />
-    Txte document <asp:TextBox ID="txteDocument" runat="server" />
+    eDocument <asp:TextBox ID="txteDocument" runat="server" />
     <asp:HyperLink ID="hlkVUCEM" runat="server" />
     <table><tr id="trNumeroAuditoria" runat="server"><td></td></tr></table>
     <asp:Label ID="lblNumeroAuditoria" runat="server" />
