@@ -396,5 +396,42 @@ namespace SupplyTrack.Tests.Modules
             Assert.Equal(0L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_MVPersonaConsulta WHERE IdNManifestacionValor = 402 AND RFC = 'OLD010101AA1'")));
             Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_MVPersonaConsulta WHERE IdNManifestacionValor = 402 AND RFC = 'SDE010101AB1'"))); // the signer's (ST_FIELXUser 10401)
         }
+
+        // Pag_ValueManifestByPed's increments of a COVE line are listed by their type's name and their currency's code, and
+        // the dialog's boxes are captioned (Incrementable, Fecha de pago, Importe, Tipo de moneda...), not by their control ids
+        [Fact]
+        public void AValueManifestsIncrementablesAreListedByTheirTypeAndCurrency()
+        {
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_ValueManifestByPed.aspx");
+            c.Post(new Dictionary<string, string>
+            {
+                { "txtPedimento", "6000901" }, { "hdnIdPedimento", "901" }, { "txtTCP", "17.25" }, { "txtFPP", "01/12/2026" },
+                { "ddlRFCFirmar", "10401" }, { "btnApply", "" }
+            });
+            int id = System.Convert.ToInt32(Scalar("SELECT MAX(IdNManifestacionValor) FROM ST_NManifestacionValor WHERE IdPedimento = 901"));
+            int line = System.Convert.ToInt32(Scalar("SELECT IdMVInformacionCove FROM ST_MVInformacionCove WHERE IdNManifestacionValor = " + id + " AND Cove = 'COVE260001911'"));
+            Scalar("UPDATE ST_MVInformacionCove SET IdMoneda = -1 WHERE IdMVInformacionCove = " + line); // (---) picked in the COVE table (a page method)
+
+            c.Get("/WEB/Forms/Pag_ValueManifestByPed.aspx?Id=" + id);
+            c.Post(new Dictionary<string, string> { { "hdnIdMVInformacionCove", line.ToString() }, { "btnOpenIncrementables", "" } });
+            Assert.DoesNotContain("Ddldlg incrementables", c.Html);
+            Assert.DoesNotContain("Txtdlg incrementables", c.Html);
+            Assert.Contains("Tipo de moneda", c.Html);
+            c.Post(new Dictionary<string, string>
+            {
+                { "ddldlgIncrementablesTipoInc", "1" }, { "txtdlgIncrementablesFechaPago", "01/10/2026" }, { "txtdlgIncrementablesTotal", "245.50" },
+                { "ddldlgIncrementablesTipoMoneda", "1902" }, { "ddldlgIncrementablesaCargoImp", "true" }, { "btnAddIncrementables", "" }
+            });
+            c.Post(new Dictionary<string, string>
+            {
+                { "ddldlgIncrementablesTipoInc", "2" }, { "txtdlgIncrementablesFechaPago", "01/11/2026" }, { "txtdlgIncrementablesTotal", "88.25" },
+                { "ddldlgIncrementablesTipoMoneda", "1901" }, { "ddldlgIncrementablesaCargoImp", "true" }, { "btnAddIncrementables", "" }
+            });
+            Assert.Equal(2L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_MVIncrementables WHERE IdMVInformacionCove = " + line
+                + " AND ((IdTipoIncrementable = 1 AND Importe = 245.50 AND IdTipoMoneda = 1902) OR (IdTipoIncrementable = 2 AND Importe = 88.25 AND IdTipoMoneda = 1901))")));
+            Assert.Matches("<td>Comisiones y gastos de corretaje</td><td>[^<]*</td><td>245.500</td><td>USD</td>", c.Html);
+            Assert.Matches("<td>Gastos de envases y embalajes</td><td>[^<]*</td><td>88.250</td><td>MXN</td>", c.Html);
+        }
     }
 }

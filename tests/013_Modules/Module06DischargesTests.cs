@@ -273,5 +273,18 @@ namespace SupplyTrack.Tests.Modules
                 + " AND NumeroPedimentoOriginal = 7000138 AND FechaOperacionOriginal = '2026-03-05'")));
             Assert.Contains("05/03/2026", c.Html);
         }
+
+        // Pag_ManualRollback's choices are captioned with what the code reads each value as (were S, D, E, R and K, R)
+        [Fact]
+        public void ManualRollbackChoicesAreCaptioned()
+        {
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_ManualRollback.aspx");
+            foreach (var caption in new[] { ">Sistema<", ">Destrucción<", ">Exportación<", ">Regularización<",
+                ">Conservar relación de registros<", ">Eliminar relación de registros<" })
+                Assert.Contains(caption, c.Html);
+            Assert.DoesNotContain(">S</label>", c.Html);
+            Assert.DoesNotContain(">K</label>", c.Html);
+        }
     }
 }
