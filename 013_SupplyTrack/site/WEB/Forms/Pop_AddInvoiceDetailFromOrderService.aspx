@@ -76,8 +76,11 @@
     <input type="button" id="btnSaveOrderItems" value="Save order items" onclick="if (window.__doPostBack) __doPostBack('SaveOrderItems', '')" />
 <script type="text/javascript">
 function cmbMethodType_OnClientChange(combo) {
-    var amount = combo.closest('tr').querySelector('input[id$="txtAmount"]');
+    var row = combo.closest('tr'), amount = row.querySelector('input[id$="txtAmount"]');
     if (amount) amount.disabled = combo.value != 'NotRelated';
+    var divs = { Insurance: 'divInsurance', TPSInvoice: 'divTPSInvoice', BL: 'divBL', Pedimento: 'divPedimento', Invoice: 'divInvoice', Storage: 'divWMSReception', CargoRelease: 'divCargoRelease' };
+    for (var t in divs) { var div = row.querySelector('div[id*="' + divs[t] + '"]'); if (div) div.style.display = combo.value == t ? 'inline' : 'none'; }
 }
+window.addEventListener('load', function () { [].forEach.call(document.querySelectorAll('select[id*="cmbMethodType"]'), cmbMethodType_OnClientChange); });
 </script>
 </asp:Content>

@@ -4,7 +4,7 @@
   <tr>
     <td id="tdLabel1" runat="server"><asp:Label ID="ReferenceNumberLabel" Text="Reference number" runat="server" /></td>
     <td id="tdValue1" runat="server">
-      <asp:TextBox ID="txtReferenceNumber" runat="server" onchange="document.getElementById(this.id.replace(/txtReferenceNumber$/, 'ValidateButton')).click()" />
+      <asp:TextBox ID="txtReferenceNumber" runat="server" onchange="document.getElementById(this.id.replace(/txtReferenceNumber(_\d+)?$/, 'ValidateButton$1')).click()" />
       <asp:Button ID="ValidateButton" runat="server" OnClick="Validate_Postback" />
       <input type="button" id="SearchButton" runat="server" value="..." />
       <asp:TextBox ID="hdnObjectId" runat="server" style="display:none" />
