@@ -48,7 +48,7 @@
     <input type="text" id="txtEntidad" runat="server" />
     <asp:Button ID="btnDetalleProveedor" Text="Detalle proveedor" runat="server" OnClick="btnDetalleProveedor_Click" />
     <asp:Button ID="lnkProveedores" Text="Proveedores" runat="server" OnClick="lnkProveedores_Click" />
-    <asp:RequiredFieldValidator ID="reqEntidad" runat="server" ControlToValidate="txtEntidad" />
+    <asp:RequiredFieldValidator ID="reqEntidad" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtEntidad" />
     <input type="hidden" id="txtIdEntidad" runat="server" />
     <div id="lblSupplierName" runat="server"></div>
     <textarea id="txtObserv" runat="server"></textarea>
@@ -122,9 +122,9 @@
             <obougrid:Column DataField="IdAffidavitValid" Visible="false" />
         </Columns>
     </obougrid:Grid>
-    <asp:CompareValidator ID="compFechaInicial" runat="server" ControlToValidate="txtFechaIni" Operator="DataTypeCheck" Type="Date" />
-    <asp:CompareValidator ID="comFechas" runat="server" ControlToValidate="txtFechaFin" ControlToCompare="txtFechaIni" Operator="GreaterThanEqual" Type="Date" />
-    <asp:CompareValidator ID="compFechaFirma" runat="server" ControlToValidate="txtFechaFirma" Operator="DataTypeCheck" Type="Date" />
+    <asp:CompareValidator ID="compFechaInicial" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtFechaIni" Operator="DataTypeCheck" Type="Date" />
+    <asp:CompareValidator ID="comFechas" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtFechaFin" ControlToCompare="txtFechaIni" Operator="GreaterThanEqual" Type="Date" />
+    <asp:CompareValidator ID="compFechaFirma" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtFechaFirma" Operator="DataTypeCheck" Type="Date" />
     <input type="button" id="btnFechaIni" value="Fecha ini" runat="server" />
     <input type="button" id="btnFechaFin" value="Fecha fin" runat="server" />
     <input type="button" id="btnfechafirma" value="Btnfechafirma" runat="server" />

@@ -15,14 +15,14 @@
     <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
     <asp:Button ID="btnCerrar" Text="Cerrar" runat="server" Visible="false" OnClientClick="window.close(); return false;" />
     Numero servicio <asp:TextBox ID="txtNumeroServicio" runat="server" />
-    <asp:RequiredFieldValidator ID="reqNumeroServicio" runat="server" ControlToValidate="txtNumeroServicio" />
+    <asp:RequiredFieldValidator ID="reqNumeroServicio" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtNumeroServicio" />
     Lenguaje <asp:DropDownList ID="cmbLenguaje" runat="server" />
     Name <asp:TextBox ID="txtName" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvName" runat="server" ControlToValidate="txtName" />
+    <asp:RequiredFieldValidator ID="rfvName" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtName" />
     Descripcion es <asp:TextBox ID="txtDescripcionEs" runat="server" />
-    <asp:RequiredFieldValidator ID="reqDescripcion" runat="server" ControlToValidate="txtDescripcionEs" />
+    <asp:RequiredFieldValidator ID="reqDescripcion" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtDescripcionEs" />
     Anexo <asp:DropDownList ID="cmbAnexo" runat="server" />
-    <asp:CompareValidator ID="compAnexo" runat="server" ControlToValidate="cmbAnexo" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="compAnexo" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="cmbAnexo" Operator="DataTypeCheck" Type="String" />
     Clasificacion <asp:DropDownList ID="cmbClasificacion" runat="server" />
     Tipo transporte <asp:DropDownList ID="cmbTipoTransporte" runat="server" />
     Doc conciliar <asp:CheckBoxList ID="chkDocConciliar" runat="server" />

@@ -83,7 +83,7 @@
     <div id="div1" runat="server"></div>
     
     Tratados <asp:DropDownList ID="cmbTratados" runat="server" />
-    <asp:RangeValidator ID="ranTratado" runat="server" ControlToValidate="cmbTratados" MinimumValue="0" MaximumValue="999999999" Type="Integer" />
+    <asp:RangeValidator ID="ranTratado" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="cmbTratados" MinimumValue="0" MaximumValue="999999999" Type="Integer" />
     <asp:Label ID="lblParticipant" runat="server" />
     <div id="divProductores" runat="server"></div>
     <asp:CheckBoxList ID="ChkListProducers" runat="server" />
@@ -201,9 +201,9 @@
             <obougrid:Column DataField="IdCOValid" Visible="false" />
         </Columns>
     </obougrid:Grid>
-    <asp:CompareValidator ID="compFechaInicial" runat="server" ControlToValidate="txtFechaIni" Operator="DataTypeCheck" Type="Date" />
-    <asp:CompareValidator ID="comFechas" runat="server" ControlToValidate="txtFechaFin" ControlToCompare="txtFechaIni" Operator="GreaterThanEqual" Type="Date" />
-    <asp:CompareValidator ID="compFechaFirma" runat="server" ControlToValidate="txtFechaFirma" Operator="DataTypeCheck" Type="Date" />
+    <asp:CompareValidator ID="compFechaInicial" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtFechaIni" Operator="DataTypeCheck" Type="Date" />
+    <asp:CompareValidator ID="comFechas" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtFechaFin" ControlToCompare="txtFechaIni" Operator="GreaterThanEqual" Type="Date" />
+    <asp:CompareValidator ID="compFechaFirma" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtFechaFirma" Operator="DataTypeCheck" Type="Date" />
     <input type="button" id="btnFechaIni" value="Fecha ini" runat="server" />
     <input type="button" id="btnFechaFin" value="Fecha fin" runat="server" />
     <input type="button" id="btnfechafirma" value="Btnfechafirma" runat="server" />

@@ -52,7 +52,7 @@
     </asp:DataGrid>
     <asp:Label ID="lblMsg" runat="server" />
     <asp:Label ID="lblTipo" runat="server" />
-    <asp:RequiredFieldValidator ID="Requiredfieldvalidator2" runat="server" ControlToValidate="txtDescripcion" />
+    <asp:RequiredFieldValidator ID="Requiredfieldvalidator2" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtDescripcion" />
 </form>
 </body>
 </html>

@@ -17,12 +17,12 @@
     <dramcale:Calendar ID="CalendarFecIni" runat="server" DatePickerMode="true" TextBoxId="txtFechaInicial" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtFechaInicial" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlToValidate="txtFechaInicial" ControlExtender="MaskedEditExtender1" />
-    <asp:CompareValidator ID="compFechaInicial" runat="server" ControlToValidate="txtFechaInicial" Operator="DataTypeCheck" Type="Date" />
+    <asp:CompareValidator ID="compFechaInicial" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtFechaInicial" Operator="DataTypeCheck" Type="Date" />
     Fecha final <asp:TextBox ID="txtFechaFinal" runat="server" />
     <dramcale:Calendar ID="CalendarFecFinal" runat="server" DatePickerMode="true" TextBoxId="txtFechaFinal" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" TargetControlID="txtFechaFinal" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator2" runat="server" ControlToValidate="txtFechaFinal" ControlExtender="MaskedEditExtender2" />
-    <asp:CompareValidator ID="compFechaFinal" runat="server" ControlToValidate="txtFechaFinal" Operator="DataTypeCheck" Type="Date" />
+    <asp:CompareValidator ID="compFechaFinal" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtFechaFinal" Operator="DataTypeCheck" Type="Date" />
     <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" />
     <asp:Label ID="lblResultado" runat="server" />
     <table id="tblGrid" runat="server"><tr><td></td></tr></table>

@@ -18,14 +18,14 @@
             <asp:BoundColumn DataField="NumeroParteProveedor" />
             <asp:TemplateColumn><ItemTemplate>
                 <asp:TextBox ID="txtDescParte" runat="server" />
-                <asp:RequiredFieldValidator ID="reqTxtDescParte" runat="server" ControlToValidate="txtDescParte" Enabled="false" />
+                <asp:RequiredFieldValidator ID="reqTxtDescParte" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtDescParte" Enabled="false" />
                 <asp:TextBox ID="txtDescParteIngles" runat="server" />
-                <asp:RequiredFieldValidator ID="reqTxtDescParteIngles" runat="server" ControlToValidate="txtDescParteIngles" Enabled="false" />
+                <asp:RequiredFieldValidator ID="reqTxtDescParteIngles" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtDescParteIngles" Enabled="false" />
             </ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="Fraccion" />
             <asp:TemplateColumn><ItemTemplate>
                 <asp:TextBox ID="txtHtsOrigin" runat="server" Text='<%# Eval("Fraccion") %>' />
-                <asp:RequiredFieldValidator ID="reqHtsOrigin" runat="server" ControlToValidate="txtHtsOrigin" Enabled="false" />
+                <asp:RequiredFieldValidator ID="reqHtsOrigin" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtHtsOrigin" Enabled="false" />
             </ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate>
                 <asp:DropDownList ID="cboPaisOrigen" runat="server" DataSource='<%# getLstPaises() %>' DataTextField="Nombre" DataValueField="IdCatalogo" />

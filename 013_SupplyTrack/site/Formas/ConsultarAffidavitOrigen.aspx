@@ -35,7 +35,7 @@
     <input type="text" id="txtEntidad" runat="server" />
     <asp:Button ID="btnDetalleProveedor" Text="Detalle proveedor" runat="server" OnClick="btnDetalleProveedor_Click" />
     <asp:Button ID="lnkProveedores" Text="Proveedores" runat="server" OnClick="lnkProveedores_Click" />
-    <asp:RequiredFieldValidator ID="reqEntidad" runat="server" ControlToValidate="txtEntidad" Enabled="false" />
+    <asp:RequiredFieldValidator ID="reqEntidad" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtEntidad" Enabled="false" />
     <asp:Label ID="lblRazonSocialExportador" runat="server" />
     <asp:Label ID="lblRFCExportador" runat="server" />
     <asp:Label ID="lblDomicilioExportador" runat="server" />

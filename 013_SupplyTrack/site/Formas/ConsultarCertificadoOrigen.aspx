@@ -30,7 +30,7 @@
     <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlExtender="MaskedEditExtender1" ControlToValidate="txtFinalDate" />
     <asp:CompareValidator ID="comFechas" runat="server" ControlToValidate="txtFinalDate" ControlToCompare="txtInitialDate" Operator="GreaterThanEqual" Type="Date" />
     Tratados <asp:DropDownList ID="cmbTratados" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbTratados_SelectedIndexChanged" />
-    <asp:RangeValidator ID="ranTratado" runat="server" ControlToValidate="cmbTratados" MinimumValue="-1" MaximumValue="999999999" Type="Integer" />
+    <asp:RangeValidator ID="ranTratado" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="cmbTratados" MinimumValue="-1" MaximumValue="999999999" Type="Integer" />
     <div id="divProductores" runat="server"></div>
     <asp:DataGrid ID="grdProductores" runat="server" AutoGenerateColumns="false"><Columns><asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkSeleccionado" runat="server" /></ItemTemplate></asp:TemplateColumn><asp:BoundColumn DataField="Pais" /><asp:BoundColumn DataField="RazonSocial" /><asp:BoundColumn DataField="IdEntidad" Visible="false" /></Columns></asp:DataGrid>
     Pais operacion <asp:DropDownList ID="cmbPaisOperacion" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbPaisOperacion_SelectedIndexChanged" />

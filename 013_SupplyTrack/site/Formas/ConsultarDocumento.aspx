@@ -10,7 +10,7 @@
     <input type="button" id="btnClose" value="Close" runat="server" />
     <asp:Label ID="lblNumero" runat="server" />
     <asp:TextBox ID="txtClave" runat="server" />
-    <asp:RequiredFieldValidator ID="reqEstado" runat="server" ControlToValidate="txtClave" />
+    <asp:RequiredFieldValidator ID="reqEstado" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtClave" />
     <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
     <asp:ValidationSummary ID="valError" runat="server" />
     <asp:CustomValidator ID="custError" runat="server" />

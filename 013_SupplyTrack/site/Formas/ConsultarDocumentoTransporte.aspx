@@ -18,7 +18,7 @@
     <input type="button" id="btnNuevo3" value="Nuevo 3" runat="server" />
     <input type="button" id="btnConsultar3" value="Consultar 3" runat="server" />
     <asp:DropDownList ID="cmbTiposDocumentoN" runat="server" OnSelectedIndexChanged="cmbTiposDocumentoN_SelectedIndexChanged" />
-    <asp:CompareValidator ID="cmvDocumentType" runat="server" ControlToValidate="cmbTiposDocumentoN" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="cmvDocumentType" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="cmbTiposDocumentoN" Operator="DataTypeCheck" Type="String" />
     <asp:Button ID="btnLinkCargoRelease" Text="Link cargo release" runat="server" OnClick="btnLinkCargoRelease_Click" />
     <asp:Button ID="lnkCreate" Text="Create" runat="server" OnClick="lnkCreate_Click" />
     <table><tr id="trConsultar1" runat="server"><td></td></tr></table>

@@ -47,7 +47,7 @@
             <asp:Label ID="lblMensajesEntidad" runat="server" />
         </ContentTemplate></asp:UpdatePanel>
         <asp:Button ID="btnBusqueda" Text="Busqueda" runat="server" OnClick="btnBusqueda_Click" />
-        <asp:CustomValidator ID="custValidator" runat="server" />
+        <asp:CustomValidator ID="custValidator" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" />
         <asp:CustomValidator ID="cusError" runat="server" />
         <asp:ValidationSummary ID="valError" runat="server" />
         <asp:UpdatePanel ID="udpGrid" runat="server" UpdateMode="Conditional" OnLoad="udpGrid_Load"><ContentTemplate>

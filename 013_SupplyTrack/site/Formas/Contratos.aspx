@@ -14,14 +14,14 @@
 <script src="<%= ResolveUrl("~/WEB/Resources/Scripts/SupplyTrack.js") %>" type="text/javascript"></script>
 <form id="Form1" runat="server">
     <asp:ScriptManager ID="scriptManager" runat="server" />
-    <asp:CompareValidator ID="compFechaInicial" runat="server" ControlToValidate="txtFechaInicial" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="compFechaInicial" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtFechaInicial" Operator="DataTypeCheck" Type="String" />
     <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
     <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
     <asp:UpdatePanel ID="updData" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblTipoEntidad" runat="server" />
     <asp:Label ID="lblRazonSocial" runat="server" />
     <asp:TextBox ID="txtNumero" runat="server" />
-    <asp:RequiredFieldValidator ID="reqNumero" runat="server" ControlToValidate="txtNumero" />
+    <asp:RequiredFieldValidator ID="reqNumero" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtNumero" />
     Auto comp buyer <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
     Incoterm <asp:DropDownList ID="cmbIncoterm" runat="server" />
     <table><tr id="trEntregado" runat="server"><td></td></tr></table>
@@ -39,14 +39,14 @@
     Fecha inicial <asp:TextBox ID="txtFechaInicial" runat="server" />
     <dramcale:Calendar ID="cldInitialDate" runat="server" DatePickerMode="true" TextBoxId="txtFechaInicial" />
     <ajax:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="txtFechaInicial" Mask="99/99/9999" MaskType="Date" />
-    <asp:RequiredFieldValidator ID="reqFechaInicial" runat="server" ControlToValidate="txtFechaInicial" />
+    <asp:RequiredFieldValidator ID="reqFechaInicial" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtFechaInicial" />
     <ajax:MaskedEditValidator ID="mevInitialDate" runat="server" ControlToValidate="txtFechaInicial" ControlExtender="meeInitialDate" />
     Fecha final <asp:TextBox ID="txtFechaFinal" runat="server" />
     <dramcale:Calendar ID="cldFinalDate" runat="server" DatePickerMode="true" TextBoxId="txtFechaFinal" />
     <ajax:MaskedEditExtender ID="meeFinalDate" runat="server" TargetControlID="txtFechaFinal" Mask="99/99/9999" MaskType="Date" />
-    <asp:RequiredFieldValidator ID="reqFechaFinal" runat="server" ControlToValidate="txtFechaFinal" />
+    <asp:RequiredFieldValidator ID="reqFechaFinal" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtFechaFinal" />
     <ajax:MaskedEditValidator ID="mevFinalDate" runat="server" ControlToValidate="txtFechaFinal" ControlExtender="meeFinalDate" />
-    <asp:CompareValidator ID="compFechaFinal" runat="server" ControlToValidate="txtFechaFinal" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="compFechaFinal" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtFechaFinal" Operator="DataTypeCheck" Type="String" />
     Activo <asp:CheckBox ID="chkActivo" runat="server" />
     <asp:Label ID="lbltype" runat="server" />
     <asp:RadioButton ID="rdbBusinnes" runat="server" />

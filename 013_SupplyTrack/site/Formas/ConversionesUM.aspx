@@ -14,7 +14,7 @@
         <asp:CompareValidator ID="compUnidadDestino" runat="server" ControlToValidate="cboUnidadDestino" Operator="NotEqual" ValueToCompare="-1" />
         Factor <asp:TextBox ID="txtFactor" runat="server" />
         <asp:RequiredFieldValidator ID="reqFactor" runat="server" ControlToValidate="txtFactor" />
-        <asp:CompareValidator ID="compFactor" runat="server" ControlToValidate="txtFactor" Operator="DataTypeCheck" Type="Double" />
+        <asp:CompareValidator ID="compFactor" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtFactor" Operator="DataTypeCheck" Type="Double" />
         Num parte proveedor <uc:SupplyTrackAutocompleteAdd ID="acNumParteProveedor" runat="server" WebServiceType="NumeroParteProveedor" />
         <input type="hidden" id="txtIdParteProveedor" runat="server" />
         Part <uc:SupplyTrackAutocompleteAdd ID="acPart" runat="server" WebServiceType="Part" />

@@ -46,12 +46,12 @@
     <table id="tblRangoFechas" runat="server"><tr><td>
     From date <asp:TextBox ID="txtFromDate" runat="server" />
     <dramcale:Calendar ID="CalendarFromDate" runat="server" DatePickerMode="true" TextBoxId="txtFromDate" />
-    <asp:CompareValidator ID="CompareFromDate" runat="server" ControlToValidate="txtFromDate" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="CompareFromDate" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtFromDate" Operator="DataTypeCheck" Type="String" />
     <ajax:MaskedEditExtender ID="MaskEditFromDate" runat="server" TargetControlID="txtFromDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidFromDate" runat="server" ControlToValidate="txtFromDate" ControlExtender="MaskEditFromDate" />
     To date <asp:TextBox ID="txtToDate" runat="server" />
     <dramcale:Calendar ID="CalendarToDate" runat="server" DatePickerMode="true" TextBoxId="txtToDate" />
-    <asp:CompareValidator ID="CompareToDate" runat="server" ControlToValidate="txtToDate" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="CompareToDate" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtToDate" Operator="DataTypeCheck" Type="String" />
     <ajax:MaskedEditExtender ID="MaskedEditToDate" runat="server" TargetControlID="txtToDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidToDate" runat="server" ControlToValidate="txtToDate" ControlExtender="MaskedEditToDate" />
     </td></tr></table>

@@ -145,7 +145,7 @@
     <input type="button" id="btnTransportista" value="Transportista" runat="server" />
     <asp:Label ID="lblGuia1" runat="server" />
     <asp:TextBox ID="txtGuia1" runat="server" />
-    <asp:RegularExpressionValidator ID="revGuia1" runat="server" ControlToValidate="txtGuia1" ValidationExpression=".*" />
+    <asp:RegularExpressionValidator ID="revGuia1" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtGuia1" ValidationExpression=".*" />
     <asp:UpdatePanel ID="udpCurrency" runat="server" OnPreRender="udpCurrency_PreRender"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     BL currency <asp:DropDownList ID="ddlBLCurrency" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlBLCurrency_SelectedIndexChanged" />
     <table><tr id="trGuia2" runat="server"><td></td></tr></table>
@@ -234,7 +234,7 @@
     Tipos servicios <asp:DropDownList ID="cmbTiposServicios" runat="server" />
     <asp:Label ID="lblBultos" runat="server" />
     Bultos <asp:TextBox ID="txtBultos" runat="server" />
-    <asp:RangeValidator ID="ranBultos" runat="server" ControlToValidate="txtBultos" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <asp:RangeValidator ID="ranBultos" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtBultos" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <div id="lblDatosTabulador" runat="server"></div>
     <table><tr id="trPackingList" runat="server"><td></td></tr></table>
     <div id="lblPackingList" runat="server"></div>
@@ -420,9 +420,9 @@
     <dramwind:Dialog ID="dlgForumCreate" runat="server" />
     <asp:UpdatePanel ID="updCriticalForumCreate" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:DropDownList ID="ddlCausa" runat="server" />
-    <asp:CompareValidator ID="cmvCausa" runat="server" ControlToValidate="ddlCausa" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="cmvCausa" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="ddlCausa" Operator="DataTypeCheck" Type="String" />
     Cause factor <asp:DropDownList ID="DropDownCauseFactor" runat="server" />
-    <asp:CompareValidator ID="CmvCauseFactor" runat="server" ControlToValidate="DropDownCauseFactor" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="CmvCauseFactor" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="DropDownCauseFactor" Operator="DataTypeCheck" Type="String" />
     <asp:UpdatePanel ID="UpdForumCreate" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     Forum create <asp:CheckBox ID="chkForumCreate" runat="server" />
     Observations <asp:TextBox ID="txtObservations" runat="server" />

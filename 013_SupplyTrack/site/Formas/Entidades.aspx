@@ -43,9 +43,9 @@
     <table><tr id="tr1" runat="server"><td></td></tr></table>
     Dir 1 <asp:TextBox ID="txtDir1" runat="server" />
     Street <asp:TextBox ID="txtStreet" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvStreet" runat="server" ControlToValidate="txtStreet" />
+    <asp:RequiredFieldValidator ID="rfvStreet" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtStreet" />
     Num ext <asp:TextBox ID="txtNumExt" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvNumExt" runat="server" ControlToValidate="txtNumExt" />
+    <asp:RequiredFieldValidator ID="rfvNumExt" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtNumExt" />
     Num int <asp:TextBox ID="txtNumInt" runat="server" />
     Neighbord <asp:TextBox ID="txtNeighbord" runat="server" />
     <asp:RequiredFieldValidator ID="reqDir1" runat="server" ControlToValidate="txtDir1" />
@@ -58,7 +58,7 @@
     <asp:UpdatePanel ID="updStates" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     Estado <asp:DropDownList ID="cboEstado" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboEstado_SelectedIndexChanged" />
     <input type="button" id="btnEstado" value="Estado" runat="server" />
-    <asp:CompareValidator ID="compEstado" runat="server" ControlToValidate="cboEstado" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="compEstado" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="cboEstado" Operator="DataTypeCheck" Type="String" />
     <table><tr id="tr4" runat="server"><td></td></tr></table>
     <asp:UpdatePanel ID="updCities" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     Ciudad <asp:DropDownList ID="cboCiudad" runat="server" />
@@ -73,7 +73,7 @@
     Fax <asp:TextBox ID="txtFax" runat="server" />
     RFC <asp:TextBox ID="txtRFC" runat="server" />
     <asp:RequiredFieldValidator ID="reqRFC" runat="server" ControlToValidate="txtRFC" />
-    <asp:RegularExpressionValidator ID="RegularExpressionValidator1" runat="server" ControlToValidate="txtRepresentanteLegal" ValidationExpression=".*" />
+    <asp:RegularExpressionValidator ID="RegularExpressionValidator1" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtRepresentanteLegal" ValidationExpression=".*" />
     <table><tr id="tr7" runat="server"><td></td></tr></table>
     Auto comp contacto <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompContacto" runat="server" WebServiceType="UsersUserName" />
     Contacto <asp:TextBox ID="txtContacto" runat="server" />
@@ -85,7 +85,7 @@
     Representante legal <asp:TextBox ID="txtRepresentanteLegal" runat="server" />
     <table><tr id="tr14" runat="server"><td></td></tr></table>
     RFC representante legal <asp:TextBox ID="txtRFCRepresentanteLegal" runat="server" />
-    <asp:RegularExpressionValidator ID="RegExpRFCReplegal" runat="server" ControlToValidate="txtRFCRepresentanteLegal" ValidationExpression=".*" />
+    <asp:RegularExpressionValidator ID="RegExpRFCReplegal" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtRFCRepresentanteLegal" ValidationExpression=".*" />
     <table><tr><td id="tdVinculacion1" runat="server"></td></tr></table>
     <table><tr><td id="tdVinculacion2" runat="server"></td></tr></table>
     Vinculacion <asp:DropDownList ID="cboVinculacion" runat="server" />
@@ -105,9 +105,9 @@
     <asp:RangeValidator ID="ranGiro" runat="server" ControlToValidate="cboGiros" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <table><tr id="tr15" runat="server"><td></td></tr></table>
     <webc:DropDownListEx ID="ddlTimeZone" runat="server" />
-    <asp:CompareValidator ID="cvTimeZone" runat="server" ControlToValidate="txtTelefono1" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="cvTimeZone" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtTelefono1" Operator="DataTypeCheck" Type="String" />
     <webc:DropDownListEx ID="ddlDefaultLocation" runat="server" />
-    <asp:CompareValidator ID="cvDefaultLocation" runat="server" ControlToValidate="txtURLLogo" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="cvDefaultLocation" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtURLLogo" Operator="DataTypeCheck" Type="String" />
     <table><tr id="trInvoiceType" runat="server"><td></td></tr></table>
     <webc:DropDownListEx ID="cmbDefaultInvoiceType" runat="server" />
     <table><tr id="tr12" runat="server"><td></td></tr></table>
@@ -132,7 +132,7 @@
     <table><tr id="trEntityType" runat="server"><td></td></tr></table>
     <div id="Label2" runat="server"></div>
     Entity type <asp:DropDownList ID="ddlEntityType" runat="server" />
-    <asp:CompareValidator ID="ddlEntity" runat="server" ControlToValidate="ddlEntityType" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="ddlEntity" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="ddlEntityType" Operator="DataTypeCheck" Type="String" />
     <table><tr id="tr16" runat="server"><td></td></tr></table>
     <div id="lblProducer" runat="server"></div>
     Productor <asp:CheckBox ID="chkProductor" runat="server" />
@@ -217,7 +217,7 @@
     <input type="hidden" id="txtDesplegarSectores" runat="server" />
     <table><tr><td id="tdExaminar" runat="server"></td></tr></table>
     <table><tr><td id="tdMenu" runat="server"></td></tr></table>
-    <asp:CompareValidator ID="CompareValidator1" runat="server" ControlToValidate="txtDir1" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="CompareValidator1" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtDir1" Operator="DataTypeCheck" Type="String" />
     <asp:Image ID="Image1" runat="server" />
     <asp:Image ID="Image2" runat="server" />
     <asp:Image ID="Image3" runat="server" />

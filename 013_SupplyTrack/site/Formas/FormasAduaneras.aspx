@@ -24,8 +24,8 @@
     <ajax:MaskedEditValidator ID="MaskedEditValidator2" runat="server" ControlToValidate="txtFechaEntradaVigencia" ControlExtender="MaskedEditExtender2" />
     URL <asp:TextBox ID="txtURL" runat="server" />
     Activo <asp:CheckBox ID="chkActivo" runat="server" />
-    <asp:RequiredFieldValidator ID="reqFechaEntradaVigencia" runat="server" ControlToValidate="txtFechaEntradaVigencia" />
-    <asp:CompareValidator ID="compFechaEntradaVigencia" runat="server" ControlToValidate="txtFechaEntradaVigencia" Operator="DataTypeCheck" Type="String" />
+    <asp:RequiredFieldValidator ID="reqFechaEntradaVigencia" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtFechaEntradaVigencia" />
+    <asp:CompareValidator ID="compFechaEntradaVigencia" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtFechaEntradaVigencia" Operator="DataTypeCheck" Type="String" />
     <asp:ValidationSummary ID="valError" runat="server" />
     <asp:CustomValidator ID="cust" runat="server" />
     <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />

@@ -4,7 +4,7 @@
 <%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="scriptManager" runat="server" />
-    <asp:CompareValidator ID="compFecha" runat="server" ControlToValidate="cboEmbarcador" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="compFecha" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="cboEmbarcador" Operator="DataTypeCheck" Type="String" />
     <table id="tblImpresionCO" runat="server"><tr><td></td></tr></table>
     Idioma <asp:DropDownList ID="cboIdioma" runat="server" />
     Clasificacion arancelaria <asp:DropDownList ID="cboClasificacionArancelaria" runat="server" />

@@ -47,11 +47,11 @@
     <input type="hidden" id="txtIdTipoOperacion" runat="server" />
     <input type="text" id="txtFechaS" runat="server" />
     <input type="button" id="btnFechaS" value="Fecha s" runat="server" />
-    <asp:CompareValidator ID="comFechaSalida" runat="server" ControlToValidate="txtFechaS" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="comFechaSalida" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtFechaS" Operator="DataTypeCheck" Type="String" />
     <input type="text" id="txtHoraS" runat="server" />
     <input type="text" id="txtMinutoS" runat="server" />
-    <asp:RangeValidator ID="valHora1" runat="server" ControlToValidate="txtHoraS" MinimumValue="0" MaximumValue="999999999" Type="Double" />
-    <asp:RangeValidator ID="valMinuto1" runat="server" ControlToValidate="txtMinutoS" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <asp:RangeValidator ID="valHora1" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtHoraS" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <asp:RangeValidator ID="valMinuto1" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtMinutoS" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <asp:Label ID="lblFechaETA" runat="server" />
     <input type="text" id="txtFechaRTA" runat="server" />
     <table><tr id="trEmbarcarRecibir" runat="server"><td></td></tr></table>
@@ -161,7 +161,7 @@
     Tipos servicios <asp:DropDownList ID="cmbTiposServicios" runat="server" />
     <asp:Label ID="lblBultos" runat="server" />
     <asp:TextBox ID="txtBultos" runat="server" />
-    <asp:RangeValidator ID="ranBultos" runat="server" ControlToValidate="txtBultos" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <asp:RangeValidator ID="ranBultos" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtBultos" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <div id="lblDatosTabulador" runat="server"></div>
     <table><tr id="trPackingList" runat="server"><td></td></tr></table>
     <div id="lblPackingList" runat="server"></div>

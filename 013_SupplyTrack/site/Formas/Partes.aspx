@@ -62,26 +62,26 @@
     Desc fraccion <asp:TextBox ID="txtDescFraccion" runat="server" />
     <table><tr id="tr15" runat="server"><td></td></tr></table>
     Height <asp:TextBox ID="txtHeight" runat="server" />
-    <asp:RangeValidator ID="Rangevalidator1" runat="server" ControlToValidate="txtHeight" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <asp:RangeValidator ID="Rangevalidator1" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtHeight" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <input type="radio" id="rdbInches" runat="server" name="rdbInches" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, inches %>" />
     Width <asp:TextBox ID="txtWidth" runat="server" />
-    <asp:RangeValidator ID="Rangevalidator2" runat="server" ControlToValidate="txtWidth" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <asp:RangeValidator ID="Rangevalidator2" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtWidth" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     Length <asp:TextBox ID="txtLength" runat="server" />
-    <asp:RangeValidator ID="Rangevalidator3" runat="server" ControlToValidate="txtLength" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <asp:RangeValidator ID="Rangevalidator3" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtLength" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <table><tr id="tr6" runat="server"><td></td></tr></table>
     Peso <asp:TextBox ID="txtPeso" runat="server" />
-    <asp:RangeValidator ID="ranPeso" runat="server" ControlToValidate="txtPeso" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <asp:RangeValidator ID="ranPeso" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtPeso" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <input type="hidden" id="txtUnidadPeso" runat="server" />
     Pesos <asp:RadioButtonList ID="radPesos" runat="server" AutoPostBack="true" OnSelectedIndexChanged="radPesos_SelectedIndexChanged"><asp:ListItem Value="K" Selected="True" Text="<%$ Resources:SupplyTrack, Kilograms %>" /><asp:ListItem Value="L" Text="<%$ Resources:SupplyTrack, Pounds %>" /></asp:RadioButtonList>
     <table><tr id="trPesoNeto" runat="server"><td></td></tr></table>
     Peso neto <asp:TextBox ID="txtPesoNeto" runat="server" />
-    <asp:RangeValidator ID="RangeValidator4" runat="server" ControlToValidate="txtPesoNeto" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <asp:RangeValidator ID="RangeValidator4" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtPesoNeto" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <table><tr id="trMaterialNonDutiable" runat="server"><td></td></tr></table>
     HTS non dutiable <asp:TextBox ID="txtHTSNonDutiable" runat="server" />
     Non dutiable unit value <asp:TextBox ID="txtNonDutiableUnitValue" runat="server" />
-    <asp:RangeValidator ID="rngNonDutiableUnitValue" runat="server" ControlToValidate="txtNonDutiableUnitValue" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <asp:RangeValidator ID="rngNonDutiableUnitValue" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtNonDutiableUnitValue" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     Dutiable unit value <asp:TextBox ID="txtDutiableUnitValue" runat="server" />
-    <asp:RangeValidator ID="rngDutiableUnitValue" runat="server" ControlToValidate="txtDutiableUnitValue" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <asp:RangeValidator ID="rngDutiableUnitValue" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtDutiableUnitValue" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <table><tr id="tr7" runat="server"><td></td></tr></table>
     Anexo <asp:DropDownList ID="cmbAnexo" runat="server" />
     <input type="button" id="btnAnexos" value="Anexos" runat="server" CausesValidation="false" OnServerClick="btnAnexos_Click" />
@@ -133,9 +133,9 @@
     Line stopper <asp:CheckBox ID="chkLineStopper" runat="server" />
     <table><tr id="trService" runat="server" visible="false"><td>
     Name <asp:TextBox ID="txtName" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvName" runat="server" ControlToValidate="txtName" />
+    <asp:RequiredFieldValidator ID="rfvName" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtName" />
     Anexo servicio <asp:DropDownList ID="cmbAnexoServicio" runat="server" />
-    <asp:CompareValidator ID="compAnexoServicio" runat="server" ControlToValidate="cmbAnexoServicio" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="compAnexoServicio" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="cmbAnexoServicio" Operator="DataTypeCheck" Type="String" />
     Clasificacion <asp:DropDownList ID="cmbClasificacion" runat="server"><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, OtherCharges %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Fees %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Taxes %>" /></asp:DropDownList>
     Tipo transporte <asp:DropDownList ID="cmbTipoTransporte" runat="server" />
     Doc conciliar <asp:CheckBoxList ID="chkDocConciliar" runat="server" />

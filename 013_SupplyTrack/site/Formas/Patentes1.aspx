@@ -10,7 +10,7 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <table><tr><td id="tdExaminar" runat="server"></td></tr></table>
     <table><tr><td id="tdMenu" runat="server"></td></tr></table>
-    <asp:CompareValidator ID="CompareValidator1" runat="server" ControlToValidate="TextBox1" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="CompareValidator1" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="TextBox1" Operator="DataTypeCheck" Type="String" />
     <asp:Image ID="Image1" runat="server" />
     <asp:Image ID="Image2" runat="server" />
     <asp:Image ID="Image3" runat="server" />
@@ -75,10 +75,10 @@
     <asp:Label ID="lbltitledlgRangeConsecutiveNumbersSAAIM3" runat="server" />
     <asp:Label ID="lblConsecutivoInicialSAAIM3" runat="server" />
     <asp:TextBox ID="txtConsecutivoInicialSAAIM3" runat="server" />
-    <asp:RegularExpressionValidator ID="RegularExpressionValidator" runat="server" ControlToValidate="txtConsecutivoFinalSAAIM3" ValidationExpression=".*" />
+    <asp:RegularExpressionValidator ID="RegularExpressionValidator" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtConsecutivoFinalSAAIM3" ValidationExpression=".*" />
     <asp:Label ID="lblConsecutivoFinalSAAIM3" runat="server" />
     Consecutivo final SAAIM3 <asp:TextBox ID="txtConsecutivoFinalSAAIM3" runat="server" />
-    <asp:RegularExpressionValidator ID="RegularExpressionValidator1" runat="server" ControlToValidate="txtConsecutivoFinalSAAIM3" ValidationExpression=".*" />
+    <asp:RegularExpressionValidator ID="RegularExpressionValidator1" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtConsecutivoFinalSAAIM3" ValidationExpression=".*" />
     <asp:Label ID="lblErrorMessageSAAIM3" runat="server" />
     <asp:Button ID="btnCancelConsecutiveNumbersSAAIM3" Text="Cancel consecutive numbers SAAIM3" runat="server" OnClick="btnCancelConsecutiveNumbersSAAIM3_OnClick" />
     <asp:Button ID="btnAcceptConsecutiveNumbersSAAIM3" Text="Accept consecutive numbers SAAIM3" runat="server" OnClick="btnAcceptConsecutiveNumbersSAAIM3_OnClick" />
@@ -88,10 +88,10 @@
     <asp:Label ID="lblTitledlgRangeConsecutiveNumbersAvisoTraslado" runat="server" />
     <asp:Label ID="lblConsecutivoInicialAvisoTraslado" runat="server" />
     <asp:TextBox ID="txtConsecutivoInicialAvisoTraslado" runat="server" />
-    <asp:RegularExpressionValidator ID="RegularExpressionValidator2" runat="server" ControlToValidate="txtConsecutivoFinalSAAIM3" ValidationExpression=".*" />
+    <asp:RegularExpressionValidator ID="RegularExpressionValidator2" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtConsecutivoFinalSAAIM3" ValidationExpression=".*" />
     <asp:Label ID="lblConsecutivoFinalAvisoTraslado" runat="server" />
     Consecutivo final aviso traslado <asp:TextBox ID="txtConsecutivoFinalAvisoTraslado" runat="server" />
-    <asp:RegularExpressionValidator ID="RegularExpressionValidator3" runat="server" ControlToValidate="txtConsecutivoFinalSAAIM3" ValidationExpression=".*" />
+    <asp:RegularExpressionValidator ID="RegularExpressionValidator3" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtConsecutivoFinalSAAIM3" ValidationExpression=".*" />
     <asp:Label ID="lblErrorMessageAvisoTraslado" runat="server" />
     <asp:Button ID="btnCancelConsecutiveNumbersAvisoTraslado" Text="Cancel consecutive numbers aviso traslado" runat="server" OnClick="btnCancelConsecutiveNumbersAvisoTraslado_OnClick" />
     <asp:Button ID="btnAcceptConsecutiveNumbersAvisoTraslado" Text="Accept consecutive numbers aviso traslado" runat="server" OnClick="btnAcceptConsecutiveNumbersAvisoTraslado_OnClick" />
@@ -101,10 +101,10 @@
     <asp:Label ID="lblTitledlgRangeConsecutiveNumbersArchivoPago" runat="server" />
     <asp:Label ID="lblConsecutivoInicialArchivoPago" runat="server" />
     <asp:TextBox ID="txtConsecutivoInicialArchivoPago" runat="server" />
-    <asp:RegularExpressionValidator ID="RegularExpressionValidator4" runat="server" ControlToValidate="txtConsecutivoFinalSAAIM3" ValidationExpression=".*" />
+    <asp:RegularExpressionValidator ID="RegularExpressionValidator4" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtConsecutivoFinalSAAIM3" ValidationExpression=".*" />
     <asp:Label ID="lblConsecutivoFinalArchivoPago" runat="server" />
     Consecutivo final archivo pago <asp:TextBox ID="txtConsecutivoFinalArchivoPago" runat="server" />
-    <asp:RegularExpressionValidator ID="RegularExpressionValidator5" runat="server" ControlToValidate="txtConsecutivoFinalSAAIM3" ValidationExpression=".*" />
+    <asp:RegularExpressionValidator ID="RegularExpressionValidator5" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtConsecutivoFinalSAAIM3" ValidationExpression=".*" />
     <asp:Label ID="lblErrorMessageArchivoPago" runat="server" />
     <asp:Button ID="btnCancelConsecutiveNumbersArchivoPago" Text="Cancel consecutive numbers archivo pago" runat="server" OnClick="btnCancelConsecutiveNumbersArchivoPago_OnClick" />
     <asp:Button ID="btnAcceptConsecutiveNumbersArchivoPago" Text="Accept consecutive numbers archivo pago" runat="server" OnClick="btnAcceptConsecutiveNumbersArchivoPago_OnClick" />

@@ -11,18 +11,18 @@
     <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" CausesValidation="false" />
     <input type="button" id="btnClose" value="Close" runat="server" />
     Pais <asp:DropDownList ID="cboPais" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboPais_SelectedIndexChanged" />
-    <asp:CompareValidator ID="compPais" runat="server" ControlToValidate="cboPais" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="compPais" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="cboPais" Operator="DataTypeCheck" Type="String" />
     <input type="hidden" id="txtIdPerfil" runat="server" />
     Identificador <asp:DropDownList ID="cboIdentificador" runat="server" />
-    <asp:CompareValidator ID="compIdentificador" runat="server" ControlToValidate="cboIdentificador" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="compIdentificador" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="cboIdentificador" Operator="DataTypeCheck" Type="String" />
     Nombre <asp:TextBox ID="txtNombre" runat="server" />
-    <asp:RequiredFieldValidator ID="reqNombre" runat="server" ControlToValidate="txtNombre" />
+    <asp:RequiredFieldValidator ID="reqNombre" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtNombre" />
     Name <asp:TextBox ID="txtName" runat="server" />
-    <asp:RequiredFieldValidator ID="reqName" runat="server" ControlToValidate="txtName" />
+    <asp:RequiredFieldValidator ID="reqName" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtName" />
     Descripcion <asp:TextBox ID="txtDescripcion" runat="server" />
-    <asp:RequiredFieldValidator ID="reqDescripcion" runat="server" ControlToValidate="txtDescripcion" />
+    <asp:RequiredFieldValidator ID="reqDescripcion" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtDescripcion" />
     Description <asp:TextBox ID="txtDescription" runat="server" />
-    <asp:RequiredFieldValidator ID="reqDescription" runat="server" ControlToValidate="txtDescription" />
+    <asp:RequiredFieldValidator ID="reqDescription" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtDescription" />
     <div id="ClavesHeader" runat="server"></div>
     <asp:DataGrid ID="grdClaves" runat="server" DataKeyField="IdClave" AutoGenerateColumns="false">
         <Columns>

@@ -44,7 +44,7 @@
     <asp:Repeater ID="errorMessages" runat="server" />
     <asp:UpdatePanel ID="UpdatetxtReferencia" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:TextBox ID="txtReferencia" runat="server" />
-    <asp:RegularExpressionValidator ID="revReferencia" runat="server" ControlToValidate="txtReferencia" ValidationExpression=".*" ValidationGroup="Encabezado" />
+    <asp:RegularExpressionValidator ID="revReferencia" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtReferencia" ValidationExpression=".*" ValidationGroup="Encabezado" />
     <table id="tblDatosAutorizacion" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblEstatus" runat="server" />
     <asp:UpdatePanel ID="UpdatePaneLink" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -100,7 +100,7 @@
     <asp:HiddenField ID="hdfUbicacionPedimentoEstado" runat="server" />
     <asp:HiddenField ID="hdfUbicacionPedimentoIdCiudad" runat="server" />
     <asp:HiddenField ID="hdfUbicacionPedimentoCiudad" runat="server" />
-    <asp:CompareValidator ID="cmpUbicacionPedimento" runat="server" ControlToValidate="cmbUbicacionPedimento" Operator="DataTypeCheck" Type="String" ValidationGroup="Encabezado" />
+    <asp:CompareValidator ID="cmpUbicacionPedimento" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="cmbUbicacionPedimento" Operator="DataTypeCheck" Type="String" ValidationGroup="Encabezado" />
     <div id="lblDatosImpoExpo" runat="server"></div>
     <div id="lstUbicacionPedimento" runat="server"></div>
     <input type="text" id="txtNumUbicacionMerc" runat="server" />
@@ -109,7 +109,7 @@
     <asp:Button ID="btnValUbicacionMerc" Text="Val ubicacion merc" runat="server" OnClick="btnValUbicacionMerc_Click" ValidationGroup="GoodsLocation" />
     <input type="hidden" id="txtIdUbicacionMerc" runat="server" />
     <asp:Button ID="btnhidenvalidation" runat="server" OnClick="validateautocomplete_Click" style="display: none" />
-    <asp:RequiredFieldValidator ID="reqTxtNumUbicacionMerc" runat="server" ControlToValidate="txtNumUbicacionMerc" ValidationGroup="GoodsLocation" />
+    <asp:RequiredFieldValidator ID="reqTxtNumUbicacionMerc" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtNumUbicacionMerc" ValidationGroup="GoodsLocation" />
     <asp:HiddenField ID="hdfUbicacionMercanciaNumeroUbicacion" runat="server" />
     <asp:HiddenField ID="hdfUbicacionMercanciaTipoUbicacion" runat="server" />
     <asp:HiddenField ID="hdfUbicacionMercanciaDescripcion" runat="server" />
@@ -143,7 +143,7 @@
     <div id="lblDatosEntidadDespacho" runat="server"></div>
     <asp:Label ID="lblRFCFacturacion" runat="server" />
     RFC facturacion <asp:DropDownList ID="ddlRFCFacturacion" runat="server" />
-    <asp:CompareValidator ID="cvRFCFacturacion" runat="server" ControlToValidate="ddlRFCFacturacion" Operator="DataTypeCheck" Type="String" ValidationGroup="Encabezado" />
+    <asp:CompareValidator ID="cvRFCFacturacion" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="ddlRFCFacturacion" Operator="DataTypeCheck" Type="String" ValidationGroup="Encabezado" />
     <div id="Div4" runat="server"></div>
     <table id="Table3" runat="server"><tr><td></td></tr></table>
     <asp:UpdatePanel ID="UpdatePanelCode" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -157,30 +157,30 @@
     <asp:HiddenField ID="hdnCopyContainer" runat="server" />
     Aduanas <asp:DropDownList ID="cmbAduanas" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbAduanas_SelectedIndexChanged" />
     <input type="button" id="btnAduanaDespacho" value="Aduana despacho" runat="server" />
-    <asp:CompareValidator ID="compAduana" runat="server" ControlToValidate="cmbAduanas" Operator="DataTypeCheck" Type="String" ValidationGroup="Encabezado" />
+    <asp:CompareValidator ID="compAduana" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="cmbAduanas" Operator="DataTypeCheck" Type="String" ValidationGroup="Encabezado" />
     Patentes <asp:DropDownList ID="cmbPatentes" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbPatentes_SelectedIndexChanged" />
     <input type="button" id="btnPatente" value="Patente" runat="server" />
     <asp:Button ID="btnEditarAgente" Text="Editar agente" runat="server" OnClick="btnEditAgente_Click" />
     <asp:HiddenField ID="hdfAgenteNombre" runat="server" />
     <asp:HiddenField ID="hdfAgenteRFC" runat="server" />
     <asp:HiddenField ID="hdfAgenteCurp" runat="server" />
-    <asp:CompareValidator ID="compPatente" runat="server" ControlToValidate="cmbPatentes" Operator="DataTypeCheck" Type="String" ValidationGroup="Encabezado" />
+    <asp:CompareValidator ID="compPatente" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="cmbPatentes" Operator="DataTypeCheck" Type="String" ValidationGroup="Encabezado" />
     <div id="lblNumero" runat="server"></div>
     Numero <asp:TextBox ID="txtNumero" runat="server" />
-    <asp:RequiredFieldValidator ID="reqNumero" runat="server" ControlToValidate="txtNumero" ValidationGroup="Encabezado" />
-    <asp:RegularExpressionValidator ID="regNumeroPedimento" runat="server" ControlToValidate="txtNumeroShipmentTrafico" ValidationExpression=".*" ValidationGroup="Encabezado" />
+    <asp:RequiredFieldValidator ID="reqNumero" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtNumero" ValidationGroup="Encabezado" />
+    <asp:RegularExpressionValidator ID="regNumeroPedimento" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtNumeroShipmentTrafico" ValidationExpression=".*" ValidationGroup="Encabezado" />
     Claves pedimentos <st:RebindableDropDownList ID="cmbClavesPedimentos" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbClavesPedimentos_SelectedIndexChanged" />
-    <asp:CompareValidator ID="compClave" runat="server" ControlToValidate="txtEditCommercialValue" Operator="DataTypeCheck" Type="String" ValidationGroup="Encabezado" />
+    <asp:CompareValidator ID="compClave" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtEditCommercialValue" Operator="DataTypeCheck" Type="String" ValidationGroup="Encabezado" />
     <asp:Label ID="lblRecintoFiscalizado" runat="server" />
     Recinto fiscalizado <asp:DropDownList ID="ddlRecintoFiscalizado" runat="server" />
     Destino <asp:TextBox ID="txtDestino" runat="server" />
     Com destino <asp:DropDownList ID="ddlComDestino" runat="server" />
     <input type="button" id="btnDestinoA" value="Destino a" runat="server" />
-    <asp:CompareValidator ID="compddlComDestino" runat="server" ControlToValidate="ddlComDestino" Operator="DataTypeCheck" Type="String" ValidationGroup="Encabezado" />
+    <asp:CompareValidator ID="compddlComDestino" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="ddlComDestino" Operator="DataTypeCheck" Type="String" ValidationGroup="Encabezado" />
     <asp:Label ID="lblExchangeRate" runat="server" />
     Tipo cambio <asp:TextBox ID="txtTipoCambio" runat="server" />
-    <asp:RequiredFieldValidator ID="reqTipoCambio" runat="server" ControlToValidate="txtTipoCambio" ValidationGroup="Encabezado" />
-    <asp:CompareValidator ID="compTxtTipoCambio" runat="server" ControlToValidate="txtTipoCambio" Operator="DataTypeCheck" Type="String" ValidationGroup="Encabezado" />
+    <asp:RequiredFieldValidator ID="reqTipoCambio" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtTipoCambio" ValidationGroup="Encabezado" />
+    <asp:CompareValidator ID="compTxtTipoCambio" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtTipoCambio" Operator="DataTypeCheck" Type="String" ValidationGroup="Encabezado" />
     <asp:Label ID="lblPesoBruto" runat="server" />
     Peso bruto <asp:TextBox ID="txtPesoBrutoTxt" runat="server" />
     <asp:Label ID="lblRegimen" runat="server" />
@@ -209,7 +209,7 @@
     <asp:TextBox ID="txtTransporteArribo" runat="server" />
     Claves transporte arribo <asp:DropDownList ID="cmbClavesTransporteArribo" runat="server" />
     <asp:Button ID="btnArribo" Text="Arribo" runat="server" OnClick="btnArribo_Click" />
-    <asp:CompareValidator ID="compClaTransArribo" runat="server" ControlToValidate="cmbClavesTransporteArribo" Operator="DataTypeCheck" Type="String" ValidationGroup="Encabezado" />
+    <asp:CompareValidator ID="compClaTransArribo" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="cmbClavesTransporteArribo" Operator="DataTypeCheck" Type="String" ValidationGroup="Encabezado" />
     <asp:Label ID="lblEntrada" runat="server" />
     Fecha entrada <asp:TextBox ID="txtFechaEntrada" runat="server" />
     <dramcale:Calendar ID="calFechaEntrada" runat="server" DatePickerMode="true" TextBoxId="txtFechaEntrada" />
@@ -230,8 +230,8 @@
     <dramcale:Calendar ID="CalendarFecSalidaIni" runat="server" DatePickerMode="true" TextBoxId="txtFechaPago" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtFechaPago" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlExtender="MaskedEditExtender1" ControlToValidate="txtFechaPago" ValidationGroup="Encabezado" />
-    <asp:RequiredFieldValidator ID="rfvFechaPago" runat="server" ControlToValidate="txtFechaPago" ValidationGroup="Encabezado" />
-    <asp:CompareValidator ID="compFechaPago" runat="server" ControlToValidate="txtFechaPago" Operator="DataTypeCheck" Type="String" ValidationGroup="Encabezado" />
+    <asp:RequiredFieldValidator ID="rfvFechaPago" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtFechaPago" ValidationGroup="Encabezado" />
+    <asp:CompareValidator ID="compFechaPago" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtFechaPago" Operator="DataTypeCheck" Type="String" ValidationGroup="Encabezado" />
     <div id="lblEmbalajes" runat="server"></div>
     <asp:Label ID="lblEmbalajesTxt" runat="server" />
     <div id="lblIncrementablesM3_" runat="server"></div>
@@ -260,7 +260,7 @@
     <dramcale:Calendar ID="cldFechaPagoPedimentoOriginal" runat="server" DatePickerMode="true" TextBoxId="txtFechaPagoPedimentoOriginal" />
     <ajax:MaskedEditExtender ID="mskFechaPagoPedimentoOriginal" runat="server" TargetControlID="txtFechaPagoPedimentoOriginal" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="validatorFechaPagoPedimentoOriginal" runat="server" ControlExtender="mskFechaPagoPedimentoOriginal" ControlToValidate="txtFechaPagoPedimentoOriginal" ValidationGroup="Encabezado" />
-    <asp:RequiredFieldValidator ID="rfvFechaPagoPedimentoOriginal" runat="server" ControlToValidate="txtFechaPagoPedimentoOriginal" ValidationGroup="Rectificacion" />
+    <asp:RequiredFieldValidator ID="rfvFechaPagoPedimentoOriginal" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtFechaPagoPedimentoOriginal" ValidationGroup="Rectificacion" />
     <div id="lblAuditoria" runat="server"></div>
     <div id="hrBarra" runat="server"></div>
     <div id="lblDateExtraction" runat="server"></div>
@@ -286,7 +286,7 @@
     <asp:Button ID="btnTrackingNumber" Text="Tracking number" runat="server" CausesValidation="false" OnClick="btnTrackingNumber_Click" />
     <table><tr id="trNumeroAcuse" runat="server"><td></td></tr></table>
     <asp:TextBox ID="txtNumAcuseValor" runat="server" />
-    <asp:RequiredFieldValidator ID="reqTxtNumAcuseValor" runat="server" ControlToValidate="txtNumAcuseValor" Enabled="false" ValidationGroup="Encabezado" />
+    <asp:RequiredFieldValidator ID="reqTxtNumAcuseValor" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtNumAcuseValor" Enabled="false" ValidationGroup="Encabezado" />
     <table><tr id="trElectronicAcknowledgePedComplete" runat="server"><td></td></tr></table>
     Electronic acknowledge ped complete <asp:TextBox ID="tbxElectronicAcknowledgePedComplete" runat="server" />
     <div id="lblMarcBult" runat="server"></div>
@@ -556,10 +556,10 @@
     <asp:Label ID="lblSatTransactionStr" runat="server" />
     <asp:Label ID="lblLineaCaptura" runat="server" />
     <asp:TextBox ID="txtLineaCaptura" runat="server" />
-    <asp:RegularExpressionValidator ID="revLineaCaptura" runat="server" ControlToValidate="txtLineaCaptura" ValidationExpression=".*" ValidationGroup="BankFields" />
+    <asp:RegularExpressionValidator ID="revLineaCaptura" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtLineaCaptura" ValidationExpression=".*" ValidationGroup="BankFields" />
     <asp:Label ID="lblImportePago" runat="server" />
     Importe pago <asp:TextBox ID="txtImportePago" runat="server" />
-    <asp:RegularExpressionValidator ID="revImportePago" runat="server" ControlToValidate="txtImportePago" ValidationExpression=".*" ValidationGroup="BankFields" />
+    <asp:RegularExpressionValidator ID="revImportePago" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtImportePago" ValidationExpression=".*" ValidationGroup="BankFields" />
     <asp:Button ID="btnSaveBankFields" Text="Save bank fields" runat="server" OnClick="btnSaveBankFields_Click" ValidationGroup="BankFields" />
     <dramwind:Dialog ID="dlgSaveBankFields" runat="server">
     <asp:Button ID="btnContinueBankFields" Text="Continue bank fields" runat="server" OnClick="btnContinueBankFields_Click" />
@@ -678,12 +678,12 @@
     <asp:TextBox ID="txtAuthorizedComments" runat="server" />
     <dramflyo:Flyout ID="Flyout1" runat="server" />
     Comments <asp:TextBox ID="txtComments" runat="server" />
-    <asp:RequiredFieldValidator ID="vldTxtComents" runat="server" ControlToValidate="txtComments" ValidationGroup="Autorizar" />
+    <asp:RequiredFieldValidator ID="vldTxtComents" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtComments" ValidationGroup="Autorizar" />
     <asp:Button ID="btnAuthorizeNotClosed" Text="Authorize not closed" runat="server" ValidationGroup="Autorizar" />
     <asp:Button ID="btnAutorizar" Text="Autorizar" runat="server" OnClick="btnAutorizar_Click" ValidationGroup="Autorizar" />
     <dramwind:Dialog ID="dlgPagoPedimento" runat="server" />
     Firma pago <asp:TextBox ID="txtFirmaPago" runat="server" />
-    <asp:RegularExpressionValidator ID="REGEXFirmaPago" runat="server" ControlToValidate="txtFirmaPago" ValidationExpression=".*" ValidationGroup="PagoPedimento" />
+    <asp:RegularExpressionValidator ID="REGEXFirmaPago" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtFirmaPago" ValidationExpression=".*" ValidationGroup="PagoPedimento" />
     Fecha modulacion <asp:TextBox ID="txtFechaModulacion" runat="server" />
     <dramcale:Calendar ID="calModulacionDate" runat="server" DatePickerMode="true" TextBoxId="txtFechaModulacion" />
     <ajax:MaskedEditExtender ID="meeModulacionDate" runat="server" TargetControlID="txtFechaModulacion" Mask="99/99/9999" MaskType="Date" />
@@ -735,7 +735,7 @@
     <dramwind:Dialog ID="dlgPrevalidatorCode" runat="server" />
     <asp:Label ID="Label4" runat="server" />
     Prevalidator code <asp:TextBox ID="txtPrevalidatorCode" runat="server" />
-    <asp:RequiredFieldValidator ID="reqtxtPrevalidatorCode" runat="server" ControlToValidate="txtPrevalidatorCode" ValidationGroup="PrevalidatorCode" />
+    <asp:RequiredFieldValidator ID="reqtxtPrevalidatorCode" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtPrevalidatorCode" ValidationGroup="PrevalidatorCode" />
     <asp:Button ID="btnGeneratePrevalidatorCode" Text="Generate prevalidator code" runat="server" ValidationGroup="PrevalidatorCode" OnClick="GenerateSAAIM3_Click" />
     <asp:Button ID="btnClosedlgPrevalidatorCode" Text="Closedlg prevalidator code" runat="server" />
     <dramwind:Dialog ID="dlgConfirmModulatePedimento" runat="server">
@@ -751,16 +751,16 @@
     <dramwind:Dialog ID="dlgGeneratePaymentRequesition" runat="server" />
     <asp:Label ID="lblCuentasBancarias" runat="server" />
     Cuentas bancarias <asp:DropDownList ID="ddlCuentasBancarias" runat="server" />
-    <asp:CompareValidator ID="compDdlCuentasBancarias" runat="server" ControlToValidate="ddlCuentasBancarias" Operator="DataTypeCheck" Type="String" ValidationGroup="PaymentRequisition" />
+    <asp:CompareValidator ID="compDdlCuentasBancarias" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="ddlCuentasBancarias" Operator="DataTypeCheck" Type="String" ValidationGroup="PaymentRequisition" />
     <asp:Button ID="btnAceptarPaymentRequisition" Text="Aceptar payment requisition" runat="server" ValidationGroup="PaymentRequisition" OnClick="btnGeneratePaymentRequsition_Click" />
     <asp:Button ID="btnCancelarPaymentRequisition" Text="Cancelar payment requisition" runat="server" />
     <dramwind:Dialog ID="dlgEditarEntidad" runat="server">
     <asp:Label ID="lblEditarEntidadRazonSocial" runat="server" />
     Editar entidad razon social <asp:TextBox ID="txtEditarEntidadRazonSocial" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtEditarEntidadRazonSocial" ValidationGroup="EditarEntidad" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator1" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtEditarEntidadRazonSocial" ValidationGroup="EditarEntidad" />
     <asp:Label ID="lblEditarEntidadNumeroEntidad" runat="server" />
     Editar entidad numero entidad <asp:TextBox ID="txtEditarEntidadNumeroEntidad" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator7" runat="server" ControlToValidate="txtEditarEntidadNumeroEntidad" ValidationGroup="EditarEntidad" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator7" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtEditarEntidadNumeroEntidad" ValidationGroup="EditarEntidad" />
     <asp:Label ID="lblEditarEntidadRFC" runat="server" />
     Editar entidad RFC <asp:TextBox ID="txtEditarEntidadRFC" runat="server" />
     <table><tr id="trEditarEntidadCurp" runat="server"><td></td></tr></table>
@@ -769,11 +769,11 @@
     <table><tr id="trEditarEntidadDomicilio" runat="server"><td></td></tr></table>
     <asp:Label ID="lblEditarEntidadDireccion" runat="server" />
     Editar entidad direccion <asp:TextBox ID="txtEditarEntidadDireccion" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator2" runat="server" ControlToValidate="txtEditarEntidadDireccion" ValidationGroup="EditarEntidad" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator2" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtEditarEntidadDireccion" ValidationGroup="EditarEntidad" />
     <table><tr id="trEditarEntidadStreet" runat="server"><td></td></tr></table>
     <asp:Label ID="lblEditarEntidadStreet" runat="server" />
     Editar entidad street <asp:TextBox ID="txtEditarEntidadStreet" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator3" runat="server" ControlToValidate="txtEditarEntidadStreet" ValidationGroup="EditarEntidad" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator3" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtEditarEntidadStreet" ValidationGroup="EditarEntidad" />
     <table><tr id="trEditarEntidadExtNumber" runat="server"><td></td></tr></table>
     <asp:Label ID="lblEditarEntidadExtNumber" runat="server" />
     Editar entidad ext number <asp:TextBox ID="txtEditarEntidadExtNumber" runat="server" />
@@ -785,12 +785,12 @@
     Editar entidad neighborhood <asp:TextBox ID="txtEditarEntidadNeighborhood" runat="server" />
     <asp:Label ID="lblEditarEntidadTelefono" runat="server" />
     Editar entidad telefono <asp:TextBox ID="txtEditarEntidadTelefono" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator6" runat="server" ControlToValidate="txtEditarEntidadTelefono" ValidationGroup="EditarEntidad" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator6" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtEditarEntidadTelefono" ValidationGroup="EditarEntidad" />
     <asp:Label ID="lblEditarEntidadContacto" runat="server" />
     Editar entidad contacto <asp:TextBox ID="txtEditarEntidadContacto" runat="server" />
     <asp:Label ID="lblEditarEntidadEmail" runat="server" />
     Editar entidad email <asp:TextBox ID="txtEditarEntidadEmail" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator8" runat="server" ControlToValidate="txtEditarEntidadEmail" ValidationGroup="EditarEntidad" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator8" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtEditarEntidadEmail" ValidationGroup="EditarEntidad" />
     <asp:Label ID="lblEditarEntidadIdPais" runat="server" />
     Editar entidad id pais <asp:DropDownList ID="dropEditarEntidadIdPais" runat="server" AutoPostBack="true" OnSelectedIndexChanged="dropEntidadIdPais_SelectedIndexChanged" />
     <asp:Label ID="lblEditarEntidadIdEstado" runat="server" />
@@ -823,13 +823,13 @@
     <dramwind:Dialog ID="PrevalidatorCodeDesist" runat="server" />
     <asp:Label ID="lblPVDCD" runat="server" />
     PVDCD desist <asp:TextBox ID="txtPVDCDDesist" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator4" runat="server" ControlToValidate="txtPVDCDDesist" ValidationGroup="PrevalidatorCodeDesist" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator4" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtPVDCDDesist" ValidationGroup="PrevalidatorCodeDesist" />
     <asp:Button ID="btnGenPVDCD" Text="Gen PVDCD" runat="server" ValidationGroup="PrevalidatorCodeDesist" OnClick="GenerateDesist_Click" />
     <asp:Button ID="btnClosePV" Text="Close PV" runat="server" />
     <dramwind:Dialog ID="dlgElectSigDel" runat="server" />
     <asp:Label ID="lblPrevCod" runat="server" />
     Prev cod <asp:TextBox ID="txtPrevCod" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator5" runat="server" ControlToValidate="txtPrevCod" ValidationGroup="ElectSigDel" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator5" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtPrevCod" ValidationGroup="ElectSigDel" />
     <asp:Button ID="Button11" Text="Generate delete signature" runat="server" ValidationGroup="ElectSigDel" OnClick="GenerateDeleteSignature_Click" />
     <asp:Button ID="Button12" runat="server" />
     <asp:UpdatePanel ID="udpDlgAgente" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -854,18 +854,18 @@
     <asp:Label ID="lblEditCommercialValue" runat="server" />
     Edit commercial value <asp:TextBox ID="txtEditCommercialValue" runat="server" />
     <asp:HiddenField ID="hdnEditCommercialValue" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvEditCommercialValue" runat="server" ControlToValidate="txtEditCommercialValue" ValidationGroup="EditHeaderValues" />
-    <asp:CompareValidator ID="cvEditCommercialValue" runat="server" ControlToValidate="txtEditCommercialValue" Operator="DataTypeCheck" Type="String" ValidationGroup="EditHeaderValues" />
+    <asp:RequiredFieldValidator ID="rfvEditCommercialValue" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtEditCommercialValue" ValidationGroup="EditHeaderValues" />
+    <asp:CompareValidator ID="cvEditCommercialValue" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtEditCommercialValue" Operator="DataTypeCheck" Type="String" ValidationGroup="EditHeaderValues" />
     <asp:Label ID="lblEditCustomsValue" runat="server" />
     Edit customs value <asp:TextBox ID="txtEditCustomsValue" runat="server" />
     <asp:HiddenField ID="hdnEditCustomsValue" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvEditCustomsValue" runat="server" ControlToValidate="txtEditCustomsValue" ValidationGroup="EditHeaderValues" />
-    <asp:CompareValidator ID="cvEditCustomsValue" runat="server" ControlToValidate="txtEditCustomsValue" Operator="DataTypeCheck" Type="String" ValidationGroup="EditHeaderValues" />
+    <asp:RequiredFieldValidator ID="rfvEditCustomsValue" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtEditCustomsValue" ValidationGroup="EditHeaderValues" />
+    <asp:CompareValidator ID="cvEditCustomsValue" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtEditCustomsValue" Operator="DataTypeCheck" Type="String" ValidationGroup="EditHeaderValues" />
     <asp:Label ID="lblEditUSDValue" runat="server" />
     Edit USD value <asp:TextBox ID="txtEditUSDValue" runat="server" />
     <asp:HiddenField ID="hdnEditUSDValue" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvEditUSDValue" runat="server" ControlToValidate="txtEditUSDValue" ValidationGroup="EditHeaderValues" />
-    <asp:CompareValidator ID="cvEditUSDValue" runat="server" ControlToValidate="txtEditUSDValue" Operator="DataTypeCheck" Type="String" ValidationGroup="EditHeaderValues" />
+    <asp:RequiredFieldValidator ID="rfvEditUSDValue" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtEditUSDValue" ValidationGroup="EditHeaderValues" />
+    <asp:CompareValidator ID="cvEditUSDValue" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtEditUSDValue" Operator="DataTypeCheck" Type="String" ValidationGroup="EditHeaderValues" />
     <asp:Button ID="btnAcceptEditHeader" Text="Accept edit header" runat="server" OnClick="btnAcceptEditHeader_Click" ValidationGroup="EditHeaderValues" OnClientClick="Prepedimento.hdnEditCommercialValue.value = Prepedimento.txtEditCommercialValue.value; Prepedimento.hdnEditCustomsValue.value = Prepedimento.txtEditCustomsValue.value; Prepedimento.hdnEditUSDValue.value = Prepedimento.txtEditUSDValue.value;" />
     <asp:Button ID="btnCancelEditHeader" Text="Cancel edit header" runat="server" OnClientClick="dlgEditHeaderValues.Close(); return false;" />
     <asp:Button ID="btnResetHeader" Text="Reset header" runat="server" OnClick="btnResetHeader_Click" />
@@ -924,7 +924,7 @@
       </Columns>
     </asp:GridView>
     </dramwind:Dialog>
-    <asp:CompareValidator ID="comFechaPago" runat="server" ControlToValidate="txtFechaPago" Operator="DataTypeCheck" Type="String" ValidationGroup="Encabezado" />
+    <asp:CompareValidator ID="comFechaPago" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtFechaPago" Operator="DataTypeCheck" Type="String" ValidationGroup="Encabezado" />
     <asp:Label ID="lblSeparacion" runat="server" />
 <script type="text/javascript">
 // the scripts the code hands to the buttons name the page's fields as those of a form named Prepedimento

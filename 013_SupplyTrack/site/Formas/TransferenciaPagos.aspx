@@ -2,9 +2,9 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
     <input type="file" id="txtArchivo" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvArchivo" runat="server" ControlToValidate="ddlPaymentType" />
+    <asp:RequiredFieldValidator ID="rfvArchivo" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="ddlPaymentType" />
     Payment type <asp:DropDownList ID="ddlPaymentType" runat="server" />
-    <asp:CompareValidator ID="cvPaymentType" runat="server" ControlToValidate="ddlPaymentType" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="cvPaymentType" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="ddlPaymentType" Operator="DataTypeCheck" Type="String" />
     <asp:Button ID="btnSubirArchivo" Text="Subir archivo" runat="server" OnClick="btnSubirArchivo_Click" />
     <asp:ValidationSummary ID="ValidationSummary1" runat="server" />
     <asp:CustomValidator ID="cust" runat="server" />

@@ -141,7 +141,7 @@
             <td><asp:Button ID="AgregarUsuarioTipoTransporte" runat="server" Text="&#8594;" OnClick="btnAgregaUsuarioTransporte_Click" CausesValidation="false" />
                 <asp:CustomValidator ID="CustomValidator1" runat="server" />
                 <asp:Button ID="EliminarUsuerioTipoTransporte" runat="server" Text="&#8592;" OnClick="btnEliminaUsuarioTransporte_Click" CausesValidation="false" />
-                <asp:CustomValidator ID="CustomValidator2" runat="server" /></td>
+                <asp:CustomValidator ID="CustomValidator2" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" /></td>
             <td><asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate><asp:ListBox ID="ListBox2" runat="server" /></ContentTemplate></asp:UpdatePanel></td></tr>
     </table>
     </ContentTemplate></asp:UpdatePanel>

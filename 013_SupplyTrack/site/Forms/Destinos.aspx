@@ -23,10 +23,10 @@
     <asp:RequiredFieldValidator ID="reqName" runat="server" ControlToValidate="txtName" />
     <asp:Label ID="lblLatitud" runat="server" />
     Latitud <asp:TextBox ID="txtLatitud" runat="server" />
-    <asp:RegularExpressionValidator ID="ValidatxtLatitud" runat="server" ControlToValidate="txtLatitud" ValidationExpression=".*" />
+    <asp:RegularExpressionValidator ID="ValidatxtLatitud" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtLatitud" ValidationExpression=".*" />
     <asp:Label ID="lblLongitud" runat="server" />
     Longitud <asp:TextBox ID="txtLongitud" runat="server" />
-    <asp:RegularExpressionValidator ID="ValidatxtLongitud" runat="server" ControlToValidate="txtLongitud" ValidationExpression=".*" />
+    <asp:RegularExpressionValidator ID="ValidatxtLongitud" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtLongitud" ValidationExpression=".*" />
     <div id="Label3" runat="server"></div>
     <table><tr><td id="tdfunciones" runat="server"></td></tr></table>
     Funciones oficiales <asp:CheckBoxList ID="chklFuncionesOficiales" runat="server" />

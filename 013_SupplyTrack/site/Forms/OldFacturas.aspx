@@ -10,18 +10,18 @@
 <form id="Facturas" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:DropDownList ID="cmbCliente" runat="server" />
-    <asp:RequiredFieldValidator ID="reqUser" runat="server" ControlToValidate="txtObserv" Enabled="false" />
-    <asp:CustomValidator ID="CusValidator" runat="server" />
+    <asp:RequiredFieldValidator ID="reqUser" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtObserv" Enabled="false" />
+    <asp:CustomValidator ID="CusValidator" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" />
     <asp:Label ID="lblOrden" runat="server" />
     <div id="lblMensajeDetalleOrdenOrden" runat="server"></div>
     <asp:LinkButton ID="lnkNuevo" Text="Nuevo" runat="server" />
     <asp:LinkButton ID="lnkConsulta" Text="Consulta" runat="server" />
-    <asp:RequiredFieldValidator ID="reqItem" runat="server" ValidationGroup="Detalle" ControlToValidate="txtItem" />
-    <asp:RequiredFieldValidator ID="reqPartePlanta" runat="server" Enabled="false" ValidationGroup="Detalle" ControlToValidate="txtPartePlanta" />
-    <asp:RequiredFieldValidator ID="reqParteproveedor" runat="server" Enabled="false" ValidationGroup="Detalle" ControlToValidate="txtParteProveedor" />
-    <asp:RequiredFieldValidator ID="reqCantidadUMP" runat="server" ValidationGroup="Detalle" ControlToValidate="txtCantidadUMP" />
-    <asp:RequiredFieldValidator ID="reqCantidadUMC" runat="server" ValidationGroup="Detalle" ControlToValidate="txtCantidadUMC" />
-    <asp:RequiredFieldValidator ID="reqPrecio" runat="server" ValidationGroup="Detalle" ControlToValidate="txtPrecioUnitarioN" />
+    <asp:RequiredFieldValidator ID="reqItem" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ValidationGroup="Detalle" ControlToValidate="txtItem" />
+    <asp:RequiredFieldValidator ID="reqPartePlanta" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" Enabled="false" ValidationGroup="Detalle" ControlToValidate="txtPartePlanta" />
+    <asp:RequiredFieldValidator ID="reqParteproveedor" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" Enabled="false" ValidationGroup="Detalle" ControlToValidate="txtParteProveedor" />
+    <asp:RequiredFieldValidator ID="reqCantidadUMP" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ValidationGroup="Detalle" ControlToValidate="txtCantidadUMP" />
+    <asp:RequiredFieldValidator ID="reqCantidadUMC" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ValidationGroup="Detalle" ControlToValidate="txtCantidadUMC" />
+    <asp:RequiredFieldValidator ID="reqPrecio" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ValidationGroup="Detalle" ControlToValidate="txtPrecioUnitarioN" />
     <img id="Img1" runat="server" alt="" />
     <uc:PageLayout ID="pageContent" runat="server" />
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
@@ -43,7 +43,7 @@
     <table><tr id="trFolio" runat="server"><td></td></tr></table>
     Folio <asp:TextBox ID="txtFolio" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="cmbUbicacionProveedor" />
-    <asp:RegularExpressionValidator ID="revFolio" runat="server" ControlToValidate="txtFolio" ValidationExpression=".*" />
+    <asp:RegularExpressionValidator ID="revFolio" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtFolio" ValidationExpression=".*" />
     Fecha factura <asp:TextBox ID="txtFechaFactura" runat="server" />
     <dramcale:Calendar ID="Calendar1" runat="server" />
     <asp:CompareValidator ID="compFechaFactura" runat="server" ControlToValidate="txtFechaFactura" Operator="DataTypeCheck" Type="String" />
@@ -109,7 +109,7 @@
     Valor factura <asp:TextBox ID="txtValorFactura" runat="server" />
     <table><tr id="trTipoEntidad" runat="server"><td></td></tr></table>
     Tipo entidad <asp:DropDownList ID="cmbTipoEntidad" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbTipoEntidad_SelectedIndexChanged" />
-    <asp:CompareValidator ID="cmpTipEntidad" runat="server" ControlToValidate="cmbTipoEntidad" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="cmpTipEntidad" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="cmbTipoEntidad" Operator="DataTypeCheck" Type="String" />
     <input type="text" id="txtTransportista" runat="server" />
     <asp:Button ID="btnDesplegarTransportista" Text="Desplegar transportista" runat="server" OnClick="btnDesplegarTransportista_Click" CausesValidation="false" />
     <asp:Label ID="lblTransportista" runat="server" />
@@ -118,7 +118,7 @@
     <input type="button" id="btnTransportista" value="Transportista" runat="server" />
     <table><tr id="trEntidad" runat="server"><td></td></tr></table>
     Entidad <asp:DropDownList ID="cmbEntidad" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbEntidad_SelectedIndexChanged"><asp:ListItem Value="-1" /></asp:DropDownList>
-    <asp:CompareValidator ID="cmpEntidad" runat="server" ControlToValidate="cmbEntidad" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="cmpEntidad" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="cmbEntidad" Operator="DataTypeCheck" Type="String" />
     Valor total <asp:TextBox ID="txtValorTotal" runat="server" />
     <table><tr id="trUbicacion" runat="server"><td></td></tr></table>
     Ubicacion <asp:DropDownList ID="cmbUbicacion" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbUbicacion_SelectedIndexChanged"><asp:ListItem Value="-1" /></asp:DropDownList>
@@ -228,18 +228,18 @@
     <table><tr><td id="tdValorAgregadoEncabezado" runat="server"></td></tr></table>
     <table><tr><td id="tdReleaseNumberHeader" runat="server"></td></tr></table>
     Item <asp:TextBox ID="txtItem" runat="server" />
-    <asp:RegularExpressionValidator ID="regItem" runat="server" ValidationGroup="Detalle" ControlToValidate="txtItem" ValidationExpression=".*" />
+    <asp:RegularExpressionValidator ID="regItem" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ValidationGroup="Detalle" ControlToValidate="txtItem" ValidationExpression=".*" />
     Parte planta <asp:TextBox ID="txtPartePlanta" runat="server" />
     Parte proveedor <asp:TextBox ID="txtParteProveedor" runat="server" />
     <input type="text" id="txtDescripcionParte" runat="server" />
     Cantidad UMP <asp:TextBox ID="txtCantidadUMP" runat="server" />
-    <asp:RangeValidator ID="ranCantidadUMP" runat="server" ValidationGroup="Detalle" ControlToValidate="txtCantidadUMP" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <asp:RangeValidator ID="ranCantidadUMP" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ValidationGroup="Detalle" ControlToValidate="txtCantidadUMP" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <input type="text" id="txtUMP" runat="server" />
     Cantidad UMC <asp:TextBox ID="txtCantidadUMC" runat="server" />
-    <asp:RangeValidator ID="ranCantidadUMC" runat="server" ValidationGroup="Detalle" ControlToValidate="txtCantidadUMC" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <asp:RangeValidator ID="ranCantidadUMC" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ValidationGroup="Detalle" ControlToValidate="txtCantidadUMC" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <input type="text" id="txtUMC" runat="server" />
     Precio unitario n <asp:TextBox ID="txtPrecioUnitarioN" runat="server" />
-    <asp:RangeValidator ID="ranPrecioUnitarioN" runat="server" ValidationGroup="Detalle" ControlToValidate="txtPrecioUnitarioN" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <asp:RangeValidator ID="ranPrecioUnitarioN" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ValidationGroup="Detalle" ControlToValidate="txtPrecioUnitarioN" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <table><tr><td id="tdValorAgregadoTexto" runat="server"></td></tr></table>
     Valor agregado <asp:TextBox ID="txtValorAgregado" runat="server" />
     <table><tr><td id="tdReleaseNumberData" runat="server"></td></tr></table>

@@ -12,12 +12,12 @@
     <input type="button" id="btnClose" value="Close" runat="server" />
     Pais <asp:DropDownList ID="cboPais" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboPais_SelectedIndexChanged" />
     Codigo <asp:TextBox ID="txtCodigo" runat="server" />
-    <asp:RequiredFieldValidator ID="reqCodigo" runat="server" ControlToValidate="txtCodigo" />
+    <asp:RequiredFieldValidator ID="reqCodigo" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtCodigo" />
     Nombre <asp:TextBox ID="txtNombre" runat="server" />
-    <asp:RequiredFieldValidator ID="reqNombreEs" runat="server" ControlToValidate="txtNombre" />
+    <asp:RequiredFieldValidator ID="reqNombreEs" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtNombre" />
     Descripcion <asp:TextBox ID="txtDescripcion" runat="server" />
     Name <asp:TextBox ID="txtName" runat="server" />
-    <asp:RequiredFieldValidator ID="reqNombreEn" runat="server" ControlToValidate="txtName" />
+    <asp:RequiredFieldValidator ID="reqNombreEn" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtName" />
     Description <asp:TextBox ID="txtDescription" runat="server" />
     <asp:Label ID="lblEstados" runat="server" />
     <oboulist:ListBox ID="lstEstados" runat="server" />

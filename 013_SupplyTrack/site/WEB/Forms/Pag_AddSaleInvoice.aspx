@@ -65,20 +65,20 @@
     <asp:TextBox ID="txtInvoiceNumber" runat="server" />
     <asp:Label ID="lblInvoiceNumberAuto" runat="server" />
     <asp:Label ID="lblFolioConfiguration" runat="server" />
-    <asp:RequiredFieldValidator ID="requiredtxtInvoiceNumber" runat="server" ControlToValidate="txtInvoiceNumber" />
-    <asp:RegularExpressionValidator ID="revInvoiceNumber" runat="server" ControlToValidate="txtInvoiceNumber" ValidationExpression=".*" />
+    <asp:RequiredFieldValidator ID="requiredtxtInvoiceNumber" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtInvoiceNumber" />
+    <asp:RegularExpressionValidator ID="revInvoiceNumber" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtInvoiceNumber" ValidationExpression=".*" />
     <table><tr><td id="tdAutogenerate" runat="server"></td></tr></table>
     <asp:CheckBox ID="chkAutogenerate" runat="server" AutoPostBack="true" OnCheckedChanged="AutogenerateInvoiceNumber_OnClick" />
     <asp:Label ID="lblInvoiceType" runat="server" />
     Invoice type <asp:DropDownList ID="ddlInvoiceType" runat="server" />
-    <asp:CompareValidator ID="cmvInvoiceType" runat="server" ControlToValidate="ddlInvoiceType" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="cmvInvoiceType" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="ddlInvoiceType" Operator="DataTypeCheck" Type="String" />
     <asp:Literal ID="Literal1" runat="server" />
     <asp:Label ID="lblInvoiceERPType" runat="server" />
     <uc:SupplyTrackInvoiceUUID ID="txtUUID" runat="server" />
     <asp:Image ID="imgWarningUUID" runat="server" />
     Invoice date <asp:TextBox ID="txtInvoiceDate" runat="server" />
     <dramcale:Calendar ID="dteInvoice" runat="server" DatePickerMode="true" TextBoxId="txtInvoiceDate" OnDateChanged="dteInvoice_DateChanged1" />
-    <asp:RequiredFieldValidator ID="vldRequieredInvoiceDate" runat="server" ControlToValidate="txtInvoiceDate" />
+    <asp:RequiredFieldValidator ID="vldRequieredInvoiceDate" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtInvoiceDate" />
     <ajax:MaskedEditExtender ID="mskInvoiceDate" runat="server" TargetControlID="txtInvoiceDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="vldInvoiceDate" runat="server" ControlExtender="mskInvoiceDate" ControlToValidate="txtInvoiceDate" />
     <asp:Label ID="lblControlNumber" runat="server" />
@@ -92,7 +92,7 @@
     <asp:HyperLink ID="hlkVUCEM" runat="server" />
     <asp:Label ID="lblNumeroAuditoria" runat="server" />
     Numero auditoria <asp:TextBox ID="txbNumeroAuditoria" runat="server" />
-    <asp:RegularExpressionValidator ID="revNumeroAuditoria" runat="server" ControlToValidate="txbNumeroAuditoria" ValidationExpression=".*" />
+    <asp:RegularExpressionValidator ID="revNumeroAuditoria" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txbNumeroAuditoria" ValidationExpression=".*" />
     <asp:Label ID="lblFungeCertificadoOrigen" runat="server" />
     Funge certificado origen <asp:CheckBox ID="chkFungeCertificadoOrigen" runat="server" />
     <asp:Label ID="lblNumeroExportadorAutorizado" runat="server" />
@@ -122,7 +122,7 @@
     <asp:Button ID="btnValidateSupplierLocation" Text="Validate supplier location" runat="server" CausesValidation="false" OnClick="btnValidateSupplierLocation_Click" />
     <input type="button" id="btnOpenSearchSupplierLocation" value="Open search supplier location" runat="server" onclick="OpenWindowSearchSupplierLocation()" />
     <asp:Button ID="btnDeleteSupplier" runat="server" OnClick="btnDeletesupplier_Click" />
-    <asp:RequiredFieldValidator ID="rfvSupplierLocation" runat="server" ControlToValidate="txtSupplierLocation" />
+    <asp:RequiredFieldValidator ID="rfvSupplierLocation" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtSupplierLocation" />
     Customer location <asp:TextBox ID="txtCustomerLocation" runat="server" />
     <asp:HiddenField ID="hdnCustomerLocationNumber" runat="server" />
     <asp:HiddenField ID="hdnReceptorRazonSocial" runat="server" />
@@ -152,7 +152,7 @@
     <asp:HiddenField ID="hdnCompanyShipperExtNumber" runat="server" />
     <asp:HiddenField ID="hdnCompanyShipperIntNumber" runat="server" />
     <asp:HiddenField ID="hdnCompanyShipperNeighborhood" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvCustomerLocation" runat="server" ControlToValidate="txtCustomerLocation" />
+    <asp:RequiredFieldValidator ID="rfvCustomerLocation" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtCustomerLocation" />
     <asp:Label ID="lblInfoSupplierEntityNumber" runat="server" />
     <asp:Label ID="lblInfoCustomerEntityNumber" runat="server" />
     <asp:Label ID="lblInfoSupplierName" runat="server" />
@@ -272,7 +272,7 @@
     <asp:HiddenField ID="hdnDestinationLocationNumber" runat="server" />
     <asp:Button ID="btnValidateDestination" Text="Validate destination" runat="server" CausesValidation="false" OnClick="btnValidateDestination_Click" />
     <input type="button" id="btnSearchDestinationLocation" value="Search destination location" runat="server" onclick="OpenWindowSearchDestinationLocation()" />
-    <asp:RequiredFieldValidator ID="rfvDestinationLocation" runat="server" ControlToValidate="txtDestinationLocation" />
+    <asp:RequiredFieldValidator ID="rfvDestinationLocation" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtDestinationLocation" />
     <asp:Label ID="lblCarrierName" runat="server" />
     <asp:Label ID="lblInfoCarrierName" runat="server" />
     <asp:Label ID="lblInfoDestinationName" runat="server" />
@@ -305,12 +305,12 @@
     <webc:DropDownListEx ID="cmbCurrency" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbCurrency_SelectedIndexChanged" />
     <asp:Button ID="btnValidateCurrency" Text="Validate currency" runat="server" CausesValidation="false" OnClick="btnValidateCurrency_Click" />
     <input type="button" id="btnOpenSearchCurrency" value="Open search currency" runat="server" onclick="OpenWindowSearchCurrency()" />
-    <asp:CompareValidator ID="vldCurrency" runat="server" ControlToValidate="cmbCurrency" Operator="NotEqual" ValueToCompare="-1" />
+    <asp:CompareValidator ID="vldCurrency" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="cmbCurrency" Operator="NotEqual" ValueToCompare="-1" />
     <asp:Label ID="lblPaymentTerms" runat="server" />
     <webc:DropDownListEx ID="cmbPaymentTerms" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbPaymentTerms_SelectedIndexChanged" />
     <asp:Button ID="btnValidatePayment" Text="Validate payment" runat="server" CausesValidation="false" OnClick="btnValidatePayment_Click" />
     <input type="button" id="btnOpenSearchPayment" value="Open search payment" runat="server" onclick="OpenWindowSearchPayment()" />
-    <asp:CompareValidator ID="vldPaymentTerms" runat="server" ControlToValidate="cmbPaymentTerms" Operator="NotEqual" ValueToCompare="-1" />
+    <asp:CompareValidator ID="vldPaymentTerms" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="cmbPaymentTerms" Operator="NotEqual" ValueToCompare="-1" />
     <table><tr id="columnPaymentDate" runat="server"><td></td></tr></table>
     <asp:Label ID="lbPaymentD" runat="server" />
     <asp:Label ID="lblPaymentTermsDescription" runat="server" />
@@ -319,15 +319,15 @@
     <asp:TextBox ID="txtEstimatePayment" runat="server" />
     <dramcale:Calendar ID="CalendarEstimatePayment" runat="server" DatePickerMode="true" TextBoxId="txtEstimatePayment" />
     Currency factor <asp:TextBox ID="txtCurrencyFactor" runat="server" />
-    <asp:RegularExpressionValidator ID="revCurrencyFactor" runat="server" ControlToValidate="txtCurrencyFactor" ValidationExpression="\d+(\.\d+)?" />
-    <asp:RequiredFieldValidator ID="vldCurrencyFactor" runat="server" ControlToValidate="txtCurrencyFactor" />
+    <asp:RegularExpressionValidator ID="revCurrencyFactor" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtCurrencyFactor" ValidationExpression="\d+(\.\d+)?" />
+    <asp:RequiredFieldValidator ID="vldCurrencyFactor" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtCurrencyFactor" />
     <webc:DropDownListEx ID="cmbIncoterm" runat="server" />
     <asp:Button ID="btnValidateIncoterm" Text="Validate incoterm" runat="server" CausesValidation="false" OnClick="btnValidateIncoterm_Click" />
     <input type="button" id="btnOpenSearchIncoterm" value="Open search incoterm" runat="server" onclick="OpenWindowSearchIncoterm()" />
-    <asp:CompareValidator ID="vldIncoterms" runat="server" ControlToValidate="cmbIncoterm" Operator="NotEqual" ValueToCompare="-1" />
+    <asp:CompareValidator ID="vldIncoterms" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="cmbIncoterm" Operator="NotEqual" ValueToCompare="-1" />
     Currency change <asp:TextBox ID="txtCurrencyChange" runat="server" />
-    <asp:RegularExpressionValidator ID="revCurrencyChange" runat="server" ControlToValidate="txtCurrencyChange" ValidationExpression="\d+(\.\d+)?" />
-    <asp:RequiredFieldValidator ID="rfvCurrencyChange" runat="server" ControlToValidate="txtCurrencyChange" />
+    <asp:RegularExpressionValidator ID="revCurrencyChange" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtCurrencyChange" ValidationExpression="\d+(\.\d+)?" />
+    <asp:RequiredFieldValidator ID="rfvCurrencyChange" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtCurrencyChange" />
     <asp:Label ID="lblBank" runat="server" />
     <table id="tblBank" runat="server"><tr><td></td></tr></table>
     <webc:DropDownListEx ID="cmbBank" runat="server" />
@@ -490,12 +490,12 @@
     <asp:Button ID="btnLandedCostReport" Text="Landed cost report" runat="server" />
     <dramflyo:Flyout ID="Flyout1" runat="server" />
     <asp:TextBox ID="txtComments" runat="server" />
-    <asp:RequiredFieldValidator ID="vldTxtComents" runat="server" ControlToValidate="txtComments" ValidationGroup="Reject" />
+    <asp:RequiredFieldValidator ID="vldTxtComents" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtComments" ValidationGroup="Reject" />
     <asp:Button ID="btnAuthorize" runat="server" OnClick="btnAuthorize_Click" />
     <asp:Button ID="btnReject" Text="Reject" runat="server" OnClick="btnReject_Click" ValidationGroup="Reject" />
     <dramflyo:Flyout ID="flyCreateOrder" runat="server" />
     New order number <asp:TextBox ID="txtNewOrderNumber" runat="server" />
-    <asp:RequiredFieldValidator ID="vldNewOrderNumber" runat="server" ControlToValidate="txtNewOrderNumber" ValidationGroup="NewOrder" />
+    <asp:RequiredFieldValidator ID="vldNewOrderNumber" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtNewOrderNumber" ValidationGroup="NewOrder" />
     <asp:Button ID="btnAcceptNewOrder" Text="Accept new order" runat="server" OnClick="btnAcceptNewOrder_Click" ValidationGroup="NewOrder" />
     <dramwind:Dialog ID="dlgRechazo" runat="server">
     <asp:Label ID="lblRejectMessage" runat="server" />
@@ -508,11 +508,11 @@
     <asp:UpdatePanel ID="updRetentions" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblAddRetentionControls" runat="server"><tr><td></td></tr></table>
     <webc:DropDownListEx ID="ddlRetention" runat="server" />
-    <asp:CompareValidator ID="cvRetention" runat="server" ControlToValidate="ddlRetention" Operator="NotEqual" ValueToCompare="-1" ValidationGroup="Retention" />
-    <asp:CustomValidator ID="cuvRepeatedRetention" runat="server" ControlToValidate="ddlRetention" ValidationGroup="Retention" OnServerValidate="cuvRepeatedRetention_ServerValidate" />
+    <asp:CompareValidator ID="cvRetention" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="ddlRetention" Operator="NotEqual" ValueToCompare="-1" ValidationGroup="Retention" />
+    <asp:CustomValidator ID="cuvRepeatedRetention" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="ddlRetention" ValidationGroup="Retention" OnServerValidate="cuvRepeatedRetention_ServerValidate" />
     <asp:TextBox ID="txtAmountRetention" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvAmount" runat="server" ControlToValidate="txtAmountRetention" ValidationGroup="Retention" />
-    <asp:CompareValidator ID="cvAmount" runat="server" ControlToValidate="txtAmountRetention" Operator="DataTypeCheck" Type="Double" ValidationGroup="Retention" />
+    <asp:RequiredFieldValidator ID="rfvAmount" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtAmountRetention" ValidationGroup="Retention" />
+    <asp:CompareValidator ID="cvAmount" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtAmountRetention" Operator="DataTypeCheck" Type="Double" ValidationGroup="Retention" />
     <asp:Button ID="btnAddRetention" Text="Add retention" runat="server" ValidationGroup="Retention" OnClick="btnAdd_Click" />
     <table id="tblGridDetalle" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdRetentions" runat="server" AutoGenerateColumns="false" OnRowEditing="grdRetentions_RowEditing" OnRowCancelingEdit="grdRetentions_RowCancelingEdit" OnRowUpdating="grdRetentions_RowUpdating" OnRowDeleting="grdRetentions_RowDeleting" OnRowDataBound="grdRetentions_RowDataBound">
@@ -574,9 +574,9 @@
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgFirmarFactura" runat="server">
     Custom broker for related invoices <asp:DropDownList ID="ddlCustomBrokerForRelatedInvoices" runat="server" />
-    <asp:RangeValidator ID="CompareValidatorCBForRelatedInvoices" runat="server" ControlToValidate="ddlCustomBrokerForRelatedInvoices" MinimumValue="0" MaximumValue="999999999" Type="Double" ValidationGroup="RelatedInvoices" />
+    <asp:RangeValidator ID="CompareValidatorCBForRelatedInvoices" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="ddlCustomBrokerForRelatedInvoices" MinimumValue="0" MaximumValue="999999999" Type="Double" ValidationGroup="RelatedInvoices" />
     RFC fiel for related invoices <asp:DropDownList ID="ddlRFCFielForRelatedInvoices" runat="server" />
-    <asp:RangeValidator ID="CompareValidatorRFCFielForRelatedInvoices" runat="server" ControlToValidate="ddlRFCFielForRelatedInvoices" MinimumValue="0" MaximumValue="999999999" Type="Double" ValidationGroup="RelatedInvoices" />
+    <asp:RangeValidator ID="CompareValidatorRFCFielForRelatedInvoices" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="ddlRFCFielForRelatedInvoices" MinimumValue="0" MaximumValue="999999999" Type="Double" ValidationGroup="RelatedInvoices" />
     <asp:Button ID="btnCancelarFirma" Text="Cancelar firma" runat="server" OnClick="btnCancelarFirma_OnClick" />
     <asp:Button ID="btnContinuarFirma" Text="Continuar firma" runat="server" OnClick="btnContinuarFirma_OnClick" />
     </dramwind:Dialog>
@@ -584,18 +584,18 @@
     <dramwind:Dialog ID="dlgEditLocationInfo" runat="server">
     <asp:Label ID="lblRazonSocial" runat="server" />
     Razon social <asp:TextBox ID="txtRazonSocial" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator4" runat="server" ControlToValidate="txtRazonSocial" ValidationGroup="EditLocation" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator4" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtRazonSocial" ValidationGroup="EditLocation" />
     <asp:Label ID="lblRFC" runat="server" />
     RFC <asp:TextBox ID="txtRFC" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator3" runat="server" ControlToValidate="txtRFC" ValidationGroup="EditLocation" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator3" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtRFC" ValidationGroup="EditLocation" />
     <table><tr id="trEditarDireccion" runat="server"><td></td></tr></table>
     <asp:Label ID="lblAddress" runat="server" />
     Address <asp:TextBox ID="txtAddress" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator2" runat="server" ControlToValidate="txtAddress" ValidationGroup="EditLocation" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator2" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtAddress" ValidationGroup="EditLocation" />
     <table><tr id="trEditarStreet" runat="server"><td></td></tr></table>
     <asp:Label ID="lblEditarStreet" runat="server" />
     Editar street <asp:TextBox ID="txtEditarStreet" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtEditarStreet" ValidationGroup="EditLocation" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator1" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtEditarStreet" ValidationGroup="EditLocation" />
     <table><tr id="trEditarExtNumber" runat="server"><td></td></tr></table>
     <asp:Label ID="lblEditarExtNumber" runat="server" />
     Editar ext number <asp:TextBox ID="txtEditarExtNumber" runat="server" />
@@ -607,7 +607,7 @@
     Editar neighborhood <asp:TextBox ID="txtEditarNeighborhood" runat="server" />
     <asp:Label ID="lblCountry" runat="server" />
     Country <asp:DropDownList ID="dropCountry" runat="server" AutoPostBack="true" OnSelectedIndexChanged="dropCountry_SelectedIndexChanged" />
-    <asp:CompareValidator ID="rfvCountry" runat="server" ControlToValidate="dropCountry" Operator="NotEqual" ValueToCompare="-1" ValidationGroup="EditLocation" />
+    <asp:CompareValidator ID="rfvCountry" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="dropCountry" Operator="NotEqual" ValueToCompare="-1" ValidationGroup="EditLocation" />
     <asp:Label ID="lblState" runat="server" />
     State <asp:DropDownList ID="dropState" runat="server" AutoPostBack="true" OnSelectedIndexChanged="dropState_SelectedIndexChanged" />
     <asp:Label ID="lblCity" runat="server" />

@@ -12,23 +12,23 @@
     <input type="hidden" id="Hidden1" runat="server" />
     <asp:Label ID="lblSupplierNumberQuote" runat="server" />
     Supplier number quote <asp:TextBox ID="txtSupplierNumberQuote" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvnumberQuote" runat="server" ControlToValidate="txtSupplierNumberQuote" />
+    <asp:RequiredFieldValidator ID="rfvnumberQuote" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtSupplierNumberQuote" />
     <asp:Label ID="lblValidity" runat="server" />
     <asp:Label ID="lblSupplierDateQuote" runat="server" />
     Order date <asp:TextBox ID="txtOrderDate" runat="server" />
     <dramcale:Calendar ID="calSupplierQuoteDate" runat="server" />
     <ajax:MaskedEditExtender ID="meeSupplierQuoteDate" runat="server" TargetControlID="txtOrderDate" Mask="99/99/9999" MaskType="Date" />
-    <asp:RequiredFieldValidator ID="rfvtxtOrderDate" runat="server" ControlToValidate="txtOrderDate" />
+    <asp:RequiredFieldValidator ID="rfvtxtOrderDate" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtOrderDate" />
     <ajax:MaskedEditValidator ID="MEValidatorOrderDate" runat="server" ControlExtender="meeSupplierQuoteDate" ControlToValidate="txtOrderDate" />
     <asp:Label ID="Label4" runat="server" />
     Order date v <asp:TextBox ID="txtOrderDateV" runat="server" />
     <dramcale:Calendar ID="calendarDateValidate" runat="server" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtOrderDateV" Mask="99/99/9999" MaskType="Date" />
-    <asp:RequiredFieldValidator ID="rfvtxtOrderDateV" runat="server" ControlToValidate="txtOrderDateV" />
+    <asp:RequiredFieldValidator ID="rfvtxtOrderDateV" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtOrderDateV" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlExtender="MaskedEditExtender1" ControlToValidate="txtOrderDateV" />
     <asp:Label ID="lblbNumber" runat="server" />
     Number <asp:TextBox ID="txtNumber" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvtxtNumber" runat="server" ControlToValidate="txtNumber" />
+    <asp:RequiredFieldValidator ID="rfvtxtNumber" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtNumber" />
     <asp:Label ID="lblFromatV" runat="server" />
     <asp:Label ID="lblComments" runat="server" />
     Comments <asp:TextBox ID="txtComments" runat="server" />
@@ -39,7 +39,7 @@
     <asp:Label ID="lblFormatTo" runat="server" />
     <table><tr id="trImage" runat="server"><td></td></tr></table>
     <input type="button" id="btnAttachedFiles" value="Attached files" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvtxtOrderDateTo" runat="server" ControlToValidate="txtOrderDateTo" />
+    <asp:RequiredFieldValidator ID="rfvtxtOrderDateTo" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtOrderDateTo" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator2" runat="server" ControlExtender="MaskedEditExtender2" ControlToValidate="txtOrderDateTo" />
     <asp:Label ID="lblvalidatortxtOrderDateTo" runat="server" />
     <asp:Label ID="lblSupplierTitle" runat="server" />

@@ -22,12 +22,12 @@
     <table><tr id="tdFecOrdenIni" runat="server"><td></td></tr></table>
     Fec orden ini <asp:TextBox ID="txtFecOrdenIni" runat="server" />
     <dramcale:Calendar ID="CalendarFecOrdenIni" runat="server" DatePickerMode="true" TextBoxId="txtFecOrdenIni" />
-    <asp:CompareValidator ID="compFechaOrdenInicial" runat="server" ControlToValidate="txtFecOrdenIni" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="compFechaOrdenInicial" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtFecOrdenIni" Operator="DataTypeCheck" Type="String" />
     <ajax:MaskedEditExtender ID="meeOrderDate" runat="server" TargetControlID="txtFecOrdenIni" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidatorOrderDate" runat="server" ControlExtender="meeOrderDate" ControlToValidate="txtFecOrdenIni" />
     Fec orden fin <asp:TextBox ID="txtFecOrdenFin" runat="server" />
     <dramcale:Calendar ID="CalendarFecOrdenFin" runat="server" DatePickerMode="true" TextBoxId="txtFecOrdenFin" />
-    <asp:CompareValidator ID="CompareFecOrden" runat="server" ControlToValidate="txtFecOrdenIni" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="CompareFecOrden" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtFecOrdenIni" Operator="DataTypeCheck" Type="String" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtFecOrdenFin" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlExtender="MaskedEditExtender1" ControlToValidate="txtFecOrdenFin" />
     Ubicaciones compania <asp:DropDownList ID="cmbUbicacionesCompania" runat="server" />
@@ -49,14 +49,14 @@
     <table><tr id="tdFecEntIni" runat="server"><td></td></tr></table>
     Fec ent ini <asp:TextBox ID="txtFecEntIni" runat="server" />
     <dramcale:Calendar ID="CalendarFecEntIni" runat="server" DatePickerMode="true" TextBoxId="txtFecEntIni" />
-    <asp:CompareValidator ID="compFechaEntInicial" runat="server" ControlToValidate="txtFecEntIni" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="compFechaEntInicial" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtFecEntIni" Operator="DataTypeCheck" Type="String" />
     <ajax:MaskedEditExtender ID="MaskedEditExtenderFecEntIni" runat="server" TargetControlID="txtFecEntIni" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator2" runat="server" ControlExtender="MaskedEditExtenderFecEntIni" ControlToValidate="txtFecEntIni" />
     Fec ent fin <asp:TextBox ID="txtFecEntFin" runat="server" />
     <dramcale:Calendar ID="CalendarFecEntFin" runat="server" DatePickerMode="true" TextBoxId="txtFecEntFin" />
     <ajax:MaskedEditExtender ID="MaskedEditExtenderFecEntFin" runat="server" TargetControlID="txtFecEntFin" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator3" runat="server" ControlExtender="MaskedEditExtenderFecEntFin" ControlToValidate="txtFecEntFin" />
-    <asp:CompareValidator ID="CompareFecEntrada" runat="server" ControlToValidate="txtFecEntIni" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="CompareFecEntrada" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtFecEntIni" Operator="DataTypeCheck" Type="String" />
     Account <asp:DropDownList ID="ddlAccount" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlAccount_SelectedIndexChanged"><asp:ListItem Value="-1" Text="" /></asp:DropDownList>
     Sub account <asp:DropDownList ID="ddlSubAccount" runat="server"><asp:ListItem Value="-1" Text="" /></asp:DropDownList>
     <asp:Label ID="Label1" runat="server" />

@@ -74,7 +74,7 @@
     <asp:DataGrid ID="grdRuta" runat="server" Visible="false" />
     Tipo entidad <asp:DropDownList ID="cboTipoEntidad" runat="server" />
     Entidad <asp:DropDownList ID="cboEntidad" runat="server" />
-    <asp:CustomValidator ID="custEntidad" runat="server" />
+    <asp:CustomValidator ID="custEntidad" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" />
     Numero referencia <asp:TextBox ID="txtNumeroReferencia" runat="server" />
     Tipos entidad <asp:DropDownList ID="cboTiposEntidad" runat="server" />
     Entidades <asp:DropDownList ID="cboEntidades" runat="server" />

@@ -82,21 +82,21 @@
     <asp:HiddenField ID="hdnIdInvoiceTemplate" runat="server" Value="-1" />
     <asp:Label ID="lblSerie" runat="server" />
     Serie <asp:TextBox ID="txtSerie" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ValidationGroup="Other" ControlToValidate="txtCurrencyFactor" />
-    <asp:RegularExpressionValidator ID="RegularExpressionValidator1" runat="server" ValidationGroup="Other" ControlToValidate="txtNumeroExportadorAutorizado" ValidationExpression=".*" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator1" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ValidationGroup="Other" ControlToValidate="txtCurrencyFactor" />
+    <asp:RegularExpressionValidator ID="RegularExpressionValidator1" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ValidationGroup="Other" ControlToValidate="txtNumeroExportadorAutorizado" ValidationExpression=".*" />
     <asp:Label ID="lblFechaLiberacion" runat="server" />
     <asp:Label ID="lblInvoiceNumber" runat="server" />
     <div id="divInvoiceNumber" runat="server"></div>
     <asp:TextBox ID="txtInvoiceNumber" runat="server" />
     <asp:Label ID="lblInvoiceNumberAuto" runat="server" />
     <asp:Label ID="lblFolioConfiguration" runat="server" />
-    <asp:RequiredFieldValidator ID="requiredtxtInvoiceNumber" runat="server" ValidationGroup="Invoice" ControlToValidate="txtInvoiceNumber" />
-    <asp:RegularExpressionValidator ID="revInvoiceNumber" runat="server" ValidationGroup="Invoice" ControlToValidate="txtInvoiceNumber" ValidationExpression=".*" />
+    <asp:RequiredFieldValidator ID="requiredtxtInvoiceNumber" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ValidationGroup="Invoice" ControlToValidate="txtInvoiceNumber" />
+    <asp:RegularExpressionValidator ID="revInvoiceNumber" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ValidationGroup="Invoice" ControlToValidate="txtInvoiceNumber" ValidationExpression=".*" />
     Autogenerate <asp:CheckBox ID="chkAutogenerate" runat="server" />
     <asp:Label ID="lblReInvoiceNumber" runat="server" />
     <asp:Label ID="lblInvoiceType" runat="server" />
     <asp:DropDownList ID="ddlInvoiceType" runat="server" />
-    <asp:CompareValidator ID="cmvInvoiceType" runat="server" ValidationGroup="Other" ControlToValidate="ddlInvoiceType" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="cmvInvoiceType" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ValidationGroup="Other" ControlToValidate="ddlInvoiceType" Operator="DataTypeCheck" Type="String" />
     <asp:Literal ID="ltlLinkEdit" runat="server" />
     <asp:Label ID="lblInvoiceERPType" runat="server" />
     <asp:Label ID="lblTemporaryNumberTitle" runat="server" />
@@ -105,7 +105,7 @@
     <asp:Image ID="imgWarningUUID" runat="server" />
     Invoice date <asp:TextBox ID="txtInvoiceDate" runat="server" />
     <dramcale:Calendar ID="dteInvoice" runat="server" DatePickerMode="true" TextBoxId="txtInvoiceDate" OnDateChanged="dteInvoice_DateChanged1" />
-    <asp:RequiredFieldValidator ID="vldRequieredInvoiceDate" runat="server" ValidationGroup="Invoice" ControlToValidate="txtInvoiceDate" />
+    <asp:RequiredFieldValidator ID="vldRequieredInvoiceDate" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ValidationGroup="Invoice" ControlToValidate="txtInvoiceDate" />
     <ajax:MaskedEditExtender ID="mskInvoiceDate" runat="server" TargetControlID="txtInvoiceDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="vldInvoiceDate" runat="server" ValidationGroup="Invoice" ControlExtender="mskInvoiceDate" ControlToValidate="txtInvoiceDate" />
     <asp:Label ID="lblControlNumber" runat="server" />
@@ -122,7 +122,7 @@
     <table><tr id="trNumeroAuditoria" runat="server"><td></td></tr></table>
     <asp:Label ID="lblNumeroAuditoria" runat="server" />
     Numero auditoria <asp:TextBox ID="txbNumeroAuditoria" runat="server" />
-    <asp:RegularExpressionValidator ID="revNumeroAuditoria" runat="server" ValidationGroup="Other" ControlToValidate="txbNumeroAuditoria" ValidationExpression=".*" />
+    <asp:RegularExpressionValidator ID="revNumeroAuditoria" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ValidationGroup="Other" ControlToValidate="txbNumeroAuditoria" ValidationExpression=".*" />
     <table><tr id="tr1" runat="server"><td></td></tr></table>
     <asp:Label ID="lblFungeCertificadoOrigen" runat="server" />
     Funge certificado origen <asp:CheckBox ID="chkFungeCertificadoOrigen" runat="server" />
@@ -139,7 +139,7 @@
     <input type="button" id="btnOpenSearchSupplierLocation" value="Open search supplier location" runat="server" onclick="OpenWindowSearchSupplierLocation()" />
     <asp:Button ID="btnEditSupplierLocation" Text="Edit supplier location" runat="server" CausesValidation="false" />
     <asp:Button ID="btnDeleteSupplier" runat="server" CausesValidation="false" OnClick="btnDeletesupplier_Click" />
-    <asp:RequiredFieldValidator ID="rfvSupplierLocation" runat="server" ValidationGroup="Invoice" ControlToValidate="txtSupplierLocation" />
+    <asp:RequiredFieldValidator ID="rfvSupplierLocation" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ValidationGroup="Invoice" ControlToValidate="txtSupplierLocation" />
     Customer location <asp:TextBox ID="txtCustomerLocation" runat="server" />
     <asp:HiddenField ID="hdnCustomerLocationNumber" runat="server" />
     <asp:HiddenField ID="hdnInvoiceId" runat="server" />
@@ -148,7 +148,7 @@
     <asp:HiddenField ID="hdnIdInvoiceForRedirect" runat="server" Value="-1" />
     <asp:Button ID="btnValidateCustomerLocation" Text="Validate customer location" runat="server" CausesValidation="false" OnClick="btnValidateCustomerLocation_Click1" />
     <input type="button" id="btnOpenSearchCustomerLocation" runat="server" value="..." onclick="OpenWindowSearchCustomerLocation()" />
-    <asp:RequiredFieldValidator ID="rfvCustomerLocation" runat="server" ValidationGroup="Invoice" ControlToValidate="txtCustomerLocation" />
+    <asp:RequiredFieldValidator ID="rfvCustomerLocation" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ValidationGroup="Invoice" ControlToValidate="txtCustomerLocation" />
     <asp:Label ID="lblInfoSupplierEntityNumber" runat="server" />
     <asp:Label ID="lblInfoCustomerEntityNumber" runat="server" />
     <asp:Label ID="lblInfoSupplierName" runat="server" />
@@ -266,7 +266,7 @@
     <asp:HiddenField ID="hdnDestinationLocationNumber" runat="server" />
     <asp:Button ID="btnValidateDestination" Text="Validate destination" runat="server" CausesValidation="false" OnClick="btnValidateDestination_Click1" />
     <input type="button" id="btnSearchDestinationLocation" value="Search destination location" runat="server" onclick="OpenWindowSearchDestinationLocation()" />
-    <asp:RequiredFieldValidator ID="rfvDestinationLocation" runat="server" ValidationGroup="Invoice" ControlToValidate="txtDestinationLocation" />
+    <asp:RequiredFieldValidator ID="rfvDestinationLocation" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ValidationGroup="Invoice" ControlToValidate="txtDestinationLocation" />
     <asp:Label ID="lblCarrierName" runat="server" />
     <asp:Label ID="lblInfoCarrierName" runat="server" />
     <asp:HiddenField ID="hdnCompanyShipperRazonSocial" runat="server" />
@@ -311,12 +311,12 @@
     <webc:DropDownListEx ID="cmbCurrency" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbCurrency_SelectedIndexChanged" />
     <asp:Button ID="btnValidateCurrency" Text="Validate currency" runat="server" CausesValidation="false" OnClick="btnValidateCurrency_Click" />
     <input type="button" id="btnOpenSearchCurrency" value="Open search currency" runat="server" onclick="OpenWindowSearchCurrency()" />
-    <asp:CompareValidator ID="vldCurrency" runat="server" ValidationGroup="Invoice" ControlToValidate="cmbCurrency" Operator="NotEqual" ValueToCompare="-1" />
+    <asp:CompareValidator ID="vldCurrency" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ValidationGroup="Invoice" ControlToValidate="cmbCurrency" Operator="NotEqual" ValueToCompare="-1" />
     <asp:Label ID="lblPaymentTerms" runat="server" />
     <webc:DropDownListEx ID="cmbPaymentTerms" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbPaymentTerms_SelectedIndexChanged" />
     <asp:Button ID="btnValidatePayment" Text="Validate payment" runat="server" CausesValidation="false" OnClick="btnValidatePayment_Click" />
     <input type="button" id="btnOpenSearchPayment" value="Open search payment" runat="server" onclick="OpenWindowSearchPayment()" />
-    <asp:CompareValidator ID="vldPaymentTerms" runat="server" ValidationGroup="Invoice" ControlToValidate="cmbPaymentTerms" Operator="NotEqual" ValueToCompare="-1" />
+    <asp:CompareValidator ID="vldPaymentTerms" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ValidationGroup="Invoice" ControlToValidate="cmbPaymentTerms" Operator="NotEqual" ValueToCompare="-1" />
     <table><tr id="columnPaymentDate" runat="server"><td></td></tr></table>
     <asp:Label ID="lbPaymentD" runat="server" />
     <asp:Label ID="lblPaymentTermsDescription" runat="server" />
@@ -326,20 +326,20 @@
     <dramcale:Calendar ID="CalendarEstimatePayment" runat="server" DatePickerMode="true" TextBoxId="txtEstimatePayment" />
     <asp:Label ID="lblCurrencyConversion" runat="server" />
     <asp:TextBox ID="txtCurrencyFactor" runat="server" />
-    <asp:RegularExpressionValidator ID="revCurrencyFactor" runat="server" ValidationGroup="Invoice" ControlToValidate="txtCurrencyFactor" ValidationExpression="^\d+(\.\d+)?$" />
-    <asp:RequiredFieldValidator ID="vldCurrencyFactor" runat="server" ValidationGroup="Invoice" ControlToValidate="txtCurrencyFactor" />
+    <asp:RegularExpressionValidator ID="revCurrencyFactor" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ValidationGroup="Invoice" ControlToValidate="txtCurrencyFactor" ValidationExpression="^\d+(\.\d+)?$" />
+    <asp:RequiredFieldValidator ID="vldCurrencyFactor" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ValidationGroup="Invoice" ControlToValidate="txtCurrencyFactor" />
     <table><tr><td id="TDlblIcoterm" runat="server"></td></tr></table>
     <table id="tableIcoterm" runat="server"><tr><td></td></tr></table>
     <webc:DropDownListEx ID="cmbIncoterm" runat="server" />
     <asp:Button ID="btnValidateIncoterm" Text="Validate incoterm" runat="server" CausesValidation="false" OnClick="btnValidateIncoterm_Click" />
     <input type="button" id="btnOpenSearchIncoterm" value="Open search incoterm" runat="server" onclick="OpenWindowSearchIncoterm()" />
-    <asp:CompareValidator ID="vldIncoterms" runat="server" ValidationGroup="Invoice" ControlToValidate="cmbIncoterm" Operator="NotEqual" ValueToCompare="-1" />
+    <asp:CompareValidator ID="vldIncoterms" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ValidationGroup="Invoice" ControlToValidate="cmbIncoterm" Operator="NotEqual" ValueToCompare="-1" />
     <asp:Label ID="lblUSDExchangeRate" runat="server" />
     <asp:TextBox ID="txtCurrencyChange" runat="server" />
     <asp:Label ID="lblExchangeCurrency" runat="server" />
     <asp:Image ID="imgWarningCurrency" runat="server" />
-    <asp:RegularExpressionValidator ID="revCurrencyChange" runat="server" ValidationGroup="Invoice" ControlToValidate="txtCurrencyChange" ValidationExpression="^\d+(\.\d+)?$" />
-    <asp:RequiredFieldValidator ID="rfvCurrencyChange" runat="server" ValidationGroup="Invoice" ControlToValidate="txtCurrencyChange" />
+    <asp:RegularExpressionValidator ID="revCurrencyChange" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ValidationGroup="Invoice" ControlToValidate="txtCurrencyChange" ValidationExpression="^\d+(\.\d+)?$" />
+    <asp:RequiredFieldValidator ID="rfvCurrencyChange" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ValidationGroup="Invoice" ControlToValidate="txtCurrencyChange" />
     <asp:Label ID="lblBank" runat="server" />
     <table id="tblBank" runat="server"><tr><td></td></tr></table>
     <webc:DropDownListEx ID="cmbBank" runat="server" />
@@ -527,12 +527,12 @@
     <asp:Button ID="btnFirmarFactura" Text="Firmar factura" runat="server" />
     <dramflyo:Flyout ID="Flyout1" runat="server" />
     <asp:TextBox ID="txtComments" runat="server" />
-    <asp:RequiredFieldValidator ID="vldTxtComents" runat="server" ValidationGroup="Other" ControlToValidate="txtComments" />
+    <asp:RequiredFieldValidator ID="vldTxtComents" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ValidationGroup="Other" ControlToValidate="txtComments" />
     <asp:Button ID="btnAuthorize" runat="server" OnClick="btnAuthorize_Click" />
     <asp:Button ID="btnReject" Text="Reject" runat="server" OnClick="btnReject_Click" />
     <dramflyo:Flyout ID="flyCreateOrder" runat="server" />
     New order number <asp:TextBox ID="txtNewOrderNumber" runat="server" />
-    <asp:RequiredFieldValidator ID="vldNewOrderNumber" runat="server" ValidationGroup="Other" ControlToValidate="txtNewOrderNumber" />
+    <asp:RequiredFieldValidator ID="vldNewOrderNumber" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ValidationGroup="Other" ControlToValidate="txtNewOrderNumber" />
     <asp:Button ID="btnAcceptNewOrder" Text="Accept new order" runat="server" OnClick="btnAcceptNewOrder_Click" />
     <dramwind:Dialog ID="DlgConfirmClose" runat="server">
     <asp:Button ID="btnCancelCloseInv" Text="Cancel close inv" runat="server" OnClick="btnCancelCloseInv_Click" />
@@ -545,9 +545,9 @@
     <dramwind:Dialog ID="dlgForumCreate" runat="server" />
     <asp:UpdatePanel ID="updCriticalForumCreate" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:DropDownList ID="ddlCausa" runat="server" />
-    <asp:CompareValidator ID="cmvCausa" runat="server" ValidationGroup="Other" ControlToValidate="ddlCausa" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="cmvCausa" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ValidationGroup="Other" ControlToValidate="ddlCausa" Operator="DataTypeCheck" Type="String" />
     Cause factor <asp:DropDownList ID="DropDownCauseFactor" runat="server" />
-    <asp:CompareValidator ID="CmvCauseFactor" runat="server" ValidationGroup="Other" ControlToValidate="DropDownCauseFactor" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="CmvCauseFactor" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ValidationGroup="Other" ControlToValidate="DropDownCauseFactor" Operator="DataTypeCheck" Type="String" />
     <asp:UpdatePanel ID="UpdForumCreate" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     Forum create <asp:CheckBox ID="chkForumCreate" runat="server" />
     Obs exception <asp:TextBox ID="txtObsException" runat="server" />
@@ -560,11 +560,11 @@
     <asp:UpdatePanel ID="updRetentions" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblAddRetentionControls" runat="server"><tr><td></td></tr></table>
     <webc:DropDownListEx ID="ddlRetention" runat="server" />
-    <asp:CompareValidator ID="cvRetention" runat="server" ControlToValidate="ddlRetention" Operator="NotEqual" ValueToCompare="-1" ValidationGroup="Retention" />
-    <asp:CustomValidator ID="cuvRepeatedRetention" runat="server" ControlToValidate="ddlRetention" OnServerValidate="cuvRepeatedRetention_ServerValidate" ValidationGroup="Retention" />
+    <asp:CompareValidator ID="cvRetention" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="ddlRetention" Operator="NotEqual" ValueToCompare="-1" ValidationGroup="Retention" />
+    <asp:CustomValidator ID="cuvRepeatedRetention" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="ddlRetention" OnServerValidate="cuvRepeatedRetention_ServerValidate" ValidationGroup="Retention" />
     Amount retention <asp:TextBox ID="txtAmountRetention" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvAmount" runat="server" ControlToValidate="txtAmountRetention" ValidationGroup="Retention" />
-    <asp:CompareValidator ID="cvAmount" runat="server" ControlToValidate="txtAmountRetention" Operator="DataTypeCheck" Type="Double" ValidationGroup="Retention" />
+    <asp:RequiredFieldValidator ID="rfvAmount" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtAmountRetention" ValidationGroup="Retention" />
+    <asp:CompareValidator ID="cvAmount" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtAmountRetention" Operator="DataTypeCheck" Type="Double" ValidationGroup="Retention" />
     <asp:Button ID="btnAddRetention" Text="Add retention" runat="server" OnClick="btnAddRetention_Click" ValidationGroup="Retention" />
     <table id="tblGridDetalle" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdRetentions" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdRetentions_RowDataBound" OnRowEditing="grdRetentions_RowEditing" OnRowCancelingEdit="grdRetentions_RowCancelingEdit" OnRowUpdating="grdRetentions_RowUpdating" OnRowDeleting="grdRetentions_RowDeleting">
@@ -642,27 +642,27 @@
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgFirmarFactura" runat="server" />
     Custom broker for related invoices <asp:DropDownList ID="ddlCustomBrokerForRelatedInvoices" runat="server" />
-    <asp:RangeValidator ID="CompareValidatorCBForRelatedInvoices" runat="server" ValidationGroup="Other" ControlToValidate="ddlCustomBrokerForRelatedInvoices" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <asp:RangeValidator ID="CompareValidatorCBForRelatedInvoices" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ValidationGroup="Other" ControlToValidate="ddlCustomBrokerForRelatedInvoices" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     RFC fiel for related invoices <asp:DropDownList ID="ddlRFCFielForRelatedInvoices" runat="server" />
-    <asp:RangeValidator ID="CompareValidatorRFCFielForRelatedInvoices" runat="server" ValidationGroup="Other" ControlToValidate="ddlRFCFielForRelatedInvoices" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <asp:RangeValidator ID="CompareValidatorRFCFielForRelatedInvoices" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ValidationGroup="Other" ControlToValidate="ddlRFCFielForRelatedInvoices" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <asp:Button ID="btnCancelarFirma" Text="Cancelar firma" runat="server" />
     <asp:Button ID="btnContinuarFirma" Text="Continuar firma" runat="server" />
     <asp:UpdatePanel ID="UdpLocationModify" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgEditLocationInfo" runat="server" />
     <asp:Label ID="lblRazonSocial" runat="server" />
     Razon social <asp:TextBox ID="txtRazonSocial" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator4" runat="server" ValidationGroup="Other" ControlToValidate="txtCurrencyFactor" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator4" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ValidationGroup="Other" ControlToValidate="txtCurrencyFactor" />
     <asp:Label ID="lblRFC" runat="server" />
     RFC <asp:TextBox ID="txtRFC" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator3" runat="server" ValidationGroup="Other" ControlToValidate="txtCurrencyFactor" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator3" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ValidationGroup="Other" ControlToValidate="txtCurrencyFactor" />
     <table><tr id="trEditarDireccion" runat="server"><td></td></tr></table>
     <asp:Label ID="lblAddress" runat="server" />
     Address <asp:TextBox ID="txtAddress" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator2" runat="server" ValidationGroup="Other" ControlToValidate="txtCurrencyFactor" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator2" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ValidationGroup="Other" ControlToValidate="txtCurrencyFactor" />
     <table><tr id="trEditarStreet" runat="server"><td></td></tr></table>
     <asp:Label ID="lblEditarStreet" runat="server" />
     Editar street <asp:TextBox ID="txtEditarStreet" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator5" runat="server" ValidationGroup="Other" ControlToValidate="txtCurrencyFactor" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator5" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ValidationGroup="Other" ControlToValidate="txtCurrencyFactor" />
     <table><tr id="trEditarExtNumber" runat="server"><td></td></tr></table>
     <asp:Label ID="lblEditarExtNumber" runat="server" />
     Editar ext number <asp:TextBox ID="txtEditarExtNumber" runat="server" />
@@ -674,7 +674,7 @@
     Editar neighborhood <asp:TextBox ID="txtEditarNeighborhood" runat="server" />
     <asp:Label ID="lblCountry" runat="server" />
     Country <asp:DropDownList ID="dropCountry" runat="server" AutoPostBack="true" OnSelectedIndexChanged="dropCountry_SelectedIndexChanged" />
-    <asp:CompareValidator ID="rfvCountry" runat="server" ValidationGroup="Other" ControlToValidate="dropCountry" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="rfvCountry" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ValidationGroup="Other" ControlToValidate="dropCountry" Operator="DataTypeCheck" Type="String" />
     <asp:Label ID="lblState" runat="server" />
     State <asp:DropDownList ID="dropState" runat="server" AutoPostBack="true" OnSelectedIndexChanged="dropState_SelectedIndexChanged" />
     <asp:Label ID="lblCity" runat="server" />
