@@ -482,5 +482,31 @@ namespace SupplyTrack.Tests.Modules
             Assert.Contains("data-record=\"IdTax=1&amp;", p.Html);
             Scalar("DELETE FROM ST_TPSInvoiceDetail WHERE IdTPSInvoiceDetail = " + idDetail);
         }
+
+
+        // an order line's TPS invoice typed in its row (grdPurchaseOrderDetailsSelected) is validated by the row's own
+        // Validate button, which the box's onchange finds from the box's id (the row's "_0" kept), and the line is billed to it
+        [Fact]
+        public void AServiceOrderLinesTPSInvoiceTypedInItsRowIsValidatedAndBilled()
+        {
+            int id = NewScmInvoice(site, "SCM-T5", out SiteClient c);
+            c.Get("/WEB/Forms/Pop_AddInvoiceDetailFromOrderService.aspx?idSupplier=9001&idInvoice=" + id);
+            c.Post(new Dictionary<string, string> { { "grdPurchaseOrders", "select|IdOrder=1101" } });
+            c.Post(new Dictionary<string, string> { { "grdPurchaseOrderDetails$ctl02$cbSelect_grdPurchaseOrderDetails", "on" } },
+                "grdPurchaseOrderDetails$ctl02$cbSelect_grdPurchaseOrderDetails");
+            // the row's box: its onchange pattern, applied to its id, names the row's Validate button
+            Match box = Regex.Match(WebUtility.HtmlDecode(c.Html), "id=\"([^\"]*ssTPSInvoice[^\"]*txtReferenceNumber[^\"]*)\" onchange=\"[^\"]*replace\\(/([^/]*)/, '([^']*)'\\)");
+            Assert.True(box.Success);
+            string button = Regex.Replace(box.Groups[1].Value, box.Groups[2].Value, box.Groups[3].Value);
+            Assert.NotEqual(box.Groups[1].Value, button);
+            Assert.Contains("id=\"" + button + "\"", c.Html);
+            c.Post(new Dictionary<string, string> { { "grdPurchaseOrderDetailsSelected$ctl02$cmbMethodType", "TPSInvoice" },
+                { "grdPurchaseOrderDetailsSelected$ctl02$ssTPSInvoice$txtReferenceNumber", "TPS-9102" },
+                { "grdPurchaseOrderDetailsSelected$ctl02$ssTPSInvoice$ValidateButton", "Ok" } });
+            Assert.Matches("ssTPSInvoice[^\"]*hdnObjectId[^>]*value=\"9102\"|value=\"9102\"[^>]*ssTPSInvoice[^\"]*hdnObjectId", c.Html);
+            c.Post(new Dictionary<string, string>(), "SaveOrderItems");
+            Assert.Equal(9102, Convert.ToInt32(Scalar("SELECT r.IdTPSInvoice FROM RelFacturaDetalleServicioDocumento r " +
+                "JOIN InvoiceServiceDetail d ON d.IdInvoiceServiceDetail = r.IdDetalleServicio WHERE d.IdInvoice = " + id)));
+        }
     }
 }

@@ -362,5 +362,22 @@ namespace SupplyTrack.Tests.Modules
                 Scalar("DELETE FROM CostCenter WHERE CostCenterNumber = '" + code + "'");
             }
         }
+
+
+        // a new supplier without street and exterior number is not stored, and the page says why (the validators' message,
+        // beside the boxes and in the page's summary)
+        [Fact]
+        public void SupplierWithoutStreetGivesTheRequiredFieldsMessage()
+        {
+            Scalar("DELETE FROM GT_ENTIDADES WHERE NombreCorto = 'TST21S'");
+            var c = new SiteClient(site);
+            c.Get("/Formas/Entidades.aspx?Tipo=P");
+            var typed = Supplier("T21-05", "Proveedora sin calle 21", "TST21S");
+            typed["txtStreet"] = ""; typed["txtNumExt"] = "";
+            c.Post(typed);
+            Assert.Equal(0L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM GT_ENTIDADES WHERE NombreCorto = 'TST21S'")));
+            Assert.Matches("id=\"[^\"]*rfvStreet\"[^>]*>Campo obligatorio\\.<", c.Html);
+            Assert.Matches("id=\"[^\"]*rfvNumExt\"[^>]*>Campo obligatorio\\.<", c.Html);
+        }
     }
 }
