@@ -88,8 +88,11 @@ namespace Microsoft.ApplicationBlocks.Data
                         string name = "@" + p.ParameterName.Trim().TrimStart('@');
                         // a text given to a date parameter is read in the current culture, as SqlClient converts it
                         bool date = p.SqlDbType == SqlDbType.DateTime || p.SqlDbType == SqlDbType.Date || p.SqlDbType == SqlDbType.SmallDateTime;
+                        // and a text "True"/"False" given to a bit parameter is the bit it names (MariaDB reads such a text as 0)
+                        bool flag;
                         command.Parameters.Add(new MySqlParameter(name, date && p.Value is string typed && typed.Length > 0
-                            ? DateTime.Parse(typed, System.Globalization.CultureInfo.CurrentCulture) : ToMySqlValue(p.Value)));
+                            ? DateTime.Parse(typed, System.Globalization.CultureInfo.CurrentCulture)
+                            : p.SqlDbType == SqlDbType.Bit && p.Value is string bit && bool.TryParse(bit, out flag) ? flag : ToMySqlValue(p.Value)));
                     }
                     if (commandType == CommandType.StoredProcedure && commandParameters != null)
                     {

@@ -6,11 +6,12 @@ namespace SupplyTrack.Objects
 {
     /// <summary>
     /// Search fields of the catalogs (GenericCatalogDAL and the catalog DALs): id, culture, company, type and the filters of each catalog.
+    /// A finder given no culture reads the signed-in user's (the session's "culture").
     /// </summary>
     [Serializable]
     public class CatalogFinder : Finder
     {
-        public string Culture { get; set; } = string.Empty;
+        public string Culture { get; set; } = System.Web.HttpContext.Current?.Session?["culture"] as string ?? string.Empty;
         public object IdCatalog { get; set; }
         public int IdCompany { get; set; } = -1;
         public int IdCompania { get; set; } = -1;

@@ -103,7 +103,9 @@ INSERT IGNORE INTO GT_Prepedimento (IdPrepedimento, IdCompany, TipoOperacion, Id
 
 DELIMITER //
 -- clsPrepedimento.ConsultarPrepedimentos (both overloads): the company's pedimentos by reference, number, operation,
--- entities, clave, regime, customs office, patent, payment dates and status, with the columns of the result grid
+-- entities, clave, regime, customs office, patent, payment dates and status, with (saaim3 1) or without their SAAI M3
+-- items, with (relatedToInvoiceDetails 1) or without items related to invoice lines, and by tracking number (a guide of
+-- the transport documents that carry its invoices, or the traffic of its invoices), with the columns of the result grid
 CREATE OR REPLACE PROCEDURE GT_ConsultarPrepedimentos(IN idEntidadOperacion INT, IN idEntidadDespacho INT,
   IN tipoOperacion VARCHAR(5), IN referencia VARCHAR(50), IN idClavePedimento INT, IN fechaPagoInicial VARCHAR(8),
   IN fechaPagoFinal VARCHAR(8), IN culture VARCHAR(10), IN Activo TINYINT, IN Prepedimento TINYINT, IN estatus VARCHAR(1),
@@ -140,6 +142,16 @@ BEGIN
     AND (consolidado IS NULL OR consolidado = 0 OR p.Consolidated = IF(consolidado = 1, 1, 0))
     AND (idUbicacion IS NULL OR p.IdUbicacion = idUbicacion) AND (createdBy IS NULL OR createdBy = '' OR p.CreatedBy = createdBy)
     AND (multiLocation IS NULL OR p.MultiUbicacion = multiLocation) AND (sentToCustomBroker IS NULL OR sentToCustomBroker = 0 OR p.EnviadoAA = 1)
+    AND (saaim3 IS NULL OR EXISTS (SELECT 1 FROM GT_PartidasXPedimentoSAAIM3 x WHERE x.IdPrepedimento = p.IdPrepedimento) = saaim3)
+    AND (relatedToInvoiceDetails IS NULL OR EXISTS (SELECT 1 FROM GT_DetallePrepedimento dp
+         WHERE dp.IdPrepedimento = p.IdPrepedimento AND dp.IdDetalleFactura IS NOT NULL) = relatedToInvoiceDetails)
+    AND (trackingNumber IS NULL OR trackingNumber = '' OR EXISTS (SELECT 1 FROM FacturaXPedimento fx
+         JOIN FacturaDetalle fd ON fd.IdFactura = fx.IdFactura JOIN ST_PackingListDetail l ON l.IdDetalleFactura = fd.IdDetalleFactura
+         JOIN ST_PackingList pl ON pl.IdPackingList = l.IdPackingList JOIN ST_DocumentoTransporte t ON t.IdDocumentoTransporte = pl.IdTransportDocument
+         WHERE fx.IdPrepedimento = p.IdPrepedimento AND t.Guia1 LIKE CONCAT('%', trackingNumber, '%'))
+      OR EXISTS (SELECT 1 FROM FacturaXPedimento fx JOIN ST_InvoiceXShipmentTrafico sx ON sx.IdInvoice = fx.IdFactura
+         JOIN ST_ShipmentTrafico st ON st.IdShipmentTrafico = sx.IdShipmentTrafico
+         WHERE fx.IdPrepedimento = p.IdPrepedimento AND st.TrackingNumber LIKE CONCAT('%', trackingNumber, '%')))
   ORDER BY p.FechaPago DESC, p.IdPrepedimento DESC;
 END //
 
