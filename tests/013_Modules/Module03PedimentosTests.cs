@@ -543,5 +543,20 @@ namespace SupplyTrack.Tests.Modules
             Assert.Contains("REF-53201", c.Html);
             Assert.DoesNotContain("REF-9001", c.Html); // an A1 pedimento
         }
+
+        // the search by tracking number lists only the pedimento whose invoices a transport document of that guide carries
+        // (BL-53703: packing list 53701, invoice line 1911 of pedimento REF-901); a guide nothing carries lists none
+        [Fact]
+        public void SearchByTrackingNumberListsOnlyItsPedimento()
+        {
+            var c = new SiteClient(site);
+            c.Get("/Formas/ConsultarPrepedimentos.aspx");
+            c.Post(new Dictionary<string, string> { { "txtTrackingNumber", "bl-5370" }, { "cheActivo", "on" }, { "btnBuscar", "Buscar" } });
+            Assert.Contains("Registros encontrados: 1", c.Html);
+            Assert.Contains("Prepedimento.aspx?IdPrepedimento=901&amp;", c.Html);
+            c.Get("/Formas/ConsultarPrepedimentos.aspx");
+            c.Post(new Dictionary<string, string> { { "txtTrackingNumber", "GUIA-NO-EXISTE-77" }, { "cheActivo", "on" }, { "btnBuscar", "Buscar" } });
+            Assert.DoesNotContain("Prepedimento.aspx?IdPrepedimento=", c.Html);
+        }
     }
 }
