@@ -348,3 +348,177 @@ INSERT IGNORE INTO DischargeScenario (IdScenario, IdCompany, Name, PresetCode, A
 UPDATE Parte SET IdUMP = 70703 WHERE IdParte = 903 AND IdUMP IS NULL;
 INSERT IGNORE INTO MaterialStructure (IdMaterialStructure, IdCompany, IdPartModelParent, IdPartModel, Item, RequiredQty, ScrapQty, WasteQty, IdUM, StartDate) VALUES
   (2601, 1, 903, 901, 10, 2.5, 0.05, 0.1, 102, '2026-01-01'), (2602, 1, 903, 902, 20, 12, 0.5, 0, 102, '2026-01-01');
+
+-- The reports of Formas/Reportes.aspx whose section its filter switch shows and whose values Reportes.GeneraURL hands to
+-- their procedure (Recursos/xmlReportes.xml 5, 17, 18, 22, 35, 50), in GeneraURL's order; a value not typed comes empty
+-- (no filter), dates as yyyy/MM/dd.
+DELIMITER //
+-- 5 certificates of origin: the company's certificates of the operation (Imp/Exp) by exporter, importer, part of a line
+-- and period (the certificate's validity or its creation), certificates (COFilter 0), the others (1) or all (2)
+CREATE OR REPLACE PROCEDURE ST_ReporteCertificadoOrigen(IN IdCompany VARCHAR(20), IN Cultura VARCHAR(10),
+  IN IdExportEntity VARCHAR(20), IN IdImportEntity VARCHAR(20), IN IdPartCompany VARCHAR(20), IN StartDate VARCHAR(20),
+  IN EndDate VARCHAR(20), IN OperationType VARCHAR(3), IN COFilter VARCHAR(2))
+BEGIN
+  SELECT c.IdCertificadoOrigen, c.Referencia, c.TipoCertificado, c.FechaIni, c.FechaFin, c.Vigencia, c.IsCertificate,
+         ex.RazonSocial AS Exportador, im.RazonSocial AS Importador, c.RepresLegal, c.FechaCreacion,
+         (SELECT COUNT(*) FROM ST_CertificadoOrigenDetalle d WHERE d.IdCertificadoOrigen = c.IdCertificadoOrigen) AS Partidas
+  FROM ST_CertificadoOrigen c
+  LEFT JOIN GT_ENTIDADES ex ON ex.IdEntidad = c.IdExportador
+  LEFT JOIN GT_ENTIDADES im ON im.IdEntidad = c.IdImportador
+  WHERE c.IdCompania = IdCompany AND c.Activo = 1 AND c.TipoCertificado = OperationType
+    AND (NULLIF(IdExportEntity, '') IS NULL OR c.IdExportador = IdExportEntity)
+    AND (NULLIF(IdImportEntity, '') IS NULL OR c.IdImportador = IdImportEntity
+         OR EXISTS (SELECT 1 FROM ST_ImportadoresXCertificadoOrigen i WHERE i.IdCertificadoOrigen = c.IdCertificadoOrigen AND i.IdImportador = IdImportEntity))
+    AND (NULLIF(IdPartCompany, '') IS NULL OR EXISTS (SELECT 1 FROM ST_CertificadoOrigenDetalle d
+         WHERE d.IdCertificadoOrigen = c.IdCertificadoOrigen AND d.IdParte = IdPartCompany))
+    AND (NULLIF(StartDate, '') IS NULL OR COALESCE(c.FechaFin, c.FechaCreacion) >= CAST(StartDate AS DATETIME))
+    AND (NULLIF(EndDate, '') IS NULL OR COALESCE(c.FechaIni, c.FechaCreacion) < CAST(EndDate AS DATETIME) + INTERVAL 1 DAY)
+    AND (COFilter = '2' OR c.IsCertificate = (COFilter = '0'))
+  ORDER BY c.Referencia;
+END //
+
+-- 17 release demand behavior: the events of the releases (type P purchase, S sales) by part, order, the four locations
+-- and the events' dates, each with its quantity, confirmed and received quantities
+CREATE OR REPLACE PROCEDURE ST_ReporteComportamientoDemanda(IN ReleaseType VARCHAR(1), IN PartModelNumber VARCHAR(50),
+  IN OrderNumber VARCHAR(50), IN IdPartModel VARCHAR(20), IN IdOrder VARCHAR(20), IN IdSupplierLocation VARCHAR(20),
+  IN IdCustomerLocation VARCHAR(20), IN IdOriginLocation VARCHAR(20), IN IdDestinationLocation VARCHAR(20),
+  IN IdCompany VARCHAR(20), IN Culture VARCHAR(10), IN InitialDate VARCHAR(20), IN EndDate VARCHAR(20))
+BEGIN
+  SELECT r.Number AS ReleaseNumber, r.Type, o.NumeroOrden AS OrderNumber, p.NumeroParteCompania AS PartModel,
+         p.DescParte AS Description, us.NumeroUbicacion AS Supplier, uc.NumeroUbicacion AS Customer,
+         uo.NumeroUbicacion AS Origin, ud.NumeroUbicacion AS Destination, d.Date, d.Quantity, d.ConfirmedQuantity,
+         d.ReceivedQuantity, r.Status
+  FROM ST_Release r
+  JOIN ST_ReleaseDetail d ON d.IdRelease = r.IdRelease AND d.IdReleaseDetailP = -1
+  JOIN ST_PartesXOrdenCompra l ON l.IdPartesXOrdenCompra = r.IdOrderDetail
+  JOIN ST_OrdenCompra o ON o.IdOrden = l.IdOrden
+  JOIN Parte p ON p.IdParte = l.IdParte
+  LEFT JOIN GT_UBICACIONES us ON us.IdUbicacion = r.IdSupplierLocation
+  LEFT JOIN GT_UBICACIONES uc ON uc.IdUbicacion = r.IdCustomerLocation
+  LEFT JOIN GT_UBICACIONES uo ON uo.IdUbicacion = r.IdOriginLocation
+  LEFT JOIN GT_UBICACIONES ud ON ud.IdUbicacion = r.IdDestinationLocation
+  WHERE r.IdCompany = IdCompany
+    AND (NULLIF(ReleaseType, '') IS NULL OR r.Type = ReleaseType)
+    AND (NULLIF(IdPartModel, '') IS NULL OR l.IdParte = IdPartModel)
+    AND (NULLIF(IdOrder, '') IS NULL OR o.IdOrden = IdOrder)
+    AND (NULLIF(IdSupplierLocation, '') IS NULL OR r.IdSupplierLocation = IdSupplierLocation)
+    AND (NULLIF(IdCustomerLocation, '') IS NULL OR r.IdCustomerLocation = IdCustomerLocation)
+    AND (NULLIF(IdOriginLocation, '') IS NULL OR r.IdOriginLocation = IdOriginLocation)
+    AND (NULLIF(IdDestinationLocation, '') IS NULL OR r.IdDestinationLocation = IdDestinationLocation)
+    AND (NULLIF(InitialDate, '') IS NULL OR d.Date >= CAST(InitialDate AS DATETIME))
+    AND (NULLIF(EndDate, '') IS NULL OR d.Date < CAST(EndDate AS DATETIME) + INTERVAL 1 DAY)
+  ORDER BY p.NumeroParteCompania, d.Date, r.Number;
+END //
+
+-- 18 release status: the releases with the same filters (their dates), by status, the last of each chain only
+-- (ShowLast True: no release follows it) or all, each with its last status change (date and login), in the columns the
+-- page's Excel (Reportes.SetColumnNames) drops, orders and renames
+CREATE OR REPLACE PROCEDURE ST_ReporteEstatusLiberaciones(IN ReleaseType VARCHAR(1), IN PartModelNumber VARCHAR(50),
+  IN OrderNumber VARCHAR(50), IN IdPartModel VARCHAR(20), IN IdOrder VARCHAR(20), IN IdSupplierLocation VARCHAR(20),
+  IN IdCustomerLocation VARCHAR(20), IN IdOriginLocation VARCHAR(20), IN IdDestinationLocation VARCHAR(20),
+  IN IdCompany VARCHAR(20), IN Culture VARCHAR(10), IN InitialDate VARCHAR(20), IN EndDate VARCHAR(20),
+  IN Status VARCHAR(2), IN ShowLast VARCHAR(5))
+BEGIN
+  SELECT r.IdRelease, h.Date AS ApprovalDate, h.Login AS ApprovedBy, r.IdSupplierLocation, r.IdCustomerLocation,
+         r.IdOriginLocation, r.IdDestinationLocation, r.IdOrderDetail, o.Tipo AS OrderType,
+         us.NumeroUbicacion AS SupplierNumber, us.Descripcion AS SupplierName, uc.NumeroUbicacion AS CustomerNumber,
+         uc.Descripcion AS CustomerName, uo.NumeroUbicacion AS OriginNumber, uo.Descripcion AS OriginName,
+         ud.NumeroUbicacion AS DestinationNumber, ud.Descripcion AS DestinationName, o.NumeroOrden AS NumeroOrdenCompra,
+         p.NumeroParteCompania AS PartNumber, p.DescParte AS PartDescription, r.Type AS ReleaseType,
+         r.Number AS ReleaseNumber, r.Date AS ReleaseDate, r.Status, h.Date AS StatusDate, COALESCE(h.Login, r.CreatedBy) AS StatusLogin
+  FROM ST_Release r
+  JOIN ST_PartesXOrdenCompra l ON l.IdPartesXOrdenCompra = r.IdOrderDetail
+  JOIN ST_OrdenCompra o ON o.IdOrden = l.IdOrden
+  JOIN Parte p ON p.IdParte = l.IdParte
+  LEFT JOIN ST_ReleaseHistoricalStatus h ON h.IdReleaseHistoricalStatus = (SELECT MAX(x.IdReleaseHistoricalStatus)
+       FROM ST_ReleaseHistoricalStatus x WHERE x.IdRelease = r.IdRelease)
+  LEFT JOIN GT_UBICACIONES us ON us.IdUbicacion = r.IdSupplierLocation
+  LEFT JOIN GT_UBICACIONES uc ON uc.IdUbicacion = r.IdCustomerLocation
+  LEFT JOIN GT_UBICACIONES uo ON uo.IdUbicacion = r.IdOriginLocation
+  LEFT JOIN GT_UBICACIONES ud ON ud.IdUbicacion = r.IdDestinationLocation
+  WHERE r.IdCompany = IdCompany
+    AND (NULLIF(ReleaseType, '') IS NULL OR r.Type = ReleaseType)
+    AND (NULLIF(IdPartModel, '') IS NULL OR l.IdParte = IdPartModel)
+    AND (NULLIF(IdOrder, '') IS NULL OR o.IdOrden = IdOrder)
+    AND (NULLIF(IdSupplierLocation, '') IS NULL OR r.IdSupplierLocation = IdSupplierLocation)
+    AND (NULLIF(IdCustomerLocation, '') IS NULL OR r.IdCustomerLocation = IdCustomerLocation)
+    AND (NULLIF(IdOriginLocation, '') IS NULL OR r.IdOriginLocation = IdOriginLocation)
+    AND (NULLIF(IdDestinationLocation, '') IS NULL OR r.IdDestinationLocation = IdDestinationLocation)
+    AND (NULLIF(InitialDate, '') IS NULL OR r.Date >= CAST(InitialDate AS DATETIME))
+    AND (NULLIF(EndDate, '') IS NULL OR r.Date < CAST(EndDate AS DATETIME) + INTERVAL 1 DAY)
+    AND (NULLIF(Status, '') IS NULL OR r.Status = Status)
+    AND (ShowLast <> 'True' OR NOT EXISTS (SELECT 1 FROM ST_Release n WHERE n.IdPreviousRelease = r.IdRelease))
+  ORDER BY o.NumeroOrden, r.Number;
+END //
+
+-- 22 active items by supplier: the lines of the company's active orders (Type P purchase, S sales) by supplier, part,
+-- order, order date and the dates of their releases' events (delivery), with their quantity, price and cost; an order
+-- has no term date (no column holds one): TermDateIni/TermDateFin filter nothing
+CREATE OR REPLACE PROCEDURE ST_ReporteItemsActivosProveedor(IN IdCompany VARCHAR(20), IN Cultura VARCHAR(10),
+  IN IdProveedor VARCHAR(20), IN IdParte VARCHAR(20), IN IdOrden VARCHAR(20), IN OrderDateIni VARCHAR(20),
+  IN OrderDateFin VARCHAR(20), IN TermDateIni VARCHAR(20), IN TermDateFin VARCHAR(20), IN DeliveryDateIni VARCHAR(20),
+  IN DeliveryDateFin VARCHAR(20), IN Type VARCHAR(1))
+BEGIN
+  SELECT e.NumeroEntidad AS SupplierNumber, e.RazonSocial AS Supplier, o.NumeroOrden AS OrderNumber, o.FechaOrden AS OrderDate,
+         l.Item, p.NumeroParteCompania AS PartNumber, p.DescParte AS Description, l.CantidadUMC AS Quantity,
+         l.PrecioUnitario AS UnitPrice, CAST(l.CantidadUMC * l.PrecioUnitario AS DECIMAL(18,2)) AS Cost
+  FROM ST_OrdenCompra o
+  JOIN ST_PartesXOrdenCompra l ON l.IdOrden = o.IdOrden
+  JOIN Parte p ON p.IdParte = l.IdParte
+  LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = o.IdProveedor
+  WHERE o.IdCompania = IdCompany AND o.Activo = 1 AND p.Activo = 1
+    AND (NULLIF(Type, '') IS NULL OR o.Tipo = Type)
+    AND (NULLIF(IdProveedor, '') IS NULL OR o.IdProveedor = IdProveedor)
+    AND (NULLIF(IdParte, '') IS NULL OR l.IdParte = IdParte)
+    AND (NULLIF(IdOrden, '') IS NULL OR o.IdOrden = IdOrden)
+    AND (NULLIF(OrderDateIni, '') IS NULL OR o.FechaOrden >= CAST(OrderDateIni AS DATETIME))
+    AND (NULLIF(OrderDateFin, '') IS NULL OR o.FechaOrden < CAST(OrderDateFin AS DATETIME) + INTERVAL 1 DAY)
+    AND (NULLIF(DeliveryDateIni, '') IS NULL AND NULLIF(DeliveryDateFin, '') IS NULL OR EXISTS (SELECT 1 FROM ST_Release r
+         JOIN ST_ReleaseDetail d ON d.IdRelease = r.IdRelease WHERE r.IdOrderDetail = l.IdPartesXOrdenCompra
+         AND (NULLIF(DeliveryDateIni, '') IS NULL OR d.Date >= CAST(DeliveryDateIni AS DATETIME))
+         AND (NULLIF(DeliveryDateFin, '') IS NULL OR d.Date < CAST(DeliveryDateFin AS DATETIME) + INTERVAL 1 DAY)))
+  ORDER BY e.RazonSocial, o.NumeroOrden, l.Item;
+END //
+
+-- 35 daily back order: the release events due before today not fully received, by the destination location's number
+-- (the warehouse) and the planner of the supplier's part (ST_PartXPlanner), with the quantity still owed
+CREATE OR REPLACE PROCEDURE ST_ReporteBackOrderDiario(IN IdCompany VARCHAR(20), IN Cultura VARCHAR(10),
+  IN NumeroAlmacen VARCHAR(50), IN Planner VARCHAR(50))
+BEGIN
+  SELECT ud.NumeroUbicacion AS Warehouse, o.NumeroOrden AS OrderNumber, r.Number AS ReleaseNumber,
+         p.NumeroParteCompania AS PartNumber, p.DescParte AS Description, e.RazonSocial AS Supplier, d.Date AS DueDate,
+         d.Quantity, d.ReceivedQuantity, d.Quantity - d.ReceivedQuantity AS BackOrder,
+         (SELECT x.Login FROM GT_PartesProveedor pp JOIN ST_PartXPlanner x ON x.IdParteProveedor = pp.IdParteProveedor
+          WHERE pp.IdParte = l.IdParte AND pp.IdEntidad = o.IdProveedor LIMIT 1) AS Planner
+  FROM ST_Release r
+  JOIN ST_ReleaseDetail d ON d.IdRelease = r.IdRelease AND d.IdReleaseDetailP = -1
+  JOIN ST_PartesXOrdenCompra l ON l.IdPartesXOrdenCompra = r.IdOrderDetail
+  JOIN ST_OrdenCompra o ON o.IdOrden = l.IdOrden
+  JOIN Parte p ON p.IdParte = l.IdParte
+  LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = o.IdProveedor
+  LEFT JOIN GT_UBICACIONES ud ON ud.IdUbicacion = r.IdDestinationLocation
+  WHERE r.IdCompany = IdCompany AND d.Date < CURDATE() AND d.ReceivedQuantity < d.Quantity
+    AND (NULLIF(NumeroAlmacen, '') IS NULL OR ud.NumeroUbicacion = NumeroAlmacen)
+    AND (NULLIF(Planner, '') IS NULL OR EXISTS (SELECT 1 FROM GT_PartesProveedor pp JOIN ST_PartXPlanner x
+         ON x.IdParteProveedor = pp.IdParteProveedor WHERE pp.IdParte = l.IdParte AND pp.IdEntidad = o.IdProveedor AND x.Login = Planner))
+  ORDER BY ud.NumeroUbicacion, d.Date, r.Number;
+END //
+
+-- 50 part number transit log: the part's release events confirmed and not all received (in transit), by part
+CREATE OR REPLACE PROCEDURE ST_ReporteBitacoraTransito(IN IdCompany VARCHAR(20), IN Cultura VARCHAR(10), IN IdPart VARCHAR(20))
+BEGIN
+  SELECT p.NumeroParteCompania AS PartNumber, p.DescParte AS Description, o.NumeroOrden AS OrderNumber,
+         r.Number AS ReleaseNumber, d.Date, d.ConfirmedQuantity, d.ReceivedQuantity,
+         d.ConfirmedQuantity - d.ReceivedQuantity AS InTransit, uo.NumeroUbicacion AS Origin, ud.NumeroUbicacion AS Destination
+  FROM ST_Release r
+  JOIN ST_ReleaseDetail d ON d.IdRelease = r.IdRelease AND d.IdReleaseDetailP = -1
+  JOIN ST_PartesXOrdenCompra l ON l.IdPartesXOrdenCompra = r.IdOrderDetail
+  JOIN ST_OrdenCompra o ON o.IdOrden = l.IdOrden
+  JOIN Parte p ON p.IdParte = l.IdParte
+  LEFT JOIN GT_UBICACIONES uo ON uo.IdUbicacion = r.IdOriginLocation
+  LEFT JOIN GT_UBICACIONES ud ON ud.IdUbicacion = r.IdDestinationLocation
+  WHERE r.IdCompany = IdCompany AND d.ConfirmedQuantity > d.ReceivedQuantity
+    AND (NULLIF(IdPart, '') IS NULL OR l.IdParte = IdPart)
+  ORDER BY p.NumeroParteCompania, d.Date;
+END //
+DELIMITER ;
