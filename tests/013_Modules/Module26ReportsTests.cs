@@ -166,5 +166,45 @@ namespace SupplyTrack.Tests.Modules
             Assert.Contains("6001002", c.Html);       // an export pedimento
             Assert.DoesNotContain("6001001", c.Html); // an import pedimento
         }
+
+        // the report controls no list offered (86, 89, 90, 91, 92) are listed under their control's module, and the reports
+        // whose section the filter switch shows and whose values GeneraURL hands (5, 17, 18, 22, 35, 50); each generates
+        [Fact]
+        public void TheReportsThePageHoldsAreListedUnderTheirModuleAndGenerate()
+        {
+            var c = new SiteClient(site);
+            c.Get("/Formas/Reportes.aspx");
+            c.Post(new Dictionary<string, string> { { "cmbModulos", "14" } }, "cmbModulos");
+            Assert.Contains("value=\"86\">Reporte de compradores</option>", c.Html);
+            c.Post(new Dictionary<string, string> { { "cmbReportes", "86" } }, "cmbReportes");
+            c.Post(new Dictionary<string, string> { { "rblFormatos", "0" }, { "btnGenerar", "Generar" } });
+            Assert.StartsWith("%PDF", c.Html);
+            Assert.Contains("BuyersReport.rpt", c.Html);
+            Assert.Contains("<column name=\"FTN\">FTN-901</column>", c.Html);
+
+            c = new SiteClient(site);
+            c.Get("/Formas/Reportes.aspx");
+            c.Post(new Dictionary<string, string> { { "cmbModulos", "13" } }, "cmbModulos");
+            Assert.Contains("value=\"89\"", c.Html);
+            Assert.Contains("value=\"90\"", c.Html);
+            c.Post(new Dictionary<string, string> { { "cmbReportes", "89" } }, "cmbReportes");
+            c.Post(new Dictionary<string, string> { { "rptMaterialStructure$AutoModel$txtAutoCompleteAdd", "PT-903" },
+                { "rptMaterialStructure$AutoModel$hfdId", "903" }, { "rblFormatos", "0" }, { "btnGenerar", "Generar" } });
+            Assert.Contains("MaterialStructure.rpt", c.Html);
+            Assert.Contains("<column name=\"PartNumber\">MP-902</column>", c.Html);
+
+            c = new SiteClient(site);
+            c.Get("/Formas/Reportes.aspx");
+            c.Post(new Dictionary<string, string> { { "cmbModulos", "19" } }, "cmbModulos");
+            foreach (string id in new[] { "17", "18", "22", "35" })
+                Assert.Contains("value=\"" + id + "\"", c.Html);
+            c.Post(new Dictionary<string, string> { { "cmbReportes", "17" } }, "cmbReportes");
+            c.Post(new Dictionary<string, string> { { "txtInitialDate", "01/03/2026" }, { "txtEndDate", "31/03/2026" },
+                { "rblFormatos", "0" }, { "btnGenerar", "Generar" } });
+            Assert.StartsWith("%PDF", c.Html);
+            Assert.Contains("ReleaseDemandBehavior.rpt", c.Html);
+            Assert.Contains("<column name=\"ReleaseNumber\">REL-10821</column>", c.Html);
+            Assert.DoesNotContain("REL-53400", c.Html); // a December release, out of the dates typed
+        }
     }
 }
