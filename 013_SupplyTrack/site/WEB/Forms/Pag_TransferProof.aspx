@@ -56,7 +56,7 @@
             </asp:TemplateField>
             <asp:TemplateField>
                 <ItemTemplate><%# Eval("QuantityText") %></ItemTemplate>
-                <FooterTemplate>Txtquantity <asp:TextBox ID="txtquantity" runat="server" /></FooterTemplate>
+                <FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Quantity %>" /> <asp:TextBox ID="txtquantity" runat="server" /></FooterTemplate>
             </asp:TemplateField>
             <asp:CommandField ShowDeleteButton="true" />
         </Columns>

@@ -70,7 +70,7 @@
     <asp:Label ID="Label1" runat="server" />
     Box comentarios <asp:TextBox ID="txtBoxComentarios" runat="server" />
     <asp:Label ID="lbltotalbulks" runat="server" />
-    Txttotalbulks <asp:TextBox ID="Txttotalbulks" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TotalBulks %>" /> <asp:TextBox ID="Txttotalbulks" runat="server" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidatorBulks" runat="server" ValidationGroup="Shipment" ControlToValidate="Txttotalbulks" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblPedimentos" runat="server" />
     Ac pedimento <asp:TextBox ID="acPedimento" runat="server" />
