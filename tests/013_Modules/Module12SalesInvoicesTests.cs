@@ -249,5 +249,15 @@ namespace SupplyTrack.Tests.Modules
             c.Get("/WEB/Forms/Pag_AddSaleInvoice.aspx?IdInvoice=1202");
             Assert.Matches("ISR[\\s\\S]*41\\.25[\\s\\S]*IVA[\\s\\S]*18\\.6", c.Html);
         }
+
+        // a catalogue finder given no culture reads the user's: the payment terms read English for an English user
+        [Fact]
+        public void TheSaleInvoiceSearchListsThePaymentTermsInTheUsersLanguage()
+        {
+            var c = new SiteClient(site, culture: "en-US");
+            c.Get("/WEB/Forms/Pag_SearchSaleInvoice.aspx");
+            Assert.Contains(">Cash payment</option>", c.Html);
+            Assert.DoesNotContain("Pago de contado", c.Html);
+        }
     }
 }
