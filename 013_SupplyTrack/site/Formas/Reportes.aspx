@@ -87,7 +87,7 @@
     Critico exception <asp:DropDownList ID="ddlCriticoException" runat="server" />
     Band rejected parts <asp:DropDownList ID="ddlBandRejectedParts" runat="server"><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" Selected="True" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /></asp:DropDownList>
     Release type <asp:DropDownList ID="ddlReleaseType" runat="server"><asp:ListItem Value="" Text="<%$ Resources:SupplyTrack, All %>" Selected="True" /><asp:ListItem Value="P" Text="<%$ Resources:SupplyTrack, Part %>" /><asp:ListItem Value="S" Text="<%$ Resources:SupplyTrack, Model %>" /></asp:DropDownList>
-    Release status <asp:DropDownList ID="ddlReleaseStatus" runat="server" />
+    Release status <asp:DropDownList ID="ddlReleaseStatus" runat="server"><asp:ListItem Value="" Text="<%$ Resources:SupplyTrack, All %>" Selected="True" /><asp:ListItem Value="N" Text="<%$ Resources:SupplyTrack, New %>" /><asp:ListItem Value="A" Text="<%$ Resources:SupplyTrack, Authorized %>" /><asp:ListItem Value="C" Text="<%$ Resources:SupplyTrack, Confirmed %>" /><asp:ListItem Value="R" Text="<%$ Resources:SupplyTrack, Received %>" /></asp:DropDownList>
     Status <asp:DropDownList ID="dropDownStatus" runat="server" />
     Spot buy order <asp:DropDownList ID="ddlSpotBuyOrder" runat="server" />
     Spot buy <asp:DropDownList ID="ddlSpotBuy" runat="server" />
@@ -96,7 +96,7 @@
     Order type difference <asp:DropDownList ID="ddlOrderTypeDifference" runat="server" />
     Order type <asp:DropDownList ID="ddlOrderType" runat="server" />
     Order active <asp:DropDownList ID="ddlOrderActive" runat="server" />
-    Items active supplier order type <asp:DropDownList ID="ddlItemsActiveSupplierOrderType" runat="server" />
+    Items active supplier order type <asp:DropDownList ID="ddlItemsActiveSupplierOrderType" runat="server"><asp:ListItem Value="" Text="<%$ Resources:SupplyTrack, All %>" Selected="True" /><asp:ListItem Value="P" Text="<%$ Resources:SupplyTrack, Purchase %>" /><asp:ListItem Value="S" Text="<%$ Resources:SupplyTrack, Sale %>" /></asp:DropDownList>
     Document type <asp:DropDownList ID="ddlDocumentType" runat="server" />
     Ped operation type <asp:DropDownList ID="ddlPedOperationType" runat="server" />
     <asp:Label ID="lblMensajes" runat="server" />
