@@ -451,7 +451,7 @@ BEGIN
   ORDER BY o.NumeroOrden, r.Number;
 END //
 
--- 22 active items by supplier: the lines of the company's active orders (Type P purchase, S sales) by supplier, part,
+-- 22 active items by supplier: the lines of the company's active orders (Type P purchase, S service, V sales) by supplier, part,
 -- order, order date and the dates of their releases' events (delivery), with their quantity, price and cost; an order
 -- has no term date (no column holds one): TermDateIni/TermDateFin filter nothing
 CREATE OR REPLACE PROCEDURE ST_ReporteItemsActivosProveedor(IN IdCompany VARCHAR(20), IN Cultura VARCHAR(10),

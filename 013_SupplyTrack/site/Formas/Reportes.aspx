@@ -96,7 +96,7 @@
     Order type difference <asp:DropDownList ID="ddlOrderTypeDifference" runat="server" />
     Order type <asp:DropDownList ID="ddlOrderType" runat="server" />
     Order active <asp:DropDownList ID="ddlOrderActive" runat="server" />
-    Items active supplier order type <asp:DropDownList ID="ddlItemsActiveSupplierOrderType" runat="server"><asp:ListItem Value="" Text="<%$ Resources:SupplyTrack, All %>" Selected="True" /><asp:ListItem Value="P" Text="<%$ Resources:SupplyTrack, Purchase %>" /><asp:ListItem Value="S" Text="<%$ Resources:SupplyTrack, Sale %>" /></asp:DropDownList>
+    Items active supplier order type <asp:DropDownList ID="ddlItemsActiveSupplierOrderType" runat="server"><asp:ListItem Value="" Text="<%$ Resources:SupplyTrack, All %>" Selected="True" /><asp:ListItem Value="P" Text="<%$ Resources:SupplyTrack, PurchaseOrder %>" /><asp:ListItem Value="S" Text="<%$ Resources:SupplyTrack, Service %>" /><asp:ListItem Value="V" Text="<%$ Resources:SupplyTrack, SaleOrder %>" /></asp:DropDownList>
     Document type <asp:DropDownList ID="ddlDocumentType" runat="server" />
     Ped operation type <asp:DropDownList ID="ddlPedOperationType" runat="server" />
     <asp:Label ID="lblMensajes" runat="server" />
