@@ -377,7 +377,7 @@ BEGIN
   ORDER BY c.Referencia;
 END //
 
--- 17 release demand behavior: the events of the releases (type P purchase, S sales) by part, order, the four locations
+-- 17 release demand behavior: the events of the releases (type P part, S model) by part, order, the four locations
 -- and the events' dates, each with its quantity, confirmed and received quantities
 CREATE OR REPLACE PROCEDURE ST_ReporteComportamientoDemanda(IN ReleaseType VARCHAR(1), IN PartModelNumber VARCHAR(50),
   IN OrderNumber VARCHAR(50), IN IdPartModel VARCHAR(20), IN IdOrder VARCHAR(20), IN IdSupplierLocation VARCHAR(20),
