@@ -119,3 +119,11 @@ ON DUPLICATE KEY UPDATE Active = 1;
 INSERT INTO WebServiceExternal (Name, URL) VALUES
   ('WSTransferGaldaRioFile', 'http://127.0.0.1:__NAD_PORT__/NADGlobal/Service.asmx')
 ON DUPLICATE KEY UPDATE URL = VALUES(URL);
+
+-- The outside service a closed cross-dock release's order (Pag_AddCargoRelease's send to external: CargoReleaseBLL.SendToExternal)
+-- and a transferred purchase or sales order's licence request (OrdenCompraBLL / OrdenVentaBLL.GetLicenses, made of the order by
+-- the template XsltDataPath) are sent to: Web.config's LicenseWebService names this row; its stand-in is stubs/CustomsBrokerSystem's
+-- path /Licenses (__SIS_PORT__), which keeps each request
+INSERT INTO WebServiceExternal (Name, URL, XsltDataPath) VALUES
+  ('LicenseWebService', 'http://127.0.0.1:__SIS_PORT__/Licenses', '~/Recursos/Plantillas/LicenseRequest.xslt')
+ON DUPLICATE KEY UPDATE URL = VALUES(URL), XsltDataPath = VALUES(XsltDataPath);

@@ -27,8 +27,8 @@ namespace SupplyTrack.Objects
         public int IdUMC { get; set; } = -1;
         public int IdUMP { get; set; } = -1;
         public int Item { get; set; }
-        public IList<SupplyTrack.Objects.MaxMinEvent> LstMaxMinEvent { get; set; }
-        public IList<SupplyTrack.Objects.ReleaseDetail> LstReleaseDetail { get; set; }
+        [System.Xml.Serialization.XmlIgnore] public IList<SupplyTrack.Objects.MaxMinEvent> LstMaxMinEvent { get; set; }
+        [System.Xml.Serialization.XmlIgnore] public IList<SupplyTrack.Objects.ReleaseDetail> LstReleaseDetail { get; set; }
         public bool MaxMinEvent { get; set; }
         public DateTime? ModificationDate { get; set; }
         public string NewCUM { get; set; }

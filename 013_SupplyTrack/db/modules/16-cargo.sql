@@ -53,6 +53,10 @@ ALTER TABLE CargoRelease
   ADD COLUMN IF NOT EXISTS Remarks VARCHAR(1000) NULL,
   ADD COLUMN IF NOT EXISTS DocumentStatus CHAR(1) NOT NULL DEFAULT 'O',
   ADD COLUMN IF NOT EXISTS ReShipped TINYINT(1) NOT NULL DEFAULT 0;
+-- a closed release sent to the outside service of Web.config's LicenseWebService (Pag_AddCargoRelease's send to external), and when
+ALTER TABLE CargoRelease
+  ADD COLUMN IF NOT EXISTS SentToExternal TINYINT(1) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS SentToExternalDate DATETIME NULL;
 UPDATE CargoRelease SET Login = 'admin', PRONumber = CONCAT('PRO-', IdCargoRelease), TipoOperacion = '1' WHERE IdCargoRelease IN (9001, 9002) AND Login IS NULL;
 -- The locations a cargo release goes to (RelCargoReleaseDestinationDAL)
 CREATE TABLE IF NOT EXISTS RelCargoReleaseDestination (

@@ -185,7 +185,7 @@
     <asp:Button ID="btnCloseCargoRelease" Text="Close cargo release" runat="server" OnClick="btnCloseCargoRelease_Click" />
     <asp:Button ID="btnNotification" Text="Notification" runat="server" OnClick="btnNotification_Click" />
     <asp:Button ID="btnAuthorize" Text="Authorize" runat="server" OnClick="btnAuthorize_Click" />
-    <asp:Button ID="btnSendToExternal" runat="server" OnClick="btnSendToExternal_Click" />
+    <asp:Button ID="btnSendToExternal" runat="server" Visible="false" OnClick="btnSendToExternal_Click" />
     <asp:Label ID="lblExceptions" runat="server" />
     <asp:Button ID="btnCrossDocking" Text="Cross docking" runat="server" CausesValidation="false" OnClick="btnCrossDocking_Click" />
     <asp:Button ID="btnApplyDetails" Text="Apply details" runat="server" OnClick="btnApplyDetails_Click" />
