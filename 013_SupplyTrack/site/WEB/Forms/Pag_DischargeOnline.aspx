@@ -8,11 +8,11 @@
     <h1 id="lblTitle" runat="server"></h1>
     <table>
         <tr><td><asp:Label ID="lblCustomer" Text="Customer req" runat="server" /></td><td><uc:SupplyTrackAutocompleteAdd ID="acCustomerReq" runat="server" WebServiceType="Customer" /></td></tr>
-        <tr><td><asp:Label ID="lblFinalDestination" runat="server" /></td><td>
-            <asp:RadioButton ID="rdbFinalDestinationAll" runat="server" GroupName="FinalDestination" Checked="true" Text="*" />
-            <asp:RadioButton ID="rdbFinalDestinationNational" runat="server" GroupName="FinalDestination" Text="N" />
-            <asp:RadioButton ID="rdbFinalDestinationForeign" runat="server" GroupName="FinalDestination" Text="F" />
-            <asp:RadioButton ID="rdbFinalDestinationNone" runat="server" GroupName="FinalDestination" Text="-" /></td></tr>
+        <tr><td><asp:Label ID="lblFinalDestination" runat="server" Text="<%$ Resources:SupplyTrack, FinalDestination %>" /></td><td>
+            <asp:RadioButton ID="rdbFinalDestinationAll" runat="server" GroupName="FinalDestination" Checked="true" Text="<%$ Resources:SupplyTrack, All %>" />
+            <asp:RadioButton ID="rdbFinalDestinationNational" runat="server" GroupName="FinalDestination" Text="<%$ Resources:SupplyTrack, National %>" />
+            <asp:RadioButton ID="rdbFinalDestinationForeign" runat="server" GroupName="FinalDestination" Text="<%$ Resources:SupplyTrack, Foreign %>" />
+            <asp:RadioButton ID="rdbFinalDestinationNone" runat="server" GroupName="FinalDestination" Text="<%$ Resources:SupplyTrack, NotDefined %>" /></td></tr>
         <tr><td>Only pending invoices</td><td><asp:CheckBox ID="chkOnlyPendingInvoices" runat="server" /></td></tr>
     </table>
     <asp:Button ID="btnSearch" runat="server" Text="?" OnClick="btnSearch_Click" CausesValidation="false" />
@@ -26,7 +26,7 @@
             <asp:BoundField DataField="CurrentQuantity" />
             <asp:TemplateField><ItemTemplate>
                 <asp:RadioButtonList ID="rblDestinyType" runat="server" RepeatDirection="Horizontal">
-                    <asp:ListItem Value="N" Text="N" /><asp:ListItem Value="F" Text="F" />
+                    <asp:ListItem Value="N" Text="<%$ Resources:SupplyTrack, National %>" /><asp:ListItem Value="F" Text="<%$ Resources:SupplyTrack, Foreign %>" />
                 </asp:RadioButtonList>
                 <asp:RequiredFieldValidator ID="rfvDestinyType" runat="server" ControlToValidate="rblDestinyType" Enabled="false" Text="*" />
             </ItemTemplate></asp:TemplateField>

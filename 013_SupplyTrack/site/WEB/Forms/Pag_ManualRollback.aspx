@@ -30,13 +30,13 @@
         <tr><td><asp:Label ID="lblFolio" Text="Folio" runat="server" /></td><td><uc:SupplyTrackAutocompleteAdd ID="txtFolio" runat="server" WebServiceType="DestructionFolio" /></td></tr>
     </table>
     <table id="tableSystemFilters" runat="server" visible="false">
-        <tr><td>Rollback type <asp:RadioButtonList ID="rbRollbackType" runat="server" RepeatDirection="Horizontal">
-                <asp:ListItem Value="T" Text="T" Selected="True" /><asp:ListItem Value="R" Text="R" /></asp:RadioButtonList></td>
-            <td>Start date <uc:DateTimePicker ID="dpStartDate" runat="server" /></td></tr>
-        <tr><td>Export form <asp:RadioButtonList ID="rdblExportForm" runat="server" RepeatDirection="Horizontal">
-                <asp:ListItem Value="A" Text="A" Selected="True" /><asp:ListItem Value="W" Text="W" /><asp:ListItem Value="N" Text="N" /></asp:RadioButtonList></td>
-            <td>Transfer proof <asp:RadioButtonList ID="rdblTransferProof" runat="server" RepeatDirection="Horizontal">
-                <asp:ListItem Value="A" Text="A" Selected="True" /><asp:ListItem Value="W" Text="W" /><asp:ListItem Value="N" Text="N" /></asp:RadioButtonList></td></tr>
+        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, RollbackType %>" /> <asp:RadioButtonList ID="rbRollbackType" runat="server" RepeatDirection="Horizontal">
+                <asp:ListItem Value="T" Text="<%$ Resources:SupplyTrack, Total %>" Selected="True" /><asp:ListItem Value="R" Text="<%$ Resources:SupplyTrack, RFC %>" /></asp:RadioButtonList></td>
+            <td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, StartDate %>" /> <uc:DateTimePicker ID="dpStartDate" runat="server" /></td></tr>
+        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExportForm %>" /> <asp:RadioButtonList ID="rdblExportForm" runat="server" RepeatDirection="Horizontal">
+                <asp:ListItem Value="A" Text="<%$ Resources:SupplyTrack, All %>" Selected="True" /><asp:ListItem Value="W" Text="<%$ Resources:SupplyTrack, With %>" /><asp:ListItem Value="N" Text="<%$ Resources:SupplyTrack, Without %>" /></asp:RadioButtonList></td>
+            <td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TransferProof %>" /> <asp:RadioButtonList ID="rdblTransferProof" runat="server" RepeatDirection="Horizontal">
+                <asp:ListItem Value="A" Text="<%$ Resources:SupplyTrack, All %>" Selected="True" /><asp:ListItem Value="W" Text="<%$ Resources:SupplyTrack, With %>" /><asp:ListItem Value="N" Text="<%$ Resources:SupplyTrack, Without %>" /></asp:RadioButtonList></td></tr>
     </table>
     <asp:Label ID="lblError" runat="server" />
     <asp:Label ID="lblInvoiceReverted" runat="server" />

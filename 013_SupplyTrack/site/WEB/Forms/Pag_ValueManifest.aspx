@@ -126,7 +126,7 @@
             <asp:TemplateField><ItemTemplate><%# Eval("Importe") %></ItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Amount %>" /> <asp:TextBox ID="txtdlgIncrementablesTotal" runat="server" /></FooterTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("TipoMoneda") %></ItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CurrencyType %>" /> <asp:DropDownList ID="ddldlgIncrementablesTipoMoneda" runat="server" /></FooterTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("TipoCambio") %></ItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExchangeType %>" /> <asp:TextBox ID="txtdlgIncrementablesTipoCambio" runat="server" /></FooterTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><%# Eval("aCargoImportador") %></ItemTemplate><FooterTemplate>A cargo importador <asp:DropDownList ID="ddldlgIncrementablesaCargoImp" runat="server" /></FooterTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# GetGlobalResourceObject("SupplyTrack", true.Equals(Eval("aCargoImportador")) ? "Yes" : "No") %></ItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ChargedToImporter %>" /> <asp:DropDownList ID="ddldlgIncrementablesaCargoImp" runat="server" /></FooterTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbDelete" Text="Delete" runat="server" CommandName="Delete" CausesValidation="false" /></ItemTemplate><FooterTemplate><asp:Button ID="btnAddIncrementables" Text="Add incrementables" runat="server" CommandName="AddIncrementables" CausesValidation="false" /></FooterTemplate></asp:TemplateField>
           </Columns>
         </asp:GridView>
@@ -163,7 +163,7 @@
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgReview" runat="server" />
     <asp:Label ID="lbldlgReview" runat="server" />
-    <asp:Button ID="dlgRevbtnCancel" Text="Dlg revbtn cancel" runat="server" />
+    <asp:Button ID="dlgRevbtnCancel" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" />
     <asp:UpdatePanel ID="UpdatePanelTotals" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblPrecioPagadoTotal" runat="server" />
     <div id="spMoneda" runat="server"></div>

@@ -107,9 +107,9 @@
     <asp:Label ID="lblDireccionImportador" runat="server" />
     Direccion importador <asp:TextBox ID="txtDireccionImportador" runat="server" />
     <asp:Label ID="lblNumExtImp" runat="server" />
-    Num ext imp <asp:TextBox ID="txtNumExtImp" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NumExt %>" /> <asp:TextBox ID="txtNumExtImp" runat="server" />
     <asp:Label ID="lblNumIntExp" runat="server" />
-    Num int imp <asp:TextBox ID="txtNumIntImp" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NumInt %>" /> <asp:TextBox ID="txtNumIntImp" runat="server" />
     <asp:Label ID="lblColoniaImportador" runat="server" />
     Colonia importador <asp:TextBox ID="txtColoniaImportador" runat="server" />
     <table><tr id="c6" runat="server"><td></td></tr></table>
