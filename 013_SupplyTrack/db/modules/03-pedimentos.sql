@@ -105,7 +105,8 @@ DELIMITER //
 -- clsPrepedimento.ConsultarPrepedimentos (both overloads): the company's pedimentos by reference, number, operation,
 -- entities, clave, regime, customs office, patent, payment dates and status, with (saaim3 1) or without their SAAI M3
 -- items, with (relatedToInvoiceDetails 1) or without items related to invoice lines, and by tracking number (a guide of
--- (first, second or third) of the transport documents that carry its invoices, or the traffic of its invoices), with the columns of the result grid
+-- (first, second or third) of the transport documents that carry its invoices, the traffic of its invoices, or its own
+-- guides, its Tracking number dialog's), with the columns of the result grid
 CREATE OR REPLACE PROCEDURE GT_ConsultarPrepedimentos(IN idEntidadOperacion INT, IN idEntidadDespacho INT,
   IN tipoOperacion VARCHAR(5), IN referencia VARCHAR(50), IN idClavePedimento INT, IN fechaPagoInicial VARCHAR(8),
   IN fechaPagoFinal VARCHAR(8), IN culture VARCHAR(10), IN Activo TINYINT, IN Prepedimento TINYINT, IN estatus VARCHAR(1),
@@ -151,7 +152,8 @@ BEGIN
          WHERE fx.IdPrepedimento = p.IdPrepedimento AND CONCAT_WS(' ', t.Guia1, t.Guia2, t.Guia3) LIKE CONCAT('%', trackingNumber, '%'))
       OR EXISTS (SELECT 1 FROM FacturaXPedimento fx JOIN ST_InvoiceXShipmentTrafico sx ON sx.IdInvoice = fx.IdFactura
          JOIN ST_ShipmentTrafico st ON st.IdShipmentTrafico = sx.IdShipmentTrafico
-         WHERE fx.IdPrepedimento = p.IdPrepedimento AND st.TrackingNumber LIKE CONCAT('%', trackingNumber, '%')))
+         WHERE fx.IdPrepedimento = p.IdPrepedimento AND st.TrackingNumber LIKE CONCAT('%', trackingNumber, '%'))
+      OR EXISTS (SELECT 1 FROM GT_GuiasXPedimento g WHERE g.IdPrepedimento = p.IdPrepedimento AND g.Guia LIKE CONCAT('%', trackingNumber, '%')))
   ORDER BY p.FechaPago DESC, p.IdPrepedimento DESC;
 END //
 
