@@ -558,5 +558,26 @@ namespace SupplyTrack.Tests.Modules
             c.Post(new Dictionary<string, string> { { "txtTrackingNumber", "GUIA-NO-EXISTE-77" }, { "cheActivo", "on" }, { "btnBuscar", "Buscar" } });
             Assert.DoesNotContain("Prepedimento.aspx?IdPrepedimento=", c.Html);
         }
+
+        // Issue #174 item 1: a master guide typed in a pedimento's
+        // Tracking number dialog (GT_GuiasXPedimento) finds that pedimento in the search by tracking number
+        [Fact]
+        public void SearchByTrackingNumberFindsTheGuideTypedInThePedimentosDialog()
+        {
+            Scalar("DELETE FROM GT_GuiasXPedimento WHERE IdPrepedimento = 54502");
+            string guia = "MAWB-T174-" + System.DateTime.Now.Ticks.ToString().Substring(12);
+            var c = new SiteClient(site);
+            c.Get("/Formas/Prepedimento.aspx?IdPrepedimento=54502&IdTipoOperacion=1");
+            c.Post(new Dictionary<string, string> { { "btnTrackingNumber", "x" } });
+            string type = System.Text.RegularExpressions.Regex.Match(c.Html, "name=\"([^\"]*\\$ddlTrackingTypeDlg)\"").Groups[1].Value;
+            string number = System.Text.RegularExpressions.Regex.Match(c.Html, "name=\"([^\"]*\\$grdtxtTrackingNumber)\"").Groups[1].Value;
+            string add = System.Text.RegularExpressions.Regex.Match(c.Html, "name=\"([^\"]*\\$btnAddTrackingNumber)\"").Groups[1].Value;
+            c.Post(new Dictionary<string, string> { { type, "M" }, { number, guia }, { add, "x" } });
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM GT_GuiasXPedimento WHERE IdPrepedimento = 54502 AND Guia = '" + guia + "'")));
+            c.Get("/Formas/ConsultarPrepedimentos.aspx");
+            c.Post(new Dictionary<string, string> { { "txtTrackingNumber", guia.ToLower() }, { "cheActivo", "on" }, { "btnBuscar", "Buscar" } });
+            Assert.Contains("Registros encontrados: 1", c.Html);
+            Assert.Contains("Prepedimento.aspx?IdPrepedimento=54502&amp;", c.Html);
+        }
     }
 }

@@ -198,5 +198,29 @@ namespace SupplyTrack.Tests.Modules
             Assert.Contains(">MEXICAN PESO<", e.Html);
             Assert.Contains(">US DOLLAR<", e.Html);
         }
+
+        // Issue #175 item 3 (module 16): a closed cargo release's "Enviar a externo" sends its cross-dock order to the outside
+        // service Web.config's LicenseWebService names (its WebServiceExternal row; here pointed at the test host's portal
+        // listener, which keeps what it is sent) and marks the release sent; the button then offers to send it again.
+        [Fact]
+        public void AClosedCargoReleaseIsSentToTheExternalServiceAndMarkedSent()
+        {
+            Scalar("INSERT INTO WebServiceExternal (Name, URL) VALUES ('LicenseWebService', 'http://127.0.0.1:" + site.InboxPort + "/Licenses') "
+                + "ON DUPLICATE KEY UPDATE URL = VALUES(URL)");
+            Scalar("INSERT IGNORE INTO CargoRelease (IdCargoRelease, IdCompany, Number, Date, IdLocation, Login, TipoOperacion, DocumentStatus) "
+                + "VALUES (17503, 1, 'CR-17503', '2026-12-11', 9001, 'admin', '1', 'F')");
+            Scalar("INSERT IGNORE INTO RelCargoReleaseDestination (IdCargoRelease, IdDestinationLocation) VALUES (17503, 9003)");
+            Scalar("INSERT IGNORE INTO CargoReleaseDetail (IdCargoReleaseDetail, IdCargoRelease, Item, IdPart, IdSupplier, IdDestinationLocation, "
+                + "Description, RequiredQuantity, ShippedQuantity, Status) VALUES (17503, 17503, 1, 52772, 9001, 9003, 'Lamina rolada', 10, 10, 'P')");
+            Scalar("UPDATE CargoRelease SET SentToExternal = 0, SentToExternalDate = NULL WHERE IdCargoRelease = 17503");
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_AddCargoRelease.aspx?IdCargoRelease=17503");
+            Assert.Contains("value=\"Enviar a externo\"", c.Html);
+            c.Post(new Dictionary<string, string> { { "btnSendToExternal", "Enviar a externo" } });
+            Assert.Contains("value=\"Re enviar a externo\"", c.Html);
+            Assert.True(Convert.ToBoolean(Scalar("SELECT SentToExternal FROM CargoRelease WHERE IdCargoRelease = 17503")));
+            Assert.NotNull(Scalar("SELECT SentToExternalDate FROM CargoRelease WHERE IdCargoRelease = 17503"));
+            Assert.Contains(site.InboxRequests, r => r.Contains("<orderNumber>CR-17503</orderNumber>"));
+        }
     }
 }
