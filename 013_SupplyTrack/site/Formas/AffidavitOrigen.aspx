@@ -91,7 +91,7 @@
     <asp:DataGrid ID="grdDetalleAffidavit" runat="server" AutoGenerateColumns="false" ShowFooter="true">
         <Columns>
             <asp:BoundColumn DataField="IdAffidavitOriginDetail" />
-            <asp:TemplateColumn><ItemTemplate><%# Eval("CompanyPartNumber") %></ItemTemplate><FooterTemplate>Num parte <asp:TextBox ID="txtNumParte" runat="server" /> <input type="button" value="Buscar" onclick="__doPostBack('ShowPartsXPart', 'Part')" /></FooterTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><%# Eval("CompanyPartNumber") %></ItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PartNumber %>" /> <asp:TextBox ID="txtNumParte" runat="server" /> <input type="button" value="Buscar" onclick="__doPostBack('ShowPartsXPart', 'Part')" /></FooterTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><%# Eval("SupplierPartNumber") %></ItemTemplate><FooterTemplate>Factura <asp:TextBox ID="txtFactura" runat="server" /> <input type="button" value="Buscar" onclick="__doPostBack('ShowPartsXPart', 'Invoice')" /></FooterTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="PartDescription" />
             <asp:BoundColumn DataField="PartDescriptionEng" />
@@ -127,7 +127,7 @@
     <asp:CompareValidator ID="compFechaFirma" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtFechaFirma" Operator="DataTypeCheck" Type="Date" />
     <input type="button" id="btnFechaIni" value="Fecha ini" runat="server" />
     <input type="button" id="btnFechaFin" value="Fecha fin" runat="server" />
-    <input type="button" id="btnfechafirma" value="Btnfechafirma" runat="server" />
+    <input type="button" id="btnfechafirma" value="<%$ Resources:SupplyTrack, SignatureDate %>" runat="server" />
     <img id="imgFechaInicial" runat="server" alt="" />
     <img id="imgFechaFinal" runat="server" alt="" />
     <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>

@@ -12,7 +12,7 @@
     Tipo entidad <asp:DropDownList ID="cboTipoEntidad" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboTipoEntidad_SelectedIndexChanged" />
     <asp:Label ID="lblNumero" runat="server" />
     Entidad <asp:DropDownList ID="cboEntidad" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboEntidad_SelectedIndexChanged" />
-    Tzc date <uc:SupplyTrackTimeZoneControl ID="tzcDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Date %>" /> <uc:SupplyTrackTimeZoneControl ID="tzcDate" runat="server" />
     Ubicacion <asp:DropDownList ID="cboUbicacion" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboUbicacion_SelectedIndexChanged" />
     <asp:CompareValidator ID="compUbicacion" runat="server" ControlToValidate="cboUbicacion" Operator="NotEqual" ValueToCompare="-1" />
     Tipo <asp:DropDownList ID="cboTipo" runat="server" />

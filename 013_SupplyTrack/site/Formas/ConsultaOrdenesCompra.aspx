@@ -28,19 +28,19 @@
     <input type="text" id="txtProveedor" runat="server" />
     <input type="button" id="btnProveedores" value="Proveedores" runat="server" />
     <asp:Label ID="lblCompradorVendedor" runat="server" />
-    Auto comp buyer <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
     <table><tr id="tdRangoOrdenD" runat="server"><td></td></tr></table>
     Orden compra <asp:TextBox ID="txtOrdenCompra" runat="server" />
     <input type="button" id="btnOrdenCompra" value="Orden compra" runat="server" CausesValidation="false" OnServerClick="btnOrdenCompra_ServerClick" />
     <input type="hidden" id="txtIdOrdenCompra" runat="server" />
     Mod creacion <asp:DropDownList ID="cmbModCreacion" runat="server"><asp:ListItem Value="-1" Text="<%$ Resources:SupplyTrack, All %>" /></asp:DropDownList>
     <table><tr id="tdFecOrdenIni" runat="server"><td></td></tr></table>
-    Fec orden ini <asp:TextBox ID="txtFecOrdenIni" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OrderDate %>" /> <asp:TextBox ID="txtFecOrdenIni" runat="server" />
     <dramcale:Calendar ID="CalendarFecOrdenIni" runat="server" DatePickerMode="true" TextBoxId="txtFecOrdenIni" />
     <asp:CompareValidator ID="compFechaOrdenInicial" runat="server" ControlToValidate="txtFecOrdenIni" Operator="DataTypeCheck" Type="Date" Text="*" />
     <ajaxToolkit:MaskedEditExtender ID="meeOrderDate" runat="server" TargetControlID="txtFecOrdenIni" Mask="99/99/9999" MaskType="Date" />
     <ajaxToolkit:MaskedEditValidator ID="MaskedEditValidatorOrderDate" runat="server" ControlExtender="meeOrderDate" ControlToValidate="txtFecOrdenIni" Text="*" />
-    Fec orden fin <asp:TextBox ID="txtFecOrdenFin" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, To %>" /> <asp:TextBox ID="txtFecOrdenFin" runat="server" />
     <dramcale:Calendar ID="CalendarFecOrdenFin" runat="server" DatePickerMode="true" TextBoxId="txtFecOrdenFin" />
     <asp:CompareValidator ID="CompareFecOrden" runat="server" ControlToValidate="txtFecOrdenFin" ControlToCompare="txtFecOrdenIni" Operator="GreaterThanEqual" Type="Date" Text="*" />
     <ajaxToolkit:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtFecOrdenFin" Mask="99/99/9999" MaskType="Date" />
@@ -55,7 +55,7 @@
     Release number <asp:TextBox ID="txtReleaseNumber" runat="server" />
     <table><tr id="tdOptParteProv" runat="server"><td></td></tr></table>
     <asp:Label ID="lblPartServiceModel" runat="server" />
-    Num parte <asp:TextBox ID="txtNumParte" runat="server" />
+    <asp:TextBox ID="txtNumParte" runat="server" />
     <input type="button" id="btnPartes" value="Partes" runat="server" CausesValidation="false" OnServerClick="btnPartes_ServerClick" />
     <asp:Label ID="lblRequisition" runat="server" />
     Requisition <asp:TextBox ID="txtRequisition" runat="server" />
@@ -66,13 +66,13 @@
     Cost center <asp:DropDownList ID="ddlCostCenter" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlCostCenter_SelectedIndexChanged"><asp:ListItem Value="-1" /></asp:DropDownList>
     <table><tr id="tdFecEntIni" runat="server"><td></td></tr></table>
     <asp:Label ID="lbPorFecEnt" runat="server" />
-    Fec ent ini <asp:TextBox ID="txtFecEntIni" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DeliveryDate %>" /> <asp:TextBox ID="txtFecEntIni" runat="server" />
     <dramcale:Calendar ID="CalendarFecEntIni" runat="server" DatePickerMode="true" TextBoxId="txtFecEntIni" />
     <asp:CompareValidator ID="compFechaEntInicial" runat="server" ControlToValidate="txtFecEntIni" Operator="DataTypeCheck" Type="Date" Text="*" />
     <ajaxToolkit:MaskedEditExtender ID="MaskedEditExtenderFecEntIni" runat="server" TargetControlID="txtFecEntIni" Mask="99/99/9999" MaskType="Date" />
     <ajaxToolkit:MaskedEditValidator ID="MaskedEditValidator2" runat="server" ControlExtender="MaskedEditExtenderFecEntIni" ControlToValidate="txtFecEntIni" Text="*" />
     <asp:Label ID="lbAl" runat="server" />
-    Fec ent fin <asp:TextBox ID="txtFecEntFin" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, To %>" /> <asp:TextBox ID="txtFecEntFin" runat="server" />
     <dramcale:Calendar ID="CalendarFecEntFin" runat="server" DatePickerMode="true" TextBoxId="txtFecEntFin" />
     <ajaxToolkit:MaskedEditExtender ID="MaskedEditExtenderFecEntFin" runat="server" TargetControlID="txtFecEntFin" Mask="99/99/9999" MaskType="Date" />
     <ajaxToolkit:MaskedEditValidator ID="MaskedEditValidator3" runat="server" ControlExtender="MaskedEditExtenderFecEntFin" ControlToValidate="txtFecEntFin" Text="*" />

@@ -15,7 +15,7 @@
         Factor <asp:TextBox ID="txtFactor" runat="server" />
         <asp:RequiredFieldValidator ID="reqFactor" runat="server" ControlToValidate="txtFactor" />
         <asp:CompareValidator ID="compFactor" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtFactor" Operator="DataTypeCheck" Type="Double" />
-        Num parte proveedor <uc:SupplyTrackAutocompleteAdd ID="acNumParteProveedor" runat="server" WebServiceType="NumeroParteProveedor" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SupplierPartNumber %>" /> <uc:SupplyTrackAutocompleteAdd ID="acNumParteProveedor" runat="server" WebServiceType="NumeroParteProveedor" />
         <input type="hidden" id="txtIdParteProveedor" runat="server" />
         Part <uc:SupplyTrackAutocompleteAdd ID="acPart" runat="server" WebServiceType="Part" />
         <input type="hidden" id="txtIdParte" runat="server" />

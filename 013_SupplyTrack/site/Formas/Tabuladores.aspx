@@ -58,7 +58,7 @@
     <asp:Button ID="lnkSiguienteTab" Text="Siguiente tab" runat="server" ValidationGroup="Tabulador" OnClick="lnkSiguienteTab_Click" />
     <table><tr id="trCostos" runat="server"><td></td></tr></table>
     <div id="divCostos" runat="server"></div>
-    Num referencia <asp:TextBox ID="txtNumReferencia" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ReferenceNumber %>" /> <asp:TextBox ID="txtNumReferencia" runat="server" />
     Fecha <asp:TextBox ID="txtFecha" runat="server" />
     <ajax:MaskedEditExtender ID="meeDate" runat="server" TargetControlID="txtFecha" Mask="99/99/9999" MaskType="Date" />
     <dramcale:Calendar ID="cldOrderDate" runat="server" DatePickerMode="true" TextBoxId="txtFecha" />

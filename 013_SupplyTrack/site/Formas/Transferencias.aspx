@@ -7,7 +7,7 @@
     <asp:Button ID="btnCancelar" Text="Cancelar" runat="server" CausesValidation="false" />
     <asp:Label ID="Label7" runat="server" />
     <asp:Label ID="Label8" runat="server" />
-    Radiobuttonlist 1 <asp:RadioButtonList ID="Radiobuttonlist1" runat="server" />
+    <asp:RadioButtonList ID="Radiobuttonlist1" runat="server" />
     <uc:PageLayout ID="pageContent" runat="server" />
     <asp:ValidationSummary ID="custErrorSumary" runat="server" />
     <asp:Label ID="lblTipoDeposito" runat="server" />
@@ -26,10 +26,10 @@
     <table><tr id="trTiposEntidades" runat="server"><td></td></tr></table>
     <table id="tblTiposEntidadesE" runat="server"><tr><td></td></tr></table>
     <div id="lblTipoEntidadR" runat="server"></div>
-    Radl tipos entidades r <asp:RadioButtonList ID="radlTiposEntidadesR" runat="server" AutoPostBack="true" OnSelectedIndexChanged="radlTiposEntidadesR_SelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Receiver %>" /> <asp:RadioButtonList ID="radlTiposEntidadesR" runat="server" AutoPostBack="true" OnSelectedIndexChanged="radlTiposEntidadesR_SelectedIndexChanged" />
     <table id="tblTiposEntidadesR" runat="server"><tr><td></td></tr></table>
     <div id="lblTipoEntidadE" runat="server"></div>
-    Radl tipos entidades e <asp:RadioButtonList ID="radlTiposEntidadesE" runat="server" AutoPostBack="true" OnSelectedIndexChanged="radlTiposEntidadesE_SelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Shipper %>" /> <asp:RadioButtonList ID="radlTiposEntidadesE" runat="server" AutoPostBack="true" OnSelectedIndexChanged="radlTiposEntidadesE_SelectedIndexChanged" />
     <table><tr id="CombosSeleccion" runat="server"><td></td></tr></table>
     Receptores <asp:DropDownList ID="cmbReceptores" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbReceptores_SelectedIndexChanged" />
     Embarcadores <asp:DropDownList ID="cmbEmbarcadores" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbEmbarcadores_SelectedIndexChanged" />
@@ -92,7 +92,7 @@
     <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtFolioOperacion" />
     <asp:Label ID="lblFecha" runat="server" />
     <input type="text" id="txtFecha" runat="server" />
-    <input type="button" id="btnbtnFechaFechaCPTE" value="Btnbtn fecha fecha CPTE" runat="server" />
+    <input type="button" id="btnbtnFechaFechaCPTE" value="<%$ Resources:SupplyTrack, Date %>" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator2" runat="server" ControlToValidate="txtFecha" />
     <asp:CompareValidator ID="compFecha" runat="server" ControlToValidate="txtFecha" Operator="DataTypeCheck" Type="Date" />
     <asp:Label ID="lblHoras" runat="server" />

@@ -38,9 +38,9 @@
     <asp:CheckBox ID="CheckBox2" runat="server" />
     <table id="Table3" runat="server"><tr><td></td></tr></table>
     <div id="Div5" runat="server"></div>
-    Textbox 3 <asp:TextBox ID="Textbox3" runat="server" />
-    Textbox 4 <asp:TextBox ID="Textbox4" runat="server" />
-    Checkdbox 2 <asp:CheckBox ID="Checkdbox2" runat="server" />
+    <asp:TextBox ID="Textbox3" runat="server" />
+    <asp:TextBox ID="Textbox4" runat="server" />
+    <asp:CheckBox ID="Checkdbox2" runat="server" />
     <input type="button" id="btnImpuestos" value="Impuestos" runat="server" />
     <asp:CustomValidator ID="cusError" runat="server" />
 </form>

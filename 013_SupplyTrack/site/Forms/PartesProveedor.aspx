@@ -58,7 +58,7 @@
     <table><tr id="tr10" runat="server"><td></td></tr></table>
     Fraccion <asp:TextBox ID="txtFraccion" runat="server" />
     <table><tr id="tr11" runat="server"><td></td></tr></table>
-    Desc fraccion <asp:TextBox ID="txtDescFraccion" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Description %>" /> <asp:TextBox ID="txtDescFraccion" runat="server" />
     <table><tr id="tr12" runat="server"><td></td></tr></table>
     <div id="lbl_UMT" runat="server"></div>
     Unidades medida <asp:CheckBoxList ID="chkUnidadesMedida" runat="server" />
@@ -84,7 +84,7 @@
     <table><tr id="trSeller" runat="server"><td></td></tr></table>
     <asp:Label ID="lblSeller" runat="server" />
     <asp:Literal ID="Literal11" runat="server" />
-    Auto comp seller <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompSeller" runat="server" WebServiceType="UsersUserName" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Seller %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompSeller" runat="server" WebServiceType="UsersUserName" />
     <asp:Label ID="Label12" runat="server" />
     <table><tr id="trAssignedPercentage" runat="server"><td></td></tr></table>
     <asp:Label ID="lblAssignedPercentage" runat="server" />
@@ -133,11 +133,11 @@
     <table><tr id="tr24" runat="server"><td></td></tr></table>
     <asp:Label ID="lblPlanner" runat="server" />
     <asp:Literal ID="Literal5" runat="server" />
-    Auto comp planner <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompPlanner" runat="server" WebServiceType="UsersUserName" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Planner %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompPlanner" runat="server" WebServiceType="UsersUserName" />
     <asp:Label ID="lblRequiredPlanner" runat="server" />
     <table><tr id="tr25" runat="server"><td></td></tr></table>
     <asp:Label ID="lblPurchaser" runat="server" />
-    Auto comp buyer <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Buyer %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
     <asp:Label ID="Label2" runat="server" />
     <table><tr id="tr34" runat="server"><td></td></tr></table>
     <asp:Label ID="lblProgramManager" runat="server" />

@@ -3,11 +3,11 @@
 <%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
 <%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
 <%@ Register TagPrefix="uc" TagName="SupplyTrackAutocompleteAdd" Src="~/WEB/UserControls/SupplyTrackAutocompleteAdd.ascx" %>
-Dtp fecha inicio <asp:TextBox ID="dtpFechaInicio" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, StartDate %>" /> <asp:TextBox ID="dtpFechaInicio" runat="server" />
 <dramcale:Calendar ID="calInitialDate" runat="server" DatePickerMode="true" TextBoxId="dtpFechaInicio" />
 <ajax:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="dtpFechaInicio" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="mevInitialDate" runat="server" ControlToValidate="dtpFechaInicio" ControlExtender="meeInitialDate" Text="*" />
-Dtp fecha fin <asp:TextBox ID="dtpFechaFin" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EndDate %>" /> <asp:TextBox ID="dtpFechaFin" runat="server" />
 <dramcale:Calendar ID="calendar10" runat="server" DatePickerMode="true" TextBoxId="dtpFechaFin" />
 <ajax:MaskedEditExtender ID="meeFinalUpcommingRelease" runat="server" TargetControlID="dtpFechaFin" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="mevFinalUpcommingRelease" runat="server" ControlToValidate="dtpFechaFin" ControlExtender="meeFinalUpcommingRelease" Text="*" />
@@ -28,6 +28,6 @@ Part number <uc:SupplyTrackAutocompleteAdd ID="acPartNumber" runat="server" WebS
 <asp:Label ID="lblInvoiceNumber" runat="server" />
 Invoice number <asp:TextBox ID="txtInvoiceNumber" runat="server" />
 <asp:Label ID="lblSupplier" runat="server" />
-Supply track autocomplete add 1 <uc:SupplyTrackAutocompleteAdd ID="SupplyTrackAutocompleteAdd1" runat="server" WebServiceType="Supplier" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Supplier %>" /> <uc:SupplyTrackAutocompleteAdd ID="SupplyTrackAutocompleteAdd1" runat="server" WebServiceType="Supplier" />
 <asp:Label ID="lblSupplierCountry" runat="server" />
 Supplier country <asp:DropDownList ID="ddlSupplierCountry" runat="server" />

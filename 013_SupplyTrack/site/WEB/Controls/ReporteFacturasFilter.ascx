@@ -20,14 +20,14 @@ Numero factura <asp:TextBox ID="txtNumeroFactura" runat="server" />
 <asp:Label ID="lblCove" runat="server" />
 Cove <asp:TextBox ID="txtCove" runat="server" />
 <asp:Label ID="lblProveedor" runat="server" />
-Auto comp proveedor <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompProveedor" runat="server" WebServiceType="Supplier" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Supplier %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompProveedor" runat="server" WebServiceType="Supplier" />
 <asp:Label ID="lblCliente" runat="server" />
-Auto com cliente <uc:SupplyTrackAutocompleteAdd ID="txtAutoComCliente" runat="server" WebServiceType="Customer" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Customer %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtAutoComCliente" runat="server" WebServiceType="Customer" />
 <asp:Label ID="lblEnviadoPor" runat="server" />
-Auto comp enviado por <asp:TextBox ID="txtAutoCompEnviadoPor" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ShipFrom %>" /> <asp:TextBox ID="txtAutoCompEnviadoPor" runat="server" />
 <asp:HiddenField ID="hdnEnviadoPor" runat="server" Value="-1" />
 <asp:Label ID="lblEnviadoA" runat="server" />
-Auto comp enviado a <asp:TextBox ID="txtAutoCompEnviadoA" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DeliverTo %>" /> <asp:TextBox ID="txtAutoCompEnviadoA" runat="server" />
 <asp:HiddenField ID="hdnEnviadoA" runat="server" Value="-1" />
 <script type="text/javascript">
 function pageLoad() {
@@ -87,7 +87,7 @@ Aduana despacho <asp:DropDownList ID="ddlAduanaDespacho" runat="server" />
 <asp:Label ID="lblAduanaES" runat="server" />
 Aduana ES <asp:DropDownList ID="ddlAduanaES" runat="server" />
 <asp:Label ID="lblTransportista" runat="server" />
-Auto comp transportista <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompTransportista" runat="server" WebServiceType="Carrier" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Carrier %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompTransportista" runat="server" WebServiceType="Carrier" />
 <asp:Label ID="lblContenedor" runat="server" />
 Contenedor <asp:TextBox ID="txtContenedor" runat="server" />
 <asp:Label ID="lblTransporteEntrada" runat="server" />

@@ -128,7 +128,7 @@
         <asp:Label ID="lblAllReceptionDisplayed" runat="server" />
         <asp:HiddenField ID="hdnIdShipmentTraficoPDADFdlgReceipt" runat="server" />
         <asp:Button ID="btnAplyReceipt" Text="Aply receipt" runat="server" ValidationGroup="Receipt" OnClick="btnAplyReceipt_Click" />
-        <input type="button" id="CancelAplyReceipt" value="Cancel aply receipt" runat="server" onclick="dlgReceipt.Close();" />
+        <input type="button" id="CancelAplyReceipt" value="<%$ Resources:SupplyTrack, Cancel %>" runat="server" onclick="dlgReceipt.Close();" />
     </dramwind:Dialog>
 </ContentTemplate><Triggers><asp:AsyncPostBackTrigger ControlID="btnAplyIE" EventName="Click" /><asp:AsyncPostBackTrigger ControlID="btnAplyEIR" EventName="Click" /></Triggers></asp:UpdatePanel>
 <script type="text/javascript">

@@ -42,7 +42,7 @@
     <asp:Button ID="btnValidateContractClient" CausesValidation="false" Text="Validate contract client" runat="server" OnClick="btnValidateContractClient_Click" />
     <asp:Button ID="btnValidateContractServer" CausesValidation="false" Text="Validate contract server" runat="server" OnClick="btnValidateContractServer_Click" />
     <asp:HiddenField ID="hdnAddIdContract" runat="server" />
-    Auto comp buyer <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Buyer %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
     <webc:DropDownListEx ID="ddlTransportType" runat="server" />
     <obougrid:Grid ID="grdBL" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdBL_update">
       <Columns>

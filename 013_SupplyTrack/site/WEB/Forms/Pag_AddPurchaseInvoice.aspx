@@ -209,7 +209,7 @@
     <asp:TextBox ID="txtAutoBehalfCompany" runat="server" />
     <asp:HiddenField ID="hdnIdCompanyShipper" runat="server" Value="-1" OnValueChanged="hdnCompanyChange_event" />
     <asp:Button ID="btnEditCompanyShipperLocation" Text="Edit company shipper location" runat="server" CausesValidation="false" />
-    Auto deliver to <asp:TextBox ID="txtAutoDeliverTo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DeliverTo %>" /> <asp:TextBox ID="txtAutoDeliverTo" runat="server" />
     <asp:HiddenField ID="hdnDeliverTo" runat="server" Value="-1" />
     <asp:HiddenField ID="hdnDeliverToRazonSocial" runat="server" />
     <asp:HiddenField ID="hdnDeliverToTaxId" runat="server" />
@@ -307,7 +307,7 @@
     <asp:HiddenField ID="hdnOrderId" runat="server" />
     <asp:Button ID="btnValidateOrder" Text="Validate order" runat="server" CausesValidation="false" OnClick="btnValidateOrder_Click" />
     <input type="button" id="btnOpenSearchOrder" value="Open search order" runat="server" onclick="OpenWindowSearchOrder()" />
-    Auto comp buyer <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Buyer %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
     <webc:DropDownListEx ID="cmbCurrency" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbCurrency_SelectedIndexChanged" />
     <asp:Button ID="btnValidateCurrency" Text="Validate currency" runat="server" CausesValidation="false" OnClick="btnValidateCurrency_Click" />
     <input type="button" id="btnOpenSearchCurrency" value="Open search currency" runat="server" onclick="OpenWindowSearchCurrency()" />
@@ -438,7 +438,7 @@
         <obougrid:Column><TemplateSettings TemplateId="MultiDeleteMode" /></obougrid:Column>
       </Columns>
       <Templates>
-        <obougrid:GridTemplate ID="ExceptionTemplate" runat="server"><Template><asp:Button ID="exceptionDetail" Text="Exception detail" runat="server" /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="ExceptionTemplate" runat="server"><Template><asp:Button ID="exceptionDetail" Text="<%$ Resources:SupplyTrack, Exception %>" runat="server" /></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="SupplierPartTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="DescripcionTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="CantidadUMPTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
@@ -456,7 +456,7 @@
         <obougrid:GridTemplate ID="USFraccionTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="PartTemplate" runat="server"><Template><input type="button" id="lnkPart" runat="server" value="<%# Container.Value %>" /></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="ItemTemplate" runat="server"><Template><input type="button" id="btnItem" value="Item" runat="server" /></Template></obougrid:GridTemplate>
-        <obougrid:GridTemplate ID="OrderTemplate" runat="server"><Template><input type="button" id="btnOrder" value="Order" runat="server" /><input type="button" id="grid_link" value="Grid link" runat="server" /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="OrderTemplate" runat="server"><Template><input type="button" id="btnOrder" value="Order" runat="server" /><input type="button" id="grid_link" value="<%$ Resources:SupplyTrack, PurchaseOrders %>" runat="server" /></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="EditMode" runat="server"><Template><asp:Button ID="btnEdit" Text="Edit" runat="server" CausesValidation="false" OnClientClick='<%# "editInvoiceItem(" + Eval("IdFactura") + ", " + Eval("IdDetalleFactura") + "); return false;" %>' /></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="DeleteMode" runat="server"><Template><asp:Button ID="btnDelete" Text="Delete" runat="server" CausesValidation="false" OnClientClick='<%# "deleteInvoiceItem(" + Eval("IdDetalleFactura") + ");" %>' /></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="showDetailMode" runat="server"><Template><asp:Button ID="btnDetailMode" Text="Detail mode" runat="server" /></Template></obougrid:GridTemplate>

@@ -104,7 +104,7 @@
     <%-- UNKNOWN TYPE UserControls.SupplyTrackSearchLocation slCustomer --%>
     <asp:CompareValidator ID="cmvCustomer" runat="server" ControlToValidate="txtTime" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:CheckBox ID="ckbSameAsSupplier" runat="server" AutoPostBack="true" OnCheckedChanged="ckbSameAsSupplier_CheckedChanged" />
-    Ckb same as customer <asp:CheckBox ID="ckbSameAsCustomer" runat="server" AutoPostBack="true" OnCheckedChanged="ckbSameAsCustomer_CheckedChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SameAsCustomer %>" /> <asp:CheckBox ID="ckbSameAsCustomer" runat="server" AutoPostBack="true" OnCheckedChanged="ckbSameAsCustomer_CheckedChanged" />
     <asp:UpdatePanel ID="udpOriginLocation" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <%-- UNKNOWN TYPE UserControls.SupplyTrackSearchLocation slOriginLocation --%>
     <asp:CompareValidator ID="cmvOrigin" runat="server" ControlToValidate="ddlCarrier" Operator="DataTypeCheck" Type="String" Text="*" />

@@ -26,8 +26,8 @@
     <asp:HiddenField ID="HiddenFieldIdTPSInvoice" runat="server" />
     <asp:TextBox ID="TextBoxInvoiceNumber" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidatorInvoiceNumber" runat="server" ControlToValidate="TextBoxInvoiceNumber" Text="*" />
-    Box control number <asp:TextBox ID="TextBoxControlNumber" runat="server" />
-    Box date <asp:TextBox ID="TextBoxDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ControlNumber %>" /> <asp:TextBox ID="TextBoxControlNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceDate %>" /> <asp:TextBox ID="TextBoxDate" runat="server" />
     <dramcale:Calendar ID="calendarDate" runat="server" DatePickerMode="true" TextBoxId="TextBoxDate" />
     <asp:RequiredFieldValidator ID="vldRequieredInvoiceDate" runat="server" ControlToValidate="TextBoxDate" Text="*" />
     <ajax:MaskedEditExtender ID="maskedEditExtenderDate" runat="server" TargetControlID="TextBoxDate" Mask="99/99/9999" MaskType="Date" />
@@ -61,16 +61,16 @@
     <asp:UpdatePanel ID="UpdatePanelCurrency" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <webc:DropDownListEx ID="DropDownListCurrency" runat="server" AutoPostBack="true" OnSelectedIndexChanged="DropDownListCurrency_SelectedIndexChanged" />
     <asp:CompareValidator ID="CompareValidatorCurrency" runat="server" ControlToValidate="DropDownListCurrency" Operator="NotEqual" ValueToCompare="-1" Text="*" />
-    Box currency conversion <asp:TextBox ID="TextBoxCurrencyConversion" runat="server" />
-    Box exchange rate <asp:TextBox ID="TextBoxExchangeRate" runat="server" />
-    Box comments <asp:TextBox ID="TextBoxComments" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CurrencyFactor %>" /> <asp:TextBox ID="TextBoxCurrencyConversion" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExchangeType %>" /> <asp:TextBox ID="TextBoxExchangeRate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Comments %>" /> <asp:TextBox ID="TextBoxComments" runat="server" />
     <asp:UpdatePanel ID="UpdatePanelTotals" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="labelValueinDollarsTotals" runat="server"></div>
     <div id="labelSubtotalTotals" runat="server"></div>
     <div id="labelTaxesTotals" runat="server"></div>
-    Box retentions <asp:TextBox ID="TextBoxRetentions" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Retentions %>" /> <asp:TextBox ID="TextBoxRetentions" runat="server" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidatorRetentions" runat="server" ControlToValidate="TextBoxRetentions" ValidationExpression="^\d+(\.\d+)?$" Text="*" />
-    Box advance payment <asp:TextBox ID="TextBoxAdvancePayment" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Advance %>" /> <asp:TextBox ID="TextBoxAdvancePayment" runat="server" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidatorAnticipo" runat="server" ControlToValidate="TextBoxAdvancePayment" ValidationExpression="^\d+(\.\d+)?$" Text="*" />
     <div id="labelTotalTotals" runat="server"></div>
     <input type="button" id="buttonAttachedFiles" value="Attached files" runat="server" onclick="OpenAddImages()" />

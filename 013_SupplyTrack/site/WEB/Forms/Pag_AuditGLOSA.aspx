@@ -72,7 +72,7 @@
         <asp:Label ID="Label7" runat="server" Visible="false" />
     </td></tr></table>
     <table><tr id="trSearchAudit" runat="server" visible="false"><td>
-        <asp:LinkButton ID="SearchLinkAudit" Text="Search link audit" runat="server" OnClick="viewN2_Click" CausesValidation="false" />
+        <asp:LinkButton ID="SearchLinkAudit" Text="<%$ Resources:SupplyTrack, Details %>" runat="server" OnClick="viewN2_Click" CausesValidation="false" />
     </td></tr></table>
     </ContentTemplate></asp:UpdatePanel>
     <asp:UpdatePanel ID="updatePanel2" runat="server" UpdateMode="Conditional"><ContentTemplate>
@@ -90,7 +90,7 @@
             <asp:HyperLink ID="hlViewCreated" runat="server" />
         </td></tr></table>
         <asp:Label ID="loadDetail" runat="server" Visible="false" />
-        <asp:HyperLink ID="ClikLoadDetail" Text="Clik load detail" runat="server" Visible="false" />
+        <asp:HyperLink ID="ClikLoadDetail" Text="<%$ Resources:SupplyTrack, ClickHere %>" runat="server" Visible="false" />
         <asp:Label ID="loadDetail22" runat="server" Visible="false" />
         <asp:Label ID="Label1" runat="server" />
         <asp:Label ID="Label2" runat="server" />

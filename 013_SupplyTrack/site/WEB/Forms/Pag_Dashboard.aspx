@@ -55,7 +55,7 @@
         Asunto <asp:TextBox ID="txtAsunto" runat="server" />
         <asp:RequiredFieldValidator ID="RequiredSubjectUrgent" runat="server" ControlToValidate="txtAsunto" ValidationGroup="Urgent" Text="*" />
         <asp:Label ID="lblDestintario" runat="server" />
-        Recipients dash <uc:Autocomplete_Recipients ID="RecipientsDash" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Recipient %>" /> <uc:Autocomplete_Recipients ID="RecipientsDash" runat="server" />
         <asp:TextBox ID="TextRecipients" runat="server" style="display: none" />
         <asp:CompareValidator ID="ValidatorRecipients" runat="server" ControlToValidate="TextRecipients" Operator="DataTypeCheck" Type="String" ValidationGroup="Urgent" Text="*" />
         <asp:Button ID="btnAceptar" runat="server" Text="OK" ValidationGroup="Urgent" OnClientClick="return MarcarUrgente();" />

@@ -7,17 +7,17 @@
     <asp:UpdatePanel ID="upResult1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblTitle" runat="server" />
     <asp:Label ID="lblRegForm" runat="server" />
-    Reg customs <asp:TextBox ID="txtRegCustoms" runat="server" />
-    Reg document <asp:TextBox ID="txtRegDocument" runat="server" />
-    Reg patent <asp:TextBox ID="txtRegPatent" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Customs %>" /> <asp:TextBox ID="txtRegCustoms" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Document %>" /> <asp:TextBox ID="txtRegDocument" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Patent %>" /> <asp:TextBox ID="txtRegPatent" runat="server" />
     <asp:Label ID="lblIRegInvoice" runat="server" />
-    Reg invoice <asp:TextBox ID="txtRegInvoice" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Invoice %>" /> <asp:TextBox ID="txtRegInvoice" runat="server" />
     <asp:Label ID="lblRegCode" runat="server" />
-    Reg code <asp:DropDownList ID="txtRegCode" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Code %>" /> <asp:DropDownList ID="txtRegCode" runat="server" />
     <asp:Label ID="lblRegHTSCode" runat="server" />
-    Reg HTS code <asp:TextBox ID="txtRegHTSCode" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, HTSCode %>" /> <asp:TextBox ID="txtRegHTSCode" runat="server" />
     <asp:Label ID="lblRegPart" runat="server" />
-    Reg part <asp:TextBox ID="txtRegPart" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Part %>" /> <asp:TextBox ID="txtRegPart" runat="server" />
     <asp:Label ID="lblError" runat="server" />
     <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
     <asp:GridView ID="grdRegItems" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnPageIndexChanging="OnPageIndexChanging_grdRegItems">
@@ -47,20 +47,20 @@
     <asp:RadioButton ID="rdbResModeProof" runat="server" GroupName="ResMode" />
     <asp:Label ID="lblResImportForm" runat="server" />
     <asp:TextBox ID="txtResImportCustoms" runat="server" />
-    Res import document <asp:TextBox ID="txtResImportDocument" runat="server" />
-    Res import patent <asp:TextBox ID="txtResImportPatent" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Document %>" /> <asp:TextBox ID="txtResImportDocument" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Patent %>" /> <asp:TextBox ID="txtResImportPatent" runat="server" />
     <asp:Label ID="lblResSalesInvoice" runat="server" />
-    Res sales invoice <asp:TextBox ID="txtResSalesInvoice" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SalesInvoice %>" /> <asp:TextBox ID="txtResSalesInvoice" runat="server" />
     <asp:Label ID="lblResImportCode" runat="server" />
-    Res import code <asp:DropDownList ID="ddlResImportCode" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Code %>" /> <asp:DropDownList ID="ddlResImportCode" runat="server" />
     <asp:Label ID="lblResExportForm" runat="server" />
-    Res export customs <asp:TextBox ID="txtResExportCustoms" runat="server" />
-    Res export document <asp:TextBox ID="txtResExportDocument" runat="server" />
-    Res export patent <asp:TextBox ID="txtResExportPatent" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Customs %>" /> <asp:TextBox ID="txtResExportCustoms" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Document %>" /> <asp:TextBox ID="txtResExportDocument" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Patent %>" /> <asp:TextBox ID="txtResExportPatent" runat="server" />
     <asp:Label ID="lblResPart" runat="server" />
-    Res part <asp:TextBox ID="txtResPart" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Part %>" /> <asp:TextBox ID="txtResPart" runat="server" />
     <asp:Label ID="lblResTransferProof" runat="server" />
-    Res transfer proof <asp:TextBox ID="txtResTransferProof" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TransferProof %>" /> <asp:TextBox ID="txtResTransferProof" runat="server" />
     <asp:Button ID="btnResSearch" Text="Res search" runat="server" OnClick="btnSearchRecon_Click" />
     <asp:GridView ID="grdResItems" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnPageIndexChanging="OnPageIndexChanging_grdResItems">
         <Columns>
@@ -69,7 +69,7 @@
             <asp:BoundField DataField="OutputDocument" />
             <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtCantidadSeleccionada" runat="server" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate>Factor <asp:TextBox ID="txtFactor" runat="server" /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate>Ckd seleccionado <asp:CheckBox ID="ckdSeleccionado" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Select %>" /> <asp:CheckBox ID="ckdSeleccionado" runat="server" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:HiddenField ID="IdResultDischarge" runat="server" Value='<%# Eval("IdResultDischarge") %>' /></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="InputCode" />
             <asp:TemplateField><ItemTemplate><asp:HiddenField ID="AvailableRequired" runat="server" Value='<%# Eval("AvailableRequired") %>' /></ItemTemplate></asp:TemplateField>

@@ -34,18 +34,18 @@
     Extra charges <uc:SupplyTrackAutocompleteAdd ID="acExtraCharges" runat="server" OnSelect="Document_Select" WebServiceType="LogisticBillingExtraCharges" />
     Value manifest <uc:SupplyTrackAutocompleteAdd ID="acValueManifest" runat="server" OnSelect="Document_Select" WebServiceType="ValueManifest" />
     Attachments <asp:DropDownList ID="ddlAttachments" runat="server" />
-    <asp:Label ID="lblInvoiceNumber" runat="server" />
-    A inv <uc:SupplyTrackAutocompleteAdd ID="aInv" runat="server" />
-    A inv ped <uc:SupplyTrackAutocompleteInvoiceByPedimento ID="aInvPed" runat="server" WebServiceType="SelectInvoiceByPedimentoWS" />
-    A inv AFI <uc:SupplyTrackAutocompleteAdd ID="aInvAFI" runat="server" WebServiceType="SelectInvoiceByAFIWS" />
+    <asp:Label ID="lblInvoiceNumber" runat="server" Text="<%$ Resources:SupplyTrack, InvoiceNumber %>" />
+    <uc:SupplyTrackAutocompleteAdd ID="aInv" runat="server" />
+    <uc:SupplyTrackAutocompleteInvoiceByPedimento ID="aInvPed" runat="server" WebServiceType="SelectInvoiceByPedimentoWS" />
+    <uc:SupplyTrackAutocompleteAdd ID="aInvAFI" runat="server" WebServiceType="SelectInvoiceByAFIWS" />
     All docs <asp:RadioButtonList ID="rblAllDocs" runat="server"><asp:ListItem Value="N" Selected="True" Text="<%$ Resources:SupplyTrack, No %>" /><asp:ListItem Value="S" Text="<%$ Resources:SupplyTrack, Yes %>" /></asp:RadioButtonList>
     <asp:Label ID="lblInvoiceDate" runat="server" />
     Fecha inicial <asp:TextBox ID="txtFechaInicial" runat="server" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtFechaInicial" Mask="99/99/9999" MaskType="Date" />
         <dramcale:Calendar ID="CalendarFecSalidaIni" runat="server" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlToValidate="txtFechaInicial" ControlExtender="MaskedEditExtender1" Text="*" />
-    <asp:Label ID="lblContainer" runat="server" />
-    A containers <uc:SupplyTrackAutocompleteAdd ID="aContainers" runat="server" WebServiceType="SelectContainerWS" />
+    <asp:Label ID="lblContainer" runat="server" Text="<%$ Resources:SupplyTrack, Container %>" />
+    <uc:SupplyTrackAutocompleteAdd ID="aContainers" runat="server" WebServiceType="SelectContainerWS" />
     <table><tr id="trCheckBoxFilter" runat="server"><td></td></tr></table>
     <asp:Label ID="lblGetAttachments" runat="server" />
     Filters <asp:CheckBoxList ID="cblFilters" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cblFilters_SelectedIndexChanged" />

@@ -36,7 +36,7 @@
             <asp:TemplateField>
                 <ItemTemplate><%# Eval("NumeroParteCompania") %></ItemTemplate>
                 <FooterTemplate>
-                    Auto material number <uc:SupplyTrackAutocompleteAdd ID="txtAutoMaterialNumber" runat="server" WebServiceType="Part" />
+                    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MaterialNumber %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtAutoMaterialNumber" runat="server" WebServiceType="Part" />
                     <asp:Button ID="btnAddMaterial" Text="Add material" runat="server" OnClick="btnAddMaterial_Click" CausesValidation="false" />
                 </FooterTemplate>
             </asp:TemplateField>

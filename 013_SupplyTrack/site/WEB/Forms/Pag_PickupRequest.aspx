@@ -8,11 +8,11 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
     <asp:Label ID="lblCarrier" runat="server" />
-    Auto carrier <uc:SupplyTrackAutocompleteNoRequired ID="autoCarrier" runat="server" WebServiceType="Carrier" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Carrier %>" /> <uc:SupplyTrackAutocompleteNoRequired ID="autoCarrier" runat="server" WebServiceType="Carrier" />
     <asp:Label ID="lblPickUpRequest" runat="server" />
-    Auto pick up <uc:SupplyTrackAutocompleteNoRequired ID="autoPickUp" runat="server" WebServiceType="PickupRequest" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PickupRequest %>" /> <uc:SupplyTrackAutocompleteNoRequired ID="autoPickUp" runat="server" WebServiceType="PickupRequest" />
     <asp:Label ID="lblSupplier" runat="server" />
-    Auto supplier <uc:SupplyTrackAutocompleteNoRequired ID="autoSupplier" runat="server" WebServiceType="Supplier" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Supplier %>" /> <uc:SupplyTrackAutocompleteNoRequired ID="autoSupplier" runat="server" WebServiceType="Supplier" />
     <asp:Label ID="lblEventsD" runat="server" />
     From <asp:TextBox ID="txtFrom" runat="server" />
     <dramcale:Calendar ID="CalendarFrom" runat="server" />

@@ -59,7 +59,7 @@
     Material qty discr <asp:RadioButtonList ID="rblMaterialQtyDiscr" runat="server"><asp:ListItem Value="Y" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="N" Selected="True" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
     <textarea id="txaComentariosGenerales" runat="server"></textarea>
     <textarea id="txaDescripcionMercancia" runat="server"></textarea>
-    Auto recibido por <uc:SupplyTrackAutocompleteAdd ID="txtAutoRecibidoPor" runat="server" WebServiceType="UsersUserName" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ReceivedBy %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtAutoRecibidoPor" runat="server" WebServiceType="UsersUserName" />
     <input type="hidden" id="txtDesplegarDetalles" runat="server" />
     Fecha <asp:TextBox ID="txtFecha" runat="server" />
     Referencia <asp:TextBox ID="txtReferencia" runat="server" />

@@ -35,7 +35,7 @@
     <asp:HiddenField ID="HiddenField1" runat="server" />
     <table id="tblNumPatFastID" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblNumPatente" runat="server" />
-    Num patente <asp:DropDownList ID="ddlNumPatente" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PatentNumber %>" /> <asp:DropDownList ID="ddlNumPatente" runat="server" />
     <asp:Label ID="lblFastID" runat="server" />
     Fast ID <asp:TextBox ID="txtFastID" runat="server" />
     <asp:HiddenField ID="hdfGafete" runat="server" />

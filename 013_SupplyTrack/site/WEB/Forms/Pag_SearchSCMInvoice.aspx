@@ -50,7 +50,7 @@
     <asp:Label ID="lblInfoCustomerLocation" runat="server" />
     TPS <asp:TextBox ID="txtTPS" runat="server" />
     <asp:Label ID="lblPurchaser" runat="server" />
-    Auto comp buyer <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
     <asp:Label ID="lblControlNumber" runat="server" />
     Cotrol number <asp:TextBox ID="txtCotrolNumber" runat="server" />
     Reception <asp:TextBox ID="txtReception" runat="server" />

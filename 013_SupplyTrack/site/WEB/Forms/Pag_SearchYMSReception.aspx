@@ -57,7 +57,7 @@
     <asp:TextBox ID="txtShipper" runat="server" />
     <asp:HiddenField ID="hdnIdShipper" runat="server" />
     <asp:Button ID="btnValidateShipper" CausesValidation="false" Text="Validate shipper" runat="server" OnClick="btnValidateShipper_Click" OnPreRender="btnValidateShipper_PreRender" />
-    <input type="button" id="SearchShipper" value="Search shipper" runat="server" onclick="OpenWindowSearchShipper()" />
+    <input type="button" id="SearchShipper" value="<%$ Resources:SupplyTrack, Search %>" runat="server" onclick="OpenWindowSearchShipper()" />
     <asp:Label ID="lblCity" runat="server" />
     <asp:Label ID="lblCityData" runat="server" />
     <asp:Label ID="lblSerieInvoice" runat="server" />
@@ -84,7 +84,7 @@
     <asp:TextBox ID="txtCarrier" runat="server" />
     <asp:HiddenField ID="hdnIdCarrier" runat="server" />
     <asp:Button ID="btnValidateCarrier" CausesValidation="false" Text="Validate carrier" runat="server" OnClick="btnValidateCarrier_Click" />
-    <input type="button" id="SearchCarrier" value="Search carrier" runat="server" onclick="OpenWindowSearchCarrier()" />
+    <input type="button" id="SearchCarrier" value="<%$ Resources:SupplyTrack, Search %>" runat="server" onclick="OpenWindowSearchCarrier()" />
     <asp:Label ID="lblCustomer" runat="server" />
     <asp:TextBox ID="txtCustomer" runat="server" />
     <asp:HiddenField ID="hdnCustomers" runat="server" />

@@ -17,12 +17,12 @@
     <asp:UpdatePanel ID="udpGeneral" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lbSupplier" runat="server" />
     <uc:SupplyTrackFilterControl ID="FilterNumberSupplier" runat="server" />
-    Filter name supplier <uc:SupplyTrackFilterControl ID="FilterNameSupplier" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SupplierName %>" /> <uc:SupplyTrackFilterControl ID="FilterNameSupplier" runat="server" />
     <asp:Label ID="lbPart" runat="server" />
-    Filter number part <uc:SupplyTrackFilterControl ID="FilterNumberPart" runat="server" />
-    Filter description part <uc:SupplyTrackFilterControl ID="FilterDescriptionPart" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CompanyPartNumber %>" /> <uc:SupplyTrackFilterControl ID="FilterNumberPart" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Description %>" /> <uc:SupplyTrackFilterControl ID="FilterDescriptionPart" runat="server" />
     <asp:Label ID="lbShippingNoticeBefore" runat="server" />
-    Filter days <uc:SupplyTrackFilterControl ID="FilterDays" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Days %>" /> <uc:SupplyTrackFilterControl ID="FilterDays" runat="server" />
     <asp:RegularExpressionValidator ID="rxvFilterDays" runat="server" ControlToValidate="txtDaysNotification" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblMensajesFiltro" runat="server" />
     <asp:Button ID="ButtonSearch" Text="Search" runat="server" OnClick="btnSearch_Click" CausesValidation="false" />

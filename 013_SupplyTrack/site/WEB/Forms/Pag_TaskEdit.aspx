@@ -10,7 +10,7 @@
         <tr><td>TaskData</td><td><asp:TextBox ID="valTaskData" runat="server" /></td></tr>
         <tr><td>NextExecutionDateUTC</td><td><uc:DateTimePicker ID="valNextExecutionDateUTC" runat="server" /></td></tr>
         <tr><td>AdditionAmount</td><td><uc:NumberField ID="valAdditionAmount" runat="server" />
-            Val addition unit <asp:DropDownList ID="valAdditionUnit" runat="server"><asp:ListItem Value="MONTH" Text="<%$ Resources:SupplyTrack, Month %>" /><asp:ListItem Value="DAY" Text="<%$ Resources:SupplyTrack, Day %>" /><asp:ListItem Value="HOUR" Text="<%$ Resources:SupplyTrack, Hour %>" /><asp:ListItem Value="MIN" Text="<%$ Resources:SupplyTrack, Minute %>" /><asp:ListItem Value="SEC" Text="<%$ Resources:SupplyTrack, Second %>" /></asp:DropDownList></td></tr>
+            <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Unit %>" /> <asp:DropDownList ID="valAdditionUnit" runat="server"><asp:ListItem Value="MONTH" Text="<%$ Resources:SupplyTrack, Month %>" /><asp:ListItem Value="DAY" Text="<%$ Resources:SupplyTrack, Day %>" /><asp:ListItem Value="HOUR" Text="<%$ Resources:SupplyTrack, Hour %>" /><asp:ListItem Value="MIN" Text="<%$ Resources:SupplyTrack, Minute %>" /><asp:ListItem Value="SEC" Text="<%$ Resources:SupplyTrack, Second %>" /></asp:DropDownList></td></tr>
         <tr><td>HoursRangeUTC</td><td><asp:TextBox ID="valHoursRangeUTC" runat="server" /></td></tr>
         <tr><td>RecoverySeconds</td><td><uc:NumberField ID="valRecoverySeconds" runat="server" /></td></tr>
         <tr><td>MaxBusyMinutes</td><td><uc:NumberField ID="valMaxBusyMinutes" runat="server" /></td></tr>

@@ -24,7 +24,7 @@
       </Columns>
       <Templates>
         <obougrid:GridTemplate ID="equipmentNumberTemplate" runat="server"><Template><asp:TextBox ID="txtNewEquipmentNumber" runat="server" Text='<%# Container.Value %>' /><asp:DropDownList ID="ddlPaymentType" runat="server" /></Template></obougrid:GridTemplate>
-        <obougrid:GridTemplate ID="AddTemplate" runat="server"><Template>Ckb add <asp:CheckBox ID="ckbAdd" runat="server" /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="AddTemplate" runat="server"><Template><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Add %>" /> <asp:CheckBox ID="ckbAdd" runat="server" /></Template></obougrid:GridTemplate>
       </Templates>
     </obougrid:Grid>
     <asp:Label ID="lblMessage" runat="server" />

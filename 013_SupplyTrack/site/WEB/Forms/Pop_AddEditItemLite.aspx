@@ -25,10 +25,10 @@
     </ContentTemplate></asp:UpdatePanel>
     <asp:UpdatePanel ID="upDetail" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <asp:Label ID="lblDescParteEs" runat="server" />
-    Desc parte es <asp:TextBox ID="txtDescParteEs" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DescriptionSpanish %>" /> <asp:TextBox ID="txtDescParteEs" runat="server" />
     <asp:RequiredFieldValidator ID="reqDescParteEs" runat="server" ControlToValidate="txtDescParteEs" Text="*" />
     <asp:Label ID="lblDescParteEn" runat="server" />
-    Desc parte en <asp:TextBox ID="txtDescParteEn" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DescriptionEnglish %>" /> <asp:TextBox ID="txtDescParteEn" runat="server" />
     <asp:RequiredFieldValidator ID="reqDescParteEn" runat="server" ControlToValidate="txtDescParteEn" Text="*" />
     <asp:Label ID="lblCantidadUMC" runat="server" />
     Cantidad UMC <asp:TextBox ID="txtCantidadUMC" runat="server" />

@@ -13,19 +13,19 @@
     <input type="text" id="txtProveedor" runat="server" />
     <input type="button" id="btnProveedores" value="Proveedores" runat="server" OnServerClick="btnProveedores_ServerClick" CausesValidation="false" />
     <asp:Label ID="lblCompradorVendedor" runat="server" />
-    Auto comp buyer <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Buyer %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
     <table><tr id="tdRangoOrdenD" runat="server"><td></td></tr></table>
     Orden compra <asp:TextBox ID="txtOrdenCompra" runat="server" />
     <input type="button" id="btnOrdenCompra" value="Orden compra" runat="server" OnServerClick="btnOrdenCompra_ServerClick" CausesValidation="false" />
     <input type="hidden" id="txtIdOrdenCompra" runat="server" />
     Mod creacion <asp:DropDownList ID="cmbModCreacion" runat="server"><asp:ListItem Value="" Text="<%$ Resources:SupplyTrack, All %>" /></asp:DropDownList>
     <table><tr id="tdFecOrdenIni" runat="server"><td></td></tr></table>
-    Fec orden ini <asp:TextBox ID="txtFecOrdenIni" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OrderDate %>" /> <asp:TextBox ID="txtFecOrdenIni" runat="server" />
     <dramcale:Calendar ID="CalendarFecOrdenIni" runat="server" DatePickerMode="true" TextBoxId="txtFecOrdenIni" />
     <asp:CompareValidator ID="compFechaOrdenInicial" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtFecOrdenIni" Operator="DataTypeCheck" Type="String" />
     <ajax:MaskedEditExtender ID="meeOrderDate" runat="server" TargetControlID="txtFecOrdenIni" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidatorOrderDate" runat="server" ControlExtender="meeOrderDate" ControlToValidate="txtFecOrdenIni" />
-    Fec orden fin <asp:TextBox ID="txtFecOrdenFin" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, To %>" /> <asp:TextBox ID="txtFecOrdenFin" runat="server" />
     <dramcale:Calendar ID="CalendarFecOrdenFin" runat="server" DatePickerMode="true" TextBoxId="txtFecOrdenFin" />
     <asp:CompareValidator ID="CompareFecOrden" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtFecOrdenIni" Operator="DataTypeCheck" Type="String" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtFecOrdenFin" Mask="99/99/9999" MaskType="Date" />
@@ -37,7 +37,7 @@
     <table><tr id="Tr1" runat="server"><td></td></tr></table>
     Partes <asp:RadioButtonList ID="rbPartes" runat="server"><asp:ListItem Value="Pr" Selected="True" Text="<%$ Resources:SupplyTrack, Supplier %>" /><asp:ListItem Value="Pl" Text="<%$ Resources:SupplyTrack, Plant %>" /></asp:RadioButtonList>
     <table><tr id="tdOptParteProv" runat="server"><td></td></tr></table>
-    Num parte <asp:TextBox ID="txtNumParte" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PartNumber %>" /> <asp:TextBox ID="txtNumParte" runat="server" />
     <input type="button" id="btnPartes" value="Partes" runat="server" OnServerClick="btnPartes_ServerClick" CausesValidation="false" />
     <asp:Label ID="lblRequisition" runat="server" />
     Requisition <asp:TextBox ID="txtRequisition" runat="server" />
@@ -47,12 +47,12 @@
     <input type="hidden" id="txtIdUnidadN" runat="server" />
     Cost center <asp:DropDownList ID="ddlCostCenter" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlCostCenter_SelectedIndexChanged" />
     <table><tr id="tdFecEntIni" runat="server"><td></td></tr></table>
-    Fec ent ini <asp:TextBox ID="txtFecEntIni" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DeliveryDate %>" /> <asp:TextBox ID="txtFecEntIni" runat="server" />
     <dramcale:Calendar ID="CalendarFecEntIni" runat="server" DatePickerMode="true" TextBoxId="txtFecEntIni" />
     <asp:CompareValidator ID="compFechaEntInicial" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtFecEntIni" Operator="DataTypeCheck" Type="String" />
     <ajax:MaskedEditExtender ID="MaskedEditExtenderFecEntIni" runat="server" TargetControlID="txtFecEntIni" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator2" runat="server" ControlExtender="MaskedEditExtenderFecEntIni" ControlToValidate="txtFecEntIni" />
-    Fec ent fin <asp:TextBox ID="txtFecEntFin" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, To %>" /> <asp:TextBox ID="txtFecEntFin" runat="server" />
     <dramcale:Calendar ID="CalendarFecEntFin" runat="server" DatePickerMode="true" TextBoxId="txtFecEntFin" />
     <ajax:MaskedEditExtender ID="MaskedEditExtenderFecEntFin" runat="server" TargetControlID="txtFecEntFin" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator3" runat="server" ControlExtender="MaskedEditExtenderFecEntFin" ControlToValidate="txtFecEntFin" />

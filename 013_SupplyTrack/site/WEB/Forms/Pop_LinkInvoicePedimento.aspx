@@ -36,7 +36,7 @@
     <asp:Label ID="lblConsolidated" runat="server" />
     Consolidated <asp:CheckBox ID="chkConsolidated" runat="server" AutoPostBack="true" OnCheckedChanged="CheckConsolidated_Clicked" />
     <asp:Label ID="lblNumRemesa" runat="server" />
-    Num remesa <asp:TextBox ID="txtNumRemesa" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NumRemesa %>" /> <asp:TextBox ID="txtNumRemesa" runat="server" />
     <asp:Label ID="lblError" runat="server" />
     <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_OnClick" />
     <asp:Button ID="btnNewlink" Text="Newlink" runat="server" OnClick="btnNewLink_OnClick" CausesValidation="false" />

@@ -6,7 +6,7 @@
     <input type="text" id="btnClose" runat="server" />
     <asp:Label ID="lblLocationNumber" runat="server" />
     <asp:Label ID="lblDLocationNumber" runat="server" />
-    Chl shipment type <asp:CheckBoxList ID="chlShipmentType" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ShipmentType %>" /> <asp:CheckBoxList ID="chlShipmentType" runat="server" />
     <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_OnClick" />
     <uc:ModalProgress ID="ModalProgress1" runat="server" />
 </asp:Content>

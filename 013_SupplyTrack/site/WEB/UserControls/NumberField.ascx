@@ -1,4 +1,4 @@
 <%@ Control Language="C#" AutoEventWireup="true" Inherits="SupplyTrack.WEB.UserControls.NumberField" %>
 <%-- NumberField: a number box checked against MinimumValue / MaximumValue. --%>
-Textbox <asp:TextBox ID="textbox" runat="server" />
+<asp:TextBox ID="textbox" runat="server" />
 <asp:CustomValidator ID="validator" runat="server" ControlToValidate="textbox" ValidateEmptyText="true" Display="Dynamic" />

@@ -3,7 +3,7 @@
 <%-- SupplyTrackAutoCompleteRemesasWebFormFolder: the autocomplete of a remesa number (Remesas.asmx); hfdId keeps the chosen id; an empty
      number is no remesa (valueID "0" when not IsRequired, and no page requires it), so its required check is off. --%>
 <asp:UpdatePanel ID="pnlAutoComAdd" runat="server" UpdateMode="Conditional"><ContentTemplate>
-Auto complete add <asp:TextBox ID="txtAutoCompleteAdd" runat="server" />
+<asp:TextBox ID="txtAutoCompleteAdd" runat="server" />
 <asp:HiddenField ID="hfdId" runat="server" Value="0" />
 <asp:HiddenField ID="hfdName" runat="server" />
 <asp:RequiredFieldValidator ID="requiredtxtAutoCompleteAdd" runat="server" ControlToValidate="txtAutoCompleteAdd" Display="Dynamic" Enabled="false" Text="*" />

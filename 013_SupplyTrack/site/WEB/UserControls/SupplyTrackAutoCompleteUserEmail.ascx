@@ -2,7 +2,7 @@
 <%@ Register TagPrefix="st" Namespace="SupplyTrack.Controls" Assembly="SupplyTrack" %>
 <%-- SupplyTrackAutoCompleteUserEmail: the autocomplete of a user's name and e-mail (Users.asmx); hfdloginUser keeps the chosen login. --%>
 <asp:Literal ID="LiteralStyle" runat="server" />
-Auto compl <asp:TextBox ID="txtAutoCompl" runat="server" />
+<asp:TextBox ID="txtAutoCompl" runat="server" />
 <asp:HiddenField ID="hfdNameUser" runat="server" />
 <asp:HiddenField ID="hfdloginUser" runat="server" />
 <asp:RequiredFieldValidator ID="requiredtxtAutoCompl" runat="server" ControlToValidate="txtAutoCompl" Display="Dynamic" Text="*" />

@@ -2,7 +2,7 @@
 <%@ Register TagPrefix="st" Namespace="SupplyTrack.Controls" Assembly="SupplyTrack" %>
 <%-- SupplyTrackAutoCompleteUserNameList: a list of users (ListLogin): the user chosen in the autocomplete (hfdName, hfdlogin) is added by btnAddUser, a name removed through btnDeleteUser. --%>
 <asp:UpdatePanel ID="pnlAutocomUser" runat="server" UpdateMode="Conditional"><ContentTemplate>
-Auto complete <asp:TextBox ID="txtAutoComplete" runat="server" />
+<asp:TextBox ID="txtAutoComplete" runat="server" />
 <asp:Button ID="btnAddUser" Text="Add user" runat="server" OnClick="btnAddUser_Click" CausesValidation="false" />
 <asp:HiddenField ID="hfdName" runat="server" />
 <asp:HiddenField ID="hfdlogin" runat="server" />

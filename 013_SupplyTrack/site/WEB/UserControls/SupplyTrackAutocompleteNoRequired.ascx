@@ -2,7 +2,7 @@
 <%@ Register TagPrefix="st" Namespace="SupplyTrack.Controls" Assembly="SupplyTrack" %>
 <%-- SupplyTrackAutocompleteNoRequired: SupplyTrackAutocompleteAdd whose value may stay empty. --%>
 <asp:UpdatePanel ID="pnlAutoComAdd" runat="server" UpdateMode="Conditional"><ContentTemplate>
-Auto complete add <asp:TextBox ID="txtAutoCompleteAdd" runat="server" />
+<asp:TextBox ID="txtAutoCompleteAdd" runat="server" />
 <asp:HiddenField ID="hfdId" runat="server" Value="0" />
 <asp:HiddenField ID="hfdName" runat="server" />
 <asp:RequiredFieldValidator ID="requiredtxtAutoCompleteAdd" runat="server" ControlToValidate="txtAutoCompleteAdd" Display="Dynamic" />

@@ -66,7 +66,7 @@
     </asp:GridView>
     <table><tr id="trParts" runat="server"><td></td></tr></table>
     <asp:GridView ID="grdPart" runat="server" AutoGenerateColumns="false">
-      <Columns><asp:BoundField DataField="IdParte" /><asp:BoundField DataField="NumeroParteCompania" /><asp:BoundField DataField="DescParte" /><asp:TemplateField><ItemTemplate>Chk <asp:CheckBox ID="chk" runat="server" /></ItemTemplate></asp:TemplateField></Columns>
+      <Columns><asp:BoundField DataField="IdParte" /><asp:BoundField DataField="NumeroParteCompania" /><asp:BoundField DataField="DescParte" /><asp:TemplateField><ItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Select %>" /> <asp:CheckBox ID="chk" runat="server" /></ItemTemplate></asp:TemplateField></Columns>
     </asp:GridView>
     <asp:Button ID="btnApplyRel" runat="server" OnClick="btnApplyRel_Click" />
     <asp:Button ID="btnDeleteRel" runat="server" OnClick="btnDeleteRel_Click" />
