@@ -113,7 +113,7 @@
     <asp:Button ID="btnSign" Text="Sign" runat="server" OnClick="btSign_click_ok" CausesValidation="false" />
     <table><tr><td id="tdOriginCertificate_03" runat="server"></td></tr></table>
     <table><tr><td id="tdOriginCertificate_04" runat="server">
-    Num hojas <asp:TextBox ID="txtNumHojas" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NumberOfSheets %>" /> <asp:TextBox ID="txtNumHojas" runat="server" />
     <asp:RequiredFieldValidator ID="reqCantHojas" runat="server" ControlToValidate="txtNumHojas" />
     <asp:CompareValidator ID="compHojas" runat="server" ControlToValidate="txtNumHojas" Operator="DataTypeCheck" Type="Integer" />
     </td></tr></table>
@@ -164,7 +164,7 @@
         <Columns>
             <asp:BoundColumn DataField="IdCertificadoOrigenDetalle" />
             <asp:TemplateColumn><ItemTemplate><%# Eval("Factura") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtFactura" runat="server" /><input type="button" id="btnFactura" runat="server" value="..." onclick="__doPostBack('ShowPartsXPart', 'Invoice')" /></FooterTemplate></asp:TemplateColumn>
-            <asp:TemplateColumn><ItemTemplate><%# Eval("PartePlanta") %></ItemTemplate><FooterTemplate>Num parte <asp:TextBox ID="txtNumParte" runat="server" /></FooterTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><%# Eval("PartePlanta") %></ItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PartNumber %>" /> <asp:TextBox ID="txtNumParte" runat="server" /></FooterTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="ParteProveedor" />
             <asp:BoundColumn DataField="Descripcion" />
             <asp:BoundColumn DataField="Cantidad" />
@@ -206,7 +206,7 @@
     <asp:CompareValidator ID="compFechaFirma" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtFechaFirma" Operator="DataTypeCheck" Type="Date" />
     <input type="button" id="btnFechaIni" value="Fecha ini" runat="server" />
     <input type="button" id="btnFechaFin" value="Fecha fin" runat="server" />
-    <input type="button" id="btnfechafirma" value="Btnfechafirma" runat="server" />
+    <input type="button" id="btnfechafirma" value="<%$ Resources:SupplyTrack, SignatureDate %>" runat="server" />
     <img id="imgFechaInicial" runat="server" alt="" />
     <img id="imgFechaFinal" runat="server" alt="" />
     <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>

@@ -22,7 +22,7 @@
     <asp:Label ID="lblRazonSocial" runat="server" />
     <asp:TextBox ID="txtNumero" runat="server" />
     <asp:RequiredFieldValidator ID="reqNumero" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtNumero" />
-    Auto comp buyer <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Buyer %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
     Incoterm <asp:DropDownList ID="cmbIncoterm" runat="server" />
     <table><tr id="trEntregado" runat="server"><td></td></tr></table>
     <table><tr id="trTipoEntidad" runat="server"><td></td></tr></table>

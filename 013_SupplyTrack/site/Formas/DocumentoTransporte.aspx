@@ -153,7 +153,7 @@
     <asp:TextBox ID="txtGuia2" runat="server" />
     <asp:Label ID="lblGuia3" runat="server" />
     <asp:TextBox ID="txtGuia3" runat="server" />
-    Num original <asp:TextBox ID="txtNumOriginal" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NumberOfOriginals %>" /> <asp:TextBox ID="txtNumOriginal" runat="server" />
     <input type="button" id="btnImagen" value="Imagen" runat="server" onclick="window.open('../Web/Forms/Pag_AttachFile.aspx?DocType=DocumentoTransporte&Id=' + document.getElementById('txtIdDocumento').value, null, 'width=800,height=600,location=no,menubar=no,status=no,toolbar=no,scrollbars=yes,resizable=yes');" />
     <table><tr id="trIsMaster" runat="server"><td></td></tr></table>
     Is master <asp:CheckBox ID="chkIsMaster" runat="server" />
@@ -177,7 +177,7 @@
     <input type="text" id="txtUbicacionFinal" runat="server" />
     <asp:Button ID="btnValUbicacionFinal" CausesValidation="false" Text="Val ubicacion final" runat="server" OnClick="btnValUbicacionFinal_Click" />
     <input type="button" id="btnUbicacionFinal" value="Ubicacion final" runat="server" />
-    Ckb same location <asp:CheckBox ID="ckbSameLocation" runat="server" AutoPostBack="true" OnCheckedChanged="ckbSameLocation_CheckedChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SameAsFinalReceiver %>" /> <asp:CheckBox ID="ckbSameLocation" runat="server" AutoPostBack="true" OnCheckedChanged="ckbSameLocation_CheckedChanged" />
     <asp:Label ID="lblErrorUbicacionFinal" runat="server" />
     <asp:UpdatePanel ID="udpGrdFinalReceiver" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblUbicacionFinal" runat="server"><tr><td></td></tr></table>
@@ -203,7 +203,7 @@
     <table><tr id="trDdlMasterNumber" runat="server"><td></td></tr></table>
     <asp:DropDownList ID="ddlMasterNumber" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlMasterNumber_SelectedIndexChanged" />
     <table><tr id="trSelectMasterBL" runat="server"><td></td></tr></table>
-    Chl BL master <asp:CheckBoxList ID="chlBLMaster" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BLMaster %>" /> <asp:CheckBoxList ID="chlBLMaster" runat="server" />
     <asp:UpdatePanel ID="udpRouteStatus" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblStatusRuta" runat="server" />
     <asp:UpdatePanel ID="udpBtnRouteStatus" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -347,7 +347,7 @@
             <asp:TemplateColumn><ItemTemplate>Eliminar <asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="Recibida" />
             <asp:BoundColumn />
-            <asp:TemplateColumn><ItemTemplate>Ckb exception <asp:CheckBox ID="ckbException" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Exception %>" /> <asp:CheckBox ID="ckbException" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="IdDetalleFactura" />
         </Columns>
     </asp:DataGrid>

@@ -23,11 +23,11 @@
     <input type="hidden" id="txtConectando" runat="server" />
     <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
     <asp:Button ID="btnConsultar" Text="Consultar" runat="server" OnClick="btnConsultar_Click" CausesValidation="false" />
-    <asp:Button ID="bntNuevaBusqueda" Text="Bnt nueva busqueda" runat="server" OnClick="bntNuevaBusqueda_Click" CausesValidation="false" />
+    <asp:Button ID="bntNuevaBusqueda" Text="<%$ Resources:SupplyTrack, NewSearch %>" runat="server" OnClick="bntNuevaBusqueda_Click" CausesValidation="false" />
     <input type="button" id="btnClose" value="Close" runat="server" />
     <asp:Label ID="lblError" runat="server" />
     <table><tr id="trTipos" runat="server"><td>
-    Radl tipos entidades <asp:RadioButtonList ID="radlTiposEntidades" runat="server" AutoPostBack="true" OnSelectedIndexChanged="radlTiposEntidades_SelectedIndexChanged">
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EntityType %>" /> <asp:RadioButtonList ID="radlTiposEntidades" runat="server" AutoPostBack="true" OnSelectedIndexChanged="radlTiposEntidades_SelectedIndexChanged">
         <asp:ListItem Value="U" Text="<%$ Resources:SupplyTrack, UENS %>" />
     </asp:RadioButtonList>
     </td></tr></table>
@@ -44,9 +44,9 @@
     Dir 1 <asp:TextBox ID="txtDir1" runat="server" />
     Street <asp:TextBox ID="txtStreet" runat="server" />
     <asp:RequiredFieldValidator ID="rfvStreet" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtStreet" />
-    Num ext <asp:TextBox ID="txtNumExt" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExteriorNumber %>" /> <asp:TextBox ID="txtNumExt" runat="server" />
     <asp:RequiredFieldValidator ID="rfvNumExt" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtNumExt" />
-    Num int <asp:TextBox ID="txtNumInt" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InteriorNumber %>" /> <asp:TextBox ID="txtNumInt" runat="server" />
     Neighbord <asp:TextBox ID="txtNeighbord" runat="server" />
     <asp:RequiredFieldValidator ID="reqDir1" runat="server" ControlToValidate="txtDir1" />
     <table><tr id="tr2" runat="server"><td></td></tr></table>
@@ -75,7 +75,7 @@
     <asp:RequiredFieldValidator ID="reqRFC" runat="server" ControlToValidate="txtRFC" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidator1" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtRepresentanteLegal" ValidationExpression=".*" />
     <table><tr id="tr7" runat="server"><td></td></tr></table>
-    Auto comp contacto <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompContacto" runat="server" WebServiceType="UsersUserName" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, User %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompContacto" runat="server" WebServiceType="UsersUserName" />
     Contacto <asp:TextBox ID="txtContacto" runat="server" />
     <asp:RequiredFieldValidator ID="reqContacto" runat="server" ControlToValidate="txtContacto" />
     Email <asp:TextBox ID="txtEmail" runat="server" />

@@ -25,10 +25,10 @@
     <div id="divCatalogos" runat="server"></div>
     <div id="lblNombreCat" runat="server"></div>
     <asp:Button ID="btnCerrarCat" Text="Cerrar cat" runat="server" OnClick="btnCerrarCat_Click" />
-    Nom cat es <asp:TextBox ID="txtNomCatEs" runat="server" />
-    Nom cat en <asp:TextBox ID="txtNomCatEn" runat="server" />
-    Des cat es <asp:TextBox ID="txtDesCatEs" runat="server" />
-    Des cat en <asp:TextBox ID="txtDesCatEn" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NameSpanish %>" /> <asp:TextBox ID="txtNomCatEs" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NameEnglish %>" /> <asp:TextBox ID="txtNomCatEn" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DescriptionSpanish %>" /> <asp:TextBox ID="txtDesCatEs" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DescriptionEnglish %>" /> <asp:TextBox ID="txtDesCatEn" runat="server" />
     <input type="hidden" id="txtIdCatalogo" runat="server" />
     <asp:Button ID="btnOK" Text="OK" runat="server" OnClick="btnOK_Click" />
     <asp:Label ID="lblMensajes" runat="server" />
@@ -59,7 +59,7 @@
     <div id="lbl_UMT" runat="server"></div>
     UMT <asp:DropDownList ID="cmbUMT" runat="server" />
     <table><tr id="tr5" runat="server"><td></td></tr></table>
-    Desc fraccion <asp:TextBox ID="txtDescFraccion" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FractionDescription %>" /> <asp:TextBox ID="txtDescFraccion" runat="server" />
     <table><tr id="tr15" runat="server"><td></td></tr></table>
     Height <asp:TextBox ID="txtHeight" runat="server" />
     <asp:RangeValidator ID="Rangevalidator1" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtHeight" MinimumValue="0" MaximumValue="999999999" Type="Double" />
@@ -144,7 +144,7 @@
     <asp:Label ID="lblSensitiveMaterial" runat="server" />
     Sensitive material <asp:CheckBox ID="chkSensitiveMaterial" runat="server" />
     <asp:Label ID="lblRouteLogistic" runat="server" />
-    Auto complete routes <uc:SupplyTrackAutoCompleteRoutes ID="AutoCompleteRoutes" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Route %>" /> <uc:SupplyTrackAutoCompleteRoutes ID="AutoCompleteRoutes" runat="server" />
     <asp:Label ID="lblInfoRouteLogistic" runat="server" />
     <table><tr id="trReplicateAsModel" runat="server"><td></td></tr></table>
     <asp:Literal ID="ltlReplicateAsModel" runat="server" />

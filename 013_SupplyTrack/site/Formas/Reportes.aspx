@@ -156,7 +156,7 @@
     Serie invoice BL under over <asp:TextBox ID="txtSerieInvoiceBLUnderOver" runat="server" />
     Serie invoice BL incomming <asp:TextBox ID="txtSerieInvoiceBLIncomming" runat="server" />
     Planner <asp:TextBox ID="txtPlanner" runat="server" />
-    Num equipo <asp:TextBox ID="txtNumEquipo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EquipmentNumber %>" /> <asp:TextBox ID="txtNumEquipo" runat="server" />
     Invoice date WMS reception <asp:TextBox ID="txtInvoiceDateWMSReception" runat="server" />
     Invoice date qty difference <asp:TextBox ID="txtInvoiceDateQtyDifference" runat="server" />
     Invoice date premium <asp:TextBox ID="txtInvoiceDatePremium" runat="server" />
@@ -191,14 +191,14 @@
     Delivery act item supply <asp:TextBox ID="txtDeliveryActItemSupply" runat="server" />
     Days <asp:TextBox ID="txtDays" runat="server" />
     Date act item supply <asp:TextBox ID="txtDateActItemSupply" runat="server" />
-    Box start date lead time <asp:TextBox ID="TextBoxStartDateLeadTime" runat="server" />
-    Box purchas order no <asp:TextBox ID="TextBoxPurchasOrderNo" runat="server" />
-    Box init date PO <asp:TextBox ID="TextBoxInitDatePO" runat="server" />
-    Box ini date rating <asp:TextBox ID="TextBoxIniDateRating" runat="server" />
-    Box end date rating <asp:TextBox ID="TextBoxEndDateRating" runat="server" />
-    Box end date PO <asp:TextBox ID="TextBoxEndDatePO" runat="server" />
-    Box end date lead time <asp:TextBox ID="TextBoxEndDateLeadTime" runat="server" />
-    Box date movement <asp:TextBox ID="TextBoxDateMovement" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, StartDate %>" /> <asp:TextBox ID="TextBoxStartDateLeadTime" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PurchaseOrder %>" /> <asp:TextBox ID="TextBoxPurchasOrderNo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, StartDate %>" /> <asp:TextBox ID="TextBoxInitDatePO" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, StartDate %>" /> <asp:TextBox ID="TextBoxIniDateRating" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EndDate %>" /> <asp:TextBox ID="TextBoxEndDateRating" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EndDate %>" /> <asp:TextBox ID="TextBoxEndDatePO" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EndDate %>" /> <asp:TextBox ID="TextBoxEndDateLeadTime" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Date %>" /> <asp:TextBox ID="TextBoxDateMovement" runat="server" />
     To date entry <asp:TextBox ID="txtToDateEntry" runat="server" />
     To date <asp:TextBox ID="txtToDate" runat="server" />
     To a <asp:TextBox ID="txtToA" runat="server" />
@@ -220,8 +220,8 @@
     Exchange rate range from <asp:TextBox ID="txtExchangeRateRangeFrom" runat="server" />
     <table><tr><td id="tdParametros" runat="server"></td></tr></table>
     Supplier ASP <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplierASP" runat="server" />
-    Sse supplier critical rejected parts <uc:SupplyTrackSearchEntity ID="sseSupplierCriticalRejectedParts" runat="server" />
-    Sse carrier BL incomming <uc:SupplyTrackSearchEntity ID="sseCarrierBLIncomming" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Supplier %>" /> <uc:SupplyTrackSearchEntity ID="sseSupplierCriticalRejectedParts" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Carrier %>" /> <uc:SupplyTrackSearchEntity ID="sseCarrierBLIncomming" runat="server" />
     Supplier rating <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplierRating" runat="server" />
     Supplier PO <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplierPO" runat="server" />
     Supplier entity lead time <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplierEntityLeadTime" runat="server" />
@@ -231,7 +231,7 @@
     Supplier <uc:SupplyTrackSearchEntity ID="searchSupplier" runat="server" />
     Vendor <uc:SupplyTrackSearchEntity ID="ctrlSearchVendor" runat="server" />
     Outgoing carrier <uc:SupplyTrackSearchEntity ID="ctrlOutgoingCarrier" runat="server" />
-    Supply track search entity supplier <uc:SupplyTrackSearchEntity ID="SupplyTrackSearchEntitySupplier" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Supplier %>" /> <uc:SupplyTrackSearchEntity ID="SupplyTrackSearchEntitySupplier" runat="server" />
     Upcoming supplier deliveries <uc:SupplyTrackSearchEntity ID="CtrlSearchUpcomingSupplierDeliveries" runat="server" />
     Supplier spot buy <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplierSpotBuy" runat="server" />
     Supplier qty difference <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplierQtyDifference" runat="server" />
@@ -242,15 +242,15 @@
     Carrier qty difference <uc:SupplyTrackSearchEntity ID="CtrlSearchCarrierQtyDifference" runat="server" />
     Supplier forecast <uc:SupplyTrackSearchEntity ID="ctrlSearchSupplierForecast" runat="server" />
     Supplier PO movement <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplierPOMovement" runat="server" />
-    Supply track search entity CO importer <uc:SupplyTrackSearchEntity ID="SupplyTrackSearchEntityCOImporter" runat="server" />
-    Supply track search entity CO exporter <uc:SupplyTrackSearchEntity ID="SupplyTrackSearchEntityCOExporter" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Importer %>" /> <uc:SupplyTrackSearchEntity ID="SupplyTrackSearchEntityCOImporter" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Exporter %>" /> <uc:SupplyTrackSearchEntity ID="SupplyTrackSearchEntityCOExporter" runat="server" />
     <uc:SupplyTrackSearchPartModel ID="spmPartModelAffidavit" runat="server" />
     Part ASP <uc:SupplyTrackSearchPartModel ID="CtrlSearchPartASP" runat="server" />
-    Ssp part model BL incomming <uc:SupplyTrackSearchPartModel ID="sspPartModelBLIncomming" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PartNumber %>" /> <uc:SupplyTrackSearchPartModel ID="sspPartModelBLIncomming" runat="server" />
     Release part model <uc:SupplyTrackSearchPartModel ID="spmReleasePartModel" runat="server" />
-    Ssp transit log part search <uc:SupplyTrackSearchPartModel ID="sspTransitLogPartSearch" runat="server" />
-    Ssp part model critical rejected parts <uc:SupplyTrackSearchPartModel ID="sspPartModelCriticalRejectedParts" runat="server" />
-    Supply track search part model 1 <uc:SupplyTrackSearchPartModel ID="SupplyTrackSearchPartModel1" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PartNumber %>" /> <uc:SupplyTrackSearchPartModel ID="sspTransitLogPartSearch" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PartNumber %>" /> <uc:SupplyTrackSearchPartModel ID="sspPartModelCriticalRejectedParts" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PartNumber %>" /> <uc:SupplyTrackSearchPartModel ID="SupplyTrackSearchPartModel1" runat="server" />
     Part qty difference <uc:SupplyTrackSearchPartModel ID="CtrlSearchPartQtyDifference" runat="server" />
     Part model outgoing <uc:SupplyTrackSearchPartModel ID="CtrlSearchPartModelOutgoing" runat="server" />
     Part model late early <uc:SupplyTrackSearchPartModel ID="CtrlSearchPartModelLateEarly" runat="server" />
@@ -262,8 +262,8 @@
     Cost part <uc:SupplyTrackSearchPartModel ID="CtrlSearchCostPart" runat="server" />
     Active items search cost part <uc:SupplyTrackSearchPartModel ID="CtrlActiveItemsSearchCostPart" runat="server" />
     Part forecast <uc:SupplyTrackSearchPartModel ID="ctrlSearchPartForecast" runat="server" />
-    Supply track search part model CO <uc:SupplyTrackSearchPartModel ID="SupplyTrackSearchPartModelCO" runat="server" />
-    Sso order BL incomming <uc:SupplyTrackSearchOrder ID="ssoOrderBLIncomming" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PartNumber %>" /> <uc:SupplyTrackSearchPartModel ID="SupplyTrackSearchPartModelCO" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Order %>" /> <uc:SupplyTrackSearchOrder ID="ssoOrderBLIncomming" runat="server" />
     Supplier order clasification <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplierOrderClasification" runat="server" />
     Order <uc:SupplyTrackSearchOrder ID="searchOrder" runat="server" />
     Purchase order <uc:SupplyTrackSearchOrder ID="CtrlSearchPurchaseOrder" runat="server" />
@@ -277,15 +277,15 @@
     Cost order <uc:SupplyTrackSearchOrder ID="CtrlSearchCostOrder" runat="server" />
     Active items search cost order <uc:SupplyTrackSearchOrder ID="CtrlActiveItemsSearchCostOrder" runat="server" />
     Release order <uc:SupplyTrackSearchOrder ID="soReleaseOrder" runat="server" />
-    Ssi temporary BL under over <uc:SupplyTrackSearchInvoice ID="ssiTemporaryBLUnderOver" runat="server" />
-    Ssi invoice BL under over <uc:SupplyTrackSearchInvoice ID="ssiInvoiceBLUnderOver" runat="server" />
-    Ssi invoice BL incomming <uc:SupplyTrackSearchInvoice ID="ssiInvoiceBLIncomming" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TemporaryInvoiceNumber %>" /> <uc:SupplyTrackSearchInvoice ID="ssiTemporaryBLUnderOver" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Invoice %>" /> <uc:SupplyTrackSearchInvoice ID="ssiInvoiceBLUnderOver" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Invoice %>" /> <uc:SupplyTrackSearchInvoice ID="ssiInvoiceBLIncomming" runat="server" />
     Supplier status invoice <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplierStatusInvoice" runat="server" />
     Supplier release without invoice <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplierReleaseWithoutInvoice" runat="server" />
-    Ssi temporary qty difference <uc:SupplyTrackSearchInvoice ID="ssiTemporaryQtyDifference" runat="server" />
-    Ssi temporary outgoing <uc:SupplyTrackSearchInvoice ID="ssiTemporaryOutgoing" runat="server" />
-    Ssi temporary late early <uc:SupplyTrackSearchInvoice ID="ssiTemporaryLateEarly" runat="server" />
-    Ssi temporary invoice BL incomming <uc:SupplyTrackSearchInvoice ID="ssiTemporaryInvoiceBLIncomming" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TemporaryInvoiceNumber %>" /> <uc:SupplyTrackSearchInvoice ID="ssiTemporaryQtyDifference" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TemporaryInvoiceNumber %>" /> <uc:SupplyTrackSearchInvoice ID="ssiTemporaryOutgoing" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TemporaryInvoiceNumber %>" /> <uc:SupplyTrackSearchInvoice ID="ssiTemporaryLateEarly" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TemporaryInvoiceNumber %>" /> <uc:SupplyTrackSearchInvoice ID="ssiTemporaryInvoiceBLIncomming" runat="server" />
     Track search status invoice <uc:SupplyTrackSearchInvoice ID="CtrlTrackSearchStatusInvoice" runat="server" />
     Status invoice temporary <uc:SupplyTrackSearchInvoice ID="CtrlSearchStatusInvoiceTemporary" runat="server" />
     Part transit invoice <uc:SupplyTrackSearchPartModel ID="CtrlSearchPartTransitInvoice" runat="server" />
@@ -298,9 +298,9 @@
     Invoice late early <uc:SupplyTrackSearchInvoice ID="CtrlSearchInvoiceLateEarly" runat="server" />
     Invoice diferencia <uc:SupplyTrackSearchInvoice ID="CtrlSearchInvoiceDiferencia" runat="server" />
     BL with out service invoice <uc:SupplyTrackSearchBL ID="CtrlSearchBLWithOutServiceInvoice" runat="server" />
-    Ssh ship name BL incomming <uc:SupplyTrackSearchShip ID="sshShipNameBLIncomming" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ShipName %>" /> <uc:SupplyTrackSearchShip ID="sshShipNameBLIncomming" runat="server" />
     Ship <uc:SupplyTrackSearchShip ID="CtrlSearchShip" runat="server" />
-    Scr cargo release rejected <uc:SupplyTrackSearchCargoRelease ID="scrCargoReleaseRejected" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CargoRelease %>" /> <uc:SupplyTrackSearchCargoRelease ID="scrCargoReleaseRejected" runat="server" />
     Spot buy order buyer <uc:SupplyTrackAutocompleteAdd ID="ddlSpotBuyOrderBuyer" runat="server" WebServiceType="UsersUserName" />
     Planner qty difference <uc:SupplyTrackAutocompleteAdd ID="ddlPlannerQtyDifference" runat="server" WebServiceType="UsersUserName" />
     Ped authorized by <uc:SupplyTrackAutocompleteAdd ID="ddlPedAuthorizedBy" runat="server" WebServiceType="UsersUserName" />
@@ -309,14 +309,14 @@
     Supplier <uc:SupplyTrackAutocompleteAdd ID="txtSupplier" runat="server" WebServiceType="Supplier" />
     Invoice number <uc:SupplyTrackAutocompleteAdd ID="txtInvoiceNumber" runat="server" WebServiceType="PurchaseInvoice" />
     Carrier traffic pickup request <uc:SupplyTrackSearchPickupRequest ID="CtrlCarrierTrafficPickupRequest" runat="server" />
-    Ssr release BL incomming <uc:SupplyTrackSearchRelease ID="ssrReleaseBLIncomming" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Release %>" /> <uc:SupplyTrackSearchRelease ID="ssrReleaseBLIncomming" runat="server" />
     Release upcoming deliveries <uc:SupplyTrackSearchRelease ID="CtrlSearchReleaseUpcomingDeliveries" runat="server" />
     Release status <uc:SupplyTrackSearchRelease ID="CtrlSearchReleaseStatus" runat="server" />
     Release qty difference <uc:SupplyTrackSearchRelease ID="CtrlSearchReleaseQtyDifference" runat="server" />
     Release outgoing <uc:SupplyTrackSearchRelease ID="CtrlSearchReleaseOutgoing" runat="server" />
     Release late early <uc:SupplyTrackSearchRelease ID="CtrlSearchReleaseLateEarly" runat="server" />
     Expedition release <uc:SupplyTrackSearchRelease ID="CtrlSearchExpeditionRelease" runat="server" />
-    Ssb BL incomming <uc:SupplyTrackSearchBL ID="ssbBLIncomming" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BLNumber %>" /> <uc:SupplyTrackSearchBL ID="ssbBLIncomming" runat="server" />
     BL premium <uc:SupplyTrackSearchBL ID="CtrlSearchBLPremium" runat="server" />
     BL outgoing <uc:SupplyTrackSearchBL ID="CtrlSearchBLOutgoing" runat="server" />
     BL late early <uc:SupplyTrackSearchBL ID="CtrlSearchBLLateEarly" runat="server" />
@@ -416,7 +416,7 @@
         <uc:FormResultReport ID="ResultReport" runat="server" Visible="false" />
     </asp:PlaceHolder>
     <asp:CompareValidator ID="cmvPartModel" runat="server" ControlToValidate="spmReleasePartModel" Operator="GreaterThan" ValueToCompare="0" Type="Integer" Text="*" />
-    Ckb history <asp:CheckBox ID="ckbHistory" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, History %>" /> <asp:CheckBox ID="ckbHistory" runat="server" />
     <dramcale:Calendar ID="calToExceptionDate" runat="server" DatePickerMode="true" TextBoxId="txtToExceptionDate" />
     <dramcale:Calendar ID="calFromExceptionDate" runat="server" DatePickerMode="true" TextBoxId="txtFromExceptionDate" />
     <dramcale:Calendar ID="clrStartUpcomingDeliveries" runat="server" DatePickerMode="true" TextBoxId="txtStartUpcomingDeliveries" />

@@ -40,7 +40,7 @@
     <select id="ddlTimeUnit" runat="server"></select>
     <asp:HiddenField ID="hdnTimeUnit" runat="server" />
     <asp:CheckBox ID="chkActivo" runat="server" Checked="true" />
-    Ckb visible for everyone <asp:CheckBox ID="ckbVisibleForEveryone" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, VisibleForEveryone %>" /> <asp:CheckBox ID="ckbVisibleForEveryone" runat="server" />
     <asp:CustomValidator ID="cust" runat="server" />
     <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
     <asp:Label ID="lblMessage" runat="server" />

@@ -50,7 +50,7 @@
                 <FooterTemplate><asp:TextBox ID="txtEmail" runat="server" /></FooterTemplate>
             </asp:TemplateColumn>
             <asp:TemplateColumn>
-                <EditItemTemplate>Drp profiles <asp:DropDownList ID="drpProfiles" runat="server" /></EditItemTemplate>
+                <EditItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Profile %>" /> <asp:DropDownList ID="drpProfiles" runat="server" /></EditItemTemplate>
             </asp:TemplateColumn>
             <asp:TemplateColumn>
                 <ItemTemplate><%# Eval("descripcion") %></ItemTemplate>

@@ -8,9 +8,9 @@
 <body>
 <form id="Form1" runat="server">
     <asp:Label ID="lblNomCatEs" runat="server" AssociatedControlID="txtNomCatEs" /> <asp:TextBox ID="txtNomCatEs" runat="server" /><br />
-    <asp:Label ID="lblNomCatEn" runat="server" AssociatedControlID="txtNomCatEn" /> Nom cat en <asp:TextBox ID="txtNomCatEn" runat="server" /><br />
-    <asp:Label ID="lblDesCatEs" runat="server" AssociatedControlID="txtDesCatEs" /> Des cat es <asp:TextBox ID="txtDesCatEs" runat="server" /><br />
-    <asp:Label ID="lblDesCatEn" runat="server" AssociatedControlID="txtDesCatEn" /> Des cat en <asp:TextBox ID="txtDesCatEn" runat="server" /><br />
+    <asp:Label ID="lblNomCatEn" runat="server" AssociatedControlID="txtNomCatEn" /> <asp:TextBox ID="txtNomCatEn" runat="server" /><br />
+    <asp:Label ID="lblDesCatEs" runat="server" AssociatedControlID="txtDesCatEs" /> <asp:TextBox ID="txtDesCatEs" runat="server" /><br />
+    <asp:Label ID="lblDesCatEn" runat="server" AssociatedControlID="txtDesCatEn" /> <asp:TextBox ID="txtDesCatEn" runat="server" /><br />
     <asp:Button ID="btnOK" Text="OK" runat="server" OnClick="btnOK_Click" />
     <asp:Label ID="lblMensajes" runat="server" />
     <asp:DataGrid ID="grdCatalogos" runat="server" AutoGenerateColumns="false">

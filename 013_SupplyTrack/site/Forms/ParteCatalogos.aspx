@@ -12,10 +12,10 @@
     <div id="divCatalogos" runat="server">
         <div id="lblNombreCat" runat="server"></div>
         <asp:Button ID="btnCerrarCat" Text="Cerrar cat" runat="server" OnClick="btnCerrarCat_Click" CausesValidation="false" />
-        Nom cat es <asp:TextBox ID="txtNomCatEs" runat="server" />
-        Nom cat en <asp:TextBox ID="txtNomCatEn" runat="server" />
-        Des cat es <asp:TextBox ID="txtDesCatEs" runat="server" />
-        Des cat en <asp:TextBox ID="txtDesCatEn" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NameSpanish %>" /> <asp:TextBox ID="txtNomCatEs" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NameEnglish %>" /> <asp:TextBox ID="txtNomCatEn" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DescriptionSpanish %>" /> <asp:TextBox ID="txtDesCatEs" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DescriptionEnglish %>" /> <asp:TextBox ID="txtDesCatEn" runat="server" />
         <asp:Button ID="btnOK" Text="OK" runat="server" OnClick="btnOK_Click" CausesValidation="false" />
         <asp:Label ID="lblMensajes" runat="server" />
     </div>

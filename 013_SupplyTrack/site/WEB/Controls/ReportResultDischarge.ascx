@@ -15,11 +15,11 @@ Company <asp:DropDownList ID="ddlCompany" runat="server" />
 <asp:RadioButton ID="rdbListado" runat="server" GroupName="Filter" Checked="true" AutoPostBack="true" OnCheckedChanged="rdbListado_OnCheckedChanged" />
 <asp:RadioButton ID="rdbEspecifico" runat="server" GroupName="Filter" AutoPostBack="true" OnCheckedChanged="rdbEspecifico_OnCheckedChanged" />
 <asp:RadioButton ID="rdbRegularizacion" runat="server" />
-Dtp fecha inicio <asp:TextBox ID="dtpFechaInicio" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, StartDate %>" /> <asp:TextBox ID="dtpFechaInicio" runat="server" />
 <dramcale:Calendar ID="calInitialDate" runat="server" DatePickerMode="true" TextBoxId="dtpFechaInicio" />
 <ajax:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="dtpFechaInicio" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="mevInitialDate" runat="server" ControlToValidate="dtpFechaInicio" ControlExtender="meeInitialDate" Text="*" />
-Dtp fecha fin <asp:TextBox ID="dtpFechaFin" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EndDate %>" /> <asp:TextBox ID="dtpFechaFin" runat="server" />
 <dramcale:Calendar ID="calendar10" runat="server" DatePickerMode="true" TextBoxId="dtpFechaFin" />
 <ajax:MaskedEditExtender ID="meeFinalUpcommingRelease" runat="server" TargetControlID="dtpFechaFin" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="mevFinalUpcommingRelease" runat="server" ControlToValidate="dtpFechaFin" ControlExtender="meeFinalUpcommingRelease" Text="*" />

@@ -18,7 +18,7 @@
     Equipment number <asp:TextBox ID="txtEquipmentNumber" runat="server" />
     <asp:RequiredFieldValidator ID="rfvTxtEquipmentNumber" runat="server" ValidationGroup="Equipment" ControlToValidate="txtEquipmentNumber" Text="*" />
     <asp:Label ID="lblBoxType" runat="server" />
-    Box type <asp:DropDownList ID="ddlBoxType" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BoxType %>" /> <asp:DropDownList ID="ddlBoxType" runat="server" />
     <asp:Label ID="lblErrorEquipment" runat="server" />
     <table><tr id="trImageViewerE" runat="server"><td></td></tr></table>
 </ContentTemplate></asp:UpdatePanel>

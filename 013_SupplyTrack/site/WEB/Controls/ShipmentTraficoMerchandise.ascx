@@ -256,7 +256,7 @@
     <dramwind:Dialog ID="dlgAlert" runat="server">
         <asp:Label ID="Label3" runat="server" />
         <asp:Button ID="btnAlertUpdate" Text="Alert update" runat="server" OnClick="ActualizaInfo_OnClick" />
-        <asp:Button ID="bntAlertContinue" Text="Bnt alert continue" runat="server" />
+        <asp:Button ID="bntAlertContinue" Text="<%$ Resources:SupplyTrack, Continue %>" runat="server" />
         <dramflyo:Flyout ID="flyOrderNumberM" runat="server" />
     </dramwind:Dialog>
 </ContentTemplate></asp:UpdatePanel>

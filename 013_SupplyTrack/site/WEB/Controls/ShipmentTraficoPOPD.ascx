@@ -70,7 +70,7 @@
     Equipment number POPD <asp:TextBox ID="txtEquipmentNumberPOPD" runat="server" />
     <asp:RequiredFieldValidator ID="rfvTxtEquipmentNumberPOPD" runat="server" ValidationGroup="EquipmentPOPD" ControlToValidate="txtEquipmentNumberPOPD" Text="*" />
     <asp:Label ID="lblBoxTypePOPD" runat="server" />
-    Box type POPD <asp:DropDownList ID="ddlBoxTypePOPD" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BoxType %>" /> <asp:DropDownList ID="ddlBoxTypePOPD" runat="server" />
     <asp:Label ID="lblErrorEquipmentPOPD" runat="server" />
     <table id="tblApplyEquipment" runat="server"><tr><td></td></tr></table>
     <asp:Button ID="btnApplyEquipmentPOPD" Text="Apply equipment POPD" runat="server" ValidationGroup="EquipmentPOPD" OnClick="btnApplyEquipmentPOPD_OnClick" />

@@ -10,12 +10,12 @@
     </asp:DropDownList>
     <asp:Label ID="LabelError" runat="server" />
     <asp:TextBox ID="TextBoxAmount" runat="server" />
-    Box date to <asp:TextBox ID="TextBoxDateTo" runat="server" />
-    Box date from <asp:TextBox ID="TextBoxDateFrom" runat="server" />
-    Box insurance description <asp:TextBox ID="TextBoxInsuranceDescription" runat="server" />
-    Box insurance number <asp:TextBox ID="TextBoxInsuranceNumber" runat="server" />
-    Box minimum <asp:TextBox ID="TextBoxMinimum" runat="server" />
-    Box supplier <asp:TextBox ID="TextBoxSupplier" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EndDate %>" /> <asp:TextBox ID="TextBoxDateTo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, StartDate %>" /> <asp:TextBox ID="TextBoxDateFrom" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Description %>" /> <asp:TextBox ID="TextBoxInsuranceDescription" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InsuranceNumber %>" /> <asp:TextBox ID="TextBoxInsuranceNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Minimum %>" /> <asp:TextBox ID="TextBoxMinimum" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Supplier %>" /> <asp:TextBox ID="TextBoxSupplier" runat="server" />
     <asp:Button ID="btnAddToCoverage" Text="Add to coverage" runat="server" OnClick="btnAddToCoverage_Click" />
     <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="ButtonSave_Click" />
     <asp:Button ID="btnCreateSCMInvoice" Text="Create SCM invoice" runat="server" />
@@ -28,7 +28,7 @@
     <asp:Button ID="btnValidateSupplier" Text="Validate supplier" runat="server" OnClick="btnValidateSupplier_Click" />
     <dramcale:Calendar ID="calendarDateFrom" runat="server" DatePickerMode="true" TextBoxId="TextBoxDateFrom" />
     <dramcale:Calendar ID="calendarDateTo" runat="server" DatePickerMode="true" TextBoxId="TextBoxDateTo" />
-    Ckl incoterms <asp:CheckBoxList ID="cklIncoterms" runat="server" DataTextField="Name" DataValueField="IdCatalog" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Incoterm %>" /> <asp:CheckBoxList ID="cklIncoterms" runat="server" DataTextField="Name" DataValueField="IdCatalog" />
     <asp:CompareValidator ID="cmvCurrency" runat="server" ControlToValidate="DropDownListCurrency" Operator="GreaterThan" ValueToCompare="0" Type="Integer" Enabled="false" Text="*" />
     Coverage <asp:DropDownList ID="ddlCoverage" runat="server"><asp:ListItem Value="false" /><asp:ListItem Value="true" /></asp:DropDownList>
     <div id="divGlobalCoverage" runat="server"></div>

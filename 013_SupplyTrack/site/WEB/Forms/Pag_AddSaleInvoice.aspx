@@ -301,7 +301,7 @@
     <asp:HiddenField ID="hdnOrderId" runat="server" />
     <asp:Button ID="btnValidateOrder" Text="Validate order" runat="server" CausesValidation="false" OnClick="btnValidateOrder_Click" />
     <input type="button" id="btnOpenSearchOrder" value="Open search order" runat="server" />
-    Auto comp seller <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompSeller" runat="server" WebServiceType="UsersUserName" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Seller %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompSeller" runat="server" WebServiceType="UsersUserName" />
     <webc:DropDownListEx ID="cmbCurrency" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbCurrency_SelectedIndexChanged" />
     <asp:Button ID="btnValidateCurrency" Text="Validate currency" runat="server" CausesValidation="false" OnClick="btnValidateCurrency_Click" />
     <input type="button" id="btnOpenSearchCurrency" value="Open search currency" runat="server" onclick="OpenWindowSearchCurrency()" />
@@ -404,11 +404,11 @@
             <obougrid:Column HeaderText="MultiDeleteMode"><TemplateSettings TemplateId="MultiDeleteMode" /></obougrid:Column>
         </Columns>
         <Templates>
-            <obougrid:GridTemplate ID="ExceptionTemplate" runat="server"><Template><asp:Button ID="exceptionDetail" Text="Exception detail" runat="server" /></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="ExceptionTemplate" runat="server"><Template><asp:Button ID="exceptionDetail" Text="<%$ Resources:SupplyTrack, Exception %>" runat="server" /></Template></obougrid:GridTemplate>
             <obougrid:GridTemplate ID="FraccionTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
             <obougrid:GridTemplate ID="USFraccionTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
             <obougrid:GridTemplate ID="PartTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
-            <obougrid:GridTemplate ID="OrderTemplate" runat="server"><Template><input type="button" id="btnOrder" value="Order" runat="server" /><input type="button" id="grid_link" value="Grid link" runat="server" /></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="OrderTemplate" runat="server"><Template><input type="button" id="btnOrder" value="Order" runat="server" /><input type="button" id="grid_link" value="<%$ Resources:SupplyTrack, Order %>" runat="server" /></Template></obougrid:GridTemplate>
             <obougrid:GridTemplate ID="EditMode" runat="server"><Template><asp:Button ID="btnEdit" Text="Edit" runat="server" CausesValidation="false" OnClientClick='<%# "editInvoiceItem(" + Eval("IdFactura") + ", " + Eval("IdDetalleFactura") + "); return false;" %>' /></Template></obougrid:GridTemplate>
             <obougrid:GridTemplate ID="DeleteMode" runat="server"><Template><asp:Button ID="btnDelete" Text="Delete" runat="server" CausesValidation="false" OnClientClick='<%# "deleteInvoiceItem(" + Eval("IdDetalleFactura") + ");" %>' /></Template></obougrid:GridTemplate>
             <obougrid:GridTemplate ID="showDetailMode" runat="server"><Template><asp:Button ID="btnDetailMode" Text="Detail mode" runat="server" /></Template></obougrid:GridTemplate>
@@ -520,7 +520,7 @@
         <asp:BoundField DataField="IdRetention" ReadOnly="true" />
         <asp:TemplateField>
           <ItemTemplate><%# Eval("RetentionName") %></ItemTemplate>
-          <EditItemTemplate>Grd retention <asp:DropDownList ID="ddlGrdRetention" runat="server" /></EditItemTemplate>
+          <EditItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Retention %>" /> <asp:DropDownList ID="ddlGrdRetention" runat="server" /></EditItemTemplate>
         </asp:TemplateField>
         <asp:TemplateField>
           <ItemTemplate><%# Eval("Amount") %></ItemTemplate>

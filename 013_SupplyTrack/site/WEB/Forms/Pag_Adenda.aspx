@@ -108,8 +108,8 @@
                 Nombre emisor <asp:TextBox ID="txtNombreEmisor" runat="server" />
                 Calle emisor <asp:TextBox ID="txtCalleEmisor" runat="server" />
                 Identificacion emisor <asp:TextBox ID="txtIdentificacionEmisor" runat="server" />
-                Num ext emisor <asp:TextBox ID="txtNumExtEmisor" runat="server" />
-                Num int emisor <asp:TextBox ID="txtNumIntEmisor" runat="server" />
+                <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExteriorNumber %>" /> <asp:TextBox ID="txtNumExtEmisor" runat="server" />
+                <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InteriorNumber %>" /> <asp:TextBox ID="txtNumIntEmisor" runat="server" />
                 Pais emisor <asp:DropDownList ID="ddlPaisEmisor" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPaisEmisor_SelectedIndexChanged" />
                 Estado emisor <asp:DropDownList ID="ddlEstadoEmisor" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlEstadoEmisor_SelectedIndexChanged" />
                 Municipio emisor <asp:DropDownList ID="ddlMunicipioEmisor" runat="server" />
@@ -125,8 +125,8 @@
                 Nombre destinatario <asp:TextBox ID="txtNombreDestinatario" runat="server" />
                 Calle destinatario <asp:TextBox ID="txtCalleDestinatario" runat="server" />
                 Identificacion destinatario <asp:TextBox ID="txtIdentificacionDestinatario" runat="server" />
-                Num ext destinatario <asp:TextBox ID="txtNumExtDestinatario" runat="server" />
-                Num int destinatario <asp:TextBox ID="txtNumIntDestinatario" runat="server" />
+                <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExteriorNumber %>" /> <asp:TextBox ID="txtNumExtDestinatario" runat="server" />
+                <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InteriorNumber %>" /> <asp:TextBox ID="txtNumIntDestinatario" runat="server" />
                 Pais destinatario <asp:DropDownList ID="ddlPaisDestinatario" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPaisDestinatario_SelectedIndexChanged" />
                 Estado destinatario <asp:DropDownList ID="ddlEstadoDestinatario" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlEstadoDestinatario_SelectedIndexChanged" />
                 Municipio destinatario <asp:DropDownList ID="ddlMunicipioDestinatario" runat="server" />

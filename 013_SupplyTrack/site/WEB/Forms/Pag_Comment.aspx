@@ -35,7 +35,7 @@
         <dramcomb:Option ID="Option12" runat="server" Value="11" Text="<%$ Resources:SupplyTrack, BLMaster %>" />
     </dramcomb:Combobox>
     Order <uc:SupplyTrackSearchOrder ID="soOrder" runat="server" OnValidated="soOrder_Validated" />
-    Si invoice <uc:SupplyTrackSearchInvoice ID="siInvoice" runat="server" OnValidated="siInvoice_Validated" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Invoice %>" /> <uc:SupplyTrackSearchInvoice ID="siInvoice" runat="server" OnValidated="siInvoice_Validated" />
     BL <uc:SupplyTrackSearchBL ID="sbBL" runat="server" OnValidated="sbBL_Validated" />
     Reception <uc:SupplyTrackSearchWMSReception ID="srReception" runat="server" OnValidated="srReception_Validated" />
     YMS reception <uc:SupplyTrackSearchYMSReception ID="syYMSReception" runat="server" OnValidated="syYMSReception_Validated" />

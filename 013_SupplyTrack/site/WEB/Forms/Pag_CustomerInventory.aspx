@@ -48,7 +48,7 @@
                 </asp:TemplateField>
                 <asp:BoundField DataField="SettledQuantityText" />
                 <asp:BoundField DataField="PendingQuantityText" />
-                <asp:TemplateField><ItemTemplate>Ckd seleccionado <asp:CheckBox ID="ckdSeleccionado" runat="server" /></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField><ItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Select %>" /> <asp:CheckBox ID="ckdSeleccionado" runat="server" /></ItemTemplate></asp:TemplateField>
                 <asp:TemplateField><FooterTemplate><asp:Button ID="btnAddNew" runat="server" Text="+" OnClick="btnAddNew_Click" /></FooterTemplate></asp:TemplateField>
                 <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lnkView" runat="server" CommandName="View" CommandArgument='<%# Container.DataItemIndex %>' Text="..." /></ItemTemplate></asp:TemplateField>
             </Columns>

@@ -20,12 +20,12 @@
     <asp:HiddenField ID="hdnPedimentoSelection" runat="server" />
     <asp:Label ID="lblTransactionNumber" runat="server" />
     Transaction number <asp:TextBox ID="txtTransactionNumber" runat="server" />
-    <asp:LinkButton ID="aLinkEdit" Text="A link edit" runat="server" OnClick="aLinkEdit_Click" />
+    <asp:LinkButton ID="aLinkEdit" Text="<%$ Resources:SupplyTrack, Edit %>" runat="server" OnClick="aLinkEdit_Click" />
     <asp:Label ID="lblMLStatus" runat="server" />
     <asp:Label ID="lblMLStatusValue" runat="server" />
     <asp:Label ID="lblIntegrationNumber" runat="server" />
     <asp:Label ID="lblIntegrationNumberValue" runat="server" />
-    <asp:LinkButton ID="aLinkDeleteIntNum" Text="A link delete int num" runat="server" OnClick="aLinkDeleteIntNum_Click" />
+    <asp:LinkButton ID="aLinkDeleteIntNum" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" OnClick="aLinkDeleteIntNum_Click" />
     <asp:Label ID="lblSATStatus" runat="server" />
     <asp:Label ID="lblSATStatusValue" runat="server" />
     <asp:Label ID="lblOperationType" runat="server" />
@@ -97,12 +97,12 @@
     <asp:Button ID="btnAddContainer" Text="Add container" runat="server" OnClientClick="btnAddContainer_Click(); return false;" />
     <asp:HiddenField ID="hdnContainer" runat="server" />
     <span id="spnContainers"></span>
-    Chl pedimentos <asp:CheckBoxList ID="chlPedimentos" runat="server" AutoPostBack="true" OnSelectedIndexChanged="chlPedimentos_SelectedIndexChanged" />
-    Chl invoices <asp:CheckBoxList ID="chlInvoices" runat="server" />
-    Chl containers <asp:CheckBoxList ID="chlContainers" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Pediment %>" /> <asp:CheckBoxList ID="chlPedimentos" runat="server" AutoPostBack="true" OnSelectedIndexChanged="chlPedimentos_SelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Invoices %>" /> <asp:CheckBoxList ID="chlInvoices" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Container %>" /> <asp:CheckBoxList ID="chlContainers" runat="server" />
     <asp:UpdatePanel ID="udpButtons" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Panel ID="Panel3" runat="server" />
-    <asp:LinkButton ID="alinkPedimentosUSA" Text="Alink pedimentos USA" runat="server" OnClick="alinkPedimentosUSA_Click" />
+    <asp:LinkButton ID="alinkPedimentosUSA" Text="<%$ Resources:SupplyTrack, ImpoExportFormUSA %>" runat="server" OnClick="alinkPedimentosUSA_Click" />
     <asp:LinkButton ID="aLinkNIU" runat="server" Text="NIU" OnClick="aLinkNIU_Click" />
     <asp:Panel ID="Panel4" runat="server" />
     <asp:Button ID="btnDownloadLayout" Text="Download layout" runat="server" OnClick="btnDownloadLayout_Click" />
@@ -116,7 +116,7 @@
     <dramwind:Dialog ID="dlgDeleteDoda" runat="server">
         <asp:Label ID="lblDodaPitaDelete" runat="server" />
         <asp:Button ID="btnDeleteDoda" Text="Delete doda" runat="server" OnClick="btnDeleteDoda_Click" />
-        <asp:Button ID="CloseDeleteDoda" Text="Close delete doda" runat="server" OnClick="CloseDeleteDoda_Click" />
+        <asp:Button ID="CloseDeleteDoda" Text="<%$ Resources:SupplyTrack, Close %>" runat="server" OnClick="CloseDeleteDoda_Click" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgSave" runat="server">
         <asp:Button ID="btnSaveContinue" Text="Save continue" runat="server" OnClick="btnSaveContinue_Click" />

@@ -122,7 +122,7 @@
     City impor 2 <asp:CheckBox ID="chkCityImpor2" runat="server" />
     <asp:Label ID="lblDeliverToState" runat="server" />
     <asp:Label ID="lblStateImpor3" runat="server" />
-    Chl state impor 2 <asp:CheckBox ID="chlStateImpor2" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, State %>" /> <asp:CheckBox ID="chlStateImpor2" runat="server" />
     <asp:Label ID="lblDeliverToCountry" runat="server" />
     <table id="tblOtherDataPortTitle" runat="server"><tr><td></td></tr></table>
     <table id="tblOtherDataTitle" runat="server"><tr><td></td></tr></table>
@@ -143,7 +143,7 @@
     <asp:RegularExpressionValidator ID="revCurrencyChange" runat="server" ControlToValidate="txtExchangeRate" ValidationExpression=".*" Text="*" />
     <asp:RequiredFieldValidator ID="rfvCurrencyChange" runat="server" ControlToValidate="txtExchangeRate" Text="*" />
     <table id="tblOtherData" runat="server"><tr><td></td></tr></table>
-    Auto comp buyer <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Buyer %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
     <webc:DropDownListEx ID="cmbIncoterm" runat="server" />
     <asp:CompareValidator ID="CompareValidator1" runat="server" ControlToValidate="txtInvoiceDate" Operator="DataTypeCheck" Type="String" Text="*" />
     Observations <asp:TextBox ID="txtObservations" runat="server" />
@@ -265,7 +265,7 @@
     <table id="tblGridDetalle" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdRetentions" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdRetentions_RowDataBound" OnRowEditing="grdRetentions_RowEditing" OnRowCancelingEdit="grdRetentions_RowCancelingEdit" OnRowUpdating="grdRetentions_RowUpdating" OnRowDeleting="grdRetentions_RowDeleting">
         <Columns>
-            <asp:TemplateField><ItemTemplate><%# Eval("RetentionName") %></ItemTemplate><EditItemTemplate>Grd retention <asp:DropDownList ID="ddlGrdRetention" runat="server" /></EditItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("RetentionName") %></ItemTemplate><EditItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Retention %>" /> <asp:DropDownList ID="ddlGrdRetention" runat="server" /></EditItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("Amount") %></ItemTemplate><EditItemTemplate><asp:TextBox ID="txtGrdAmountRetention" runat="server" Text='<%# Eval("Amount") %>' /></EditItemTemplate></asp:TemplateField>
             <asp:CommandField ShowEditButton="true" ShowDeleteButton="true" />
         </Columns>

@@ -7,7 +7,7 @@
     <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
     <input type="button" id="btnClose" value="Close" runat="server" />
     <table id="tblCtrl" runat="server"><tr><td></td></tr></table>
-    Sse supplier <uc:SupplyTrackSearchEntity ID="sseSupplier" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Supplier %>" /> <uc:SupplyTrackSearchEntity ID="sseSupplier" runat="server" />
     <asp:Button ID="btnShowEvents" Text="Show events" runat="server" OnClick="btnShowEvents_Click" />
     <asp:Panel ID="pnlGrid" runat="server" />
     <table id="tblGrid" runat="server"><tr><td></td></tr></table>

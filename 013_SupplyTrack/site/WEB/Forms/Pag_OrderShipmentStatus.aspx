@@ -13,12 +13,12 @@
     <asp:Label ID="lblCustomer" runat="server" />
     Customers <uc:SupplyTrackAutocompleteAdd ID="txtCustomers" runat="server" WebServiceType="Customer" />
     <asp:Label ID="lblOrderDate" runat="server" />
-    Dtp order date from <asp:TextBox ID="dtpOrderDateFrom" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OrderDate %>" /> <asp:TextBox ID="dtpOrderDateFrom" runat="server" />
     <dramcale:Calendar ID="calOrderDateFrom" runat="server" DatePickerMode="true" TextBoxId="dtpOrderDateFrom" />
     <ajaxToolkit:MaskedEditExtender ID="meeDate" runat="server" TargetControlID="dtpOrderDateFrom" Mask="99/99/9999" MaskType="Date" />
     <ajaxToolkit:MaskedEditValidator ID="mevOrderDateFrom" runat="server" ControlExtender="meeDate" ControlToValidate="dtpOrderDateFrom" Text="*" />
     <asp:Label ID="lblTo" runat="server" />
-    Dtp order date to <asp:TextBox ID="dtpOrderDateTo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, To %>" /> <asp:TextBox ID="dtpOrderDateTo" runat="server" />
     <dramcale:Calendar ID="calOrderDateTo" runat="server" DatePickerMode="true" TextBoxId="dtpOrderDateTo" />
     <ajaxToolkit:MaskedEditExtender ID="meeFechaFinal" runat="server" TargetControlID="dtpOrderDateTo" Mask="99/99/9999" MaskType="Date" />
     <asp:CompareValidator ID="compFechaFinal" runat="server" ControlToValidate="dtpOrderDateTo" ControlToCompare="dtpOrderDateFrom" Operator="GreaterThanEqual" Type="Date" Text="*" />

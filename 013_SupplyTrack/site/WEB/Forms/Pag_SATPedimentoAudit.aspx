@@ -11,10 +11,10 @@
     <asp:Button ID="btnClean" Text="Clean" runat="server" OnClick="btnClean_Click" CausesValidation="false" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="Label1" runat="server" />
-    Cal fecha pago inicio <asp:TextBox ID="calFechaPagoInicio" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PaymentDateFrom %>" /> <asp:TextBox ID="calFechaPagoInicio" runat="server" />
     <dramcale:Calendar ID="calFrom" runat="server" DatePickerMode="true" TextBoxId="calFechaPagoInicio" />
     <ajax:MaskedEditExtender ID="meeDateTo" runat="server" TargetControlID="calFechaPagoInicio" Mask="99/99/9999" MaskType="Date" />
-    Cal fecha pago fin <asp:TextBox ID="calFechaPagoFin" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PaymentDateTo %>" /> <asp:TextBox ID="calFechaPagoFin" runat="server" />
     <dramcale:Calendar ID="Calendar1" runat="server" DatePickerMode="true" TextBoxId="calFechaPagoFin" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="calFechaPagoFin" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="Label2" runat="server" />

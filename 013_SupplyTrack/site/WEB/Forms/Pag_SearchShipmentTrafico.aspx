@@ -29,7 +29,7 @@
     <dramcale:Calendar ID="calEndDate" runat="server" DatePickerMode="true" TextBoxId="txtFechaA" />
     <ajax:MaskedEditExtender ID="meeEndDate" runat="server" TargetControlID="txtFechaA" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblReceivedBy" runat="server" />
-    Auto comp buyer <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Buyer %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
     <asp:Label ID="lblDatosPEPO" runat="server" />
     <asp:Label ID="lblCarrier" runat="server" />
     Carrier <uc:SupplyTrackAutocompleteAdd ID="txtCarrier" runat="server" WebServiceType="Carrier" />
@@ -46,7 +46,7 @@
     <asp:Label ID="lblEquipmentType" runat="server" />
     Equipment type <asp:DropDownList ID="ddlEquipmentType" runat="server" />
     <asp:Label ID="lblBoxType" runat="server" />
-    Box type <asp:DropDownList ID="ddlBoxType" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BoxType %>" /> <asp:DropDownList ID="ddlBoxType" runat="server" />
     <asp:Label ID="lblRutaPEPO" runat="server" />
     <asp:Label ID="lblShippingPoint" runat="server" />
     Shipping point <uc:SupplyTrackAutocompleteAdd ID="txtShippingPoint" runat="server" WebServiceType="OriginDestination" />
@@ -100,13 +100,13 @@
     Search invoice <uc:SupplyTrackAutocompleteAdd ID="txtSearchInvoice" runat="server" WebServiceType="InvoicesSearchTrafico" />
     <asp:Label ID="lblProveedor" runat="server" />
     <asp:UpdatePanel ID="updProveedor" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    Auto proveedor <uc:SupplyTrackAutocompleteAdd ID="txtAutoProveedor" runat="server" WebServiceType="Supplier" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Supplier %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtAutoProveedor" runat="server" WebServiceType="Supplier" />
     <asp:Label ID="lblNumeroParte" runat="server" />
     <asp:UpdatePanel ID="updNumeroParte" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    Auto numero parte <uc:SupplyTrackAutocompleteAdd ID="txtAutoNumeroParte" runat="server" WebServiceType="PartModel" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PartNumber %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtAutoNumeroParte" runat="server" WebServiceType="PartModel" />
     <asp:Label ID="lblCliente" runat="server" />
     <asp:UpdatePanel ID="updCliente" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    Auto cliente <uc:SupplyTrackAutocompleteAdd ID="txtAutoCliente" runat="server" WebServiceType="Customer" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Customer %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtAutoCliente" runat="server" WebServiceType="Customer" />
     <asp:Label ID="lblShipmentOf" runat="server" />
     Shipment of <asp:TextBox ID="txtShipmentOf" runat="server" />
     <input type="hidden" id="hdnIdShipmentOf" runat="server" />

@@ -13,7 +13,7 @@
     <dramcale:Calendar ID="dteInvoiceDate" runat="server" DatePickerMode="true" TextBoxId="txtInvoiceDate" />
     <ajax:MaskedEditExtender ID="mskInvoiceDate" runat="server" TargetControlID="txtInvoiceDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="vldInvoiceDate" runat="server" ControlExtender="mskInvoiceDate" ControlToValidate="txtInvoiceDate" Text="*" />
-    Box date to <asp:TextBox ID="TextBoxDateTo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EndDate %>" /> <asp:TextBox ID="TextBoxDateTo" runat="server" />
     <dramcale:Calendar ID="CalendarTo" runat="server" DatePickerMode="true" TextBoxId="TextBoxDateTo" />
     <ajax:MaskedEditExtender ID="MaskedEditExtenderDateTo" runat="server" TargetControlID="TextBoxDateTo" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidatorDateTo" runat="server" ControlExtender="MaskedEditExtenderDateTo" ControlToValidate="TextBoxDateTo" Text="*" />

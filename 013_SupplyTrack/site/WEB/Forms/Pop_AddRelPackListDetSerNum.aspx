@@ -18,7 +18,7 @@
     <asp:Button ID="btnAddRelation" Text="Add relation" runat="server" OnClick="btnAddRelation_Click" />
     <asp:Button ID="btnDeleteRelation" Text="Delete relation" runat="server" OnClick="btnDeleteRelation_Click" />
     <asp:Button ID="btnAddAllRelation" Text="Add all relation" runat="server" OnClick="btnAddAllRelation_Click" />
-    <asp:Button ID="btndeleteAllRelation" Text="Btndelete all relation" runat="server" OnClick="btndeleteAllRelation_Click" />
+    <asp:Button ID="btndeleteAllRelation" Text="<%$ Resources:SupplyTrack, DeleteAllRelations %>" runat="server" OnClick="btndeleteAllRelation_Click" />
     <oboulist:ListBox ID="lsbItemRelated" runat="server" />
     <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
     <asp:Button ID="btnDelete" Text="Delete" runat="server" OnClick="btnDelete_Click" />

@@ -14,7 +14,7 @@
             <asp:TemplateField>
                 <EditItemTemplate>
                     <asp:HiddenField ID="hdfIdCause" runat="server" Value='<%# Eval("IdCausa") %>' /><asp:DropDownList ID="ddpDescCausa" runat="server" />
-                    <asp:HiddenField ID="hdfIdCauseFactor" runat="server" Value='<%# Eval("IdCauseFactor") %>' />Desc causa factor <asp:DropDownList ID="ddpDescCausaFactor" runat="server" />
+                    <asp:HiddenField ID="hdfIdCauseFactor" runat="server" Value='<%# Eval("IdCauseFactor") %>' /><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CauseFactor %>" /> <asp:DropDownList ID="ddpDescCausaFactor" runat="server" />
                     <asp:HiddenField ID="hdfIsDefault" runat="server" Value='<%# Eval("DefaultCause") %>' />Is default <asp:DropDownList ID="ddpIsDefault" runat="server"><asp:ListItem Value="False" Text="<%$ Resources:SupplyTrack, No %>" /><asp:ListItem Value="True" Text="<%$ Resources:SupplyTrack, Yes %>" /></asp:DropDownList>
                 </EditItemTemplate>
                 <FooterTemplate>

@@ -71,7 +71,7 @@
     <asp:Button ID="btnDelete" runat="server" OnClick="btnDelete_Click" />
     <input type="button" id="btnPackageSeries" value="Package series" onclick="OpenWindowSerialNumbers();" />
     <input type="button" id="btnOnBoardSeries" value="On board series" onclick="OpenWindowOnBoardSerialNumbers();" />
-    Ddl <asp:DropDownList ID="ddl" runat="server" />
+    <asp:DropDownList ID="ddl" runat="server" Visible="false" />
     <asp:Button ID="btnReload" Text="Reload" runat="server" OnClick="btnReload_Click" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />

@@ -11,15 +11,14 @@
     <input type="button" id="btnSearch" value="Search" runat="server" />
     <dramcale:Calendar ID="calEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" />
     <dramcale:Calendar ID="calInitialDate" runat="server" DatePickerMode="true" TextBoxId="txtInitialDate" />
-    Ckb generate automatically <asp:CheckBox ID="ckbGenerateAutomatically" runat="server" />
-    Ckb generate number consecutives <asp:CheckBox ID="ckbGenerateNumberConsecutives" runat="server" />
-    Ckb same as customer <asp:CheckBox ID="ckbSameAsCustomer" runat="server" AutoPostBack="true" OnCheckedChanged="ckbSameAsCustomer_CheckedChanged" />
-    Ckb same as supplier <asp:CheckBox ID="ckbSameAsSupplier" runat="server" AutoPostBack="true" OnCheckedChanged="ckbSameAsSupplier_CheckedChanged" />
+    <asp:Label ID="lblGenerateInvoice" runat="server" /> <asp:CheckBox ID="ckbGenerateAutomatically" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, GenerateConsecutiveReleaseNumbers %>" /> <asp:CheckBox ID="ckbGenerateNumberConsecutives" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SameAsCustomer %>" /> <asp:CheckBox ID="ckbSameAsCustomer" runat="server" AutoPostBack="true" OnCheckedChanged="ckbSameAsCustomer_CheckedChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SameAsSupplier %>" /> <asp:CheckBox ID="ckbSameAsSupplier" runat="server" AutoPostBack="true" OnCheckedChanged="ckbSameAsSupplier_CheckedChanged" />
     Package settings <asp:DropDownList ID="ddlPackageSettings" runat="server"><asp:ListItem Value="-1" /></asp:DropDownList>
     Time unit <asp:DropDownList ID="ddlTimeUnit" runat="server" />
     <div id="h1Title" runat="server"></div>
     <asp:Label ID="lblErrors" runat="server" />
-    <asp:Label ID="lblGenerateInvoice" runat="server" />
     <uc:SupplyTrackSearchLocation ID="slCustomerLocation" runat="server" OnCleared="slCustomerLocation_Cleared" />
     Destination location <uc:SupplyTrackSearchLocation ID="slDestinationLocation" runat="server" />
     Origin location <uc:SupplyTrackSearchLocation ID="slOriginLocation" runat="server" />

@@ -15,7 +15,7 @@
     <asp:TextBox ID="txtIdContract" runat="server" Text="-1" />
     <asp:CustomValidator ID="customValidatorIdContract" runat="server" Text="*" />
     <asp:HiddenField ID="hdnAddIdContract" runat="server" Value="-1" />
-    Auto comp buyer <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Buyer %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
     <asp:UpdatePanel ID="udpApply" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Button ID="btnAddAndClose" runat="server" OnClick="btnAdd_Click" />
     <asp:Button ID="btnAddAndClearFields" Text="Add and clear fields" runat="server" OnClick="btnAdd_Click" />

@@ -13,10 +13,10 @@
     <asp:UpdatePanel ID="udpStorageLocation" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     Storage location <uc:SupplyTrackSearchLocation ID="slStorageLocation" runat="server" OnCleared="slStorageLocation_Cleared" OnValidated="slStorageLocation_Validated" />
     <asp:UpdatePanel ID="udpWMSReception" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    Swr reception <uc:SupplyTrackSearchWMSReception ID="swrReception" runat="server" OnValidated="swrReception_Validated" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Reception %>" /> <uc:SupplyTrackSearchWMSReception ID="swrReception" runat="server" OnValidated="swrReception_Validated" />
     <asp:UpdatePanel ID="udpInvoice" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    Si invoice <uc:SupplyTrackSearchInvoice ID="siInvoice" runat="server" OnValidated="siInvoice_Validated" />
-    Ckb merchandise in stock only <asp:CheckBox ID="ckbMerchandiseInStockOnly" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Invoice %>" /> <uc:SupplyTrackSearchInvoice ID="siInvoice" runat="server" OnValidated="siInvoice_Validated" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MerchandiseInStockOnly %>" /> <asp:CheckBox ID="ckbMerchandiseInStockOnly" runat="server" />
     <obougrid:Grid ID="grdReceivedWithoutPackage" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdReceivedWithoutPackage_RowDataBound">
       <Columns>
       </Columns>

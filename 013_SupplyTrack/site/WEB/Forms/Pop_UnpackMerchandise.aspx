@@ -52,7 +52,7 @@
         <Columns><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /></Columns>
     </asp:GridView>
     <asp:Label ID="lblGoodsPackageTitle" runat="server" />
-    Ckb change disaggregate <asp:CheckBox ID="ckbChangeDisaggregate" runat="server" AutoPostBack="true" OnCheckedChanged="ckbChangeDisaggregate_CheckedChanged" />
+    <asp:CheckBox ID="ckbChangeDisaggregate" runat="server" AutoPostBack="true" OnCheckedChanged="ckbChangeDisaggregate_CheckedChanged" />
     <table id="Table2" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdChangePackageFC" runat="server" AutoGenerateColumns="false" OnPageIndexChanging="grdChangePackageFC_PageIndexChanging">
         <Columns><asp:BoundField /></Columns>
@@ -61,7 +61,7 @@
         <Columns><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /></Columns>
     </asp:GridView>
     <asp:Button ID="btnGlobalUnpack" Text="Global unpack" runat="server" OnClick="btnGlobalUnpack_Click" />
-    Ddl <asp:DropDownList ID="ddl" runat="server" />
+    <asp:DropDownList ID="ddl" runat="server" Visible="false" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
 </asp:Content>

@@ -4,7 +4,7 @@
 <%@ Register TagPrefix="uc" TagName="SupplyTrackAutocompleteAdd" Src="~/WEB/UserControls/SupplyTrackAutocompleteAdd.ascx" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="sm" runat="server" />
-    <input type="button" id="bNew" value="B new" runat="server" />
+    <input type="button" id="bNew" value="<%$ Resources:SupplyTrack, New %>" runat="server" />
     <input type="button" id="btnClose" value="Close" runat="server" />
     <table><tr id="trMsgeAdvMilestoneConfig" runat="server"><td></td></tr></table>
     <asp:Label ID="lblMsgeAdvMilestoneConfig" runat="server" />

@@ -11,11 +11,11 @@
     <asp:RadioButton ID="rdbRegularizacion" runat="server" GroupName="DischargeType" />
     Discharge name <asp:DropDownList ID="ddlDischargeName" runat="server" />
     <asp:RequiredFieldValidator ID="reqddlDischargeName" runat="server" Text="*" ControlToValidate="ddlDischargeName" InitialValue="-1" Enabled="false" />
-    Dtp fecha inicio <asp:TextBox ID="dtpFechaInicio" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, StartDate %>" /> <asp:TextBox ID="dtpFechaInicio" runat="server" />
     <dramcale:Calendar ID="calInitialDate" runat="server" DatePickerMode="true" TextBoxId="dtpFechaInicio" />
     <ajax:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="dtpFechaInicio" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevInitialDate" runat="server" ControlExtender="meeInitialDate" ControlToValidate="dtpFechaInicio" Text="*" />
-    Dtp fecha fin <asp:TextBox ID="dtpFechaFin" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EndDate %>" /> <asp:TextBox ID="dtpFechaFin" runat="server" />
     <dramcale:Calendar ID="calendar10" runat="server" DatePickerMode="true" TextBoxId="dtpFechaFin" />
     <ajax:MaskedEditExtender ID="meeFinalUpcommingRelease" runat="server" TargetControlID="dtpFechaFin" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevFinalUpcommingRelease" runat="server" ControlExtender="meeFinalUpcommingRelease" ControlToValidate="dtpFechaFin" Text="*" />

@@ -19,7 +19,7 @@
     </asp:Repeater>
     <asp:UpdatePanel ID="upPartModel" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Repeater ID="RepeaterPartModel" runat="server" OnItemCommand="RepeaterPartModel_ItemCommand" OnItemDataBound="RepeaterPartModel_ItemDataBound">
-        <ItemTemplate>Auto part model number <uc:SupplyTrackAutocompleteAdd ID="autoPartModelNumber" runat="server" WebServiceType="PartModel" /><asp:HiddenField ID="hdnIdUMP" runat="server" /><asp:Label ID="lblUMP" runat="server" /><asp:TextBox ID="txtQuantity" runat="server" Text='<%# Eval("Quantity") %>' /><asp:Button ID="btnAddPartModel" Text="Add part model" runat="server" CommandName="AddRow" CausesValidation="false" /></ItemTemplate>
+        <ItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PartNumber %>" /> <uc:SupplyTrackAutocompleteAdd ID="autoPartModelNumber" runat="server" WebServiceType="PartModel" /><asp:HiddenField ID="hdnIdUMP" runat="server" /><asp:Label ID="lblUMP" runat="server" /><asp:TextBox ID="txtQuantity" runat="server" Text='<%# Eval("Quantity") %>' /><asp:Button ID="btnAddPartModel" Text="Add part model" runat="server" CommandName="AddRow" CausesValidation="false" /></ItemTemplate>
     </asp:Repeater>
     <asp:UpdatePanel ID="upErrorPartModel" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:CustomValidator ID="cusErrorPartModel" runat="server" />

@@ -29,12 +29,12 @@
         Completed <asp:CheckBox ID="chkCompleted" runat="server" Checked="true" />
         Processing <asp:CheckBox ID="chkProcessing" runat="server" Checked="true" />
         <asp:Label ID="lblModificationTime" runat="server" />
-        Textbox from <asp:TextBox ID="textboxFrom" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, From %>" /> <asp:TextBox ID="textboxFrom" runat="server" />
         <ajax:MaskedEditExtender ID="mask" runat="server" TargetControlID="textboxFrom" Mask="99/99/9999" MaskType="Date" />
         <dramcale:Calendar ID="dtpModifTimeFrom" runat="server" DatePickerMode="true" TextBoxId="textboxFrom" />
         <asp:CustomValidator ID="validator" runat="server" Text="*" />
         <asp:Label ID="Label1" runat="server" />
-        Textbox to <asp:TextBox ID="textboxTo" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, To %>" /> <asp:TextBox ID="textboxTo" runat="server" />
         <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="textboxTo" Mask="99/99/9999" MaskType="Date" />
         <dramcale:Calendar ID="dtpModifTimeTo" runat="server" DatePickerMode="true" TextBoxId="textboxTo" />
         <asp:CustomValidator ID="CustomValidator1" runat="server" Text="*" />

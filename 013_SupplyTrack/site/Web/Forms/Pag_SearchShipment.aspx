@@ -38,7 +38,7 @@
     <asp:Label ID="lblCountryOrigin" runat="server" />
     Country origin <asp:DropDownList ID="ddlCountryOrigin" runat="server" />
     <asp:Label ID="Label1" runat="server" />
-    Box comentarios <asp:TextBox ID="txtBoxComentarios" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Comments %>" /> <asp:TextBox ID="txtBoxComentarios" runat="server" />
     <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
     <asp:Label ID="lblMessages" runat="server" />
     <obougrid:Grid ID="grdPartialShipment" runat="server" AutoGenerateColumns="false" AutoPostBackOnSelect="true" OnSelect="grdPartialShipment_Select">

@@ -16,7 +16,7 @@
             <asp:BoundField DataField="Item" />
             <asp:TemplateField>
                 <HeaderTemplate><asp:DropDownList ID="ddlGrdHeaderSec" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlGrdHeaderSec_OnSelectedIndexChanged" /></HeaderTemplate>
-                <ItemTemplate>Grd sec <asp:DropDownList ID="ddlGrdSec" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlGrdSec_OnSelectedIndexChanged" /></ItemTemplate>
+                <ItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ItemNumber %>" /> <asp:DropDownList ID="ddlGrdSec" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlGrdSec_OnSelectedIndexChanged" /></ItemTemplate>
             </asp:TemplateField>
             <asp:BoundField DataField="Sec" />
             <asp:TemplateField><ItemTemplate>Un link <asp:CheckBox ID="chkUnLink" runat="server" /></ItemTemplate></asp:TemplateField>
