@@ -324,7 +324,7 @@ namespace SupplyTrack.Objects
         public bool NotEqualIdPL { get; set; }
         public bool ForCrossDocking { get; set; }
         public bool WMSReception { get; set; }
-        public bool ReShipped { get; set; }
+        public bool? ReShipped { get; set; }
         public int? Transaction { get; set; }
         public bool InTransit { get; set; }
         public bool AllowTemporaryInvoices { get; set; }
