@@ -222,5 +222,37 @@ namespace SupplyTrack.Tests.Modules
             Assert.NotNull(Scalar("SELECT SentToExternalDate FROM CargoRelease WHERE IdCargoRelease = 17503"));
             Assert.Contains(site.InboxRequests, r => r.Contains("<orderNumber>CR-17503</orderNumber>"));
         }
+
+        // Issue #175 items 1 and 2: Create BL of a second closed cargo release that ships
+        // the same packing list (CR-54401 after CR-54400, whose BL shipped PL-54400 again) makes its BL with a copy of the
+        // equipment (before: 500 in CreateEquipmentsForCrossDocking, the packing list shipped again was not found), and the BL
+        // keeps its logistic route, ETA and prepaid total and its equipment the amount of its rate table
+        [Fact]
+        public void ASecondCargoReleaseOfAPackingListShippedAgainGetsItsBL()
+        {
+            string tracking = "TRK-T" + DateTime.Now.Ticks % 100000000 + "-";
+            var c = new SiteClient(site);
+            try
+            {
+                foreach (string cr in new[] { "54400", "54401" })
+                {
+                    c.Get("/WEB/Forms/Pag_AddCargoRelease.aspx?IdCargoRelease=" + cr);
+                    c.Post(new Dictionary<string, string> { { "btnCloseCargoRelease", "x" } });
+                    c.Post(new Dictionary<string, string> { { "ddlCurrency", "1902" }, { "ddlTransportTypes", "3" }, { "ddlTransportType", "3" },
+                        { "txtCarrier$hfdId", "9003" }, { "txtCarrier$txtAutoCompleteAdd", "TRANS001" }, { "txtTrackingNumber", tracking + cr },
+                        { "hdnIdLogisticRoute", "1501" }, { "btnCreateBL", "x" } });
+                }
+                Assert.True(Convert.ToBoolean(Scalar("SELECT ReShipped FROM ST_PackingList WHERE IdPackingList = 54400")));
+                Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM ST_DocumentoTransporte d JOIN ST_PackingList p"
+                    + " ON p.IdTransportDocument = d.IdDocumentoTransporte WHERE d.Guia1 = '" + tracking + "54401' AND d.IdRutaLogistica = 1501"
+                    + " AND d.FechaETA IS NOT NULL AND d.TotalPrepaid > 0 AND p.TotalImporte = d.TotalPrepaid")));
+            }
+            finally
+            {
+                // the seeded releases open again, as the other modules' tests find them
+                Scalar("UPDATE CargoRelease SET DocumentStatus = 'O', ReShipped = 0 WHERE IdCargoRelease IN (54400, 54401);"
+                    + " UPDATE ST_PackingList SET ReShipped = 0 WHERE IdPackingList = 54400");
+            }
+        }
     }
 }
