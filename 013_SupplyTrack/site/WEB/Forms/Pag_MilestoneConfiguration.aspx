@@ -7,10 +7,10 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="scm1" runat="server" EnablePageMethods="true" />
     <div id="lblTitle" runat="server"></div>
-    Tipo operacion <asp:RadioButtonList ID="rblTipoOperacion" runat="server" AutoPostBack="true" RepeatDirection="Horizontal" OnSelectedIndexChanged="rblTipoOperacion_Changed">
+    <asp:Literal ID="litOperationType" runat="server" Text="<%$ Resources:SupplyTrack, OperationType %>" /> <asp:RadioButtonList ID="rblTipoOperacion" runat="server" AutoPostBack="true" RepeatDirection="Horizontal" OnSelectedIndexChanged="rblTipoOperacion_Changed">
         <asp:ListItem Value="1" Selected="True" Text="<%$ Resources:SupplyTrack, Inbound %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Outbound %>" />
     </asp:RadioButtonList>
-    Enable <asp:CheckBox ID="cbEnable" runat="server" />
+    <asp:CheckBox ID="cbEnable" runat="server" Text="<%$ Resources:SupplyTrack, ShowDisabled %>" />
     <asp:Label ID="lblSupplierCustomer" runat="server" />
     <uc:SupplyTrackAutocompleteAdd ID="acSupplier" runat="server" Visible="false" WebServiceType="Supplier" OnSelect="SearchbySupplierCustomer" />
     <uc:SupplyTrackAutocompleteAdd ID="acCustomer" runat="server" Visible="false" WebServiceType="Customer" OnSelect="SearchbySupplierCustomer" />
