@@ -9,7 +9,7 @@
 <body>
 <form id="AffidavitOrigen" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
-    <input type="button" id="btnfechafirma" value="Btnfechafirma" runat="server" />
+    <input type="button" id="btnfechafirma" value="<%$ Resources:SupplyTrack, SignatureDate %>" runat="server" />
     <input type="button" id="btnImagen" value="Imagen" runat="server" />
     <img id="imgFechaInicial" runat="server" alt="" />
     <img id="imgFechaFinal" runat="server" alt="" />
@@ -73,7 +73,7 @@
     <asp:DataGrid ID="grdDetalleCertificado" runat="server" AutoGenerateColumns="false" ShowFooter="true">
         <Columns>
             <asp:TemplateColumn><ItemTemplate><%# Eval("Factura") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtFactura" runat="server" /></FooterTemplate></asp:TemplateColumn>
-            <asp:TemplateColumn><ItemTemplate><%# Eval("PartePlanta") %></ItemTemplate><FooterTemplate>Num parte <asp:TextBox ID="txtNumParte" runat="server" /></FooterTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><%# Eval("PartePlanta") %></ItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PartNumber %>" /> <asp:TextBox ID="txtNumParte" runat="server" /></FooterTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="ParteProveedor" />
             <asp:BoundColumn DataField="Descripcion" />
             <asp:BoundColumn DataField="Cantidad" />

@@ -38,7 +38,7 @@
     <input type="text" id="txtEntidad" runat="server" />
     <asp:UpdatePanel ID="udpEntidades" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Button ID="btnEntidades" Text="Entidades" runat="server" />
-    <asp:Button ID="ConsultarEntidad1" Text="Consultar entidad 1" runat="server" />
+    <asp:Button ID="ConsultarEntidad1" Text="<%$ Resources:SupplyTrack, ConsultEntity %>" runat="server" />
     Proveedores trans <asp:DropDownList ID="cmbProveedoresTrans" runat="server" />
     <div id="lblParte" runat="server"></div>
     Parte <asp:TextBox ID="txtParte" runat="server" />
@@ -54,19 +54,19 @@
     <input type="button" id="btnDestino" value="Destino" runat="server" />
     <input type="text" id="txtOrden" runat="server" />
     Release number <asp:TextBox ID="txtReleaseNumber" runat="server" />
-    Fec salida ini <asp:TextBox ID="txtFecSalidaIni" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DepartureDateFrom %>" /> <asp:TextBox ID="txtFecSalidaIni" runat="server" />
     <dramcale:Calendar ID="CalendarFecSalidaIni" runat="server" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtFecSalidaIni" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlToValidate="txtFecSalidaIni" ControlExtender="MaskedEditExtender1" />
-    Fec salida fin <asp:TextBox ID="txtFecSalidaFin" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DepartureDateTo %>" /> <asp:TextBox ID="txtFecSalidaFin" runat="server" />
     <dramcale:Calendar ID="cldFecSalidaFin" runat="server" />
     <ajax:MaskedEditExtender ID="meeDate" runat="server" TargetControlID="txtFecSalidaFin" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevDate" runat="server" ControlToValidate="txtFecSalidaFin" ControlExtender="meeDate" />
-    Fec ETA ini <asp:TextBox ID="txtFecETAIni" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ETAFrom %>" /> <asp:TextBox ID="txtFecETAIni" runat="server" />
     <dramcale:Calendar ID="CalendarFecETAIni" runat="server" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" TargetControlID="txtFecETAIni" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator2" runat="server" ControlToValidate="txtFecETAIni" ControlExtender="MaskedEditExtender2" />
-    Fec ETA fin <asp:TextBox ID="txtFecETAFin" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ETATo %>" /> <asp:TextBox ID="txtFecETAFin" runat="server" />
     <dramcale:Calendar ID="CalendarFecETAFin" runat="server" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender3" runat="server" TargetControlID="txtFecETAFin" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator3" runat="server" ControlToValidate="txtFecETAFin" ControlExtender="MaskedEditExtender3" />

@@ -49,19 +49,19 @@
     <input type="button" id="btnDestino" value="Destino" runat="server" />
     <input type="text" id="txtOrden" runat="server" />
     Release number <asp:TextBox ID="txtReleaseNumber" runat="server" />
-    Fec salida ini <asp:TextBox ID="txtFecSalidaIni" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DepartureDateFrom %>" /> <asp:TextBox ID="txtFecSalidaIni" runat="server" />
     <dramcale:Calendar ID="CalendarFecSalidaIni" runat="server" DatePickerMode="true" TextBoxId="txtFecSalidaIni" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtFecSalidaIni" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlToValidate="txtFecSalidaIni" ControlExtender="MaskedEditExtender1" />
-    Fec salida fin <asp:TextBox ID="txtFecSalidaFin" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DepartureDateTo %>" /> <asp:TextBox ID="txtFecSalidaFin" runat="server" />
     <dramcale:Calendar ID="cldFecSalidaFin" runat="server" DatePickerMode="true" TextBoxId="txtFecSalidaFin" />
     <ajax:MaskedEditExtender ID="meeDate" runat="server" TargetControlID="txtFecSalidaFin" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevDate" runat="server" ControlToValidate="txtFecSalidaFin" ControlExtender="meeDate" />
-    Fec ETA ini <asp:TextBox ID="txtFecETAIni" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ETAFrom %>" /> <asp:TextBox ID="txtFecETAIni" runat="server" />
     <dramcale:Calendar ID="CalendarFecETAIni" runat="server" DatePickerMode="true" TextBoxId="txtFecETAIni" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" TargetControlID="txtFecETAIni" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator2" runat="server" ControlToValidate="txtFecETAIni" ControlExtender="MaskedEditExtender2" />
-    Fec ETA fin <asp:TextBox ID="txtFecETAFin" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ETATo %>" /> <asp:TextBox ID="txtFecETAFin" runat="server" />
     <dramcale:Calendar ID="CalendarFecETAFin" runat="server" DatePickerMode="true" TextBoxId="txtFecETAFin" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender3" runat="server" TargetControlID="txtFecETAFin" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator3" runat="server" ControlToValidate="txtFecETAFin" ControlExtender="MaskedEditExtender3" />

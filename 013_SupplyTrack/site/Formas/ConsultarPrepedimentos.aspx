@@ -54,7 +54,7 @@
     <input type="text" id="txtEntidad" runat="server" />
     <asp:UpdatePanel ID="udpEntidades" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Button ID="btnEntidades" Text="Entidades" runat="server" />
-    <asp:Button ID="ConsultarEntidad1" Text="Consultar entidad 1" runat="server" />
+    <asp:Button ID="ConsultarEntidad1" Text="<%$ Resources:SupplyTrack, ConsultEntity %>" runat="server" />
     <asp:UpdatePanel ID="udpTipoEntidadO" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="Table2" runat="server"><tr><td></td></tr></table>
     <div id="lblTipoEntidadO" runat="server"></div>
@@ -89,7 +89,7 @@
     <input type="text" id="txtNumUbicacionMerc" runat="server" />
     <input type="hidden" id="txtIdUbicacionMerc" runat="server" />
     <asp:Button ID="btnValUbicacionMerc" CausesValidation="false" Text="Val ubicacion merc" runat="server" OnClick="btnValUbicacionMerc_Click" />
-    <asp:Button ID="DesplegarDatosUbicacionMerc" Text="Desplegar datos ubicacion merc" runat="server" />
+    <asp:Button ID="DesplegarDatosUbicacionMerc" Text="<%$ Resources:SupplyTrack, ShowMerchandiseLocationData %>" runat="server" />
     <input type="button" id="btnUbicacionMercancia" value="Ubicacion mercancia" runat="server" />
     Multi location <asp:RadioButtonList ID="rdbMultiLocation" runat="server"><asp:ListItem Value="0" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
     Tracking number <asp:TextBox ID="txtTrackingNumber" runat="server" />

@@ -23,9 +23,9 @@
     Domicilio <asp:TextBox ID="txtDomicilio" runat="server" />
     Street <asp:TextBox ID="txtStreet" runat="server" />
     <asp:RequiredFieldValidator ID="rfvStreet" runat="server" ControlToValidate="txtStreet" Text="*" />
-    Num ext <asp:TextBox ID="txtNumExt" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExteriorNumber %>" /> <asp:TextBox ID="txtNumExt" runat="server" />
     <asp:RequiredFieldValidator ID="rfvNumExt" runat="server" ControlToValidate="txtNumExt" Text="*" />
-    Num int <asp:TextBox ID="txtNumInt" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InteriorNumber %>" /> <asp:TextBox ID="txtNumInt" runat="server" />
     Neighbord <asp:TextBox ID="txtNeighbord" runat="server" />
     Pais <asp:DropDownList ID="cboPais" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboPais_SelectedIndexChanged" />
     <asp:CompareValidator ID="compPais" runat="server" ControlToValidate="cboPais" Operator="DataTypeCheck" Type="String" Text="*" />
@@ -43,7 +43,7 @@
     Nacional <asp:CheckBox ID="chkNacional" runat="server" />
     <table><tr id="trActivateYMS" runat="server"><td></td></tr></table>
     Activate YMS <asp:CheckBox ID="chkActivateYMS" runat="server" />
-    <div id="timelimit">Time limit <asp:TextBox ID="txtTimeLimit" runat="server" />
+    <div id="timelimit"><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TimeLimit %>" /> <asp:TextBox ID="txtTimeLimit" runat="server" />
     <ajax:MaskedEditExtender ID="meeHour" runat="server" TargetControlID="txtTimeLimit" Mask="99:99" MaskType="Time" />
     <ajax:MaskedEditValidator ID="mevHour" runat="server" ControlToValidate="txtTimeLimit" ControlExtender="meeHour" Text="*" /></div>
     Bank <asp:CheckBox ID="chkBank" runat="server" />
@@ -53,7 +53,7 @@
     <table><tr id="trAutomaticRelease" runat="server"><td></td></tr></table>
     <asp:Label ID="lblRecintoFiscal" runat="server" />
     Recinto fiscal <asp:CheckBox ID="chkRecintoFiscal" runat="server" />
-    Auto release confirmation <asp:CheckBox ID="chkAutoReleaseConfirmation" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AutoReleaseConfirmation %>" /> <asp:CheckBox ID="chkAutoReleaseConfirmation" runat="server" />
     <table><tr id="trInspection" runat="server"><td></td></tr></table>
     Inspection <asp:CheckBox ID="chkInspection" runat="server" AutoPostBack="true" OnCheckedChanged="chkInspection_CheckedChanged" />
     <input type="hidden" id="txtIdUbicacion" runat="server" />

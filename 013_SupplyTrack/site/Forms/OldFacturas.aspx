@@ -38,7 +38,7 @@
     <input type="hidden" id="txtTipoFactura" runat="server" />
     <input type="hidden" id="txtNuevo" runat="server" />
     <input type="hidden" id="txtIdOrdenCompra" runat="server" />
-    Rbtnl tipo <asp:RadioButtonList ID="rbtnlTipo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceType %>" /> <asp:RadioButtonList ID="rbtnlTipo" runat="server" />
     <asp:RequiredFieldValidator ID="reqTipo" runat="server" ControlToValidate="rbtnlTipo" />
     <table><tr id="trFolio" runat="server"><td></td></tr></table>
     Folio <asp:TextBox ID="txtFolio" runat="server" />
@@ -87,12 +87,12 @@
     <input type="button" id="btnMonedas" value="Monedas" runat="server" />
     <asp:RangeValidator ID="RangeValidator5" runat="server" ControlToValidate="cboMoneda" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <img id="imgCondicionPago" runat="server" alt="" />
-    Cmo condiciones pago <asp:DropDownList ID="cmoCondicionesPago" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PaymentTerms %>" /> <asp:DropDownList ID="cmoCondicionesPago" runat="server" />
     <input type="button" id="btnCondiciones" value="Condiciones" runat="server" />
     <table><tr id="trFactorMoneda" runat="server"><td></td></tr></table>
     Factor moneda <asp:TextBox ID="txtFactorMoneda" runat="server" />
     <asp:RangeValidator ID="RangeValidator1" runat="server" ControlToValidate="txtFactorMoneda" MinimumValue="0" MaximumValue="999999999" Type="Double" />
-    Cmo bancos <asp:DropDownList ID="cmoBancos" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Bank %>" /> <asp:DropDownList ID="cmoBancos" runat="server" />
     <input type="button" id="btnBancos" value="Bancos" runat="server" />
     <table><tr id="trTipoCambio" runat="server"><td></td></tr></table>
     <table><tr><td id="tdTipoCambio" runat="server"></td></tr></table>
@@ -263,7 +263,7 @@
     <input type="button" id="btnRegresarRU" value="Regresar RU" runat="server" />
     <asp:Button ID="btnOrdenAutomatica" Text="Orden automatica" runat="server" OnClick="btnOrdenAutomatica_Click" />
     <asp:Button ID="btnDocumentoTransporte" Text="Documento transporte" runat="server" OnClick="btnDocumentoTransporte_Click" />
-    Radl documento transporte <asp:RadioButtonList ID="radlDocumentoTransporte" runat="server"><asp:ListItem Value="N" /><asp:ListItem Value="E" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TransportDocument %>" /> <asp:RadioButtonList ID="radlDocumentoTransporte" runat="server"><asp:ListItem Value="N" /><asp:ListItem Value="E" /></asp:RadioButtonList>
     <div id="divLinea" runat="server"></div>
     <asp:Label ID="lblMensajes" runat="server" />
     <asp:Label ID="lblFactura" runat="server" />

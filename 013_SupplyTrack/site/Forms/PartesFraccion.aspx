@@ -19,7 +19,7 @@
         Partes <asp:RadioButtonList ID="rbPartes" runat="server">
             <asp:ListItem Value="Pr" /><asp:ListItem Value="Pl" Selected="True" />
         </asp:RadioButtonList>
-        Num parte <asp:TextBox ID="txtNumParte" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PartNumber %>" /> <asp:TextBox ID="txtNumParte" runat="server" />
         <input type="button" id="btnPartes" value="Partes" runat="server" CausesValidation="false" onserverclick="btnPartes_ServerClick" />
         Fraccion <asp:TextBox ID="txtFraccion" runat="server" />
         Ver <asp:DropDownList ID="cmbVer" runat="server">

@@ -4,9 +4,9 @@
 <%@ Register TagPrefix="uc" TagName="SupplyTrackAutocompleteAdd" Src="~/WEB/UserControls/SupplyTrackAutocompleteAdd.ascx" %>
 <%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
 <%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
-Auto model <uc:SupplyTrackAutocompleteNoRequired ID="AutoModel" runat="server" WebServiceType="Modelo" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Model %>" /> <uc:SupplyTrackAutocompleteNoRequired ID="AutoModel" runat="server" WebServiceType="Modelo" />
 Part <uc:SupplyTrackAutocompleteNoRequired ID="acPart" runat="server" WebServiceType="Part" />
-Auto sales order <uc:SupplyTrackAutocompleteNoRequired ID="AutoSalesOrder" runat="server" WebServiceType="SaleOrder" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SalesOrder %>" /> <uc:SupplyTrackAutocompleteNoRequired ID="AutoSalesOrder" runat="server" WebServiceType="SaleOrder" />
 Work order number <asp:TextBox ID="txtWorkOrderNumber" runat="server" />
 Shipping notice <uc:SupplyTrackAutocompleteAdd ID="txtShippingNotice" runat="server" WebServiceType="ShippingNotice" />
 Date <asp:TextBox ID="txtDate" runat="server" />

@@ -3,13 +3,13 @@
 <%@ Register TagPrefix="uc" TagName="SupplyTrackAutocompleteAdd" Src="~/WEB/UserControls/SupplyTrackAutocompleteAdd.ascx" %>
 <%@ Register TagPrefix="uc" TagName="DateTimePicker" Src="~/WEB/UserControls/DateTimePicker.ascx" %>
 <asp:Label ID="lblAdjustmentType" runat="server" />
-Box adjustment type <asp:TextBox ID="TextBoxAdjustmentType" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AdjustmentType %>" /> <asp:TextBox ID="TextBoxAdjustmentType" runat="server" />
 <asp:Label ID="lblPart" runat="server" />
 Id part <uc:SupplyTrackAutocompleteAdd ID="txtIdPart" runat="server" WebServiceType="Part" />
 <asp:Label ID="LblReferencia" runat="server" />
-Box reference <asp:TextBox ID="TextBoxReference" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Reference %>" /> <asp:TextBox ID="TextBoxReference" runat="server" />
 <asp:Label ID="LblClass" runat="server" />
-Box class <asp:TextBox ID="TextBoxClass" runat="server" />
-Date i <uc:DateTimePicker ID="DateI" runat="server" />
-Date f <uc:DateTimePicker ID="DateF" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Class %>" /> <asp:TextBox ID="TextBoxClass" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DateStart %>" /> <uc:DateTimePicker ID="DateI" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DateEnd %>" /> <uc:DateTimePicker ID="DateF" runat="server" />
 <asp:Label ID="lblErrorMessage" runat="server" />

@@ -6,10 +6,10 @@ Type <asp:RadioButtonList ID="RadioType" runat="server" AutoPostBack="true">
   <asp:ListItem Value="Standard" Selected="True" Text="<%$ Resources:SupplyTrack, BOMStandard %>" />
   <asp:ListItem Value="Actual" Text="<%$ Resources:SupplyTrack, BOMActual %>" />
 </asp:RadioButtonList>
-Auto model <uc:SupplyTrackAutocompleteNoRequired ID="AutoModel" runat="server" WebServiceType="Modelo" />
-Auto sales order <uc:SupplyTrackAutocompleteNoRequired ID="AutoSalesOrder" runat="server" WebServiceType="SaleOrder" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Model %>" /> <uc:SupplyTrackAutocompleteNoRequired ID="AutoModel" runat="server" WebServiceType="Modelo" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SalesOrder %>" /> <uc:SupplyTrackAutocompleteNoRequired ID="AutoSalesOrder" runat="server" WebServiceType="SaleOrder" />
 Date <uc:DateTimePicker ID="dtpDate" runat="server" />
-Ckb exploded <asp:CheckBox ID="ckbExploded" runat="server" AutoPostBack="true" />
+<asp:CheckBox ID="ckbExploded" runat="server" AutoPostBack="true" />
 <asp:Label ID="lblCantidad" runat="server" />
 Cantidad inicial <asp:TextBox ID="txtCantidadInicial" runat="server" />
 <asp:RegularExpressionValidator ID="RegularExpressionValidator1" runat="server" ControlToValidate="txtCantidadInicial" ValidationExpression="^\d+$" Text="*" />

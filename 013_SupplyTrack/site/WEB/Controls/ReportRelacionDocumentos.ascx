@@ -19,7 +19,7 @@ Fecha emision <uc:DateTimePicker ID="dtpFechaEmision" runat="server" />
 Patente <asp:DropDownList ID="ddlPatente" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPatente_SelectedIndexChanged" />
 <asp:CompareValidator ID="cmpddlPatente" runat="server" ControlToValidate="ddlPatente" Operator="NotEqual" ValueToCompare="-1" Text="*" />
 <asp:Label ID="Label2" runat="server" />
-A txt carrier <uc:SupplyTrackAutocompleteAdd ID="aTxtCarrier" runat="server" OnSelect="Carrier_Select" WebServiceType="Carrier" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Carrier %>" /> <uc:SupplyTrackAutocompleteAdd ID="aTxtCarrier" runat="server" OnSelect="Carrier_Select" WebServiceType="Carrier" />
 Aduana despacho <asp:DropDownList ID="ddlAduanaDespacho" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlAduanaDespacho_SelectedIndexChanged" />
 <asp:CompareValidator ID="cmpddlAduanaDespacho" runat="server" ControlToValidate="ddlAduanaDespacho" Operator="NotEqual" ValueToCompare="-1" Text="*" />
 <asp:Label ID="Label3" runat="server" />
@@ -39,11 +39,11 @@ Aduana despacho <asp:DropDownList ID="ddlAduanaDespacho" runat="server" AutoPost
     <asp:PlaceHolder ID="phPedimentos" runat="server" Visible="false">
         <input type="text" id="txtFiltroPedimentos" runat="server" />
         Select all <asp:CheckBox ID="chkSelectAll" runat="server" />
-        Chl pedimentos <asp:CheckBoxList ID="chlPedimentos" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Pedimentos %>" /> <asp:CheckBoxList ID="chlPedimentos" runat="server" />
         <asp:Button ID="btnChangeVehiclesNumbers" Text="Change vehicles numbers" runat="server" OnClick="btnChangeVehiclesNumbers_Click" CausesValidation="false" />
     </asp:PlaceHolder>
     <asp:PlaceHolder ID="phRemesas" runat="server" Visible="false">
-        Chl remesas <asp:CheckBoxList ID="chlRemesas" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Remesas %>" /> <asp:CheckBoxList ID="chlRemesas" runat="server" />
         <asp:Button ID="btnReturnToSelPedimentos" Text="Return to sel pedimentos" runat="server" OnClick="btnReturnToSelPedimentos_Click" CausesValidation="false" />
     </asp:PlaceHolder>
 </div>
@@ -52,7 +52,7 @@ Aduana despacho <asp:DropDownList ID="ddlAduanaDespacho" runat="server" AutoPost
 <asp:Button ID="btnLiberacionMercancia" Text="Liberacion mercancia" runat="server" OnClick="btnLiberacionMercancia_OnClick" CausesValidation="false" />
 <dramwind:Dialog ID="dlgDeleteDoda" runat="server">
     <asp:Button ID="btnDeleteDoda" Text="Delete doda" runat="server" OnClick="btnDeleteDoda_Click" CausesValidation="false" />
-    <asp:Button ID="CloseDeleteDoda" Text="Close delete doda" runat="server" OnClick="CloseDeleteDoda_Click" CausesValidation="false" />
+    <asp:Button ID="CloseDeleteDoda" Text="<%$ Resources:SupplyTrack, Close %>" runat="server" OnClick="CloseDeleteDoda_Click" CausesValidation="false" />
 </dramwind:Dialog>
 <dramwind:Dialog ID="dlgFolio" runat="server">
     <asp:Button ID="btnFolioYes" Text="Folio yes" runat="server" OnClick="btnFolioYes_Click" CausesValidation="false" />

@@ -5,11 +5,11 @@
 <asp:RadioButton ID="rdbCompany" runat="server" GroupName="CompanyRFC" Checked="true" AutoPostBack="true" OnCheckedChanged="on_rdnBtnChangeC" />
 Company <asp:DropDownList ID="ddlCompany" runat="server" />
 <asp:RadioButton ID="rdbRFC" runat="server" GroupName="CompanyRFC" AutoPostBack="true" OnCheckedChanged="on_rdnBtnChangeR" />
-Dtp fecha inicio <asp:TextBox ID="dtpFechaInicio" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DateStart %>" /> <asp:TextBox ID="dtpFechaInicio" runat="server" />
 <dramcale:Calendar ID="calInitialDate" runat="server" DatePickerMode="true" TextBoxId="dtpFechaInicio" />
 <ajax:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="dtpFechaInicio" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="mevInitialDate" runat="server" ControlToValidate="dtpFechaInicio" ControlExtender="meeInitialDate" Text="*" />
-Dtp fecha final <asp:TextBox ID="dtpFechaFinal" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DateEnd %>" /> <asp:TextBox ID="dtpFechaFinal" runat="server" />
 <dramcale:Calendar ID="Calendar1" runat="server" DatePickerMode="true" TextBoxId="dtpFechaFinal" />
 <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="dtpFechaFinal" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlToValidate="dtpFechaFinal" ControlExtender="MaskedEditExtender1" Text="*" />

@@ -72,7 +72,7 @@
     Equipment number PEPO <asp:TextBox ID="txtEquipmentNumberPEPO" runat="server" />
     <asp:RequiredFieldValidator ID="rfvTxtEquipmentNumberPEPO" runat="server" ValidationGroup="EquipmentPEPO" ControlToValidate="txtEquipmentNumberPEPO" Text="*" />
     <asp:Label ID="lblBoxTypePEPO" runat="server" />
-    Box type PEPO <asp:DropDownList ID="ddlBoxTypePEPO" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BoxType %>" /> <asp:DropDownList ID="ddlBoxTypePEPO" runat="server" />
     <asp:Label ID="lblErrorEquipmentPEPO" runat="server" />
     <asp:Button ID="btnApplyEquipmentPEPO" Text="Apply equipment PEPO" runat="server" ValidationGroup="EquipmentPEPO" OnClick="btnApplyEquipmentPEPO_OnClick" />
 </ContentTemplate></asp:UpdatePanel>

@@ -80,7 +80,7 @@
     <asp:Label ID="lblCargoReleaseNumber" runat="server" />
     <asp:TextBox ID="txtCargoReleaseNumber" runat="server" />
     Time zone control <uc:SupplyTrackTimeZoneControl ID="stTimeZoneControl" runat="server" />
-    Auto customer <uc:SupplyTrackAutocompleteAdd ID="AutoCustomer" runat="server" WebServiceType="Customer" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Customer %>" /> <uc:SupplyTrackAutocompleteAdd ID="AutoCustomer" runat="server" WebServiceType="Customer" />
     <asp:Label ID="lblCreatedBy" runat="server" />
     <asp:Label ID="lblCreatedByData" runat="server" />
     <asp:Label ID="lblStatus" runat="server" />

@@ -145,10 +145,10 @@
     <asp:Button ID="btnCancel" Text="Cancel" runat="server" OnClientClick="addPanel.Close(); return false;" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="DialogDetailByModel" runat="server" />
-    Auto model <asp:TextBox ID="txtAutoModel" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Model %>" /> <asp:TextBox ID="txtAutoModel" runat="server" />
     <asp:HiddenField ID="hdfIdModel" runat="server" />
     <asp:RequiredFieldValidator ID="validartorModel" runat="server" ValidationGroup="Detail" ControlToValidate="txtAutoModel" Text="*" />
-    Required qty by model <asp:TextBox ID="requiredQtyByModel" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, RequiredQuantity %>" /> <asp:TextBox ID="requiredQtyByModel" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredRequiredQtyByModel" runat="server" ValidationGroup="Detail" ControlToValidate="requiredQtyByModel" Text="*" />
     <asp:Panel ID="Panel1" runat="server" />
     <obougrid:Grid ID="grdDetailByModel" runat="server" OnRebind="grdDetailByModel_Rebind" OnRowDataBound="grdDetailByModel_DataBound" />
@@ -160,8 +160,8 @@
     <dramwind:Dialog ID="owdAutogenerateInvoiceNumber" runat="server" />
     Invoice number <asp:TextBox ID="txtInvoiceNumber" runat="server" />
     <asp:Label ID="lblInvoiceErrorMessage" runat="server" />
-    <input type="button" id="inpCancelAutogenerate" value="Inp cancel autogenerate" runat="server" />
-    <input type="button" id="inpAcceptAutogenerate" value="Inp accept autogenerate" runat="server" />
+    <input type="button" id="inpCancelAutogenerate" value="<%$ Resources:SupplyTrack, Cancel %>" runat="server" />
+    <input type="button" id="inpAcceptAutogenerate" value="<%$ Resources:SupplyTrack, Accept %>" runat="server" />
     <asp:UpdatePanel ID="UpdContainers" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgContainer" runat="server">
         <asp:GridView ID="grdContainers" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdContainer" OnRowDeleting="grdContainers_RowDeleting" OnRowCommand="grdContainers_RowCommand" OnPageIndexChanging="grdContainers_PageIndexChanging" OnRowEditing="grdContainers_RowEditing" OnRowCancelingEdit="grdContainers_RowCancelingEdit" OnRowUpdating="grdContainers_RowUpdating">

@@ -58,7 +58,7 @@
     <asp:Label ID="lblDriverName" runat="server" />
     <asp:TextBox ID="txtDriverName" runat="server" />
     <asp:RequiredFieldValidator ID="rfvDriverName" runat="server" ControlToValidate="txtDriverName" />
-    Tzc date <uc:SupplyTrackTimeZoneControl ID="tzcDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Date %>" /> <uc:SupplyTrackTimeZoneControl ID="tzcDate" runat="server" />
     <asp:Label ID="lblCondition" runat="server" />
     Good <input type="radio" id="rdbGood" name="Condition" runat="server" checked="true" />
     Bad <input type="radio" id="rdbBad" name="Condition" runat="server" />

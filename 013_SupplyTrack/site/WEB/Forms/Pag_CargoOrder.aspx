@@ -109,7 +109,7 @@
     <asp:Label ID="lblEntregarA" runat="server" />
     Entregar a <asp:RadioButtonList ID="rdlEntregarA" runat="server"><asp:ListItem Value="C" Text="<%$ Resources:SupplyTrack, Company %>" /><asp:ListItem Value="A" Text="<%$ Resources:SupplyTrack, CustomsBroker %>" /></asp:RadioButtonList>
     <asp:Label ID="lblBoxType" runat="server" />
-    Box type <asp:DropDownList ID="ddlBoxType" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BoxType %>" /> <asp:DropDownList ID="ddlBoxType" runat="server" />
     <asp:Label ID="lblTransfer" runat="server" />
     Transfer <asp:TextBox ID="txtTransfer" runat="server" />
     <asp:Label ID="lblSellos" runat="server" />
@@ -215,7 +215,7 @@
     </dramwind:Dialog>
     <asp:UpdatePanel ID="updAdvertenciaTransbordo" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgAdvertenciaTransbordo" runat="server">
-    <asp:Button ID="dlgBtnAceptar" Text="Dlg btn aceptar" runat="server" OnClick="dlgBtnAceptar_Click" />
+    <asp:Button ID="dlgBtnAceptar" Text="<%$ Resources:SupplyTrack, Accept %>" runat="server" OnClick="dlgBtnAceptar_Click" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgConfirmDeleteDetail" runat="server">
         <asp:Label ID="lblCargoOrderDelete_dlg" runat="server" />

@@ -69,7 +69,7 @@
         <asp:Label ID="lblSelectScenario" runat="server" />
         Scenario <asp:DropDownList ID="ddlScenario" runat="server" />
         <asp:Label ID="lblDischargeOnWSTransference" runat="server" />
-        Ckb discharge on WS transference <asp:CheckBox ID="ckbDischargeOnWSTransference" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DischargeOnWSTransference %>" /> <asp:CheckBox ID="ckbDischargeOnWSTransference" runat="server" />
         <asp:Label ID="lblEnabledDischarges" runat="server" />
         Enabled discharges <asp:CheckBox ID="chkEnabledDischarges" runat="server" />
         <asp:Label ID="lblConsiderProcurementType" runat="server" />
@@ -151,9 +151,9 @@
         <asp:Label ID="lblFTP_URL_UploadMAINX30" runat="server" />
         FTP URL upload MAINX30 <asp:TextBox ID="txtFTP_URL_UploadMAINX30" runat="server" />
         <asp:Label ID="lblDownloadUseSFTP_MAINX30" runat="server" />
-        Ckb download use SFTP MAINX30 <asp:CheckBox ID="ckbDownloadUseSFTP_MAINX30" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DownloadUseSFTP_MAINX30 %>" /> <asp:CheckBox ID="ckbDownloadUseSFTP_MAINX30" runat="server" />
         <asp:Label ID="lblUploadUseFTP_MAINX30" runat="server" />
-        Ckb upload use FTP MAINX30 <asp:CheckBox ID="ckbUploadUseFTP_MAINX30" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UploadUseFTP_MAINX30 %>" /> <asp:CheckBox ID="ckbUploadUseFTP_MAINX30" runat="server" />
         <asp:Label ID="lblFTPUserMAINX30" runat="server" />
         FTP user MAINX30 <asp:TextBox ID="txtFTPUserMAINX30" runat="server" />
         <asp:Label ID="lblFTPPasswordMAINX30" runat="server" />
@@ -231,7 +231,7 @@
         <asp:Label ID="lblEnableCOVEByDetail" runat="server" />
         Enable COVE by detail <asp:CheckBox ID="chkEnableCOVEByDetail" runat="server" />
         <asp:Label ID="lblAutoGenerateInvoiceType" runat="server" />
-        Auto generate invoice type <asp:CheckBox ID="chkAutoGenerateInvoiceType" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AutoGenerateInvoiceType %>" /> <asp:CheckBox ID="chkAutoGenerateInvoiceType" runat="server" />
         <asp:Label ID="lblIsUsingSTTASPartMasterInterface" runat="server" />
         Is using STTAS part master interface <asp:CheckBox ID="chkIsUsingSTTASPartMasterInterface" runat="server" />
         <asp:Label ID="lblSTTASMasterInterfaceCulture" runat="server" />
@@ -269,21 +269,21 @@
         <asp:Label ID="lblInvoicePrefix" runat="server" />
         Invoice prefix <asp:TextBox ID="txtInvoicePrefix" runat="server" />
         <asp:Label ID="lblAllowInvoiceDetailsNotLinkedToReleaseEvent" runat="server" />
-        Ckb allow invoice details not linked to release event <asp:CheckBox ID="ckbAllowInvoiceDetailsNotLinkedToReleaseEvent" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AllowInvoiceDetailsNotLinkedToReleaseEvent %>" /> <asp:CheckBox ID="ckbAllowInvoiceDetailsNotLinkedToReleaseEvent" runat="server" />
         <asp:Label ID="lblAllowInsertEmptyRelease" runat="server" />
-        Ckb allow insert empty release <asp:CheckBox ID="ckbAllowInsertEmptyRelease" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AllowInsertEmptyRelease %>" /> <asp:CheckBox ID="ckbAllowInsertEmptyRelease" runat="server" />
         <asp:Label ID="lblInvoiceCreatePrePackingList" runat="server" />
-        Ckb invoice create pre packing list <asp:CheckBox ID="ckbInvoiceCreatePrePackingList" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceCreatePrePackingList %>" /> <asp:CheckBox ID="ckbInvoiceCreatePrePackingList" runat="server" />
         <asp:Label ID="lblPrefijoReleaseBase" runat="server" />
         Prefijo release base <asp:TextBox ID="txtPrefijoReleaseBase" runat="server" />
         <asp:Label ID="lblCreatePackingListOnInvoice" runat="server" />
-        Ckb create packing list on invoice <asp:CheckBox ID="ckbCreatePackingListOnInvoice" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CreatePackingListOnInvoice %>" /> <asp:CheckBox ID="ckbCreatePackingListOnInvoice" runat="server" />
         <asp:Label ID="lblAutoCreateInvoiceOfOrder" runat="server" />
-        Ckb auto create invoice of order <asp:CheckBox ID="ckbAutoCreateInvoiceOfOrder" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AutoCreateInvoiceOfOrder %>" /> <asp:CheckBox ID="ckbAutoCreateInvoiceOfOrder" runat="server" />
         <asp:Label ID="lblAddPartXSupplierInvoice" runat="server" />
-        Ckb add part x supplier invoice <asp:CheckBox ID="ckbAddPartXSupplierInvoice" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AddPartXSupplierInvoice %>" /> <asp:CheckBox ID="ckbAddPartXSupplierInvoice" runat="server" />
         <asp:Label ID="lblValidateSupplierCustomerMiscelaneousInvoice" runat="server" />
-        Ckb validate supplier customer miscelaneous invoice <asp:CheckBox ID="ckbValidateSupplierCustomerMiscelaneousInvoice" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ValidateSupplierCustomerMiscelaneousInvoice %>" /> <asp:CheckBox ID="ckbValidateSupplierCustomerMiscelaneousInvoice" runat="server" />
         <asp:Label ID="lblCalculateAmount" runat="server" />
         Calculate amout <asp:CheckBox ID="chkCalculateAmout" runat="server" />
         <asp:Button ID="btnApplyInvoice" Text="Apply invoice" runat="server" OnClick="btnApplyInvoice_Click" ValidationGroup="Invoices" />
@@ -315,7 +315,7 @@
         <asp:Label ID="lblShowDialogtoUpdateHTSCodeSale" runat="server" />
         Show dialogto update HTS code sale <asp:CheckBox ID="chkShowDialogtoUpdateHTSCodeSale" runat="server" />
         <asp:Label ID="lblCompanyShipperDefault" runat="server" />
-        Auto behalf company <asp:TextBox ID="txtAutoBehalfCompany" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CompanyShipperDefault %>" /> <asp:TextBox ID="txtAutoBehalfCompany" runat="server" />
         <asp:HiddenField ID="hdnIdCompanyShipper" runat="server" />
         <asp:Label ID="lblDefaultInvoiceTemplateSale" runat="server" />
         Default invoice template sale <asp:DropDownList ID="ddlDefaultInvoiceTemplateSale" runat="server" />
@@ -324,11 +324,11 @@
         <asp:Label ID="lblAutogenerateSaleInvoiceNumberLite" runat="server" />
         Autogenerate sale invoice number lite <asp:CheckBox ID="chkAutogenerateSaleInvoiceNumberLite" runat="server" />
         <asp:Label ID="lblTemporarySaleInvoice" runat="server" />
-        Ckb temporary sale invoice <asp:CheckBox ID="ckbTemporarySaleInvoice" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TemporarySaleInvoice %>" /> <asp:CheckBox ID="ckbTemporarySaleInvoice" runat="server" />
         <asp:Label ID="lblCreateWSSalesInvoiceOpen" runat="server" />
-        Ckb create WS sales invoice open <asp:CheckBox ID="ckbCreateWSSalesInvoiceOpen" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CreateWSSalesInvoiceOpen %>" /> <asp:CheckBox ID="ckbCreateWSSalesInvoiceOpen" runat="server" />
         <asp:Label ID="lblUpdateSaleInvoiceItem" runat="server" />
-        Ckb update sale invoice item <asp:CheckBox ID="ckbUpdateSaleInvoiceItem" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UpdateSaleInvoiceItem %>" /> <asp:CheckBox ID="ckbUpdateSaleInvoiceItem" runat="server" />
         <asp:Label ID="lblGenerarListaEmpaqueVenta" runat="server" />
         Generar lista empaque venta <asp:CheckBox ID="chkGenerarListaEmpaqueVenta" runat="server" />
         <asp:Label ID="lblGenerarFormatoVirtualVenta" runat="server" />
@@ -374,7 +374,7 @@
         <asp:Label ID="lblDefaultInvoiceTemplatePurchase" runat="server" />
         Default invoice template purchase <asp:DropDownList ID="ddlDefaultInvoiceTemplatePurchase" runat="server" />
         <asp:Label ID="lblCompanyReceiverDefault" runat="server" />
-        Auto deliver to <asp:TextBox ID="txtAutoDeliverTo" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DeliverTo %>" /> <asp:TextBox ID="txtAutoDeliverTo" runat="server" />
         <asp:HiddenField ID="hdnDeliverTo" runat="server" />
         <asp:Label ID="lblShowDialogtoUpdateHTSCodePurchase" runat="server" />
         Show dialogto update HTS code purchase <asp:CheckBox ID="chkShowDialogtoUpdateHTSCodePurchase" runat="server" />
@@ -383,9 +383,9 @@
         <asp:Label ID="lblAutogeneratePurchaseInvoiceNumberLite" runat="server" />
         Autogenerate purchase invoice number lite <asp:CheckBox ID="chkAutogeneratePurchaseInvoiceNumberLite" runat="server" />
         <asp:Label ID="lblCreateAutoPurchaseInvoiceClosed" runat="server" />
-        Ckb create auto purchase invoice closed <asp:CheckBox ID="ckbCreateAutoPurchaseInvoiceClosed" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CreateAutoPurchaseInvoiceClosed %>" /> <asp:CheckBox ID="ckbCreateAutoPurchaseInvoiceClosed" runat="server" />
         <asp:Label ID="lblUpdatePurchaseInvoiceItem" runat="server" />
-        Ckb update purchase invoice item <asp:CheckBox ID="ckbUpdatePurchaseInvoiceItem" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UpdatePurchaseInvoiceItem %>" /> <asp:CheckBox ID="ckbUpdatePurchaseInvoiceItem" runat="server" />
         <asp:Label ID="lblGenerarListaEmpaqueCompra" runat="server" />
         Generar lista empaque compra <asp:CheckBox ID="chkGenerarListaEmpaqueCompra" runat="server" />
         <asp:Label ID="lblGenerarFormatoVirtualCompra" runat="server" />
@@ -403,15 +403,15 @@
         <asp:Label ID="lblNotShippedOrderStatusValues" runat="server" />
         Not shipped order status values <asp:TextBox ID="txtNotShippedOrderStatusValues" runat="server" />
         <asp:Label ID="lblCreateInvoiceShippingNotice" runat="server" />
-        Ckb create invoice shipping notice <asp:CheckBox ID="ckbCreateInvoiceShippingNotice" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CreateInvoiceShippingNotice %>" /> <asp:CheckBox ID="ckbCreateInvoiceShippingNotice" runat="server" />
         <asp:Label ID="lblShippingAllowConfirmQty" runat="server" />
-        Ckb shipping allow confirm qty <asp:CheckBox ID="ckbShippingAllowConfirmQty" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ShippingAllowConfirmQty %>" /> <asp:CheckBox ID="ckbShippingAllowConfirmQty" runat="server" />
         <asp:Label ID="lblTransmitSalesOrderToShippingNotice" runat="server" />
-        Ckb transmit sales order to shipping notice <asp:CheckBox ID="ckbTransmitSalesOrderToShippingNotice" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TransmitSalesOrderToShippingNotice %>" /> <asp:CheckBox ID="ckbTransmitSalesOrderToShippingNotice" runat="server" />
         <asp:Label ID="lblCreateConsumptionInShippingNotice" runat="server" />
-        Ckb create consumption in shipping notice <asp:CheckBox ID="ckbCreateConsumptionInShippingNotice" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CreateConsumptionInShippingNotice %>" /> <asp:CheckBox ID="ckbCreateConsumptionInShippingNotice" runat="server" />
         <asp:Label ID="lblEnableShippingNotice" runat="server" />
-        Ckb enable shipping notice <asp:CheckBox ID="ckbEnableShippingNotice" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EnableShippingNotice %>" /> <asp:CheckBox ID="ckbEnableShippingNotice" runat="server" />
         <asp:Button ID="btnShippingNotice" Text="Shipping notice" runat="server" OnClick="btnShippingNotice_Click" ValidationGroup="ShippingNotice" />
     </td></tr></table>
     <table><tr id="trAES" runat="server"><td>
@@ -443,9 +443,9 @@
         <asp:Label ID="lblDeleteCOVEInfo" runat="server" />
         Delete COVE info <asp:CheckBox ID="chkDeleteCOVEInfo" runat="server" />
         <asp:Label ID="lblSimulateResponseForCOVE" runat="server" />
-        Ckb simulate response for COVE <asp:CheckBox ID="ckbSimulateResponseForCOVE" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SimulateResponseForCOVE %>" /> <asp:CheckBox ID="ckbSimulateResponseForCOVE" runat="server" />
         <asp:Label ID="lblContingencia" runat="server" />
-        Ckb contingencia <asp:CheckBox ID="ckbContingencia" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Contingencia %>" /> <asp:CheckBox ID="ckbContingencia" runat="server" />
         <asp:Button ID="btnCOVE" Text="COVE" runat="server" OnClick="btnCOVE_Click" ValidationGroup="COVE" />
     </td></tr></table>
     <table><tr id="trWharehouse" runat="server"><td>
@@ -459,29 +459,29 @@
         <asp:Label ID="lblAuthorizeAutomaticallyCargoRelease" runat="server" />
         Authorize automatically cargo release <asp:CheckBox ID="chkAuthorizeAutomaticallyCargoRelease" runat="server" />
         <asp:Label ID="lblContainerRequiredInCrossDock" runat="server" />
-        Ckb container required in cross dock <asp:CheckBox ID="ckbContainerRequiredInCrossDock" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ContainerRequiredInCrossDock %>" /> <asp:CheckBox ID="ckbContainerRequiredInCrossDock" runat="server" />
         <asp:Label ID="lblCreateInvoiceInCrossDock" runat="server" />
-        Ckb create invoice in cross dock <asp:CheckBox ID="ckbCreateInvoiceInCrossDock" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CreateInvoiceInCrossDock %>" /> <asp:CheckBox ID="ckbCreateInvoiceInCrossDock" runat="server" />
         <asp:Label ID="lblDefaultEquipment" runat="server" />
         Default equipment <asp:TextBox ID="txtDefaultEquipment" runat="server" />
         <asp:Label ID="lblDefaultCargoType" runat="server" />
         Default cargo type <asp:TextBox ID="txtDefaultCargoType" runat="server" />
         <asp:Label ID="lblWMSReceiveFromDifferentInvoices" runat="server" />
-        Ckb WMS receive from different invoices <asp:CheckBox ID="ckbWMSReceiveFromDifferentInvoices" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WMSReceiveFromDifferentInvoices %>" /> <asp:CheckBox ID="ckbWMSReceiveFromDifferentInvoices" runat="server" />
         <asp:Label ID="lblAllowWMSWithoutTransportDocument" runat="server" />
-        Ckb allow WMS without transport document <asp:CheckBox ID="ckbAllowWMSWithoutTransportDocument" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AllowWMSWithoutTransportDocument %>" /> <asp:CheckBox ID="ckbAllowWMSWithoutTransportDocument" runat="server" />
         <asp:Label ID="lblCreateTransportDocumentOnCrossDock" runat="server" />
-        Ckb create transport document on cross dock <asp:CheckBox ID="ckbCreateTransportDocumentOnCrossDock" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CreateTransportDocumentOnCrossDock %>" /> <asp:CheckBox ID="ckbCreateTransportDocumentOnCrossDock" runat="server" />
         <asp:Label ID="lblRestrictLocationsByUserInCrossDock" runat="server" />
-        Ckb restrict locations by user in cross dock <asp:CheckBox ID="ckbRestrictLocationsByUserInCrossDock" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, RestrictLocationsByUserInCrossDock %>" /> <asp:CheckBox ID="ckbRestrictLocationsByUserInCrossDock" runat="server" />
         <asp:Label ID="lblSendCrossDockToExternalWebService" runat="server" />
-        Ckb send cross dock to external web service <asp:CheckBox ID="ckbSendCrossDockToExternalWebService" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SendCrossDockToExternalWebService %>" /> <asp:CheckBox ID="ckbSendCrossDockToExternalWebService" runat="server" />
         <asp:Label ID="lblEEIUpdateCrossDockITN" runat="server" />
         EEI update cross dock ITN <asp:DropDownList ID="ddlEEIUpdateCrossDockITN" runat="server"><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /></asp:DropDownList>
         <asp:Label ID="lblEEISearchCrossDockByEntryNumber" runat="server" />
-        Ckb EEI search cross dock by entry number <asp:CheckBox ID="ckbEEISearchCrossDockByEntryNumber" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EEISearchCrossDockByEntryNumber %>" /> <asp:CheckBox ID="ckbEEISearchCrossDockByEntryNumber" runat="server" />
         <asp:Label ID="lblWMSFieldsVisible" runat="server" />
-        Ckb WMS fields visible <asp:CheckBox ID="ckbWMSFieldsVisible" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WMSFieldsVisible %>" /> <asp:CheckBox ID="ckbWMSFieldsVisible" runat="server" />
         <asp:Button ID="btnWharehouse" Text="Wharehouse" runat="server" OnClick="btnWharehouse_Click" ValidationGroup="Wharehouse" />
     </td></tr></table>
     <table><tr id="trImportExportForm" runat="server"><td>
@@ -551,21 +551,21 @@
         <asp:Label ID="lblFTPValidatorURL_Upload" runat="server" />
         FTP validator URL upload <asp:TextBox ID="txtFTPValidatorURL_Upload" runat="server" />
         <asp:Label ID="lblSFTPValidatorDownload_UseFTP" runat="server" />
-        Ckb SFTP validator download use FTP <asp:CheckBox ID="ckbSFTPValidatorDownload_UseFTP" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SFTPValidatorDownloadUseFTP %>" /> <asp:CheckBox ID="ckbSFTPValidatorDownload_UseFTP" runat="server" />
         <asp:Label ID="lblSFTPValidatorUpload_UseFTP" runat="server" />
-        Ckb SFTP validator upload use FTP <asp:CheckBox ID="ckbSFTPValidatorUpload_UseFTP" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SFTPValidatorUploadUseFTP %>" /> <asp:CheckBox ID="ckbSFTPValidatorUpload_UseFTP" runat="server" />
         <asp:Label ID="lblFTPUser_Prevalidator" runat="server" />
         FTP user prevalidator <asp:TextBox ID="txtFTPUser_Prevalidator" runat="server" />
         <asp:Label ID="lblFTPPassword_Prevalidator" runat="server" />
         FTP password prevalidator <asp:TextBox ID="txtFTPPassword_Prevalidator" runat="server" />
         <asp:Label ID="lblIsPedimentoValidationEnabled" runat="server" />
-        Ckb is pedimento validation enabled <asp:CheckBox ID="ckbIsPedimentoValidationEnabled" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, IsPedimentoValidationEnabled %>" /> <asp:CheckBox ID="ckbIsPedimentoValidationEnabled" runat="server" />
         <asp:Label ID="lblFolderPaymentFile" runat="server" />
         Folder payment file <asp:TextBox ID="txtFolderPaymentFile" runat="server" />
         <asp:Label ID="lblIsPedimentoSendSAAIM3Enabled" runat="server" />
-        Ckb is pedimento send SAAIM3 enabled <asp:CheckBox ID="ckbIsPedimentoSendSAAIM3Enabled" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, IsPedimentoSendSAAIM3Enabled %>" /> <asp:CheckBox ID="ckbIsPedimentoSendSAAIM3Enabled" runat="server" />
         <asp:Label ID="lblRedondearVAXIVA" runat="server" />
-        Ckb redondear VAXIVA <asp:CheckBox ID="ckbRedondearVAXIVA" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, RedondearVAXIVA %>" /> <asp:CheckBox ID="ckbRedondearVAXIVA" runat="server" />
         <asp:Label ID="lblImportacionExportacion" runat="server" />
         Importacion exportacion <asp:TextBox ID="txtImportacionExportacion" runat="server" />
         <asp:Label ID="lblAgenteAduanal" runat="server" />
@@ -608,15 +608,15 @@
         <asp:Label ID="lblCustomBrokerWebServiceStatusPedimento" runat="server" />
         Custom broker web service status pedimento <asp:TextBox ID="txtCustomBrokerWebServiceStatusPedimento" runat="server" />
         <asp:Label ID="lblEnableRemesa" runat="server" />
-        Ckb enable remesa <asp:CheckBox ID="ckbEnableRemesa" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EnableRemesa %>" /> <asp:CheckBox ID="ckbEnableRemesa" runat="server" />
         <asp:Label ID="lblCallCustomBrokerSystem" runat="server" />
-        Ckb call custom broker system <asp:CheckBox ID="ckbCallCustomBrokerSystem" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CallCustomBrokerSystem %>" /> <asp:CheckBox ID="ckbCallCustomBrokerSystem" runat="server" />
         <asp:Label ID="lblNotApplyIncotermValue" runat="server" />
         Not apply incoterm value <asp:TextBox ID="txtNotApplyIncotermValue" runat="server" />
         <asp:Label ID="lblSATAuditUseAlternativeAddress" runat="server" />
-        Ckb SAT audit use alternative address <asp:CheckBox ID="ckbSATAuditUseAlternativeAddress" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SATAuditUseAlternativeAddress %>" /> <asp:CheckBox ID="ckbSATAuditUseAlternativeAddress" runat="server" />
         <asp:Label ID="lblValidarLigadoFacturasManual" runat="server" />
-        Ckb validar ligado facturas manual <asp:CheckBox ID="ckbValidarLigadoFacturasManual" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ValidarLigadoFacturasManual %>" /> <asp:CheckBox ID="ckbValidarLigadoFacturasManual" runat="server" />
         <asp:Label ID="lblGenerarPedimentoCompleto" runat="server" />
         Generar pedimento completo <asp:CheckBox ID="chkGenerarPedimentoCompleto" runat="server" />
         <asp:Label ID="lblGenerarPedimentoSimplificado" runat="server" />
@@ -659,14 +659,14 @@
         <asp:Label ID="lblUpdateCoutryOfOrigin" runat="server" />
         Update coutry of origin <asp:CheckBox ID="chkUpdateCoutryOfOrigin" runat="server" />
         <asp:Label ID="lblUpdateHTSCode" runat="server" />
-        Ckb update HTS code <asp:CheckBox ID="ckbUpdateHTSCode" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UpdateHTSCode %>" /> <asp:CheckBox ID="ckbUpdateHTSCode" runat="server" />
         <asp:Label ID="lblMaxAttemptCountGenerateConsumption" runat="server" />
         Max attempt count generate consumption <asp:TextBox ID="txtMaxAttemptCountGenerateConsumption" runat="server" />
         <asp:RegularExpressionValidator ID="revtxtMaxAttemptCountGenerateConsumption" runat="server" ControlToValidate="txtMaxAttemptCountGenerateConsumption" ValidationExpression="^\d+$" Text="*" ValidationGroup="MaterialCatalog" />
         <asp:Label ID="lblMaterialNoCodded" runat="server" />
         Material no codded <asp:TextBox ID="txtMaterialNoCodded" runat="server" />
         <asp:Label ID="lblMaterialHTSCodeUpdate" runat="server" />
-        Ckb material HTS code update <asp:CheckBox ID="ckbMaterialHTSCodeUpdate" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MaterialHTSCodeUpdate %>" /> <asp:CheckBox ID="ckbMaterialHTSCodeUpdate" runat="server" />
         <asp:Label ID="lblFTPUpdateHTSURL" runat="server" />
         FTP update HTSURL <asp:TextBox ID="txtFTPUpdateHTSURL" runat="server" />
         <asp:Label ID="lblFTPUpdateHTSUser" runat="server" />
@@ -685,7 +685,7 @@
         <asp:Label ID="lblHTSWebServiceCountry" runat="server" />
         HTS web service country <asp:TextBox ID="txtHTSWebServiceCountry" runat="server" />
         <asp:Label ID="lblBOMAcceptModels" runat="server" />
-        Ckb BOM accept models <asp:CheckBox ID="ckbBOMAcceptModels" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BOMAcceptModels %>" /> <asp:CheckBox ID="ckbBOMAcceptModels" runat="server" />
         <asp:Label ID="lblSkipDefaultHTS" runat="server" />
         Skip default HTS <asp:CheckBox ID="chkSkipDefaultHTS" runat="server" />
         <asp:Button ID="btnMaterialCatalog" Text="Material catalog" runat="server" OnClick="btnMaterialCatalog_Click" ValidationGroup="MaterialCatalog" />
@@ -726,7 +726,7 @@
         <asp:Label ID="lblDefaultModelScrap" runat="server" />
         Default model scrap <asp:TextBox ID="txtDefaultModelScrap" runat="server" />
         <asp:Label ID="lblGenerateConsumptionForRawMaterial" runat="server" />
-        Ckb generate consumption for raw material <asp:CheckBox ID="ckbGenerateConsumptionForRawMaterial" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, GenerateConsumptionForRawMaterial %>" /> <asp:CheckBox ID="ckbGenerateConsumptionForRawMaterial" runat="server" />
         <asp:Button ID="btnApplyConsumptions" Text="Apply consumptions" runat="server" OnClick="btnConsumptions_Click" ValidationGroup="Consumptions" />
     </td></tr></table>
     <table><tr id="trMovementNotice" runat="server"><td>
@@ -782,7 +782,7 @@
         <asp:Label ID="lblIntervaloActivosFijos" runat="server" />
         Intervalos activos fijos <asp:DropDownList ID="ddlIntervalosActivosFijos" runat="server" />
         <asp:Label ID="lblShowMessageOrderReport" runat="server" />
-        Ckb show message order report <asp:CheckBox ID="ckbShowMessageOrderReport" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ShowMessageOrderReport %>" /> <asp:CheckBox ID="ckbShowMessageOrderReport" runat="server" />
         <asp:Label ID="lblIntervaloFPContribuciones" runat="server" />
         Intervalo FP contribuciones <asp:DropDownList ID="ddlIntervaloFPContribuciones" runat="server" />
         <asp:Label ID="lblIntervalFPOContributions" runat="server" />
@@ -847,15 +847,15 @@
         <asp:Label ID="lblIdEntityAutomaticEventTrigger" runat="server" />
         Id entity automatic event trigger <uc:SupplyTrackAutocompleteAdd ID="txtIdEntityAutomaticEventTrigger" runat="server" WebServiceType="AllEntities" />
         <asp:Label ID="lblAutomaticEventTriggerEnabled" runat="server" />
-        Ckb automatic event trigger enabled <asp:CheckBox ID="ckbAutomaticEventTriggerEnabled" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AutomaticEventTriggerEnabled %>" /> <asp:CheckBox ID="ckbAutomaticEventTriggerEnabled" runat="server" />
         <asp:Label ID="lblPORequiredPOSent" runat="server" />
-        Ckb PO required PO sent <asp:CheckBox ID="ckbPORequiredPOSent" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PORequiredPOSent %>" /> <asp:CheckBox ID="ckbPORequiredPOSent" runat="server" />
         <asp:Button ID="btnApplyMilestone" Text="Apply milestone" runat="server" OnClick="btnApplyMilestone_Click" ValidationGroup="Milestone" />
     </td></tr></table>
     <table><tr id="BillOfMaterials" runat="server"><td>
         <asp:Label ID="lblBillOfMaterials" runat="server" />
         <asp:Label ID="lblAcceptRepeatInCurrentBom" runat="server" />
-        Ckb accept repeat in current bom <asp:CheckBox ID="ckbAcceptRepeatInCurrentBom" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AcceptRepeatInCurrentBom %>" /> <asp:CheckBox ID="ckbAcceptRepeatInCurrentBom" runat="server" />
         <asp:Button ID="btnApplyBillOfMaterials" Text="Apply bill of materials" runat="server" OnClick="btnApplyBillOfMaterials_Click" ValidationGroup="BillOfMaterials" />
     </td></tr></table>
     <table><tr id="Orders" runat="server"><td>
@@ -867,19 +867,19 @@
         Incremento item orden <asp:TextBox ID="txtIncrementoItemOrden" runat="server" />
         <asp:RegularExpressionValidator ID="revtxtIncrementoItemOrden" runat="server" ControlToValidate="txtIncrementoItemOrden" ValidationExpression="^\d+$" Text="*" ValidationGroup="Orders" />
         <asp:Label ID="lblEditOrder" runat="server" />
-        Ckb edit order <asp:CheckBox ID="ckbEditOrder" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EditOrder %>" /> <asp:CheckBox ID="ckbEditOrder" runat="server" />
         <asp:Label ID="lblClosedOrderAsSpotBuy" runat="server" />
-        Ckb closed order as spot buy <asp:CheckBox ID="ckbClosedOrderAsSpotBuy" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ClosedOrderAsSpotBuy %>" /> <asp:CheckBox ID="ckbClosedOrderAsSpotBuy" runat="server" />
         <asp:Label ID="lblUsingCostCenterWS" runat="server" />
-        Ckb using cost center WS <asp:CheckBox ID="ckbUsingCostCenterWS" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UsingCostCenterWS %>" /> <asp:CheckBox ID="ckbUsingCostCenterWS" runat="server" />
         <asp:Label ID="lblActiveCostCenter" runat="server" />
-        Ckb active cost center <asp:CheckBox ID="ckbActiveCostCenter" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ActiveCostCenter %>" /> <asp:CheckBox ID="ckbActiveCostCenter" runat="server" />
         <asp:Label ID="lblDefaultEmailUserSAP" runat="server" />
         Default email user SAP <asp:TextBox ID="txtDefaultEmailUserSAP" runat="server" />
         <asp:Label ID="lblUpdateOrderDetailItem" runat="server" />
-        Ckb update order detail item <asp:CheckBox ID="ckbUpdateOrderDetailItem" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UpdateOrderDetailItem %>" /> <asp:CheckBox ID="ckbUpdateOrderDetailItem" runat="server" />
         <asp:Label ID="lblTransformationCurrentDateReviewDate" runat="server" />
-        Ckb transformation current date review date <asp:CheckBox ID="ckbTransformationCurrentDateReviewDate" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TransformationCurrentDateReviewDate %>" /> <asp:CheckBox ID="ckbTransformationCurrentDateReviewDate" runat="server" />
         <asp:Label ID="lblMiscelaneousOrderQuantity" runat="server" />
         Miscelaneous order quantity <asp:TextBox ID="txtMiscelaneousOrderQuantity" runat="server" />
         <asp:Button ID="btnApplyOrder" Text="Apply order" runat="server" OnClick="btnApplyOrders_Click" ValidationGroup="Orders" />
@@ -887,21 +887,21 @@
     <table><tr id="Releases" runat="server"><td>
         <asp:Label ID="lblReleasesTitle" runat="server" />
         <asp:Label ID="lblDefaultCarrierOnRelease" runat="server" />
-        Ckb default carrier on release <asp:CheckBox ID="ckbDefaultCarrierOnRelease" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DefaultCarrierOnRelease %>" /> <asp:CheckBox ID="ckbDefaultCarrierOnRelease" runat="server" />
         <asp:Label ID="lblMostrarBotonCargarArchivo" runat="server" />
-        Ckb mostrar boton cargar archivo <asp:CheckBox ID="ckbMostrarBotonCargarArchivo" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MostrarBotonCargarArchivo %>" /> <asp:CheckBox ID="ckbMostrarBotonCargarArchivo" runat="server" />
         <asp:Label ID="lblAutoCreateReleaseOrderOpenPO" runat="server" />
-        Ckb auto create release order open PO <asp:CheckBox ID="ckbAutoCreateReleaseOrderOpenPO" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AutoCreateReleaseOrderOpenPO %>" /> <asp:CheckBox ID="ckbAutoCreateReleaseOrderOpenPO" runat="server" />
         <asp:Label ID="lblAutoConfirmReleaseOrder" runat="server" />
-        Ckb auto confirm release order <asp:CheckBox ID="ckbAutoConfirmReleaseOrder" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AutoConfirmReleaseOrder %>" /> <asp:CheckBox ID="ckbAutoConfirmReleaseOrder" runat="server" />
         <asp:Label ID="lblAutoCreateInvoiceOfReleaseOrder" runat="server" />
-        Ckb auto create invoice of release order <asp:CheckBox ID="ckbAutoCreateInvoiceOfReleaseOrder" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AutoCreateInvoiceOfReleaseOrder %>" /> <asp:CheckBox ID="ckbAutoCreateInvoiceOfReleaseOrder" runat="server" />
         <asp:Button ID="btnApplyReleases" Text="Apply releases" runat="server" OnClick="btnApplyReleases_Click" ValidationGroup="Releases" />
     </td></tr></table>
     <table><tr id="Entities" runat="server"><td>
         <asp:Label ID="lblEntitiesTitle" runat="server" />
         <asp:Label ID="lblDefaultCarrierSite" runat="server" />
-        Ckb default carrier site <asp:CheckBox ID="ckbDefaultCarrierSite" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DefaultCarrierSite %>" /> <asp:CheckBox ID="ckbDefaultCarrierSite" runat="server" />
         <asp:Label ID="lblDefaultISOCity" runat="server" />
         Default ISO city <asp:TextBox ID="txtDefaultISOCity" runat="server" />
         <asp:Button ID="btnApplyEntities" Text="Apply entities" runat="server" OnClick="btnApplyEntities_Click" ValidationGroup="Entities" />
@@ -909,7 +909,7 @@
     <table><tr id="EnterpriseResourcePlanning" runat="server"><td>
         <asp:Label ID="lblEnterpriseResourcePlanning" runat="server" />
         <asp:Label ID="lblERPEnable" runat="server" />
-        Ckb ERP enable <asp:CheckBox ID="ckbERPEnable" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ERPEnable %>" /> <asp:CheckBox ID="ckbERPEnable" runat="server" />
         <asp:Button ID="btnEnterpriseResourcePlanningApply" Text="Enterprise resource planning apply" runat="server" OnClick="btnEnterpriseResourcePlanning_Click" ValidationGroup="EnterpriseResourcePlanning" />
     </td></tr></table>
     <table><tr id="TransportDocument" runat="server"><td>
@@ -932,7 +932,7 @@
         <asp:Label ID="lblDocumentType" runat="server" />
         Document type <asp:DropDownList ID="ddlDocumentType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="OnSelectedIndexChanged_ddlDocumentType" />
         <div id="divAttachments" runat="server"></div>
-        Chl attachment <asp:CheckBoxList ID="chlAttachment" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AttachmentType %>" /> <asp:CheckBoxList ID="chlAttachment" runat="server" />
         <asp:Button ID="btnApplyDocumentaryAudit" Text="Apply documentary audit" runat="server" OnClick="btnApplyDocumentaryAudit_Click" ValidationGroup="DocumentaryAudit" />
     </td></tr></table>
     <table><tr id="tr3" runat="server"><td>

@@ -48,7 +48,7 @@
     Supplier <asp:DropDownList ID="ddlSupplier" runat="server" AutoPostBack="true" CausesValidation="false" DataTextField="RazonSocial" DataValueField="IdEntidad" OnSelectedIndexChanged="ddlSupplier_selectedIndexChanged" />
     <asp:CompareValidator ID="vldSupplier" runat="server" ControlToValidate="ddlSupplier" Operator="NotEqual" ValueToCompare="-1" ErrorMessage="*" />
     <asp:Label ID="lblCompradorVendedor" runat="server" />
-    Auto comp login <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompLogin" runat="server" WebServiceType="UsersUserName" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Buyer %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompLogin" runat="server" WebServiceType="UsersUserName" />
     <asp:Label ID="lblSupplier" runat="server" />
     <asp:Label ID="lblSupplierN" runat="server" />
     <asp:Label ID="lblCompanyCustomer" runat="server" />

@@ -69,7 +69,7 @@
                         <asp:TemplateField>
                             <ItemTemplate><asp:Label ID="lblRecipient" runat="server" /></ItemTemplate>
                             <EditItemTemplate><uc:SupplyTrackAutoCompleteUserEmail ID="txtAutoCompEditRecipient" runat="server" WebServiceType="UserAndEmail" /></EditItemTemplate>
-                            <FooterTemplate>Auto comp add recipient <uc:SupplyTrackAutoCompleteUserEmail ID="txtAutoCompAddRecipient" runat="server" WebServiceType="UserAndEmail" /></FooterTemplate>
+                            <FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Recipient %>" /> <uc:SupplyTrackAutoCompleteUserEmail ID="txtAutoCompAddRecipient" runat="server" WebServiceType="UserAndEmail" /></FooterTemplate>
                         </asp:TemplateField>
                         <asp:TemplateField>
                             <ItemTemplate><asp:Label ID="lblActiveItem" runat="server" /></ItemTemplate>

@@ -45,7 +45,7 @@
     <table><tr id="trBehalfTo" runat="server"><td></td></tr></table>
     <asp:TextBox ID="txtAutoBehalfCompany" runat="server" />
     <asp:HiddenField ID="hdnIdCompanyShipper" runat="server" />
-    Auto deliver to <asp:TextBox ID="txtAutoDeliverTo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DeliverTo %>" /> <asp:TextBox ID="txtAutoDeliverTo" runat="server" />
     <asp:HiddenField ID="hdnDeliverTo" runat="server" />
     <table><tr id="trBehalfToName" runat="server"><td></td></tr></table>
     <input type="text" id="inpInfoBehalfName" runat="server" />

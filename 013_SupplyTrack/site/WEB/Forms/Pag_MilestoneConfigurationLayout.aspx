@@ -12,9 +12,9 @@
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="Label1" runat="server" />
     <asp:Label ID="lblDdlCompany" runat="server" />
-    Drp list company <asp:DropDownList ID="drpListCompany" runat="server" AutoPostBack="true" OnSelectedIndexChanged="drpListCompany_OnChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Company %>" /> <asp:DropDownList ID="drpListCompany" runat="server" AutoPostBack="true" OnSelectedIndexChanged="drpListCompany_OnChanged" />
     <asp:Label ID="lblTypeTransaction" runat="server" />
-    Drp list type transaction <asp:DropDownList ID="drpListTypeTransaction" runat="server"><asp:ListItem Value="-1" Text="<%$ Resources:SupplyTrack, AllItemsCmb %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Inbound %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Outbound %>" /></asp:DropDownList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TransactionType %>" /> <asp:DropDownList ID="drpListTypeTransaction" runat="server"><asp:ListItem Value="-1" Text="<%$ Resources:SupplyTrack, AllItemsCmb %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Inbound %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Outbound %>" /></asp:DropDownList>
     <asp:Button ID="BtnSearch" Text="Search" runat="server" OnClick="btnSearch_OnClick" CausesValidation="false" />
     <asp:UpdatePanel ID="UpdatePanel2" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <asp:PlaceHolder ID="phResults" runat="server" />
@@ -91,12 +91,12 @@
                 <Columns>
                     <asp:TemplateField>
                         <ItemTemplate><asp:HiddenField ID="hdfIdMilestoneConfigCause" runat="server" Value='<%# Eval("IdMilestoneConfigCause") %>' /><%# Eval("CauseDescription") %></ItemTemplate>
-                        <EditItemTemplate><asp:HiddenField ID="hdfIdMilestoneConfigCause" runat="server" Value='<%# Eval("IdMilestoneConfigCause") %>' />Desc causa <asp:DropDownList ID="ddpDescCausa" runat="server" /><asp:HiddenField ID="hdfIdCause" runat="server" Value='<%# Eval("IdCausa") %>' /></EditItemTemplate>
+                        <EditItemTemplate><asp:HiddenField ID="hdfIdMilestoneConfigCause" runat="server" Value='<%# Eval("IdMilestoneConfigCause") %>' /><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Cause %>" /> <asp:DropDownList ID="ddpDescCausa" runat="server" /><asp:HiddenField ID="hdfIdCause" runat="server" Value='<%# Eval("IdCausa") %>' /></EditItemTemplate>
                         <FooterTemplate>Add desc causa <asp:DropDownList ID="ddpAddDescCausa" runat="server" /></FooterTemplate>
                     </asp:TemplateField>
                     <asp:TemplateField>
                         <ItemTemplate><%# Eval("CauseFactorDescription") %></ItemTemplate>
-                        <EditItemTemplate>Desc causa factor <asp:DropDownList ID="ddpDescCausaFactor" runat="server" /><asp:HiddenField ID="hdfIdCauseFactor" runat="server" Value='<%# Eval("IdCauseFactor") %>' /></EditItemTemplate>
+                        <EditItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CauseFactor %>" /> <asp:DropDownList ID="ddpDescCausaFactor" runat="server" /><asp:HiddenField ID="hdfIdCauseFactor" runat="server" Value='<%# Eval("IdCauseFactor") %>' /></EditItemTemplate>
                         <FooterTemplate>Add desc causa factor <asp:DropDownList ID="ddpAddDescCausaFactor" runat="server" /></FooterTemplate>
                     </asp:TemplateField>
                     <asp:TemplateField>

@@ -55,7 +55,7 @@
     Supplier <asp:DropDownList ID="ddlSupplier" runat="server" AutoPostBack="true" CausesValidation="false" DataTextField="RazonSocial" DataValueField="IdEntidad" OnSelectedIndexChanged="ddlSupplier_selectedIndexChanged" />
     <asp:CompareValidator ID="vldSupplier" runat="server" ControlToValidate="ddlSupplier" Operator="NotEqual" ValueToCompare="-1" ErrorMessage="*" />
     <asp:Label ID="lblCompradorVendedor" runat="server" />
-    Auto comp login <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompLogin" runat="server" WebServiceType="UsersUserName" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Buyer %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompLogin" runat="server" WebServiceType="UsersUserName" />
     <asp:Label ID="lblSupplier" runat="server" />
     <asp:Label ID="lblSupplierN" runat="server" />
     <asp:Label ID="lblCompanyCustomer" runat="server" />
@@ -131,8 +131,8 @@
                 <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlQuote" runat="server" DataTextField="Name" DataValueField="IdCatalog" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList></ItemTemplate></asp:TemplateField>
                 <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlTransport" runat="server" DataTextField="Name" DataValueField="IdCatalog" AppendDataBoundItems="true" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="ddlTransport_selectedIndexChanged"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList><asp:HiddenField ID="hdnTrasnport" runat="server" /></ItemTemplate></asp:TemplateField>
                 <asp:TemplateField><ItemTemplate><uc:SupplyTrackAutocompleteNoRequired ID="AutoCompleteOrigin" runat="server" WebServiceType="OriginDestination" /></ItemTemplate></asp:TemplateField>
-                <asp:TemplateField><ItemTemplate>Auto complete destination <uc:SupplyTrackAutocompleteNoRequired ID="AutoCompleteDestination" runat="server" WebServiceType="OriginDestination" /></ItemTemplate></asp:TemplateField>
-                <asp:TemplateField><ItemTemplate>Auto complete routes <uc:SupplyTrackAutoCompleteRoutes ID="AutoCompleteRoutes" runat="server" /></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField><ItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Destination %>" /> <uc:SupplyTrackAutocompleteNoRequired ID="AutoCompleteDestination" runat="server" WebServiceType="OriginDestination" /></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField><ItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Route %>" /> <uc:SupplyTrackAutoCompleteRoutes ID="AutoCompleteRoutes" runat="server" /></ItemTemplate></asp:TemplateField>
             </Columns></asp:GridView>
             <asp:GridView ID="grdQuoteOptions" runat="server" AutoGenerateColumns="false"><Columns>
                 <asp:TemplateField><ItemTemplate>Type route <asp:DropDownList ID="ddlTypeRoute" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList><asp:CompareValidator ID="validateTypeRoute" runat="server" ControlToValidate="ddlTypeRoute" Operator="NotEqual" ValueToCompare="-1" Enabled="false" ErrorMessage="*" /></ItemTemplate></asp:TemplateField>

@@ -27,10 +27,10 @@
     Password ANAM <asp:TextBox ID="txtPasswordANAM" runat="server" TextMode="Password" />
     <asp:Label ID="lblPasswordANAM" runat="server" />
     <asp:RequiredFieldValidator ID="rfvPasswordANAM" runat="server" ControlToValidate="txtPasswordANAM" Text="*" />
-    Upload primary key <asp:FileUpload ID="UploadPrimaryKey" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PrivateKeyFile %>" /> <asp:FileUpload ID="UploadPrimaryKey" runat="server" />
     <asp:RequiredFieldValidator ID="rfvUploadPrimaryKey" runat="server" ControlToValidate="UploadPrimaryKey" Text="*" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidator1" runat="server" ControlToValidate="UploadPrimaryKey" ValidationExpression=".*\.(key|KEY)$" Text="*" />
-    Upload certificado <asp:FileUpload ID="UploadCertificado" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CertificateFile %>" /> <asp:FileUpload ID="UploadCertificado" runat="server" />
     <asp:RequiredFieldValidator ID="rfvUploadCertificado" runat="server" ControlToValidate="UploadCertificado" Text="*" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidator2" runat="server" ControlToValidate="UploadCertificado" ValidationExpression=".*\.(cer|CER)$" Text="*" />
     <asp:Label ID="lblKeyFile" runat="server" />

@@ -33,7 +33,7 @@
     <asp:Label ID="lblUniqueBadgeNumber" runat="server" />
     Unique badge number <asp:TextBox ID="txtUniqueBadgeNumber" runat="server" />
     <asp:Label ID="Label2" runat="server" />
-    Select DP <asp:RadioButtonList ID="SelectDP" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, DODA %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, PITA %>" /><asp:ListItem Value="2" Selected="True" Text="<%$ Resources:SupplyTrack, Ambos %>" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DocumentType %>" /> <asp:RadioButtonList ID="SelectDP" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, DODA %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, PITA %>" /><asp:ListItem Value="2" Selected="True" Text="<%$ Resources:SupplyTrack, Ambos %>" /></asp:RadioButtonList>
     <asp:Label ID="Label1" runat="server" />
     Numero pedimento <asp:TextBox ID="txtNumeroPedimento" runat="server" />
     <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />

@@ -48,7 +48,7 @@
     Inbound <asp:RadioButtonList ID="rblInbound" runat="server"><asp:ListItem Value="I" Selected="True" Text="<%$ Resources:SupplyTrack, Inbound %>" /><asp:ListItem Value="E" Text="<%$ Resources:SupplyTrack, Outbound %>" /></asp:RadioButtonList>
     <asp:Label ID="lblEjecutivo" runat="server" />
     <asp:Label ID="lblReceivedBy" runat="server" />
-    Auto comp buyer <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Buyer %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
     <asp:Label ID="lblCreatedDate" runat="server" />
     Fecha <asp:TextBox ID="txtFecha" runat="server" />
     <dramcale:Calendar ID="calCreatedDate" runat="server" DatePickerMode="true" TextBoxId="txtFecha" />
@@ -129,7 +129,7 @@
     Asunto <asp:TextBox ID="txtAsunto" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredSubjectUrgent" runat="server" ValidationGroup="Urgent" ControlToValidate="txtAsunto" Text="*" />
     <asp:Label ID="lblDestintario" runat="server" />
-    Recipients dash <uc:Autocomplete_Recipients ID="RecipientsDash" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Recipient %>" /> <uc:Autocomplete_Recipients ID="RecipientsDash" runat="server" />
     Recipients <asp:TextBox ID="TextRecipients" runat="server" />
     <asp:CompareValidator ID="ValidatorRecipients" runat="server" ValidationGroup="Urgent" ControlToValidate="TextRecipients" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Button ID="btnAceptar" Text="Aceptar" runat="server" ValidationGroup="Urgent" OnClientClick="markUrgent(); return false;" />

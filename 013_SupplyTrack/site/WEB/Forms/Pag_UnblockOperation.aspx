@@ -6,7 +6,7 @@
     <asp:ScriptManager ID="scriptManager" runat="server" />
     <asp:Label ID="lblTitle" runat="server" />
     <asp:Label ID="Label1" runat="server" AssociatedControlID="cbmDocumentType" />
-    Cbm document type <asp:DropDownList ID="cbmDocumentType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="changed_DropDown" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DocumentType %>" /> <asp:DropDownList ID="cbmDocumentType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="changed_DropDown" />
     <asp:UpdatePanel ID="udpData" runat="server"><ContentTemplate>
     <asp:Label ID="lblTitleGrid" runat="server" />
     <ogrid:Grid ID="grdOperation" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdOperationData_DataBound">

@@ -32,7 +32,7 @@
                 <asp:GridView ID="grdSerialNumber" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstRelPackageIdentifierSerialNumber") %>'>
                     <Columns><asp:BoundField DataField="IdSerialNumber" /><asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkSerial" runat="server" AutoPostBack="true" OnCheckedChanged="chkSerial_CheckedChanged" /></ItemTemplate></asp:TemplateField><asp:BoundField DataField="SerialNumber" /><asp:TemplateField><ItemTemplate>Forward <asp:CheckBox ID="chkForward" runat="server" /></ItemTemplate></asp:TemplateField></Columns>
                 </asp:GridView></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate>Grd difference <asp:TextBox ID="txtGrdDifference" runat="server" /></ItemTemplate></asp:TemplateField></Columns>
+            <asp:TemplateField><ItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Difference %>" /> <asp:TextBox ID="txtGrdDifference" runat="server" /></ItemTemplate></asp:TemplateField></Columns>
     </asp:GridView>
     <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
     <asp:Label ID="lblEquipmentInTransit" runat="server" />

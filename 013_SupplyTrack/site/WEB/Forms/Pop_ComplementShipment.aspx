@@ -10,11 +10,11 @@
     <asp:Button ID="btnCerrar" Text="Cerrar" runat="server" OnClientClick="window.close(); return false;" />
     <asp:HiddenField ID="hdnIdComplementShipment" runat="server" />
     <asp:Label ID="lblExportador" runat="server" />
-    Auto comp exportador <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompExportador" runat="server" WebServiceType="AllEntities" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Exporter %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompExportador" runat="server" WebServiceType="AllEntities" />
     <asp:Label ID="lblUSPPI" runat="server" />
     USPPI <asp:TextBox ID="txtUSPPI" runat="server" />
     <asp:Label ID="lblConsignatario" runat="server" />
-    Auto comp consignatario <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompConsignatario" runat="server" WebServiceType="Consignee" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Consignee %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompConsignatario" runat="server" WebServiceType="Consignee" />
     <asp:Label ID="lblPuertoExpo" runat="server" />
     Puerto expo <asp:DropDownList ID="ddlPuertoExpo" runat="server" />
     <asp:Label ID="lblFechaExpo" runat="server" />

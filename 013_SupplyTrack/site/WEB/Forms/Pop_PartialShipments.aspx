@@ -68,12 +68,12 @@
     Country origin <asp:DropDownList ID="ddlCountryOrigin" runat="server" />
     <asp:CompareValidator ID="compDdlCountryOrigin" runat="server" ValidationGroup="Shipment" ControlToValidate="ddlCountryOrigin" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Label ID="Label1" runat="server" />
-    Box comentarios <asp:TextBox ID="txtBoxComentarios" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Comments %>" /> <asp:TextBox ID="txtBoxComentarios" runat="server" />
     <asp:Label ID="lbltotalbulks" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TotalBulks %>" /> <asp:TextBox ID="Txttotalbulks" runat="server" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidatorBulks" runat="server" ValidationGroup="Shipment" ControlToValidate="Txttotalbulks" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblPedimentos" runat="server" />
-    Ac pedimento <asp:TextBox ID="acPedimento" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NumberPedimento %>" /> <asp:TextBox ID="acPedimento" runat="server" />
     <asp:HiddenField ID="hdfAcIdPedimento" runat="server" />
     <asp:HiddenField ID="hdIsParteII" runat="server" />
     <asp:Button ID="btnPedimento" Text="Pedimento" runat="server" OnClick="btnPedimento_OnClick" />

@@ -33,7 +33,7 @@
     <div id="divContract" runat="server"></div>
     Add contract <asp:TextBox ID="txtAddContract" runat="server" /><input type="button" value="..." onclick="OpenWindowSearchContract()" />
     <asp:HiddenField ID="hdnAddIdContract" runat="server" Value="0" />
-    Auto comp buyer <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Buyer %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
     <obougrid:Grid ID="grdTaxes" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdTaxes_update">
       <Columns>
         <obougrid:Column DataField="IdTax" Visible="false" />

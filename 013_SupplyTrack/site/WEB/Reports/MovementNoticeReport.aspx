@@ -11,19 +11,19 @@
     No control <asp:TextBox ID="txtNoControl" runat="server" />
     Ubicacion origen <uc:SupplyTrackAutocompleteAdd ID="txtUbicacionOrigen" runat="server" WebServiceType="Locations" />
     Ubicacion destino <uc:SupplyTrackAutocompleteAdd ID="txtUbicacionDestino" runat="server" WebServiceType="Locations" />
-    Dtp fecha inicio n <asp:TextBox ID="dtpFechaInicioN" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NotificationDateFrom %>" /> <asp:TextBox ID="dtpFechaInicioN" runat="server" />
     <dramcale:Calendar ID="calInitialDateN" runat="server" DatePickerMode="true" TextBoxId="dtpFechaInicioN" />
     <ajax:MaskedEditExtender ID="meeInitialDateN" runat="server" TargetControlID="dtpFechaInicioN" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevInitialDateN" runat="server" ControlToValidate="dtpFechaInicioN" ControlExtender="meeInitialDateN" Text="*" />
-    Dtp fecha fin n <asp:TextBox ID="dtpFechaFinN" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NotificationDateTo %>" /> <asp:TextBox ID="dtpFechaFinN" runat="server" />
     <dramcale:Calendar ID="calEndDateN" runat="server" DatePickerMode="true" TextBoxId="dtpFechaFinN" />
     <ajax:MaskedEditExtender ID="meeEndDateN" runat="server" TargetControlID="dtpFechaFinN" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevEndDateN" runat="server" ControlToValidate="dtpFechaFinN" ControlExtender="meeEndDateN" Text="*" />
-    Dtp fecha inicio l <asp:TextBox ID="dtpFechaInicioL" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ReleaseDateFrom %>" /> <asp:TextBox ID="dtpFechaInicioL" runat="server" />
     <dramcale:Calendar ID="calInitialDateL" runat="server" DatePickerMode="true" TextBoxId="dtpFechaInicioL" />
     <ajax:MaskedEditExtender ID="meeInitialDateL" runat="server" TargetControlID="dtpFechaInicioL" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevInitialDateL" runat="server" ControlToValidate="dtpFechaInicioL" ControlExtender="meeInitialDateL" Text="*" />
-    Dtp fecha fin l <asp:TextBox ID="dtpFechaFinL" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ReleaseDateTo %>" /> <asp:TextBox ID="dtpFechaFinL" runat="server" />
     <dramcale:Calendar ID="calEndDateL" runat="server" DatePickerMode="true" TextBoxId="dtpFechaFinL" />
     <ajax:MaskedEditExtender ID="meeEndDateL" runat="server" TargetControlID="dtpFechaFinL" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevEndDateL" runat="server" ControlToValidate="dtpFechaFinL" ControlExtender="meeEndDateL" Text="*" />

@@ -9,12 +9,12 @@
     <uc:AbstractReport ID="AbstractReport1" runat="server" />
     Numero pedimento <asp:TextBox ID="txtNumeroPedimento" runat="server" />
     Clave pedimento <asp:DropDownList ID="ddlClavePedimento" runat="server" />
-    Dtp fecha inicio <asp:TextBox ID="dtpFechaInicio" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DateStart %>" /> <asp:TextBox ID="dtpFechaInicio" runat="server" />
     <dramcale:Calendar ID="calInitialDate" runat="server" DatePickerMode="true" TextBoxId="dtpFechaInicio" />
     <ajax:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="dtpFechaInicio" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevInitialDate" runat="server" ControlToValidate="dtpFechaInicio" ControlExtender="meeInitialDate" Text="*" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="dtpFechaInicio" Text="*" />
-    Dtp fecha final <asp:TextBox ID="dtpFechaFinal" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DateEnd %>" /> <asp:TextBox ID="dtpFechaFinal" runat="server" />
     <dramcale:Calendar ID="CalFinalDate" runat="server" DatePickerMode="true" TextBoxId="dtpFechaFinal" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="dtpFechaFinal" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlToValidate="dtpFechaFinal" ControlExtender="MaskedEditExtender1" Text="*" />

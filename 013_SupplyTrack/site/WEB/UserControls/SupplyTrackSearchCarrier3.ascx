@@ -8,7 +8,7 @@
       <asp:TextBox ID="txtReferenceNumber" runat="server" onchange="document.getElementById(this.id.replace(/txtReferenceNumber$/, 'ValidateButton')).click()" />
       <asp:Button ID="ValidateButton" Text="Validate" runat="server" OnClick="Validate_Postback" />
       <input type="button" id="SearchButton" runat="server" value="..." />
-      <asp:Button ID="AddCarrier" Text="Add carrier" runat="server" />
+      <asp:Button ID="AddCarrier" Text="<%$ Resources:SupplyTrack, AddCarrier %>" runat="server" />
       <asp:TextBox ID="hdnObjectId" runat="server" style="display:none" />
       <asp:Button ID="ClearButton" runat="server" OnClick="Clear_Postback" style="display:none" />
     </td>

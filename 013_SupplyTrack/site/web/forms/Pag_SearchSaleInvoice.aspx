@@ -41,7 +41,7 @@
     <asp:TextBox ID="txtDeliveryNumber" runat="server" />
     <asp:Label ID="lblCorporativeNumber" runat="server" />
     <asp:TextBox ID="txtCorpNumber" runat="server" />
-    Auto comp seller <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompSeller" runat="server" WebServiceType="UsersUserName" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Seller %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompSeller" runat="server" WebServiceType="UsersUserName" />
     UUID <uc:SupplyTrackInvoiceUUID ID="txtUUID" runat="server" />
     <webc:DropDownListEx ID="cmbCurrency" runat="server" />
     Cotrol number <asp:TextBox ID="txtCotrolNumber" runat="server" />
