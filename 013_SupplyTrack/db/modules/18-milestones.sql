@@ -105,11 +105,14 @@ INSERT IGNORE INTO GT_ConfiguracionNotificaciones (IdConfiguracion, Modulo, Acci
   (1801, 'ED', 'Generar', 1, 'avisos@127.0.0.1', 1, 'es');
 
 -- The company's inbound milestones customised for supplier 9001 (IdMilestoneConfigCustom: the company's milestone),
--- which Pag_MilestoneManagement offers for that supplier's documents
+-- which Pag_MilestoneManagement offers for that supplier's documents, and its outbound one (1803) customised for
+-- customer 901, which Pag_MilestoneConfiguration?Custom=1 lists under Salida for that customer
 INSERT IGNORE INTO ST_MilestoneConfig (IdMilestoneConfig, IdCompany, IdSupplierCustomer, IdMilestoneConfigCustom, Code, Descripcion,
     Description, IdMilestoneStatus, IdDocumentType, Consecutive, IsBase, Exception, Enabled, Inbound, Active) VALUES
   (1801, 1, 9001, 1, 'ARR', 'Arribo a puerto', 'Port arrival', 1, 1, 1, 1, 0, 1, 1, 1),
-  (1802, 1, 9001, 3, 'DLV', 'Entrega final', 'Final delivery', 2, 1, 3, 1, 0, 1, 1, 1);
+  (1802, 1, 9001, 3, 'DLV', 'Entrega final', 'Final delivery', 2, 1, 3, 1, 0, 1, 1, 1),
+  (1803, 1, NULL, NULL, 'EMB', 'Embarque al cliente', 'Shipment to customer', 1, 16, 1, 1, 0, 1, 0, 1),
+  (1804, 1, 901, 1803, 'EMB', 'Embarque al cliente', 'Shipment to customer', 1, 16, 1, 1, 0, 1, 0, 1);
 
 -- The milestones of documents (by their ST_DocumentReference row and the configuration they fulfil), and the
 -- milestones programmed after another one (source -> target, hours after it)

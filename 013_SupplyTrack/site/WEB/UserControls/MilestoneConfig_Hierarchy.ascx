@@ -47,6 +47,7 @@ function milestoneFields(box, key, data, isEdit) {
     box.find('[id^="txtDescription"]').val(data.Description || '');
     box.find('[id^="cbException"]').prop('checked', !!data.Exception).prop('disabled', isEdit);
     box.find('[id^="cbEnabled"]').prop('checked', !!data.Enabled);
+    box.data('event', data.IdBusinessEvent);
     milestoneCall('GetMilestoneStatus', {}, function (list) {
         var ddl = box.find('[id^="ddlStatus"]').prop('disabled', milestoneCustom);
         $.each(list, function (i, item) { ddl.append($('<option />').val(item.Value).text(item.Text)); });
@@ -84,7 +85,7 @@ function ApplyNewMC(button, isEdit) {
     var box = $(button).closest('div[id*="dvBox"]'), li = box.closest('li'), id = li.attr('data-id'), missing = false;
     var data = { Code: $.trim(box.find('input[id*="txtCode"]').val()), Status: box.find('select[id*="ddlStatus"]').val() || '',
         Description: $.trim(box.find('input[id*="txtDescription"]').val()), IsException: box.find('input[id*="cbException"]').is(':checked'),
-        Enabled: box.find('input[id*="cbEnabled"]').is(':checked'), Event: box.find('select[id*="ddlEventosGroup"]').val() || '' };
+        Enabled: box.find('input[id*="cbEnabled"]').is(':checked'), Event: milestoneCustom ? String(box.data('event')) : box.find('select[id*="ddlEventosGroup"]').val() || '' };
     $.each({ Code: data.Code, Status: data.Status, Description: data.Description, Event: data.Event }, function (name, value) {
         box.find('#req' + name).toggle(value == ''); if (value == '') missing = true;
     });
