@@ -15,7 +15,7 @@
     <table id="tblSearch" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="Space" runat="server" />
     <asp:Label ID="lblSearchInvioceFormat" runat="server" />
-    Search pedimento auto complete <asp:TextBox ID="txtSearchPedimentoAutoComplete" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NumberPedimento %>" /> <asp:TextBox ID="txtSearchPedimentoAutoComplete" runat="server" />
     <asp:HiddenField ID="hdfIdPedimentoAutoComplete" runat="server" />
     <script type="text/javascript">
     $('#<%= txtSearchPedimentoAutoComplete.ClientID %>').autocomplete({

@@ -5,7 +5,7 @@
 <asp:Label ID="lblAdjustmentType" runat="server" />
 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AdjustmentType %>" /> <asp:TextBox ID="TextBoxAdjustmentType" runat="server" />
 <asp:Label ID="lblPart" runat="server" />
-Id part <uc:SupplyTrackAutocompleteAdd ID="txtIdPart" runat="server" WebServiceType="Part" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PartNumber %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtIdPart" runat="server" WebServiceType="Part" />
 <asp:Label ID="LblReferencia" runat="server" />
 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Reference %>" /> <asp:TextBox ID="TextBoxReference" runat="server" />
 <asp:Label ID="LblClass" runat="server" />

@@ -22,7 +22,7 @@ Sys.Application.add_load(function () {
     <asp:HiddenField ID="hdnCliente" runat="server" />
     <asp:HiddenField ID="hdnProveedor" runat="server" />
     <asp:HiddenField ID="hdnTipoOperacion" runat="server" />
-    Search invoices auto complete <asp:TextBox ID="txtSearchInvoicesAutoComplete" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceNumber %>" /> <asp:TextBox ID="txtSearchInvoicesAutoComplete" runat="server" />
     <asp:HiddenField ID="hdfIdFacturaAutoComplete" runat="server" />
     <asp:Button ID="btnSelectInvoice" Text="Select invoice" runat="server" OnClick="btnAddInvoice_OnClick" />
 </ContentTemplate></asp:UpdatePanel>

@@ -19,7 +19,7 @@
           <td><asp:DropDownList ID="ddlTipoDocumento" runat="server"><asp:ListItem Value="1" Text="Pedimento" /><asp:ListItem Value="2" Text="Aviso consolidado" /></asp:DropDownList></td></tr>
       <tr><td><asp:Label ID="lblModalidadCruce" runat="server" AssociatedControlID="ddlModalidadCruce" Text="Modalidad Cruce" /></td>
           <td><asp:DropDownList ID="ddlModalidadCruce" runat="server" /></td></tr>
-      <tr><td><asp:Label ID="lblTAG" runat="server" AssociatedControlID="txtTAG" Text="TAG" /></td><td><asp:TextBox ID="txtTAG" runat="server" MaxLength="30" /></td></tr>
+      <tr><td><asp:Label ID="lblTAG" runat="server" AssociatedControlID="txtTAG" Text="<%$ Resources:SupplyTrack, NumeroTAG %>" /></td><td><asp:TextBox ID="txtTAG" runat="server" MaxLength="30" /></td></tr>
       <tr><td><asp:Label ID="lblNumeroGafete" runat="server" AssociatedControlID="txtNumeroGafete" Text="Numero Gafete" /></td><td><asp:TextBox ID="txtNumeroGafete" runat="server" MaxLength="30" /></td></tr>
       <tr><td><asp:Label ID="lblFastID" runat="server" AssociatedControlID="txtFastID" Text="Fast ID" /></td><td><asp:TextBox ID="txtFastID" runat="server" MaxLength="30" /></td></tr>
       <tr><td><asp:Label ID="lblCartaPorte" runat="server" AssociatedControlID="txtCartaPorte" Text="Carta Porte" /></td><td><asp:TextBox ID="txtCartaPorte" runat="server" MaxLength="50" /></td></tr>

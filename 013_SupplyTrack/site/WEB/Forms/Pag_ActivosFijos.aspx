@@ -15,7 +15,7 @@
     <table id="tblSearchInvoices" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblSearchInvioceFormat" runat="server" />
     <asp:Label ID="lblSearchSerialNumberTagNumber" runat="server" />
-    Search invoices auto complete <asp:TextBox ID="txtSearchInvoicesAutoComplete" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceNumber %>" /> <asp:TextBox ID="txtSearchInvoicesAutoComplete" runat="server" />
     Search serial number tag number <asp:TextBox ID="txtSearchSerialNumberTagNumber" runat="server" />
     <asp:HiddenField ID="hdfIdFacturaAutoComplete" runat="server" />
     <asp:HiddenField ID="hdfIdSerialNumberAutoComplete" runat="server" />

@@ -248,7 +248,7 @@
     <asp:Button ID="btnCancelShip" Text="Cancel ship" runat="server" OnClick="btnCancelShip_Click" />
     <asp:Label ID="lblCancelShip" runat="server" />
     <asp:Button ID="btnPrePacking" Text="Pre packing" runat="server" />
-    <asp:Button ID="BtnUploadFile2" Text="Upload file 2" runat="server" OnClientClick="stOpenWindow('Pop_LoadReleaseFromFile.aspx', 600, 400); return false;" />
+    <asp:Button ID="BtnUploadFile2" Text="<%$ Resources:SupplyTrack, LoadFile %>" runat="server" OnClientClick="stOpenWindow('Pop_LoadReleaseFromFile.aspx', 600, 400); return false;" />
     <dramflyo:Flyout ID="flyAuthorizeReject" runat="server" />
     Authorize reject remarks <asp:TextBox ID="txtAuthorizeRejectRemarks" runat="server" />
     <asp:RequiredFieldValidator ID="rfvRejectRemarks" runat="server" ControlToValidate="txtAuthorizeRejectRemarks" ValidationGroup="reject" Text="*" />

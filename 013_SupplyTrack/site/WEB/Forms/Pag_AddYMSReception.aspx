@@ -21,8 +21,8 @@
     <input type="button" id="btnClose" value="Close" runat="server" />
     <asp:Label ID="lblLocation" runat="server" />
     <asp:TextBox ID="txtUbicacion" runat="server" />
-    <asp:Button ID="btnValUbicacion" CausesValidation="false" Text="Val ubicacion" runat="server" OnClick="btnValUbicacion_Click" />
-    <input type="button" id="btnUbicacionEmb" value="Ubicacion emb" runat="server" />
+    <asp:Button ID="btnValUbicacion" CausesValidation="false" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" OnClick="btnValUbicacion_Click" />
+    <input type="button" id="btnUbicacionEmb" value="<%$ Resources:SupplyTrack, Search %>" runat="server" />
     <asp:HiddenField ID="hdnIdUbicacion" runat="server" />
     <asp:Label ID="lblCompanyName" runat="server" />
     <asp:Label ID="lblCompanyNameData" runat="server" />

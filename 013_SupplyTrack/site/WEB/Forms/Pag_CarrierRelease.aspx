@@ -34,8 +34,8 @@
     Description <asp:TextBox ID="txtDescription" runat="server" />
     Filter carrier <asp:DropDownList ID="cmbFilterCarrier" runat="server" />
     Ubicacion <asp:TextBox ID="txtUbicacion" runat="server" />
-    <asp:Button ID="btnValUbicacion" CausesValidation="false" Text="Val ubicacion" runat="server" OnClick="btnValUbicacion_Click" />
-    <input type="button" id="btnUbicacionEmb" value="Ubicacion emb" runat="server" />
+    <asp:Button ID="btnValUbicacion" CausesValidation="false" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" OnClick="btnValUbicacion_Click" />
+    <input type="button" id="btnUbicacionEmb" value="<%$ Resources:SupplyTrack, Search %>" runat="server" />
     <asp:Label ID="lblDestinyLocationDesc" runat="server" />
     <asp:HiddenField ID="hdnIdUbicacionDestino" runat="server" Value="-1" />
     <asp:CheckBox ID="chkOnlyEditable" runat="server" />
@@ -55,8 +55,8 @@
     Description cargo release <asp:TextBox ID="txtDescriptionCargoRelease" runat="server" />
     Filter carrier cargo release <asp:DropDownList ID="cmbFilterCarrierCargoRelease" runat="server" />
     Ubicacion cargo release <asp:TextBox ID="txtUbicacionCargoRelease" runat="server" />
-    <asp:Button ID="btnValUbicacionCargoRelease" CausesValidation="false" Text="Val ubicacion cargo release" runat="server" OnClick="btnValUbicacionCargoRelease_Click" />
-    <input type="button" id="btnUbicacionEmbCargoRelease" value="Ubicacion emb cargo release" runat="server" />
+    <asp:Button ID="btnValUbicacionCargoRelease" CausesValidation="false" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" OnClick="btnValUbicacionCargoRelease_Click" />
+    <input type="button" id="btnUbicacionEmbCargoRelease" value="<%$ Resources:SupplyTrack, Search %>" runat="server" />
     <asp:Label ID="lblDestinyLocationDescCargoRelease" runat="server" />
     <asp:HiddenField ID="hdnIdUbicacionDestinoCargoRelease" runat="server" Value="-1" />
     <asp:CheckBox ID="chkOnlyEditableCargoRelease" runat="server" />

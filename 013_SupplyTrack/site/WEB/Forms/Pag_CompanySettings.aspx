@@ -103,9 +103,9 @@
         <asp:Label ID="lblDefaultEntryTypeEXP" runat="server" />
         Default entry type EXP <asp:DropDownList ID="ddlDefaultEntryTypeEXP" runat="server" />
         <asp:Label ID="lblConsigneeIdEntidad_Imp" runat="server" />
-        Consignee id entidad imp <uc:SupplyTrackAutocompleteAdd ID="txtConsigneeIdEntidad_Imp" runat="server" WebServiceType="Consignee" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ConsigneeImport %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtConsigneeIdEntidad_Imp" runat="server" WebServiceType="Consignee" />
         <asp:Label ID="lblConsigneeIdEntidad_Exp" runat="server" />
-        Consignee id entidad exp <uc:SupplyTrackAutocompleteAdd ID="txtConsigneeIdEntidad_Exp" runat="server" WebServiceType="Consignee" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ConsigneeExport %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtConsigneeIdEntidad_Exp" runat="server" WebServiceType="Consignee" />
         <asp:Label ID="lblDefaultPersonInChargeIMP" runat="server" />
         Person in charge IMP <asp:TextBox ID="txtPersonInChargeIMP" runat="server" />
         <asp:Label ID="lblDefaultPersonInChargeEXP" runat="server" />
@@ -219,7 +219,7 @@
         <asp:Label ID="lblDefaultCarrier" runat="server" />
         Default carrier invoice <uc:SupplyTrackAutocompleteAdd ID="txtDefaultCarrierInvoice" runat="server" WebServiceType="Carrier" />
         <asp:Label ID="lblIdIncoterm" runat="server" />
-        Id incoterm <asp:DropDownList ID="ddlIdIncoterm" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Incoterm %>" /> <asp:DropDownList ID="ddlIdIncoterm" runat="server" />
         <asp:Label ID="lblExchangeRateCurrency" runat="server" />
         Exchange rate currency <asp:DropDownList ID="ddlExchangeRateCurrency" runat="server" />
         <asp:Label ID="lblIdPaymentTerms" runat="server" />
@@ -295,9 +295,9 @@
         <asp:Label ID="lblIdCustomerLocationDefault" runat="server" />
         Customer location default <uc:SupplyTrackAutocompleteAdd ID="txtCustomerLocationDefault" runat="server" WebServiceType="CustomerLocation" />
         <asp:Label ID="lblIdCurrencyNorthbound" runat="server" />
-        Id currency northbound <asp:DropDownList ID="ddlIdCurrencyNorthbound" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DefaultSalesCurrency %>" /> <asp:DropDownList ID="ddlIdCurrencyNorthbound" runat="server" />
         <asp:Label ID="lblIdPortLocationSalesInvoiceDefault" runat="server" />
-        Id port location sales invoice default <uc:SupplyTrackAutocompleteAdd ID="txtIdPortLocationSalesInvoiceDefault" runat="server" WebServiceType="Locations" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PortLocationSalesInvoiceDefault %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtIdPortLocationSalesInvoiceDefault" runat="server" WebServiceType="Locations" />
         <asp:Label ID="lblSetOriginalDestination" runat="server" />
         Set original destination <asp:CheckBox ID="chkSetOriginalDestination" runat="server" />
         <asp:Label ID="lblFullSalesInvoiceFormatDefault" runat="server" />
@@ -305,7 +305,7 @@
         <asp:Label ID="lblUSMEXSalesInvoiceDefault" runat="server" />
         USMEX sales invoice default <asp:CheckBox ID="chkUSMEXSalesInvoiceDefault" runat="server" />
         <asp:Label ID="lblDefaultCustomerOrder" runat="server" />
-        Id default customer order <uc:SupplyTrackAutocompleteAdd ID="txtIdDefaultCustomerOrder" runat="server" WebServiceType="Customer" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DefaultCustomerOrder %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtIdDefaultCustomerOrder" runat="server" WebServiceType="Customer" />
         <asp:Label ID="lblAuthorizeAutomaticallySalesInvoicesIgnoreException" runat="server" />
         Authorize automatically sales invoices ignore exception <asp:CheckBox ID="chkAuthorizeAutomaticallySalesInvoicesIgnoreException" runat="server" />
         <asp:Label ID="lblShowDialogCreatePrePackingSalesInvoices" runat="server" />
@@ -342,11 +342,11 @@
         <asp:Label ID="lblDefaultBuyer" runat="server" />
         <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
         <asp:Label ID="lblIdSupplierLocationDefault" runat="server" />
-        Id supplier location default <uc:SupplyTrackAutocompleteAdd ID="txtIdSupplierLocationDefault" runat="server" WebServiceType="SupplierLocations" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SupplierLocationDefault %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtIdSupplierLocationDefault" runat="server" WebServiceType="SupplierLocations" />
         <asp:Label ID="lblUbicacionDefaultCrossDock" runat="server" />
         Ubicacion default cross dock <uc:SupplyTrackAutocompleteAdd ID="txtUbicacionDefaultCrossDock" runat="server" WebServiceType="Locations" />
         <asp:Label ID="lblIdPortLocationPurchaseInvoiceDefault" runat="server" />
-        Id port location purchase invoice default <uc:SupplyTrackAutocompleteAdd ID="txtIdPortLocationPurchaseInvoiceDefault" runat="server" WebServiceType="Locations" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PortLocationPurchaseInvoiceDefault %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtIdPortLocationPurchaseInvoiceDefault" runat="server" WebServiceType="Locations" />
         <asp:Label ID="lblCrossDockCustomer" runat="server" />
         Cross dock customer <uc:SupplyTrackAutocompleteAdd ID="txtCrossDockCustomer" runat="server" WebServiceType="Customer" />
         <asp:Label ID="lblPackagePercentWeight" runat="server" />
@@ -362,7 +362,7 @@
         <asp:Label ID="lblAuthorizeAutomaticallyPurchasesInvoicesIgnoreException" runat="server" />
         Authorize automatically purchases invoices ignore exception <asp:CheckBox ID="chkAuthorizeAutomaticallyPurchasesInvoicesIgnoreException" runat="server" />
         <asp:Label ID="lblDefaultSupplierOrder" runat="server" />
-        Id default supplier order <uc:SupplyTrackAutocompleteAdd ID="txtIdDefaultSupplierOrder" runat="server" WebServiceType="Supplier" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DefaultSupplierOrder %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtIdDefaultSupplierOrder" runat="server" WebServiceType="Supplier" />
         <asp:Label ID="lblShowDialogFolios" runat="server" />
         Show dialog folios <asp:CheckBox ID="chkShowDialogFolios" runat="server" />
         <asp:Label ID="lblShowDialogCreatePrePackingPurchasesInvoices" runat="server" />
@@ -425,11 +425,11 @@
     <table><tr id="trCOVE" runat="server"><td>
         <asp:Label ID="lblCOVE" runat="server" />
         <asp:Label ID="lblRFCqueryCOVE" runat="server" />
-        RF cquery COVE <asp:TextBox ID="txtRFCqueryCOVE" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, RFCQueryCOVE %>" /> <asp:TextBox ID="txtRFCqueryCOVE" runat="server" />
         <asp:Label ID="lblInvoiceTypeCOVE" runat="server" />
         Invoice type COVE <asp:TextBox ID="txtInvoiceTypeCOVE" runat="server" />
         <asp:Label ID="lblNameRFCqueryCOVE" runat="server" />
-        Name RF cquery COVE <asp:TextBox ID="txtNameRFCqueryCOVE" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NameRFCQueryCOVE %>" /> <asp:TextBox ID="txtNameRFCqueryCOVE" runat="server" />
         <asp:Label ID="lblAutomaticallyGenerateCOVEXML" runat="server" />
         Automatically generate COVEXML <asp:CheckBox ID="chkAutomaticallyGenerateCOVEXML" runat="server" />
         <asp:Label ID="lblAutomaticallyDeleteCOVEXML" runat="server" />
@@ -487,9 +487,9 @@
     <table><tr id="trImportExportForm" runat="server"><td>
         <asp:Label ID="lblImportExportform" runat="server" />
         <asp:Label ID="lblIdMethodOfValuationDefault" runat="server" />
-        Id method of valuation default <asp:DropDownList ID="ddlIdMethodOfValuationDefault" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MethodOfValuationDefault %>" /> <asp:DropDownList ID="ddlIdMethodOfValuationDefault" runat="server" />
         <asp:Label ID="lblIdMethodOfValuationDefaultImpo" runat="server" />
-        Id method of valuation default impo <asp:DropDownList ID="ddlIdMethodOfValuationDefaultImpo" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MethodOfValuationDefaultImpo %>" /> <asp:DropDownList ID="ddlIdMethodOfValuationDefaultImpo" runat="server" />
         <asp:Label ID="lblDefaultUnitMessureKg" runat="server" />
         Default unit messure kg <asp:DropDownList ID="ddlDefaultUnitMessureKg" runat="server" />
         <asp:Label ID="lblDestinationOrigin" runat="server" />
@@ -526,7 +526,7 @@
         <asp:RegularExpressionValidator ID="revTolerancia" runat="server" ControlToValidate="txtTolerancia" ValidationExpression="^\d+(\.\d+)?$" Text="*" ValidationGroup="ImportExportForm" />
         <asp:RequiredFieldValidator ID="rfvTolerancia" runat="server" ControlToValidate="txtTolerancia" Text="*" ValidationGroup="ImportExportForm" />
         <asp:Label ID="lblIdCurrencyCustomForm" runat="server" />
-        Id currency custom form <asp:DropDownList ID="ddlIdCurrencyCustomForm" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CustomFormCurrency %>" /> <asp:DropDownList ID="ddlIdCurrencyCustomForm" runat="server" />
         <asp:Label ID="lblFactorMonedaCustomForm" runat="server" />
         Factor moneda custom form <asp:TextBox ID="txtFactorMonedaCustomForm" runat="server" />
         <asp:RequiredFieldValidator ID="reqFactorMonedaCustomForm" runat="server" ControlToValidate="txtFactorMonedaCustomForm" Text="*" ValidationGroup="ImportExportForm" />
@@ -845,7 +845,7 @@
         <asp:Label ID="lblUserAutomaticEventTrigger" runat="server" />
         User automatic event trigger <uc:SupplyTrackAutoCompleteUserName ID="txtUserAutomaticEventTrigger" runat="server" WebServiceType="User" />
         <asp:Label ID="lblIdEntityAutomaticEventTrigger" runat="server" />
-        Id entity automatic event trigger <uc:SupplyTrackAutocompleteAdd ID="txtIdEntityAutomaticEventTrigger" runat="server" WebServiceType="AllEntities" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EntityAutomaticEventTrigger %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtIdEntityAutomaticEventTrigger" runat="server" WebServiceType="AllEntities" />
         <asp:Label ID="lblAutomaticEventTriggerEnabled" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AutomaticEventTriggerEnabled %>" /> <asp:CheckBox ID="ckbAutomaticEventTriggerEnabled" runat="server" />
         <asp:Label ID="lblPORequiredPOSent" runat="server" />

@@ -7,7 +7,7 @@
     <asp:Button ID="btnNew" runat="server" Text="+" OnClick="btnNew_Click" CausesValidation="false" />
     <asp:Button ID="btnClear" runat="server" Text="X" OnClick="btnClear_Click" CausesValidation="false" />
     <table>
-        <tr><td><asp:Label ID="lblEntidadDespacho" Text="Auto comp entidad despacho" runat="server" /></td><td><uc:SupplyTrackAutocompleteAdd ID="txtAutoCompEntidadDespacho" runat="server" WebServiceType="AgenciaAduanal" /></td></tr>
+        <tr><td><asp:Label ID="lblEntidadDespacho" Text="<%$ Resources:SupplyTrack, CustomsBroker %>" runat="server" /></td><td><uc:SupplyTrackAutocompleteAdd ID="txtAutoCompEntidadDespacho" runat="server" WebServiceType="AgenciaAduanal" /></td></tr>
         <tr><td><asp:Label ID="lblUserFTP" Text="User FTP" runat="server" /></td><td><asp:TextBox ID="txtUserFTP" runat="server" />
             <asp:RequiredFieldValidator ID="rfvUserFTP" runat="server" ControlToValidate="txtUserFTP" ValidationGroup="Apply" Text="*" /></td></tr>
         <tr><td><asp:Label ID="lblPasswordFTP" Text="Password FTP" runat="server" /></td><td><asp:TextBox ID="txtPasswordFTP" runat="server" />
@@ -17,7 +17,7 @@
                 <asp:ListItem Value="-1" Text="(---)" /><asp:ListItem Value="1" Text="FTP" /><asp:ListItem Value="2" Text="SFTP" /><asp:ListItem Value="3" Text="FTPS" />
             </asp:DropDownList>
             <asp:CompareValidator ID="cvProtocolo" runat="server" ControlToValidate="ddlProtocolo" Operator="NotEqual" ValueToCompare="-1" ValidationGroup="Apply" Text="*" /></td></tr>
-        <tr><td><asp:Label ID="lblURLFTP" Text="URLFTP" runat="server" /></td><td><asp:TextBox ID="txtURLFTP" runat="server" />
+        <tr><td><asp:Label ID="lblURLFTP" Text="<%$ Resources:SupplyTrack, FTPServerURL %>" runat="server" /></td><td><asp:TextBox ID="txtURLFTP" runat="server" />
             <asp:RequiredFieldValidator ID="rfvURLFTP" runat="server" ControlToValidate="txtURLFTP" ValidationGroup="Apply" Text="*" /></td></tr>
         <tr><td><asp:Label ID="lblRecipients" runat="server" /></td><td>
             <asp:UpdatePanel ID="updRecipients" runat="server" UpdateMode="Conditional"><ContentTemplate>

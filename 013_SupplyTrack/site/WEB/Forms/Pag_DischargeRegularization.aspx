@@ -61,7 +61,7 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Part %>" /> <asp:TextBox ID="txtResPart" runat="server" />
     <asp:Label ID="lblResTransferProof" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TransferProof %>" /> <asp:TextBox ID="txtResTransferProof" runat="server" />
-    <asp:Button ID="btnResSearch" Text="Res search" runat="server" OnClick="btnSearchRecon_Click" />
+    <asp:Button ID="btnResSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnSearchRecon_Click" />
     <asp:GridView ID="grdResItems" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnPageIndexChanging="OnPageIndexChanging_grdResItems">
         <Columns>
             <asp:BoundField DataField="InputDocument" /><asp:BoundField DataField="OutputInvoice" /><asp:BoundField DataField="Part" />

@@ -7,12 +7,12 @@
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate>
     <asp:HiddenField ID="hdnItsNew" runat="server" />
     <table>
-        <tr><td>IdContent</td><td><asp:TextBox ID="txtContentId" runat="server" /> <asp:Label ID="lblContentId" runat="server" /></td></tr>
+        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ContentNumber %>" /></td><td><asp:TextBox ID="txtContentId" runat="server" /> <asp:Label ID="lblContentId" runat="server" /></td></tr>
         <tr><td></td><td><asp:DropDownList ID="ddlCulture" runat="server">
             <asp:ListItem Value="es-MX">es-MX</asp:ListItem>
             <asp:ListItem Value="en-US">en-US</asp:ListItem>
         </asp:DropDownList> <asp:CheckBox ID="CheckBoxIsPrivate" runat="server" /></td></tr>
-        <tr><td><asp:Label ID="Label1" Text="Box title" runat="server" /></td><td><asp:TextBox ID="TextBoxTitle" runat="server" /></td></tr>
+        <tr><td><asp:Label ID="Label1" Text="<%$ Resources:SupplyTrack, Title %>" runat="server" /></td><td><asp:TextBox ID="TextBoxTitle" runat="server" /></td></tr>
     </table>
     <asp:Label ID="LblEncrypted" runat="server" />
     <asp:Button ID="btnSearchContent" runat="server" Text="?" OnClick="btnSearchContent_Click" />

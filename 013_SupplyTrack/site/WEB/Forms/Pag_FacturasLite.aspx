@@ -20,7 +20,7 @@
     <asp:Label ID="lblSearchInvoicesTitle" runat="server" />
     <table id="tblSearchInvoices" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblSearchInvioceFormat" runat="server" />
-    Search invoices auto complete <asp:TextBox ID="txtSearchInvoicesAutoComplete" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceNumber %>" /> <asp:TextBox ID="txtSearchInvoicesAutoComplete" runat="server" />
     <asp:HiddenField ID="hdfIdFacturaAutoComplete" runat="server" />
     <script type="text/javascript">
     $('#<%= txtSearchInvoicesAutoComplete.ClientID %>').autocomplete({

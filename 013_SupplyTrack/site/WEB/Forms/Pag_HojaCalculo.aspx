@@ -89,7 +89,7 @@
     <table id="tblMetodosDifValorTransaccion" runat="server"><tr><td></td></tr></table>
     <div id="divMetodosDifValorTransaccion" runat="server"></div>
     <input type="hidden" id="txtMetodosDifValorTransaccion" runat="server" />
-    M dif val tr valor aduana <asp:TextBox ID="txtMDifValTrValorAduana" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CustomsValue %>" /> <asp:TextBox ID="txtMDifValTrValorAduana" runat="server" />
     <table id="tblValorTransaccion" runat="server"><tr><td></td></tr></table>
     <div id="divValorTransaccion" runat="server"></div>
     <input type="hidden" id="txtValorTransaccion" runat="server" />
@@ -121,7 +121,7 @@
         <asp:Button ID="btnContinuar" Text="Continuar" runat="server" OnClick="btnDlgPrintContinue_Click" CausesValidation="false" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgConfirmHC" runat="server">
-        <asp:Button ID="btnDlgConfirmHCAceptar" Text="Dlg confirm HC aceptar" runat="server" OnClick="btnDlgConfirmHCAceptar_Click" />
-        <asp:Button ID="btnDlgConfirmHCCancelar" Text="Dlg confirm HC cancelar" runat="server" OnClick="btnDlgConfirmHCCancelar_Click" CausesValidation="false" />
+        <asp:Button ID="btnDlgConfirmHCAceptar" Text="<%$ Resources:SupplyTrack, Accept %>" runat="server" OnClick="btnDlgConfirmHCAceptar_Click" />
+        <asp:Button ID="btnDlgConfirmHCCancelar" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" OnClick="btnDlgConfirmHCCancelar_Click" CausesValidation="false" />
     </dramwind:Dialog>
 </asp:Content>

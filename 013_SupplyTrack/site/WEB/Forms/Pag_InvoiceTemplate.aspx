@@ -19,14 +19,14 @@
     <asp:Label ID="lblSupplierClientLocation" runat="server" />
     <asp:TextBox ID="txtSupplierClientLocation" runat="server" />
     <asp:HiddenField ID="hdnSupplierLocationNumber" runat="server" />
-    <asp:Button ID="btnValSupplierClientLocation" CausesValidation="false" Text="Val supplier client location" runat="server" OnClick="btnValSupplierClientLocation_Click" />
+    <asp:Button ID="btnValSupplierClientLocation" CausesValidation="false" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" OnClick="btnValSupplierClientLocation_Click" />
     <asp:Button ID="btnSearchSupplierLocation" Text="Search supplier location" runat="server" OnClientClick="OpenWindowSearchSupplier(); return false;" />
     <asp:Button ID="btnSearchClientLocation" Text="Search client location" runat="server" OnClientClick="OpenWindowSearchCustomer(); return false;" />
     <asp:Label ID="lblLocation" runat="server" />
     Location <asp:TextBox ID="txtLocation" runat="server" />
     <asp:HiddenField ID="hdnDestinationLocationId" runat="server" />
     <asp:HiddenField ID="hdnDestinationLocationNumber" runat="server" />
-    <asp:Button ID="btnValLocation" CausesValidation="false" Text="Val location" runat="server" OnClick="btnValLocation_Click" />
+    <asp:Button ID="btnValLocation" CausesValidation="false" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" OnClick="btnValLocation_Click" />
     <asp:Button ID="btnSearchLocation" Text="Search location" runat="server" OnClientClick="OpenWindowSearchDestinationLocation(); return false;" OnClick="btnSearchLocation_Click" />
     <asp:Label ID="lblInfoSupplierEntityNumber" runat="server" />
     <asp:Label ID="lblInfoDestinationNumber" runat="server" />
@@ -80,7 +80,7 @@
     Carrier <asp:TextBox ID="txtCarrier" runat="server" />
     <asp:HiddenField ID="hdnCarrierLocationId" runat="server" />
     <asp:HiddenField ID="hdnCarrierLocationNumber" runat="server" />
-    <asp:Button ID="btnValCarrier" CausesValidation="false" Text="Val carrier" runat="server" OnClick="btnValCarrier_Click" />
+    <asp:Button ID="btnValCarrier" CausesValidation="false" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" OnClick="btnValCarrier_Click" />
     <asp:Button ID="btnSearchCarrier" Text="Search carrier" runat="server" OnClientClick="OpenWindowSearchCarrierLocation(); return false;" OnClick="btnSearchCarrier_Click" />
     <asp:Label ID="lblPaymentTerms" runat="server" />
     Payment terms <asp:DropDownList ID="ddlPaymentTerms" runat="server" DataTextField="Name" DataValueField="IdCatalog" />

@@ -25,8 +25,8 @@
     <ajax:MaskedEditExtender ID="meeConfirmationDate" runat="server" TargetControlID="txtPickupConfirmationDate" Mask="99/99/9999" MaskType="Date" />
     Description <asp:TextBox ID="txtDescription" runat="server" />
     Ubicacion <asp:TextBox ID="txtUbicacion" runat="server" />
-    <asp:Button ID="btnValUbicacion" Text="Val ubicacion" runat="server" OnClick="btnValUbicacion_Click" />
-    <input type="button" id="btnUbicacionEmb" value="Ubicacion emb" runat="server" />
+    <asp:Button ID="btnValUbicacion" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" OnClick="btnValUbicacion_Click" />
+    <input type="button" id="btnUbicacionEmb" value="<%$ Resources:SupplyTrack, Search %>" runat="server" />
     <asp:Label ID="lblDestinyLocationDesc" runat="server" />
     <asp:HiddenField ID="hdnIdUbicacionDestino" runat="server" Value="-1" />
     <asp:CheckBox ID="chkOnlyEditable" runat="server" />
@@ -47,8 +47,8 @@
     <ajax:MaskedEditExtender ID="meeConfirmationDateCargoRelease" runat="server" TargetControlID="txtPickupConfirmationDateCargoRelease" Mask="99/99/9999" MaskType="Date" />
     Description cargo release <asp:TextBox ID="txtDescriptionCargoRelease" runat="server" />
     Ubicacion cargo release <asp:TextBox ID="txtUbicacionCargoRelease" runat="server" />
-    <asp:Button ID="btnValUbicacionCargoRelease" Text="Val ubicacion cargo release" runat="server" OnClick="btnValUbicacionCargoRelease_Click" />
-    <input type="button" id="btnUbicacionEmbCargoRelease" value="Ubicacion emb cargo release" runat="server" />
+    <asp:Button ID="btnValUbicacionCargoRelease" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" OnClick="btnValUbicacionCargoRelease_Click" />
+    <input type="button" id="btnUbicacionEmbCargoRelease" value="<%$ Resources:SupplyTrack, Search %>" runat="server" />
     <asp:Label ID="lblDestinyLocationDescCargoRelease" runat="server" />
     <asp:HiddenField ID="hdnIdUbicacionDestinoCargoRelease" runat="server" Value="-1" />
     Only editable cargo release <asp:CheckBox ID="chkOnlyEditableCargoRelease" runat="server" />

@@ -7,7 +7,7 @@
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" TargetControlID="pnlPopup" />
     <asp:Label ID="lblTitulo" runat="server" />
     <asp:Label ID="lblSearchCargoOrder" runat="server" />
-    Search cargo order auto complete <asp:TextBox ID="txtSearchCargoOrderAutoComplete" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CargoOrder %>" /> <asp:TextBox ID="txtSearchCargoOrderAutoComplete" runat="server" />
     <asp:HiddenField ID="hdfIdcargoOrderAutoComplete" runat="server" />
     <asp:Button ID="btnSelectCargoOrder" Text="Select cargo order" runat="server" OnClick="btnSelectCargoOrder_OnClick" />
     <script type="text/javascript">

@@ -52,7 +52,7 @@
             <asp:TemplateField><ItemTemplate><asp:Label ID="grdLblOperationType" runat="server" Text='<%# Eval("OperationType") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Label ID="grdLblSATStatus" runat="server" Text='<%# Eval("IdStatusSAT") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Label ID="grdLblMLStatus" runat="server" Text='<%# Eval("IdStatusML") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="grdLnkUpdateSATStatus" Text="Lnk update SAT status" runat="server" CommandName="UpdateStatus" CommandArgument='<%# Container.DataItemIndex %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="grdLnkUpdateSATStatus" Text="<%$ Resources:SupplyTrack, UpdateSATStatus %>" runat="server" CommandName="UpdateStatus" CommandArgument='<%# Container.DataItemIndex %>' /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
     <asp:Label ID="lblPrueba" runat="server" />

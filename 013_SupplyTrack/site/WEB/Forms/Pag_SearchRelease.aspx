@@ -66,23 +66,23 @@
                 <asp:ListItem Value="false" Text="<%$ Resources:SupplyTrack, WithoutBalance %>" />
             </asp:RadioButtonList>
         </td></tr>
-        <tr><td><asp:Label ID="lblConf1" Text="Conf 1" runat="server" /></td><td>
+        <tr><td><asp:Label ID="lblConf1" Text="<%$ Resources:SupplyTrack, OrderConfirmation %>" runat="server" /></td><td>
             <asp:CheckBox ID="chbConf1" runat="server" />
             <input type="radio" id="rdbWithoutConf1" runat="server" name="conf1" checked="true" onclick="stControl('hdnWithConf1').value = 'false'" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WithoutConfirmation %>" />
             <input type="radio" id="rdbWithConf1" runat="server" name="conf1" onclick="stControl('hdnWithConf1').value = 'true'" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WithConfirmation %>" />
         </td></tr>
-        <tr><td><asp:Label ID="lblAut1" Text="Aut 1" runat="server" /></td><td>
+        <tr><td><asp:Label ID="lblAut1" Text="<%$ Resources:SupplyTrack, OrderAuthorization %>" runat="server" /></td><td>
             <asp:CheckBox ID="chbAut1" runat="server" />
             <input type="radio" id="rdbWithoutAut1" runat="server" name="aut1" checked="true" onclick="stControl('hdnWithoutAut1').value = 'true'; stControl('hdnStatusAut1').value = ''" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NotAuthorized %>" />
             <input type="radio" id="rdbAuthorizedAut1" runat="server" name="aut1" onclick="stControl('hdnWithoutAut1').value = 'false'; stControl('hdnStatusAut1').value = 'A'" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Authorized %>" />
             <input type="radio" id="rdbRejectedAut1" runat="server" name="aut1" onclick="stControl('hdnWithoutAut1').value = 'false'; stControl('hdnStatusAut1').value = 'R'" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Rejected %>" />
         </td></tr>
-        <tr><td><asp:Label ID="lblConf2" Text="Conf 2" runat="server" /></td><td>
+        <tr><td><asp:Label ID="lblConf2" Text="<%$ Resources:SupplyTrack, FinalConfirmation %>" runat="server" /></td><td>
             <asp:CheckBox ID="chbConf2" runat="server" />
             <input type="radio" id="rdbWithoutConf2" runat="server" name="conf2" checked="true" onclick="stControl('hdnWithConf2').value = 'false'" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WithoutConfirmation %>" />
             <input type="radio" id="rdbWithConf2" runat="server" name="conf2" onclick="stControl('hdnWithConf2').value = 'true'" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WithConfirmation %>" />
         </td></tr>
-        <tr><td><asp:Label ID="lblAut2" Text="Aut 2" runat="server" /></td><td>
+        <tr><td><asp:Label ID="lblAut2" Text="<%$ Resources:SupplyTrack, FinalAuthorization %>" runat="server" /></td><td>
             <asp:CheckBox ID="chbAut2" runat="server" />
             <input type="radio" id="rdbWithoutAut2" runat="server" name="aut2" checked="true" onclick="stControl('hdnWithoutAut2').value = 'true'; stControl('hdnStatusAut2').value = ''" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NotAuthorized %>" />
             <input type="radio" id="rdbAuthorizedAut2" runat="server" name="aut2" onclick="stControl('hdnWithoutAut2').value = 'false'; stControl('hdnStatusAut2').value = 'A'" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Authorized %>" />

@@ -89,20 +89,20 @@
     <asp:Label ID="lblEditTransportistaRazonSocial" runat="server" />
     <asp:TextBox ID="txtEditTransportistaRazonSocial" runat="server" />
     <asp:Label ID="lblEditTransportistaDireccion" runat="server" />
-    Edit transportista direcion <asp:TextBox ID="txtEditTransportistaDirecion" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Address %>" /> <asp:TextBox ID="txtEditTransportistaDirecion" runat="server" />
     <asp:Label ID="lblEditTransportistaRFC" runat="server" />
-    Edit transportista RFC <asp:TextBox ID="txtEditTransportistaRFC" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, RFC %>" /> <asp:TextBox ID="txtEditTransportistaRFC" runat="server" />
     <asp:Label ID="lblEditTransportistaCurp" runat="server" />
-    Edit transportista curp <asp:TextBox ID="txtEditTransportistaCurp" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Curp %>" /> <asp:TextBox ID="txtEditTransportistaCurp" runat="server" />
     <asp:Label ID="lblEditTransportistaIdPais" runat="server" />
-    Edit transportista id pais <asp:DropDownList ID="ddlEditTransportistaIdPais" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Country %>" /> <asp:DropDownList ID="ddlEditTransportistaIdPais" runat="server" />
     <asp:CompareValidator ID="rfvCountry" runat="server" ValidationGroup="CarrierLocation" ControlToValidate="ddlCountryOrigin" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Label ID="lblEditTransportistaIdEstado" runat="server" />
-    Edit transportista id estado <asp:DropDownList ID="ddlEditTransportistaIdEstado" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, State %>" /> <asp:DropDownList ID="ddlEditTransportistaIdEstado" runat="server" />
     <asp:Label ID="lblEditTransportistaIdCiudad" runat="server" />
-    Edit transportista id ciudad <asp:DropDownList ID="ddlEditTransportistaIdCiudad" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, City %>" /> <asp:DropDownList ID="ddlEditTransportistaIdCiudad" runat="server" />
     <asp:Label ID="lblEditTransportistaCAAT" runat="server" />
-    Edit transportista CAAT <asp:TextBox ID="txtEditTransportistaCAAT" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CAAT %>" /> <asp:TextBox ID="txtEditTransportistaCAAT" runat="server" />
     <asp:Button ID="btnAceptar" Text="Aceptar" runat="server" OnClientClick="applyCarrierLocation(); return false;" />
     </dramwind:Dialog>
     <asp:UpdatePanel ID="udpMerchandises" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -213,7 +213,7 @@
     <dramwind:Dialog ID="dlgITNProcess" runat="server" />
     <asp:UpdatePanel ID="udpPrintParteII" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgPrintParteII" runat="server">
-    <asp:Button ID="btnDlgPrintParteII" Text="Dlg print parte II" runat="server" />
+    <asp:Button ID="btnDlgPrintParteII" Text="<%$ Resources:SupplyTrack, btnPrint %>" runat="server" />
     </dramwind:Dialog>
     <asp:UpdatePanel ID="UdpModulEmbarque" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgConfirmarLiberarMercancia" runat="server">

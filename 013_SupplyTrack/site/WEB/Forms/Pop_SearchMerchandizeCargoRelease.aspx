@@ -123,7 +123,7 @@
     </asp:GridView>
     <asp:Button ID="btnAdd" runat="server" OnClick="btnAdd_Click" />
     <asp:Button ID="btnAddAndClose" Text="Add and close" runat="server" OnClick="btnAdd_Click" />
-    Autocomplete 2 <uc:SupplyTrackAutocompleteAdd ID="txtAutocomplete2" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtAutocomplete2" runat="server" Visible="false" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" TargetControlID="pnlPopup" />
     <asp:Panel ID="pnlPopup" runat="server" />
 </asp:Content>

@@ -16,11 +16,11 @@
   </tr>
   <tr>
     <td><asp:Label ID="lblUnitOfMeasurement" Text="Unit of measurement" runat="server" /></td><td><asp:TextBox ID="txtUnitOfMeasurement" runat="server" /></td>
-    <td><asp:Label ID="lblUSHTSCode" Text="USHTS code" runat="server" /></td><td><asp:TextBox ID="txtUSHTSCode" runat="server" /></td>
+    <td><asp:Label ID="lblUSHTSCode" Text="<%$ Resources:SupplyTrack, USHTSCode %>" runat="server" /></td><td><asp:TextBox ID="txtUSHTSCode" runat="server" /></td>
   </tr>
   <tr>
-    <td><asp:Label ID="lblMXHTSCodeImp" Text="MXHTS code imp" runat="server" /></td><td><asp:TextBox ID="txtMXHTSCodeImp" runat="server" /></td>
-    <td><asp:Label ID="lblMXHTSCodeExp" Text="MXHTS code exp" runat="server" /></td><td><asp:TextBox ID="txtMXHTSCodeExp" runat="server" /></td>
+    <td><asp:Label ID="lblMXHTSCodeImp" Text="<%$ Resources:SupplyTrack, MXHTSCodeImp %>" runat="server" /></td><td><asp:TextBox ID="txtMXHTSCodeImp" runat="server" /></td>
+    <td><asp:Label ID="lblMXHTSCodeExp" Text="<%$ Resources:SupplyTrack, MXHTSCodeExp %>" runat="server" /></td><td><asp:TextBox ID="txtMXHTSCodeExp" runat="server" /></td>
   </tr>
   <tr>
     <td><asp:Label ID="lblCanHTSCode" Text="Can HTS code" runat="server" /></td><td><asp:TextBox ID="txtCanHTSCode" runat="server" /></td>

@@ -20,7 +20,7 @@
     <asp:RegularExpressionValidator ID="revQuantity" runat="server" ControlToValidate="txtQuantity" ValidationExpression="^\d+(\.\d+)?$" Text="*" />
     Service number <asp:TextBox ID="txtServiceNumber" runat="server" />
     <asp:Button ID="btnValidateService" runat="server" CausesValidation="false" OnClick="btnValidateService_Click" style="display:none" />
-    Id service <asp:TextBox ID="txtIdService" runat="server" />
+    <asp:TextBox ID="txtIdService" runat="server" Visible="false" />
     <asp:HiddenField ID="hdnIdService" runat="server" Value="-1" />
     <asp:CustomValidator ID="cusIdService" runat="server" Text="*" />
     Unit price <asp:TextBox ID="txtUnitPrice" runat="server" />
