@@ -48,12 +48,12 @@
     Tipos operacion <asp:DropDownList ID="cmbTiposOperacion" runat="server" />
     <table><tr id="Consulta3" runat="server"><td></td></tr></table>
     <div id="lblTipoEntidadE" runat="server"></div>
-    Tipos entidades e <asp:RadioButtonList ID="radTiposEntidadesE" runat="server" AutoPostBack="true" OnSelectedIndexChanged="radTiposEntidadesE_SelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EntityType %>" /> <asp:RadioButtonList ID="radTiposEntidadesE" runat="server" AutoPostBack="true" OnSelectedIndexChanged="radTiposEntidadesE_SelectedIndexChanged" />
     <input type="hidden" id="txtDesplegarEntidadE" runat="server" />
     <input type="hidden" id="txtIdProveedorCliente" runat="server" />
     <input type="text" id="txtEntidad" runat="server" />
     <input type="button" id="btnEntidades" value="Entidades" runat="server" CausesValidation="false" OnServerClick="btnEntidades_ServerClick" />
-    Proveedores trans <asp:DropDownList ID="cmbProveedoresTrans" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Carrier %>" /> <asp:DropDownList ID="cmbProveedoresTrans" runat="server" />
     <table><tr id="Consulta4" runat="server"><td></td></tr></table>
     <div id="lblParte" runat="server"></div>
     Parte <asp:TextBox ID="txtParte" runat="server" />

@@ -31,7 +31,7 @@
     <asp:UpdatePanel ID="updEntity" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="Table1" runat="server"><tr><td></td></tr></table>
     <div id="lblTipoEntidadE" runat="server"></div>
-    Tipos entidades e <asp:RadioButtonList ID="radTiposEntidadesE" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EntityType %>" /> <asp:RadioButtonList ID="radTiposEntidadesE" runat="server" />
     <input type="hidden" id="txtDesplegarEntidadE" runat="server" />
     <input type="hidden" id="txtIdProveedorCliente" runat="server" />
     <asp:UpdatePanel ID="updEnt" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -39,7 +39,7 @@
     <asp:UpdatePanel ID="udpEntidades" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Button ID="btnEntidades" Text="Entidades" runat="server" />
     <asp:Button ID="ConsultarEntidad1" Text="<%$ Resources:SupplyTrack, ConsultEntity %>" runat="server" />
-    Proveedores trans <asp:DropDownList ID="cmbProveedoresTrans" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Carrier %>" /> <asp:DropDownList ID="cmbProveedoresTrans" runat="server" />
     <div id="lblParte" runat="server"></div>
     Parte <asp:TextBox ID="txtParte" runat="server" />
     <div id="lblFactura" runat="server"></div>
@@ -108,7 +108,7 @@
     <asp:GridView ID="grdSelectedBLs" runat="server" AutoGenerateColumns="false" OnRowDeleting="grdSelectedBLs_RowDeleting" OnRowDataBound="grdSelectedBLs_RowDataBound">
         <Columns><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /></Columns>
     </asp:GridView>
-    <asp:Button ID="btnCreateFromBLs" Text="Create from b ls" runat="server" OnClick="btnCreateFromBLs_Click" />
+    <asp:Button ID="btnCreateFromBLs" Text="<%$ Resources:SupplyTrack, CreateFromBLs %>" runat="server" OnClick="btnCreateFromBLs_Click" />
     <div id="lblProceso" runat="server"></div>
     <asp:ValidationSummary ID="valError" runat="server" />
     <input type="hidden" id="txtAreaVisible" runat="server" />

@@ -23,12 +23,12 @@
     Tipos transporte <asp:DropDownList ID="cmbTiposTransporte" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbTiposTransporte_SelectedIndexChanged" />
     Tipos operacion <asp:DropDownList ID="cmbTiposOperacion" runat="server" />
     <div id="lblTipoEntidadE" runat="server"></div>
-    Tipos entidades e <asp:RadioButtonList ID="radTiposEntidadesE" runat="server" AutoPostBack="true" OnSelectedIndexChanged="radTiposEntidadesE_SelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EntityType %>" /> <asp:RadioButtonList ID="radTiposEntidadesE" runat="server" AutoPostBack="true" OnSelectedIndexChanged="radTiposEntidadesE_SelectedIndexChanged" />
     <input type="hidden" id="txtDesplegarEntidadE" runat="server" />
     <input type="hidden" id="txtIdProveedorCliente" runat="server" value="-1" />
     <input type="text" id="txtEntidad" runat="server" />
     <input type="button" id="btnEntidades" value="Entidades" runat="server" CausesValidation="false" OnServerClick="btnEntidades_ServerClick" />
-    Proveedores trans <asp:DropDownList ID="cmbProveedoresTrans" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Carrier %>" /> <asp:DropDownList ID="cmbProveedoresTrans" runat="server" />
     <div id="lblParte" runat="server"></div>
     Parte <asp:TextBox ID="txtParte" runat="server" />
     <div id="Div1" runat="server"></div>

@@ -48,7 +48,7 @@
     <asp:UpdatePanel ID="udpTipoEntidadD" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="Table3" runat="server"><tr><td></td></tr></table>
     <div id="lblTipoEntidadD" runat="server"></div>
-    Tipos entidades d <asp:RadioButtonList ID="radTiposEntidadesD" runat="server" AutoPostBack="true" OnSelectedIndexChanged="radTiposEntidadesD_SelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EntityType %>" /> <asp:RadioButtonList ID="radTiposEntidadesD" runat="server" AutoPostBack="true" OnSelectedIndexChanged="radTiposEntidadesD_SelectedIndexChanged" />
     <input type="hidden" id="txtDesplegarEntidadD" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel4" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <input type="text" id="txtEntidad" runat="server" />
@@ -58,10 +58,10 @@
     <asp:UpdatePanel ID="udpTipoEntidadO" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="Table2" runat="server"><tr><td></td></tr></table>
     <div id="lblTipoEntidadO" runat="server"></div>
-    Tipos entidades o <asp:RadioButtonList ID="radTiposEntidadesO" runat="server" AutoPostBack="true" OnSelectedIndexChanged="radTiposEntidadesO_SelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EntityType %>" /> <asp:RadioButtonList ID="radTiposEntidadesO" runat="server" AutoPostBack="true" OnSelectedIndexChanged="radTiposEntidadesO_SelectedIndexChanged" />
     <input type="hidden" id="txtDesplegarEntidadO" runat="server" />
     <asp:UpdatePanel ID="udpTipoEntidadO_1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    Entidades o <asp:DropDownList ID="cmbEntidadesO" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbEntidadesO_SelectedIndexChanged" />
+    <asp:DropDownList ID="cmbEntidadesO" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbEntidadesO_SelectedIndexChanged" />
     <asp:UpdatePanel ID="udpTiposOperación" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     Tipos operacion <asp:DropDownList ID="cmbTiposOperacion" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbTiposOperacion_SelectedIndexChanged"><asp:ListItem Value="1" /><asp:ListItem Value="2" /><asp:ListItem Value="-1" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /></asp:DropDownList>
     <asp:UpdatePanel ID="udpClavesPedimentos" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -88,7 +88,7 @@
     <asp:UpdatePanel ID="udpUbicacionMerc" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <input type="text" id="txtNumUbicacionMerc" runat="server" />
     <input type="hidden" id="txtIdUbicacionMerc" runat="server" />
-    <asp:Button ID="btnValUbicacionMerc" CausesValidation="false" Text="Val ubicacion merc" runat="server" OnClick="btnValUbicacionMerc_Click" />
+    <asp:Button ID="btnValUbicacionMerc" CausesValidation="false" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" OnClick="btnValUbicacionMerc_Click" />
     <asp:Button ID="DesplegarDatosUbicacionMerc" Text="<%$ Resources:SupplyTrack, ShowMerchandiseLocationData %>" runat="server" />
     <input type="button" id="btnUbicacionMercancia" value="Ubicacion mercancia" runat="server" />
     Multi location <asp:RadioButtonList ID="rdbMultiLocation" runat="server"><asp:ListItem Value="0" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>

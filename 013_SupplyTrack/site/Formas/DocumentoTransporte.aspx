@@ -98,8 +98,8 @@
     <asp:RadioButton ID="rbtnRecibir" runat="server" AutoPostBack="true" OnCheckedChanged="rbtnRecibir_CheckedChanged" />
     <asp:UpdatePanel ID="udpShipperNumber" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <input type="text" id="txtUbicacionEmb" runat="server" />
-    <asp:Button ID="btnValUbicacionEmb" CausesValidation="false" Text="Val ubicacion emb" runat="server" OnClick="btnValUbicacionEmb_Click" />
-    <input type="button" id="btnUbicacionEmb" value="Ubicacion emb" runat="server" />
+    <asp:Button ID="btnValUbicacionEmb" CausesValidation="false" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" OnClick="btnValUbicacionEmb_Click" />
+    <input type="button" id="btnUbicacionEmb" value="<%$ Resources:SupplyTrack, Shipper %>" runat="server" />
     <asp:Label ID="lblErrorUbicacionEmb" runat="server" />
     <asp:UpdatePanel ID="udpGrdShippers" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblEmbarcadores" runat="server"><tr><td></td></tr></table>
@@ -112,8 +112,8 @@
     Contacto emisor <asp:DropDownList ID="cmbContactoEmisor" runat="server" />
     <asp:UpdatePanel ID="udpReceivers" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <input type="text" id="txtUbicacionRec" runat="server" />
-    <asp:Button ID="btnValUbicacionRec" CausesValidation="false" Text="Val ubicacion rec" runat="server" OnClick="btnValUbicacionRec_Click" />
-    <input type="button" id="btnUbicacionRec" value="Ubicacion rec" runat="server" />
+    <asp:Button ID="btnValUbicacionRec" CausesValidation="false" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" OnClick="btnValUbicacionRec_Click" />
+    <input type="button" id="btnUbicacionRec" value="<%$ Resources:SupplyTrack, Receiver %>" runat="server" />
     <asp:Label ID="lblErrorUbicacionRec" runat="server" />
     <asp:UpdatePanel ID="udpGrdReceivers" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblReceptores" runat="server"><tr><td></td></tr></table>
@@ -175,7 +175,7 @@
     <img id="btnRutaTransito" runat="server" alt="" />
     <asp:UpdatePanel ID="udpFinalReceiver" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <input type="text" id="txtUbicacionFinal" runat="server" />
-    <asp:Button ID="btnValUbicacionFinal" CausesValidation="false" Text="Val ubicacion final" runat="server" OnClick="btnValUbicacionFinal_Click" />
+    <asp:Button ID="btnValUbicacionFinal" CausesValidation="false" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" OnClick="btnValUbicacionFinal_Click" />
     <input type="button" id="btnUbicacionFinal" value="Ubicacion final" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SameAsFinalReceiver %>" /> <asp:CheckBox ID="ckbSameLocation" runat="server" AutoPostBack="true" OnCheckedChanged="ckbSameLocation_CheckedChanged" />
     <asp:Label ID="lblErrorUbicacionFinal" runat="server" />

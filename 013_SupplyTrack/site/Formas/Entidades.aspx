@@ -41,7 +41,7 @@
     <input type="text" id="txtRazonSocial" runat="server" />
     <asp:RequiredFieldValidator ID="reqRazonSocial" runat="server" ControlToValidate="txtRazonSocial" />
     <table><tr id="tr1" runat="server"><td></td></tr></table>
-    Dir 1 <asp:TextBox ID="txtDir1" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Address %>" /> <asp:TextBox ID="txtDir1" runat="server" />
     Street <asp:TextBox ID="txtStreet" runat="server" />
     <asp:RequiredFieldValidator ID="rfvStreet" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtStreet" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExteriorNumber %>" /> <asp:TextBox ID="txtNumExt" runat="server" />
@@ -50,7 +50,7 @@
     Neighbord <asp:TextBox ID="txtNeighbord" runat="server" />
     <asp:RequiredFieldValidator ID="reqDir1" runat="server" ControlToValidate="txtDir1" />
     <table><tr id="tr2" runat="server"><td></td></tr></table>
-    Dir 2 <asp:TextBox ID="txtDir2" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Address2 %>" /> <asp:TextBox ID="txtDir2" runat="server" />
     <table><tr id="tr3" runat="server"><td></td></tr></table>
     Pais <asp:DropDownList ID="cboPais" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboPais_SelectedIndexChanged" />
     <input type="button" id="btnPais" value="Pais" runat="server" />
@@ -91,9 +91,9 @@
     Vinculacion <asp:DropDownList ID="cboVinculacion" runat="server" />
     <asp:CompareValidator ID="compVinculacion" runat="server" ControlToValidate="cboVinculacion" Operator="DataTypeCheck" Type="String" />
     <table><tr id="tr8" runat="server"><td></td></tr></table>
-    Pg web 1 <asp:TextBox ID="txtPgWeb1" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WebPage1 %>" /> <asp:TextBox ID="txtPgWeb1" runat="server" />
     <asp:RegularExpressionValidator ID="regPgWeb1" runat="server" ControlToValidate="txtPgWeb1" ValidationExpression=".*" />
-    Pg web 2 <asp:TextBox ID="txtPgWeb2" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WebPage2 %>" /> <asp:TextBox ID="txtPgWeb2" runat="server" />
     <asp:RegularExpressionValidator ID="regPgWeb2" runat="server" ControlToValidate="txtPgWeb2" ValidationExpression=".*" />
     <table><tr id="tr9" runat="server"><td></td></tr></table>
     <input type="text" id="txtURLLogo" runat="server" />

@@ -46,7 +46,7 @@
     <asp:Label ID="lblTipoOperacion" runat="server" />
     <input type="hidden" id="txtIdTipoOperacion" runat="server" />
     <input type="text" id="txtFechaS" runat="server" />
-    <input type="button" id="btnFechaS" value="Fecha s" runat="server" />
+    <input type="button" id="btnFechaS" value="<%$ Resources:SupplyTrack, DepartureDate %>" runat="server" />
     <asp:CompareValidator ID="comFechaSalida" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtFechaS" Operator="DataTypeCheck" Type="String" />
     <input type="text" id="txtHoraS" runat="server" />
     <input type="text" id="txtMinutoS" runat="server" />
@@ -58,8 +58,8 @@
     <asp:RadioButton ID="rbtnEmbarcar" runat="server" AutoPostBack="true" OnCheckedChanged="rbtnEmbarcar_CheckedChanged" />
     <asp:RadioButton ID="rbtnRecibir" runat="server" AutoPostBack="true" OnCheckedChanged="rbtnRecibir_CheckedChanged" />
     <input type="text" id="txtUbicacionEmb" runat="server" />
-    <asp:Button ID="btnValUbicacionEmb" CausesValidation="false" Text="Val ubicacion emb" runat="server" OnClick="btnValUbicacionEmb_Click" />
-    <input type="button" id="btnUbicacionEmb" value="Ubicacion emb" runat="server" />
+    <asp:Button ID="btnValUbicacionEmb" CausesValidation="false" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" OnClick="btnValUbicacionEmb_Click" />
+    <input type="button" id="btnUbicacionEmb" value="<%$ Resources:SupplyTrack, Shipper %>" runat="server" />
     <asp:Label ID="lblErrorUbicacionEmb" runat="server" />
     <asp:DataGrid ID="grdEmbarcadores" runat="server" OnItemCommand="grdEmbarcadores_ItemCommand"  AutoGenerateColumns="false">
         <Columns><asp:BoundColumn DataField="NumeroEntidad" /><asp:BoundColumn DataField="TipoEntidad" /><asp:BoundColumn DataField="RazonSocial" /><asp:BoundColumn DataField="NumeroUbicacion" /><asp:BoundColumn DataField="Descripcion" /><asp:BoundColumn DataField="Domicilio" /><asp:BoundColumn DataField="CP" /><asp:BoundColumn DataField="Ciudad" /><asp:BoundColumn DataField="Estado" /><asp:BoundColumn DataField="Pais" /><asp:BoundColumn DataField="IdEntidad" /><asp:BoundColumn DataField="IdUbicacion" /><asp:BoundColumn DataField="TipoEntidad" /><asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn></Columns>
@@ -67,8 +67,8 @@
     <table><tr id="trContacto1" runat="server"><td></td></tr></table>
     Contacto emisor <asp:DropDownList ID="cmbContactoEmisor" runat="server" />
     <input type="text" id="txtUbicacionRec" runat="server" />
-    <asp:Button ID="btnValUbicacionRec" CausesValidation="false" Text="Val ubicacion rec" runat="server" OnClick="btnValUbicacionRec_Click" />
-    <input type="button" id="btnUbicacionRec" value="Ubicacion rec" runat="server" />
+    <asp:Button ID="btnValUbicacionRec" CausesValidation="false" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" OnClick="btnValUbicacionRec_Click" />
+    <input type="button" id="btnUbicacionRec" value="<%$ Resources:SupplyTrack, Receiver %>" runat="server" />
     <asp:Label ID="lblErrorUbicacionRec" runat="server" />
     <asp:DataGrid ID="grdReceptores" runat="server" OnItemCommand="grdReceptores_ItemCommand"  AutoGenerateColumns="false">
         <Columns><asp:BoundColumn DataField="NumeroEntidad" /><asp:BoundColumn DataField="TipoEntidad" /><asp:BoundColumn DataField="RazonSocial" /><asp:BoundColumn DataField="NumeroUbicacion" /><asp:BoundColumn DataField="Descripcion" /><asp:BoundColumn DataField="Domicilio" /><asp:BoundColumn DataField="CP" /><asp:BoundColumn DataField="Ciudad" /><asp:BoundColumn DataField="Estado" /><asp:BoundColumn DataField="Pais" /><asp:BoundColumn DataField="IdEntidad" /><asp:BoundColumn DataField="IdUbicacion" /><asp:BoundColumn DataField="TipoEntidad" /><asp:TemplateColumn><ItemTemplate>Eliminar receptor <asp:CheckBox ID="chkEliminarReceptor" runat="server" /></ItemTemplate></asp:TemplateColumn></Columns>
@@ -111,7 +111,7 @@
     <table><tr id="EncabezadoRT" runat="server"><td></td></tr></table>
     <img id="btnRutaTransito" runat="server" alt="" />
     <input type="text" id="txtUbicacionFinal" runat="server" />
-    <asp:Button ID="btnValUbicacionFinal" CausesValidation="false" Text="Val ubicacion final" runat="server" OnClick="btnValUbicacionFinal_Click" />
+    <asp:Button ID="btnValUbicacionFinal" CausesValidation="false" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" OnClick="btnValUbicacionFinal_Click" />
     <input type="button" id="btnUbicacionFinal" value="Ubicacion final" runat="server" />
     <asp:CheckBox ID="ckbSameLocation" runat="server" AutoPostBack="true" OnCheckedChanged="ckbSameLocation_CheckedChanged" />
     <asp:Label ID="lblErrorUbicacionFinal" runat="server" />

@@ -64,8 +64,8 @@
     <input type="hidden" id="txtDesplegarDatosImportadorExportador" runat="server" />
     <asp:Label ID="lblEntidadOperacion" runat="server" />
     <input type="text" id="txtNumImpoExpo" runat="server" />
-    <asp:Button ID="btnValImpoExpo" CausesValidation="false" Text="Val impo expo" runat="server" OnClick="btnValImpoExpo_Click" />
-    <input type="button" id="btnImporExpor" value="Impor expor" runat="server" />
+    <asp:Button ID="btnValImpoExpo" CausesValidation="false" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" OnClick="btnValImpoExpo_Click" />
+    <input type="button" id="btnImporExpor" value="<%$ Resources:SupplyTrack, ImporterExporter %>" runat="server" />
     <input type="hidden" id="txtIdImpoExpo" runat="server" />
     <asp:Button ID="btnEditarEntidadOperacion" Text="Editar entidad operacion" runat="server" OnClick="btnEditEntidadOperacion_Click" />
     <asp:HiddenField ID="hdfTipo" runat="server" />
@@ -105,7 +105,7 @@
     <input type="text" id="txtNumUbicacionMerc" runat="server" />
     <asp:HiddenField ID="hdnNumUbicacionMerc" runat="server" />
     <asp:Button ID="btnEditarUbicacionMercancia" Text="Editar ubicacion mercancia" runat="server" OnClick="btnEditUbicacionMercancia_Click" />
-    <asp:Button ID="btnValUbicacionMerc" Text="Val ubicacion merc" runat="server" OnClick="btnValUbicacionMerc_Click" ValidationGroup="GoodsLocation" />
+    <asp:Button ID="btnValUbicacionMerc" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" OnClick="btnValUbicacionMerc_Click" ValidationGroup="GoodsLocation" />
     <input type="hidden" id="txtIdUbicacionMerc" runat="server" />
     <asp:Button ID="btnhidenvalidation" runat="server" OnClick="validateautocomplete_Click" style="display: none" />
     <asp:RequiredFieldValidator ID="reqTxtNumUbicacionMerc" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtNumUbicacionMerc" ValidationGroup="GoodsLocation" />
@@ -122,7 +122,7 @@
     <input type="text" id="txtNumEntidadDespacho" runat="server" />
     <asp:Button ID="hdnBtnDespacho" runat="server" OnClick="validateautocompleteDespacho_Click" style="display: none" />
     <asp:HiddenField ID="hdnnumDespacho" runat="server" />
-    <asp:Button ID="btnValEntidadDespacho" CausesValidation="false" Text="Val entidad despacho" runat="server" OnClick="btnValEntidadDespacho_Click" />
+    <asp:Button ID="btnValEntidadDespacho" CausesValidation="false" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" OnClick="btnValEntidadDespacho_Click" />
     <input type="hidden" id="txtIdEntidadDespacho" runat="server" />
     <asp:Button ID="btnEditarEntidadDespacho" Text="Editar entidad despacho" runat="server" OnClick="btnEditEntidadDespacho_Click" />
     <asp:HiddenField ID="hdfEntidadDespachoRazonSocial" runat="server" />
@@ -358,14 +358,14 @@
     Numero shipment trafico <asp:TextBox ID="txtNumeroShipmentTrafico" runat="server" />
     <input type="text" id="txtNumeroTrafico" runat="server" />
     <asp:Button ID="btnAddShipmentTrafico" Text="Add shipment trafico" runat="server" OnClick="btnAddShipmentTrafico_Click" />
-    <asp:Button ID="btnValNumeroTrafico" CausesValidation="false" Text="Val numero trafico" runat="server" OnClick="btnValNumeroTrafico_Click" />
+    <asp:Button ID="btnValNumeroTrafico" CausesValidation="false" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" OnClick="btnValNumeroTrafico_Click" />
     <input type="button" id="btnNumeroTrafico" value="Numero trafico" runat="server" />
     <input type="hidden" id="txtIdRecepcion" runat="server" />
     <input type="hidden" id="txtIdNumeroTrafico" runat="server" />
     <asp:HiddenField ID="hdnIdPrepedimento" runat="server" />
     <div id="lblFacturas" runat="server"></div>
     <input type="text" id="txtNumeroFactura" runat="server" />
-    <asp:Button ID="btnValFactura" CausesValidation="false" Text="Val factura" runat="server" OnClick="btnValFactura_Click" />
+    <asp:Button ID="btnValFactura" CausesValidation="false" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" OnClick="btnValFactura_Click" />
     <input type="button" id="btnFactura" value="Factura" runat="server" />
     <input type="hidden" id="txtIdFactura" runat="server" />
     <div id="lblNumeroEmbarque" runat="server"></div>
@@ -602,8 +602,8 @@
         <asp:BoundColumn DataField="SentCustomBroker" ReadOnly="true" />
         <asp:BoundColumn DataField="EDocument" ReadOnly="true" />
         <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnRequestCOVERemesa" Text="Request COVE remesa" runat="server" /></ItemTemplate></asp:TemplateColumn>
-        <asp:TemplateColumn><ItemTemplate>Select remesa <asp:CheckBox ID="chBoxSelectRemesa" runat="server" />Select comentario factura <asp:CheckBox ID="chBoxSelectComentarioFactura" runat="server" Enabled="false" Checked='<%# Eval("AgregarComentarioFactura").Equals(true) %>' /></ItemTemplate>
-          <EditItemTemplate><asp:CheckBox ID="chBoxSelectRemesa" runat="server" />Select comentario factura <asp:CheckBox ID="chBoxSelectComentarioFactura" runat="server" Checked='<%# Eval("AgregarComentarioFactura").Equals(true) %>' /></EditItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Select %>" /> <asp:CheckBox ID="chBoxSelectRemesa" runat="server" /><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AddInvoiceComment %>" /> <asp:CheckBox ID="chBoxSelectComentarioFactura" runat="server" Enabled="false" Checked='<%# Eval("AgregarComentarioFactura").Equals(true) %>' /></ItemTemplate>
+          <EditItemTemplate><asp:CheckBox ID="chBoxSelectRemesa" runat="server" /><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AddInvoiceComment %>" /> <asp:CheckBox ID="chBoxSelectComentarioFactura" runat="server" Checked='<%# Eval("AgregarComentarioFactura").Equals(true) %>' /></EditItemTemplate></asp:TemplateColumn>
         <asp:BoundColumn DataField="Comments" ReadOnly="true" />
         <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnPrintRemesa" Text="Print remesa" runat="server" /><asp:Button ID="btnRemesaComments" Text="Remesa comments" runat="server" /><asp:HiddenField ID="hdnRemesaComment" runat="server" Value='<%# Eval("Comments") %>' />
             <asp:Button ID="btnBrandsNumbersBulks" Text="Brands numbers bulks" runat="server" /><asp:HiddenField ID="hdnBrandsNumbersBulks" runat="server" Value='<%# Eval("BrandsNumbersBulks") %>' />
@@ -650,7 +650,7 @@
     </asp:DataGrid>
     <asp:Label ID="lblNoDataRemesasDetail" runat="server" />
     <asp:Button ID="btnAddInvoice" Text="Add invoice" runat="server" OnClick="btnAddInvoice_Click" />
-    Autocomplete 2 <uc:SupplyTrackAutocompleteAdd ID="txtAutocomplete2" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Invoice %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtAutocomplete2" runat="server" />
     <asp:UpdatePanel ID="udpBotones" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table><tr><td id="tdAutorizar" runat="server"></td></tr></table>
     <input type="button" id="btnGenerateSAAIM3" value="Generate SAAIM3" runat="server" OnServerClick="GenerateSAAIM3_Click" CausesValidation="false" />

@@ -36,7 +36,7 @@
         <tr><td>Email <asp:TextBox ID="txtEmail" runat="server" /></td><td>Responsable cuenta <asp:TextBox ID="txtResponsableCuenta" runat="server" /></td></tr>
         <tr><td colspan="2">Moneda <asp:DropDownList ID="cmbMoneda" runat="server" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="cmbMoneda_SelectedIndexChanged" />
             <asp:CompareValidator ID="compMoneda" runat="server" ControlToValidate="cmbMoneda" ValueToCompare="-1" Operator="NotEqual" Text="*" /></td></tr>
-        <tr><td><asp:Label ID="lblMinimumBalance" Text="Supply track currency field" runat="server" /></td><td><uc:SupplyTrackCurrencyField ID="SupplyTrackCurrencyField" runat="server" /></td></tr>
+        <tr><td><asp:Label ID="lblMinimumBalance" Text="<%$ Resources:SupplyTrack, MinimumBalance %>" runat="server" /></td><td><uc:SupplyTrackCurrencyField ID="SupplyTrackCurrencyField" runat="server" /></td></tr>
         <tr><td colspan="2">Day <asp:DropDownList ID="ddlDay" runat="server" />
             <asp:CompareValidator ID="cvDay" runat="server" ControlToValidate="ddlDay" ValueToCompare="-1" Operator="NotEqual" Text="*" /></td></tr>
         <tr><td><asp:Label ID="lblClaveBanco" Text="Clave banco" runat="server" /></td><td><asp:TextBox ID="txtClaveBanco" runat="server" /></td></tr>

@@ -82,10 +82,10 @@
       </Templates>
     </obougrid:Grid>
     <asp:Label ID="lblVinculacion" runat="server" />
-    <asp:Label ID="lblExisteVinculacionImportadorVendedor" runat="server" />
-    Si no 1 <asp:CheckBoxList ID="rblSiNo1" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:CheckBoxList>
-    <asp:Label ID="lblInfluyoValorTransaccion" runat="server" />
-    Si no 2 <asp:CheckBoxList ID="rblSiNo2" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:CheckBoxList>
+    <asp:Label ID="lblExisteVinculacionImportadorVendedor" Text="<%$ Resources:SupplyTrack, ExisteVinculacionImportadorVendedor %>" runat="server" />
+    <asp:CheckBoxList ID="rblSiNo1" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:CheckBoxList>
+    <asp:Label ID="lblInfluyoValorTransaccion" Text="<%$ Resources:SupplyTrack, InfluyoValorTransaccion %>" runat="server" />
+    <asp:CheckBoxList ID="rblSiNo2" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:CheckBoxList>
     <table><tr id="c1" runat="server"><td></td></tr></table>
     <asp:Label ID="lblC" runat="server" />
     <asp:Label ID="lblDatosImportador" runat="server" />
@@ -173,70 +173,70 @@
     <asp:Label ID="lblInformacionArt66" runat="server" />
     Informacion art 66 <asp:CheckBoxList ID="cblInformacionArt66" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, PrecioPrevistoFactura %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, PrecioOtrosDocumentos %>" /><asp:ListItem Value="3" Text="<%$ Resources:SupplyTrack, ExistenConceptosArt66 %>" /><asp:ListItem Value="4" Text="<%$ Resources:SupplyTrack, ConceptosArticulo66FacturaComercial %>" /></asp:CheckBoxList>
     <asp:Label ID="lblAnexarDocManifestacionValor" runat="server" />
-    <asp:Label ID="lblNumerarAnexos" runat="server" />
-    <asp:Label ID="lblConceptosPrevistosArt66" runat="server" />
-    Numerar anexos y relacionarlos 1 art 66 <asp:TextBox ID="txtNumerarAnexosYRelacionarlos1Art66" runat="server" />
-    Conceptos previstos articulo 66 1 <asp:TextBox ID="txtConceptosPrevistosArticulo66_1" runat="server" />
-    Numerar anexos y relacionarlos 2 art 66 <asp:TextBox ID="txtNumerarAnexosYRelacionarlos2Art66" runat="server" />
-    Conceptos previstos articulo 66 2 <asp:TextBox ID="txtConceptosPrevistosArticulo66_2" runat="server" />
-    Numerar anexos y relacionarlos 3 art 66 <asp:TextBox ID="txtNumerarAnexosYRelacionarlos3Art66" runat="server" />
-    Conceptos previstos articulo 66 3 <asp:TextBox ID="txtConceptosPrevistosArticulo66_3" runat="server" />
-    No anexar documentacion art 66 <asp:CheckBox ID="chkNoAnexarDocumentacionArt66" runat="server" />
-    <asp:Label ID="lblNoAnexarDocumentacionArt66No" runat="server" />
-    <asp:Label ID="lblNoAnexarDocumentacionArt66Mercancia" runat="server" />
-    <asp:Label ID="lblNoAnexarDocumentacionArt66FacturaDocumentosComerciales" runat="server" />
-    <asp:Label ID="lblNoAnexarDocumentacionArt66ImporteMonedaFacturacion" runat="server" />
-    <asp:Label ID="lblNoAnexarDocumentacionArt66ConceptoCargo" runat="server" />
-    No anexar documentacion art 66 no 1 <asp:TextBox ID="txtNoAnexarDocumentacionArt66No1" runat="server" />
-    No anexar documentacion art 66 mercancia 1 <asp:TextBox ID="txtNoAnexarDocumentacionArt66Mercancia1" runat="server" />
-    No anexar documentacion art 66 factura documentos comerciales 1 <asp:TextBox ID="txtNoAnexarDocumentacionArt66FacturaDocumentosComerciales1" runat="server" />
-    No anexar documentacion art 66 importe moneda facturacion 1 <asp:TextBox ID="txtNoAnexarDocumentacionArt66ImporteMonedaFacturacion1" runat="server" />
-    No anexar documentacion art 66 concepto cargo 1 <asp:TextBox ID="txtNoAnexarDocumentacionArt66ConceptoCargo1" runat="server" />
-    No anexar documentacion art 66 no 2 <asp:TextBox ID="txtNoAnexarDocumentacionArt66No2" runat="server" />
-    No anexar documentacion art 66 mercancia 2 <asp:TextBox ID="txtNoAnexarDocumentacionArt66Mercancia2" runat="server" />
-    No anexar documentacion art 66 factura documentos comerciales 2 <asp:TextBox ID="txtNoAnexarDocumentacionArt66FacturaDocumentosComerciales2" runat="server" />
-    No anexar documentacion art 66 importe moneda facturacion 2 <asp:TextBox ID="txtNoAnexarDocumentacionArt66ImporteMonedaFacturacion2" runat="server" />
-    No anexar documentacion art 66 concepto cargo 2 <asp:TextBox ID="txtNoAnexarDocumentacionArt66ConceptoCargo2" runat="server" />
-    No anexar documentacion art 66 no 3 <asp:TextBox ID="txtNoAnexarDocumentacionArt66No3" runat="server" />
-    No anexar documentacion art 66 mercancia 3 <asp:TextBox ID="txtNoAnexarDocumentacionArt66Mercancia3" runat="server" />
-    No anexar documentacion art 66 factura documentos comerciales 3 <asp:TextBox ID="txtNoAnexarDocumentacionArt66FacturaDocumentosComerciales3" runat="server" />
-    No anexar documentacion art 66 importe moneda facturacion 3 <asp:TextBox ID="txtNoAnexarDocumentacionArt66ImporteMonedaFacturacion3" runat="server" />
-    No anexar documentacion art 66 concepto cargo 3 <asp:TextBox ID="txtNoAnexarDocumentacionArt66ConceptoCargo3" runat="server" />
+    <asp:Label ID="lblNumerarAnexos" Text="<%$ Resources:SupplyTrack, NumerarAnexosYRelacionarlos %>" runat="server" />
+    <asp:Label ID="lblConceptosPrevistosArt66" Text="<%$ Resources:SupplyTrack, ConceptosPrevistosArt66 %>" runat="server" />
+    <asp:TextBox ID="txtNumerarAnexosYRelacionarlos1Art66" runat="server" />
+    <asp:TextBox ID="txtConceptosPrevistosArticulo66_1" runat="server" />
+    <asp:TextBox ID="txtNumerarAnexosYRelacionarlos2Art66" runat="server" />
+    <asp:TextBox ID="txtConceptosPrevistosArticulo66_2" runat="server" />
+    <asp:TextBox ID="txtNumerarAnexosYRelacionarlos3Art66" runat="server" />
+    <asp:TextBox ID="txtConceptosPrevistosArticulo66_3" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NoAnexarDocumentacionArt66 %>" /> <asp:CheckBox ID="chkNoAnexarDocumentacionArt66" runat="server" />
+    <asp:Label ID="lblNoAnexarDocumentacionArt66No" Text="<%$ Resources:SupplyTrack, Number %>" runat="server" />
+    <asp:Label ID="lblNoAnexarDocumentacionArt66Mercancia" Text="<%$ Resources:SupplyTrack, Merchandise %>" runat="server" />
+    <asp:Label ID="lblNoAnexarDocumentacionArt66FacturaDocumentosComerciales" Text="<%$ Resources:SupplyTrack, FacturaDocumentosComerciales %>" runat="server" />
+    <asp:Label ID="lblNoAnexarDocumentacionArt66ImporteMonedaFacturacion" Text="<%$ Resources:SupplyTrack, AmountAndCurrency %>" runat="server" />
+    <asp:Label ID="lblNoAnexarDocumentacionArt66ConceptoCargo" Text="<%$ Resources:SupplyTrack, ChargeConcept %>" runat="server" />
+    <asp:TextBox ID="txtNoAnexarDocumentacionArt66No1" runat="server" />
+    <asp:TextBox ID="txtNoAnexarDocumentacionArt66Mercancia1" runat="server" />
+    <asp:TextBox ID="txtNoAnexarDocumentacionArt66FacturaDocumentosComerciales1" runat="server" />
+    <asp:TextBox ID="txtNoAnexarDocumentacionArt66ImporteMonedaFacturacion1" runat="server" />
+    <asp:TextBox ID="txtNoAnexarDocumentacionArt66ConceptoCargo1" runat="server" />
+    <asp:TextBox ID="txtNoAnexarDocumentacionArt66No2" runat="server" />
+    <asp:TextBox ID="txtNoAnexarDocumentacionArt66Mercancia2" runat="server" />
+    <asp:TextBox ID="txtNoAnexarDocumentacionArt66FacturaDocumentosComerciales2" runat="server" />
+    <asp:TextBox ID="txtNoAnexarDocumentacionArt66ImporteMonedaFacturacion2" runat="server" />
+    <asp:TextBox ID="txtNoAnexarDocumentacionArt66ConceptoCargo2" runat="server" />
+    <asp:TextBox ID="txtNoAnexarDocumentacionArt66No3" runat="server" />
+    <asp:TextBox ID="txtNoAnexarDocumentacionArt66Mercancia3" runat="server" />
+    <asp:TextBox ID="txtNoAnexarDocumentacionArt66FacturaDocumentosComerciales3" runat="server" />
+    <asp:TextBox ID="txtNoAnexarDocumentacionArt66ImporteMonedaFacturacion3" runat="server" />
+    <asp:TextBox ID="txtNoAnexarDocumentacionArt66ConceptoCargo3" runat="server" />
     <asp:Label ID="lblInformacionArt65" runat="server" />
     <asp:Label ID="lblPrecioPagadoComprendeImporteConceptosArt65" runat="server" />
     Precio pagado comprende importe conceptos art 65 <asp:CheckBoxList ID="rblPrecioPagadoComprendeImporteConceptosArt65" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:CheckBoxList>
     <asp:Label ID="lblAcompanarFacturasOtrosDocumentosManifestacionValor" runat="server" />
     Acompanar facturas otros documentos manifestacion valor <asp:CheckBoxList ID="rblAcompanarFacturasOtrosDocumentosManifestacionValor" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:CheckBoxList>
-    Si anexa documentacion art 65 <asp:CheckBox ID="chkSiAnexaDocumentacionArt65" runat="server" AutoPostBack="true" OnCheckedChanged="chkSiAnexaDocumentacionArt65_OnCheckedChanged" />
-    <asp:Label ID="lblSiAnexaDocumentacionArt65NumerarAnexosYRelacionarlos" runat="server" />
-    <asp:Label ID="lblSiAnexaDocumentacionArt65ConceptosPrevistosArt65" runat="server" />
-    Si anexa documentacion art 65 numerar anexos y relacionarlos 1 <asp:TextBox ID="txtSiAnexaDocumentacionArt65NumerarAnexosYRelacionarlos1" runat="server" />
-    Si anexa documentacion art 65 conceptos previstos art 65 1 <asp:TextBox ID="txtSiAnexaDocumentacionArt65ConceptosPrevistosArt65_1" runat="server" />
-    Si anexa documentacion art 65 numerar anexos y relacionarlos 2 <asp:TextBox ID="txtSiAnexaDocumentacionArt65NumerarAnexosYRelacionarlos2" runat="server" />
-    Si anexa documentacion art 65 conceptos previstos art 65 2 <asp:TextBox ID="txtSiAnexaDocumentacionArt65ConceptosPrevistosArt65_2" runat="server" />
-    Si anexa documentacion art 65 numerar anexos y relacionarlos 3 <asp:TextBox ID="txtSiAnexaDocumentacionArt65NumerarAnexosYRelacionarlos3" runat="server" />
-    Si anexa documentacion art 65 conceptos previstos art 65 3 <asp:TextBox ID="txtSiAnexaDocumentacionArt65ConceptosPrevistosArt65_3" runat="server" />
-    No anexa documentacion art 65 <asp:CheckBox ID="chkNoAnexaDocumentacionArt65" runat="server" AutoPostBack="true" OnCheckedChanged="chkNoAnexaDocumentacionArt65_OnCheckedChanged" />
-    <asp:Label ID="lblNoAnexaDocumentacionArt65No" runat="server" />
-    <asp:Label ID="lblNoAnexaDocumentacionArt65Mercancia" runat="server" />
-    <asp:Label ID="lblNoAnexaDocumentacionArt65Factura" runat="server" />
-    <asp:Label ID="lblNoAnexaDocumentacionArt65ImporteMoneda" runat="server" />
-    <asp:Label ID="lblNoAnexaDocumentacionArt65ConceptoCargo" runat="server" />
-    No anexa documentacion art 65 no 1 <asp:TextBox ID="txtNoAnexaDocumentacionArt65No1" runat="server" />
-    No anexa documentacion art 65 mercancia 1 <asp:TextBox ID="txtNoAnexaDocumentacionArt65Mercancia1" runat="server" />
-    No anexa documentacion art 65 factura 1 <asp:TextBox ID="txtNoAnexaDocumentacionArt65Factura1" runat="server" />
-    No anexa documentacion art 65 importe moneda 1 <asp:TextBox ID="txtNoAnexaDocumentacionArt65ImporteMoneda1" runat="server" />
-    No anexa documentacion art 65 concepto cargo 1 <asp:TextBox ID="txtNoAnexaDocumentacionArt65ConceptoCargo1" runat="server" />
-    No anexa documentacion art 65 no 2 <asp:TextBox ID="txtNoAnexaDocumentacionArt65No2" runat="server" />
-    No anexa documentacion art 65 mercancia 2 <asp:TextBox ID="txtNoAnexaDocumentacionArt65Mercancia2" runat="server" />
-    No anexa documentacion art 65 factura 2 <asp:TextBox ID="txtNoAnexaDocumentacionArt65Factura2" runat="server" />
-    No anexa documentacion art 65 importe moneda 2 <asp:TextBox ID="txtNoAnexaDocumentacionArt65ImporteMoneda2" runat="server" />
-    No anexa documentacion art 65 concepto cargo 2 <asp:TextBox ID="txtNoAnexaDocumentacionArt65ConceptoCargo2" runat="server" />
-    No anexa documentacion art 65 no 3 <asp:TextBox ID="txtNoAnexaDocumentacionArt65No3" runat="server" />
-    No anexa documentacion art 65 mercancia 3 <asp:TextBox ID="txtNoAnexaDocumentacionArt65Mercancia3" runat="server" />
-    No anexa documentacion art 65 factura 3 <asp:TextBox ID="txtNoAnexaDocumentacionArt65Factura3" runat="server" />
-    No anexa documentacion art 65 importe moneda 3 <asp:TextBox ID="txtNoAnexaDocumentacionArt65ImporteMoneda3" runat="server" />
-    No anexa documentacion art 65 concepto cargo 3 <asp:TextBox ID="txtNoAnexaDocumentacionArt65ConceptoCargo3" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SiAnexaDocumentacionArt65 %>" /> <asp:CheckBox ID="chkSiAnexaDocumentacionArt65" runat="server" AutoPostBack="true" OnCheckedChanged="chkSiAnexaDocumentacionArt65_OnCheckedChanged" />
+    <asp:Label ID="lblSiAnexaDocumentacionArt65NumerarAnexosYRelacionarlos" Text="<%$ Resources:SupplyTrack, NumerarAnexosYRelacionarlos %>" runat="server" />
+    <asp:Label ID="lblSiAnexaDocumentacionArt65ConceptosPrevistosArt65" Text="<%$ Resources:SupplyTrack, ConceptosPrevistosArt65 %>" runat="server" />
+    <asp:TextBox ID="txtSiAnexaDocumentacionArt65NumerarAnexosYRelacionarlos1" runat="server" />
+    <asp:TextBox ID="txtSiAnexaDocumentacionArt65ConceptosPrevistosArt65_1" runat="server" />
+    <asp:TextBox ID="txtSiAnexaDocumentacionArt65NumerarAnexosYRelacionarlos2" runat="server" />
+    <asp:TextBox ID="txtSiAnexaDocumentacionArt65ConceptosPrevistosArt65_2" runat="server" />
+    <asp:TextBox ID="txtSiAnexaDocumentacionArt65NumerarAnexosYRelacionarlos3" runat="server" />
+    <asp:TextBox ID="txtSiAnexaDocumentacionArt65ConceptosPrevistosArt65_3" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NoAnexaDocumentacionArt65 %>" /> <asp:CheckBox ID="chkNoAnexaDocumentacionArt65" runat="server" AutoPostBack="true" OnCheckedChanged="chkNoAnexaDocumentacionArt65_OnCheckedChanged" />
+    <asp:Label ID="lblNoAnexaDocumentacionArt65No" Text="<%$ Resources:SupplyTrack, Number %>" runat="server" />
+    <asp:Label ID="lblNoAnexaDocumentacionArt65Mercancia" Text="<%$ Resources:SupplyTrack, Merchandise %>" runat="server" />
+    <asp:Label ID="lblNoAnexaDocumentacionArt65Factura" Text="<%$ Resources:SupplyTrack, Invoice %>" runat="server" />
+    <asp:Label ID="lblNoAnexaDocumentacionArt65ImporteMoneda" Text="<%$ Resources:SupplyTrack, AmountAndCurrency %>" runat="server" />
+    <asp:Label ID="lblNoAnexaDocumentacionArt65ConceptoCargo" Text="<%$ Resources:SupplyTrack, ChargeConcept %>" runat="server" />
+    <asp:TextBox ID="txtNoAnexaDocumentacionArt65No1" runat="server" />
+    <asp:TextBox ID="txtNoAnexaDocumentacionArt65Mercancia1" runat="server" />
+    <asp:TextBox ID="txtNoAnexaDocumentacionArt65Factura1" runat="server" />
+    <asp:TextBox ID="txtNoAnexaDocumentacionArt65ImporteMoneda1" runat="server" />
+    <asp:TextBox ID="txtNoAnexaDocumentacionArt65ConceptoCargo1" runat="server" />
+    <asp:TextBox ID="txtNoAnexaDocumentacionArt65No2" runat="server" />
+    <asp:TextBox ID="txtNoAnexaDocumentacionArt65Mercancia2" runat="server" />
+    <asp:TextBox ID="txtNoAnexaDocumentacionArt65Factura2" runat="server" />
+    <asp:TextBox ID="txtNoAnexaDocumentacionArt65ImporteMoneda2" runat="server" />
+    <asp:TextBox ID="txtNoAnexaDocumentacionArt65ConceptoCargo2" runat="server" />
+    <asp:TextBox ID="txtNoAnexaDocumentacionArt65No3" runat="server" />
+    <asp:TextBox ID="txtNoAnexaDocumentacionArt65Mercancia3" runat="server" />
+    <asp:TextBox ID="txtNoAnexaDocumentacionArt65Factura3" runat="server" />
+    <asp:TextBox ID="txtNoAnexaDocumentacionArt65ImporteMoneda3" runat="server" />
+    <asp:TextBox ID="txtNoAnexaDocumentacionArt65ConceptoCargo3" runat="server" />
     <table id="tblOtrosMetodos" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblOtrosMetodos" runat="server" />
     <div id="divOtrosMetodos" runat="server"></div>
