@@ -77,7 +77,7 @@
     <asp:Label ID="lblEquipmentTypeV" runat="server" />
     <asp:Label ID="lblOrder" runat="server" />
     <asp:Label ID="lblOrderV" runat="server" />
-    <asp:Button ID="btnOrderV" Text="Order v" runat="server" />
+    <asp:Button ID="btnOrderV" Text="<%$ Resources:SupplyTrack, Order %>" runat="server" />
     <asp:Label ID="lblCargoType" runat="server" />
     <asp:Label ID="lblCargoTypeV" runat="server" />
     <asp:Label ID="lblIncoterm" runat="server" />

@@ -56,7 +56,7 @@
     </asp:DataGrid>
     <asp:Label ID="lblNoDataDes" runat="server" />
     <asp:Button ID="btnCustomsClearance" Text="Customs clearance" runat="server" />
-    <asp:Button ID="btnRecepit" Text="Recepit" runat="server" OnClick="btnRecepit_OnClick" />
+    <asp:Button ID="btnRecepit" Text="<%$ Resources:SupplyTrack, Reception %>" runat="server" OnClick="btnRecepit_OnClick" />
     <asp:Button ID="btnChangeReceipt" Text="Change receipt" runat="server" OnClick="btnChangeReceipt_OnClick" />
     <asp:Button ID="btnEIR" Text="EIR" runat="server" OnClick="btnEIR_OnClick" />
     <dramwind:Dialog ID="dlgIE" runat="server">

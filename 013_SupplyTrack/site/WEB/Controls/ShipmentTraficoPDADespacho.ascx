@@ -49,7 +49,7 @@
     <dramcale:Calendar ID="calApplicationDateAdvance" runat="server" DatePickerMode="true" TextBoxId="txtApplicationDateAdvance" />
     <ajax:MaskedEditExtender ID="meeApplicationDateAdvance" runat="server" TargetControlID="txtApplicationDateAdvance" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mskApplicationDateAdvance" runat="server" ControlExtender="meeApplicationDateAdvance" ControlToValidate="txtApplicationDateAdvance" Text="*" />
-    <input type="button" id="btnSolAnt" value="Sol ant" runat="server" />
+    <input type="button" id="btnSolAnt" value="<%$ Resources:SupplyTrack, Advance %>" runat="server" />
     <asp:Label ID="lblCitaDespacho" runat="server" />
     Cita despacho <asp:TextBox ID="txtCitaDespacho" runat="server" />
     <dramcale:Calendar ID="calCitaDespacho" runat="server" DatePickerMode="true" TextBoxId="txtCitaDespacho" />

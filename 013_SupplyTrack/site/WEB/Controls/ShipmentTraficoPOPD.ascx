@@ -51,7 +51,7 @@
     <asp:TextBox ID="txtLinea2POPD" runat="server" />
     <asp:Label ID="lblErrorPOPD" runat="server" />
     <asp:Button ID="btnApply" Text="Apply" runat="server" ValidationGroup="POPD" OnClick="btnApply_OnClick" />
-    <asp:Button ID="btnUpdatelbls" Text="Updatelbls" runat="server" OnClick="btnUpdatelbls_OnClick" />
+    <asp:Button ID="btnUpdatelbls" Text="<%$ Resources:SupplyTrack, Update %>" runat="server" OnClick="btnUpdatelbls_OnClick" />
     <asp:Label ID="lblSubTitlePOPD" runat="server" />
     <table><tr id="trImageViewer" runat="server"><td></td></tr></table>
 </ContentTemplate></asp:UpdatePanel>

@@ -117,7 +117,7 @@
     <table><tr id="trMainx30" runat="server"><td>
         <asp:Label ID="lblMainx30" runat="server" />
         <asp:Label ID="lblAmainx30" runat="server" />
-        Amainx 30 <asp:TextBox ID="txtAmainx30" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MainX30ARecord %>" /> <asp:TextBox ID="txtAmainx30" runat="server" />
         <asp:Label ID="lblHeaderData" runat="server" />
         Header data <asp:TextBox ID="txtHeaderData" runat="server" />
         <asp:Label ID="lblFooterData" runat="server" />
@@ -181,9 +181,9 @@
         <asp:Label ID="lblAccion" runat="server" />
         Accion <asp:TextBox ID="txtAccion" runat="server" />
         <asp:Label ID="lblAsuntoEMailDefault" runat="server" />
-        Asunto e mail default <asp:TextBox ID="txtAsuntoEMailDefault" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DefaultEmailSubject %>" /> <asp:TextBox ID="txtAsuntoEMailDefault" runat="server" />
         <asp:Label ID="lblEMailBodyDefault" runat="server" />
-        E mail body default <asp:TextBox ID="txtEMailBodyDefault" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DefaultEmailBody %>" /> <asp:TextBox ID="txtEMailBodyDefault" runat="server" />
         <asp:Label ID="lblCorreosDefault" runat="server" />
         Correos default <asp:TextBox ID="txtCorreosDefault" runat="server" />
         <asp:Label ID="lblSelectContainer" runat="server" />
@@ -203,9 +203,9 @@
         <asp:Label ID="Label22" runat="server" />
         Action RBS <asp:TextBox ID="txtActionRBS" runat="server" />
         <asp:Label ID="lblAsuntoEMailDefaultRBS" runat="server" />
-        Asunto e mail default RBS <asp:TextBox ID="txtAsuntoEMailDefaultRBS" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DefaultEmailSubjectRBS %>" /> <asp:TextBox ID="txtAsuntoEMailDefaultRBS" runat="server" />
         <asp:Label ID="lblEMailBodyDefaultRBS" runat="server" />
-        E mail body default RBS <asp:TextBox ID="txtEMailBodyDefaultRBS" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DefaultEmailBodyRBS %>" /> <asp:TextBox ID="txtEMailBodyDefaultRBS" runat="server" />
         <asp:Label ID="lblCorreosDefaultRBS" runat="server" />
         Correos default RBS <asp:TextBox ID="txtCorreosDefaultRBS" runat="server" />
         <asp:Label ID="lblSelectContainerRBS" runat="server" />
@@ -237,7 +237,7 @@
         <asp:Label ID="lblSTTASMasterInterfaceCulture" runat="server" />
         STTAS master interface culture <asp:DropDownList ID="ddlSTTASMasterInterfaceCulture" runat="server"><asp:ListItem Value="es-MX" Text="<%$ Resources:SupplyTrack, Spanish %>" /><asp:ListItem Value="en-US" Text="<%$ Resources:SupplyTrack, English %>" /></asp:DropDownList>
         <asp:Label ID="lblInvoiceDeliveryIndicadorEstado" runat="server" />
-        Invoice delivery indicador estado <asp:RadioButtonList ID="rdbInvoiceDeliveryIndicadorEstado" runat="server"><asp:ListItem Value="O" /><asp:ListItem Value="F" /></asp:RadioButtonList>
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceDeliveryStateIndicator %>" /> <asp:RadioButtonList ID="rdbInvoiceDeliveryIndicadorEstado" runat="server"><asp:ListItem Value="O" /><asp:ListItem Value="F" /></asp:RadioButtonList>
         <asp:Label ID="lblInvoiceDeliveryStatus" runat="server" />
         Invoice delivery status <asp:RadioButtonList ID="rdbInvoiceDeliveryStatus" runat="server"><asp:ListItem Value="0" /><asp:ListItem Value="1" /><asp:ListItem Value="2" /><asp:ListItem Value="3" /></asp:RadioButtonList>
         <asp:Label ID="lblInvoiceLayoutStatusIndicator" runat="server" />
@@ -285,7 +285,7 @@
         <asp:Label ID="lblValidateSupplierCustomerMiscelaneousInvoice" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ValidateSupplierCustomerMiscelaneousInvoice %>" /> <asp:CheckBox ID="ckbValidateSupplierCustomerMiscelaneousInvoice" runat="server" />
         <asp:Label ID="lblCalculateAmount" runat="server" />
-        Calculate amout <asp:CheckBox ID="chkCalculateAmout" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CalculateAmountDelivery %>" /> <asp:CheckBox ID="chkCalculateAmout" runat="server" />
         <asp:Button ID="btnApplyInvoice" Text="Apply invoice" runat="server" OnClick="btnApplyInvoice_Click" ValidationGroup="Invoices" />
     </td></tr></table>
     <table><tr id="trNorthbound" runat="server"><td>
@@ -313,7 +313,7 @@
         <asp:Label ID="Label6" runat="server" />
         Validation SI custom broker location <asp:CheckBox ID="chkValidationSICustomBrokerLocation" runat="server" />
         <asp:Label ID="lblShowDialogtoUpdateHTSCodeSale" runat="server" />
-        Show dialogto update HTS code sale <asp:CheckBox ID="chkShowDialogtoUpdateHTSCodeSale" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ShowDialogToUpdateHTSCodeSale %>" /> <asp:CheckBox ID="chkShowDialogtoUpdateHTSCodeSale" runat="server" />
         <asp:Label ID="lblCompanyShipperDefault" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CompanyShipperDefault %>" /> <asp:TextBox ID="txtAutoBehalfCompany" runat="server" />
         <asp:HiddenField ID="hdnIdCompanyShipper" runat="server" />
@@ -377,7 +377,7 @@
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DeliverTo %>" /> <asp:TextBox ID="txtAutoDeliverTo" runat="server" />
         <asp:HiddenField ID="hdnDeliverTo" runat="server" />
         <asp:Label ID="lblShowDialogtoUpdateHTSCodePurchase" runat="server" />
-        Show dialogto update HTS code purchase <asp:CheckBox ID="chkShowDialogtoUpdateHTSCodePurchase" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ShowDialogToUpdateHTSCodePurchase %>" /> <asp:CheckBox ID="chkShowDialogtoUpdateHTSCodePurchase" runat="server" />
         <asp:Label ID="lblShowAutogeneratePurchaseInvoiceNumberLite" runat="server" />
         Show autogenerate purchase invoice number lite <asp:CheckBox ID="chkShowAutogeneratePurchaseInvoiceNumberLite" runat="server" />
         <asp:Label ID="lblAutogeneratePurchaseInvoiceNumberLite" runat="server" />
@@ -431,9 +431,9 @@
         <asp:Label ID="lblNameRFCqueryCOVE" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NameRFCQueryCOVE %>" /> <asp:TextBox ID="txtNameRFCqueryCOVE" runat="server" />
         <asp:Label ID="lblAutomaticallyGenerateCOVEXML" runat="server" />
-        Automatically generate COVEXML <asp:CheckBox ID="chkAutomaticallyGenerateCOVEXML" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AutomaticallyGenerateCOVEXML %>" /> <asp:CheckBox ID="chkAutomaticallyGenerateCOVEXML" runat="server" />
         <asp:Label ID="lblAutomaticallyDeleteCOVEXML" runat="server" />
-        Automatically delete COVEXML <asp:CheckBox ID="chkAutomaticallyDeleteCOVEXML" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AutomaticallyDeleteCOVEXML %>" /> <asp:CheckBox ID="chkAutomaticallyDeleteCOVEXML" runat="server" />
         <asp:Label ID="lblAcknowledgmentCOVE" runat="server" />
         Acknowledgment COVE <asp:CheckBox ID="chkAcknowledgmentCOVE" runat="server" />
         <asp:Label ID="lblDeleteAcknowledgmentCOVE" runat="server" />
@@ -491,7 +491,7 @@
         <asp:Label ID="lblIdMethodOfValuationDefaultImpo" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MethodOfValuationDefaultImpo %>" /> <asp:DropDownList ID="ddlIdMethodOfValuationDefaultImpo" runat="server" />
         <asp:Label ID="lblDefaultUnitMessureKg" runat="server" />
-        Default unit messure kg <asp:DropDownList ID="ddlDefaultUnitMessureKg" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DefaultUnitMeasureKg %>" /> <asp:DropDownList ID="ddlDefaultUnitMessureKg" runat="server" />
         <asp:Label ID="lblDestinationOrigin" runat="server" />
         Destination origin <asp:DropDownList ID="ddlDestinationOrigin" runat="server" />
         Include permissions <asp:CheckBox ID="chkIncludePermissions" runat="server" />
@@ -514,7 +514,7 @@
         <asp:Label ID="lblUseElectronicPayment" runat="server" />
         Electronic payment <asp:CheckBox ID="chkElectronicPayment" runat="server" />
         <asp:Label ID="lblAutomaticallyGenerateDODAXML" runat="server" />
-        Automatically generate DODAXML <asp:CheckBox ID="chkAutomaticallyGenerateDODAXML" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AutomaticallyGenerateDODAXML %>" /> <asp:CheckBox ID="chkAutomaticallyGenerateDODAXML" runat="server" />
         <asp:Label ID="lblAutomaticallyGenerateDigitalizationXML" runat="server" />
         Automatically generate digitalization XML <asp:CheckBox ID="chkAutomaticallyGenerateDigitalizationXML" runat="server" />
         <asp:Label ID="lblAutomaticallyGenerateAcuseDigital" runat="server" />
@@ -591,7 +591,7 @@
         <asp:Label ID="lblFTPUserRecordKeepingProtocol" runat="server" />
         FTP user record keeping protocol <asp:DropDownList ID="ddlFTPUserRecordKeepingProtocol" runat="server"><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, SFTP %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, FTP %>" /></asp:DropDownList>
         <asp:Label ID="lblWSOPTIMA" runat="server" />
-        WSOPTIMA <asp:TextBox ID="txtWSOPTIMA" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WSOptima %>" /> <asp:TextBox ID="txtWSOPTIMA" runat="server" />
         <asp:Label ID="lblToken_OPTIMA" runat="server" />
         Token OPTIMA <asp:TextBox ID="txtToken_OPTIMA" runat="server" />
         <asp:Label ID="lblEntityCarriers" runat="server" />
@@ -599,7 +599,7 @@
         <asp:Label ID="lblMultiLocationPrefix" runat="server" />
         Multi location prefix <asp:TextBox ID="txtMultiLocationPrefix" runat="server" />
         <asp:Label ID="lblMaxPedimentoRefLenght" runat="server" />
-        Max pedimento ref lenght <asp:TextBox ID="txtMaxPedimentoRefLenght" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MaxPedimentoReferenceLength %>" /> <asp:TextBox ID="txtMaxPedimentoRefLenght" runat="server" />
         <asp:RegularExpressionValidator ID="revtxtMaxPedimentoRefLenght" runat="server" ControlToValidate="txtMaxPedimentoRefLenght" ValidationExpression="^\d+$" Text="*" ValidationGroup="ImportExportForm" />
         <asp:Label ID="lblCustomBrokerWebService" runat="server" />
         Custom broker web service <asp:TextBox ID="txtCustomBrokerWebService" runat="server" />
@@ -630,7 +630,7 @@
         <asp:Label ID="lblGenerarRelacionDocumentos" runat="server" />
         Generar relacion documentos <asp:CheckBox ID="chkGenerarRelacionDocumentos" runat="server" />
         <asp:Label ID="lblGenerarDODAPDF" runat="server" />
-        Generar DODAPDF <asp:CheckBox ID="chkGenerarDODAPDF" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, GenerarDODAPDF %>" /> <asp:CheckBox ID="chkGenerarDODAPDF" runat="server" />
         <asp:Label ID="lblAddCRIdentifier" runat="server" />
         Add CR identifier <asp:CheckBox ID="chkAddCRIdentifier" runat="server" />
         <asp:Label ID="lblIdentifierPO" runat="server" />
@@ -657,18 +657,18 @@
         <asp:Label ID="lblAutomaticallyLinkCreatedParts" runat="server" />
         Automatically link created parts <asp:CheckBox ID="chkAutomaticallyLinkCreatedParts" runat="server" />
         <asp:Label ID="lblUpdateCoutryOfOrigin" runat="server" />
-        Update coutry of origin <asp:CheckBox ID="chkUpdateCoutryOfOrigin" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UpdateCountryOfOriginParts %>" /> <asp:CheckBox ID="chkUpdateCoutryOfOrigin" runat="server" />
         <asp:Label ID="lblUpdateHTSCode" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UpdateHTSCode %>" /> <asp:CheckBox ID="ckbUpdateHTSCode" runat="server" />
         <asp:Label ID="lblMaxAttemptCountGenerateConsumption" runat="server" />
         Max attempt count generate consumption <asp:TextBox ID="txtMaxAttemptCountGenerateConsumption" runat="server" />
         <asp:RegularExpressionValidator ID="revtxtMaxAttemptCountGenerateConsumption" runat="server" ControlToValidate="txtMaxAttemptCountGenerateConsumption" ValidationExpression="^\d+$" Text="*" ValidationGroup="MaterialCatalog" />
         <asp:Label ID="lblMaterialNoCodded" runat="server" />
-        Material no codded <asp:TextBox ID="txtMaterialNoCodded" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MaterialNotCoded %>" /> <asp:TextBox ID="txtMaterialNoCodded" runat="server" />
         <asp:Label ID="lblMaterialHTSCodeUpdate" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MaterialHTSCodeUpdate %>" /> <asp:CheckBox ID="ckbMaterialHTSCodeUpdate" runat="server" />
         <asp:Label ID="lblFTPUpdateHTSURL" runat="server" />
-        FTP update HTSURL <asp:TextBox ID="txtFTPUpdateHTSURL" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FTPUpdateHTSServerURL %>" /> <asp:TextBox ID="txtFTPUpdateHTSURL" runat="server" />
         <asp:Label ID="lblFTPUpdateHTSUser" runat="server" />
         FTP update HTS user <asp:TextBox ID="txtFTPUpdateHTSUser" runat="server" />
         <asp:Label ID="lblFTPUpdateHTSPass" runat="server" />
@@ -678,7 +678,7 @@
         <asp:Label ID="lblFTPUpdateHTSDirectory" runat="server" />
         FTP update HTS directory <asp:TextBox ID="txtFTPUpdateHTSDirectory" runat="server" />
         <asp:Label ID="lblFTPUpdateHTSDPort" runat="server" />
-        FTP update HTSD port <asp:TextBox ID="txtFTPUpdateHTSDPort" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FTPUpdateHTSServerPort %>" /> <asp:TextBox ID="txtFTPUpdateHTSDPort" runat="server" />
         <asp:RegularExpressionValidator ID="revtxtFTPUpdateHTSDPort" runat="server" ControlToValidate="txtFTPUpdateHTSDPort" ValidationExpression="^\d+$" Text="*" ValidationGroup="MaterialCatalog" />
         <asp:Label ID="lblNumeroParteNoCodificada" runat="server" />
         Numero parte no codificada <asp:TextBox ID="txtNumeroParteNoCodificada" runat="server" />
@@ -722,7 +722,7 @@
     <table><tr id="trConsumptions" runat="server"><td>
         <asp:Label ID="lblConsumptions" runat="server" />
         <asp:Label ID="lblAllowMaterialV" runat="server" />
-        Allowvariances <asp:CheckBox ID="chkAllowvariances" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AllowVariances %>" /> <asp:CheckBox ID="chkAllowvariances" runat="server" />
         <asp:Label ID="lblDefaultModelScrap" runat="server" />
         Default model scrap <asp:TextBox ID="txtDefaultModelScrap" runat="server" />
         <asp:Label ID="lblGenerateConsumptionForRawMaterial" runat="server" />
@@ -798,7 +798,7 @@
     <table><tr id="ManualDischarges" runat="server"><td>
         <asp:Label ID="lblSecManualDischarges" runat="server" />
         <asp:Label ID="lblManualDichargesAutorized" runat="server" />
-        Manual dicharges autorized <asp:CheckBox ID="ChkManualDichargesAutorized" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OnlyAuthorizedManualDischarges %>" /> <asp:CheckBox ID="ChkManualDichargesAutorized" runat="server" />
         <asp:Button ID="btnAplicarConfiguracionDescargaManual" Text="Aplicar configuracion descarga manual" runat="server" OnClick="btnAplicarConfiguracionDescargaManual_Click" ValidationGroup="ManualDischarges" />
     </td></tr></table>
     <table><tr id="Tr5" runat="server"><td>
@@ -829,7 +829,7 @@
         <asp:Label ID="lblWeightMeasureUnitDefault" runat="server" />
         Weight measure unit default <asp:TextBox ID="txtWeightMeasureUnitDefault" runat="server" />
         <asp:Label ID="lblWeightMeasureUnitsMiligrams" runat="server" />
-        Weight measure units miligrams <asp:TextBox ID="txtWeightMeasureUnitsMiligrams" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WeightMeasureUnitsMilligrams %>" /> <asp:TextBox ID="txtWeightMeasureUnitsMiligrams" runat="server" />
         <asp:Label ID="lblWeightMeasureUnitsGrams" runat="server" />
         Weight measure units grams <asp:TextBox ID="txtWeightMeasureUnitsGrams" runat="server" />
         <asp:Label ID="lblWeightMeasureUnitsTons" runat="server" />
@@ -967,7 +967,7 @@
         Email A24 <asp:TextBox ID="txtEmailA24" runat="server" />
         <asp:RegularExpressionValidator ID="revEmailA24" runat="server" ControlToValidate="txtEmailA24" ValidationExpression="^[A-Za-z0-9](([_\.\-]?[a-zA-Z0-9]+)*)@([A-Za-z0-9]+)(([\.\-]?[a-zA-Z0-9]+)*)\.([A-Za-z]{2,})$" Text="*" ValidationGroup="A24" />
         <asp:Label ID="lblIndicadorEstadoA24" runat="server" />
-        Indicado estado A24 <asp:RadioButtonList ID="rblIndicadoEstadoA24" runat="server"><asp:ListItem Value="O" /><asp:ListItem Value="F" /></asp:RadioButtonList>
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, StateIndicatorA24 %>" /> <asp:RadioButtonList ID="rblIndicadoEstadoA24" runat="server"><asp:ListItem Value="O" /><asp:ListItem Value="F" /></asp:RadioButtonList>
         <asp:Label ID="lblEstatusA24" runat="server" />
         Estatus A24 <asp:RadioButtonList ID="rblEstatusA24" runat="server"><asp:ListItem Value="1" /><asp:ListItem Value="2" /><asp:ListItem Value="3" /></asp:RadioButtonList>
         <asp:Label ID="lblEntradaSalidaA24" runat="server" />

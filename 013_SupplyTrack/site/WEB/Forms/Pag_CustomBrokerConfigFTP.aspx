@@ -8,9 +8,9 @@
     <asp:Button ID="btnClear" runat="server" Text="X" OnClick="btnClear_Click" CausesValidation="false" />
     <table>
         <tr><td><asp:Label ID="lblEntidadDespacho" Text="<%$ Resources:SupplyTrack, CustomsBroker %>" runat="server" /></td><td><uc:SupplyTrackAutocompleteAdd ID="txtAutoCompEntidadDespacho" runat="server" WebServiceType="AgenciaAduanal" /></td></tr>
-        <tr><td><asp:Label ID="lblUserFTP" Text="User FTP" runat="server" /></td><td><asp:TextBox ID="txtUserFTP" runat="server" />
+        <tr><td><asp:Label ID="lblUserFTP" Text="<%$ Resources:SupplyTrack, FTPUser %>" runat="server" /></td><td><asp:TextBox ID="txtUserFTP" runat="server" />
             <asp:RequiredFieldValidator ID="rfvUserFTP" runat="server" ControlToValidate="txtUserFTP" ValidationGroup="Apply" Text="*" /></td></tr>
-        <tr><td><asp:Label ID="lblPasswordFTP" Text="Password FTP" runat="server" /></td><td><asp:TextBox ID="txtPasswordFTP" runat="server" />
+        <tr><td><asp:Label ID="lblPasswordFTP" Text="<%$ Resources:SupplyTrack, FTPPassword %>" runat="server" /></td><td><asp:TextBox ID="txtPasswordFTP" runat="server" />
             <asp:RequiredFieldValidator ID="rfvPasswordFTP" runat="server" ControlToValidate="txtPasswordFTP" ValidationGroup="Apply" Text="*" /></td></tr>
         <tr><td><asp:Label ID="lblProtocolo" Text="Protocolo" runat="server" /></td><td>
             <asp:DropDownList ID="ddlProtocolo" runat="server">
@@ -19,8 +19,8 @@
             <asp:CompareValidator ID="cvProtocolo" runat="server" ControlToValidate="ddlProtocolo" Operator="NotEqual" ValueToCompare="-1" ValidationGroup="Apply" Text="*" /></td></tr>
         <tr><td><asp:Label ID="lblURLFTP" Text="<%$ Resources:SupplyTrack, FTPServerURL %>" runat="server" /></td><td><asp:TextBox ID="txtURLFTP" runat="server" />
             <asp:RequiredFieldValidator ID="rfvURLFTP" runat="server" ControlToValidate="txtURLFTP" ValidationGroup="Apply" Text="*" /></td></tr>
-        <tr><td><asp:Label ID="lblUploadDir" Text="Upload dir" runat="server" /></td><td><asp:TextBox ID="txtUploadDir" runat="server" /></td></tr>
-        <tr><td><asp:Label ID="lblDownloadDir" Text="Download dir" runat="server" /></td><td><asp:TextBox ID="txtDownloadDir" runat="server" /></td></tr>
+        <tr><td><asp:Label ID="lblUploadDir" Text="<%$ Resources:SupplyTrack, UploadDirectory %>" runat="server" /></td><td><asp:TextBox ID="txtUploadDir" runat="server" /></td></tr>
+        <tr><td><asp:Label ID="lblDownloadDir" Text="<%$ Resources:SupplyTrack, DownloadDirectory %>" runat="server" /></td><td><asp:TextBox ID="txtDownloadDir" runat="server" /></td></tr>
     </table>
     <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_OnClick" CausesValidation="false" />
     <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_OnClick" ValidationGroup="Apply" />

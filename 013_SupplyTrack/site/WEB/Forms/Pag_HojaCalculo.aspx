@@ -15,15 +15,15 @@
     <table id="tblDatosImportadorExportador" runat="server"><tr><td></td></tr></table>
     <div id="divDatosImportadorExportador" runat="server"></div>
     <input type="hidden" id="txtDesplegarDatosImportadorExportador" runat="server" />
-    Datos importador paterno <asp:TextBox ID="txtDatosImportadorPaterno" runat="server" />
-    Datos importador materno <asp:TextBox ID="txtDatosImportadorMaterno" runat="server" />
-    Datos importador nombres <asp:TextBox ID="txtDatosImportadorNombres" runat="server" />
-    Datos importador razon social <asp:TextBox ID="txtDatosImportadorRazonSocial" runat="server" />
-    Datos importador calle <asp:TextBox ID="txtDatosImportadorCalle" runat="server" />
-    Datos importador ext <asp:TextBox ID="txtDatosImportadorExt" runat="server" />
-    Datos importador RFC <asp:TextBox ID="txtDatosImportadorRFC" runat="server" />
-    Datos importador zip code <asp:TextBox ID="txtDatosImportadorZipCode" runat="server" />
-    Datos importador municipio <asp:TextBox ID="txtDatosImportadorMunicipio" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WorksheetImporterLastName %>" /> <asp:TextBox ID="txtDatosImportadorPaterno" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WorksheetImporterMothersLastName %>" /> <asp:TextBox ID="txtDatosImportadorMaterno" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WorksheetImporterFirstNames %>" /> <asp:TextBox ID="txtDatosImportadorNombres" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WorksheetImporterBusinessName %>" /> <asp:TextBox ID="txtDatosImportadorRazonSocial" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WorksheetImporterStreet %>" /> <asp:TextBox ID="txtDatosImportadorCalle" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WorksheetImporterExteriorNumber %>" /> <asp:TextBox ID="txtDatosImportadorExt" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WorksheetImporterRFC %>" /> <asp:TextBox ID="txtDatosImportadorRFC" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WorksheetImporterZipCode %>" /> <asp:TextBox ID="txtDatosImportadorZipCode" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WorksheetImporterMunicipality %>" /> <asp:TextBox ID="txtDatosImportadorMunicipio" runat="server" />
     <table id="tblDatosVendedor" runat="server"><tr><td></td></tr></table>
     <div id="divDatosVendedor" runat="server"></div>
     <input type="hidden" id="txtDatosVendedor" runat="server" />
@@ -50,37 +50,37 @@
     <table id="tblPrecioPagado" runat="server"><tr><td></td></tr></table>
     <div id="divPrecioPagado" runat="server"></div>
     <input type="hidden" id="txtPrecioPagado" runat="server" />
-    Precio pagar pago directo <asp:TextBox ID="txtPrecioPagarPagoDirecto" runat="server" />
-    Precio pagar contraprestaciones <asp:TextBox ID="txtPrecioPagarContraprestaciones" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WorksheetPricePaidDirectPayment %>" /> <asp:TextBox ID="txtPrecioPagarPagoDirecto" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WorksheetPricePaidConsiderations %>" /> <asp:TextBox ID="txtPrecioPagarContraprestaciones" runat="server" />
     <table id="tblAjustesIncrementables" runat="server"><tr><td></td></tr></table>
     <div id="divAjustesIncrementables" runat="server"></div>
     <input type="hidden" id="txtAjustesIncrementables" runat="server" />
-    AI comisiones <asp:TextBox ID="txtAIComisiones" runat="server" />
-    AI fletes <asp:TextBox ID="txtAIFletes" runat="server" />
-    AI carga descarga <asp:TextBox ID="txtAICargaDescarga" runat="server" />
-    AI materiales aportados <asp:TextBox ID="txtAIMaterialesAportados" runat="server" />
-    AI tecnologia aportada <asp:TextBox ID="txtAITecnologiaAportada" runat="server" />
-    AI regalias <asp:TextBox ID="txtAIRegalias" runat="server" />
-    AI reversiones <asp:TextBox ID="txtAIReversiones" runat="server" />
-    AI envases <asp:TextBox ID="txtAIEnvases" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WorksheetIncrementableCommissions %>" /> <asp:TextBox ID="txtAIComisiones" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WorksheetIncrementableFreight %>" /> <asp:TextBox ID="txtAIFletes" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WorksheetIncrementableLoadingUnloading %>" /> <asp:TextBox ID="txtAICargaDescarga" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WorksheetIncrementableMaterials %>" /> <asp:TextBox ID="txtAIMaterialesAportados" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WorksheetIncrementableTechnology %>" /> <asp:TextBox ID="txtAITecnologiaAportada" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WorksheetIncrementableRoyalties %>" /> <asp:TextBox ID="txtAIRegalias" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WorksheetIncrementableReversions %>" /> <asp:TextBox ID="txtAIReversiones" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WorksheetIncrementablePacking %>" /> <asp:TextBox ID="txtAIEnvases" runat="server" />
     <table id="tblNoIncrementables" runat="server"><tr><td></td></tr></table>
     <div id="divNoIncrementables" runat="server"></div>
     <input type="hidden" id="txtNoIncrementables" runat="server" />
-    NI gastos no rel <asp:TextBox ID="txtNIGastosNoRel" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WorksheetNonIncrementableUnrelatedExpenses %>" /> <asp:TextBox ID="txtNIGastosNoRel" runat="server" />
     <asp:RangeValidator ID="RangeValidator10" runat="server" ControlToValidate="txtNIGastosNoRel" MinimumValue="0" MaximumValue="999999999" Type="Double" Text="*" />
-    NI fletes seguros <asp:TextBox ID="txtNIFletesSeguros" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WorksheetNonIncrementableFreightInsurance %>" /> <asp:TextBox ID="txtNIFletesSeguros" runat="server" />
     <asp:RangeValidator ID="RangeValidator11" runat="server" ControlToValidate="txtNIFletesSeguros" MinimumValue="0" MaximumValue="999999999" Type="Double" Text="*" />
-    NI gastos const <asp:TextBox ID="txtNIGastosConst" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WorksheetNonIncrementableConstruction %>" /> <asp:TextBox ID="txtNIGastosConst" runat="server" />
     <asp:RangeValidator ID="RangeValidator12" runat="server" ControlToValidate="txtNIGastosConst" MinimumValue="0" MaximumValue="999999999" Type="Double" Text="*" />
-    NI contribuciones <asp:TextBox ID="txtNIContribuciones" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WorksheetNonIncrementableContributions %>" /> <asp:TextBox ID="txtNIContribuciones" runat="server" />
     <asp:RangeValidator ID="RangeValidator13" runat="server" ControlToValidate="txtNIContribuciones" MinimumValue="0" MaximumValue="999999999" Type="Double" Text="*" />
-    NI dividendos <asp:TextBox ID="txtNIDividendos" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WorksheetNonIncrementableDividends %>" /> <asp:TextBox ID="txtNIDividendos" runat="server" />
     <asp:RangeValidator ID="RangeValidator14" runat="server" ControlToValidate="txtNIDividendos" MinimumValue="0" MaximumValue="999999999" Type="Double" Text="*" />
     <table id="tblValorAduanaValorTransaccion" runat="server"><tr><td></td></tr></table>
     <div id="divValorAduanaValorTransaccion" runat="server"></div>
     <input type="hidden" id="txtValorAduanaValorTransaccion" runat="server" />
-    VAVT precio pagado <asp:TextBox ID="txtVAVTPrecioPagado" runat="server" />
-    VAVT ajustes incrementables <asp:TextBox ID="txtVAVTAjustesIncrementables" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WorksheetTransactionValuePricePaid %>" /> <asp:TextBox ID="txtVAVTPrecioPagado" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WorksheetTransactionValueIncrementables %>" /> <asp:TextBox ID="txtVAVTAjustesIncrementables" runat="server" />
     <table id="tblDeterminacionValorValida" runat="server"><tr><td></td></tr></table>
     <div id="divDeterminacionValorValida" runat="server"></div>
     <input type="hidden" id="txtDeterminacionValorValida" runat="server" />
@@ -94,7 +94,7 @@
     <div id="divValorTransaccion" runat="server"></div>
     <input type="hidden" id="txtValorTransaccion" runat="server" />
     Trato compra venta <asp:CheckBox ID="chkTratoCompraVenta" runat="server" />
-    Expo terr nac <asp:CheckBox ID="chkExpoTerrNac" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WorksheetExportedToNationalTerritory %>" /> <asp:CheckBox ID="chkExpoTerrNac" runat="server" />
     Vinculacion precio <asp:CheckBox ID="chkVinculacionPrecio" runat="server" />
     Restricciones enajenacion <asp:CheckBox ID="chkRestriccionesEnajenacion" runat="server" />
     Contraprestaciones <asp:CheckBox ID="chkContraprestaciones" runat="server" />
@@ -109,10 +109,10 @@
     <table id="tblSuscritoDeclaracionVeridica" runat="server"><tr><td></td></tr></table>
     <div id="divSuscritoDeclaracionVeridica" runat="server"></div>
     <input type="hidden" id="txtSuscritoDeclaracionVeridica" runat="server" />
-    Declaracion veridica razon social <asp:TextBox ID="txtDeclaracionVeridicaRazonSocial" runat="server" />
-    Declaracion veridica RFC <asp:TextBox ID="txtDeclaracionVeridicaRFC" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WorksheetDeclarationBusinessName %>" /> <asp:TextBox ID="txtDeclaracionVeridicaRazonSocial" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WorksheetDeclarationRFC %>" /> <asp:TextBox ID="txtDeclaracionVeridicaRFC" runat="server" />
     <div id="lblDeclaracionVeridicaPatAgAd" runat="server"></div>
-    Declaracion veridica pat ag ad <asp:TextBox ID="txtDeclaracionVeridicaPatAgAd" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WorksheetDeclarationCustomsBrokerPatent %>" /> <asp:TextBox ID="txtDeclaracionVeridicaPatAgAd" runat="server" />
     <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnApply_Click" />
     <asp:Button ID="btnRestablecer" Text="Restablecer" runat="server" OnClick="btnRestablecer_Click" CausesValidation="false" />
     <dramwind:Dialog ID="dlgPrint" runat="server">

@@ -20,14 +20,14 @@
     <asp:TextBox ID="txtSupplierClientLocation" runat="server" />
     <asp:HiddenField ID="hdnSupplierLocationNumber" runat="server" />
     <asp:Button ID="btnValSupplierClientLocation" CausesValidation="false" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" OnClick="btnValSupplierClientLocation_Click" />
-    <asp:Button ID="btnSearchSupplierLocation" Text="Search supplier location" runat="server" OnClientClick="OpenWindowSearchSupplier(); return false;" />
-    <asp:Button ID="btnSearchClientLocation" Text="Search client location" runat="server" OnClientClick="OpenWindowSearchCustomer(); return false;" />
+    <asp:Button ID="btnSearchSupplierLocation" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClientClick="OpenWindowSearchSupplier(); return false;" />
+    <asp:Button ID="btnSearchClientLocation" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClientClick="OpenWindowSearchCustomer(); return false;" />
     <asp:Label ID="lblLocation" runat="server" />
     Location <asp:TextBox ID="txtLocation" runat="server" />
     <asp:HiddenField ID="hdnDestinationLocationId" runat="server" />
     <asp:HiddenField ID="hdnDestinationLocationNumber" runat="server" />
     <asp:Button ID="btnValLocation" CausesValidation="false" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" OnClick="btnValLocation_Click" />
-    <asp:Button ID="btnSearchLocation" Text="Search location" runat="server" OnClientClick="OpenWindowSearchDestinationLocation(); return false;" OnClick="btnSearchLocation_Click" />
+    <asp:Button ID="btnSearchLocation" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClientClick="OpenWindowSearchDestinationLocation(); return false;" OnClick="btnSearchLocation_Click" />
     <asp:Label ID="lblInfoSupplierEntityNumber" runat="server" />
     <asp:Label ID="lblInfoDestinationNumber" runat="server" />
     <asp:Label ID="lblInfoSupplierName" runat="server" />
@@ -81,7 +81,7 @@
     <asp:HiddenField ID="hdnCarrierLocationId" runat="server" />
     <asp:HiddenField ID="hdnCarrierLocationNumber" runat="server" />
     <asp:Button ID="btnValCarrier" CausesValidation="false" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" OnClick="btnValCarrier_Click" />
-    <asp:Button ID="btnSearchCarrier" Text="Search carrier" runat="server" OnClientClick="OpenWindowSearchCarrierLocation(); return false;" OnClick="btnSearchCarrier_Click" />
+    <asp:Button ID="btnSearchCarrier" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClientClick="OpenWindowSearchCarrierLocation(); return false;" OnClick="btnSearchCarrier_Click" />
     <asp:Label ID="lblPaymentTerms" runat="server" />
     Payment terms <asp:DropDownList ID="ddlPaymentTerms" runat="server" DataTextField="Name" DataValueField="IdCatalog" />
     <asp:Label ID="lblCarrierName" runat="server" />
@@ -96,9 +96,9 @@
     <asp:Label ID="lblCarrierCountry" runat="server" />
     <asp:Label ID="lblInfoCarrierCountry" runat="server" />
     <asp:Label ID="lblLegendEN" runat="server" />
-    <asp:TextBox ID="txtLegendEN" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, LegendEnglish %>" /> <asp:TextBox ID="txtLegendEN" runat="server" />
     <asp:Label ID="lblLegendES" runat="server" />
-    Legend ES <asp:TextBox ID="txtLegendES" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, LegendSpanish %>" /> <asp:TextBox ID="txtLegendES" runat="server" />
     <asp:HiddenField ID="hdnIdInvoiceTemplate" runat="server" />
     <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
     <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" CausesValidation="false" />
