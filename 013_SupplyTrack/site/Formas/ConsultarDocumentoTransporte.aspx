@@ -24,7 +24,7 @@
     <table><tr id="trConsultar1" runat="server"><td></td></tr></table>
     <asp:Label ID="lblDocumentoTransporte" runat="server" />
     <asp:UpdatePanel ID="udpMenu" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <input type="button" id="btnNuevo2" value="Nuevo 2" runat="server" />
+    <input type="button" id="btnNuevo2" value="<%$ Resources:SupplyTrack, New %>" runat="server" />
     <input type="button" id="btnNuevoPlantilla2" value="Nuevo plantilla 2" runat="server" />
     <input type="button" id="btnSearch2" value="Search 2" runat="server" />
     <asp:Button ID="btnNueva" Text="Nueva" runat="server" OnClick="btnNueva_Click" />
@@ -98,8 +98,8 @@
     <ajax:MaskedEditExtender ID="MaskedEditExtender3" runat="server" TargetControlID="txtFecETAFin" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator3" runat="server" ControlToValidate="txtFecETAFin" ControlExtender="MaskedEditExtender3" />
     <table><tr id="Consulta8" runat="server"><td></td></tr></table>
-    Activo <asp:CheckBox ID="cheActivo" runat="server" Checked="true" />
-    Arriban hoy <asp:CheckBox ID="cheArribanHoy" runat="server" />
+    <asp:CheckBox ID="cheActivo" runat="server" Checked="true" />
+    <asp:CheckBox ID="cheArribanHoy" runat="server" />
     <input type="hidden" id="txtIdOrigen" runat="server" value="-1" />
     <input type="hidden" id="txtIdDestino" runat="server" value="-1" />
     <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" />

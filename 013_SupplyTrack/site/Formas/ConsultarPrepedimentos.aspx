@@ -17,28 +17,28 @@
     <input type="button" id="ButtonNuevo" value="Nuevo" runat="server" />
     <input type="button" id="ButtonConsultar" value="Consultar" runat="server" />
     <asp:UpdatePanel ID="udpTitle" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <input type="button" id="ButtonConsultar2" value="Consultar 2" runat="server" />
+    <input type="button" id="ButtonConsultar2" value="<%$ Resources:SupplyTrack, Search %>" runat="server" />
     Nuevo rectificacion <asp:RadioButtonList ID="rblNuevoRectificacion" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblNuevoRectificacion_OnSelectedIndexChanged"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, New %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, Rectification %>" /></asp:RadioButtonList>
     <asp:UpdatePanel ID="udpNuevo" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="lblConsolidado" runat="server"></div>
     Consolidated <asp:CheckBox ID="chkConsolidated" runat="server" />
-    <asp:Label ID="lblTipoOperacion" runat="server" />
-    Tipo operacion nuevo <asp:DropDownList ID="cmbTipoOperacionNuevo" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbTipoOperacionNuevo_SelectedIndexChanged"><asp:ListItem Value="-1" /><asp:ListItem Value="1" /><asp:ListItem Value="2" /></asp:DropDownList>
+    <asp:Label ID="lblTipoOperacion" runat="server" Text="<%$ Resources:SupplyTrack, OperationType %>" />
+    <asp:DropDownList ID="cmbTipoOperacionNuevo" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbTipoOperacionNuevo_SelectedIndexChanged"><asp:ListItem Value="-1" Text="<%$ Resources:SupplyTrack, Select %>" /><asp:ListItem Value="1" /><asp:ListItem Value="2" /></asp:DropDownList>
     <asp:UpdatePanel ID="udpRectificacion" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Label ID="lblNumeroPedimentoR1" runat="server" />
-    Numero pedimento R1 <asp:TextBox ID="txtNumeroPedimentoR1" runat="server" />
+    <asp:Label ID="lblNumeroPedimentoR1" runat="server" Text="<%$ Resources:SupplyTrack, PedimentNumber %>" />
+    <asp:TextBox ID="txtNumeroPedimentoR1" runat="server" />
     <asp:RequiredFieldValidator ID="reqTxtNumeroPedimentoR1" runat="server" ControlToValidate="txtNumeroPedimentoR1" ValidationGroup="R1" Text="*" />
-    <asp:Label ID="lblPatenteR1" runat="server" />
-    Patente R1 <asp:TextBox ID="txtPatenteR1" runat="server" />
+    <asp:Label ID="lblPatenteR1" runat="server" Text="<%$ Resources:SupplyTrack, Patente %>" />
+    <asp:TextBox ID="txtPatenteR1" runat="server" />
     <asp:RequiredFieldValidator ID="reqTxtPatenteR1" runat="server" ControlToValidate="txtPatenteR1" ValidationGroup="R1" Text="*" />
-    <asp:Label ID="lblAduanaR1" runat="server" />
-    Aduana R1 <asp:TextBox ID="txtAduanaR1" runat="server" />
+    <asp:Label ID="lblAduanaR1" runat="server" Text="<%$ Resources:SupplyTrack, Aduana %>" />
+    <asp:TextBox ID="txtAduanaR1" runat="server" />
     <asp:RequiredFieldValidator ID="reqTxtAduanaR1" runat="server" ControlToValidate="txtAduanaR1" ValidationGroup="R1" Text="*" />
     <asp:Button ID="btnRectificar" Text="Rectificar" runat="server" OnClick="btnRectificar_OnClick" ValidationGroup="R1" />
     <asp:HiddenField ID="hdfIdPrepedimentoToR1" runat="server" />
     <asp:HiddenField ID="hdfTipoOperacionToR1" runat="server" />
     <asp:Label ID="lblErrorR1" runat="server" />
-    <input type="button" id="btnNuevo2" value="Nuevo 2" runat="server" />
+    <input type="button" id="btnNuevo2" value="<%$ Resources:SupplyTrack, New %>" runat="server" />
     <asp:Button ID="btnNueva" Text="Nueva" runat="server" OnClick="btnNueva_Click" CausesValidation="false" />
     <input type="radio" id="radReferencia" name="radBusqueda" runat="server" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Reference %>" />
     <input type="text" id="txtReferencia" runat="server" />
@@ -70,7 +70,7 @@
     <asp:UpdatePanel ID="udpRegimenes" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     Regimenes <asp:DropDownList ID="cmbRegimenes" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbRegimenes_SelectedIndexChanged" />
     Patente <asp:TextBox ID="txtPatente" runat="server" />
-    Activo <asp:CheckBox ID="cheActivo" runat="server" Checked="true" />
+    <asp:CheckBox ID="cheActivo" runat="server" Checked="true" />
     Fecha inicial <asp:TextBox ID="txtFechaInicial" runat="server" />
     <ajax:MaskedEditExtender ID="meeDate" runat="server" TargetControlID="txtFechaInicial" Mask="99/99/9999" MaskType="Date" />
     <dramcale:Calendar ID="calFechaInicial" runat="server" DatePickerMode="true" TextBoxId="txtFechaInicial" />
@@ -90,7 +90,7 @@
     <input type="hidden" id="txtIdUbicacionMerc" runat="server" />
     <asp:Button ID="btnValUbicacionMerc" CausesValidation="false" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" OnClick="btnValUbicacionMerc_Click" />
     <asp:Button ID="DesplegarDatosUbicacionMerc" Text="<%$ Resources:SupplyTrack, ShowMerchandiseLocationData %>" runat="server" />
-    <input type="button" id="btnUbicacionMercancia" value="Ubicacion mercancia" runat="server" />
+    <input type="button" id="btnUbicacionMercancia" value="<%$ Resources:SupplyTrack, MerchandiseLocation %>" runat="server" />
     Multi location <asp:RadioButtonList ID="rdbMultiLocation" runat="server"><asp:ListItem Value="0" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
     Tracking number <asp:TextBox ID="txtTrackingNumber" runat="server" />
     Type pedimento <asp:RadioButtonList ID="rdbTypePedimento" runat="server"><asp:ListItem Value="0" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Consolidated %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Individual_ %>" /></asp:RadioButtonList>

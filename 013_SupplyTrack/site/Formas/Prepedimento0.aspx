@@ -57,7 +57,7 @@
     <asp:CheckBox ID="chkMultiLocation" runat="server" />
     <input type="button" id="btnViewAttachedDocs" value="View attached docs" runat="server" />
     <asp:Label ID="lblConsolidado" runat="server" />
-    <input type="button" id="btnViewViewDocumentaryAuditReport" value="View view documentary audit report" runat="server" />
+    <input type="button" id="btnViewViewDocumentaryAuditReport" value="<%$ Resources:SupplyTrack, ViewDocumentaryAuditReport %>" runat="server" />
     <input type="button" id="btnOpenViewResponseValidator" value="Open view response validator" runat="server" />
     <asp:UpdatePanel ID="updImportadorExportador" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="Table1" runat="server"><tr><td></td></tr></table>
@@ -174,7 +174,7 @@
     <asp:Label ID="lblRecintoFiscalizado" runat="server" />
     Recinto fiscalizado <asp:DropDownList ID="ddlRecintoFiscalizado" runat="server" />
     Destino <asp:TextBox ID="txtDestino" runat="server" />
-    Com destino <asp:DropDownList ID="ddlComDestino" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DestinyMerchandise %>" /> <asp:DropDownList ID="ddlComDestino" runat="server" />
     <input type="button" id="btnDestinoA" value="Destino a" runat="server" />
     <asp:CompareValidator ID="compddlComDestino" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="ddlComDestino" Operator="DataTypeCheck" Type="String" ValidationGroup="Encabezado" />
     <asp:Label ID="lblExchangeRate" runat="server" />
@@ -251,7 +251,7 @@
     <ajax:MaskedEditExtender ID="mskDateOriginal" runat="server" TargetControlID="txtDateOriginal" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="validatorDateOriginal" runat="server" ControlExtender="mskDateOriginal" ControlToValidate="txtDateOriginal" ValidationGroup="Encabezado" />
     <asp:Label ID="lblValorSeguros" runat="server" />
-    Valor seguros value <asp:TextBox ID="txtValorSegurosValue" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InsuranceValue %>" /> <asp:TextBox ID="txtValorSegurosValue" runat="server" />
     <asp:LinkButton ID="lnkEditHeaderValues" Text="Edit header values" runat="server" OnClientClick="dlgEditHeaderValues.Open(); return false;" />
     <asp:Image ID="imgWarningCurrency" runat="server" />
     <asp:Label ID="lblFechaPagoPedimentoOriginal" runat="server" />
@@ -289,8 +289,8 @@
     <asp:RequiredFieldValidator ID="reqTxtNumAcuseValor" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtNumAcuseValor" Enabled="false" ValidationGroup="Encabezado" />
     <table><tr id="trElectronicAcknowledgePedComplete" runat="server"><td></td></tr></table>
     Electronic acknowledge ped complete <asp:TextBox ID="tbxElectronicAcknowledgePedComplete" runat="server" />
-    <div id="lblMarcBult" runat="server"></div>
-    Marc bult <asp:TextBox ID="txtMarcBult" runat="server" />
+    <div id="lblMarcBult" runat="server"><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MarcasBultos %>" /></div>
+    <asp:TextBox ID="txtMarcBult" runat="server" />
     <asp:Label ID="lblPartnerPedimentoNumber" runat="server" />
     <asp:TextBox ID="txtPartnerPedimentoNumber" runat="server" />
     Activo <asp:CheckBox ID="cheActivo" runat="server" />
@@ -512,7 +512,7 @@
     <asp:Label ID="lblErrorDischarge" runat="server" />
     <asp:Button ID="btnEliminar" Text="Eliminar" runat="server" OnClick="btnEliminar_Click" />
     <asp:Button ID="btnLinkInvoices" Text="Link invoices" runat="server" OnClientClick="window.open('../Web/Forms/Pop_LinkInvoiceImportExport.aspx?IdPrepedimento=' + Prepedimento.txtIdPrepedimento.value, null, 'width=790,height=600,location=no,menubar=no,status=yes,toolbar=no,scrollbars=yes,resizable=yes'); return false;" />
-    <asp:Button ID="btnUnLinkInvoices" Text="Un link invoices" runat="server" OnClientClick="window.open('../Web/Forms/Pop_LinkInvoiceImportExport.aspx?Unlink=1&IdPrepedimento=' + Prepedimento.txtIdPrepedimento.value, null, 'width=790,height=600,location=no,menubar=no,status=yes,toolbar=no,scrollbars=yes,resizable=yes'); return false;" />
+    <asp:Button ID="btnUnLinkInvoices" Text="<%$ Resources:SupplyTrack, UnlinkInvoices %>" runat="server" OnClientClick="window.open('../Web/Forms/Pop_LinkInvoiceImportExport.aspx?Unlink=1&IdPrepedimento=' + Prepedimento.txtIdPrepedimento.value, null, 'width=790,height=600,location=no,menubar=no,status=yes,toolbar=no,scrollbars=yes,resizable=yes'); return false;" />
     <asp:Button ID="btnBlockDischarge" Text="Block discharge" runat="server" OnClick="btnBlockDischarge_Click" />
     <asp:Button ID="btnUnblockDischarge" Text="Unblock discharge" runat="server" OnClick="btnUnblockDischarge_Click" />
     <asp:UpdatePanel ID="updAuditoriaBrimelor" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -734,14 +734,14 @@
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgPrevalidatorCode" runat="server" />
     <asp:Label ID="Label4" runat="server" />
-    Prevalidator code <asp:TextBox ID="txtPrevalidatorCode" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PrevalidatorCode %>" /> <asp:TextBox ID="txtPrevalidatorCode" runat="server" />
     <asp:RequiredFieldValidator ID="reqtxtPrevalidatorCode" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtPrevalidatorCode" ValidationGroup="PrevalidatorCode" />
     <asp:Button ID="btnGeneratePrevalidatorCode" Text="Generate prevalidator code" runat="server" ValidationGroup="PrevalidatorCode" OnClick="GenerateSAAIM3_Click" />
-    <asp:Button ID="btnClosedlgPrevalidatorCode" Text="Closedlg prevalidator code" runat="server" />
+    <asp:Button ID="btnClosedlgPrevalidatorCode" Text="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <dramwind:Dialog ID="dlgConfirmModulatePedimento" runat="server">
     <asp:Label ID="ModulatePedimentoMsg" runat="server" />
     <asp:HiddenField ID="hdnIdInvoiceTemplateDlg" runat="server" />
-    Fecha modulacion 2 <asp:TextBox ID="txtFechaModulacion2" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FechaModulacion %>" /> <asp:TextBox ID="txtFechaModulacion2" runat="server" />
     <dramcale:Calendar ID="calFechaModulacion2" runat="server" DatePickerMode="true" TextBoxId="txtFechaModulacion2" />
     <ajax:MaskedEditExtender ID="meeModulacionDate2" runat="server" TargetControlID="txtFechaModulacion2" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevModulacionDate2" runat="server" ControlExtender="meeModulacionDate2" ControlToValidate="txtFechaModulacion2" ValidationGroup="ModularPedimento" />
@@ -821,14 +821,14 @@
     <asp:Button ID="btnEditarUbicacionCancelar" Text="Editar ubicacion cancelar" runat="server" OnClick="btnEditarUbicacionCancelar_OnClick" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="PrevalidatorCodeDesist" runat="server" />
-    <asp:Label ID="lblPVDCD" runat="server" />
-    PVDCD desist <asp:TextBox ID="txtPVDCDDesist" runat="server" />
+    <asp:Label ID="lblPVDCD" runat="server" Text="<%$ Resources:SupplyTrack, PrevalidatorCode %>" />
+    <asp:TextBox ID="txtPVDCDDesist" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator4" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtPVDCDDesist" ValidationGroup="PrevalidatorCodeDesist" />
-    <asp:Button ID="btnGenPVDCD" Text="Gen PVDCD" runat="server" ValidationGroup="PrevalidatorCodeDesist" OnClick="GenerateDesist_Click" />
-    <asp:Button ID="btnClosePV" Text="Close PV" runat="server" />
+    <asp:Button ID="btnGenPVDCD" Text="<%$ Resources:SupplyTrack, Generate %>" runat="server" ValidationGroup="PrevalidatorCodeDesist" OnClick="GenerateDesist_Click" />
+    <asp:Button ID="btnClosePV" Text="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <dramwind:Dialog ID="dlgElectSigDel" runat="server" />
-    <asp:Label ID="lblPrevCod" runat="server" />
-    Prev cod <asp:TextBox ID="txtPrevCod" runat="server" />
+    <asp:Label ID="lblPrevCod" runat="server" Text="<%$ Resources:SupplyTrack, PrevalidatorCode %>" />
+    <asp:TextBox ID="txtPrevCod" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator5" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtPrevCod" ValidationGroup="ElectSigDel" />
     <asp:Button ID="Button11" Text="Generate delete signature" runat="server" ValidationGroup="ElectSigDel" OnClick="GenerateDeleteSignature_Click" />
     <asp:Button ID="Button12" runat="server" />

@@ -12,7 +12,7 @@
     <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_OnClick" CausesValidation="false" />
     <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_OnClick" CausesValidation="false" />
     <asp:Button ID="btnClean" Text="Clean" runat="server" OnClick="btnClean_OnClick" />
-    Opcion <asp:RadioButtonList ID="rblOpcion" runat="server" AutoPostBack="true" RepeatDirection="Horizontal" OnSelectedIndexChanged="rblOpcion_OnSelectedIndexChanged"><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, ValueManifest %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Annex %>" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Option %>" /> <asp:RadioButtonList ID="rblOpcion" runat="server" AutoPostBack="true" RepeatDirection="Horizontal" OnSelectedIndexChanged="rblOpcion_OnSelectedIndexChanged"><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, ValueManifest %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Annex %>" /></asp:RadioButtonList>
     <asp:UpdatePanel ID="udpFiltros" runat="server" UpdateMode="Conditional"><ContentTemplate>
     Fecha inicial <asp:TextBox ID="txtFechaInicial" runat="server" AutoPostBack="true" OnTextChanged="BuscarProveedorPatente" />
     <dramcale:Calendar ID="cldtxtFechaInicial" runat="server" DatePickerMode="true" TextBoxId="txtFechaInicial" />
@@ -146,18 +146,18 @@
     <asp:Button ID="btnVerFactura" Text="Ver factura" runat="server" />
     <asp:Label ID="lblMetodoValoracion" runat="server" />
     Metodo valoracion <asp:CheckBoxList ID="rblMetodoValoracion" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, UnMetodoValoracion %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, MasDeUnMetodoValoracion %>" /></asp:CheckBoxList>
-    Metodo valoracion aplicado 1 <asp:CheckBox ID="cblMetodoValoracionAplicado1" runat="server" />
-    Metodo valoracion aplicado 1 <asp:TextBox ID="txtMetodoValoracionAplicado1" runat="server" />
-    Metodo valoracion aplicado 2 <asp:CheckBox ID="cblMetodoValoracionAplicado2" runat="server" />
-    Metodo valoracion aplicado 2 <asp:TextBox ID="txtMetodoValoracionAplicado2" runat="server" />
-    Metodo valoracion aplicado 3 <asp:CheckBox ID="cblMetodoValoracionAplicado3" runat="server" />
-    Metodo valoracion aplicado 3 <asp:TextBox ID="txtMetodoValoracionAplicado3" runat="server" />
-    Metodo valoracion aplicado 4 <asp:CheckBox ID="cblMetodoValoracionAplicado4" runat="server" />
-    Metodo valoracion aplicado 4 <asp:TextBox ID="txtMetodoValoracionAplicado4" runat="server" />
-    Metodo valoracion aplicado 5 <asp:CheckBox ID="cblMetodoValoracionAplicado5" runat="server" />
-    Metodo valoracion aplicado 5 <asp:TextBox ID="txtMetodoValoracionAplicado5" runat="server" />
-    Metodo valoracion aplicado 6 <asp:CheckBox ID="cblMetodoValoracionAplicado6" runat="server" />
-    Metodo valoracion aplicado 6 <asp:TextBox ID="txtMetodoValoracionAplicado6" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AppliedValuationMethod %>" /> <asp:CheckBox ID="cblMetodoValoracionAplicado1" runat="server" />
+    <asp:TextBox ID="txtMetodoValoracionAplicado1" runat="server" />
+    <asp:CheckBox ID="cblMetodoValoracionAplicado2" runat="server" />
+    <asp:TextBox ID="txtMetodoValoracionAplicado2" runat="server" />
+    <asp:CheckBox ID="cblMetodoValoracionAplicado3" runat="server" />
+    <asp:TextBox ID="txtMetodoValoracionAplicado3" runat="server" />
+    <asp:CheckBox ID="cblMetodoValoracionAplicado4" runat="server" />
+    <asp:TextBox ID="txtMetodoValoracionAplicado4" runat="server" />
+    <asp:CheckBox ID="cblMetodoValoracionAplicado5" runat="server" />
+    <asp:TextBox ID="txtMetodoValoracionAplicado5" runat="server" />
+    <asp:CheckBox ID="cblMetodoValoracionAplicado6" runat="server" />
+    <asp:TextBox ID="txtMetodoValoracionAplicado6" runat="server" />
     <asp:Label ID="lblAnexos" runat="server" />
     <asp:UpdatePanel ID="udpAnexaDocumentacion" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     Anexa documentacion <asp:CheckBox ID="chkAnexaDocumentacion" runat="server" AutoPostBack="true" OnCheckedChanged="chkAnexaDocumentacion_OnCheckedChanged" />
@@ -266,14 +266,14 @@
     Valor determinado provisional <asp:CheckBoxList ID="rblValorDeterminadoProvisional" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:CheckBoxList>
     <asp:Label ID="lblAnexaDocumentacionConstaValorMercancia" runat="server" />
     Anexa documentacion consta valor mercancia <asp:CheckBoxList ID="rblAnexaDocumentacionConstaValorMercancia" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:CheckBoxList>
-    <asp:Label ID="lblTipoMercancia" runat="server" />
-    <asp:Label ID="lblValorProvisional" runat="server" />
-    Tipo mercancia 1 <asp:TextBox ID="txtTipoMercancia1" runat="server" />
-    Valor provisional 1 <asp:TextBox ID="txtValorProvisional1" runat="server" />
-    Tipo mercancia 2 <asp:TextBox ID="txtTipoMercancia2" runat="server" />
-    Valor provisional 2 <asp:TextBox ID="txtValorProvisional2" runat="server" />
-    Tipo mercancia 3 <asp:TextBox ID="txtTipoMercancia3" runat="server" />
-    Valor provisional 3 <asp:TextBox ID="txtValorProvisional3" runat="server" />
+    <asp:Label ID="lblTipoMercancia" runat="server" Text="<%$ Resources:SupplyTrack, MerchandiseType %>" />
+    <asp:Label ID="lblValorProvisional" runat="server" Text="<%$ Resources:SupplyTrack, ProvisionalValue %>" />
+    <asp:TextBox ID="txtTipoMercancia1" runat="server" />
+    <asp:TextBox ID="txtValorProvisional1" runat="server" />
+    <asp:TextBox ID="txtTipoMercancia2" runat="server" />
+    <asp:TextBox ID="txtValorProvisional2" runat="server" />
+    <asp:TextBox ID="txtTipoMercancia3" runat="server" />
+    <asp:TextBox ID="txtValorProvisional3" runat="server" />
     <table id="tblPeriocidadManifestacion" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblPeriocidadManifestacion" runat="server" />
     <div id="divPeriocidadManifestacion" runat="server"></div>
