@@ -639,7 +639,7 @@
     </asp:DataGrid>
     <asp:Label ID="lblNoDataRemesasDetail" runat="server" />
     <asp:Button ID="btnAddInvoice" Text="Add invoice" runat="server" OnClick="btnAddInvoice_Click" />
-    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Invoice %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtAutocomplete2" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtAutocomplete2" runat="server" Visible="false" />
     <asp:UpdatePanel ID="udpBotones" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table><tr><td id="tdAutorizar" runat="server"></td></tr></table>
     <input type="button" id="btnGenerateSAAIM3" value="Generate SAAIM3" runat="server" OnServerClick="GenerateSAAIM3_Click" CausesValidation="false" />
