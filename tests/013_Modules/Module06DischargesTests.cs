@@ -286,5 +286,48 @@ namespace SupplyTrack.Tests.Modules
             Assert.DoesNotContain(">S</label>", c.Html);
             Assert.DoesNotContain(">K</label>", c.Html);
         }
+
+        // Pag_ManualRollback by system (Sistema, Total, from a date) rolls back only the results of the invoice items a
+        // transfer proof settles when "Constancia de transferencia: Con" is chosen, and only the others with "Sin"
+        // (SearchSystemRollbackOutputs read the export form's choice alone and took every result)
+        [Fact]
+        public void ManualRollbackBySystemKeepsToTheTransferProofChosen()
+        {
+            // two sales invoices of 2031 (no other invoice is dated from then), each with an item not discharged; the
+            // first's item is settled by transfer proof CTM-2403-001's line
+            string stamp = DateTime.Now.ToString("HHmmssfff");
+            var rows = new Dictionary<string, long>();
+            foreach (string kind in new[] { "CTM", "SIN" })
+            {
+                string number = kind + "-R" + stamp;
+                Scalar("INSERT INTO Factura (NumeroFactura, IdCompania, IdMoneda, Estatus, IdCliente, FechaFactura, Tipo, FinalDestinationType) VALUES ('"
+                    + number + "', 1, 2, 1, 901, '2031-02-10', 'V', 'F')");
+                long invoice = Convert.ToInt64(Scalar("SELECT IdFactura FROM Factura WHERE NumeroFactura = '" + number + "'"));
+                Scalar("INSERT INTO FacturaDetalle (IdFactura, Item, IdParte, CantidadUMC, IdUMC) VALUES (" + invoice + ", 1, 902, 6, 102)");
+                long item = Convert.ToInt64(Scalar("SELECT IdDetalleFactura FROM FacturaDetalle WHERE IdFactura = " + invoice));
+                if (kind == "CTM")
+                    Scalar("INSERT INTO ST_TransferProofSettling (IdTransferProofDetail, IdInvoiceDetail, SettledQuantity) VALUES (2430, " + item + ", 6)");
+                Scalar("INSERT INTO ResultNotDischarge (IdCompany, IdCustomer, IdInvoiceDetail, IdMaterial, IdUnit, Reason, RequiredQty, ScrapQty, WasteQty, Rollbacked, ModifiedDate, Type)"
+                    + " VALUES (1, 901, " + item + ", 902, 102, 'Sin saldo', 6, 0, 0, 0, NOW(), 'O')");
+                rows[kind] = Convert.ToInt64(Scalar("SELECT MAX(IdRow) FROM ResultNotDischarge WHERE IdInvoiceDetail = " + item));
+            }
+            Func<string, long> rolledBack = kind => Convert.ToInt64(Scalar("SELECT Rollbacked FROM ResultNotDischarge WHERE IdRow = " + rows[kind]));
+
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_ManualRollback.aspx");
+            c.Post(new Dictionary<string, string> { { "rdbOperationType", "S" } });
+            Assert.Contains("rdblTransferProof", c.Html);
+            var typed = new Dictionary<string, string> { { "rbRollbackType", "T" }, { "dpStartDate$txtDate", "01/01/2031" },
+                { "rdblExportForm", "A" }, { "rdblTransferProof", "W" }, { "btnApply", "OK" } };
+            c.Post(typed);
+            Assert.Equal(1L, rolledBack("CTM"));
+            Assert.Equal(0L, rolledBack("SIN"));
+
+            c.Get("/WEB/Forms/Pag_ManualRollback.aspx");
+            c.Post(new Dictionary<string, string> { { "rdbOperationType", "S" } });
+            typed["rdblTransferProof"] = "N";
+            c.Post(typed);
+            Assert.Equal(1L, rolledBack("SIN"));
+        }
     }
 }
