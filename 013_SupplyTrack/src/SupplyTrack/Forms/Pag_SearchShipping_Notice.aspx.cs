@@ -155,9 +155,9 @@ namespace SupplyTrack.WEB.Forms
             finderShippingNotice.IdCompany = getLoginInfo().IdCompany;
             finderShippingNotice.DriverName = txtDriverName.Text;
             finderShippingNotice.TrailerNumber = txtTrailerNumber.Text;
-            finderShippingNotice.DateFrom = txtDateFrom.Text;
-            finderShippingNotice.DateTo = txtDateTo.Text;
-            finderShippingNotice.DateTo = txtDateTo.Text;
+            DateTime dateFrom, dateTo;
+            finderShippingNotice.DateFrom = DateTime.TryParse(txtDateFrom.Text, out dateFrom) ? dateFrom.ToString("yyyy-MM-dd") : txtDateFrom.Text;
+            finderShippingNotice.DateTo = DateTime.TryParse(txtDateTo.Text, out dateTo) ? dateTo.ToString("yyyy-MM-dd") : txtDateTo.Text;
             int val;
             if (int.TryParse(txtSalesOrder.valueID, out val))
             {
