@@ -263,5 +263,32 @@ namespace SupplyTrack.Tests.Modules
             c.Post(new Dictionary<string, string> { { "btnClear", "" } });
             Assert.Matches("value=\"0\" checked=\"checked\"|checked=\"checked\" value=\"0\"", c.Html);
         }
+
+        // the search by shipping date reads the dates typed in the user's culture: in English 11/01/2026-11/30/2026 and in
+        // Spanish 01/11/2026-30/11/2026 list the November notices 0000000001 (2 Nov) and 0000000002 (9 Nov) and no other;
+        // in English 11/05/2026-12/01/2026 (5 Nov - 1 Dec) lists 0000000002 and 0000002701 (1 Dec, the last day whole)
+        [Fact]
+        public void TheShippingNoticeSearchByDateReadsTheDatesInTheUsersCulture()
+        {
+            foreach (var typed in new[] { new[] { "en-US", "11/01/2026", "11/30/2026" }, new[] { "es-MX", "01/11/2026", "30/11/2026" } })
+            {
+                var c = new SiteClient(site, culture: typed[0]);
+                c.Get("/WEB/Forms/Pag_SearchShipping_Notice.aspx");
+                c.Post(new Dictionary<string, string> {
+                    { "txtDateFrom", typed[1] }, { "txtDateTo", typed[2] }, { "radStatus", "All" }, { "btnSearch", "" } });
+                Assert.Contains(">0000000001</a>", c.Html);
+                Assert.Contains(">0000000002</a>", c.Html);
+                Assert.DoesNotContain(">0000002701</a>", c.Html);
+                Assert.DoesNotContain(">0000013901</a>", c.Html);
+            }
+            var e = new SiteClient(site, culture: "en-US");
+            e.Get("/WEB/Forms/Pag_SearchShipping_Notice.aspx");
+            e.Post(new Dictionary<string, string> {
+                { "txtDateFrom", "11/05/2026" }, { "txtDateTo", "12/01/2026" }, { "radStatus", "All" }, { "btnSearch", "" } });
+            Assert.DoesNotContain(">0000000001</a>", e.Html);
+            Assert.Contains(">0000000002</a>", e.Html);
+            Assert.Contains(">0000002701</a>", e.Html);
+            Assert.DoesNotContain(">0000054600</a>", e.Html);
+        }
     }
 }
