@@ -42,7 +42,7 @@
             <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
         </Columns>
     </asp:DataGrid>
-    <input type="button" id="btnAduanas" value="Aduanas" runat="server" onclick="window.open('AgregarAduanas.aspx?IdPais=' + document.getElementById('ctl00_ContentPlaceHolder1_cboPais').value + '&IdPatente=' + document.getElementById('ctl00_ContentPlaceHolder1_txtIdPatente').value, '_blank', 'width=800,height=600,scrollbars=yes,resizable=yes');" />
+    <input type="button" id="btnAduanas" value="Aduanas" runat="server" onclick="window.open('AgregarAduanas.aspx?IdPais=' + document.getElementById('cboPais').value + '&IdPatente=' + document.getElementById('txtIdPatente').value, '_blank', 'width=800,height=600,scrollbars=yes,resizable=yes');" />
     <asp:Button ID="btnDelete" runat="server" OnClick="btnDelete_Click" />
     <asp:Label ID="lblSendToCustomBroker" runat="server" />
     Send to custom broker <asp:CheckBox ID="chkSendToCustomBroker" runat="server" />

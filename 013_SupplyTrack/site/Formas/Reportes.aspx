@@ -1,5 +1,5 @@
 <%-- Reports: the reports of a module, listed from Recursos/xmlReportes.xml and the report controls, with their filters and formats. --%>
-<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.Formas.Reportes" %>
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="SupplyTrack.Formas.Reportes" %>
 <%@ Register TagPrefix="uc" TagName="SupplyTrackSearchEntity" Src="~/WEB/UserControls/SupplyTrackSearchEntity.ascx" %>
 <%@ Register TagPrefix="uc" TagName="SupplyTrackSearchPartModel" Src="~/WEB/UserControls/SupplyTrackSearchPartModel.ascx" %>
 <%@ Register TagPrefix="uc" TagName="SupplyTrackSearchOrder" Src="~/WEB/UserControls/SupplyTrackSearchOrder.ascx" %>
@@ -43,7 +43,16 @@
 <%@ Register TagPrefix="uc" TagName="FormResultReport" Src="~/WEB/Controls/FormResultReport.ascx" %>
 <%@ Register TagPrefix="uc" TagName="PageLayout" Src="~/WEB/Sections/PageLayout.ascx" %>
 <%@ Register TagPrefix="st" Namespace="SupplyTrack.WEB.Controls" Assembly="SupplyTrack" %>
-<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+<!DOCTYPE html>
+<html>
+<head runat="server"><title>SupplyTrack</title>
+    <link href="~/WEB/Resources/Autocomplete/jquery.ui.css" rel="stylesheet" type="text/css" />
+</head>
+<body>
+<script src="<%= ResolveUrl("~/WEB/Resources/Autocomplete/jquery.js") %>" type="text/javascript"></script>
+<script src="<%= ResolveUrl("~/WEB/Resources/Autocomplete/jquery.ui.js") %>" type="text/javascript"></script>
+<script src="<%= ResolveUrl("~/WEB/Resources/Scripts/SupplyTrack.js") %>" type="text/javascript"></script>
+<form id="Form1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <st:ItemEnabledRadioButtonList ID="rblFormatos" runat="server">
         <asp:ListItem Value="0" Text="PDF" Selected="True" />
@@ -507,4 +516,6 @@
 <script type="text/javascript">
 function isNumber(textBox) { textBox.value = textBox.value.replace(/\D/g, ''); }
 </script>
-</asp:Content>
+</form>
+</body>
+</html>

@@ -40,7 +40,7 @@ function milestoneFields(box, key, data, isEdit) {
         + row('<%= GetGlobalResourceObject("SupplyTrack", "Status") %>', '<select id="ddlStatus' + key + '" style="width:95%"></select>', 'Status') + '</tr>'
         + '<tr>' + row('<%= GetGlobalResourceObject("SupplyTrack", "Description") %>', '<input type="text" id="txtDescription' + key + '" style="width:95%" />', 'Description') + '<td width="10%"></td>'
         + row('<%= GetGlobalResourceObject("SupplyTrack", "IsException") %>', '<input type="checkbox" id="cbException' + key + '" />') + '</tr>'
-        + '<tr>' + row('<%= GetGlobalResourceObject("SupplyTrack", "Event") %>', '<span id="spEvent' + key + '"></span>', 'Event') + '<td width="10%"></td>'
+        + '<tr>' + row('<%= GetGlobalResourceObject("SupplyTrack", "Event") %>', '<span id="spEvent' + key + '"></span>') + '<td width="10%"></td>'
         + row('<%= GetGlobalResourceObject("SupplyTrack", "Enabled") %>', '<input type="checkbox" id="cbEnabled' + key + '" />') + '</tr>'
         + '<tr><td colspan="7" align="center">' + buttons + '</td></tr></table>');
     box.find('[id^="txtCode"]').val(data.Code || '').prop('disabled', milestoneCustom);
@@ -54,8 +54,8 @@ function milestoneFields(box, key, data, isEdit) {
         if (data.IdMilestoneStatus) ddl.val(String(data.IdMilestoneStatus));
     });
     milestoneCall('AddUserControlEventsDynamically', { id: 'acEvents' + key, idEvent: data.IdBusinessEvent > 0 ? String(data.IdBusinessEvent) : '' }, function (html) {
-        var span = box.find('[id^="spEvent"]').html(html), ddl = span.find('select');
-        if (data.IdBusinessEvent > 0) ddl.val(String(data.IdBusinessEvent));
+        var span = box.find('[id^="spEvent"]').html(html), ddl = span.find('select').prepend('<option value=""></option>');
+        ddl.val(data.IdBusinessEvent > 0 ? String(data.IdBusinessEvent) : '');
         ddl.prop('disabled', milestoneCustom);
     });
     box.show();
@@ -86,7 +86,7 @@ function ApplyNewMC(button, isEdit) {
     var data = { Code: $.trim(box.find('input[id*="txtCode"]').val()), Status: box.find('select[id*="ddlStatus"]').val() || '',
         Description: $.trim(box.find('input[id*="txtDescription"]').val()), IsException: box.find('input[id*="cbException"]').is(':checked'),
         Enabled: box.find('input[id*="cbEnabled"]').is(':checked'), Event: milestoneCustom ? String(box.data('event')) : box.find('select[id*="ddlEventosGroup"]').val() || '' };
-    $.each({ Code: data.Code, Status: data.Status, Description: data.Description, Event: data.Event }, function (name, value) {
+    $.each({ Code: data.Code, Status: data.Status, Description: data.Description }, function (name, value) {
         box.find('#req' + name).toggle(value == ''); if (value == '') missing = true;
     });
     if (missing) return;
