@@ -206,5 +206,23 @@ namespace SupplyTrack.Tests.Modules
             Assert.Contains("<column name=\"ReleaseNumber\">REL-10821</column>", c.Html);
             Assert.DoesNotContain("REL-53400", c.Html); // a December release, out of the dates typed
         }
+
+        [Fact]
+        // a reference picked in a report's search control is kept and filters the report (ClearControls keeps the control
+        // the report shows, found by its ClientID, as the page stands on its own): active items of PROV002 only
+        public void AReportBySupplierListsOnlyThatSuppliersItems()
+        {
+            var c = new SiteClient(site);
+            c.Get("/Formas/Reportes.aspx");
+            c.Post(new Dictionary<string, string> { { "cmbModulos", "19" } }, "cmbModulos");
+            c.Post(new Dictionary<string, string> { { "cmbReportes", "22" } }, "cmbReportes");
+            c.Post(new Dictionary<string, string> { { "CtrlActiveItemsSearchSupplierEntity$txtReferenceNumber", "PROV002" },
+                { "CtrlActiveItemsSearchSupplierEntity$ValidateButton", "Ok" } });
+            Assert.Contains("value=\"PROV002\"", c.Html);
+            c.Post(new Dictionary<string, string> { { "rblFormatos", "0" }, { "btnGenerar", "Generar" } });
+            Assert.Contains("ActiveItemsBySupplier.rpt", c.Html);
+            Assert.Contains("<column name=\"SupplierNumber\">PROV002</column>", c.Html);
+            Assert.DoesNotContain("<column name=\"SupplierNumber\">PROV001</column>", c.Html);
+        }
     }
 }
