@@ -301,5 +301,29 @@ namespace SupplyTrack.Tests.Modules
             c.Post(new Dictionary<string, string> { { "cmbUbicacionesCompania", "9001" }, { "txtFecOrdenIni", "01/01/2010" }, { "btnBusqueda", "x" } });
             Assert.DoesNotContain("DetalleOrdenCompra.aspx?IdOrden=9001", c.Html);
         }
+
+        // a release shows the number of the release it follows and moves to it, and the release that follows it (no Delete there)
+        [Fact]
+        public void AReleaseShowsTheReleaseItFollowsAndTheOneThatFollowsIt()
+        {
+            // REL-10822 as seeded, following REL-10821 (the delete test may have removed it)
+            Scalar("REPLACE INTO ST_Release (IdRelease, IdCompany, Number, IdOrderDetail, IdSupplierLocation, IdCustomerLocation, IdOriginLocation,"
+                 + " IdDestinationLocation, IdPreviousRelease, Date, Type, Status, CreationMode, Closed, Accumulated, OrderQuantity, CreatedBy)"
+                 + " VALUES (10822, 1, 'REL-10822', 10821, 9002, 9003, 9002, 9003, 10821, '2026-03-11', 'P', 'N', 'M', 0, 0, 400, 'admin')");
+
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_AddRelease.aspx?Tipo=P&IdRelease=10822");
+            Assert.Matches("id=\"[^\"]*lblPreviousReleaseNumber\"[^>]*>REL-10821<", c.Html);
+            Assert.Matches("id=\"[^\"]*btnPreviousRelease\"[^>]*IdRelease=10821&#39;", c.Html);
+            Assert.DoesNotMatch("id=\"[^\"]*btnNextRelease\"", c.Html);
+
+            // REL-10821, which REL-10822 follows: Next release goes to it, and Delete is not offered (nor done when posted)
+            c.Get("/WEB/Forms/Pag_AddRelease.aspx?Tipo=P&IdRelease=10821");
+            Assert.Matches("id=\"[^\"]*btnNextRelease\"[^>]*IdRelease=10822&#39;", c.Html);
+            Assert.DoesNotMatch("id=\"[^\"]*btnDelete\"", c.Html);
+            Assert.DoesNotMatch("id=\"[^\"]*btnPreviousRelease\"", c.Html);
+            c.Post(new Dictionary<string, string> { { "btnDelete", "x" } });
+            Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_Release WHERE IdRelease = 10821")));
+        }
     }
 }
