@@ -346,13 +346,18 @@ BEGIN
 END //
 
 -- ReporteManifestacionValorDetalle: a value manifest's importer, requester, acknowledgment, pedimentos, adjustments,
--- prices, totals and e-documents (eleven result sets)
+-- prices, totals and e-documents (eleven result sets). The importer and requester are the last acknowledgment's; a
+-- manifest not sent yet (the Enviar dialog's preview) has none, so its own importer (GT_ENTIDADES) and e.firma's RFC
 CREATE OR REPLACE PROCEDURE ST_ReportmanifestacionValorDetalle(IN IdNMV INT, IN Culture VARCHAR(10))
 BEGIN
-  SELECT a.rfcImportador, a.nombreORazonSocialImportador FROM ST_MVDatosAcuse a WHERE a.IdNManifestacionValor = IdNMV
-    ORDER BY a.IdMVDatosAcuse DESC LIMIT 1;
-  SELECT a.rfcSolicitante, a.nombreORazonSocialSolicitante FROM ST_MVDatosAcuse a WHERE a.IdNManifestacionValor = IdNMV
-    ORDER BY a.IdMVDatosAcuse DESC LIMIT 1;
+  SELECT x.rfcImportador, x.nombreORazonSocialImportador FROM (
+    SELECT a.rfcImportador, a.nombreORazonSocialImportador, a.IdMVDatosAcuse AS k FROM ST_MVDatosAcuse a WHERE a.IdNManifestacionValor = IdNMV
+    UNION ALL SELECT e.RFC, e.RazonSocial, 0 FROM ST_NManifestacionValor m JOIN GT_ENTIDADES e ON e.IdEntidad = m.IdImportadorExportador
+      WHERE m.IdNManifestacionValor = IdNMV) x ORDER BY x.k DESC LIMIT 1;
+  SELECT x.rfcSolicitante, x.nombreORazonSocialSolicitante FROM (
+    SELECT a.rfcSolicitante, a.nombreORazonSocialSolicitante, a.IdMVDatosAcuse AS k FROM ST_MVDatosAcuse a WHERE a.IdNManifestacionValor = IdNMV
+    UNION ALL SELECT f.RFC, f.Name, 0 FROM ST_NManifestacionValor m JOIN ST_FIELXUser f ON f.IdFIELXUser = m.IdFIELXUser
+      WHERE m.IdNManifestacionValor = IdNMV) x ORDER BY x.k DESC LIMIT 1;
   SELECT c.COVE AS pCOVE, c.COVE, c.Incoterm, c.Vinculacion, c.MetodoValoracion FROM ST_MVCove c WHERE c.IdNManifestacionValor = IdNMV;
   SELECT c.COVE, c.NumeroPedimento, c.Patente, c.ClaveAduana FROM ST_MVCove c WHERE c.IdNManifestacionValor = IdNMV;
   SELECT c.COVE, c.Incrementables AS Importe FROM ST_MVCove c WHERE c.IdNManifestacionValor = IdNMV AND c.Incrementables <> 0;
