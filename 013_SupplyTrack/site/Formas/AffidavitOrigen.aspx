@@ -33,7 +33,7 @@
     <input type="hidden" id="txtEnumAffidavit" runat="server" />
     <table><tr id="trFechas" runat="server"><td></td></tr></table>
     <asp:Label ID="lblFechaInicial" runat="server" />
-    Fecha ini <asp:TextBox ID="txtFechaIni" runat="server" />
+    <asp:TextBox ID="txtFechaIni" runat="server" />
     <dramcale:Calendar ID="cldInitialDate" runat="server" />
     <ajax:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="txtFechaIni" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevInitialDate" runat="server" ControlExtender="meeInitialDate" ControlToValidate="txtFechaIni" />
@@ -52,7 +52,7 @@
     <input type="hidden" id="txtIdEntidad" runat="server" />
     <div id="lblSupplierName" runat="server"></div>
     <textarea id="txtObserv" runat="server"></textarea>
-    <input type="button" id="btnObserv" value="Observ" runat="server" />
+    <input type="button" id="btnObserv" value="<%$ Resources:SupplyTrack, Observations %>" runat="server" />
     <asp:Label ID="lblRazonSocialExportador" runat="server" />
     <asp:Label ID="lblRFCExportador" runat="server" />
     <asp:Label ID="lblDomicilioExportador" runat="server" />
@@ -125,7 +125,7 @@
     <asp:CompareValidator ID="compFechaInicial" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtFechaIni" Operator="DataTypeCheck" Type="Date" />
     <asp:CompareValidator ID="comFechas" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtFechaFin" ControlToCompare="txtFechaIni" Operator="GreaterThanEqual" Type="Date" />
     <asp:CompareValidator ID="compFechaFirma" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtFechaFirma" Operator="DataTypeCheck" Type="Date" />
-    <input type="button" id="btnFechaIni" value="Fecha ini" runat="server" />
+    <input type="button" id="btnFechaIni" value="<%$ Resources:SupplyTrack, StartDate %>" runat="server" />
     <input type="button" id="btnFechaFin" value="Fecha fin" runat="server" />
     <input type="button" id="btnfechafirma" value="<%$ Resources:SupplyTrack, SignatureDate %>" runat="server" />
     <img id="imgFechaInicial" runat="server" alt="" />

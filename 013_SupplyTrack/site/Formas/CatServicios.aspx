@@ -25,7 +25,7 @@
     <asp:CompareValidator ID="compAnexo" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="cmbAnexo" Operator="DataTypeCheck" Type="String" />
     Clasificacion <asp:DropDownList ID="cmbClasificacion" runat="server" />
     Tipo transporte <asp:DropDownList ID="cmbTipoTransporte" runat="server" />
-    Doc conciliar <asp:CheckBoxList ID="chkDocConciliar" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DocumentsToReconcile %>" /> <asp:CheckBoxList ID="chkDocConciliar" runat="server" />
     Activo <asp:CheckBox ID="chkActivo" runat="server" />
     <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
     <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />

@@ -22,7 +22,7 @@
     <asp:Button ID="btnSendNotification" Text="Send notification" runat="server" OnClick="btnSendNotification_Click" CausesValidation="false" />
     <input type="button" id="btnCerrar" value="Cerrar" runat="server" />
     <asp:RadioButtonList ID="rbtnTipoCertifShow" runat="server" Enabled="false"><asp:ListItem Value="Exp" Selected="True" /><asp:ListItem Value="Imp" /></asp:RadioButtonList>
-    Tipo certif <asp:RadioButtonList ID="rbtnTipoCertif" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rbtnTipoCertif_SelectedIndexChanged"><asp:ListItem Value="Exp" Selected="True" /><asp:ListItem Value="Imp" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CertificateType %>" /> <asp:RadioButtonList ID="rbtnTipoCertif" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rbtnTipoCertif_SelectedIndexChanged"><asp:ListItem Value="Exp" Selected="True" /><asp:ListItem Value="Imp" /></asp:RadioButtonList>
     Activo <asp:CheckBox ID="chkActivo" runat="server" Checked="true" />
     <asp:Label ID="lblHistorial" runat="server" />
     <input type="text" id="txtReferencia" runat="server" />
@@ -90,11 +90,11 @@
     <input type="button" id="btnProductores" value="Productores" runat="server" OnServerClick="btnProductores_ServerClick" CausesValidation="false" />
     <asp:CustomValidator ID="custProductores" runat="server" />
     <textarea id="txtObserv" runat="server"></textarea>
-    <input type="button" id="btnObserv" value="Observ" runat="server" />
+    <input type="button" id="btnObserv" value="<%$ Resources:SupplyTrack, Observations %>" runat="server" />
     Same as supplier <asp:CheckBox ID="chkSameAsSupplier" runat="server" />
     Transport type <asp:DropDownList ID="cmbTransportType" runat="server" />
     <table><tr id="trOriginCertificate_01" runat="server"><td>
-    Repres legal <asp:TextBox ID="txtRepresLegal" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, LegalRepresentative %>" /> <asp:TextBox ID="txtRepresLegal" runat="server" />
     <asp:RequiredFieldValidator ID="reqRepresLegal" runat="server" ControlToValidate="txtRepresLegal" />
     Empresa <asp:TextBox ID="txtEmpresa" runat="server" />
     <asp:RequiredFieldValidator ID="reqEmpresa" runat="server" ControlToValidate="txtEmpresa" />
@@ -204,7 +204,7 @@
     <asp:CompareValidator ID="compFechaInicial" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtFechaIni" Operator="DataTypeCheck" Type="Date" />
     <asp:CompareValidator ID="comFechas" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtFechaFin" ControlToCompare="txtFechaIni" Operator="GreaterThanEqual" Type="Date" />
     <asp:CompareValidator ID="compFechaFirma" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtFechaFirma" Operator="DataTypeCheck" Type="Date" />
-    <input type="button" id="btnFechaIni" value="Fecha ini" runat="server" />
+    <input type="button" id="btnFechaIni" value="<%$ Resources:SupplyTrack, StartDate %>" runat="server" />
     <input type="button" id="btnFechaFin" value="Fecha fin" runat="server" />
     <input type="button" id="btnfechafirma" value="<%$ Resources:SupplyTrack, SignatureDate %>" runat="server" />
     <img id="imgFechaInicial" runat="server" alt="" />

@@ -9,8 +9,8 @@
 <form id="Form1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <dramwind:Dialog ID="dlgConfirmarEliminarComentarios" runat="server">
-    <asp:Button ID="btnCancelDelComm" Text="Cancel del comm" runat="server" OnClick="btnCancelDelComm_OnClick" />
-    <asp:Button ID="btnContinueDelComm" Text="Continue del comm" runat="server" OnClick="btnContinueDelComm_OnClick" />
+    <asp:Button ID="btnCancelDelComm" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" OnClick="btnCancelDelComm_OnClick" />
+    <asp:Button ID="btnContinueDelComm" Text="<%$ Resources:SupplyTrack, Continue %>" runat="server" OnClick="btnContinueDelComm_OnClick" />
     </dramwind:Dialog>
     <table id="Table2" runat="server"><tr><td></td></tr></table>
     <input type="button" id="btnClose" value="Close" runat="server" />

@@ -33,7 +33,7 @@
     Orden compra <asp:TextBox ID="txtOrdenCompra" runat="server" />
     <input type="button" id="btnOrdenCompra" value="Orden compra" runat="server" CausesValidation="false" OnServerClick="btnOrdenCompra_ServerClick" />
     <input type="hidden" id="txtIdOrdenCompra" runat="server" />
-    Mod creacion <asp:DropDownList ID="cmbModCreacion" runat="server"><asp:ListItem Value="-1" Text="<%$ Resources:SupplyTrack, All %>" /></asp:DropDownList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CreatedFrom %>" /> <asp:DropDownList ID="cmbModCreacion" runat="server"><asp:ListItem Value="-1" Text="<%$ Resources:SupplyTrack, All %>" /></asp:DropDownList>
     <table><tr id="tdFecOrdenIni" runat="server"><td></td></tr></table>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OrderDate %>" /> <asp:TextBox ID="txtFecOrdenIni" runat="server" />
     <dramcale:Calendar ID="CalendarFecOrdenIni" runat="server" DatePickerMode="true" TextBoxId="txtFecOrdenIni" />
@@ -60,8 +60,8 @@
     <asp:Label ID="lblRequisition" runat="server" />
     Requisition <asp:TextBox ID="txtRequisition" runat="server" />
     <table><tr id="tdUnidadN" runat="server"><td></td></tr></table>
-    Unidad n <asp:TextBox ID="txtUnidadN" runat="server" />
-    <input type="button" id="btnUnidadN" value="Unidad n" runat="server" CausesValidation="false" OnServerClick="btnUnidadN_ServerClick" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BusinessUnit %>" /> <asp:TextBox ID="txtUnidadN" runat="server" />
+    <input type="button" id="btnUnidadN" value="<%$ Resources:SupplyTrack, Search %>" runat="server" CausesValidation="false" OnServerClick="btnUnidadN_ServerClick" />
     <input type="hidden" id="txtIdUnidadN" runat="server" />
     Cost center <asp:DropDownList ID="ddlCostCenter" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlCostCenter_SelectedIndexChanged"><asp:ListItem Value="-1" /></asp:DropDownList>
     <table><tr id="tdFecEntIni" runat="server"><td></td></tr></table>

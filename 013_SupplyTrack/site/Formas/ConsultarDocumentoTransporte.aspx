@@ -15,8 +15,8 @@
     <input type="button" id="ButtonNuevoPlantilla" value="Nuevo plantilla" runat="server" />
     <input type="button" id="ButtonConsultar" runat="server" />
     <table><tr id="trNuevo" runat="server"><td></td></tr></table>
-    <input type="button" id="btnNuevo3" value="Nuevo 3" runat="server" />
-    <input type="button" id="btnConsultar3" value="Consultar 3" runat="server" />
+    <input type="button" id="btnNuevo3" value="<%$ Resources:SupplyTrack, New %>" runat="server" />
+    <input type="button" id="btnConsultar3" value="<%$ Resources:SupplyTrack, Search %>" runat="server" />
     <asp:DropDownList ID="cmbTiposDocumentoN" runat="server" OnSelectedIndexChanged="cmbTiposDocumentoN_SelectedIndexChanged" />
     <asp:CompareValidator ID="cmvDocumentType" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="cmbTiposDocumentoN" Operator="DataTypeCheck" Type="String" />
     <asp:Button ID="btnLinkCargoRelease" Text="Link cargo release" runat="server" OnClick="btnLinkCargoRelease_Click" />
@@ -25,8 +25,8 @@
     <asp:Label ID="lblDocumentoTransporte" runat="server" />
     <asp:UpdatePanel ID="udpMenu" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <input type="button" id="btnNuevo2" value="<%$ Resources:SupplyTrack, New %>" runat="server" />
-    <input type="button" id="btnNuevoPlantilla2" value="Nuevo plantilla 2" runat="server" />
-    <input type="button" id="btnSearch2" value="Search 2" runat="server" />
+    <input type="button" id="btnNuevoPlantilla2" value="<%$ Resources:SupplyTrack, NewFromTemplate %>" runat="server" />
+    <input type="button" id="btnSearch2" value="<%$ Resources:SupplyTrack, Search %>" runat="server" />
     <asp:Button ID="btnNueva" Text="Nueva" runat="server" OnClick="btnNueva_Click" />
     <table><tr id="trConsultar" runat="server"><td></td></tr></table>
     <asp:UpdatePanel ID="udpGrid" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>

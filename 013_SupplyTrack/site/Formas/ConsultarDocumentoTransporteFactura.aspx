@@ -13,12 +13,12 @@
     <input type="button" id="ButtonNuevo" runat="server" />
     <input type="button" id="ButtonNuevoPlantilla" runat="server" />
     <input type="button" id="ButtonConsultar" runat="server" />
-    <input type="button" id="btnConsultar2" value="Consultar 2" runat="server" />
+    <input type="button" id="btnConsultar2" value="<%$ Resources:SupplyTrack, Search %>" runat="server" />
     <asp:DropDownList ID="cmbTiposDocumentoN" runat="server" />
     <asp:Button ID="btnLinkCargoRelease" runat="server" OnClick="btnLinkCargoRelease_Click" />
     <asp:LinkButton ID="lnkCreate" runat="server" OnClick="lnkCreate_Click" />
     <input type="button" id="btnNuevoPlantilla2" runat="server" />
-    <input type="button" id="btnNuevo2" value="Nuevo 2" runat="server" />
+    <input type="button" id="btnNuevo2" value="<%$ Resources:SupplyTrack, New %>" runat="server" />
     <asp:Button ID="btnNueva" Text="Nueva" runat="server" />
     <div id="lblExplicacion" runat="server"></div>
     <input type="radio" id="radGuia" runat="server" name="radBusqueda" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BLGuiaHouse %>" />

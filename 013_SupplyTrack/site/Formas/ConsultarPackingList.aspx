@@ -12,8 +12,8 @@
     <asp:DropDownList ID="cmbTiposDocumentoN" runat="server" OnSelectedIndexChanged="cmbTiposDocumentoN_SelectedIndexChanged" />
     <asp:Button ID="btnLinkCargoRelease" Text="Link cargo release" runat="server" OnClick="btnLinkCargoRelease_Click" />
     <asp:LinkButton ID="lnkCreate" Text="Create" runat="server" OnClick="lnkCreate_Click" />
-    <input type="button" id="btnConsultar2" value="Consultar 2" runat="server" />
-    <input type="button" id="btnNuevoPlantilla2" value="Nuevo plantilla 2" runat="server" />
+    <input type="button" id="btnConsultar2" runat="server" />
+    <input type="button" id="btnNuevoPlantilla2" runat="server" />
     <asp:Button ID="btnNueva" Text="Nueva" runat="server" OnClick="btnNueva_Click" />
     <div id="lblExplicacion" runat="server"></div>
     <input type="radio" id="radGuia" runat="server" name="radBusqueda" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BLGuiaHouse %>" />
@@ -69,7 +69,7 @@
     <asp:CheckBox ID="cheArribanHoy" runat="server" />
     <input type="hidden" id="txtIdOrigen" runat="server" value="-1" />
     <input type="hidden" id="txtIdDestino" runat="server" value="-1" />
-    <input type="button" id="btnNuevo2" value="Nuevo 2" runat="server" />
+    <input type="button" id="btnNuevo2" runat="server" />
     <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblMensaje" runat="server" />

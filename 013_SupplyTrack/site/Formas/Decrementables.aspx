@@ -21,13 +21,13 @@
     <asp:TextBox ID="txtDecrementablesXFletes" runat="server" />
     <asp:RegularExpressionValidator ID="regDecrementablesXFletes" runat="server" ControlToValidate="txtDecrementablesXFletes" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblDecrementablesXSeguros" runat="server" />
-    Decrementables x seguros <asp:TextBox ID="txtDecrementablesXSeguros" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Insurance %>" /> <asp:TextBox ID="txtDecrementablesXSeguros" runat="server" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidator1" runat="server" ControlToValidate="txtDecrementablesXSeguros" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblDecrementablesXCarga" runat="server" />
-    Decrementables x carga <asp:TextBox ID="txtDecrementablesXCarga" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Load %>" /> <asp:TextBox ID="txtDecrementablesXCarga" runat="server" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidator2" runat="server" ControlToValidate="txtDecrementablesXCarga" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblDecrementablesXDescarga" runat="server" />
-    Decrementables x descarga <asp:TextBox ID="txtDecrementablesXDescarga" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Unloading %>" /> <asp:TextBox ID="txtDecrementablesXDescarga" runat="server" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidator3" runat="server" ControlToValidate="txtDecrementablesXDescarga" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblOtrosDecrementables" runat="server" />
     Otros decrementables <asp:TextBox ID="txtOtrosDecrementables" runat="server" />

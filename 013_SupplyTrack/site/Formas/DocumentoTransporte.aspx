@@ -124,7 +124,7 @@
     <div id="lblContactoReceptor" runat="server"></div>
     <asp:UpdatePanel ID="udpReceiverContact" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     Contacto receptor <asp:DropDownList ID="cmbContactoReceptor" runat="server" />
-    <asp:Button ID="btnSiguienteDG" Text="Siguiente DG" runat="server" />
+    <asp:Button ID="btnSiguienteDG" Text="<%$ Resources:SupplyTrack, Continue %>" runat="server" />
     <table><tr id="EncabezadoDI" runat="server"><td></td></tr></table>
     <img id="btnDatosInformativos" runat="server" alt="" />
     <asp:Label ID="lblDtInformativos" runat="server" />
@@ -168,9 +168,9 @@
     <asp:UpdatePanel ID="udpCarrierInformation" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="lblDatosTransportista" runat="server"></div>
     <asp:UpdatePanel ID="upCarrier3" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    Carrier 3 <uc:SupplyTrackSearchCarrier3 ID="searchCarrier3" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Carrier %>" /> <uc:SupplyTrackSearchCarrier3 ID="searchCarrier3" runat="server" />
     <asp:HiddenField ID="hdnBLHouse" runat="server" />
-    <asp:Button ID="btnSiguienteDI" Text="Siguiente DI" runat="server" />
+    <asp:Button ID="btnSiguienteDI" Text="<%$ Resources:SupplyTrack, Continue %>" runat="server" />
     <table><tr id="EncabezadoRT" runat="server"><td></td></tr></table>
     <img id="btnRutaTransito" runat="server" alt="" />
     <asp:UpdatePanel ID="udpFinalReceiver" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -208,7 +208,7 @@
     <asp:Label ID="lblStatusRuta" runat="server" />
     <asp:UpdatePanel ID="udpBtnRouteStatus" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Button ID="btnStatusRuta" runat="server" />
-    <asp:Button ID="btnSiguienteRT" Text="Siguiente RT" runat="server" />
+    <asp:Button ID="btnSiguienteRT" Text="<%$ Resources:SupplyTrack, Continue %>" runat="server" />
     <table><tr id="EncabezadoPL" runat="server"><td></td></tr></table>
     <img id="btnPackingList" runat="server" alt="" />
     <asp:UpdatePanel ID="udpEquipments" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -352,8 +352,8 @@
         </Columns>
     </asp:DataGrid>
     <input type="button" id="btnEmpaques" value="Empaques" runat="server" />
-    <asp:Button ID="btnEliminarPL" Text="Eliminar PL" runat="server" OnClick="btnEliminarPL_Click" />
-    <asp:Button ID="btnSiguientePL" Text="Siguiente PL" runat="server" />
+    <asp:Button ID="btnEliminarPL" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" OnClick="btnEliminarPL_Click" />
+    <asp:Button ID="btnSiguientePL" Text="<%$ Resources:SupplyTrack, Continue %>" runat="server" />
     <table><tr id="EncabezadoDE" runat="server"><td></td></tr></table>
     <img id="btnDatosEmbarque" runat="server" alt="" />
     <table id="Table3" runat="server"><tr><td></td></tr></table>

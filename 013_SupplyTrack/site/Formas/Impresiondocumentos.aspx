@@ -10,7 +10,7 @@
     Clasificacion arancelaria <asp:DropDownList ID="cboClasificacionArancelaria" runat="server" />
     Producer print <asp:RadioButtonList ID="rdbProducerPrint" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, ProducerCompanyName %>" Selected="True" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, NotAvailable %>" /><asp:ListItem Value="3" Text="<%$ Resources:SupplyTrack, Various %>" /></asp:RadioButtonList>
     <asp:Label ID="lbUnKnownImporter" runat="server" />
-    Un known importer <asp:CheckBox ID="chkUnKnownImporter" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UnknownImporter %>" /> <asp:CheckBox ID="chkUnKnownImporter" runat="server" />
     <table><tr id="trSelectAutomotiveDefault" runat="server"><td></td></tr></table>
     Select automotive default <asp:CheckBox ID="chkSelectAutomotiveDefault" runat="server" />
     Signature <asp:CheckBox ID="chkSignature" runat="server" OnCheckedChange="chkSignature_CheckedChange" />
@@ -51,8 +51,8 @@
     <table id="tblPackingList" runat="server"><tr><td></td></tr></table>
     Identifiers <asp:CheckBox ID="chkIdentifiers" runat="server" />
     <table id="tblDeterminacionMetodo" runat="server" visible="false"><tr><td></td></tr></table>
-    Resp 1 si <asp:CheckBox ID="chkResp1Si" runat="server" />
-    Resp 1 no <asp:CheckBox ID="chkResp1No" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Yes %>" /> <asp:CheckBox ID="chkResp1Si" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, No %>" /> <asp:CheckBox ID="chkResp1No" runat="server" />
     Respuesta 2 <asp:RadioButtonList ID="rblRespuesta2" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
     Respuesta 3 <asp:RadioButtonList ID="rblRespuesta3" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
     Respuesta 4 <asp:RadioButtonList ID="rblRespuesta4" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>

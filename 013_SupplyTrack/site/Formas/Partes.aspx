@@ -24,7 +24,7 @@
     <input type="hidden" id="txtConectando" runat="server" />
     <div id="divCatalogos" runat="server"></div>
     <div id="lblNombreCat" runat="server"></div>
-    <asp:Button ID="btnCerrarCat" Text="Cerrar cat" runat="server" OnClick="btnCerrarCat_Click" />
+    <asp:Button ID="btnCerrarCat" Text="<%$ Resources:SupplyTrack, Close %>" runat="server" OnClick="btnCerrarCat_Click" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NameSpanish %>" /> <asp:TextBox ID="txtNomCatEs" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NameEnglish %>" /> <asp:TextBox ID="txtNomCatEn" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DescriptionSpanish %>" /> <asp:TextBox ID="txtDesCatEs" runat="server" />
@@ -89,7 +89,7 @@
     Tipos materiales <asp:DropDownList ID="cmbTiposMateriales" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbTiposMateriales_SelectedIndexChanged" />
     <input type="button" id="btnTiposMaterial" value="Tipos material" runat="server" />
     <table><tr id="tr9" runat="server"><td></td></tr></table>
-    Descripcion mat <asp:TextBox ID="txtDescripcionMat" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MaterialDescription %>" /> <asp:TextBox ID="txtDescripcionMat" runat="server" />
     <table><tr id="tr10" runat="server"><td></td></tr></table>
     Numero serie <asp:TextBox ID="txtNumeroSerie" runat="server" />
     Numeros series <asp:CheckBox ID="chkNumerosSeries" runat="server" />
@@ -157,8 +157,8 @@
     Model <uc:SupplyTrackSearchPartModel ID="searchModel" runat="server" />
     <table id="tblRelaciones" runat="server"><tr><td></td></tr></table>
     <asp:Button ID="btnProveedor" Text="Proveedor" runat="server" OnClick="btnProveedor_Click" />
-    <input type="button" id="btnProveedorClon" value="Proveedor clon" runat="server" />
-    <asp:Button ID="btnUNegocios" Text="U negocios" runat="server" OnClick="btnUNegocios_Click" />
+    <input type="button" id="btnProveedorClon" runat="server" />
+    <asp:Button ID="btnUNegocios" runat="server" OnClick="btnUNegocios_Click" />
     <asp:Button ID="btnCostoEstandar" Text="Costo estandar" runat="server" OnClick="btnCostoEstandar_Click" />
     <asp:Button ID="btnCostoHistorico" Text="Costo historico" runat="server" OnClick="btnCostoHistorico_Click" />
     <asp:Button ID="btnInspeccion" Text="Inspeccion" runat="server" OnClick="btnInspeccion_Click" />

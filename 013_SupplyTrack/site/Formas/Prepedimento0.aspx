@@ -194,7 +194,7 @@
     <input type="button" id="btnAduanaES" value="Aduana ES" runat="server" />
     <asp:Label ID="lblIncrementables" runat="server" />
     <asp:Label ID="lblValoresSAAI" runat="server" />
-    <input type="button" id="btnFacturasXPrepedimento" value="Facturas x prepedimento" runat="server" />
+    <input type="button" id="btnFacturasXPrepedimento" value="<%$ Resources:SupplyTrack, Invoices %>" runat="server" />
     <asp:Label ID="lblEntradaSalida" runat="server" />
     Transporte entrada <asp:TextBox ID="txtTransporteEntrada" runat="server" />
     Claves transporte entrada <asp:DropDownList ID="cmbClavesTransporteEntrada" runat="server" />
@@ -457,11 +457,11 @@
     </asp:DataGrid>
     <input type="button" id="btnVerPartidas" value="Ver partidas" runat="server" onclick="window.open('../WEB/Forms/Pop_PartidasXPedimento.aspx?IdPrepedimento=' + Prepedimento.txtIdPrepedimento.value, null, 'width=790,height=600,location=no,menubar=no,status=yes,toolbar=no,scrollbars=yes,resizable=yes');" />
     <input type="button" id="btnDetallesContribuciones" value="Detalles contribuciones" runat="server" onclick="window.open('ContribucionesPorPartida.aspx?IdPrepedimento=' + Prepedimento.txtIdPrepedimento.value, null, 'width=790,height=600,location=no,menubar=no,status=yes,toolbar=no,scrollbars=yes,resizable=yes');" />
-    <input type="button" id="btnAddIdentificadoresXFraccion" value="Add identificadores x fraccion" runat="server" onclick="window.open('../WEB/Forms/Pop_AddIdentificadoresXFraccion.aspx?IdPrepedimento=' + Prepedimento.txtIdPrepedimento.value, null, 'width=790,height=600,location=no,menubar=no,status=yes,toolbar=no,scrollbars=yes,resizable=yes');" />
+    <input type="button" id="btnAddIdentificadoresXFraccion" value="<%$ Resources:SupplyTrack, AddIdentifiersByTariffItem %>" runat="server" onclick="window.open('../WEB/Forms/Pop_AddIdentificadoresXFraccion.aspx?IdPrepedimento=' + Prepedimento.txtIdPrepedimento.value, null, 'width=790,height=600,location=no,menubar=no,status=yes,toolbar=no,scrollbars=yes,resizable=yes');" />
     <input type="button" id="btnItemIdentifier" value="Item identifier" runat="server" />
     <input type="button" id="Button9" runat="server" />
     <input type="button" id="btnItemPermissions" value="Item permissions" runat="server" onclick="window.open('../WEB/Forms/Pop_PermisosXPartida.aspx?IdPrepedimento=' + Prepedimento.txtIdPrepedimento.value, null, 'width=790,height=600,location=no,menubar=no,status=yes,toolbar=no,scrollbars=yes,resizable=yes');" />
-    <input type="button" id="btnComentariosXPartida" value="Comentarios x partida" runat="server" />
+    <input type="button" id="btnComentariosXPartida" value="<%$ Resources:SupplyTrack, CommentsByItem %>" runat="server" />
     <asp:Label ID="lblErrorPartida" runat="server" />
     <asp:Button ID="btnVerDetalles" Text="Ver detalles" runat="server" OnClick="btnVerDetalles_Click" />
     <asp:Button ID="btnGroupItems" Text="Group items" runat="server" OnClick="btnAgruparPartida_Click" />
@@ -650,7 +650,7 @@
     <asp:Button ID="btnGenerateDeleteSignature" Text="Generate delete signature" runat="server" OnClick="GenerateDeleteSignature_Click" />
     <input type="button" id="btnDeleteSignature" value="Delete signature" runat="server" />
     <input type="button" id="btnRectificate" value="Rectificate" runat="server" />
-    <input type="button" id="btnAuthorizeOpenFlyout" value="Authorize open flyout" runat="server" />
+    <input type="button" id="btnAuthorizeOpenFlyout" value="<%$ Resources:SupplyTrack, Authorize %>" runat="server" />
     <input type="button" id="btnRechazar" runat="server" />
     <input type="button" id="btnHojaCalculo" value="Hoja calculo" runat="server" />
     <input type="button" id="btnManifestacionValor" value="Manifestacion valor" runat="server" />
@@ -688,7 +688,7 @@
     <dramcale:Calendar ID="calModulacionDate" runat="server" DatePickerMode="true" TextBoxId="txtFechaModulacion" />
     <ajax:MaskedEditExtender ID="meeModulacionDate" runat="server" TargetControlID="txtFechaModulacion" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevModulacionDate" runat="server" ControlExtender="meeModulacionDate" ControlToValidate="txtFechaModulacion" ValidationGroup="PagoPedimento" />
-    <asp:Button ID="btnContinuarFP" Text="Continuar FP" runat="server" OnClick="btnContinuarFP_Click" ValidationGroup="PagoPedimento" />
+    <asp:Button ID="btnContinuarFP" Text="<%$ Resources:SupplyTrack, Continue %>" runat="server" OnClick="btnContinuarFP_Click" ValidationGroup="PagoPedimento" />
     <dramwind:Dialog ID="dlgIncompleteDocumentation" runat="server" />
     <asp:UpdatePanel ID="upnlIncompleteDocumentation" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Button ID="btnAcceptToClose" Text="Accept to close" runat="server" />
@@ -841,7 +841,7 @@
     <asp:Label ID="lblEditarAgenteCURP" runat="server" />
     Editar agente CURP <asp:TextBox ID="txtEditarAgenteCURP" runat="server" />
     <asp:Button ID="btnEditarAgenteAceptar" Text="Editar agente aceptar" runat="server" OnClick="btnEditarAgenteAceptar_OnClick" />
-    <asp:Button ID="btnEditarAgenteCancelarr" Text="Editar agente cancelarr" runat="server" OnClick="btnEditarAgenteCancelar_OnClick" />
+    <asp:Button ID="btnEditarAgenteCancelarr" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" OnClick="btnEditarAgenteCancelar_OnClick" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgBrandsNumbersBulks" runat="server">
     <asp:Label ID="lblNumeroRemesa_dlgBNB" runat="server" />
@@ -875,7 +875,7 @@
     <asp:GridView ID="grdTrackingNumber" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdTrackingNumberXPedimento" OnRowDeleting="grdTrackingNumber_RowDeleting" OnRowEditing="grdTrackingNumber_RowEditing" OnRowCancelingEdit="grdTrackingNumber_RowCancelingEdit" OnRowUpdating="grdTrackingNumber_RowUpdating">
       <Columns>
         <asp:TemplateField><ItemTemplate><asp:Label ID="grdlblTrackingType" runat="server" Text='<%# Eval("TrackingType") %>' /></ItemTemplate>
-          <EditItemTemplate><asp:DropDownList ID="ddlTrackingTypeDlgE" runat="server" /></EditItemTemplate><FooterTemplate>Tracking type dlg <asp:DropDownList ID="ddlTrackingTypeDlg" runat="server" /></FooterTemplate></asp:TemplateField>
+          <EditItemTemplate><asp:DropDownList ID="ddlTrackingTypeDlgE" runat="server" /></EditItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TrackingType %>" /> <asp:DropDownList ID="ddlTrackingTypeDlg" runat="server" /></FooterTemplate></asp:TemplateField>
         <asp:TemplateField><ItemTemplate><asp:Label ID="grdlblTrackingNumber" runat="server" Text='<%# Eval("TrackingNumber") %>' /></ItemTemplate>
           <EditItemTemplate><asp:TextBox ID="grdtxtTrackingNumberE" runat="server" /></EditItemTemplate><FooterTemplate>Tracking number <asp:TextBox ID="grdtxtTrackingNumber" runat="server" /></FooterTemplate></asp:TemplateField>
         <asp:TemplateField><ItemTemplate><asp:Button ID="btnEditTrackingNumber" Text="Edit tracking number" runat="server" CommandName="Edit" /><asp:Button ID="btnDeleteTrackingNumber" Text="Delete tracking number" runat="server" CommandName="Delete" /></ItemTemplate>

@@ -53,11 +53,11 @@
         <asp:ListItem Value="4" Text="Pantalla" />
         <asp:ListItem Value="5" Text="Csv" />
     </st:ItemEnabledRadioButtonList>
-    Impor export CO <asp:RadioButtonList ID="rblImporExportCO" runat="server" />
-    Type aff <asp:RadioButtonList ID="rblTypeAff" runat="server"><asp:ListItem Value="0" Selected="True" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, No %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, All %>" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ImportExport %>" /> <asp:RadioButtonList ID="rblImporExportCO" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WithAffidavit %>" /> <asp:RadioButtonList ID="rblTypeAff" runat="server"><asp:ListItem Value="0" Selected="True" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, No %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, All %>" /></asp:RadioButtonList>
     Type CO <asp:RadioButtonList ID="rblTypeCO" runat="server"><asp:ListItem Value="0" Selected="True" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, No %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, All %>" /></asp:RadioButtonList>
     Invoice authorized <asp:RadioButtonList ID="rblInvoiceAuthorized" runat="server"><asp:ListItem Value="0" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Authorized %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, NotAuthorized %>" /></asp:RadioButtonList>
-    Imp exp <asp:RadioButtonList ID="radioImpExp" runat="server"><asp:ListItem Value="1" Selected="True" Text="<%$ Resources:SupplyTrack, Import %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Export %>" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ImportExport %>" /> <asp:RadioButtonList ID="radioImpExp" runat="server"><asp:ListItem Value="1" Selected="True" Text="<%$ Resources:SupplyTrack, Import %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Export %>" /></asp:RadioButtonList>
     Without detail <asp:RadioButtonList ID="rblWithoutDetail" runat="server"><asp:ListItem Value="" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
     Unit measure error <asp:RadioButtonList ID="rblUnitMeasureError" runat="server"><asp:ListItem Value="" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
     OBRILIO transfer <asp:RadioButtonList ID="rblOBRILIOTransfer" runat="server"><asp:ListItem Value="" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
@@ -69,7 +69,7 @@
     Reportes <asp:DropDownList ID="cmbReportes" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbReportes_SelectedIndexChanged" />
     Cause exception <asp:DropDownList ID="ddlCauseException" runat="server" />
     Causative exception <asp:DropDownList ID="ddlCausativeException" runat="server" />
-    Authorizedby <asp:DropDownList ID="ddlAuthorizedby" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AuthorizedBy %>" /> <asp:DropDownList ID="ddlAuthorizedby" runat="server" />
     Unit time <asp:DropDownList ID="cmbUnitTime" runat="server" />
     Status BL under over <asp:DropDownList ID="cmbStatusBLUnderOver" runat="server" />
     Modulos <asp:DropDownList ID="cmbModulos" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbModulos_SelectedIndexChanged" />
@@ -124,18 +124,18 @@
     To YMS reception <asp:TextBox ID="txtToYMSReception" runat="server" />
     To with out service invoice <asp:TextBox ID="txtToWithOutServiceInvoice" runat="server" />
     To WMS reception <asp:TextBox ID="txtToWMSReception" runat="server" />
-    To term act item supply <asp:TextBox ID="txtToTermActItemSupply" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, To %>" /> <asp:TextBox ID="txtToTermActItemSupply" runat="server" />
     To status invoice <asp:TextBox ID="txtToStatusInvoice" runat="server" />
-    To rel event <asp:TextBox ID="txtToRelEvent" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, To %>" /> <asp:TextBox ID="txtToRelEvent" runat="server" />
     To pickup date event <asp:TextBox ID="txtToPickupDateEvent" runat="server" />
     To out reception <asp:TextBox ID="txtToOutReception" runat="server" />
     To order delivery date <asp:TextBox ID="txtToOrderDeliveryDate" runat="server" />
     To order creation <asp:TextBox ID="txtToOrderCreation" runat="server" />
     To max date <asp:TextBox ID="txtToMaxDate" runat="server" />
     To diferencia <asp:TextBox ID="txtToDiferencia" runat="server" />
-    To delivery act item supply <asp:TextBox ID="txtToDeliveryActItemSupply" runat="server" />
-    To date act item supply <asp:TextBox ID="txtToDateActItemSupply" runat="server" />
-    Term act item supply <asp:TextBox ID="txtTermActItemSupply" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, To %>" /> <asp:TextBox ID="txtToDeliveryActItemSupply" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, To %>" /> <asp:TextBox ID="txtToDateActItemSupply" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TermDate %>" /> <asp:TextBox ID="txtTermActItemSupply" runat="server" />
     Start upcoming deliveries <asp:TextBox ID="txtStartUpcomingDeliveries" runat="server" />
     Start date release without invoice <asp:TextBox ID="txtStartDateReleaseWithoutInvoice" runat="server" />
     Start date late early <asp:TextBox ID="txtStartDateLateEarly" runat="server" />
@@ -165,19 +165,19 @@
     Invoice date diferencia <asp:TextBox ID="txtInvoiceDateDiferencia" runat="server" />
     Invoice date BL under over <asp:TextBox ID="txtInvoiceDateBLUnderOver" runat="server" />
     Invoice date BL incomming <asp:TextBox ID="txtInvoiceDateBLIncomming" runat="server" />
-    Ini creacion orden <asp:TextBox ID="txtIniCreacionOrden" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CreationDate %>" /> <asp:TextBox ID="txtIniCreacionOrden" runat="server" />
     From YMS reception <asp:TextBox ID="txtFromYMSReception" runat="server" />
     From with out service invoice <asp:TextBox ID="txtFromWithOutServiceInvoice" runat="server" />
     From WMS reception <asp:TextBox ID="txtFromWMSReception" runat="server" />
     From status invoice <asp:TextBox ID="txtFromStatusInvoice" runat="server" />
-    From rel event <asp:TextBox ID="txtFromRelEvent" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ReleaseDate %>" /> <asp:TextBox ID="txtFromRelEvent" runat="server" />
     From pickup date event <asp:TextBox ID="txtFromPickupDateEvent" runat="server" />
     From out reception <asp:TextBox ID="txtFromOutReception" runat="server" />
     From order delivery date <asp:TextBox ID="txtFromOrderDeliveryDate" runat="server" />
     From order creation <asp:TextBox ID="txtFromOrderCreation" runat="server" />
     From max date <asp:TextBox ID="txtFromMaxDate" runat="server" />
     From diferencia <asp:TextBox ID="txtFromDiferencia" runat="server" />
-    Fin creacion orden <asp:TextBox ID="txtFinCreacionOrden" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, To %>" /> <asp:TextBox ID="txtFinCreacionOrden" runat="server" />
     End upcoming deliveries <asp:TextBox ID="txtEndUpcomingDeliveries" runat="server" />
     End date release without invoice <asp:TextBox ID="txtEndDateReleaseWithoutInvoice" runat="server" />
     End date late early <asp:TextBox ID="txtEndDateLateEarly" runat="server" />
@@ -188,9 +188,9 @@
     End date affidavit <asp:TextBox ID="txtEndDateAffidavit" runat="server" />
     End date accepted <asp:TextBox ID="txtEndDateAccepted" runat="server" />
     End annual purchases <asp:TextBox ID="txtEndAnnualPurchases" runat="server" />
-    Delivery act item supply <asp:TextBox ID="txtDeliveryActItemSupply" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DeliveryDate %>" /> <asp:TextBox ID="txtDeliveryActItemSupply" runat="server" />
     Days <asp:TextBox ID="txtDays" runat="server" />
-    Date act item supply <asp:TextBox ID="txtDateActItemSupply" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OrderDate %>" /> <asp:TextBox ID="txtDateActItemSupply" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, StartDate %>" /> <asp:TextBox ID="TextBoxStartDateLeadTime" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PurchaseOrder %>" /> <asp:TextBox ID="TextBoxPurchasOrderNo" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, StartDate %>" /> <asp:TextBox ID="TextBoxInitDatePO" runat="server" />
@@ -272,7 +272,7 @@
     Order premium <uc:SupplyTrackSearchOrder ID="CtrlSearchOrderPremium" runat="server" />
     Order outgoing <uc:SupplyTrackSearchOrder ID="CtrlSearchOrderOutgoing" runat="server" />
     Order late early <uc:SupplyTrackSearchOrder ID="CtrlSearchOrderLateEarly" runat="server" />
-    Order d iferencia <uc:SupplyTrackSearchOrder ID="CtrlSearchOrderDIferencia" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Order %>" /> <uc:SupplyTrackSearchOrder ID="CtrlSearchOrderDIferencia" runat="server" />
     Order clasification <uc:SupplyTrackSearchOrder ID="CtrlSearchOrderClasification" runat="server" />
     Cost order <uc:SupplyTrackSearchOrder ID="CtrlSearchCostOrder" runat="server" />
     Active items search cost order <uc:SupplyTrackSearchOrder ID="CtrlActiveItemsSearchCostOrder" runat="server" />

@@ -124,7 +124,7 @@
                 <asp:CustomValidator ID="custValAgregaUsuarioGrupo" runat="server" />
                 <asp:Button ID="btnEliminaUsuariogrupo" runat="server" Text="&#8592;" OnClick="btnEliminaUsuariogrupo_Click" CausesValidation="false" />
                 <asp:CustomValidator ID="cutValEliminaUsuarioGrupo" runat="server" /></td>
-            <td><asp:UpdatePanel ID="updGroups" runat="server"><ContentTemplate>Rel usuario grupo <asp:ListBox ID="lstRelUsuarioGrupo" runat="server" /></ContentTemplate></asp:UpdatePanel></td></tr>
+            <td><asp:UpdatePanel ID="updGroups" runat="server"><ContentTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, GroupUsers %>" /> <asp:ListBox ID="lstRelUsuarioGrupo" runat="server" /></ContentTemplate></asp:UpdatePanel></td></tr>
         <tr id="trAtributos3" runat="server"><td>Objetos <asp:DropDownList ID="dropObjetos" runat="server" AutoPostBack="true" OnSelectedIndexChanged="dropObjetos_SelectedIndexChanged" /></td>
             <td><asp:Label ID="lblAtributosTiene" runat="server" /></td></tr>
         <tr id="trAtributos4" runat="server">
@@ -133,7 +133,7 @@
                 <asp:CustomValidator ID="custValAgregaObjeto" runat="server" />
                 <asp:Button ID="btnEliminaObjeto" runat="server" Text="&#8592;" OnClick="btnEliminaObjeto_Click" CausesValidation="false" />
                 <asp:CustomValidator ID="custValEliminaObjeto" runat="server" /></td>
-            <td><asp:UpdatePanel ID="updRelatedObjects" runat="server"><ContentTemplate>Rel objetos <asp:ListBox ID="lstRelObjetos" runat="server" AutoPostBack="true" OnSelectedIndexChanged="lstRelObjetos_SelectedIndexChanged" /></ContentTemplate></asp:UpdatePanel></td></tr>
+            <td><asp:UpdatePanel ID="updRelatedObjects" runat="server"><ContentTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, RelatedObjects %>" /> <asp:ListBox ID="lstRelObjetos" runat="server" AutoPostBack="true" OnSelectedIndexChanged="lstRelObjetos_SelectedIndexChanged" /></ContentTemplate></asp:UpdatePanel></td></tr>
         <tr id="trAtributos5" runat="server"><td>
             <asp:UpdatePanel ID="updPermissions" runat="server"><ContentTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Permissions %>" /> <asp:CheckBoxList ID="chelPermisos" runat="server" AutoPostBack="true" OnSelectedIndexChanged="chelPermisos_SelectedIndexChanged" /></ContentTemplate></asp:UpdatePanel></td></tr>
         <tr id="trAtributos11" runat="server">

@@ -7,11 +7,11 @@
     <td valign="top">
     <asp:UpdatePanel ID="updData" runat="server"><ContentTemplate>
     <table>
-        <tr><td>Pwd actual <asp:TextBox ID="txtPwdActual" runat="server" TextMode="Password" /></td></tr>
-        <tr><td>Pwd nuevo <asp:TextBox ID="txtPwdNuevo" runat="server" TextMode="Password" />
+        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CurrentPassword %>" /> <asp:TextBox ID="txtPwdActual" runat="server" TextMode="Password" /></td></tr>
+        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NewPassword %>" /> <asp:TextBox ID="txtPwdNuevo" runat="server" TextMode="Password" />
             <asp:RequiredFieldValidator ID="reqCampo" runat="server" ControlToValidate="txtPwdNuevo" Text="*" />
             <asp:CompareValidator ID="compPwdNuevo" runat="server" ControlToValidate="txtPwdNuevo" ControlToCompare="txtPwdActual" Operator="NotEqual" Text="*" /></td></tr>
-        <tr><td>R pwd nuevo <asp:TextBox ID="txtRPwdNuevo" runat="server" TextMode="Password" />
+        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ConfirmNewPassword %>" /> <asp:TextBox ID="txtRPwdNuevo" runat="server" TextMode="Password" />
             <asp:RequiredFieldValidator ID="reqCampo2" runat="server" ControlToValidate="txtRPwdNuevo" Text="*" />
             <asp:CompareValidator ID="cmpValidator" runat="server" ControlToValidate="txtRPwdNuevo" ControlToCompare="txtPwdNuevo" Operator="Equal" Text="*" /></td></tr>
     </table>

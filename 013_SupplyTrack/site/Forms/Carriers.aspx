@@ -14,7 +14,7 @@
     <input type="hidden" id="txtIdCarrier" runat="server" />
     Tipos transportes <asp:ListBox ID="lstTiposTransportes" runat="server" />
     <asp:Button ID="btnAgregar" Text="Agregar" runat="server" OnClick="btnAgregar_Click" />
-    <asp:Button ID="btnAgregarT" Text="Agregar t" runat="server" OnClick="btnAgregarT_Click" />
+    <asp:Button ID="btnAgregarT" Text="<%$ Resources:SupplyTrack, AddAll %>" runat="server" OnClick="btnAgregarT_Click" />
     <asp:Button ID="btnQuitar" Text="Quitar" runat="server" OnClick="btnQuitar_Click" />
     Tipos transporte carrier <asp:ListBox ID="lstTiposTransporteCarrier" runat="server" />
     IATA <asp:TextBox ID="txtIATA" runat="server" />

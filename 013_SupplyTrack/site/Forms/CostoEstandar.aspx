@@ -14,13 +14,13 @@
     Monedas <asp:DropDownList ID="cmbMonedas" runat="server" />
     <input type="hidden" id="txtIdCatalogo" runat="server" />
     <asp:CompareValidator ID="cvCurrency" runat="server" ControlToValidate="cmbMonedas" ValueToCompare="-1" Operator="NotEqual" Text="*" />
-    Vigencia ini <asp:TextBox ID="txtVigenciaIni" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ValidFrom %>" /> <asp:TextBox ID="txtVigenciaIni" runat="server" />
     <ajax:MaskedEditExtender ID="meeDate" runat="server" TargetControlID="txtVigenciaIni" Mask="99/99/9999" MaskType="Date" />
     <dramcale:Calendar ID="calVigenciaIni" runat="server" DatePickerMode="true" TextBoxId="txtVigenciaIni" />
     <asp:RequiredFieldValidator ID="rfvInitialDate" runat="server" ControlToValidate="txtVigenciaIni" Text="*" />
     <asp:CompareValidator ID="compVigenciaIni" runat="server" ControlToValidate="txtVigenciaIni" Operator="DataTypeCheck" Type="String" Text="*" />
     <ajax:MaskedEditValidator ID="mevDate" runat="server" ControlExtender="meeDate" ControlToValidate="txtVigenciaIni" />
-    Vigencia fin <asp:TextBox ID="txtVigenciaFin" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ValidTo %>" /> <asp:TextBox ID="txtVigenciaFin" runat="server" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtVigenciaFin" Mask="99/99/9999" MaskType="Date" />
     <dramcale:Calendar ID="calVigenciaFin" runat="server" DatePickerMode="true" TextBoxId="txtVigenciaFin" />
     <asp:CompareValidator ID="compVigenciaFinal" runat="server" ControlToValidate="txtVigenciaFin" Operator="DataTypeCheck" Type="String" Text="*" />
@@ -32,7 +32,7 @@
     <asp:CustomValidator ID="custError" runat="server" />
     <div id="divCatalogos" runat="server">
     <div id="lblNombreCat" runat="server"></div>
-    <asp:Button ID="btnCerrarCat" Text="Cerrar cat" runat="server" CausesValidation="false" OnClick="btnCerrarCat_Click" />
+    <asp:Button ID="btnCerrarCat" Text="<%$ Resources:SupplyTrack, Close %>" runat="server" CausesValidation="false" OnClick="btnCerrarCat_Click" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NameSpanish %>" /> <asp:TextBox ID="txtNomCatEs" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NameEnglish %>" /> <asp:TextBox ID="txtNomCatEn" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DescriptionSpanish %>" /> <asp:TextBox ID="txtDesCatEs" runat="server" />

@@ -16,13 +16,13 @@
     Costo estandar <asp:TextBox ID="txtCostoEstandar" runat="server" />
     <asp:RequiredFieldValidator ID="recCostoEstandar" runat="server" ControlToValidate="txtCostoEstandar" Text="*" />
     <asp:CompareValidator ID="compCostoEstandar" runat="server" ControlToValidate="txtCostoEstandar" Operator="DataTypeCheck" Type="String" Text="*" />
-    Vigencia ini <asp:TextBox ID="txtVigenciaIni" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ValidFrom %>" /> <asp:TextBox ID="txtVigenciaIni" runat="server" />
     <ajax:MaskedEditExtender ID="meeDate" runat="server" TargetControlID="txtVigenciaIni" Mask="99/99/9999" MaskType="Date" />
     <dramcale:Calendar ID="calVigenciaIni" runat="server" DatePickerMode="true" TextBoxId="txtVigenciaIni" />
     <asp:RequiredFieldValidator ID="reqVigenciaIni" runat="server" ControlToValidate="txtVigenciaIni" Text="*" />
     <asp:CompareValidator ID="compVigenciaInicial" runat="server" ControlToValidate="txtVigenciaIni" Operator="DataTypeCheck" Type="String" Text="*" />
     <ajax:MaskedEditValidator ID="mevDate" runat="server" ControlExtender="meeDate" ControlToValidate="txtVigenciaIni" />
-    Vigencia fin <asp:TextBox ID="txtVigenciaFin" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ValidTo %>" /> <asp:TextBox ID="txtVigenciaFin" runat="server" />
     <ajax:MaskedEditExtender ID="meeFin" runat="server" TargetControlID="txtVigenciaFin" Mask="99/99/9999" MaskType="Date" />
     <dramcale:Calendar ID="calVigenciaFin" runat="server" DatePickerMode="true" TextBoxId="txtVigenciaFin" />
     <asp:CompareValidator ID="compVigenciaFinal" runat="server" ControlToValidate="txtVigenciaFin" Operator="DataTypeCheck" Type="String" Text="*" />

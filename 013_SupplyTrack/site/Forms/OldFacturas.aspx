@@ -129,7 +129,7 @@
     <table><tr><td id="tdCargosAd" runat="server"></td></tr></table>
     <table><tr><td id="tdCargosAdText" runat="server"></td></tr></table>
     Flete otros <asp:TextBox ID="txtFleteOtros" runat="server" />
-    <asp:Button ID="btnCalcularCargosAd" Text="Calcular cargos ad" runat="server" OnClick="btnCalcularCargosAd_Click" CausesValidation="false" />
+    <asp:Button ID="btnCalcularCargosAd" Text="<%$ Resources:SupplyTrack, CalculateAdditionalCharges %>" runat="server" OnClick="btnCalcularCargosAd_Click" CausesValidation="false" />
     <table><tr id="trParte" runat="server"><td></td></tr></table>
     <img id="imgNumeroParteCompania" runat="server" alt="" />
     Parte compania <asp:TextBox ID="txtParteCompania" runat="server" />
@@ -159,7 +159,7 @@
     <input type="hidden" id="txtIdOrden1" runat="server" />
     <asp:Label ID="lblParteModeloBuscar" runat="server" />
     <input type="text" id="txtParteBuscar" runat="server" />
-    <asp:Button ID="btnBuscarParteXOrden" Text="Buscar parte x orden" runat="server" OnClick="btnBuscarParteXOrden_Click" CausesValidation="false" />
+    <asp:Button ID="btnBuscarParteXOrden" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnBuscarParteXOrden_Click" CausesValidation="false" />
     <input type="button" id="btnCancelarBuscar" value="Cancelar buscar" runat="server" />
     <asp:Label ID="lblMensajeDetalleOrden" runat="server" />
     <input type="button" id="btnDesplegarBuscarParte" value="Desplegar buscar parte" runat="server" />
@@ -238,7 +238,7 @@
     Cantidad UMC <asp:TextBox ID="txtCantidadUMC" runat="server" />
     <asp:RangeValidator ID="ranCantidadUMC" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ValidationGroup="Detalle" ControlToValidate="txtCantidadUMC" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <input type="text" id="txtUMC" runat="server" />
-    Precio unitario n <asp:TextBox ID="txtPrecioUnitarioN" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UnitPrice %>" /> <asp:TextBox ID="txtPrecioUnitarioN" runat="server" />
     <asp:RangeValidator ID="ranPrecioUnitarioN" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ValidationGroup="Detalle" ControlToValidate="txtPrecioUnitarioN" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <table><tr><td id="tdValorAgregadoTexto" runat="server"></td></tr></table>
     Valor agregado <asp:TextBox ID="txtValorAgregado" runat="server" />
@@ -260,7 +260,7 @@
     <asp:Button ID="btnEnviarNotificacion" Text="Enviar notificacion" runat="server" OnClick="btnEnviarNotificacion_Click" />
     <input type="button" id="btnCerrar" value="Cerrar" runat="server" />
     <asp:LinkButton ID="lnkConsultar" Text="Consultar" runat="server" OnClick="lnkConsultar_Click" CausesValidation="false" />
-    <input type="button" id="btnRegresarRU" value="Regresar RU" runat="server" />
+    <input type="button" id="btnRegresarRU" runat="server" />
     <asp:Button ID="btnOrdenAutomatica" Text="Orden automatica" runat="server" OnClick="btnOrdenAutomatica_Click" />
     <asp:Button ID="btnDocumentoTransporte" Text="Documento transporte" runat="server" OnClick="btnDocumentoTransporte_Click" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TransportDocument %>" /> <asp:RadioButtonList ID="radlDocumentoTransporte" runat="server"><asp:ListItem Value="N" /><asp:ListItem Value="E" /></asp:RadioButtonList>

@@ -11,7 +11,7 @@
     <input type="button" id="btnCerrar" value="Cerrar" runat="server" onclick="window.close();" />
     <div id="divCatalogos" runat="server">
         <div id="lblNombreCat" runat="server"></div>
-        <asp:Button ID="btnCerrarCat" Text="Cerrar cat" runat="server" OnClick="btnCerrarCat_Click" CausesValidation="false" />
+        <asp:Button ID="btnCerrarCat" Text="<%$ Resources:SupplyTrack, Close %>" runat="server" OnClick="btnCerrarCat_Click" CausesValidation="false" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NameSpanish %>" /> <asp:TextBox ID="txtNomCatEs" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NameEnglish %>" /> <asp:TextBox ID="txtNomCatEn" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DescriptionSpanish %>" /> <asp:TextBox ID="txtDesCatEs" runat="server" />

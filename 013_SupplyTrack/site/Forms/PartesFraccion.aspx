@@ -12,8 +12,8 @@
     <uc:PageLayout ID="pageContent" runat="server" />
     <table><tr><td id="tdCeldaIzq" runat="server"></td><td id="tdCeldaDer" runat="server"></td></tr></table>
     <div id="Principal" runat="server">
-        Pais impo <asp:DropDownList ID="cmbPaisImpo" runat="server" />
-        Pais expo <asp:DropDownList ID="cmbPaisExpo" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ImportCountry %>" /> <asp:DropDownList ID="cmbPaisImpo" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExportCountry %>" /> <asp:DropDownList ID="cmbPaisExpo" runat="server" />
         Pais origen <asp:DropDownList ID="cmbPaisOrigen" runat="server" />
         Todas partes <asp:CheckBox ID="chkTodasPartes" runat="server" AutoPostBack="true" OnCheckedChanged="chkTodasPartes_CheckedChanged" />
         Partes <asp:RadioButtonList ID="rbPartes" runat="server">

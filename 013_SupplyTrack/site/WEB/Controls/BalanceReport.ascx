@@ -19,7 +19,7 @@ Report type <asp:DropDownList ID="ddlReportType" runat="server" />
 <asp:Label ID="lblGALDARIONumber" runat="server" />
 GALDARIO number <asp:TextBox ID="txtGALDARIONumber" runat="server" />
 <asp:Label ID="lblPant" runat="server" />
-Pant <asp:DropDownList ID="DDLPant" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlBrokerNumber_SelectedIndexChange" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Patent %>" /> <asp:DropDownList ID="DDLPant" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlBrokerNumber_SelectedIndexChange" />
 <asp:HiddenField ID="hdnBrokerNumberValue" runat="server" />
 <asp:Label ID="lblAduana" runat="server" />
 Aduana <asp:DropDownList ID="DDLAduana" runat="server" />

@@ -44,7 +44,7 @@ Aduana despacho <asp:DropDownList ID="ddlAduanaDespacho" runat="server" AutoPost
     </asp:PlaceHolder>
     <asp:PlaceHolder ID="phRemesas" runat="server" Visible="false">
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Remesas %>" /> <asp:CheckBoxList ID="chlRemesas" runat="server" />
-        <asp:Button ID="btnReturnToSelPedimentos" Text="Return to sel pedimentos" runat="server" OnClick="btnReturnToSelPedimentos_Click" CausesValidation="false" />
+        <asp:Button ID="btnReturnToSelPedimentos" Text="<%$ Resources:SupplyTrack, Back %>" runat="server" OnClick="btnReturnToSelPedimentos_Click" CausesValidation="false" />
     </asp:PlaceHolder>
 </div>
 <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />

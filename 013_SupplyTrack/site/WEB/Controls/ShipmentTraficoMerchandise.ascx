@@ -198,8 +198,8 @@
 </ContentTemplate><Triggers><asp:AsyncPostBackTrigger ControlID="btnApplyMerchandise" EventName="Click" /><asp:AsyncPostBackTrigger ControlID="btnCancelDelMerch" EventName="Click" /><asp:AsyncPostBackTrigger ControlID="btnContinueDelMerch" EventName="Click" /><asp:AsyncPostBackTrigger ControlID="btnApplyDividir" EventName="Click" /></Triggers></asp:UpdatePanel>
 <asp:UpdatePanel ID="UpdConfirmaEliminacion" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <dramwind:Dialog ID="dlgConfirmarEliminarMerchandise" runat="server">
-        <asp:Button ID="btnCancelDelMerch" Text="Cancel del merch" runat="server" OnClick="btnCancelDelMerch_Click" />
-        <asp:Button ID="btnContinueDelMerch" Text="Continue del merch" runat="server" OnClick="btnContinueDelMerch_Click" />
+        <asp:Button ID="btnCancelDelMerch" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" OnClick="btnCancelDelMerch_Click" />
+        <asp:Button ID="btnContinueDelMerch" Text="<%$ Resources:SupplyTrack, Continue %>" runat="server" OnClick="btnContinueDelMerch_Click" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgMostrarTexto" runat="server">
         <textarea id="txaTexto" runat="server"></textarea>
@@ -238,8 +238,8 @@
         Asunto <asp:TextBox ID="txtAsunto" runat="server" />
         Recipients <uc:Autocomplete_Recipients ID="Recipients" runat="server" />
         <asp:Label ID="lblEnvioCorreoMsj" runat="server" />
-        <asp:Button ID="btnContinuarEnvioEmailXMLITN" Text="Continuar envio email XMLITN" runat="server" OnClick="btnContinuarEnvioEmail_OnClick" />
-        <asp:Button ID="btnClosedlgEnvioEmail" Text="Closedlg envio email" runat="server" OnClientClick="dlgEnvioEmail.Close(); return false;" />
+        <asp:Button ID="btnContinuarEnvioEmailXMLITN" Text="<%$ Resources:SupplyTrack, Continue %>" runat="server" OnClick="btnContinuarEnvioEmail_OnClick" />
+        <asp:Button ID="btnClosedlgEnvioEmail" Text="<%$ Resources:SupplyTrack, Close %>" runat="server" OnClientClick="dlgEnvioEmail.Close(); return false;" />
     </dramwind:Dialog>
 </ContentTemplate><Triggers><asp:AsyncPostBackTrigger ControlID="grdMerchandise" EventName="RowCommand" /></Triggers></asp:UpdatePanel>
 <asp:UpdatePanel ID="updConfirmacionEmail" runat="server" UpdateMode="Conditional"><ContentTemplate>
@@ -265,7 +265,7 @@
     <dramwind:Dialog ID="dlgCompartir" runat="server">
         <asp:Label ID="lblComentarioModal" runat="server" />
         <asp:TextBox ID="txtComentarioModal" runat="server" />
-        <asp:Button ID="btnCompartirModal" Text="Compartir modal" runat="server" />
+        <asp:Button ID="btnCompartirModal" Text="<%$ Resources:SupplyTrack, Share %>" runat="server" />
     </dramwind:Dialog>
 </ContentTemplate></asp:UpdatePanel>
 <script type="text/javascript">

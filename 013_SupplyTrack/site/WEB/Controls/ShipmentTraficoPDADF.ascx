@@ -63,8 +63,8 @@
         <asp:Label ID="lblEntryItem_dlg" runat="server" />
         IE <asp:TextBox ID="txtIE" runat="server" />
         <asp:HiddenField ID="hdnIdShipmentTraficoPDADF" runat="server" />
-        <asp:Button ID="btnAplyIE" Text="Aply IE" runat="server" CausesValidation="false" OnClick="btnAplyIE_Click" />
-        <input type="button" id="btnCancelIE" value="Cancel IE" runat="server" onclick="dlgIE.Close();" />
+        <asp:Button ID="btnAplyIE" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" CausesValidation="false" OnClick="btnAplyIE_Click" />
+        <input type="button" id="btnCancelIE" value="<%$ Resources:SupplyTrack, Cancel %>" runat="server" onclick="dlgIE.Close();" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgEIR" runat="server">
         <asp:Label ID="lbldlgEIRNumber" runat="server" />

@@ -23,7 +23,7 @@
     <dramcale:Calendar ID="calApplicationDatePrevio" runat="server" DatePickerMode="true" TextBoxId="txtApplicationDatePrevio" />
     <ajax:MaskedEditExtender ID="meeApplicationDatePrevio" runat="server" TargetControlID="txtApplicationDatePrevio" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mskApplicationDatePrevio" runat="server" ControlExtender="meeApplicationDatePrevio" ControlToValidate="txtApplicationDatePrevio" Text="*" />
-    <input type="button" id="btnSolPrevio" value="Sol previo" runat="server" />
+    <input type="button" id="btnSolPrevio" value="<%$ Resources:SupplyTrack, RequestPrevio %>" runat="server" />
     <asp:Label ID="lblPaidPedimento" runat="server" />
 </ContentTemplate></asp:UpdatePanel>
 <asp:UpdatePanel ID="updPaidPedimentoDate" runat="server" UpdateMode="Conditional"><ContentTemplate>

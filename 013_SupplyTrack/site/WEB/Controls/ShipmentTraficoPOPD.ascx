@@ -28,7 +28,7 @@
     <asp:Label ID="lblTransportType" runat="server" />
     Transport type <asp:DropDownList ID="ddlTransportType" runat="server" />
     <asp:Label ID="lblTranshipmentPOPD" runat="server" />
-    Transhipment POPD <asp:RadioButtonList ID="rblTranshipmentPOPD" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Selected="True" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Transhipment %>" /> <asp:RadioButtonList ID="rblTranshipmentPOPD" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Selected="True" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
     <asp:HiddenField ID="rblTranshipmentPOPDstatus" runat="server" />
     <table><tr id="trTransbordo2" runat="server"><td></td></tr></table>
     <asp:Label ID="lblDepartureDate" runat="server" />
@@ -45,7 +45,7 @@
     <table><tr><td id="tdTransbordo" runat="server"></td></tr></table>
     <asp:Label ID="lblTransbordo" runat="server" />
     <table><tr><td id="tdTransbordo2" runat="server"></td></tr></table>
-    Transbordo POPD <asp:RadioButtonList ID="rblTransbordoPOPD" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="Y" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="N" Selected="True" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Transhipment %>" /> <asp:RadioButtonList ID="rblTransbordoPOPD" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="Y" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="N" Selected="True" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
     <table><tr><td id="tdTransbordo3" runat="server"></td></tr></table>
     <asp:Label ID="lblLinea2POPD" runat="server" />
     <asp:TextBox ID="txtLinea2POPD" runat="server" />
@@ -63,17 +63,17 @@
     <asp:HiddenField ID="hdnIdSEDeletePOPD" runat="server" />
     <table><tr id="trEquipment" runat="server"><td></td></tr></table>
     <asp:Label ID="lblCargoTypePOPD" runat="server" />
-    Cargo type POPD <asp:DropDownList ID="ddlCargoTypePOPD" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CargoType %>" /> <asp:DropDownList ID="ddlCargoTypePOPD" runat="server" />
     <asp:Label ID="lblEquipmentTypePOPD" runat="server" />
-    Equipment type POPD <uc:SupplyTrackAutocompleteAdd ID="txtEquipmentTypePOPD" runat="server" OnSelect="ddlEquipmentTypePOPD_OnSelectedIndexChanged" WebServiceType="Equipment" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EquipmentType %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtEquipmentTypePOPD" runat="server" OnSelect="ddlEquipmentTypePOPD_OnSelectedIndexChanged" WebServiceType="Equipment" />
     <asp:Label ID="lblEquipmentNumberPOPD" runat="server" />
-    Equipment number POPD <asp:TextBox ID="txtEquipmentNumberPOPD" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EquipmentNumber %>" /> <asp:TextBox ID="txtEquipmentNumberPOPD" runat="server" />
     <asp:RequiredFieldValidator ID="rfvTxtEquipmentNumberPOPD" runat="server" ValidationGroup="EquipmentPOPD" ControlToValidate="txtEquipmentNumberPOPD" Text="*" />
     <asp:Label ID="lblBoxTypePOPD" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BoxType %>" /> <asp:DropDownList ID="ddlBoxTypePOPD" runat="server" />
     <asp:Label ID="lblErrorEquipmentPOPD" runat="server" />
     <table id="tblApplyEquipment" runat="server"><tr><td></td></tr></table>
-    <asp:Button ID="btnApplyEquipmentPOPD" Text="Apply equipment POPD" runat="server" ValidationGroup="EquipmentPOPD" OnClick="btnApplyEquipmentPOPD_OnClick" />
+    <asp:Button ID="btnApplyEquipmentPOPD" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" ValidationGroup="EquipmentPOPD" OnClick="btnApplyEquipmentPOPD_OnClick" />
     <div id="br1" runat="server"></div>
 </ContentTemplate></asp:UpdatePanel>
 <asp:UpdatePanel ID="updEquiposPOPD" runat="server" UpdateMode="Conditional"><ContentTemplate>
@@ -90,7 +90,7 @@
 </ContentTemplate><Triggers><asp:AsyncPostBackTrigger ControlID="btnApply" EventName="Click" /><asp:AsyncPostBackTrigger ControlID="btnApplyEquipmentPOPD" EventName="Click" /><asp:AsyncPostBackTrigger ControlID="btnContinueEliminarEquipmentPOPD" EventName="Click" /></Triggers></asp:UpdatePanel>
 <asp:UpdatePanel ID="UpdatePanel1" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <dramwind:Dialog ID="dlgEliminarEquipmentPOPD" runat="server">
-        <input type="button" id="btnCancelEliminarEquipmentPOPD" value="Cancel eliminar equipment POPD" runat="server" onclick="dlgEliminarEquipmentPOPD.Close();" />
-        <asp:Button ID="btnContinueEliminarEquipmentPOPD" Text="Continue eliminar equipment POPD" runat="server" OnClick="btnContinueEliminarEquipmentPOPD_Click" />
+        <input type="button" id="btnCancelEliminarEquipmentPOPD" value="<%$ Resources:SupplyTrack, Cancel %>" runat="server" onclick="dlgEliminarEquipmentPOPD.Close();" />
+        <asp:Button ID="btnContinueEliminarEquipmentPOPD" Text="<%$ Resources:SupplyTrack, Continue %>" runat="server" OnClick="btnContinueEliminarEquipmentPOPD_Click" />
     </dramwind:Dialog>
 </ContentTemplate></asp:UpdatePanel>

@@ -21,7 +21,7 @@
     <asp:Label ID="lblPedimentoOriginal" runat="server" />
     Pedimento original <asp:TextBox ID="txtPedimentoOriginal" runat="server" />
     <asp:Label ID="lblOriginalPCode" runat="server" />
-    Original p code <asp:DropDownList ID="ddlOriginalPCode" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OriginalPedimentoKey %>" /> <asp:DropDownList ID="ddlOriginalPCode" runat="server" />
     <asp:Label ID="lblPaymentType" runat="server" />
     Payment type <asp:DropDownList ID="ddlPaymentType" runat="server" />
     <asp:Label ID="lblOperationType" runat="server" />
@@ -33,7 +33,7 @@
     <asp:Label ID="lblPaymentDateIntervalo" runat="server" />
     Payment date intervalo <asp:DropDownList ID="ddlPaymentDateIntervalo" runat="server" />
     <asp:Label ID="lblPDPOriginalIntervalo" runat="server" />
-    PDP original intervalo <asp:DropDownList ID="ddlPDPOriginalIntervalo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Interval %>" /> <asp:DropDownList ID="ddlPDPOriginalIntervalo" runat="server" />
     <asp:Label ID="lblPaymentDate" runat="server" />
     Payment date <asp:TextBox ID="txtPaymentDate" runat="server" />
     <dramcale:Calendar ID="calStartDate" runat="server" DatePickerMode="true" TextBoxId="txtPaymentDate" />
@@ -43,11 +43,11 @@
     <dramcale:Calendar ID="calEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" />
     <ajax:MaskedEditExtender ID="meeEndDate" runat="server" TargetControlID="txtEndDate" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblOriginalPPaymentDate" runat="server" />
-    Original p payment date <asp:TextBox ID="txtOriginalPPaymentDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OriginalPedimentoPaymentDate %>" /> <asp:TextBox ID="txtOriginalPPaymentDate" runat="server" />
     <dramcale:Calendar ID="Calendar1" runat="server" DatePickerMode="true" TextBoxId="txtOriginalPPaymentDate" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtOriginalPPaymentDate" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblToOriginalPPaymentDate" runat="server" />
-    To original p payment date <asp:TextBox ID="txtToOriginalPPaymentDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, To %>" /> <asp:TextBox ID="txtToOriginalPPaymentDate" runat="server" />
     <dramcale:Calendar ID="Calendar2" runat="server" DatePickerMode="true" TextBoxId="txtToOriginalPPaymentDate" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" TargetControlID="txtToOriginalPPaymentDate" Mask="99/99/9999" MaskType="Date" />
     <table id="Table1" runat="server"><tr><td></td></tr></table>

@@ -24,7 +24,7 @@
     <asp:RadioButton ID="rdbImpo" runat="server" GroupName="TipoOp" />
     <asp:RadioButton ID="rdbExpo" runat="server" GroupName="TipoOp" />
     <asp:RadioButton ID="rdbAll" runat="server" GroupName="TipoOp" Checked="true" />
-    Tolerancia val <asp:TextBox ID="txtToleranciaVal" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ValueTolerance %>" /> <asp:TextBox ID="txtToleranciaVal" runat="server" />
     Tolerancia UMC <asp:TextBox ID="txtToleranciaUMC" runat="server" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />

@@ -20,5 +20,5 @@
     <asp:Label ID="lblFechaEnvio" runat="server" />
     Fecha envio <uc:DateTimePicker ID="dpFechaEnvio" runat="server" />
     <asp:Label ID="lblFechaEnvioF" runat="server" />
-    Fecha envio f <uc:DateTimePicker ID="dpFechaEnvioF" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, To %>" /> <uc:DateTimePicker ID="dpFechaEnvioF" runat="server" />
 </asp:Content>

@@ -6,7 +6,7 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <uc:AlternativeAbstractReport ID="AbstractReport1" runat="server" />
-    Init date <asp:TextBox ID="txtInitDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, StartDate %>" /> <asp:TextBox ID="txtInitDate" runat="server" />
     <dramcale:Calendar ID="cldInitDate" runat="server" />
     <ajax:MaskedEditExtender ID="mskInvoiceInitDate" runat="server" TargetControlID="txtInitDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mskValidatorInvoiceDateFrom" runat="server" ControlToValidate="txtInitDate" ControlExtender="mskInvoiceInitDate" Text="*" />

@@ -3,7 +3,7 @@
 <%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
 <table>
   <tr><td><asp:Label ID="lblFileName" Text="File name" runat="server" /></td><td><asp:TextBox ID="txtFileName" runat="server" /></td>
-      <td><asp:Label ID="lblPartNum" Text="Part num" runat="server" /></td><td><asp:TextBox ID="txtPartNum" runat="server" /></td></tr>
+      <td><asp:Label ID="lblPartNum" Text="<%$ Resources:SupplyTrack, PartNumber %>" runat="server" /></td><td><asp:TextBox ID="txtPartNum" runat="server" /></td></tr>
   <tr><td><asp:Label ID="Label1" Text="Start date" runat="server" /></td>
       <td><asp:TextBox ID="txtStartDate" runat="server" /><dramcale:Calendar ID="CalendarStartDate" runat="server" DatePickerMode="true" TextBoxId="txtStartDate" /></td>
       <td><asp:Label ID="lblDUNSNumber" Text="DUNS number" runat="server" /></td><td><asp:TextBox ID="txtDUNSNumber" runat="server" /></td></tr>

@@ -12,7 +12,7 @@
     </tr>
     <tr>
         <td><div id="DivPOLista" runat="server"><asp:LinkButton ID="lblPOValue" Text="PO value" runat="server" /></div></td>
-        <td><div id="DivFactLista" runat="server"><asp:LinkButton ID="lbtnFacturasV" Text="Facturas v" runat="server" /></div></td>
+        <td><div id="DivFactLista" runat="server"><asp:LinkButton ID="lbtnFacturasV" runat="server" /></div></td>
     </tr>
     <tr>
         <td colspan="2"><asp:Image ID="IconoEstatusTrafico" runat="server" /> <asp:Label ID="lblEstatusTrafico" runat="server" /></td>

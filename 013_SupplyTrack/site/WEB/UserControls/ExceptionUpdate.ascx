@@ -14,7 +14,7 @@
         Entity <asp:DropDownList ID="ddlEntity" runat="server" />
         <asp:RequiredFieldValidator ID="RequiredFieldValidator2" runat="server" ControlToValidate="ddlEntity" InitialValue="-1" ValidationGroup="Exception" Text="*" />
         Critical <asp:CheckBox ID="chkCritical" runat="server" />
-        Obs <asp:TextBox ID="txtObs" runat="server" TextMode="MultiLine" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Observations %>" /> <asp:TextBox ID="txtObs" runat="server" TextMode="MultiLine" />
         <asp:Button ID="btnApplyException" Text="Apply exception" runat="server" ValidationGroup="Exception" />
         <asp:Button ID="btnCancel" Text="Cancel" runat="server" CausesValidation="false" OnClick="btnCancel_Click" />
     </ContentTemplate></asp:UpdatePanel>

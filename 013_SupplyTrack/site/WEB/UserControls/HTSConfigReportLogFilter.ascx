@@ -8,11 +8,11 @@
   </tr>
   <tr>
     <td>Start date</td><td><asp:TextBox ID="txtStartDate" runat="server" /><dramcale:Calendar ID="CalendarStartDate" runat="server" DatePickerMode="true" TextBoxId="txtStartDate" /></td>
-    <td><asp:Label ID="lblPartDescriptionSpa" Text="Part description spa" runat="server" /></td><td><asp:TextBox ID="txtPartDescriptionSpa" runat="server" /></td>
+    <td><asp:Label ID="lblPartDescriptionSpa" Text="<%$ Resources:SupplyTrack, DescriptionSpanish %>" runat="server" /></td><td><asp:TextBox ID="txtPartDescriptionSpa" runat="server" /></td>
   </tr>
   <tr>
     <td>End date</td><td><asp:TextBox ID="txtEndDate" runat="server" /><dramcale:Calendar ID="CalendarEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" /></td>
-    <td><asp:Label ID="lblPartDescriptionEng" Text="Part description eng" runat="server" /></td><td><asp:TextBox ID="txtPartDescriptionEng" runat="server" /></td>
+    <td><asp:Label ID="lblPartDescriptionEng" Text="<%$ Resources:SupplyTrack, DescriptionEnglish %>" runat="server" /></td><td><asp:TextBox ID="txtPartDescriptionEng" runat="server" /></td>
   </tr>
   <tr>
     <td><asp:Label ID="lblUnitOfMeasurement" Text="Unit of measurement" runat="server" /></td><td><asp:TextBox ID="txtUnitOfMeasurement" runat="server" /></td>
@@ -23,7 +23,7 @@
     <td><asp:Label ID="lblMXHTSCodeExp" Text="<%$ Resources:SupplyTrack, MXHTSCodeExp %>" runat="server" /></td><td><asp:TextBox ID="txtMXHTSCodeExp" runat="server" /></td>
   </tr>
   <tr>
-    <td><asp:Label ID="lblCanHTSCode" Text="Can HTS code" runat="server" /></td><td><asp:TextBox ID="txtCanHTSCode" runat="server" /></td>
+    <td><asp:Label ID="lblCanHTSCode" Text="<%$ Resources:SupplyTrack, CanHTSCode %>" runat="server" /></td><td><asp:TextBox ID="txtCanHTSCode" runat="server" /></td>
     <td><asp:Label ID="lblValidRegisters" Text="Valid register" runat="server" /></td>
     <td><asp:RadioButtonList ID="rblValidRegister" runat="server" RepeatDirection="Horizontal">
           <asp:ListItem Value="-1" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" />

@@ -13,7 +13,7 @@
         <td><asp:TextBox ID="txtCantidad" runat="server" />
             <asp:RegularExpressionValidator ID="RegCantidad" runat="server" ControlToValidate="txtCantidad" ValidationExpression="^\d+$" Text="*" />
             <asp:RequiredFieldValidator ID="rfvRegCantidad" runat="server" ControlToValidate="txtCantidad" Text="*" /></td></tr>
-    <tr><td><asp:Label ID="lblLocAlmacen" Text="Loc almacen" runat="server" /></td>
+    <tr><td><asp:Label ID="lblLocAlmacen" Text="<%$ Resources:SupplyTrack, WarehouseLocation %>" runat="server" /></td>
         <td><asp:DropDownList ID="ddlLocAlmacen" runat="server" />
             <asp:RequiredFieldValidator ID="ReqLocAlmacen" runat="server" ControlToValidate="ddlLocAlmacen" InitialValue="-1" Text="*" /></td></tr>
     <tr><td><asp:Label ID="lblMarcas" Text="Marcas" runat="server" /></td>

@@ -12,7 +12,7 @@ Transporte salida <asp:DropDownList ID="ddlTransporteSalida" runat="server" />
 Patente <asp:DropDownList ID="ddlPatente" runat="server" />
 Numero pedimento <asp:TextBox ID="tbNumeroPedimento" runat="server" />
 Clave pedimento <asp:DropDownList ID="ddlClavePedimento" runat="server" />
-Transport ent sal <asp:DropDownList ID="ddlTransportEntSal" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EntryExitTransport %>" /> <asp:DropDownList ID="ddlTransportEntSal" runat="server" />
 Transporte arribo <asp:DropDownList ID="ddlTransporteArribo" runat="server" />
 <asp:RadioButton ID="rbPedPagados" runat="server" GroupName="Pagados" />
 <asp:RadioButton ID="rbPedNoPagados" runat="server" GroupName="Pagados" />
@@ -30,50 +30,50 @@ Transporte arribo <asp:DropDownList ID="ddlTransporteArribo" runat="server" />
 <asp:RadioButton ID="rbRango" runat="server" GroupName="Visibilidad" />
 Tipo fecha <asp:DropDownList ID="ddlTipoFecha" runat="server" />
 Intervalo <asp:DropDownList ID="ddlIntervalo" runat="server" />
-Fecha ini validacion <asp:TextBox ID="tbFechaIniValidacion" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ValidationDate %>" /> <asp:TextBox ID="tbFechaIniValidacion" runat="server" />
 <dramcale:Calendar ID="CalendarFecIniValidacion" runat="server" DatePickerMode="true" TextBoxId="tbFechaIniValidacion" />
 <ajax:MaskedEditExtender ID="meeFecIniValidacion" runat="server" TargetControlID="tbFechaIniValidacion" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="mevFecIniValidacion" runat="server" ControlExtender="meeFecIniValidacion" ControlToValidate="tbFechaIniValidacion" Text="*" />
-Fecha fin validacion <asp:TextBox ID="tbFechaFinValidacion" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, To %>" /> <asp:TextBox ID="tbFechaFinValidacion" runat="server" />
 <dramcale:Calendar ID="CalendarFecFinValidacion" runat="server" DatePickerMode="true" TextBoxId="tbFechaFinValidacion" />
 <ajax:MaskedEditExtender ID="meeFecFinValidacion" runat="server" TargetControlID="tbFechaFinValidacion" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="mevFecFinValidacion" runat="server" ControlExtender="meeFecFinValidacion" ControlToValidate="tbFechaFinValidacion" Text="*" />
-Fecha ini consolidado <asp:TextBox ID="tbFechaIniConsolidado" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ConsolidationDate %>" /> <asp:TextBox ID="tbFechaIniConsolidado" runat="server" />
 <dramcale:Calendar ID="calendarFecIniConsolidado" runat="server" DatePickerMode="true" TextBoxId="tbFechaIniConsolidado" />
 <asp:CompareValidator ID="compFecIniConsolidado" runat="server" ControlToValidate="tbFechaIniConsolidado" Operator="DataTypeCheck" Type="Date" Text="*" />
 <ajax:MaskedEditExtender ID="meeFecIniConsolidado" runat="server" TargetControlID="tbFechaIniConsolidado" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="mevFecIniConsolidado" runat="server" ControlExtender="meeFecIniConsolidado" ControlToValidate="tbFechaIniConsolidado" Text="*" />
-Fecha fin consolidado <asp:TextBox ID="tbFechaFinConsolidado" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, To %>" /> <asp:TextBox ID="tbFechaFinConsolidado" runat="server" />
 <dramcale:Calendar ID="calendarFecFinConsolidado" runat="server" DatePickerMode="true" TextBoxId="tbFechaFinConsolidado" />
 <asp:CompareValidator ID="compFecFinConsolidado" runat="server" ControlToValidate="tbFechaFinConsolidado" Operator="DataTypeCheck" Type="Date" Text="*" />
 <ajax:MaskedEditExtender ID="meeFecFinConsolidado" runat="server" TargetControlID="tbFechaFinConsolidado" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="mevFecFinConsolidado" runat="server" ControlExtender="meeFecFinConsolidado" ControlToValidate="tbFechaFinConsolidado" Text="*" />
-Fecha ini original <asp:TextBox ID="tbFechaIniOriginal" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OriginalPedimentoDate %>" /> <asp:TextBox ID="tbFechaIniOriginal" runat="server" />
 <dramcale:Calendar ID="calendarFecIniOriginal" runat="server" DatePickerMode="true" TextBoxId="tbFechaIniOriginal" />
 <asp:CompareValidator ID="compFecIniOriginal" runat="server" ControlToValidate="tbFechaIniOriginal" Operator="DataTypeCheck" Type="Date" Text="*" />
 <ajax:MaskedEditExtender ID="meeFecIniOriginal" runat="server" TargetControlID="tbFechaIniOriginal" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="mevFecIniOriginal" runat="server" ControlExtender="meeFecIniOriginal" ControlToValidate="tbFechaIniOriginal" Text="*" />
-Fecha fin original <asp:TextBox ID="tbFechaFinOriginal" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, To %>" /> <asp:TextBox ID="tbFechaFinOriginal" runat="server" />
 <dramcale:Calendar ID="calendarFecFinOriginal" runat="server" DatePickerMode="true" TextBoxId="tbFechaFinOriginal" />
 <asp:CompareValidator ID="compFecFinOriginal" runat="server" ControlToValidate="tbFechaFinOriginal" Operator="DataTypeCheck" Type="Date" Text="*" />
 <ajax:MaskedEditExtender ID="meeFecFinOriginal" runat="server" TargetControlID="tbFechaFinOriginal" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="mevFecFinOriginal" runat="server" ControlExtender="meeFecFinOriginal" ControlToValidate="tbFechaFinOriginal" Text="*" />
-Fecha ini pago <asp:TextBox ID="tbFechaIniPago" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PaymentDate %>" /> <asp:TextBox ID="tbFechaIniPago" runat="server" />
 <dramcale:Calendar ID="calendarFecIniPago" runat="server" DatePickerMode="true" TextBoxId="tbFechaIniPago" />
 <asp:CompareValidator ID="compFecIniPago" runat="server" ControlToValidate="tbFechaIniPago" Operator="DataTypeCheck" Type="Date" Text="*" />
 <ajax:MaskedEditExtender ID="meeFecIniPago" runat="server" TargetControlID="tbFechaIniPago" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="mevFecIniPago" runat="server" ControlExtender="meeFecIniPago" ControlToValidate="tbFechaIniPago" Text="*" />
-Fecha fin pago <asp:TextBox ID="tbFechaFinPago" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, To %>" /> <asp:TextBox ID="tbFechaFinPago" runat="server" />
 <dramcale:Calendar ID="calendarFecFinPago" runat="server" DatePickerMode="true" TextBoxId="tbFechaFinPago" />
 <asp:CompareValidator ID="compFecFinPago" runat="server" ControlToValidate="tbFechaFinPago" Operator="DataTypeCheck" Type="Date" Text="*" />
 <ajax:MaskedEditExtender ID="meeFecFinPago" runat="server" TargetControlID="tbFechaFinPago" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="mevFecFinPago" runat="server" ControlExtender="meeFecFinPago" ControlToValidate="tbFechaFinPago" Text="*" />
-Fecha ini presentacion <asp:TextBox ID="tbFechaIniPresentacion" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PresentationDate %>" /> <asp:TextBox ID="tbFechaIniPresentacion" runat="server" />
 <dramcale:Calendar ID="calendarFecIniPresentacion" runat="server" DatePickerMode="true" TextBoxId="tbFechaIniPresentacion" />
 <asp:CompareValidator ID="compFecIniPresentacion" runat="server" ControlToValidate="tbFechaIniPresentacion" Operator="DataTypeCheck" Type="Date" Text="*" />
 <ajax:MaskedEditExtender ID="meeFecIniPresentacion" runat="server" TargetControlID="tbFechaIniPresentacion" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="mevFecIniPresentacion" runat="server" ControlExtender="meeFecIniPresentacion" ControlToValidate="tbFechaIniPresentacion" Text="*" />
-Fecha fin presentacion <asp:TextBox ID="tbFechaFinPresentacion" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, To %>" /> <asp:TextBox ID="tbFechaFinPresentacion" runat="server" />
 <dramcale:Calendar ID="calendarFecFinPresentacion" runat="server" DatePickerMode="true" TextBoxId="tbFechaFinPresentacion" />
 <asp:CompareValidator ID="compFecFinPresentacion" runat="server" ControlToValidate="tbFechaFinPresentacion" Operator="DataTypeCheck" Type="Date" Text="*" />
 <ajax:MaskedEditExtender ID="meeFecFinPresentacion" runat="server" TargetControlID="tbFechaFinPresentacion" Mask="99/99/9999" MaskType="Date" />

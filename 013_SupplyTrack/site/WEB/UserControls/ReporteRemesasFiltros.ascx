@@ -33,16 +33,16 @@ COVE <asp:TextBox ID="txtCOVE" runat="server" />
 <asp:Label ID="Label5" runat="server" />
 <asp:DropDownList ID="DropDownList1" runat="server" />
 <asp:Label ID="lblFechaPagoOpcion" runat="server" />
-Fecha pago calen <asp:TextBox ID="txtFechaPagoCalen" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PaymentDate %>" /> <asp:TextBox ID="txtFechaPagoCalen" runat="server" />
 <dramcale:Calendar ID="CalendarFecOrdenIni" runat="server" DatePickerMode="true" TextBoxId="txtFechaPagoCalen" />
 <asp:Label ID="lblFechaPagoOpcionFinal" runat="server" />
-Fecha pago calen final <asp:TextBox ID="txtFechaPagoCalenFinal" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, To %>" /> <asp:TextBox ID="txtFechaPagoCalenFinal" runat="server" />
 <dramcale:Calendar ID="Calendar1" runat="server" DatePickerMode="true" TextBoxId="txtFechaPagoCalenFinal" />
 <asp:Label ID="lblFechaFacturaOpcion" runat="server" />
-Factura IF <asp:TextBox ID="txtFacturaIF" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceDate %>" /> <asp:TextBox ID="txtFacturaIF" runat="server" />
 <dramcale:Calendar ID="CalendarioFechaRemesaI" runat="server" DatePickerMode="true" TextBoxId="txtFacturaIF" />
 <asp:Label ID="lblFacturaFF" runat="server" />
-Facutura fecha final <asp:TextBox ID="txtFacuturaFechaFinal" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, To %>" /> <asp:TextBox ID="txtFacuturaFechaFinal" runat="server" />
 <dramcale:Calendar ID="CalendarioFechaFacturaFinal" runat="server" DatePickerMode="true" TextBoxId="txtFacuturaFechaFinal" />
 <asp:Label ID="lblFechaInicioRemesa" runat="server" />
 Fecha inicio remesa <asp:TextBox ID="txtFechaInicioRemesa" runat="server" />

@@ -12,8 +12,8 @@
       <td><asp:TextBox ID="txtTargetQtyFrom" runat="server" />Target qty to <asp:TextBox ID="txtTargetQtyTo" runat="server" /></td>
       <td><asp:Label ID="lblStorageLocation" Text="Storage location" runat="server" /></td>
       <td><asp:DropDownList ID="ddlStorageLocation" runat="server" AppendDataBoundItems="true" DataTextField="StorageLocation" DataValueField="StorageLocation"><asp:ListItem Value="-1" Text="(-----)" /></asp:DropDownList></td></tr>
-  <tr><td><asp:Label ID="lblQuantityUnrestricted" Text="Qty unr from" runat="server" /></td>
-      <td><asp:TextBox ID="txtQtyUnrFrom" runat="server" />Qty unr to <asp:TextBox ID="txtQtyUnrTo" runat="server" /></td>
+  <tr><td><asp:Label ID="lblQuantityUnrestricted" Text="<%$ Resources:SupplyTrack, UnrestrictedQuantity %>" runat="server" /></td>
+      <td><asp:TextBox ID="txtQtyUnrFrom" runat="server" /><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, To %>" /> <asp:TextBox ID="txtQtyUnrTo" runat="server" /></td>
       <td><asp:Label ID="lblWithTargetQuantity" runat="server" />With target quantity <asp:CheckBox ID="chkWithTargetQuantity" runat="server" /></td>
       <td><asp:Label ID="lblWithInventoryInfromation" runat="server" />With inventory information <asp:CheckBox ID="chkWithInventoryInformation" runat="server" /></td></tr>
 </table>

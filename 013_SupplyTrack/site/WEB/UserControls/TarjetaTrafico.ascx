@@ -12,7 +12,7 @@
     <asp:LinkButton ID="lkbTrafico" Text="Trafico" runat="server" />
     <div id="DivPO" runat="server"></div>
     <asp:LinkButton ID="lblPOValue" Text="PO value" runat="server" />
-    <asp:LinkButton ID="lbtnFacturasV" Text="Facturas v" runat="server" />
+    <asp:LinkButton ID="lbtnFacturasV" runat="server" />
     <asp:Label ID="lblEstatusTrafico" runat="server" />
     <div id="DivETA" runat="server"></div>
     <asp:Label ID="lblFechaETA" runat="server" />
@@ -54,7 +54,7 @@
     <asp:Label ID="lblFechaBodegaPDA" runat="server" />
     <asp:Label ID="lblFechaBodegaPDAV" runat="server" />
     <asp:Label ID="lblPedimentoPDA" runat="server" />
-    <asp:LinkButton ID="lbtnPedimentoPDAV" Text="Pedimento PDAV" runat="server" />
+    <asp:LinkButton ID="lbtnPedimentoPDAV" runat="server" />
     <asp:ImageButton ID="imgbtnPedimentosPDA" runat="server" />
     <asp:Label ID="lblEventosPDA" runat="server" />
     <asp:Label ID="lblEventosPDAV" runat="server" />
@@ -63,7 +63,7 @@
     <asp:Image ID="imgJointPDADF" runat="server" />
     <asp:Image ID="imgTramoPDAPDF" runat="server" />
     <asp:Label ID="lblNumeroOrdenPDADF" runat="server" />
-    <asp:LinkButton ID="lblNumeroOrdenPDADFV" Text="Numero orden PDADFV" runat="server" />
+    <asp:LinkButton ID="lblNumeroOrdenPDADFV" runat="server" />
     <asp:Label ID="lblOrdenCargaPDADFV" runat="server" />
     <asp:ImageButton ID="imgbtnOrdenCargaPDADF" runat="server" />
     <asp:Label ID="lblEquipoPDADFV" runat="server" />
