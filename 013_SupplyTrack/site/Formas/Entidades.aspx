@@ -47,7 +47,7 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExteriorNumber %>" /> <asp:TextBox ID="txtNumExt" runat="server" />
     <asp:RequiredFieldValidator ID="rfvNumExt" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtNumExt" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InteriorNumber %>" /> <asp:TextBox ID="txtNumInt" runat="server" />
-    Neighbord <asp:TextBox ID="txtNeighbord" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Neighborhood %>" /> <asp:TextBox ID="txtNeighbord" runat="server" />
     <asp:RequiredFieldValidator ID="reqDir1" runat="server" ControlToValidate="txtDir1" />
     <table><tr id="tr2" runat="server"><td></td></tr></table>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Address2 %>" /> <asp:TextBox ID="txtDir2" runat="server" />

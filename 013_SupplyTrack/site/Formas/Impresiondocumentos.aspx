@@ -59,12 +59,12 @@
     Respuesta 5 <asp:RadioButtonList ID="rblRespuesta5" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
     <table id="tblValorTransaccion" runat="server" visible="false"><tr><td></td></tr></table>
     <asp:Label ID="Label1" runat="server" />
-    VT respuesta <asp:RadioButtonList ID="rblVTRespuesta" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TransactionValue %>" /> <asp:RadioButtonList ID="rblVTRespuesta" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
     <table id="tblMetValAduana" runat="server" visible="false"><tr><td></td></tr></table>
     <table><tr id="trMetodoV" runat="server"><td></td></tr></table>
     <asp:Label ID="lblMetodoV" runat="server" />
     <table><tr id="trResMetodoV" runat="server"><td></td></tr></table>
-    Met respuesta <asp:RadioButtonList ID="rblMetRespuesta" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ValuationMethod %>" /> <asp:RadioButtonList ID="rblMetRespuesta" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
     <asp:Label ID="lblUnansweredQuestions" runat="server" />
     <table id="tblImportExportFull" runat="server"><tr><td></td></tr></table>
     Import export full <asp:RadioButtonList ID="rblImportExportFull" runat="server"><asp:ListItem Value="1" Selected="True" Text="<%$ Resources:SupplyTrack, Import %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Export %>" /></asp:RadioButtonList>

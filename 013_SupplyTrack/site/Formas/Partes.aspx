@@ -138,7 +138,7 @@
     <asp:CompareValidator ID="compAnexoServicio" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="cmbAnexoServicio" Operator="DataTypeCheck" Type="String" />
     Clasificacion <asp:DropDownList ID="cmbClasificacion" runat="server"><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, OtherCharges %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Fees %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Taxes %>" /></asp:DropDownList>
     Tipo transporte <asp:DropDownList ID="cmbTipoTransporte" runat="server" />
-    Doc conciliar <asp:CheckBoxList ID="chkDocConciliar" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DocumentsToReconcile %>" /> <asp:CheckBoxList ID="chkDocConciliar" runat="server" />
     </td></tr></table>
     Activo <asp:CheckBox ID="chkActivo" runat="server" />
     <asp:Label ID="lblSensitiveMaterial" runat="server" />
@@ -163,7 +163,7 @@
     <asp:Button ID="btnCostoHistorico" Text="Costo historico" runat="server" OnClick="btnCostoHistorico_Click" />
     <asp:Button ID="btnInspeccion" Text="Inspeccion" runat="server" OnClick="btnInspeccion_Click" />
     <asp:Button ID="btnHistoricHTS" Text="Historic HTS" runat="server" OnClick="btnHistoricHTS_Click" />
-    <asp:Button ID="btnPemissions" Text="Pemissions" runat="server" OnClick="btnPermissions_Click" CausesValidation="false" />
+    <asp:Button ID="btnPemissions" Text="<%$ Resources:SupplyTrack, Permissions %>" runat="server" OnClick="btnPermissions_Click" CausesValidation="false" />
     <asp:Button ID="btnIdentifiers" Text="Identifiers" runat="server" OnClick="btnIdentifiers_Click" />
     <asp:Button ID="btnFDA" Text="FDA" runat="server" OnClick="btnFDA_Click" />
     <input type="button" id="btnAlmacen" value="Almacen" runat="server" />

@@ -288,7 +288,7 @@
     <asp:TextBox ID="txtNumAcuseValor" runat="server" />
     <asp:RequiredFieldValidator ID="reqTxtNumAcuseValor" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtNumAcuseValor" Enabled="false" ValidationGroup="Encabezado" />
     <table><tr id="trElectronicAcknowledgePedComplete" runat="server"><td></td></tr></table>
-    Electronic acknowledge ped complete <asp:TextBox ID="tbxElectronicAcknowledgePedComplete" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ElectronicAcknowledgePedComplete %>" /> <asp:TextBox ID="tbxElectronicAcknowledgePedComplete" runat="server" />
     <div id="lblMarcBult" runat="server"><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MarcasBultos %>" /></div>
     <asp:TextBox ID="txtMarcBult" runat="server" />
     <asp:Label ID="lblPartnerPedimentoNumber" runat="server" />
@@ -542,8 +542,8 @@
     <asp:Label ID="lblCodBanco" runat="server" />
     <asp:Label ID="lblAduanPrincipal" runat="server" />
     <asp:Label ID="lblCaja" runat="server" />
-    <input type="button" id="btnPaymentRequsition" value="Payment requsition" runat="server" />
-    <asp:Button ID="btnGeneratePaymentRequsition" Text="Generate payment requsition" runat="server" OnClick="btnGeneratePaymentRequsition_Click" />
+    <input type="button" id="btnPaymentRequsition" value="<%$ Resources:SupplyTrack, PaymentRequisition %>" runat="server" />
+    <asp:Button ID="btnGeneratePaymentRequsition" Text="<%$ Resources:SupplyTrack, GeneratePaymentRequisition %>" runat="server" OnClick="btnGeneratePaymentRequsition_Click" />
     <asp:Button ID="btnPaymentResponse" Text="Payment response" runat="server" OnClick="btnPaymentResponse_Click" />
     <asp:Label ID="lblOperacion" runat="server" />
     <asp:Label ID="lblRFC" runat="server" />
@@ -724,12 +724,12 @@
     <dramwind:Dialog ID="dlgConfirmPaymentRequisition" runat="server" />
     <asp:Label ID="dlgMsgConfirmPaymentRequisition" runat="server" />
     <asp:Button ID="btnConfirmPaymentRequisition" Text="Confirm payment requisition" runat="server" OnClick="btnConfirmPaymentRequisition_Click" />
-    <input type="button" id="btnCancelPaymentRequsition" value="Cancel payment requsition" runat="server" />
+    <input type="button" id="btnCancelPaymentRequsition" value="<%$ Resources:SupplyTrack, Cancel %>" runat="server" />
     <dramwind:Dialog ID="dlgRemesaComments" runat="server">
     <asp:Label ID="lblNumeroRemesa_dlg" runat="server" />
     Comment remesa <asp:TextBox ID="txtCommentRemesa" runat="server" TextMode="MultiLine" />
     <asp:HiddenField ID="hdnIdRemesaComment" runat="server" />
-    <asp:Button ID="btnAplyRemesaComment" Text="Aply remesa comment" runat="server" OnClick="btnAplyRemesaComment_Click" />
+    <asp:Button ID="btnAplyRemesaComment" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnAplyRemesaComment_Click" />
     <input type="button" id="btnCancelRemesaComment" value="Cancel remesa comment" runat="server" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgPrevalidatorCode" runat="server" />
@@ -756,69 +756,69 @@
     <asp:Button ID="btnCancelarPaymentRequisition" Text="Cancelar payment requisition" runat="server" />
     <dramwind:Dialog ID="dlgEditarEntidad" runat="server">
     <asp:Label ID="lblEditarEntidadRazonSocial" runat="server" />
-    Editar entidad razon social <asp:TextBox ID="txtEditarEntidadRazonSocial" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BusinessName %>" /> <asp:TextBox ID="txtEditarEntidadRazonSocial" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator1" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtEditarEntidadRazonSocial" ValidationGroup="EditarEntidad" />
     <asp:Label ID="lblEditarEntidadNumeroEntidad" runat="server" />
-    Editar entidad numero entidad <asp:TextBox ID="txtEditarEntidadNumeroEntidad" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EntityNumber %>" /> <asp:TextBox ID="txtEditarEntidadNumeroEntidad" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator7" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtEditarEntidadNumeroEntidad" ValidationGroup="EditarEntidad" />
     <asp:Label ID="lblEditarEntidadRFC" runat="server" />
-    Editar entidad RFC <asp:TextBox ID="txtEditarEntidadRFC" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, RFC %>" /> <asp:TextBox ID="txtEditarEntidadRFC" runat="server" />
     <table><tr id="trEditarEntidadCurp" runat="server"><td></td></tr></table>
     <asp:Label ID="lblEditarEntidadCurp" runat="server" />
-    Editar entidad curp <asp:TextBox ID="txtEditarEntidadCurp" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Curp %>" /> <asp:TextBox ID="txtEditarEntidadCurp" runat="server" />
     <table><tr id="trEditarEntidadDomicilio" runat="server"><td></td></tr></table>
     <asp:Label ID="lblEditarEntidadDireccion" runat="server" />
-    Editar entidad direccion <asp:TextBox ID="txtEditarEntidadDireccion" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Address %>" /> <asp:TextBox ID="txtEditarEntidadDireccion" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator2" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtEditarEntidadDireccion" ValidationGroup="EditarEntidad" />
     <table><tr id="trEditarEntidadStreet" runat="server"><td></td></tr></table>
     <asp:Label ID="lblEditarEntidadStreet" runat="server" />
-    Editar entidad street <asp:TextBox ID="txtEditarEntidadStreet" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Street %>" /> <asp:TextBox ID="txtEditarEntidadStreet" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator3" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtEditarEntidadStreet" ValidationGroup="EditarEntidad" />
     <table><tr id="trEditarEntidadExtNumber" runat="server"><td></td></tr></table>
     <asp:Label ID="lblEditarEntidadExtNumber" runat="server" />
-    Editar entidad ext number <asp:TextBox ID="txtEditarEntidadExtNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExteriorNumber %>" /> <asp:TextBox ID="txtEditarEntidadExtNumber" runat="server" />
     <table><tr id="trEditarEntidadIntNumber" runat="server"><td></td></tr></table>
     <asp:Label ID="lblEditarEntidadIntNumber" runat="server" />
-    Editar entidad int number <asp:TextBox ID="txtEditarEntidadIntNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InteriorNumber %>" /> <asp:TextBox ID="txtEditarEntidadIntNumber" runat="server" />
     <table><tr id="trEditarEntidadNeighborhood" runat="server"><td></td></tr></table>
     <asp:Label ID="lblEditarEntidadNeighborhood" runat="server" />
-    Editar entidad neighborhood <asp:TextBox ID="txtEditarEntidadNeighborhood" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Neighborhood %>" /> <asp:TextBox ID="txtEditarEntidadNeighborhood" runat="server" />
     <asp:Label ID="lblEditarEntidadTelefono" runat="server" />
-    Editar entidad telefono <asp:TextBox ID="txtEditarEntidadTelefono" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Telephone %>" /> <asp:TextBox ID="txtEditarEntidadTelefono" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator6" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtEditarEntidadTelefono" ValidationGroup="EditarEntidad" />
     <asp:Label ID="lblEditarEntidadContacto" runat="server" />
-    Editar entidad contacto <asp:TextBox ID="txtEditarEntidadContacto" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Contact %>" /> <asp:TextBox ID="txtEditarEntidadContacto" runat="server" />
     <asp:Label ID="lblEditarEntidadEmail" runat="server" />
-    Editar entidad email <asp:TextBox ID="txtEditarEntidadEmail" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EMail %>" /> <asp:TextBox ID="txtEditarEntidadEmail" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator8" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtEditarEntidadEmail" ValidationGroup="EditarEntidad" />
     <asp:Label ID="lblEditarEntidadIdPais" runat="server" />
-    Editar entidad id pais <asp:DropDownList ID="dropEditarEntidadIdPais" runat="server" AutoPostBack="true" OnSelectedIndexChanged="dropEntidadIdPais_SelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Country %>" /> <asp:DropDownList ID="dropEditarEntidadIdPais" runat="server" AutoPostBack="true" OnSelectedIndexChanged="dropEntidadIdPais_SelectedIndexChanged" />
     <asp:Label ID="lblEditarEntidadIdEstado" runat="server" />
-    Editar entidad id estado <asp:DropDownList ID="dropEditarEntidadIdEstado" runat="server" AutoPostBack="true" OnSelectedIndexChanged="dropEntidadIdEstado_SelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, State %>" /> <asp:DropDownList ID="dropEditarEntidadIdEstado" runat="server" AutoPostBack="true" OnSelectedIndexChanged="dropEntidadIdEstado_SelectedIndexChanged" />
     <asp:Label ID="lblEditarEntidadIdCiudad" runat="server" />
-    Editar entidad id ciudad <asp:DropDownList ID="dropEditarEntidadIdCiudad" runat="server" />
-    <asp:Button ID="btnEditarEntidadAceptar" Text="Editar entidad aceptar" runat="server" OnClick="btnEditarEntidadAceptar_OnClick" ValidationGroup="EditarEntidad" />
-    <asp:Button ID="btnEditarEntidadCancelar" Text="Editar entidad cancelar" runat="server" OnClick="btnEditarEntidadCancelar_OnClick" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, City %>" /> <asp:DropDownList ID="dropEditarEntidadIdCiudad" runat="server" />
+    <asp:Button ID="btnEditarEntidadAceptar" Text="<%$ Resources:SupplyTrack, Accept %>" runat="server" OnClick="btnEditarEntidadAceptar_OnClick" ValidationGroup="EditarEntidad" />
+    <asp:Button ID="btnEditarEntidadCancelar" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" OnClick="btnEditarEntidadCancelar_OnClick" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgEditarUbicacion" runat="server">
     <asp:Label ID="lblEditarUbicacionNumeroUbicacion" runat="server" />
-    Editar ubicacion numero ubicacion <asp:TextBox ID="txtEditarUbicacionNumeroUbicacion" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, LocationNumber %>" /> <asp:TextBox ID="txtEditarUbicacionNumeroUbicacion" runat="server" />
     <asp:Label ID="lblEditarUbicacionTipoUbicacion" runat="server" />
-    Editar ubicacion tipo ubicacion <asp:TextBox ID="txtEditarUbicacionTipoUbicacion" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, LocationType %>" /> <asp:TextBox ID="txtEditarUbicacionTipoUbicacion" runat="server" />
     <asp:Label ID="lblEditarUbicacionDescripcion" runat="server" />
-    Editar ubicacion descripcion <asp:TextBox ID="txtEditarUbicacionDescripcion" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Description %>" /> <asp:TextBox ID="txtEditarUbicacionDescripcion" runat="server" />
     <asp:Label ID="lblEditarUbicacionDireccion" runat="server" />
-    Editar ubicacion direccion <asp:TextBox ID="txtEditarUbicacionDireccion" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Address %>" /> <asp:TextBox ID="txtEditarUbicacionDireccion" runat="server" />
     <asp:Label ID="lblEditarUbicacionCP" runat="server" />
-    Editar ubicacion CP <asp:TextBox ID="txtEditarUbicacionCP" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ZipCode %>" /> <asp:TextBox ID="txtEditarUbicacionCP" runat="server" />
     <asp:Label ID="lblEditarUbicacionIdPais" runat="server" />
-    Editar ubicacion id pais <asp:DropDownList ID="dropEditarUbicacionIdPais" runat="server" AutoPostBack="true" OnSelectedIndexChanged="dropUbicacionIdPais_SelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Country %>" /> <asp:DropDownList ID="dropEditarUbicacionIdPais" runat="server" AutoPostBack="true" OnSelectedIndexChanged="dropUbicacionIdPais_SelectedIndexChanged" />
     <asp:Label ID="lblEditarUbicacionIdEstado" runat="server" />
-    Editar ubicacion id estado <asp:DropDownList ID="dropEditarUbicacionIdEstado" runat="server" AutoPostBack="true" OnSelectedIndexChanged="dropUbicacionIdEstado_SelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, State %>" /> <asp:DropDownList ID="dropEditarUbicacionIdEstado" runat="server" AutoPostBack="true" OnSelectedIndexChanged="dropUbicacionIdEstado_SelectedIndexChanged" />
     <asp:Label ID="lblEditarUbicacionIdCiudad" runat="server" />
-    Editar ubicacion id ciudad <asp:DropDownList ID="dropEditarUbicacionIdCiudad" runat="server" />
-    <asp:Button ID="btnEditarUbicacionAceptar" Text="Editar ubicacion aceptar" runat="server" OnClick="btnEditarUbicacionAceptar_OnClick" />
-    <asp:Button ID="btnEditarUbicacionCancelar" Text="Editar ubicacion cancelar" runat="server" OnClick="btnEditarUbicacionCancelar_OnClick" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, City %>" /> <asp:DropDownList ID="dropEditarUbicacionIdCiudad" runat="server" />
+    <asp:Button ID="btnEditarUbicacionAceptar" Text="<%$ Resources:SupplyTrack, Accept %>" runat="server" OnClick="btnEditarUbicacionAceptar_OnClick" />
+    <asp:Button ID="btnEditarUbicacionCancelar" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" OnClick="btnEditarUbicacionCancelar_OnClick" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="PrevalidatorCodeDesist" runat="server" />
     <asp:Label ID="lblPVDCD" runat="server" Text="<%$ Resources:SupplyTrack, PrevalidatorCode %>" />
@@ -835,20 +835,20 @@
     <asp:UpdatePanel ID="udpDlgAgente" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgEditarAgente" runat="server">
     <asp:Label ID="lblEditarAgenteNombre" runat="server" />
-    Editar agente nombre <asp:TextBox ID="txtEditarAgenteNombre" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Name %>" /> <asp:TextBox ID="txtEditarAgenteNombre" runat="server" />
     <asp:Label ID="lblEditarAgenteRFC" runat="server" />
-    Editar agente RFC <asp:TextBox ID="txtEditarAgenteRFC" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, RFC %>" /> <asp:TextBox ID="txtEditarAgenteRFC" runat="server" />
     <asp:Label ID="lblEditarAgenteCURP" runat="server" />
-    Editar agente CURP <asp:TextBox ID="txtEditarAgenteCURP" runat="server" />
-    <asp:Button ID="btnEditarAgenteAceptar" Text="Editar agente aceptar" runat="server" OnClick="btnEditarAgenteAceptar_OnClick" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Curp %>" /> <asp:TextBox ID="txtEditarAgenteCURP" runat="server" />
+    <asp:Button ID="btnEditarAgenteAceptar" Text="<%$ Resources:SupplyTrack, Accept %>" runat="server" OnClick="btnEditarAgenteAceptar_OnClick" />
     <asp:Button ID="btnEditarAgenteCancelarr" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" OnClick="btnEditarAgenteCancelar_OnClick" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgBrandsNumbersBulks" runat="server">
     <asp:Label ID="lblNumeroRemesa_dlgBNB" runat="server" />
     Brands numbers bulks <asp:TextBox ID="txtBrandsNumbersBulks" runat="server" TextMode="MultiLine" />
     <asp:HiddenField ID="hdnIdRemesaBNB" runat="server" />
-    <asp:Button ID="btnAplyRemesaBNB" Text="Aply remesa BNB" runat="server" OnClick="btnAplyRemesaBNB_Click" />
-    <input type="button" id="btnCancelRemesaBNB" value="Cancel remesa BNB" runat="server" />
+    <asp:Button ID="btnAplyRemesaBNB" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnAplyRemesaBNB_Click" />
+    <input type="button" id="btnCancelRemesaBNB" value="<%$ Resources:SupplyTrack, Cancel %>" runat="server" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgEditHeaderValues" runat="server">
     <asp:Label ID="lblEditCommercialValue" runat="server" />

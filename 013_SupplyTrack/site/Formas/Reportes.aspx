@@ -85,7 +85,7 @@
     Cause spot buy <asp:DropDownList ID="ddlCauseSpotBuy" runat="server" />
     Currency <asp:DropDownList ID="ddlCurrency" runat="server" />
     Critico exception <asp:DropDownList ID="ddlCriticoException" runat="server" />
-    Band rejected parts <asp:DropDownList ID="ddlBandRejectedParts" runat="server"><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" Selected="True" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /></asp:DropDownList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, RejectedParts %>" /> <asp:DropDownList ID="ddlBandRejectedParts" runat="server"><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" Selected="True" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /></asp:DropDownList>
     Release type <asp:DropDownList ID="ddlReleaseType" runat="server"><asp:ListItem Value="" Text="<%$ Resources:SupplyTrack, All %>" Selected="True" /><asp:ListItem Value="P" Text="<%$ Resources:SupplyTrack, Part %>" /><asp:ListItem Value="S" Text="<%$ Resources:SupplyTrack, Model %>" /></asp:DropDownList>
     Release status <asp:DropDownList ID="ddlReleaseStatus" runat="server"><asp:ListItem Value="" Text="<%$ Resources:SupplyTrack, All %>" Selected="True" /><asp:ListItem Value="N" Text="<%$ Resources:SupplyTrack, New %>" /><asp:ListItem Value="A" Text="<%$ Resources:SupplyTrack, Authorized %>" /><asp:ListItem Value="C" Text="<%$ Resources:SupplyTrack, Confirmed %>" /><asp:ListItem Value="R" Text="<%$ Resources:SupplyTrack, Received %>" /></asp:DropDownList>
     Status <asp:DropDownList ID="dropDownStatus" runat="server" />
@@ -98,7 +98,7 @@
     Order active <asp:DropDownList ID="ddlOrderActive" runat="server" />
     Items active supplier order type <asp:DropDownList ID="ddlItemsActiveSupplierOrderType" runat="server"><asp:ListItem Value="" Text="<%$ Resources:SupplyTrack, All %>" Selected="True" /><asp:ListItem Value="P" Text="<%$ Resources:SupplyTrack, PurchaseOrder %>" /><asp:ListItem Value="S" Text="<%$ Resources:SupplyTrack, Service %>" /><asp:ListItem Value="V" Text="<%$ Resources:SupplyTrack, SaleOrder %>" /></asp:DropDownList>
     Document type <asp:DropDownList ID="ddlDocumentType" runat="server" />
-    Ped operation type <asp:DropDownList ID="ddlPedOperationType" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OperationType %>" /> <asp:DropDownList ID="ddlPedOperationType" runat="server" />
     <asp:Label ID="lblMensajes" runat="server" />
     <asp:Label ID="lblGenerarError" runat="server" />
     <asp:Label ID="lblViewHistory" runat="server" />
@@ -203,8 +203,8 @@
     To date <asp:TextBox ID="txtToDate" runat="server" />
     To a <asp:TextBox ID="txtToA" runat="server" />
     Start date CO <asp:TextBox ID="txtStartDateCO" runat="server" />
-    Ped SAAIM3 date <asp:TextBox ID="txtPedSAAIM3Date" runat="server" />
-    Ped presentation date <asp:TextBox ID="txtPedPresentationDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SAAIM3Date %>" /> <asp:TextBox ID="txtPedSAAIM3Date" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PresentationDate %>" /> <asp:TextBox ID="txtPedPresentationDate" runat="server" />
     Initial date <asp:TextBox ID="txtInitialDate" runat="server" />
     HTS origin affidavit <asp:TextBox ID="txtHTSOriginAffidavit" runat="server" />
     HTS destiny affidavit <asp:TextBox ID="txtHTSDestinyAffidavit" runat="server" />
@@ -214,7 +214,7 @@
     End date CO <asp:TextBox ID="txtEndDateCO" runat="server" />
     End date <asp:TextBox ID="txtEndDate" runat="server" />
     Serie <asp:TextBox ID="txtSerie" runat="server" />
-    Ped reference <asp:TextBox ID="txtPedReference" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Reference %>" /> <asp:TextBox ID="txtPedReference" runat="server" />
     HTS plant <asp:TextBox ID="txtHTSPlant" runat="server" />
     Exchange rate range to <asp:TextBox ID="txtExchangeRateRangeTo" runat="server" />
     Exchange rate range from <asp:TextBox ID="txtExchangeRateRangeFrom" runat="server" />
@@ -303,7 +303,7 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CargoRelease %>" /> <uc:SupplyTrackSearchCargoRelease ID="scrCargoReleaseRejected" runat="server" />
     Spot buy order buyer <uc:SupplyTrackAutocompleteAdd ID="ddlSpotBuyOrderBuyer" runat="server" WebServiceType="UsersUserName" />
     Planner qty difference <uc:SupplyTrackAutocompleteAdd ID="ddlPlannerQtyDifference" runat="server" WebServiceType="UsersUserName" />
-    Ped authorized by <uc:SupplyTrackAutocompleteAdd ID="ddlPedAuthorizedBy" runat="server" WebServiceType="UsersUserName" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AuthorizedBy %>" /> <uc:SupplyTrackAutocompleteAdd ID="ddlPedAuthorizedBy" runat="server" WebServiceType="UsersUserName" />
     Search planner <uc:SupplyTrackAutocompleteAdd ID="cmbSearchPlanner" runat="server" WebServiceType="UsersUserName" />
     Planner daily back <uc:SupplyTrackAutocompleteAdd ID="cmbPlannerDailyBack" runat="server" WebServiceType="UsersUserName" />
     Supplier <uc:SupplyTrackAutocompleteAdd ID="txtSupplier" runat="server" WebServiceType="Supplier" />

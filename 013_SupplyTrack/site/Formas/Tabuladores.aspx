@@ -55,7 +55,7 @@
     <asp:CompareValidator ID="cmvTipoRuta" runat="server" ValidationGroup="Tabulador" ControlToValidate="cboTipoRuta" Operator="NotEqual" ValueToCompare="-1" ErrorMessage="*" />
     UC <asp:DropDownList ID="cboUC" runat="server" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="cboUC_SelectedIndexChanged" />
     <asp:CompareValidator ID="cmvUM" runat="server" ValidationGroup="Tabulador" ControlToValidate="cboUC" Operator="NotEqual" ValueToCompare="-1" ErrorMessage="*" />
-    <asp:Button ID="lnkSiguienteTab" Text="Siguiente tab" runat="server" ValidationGroup="Tabulador" OnClick="lnkSiguienteTab_Click" />
+    <asp:Button ID="lnkSiguienteTab" runat="server" ValidationGroup="Tabulador" OnClick="lnkSiguienteTab_Click" />
     <table><tr id="trCostos" runat="server"><td></td></tr></table>
     <div id="divCostos" runat="server"></div>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ReferenceNumber %>" /> <asp:TextBox ID="txtNumReferencia" runat="server" />

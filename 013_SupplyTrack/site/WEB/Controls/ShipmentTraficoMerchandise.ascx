@@ -130,7 +130,7 @@
     Location <asp:DropDownList ID="ddlLocation" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredLocation" runat="server" ValidationGroup="Merchandise" ControlToValidate="ddlLocation" InitialValue="-1" Text="*" />
     <asp:Label ID="lblHazMat" runat="server" />
-    Haz mat <asp:CheckBox ID="chkHazMat" runat="server" AutoPostBack="true" OnCheckedChanged="ChkMatPeligroso_CheckedChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Hazmat %>" /> <asp:CheckBox ID="chkHazMat" runat="server" AutoPostBack="true" OnCheckedChanged="ChkMatPeligroso_CheckedChanged" />
     <input type="hidden" id="hdnDamMat" runat="server" />
     <asp:Label ID="lblBrands" runat="server" />
     <textarea id="txaBrands" runat="server"></textarea>
@@ -139,7 +139,7 @@
     <asp:Label ID="lblTransfer" runat="server" />
     Transfer <asp:DropDownList ID="ddlTransfer" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlTransfer_SelectedIndexChanged" />
     <asp:Label ID="lblDamegedMaterial" runat="server" />
-    Damaged mat <asp:CheckBox ID="chkDamagedMat" runat="server" AutoPostBack="true" OnCheckedChanged="ChkDañado_CheckedChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DamagedMaterial %>" /> <asp:CheckBox ID="chkDamagedMat" runat="server" AutoPostBack="true" OnCheckedChanged="ChkDañado_CheckedChanged" />
     <input type="hidden" id="hdnHazMat" runat="server" />
     <asp:Label ID="lblShipmentsNumber" runat="server" />
     Shipments number <asp:DropDownList ID="ddlShipmentsNumber" runat="server" />

@@ -78,7 +78,7 @@
         <asp:Label ID="lblDocAdjuntos" runat="server" />
         <input type="button" id="btnImagen" value="Imagen" runat="server" />
         <asp:Label ID="lblAllEIRDisplayed" runat="server" />
-        <asp:Button ID="btnAplyEIR" Text="Aply EIR" runat="server" ValidationGroup="EIR" OnClick="btnAplyEIR_Click" />
+        <asp:Button ID="btnAplyEIR" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" ValidationGroup="EIR" OnClick="btnAplyEIR_Click" />
         <input type="button" id="btnCancelEIR" value="Cancel EIR" runat="server" onclick="dlgEIR.Close();" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgPedimentos" runat="server">
@@ -127,7 +127,7 @@
         <input type="button" id="btnImagenReception" value="Imagen reception" runat="server" />
         <asp:Label ID="lblAllReceptionDisplayed" runat="server" />
         <asp:HiddenField ID="hdnIdShipmentTraficoPDADFdlgReceipt" runat="server" />
-        <asp:Button ID="btnAplyReceipt" Text="Aply receipt" runat="server" ValidationGroup="Receipt" OnClick="btnAplyReceipt_Click" />
+        <asp:Button ID="btnAplyReceipt" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" ValidationGroup="Receipt" OnClick="btnAplyReceipt_Click" />
         <input type="button" id="CancelAplyReceipt" value="<%$ Resources:SupplyTrack, Cancel %>" runat="server" onclick="dlgReceipt.Close();" />
     </dramwind:Dialog>
 </ContentTemplate><Triggers><asp:AsyncPostBackTrigger ControlID="btnAplyIE" EventName="Click" /><asp:AsyncPostBackTrigger ControlID="btnAplyEIR" EventName="Click" /></Triggers></asp:UpdatePanel>

@@ -8,7 +8,7 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <uc:AbstractReport ID="AbstractReport1" runat="server" />
     <asp:Label ID="lblPedimentoNumber" runat="server" />
-    Pedimento numner <asp:TextBox ID="txtPedimentoNumner" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NumberPedimento %>" /> <asp:TextBox ID="txtPedimentoNumner" runat="server" />
     <asp:Label ID="lblPedimentoCode" runat="server" />
     Pedimento code <asp:DropDownList ID="ddlPedimentoCode" runat="server" />
     <asp:Label ID="lblRegimen" runat="server" />

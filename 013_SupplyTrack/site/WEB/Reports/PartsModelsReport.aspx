@@ -53,7 +53,7 @@
     Net weight <asp:TextBox ID="txtNetWeight" runat="server" />
     <asp:RegularExpressionValidator ID="regNetWeight" runat="server" ControlToValidate="txtNetWeight" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblToNetweight" runat="server" />
-    To netweight <asp:TextBox ID="txtToNetweight" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, To %>" /> <asp:TextBox ID="txtToNetweight" runat="server" />
     <asp:RegularExpressionValidator ID="regToNetWeight" runat="server" ControlToValidate="txtToNetweight" ValidationExpression=".*" Text="*" />
     <table><tr id="Tr15" runat="server"><td></td></tr></table>
     <asp:Label ID="lblGrossWeight" runat="server" />

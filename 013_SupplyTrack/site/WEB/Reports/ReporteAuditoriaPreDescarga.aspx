@@ -18,11 +18,11 @@
     <dramcale:Calendar ID="calStatusInvoice" runat="server" />
     <ajax:MaskedEditExtender ID="meeToStatusDate" runat="server" TargetControlID="txtToStatusDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevToStatusDate" runat="server" ControlToValidate="txtToStatusDate" ControlExtender="meeToStatusDate" IsValidEmpty="false" Text="*" />
-    From status date exp <asp:TextBox ID="txtFromStatusDateExp" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExportStatusDate %>" /> <asp:TextBox ID="txtFromStatusDateExp" runat="server" />
     <dramcale:Calendar ID="Calendar1" runat="server" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtFromStatusDateExp" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlToValidate="txtFromStatusDateExp" ControlExtender="MaskedEditExtender1" IsValidEmpty="false" Text="*" />
-    To status date exp <asp:TextBox ID="txtToStatusDateExp" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, To %>" /> <asp:TextBox ID="txtToStatusDateExp" runat="server" />
     <dramcale:Calendar ID="Calendar2" runat="server" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" TargetControlID="txtToStatusDateExp" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator2" runat="server" ControlToValidate="txtToStatusDateExp" ControlExtender="MaskedEditExtender2" IsValidEmpty="false" Text="*" />

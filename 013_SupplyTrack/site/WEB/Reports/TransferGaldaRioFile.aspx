@@ -6,7 +6,7 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <uc:AbstractReport ID="AbstractReport1" runat="server" />
     <asp:Label ID="lblPedimento" runat="server" />
-    Pedimetno <asp:TextBox ID="txtPedimetno" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Pediment %>" /> <asp:TextBox ID="txtPedimetno" runat="server" />
     <asp:Label ID="lblIDTransaccion" runat="server" />
     ID transaccion <asp:TextBox ID="txtIDTransaccion" runat="server" />
     <asp:Label ID="lblPatente" runat="server" />
