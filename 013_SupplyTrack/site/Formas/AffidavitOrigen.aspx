@@ -39,7 +39,7 @@
     <ajax:MaskedEditValidator ID="mevInitialDate" runat="server" ControlExtender="meeInitialDate" ControlToValidate="txtFechaIni" />
     <asp:RequiredFieldValidator ID="reqFechaIni" runat="server" ControlToValidate="txtFechaIni" />
     <asp:Label ID="lblFechaFinal" runat="server" />
-    Fecha fin <asp:TextBox ID="txtFechaFin" runat="server" />
+    <asp:TextBox ID="txtFechaFin" runat="server" />
     <dramcale:Calendar ID="cldFinalDate" runat="server" />
     <ajax:MaskedEditExtender ID="meeFinalDate" runat="server" TargetControlID="txtFechaFin" Mask="99/99/9999" MaskType="Date" />
     <asp:CustomValidator ID="FinalDateValidator" runat="server" />
@@ -126,7 +126,7 @@
     <asp:CompareValidator ID="comFechas" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtFechaFin" ControlToCompare="txtFechaIni" Operator="GreaterThanEqual" Type="Date" />
     <asp:CompareValidator ID="compFechaFirma" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtFechaFirma" Operator="DataTypeCheck" Type="Date" />
     <input type="button" id="btnFechaIni" value="<%$ Resources:SupplyTrack, StartDate %>" runat="server" />
-    <input type="button" id="btnFechaFin" value="Fecha fin" runat="server" />
+    <input type="button" id="btnFechaFin" value="<%$ Resources:SupplyTrack, EndDate %>" runat="server" />
     <input type="button" id="btnfechafirma" value="<%$ Resources:SupplyTrack, SignatureDate %>" runat="server" />
     <img id="imgFechaInicial" runat="server" alt="" />
     <img id="imgFechaFinal" runat="server" alt="" />

@@ -34,7 +34,7 @@
     Attachment <asp:RadioButtonList ID="rblAttachment" runat="server"><asp:ListItem Value="1">PDF</asp:ListItem><asp:ListItem Value="2">EXCEL</asp:ListItem></asp:RadioButtonList>
     <asp:Label ID="lblActive" runat="server" />
     <asp:CheckBox ID="chkActive" runat="server" />
-    Additional e mails <asp:TextBox ID="txtAdditionalEMails" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AdditionalEmails %>" /> <asp:TextBox ID="txtAdditionalEMails" runat="server" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidator2" runat="server" ControlToValidate="txtAdditionalEMails" ValidationExpression="^\s*[\w.+-]+@[\w-]+(\.[\w-]+)+(\s*[,;]\s*[\w.+-]+@[\w-]+(\.[\w-]+)+)*\s*$" Text="*" />
     <asp:RequiredFieldValidator ID="reqName" runat="server" ControlToValidate="rblAttachment" Text="*" />
     <asp:Button ID="btnSchedule" Text="Schedule" runat="server" OnClick="btnSchedule_Onclick" />
