@@ -194,7 +194,7 @@
     <input type="button" id="btnAduanaES" value="Aduana ES" runat="server" />
     <asp:Label ID="lblIncrementables" runat="server" />
     <asp:Label ID="lblValoresSAAI" runat="server" />
-    <input type="button" id="btnFacturasXPrepedimento" value="Facturas x prepedimento" runat="server" />
+    <input type="button" id="btnFacturasXPrepedimento" value="<%$ Resources:SupplyTrack, Invoices %>" runat="server" />
     <asp:Label ID="lblEntradaSalida" runat="server" />
     Transporte entrada <asp:TextBox ID="txtTransporteEntrada" runat="server" />
     Claves transporte entrada <asp:DropDownList ID="cmbClavesTransporteEntrada" runat="server" />
@@ -288,7 +288,7 @@
     <asp:TextBox ID="txtNumAcuseValor" runat="server" />
     <asp:RequiredFieldValidator ID="reqTxtNumAcuseValor" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtNumAcuseValor" Enabled="false" ValidationGroup="Encabezado" />
     <table><tr id="trElectronicAcknowledgePedComplete" runat="server"><td></td></tr></table>
-    Electronic acknowledge ped complete <asp:TextBox ID="tbxElectronicAcknowledgePedComplete" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ElectronicAcknowledgePedComplete %>" /> <asp:TextBox ID="tbxElectronicAcknowledgePedComplete" runat="server" />
     <div id="lblMarcBult" runat="server"><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MarcasBultos %>" /></div>
     <asp:TextBox ID="txtMarcBult" runat="server" />
     <asp:Label ID="lblPartnerPedimentoNumber" runat="server" />
@@ -457,11 +457,11 @@
     </asp:DataGrid>
     <input type="button" id="btnVerPartidas" value="Ver partidas" runat="server" onclick="window.open('../WEB/Forms/Pop_PartidasXPedimento.aspx?IdPrepedimento=' + Prepedimento.txtIdPrepedimento.value, null, 'width=790,height=600,location=no,menubar=no,status=yes,toolbar=no,scrollbars=yes,resizable=yes');" />
     <input type="button" id="btnDetallesContribuciones" value="Detalles contribuciones" runat="server" onclick="window.open('ContribucionesPorPartida.aspx?IdPrepedimento=' + Prepedimento.txtIdPrepedimento.value, null, 'width=790,height=600,location=no,menubar=no,status=yes,toolbar=no,scrollbars=yes,resizable=yes');" />
-    <input type="button" id="btnAddIdentificadoresXFraccion" value="Add identificadores x fraccion" runat="server" onclick="window.open('../WEB/Forms/Pop_AddIdentificadoresXFraccion.aspx?IdPrepedimento=' + Prepedimento.txtIdPrepedimento.value, null, 'width=790,height=600,location=no,menubar=no,status=yes,toolbar=no,scrollbars=yes,resizable=yes');" />
+    <input type="button" id="btnAddIdentificadoresXFraccion" value="<%$ Resources:SupplyTrack, AddIdentifiersByTariffItem %>" runat="server" onclick="window.open('../WEB/Forms/Pop_AddIdentificadoresXFraccion.aspx?IdPrepedimento=' + Prepedimento.txtIdPrepedimento.value, null, 'width=790,height=600,location=no,menubar=no,status=yes,toolbar=no,scrollbars=yes,resizable=yes');" />
     <input type="button" id="btnItemIdentifier" value="Item identifier" runat="server" />
     <input type="button" id="Button9" runat="server" />
     <input type="button" id="btnItemPermissions" value="Item permissions" runat="server" onclick="window.open('../WEB/Forms/Pop_PermisosXPartida.aspx?IdPrepedimento=' + Prepedimento.txtIdPrepedimento.value, null, 'width=790,height=600,location=no,menubar=no,status=yes,toolbar=no,scrollbars=yes,resizable=yes');" />
-    <input type="button" id="btnComentariosXPartida" value="Comentarios x partida" runat="server" />
+    <input type="button" id="btnComentariosXPartida" value="<%$ Resources:SupplyTrack, CommentsByItem %>" runat="server" />
     <asp:Label ID="lblErrorPartida" runat="server" />
     <asp:Button ID="btnVerDetalles" Text="Ver detalles" runat="server" OnClick="btnVerDetalles_Click" />
     <asp:Button ID="btnGroupItems" Text="Group items" runat="server" OnClick="btnAgruparPartida_Click" />
@@ -542,8 +542,8 @@
     <asp:Label ID="lblCodBanco" runat="server" />
     <asp:Label ID="lblAduanPrincipal" runat="server" />
     <asp:Label ID="lblCaja" runat="server" />
-    <input type="button" id="btnPaymentRequsition" value="Payment requsition" runat="server" />
-    <asp:Button ID="btnGeneratePaymentRequsition" Text="Generate payment requsition" runat="server" OnClick="btnGeneratePaymentRequsition_Click" />
+    <input type="button" id="btnPaymentRequsition" value="<%$ Resources:SupplyTrack, PaymentRequisition %>" runat="server" />
+    <asp:Button ID="btnGeneratePaymentRequsition" Text="<%$ Resources:SupplyTrack, GeneratePaymentRequisition %>" runat="server" OnClick="btnGeneratePaymentRequsition_Click" />
     <asp:Button ID="btnPaymentResponse" Text="Payment response" runat="server" OnClick="btnPaymentResponse_Click" />
     <asp:Label ID="lblOperacion" runat="server" />
     <asp:Label ID="lblRFC" runat="server" />
@@ -650,7 +650,7 @@
     <asp:Button ID="btnGenerateDeleteSignature" Text="Generate delete signature" runat="server" OnClick="GenerateDeleteSignature_Click" />
     <input type="button" id="btnDeleteSignature" value="Delete signature" runat="server" />
     <input type="button" id="btnRectificate" value="Rectificate" runat="server" />
-    <input type="button" id="btnAuthorizeOpenFlyout" value="Authorize open flyout" runat="server" />
+    <input type="button" id="btnAuthorizeOpenFlyout" value="<%$ Resources:SupplyTrack, Authorize %>" runat="server" />
     <input type="button" id="btnRechazar" runat="server" />
     <input type="button" id="btnHojaCalculo" value="Hoja calculo" runat="server" />
     <input type="button" id="btnManifestacionValor" value="Manifestacion valor" runat="server" />
@@ -688,7 +688,7 @@
     <dramcale:Calendar ID="calModulacionDate" runat="server" DatePickerMode="true" TextBoxId="txtFechaModulacion" />
     <ajax:MaskedEditExtender ID="meeModulacionDate" runat="server" TargetControlID="txtFechaModulacion" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevModulacionDate" runat="server" ControlExtender="meeModulacionDate" ControlToValidate="txtFechaModulacion" ValidationGroup="PagoPedimento" />
-    <asp:Button ID="btnContinuarFP" Text="Continuar FP" runat="server" OnClick="btnContinuarFP_Click" ValidationGroup="PagoPedimento" />
+    <asp:Button ID="btnContinuarFP" Text="<%$ Resources:SupplyTrack, Continue %>" runat="server" OnClick="btnContinuarFP_Click" ValidationGroup="PagoPedimento" />
     <dramwind:Dialog ID="dlgIncompleteDocumentation" runat="server" />
     <asp:UpdatePanel ID="upnlIncompleteDocumentation" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Button ID="btnAcceptToClose" Text="Accept to close" runat="server" />
@@ -724,12 +724,12 @@
     <dramwind:Dialog ID="dlgConfirmPaymentRequisition" runat="server" />
     <asp:Label ID="dlgMsgConfirmPaymentRequisition" runat="server" />
     <asp:Button ID="btnConfirmPaymentRequisition" Text="Confirm payment requisition" runat="server" OnClick="btnConfirmPaymentRequisition_Click" />
-    <input type="button" id="btnCancelPaymentRequsition" value="Cancel payment requsition" runat="server" />
+    <input type="button" id="btnCancelPaymentRequsition" value="<%$ Resources:SupplyTrack, Cancel %>" runat="server" />
     <dramwind:Dialog ID="dlgRemesaComments" runat="server">
     <asp:Label ID="lblNumeroRemesa_dlg" runat="server" />
     Comment remesa <asp:TextBox ID="txtCommentRemesa" runat="server" TextMode="MultiLine" />
     <asp:HiddenField ID="hdnIdRemesaComment" runat="server" />
-    <asp:Button ID="btnAplyRemesaComment" Text="Aply remesa comment" runat="server" OnClick="btnAplyRemesaComment_Click" />
+    <asp:Button ID="btnAplyRemesaComment" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnAplyRemesaComment_Click" />
     <input type="button" id="btnCancelRemesaComment" value="Cancel remesa comment" runat="server" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgPrevalidatorCode" runat="server" />
@@ -756,69 +756,69 @@
     <asp:Button ID="btnCancelarPaymentRequisition" Text="Cancelar payment requisition" runat="server" />
     <dramwind:Dialog ID="dlgEditarEntidad" runat="server">
     <asp:Label ID="lblEditarEntidadRazonSocial" runat="server" />
-    Editar entidad razon social <asp:TextBox ID="txtEditarEntidadRazonSocial" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BusinessName %>" /> <asp:TextBox ID="txtEditarEntidadRazonSocial" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator1" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtEditarEntidadRazonSocial" ValidationGroup="EditarEntidad" />
     <asp:Label ID="lblEditarEntidadNumeroEntidad" runat="server" />
-    Editar entidad numero entidad <asp:TextBox ID="txtEditarEntidadNumeroEntidad" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EntityNumber %>" /> <asp:TextBox ID="txtEditarEntidadNumeroEntidad" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator7" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtEditarEntidadNumeroEntidad" ValidationGroup="EditarEntidad" />
     <asp:Label ID="lblEditarEntidadRFC" runat="server" />
-    Editar entidad RFC <asp:TextBox ID="txtEditarEntidadRFC" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, RFC %>" /> <asp:TextBox ID="txtEditarEntidadRFC" runat="server" />
     <table><tr id="trEditarEntidadCurp" runat="server"><td></td></tr></table>
     <asp:Label ID="lblEditarEntidadCurp" runat="server" />
-    Editar entidad curp <asp:TextBox ID="txtEditarEntidadCurp" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Curp %>" /> <asp:TextBox ID="txtEditarEntidadCurp" runat="server" />
     <table><tr id="trEditarEntidadDomicilio" runat="server"><td></td></tr></table>
     <asp:Label ID="lblEditarEntidadDireccion" runat="server" />
-    Editar entidad direccion <asp:TextBox ID="txtEditarEntidadDireccion" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Address %>" /> <asp:TextBox ID="txtEditarEntidadDireccion" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator2" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtEditarEntidadDireccion" ValidationGroup="EditarEntidad" />
     <table><tr id="trEditarEntidadStreet" runat="server"><td></td></tr></table>
     <asp:Label ID="lblEditarEntidadStreet" runat="server" />
-    Editar entidad street <asp:TextBox ID="txtEditarEntidadStreet" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Street %>" /> <asp:TextBox ID="txtEditarEntidadStreet" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator3" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtEditarEntidadStreet" ValidationGroup="EditarEntidad" />
     <table><tr id="trEditarEntidadExtNumber" runat="server"><td></td></tr></table>
     <asp:Label ID="lblEditarEntidadExtNumber" runat="server" />
-    Editar entidad ext number <asp:TextBox ID="txtEditarEntidadExtNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExteriorNumber %>" /> <asp:TextBox ID="txtEditarEntidadExtNumber" runat="server" />
     <table><tr id="trEditarEntidadIntNumber" runat="server"><td></td></tr></table>
     <asp:Label ID="lblEditarEntidadIntNumber" runat="server" />
-    Editar entidad int number <asp:TextBox ID="txtEditarEntidadIntNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InteriorNumber %>" /> <asp:TextBox ID="txtEditarEntidadIntNumber" runat="server" />
     <table><tr id="trEditarEntidadNeighborhood" runat="server"><td></td></tr></table>
     <asp:Label ID="lblEditarEntidadNeighborhood" runat="server" />
-    Editar entidad neighborhood <asp:TextBox ID="txtEditarEntidadNeighborhood" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Neighborhood %>" /> <asp:TextBox ID="txtEditarEntidadNeighborhood" runat="server" />
     <asp:Label ID="lblEditarEntidadTelefono" runat="server" />
-    Editar entidad telefono <asp:TextBox ID="txtEditarEntidadTelefono" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Telephone %>" /> <asp:TextBox ID="txtEditarEntidadTelefono" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator6" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtEditarEntidadTelefono" ValidationGroup="EditarEntidad" />
     <asp:Label ID="lblEditarEntidadContacto" runat="server" />
-    Editar entidad contacto <asp:TextBox ID="txtEditarEntidadContacto" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Contact %>" /> <asp:TextBox ID="txtEditarEntidadContacto" runat="server" />
     <asp:Label ID="lblEditarEntidadEmail" runat="server" />
-    Editar entidad email <asp:TextBox ID="txtEditarEntidadEmail" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EMail %>" /> <asp:TextBox ID="txtEditarEntidadEmail" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator8" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtEditarEntidadEmail" ValidationGroup="EditarEntidad" />
     <asp:Label ID="lblEditarEntidadIdPais" runat="server" />
-    Editar entidad id pais <asp:DropDownList ID="dropEditarEntidadIdPais" runat="server" AutoPostBack="true" OnSelectedIndexChanged="dropEntidadIdPais_SelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Country %>" /> <asp:DropDownList ID="dropEditarEntidadIdPais" runat="server" AutoPostBack="true" OnSelectedIndexChanged="dropEntidadIdPais_SelectedIndexChanged" />
     <asp:Label ID="lblEditarEntidadIdEstado" runat="server" />
-    Editar entidad id estado <asp:DropDownList ID="dropEditarEntidadIdEstado" runat="server" AutoPostBack="true" OnSelectedIndexChanged="dropEntidadIdEstado_SelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, State %>" /> <asp:DropDownList ID="dropEditarEntidadIdEstado" runat="server" AutoPostBack="true" OnSelectedIndexChanged="dropEntidadIdEstado_SelectedIndexChanged" />
     <asp:Label ID="lblEditarEntidadIdCiudad" runat="server" />
-    Editar entidad id ciudad <asp:DropDownList ID="dropEditarEntidadIdCiudad" runat="server" />
-    <asp:Button ID="btnEditarEntidadAceptar" Text="Editar entidad aceptar" runat="server" OnClick="btnEditarEntidadAceptar_OnClick" ValidationGroup="EditarEntidad" />
-    <asp:Button ID="btnEditarEntidadCancelar" Text="Editar entidad cancelar" runat="server" OnClick="btnEditarEntidadCancelar_OnClick" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, City %>" /> <asp:DropDownList ID="dropEditarEntidadIdCiudad" runat="server" />
+    <asp:Button ID="btnEditarEntidadAceptar" Text="<%$ Resources:SupplyTrack, Accept %>" runat="server" OnClick="btnEditarEntidadAceptar_OnClick" ValidationGroup="EditarEntidad" />
+    <asp:Button ID="btnEditarEntidadCancelar" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" OnClick="btnEditarEntidadCancelar_OnClick" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgEditarUbicacion" runat="server">
     <asp:Label ID="lblEditarUbicacionNumeroUbicacion" runat="server" />
-    Editar ubicacion numero ubicacion <asp:TextBox ID="txtEditarUbicacionNumeroUbicacion" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, LocationNumber %>" /> <asp:TextBox ID="txtEditarUbicacionNumeroUbicacion" runat="server" />
     <asp:Label ID="lblEditarUbicacionTipoUbicacion" runat="server" />
-    Editar ubicacion tipo ubicacion <asp:TextBox ID="txtEditarUbicacionTipoUbicacion" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, LocationType %>" /> <asp:TextBox ID="txtEditarUbicacionTipoUbicacion" runat="server" />
     <asp:Label ID="lblEditarUbicacionDescripcion" runat="server" />
-    Editar ubicacion descripcion <asp:TextBox ID="txtEditarUbicacionDescripcion" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Description %>" /> <asp:TextBox ID="txtEditarUbicacionDescripcion" runat="server" />
     <asp:Label ID="lblEditarUbicacionDireccion" runat="server" />
-    Editar ubicacion direccion <asp:TextBox ID="txtEditarUbicacionDireccion" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Address %>" /> <asp:TextBox ID="txtEditarUbicacionDireccion" runat="server" />
     <asp:Label ID="lblEditarUbicacionCP" runat="server" />
-    Editar ubicacion CP <asp:TextBox ID="txtEditarUbicacionCP" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ZipCode %>" /> <asp:TextBox ID="txtEditarUbicacionCP" runat="server" />
     <asp:Label ID="lblEditarUbicacionIdPais" runat="server" />
-    Editar ubicacion id pais <asp:DropDownList ID="dropEditarUbicacionIdPais" runat="server" AutoPostBack="true" OnSelectedIndexChanged="dropUbicacionIdPais_SelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Country %>" /> <asp:DropDownList ID="dropEditarUbicacionIdPais" runat="server" AutoPostBack="true" OnSelectedIndexChanged="dropUbicacionIdPais_SelectedIndexChanged" />
     <asp:Label ID="lblEditarUbicacionIdEstado" runat="server" />
-    Editar ubicacion id estado <asp:DropDownList ID="dropEditarUbicacionIdEstado" runat="server" AutoPostBack="true" OnSelectedIndexChanged="dropUbicacionIdEstado_SelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, State %>" /> <asp:DropDownList ID="dropEditarUbicacionIdEstado" runat="server" AutoPostBack="true" OnSelectedIndexChanged="dropUbicacionIdEstado_SelectedIndexChanged" />
     <asp:Label ID="lblEditarUbicacionIdCiudad" runat="server" />
-    Editar ubicacion id ciudad <asp:DropDownList ID="dropEditarUbicacionIdCiudad" runat="server" />
-    <asp:Button ID="btnEditarUbicacionAceptar" Text="Editar ubicacion aceptar" runat="server" OnClick="btnEditarUbicacionAceptar_OnClick" />
-    <asp:Button ID="btnEditarUbicacionCancelar" Text="Editar ubicacion cancelar" runat="server" OnClick="btnEditarUbicacionCancelar_OnClick" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, City %>" /> <asp:DropDownList ID="dropEditarUbicacionIdCiudad" runat="server" />
+    <asp:Button ID="btnEditarUbicacionAceptar" Text="<%$ Resources:SupplyTrack, Accept %>" runat="server" OnClick="btnEditarUbicacionAceptar_OnClick" />
+    <asp:Button ID="btnEditarUbicacionCancelar" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" OnClick="btnEditarUbicacionCancelar_OnClick" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="PrevalidatorCodeDesist" runat="server" />
     <asp:Label ID="lblPVDCD" runat="server" Text="<%$ Resources:SupplyTrack, PrevalidatorCode %>" />
@@ -835,20 +835,20 @@
     <asp:UpdatePanel ID="udpDlgAgente" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgEditarAgente" runat="server">
     <asp:Label ID="lblEditarAgenteNombre" runat="server" />
-    Editar agente nombre <asp:TextBox ID="txtEditarAgenteNombre" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Name %>" /> <asp:TextBox ID="txtEditarAgenteNombre" runat="server" />
     <asp:Label ID="lblEditarAgenteRFC" runat="server" />
-    Editar agente RFC <asp:TextBox ID="txtEditarAgenteRFC" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, RFC %>" /> <asp:TextBox ID="txtEditarAgenteRFC" runat="server" />
     <asp:Label ID="lblEditarAgenteCURP" runat="server" />
-    Editar agente CURP <asp:TextBox ID="txtEditarAgenteCURP" runat="server" />
-    <asp:Button ID="btnEditarAgenteAceptar" Text="Editar agente aceptar" runat="server" OnClick="btnEditarAgenteAceptar_OnClick" />
-    <asp:Button ID="btnEditarAgenteCancelarr" Text="Editar agente cancelarr" runat="server" OnClick="btnEditarAgenteCancelar_OnClick" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Curp %>" /> <asp:TextBox ID="txtEditarAgenteCURP" runat="server" />
+    <asp:Button ID="btnEditarAgenteAceptar" Text="<%$ Resources:SupplyTrack, Accept %>" runat="server" OnClick="btnEditarAgenteAceptar_OnClick" />
+    <asp:Button ID="btnEditarAgenteCancelarr" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" OnClick="btnEditarAgenteCancelar_OnClick" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgBrandsNumbersBulks" runat="server">
     <asp:Label ID="lblNumeroRemesa_dlgBNB" runat="server" />
     Brands numbers bulks <asp:TextBox ID="txtBrandsNumbersBulks" runat="server" TextMode="MultiLine" />
     <asp:HiddenField ID="hdnIdRemesaBNB" runat="server" />
-    <asp:Button ID="btnAplyRemesaBNB" Text="Aply remesa BNB" runat="server" OnClick="btnAplyRemesaBNB_Click" />
-    <input type="button" id="btnCancelRemesaBNB" value="Cancel remesa BNB" runat="server" />
+    <asp:Button ID="btnAplyRemesaBNB" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnAplyRemesaBNB_Click" />
+    <input type="button" id="btnCancelRemesaBNB" value="<%$ Resources:SupplyTrack, Cancel %>" runat="server" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgEditHeaderValues" runat="server">
     <asp:Label ID="lblEditCommercialValue" runat="server" />
@@ -875,7 +875,7 @@
     <asp:GridView ID="grdTrackingNumber" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdTrackingNumberXPedimento" OnRowDeleting="grdTrackingNumber_RowDeleting" OnRowEditing="grdTrackingNumber_RowEditing" OnRowCancelingEdit="grdTrackingNumber_RowCancelingEdit" OnRowUpdating="grdTrackingNumber_RowUpdating">
       <Columns>
         <asp:TemplateField><ItemTemplate><asp:Label ID="grdlblTrackingType" runat="server" Text='<%# Eval("TrackingType") %>' /></ItemTemplate>
-          <EditItemTemplate><asp:DropDownList ID="ddlTrackingTypeDlgE" runat="server" /></EditItemTemplate><FooterTemplate>Tracking type dlg <asp:DropDownList ID="ddlTrackingTypeDlg" runat="server" /></FooterTemplate></asp:TemplateField>
+          <EditItemTemplate><asp:DropDownList ID="ddlTrackingTypeDlgE" runat="server" /></EditItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TrackingType %>" /> <asp:DropDownList ID="ddlTrackingTypeDlg" runat="server" /></FooterTemplate></asp:TemplateField>
         <asp:TemplateField><ItemTemplate><asp:Label ID="grdlblTrackingNumber" runat="server" Text='<%# Eval("TrackingNumber") %>' /></ItemTemplate>
           <EditItemTemplate><asp:TextBox ID="grdtxtTrackingNumberE" runat="server" /></EditItemTemplate><FooterTemplate>Tracking number <asp:TextBox ID="grdtxtTrackingNumber" runat="server" /></FooterTemplate></asp:TemplateField>
         <asp:TemplateField><ItemTemplate><asp:Button ID="btnEditTrackingNumber" Text="Edit tracking number" runat="server" CommandName="Edit" /><asp:Button ID="btnDeleteTrackingNumber" Text="Delete tracking number" runat="server" CommandName="Delete" /></ItemTemplate>

@@ -62,11 +62,11 @@
         <asp:ListItem Value="4" Text="Pantalla" />
         <asp:ListItem Value="5" Text="Csv" />
     </st:ItemEnabledRadioButtonList>
-    Impor export CO <asp:RadioButtonList ID="rblImporExportCO" runat="server" />
-    Type aff <asp:RadioButtonList ID="rblTypeAff" runat="server"><asp:ListItem Value="0" Selected="True" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, No %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, All %>" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ImportExport %>" /> <asp:RadioButtonList ID="rblImporExportCO" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WithAffidavit %>" /> <asp:RadioButtonList ID="rblTypeAff" runat="server"><asp:ListItem Value="0" Selected="True" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, No %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, All %>" /></asp:RadioButtonList>
     Type CO <asp:RadioButtonList ID="rblTypeCO" runat="server"><asp:ListItem Value="0" Selected="True" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, No %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, All %>" /></asp:RadioButtonList>
     Invoice authorized <asp:RadioButtonList ID="rblInvoiceAuthorized" runat="server"><asp:ListItem Value="0" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Authorized %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, NotAuthorized %>" /></asp:RadioButtonList>
-    Imp exp <asp:RadioButtonList ID="radioImpExp" runat="server"><asp:ListItem Value="1" Selected="True" Text="<%$ Resources:SupplyTrack, Import %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Export %>" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ImportExport %>" /> <asp:RadioButtonList ID="radioImpExp" runat="server"><asp:ListItem Value="1" Selected="True" Text="<%$ Resources:SupplyTrack, Import %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Export %>" /></asp:RadioButtonList>
     Without detail <asp:RadioButtonList ID="rblWithoutDetail" runat="server"><asp:ListItem Value="" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
     Unit measure error <asp:RadioButtonList ID="rblUnitMeasureError" runat="server"><asp:ListItem Value="" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
     OBRILIO transfer <asp:RadioButtonList ID="rblOBRILIOTransfer" runat="server"><asp:ListItem Value="" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
@@ -78,7 +78,7 @@
     Reportes <asp:DropDownList ID="cmbReportes" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbReportes_SelectedIndexChanged" />
     Cause exception <asp:DropDownList ID="ddlCauseException" runat="server" />
     Causative exception <asp:DropDownList ID="ddlCausativeException" runat="server" />
-    Authorizedby <asp:DropDownList ID="ddlAuthorizedby" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AuthorizedBy %>" /> <asp:DropDownList ID="ddlAuthorizedby" runat="server" />
     Unit time <asp:DropDownList ID="cmbUnitTime" runat="server" />
     Status BL under over <asp:DropDownList ID="cmbStatusBLUnderOver" runat="server" />
     Modulos <asp:DropDownList ID="cmbModulos" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbModulos_SelectedIndexChanged" />
@@ -94,7 +94,7 @@
     Cause spot buy <asp:DropDownList ID="ddlCauseSpotBuy" runat="server" />
     Currency <asp:DropDownList ID="ddlCurrency" runat="server" />
     Critico exception <asp:DropDownList ID="ddlCriticoException" runat="server" />
-    Band rejected parts <asp:DropDownList ID="ddlBandRejectedParts" runat="server"><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" Selected="True" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /></asp:DropDownList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, RejectedParts %>" /> <asp:DropDownList ID="ddlBandRejectedParts" runat="server"><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" Selected="True" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /></asp:DropDownList>
     Release type <asp:DropDownList ID="ddlReleaseType" runat="server"><asp:ListItem Value="" Text="<%$ Resources:SupplyTrack, All %>" Selected="True" /><asp:ListItem Value="P" Text="<%$ Resources:SupplyTrack, Part %>" /><asp:ListItem Value="S" Text="<%$ Resources:SupplyTrack, Model %>" /></asp:DropDownList>
     Release status <asp:DropDownList ID="ddlReleaseStatus" runat="server"><asp:ListItem Value="" Text="<%$ Resources:SupplyTrack, All %>" Selected="True" /><asp:ListItem Value="N" Text="<%$ Resources:SupplyTrack, New %>" /><asp:ListItem Value="A" Text="<%$ Resources:SupplyTrack, Authorized %>" /><asp:ListItem Value="C" Text="<%$ Resources:SupplyTrack, Confirmed %>" /><asp:ListItem Value="R" Text="<%$ Resources:SupplyTrack, Received %>" /></asp:DropDownList>
     Status <asp:DropDownList ID="dropDownStatus" runat="server" />
@@ -107,7 +107,7 @@
     Order active <asp:DropDownList ID="ddlOrderActive" runat="server" />
     Items active supplier order type <asp:DropDownList ID="ddlItemsActiveSupplierOrderType" runat="server"><asp:ListItem Value="" Text="<%$ Resources:SupplyTrack, All %>" Selected="True" /><asp:ListItem Value="P" Text="<%$ Resources:SupplyTrack, PurchaseOrder %>" /><asp:ListItem Value="S" Text="<%$ Resources:SupplyTrack, Service %>" /><asp:ListItem Value="V" Text="<%$ Resources:SupplyTrack, SaleOrder %>" /></asp:DropDownList>
     Document type <asp:DropDownList ID="ddlDocumentType" runat="server" />
-    Ped operation type <asp:DropDownList ID="ddlPedOperationType" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OperationType %>" /> <asp:DropDownList ID="ddlPedOperationType" runat="server" />
     <asp:Label ID="lblMensajes" runat="server" />
     <asp:Label ID="lblGenerarError" runat="server" />
     <asp:Label ID="lblViewHistory" runat="server" />
@@ -133,18 +133,18 @@
     To YMS reception <asp:TextBox ID="txtToYMSReception" runat="server" />
     To with out service invoice <asp:TextBox ID="txtToWithOutServiceInvoice" runat="server" />
     To WMS reception <asp:TextBox ID="txtToWMSReception" runat="server" />
-    To term act item supply <asp:TextBox ID="txtToTermActItemSupply" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, To %>" /> <asp:TextBox ID="txtToTermActItemSupply" runat="server" />
     To status invoice <asp:TextBox ID="txtToStatusInvoice" runat="server" />
-    To rel event <asp:TextBox ID="txtToRelEvent" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, To %>" /> <asp:TextBox ID="txtToRelEvent" runat="server" />
     To pickup date event <asp:TextBox ID="txtToPickupDateEvent" runat="server" />
     To out reception <asp:TextBox ID="txtToOutReception" runat="server" />
     To order delivery date <asp:TextBox ID="txtToOrderDeliveryDate" runat="server" />
     To order creation <asp:TextBox ID="txtToOrderCreation" runat="server" />
     To max date <asp:TextBox ID="txtToMaxDate" runat="server" />
     To diferencia <asp:TextBox ID="txtToDiferencia" runat="server" />
-    To delivery act item supply <asp:TextBox ID="txtToDeliveryActItemSupply" runat="server" />
-    To date act item supply <asp:TextBox ID="txtToDateActItemSupply" runat="server" />
-    Term act item supply <asp:TextBox ID="txtTermActItemSupply" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, To %>" /> <asp:TextBox ID="txtToDeliveryActItemSupply" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, To %>" /> <asp:TextBox ID="txtToDateActItemSupply" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TermDate %>" /> <asp:TextBox ID="txtTermActItemSupply" runat="server" />
     Start upcoming deliveries <asp:TextBox ID="txtStartUpcomingDeliveries" runat="server" />
     Start date release without invoice <asp:TextBox ID="txtStartDateReleaseWithoutInvoice" runat="server" />
     Start date late early <asp:TextBox ID="txtStartDateLateEarly" runat="server" />
@@ -174,19 +174,19 @@
     Invoice date diferencia <asp:TextBox ID="txtInvoiceDateDiferencia" runat="server" />
     Invoice date BL under over <asp:TextBox ID="txtInvoiceDateBLUnderOver" runat="server" />
     Invoice date BL incomming <asp:TextBox ID="txtInvoiceDateBLIncomming" runat="server" />
-    Ini creacion orden <asp:TextBox ID="txtIniCreacionOrden" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CreationDate %>" /> <asp:TextBox ID="txtIniCreacionOrden" runat="server" />
     From YMS reception <asp:TextBox ID="txtFromYMSReception" runat="server" />
     From with out service invoice <asp:TextBox ID="txtFromWithOutServiceInvoice" runat="server" />
     From WMS reception <asp:TextBox ID="txtFromWMSReception" runat="server" />
     From status invoice <asp:TextBox ID="txtFromStatusInvoice" runat="server" />
-    From rel event <asp:TextBox ID="txtFromRelEvent" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ReleaseDate %>" /> <asp:TextBox ID="txtFromRelEvent" runat="server" />
     From pickup date event <asp:TextBox ID="txtFromPickupDateEvent" runat="server" />
     From out reception <asp:TextBox ID="txtFromOutReception" runat="server" />
     From order delivery date <asp:TextBox ID="txtFromOrderDeliveryDate" runat="server" />
     From order creation <asp:TextBox ID="txtFromOrderCreation" runat="server" />
     From max date <asp:TextBox ID="txtFromMaxDate" runat="server" />
     From diferencia <asp:TextBox ID="txtFromDiferencia" runat="server" />
-    Fin creacion orden <asp:TextBox ID="txtFinCreacionOrden" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, To %>" /> <asp:TextBox ID="txtFinCreacionOrden" runat="server" />
     End upcoming deliveries <asp:TextBox ID="txtEndUpcomingDeliveries" runat="server" />
     End date release without invoice <asp:TextBox ID="txtEndDateReleaseWithoutInvoice" runat="server" />
     End date late early <asp:TextBox ID="txtEndDateLateEarly" runat="server" />
@@ -197,9 +197,9 @@
     End date affidavit <asp:TextBox ID="txtEndDateAffidavit" runat="server" />
     End date accepted <asp:TextBox ID="txtEndDateAccepted" runat="server" />
     End annual purchases <asp:TextBox ID="txtEndAnnualPurchases" runat="server" />
-    Delivery act item supply <asp:TextBox ID="txtDeliveryActItemSupply" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DeliveryDate %>" /> <asp:TextBox ID="txtDeliveryActItemSupply" runat="server" />
     Days <asp:TextBox ID="txtDays" runat="server" />
-    Date act item supply <asp:TextBox ID="txtDateActItemSupply" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OrderDate %>" /> <asp:TextBox ID="txtDateActItemSupply" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, StartDate %>" /> <asp:TextBox ID="TextBoxStartDateLeadTime" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PurchaseOrder %>" /> <asp:TextBox ID="TextBoxPurchasOrderNo" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, StartDate %>" /> <asp:TextBox ID="TextBoxInitDatePO" runat="server" />
@@ -212,8 +212,8 @@
     To date <asp:TextBox ID="txtToDate" runat="server" />
     To a <asp:TextBox ID="txtToA" runat="server" />
     Start date CO <asp:TextBox ID="txtStartDateCO" runat="server" />
-    Ped SAAIM3 date <asp:TextBox ID="txtPedSAAIM3Date" runat="server" />
-    Ped presentation date <asp:TextBox ID="txtPedPresentationDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SAAIM3Date %>" /> <asp:TextBox ID="txtPedSAAIM3Date" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PresentationDate %>" /> <asp:TextBox ID="txtPedPresentationDate" runat="server" />
     Initial date <asp:TextBox ID="txtInitialDate" runat="server" />
     HTS origin affidavit <asp:TextBox ID="txtHTSOriginAffidavit" runat="server" />
     HTS destiny affidavit <asp:TextBox ID="txtHTSDestinyAffidavit" runat="server" />
@@ -223,7 +223,7 @@
     End date CO <asp:TextBox ID="txtEndDateCO" runat="server" />
     End date <asp:TextBox ID="txtEndDate" runat="server" />
     Serie <asp:TextBox ID="txtSerie" runat="server" />
-    Ped reference <asp:TextBox ID="txtPedReference" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Reference %>" /> <asp:TextBox ID="txtPedReference" runat="server" />
     HTS plant <asp:TextBox ID="txtHTSPlant" runat="server" />
     Exchange rate range to <asp:TextBox ID="txtExchangeRateRangeTo" runat="server" />
     Exchange rate range from <asp:TextBox ID="txtExchangeRateRangeFrom" runat="server" />
@@ -281,7 +281,7 @@
     Order premium <uc:SupplyTrackSearchOrder ID="CtrlSearchOrderPremium" runat="server" />
     Order outgoing <uc:SupplyTrackSearchOrder ID="CtrlSearchOrderOutgoing" runat="server" />
     Order late early <uc:SupplyTrackSearchOrder ID="CtrlSearchOrderLateEarly" runat="server" />
-    Order d iferencia <uc:SupplyTrackSearchOrder ID="CtrlSearchOrderDIferencia" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Order %>" /> <uc:SupplyTrackSearchOrder ID="CtrlSearchOrderDIferencia" runat="server" />
     Order clasification <uc:SupplyTrackSearchOrder ID="CtrlSearchOrderClasification" runat="server" />
     Cost order <uc:SupplyTrackSearchOrder ID="CtrlSearchCostOrder" runat="server" />
     Active items search cost order <uc:SupplyTrackSearchOrder ID="CtrlActiveItemsSearchCostOrder" runat="server" />
@@ -312,7 +312,7 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CargoRelease %>" /> <uc:SupplyTrackSearchCargoRelease ID="scrCargoReleaseRejected" runat="server" />
     Spot buy order buyer <uc:SupplyTrackAutocompleteAdd ID="ddlSpotBuyOrderBuyer" runat="server" WebServiceType="UsersUserName" />
     Planner qty difference <uc:SupplyTrackAutocompleteAdd ID="ddlPlannerQtyDifference" runat="server" WebServiceType="UsersUserName" />
-    Ped authorized by <uc:SupplyTrackAutocompleteAdd ID="ddlPedAuthorizedBy" runat="server" WebServiceType="UsersUserName" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AuthorizedBy %>" /> <uc:SupplyTrackAutocompleteAdd ID="ddlPedAuthorizedBy" runat="server" WebServiceType="UsersUserName" />
     Search planner <uc:SupplyTrackAutocompleteAdd ID="cmbSearchPlanner" runat="server" WebServiceType="UsersUserName" />
     Planner daily back <uc:SupplyTrackAutocompleteAdd ID="cmbPlannerDailyBack" runat="server" WebServiceType="UsersUserName" />
     Supplier <uc:SupplyTrackAutocompleteAdd ID="txtSupplier" runat="server" WebServiceType="Supplier" />
