@@ -25,8 +25,8 @@
       <tr><td><asp:Label ID="lblCartaPorte" runat="server" AssociatedControlID="txtCartaPorte" Text="Carta Porte" /></td><td><asp:TextBox ID="txtCartaPorte" runat="server" MaxLength="50" /></td></tr>
       <tr><td><asp:Label ID="lblNumeroPedimento" runat="server" AssociatedControlID="txtNumeroPedimento" Text="Numero Pedimento" /></td><td><asp:TextBox ID="txtNumeroPedimento" runat="server" MaxLength="20" /></td></tr>
       <tr><td><asp:Label ID="lblConsolidated" runat="server" AssociatedControlID="chkConsolidated" Text="Consolidated" /></td><td><asp:CheckBox ID="chkConsolidated" runat="server" /></td></tr>
-      <tr><td><asp:Label ID="lblPatente2" runat="server" AssociatedControlID="ddlPatente2" Text="Patente 2" /></td><td><asp:DropDownList ID="ddlPatente2" runat="server" /></td></tr>
-      <tr><td><asp:Label ID="lblPatente3" runat="server" AssociatedControlID="ddlPatente3" Text="Patente 3" /></td><td><asp:DropDownList ID="ddlPatente3" runat="server" /></td></tr>
+      <tr><td><asp:Label ID="lblPatente2" runat="server" AssociatedControlID="ddlPatente2" Text="<%$ Resources:SupplyTrack, Patent2 %>" /></td><td><asp:DropDownList ID="ddlPatente2" runat="server" /></td></tr>
+      <tr><td><asp:Label ID="lblPatente3" runat="server" AssociatedControlID="ddlPatente3" Text="<%$ Resources:SupplyTrack, Patent3 %>" /></td><td><asp:DropDownList ID="ddlPatente3" runat="server" /></td></tr>
       <tr><td><asp:Label ID="lblDatosAdicionales" runat="server" AssociatedControlID="txtDatosAdicionales" Text="Datos Adicionales" /></td><td><asp:TextBox ID="txtDatosAdicionales" runat="server" MaxLength="250" TextMode="MultiLine" /></td></tr>
     </table>
     <asp:Button ID="btnSave" runat="server" OnClick="btnSave_Click" />

@@ -101,6 +101,6 @@
     <asp:Panel ID="pnlPopup" runat="server" />
     <dramwind:Dialog ID="dlgConfirmDelete" runat="server" />
     <asp:Label ID="lblAnswer" runat="server" />
-    <asp:Button ID="btnDeleteMes" Text="Delete mes" runat="server" CausesValidation="false" OnClick="btnDeleteMes_Click" />
-    <asp:Button ID="btnClosedlgDelete" Text="Closedlg delete" runat="server" CausesValidation="false" OnClick="btnClosedlgDelete_Click" />
+    <asp:Button ID="btnDeleteMes" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" CausesValidation="false" OnClick="btnDeleteMes_Click" />
+    <asp:Button ID="btnClosedlgDelete" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" CausesValidation="false" OnClick="btnClosedlgDelete_Click" />
 </asp:Content>

@@ -79,7 +79,7 @@
     <asp:Label ID="lblCountryData" runat="server" />
     <asp:Label ID="lblCargoReleaseNumber" runat="server" />
     <asp:TextBox ID="txtCargoReleaseNumber" runat="server" />
-    Time zone control <uc:SupplyTrackTimeZoneControl ID="stTimeZoneControl" runat="server" />
+    <uc:SupplyTrackTimeZoneControl ID="stTimeZoneControl" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Customer %>" /> <uc:SupplyTrackAutocompleteAdd ID="AutoCustomer" runat="server" WebServiceType="Customer" />
     <asp:Label ID="lblCreatedBy" runat="server" />
     <asp:Label ID="lblCreatedByData" runat="server" />
@@ -200,7 +200,7 @@
             <Columns>
                 <asp:TemplateField>
                     <ItemTemplate><asp:Label ID="lblddlContainers" runat="server" Text='<%# Eval("Nombre") %>' /><asp:Label ID="grdlblContainers" runat="server" Text='<%# Eval("container") %>' /><asp:TextBox ID="grdtxtContainersE" runat="server" Visible="false" /><asp:DropDownList ID="ddlEquipmentTypeDlgE" runat="server" Visible="false" /></ItemTemplate>
-                    <FooterTemplate>Equipment type dlg <asp:DropDownList ID="ddlEquipmentTypeDlg" runat="server" />Containers <asp:TextBox ID="grdtxtContainers" runat="server" /><asp:Button ID="btnSeals" Text="Seals" runat="server" CausesValidation="false" CommandName="btnSealsOnFotter" /><asp:Button ID="btnAddContainers" Text="Add containers" runat="server" CausesValidation="false" OnClick="btnAddContainer_Click" /></FooterTemplate>
+                    <FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EquipmentType %>" /> <asp:DropDownList ID="ddlEquipmentTypeDlg" runat="server" />Containers <asp:TextBox ID="grdtxtContainers" runat="server" /><asp:Button ID="btnSeals" Text="Seals" runat="server" CausesValidation="false" CommandName="btnSealsOnFotter" /><asp:Button ID="btnAddContainers" Text="Add containers" runat="server" CausesValidation="false" OnClick="btnAddContainer_Click" /></FooterTemplate>
                 </asp:TemplateField>
                 <asp:TemplateField><ItemTemplate><asp:Button ID="btnEditContainer" Text="Edit container" runat="server" CausesValidation="false" /><asp:Button ID="btnDeleteContainers" Text="Delete containers" runat="server" CausesValidation="false" CommandName="Delete" /></ItemTemplate></asp:TemplateField>
             </Columns>

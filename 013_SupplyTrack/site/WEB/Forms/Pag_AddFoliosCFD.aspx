@@ -22,7 +22,7 @@
     <asp:Label ID="lblSerie" runat="server" />
     Serie <asp:TextBox ID="txtSerie" runat="server" />
     <asp:Label ID="lblApDate" runat="server" />
-    Approv <asp:TextBox ID="txtApprov" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ApprovalDate %>" /> <asp:TextBox ID="txtApprov" runat="server" />
     <ajax:MaskedEditExtender ID="mskTxtApprov" runat="server" TargetControlID="txtApprov" Mask="99/99/9999" MaskType="Date" />
     <dramcale:Calendar ID="calendarDate" runat="server" DatePickerMode="true" TextBoxId="txtApprov" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator2" runat="server" ControlToValidate="txtApprov" Text="*" />

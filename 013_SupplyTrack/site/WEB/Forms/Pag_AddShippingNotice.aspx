@@ -9,7 +9,7 @@
     <asp:ScriptManager ID="scm1" runat="server" />
     <input type="button" id="btnNew" value="New" runat="server" />
     <input type="button" id="btnSearch" value="Search" runat="server" CausesValidation="false" onserverclick="Search" />
-    <asp:Button ID="btnImprime" Text="Imprime" runat="server" OnClientClick="printShippingNotice(); return false;" />
+    <asp:Button ID="btnImprime" Text="<%$ Resources:SupplyTrack, btnPrint %>" runat="server" OnClientClick="printShippingNotice(); return false;" />
     <input type="button" id="btnClear" value="Clear" runat="server" />
     <table><tr><td id="tdCreateInvoice" runat="server"></td></tr></table>
     <asp:Button ID="btnCreateInvoiceFromSNO" Text="Create invoice from SNO" runat="server" OnClick="btnCreateInvoice_Click" />
@@ -169,7 +169,7 @@
             <asp:TemplateField>
               <ItemTemplate><asp:Label ID="lblddlContainers" runat="server" Text='<%# Eval("Nombre") %>' /></ItemTemplate>
               <EditItemTemplate><asp:DropDownList ID="ddlEquipmentTypeDlgE" runat="server" /></EditItemTemplate>
-              <FooterTemplate>Equipment type dlg <asp:DropDownList ID="ddlEquipmentTypeDlg" runat="server" /></FooterTemplate>
+              <FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EquipmentType %>" /> <asp:DropDownList ID="ddlEquipmentTypeDlg" runat="server" /></FooterTemplate>
             </asp:TemplateField>
             <asp:TemplateField>
               <ItemTemplate><asp:Label ID="grdlblContainers" runat="server" Text='<%# Eval("container") %>' /></ItemTemplate>

@@ -63,10 +63,10 @@
     <asp:Label ID="lblCountry" runat="server" />
     <asp:Label ID="lblCountryData" runat="server" />
     <asp:Label ID="lblWWithdrawalNumber" runat="server" />
-    W withdrawal number <asp:TextBox ID="txtWWithdrawalNumber" runat="server" />
+    <asp:TextBox ID="txtWWithdrawalNumber" runat="server" />
     <asp:RequiredFieldValidator ID="rfvWWithdrawalNumber" runat="server" ControlToValidate="txtWWithdrawalNumber" Text="*" />
     <asp:RegularExpressionValidator ID="revWWithdrawalNumber" runat="server" ControlToValidate="txtWWithdrawalNumber" ValidationExpression=".*" Text="*" />
-    Time zone control <uc:SupplyTrackTimeZoneControl ID="stTimeZoneControl" runat="server" />
+    <uc:SupplyTrackTimeZoneControl ID="stTimeZoneControl" runat="server" />
     <asp:Label ID="lblCostCenter" runat="server" />
     <webc:DropDownListEx ID="ddlCostCenter" runat="server" />
     <asp:Button ID="btnValidateCostCenter" Text="Validate cost center" runat="server" OnClick="btnValidateCostCenter_Click" CausesValidation="false" />
@@ -94,8 +94,8 @@
       </Columns>
     </asp:GridView>
     <asp:Button ID="btnDeleteDetail" Text="Delete detail" runat="server" OnClick="btnDeleteDetail_Click" />
-    <asp:Button ID="btnDeleteWWithdrawal" Text="Delete w withdrawal" runat="server" OnClick="btnDeleteWWithdrawal_Click" />
-    <asp:Button ID="btnCloseWWithdrawal" Text="Close w withdrawal" runat="server" OnClick="btnCloseWWithdrawal_Click" />
+    <asp:Button ID="btnDeleteWWithdrawal" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" OnClick="btnDeleteWWithdrawal_Click" />
+    <asp:Button ID="btnCloseWWithdrawal" Text="<%$ Resources:SupplyTrack, Close %>" runat="server" OnClick="btnCloseWWithdrawal_Click" />
     <asp:Button ID="btnApplyDetails" Text="Apply details" runat="server" OnClick="btnApplyDetails_Click" />
     <asp:Button ID="btnCancelDetail" Text="Cancel detail" runat="server" OnClick="btnCancelDetail_Click" />
     <asp:Button ID="btnAddMerchandise" Text="Add merchandise" runat="server" OnClick="btnAddMerchandise_Click" />

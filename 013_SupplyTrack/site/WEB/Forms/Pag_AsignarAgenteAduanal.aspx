@@ -17,7 +17,7 @@
     Fiel <asp:DropDownList ID="ddlFiel" runat="server" />
     <asp:RequiredFieldValidator ID="CompareValidatorRFCFiel" runat="server" ControlToValidate="ddlFiel" InitialValue="-1" Text="*" />
     <asp:Label ID="lblRFCConsulta" runat="server" />
-    <asp:Button ID="btnRFCs" Text="RF cs" runat="server" OnClientClick="dlgRFcsConsulta.Open(); return false;" />
+    <asp:Button ID="btnRFCs" Text="<%$ Resources:SupplyTrack, RFCsConsulta %>" runat="server" OnClientClick="dlgRFcsConsulta.Open(); return false;" />
     <asp:Label ID="idlabel" runat="server" />
     <asp:Label ID="Label14" runat="server" />
     <asp:PlaceHolder ID="phOptionsFilters" runat="server" />
@@ -109,8 +109,8 @@
             <asp:TemplateField><HeaderTemplate><asp:DropDownList ID="ddlUMCOVE" runat="server" /><asp:Button ID="btnUMCOVECabecera" runat="server" Text="OK" OnClick="btnUMCOVECabecera_Click" /></HeaderTemplate><ItemTemplate>UMCOVE registro <asp:DropDownList ID="ddlUMCOVERegistro" runat="server" /></ItemTemplate></asp:TemplateField>
           </Columns>
         </asp:GridView>
-        <asp:Button ID="btnContinuarUMtoCOVE" Text="Continuar u mto COVE" runat="server" OnClick="btnContinuarUMtoCOVE_OnClick" />
-        <asp:Button ID="btnClosedlgUMtoCOVE" Text="Closedlg u mto COVE" runat="server" OnClick="btnClosedlgUMtoCOVE_Click" />
+        <asp:Button ID="btnContinuarUMtoCOVE" Text="<%$ Resources:SupplyTrack, Continue %>" runat="server" OnClick="btnContinuarUMtoCOVE_OnClick" />
+        <asp:Button ID="btnClosedlgUMtoCOVE" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" OnClick="btnClosedlgUMtoCOVE_Click" />
     </dramwind:Dialog>
     <asp:UpdatePanel ID="UpdatePanel2" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgRFcsConsulta" runat="server">

@@ -16,7 +16,7 @@
         <asp:Label ID="lblfile" runat="server" />
         <table>
             <tr id="File1" runat="server"><td><asp:FileUpload ID="fuFile" runat="server" /><asp:RequiredFieldValidator ID="rfvFile" runat="server" ControlToValidate="fuFile" Text="*" /></td></tr>
-            <tr id="File2" runat="server"><td>File 2 <asp:FileUpload ID="fuFile2" runat="server" /><asp:RequiredFieldValidator ID="rfvFile2" runat="server" ControlToValidate="fuFile2" Text="*" /></td></tr>
+            <tr id="File2" runat="server"><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, File %>" /> <asp:FileUpload ID="fuFile2" runat="server" /><asp:RequiredFieldValidator ID="rfvFile2" runat="server" ControlToValidate="fuFile2" Text="*" /></td></tr>
         </table>
         <asp:Label ID="lblFormato" runat="server" />
     <asp:Label ID="lblDescription" runat="server" />
@@ -60,6 +60,6 @@
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgCompartir" runat="server" />
     <asp:Label ID="lblComentarioModal" runat="server" />
-    Comentario modal <asp:TextBox ID="txtComentarioModal" runat="server" />
-    <asp:Button ID="btnCompartirModal" Text="Compartir modal" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Comment %>" /> <asp:TextBox ID="txtComentarioModal" runat="server" />
+    <asp:Button ID="btnCompartirModal" Text="<%$ Resources:SupplyTrack, Share %>" runat="server" />
 </asp:Content>

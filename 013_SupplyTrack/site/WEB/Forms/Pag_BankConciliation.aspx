@@ -17,7 +17,7 @@
     <asp:Label ID="lblMoneda" runat="server" />
     <%-- ConsultarCuentas writes the picked account's tax id here too --%>
     <asp:Label ID="lblTaxID" runat="server" />
-    Bank concilitaion <asp:FileUpload ID="uplBankConcilitaion" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BankConciliation %>" /> <asp:FileUpload ID="uplBankConcilitaion" runat="server" />
     <asp:Button ID="btnUpload" Text="Upload" runat="server" CausesValidation="false" OnClick="btnUpload_Click" />
     <asp:Label ID="FileExist" runat="server" />
     <asp:LinkButton ID="lnkLayout" Text="Layout" runat="server" CausesValidation="false" OnClick="lnkLayout_OnClick" />

@@ -24,8 +24,8 @@
     <asp:UpdatePanel ID="pnlTreeView" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <uc:SupplyTrackTreeView ID="trvPartModel" runat="server" />
     <asp:UpdatePanel ID="pnlControls" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    Material v <asp:TextBox ID="txtMaterialV" runat="server" />
-    Material <uc:SupplyTrackAutocompleteAdd ID="txtMaterial" runat="server" OnSelect="txtMaterial_Select" WebServiceType="PartModel" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Material %>" /> <asp:TextBox ID="txtMaterialV" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtMaterial" runat="server" OnSelect="txtMaterial_Select" WebServiceType="PartModel" />
     <asp:HiddenField ID="hdfIdMaterialS" runat="server" />
     <asp:Label ID="lbldescription" runat="server" />
     <asp:TextBox ID="txtStartDate" runat="server" />
@@ -55,8 +55,8 @@
     <div id="labelUnidadM4" runat="server"></div>
     <asp:GridView ID="grdsubStitutes" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdsubStitutes_RowDataBound" OnSelectedIndexChanged="grdsubStitutes_SelectedIndexChanged"><Columns><asp:TemplateField><ItemTemplate><asp:HiddenField ID="hdfIdMaterialSubstitute" runat="server" Value='<%# Eval("IdMaterialSubstitute") %>' /><asp:HiddenField ID="hdfIdMaterialStructure" runat="server" Value='<%# Eval("IdMaterialStructure") %>' /><asp:Label ID="lblPriority" runat="server" Text='<%# Eval("Priority") %>' /><input type="button" id="btnEditSubstitute" value="Edit substitute" runat="server" /><asp:Button ID="btnDeleteSubstitute" Text="Delete substitute" runat="server" OnClick="btnDeleteSubstitute_Click" /></ItemTemplate></asp:TemplateField></Columns></asp:GridView>
     <asp:Button ID="btnFirst" Text="First" runat="server" OnClick="btnFirst_Click" CausesValidation="false" />
-    <asp:Button ID="btnMovUp" Text="Mov up" runat="server" OnClick="btnMovUp_Click" CausesValidation="false" />
-    <asp:Button ID="btnMovDow" Text="Mov dow" runat="server" OnClick="btnMovDow_Click" CausesValidation="false" />
+    <asp:Button ID="btnMovUp" Text="<%$ Resources:SupplyTrack, MoveUp %>" runat="server" OnClick="btnMovUp_Click" CausesValidation="false" />
+    <asp:Button ID="btnMovDow" Text="<%$ Resources:SupplyTrack, MoveDown %>" runat="server" OnClick="btnMovDow_Click" CausesValidation="false" />
     <asp:Button ID="btnLast" Text="Last" runat="server" OnClick="btnLast_Click" CausesValidation="false" />
     <input type="button" id="btnAddSubstitutes" value="Add substitutes" runat="server" />
     <asp:Label ID="lblMessage" runat="server" />

@@ -195,7 +195,7 @@
     <asp:GridView ID="grdDetallesEntradas" runat="server" AutoGenerateColumns="false" DataKeyNames="IdPortEntryDetail" AllowPaging="true" OnPageIndexChanging="grdDetallesEntradas_OnPageIndexChanging" OnPageIndexChanged="grdDetallesEntradas_OnPageIndexChanged">
         <Columns>
             <asp:TemplateField>
-                <HeaderTemplate>Sel todos <asp:CheckBox ID="chkSelTodos" runat="server" AutoPostBack="true" OnCheckedChanged="chkSelTodos_CheckedChanged" /></HeaderTemplate>
+                <HeaderTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SelectAll %>" /> <asp:CheckBox ID="chkSelTodos" runat="server" AutoPostBack="true" OnCheckedChanged="chkSelTodos_CheckedChanged" /></HeaderTemplate>
                 <ItemTemplate>Seleccion <asp:CheckBox ID="chkSeleccion" runat="server" AutoPostBack="true" OnCheckedChanged="chkSeleccion_CheckedChanged" /><asp:Label ID="lblIdCargoOrderDetail" runat="server" Text='<%# Eval("IdPortEntryDetail") %>' Visible="false" /></ItemTemplate>
             </asp:TemplateField>
             <asp:BoundField DataField="Entrada" />

@@ -90,7 +90,7 @@
             <asp:TemplateField><ItemTemplate><%# Eval("IdReleaseDetail") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("IdRelease") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("IdCarrier") %><asp:Label ID="lblIdCarrier" runat="server" Visible="false" Text='<%# Eval("IdCarrier") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Button ID="BtnEx" Text="Ex" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Button ID="BtnEx" Text="<%$ Resources:SupplyTrack, Exception %>" runat="server" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("ReleaseNumber") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("ReleaseDate") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("NumeroParteCompania") %></ItemTemplate></asp:TemplateField>
@@ -112,7 +112,7 @@
             <asp:TemplateField><ItemTemplate><%# Eval("IdCargoReleaseDetail") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("IdCargoRelease") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("IdCarrier") ?? -1 %><asp:Label ID="lblIdCarrier" runat="server" Visible="false" Text='<%# Eval("IdCarrier") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Button ID="BtnEx" Text="Ex" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Button ID="BtnEx" Text="<%$ Resources:SupplyTrack, Exception %>" runat="server" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("Item") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("EquipmentNumber") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("PartModelNumber") %></ItemTemplate></asp:TemplateField>
@@ -132,7 +132,7 @@
         <Columns>
             <asp:TemplateField><ItemTemplate><%# Eval("IdInvoice") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("IdCarrier") %></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Button ID="BtnEx" Text="Ex" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Button ID="BtnEx" Text="<%$ Resources:SupplyTrack, Exception %>" runat="server" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("IdOrder") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("DeliveryDate") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("IdSupplier") %></ItemTemplate></asp:TemplateField>

@@ -127,17 +127,17 @@
         <asp:Label ID="lblIRS" runat="server" />
         IRS <asp:TextBox ID="txtIRS" runat="server" />
         <asp:Label ID="lblSenderCodeImp" runat="server" />
-        Sender code imp <asp:TextBox ID="txtSenderCodeImp" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SenderCodeImport %>" /> <asp:TextBox ID="txtSenderCodeImp" runat="server" />
         <asp:Label ID="lblSenderCodeExp" runat="server" />
-        Sender code exp <asp:TextBox ID="txtSenderCodeExp" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SenderCodeExport %>" /> <asp:TextBox ID="txtSenderCodeExp" runat="server" />
         <asp:Label ID="lblPasswordImp" runat="server" />
-        Password imp <asp:TextBox ID="txtPasswordImp" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PasswordImport %>" /> <asp:TextBox ID="txtPasswordImp" runat="server" />
         <asp:Label ID="lblPasswordExp" runat="server" />
-        Password exp <asp:TextBox ID="txtPasswordExp" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PasswordExport %>" /> <asp:TextBox ID="txtPasswordExp" runat="server" />
         <asp:Label ID="lblClientCodeImp" runat="server" />
-        Client code imp <asp:TextBox ID="txtClientCodeImp" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ClientCodeImport %>" /> <asp:TextBox ID="txtClientCodeImp" runat="server" />
         <asp:Label ID="lblClientCodeExp" runat="server" />
-        Client code exp <asp:TextBox ID="txtClientCodeExp" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ClientCodeExport %>" /> <asp:TextBox ID="txtClientCodeExp" runat="server" />
         <asp:Label ID="lblSHIP_MANF_ID_IMP" runat="server" />
         SHIP MANF ID IMP <asp:TextBox ID="txtSHIP_MANF_ID_IMP" runat="server" />
         <asp:Label ID="lblSHIP_MANF_ID_EXP" runat="server" />
@@ -166,7 +166,7 @@
         Word reference ITN <asp:TextBox ID="txtWordReferenceITN" runat="server" />
         <asp:Label ID="lblITNResponseFileExtension" runat="server" />
         ITN response file extension <asp:TextBox ID="txtITNResponseFileExtension" runat="server" />
-        <asp:Button ID="btnApplyMainx30" Text="Apply mainx 30" runat="server" OnClick="btnApplyMainx30_Click" ValidationGroup="Mainx30" />
+        <asp:Button ID="btnApplyMainx30" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApplyMainx30_Click" ValidationGroup="Mainx30" />
     </td></tr></table>
     <table><tr id="XMLFileITNConfig" runat="server"><td>
         <asp:Label ID="lblXMLITN" runat="server" />
@@ -185,7 +185,7 @@
         <asp:Label ID="lblEMailBodyDefault" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DefaultEmailBody %>" /> <asp:TextBox ID="txtEMailBodyDefault" runat="server" />
         <asp:Label ID="lblCorreosDefault" runat="server" />
-        Correos default <asp:TextBox ID="txtCorreosDefault" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DefaultEmails %>" /> <asp:TextBox ID="txtCorreosDefault" runat="server" />
         <asp:Label ID="lblSelectContainer" runat="server" />
         Select container <asp:CheckBox ID="chkSelectContainer" runat="server" />
         <asp:Button ID="btnAplicarELLETEC" Text="Aplicar ELLETEC" runat="server" OnClick="btnApplicarELLETEC_Click" ValidationGroup="ELLETEC" />
@@ -207,7 +207,7 @@
         <asp:Label ID="lblEMailBodyDefaultRBS" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DefaultEmailBodyRBS %>" /> <asp:TextBox ID="txtEMailBodyDefaultRBS" runat="server" />
         <asp:Label ID="lblCorreosDefaultRBS" runat="server" />
-        Correos default RBS <asp:TextBox ID="txtCorreosDefaultRBS" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DefaultEmailsRBS %>" /> <asp:TextBox ID="txtCorreosDefaultRBS" runat="server" />
         <asp:Label ID="lblSelectContainerRBS" runat="server" />
         Select container RBS <asp:CheckBox ID="chkSelectContainerRBS" runat="server" />
         <asp:Button ID="btnApplyRBS" Text="Apply RBS" runat="server" OnClick="btnApplyRBS_Click" ValidationGroup="RBS" />
@@ -392,7 +392,7 @@
         Generar formato virtual compra <asp:CheckBox ID="chkGenerarFormatoVirtualCompra" runat="server" />
         <asp:Label ID="lblGenerarFormatoMXCompra" runat="server" />
         Generar formato MX compra <asp:CheckBox ID="chkGenerarFormatoMXCompra" runat="server" />
-        <asp:Button ID="btnSotuhbound" Text="Sotuhbound" runat="server" OnClick="btnSotuhbound_Click" ValidationGroup="Southbound" />
+        <asp:Button ID="btnSotuhbound" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnSotuhbound_Click" ValidationGroup="Southbound" />
     </td></tr></table>
     <table><tr id="trShippingNotice" runat="server"><td>
         <asp:Label ID="lblShippingNotice" runat="server" />
@@ -437,7 +437,7 @@
         <asp:Label ID="lblAcknowledgmentCOVE" runat="server" />
         Acknowledgment COVE <asp:CheckBox ID="chkAcknowledgmentCOVE" runat="server" />
         <asp:Label ID="lblDeleteAcknowledgmentCOVE" runat="server" />
-        Delete ack COVE <asp:CheckBox ID="chkDeleteAckCOVE" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DeleteAcknowledgmentCOVE %>" /> <asp:CheckBox ID="chkDeleteAckCOVE" runat="server" />
         <asp:Label ID="lblAttachCOVEInfo" runat="server" />
         Attach COVE info <asp:CheckBox ID="chkAttachCOVEInfo" runat="server" />
         <asp:Label ID="lblDeleteCOVEInfo" runat="server" />
@@ -482,7 +482,7 @@
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EEISearchCrossDockByEntryNumber %>" /> <asp:CheckBox ID="ckbEEISearchCrossDockByEntryNumber" runat="server" />
         <asp:Label ID="lblWMSFieldsVisible" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WMSFieldsVisible %>" /> <asp:CheckBox ID="ckbWMSFieldsVisible" runat="server" />
-        <asp:Button ID="btnWharehouse" Text="Wharehouse" runat="server" OnClick="btnWharehouse_Click" ValidationGroup="Wharehouse" />
+        <asp:Button ID="btnWharehouse" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnWharehouse_Click" ValidationGroup="Wharehouse" />
     </td></tr></table>
     <table><tr id="trImportExportForm" runat="server"><td>
         <asp:Label ID="lblImportExportform" runat="server" />
@@ -639,7 +639,7 @@
         Valores incrementables <asp:CheckBox ID="chkValoresIncrementables" runat="server" />
         <asp:Label ID="lblDecrementables" runat="server" />
         Decrementables <asp:TextBox ID="txtDecrementables" runat="server" />
-        <asp:Button ID="btnImportExportform" Text="Import exportform" runat="server" OnClick="btnImportExportform_Click" ValidationGroup="ImportExportForm" />
+        <asp:Button ID="btnImportExportform" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnImportExportform_Click" ValidationGroup="ImportExportForm" />
     </td></tr></table>
     <table><tr id="trMaterialCatalog" runat="server"><td>
         <asp:Label ID="lblMasterData" runat="server" />
@@ -958,24 +958,24 @@
     <table><tr id="tr6" runat="server"><td>
         <asp:Label ID="lblDMLFacturaPedimentoA24" runat="server" />
         <asp:Label ID="lblTipoFacturaA24" runat="server" />
-        Tipo factura A24 <asp:DropDownList ID="ddlTipoFacturaA24" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceType %>" /> <asp:DropDownList ID="ddlTipoFacturaA24" runat="server" />
         <asp:Label ID="lblFactorMonedaA24" runat="server" />
-        Factor moneda A24 <asp:TextBox ID="txtFactorMonedaA24" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CurrencyFactor %>" /> <asp:TextBox ID="txtFactorMonedaA24" runat="server" />
         <asp:Label ID="lblFormaPago" runat="server" />
-        Forma pago A24 <asp:DropDownList ID="ddlFormaPagoA24" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PaymentForm %>" /> <asp:DropDownList ID="ddlFormaPagoA24" runat="server" />
         <asp:Label ID="lblEmailA24" runat="server" />
-        Email A24 <asp:TextBox ID="txtEmailA24" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EMail %>" /> <asp:TextBox ID="txtEmailA24" runat="server" />
         <asp:RegularExpressionValidator ID="revEmailA24" runat="server" ControlToValidate="txtEmailA24" ValidationExpression="^[A-Za-z0-9](([_\.\-]?[a-zA-Z0-9]+)*)@([A-Za-z0-9]+)(([\.\-]?[a-zA-Z0-9]+)*)\.([A-Za-z]{2,})$" Text="*" ValidationGroup="A24" />
         <asp:Label ID="lblIndicadorEstadoA24" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, StateIndicatorA24 %>" /> <asp:RadioButtonList ID="rblIndicadoEstadoA24" runat="server"><asp:ListItem Value="O" /><asp:ListItem Value="F" /></asp:RadioButtonList>
         <asp:Label ID="lblEstatusA24" runat="server" />
-        Estatus A24 <asp:RadioButtonList ID="rblEstatusA24" runat="server"><asp:ListItem Value="1" /><asp:ListItem Value="2" /><asp:ListItem Value="3" /></asp:RadioButtonList>
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Status %>" /> <asp:RadioButtonList ID="rblEstatusA24" runat="server"><asp:ListItem Value="1" /><asp:ListItem Value="2" /><asp:ListItem Value="3" /></asp:RadioButtonList>
         <asp:Label ID="lblEntradaSalidaA24" runat="server" />
-        Entrada salida A24 <uc:SupplyTrackAutocompleteAdd ID="txtEntradaSalidaA24" runat="server" WebServiceType="AllEntities" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EntryExitEntity %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtEntradaSalidaA24" runat="server" WebServiceType="AllEntities" />
         <asp:Label ID="lblSubtituloFacturaPedimentoA242" runat="server" />
         <asp:Label ID="lblRelationshipA24" runat="server" />
-        Relationship A24 <asp:RadioButtonList ID="rblRelationshipA24" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
-        <asp:Button ID="btnApplyA24" Text="Apply A24" runat="server" OnClick="btnApplyA24_Click" ValidationGroup="A24" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Relationship %>" /> <asp:RadioButtonList ID="rblRelationshipA24" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
+        <asp:Button ID="btnApplyA24" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApplyA24_Click" ValidationGroup="A24" />
     </td></tr></table>
     <table><tr id="trValueManifest" runat="server"><td>
         <asp:Label ID="lblValueManifest" runat="server" />
@@ -989,7 +989,7 @@
         Activar duplicar <asp:CheckBox ID="chkActivarDuplicar" runat="server" />
         <asp:Label ID="lblListaPatentesDuplicar" runat="server" />
         Lista de patentes duplicar <asp:TextBox ID="txtListaDePatentesDuplicar" runat="server" />
-        <asp:Button ID="btnApplyDuplicar" Text="Apply duplicar" runat="server" OnClick="btnApplyDuplicar_Click" ValidationGroup="DuplicarPedimentos" />
+        <asp:Button ID="btnApplyDuplicar" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApplyDuplicar_Click" ValidationGroup="DuplicarPedimentos" />
         Using SELVIRIX certificate of origin <asp:CheckBox ID="chkUsingSELVIRIXCertificateOfOrigin" runat="server" />
         Using SELVIRIX master interface <asp:CheckBox ID="chkUsingSELVIRIXMasterInterface" runat="server" />
     </td></tr></table>

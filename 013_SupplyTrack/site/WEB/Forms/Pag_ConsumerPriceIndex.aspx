@@ -20,7 +20,7 @@
     Extension <uc:NumberField ID="ctlExtension" runat="server" />
     <asp:Button ID="btnSearch" Text="Search" runat="server" CausesValidation="false" OnClick="action_search" />
     <asp:Button ID="btnApply" Text="Apply" runat="server" Visible="false" OnClick="action_apply" />
-    <asp:Button ID="btnApply2" Text="Apply 2" runat="server" Visible="false" OnClick="action_apply2" />
+    <asp:Button ID="btnApply2" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" Visible="false" OnClick="action_apply2" />
     <asp:Button ID="btnDelete" Text="Delete" runat="server" Visible="false" CausesValidation="false" OnClientClick="__doPostBack('', 'action_delete'); return false;" />
     <asp:Panel ID="pnlResults" runat="server" Visible="false">
     <asp:Label ID="lblResultsCount" runat="server" />

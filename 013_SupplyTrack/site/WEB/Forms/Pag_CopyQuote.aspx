@@ -21,7 +21,7 @@
     <asp:RequiredFieldValidator ID="rfvtxtOrderDate" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtOrderDate" />
     <ajax:MaskedEditValidator ID="MEValidatorOrderDate" runat="server" ControlExtender="meeSupplierQuoteDate" ControlToValidate="txtOrderDate" />
     <asp:Label ID="Label4" runat="server" />
-    Order date v <asp:TextBox ID="txtOrderDateV" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OrderDate %>" /> <asp:TextBox ID="txtOrderDateV" runat="server" />
     <dramcale:Calendar ID="calendarDateValidate" runat="server" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtOrderDateV" Mask="99/99/9999" MaskType="Date" />
     <asp:RequiredFieldValidator ID="rfvtxtOrderDateV" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtOrderDateV" />

@@ -19,7 +19,7 @@
     </asp:GridView>
     <asp:Button ID="btnRefresh" Text="Refresh" runat="server" OnClick="btnRefresh_Click" />
     <asp:Button ID="btnEdit" runat="server" OnClick="btnEdit_Click" />
-    <asp:Button ID="btnUpdateR" Text="Update r" runat="server" OnClick="btnUpdateR_Click" />
+    <asp:Button ID="btnUpdateR" Text="<%$ Resources:SupplyTrack, Update %>" runat="server" OnClick="btnUpdateR_Click" />
     <table><tr id="trResultUpdate" runat="server"><td></td></tr></table>
     <asp:Label ID="lblActions" runat="server" />
     <asp:Label ID="lblUpdatedCount" runat="server" />

@@ -129,7 +129,7 @@
     <dramwind:Dialog ID="dlgSendDODA" runat="server">
         <asp:Label ID="lblDodaPitaConfirmation" runat="server" />
         <asp:Button ID="btnConfirmSentDoda" Text="Confirm sent doda" runat="server" OnClick="btnConfirmSentDoda_Click" />
-        <asp:Button ID="btnCloseDlgSendDoda" Text="Close dlg send doda" runat="server" OnClick="btnCloseDlgSendDoda_Click" />
+        <asp:Button ID="btnCloseDlgSendDoda" Text="<%$ Resources:SupplyTrack, Close %>" runat="server" OnClick="btnCloseDlgSendDoda_Click" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgConfirmarLiberarMercancia" runat="server">
         <asp:Label ID="ModulateRemesaMsg" runat="server" />

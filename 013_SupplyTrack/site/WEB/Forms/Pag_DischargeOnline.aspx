@@ -7,7 +7,7 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <h1 id="lblTitle" runat="server"></h1>
     <table>
-        <tr><td><asp:Label ID="lblCustomer" Text="Customer req" runat="server" /></td><td><uc:SupplyTrackAutocompleteAdd ID="acCustomerReq" runat="server" WebServiceType="Customer" /></td></tr>
+        <tr><td><asp:Label ID="lblCustomer" Text="<%$ Resources:SupplyTrack, Customer %>" runat="server" /></td><td><uc:SupplyTrackAutocompleteAdd ID="acCustomerReq" runat="server" WebServiceType="Customer" /></td></tr>
         <tr><td><asp:Label ID="lblFinalDestination" runat="server" Text="<%$ Resources:SupplyTrack, FinalDestination %>" /></td><td>
             <asp:RadioButton ID="rdbFinalDestinationAll" runat="server" GroupName="FinalDestination" Checked="true" Text="<%$ Resources:SupplyTrack, All %>" />
             <asp:RadioButton ID="rdbFinalDestinationNational" runat="server" GroupName="FinalDestination" Text="<%$ Resources:SupplyTrack, National %>" />

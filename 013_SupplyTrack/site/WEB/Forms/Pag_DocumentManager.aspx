@@ -123,7 +123,7 @@
     <asp:Button ID="btnDigitalizar" Text="Digitalizar" runat="server" OnClick="btnDigitalizar_Click" />
     <asp:Button ID="btnDigitalizarFielPedimento" runat="server" OnClick="btnDigitalizarFielPedimento_Click" />
     <asp:Button ID="btnActualizarEstatus" Text="Actualizar estatus" runat="server" OnClick="btnActualizarEstatus_Click" />
-    <asp:Button ID="btnZipandSend" Text="Zipand send" runat="server" OnClick="btnZipandSend_Click" />
+    <asp:Button ID="btnZipandSend" Text="<%$ Resources:SupplyTrack, ZipAndSend %>" runat="server" OnClick="btnZipandSend_Click" />
     <asp:HiddenField ID="hdnAux" runat="server" />
     <ajax:ModalPopupExtender ID="MP" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />

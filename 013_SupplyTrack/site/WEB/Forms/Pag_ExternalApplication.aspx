@@ -21,7 +21,7 @@
         <asp:TextBox ID="txtAppID" runat="server" />
         App name <asp:TextBox ID="txtAppName" runat="server" />
         App entity <asp:DropDownList ID="ddlAppEntity" runat="server" />
-        App sym key <asp:TextBox ID="txtAppSymKey" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SymmetricKey %>" /> <asp:TextBox ID="txtAppSymKey" runat="server" />
         App start <uc:DateTimePicker ID="dtpAppStart" runat="server" />
         App end <uc:DateTimePicker ID="dtpAppEnd" runat="server" />
         App active <asp:CheckBox ID="chkAppActive" runat="server" />

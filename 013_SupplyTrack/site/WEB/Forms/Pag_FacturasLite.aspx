@@ -60,7 +60,7 @@
     <asp:Label ID="lblCOVE" runat="server" />
     COVE <asp:TextBox ID="txtCOVE" runat="server" />
     <asp:Label ID="lblRefServicioAlmacen" runat="server" />
-    Ref servicio almacen <asp:TextBox ID="txtRefServicioAlmacen" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WarehouseServiceReference %>" /> <asp:TextBox ID="txtRefServicioAlmacen" runat="server" />
     <asp:Label ID="lblNumeroExportadorAutorizado" runat="server" />
     Numero exportador autorizado <asp:TextBox ID="txtNumeroExportadorAutorizado" runat="server" />
     <asp:Label ID="lblFungeCertificadoOrigen" runat="server" />
@@ -72,7 +72,7 @@
     <asp:Label ID="lblCustomerLocationTitle" runat="server" />
     <table id="tblSupplierCustomerLocation" runat="server"><tr><td></td></tr></table>
     <table id="tblSupplierLocation" runat="server"><tr><td></td></tr></table>
-    Suplier location number <asp:TextBox ID="txtSuplierLocationNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, LocationNumber %>" /> <asp:TextBox ID="txtSuplierLocationNumber" runat="server" />
     <asp:HiddenField ID="hdnSupplierLocationId" runat="server" />
     <asp:HiddenField ID="hdnSupplierId" runat="server" />
     <asp:RequiredFieldValidator ID="rfvtxtSuplierLocationNumber" runat="server" ControlToValidate="txtSuplierLocationNumber" Text="*" />
@@ -88,7 +88,7 @@
     <asp:Label ID="lblState" runat="server" />
     State <asp:CheckBox ID="chkState" runat="server" />
     <asp:Label ID="lblSupplierCountry" runat="server" />
-    Company shipper auto <asp:TextBox ID="txtCompanyShipperAuto" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Shipper %>" /> <asp:TextBox ID="txtCompanyShipperAuto" runat="server" />
     <asp:HiddenField ID="hdnIdCompanyShipper" runat="server" />
     <asp:Label ID="lblCompanyShipperCorporateName" runat="server" />
     <asp:Label ID="lblCompanyShipperAddress" runat="server" />
@@ -108,10 +108,10 @@
     <asp:Label ID="lblCustomerAddress" runat="server" />
     <asp:Label ID="lblCustomerCityZipCode" runat="server" />
     <asp:Label ID="lblCityImpor1" runat="server" />
-    City impor 1 <asp:CheckBox ID="chkCityImpor1" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, City %>" /> <asp:CheckBox ID="chkCityImpor1" runat="server" />
     <asp:Label ID="lblCustomerState" runat="server" />
     <asp:Label ID="lblStateImpor2" runat="server" />
-    State impor 2 <asp:CheckBox ID="chkStateImpor2" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, State %>" /> <asp:CheckBox ID="chkStateImpor2" runat="server" />
     <asp:Label ID="lblCustomerCountry" runat="server" />
     Deliver to <asp:TextBox ID="txtDeliverTo" runat="server" />
     <asp:HiddenField ID="hdnIdDeliverTo" runat="server" />
@@ -119,7 +119,7 @@
     <asp:Label ID="lblDeliverToAddress" runat="server" />
     <asp:Label ID="lblDeliverToCityZipCode" runat="server" />
     <asp:Label ID="lblCityImpor2" runat="server" />
-    City impor 2 <asp:CheckBox ID="chkCityImpor2" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, City %>" /> <asp:CheckBox ID="chkCityImpor2" runat="server" />
     <asp:Label ID="lblDeliverToState" runat="server" />
     <asp:Label ID="lblStateImpor3" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, State %>" /> <asp:CheckBox ID="chlStateImpor2" runat="server" />
@@ -251,7 +251,7 @@
     <asp:Button ID="btnCloseAuthorizeInvoice" Text="Close authorize invoice" runat="server" CausesValidation="false" OnClick="btnCloseAuthorizeInvoice_OnClick" />
     <asp:Button ID="btnAuthorize" Text="Authorize" runat="server" CausesValidation="false" OnClick="btnAuthorize_OnClick" />
     <asp:Label ID="lblMessage" runat="server" />
-    <asp:Button ID="btnShowInvoiceDetali" Text="Show invoice detali" runat="server" OnClick="btnShowInvoiceDetails_OnClick" />
+    <asp:Button ID="btnShowInvoiceDetali" Text="<%$ Resources:SupplyTrack, InvoiceDetails %>" runat="server" OnClick="btnShowInvoiceDetails_OnClick" />
     <dramwind:Dialog ID="dlgRetention" runat="server" />
     <asp:UpdatePanel ID="updRetentions" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblAddRetentionControls" runat="server"><tr><td></td></tr></table>

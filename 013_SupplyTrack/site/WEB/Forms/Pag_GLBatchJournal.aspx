@@ -12,7 +12,7 @@
     <asp:UpdatePanel ID="UpdatePanel1" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <suppcont:Form ID="form" runat="server" />
     <asp:Label ID="lblFuentedeDatos" runat="server" />
-    Button list option <asp:RadioButtonList ID="RadioButtonListOption" runat="server" RepeatDirection="Horizontal">
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DataSource %>" /> <asp:RadioButtonList ID="RadioButtonListOption" runat="server" RepeatDirection="Horizontal">
         <asp:ListItem Value="1" Selected="True">SupplyTrack</asp:ListItem>
         <asp:ListItem Value="2">SAT</asp:ListItem>
     </asp:RadioButtonList>

@@ -17,23 +17,23 @@
     <input type="hidden" id="txtShowPedimentosNumber" runat="server" />
     Pedimento number <asp:RadioButtonList ID="rblPedimentoNumber" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblPedimentoNumber_IndexChanged"><asp:ListItem Value="true" Text="<%$ Resources:SupplyTrack, NumeroPedimento_DML %>" /><asp:ListItem Value="false" Selected="True" Text="<%$ Resources:SupplyTrack, NumeroPedimento_Sequence %>" /></asp:RadioButtonList>
     <asp:Label ID="lblPatentPN" runat="server" />
-    Patent PN <asp:DropDownList ID="ddlPatentPN" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPatentPN_SelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Patent %>" /> <asp:DropDownList ID="ddlPatentPN" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPatentPN_SelectedIndexChanged" />
     <asp:RequiredFieldValidator ID="rfvddlPatentPN" runat="server" ControlToValidate="ddlPatentPN" ValidationGroup="PN" InitialValue="-1" Text="*" />
     <asp:Label ID="lblCustomsPN" runat="server" />
-    Customs PN <asp:DropDownList ID="ddlCustomsPN" runat="server" OnSelectedIndexChanged="ddlCustomsPN_SelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Customs %>" /> <asp:DropDownList ID="ddlCustomsPN" runat="server" OnSelectedIndexChanged="ddlCustomsPN_SelectedIndexChanged" />
     <asp:Label ID="lblSequenceLengthPN" runat="server" />
-    Sequence length PN <asp:TextBox ID="txtSequenceLengthPN" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SequenceLength %>" /> <asp:TextBox ID="txtSequenceLengthPN" runat="server" />
     <asp:RegularExpressionValidator ID="regSequenceLengthPN" runat="server" ControlToValidate="txtSequenceLengthPN" ValidationGroup="PN" ValidationExpression="\d+" Text="*" />
     <asp:RequiredFieldValidator ID="rfvregSequenceLengthPN" runat="server" ControlToValidate="txtSequenceLengthPN" ValidationGroup="PN" Text="*" />
     <asp:Label ID="lblPrefixPN" runat="server" />
-    Prefix PN <asp:TextBox ID="txtPrefixPN" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Prefix %>" /> <asp:TextBox ID="txtPrefixPN" runat="server" />
     <asp:RegularExpressionValidator ID="RegPrefixPN" runat="server" ControlToValidate="txtPrefixPN" ValidationGroup="PN" ValidationExpression="[\w-]*" Text="*" />
     <asp:Label ID="lblInitialValuePN" runat="server" />
-    Initial value PN <asp:TextBox ID="txtInitialValuePN" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InitialValue %>" /> <asp:TextBox ID="txtInitialValuePN" runat="server" />
     <asp:RegularExpressionValidator ID="RegInitialValuePN" runat="server" ControlToValidate="txtInitialValuePN" ValidationGroup="PN" ValidationExpression="\d*" Text="*" />
     <asp:Label ID="lblErrorPN" runat="server" />
     <asp:CustomValidator ID="custPN" runat="server" />
-    <asp:Button ID="btnApplyPN" Text="Apply PN" runat="server" ValidationGroup="PN" OnClick="btnApplyPN_OnClick" />
+    <asp:Button ID="btnApplyPN" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" ValidationGroup="PN" OnClick="btnApplyPN_OnClick" />
     <asp:GridView ID="grdPedimentoNumber" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdPedimentoNumber_RowDataBound" OnRowCommand="grdPedimentoNumber_RowCommand" OnPageIndexChanging="grdPedimentoNumber_PageIndexChanging">
         <Columns>
             <asp:TemplateField><ItemTemplate><asp:LinkButton ID="grdlblSelectPN" runat="server" CommandName="SelectPN" CommandArgument='<%# Eval("IdPedimentoNumberPattern") %>' Text='<%# Eval("UseDML").Equals(true) ? GetGlobalResourceObject("SupplyTrack", "NumeroPedimento_DML") : Eval("Prefix") %>' CausesValidation="false" /></ItemTemplate></asp:TemplateField>
@@ -52,20 +52,20 @@
     <asp:DropDownList ID="ddlPatentPR" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPatentPR_SelectedIndexChanged" />
     <asp:RequiredFieldValidator ID="rfvddlPatentPR" runat="server" ControlToValidate="ddlPatentPR" ValidationGroup="PR" InitialValue="-1" Text="*" />
     <asp:Label ID="lblCustomPR" runat="server" />
-    Customs PR <asp:DropDownList ID="ddlCustomsPR" runat="server" OnSelectedIndexChanged="ddlCustomsPR_SelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Customs %>" /> <asp:DropDownList ID="ddlCustomsPR" runat="server" OnSelectedIndexChanged="ddlCustomsPR_SelectedIndexChanged" />
     <asp:Label ID="lblSequenceLengthPR" runat="server" />
-    Sequence length PR <asp:TextBox ID="txtSequenceLengthPR" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SequenceLength %>" /> <asp:TextBox ID="txtSequenceLengthPR" runat="server" />
     <asp:RegularExpressionValidator ID="RegSequenceLengthPR" runat="server" ControlToValidate="txtSequenceLengthPR" ValidationGroup="PR" ValidationExpression="\d+" Text="*" />
     <asp:RequiredFieldValidator ID="rfvRegSequenceLengthPR" runat="server" ControlToValidate="txtSequenceLengthPR" ValidationGroup="PR" Text="*" />
     <asp:Label ID="lblPrefixPR" runat="server" />
-    Prefix PR <asp:TextBox ID="txtPrefixPR" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Prefix %>" /> <asp:TextBox ID="txtPrefixPR" runat="server" />
     <asp:RegularExpressionValidator ID="RegPrefixPR" runat="server" ControlToValidate="txtPrefixPR" ValidationGroup="PR" ValidationExpression="[\w-]*" Text="*" />
     <asp:Label ID="lblInitialValuePR" runat="server" />
-    Initial value PR <asp:TextBox ID="txtInitialValuePR" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InitialValue %>" /> <asp:TextBox ID="txtInitialValuePR" runat="server" />
     <asp:RegularExpressionValidator ID="RegInitialValuePR" runat="server" ControlToValidate="txtInitialValuePR" ValidationGroup="PR" ValidationExpression="\d*" Text="*" />
     <asp:Label ID="lblErrorPR" runat="server" />
     <asp:CustomValidator ID="custPR" runat="server" />
-    <asp:Button ID="btnApplyPR" Text="Apply PR" runat="server" ValidationGroup="PR" OnClick="btnApplyPR_OnClick" />
+    <asp:Button ID="btnApplyPR" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" ValidationGroup="PR" OnClick="btnApplyPR_OnClick" />
     <asp:GridView ID="grdPedimentoReference" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdPedimentoReference_RowDataBound" OnRowCommand="grdPedimentoReference_RowCommand" OnPageIndexChanging="grdPedimentoReference_PageIndexChanging">
         <Columns>
             <asp:TemplateField><ItemTemplate><asp:LinkButton ID="grdlblSelectPR" runat="server" CommandName="SelectPR" CommandArgument='<%# Eval("IdPedimentoNumberPattern") %>' Text='<%# Eval("Prefix") %>' CausesValidation="false" /></ItemTemplate></asp:TemplateField>
@@ -89,25 +89,25 @@
     <table><tr id="Tr5" runat="server"><td></td></tr></table>
     <table><tr id="Tr6" runat="server"><td></td></tr></table>
     <asp:Label ID="lblSequenceLengthIN" runat="server" />
-    Sequence length IN <asp:TextBox ID="txtSequenceLengthIN" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SequenceLength %>" /> <asp:TextBox ID="txtSequenceLengthIN" runat="server" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidator1" runat="server" ControlToValidate="txtSequenceLengthIN" ValidationGroup="IN" ValidationExpression="\d+" Text="*" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator2" runat="server" ControlToValidate="txtSequenceLengthIN" ValidationGroup="IN" Text="*" />
     <asp:CompareValidator ID="CompareValidator1" runat="server" ControlToValidate="txtSequenceLengthIN" ValidationGroup="IN" Operator="DataTypeCheck" Type="Integer" Text="*" />
     <asp:Label ID="lblPrefixIN" runat="server" />
-    Prefix IN <asp:TextBox ID="txtPrefixIN" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Prefix %>" /> <asp:TextBox ID="txtPrefixIN" runat="server" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidator2" runat="server" ControlToValidate="txtPrefixIN" ValidationGroup="IN" ValidationExpression="[\w-]*" Text="*" />
     <asp:Label ID="lblInitialValueIN" runat="server" />
-    Initial value IN <asp:TextBox ID="txtInitialValueIN" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InitialValue %>" /> <asp:TextBox ID="txtInitialValueIN" runat="server" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidator3" runat="server" ControlToValidate="txtInitialValueIN" ValidationGroup="IN" ValidationExpression="\d*" Text="*" />
     <table><tr id="Tr7" runat="server"><td></td></tr></table>
     <asp:Label ID="lblActiveIN" runat="server" />
-    Active IN <asp:CheckBox ID="chkActiveIN" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:CheckBox ID="chkActiveIN" runat="server" />
     <table><tr id="Tr10" runat="server"><td></td></tr></table>
     <asp:Label ID="lblENLegend" runat="server" />
     <asp:Label ID="lblESLegend" runat="server" />
     <table><tr id="Tr11" runat="server"><td></td></tr></table>
-    EN legend <asp:TextBox ID="txtENLegend" runat="server" />
-    ES legend <asp:TextBox ID="txtESLegend" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, LegendEnglish %>" /> <asp:TextBox ID="txtENLegend" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, LegendSpanish %>" /> <asp:TextBox ID="txtESLegend" runat="server" />
     <asp:HiddenField ID="hdnIdInvoiceNumberPattern" runat="server" Value="-1" />
     <asp:Label ID="lblErrorIN" runat="server" />
     <asp:CustomValidator ID="CustomValidator1" runat="server" Text="*" />
@@ -125,7 +125,7 @@
         <obougrid:Column DataField="Active"><TemplateSettings TemplateId="tplActive" /></obougrid:Column>
       </Columns>
       <Templates>
-        <obougrid:GridTemplate ID="tplSelect" runat="server"><Template><asp:LinkButton ID="lkbSelectIN" Text="Select IN" runat="server" OnCommand="grdInvoiceSequence_SelectRow" CommandArgument='<%# Container.Value %>' /><asp:LinkButton ID="lkbDeleteIN" Text="Delete IN" runat="server" OnCommand="grdInvoiceSequence_DeleteRow" CommandArgument='<%# Container.Value %>' /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="tplSelect" runat="server"><Template><asp:LinkButton ID="lkbSelectIN" Text="<%$ Resources:SupplyTrack, Select %>" runat="server" OnCommand="grdInvoiceSequence_SelectRow" CommandArgument='<%# Container.Value %>' /><asp:LinkButton ID="lkbDeleteIN" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" OnCommand="grdInvoiceSequence_DeleteRow" CommandArgument='<%# Container.Value %>' /></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="tplOperationType" runat="server"><Template><%# GetGlobalResourceObject("SupplyTrack", Container.Value == "1" ? "Purchase" : "Sale") %></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="tplActive" runat="server"><Template><%# GetGlobalResourceObject("SupplyTrack", Container.Value == "True" ? "Yes" : "No") %></Template></obougrid:GridTemplate>
       </Templates>
@@ -140,11 +140,11 @@
     <asp:RegularExpressionValidator ID="RegularExpressionValidator4" runat="server" ControlToValidate="txtSequenceMovN" ValidationGroup="MovN" ValidationExpression="\d+" Text="*" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator4" runat="server" ControlToValidate="txtSequenceMovN" ValidationGroup="MovN" Text="*" />
     <asp:Label ID="lblPrefixMovN" runat="server" />
-    Prefix mov n <asp:TextBox ID="txtPrefixMovN" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Prefix %>" /> <asp:TextBox ID="txtPrefixMovN" runat="server" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidator5" runat="server" ControlToValidate="txtPrefixMovN" ValidationGroup="MovN" ValidationExpression="\d+" Text="*" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator3" runat="server" ControlToValidate="txtPrefixMovN" ValidationGroup="MovN" Text="*" />
     <asp:Label ID="lblInitialValueMovN" runat="server" />
-    Initial value mov n <asp:TextBox ID="txtInitialValueMovN" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InitialValue %>" /> <asp:TextBox ID="txtInitialValueMovN" runat="server" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidator6" runat="server" ControlToValidate="txtInitialValueMovN" ValidationGroup="MovN" ValidationExpression="\d*" Text="*" />
     <asp:Button ID="btnMovementNotice" Text="Movement notice" runat="server" ValidationGroup="MovN" OnClick="btnApplyMovementNoticeNumberPattern_OnClick" />
     <table><tr id="FoliosDoc" runat="server"><td></td></tr></table>
@@ -155,31 +155,31 @@
     <table><tr id="Tr14" runat="server"><td></td></tr></table>
     <table><tr id="Tr15" runat="server"><td></td></tr></table>
     <asp:Label ID="lblPatenteFD" runat="server" />
-    Patent FD <asp:DropDownList ID="ddlPatentFD" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPatentFD_SelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Patent %>" /> <asp:DropDownList ID="ddlPatentFD" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPatentFD_SelectedIndexChanged" />
     <asp:RequiredFieldValidator ID="rfvddlPatenteFD" runat="server" ControlToValidate="ddlPatentFD" ValidationGroup="FD" InitialValue="-1" Text="*" />
     <asp:Label ID="lblCustomFD" runat="server" />
-    Customs FD <asp:DropDownList ID="ddlCustomsFD" runat="server" OnSelectedIndexChanged="ddlCustomsFD_SelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Customs %>" /> <asp:DropDownList ID="ddlCustomsFD" runat="server" OnSelectedIndexChanged="ddlCustomsFD_SelectedIndexChanged" />
     <asp:Label ID="lblCAAT" runat="server" />
     CAAT <asp:TextBox ID="txtCAAT" runat="server" />
     <table><tr id="Tr16" runat="server"><td></td></tr></table>
     <table><tr id="Tr17" runat="server"><td></td></tr></table>
     <asp:Label ID="lblSequenceLengthFD" runat="server" />
-    Sequence length FD <asp:TextBox ID="txtSequenceLengthFD" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SequenceLength %>" /> <asp:TextBox ID="txtSequenceLengthFD" runat="server" />
     <asp:RegularExpressionValidator ID="RegSequenceLengthFD" runat="server" ControlToValidate="txtSequenceLengthFD" ValidationGroup="FD" ValidationExpression="\d+" Text="*" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator6" runat="server" ControlToValidate="txtSequenceLengthFD" ValidationGroup="FD" Text="*" />
     <asp:Label ID="lblPrefixFD" runat="server" />
-    Prefix FD <asp:TextBox ID="txtPrefixFD" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Prefix %>" /> <asp:TextBox ID="txtPrefixFD" runat="server" />
     <asp:RegularExpressionValidator ID="RegPrefixFD" runat="server" ControlToValidate="txtPrefixFD" ValidationGroup="FD" ValidationExpression="[\w-]*" Text="*" />
     <asp:Label ID="lblInitialValueFD" runat="server" />
-    Initial value FD <asp:TextBox ID="txtInitialValueFD" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InitialValue %>" /> <asp:TextBox ID="txtInitialValueFD" runat="server" />
     <asp:RegularExpressionValidator ID="RegInitialValueFD" runat="server" ControlToValidate="txtInitialValueFD" ValidationGroup="FD" ValidationExpression="\d*" Text="*" />
     <asp:Label ID="Label1" runat="server" />
-    Active FD <asp:CheckBox ID="cbActiveFD" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:CheckBox ID="cbActiveFD" runat="server" />
     <table><tr id="Tr18" runat="server"><td></td></tr></table>
     <asp:Label ID="lblErrorFD" runat="server" />
     <asp:CustomValidator ID="custFD" runat="server" Text="*" />
     <table><tr id="Tr19" runat="server"><td></td></tr></table>
-    <asp:Button ID="btnApplyFD" Text="Apply FD" runat="server" ValidationGroup="FD" OnClick="btnApplyFD_OnClick" />
+    <asp:Button ID="btnApplyFD" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" ValidationGroup="FD" OnClick="btnApplyFD_OnClick" />
     <table><tr id="Tr20" runat="server"><td></td></tr></table>
     <asp:GridView ID="grdFolioDocuments" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdFolioDocuments_RowDataBound" OnRowCommand="grdFolioDocuments_RowCommand" OnPageIndexChanging="grdFolioDocuments_PageIndexChanging">
         <Columns>
@@ -199,26 +199,26 @@
     <asp:UpdatePanel ID="updCargoOrderNumber" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table><tr id="Tr24" runat="server"><td></td></tr></table>
     <asp:Label ID="Label2" runat="server" />
-    Office location CO <asp:TextBox ID="txtOfficeLocationCO" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Office %>" /> <asp:TextBox ID="txtOfficeLocationCO" runat="server" />
     <input type="hidden" id="txtIdOfficeLocationCO" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator7" runat="server" ControlToValidate="txtOfficeLocationCO" ValidationGroup="CO" Text="*" />
     <asp:Label ID="lblOperationTypeCO" runat="server" />
-    Operation type CO <asp:RadioButtonList ID="rblOperationTypeCO" runat="server"><asp:ListItem Value="1" Selected="True" Text="<%$ Resources:SupplyTrack, Import %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Export %>" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OperationType %>" /> <asp:RadioButtonList ID="rblOperationTypeCO" runat="server"><asp:ListItem Value="1" Selected="True" Text="<%$ Resources:SupplyTrack, Import %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Export %>" /></asp:RadioButtonList>
     <asp:Label ID="lblSequenceLengthCO" runat="server" />
-    Sequence length CO <asp:TextBox ID="txtSequenceLengthCO" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SequenceLength %>" /> <asp:TextBox ID="txtSequenceLengthCO" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator8" runat="server" ControlToValidate="txtSequenceLengthCO" ValidationGroup="CO" Text="*" />
     <table><tr id="Tr25" runat="server"><td></td></tr></table>
     <asp:Label ID="lblPrefixCO" runat="server" />
-    Prefix CO <asp:TextBox ID="txtPrefixCO" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Prefix %>" /> <asp:TextBox ID="txtPrefixCO" runat="server" />
     <asp:Label ID="lblInitialValueCO" runat="server" />
-    Initial value CO <asp:TextBox ID="txtInitialValueCO" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InitialValue %>" /> <asp:TextBox ID="txtInitialValueCO" runat="server" />
     <asp:Label ID="lblActiveCO" runat="server" />
-    Active CO <asp:CheckBox ID="chkActiveCO" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:CheckBox ID="chkActiveCO" runat="server" />
     <asp:Label ID="lblMsgCO" runat="server" />
     <asp:Label ID="lblErrorCO" runat="server" />
     <asp:CustomValidator ID="CustomValidator3" runat="server" Text="*" />
     <table><tr id="Tr26" runat="server"><td></td></tr></table>
-    <asp:Button ID="btnApplyCO" Text="Apply CO" runat="server" ValidationGroup="CO" OnClick="btnApplyCO_OnClick" />
+    <asp:Button ID="btnApplyCO" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" ValidationGroup="CO" OnClick="btnApplyCO_OnClick" />
     <table><tr id="Tr27" runat="server"><td></td></tr></table>
     <asp:GridView ID="grdCargoOrder" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdCargoOrder_RowDataBound" OnRowCommand="grdCargoOrder_RowCommand" OnPageIndexChanging="grdCargoOrder_PageIndexChanging">
         <Columns>
@@ -237,27 +237,27 @@
     <input type="hidden" id="txtTraficoNumber" runat="server" />
     <table><tr id="Tr32" runat="server"><td></td></tr></table>
     <asp:Label ID="lblCustomsBroker" runat="server" />
-    Office trafico <asp:TextBox ID="txtOfficeTrafico" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Office %>" /> <asp:TextBox ID="txtOfficeTrafico" runat="server" />
     <input type="hidden" id="hdnIdOfficeTrafico" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredOffice" runat="server" ControlToValidate="txtOfficeTrafico" ValidationGroup="Trafico" Text="*" />
     <asp:Label ID="lblOperationTypeTrafico" runat="server" />
-    Operation type trafico <asp:RadioButtonList ID="rblOperationTypeTrafico" runat="server"><asp:ListItem Value="I" Selected="True" Text="<%$ Resources:SupplyTrack, Import %>" /><asp:ListItem Value="E" Text="<%$ Resources:SupplyTrack, Export %>" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OperationType %>" /> <asp:RadioButtonList ID="rblOperationTypeTrafico" runat="server"><asp:ListItem Value="I" Selected="True" Text="<%$ Resources:SupplyTrack, Import %>" /><asp:ListItem Value="E" Text="<%$ Resources:SupplyTrack, Export %>" /></asp:RadioButtonList>
     <asp:Label ID="lblSequenceTrafico" runat="server" />
-    Secuence trafico <asp:TextBox ID="txtSecuenceTrafico" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Secuencia %>" /> <asp:TextBox ID="txtSecuenceTrafico" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator10" runat="server" ControlToValidate="txtSecuenceTrafico" ValidationGroup="Trafico" Text="*" />
     <table><tr id="Tr33" runat="server"><td></td></tr></table>
     <asp:Label ID="lblPrefixTrafico" runat="server" />
-    Prefix trafico <asp:TextBox ID="txtPrefixTrafico" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Prefix %>" /> <asp:TextBox ID="txtPrefixTrafico" runat="server" />
     <asp:Label ID="lblInitialValueTrafico" runat="server" />
-    Initial value trafico <asp:TextBox ID="txtInitialValueTrafico" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InitialValue %>" /> <asp:TextBox ID="txtInitialValueTrafico" runat="server" />
     <asp:Label ID="lblActiveTrafico" runat="server" />
-    Active trafico <asp:CheckBox ID="chkActiveTrafico" runat="server" Checked="true" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:CheckBox ID="chkActiveTrafico" runat="server" Checked="true" />
     <asp:Label ID="lblMessageTrafico" runat="server" />
     <asp:Label ID="lblErrorTrafico" runat="server" />
     <asp:CustomValidator ID="CustomValidator4" runat="server" Text="*" />
     <asp:Label ID="lblErrorApplyTrafico" runat="server" />
     <table><tr id="Tr34" runat="server"><td></td></tr></table>
-    <asp:Button ID="btnApplyTrafico" Text="Apply trafico" runat="server" ValidationGroup="Trafico" OnClick="btnApplyTrafico_OnClick" />
+    <asp:Button ID="btnApplyTrafico" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" ValidationGroup="Trafico" OnClick="btnApplyTrafico_OnClick" />
     <table><tr id="Tr35" runat="server"><td></td></tr></table>
     <asp:GridView ID="grdTrafico" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnRowDataBound="grdTrafico_RowDataBound" OnRowCommand="grdTrafico_RowCommand" OnPageIndexChanging="grdTrafico_PageIndexChanging">
         <Columns>

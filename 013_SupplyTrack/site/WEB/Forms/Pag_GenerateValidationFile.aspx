@@ -46,6 +46,6 @@
         Prevalidator code <asp:TextBox ID="txtPrevalidatorCode" runat="server" />
         <asp:RequiredFieldValidator ID="reqtxtPrevalidatorCode" runat="server" ControlToValidate="txtPrevalidatorCode" ValidationGroup="Generate" Text="*" />
         <asp:Button ID="btnGenerateValidationFile" Text="Generate validation file" runat="server" OnClick="btnGenerateValidationFile_Click" ValidationGroup="Generate" />
-        <asp:Button ID="btnClosedlg" Text="Closedlg" runat="server" CausesValidation="false" OnClientClick="dlgPrevalidatorCode.Close(); return false;" />
+        <asp:Button ID="btnClosedlg" Text="<%$ Resources:SupplyTrack, Close %>" runat="server" CausesValidation="false" OnClientClick="dlgPrevalidatorCode.Close(); return false;" />
     </dramwind:Dialog>
 </asp:Content>

@@ -34,7 +34,7 @@
     <uc:SupplyTrackSearchInvoice ID="ctrlSearchInvoice" runat="server" />
     Supplier <uc:SupplyTrackSearchEntity ID="ctrlSearchSupplier" runat="server" />
     Customer <uc:SupplyTrackSearchEntity ID="ctrlSearchCustomer" runat="server" />
-    Date 1 <asp:TextBox ID="txtDate1" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Date %>" /> <asp:TextBox ID="txtDate1" runat="server" />
     <ajax:MaskedEditExtender ID="mskInitialDate" runat="server" TargetControlID="txtDate1" Mask="99/99/9999" MaskType="Date" />
     <dramcale:Calendar ID="dteDate" runat="server" DatePickerMode="true" TextBoxId="txtDate1" />
     <ajax:MaskedEditValidator ID="mevInitialDate" runat="server" ControlExtender="mskInitialDate" ControlToValidate="txtDate1" Text="*" />

@@ -71,7 +71,7 @@
             <dramcomb:Combobox ID="cmbStatus" runat="server"><dramcomb:Option Value="" Text="(---)" /><dramcomb:Option Value="0" Text="<%$ Resources:SupplyTrack, UnderStock %>" /><dramcomb:Option Value="1" Text="<%$ Resources:SupplyTrack, UnderSafetyStock %>" /><dramcomb:Option Value="2" Text="<%$ Resources:SupplyTrack, Ok %>" /><dramcomb:Option Value="3" Text="<%$ Resources:SupplyTrack, OverStock %>" /></dramcomb:Combobox>
             Order by <asp:DropDownList ID="cmbOrderBy" runat="server" />
             Order by <asp:RadioButtonList ID="rblOrderBy" runat="server" RepeatDirection="Horizontal" />
-            With conf <asp:RadioButtonList ID="rblWithConf" runat="server" RepeatDirection="Horizontal">
+            <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Confirmation %>" /> <asp:RadioButtonList ID="rblWithConf" runat="server" RepeatDirection="Horizontal">
                 <asp:ListItem Value="" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" />
                 <asp:ListItem Value="true" Text="<%$ Resources:SupplyTrack, WithConfirmation %>" />
                 <asp:ListItem Value="false" Text="<%$ Resources:SupplyTrack, WithoutConfirmation %>" />

@@ -68,8 +68,8 @@
                     </asp:TemplateField>
                     <asp:TemplateField>
                         <ItemTemplate><%# Eval("NameBussinesEvent") %></ItemTemplate>
-                        <EditItemTemplate>Name bussines event <asp:DropDownList ID="ddpNameBussinesEvent" runat="server" /><asp:HiddenField ID="hdfNameBussinesEvent" runat="server" Value='<%# Eval("IdBussinesEvent") %>' /></EditItemTemplate>
-                        <FooterTemplate>Add name bussines event <asp:DropDownList ID="ddpAddNameBussinesEvent" runat="server" /></FooterTemplate>
+                        <EditItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BusinessEvent %>" /> <asp:DropDownList ID="ddpNameBussinesEvent" runat="server" /><asp:HiddenField ID="hdfNameBussinesEvent" runat="server" Value='<%# Eval("IdBussinesEvent") %>' /></EditItemTemplate>
+                        <FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BusinessEvent %>" /> <asp:DropDownList ID="ddpAddNameBussinesEvent" runat="server" /></FooterTemplate>
                     </asp:TemplateField>
                     <asp:TemplateField>
                         <ItemTemplate><%# Eval("Active") %></ItemTemplate>

@@ -22,7 +22,7 @@
             <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtFecOrdenFin" Mask="99/99/9999" MaskType="Date" />
             <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlExtender="MaskedEditExtender1" ControlToValidate="txtFecOrdenFin" Text="*" /></td></tr>
     </table>
-    Actionin apply <asp:RadioButtonList ID="radioActioninApply" runat="server" RepeatDirection="Horizontal">
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Action %>" /> <asp:RadioButtonList ID="radioActioninApply" runat="server" RepeatDirection="Horizontal">
         <asp:ListItem Value="SendApprovals" Text="<%$ Resources:SupplyTrack, SendApprovals %>" /><asp:ListItem Value="CreateMilestones" Text="<%$ Resources:SupplyTrack, CreateMilestones %>" /><asp:ListItem Value="ProgramMilestones" Text="<%$ Resources:SupplyTrack, ProgramMilestones %>" />
         <asp:ListItem Value="QueryMilestones" Text="<%$ Resources:SupplyTrack, QueryMilestones %>" /><asp:ListItem Value="QueryProgramMilestones" Text="<%$ Resources:SupplyTrack, QueryProgramMilestones %>" /><asp:ListItem Value="QueryMilestonesApprovals" Text="<%$ Resources:SupplyTrack, QueryMilestonesApprovals %>" />
     </asp:RadioButtonList>

@@ -23,7 +23,7 @@
             <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlCustoms" runat="server" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
-    <asp:Button ID="btnApplyMsg" Text="Apply msg" runat="server" OnClick="btnApplyMsg_Click" CausesValidation="false" />
-    <asp:Button ID="btnCancelMsg" Text="Cancel msg" runat="server" OnClick="btnCancelMsg_Click" CausesValidation="false" />
+    <asp:Button ID="btnApplyMsg" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApplyMsg_Click" CausesValidation="false" />
+    <asp:Button ID="btnCancelMsg" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" OnClick="btnCancelMsg_Click" CausesValidation="false" />
     </dramwind:Dialog>
 </asp:Content>

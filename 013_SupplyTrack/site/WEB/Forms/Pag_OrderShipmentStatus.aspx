@@ -24,7 +24,7 @@
     <asp:CompareValidator ID="compFechaFinal" runat="server" ControlToValidate="dtpOrderDateTo" ControlToCompare="dtpOrderDateFrom" Operator="GreaterThanEqual" Type="Date" Text="*" />
     <ajaxToolkit:MaskedEditValidator ID="mevFechaFinal" runat="server" ControlExtender="meeFechaFinal" ControlToValidate="dtpOrderDateTo" Text="*" />
     <asp:Label ID="lblShipmentStatus" runat="server" />
-    Shipmentstatus <asp:TextBox ID="txtShipmentstatus" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ShipmentStatus %>" /> <asp:TextBox ID="txtShipmentstatus" runat="server" />
     <asp:Label ID="lblModel" runat="server" />
     Model <uc:SupplyTrackAutocompleteAdd ID="txtModel" runat="server" WebServiceType="PartModel" />
     <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="Search_Click" />

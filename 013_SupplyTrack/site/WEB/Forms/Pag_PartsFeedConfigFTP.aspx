@@ -7,7 +7,7 @@
     <asp:Label ID="lblTitle" runat="server" />
     <asp:Button ID="btnClear" Text="Clear" runat="server" OnClick="btnClear_Click" CausesValidation="false" />
     <asp:Label ID="lblURLFTP" runat="server" />
-    URLFTP <asp:TextBox ID="txtURLFTP" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FTPServerURL %>" /> <asp:TextBox ID="txtURLFTP" runat="server" />
     <asp:RequiredFieldValidator ID="rfvURLFTP" runat="server" ControlToValidate="txtURLFTP" Text="*" />
     <asp:Label ID="lblPort" runat="server" />
     Port <asp:TextBox ID="txtPort" runat="server" />

@@ -64,7 +64,7 @@
             <asp:TemplateField><ItemTemplate><%# Eval("IdRelease") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("IdCarrier") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("PickupConfirmationDate") %><asp:Label ID="lblPickConfirmationDate" runat="server" Text='<%# Eval("PickupConfirmationDate") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Button ID="BtnEx" Text="Ex" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Button ID="BtnEx" Text="<%$ Resources:SupplyTrack, Exception %>" runat="server" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblPickupNumber" runat="server" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Label ID="LabelLinkRelease" runat="server" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:LinkButton ID="IntNumeroFactura" runat="server" Text='<%# Eval("IntNumeroFactura") %>' /></ItemTemplate></asp:TemplateField>
@@ -95,7 +95,7 @@
             <asp:TemplateField><ItemTemplate><%# Eval("IdPackType") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("IdCargoReleaseDetail") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("PickConfirmationDate", "{0:d}") %><asp:Label ID="lblPickConfirmationDate" runat="server" Text='<%# Eval("PickConfirmationDate", "{0:d}") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Button ID="BtnEx" Text="Ex" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Button ID="BtnEx" Text="<%$ Resources:SupplyTrack, Exception %>" runat="server" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblPickupNumber" runat="server" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("IdCargoRelease") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("Item") %></ItemTemplate></asp:TemplateField>

@@ -12,7 +12,7 @@
         <asp:Label ID="lblErrorCreation" runat="server" />
     </div>
     <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" />
-    <asp:Button ID="btnApplyCabecera" Text="Apply cabecera" runat="server" OnClick="btnApplyCabecera_Click" />
+    <asp:Button ID="btnApplyCabecera" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApplyCabecera_Click" />
     <asp:Button ID="btnEtiquetas" Text="Etiquetas" runat="server" />
     <input type="button" id="btnImagen" value="Imagen" runat="server" />
     <input type="button" id="btnImprimir" value="Imprimir" runat="server" CausesValidation="false" onserverclick="btnPrint_Click" />

@@ -20,7 +20,7 @@
     </asp:DropDownList>
     <asp:CompareValidator ID="cvProtocolo" runat="server" ControlToValidate="ddlProtocolo" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Label ID="lblURLFTP" runat="server" />
-    URLFTP <asp:TextBox ID="txtURLFTP" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FTPServerURL %>" /> <asp:TextBox ID="txtURLFTP" runat="server" />
     <asp:RequiredFieldValidator ID="rfvURLFTP" runat="server" ControlToValidate="txtURLFTP" Text="*" />
     <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_OnClick" CausesValidation="false" />
     <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_OnClick" />

@@ -17,9 +17,9 @@
     <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtRFC" Text="*" />
     Name <asp:TextBox ID="txtName" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator2" runat="server" ControlToValidate="txtName" Text="*" />
-    User ceic <asp:TextBox ID="txtUserCeic" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CIECUser %>" /> <asp:TextBox ID="txtUserCeic" runat="server" />
     <asp:RequiredFieldValidator ID="rfvUserCeic" runat="server" ControlToValidate="txtUserCeic" Text="*" />
-    Password ciec <asp:TextBox ID="txtPasswordCiec" runat="server" TextMode="Password" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CIECPassword %>" /> <asp:TextBox ID="txtPasswordCiec" runat="server" TextMode="Password" />
     <asp:Label ID="lblPasswordCiec" runat="server" />
     <asp:RequiredFieldValidator ID="rfvPasswordCiec" runat="server" ControlToValidate="txtPasswordCiec" Text="*" />
     User ANAM <asp:TextBox ID="txtUserANAM" runat="server" />
@@ -63,7 +63,7 @@
     <input type="hidden" id="txtDesplegarCompXFiel" runat="server" />
     Compañia <asp:TextBox ID="txtCompañia" runat="server" />
     <asp:HiddenField ID="hdnIdCompany" runat="server" />
-    <asp:Button ID="btnAgregarComp" Text="Agregar comp" runat="server" OnClick="btnAgregarComp_OnClick" CausesValidation="false" />
+    <asp:Button ID="btnAgregarComp" Text="<%$ Resources:SupplyTrack, Add %>" runat="server" OnClick="btnAgregarComp_OnClick" CausesValidation="false" />
     <asp:GridView ID="gvCompanies" runat="server" AutoGenerateColumns="false" DataKeyNames="IdEntidad" AllowPaging="true" OnPageIndexChanging="gvCompanies_PageIndexChanging">
         <Columns>
             <asp:BoundField DataField="NumeroEntidad" />
@@ -72,7 +72,7 @@
             <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chbDelComp" runat="server" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
-    <asp:Button ID="btnDelComp" Text="Del comp" runat="server" OnClick="btnDelComp_OnClick" CausesValidation="false" />
+    <asp:Button ID="btnDelComp" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" OnClick="btnDelComp_OnClick" CausesValidation="false" />
     </ContentTemplate></asp:UpdatePanel>
     <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
     <asp:Button ID="btnDelete" Text="Delete" runat="server" OnClick="btnDelete_Click" CausesValidation="false" />

@@ -59,7 +59,7 @@
     <dramcale:Calendar ID="calStartDate" runat="server" />
     <ajax:MaskedEditExtender ID="meeStartDate" runat="server" TargetControlID="txtFecha" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblFechaA" runat="server" />
-    Fecha a <asp:TextBox ID="txtFechaA" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DateTo %>" /> <asp:TextBox ID="txtFechaA" runat="server" />
     <dramcale:Calendar ID="calEndDate" runat="server" />
     <ajax:MaskedEditExtender ID="meeEndDate" runat="server" TargetControlID="txtFechaA" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblEntregarA" runat="server" />

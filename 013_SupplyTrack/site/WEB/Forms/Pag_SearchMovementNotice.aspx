@@ -46,7 +46,7 @@
             <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlMovementType" runat="server" DataSource='<%# getMovementType() %>' DataValueField="IdMovementNoticeLng" DataTextField="Description" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
-    <asp:Button ID="btnApplyMsg" Text="Apply msg" runat="server" OnClick="btnApplyMsg_Click" />
-    <asp:Button ID="btnCancelMsg" Text="Cancel msg" runat="server" OnClick="btnCancelMsg_Click" />
+    <asp:Button ID="btnApplyMsg" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApplyMsg_Click" />
+    <asp:Button ID="btnCancelMsg" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" OnClick="btnCancelMsg_Click" />
     </dramwind:Dialog>
 </asp:Content>

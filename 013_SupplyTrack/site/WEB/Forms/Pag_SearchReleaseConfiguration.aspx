@@ -12,11 +12,11 @@
     <asp:UpdatePanel ID="udpOrigin" runat="server"><ContentTemplate>Origin location <uc:SupplyTrackSearchLocation ID="slOriginLocation" runat="server" /></ContentTemplate></asp:UpdatePanel>
     <asp:UpdatePanel ID="udpDestination" runat="server"><ContentTemplate>Destination location <uc:SupplyTrackSearchLocation ID="slDestinationLocation" runat="server" /></ContentTemplate></asp:UpdatePanel>
     <asp:UpdatePanel ID="udpPartModel" runat="server"><ContentTemplate><uc:SupplyTrackSearchPartModel ID="spmPartModel" runat="server" /></ContentTemplate></asp:UpdatePanel>
-    Initial date 1 <asp:TextBox ID="txtInitialDate1" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InitialDate %>" /> <asp:TextBox ID="txtInitialDate1" runat="server" />
     <dramcale:Calendar ID="calInitialDate1" runat="server" DatePickerMode="true" TextBoxId="txtInitialDate1" />
     <ajaxToolkit:MaskedEditExtender ID="meeInitialDate1" runat="server" TargetControlID="txtInitialDate1" Mask="99/99/9999" MaskType="Date" />
     <ajaxToolkit:MaskedEditValidator ID="mevInitialDate1" runat="server" ControlExtender="meeInitialDate1" ControlToValidate="txtInitialDate1" Text="*" />
-    End date 1 <asp:TextBox ID="txtEndDate1" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EndDate %>" /> <asp:TextBox ID="txtEndDate1" runat="server" />
     <dramcale:Calendar ID="calEndDate1" runat="server" DatePickerMode="true" TextBoxId="txtEndDate1" />
     <ajaxToolkit:MaskedEditExtender ID="meeEndDate1" runat="server" TargetControlID="txtEndDate1" Mask="99/99/9999" MaskType="Date" />
     <ajaxToolkit:MaskedEditValidator ID="mevEndDate1" runat="server" ControlExtender="meeEndDate1" ControlToValidate="txtEndDate1" Text="*" />

@@ -16,13 +16,13 @@
     Numero factura <asp:TextBox ID="txtNumeroFactura" runat="server" />
     <asp:Label ID="lblInitDate" runat="server" />
     <asp:Label ID="lblInvoiceDate" runat="server" />
-    Init date <asp:TextBox ID="txtInitDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InitialDate %>" /> <asp:TextBox ID="txtInitDate" runat="server" />
     Invoice date <asp:TextBox ID="txtInvoiceDate" runat="server" />
     <dramcale:Calendar ID="cldInitDate" runat="server" />
     <ajax:MaskedEditExtender ID="mskInvoiceDate" runat="server" TargetControlID="txtInvoiceDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="vldInvoiceDate" runat="server" ControlExtender="mskInvoiceDate" ControlToValidate="txtInvoiceDate" Text="*" />
     <asp:Label ID="lblNoControl" runat="server" />
-    No control <asp:TextBox ID="txtNoControl" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ControlNumber %>" /> <asp:TextBox ID="txtNoControl" runat="server" />
     <asp:Label ID="lblEndDate" runat="server" />
     <asp:Label ID="lblUUID" runat="server" />
     End date <asp:TextBox ID="txtEndDate" runat="server" />

@@ -25,7 +25,7 @@
     <dramcale:Calendar ID="calStartDate" runat="server" DatePickerMode="true" TextBoxId="txtFecha" />
     <ajax:MaskedEditExtender ID="meeStartDate" runat="server" TargetControlID="txtFecha" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblFechaA" runat="server" />
-    Fecha a <asp:TextBox ID="txtFechaA" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DateTo %>" /> <asp:TextBox ID="txtFechaA" runat="server" />
     <dramcale:Calendar ID="calEndDate" runat="server" DatePickerMode="true" TextBoxId="txtFechaA" />
     <ajax:MaskedEditExtender ID="meeEndDate" runat="server" TargetControlID="txtFechaA" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblReceivedBy" runat="server" />
@@ -34,7 +34,7 @@
     <asp:Label ID="lblCarrier" runat="server" />
     Carrier <uc:SupplyTrackAutocompleteAdd ID="txtCarrier" runat="server" WebServiceType="Carrier" />
     <asp:Label ID="lblTransportTypePEPO" runat="server" />
-    Transport type PEPO <asp:DropDownList ID="ddlTransportTypePEPO" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TransportType %>" /> <asp:DropDownList ID="ddlTransportTypePEPO" runat="server" />
     <asp:Label ID="lblBLHouseGuide" runat="server" />
     BL house guide <asp:TextBox ID="txtBLHouseGuide" runat="server" />
     <asp:Label ID="lblBLMasterGuide" runat="server" />
@@ -53,11 +53,11 @@
     <asp:Label ID="lblOriginPort" runat="server" />
     Origin port <uc:SupplyTrackAutocompleteAdd ID="txtOriginPort" runat="server" WebServiceType="OriginDestination" />
     <asp:Label ID="lblDepartureDate" runat="server" />
-    Deperture date <asp:TextBox ID="txtDepertureDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DepartureDateFrom %>" /> <asp:TextBox ID="txtDepertureDate" runat="server" />
     <dramcale:Calendar ID="Calendar1" runat="server" DatePickerMode="true" TextBoxId="txtDepertureDate" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtDepertureDate" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblDepertureDateTo" runat="server" />
-    Deperture date to <asp:TextBox ID="txtDepertureDateTo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DepartureDateTo %>" /> <asp:TextBox ID="txtDepertureDateTo" runat="server" />
     <dramcale:Calendar ID="Calendar2" runat="server" DatePickerMode="true" TextBoxId="txtDepertureDateTo" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" TargetControlID="txtDepertureDateTo" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblShipmentDate" runat="server" />
@@ -70,7 +70,7 @@
     <ajax:MaskedEditExtender ID="MaskedEditExtender4" runat="server" TargetControlID="txtShipmentDateTo" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblDatosPDA" runat="server" />
     <asp:Label ID="lblTransportTypePOPD" runat="server" />
-    Transport type POPD <asp:DropDownList ID="ddlTransportTypePOPD" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TransportType %>" /> <asp:DropDownList ID="ddlTransportTypePOPD" runat="server" />
     <asp:Label ID="lblDestinationPort" runat="server" />
     Destination port <uc:SupplyTrackAutocompleteAdd ID="txtDestinationPort" runat="server" WebServiceType="OriginDestination" />
     <asp:Label ID="lblDateArrivalPort" runat="server" />

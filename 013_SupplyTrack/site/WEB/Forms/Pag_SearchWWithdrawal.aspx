@@ -12,7 +12,7 @@
     <asp:Label ID="lblEntity" runat="server" />
     <asp:Label ID="lblEntityData" runat="server" />
     <asp:Label ID="lblWWithdrawalNumber" runat="server" />
-    W withdrawal number <asp:TextBox ID="txtWWithdrawalNumber" runat="server" />
+    <asp:TextBox ID="txtWWithdrawalNumber" runat="server" />
     <asp:Label ID="lblPart" runat="server" />
     Part <asp:TextBox ID="txtPart" runat="server" />
     <asp:Button ID="btnPartNumber" Text="Part number" runat="server" OnClick="btnPart_Click" ValidationGroup="Part" />

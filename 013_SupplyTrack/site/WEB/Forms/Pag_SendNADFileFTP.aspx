@@ -40,13 +40,13 @@
     <asp:Label ID="lblConsolidated" runat="server" />
     Consolidated <asp:RadioButtonList ID="rblConsolidated" runat="server"><asp:ListItem Value="-1" Text="<%$ Resources:SupplyTrack, All %>" Selected="True" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
     <asp:Label ID="lblPaymentDateI" runat="server" />
-    Payment date i <uc:DateTimePicker ID="dpPaymentDateI" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PaymentDateFrom %>" /> <uc:DateTimePicker ID="dpPaymentDateI" runat="server" />
     <asp:Label ID="lblPaymentDateF" runat="server" />
-    Payment date f <uc:DateTimePicker ID="dpPaymentDateF" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PaymentDateTo %>" /> <uc:DateTimePicker ID="dpPaymentDateF" runat="server" />
     <asp:Label ID="lblCreationDateI" runat="server" />
-    Creation date i <uc:DateTimePicker ID="dpCreationDateI" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CreationDateFrom %>" /> <uc:DateTimePicker ID="dpCreationDateI" runat="server" />
     <asp:Label ID="lblCreationDateF" runat="server" />
-    Creation date f <uc:DateTimePicker ID="dpCreationDateF" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CreationDateTo %>" /> <uc:DateTimePicker ID="dpCreationDateF" runat="server" />
     <asp:Label ID="lblStatus" runat="server" />
     Status <asp:DropDownList ID="ddlStatus" runat="server" />
     <asp:Label ID="lblAutorizado" runat="server" />
@@ -77,26 +77,26 @@
     <asp:Label ID="lblPaymentDate" runat="server" />
     Payment date <uc:DateTimePicker ID="dtpPaymentDate" runat="server" />
     <asp:Label ID="lblPatenteN" runat="server" />
-    Patente n <asp:TextBox ID="txtPatenteN" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Patent %>" /> <asp:TextBox ID="txtPatenteN" runat="server" />
     <asp:RequiredFieldValidator ID="rfvPatenteN" runat="server" ControlToValidate="txtPatenteN" ValidationGroup="SendNow" Text="*" />
     <asp:Label ID="lblAduanaN" runat="server" />
-    Aduana n <asp:TextBox ID="txtAduanaN" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Customs %>" /> <asp:TextBox ID="txtAduanaN" runat="server" />
     <asp:Label ID="lblFechaEntradaN" runat="server" />
     Fecha entrada <uc:DateTimePicker ID="dpFechaEntrada" runat="server" />
     <asp:Label ID="lblOperacionN" runat="server" />
-    Operacion n <asp:DropDownList ID="ddlOperacionN" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Operation %>" /> <asp:DropDownList ID="ddlOperacionN" runat="server" />
     <asp:Label ID="lblConsolidadoN" runat="server" />
-    Consolidate n <asp:RadioButtonList ID="rblConsolidateN" runat="server"><asp:ListItem Value="-1" Text="<%$ Resources:SupplyTrack, All %>" Selected="True" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Consolidated %>" /> <asp:RadioButtonList ID="rblConsolidateN" runat="server"><asp:ListItem Value="-1" Text="<%$ Resources:SupplyTrack, All %>" Selected="True" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
     <asp:Label ID="lblValidadoN" runat="server" />
-    Validado n <asp:DropDownList ID="ddlValidadoN" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Validated %>" /> <asp:DropDownList ID="ddlValidadoN" runat="server" />
     <asp:Label ID="lblFechaCreacionN" runat="server" />
-    Fecha creacion n <uc:DateTimePicker ID="dpFechaCreacionN" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CreationDate %>" /> <uc:DateTimePicker ID="dpFechaCreacionN" runat="server" />
     <asp:Label ID="lblEstatusN" runat="server" />
-    Estatus n <asp:DropDownList ID="ddlEstatusN" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Status %>" /> <asp:DropDownList ID="ddlEstatusN" runat="server" />
     <asp:Label ID="lblAutorizadoN" runat="server" />
-    Autorizado n <asp:DropDownList ID="ddlAutorizadoN" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Authorized %>" /> <asp:DropDownList ID="ddlAutorizadoN" runat="server" />
     <asp:Label ID="lblCerradoN" runat="server" />
-    Cerrado n <asp:DropDownList ID="ddlCerradoN" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Closed %>" /> <asp:DropDownList ID="ddlCerradoN" runat="server" />
     <asp:Button ID="btnSend" Text="Send" runat="server" OnClick="btnSend_OnClick" ValidationGroup="SendNow" />
     <asp:Label ID="lblMsg" runat="server" />
     <asp:GridView ID="grdTransfer" runat="server" AutoGenerateColumns="true" />

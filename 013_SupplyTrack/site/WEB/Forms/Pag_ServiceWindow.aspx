@@ -6,7 +6,7 @@
     <asp:TextBox ID="TextBox1" runat="server" />
     Start date <asp:TextBox ID="txbStartDate" runat="server" />
     End date <asp:TextBox ID="txbEndDate" runat="server" />
-    Additional e mails <asp:TextBox ID="txbAdditionalEMails" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AdditionalEmails %>" /> <asp:TextBox ID="txbAdditionalEMails" runat="server" />
     <asp:RequiredFieldValidator ID="rfvName" runat="server" ControlToValidate="txbEndDate" Text="*" />
     Status <asp:DropDownList ID="ddlStatus" runat="server" />
     <asp:CompareValidator ID="cvStatus" runat="server" ControlToValidate="ddlStatus" Operator="DataTypeCheck" Type="String" Text="*" />

@@ -23,7 +23,7 @@
     <div id="dlgConfirmGetTokenBox" style="display:none">
     <dramwind:Dialog ID="dlgConfirmGetToken" runat="server">
         <asp:Label ID="lblConfirmGetToken" runat="server" />
-        <asp:Button ID="btnConfGetToken" Text="Conf get token" runat="server" OnClientClick="return getTokenANAM();" />
+        <asp:Button ID="btnConfGetToken" Text="<%$ Resources:SupplyTrack, GetToken %>" runat="server" OnClientClick="return getTokenANAM();" />
         <asp:Button ID="btnConfAcceptGetToken" runat="server" OnClick="btnAcceptGetToken_Click" style="display:none" />
         <asp:Button ID="btnCancelGetToken" Text="Cancel get token" runat="server" OnClientClick="document.getElementById('dlgConfirmGetTokenBox').style.display = 'none'; return false;" />
     </dramwind:Dialog>

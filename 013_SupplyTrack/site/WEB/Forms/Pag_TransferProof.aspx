@@ -31,7 +31,7 @@
     <ajax:MaskedEditExtender ID="meeExpDate" runat="server" TargetControlID="txtExpeditionDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="vldDate" runat="server" ControlToValidate="txtExpeditionDate" ControlExtender="meeExpDate" Text="*" />
     <asp:Label ID="lblCustomer" runat="server" />
-    Customer req <uc:SupplyTrackAutocompleteAdd ID="acCustomerReq" runat="server" WebServiceType="Customer" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Customer %>" /> <uc:SupplyTrackAutocompleteAdd ID="acCustomerReq" runat="server" WebServiceType="Customer" />
     <asp:Label ID="lblType" runat="server" />
     Type <asp:RadioButtonList ID="rblType" runat="server"><asp:ListItem Value="O" Selected="True">O</asp:ListItem><asp:ListItem Value="C">C</asp:ListItem></asp:RadioButtonList>
     <asp:Label ID="lblImage" runat="server" />
@@ -44,7 +44,7 @@
         <Columns>
             <asp:TemplateField>
                 <ItemTemplate><asp:CheckBox ID="cbSettle" runat="server" /><asp:Label ID="lblIdTransferProofDetail" runat="server" Text='<%# Eval("IdTransferProofDetail") %>' /><a id="btnEditD" runat="server"><%# Eval("Item") %></a></ItemTemplate>
-                <FooterTemplate><asp:Button ID="btnAddD" Text="Add d" runat="server" CommandName="Select" CausesValidation="false" /></FooterTemplate>
+                <FooterTemplate><asp:Button ID="btnAddD" Text="<%$ Resources:SupplyTrack, Add %>" runat="server" CommandName="Select" CausesValidation="false" /></FooterTemplate>
             </asp:TemplateField>
             <asp:TemplateField>
                 <ItemTemplate><a id="tpPartModel" runat="server"><%# Eval("PartNumber") %></a></ItemTemplate>

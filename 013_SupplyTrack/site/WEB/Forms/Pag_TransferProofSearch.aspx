@@ -36,7 +36,7 @@
     <asp:Label ID="lblDestino" runat="server" />
     <asp:DropDownList ID="ddlDestiny" runat="server" />
     <asp:Label ID="lblQuantity" runat="server" />
-    Quantity init <asp:TextBox ID="txtQuantityInit" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Quantity %>" /> <asp:TextBox ID="txtQuantityInit" runat="server" />
     <asp:Label ID="lblToQuantity" runat="server" />
     Quantity end <asp:TextBox ID="txtQuantityEnd" runat="server" />
     <asp:Label ID="lblPartModel" runat="server" />

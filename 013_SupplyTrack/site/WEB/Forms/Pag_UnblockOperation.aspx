@@ -27,7 +27,7 @@
         </Columns>
         <Templates>
             <ogrid:GridTemplate ID="StatusOperationData" runat="server">
-                <Template>Ctr <asp:CheckBox ID="ctrCheckBox" runat="server" onclick="unblockMark(this)" /></Template>
+                <Template><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Select %>" /> <asp:CheckBox ID="ctrCheckBox" runat="server" onclick="unblockMark(this)" /></Template>
             </ogrid:GridTemplate>
         </Templates>
     </ogrid:Grid>

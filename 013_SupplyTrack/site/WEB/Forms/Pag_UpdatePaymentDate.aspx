@@ -35,7 +35,7 @@
     <asp:Label ID="lblInfoSupplierLocation" runat="server" />
     <asp:Label ID="lblInfoCustomerLocation" runat="server" />
     <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompSeller" runat="server" WebServiceType="UsersUserName" />
-    Cotrol number <asp:TextBox ID="txtCotrolNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ControlNumber %>" /> <asp:TextBox ID="txtCotrolNumber" runat="server" />
     <webc:DropDownListEx ID="cmbCurrency" runat="server" />
     <asp:Label ID="lblIncoterm" runat="server" />
     <webc:DropDownListEx ID="cmbIncoterm" runat="server" />

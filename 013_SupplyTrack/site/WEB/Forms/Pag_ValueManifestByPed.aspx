@@ -110,7 +110,7 @@
             <asp:TemplateField><ItemTemplate><%# Eval("PrestacionMercancia") %></ItemTemplate><FooterTemplate>Prestacion mercancia <asp:TextBox ID="txtdlgCompensoPagoPrestacionMercancia" runat="server" /></FooterTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("TipoPago") %></ItemTemplate><FooterTemplate>Tipo pago <asp:DropDownList ID="ddldlgCompensoPagoTipoPago" runat="server" /></FooterTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("Especifique") %></ItemTemplate><FooterTemplate>Especifique <asp:TextBox ID="txtdlgCompensoPagoEspecifique" runat="server" /></FooterTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbDelete" Text="Delete" runat="server" CommandName="Delete" CausesValidation="false" /></ItemTemplate><FooterTemplate><asp:Button ID="btnAddCompensoPago" Text="Add compenso pago" runat="server" CommandName="AddCompensoPago" CausesValidation="false" /></FooterTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbDelete" Text="Delete" runat="server" CommandName="Delete" CausesValidation="false" /></ItemTemplate><FooterTemplate><asp:Button ID="btnAddCompensoPago" Text="<%$ Resources:SupplyTrack, Add %>" runat="server" CommandName="AddCompensoPago" CausesValidation="false" /></FooterTemplate></asp:TemplateField>
           </Columns>
         </asp:GridView>
         </ContentTemplate><Triggers><asp:AsyncPostBackTrigger ControlID="btnOpenCompensoPago" /></Triggers></asp:UpdatePanel>
@@ -139,7 +139,7 @@
             <asp:TemplateField><ItemTemplate><%# Eval("Importe") %></ItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Amount %>" /> <asp:TextBox ID="txtdlgDecrementablesTotal" runat="server" /></FooterTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("TipoMoneda") %></ItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CurrencyType %>" /> <asp:DropDownList ID="ddldlgDecrementablesTipoMoneda" runat="server" /></FooterTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("TipoCambio") %></ItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExchangeType %>" /> <asp:TextBox ID="txtdlgDecrementablesTipoCambio" runat="server" /></FooterTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbDelete" Text="Delete" runat="server" CommandName="Delete" CausesValidation="false" /></ItemTemplate><FooterTemplate><asp:Button ID="btnAddDecrementables" Text="Add decrementables" runat="server" CommandName="AddDecrementables" CausesValidation="false" /></FooterTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbDelete" Text="Delete" runat="server" CommandName="Delete" CausesValidation="false" /></ItemTemplate><FooterTemplate><asp:Button ID="btnAddDecrementables" Text="<%$ Resources:SupplyTrack, Add %>" runat="server" CommandName="AddDecrementables" CausesValidation="false" /></FooterTemplate></asp:TemplateField>
           </Columns>
         </asp:GridView>
         </ContentTemplate><Triggers><asp:AsyncPostBackTrigger ControlID="btnOpenDecrementables" /></Triggers></asp:UpdatePanel>
@@ -148,7 +148,7 @@
         <asp:UpdatePanel ID="UpdatePanelConfirmationHistory" runat="server" UpdateMode="Conditional"><ContentTemplate>
         <asp:GridView ID="grddlgConfirmationHistory" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grddlgConfirmationHistory_OnPageIndexChanging" />
         </ContentTemplate><Triggers><asp:AsyncPostBackTrigger ControlID="lkbConfirmationHistory" /></Triggers></asp:UpdatePanel>
-        <asp:Button ID="btnCanceldlgConfirmationHistory" Text="Canceldlg confirmation history" runat="server" CausesValidation="false" OnClientClick="dlgConfirmationHistory.Close(); return false;" />
+        <asp:Button ID="btnCanceldlgConfirmationHistory" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" CausesValidation="false" OnClientClick="dlgConfirmationHistory.Close(); return false;" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgConfirmationData" runat="server">
         <asp:UpdatePanel ID="UpdatePanel7" runat="server" UpdateMode="Conditional"><ContentTemplate>
@@ -235,7 +235,7 @@
         <asp:UpdatePanel ID="UpdatePanel8" runat="server" UpdateMode="Conditional"><ContentTemplate>
         <asp:Image ID="imgLoading" runat="server" />
         <asp:Label ID="lblMensajeWS" runat="server" />
-        <asp:Button ID="btnAcceptdlg" Text="Acceptdlg" runat="server" CausesValidation="false" OnClientClick="dlgWS.Close();" />
+        <asp:Button ID="btnAcceptdlg" Text="<%$ Resources:SupplyTrack, Accept %>" runat="server" CausesValidation="false" OnClientClick="dlgWS.Close();" />
         </ContentTemplate><Triggers><asp:AsyncPostBackTrigger ControlID="btnSendConfirmation" /><asp:PostBackTrigger ControlID="btnAcceptdlg" /></Triggers></asp:UpdatePanel>
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgErrors" runat="server" />

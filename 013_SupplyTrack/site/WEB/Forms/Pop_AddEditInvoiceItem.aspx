@@ -60,7 +60,7 @@
     <asp:RegularExpressionValidator ID="rexpValueAdded" runat="server" ControlToValidate="txtValueAdded" ValidationExpression=".*" Text="*" />
     <asp:RegularExpressionValidator ID="rexpRate" runat="server" ControlToValidate="txtRate" ValidationExpression=".*" Text="*" />
     Notas <asp:TextBox ID="txtNotas" runat="server" />
-    Htscode <asp:TextBox ID="txtHtscode" runat="server" AutoPostBack="true" OnTextChanged="txtHtscode_TextChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, HTSCode %>" /> <asp:TextBox ID="txtHtscode" runat="server" AutoPostBack="true" OnTextChanged="txtHtscode_TextChanged" />
     <asp:HiddenField ID="hdnIdFraction" runat="server" Value="-1" />
     Cantidad UMT <asp:TextBox ID="txtCantidadUMT" runat="server" />
     <asp:HiddenField ID="hdnUMTObligatorio" runat="server" />

@@ -189,7 +189,7 @@
         <obougrid:GridTemplate ID="tplVA" runat="server"><Template><asp:HiddenField ID="hdnValorAgrDet" runat="server" Value='<%# Container.Value %>' /><%# Container.Value %></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="tplTotal" runat="server"><Template><asp:HiddenField ID="hdnTotalDet" runat="server" Value='<%# Container.Value %>' /><%# Container.Value %></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="EditMode" runat="server"><Template><asp:Button ID="btnEdit" Text="Edit" runat="server" CausesValidation="false" CommandArgument='<%# Container.DataItemIndex %>' OnCommand="btnEdit_Click" /></Template></obougrid:GridTemplate>
-        <obougrid:GridTemplate ID="tplChkDetail" runat="server"><Template>Multi delete <asp:CheckBox ID="chkMultiDelete" runat="server" /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="tplChkDetail" runat="server"><Template><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Select %>" /> <asp:CheckBox ID="chkMultiDelete" runat="server" /></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="tplUMT" runat="server"><Template><asp:HiddenField ID="hdnUMTDet" runat="server" Value='<%# Container.Value %>' /></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="tplIdPart" runat="server"><Template><asp:HiddenField ID="hdnIdPartDet" runat="server" Value='<%# Container.Value %>' /></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="tplUMC" runat="server"><Template><asp:HiddenField ID="hdnIdUMCDet" runat="server" Value='<%# Container.Value %>' /></Template></obougrid:GridTemplate>

@@ -9,7 +9,7 @@
     <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" />
     <asp:Button ID="btnClose" Text="Close" runat="server" OnClientClick="window.close(); return false;" />
     <asp:Label ID="lblDescriptionEspanish" runat="server" />
-    Description espanish <asp:TextBox ID="txtDescriptionEspanish" runat="server" />
+    <asp:TextBox ID="txtDescriptionEspanish" runat="server" />
     <asp:RequiredFieldValidator ID="rfvDescriptionEspanish" runat="server" ControlToValidate="txtDescriptionEspanish" ValidationGroup="Apply" />
     <asp:Label ID="lblDescriptionEnglish" runat="server" />
     Description english <asp:TextBox ID="txtDescriptionEnglish" runat="server" />

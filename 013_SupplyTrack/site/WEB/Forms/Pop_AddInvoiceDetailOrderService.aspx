@@ -26,7 +26,7 @@
     Cause factor <asp:DropDownList ID="DropDownCauseFactor" runat="server" />
     <asp:CompareValidator ID="CmvCauseFactor" runat="server" ControlToValidate="DropDownCauseFactor" Operator="DataTypeCheck" Type="String" Text="*" />
     Observations <asp:TextBox ID="txtObservations" runat="server" />
-    <asp:Button ID="btnApplyEx" Text="Apply ex" runat="server" OnClick="btnApplyEx_Click" />
+    <asp:Button ID="btnApplyEx" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApplyEx_Click" />
     <asp:Label ID="lblMessageCritical" runat="server" />
     </dramwind:Dialog>
 </asp:Content>

@@ -85,7 +85,7 @@
               </ItemTemplate></asp:TemplateField>
               <asp:TemplateField><ItemTemplate><asp:Label ID="lblTotal" runat="server" Text='<%# Eval("Total") %>' /></ItemTemplate></asp:TemplateField>
               <asp:TemplateField><ItemTemplate>
-                <asp:Button ID="btnDeleteRelInvoiceDetailToRemesa" Text="Delete rel invoice detail to remesa" runat="server" CommandName="DeleteInvoiceDetail" Visible="false" />
+                <asp:Button ID="btnDeleteRelInvoiceDetailToRemesa" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" CommandName="DeleteInvoiceDetail" Visible="false" />
                 <asp:Button ID="btnEdit" Text="Edit" runat="server" CommandName="Edit" />
               </ItemTemplate></asp:TemplateField>
             </Columns>

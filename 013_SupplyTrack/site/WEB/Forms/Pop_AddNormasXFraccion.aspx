@@ -43,7 +43,7 @@
     <asp:Label ID="lblAddToConfig" runat="server" />
     Add to config <asp:CheckBox ID="chkAddToConfig" runat="server" />
     <asp:HiddenField ID="hdnFraccion" runat="server" />
-    <asp:Button ID="btnAplyIE" Text="Aply IE" runat="server" />
-    <input type="button" id="btnCancelIE" value="Cancel IE" runat="server" />
+    <asp:Button ID="btnAplyIE" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" />
+    <input type="button" id="btnCancelIE" value="<%$ Resources:SupplyTrack, Cancel %>" runat="server" />
     <dramwind:Dialog ID="dlgDesc" runat="server" />
 </asp:Content>

@@ -27,7 +27,7 @@
     <asp:RadioButton ID="rdbCm" runat="server" />
     <asp:RadioButton ID="rdbIn" runat="server" />
     Active <asp:CheckBox ID="chkActive" runat="server" />
-    Lenght cm <asp:TextBox ID="txtLenghtCm" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, LengthCm %>" /> <asp:TextBox ID="txtLenghtCm" runat="server" />
     <asp:Label ID="lblLenghtCm" runat="server" />
     <asp:TextBox ID="txtLenghtIn" runat="server" />
     <asp:Label ID="lblLenghtIn" runat="server" />

@@ -24,7 +24,7 @@
         </Columns>
     </asp:GridView>
     <asp:Label ID="lblMessage" runat="server" />
-    <asp:Button ID="btnGenPackages" Text="Gen packages" runat="server" OnClick="btnGenPackages_Click" />
+    <asp:Button ID="btnGenPackages" Text="<%$ Resources:SupplyTrack, GeneratePackages %>" runat="server" OnClick="btnGenPackages_Click" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
 </asp:Content>

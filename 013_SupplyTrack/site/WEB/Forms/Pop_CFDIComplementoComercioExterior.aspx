@@ -130,7 +130,7 @@
             <asp:TemplateField><ItemTemplate>
                 <asp:Repeater ID="RptDescripciones" runat="server"><ItemTemplate><%# Eval("Marca") %> <%# Eval("Modelo") %> <%# Eval("SubModelo") %> <%# Eval("NumeroSerie") %></ItemTemplate></asp:Repeater>
                 <asp:TextBox ID="txtMarcaN" runat="server" /><asp:RequiredFieldValidator ID="reqMarca" runat="server" ControlToValidate="txtMarcaN" ValidationGroup="Descripciones" Text="*" />
-                Modelo n <asp:TextBox ID="txtModeloN" runat="server" />Sub modelo n <asp:TextBox ID="txtSubModeloN" runat="server" /><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SerialNumber %>" /> <asp:TextBox ID="txtNumSerieN" runat="server" />
+                <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Model %>" /> <asp:TextBox ID="txtModeloN" runat="server" /><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Submodel %>" /> <asp:TextBox ID="txtSubModeloN" runat="server" /><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SerialNumber %>" /> <asp:TextBox ID="txtNumSerieN" runat="server" />
                 <asp:Button ID="btnAgregarDescripcion" Text="Agregar descripcion" runat="server" CommandName="Agregar" CommandArgument='<%# Container.DataItemIndex %>' ValidationGroup="Descripciones" />
             </ItemTemplate></asp:TemplateField>
         </Columns>

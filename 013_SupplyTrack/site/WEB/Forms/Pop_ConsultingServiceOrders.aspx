@@ -18,7 +18,7 @@
     Orden compra <asp:TextBox ID="txtOrdenCompra" runat="server" />
     <input type="button" id="btnOrdenCompra" value="Orden compra" runat="server" OnServerClick="btnOrdenCompra_ServerClick" CausesValidation="false" />
     <input type="hidden" id="txtIdOrdenCompra" runat="server" />
-    Mod creacion <asp:DropDownList ID="cmbModCreacion" runat="server"><asp:ListItem Value="" Text="<%$ Resources:SupplyTrack, All %>" /></asp:DropDownList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CreationMode %>" /> <asp:DropDownList ID="cmbModCreacion" runat="server"><asp:ListItem Value="" Text="<%$ Resources:SupplyTrack, All %>" /></asp:DropDownList>
     <table><tr id="tdFecOrdenIni" runat="server"><td></td></tr></table>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OrderDate %>" /> <asp:TextBox ID="txtFecOrdenIni" runat="server" />
     <dramcale:Calendar ID="CalendarFecOrdenIni" runat="server" DatePickerMode="true" TextBoxId="txtFecOrdenIni" />
@@ -42,8 +42,8 @@
     <asp:Label ID="lblRequisition" runat="server" />
     Requisition <asp:TextBox ID="txtRequisition" runat="server" />
     <table><tr id="tdUnidadN" runat="server"><td></td></tr></table>
-    Unidad n <asp:TextBox ID="txtUnidadN" runat="server" />
-    <input type="button" id="btnUnidadN" value="Unidad n" runat="server" OnServerClick="btnUnidadN_ServerClick" CausesValidation="false" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Unit %>" /> <asp:TextBox ID="txtUnidadN" runat="server" />
+    <input type="button" id="btnUnidadN" value="<%$ Resources:SupplyTrack, Search %>" runat="server" OnServerClick="btnUnidadN_ServerClick" CausesValidation="false" />
     <input type="hidden" id="txtIdUnidadN" runat="server" />
     Cost center <asp:DropDownList ID="ddlCostCenter" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlCostCenter_SelectedIndexChanged" />
     <table><tr id="tdFecEntIni" runat="server"><td></td></tr></table>

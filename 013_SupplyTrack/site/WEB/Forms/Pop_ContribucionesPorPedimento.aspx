@@ -11,12 +11,12 @@
             <asp:TemplateField>
                 <ItemTemplate><%# Eval("Contribucion") %></ItemTemplate>
                 <EditItemTemplate>Taxes <asp:DropDownList ID="ddlTaxes" runat="server" /></EditItemTemplate>
-                <FooterTemplate>Taxes n <asp:DropDownList ID="ddlTaxesN" runat="server" DataSource='<%# lstTaxesNivelPartida() %>' DataTextField="Value" DataValueField="ID" /></FooterTemplate>
+                <FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Tax %>" /> <asp:DropDownList ID="ddlTaxesN" runat="server" DataSource='<%# lstTaxesNivelPartida() %>' DataTextField="Value" DataValueField="ID" /></FooterTemplate>
             </asp:TemplateField>
             <asp:TemplateField>
                 <ItemTemplate><%# Eval("FormaPago") %></ItemTemplate>
                 <EditItemTemplate><asp:DropDownList ID="ddlPaymentsForms" runat="server" /></EditItemTemplate>
-                <FooterTemplate>Payments forms n <asp:DropDownList ID="ddlPaymentsFormsN" runat="server" DataSource='<%# lstPaymentForm() %>' DataTextField="Value" DataValueField="ID" /></FooterTemplate>
+                <FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PaymentForm %>" /> <asp:DropDownList ID="ddlPaymentsFormsN" runat="server" DataSource='<%# lstPaymentForm() %>' DataTextField="Value" DataValueField="ID" /></FooterTemplate>
             </asp:TemplateField>
             <asp:TemplateField>
                 <ItemTemplate><%# Eval("Importe") %></ItemTemplate>

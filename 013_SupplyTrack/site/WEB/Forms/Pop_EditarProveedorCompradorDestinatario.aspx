@@ -16,14 +16,14 @@
     RFC proveedor comprador <asp:TextBox ID="txtRFCProveedorComprador" runat="server" />
     <asp:RequiredFieldValidator ID="cvrRFCPC" runat="server" ValidationGroup="ProveedorComprador" ControlToValidate="txtRFCProveedorComprador" Text="*" />
     <asp:Label ID="lblDireccionProveedorComprador" runat="server" />
-    Direccion proveedor comprador <asp:TextBox ID="txtDireccionProveedorComprador" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Address %>" /> <asp:TextBox ID="txtDireccionProveedorComprador" runat="server" />
     <asp:RequiredFieldValidator ID="cvrDireccionPC" runat="server" ValidationGroup="ProveedorComprador" ControlToValidate="txtDireccionProveedorComprador" Text="*" />
     <asp:Label ID="lblIntNumProveedor" runat="server" />
     Int num proveedor <asp:TextBox ID="txtIntNumProveedor" runat="server" />
     <asp:Label ID="lblExtNumProveedor" runat="server" />
     Ext num proveedor <asp:TextBox ID="txtExtNumProveedor" runat="server" />
     <asp:Label ID="lblColoniaProveedor" runat="server" />
-    Colonia proveedor <asp:TextBox ID="txtColoniaProveedor" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Neighborhood %>" /> <asp:TextBox ID="txtColoniaProveedor" runat="server" />
     <asp:Label ID="lblPaisProveedor" runat="server" />
     Pais proveedor <asp:DropDownList ID="ddlPaisProveedor" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPaisProveedor_SelectedIndexChanged" />
     <asp:CompareValidator ID="cvrPaisPC" runat="server" ValidationGroup="ProveedorComprador" ControlToValidate="ddlPaisProveedor" Operator="DataTypeCheck" Type="String" Text="*" />
@@ -62,7 +62,7 @@
     RFC destinatario <asp:TextBox ID="txtRFCDestinatario" runat="server" />
     <asp:RequiredFieldValidator ID="cvrRFCD" runat="server" ValidationGroup="Destinatario" ControlToValidate="txtRFCDestinatario" Text="*" />
     <asp:Label ID="lblDireccionDesinatario" runat="server" />
-    Direccion desinatario <asp:TextBox ID="txtDireccionDesinatario" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Address %>" /> <asp:TextBox ID="txtDireccionDesinatario" runat="server" />
     <asp:RequiredFieldValidator ID="cvrDireccionD" runat="server" ValidationGroup="Destinatario" ControlToValidate="txtDireccionDesinatario" Text="*" />
     <asp:Label ID="lblIntNumDestinatario" runat="server" />
     Int num destinatario <asp:TextBox ID="txtIntNumDestinatario" runat="server" />
@@ -80,7 +80,7 @@
     Ciudad destinatario <asp:DropDownList ID="ddlCiudadDestinatario" runat="server" />
     <asp:CompareValidator ID="cvrCiudadD" runat="server" ValidationGroup="Destinatario" ControlToValidate="ddlCiudadDestinatario" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Label ID="lblCPDesinatario" runat="server" />
-    CP desinatario <asp:TextBox ID="txtCPDesinatario" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ZipCode %>" /> <asp:TextBox ID="txtCPDesinatario" runat="server" />
     <asp:Button ID="btnApplyDestinatario" Text="Apply destinatario" runat="server" ValidationGroup="Destinatario" OnClick="btnApplyDestinatario_OnClick" />
     <obougrid:Grid ID="grdDestinatario" runat="server" AutoGenerateColumns="false" OnDeleteCommand="grdDestinatario_Delete" AutoPostBackOnSelect="true" OnSelect="grdDestinatario_Select">
       <Columns>

@@ -3,7 +3,7 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Label ID="lblIcludePermissions" runat="server" />
-    Includ permissions <asp:CheckBox ID="chkIncludPermissions" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Permissions %>" /> <asp:CheckBox ID="chkIncludPermissions" runat="server" />
     <asp:Label ID="lblIncludeIdentifiers" runat="server" />
     Include identifiers <asp:CheckBox ID="chkIncludeIdentifiers" runat="server" />
     <asp:Label ID="lblIncludeNotes" runat="server" />

@@ -39,7 +39,7 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NumRemesa %>" /> <asp:TextBox ID="txtNumRemesa" runat="server" />
     <asp:Label ID="lblError" runat="server" />
     <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_OnClick" />
-    <asp:Button ID="btnNewlink" Text="Newlink" runat="server" OnClick="btnNewLink_OnClick" CausesValidation="false" />
+    <asp:Button ID="btnNewlink" Text="<%$ Resources:SupplyTrack, NewLink %>" runat="server" OnClick="btnNewLink_OnClick" CausesValidation="false" />
     <asp:GridView ID="grdLinkedForms" runat="server" AutoGenerateColumns="false" DataKeyNames="IdFacturaXPrepedimento,IdPrepedimento">
         <Columns>
             <asp:BoundField DataField="NumeroPedimento" />
@@ -72,7 +72,7 @@
             <asp:TemplateField>
               <ItemTemplate><asp:Label ID="lblddlContainers" runat="server" Text='<%# Eval("Nombre") %>' /></ItemTemplate>
               <EditItemTemplate><asp:DropDownList ID="ddlEquipmentTypeDlgE" runat="server" /></EditItemTemplate>
-              <FooterTemplate>Equipment type dlg <asp:DropDownList ID="ddlEquipmentTypeDlg" runat="server" /></FooterTemplate>
+              <FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EquipmentType %>" /> <asp:DropDownList ID="ddlEquipmentTypeDlg" runat="server" /></FooterTemplate>
             </asp:TemplateField>
             <asp:TemplateField>
               <ItemTemplate><asp:Label ID="grdlblContainers" runat="server" Text='<%# Eval("container") %>' /></ItemTemplate>

@@ -16,7 +16,7 @@
     <asp:Label ID="lblCreatedBy" runat="server" />
     <asp:RadioButtonList ID="rblCreatedBy" runat="server"><asp:ListItem Value="P" Text="<%$ Resources:SupplyTrack, PedimentNumber %>" /><asp:ListItem Value="F" Text="<%$ Resources:SupplyTrack, InvoiceNumber %>" /></asp:RadioButtonList>
     <asp:HiddenField ID="hdnSelectedRB" runat="server" Value="N" />
-    <asp:Button ID="btnContinueCB" Text="Continue CB" runat="server" OnClick="btnContinueCB_Click" />
+    <asp:Button ID="btnContinueCB" Text="<%$ Resources:SupplyTrack, Continue %>" runat="server" OnClick="btnContinueCB_Click" />
     <asp:UpdatePanel ID="udpForm" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblPartIINumber" runat="server" />
     Part II number <asp:TextBox ID="txtPartIINumber" runat="server" />
@@ -152,7 +152,7 @@
             <asp:TemplateField>
               <ItemTemplate><asp:Label ID="lblddlContainers" runat="server" Text='<%# Eval("Nombre") %>' /></ItemTemplate>
               <EditItemTemplate><asp:DropDownList ID="ddlEquipmentTypeDlgE" runat="server" /></EditItemTemplate>
-              <FooterTemplate>Equipment type dlg <asp:DropDownList ID="ddlEquipmentTypeDlg" runat="server" /></FooterTemplate>
+              <FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EquipmentType %>" /> <asp:DropDownList ID="ddlEquipmentTypeDlg" runat="server" /></FooterTemplate>
             </asp:TemplateField>
             <asp:TemplateField>
               <ItemTemplate><asp:Label ID="grdlblContainers" runat="server" Text='<%# Eval("container") %>' /></ItemTemplate>
@@ -223,12 +223,12 @@
     <asp:UpdatePanel ID="udpOPTIMA" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgSendToOPTIMA" runat="server">
     <asp:Label ID="lblResponse" runat="server" />
-    <asp:Button ID="btnClosedlgSentToOPTIMA" Text="Closedlg sent to OPTIMA" runat="server" OnClientClick="dlgSendToOPTIMA.Close(); return false;" />
+    <asp:Button ID="btnClosedlgSentToOPTIMA" Text="<%$ Resources:SupplyTrack, Close %>" runat="server" OnClientClick="dlgSendToOPTIMA.Close(); return false;" />
     </dramwind:Dialog>
     <asp:UpdatePanel ID="updXMLDownload" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgXMLFileIncomplete" runat="server">
     <asp:Label ID="lblMissingInfo" runat="server" />
-    Msg <asp:TextBox ID="txtMsg" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Message %>" /> <asp:TextBox ID="txtMsg" runat="server" />
     <asp:Label ID="lblGenerarXML" runat="server" />
     <asp:Button ID="btnCancelar" Text="Cancelar" runat="server" OnClick="btnClosedlgXMLDownload_OnClick" />
     <asp:Button ID="btnContinuar" Text="Continuar" runat="server" OnClick="btnContinueXMLDownload_OnClick" />
@@ -244,17 +244,17 @@
     <asp:Label ID="lblMensaje" runat="server" />
     Mensaje <asp:TextBox ID="txtMensaje" runat="server" />
     <asp:Label ID="lblEnvioCorreoMsj" runat="server" />
-    <asp:Button ID="btnContinuarEnvioEmailXMLITN" Text="Continuar envio email XMLITN" runat="server" OnClick="btnContinuarEnvioEmailXMLITN_OnClick" />
+    <asp:Button ID="btnContinuarEnvioEmailXMLITN" Text="<%$ Resources:SupplyTrack, Continue %>" runat="server" OnClick="btnContinuarEnvioEmailXMLITN_OnClick" />
     <asp:HiddenField ID="hdnEnvioXMLCorreo" runat="server" />
-    <asp:Button ID="btnClosedlgEnvioEmail" Text="Closedlg envio email" runat="server" OnClick="btnClosedlgEnvioEmail_OnClick" />
+    <asp:Button ID="btnClosedlgEnvioEmail" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" OnClick="btnClosedlgEnvioEmail_OnClick" />
     </dramwind:Dialog>
     <asp:UpdatePanel ID="udpSelectContainersXMLFile" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgXMLFileContainers" runat="server">
     <asp:Label ID="lblSelectContainer" runat="server" />
     <asp:DropDownList ID="ddlContainerXMLFile" runat="server" />
     <asp:HiddenField ID="hdnTipoXML" runat="server" />
-    <asp:Button ID="btnContinuaDescargarXMLITN" Text="Continua descargar XMLITN" runat="server" OnClick="btnContinuaDescargarXMLITN_OnClick" />
-    <asp:Button ID="btnClosedlgXMLFileContainers" Text="Closedlg XML file containers" runat="server" OnClick="btnClosedlgXMLFileContainers_OnClick" />
+    <asp:Button ID="btnContinuaDescargarXMLITN" Text="<%$ Resources:SupplyTrack, Continue %>" runat="server" OnClick="btnContinuaDescargarXMLITN_OnClick" />
+    <asp:Button ID="btnClosedlgXMLFileContainers" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" OnClick="btnClosedlgXMLFileContainers_OnClick" />
     </dramwind:Dialog>
     <asp:Button ID="btnPedimentos" Text="Pedimentos" runat="server" OnClick="btnPedimentos_OnClick" />
     <asp:UpdatePanel ID="UpdPedimentos" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>

@@ -5,7 +5,7 @@
     <asp:Button ID="btnClose" Text="Close" runat="server" OnClientClick="window.close(); return false;" />
     <asp:Label ID="lblMsg" runat="server" />
     <div id="div1" runat="server"></div>
-    List permisos <asp:CheckBoxList ID="chkListPermisos" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Permissions %>" /> <asp:CheckBoxList ID="chkListPermisos" runat="server" />
     <table><tr id="Tr1" runat="server"><td></td></tr></table>
     <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
     <asp:Button ID="btnApplyGroup" Text="Apply group" runat="server" OnClick="btnApplyGroup_Click" />

@@ -103,5 +103,5 @@
         </Columns>
     </asp:GridView>
     <asp:CheckBox ID="checkGroupDetails" runat="server" />
-    <asp:Button ID="btnCreateFromBLs" Text="Create from b ls" runat="server" OnClick="btnCreateFromInvoices_Click" />
+    <asp:Button ID="btnCreateFromBLs" Text="<%$ Resources:SupplyTrack, CreateFromBLs %>" runat="server" OnClick="btnCreateFromInvoices_Click" />
 </asp:Content>

@@ -6,8 +6,8 @@
     <asp:ScriptManager ID="scriptManager" runat="server" />
     <div id="lblTitulo" runat="server"></div>
     <asp:UpdatePanel ID="updtSupplier" runat="server"><ContentTemplate>
-    Customer search control <uc:SupplyTrackSearchEntity ID="STCustomerSearchControl" runat="server" OnValidated="STCustomerValidated_Control" OnCleared="STCustomerCleared_Control" />
-    Supplier search control <uc:SupplyTrackSearchEntity ID="STSupplierSearchControl" runat="server" OnValidated="STSupplierValidated_Control" OnCleared="STSupplierCleared_Control" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Customer %>" /> <uc:SupplyTrackSearchEntity ID="STCustomerSearchControl" runat="server" OnValidated="STCustomerValidated_Control" OnCleared="STCustomerCleared_Control" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Supplier %>" /> <uc:SupplyTrackSearchEntity ID="STSupplierSearchControl" runat="server" OnValidated="STSupplierValidated_Control" OnCleared="STSupplierCleared_Control" />
     </ContentTemplate></asp:UpdatePanel>
     <asp:Button ID="BtnSearch" Text="Search" runat="server" OnClick="SearchQuotes" />
     <asp:Label ID="lblMessages" runat="server" />

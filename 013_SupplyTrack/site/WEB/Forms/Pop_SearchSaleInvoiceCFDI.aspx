@@ -13,7 +13,7 @@
     Invoice date <asp:TextBox ID="txtInvoiceDate" runat="server" />
     <dramcale:Calendar ID="cldInitDate" runat="server" />
     <asp:Label ID="lblNoControl" runat="server" />
-    No control <asp:TextBox ID="txtNoControl" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ControlNumber %>" /> <asp:TextBox ID="txtNoControl" runat="server" />
     <asp:Label ID="lblUUID" runat="server" />
     UUID <asp:TextBox ID="txtUUID" runat="server" />
     <asp:Label ID="lblUploadFile" runat="server" />

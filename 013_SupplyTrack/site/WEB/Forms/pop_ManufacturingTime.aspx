@@ -26,16 +26,16 @@
     Cycle time <asp:TextBox ID="txtCycleTime" runat="server" />
     <asp:RegularExpressionValidator ID="revCycleTime" runat="server" ControlToValidate="txtCycleTime" ValidationExpression="^\d+(\.\d+)?$" Text="*" />
     <asp:CustomValidator ID="custCycleTime" runat="server" Text="*" />
-    Cycle time UM <asp:DropDownList ID="ddlCycleTimeUM" runat="server"><asp:ListItem Value="-1" Text="(---)" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Days %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Hours %>" /></asp:DropDownList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UnitOfMeasure %>" /> <asp:DropDownList ID="ddlCycleTimeUM" runat="server"><asp:ListItem Value="-1" Text="(---)" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Days %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Hours %>" /></asp:DropDownList>
     <asp:CustomValidator ID="custCycleTimeUM" runat="server" Text="*" />
-    Hours shift <asp:TextBox ID="txtHoursShift" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, HoursPerShift %>" /> <asp:TextBox ID="txtHoursShift" runat="server" />
     <asp:RegularExpressionValidator ID="revHoursShift" runat="server" ControlToValidate="txtHoursShift" ValidationExpression="^\d+(\.\d+)?$" Text="*" />
     <asp:CustomValidator ID="cvHoursShift" runat="server" Text="*" />
-    Shifts day <asp:TextBox ID="txtShiftsDay" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ShiftsPerDay %>" /> <asp:TextBox ID="txtShiftsDay" runat="server" />
     <asp:RegularExpressionValidator ID="revShiftsDay" runat="server" ControlToValidate="txtShiftsDay" ValidationExpression="^\d+(\.\d+)?$" Text="*" />
     <asp:CustomValidator ID="cvShiftsDay" runat="server" Text="*" />
     </div>
-    Cicle time total <asp:TextBox ID="txtCicleTimeTotal" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TotalCycleTime %>" /> <asp:TextBox ID="txtCicleTimeTotal" runat="server" />
     <asp:RegularExpressionValidator ID="revCicleTimeTotal" runat="server" ControlToValidate="txtCicleTimeTotal" ValidationExpression="^\d+(\.\d+)?$" Text="*" />
     <asp:CustomValidator ID="cvCicleTimeTotal" runat="server" Text="*" />
     Required stock <asp:TextBox ID="txtRequiredStock" runat="server" />

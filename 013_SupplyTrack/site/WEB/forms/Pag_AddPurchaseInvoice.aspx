@@ -113,7 +113,7 @@
     <asp:Label ID="lblDeliveryNumber" runat="server" />
     <asp:Label ID="lblRefServicioAlmacen" runat="server" />
     Delivery number <asp:TextBox ID="txtDeliveryNumber" runat="server" />
-    Ref servicio almacen <asp:TextBox ID="txtRefServicioAlmacen" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WarehouseServiceReference %>" /> <asp:TextBox ID="txtRefServicioAlmacen" runat="server" />
     <table><tr id="trTransitControl" runat="server"><td></td></tr></table>
     Transit control <asp:TextBox ID="txtTransitControl" runat="server" />
     <asp:Label ID="lbleDocument" runat="server" />
@@ -381,7 +381,7 @@
       </Templates>
     </obougrid:Grid>
     <asp:Label ID="lblCanceledRejected" runat="server" />
-    <asp:Button ID="btnAply" Text="Aply" runat="server" OnClick="btnAply_Click" ValidationGroup="Invoice" />
+    <asp:Button ID="btnAply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnAply_Click" ValidationGroup="Invoice" />
     <asp:Button ID="btnSaveAnyway" Text="Save anyway" runat="server" OnClick="btnSaveAnyway_Click" />
     <asp:Label ID="lblHeaderMessages" runat="server" />
     <asp:Label ID="lblDetalles" runat="server" />
@@ -512,7 +512,7 @@
     <asp:Button ID="btnExportInvoice" runat="server" OnClick="btnExportInvoice_Click" />
     <input type="button" id="btnAudit" runat="server" onclick="OpenAuditInvoice()" />
     <input type="button" id="btnAuthorizeReject" runat="server" />
-    <asp:Button ID="btnGoBackRU" Text="Go back RU" runat="server" OnClick="btnGoBackRU_Click" Visible="false" />
+    <asp:Button ID="btnGoBackRU" Text="<%$ Resources:SupplyTrack, Back %>" runat="server" OnClick="btnGoBackRU_Click" Visible="false" />
     <asp:Button ID="btnSendNotification" runat="server" OnClick="btnSendNotification_Click" />
     <asp:Button ID="btnOpenInvoice" Text="Open invoice" runat="server" OnClick="btnOpenInvoice_Click" />
     <asp:Button ID="ButtonCancelInvoice" runat="server" OnClick="ButtonCancelInvoice_Click" />
@@ -521,7 +521,7 @@
     <asp:Button ID="btnPackingRelease" Text="Packing release" runat="server" OnClick="btnPackingRelease_Click" />
     <input type="button" id="btnBarCodeLabel" runat="server" onclick="OpenBarCodePrint()" />
     <input type="button" id="btnInvoiceDetailsCC" runat="server" />
-    <asp:Button ID="btnMainx30" Text="Mainx 30" runat="server" OnClientClick="SendMainx30(); return false;" />
+    <asp:Button ID="btnMainx30" Text="<%$ Resources:SupplyTrack, SendMAINX30 %>" runat="server" OnClientClick="SendMainx30(); return false;" />
     <asp:Button ID="btnLinkInvoice" Text="Link invoice" runat="server" OnClientClick="stOpenWindow('../../WEB/Forms/Pop_LinkInvoicePedimento.aspx?IdInvoice=' + stControl('hdnInvoiceId').value); return false;" />
     <asp:Button ID="btnCopyInvoice" Text="Copy invoice" runat="server" CausesValidation="false" OnClick="btnCopyInvoice_OnClick" />
     <asp:Button ID="btnFirmarFactura" Text="Firmar factura" runat="server" />
@@ -550,7 +550,7 @@
     <asp:CompareValidator ID="CmvCauseFactor" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ValidationGroup="Other" ControlToValidate="DropDownCauseFactor" Operator="DataTypeCheck" Type="String" />
     <asp:UpdatePanel ID="UpdForumCreate" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     Forum create <asp:CheckBox ID="chkForumCreate" runat="server" />
-    Obs exception <asp:TextBox ID="txtObsException" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Observations %>" /> <asp:TextBox ID="txtObsException" runat="server" />
     <asp:HiddenField ID="hdnReinvoiceType" runat="server" />
     <asp:Label ID="lblMessageCritical" runat="server" />
     <dramwind:Dialog ID="dlgCreateOrder" runat="server">
@@ -614,7 +614,7 @@
         <obougrid:GridTemplate ID="DateTemplateDlg" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
       </Templates>
     </obougrid:Grid>
-    <asp:Button ID="btnAcceptDlg" Text="Accept dlg" runat="server" OnClientClick="dlgMessageProformas.Close(); return false;" />
+    <asp:Button ID="btnAcceptDlg" Text="<%$ Resources:SupplyTrack, Accept %>" runat="server" OnClientClick="dlgMessageProformas.Close(); return false;" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgMessageDifferencePrePackinglist" runat="server">
     <asp:Button ID="btnShowPrePackingList" Text="Show pre packing list" runat="server" OnClick="btnShowPrePackingList_Click" />
@@ -627,8 +627,8 @@
         <obougrid:GridTemplate ID="DDL" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
       </Templates>
     </obougrid:Grid>
-    <asp:Button ID="btnApplyNoCoded" Text="Apply no coded" runat="server" />
-    <input type="button" id="btnCancelNoCoded" value="Cancel no coded" runat="server" />
+    <asp:Button ID="btnApplyNoCoded" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" />
+    <input type="button" id="btnCancelNoCoded" value="<%$ Resources:SupplyTrack, Cancel %>" runat="server" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgInvoiceTemplate" runat="server">
     <asp:Label ID="lblMessage" runat="server" />
@@ -637,8 +637,8 @@
     <asp:Button ID="btnContinue" Text="Continue" runat="server" OnClientClick="ContinueInvoiceTemplate(); return false;" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgCopyInvoice" runat="server">
-    <asp:Button ID="btnCancelRedirectInvoiceCopy" Text="Cancel redirect invoice copy" runat="server" CausesValidation="false" OnClick="btnCancelRedirectInvoiceCopy_OnClick" />
-    <asp:Button ID="btnContinueRedirectInvoiceCopy" Text="Continue redirect invoice copy" runat="server" CausesValidation="false" OnClick="btnContinueRedirectInvoiceCopy_OnClick" />
+    <asp:Button ID="btnCancelRedirectInvoiceCopy" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" CausesValidation="false" OnClick="btnCancelRedirectInvoiceCopy_OnClick" />
+    <asp:Button ID="btnContinueRedirectInvoiceCopy" Text="<%$ Resources:SupplyTrack, Continue %>" runat="server" CausesValidation="false" OnClick="btnContinueRedirectInvoiceCopy_OnClick" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgFirmarFactura" runat="server" />
     Custom broker for related invoices <asp:DropDownList ID="ddlCustomBrokerForRelatedInvoices" runat="server" />

@@ -45,7 +45,7 @@ function SelectAllChkBox() {
         <uc:SupplyTrackProgressFileProcessing ID="stcProgressBar" runat="server" />
         <asp:Label ID="lblModificationTime" runat="server" />
         <asp:Label ID="lblModification" runat="server" />
-        <asp:Button ID="btnSart" Text="Sart" runat="server" OnClick="Start_OnClick" />
+        <asp:Button ID="btnSart" Text="<%$ Resources:SupplyTrack, Start %>" runat="server" OnClick="Start_OnClick" />
         <asp:Button ID="btnPause" Text="Pause" runat="server" OnClick="Paused_OnClick" />
         <asp:Button ID="btnCancel" Text="Cancel" runat="server" OnClick="Cancel_OnClick" />
         <asp:Label ID="lblError" runat="server" />

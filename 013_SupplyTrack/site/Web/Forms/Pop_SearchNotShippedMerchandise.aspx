@@ -32,7 +32,7 @@
     <asp:Label ID="lblLocationNumber" runat="server" />
     Location number <asp:TextBox ID="txtLocationNumber" runat="server" />
     <asp:Button ID="btnLocationNumber" Text="Location number" runat="server" OnClick="btnLocationNumber_Click" />
-    <input type="button" id="btnSearchLocationNumber1" value="Search location number 1" runat="server" onclick="OpenWindowSearchLocationNumber()" />
+    <input type="button" id="btnSearchLocationNumber1" value="<%$ Resources:SupplyTrack, Search %>" runat="server" onclick="OpenWindowSearchLocationNumber()" />
     <asp:HiddenField ID="hdnLocationNumber" runat="server" />
     <asp:Label ID="lblTrackingNumber" runat="server" />
     Tracking number <asp:TextBox ID="txtTrackingNumber" runat="server" />

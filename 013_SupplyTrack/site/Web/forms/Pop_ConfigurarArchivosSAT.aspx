@@ -35,7 +35,7 @@
         <tr><td><asp:Label ID="lblActive" Text="Active" runat="server" AssociatedControlID="chkActive" /></td><td><asp:CheckBox ID="chkActive" runat="server" Checked="true" /></td></tr>
         <tr><td><asp:Label ID="lblRFCsConsulta" runat="server" /></td>
             <td><asp:UpdatePanel ID="udpRFCsConsulta" runat="server"><ContentTemplate>
-                <asp:Button ID="btnRFCsConsulta" Text="RF cs consulta" runat="server" CausesValidation="false" OnClientClick="dlgRFCs.Open(); return false;" />
+                <asp:Button ID="btnRFCsConsulta" Text="<%$ Resources:SupplyTrack, RFCsConsulta %>" runat="server" CausesValidation="false" OnClientClick="dlgRFCs.Open(); return false;" />
             </ContentTemplate></asp:UpdatePanel></td></tr>
     </table>
     <asp:Label ID="lblError" runat="server" />
@@ -68,7 +68,7 @@
                         <FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Name %>" /> <asp:TextBox ID="txtdlggrdNombre" runat="server" /></FooterTemplate>
                     </asp:TemplateField>
                     <asp:TemplateField>
-                        <FooterTemplate>Tipo figura <asp:DropDownList ID="ddldlgRFCsTipoFigura" runat="server" /></FooterTemplate>
+                        <FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FigureType %>" /> <asp:DropDownList ID="ddldlgRFCsTipoFigura" runat="server" /></FooterTemplate>
                     </asp:TemplateField>
                     <asp:TemplateField>
                         <ItemTemplate><asp:Button ID="btnDeleteRFCConsulta" runat="server" CommandName="Delete" CausesValidation="false" Text="&#10007;" /></ItemTemplate>

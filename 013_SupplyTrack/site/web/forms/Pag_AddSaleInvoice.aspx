@@ -86,7 +86,7 @@
     <asp:Label ID="lblDeliveryNumber" runat="server" />
     <asp:Label ID="lblRefServicioAlmacen" runat="server" />
     Delivery number <asp:TextBox ID="txtDeliveryNumber" runat="server" />
-    Ref servicio almacen <asp:TextBox ID="txtRefServicioAlmacen" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WarehouseServiceReference %>" /> <asp:TextBox ID="txtRefServicioAlmacen" runat="server" />
     <asp:Label ID="lbleDocument" runat="server" />
     eDocument <asp:TextBox ID="txteDocument" runat="server" />
     <asp:HyperLink ID="hlkVUCEM" runat="server" />
@@ -238,12 +238,12 @@
     <input type="text" id="inpBehalfZipCode" runat="server" />
     <input type="text" id="inpDeliverToCity" runat="server" />
     <asp:Label ID="Label4" runat="server" />
-    City 2 <asp:CheckBox ID="chkCity2" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, City %>" /> <asp:CheckBox ID="chkCity2" runat="server" />
     <table><tr id="trBehalfToState" runat="server"><td></td></tr></table>
     <input type="text" id="inpInfoBehalfState" runat="server" />
     <input type="text" id="inpDeliverToState" runat="server" />
     <asp:Label ID="Label5" runat="server" />
-    State 2 <asp:CheckBox ID="chkState2" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, State %>" /> <asp:CheckBox ID="chkState2" runat="server" />
     <table><tr id="trBehalfToCountry" runat="server"><td></td></tr></table>
     <input type="text" id="inpInfoBehalfCountry" runat="server" />
     <input type="text" id="inpDeliverToCountry" runat="server" />
@@ -420,7 +420,7 @@
             <obougrid:GridTemplate ID="BodyChkSelect" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
             <obougrid:GridTemplate ID="TempDF" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
             <obougrid:GridTemplate ID="eDocumentTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
-            <obougrid:GridTemplate ID="MultiDeleteMode" runat="server"><Template>Multi delete <asp:CheckBox ID="chkMultiDelete" runat="server" /></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="MultiDeleteMode" runat="server"><Template><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Select %>" /> <asp:CheckBox ID="chkMultiDelete" runat="server" /></Template></obougrid:GridTemplate>
             <obougrid:GridTemplate ID="Hazmat" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
         </Templates>
     </obougrid:Grid>
@@ -471,14 +471,14 @@
     <asp:Button ID="btnCFDI" Text="CFDI" runat="server" OnClientClick="stOpenWindow('../../WEB/Forms/Pop_CFDIComplementoComercioExterior.aspx?IdInvoice=' + stControl('hdnInvoiceId').value + '&IdUbicacionCompania=' + stControl('hdnSupplierLocationId').value + '&IdUbicacionCliente=' + stControl('hdnCustomerLocationId').value + (stControl('hdnDeliverTo').value > 0 ? '&IdUbicacion=' + stControl('hdnDeliverTo').value : '')); return false;" />
     <input type="button" id="btnAudit" runat="server" onclick="OpenAuditInvoice()" />
     <input type="button" id="btnAuthorizeReject" runat="server" />
-    <asp:Button ID="btnGoBackRU" Text="Go back RU" runat="server" OnClick="btnGoBackRU_Click" Visible="false" />
+    <asp:Button ID="btnGoBackRU" Text="<%$ Resources:SupplyTrack, Back %>" runat="server" OnClick="btnGoBackRU_Click" Visible="false" />
     <asp:Button ID="btnSendNotification" runat="server" OnClick="btnSendNotification_Click" />
     <asp:Button ID="btnOpenInvoice" Text="Open invoice" runat="server" OnClick="btnOpenInvoice_Click" />
     <asp:Button ID="btnPrePacking" Text="Pre packing" runat="server" OnClick="btnPrePacking_Click" />
     <asp:Button ID="ButtonCancelInvoice" runat="server" OnClick="ButtonCancelInvoice_Click" />
     <input type="button" id="btnInvoiceDetailsCC" value="Invoice details CC" runat="server" />
     <asp:Button ID="btnDischargeManual" Text="Discharge manual" runat="server" OnClick="btnDischargeManual_Click" />
-    <asp:Button ID="btnMainx30" Text="Mainx 30" runat="server" OnClientClick="sendMainx30(); return false;" />
+    <asp:Button ID="btnMainx30" Text="<%$ Resources:SupplyTrack, SendMAINX30 %>" runat="server" OnClientClick="sendMainx30(); return false;" />
     <asp:Button ID="btnLinkInvoice" Text="Link invoice" runat="server" OnClientClick="openLinkInvoice(); return false;" />
     <asp:Button ID="btnCopyInvoice" Text="Copy invoice" runat="server" OnClick="btnCopyInvoice_OnClick" />
     <asp:Button ID="btnFirmarFactura" Text="Firmar factura" runat="server" OnClick="btnFirmarFactura_OnClick" />
@@ -551,8 +551,8 @@
     <dramwind:Dialog ID="dlgNoCoded" runat="server">
     <obougrid:Grid ID="grdNoCoded" runat="server" OnRowDataBound="grdNoCoded_RowBound" />
     <obougrid:GridTemplate ID="DDL" runat="server" />
-    <asp:Button ID="btnApplyNoCoded" Text="Apply no coded" runat="server" OnClick="btnApplyNoCoded_Click" CausesValidation="false" />
-    <input type="button" id="btnCancelNoCoded" value="Cancel no coded" runat="server" />
+    <asp:Button ID="btnApplyNoCoded" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApplyNoCoded_Click" CausesValidation="false" />
+    <input type="button" id="btnCancelNoCoded" value="<%$ Resources:SupplyTrack, Cancel %>" runat="server" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgInvoiceTemplate" runat="server">
     <asp:Label ID="lblMessage" runat="server" />
@@ -562,15 +562,15 @@
     </dramwind:Dialog>
     <input type="button" id="Button1" runat="server" />
     <dramwind:Dialog ID="dlgCopyInvoice" runat="server">
-    <asp:Button ID="btnCancelRedirectInvoiceCopy" Text="Cancel redirect invoice copy" runat="server" OnClick="btnCancelRedirectInvoiceCopy_OnClick" />
-    <asp:Button ID="btnContinueRedirectInvoiceCopy" Text="Continue redirect invoice copy" runat="server" OnClick="btnContinueRedirectInvoiceCopy_OnClick" />
+    <asp:Button ID="btnCancelRedirectInvoiceCopy" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" OnClick="btnCancelRedirectInvoiceCopy_OnClick" />
+    <asp:Button ID="btnContinueRedirectInvoiceCopy" Text="<%$ Resources:SupplyTrack, Continue %>" runat="server" OnClick="btnContinueRedirectInvoiceCopy_OnClick" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgDischarges" runat="server">
     <asp:GridView ID="grdDischarges" runat="server" AutoGenerateColumns="true" />
     <asp:GridView ID="grdNoDischarges" runat="server" AutoGenerateColumns="true" />
     <asp:Label ID="lblAlert" runat="server" />
     <input type="button" id="btnAccept" value="Accept" runat="server" CausesValidation="false" OnServerClick="dialogDischarges_Click" />
-    <asp:Button ID="btnAcceptRollac" Text="Accept rollac" runat="server" Visible="false" />
+    <asp:Button ID="btnAcceptRollac" Text="<%$ Resources:SupplyTrack, Accept %>" runat="server" Visible="false" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgFirmarFactura" runat="server">
     Custom broker for related invoices <asp:DropDownList ID="ddlCustomBrokerForRelatedInvoices" runat="server" />

@@ -50,11 +50,11 @@
     <dramwind:Dialog ID="dlgConfirmDelete" runat="server">
     <asp:Label ID="lblAnswer" runat="server" />
     <asp:Button ID="btnDelete" Text="Delete" runat="server" OnClick="btnDelete_Click" />
-    <asp:Button ID="btnClosedlgDelete" Text="Closedlg delete" runat="server" OnClientClick="dlgConfirmDelete.Close(); return false;" />
+    <asp:Button ID="btnClosedlgDelete" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" OnClientClick="dlgConfirmDelete.Close(); return false;" />
     </dramwind:Dialog>
     <asp:HiddenField ID="hdnFechaDesaduanamiento" runat="server" />
     <dramwind:Dialog ID="dlgDesaduanarSeleccion" runat="server">
-    Fecha desaduanamiento dlg <asp:TextBox ID="txtFechaDesaduanamientoDlg" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CustomsClearanceDate %>" /> <asp:TextBox ID="txtFechaDesaduanamientoDlg" runat="server" />
     <dramcale:Calendar ID="calFechaDesaduanamiento" runat="server" DatePickerMode="true" TextBoxId="txtFechaDesaduanamientoDlg" />
     <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
     </dramwind:Dialog>

@@ -52,7 +52,7 @@
     <asp:Label ID="lblPurchaser" runat="server" />
     <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
     <asp:Label ID="lblControlNumber" runat="server" />
-    Cotrol number <asp:TextBox ID="txtCotrolNumber" runat="server" />
+    <asp:TextBox ID="txtCotrolNumber" runat="server" />
     Reception <asp:TextBox ID="txtReception" runat="server" />
     <asp:Label ID="lblCurrency" runat="server" />
     <webc:DropDownListEx ID="cmbCurrency" runat="server" />

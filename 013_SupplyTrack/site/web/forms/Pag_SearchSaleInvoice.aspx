@@ -44,7 +44,7 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Seller %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompSeller" runat="server" WebServiceType="UsersUserName" />
     UUID <uc:SupplyTrackInvoiceUUID ID="txtUUID" runat="server" />
     <webc:DropDownListEx ID="cmbCurrency" runat="server" />
-    Cotrol number <asp:TextBox ID="txtCotrolNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ControlNumber %>" /> <asp:TextBox ID="txtCotrolNumber" runat="server" />
     <webc:DropDownListEx ID="cmbPaymentTerms" runat="server" />
     Reference number <asp:TextBox ID="txtReferenceNumber" runat="server" />
     Order <asp:TextBox ID="txtOrder" runat="server" />

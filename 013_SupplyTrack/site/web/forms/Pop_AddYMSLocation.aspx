@@ -25,9 +25,9 @@
     <div id="divGenerationLabel" runat="server"></div>
     <asp:Label ID="lblSubffix" runat="server" />
     <div id="divGenerationText" runat="server"></div>
-    Range a <asp:TextBox ID="txtRangeA" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Range %>" /> <asp:TextBox ID="txtRangeA" runat="server" />
     <asp:Label ID="lblTo" runat="server" />
-    Range b <asp:TextBox ID="txtRangeB" runat="server" />
+    <asp:TextBox ID="txtRangeB" runat="server" />
     <ajax:MaskedEditExtender ID="vldRangeA" runat="server" TargetControlID="txtRangeA" />
     <ajax:MaskedEditExtender ID="vldRangeB" runat="server" TargetControlID="txtRangeB" />
     <asp:RequiredFieldValidator ID="rfvRangeA" runat="server" ControlToValidate="txtRangeA" ValidationGroup="Copy" Text="*" />
