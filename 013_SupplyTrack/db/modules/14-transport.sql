@@ -814,6 +814,22 @@ BEGIN
   END IF;
 END //
 
+-- clsServiciosTransporte.ConsultarServicios (DocumentoTransporte's and PackingList's DesplegarTiposCargo: the services list
+-- of the extra charges grid's new row): the company's active services (CatService) of the transport type or of none, with
+-- their name in the culture (CatServiceLanguage, by its language: the pages pass "es" or "en"); the load type (3, LCL)
+-- has no column to filter by
+CREATE OR REPLACE PROCEDURE GT_ConsultarServicios(IN IdCompania INT, IN Activo TINYINT, IN Culture VARCHAR(10), IN TipoCarga INT,
+  IN IdTipoTransporte INT)
+BEGIN
+  SELECT s.IdService AS IdServicio,
+         COALESCE((SELECT l.Name FROM CatServiceLanguage l WHERE l.IdService = s.IdService AND l.Culture LIKE CONCAT(LEFT(Culture, 2), '%')
+                   AND l.Name <> '' LIMIT 1), s.Name) AS Nombre
+  FROM CatService s
+  WHERE (s.IdCompany IS NULL OR s.IdCompany = IdCompania) AND (Activo IS NULL OR Activo = 0 OR s.Active = 1)
+    AND (s.IdTransportMode IS NULL OR IdTipoTransporte IS NULL OR IdTipoTransporte <= 0 OR s.IdTransportMode = IdTipoTransporte)
+  ORDER BY 2;
+END //
+
 -- clsDocumentoTransporte.Consultar(id) (opening a document in PackingList): the document, its shippers, its receivers (in
 -- the columns of the form's location grids) and its final location (with its route)
 CREATE OR REPLACE PROCEDURE ST_ConsultarDocumentoTransporteXId(IN IdDocumentoTransporte INT, IN culture VARCHAR(10))

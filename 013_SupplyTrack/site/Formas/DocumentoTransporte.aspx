@@ -19,7 +19,7 @@
 <form id="DocumentoTransporte" runat="server">
 <script src="../WEB/Resources/Autocomplete/jquery.js" type="text/javascript"></script>
 <script src="../WEB/Resources/Scripts/SupplyTrack.js" type="text/javascript"></script>
-    <asp:ScriptManager ID="scriptManager1" runat="server" />
+    <asp:ScriptManager ID="scriptManager1" runat="server" EnablePageMethods="true" />
     <uc:PageLayout ID="pageContent" runat="server" />
     <asp:Label ID="lbllnkEntidades" runat="server" />
     <textarea id="txtEntidadesURL" runat="server"></textarea>
@@ -272,7 +272,7 @@
             <asp:BoundColumn DataField="Bultos" />
             <asp:TemplateColumn><ItemTemplate>Eliminar <asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><asp:HyperLink ID="hlkEmpaques" runat="server" /></ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn />
+            <asp:BoundColumn DataField="TotalImporte" Visible="false" />
             <asp:TemplateColumn><ItemTemplate><asp:HyperLink ID="hlkQuotation" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn />
             <asp:BoundColumn DataField="IdTipoCarga" />
@@ -388,13 +388,39 @@
             <asp:BoundColumn ReadOnly="true" DataField="OriginalQuantity" />
         </Columns>
     </asp:DataGrid>
-    <asp:DataGrid ID="grdCargosExtra" runat="server" OnItemDataBound="grdCargosExtra_ItemDataBound" OnUpdateCommand="grdCargosExtra_UpdateCommand" OnEditCommand="grdCargosExtra_EditCommand" OnDeleteCommand="grdCargosExtra_DeleteCommand" OnCancelCommand="grdCargosExtra_CancelCommand">
-        <Columns><asp:BoundColumn /><asp:TemplateColumn><EditItemTemplate><asp:DropDownList ID="ddlService" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlService_SelectedIndexChanged" /></EditItemTemplate></asp:TemplateColumn><asp:TemplateColumn><EditItemTemplate>Anexo <asp:DropDownList ID="ddlAnexo" runat="server" /></EditItemTemplate></asp:TemplateColumn></Columns>
+    <%-- the extra charges grid: the new charge's row (btnNuevoCargo_Click binds it in edit mode); the code reads its cells by
+         position: 0 the charge, 6 the service, 7 the currency, 9 the payment type (F the freight's, Q the quote's), 13 a
+         negative difference in red, 15 Edit/Update/Cancel, 16 Delete, 18 the annex, 19 the equipment, 20 the rate type;
+         and by id ddlService, ddlAnexo, txtMontoCargo, ddlSurchargeType, cmbMoneda, ddlEquipment, lblTipoCargo, lblMontoCargo --%>
+    <asp:DataGrid ID="grdCargosExtra" runat="server" Visible="false" OnItemDataBound="grdCargosExtra_ItemDataBound" OnUpdateCommand="grdCargosExtra_UpdateCommand" OnEditCommand="grdCargosExtra_EditCommand" OnDeleteCommand="grdCargosExtra_DeleteCommand" OnCancelCommand="grdCargosExtra_CancelCommand" AutoGenerateColumns="false">
+        <Columns>
+            <asp:BoundColumn DataField="IdCargoXDocumento" ReadOnly="true" Visible="false" />
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, Service %>"><ItemTemplate><asp:Label ID="lblTipoCargo" runat="server" Text='<%# Eval("TipoCargo") %>' /></ItemTemplate><EditItemTemplate><asp:DropDownList ID="ddlService" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlService_SelectedIndexChanged" DataSource='<%# DesplegarTiposCargo() %>' DataTextField="Nombre" DataValueField="IdServicio" /></EditItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, Annex %>"><EditItemTemplate><asp:DropDownList ID="ddlAnexo" runat="server" DataTextField="Name" DataValueField="IdCatalog" /></EditItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, Amount %>"><ItemTemplate><asp:Label ID="lblMontoCargo" runat="server" Text='<%# Eval("Monto") %>' /></ItemTemplate><EditItemTemplate><asp:TextBox ID="txtMontoCargo" runat="server" Text='<%# Eval("Monto") %>' /><asp:RequiredFieldValidator ID="rfvMontoCargo" runat="server" ControlToValidate="txtMontoCargo" ValidationGroup="CargoExtra" Text="*" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" /><asp:CompareValidator ID="cmvMontoCargo" runat="server" ControlToValidate="txtMontoCargo" ValidationGroup="CargoExtra" Operator="DataTypeCheck" Type="Double" Text="*" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" /></EditItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, RateType %>"><EditItemTemplate><asp:DropDownList ID="ddlSurchargeType" runat="server" DataSource='<%# dtTiposCargo(Eval("TipoPago").ToString()) %>' DataTextField="Nombre" DataValueField="Clave" /></EditItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, Currency %>"><ItemTemplate><%# Eval("Moneda") %></ItemTemplate><EditItemTemplate><asp:DropDownList ID="cmbMoneda" runat="server" DataSource='<%# DesplegarMonedas() %>' DataTextField="Codigo" DataValueField="IdCatalogo" /></EditItemTemplate></asp:TemplateColumn>
+            <asp:BoundColumn DataField="IdCargoExtra" ReadOnly="true" Visible="false" />
+            <asp:BoundColumn DataField="IdMoneda" ReadOnly="true" Visible="false" />
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, Equipment %>"><ItemTemplate><%# Eval("NumeroEquipo") %></ItemTemplate><EditItemTemplate><asp:DropDownList ID="ddlEquipment" runat="server" DataSource='<%# CurrentEquipment() %>' DataTextField="EquipmentName" DataValueField="idEquipment" /></EditItemTemplate></asp:TemplateColumn>
+            <asp:BoundColumn DataField="TipoPago" ReadOnly="true" Visible="false" />
+            <asp:BoundColumn DataField="TipoPago_" ReadOnly="true" HeaderText="<%$ Resources:SupplyTrack, Payment %>" />
+            <asp:BoundColumn DataField="Total" ReadOnly="true" HeaderText="<%$ Resources:SupplyTrack, Total %>" />
+            <asp:BoundColumn DataField="Fecha" ReadOnly="true" HeaderText="<%$ Resources:SupplyTrack, Date %>" />
+            <asp:BoundColumn DataField="TotalDifference" ReadOnly="true" HeaderText="<%$ Resources:SupplyTrack, Difference %>" />
+            <asp:BoundColumn DataField="EstimatedTotal" ReadOnly="true" HeaderText="<%$ Resources:SupplyTrack, EstimatedTotal %>" />
+            <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnEdit" runat="server" CommandName="Edit" CausesValidation="false" Text="<%$ Resources:SupplyTrack, Edit %>" /></ItemTemplate><EditItemTemplate><asp:Button ID="btnUpdate" runat="server" CommandName="Update" ValidationGroup="CargoExtra" Text="<%$ Resources:SupplyTrack, Update %>" /> <asp:Button ID="btnCancel" runat="server" CommandName="Cancel" CausesValidation="false" Text="<%$ Resources:SupplyTrack, Cancel %>" /><asp:Button ID="btnEdit" runat="server" Visible="false" /></EditItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnDelete" runat="server" CommandName="Delete" CausesValidation="false" Text="<%$ Resources:SupplyTrack, Delete %>" /></ItemTemplate><EditItemTemplate><asp:Button ID="btnDelete" runat="server" CommandName="Delete" CausesValidation="false" Text="<%$ Resources:SupplyTrack, Delete %>" /></EditItemTemplate></asp:TemplateColumn>
+            <asp:BoundColumn DataField="MontoOriginal" ReadOnly="true" Visible="false" />
+            <asp:BoundColumn DataField="IdAnexo" ReadOnly="true" Visible="false" />
+            <asp:BoundColumn DataField="IdPackingList" ReadOnly="true" Visible="false" />
+            <asp:BoundColumn DataField="Tipo" ReadOnly="true" Visible="false" />
+        </Columns>
     </asp:DataGrid>
     <table id="Table1" runat="server"><tr><td></td></tr></table>
     <asp:UpdatePanel ID="udpInsurances" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <input type="button" id="btnAddInsurance" value="Add insurance" runat="server" />
-    <asp:Button ID="btnRefreshInsurances" Text="Refresh insurances" runat="server" />
+    <input type="button" id="btnAddInsurance" value="Add insurance" runat="server" onclick="AddInsurance()" />
+    <asp:Button ID="btnRefreshInsurances" Text="Refresh insurances" runat="server" OnClick="btnRefresh_Click" />
     <table id="tblInsurances" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdInsurances" runat="server" AutoGenerateColumns="true" />
     Datos embarque <asp:TextBox ID="txtDatosEmbarque" runat="server" />
@@ -432,5 +458,18 @@
 function PackIssues(idProvider) { stOpenWindow('../WEB/Forms/Pag_PackIssues.aspx?IdProvider=' + idProvider, 900, 600); }
 </script>
 </form>
+<script type="text/javascript">
+// Add insurance: Pop_SearchInsurance hands the insurance picked back as opener.__doPostBack(controlClientId, IdInsurance); with
+// btnAddInsurance as that control the pick goes to the page method AddInsuranceToBillLading (the insurance and this BL), and
+// btnRefreshInsurances (btnRefresh_Click, LoadInsurances) lists the BL's insurances again
+function AddInsurance() { stOpenWindow('../WEB/Forms/Pop_SearchInsurance.aspx?controlClientId=btnAddInsurance', 670, 550); }
+var stDoPostBack = __doPostBack;
+__doPostBack = function (target, argument) {
+    if (target != 'btnAddInsurance') return stDoPostBack(target, argument);
+    PageMethods.AddInsuranceToBillLading(parseInt(argument, 10), parseInt(document.getElementById('txtIdDocumento').value, 10),
+        function (added) { if (added) stDoPostBack('btnRefreshInsurances', ''); else alert('<%= GetGlobalResourceObject("SupplyTrack", "UnexpectedError") %>'); },
+        function () { alert('<%= GetGlobalResourceObject("SupplyTrack", "UnexpectedError") %>'); });
+};
+</script>
 </body>
 </html>
