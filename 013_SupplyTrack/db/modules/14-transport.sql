@@ -626,7 +626,8 @@ ALTER TABLE ST_DocumentoTransporte ADD COLUMN IF NOT EXISTS IdRutaLogistica INT 
 
 DELIMITER //
 -- clsDocumentoTransporte.AplicarPackingList (PackingList's "add equipment"): adds the document's equipment (IdPackingList
--- NULL) or changes it; its id
+-- NULL) or changes it, a value left out (NULL, -1 for the lists) keeping the one it had (DocumentoTransporte's
+-- recalcularMontoEquipo, after a charge is saved, passes only the equipment's amount); its id
 CREATE OR REPLACE PROCEDURE ST_AplicarPackingList(IN IdPackingList INT, IN IdDocumentoTransporte INT, IN IdEquipo INT,
   IN TotalImporteDeclarado FLOAT, IN TotalImporteDeclaradoUSD FLOAT, IN TotalImporte FLOAT, IN TotalImporteUSD FLOAT,
   IN IdMoneda INT, IN NumeroEquipo VARCHAR(50), IN IdTabulador INT, IN TipoPago CHAR(1), IN NumeroSerie VARCHAR(50),
@@ -640,9 +641,11 @@ BEGIN
     FROM ST_DocumentoTransporte d WHERE d.IdDocumentoTransporte = IdDocumentoTransporte;
     SELECT LAST_INSERT_ID();
   ELSE
-    UPDATE ST_PackingList p SET p.IdEquipmentType = IdEquipo, p.EquipmentNumber = NumeroEquipo, p.SerialNumber = NumeroSerie,
-      p.TipoPago = TipoPago, p.IdMoneda = IdMoneda, p.TotalImporte = TotalImporte, p.EntidadFederativa = EntidadFederativa,
-      p.Bultos = Bultos, p.IdTipoCarga = NULLIF(idCargoType, -1), p.IdTipoServicio = NULLIF(idServiceType, -1)
+    UPDATE ST_PackingList p SET p.IdEquipmentType = COALESCE(IdEquipo, p.IdEquipmentType),
+      p.EquipmentNumber = COALESCE(NumeroEquipo, p.EquipmentNumber), p.SerialNumber = COALESCE(NumeroSerie, p.SerialNumber),
+      p.TipoPago = COALESCE(TipoPago, p.TipoPago), p.IdMoneda = COALESCE(IdMoneda, p.IdMoneda), p.TotalImporte = COALESCE(TotalImporte, p.TotalImporte),
+      p.EntidadFederativa = COALESCE(EntidadFederativa, p.EntidadFederativa), p.Bultos = COALESCE(Bultos, p.Bultos),
+      p.IdTipoCarga = COALESCE(NULLIF(idCargoType, -1), p.IdTipoCarga), p.IdTipoServicio = COALESCE(NULLIF(idServiceType, -1), p.IdTipoServicio)
     WHERE p.IdPackingList = IdPackingList;
     SELECT IdPackingList;
   END IF;

@@ -392,7 +392,7 @@
          position: 0 the charge, 6 the service, 7 the currency, 9 the payment type (F the freight's, Q the quote's), 13 a
          negative difference in red, 15 Edit/Update/Cancel, 16 Delete, 18 the annex, 19 the equipment, 20 the rate type;
          and by id ddlService, ddlAnexo, txtMontoCargo, ddlSurchargeType, cmbMoneda, ddlEquipment, lblTipoCargo, lblMontoCargo --%>
-    <asp:DataGrid ID="grdCargosExtra" runat="server" Visible="false" OnItemDataBound="grdCargosExtra_ItemDataBound" OnUpdateCommand="grdCargosExtra_UpdateCommand" OnEditCommand="grdCargosExtra_EditCommand" OnDeleteCommand="grdCargosExtra_DeleteCommand" OnCancelCommand="grdCargosExtra_CancelCommand" AutoGenerateColumns="false">
+    <asp:DataGrid ID="grdCargosExtra" runat="server" Visible="false" OnPreRender="grdCargosExtra_PreRender" OnItemDataBound="grdCargosExtra_ItemDataBound" OnUpdateCommand="grdCargosExtra_UpdateCommand" OnEditCommand="grdCargosExtra_EditCommand" OnDeleteCommand="grdCargosExtra_DeleteCommand" OnCancelCommand="grdCargosExtra_CancelCommand" AutoGenerateColumns="false">
         <Columns>
             <asp:BoundColumn DataField="IdCargoXDocumento" ReadOnly="true" Visible="false" />
             <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, Service %>"><ItemTemplate><asp:Label ID="lblTipoCargo" runat="server" Text='<%# Eval("TipoCargo") %>' /></ItemTemplate><EditItemTemplate><asp:DropDownList ID="ddlService" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlService_SelectedIndexChanged" DataSource='<%# DesplegarTiposCargo() %>' DataTextField="Nombre" DataValueField="IdServicio" /></EditItemTemplate></asp:TemplateColumn>
@@ -422,7 +422,7 @@
     <input type="button" id="btnAddInsurance" value="Add insurance" runat="server" onclick="AddInsurance()" />
     <asp:Button ID="btnRefreshInsurances" Text="Refresh insurances" runat="server" OnClick="btnRefresh_Click" />
     <table id="tblInsurances" runat="server"><tr><td></td></tr></table>
-    <asp:GridView ID="grdInsurances" runat="server" AutoGenerateColumns="true" />
+    <asp:GridView ID="grdInsurances" runat="server" AutoGenerateColumns="false"><Columns><asp:BoundField DataField="IdInsurance" HeaderText="<%$ Resources:SupplyTrack, Insurance %>" /><asp:BoundField DataField="InsuranceType" HeaderText="<%$ Resources:SupplyTrack, Type %>" /></Columns></asp:GridView>
     Datos embarque <asp:TextBox ID="txtDatosEmbarque" runat="server" />
     Activo <asp:CheckBox ID="cheActivo" runat="server" />
     <asp:UpdatePanel ID="udpShipmentDataTotals" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>

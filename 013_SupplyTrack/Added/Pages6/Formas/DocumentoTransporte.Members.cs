@@ -16,6 +16,9 @@
 //   that BL, as VisualizarCamposIE sets it.
 // - btnSiguienteDG_Click, btnNuevo_Click, btnConsultar_Click (wired by InitializeComponent): as Pag_PackingList, the copy
 //   of this page, has them (general data checked, then the next section; new/query go to ConsultarDocumentoTransporte).
+// - grdCargosExtra_PreRender: the extra charges grid holds only the new charge's row btnNuevoCargo_Click binds in edit
+//   mode; once it is saved or cancelled (grdCargosExtra_CancelCommand: EditItemIndex -1, the charge listed in grdServices by
+//   ConsultarCargosExtra) the row, which nothing binds again, is hidden, so it is not saved twice.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -206,6 +209,12 @@ namespace SupplyTrack.Formas
                 custError.ErrorMessage = getSupplyTrackErrorMessage(se.Message);
                 custError.IsValid = false;
             }
+        }
+
+        protected void grdCargosExtra_PreRender(object sender, EventArgs e)
+        {
+            if (grdCargosExtra.EditItemIndex < 0)
+                grdCargosExtra.Visible = false;
         }
     }
 }

@@ -17,7 +17,7 @@
 //   equipments; the BL currency); the carriers' filter; for a new document only the general data section open
 //   (the next sections open as btnSiguienteDG/DI/RT go on) and the user's default location (DesplegarUbicacionDefault);
 //   for a stored one its shippers, receivers and final location, carrier, guides, dates, route, equipments, packing list,
-//   invoices, extra charges and summary (clsDocumentoTransporte.Consultar, as PackingList.ConsultarDocumento reads it).
+//   invoices, extra charges, insurances and summary (clsDocumentoTransporte.Consultar, as PackingList.ConsultarDocumento reads it).
 using System;
 using System.Configuration;
 using System.Data;
@@ -192,6 +192,7 @@ namespace SupplyTrack.Formas
             ConsultarPackingList();
             ConsultarFacturas();
             ConsultarCargosExtra();
+            LoadInsurances();
             CalcularTotales();
             InicializarPestañas();
             btnImprimir.Visible = true;
