@@ -18,7 +18,9 @@
 //   of this page, has them (general data checked, then the next section; new/query go to ConsultarDocumentoTransporte).
 // - grdCargosExtra_PreRender: the extra charges grid holds only the new charge's row btnNuevoCargo_Click binds in edit
 //   mode; once it is saved or cancelled (grdCargosExtra_CancelCommand: EditItemIndex -1, the charge listed in grdServices by
-//   ConsultarCargosExtra) the row, which nothing binds again, is hidden, so it is not saved twice.
+//   ConsultarCargosExtra) the row, which nothing binds again, is taken away and the grid hidden: kept, it was saved twice
+//   by a second Update, and the next postback made it again as a plain row, which its edit row's view state does not fit
+//   (InvalidCastException in Label.LoadViewState).
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -214,7 +216,11 @@ namespace SupplyTrack.Formas
         protected void grdCargosExtra_PreRender(object sender, EventArgs e)
         {
             if (grdCargosExtra.EditItemIndex < 0)
+            {
+                grdCargosExtra.DataSource = new object[0];
+                grdCargosExtra.DataBind();
                 grdCargosExtra.Visible = false;
+            }
         }
     }
 }
