@@ -33,13 +33,13 @@
     <input type="hidden" id="txtEnumAffidavit" runat="server" />
     <table><tr id="trFechas" runat="server"><td></td></tr></table>
     <asp:Label ID="lblFechaInicial" runat="server" />
-    Fecha ini <asp:TextBox ID="txtFechaIni" runat="server" />
+    <asp:TextBox ID="txtFechaIni" runat="server" />
     <dramcale:Calendar ID="cldInitialDate" runat="server" />
     <ajax:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="txtFechaIni" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevInitialDate" runat="server" ControlExtender="meeInitialDate" ControlToValidate="txtFechaIni" />
     <asp:RequiredFieldValidator ID="reqFechaIni" runat="server" ControlToValidate="txtFechaIni" />
     <asp:Label ID="lblFechaFinal" runat="server" />
-    Fecha fin <asp:TextBox ID="txtFechaFin" runat="server" />
+    <asp:TextBox ID="txtFechaFin" runat="server" />
     <dramcale:Calendar ID="cldFinalDate" runat="server" />
     <ajax:MaskedEditExtender ID="meeFinalDate" runat="server" TargetControlID="txtFechaFin" Mask="99/99/9999" MaskType="Date" />
     <asp:CustomValidator ID="FinalDateValidator" runat="server" />

@@ -19,12 +19,12 @@
     <asp:Label ID="lblTypeOfDocument" runat="server" />
     Tipo documento <asp:RadioButtonList ID="rbtnTipoDocumento" runat="server"><asp:ListItem Value="Afi" /><asp:ListItem Value="Cer" Selected="True" /></asp:RadioButtonList>
     <asp:Label ID="lblFechaInicial" runat="server" />
-    Initial date <asp:TextBox ID="txtInitialDate" runat="server" />
+    <asp:TextBox ID="txtInitialDate" runat="server" />
     <dramcale:Calendar ID="cldOrderDate" runat="server" DatePickerMode="true" TextBoxId="txtInitialDate" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" TargetControlID="txtInitialDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator2" runat="server" ControlExtender="MaskedEditExtender2" ControlToValidate="txtInitialDate" />
     <asp:Label ID="lblFechaFinal" runat="server" />
-    Final date <asp:TextBox ID="txtFinalDate" runat="server" />
+    <asp:TextBox ID="txtFinalDate" runat="server" />
     <dramcale:Calendar ID="CalendarFinalDate" runat="server" DatePickerMode="true" TextBoxId="txtFinalDate" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtFinalDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlExtender="MaskedEditExtender1" ControlToValidate="txtFinalDate" />

@@ -58,7 +58,7 @@
     <div id="lblParte" runat="server"></div>
     Parte <asp:TextBox ID="txtParte" runat="server" />
     <asp:Label ID="lblFactura" runat="server" />
-    Factura <asp:TextBox ID="txtFactura" runat="server" />
+    <asp:TextBox ID="txtFactura" runat="server" />
     <table><tr id="Consulta11" runat="server"><td></td></tr></table>
     Serie invoice <asp:TextBox ID="txtSerieInvoice" runat="server" />
     Invoice date <asp:TextBox ID="txtInvoiceDate" runat="server" />
@@ -68,7 +68,7 @@
     <table><tr id="Consulta5" runat="server"><td></td></tr></table>
     Equipos <asp:DropDownList ID="cmbEquipos" runat="server" />
     <asp:Label ID="lblEstatus" runat="server" />
-    Estatus <asp:DropDownList ID="cmbEstatus" runat="server" />
+    <asp:DropDownList ID="cmbEstatus" runat="server" />
     <table><tr id="Consulta6" runat="server"><td></td></tr></table>
     <input type="text" id="txtOrigen" runat="server" />
     <input type="button" id="btnOrigen" value="Origen" runat="server" />

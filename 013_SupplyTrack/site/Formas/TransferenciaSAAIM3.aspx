@@ -24,7 +24,7 @@
     Upload file <asp:FileUpload ID="txtUploadFile" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidatorUpload" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtUploadFile" />
     <asp:Label ID="lblAttachmentType" runat="server" />
-    Attachment type <asp:DropDownList ID="ddlAttachmentType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlAttachmentType_OnSelectedIndexChanged" />
+    <asp:DropDownList ID="ddlAttachmentType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlAttachmentType_OnSelectedIndexChanged" />
     <asp:CompareValidator ID="cvAttachmentType" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="ddlAttachmentType" Operator="DataTypeCheck" Type="String" />
     <asp:Button ID="btnSubirArchivo" Text="Subir archivo" runat="server" OnClick="btnSubirArchivo_Click" />
     <asp:Button ID="btnClearList" Text="Clear list" runat="server" OnClick="btnClearList_Click" CausesValidation="false" />

@@ -11,7 +11,7 @@
     <uc:PageLayout ID="pageContent" runat="server" />
     <asp:ValidationSummary ID="custErrorSumary" runat="server" />
     <asp:Label ID="lblTipoDeposito" runat="server" />
-    Tipo deposito <asp:DropDownList ID="cmbTipoDeposito" runat="server" />
+    <asp:DropDownList ID="cmbTipoDeposito" runat="server" />
     <asp:RangeValidator ID="RangeValidator3" runat="server" ControlToValidate="cmbTipoDeposito" MinimumValue="0" MaximumValue="999999999" Type="Integer" />
     <input type="hidden" id="txtIdEmbarcador" runat="server" />
     <input type="hidden" id="IdCliente" runat="server" />
@@ -36,28 +36,28 @@
     <div id="lblDatosReceptor" runat="server"></div>
     <div id="lblDatosEmisor" runat="server"></div>
     <asp:Label ID="lblCuentaCompania" runat="server" />
-    Cuenta cliente <asp:TextBox ID="txtCuentaCliente" runat="server" />
+    <asp:TextBox ID="txtCuentaCliente" runat="server" />
     <input type="button" id="btnAbrirCuentaCliente" value="Abrir cuenta cliente" runat="server" />
     <asp:Label ID="lblCuentaProveedor" runat="server" />
-    Cuenta proveedor <asp:TextBox ID="txtCuentaProveedor" runat="server" />
+    <asp:TextBox ID="txtCuentaProveedor" runat="server" />
     <input type="button" id="btnAbrirCuentaProveedor" value="Abrir cuenta proveedor" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator3" runat="server" ControlToValidate="txtCuentaProveedor" />
     <asp:Label ID="lblBancoCompania" runat="server" />
-    Banco compania <asp:DropDownList ID="cmbBancoCompania" runat="server" />
+    <asp:DropDownList ID="cmbBancoCompania" runat="server" />
     <asp:Label ID="lblBancoProveedor" runat="server" />
-    Banco proveedor <asp:DropDownList ID="cmbBancoProveedor" runat="server" />
+    <asp:DropDownList ID="cmbBancoProveedor" runat="server" />
     <asp:Label ID="lblSucursalCompania" runat="server" />
-    Sucursal cliente <asp:TextBox ID="txtSucursalCliente" runat="server" />
+    <asp:TextBox ID="txtSucursalCliente" runat="server" />
     <asp:Label ID="lblSucursalProveedor" runat="server" />
-    Sucursal proveedor <asp:TextBox ID="txtSucursalProveedor" runat="server" />
+    <asp:TextBox ID="txtSucursalProveedor" runat="server" />
     <asp:Label ID="lblTitularCuentaCompania" runat="server" />
-    Titular cliente <asp:TextBox ID="txtTitularCliente" runat="server" />
+    <asp:TextBox ID="txtTitularCliente" runat="server" />
     <asp:Label ID="lblTitularCuentaProveedor" runat="server" />
-    Titular proveedor <asp:TextBox ID="txtTitularProveedor" runat="server" />
+    <asp:TextBox ID="txtTitularProveedor" runat="server" />
     <asp:Label ID="Label5" runat="server" />
-    Saldo cliente <asp:TextBox ID="txtSaldoCliente" runat="server" />
+    <asp:TextBox ID="txtSaldoCliente" runat="server" />
     <asp:Label ID="Label6" runat="server" />
-    Saldo proveedor <asp:TextBox ID="txtSaldoProveedor" runat="server" />
+    <asp:TextBox ID="txtSaldoProveedor" runat="server" />
     <input type="hidden" id="txtDesplegarCC" runat="server" />
     <input type="hidden" id="IdCuentaCliente" runat="server" />
     <input type="hidden" id="IdTransferencia" runat="server" />
@@ -82,13 +82,13 @@
         </Columns>
     </asp:DataGrid>
     <asp:Label ID="lblImporteDeclarado" runat="server" />
-    Importe declarado <asp:TextBox ID="txtImporteDeclarado" runat="server" />
+    <asp:TextBox ID="txtImporteDeclarado" runat="server" />
     <asp:CompareValidator ID="validaimporte" runat="server" ControlToValidate="txtImporteDeclarado" Operator="DataTypeCheck" Type="Double" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator4" runat="server" ControlToValidate="txtImporteDeclarado" />
     <asp:Label ID="lblMoneda" runat="server" />
-    Moneda <asp:DropDownList ID="cmbMoneda" runat="server" />
+    <asp:DropDownList ID="cmbMoneda" runat="server" />
     <asp:Label ID="lblFolioOperacion" runat="server" />
-    Folio operacion <asp:TextBox ID="txtFolioOperacion" runat="server" />
+    <asp:TextBox ID="txtFolioOperacion" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtFolioOperacion" />
     <asp:Label ID="lblFecha" runat="server" />
     <input type="text" id="txtFecha" runat="server" />
@@ -96,12 +96,12 @@
     <asp:RequiredFieldValidator ID="RequiredFieldValidator2" runat="server" ControlToValidate="txtFecha" />
     <asp:CompareValidator ID="compFecha" runat="server" ControlToValidate="txtFecha" Operator="DataTypeCheck" Type="Date" />
     <asp:Label ID="lblHoras" runat="server" />
-    Horas <asp:TextBox ID="txtHoras" runat="server" />
+    <asp:TextBox ID="txtHoras" runat="server" />
     Minutos <asp:TextBox ID="txtMinutos" runat="server" />
     <asp:RangeValidator ID="RangeValidator1" runat="server" ControlToValidate="txtHoras" MinimumValue="0" MaximumValue="23" Type="Integer" />
     <asp:RangeValidator ID="RangeValidator2" runat="server" ControlToValidate="txtMinutos" MinimumValue="0" MaximumValue="59" Type="Integer" />
     <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
     <asp:Label ID="lblComentarios" runat="server" />
-    Comentarios <asp:TextBox ID="txtComentarios" runat="server" />
+    <asp:TextBox ID="txtComentarios" runat="server" />
     <asp:RequiredFieldValidator ID="custError" runat="server" ControlToValidate="txtCuentaProveedor" />
 </asp:Content>

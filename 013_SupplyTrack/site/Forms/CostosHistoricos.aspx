@@ -9,7 +9,7 @@
     <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" CausesValidation="false" OnClick="btnNuevo_Click" />
     <input type="button" id="btnCerrar" value="Cerrar" runat="server" />
     <asp:Label ID="lblTipoEntidad" runat="server" />
-    Proveedores <asp:DropDownList ID="cmbProveedores" runat="server" />
+    <asp:DropDownList ID="cmbProveedores" runat="server" />
     <asp:CompareValidator ID="compEntidad" runat="server" ControlToValidate="cmbProveedores" ValueToCompare="-1" Operator="NotEqual" Text="*" />
     Monedas <asp:DropDownList ID="cmbMonedas" runat="server" />
     <asp:CompareValidator ID="compMoneda" runat="server" ControlToValidate="cmbMonedas" ValueToCompare="-1" Operator="NotEqual" Text="*" />

@@ -65,21 +65,21 @@
     <table><tr id="trUbicacionProveedor" runat="server"><td></td></tr></table>
     <img id="ImgUbicacionProveedor" runat="server" alt="" />
     <asp:Label ID="lblUbicacionProveedor" runat="server" />
-    Ubicacion proveedor <asp:DropDownList ID="cmbUbicacionProveedor" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbUbicacionProveedor_SelectedIndexChanged" />
+    <asp:DropDownList ID="cmbUbicacionProveedor" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbUbicacionProveedor_SelectedIndexChanged" />
     <asp:CompareValidator ID="cmpUbicacionProveedor2" runat="server" ControlToValidate="cmbUbicacionProveedor" Operator="DataTypeCheck" Type="String" />
     <div id="lstUbicacionProveedor" runat="server"></div>
     <table><tr id="trOrdenCompra" runat="server"><td></td></tr></table>
     <table><tr><td id="tdlblOrdenCompra" runat="server"></td></tr></table>
     <asp:Label ID="lblOrdenCompra" runat="server" />
     <table><tr><td id="tdOrdenCompra" runat="server"></td></tr></table>
-    Orden compra <asp:TextBox ID="txtOrdenCompra" runat="server" />
+    <asp:TextBox ID="txtOrdenCompra" runat="server" />
     <asp:Button ID="btnDetalleOrden" Text="Detalle orden" runat="server" OnClick="btnDetalleOrden_Click" CausesValidation="false" />
     <input type="button" id="btnOrdenCompra" value="Orden compra" runat="server" />
     <table><tr><td id="tdOCEspacio" runat="server"></td></tr></table>
     <table><tr><td id="tdCompradorVendedor" runat="server"></td></tr></table>
     <img id="imgCompradorVendedor" runat="server" alt="" />
     <asp:Label ID="lblCompradorVendedor" runat="server" />
-    Login <asp:DropDownList ID="cmbLogin" runat="server"><asp:ListItem Value="-1" /></asp:DropDownList>
+    <asp:DropDownList ID="cmbLogin" runat="server"><asp:ListItem Value="-1" /></asp:DropDownList>
     <asp:CompareValidator ID="CompareValidator2" runat="server" ControlToValidate="cmbEntidad" Operator="DataTypeCheck" Type="String" />
     <table><tr id="trMoneda" runat="server"><td></td></tr></table>
     <img id="imgMoneda" runat="server" alt="" />

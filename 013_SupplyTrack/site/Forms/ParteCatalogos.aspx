@@ -20,7 +20,7 @@
         <asp:Label ID="lblMensajes" runat="server" />
     </div>
     <asp:Label ID="lblCatalogo" runat="server" />
-    Catalogos <asp:DropDownList ID="cmbCatalogos" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbCatalogos_SelectedIndexChanged" />
+    <asp:DropDownList ID="cmbCatalogos" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbCatalogos_SelectedIndexChanged" />
     <input type="button" id="btnCatalogos" value="Catalogos" runat="server" />
     <asp:RangeValidator ID="ranCatalogo" runat="server" ControlToValidate="cmbCatalogos" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <input type="hidden" id="txtIdCatalogo" runat="server" />

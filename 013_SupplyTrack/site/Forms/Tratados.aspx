@@ -18,7 +18,7 @@
     <asp:RequiredFieldValidator ID="reqNombreEn" runat="server" ControlToValidate="txtName" />
     Description <asp:TextBox ID="txtDescription" runat="server" />
     <asp:Label ID="lblPaises" runat="server" />
-    Paises <asp:ListBox ID="lstPaises" runat="server" />
+    <asp:ListBox ID="lstPaises" runat="server" />
     <asp:Button ID="btnAgregarPais" Text="Agregar pais" runat="server" OnClick="btnAgregarPais_Click" />
     <asp:Button ID="btnAgregarPaises" Text="Agregar paises" runat="server" OnClick="btnAgregarPaises_Click" />
     <asp:Button ID="btnQuitarPais" Text="Quitar pais" runat="server" OnClick="btnQuitarPais_Click" />

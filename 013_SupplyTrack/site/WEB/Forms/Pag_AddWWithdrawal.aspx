@@ -30,7 +30,7 @@
     <asp:Label ID="lblAmountAvailableAfterDataM" runat="server" />
     <asp:Label ID="lblAmountAvailableAfterDataF" runat="server" />
     <asp:Label ID="lblRemarks" runat="server" />
-    Remarks <asp:TextBox ID="txtRemarks" runat="server" />
+    <asp:TextBox ID="txtRemarks" runat="server" />
     <asp:Button ID="btnContinue" Text="Continue" runat="server" OnClick="btnContinue_Click" />
     <input type="button" id="btnCancel" value="Cancel" runat="server" />
     <asp:UpdatePanel ID="udpWWithdrawal" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -46,7 +46,7 @@
     <asp:Label ID="lblCompanyName" runat="server" />
     <asp:Label ID="lblCompanyNameData" runat="server" />
     <asp:Label ID="lblLocationNumber" runat="server" />
-    Location number <asp:TextBox ID="txtLocationNumber" runat="server" />
+    <asp:TextBox ID="txtLocationNumber" runat="server" />
     <asp:HiddenField ID="hdnLocationNumber" runat="server" />
     <asp:Button ID="btnLocationNumber" Text="Location number" runat="server" OnClick="btnLocationNumber_Click" ValidationGroup="Location" />
     <input type="button" id="btnSearchLocationNumber" value="Search location number" runat="server" onclick="OpenWindowSearchLocationNumber()" />
@@ -63,7 +63,7 @@
     <asp:Label ID="lblCountry" runat="server" />
     <asp:Label ID="lblCountryData" runat="server" />
     <asp:Label ID="lblWWithdrawalNumber" runat="server" />
-    W withdrawal number <asp:TextBox ID="txtWWithdrawalNumber" runat="server" />
+    <asp:TextBox ID="txtWWithdrawalNumber" runat="server" />
     <asp:RequiredFieldValidator ID="rfvWWithdrawalNumber" runat="server" ControlToValidate="txtWWithdrawalNumber" Text="*" />
     <asp:RegularExpressionValidator ID="revWWithdrawalNumber" runat="server" ControlToValidate="txtWWithdrawalNumber" ValidationExpression=".*" Text="*" />
     Time zone control <uc:SupplyTrackTimeZoneControl ID="stTimeZoneControl" runat="server" />
@@ -75,7 +75,7 @@
     <asp:Label ID="lblCreatedByData" runat="server" />
     <asp:Label ID="lblStatus" runat="server" />
     <asp:Label ID="lblComments" runat="server" />
-    Comments <asp:TextBox ID="txtComments" runat="server" />
+    <asp:TextBox ID="txtComments" runat="server" />
     <asp:Label ID="lblExceptions" runat="server" />
     <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
     <input type="button" id="btnAddMerchandiseWarehouse" value="Add merchandise warehouse" runat="server" />

@@ -33,7 +33,7 @@
     <asp:RequiredFieldValidator ID="requiredtxtInvoiceNumber" runat="server" ControlToValidate="txtInvoiceNumber" Text="*" />
     <asp:RegularExpressionValidator ID="revInvoiceNumber" runat="server" ControlToValidate="txtInvoiceNumber" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblControlNumber" runat="server" />
-    Control number <asp:TextBox ID="txtControlNumber" runat="server" />
+    <asp:TextBox ID="txtControlNumber" runat="server" />
     Invoice date <asp:TextBox ID="txtInvoiceDate" runat="server" />
     <dramcale:Calendar ID="dteInvoice" runat="server" DatePickerMode="true" TextBoxId="txtInvoiceDate" OnDateChanged="dteInvoice_DateChanged" />
     <asp:RequiredFieldValidator ID="vldRequieredInvoiceDate" runat="server" ControlToValidate="txtInvoiceDate" Text="*" />
@@ -121,7 +121,7 @@
     <table><tr><td id="tdlblOrder" runat="server"></td></tr></table>
     <asp:Label ID="lblOrder" runat="server" />
     <table><tr><td id="tdOrder" runat="server"></td></tr></table>
-    Order <asp:TextBox ID="txtOrder" runat="server" />
+    <asp:TextBox ID="txtOrder" runat="server" />
     <asp:HiddenField ID="hdnOrderId" runat="server" />
     <asp:Button ID="btnValidateOrder" Text="Validate order" runat="server" OnClick="btnValidateOrder_Click" CausesValidation="false" />
     <input type="button" id="btnOpenSearchOrder" value="Open search order" runat="server" onclick="OpenWindowSearchOrder()" />
@@ -155,7 +155,7 @@
     <asp:Button ID="btnValidateBank" Text="Validate bank" runat="server" OnClick="btnValidateBank_Click" CausesValidation="false" />
     <input type="button" id="btnOpenSearchBank" value="Open search bank" runat="server" onclick="OpenWindowSearchBank()" />
     <asp:Label ID="lblContract" runat="server" />
-    Contract <asp:TextBox ID="txtContract" runat="server" />
+    <asp:TextBox ID="txtContract" runat="server" />
     <asp:Button ID="btnValidateContract" Text="Validate contract" runat="server" OnClick="btnValidateContract_Click" CausesValidation="false" />
     <input type="button" id="btnSearchContract" value="Search contract" runat="server" onclick="OpenWindowSearchContract()" />
     Active <asp:CheckBox ID="chkActive" runat="server" />
@@ -170,7 +170,7 @@
     <asp:Label ID="lblRetentionValue" runat="server" />
     <input type="button" id="btnRetentions" value="Retentions" runat="server" />
     <asp:Label ID="lblAdvances" runat="server" />
-    Advances <asp:TextBox ID="txtAdvances" runat="server" />
+    <asp:TextBox ID="txtAdvances" runat="server" />
     <input type="button" id="btnAddAdvances" value="Add advances" runat="server" onclick="OpenWindowAddAdvances()" />
     <asp:RequiredFieldValidator ID="vldAdvances" runat="server" ControlToValidate="txtAdvances" Text="*" />
     <asp:RegularExpressionValidator ID="revAdvances" runat="server" ControlToValidate="txtAdvances" ValidationExpression=".*" Text="*" />

@@ -13,22 +13,22 @@
     <asp:HiddenField ID="hdnIdOrder" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblInvoiceSerie" runat="server" />
-    Invoice serie <asp:TextBox ID="txtInvoiceSerie" runat="server" />
+    <asp:TextBox ID="txtInvoiceSerie" runat="server" />
     <asp:Label ID="lblInvoiceNumber" runat="server" />
-    SCM invoice number <asp:TextBox ID="txtSCMInvoiceNumber" runat="server" />
+    <asp:TextBox ID="txtSCMInvoiceNumber" runat="server" />
     <asp:Label ID="lblInvoiceDate" runat="server" />
-    Invoice date <asp:TextBox ID="txtInvoiceDate" runat="server" />
+    <asp:TextBox ID="txtInvoiceDate" runat="server" />
     <dramcale:Calendar ID="dteInvoiceDate" runat="server" DatePickerMode="true" TextBoxId="txtInvoiceDate" />
     <ajax:MaskedEditExtender ID="mskInvoiceDate" runat="server" TargetControlID="txtInvoiceDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="vldInvoiceDate" runat="server" ControlExtender="mskInvoiceDate" ControlToValidate="txtInvoiceDate" Text="*" />
     Invoice number <asp:TextBox ID="txtInvoiceNumber" runat="server" />
     <asp:Label ID="lblSupplier" runat="server" />
-    Supplier number <asp:TextBox ID="txtSupplierNumber" runat="server" />
+    <asp:TextBox ID="txtSupplierNumber" runat="server" />
     <asp:HiddenField ID="hdnIdSupplier" runat="server" />
     <asp:HiddenField ID="hdnIdSupplierLocation" runat="server" />
     <asp:Button ID="btnValidateSupplier" CausesValidation="false" Text="Validate supplier" runat="server" OnClick="btnValidateSupplier_Click" />
     <asp:Label ID="lblCustomer" runat="server" />
-    Customer number <asp:TextBox ID="txtCustomerNumber" runat="server" />
+    <asp:TextBox ID="txtCustomerNumber" runat="server" />
     <asp:HiddenField ID="hdnIdCustomer" runat="server" />
     <asp:HiddenField ID="hdnIdCustomerLocation" runat="server" />
     <asp:Button ID="btnValidateCustomer" CausesValidation="false" Text="Validate customer" runat="server" OnClick="btnValidateCustomer_Click" />
@@ -52,7 +52,7 @@
     <asp:Label ID="lblPurchaser" runat="server" />
     <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
     <asp:Label ID="lblControlNumber" runat="server" />
-    Cotrol number <asp:TextBox ID="txtCotrolNumber" runat="server" />
+    <asp:TextBox ID="txtCotrolNumber" runat="server" />
     Reception <asp:TextBox ID="txtReception" runat="server" />
     <asp:Label ID="lblCurrency" runat="server" />
     <webc:DropDownListEx ID="cmbCurrency" runat="server" />
@@ -62,7 +62,7 @@
     <asp:Label ID="lblPaymentTerms" runat="server" />
     <webc:DropDownListEx ID="cmbPaymentTerms" runat="server" />
     <asp:Label ID="lblServiceNumber" runat="server" />
-    Service number <asp:TextBox ID="txtServiceNumber" runat="server" />
+    <asp:TextBox ID="txtServiceNumber" runat="server" />
     Cargo release <asp:TextBox ID="txtCargoRelease" runat="server" />
     <asp:Label ID="lblService" runat="server" />
     <webc:DropDownListEx ID="cmbService" runat="server" />
@@ -72,7 +72,7 @@
     <input type="radio" id="RadioInvoiceStateCanceled" runat="server" name="RadioInvoiceState" onclick="stControl('HiddenFieldInvoiceState').value = 'C'" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Canceled %>" />
     <asp:HiddenField ID="HiddenFieldInvoiceState" runat="server" />
     <asp:Label ID="lblActive" runat="server" />
-    Active <asp:CheckBox ID="chkActive" runat="server" Checked="true" />
+    <asp:CheckBox ID="chkActive" runat="server" Checked="true" />
     <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
     <asp:UpdatePanel ID="udpMessages" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblMessages" runat="server" />

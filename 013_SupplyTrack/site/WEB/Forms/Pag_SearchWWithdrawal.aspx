@@ -12,9 +12,9 @@
     <asp:Label ID="lblEntity" runat="server" />
     <asp:Label ID="lblEntityData" runat="server" />
     <asp:Label ID="lblWWithdrawalNumber" runat="server" />
-    W withdrawal number <asp:TextBox ID="txtWWithdrawalNumber" runat="server" />
+    <asp:TextBox ID="txtWWithdrawalNumber" runat="server" />
     <asp:Label ID="lblPart" runat="server" />
-    Part <asp:TextBox ID="txtPart" runat="server" />
+    <asp:TextBox ID="txtPart" runat="server" />
     <asp:Button ID="btnPartNumber" Text="Part number" runat="server" OnClick="btnPart_Click" ValidationGroup="Part" />
     <input type="button" id="btnSearchPartNumber" value="Search part number" runat="server" onclick="OpenWindowSearchPart()" />
     <asp:RequiredFieldValidator ID="rfvPartNumber" runat="server" ControlToValidate="txtPart" ValidationGroup="Part" Text="*" />
@@ -23,25 +23,25 @@
     <asp:Label ID="lblCompanyName" runat="server" />
     <asp:Label ID="lblCompanyNameData" runat="server" />
     <asp:Label ID="lblCreatedBy" runat="server" />
-    Created by <asp:TextBox ID="txtCreatedBy" runat="server" />
+    <asp:TextBox ID="txtCreatedBy" runat="server" />
     <asp:Label ID="lblModel" runat="server" />
-    Model <asp:TextBox ID="txtModel" runat="server" />
+    <asp:TextBox ID="txtModel" runat="server" />
     <asp:Button ID="btnModel" Text="Model" runat="server" OnClick="btnModel_Click" ValidationGroup="Model" />
     <input type="button" id="btnSearchModel" value="Search model" runat="server" onclick="OpenWindowSearchModel()" />
     <asp:RequiredFieldValidator ID="rfvModel" runat="server" ControlToValidate="txtModel" ValidationGroup="Model" Text="*" />
     <asp:Label ID="lblModelDescription" runat="server" />
     <asp:HiddenField ID="hdnModel" runat="server" />
     <asp:Label ID="lblLocationNumber" runat="server" />
-    Location number <asp:TextBox ID="txtLocationNumber" runat="server" />
+    <asp:TextBox ID="txtLocationNumber" runat="server" />
     <asp:Button ID="btnLocationNumber" Text="Location number" runat="server" OnClick="btnLocationNumber_Click" ValidationGroup="Location" />
     <input type="button" id="btnSearchLocationNumber" value="Search location number" runat="server" onclick="OpenWindowSearchLocationNumber()" />
     <asp:RequiredFieldValidator ID="rfvLocation" runat="server" ControlToValidate="txtLocationNumber" ValidationGroup="Location" Text="*" />
     <asp:RequiredFieldValidator ID="rfvLocationNumber" runat="server" ControlToValidate="txtLocationNumber" ValidationGroup="Location" Text="*" />
     <asp:HiddenField ID="hdnLocationNumber" runat="server" />
     <asp:Label ID="lblEquipment" runat="server" />
-    Equipment <asp:TextBox ID="txtEquipment" runat="server" />
+    <asp:TextBox ID="txtEquipment" runat="server" />
     <asp:Label ID="lblSupplier" runat="server" />
-    Supplier <asp:TextBox ID="txtSupplier" runat="server" />
+    <asp:TextBox ID="txtSupplier" runat="server" />
     <asp:Button ID="btnSupplier" Text="Supplier" runat="server" OnClick="btnSupplier_Click" ValidationGroup="Supplier" />
     <input type="button" id="btnSearchSupplier" value="Search supplier" runat="server" onclick="OpenWindowSearchSupplier()" />
     <asp:RequiredFieldValidator ID="rfvSupplier" runat="server" ControlToValidate="txtSupplier" ValidationGroup="Supplier" Text="*" />
@@ -50,9 +50,9 @@
     <asp:Label ID="lblType" runat="server" />
     <asp:Label ID="lblTypeData" runat="server" />
     <asp:Label ID="lblOrder" runat="server" />
-    Order <asp:TextBox ID="txtOrder" runat="server" />
+    <asp:TextBox ID="txtOrder" runat="server" />
     <asp:Label ID="lblCustomer" runat="server" />
-    Customer <asp:TextBox ID="txtCustomer" runat="server" />
+    <asp:TextBox ID="txtCustomer" runat="server" />
     <asp:Button ID="btnCustomer" Text="Customer" runat="server" OnClick="btnCustomer_Click" ValidationGroup="Customer" />
     <input type="button" id="btnSearchCustomer" value="Search customer" runat="server" onclick="OpenWindowSearchCustomer()" />
     <asp:RequiredFieldValidator ID="RrfvCustomer" runat="server" ControlToValidate="txtCustomer" ValidationGroup="Customer" Text="*" />
@@ -62,12 +62,12 @@
     <asp:Label ID="lblAdressData" runat="server" />
     Release <asp:TextBox ID="txtRelease" runat="server" />
     <asp:Label ID="lblDate" runat="server" />
-    Initial date <asp:TextBox ID="txtInitialDate" runat="server" />
+    <asp:TextBox ID="txtInitialDate" runat="server" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtInitialDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlToValidate="txtInitialDate" ControlExtender="MaskedEditExtender1" Text="*" />
     <dramcale:Calendar ID="calInitialDate" runat="server" />
     <asp:Label ID="lblAl" runat="server" />
-    End date <asp:TextBox ID="txtEndDate" runat="server" />
+    <asp:TextBox ID="txtEndDate" runat="server" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" TargetControlID="txtEndDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator2" runat="server" ControlToValidate="txtEndDate" ControlExtender="MaskedEditExtender2" Text="*" />
     <dramcale:Calendar ID="calEndDate" runat="server" />
@@ -75,15 +75,15 @@
     <asp:Label ID="lblCity" runat="server" />
     <asp:Label ID="lblCityData" runat="server" />
     <asp:Label ID="lblInvoice" runat="server" />
-    Invoice <asp:TextBox ID="txtInvoice" runat="server" />
+    <asp:TextBox ID="txtInvoice" runat="server" />
     <asp:Label ID="lblWithOut" runat="server" />
-    With out <asp:CheckBox ID="chkWithOut" runat="server" />
+    <asp:CheckBox ID="chkWithOut" runat="server" />
     <asp:Label ID="lblState" runat="server" />
     <asp:Label ID="lblStateData" runat="server" />
     <asp:Label ID="lblCostCenter" runat="server" />
-    Cost center <asp:DropDownList ID="ddlCostCenter" runat="server" />
+    <asp:DropDownList ID="ddlCostCenter" runat="server" />
     <asp:Label ID="lblWarehouseRelation" runat="server" />
-    Warehouse relation <asp:CheckBox ID="chkWarehouseRelation" runat="server" />
+    <asp:CheckBox ID="chkWarehouseRelation" runat="server" />
     <asp:Label ID="lblCountry" runat="server" />
     <asp:Label ID="lblCountryData" runat="server" />
     Status <asp:RadioButtonList ID="rdbStatus" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="O" Text="<%$ Resources:SupplyTrack, Abierta %>" /><asp:ListItem Value="F" Text="<%$ Resources:SupplyTrack, Cerrada %>" /></asp:RadioButtonList>

@@ -9,10 +9,10 @@
     <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" />
     <asp:Button ID="btnClose" Text="Close" runat="server" OnClientClick="window.close(); return false;" />
     <asp:Label ID="lblDescriptionEspanish" runat="server" />
-    Description espanish <asp:TextBox ID="txtDescriptionEspanish" runat="server" />
+    <asp:TextBox ID="txtDescriptionEspanish" runat="server" />
     <asp:RequiredFieldValidator ID="rfvDescriptionEspanish" runat="server" ControlToValidate="txtDescriptionEspanish" ValidationGroup="Apply" />
     <asp:Label ID="lblDescriptionEnglish" runat="server" />
-    Description english <asp:TextBox ID="txtDescriptionEnglish" runat="server" />
+    <asp:TextBox ID="txtDescriptionEnglish" runat="server" />
     <asp:RequiredFieldValidator ID="rfvDescriptionEnglish" runat="server" ControlToValidate="txtDescriptionEnglish" ValidationGroup="Apply" />
     <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
     <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" ValidationGroup="Apply" />

@@ -20,7 +20,7 @@
     <asp:Label ID="lblAmountShipped" runat="server" />
     <asp:Label ID="lblAmountShippedData" runat="server" />
     <asp:Label ID="lblComments" runat="server" />
-    Comments <asp:TextBox ID="txtComments" runat="server" />
+    <asp:TextBox ID="txtComments" runat="server" />
     <asp:Label ID="lblDifference" runat="server" />
     <asp:Label ID="lblDifferenceData" runat="server" />
     <asp:Label ID="lblAmountJustify" runat="server" />

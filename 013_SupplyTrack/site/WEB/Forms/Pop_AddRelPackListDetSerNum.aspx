@@ -7,7 +7,7 @@
     <div id="lblTitle" runat="server"></div>
     <input type="button" id="btnClose" value="Close" runat="server" />
     <asp:Label ID="lblSerNum" runat="server" />
-    Ser num <asp:TextBox ID="txtSerNum" runat="server" />
+    <asp:TextBox ID="txtSerNum" runat="server" />
     <asp:RequiredFieldValidator ID="rfvSerNum" runat="server" ControlToValidate="txtSerNum" Text="*" />
     <asp:Button ID="btnAdd" Text="Add" runat="server" OnClick="btnAdd_Click" />
     <asp:Label ID="lblItemtoRelate" runat="server" />

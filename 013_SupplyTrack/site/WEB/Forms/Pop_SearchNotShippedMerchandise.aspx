@@ -12,9 +12,9 @@
     <asp:Label ID="lblEntity" runat="server" />
     <asp:Label ID="lblEntityData" runat="server" />
     <asp:Label ID="lblCargoReleaseNumber" runat="server" />
-    Cargo release number <asp:TextBox ID="txtCargoReleaseNumber" runat="server" />
+    <asp:TextBox ID="txtCargoReleaseNumber" runat="server" />
     <asp:Label ID="lblPart" runat="server" />
-    Part <asp:TextBox ID="txtPart" runat="server" />
+    <asp:TextBox ID="txtPart" runat="server" />
     <asp:Button ID="btnPartNumber" Text="Part number" runat="server" OnClick="btnPart_Click" />
     <input type="button" id="btnSearchPartNumber" value="Search part number" runat="server" onclick="OpenWindowSearchPart()" />
     <asp:HiddenField ID="hdnPart" runat="server" />
@@ -22,22 +22,22 @@
     <asp:Label ID="lblCompanyName" runat="server" />
     <asp:Label ID="lblCompanyNameData" runat="server" />
     <asp:Label ID="lblPRONumber" runat="server" />
-    PRO number <asp:TextBox ID="txtPRONumber" runat="server" />
+    <asp:TextBox ID="txtPRONumber" runat="server" />
     <asp:Label ID="lblModel" runat="server" />
-    Model <asp:TextBox ID="txtModel" runat="server" />
+    <asp:TextBox ID="txtModel" runat="server" />
     <asp:Button ID="btnModel" Text="Model" runat="server" OnClick="btnModel_Click" />
     <input type="button" id="btnSearchModel" value="Search model" runat="server" onclick="OpenWindowSearchModel()" />
     <asp:HiddenField ID="hdnModel" runat="server" />
     <asp:Label ID="lblModelDescription" runat="server" />
     <asp:Label ID="lblLocationNumber" runat="server" />
-    Location number <asp:TextBox ID="txtLocationNumber" runat="server" />
+    <asp:TextBox ID="txtLocationNumber" runat="server" />
     <asp:Button ID="btnLocationNumber" Text="Location number" runat="server" OnClick="btnLocationNumber_Click" />
     <input type="button" id="btnSearchLocationNumber1" value="Search location number 1" runat="server" onclick="OpenWindowSearchLocationNumber()" />
     <asp:HiddenField ID="hdnLocationNumber" runat="server" />
     <asp:Label ID="lblTrackingNumber" runat="server" />
-    Tracking number <asp:TextBox ID="txtTrackingNumber" runat="server" />
+    <asp:TextBox ID="txtTrackingNumber" runat="server" />
     <asp:Label ID="lblCarrier" runat="server" />
-    Carrier <asp:TextBox ID="txtCarrier" runat="server" />
+    <asp:TextBox ID="txtCarrier" runat="server" />
     <asp:Button ID="btnCarrier" Text="Carrier" runat="server" OnClick="btnValidateCarrier_Click" />
     <input type="button" id="btnSearchCarrier" value="Search carrier" runat="server" onclick="OpenWindowSearchCarrier()" />
     <asp:HiddenField ID="hdnCarrier" runat="server" />
@@ -45,9 +45,9 @@
     <asp:Label ID="lblType" runat="server" />
     <asp:Label ID="lblTypeData" runat="server" />
     <asp:Label ID="lblEquipment" runat="server" />
-    Equipment <asp:TextBox ID="txtEquipment" runat="server" />
+    <asp:TextBox ID="txtEquipment" runat="server" />
     <asp:Label ID="lblSupplier" runat="server" />
-    Supplier <asp:TextBox ID="txtSupplier" runat="server" />
+    <asp:TextBox ID="txtSupplier" runat="server" />
     <asp:Button ID="btnSupplier" Text="Supplier" runat="server" OnClick="btnSupplier_Click" />
     <input type="button" id="btnSearchSupplier" value="Search supplier" runat="server" onclick="OpenWindowSearchSupplier()" />
     <asp:HiddenField ID="hdnSupplier" runat="server" />
@@ -55,9 +55,9 @@
     <asp:Label ID="lblAdress" runat="server" />
     <asp:Label ID="lblAdressData" runat="server" />
     <asp:Label ID="lblOrder" runat="server" />
-    Order <asp:TextBox ID="txtOrder" runat="server" />
+    <asp:TextBox ID="txtOrder" runat="server" />
     <asp:Label ID="lblCustomer" runat="server" />
-    Customer <asp:TextBox ID="txtCustomer" runat="server" />
+    <asp:TextBox ID="txtCustomer" runat="server" />
     <asp:Button ID="btnCustomer" Text="Customer" runat="server" OnClick="btnCustomer_Click" />
     <input type="button" id="btnSearchCustomer" value="Search customer" runat="server" onclick="OpenWindowSearchCustomer()" />
     <asp:HiddenField ID="hdnCustomer" runat="server" />
@@ -66,7 +66,7 @@
     <asp:Label ID="lblCityData" runat="server" />
     Release number <asp:TextBox ID="txtReleaseNumber" runat="server" />
     <asp:Label ID="lblInvoice" runat="server" />
-    Invoice <asp:TextBox ID="txtInvoice" runat="server" />
+    <asp:TextBox ID="txtInvoice" runat="server" />
     <asp:Label ID="lblState" runat="server" />
     <asp:Label ID="lblStateData" runat="server" />
     <asp:Label ID="lblCountry" runat="server" />

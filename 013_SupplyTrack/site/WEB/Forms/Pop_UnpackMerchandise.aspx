@@ -9,24 +9,24 @@
     <asp:Label ID="lblNumber" runat="server" />
     <asp:Label ID="lbl_Number" runat="server" />
     <asp:Label ID="lblPart" runat="server" />
-    Part <asp:TextBox ID="txtPart" runat="server" />
+    <asp:TextBox ID="txtPart" runat="server" />
     <asp:Button ID="btnValidatePart" Text="Validate part" runat="server" OnClick="btnValidatePart_Click" />
     <input type="button" id="btnSearchPart" value="Search part" runat="server" onclick="OpenWindowSearchPart()" />
     <asp:HiddenField ID="hdnPartId" runat="server" />
     <asp:Label ID="lblCompanyName" runat="server" />
     <asp:Label ID="lbl_CompanyName" runat="server" />
     <asp:Label ID="lblModel" runat="server" />
-    Model <asp:TextBox ID="txtModel" runat="server" />
+    <asp:TextBox ID="txtModel" runat="server" />
     <asp:Button ID="btnValidateModel" Text="Validate model" runat="server" OnClick="btnValidateModel_Click" />
     <input type="button" id="btnSearchModel" value="Search model" runat="server" onclick="OpenWindowSearchModel()" />
     <asp:HiddenField ID="hdnModelId" runat="server" />
     <asp:Label ID="lblLocationNumber" runat="server" />
-    Location number <asp:TextBox ID="txtLocationNumber" runat="server" />
+    <asp:TextBox ID="txtLocationNumber" runat="server" />
     <asp:Button ID="btnValidateLocation" Text="Validate location" runat="server" OnClick="btnValidateLocation_Click" />
     <input type="button" id="btnSearchLocation" value="Search location" runat="server" onclick="OpenWindowSearchLocation()" />
     <asp:HiddenField ID="hdnDestinationId" runat="server" />
     <asp:Label ID="lblReception" runat="server" />
-    Reception <asp:TextBox ID="txtReception" runat="server" />
+    <asp:TextBox ID="txtReception" runat="server" />
     <asp:Button ID="btnValidateReception" Text="Validate reception" runat="server" OnClick="btnValidateReception_Click" />
     <input type="button" id="btnSearchReception" value="Search reception" runat="server" onclick="OpenWindowSearchReception()" />
     <asp:HiddenField ID="hdnReceptionId" runat="server" />

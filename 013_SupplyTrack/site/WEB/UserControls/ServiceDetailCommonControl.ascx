@@ -43,7 +43,7 @@
     <asp:RequiredFieldValidator ID="rfvExchangeRate" runat="server" ControlToValidate="txtExchangeRate" Text="*" />
     <asp:RegularExpressionValidator ID="revExchangeRate" runat="server" ControlToValidate="txtExchangeRate" ValidationExpression="^\d+(\.\d+)?$" Text="*" />
     <asp:Label ID="lblTPSText" runat="server" />
-    TPS <asp:CheckBox ID="chkTPS" runat="server" onclick="chkWithTPS_onclick(this)" />
+    <asp:CheckBox ID="chkTPS" runat="server" onclick="chkWithTPS_onclick(this)" />
     <asp:GridView ID="grdTaxes" runat="server" AutoGenerateColumns="false">
         <Columns>
             <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkSelect" runat="server" Checked="true" /><asp:Label ID="lblIdTax" runat="server" Text='<%# Eval("IdTax") %>' style="display:none" /></ItemTemplate></asp:TemplateField>

@@ -12,28 +12,28 @@
     <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" />
     <asp:Button ID="btnClose" Text="Close" runat="server" OnClientClick="window.close(); return false;" />
     <asp:Label ID="lblParentLocation" runat="server" />
-    Parent location <asp:TextBox ID="txtParentLocation" runat="server" />
+    <asp:TextBox ID="txtParentLocation" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredtxtLocation" runat="server" ControlToValidate="txtParentLocation" ValidationGroup="Apply" Text="*" />
     <asp:Label ID="lblCanReceive" runat="server" />
-    Can receive <asp:CheckBox ID="chkCanReceive" runat="server" />
+    <asp:CheckBox ID="chkCanReceive" runat="server" />
     <asp:Label ID="lblCode" runat="server" />
-    Code <asp:TextBox ID="txtCode" runat="server" />
+    <asp:TextBox ID="txtCode" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredtxtCode" runat="server" ControlToValidate="txtCode" ValidationGroup="Apply" Text="*" />
     <asp:Label ID="lblAutomaticGeneration" runat="server" />
     <asp:Label ID="lblERPCode" runat="server" />
-    ERP code <asp:TextBox ID="txtERPCode" runat="server" />
+    <asp:TextBox ID="txtERPCode" runat="server" />
     <div id="divGenerationLabel" runat="server"></div>
     <asp:Label ID="lblSubffix" runat="server" />
     <div id="divGenerationText" runat="server"></div>
-    Range a <asp:TextBox ID="txtRangeA" runat="server" />
+    <asp:TextBox ID="txtRangeA" runat="server" />
     <asp:Label ID="lblTo" runat="server" />
-    Range b <asp:TextBox ID="txtRangeB" runat="server" />
+    <asp:TextBox ID="txtRangeB" runat="server" />
     <ajax:MaskedEditExtender ID="vldRangeA" runat="server" TargetControlID="txtRangeA" />
     <ajax:MaskedEditExtender ID="vldRangeB" runat="server" TargetControlID="txtRangeB" />
     <asp:RequiredFieldValidator ID="rfvRangeA" runat="server" ControlToValidate="txtRangeA" ValidationGroup="Copy" Text="*" />
     <asp:RequiredFieldValidator ID="rfvRangeB" runat="server" ControlToValidate="txtRangeB" ValidationGroup="Copy" Text="*" />
     <asp:Label ID="lblDescription" runat="server" />
-    Description <asp:TextBox ID="txtDescription" runat="server" />
+    <asp:TextBox ID="txtDescription" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredtxtDescription" runat="server" ControlToValidate="txtDescription" ValidationGroup="Apply" Text="*" />
     <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" ValidationGroup="Apply" />
     <asp:Button ID="btnCreateCopy" Text="Create copy" runat="server" OnClick="btnCreateCopy_Click" ValidationGroup="Copy" />
