@@ -244,7 +244,7 @@
     Supplier PO movement <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplierPOMovement" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Importer %>" /> <uc:SupplyTrackSearchEntity ID="SupplyTrackSearchEntityCOImporter" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Exporter %>" /> <uc:SupplyTrackSearchEntity ID="SupplyTrackSearchEntityCOExporter" runat="server" />
-    <uc:SupplyTrackSearchPartModel ID="spmPartModelAffidavit" runat="server" />
+    <uc:SupplyTrackSearchPartModel ID="spmPartModelAffidavit" runat="server" ReferenceNumberLabelText="<%$ Resources:SupplyTrack, CompanyPartNumber %>" />
     Part ASP <uc:SupplyTrackSearchPartModel ID="CtrlSearchPartASP" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PartNumber %>" /> <uc:SupplyTrackSearchPartModel ID="sspPartModelBLIncomming" runat="server" />
     Release part model <uc:SupplyTrackSearchPartModel ID="spmReleasePartModel" runat="server" />

@@ -23,7 +23,7 @@
             <asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtPais" runat="server" Text='<%# Eval("Pais") %>' /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtEdo" runat="server" Text='<%# Eval("Estado") %>' /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtCd" runat="server" Text='<%# Eval("Ciudad") %>' /></ItemTemplate></asp:TemplateColumn>
-            <asp:TemplateColumn><ItemTemplate><uc:SupplyTrackSearchPort ID="spPort" runat="server" OnValidated="spPort_Validated" OnCleared="spPort_Cleared" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><uc:SupplyTrackSearchPort ID="spPort" runat="server" ReferenceNumberLabelText="<%$ Resources:SupplyTrack, Port %>" OnValidated="spPort_Validated" OnCleared="spPort_Cleared" /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtCP" runat="server" Text='<%# Eval("CP") %>' /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnDelete" runat="server" CommandName="Delete" Text="X" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
         </Columns>

@@ -44,7 +44,7 @@
     </asp:GridView>
     <dramwind:Window ID="wdwUpdateBL" runat="server">
     <asp:UpdatePanel ID="udpTransportDocumentData" runat="server"><ContentTemplate>
-    <uc:SupplyTrackSearchEntity ID="seNewTransportSupplier" runat="server" OnValidated="seNewTransportSupplier_Validated" OnCleared="seNewTransportSupplier_Cleared" />
+    <uc:SupplyTrackSearchEntity ID="seNewTransportSupplier" runat="server" ReferenceNumberLabelText="<%$ Resources:SupplyTrack, Carrier %>" OnValidated="seNewTransportSupplier_Validated" OnCleared="seNewTransportSupplier_Cleared" />
     <asp:HiddenField ID="hdnIdLogisticRoute" runat="server" />
     <asp:HiddenField ID="hdnIdTransportDocument" runat="server" />
     <asp:HiddenField ID="hdnIdBLCurrency" runat="server" />

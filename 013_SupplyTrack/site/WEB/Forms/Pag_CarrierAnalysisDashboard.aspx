@@ -11,7 +11,7 @@
     <input type="button" id="btnFullScreen" value="Full screen" runat="server" onclick="location.href = location.pathname + '?fullscreen=1';" />
     <input type="button" id="btnExitFullScreen" runat="server" visible="false" onclick="location.href = location.pathname;" />
     <asp:UpdatePanel ID="udpTransportSupplier" runat="server"><ContentTemplate>
-        <uc:SupplyTrackSearchEntity ID="seTransportSupplier" runat="server" />
+        <uc:SupplyTrackSearchEntity ID="seTransportSupplier" runat="server" ReferenceNumberLabelText="<%$ Resources:SupplyTrack, Carrier %>" />
     </ContentTemplate></asp:UpdatePanel>
     Months <asp:DropDownList ID="ddlMonths" runat="server" AppendDataBoundItems="true"><asp:ListItem Value="" /></asp:DropDownList>
     Year <asp:TextBox ID="txtYear" runat="server" />

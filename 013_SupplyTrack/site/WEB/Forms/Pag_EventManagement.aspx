@@ -48,7 +48,7 @@
     Withdrawal <uc:SupplyTrackSearchWWithdrawal ID="swWithdrawal" runat="server" OnValidated="swWithdrawal_Validated" />
     BL master <uc:SupplyTrackSearchBLMaster ID="sbBLMaster" runat="server" OnValidated="sbBLMaster_Validated" />
     Options <asp:RadioButtonList ID="rblOptions" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblOptions_SelectedIndexChanged" />
-    Part model no <uc:SupplyTrackSearchPartModel ID="searchPartModelNo" runat="server" OnValidated="partModel_Validated" />
+    <uc:SupplyTrackSearchPartModel ID="searchPartModelNo" runat="server" ReferenceNumberLabelText="<%$ Resources:SupplyTrack, Part %>" OnValidated="partModel_Validated" />
     Initial date <asp:TextBox ID="txtInitialDate" runat="server" />
     <ajax:MaskedEditExtender ID="mskInitialDate" runat="server" TargetControlID="txtInitialDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="vldInitialDate" runat="server" ControlExtender="mskInitialDate" ControlToValidate="txtInitialDate" Text="*" />

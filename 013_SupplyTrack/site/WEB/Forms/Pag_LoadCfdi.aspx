@@ -31,7 +31,7 @@
     <asp:Button ID="btnPdf" Text="Pdf" runat="server" OnClick="btnPdf_Click" />
     <asp:Literal ID="xmlLiteral" runat="server" />
     <asp:Label ID="lbMessageError" runat="server" />
-    <uc:SupplyTrackSearchInvoice ID="ctrlSearchInvoice" runat="server" />
+    <uc:SupplyTrackSearchInvoice ID="ctrlSearchInvoice" runat="server" ReferenceNumberLabelText="<%$ Resources:SupplyTrack, Invoice %>" />
     Supplier <uc:SupplyTrackSearchEntity ID="ctrlSearchSupplier" runat="server" />
     Customer <uc:SupplyTrackSearchEntity ID="ctrlSearchCustomer" runat="server" />
     Date 1 <asp:TextBox ID="txtDate1" runat="server" />

@@ -13,7 +13,7 @@
     <asp:Panel ID="pnlPopup" runat="server" />
     <asp:Label ID="lblError" runat="server" />
     <asp:UpdatePanel ID="udpMessages" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <uc:SupplyTrackSearchEntity ID="sseSupplier" runat="server" />
+    <uc:SupplyTrackSearchEntity ID="sseSupplier" runat="server" ReferenceNumberLabelText="<%$ Resources:SupplyTrack, Supplier %>" />
     <asp:Button ID="btnAddPunctuation" Text="Add punctuation" runat="server" OnClick="btnAddPunctuation_Click" />
     Comments <asp:TextBox ID="txtComments" runat="server" />
     Cause <asp:DropDownList ID="ddlCause" runat="server" />

@@ -13,7 +13,7 @@
     Route <uc:SupplyTrackAutoCompleteRoutes ID="ctrlRoute" runat="server" />
     <asp:Label ID="lblEquipment" runat="server" />
     Equipment <asp:DropDownList ID="ddlEquipment" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList>
-    <uc:SupplyTrackSearchEntity ID="searchSupplier" runat="server" />
+    <uc:SupplyTrackSearchEntity ID="searchSupplier" runat="server" ReferenceNumberLabelText="<%$ Resources:SupplyTrack, Supplier %>" />
     <asp:Label ID="lblEfectiveDate" runat="server" />
     From <asp:TextBox ID="txtFrom" runat="server" />
     <dramcale:Calendar ID="calFrom" runat="server" DatePickerMode="true" TextBoxId="txtFrom" />

@@ -13,9 +13,9 @@
     <asp:Button ID="ButtonNuevo" Text="Nuevo" runat="server" OnClick="ButtonNuevo_Click" CausesValidation="false" />
     <asp:Button ID="ButtonConsultar" Text="Consultar" runat="server" OnClick="ButtonConsultar_Click" />
     <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" Visible="false" OnClick="btnClearFields_Click" />
-    <uc:SupplyTrackSearchQuotationNumber ID="ctrlQuote" runat="server" Visible="false" />
-    <uc:SupplyTrackSearchQuote ID="ctrlReference" runat="server" Visible="false" />
-    <uc:SupplyTrackSearchPartModel ID="sspService" runat="server" Visible="false" />
+    <uc:SupplyTrackSearchQuotationNumber ID="ctrlQuote" runat="server" ReferenceNumberLabelText="<%$ Resources:SupplyTrack, QuotationNumber %>" Visible="false" />
+    <uc:SupplyTrackSearchQuote ID="ctrlReference" runat="server" ReferenceNumberLabelText="<%$ Resources:SupplyTrack, Quote %>" Visible="false" />
+    <uc:SupplyTrackSearchPartModel ID="sspService" runat="server" ReferenceNumberLabelText="<%$ Resources:SupplyTrack, Service %>" Visible="false" />
     <asp:Label ID="lblAnnex" runat="server" Visible="false" />
     <asp:DropDownList ID="ddlAnnex" runat="server" Visible="false" DataTextField="Name" DataValueField="IdCatalog" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList>
     <asp:Label ID="lblTransport" runat="server" Visible="false" />
@@ -37,7 +37,7 @@
     <ajax:MaskedEditExtender ID="meeToDateQuote" runat="server" TargetControlID="txtValTo" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevToDateQuote" runat="server" ControlExtender="meeToDateQuote" ControlToValidate="txtValTo" Text="*" />
     <asp:Label ID="lblFormatoTo" runat="server" Visible="false" />
-    <uc:SupplyTrackSearchEntity ID="ctrlSupplier" runat="server" Visible="false" />
+    <uc:SupplyTrackSearchEntity ID="ctrlSupplier" runat="server" ReferenceNumberLabelText="<%$ Resources:SupplyTrack, Supplier %>" Visible="false" />
     <asp:Label ID="lblQuoteStatus" runat="server" Visible="false" />
     <asp:RadioButtonList ID="rblStatus" runat="server" Visible="false"><asp:ListItem Value="O">O</asp:ListItem><asp:ListItem Value="C">C</asp:ListItem><asp:ListItem Value="A">A</asp:ListItem></asp:RadioButtonList>
     <asp:Label ID="lblPremium" runat="server" Visible="false" />

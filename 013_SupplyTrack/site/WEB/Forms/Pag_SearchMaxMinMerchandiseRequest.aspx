@@ -34,12 +34,12 @@
         </td></tr>
         <tr><td></td><td>
             <asp:UpdatePanel ID="udpSupplierCustomer" runat="server"><ContentTemplate>
-                <uc:SupplyTrackSearchEntity ID="seSupplierCustomer" runat="server" OnValidated="seSupplierCustomer_Validated" OnCleared="seSupplierCustomer_Cleared" />
+                <uc:SupplyTrackSearchEntity ID="seSupplierCustomer" runat="server" ReferenceNumberLabelText="<%$ Resources:SupplyTrack, Supplier %>" OnValidated="seSupplierCustomer_Validated" OnCleared="seSupplierCustomer_Cleared" />
             </ContentTemplate></asp:UpdatePanel>
         </td></tr>
         <tr><td></td><td>
             <asp:UpdatePanel ID="udpPartModel" runat="server"><ContentTemplate>
-                <uc:SupplyTrackSearchPartModel ID="spmPartModel" runat="server" OnValidated="spmPartModel_Validated" />
+                <uc:SupplyTrackSearchPartModel ID="spmPartModel" runat="server" ReferenceNumberLabelText="<%$ Resources:SupplyTrack, Part %>" OnValidated="spmPartModel_Validated" />
             </ContentTemplate></asp:UpdatePanel>
         </td></tr>
         <tr><td></td><td>

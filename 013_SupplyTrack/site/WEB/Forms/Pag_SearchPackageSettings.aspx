@@ -6,7 +6,7 @@
     <asp:UpdatePanel ID="upd" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="lblTitle" runat="server"></div>
     Options <asp:RadioButtonList ID="rblOptions" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblOptions_SelectedIndexChanged" />
-    <uc:SupplyTrackSearchPartModel ID="searchPartModel" runat="server" OnValidated="searchPartModel_Validated" />
+    <uc:SupplyTrackSearchPartModel ID="searchPartModel" runat="server" ReferenceNumberLabelText="<%$ Resources:SupplyTrack, Part %>" OnValidated="searchPartModel_Validated" />
     <table id="tblGrid" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdCustomerSupplier" runat="server" AutoGenerateColumns="false" OnPageIndexChanging="grdCustomerSupplier_PageIndexChanging" OnRowDataBound="grdCustomerSupplier_RowDataBound">
         <Columns>

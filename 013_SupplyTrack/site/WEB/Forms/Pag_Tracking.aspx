@@ -6,7 +6,7 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:UpdatePanel ID="udpMessage" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblMessage" runat="server" />
-    <uc:SupplyTrackSearchBL ID="ctrlSearchBLTracking" runat="server" />
+    <uc:SupplyTrackSearchBL ID="ctrlSearchBLTracking" runat="server" ReferenceNumberLabelText="<%$ Resources:SupplyTrack, TransportDocument %>" />
     <asp:Label ID="lblTrackingDate" runat="server" />
     From date tracking <asp:TextBox ID="txtFromDateTracking" runat="server" />
     <dramcale:Calendar ID="CalendarFromDateTracking" runat="server" />

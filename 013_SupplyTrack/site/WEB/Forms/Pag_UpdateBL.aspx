@@ -34,7 +34,7 @@
         <asp:HiddenField ID="hdnIdBLCurrency" runat="server" />
         <asp:HiddenField ID="hdnIdLogisticRoute" runat="server" />
         <asp:HiddenField ID="hdnIdTransportDocument" runat="server" />
-        <uc:SupplyTrackSearchEntity ID="seNewTransportSupplier" runat="server" Type="TransportSupplier" OnValidated="seNewTransportSupplier_Validated" OnCleared="seNewTransportSupplier_Cleared" />
+        <uc:SupplyTrackSearchEntity ID="seNewTransportSupplier" runat="server" ReferenceNumberLabelText="<%$ Resources:SupplyTrack, Carrier %>" Type="TransportSupplier" OnValidated="seNewTransportSupplier_Validated" OnCleared="seNewTransportSupplier_Cleared" />
         <asp:Label ID="lblWindowMessages" runat="server" />
         <asp:GridView ID="grdEquipments" runat="server" AutoGenerateColumns="true" DataSource="<%# EditingEquipments %>" OnRowDataBound="grdEquipments_RowDataBound">
             <Columns>

@@ -19,7 +19,7 @@
     Time unit <asp:DropDownList ID="ddlTimeUnit" runat="server" />
     <div id="h1Title" runat="server"></div>
     <asp:Label ID="lblErrors" runat="server" />
-    <uc:SupplyTrackSearchLocation ID="slCustomerLocation" runat="server" OnCleared="slCustomerLocation_Cleared" />
+    <uc:SupplyTrackSearchLocation ID="slCustomerLocation" runat="server" ReferenceNumberLabelText="<%$ Resources:SupplyTrack, CustomerLocation %>" OnCleared="slCustomerLocation_Cleared" />
     Destination location <uc:SupplyTrackSearchLocation ID="slDestinationLocation" runat="server" />
     Origin location <uc:SupplyTrackSearchLocation ID="slOriginLocation" runat="server" />
     Supplier location <uc:SupplyTrackSearchLocation ID="slSupplierLocation" runat="server" OnCleared="slSupplierLocation_Cleared" />

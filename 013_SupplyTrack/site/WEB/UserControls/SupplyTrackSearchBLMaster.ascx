@@ -2,7 +2,7 @@
 <%-- SupplyTrackSearchBLMaster: the search box of a BL master by its number (SupplyTrackSearchControl), as its sibling
      SupplyTrackSearchBL: the typed number is validated by the button, the labels show what was found; hdnObjectId keeps its id. --%>
 <table id="tblGeneral" runat="server">
-    <tr><td><asp:Label ID="ReferenceNumberLabel" Text="Reference number" runat="server" /></td>
+    <tr><td><asp:Label ID="ReferenceNumberLabel" runat="server" /></td>
         <td><asp:TextBox ID="txtReferenceNumber" runat="server" />
             <asp:Button ID="ValidateButton" runat="server" Text="Ok" OnClick="Validate_Postback" CausesValidation="false" />
             <input type="button" id="SearchButton" runat="server" value="..." /></td></tr>

@@ -3,7 +3,7 @@
      (Carrier3BLL.Select), with the carrier's ships (ShipBLL) or flight number; Pop_SearchCarrier3 picks one, Pop_AddCarrier3 adds one --%>
 <table id="tblGeneral" runat="server">
   <tr>
-    <td><asp:Label ID="ReferenceNumberLabel" Text="Reference number" runat="server" /></td>
+    <td><asp:Label ID="ReferenceNumberLabel" runat="server" /></td>
     <td id="tdValue1" runat="server">
       <asp:TextBox ID="txtReferenceNumber" runat="server" onchange="document.getElementById(this.id.replace(/txtReferenceNumber$/, 'ValidateButton')).click()" />
       <asp:Button ID="ValidateButton" Text="Validate" runat="server" OnClick="Validate_Postback" />

@@ -4,7 +4,7 @@
      hdnObjectId keeps its id. --%>
 <table id="tblGeneral" runat="server">
     <tr>
-        <td id="tdLabel1" runat="server"><asp:Label ID="ReferenceNumberLabel" Text="Reference number" runat="server" /></td>
+        <td id="tdLabel1" runat="server"><asp:Label ID="ReferenceNumberLabel" runat="server" /></td>
         <td id="tdValue1" runat="server"><asp:TextBox ID="txtReferenceNumber" runat="server" />
             <asp:Button ID="ValidateButton" runat="server" Text="Ok" OnClick="Validate_Postback" CausesValidation="false" />
             <input type="button" id="SearchButton" runat="server" value="..." /></td>

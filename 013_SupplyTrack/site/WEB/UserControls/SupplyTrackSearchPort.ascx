@@ -2,7 +2,7 @@
 <%-- SupplyTrackSearchPort: search control of ports (PortBLL, SelectPort) by name; the logistic routes' origin, vias and destination --%>
 <table id="tblGeneral" runat="server">
   <tr>
-    <td id="tdLabel1" runat="server"><asp:Label ID="ReferenceNumberLabel" Text="Reference number" runat="server" /></td>
+    <td id="tdLabel1" runat="server"><asp:Label ID="ReferenceNumberLabel" runat="server" /></td>
     <td id="tdValue1" runat="server">
       <asp:TextBox ID="txtReferenceNumber" runat="server" onchange="document.getElementById(this.id.replace(/txtReferenceNumber(_\d+)?$/, 'ValidateButton$1')).click()" />
       <asp:Button ID="ValidateButton" Text="Validate" runat="server" OnClick="Validate_Postback" CausesValidation="false" />

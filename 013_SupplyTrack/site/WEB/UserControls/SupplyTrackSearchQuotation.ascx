@@ -2,7 +2,7 @@
 <%-- SupplyTrackSearchQuotation: search control of freight quotations (tabuladores) by reference number (TabuladorBLL.Select); Pop_SearchQuotation picks one --%>
 <table id="tblGeneral" runat="server">
   <tr>
-    <td id="tdLabel1" runat="server"><asp:Label ID="ReferenceNumberLabel" Text="Reference number" runat="server" /></td>
+    <td id="tdLabel1" runat="server"><asp:Label ID="ReferenceNumberLabel" runat="server" /></td>
     <td id="tdValue1" runat="server">
       <asp:TextBox ID="txtReferenceNumber" runat="server" onchange="document.getElementById(this.id.replace(/txtReferenceNumber$/, 'ValidateButton')).click()" />
       <asp:Button ID="ValidateButton" runat="server" OnClick="Validate_Postback" />

@@ -2,7 +2,7 @@
 <%-- SupplyTrackSearchQuotationNumber: search control of service quotes by the supplier's quotation number (ServiceQuoteBLL.searchQuote); Pop_SearchQuotationNumber picks one --%>
 <table id="tblGeneral" runat="server">
   <tr>
-    <td id="tdLabel1" runat="server"><asp:Label ID="ReferenceNumberLabel" Text="Reference number" runat="server" /></td>
+    <td id="tdLabel1" runat="server"><asp:Label ID="ReferenceNumberLabel" runat="server" /></td>
     <td id="tdValue1" runat="server">
       <asp:TextBox ID="txtReferenceNumber" runat="server" onchange="document.getElementById(this.id.replace(/txtReferenceNumber$/, 'ValidateButton')).click()" />
       <asp:Button ID="ValidateButton" runat="server" OnClick="Validate_Postback" />

@@ -12,7 +12,7 @@
 <asp:ScriptManager ID="ScriptManager1" runat="server" />
 <asp:Label ID="lblMessage" runat="server" />
 <table><tr id="trWMSReception" runat="server"><td></td></tr></table>
-<uc:SupplyTrackSearchOrder ID="CtrlSearchOrderWMSReception" runat="server" />
+<uc:SupplyTrackSearchOrder ID="CtrlSearchOrderWMSReception" runat="server" ReferenceNumberLabelText="<%$ Resources:SupplyTrack, Order %>" />
 Release WMS reception <uc:SupplyTrackSearchRelease ID="CtrlSearchReleaseWMSReception" runat="server" />
 Invoice WMS reception <uc:SupplyTrackSearchInvoice ID="CtrlSearchInvoiceWMSReception" runat="server" />
 Part model WMS reception <uc:SupplyTrackSearchPartModel ID="CtrlSearchPartModelWMSReception" runat="server" />
