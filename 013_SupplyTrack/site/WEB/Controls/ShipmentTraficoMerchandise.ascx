@@ -167,17 +167,17 @@
 <asp:UpdatePanel ID="UpdatePanel1" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <asp:GridView ID="grdMerchandise" runat="server" AutoGenerateColumns="false" OnRowCommand="grdMerchandise_RowCommand" OnRowDataBound="grdMerchandise_OnRowDataBound">
         <Columns>
-            <asp:BoundField DataField="ItemEntrada" />
-            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbSelectMerch" runat="server" CommandName="Seleccionar" CommandArgument='<%# Eval("IdPortEntryDetail") %>' Text='<%# Eval("NumeroEntrada") %>' CausesValidation="false" /></ItemTemplate></asp:TemplateField>
-            <asp:BoundField DataField="NumeroEquipo" />
-            <asp:TemplateField><ItemTemplate><asp:HiddenField ID="lblNFactura" runat="server" Value='<%# Eval("NumeroFactura") %>' /><%# Eval("NumeroFactura") %></ItemTemplate></asp:TemplateField>
-            <asp:BoundField DataField="TipoEquipo" />
-            <asp:BoundField DataField="TipoBulto" />
-            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbBrand" runat="server" CommandName="ViewTextBrand" CommandArgument='<%# Eval("IdPortEntryDetail") %>' Text='<%# Eval("Marca") %>' CausesValidation="false" /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbHaz" runat="server" CommandName="ViewTextHaz" CommandArgument='<%# Eval("IdPortEntryDetail") %>' Text='<%# Eval("HazMat") %>' CausesValidation="false" /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbDam" runat="server" CommandName="ViewTextDam" CommandArgument='<%# Eval("IdPortEntryDetail") %>' Text='<%# Eval("DamagedMaterial") %>' CausesValidation="false" /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Label ID="lblBultos" runat="server" Text='<%# Eval("BultosRecibidos") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbImages" runat="server" CommandName="ImagenesDetalle" CommandArgument='<%# Eval("IdPortEntryDetail") %>' Text='<%# Eval("PesoKg") %>' CausesValidation="false" /></ItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="ItemEntrada" HeaderText="<%$ Resources:SupplyTrack, Item %>" />
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, EntryNumber %>"><ItemTemplate><asp:LinkButton ID="lkbSelectMerch" runat="server" CommandName="Seleccionar" CommandArgument='<%# Eval("IdPortEntryDetail") %>' Text='<%# Eval("NumeroEntrada") %>' CausesValidation="false" /></ItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="NumeroEquipo" HeaderText="<%$ Resources:SupplyTrack, EquipmentNumber %>" />
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>"><ItemTemplate><asp:HiddenField ID="lblNFactura" runat="server" Value='<%# Eval("NumeroFactura") %>' /><%# Eval("NumeroFactura") %></ItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="TipoEquipo" HeaderText="<%$ Resources:SupplyTrack, EquipmentType %>" />
+            <asp:BoundField DataField="TipoBulto" HeaderText="<%$ Resources:SupplyTrack, PackageType %>" />
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Marcas %>"><ItemTemplate><asp:LinkButton ID="lkbBrand" runat="server" CommandName="ViewTextBrand" CommandArgument='<%# Eval("IdPortEntryDetail") %>' Text='<%# Eval("Marca") %>' CausesValidation="false" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Hazmat %>"><ItemTemplate><asp:LinkButton ID="lkbHaz" runat="server" CommandName="ViewTextHaz" CommandArgument='<%# Eval("IdPortEntryDetail") %>' Text='<%# Eval("HazMat") %>' CausesValidation="false" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, DamagedMaterial %>"><ItemTemplate><asp:LinkButton ID="lkbDam" runat="server" CommandName="ViewTextDam" CommandArgument='<%# Eval("IdPortEntryDetail") %>' Text='<%# Eval("DamagedMaterial") %>' CausesValidation="false" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, ReceivedBulks %>"><ItemTemplate><asp:Label ID="lblBultos" runat="server" Text='<%# Eval("BultosRecibidos") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, WeightInKg %>"><ItemTemplate><asp:LinkButton ID="lkbImages" runat="server" CommandName="ImagenesDetalle" CommandArgument='<%# Eval("IdPortEntryDetail") %>' Text='<%# Eval("PesoKg") %>' CausesValidation="false" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbDividir" Text="Dividir" runat="server" CommandName="DividirBultos" CommandArgument='<%# Eval("IdPortEntryDetail") %>' CausesValidation="false" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Button ID="btnDeleteMerchandise" Text="Delete merchandise" runat="server" CommandName="ParaEliminar" CommandArgument='<%# Eval("IdPortEntryDetail") %>' OnClick="btnDeleteMerchandise_Click" CausesValidation="false" /></ItemTemplate></asp:TemplateField>
         </Columns>
@@ -186,13 +186,13 @@
 <asp:UpdatePanel ID="UpdatePanel7" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <asp:GridView ID="grdEntrada" runat="server" AutoGenerateColumns="false">
         <Columns>
-            <asp:BoundField DataField="ItemEntrada" />
-            <asp:BoundField DataField="NumeroEquipo" />
-            <asp:BoundField DataField="TipoEquipo" />
-            <asp:BoundField DataField="NumeroFactura" />
-            <asp:BoundField DataField="TipoBulto" />
-            <asp:BoundField DataField="BultosRecibidos" />
-            <asp:BoundField DataField="PesoKg" />
+            <asp:BoundField DataField="ItemEntrada" HeaderText="<%$ Resources:SupplyTrack, Item %>" />
+            <asp:BoundField DataField="NumeroEquipo" HeaderText="<%$ Resources:SupplyTrack, EquipmentNumber %>" />
+            <asp:BoundField DataField="TipoEquipo" HeaderText="<%$ Resources:SupplyTrack, EquipmentType %>" />
+            <asp:BoundField DataField="NumeroFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>" />
+            <asp:BoundField DataField="TipoBulto" HeaderText="<%$ Resources:SupplyTrack, PackageType %>" />
+            <asp:BoundField DataField="BultosRecibidos" HeaderText="<%$ Resources:SupplyTrack, ReceivedBulks %>" />
+            <asp:BoundField DataField="PesoKg" HeaderText="<%$ Resources:SupplyTrack, WeightInKg %>" />
         </Columns>
     </asp:GridView>
 </ContentTemplate><Triggers><asp:AsyncPostBackTrigger ControlID="btnApplyMerchandise" EventName="Click" /><asp:AsyncPostBackTrigger ControlID="btnCancelDelMerch" EventName="Click" /><asp:AsyncPostBackTrigger ControlID="btnContinueDelMerch" EventName="Click" /><asp:AsyncPostBackTrigger ControlID="btnApplyDividir" EventName="Click" /></Triggers></asp:UpdatePanel>
@@ -261,7 +261,21 @@
     </dramwind:Dialog>
 </ContentTemplate></asp:UpdatePanel>
 <asp:UpdatePanel ID="UDPConsulta" runat="server" UpdateMode="Conditional"><ContentTemplate>
-    <asp:GridView ID="grdTick" runat="server" AutoGenerateColumns="true" />
+    <asp:GridView ID="grdTick" runat="server" AutoGenerateColumns="false">
+        <Columns>
+            <asp:BoundField DataField="ItemEntrada" HeaderText="<%$ Resources:SupplyTrack, Item %>" />
+            <asp:BoundField DataField="NumeroEntrada" HeaderText="<%$ Resources:SupplyTrack, EntryNumber %>" />
+            <asp:BoundField DataField="NumeroEquipo" HeaderText="<%$ Resources:SupplyTrack, EquipmentNumber %>" />
+            <asp:BoundField DataField="NumeroFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>" />
+            <asp:BoundField DataField="TipoEquipo" HeaderText="<%$ Resources:SupplyTrack, EquipmentType %>" />
+            <asp:BoundField DataField="TipoBulto" HeaderText="<%$ Resources:SupplyTrack, PackageType %>" />
+            <asp:BoundField DataField="Marca" HeaderText="<%$ Resources:SupplyTrack, Marcas %>" />
+            <asp:BoundField DataField="HazMat" HeaderText="<%$ Resources:SupplyTrack, Hazmat %>" />
+            <asp:BoundField DataField="DamagedMaterial" HeaderText="<%$ Resources:SupplyTrack, DamagedMaterial %>" />
+            <asp:BoundField DataField="BultosRecibidos" HeaderText="<%$ Resources:SupplyTrack, ReceivedBulks %>" />
+            <asp:BoundField DataField="PesoKg" HeaderText="<%$ Resources:SupplyTrack, WeightInKg %>" />
+        </Columns>
+    </asp:GridView>
     <dramwind:Dialog ID="dlgCompartir" runat="server">
         <asp:Label ID="lblComentarioModal" runat="server" />
         <asp:TextBox ID="txtComentarioModal" runat="server" />

@@ -81,10 +81,10 @@
         <Columns>
             <asp:ButtonField CommandName="Select" Text="&raquo;" />
             <asp:TemplateField><ItemTemplate><input type="button" id="btnDeleteEquipmentPEPO" value="Delete equipment PEPO" runat="server" onclick='<%# "document.getElementById(\"" + hdnIdSEDeletePEPO.ClientID + "\").value=\"" + Eval("IdShipmentEquipment") + "\";dlgEliminarEquipmentPEPO.Open();" %>' /></ItemTemplate></asp:TemplateField>
-            <asp:BoundField DataField="EquipmentNumber" />
-            <asp:BoundField DataField="EquipmentType" />
-            <asp:BoundField DataField="CargoType" />
-            <asp:BoundField DataField="BoxType" />
+            <asp:BoundField DataField="EquipmentNumber" HeaderText="<%$ Resources:SupplyTrack, EquipmentNumber %>" />
+            <asp:BoundField DataField="EquipmentType" HeaderText="<%$ Resources:SupplyTrack, EquipmentType %>" />
+            <asp:BoundField DataField="CargoType" HeaderText="<%$ Resources:SupplyTrack, CargoType %>" />
+            <asp:BoundField DataField="BoxType" HeaderText="<%$ Resources:SupplyTrack, BoxType %>" />
         </Columns>
     </asp:GridView>
 </ContentTemplate><Triggers><asp:AsyncPostBackTrigger ControlID="btnApplyEquipmentPEPO" EventName="Click" /><asp:AsyncPostBackTrigger ControlID="btnContinueEliminarEquipmentPEPO" EventName="Click" /></Triggers></asp:UpdatePanel>
