@@ -364,44 +364,44 @@
     <asp:CheckBox ID="chkDeleteAll" runat="server" />
     <obougrid:Grid ID="grdPurchaseInvoiceItems" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdPurchaseInvoiceItems_Update" OnDeleteCommand="grdPurchaseInvoiceItems_Delete" OnRowDataBound="grdPurchaseInvoiceItems_RowDataBound" OnColumnsCreated="grdPurchaseInvoiceItems_OnColumnsCreated" OnRowCreated="grdPurchaseInvoiceItems_OnRowCreated" OnRebind="grdPurchaseInvoiceItems_rebind">
         <Columns>
-            <obougrid:Column HeaderText="Hazmat" />
-            <obougrid:Column HeaderText="Exception"><TemplateSettings TemplateId="ExceptionTemplate" /></obougrid:Column>
-            <obougrid:Column HeaderText="IdOrders" />
-            <obougrid:Column HeaderText="IdFactura" DataField="IdFactura" />
-            <obougrid:Column HeaderText="IdDetalleFactura" DataField="IdDetalleFactura" />
-            <obougrid:Column HeaderText="Item" DataField="Item" />
-            <obougrid:Column HeaderText="ReferenceNumber" DataField="ReferenceNumber" />
-            <obougrid:Column HeaderText="Order" DataField="NumeroOrden"><TemplateSettings TemplateId="OrderTemplate" /></obougrid:Column>
-            <obougrid:Column HeaderText="eDocument" />
-            <obougrid:Column HeaderText="ReleaseRequest"><TemplateSettings TemplateId="lnkReleaseTemplate" /></obougrid:Column>
-            <obougrid:Column HeaderText="Fraccion" DataField="Fraccion" />
-            <obougrid:Column HeaderText="USFraccion" />
-            <obougrid:Column HeaderText="CantidadUMT" DataField="CantidadUMT" />
-            <obougrid:Column HeaderText="UMT" DataField="UMT" />
-            <obougrid:Column HeaderText="NumeroParteCompania" DataField="NumeroParteCompania" />
-            <obougrid:Column HeaderText="Descripcion" DataField="Descripcion" />
-            <obougrid:Column HeaderText="DescripcionEN" DataField="DescripcionEN" />
-            <obougrid:Column HeaderText="TotalWeight" DataField="TotalWeight" />
-            <obougrid:Column HeaderText="NetWeight" DataField="NetWeight" />
-            <obougrid:Column HeaderText="CantidadUMP" DataField="CantidadUMP" />
+            <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, Hazmat %>" />
+            <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, Exception %>"><TemplateSettings TemplateId="ExceptionTemplate" /></obougrid:Column>
+            <obougrid:Column HeaderText="" />
+            <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, InvoiceId %>" DataField="IdFactura" />
+            <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, InvoiceDetailId %>" DataField="IdDetalleFactura" />
+            <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, Item %>" DataField="Item" />
+            <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, ReferenceNumber %>" DataField="ReferenceNumber" />
+            <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, Order %>" DataField="NumeroOrden"><TemplateSettings TemplateId="OrderTemplate" /></obougrid:Column>
+            <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, EDocument %>" />
+            <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, ReleaseRequest %>"><TemplateSettings TemplateId="lnkReleaseTemplate" /></obougrid:Column>
+            <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, Fraction %>" DataField="Fraccion" />
+            <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, USFraction %>" />
+            <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, QuantityUMT %>" DataField="CantidadUMT" />
+            <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, UMT %>" DataField="UMT" />
+            <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, CompanyPartNumber %>" DataField="NumeroParteCompania" />
+            <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, Description %>" DataField="Descripcion" />
+            <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, DescriptionEnglish %>" DataField="DescripcionEN" />
+            <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, TotalWeight %>" DataField="TotalWeight" />
+            <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, NetWeight %>" DataField="NetWeight" />
+            <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, QuantityUMP %>" DataField="CantidadUMP" />
             <obougrid:Column HeaderText="UMP" DataField="UMP" />
-            <obougrid:Column HeaderText="CantidadUMC" DataField="CantidadUMC" />
+            <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, QuantityUMC %>" DataField="CantidadUMC" />
             <obougrid:Column HeaderText="UMC" DataField="UMC" />
-            <obougrid:Column HeaderText="Impuesto" DataField="Impuesto" />
-            <obougrid:Column HeaderText="PrecioUnitario" DataField="PrecioUnitario" />
-            <obougrid:Column HeaderText="Importe" DataField="Importe" />
-            <obougrid:Column HeaderText="ValorAgregadoUnitario" DataField="ValorAgregadoUnitario" />
-            <obougrid:Column HeaderText="Total" DataField="Total" />
-            <obougrid:Column HeaderText="PaisOrigen" />
-            <obougrid:Column HeaderText="CategoriaItem" />
+            <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, Tax %>" DataField="Impuesto" />
+            <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, UnitPrice %>" DataField="PrecioUnitario" />
+            <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, Amount %>" DataField="Importe" />
+            <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, UnitValueAdded %>" DataField="ValorAgregadoUnitario" />
+            <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, Total %>" DataField="Total" />
+            <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, OriginCountry %>" />
+            <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, ItemCategory %>" />
             <obougrid:Column HeaderText="Notes"><TemplateSettings TemplateId="NotesTemplate" /></obougrid:Column>
-            <obougrid:Column HeaderText="EditMode"><TemplateSettings TemplateId="EditMode" /></obougrid:Column>
-            <obougrid:Column HeaderText="DeleteMode"><TemplateSettings TemplateId="DeleteMode" /></obougrid:Column>
+            <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, Edit %>"><TemplateSettings TemplateId="EditMode" /></obougrid:Column>
+            <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, Delete %>"><TemplateSettings TemplateId="DeleteMode" /></obougrid:Column>
             <obougrid:Column HeaderText="See"><TemplateSettings TemplateId="showDetailMode" /></obougrid:Column>
-            <obougrid:Column HeaderText="BlockPTG" />
-            <obougrid:Column HeaderText="BodyChkSelect" />
-            <obougrid:Column HeaderText="CommentBlock" />
-            <obougrid:Column HeaderText="MultiDeleteMode"><TemplateSettings TemplateId="MultiDeleteMode" /></obougrid:Column>
+            <obougrid:Column HeaderText="" />
+            <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, Select %>" />
+            <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, Comments %>" />
+            <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, Delete %>"><TemplateSettings TemplateId="MultiDeleteMode" /></obougrid:Column>
         </Columns>
         <Templates>
             <obougrid:GridTemplate ID="ExceptionTemplate" runat="server"><Template><asp:Button ID="exceptionDetail" Text="<%$ Resources:SupplyTrack, Exception %>" runat="server" /></Template></obougrid:GridTemplate>

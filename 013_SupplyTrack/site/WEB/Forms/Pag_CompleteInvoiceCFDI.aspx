@@ -205,21 +205,21 @@
     <asp:Label ID="lblInvoiceStatus" runat="server" />
     <obougrid:Grid ID="grdPurchaseInvoiceItems" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdPurchaseInvoiceItems_RowDataBound" OnSelect="grdPurchaseInvoiceItems_Select">
         <Columns>
-            <obougrid:Column DataField="IdInvoiceDetailCFD" HeaderText="IdInvoiceDetailCFD" />
-            <obougrid:Column DataField="Item" HeaderText="Item" />
-            <obougrid:Column DataField="NoIdentificacion" HeaderText="NoIdentificacion" />
-            <obougrid:Column DataField="Description" HeaderText="Description" />
-            <obougrid:Column DataField="Quantity" HeaderText="Quantity" />
-            <obougrid:Column DataField="Unidad" HeaderText="Unidad" />
-            <obougrid:Column DataField="RelatedToPart" HeaderText="RelatedToPart" />
-            <obougrid:Column DataField="UnitValue" HeaderText="UnitValue" />
-            <obougrid:Column DataField="Importe" HeaderText="Importe" />
-            <obougrid:Column DataField="Tax" HeaderText="Tax" />
-            <obougrid:Column DataField="Part" HeaderText="Part"><TemplateSettings TemplateId="PartTemplate" /></obougrid:Column>
-            <obougrid:Column DataField="NoOrden" HeaderText="NoOrden"><TemplateSettings TemplateId="OrderTemplate2" /></obougrid:Column>
-            <obougrid:Column HeaderText="Release"><TemplateSettings TemplateId="ReleaseTemplate" /></obougrid:Column>
-            <obougrid:Column HeaderText="MaxMinEvent"><TemplateSettings TemplateId="MaxMinEventTemplate" /></obougrid:Column>
-            <obougrid:Column HeaderText="Edit"><TemplateSettings TemplateId="EditTemplate" /></obougrid:Column>
+            <obougrid:Column DataField="IdInvoiceDetailCFD" HeaderText="<%$ Resources:SupplyTrack, InvoiceDetailId %>" />
+            <obougrid:Column DataField="Item" HeaderText="<%$ Resources:SupplyTrack, Item %>" />
+            <obougrid:Column DataField="NoIdentificacion" HeaderText="<%$ Resources:SupplyTrack, IdentificationNumber %>" />
+            <obougrid:Column DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
+            <obougrid:Column DataField="Quantity" HeaderText="<%$ Resources:SupplyTrack, Quantity %>" />
+            <obougrid:Column DataField="Unidad" HeaderText="<%$ Resources:SupplyTrack, Unit %>" />
+            <obougrid:Column DataField="RelatedToPart" HeaderText="<%$ Resources:SupplyTrack, RelatedToPart %>" />
+            <obougrid:Column DataField="UnitValue" HeaderText="<%$ Resources:SupplyTrack, UnitValue %>" />
+            <obougrid:Column DataField="Importe" HeaderText="<%$ Resources:SupplyTrack, Amount %>" />
+            <obougrid:Column DataField="Tax" HeaderText="<%$ Resources:SupplyTrack, Tax %>" />
+            <obougrid:Column DataField="Part" HeaderText="<%$ Resources:SupplyTrack, Part %>"><TemplateSettings TemplateId="PartTemplate" /></obougrid:Column>
+            <obougrid:Column DataField="NoOrden" HeaderText="<%$ Resources:SupplyTrack, OrderNumber %>"><TemplateSettings TemplateId="OrderTemplate2" /></obougrid:Column>
+            <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, Release %>"><TemplateSettings TemplateId="ReleaseTemplate" /></obougrid:Column>
+            <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, MaxMinEvent %>"><TemplateSettings TemplateId="MaxMinEventTemplate" /></obougrid:Column>
+            <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, Edit %>"><TemplateSettings TemplateId="EditTemplate" /></obougrid:Column>
         </Columns>
         <Templates>
             <obougrid:GridTemplate ID="PartTemplate" runat="server"><Template><input type="button" id="lnkPart" value="<%$ Resources:SupplyTrack, Select %>" runat="server" /><asp:Image ID="imgWarningPart" runat="server" /></Template></obougrid:GridTemplate>

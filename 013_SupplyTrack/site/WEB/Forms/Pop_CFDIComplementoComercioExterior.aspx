@@ -95,18 +95,18 @@
     <asp:TextBox ID="txtObservaciones" runat="server" />
     <obougrid:Grid ID="grdMercancias" runat="server" AutoGenerateColumns="false" OnDeleteCommand="grdPurchaseInvoiceItems_Delete">
         <Columns>
-            <obougrid:Column DataField="IdMercanciasCFDI" HeaderText="IdMercanciasCFDI"><TemplateSettings TemplateId="IdMercanciasCFDI" /></obougrid:Column>
-            <obougrid:Column DataField="IdParte" HeaderText="IdParte"><TemplateSettings TemplateId="IdParte" /></obougrid:Column>
-            <obougrid:Column DataField="NumeroParte" HeaderText="NumeroParte" />
-            <obougrid:Column DataField="IdFraccion" HeaderText="IdFraccion"><TemplateSettings TemplateId="IdFraccion" /></obougrid:Column>
-            <obougrid:Column DataField="Descripcion" HeaderText="Descripcion" />
-            <obougrid:Column DataField="CantidadUMC" HeaderText="CantidadUMC" />
+            <obougrid:Column DataField="IdMercanciasCFDI" HeaderText=""><TemplateSettings TemplateId="IdMercanciasCFDI" /></obougrid:Column>
+            <obougrid:Column DataField="IdParte" HeaderText=""><TemplateSettings TemplateId="IdParte" /></obougrid:Column>
+            <obougrid:Column DataField="NumeroParte" HeaderText="<%$ Resources:SupplyTrack, PartNumber %>" />
+            <obougrid:Column DataField="IdFraccion" HeaderText=""><TemplateSettings TemplateId="IdFraccion" /></obougrid:Column>
+            <obougrid:Column DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
+            <obougrid:Column DataField="CantidadUMC" HeaderText="<%$ Resources:SupplyTrack, QuantityUMC %>" />
             <obougrid:Column DataField="UMC" HeaderText="UMC" />
-            <obougrid:Column DataField="CantidadUMT" HeaderText="CantidadUMT"><TemplateSettings TemplateId="CantidadUMT" /></obougrid:Column>
-            <obougrid:Column DataField="UMT" HeaderText="UMT"><TemplateSettings TemplateId="UMT" /></obougrid:Column>
-            <obougrid:Column DataField="ValorUnitarioAduana" HeaderText="ValorUnitarioAduana"><TemplateSettings TemplateId="ValorUnitarioAduana" /></obougrid:Column>
-            <obougrid:Column DataField="ValorDolares" HeaderText="ValorDolares"><TemplateSettings TemplateId="ValorDolares" /></obougrid:Column>
-            <obougrid:Column HeaderText="DeleteMode"><TemplateSettings TemplateId="DeleteMode" /></obougrid:Column>
+            <obougrid:Column DataField="CantidadUMT" HeaderText="<%$ Resources:SupplyTrack, QuantityUMT %>"><TemplateSettings TemplateId="CantidadUMT" /></obougrid:Column>
+            <obougrid:Column DataField="UMT" HeaderText="<%$ Resources:SupplyTrack, UMT %>"><TemplateSettings TemplateId="UMT" /></obougrid:Column>
+            <obougrid:Column DataField="ValorUnitarioAduana" HeaderText="<%$ Resources:SupplyTrack, CustomsUnitValue %>"><TemplateSettings TemplateId="ValorUnitarioAduana" /></obougrid:Column>
+            <obougrid:Column DataField="ValorDolares" HeaderText="<%$ Resources:SupplyTrack, DollarValue %>"><TemplateSettings TemplateId="ValorDolares" /></obougrid:Column>
+            <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, Delete %>"><TemplateSettings TemplateId="DeleteMode" /></obougrid:Column>
         </Columns>
         <Templates>
             <obougrid:GridTemplate ID="IdMercanciasCFDI" runat="server"><Template><asp:HiddenField ID="hdfIdMercanciasCFDI" runat="server" Value="<%# Container.Value %>" /></Template></obougrid:GridTemplate>

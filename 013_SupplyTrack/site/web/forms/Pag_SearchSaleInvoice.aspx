@@ -78,11 +78,11 @@
         <Columns>
             <obougrid:Column DataField="IdFactura" Visible="false" />
             <obougrid:Column HeaderText="Hazmat"><TemplateSettings TemplateId="Hazmat" /></obougrid:Column>
-            <obougrid:Column DataField="NumeroFactura" HeaderText="NumeroFactura" />
-            <obougrid:Column DataField="FechaFactura" HeaderText="FechaFactura"><TemplateSettings TemplateId="DateTemplate" /></obougrid:Column>
-            <obougrid:Column DataField="DCliente" HeaderText="DCliente" />
-            <obougrid:Column DataField="DProveedor" HeaderText="DProveedor" />
-            <obougrid:Column DataField="Total" HeaderText="Total" DataFormatString="{0:N2}" />
+            <obougrid:Column DataField="NumeroFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>" />
+            <obougrid:Column DataField="FechaFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceDate %>"><TemplateSettings TemplateId="DateTemplate" /></obougrid:Column>
+            <obougrid:Column DataField="DCliente" HeaderText="<%$ Resources:SupplyTrack, Customer %>" />
+            <obougrid:Column DataField="DProveedor" HeaderText="<%$ Resources:SupplyTrack, Supplier %>" />
+            <obougrid:Column DataField="Total" HeaderText="<%$ Resources:SupplyTrack, Total %>" DataFormatString="{0:N2}" />
             <obougrid:Column DataField="" HeaderText=""><TemplateSettings TemplateId="lnkImageTemplate" /></obougrid:Column>
         </Columns>
         <Templates>
