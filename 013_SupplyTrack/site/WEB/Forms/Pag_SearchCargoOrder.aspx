@@ -80,5 +80,17 @@
     <asp:Label ID="lblErrorOC" runat="server" />
     <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="bntBuscar_OnClick" />
     <table><tr id="Tr29" runat="server"><td></td></tr></table>
-    <asp:GridView ID="grdBusqueda" runat="server" AutoGenerateColumns="true" AllowPaging="true" OnPageIndexChanging="grdBusqueda_OnPageIndexChanging" />
+    <asp:GridView ID="grdBusqueda" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnPageIndexChanging="grdBusqueda_OnPageIndexChanging">
+        <Columns>
+            <asp:BoundField DataField="CargoOrderNumber" HeaderText="<%$ Resources:SupplyTrack, CargoOrderNumber %>" />
+            <asp:BoundField DataField="Office" HeaderText="<%$ Resources:SupplyTrack, Office %>" />
+            <asp:BoundField DataField="OutDate" HeaderText="<%$ Resources:SupplyTrack, DepartureDate %>" />
+            <asp:BoundField DataField="Carrier" HeaderText="<%$ Resources:SupplyTrack, Carrier %>" />
+            <asp:BoundField DataField="Operator" HeaderText="<%$ Resources:SupplyTrack, Operator %>" />
+            <asp:BoundField DataField="PlatesVehicle" HeaderText="<%$ Resources:SupplyTrack, PlatesVehicle %>" />
+            <asp:BoundField DataField="GuideNumber" HeaderText="<%$ Resources:SupplyTrack, GuideNumber %>" />
+            <asp:BoundField DataField="AmountFreight" HeaderText="<%$ Resources:SupplyTrack, FreightAmount %>" />
+            <asp:BoundField DataField="Status" HeaderText="<%$ Resources:SupplyTrack, Status %>" />
+        </Columns>
+    </asp:GridView>
 </asp:Content>

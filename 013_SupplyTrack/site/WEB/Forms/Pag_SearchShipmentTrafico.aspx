@@ -116,7 +116,16 @@
     <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnBuscar_OnClick" />
     <table><tr id="Tr29" runat="server"><td></td></tr></table>
     <asp:Panel ID="pnlResults" runat="server">
-    <asp:GridView ID="grdBusqueda" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdBusqueda_OnPageIndexChanging" />
+    <asp:GridView ID="grdBusqueda" runat="server" AutoGenerateColumns="false" OnPageIndexChanging="grdBusqueda_OnPageIndexChanging">
+        <Columns>
+            <asp:BoundField DataField="TrackingNumber" HeaderText="<%$ Resources:SupplyTrack, TrackingNumber %>" />
+            <asp:BoundField DataField="OperationType" HeaderText="<%$ Resources:SupplyTrack, OperationType %>" />
+            <asp:BoundField DataField="Inbound" HeaderText="<%$ Resources:SupplyTrack, Inbound %>" />
+            <asp:BoundField DataField="Status" HeaderText="<%$ Resources:SupplyTrack, Status %>" />
+            <asp:BoundField DataField="ReceivedBy" HeaderText="<%$ Resources:SupplyTrack, ReceivedBy %>" />
+            <asp:BoundField DataField="CreatedDate" HeaderText="<%$ Resources:SupplyTrack, CreationDate %>" />
+        </Columns>
+    </asp:GridView>
     </asp:Panel>
     <script type="text/javascript">
     function searchShipmentAutocomplete(box, url, hidden, label, id) {
