@@ -28,5 +28,18 @@
     <asp:Label ID="lblError" runat="server" />
     <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_OnClick" />
     <table><tr id="Tr1" runat="server"><td></td></tr></table>
-    <asp:GridView ID="grdResult" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdResult_OnPageIndexChanging" />
+    <asp:GridView ID="grdResult" runat="server" AutoGenerateColumns="false" OnPageIndexChanging="grdResult_OnPageIndexChanging">
+        <Columns>
+            <asp:BoundField DataField="NumeroPedimento" HeaderText="<%$ Resources:SupplyTrack, NumberPedimento %>" />
+            <asp:BoundField DataField="Patente" HeaderText="<%$ Resources:SupplyTrack, Patent %>" />
+            <asp:BoundField DataField="Aduana" HeaderText="<%$ Resources:SupplyTrack, Customs %>" />
+            <asp:BoundField DataField="FechaPagoP" HeaderText="<%$ Resources:SupplyTrack, PaymentDate %>" />
+            <asp:BoundField DataField="TipoCambioP" HeaderText="<%$ Resources:SupplyTrack, ExchangeType %>" />
+            <asp:BoundField DataField="OperationNumber" HeaderText="<%$ Resources:SupplyTrack, OperationNumber %>" />
+            <asp:BoundField DataField="eDocument" HeaderText="<%$ Resources:SupplyTrack, EDocument %>" />
+            <asp:BoundField DataField="Estatus" HeaderText="<%$ Resources:SupplyTrack, Status %>" />
+            <asp:BoundField DataField="COVE" HeaderText="<%$ Resources:SupplyTrack, COVE %>" />
+            <asp:BoundField DataField="CreatedDateML" HeaderText="<%$ Resources:SupplyTrack, CreationDate %>" />
+        </Columns>
+    </asp:GridView>
 </asp:Content>
