@@ -12,7 +12,7 @@
     <asp:TextBox ID="txtDescriptionEspanish" runat="server" />
     <asp:RequiredFieldValidator ID="rfvDescriptionEspanish" runat="server" ControlToValidate="txtDescriptionEspanish" ValidationGroup="Apply" />
     <asp:Label ID="lblDescriptionEnglish" runat="server" />
-    Description english <asp:TextBox ID="txtDescriptionEnglish" runat="server" />
+    <asp:TextBox ID="txtDescriptionEnglish" runat="server" />
     <asp:RequiredFieldValidator ID="rfvDescriptionEnglish" runat="server" ControlToValidate="txtDescriptionEnglish" ValidationGroup="Apply" />
     <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
     <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" ValidationGroup="Apply" />
