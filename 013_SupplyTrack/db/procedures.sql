@@ -347,7 +347,7 @@ END //
 
 -- ReporteManifestacionValorDetalle: a value manifest's importer, requester, acknowledgment, pedimentos, adjustments,
 -- prices, totals and e-documents (eleven result sets). The importer and requester are the last acknowledgment's; a
--- manifest not sent yet (the Enviar dialog's preview) has none, so its own importer (GT_ENTIDADES) and e.firma's RFC
+-- manifest not sent yet (the Enviar dialog's preview) has none, so its own importer (GT_ENTIDADES) and its e.firma's RFC and name are read
 CREATE OR REPLACE PROCEDURE ST_ReportmanifestacionValorDetalle(IN IdNMV INT, IN Culture VARCHAR(10))
 BEGIN
   SELECT x.rfcImportador, x.nombreORazonSocialImportador FROM (
