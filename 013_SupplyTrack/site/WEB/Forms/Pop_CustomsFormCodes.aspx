@@ -3,6 +3,10 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <div id="h1Title" runat="server"></div>
     <input type="button" id="btnClose" value="Close" runat="server" />
-    <asp:GridView ID="grdCodes" runat="server" AutoGenerateColumns="true" />
+    <asp:GridView ID="grdCodes" runat="server" AutoGenerateColumns="false">
+        <Columns>
+            <asp:BoundField DataField="CodeView" HeaderText="<%$ Resources:SupplyTrack, ClavePedimento %>" />
+        </Columns>
+    </asp:GridView>
     <input type="button" id="btnCancel" value="Cancel" runat="server" />
 </asp:Content>

@@ -9,9 +9,15 @@
     Patent <asp:DropDownList ID="ddlPatent" runat="server" />
     <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
     <asp:Label ID="lblMessage" runat="server" />
-    <st:RowIndexGridView ID="grdEntryNumbers" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdEntryNumbers_PageIndexChanging" OnRowCommand="grdEntryNumbers_RowCommand">
+    <st:RowIndexGridView ID="grdEntryNumbers" runat="server" AutoGenerateColumns="false" OnPageIndexChanging="grdEntryNumbers_PageIndexChanging" OnRowCommand="grdEntryNumbers_RowCommand">
         <Columns>
             <asp:TemplateField><ItemTemplate><asp:Button ID="btnSelect" Text="Select" runat="server" CommandName="Select" CommandArgument='<%# Eval("IdEntryNumber") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="EntryNumber" HeaderText="<%$ Resources:SupplyTrack, EntryNumber %>" />
+            <asp:BoundField DataField="NumeroPatente" HeaderText="<%$ Resources:SupplyTrack, PatentNumber %>" />
+            <asp:BoundField DataField="Origin" HeaderText="<%$ Resources:SupplyTrack, Origin %>" />
+            <asp:CheckBoxField DataField="Used" HeaderText="<%$ Resources:SupplyTrack, Used %>" />
+            <asp:CheckBoxField DataField="Cancelled" HeaderText="<%$ Resources:SupplyTrack, Canceled %>" />
+            <asp:CheckBoxField DataField="SentToBroker" HeaderText="<%$ Resources:SupplyTrack, SentToBroker %>" />
         </Columns>
     </st:RowIndexGridView>
 </asp:Content>
