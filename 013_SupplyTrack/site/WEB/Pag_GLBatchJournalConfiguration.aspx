@@ -33,5 +33,25 @@
     <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
     <asp:Button ID="btnSearch" Text="Search" runat="server" CausesValidation="false" OnClick="btnSearch_Click" />
     <asp:Button ID="btnDelete" Text="Delete" runat="server" CausesValidation="false" OnClick="btnDelete_Click" />
-    <asp:GridView ID="grdItems" runat="server" AutoGenerateColumns="true" DataKeyNames="IdRow" AutoGenerateSelectButton="true" AllowPaging="true" OnSelectedIndexChanged="grdItems_SelectedIndexChanged" OnPageIndexChanging="grdItems_PageIndexChanging" />
+    <asp:GridView ID="grdItems" runat="server" AutoGenerateColumns="false" DataKeyNames="IdRow" AutoGenerateSelectButton="true" AllowPaging="true" OnSelectedIndexChanged="grdItems_SelectedIndexChanged" OnPageIndexChanging="grdItems_PageIndexChanging">
+        <Columns>
+            <asp:BoundField DataField="Patente" HeaderText="<%$ Resources:SupplyTrack, Patent %>" />
+            <asp:BoundField DataField="TipoOperacion" HeaderText="<%$ Resources:SupplyTrack, OperationType %>" />
+            <asp:BoundField DataField="Company" HeaderText="<%$ Resources:SupplyTrack, Company %>" />
+            <asp:BoundField DataField="PayingCompany" HeaderText="<%$ Resources:SupplyTrack, PayingCompany %>" />
+            <asp:BoundField DataField="CurrencyCode" HeaderText="<%$ Resources:SupplyTrack, CurrencyCode %>" />
+            <asp:BoundField DataField="Vendor" HeaderText="<%$ Resources:SupplyTrack, Vendor %>" />
+            <asp:BoundField DataField="DocumentType" HeaderText="<%$ Resources:SupplyTrack, DocumentType %>" />
+            <asp:BoundField DataField="GLAccount1" HeaderText="<%$ Resources:SupplyTrack, GLAccount1 %>" />
+            <asp:BoundField DataField="DebitCredit1" HeaderText="<%$ Resources:SupplyTrack, DebitCredit1 %>" />
+            <asp:BoundField DataField="ItemText" HeaderText="<%$ Resources:SupplyTrack, ItemText %>" />
+            <asp:BoundField DataField="GLAccount2" HeaderText="<%$ Resources:SupplyTrack, GLAccount2 %>" />
+            <asp:BoundField DataField="DebitCredit2" HeaderText="<%$ Resources:SupplyTrack, DebitCredit2 %>" />
+            <asp:BoundField DataField="TaxCode" HeaderText="<%$ Resources:SupplyTrack, TaxCode %>" />
+            <asp:BoundField DataField="CostCenter" HeaderText="<%$ Resources:SupplyTrack, CostCenter %>" />
+            <asp:BoundField DataField="VatTaxCode" HeaderText="<%$ Resources:SupplyTrack, VATTaxCode %>" />
+            <asp:BoundField DataField="DebitCredit3" HeaderText="<%$ Resources:SupplyTrack, DebitCredit3 %>" />
+            <asp:BoundField DataField="SalesTaxCode" HeaderText="<%$ Resources:SupplyTrack, SalesTaxCode %>" />
+        </Columns>
+    </asp:GridView>
 </asp:Content>
