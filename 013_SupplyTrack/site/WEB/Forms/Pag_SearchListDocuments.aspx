@@ -21,7 +21,14 @@
     Operation type <asp:DropDownList ID="ddlOperationType" runat="server" />
     <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
     <table><tr id="Tr20" runat="server"><td></td></tr></table>
-    <asp:GridView ID="grdListDocument" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdListDocument_RowDataBound" OnRowCommand="grdListDocument_RowCommand" OnPageIndexChanging="grdListDocument_PageIndexChanging">
-        <Columns><asp:TemplateField><ItemTemplate><asp:LinkButton ID="grdlblSelectFD" runat="server" CommandName="SelectLD" CommandArgument='<%# Eval("IdListDocument") %>' Text='<%# Eval("Folio") %>' CausesValidation="false" /></ItemTemplate></asp:TemplateField></Columns>
+    <asp:GridView ID="grdListDocument" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdListDocument_RowDataBound" OnRowCommand="grdListDocument_RowCommand" OnPageIndexChanging="grdListDocument_PageIndexChanging">
+        <Columns><asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Folio %>"><ItemTemplate><asp:LinkButton ID="grdlblSelectFD" runat="server" CommandName="SelectLD" CommandArgument='<%# Eval("IdListDocument") %>' Text='<%# Eval("Folio") %>' CausesValidation="false" /></ItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="Clearance" HeaderText="<%$ Resources:SupplyTrack, Clearance %>" />
+            <asp:BoundField DataField="NumeroPedimento" HeaderText="<%$ Resources:SupplyTrack, NumberPedimento %>" />
+            <asp:BoundField DataField="OperationType" HeaderText="<%$ Resources:SupplyTrack, OperationType %>" />
+            <asp:BoundField DataField="CAAT" HeaderText="<%$ Resources:SupplyTrack, CAAT %>" />
+            <asp:BoundField DataField="Carrier" HeaderText="<%$ Resources:SupplyTrack, Carrier %>" />
+            <asp:BoundField DataField="Login" HeaderText="<%$ Resources:SupplyTrack, User %>" />
+        </Columns>
     </asp:GridView>
 </asp:Content>
