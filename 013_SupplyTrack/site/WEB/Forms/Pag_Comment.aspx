@@ -50,8 +50,14 @@
     <asp:Button ID="btnAddComment" Text="Add comment" runat="server" OnClick="btnAddComment_Click" />
     <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" />
     <div id="divHere" runat="server"></div>
-    <asp:GridView ID="grdComments" runat="server" AutoGenerateColumns="true" OnRowCommand="grdComments_RowCommand" OnRowDataBound="grdComment_RowDataBound">
-        <Columns><asp:TemplateField><ItemTemplate><asp:Button ID="btnDeleteComment" runat="server" Text="<%$ Resources:SupplyTrack, Delete %>" CommandArgument='<%# Eval("IdComment") %>' OnClick="btnDeleteComment_Click" CausesValidation="false" /></ItemTemplate></asp:TemplateField></Columns>
+    <asp:GridView ID="grdComments" runat="server" AutoGenerateColumns="false" OnRowCommand="grdComments_RowCommand" OnRowDataBound="grdComment_RowDataBound">
+        <Columns><asp:TemplateField><ItemTemplate><asp:Button ID="btnDeleteComment" runat="server" Text="<%$ Resources:SupplyTrack, Delete %>" CommandArgument='<%# Eval("IdComment") %>' OnClick="btnDeleteComment_Click" CausesValidation="false" /></ItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="Date" HeaderText="<%$ Resources:SupplyTrack, Date %>" />
+            <asp:BoundField DataField="Login" HeaderText="<%$ Resources:SupplyTrack, User %>" />
+            <asp:BoundField DataField="CommentText" HeaderText="<%$ Resources:SupplyTrack, Comment %>" />
+            <asp:BoundField DataField="DocumentNumber" HeaderText="<%$ Resources:SupplyTrack, DocumentNumber %>" />
+            <asp:CheckBoxField DataField="OutdatedPackaging" HeaderText="<%$ Resources:SupplyTrack, OutdatedPackaging %>" />
+        </Columns>
     </asp:GridView>
     <dramflyo:Flyout ID="Flyout" runat="server" />
     <asp:UpdatePanel ID="udpMessages" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
