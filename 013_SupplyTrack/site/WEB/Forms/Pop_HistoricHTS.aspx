@@ -3,5 +3,13 @@
     <div id="h1T" runat="server"></div>
     <input type="button" id="btnClose" value="Close" runat="server" />
     Country <asp:DropDownList ID="ddlCountry" runat="server" />
-    <asp:GridView ID="grdHTSHistoric" runat="server" AutoGenerateColumns="true" />
+    <asp:GridView ID="grdHTSHistoric" runat="server" AutoGenerateColumns="false">
+        <Columns>
+            <asp:BoundField DataField="Fraccion" HeaderText="<%$ Resources:SupplyTrack, Fraction %>" />
+            <asp:BoundField DataField="Nombre" HeaderText="<%$ Resources:SupplyTrack, Country %>" />
+            <asp:BoundField DataField="DateIni" HeaderText="<%$ Resources:SupplyTrack, StartDate %>" />
+            <asp:BoundField DataField="DateEnd" HeaderText="<%$ Resources:SupplyTrack, EndDate %>" />
+            <asp:BoundField DataField="ChangedBy" HeaderText="<%$ Resources:SupplyTrack, ModifiedBy %>" />
+        </Columns>
+    </asp:GridView>
 </asp:Content>
