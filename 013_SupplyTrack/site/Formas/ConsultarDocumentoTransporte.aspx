@@ -60,7 +60,7 @@
     <asp:Label ID="lblFactura" runat="server" />
     <asp:TextBox ID="txtFactura" runat="server" />
     <table><tr id="Consulta11" runat="server"><td></td></tr></table>
-    Serie invoice <asp:TextBox ID="txtSerieInvoice" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceSeries %>" /> <asp:TextBox ID="txtSerieInvoice" runat="server" />
     Invoice date <asp:TextBox ID="txtInvoiceDate" runat="server" />
     <dramcale:Calendar ID="calInvoiceDate" runat="server" DatePickerMode="true" TextBoxId="txtInvoiceDate" />
     <ajax:MaskedEditExtender ID="meeInvoiceDate" runat="server" TargetControlID="txtInvoiceDate" Mask="99/99/9999" MaskType="Date" />

@@ -34,7 +34,7 @@
     <div id="Div1" runat="server"></div>
     <div id="lblFactura" runat="server"></div>
     Factura <asp:TextBox ID="txtFactura" runat="server" />
-    Serie invoice <asp:TextBox ID="txtSerieInvoice" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceSeries %>" /> <asp:TextBox ID="txtSerieInvoice" runat="server" />
     Invoice date <asp:TextBox ID="txtInvoiceDate" runat="server" />
     <dramcale:Calendar ID="calInvoiceDate" runat="server" DatePickerMode="true" TextBoxId="txtInvoiceDate" />
     <ajax:MaskedEditExtender ID="meeInvoiceDate" runat="server" TargetControlID="txtInvoiceDate" Mask="99/99/9999" MaskType="Date" />

@@ -18,7 +18,7 @@
     <input type="button" id="ButtonConsultar" value="Consultar" runat="server" />
     <asp:UpdatePanel ID="udpTitle" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <input type="button" id="ButtonConsultar2" value="<%$ Resources:SupplyTrack, Search %>" runat="server" />
-    Nuevo rectificacion <asp:RadioButtonList ID="rblNuevoRectificacion" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblNuevoRectificacion_OnSelectedIndexChanged"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, New %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, Rectification %>" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Type %>" /> <asp:RadioButtonList ID="rblNuevoRectificacion" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblNuevoRectificacion_OnSelectedIndexChanged"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, New %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, Rectification %>" /></asp:RadioButtonList>
     <asp:UpdatePanel ID="udpNuevo" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="lblConsolidado" runat="server"></div>
     Consolidated <asp:CheckBox ID="chkConsolidated" runat="server" />
@@ -93,7 +93,7 @@
     <input type="button" id="btnUbicacionMercancia" value="<%$ Resources:SupplyTrack, MerchandiseLocation %>" runat="server" />
     Multi location <asp:RadioButtonList ID="rdbMultiLocation" runat="server"><asp:ListItem Value="0" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
     Tracking number <asp:TextBox ID="txtTrackingNumber" runat="server" />
-    Type pedimento <asp:RadioButtonList ID="rdbTypePedimento" runat="server"><asp:ListItem Value="0" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Consolidated %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Individual_ %>" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TipoPedimento %>" /> <asp:RadioButtonList ID="rdbTypePedimento" runat="server"><asp:ListItem Value="0" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Consolidated %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Individual_ %>" /></asp:RadioButtonList>
     Sent to custom broker <asp:CheckBox ID="chkSentToCustomBroker" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel2" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="lblDatosUbicacion" runat="server"></div>
@@ -133,7 +133,7 @@
             <asp:CommandField ShowDeleteButton="true" />
         </Columns>
     </asp:GridView>
-    <asp:Button ID="btnCreateFromPediments" Text="Create from pediments" runat="server" />
+    <asp:Button ID="btnCreateFromPediments" Text="<%$ Resources:SupplyTrack, CreateFromPedimentos %>" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel5" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:CustomValidator ID="custError" runat="server" />
     <input type="hidden" id="txtAreaVisible" runat="server" />
@@ -142,8 +142,8 @@
     <asp:UpdatePanel ID="udpRectificarPedimento" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgRectificarPedimento" runat="server">
     <asp:Label ID="lblMessageStatusRectificacion" runat="server" Text="<%$ Resources:SupplyTrack, ConfirmRectificationText2 %>" />
-    <asp:Button ID="btnAcceptRectificacion" Text="Accept rectificacion" runat="server" OnClick="btnAcceptRectificacion_OnClick" />
-    <asp:Button ID="btnCancelRectificacion" Text="Cancel rectificacion" runat="server" OnClick="btnCancelRectificacion_OnClick" />
+    <asp:Button ID="btnAcceptRectificacion" Text="<%$ Resources:SupplyTrack, Accept %>" runat="server" OnClick="btnAcceptRectificacion_OnClick" />
+    <asp:Button ID="btnCancelRectificacion" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" OnClick="btnCancelRectificacion_OnClick" />
     </dramwind:Dialog>
 <script type="text/javascript">
 var ConsultarPrepedimentos = { txtNumUbicacionMerc: document.getElementById('<%= txtNumUbicacionMerc.ClientID %>'), txtAreaVisible: document.getElementById('<%= txtAreaVisible.ClientID %>') };

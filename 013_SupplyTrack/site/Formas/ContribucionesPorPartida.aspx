@@ -36,7 +36,7 @@
     <asp:GridView ID="grdContribucionesEditable" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdContribucionesEditable_RowDataBound" />
     <asp:CustomValidator ID="custError" runat="server" />
     <asp:Label ID="lblMensajes" runat="server" />
-    <asp:Button ID="btnEditarAllContribuciones" Text="Editar all contribuciones" runat="server" OnClick="btnEditAll_Click" />
+    <asp:Button ID="btnEditarAllContribuciones" Text="<%$ Resources:SupplyTrack, EditAllContributions %>" runat="server" OnClick="btnEditAll_Click" />
     <asp:Button ID="btnGuardarContribuciones" Text="Guardar contribuciones" runat="server" OnClick="btnGuardarContribuciones_Click" />
 </form>
 </body>

@@ -113,7 +113,7 @@
     <table><tr id="tr12" runat="server"><td></td></tr></table>
     <table><tr><td id="tdEmitsCTMLabel" runat="server"></td></tr></table>
     <table><tr><td id="tdEmitsCTM" runat="server"></td></tr></table>
-    Emits CTM <asp:CheckBox ID="chkBoxEmitsCTM" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EmitsCTM %>" /> <asp:CheckBox ID="chkBoxEmitsCTM" runat="server" />
     <div id="lblSector" runat="server"></div>
     Sectores <asp:CheckBoxList ID="chklSectores" runat="server" />
     <table><tr id="trRFC" runat="server"><td></td></tr></table>
@@ -143,7 +143,7 @@
     <asp:Label ID="lblCAAT" runat="server" />
     CAAT <asp:TextBox ID="txtCAAT" runat="server" />
     <table><tr id="tr20" runat="server"><td></td></tr></table>
-    Material and trasport supplier <asp:CheckBox ID="chkMaterialAndTrasportSupplier" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MaterialAndTransportSupplier %>" /> <asp:CheckBox ID="chkMaterialAndTrasportSupplier" runat="server" />
     <asp:Label ID="lblUniqueBadgeNumber" runat="server" />
     Unique badge number <asp:TextBox ID="txtUniqueBadgeNumber" runat="server" />
     <asp:UpdatePanel ID="udpMensajes2" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>

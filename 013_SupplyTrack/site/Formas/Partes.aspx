@@ -91,8 +91,8 @@
     <table><tr id="tr9" runat="server"><td></td></tr></table>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MaterialDescription %>" /> <asp:TextBox ID="txtDescripcionMat" runat="server" />
     <table><tr id="tr10" runat="server"><td></td></tr></table>
-    Numero serie <asp:TextBox ID="txtNumeroSerie" runat="server" />
-    Numeros series <asp:CheckBox ID="chkNumerosSeries" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SerialNumber %>" /> <asp:TextBox ID="txtNumeroSerie" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SerialNumbers %>" /> <asp:CheckBox ID="chkNumerosSeries" runat="server" />
     <table><tr id="tr17" runat="server"><td></td></tr></table>
     Vehiculo <asp:CheckBox ID="chkVehiculo" runat="server" />
     <table><tr id="tr11" runat="server"><td></td></tr></table>
@@ -153,7 +153,7 @@
     Hazmat <asp:CheckBox ID="chkHazmat" runat="server" />
     <table><tr id="tr14" runat="server"><td></td></tr></table>
     Tipo <asp:RadioButtonList ID="radTipo" runat="server" AutoPostBack="true" OnSelectedIndexChanged="radTipo_SelectedIndexChanged"><asp:ListItem Value="Part" Selected="True" /><asp:ListItem Value="Model" /><asp:ListItem Value="Service" /></asp:RadioButtonList>
-    Equivale a modelo <asp:CheckBox ID="cheEquivaleAModelo" runat="server" AutoPostBack="true" OnCheckedChanged="cheEquivaleAModelo_CheckedChanged" />
+    <asp:CheckBox ID="cheEquivaleAModelo" runat="server" AutoPostBack="true" OnCheckedChanged="cheEquivaleAModelo_CheckedChanged" />
     Model <uc:SupplyTrackSearchPartModel ID="searchModel" runat="server" />
     <table id="tblRelaciones" runat="server"><tr><td></td></tr></table>
     <asp:Button ID="btnProveedor" Text="Proveedor" runat="server" OnClick="btnProveedor_Click" />

@@ -49,9 +49,9 @@
     <asp:Label ID="lblConsecutiveNumbersSAAIM3" runat="server" />
     <asp:Button ID="btnConsecutiveNumbersSAAIM3" Text="Consecutive numbers SAAIM3" runat="server" OnClick="btnConsecutiveNumbersSAAIM3_OnClick" />
     <asp:Label ID="lblConsecutiveNumbersAvisoTraslado" runat="server" />
-    <asp:Button ID="btnConsecutiveNumbersAvisoTraslado" Text="Consecutive numbers aviso traslado" runat="server" OnClick="btnConsecutiveNumbersAvisoTraslado_OnClick" />
+    <asp:Button ID="btnConsecutiveNumbersAvisoTraslado" Text="<%$ Resources:SupplyTrack, ConsecutiveNumbersMovementNotice %>" runat="server" OnClick="btnConsecutiveNumbersAvisoTraslado_OnClick" />
     <asp:Label ID="lblConsecutiveNumberArchivoPago" runat="server" />
-    <asp:Button ID="btnConsecutiveNumberArchivoPago" Text="Consecutive number archivo pago" runat="server" OnClick="btnConsecutiveNumberArchivoPago_OnClick" />
+    <asp:Button ID="btnConsecutiveNumberArchivoPago" Text="<%$ Resources:SupplyTrack, ConsecutiveNumbersPaymentFile %>" runat="server" OnClick="btnConsecutiveNumberArchivoPago_OnClick" />
     <asp:UpdatePanel ID="udpMessages" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:ValidationSummary ID="valError" runat="server" />
     <asp:CustomValidator ID="cust" runat="server" />
@@ -93,8 +93,8 @@
     Consecutivo final aviso traslado <asp:TextBox ID="txtConsecutivoFinalAvisoTraslado" runat="server" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidator3" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtConsecutivoFinalSAAIM3" ValidationExpression=".*" />
     <asp:Label ID="lblErrorMessageAvisoTraslado" runat="server" />
-    <asp:Button ID="btnCancelConsecutiveNumbersAvisoTraslado" Text="Cancel consecutive numbers aviso traslado" runat="server" OnClick="btnCancelConsecutiveNumbersAvisoTraslado_OnClick" />
-    <asp:Button ID="btnAcceptConsecutiveNumbersAvisoTraslado" Text="Accept consecutive numbers aviso traslado" runat="server" OnClick="btnAcceptConsecutiveNumbersAvisoTraslado_OnClick" />
+    <asp:Button ID="btnCancelConsecutiveNumbersAvisoTraslado" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" OnClick="btnCancelConsecutiveNumbersAvisoTraslado_OnClick" />
+    <asp:Button ID="btnAcceptConsecutiveNumbersAvisoTraslado" Text="<%$ Resources:SupplyTrack, Accept %>" runat="server" OnClick="btnAcceptConsecutiveNumbersAvisoTraslado_OnClick" />
     </dramwind:Dialog>
     <asp:UpdatePanel ID="udpConsecutiveNumbersArchivoPago" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgRangeConsecutiveNumbersArchivoPago" runat="server">
@@ -106,8 +106,8 @@
     Consecutivo final archivo pago <asp:TextBox ID="txtConsecutivoFinalArchivoPago" runat="server" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidator5" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtConsecutivoFinalSAAIM3" ValidationExpression=".*" />
     <asp:Label ID="lblErrorMessageArchivoPago" runat="server" />
-    <asp:Button ID="btnCancelConsecutiveNumbersArchivoPago" Text="Cancel consecutive numbers archivo pago" runat="server" OnClick="btnCancelConsecutiveNumbersArchivoPago_OnClick" />
-    <asp:Button ID="btnAcceptConsecutiveNumbersArchivoPago" Text="Accept consecutive numbers archivo pago" runat="server" OnClick="btnAcceptConsecutiveNumbersArchivoPago_OnClick" />
+    <asp:Button ID="btnCancelConsecutiveNumbersArchivoPago" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" OnClick="btnCancelConsecutiveNumbersArchivoPago_OnClick" />
+    <asp:Button ID="btnAcceptConsecutiveNumbersArchivoPago" Text="<%$ Resources:SupplyTrack, Accept %>" runat="server" OnClick="btnAcceptConsecutiveNumbersArchivoPago_OnClick" />
     </dramwind:Dialog>
 </form>
 </body>

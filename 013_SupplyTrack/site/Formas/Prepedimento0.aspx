@@ -344,9 +344,9 @@
     <input type="hidden" id="txtDesplegarPartidas" runat="server" />
     <table id="Table9" runat="server"><tr><td></td></tr></table>
     <div id="lblNumeroTrafico" runat="server"></div>
-    Numero shipment trafico <asp:TextBox ID="txtNumeroShipmentTrafico" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TrackingNumber %>" /> <asp:TextBox ID="txtNumeroShipmentTrafico" runat="server" />
     <input type="text" id="txtNumeroTrafico" runat="server" />
-    <asp:Button ID="btnAddShipmentTrafico" Text="Add shipment trafico" runat="server" OnClick="btnAddShipmentTrafico_Click" />
+    <asp:Button ID="btnAddShipmentTrafico" Text="<%$ Resources:SupplyTrack, Add %>" runat="server" OnClick="btnAddShipmentTrafico_Click" />
     <asp:Button ID="btnValNumeroTrafico" CausesValidation="false" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" OnClick="btnValNumeroTrafico_Click" />
     <input type="button" id="btnNumeroTrafico" value="Numero trafico" runat="server" />
     <input type="hidden" id="txtIdRecepcion" runat="server" />
@@ -359,7 +359,7 @@
     <input type="hidden" id="txtIdFactura" runat="server" />
     <div id="lblNumeroEmbarque" runat="server"></div>
     Numero embarque <asp:TextBox ID="txtNumeroEmbarque" runat="server" />
-    <asp:Button ID="btnAddEmbarque" Text="Add embarque" runat="server" OnClick="btnAddEmbarque_Click" />
+    <asp:Button ID="btnAddEmbarque" Text="<%$ Resources:SupplyTrack, Add %>" runat="server" OnClick="btnAddEmbarque_Click" />
     <asp:HiddenField ID="hdnIdEmbarque" runat="server" Value="-1" />
     <asp:HiddenField ID="hdnIdParteMetodoVal" runat="server" />
     <asp:UpdatePanel ID="upDetails" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -404,7 +404,7 @@
         <asp:BoundColumn DataField="NumeroFactura" />
         <asp:BoundColumn DataField="TipoFactura" />
         <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblOriginalIdUnit" runat="server" /><asp:Label ID="lblOriginalQty" runat="server" /><asp:Label ID="lblUnitSuggested" runat="server" /><asp:Label ID="lblIdParte" runat="server" /><asp:Label ID="lblIdFacturaParaId" runat="server" /><asp:HiddenField ID="hdUpdateSuggested" runat="server" /></ItemTemplate></asp:TemplateColumn>
-        <asp:TemplateColumn><HeaderTemplate><input type="button" id="btnMetodoValoracionAll" value="Metodo valoracion all" runat="server" /></HeaderTemplate><ItemTemplate><asp:DropDownList ID="cmbMetodoValoracion" runat="server" DataSource='<%# ConsultarMetodoValoracion() %>' DataValueField="IdMetodoValoracion" DataTextField="Nombre" /></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><HeaderTemplate><input type="button" id="btnMetodoValoracionAll" value="<%$ Resources:SupplyTrack, ApplyValuationMethodToAll %>" runat="server" /></HeaderTemplate><ItemTemplate><asp:DropDownList ID="cmbMetodoValoracion" runat="server" DataSource='<%# ConsultarMetodoValoracion() %>' DataValueField="IdMetodoValoracion" DataTextField="Nombre" /></ItemTemplate></asp:TemplateColumn>
         <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkDetalleFactura" runat="server" /></ItemTemplate></asp:TemplateColumn>
         <asp:BoundColumn DataField="IdMetodoValoracion" />
         <asp:BoundColumn DataField="IdPartialShipmentDetail" />
@@ -469,9 +469,9 @@
     <asp:Button ID="btnApplyLink" Text="Apply link" runat="server" OnClick="btnApplyLink_Click" />
     <input type="hidden" id="hiddenSave" runat="server" />
     <asp:Button ID="btnAplicarPartida" Text="Aplicar partida" runat="server" OnClick="btnAplicarPartida_Click" />
-    <asp:Button ID="btnCreatePartidas" Text="Create partidas" runat="server" OnClick="btnCreatePartidas_Click" />
+    <asp:Button ID="btnCreatePartidas" Text="<%$ Resources:SupplyTrack, CreateItems %>" runat="server" OnClick="btnCreatePartidas_Click" />
     <asp:Button ID="btnLigarFacturas" Text="Ligar facturas" runat="server" OnClick="btnLigarFacturas_Click" />
-    <asp:Button ID="btnShowGridPartidas" Text="Show grid partidas" runat="server" OnClick="btnShowGridPartidas_OnClick" />
+    <asp:Button ID="btnShowGridPartidas" Text="<%$ Resources:SupplyTrack, ShowItems %>" runat="server" OnClick="btnShowGridPartidas_OnClick" />
     <asp:HiddenField ID="hdnResults" runat="server" />
     <asp:HiddenField ID="hdnPedimentoDataStatus" runat="server" />
     <asp:HiddenField ID="hdnXMLResultSIS" runat="server" />
@@ -590,28 +590,28 @@
           <EditItemTemplate><asp:DropDownList ID="ddlRecintoFiscalizadoRemesa" runat="server" /></EditItemTemplate></asp:TemplateColumn>
         <asp:BoundColumn DataField="SentCustomBroker" ReadOnly="true" />
         <asp:BoundColumn DataField="EDocument" ReadOnly="true" />
-        <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnRequestCOVERemesa" Text="Request COVE remesa" runat="server" /></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnRequestCOVERemesa" Text="<%$ Resources:SupplyTrack, RequestCOVE %>" runat="server" /></ItemTemplate></asp:TemplateColumn>
         <asp:TemplateColumn><ItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Select %>" /> <asp:CheckBox ID="chBoxSelectRemesa" runat="server" /><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AddInvoiceComment %>" /> <asp:CheckBox ID="chBoxSelectComentarioFactura" runat="server" Enabled="false" Checked='<%# Eval("AgregarComentarioFactura").Equals(true) %>' /></ItemTemplate>
           <EditItemTemplate><asp:CheckBox ID="chBoxSelectRemesa" runat="server" /><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AddInvoiceComment %>" /> <asp:CheckBox ID="chBoxSelectComentarioFactura" runat="server" Checked='<%# Eval("AgregarComentarioFactura").Equals(true) %>' /></EditItemTemplate></asp:TemplateColumn>
         <asp:BoundColumn DataField="Comments" ReadOnly="true" />
-        <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnPrintRemesa" Text="Print remesa" runat="server" /><asp:Button ID="btnRemesaComments" Text="Remesa comments" runat="server" /><asp:HiddenField ID="hdnRemesaComment" runat="server" Value='<%# Eval("Comments") %>' />
+        <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnPrintRemesa" Text="<%$ Resources:SupplyTrack, btnPrint %>" runat="server" /><asp:Button ID="btnRemesaComments" Text="<%$ Resources:SupplyTrack, Comments %>" runat="server" /><asp:HiddenField ID="hdnRemesaComment" runat="server" Value='<%# Eval("Comments") %>' />
             <asp:Button ID="btnBrandsNumbersBulks" Text="Brands numbers bulks" runat="server" /><asp:HiddenField ID="hdnBrandsNumbersBulks" runat="server" Value='<%# Eval("BrandsNumbersBulks") %>' />
-            <asp:Button ID="btnEmbarquesRemesas" Text="Embarques remesas" runat="server" CommandName="Embarques" CommandArgument='<%# Eval("IdRemesa") %>' /></ItemTemplate>
-          <EditItemTemplate><asp:Button ID="btnPrintRemesa" Text="Print remesa" runat="server" /><asp:Button ID="btnRemesaComments" Text="Remesa comments" runat="server" /><asp:HiddenField ID="hdnRemesaComment" runat="server" Value='<%# Eval("Comments") %>' />
+            <asp:Button ID="btnEmbarquesRemesas" Text="<%$ Resources:SupplyTrack, RemesasEmbarques %>" runat="server" CommandName="Embarques" CommandArgument='<%# Eval("IdRemesa") %>' /></ItemTemplate>
+          <EditItemTemplate><asp:Button ID="btnPrintRemesa" Text="<%$ Resources:SupplyTrack, btnPrint %>" runat="server" /><asp:Button ID="btnRemesaComments" Text="<%$ Resources:SupplyTrack, Comments %>" runat="server" /><asp:HiddenField ID="hdnRemesaComment" runat="server" Value='<%# Eval("Comments") %>' />
             <asp:Button ID="btnBrandsNumbersBulks" Text="Brands numbers bulks" runat="server" /><asp:HiddenField ID="hdnBrandsNumbersBulks" runat="server" Value='<%# Eval("BrandsNumbersBulks") %>' /></EditItemTemplate></asp:TemplateColumn>
-        <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnEditRemesa" Text="Edit remesa" runat="server" CommandName="Edit" /></ItemTemplate>
-          <EditItemTemplate><asp:Button ID="btnUpdateRemesa" Text="Update remesa" runat="server" CommandName="Update" /><asp:Button ID="btnCancelRemesa" Text="Cancel remesa" runat="server" CommandName="Cancel" /><asp:Button ID="btnEmbarquesRemesasEdit" Text="Embarques remesas edit" runat="server" CommandName="Embarques" /></EditItemTemplate></asp:TemplateColumn>
-        <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnDeleteRemesa" Text="Delete remesa" runat="server" CommandName="Delete" /></ItemTemplate>
-          <EditItemTemplate><asp:Button ID="btnDeleteRemesa" Text="Delete remesa" runat="server" CommandName="Delete" /></EditItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnEditRemesa" Text="<%$ Resources:SupplyTrack, Edit %>" runat="server" CommandName="Edit" /></ItemTemplate>
+          <EditItemTemplate><asp:Button ID="btnUpdateRemesa" Text="<%$ Resources:SupplyTrack, Update %>" runat="server" CommandName="Update" /><asp:Button ID="btnCancelRemesa" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" CommandName="Cancel" /><asp:Button ID="btnEmbarquesRemesasEdit" Text="<%$ Resources:SupplyTrack, RemesasEmbarques %>" runat="server" CommandName="Embarques" /></EditItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnDeleteRemesa" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" CommandName="Delete" /></ItemTemplate>
+          <EditItemTemplate><asp:Button ID="btnDeleteRemesa" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" CommandName="Delete" /></EditItemTemplate></asp:TemplateColumn>
         <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chBoxSelectModuleRemesa" runat="server" /></ItemTemplate></asp:TemplateColumn>
       </Columns>
     </asp:DataGrid>
     <asp:Label ID="lblNoDataRemesas" runat="server" />
     <asp:Label ID="lblMjeError" runat="server" />
-    <asp:Button ID="btnNewRemesa" Text="New remesa" runat="server" OnClick="btnNewRemesa_Click" />
+    <asp:Button ID="btnNewRemesa" Text="<%$ Resources:SupplyTrack, NewRemittance %>" runat="server" OnClick="btnNewRemesa_Click" />
     <asp:Button ID="btnSTCBRemesas" Text="STCB remesas" runat="server" OnClick="btnSTCBRemesas_Click" />
-    <asp:Button ID="btnCloseRemesa" Text="Close remesa" runat="server" OnClientClick="__doPostBack('CloseRemesa', ''); return false;" />
-    <asp:Button ID="btnOpenRemesas" Text="Open remesas" runat="server" />
+    <asp:Button ID="btnCloseRemesa" Text="<%$ Resources:SupplyTrack, CloseRemittance %>" runat="server" OnClientClick="__doPostBack('CloseRemesa', ''); return false;" />
+    <asp:Button ID="btnOpenRemesas" Text="<%$ Resources:SupplyTrack, OpenRemesas %>" runat="server" />
     <asp:Label ID="lblInvoiceRemesaDetail" runat="server" />
     <asp:DataGrid ID="grdRemesasDetail" runat="server" AutoGenerateColumns="false" OnItemDataBound="grdRemesaDetail_ItemDataBound"
         OnEditCommand="grdRemesaDetail_Edit" OnCancelCommand="grdRemesaDetail_CancelCommand" OnDeleteCommand="grdRemesaDetail_DeleteCommand" OnUpdateCommand="grdRemesaDetail_UpdateCommand">
@@ -623,7 +623,7 @@
         <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblRemesaDetailNumber" runat="server" Text='<%# Eval("Number") %>' /></ItemTemplate>
           <EditItemTemplate><uc:SupplyTrackAutoCompleteRemesas ID="txtRemesasNumber" runat="server" WebServiceType="RemesasNumber" /></EditItemTemplate></asp:TemplateColumn>
         <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbInvoiceRemesa" runat="server" Text='<%# Eval("NumeroFactura") %>' /></ItemTemplate>
-          <EditItemTemplate>Invoice remesa <uc:SupplyTrackAutoCompleteRemesas ID="txtInvoiceRemesa" runat="server" WebServiceType="RemesaInvoiceNumber" /></EditItemTemplate></asp:TemplateColumn>
+          <EditItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Invoice %>" /> <uc:SupplyTrackAutoCompleteRemesas ID="txtInvoiceRemesa" runat="server" WebServiceType="RemesaInvoiceNumber" /></EditItemTemplate></asp:TemplateColumn>
         <asp:BoundColumn DataField="eDocument" ReadOnly="true" />
         <asp:BoundColumn DataField="FechaFactura" ReadOnly="true" />
         <asp:BoundColumn DataField="Name" ReadOnly="true" />
@@ -631,10 +631,10 @@
         <asp:BoundColumn DataField="Vinculo" ReadOnly="true" />
         <asp:BoundColumn DataField="ComercialValue" ReadOnly="true" />
         <asp:BoundColumn DataField="CurrencyName" ReadOnly="true" />
-        <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnEditRemesaDetail" Text="Edit remesa detail" runat="server" CommandName="Edit" Visible="false" /></ItemTemplate>
-          <EditItemTemplate><asp:Button ID="btnUpdateRemesaDetail" Text="Update remesa detail" runat="server" CommandName="Update" /><asp:Button ID="btnCancelRemesaDetail" Text="Cancel remesa detail" runat="server" CommandName="Cancel" /></EditItemTemplate></asp:TemplateColumn>
-        <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnDeleteRemesaDetail" Text="Delete remesa detail" runat="server" CommandName="Delete" Visible="false" /></ItemTemplate></asp:TemplateColumn>
-        <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnOpenPopAddInvoicesToRemesas" Text="Open pop add invoices to remesas" runat="server" Visible="false" /></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnEditRemesaDetail" Text="<%$ Resources:SupplyTrack, Edit %>" runat="server" CommandName="Edit" Visible="false" /></ItemTemplate>
+          <EditItemTemplate><asp:Button ID="btnUpdateRemesaDetail" Text="<%$ Resources:SupplyTrack, Update %>" runat="server" CommandName="Update" /><asp:Button ID="btnCancelRemesaDetail" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" CommandName="Cancel" /></EditItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnDeleteRemesaDetail" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" CommandName="Delete" Visible="false" /></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnOpenPopAddInvoicesToRemesas" Text="<%$ Resources:SupplyTrack, AddInvoices %>" runat="server" Visible="false" /></ItemTemplate></asp:TemplateColumn>
       </Columns>
     </asp:DataGrid>
     <asp:Label ID="lblNoDataRemesasDetail" runat="server" />
@@ -700,8 +700,8 @@
     </dramwind:Dialog>
     <dramwind:Dialog ID="rectificarPanel" runat="server" />
     <asp:Label ID="lblMessageStatusRectificacion" runat="server" />
-    <asp:Button ID="btnUpdateRectificacion" Text="Update rectificacion" runat="server" OnClick="dlgConfirmRectification" />
-    <input type="button" id="btnCancelRectificacion" value="Cancel rectificacion" runat="server" />
+    <asp:Button ID="btnUpdateRectificacion" Text="<%$ Resources:SupplyTrack, Update %>" runat="server" OnClick="dlgConfirmRectification" />
+    <input type="button" id="btnCancelRectificacion" value="<%$ Resources:SupplyTrack, Cancel %>" runat="server" />
     <dramwind:Dialog ID="dlgCalcularContribucion" runat="server" />
     <asp:Label ID="Label1" runat="server" />
     <asp:Button ID="Button3" runat="server" />
@@ -727,10 +727,10 @@
     <input type="button" id="btnCancelPaymentRequsition" value="<%$ Resources:SupplyTrack, Cancel %>" runat="server" />
     <dramwind:Dialog ID="dlgRemesaComments" runat="server">
     <asp:Label ID="lblNumeroRemesa_dlg" runat="server" />
-    Comment remesa <asp:TextBox ID="txtCommentRemesa" runat="server" TextMode="MultiLine" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Comment %>" /> <asp:TextBox ID="txtCommentRemesa" runat="server" TextMode="MultiLine" />
     <asp:HiddenField ID="hdnIdRemesaComment" runat="server" />
     <asp:Button ID="btnAplyRemesaComment" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnAplyRemesaComment_Click" />
-    <input type="button" id="btnCancelRemesaComment" value="Cancel remesa comment" runat="server" />
+    <input type="button" id="btnCancelRemesaComment" value="<%$ Resources:SupplyTrack, Cancel %>" runat="server" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgPrevalidatorCode" runat="server" />
     <asp:Label ID="Label4" runat="server" />
@@ -752,8 +752,8 @@
     <asp:Label ID="lblCuentasBancarias" runat="server" />
     Cuentas bancarias <asp:DropDownList ID="ddlCuentasBancarias" runat="server" />
     <asp:CompareValidator ID="compDdlCuentasBancarias" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="ddlCuentasBancarias" Operator="DataTypeCheck" Type="String" ValidationGroup="PaymentRequisition" />
-    <asp:Button ID="btnAceptarPaymentRequisition" Text="Aceptar payment requisition" runat="server" ValidationGroup="PaymentRequisition" OnClick="btnGeneratePaymentRequsition_Click" />
-    <asp:Button ID="btnCancelarPaymentRequisition" Text="Cancelar payment requisition" runat="server" />
+    <asp:Button ID="btnAceptarPaymentRequisition" Text="<%$ Resources:SupplyTrack, Accept %>" runat="server" ValidationGroup="PaymentRequisition" OnClick="btnGeneratePaymentRequsition_Click" />
+    <asp:Button ID="btnCancelarPaymentRequisition" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" />
     <dramwind:Dialog ID="dlgEditarEntidad" runat="server">
     <asp:Label ID="lblEditarEntidadRazonSocial" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BusinessName %>" /> <asp:TextBox ID="txtEditarEntidadRazonSocial" runat="server" />

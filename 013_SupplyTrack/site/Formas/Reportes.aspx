@@ -93,7 +93,7 @@
     Origin country primary affidavit <asp:DropDownList ID="ddlOriginCountryPrimaryAffidavit" runat="server" />
     Cause spot buy <asp:DropDownList ID="ddlCauseSpotBuy" runat="server" />
     Currency <asp:DropDownList ID="ddlCurrency" runat="server" />
-    Critico exception <asp:DropDownList ID="ddlCriticoException" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CriticalException %>" /> <asp:DropDownList ID="ddlCriticoException" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, RejectedParts %>" /> <asp:DropDownList ID="ddlBandRejectedParts" runat="server"><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" Selected="True" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /></asp:DropDownList>
     Release type <asp:DropDownList ID="ddlReleaseType" runat="server"><asp:ListItem Value="" Text="<%$ Resources:SupplyTrack, All %>" Selected="True" /><asp:ListItem Value="P" Text="<%$ Resources:SupplyTrack, Part %>" /><asp:ListItem Value="S" Text="<%$ Resources:SupplyTrack, Model %>" /></asp:DropDownList>
     Release status <asp:DropDownList ID="ddlReleaseStatus" runat="server"><asp:ListItem Value="" Text="<%$ Resources:SupplyTrack, All %>" Selected="True" /><asp:ListItem Value="N" Text="<%$ Resources:SupplyTrack, New %>" /><asp:ListItem Value="A" Text="<%$ Resources:SupplyTrack, Authorized %>" /><asp:ListItem Value="C" Text="<%$ Resources:SupplyTrack, Confirmed %>" /><asp:ListItem Value="R" Text="<%$ Resources:SupplyTrack, Received %>" /></asp:DropDownList>
@@ -141,7 +141,7 @@
     To order delivery date <asp:TextBox ID="txtToOrderDeliveryDate" runat="server" />
     To order creation <asp:TextBox ID="txtToOrderCreation" runat="server" />
     To max date <asp:TextBox ID="txtToMaxDate" runat="server" />
-    To diferencia <asp:TextBox ID="txtToDiferencia" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, To %>" /> <asp:TextBox ID="txtToDiferencia" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, To %>" /> <asp:TextBox ID="txtToDeliveryActItemSupply" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, To %>" /> <asp:TextBox ID="txtToDateActItemSupply" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TermDate %>" /> <asp:TextBox ID="txtTermActItemSupply" runat="server" />
@@ -155,15 +155,15 @@
     Start date affidavit <asp:TextBox ID="txtStartDateAffidavit" runat="server" />
     Start date accepted <asp:TextBox ID="txtStartDateAccepted" runat="server" />
     Start annual purchases <asp:TextBox ID="txtStartAnnualPurchases" runat="server" />
-    Serie premium <asp:TextBox ID="txtSeriePremium" runat="server" />
-    Serie invoice WMS reception <asp:TextBox ID="txtSerieInvoiceWMSReception" runat="server" />
-    Serie invoice status <asp:TextBox ID="txtSerieInvoiceStatus" runat="server" />
-    Serie invoice qty difference <asp:TextBox ID="txtSerieInvoiceQtyDifference" runat="server" />
-    Serie invoice outgoing <asp:TextBox ID="txtSerieInvoiceOutgoing" runat="server" />
-    Serie invoice late early <asp:TextBox ID="txtSerieInvoiceLateEarly" runat="server" />
-    Serie invoice diferencia <asp:TextBox ID="txtSerieInvoiceDiferencia" runat="server" />
-    Serie invoice BL under over <asp:TextBox ID="txtSerieInvoiceBLUnderOver" runat="server" />
-    Serie invoice BL incomming <asp:TextBox ID="txtSerieInvoiceBLIncomming" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Series %>" /> <asp:TextBox ID="txtSeriePremium" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceSeries %>" /> <asp:TextBox ID="txtSerieInvoiceWMSReception" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceSeries %>" /> <asp:TextBox ID="txtSerieInvoiceStatus" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceSeries %>" /> <asp:TextBox ID="txtSerieInvoiceQtyDifference" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceSeries %>" /> <asp:TextBox ID="txtSerieInvoiceOutgoing" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceSeries %>" /> <asp:TextBox ID="txtSerieInvoiceLateEarly" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceSeries %>" /> <asp:TextBox ID="txtSerieInvoiceDiferencia" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceSeries %>" /> <asp:TextBox ID="txtSerieInvoiceBLUnderOver" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceSeries %>" /> <asp:TextBox ID="txtSerieInvoiceBLIncomming" runat="server" />
     Planner <asp:TextBox ID="txtPlanner" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EquipmentNumber %>" /> <asp:TextBox ID="txtNumEquipo" runat="server" />
     Invoice date WMS reception <asp:TextBox ID="txtInvoiceDateWMSReception" runat="server" />
@@ -171,7 +171,7 @@
     Invoice date premium <asp:TextBox ID="txtInvoiceDatePremium" runat="server" />
     Invoice date outgoing <asp:TextBox ID="txtInvoiceDateOutgoing" runat="server" />
     Invoice date late early <asp:TextBox ID="txtInvoiceDateLateEarly" runat="server" />
-    Invoice date diferencia <asp:TextBox ID="txtInvoiceDateDiferencia" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceDate %>" /> <asp:TextBox ID="txtInvoiceDateDiferencia" runat="server" />
     Invoice date BL under over <asp:TextBox ID="txtInvoiceDateBLUnderOver" runat="server" />
     Invoice date BL incomming <asp:TextBox ID="txtInvoiceDateBLIncomming" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CreationDate %>" /> <asp:TextBox ID="txtIniCreacionOrden" runat="server" />
@@ -185,7 +185,7 @@
     From order delivery date <asp:TextBox ID="txtFromOrderDeliveryDate" runat="server" />
     From order creation <asp:TextBox ID="txtFromOrderCreation" runat="server" />
     From max date <asp:TextBox ID="txtFromMaxDate" runat="server" />
-    From diferencia <asp:TextBox ID="txtFromDiferencia" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, From %>" /> <asp:TextBox ID="txtFromDiferencia" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, To %>" /> <asp:TextBox ID="txtFinCreacionOrden" runat="server" />
     End upcoming deliveries <asp:TextBox ID="txtEndUpcomingDeliveries" runat="server" />
     End date release without invoice <asp:TextBox ID="txtEndDateReleaseWithoutInvoice" runat="server" />
@@ -300,12 +300,12 @@
     Part transit invoice <uc:SupplyTrackSearchPartModel ID="CtrlSearchPartTransitInvoice" runat="server" />
     Part model release without invoice <uc:SupplyTrackSearchPartModel ID="CtrlSearchPartModelReleaseWithoutInvoice" runat="server" />
     Invoice temporary premium <uc:SupplyTrackSearchInvoice ID="CtrlSearchInvoiceTemporaryPremium" runat="server" />
-    Invoice temporary diferencia <uc:SupplyTrackSearchInvoice ID="CtrlSearchInvoiceTemporaryDiferencia" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Invoice %>" /> <uc:SupplyTrackSearchInvoice ID="CtrlSearchInvoiceTemporaryDiferencia" runat="server" />
     Invoice qty difference <uc:SupplyTrackSearchInvoice ID="CtrlSearchInvoiceQtyDifference" runat="server" />
     Invoice premium <uc:SupplyTrackSearchInvoice ID="CtrlSearchInvoicePremium" runat="server" />
     Invoice outgoing <uc:SupplyTrackSearchInvoice ID="CtrlSearchInvoiceOutgoing" runat="server" />
     Invoice late early <uc:SupplyTrackSearchInvoice ID="CtrlSearchInvoiceLateEarly" runat="server" />
-    Invoice diferencia <uc:SupplyTrackSearchInvoice ID="CtrlSearchInvoiceDiferencia" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Invoice %>" /> <uc:SupplyTrackSearchInvoice ID="CtrlSearchInvoiceDiferencia" runat="server" />
     BL with out service invoice <uc:SupplyTrackSearchBL ID="CtrlSearchBLWithOutServiceInvoice" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ShipName %>" /> <uc:SupplyTrackSearchShip ID="sshShipNameBLIncomming" runat="server" />
     Ship <uc:SupplyTrackSearchShip ID="CtrlSearchShip" runat="server" />
@@ -339,7 +339,7 @@
     YMS reception <uc:SupplyTrackSearchYMSReception ID="CtrlSearchYMSReception" runat="server" />
     WMS reception <uc:SupplyTrackSearchWMSReception ID="CtrlSearchWMSReception" runat="server" />
     Release WMS reception <uc:SupplyTrackSearchRelease ID="CtrlSearchReleaseWMSReception" runat="server" />
-    Reception diferencia <uc:SupplyTrackSearchWMSReception ID="CtrlSearchReceptionDiferencia" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Reception %>" /> <uc:SupplyTrackSearchWMSReception ID="CtrlSearchReceptionDiferencia" runat="server" />
     Part model WMS reception <uc:SupplyTrackSearchPartModel ID="CtrlSearchPartModelWMSReception" runat="server" />
     Order WMS reception <uc:SupplyTrackSearchOrder ID="CtrlSearchOrderWMSReception" runat="server" />
     Invoice WMS reception <uc:SupplyTrackSearchInvoice ID="CtrlSearchInvoiceWMSReception" runat="server" />

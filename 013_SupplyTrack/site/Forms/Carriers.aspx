@@ -16,7 +16,7 @@
     <asp:Button ID="btnAgregar" Text="Agregar" runat="server" OnClick="btnAgregar_Click" />
     <asp:Button ID="btnAgregarT" Text="<%$ Resources:SupplyTrack, AddAll %>" runat="server" OnClick="btnAgregarT_Click" />
     <asp:Button ID="btnQuitar" Text="Quitar" runat="server" OnClick="btnQuitar_Click" />
-    Tipos transporte carrier <asp:ListBox ID="lstTiposTransporteCarrier" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TransportTypes %>" /> <asp:ListBox ID="lstTiposTransporteCarrier" runat="server" />
     IATA <asp:TextBox ID="txtIATA" runat="server" />
     Paises <asp:DropDownList ID="cmbPaises" runat="server" />
     Aduana <asp:TextBox ID="txtAduana" runat="server" />

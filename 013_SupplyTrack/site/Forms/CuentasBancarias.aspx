@@ -40,7 +40,7 @@
         <tr><td colspan="2">Day <asp:DropDownList ID="ddlDay" runat="server" />
             <asp:CompareValidator ID="cvDay" runat="server" ControlToValidate="ddlDay" ValueToCompare="-1" Operator="NotEqual" Text="*" /></td></tr>
         <tr><td><asp:Label ID="lblClaveBanco" Text="Clave banco" runat="server" /></td><td><asp:TextBox ID="txtClaveBanco" runat="server" /></td></tr>
-        <tr><td colspan="2">Pece <asp:TextBox ID="txtPece" runat="server" /></td></tr>
+        <tr><td colspan="2"><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PECE %>" /> <asp:TextBox ID="txtPece" runat="server" /></td></tr>
         <tr><td colspan="2"><input type="hidden" id="txtIdCuenta" runat="server" />
             Activo <asp:CheckBox ID="chkActivo" runat="server" Checked="true" />
             <input type="hidden" id="Hidden1" runat="server" />

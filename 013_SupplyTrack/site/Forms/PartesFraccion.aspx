@@ -15,7 +15,7 @@
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ImportCountry %>" /> <asp:DropDownList ID="cmbPaisImpo" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExportCountry %>" /> <asp:DropDownList ID="cmbPaisExpo" runat="server" />
         Pais origen <asp:DropDownList ID="cmbPaisOrigen" runat="server" />
-        Todas partes <asp:CheckBox ID="chkTodasPartes" runat="server" AutoPostBack="true" OnCheckedChanged="chkTodasPartes_CheckedChanged" />
+        <asp:CheckBox ID="chkTodasPartes" runat="server" AutoPostBack="true" OnCheckedChanged="chkTodasPartes_CheckedChanged" />
         Partes <asp:RadioButtonList ID="rbPartes" runat="server">
             <asp:ListItem Value="Pr" /><asp:ListItem Value="Pl" Selected="True" />
         </asp:RadioButtonList>

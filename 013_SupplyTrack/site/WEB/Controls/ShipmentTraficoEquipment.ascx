@@ -8,7 +8,7 @@
     <asp:HiddenField ID="hdnAltura" runat="server" Value="115" />
     <table><tr id="trTransbordoEquipment" runat="server"><td></td></tr></table>
     <asp:Label ID="lblTransbordo" runat="server" />
-    Transbordo equipment <asp:RadioButtonList ID="rblTransbordoEquipment" runat="server" RepeatDirection="Horizontal" AutoPostBack="true" OnSelectedIndexChanged="rblTransbordoEquipment_OnSelectedIndexChanged"><asp:ListItem Value="Y" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="N" Selected="True" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Transhipment %>" /> <asp:RadioButtonList ID="rblTransbordoEquipment" runat="server" RepeatDirection="Horizontal" AutoPostBack="true" OnSelectedIndexChanged="rblTransbordoEquipment_OnSelectedIndexChanged"><asp:ListItem Value="Y" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="N" Selected="True" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
     <table id="tblEquipment" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblCargoType" runat="server" />
     Cargo type <asp:DropDownList ID="ddlCargoType" runat="server" />

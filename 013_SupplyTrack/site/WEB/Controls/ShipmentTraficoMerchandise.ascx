@@ -53,7 +53,7 @@
     <ajax:MaskedEditExtender ID="meeDate" runat="server" TargetControlID="txtFecha" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidatorOrderDate" runat="server" ValidationGroup="Header" ControlExtender="meeDate" ControlToValidate="txtFecha" Text="*" />
     <asp:Label ID="lblMaterialQtyDiscr" runat="server" />
-    Material qty discr <asp:RadioButtonList ID="rblMaterialQtyDiscr" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="Y" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="N" Selected="True" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MaterialQtyDiscr %>" /> <asp:RadioButtonList ID="rblMaterialQtyDiscr" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="Y" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="N" Selected="True" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
     <asp:Label ID="lblReferencia" runat="server" />
     Referencia <asp:TextBox ID="txtReferencia" runat="server" />
     <asp:Label ID="lblDescripcionMercancia" runat="server" />
@@ -64,7 +64,7 @@
 </ContentTemplate></asp:UpdatePanel>
 <asp:UpdatePanel ID="UpdatePanel3" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <asp:Label ID="lblErrorCabecera" runat="server" />
-    <asp:Button ID="btnApplyCabecera" Text="Apply cabecera" runat="server" ValidationGroup="Header" OnClick="btnApplyCabecera_Click" />
+    <asp:Button ID="btnApplyCabecera" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" ValidationGroup="Header" OnClick="btnApplyCabecera_Click" />
     <asp:Label ID="lblInvoicesHeader" runat="server" />
     <asp:Label ID="lblEquipmentHeader" runat="server" />
     <asp:Label ID="lblInvoiceNumber" runat="server" />
@@ -104,7 +104,7 @@
                 </tr></ItemTemplate>
                 <FooterTemplate></table></FooterTemplate>
             </asp:Repeater>
-        <asp:Button ID="btnApplyItemsMerch" Text="Apply items merch" runat="server" OnClick="btnApplyItemsMerch_Click" />
+        <asp:Button ID="btnApplyItemsMerch" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApplyItemsMerch_Click" />
     </div>
     <asp:Label ID="lblDetallesHeader" runat="server" />
     <asp:Label ID="lblBulkType" runat="server" />
@@ -225,8 +225,8 @@
                 <asp:TextBox ID="txtCantidadItemDM" runat="server" Text='<%# Eval("CantidadActual") %>' /><asp:HiddenField ID="hdnCantidadDisponibleDM" runat="server" Value='<%# Eval("Cantidad") %>' /><br />
             </ItemTemplate>
         </asp:Repeater>
-        <asp:Button ID="btnCancelDividir" Text="Cancel dividir" runat="server" OnClick="btnCancelDividir_Click" />
-        <asp:Button ID="btnApplyDividir" Text="Apply dividir" runat="server" ValidationGroup="Dividir" OnClick="btnApplyDividir_Click" />
+        <asp:Button ID="btnCancelDividir" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" OnClick="btnCancelDividir_Click" />
+        <asp:Button ID="btnApplyDividir" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" ValidationGroup="Dividir" OnClick="btnApplyDividir_Click" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgEnvioEmail" runat="server">
         <asp:HiddenField ID="hdnNumFilesAttachment" runat="server" />

@@ -124,7 +124,7 @@
         <asp:Label ID="lbldlgNameWhoReceived" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ReceivedBy %>" /> <asp:TextBox ID="txtdlgNameWhoReceived" runat="server" />
         <asp:Label ID="lblAttachedReception" runat="server" />
-        <input type="button" id="btnImagenReception" value="Imagen reception" runat="server" />
+        <input type="button" id="btnImagenReception" value="<%$ Resources:SupplyTrack, ReceptionImage %>" runat="server" />
         <asp:Label ID="lblAllReceptionDisplayed" runat="server" />
         <asp:HiddenField ID="hdnIdShipmentTraficoPDADFdlgReceipt" runat="server" />
         <asp:Button ID="btnAplyReceipt" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" ValidationGroup="Receipt" OnClick="btnAplyReceipt_Click" />

@@ -90,8 +90,8 @@
 </ContentTemplate><Triggers><asp:AsyncPostBackTrigger ControlID="btnApplyEquipmentPEPO" EventName="Click" /><asp:AsyncPostBackTrigger ControlID="btnContinueEliminarEquipmentPEPO" EventName="Click" /></Triggers></asp:UpdatePanel>
 <asp:UpdatePanel ID="UPDeletePEPO" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <dramwind:Dialog ID="dlgEliminarEquipmentPEPO" runat="server">
-        <input type="button" id="btnCancelEliminarEquipmentPEPO" value="Cancel eliminar equipment PEPO" runat="server" onclick="dlgEliminarEquipmentPEPO.Close();" />
-        <asp:Button ID="btnContinueEliminarEquipmentPEPO" Text="Continue eliminar equipment PEPO" runat="server" OnClick="btnContinueEliminarEquipmentPEPO_Click" />
+        <input type="button" id="btnCancelEliminarEquipmentPEPO" value="<%$ Resources:SupplyTrack, Cancel %>" runat="server" onclick="dlgEliminarEquipmentPEPO.Close();" />
+        <asp:Button ID="btnContinueEliminarEquipmentPEPO" Text="<%$ Resources:SupplyTrack, Continue %>" runat="server" OnClick="btnContinueEliminarEquipmentPEPO_Click" />
     </dramwind:Dialog>
 </ContentTemplate></asp:UpdatePanel>
 <asp:Panel ID="pnlPopup" runat="server" style="display:none" />

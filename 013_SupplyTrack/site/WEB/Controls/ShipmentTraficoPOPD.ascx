@@ -24,7 +24,7 @@
     <dramcale:Calendar ID="calETAPreAlert" runat="server" DatePickerMode="true" TextBoxId="txtETAPreAlert" />
     <ajax:MaskedEditExtender ID="meeETAPreAlert" runat="server" TargetControlID="txtETAPreAlert" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevETAPreAlert" runat="server" ValidationGroup="POPD" ControlExtender="meeETAPreAlert" ControlToValidate="txtETAPreAlert" Text="*" />
-    <input type="button" id="btnImagenPreAlert" value="Imagen pre alert" runat="server" />
+    <input type="button" id="btnImagenPreAlert" value="<%$ Resources:SupplyTrack, PreAlertImage %>" runat="server" />
     <asp:Label ID="lblTransportType" runat="server" />
     Transport type <asp:DropDownList ID="ddlTransportType" runat="server" />
     <asp:Label ID="lblTranshipmentPOPD" runat="server" />

@@ -31,7 +31,7 @@
     <asp:RadioButton ID="rdbIntervalo" runat="server" GroupName="PaymentDates" Text="<%$ Resources:SupplyTrack, Interval %>" />
     <asp:RadioButton ID="rdbRango" runat="server" GroupName="PaymentDates" Text="<%$ Resources:SupplyTrack, Range %>" />
     <asp:Label ID="lblPaymentDateIntervalo" runat="server" />
-    Payment date intervalo <asp:DropDownList ID="ddlPaymentDateIntervalo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PaymentDateInterval %>" /> <asp:DropDownList ID="ddlPaymentDateIntervalo" runat="server" />
     <asp:Label ID="lblPDPOriginalIntervalo" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Interval %>" /> <asp:DropDownList ID="ddlPDPOriginalIntervalo" runat="server" />
     <asp:Label ID="lblPaymentDate" runat="server" />
