@@ -17,7 +17,7 @@
     <asp:UpdatePanel ID="updPart" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:TextBox ID="txtSearchPart" runat="server" />
     <input type="button" id="btnOpenSearchPart" value="Open search part" runat="server" />
-    <asp:Button ID="ButtonValidarPart" Text="Validar part" runat="server" OnClick="btnValidarPart_Click" />
+    <asp:Button ID="ButtonValidarPart" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" OnClick="btnValidarPart_Click" />
     <input type="button" id="btnClose" value="Close" runat="server" />
     <dramspli:HorizontalSplitter ID="splOrders" runat="server" />
     <div id="ordersTitle" runat="server"></div>

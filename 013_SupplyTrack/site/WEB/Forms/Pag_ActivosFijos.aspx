@@ -16,7 +16,7 @@
     <asp:Label ID="lblSearchInvioceFormat" runat="server" />
     <asp:Label ID="lblSearchSerialNumberTagNumber" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceNumber %>" /> <asp:TextBox ID="txtSearchInvoicesAutoComplete" runat="server" />
-    Search serial number tag number <asp:TextBox ID="txtSearchSerialNumberTagNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SerialNumberOrTagNumber %>" /> <asp:TextBox ID="txtSearchSerialNumberTagNumber" runat="server" />
     <asp:HiddenField ID="hdfIdFacturaAutoComplete" runat="server" />
     <asp:HiddenField ID="hdfIdSerialNumberAutoComplete" runat="server" />
     <script type="text/javascript">

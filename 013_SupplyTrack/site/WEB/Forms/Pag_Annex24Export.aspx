@@ -27,7 +27,7 @@
         <tr><td>Invoice header <asp:CheckBox ID="chkInvoiceHeader" runat="server" Checked="true" /></td><td><asp:Label ID="lblInvoiceHeader" runat="server" AssociatedControlID="chkInvoiceHeader" /></td></tr>
         <tr><td>Partidas <asp:CheckBox ID="chkPartidas" runat="server" Checked="true" /></td><td><asp:Label ID="lblPartidas" runat="server" AssociatedControlID="chkPartidas" /></td></tr>
         <tr><td>Invoice details <asp:CheckBox ID="chkInvoiceDetails" runat="server" Checked="true" /></td><td><asp:Label ID="lblInvoiceDetails" runat="server" AssociatedControlID="chkInvoiceDetails" /></td></tr>
-        <tr><td>Partida detail <asp:CheckBox ID="chkPartidaDetail" runat="server" Checked="true" /></td><td><asp:Label ID="lblPartidaDetail" runat="server" AssociatedControlID="chkPartidaDetail" /></td></tr>
+        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ItemsDetail %>" /> <asp:CheckBox ID="chkPartidaDetail" runat="server" Checked="true" /></td><td><asp:Label ID="lblPartidaDetail" runat="server" AssociatedControlID="chkPartidaDetail" /></td></tr>
         <tr><td>Materials <asp:CheckBox ID="chkMaterials" runat="server" Checked="true" /></td><td><asp:Label ID="lblMaterials" runat="server" AssociatedControlID="chkMaterials" /></td></tr>
         <tr><td>CTM header <asp:CheckBox ID="chkCTMHeader" runat="server" Checked="true" /></td><td><asp:Label ID="lblCTMHeader" runat="server" AssociatedControlID="chkCTMHeader" /></td></tr>
         <tr><td>CTM detail <asp:CheckBox ID="chkCTMDetail" runat="server" Checked="true" /></td><td><asp:Label ID="lblCTMDetail" runat="server" AssociatedControlID="chkCTMDetail" /></td></tr>

@@ -123,7 +123,7 @@
     <dramwind:Dialog ID="dlgObservaciones" runat="server">
     <asp:UpdatePanel ID="UdpSecciones" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:TextBox ID="txtObservaciones" runat="server" />
-    <asp:Button ID="btnObservacionesFromInvoices" Text="Observaciones from invoices" runat="server" OnClick="btnObservacionesFromInvoices_Click" />
+    <asp:Button ID="btnObservacionesFromInvoices" Text="<%$ Resources:SupplyTrack, ObservationsFromInvoices %>" runat="server" OnClick="btnObservacionesFromInvoices_Click" />
     <asp:Button ID="btnRatioInvoices" Text="Ratio invoices" runat="server" OnClick="btnRatioInvoices_Click" />
     </dramwind:Dialog>
     <uc:ModalProgress ID="ModalProgress1" runat="server" />

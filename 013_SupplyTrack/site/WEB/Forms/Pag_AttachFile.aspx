@@ -21,7 +21,7 @@
         <asp:Label ID="lblFormato" runat="server" />
     <asp:Label ID="lblDescription" runat="server" />
     <asp:TextBox ID="txtDescription" runat="server" />
-    <input type="button" id="btnViewViewDocumentaryAuditReport" value="View view documentary audit report" runat="server" CausesValidation="false" onserverclick="btnViewViewDocumentaryAuditReport_Click" />
+    <input type="button" id="btnViewViewDocumentaryAuditReport" value="<%$ Resources:SupplyTrack, ViewDocumentaryAuditReport %>" runat="server" CausesValidation="false" onserverclick="btnViewViewDocumentaryAuditReport_Click" />
     <asp:Label ID="lblDocumentType" runat="server" />
     <asp:DropDownList ID="ddlDocumentType" runat="server" />
     <asp:CompareValidator ID="cvDocumentType" runat="server" ControlToValidate="ddlDocumentType" Operator="NotEqual" ValueToCompare="-1" Text="*" />

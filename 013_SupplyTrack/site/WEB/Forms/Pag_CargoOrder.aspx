@@ -44,7 +44,7 @@
     <asp:Label ID="lblOficinaRazonSocial" runat="server" />
     <asp:Label ID="lblDOficinaRazonSocial" runat="server" />
     <asp:Label ID="lblDestinoFinal" runat="server" />
-    <asp:Button ID="btnEditDestinoFinal" Text="Edit destino final" runat="server" OnClientClick="dlgEditarDestinoFinal.Open(); return false;" />
+    <asp:Button ID="btnEditDestinoFinal" Text="<%$ Resources:SupplyTrack, Edit %>" runat="server" OnClientClick="dlgEditarDestinoFinal.Open(); return false;" />
     <input type="hidden" id="txtIdDestinoFinal" runat="server" />
     <input type="hidden" id="txtRazonSocialDestinoFinal" runat="server" />
     <input type="hidden" id="txtRFCDestinoFinal" runat="server" />
@@ -85,7 +85,7 @@
     Flete guia pagado hasta <asp:TextBox ID="txtFleteGuiaPagadoHasta" runat="server" />
     <input type="hidden" id="txtIdFleteGuiaPagadoHasta" runat="server" />
     <div id="lblWarning1" runat="server"></div>
-    <asp:Button ID="btnComparaDestinoFlete" Text="Compara destino flete" runat="server" OnClick="btnComparaDestinoFlete_Click" />
+    <asp:Button ID="btnComparaDestinoFlete" Text="<%$ Resources:SupplyTrack, CompareFreightDestination %>" runat="server" OnClick="btnComparaDestinoFlete_Click" />
     <asp:Label ID="lblTransbordo" runat="server" />
     Transbordo <asp:RadioButtonList ID="rblTransbordo" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblTransbordo_OnSelectedIndexChanged"><asp:ListItem Value="Y" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="N" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
     <asp:HiddenField ID="rblTransbordoStatus" runat="server" />
@@ -220,7 +220,7 @@
     <dramwind:Dialog ID="dlgConfirmDeleteDetail" runat="server">
         <asp:Label ID="lblCargoOrderDelete_dlg" runat="server" />
         <asp:HiddenField ID="hdnIdCargoOrderDetail" runat="server" />
-        <asp:Button ID="btnApplyCD" Text="Apply CD" runat="server" CausesValidation="false" OnClick="btnApplyConfirmDelete_Click" />
+        <asp:Button ID="btnApplyCD" Text="<%$ Resources:SupplyTrack, Accept %>" runat="server" CausesValidation="false" OnClick="btnApplyConfirmDelete_Click" />
         <input type="button" id="btnCancelDelete" value="Cancel delete" runat="server" onclick="dlgConfirmDeleteDetail.Close();" />
     </dramwind:Dialog>
     <uc:ModalProgress ID="ModalProgress1" runat="server" />

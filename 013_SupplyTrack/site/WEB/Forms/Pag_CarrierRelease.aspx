@@ -54,7 +54,7 @@
     Part model cargo release <uc:SupplyTrackSearchPartModel ID="ctrlSearchPartModelCargoRelease" runat="server" />
     Description cargo release <asp:TextBox ID="txtDescriptionCargoRelease" runat="server" />
     Filter carrier cargo release <asp:DropDownList ID="cmbFilterCarrierCargoRelease" runat="server" />
-    Ubicacion cargo release <asp:TextBox ID="txtUbicacionCargoRelease" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Location %>" /> <asp:TextBox ID="txtUbicacionCargoRelease" runat="server" />
     <asp:Button ID="btnValUbicacionCargoRelease" CausesValidation="false" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" OnClick="btnValUbicacionCargoRelease_Click" />
     <input type="button" id="btnUbicacionEmbCargoRelease" value="<%$ Resources:SupplyTrack, Search %>" runat="server" />
     <asp:Label ID="lblDestinyLocationDescCargoRelease" runat="server" />

@@ -275,7 +275,7 @@
         <asp:Label ID="lblInvoiceCreatePrePackingList" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceCreatePrePackingList %>" /> <asp:CheckBox ID="ckbInvoiceCreatePrePackingList" runat="server" />
         <asp:Label ID="lblPrefijoReleaseBase" runat="server" />
-        Prefijo release base <asp:TextBox ID="txtPrefijoReleaseBase" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ReleaseBasePrefix %>" /> <asp:TextBox ID="txtPrefijoReleaseBase" runat="server" />
         <asp:Label ID="lblCreatePackingListOnInvoice" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CreatePackingListOnInvoice %>" /> <asp:CheckBox ID="ckbCreatePackingListOnInvoice" runat="server" />
         <asp:Label ID="lblAutoCreateInvoiceOfOrder" runat="server" />
@@ -344,7 +344,7 @@
         <asp:Label ID="lblIdSupplierLocationDefault" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SupplierLocationDefault %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtIdSupplierLocationDefault" runat="server" WebServiceType="SupplierLocations" />
         <asp:Label ID="lblUbicacionDefaultCrossDock" runat="server" />
-        Ubicacion default cross dock <uc:SupplyTrackAutocompleteAdd ID="txtUbicacionDefaultCrossDock" runat="server" WebServiceType="Locations" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DefaultCrossDockLocation %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtUbicacionDefaultCrossDock" runat="server" WebServiceType="Locations" />
         <asp:Label ID="lblIdPortLocationPurchaseInvoiceDefault" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PortLocationPurchaseInvoiceDefault %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtIdPortLocationPurchaseInvoiceDefault" runat="server" WebServiceType="Locations" />
         <asp:Label ID="lblCrossDockCustomer" runat="server" />
@@ -506,7 +506,7 @@
         <asp:Label ID="lblComentarioIdentificadoresXPedimento" runat="server" />
         Comentario identificadores x pedimento <asp:DropDownList ID="ddlComentarioIdentificadoresXPedimento" runat="server" />
         <asp:Label ID="lblInvoicesLinkedWithPartidas" runat="server" />
-        Invoices linked with partidas <asp:CheckBox ID="chkInvoicesLinkedWithPartidas" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoicesLinkedWithItems %>" /> <asp:CheckBox ID="chkInvoicesLinkedWithPartidas" runat="server" />
         <asp:Label ID="lblActivateTheGroupButton" runat="server" />
         Activate the group <asp:CheckBox ID="chkActivateTheGroupButton" runat="server" />
         <asp:Label ID="lblArchivoPagoAA" runat="server" />
@@ -518,7 +518,7 @@
         <asp:Label ID="lblAutomaticallyGenerateDigitalizationXML" runat="server" />
         Automatically generate digitalization XML <asp:CheckBox ID="chkAutomaticallyGenerateDigitalizationXML" runat="server" />
         <asp:Label ID="lblAutomaticallyGenerateAcuseDigital" runat="server" />
-        Automatically generate acuse digital <asp:CheckBox ID="chkAutomaticallyGenerateAcuseDigital" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AutomaticallyGenerateAcuseDigital %>" /> <asp:CheckBox ID="chkAutomaticallyGenerateAcuseDigital" runat="server" />
         <asp:Label ID="lblPECE" runat="server" />
         Active PECE <asp:CheckBox ID="chkActivePECE" runat="server" />
         <asp:Label ID="lblTolerancia" runat="server" />
@@ -528,7 +528,7 @@
         <asp:Label ID="lblIdCurrencyCustomForm" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CustomFormCurrency %>" /> <asp:DropDownList ID="ddlIdCurrencyCustomForm" runat="server" />
         <asp:Label ID="lblFactorMonedaCustomForm" runat="server" />
-        Factor moneda custom form <asp:TextBox ID="txtFactorMonedaCustomForm" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CustomFormCurrencyFactor %>" /> <asp:TextBox ID="txtFactorMonedaCustomForm" runat="server" />
         <asp:RequiredFieldValidator ID="reqFactorMonedaCustomForm" runat="server" ControlToValidate="txtFactorMonedaCustomForm" Text="*" ValidationGroup="ImportExportForm" />
         <asp:CompareValidator ID="compFactorMonedaCustomForm" runat="server" ControlToValidate="txtFactorMonedaCustomForm" Operator="DataTypeCheck" Type="Double" Text="*" ValidationGroup="ImportExportForm" />
         <asp:Label ID="lblOriginCountry" runat="server" />
@@ -604,9 +604,9 @@
         <asp:Label ID="lblCustomBrokerWebService" runat="server" />
         Custom broker web service <asp:TextBox ID="txtCustomBrokerWebService" runat="server" />
         <asp:Label ID="lblCustomBrokerWebServiceRemesa" runat="server" />
-        Custom broker web service remesa <asp:TextBox ID="txtCustomBrokerWebServiceRemesa" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CustomBrokerWebServiceRemesa %>" /> <asp:TextBox ID="txtCustomBrokerWebServiceRemesa" runat="server" />
         <asp:Label ID="lblCustomBrokerWebServiceStatusPedimento" runat="server" />
-        Custom broker web service status pedimento <asp:TextBox ID="txtCustomBrokerWebServiceStatusPedimento" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CustomBrokerWebServiceStatusPedimento %>" /> <asp:TextBox ID="txtCustomBrokerWebServiceStatusPedimento" runat="server" />
         <asp:Label ID="lblEnableRemesa" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EnableRemesa %>" /> <asp:CheckBox ID="ckbEnableRemesa" runat="server" />
         <asp:Label ID="lblCallCustomBrokerSystem" runat="server" />
@@ -653,7 +653,7 @@
         <asp:Label ID="Label3" runat="server" />
         Culture <asp:DropDownList ID="ddlCulture" runat="server"><asp:ListItem Value="es-MX" Text="<%$ Resources:SupplyTrack, Spanish %>" /><asp:ListItem Value="en-US" Text="<%$ Resources:SupplyTrack, English %>" /></asp:DropDownList>
         <asp:Label ID="lblUpdateMaterialDescESFromSAP" runat="server" />
-        Update material desc ES from SAP <asp:CheckBox ID="chkUpdateMaterialDescESFromSAP" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UpdateMaterialSpanishDescriptionFromSAP %>" /> <asp:CheckBox ID="chkUpdateMaterialDescESFromSAP" runat="server" />
         <asp:Label ID="lblAutomaticallyLinkCreatedParts" runat="server" />
         Automatically link created parts <asp:CheckBox ID="chkAutomaticallyLinkCreatedParts" runat="server" />
         <asp:Label ID="lblUpdateCoutryOfOrigin" runat="server" />
@@ -746,8 +746,8 @@
     <table><tr id="tr1" runat="server"><td>
         <asp:Label ID="lblRemesas" runat="server" />
         <asp:Label ID="lblEnumerateRemesasAutomatically" runat="server" />
-        Enumerate remesas automatically <asp:CheckBox ID="chkEnumerateRemesasAutomatically" runat="server" />
-        <asp:Button ID="btnEnumerateRemesasAutomatically" Text="Enumerate remesas automatically" runat="server" OnClick="btnEnumerateRemesasAutomatically_Click" ValidationGroup="Remesas" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EnumerateRemesasAutomatically %>" /> <asp:CheckBox ID="chkEnumerateRemesasAutomatically" runat="server" />
+        <asp:Button ID="btnEnumerateRemesasAutomatically" Text="<%$ Resources:SupplyTrack, EnumerateRemesasAutomatically %>" runat="server" OnClick="btnEnumerateRemesasAutomatically_Click" ValidationGroup="Remesas" />
     </td></tr></table>
     <table><tr id="trAMD" runat="server"><td>
         <asp:Label ID="Label12" runat="server" />
@@ -770,9 +770,9 @@
         <asp:Label ID="lblIntervaloRemesas" runat="server" />
         Intervalo remesas <asp:DropDownList ID="ddlIntervaloRemesas" runat="server" />
         <asp:Label ID="Label15" runat="server" />
-        Pedimentos eliminados date type default <asp:DropDownList ID="ddlPedimentosEliminadosDateTypeDefault" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DeletedPedimentosDateTypeDefault %>" /> <asp:DropDownList ID="ddlPedimentosEliminadosDateTypeDefault" runat="server" />
         <asp:Label ID="Label16" runat="server" />
-        Pedimentos eliminados interval default <asp:DropDownList ID="ddlPedimentosEliminadosIntervalDefault" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DeletedPedimentosIntervalDefault %>" /> <asp:DropDownList ID="ddlPedimentosEliminadosIntervalDefault" runat="server" />
         <asp:Label ID="lblIntervaloCompra" runat="server" />
         Intervalo compra <asp:DropDownList ID="ddlIntervaloCompra" runat="server" />
         <asp:Label ID="lblIntervaloVenta" runat="server" />
@@ -861,10 +861,10 @@
     <table><tr id="Orders" runat="server"><td>
         <asp:Label ID="lblOrdersTitle" runat="server" />
         <asp:Label ID="lblLongitudItemOrden" runat="server" />
-        Longitud item orden <asp:TextBox ID="txtLongitudItemOrden" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OrderItemLength %>" /> <asp:TextBox ID="txtLongitudItemOrden" runat="server" />
         <asp:RegularExpressionValidator ID="revtxtLongitudItemOrden" runat="server" ControlToValidate="txtLongitudItemOrden" ValidationExpression="^\d+$" Text="*" ValidationGroup="Orders" />
         <asp:Label ID="lblIncrementoItemOrden" runat="server" />
-        Incremento item orden <asp:TextBox ID="txtIncrementoItemOrden" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, IncrementoItemOrden %>" /> <asp:TextBox ID="txtIncrementoItemOrden" runat="server" />
         <asp:RegularExpressionValidator ID="revtxtIncrementoItemOrden" runat="server" ControlToValidate="txtIncrementoItemOrden" ValidationExpression="^\d+$" Text="*" ValidationGroup="Orders" />
         <asp:Label ID="lblEditOrder" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EditOrder %>" /> <asp:CheckBox ID="ckbEditOrder" runat="server" />

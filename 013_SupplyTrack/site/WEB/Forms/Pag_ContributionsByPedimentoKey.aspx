@@ -7,7 +7,7 @@
     <uc:ModalProgress ID="ModalProgress2" runat="server" />
     <asp:Label ID="lblTitle" runat="server" />
     <asp:Label ID="lblPedimentoCode" runat="server" />
-    Pedimentos codes <asp:DropDownList ID="ddlPedimentosCodes" runat="server" AutoPostBack="true" DataTextField="Value" DataValueField="ID" OnSelectedIndexChanged="ddlPedimentosCodes_SelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ClavePedimento %>" /> <asp:DropDownList ID="ddlPedimentosCodes" runat="server" AutoPostBack="true" DataTextField="Value" DataValueField="ID" OnSelectedIndexChanged="ddlPedimentosCodes_SelectedIndexChanged" />
     <asp:Label ID="lblContributions" runat="server" />
     Contributions <asp:CheckBoxList ID="chkLstContributions" runat="server" DataTextField="Value" DataValueField="ID" />
     <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnAplicar_Click" />

@@ -21,7 +21,7 @@
     Creation from <asp:TextBox ID="txtCreationFrom" runat="server" />
     <dramcale:Calendar ID="calCreaFrom" runat="server" />
     <ajax:MaskedEditExtender ID="meeCreaFrom" runat="server" TargetControlID="txtCreationFrom" Mask="99/99/9999" MaskType="Date" />
-    Crea to <asp:TextBox ID="txtCreaTo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DateTo %>" /> <asp:TextBox ID="txtCreaTo" runat="server" />
     <dramcale:Calendar ID="calCreaTo" runat="server" />
     <ajax:MaskedEditExtender ID="meeCreaTo" runat="server" TargetControlID="txtCreaTo" Mask="99/99/9999" MaskType="Date" />
     <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />

@@ -79,11 +79,11 @@
             <asp:CommandField ShowDeleteButton="true" CausesValidation="false" />
             <asp:TemplateField HeaderText="Folio">
               <ItemTemplate><asp:Label ID="grdlblCartaPorte" runat="server" Text='<%# Eval("Folio") %>' /></ItemTemplate>
-              <FooterTemplate><asp:TextBox ID="grdtxtCartaPorte" runat="server" /> <asp:Button ID="btnAddCartaPorte" Text="Add carta porte" runat="server" CausesValidation="false" OnClick="btnAddCartaPorte_Click" /></FooterTemplate>
+              <FooterTemplate><asp:TextBox ID="grdtxtCartaPorte" runat="server" /> <asp:Button ID="btnAddCartaPorte" Text="<%$ Resources:SupplyTrack, Add %>" runat="server" CausesValidation="false" OnClick="btnAddCartaPorte_Click" /></FooterTemplate>
             </asp:TemplateField>
           </Columns>
         </asp:GridView>
-        <asp:Button ID="btnCloseCartaPorte" Text="Close carta porte" runat="server" OnClick="btnCloseCartaPorte_Click" />
+        <asp:Button ID="btnCloseCartaPorte" Text="<%$ Resources:SupplyTrack, Close %>" runat="server" OnClick="btnCloseCartaPorte_Click" />
     </dramwind:Dialog>
     <asp:UpdatePanel ID="udpCheckList" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Panel ID="Panel2" runat="server" />
@@ -124,7 +124,7 @@
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgConsultStatusDoda" runat="server">
         <asp:HiddenField ID="hdnCallWSConsultaStatus" runat="server" />
-        <asp:Button ID="btnAceptarConsultStatusDoda" Text="Aceptar consult status doda" runat="server" OnClick="btnAceptarConsultStatusDoda_Click" />
+        <asp:Button ID="btnAceptarConsultStatusDoda" Text="<%$ Resources:SupplyTrack, Accept %>" runat="server" OnClick="btnAceptarConsultStatusDoda_Click" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgSendDODA" runat="server">
         <asp:Label ID="lblDodaPitaConfirmation" runat="server" />

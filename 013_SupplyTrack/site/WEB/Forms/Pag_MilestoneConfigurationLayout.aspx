@@ -63,8 +63,8 @@
                     </asp:TemplateField>
                     <asp:TemplateField>
                         <ItemTemplate><%# Eval("NameCausa") %></ItemTemplate>
-                        <EditItemTemplate>Name causa <asp:DropDownList ID="ddpNameCausa" runat="server" /><asp:HiddenField ID="hdfNameCausa" runat="server" Value='<%# Eval("IdCausa") %>' /></EditItemTemplate>
-                        <FooterTemplate>Add name causa <asp:DropDownList ID="ddpAddNameCausa" runat="server" /></FooterTemplate>
+                        <EditItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Cause %>" /> <asp:DropDownList ID="ddpNameCausa" runat="server" /><asp:HiddenField ID="hdfNameCausa" runat="server" Value='<%# Eval("IdCausa") %>' /></EditItemTemplate>
+                        <FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Cause %>" /> <asp:DropDownList ID="ddpAddNameCausa" runat="server" /></FooterTemplate>
                     </asp:TemplateField>
                     <asp:TemplateField>
                         <ItemTemplate><%# Eval("NameBussinesEvent") %></ItemTemplate>
@@ -92,12 +92,12 @@
                     <asp:TemplateField>
                         <ItemTemplate><asp:HiddenField ID="hdfIdMilestoneConfigCause" runat="server" Value='<%# Eval("IdMilestoneConfigCause") %>' /><%# Eval("CauseDescription") %></ItemTemplate>
                         <EditItemTemplate><asp:HiddenField ID="hdfIdMilestoneConfigCause" runat="server" Value='<%# Eval("IdMilestoneConfigCause") %>' /><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Cause %>" /> <asp:DropDownList ID="ddpDescCausa" runat="server" /><asp:HiddenField ID="hdfIdCause" runat="server" Value='<%# Eval("IdCausa") %>' /></EditItemTemplate>
-                        <FooterTemplate>Add desc causa <asp:DropDownList ID="ddpAddDescCausa" runat="server" /></FooterTemplate>
+                        <FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Cause %>" /> <asp:DropDownList ID="ddpAddDescCausa" runat="server" /></FooterTemplate>
                     </asp:TemplateField>
                     <asp:TemplateField>
                         <ItemTemplate><%# Eval("CauseFactorDescription") %></ItemTemplate>
                         <EditItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CauseFactor %>" /> <asp:DropDownList ID="ddpDescCausaFactor" runat="server" /><asp:HiddenField ID="hdfIdCauseFactor" runat="server" Value='<%# Eval("IdCauseFactor") %>' /></EditItemTemplate>
-                        <FooterTemplate>Add desc causa factor <asp:DropDownList ID="ddpAddDescCausaFactor" runat="server" /></FooterTemplate>
+                        <FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CauseFactor %>" /> <asp:DropDownList ID="ddpAddDescCausaFactor" runat="server" /></FooterTemplate>
                     </asp:TemplateField>
                     <asp:TemplateField>
                         <ItemTemplate><%# Eval("DefaultCause") %></ItemTemplate>

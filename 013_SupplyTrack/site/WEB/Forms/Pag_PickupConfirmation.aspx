@@ -46,7 +46,7 @@
     <dramcale:Calendar ID="calConfirmationDateCargoRelease" runat="server" />
     <ajax:MaskedEditExtender ID="meeConfirmationDateCargoRelease" runat="server" TargetControlID="txtPickupConfirmationDateCargoRelease" Mask="99/99/9999" MaskType="Date" />
     Description cargo release <asp:TextBox ID="txtDescriptionCargoRelease" runat="server" />
-    Ubicacion cargo release <asp:TextBox ID="txtUbicacionCargoRelease" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Location %>" /> <asp:TextBox ID="txtUbicacionCargoRelease" runat="server" />
     <asp:Button ID="btnValUbicacionCargoRelease" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" OnClick="btnValUbicacionCargoRelease_Click" />
     <input type="button" id="btnUbicacionEmbCargoRelease" value="<%$ Resources:SupplyTrack, Search %>" runat="server" />
     <asp:Label ID="lblDestinyLocationDescCargoRelease" runat="server" />

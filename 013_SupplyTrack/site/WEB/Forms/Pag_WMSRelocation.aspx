@@ -9,7 +9,7 @@
     <asp:UpdatePanel ID="UdPWMSRelocation" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="lblTitle" runat="server"></div>
     <asp:Button ID="btnCargoRelease" Text="Cargo release" runat="server" OnClick="btnCargoRelease_Click" />
-    <asp:Button ID="btnWWithdrawal" Text="W withdrawal" runat="server" OnClick="btnCargoRelease_Click" />
+    <asp:Button ID="btnWWithdrawal" Text="<%$ Resources:SupplyTrack, Withdrawal %>" runat="server" OnClick="btnCargoRelease_Click" />
     <asp:Label ID="lblNumber" runat="server" />
     <asp:Label ID="lbl_Number" runat="server" />
     <asp:Label ID="lblPart" runat="server" />

@@ -92,8 +92,8 @@
     <table id="tblServices" runat="server"><tr><td></td></tr></table>
     <asp:UpdatePanel ID="UpdatePanelTxtSeries" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     Series <asp:TextBox ID="TxtSeries" runat="server" />
-    <asp:Button ID="ButtonAddSerie" Text="Add serie" runat="server" OnClick="ButtonAddSerie_Click" CausesValidation="false" />
-    <asp:Button ID="ButtonDeleteAllSerie" Text="Delete all serie" runat="server" OnClick="ButtonDeleteAllSerie_Click" CausesValidation="false" />
+    <asp:Button ID="ButtonAddSerie" Text="<%$ Resources:SupplyTrack, AddSerialNumber %>" runat="server" OnClick="ButtonAddSerie_Click" CausesValidation="false" />
+    <asp:Button ID="ButtonDeleteAllSerie" Text="<%$ Resources:SupplyTrack, DeleteAllSerialNumbers %>" runat="server" OnClick="ButtonDeleteAllSerie_Click" CausesValidation="false" />
     <asp:Label ID="Label1" runat="server" />
     <asp:UpdatePanel ID="UpdatePaneGrdSerialNumbers" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <obougrid:Grid ID="grdSerialNumbers" runat="server" AutoGenerateColumns="false" OnDeleteCommand="grdSerialNumbers_delete">

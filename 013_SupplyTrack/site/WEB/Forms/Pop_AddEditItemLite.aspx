@@ -95,8 +95,8 @@
     </ContentTemplate></asp:UpdatePanel>
     <asp:UpdatePanel ID="UpdatePanelTxtSeries" runat="server"><ContentTemplate>
     Numeros serie <asp:TextBox ID="txtNumerosSerie" runat="server" />
-    <asp:Button ID="ButtonAddSerie" Text="Add serie" runat="server" OnClick="ButtonAddSerie_Click" CausesValidation="false" />
-    <asp:Button ID="ButtonDeleteAllSerie" Text="Delete all serie" runat="server" OnClick="ButtonDeleteAllSerie_Click" CausesValidation="false" />
+    <asp:Button ID="ButtonAddSerie" Text="<%$ Resources:SupplyTrack, AddSerialNumber %>" runat="server" OnClick="ButtonAddSerie_Click" CausesValidation="false" />
+    <asp:Button ID="ButtonDeleteAllSerie" Text="<%$ Resources:SupplyTrack, DeleteAllSerialNumbers %>" runat="server" OnClick="ButtonDeleteAllSerie_Click" CausesValidation="false" />
     <asp:Label ID="Label1" runat="server" />
     </ContentTemplate></asp:UpdatePanel>
     <asp:UpdatePanel ID="UpdatePaneGrdSerialNumbers" runat="server"><ContentTemplate>

@@ -3,7 +3,7 @@
 <%-- Pop_AddImpoReferences (module 21). --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:Label ID="lblMsgError" runat="server" />
-    Pediment numbers <asp:TextBox ID="txtPedimentNumbers" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PedimentoNumbers %>" /> <asp:TextBox ID="txtPedimentNumbers" runat="server" />
     <input type="button" id="btnAddPrepedimentNumbersToGrid" runat="server" />
     <obougrid:Grid ID="grdPedimentImpo" runat="server" AutoGenerateColumns="false">
       <Columns>

@@ -12,7 +12,7 @@
     <asp:Label ID="lblBusqueda" runat="server" />
     Tipo busqueda <asp:RadioButtonList ID="rblTipoBusqueda" runat="server" AutoPostBack="true" RepeatDirection="Horizontal" OnSelectedIndexChanged="rblTipoBusqueda_SelectedIndexChanged"><asp:ListItem Value="F" Selected="True" Text="<%$ Resources:SupplyTrack, Invoice %>" /><asp:ListItem Value="T" Text="<%$ Resources:SupplyTrack, Traffic %>" /><asp:ListItem Value="E" Text="<%$ Resources:SupplyTrack, Shipment %>" /></asp:RadioButtonList>
     <div id="BuscarPorFactura" runat="server"></div>
-    Remesas number <uc:SupplyTrackAutoCompleteRemesasWebFormFolder ID="txtRemesasNumber" runat="server" WebServiceType="RemesasNumber" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NumRemesa %>" /> <uc:SupplyTrackAutoCompleteRemesasWebFormFolder ID="txtRemesasNumber" runat="server" WebServiceType="RemesasNumber" />
     Invoice number <asp:TextBox ID="txtInvoiceNumber" runat="server" />
     Supplier customer <asp:TextBox ID="txtSupplierCustomer" runat="server" />
     eDocument <asp:TextBox ID="txteDocument" runat="server" />

@@ -16,7 +16,7 @@
     <asp:Label ID="lblSearchOrderFormat" runat="server" />
     <asp:TextBox ID="txtSearchOrderAutoComplete" runat="server" />
     <asp:HiddenField ID="hdfIdOrderAutoComplete" runat="server" />
-    <asp:Button ID="btnSelectOrden" Text="Select orden" runat="server" OnClick="btnSelectOrden_OnClick" />
+    <asp:Button ID="btnSelectOrden" Text="<%$ Resources:SupplyTrack, Select %>" runat="server" OnClick="btnSelectOrden_OnClick" />
     <asp:UpdatePanel ID="udpOrderDetails" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblOrderDetailsTitle" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblOrderDetailsTitle" runat="server" />

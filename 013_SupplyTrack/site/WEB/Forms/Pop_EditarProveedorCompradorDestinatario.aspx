@@ -35,7 +35,7 @@
     Cp proveedor <asp:TextBox ID="txtCpProveedor" runat="server" />
     <asp:Label ID="lblVinculacionProveedorComprador" runat="server" />
     Vinculacion proveedor comprador <asp:CheckBox ID="chkVinculacionProveedorComprador" runat="server" />
-    <asp:Button ID="btnApplyProveedorComprador" Text="Apply proveedor comprador" runat="server" ValidationGroup="ProveedorComprador" OnClick="btnApplyProveedorComprador_OnClick" />
+    <asp:Button ID="btnApplyProveedorComprador" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" ValidationGroup="ProveedorComprador" OnClick="btnApplyProveedorComprador_OnClick" />
     <obougrid:Grid ID="grdProveedorComprador" runat="server" AutoGenerateColumns="false" OnDeleteCommand="grdProveedorComprador_Delete" AutoPostBackOnSelect="true" OnSelect="grdProveedorComprador_Select">
       <Columns>
         <obougrid:Column DataField="IdPrepedimentoProveedorComprador" />
@@ -81,7 +81,7 @@
     <asp:CompareValidator ID="cvrCiudadD" runat="server" ValidationGroup="Destinatario" ControlToValidate="ddlCiudadDestinatario" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Label ID="lblCPDesinatario" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ZipCode %>" /> <asp:TextBox ID="txtCPDesinatario" runat="server" />
-    <asp:Button ID="btnApplyDestinatario" Text="Apply destinatario" runat="server" ValidationGroup="Destinatario" OnClick="btnApplyDestinatario_OnClick" />
+    <asp:Button ID="btnApplyDestinatario" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" ValidationGroup="Destinatario" OnClick="btnApplyDestinatario_OnClick" />
     <obougrid:Grid ID="grdDestinatario" runat="server" AutoGenerateColumns="false" OnDeleteCommand="grdDestinatario_Delete" AutoPostBackOnSelect="true" OnSelect="grdDestinatario_Select">
       <Columns>
         <obougrid:Column DataField="IdPrepedimentoDatosDestinatario" />

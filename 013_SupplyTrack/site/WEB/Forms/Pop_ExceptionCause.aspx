@@ -18,7 +18,7 @@
                     <asp:HiddenField ID="hdfIsDefault" runat="server" Value='<%# Eval("DefaultCause") %>' />Is default <asp:DropDownList ID="ddpIsDefault" runat="server"><asp:ListItem Value="False" Text="<%$ Resources:SupplyTrack, No %>" /><asp:ListItem Value="True" Text="<%$ Resources:SupplyTrack, Yes %>" /></asp:DropDownList>
                 </EditItemTemplate>
                 <FooterTemplate>
-                    Add desc causa <asp:DropDownList ID="ddpAddDescCausa" runat="server" />Add desc causa factor <asp:DropDownList ID="ddpAddDescCausaFactor" runat="server" />
+                    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Cause %>" /> <asp:DropDownList ID="ddpAddDescCausa" runat="server" /><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CauseFactor %>" /> <asp:DropDownList ID="ddpAddDescCausaFactor" runat="server" />
                     Add is default <asp:DropDownList ID="ddpAddIsDefault" runat="server"><asp:ListItem Value="False" Text="<%$ Resources:SupplyTrack, No %>" /><asp:ListItem Value="True" Text="<%$ Resources:SupplyTrack, Yes %>" /></asp:DropDownList>
                 </FooterTemplate>
             </asp:TemplateField>

@@ -115,8 +115,8 @@
     <asp:HiddenField ID="hdnRegistroContenedor" runat="server" />
     <asp:HiddenField ID="hdnIdContainer" runat="server" Value="-1" />
     <dramwind:Dialog ID="dlgCopyCDContainer" runat="server" />
-    <asp:Button ID="btnAcceptCopyCDContainer" Text="Accept copy CD container" runat="server" OnClick="btnAcceptCopyCDContainer_Click" />
-    <asp:Button ID="btnCancelCopyCDContainer" Text="Cancel copy CD container" runat="server" OnClick="btnCancelCopyCDContainer_Click" />
+    <asp:Button ID="btnAcceptCopyCDContainer" Text="<%$ Resources:SupplyTrack, Accept %>" runat="server" OnClick="btnAcceptCopyCDContainer_Click" />
+    <asp:Button ID="btnCancelCopyCDContainer" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" OnClick="btnCancelCopyCDContainer_Click" />
     <ajax:ModalPopupExtender ID="MP" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
 <script type="text/javascript">

@@ -38,7 +38,7 @@
         <asp:BoundColumn DataField="IdPrePedimento" Visible="false" />
         <asp:BoundColumn DataField="IdFormaPago" Visible="false" />
         <asp:BoundColumn DataField="FraccionValida" Visible="false" />
-        <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnEditPartida" Text="Edit partida" runat="server" CommandName="Edit" /></ItemTemplate><EditItemTemplate><asp:Button ID="btnUpdatePartida" Text="Update partida" runat="server" CommandName="Update" /><asp:Button ID="btnCancelPartida" Text="Cancel partida" runat="server" CommandName="Cancel" /></EditItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnEditPartida" Text="<%$ Resources:SupplyTrack, Edit %>" runat="server" CommandName="Edit" /></ItemTemplate><EditItemTemplate><asp:Button ID="btnUpdatePartida" Text="<%$ Resources:SupplyTrack, Update %>" runat="server" CommandName="Update" /><asp:Button ID="btnCancelPartida" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" CommandName="Cancel" /></EditItemTemplate></asp:TemplateColumn>
         <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnDeleteGrd" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" CommandName="Delete" /></ItemTemplate></asp:TemplateColumn>
         <asp:BoundColumn DataField="TipoTasaTexto" Visible="false" />
       </Columns>

@@ -25,7 +25,7 @@
     <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
     <asp:Button ID="btnTempApply" Text="Temp apply" runat="server" OnClick="btnTempApply_Click" />
     <table><tr id="trHistory" runat="server"><td></td></tr></table>
-    Search ini <asp:TextBox ID="txtSearchIni" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, StartDate %>" /> <asp:TextBox ID="txtSearchIni" runat="server" />
     <dramcale:Calendar ID="calSearchIni" runat="server" />
     <ajax:MaskedEditExtender ID="meeSearchIni" runat="server" TargetControlID="txtSearchIni" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevSearchIni" runat="server" ControlExtender="meeSearchIni" ControlToValidate="txtSearchIni" Text="*" />

@@ -661,17 +661,17 @@
     <asp:RequiredFieldValidator ID="RequiredFieldValidator2" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ValidationGroup="Other" ControlToValidate="txtCurrencyFactor" />
     <table><tr id="trEditarStreet" runat="server"><td></td></tr></table>
     <asp:Label ID="lblEditarStreet" runat="server" />
-    Editar street <asp:TextBox ID="txtEditarStreet" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Street %>" /> <asp:TextBox ID="txtEditarStreet" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator5" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ValidationGroup="Other" ControlToValidate="txtCurrencyFactor" />
     <table><tr id="trEditarExtNumber" runat="server"><td></td></tr></table>
     <asp:Label ID="lblEditarExtNumber" runat="server" />
-    Editar ext number <asp:TextBox ID="txtEditarExtNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExteriorNumber %>" /> <asp:TextBox ID="txtEditarExtNumber" runat="server" />
     <table><tr id="trEditarIntNumber" runat="server"><td></td></tr></table>
     <asp:Label ID="lblEditarIntNumber" runat="server" />
-    Editar int number <asp:TextBox ID="txtEditarIntNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InteriorNumber %>" /> <asp:TextBox ID="txtEditarIntNumber" runat="server" />
     <table><tr id="trEditarNeighborhood" runat="server"><td></td></tr></table>
     <asp:Label ID="lblEditarNeighborhood" runat="server" />
-    Editar neighborhood <asp:TextBox ID="txtEditarNeighborhood" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Neighborhood %>" /> <asp:TextBox ID="txtEditarNeighborhood" runat="server" />
     <asp:Label ID="lblCountry" runat="server" />
     Country <asp:DropDownList ID="dropCountry" runat="server" AutoPostBack="true" OnSelectedIndexChanged="dropCountry_SelectedIndexChanged" />
     <asp:CompareValidator ID="rfvCountry" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ValidationGroup="Other" ControlToValidate="dropCountry" Operator="DataTypeCheck" Type="String" />

@@ -19,13 +19,13 @@
                 <ItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ItemNumber %>" /> <asp:DropDownList ID="ddlGrdSec" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlGrdSec_OnSelectedIndexChanged" /></ItemTemplate>
             </asp:TemplateField>
             <asp:BoundField DataField="Sec" />
-            <asp:TemplateField><ItemTemplate>Un link <asp:CheckBox ID="chkUnLink" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Unlink %>" /> <asp:CheckBox ID="chkUnLink" runat="server" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblMessage" runat="server" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
     <asp:Button ID="btnAplicarLiga" Text="Aplicar liga" runat="server" OnClick="btnAplicarLiga_Click" />
     <asp:Label ID="lblEror" runat="server" />
-    <asp:Button ID="btnUnLink" Text="Un link" runat="server" OnClick="btnUnLink_Click" />
+    <asp:Button ID="btnUnLink" Text="<%$ Resources:SupplyTrack, Unlink %>" runat="server" OnClick="btnUnLink_Click" />
     <asp:Label ID="lblModifiedWarning" runat="server" />
     <asp:HiddenField ID="hdnSelectedIdDetallePrepedimento" runat="server" />
     <asp:UpdatePanel ID="udpSelectDescriptions" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>

@@ -6,7 +6,7 @@
     <div id="lblTitulo" runat="server"></div>
     <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
     Numero trafico <asp:TextBox ID="txtNumeroTrafico" runat="server" />
-    Pediment number <asp:TextBox ID="txtPedimentNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PedimentNumber %>" /> <asp:TextBox ID="txtPedimentNumber" runat="server" />
     Integration number <asp:TextBox ID="txtIntegrationNumber" runat="server" />
     <asp:PlaceHolder ID="phBotones" runat="server" />
     <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
