@@ -8,10 +8,10 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:HiddenField ID="hdnIdNManifestacionValor" runat="server" />
     <asp:HiddenField ID="hdnIdMVInformacionCove" runat="server" />
-    <asp:Button ID="btnOpenCompensoPago" Text="Open compenso pago" runat="server" CausesValidation="false" style="display:none" OnClick="btnOpenCompensoPago_Click" />
-    <asp:Button ID="btnOpenPrecioPagado" Text="Open precio pagado" runat="server" CausesValidation="false" style="display:none" OnClick="btnOpenPrecioPagado_Click" />
-    <asp:Button ID="btnOpenPrecioPorPagar" Text="Open precio por pagar" runat="server" CausesValidation="false" style="display:none" OnClick="btnOpenPrecioPorPagar_Click" />
-    <asp:Button ID="btnOpenIncrementables" Text="Open incrementables" runat="server" CausesValidation="false" style="display:none" OnClick="btnOpenIncrementables_Click" />
+    <asp:Button ID="btnOpenCompensoPago" Text="<%$ Resources:SupplyTrack, Open %>" runat="server" CausesValidation="false" style="display:none" OnClick="btnOpenCompensoPago_Click" />
+    <asp:Button ID="btnOpenPrecioPagado" Text="<%$ Resources:SupplyTrack, Open %>" runat="server" CausesValidation="false" style="display:none" OnClick="btnOpenPrecioPagado_Click" />
+    <asp:Button ID="btnOpenPrecioPorPagar" Text="<%$ Resources:SupplyTrack, Open %>" runat="server" CausesValidation="false" style="display:none" OnClick="btnOpenPrecioPorPagar_Click" />
+    <asp:Button ID="btnOpenIncrementables" Text="<%$ Resources:SupplyTrack, Open %>" runat="server" CausesValidation="false" style="display:none" OnClick="btnOpenIncrementables_Click" />
     <asp:Button ID="btnOpenDecrementables" Text="Open decrementables" runat="server" CausesValidation="false" style="display:none" OnClick="btnOpenDecrementables_Click" />
     <asp:Label ID="lblTitle" runat="server" />
     <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_OnClick" CausesValidation="false" />
@@ -82,7 +82,7 @@
             <asp:TemplateField><ItemTemplate><%# Eval("Especifique") %></ItemTemplate><FooterTemplate>Especifique <asp:TextBox ID="txtdlgPrecioPagadoEspecifique" runat="server" /></FooterTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("TipoMoneda") %></ItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CurrencyType %>" /> <asp:DropDownList ID="ddldlgPrecioPagadoTipoMoneda" runat="server" /></FooterTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("TipoCambio") %></ItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExchangeType %>" /> <asp:TextBox ID="txtdlgPrecioPagadoTipoCambio" runat="server" /></FooterTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbDelete" Text="Delete" runat="server" CommandName="Delete" CausesValidation="false" /></ItemTemplate><FooterTemplate><asp:Button ID="btnAddPrecioPagado" Text="Add precio pagado" runat="server" CommandName="AddPrecioPagado" CausesValidation="false" /></FooterTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbDelete" Text="Delete" runat="server" CommandName="Delete" CausesValidation="false" /></ItemTemplate><FooterTemplate><asp:Button ID="btnAddPrecioPagado" Text="<%$ Resources:SupplyTrack, Add %>" runat="server" CommandName="AddPrecioPagado" CausesValidation="false" /></FooterTemplate></asp:TemplateField>
           </Columns>
         </asp:GridView>
         </ContentTemplate><Triggers><asp:AsyncPostBackTrigger ControlID="btnOpenPrecioPagado" /></Triggers></asp:UpdatePanel>
@@ -98,7 +98,7 @@
             <asp:TemplateField><ItemTemplate><%# Eval("Especifique") %></ItemTemplate><FooterTemplate>Especifique <asp:TextBox ID="txtdlgPrecioPorPagarEspecifique" runat="server" /></FooterTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("TipoMoneda") %></ItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CurrencyType %>" /> <asp:DropDownList ID="ddldlgPrecioPorPagarTipoMoneda" runat="server" /></FooterTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("TipoCambio") %></ItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExchangeType %>" /> <asp:TextBox ID="txtdlgPrecioPorPagarTipoCambio" runat="server" /></FooterTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbDelete" Text="Delete" runat="server" CommandName="Delete" CausesValidation="false" /></ItemTemplate><FooterTemplate><asp:Button ID="btnAddPrecioPorPagar" Text="Add precio por pagar" runat="server" CommandName="AddPrecioPorPagar" CausesValidation="false" /></FooterTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbDelete" Text="Delete" runat="server" CommandName="Delete" CausesValidation="false" /></ItemTemplate><FooterTemplate><asp:Button ID="btnAddPrecioPorPagar" Text="<%$ Resources:SupplyTrack, Add %>" runat="server" CommandName="AddPrecioPorPagar" CausesValidation="false" /></FooterTemplate></asp:TemplateField>
           </Columns>
         </asp:GridView>
         </ContentTemplate><Triggers><asp:AsyncPostBackTrigger ControlID="btnOpenPrecioPorPagar" /></Triggers></asp:UpdatePanel>
@@ -127,7 +127,7 @@
             <asp:TemplateField><ItemTemplate><%# Eval("TipoMoneda") %></ItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CurrencyType %>" /> <asp:DropDownList ID="ddldlgIncrementablesTipoMoneda" runat="server" /></FooterTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("TipoCambio") %></ItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExchangeType %>" /> <asp:TextBox ID="txtdlgIncrementablesTipoCambio" runat="server" /></FooterTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# GetGlobalResourceObject("SupplyTrack", true.Equals(Eval("aCargoImportador")) ? "Yes" : "No") %></ItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ChargedToImporter %>" /> <asp:DropDownList ID="ddldlgIncrementablesaCargoImp" runat="server" /></FooterTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbDelete" Text="Delete" runat="server" CommandName="Delete" CausesValidation="false" /></ItemTemplate><FooterTemplate><asp:Button ID="btnAddIncrementables" Text="Add incrementables" runat="server" CommandName="AddIncrementables" CausesValidation="false" /></FooterTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbDelete" Text="Delete" runat="server" CommandName="Delete" CausesValidation="false" /></ItemTemplate><FooterTemplate><asp:Button ID="btnAddIncrementables" Text="<%$ Resources:SupplyTrack, Add %>" runat="server" CommandName="AddIncrementables" CausesValidation="false" /></FooterTemplate></asp:TemplateField>
           </Columns>
         </asp:GridView>
         </ContentTemplate><Triggers><asp:AsyncPostBackTrigger ControlID="btnOpenIncrementables" /></Triggers></asp:UpdatePanel>
