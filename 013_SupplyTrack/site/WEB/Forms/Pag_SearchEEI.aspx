@@ -6,8 +6,8 @@
     <table id="tblSearchFilter" runat="server"><tr><td></td></tr></table>
     Content <asp:TextBox ID="txtContent" runat="server" />
     <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
-    <asp:GridView ID="grdResultEEIs" runat="server" AutoGenerateColumns="true" OnSelectedIndexChanged="grdResultEEIs_SelectedIndexChanged">
-      <Columns><asp:CommandField ShowSelectButton="true" /><asp:TemplateField><ItemTemplate><asp:HiddenField ID="hdnIdEEI" runat="server" Value='<%# Eval("IdEEI") %>' /></ItemTemplate></asp:TemplateField></Columns>
+    <asp:GridView ID="grdResultEEIs" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanged="grdResultEEIs_SelectedIndexChanged">
+      <Columns><asp:CommandField ShowSelectButton="true" SelectText="<%$ Resources:SupplyTrack, Select %>" /><asp:TemplateField><ItemTemplate><asp:HiddenField ID="hdnIdEEI" runat="server" Value='<%# Eval("IdEEI") %>' /></ItemTemplate></asp:TemplateField><asp:BoundField DataField="ShipmentReferenceNumber" HeaderText="<%$ Resources:SupplyTrack, ShipmentReferenceNumber %>" /><asp:BoundField DataField="InternalTransactionNumber" HeaderText="<%$ Resources:SupplyTrack, ITN %>" /><asp:BoundField DataField="EntryNumber" HeaderText="<%$ Resources:SupplyTrack, EntryNumber %>" /><asp:BoundField DataField="CarrierName" HeaderText="<%$ Resources:SupplyTrack, CarrierName %>" /></Columns>
     </asp:GridView>
     <asp:Panel ID="Panel1" runat="server" />
     <asp:Literal ID="LtlGridEEI" runat="server" />
