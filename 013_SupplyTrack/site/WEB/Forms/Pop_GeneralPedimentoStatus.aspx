@@ -8,5 +8,5 @@
     <asp:Label ID="lblPatente" runat="server" />
     <asp:Label ID="lblPedimento" runat="server" />
     <asp:Label ID="lblSeccionAduanera" runat="server" />
-    <asp:GridView ID="grdStatusPedimentos" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdStatusPedimentos_PageIndexChanging" />
+    <asp:GridView ID="grdStatusPedimentos" runat="server" AutoGenerateColumns="false" OnPageIndexChanging="grdStatusPedimentos_PageIndexChanging"><Columns><asp:ImageField DataImageUrlField="StatusImageURL" HeaderText="<%$ Resources:SupplyTrack, Status %>" /><asp:BoundField DataField="DisplayText" HeaderText="<%$ Resources:SupplyTrack, Description %>" /></Columns></asp:GridView>
 </asp:Content>
