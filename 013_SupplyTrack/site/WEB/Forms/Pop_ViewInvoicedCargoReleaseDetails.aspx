@@ -9,5 +9,5 @@
     <asp:Label ID="lblCargoReleaseNumber" runat="server" />
     <asp:Label ID="lblDate" runat="server" />
     <asp:Label ID="lblLocation" runat="server" />
-    <asp:GridView ID="grdDetails" runat="server" AutoGenerateColumns="true" />
+    <asp:GridView ID="grdDetails" runat="server" AutoGenerateColumns="false"><Columns><asp:BoundField DataField="Item" HeaderText="<%$ Resources:SupplyTrack, Item %>" /><asp:BoundField DataField="PartNumber" HeaderText="<%$ Resources:SupplyTrack, PartNumber %>" /><asp:BoundField DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" /><asp:BoundField DataField="RequiredQuantity" HeaderText="<%$ Resources:SupplyTrack, RequiredQuantity %>" /><asp:BoundField DataField="ShippedQuantity" HeaderText="<%$ Resources:SupplyTrack, ShippedQuantity %>" /></Columns></asp:GridView>
 </asp:Content>
