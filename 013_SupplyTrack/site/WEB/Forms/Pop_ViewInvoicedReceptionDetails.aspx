@@ -5,7 +5,7 @@
     <div id="lblTitle" runat="server"></div>
     <asp:UpdatePanel ID="udpMessage" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblMessage" runat="server" />
-    <asp:GridView ID="grdReceivedWithoutPackage" runat="server" AutoGenerateColumns="true" />
+    <asp:GridView ID="grdReceivedWithoutPackage" runat="server" AutoGenerateColumns="false"><Columns><asp:BoundField DataField="InvoiceNumber" HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>" /><asp:BoundField DataField="PartModelNumber" HeaderText="<%$ Resources:SupplyTrack, PartNumber %>" /><asp:BoundField DataField="PartModelDescription" HeaderText="<%$ Resources:SupplyTrack, Description %>" /><asp:BoundField DataField="ReceivedQuantity" HeaderText="<%$ Resources:SupplyTrack, ReceivedQuantity %>" /></Columns></asp:GridView>
     <asp:GridView ID="grdReceivedPackages" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdReceivedPackages_RowDataBound">
         <Columns>
             <asp:BoundField DataField="IdBLPackage" HeaderText="<%$ Resources:SupplyTrack, Package %>" />
