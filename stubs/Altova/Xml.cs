@@ -151,10 +151,11 @@ namespace Altova.Xml
 		public static Altova.Types.DateTime CastToDateTime(XmlNode node, MemberInfo info) { return Altova.Types.DateTime.Parse(Collapsed(node, info)); }
 		public static byte[] CastToBinary(XmlNode node, MemberInfo info) { return Convert.FromBase64String(Collapsed(node, info)); }
 
-		// Sets the text member or the attribute of node after the facet checks of the member's type.
+		// Sets the text member or the attribute of node after the facet checks of the member's type; a null string is
+		// written empty, as Altova's runtime writes it.
 		public static void SetValue(XmlNode node, MemberInfo info, string value)
 		{
-			if (value == null) throw new ArgumentNullException("value");
+			if (value == null) value = "";
 			if (info.DataType != null) info.DataType.Check(value);
 			if (info.IsText) { node.InnerText = value; return; }
 			XmlAttribute a = FindAttribute(node, info);
