@@ -227,6 +227,8 @@ namespace Obout.Grid
         public event GridRecordEventHandler UpdateCommand, InsertCommand, DeleteCommand, Select;
         public event GridRowEventHandler RowDataBound, RowCreated;
         public event EventHandler ColumnsCreated, Rebind;
+        /// <summary>Raised once the grid is bound, its rows built, as Obout's (Pop_AddEditItemLite sizes its amount columns).</summary>
+        public event EventHandler DataBound;
 
         public void ClearPreviousDataSource() { DataSource = null; rows.Clear(); Controls.Clear(); }
 
@@ -277,6 +279,7 @@ namespace Obout.Grid
                 i++;
             }
             ChildControlsCreated = true;
+            DataBound?.Invoke(this, EventArgs.Empty);
         }
 
         // A control of a row's template that posted back (a LinkButton's command) or posted its value (a check box, a hidden
@@ -358,6 +361,7 @@ namespace Obout.Grid
             foreach (Column col in Columns)
             {
                 if (!col.Visible) continue;
+                if (!string.IsNullOrEmpty(col.Width)) writer.AddStyleAttribute(HtmlTextWriterStyle.Width, col.Width);   // the column's width
                 writer.RenderBeginTag(HtmlTextWriterTag.Th);
                 writer.WriteEncodedText(col.HeaderText ?? col.DataField ?? "");
                 writer.RenderEndTag();
