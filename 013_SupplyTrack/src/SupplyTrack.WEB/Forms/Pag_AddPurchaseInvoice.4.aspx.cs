@@ -340,7 +340,7 @@ namespace SupplyTrack.WEB.Forms
                 Causa objCausa = new Causa();
                 objcausaBLL.Culture = objLoginInfo.Culture;
                 string culture = SupplyTrackPage.getLoginInfo().Culture;
-                if (culture.Equals("es"))
+                if (culture.StartsWith("es"))
                 {
                     culture += "-MX";
                     objCausa.Culture = "es-MX";
