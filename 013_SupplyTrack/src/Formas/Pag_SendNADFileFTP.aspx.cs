@@ -134,7 +134,7 @@ namespace SupplyTrack.WEB.Forms
             objschedule.ExecutionMinute = Convert.ToInt32(this.ddlMinutes.SelectedValue);
             objschedule.ExecutionTimeZoneUTC = this.ddlTimeZone.SelectedValue;
             objschedule.StartDateUTC = this.dtpStartDate.SelectedValue.Value;
-            objschedule.EndDateUTC = this.dtpEndDate.SelectedValue.Value;
+            objschedule.EndDateUTC = this.dtpEndDate.SelectedValue;
 
             objschedule.IdFrecuencyType = fqSchedule.IdFrecuency;
 

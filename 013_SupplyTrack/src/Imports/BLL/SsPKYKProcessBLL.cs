@@ -305,7 +305,7 @@ namespace SupplyTrack.BLL
         childNode.AppendChild(xmlElement);
 
         xmlElement = xmlData.CreateElement("NumberDoc");
-            xmlElement.InnerText = SubjectLinks[2];
+            xmlElement.InnerText = NumberDoc;
         childNode.AppendChild(xmlElement);
 
         xmlElement = xmlData.CreateElement("URLUpdateML");
