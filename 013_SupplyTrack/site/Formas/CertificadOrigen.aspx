@@ -47,10 +47,10 @@
     <asp:CustomValidator ID="FinalDateValidator" runat="server" />
     <ajax:MaskedEditValidator ID="mevFinalDate" runat="server" ControlExtender="meeFinalDate" ControlToValidate="txtFechaFin" />
     <asp:RequiredFieldValidator ID="reqFechaFin" runat="server" ControlToValidate="txtFechaFin" />
-    Pais operacion <asp:DropDownList ID="cmbPaisOperacion" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbPaisOperacion_SelectedIndexChanged" />
-    <input type="button" id="btnPaisOperacion" value="Pais operacion" runat="server" />
-    Pais importacion <asp:DropDownList ID="cmbPaisImportacion" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbPaisImportacion_SelectedIndexChanged" />
-    <input type="button" id="btnPaisImportacion" value="Pais importacion" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OperationCountry %>" /> <asp:DropDownList ID="cmbPaisOperacion" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbPaisOperacion_SelectedIndexChanged" />
+    <input type="button" id="btnPaisOperacion" value="<%$ Resources:SupplyTrack, OperationCountry %>" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ImportCountry %>" /> <asp:DropDownList ID="cmbPaisImportacion" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbPaisImportacion_SelectedIndexChanged" />
+    <input type="button" id="btnPaisImportacion" value="<%$ Resources:SupplyTrack, ImportCountry %>" runat="server" />
     Exportador <asp:DropDownList ID="cmbExportador" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbExportador_SelectedIndexChanged" />
     <input type="button" id="btnExportador" value="Exportador" runat="server" />
     <asp:CompareValidator ID="compExportador" runat="server" ControlToValidate="cmbExportador" Operator="NotEqual" ValueToCompare="-1" />
@@ -109,7 +109,7 @@
     <table><tr><td id="tdOriginCertificate_01" runat="server"></td></tr></table>
     <table><tr><td id="tdOriginCertificate_02" runat="server"></td></tr></table>
     Fax <asp:TextBox ID="txtFax" runat="server" />
-    Fecha firma <asp:TextBox ID="txtFechaFirma" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SignatureDate %>" /> <asp:TextBox ID="txtFechaFirma" runat="server" />
     <asp:Button ID="btnSign" Text="Sign" runat="server" OnClick="btSign_click_ok" CausesValidation="false" />
     <table><tr><td id="tdOriginCertificate_03" runat="server"></td></tr></table>
     <table><tr><td id="tdOriginCertificate_04" runat="server">

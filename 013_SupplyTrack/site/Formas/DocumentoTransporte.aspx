@@ -29,7 +29,7 @@
     <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" />
     <asp:Button ID="btnConsultar" Text="Consultar" runat="server" />
     <input type="button" id="btnImprimir" value="Imprimir" runat="server" />
-    <input type="button" id="btnViewMapMenu" value="View map menu" runat="server" />
+    <input type="button" id="btnViewMapMenu" value="<%$ Resources:SupplyTrack, ViewMap %>" runat="server" />
     <asp:Button ID="btnCreateSCMInvoice" Text="Create SCM invoice" runat="server" OnClick="btnCreateSCMInvoice_Click" />
     <asp:Button ID="btnEnviarNotificacion" Text="Enviar notificacion" runat="server" OnClick="btnEnviarNotificacion_Click" />
     <asp:Button ID="btnSCMInvoice" Text="SCM invoice" runat="server" />
@@ -131,10 +131,10 @@
     Preembarcado por <asp:TextBox ID="txtPreembarcadoPor" runat="server" />
     Lugar recepcion <asp:TextBox ID="txtLugarRecepcion" runat="server" />
     Lugar entrega <asp:TextBox ID="txtLugarEntrega" runat="server" />
-    Notificar 1 <asp:TextBox ID="txtNotificar1" runat="server" />
-    <input type="button" id="btnNotificar_1" value="Notificar 1" runat="server" />
-    Notificar 2 <asp:TextBox ID="txtNotificar2" runat="server" />
-    <input type="button" id="btnNotificar2" value="Notificar 2" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NotifyParty1 %>" /> <asp:TextBox ID="txtNotificar1" runat="server" />
+    <input type="button" id="btnNotificar_1" value="<%$ Resources:SupplyTrack, NotifyParty1 %>" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NotifyParty2 %>" /> <asp:TextBox ID="txtNotificar2" runat="server" />
+    <input type="button" id="btnNotificar2" value="<%$ Resources:SupplyTrack, NotifyParty2 %>" runat="server" />
     <table><tr id="trFiltrarPor" runat="server"><td></td></tr></table>
     <table id="Table2" runat="server"><tr><td></td></tr></table>
     <div id="lblFiltrarPor" runat="server"></div>
@@ -216,7 +216,7 @@
     <asp:UpdatePanel ID="udpEquipments" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table><tr id="trEquipos0" runat="server"><td></td></tr></table>
     <asp:DropDownList ID="cmbEquipos" runat="server" />
-    Tipo pago <asp:DropDownList ID="cmbTipoPago" runat="server"><asp:ListItem Value="-1" /><asp:ListItem Value="C" /><asp:ListItem Value="P" /></asp:DropDownList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PaymentType %>" /> <asp:DropDownList ID="cmbTipoPago" runat="server"><asp:ListItem Value="-1" /><asp:ListItem Value="C" /><asp:ListItem Value="P" /></asp:DropDownList>
     <table><tr id="trImportes" runat="server"><td></td></tr></table>
     Importe declarado equipo <asp:TextBox ID="txtImporteDeclaradoEquipo" runat="server" />
     Importe declarado USD equipo <asp:TextBox ID="txtImporteDeclaradoUSDEquipo" runat="server" />
@@ -227,7 +227,7 @@
     <table><tr id="trTotal" runat="server"><td></td></tr></table>
     Numero equipo <asp:TextBox ID="txtNumeroEquipo" runat="server" />
     <asp:Label ID="lblNumeroSerie" runat="server" />
-    Numero serie <asp:TextBox ID="txtNumeroSerie" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SerialNumber %>" /> <asp:TextBox ID="txtNumeroSerie" runat="server" />
     <table><tr id="trTiposCarga" runat="server"><td></td></tr></table>
     Tipos carga <asp:DropDownList ID="cmbTiposCarga" runat="server" />
     <asp:Label ID="lblEntidadFederativa" runat="server" />
@@ -242,7 +242,7 @@
     <div id="lblPackingList" runat="server"></div>
     <asp:Button ID="btnNuevoEquipo" Text="Nuevo equipo" runat="server" OnClick="btnNuevoEquipo_Click" />
     <asp:Button ID="btnAgregarEquipo" runat="server" OnClick="btnAgregarEquipo_Click" />
-    <asp:Button ID="btnLinkToCargoRelease" Text="Link to cargo release" runat="server" OnClick="btnLinkToCargoRelease_Click" />
+    <asp:Button ID="btnLinkToCargoRelease" Text="<%$ Resources:SupplyTrack, LinkToCargoRelease %>" runat="server" OnClick="btnLinkToCargoRelease_Click" />
     <asp:Button ID="btnUpdate" Text="Update" runat="server" OnClick="btnUpdate_Click" />
     <asp:Button ID="btnRefresh" Text="Refresh" runat="server" OnClick="btnRefresh_Click" />
     <asp:Button ID="btnReload" Text="Reload" runat="server" />
@@ -449,10 +449,10 @@
     <asp:UpdatePanel ID="updCriticalForumCreate" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:DropDownList ID="ddlCausa" runat="server" />
     <asp:CompareValidator ID="cmvCausa" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="ddlCausa" Operator="DataTypeCheck" Type="String" />
-    Cause factor <asp:DropDownList ID="DropDownCauseFactor" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CauseFactor %>" /> <asp:DropDownList ID="DropDownCauseFactor" runat="server" />
     <asp:CompareValidator ID="CmvCauseFactor" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="DropDownCauseFactor" Operator="DataTypeCheck" Type="String" />
     <asp:UpdatePanel ID="UpdForumCreate" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    Forum create <asp:CheckBox ID="chkForumCreate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ForumCreate %>" /> <asp:CheckBox ID="chkForumCreate" runat="server" />
     Observations <asp:TextBox ID="txtObservations" runat="server" />
     <asp:Button ID="btnAddForums" Text="Add forums" runat="server" />
     <asp:Label ID="lblMessageCritical" runat="server" />

@@ -76,10 +76,10 @@
     Expenses account <asp:RadioButtonList ID="rblExpensesAccount" runat="server"><asp:ListItem Value="" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
     Distinct fractions error <asp:RadioButtonList ID="rblDistinctFractionsError" runat="server"><asp:ListItem Value="" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
     Reportes <asp:DropDownList ID="cmbReportes" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbReportes_SelectedIndexChanged" />
-    Cause exception <asp:DropDownList ID="ddlCauseException" runat="server" />
-    Causative exception <asp:DropDownList ID="ddlCausativeException" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExceptionCause %>" /> <asp:DropDownList ID="ddlCauseException" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CausativeException %>" /> <asp:DropDownList ID="ddlCausativeException" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AuthorizedBy %>" /> <asp:DropDownList ID="ddlAuthorizedby" runat="server" />
-    Unit time <asp:DropDownList ID="cmbUnitTime" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TimeUnit %>" /> <asp:DropDownList ID="cmbUnitTime" runat="server" />
     Status BL under over <asp:DropDownList ID="cmbStatusBLUnderOver" runat="server" />
     Modulos <asp:DropDownList ID="cmbModulos" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbModulos_SelectedIndexChanged" />
     Transport type outgoing <asp:DropDownList ID="ddlTransportTypeOutgoing" runat="server" />

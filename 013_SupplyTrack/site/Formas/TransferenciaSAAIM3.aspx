@@ -8,7 +8,7 @@
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
     <input type="text" id="txtNumEntidadDespacho" runat="server" />
     <asp:Button ID="btnValEntidadDespacho" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" OnClick="btnValEntidadDespacho_Click" CausesValidation="false" />
-    <input type="button" id="btnEntidadDespacho" value="Entidad despacho" runat="server" />
+    <input type="button" id="btnEntidadDespacho" value="<%$ Resources:SupplyTrack, EntidadDespacho %>" runat="server" />
     <input type="hidden" id="txtIdEntidadDespacho" runat="server" />
     <asp:RequiredFieldValidator ID="reqEntidadDespacho" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtNumEntidadDespacho" />
     <div id="lblDatosEntidadDespacho" runat="server"></div>

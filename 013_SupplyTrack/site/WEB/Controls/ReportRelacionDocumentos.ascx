@@ -15,12 +15,12 @@
         <td id="tdAutogenerate" runat="server">Autogenerate <asp:CheckBox ID="chkAutogenerate" runat="server" AutoPostBack="true" OnCheckedChanged="AutogenerateInvoiceNumber_OnClick" /></td>
     </tr>
 </table>
-Fecha emision <uc:DateTimePicker ID="dtpFechaEmision" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, IssueDate %>" /> <uc:DateTimePicker ID="dtpFechaEmision" runat="server" />
 Patente <asp:DropDownList ID="ddlPatente" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPatente_SelectedIndexChanged" />
 <asp:CompareValidator ID="cmpddlPatente" runat="server" ControlToValidate="ddlPatente" Operator="NotEqual" ValueToCompare="-1" Text="*" />
 <asp:Label ID="Label2" runat="server" />
 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Carrier %>" /> <uc:SupplyTrackAutocompleteAdd ID="aTxtCarrier" runat="server" OnSelect="Carrier_Select" WebServiceType="Carrier" />
-Aduana despacho <asp:DropDownList ID="ddlAduanaDespacho" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlAduanaDespacho_SelectedIndexChanged" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CustomsClearance %>" /> <asp:DropDownList ID="ddlAduanaDespacho" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlAduanaDespacho_SelectedIndexChanged" />
 <asp:CompareValidator ID="cmpddlAduanaDespacho" runat="server" ControlToValidate="ddlAduanaDespacho" Operator="NotEqual" ValueToCompare="-1" Text="*" />
 <asp:Label ID="Label3" runat="server" />
 <asp:Label ID="lblCAAT" runat="server" />
@@ -49,13 +49,13 @@ Aduana despacho <asp:DropDownList ID="ddlAduanaDespacho" runat="server" AutoPost
 </div>
 <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
 <asp:Button ID="btnDelete" Text="Delete" runat="server" OnClick="btnDelete_Click" CausesValidation="false" />
-<asp:Button ID="btnLiberacionMercancia" Text="Liberacion mercancia" runat="server" OnClick="btnLiberacionMercancia_OnClick" CausesValidation="false" />
+<asp:Button ID="btnLiberacionMercancia" Text="<%$ Resources:SupplyTrack, ReleaseGoods %>" runat="server" OnClick="btnLiberacionMercancia_OnClick" CausesValidation="false" />
 <dramwind:Dialog ID="dlgDeleteDoda" runat="server">
-    <asp:Button ID="btnDeleteDoda" Text="Delete doda" runat="server" OnClick="btnDeleteDoda_Click" CausesValidation="false" />
+    <asp:Button ID="btnDeleteDoda" Text="<%$ Resources:SupplyTrack, DeleteDODA %>" runat="server" OnClick="btnDeleteDoda_Click" CausesValidation="false" />
     <asp:Button ID="CloseDeleteDoda" Text="<%$ Resources:SupplyTrack, Close %>" runat="server" OnClick="CloseDeleteDoda_Click" CausesValidation="false" />
 </dramwind:Dialog>
 <dramwind:Dialog ID="dlgFolio" runat="server">
-    <asp:Button ID="btnFolioYes" Text="Folio yes" runat="server" OnClick="btnFolioYes_Click" CausesValidation="false" />
+    <asp:Button ID="btnFolioYes" Text="<%$ Resources:SupplyTrack, Yes %>" runat="server" OnClick="btnFolioYes_Click" CausesValidation="false" />
 </dramwind:Dialog>
 <dramwind:Dialog ID="dlgConfirmarLiberarMercancia" runat="server">
     <asp:Button ID="btnNo" Text="No" runat="server" OnClick="btnConfirmarLiberarMercanciaNo_OnClick" CausesValidation="false" />

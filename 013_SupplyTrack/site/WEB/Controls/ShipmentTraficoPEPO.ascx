@@ -65,22 +65,22 @@
     <asp:HiddenField ID="hdnIdSTEPEPO" runat="server" />
     <asp:HiddenField ID="hdnIdSEDeletePEPO" runat="server" />
     <asp:Label ID="lblCargoTypePEPO" runat="server" />
-    Cargo type PEPO <asp:DropDownList ID="ddlCargoTypePEPO" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CargoType %>" /> <asp:DropDownList ID="ddlCargoTypePEPO" runat="server" />
     <asp:Label ID="lblEquipmentTypePEPO" runat="server" />
-    Equipment PEPO <uc:SupplyTrackAutocompleteAdd ID="txtEquipmentPEPO" runat="server" OnSelect="ddlEquipmentTypePEPO_OnSelectedIndexChanged" WebServiceType="Equipment" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Equipment %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtEquipmentPEPO" runat="server" OnSelect="ddlEquipmentTypePEPO_OnSelectedIndexChanged" WebServiceType="Equipment" />
     <asp:Label ID="lblEquipmentNumberPEPO" runat="server" />
-    Equipment number PEPO <asp:TextBox ID="txtEquipmentNumberPEPO" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EquipmentNumber %>" /> <asp:TextBox ID="txtEquipmentNumberPEPO" runat="server" />
     <asp:RequiredFieldValidator ID="rfvTxtEquipmentNumberPEPO" runat="server" ValidationGroup="EquipmentPEPO" ControlToValidate="txtEquipmentNumberPEPO" Text="*" />
     <asp:Label ID="lblBoxTypePEPO" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BoxType %>" /> <asp:DropDownList ID="ddlBoxTypePEPO" runat="server" />
     <asp:Label ID="lblErrorEquipmentPEPO" runat="server" />
-    <asp:Button ID="btnApplyEquipmentPEPO" Text="Apply equipment PEPO" runat="server" ValidationGroup="EquipmentPEPO" OnClick="btnApplyEquipmentPEPO_OnClick" />
+    <asp:Button ID="btnApplyEquipmentPEPO" Text="<%$ Resources:SupplyTrack, ApplyEquipment %>" runat="server" ValidationGroup="EquipmentPEPO" OnClick="btnApplyEquipmentPEPO_OnClick" />
 </ContentTemplate></asp:UpdatePanel>
 <asp:UpdatePanel ID="updEquiposPEPO" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <asp:GridView ID="grdEquipmentPEPO" runat="server" AutoGenerateColumns="false" DataKeyNames="IdShipmentEquipment" OnRowCommand="grdEquipmentPEPO_RowCommand" OnRowDataBound="grdEquipmentPEPO_RowDataBound">
         <Columns>
             <asp:ButtonField CommandName="Select" Text="&raquo;" />
-            <asp:TemplateField><ItemTemplate><input type="button" id="btnDeleteEquipmentPEPO" value="Delete equipment PEPO" runat="server" onclick='<%# "document.getElementById(\"" + hdnIdSEDeletePEPO.ClientID + "\").value=\"" + Eval("IdShipmentEquipment") + "\";dlgEliminarEquipmentPEPO.Open();" %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><input type="button" id="btnDeleteEquipmentPEPO" value="<%$ Resources:SupplyTrack, DeleteEquipment %>" runat="server" onclick='<%# "document.getElementById(\"" + hdnIdSEDeletePEPO.ClientID + "\").value=\"" + Eval("IdShipmentEquipment") + "\";dlgEliminarEquipmentPEPO.Open();" %>' /></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="EquipmentNumber" HeaderText="<%$ Resources:SupplyTrack, EquipmentNumber %>" />
             <asp:BoundField DataField="EquipmentType" HeaderText="<%$ Resources:SupplyTrack, EquipmentType %>" />
             <asp:BoundField DataField="CargoType" HeaderText="<%$ Resources:SupplyTrack, CargoType %>" />

@@ -24,9 +24,9 @@
     <dramwind:Window ID="wdwInvalidFinalDates" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel3" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:GridView ID="grdDatesFinal" runat="server" AutoGenerateColumns="true" />
-    <asp:Button ID="btnContinueFinal" Text="Continue final" runat="server" OnClick="btnContinueFinal_Click" />
+    <asp:Button ID="btnContinueFinal" Text="<%$ Resources:SupplyTrack, Continue %>" runat="server" OnClick="btnContinueFinal_Click" />
     <dramwind:Window ID="wdwSheduleNEvents" runat="server">
-        No events <asp:TextBox ID="txtNoEvents" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NumberOfEvents %>" /> <asp:TextBox ID="txtNoEvents" runat="server" />
         <asp:RequiredFieldValidator ID="rfvNoEvents" runat="server" ControlToValidate="txtNoEvents" ValidationGroup="schedule" Text="*" />
         <asp:CompareValidator ID="cmpNoEvents" runat="server" ControlToValidate="txtNoEvents" Operator="DataTypeCheck" Type="Integer" ValidationGroup="schedule" Text="*" />
         Time <asp:TextBox ID="txtTime" runat="server" />
@@ -151,15 +151,15 @@
         <a id="aViewChangeConfiguration" runat="server"></a>
         <asp:Button ID="btnChangeConfiguration" runat="server" OnClick="btnChangeConfiguration_Click" style="display:none" />
         <asp:Button ID="btnAddScheduledQuantity" Text="Add scheduled quantity" runat="server" OnClick="btnAddScheduledQuantity_Click" ValidationGroup="quantity" />
-        <asp:Button ID="btnAddScheduleNEvents" Text="Add schedule n events" runat="server" OnClientClick="wdwSheduleNEvents.Open(); return false;" />
+        <asp:Button ID="btnAddScheduleNEvents" Text="<%$ Resources:SupplyTrack, ScheduleNEvents %>" runat="server" OnClientClick="wdwSheduleNEvents.Open(); return false;" />
     </td></tr></table>
     <table id="tableLoadLayout" runat="server"><tr><td></td></tr></table>
     <asp:UpdatePanel ID="udpReleaseEvents" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table><tr id="trFilters" runat="server"><td></td></tr></table>
     <asp:UpdatePanel ID="udptrFilters" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:DropDownList ID="cmbEventFilterYear" runat="server" OnChanged="cmbEventFilterYear_Changed" />
-    Event filter month <asp:DropDownList ID="cmbEventFilterMonth" runat="server" OnChanged="cmbEventFilterMonth_Changed" />
-    Event filter all <asp:CheckBox ID="chkEventFilterAll" runat="server" OnChanged="chkEventFilterAll_Changed" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Month %>" /> <asp:DropDownList ID="cmbEventFilterMonth" runat="server" OnChanged="cmbEventFilterMonth_Changed" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, All %>" /> <asp:CheckBox ID="chkEventFilterAll" runat="server" OnChanged="chkEventFilterAll_Changed" />
     <table><tr><td id="cellEventsLeft1" runat="server"></td></tr></table>
     <table><tr><td id="cellEventsCenter1" runat="server"></td></tr></table>
     <table><tr><td id="cellEventsRight1" runat="server"></td></tr></table>
@@ -242,23 +242,23 @@
     <asp:Button ID="btnDelete" Text="Delete" runat="server" OnClick="btnDelete_Click" />
     <asp:Button ID="btnCloseRelease" Text="Close release" runat="server" />
     <asp:Button ID="btnConfirm" Text="Confirm" runat="server" OnClick="btnConfirm_Click" />
-    <input type="button" id="btnAuthorizeReject" value="Authorize reject" runat="server" />
+    <input type="button" id="btnAuthorizeReject" value="<%$ Resources:SupplyTrack, AuthorizeReject %>" runat="server" />
     <asp:Button ID="btnFinalConfirm" Text="Final confirm" runat="server" OnClick="btnFinalConfirm_Click" />
-    <input type="button" id="btnAuthorizeRejectFinal" value="Authorize reject final" runat="server" />
-    <asp:Button ID="btnCancelShip" Text="Cancel ship" runat="server" OnClick="btnCancelShip_Click" />
+    <input type="button" id="btnAuthorizeRejectFinal" value="<%$ Resources:SupplyTrack, FinalAuthorization %>" runat="server" />
+    <asp:Button ID="btnCancelShip" Text="<%$ Resources:SupplyTrack, CancelShipment %>" runat="server" OnClick="btnCancelShip_Click" />
     <asp:Label ID="lblCancelShip" runat="server" />
     <asp:Button ID="btnPrePacking" Text="Pre packing" runat="server" />
     <asp:Button ID="BtnUploadFile2" Text="<%$ Resources:SupplyTrack, LoadFile %>" runat="server" OnClientClick="stOpenWindow('Pop_LoadReleaseFromFile.aspx', 600, 400); return false;" />
     <dramflyo:Flyout ID="flyAuthorizeReject" runat="server" />
-    Authorize reject remarks <asp:TextBox ID="txtAuthorizeRejectRemarks" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AuthorizeRejectRemarks %>" /> <asp:TextBox ID="txtAuthorizeRejectRemarks" runat="server" />
     <asp:RequiredFieldValidator ID="rfvRejectRemarks" runat="server" ControlToValidate="txtAuthorizeRejectRemarks" ValidationGroup="reject" Text="*" />
     <asp:Button ID="btnAuthorize" Text="Authorize" runat="server" OnCommand="btnAuthorizeReject_Command" CommandName="Authorize" CausesValidation="false" />
     <asp:Button ID="btnReject" Text="Reject" runat="server" OnCommand="btnAuthorizeReject_Command" CommandName="Reject" ValidationGroup="reject" />
     <dramflyo:Flyout ID="flyAuthorizeFinal" runat="server" />
     Final authorization remarks <asp:TextBox ID="txtFinalAuthorizationRemarks" runat="server" />
     <asp:RequiredFieldValidator ID="rfvFinalRejectRemarks" runat="server" ControlToValidate="txtFinalAuthorizationRemarks" ValidationGroup="rejectFinal" Text="*" />
-    <asp:Button ID="btnAuthorizeFinal" Text="Authorize final" runat="server" OnCommand="btnAuthorizeReject_Command" CommandName="AuthorizeFinal" CausesValidation="false" />
-    <asp:Button ID="btnRejectFinal" Text="Reject final" runat="server" OnCommand="btnAuthorizeReject_Command" CommandName="RejectFinal" ValidationGroup="rejectFinal" />
+    <asp:Button ID="btnAuthorizeFinal" Text="<%$ Resources:SupplyTrack, Authorize %>" runat="server" OnCommand="btnAuthorizeReject_Command" CommandName="AuthorizeFinal" CausesValidation="false" />
+    <asp:Button ID="btnRejectFinal" Text="<%$ Resources:SupplyTrack, Reject %>" runat="server" OnCommand="btnAuthorizeReject_Command" CommandName="RejectFinal" ValidationGroup="rejectFinal" />
     <asp:HiddenField ID="hdnReleaseStatus" runat="server" />
     <input type="hidden" id="HiddenStatusClosed" runat="server" />
     <ajaxToolkit:ModalPopupExtender ID="ModalProgress" runat="server" TargetControlID="pnlPopup" />
@@ -271,12 +271,12 @@
     <asp:Button ID="btnApplyCarrier" Text="Apply carrier" runat="server" OnClick="btnApplyCarrier_Click" />
     <dramwind:Dialog ID="dlgForumCreate" runat="server" />
     <asp:UpdatePanel ID="updCriticalForumCreate" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    Causa <asp:DropDownList ID="ddlCausa" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Cause %>" /> <asp:DropDownList ID="ddlCausa" runat="server" />
     <asp:CompareValidator ID="cmvCausa" runat="server" ControlToValidate="ddlCausa" Operator="DataTypeCheck" Type="String" Text="*" />
-    Cause factor <asp:DropDownList ID="DropDownCauseFactor" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CauseFactor %>" /> <asp:DropDownList ID="DropDownCauseFactor" runat="server" />
     <asp:CompareValidator ID="CmvCauseFactor" runat="server" ControlToValidate="DropDownCauseFactor" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:UpdatePanel ID="UpdForumCreate" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    Forum create <asp:CheckBox ID="chkForumCreate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ForumCreate %>" /> <asp:CheckBox ID="chkForumCreate" runat="server" />
     Observations <asp:TextBox ID="txtObservations" runat="server" />
     <asp:Button ID="btnAddForums" Text="Add forums" runat="server" OnClick="btnAddForum_Click" />
     <asp:Label ID="lblMessageCritical" runat="server" />

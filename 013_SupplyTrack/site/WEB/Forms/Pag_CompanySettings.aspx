@@ -681,7 +681,7 @@
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FTPUpdateHTSServerPort %>" /> <asp:TextBox ID="txtFTPUpdateHTSDPort" runat="server" />
         <asp:RegularExpressionValidator ID="revtxtFTPUpdateHTSDPort" runat="server" ControlToValidate="txtFTPUpdateHTSDPort" ValidationExpression="^\d+$" Text="*" ValidationGroup="MaterialCatalog" />
         <asp:Label ID="lblNumeroParteNoCodificada" runat="server" />
-        Numero parte no codificada <asp:TextBox ID="txtNumeroParteNoCodificada" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UncodedPartNumber %>" /> <asp:TextBox ID="txtNumeroParteNoCodificada" runat="server" />
         <asp:Label ID="lblHTSWebServiceCountry" runat="server" />
         HTS web service country <asp:TextBox ID="txtHTSWebServiceCountry" runat="server" />
         <asp:Label ID="lblBOMAcceptModels" runat="server" />
@@ -755,18 +755,18 @@
         <asp:GridView ID="grdAttachmentManager" runat="server" AutoGenerateColumns="false" ShowFooter="true" OnPageIndexChanging="grdAttachmentManagerPageIndexChanged" OnRowUpdating="grdAttachmentManagerRowUpdating" OnRowDeleting="grdAttachmentManagerRowDeleting" OnRowCancelingEdit="grdAttachmentManagerCancelCommand">
             <Columns>
                 <asp:TemplateField>
-                    <ItemTemplate><asp:Label ID="lblAttFI" runat="server" Text='<%# Eval("AttachmentFileInvoice") %>' /><asp:Button ID="btnDeleteAT" Text="Delete AT" runat="server" CommandName="Delete" ValidationGroup="AttachmentManager" /></ItemTemplate>
-                    <FooterTemplate><asp:DropDownList ID="ddlAttachmentManager" runat="server" /><asp:Button ID="btnAddAT" Text="Add AT" runat="server" OnClick="On_clickBtnAddAT" ValidationGroup="AttachmentManager" /><asp:Button ID="btnApplyAT" Text="Apply AT" runat="server" OnClick="On_clickBtnApplyAT" ValidationGroup="AttachmentManager" /><asp:Button ID="btnCancelAT" Text="Cancel AT" runat="server" CommandName="Cancel" ValidationGroup="AttachmentManager" /></FooterTemplate>
+                    <ItemTemplate><asp:Label ID="lblAttFI" runat="server" Text='<%# Eval("AttachmentFileInvoice") %>' /><asp:Button ID="btnDeleteAT" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" CommandName="Delete" ValidationGroup="AttachmentManager" /></ItemTemplate>
+                    <FooterTemplate><asp:DropDownList ID="ddlAttachmentManager" runat="server" /><asp:Button ID="btnAddAT" Text="<%$ Resources:SupplyTrack, Add %>" runat="server" OnClick="On_clickBtnAddAT" ValidationGroup="AttachmentManager" /><asp:Button ID="btnApplyAT" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="On_clickBtnApplyAT" ValidationGroup="AttachmentManager" /><asp:Button ID="btnCancelAT" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" CommandName="Cancel" ValidationGroup="AttachmentManager" /></FooterTemplate>
                 </asp:TemplateField>
             </Columns>
         </asp:GridView>
     </td></tr></table>
     <table><tr id="ManagerReport" runat="server"><td>
         <asp:Label ID="lblSecReportes" runat="server" />
-        Tipo fecha reporte pedimentos <asp:DropDownList ID="ddlTipoFechaReportePedimentos" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PedimentosReportDateType %>" /> <asp:DropDownList ID="ddlTipoFechaReportePedimentos" runat="server" />
         Intervalo reporte pedimentos <asp:DropDownList ID="ddlIntervaloReportePedimentos" runat="server" />
         <asp:Label ID="lblTipoFechaRemesas" runat="server" />
-        Tipo fecha remesas <asp:DropDownList ID="ddlTipoFechaRemesas" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, RemittancesDateType %>" /> <asp:DropDownList ID="ddlTipoFechaRemesas" runat="server" />
         <asp:Label ID="lblIntervaloRemesas" runat="server" />
         Intervalo remesas <asp:DropDownList ID="ddlIntervaloRemesas" runat="server" />
         <asp:Label ID="Label15" runat="server" />
@@ -778,7 +778,7 @@
         <asp:Label ID="lblIntervaloVenta" runat="server" />
         Intervalo venta <asp:DropDownList ID="ddlIntervaloVenta" runat="server" />
         <asp:Label ID="lblTipoFechaActivosFijos" runat="server" />
-        Tipo fecha activos fijos <asp:DropDownList ID="ddlTipoFechaActivosFijos" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FixedAssetsDateType %>" /> <asp:DropDownList ID="ddlTipoFechaActivosFijos" runat="server" />
         <asp:Label ID="lblIntervaloActivosFijos" runat="server" />
         Intervalos activos fijos <asp:DropDownList ID="ddlIntervalosActivosFijos" runat="server" />
         <asp:Label ID="lblShowMessageOrderReport" runat="server" />

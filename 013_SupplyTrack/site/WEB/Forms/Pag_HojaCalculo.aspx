@@ -3,6 +3,18 @@
      template): the customs value worksheet (importer, seller, goods, valuation method, price paid, adjustments,
      declaration) filled from the pre-pedimento, confirmed and kept; printed. --%>
 <%@ Register TagPrefix="dramwind" Namespace="DrameTec.Window" Assembly="DrameTec" %>
+<script runat="server">
+    // a plain Page (not a SupplyTrackPage): it takes the signed-in user's culture, as SupplyTrackPage.InitializeCulture does, before its captions are read
+    protected override void InitializeCulture()
+    {
+        base.InitializeCulture();
+        if (Session["culture"] is string)
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.CreateSpecificCulture((string)Session["culture"]);
+            System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo((string)Session["culture"]);
+        }
+    }
+</script>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Label ID="lblTitleHojaCalculo" runat="server" />
@@ -93,19 +105,19 @@
     <table id="tblValorTransaccion" runat="server"><tr><td></td></tr></table>
     <div id="divValorTransaccion" runat="server"></div>
     <input type="hidden" id="txtValorTransaccion" runat="server" />
-    Trato compra venta <asp:CheckBox ID="chkTratoCompraVenta" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WorksheetNotTrading %>" /> <asp:CheckBox ID="chkTratoCompraVenta" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WorksheetExportedToNationalTerritory %>" /> <asp:CheckBox ID="chkExpoTerrNac" runat="server" />
-    Vinculacion precio <asp:CheckBox ID="chkVinculacionPrecio" runat="server" />
-    Restricciones enajenacion <asp:CheckBox ID="chkRestriccionesEnajenacion" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WorksheetExistsLinkage %>" /> <asp:CheckBox ID="chkVinculacionPrecio" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WorksheetExistsRestriction %>" /> <asp:CheckBox ID="chkRestriccionesEnajenacion" runat="server" />
     Contraprestaciones <asp:CheckBox ID="chkContraprestaciones" runat="server" />
     <table id="tblDeterminacionValorAduana" runat="server"><tr><td></td></tr></table>
     <div id="divDeterminacionValorAduana" runat="server"></div>
     <input type="hidden" id="txtDeterminacionValorAduana" runat="server" />
-    Is identical method <asp:CheckBox ID="chkIsIdenticalMethod" runat="server" />
-    Is similar method <asp:CheckBox ID="chkIsSimilarMethod" runat="server" />
-    Is unitary price method <asp:CheckBox ID="chkIsUnitaryPriceMethod" runat="server" />
-    Is rebuilt method <asp:CheckBox ID="chkIsRebuiltMethod" runat="server" />
-    Is law method <asp:CheckBox ID="chkIsLawMethod" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, IdenticalMethod %>" /> <asp:CheckBox ID="chkIsIdenticalMethod" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SimilarMethod %>" /> <asp:CheckBox ID="chkIsSimilarMethod" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UnitPriceMethod %>" /> <asp:CheckBox ID="chkIsUnitaryPriceMethod" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, RebuiltMethod %>" /> <asp:CheckBox ID="chkIsRebuiltMethod" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, LawMethod %>" /> <asp:CheckBox ID="chkIsLawMethod" runat="server" />
     <table id="tblSuscritoDeclaracionVeridica" runat="server"><tr><td></td></tr></table>
     <div id="divSuscritoDeclaracionVeridica" runat="server"></div>
     <input type="hidden" id="txtSuscritoDeclaracionVeridica" runat="server" />

@@ -12,7 +12,7 @@
             <asp:RadioButtonList ID="rdbOperationType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="on_rdnBtnChange" RepeatDirection="Horizontal">
                 <asp:ListItem Value="S" Text="<%$ Resources:SupplyTrack, System %>" /><asp:ListItem Value="D" Text="<%$ Resources:SupplyTrack, Destruction %>" /><asp:ListItem Value="E" Text="<%$ Resources:SupplyTrack, Export %>" Selected="True" /><asp:ListItem Value="R" Text="<%$ Resources:SupplyTrack, Regularization %>" />
             </asp:RadioButtonList></td></tr>
-        <tr><td><asp:Label ID="lblKeepRecordsRelation" Text="Option keep records relation" runat="server" /></td><td>
+        <tr><td><asp:Label ID="lblKeepRecordsRelation" Text="<%$ Resources:SupplyTrack, RecordsRelationOption %>" runat="server" /></td><td>
             <asp:RadioButtonList ID="rblOptionKeepRecordsRelation" runat="server" RepeatDirection="Horizontal">
                 <asp:ListItem Value="K" Text="<%$ Resources:SupplyTrack, KeepRecordsRelation %>" Selected="True" /><asp:ListItem Value="R" Text="<%$ Resources:SupplyTrack, RemoveRecordsRelation %>" />
             </asp:RadioButtonList></td></tr>

@@ -84,7 +84,7 @@
     <input type="hidden" id="hdnTextShipmentOf" runat="server" />
     <asp:Label ID="lblError" runat="server" />
     <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_OnClick" />
-    <asp:Button ID="btnCargoOrderRefresh" Text="Cargo order refresh" runat="server" OnClick="btnCargoOrderRefresh_Click" />
+    <asp:Button ID="btnCargoOrderRefresh" Text="<%$ Resources:SupplyTrack, RefreshCargoOrder %>" runat="server" OnClick="btnCargoOrderRefresh_Click" />
     <div id="AreaShipmentTraficoPEPO" runat="server"></div>
     <table id="Table1" runat="server"><tr><td></td></tr></table>
     <input type="hidden" id="txtDesplegarPEPO" runat="server" />

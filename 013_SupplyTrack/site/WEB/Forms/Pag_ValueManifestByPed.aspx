@@ -10,15 +10,15 @@
     <asp:Button ID="btnOpenPrecioPagado" Text="<%$ Resources:SupplyTrack, Open %>" runat="server" CausesValidation="false" style="display:none" OnClick="btnOpenPrecioPagado_Click" />
     <asp:Button ID="btnOpenPrecioPorPagar" Text="<%$ Resources:SupplyTrack, Open %>" runat="server" CausesValidation="false" style="display:none" OnClick="btnOpenPrecioPorPagar_Click" />
     <asp:Button ID="btnOpenIncrementables" Text="<%$ Resources:SupplyTrack, Open %>" runat="server" CausesValidation="false" style="display:none" OnClick="btnOpenIncrementables_Click" />
-    <asp:Button ID="btnOpenDecrementables" Text="Open decrementables" runat="server" CausesValidation="false" style="display:none" OnClick="btnOpenDecrementables_Click" />
+    <asp:Button ID="btnOpenDecrementables" Text="<%$ Resources:SupplyTrack, Open %>" runat="server" CausesValidation="false" style="display:none" OnClick="btnOpenDecrementables_Click" />
     <asp:Label ID="lblTitle" runat="server" />
     <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_OnClick" CausesValidation="false" />
     <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_OnClick" CausesValidation="false" />
     <asp:Button ID="btnPrint" Text="Print" runat="server" OnClick="btnPrint_OnClick" />
     <asp:Button ID="btnSearch" Text="Search" runat="server" />
     <asp:UpdatePanel ID="updHeader" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Label ID="lblRFCFirmar" runat="server" />
-    RFC firmar <asp:DropDownList ID="ddlRFCFirmar" runat="server" />
+    <asp:Label ID="lblRFCFirmar" runat="server" Text="<%$ Resources:SupplyTrack, RFCToSign %>" />
+    <asp:DropDownList ID="ddlRFCFirmar" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredRFCFirmar" runat="server" ControlToValidate="ddlRFCFirmar" Text="*" />
     <asp:Label ID="lblOperationNumber" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -49,8 +49,8 @@
     <asp:Label ID="lblSATStatus" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel3" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblVSATStatus" runat="server" />
-    <asp:Label ID="lblFPP" runat="server" />
-    FPP <asp:TextBox ID="txtFPP" runat="server" />
+    <asp:Label ID="lblFPP" runat="server" Text="<%$ Resources:SupplyTrack, PedimentoPaymentDate %>" />
+    <asp:TextBox ID="txtFPP" runat="server" />
     <dramcale:Calendar ID="calFPP" runat="server" DatePickerMode="true" TextBoxId="txtFPP" />
     <ajax:MaskedEditExtender ID="meeInvoiceDate" runat="server" TargetControlID="txtFPP" Mask="99/99/9999" MaskType="Date" />
     <asp:RequiredFieldValidator ID="rfvtxtFFP" runat="server" ControlToValidate="txtTCP" Text="*" />
@@ -76,7 +76,7 @@
           <Columns>
             <asp:TemplateField><ItemTemplate><%# Eval("FechaPago") %></ItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PaymentDate %>" /> <asp:TextBox ID="txtdlgPrecioPagadoFechaPago" runat="server" /></FooterTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("Total") %></ItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Total %>" /> <asp:TextBox ID="txtdlgPrecioPagadoTotal" runat="server" /></FooterTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><%# Eval("TipoPago") %></ItemTemplate><FooterTemplate>Tipo pago <asp:DropDownList ID="ddldlgPrecioPagadoTipoPago" runat="server" /></FooterTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("TipoPago") %></ItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PaymentType %>" /> <asp:DropDownList ID="ddldlgPrecioPagadoTipoPago" runat="server" /></FooterTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("Especifique") %></ItemTemplate><FooterTemplate>Especifique <asp:TextBox ID="txtdlgPrecioPagadoEspecifique" runat="server" /></FooterTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("TipoMoneda") %></ItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CurrencyType %>" /> <asp:DropDownList ID="ddldlgPrecioPagadoTipoMoneda" runat="server" /></FooterTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("TipoCambio") %></ItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExchangeType %>" /> <asp:TextBox ID="txtdlgPrecioPagadoTipoCambio" runat="server" /></FooterTemplate></asp:TemplateField>
@@ -91,8 +91,8 @@
           <Columns>
             <asp:TemplateField><ItemTemplate><%# Eval("FechaPago") %></ItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PaymentDate %>" /> <asp:TextBox ID="txtdlgPrecioPorPagarFechaPago" runat="server" /></FooterTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("Total") %></ItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Total %>" /> <asp:TextBox ID="txtdlgPrecioPorPagarTotal" runat="server" /></FooterTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><%# Eval("TipoPago") %></ItemTemplate><FooterTemplate>Tipo pago <asp:DropDownList ID="ddldlgPrecioPorPagarTipoPago" runat="server" /></FooterTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><%# Eval("SituacionNoFechaPago") %></ItemTemplate><FooterTemplate>Situacion no fecha pago <asp:TextBox ID="txtdlgPrecioPorPagarSituacion" runat="server" /></FooterTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("TipoPago") %></ItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PaymentType %>" /> <asp:DropDownList ID="ddldlgPrecioPorPagarTipoPago" runat="server" /></FooterTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("SituacionNoFechaPago") %></ItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NoPaymentDateSituation %>" /> <asp:TextBox ID="txtdlgPrecioPorPagarSituacion" runat="server" /></FooterTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("Especifique") %></ItemTemplate><FooterTemplate>Especifique <asp:TextBox ID="txtdlgPrecioPorPagarEspecifique" runat="server" /></FooterTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("TipoMoneda") %></ItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CurrencyType %>" /> <asp:DropDownList ID="ddldlgPrecioPorPagarTipoMoneda" runat="server" /></FooterTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("TipoCambio") %></ItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExchangeType %>" /> <asp:TextBox ID="txtdlgPrecioPorPagarTipoCambio" runat="server" /></FooterTemplate></asp:TemplateField>
@@ -107,8 +107,8 @@
           <Columns>
             <asp:TemplateField><ItemTemplate><%# Eval("Fecha") %></ItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PaymentDate %>" /> <asp:TextBox ID="txtdlgCompensoPagoFechaPago" runat="server" /></FooterTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("Motivo") %></ItemTemplate><FooterTemplate>Motivo <asp:TextBox ID="txtdlgCompensoPagoMotivo" runat="server" /></FooterTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><%# Eval("PrestacionMercancia") %></ItemTemplate><FooterTemplate>Prestacion mercancia <asp:TextBox ID="txtdlgCompensoPagoPrestacionMercancia" runat="server" /></FooterTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><%# Eval("TipoPago") %></ItemTemplate><FooterTemplate>Tipo pago <asp:DropDownList ID="ddldlgCompensoPagoTipoPago" runat="server" /></FooterTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("PrestacionMercancia") %></ItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, GoodsProvision %>" /> <asp:TextBox ID="txtdlgCompensoPagoPrestacionMercancia" runat="server" /></FooterTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("TipoPago") %></ItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PaymentType %>" /> <asp:DropDownList ID="ddldlgCompensoPagoTipoPago" runat="server" /></FooterTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("Especifique") %></ItemTemplate><FooterTemplate>Especifique <asp:TextBox ID="txtdlgCompensoPagoEspecifique" runat="server" /></FooterTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbDelete" Text="Delete" runat="server" CommandName="Delete" CausesValidation="false" /></ItemTemplate><FooterTemplate><asp:Button ID="btnAddCompensoPago" Text="<%$ Resources:SupplyTrack, Add %>" runat="server" CommandName="AddCompensoPago" CausesValidation="false" /></FooterTemplate></asp:TemplateField>
           </Columns>
@@ -176,16 +176,16 @@
     <asp:RequiredFieldValidator ID="rfvtxtPrecioPorPagarTotal" runat="server" ControlToValidate="txtPrecioPorPagarTotal" Text="*" />
     <asp:Label ID="lblIncrementablesTotal" runat="server" />
     <div id="spMoneda3" runat="server"></div>
-    Incrementables total <asp:TextBox ID="txtIncrementablesTotal" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, IncrementablesTotal %>" /> <asp:TextBox ID="txtIncrementablesTotal" runat="server" />
     <asp:RequiredFieldValidator ID="rfvtxtIncrementablesTotal" runat="server" ControlToValidate="txtIncrementablesTotal" Text="*" />
     <asp:Label ID="lblDecrementablesTotal" runat="server" />
     <div id="spMoneda4" runat="server"></div>
-    Decrementables total <asp:TextBox ID="txtDecrementablesTotal" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DecrementablesTotal %>" /> <asp:TextBox ID="txtDecrementablesTotal" runat="server" />
     <asp:RequiredFieldValidator ID="rfvtxtDecrementablesTotal" runat="server" ControlToValidate="txtDecrementablesTotal" Text="*" />
     <asp:HiddenField ID="hdnValorAduanaTotalPed" runat="server" />
     <asp:Label ID="lblValorAduanaTotal" runat="server" />
     <div id="spMoneda5" runat="server"></div>
-    Valor aduana total <asp:TextBox ID="txtValorAduanaTotal" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TotalCustomsValue %>" /> <asp:TextBox ID="txtValorAduanaTotal" runat="server" />
     <img id="imgValidation" runat="server" alt="" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtPedimento" Text="*" />
     <asp:UpdatePanel ID="UpdatePanelAuditoria" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
