@@ -58,7 +58,8 @@ namespace SupplyTrack.WEB.Controls
             AddFormat(Resources.SupplyTrack.Text, ReportFormat.Text, defaultFormat, formats);
             AddFormat(Resources.SupplyTrack.Screen, ReportFormat.Screen, defaultFormat, formats);
 
-            string title = reportPage.Information.ReportTitle;
+            // the page's title read now, in the signed-in user's culture (Information is read when the page is built, before the session is)
+            string title = Convert.ToString(reportPage.GetType().GetMethod("GetReportTitle", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.FlattenHierarchy).Invoke(null, null));
             lblReportStatic.Text = (string.IsNullOrEmpty(title) ? null : Resources.SupplyTrack.ResourceManager.GetString(title)) ?? title;
             btnGenerate.Text = Resources.SupplyTrack.GenerarReporte;
             btnClear.CssClass = Resources.SupplyTrack.ButtonClearFieldsClass;

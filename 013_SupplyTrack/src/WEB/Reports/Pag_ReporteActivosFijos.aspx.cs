@@ -123,6 +123,7 @@ namespace SupplyTrack.WEB.Reports
         }
         public static string GetReportTitle()
         {
+            li = LoginInfo.CurrentLoginInfo;
             if (li.Culture == "en-US")
             {
                 return "Assets Report";
