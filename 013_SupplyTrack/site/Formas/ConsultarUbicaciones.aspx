@@ -16,7 +16,11 @@
     <asp:ValidationSummary ID="ValidationSummary1" runat="server" />
     <asp:Label ID="lblMensajes" runat="server" />
     <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" />
-    <obougrid:Grid ID="grdUbicaciones" runat="server" AutoGenerateColumns="false">
+    <script type="text/javascript">
+    function onSelectRecordGridObout(records) { var id; for (var i = 0; i < records.length; i++) id = records[i].IdUbicacion;
+        window.opener.__doPostBack('<%= HttpUtility.JavaScriptStringEncode(Request.QueryString["Funcion"] ?? "") %>', id); window.close(); }
+    </script>
+    <obougrid:Grid ID="grdUbicaciones" runat="server" AutoGenerateColumns="false" ClientSideEvents-OnClientSelect="onSelectRecordGridObout">
       <Columns>
         <obougrid:Column DataField="IdUbicacion" Visible="false" />
         <obougrid:Column DataField="NumeroEntidad" />

@@ -22,7 +22,7 @@
     <asp:Label ID="lblLocation" runat="server" />
     <asp:TextBox ID="txtUbicacion" runat="server" />
     <asp:Button ID="btnValUbicacion" CausesValidation="false" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" OnClick="btnValUbicacion_Click" />
-    <input type="button" id="btnUbicacionEmb" value="<%$ Resources:SupplyTrack, Search %>" runat="server" />
+    <input type="button" id="btnUbicacionEmb" value="<%$ Resources:SupplyTrack, Search %>" runat="server" onclick="stOpenWindow('../../Formas/ConsultarUbicaciones.aspx?SearchYMSLocations=true&amp;Funcion=getIdYMSLocation', 800, 500)" />
     <asp:HiddenField ID="hdnIdUbicacion" runat="server" />
     <asp:Label ID="lblCompanyName" runat="server" />
     <asp:Label ID="lblCompanyNameData" runat="server" />

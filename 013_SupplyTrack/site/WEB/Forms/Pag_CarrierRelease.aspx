@@ -35,7 +35,7 @@
     Filter carrier <asp:DropDownList ID="cmbFilterCarrier" runat="server" />
     Ubicacion <asp:TextBox ID="txtUbicacion" runat="server" />
     <asp:Button ID="btnValUbicacion" CausesValidation="false" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" OnClick="btnValUbicacion_Click" />
-    <input type="button" id="btnUbicacionEmb" value="<%$ Resources:SupplyTrack, Search %>" runat="server" />
+    <input type="button" id="btnUbicacionEmb" value="<%$ Resources:SupplyTrack, Search %>" runat="server" onclick="stOpenWindow('../../Formas/ConsultarUbicaciones.aspx?SearchDestinyForCarrierRelease=true&amp;Funcion=getDestinyLocation', 800, 500)" />
     <asp:Label ID="lblDestinyLocationDesc" runat="server" />
     <asp:HiddenField ID="hdnIdUbicacionDestino" runat="server" Value="-1" />
     <asp:CheckBox ID="chkOnlyEditable" runat="server" />
@@ -56,7 +56,7 @@
     Filter carrier cargo release <asp:DropDownList ID="cmbFilterCarrierCargoRelease" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Location %>" /> <asp:TextBox ID="txtUbicacionCargoRelease" runat="server" />
     <asp:Button ID="btnValUbicacionCargoRelease" CausesValidation="false" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" OnClick="btnValUbicacionCargoRelease_Click" />
-    <input type="button" id="btnUbicacionEmbCargoRelease" value="<%$ Resources:SupplyTrack, Search %>" runat="server" />
+    <input type="button" id="btnUbicacionEmbCargoRelease" value="<%$ Resources:SupplyTrack, Search %>" runat="server" onclick="stOpenWindow('../../Formas/ConsultarUbicaciones.aspx?SearchDestinyForCarrierRelease=true&amp;Funcion=getDestinyLocationCargoRelease', 800, 500)" />
     <asp:Label ID="lblDestinyLocationDescCargoRelease" runat="server" />
     <asp:HiddenField ID="hdnIdUbicacionDestinoCargoRelease" runat="server" Value="-1" />
     <asp:CheckBox ID="chkOnlyEditableCargoRelease" runat="server" />

@@ -26,7 +26,7 @@
     Description <asp:TextBox ID="txtDescription" runat="server" />
     Ubicacion <asp:TextBox ID="txtUbicacion" runat="server" />
     <asp:Button ID="btnValUbicacion" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" OnClick="btnValUbicacion_Click" />
-    <input type="button" id="btnUbicacionEmb" value="<%$ Resources:SupplyTrack, Search %>" runat="server" />
+    <input type="button" id="btnUbicacionEmb" value="<%$ Resources:SupplyTrack, Search %>" runat="server" onclick="stOpenWindow('../../Formas/ConsultarUbicaciones.aspx?SearchDestinyForCarrierRelease=true&amp;Funcion=getDestinyLocation', 800, 500)" />
     <asp:Label ID="lblDestinyLocationDesc" runat="server" />
     <asp:HiddenField ID="hdnIdUbicacionDestino" runat="server" Value="-1" />
     <asp:CheckBox ID="chkOnlyEditable" runat="server" />
