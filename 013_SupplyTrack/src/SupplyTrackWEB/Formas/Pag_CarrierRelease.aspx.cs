@@ -1248,7 +1248,20 @@ namespace SupplyTrack.WEB.Forms
 
         protected void btnValUbicacion_Click(object sender, EventArgs e)
         {
-
+            UbicacionBLL ubicacionBLL = new UbicacionBLL(SupplyTrackPage.getLoginInfo());
+            Ubicacion ubi = ubicacionBLL.Select(ubicacionBLL.SelectLocationByNumber(txtUbicacion.Text.Trim()));
+            if (ubi != null)
+            {
+                hdnIdUbicacionDestino.Value = ubi.IdUbicacion.ToString();
+                lblDestinyLocationDesc.Text = ubi.Descripcion;
+                txtUbicacion.Text = ubi.NumeroUbicacion;
+            }
+            else
+            {
+                hdnIdUbicacionDestino.Value = "-1";
+                lblDestinyLocationDesc.Text = "-1";
+                txtUbicacion.Text = string.Empty;
+            }
         }
 
         protected void scCargoRelease_Validated(object sender, WEB.UserControls.SupplyTrackSearchControlEventArgs<SupplyTrack.Objects.CargoRelease> e)
@@ -1271,7 +1284,20 @@ namespace SupplyTrack.WEB.Forms
 
         protected void btnValUbicacionCargoRelease_Click(object sender, EventArgs e)
         {
-
+            UbicacionBLL ubicacionBLL = new UbicacionBLL(SupplyTrackPage.getLoginInfo());
+            Ubicacion ubi = ubicacionBLL.Select(ubicacionBLL.SelectLocationByNumber(txtUbicacionCargoRelease.Text.Trim()));
+            if (ubi != null)
+            {
+                hdnIdUbicacionDestinoCargoRelease.Value = ubi.IdUbicacion.ToString();
+                lblDestinyLocationDescCargoRelease.Text = ubi.Descripcion;
+                txtUbicacionCargoRelease.Text = ubi.NumeroUbicacion;
+            }
+            else
+            {
+                hdnIdUbicacionDestinoCargoRelease.Value = "-1";
+                lblDestinyLocationDescCargoRelease.Text = "-1";
+                txtUbicacionCargoRelease.Text = string.Empty;
+            }
         }
 
         protected void btnApplyFilterCargoRelease_OnClick(object sender, EventArgs e)
