@@ -48,11 +48,11 @@
     <ajax:MaskedEditValidator ID="mevFinalDate" runat="server" ControlExtender="meeFinalDate" ControlToValidate="txtFechaFin" />
     <asp:RequiredFieldValidator ID="reqFechaFin" runat="server" ControlToValidate="txtFechaFin" />
     Pais operacion <asp:DropDownList ID="cmbPaisOperacion" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbPaisOperacion_SelectedIndexChanged" />
-    <input type="button" id="btnPaisOperacion" value="Pais operacion" runat="server" />
+    <input type="button" id="btnPaisOperacion" value="Pais operacion" runat="server" onclick="document.getElementById('txtCatalogo').value = 'O'; window.open('Catalogos.aspx?IdDominio=1&amp;ctlReturn=1&amp;ReturnId=1', 'Catalogos', 'width=800,height=600,scrollbars=yes,resizable=yes');" />
     Pais importacion <asp:DropDownList ID="cmbPaisImportacion" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbPaisImportacion_SelectedIndexChanged" />
-    <input type="button" id="btnPaisImportacion" value="Pais importacion" runat="server" />
+    <input type="button" id="btnPaisImportacion" value="Pais importacion" runat="server" onclick="document.getElementById('txtCatalogo').value = 'I'; window.open('Catalogos.aspx?IdDominio=1&amp;ctlReturn=1&amp;ReturnId=1', 'Catalogos', 'width=800,height=600,scrollbars=yes,resizable=yes');" />
     Exportador <asp:DropDownList ID="cmbExportador" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbExportador_SelectedIndexChanged" />
-    <input type="button" id="btnExportador" value="Exportador" runat="server" />
+    <input type="button" id="btnExportador" value="Exportador" runat="server" onclick="document.getElementById('txtCatalogo').value = 'E'; window.open('Entidades.aspx?ActCatalogo=1&amp;Tipo=P', 'Entidades', 'width=800,height=600,scrollbars=yes,resizable=yes');" />
     <asp:CompareValidator ID="compExportador" runat="server" ControlToValidate="cmbExportador" Operator="NotEqual" ValueToCompare="-1" />
     <asp:Label ID="lblNumeroExportador" runat="server" />
     <asp:Label ID="lblRazonSocialExportador" runat="server" />

@@ -6,7 +6,8 @@
 // ActCatalogo=2 the new id goes back to the opener, which is posted back, and the popup closes. The package popups'
 // catalogue buttons (Pop_AddCustomPackage, Pop_AddPackingSettings: OpenWindowPackaging, OpenWindowMaterials,
 // OpenWindowUse) open it at ~/Formas/Catalogos.aspx with ctlReturn, the client id of their catalogue button: a new entry
-// posts that button back with the domain, whose handler refills the domain's list, and the popup closes.
+// posts that button back with the domain, whose handler refills the domain's list, and the popup closes. With ReturnId=1
+// it posts back the new entry's id instead (CertificadOrigen's country buttons: ctlReturn=1, the countries' domain).
 using System;
 using System.Configuration;
 using System.Data;
@@ -85,7 +86,7 @@ namespace SupplyTrack.Forms
                 {
                     ClientScript.RegisterStartupScript(GetType(), "regresar",
                         "if (window.opener && !window.opener.closed) window.opener.__doPostBack('" +
-                        HttpUtility.JavaScriptStringEncode(Request.QueryString["ctlReturn"].Replace("_", "$")) + "', '" + IdDominio + "'); window.close();", true);
+                        HttpUtility.JavaScriptStringEncode(Request.QueryString["ctlReturn"].Replace("_", "$")) + "', '" + (Request.QueryString["ReturnId"] == "1" ? idCatalogo : IdDominio) + "'); window.close();", true);
                     return;
                 }
                 txtNomCatEs.Text = txtNomCatEn.Text = txtDesCatEs.Text = txtDesCatEn.Text = lblMensajes.Text = string.Empty;
