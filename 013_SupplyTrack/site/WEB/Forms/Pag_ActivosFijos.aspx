@@ -62,9 +62,9 @@
     <asp:UpdatePanel ID="udpGrdSerialTagNumber" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <obougrid:Grid ID="grdSerialTAGNumber" runat="server" OnDeleteCommand="grdSerialTAGNumber_delete" OnRowDataBound="grdSerialTAGNumber_OnRowDataBound">
       <Columns>
-        <obougrid:Column DataField="IdFactura" /><obougrid:Column DataField="IdDetalleFactura" /><obougrid:Column DataField="IdSerialNumber" />
-        <obougrid:Column DataField="SerialNumber" /><obougrid:Column DataField="IdTagNumberXSerialNumber" /><obougrid:Column DataField="TAGNumber" />
-        <obougrid:Column DataField="Location" /><obougrid:Column DataField="Comments" /><obougrid:Column /><obougrid:Column />
+        <obougrid:Column DataField="IdFactura" Visible="false" /><obougrid:Column DataField="IdDetalleFactura" Visible="false" /><obougrid:Column DataField="IdSerialNumber" Visible="false" />
+        <obougrid:Column DataField="SerialNumber" HeaderText="<%$ Resources:SupplyTrack, SerialNumber %>" /><obougrid:Column DataField="IdTagNumberXSerialNumber" Visible="false" /><obougrid:Column DataField="TAGNumber" HeaderText="<%$ Resources:SupplyTrack, NumeroTAG %>" />
+        <obougrid:Column DataField="Location" HeaderText="<%$ Resources:SupplyTrack, Location %>" /><obougrid:Column DataField="Comments" HeaderText="<%$ Resources:SupplyTrack, Comments %>" /><obougrid:Column /><obougrid:Column />
       </Columns>
     </obougrid:Grid>
     <obougrid:GridTemplate ID="IdFactura" runat="server" />
@@ -99,8 +99,9 @@
     <asp:DataList ID="dtlImages" runat="server" EnableViewState="false"><ItemTemplate><asp:Image ID="imgImage" runat="server" ImageUrl='<%# Eval("ImagenURL") %>' /></ItemTemplate></asp:DataList>
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
-    <dramwind:Dialog ID="dlgConfirmDelete" runat="server" />
-    <asp:Label ID="lblAnswer" runat="server" />
+    <dramwind:Dialog ID="dlgConfirmDelete" runat="server" EnableViewState="false">
+    <asp:Label ID="lblAnswer" runat="server" Text="<%$ Resources:SupplyTrack, AreYouSureDeleteSelectedElement %>" />
     <asp:Button ID="btnDeleteMes" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" CausesValidation="false" OnClick="btnDeleteMes_Click" />
     <asp:Button ID="btnClosedlgDelete" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" CausesValidation="false" OnClick="btnClosedlgDelete_Click" />
+    </dramwind:Dialog>
 </asp:Content>

@@ -202,7 +202,7 @@ namespace SupplyTrack.WEB.Forms
 
         protected void grdSerialTAGNumber_delete(object sender, GridRecordEventArgs e)
         {
-
+            BorrarDetalle(int.Parse(e.Record["IdTagNumberXSerialNumber"].ToString()));
         }
 
         #endregion
@@ -237,7 +237,8 @@ namespace SupplyTrack.WEB.Forms
 
         protected void btnDelete_OnClick(object sender, EventArgs e)
         {
-
+            SelectedRecord();
+            dlgConfirmDelete.VisibleOnLoad = hdfIdTagNumberXSerialNumber.Value != "";
         }
         #endregion
 
