@@ -3,7 +3,7 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="script" runat="server" />
     <dramwind:Dialog ID="dlgPendingLinks" runat="server">
-    <asp:GridView ID="grdPendingLinks" runat="server" AutoGenerateColumns="true" />
+    <asp:GridView ID="grdPendingLinks" runat="server" AutoGenerateColumns="false"><Columns><asp:BoundField DataField="NumeroPedimento" HeaderText="<%$ Resources:SupplyTrack, Pediment %>" /></Columns></asp:GridView>
     </dramwind:Dialog>
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
     <input type="text" id="txtNumEntidadDespacho" runat="server" />
@@ -34,7 +34,7 @@
     <asp:Label ID="lblEtiquetaFileName" runat="server" />
     <asp:Label ID="lblViewResponseValidatorFileName" runat="server" />
     <asp:Label ID="lblFirmaCorrecta" runat="server" />
-    <asp:GridView ID="grdValidatorResponses" runat="server" AutoGenerateColumns="true" />
+    <asp:GridView ID="grdValidatorResponses" runat="server" AutoGenerateColumns="false"><Columns><asp:BoundField DataField="PedimentoNumber" HeaderText="<%$ Resources:SupplyTrack, Pediment %>" /><asp:BoundField DataField="LineNumber" HeaderText="<%$ Resources:SupplyTrack, LineNumber %>" /><asp:BoundField DataField="RegisterNumber" HeaderText="<%$ Resources:SupplyTrack, Register %>" /><asp:BoundField DataField="RegisterField" HeaderText="<%$ Resources:SupplyTrack, Field %>" /><asp:BoundField DataField="ErrorCode" HeaderText="<%$ Resources:SupplyTrack, ErrorCode %>" /><asp:BoundField DataField="ErrorDescription" HeaderText="<%$ Resources:SupplyTrack, ErrorDescription %>" /></Columns></asp:GridView>
     <div id="lblMensajes" runat="server"></div>
     <div id="dvPartidasAmbiguas" runat="server"></div>
     <div id="lblFiles" runat="server"></div>

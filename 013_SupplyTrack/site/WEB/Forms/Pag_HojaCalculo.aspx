@@ -28,12 +28,12 @@
     <div id="divDatosVendedor" runat="server"></div>
     <input type="hidden" id="txtDatosVendedor" runat="server" />
     <table><tr id="Tr20" runat="server"><td></td></tr></table>
-    <asp:GridView ID="grdVendedor" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdVendedor_PageIndexChanging" />
+    <asp:GridView ID="grdVendedor" runat="server" AutoGenerateColumns="false" OnPageIndexChanging="grdVendedor_PageIndexChanging"><Columns><asp:BoundField DataField="NumeroEntidad" HeaderText="<%$ Resources:SupplyTrack, EntityNumber %>" /><asp:BoundField DataField="RazonSocial" HeaderText="<%$ Resources:SupplyTrack, BusinessName %>" /><asp:BoundField DataField="RFC" HeaderText="<%$ Resources:SupplyTrack, RFC %>" /><asp:BoundField DataField="Calle" HeaderText="<%$ Resources:SupplyTrack, Street %>" /><asp:BoundField DataField="NoExt" HeaderText="<%$ Resources:SupplyTrack, ExteriorNumber %>" /><asp:BoundField DataField="CP" HeaderText="<%$ Resources:SupplyTrack, ZipCode %>" /><asp:BoundField DataField="Ciudad" HeaderText="<%$ Resources:SupplyTrack, City %>" /><asp:BoundField DataField="Estado" HeaderText="<%$ Resources:SupplyTrack, State %>" /><asp:BoundField DataField="Pais" HeaderText="<%$ Resources:SupplyTrack, Country %>" /></Columns></asp:GridView>
     <table id="tblMercancia" runat="server"><tr><td></td></tr></table>
     <div id="divMercancia" runat="server"></div>
     <input type="hidden" id="txtMercancia" runat="server" />
     <table><tr id="Tr1" runat="server"><td></td></tr></table>
-    <asp:GridView ID="grdMercancia" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdMercancia_PageIndexChanging" />
+    <asp:GridView ID="grdMercancia" runat="server" AutoGenerateColumns="false" OnPageIndexChanging="grdMercancia_PageIndexChanging"><Columns><asp:BoundField DataField="NumeroPartida" HeaderText="<%$ Resources:SupplyTrack, ItemNumber %>" /><asp:BoundField DataField="Fraccion" HeaderText="<%$ Resources:SupplyTrack, Fraction %>" /><asp:BoundField DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" /><asp:BoundField DataField="CantidadUMC" HeaderText="<%$ Resources:SupplyTrack, UMCQuantity %>" /><asp:BoundField DataField="PrecioUnitario" HeaderText="<%$ Resources:SupplyTrack, UnitPrice %>" /><asp:BoundField DataField="UMC" HeaderText="<%$ Resources:SupplyTrack, CommercializationMeasurementUnit %>" /><asp:BoundField DataField="PaisOrigenFull" HeaderText="<%$ Resources:SupplyTrack, OriginCountry %>" /><asp:BoundField DataField="PaisVendedorFull" HeaderText="<%$ Resources:SupplyTrack, SellerCountry %>" /></Columns></asp:GridView>
     <table id="tblDeterminacionMetodo" runat="server"><tr><td></td></tr></table>
     <div id="divDeterminacionMetodo" runat="server"></div>
     <input type="hidden" id="txtDeterminacionMetodo" runat="server" />
@@ -85,7 +85,7 @@
     <div id="divDeterminacionValorValida" runat="server"></div>
     <input type="hidden" id="txtDeterminacionValorValida" runat="server" />
     <table><tr id="Tr2" runat="server"><td></td></tr></table>
-    <asp:GridView ID="grdDeterminacionValor" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdDeterminacionValor_PageIndexChanging" />
+    <asp:GridView ID="grdDeterminacionValor" runat="server" AutoGenerateColumns="false" OnPageIndexChanging="grdDeterminacionValor_PageIndexChanging"><Columns><asp:BoundField DataField="NumeroFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>" /><asp:BoundField DataField="FechaFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceDate %>" DataFormatString="{0:d}" /><asp:BoundField DataField="Total" HeaderText="<%$ Resources:SupplyTrack, Total %>" /><asp:BoundField DataField="TipoFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceType %>" /><asp:BoundField DataField="LugarEmisionFactura" HeaderText="<%$ Resources:SupplyTrack, PlaceOfIssue %>" /></Columns></asp:GridView>
     <table id="tblMetodosDifValorTransaccion" runat="server"><tr><td></td></tr></table>
     <div id="divMetodosDifValorTransaccion" runat="server"></div>
     <input type="hidden" id="txtMetodosDifValorTransaccion" runat="server" />

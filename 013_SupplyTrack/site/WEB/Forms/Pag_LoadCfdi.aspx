@@ -22,10 +22,10 @@
     <asp:Button ID="btnLoadFile" Text="Load file" runat="server" OnClick="btnLoadFile_Click" />
     <asp:GridView ID="grdPdf" runat="server" AutoGenerateColumns="false">
         <Columns>
-            <asp:TemplateField><ItemTemplate><asp:Label ID="lblInvoice" runat="server" Text='<%# Eval("invoice") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:TextBox ID="lblSello" runat="server" Text='<%# Eval("sello") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:FileUpload ID="btnSearch" runat="server" />Attachment type PDF <asp:DropDownList ID="ddlAttachmentTypePDF" runat="server" /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Label ID="lblArchivo" runat="server" Text='<%# Eval("archivo") %>' /><asp:Label ID="lbl1" runat="server" Visible="false" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Invoice %>"><ItemTemplate><asp:Label ID="lblInvoice" runat="server" Text='<%# Eval("invoice") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, DigitalSeal %>"><ItemTemplate><asp:TextBox ID="lblSello" runat="server" Text='<%# Eval("sello") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, File %>"><ItemTemplate><asp:FileUpload ID="btnSearch" runat="server" />Attachment type PDF <asp:DropDownList ID="ddlAttachmentTypePDF" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, FileName %>"><ItemTemplate><asp:Label ID="lblArchivo" runat="server" Text='<%# Eval("archivo") %>' /><asp:Label ID="lbl1" runat="server" Visible="false" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
     <asp:Button ID="btnPdf" Text="Pdf" runat="server" OnClick="btnPdf_Click" />
@@ -42,13 +42,13 @@
     <asp:GridView ID="grdInvoice" runat="server" AutoGenerateColumns="false" AllowPaging="true" DataKeyNames="IdInvoiceCFD" OnPageIndexChanging="grdInvoice_PageIndexChanging" OnRowEditing="grdInvoice_RowEditing">
         <Columns>
             <asp:TemplateField><ItemTemplate>Select <asp:CheckBox ID="cbSelect" runat="server" /><asp:Label ID="lblIdInvoiceCFD" runat="server" Text='<%# Eval("IdInvoiceCFD") %>' Visible="false" /><asp:Label ID="lblService" runat="server" Text='<%# Eval("Service") %>' Visible="false" /></ItemTemplate></asp:TemplateField>
-            <asp:BoundField DataField="Serie" />
-            <asp:BoundField DataField="InvoiceNumber" />
-            <asp:BoundField DataField="Supplier" />
-            <asp:BoundField DataField="Company" />
-            <asp:BoundField DataField="Date" DataFormatString="{0:d}" />
-            <asp:BoundField DataField="Currency" />
-            <asp:BoundField DataField="Total" />
+            <asp:BoundField DataField="Serie" HeaderText="<%$ Resources:SupplyTrack, Series %>" />
+            <asp:BoundField DataField="InvoiceNumber" HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>" />
+            <asp:BoundField DataField="Supplier" HeaderText="<%$ Resources:SupplyTrack, Supplier %>" />
+            <asp:BoundField DataField="Company" HeaderText="<%$ Resources:SupplyTrack, Company %>" />
+            <asp:BoundField DataField="Date" DataFormatString="{0:d}" HeaderText="<%$ Resources:SupplyTrack, Date %>" />
+            <asp:BoundField DataField="Currency" HeaderText="<%$ Resources:SupplyTrack, Currency %>" />
+            <asp:BoundField DataField="Total" HeaderText="<%$ Resources:SupplyTrack, Total %>" />
             <asp:CommandField ShowEditButton="true" />
         </Columns>
     </asp:GridView>

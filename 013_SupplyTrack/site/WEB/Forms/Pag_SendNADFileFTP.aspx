@@ -99,7 +99,7 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Closed %>" /> <asp:DropDownList ID="ddlCerradoN" runat="server" />
     <asp:Button ID="btnSend" Text="Send" runat="server" OnClick="btnSend_OnClick" ValidationGroup="SendNow" />
     <asp:Label ID="lblMsg" runat="server" />
-    <asp:GridView ID="grdTransfer" runat="server" AutoGenerateColumns="true" />
+    <asp:GridView ID="grdTransfer" runat="server" AutoGenerateColumns="false"><Columns><asp:BoundField DataField="Fecha" HeaderText="<%$ Resources:SupplyTrack, Date %>" /><asp:BoundField DataField="Enviado" HeaderText="<%$ Resources:SupplyTrack, Sent %>" /><asp:BoundField DataField="Intentos" HeaderText="<%$ Resources:SupplyTrack, IntentosEnvio %>" /><asp:BoundField DataField="Resultado" HeaderText="<%$ Resources:SupplyTrack, Result %>" /><asp:BoundField DataField="IDTransaccion" HeaderText="<%$ Resources:SupplyTrack, TransactionId %>" /></Columns></asp:GridView>
     <asp:Label ID="lblIDTransaction" runat="server" />
     <asp:TextBox ID="txtIDTransaction" runat="server" />
     <asp:Button ID="btnIDTransaction" Text="ID transaction" runat="server" OnClick="btnIdTransaction_OnClick" />

@@ -17,14 +17,14 @@
     <table id="tblResultGrids" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdTransportDocuments" runat="server" AutoGenerateColumns="false" DataSource="<%# TransportDocuments %>" OnRowCommand="grdResults_RowCommand" OnRowDataBound="grdTransportDocuments_RowDataBound">
         <Columns>
-            <asp:TemplateField><ItemTemplate><a id="aNumber" runat="server" href="#"><%# Eval("Guia1") %></a></ItemTemplate></asp:TemplateField>
-            <asp:BoundField DataField="ProveedorTransporte" />
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, TransportDocument %>"><ItemTemplate><a id="aNumber" runat="server" href="#"><%# Eval("Guia1") %></a></ItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="ProveedorTransporte" HeaderText="<%$ Resources:SupplyTrack, Carrier %>" />
             <asp:TemplateField><ItemTemplate><asp:Button ID="btnUpdateBL" runat="server" CommandName="UpdateBL" CommandArgument='<%# Eval("IdDocumentoTransporte") %>' Text="<%$ Resources:SupplyTrack, Update %>" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
     <asp:GridView ID="grdBLMaster" runat="server" AutoGenerateColumns="false" DataSource="<%# BLMasters %>" Visible="false" OnRowCommand="grdResults_RowCommand" OnRowDataBound="grdBLMaster_RowDataBound">
         <Columns>
-            <asp:TemplateField><ItemTemplate><a id="aNumber" runat="server" href="#"><%# Eval("BLMasterNumber") %></a><asp:Button ID="btnBL" Text="BL" runat="server" OnClientClick="return false;" /><asp:Panel ID="pnlBL" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, BLMasterNumber %>"><ItemTemplate><a id="aNumber" runat="server" href="#"><%# Eval("BLMasterNumber") %></a><asp:Button ID="btnBL" Text="BL" runat="server" OnClientClick="return false;" /><asp:Panel ID="pnlBL" runat="server" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Button ID="btnUpdateBLMaster" runat="server" CommandName="UpdateBLMaster" CommandArgument='<%# Eval("IdBLMaster") %>' Text="<%$ Resources:SupplyTrack, Update %>" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
