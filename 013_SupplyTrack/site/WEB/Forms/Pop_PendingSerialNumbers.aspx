@@ -4,7 +4,7 @@
     <asp:ScriptManager ID="smButtons" runat="server" />
     <div id="divPendingSerialNumbers" runat="server"></div>
     <asp:HiddenField ID="hdnPendingSerialNumbers" runat="server" />
-    <asp:GridView ID="grdPendingSerialNumbers" runat="server" AutoGenerateColumns="true" />
+    <asp:GridView ID="grdPendingSerialNumbers" runat="server" AutoGenerateColumns="false"><Columns><asp:BoundField DataField="Item" HeaderText="<%$ Resources:SupplyTrack, Item %>" /></Columns></asp:GridView>
     <div id="divEditSerialNumbers" runat="server"></div>
     <asp:Label ID="lblMessage" runat="server" />
     <asp:HiddenField ID="hdnIdInvoice" runat="server" />
@@ -42,8 +42,8 @@
     <obougrid:Grid ID="grdSerialNumbers" runat="server" AutoGenerateColumns="false" OnDeleteCommand="grdSerialNumbers_delete">
       <Columns>
         <obougrid:Column DataField="IdSerialNumber" Visible="false" />
-        <obougrid:Column DataField="SerialNumber" />
-        <obougrid:Column DataField="TagNumber" />
+        <obougrid:Column DataField="SerialNumber" HeaderText="<%$ Resources:SupplyTrack, SerialNumber %>" />
+        <obougrid:Column DataField="TagNumber" HeaderText="<%$ Resources:SupplyTrack, NumeroTAG %>" />
       </Columns>
     </obougrid:Grid>
     <obougrid:GridTemplate ID="Delete" runat="server" />
