@@ -22,10 +22,10 @@
     <asp:UpdatePanel ID="udpDashboard" runat="server"><ContentTemplate>
         <asp:GridView ID="grdFreightBilling" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdFreightBilling_RowDataBound">
             <Columns>
-                <asp:BoundField DataField="Date" DataFormatString="{0:d}" />
-                <asp:BoundField DataField="EstimatedTotal" DataFormatString="{0:N3}" />
-                <asp:BoundField DataField="Overcharges" DataFormatString="{0:N3}" />
-                <asp:BoundField DataField="Total" DataFormatString="{0:N3}" />
+                <asp:BoundField DataField="Date" DataFormatString="{0:d}" HeaderText="<%$ Resources:SupplyTrack, Date %>" />
+                <asp:BoundField DataField="EstimatedTotal" DataFormatString="{0:N3}" HeaderText="<%$ Resources:SupplyTrack, EstimatedTotal %>" />
+                <asp:BoundField DataField="Overcharges" DataFormatString="{0:N3}" HeaderText="<%$ Resources:SupplyTrack, Overcharges %>" />
+                <asp:BoundField DataField="Total" DataFormatString="{0:N3}" HeaderText="<%$ Resources:SupplyTrack, Total %>" />
             </Columns>
         </asp:GridView>
         <asp:Label ID="lblEstimatedTotal" runat="server" /> <asp:Label ID="lblOverchargesTotal" runat="server" /> <asp:Label ID="lblTotal" runat="server" />
@@ -33,25 +33,25 @@
         <dundcharwebc:Chart ID="crtOvercharges" runat="server" />
         <asp:GridView ID="grdFreightAnalysis" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdFreightAnalysis_RowDataBound">
             <Columns>
-                <asp:BoundField DataField="LogisticRouteNumber" />
-                <asp:BoundField DataField="EquipmentName" />
-                <asp:BoundField DataField="JanuaryOperationsCount" />
-                <asp:BoundField DataField="FebruaryOperationsCount" />
-                <asp:BoundField DataField="MarchOperationsCount" />
-                <asp:BoundField DataField="AprilOperationsCount" />
-                <asp:BoundField DataField="MayOperationsCount" />
-                <asp:BoundField DataField="JuneOperationsCount" />
-                <asp:BoundField DataField="JulyOperationsCount" />
-                <asp:BoundField DataField="AugustOperationsCount" />
-                <asp:BoundField DataField="SeptemberOperationsCount" />
-                <asp:BoundField DataField="OctoberOperationsCount" />
-                <asp:BoundField DataField="NovemberOperationsCount" />
-                <asp:BoundField DataField="DecemberOperationsCount" />
-                <asp:BoundField DataField="OperationsTotal" />
-                <asp:BoundField DataField="EstimatedAverage" DataFormatString="{0:N3}" />
-                <asp:BoundField DataField="OverchargesAverage" DataFormatString="{0:N3}" />
-                <asp:BoundField DataField="TotalAverage" DataFormatString="{0:N3}" />
-                <asp:BoundField DataField="Total" DataFormatString="{0:N3}" />
+                <asp:BoundField DataField="LogisticRouteNumber" HeaderText="<%$ Resources:SupplyTrack, LogisticRoute %>" />
+                <asp:BoundField DataField="EquipmentName" HeaderText="<%$ Resources:SupplyTrack, Equipment %>" />
+                <asp:BoundField DataField="JanuaryOperationsCount" HeaderText="<%$ Resources:SupplyTrack, January %>" />
+                <asp:BoundField DataField="FebruaryOperationsCount" HeaderText="<%$ Resources:SupplyTrack, February %>" />
+                <asp:BoundField DataField="MarchOperationsCount" HeaderText="<%$ Resources:SupplyTrack, March %>" />
+                <asp:BoundField DataField="AprilOperationsCount" HeaderText="<%$ Resources:SupplyTrack, April %>" />
+                <asp:BoundField DataField="MayOperationsCount" HeaderText="<%$ Resources:SupplyTrack, May %>" />
+                <asp:BoundField DataField="JuneOperationsCount" HeaderText="<%$ Resources:SupplyTrack, June %>" />
+                <asp:BoundField DataField="JulyOperationsCount" HeaderText="<%$ Resources:SupplyTrack, July %>" />
+                <asp:BoundField DataField="AugustOperationsCount" HeaderText="<%$ Resources:SupplyTrack, August %>" />
+                <asp:BoundField DataField="SeptemberOperationsCount" HeaderText="<%$ Resources:SupplyTrack, September %>" />
+                <asp:BoundField DataField="OctoberOperationsCount" HeaderText="<%$ Resources:SupplyTrack, October %>" />
+                <asp:BoundField DataField="NovemberOperationsCount" HeaderText="<%$ Resources:SupplyTrack, November %>" />
+                <asp:BoundField DataField="DecemberOperationsCount" HeaderText="<%$ Resources:SupplyTrack, December %>" />
+                <asp:BoundField DataField="OperationsTotal" HeaderText="<%$ Resources:SupplyTrack, TotalOfOperations %>" />
+                <asp:BoundField DataField="EstimatedAverage" DataFormatString="{0:N3}" HeaderText="<%$ Resources:SupplyTrack, EstimatedAverage %>" />
+                <asp:BoundField DataField="OverchargesAverage" DataFormatString="{0:N3}" HeaderText="<%$ Resources:SupplyTrack, OverchargesAverage %>" />
+                <asp:BoundField DataField="TotalAverage" DataFormatString="{0:N3}" HeaderText="<%$ Resources:SupplyTrack, TotalAverage %>" />
+                <asp:BoundField DataField="Total" DataFormatString="{0:N3}" HeaderText="<%$ Resources:SupplyTrack, Total %>" />
             </Columns>
         </asp:GridView>
         <asp:Label ID="lblTotalOperationsJan" runat="server" /> <asp:Label ID="lblTotalOperationsFeb" runat="server" /> <asp:Label ID="lblTotalOperationsMar" runat="server" />

@@ -14,10 +14,10 @@
     <asp:Button ID="btnUpdate" runat="server" Text="OK" OnClick="btnUpdate_Click" />
     <asp:GridView ID="grdFreightExpenses" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdFreightExpenses_RowDataBound">
         <Columns>
-            <asp:BoundField DataField="Date" DataFormatString="{0:d}" />
-            <asp:BoundField DataField="EstimatedTotal" DataFormatString="{0:N3}" />
-            <asp:BoundField DataField="Overcharges" DataFormatString="{0:N3}" />
-            <asp:BoundField DataField="Total" DataFormatString="{0:N3}" />
+            <asp:BoundField DataField="Date" DataFormatString="{0:d}" HeaderText="<%$ Resources:SupplyTrack, Date %>" />
+            <asp:BoundField DataField="EstimatedTotal" DataFormatString="{0:N3}" HeaderText="<%$ Resources:SupplyTrack, EstimatedTotal %>" />
+            <asp:BoundField DataField="Overcharges" DataFormatString="{0:N3}" HeaderText="<%$ Resources:SupplyTrack, Overcharges %>" />
+            <asp:BoundField DataField="Total" DataFormatString="{0:N3}" HeaderText="<%$ Resources:SupplyTrack, Total %>" />
         </Columns>
     </asp:GridView>
     <asp:Label ID="lblEstimatedTotal" runat="server" /> <asp:Label ID="lblOverchargesTotal" runat="server" /> <asp:Label ID="lblTotal" runat="server" />
@@ -29,7 +29,7 @@
         <asp:Panel ID="pnlGrdCnt" runat="server">
             <table><tr>
                 <td><asp:GridView ID="grdCarrierAnalysisDetail" runat="server" AutoGenerateColumns="false" ShowHeader="false" /></td>
-                <td><asp:GridView ID="grdCarrierAnalysisTotals" runat="server" AutoGenerateColumns="true" /></td>
+                <td><asp:GridView ID="grdCarrierAnalysisTotals" runat="server" AutoGenerateColumns="false"><Columns><asp:BoundField DataField="TransportSupplierName" HeaderText="<%$ Resources:SupplyTrack, Carrier %>" /><asp:BoundField DataField="CarrierTotal" DataFormatString="{0:N3}" HeaderText="<%$ Resources:SupplyTrack, Total %>" /><asp:BoundField DataField="CarrierFillRate" HeaderText="<%$ Resources:SupplyTrack, FillRate %>" /><asp:BoundField DataField="CarrierTTEffectiveness" HeaderText="<%$ Resources:SupplyTrack, TransitTimeEffectiveness %>" /></Columns></asp:GridView></td>
             </tr></table>
         </asp:Panel>
         <asp:Panel ID="pnlGrdFtr" runat="server"><asp:Table ID="tblGrdCarrierAnalysisDetailFooter" runat="server"><asp:TableRow /></asp:Table></asp:Panel>
