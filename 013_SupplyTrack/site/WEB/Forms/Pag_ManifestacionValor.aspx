@@ -148,7 +148,7 @@
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgConfirmationHistory" runat="server">
         <asp:UpdatePanel ID="UpdatePanelConfirmationHistory" runat="server" UpdateMode="Conditional"><ContentTemplate>
-        <asp:GridView ID="grddlgConfirmationHistory" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grddlgConfirmationHistory_OnPageIndexChanging" />
+        <asp:GridView ID="grddlgConfirmationHistory" runat="server" AutoGenerateColumns="false" OnPageIndexChanging="grddlgConfirmationHistory_OnPageIndexChanging"><Columns><asp:BoundField DataField="Name" HeaderText="<%$ Resources:SupplyTrack, User %>" /><asp:BoundField DataField="Date" HeaderText="<%$ Resources:SupplyTrack, Date %>" /></Columns></asp:GridView>
         </ContentTemplate><Triggers><asp:AsyncPostBackTrigger ControlID="lkbConfirmationHistory" /></Triggers></asp:UpdatePanel>
         <asp:Button ID="btnCanceldlgConfirmationHistory" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" CausesValidation="false" OnClientClick="dlgConfirmationHistory.Close(); return false;" />
     </dramwind:Dialog>
@@ -242,7 +242,7 @@
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgErrors" runat="server" />
     <asp:UpdatePanel ID="udpErrors" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:GridView ID="grdErrors" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdErrors_OnPageIndexChanging" />
+    <asp:GridView ID="grdErrors" runat="server" AutoGenerateColumns="false" OnPageIndexChanging="grdErrors_OnPageIndexChanging"><Columns><asp:BoundField DataField="CreatedDateML" HeaderText="<%$ Resources:SupplyTrack, Date %>" /><asp:BoundField DataField="CodigoError" HeaderText="<%$ Resources:SupplyTrack, ErrorCode %>" /><asp:BoundField DataField="DescripcionError" HeaderText="<%$ Resources:SupplyTrack, ErrorDescription %>" /></Columns></asp:GridView>
 <script type="text/javascript">
 // The manifest's COVE table (GetCOVEData): each COVE line with its invoices and supplier, its currency, incoterm, valuation
 // method and relationship picked from the lists the page gives (stored as picked: ActualizarMoneda, ActualizarIncoterm,

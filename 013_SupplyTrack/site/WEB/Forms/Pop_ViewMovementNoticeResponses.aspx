@@ -5,8 +5,8 @@
     <input type="button" id="btnClose" value="Close" runat="server" />
     <asp:Label ID="lblViewResponseValidatorFileName" runat="server" />
     <asp:Label ID="lblViewResponseValidatorSendDate" runat="server" />
-    <asp:GridView ID="grdValidatorResponses" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdValidatorResponses_RowDataBound">
-        <Columns><asp:TemplateField><ItemTemplate><asp:Image ID="imgException" runat="server" /></ItemTemplate></asp:TemplateField></Columns>
+    <asp:GridView ID="grdValidatorResponses" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdValidatorResponses_RowDataBound">
+        <Columns><asp:TemplateField><ItemTemplate><asp:Image ID="imgException" runat="server" /></ItemTemplate></asp:TemplateField><asp:BoundField DataField="LineNumber" HeaderText="<%$ Resources:SupplyTrack, LineNumber %>" /><asp:BoundField DataField="RegisterNumber" HeaderText="<%$ Resources:SupplyTrack, Register %>" /><asp:BoundField DataField="RegisterField" HeaderText="<%$ Resources:SupplyTrack, Field %>" /><asp:BoundField DataField="ErrorCode" HeaderText="<%$ Resources:SupplyTrack, ErrorCode %>" /><asp:BoundField DataField="ErrorDescription" HeaderText="<%$ Resources:SupplyTrack, ErrorDescription %>" /></Columns>
     </asp:GridView>
     <asp:Label ID="lblErrorMessage" runat="server" />
 </asp:Content>
