@@ -331,7 +331,8 @@ ON DUPLICATE KEY UPDATE Value = VALUES(Value), Active = 1;
 
 DELIMITER //
 -- clsPrepedimento.ConsultarDesgloseContribucionesEncabezado / ConsultarDesgloseContribucionesPartida: a pedimento's
--- contributions at header level (IdPartida NULL) or by item, with their rate and payment form
+-- contributions at header level (IdPartida NULL) or by item, with their rate and payment form (by item also the payment
+-- form's catalogue entry, which ContribucionesPorPartida's editable grid shows picked)
 CREATE OR REPLACE PROCEDURE GT_ConsultarContribucionesEncabezadoXPrepedimento(IN idPrepedimento INT)
 BEGIN
   SELECT c.IdContribucionesXPedimento, c.IdCuota, IFNULL(t.IdTasasXPedimentoSAAIM3, -1) AS IdTasasXPedimentoSAAIM3,
@@ -344,7 +345,8 @@ END //
 CREATE OR REPLACE PROCEDURE GT_ConsultarContribucionesPartidaXPrepedimento(IN idPrepedimento INT)
 BEGIN
   SELECT c.IdContribucionesXPedimento, c.IdPartida, c.IdCuota, IFNULL(t.IdTasasXPedimentoSAAIM3, -1) AS IdTasasXPedimentoSAAIM3,
-         cu.Clave AS Contribucion, CAST(c.IdFormaPago AS CHAR) AS FormaPago, c.Importe, c.TipoTasa, c.Tasa
+         cu.Clave AS Contribucion, CAST(c.IdFormaPago AS CHAR) AS FormaPago, c.Importe, c.TipoTasa, c.Tasa,
+         IFNULL((SELECT MIN(g.IdCatalogo) FROM GT_CATALOGOS g WHERE g.IdDominio = 43 AND g.Codigo = CAST(c.IdFormaPago AS CHAR)), -1) AS IdFormaPagoCatalogo
   FROM GT_ContribucionesXPedimentoSAAIM3 c JOIN GT_Cuotas cu ON cu.IdCuota = c.IdCuota
     LEFT JOIN GT_TasasXPedimentoSAAIM3 t ON t.IdPrepedimento = c.IdPrepedimento AND t.IdCuota = c.IdCuota AND t.IdPartida = c.IdPartida
   WHERE c.IdPrepedimento = idPrepedimento AND c.IdPartida IS NOT NULL
@@ -355,7 +357,8 @@ END //
 CREATE OR REPLACE PROCEDURE GT_ConsultarContribucionesPartidaXPrepedimentoYTaxName(IN idPrepedimento INT, IN idCuota INT)
 BEGIN
   SELECT c.IdContribucionesXPedimento, c.IdPartida, c.IdCuota, IFNULL(t.IdTasasXPedimentoSAAIM3, -1) AS IdTasasXPedimentoSAAIM3,
-         cu.Clave AS Contribucion, CAST(c.IdFormaPago AS CHAR) AS FormaPago, c.Importe, c.TipoTasa, c.Tasa
+         cu.Clave AS Contribucion, CAST(c.IdFormaPago AS CHAR) AS FormaPago, c.Importe, c.TipoTasa, c.Tasa,
+         IFNULL((SELECT MIN(g.IdCatalogo) FROM GT_CATALOGOS g WHERE g.IdDominio = 43 AND g.Codigo = CAST(c.IdFormaPago AS CHAR)), -1) AS IdFormaPagoCatalogo
   FROM GT_ContribucionesXPedimentoSAAIM3 c JOIN GT_Cuotas cu ON cu.IdCuota = c.IdCuota
     LEFT JOIN GT_TasasXPedimentoSAAIM3 t ON t.IdPrepedimento = c.IdPrepedimento AND t.IdCuota = c.IdCuota AND t.IdPartida = c.IdPartida
   WHERE c.IdPrepedimento = idPrepedimento AND c.IdPartida IS NOT NULL AND c.IdCuota = idCuota
