@@ -358,29 +358,53 @@ BEGIN
     SELECT a.rfcSolicitante, a.nombreORazonSocialSolicitante, a.IdMVDatosAcuse AS k FROM ST_MVDatosAcuse a WHERE a.IdNManifestacionValor = IdNMV
     UNION ALL SELECT f.RFC, f.Name, 0 FROM ST_NManifestacionValor m JOIN ST_FIELXUser f ON f.IdFIELXUser = m.IdFIELXUser
       WHERE m.IdNManifestacionValor = IdNMV) x ORDER BY x.k DESC LIMIT 1;
-  SELECT c.COVE AS pCOVE, c.COVE, c.Incoterm, c.Vinculacion, c.MetodoValoracion FROM ST_MVCove c WHERE c.IdNManifestacionValor = IdNMV;
-  SELECT c.COVE, c.NumeroPedimento, c.Patente, c.ClaveAduana FROM ST_MVCove c WHERE c.IdNManifestacionValor = IdNMV;
-  SELECT c.COVE, c.Incrementables AS Importe FROM ST_MVCove c WHERE c.IdNManifestacionValor = IdNMV AND c.Incrementables <> 0;
-  SELECT c.COVE, c.Decrementables AS Importe FROM ST_MVCove c WHERE c.IdNManifestacionValor = IdNMV AND c.Decrementables <> 0;
-  SELECT c.COVE, c.FechaPago, c.PrecioPagado AS Total, c.FormaPago, c.Moneda, c.TipoCambio FROM ST_MVCove c WHERE c.IdNManifestacionValor = IdNMV;
-  SELECT c.COVE, c.PrecioPorPagar AS Total, c.Moneda FROM ST_MVCove c WHERE c.IdNManifestacionValor = IdNMV AND c.PrecioPorPagar <> 0;
-  SELECT c.COVE, c.CompensoPago AS Total FROM ST_MVCove c WHERE c.IdNManifestacionValor = IdNMV AND c.CompensoPago <> 0;
-  SELECT SUM(c.PrecioPagado) AS TotalPrecioPagado, SUM(c.PrecioPorPagar) AS TotalPrecioPorPagar,
-         SUM(c.Incrementables) AS TotalIncrementables, SUM(c.Decrementables) AS TotalDecrementables
-    FROM ST_MVCove c WHERE c.IdNManifestacionValor = IdNMV;
-  SELECT c.COVE, c.EDocument FROM ST_MVCove c WHERE c.IdNManifestacionValor = IdNMV AND c.EDocument IS NOT NULL;
+  SELECT c.Cove AS pCOVE, c.Cove AS COVE, i.Clave AS Incoterm, IF(c.ExisteVinculacion = 1, IF(Culture LIKE 'en%', 'Yes', 'Sí'), 'No') AS Vinculacion,
+         IF(Culture LIKE 'en%', COALESCE(v.Description, v.Descripcion), v.Descripcion) AS MetodoValoracion
+    FROM ST_MVInformacionCove c LEFT JOIN ST_MVINCOTERM i ON i.IdMVINCOTERM = c.IdMVINCOTERM
+    LEFT JOIN ST_MVMetodoValoracion v ON v.IdMVMetodoValoracion = c.IdMetodoValoracion WHERE c.IdNManifestacionValor = IdNMV;
+  SELECT c.Cove AS COVE, p.NumeroPedimento, p.Patente, p.Aduana AS ClaveAduana FROM ST_MVInformacionCove c
+    JOIN ST_MVPedimentos p ON p.IdMVInformacionCove = c.IdMVInformacionCove WHERE c.IdNManifestacionValor = IdNMV;
+  SELECT c.Cove AS COVE, x.Importe FROM ST_MVInformacionCove c JOIN ST_MVIncrementables x ON x.IdMVInformacionCove = c.IdMVInformacionCove
+    WHERE c.IdNManifestacionValor = IdNMV;
+  SELECT c.Cove AS COVE, x.Importe FROM ST_MVInformacionCove c JOIN ST_MVDecrementables x ON x.IdMVInformacionCove = c.IdMVInformacionCove
+    WHERE c.IdNManifestacionValor = IdNMV;
+  SELECT c.Cove AS COVE, x.FechaPago, x.Total, COALESCE(l.Descripcion, t.DescripcionDefault) AS FormaPago, m.StringVar2 AS Moneda, x.TipoCambio
+    FROM ST_MVInformacionCove c JOIN ST_MVPrecioPagado x ON x.IdMVInformacionCove = c.IdMVInformacionCove
+    LEFT JOIN ST_MVTipoPago t ON t.IdMVTipoPago = x.IdTipoPago LEFT JOIN ST_MVTipoPagoLng l ON l.IdMVTipoPago = x.IdTipoPago AND l.Culture = Culture
+    LEFT JOIN GT_CATALOGOS m ON m.IdCatalogo = x.IdTipoMoneda WHERE c.IdNManifestacionValor = IdNMV;
+  SELECT c.Cove AS COVE, x.Total, m.StringVar2 AS Moneda FROM ST_MVInformacionCove c JOIN ST_MVPrecioPorPagar x ON x.IdMVInformacionCove = c.IdMVInformacionCove
+    LEFT JOIN GT_CATALOGOS m ON m.IdCatalogo = x.IdTipoMoneda WHERE c.IdNManifestacionValor = IdNMV;
+  SELECT c.Cove AS COVE, x.Fecha, x.Motivo, x.PrestacionMercancia FROM ST_MVInformacionCove c
+    JOIN ST_MVCompensoPago x ON x.IdMVInformacionCove = c.IdMVInformacionCove WHERE c.IdNManifestacionValor = IdNMV;
+  SELECT (SELECT COALESCE(SUM(x.Total), 0) FROM ST_MVPrecioPagado x JOIN ST_MVInformacionCove c ON c.IdMVInformacionCove = x.IdMVInformacionCove WHERE c.IdNManifestacionValor = IdNMV) AS TotalPrecioPagado,
+         (SELECT COALESCE(SUM(x.Total), 0) FROM ST_MVPrecioPorPagar x JOIN ST_MVInformacionCove c ON c.IdMVInformacionCove = x.IdMVInformacionCove WHERE c.IdNManifestacionValor = IdNMV) AS TotalPrecioPorPagar,
+         (SELECT COALESCE(SUM(x.Importe), 0) FROM ST_MVIncrementables x JOIN ST_MVInformacionCove c ON c.IdMVInformacionCove = x.IdMVInformacionCove WHERE c.IdNManifestacionValor = IdNMV) AS TotalIncrementables,
+         (SELECT COALESCE(SUM(x.Importe), 0) FROM ST_MVDecrementables x JOIN ST_MVInformacionCove c ON c.IdMVInformacionCove = x.IdMVInformacionCove WHERE c.IdNManifestacionValor = IdNMV) AS TotalDecrementables;
+  SELECT c.Cove AS COVE, m.eDocument AS EDocument FROM ST_MVInformacionCove c JOIN ST_NManifestacionValor m ON m.IdNManifestacionValor = c.IdNManifestacionValor
+    WHERE c.IdNManifestacionValor = IdNMV AND m.eDocument IS NOT NULL;
 END //
 
 -- its subreport: the same sets of one COVE
 CREATE OR REPLACE PROCEDURE ST_SubReportManifestacionValorDetalle(IN IdNMV INT, IN Culture VARCHAR(10), IN COVE VARCHAR(20))
 BEGIN
-  SELECT c.COVE, c.Incoterm, c.Vinculacion, c.MetodoValoracion FROM ST_MVCove c WHERE c.IdNManifestacionValor = IdNMV AND c.COVE = COVE;
-  SELECT c.COVE, c.NumeroPedimento, c.Patente, c.ClaveAduana FROM ST_MVCove c WHERE c.IdNManifestacionValor = IdNMV AND c.COVE = COVE;
-  SELECT c.COVE, c.Incrementables AS Importe FROM ST_MVCove c WHERE c.IdNManifestacionValor = IdNMV AND c.COVE = COVE;
-  SELECT c.COVE, c.Decrementables AS Importe FROM ST_MVCove c WHERE c.IdNManifestacionValor = IdNMV AND c.COVE = COVE;
-  SELECT c.COVE, c.FechaPago, c.PrecioPagado AS Total, c.FormaPago, c.Moneda, c.TipoCambio FROM ST_MVCove c WHERE c.IdNManifestacionValor = IdNMV AND c.COVE = COVE;
-  SELECT c.COVE, c.PrecioPorPagar AS Total, c.Moneda FROM ST_MVCove c WHERE c.IdNManifestacionValor = IdNMV AND c.COVE = COVE;
-  SELECT c.COVE, c.CompensoPago AS Total FROM ST_MVCove c WHERE c.IdNManifestacionValor = IdNMV AND c.COVE = COVE;
+  SELECT c.Cove AS COVE, i.Clave AS Incoterm, IF(c.ExisteVinculacion = 1, IF(Culture LIKE 'en%', 'Yes', 'Sí'), 'No') AS Vinculacion,
+         IF(Culture LIKE 'en%', COALESCE(v.Description, v.Descripcion), v.Descripcion) AS MetodoValoracion
+    FROM ST_MVInformacionCove c LEFT JOIN ST_MVINCOTERM i ON i.IdMVINCOTERM = c.IdMVINCOTERM
+    LEFT JOIN ST_MVMetodoValoracion v ON v.IdMVMetodoValoracion = c.IdMetodoValoracion WHERE c.IdNManifestacionValor = IdNMV AND c.Cove = COVE;
+  SELECT c.Cove AS COVE, p.NumeroPedimento, p.Patente, p.Aduana AS ClaveAduana FROM ST_MVInformacionCove c
+    JOIN ST_MVPedimentos p ON p.IdMVInformacionCove = c.IdMVInformacionCove WHERE c.IdNManifestacionValor = IdNMV AND c.Cove = COVE;
+  SELECT c.Cove AS COVE, x.Importe FROM ST_MVInformacionCove c JOIN ST_MVIncrementables x ON x.IdMVInformacionCove = c.IdMVInformacionCove
+    WHERE c.IdNManifestacionValor = IdNMV AND c.Cove = COVE;
+  SELECT c.Cove AS COVE, x.Importe FROM ST_MVInformacionCove c JOIN ST_MVDecrementables x ON x.IdMVInformacionCove = c.IdMVInformacionCove
+    WHERE c.IdNManifestacionValor = IdNMV AND c.Cove = COVE;
+  SELECT c.Cove AS COVE, x.FechaPago, x.Total, COALESCE(l.Descripcion, t.DescripcionDefault) AS FormaPago, m.StringVar2 AS Moneda, x.TipoCambio
+    FROM ST_MVInformacionCove c JOIN ST_MVPrecioPagado x ON x.IdMVInformacionCove = c.IdMVInformacionCove
+    LEFT JOIN ST_MVTipoPago t ON t.IdMVTipoPago = x.IdTipoPago LEFT JOIN ST_MVTipoPagoLng l ON l.IdMVTipoPago = x.IdTipoPago AND l.Culture = Culture
+    LEFT JOIN GT_CATALOGOS m ON m.IdCatalogo = x.IdTipoMoneda WHERE c.IdNManifestacionValor = IdNMV AND c.Cove = COVE;
+  SELECT c.Cove AS COVE, x.Total, m.StringVar2 AS Moneda FROM ST_MVInformacionCove c JOIN ST_MVPrecioPorPagar x ON x.IdMVInformacionCove = c.IdMVInformacionCove
+    LEFT JOIN GT_CATALOGOS m ON m.IdCatalogo = x.IdTipoMoneda WHERE c.IdNManifestacionValor = IdNMV AND c.Cove = COVE;
+  SELECT c.Cove AS COVE, x.Fecha, x.Motivo, x.PrestacionMercancia FROM ST_MVInformacionCove c
+    JOIN ST_MVCompensoPago x ON x.IdMVInformacionCove = c.IdMVInformacionCove WHERE c.IdNManifestacionValor = IdNMV AND c.Cove = COVE;
 END //
 
 -- PartialShipmentsReport: the partial shipment (parte II, as Pop_PartialShipments stores it) of a pedimento (the one
