@@ -421,6 +421,10 @@ namespace SupplyTrack.Formas
                 }
                 lblGenerarError.Text = string.Empty;
             }
+            catch (System.Threading.ThreadAbortException)
+            {
+                throw;
+            }
             catch (Exception ex)
             {
                 Objects.ErrorLog.Insert(ex);

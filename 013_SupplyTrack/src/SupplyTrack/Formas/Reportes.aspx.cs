@@ -111,10 +111,13 @@ namespace SupplyTrack.Formas
                 //Carga de Certificado de Origen
                 case "5":
                     trCertificateOfOrigin.Visible = true;
-                    rblImporExportCO.Items.Clear();
-                    rblImporExportCO.Items.Add(((Resources.SupplyTrack.Import)));
-                    rblImporExportCO.Items.Add(((Resources.SupplyTrack.Export)));
-                    rblImporExportCO.Items[0].Selected = true;
+                    if (rblImporExportCO.Items.Count == 0)
+                    {
+                        rblImporExportCO.Items.Clear();
+                        rblImporExportCO.Items.Add(((Resources.SupplyTrack.Import)));
+                        rblImporExportCO.Items.Add(((Resources.SupplyTrack.Export)));
+                        rblImporExportCO.Items[0].Selected = true;
+                    }
                     this.ClearControls(SupplyTrackSearchEntityCOExporter.ClientID + "," + SupplyTrackSearchEntityCOImporter.ClientID, string.Empty, SupplyTrackSearchPartModelCO.ClientID, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty); ;
                     break;
 

@@ -430,6 +430,7 @@ namespace SupplyTrack.WEB.Reports
                     ddlTimeZone.SelectedValue = item.ExecutionTimeZoneUTC;
                     dtpStartDate.SelectedValue = item.StartDateUTC;
                     dtpEndDate.SelectedValue = item.EndDateUTC;
+                    chkActive.Checked = item.Active;
 
                     var lstRec = item.ReportReceivers.LastOrDefault();
 

@@ -1159,6 +1159,10 @@ namespace SupplyTrack.Formas
                 Response.End();
                 Response.Close();
             }
+            catch (System.Threading.ThreadAbortException)
+            {
+                throw;
+            }
             catch (Exception exep)
             {
                 Response.Write(exep.Message);

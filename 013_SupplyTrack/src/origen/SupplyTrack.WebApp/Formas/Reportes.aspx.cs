@@ -434,6 +434,7 @@ namespace SupplyTrack.Formas
                                 Response.ContentType = tipoContenido;
                                 Response.AddHeader("Content-Disposition", "attachment;filename=" + nombreReporte);
                                 Response.BinaryWrite(reportMemoryStream.ToArray());
+                                Response.End();
 
                                 break;
                             default:
@@ -489,6 +490,7 @@ namespace SupplyTrack.Formas
                                 Response.ContentType = tipoContenido;
                                 Response.AddHeader("Content-Disposition", "attachment;filename=" + nombreReporte);
                                 Response.BinaryWrite(documentoexportado);
+                                Response.End();
                                 break;
                         }
                     }
@@ -607,6 +609,7 @@ namespace SupplyTrack.Formas
                             Response.ContentType = tipoContenido;
                             Response.AddHeader("Content-Disposition", "attachment;filename=" + nombreReporte);
                             Response.BinaryWrite(reportMemoryStream.ToArray());
+                            Response.End();
                         }
                         else
                         {
