@@ -567,6 +567,8 @@ UPDATE Settings SET InvoiceLayoutStatus = '1', InvoiceLayoutStatusIndicator = 'O
 -- list of ids (Pag_CompanySettings): SettingsDAL
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS LegalRepresentative VARCHAR(200) NULL,
   ADD COLUMN IF NOT EXISTS DocumentAudit VARCHAR(500) NULL;
+-- the documentary audits company 1 keeps (each id followed by a comma): those seeded in 05-audit.sql and 26-reports.sql
+UPDATE Settings SET DocumentAudit = '10501,10502,10503,10504,2601,2602,2603,' WHERE IdCompany = 1 AND DocumentAudit IS NULL;
 -- the legend the simplified pedimento prints (SettingsDAL.SelectImportExportLegend)
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS ImportExportLegend VARCHAR(500) NULL;
 -- Who is told of a massive update (Pag_DatabaseUpdates' Accept: CustomQueryBLL.MassiveUpdateNotification, the company's
