@@ -35,6 +35,7 @@
     <asp:UpdatePanel ID="UpdatePanelSupplier" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     Supplier location <asp:TextBox ID="txtSupplierLocation" runat="server" />
     <asp:Button ID="btnValidateSupplier" Text="Validate supplier" runat="server" OnClick="btnValidateSupplier_Click" CausesValidation="false" />
+    <asp:Button ID="btnSearchSupplier" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClientClick="OpenWindowSearchSupplier(); return false;" />
     <asp:HiddenField ID="hdnIdSupplierLocation" runat="server" />
     <asp:RequiredFieldValidator ID="rfvSupplier" runat="server" ControlToValidate="txtSupplierLocation" Text="*" />
     <div id="lblNumberSupplier" runat="server"></div>

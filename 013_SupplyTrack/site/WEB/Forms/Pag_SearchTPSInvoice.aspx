@@ -20,6 +20,7 @@
     <asp:UpdatePanel ID="UpdatePanelSupplier" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     Supplier location <asp:TextBox ID="txtSupplierLocation" runat="server" />
     <asp:Button ID="btnValidateSupplier" CausesValidation="false" Text="Validate supplier" runat="server" OnClick="btnValidateSupplier_Click" />
+    <asp:Button ID="btnSearchSupplier" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClientClick="OpenWindowSearchSupplier(); return false;" />
     <asp:HiddenField ID="hdnIdSupplierLocation" runat="server" />
     <asp:Label ID="lblInfoSupplierName" runat="server" />
     <asp:Label ID="lblInfoSupplierAdress" runat="server" />

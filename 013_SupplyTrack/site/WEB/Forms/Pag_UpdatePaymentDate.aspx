@@ -23,6 +23,7 @@
     <asp:HiddenField ID="hdnIdSupplier" runat="server" Value="-1" />
     <asp:HiddenField ID="hdnIdSupplierLocation" runat="server" />
     <asp:Button ID="btnValidateSupplier" CausesValidation="false" Text="Validate supplier" runat="server" OnClick="btnValidateSupplier_Click" />
+    <asp:Button ID="btnSearchSupplier" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClientClick="OpenWindowSearchSupplier(); return false;" />
     <asp:Label ID="lblCustomer" runat="server" />
     <asp:TextBox ID="txtCustomerNumber" runat="server" />
     <asp:HiddenField ID="hdnIdCustomer" runat="server" />
