@@ -17,6 +17,7 @@ namespace SupplyTrack.Objects
         public string Culture { get; set; }
         public int IdPais { get; set; }
         public string Dir1 { get; set; }
+        public string Dir2 { get; set; }
         public int IdDefaultLocation { get; set; }
         public string Email { get; set; }
         public string CP { get; set; }

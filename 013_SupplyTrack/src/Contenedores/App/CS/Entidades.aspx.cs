@@ -947,6 +947,7 @@ namespace Supply.Forms
                         Entity.NumeroCorporativo = txtNumeroCorporativo.Text.Trim();
                         Entity.RazonSocial = txtRazonSocial.Value.Trim();
                         Entity.Dir1 = txtDir1.Text.Trim();
+                        Entity.Dir2 = txtDir2.Text.Trim();
                         Entity.IdPais = int.Parse(cboPais.SelectedValue);
                         Entity.Estado = cboEstado.SelectedItem.Text;
                         Entity.IdEstado = int.Parse(cboEstado.SelectedValue);
@@ -1619,7 +1620,10 @@ namespace Supply.Forms
                 txtCP.Text = string.Empty;
             else
                 txtCP.Text = grdEntidades.SelectedItem.Cells[15].Text;
-            txtTelefono1.Text = grdEntidades.SelectedItem.Cells[16].Text;
+            if (grdEntidades.SelectedItem.Cells[16].Text.Equals("&nbsp;"))
+                txtTelefono1.Text = string.Empty;
+            else
+                txtTelefono1.Text = grdEntidades.SelectedItem.Cells[16].Text;
             if (grdEntidades.SelectedItem.Cells[17].Text.Equals("&nbsp;"))
                 txtTelefono2.Text = string.Empty;
             else
