@@ -855,7 +855,6 @@ namespace SupplyTrack.WEB.Forms
             Label attch = (Label)this.grdRlatedInvoice.Rows[idRow].FindControl("lblAttFI");
             SupplyTrack.Objects.AttachedFileInvoice objAFInv = new SupplyTrack.Objects.AttachedFileInvoice();
             SupplyTrack.BLL.AttachedFileBLL objAFBLL = new SupplyTrack.BLL.AttachedFileBLL(getLoginInfo());
-            objAFInv.IdAttachedFileInvoice = (int)grdRlatedInvoice.DataKeys[idRow].Values["IdAttachedFileInvoice"];
             objAFBLL.DeleteRelAttachedFileInvoice(attch.Text);
             cargaGrdRlatedInvoice(idAttachedFile);
         }

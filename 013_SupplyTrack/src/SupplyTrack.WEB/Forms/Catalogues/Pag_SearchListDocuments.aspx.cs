@@ -208,19 +208,17 @@ namespace SupplyTrack.WEB.Forms
                pLD.IdAduana = int.Parse(ddlDispatch.SelectedValue);
 
            if (ddlOperationType.SelectedValue != "-1")
-               pLD.OperationType = Convert.ToChar(int.Parse(ddlOperationType.SelectedValue));
+               pLD.OperationType = Convert.ToChar(ddlOperationType.SelectedValue);
            else
                pLD.OperationType = '0';
 
-           txtReleaseDate.Text = DateTime.Today.ToString("MMddyyyy");
-
            if (!string.IsNullOrEmpty(txtReleaseDate.Text))
-               pLD.ReleaseDate = DateTime.ParseExact(txtReleaseDate.Text, "MMddyyyy", culture);
+               pLD.ReleaseDate = DateTime.ParseExact(txtReleaseDate.Text.Replace("/", ""), "MMddyyyy", culture);
 
            pLD.Clearance = txtClearance.Text;
 
            if (!String.IsNullOrEmpty(txtCarrier.Text))
-               pLD.IdCarrier = int.Parse(txtCarrier.Text);
+               pLD.IdCarrier = int.Parse(txtCarrier.valueID);
            
            loadGridViewListDocuments(ldBLL.SearchListDocument(pLD));
        }
