@@ -579,5 +579,31 @@ namespace SupplyTrack.Tests.Modules
             Assert.Contains("Registros encontrados: 1", c.Html);
             Assert.Contains("Prepedimento.aspx?IdPrepedimento=54502&amp;", c.Html);
         }
+
+        // ContribucionesPorPartida's "Editar todas las contribuciones" lists a pedimento's item contributions with their
+        // boxes; "Guardar contribuciones" stores the values typed in the rows checked (#182 item 3)
+        [Fact]
+        public void ContributionsEditedAllAtOnceAreStored()
+        {
+            // an IVA contribution of a partida of the open pedimento 604, as SAAIM3 computes them
+            Scalar("INSERT IGNORE INTO GT_PartidasXPedimentoSAAIM3 (IdPartida, IdPrepedimento, NumeroPartida) VALUES (10391, 604, 1)");
+            Scalar("INSERT IGNORE INTO GT_TasasXPedimentoSAAIM3 (IdTasasXPedimentoSAAIM3, IdPrepedimento, IdPartida, IdCuota, TipoTasa, Tasa, FormaPago)"
+                + " VALUES (10391, 604, 10391, 10302, '1', 16.0000, '0')");
+            Scalar("INSERT IGNORE INTO GT_ContribucionesXPedimentoSAAIM3 (IdContribucionesXPedimento, IdPrepedimento, IdPartida, IdCuota, IdFormaPago, Importe, TipoTasa, Tasa)"
+                + " VALUES (10391, 604, 10391, 10302, 0, 1000.00, '1', 16.0000)");
+            string amount = (6000 + System.DateTime.Now.Ticks % 999).ToString();
+            var c = new SiteClient(site);
+            c.Get("/Formas/ContribucionesPorPartida.aspx?IdPrepedimento=604");
+            c.Post(new Dictionary<string, string> { { "btnEditarAllContribuciones", "x" } });
+            Assert.Matches("name=\"[^\"]*\\$chkContribuciones\"", c.Html);
+            c.Post(new Dictionary<string, string> { { "chkContribuciones", "on" } }, "chkContribuciones");
+            c.Post(new Dictionary<string, string> { { "chkContribuciones", "on" }, { "txtAmount", amount }, { "txtTaxValue", "8" },
+                { "btnGuardarContribuciones", "x" } });
+            Assert.DoesNotContain("<title>Error 500</title>", c.Html);
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM GT_ContribucionesXPedimentoSAAIM3 WHERE IdContribucionesXPedimento = 10391"
+                + " AND Importe = " + amount + " AND Tasa = 8")));
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM GT_TasasXPedimentoSAAIM3 WHERE IdTasasXPedimentoSAAIM3 = 10391 AND Tasa = 8")));
+            Assert.Contains(">" + amount + ".00<", c.Html);
+        }
     }
 }

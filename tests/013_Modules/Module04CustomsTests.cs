@@ -433,5 +433,40 @@ namespace SupplyTrack.Tests.Modules
             Assert.Matches("<td>Comisiones y gastos de corretaje</td><td>[^<]*</td><td>245.500</td><td>USD</td>", c.Html);
             Assert.Matches("<td>Gastos de envases y embalajes</td><td>[^<]*</td><td>88.250</td><td>MXN</td>", c.Html);
         }
+
+        // the print of a value manifest made on Pag_ValueManifestByPed (ImpresionDocumentos Tipo MVD) carries its COVE line, its
+        // pedimento, the prices paid typed in its dialog and their total (#182 item 4)
+        [Fact]
+        public void AValueManifestsPrintCarriesItsCoveAndPrices()
+        {
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_ValueManifestByPed.aspx");
+            c.Post(new Dictionary<string, string>
+            {
+                { "txtPedimento", "6000901" }, { "hdnIdPedimento", "901" }, { "txtTCP", "17.25" }, { "txtFPP", "01/12/2026" },
+                { "ddlRFCFirmar", "10401" }, { "btnApply", "" }
+            });
+            int id = System.Convert.ToInt32(Scalar("SELECT MAX(IdNManifestacionValor) FROM ST_NManifestacionValor WHERE IdPedimento = 901"));
+            int line = System.Convert.ToInt32(Scalar("SELECT IdMVInformacionCove FROM ST_MVInformacionCove WHERE IdNManifestacionValor = " + id + " AND Cove = 'COVE260001911'"));
+            c.Get("/WEB/Forms/Pag_ValueManifestByPed.aspx?Id=" + id);
+            c.Post(new Dictionary<string, string> { { "hdnIdMVInformacionCove", line.ToString() }, { "btnOpenPrecioPagado", "" } });
+            foreach (var price in new[] { new[] { "01/10/2026", "1200.25", "1" }, new[] { "01/11/2026", "300.50", "2" } })
+                c.Post(new Dictionary<string, string>
+                {
+                    { "txtdlgPrecioPagadoFechaPago", price[0] }, { "txtdlgPrecioPagadoTotal", price[1] }, { "ddldlgPrecioPagadoTipoPago", price[2] },
+                    { "txtdlgPrecioPagadoEspecifique", "SPEI" }, { "ddldlgPrecioPagadoTipoMoneda", "1902" }, { "btnAddPrecioPagado", "" }
+                });
+            Assert.Equal(2L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_MVPrecioPagado WHERE IdMVInformacionCove = " + line)));
+            c.Get("/Formas/ImpresionDocumentos.aspx?Tipo=MVD&Id=" + id);
+            string pdf = c.Html;
+            Assert.StartsWith("%PDF", pdf);
+            // the stand-in renderer carries the report's data sources line by line
+            Assert.Matches("name=\"pCOVE\">COVE260001911<", pdf);
+            Assert.Matches("name=\"NumeroPedimento\">6000901<", pdf);
+            Assert.Matches("name=\"Total\">1200.250<", pdf);
+            Assert.Matches("name=\"Total\">300.500<", pdf);
+            Assert.Matches("name=\"FormaPago\">Carta de crédito<|name=\"FormaPago\">Carta de cr", pdf);
+            Assert.Matches("name=\"TotalPrecioPagado\">1500.750<", pdf);
+        }
     }
 }

@@ -198,5 +198,58 @@ namespace SupplyTrack.Tests.Modules
             }
         }
 
+
+        // the documentary audit applied in Pag_CompanySettings to a document type's attachment types is kept in the company's
+        // settings list, shown ticked on reopening, and an unticked type leaves it (#183 item 4)
+        [Fact]
+        public void ADocumentaryAuditIsKeptForTheCompanyShownAndTakenOff()
+        {
+            // Orden de compra (POR, document type 1): 12201 Orden de compra firmada (chlAttachment_0), 12202 Imagen (chlAttachment_1)
+            const string audit = "SELECT COALESCE(MAX(IdDocumentaryAudit), 0) FROM ST_DocumentaryAudit WHERE IdDocumentType = 1 AND IdAttachmentType = ";
+            const string kept = "SELECT COUNT(*) FROM Settings WHERE IdCompany = 1 AND FIND_IN_SET({0}, DocumentAudit) > 0";
+            object list = Scalar("SELECT DocumentAudit FROM Settings WHERE IdCompany = 1");
+            try
+            {
+                var c = new SiteClient(site);
+                c.Get("/WEB/Forms/Pag_CompanySettings.aspx");
+                c.Post(new Dictionary<string, string> { { "ddlDocumentType", "POR" } }, "ddlDocumentType");
+                Assert.Contains("Orden de compra firmada", c.Html);
+                c.Post(new Dictionary<string, string> { { "chlAttachment$0", "12201" }, { "chlAttachment$1", "12202" },
+                    { "btnApplyDocumentaryAudit", "Apply" } });
+                long signed = System.Convert.ToInt64(Scalar(audit + "12201")), image = System.Convert.ToInt64(Scalar(audit + "12202"));
+                Assert.True(signed > 0 && image > 0);
+                Assert.Equal(1L, System.Convert.ToInt64(Scalar(string.Format(kept, signed))));
+                Assert.Equal(1L, System.Convert.ToInt64(Scalar(string.Format(kept, image))));
+
+                c.Get("/WEB/Forms/Pag_CompanySettings.aspx");
+                c.Post(new Dictionary<string, string> { { "ddlDocumentType", "POR" } }, "ddlDocumentType");
+                Assert.Matches("<input[^>]*chlAttachment_0\"[^>]*checked", c.Html);
+                Assert.Matches("<input[^>]*chlAttachment_1\"[^>]*checked", c.Html);
+
+                // untick the signed purchase order (a browser does not post an unticked box)
+                c.Html = System.Text.RegularExpressions.Regex.Replace(c.Html, "(<input[^>]*chlAttachment_0\"[^>]*?)\\s*checked=\"checked\"", "$1");
+                c.Post(new Dictionary<string, string> { { "btnApplyDocumentaryAudit", "Apply" } });
+                Assert.Equal(0L, System.Convert.ToInt64(Scalar(string.Format(kept, signed))));
+                Assert.Equal(1L, System.Convert.ToInt64(Scalar(string.Format(kept, image))));
+
+                c.Get("/WEB/Forms/Pag_CompanySettings.aspx");
+                c.Post(new Dictionary<string, string> { { "ddlDocumentType", "POR" } }, "ddlDocumentType");
+                Assert.DoesNotMatch("<input[^>]*chlAttachment_0\"[^>]*checked", c.Html);
+                Assert.Matches("<input[^>]*chlAttachment_1\"[^>]*checked", c.Html);
+            }
+            finally
+            {
+                using (var cn = new MySqlConnection(SiteFixture.Db))
+                {
+                    cn.Open();
+                    using (var cmd = new MySqlCommand("UPDATE Settings SET DocumentAudit = @list WHERE IdCompany = 1; " +
+                        "DELETE FROM ST_DocumentaryAudit WHERE IdDocumentType = 1 AND IdAttachmentType IN (12201, 12202)", cn))
+                    {
+                        cmd.Parameters.AddWithValue("@list", list);
+                        cmd.ExecuteNonQuery();
+                    }
+                }
+            }
+        }
     }
 }
