@@ -517,6 +517,7 @@ namespace SupplyTrack.Formas
                 cpDestino = ((TextBox)grdRuta.Items[grdRuta.Items.Count - 1].FindControl("txtCP")).Text;
 
                 float.TryParse(txtDistancia.Text.Trim(), out distancia);
+                float.TryParse(txtTransitTime.Text.Trim(), out transitime);
 
                 if (cboUMDistancia.SelectedValue != "-1") idUMDistancia = cboUMDistancia.SelectedValue;
                 idRutaLogistica = clsRutasLogisticas.Aplicar(connectionString, idRutaLogistica, int.Parse(txtIdTipoTransporte.Value), idOrigen, cpOrigen, idDestino, cpDestino, distancia, int.Parse(cboUMDistancia.SelectedValue), chkActivo.Checked, txtNumero.Text, int.Parse(Session["IdCompania"].ToString()), ckbVisibleForEveryone.Checked, transitime);
