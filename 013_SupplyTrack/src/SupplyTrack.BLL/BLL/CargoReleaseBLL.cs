@@ -3541,7 +3541,7 @@ namespace SupplyTrack.BLL
 				objCargoRelease.DocumentStatus = "F";
 				UpdateCargoRelease(objCargoRelease);
 
-				using (global::SupplyTrack.Events.CargoReleaseAuthorized ev = new SupplyTrack.Events.CargoReleaseAuthorized())
+				using (global::SupplyTrack.Events.CargoReleaseClosed ev = new SupplyTrack.Events.CargoReleaseClosed())
 				{ ev.IdCargoRelease = objCargoRelease.IdCargoRelease; }
 
 				mapper.CommitTransaction();

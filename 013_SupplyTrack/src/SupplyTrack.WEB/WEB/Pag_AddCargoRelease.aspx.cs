@@ -783,7 +783,7 @@ namespace SupplyTrack.WEB
             {
                 bool containerNeeded = false;
 
-                if (!new SettingsBLL(SupplyTrackPage.getLoginInfo()).SelectColumnValueFromSettinsByColumnNameBool("ContainerRequiredInCrossDock").BoolResult)
+                if (new SettingsBLL(SupplyTrackPage.getLoginInfo()).SelectColumnValueFromSettinsByColumnNameBool("ContainerRequiredInCrossDock").BoolResult)
                 {
                     IList<Container> lstContainers = new List<Container>();
 
@@ -2867,7 +2867,7 @@ namespace SupplyTrack.WEB
 
             if (idCargoRelease.Value != "-1")
             {
-                using (CargoReleaseClosed ev = new CargoReleaseClosed())
+                using (CargoReleaseAuthorized ev = new CargoReleaseAuthorized())
                 {
                     ev.IdCargoRelease = Int32.Parse(idCargoRelease.Value);                    
                 }
@@ -3198,7 +3198,7 @@ namespace SupplyTrack.WEB
 
                             if (idCargoRelease.Value != "-1")
                             {
-                                using (CargoReleaseClosed ev = new CargoReleaseClosed())
+                                using (CargoReleaseAuthorized ev = new CargoReleaseAuthorized())
                                 {
                                     ev.IdCargoRelease = Int32.Parse(idCargoRelease.Value);
                                 }
