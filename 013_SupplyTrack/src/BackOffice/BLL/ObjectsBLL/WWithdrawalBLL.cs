@@ -1332,13 +1332,13 @@ namespace SupplyTrack.BLL
 							{
 								if (wWithdrawalDetail.MissingQuantity > 0)
 								{
-									if (wWithdrawal.Status == string.Empty) { wWithdrawal.Status = "F"; }
+									if (wWithdrawal.Status == "T" || wWithdrawal.Status == "F") { wWithdrawal.Status = "F"; }
 									else {wWithdrawal.Status = "FP"; break;}
 								}
 								
 								if (wWithdrawalDetail.PendingQuantity > 0)
 								{
-									if (wWithdrawal.Status == string.Empty) { wWithdrawal.Status = "P"; }
+									if (wWithdrawal.Status == "T" || wWithdrawal.Status == "P") { wWithdrawal.Status = "P"; }
 									else { wWithdrawal.Status = "FP"; break; }
 								}
 							}

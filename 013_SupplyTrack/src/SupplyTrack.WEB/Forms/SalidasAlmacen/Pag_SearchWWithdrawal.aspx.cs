@@ -629,6 +629,9 @@ namespace SupplyTrack.WEB.Forms
             if (!hdnCustomer.Value.Equals(String.Empty) && !txtCustomer.Text.Trim().Equals(String.Empty))
                 wWithdrawalFinder.IdCustomer = Int32.Parse(hdnCustomer.Value);
 
+            if (!hdnSupplier.Value.Equals(String.Empty) && !txtSupplier.Text.Trim().Equals(String.Empty))
+                wWithdrawalFinder.IdSupplier = Int32.Parse(hdnSupplier.Value);
+
             if (!txtInitialDate.Text.Trim().Equals(String.Empty))
                 wWithdrawalFinder.InitialDate = DateTime.Parse(txtInitialDate.Text.Trim(), CultureInfo.CreateSpecificCulture(Session["culture"].ToString()).DateTimeFormat);
 
@@ -1035,7 +1038,7 @@ namespace SupplyTrack.WEB.Forms
                         case "P":
                             ((Label)e.Row.FindControl("lblStatus")).Text = LocRM.GetString("Pendiente");
                             break;
-                        case "EP":
+                        case "FP":
                             ((Label)e.Row.FindControl("lblStatus")).Text = LocRM.GetString("ConFlantantePendiente");
                             break;
                     }
