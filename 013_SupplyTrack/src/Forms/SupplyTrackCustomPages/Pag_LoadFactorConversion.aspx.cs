@@ -235,7 +235,7 @@ namespace SupplyTrack.WEB.Forms
                     string strError = string.Empty;
                     string strError1 = string.Empty;
 
-                    if (JobPackage.Errors.Count > 1)
+                    if (JobPackage.Errors.Count > 0)
                         strError = JobPackage.Errors[0].Description;
 
                     if (strError.Contains("VS_NEEDSNEWMETADATA"))

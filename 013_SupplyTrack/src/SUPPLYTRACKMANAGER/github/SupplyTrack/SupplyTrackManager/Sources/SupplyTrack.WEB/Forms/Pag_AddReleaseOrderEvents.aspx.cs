@@ -235,7 +235,7 @@ namespace SupplyTrack.WEB.Forms
                 {
                     IdLog.Visible = false;
 
-                    if (ssisPackage.Errors.Count > 1)
+                    if (ssisPackage.Errors.Count > 0)
                         throw new Exception(ssisPackage.Errors[0].Description);
                 }
                 return Resultado;
