@@ -421,7 +421,7 @@ namespace SupplyTrack.WEB.Forms
                     if (spmPartModel.ObjectId > 0 && supplier_customer.IdEntidad != spmPartModel.SupplyTrackObject.IdSupplierCustomer)
                         spmPartModel.Clear();
 
-                    if (supplier_customer is Proveedor || supplier_customer != null)
+                    if (IsPartSupplier)
                     {
                         IsPartSupplier = true;
                         spmPartModel.FilterParameters["IdProveedor"] = supplier_customer.IdEntidad;

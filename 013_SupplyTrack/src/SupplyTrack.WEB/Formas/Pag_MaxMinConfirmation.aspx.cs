@@ -727,8 +727,8 @@ namespace SupplyTrack.WEB.Forms
                                                       calShipmentDate.SelectedDate))
             {
                 automaticAtuthorizationSucces = true;
-                this.SendAutomaticAuthorizationNotification();
                 this.SetStatus('A', Resources.SupplyTrack.AutomaticAuthorization, true);
+                this.SendAutomaticAuthorizationNotification();
             }
 
             return automaticAtuthorizationSucces;
