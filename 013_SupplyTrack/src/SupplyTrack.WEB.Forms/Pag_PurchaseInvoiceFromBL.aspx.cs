@@ -2072,7 +2072,7 @@ namespace SupplyTrack.WEB.Forms
             {
                 Session["tmpInvoiceDate"] = DateTime.Parse(this.txtInvoiceDate.Text);
                 TipoCambioBLL tipoCambioBLL = new TipoCambioBLL(SupplyTrackPage.getLoginInfo());
-                this.txtCurrencyChange.Text = tipoCambioBLL.SelectExchangeRate(DateTime.Now).TipoDeCambio.ToString();
+                this.txtCurrencyChange.Text = tipoCambioBLL.SelectExchangeRate(DateTime.Parse(this.txtInvoiceDate.Text)).TipoDeCambio.ToString();
             }
             catch (SupplyTrackValidationException error)
             {

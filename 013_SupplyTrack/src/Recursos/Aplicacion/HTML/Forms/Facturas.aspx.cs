@@ -3632,7 +3632,7 @@ namespace SupplyTrack.Forms
 
         protected void btnEnviarNotificacion_Click(object sender, EventArgs e)
         {
-            EnviarNotificacion("FV", "Solicitud", Int32.Parse(txtIdFactura.Value));
+            EnviarNotificacion(rbtnTipoFactura.SelectedValue == "Compra" ? "FC" : "FV", "Solicitud", Int32.Parse(txtIdFactura.Value));
         }
 
         protected void ButtonNuevo_Click(object sender, EventArgs e)
