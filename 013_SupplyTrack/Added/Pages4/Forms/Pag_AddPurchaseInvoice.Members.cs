@@ -8,6 +8,7 @@ using System.Collections.Generic;
 using System.Web.UI.WebControls;
 using MELTEMEX.SupplyTrack.Clases;
 using SupplyTrack.BLL;
+using SupplyTrack.Exceptions;
 using SupplyTrack.Objects;
 using SupplyTrack.Tools;
 
@@ -407,6 +408,59 @@ namespace SupplyTrack.WEB.Forms
             bllFacturaCompra.PhysicalDeletePartsDetails(idInvoice, idInvoiceDetail, updateItem);
             bllFacturaCompra.CalculateInvoice(idInvoice);
             CalcularPesosEncabezadoFactura(idInvoice);
+        }
+
+        /// <summary>
+        /// "Delete selected items": deletes the lines checked in the item grid (chkMultiDelete, column 41; the line's id in column 40),
+        /// as the sale invoice's btnDeleteSelectedItems_Click does (src/WEB/Forms/Pag_AddSaleInvoice.4.aspx.cs).
+        /// </summary>
+        protected void btnDeleteSelectedItems_Click(object sender, EventArgs e)
+        {
+            List<int> ids = new List<int>();
+            if (grdPurchaseInvoiceItems.Rows != null)
+                foreach (Obout.Grid.GridRow row in grdPurchaseInvoiceItems.Rows)
+                {
+                    CheckBox chkSelect = (CheckBox)row.Cells[41].FindControl("chkMultiDelete");
+                    int idInvoiceDetail;
+                    if (chkSelect != null && chkSelect.Checked && int.TryParse(row.Cells[40].Text, out idInvoiceDetail))
+                        ids.Add(idInvoiceDetail);
+                }
+            DeleteInvoiceDetails(ids);
+        }
+
+        /// <summary>"Delete all details": deletes every line of the invoice, as the sale invoice's btnDeleteAllDetails_Click does.</summary>
+        protected void btnDeleteAllDetails_Click(object sender, EventArgs e)
+        {
+            List<int> ids = new List<int>();
+            foreach (FacturaDetalleCompra detail in new FacturaCompraBLL(getLoginInfo()).SelectPartsDetails(int.Parse(hdnInvoiceId.Value)))
+                ids.Add(detail.IdDetalleFactura);
+            DeleteInvoiceDetails(ids);
+        }
+
+        /// <summary>
+        /// Deletes the invoice's lines given (DeleteInvoiceDetail) and shows the invoice again: a line in a pedimento is kept, as
+        /// the sale invoice keeps it; one that can't be deleted (cross dock, pre-packing list, partial shipment) is listed in
+        /// lblErrorDetail, as the sale invoice lists its partial shipment's lines.
+        /// </summary>
+        private void DeleteInvoiceDetails(IList<int> ids)
+        {
+            int idInvoice = int.Parse(hdnInvoiceId.Value);
+            DetallePedimentoBLL detPedBLL = new DetallePedimentoBLL(getLoginInfo());
+            lblErrorDetail.Text = string.Empty;
+            lblErrorDetail.Visible = false;
+            foreach (int idInvoiceDetail in ids)
+            {
+                if (detPedBLL.ExisteDetFacturaLigadoADetPedimento(idInvoiceDetail))
+                    continue;
+                try
+                {
+                    DeleteInvoiceDetail(idInvoice, idInvoiceDetail, false);
+                }
+                catch (SupplyTrackValidationException ex) { lblErrorDetail.Text += "<br/>" + getSupplyTrackErrorMessage(ex.Message); lblErrorDetail.Visible = true; }
+                catch (Exception ex) { lblErrorDetail.Text += "<br/>" + ex.Message; lblErrorDetail.Visible = true; }
+            }
+            chkDeleteAll.Checked = false;
+            Fill_Invoice(idInvoice);
         }
 
         /// <summary>

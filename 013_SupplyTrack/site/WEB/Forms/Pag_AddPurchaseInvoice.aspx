@@ -471,8 +471,8 @@
     <div id="tblPartDetail2" runat="server"></div>
     <asp:Button ID="btnAddNewItem" runat="server" OnClientClick="OpenWindowAddInvoicePartDetails(); return false;" />
     <asp:Button ID="btnAddDetailsFromOrderDetails" runat="server" OnClientClick="AddDetailsFromOrder(); return false;" />
-    <asp:Button ID="btnDeleteSelectedItems" Text="Delete selected items" runat="server" />
-    <asp:Button ID="btnDeleteAllDetails" Text="Delete all details" runat="server" />
+    <asp:Button ID="btnDeleteSelectedItems" Text="Delete selected items" runat="server" OnClick="btnDeleteSelectedItems_Click" />
+    <asp:Button ID="btnDeleteAllDetails" Text="Delete all details" runat="server" OnClick="btnDeleteAllDetails_Click" />
     <asp:UpdatePanel ID="udpTotalsSummary" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:UpdatePanel ID="udpTotales" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="Label14" runat="server" />

@@ -445,6 +445,7 @@ namespace SupplyTrack.WEB.Forms
                                 }
                                 else
                                 {
+                                    hlink.HRef = "javascript:var w =window.open('" + url + "','','width=800,height=600,top=100,left=100,location=no,menubar=no,status=no,toolbar=no,scrollbars=yes,resizable=yes')";
                                     hlink.Visible = true;
                                     lblHTSCode.Visible = false;
                                 }
