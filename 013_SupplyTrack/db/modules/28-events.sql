@@ -1028,14 +1028,14 @@ INSERT IGNORE INTO CargoOrder (IdCargoOrder, IdCompany, CargoOrderNumber, Operat
 INSERT IGNORE INTO ST_ShipmentTraficoPDADF (IdShipmentTraficoPDADF, IdShipmentTrafico, IdPortEntryDetail, IdCargoOrder)
   VALUES (54000, 54000, 54000, 54000);
 
--- Cargo releases (hq): the events of Pag_AddCargoRelease (CargoReleaseCreated, CargoReleaseAuthorized on its close,
--- CargoReleaseClosed on its lines' authorization, CargoReleaseInvoiceCreated) and CargoReleaseOpened (a purchase invoice
+-- Cargo releases (hq): the events of Pag_AddCargoRelease (CargoReleaseCreated, CargoReleaseClosed on its close,
+-- CargoReleaseAuthorized on its lines' authorization, CargoReleaseInvoiceCreated) and CargoReleaseOpened (a purchase invoice
 -- billed on a release cancelled on Pag_AddPurchaseInvoice) are configured in hm's block above (53632-53636). Ids 53900-53999.
 -- the cargo type a release's close reads from the company's settings (a name of the cargo types, domain 32)
 UPDATE Settings SET DefaultCargoType = 'General cargo' WHERE IdCompany = 1 AND DefaultCargoType IS NULL;
 -- an open cargo release CR-53900 of location 9001 to 9003 with one line shipped in full and not yet authorized, which
--- Pag_AddCargoRelease?IdCargoRelease=53900 closes (CargoReleaseAuthorized) and whose line it then authorizes
--- (CargoReleaseClosed)
+-- Pag_AddCargoRelease?IdCargoRelease=53900 closes (CargoReleaseClosed) and whose line it then authorizes
+-- (CargoReleaseAuthorized)
 INSERT IGNORE INTO CargoRelease (IdCargoRelease, IdCompany, Number, Date, IdLocation, Login, TipoOperacion, DocumentStatus) VALUES
   (53900, 1, 'CR-53900', '2026-12-08', 9001, 'admin', '1', 'O');
 INSERT IGNORE INTO RelCargoReleaseDestination (IdCargoRelease, IdDestinationLocation) VALUES (53900, 9003);
