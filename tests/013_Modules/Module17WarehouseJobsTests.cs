@@ -217,5 +217,49 @@ namespace SupplyTrack.Tests.Modules
             Assert.Contains(">AN-1911<", c.Html);
             Assert.Matches("lblStatus[^>]*>Terminado<", c.Html);
         }
+
+        // the withdrawal search by supplier lists only the withdrawals holding a line of that supplier
+        [Fact]
+        public void TheWithdrawalSearchBySupplierListsOnlyItsWithdrawals()
+        {
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_SearchWWithdrawal.aspx");
+            c.Post(new Dictionary<string, string> { { "txtSupplier", "PROV001" }, { "btnSupplier", "Supplier" } });
+            c.Post(new Dictionary<string, string> { { "btnSearch", "Search" } });
+            Assert.Contains("SAL-9101", c.Html);
+            Assert.DoesNotContain("SAL-9102", c.Html);
+            // a supplier with no withdrawal line lists none
+            c.Get("/WEB/Forms/Pag_SearchWWithdrawal.aspx");
+            c.Post(new Dictionary<string, string> { { "txtSupplier", "PROV102" }, { "btnSupplier", "Supplier" } });
+            c.Post(new Dictionary<string, string> { { "btnSearch", "Search" } });
+            Assert.DoesNotContain("SAL-910", c.Html);
+        }
+
+        // a withdrawal whose only line is short shows "Con faltante" (not "with pending shortage"), one also pending shows it
+        [Fact]
+        public void TheWithdrawalSearchShowsAShortWithdrawalsStatus()
+        {
+            Scalar("DELETE FROM ST_WWithdrawalDetails WHERE IdWWithdrawalDetail IN (9171, 9172)");
+            Scalar("DELETE FROM ST_WWithdrawal WHERE IdWWithdrawal IN (9171, 9172)");
+            Scalar("INSERT INTO ST_WWithdrawal (IdWWithdrawal, IdCompany, Number, Date, IdLocation, Login) VALUES "
+                + "(9171, 1, 'SAL-T17F', '2026-02-01', 9003, 'admin'), (9172, 1, 'SAL-T17FP', '2026-02-01', 9003, 'admin')");
+            Scalar("INSERT INTO ST_WWithdrawalDetails (IdWWithdrawalDetail, IdWWithdrawal, Item, IdPart, IdSupplier, RequiredQuantity, "
+                + "ShippedQuantity, PendingQuantity, MissingQuantity) VALUES (9171, 9171, 1, 901, 9001, 10, 8, 0, 2), (9172, 9172, 1, 901, 9001, 10, 6, 2, 2)");
+            try
+            {
+                var c = new SiteClient(site);
+                c.Get("/WEB/Forms/Pag_SearchWWithdrawal.aspx");
+                c.Post(new Dictionary<string, string> { { "txtWWithdrawalNumber", "SAL-T17F" }, { "btnSearch", "Search" } });
+                Assert.Matches("lblStatus[^>]*>Con faltante<", c.Html);
+                c.Get("/WEB/Forms/Pag_SearchWWithdrawal.aspx");
+                c.Post(new Dictionary<string, string> { { "txtWWithdrawalNumber", "SAL-T17FP" }, { "btnSearch", "Search" } });
+                Assert.Matches("lblStatus[^>]*>Con faltante pendiente<", c.Html);
+            }
+            finally
+            {
+                Scalar("DELETE FROM ST_WWithdrawalDetails WHERE IdWWithdrawalDetail IN (9171, 9172)");
+                Scalar("DELETE FROM ST_WWithdrawal WHERE IdWWithdrawal IN (9171, 9172)");
+            }
+        }
     }
 }
