@@ -520,7 +520,7 @@ namespace SupplyTrack.Formas
         {
             try
             {
-                txtUbicacionFinal.Value = txtUbicacionRec.Value.Trim();
+                txtUbicacionFinal.Value = txtUbicacionFinal.Value.Trim();
                 ValUbicacionFinal();
             }
             catch (SupplyTrackValidationException err)
