@@ -441,7 +441,7 @@ namespace SupplyTrack.BLL
 
                 foreach (PackingList packingList in lstPackingList)
                 {
-                    tabuladorFinder.IdEquipo = packingList.IdPackingList;
+                    tabuladorFinder.IdEquipo = packingList.IdEquipmentType;
                     lstTabulador = SelectQuotation(tabuladorFinder);
                     if (lstTabulador != null && lstTabulador.Count > 0)
                     {
