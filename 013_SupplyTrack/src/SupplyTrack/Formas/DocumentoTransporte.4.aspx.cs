@@ -65,9 +65,9 @@ namespace SupplyTrack.Formas
                     Aplicar();
                 }
                 
-                DataSet dsCambioMoneda = clsCatalogos.ConsultarTipoCambio(ApplicationSettings.ConnectionString, int.Parse(this.ddlBLCurrency.SelectedValue), IdCurrency,
+                DataSet dsCambioMoneda = clsCatalogos.ConsultarTipoCambio(ApplicationSettings.ConnectionString, IdCurrency, int.Parse(this.ddlBLCurrency.SelectedValue),
                     string.Empty, string.Empty, Session["culture"].ToString(), int.MinValue);
-                DataSet dsCambioMonedaInverso = clsCatalogos.ConsultarTipoCambio(ApplicationSettings.ConnectionString, IdCurrency, int.Parse(this.ddlBLCurrency.SelectedValue),
+                DataSet dsCambioMonedaInverso = clsCatalogos.ConsultarTipoCambio(ApplicationSettings.ConnectionString, int.Parse(this.ddlBLCurrency.SelectedValue), IdCurrency,
                     string.Empty, string.Empty, Session["culture"].ToString(), int.MinValue);
 
                 float tipoCambio, tipoCambioInverso;

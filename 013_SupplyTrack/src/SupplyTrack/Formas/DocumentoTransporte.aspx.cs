@@ -250,7 +250,7 @@ namespace SupplyTrack.Formas
                     }
                 }
                 DataSet dsConversion = clsCatalogos.ConsultarTipoCambio(ApplicationSettings.ConnectionString,
-                    Int32.Parse(ddlBLCurrency.SelectedValue), idMoneda, String.Empty, String.Empty, Session["culture"].ToString(), Int32.MinValue);
+                    idMoneda, Int32.Parse(ddlBLCurrency.SelectedValue), String.Empty, String.Empty, Session["culture"].ToString(), Int32.MinValue);
 
                 if (Int32.Parse(ddlBLCurrency.SelectedValue) == idMoneda || dsConversion.Tables[0].Rows.Count > 0)
                 {
