@@ -7,6 +7,7 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class InsuranceXBillLading
     {
+        public int IdInsuranceXBillLading { get; set; } = -1;
         public int IdDocumentoTransporte { get; set; } = -1;
         public int IdInsurance { get; set; } = -1;
         public string InsuranceType { get; set; }

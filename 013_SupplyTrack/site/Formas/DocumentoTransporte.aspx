@@ -368,26 +368,26 @@
     <table id="tblSurcharges" runat="server"><tr><td></td></tr></table>
     <asp:DataGrid ID="grdServices" runat="server" OnEditCommand="grdServices_EditCommand" OnCancelCommand="grdServices_CancelCommand" OnUpdateCommand="grdServices_UpdateCommand" OnDeleteCommand="grdServices_DeleteCommand" OnItemDataBound="grdServices_ItemDataBound"  AutoGenerateColumns="false">
         <Columns>
-            <asp:BoundColumn ReadOnly="true" DataField="IdCargoExtraDocumento" />
-            <asp:BoundColumn ReadOnly="true" DataField="ServiceType" />
-            <asp:BoundColumn ReadOnly="true" DataField="EquipmentNumber" />
-            <asp:BoundColumn ReadOnly="true" DataField="IdQuote" />
-            <asp:BoundColumn ReadOnly="true" DataField="IdInvoiceNumber" />
-            <asp:BoundColumn ReadOnly="true" DataField="IdMoneda" />
+            <asp:BoundColumn ReadOnly="true" DataField="IdCargoExtraDocumento" Visible="false" />
+            <asp:BoundColumn ReadOnly="true" DataField="ServiceType" HeaderText="<%$ Resources:SupplyTrack, Service %>" />
+            <asp:BoundColumn ReadOnly="true" DataField="EquipmentNumber" HeaderText="<%$ Resources:SupplyTrack, Equipment %>" />
+            <asp:BoundColumn ReadOnly="true" DataField="IdQuote" Visible="false" />
+            <asp:BoundColumn ReadOnly="true" DataField="IdInvoiceNumber" Visible="false" />
+            <asp:BoundColumn ReadOnly="true" DataField="IdMoneda" Visible="false" />
             <asp:EditCommandColumn EditText="Edit" UpdateText="Update" CancelText="Cancel" />
-            <asp:BoundColumn ReadOnly="true" DataField="OriginalQuantity" />
-            <asp:TemplateColumn><ItemTemplate><%# Eval("Quantity") %></ItemTemplate><EditItemTemplate><asp:TextBox ID="txtQuantity" runat="server" Text='<%# Eval("Quantity") %>' /></EditItemTemplate></asp:TemplateColumn>
-            <asp:TemplateColumn><ItemTemplate><%# Eval("Monto") %></ItemTemplate><EditItemTemplate><asp:TextBox ID="txtUnitaryPrice" runat="server" Text='<%# Eval("Monto") %>' /></EditItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn ReadOnly="true" DataField="Quantity" />
-            <asp:BoundColumn ReadOnly="true" DataField="Tipo" />
-            <asp:BoundColumn ReadOnly="true" DataField="IdPackingList" />
+            <asp:BoundColumn ReadOnly="true" DataField="OriginalQuantity" HeaderText="<%$ Resources:SupplyTrack, Original %>" />
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, Quantity %>"><ItemTemplate><%# Eval("Quantity") %></ItemTemplate><EditItemTemplate><asp:TextBox ID="txtQuantity" runat="server" Text='<%# Eval("Quantity") %>' /></EditItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, UnitPrice %>"><ItemTemplate><%# Eval("Monto") %></ItemTemplate><EditItemTemplate><asp:TextBox ID="txtUnitaryPrice" runat="server" Text='<%# Eval("Monto") %>' /></EditItemTemplate></asp:TemplateColumn>
+            <asp:BoundColumn ReadOnly="true" DataField="Total" HeaderText="<%$ Resources:SupplyTrack, Total %>" />
+            <asp:BoundColumn ReadOnly="true" DataField="Tipo" HeaderText="<%$ Resources:SupplyTrack, Type %>" />
+            <asp:BoundColumn ReadOnly="true" DataField="IdPackingList" Visible="false" />
             <asp:ButtonColumn CommandName="Delete" Text="Delete" />
-            <asp:BoundColumn ReadOnly="true" />
-            <asp:BoundColumn ReadOnly="true" />
-            <asp:BoundColumn ReadOnly="true" DataField="Quantity" />
-            <asp:BoundColumn ReadOnly="true" DataField="Total" />
-            <asp:BoundColumn ReadOnly="true" DataField="MontoOriginal" />
-            <asp:BoundColumn ReadOnly="true" DataField="OriginalQuantity" />
+            <asp:BoundColumn ReadOnly="true" Visible="false" />
+            <asp:BoundColumn ReadOnly="true" Visible="false" />
+            <asp:BoundColumn ReadOnly="true" DataField="Quantity" Visible="false" />
+            <asp:BoundColumn ReadOnly="true" DataField="Total" Visible="false" />
+            <asp:BoundColumn ReadOnly="true" DataField="MontoOriginal" Visible="false" />
+            <asp:BoundColumn ReadOnly="true" DataField="OriginalQuantity" Visible="false" />
         </Columns>
     </asp:DataGrid>
     <%-- the extra charges grid: the new charge's row (btnNuevoCargo_Click binds it in edit mode); the code reads its cells by
@@ -424,7 +424,7 @@
     <input type="button" id="btnAddInsurance" value="Add insurance" runat="server" onclick="AddInsurance()" />
     <asp:Button ID="btnRefreshInsurances" Text="Refresh insurances" runat="server" OnClick="btnRefresh_Click" />
     <table id="tblInsurances" runat="server"><tr><td></td></tr></table>
-    <asp:GridView ID="grdInsurances" runat="server" AutoGenerateColumns="false"><Columns><asp:BoundField DataField="IdInsurance" HeaderText="<%$ Resources:SupplyTrack, Insurance %>" /><asp:BoundField DataField="InsuranceType" HeaderText="<%$ Resources:SupplyTrack, Type %>" /></Columns></asp:GridView>
+    <asp:GridView ID="grdInsurances" runat="server" AutoGenerateColumns="false" DataKeyNames="IdInsuranceXBillLading"><Columns><asp:BoundField DataField="IdInsurance" HeaderText="<%$ Resources:SupplyTrack, Insurance %>" /><asp:BoundField DataField="InsuranceType" HeaderText="<%$ Resources:SupplyTrack, Type %>" /><asp:TemplateField><ItemTemplate><a href="#" onclick="DeleteInsurance(<%# Eval("IdInsuranceXBillLading") %>); return false;"><%# GetGlobalResourceObject("SupplyTrack", "Delete") %></a></ItemTemplate></asp:TemplateField></Columns></asp:GridView>
     Datos embarque <asp:TextBox ID="txtDatosEmbarque" runat="server" />
     Activo <asp:CheckBox ID="cheActivo" runat="server" />
     <asp:UpdatePanel ID="udpShipmentDataTotals" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -464,6 +464,11 @@ function PackIssues(idProvider) { stOpenWindow('../WEB/Forms/Pag_PackIssues.aspx
 // Add insurance: Pop_SearchInsurance hands the insurance picked back as opener.__doPostBack(controlClientId, IdInsurance); with
 // btnAddInsurance as that control the pick goes to the page method AddInsuranceToBillLading (the insurance and this BL), and
 // btnRefreshInsurances (btnRefresh_Click, LoadInsurances) lists the BL's insurances again
+// an insurance's Delete (grdInsurances) removes its link to this BL by the page method DeleteInsuranceToBillLading
+function DeleteInsurance(id) {
+    PageMethods.DeleteInsuranceToBillLading(id, function (deleted) { if (deleted) stDoPostBack('btnRefreshInsurances', ''); else alert('<%= GetGlobalResourceObject("SupplyTrack", "UnexpectedError") %>'); },
+        function () { alert('<%= GetGlobalResourceObject("SupplyTrack", "UnexpectedError") %>'); });
+}
 function AddInsurance() { stOpenWindow('../WEB/Forms/Pop_SearchInsurance.aspx?controlClientId=btnAddInsurance', 670, 550); }
 var stDoPostBack = __doPostBack;
 __doPostBack = function (target, argument) {
