@@ -19,11 +19,11 @@
     <uc:ManualException ID="exception" runat="server" />
     <dramwind:Window ID="wdwInvalidDates" runat="server" />
     <asp:UpdatePanel ID="udpDates" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:GridView ID="grdDates" runat="server" AutoGenerateColumns="true" />
+    <asp:GridView ID="grdDates" runat="server" AutoGenerateColumns="false"><Columns><asp:BoundField DataField="ConfirmedDate" DataFormatString="{0:d}" HeaderText="<%$ Resources:SupplyTrack, ConfirmedDate %>" /><asp:BoundField DataField="FinalConfirmedDate" DataFormatString="{0:d}" HeaderText="<%$ Resources:SupplyTrack, FinalConfirmedDate %>" /><asp:BoundField DataField="Quantity" DataFormatString="{0:N3}" HeaderText="<%$ Resources:SupplyTrack, Quantity %>" /></Columns></asp:GridView>
     <asp:Button ID="btnContinue" Text="Continue" runat="server" OnClick="btnContinue_Click" />
     <dramwind:Window ID="wdwInvalidFinalDates" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel3" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:GridView ID="grdDatesFinal" runat="server" AutoGenerateColumns="true" />
+    <asp:GridView ID="grdDatesFinal" runat="server" AutoGenerateColumns="false"><Columns><asp:BoundField DataField="ConfirmedDate" DataFormatString="{0:d}" HeaderText="<%$ Resources:SupplyTrack, ConfirmedDate %>" /><asp:BoundField DataField="FinalConfirmedDate" DataFormatString="{0:d}" HeaderText="<%$ Resources:SupplyTrack, FinalConfirmedDate %>" /><asp:BoundField DataField="Quantity" DataFormatString="{0:N3}" HeaderText="<%$ Resources:SupplyTrack, Quantity %>" /></Columns></asp:GridView>
     <asp:Button ID="btnContinueFinal" Text="Continue final" runat="server" OnClick="btnContinueFinal_Click" />
     <dramwind:Window ID="wdwSheduleNEvents" runat="server">
         No events <asp:TextBox ID="txtNoEvents" runat="server" />
@@ -107,17 +107,17 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SameAsCustomer %>" /> <asp:CheckBox ID="ckbSameAsCustomer" runat="server" AutoPostBack="true" OnCheckedChanged="ckbSameAsCustomer_CheckedChanged" />
     <asp:UpdatePanel ID="udpOriginLocation" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <%-- UNKNOWN TYPE UserControls.SupplyTrackSearchLocation slOriginLocation --%>
-    <asp:CompareValidator ID="cmvOrigin" runat="server" ControlToValidate="ddlCarrier" Operator="DataTypeCheck" Type="String" Text="*" />
+    <asp:CompareValidator ID="cmvOrigin" runat="server" ControlToValidate="slOriginLocation$hdnObjectId" Operator="NotEqual" ValueToCompare="-1" Text="*" />
     <asp:UpdatePanel ID="udpDestinationLocation" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <%-- UNKNOWN TYPE UserControls.SupplyTrackSearchLocation slDestinationLocation --%>
-    <asp:CompareValidator ID="cmvDestinationLocation" runat="server" ControlToValidate="txtObservations" Operator="DataTypeCheck" Type="String" Text="*" />
+    <asp:CompareValidator ID="cmvDestinationLocation" runat="server" ControlToValidate="slDestinationLocation$hdnObjectId" Operator="NotEqual" ValueToCompare="-1" Text="*" />
     <asp:Image ID="imgDestinationWarning" runat="server" />
     <asp:UpdatePanel ID="udpOrder" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <%-- UNKNOWN TYPE UserControls.SupplyTrackSearchOrder soOrder --%>
-    <asp:CompareValidator ID="cmvOrder" runat="server" ControlToValidate="ddlCarrier" Operator="DataTypeCheck" Type="String" Text="*" />
+    <asp:CompareValidator ID="cmvOrder" runat="server" ControlToValidate="soOrder$hdnObjectId" Operator="NotEqual" ValueToCompare="-1" Text="*" />
     <asp:UpdatePanel ID="udpOrderItem" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <%-- UNKNOWN TYPE UserControls.SupplyTrackSearchOrderItem soiOrderItem --%>
-    <asp:CompareValidator ID="cmvOrderItem" runat="server" ControlToValidate="txtMaxDate" Operator="DataTypeCheck" Type="String" Text="*" />
+    <asp:CompareValidator ID="cmvOrderItem" runat="server" ControlToValidate="soiOrderItem$hdnObjectId" Operator="NotEqual" ValueToCompare="-1" Text="*" />
     <asp:UpdatePanel ID="udpInitialAccumulated" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblInitialAccumulated" runat="server" />
     <asp:Image ID="imgWarningAccumulated" runat="server" />
@@ -269,7 +269,7 @@
     <asp:CompareValidator ID="CompareValidator1" runat="server" ControlToValidate="txtMaxDate" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:HiddenField ID="hdnIdCarrier" runat="server" />
     <asp:Button ID="btnApplyCarrier" Text="Apply carrier" runat="server" OnClick="btnApplyCarrier_Click" />
-    <dramwind:Dialog ID="dlgForumCreate" runat="server" />
+    <dramwind:Dialog ID="dlgForumCreate" runat="server">
     <asp:UpdatePanel ID="updCriticalForumCreate" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     Causa <asp:DropDownList ID="ddlCausa" runat="server" />
     <asp:CompareValidator ID="cmvCausa" runat="server" ControlToValidate="ddlCausa" Operator="DataTypeCheck" Type="String" Text="*" />
@@ -278,6 +278,7 @@
     <asp:UpdatePanel ID="UpdForumCreate" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     Forum create <asp:CheckBox ID="chkForumCreate" runat="server" />
     Observations <asp:TextBox ID="txtObservations" runat="server" />
+    </dramwind:Dialog>
     <asp:Button ID="btnAddForums" Text="Add forums" runat="server" OnClick="btnAddForum_Click" />
     <asp:Label ID="lblMessageCritical" runat="server" />
 </asp:Content>

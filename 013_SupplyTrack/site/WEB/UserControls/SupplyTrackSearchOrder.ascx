@@ -18,5 +18,5 @@
         <td id="td2" runat="server"><asp:Label ID="lblError" runat="server" /></td>
     </tr>
 </table>
-<asp:TextBox ID="hdnObjectId" runat="server" style="display: none" />
+<asp:TextBox ID="hdnObjectId" runat="server" Text="-1" style="display: none" />
 <asp:Button ID="ClearButton" runat="server" OnClick="Clear_Postback" CausesValidation="false" style="display: none" />
