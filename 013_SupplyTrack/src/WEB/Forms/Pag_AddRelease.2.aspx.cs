@@ -528,6 +528,8 @@ namespace SupplyTrack.WEB.Forms
 
         protected void btnAddForum_Click(object sender, EventArgs e)
         {
+            dlgForumCreate.VisibleOnLoad = true;
+            loadCauses();
         }
 
         protected string GetSuppliers()
