@@ -203,7 +203,7 @@ namespace SupplyTrack.Tests.Modules
             c.Post(new Dictionary<string, string> { { "txtUbicacionRec", "CLN01" }, { "btnValUbicacionRec", "x" } });
             c.Post(new Dictionary<string, string> { { "txtFechaS", "12/18/2026" }, { "txtHoraS", "7" }, { "txtMinutoS", "0" }, { "btnSiguienteDG", "OK" } });
             c.Post(new Dictionary<string, string> { { "cmbProveedoresTransporte", "9003" }, { "txtGuia1", "BL-T14-RT" }, { "txtTotalCollect", "0" }, { "txtTotalPrepaid", "0" }, { "btnSiguienteDI", "OK" } });
-            c.Post(new Dictionary<string, string> { { "txtUbicacionRec", "CLN01" }, { "btnValUbicacionFinal", "x" } });
+            c.Post(new Dictionary<string, string> { { "txtUbicacionFinal", "CLN01" }, { "btnValUbicacionFinal", "x" } });
 
             var popup = System.Text.RegularExpressions.Regex.Match(System.Net.WebUtility.HtmlDecode(c.Html), "window.open\\('(ConsultarRutasLogisticas.aspx[^']*)'").Groups[1].Value;
             Assert.Contains("CtlRetorno=txtIdRutaNueva", popup);
@@ -335,6 +335,32 @@ namespace SupplyTrack.Tests.Modules
             Assert.Contains("Números de serie de empaques", System.Net.WebUtility.HtmlDecode(c.Html));
             c.Get("/WEB/Forms/Pop_AddOnBoardSerialNumbers.aspx?controlClientId=btnOnBoardSeries&IdPackingList=9001");
             Assert.Contains("Números de serie embarcados", System.Net.WebUtility.HtmlDecode(c.Html));
+        }
+
+        // a BL made from a closed cargo release takes as its ETA its departure plus the transit of its route's rate for its
+        // equipment's type (#184 item 1): RL-1501's rate for type 10312 takes 2 days
+        [Fact]
+        public void ABLFromACargoReleaseTakesTheTransitOfItsEquipmentTypesRate()
+        {
+            string tracking = "TRK-ETA" + System.DateTime.Now.Ticks % 100000000;
+            var c = new SiteClient(site);
+            try
+            {
+                Scalar("UPDATE ST_PackingList SET IdEquipmentType = 10312 WHERE IdPackingList = 54400");
+                c.Get("/WEB/Forms/Pag_AddCargoRelease.aspx?IdCargoRelease=54400");
+                c.Post(new Dictionary<string, string> { { "btnCloseCargoRelease", "x" } });
+                c.Post(new Dictionary<string, string> { { "ddlCurrency", "1902" }, { "ddlTransportTypes", "3" }, { "ddlTransportType", "3" },
+                    { "txtCarrier$hfdId", "9003" }, { "txtCarrier$txtAutoCompleteAdd", "TRANS001" }, { "txtTrackingNumber", tracking },
+                    { "hdnIdLogisticRoute", "1501" }, { "btnCreateBL", "x" } });
+                Assert.Equal(48L, System.Convert.ToInt64(Scalar("SELECT TIMESTAMPDIFF(HOUR, FechaSalida, FechaETA) FROM ST_DocumentoTransporte"
+                    + " WHERE Guia1 = '" + tracking + "' AND IdRutaLogistica = 1501")));
+            }
+            finally
+            {
+                // the seeded release and its packing list as the other modules' tests find them
+                Scalar("UPDATE CargoRelease SET DocumentStatus = 'O', ReShipped = 0 WHERE IdCargoRelease = 54400;"
+                    + " UPDATE ST_PackingList SET ReShipped = 0, IdEquipmentType = NULL WHERE IdPackingList = 54400");
+            }
         }
     }
 }

@@ -177,10 +177,12 @@ INSERT IGNORE INTO ST_GLBatchJournalConfiguration (IdRow, Patente, TipoOperacion
 INSERT IGNORE INTO CatBank (IdCatalog, Name, Description, Culture, Active) VALUES
   (1901, 'Banamex', 'Banco Nacional de México', 'es', 1), (1902, 'BBVA México', 'BBVA México, S.A.', 'es', 1),
   (1903, 'Banamex', 'National Bank of Mexico', 'en', 1), (1904, 'BBVA Mexico', 'BBVA Mexico', 'en', 1);
--- Two official exchange rates from dollars to pesos (TipoCambio's list)
+-- Two official exchange rates from dollars to pesos (TipoCambio's list) and one from pesos to dollars (a charge in pesos on a
+-- BL in dollars, DocumentoTransporte)
 INSERT IGNORE INTO TipoCambio (IdTipoCambio, IdCompania, IdMonedaOrigen, IdMonedaDestino, TipoDeCambio, FechaInicial, FechaFinal) VALUES
   (1901, NULL, 1902, 1901, 17.150000, '2026-01-01', '2026-01-31'),
-  (1902, NULL, 1902, 1901, 17.250000, '2026-02-01', '2026-02-28');
+  (1902, NULL, 1902, 1901, 17.250000, '2026-02-01', '2026-02-28'),
+  (1903, NULL, 1901, 1902, 0.057971, '2026-02-01', '2026-02-28');
 INSERT IGNORE INTO ST_AutorizacionesCuentasBancarias (IdAutorizacion, IdCuenta, IdPatente, FechaInicial, FechaFinal, IsDefault) VALUES
   (1901, 1901, 1, '2026-01-01', '2026-12-31', 1);
 
