@@ -2,19 +2,19 @@
 <%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
 <%-- Pop_SearchMaxMinEvent (module 09): the pop-up of the max/min event search box (SupplyTrackSearchMaxMinEvent): the
      company's events (filterParam: the id's beginning); the chosen row's IdMaxMinEvent is posted back to the opener's
-     controlClientId. --%>
+     controlClientId (opened from the menu, with no opener, it only lists them). --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:Label ID="lblMessages" runat="server" />
     <script type="text/javascript">
     function onSelectRecordGridObout(records) { var id; for (var i = 0; i < records.length; i++) id = records[i].IdMaxMinEvent;
-        window.opener.__doPostBack('<%= HttpUtility.JavaScriptStringEncode((Request.QueryString["controlClientId"] ?? "").Replace("_", "$")) %>', id); window.close(); }
+        if (window.opener) window.opener.__doPostBack('<%= HttpUtility.JavaScriptStringEncode((Request.QueryString["controlClientId"] ?? "").Replace("_", "$")) %>', id); if (window.opener) window.close(); }
     </script>
     <obougrid:Grid ID="grdMaxMinEvent" runat="server" AutoGenerateColumns="false" ClientSideEvents-OnClientSelect="onSelectRecordGridObout">
         <Columns>
-            <obougrid:Column DataField="IdMaxMinEvent" />
-            <obougrid:Column DataField="Date" />
-            <obougrid:Column DataField="PartModelDescription" />
-            <obougrid:Column DataField="RequiredQty" />
+            <obougrid:Column DataField="IdMaxMinEvent" HeaderText="<%$ Resources:SupplyTrack, Event %>" />
+            <obougrid:Column DataField="Date" HeaderText="<%$ Resources:SupplyTrack, Date %>" />
+            <obougrid:Column DataField="PartModelDescription" HeaderText="<%$ Resources:SupplyTrack, PartModel %>" />
+            <obougrid:Column DataField="RequiredQty" HeaderText="<%$ Resources:SupplyTrack, RequiredQuantity %>" />
         </Columns>
     </obougrid:Grid>
 </asp:Content>

@@ -213,7 +213,7 @@ namespace SupplyTrack.WEB.Forms
                pLD.OperationType = '0';
 
            if (!string.IsNullOrEmpty(txtReleaseDate.Text))
-               pLD.ReleaseDate = DateTime.ParseExact(txtReleaseDate.Text.Replace("/", ""), "MMddyyyy", culture);
+               pLD.ReleaseDate = DateTime.Parse(txtReleaseDate.Text, CultureInfo.CurrentCulture);
 
            pLD.Clearance = txtClearance.Text;
 
