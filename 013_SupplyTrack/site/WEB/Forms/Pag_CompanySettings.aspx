@@ -17,115 +17,115 @@
         <asp:Label ID="lblLimitMonth" runat="server" />
         <asp:DropDownList ID="ddlLimitMonth" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlLimitMonth_IndexChanged" />
         <asp:Label ID="lblLimitDay" runat="server" />
-        Limit day <asp:DropDownList ID="ddlLimitDay" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FiscalClosingLimitDay %>" /> <asp:DropDownList ID="ddlLimitDay" runat="server" />
         <asp:Label ID="lblCostCenter" runat="server" />
-        Cost center <asp:DropDownList ID="ddlCostCenter" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CostCenter %>" /> <asp:DropDownList ID="ddlCostCenter" runat="server" />
         <asp:GridView ID="grdCostCenter" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnPageIndexChanging="grdCostCenter_PageIndexChanging" OnSelectedIndexChanged="grdCostCenter_SelectedIndexChanged">
             <Columns>
                 <asp:CommandField ShowSelectButton="true" />
                 <asp:TemplateField><ItemTemplate><asp:CheckBox ID="cbDelete" runat="server" /><asp:Label ID="lblIdCostCenter" runat="server" Text='<%# Eval("IdCostCenter") %>' /></ItemTemplate></asp:TemplateField>
-                <asp:BoundField DataField="LimitMonth" />
-                <asp:BoundField DataField="LimitDay" />
-                <asp:BoundField DataField="CostCenterNumber" />
+                <asp:BoundField DataField="LimitMonth" HeaderText="<%$ Resources:SupplyTrack, FiscalClosingLimitMonth %>" />
+                <asp:BoundField DataField="LimitDay" HeaderText="<%$ Resources:SupplyTrack, FiscalClosingLimitDay %>" />
+                <asp:BoundField DataField="CostCenterNumber" HeaderText="<%$ Resources:SupplyTrack, CostCenterNumber %>" />
             </Columns>
         </asp:GridView>
-        <asp:Button ID="btnNewFiscalClosing" Text="New fiscal closing" runat="server" OnClick="btnNewFiscalClosing_Click" ValidationGroup="FiscalClosing" />
-        <asp:Button ID="btnApplyFiscalClosing" Text="Apply fiscal closing" runat="server" OnClick="btnApplyFiscalClosing_Click" ValidationGroup="FiscalClosing" />
+        <asp:Button ID="btnNewFiscalClosing" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNewFiscalClosing_Click" ValidationGroup="FiscalClosing" />
+        <asp:Button ID="btnApplyFiscalClosing" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApplyFiscalClosing_Click" ValidationGroup="FiscalClosing" />
     </td></tr></table>
     <table><tr id="trTolerances" runat="server"><td>
         <asp:Label ID="lblTolerances" runat="server" />
         <asp:Label ID="lblQtyTolerance" runat="server" />
         <asp:TextBox ID="txtQtyTolerance" runat="server" />
-        <asp:Button ID="btnApplyQuantity" Text="Apply quantity" runat="server" OnClick="btnApplyQuantity_Click" ValidationGroup="Tolerances" />
+        <asp:Button ID="btnApplyQuantity" Text="<%$ Resources:SupplyTrack, ApplyQuantityTolerance %>" runat="server" OnClick="btnApplyQuantity_Click" ValidationGroup="Tolerances" />
         <asp:Label ID="lblPriceTolerance" runat="server" />
-        Price tolerance <asp:TextBox ID="txtPriceTolerance" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PriceTolerance %>" /> <asp:TextBox ID="txtPriceTolerance" runat="server" />
         <asp:Label ID="lblCurrency" runat="server" />
-        Currency <asp:DropDownList ID="ddlCurrency" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Currency %>" /> <asp:DropDownList ID="ddlCurrency" runat="server" />
         <asp:GridView ID="grdTolerances" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnPageIndexChanging="grdTolerances_PageIndexChanging" OnSelectedIndexChanged="grdTolerances_SelectedIndexChanged">
             <Columns>
                 <asp:CommandField ShowSelectButton="true" />
-                <asp:TemplateField><ItemTemplate>Delete <asp:CheckBox ID="cbDelete" runat="server" /><asp:Label ID="lblIdCurrency" runat="server" Text='<%# Eval("IdCurrency") %>' /></ItemTemplate></asp:TemplateField>
-                <asp:BoundField DataField="TolerancePriceValue" />
-                <asp:BoundField DataField="CurrencyName" />
+                <asp:TemplateField><ItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Delete %>" /> <asp:CheckBox ID="cbDelete" runat="server" /><asp:Label ID="lblIdCurrency" runat="server" Text='<%# Eval("IdCurrency") %>' /></ItemTemplate></asp:TemplateField>
+                <asp:BoundField DataField="TolerancePriceValue" HeaderText="<%$ Resources:SupplyTrack, PriceTolerance %>" />
+                <asp:BoundField DataField="CurrencyName" HeaderText="<%$ Resources:SupplyTrack, Currency %>" />
             </Columns>
         </asp:GridView>
-        <asp:Button ID="btnNewTolerances" Text="New tolerances" runat="server" OnClick="btnNewTolerances_Click" ValidationGroup="Tolerances" />
-        <asp:Button ID="btnApplyTolerances" Text="Apply tolerances" runat="server" OnClick="btnApplyTolerances_Click" ValidationGroup="Tolerances" />
+        <asp:Button ID="btnNewTolerances" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNewTolerances_Click" ValidationGroup="Tolerances" />
+        <asp:Button ID="btnApplyTolerances" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApplyTolerances_Click" ValidationGroup="Tolerances" />
     </td></tr></table>
     <table><tr id="trNotifications" runat="server"><td>
         <asp:Label ID="Label1" runat="server" />
         <asp:Label ID="lblPreSubjectText" runat="server" />
         <asp:TextBox ID="txtPreSubjectText" runat="server" />
         <asp:Label ID="lblDaysNotificationCloseYear" runat="server" />
-        Days notification close year <asp:TextBox ID="txtDaysNotificationCloseYear" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DaysNotificationCloseYear %>" /> <asp:TextBox ID="txtDaysNotificationCloseYear" runat="server" />
         <asp:Label ID="lblSendNotification" runat="server" />
-        Send success notification <asp:CheckBox ID="chkSendSuccessNotification" runat="server" />
-        <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" ValidationGroup="Notifications" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SendSuccessNotification %>" /> <asp:CheckBox ID="chkSendSuccessNotification" runat="server" />
+        <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_Click" ValidationGroup="Notifications" />
     </td></tr></table>
     <table><tr id="trDischargeScenario" runat="server"><td>
         <asp:Label ID="lblDischargeScenario" runat="server" />
         <asp:Label ID="lblEnabled" runat="server" />
-        Enabled <asp:CheckBox ID="chkEnabled" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Enabled %>" /> <asp:CheckBox ID="chkEnabled" runat="server" />
         <asp:Label ID="lblSelectScenario" runat="server" />
-        Scenario <asp:DropDownList ID="ddlScenario" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DischargeScenarioLbl %>" /> <asp:DropDownList ID="ddlScenario" runat="server" />
         <asp:Label ID="lblDischargeOnWSTransference" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DischargeOnWSTransference %>" /> <asp:CheckBox ID="ckbDischargeOnWSTransference" runat="server" />
         <asp:Label ID="lblEnabledDischarges" runat="server" />
-        Enabled discharges <asp:CheckBox ID="chkEnabledDischarges" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EnabledDischarges %>" /> <asp:CheckBox ID="chkEnabledDischarges" runat="server" />
         <asp:Label ID="lblConsiderProcurementType" runat="server" />
-        Consider procurement type <asp:CheckBox ID="chkConsiderProcurementType" runat="server" />
-        <asp:Button ID="btnApplyScenario" Text="Apply scenario" runat="server" OnClick="btnApplyScenario_Click" ValidationGroup="DischargeScenario" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ConsiderProcurementType %>" /> <asp:CheckBox ID="chkConsiderProcurementType" runat="server" />
+        <asp:Button ID="btnApplyScenario" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApplyScenario_Click" ValidationGroup="DischargeScenario" />
     </td></tr></table>
     <table><tr id="trUSAShipment" runat="server"><td>
         <asp:Label ID="lblUSAShipment" runat="server" />
         <asp:Label ID="lblDefaultEntryPortIMP" runat="server" />
-        Default entry port IMP <asp:DropDownList ID="ddlDefaultEntryPortIMP" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DefaultEntryPortImport %>" /> <asp:DropDownList ID="ddlDefaultEntryPortIMP" runat="server" />
         <asp:Label ID="lblDefaultEntryPortExp" runat="server" />
-        Default entry port EXP <asp:DropDownList ID="ddlDefaultEntryPortEXP" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DefaultEntryPortExport %>" /> <asp:DropDownList ID="ddlDefaultEntryPortEXP" runat="server" />
         <asp:Label ID="lblDefaultArrivalPortIMP" runat="server" />
-        Default arrival port IMP <asp:DropDownList ID="ddlDefaultArrivalPortIMP" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DefaultArrivalPortImport %>" /> <asp:DropDownList ID="ddlDefaultArrivalPortIMP" runat="server" />
         <asp:Label ID="lblDefaultArrivalPortEXP" runat="server" />
-        Default arrival port EXP <asp:DropDownList ID="ddlDefaultArrivalPortEXP" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DefaultArrivalPortExport %>" /> <asp:DropDownList ID="ddlDefaultArrivalPortEXP" runat="server" />
         <asp:Label ID="lblDefaultLadingPortIMP" runat="server" />
-        Default lading port IMP <asp:DropDownList ID="ddlDefaultLadingPortIMP" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DefaultLadingPortImport %>" /> <asp:DropDownList ID="ddlDefaultLadingPortIMP" runat="server" />
         <asp:Label ID="lblDefaultLadingPortEXP" runat="server" />
-        Default lading port EXP <asp:DropDownList ID="ddlDefaultLadingPortEXP" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DefaultLadingPortExport %>" /> <asp:DropDownList ID="ddlDefaultLadingPortEXP" runat="server" />
         <asp:Label ID="lblDefaultInvoiceTypeIMP" runat="server" />
-        Default invoice type IMP <asp:DropDownList ID="ddlDefaultInvoiceTypeIMP" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DefaultInvoiceTypeImport %>" /> <asp:DropDownList ID="ddlDefaultInvoiceTypeIMP" runat="server" />
         <asp:Label ID="lblDefaultInvoiceTypeEXP" runat="server" />
-        Default invoice type EXP <asp:DropDownList ID="ddlDefaultInvoiceTypeEXP" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DefaultInvoiceTypeExport %>" /> <asp:DropDownList ID="ddlDefaultInvoiceTypeEXP" runat="server" />
         <asp:Label ID="lblDefaultDestinationPortIMP" runat="server" />
-        Default destination port IMP <asp:DropDownList ID="ddlDefaultDestinationPortIMP" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DefaultDestinationPortImport %>" /> <asp:DropDownList ID="ddlDefaultDestinationPortIMP" runat="server" />
         <asp:Label ID="lblDefaultDestinationPortEXP" runat="server" />
-        Default destination port EXP <asp:DropDownList ID="ddlDefaultDestinationPortEXP" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DefaultDestinationPortExport %>" /> <asp:DropDownList ID="ddlDefaultDestinationPortEXP" runat="server" />
         <asp:Label ID="lblDefaultEntryTypeIMP" runat="server" />
-        Default entry type IMP <asp:DropDownList ID="ddlDefaultEntryTypeIMP" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DefaultEntryTypeImport %>" /> <asp:DropDownList ID="ddlDefaultEntryTypeIMP" runat="server" />
         <asp:Label ID="lblDefaultEntryTypeEXP" runat="server" />
-        Default entry type EXP <asp:DropDownList ID="ddlDefaultEntryTypeEXP" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DefaultEntryTypeExport %>" /> <asp:DropDownList ID="ddlDefaultEntryTypeEXP" runat="server" />
         <asp:Label ID="lblConsigneeIdEntidad_Imp" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ConsigneeImport %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtConsigneeIdEntidad_Imp" runat="server" WebServiceType="Consignee" />
         <asp:Label ID="lblConsigneeIdEntidad_Exp" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ConsigneeExport %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtConsigneeIdEntidad_Exp" runat="server" WebServiceType="Consignee" />
         <asp:Label ID="lblDefaultPersonInChargeIMP" runat="server" />
-        Person in charge IMP <asp:TextBox ID="txtPersonInChargeIMP" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PersonInChargeImport %>" /> <asp:TextBox ID="txtPersonInChargeIMP" runat="server" />
         <asp:Label ID="lblDefaultPersonInChargeEXP" runat="server" />
-        Person in charge EXP <asp:TextBox ID="txtPersonInChargeEXP" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PersonInChargeExport %>" /> <asp:TextBox ID="txtPersonInChargeEXP" runat="server" />
         <asp:Label ID="lblPreparerSCAC" runat="server" />
-        Preparer SCAC <asp:TextBox ID="txtPreparerSCAC" runat="server" />
-        <asp:Button ID="btnApplyUSAShipment" Text="Apply USA shipment" runat="server" OnClick="btnApplyUSAShipmen_Click" ValidationGroup="USAShipment" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PreparerSCAC %>" /> <asp:TextBox ID="txtPreparerSCAC" runat="server" />
+        <asp:Button ID="btnApplyUSAShipment" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApplyUSAShipmen_Click" ValidationGroup="USAShipment" />
     </td></tr></table>
     <table><tr id="trMainx30" runat="server"><td>
         <asp:Label ID="lblMainx30" runat="server" />
         <asp:Label ID="lblAmainx30" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MainX30ARecord %>" /> <asp:TextBox ID="txtAmainx30" runat="server" />
         <asp:Label ID="lblHeaderData" runat="server" />
-        Header data <asp:TextBox ID="txtHeaderData" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, HeaderData %>" /> <asp:TextBox ID="txtHeaderData" runat="server" />
         <asp:Label ID="lblFooterData" runat="server" />
-        Footer data <asp:TextBox ID="txtFooterData" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FooterData %>" /> <asp:TextBox ID="txtFooterData" runat="server" />
         <asp:Label ID="lblPersonInChargeShipment" runat="server" />
-        Person in charge shipment <asp:TextBox ID="txtPersonInChargeShipment" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PersonInChargeShipment %>" /> <asp:TextBox ID="txtPersonInChargeShipment" runat="server" />
         <asp:Label ID="lblIRS" runat="server" />
-        IRS <asp:TextBox ID="txtIRS" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, IRSNumber %>" /> <asp:TextBox ID="txtIRS" runat="server" />
         <asp:Label ID="lblSenderCodeImp" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SenderCodeImport %>" /> <asp:TextBox ID="txtSenderCodeImp" runat="server" />
         <asp:Label ID="lblSenderCodeExp" runat="server" />
@@ -139,47 +139,47 @@
         <asp:Label ID="lblClientCodeExp" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ClientCodeExport %>" /> <asp:TextBox ID="txtClientCodeExp" runat="server" />
         <asp:Label ID="lblSHIP_MANF_ID_IMP" runat="server" />
-        SHIP MANF ID IMP <asp:TextBox ID="txtSHIP_MANF_ID_IMP" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ShipManfIdImport %>" /> <asp:TextBox ID="txtSHIP_MANF_ID_IMP" runat="server" />
         <asp:Label ID="lblSHIP_MANF_ID_EXP" runat="server" />
-        SHIP MANF ID EXP <asp:TextBox ID="txtSHIP_MANF_ID_EXP" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ShipManfIdExport %>" /> <asp:TextBox ID="txtSHIP_MANF_ID_EXP" runat="server" />
         <asp:Label ID="lblSoftwareCode" runat="server" />
-        Software code <asp:TextBox ID="txtSoftwareCode" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SoftwareCode %>" /> <asp:TextBox ID="txtSoftwareCode" runat="server" />
         <asp:Label ID="lblCertifiedCompanyCode" runat="server" />
-        Certified company code <asp:TextBox ID="txtCertifiedCompanyCode" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CertifiedCompanyCode %>" /> <asp:TextBox ID="txtCertifiedCompanyCode" runat="server" />
         <asp:Label ID="lblFTP_URL_DownloadMAINX30" runat="server" />
-        FTP URL download MAINX30 <asp:TextBox ID="txtFTP_URL_DownloadMAINX30" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FTP_URL_DownloadMAINX30 %>" /> <asp:TextBox ID="txtFTP_URL_DownloadMAINX30" runat="server" />
         <asp:Label ID="lblFTP_URL_UploadMAINX30" runat="server" />
-        FTP URL upload MAINX30 <asp:TextBox ID="txtFTP_URL_UploadMAINX30" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FTP_URL_UploadMAINX30 %>" /> <asp:TextBox ID="txtFTP_URL_UploadMAINX30" runat="server" />
         <asp:Label ID="lblDownloadUseSFTP_MAINX30" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DownloadUseSFTP_MAINX30 %>" /> <asp:CheckBox ID="ckbDownloadUseSFTP_MAINX30" runat="server" />
         <asp:Label ID="lblUploadUseFTP_MAINX30" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UploadUseFTP_MAINX30 %>" /> <asp:CheckBox ID="ckbUploadUseFTP_MAINX30" runat="server" />
         <asp:Label ID="lblFTPUserMAINX30" runat="server" />
-        FTP user MAINX30 <asp:TextBox ID="txtFTPUserMAINX30" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FTPUserMAINX30 %>" /> <asp:TextBox ID="txtFTPUserMAINX30" runat="server" />
         <asp:Label ID="lblFTPPasswordMAINX30" runat="server" />
-        FTP password MAINX30 <asp:TextBox ID="txtFTPPasswordMAINX30" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FTPPasswordMAINX30 %>" /> <asp:TextBox ID="txtFTPPasswordMAINX30" runat="server" />
         <asp:Label ID="lblWordReferenceEntryNumber" runat="server" />
-        Word reference entry number <asp:TextBox ID="txtWordReferenceEntryNumber" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WordReferenceEntryNumber %>" /> <asp:TextBox ID="txtWordReferenceEntryNumber" runat="server" />
         <asp:Label ID="lblWordReferenceInvoiceNumber" runat="server" />
-        Word reference invoice number <asp:TextBox ID="txtWordReferenceInvoiceNumber" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WordReferenceInvoiceNumber %>" /> <asp:TextBox ID="txtWordReferenceInvoiceNumber" runat="server" />
         <asp:Label ID="lblWordReferenceITN" runat="server" />
-        Word reference ITN <asp:TextBox ID="txtWordReferenceITN" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WordReferenceITN %>" /> <asp:TextBox ID="txtWordReferenceITN" runat="server" />
         <asp:Label ID="lblITNResponseFileExtension" runat="server" />
-        ITN response file extension <asp:TextBox ID="txtITNResponseFileExtension" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ITNResponseFileExtension %>" /> <asp:TextBox ID="txtITNResponseFileExtension" runat="server" />
         <asp:Button ID="btnApplyMainx30" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApplyMainx30_Click" ValidationGroup="Mainx30" />
     </td></tr></table>
     <table><tr id="XMLFileITNConfig" runat="server"><td>
         <asp:Label ID="lblXMLITN" runat="server" />
         <asp:Label ID="lblExportadorELLETEC" runat="server" />
-        Exportador ELLETEC <asp:TextBox ID="txtExportadorELLETEC" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExporterELLETEC %>" /> <asp:TextBox ID="txtExportadorELLETEC" runat="server" />
         <asp:Label ID="lblProveedorSW" runat="server" />
-        Proveedor SW <asp:TextBox ID="txtProveedorSW" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SoftwareSupplierELLETEC %>" /> <asp:TextBox ID="txtProveedorSW" runat="server" />
         <asp:Label ID="lblModulo" runat="server" />
-        Modulo <asp:TextBox ID="txtModulo" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ModuleELLETEC %>" /> <asp:TextBox ID="txtModulo" runat="server" />
         <asp:Label ID="lblVersion" runat="server" />
-        Version <asp:TextBox ID="txtVersion" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, VersionELLETEC %>" /> <asp:TextBox ID="txtVersion" runat="server" />
         <asp:Label ID="lblAccion" runat="server" />
-        Accion <asp:TextBox ID="txtAccion" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Action %>" /> <asp:TextBox ID="txtAccion" runat="server" />
         <asp:Label ID="lblAsuntoEMailDefault" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DefaultEmailSubject %>" /> <asp:TextBox ID="txtAsuntoEMailDefault" runat="server" />
         <asp:Label ID="lblEMailBodyDefault" runat="server" />
@@ -187,21 +187,21 @@
         <asp:Label ID="lblCorreosDefault" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DefaultEmails %>" /> <asp:TextBox ID="txtCorreosDefault" runat="server" />
         <asp:Label ID="lblSelectContainer" runat="server" />
-        Select container <asp:CheckBox ID="chkSelectContainer" runat="server" />
-        <asp:Button ID="btnAplicarELLETEC" Text="Aplicar ELLETEC" runat="server" OnClick="btnApplicarELLETEC_Click" ValidationGroup="ELLETEC" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SelectContainerELLETEC %>" /> <asp:CheckBox ID="chkSelectContainer" runat="server" />
+        <asp:Button ID="btnAplicarELLETEC" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApplicarELLETEC_Click" ValidationGroup="ELLETEC" />
     </td></tr></table>
     <table><tr id="XMLRBSFileITNConfig" runat="server"><td>
         <asp:Label ID="lblXMLRBS" runat="server" />
         <asp:Label ID="lblExporterRBS" runat="server" />
-        Exporter RBS <asp:TextBox ID="txtExporterRBS" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExporterRBS %>" /> <asp:TextBox ID="txtExporterRBS" runat="server" />
         <asp:Label ID="lblSWSupplierRBS" runat="server" />
-        SW supplier RBS <asp:TextBox ID="txtSWSupplierRBS" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SoftwareSupplierRBS %>" /> <asp:TextBox ID="txtSWSupplierRBS" runat="server" />
         <asp:Label ID="lblModuloRBS" runat="server" />
-        Modulo RBS <asp:TextBox ID="txtModuloRBS" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ModuleRBS %>" /> <asp:TextBox ID="txtModuloRBS" runat="server" />
         <asp:Label ID="lblVersionRBS" runat="server" />
-        Version RBS <asp:TextBox ID="txtVersionRBS" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, VersionRBS %>" /> <asp:TextBox ID="txtVersionRBS" runat="server" />
         <asp:Label ID="Label22" runat="server" />
-        Action RBS <asp:TextBox ID="txtActionRBS" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ActionRBS %>" /> <asp:TextBox ID="txtActionRBS" runat="server" />
         <asp:Label ID="lblAsuntoEMailDefaultRBS" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DefaultEmailSubjectRBS %>" /> <asp:TextBox ID="txtAsuntoEMailDefaultRBS" runat="server" />
         <asp:Label ID="lblEMailBodyDefaultRBS" runat="server" />
@@ -209,65 +209,65 @@
         <asp:Label ID="lblCorreosDefaultRBS" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DefaultEmailsRBS %>" /> <asp:TextBox ID="txtCorreosDefaultRBS" runat="server" />
         <asp:Label ID="lblSelectContainerRBS" runat="server" />
-        Select container RBS <asp:CheckBox ID="chkSelectContainerRBS" runat="server" />
-        <asp:Button ID="btnApplyRBS" Text="Apply RBS" runat="server" OnClick="btnApplyRBS_Click" ValidationGroup="RBS" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SelectContainerRBS %>" /> <asp:CheckBox ID="chkSelectContainerRBS" runat="server" />
+        <asp:Button ID="btnApplyRBS" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApplyRBS_Click" ValidationGroup="RBS" />
     </td></tr></table>
     <table><tr id="trInvoices" runat="server"><td>
         <asp:Label ID="lblInvoices" runat="server" />
         <asp:Label ID="lblIdCurrency" runat="server" />
-        Currency invoice <asp:DropDownList ID="ddlCurrencyInvoice" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceCurrencyDefault %>" /> <asp:DropDownList ID="ddlCurrencyInvoice" runat="server" />
         <asp:Label ID="lblDefaultCarrier" runat="server" />
-        Default carrier invoice <uc:SupplyTrackAutocompleteAdd ID="txtDefaultCarrierInvoice" runat="server" WebServiceType="Carrier" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceCarrierDefault %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtDefaultCarrierInvoice" runat="server" WebServiceType="Carrier" />
         <asp:Label ID="lblIdIncoterm" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Incoterm %>" /> <asp:DropDownList ID="ddlIdIncoterm" runat="server" />
         <asp:Label ID="lblExchangeRateCurrency" runat="server" />
-        Exchange rate currency <asp:DropDownList ID="ddlExchangeRateCurrency" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExchangeRateCurrency %>" /> <asp:DropDownList ID="ddlExchangeRateCurrency" runat="server" />
         <asp:Label ID="lblIdPaymentTerms" runat="server" />
-        Payment terms <asp:DropDownList ID="ddlPaymentTerms" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PaymentTerms %>" /> <asp:DropDownList ID="ddlPaymentTerms" runat="server" />
         <asp:Label ID="lblHideMXNCurrency" runat="server" />
-        Hide MXN currency <asp:CheckBox ID="chkHideMXNCurrency" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, HideMXNCurrency %>" /> <asp:CheckBox ID="chkHideMXNCurrency" runat="server" />
         <asp:Label ID="lblShowBehalfTo" runat="server" />
-        Show behalf to <asp:CheckBox ID="chkShowBehalfTo" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ShowBehalfTo %>" /> <asp:CheckBox ID="chkShowBehalfTo" runat="server" />
         <asp:Label ID="lblEnableCOVEByDetail" runat="server" />
-        Enable COVE by detail <asp:CheckBox ID="chkEnableCOVEByDetail" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EnableCOVEByDetail %>" /> <asp:CheckBox ID="chkEnableCOVEByDetail" runat="server" />
         <asp:Label ID="lblAutoGenerateInvoiceType" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AutoGenerateInvoiceType %>" /> <asp:CheckBox ID="chkAutoGenerateInvoiceType" runat="server" />
         <asp:Label ID="lblIsUsingSTTASPartMasterInterface" runat="server" />
-        Is using STTAS part master interface <asp:CheckBox ID="chkIsUsingSTTASPartMasterInterface" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UsingSTTASPartMasterInterface %>" /> <asp:CheckBox ID="chkIsUsingSTTASPartMasterInterface" runat="server" />
         <asp:Label ID="lblSTTASMasterInterfaceCulture" runat="server" />
-        STTAS master interface culture <asp:DropDownList ID="ddlSTTASMasterInterfaceCulture" runat="server"><asp:ListItem Value="es-MX" Text="<%$ Resources:SupplyTrack, Spanish %>" /><asp:ListItem Value="en-US" Text="<%$ Resources:SupplyTrack, English %>" /></asp:DropDownList>
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, STTASMasterInterfaceCulture %>" /> <asp:DropDownList ID="ddlSTTASMasterInterfaceCulture" runat="server"><asp:ListItem Value="es-MX" Text="<%$ Resources:SupplyTrack, Spanish %>" /><asp:ListItem Value="en-US" Text="<%$ Resources:SupplyTrack, English %>" /></asp:DropDownList>
         <asp:Label ID="lblInvoiceDeliveryIndicadorEstado" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceDeliveryStateIndicator %>" /> <asp:RadioButtonList ID="rdbInvoiceDeliveryIndicadorEstado" runat="server"><asp:ListItem Value="O" /><asp:ListItem Value="F" /></asp:RadioButtonList>
         <asp:Label ID="lblInvoiceDeliveryStatus" runat="server" />
-        Invoice delivery status <asp:RadioButtonList ID="rdbInvoiceDeliveryStatus" runat="server"><asp:ListItem Value="0" /><asp:ListItem Value="1" /><asp:ListItem Value="2" /><asp:ListItem Value="3" /></asp:RadioButtonList>
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceDeliveryStatus %>" /> <asp:RadioButtonList ID="rdbInvoiceDeliveryStatus" runat="server"><asp:ListItem Value="0" /><asp:ListItem Value="1" /><asp:ListItem Value="2" /><asp:ListItem Value="3" /></asp:RadioButtonList>
         <asp:Label ID="lblInvoiceLayoutStatusIndicator" runat="server" />
-        Invoice DML state indicator <asp:RadioButtonList ID="rdlInvoiceDMLStateIndicator" runat="server"><asp:ListItem Value="O" /><asp:ListItem Value="F" /></asp:RadioButtonList>
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceDMLStateIndicator %>" /> <asp:RadioButtonList ID="rdlInvoiceDMLStateIndicator" runat="server"><asp:ListItem Value="O" /><asp:ListItem Value="F" /></asp:RadioButtonList>
         <asp:Label ID="lblInvoiceLayoutStatus" runat="server" />
-        Invoice DML status <asp:RadioButtonList ID="rdlInvoiceDMLStatus" runat="server"><asp:ListItem Value="1" /><asp:ListItem Value="2" /><asp:ListItem Value="3" /></asp:RadioButtonList>
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceDMLStatus %>" /> <asp:RadioButtonList ID="rdlInvoiceDMLStatus" runat="server"><asp:ListItem Value="1" /><asp:ListItem Value="2" /><asp:ListItem Value="3" /></asp:RadioButtonList>
         <asp:Label ID="Label4" runat="server" />
-        Material type <asp:RadioButtonList ID="rdlMaterialType" runat="server"><asp:ListItem Value="MLD" /><asp:ListItem Value="ERP" /></asp:RadioButtonList>
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MaterialType %>" /> <asp:RadioButtonList ID="rdlMaterialType" runat="server"><asp:ListItem Value="MLD" /><asp:ListItem Value="ERP" /></asp:RadioButtonList>
         <asp:Label ID="lblCalculateWeightBulks" runat="server" />
-        Calculate weight bulks <asp:CheckBox ID="chkCalculateWeightBulks" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CalculateWeightBulks %>" /> <asp:CheckBox ID="chkCalculateWeightBulks" runat="server" />
         <asp:Label ID="lblPrecisionNetWeight" runat="server" />
-        Precision net weight <asp:TextBox ID="txtPrecisionNetWeight" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PrecisionNetWeight %>" /> <asp:TextBox ID="txtPrecisionNetWeight" runat="server" />
         <asp:RegularExpressionValidator ID="regTxtPrecisionNetWeight" runat="server" ControlToValidate="txtPrecisionNetWeight" ValidationExpression="^\d+$" Text="*" ValidationGroup="Invoices" />
         <asp:Label ID="lblToleranceNetWeight" runat="server" />
-        Tolerance net weight <asp:TextBox ID="txtToleranceNetWeight" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ToleranceNetWeight %>" /> <asp:TextBox ID="txtToleranceNetWeight" runat="server" />
         <asp:RegularExpressionValidator ID="regTxtToleranceNetWeight" runat="server" ControlToValidate="txtToleranceNetWeight" ValidationExpression="^\d+(\.\d+)?$" Text="*" ValidationGroup="Invoices" />
         <asp:Label ID="lblShowWeightAs" runat="server" />
-        Show weight as <asp:RadioButtonList ID="rblShowWeightAs" runat="server"><asp:ListItem Value="N" /><asp:ListItem Value="Q" /></asp:RadioButtonList>
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ShowWeightAs %>" /> <asp:RadioButtonList ID="rblShowWeightAs" runat="server"><asp:ListItem Value="N" /><asp:ListItem Value="Q" /></asp:RadioButtonList>
         <asp:Label ID="lblZeroUnitaryPrice" runat="server" />
-        Zero unitary price <asp:CheckBox ID="chkZeroUnitaryPrice" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ZeroUnitaryPrice %>" /> <asp:CheckBox ID="chkZeroUnitaryPrice" runat="server" />
         <asp:Label ID="lblDisplayCOOColumn" runat="server" />
-        Display COO column <asp:CheckBox ID="chkDisplayCOOColumn" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DisplayCOOColumn %>" /> <asp:CheckBox ID="chkDisplayCOOColumn" runat="server" />
         <asp:Label ID="lblDisplayItemCategoryColumn" runat="server" />
-        Display item category column <asp:CheckBox ID="chkDisplayItemCategoryColumn" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DisplayItemCategoryColumn %>" /> <asp:CheckBox ID="chkDisplayItemCategoryColumn" runat="server" />
         <asp:Label ID="lblGetPartNumber" runat="server" />
-        Get part number <asp:CheckBox ID="cbGetPartNumber" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, GetPartNumber %>" /> <asp:CheckBox ID="cbGetPartNumber" runat="server" />
         <asp:Label ID="lblIgnoreAuthorizeInvoices" runat="server" />
-        Ignore authorize invoices <asp:CheckBox ID="chkIgnoreAuthorizeInvoices" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, IgnoreAuthorizeInvoices %>" /> <asp:CheckBox ID="chkIgnoreAuthorizeInvoices" runat="server" />
         <asp:Label ID="lblInvoicePrefix" runat="server" />
-        Invoice prefix <asp:TextBox ID="txtInvoicePrefix" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoicePrefix %>" /> <asp:TextBox ID="txtInvoicePrefix" runat="server" />
         <asp:Label ID="lblAllowInvoiceDetailsNotLinkedToReleaseEvent" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AllowInvoiceDetailsNotLinkedToReleaseEvent %>" /> <asp:CheckBox ID="ckbAllowInvoiceDetailsNotLinkedToReleaseEvent" runat="server" />
         <asp:Label ID="lblAllowInsertEmptyRelease" runat="server" />
@@ -286,43 +286,43 @@
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ValidateSupplierCustomerMiscelaneousInvoice %>" /> <asp:CheckBox ID="ckbValidateSupplierCustomerMiscelaneousInvoice" runat="server" />
         <asp:Label ID="lblCalculateAmount" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CalculateAmountDelivery %>" /> <asp:CheckBox ID="chkCalculateAmout" runat="server" />
-        <asp:Button ID="btnApplyInvoice" Text="Apply invoice" runat="server" OnClick="btnApplyInvoice_Click" ValidationGroup="Invoices" />
+        <asp:Button ID="btnApplyInvoice" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApplyInvoice_Click" ValidationGroup="Invoices" />
     </td></tr></table>
     <table><tr id="trNorthbound" runat="server"><td>
         <asp:Label ID="lblNorthbound" runat="server" />
         <asp:Label ID="lblDefaultSeller" runat="server" />
         <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompSeller" runat="server" WebServiceType="UsersUserName" />
         <asp:Label ID="lblIdCustomerLocationDefault" runat="server" />
-        Customer location default <uc:SupplyTrackAutocompleteAdd ID="txtCustomerLocationDefault" runat="server" WebServiceType="CustomerLocation" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CustomerLocationDefault %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtCustomerLocationDefault" runat="server" WebServiceType="CustomerLocation" />
         <asp:Label ID="lblIdCurrencyNorthbound" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DefaultSalesCurrency %>" /> <asp:DropDownList ID="ddlIdCurrencyNorthbound" runat="server" />
         <asp:Label ID="lblIdPortLocationSalesInvoiceDefault" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PortLocationSalesInvoiceDefault %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtIdPortLocationSalesInvoiceDefault" runat="server" WebServiceType="Locations" />
         <asp:Label ID="lblSetOriginalDestination" runat="server" />
-        Set original destination <asp:CheckBox ID="chkSetOriginalDestination" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SetOriginalDestination %>" /> <asp:CheckBox ID="chkSetOriginalDestination" runat="server" />
         <asp:Label ID="lblFullSalesInvoiceFormatDefault" runat="server" />
-        Full sales invoice format default <asp:CheckBox ID="chkFullSalesInvoiceFormatDefault" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FullSalesInvoiceFormatDefault %>" /> <asp:CheckBox ID="chkFullSalesInvoiceFormatDefault" runat="server" />
         <asp:Label ID="lblUSMEXSalesInvoiceDefault" runat="server" />
-        USMEX sales invoice default <asp:CheckBox ID="chkUSMEXSalesInvoiceDefault" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, USMEXSalesInvoiceDefault %>" /> <asp:CheckBox ID="chkUSMEXSalesInvoiceDefault" runat="server" />
         <asp:Label ID="lblDefaultCustomerOrder" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DefaultCustomerOrder %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtIdDefaultCustomerOrder" runat="server" WebServiceType="Customer" />
         <asp:Label ID="lblAuthorizeAutomaticallySalesInvoicesIgnoreException" runat="server" />
-        Authorize automatically sales invoices ignore exception <asp:CheckBox ID="chkAuthorizeAutomaticallySalesInvoicesIgnoreException" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AuthorizeSalesInvoicesIgnoringExceptions %>" /> <asp:CheckBox ID="chkAuthorizeAutomaticallySalesInvoicesIgnoreException" runat="server" />
         <asp:Label ID="lblShowDialogCreatePrePackingSalesInvoices" runat="server" />
-        Show dialog create pre packing sales invoices <asp:CheckBox ID="chkShowDialogCreatePrePackingSalesInvoices" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ShowDialogCreatePrePackingSalesInvoices %>" /> <asp:CheckBox ID="chkShowDialogCreatePrePackingSalesInvoices" runat="server" />
         <asp:Label ID="Label6" runat="server" />
-        Validation SI custom broker location <asp:CheckBox ID="chkValidationSICustomBrokerLocation" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ValidationSICustomBrokerLocation %>" /> <asp:CheckBox ID="chkValidationSICustomBrokerLocation" runat="server" />
         <asp:Label ID="lblShowDialogtoUpdateHTSCodeSale" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ShowDialogToUpdateHTSCodeSale %>" /> <asp:CheckBox ID="chkShowDialogtoUpdateHTSCodeSale" runat="server" />
         <asp:Label ID="lblCompanyShipperDefault" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CompanyShipperDefault %>" /> <asp:TextBox ID="txtAutoBehalfCompany" runat="server" />
         <asp:HiddenField ID="hdnIdCompanyShipper" runat="server" />
         <asp:Label ID="lblDefaultInvoiceTemplateSale" runat="server" />
-        Default invoice template sale <asp:DropDownList ID="ddlDefaultInvoiceTemplateSale" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DefaultInvoiceTemplateSale %>" /> <asp:DropDownList ID="ddlDefaultInvoiceTemplateSale" runat="server" />
         <asp:Label ID="lblShowAutogenerateSaleInvoiceNumberLite" runat="server" />
-        Show autogenerate sale invoice number lite <asp:CheckBox ID="chkShowAutogenerateSaleInvoiceNumberLite" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ShowAutogenerateSaleInvoiceNumberLite %>" /> <asp:CheckBox ID="chkShowAutogenerateSaleInvoiceNumberLite" runat="server" />
         <asp:Label ID="lblAutogenerateSaleInvoiceNumberLite" runat="server" />
-        Autogenerate sale invoice number lite <asp:CheckBox ID="chkAutogenerateSaleInvoiceNumberLite" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AutogenerateSaleInvoiceNumberLite %>" /> <asp:CheckBox ID="chkAutogenerateSaleInvoiceNumberLite" runat="server" />
         <asp:Label ID="lblTemporarySaleInvoice" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TemporarySaleInvoice %>" /> <asp:CheckBox ID="ckbTemporarySaleInvoice" runat="server" />
         <asp:Label ID="lblCreateWSSalesInvoiceOpen" runat="server" />
@@ -330,12 +330,12 @@
         <asp:Label ID="lblUpdateSaleInvoiceItem" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UpdateSaleInvoiceItem %>" /> <asp:CheckBox ID="ckbUpdateSaleInvoiceItem" runat="server" />
         <asp:Label ID="lblGenerarListaEmpaqueVenta" runat="server" />
-        Generar lista empaque venta <asp:CheckBox ID="chkGenerarListaEmpaqueVenta" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, GenerarListaEmpaqueVenta %>" /> <asp:CheckBox ID="chkGenerarListaEmpaqueVenta" runat="server" />
         <asp:Label ID="lblGenerarFormatoVirtualVenta" runat="server" />
-        Generar formato virtual venta <asp:CheckBox ID="chkGenerarFormatoVirtualVenta" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, GenerarFormatoVirtualVenta %>" /> <asp:CheckBox ID="chkGenerarFormatoVirtualVenta" runat="server" />
         <asp:Label ID="lblGenerarFormatoMXVenta" runat="server" />
-        Generar formato MX venta <asp:CheckBox ID="chkGenerarFormatoMXVenta" runat="server" />
-        <asp:Button ID="btnApplyNorthbound" Text="Apply northbound" runat="server" OnClick="btnApplyNorthbound_Click" ValidationGroup="Northbound" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, GenerarFormatoMXVenta %>" /> <asp:CheckBox ID="chkGenerarFormatoMXVenta" runat="server" />
+        <asp:Button ID="btnApplyNorthbound" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApplyNorthbound_Click" ValidationGroup="Northbound" />
     </td></tr></table>
     <table><tr id="trSouthbound" runat="server"><td>
         <asp:Label ID="lblSouthbound" runat="server" />
@@ -348,60 +348,60 @@
         <asp:Label ID="lblIdPortLocationPurchaseInvoiceDefault" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PortLocationPurchaseInvoiceDefault %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtIdPortLocationPurchaseInvoiceDefault" runat="server" WebServiceType="Locations" />
         <asp:Label ID="lblCrossDockCustomer" runat="server" />
-        Cross dock customer <uc:SupplyTrackAutocompleteAdd ID="txtCrossDockCustomer" runat="server" WebServiceType="Customer" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CrossDockCustomer %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtCrossDockCustomer" runat="server" WebServiceType="Customer" />
         <asp:Label ID="lblPackagePercentWeight" runat="server" />
-        Package percent weight <asp:TextBox ID="txtPackagePercentWeight" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PackagePercentWeight %>" /> <asp:TextBox ID="txtPackagePercentWeight" runat="server" />
         <asp:Label ID="lblEventCancellationTime" runat="server" />
-        Event cancellation time <asp:TextBox ID="txtEventCancellationTime" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EventCancellationTime %>" /> <asp:TextBox ID="txtEventCancellationTime" runat="server" />
         <asp:Label ID="lblPOShipToCompany" runat="server" />
-        PO ship to company <asp:CheckBox ID="chkPOShipToCompany" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, POShipToCompany %>" /> <asp:CheckBox ID="chkPOShipToCompany" runat="server" />
         <asp:Label ID="lblUSMEXPurchaseInvoiceDefault" runat="server" />
-        USMEX purchase invoice default <asp:CheckBox ID="chkUSMEXPurchaseInvoiceDefault" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, USMEXPurchaseInvoiceDefault %>" /> <asp:CheckBox ID="chkUSMEXPurchaseInvoiceDefault" runat="server" />
         <asp:Label ID="lblFullPurchaseInvoiceFormatDefault" runat="server" />
-        Full purchase invoice format default <asp:CheckBox ID="chkFullPurchaseInvoiceFormatDefault" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FullPurchaseInvoiceFormatDefault %>" /> <asp:CheckBox ID="chkFullPurchaseInvoiceFormatDefault" runat="server" />
         <asp:Label ID="lblAuthorizeAutomaticallyPurchasesInvoicesIgnoreException" runat="server" />
-        Authorize automatically purchases invoices ignore exception <asp:CheckBox ID="chkAuthorizeAutomaticallyPurchasesInvoicesIgnoreException" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AuthorizePurchaseInvoicesIgnoringExceptions %>" /> <asp:CheckBox ID="chkAuthorizeAutomaticallyPurchasesInvoicesIgnoreException" runat="server" />
         <asp:Label ID="lblDefaultSupplierOrder" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DefaultSupplierOrder %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtIdDefaultSupplierOrder" runat="server" WebServiceType="Supplier" />
         <asp:Label ID="lblShowDialogFolios" runat="server" />
-        Show dialog folios <asp:CheckBox ID="chkShowDialogFolios" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ShowDialogFolios %>" /> <asp:CheckBox ID="chkShowDialogFolios" runat="server" />
         <asp:Label ID="lblShowDialogCreatePrePackingPurchasesInvoices" runat="server" />
-        Show dialog create pre packing purchases invoices <asp:CheckBox ID="chkShowDialogCreatePrePackingPurchasesInvoices" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ShowDialogCreatePrePackingPurchasesInvoices %>" /> <asp:CheckBox ID="chkShowDialogCreatePrePackingPurchasesInvoices" runat="server" />
         <asp:Label ID="lblShowDialogLoadFile" runat="server" />
-        Show dialog load file <asp:CheckBox ID="chkShowDialogLoadFile" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ShowDialogLoadFile %>" /> <asp:CheckBox ID="chkShowDialogLoadFile" runat="server" />
         <asp:Label ID="Label5" runat="server" />
-        Validation PI custom broker location <asp:CheckBox ID="chkValidationPICustomBrokerLocation" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ValidationPICustomBrokerLocation %>" /> <asp:CheckBox ID="chkValidationPICustomBrokerLocation" runat="server" />
         <asp:Label ID="lblDefaultInvoiceTemplatePurchase" runat="server" />
-        Default invoice template purchase <asp:DropDownList ID="ddlDefaultInvoiceTemplatePurchase" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DefaultInvoiceTemplatePurchase %>" /> <asp:DropDownList ID="ddlDefaultInvoiceTemplatePurchase" runat="server" />
         <asp:Label ID="lblCompanyReceiverDefault" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DeliverTo %>" /> <asp:TextBox ID="txtAutoDeliverTo" runat="server" />
         <asp:HiddenField ID="hdnDeliverTo" runat="server" />
         <asp:Label ID="lblShowDialogtoUpdateHTSCodePurchase" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ShowDialogToUpdateHTSCodePurchase %>" /> <asp:CheckBox ID="chkShowDialogtoUpdateHTSCodePurchase" runat="server" />
         <asp:Label ID="lblShowAutogeneratePurchaseInvoiceNumberLite" runat="server" />
-        Show autogenerate purchase invoice number lite <asp:CheckBox ID="chkShowAutogeneratePurchaseInvoiceNumberLite" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ShowAutogeneratePurchaseInvoiceNumberLite %>" /> <asp:CheckBox ID="chkShowAutogeneratePurchaseInvoiceNumberLite" runat="server" />
         <asp:Label ID="lblAutogeneratePurchaseInvoiceNumberLite" runat="server" />
-        Autogenerate purchase invoice number lite <asp:CheckBox ID="chkAutogeneratePurchaseInvoiceNumberLite" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AutogeneratePurchaseInvoiceNumberLite %>" /> <asp:CheckBox ID="chkAutogeneratePurchaseInvoiceNumberLite" runat="server" />
         <asp:Label ID="lblCreateAutoPurchaseInvoiceClosed" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CreateAutoPurchaseInvoiceClosed %>" /> <asp:CheckBox ID="ckbCreateAutoPurchaseInvoiceClosed" runat="server" />
         <asp:Label ID="lblUpdatePurchaseInvoiceItem" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UpdatePurchaseInvoiceItem %>" /> <asp:CheckBox ID="ckbUpdatePurchaseInvoiceItem" runat="server" />
         <asp:Label ID="lblGenerarListaEmpaqueCompra" runat="server" />
-        Generar lista empaque compra <asp:CheckBox ID="chkGenerarListaEmpaqueCompra" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, GenerarListaEmpaqueCompra %>" /> <asp:CheckBox ID="chkGenerarListaEmpaqueCompra" runat="server" />
         <asp:Label ID="lblGenerarFormatoVirtualCompra" runat="server" />
-        Generar formato virtual compra <asp:CheckBox ID="chkGenerarFormatoVirtualCompra" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, GenerarFormatoVirtualCompra %>" /> <asp:CheckBox ID="chkGenerarFormatoVirtualCompra" runat="server" />
         <asp:Label ID="lblGenerarFormatoMXCompra" runat="server" />
-        Generar formato MX compra <asp:CheckBox ID="chkGenerarFormatoMXCompra" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, GenerarFormatoMXCompra %>" /> <asp:CheckBox ID="chkGenerarFormatoMXCompra" runat="server" />
         <asp:Button ID="btnSotuhbound" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnSotuhbound_Click" ValidationGroup="Southbound" />
     </td></tr></table>
     <table><tr id="trShippingNotice" runat="server"><td>
         <asp:Label ID="lblShippingNotice" runat="server" />
         <asp:Label ID="lblValidateProgramManagerModel" runat="server" />
-        Validate program manager model <asp:CheckBox ID="chkValidateProgramManagerModel" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ValidateProgramManagerModel %>" /> <asp:CheckBox ID="chkValidateProgramManagerModel" runat="server" />
         <asp:Label ID="lblShippedOrderStatusValues" runat="server" />
-        Shipped order status values <asp:TextBox ID="txtShippedOrderStatusValues" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ShippedOrderStatusValues %>" /> <asp:TextBox ID="txtShippedOrderStatusValues" runat="server" />
         <asp:Label ID="lblNotShippedOrderStatusValues" runat="server" />
-        Not shipped order status values <asp:TextBox ID="txtNotShippedOrderStatusValues" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NotShippedOrderStatusValues %>" /> <asp:TextBox ID="txtNotShippedOrderStatusValues" runat="server" />
         <asp:Label ID="lblCreateInvoiceShippingNotice" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CreateInvoiceShippingNotice %>" /> <asp:CheckBox ID="ckbCreateInvoiceShippingNotice" runat="server" />
         <asp:Label ID="lblShippingAllowConfirmQty" runat="server" />
@@ -412,22 +412,22 @@
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CreateConsumptionInShippingNotice %>" /> <asp:CheckBox ID="ckbCreateConsumptionInShippingNotice" runat="server" />
         <asp:Label ID="lblEnableShippingNotice" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EnableShippingNotice %>" /> <asp:CheckBox ID="ckbEnableShippingNotice" runat="server" />
-        <asp:Button ID="btnShippingNotice" Text="Shipping notice" runat="server" OnClick="btnShippingNotice_Click" ValidationGroup="ShippingNotice" />
+        <asp:Button ID="btnShippingNotice" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnShippingNotice_Click" ValidationGroup="ShippingNotice" />
     </td></tr></table>
     <table><tr id="trAES" runat="server"><td>
         <asp:Label ID="lblAES" runat="server" />
         <asp:Label ID="lblDUNS" runat="server" />
-        DUNS <asp:TextBox ID="txtDUNS" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DUNSNumber %>" /> <asp:TextBox ID="txtDUNS" runat="server" />
         <asp:Label ID="lblEIN" runat="server" />
-        EIN <asp:TextBox ID="txtEIN" runat="server" />
-        <asp:Button ID="btnAES" Text="AES" runat="server" OnClick="btnAES_Click" ValidationGroup="AES" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EINNumber %>" /> <asp:TextBox ID="txtEIN" runat="server" />
+        <asp:Button ID="btnAES" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnAES_Click" ValidationGroup="AES" />
     </td></tr></table>
     <table><tr id="trCOVE" runat="server"><td>
         <asp:Label ID="lblCOVE" runat="server" />
         <asp:Label ID="lblRFCqueryCOVE" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, RFCQueryCOVE %>" /> <asp:TextBox ID="txtRFCqueryCOVE" runat="server" />
         <asp:Label ID="lblInvoiceTypeCOVE" runat="server" />
-        Invoice type COVE <asp:TextBox ID="txtInvoiceTypeCOVE" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceTypeCOVE %>" /> <asp:TextBox ID="txtInvoiceTypeCOVE" runat="server" />
         <asp:Label ID="lblNameRFCqueryCOVE" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NameRFCQueryCOVE %>" /> <asp:TextBox ID="txtNameRFCqueryCOVE" runat="server" />
         <asp:Label ID="lblAutomaticallyGenerateCOVEXML" runat="server" />
@@ -435,37 +435,37 @@
         <asp:Label ID="lblAutomaticallyDeleteCOVEXML" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AutomaticallyDeleteCOVEXML %>" /> <asp:CheckBox ID="chkAutomaticallyDeleteCOVEXML" runat="server" />
         <asp:Label ID="lblAcknowledgmentCOVE" runat="server" />
-        Acknowledgment COVE <asp:CheckBox ID="chkAcknowledgmentCOVE" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AcknowledgmentCOVE %>" /> <asp:CheckBox ID="chkAcknowledgmentCOVE" runat="server" />
         <asp:Label ID="lblDeleteAcknowledgmentCOVE" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DeleteAcknowledgmentCOVE %>" /> <asp:CheckBox ID="chkDeleteAckCOVE" runat="server" />
         <asp:Label ID="lblAttachCOVEInfo" runat="server" />
-        Attach COVE info <asp:CheckBox ID="chkAttachCOVEInfo" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AttachCOVEInfo %>" /> <asp:CheckBox ID="chkAttachCOVEInfo" runat="server" />
         <asp:Label ID="lblDeleteCOVEInfo" runat="server" />
-        Delete COVE info <asp:CheckBox ID="chkDeleteCOVEInfo" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DeleteCOVEInfo %>" /> <asp:CheckBox ID="chkDeleteCOVEInfo" runat="server" />
         <asp:Label ID="lblSimulateResponseForCOVE" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SimulateResponseForCOVE %>" /> <asp:CheckBox ID="ckbSimulateResponseForCOVE" runat="server" />
         <asp:Label ID="lblContingencia" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Contingencia %>" /> <asp:CheckBox ID="ckbContingencia" runat="server" />
-        <asp:Button ID="btnCOVE" Text="COVE" runat="server" OnClick="btnCOVE_Click" ValidationGroup="COVE" />
+        <asp:Button ID="btnCOVE" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnCOVE_Click" ValidationGroup="COVE" />
     </td></tr></table>
     <table><tr id="trWharehouse" runat="server"><td>
         <asp:Label ID="lblWharehouse" runat="server" />
         <asp:Label ID="lblAlterInventoryWS" runat="server" />
-        Alter inventory WS <asp:CheckBox ID="chkAlterInventoryWS" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AlterInventoryWS %>" /> <asp:CheckBox ID="chkAlterInventoryWS" runat="server" />
         <asp:Label ID="lblDefaultStorehouse" runat="server" />
-        Default storehouse <asp:CheckBox ID="chkDefaultStorehouse" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DefaultStorehouse %>" /> <asp:CheckBox ID="chkDefaultStorehouse" runat="server" />
         <asp:Label ID="lblSearchInOrders" runat="server" />
-        Search in orders <asp:CheckBox ID="chkSearchInOrders" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SearchInOrders %>" /> <asp:CheckBox ID="chkSearchInOrders" runat="server" />
         <asp:Label ID="lblAuthorizeAutomaticallyCargoRelease" runat="server" />
-        Authorize automatically cargo release <asp:CheckBox ID="chkAuthorizeAutomaticallyCargoRelease" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AuthorizeCargoReleaseAutomatically %>" /> <asp:CheckBox ID="chkAuthorizeAutomaticallyCargoRelease" runat="server" />
         <asp:Label ID="lblContainerRequiredInCrossDock" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ContainerRequiredInCrossDock %>" /> <asp:CheckBox ID="ckbContainerRequiredInCrossDock" runat="server" />
         <asp:Label ID="lblCreateInvoiceInCrossDock" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CreateInvoiceInCrossDock %>" /> <asp:CheckBox ID="ckbCreateInvoiceInCrossDock" runat="server" />
         <asp:Label ID="lblDefaultEquipment" runat="server" />
-        Default equipment <asp:TextBox ID="txtDefaultEquipment" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DefaultEquipment %>" /> <asp:TextBox ID="txtDefaultEquipment" runat="server" />
         <asp:Label ID="lblDefaultCargoType" runat="server" />
-        Default cargo type <asp:TextBox ID="txtDefaultCargoType" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DefaultCargoType %>" /> <asp:TextBox ID="txtDefaultCargoType" runat="server" />
         <asp:Label ID="lblWMSReceiveFromDifferentInvoices" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WMSReceiveFromDifferentInvoices %>" /> <asp:CheckBox ID="ckbWMSReceiveFromDifferentInvoices" runat="server" />
         <asp:Label ID="lblAllowWMSWithoutTransportDocument" runat="server" />
@@ -477,7 +477,7 @@
         <asp:Label ID="lblSendCrossDockToExternalWebService" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SendCrossDockToExternalWebService %>" /> <asp:CheckBox ID="ckbSendCrossDockToExternalWebService" runat="server" />
         <asp:Label ID="lblEEIUpdateCrossDockITN" runat="server" />
-        EEI update cross dock ITN <asp:DropDownList ID="ddlEEIUpdateCrossDockITN" runat="server"><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /></asp:DropDownList>
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EEIUpdateCrossDockITN %>" /> <asp:DropDownList ID="ddlEEIUpdateCrossDockITN" runat="server"><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /></asp:DropDownList>
         <asp:Label ID="lblEEISearchCrossDockByEntryNumber" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EEISearchCrossDockByEntryNumber %>" /> <asp:CheckBox ID="ckbEEISearchCrossDockByEntryNumber" runat="server" />
         <asp:Label ID="lblWMSFieldsVisible" runat="server" />
@@ -493,36 +493,36 @@
         <asp:Label ID="lblDefaultUnitMessureKg" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DefaultUnitMeasureKg %>" /> <asp:DropDownList ID="ddlDefaultUnitMessureKg" runat="server" />
         <asp:Label ID="lblDestinationOrigin" runat="server" />
-        Destination origin <asp:DropDownList ID="ddlDestinationOrigin" runat="server" />
-        Include permissions <asp:CheckBox ID="chkIncludePermissions" runat="server" />
-        Include identifiers <asp:CheckBox ID="chkIncludeIdentifiers" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DestinationOrigin %>" /> <asp:DropDownList ID="ddlDestinationOrigin" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, IncludePermissions %>" /> <asp:CheckBox ID="chkIncludePermissions" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, IncludeIdentifiers %>" /> <asp:CheckBox ID="chkIncludeIdentifiers" runat="server" />
         <asp:Label ID="lblAllowAddNotAuthorizedInvoices" runat="server" />
-        Allow add not authorized invoices <asp:CheckBox ID="chkAllowAddNotAuthorizedInvoices" runat="server" />
-        Include part description to group <asp:CheckBox ID="chkIncludePartDescriptionToGroup" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AllowAddNotAuthorizedInvoices %>" /> <asp:CheckBox ID="chkAllowAddNotAuthorizedInvoices" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, IncludePartDescriptionToGroup %>" /> <asp:CheckBox ID="chkIncludePartDescriptionToGroup" runat="server" />
         <asp:Label ID="lblGroupPedimentoItems" runat="server" />
-        Group pedimento items <asp:CheckBox ID="chkGroupPedimentoItems" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, GroupPedimentoItems %>" /> <asp:CheckBox ID="chkGroupPedimentoItems" runat="server" />
         <asp:Label ID="lblLoadDefaultLocationImportExportForm" runat="server" />
-        Load default location import export form <asp:CheckBox ID="chkLoadDefaultLocationImportExportForm" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, LoadDefaultLocationImportExportForm %>" /> <asp:CheckBox ID="chkLoadDefaultLocationImportExportForm" runat="server" />
         <asp:Label ID="lblComentarioIdentificadoresXPedimento" runat="server" />
-        Comentario identificadores x pedimento <asp:DropDownList ID="ddlComentarioIdentificadoresXPedimento" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ComentarioIdentificadoresXPedimento %>" /> <asp:DropDownList ID="ddlComentarioIdentificadoresXPedimento" runat="server" />
         <asp:Label ID="lblInvoicesLinkedWithPartidas" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoicesLinkedWithItems %>" /> <asp:CheckBox ID="chkInvoicesLinkedWithPartidas" runat="server" />
         <asp:Label ID="lblActivateTheGroupButton" runat="server" />
-        Activate the group <asp:CheckBox ID="chkActivateTheGroupButton" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ActivateTheGroupButton %>" /> <asp:CheckBox ID="chkActivateTheGroupButton" runat="server" />
         <asp:Label ID="lblArchivoPagoAA" runat="server" />
-        AA payment file <asp:TextBox ID="txtAAPaymentFile" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AAPaymentFile %>" /> <asp:TextBox ID="txtAAPaymentFile" runat="server" />
         <asp:Label ID="lblUseElectronicPayment" runat="server" />
-        Electronic payment <asp:CheckBox ID="chkElectronicPayment" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UseElectronicPayment %>" /> <asp:CheckBox ID="chkElectronicPayment" runat="server" />
         <asp:Label ID="lblAutomaticallyGenerateDODAXML" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AutomaticallyGenerateDODAXML %>" /> <asp:CheckBox ID="chkAutomaticallyGenerateDODAXML" runat="server" />
         <asp:Label ID="lblAutomaticallyGenerateDigitalizationXML" runat="server" />
-        Automatically generate digitalization XML <asp:CheckBox ID="chkAutomaticallyGenerateDigitalizationXML" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AutomaticallyGenerateDigitalizationXML %>" /> <asp:CheckBox ID="chkAutomaticallyGenerateDigitalizationXML" runat="server" />
         <asp:Label ID="lblAutomaticallyGenerateAcuseDigital" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AutomaticallyGenerateAcuseDigital %>" /> <asp:CheckBox ID="chkAutomaticallyGenerateAcuseDigital" runat="server" />
         <asp:Label ID="lblPECE" runat="server" />
-        Active PECE <asp:CheckBox ID="chkActivePECE" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ActivePECE %>" /> <asp:CheckBox ID="chkActivePECE" runat="server" />
         <asp:Label ID="lblTolerancia" runat="server" />
-        Tolerancia <asp:TextBox ID="txtTolerancia" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ToleranceImportExportForm %>" /> <asp:TextBox ID="txtTolerancia" runat="server" />
         <asp:RegularExpressionValidator ID="revTolerancia" runat="server" ControlToValidate="txtTolerancia" ValidationExpression="^\d+(\.\d+)?$" Text="*" ValidationGroup="ImportExportForm" />
         <asp:RequiredFieldValidator ID="rfvTolerancia" runat="server" ControlToValidate="txtTolerancia" Text="*" ValidationGroup="ImportExportForm" />
         <asp:Label ID="lblIdCurrencyCustomForm" runat="server" />
@@ -532,77 +532,77 @@
         <asp:RequiredFieldValidator ID="reqFactorMonedaCustomForm" runat="server" ControlToValidate="txtFactorMonedaCustomForm" Text="*" ValidationGroup="ImportExportForm" />
         <asp:CompareValidator ID="compFactorMonedaCustomForm" runat="server" ControlToValidate="txtFactorMonedaCustomForm" Operator="DataTypeCheck" Type="Double" Text="*" ValidationGroup="ImportExportForm" />
         <asp:Label ID="lblOriginCountry" runat="server" />
-        Origin country <asp:CheckBox ID="chkOriginCountry" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OriginCountry %>" /> <asp:CheckBox ID="chkOriginCountry" runat="server" />
         <asp:Label ID="lblValorationMethod" runat="server" />
-        Valoration method <asp:CheckBox ID="chkValorationMethod" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ValorationMethod %>" /> <asp:CheckBox ID="chkValorationMethod" runat="server" />
         <asp:Label ID="lblBrimelorAuditTolerance" runat="server" />
-        Brimelor audit tolerance <asp:TextBox ID="txtBrimelorAuditTolerance" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BrimelorAuditTolerance %>" /> <asp:TextBox ID="txtBrimelorAuditTolerance" runat="server" />
         <asp:RegularExpressionValidator ID="rvetxtBrimelorAuditTolerance" runat="server" ControlToValidate="txtBrimelorAuditTolerance" ValidationExpression="^\d+$" Text="*" ValidationGroup="ImportExportForm" />
         <asp:Label ID="lblShowPaymentRequisition" runat="server" />
-        Payment requisition <asp:CheckBox ID="chkPaymentRequisition" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PaymentRequisition %>" /> <asp:CheckBox ID="chkPaymentRequisition" runat="server" />
         <asp:Label ID="lblMaxContainersNumber" runat="server" />
-        Max containers number <asp:TextBox ID="txtMaxContainersNumber" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MaxContainersNumber %>" /> <asp:TextBox ID="txtMaxContainersNumber" runat="server" />
         <asp:RegularExpressionValidator ID="revtxtMaxContainersNumber" runat="server" ControlToValidate="txtMaxContainersNumber" ValidationExpression="^\d+$" Text="*" ValidationGroup="ImportExportForm" />
         <asp:Label ID="lblMaxSealsNumber" runat="server" />
-        Max seals number <asp:TextBox ID="txtMaxSealsNumber" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MaxSealsNumber %>" /> <asp:TextBox ID="txtMaxSealsNumber" runat="server" />
         <asp:RegularExpressionValidator ID="revtxtMaxSealsNumber" runat="server" ControlToValidate="txtMaxSealsNumber" ValidationExpression="^\d+$" Text="*" ValidationGroup="ImportExportForm" />
         <asp:Label ID="lblFTPValidatorURL_Download" runat="server" />
-        FTP validator URL download <asp:TextBox ID="txtFTPValidatorURL_Download" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FTPValidatorURL_Download %>" /> <asp:TextBox ID="txtFTPValidatorURL_Download" runat="server" />
         <asp:Label ID="lblFTPValidatorURL_Upload" runat="server" />
-        FTP validator URL upload <asp:TextBox ID="txtFTPValidatorURL_Upload" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FTPValidatorURL_Upload %>" /> <asp:TextBox ID="txtFTPValidatorURL_Upload" runat="server" />
         <asp:Label ID="lblSFTPValidatorDownload_UseFTP" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SFTPValidatorDownloadUseFTP %>" /> <asp:CheckBox ID="ckbSFTPValidatorDownload_UseFTP" runat="server" />
         <asp:Label ID="lblSFTPValidatorUpload_UseFTP" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SFTPValidatorUploadUseFTP %>" /> <asp:CheckBox ID="ckbSFTPValidatorUpload_UseFTP" runat="server" />
         <asp:Label ID="lblFTPUser_Prevalidator" runat="server" />
-        FTP user prevalidator <asp:TextBox ID="txtFTPUser_Prevalidator" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FTPUser_Prevalidator %>" /> <asp:TextBox ID="txtFTPUser_Prevalidator" runat="server" />
         <asp:Label ID="lblFTPPassword_Prevalidator" runat="server" />
-        FTP password prevalidator <asp:TextBox ID="txtFTPPassword_Prevalidator" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FTPPassword_Prevalidator %>" /> <asp:TextBox ID="txtFTPPassword_Prevalidator" runat="server" />
         <asp:Label ID="lblIsPedimentoValidationEnabled" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, IsPedimentoValidationEnabled %>" /> <asp:CheckBox ID="ckbIsPedimentoValidationEnabled" runat="server" />
         <asp:Label ID="lblFolderPaymentFile" runat="server" />
-        Folder payment file <asp:TextBox ID="txtFolderPaymentFile" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FolderPaymentFile %>" /> <asp:TextBox ID="txtFolderPaymentFile" runat="server" />
         <asp:Label ID="lblIsPedimentoSendSAAIM3Enabled" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, IsPedimentoSendSAAIM3Enabled %>" /> <asp:CheckBox ID="ckbIsPedimentoSendSAAIM3Enabled" runat="server" />
         <asp:Label ID="lblRedondearVAXIVA" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, RedondearVAXIVA %>" /> <asp:CheckBox ID="ckbRedondearVAXIVA" runat="server" />
         <asp:Label ID="lblImportacionExportacion" runat="server" />
-        Importacion exportacion <asp:TextBox ID="txtImportacionExportacion" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ImportacionExportacionLegend %>" /> <asp:TextBox ID="txtImportacionExportacion" runat="server" />
         <asp:Label ID="lblAgenteAduanal" runat="server" />
-        Agente aduanal <asp:TextBox ID="txtAgenteAduanal" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AgenteAduanalLegend %>" /> <asp:TextBox ID="txtAgenteAduanal" runat="server" />
         <asp:Label ID="lblTransportista" runat="server" />
-        Transportista <asp:TextBox ID="txtTransportista" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TransportistaLegend %>" /> <asp:TextBox ID="txtTransportista" runat="server" />
         <asp:Label ID="lblProforma" runat="server" />
-        Proforma <asp:TextBox ID="txtProforma" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ProformaLegend %>" /> <asp:TextBox ID="txtProforma" runat="server" />
         <asp:Label ID="lblBorradorSinValidezOficial" runat="server" />
-        Borrador sin validez oficial <asp:TextBox ID="txtBorradorSinValidezOficial" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BorradorSinValidezOficial %>" /> <asp:TextBox ID="txtBorradorSinValidezOficial" runat="server" />
         <asp:Label ID="lblWSAgenciaAduanal" runat="server" />
-        WS agencia aduanal <asp:TextBox ID="txtWSAgenciaAduanal" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WSAgenciaAduanal %>" /> <asp:TextBox ID="txtWSAgenciaAduanal" runat="server" />
         <asp:Label ID="lblCompaniesShare" runat="server" />
-        Companies share <asp:TextBox ID="txtCompaniesShare" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CompaniesShare %>" /> <asp:TextBox ID="txtCompaniesShare" runat="server" />
         <asp:Label ID="lblCompaniesImplemented" runat="server" />
-        Companies implemented <asp:TextBox ID="txtCompaniesImplemented" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CompaniesImplemented %>" /> <asp:TextBox ID="txtCompaniesImplemented" runat="server" />
         <asp:Label ID="lblFTP_URL_UploadRecordKeeping" runat="server" />
-        FTP URL upload record keeping <asp:TextBox ID="txtFTP_URL_UploadRecordKeeping" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FTP_URL_UploadRecordKeeping %>" /> <asp:TextBox ID="txtFTP_URL_UploadRecordKeeping" runat="server" />
         <asp:Label ID="lblFTPUserRecordKeeping" runat="server" />
-        FTP user record keeping <asp:TextBox ID="txtFTPUserRecordKeeping" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FTPUserRecordKeeping %>" /> <asp:TextBox ID="txtFTPUserRecordKeeping" runat="server" />
         <asp:Label ID="lblFTPPasswordRecordKeeping" runat="server" />
-        FTP password record keeping <asp:TextBox ID="txtFTPPasswordRecordKeeping" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FTPPasswordRecordKeeping %>" /> <asp:TextBox ID="txtFTPPasswordRecordKeeping" runat="server" />
         <asp:Label ID="lblFTPUserRecordKeepingProtocol" runat="server" />
-        FTP user record keeping protocol <asp:DropDownList ID="ddlFTPUserRecordKeepingProtocol" runat="server"><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, SFTP %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, FTP %>" /></asp:DropDownList>
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FTPUserRecordKeepingProtocol %>" /> <asp:DropDownList ID="ddlFTPUserRecordKeepingProtocol" runat="server"><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, SFTP %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, FTP %>" /></asp:DropDownList>
         <asp:Label ID="lblWSOPTIMA" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WSOptima %>" /> <asp:TextBox ID="txtWSOPTIMA" runat="server" />
         <asp:Label ID="lblToken_OPTIMA" runat="server" />
-        Token OPTIMA <asp:TextBox ID="txtToken_OPTIMA" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TokenOPTIMA %>" /> <asp:TextBox ID="txtToken_OPTIMA" runat="server" />
         <asp:Label ID="lblEntityCarriers" runat="server" />
-        Entity carriers <asp:TextBox ID="txtEntityCarriers" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EntityCarriers %>" /> <asp:TextBox ID="txtEntityCarriers" runat="server" />
         <asp:Label ID="lblMultiLocationPrefix" runat="server" />
-        Multi location prefix <asp:TextBox ID="txtMultiLocationPrefix" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MultiLocationPrefix %>" /> <asp:TextBox ID="txtMultiLocationPrefix" runat="server" />
         <asp:Label ID="lblMaxPedimentoRefLenght" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MaxPedimentoReferenceLength %>" /> <asp:TextBox ID="txtMaxPedimentoRefLenght" runat="server" />
         <asp:RegularExpressionValidator ID="revtxtMaxPedimentoRefLenght" runat="server" ControlToValidate="txtMaxPedimentoRefLenght" ValidationExpression="^\d+$" Text="*" ValidationGroup="ImportExportForm" />
         <asp:Label ID="lblCustomBrokerWebService" runat="server" />
-        Custom broker web service <asp:TextBox ID="txtCustomBrokerWebService" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CustomBrokerWebService %>" /> <asp:TextBox ID="txtCustomBrokerWebService" runat="server" />
         <asp:Label ID="lblCustomBrokerWebServiceRemesa" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CustomBrokerWebServiceRemesa %>" /> <asp:TextBox ID="txtCustomBrokerWebServiceRemesa" runat="server" />
         <asp:Label ID="lblCustomBrokerWebServiceStatusPedimento" runat="server" />
@@ -612,56 +612,56 @@
         <asp:Label ID="lblCallCustomBrokerSystem" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CallCustomBrokerSystem %>" /> <asp:CheckBox ID="ckbCallCustomBrokerSystem" runat="server" />
         <asp:Label ID="lblNotApplyIncotermValue" runat="server" />
-        Not apply incoterm value <asp:TextBox ID="txtNotApplyIncotermValue" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NotApplyIncotermValue %>" /> <asp:TextBox ID="txtNotApplyIncotermValue" runat="server" />
         <asp:Label ID="lblSATAuditUseAlternativeAddress" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SATAuditUseAlternativeAddress %>" /> <asp:CheckBox ID="ckbSATAuditUseAlternativeAddress" runat="server" />
         <asp:Label ID="lblValidarLigadoFacturasManual" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ValidarLigadoFacturasManual %>" /> <asp:CheckBox ID="ckbValidarLigadoFacturasManual" runat="server" />
         <asp:Label ID="lblGenerarPedimentoCompleto" runat="server" />
-        Generar pedimento completo <asp:CheckBox ID="chkGenerarPedimentoCompleto" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, GenerarPedimentoCompleto %>" /> <asp:CheckBox ID="chkGenerarPedimentoCompleto" runat="server" />
         <asp:Label ID="lblGenerarPedimentoSimplificado" runat="server" />
-        Generar pedimento simplificado <asp:CheckBox ID="chkGenerarPedimentoSimplificado" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, GenerarPedimentoSimplificado %>" /> <asp:CheckBox ID="chkGenerarPedimentoSimplificado" runat="server" />
         <asp:Label ID="lblGenerarManifestacionValor" runat="server" />
-        Generar manifestacion valor <asp:CheckBox ID="chkGenerarManifestacionValor" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, GenerarManifestacionValor %>" /> <asp:CheckBox ID="chkGenerarManifestacionValor" runat="server" />
         <asp:Label ID="lblGenerarHojaCalculo" runat="server" />
-        Generar hoja calculo <asp:CheckBox ID="chkGenerarHojaCalculo" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, GenerarHojaCalculo %>" /> <asp:CheckBox ID="chkGenerarHojaCalculo" runat="server" />
         <asp:Label ID="lblGenerarAvisoConsolidado" runat="server" />
-        Generar aviso consolidado <asp:CheckBox ID="chkGenerarAvisoConsolidado" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, GenerarAvisoConsolidado %>" /> <asp:CheckBox ID="chkGenerarAvisoConsolidado" runat="server" />
         <asp:Label ID="lblGenerarRelacionDocumentos" runat="server" />
-        Generar relacion documentos <asp:CheckBox ID="chkGenerarRelacionDocumentos" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, GenerarRelacionDocumentos %>" /> <asp:CheckBox ID="chkGenerarRelacionDocumentos" runat="server" />
         <asp:Label ID="lblGenerarDODAPDF" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, GenerarDODAPDF %>" /> <asp:CheckBox ID="chkGenerarDODAPDF" runat="server" />
         <asp:Label ID="lblAddCRIdentifier" runat="server" />
-        Add CR identifier <asp:CheckBox ID="chkAddCRIdentifier" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AddCRIdentifier %>" /> <asp:CheckBox ID="chkAddCRIdentifier" runat="server" />
         <asp:Label ID="lblIdentifierPO" runat="server" />
-        Identifier PO <asp:CheckBox ID="chkIdentifierPO" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, IdentifierPO %>" /> <asp:CheckBox ID="chkIdentifierPO" runat="server" />
         <asp:Label ID="lblValoresIncrementables" runat="server" />
-        Valores incrementables <asp:CheckBox ID="chkValoresIncrementables" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ValoresIncrementables %>" /> <asp:CheckBox ID="chkValoresIncrementables" runat="server" />
         <asp:Label ID="lblDecrementables" runat="server" />
-        Decrementables <asp:TextBox ID="txtDecrementables" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DecrementablesSetting %>" /> <asp:TextBox ID="txtDecrementables" runat="server" />
         <asp:Button ID="btnImportExportform" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnImportExportform_Click" ValidationGroup="ImportExportForm" />
     </td></tr></table>
     <table><tr id="trMaterialCatalog" runat="server"><td>
         <asp:Label ID="lblMasterData" runat="server" />
         <asp:Label ID="lblReplicatePartAsModel" runat="server" />
-        Replicate part as model <asp:CheckBox ID="chkReplicatePartAsModel" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ReplicatePartAsModel %>" /> <asp:CheckBox ID="chkReplicatePartAsModel" runat="server" />
         <asp:Label ID="lblMaterialGroupUpdate" runat="server" />
-        Material group update <asp:CheckBox ID="chkMaterialGroupUpdate" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MaterialGroupUpdate %>" /> <asp:CheckBox ID="chkMaterialGroupUpdate" runat="server" />
         <asp:Label ID="Label2" runat="server" />
-        Companies sharing suppliers customer <asp:TextBox ID="txtCompaniesSharingSuppliersCustomer" runat="server" />
-        Using STTAS master interface <asp:CheckBox ID="chkUsingSTTASMasterInterface" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CompaniesSharingSuppliersCustomer %>" /> <asp:TextBox ID="txtCompaniesSharingSuppliersCustomer" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UsingSTTASMasterInterface %>" /> <asp:CheckBox ID="chkUsingSTTASMasterInterface" runat="server" />
         <asp:Label ID="Label3" runat="server" />
-        Culture <asp:DropDownList ID="ddlCulture" runat="server"><asp:ListItem Value="es-MX" Text="<%$ Resources:SupplyTrack, Spanish %>" /><asp:ListItem Value="en-US" Text="<%$ Resources:SupplyTrack, English %>" /></asp:DropDownList>
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CultureLbl %>" /> <asp:DropDownList ID="ddlCulture" runat="server"><asp:ListItem Value="es-MX" Text="<%$ Resources:SupplyTrack, Spanish %>" /><asp:ListItem Value="en-US" Text="<%$ Resources:SupplyTrack, English %>" /></asp:DropDownList>
         <asp:Label ID="lblUpdateMaterialDescESFromSAP" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UpdateMaterialSpanishDescriptionFromSAP %>" /> <asp:CheckBox ID="chkUpdateMaterialDescESFromSAP" runat="server" />
         <asp:Label ID="lblAutomaticallyLinkCreatedParts" runat="server" />
-        Automatically link created parts <asp:CheckBox ID="chkAutomaticallyLinkCreatedParts" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AutomaticallyLinkCreatedParts %>" /> <asp:CheckBox ID="chkAutomaticallyLinkCreatedParts" runat="server" />
         <asp:Label ID="lblUpdateCoutryOfOrigin" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UpdateCountryOfOriginParts %>" /> <asp:CheckBox ID="chkUpdateCoutryOfOrigin" runat="server" />
         <asp:Label ID="lblUpdateHTSCode" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UpdateHTSCode %>" /> <asp:CheckBox ID="ckbUpdateHTSCode" runat="server" />
         <asp:Label ID="lblMaxAttemptCountGenerateConsumption" runat="server" />
-        Max attempt count generate consumption <asp:TextBox ID="txtMaxAttemptCountGenerateConsumption" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MaxAttemptCountGenerateConsumption %>" /> <asp:TextBox ID="txtMaxAttemptCountGenerateConsumption" runat="server" />
         <asp:RegularExpressionValidator ID="revtxtMaxAttemptCountGenerateConsumption" runat="server" ControlToValidate="txtMaxAttemptCountGenerateConsumption" ValidationExpression="^\d+$" Text="*" ValidationGroup="MaterialCatalog" />
         <asp:Label ID="lblMaterialNoCodded" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MaterialNotCoded %>" /> <asp:TextBox ID="txtMaterialNoCodded" runat="server" />
@@ -670,78 +670,78 @@
         <asp:Label ID="lblFTPUpdateHTSURL" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FTPUpdateHTSServerURL %>" /> <asp:TextBox ID="txtFTPUpdateHTSURL" runat="server" />
         <asp:Label ID="lblFTPUpdateHTSUser" runat="server" />
-        FTP update HTS user <asp:TextBox ID="txtFTPUpdateHTSUser" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FTPUpdateHTSUser %>" /> <asp:TextBox ID="txtFTPUpdateHTSUser" runat="server" />
         <asp:Label ID="lblFTPUpdateHTSPass" runat="server" />
-        FTP update HTS pass <asp:TextBox ID="txtFTPUpdateHTSPass" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FTPUpdateHTSPass %>" /> <asp:TextBox ID="txtFTPUpdateHTSPass" runat="server" />
         <asp:Label ID="lblFTPUpdateHTSProtocol" runat="server" />
-        FTP update HTS protocol <asp:DropDownList ID="ddlFTPUpdateHTSProtocol" runat="server"><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, SFTP %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, FTP %>" /></asp:DropDownList>
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FTPUpdateHTSProtocol %>" /> <asp:DropDownList ID="ddlFTPUpdateHTSProtocol" runat="server"><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, SFTP %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, FTP %>" /></asp:DropDownList>
         <asp:Label ID="lblFTPUpdateHTSDirectory" runat="server" />
-        FTP update HTS directory <asp:TextBox ID="txtFTPUpdateHTSDirectory" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FTPUpdateHTSDirectory %>" /> <asp:TextBox ID="txtFTPUpdateHTSDirectory" runat="server" />
         <asp:Label ID="lblFTPUpdateHTSDPort" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FTPUpdateHTSServerPort %>" /> <asp:TextBox ID="txtFTPUpdateHTSDPort" runat="server" />
         <asp:RegularExpressionValidator ID="revtxtFTPUpdateHTSDPort" runat="server" ControlToValidate="txtFTPUpdateHTSDPort" ValidationExpression="^\d+$" Text="*" ValidationGroup="MaterialCatalog" />
         <asp:Label ID="lblNumeroParteNoCodificada" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UncodedPartNumber %>" /> <asp:TextBox ID="txtNumeroParteNoCodificada" runat="server" />
         <asp:Label ID="lblHTSWebServiceCountry" runat="server" />
-        HTS web service country <asp:TextBox ID="txtHTSWebServiceCountry" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, HTSWebServiceCountry %>" /> <asp:TextBox ID="txtHTSWebServiceCountry" runat="server" />
         <asp:Label ID="lblBOMAcceptModels" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BOMAcceptModels %>" /> <asp:CheckBox ID="ckbBOMAcceptModels" runat="server" />
         <asp:Label ID="lblSkipDefaultHTS" runat="server" />
-        Skip default HTS <asp:CheckBox ID="chkSkipDefaultHTS" runat="server" />
-        <asp:Button ID="btnMaterialCatalog" Text="Material catalog" runat="server" OnClick="btnMaterialCatalog_Click" ValidationGroup="MaterialCatalog" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SkipDefaultHTS %>" /> <asp:CheckBox ID="chkSkipDefaultHTS" runat="server" />
+        <asp:Button ID="btnMaterialCatalog" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnMaterialCatalog_Click" ValidationGroup="MaterialCatalog" />
     </td></tr></table>
     <table><tr id="trCertificateOrigin" runat="server"><td>
         <asp:Label ID="lblCertificateOrigin" runat="server" />
         <asp:Label ID="lblCOautomotiveVersionDefault" runat="server" />
-        CO automotive version <asp:CheckBox ID="chkCOAutomotiveVersion" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, COAutomotiveVersion %>" /> <asp:CheckBox ID="chkCOAutomotiveVersion" runat="server" />
         <asp:Label ID="lblDateRangeMandatory" runat="server" />
-        Date range mandatory cost method <asp:CheckBox ID="chkDateRangeMandatoryCostMethod" runat="server" />
-        Using STTAS certificate of origin <asp:CheckBox ID="chkUsingSTTASCertificateOfOrigin" runat="server" />
-        Certificate of origin interface culture <asp:DropDownList ID="ddlCertificateOfOriginInterfaceCulture" runat="server"><asp:ListItem Value="es-MX" Text="<%$ Resources:SupplyTrack, Spanish %>" /><asp:ListItem Value="en-US" Text="<%$ Resources:SupplyTrack, English %>" /></asp:DropDownList>
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DateRangeMandatoryCostMethod %>" /> <asp:CheckBox ID="chkDateRangeMandatoryCostMethod" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UsingSTTASCertificateOfOrigin %>" /> <asp:CheckBox ID="chkUsingSTTASCertificateOfOrigin" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CertificateOfOriginInterfaceCulture %>" /> <asp:DropDownList ID="ddlCertificateOfOriginInterfaceCulture" runat="server"><asp:ListItem Value="es-MX" Text="<%$ Resources:SupplyTrack, Spanish %>" /><asp:ListItem Value="en-US" Text="<%$ Resources:SupplyTrack, English %>" /></asp:DropDownList>
         <asp:Label ID="lblFTPCertificateOfOriginURL" runat="server" />
-        FTP certificate of origin URL <asp:TextBox ID="txtFTPCertificateOfOriginURL" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FTPCertificateOfOriginURL %>" /> <asp:TextBox ID="txtFTPCertificateOfOriginURL" runat="server" />
         <asp:Label ID="lblFTPCertificateOfOriginUser" runat="server" />
-        FTP certificate of origin user <asp:TextBox ID="txtFTPCertificateOfOriginUser" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FTPCertificateOfOriginUser %>" /> <asp:TextBox ID="txtFTPCertificateOfOriginUser" runat="server" />
         <asp:Label ID="lblFTPCertificateOfOriginPass" runat="server" />
-        FTP certificate of origin pass <asp:TextBox ID="txtFTPCertificateOfOriginPass" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FTPCertificateOfOriginPass %>" /> <asp:TextBox ID="txtFTPCertificateOfOriginPass" runat="server" />
         <asp:Label ID="lblFTPCertificateOfOriginProtocol" runat="server" />
-        FTP certificate of origin protocol <asp:DropDownList ID="ddlFTPCertificateOfOriginProtocol" runat="server"><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, SFTP %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, FTP %>" /></asp:DropDownList>
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FTPCertificateOfOriginProtocol %>" /> <asp:DropDownList ID="ddlFTPCertificateOfOriginProtocol" runat="server"><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, SFTP %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, FTP %>" /></asp:DropDownList>
         <asp:Label ID="lblFTPCertificateOfOriginDirectory" runat="server" />
-        FTP certificate of origin directory <asp:TextBox ID="txtFTPCertificateOfOriginDirectory" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FTPCertificateOfOriginDirectory %>" /> <asp:TextBox ID="txtFTPCertificateOfOriginDirectory" runat="server" />
         <asp:Label ID="lblFTPCertificateOfOriginPort" runat="server" />
-        FTP certificate of origin port <asp:TextBox ID="txtFTPCertificateOfOriginPort" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FTPCertificateOfOriginPort %>" /> <asp:TextBox ID="txtFTPCertificateOfOriginPort" runat="server" />
         <asp:RegularExpressionValidator ID="rfvtxtFTPCertificateOfOriginPort" runat="server" ControlToValidate="txtFTPCertificateOfOriginPort" ValidationExpression="^\d+$" Text="*" ValidationGroup="CertificateOrigin" />
-        <asp:Button ID="btnCertificateOrigin" Text="Certificate origin" runat="server" OnClick="btnCertificateOrigin_Click" ValidationGroup="CertificateOrigin" />
+        <asp:Button ID="btnCertificateOrigin" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnCertificateOrigin_Click" ValidationGroup="CertificateOrigin" />
     </td></tr></table>
     <table><tr id="trUsers" runat="server"><td>
         <asp:Label ID="lblUsers" runat="server" />
         <asp:Label ID="lblDefaultEmail" runat="server" />
-        Default email <asp:TextBox ID="txtDefaultEmail" runat="server" />
-        <asp:Button ID="btnApplyUsers" Text="Apply users" runat="server" OnClick="btnUsers_Click" ValidationGroup="Users" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DefaultEmailUsers %>" /> <asp:TextBox ID="txtDefaultEmail" runat="server" />
+        <asp:Button ID="btnApplyUsers" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnUsers_Click" ValidationGroup="Users" />
     </td></tr></table>
     <table><tr id="trConsumptions" runat="server"><td>
         <asp:Label ID="lblConsumptions" runat="server" />
         <asp:Label ID="lblAllowMaterialV" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AllowVariances %>" /> <asp:CheckBox ID="chkAllowvariances" runat="server" />
         <asp:Label ID="lblDefaultModelScrap" runat="server" />
-        Default model scrap <asp:TextBox ID="txtDefaultModelScrap" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DefaultModelScrap %>" /> <asp:TextBox ID="txtDefaultModelScrap" runat="server" />
         <asp:Label ID="lblGenerateConsumptionForRawMaterial" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, GenerateConsumptionForRawMaterial %>" /> <asp:CheckBox ID="ckbGenerateConsumptionForRawMaterial" runat="server" />
-        <asp:Button ID="btnApplyConsumptions" Text="Apply consumptions" runat="server" OnClick="btnConsumptions_Click" ValidationGroup="Consumptions" />
+        <asp:Button ID="btnApplyConsumptions" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnConsumptions_Click" ValidationGroup="Consumptions" />
     </td></tr></table>
     <table><tr id="trMovementNotice" runat="server"><td>
         <asp:Label ID="lblMovementNotice" runat="server" />
         <asp:Label ID="lblOperationType" runat="server" />
-        Operation type <asp:DropDownList ID="ddlOperationType" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OperationType %>" /> <asp:DropDownList ID="ddlOperationType" runat="server" />
         <asp:Label ID="lblMovementNoticeType" runat="server" />
-        Movement notice type <asp:DropDownList ID="ddlMovementNoticeType" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MovementNoticeType %>" /> <asp:DropDownList ID="ddlMovementNoticeType" runat="server" />
         <asp:Label ID="lblPatent" runat="server" />
-        Patent <asp:DropDownList ID="ddlPatent" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPatentPN_SelectedIndexChanged" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Patent %>" /> <asp:DropDownList ID="ddlPatent" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPatentPN_SelectedIndexChanged" />
         <asp:Label ID="lblMovementType" runat="server" />
-        Movement type <asp:RadioButtonList ID="rblMovementType" runat="server"><asp:ListItem Value="A" /><asp:ListItem Value="B" /></asp:RadioButtonList>
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MovementTypeNotice %>" /> <asp:RadioButtonList ID="rblMovementType" runat="server"><asp:ListItem Value="A" /><asp:ListItem Value="B" /></asp:RadioButtonList>
         <asp:Label ID="lblCustom" runat="server" />
-        Custom <asp:DropDownList ID="ddlCustom" runat="server" />
-        <asp:Button ID="btnMovementNotice" Text="Movement notice" runat="server" OnClick="btnMovementNotice_Click" ValidationGroup="MovementNotice" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Custom %>" /> <asp:DropDownList ID="ddlCustom" runat="server" />
+        <asp:Button ID="btnMovementNotice" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnMovementNotice_Click" ValidationGroup="MovementNotice" />
     </td></tr></table>
     <table><tr id="tr1" runat="server"><td>
         <asp:Label ID="lblRemesas" runat="server" />
@@ -764,99 +764,99 @@
     <table><tr id="ManagerReport" runat="server"><td>
         <asp:Label ID="lblSecReportes" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PedimentosReportDateType %>" /> <asp:DropDownList ID="ddlTipoFechaReportePedimentos" runat="server" />
-        Intervalo reporte pedimentos <asp:DropDownList ID="ddlIntervaloReportePedimentos" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, IntervaloReportePedimentos %>" /> <asp:DropDownList ID="ddlIntervaloReportePedimentos" runat="server" />
         <asp:Label ID="lblTipoFechaRemesas" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, RemittancesDateType %>" /> <asp:DropDownList ID="ddlTipoFechaRemesas" runat="server" />
         <asp:Label ID="lblIntervaloRemesas" runat="server" />
-        Intervalo remesas <asp:DropDownList ID="ddlIntervaloRemesas" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, IntervaloRemesas %>" /> <asp:DropDownList ID="ddlIntervaloRemesas" runat="server" />
         <asp:Label ID="Label15" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DeletedPedimentosDateTypeDefault %>" /> <asp:DropDownList ID="ddlPedimentosEliminadosDateTypeDefault" runat="server" />
         <asp:Label ID="Label16" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DeletedPedimentosIntervalDefault %>" /> <asp:DropDownList ID="ddlPedimentosEliminadosIntervalDefault" runat="server" />
         <asp:Label ID="lblIntervaloCompra" runat="server" />
-        Intervalo compra <asp:DropDownList ID="ddlIntervaloCompra" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, IntervaloCompra %>" /> <asp:DropDownList ID="ddlIntervaloCompra" runat="server" />
         <asp:Label ID="lblIntervaloVenta" runat="server" />
-        Intervalo venta <asp:DropDownList ID="ddlIntervaloVenta" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, IntervaloVenta %>" /> <asp:DropDownList ID="ddlIntervaloVenta" runat="server" />
         <asp:Label ID="lblTipoFechaActivosFijos" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FixedAssetsDateType %>" /> <asp:DropDownList ID="ddlTipoFechaActivosFijos" runat="server" />
         <asp:Label ID="lblIntervaloActivosFijos" runat="server" />
-        Intervalos activos fijos <asp:DropDownList ID="ddlIntervalosActivosFijos" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, IntervalosActivosFijos %>" /> <asp:DropDownList ID="ddlIntervalosActivosFijos" runat="server" />
         <asp:Label ID="lblShowMessageOrderReport" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ShowMessageOrderReport %>" /> <asp:CheckBox ID="ckbShowMessageOrderReport" runat="server" />
         <asp:Label ID="lblIntervaloFPContribuciones" runat="server" />
-        Intervalo FP contribuciones <asp:DropDownList ID="ddlIntervaloFPContribuciones" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, IntervaloFPContribuciones %>" /> <asp:DropDownList ID="ddlIntervaloFPContribuciones" runat="server" />
         <asp:Label ID="lblIntervalFPOContributions" runat="server" />
-        Interval FPO contributions <asp:DropDownList ID="ddlIntervalFPOContributions" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, IntervalFPOContributions %>" /> <asp:DropDownList ID="ddlIntervalFPOContributions" runat="server" />
         <asp:Label ID="lblSignificativeDifferenceLowerLimit" runat="server" />
-        Significative difference lower limit <asp:TextBox ID="txtSignificativeDifferenceLowerLimit" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SignificativeDifferenceLowerLimit %>" /> <asp:TextBox ID="txtSignificativeDifferenceLowerLimit" runat="server" />
         <asp:RegularExpressionValidator ID="revtxtSignificativeDifferenceLowerLimit" runat="server" ControlToValidate="txtSignificativeDifferenceLowerLimit" ValidationExpression="^-?\d+(\.\d+)?$" Text="*" ValidationGroup="ManagerReport" />
         <asp:Label ID="lblSignificativeDifferenceUpperLimite" runat="server" />
-        Significative difference upper limit <asp:TextBox ID="txtSignificativeDifferenceUpperLimit" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SignificativeDifferenceUpperLimit %>" /> <asp:TextBox ID="txtSignificativeDifferenceUpperLimit" runat="server" />
         <asp:RegularExpressionValidator ID="revtxtSignificativeDifferenceUpperLimit" runat="server" ControlToValidate="txtSignificativeDifferenceUpperLimit" ValidationExpression="^-?\d+(\.\d+)?$" Text="*" ValidationGroup="ManagerReport" />
-        <asp:Button ID="btnAplicarConfiguracionReportes" Text="Aplicar configuracion reportes" runat="server" OnClick="btnAplicarConfiguracionReportes_Click" ValidationGroup="ManagerReport" />
+        <asp:Button ID="btnAplicarConfiguracionReportes" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnAplicarConfiguracionReportes_Click" ValidationGroup="ManagerReport" />
     </td></tr></table>
     <table><tr id="ManualDischarges" runat="server"><td>
         <asp:Label ID="lblSecManualDischarges" runat="server" />
         <asp:Label ID="lblManualDichargesAutorized" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OnlyAuthorizedManualDischarges %>" /> <asp:CheckBox ID="ChkManualDichargesAutorized" runat="server" />
-        <asp:Button ID="btnAplicarConfiguracionDescargaManual" Text="Aplicar configuracion descarga manual" runat="server" OnClick="btnAplicarConfiguracionDescargaManual_Click" ValidationGroup="ManualDischarges" />
+        <asp:Button ID="btnAplicarConfiguracionDescargaManual" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnAplicarConfiguracionDescargaManual_Click" ValidationGroup="ManualDischarges" />
     </td></tr></table>
     <table><tr id="Tr5" runat="server"><td>
         <asp:Label ID="Label14" runat="server" />
         <asp:Label ID="lblAllowToExplode" runat="server" />
-        Allow to explode <asp:CheckBox ID="ChkAllowToExplode" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AllowToExplode %>" /> <asp:CheckBox ID="ChkAllowToExplode" runat="server" />
         <asp:Label ID="lblExplodedPhysicalInventoryNotification" runat="server" />
-        Exploded physical inventory notification <asp:TextBox ID="txtExplodedPhysicalInventoryNotification" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExplodedPhysicalInventoryNotification %>" /> <asp:TextBox ID="txtExplodedPhysicalInventoryNotification" runat="server" />
         <asp:Label ID="lblInventoryReportModelTypes" runat="server" />
-        Inventory report model types <asp:TextBox ID="txtInventoryReportModelTypes" runat="server" />
-        <asp:Button ID="btn_AllowToExplode" Text="Allow to explode" runat="server" OnClick="btn_AllowToExplode_Click" ValidationGroup="AllowToExplode" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InventoryReportModelTypes %>" /> <asp:TextBox ID="txtInventoryReportModelTypes" runat="server" />
+        <asp:Button ID="btn_AllowToExplode" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btn_AllowToExplode_Click" ValidationGroup="AllowToExplode" />
     </td></tr></table>
     <table><tr id="InvoicesFees" runat="server"><td>
         <asp:Label ID="lblInvoicesFees" runat="server" />
         <asp:Label ID="lblCutoffDay" runat="server" />
-        Cutoff day <asp:TextBox ID="txtCutoffDay" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CutoffDay %>" /> <asp:TextBox ID="txtCutoffDay" runat="server" />
         <asp:CompareValidator ID="cvCutoffDay" runat="server" ControlToValidate="txtCutoffDay" Operator="DataTypeCheck" Type="Integer" Text="*" ValidationGroup="InvoicesFees" />
         <asp:Label ID="lblNextCutoffDay" runat="server" />
-        Next cutoff day <asp:TextBox ID="txtNextCutoffDay" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NextCutoffDay %>" /> <asp:TextBox ID="txtNextCutoffDay" runat="server" />
         <dramcale:Calendar ID="dteNextCutoffDay" runat="server" DatePickerMode="true" TextBoxId="txtNextCutoffDay" DateFormat="dd/MM/yyyy HH:mm" />
         <asp:Label ID="lblErrorInvoicesFees" runat="server" />
-        <asp:Button ID="btnApplyInvoicesFees" Text="Apply invoices fees" runat="server" OnClick="btnApplyInvoicesFees_Click" ValidationGroup="InvoicesFees" />
+        <asp:Button ID="btnApplyInvoicesFees" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApplyInvoicesFees_Click" ValidationGroup="InvoicesFees" />
     </td></tr></table>
     <table><tr id="Catalogs" runat="server"><td>
         <asp:Label ID="lblTitleCatalogs" runat="server" />
         <asp:Label ID="lblWeightMeasureUnits" runat="server" />
         <asp:TextBox ID="txtWeightMeasureUnits" runat="server" />
         <asp:Label ID="lblWeightMeasureUnitDefault" runat="server" />
-        Weight measure unit default <asp:TextBox ID="txtWeightMeasureUnitDefault" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WeightMeasureUnitDefault %>" /> <asp:TextBox ID="txtWeightMeasureUnitDefault" runat="server" />
         <asp:Label ID="lblWeightMeasureUnitsMiligrams" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WeightMeasureUnitsMilligrams %>" /> <asp:TextBox ID="txtWeightMeasureUnitsMiligrams" runat="server" />
         <asp:Label ID="lblWeightMeasureUnitsGrams" runat="server" />
-        Weight measure units grams <asp:TextBox ID="txtWeightMeasureUnitsGrams" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WeightMeasureUnitsGrams %>" /> <asp:TextBox ID="txtWeightMeasureUnitsGrams" runat="server" />
         <asp:Label ID="lblWeightMeasureUnitsTons" runat="server" />
-        Weight measure units tons <asp:TextBox ID="txtWeightMeasureUnitsTons" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WeightMeasureUnitsTons %>" /> <asp:TextBox ID="txtWeightMeasureUnitsTons" runat="server" />
         <asp:Label ID="lblWeightMeasureUnitsPounds" runat="server" />
-        Weight measure units pounds <asp:TextBox ID="txtWeightMeasureUnitsPounds" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WeightMeasureUnitsPounds %>" /> <asp:TextBox ID="txtWeightMeasureUnitsPounds" runat="server" />
         <asp:Label ID="lblWeightMeasureUnitsOunces" runat="server" />
-        Weight measure units ounces <asp:TextBox ID="txtWeightMeasureUnitsOunces" runat="server" />
-        <asp:Button ID="btnApplyCatalogs" Text="Apply catalogs" runat="server" OnClick="btnApplyCatalogs_Click" ValidationGroup="Catalogs" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WeightMeasureUnitsOunces %>" /> <asp:TextBox ID="txtWeightMeasureUnitsOunces" runat="server" />
+        <asp:Button ID="btnApplyCatalogs" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApplyCatalogs_Click" ValidationGroup="Catalogs" />
     </td></tr></table>
     <table><tr id="Milestone" runat="server"><td>
         <asp:Label ID="lblTitleMilestones" runat="server" />
         <asp:Label ID="lblUserAutomaticEventTrigger" runat="server" />
-        User automatic event trigger <uc:SupplyTrackAutoCompleteUserName ID="txtUserAutomaticEventTrigger" runat="server" WebServiceType="User" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UserAutomaticEventTrigger %>" /> <uc:SupplyTrackAutoCompleteUserName ID="txtUserAutomaticEventTrigger" runat="server" WebServiceType="User" />
         <asp:Label ID="lblIdEntityAutomaticEventTrigger" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EntityAutomaticEventTrigger %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtIdEntityAutomaticEventTrigger" runat="server" WebServiceType="AllEntities" />
         <asp:Label ID="lblAutomaticEventTriggerEnabled" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AutomaticEventTriggerEnabled %>" /> <asp:CheckBox ID="ckbAutomaticEventTriggerEnabled" runat="server" />
         <asp:Label ID="lblPORequiredPOSent" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PORequiredPOSent %>" /> <asp:CheckBox ID="ckbPORequiredPOSent" runat="server" />
-        <asp:Button ID="btnApplyMilestone" Text="Apply milestone" runat="server" OnClick="btnApplyMilestone_Click" ValidationGroup="Milestone" />
+        <asp:Button ID="btnApplyMilestone" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApplyMilestone_Click" ValidationGroup="Milestone" />
     </td></tr></table>
     <table><tr id="BillOfMaterials" runat="server"><td>
         <asp:Label ID="lblBillOfMaterials" runat="server" />
         <asp:Label ID="lblAcceptRepeatInCurrentBom" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AcceptRepeatInCurrentBom %>" /> <asp:CheckBox ID="ckbAcceptRepeatInCurrentBom" runat="server" />
-        <asp:Button ID="btnApplyBillOfMaterials" Text="Apply bill of materials" runat="server" OnClick="btnApplyBillOfMaterials_Click" ValidationGroup="BillOfMaterials" />
+        <asp:Button ID="btnApplyBillOfMaterials" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApplyBillOfMaterials_Click" ValidationGroup="BillOfMaterials" />
     </td></tr></table>
     <table><tr id="Orders" runat="server"><td>
         <asp:Label ID="lblOrdersTitle" runat="server" />
@@ -875,14 +875,14 @@
         <asp:Label ID="lblActiveCostCenter" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ActiveCostCenter %>" /> <asp:CheckBox ID="ckbActiveCostCenter" runat="server" />
         <asp:Label ID="lblDefaultEmailUserSAP" runat="server" />
-        Default email user SAP <asp:TextBox ID="txtDefaultEmailUserSAP" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DefaultEmailUserSAP %>" /> <asp:TextBox ID="txtDefaultEmailUserSAP" runat="server" />
         <asp:Label ID="lblUpdateOrderDetailItem" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UpdateOrderDetailItem %>" /> <asp:CheckBox ID="ckbUpdateOrderDetailItem" runat="server" />
         <asp:Label ID="lblTransformationCurrentDateReviewDate" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TransformationCurrentDateReviewDate %>" /> <asp:CheckBox ID="ckbTransformationCurrentDateReviewDate" runat="server" />
         <asp:Label ID="lblMiscelaneousOrderQuantity" runat="server" />
-        Miscelaneous order quantity <asp:TextBox ID="txtMiscelaneousOrderQuantity" runat="server" />
-        <asp:Button ID="btnApplyOrder" Text="Apply order" runat="server" OnClick="btnApplyOrders_Click" ValidationGroup="Orders" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MiscelaneousOrderQuantity %>" /> <asp:TextBox ID="txtMiscelaneousOrderQuantity" runat="server" />
+        <asp:Button ID="btnApplyOrder" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApplyOrders_Click" ValidationGroup="Orders" />
     </td></tr></table>
     <table><tr id="Releases" runat="server"><td>
         <asp:Label ID="lblReleasesTitle" runat="server" />
@@ -896,64 +896,64 @@
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AutoConfirmReleaseOrder %>" /> <asp:CheckBox ID="ckbAutoConfirmReleaseOrder" runat="server" />
         <asp:Label ID="lblAutoCreateInvoiceOfReleaseOrder" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AutoCreateInvoiceOfReleaseOrder %>" /> <asp:CheckBox ID="ckbAutoCreateInvoiceOfReleaseOrder" runat="server" />
-        <asp:Button ID="btnApplyReleases" Text="Apply releases" runat="server" OnClick="btnApplyReleases_Click" ValidationGroup="Releases" />
+        <asp:Button ID="btnApplyReleases" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApplyReleases_Click" ValidationGroup="Releases" />
     </td></tr></table>
     <table><tr id="Entities" runat="server"><td>
         <asp:Label ID="lblEntitiesTitle" runat="server" />
         <asp:Label ID="lblDefaultCarrierSite" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DefaultCarrierSite %>" /> <asp:CheckBox ID="ckbDefaultCarrierSite" runat="server" />
         <asp:Label ID="lblDefaultISOCity" runat="server" />
-        Default ISO city <asp:TextBox ID="txtDefaultISOCity" runat="server" />
-        <asp:Button ID="btnApplyEntities" Text="Apply entities" runat="server" OnClick="btnApplyEntities_Click" ValidationGroup="Entities" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DefaultISOCity %>" /> <asp:TextBox ID="txtDefaultISOCity" runat="server" />
+        <asp:Button ID="btnApplyEntities" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApplyEntities_Click" ValidationGroup="Entities" />
     </td></tr></table>
     <table><tr id="EnterpriseResourcePlanning" runat="server"><td>
         <asp:Label ID="lblEnterpriseResourcePlanning" runat="server" />
         <asp:Label ID="lblERPEnable" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ERPEnable %>" /> <asp:CheckBox ID="ckbERPEnable" runat="server" />
-        <asp:Button ID="btnEnterpriseResourcePlanningApply" Text="Enterprise resource planning apply" runat="server" OnClick="btnEnterpriseResourcePlanning_Click" ValidationGroup="EnterpriseResourcePlanning" />
+        <asp:Button ID="btnEnterpriseResourcePlanningApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnEnterpriseResourcePlanning_Click" ValidationGroup="EnterpriseResourcePlanning" />
     </td></tr></table>
     <table><tr id="TransportDocument" runat="server"><td>
         <asp:Label ID="lblTransportDocumentTitle" runat="server" />
         <asp:Label ID="lblTransportType" runat="server" />
-        Transport type <asp:TextBox ID="txtTransportType" runat="server" />
-        <asp:Button ID="btnTransportDocumentApply" Text="Transport document apply" runat="server" OnClick="btnApplyTransportDocument_Click" ValidationGroup="TransportDocument" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TransportType %>" /> <asp:TextBox ID="txtTransportType" runat="server" />
+        <asp:Button ID="btnTransportDocumentApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApplyTransportDocument_Click" ValidationGroup="TransportDocument" />
     </td></tr></table>
     <table><tr id="PortEntry" runat="server"><td>
         <asp:Label ID="lblPortEntryTitle" runat="server" />
         <asp:Label ID="lblDiscrepancia" runat="server" />
-        Discrepancia <asp:RadioButtonList ID="rblDiscrepancia" runat="server"><asp:ListItem Value="Y" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="N" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Discrepancy %>" /> <asp:RadioButtonList ID="rblDiscrepancia" runat="server"><asp:ListItem Value="Y" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="N" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
         <asp:Label ID="lblDocumentosXEnviar" runat="server" />
         <div id="div1" runat="server"></div>
-        Attachment merchandise <asp:CheckBoxList ID="chkAttachmentMerchandise" runat="server" />
-        <asp:Button ID="btnApplyPortEntry" Text="Apply port entry" runat="server" OnClick="btnApplyPortEntry_Click" ValidationGroup="PortEntry" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AttachmentMerchandise %>" /> <asp:CheckBoxList ID="chkAttachmentMerchandise" runat="server" />
+        <asp:Button ID="btnApplyPortEntry" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApplyPortEntry_Click" ValidationGroup="PortEntry" />
     </td></tr></table>
     <table><tr id="Tr2" runat="server"><td>
         <asp:Label ID="lblTitle" runat="server" />
         <asp:Label ID="lblDocumentType" runat="server" />
-        Document type <asp:DropDownList ID="ddlDocumentType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="OnSelectedIndexChanged_ddlDocumentType" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DocumentType %>" /> <asp:DropDownList ID="ddlDocumentType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="OnSelectedIndexChanged_ddlDocumentType" />
         <div id="divAttachments" runat="server"></div>
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AttachmentType %>" /> <asp:CheckBoxList ID="chlAttachment" runat="server" />
-        <asp:Button ID="btnApplyDocumentaryAudit" Text="Apply documentary audit" runat="server" OnClick="btnApplyDocumentaryAudit_Click" ValidationGroup="DocumentaryAudit" />
+        <asp:Button ID="btnApplyDocumentaryAudit" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApplyDocumentaryAudit_Click" ValidationGroup="DocumentaryAudit" />
     </td></tr></table>
     <table><tr id="tr3" runat="server"><td>
         <asp:Label ID="Label7" runat="server" />
         <asp:Label ID="Label8" runat="server" />
-        Last cargo order scan <asp:TextBox ID="txtLastCargoOrderScan" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, LastCargoOrderScan %>" /> <asp:TextBox ID="txtLastCargoOrderScan" runat="server" />
         <asp:Label ID="Label9" runat="server" />
-        Time refresh COM <asp:TextBox ID="txtTimeRefreshCOM" runat="server" />
-        <asp:Button ID="btnApplyCargoOrder" Text="Apply cargo order" runat="server" OnClick="btnApplyCargoOrder_Click" ValidationGroup="CargoOrder" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TimeRefreshCOM %>" /> <asp:TextBox ID="txtTimeRefreshCOM" runat="server" />
+        <asp:Button ID="btnApplyCargoOrder" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApplyCargoOrder_Click" ValidationGroup="CargoOrder" />
     </td></tr></table>
     <table><tr id="tr4" runat="server"><td>
         <asp:Label ID="Label10" runat="server" />
         <asp:Label ID="Label11" runat="server" />
-        Tipo factura <asp:DropDownList ID="ddlTipoFactura" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceType %>" /> <asp:DropDownList ID="ddlTipoFactura" runat="server" />
         <asp:Label ID="Label17" runat="server" />
         <webc:DropDownListEx ID="cmbIncoterm" runat="server" />
         <asp:Label ID="Label18" runat="server" />
-        Indicador estado DMLI <asp:RadioButtonList ID="rblIndicadorEstadoDMLI" runat="server"><asp:ListItem Value="O" /><asp:ListItem Value="F" /></asp:RadioButtonList>
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, StateIndicatorDMLI %>" /> <asp:RadioButtonList ID="rblIndicadorEstadoDMLI" runat="server"><asp:ListItem Value="O" /><asp:ListItem Value="F" /></asp:RadioButtonList>
         <asp:Label ID="Label19" runat="server" />
-        Estatus DMLI <asp:RadioButtonList ID="rblEstatusDMLI" runat="server"><asp:ListItem Value="1" /><asp:ListItem Value="2" /><asp:ListItem Value="3" /></asp:RadioButtonList>
-        <asp:Button ID="btnApplyDMLInvoice" Text="Apply DML invoice" runat="server" OnClick="btnApplyDMLInvoice_Click" ValidationGroup="DMLInvoice" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, StatusDMLI %>" /> <asp:RadioButtonList ID="rblEstatusDMLI" runat="server"><asp:ListItem Value="1" /><asp:ListItem Value="2" /><asp:ListItem Value="3" /></asp:RadioButtonList>
+        <asp:Button ID="btnApplyDMLInvoice" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApplyDMLInvoice_Click" ValidationGroup="DMLInvoice" />
     </td></tr></table>
     <table><tr id="tr6" runat="server"><td>
         <asp:Label ID="lblDMLFacturaPedimentoA24" runat="server" />
@@ -980,17 +980,17 @@
     <table><tr id="trValueManifest" runat="server"><td>
         <asp:Label ID="lblValueManifest" runat="server" />
         <asp:Label ID="lblVMContingencia" runat="server" />
-        VM contingencia <asp:CheckBox ID="chkVMContingencia" runat="server" />
-        <asp:Button ID="btnValueManifestApply" Text="Value manifest apply" runat="server" OnClick="btnValueManifestApply_Click" ValidationGroup="ValueManifest" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, VMContingency %>" /> <asp:CheckBox ID="chkVMContingencia" runat="server" />
+        <asp:Button ID="btnValueManifestApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnValueManifestApply_Click" ValidationGroup="ValueManifest" />
     </td></tr></table>
     <table><tr id="tr7" runat="server"><td>
         <asp:Label ID="lblDuplicarPedimentos" runat="server" />
         <asp:Label ID="lblActivarDuplicar" runat="server" />
-        Activar duplicar <asp:CheckBox ID="chkActivarDuplicar" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ActivateDuplicatePedimentos %>" /> <asp:CheckBox ID="chkActivarDuplicar" runat="server" />
         <asp:Label ID="lblListaPatentesDuplicar" runat="server" />
-        Lista de patentes duplicar <asp:TextBox ID="txtListaDePatentesDuplicar" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PatentsToDuplicate %>" /> <asp:TextBox ID="txtListaDePatentesDuplicar" runat="server" />
         <asp:Button ID="btnApplyDuplicar" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApplyDuplicar_Click" ValidationGroup="DuplicarPedimentos" />
-        Using SELVIRIX certificate of origin <asp:CheckBox ID="chkUsingSELVIRIXCertificateOfOrigin" runat="server" />
-        Using SELVIRIX master interface <asp:CheckBox ID="chkUsingSELVIRIXMasterInterface" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UsingSELVIRIXCertificateOfOrigin %>" /> <asp:CheckBox ID="chkUsingSELVIRIXCertificateOfOrigin" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UsingSELVIRIXMasterInterface %>" /> <asp:CheckBox ID="chkUsingSELVIRIXMasterInterface" runat="server" />
     </td></tr></table>
 </asp:Content>
