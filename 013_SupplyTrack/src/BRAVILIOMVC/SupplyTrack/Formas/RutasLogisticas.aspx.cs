@@ -118,6 +118,7 @@ namespace SupplyTrack.Formas
                             lblTipoTransporte.Text = drRuta["TipoTransporte"].ToString();
                             TablaRutas(drRuta, idRutaLogisstica);
                             txtDistancia.Text = drRuta["Distancia"].ToString();
+                            txtTransitTime.Text = drRuta["TransitTime"].ToString();
 
                             if (cboUMDistancia.Items.FindByValue(drRuta["IdUMDistancia"].ToString()) == null) cboUMDistancia.SelectedValue = "-1";
                             else cboUMDistancia.SelectedValue = drRuta["IdUMDistancia"].ToString();
