@@ -52,13 +52,31 @@
     <asp:UpdatePanel ID="udpWindowMessages" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblWindowMessages" runat="server" />
     <asp:UpdatePanel ID="udpEquipments" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:GridView ID="grdEquipments" runat="server" AutoGenerateColumns="true" DataSource="<%# EditingEquipments %>" OnRowDataBound="grdEquipments_RowDataBound">
+    <asp:GridView ID="grdEquipments" runat="server" AutoGenerateColumns="false" DataSource="<%# EditingEquipments %>" OnRowDataBound="grdEquipments_RowDataBound">
         <Columns>
-            <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlQuotation" runat="server" AutoPostBack="true" AppendDataBoundItems="true" DataSource='<%# Eval("LstTabulador") %>' DataTextField="NumReferencia" DataValueField="IdTabulador" OnSelectedIndexChanged="ddlQuotation_SelectedIndexChanged"><asp:ListItem Value="-1" Text="" /></asp:DropDownList><input type="button" id="btnSearchQuotation" runat="server" value="..." /></ItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="EquipmentNumber" HeaderText="<%$ Resources:SupplyTrack, EquipmentNumber %>" />
+            <asp:BoundField DataField="EquipmentType" HeaderText="<%$ Resources:SupplyTrack, EquipmentType %>" />
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, QuotationNumber %>"><ItemTemplate><asp:DropDownList ID="ddlQuotation" runat="server" AutoPostBack="true" AppendDataBoundItems="true" DataSource='<%# Eval("LstTabulador") %>' DataTextField="NumReferencia" DataValueField="IdTabulador" OnSelectedIndexChanged="ddlQuotation_SelectedIndexChanged"><asp:ListItem Value="-1" Text="" /></asp:DropDownList><input type="button" id="btnSearchQuotation" runat="server" value="..." /></ItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="Freight" HeaderText="<%$ Resources:SupplyTrack, Freight %>" DataFormatString="{0:N2}" />
+            <asp:BoundField DataField="Difference" HeaderText="<%$ Resources:SupplyTrack, Difference %>" DataFormatString="{0:N2}" />
+            <asp:BoundField DataField="TotalAmount" HeaderText="<%$ Resources:SupplyTrack, Total %>" DataFormatString="{0:N2}" />
         </Columns>
     </asp:GridView>
     <asp:UpdatePanel ID="udpSurcharges" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:GridView ID="grdSurcharges" runat="server" AutoGenerateColumns="true" DataSource="<%# EditingSurcharges %>" OnRowDataBound="grdSurcharges_RowDataBound" />
+    <asp:GridView ID="grdSurcharges" runat="server" AutoGenerateColumns="false" DataSource="<%# EditingSurcharges %>" OnRowDataBound="grdSurcharges_RowDataBound">
+        <Columns>
+            <asp:BoundField DataField="EquipmentNumber" HeaderText="<%$ Resources:SupplyTrack, EquipmentNumber %>" />
+            <asp:BoundField DataField="ServiceType" HeaderText="<%$ Resources:SupplyTrack, Type %>" />
+            <asp:BoundField DataField="Monto" HeaderText="<%$ Resources:SupplyTrack, Amount %>" DataFormatString="{0:N2}" />
+            <asp:BoundField DataField="Quantity" HeaderText="<%$ Resources:SupplyTrack, Quantity %>" DataFormatString="{0:N2}" />
+            <asp:BoundField DataField="OriginalQuantity" HeaderText="<%$ Resources:SupplyTrack, CantOriginal %>" DataFormatString="{0:N2}" />
+            <asp:BoundField DataField="MontoOriginal" HeaderText="<%$ Resources:SupplyTrack, OriginalAmount %>" DataFormatString="{0:N2}" />
+            <asp:BoundField DataField="EstimatedTotal" HeaderText="<%$ Resources:SupplyTrack, EstimatedTotal %>" DataFormatString="{0:N2}" />
+            <asp:BoundField DataField="IdCargoExtraDocumento" Visible="false" />
+            <asp:BoundField DataField="IdPackingList" Visible="false" />
+            <asp:BoundField DataField="Total" HeaderText="<%$ Resources:SupplyTrack, Total %>" DataFormatString="{0:N2}" />
+        </Columns>
+    </asp:GridView>
     <asp:UpdatePanel ID="udpApply" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
     <input type="button" id="btnCancel" value="Cancel" runat="server" />

@@ -14,7 +14,26 @@
         <obougrid:Column DataField="Supplier" />
       </Columns>
     </obougrid:Grid>
-    <asp:GridView ID="grdDetails" runat="server" AutoGenerateColumns="true" OnOnRowDataBound="grdDetails_OnRowDataBound"><Columns><asp:TemplateField><ItemTemplate><asp:Button ID="btnCause" Text="Cause" runat="server" OnClick="btnCause_Click" /></ItemTemplate></asp:TemplateField></Columns></asp:GridView>
+    <asp:GridView ID="grdDetails" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdDetails_OnRowDataBound">
+      <Columns>
+        <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Select %>"><ItemTemplate><asp:CheckBox ID="cbSelect" runat="server" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField Visible="false"><ItemTemplate><asp:Label ID="lblIdPart" runat="server" Text='<%# Eval("IdPart") %>' /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField Visible="false"><ItemTemplate><asp:Label ID="lblIdAnexo" runat="server" Text='<%# Eval("IdAnexo") %>' /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField Visible="false"><ItemTemplate><asp:Label ID="lblIdService" runat="server" Text='<%# Eval("IdService") %>' /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField Visible="false"><ItemTemplate><asp:Label ID="lblIdCurrency" runat="server" Text='<%# Eval("IdCurrency") %>' /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField Visible="false"><ItemTemplate><asp:Label ID="lblIdOrderDetail" runat="server" Text='<%# Eval("IdOrderDetail") %>' /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField Visible="false"><ItemTemplate><asp:Label ID="lblDate" runat="server" Text='<%# Eval("Date") %>' /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Quantity %>"><ItemTemplate><asp:Label ID="lblQuantity" runat="server" Text='<%# Eval("Quantity") %>' /></ItemTemplate></asp:TemplateField>
+        <asp:BoundField DataField="OrderNumber" />
+        <asp:TemplateField><ItemTemplate><asp:Label ID="lblItem" runat="server" Visible="false" Text='<%# Eval("Item") %>' /><%# Eval("NumeroParteCompania") %></ItemTemplate></asp:TemplateField>
+        <asp:BoundField DataField="Description" />
+        <asp:BoundField DataField="Date" DataFormatString="{0:d}" />
+        <asp:TemplateField><ItemTemplate><asp:Label ID="lblAmount" runat="server" Text='<%# Eval("Amount") %>' /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Contract %>"><ItemTemplate><asp:TextBox ID="txtAddContract" runat="server" /><asp:HiddenField ID="hdnEnableBtns" runat="server" Value="true" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField Visible="false"><ItemTemplate><asp:TextBox ID="txtIdContract" runat="server" Text='<%# Eval("IdContract") %>' /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Button ID="btnCause" Text="<%$ Resources:SupplyTrack, Cause %>" runat="server" Visible="false" OnClick="btnCause_Click" /></ItemTemplate></asp:TemplateField>
+      </Columns>
+    </asp:GridView>
     <asp:HiddenField ID="hdnInvoiceDate" runat="server" />
     <asp:HiddenField ID="hdnIdSupplier" runat="server" />
     <asp:Button ID="btnContract" Text="Contract" runat="server" OnClick="btnContract_Click" />

@@ -5,7 +5,27 @@
     <asp:UpdatePanel ID="udpPage" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="lblTitulo" runat="server"></div>
     <input type="button" id="btnClose" value="Close" runat="server" />
-    <asp:GridView ID="grdPackages" runat="server" AutoGenerateColumns="true" />
+    <asp:GridView ID="grdPackages" runat="server" AutoGenerateColumns="false">
+        <Columns>
+            <asp:BoundField DataField="PartModelNumber" HeaderText="<%$ Resources:SupplyTrack, PartNumber %>" />
+            <asp:BoundField DataField="PackQuantity" HeaderText="<%$ Resources:SupplyTrack, Quantity %>" />
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Packages %>"><ItemTemplate>
+                <asp:GridView ID="GridView2" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("lstpackagesettings") %>' OnRowDataBound="GridView2_RowDataBound">
+                    <Columns>
+                        <asp:BoundField DataField="Level" />
+                        <asp:BoundField DataField="PackageType" />
+                        <asp:BoundField DataField="Capacity" />
+                        <asp:BoundField DataField="CUM" />
+                        <asp:BoundField DataField="Total" />
+                        <asp:BoundField DataField="CUM" />
+                        <asp:BoundField DataField="Prefix" />
+                        <asp:BoundField DataField="StartsIn" />
+                        <asp:BoundField DataField="IdPackageSetting" Visible="false" />
+                    </Columns>
+                </asp:GridView>
+            </ItemTemplate></asp:TemplateField>
+        </Columns>
+    </asp:GridView>
     <asp:Label ID="lblMessage" runat="server" />
     <asp:Button ID="btnGenPackages" runat="server" OnClick="btnGenPackages_Click" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
