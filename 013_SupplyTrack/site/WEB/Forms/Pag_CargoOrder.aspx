@@ -136,15 +136,30 @@
     <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_OnClick" ValidationGroup="CargoOrder" />
     <asp:HiddenField ID="hdnIdSTEPOPD" runat="server" />
     <asp:UpdatePanel ID="updEquiposPOPD" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:GridView ID="grdEquipmentPOPD" runat="server" AutoGenerateColumns="true" DataKeyNames="IdShipmentEquipment" AutoGenerateSelectButton="true" OnRowCommand="grdEquipmentPOPD_RowCommand" OnRowDataBound="grdEquipmentPOPD_RowDataBound" />
+    <%-- the shipment's equipments to pick from: 0 select, 1 the id (the code hides it) --%>
+    <asp:GridView ID="grdEquipmentPOPD" runat="server" AutoGenerateColumns="false" DataKeyNames="IdShipmentEquipment" OnRowCommand="grdEquipmentPOPD_RowCommand" OnRowDataBound="grdEquipmentPOPD_RowDataBound">
+        <Columns>
+            <asp:CommandField ShowSelectButton="true" SelectText="<%$ Resources:SupplyTrack, Select %>" />
+            <asp:BoundField DataField="IdShipmentEquipment" Visible="false" />
+            <asp:BoundField DataField="EquipmentNumber" HeaderText="<%$ Resources:SupplyTrack, EquipmentNumber %>" />
+            <asp:BoundField DataField="EquipmentType" HeaderText="<%$ Resources:SupplyTrack, EquipmentType %>" />
+            <asp:BoundField DataField="CargoType" HeaderText="<%$ Resources:SupplyTrack, CargoType %>" />
+            <asp:BoundField DataField="BoxType" HeaderText="<%$ Resources:SupplyTrack, BoxType %>" />
+        </Columns>
+    </asp:GridView>
     <table id="Table1" runat="server"><tr><td></td></tr></table>
     <input type="hidden" id="txtDesplegarDetalles" runat="server" />
     <div id="divGrdDetalles" runat="server"></div>
     <table><tr id="Tr29" runat="server"><td></td></tr></table>
     <asp:UpdatePanel ID="UpdatePanel1" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:GridView ID="grdDetalles" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdDetalles_RowDataBound">
+    <asp:GridView ID="grdDetalles" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdDetalles_RowDataBound">
         <Columns>
-            <asp:TemplateField><ItemTemplate><asp:HiddenField ID="IdCargoOrderDetail" runat="server" Value='<%# Eval("IdCargoOrderDetail") %>' /><asp:Button ID="btnDelete" Text="Delete" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:HiddenField ID="IdCargoOrderDetail" runat="server" Value='<%# Eval("IdCargoOrderDetail") %>' /><asp:Button ID="btnDelete" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="NumeroEntrada" HeaderText="<%$ Resources:SupplyTrack, EntryNumber %>" />
+            <asp:BoundField DataField="NumeroFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>" />
+            <asp:BoundField DataField="Bultos" HeaderText="<%$ Resources:SupplyTrack, Packages %>" />
+            <asp:BoundField DataField="PesoBruto" HeaderText="<%$ Resources:SupplyTrack, GrossWeight %>" />
+            <asp:BoundField DataField="Valor" HeaderText="<%$ Resources:SupplyTrack, Value %>" />
         </Columns>
     </asp:GridView>
     <asp:Button ID="btnAddEntryDetail" Text="Add entry detail" runat="server" OnClick="btnAddEntryDetail_Click" />
