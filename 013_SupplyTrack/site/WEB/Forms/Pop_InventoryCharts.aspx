@@ -37,8 +37,8 @@
     <dundcharwebc:Chart ID="crtInventoryBehavior" runat="server" OnPrePaint="crtInventoryBehavior_PrePaint" />
     <asp:Panel ID="pnlReleaseChart" runat="server" />
     <dundcharwebc:Chart ID="crtReleaseInventoryLevels" runat="server" OnPrePaint="crtReleaseInventoryLevels_PrePaint" />
-    <asp:GridView ID="grdReleaseFirstEvents" runat="server" AutoGenerateColumns="true" />
-    <asp:GridView ID="grdReleaseForecastEvents" runat="server" AutoGenerateColumns="true" />
+    <asp:GridView ID="grdReleaseFirstEvents" runat="server" AutoGenerateColumns="false" Caption="<%$ Resources:SupplyTrack, ReleaseOrderFirmEvents %>"><Columns><asp:BoundField DataField="Item" HeaderText="<%$ Resources:SupplyTrack, Item %>" /><asp:BoundField DataField="Date" HeaderText="<%$ Resources:SupplyTrack, Date %>" /><asp:BoundField DataField="Quantity" HeaderText="<%$ Resources:SupplyTrack, Quantity %>" DataFormatString="{0:N3}" /><asp:BoundField DataField="Accumulated" HeaderText="<%$ Resources:SupplyTrack, Accumulated %>" DataFormatString="{0:N3}" /></Columns></asp:GridView>
+    <asp:GridView ID="grdReleaseForecastEvents" runat="server" AutoGenerateColumns="false" Caption="<%$ Resources:SupplyTrack, ReleaseOrderForecastEvents %>"><Columns><asp:BoundField DataField="Item" HeaderText="<%$ Resources:SupplyTrack, Item %>" /><asp:BoundField DataField="Date" HeaderText="<%$ Resources:SupplyTrack, Date %>" /><asp:BoundField DataField="Quantity" HeaderText="<%$ Resources:SupplyTrack, Quantity %>" DataFormatString="{0:N3}" /><asp:BoundField DataField="Accumulated" HeaderText="<%$ Resources:SupplyTrack, Accumulated %>" DataFormatString="{0:N3}" /></Columns></asp:GridView>
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
 <script type="text/javascript">
