@@ -52,15 +52,40 @@
     <table id="tblCloseCase" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblTilteCloseCase" runat="server" />
     <div id="PaddingClosProcess" runat="server"></div>
-    <table id="tblCloseProcess" runat="server"><tr><td></td></tr></table>
-    <asp:GridView ID="grdCloseProcess" runat="server" AutoGenerateColumns="true" />
+    <table id="tblCloseProcess" runat="server"><tr><td>
+    <%-- closing the case: did each process happen (rbtYes / rbtNo, its id in hfdIDProcess) --%>
+    <asp:GridView ID="grdCloseProcess" runat="server" AutoGenerateColumns="false">
+      <Columns>
+        <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, ProcessAffected %>"><ItemTemplate><asp:HiddenField ID="hfdIDProcess" runat="server" Value='<%# Eval("IDCaseProcess") %>' /><%# Eval("DisplayNameSCMProcess") %></ItemTemplate></asp:TemplateField>
+        <asp:BoundField DataField="DisplayNameOcurrenceProb" HeaderText="<%$ Resources:SupplyTrack, OcurrenceProb %>" />
+        <asp:BoundField DataField="UserName" HeaderText="<%$ Resources:SupplyTrack, ProcessOwner %>" />
+        <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, ProcessHappened %>"><ItemTemplate><asp:RadioButton ID="rbtYes" runat="server" GroupName="Happened" Text="<%$ Resources:SupplyTrack, Yes %>" Checked="true" /><asp:RadioButton ID="rbtNo" runat="server" GroupName="Happened" Text="<%$ Resources:SupplyTrack, No %>" /></ItemTemplate></asp:TemplateField>
+      </Columns>
+    </asp:GridView>
+    </td></tr></table>
     <div id="paddingCloseSolution" runat="server"></div>
-    <table id="tblCloseSolution" runat="server"><tr><td></td></tr></table>
-    <asp:GridView ID="grdCloseSolution" runat="server" AutoGenerateColumns="true" />
+    <table id="tblCloseSolution" runat="server"><tr><td>
+    <%-- the processes that happened, each with its solutions (grdCloseSolutionCost): applied (chkSolution) and at what cost (txtCost) --%>
+    <asp:GridView ID="grdCloseSolution" runat="server" AutoGenerateColumns="false">
+      <Columns>
+        <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, ProcessAffected %>"><ItemTemplate><asp:HiddenField ID="hfdIDProcess" runat="server" Value='<%# Eval("IDCaseProcess") %>' /><%# Eval("DisplayNameSCMProcess") %></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, SolutionsApplied %>"><ItemTemplate>
+          <asp:GridView ID="grdCloseSolutionCost" runat="server" AutoGenerateColumns="false">
+            <Columns>
+              <asp:TemplateField><ItemTemplate><asp:HiddenField ID="hfdIDProcess" runat="server" Value='<%# Eval("IDCaseProcessSolution") %>' /><asp:CheckBox ID="chkSolution" runat="server" AutoPostBack="true" OnCheckedChanged="chkSolution_CheckedChanged" /></ItemTemplate></asp:TemplateField>
+              <asp:BoundField DataField="CaseSoutionDisplayName" HeaderText="<%$ Resources:SupplyTrack, Solution %>" />
+              <asp:BoundField DataField="WasteDisplayName" HeaderText="<%$ Resources:SupplyTrack, Waste %>" />
+              <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Cost %>"><ItemTemplate><asp:TextBox ID="txtCost" runat="server" Enabled="false" /><asp:RequiredFieldValidator ID="rfvRequiredQty" runat="server" ControlToValidate="txtCost" Enabled="false" ValidationGroup="CloseCase" Text="*" /></ItemTemplate></asp:TemplateField>
+            </Columns>
+          </asp:GridView>
+        </ItemTemplate></asp:TemplateField>
+      </Columns>
+    </asp:GridView>
+    </td></tr></table>
     <asp:Label ID="lblExceptions" runat="server" />
     <asp:Button ID="btnBack" Text="Back" runat="server" OnClick="btnBack_Click" />
-    <asp:Button ID="btnNext" Text="Next" runat="server" OnClick="btnNext_Click" />
-    <asp:Button ID="btnFinish" Text="Finish" runat="server" OnClick="btnFinish_Click" />
+    <asp:Button ID="btnNext" Text="Next" runat="server" OnClick="btnNext_Click" CausesValidation="false" />
+    <asp:Button ID="btnFinish" Text="Finish" runat="server" OnClick="btnFinish_Click" ValidationGroup="CloseCase" />
     <table id="tblCloseCaseSolved" runat="server"><tr><td></td></tr></table>
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" TargetControlID="pnlPopup" />
     <asp:Panel ID="pnlPopup" runat="server" />
