@@ -26,6 +26,6 @@
     <asp:Label ID="lblMensajesNotAllow" runat="server" />
     <asp:Button ID="ButtonApply" Text="Apply" runat="server" OnClick="ButtonApply_Click" />
     <table id="tableGrdRelease" runat="server"><tr><td></td></tr></table>
-    <asp:GridView ID="grdRelease" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdRelease_PageIndexChanging" />
+    <asp:GridView ID="grdRelease" runat="server" AutoGenerateColumns="false" OnPageIndexChanging="grdRelease_PageIndexChanging"><Columns><asp:BoundField DataField="ReleaseNumber" HeaderText="<%$ Resources:SupplyTrack, ReleaseNumber %>" /></Columns></asp:GridView>
     <uc:ModalProgress ID="ModalProgress" runat="server" />
 </asp:Content>
