@@ -37,5 +37,11 @@ namespace SupplyTrack.Objects
         public bool Modificable { get; set; }
         public int? IdCustomsBroker { get; set; }
         public bool IsDefault { get; set; }
+        // a row of a conversion factors load (Pag_LoadFactorConversion's, PagLoadFactorConversionBySupplier's grids): the part, units and supplier as typed, the supplier found (-1: none)
+        public string NumeroParteCompania { get; set; }
+        public string UnidadOrigen { get; set; }
+        public string UnidadDestino { get; set; }
+        public string Proveedor { get; set; }
+        public int IdSupplier { get; set; } = -1;
     }
 }

@@ -12,9 +12,9 @@
     <asp:Label ID="lblMessagesDTS" runat="server" />
     <table><tr id="trLayoutWrongMessage" runat="server"><td></td></tr></table>
     <table id="tableGrdUnidadesMedida" runat="server"><tr><td></td></tr></table>
-    <asp:GridView ID="grdUnidadesMedida" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdUnidadesMedida_PageIndexChanging" />
+    <asp:GridView ID="grdUnidadesMedida" runat="server" AutoGenerateColumns="false" OnPageIndexChanging="grdUnidadesMedida_PageIndexChanging"><Columns><asp:BoundField DataField="UnidadMedida" HeaderText="<%$ Resources:SupplyTrack, UnitOfMeasure %>" /><asp:BoundField DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" /><asp:BoundField DataField="Tipo" HeaderText="<%$ Resources:SupplyTrack, Type %>" /></Columns></asp:GridView>
     <table id="tableGrdDidntLoad" runat="server"><tr><td></td></tr></table>
-    <asp:GridView ID="grdDidntLoad" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdDidntLoad_RowDataBound" OnPageIndexChanging="grdDidntLoad_PageIndexChanging" />
+    <asp:GridView ID="grdDidntLoad" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdDidntLoad_RowDataBound" OnPageIndexChanging="grdDidntLoad_PageIndexChanging"><Columns><asp:BoundField DataField="UnidadMedida" HeaderText="<%$ Resources:SupplyTrack, UnitOfMeasure %>" /><asp:BoundField DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" /><asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Type %>"><ItemTemplate><asp:Label ID="lblIdType" runat="server" Text='<%# Eval("IdType") %>' Visible="false" /><%# Eval("Tipo") %></ItemTemplate></asp:TemplateField><asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, ErrorDescription %>"><ItemTemplate><asp:Label ID="lblErrores" runat="server" /></ItemTemplate></asp:TemplateField></Columns></asp:GridView>
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
 </asp:Content>
