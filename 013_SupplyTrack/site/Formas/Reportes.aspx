@@ -59,54 +59,54 @@
         <asp:ListItem Value="1" Text="Excel(2003-2007)" />
         <asp:ListItem Value="2" Text="Word" />
         <asp:ListItem Value="3" Text="Excel(97-2000)" />
-        <asp:ListItem Value="4" Text="Pantalla" />
+        <asp:ListItem Value="4" Text="<%$ Resources:SupplyTrack, Screen %>" />
         <asp:ListItem Value="5" Text="Csv" />
     </st:ItemEnabledRadioButtonList>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ImportExport %>" /> <asp:RadioButtonList ID="rblImporExportCO" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WithAffidavit %>" /> <asp:RadioButtonList ID="rblTypeAff" runat="server"><asp:ListItem Value="0" Selected="True" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, No %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, All %>" /></asp:RadioButtonList>
-    Type CO <asp:RadioButtonList ID="rblTypeCO" runat="server"><asp:ListItem Value="0" Selected="True" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, No %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, All %>" /></asp:RadioButtonList>
-    Invoice authorized <asp:RadioButtonList ID="rblInvoiceAuthorized" runat="server"><asp:ListItem Value="0" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Authorized %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, NotAuthorized %>" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WithCertificateOfOrigin %>" /> <asp:RadioButtonList ID="rblTypeCO" runat="server"><asp:ListItem Value="0" Selected="True" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, No %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, All %>" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceAuthorized %>" /> <asp:RadioButtonList ID="rblInvoiceAuthorized" runat="server"><asp:ListItem Value="0" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Authorized %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, NotAuthorized %>" /></asp:RadioButtonList>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ImportExport %>" /> <asp:RadioButtonList ID="radioImpExp" runat="server"><asp:ListItem Value="1" Selected="True" Text="<%$ Resources:SupplyTrack, Import %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Export %>" /></asp:RadioButtonList>
-    Without detail <asp:RadioButtonList ID="rblWithoutDetail" runat="server"><asp:ListItem Value="" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
-    Unit measure error <asp:RadioButtonList ID="rblUnitMeasureError" runat="server"><asp:ListItem Value="" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
-    OBRILIO transfer <asp:RadioButtonList ID="rblOBRILIOTransfer" runat="server"><asp:ListItem Value="" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
-    Items error <asp:RadioButtonList ID="rblItemsError" runat="server"><asp:ListItem Value="" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
-    Fraction part error <asp:RadioButtonList ID="rblFractionPartError" runat="server"><asp:ListItem Value="" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
-    Fraction items error <asp:RadioButtonList ID="rblFractionItemsError" runat="server"><asp:ListItem Value="" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
-    Expenses account <asp:RadioButtonList ID="rblExpensesAccount" runat="server"><asp:ListItem Value="" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
-    Distinct fractions error <asp:RadioButtonList ID="rblDistinctFractionsError" runat="server"><asp:ListItem Value="" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
-    Reportes <asp:DropDownList ID="cmbReportes" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbReportes_SelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WithoutDetail %>" /> <asp:RadioButtonList ID="rblWithoutDetail" runat="server"><asp:ListItem Value="" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UnitOfMeasureError %>" /> <asp:RadioButtonList ID="rblUnitMeasureError" runat="server"><asp:ListItem Value="" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OBRILIOTransfer %>" /> <asp:RadioButtonList ID="rblOBRILIOTransfer" runat="server"><asp:ListItem Value="" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ItemsError %>" /> <asp:RadioButtonList ID="rblItemsError" runat="server"><asp:ListItem Value="" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FractionPartError %>" /> <asp:RadioButtonList ID="rblFractionPartError" runat="server"><asp:ListItem Value="" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FractionItemsError %>" /> <asp:RadioButtonList ID="rblFractionItemsError" runat="server"><asp:ListItem Value="" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExpenseAccount %>" /> <asp:RadioButtonList ID="rblExpensesAccount" runat="server"><asp:ListItem Value="" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DistinctFractionsError %>" /> <asp:RadioButtonList ID="rblDistinctFractionsError" runat="server"><asp:ListItem Value="" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Reports %>" /> <asp:DropDownList ID="cmbReportes" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbReportes_SelectedIndexChanged" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExceptionCause %>" /> <asp:DropDownList ID="ddlCauseException" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CausativeException %>" /> <asp:DropDownList ID="ddlCausativeException" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AuthorizedBy %>" /> <asp:DropDownList ID="ddlAuthorizedby" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TimeUnit %>" /> <asp:DropDownList ID="cmbUnitTime" runat="server" />
-    Status BL under over <asp:DropDownList ID="cmbStatusBLUnderOver" runat="server" />
-    Modulos <asp:DropDownList ID="cmbModulos" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbModulos_SelectedIndexChanged" />
-    Transport type outgoing <asp:DropDownList ID="ddlTransportTypeOutgoing" runat="server" />
-    Transport type incoming <asp:DropDownList ID="ddlTransportTypeIncoming" runat="server" />
-    Status critical rejected parts <asp:DropDownList ID="cmbStatusCriticalRejectedParts" runat="server" />
-    Authorized rejected cargo release <asp:DropDownList ID="cmbAuthorizedRejectedCargoRelease" runat="server" />
-    Years billing <asp:DropDownList ID="ddlYearsBilling" runat="server" />
-    Purchase <asp:DropDownList ID="cmbPurchase" runat="server" />
-    Status invoice <asp:DropDownList ID="ddlStatusInvoice" runat="server" />
-    Active <asp:DropDownList ID="cmbActive" runat="server" />
-    Origin country primary affidavit <asp:DropDownList ID="ddlOriginCountryPrimaryAffidavit" runat="server" />
-    Cause spot buy <asp:DropDownList ID="ddlCauseSpotBuy" runat="server" />
-    Currency <asp:DropDownList ID="ddlCurrency" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BLUnderOverStatus %>" /> <asp:DropDownList ID="cmbStatusBLUnderOver" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Modules %>" /> <asp:DropDownList ID="cmbModulos" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbModulos_SelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OutgoingTransportType %>" /> <asp:DropDownList ID="ddlTransportTypeOutgoing" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, IncomingTransportType %>" /> <asp:DropDownList ID="ddlTransportTypeIncoming" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CriticalRejectedPartsStatus %>" /> <asp:DropDownList ID="cmbStatusCriticalRejectedParts" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AuthorizedRejectedCargoRelease %>" /> <asp:DropDownList ID="cmbAuthorizedRejectedCargoRelease" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BillingYear %>" /> <asp:DropDownList ID="ddlYearsBilling" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Purchase %>" /> <asp:DropDownList ID="cmbPurchase" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceStatus %>" /> <asp:DropDownList ID="ddlStatusInvoice" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:DropDownList ID="cmbActive" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PrimaryAffidavitOriginCountry %>" /> <asp:DropDownList ID="ddlOriginCountryPrimaryAffidavit" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SpotBuyCause %>" /> <asp:DropDownList ID="ddlCauseSpotBuy" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Currency %>" /> <asp:DropDownList ID="ddlCurrency" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CriticalException %>" /> <asp:DropDownList ID="ddlCriticoException" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, RejectedParts %>" /> <asp:DropDownList ID="ddlBandRejectedParts" runat="server"><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" Selected="True" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /></asp:DropDownList>
-    Release type <asp:DropDownList ID="ddlReleaseType" runat="server"><asp:ListItem Value="" Text="<%$ Resources:SupplyTrack, All %>" Selected="True" /><asp:ListItem Value="P" Text="<%$ Resources:SupplyTrack, Part %>" /><asp:ListItem Value="S" Text="<%$ Resources:SupplyTrack, Model %>" /></asp:DropDownList>
-    Release status <asp:DropDownList ID="ddlReleaseStatus" runat="server"><asp:ListItem Value="" Text="<%$ Resources:SupplyTrack, All %>" Selected="True" /><asp:ListItem Value="N" Text="<%$ Resources:SupplyTrack, New %>" /><asp:ListItem Value="A" Text="<%$ Resources:SupplyTrack, Authorized %>" /><asp:ListItem Value="C" Text="<%$ Resources:SupplyTrack, Confirmed %>" /><asp:ListItem Value="R" Text="<%$ Resources:SupplyTrack, Received %>" /></asp:DropDownList>
-    Status <asp:DropDownList ID="dropDownStatus" runat="server" />
-    Spot buy order <asp:DropDownList ID="ddlSpotBuyOrder" runat="server" />
-    Spot buy <asp:DropDownList ID="ddlSpotBuy" runat="server" />
-    PO clasification spot buy <asp:DropDownList ID="ddlPOClasificationSpotBuy" runat="server" />
-    Order type spot buy <asp:DropDownList ID="ddlOrderTypeSpotBuy" runat="server" />
-    Order type difference <asp:DropDownList ID="ddlOrderTypeDifference" runat="server" />
-    Order type <asp:DropDownList ID="ddlOrderType" runat="server" />
-    Order active <asp:DropDownList ID="ddlOrderActive" runat="server" />
-    Items active supplier order type <asp:DropDownList ID="ddlItemsActiveSupplierOrderType" runat="server"><asp:ListItem Value="" Text="<%$ Resources:SupplyTrack, All %>" Selected="True" /><asp:ListItem Value="P" Text="<%$ Resources:SupplyTrack, PurchaseOrder %>" /><asp:ListItem Value="S" Text="<%$ Resources:SupplyTrack, Service %>" /><asp:ListItem Value="V" Text="<%$ Resources:SupplyTrack, SaleOrder %>" /></asp:DropDownList>
-    Document type <asp:DropDownList ID="ddlDocumentType" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ReleaseType %>" /> <asp:DropDownList ID="ddlReleaseType" runat="server"><asp:ListItem Value="" Text="<%$ Resources:SupplyTrack, All %>" Selected="True" /><asp:ListItem Value="P" Text="<%$ Resources:SupplyTrack, Part %>" /><asp:ListItem Value="S" Text="<%$ Resources:SupplyTrack, Model %>" /></asp:DropDownList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ReleaseStatus %>" /> <asp:DropDownList ID="ddlReleaseStatus" runat="server"><asp:ListItem Value="" Text="<%$ Resources:SupplyTrack, All %>" Selected="True" /><asp:ListItem Value="N" Text="<%$ Resources:SupplyTrack, New %>" /><asp:ListItem Value="A" Text="<%$ Resources:SupplyTrack, Authorized %>" /><asp:ListItem Value="C" Text="<%$ Resources:SupplyTrack, Confirmed %>" /><asp:ListItem Value="R" Text="<%$ Resources:SupplyTrack, Received %>" /></asp:DropDownList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Status %>" /> <asp:DropDownList ID="dropDownStatus" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SpotBuyOrder %>" /> <asp:DropDownList ID="ddlSpotBuyOrder" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SpotBuy %>" /> <asp:DropDownList ID="ddlSpotBuy" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SpotBuyPOClassification %>" /> <asp:DropDownList ID="ddlPOClasificationSpotBuy" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SpotBuyOrderType %>" /> <asp:DropDownList ID="ddlOrderTypeSpotBuy" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DifferenceOrderType %>" /> <asp:DropDownList ID="ddlOrderTypeDifference" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OrderType %>" /> <asp:DropDownList ID="ddlOrderType" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ActiveOrder %>" /> <asp:DropDownList ID="ddlOrderActive" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ActiveItemsOrderType %>" /> <asp:DropDownList ID="ddlItemsActiveSupplierOrderType" runat="server"><asp:ListItem Value="" Text="<%$ Resources:SupplyTrack, All %>" Selected="True" /><asp:ListItem Value="P" Text="<%$ Resources:SupplyTrack, PurchaseOrder %>" /><asp:ListItem Value="S" Text="<%$ Resources:SupplyTrack, Service %>" /><asp:ListItem Value="V" Text="<%$ Resources:SupplyTrack, SaleOrder %>" /></asp:DropDownList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DocumentType %>" /> <asp:DropDownList ID="ddlDocumentType" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OperationType %>" /> <asp:DropDownList ID="ddlPedOperationType" runat="server" />
     <asp:Label ID="lblMensajes" runat="server" />
     <asp:Label ID="lblGenerarError" runat="server" />
@@ -119,42 +119,42 @@
     <asp:Label ID="lblFinal" runat="server" />
     <asp:Label ID="lblBanco" runat="server" />
     <asp:TextBox ID="txtCuenta" runat="server" />
-    Fecha inicial <asp:TextBox ID="txtFechaInicial" runat="server" />
-    Year <asp:TextBox ID="txtYear" runat="server" />
-    To exception date <asp:TextBox ID="txtToExceptionDate" runat="server" />
-    From exception date <asp:TextBox ID="txtFromExceptionDate" runat="server" />
-    Differences range to <asp:TextBox ID="txtDifferencesRangeTo" runat="server" />
-    Differences range from <asp:TextBox ID="txtDifferencesRangeFrom" runat="server" />
-    Start date BL under over <asp:TextBox ID="txtStartDateBLUnderOver" runat="server" />
-    Initial <asp:TextBox ID="txtInitial" runat="server" />
-    Final <asp:TextBox ID="txtFinal" runat="server" />
-    Fecha final <asp:TextBox ID="txtFechaFinal" runat="server" />
-    End date BL under over <asp:TextBox ID="txtEndDateBLUnderOver" runat="server" />
-    To YMS reception <asp:TextBox ID="txtToYMSReception" runat="server" />
-    To with out service invoice <asp:TextBox ID="txtToWithOutServiceInvoice" runat="server" />
-    To WMS reception <asp:TextBox ID="txtToWMSReception" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InitialDate %>" /> <asp:TextBox ID="txtFechaInicial" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Year %>" /> <asp:TextBox ID="txtYear" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExceptionDateTo %>" /> <asp:TextBox ID="txtToExceptionDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExceptionDateFrom %>" /> <asp:TextBox ID="txtFromExceptionDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DifferencesRangeTo %>" /> <asp:TextBox ID="txtDifferencesRangeTo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DifferencesRangeFrom %>" /> <asp:TextBox ID="txtDifferencesRangeFrom" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BLUnderOverStartDate %>" /> <asp:TextBox ID="txtStartDateBLUnderOver" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Initial %>" /> <asp:TextBox ID="txtInitial" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Final %>" /> <asp:TextBox ID="txtFinal" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FinalDate %>" /> <asp:TextBox ID="txtFechaFinal" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BLUnderOverEndDate %>" /> <asp:TextBox ID="txtEndDateBLUnderOver" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, YMSReceptionTo %>" /> <asp:TextBox ID="txtToYMSReception" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WithoutServiceInvoiceTo %>" /> <asp:TextBox ID="txtToWithOutServiceInvoice" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WMSReceptionTo %>" /> <asp:TextBox ID="txtToWMSReception" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, To %>" /> <asp:TextBox ID="txtToTermActItemSupply" runat="server" />
-    To status invoice <asp:TextBox ID="txtToStatusInvoice" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceStatusTo %>" /> <asp:TextBox ID="txtToStatusInvoice" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, To %>" /> <asp:TextBox ID="txtToRelEvent" runat="server" />
-    To pickup date event <asp:TextBox ID="txtToPickupDateEvent" runat="server" />
-    To out reception <asp:TextBox ID="txtToOutReception" runat="server" />
-    To order delivery date <asp:TextBox ID="txtToOrderDeliveryDate" runat="server" />
-    To order creation <asp:TextBox ID="txtToOrderCreation" runat="server" />
-    To max date <asp:TextBox ID="txtToMaxDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PickupDateEventTo %>" /> <asp:TextBox ID="txtToPickupDateEvent" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OutReceptionTo %>" /> <asp:TextBox ID="txtToOutReception" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OrderDeliveryDateTo %>" /> <asp:TextBox ID="txtToOrderDeliveryDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OrderCreationTo %>" /> <asp:TextBox ID="txtToOrderCreation" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MaxDateTo %>" /> <asp:TextBox ID="txtToMaxDate" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, To %>" /> <asp:TextBox ID="txtToDiferencia" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, To %>" /> <asp:TextBox ID="txtToDeliveryActItemSupply" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, To %>" /> <asp:TextBox ID="txtToDateActItemSupply" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TermDate %>" /> <asp:TextBox ID="txtTermActItemSupply" runat="server" />
-    Start upcoming deliveries <asp:TextBox ID="txtStartUpcomingDeliveries" runat="server" />
-    Start date release without invoice <asp:TextBox ID="txtStartDateReleaseWithoutInvoice" runat="server" />
-    Start date late early <asp:TextBox ID="txtStartDateLateEarly" runat="server" />
-    Start date critical rejected parts <asp:TextBox ID="txtStartDateCriticalRejectedParts" runat="server" />
-    Start date created <asp:TextBox ID="txtStartDateCreated" runat="server" />
-    Start date BL incomming <asp:TextBox ID="txtStartDateBLIncomming" runat="server" />
-    Start date authorized <asp:TextBox ID="txtStartDateAuthorized" runat="server" />
-    Start date affidavit <asp:TextBox ID="txtStartDateAffidavit" runat="server" />
-    Start date accepted <asp:TextBox ID="txtStartDateAccepted" runat="server" />
-    Start annual purchases <asp:TextBox ID="txtStartAnnualPurchases" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UpcomingDeliveriesStart %>" /> <asp:TextBox ID="txtStartUpcomingDeliveries" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ReleaseWithoutInvoiceStartDate %>" /> <asp:TextBox ID="txtStartDateReleaseWithoutInvoice" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, LateEarlyStartDate %>" /> <asp:TextBox ID="txtStartDateLateEarly" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CriticalRejectedPartsStartDate %>" /> <asp:TextBox ID="txtStartDateCriticalRejectedParts" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CreatedStartDate %>" /> <asp:TextBox ID="txtStartDateCreated" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BLIncomingStartDate %>" /> <asp:TextBox ID="txtStartDateBLIncomming" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AuthorizedStartDate %>" /> <asp:TextBox ID="txtStartDateAuthorized" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AffidavitStartDate %>" /> <asp:TextBox ID="txtStartDateAffidavit" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AcceptedStartDate %>" /> <asp:TextBox ID="txtStartDateAccepted" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AnnualPurchasesStartDate %>" /> <asp:TextBox ID="txtStartAnnualPurchases" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Series %>" /> <asp:TextBox ID="txtSeriePremium" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceSeries %>" /> <asp:TextBox ID="txtSerieInvoiceWMSReception" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceSeries %>" /> <asp:TextBox ID="txtSerieInvoiceStatus" runat="server" />
@@ -164,41 +164,41 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceSeries %>" /> <asp:TextBox ID="txtSerieInvoiceDiferencia" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceSeries %>" /> <asp:TextBox ID="txtSerieInvoiceBLUnderOver" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceSeries %>" /> <asp:TextBox ID="txtSerieInvoiceBLIncomming" runat="server" />
-    Planner <asp:TextBox ID="txtPlanner" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Planner %>" /> <asp:TextBox ID="txtPlanner" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EquipmentNumber %>" /> <asp:TextBox ID="txtNumEquipo" runat="server" />
-    Invoice date WMS reception <asp:TextBox ID="txtInvoiceDateWMSReception" runat="server" />
-    Invoice date qty difference <asp:TextBox ID="txtInvoiceDateQtyDifference" runat="server" />
-    Invoice date premium <asp:TextBox ID="txtInvoiceDatePremium" runat="server" />
-    Invoice date outgoing <asp:TextBox ID="txtInvoiceDateOutgoing" runat="server" />
-    Invoice date late early <asp:TextBox ID="txtInvoiceDateLateEarly" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WMSReceptionInvoiceDate %>" /> <asp:TextBox ID="txtInvoiceDateWMSReception" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, QtyDifferenceInvoiceDate %>" /> <asp:TextBox ID="txtInvoiceDateQtyDifference" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PremiumInvoiceDate %>" /> <asp:TextBox ID="txtInvoiceDatePremium" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OutgoingInvoiceDate %>" /> <asp:TextBox ID="txtInvoiceDateOutgoing" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, LateEarlyInvoiceDate %>" /> <asp:TextBox ID="txtInvoiceDateLateEarly" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceDate %>" /> <asp:TextBox ID="txtInvoiceDateDiferencia" runat="server" />
-    Invoice date BL under over <asp:TextBox ID="txtInvoiceDateBLUnderOver" runat="server" />
-    Invoice date BL incomming <asp:TextBox ID="txtInvoiceDateBLIncomming" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BLUnderOverInvoiceDate %>" /> <asp:TextBox ID="txtInvoiceDateBLUnderOver" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BLIncomingInvoiceDate %>" /> <asp:TextBox ID="txtInvoiceDateBLIncomming" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CreationDate %>" /> <asp:TextBox ID="txtIniCreacionOrden" runat="server" />
-    From YMS reception <asp:TextBox ID="txtFromYMSReception" runat="server" />
-    From with out service invoice <asp:TextBox ID="txtFromWithOutServiceInvoice" runat="server" />
-    From WMS reception <asp:TextBox ID="txtFromWMSReception" runat="server" />
-    From status invoice <asp:TextBox ID="txtFromStatusInvoice" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, YMSReceptionFrom %>" /> <asp:TextBox ID="txtFromYMSReception" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WithoutServiceInvoiceFrom %>" /> <asp:TextBox ID="txtFromWithOutServiceInvoice" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WMSReceptionFrom %>" /> <asp:TextBox ID="txtFromWMSReception" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceStatusFrom %>" /> <asp:TextBox ID="txtFromStatusInvoice" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ReleaseDate %>" /> <asp:TextBox ID="txtFromRelEvent" runat="server" />
-    From pickup date event <asp:TextBox ID="txtFromPickupDateEvent" runat="server" />
-    From out reception <asp:TextBox ID="txtFromOutReception" runat="server" />
-    From order delivery date <asp:TextBox ID="txtFromOrderDeliveryDate" runat="server" />
-    From order creation <asp:TextBox ID="txtFromOrderCreation" runat="server" />
-    From max date <asp:TextBox ID="txtFromMaxDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PickupDateEventFrom %>" /> <asp:TextBox ID="txtFromPickupDateEvent" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OutReceptionFrom %>" /> <asp:TextBox ID="txtFromOutReception" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OrderDeliveryDateFrom %>" /> <asp:TextBox ID="txtFromOrderDeliveryDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OrderCreationFrom %>" /> <asp:TextBox ID="txtFromOrderCreation" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MaxDateFrom %>" /> <asp:TextBox ID="txtFromMaxDate" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, From %>" /> <asp:TextBox ID="txtFromDiferencia" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, To %>" /> <asp:TextBox ID="txtFinCreacionOrden" runat="server" />
-    End upcoming deliveries <asp:TextBox ID="txtEndUpcomingDeliveries" runat="server" />
-    End date release without invoice <asp:TextBox ID="txtEndDateReleaseWithoutInvoice" runat="server" />
-    End date late early <asp:TextBox ID="txtEndDateLateEarly" runat="server" />
-    End date critical rejected parts <asp:TextBox ID="txtEndDateCriticalRejectedParts" runat="server" />
-    End date created <asp:TextBox ID="txtEndDateCreated" runat="server" />
-    End date BL incomming <asp:TextBox ID="txtEndDateBLIncomming" runat="server" />
-    End date authorized <asp:TextBox ID="txtEndDateAuthorized" runat="server" />
-    End date affidavit <asp:TextBox ID="txtEndDateAffidavit" runat="server" />
-    End date accepted <asp:TextBox ID="txtEndDateAccepted" runat="server" />
-    End annual purchases <asp:TextBox ID="txtEndAnnualPurchases" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UpcomingDeliveriesEnd %>" /> <asp:TextBox ID="txtEndUpcomingDeliveries" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ReleaseWithoutInvoiceEndDate %>" /> <asp:TextBox ID="txtEndDateReleaseWithoutInvoice" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, LateEarlyEndDate %>" /> <asp:TextBox ID="txtEndDateLateEarly" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CriticalRejectedPartsEndDate %>" /> <asp:TextBox ID="txtEndDateCriticalRejectedParts" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CreatedEndDate %>" /> <asp:TextBox ID="txtEndDateCreated" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BLIncomingEndDate %>" /> <asp:TextBox ID="txtEndDateBLIncomming" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AuthorizedEndDate %>" /> <asp:TextBox ID="txtEndDateAuthorized" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AffidavitEndDate %>" /> <asp:TextBox ID="txtEndDateAffidavit" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AcceptedEndDate %>" /> <asp:TextBox ID="txtEndDateAccepted" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AnnualPurchasesEndDate %>" /> <asp:TextBox ID="txtEndAnnualPurchases" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DeliveryDate %>" /> <asp:TextBox ID="txtDeliveryActItemSupply" runat="server" />
-    Days <asp:TextBox ID="txtDays" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Days %>" /> <asp:TextBox ID="txtDays" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OrderDate %>" /> <asp:TextBox ID="txtDateActItemSupply" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, StartDate %>" /> <asp:TextBox ID="TextBoxStartDateLeadTime" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PurchaseOrder %>" /> <asp:TextBox ID="TextBoxPurchasOrderNo" runat="server" />
@@ -208,146 +208,146 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EndDate %>" /> <asp:TextBox ID="TextBoxEndDatePO" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EndDate %>" /> <asp:TextBox ID="TextBoxEndDateLeadTime" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Date %>" /> <asp:TextBox ID="TextBoxDateMovement" runat="server" />
-    To date entry <asp:TextBox ID="txtToDateEntry" runat="server" />
-    To date <asp:TextBox ID="txtToDate" runat="server" />
-    To a <asp:TextBox ID="txtToA" runat="server" />
-    Start date CO <asp:TextBox ID="txtStartDateCO" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EntryDateTo %>" /> <asp:TextBox ID="txtToDateEntry" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DateTo %>" /> <asp:TextBox ID="txtToDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AuthorizationDateTo %>" /> <asp:TextBox ID="txtToA" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, COStartDate %>" /> <asp:TextBox ID="txtStartDateCO" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SAAIM3Date %>" /> <asp:TextBox ID="txtPedSAAIM3Date" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PresentationDate %>" /> <asp:TextBox ID="txtPedPresentationDate" runat="server" />
-    Initial date <asp:TextBox ID="txtInitialDate" runat="server" />
-    HTS origin affidavit <asp:TextBox ID="txtHTSOriginAffidavit" runat="server" />
-    HTS destiny affidavit <asp:TextBox ID="txtHTSDestinyAffidavit" runat="server" />
-    From date entry <asp:TextBox ID="txtFromDateEntry" runat="server" />
-    From date <asp:TextBox ID="txtFromDate" runat="server" />
-    From a <asp:TextBox ID="txtFromA" runat="server" />
-    End date CO <asp:TextBox ID="txtEndDateCO" runat="server" />
-    End date <asp:TextBox ID="txtEndDate" runat="server" />
-    Serie <asp:TextBox ID="txtSerie" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InitialDate %>" /> <asp:TextBox ID="txtInitialDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AffidavitOriginHTS %>" /> <asp:TextBox ID="txtHTSOriginAffidavit" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AffidavitDestinationHTS %>" /> <asp:TextBox ID="txtHTSDestinyAffidavit" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EntryDateFrom %>" /> <asp:TextBox ID="txtFromDateEntry" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DateFrom %>" /> <asp:TextBox ID="txtFromDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AuthorizationDateFrom %>" /> <asp:TextBox ID="txtFromA" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, COEndDate %>" /> <asp:TextBox ID="txtEndDateCO" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EndDate %>" /> <asp:TextBox ID="txtEndDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Series %>" /> <asp:TextBox ID="txtSerie" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Reference %>" /> <asp:TextBox ID="txtPedReference" runat="server" />
-    HTS plant <asp:TextBox ID="txtHTSPlant" runat="server" />
-    Exchange rate range to <asp:TextBox ID="txtExchangeRateRangeTo" runat="server" />
-    Exchange rate range from <asp:TextBox ID="txtExchangeRateRangeFrom" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PlantHTS %>" /> <asp:TextBox ID="txtHTSPlant" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExchangeRateRangeTo %>" /> <asp:TextBox ID="txtExchangeRateRangeTo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExchangeRateRangeFrom %>" /> <asp:TextBox ID="txtExchangeRateRangeFrom" runat="server" />
     <table><tr><td id="tdParametros" runat="server"></td></tr></table>
-    Supplier ASP <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplierASP" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AsperaSupplier %>" /> <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplierASP" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Supplier %>" /> <uc:SupplyTrackSearchEntity ID="sseSupplierCriticalRejectedParts" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Carrier %>" /> <uc:SupplyTrackSearchEntity ID="sseCarrierBLIncomming" runat="server" />
-    Supplier rating <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplierRating" runat="server" />
-    Supplier PO <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplierPO" runat="server" />
-    Supplier entity lead time <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplierEntityLeadTime" runat="server" />
-    Supplier entity <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplierEntity" runat="server" />
-    Supplier <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplier" runat="server" />
-    Active items search supplier entity <uc:SupplyTrackSearchEntity ID="CtrlActiveItemsSearchSupplierEntity" runat="server" />
-    Supplier <uc:SupplyTrackSearchEntity ID="searchSupplier" runat="server" />
-    Vendor <uc:SupplyTrackSearchEntity ID="ctrlSearchVendor" runat="server" />
-    Outgoing carrier <uc:SupplyTrackSearchEntity ID="ctrlOutgoingCarrier" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SupplierRating %>" /> <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplierRating" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PurchaseOrderSupplier %>" /> <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplierPO" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, LeadTimeSupplier %>" /> <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplierEntityLeadTime" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Supplier %>" /> <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplierEntity" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Supplier %>" /> <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplier" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ActiveItemsSupplier %>" /> <uc:SupplyTrackSearchEntity ID="CtrlActiveItemsSearchSupplierEntity" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Supplier %>" /> <uc:SupplyTrackSearchEntity ID="searchSupplier" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Vendor %>" /> <uc:SupplyTrackSearchEntity ID="ctrlSearchVendor" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OutgoingCarrier %>" /> <uc:SupplyTrackSearchEntity ID="ctrlOutgoingCarrier" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Supplier %>" /> <uc:SupplyTrackSearchEntity ID="SupplyTrackSearchEntitySupplier" runat="server" />
-    Upcoming supplier deliveries <uc:SupplyTrackSearchEntity ID="CtrlSearchUpcomingSupplierDeliveries" runat="server" />
-    Supplier spot buy <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplierSpotBuy" runat="server" />
-    Supplier qty difference <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplierQtyDifference" runat="server" />
-    Supplier CR <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplierCR" runat="server" />
-    Supplier annual purchase <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplierAnnualPurchase" runat="server" />
-    Expedition supplier <uc:SupplyTrackSearchEntity ID="CtrlSearchExpeditionSupplier" runat="server" />
-    Entity outgoing <uc:SupplyTrackSearchEntity ID="CtrlSearchEntityOutgoing" runat="server" />
-    Carrier qty difference <uc:SupplyTrackSearchEntity ID="CtrlSearchCarrierQtyDifference" runat="server" />
-    Supplier forecast <uc:SupplyTrackSearchEntity ID="ctrlSearchSupplierForecast" runat="server" />
-    Supplier PO movement <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplierPOMovement" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UpcomingDeliveriesSupplier %>" /> <uc:SupplyTrackSearchEntity ID="CtrlSearchUpcomingSupplierDeliveries" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SpotBuySupplier %>" /> <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplierSpotBuy" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, QtyDifferenceSupplier %>" /> <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplierQtyDifference" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CargoReleaseSupplier %>" /> <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplierCR" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AnnualPurchaseSupplier %>" /> <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplierAnnualPurchase" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExpeditionSupplier %>" /> <uc:SupplyTrackSearchEntity ID="CtrlSearchExpeditionSupplier" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OutgoingEntity %>" /> <uc:SupplyTrackSearchEntity ID="CtrlSearchEntityOutgoing" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, QtyDifferenceCarrier %>" /> <uc:SupplyTrackSearchEntity ID="CtrlSearchCarrierQtyDifference" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ForecastSupplier %>" /> <uc:SupplyTrackSearchEntity ID="ctrlSearchSupplierForecast" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, POMovementSupplier %>" /> <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplierPOMovement" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Importer %>" /> <uc:SupplyTrackSearchEntity ID="SupplyTrackSearchEntityCOImporter" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Exporter %>" /> <uc:SupplyTrackSearchEntity ID="SupplyTrackSearchEntityCOExporter" runat="server" />
     <uc:SupplyTrackSearchPartModel ID="spmPartModelAffidavit" runat="server" ReferenceNumberLabelText="<%$ Resources:SupplyTrack, CompanyPartNumber %>" />
-    Part ASP <uc:SupplyTrackSearchPartModel ID="CtrlSearchPartASP" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AsperaPart %>" /> <uc:SupplyTrackSearchPartModel ID="CtrlSearchPartASP" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PartNumber %>" /> <uc:SupplyTrackSearchPartModel ID="sspPartModelBLIncomming" runat="server" />
-    Release part model <uc:SupplyTrackSearchPartModel ID="spmReleasePartModel" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ReleasePartModel %>" /> <uc:SupplyTrackSearchPartModel ID="spmReleasePartModel" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PartNumber %>" /> <uc:SupplyTrackSearchPartModel ID="sspTransitLogPartSearch" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PartNumber %>" /> <uc:SupplyTrackSearchPartModel ID="sspPartModelCriticalRejectedParts" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PartNumber %>" /> <uc:SupplyTrackSearchPartModel ID="SupplyTrackSearchPartModel1" runat="server" />
-    Part qty difference <uc:SupplyTrackSearchPartModel ID="CtrlSearchPartQtyDifference" runat="server" />
-    Part model outgoing <uc:SupplyTrackSearchPartModel ID="CtrlSearchPartModelOutgoing" runat="server" />
-    Part model late early <uc:SupplyTrackSearchPartModel ID="CtrlSearchPartModelLateEarly" runat="server" />
-    Part model CR <uc:SupplyTrackSearchPartModel ID="CtrlSearchPartModelCR" runat="server" />
-    Part lead time <uc:SupplyTrackSearchPartModel ID="CtrlSearchPartLeadTime" runat="server" />
-    Part annual purchases <uc:SupplyTrackSearchPartModel ID="CtrlSearchPartAnnualPurchases" runat="server" />
-    Part <uc:SupplyTrackSearchPartModel ID="CtrlSearchPart" runat="server" />
-    Expedition part <uc:SupplyTrackSearchPartModel ID="CtrlSearchExpeditionPart" runat="server" />
-    Cost part <uc:SupplyTrackSearchPartModel ID="CtrlSearchCostPart" runat="server" />
-    Active items search cost part <uc:SupplyTrackSearchPartModel ID="CtrlActiveItemsSearchCostPart" runat="server" />
-    Part forecast <uc:SupplyTrackSearchPartModel ID="ctrlSearchPartForecast" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, QtyDifferencePart %>" /> <uc:SupplyTrackSearchPartModel ID="CtrlSearchPartQtyDifference" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OutgoingPartModel %>" /> <uc:SupplyTrackSearchPartModel ID="CtrlSearchPartModelOutgoing" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, LateEarlyPartModel %>" /> <uc:SupplyTrackSearchPartModel ID="CtrlSearchPartModelLateEarly" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CargoReleasePartModel %>" /> <uc:SupplyTrackSearchPartModel ID="CtrlSearchPartModelCR" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, LeadTimePart %>" /> <uc:SupplyTrackSearchPartModel ID="CtrlSearchPartLeadTime" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AnnualPurchasesPart %>" /> <uc:SupplyTrackSearchPartModel ID="CtrlSearchPartAnnualPurchases" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Part %>" /> <uc:SupplyTrackSearchPartModel ID="CtrlSearchPart" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExpeditionPart %>" /> <uc:SupplyTrackSearchPartModel ID="CtrlSearchExpeditionPart" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CostPart %>" /> <uc:SupplyTrackSearchPartModel ID="CtrlSearchCostPart" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ActiveItemsPart %>" /> <uc:SupplyTrackSearchPartModel ID="CtrlActiveItemsSearchCostPart" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ForecastPart %>" /> <uc:SupplyTrackSearchPartModel ID="ctrlSearchPartForecast" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PartNumber %>" /> <uc:SupplyTrackSearchPartModel ID="SupplyTrackSearchPartModelCO" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Order %>" /> <uc:SupplyTrackSearchOrder ID="ssoOrderBLIncomming" runat="server" />
-    Supplier order clasification <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplierOrderClasification" runat="server" />
-    Order <uc:SupplyTrackSearchOrder ID="searchOrder" runat="server" />
-    Purchase order <uc:SupplyTrackSearchOrder ID="CtrlSearchPurchaseOrder" runat="server" />
-    Order spot buy <uc:SupplyTrackSearchOrder ID="CtrlSearchOrderSpotBuy" runat="server" />
-    Order qty difference <uc:SupplyTrackSearchOrder ID="CtrlSearchOrderQtyDifference" runat="server" />
-    Order premium <uc:SupplyTrackSearchOrder ID="CtrlSearchOrderPremium" runat="server" />
-    Order outgoing <uc:SupplyTrackSearchOrder ID="CtrlSearchOrderOutgoing" runat="server" />
-    Order late early <uc:SupplyTrackSearchOrder ID="CtrlSearchOrderLateEarly" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OrderClassificationSupplier %>" /> <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplierOrderClasification" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Order %>" /> <uc:SupplyTrackSearchOrder ID="searchOrder" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PurchaseOrder %>" /> <uc:SupplyTrackSearchOrder ID="CtrlSearchPurchaseOrder" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SpotBuyOrder %>" /> <uc:SupplyTrackSearchOrder ID="CtrlSearchOrderSpotBuy" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, QtyDifferenceOrder %>" /> <uc:SupplyTrackSearchOrder ID="CtrlSearchOrderQtyDifference" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PremiumOrder %>" /> <uc:SupplyTrackSearchOrder ID="CtrlSearchOrderPremium" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OutgoingOrder %>" /> <uc:SupplyTrackSearchOrder ID="CtrlSearchOrderOutgoing" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, LateEarlyOrder %>" /> <uc:SupplyTrackSearchOrder ID="CtrlSearchOrderLateEarly" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Order %>" /> <uc:SupplyTrackSearchOrder ID="CtrlSearchOrderDIferencia" runat="server" />
-    Order clasification <uc:SupplyTrackSearchOrder ID="CtrlSearchOrderClasification" runat="server" />
-    Cost order <uc:SupplyTrackSearchOrder ID="CtrlSearchCostOrder" runat="server" />
-    Active items search cost order <uc:SupplyTrackSearchOrder ID="CtrlActiveItemsSearchCostOrder" runat="server" />
-    Release order <uc:SupplyTrackSearchOrder ID="soReleaseOrder" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OrderClassification %>" /> <uc:SupplyTrackSearchOrder ID="CtrlSearchOrderClasification" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CostOrder %>" /> <uc:SupplyTrackSearchOrder ID="CtrlSearchCostOrder" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ActiveItemsOrder %>" /> <uc:SupplyTrackSearchOrder ID="CtrlActiveItemsSearchCostOrder" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ReleaseOrder %>" /> <uc:SupplyTrackSearchOrder ID="soReleaseOrder" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TemporaryInvoiceNumber %>" /> <uc:SupplyTrackSearchInvoice ID="ssiTemporaryBLUnderOver" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Invoice %>" /> <uc:SupplyTrackSearchInvoice ID="ssiInvoiceBLUnderOver" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Invoice %>" /> <uc:SupplyTrackSearchInvoice ID="ssiInvoiceBLIncomming" runat="server" />
-    Supplier status invoice <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplierStatusInvoice" runat="server" />
-    Supplier release without invoice <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplierReleaseWithoutInvoice" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceStatusSupplier %>" /> <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplierStatusInvoice" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ReleaseWithoutInvoiceSupplier %>" /> <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplierReleaseWithoutInvoice" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TemporaryInvoiceNumber %>" /> <uc:SupplyTrackSearchInvoice ID="ssiTemporaryQtyDifference" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TemporaryInvoiceNumber %>" /> <uc:SupplyTrackSearchInvoice ID="ssiTemporaryOutgoing" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TemporaryInvoiceNumber %>" /> <uc:SupplyTrackSearchInvoice ID="ssiTemporaryLateEarly" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TemporaryInvoiceNumber %>" /> <uc:SupplyTrackSearchInvoice ID="ssiTemporaryInvoiceBLIncomming" runat="server" />
-    Track search status invoice <uc:SupplyTrackSearchInvoice ID="CtrlTrackSearchStatusInvoice" runat="server" />
-    Status invoice temporary <uc:SupplyTrackSearchInvoice ID="CtrlSearchStatusInvoiceTemporary" runat="server" />
-    Part transit invoice <uc:SupplyTrackSearchPartModel ID="CtrlSearchPartTransitInvoice" runat="server" />
-    Part model release without invoice <uc:SupplyTrackSearchPartModel ID="CtrlSearchPartModelReleaseWithoutInvoice" runat="server" />
-    Invoice temporary premium <uc:SupplyTrackSearchInvoice ID="CtrlSearchInvoiceTemporaryPremium" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceStatusInvoice %>" /> <uc:SupplyTrackSearchInvoice ID="CtrlTrackSearchStatusInvoice" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceStatusTemporaryInvoice %>" /> <uc:SupplyTrackSearchInvoice ID="CtrlSearchStatusInvoiceTemporary" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TransitInvoicePart %>" /> <uc:SupplyTrackSearchPartModel ID="CtrlSearchPartTransitInvoice" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ReleaseWithoutInvoicePartModel %>" /> <uc:SupplyTrackSearchPartModel ID="CtrlSearchPartModelReleaseWithoutInvoice" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PremiumTemporaryInvoice %>" /> <uc:SupplyTrackSearchInvoice ID="CtrlSearchInvoiceTemporaryPremium" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Invoice %>" /> <uc:SupplyTrackSearchInvoice ID="CtrlSearchInvoiceTemporaryDiferencia" runat="server" />
-    Invoice qty difference <uc:SupplyTrackSearchInvoice ID="CtrlSearchInvoiceQtyDifference" runat="server" />
-    Invoice premium <uc:SupplyTrackSearchInvoice ID="CtrlSearchInvoicePremium" runat="server" />
-    Invoice outgoing <uc:SupplyTrackSearchInvoice ID="CtrlSearchInvoiceOutgoing" runat="server" />
-    Invoice late early <uc:SupplyTrackSearchInvoice ID="CtrlSearchInvoiceLateEarly" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, QtyDifferenceInvoice %>" /> <uc:SupplyTrackSearchInvoice ID="CtrlSearchInvoiceQtyDifference" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PremiumInvoice %>" /> <uc:SupplyTrackSearchInvoice ID="CtrlSearchInvoicePremium" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OutgoingInvoice %>" /> <uc:SupplyTrackSearchInvoice ID="CtrlSearchInvoiceOutgoing" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, LateEarlyInvoice %>" /> <uc:SupplyTrackSearchInvoice ID="CtrlSearchInvoiceLateEarly" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Invoice %>" /> <uc:SupplyTrackSearchInvoice ID="CtrlSearchInvoiceDiferencia" runat="server" />
-    BL with out service invoice <uc:SupplyTrackSearchBL ID="CtrlSearchBLWithOutServiceInvoice" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WithoutServiceInvoiceBL %>" /> <uc:SupplyTrackSearchBL ID="CtrlSearchBLWithOutServiceInvoice" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ShipName %>" /> <uc:SupplyTrackSearchShip ID="sshShipNameBLIncomming" runat="server" />
-    Ship <uc:SupplyTrackSearchShip ID="CtrlSearchShip" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Ship %>" /> <uc:SupplyTrackSearchShip ID="CtrlSearchShip" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CargoRelease %>" /> <uc:SupplyTrackSearchCargoRelease ID="scrCargoReleaseRejected" runat="server" />
-    Spot buy order buyer <uc:SupplyTrackAutocompleteAdd ID="ddlSpotBuyOrderBuyer" runat="server" WebServiceType="UsersUserName" />
-    Planner qty difference <uc:SupplyTrackAutocompleteAdd ID="ddlPlannerQtyDifference" runat="server" WebServiceType="UsersUserName" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SpotBuyOrderBuyer %>" /> <uc:SupplyTrackAutocompleteAdd ID="ddlSpotBuyOrderBuyer" runat="server" WebServiceType="UsersUserName" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, QtyDifferencePlanner %>" /> <uc:SupplyTrackAutocompleteAdd ID="ddlPlannerQtyDifference" runat="server" WebServiceType="UsersUserName" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AuthorizedBy %>" /> <uc:SupplyTrackAutocompleteAdd ID="ddlPedAuthorizedBy" runat="server" WebServiceType="UsersUserName" />
-    Search planner <uc:SupplyTrackAutocompleteAdd ID="cmbSearchPlanner" runat="server" WebServiceType="UsersUserName" />
-    Planner daily back <uc:SupplyTrackAutocompleteAdd ID="cmbPlannerDailyBack" runat="server" WebServiceType="UsersUserName" />
-    Supplier <uc:SupplyTrackAutocompleteAdd ID="txtSupplier" runat="server" WebServiceType="Supplier" />
-    Invoice number <uc:SupplyTrackAutocompleteAdd ID="txtInvoiceNumber" runat="server" WebServiceType="PurchaseInvoice" />
-    Carrier traffic pickup request <uc:SupplyTrackSearchPickupRequest ID="CtrlCarrierTrafficPickupRequest" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Planner %>" /> <uc:SupplyTrackAutocompleteAdd ID="cmbSearchPlanner" runat="server" WebServiceType="UsersUserName" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DailyBackOrderPlanner %>" /> <uc:SupplyTrackAutocompleteAdd ID="cmbPlannerDailyBack" runat="server" WebServiceType="UsersUserName" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Supplier %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtSupplier" runat="server" WebServiceType="Supplier" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceNumber %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtInvoiceNumber" runat="server" WebServiceType="PurchaseInvoice" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CarrierTrafficPickupRequest %>" /> <uc:SupplyTrackSearchPickupRequest ID="CtrlCarrierTrafficPickupRequest" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Release %>" /> <uc:SupplyTrackSearchRelease ID="ssrReleaseBLIncomming" runat="server" />
-    Release upcoming deliveries <uc:SupplyTrackSearchRelease ID="CtrlSearchReleaseUpcomingDeliveries" runat="server" />
-    Release status <uc:SupplyTrackSearchRelease ID="CtrlSearchReleaseStatus" runat="server" />
-    Release qty difference <uc:SupplyTrackSearchRelease ID="CtrlSearchReleaseQtyDifference" runat="server" />
-    Release outgoing <uc:SupplyTrackSearchRelease ID="CtrlSearchReleaseOutgoing" runat="server" />
-    Release late early <uc:SupplyTrackSearchRelease ID="CtrlSearchReleaseLateEarly" runat="server" />
-    Expedition release <uc:SupplyTrackSearchRelease ID="CtrlSearchExpeditionRelease" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UpcomingDeliveriesRelease %>" /> <uc:SupplyTrackSearchRelease ID="CtrlSearchReleaseUpcomingDeliveries" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ReleaseStatus %>" /> <uc:SupplyTrackSearchRelease ID="CtrlSearchReleaseStatus" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, QtyDifferenceRelease %>" /> <uc:SupplyTrackSearchRelease ID="CtrlSearchReleaseQtyDifference" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OutgoingRelease %>" /> <uc:SupplyTrackSearchRelease ID="CtrlSearchReleaseOutgoing" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, LateEarlyRelease %>" /> <uc:SupplyTrackSearchRelease ID="CtrlSearchReleaseLateEarly" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExpeditionRelease %>" /> <uc:SupplyTrackSearchRelease ID="CtrlSearchExpeditionRelease" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BLNumber %>" /> <uc:SupplyTrackSearchBL ID="ssbBLIncomming" runat="server" />
-    BL premium <uc:SupplyTrackSearchBL ID="CtrlSearchBLPremium" runat="server" />
-    BL outgoing <uc:SupplyTrackSearchBL ID="CtrlSearchBLOutgoing" runat="server" />
-    BL late early <uc:SupplyTrackSearchBL ID="CtrlSearchBLLateEarly" runat="server" />
-    Origin <uc:SupplyTrackSearchLocation ID="searchOrigin" runat="server" />
-    Release supplier <uc:SupplyTrackSearchLocation ID="slReleaseSupplier" runat="server" />
-    Release origin <uc:SupplyTrackSearchLocation ID="slReleaseOrigin" runat="server" />
-    Release destination <uc:SupplyTrackSearchLocation ID="slReleaseDestination" runat="server" />
-    Release customer <uc:SupplyTrackSearchLocation ID="slReleaseCustomer" runat="server" />
-    Warehouse <uc:SupplyTrackSearchLocation ID="ctrlSearchWarehouse" runat="server" />
-    Location daily back <uc:SupplyTrackSearchLocation ID="ctrlSearchLocationDailyBack" runat="server" />
-    YMS reception <uc:SupplyTrackSearchYMSReception ID="CtrlSearchYMSReception" runat="server" />
-    WMS reception <uc:SupplyTrackSearchWMSReception ID="CtrlSearchWMSReception" runat="server" />
-    Release WMS reception <uc:SupplyTrackSearchRelease ID="CtrlSearchReleaseWMSReception" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PremiumBL %>" /> <uc:SupplyTrackSearchBL ID="CtrlSearchBLPremium" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OutgoingBL %>" /> <uc:SupplyTrackSearchBL ID="CtrlSearchBLOutgoing" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, LateEarlyBL %>" /> <uc:SupplyTrackSearchBL ID="CtrlSearchBLLateEarly" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Origin %>" /> <uc:SupplyTrackSearchLocation ID="searchOrigin" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ReleaseSupplier %>" /> <uc:SupplyTrackSearchLocation ID="slReleaseSupplier" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ReleaseOrigin %>" /> <uc:SupplyTrackSearchLocation ID="slReleaseOrigin" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ReleaseDestination %>" /> <uc:SupplyTrackSearchLocation ID="slReleaseDestination" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ReleaseCustomer %>" /> <uc:SupplyTrackSearchLocation ID="slReleaseCustomer" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Warehouse %>" /> <uc:SupplyTrackSearchLocation ID="ctrlSearchWarehouse" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DailyBackOrderLocation %>" /> <uc:SupplyTrackSearchLocation ID="ctrlSearchLocationDailyBack" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, YMSReception %>" /> <uc:SupplyTrackSearchYMSReception ID="CtrlSearchYMSReception" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WMSReception %>" /> <uc:SupplyTrackSearchWMSReception ID="CtrlSearchWMSReception" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WMSReceptionRelease %>" /> <uc:SupplyTrackSearchRelease ID="CtrlSearchReleaseWMSReception" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Reception %>" /> <uc:SupplyTrackSearchWMSReception ID="CtrlSearchReceptionDiferencia" runat="server" />
-    Part model WMS reception <uc:SupplyTrackSearchPartModel ID="CtrlSearchPartModelWMSReception" runat="server" />
-    Order WMS reception <uc:SupplyTrackSearchOrder ID="CtrlSearchOrderWMSReception" runat="server" />
-    Invoice WMS reception <uc:SupplyTrackSearchInvoice ID="CtrlSearchInvoiceWMSReception" runat="server" />
-    Invoice temporary WMS reception <uc:SupplyTrackSearchInvoice ID="CtrlSearchInvoiceTemporaryWMSReception" runat="server" />
-    BLWMS reception <uc:SupplyTrackSearchBL ID="CtrlSearchBLWMSReception" runat="server" />
-    Pedimento with out service invoice <uc:SupplyTrackSearchPedimento ID="CtrlSearchPedimentoWithOutServiceInvoice" runat="server" />
-    Pedimento <uc:SupplyTrackSearchPedimento ID="ctrlSearchPedimento" runat="server" />
-    Max min event late early <uc:SupplyTrackSearchMaxMinEvent ID="CtrlSearchMaxMinEventLateEarly" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WMSReceptionPartModel %>" /> <uc:SupplyTrackSearchPartModel ID="CtrlSearchPartModelWMSReception" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WMSReceptionOrder %>" /> <uc:SupplyTrackSearchOrder ID="CtrlSearchOrderWMSReception" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WMSReceptionInvoice %>" /> <uc:SupplyTrackSearchInvoice ID="CtrlSearchInvoiceWMSReception" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WMSReceptionTemporaryInvoice %>" /> <uc:SupplyTrackSearchInvoice ID="CtrlSearchInvoiceTemporaryWMSReception" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WMSReceptionBL %>" /> <uc:SupplyTrackSearchBL ID="CtrlSearchBLWMSReception" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WithoutServiceInvoicePedimento %>" /> <uc:SupplyTrackSearchPedimento ID="CtrlSearchPedimentoWithOutServiceInvoice" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Pediment %>" /> <uc:SupplyTrackSearchPedimento ID="ctrlSearchPedimento" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, LateEarlyMaxMinEvent %>" /> <uc:SupplyTrackSearchMaxMinEvent ID="CtrlSearchMaxMinEventLateEarly" runat="server" />
     <table><tr id="trReleaseDemand" runat="server"><td></td></tr></table>
     <table><tr id="trYMSInventory" runat="server"><td></td></tr></table>
     <table><tr id="trWMSReception" runat="server"><td></td></tr></table>
@@ -503,8 +503,8 @@
     <input type="radio" id="rdbTypePart" runat="server" name="rdbType" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Part %>" />
     <input type="radio" id="rdbTypeModel" runat="server" name="rdbType" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Model %>" />
     <asp:Button ID="btnGenerar" runat="server" OnClick="btnGenerar_Click" />
-    <asp:Button ID="btnClear" Text="Clear" runat="server" OnClick="btnClear_Click" CausesValidation="false" />
-    <asp:Button ID="btnConsultarCuenta" Text="Consultar cuenta" runat="server" OnClick="btnConsultarCuenta_Click" CausesValidation="false" />
+    <asp:Button ID="btnClear" Text="<%$ Resources:SupplyTrack, Clear %>" runat="server" OnClick="btnClear_Click" CausesValidation="false" />
+    <asp:Button ID="btnConsultarCuenta" Text="<%$ Resources:SupplyTrack, CheckAccount %>" runat="server" OnClick="btnConsultarCuenta_Click" CausesValidation="false" />
     <asp:UpdatePanel ID="udpFields" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:RequiredFieldValidator ID="reqCuenta" runat="server" ControlToValidate="txtCuenta" ValidationGroup="Cuenta" Text="*" />
     <asp:RadioButton ID="rdbHTSWithout" runat="server" />

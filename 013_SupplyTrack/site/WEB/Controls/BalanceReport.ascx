@@ -11,23 +11,23 @@
 <dramcale:Calendar ID="calendar10" runat="server" DatePickerMode="true" TextBoxId="dtpFechaFin" />
 <ajax:MaskedEditExtender ID="meeFinalUpcommingRelease" runat="server" TargetControlID="dtpFechaFin" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="mevFinalUpcommingRelease" runat="server" ControlToValidate="dtpFechaFin" ControlExtender="meeFinalUpcommingRelease" Text="*" />
-Import form <asp:RadioButtonList ID="rdbImportForm" runat="server">
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OperationType %>" /> <asp:RadioButtonList ID="rdbImportForm" runat="server">
   <asp:ListItem Value="1" Selected="True" Text="<%$ Resources:SupplyTrack, Import %>" />
   <asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Export %>" />
 </asp:RadioButtonList>
-Report type <asp:DropDownList ID="ddlReportType" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ReportType %>" /> <asp:DropDownList ID="ddlReportType" runat="server" />
 <asp:Label ID="lblGALDARIONumber" runat="server" />
-GALDARIO number <asp:TextBox ID="txtGALDARIONumber" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, GALDARIONumber %>" /> <asp:TextBox ID="txtGALDARIONumber" runat="server" />
 <asp:Label ID="lblPant" runat="server" />
 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Patent %>" /> <asp:DropDownList ID="DDLPant" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlBrokerNumber_SelectedIndexChange" />
 <asp:HiddenField ID="hdnBrokerNumberValue" runat="server" />
 <asp:Label ID="lblAduana" runat="server" />
-Aduana <asp:DropDownList ID="DDLAduana" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CustomsOffice %>" /> <asp:DropDownList ID="DDLAduana" runat="server" />
 <asp:Label ID="lblPartNumber" runat="server" />
-Part number <uc:SupplyTrackAutocompleteAdd ID="acPartNumber" runat="server" WebServiceType="Part" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PartNumber %>" /> <uc:SupplyTrackAutocompleteAdd ID="acPartNumber" runat="server" WebServiceType="Part" />
 <asp:Label ID="lblInvoiceNumber" runat="server" />
-Invoice number <asp:TextBox ID="txtInvoiceNumber" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceNumber %>" /> <asp:TextBox ID="txtInvoiceNumber" runat="server" />
 <asp:Label ID="lblSupplier" runat="server" />
 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Supplier %>" /> <uc:SupplyTrackAutocompleteAdd ID="SupplyTrackAutocompleteAdd1" runat="server" WebServiceType="Supplier" />
 <asp:Label ID="lblSupplierCountry" runat="server" />
-Supplier country <asp:DropDownList ID="ddlSupplierCountry" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SupplierCountry %>" /> <asp:DropDownList ID="ddlSupplierCountry" runat="server" />

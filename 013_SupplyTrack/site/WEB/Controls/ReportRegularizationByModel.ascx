@@ -8,7 +8,7 @@
 <asp:Label ID="txtModelMsj" runat="server" />
 <uc:SupplyTrackAutocompleteAdd ID="txtModel" runat="server" OnSelect="txtModel_Select" WebServiceType="Modelo" />
 <asp:Label ID="txtQuantityMsj" runat="server" />
-Quantity <asp:TextBox ID="txtQuantity" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Quantity %>" /> <asp:TextBox ID="txtQuantity" runat="server" />
 <asp:Label ID="labelUMP" runat="server" />
 <asp:RequiredFieldValidator ID="RegularExpressionValidator1" runat="server" ControlToValidate="txtQuantity" Text="*" />
 <asp:Label ID="txtDateMsj" runat="server" />

@@ -3,7 +3,7 @@
 <%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
 <%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
 <asp:RadioButton ID="rdbCompany" runat="server" GroupName="ReportBy" Checked="true" AutoPostBack="true" OnCheckedChanged="on_rdnBtnChangeC" />
-Company <asp:DropDownList ID="ddlCompany" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Company %>" /> <asp:DropDownList ID="ddlCompany" runat="server" />
 <asp:RadioButton ID="rdbRFC" runat="server" GroupName="ReportBy" AutoPostBack="true" OnCheckedChanged="on_rdnBtnChangeR" />
 <asp:RadioButton ID="rdbImportacion" runat="server" GroupName="Movement" Checked="true" />
 <asp:RadioButton ID="rdbExportacion" runat="server" GroupName="Movement" />
@@ -23,10 +23,10 @@ Company <asp:DropDownList ID="ddlCompany" runat="server" />
 <dramcale:Calendar ID="calendar10" runat="server" DatePickerMode="true" TextBoxId="dtpFechaFin" />
 <ajax:MaskedEditExtender ID="meeFinalUpcommingRelease" runat="server" TargetControlID="dtpFechaFin" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="mevFinalUpcommingRelease" runat="server" ControlToValidate="dtpFechaFin" ControlExtender="meeFinalUpcommingRelease" Text="*" />
-Clave <asp:TextBox ID="txtClave" runat="server" />
-Fraccion <asp:TextBox ID="txtFraccion" runat="server" />
-Material <asp:TextBox ID="txtMaterial" runat="server" />
-Patente <asp:TextBox ID="txtPatente" runat="server" />
-Pedimento <asp:TextBox ID="txtPedimento" runat="server" />
-Aduana <asp:TextBox ID="txtAduana" runat="server" />
-Folio CTM <asp:TextBox ID="txtFolioCTM" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PedimentoKey %>" /> <asp:TextBox ID="txtClave" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TariffFraction %>" /> <asp:TextBox ID="txtFraccion" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Material %>" /> <asp:TextBox ID="txtMaterial" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Patent %>" /> <asp:TextBox ID="txtPatente" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Pediment %>" /> <asp:TextBox ID="txtPedimento" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CustomsOffice %>" /> <asp:TextBox ID="txtAduana" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CTMFolio %>" /> <asp:TextBox ID="txtFolioCTM" runat="server" />

@@ -3,7 +3,7 @@
 <%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
 <%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
 <asp:RadioButton ID="rdbCompany" runat="server" GroupName="CompanyRFC" Checked="true" AutoPostBack="true" OnCheckedChanged="on_rdnBtnChangeC" />
-Company <asp:DropDownList ID="ddlCompany" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Company %>" /> <asp:DropDownList ID="ddlCompany" runat="server" />
 <asp:RadioButton ID="rdbRFC" runat="server" GroupName="CompanyRFC" AutoPostBack="true" OnCheckedChanged="on_rdnBtnChangeR" />
 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DateStart %>" /> <asp:TextBox ID="dtpFechaInicio" runat="server" />
 <dramcale:Calendar ID="calInitialDate" runat="server" DatePickerMode="true" TextBoxId="dtpFechaInicio" />
@@ -13,7 +13,7 @@ Company <asp:DropDownList ID="ddlCompany" runat="server" />
 <dramcale:Calendar ID="Calendar1" runat="server" DatePickerMode="true" TextBoxId="dtpFechaFinal" />
 <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="dtpFechaFinal" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlToValidate="dtpFechaFinal" ControlExtender="MaskedEditExtender1" Text="*" />
-Import form <asp:RadioButtonList ID="rdbImportForm" runat="server">
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Expiration %>" /> <asp:RadioButtonList ID="rdbImportForm" runat="server">
     <asp:ListItem Value="GEN" Selected="True" Text="<%$ Resources:SupplyTrack, General %>" />
     <asp:ListItem Value="30" Text="<%$ Resources:SupplyTrack, Days30 %>" />
     <asp:ListItem Value="60" Text="<%$ Resources:SupplyTrack, Days60 %>" />
