@@ -31,7 +31,7 @@
     <input type="button" id="btnImprimir" value="Imprimir" runat="server" />
     <input type="button" id="btnViewMapMenu" value="<%$ Resources:SupplyTrack, ViewMap %>" runat="server" />
     <asp:Button ID="btnCreateSCMInvoice" Text="Create SCM invoice" runat="server" OnClick="btnCreateSCMInvoice_Click" />
-    <asp:Button ID="btnEnviarNotificacion" Text="Enviar notificacion" runat="server" OnClick="btnEnviarNotificacion_Click" />
+    <asp:Button ID="btnEnviarNotificacion" Text="<%$ Resources:SupplyTrack, SendNotification %>" runat="server" OnClick="btnEnviarNotificacion_Click" />
     <asp:Button ID="btnSCMInvoice" Text="SCM invoice" runat="server" />
     <asp:Button ID="btnEventManagement" Text="Event management" runat="server" OnClientClick="window.open('../WEB/Forms/Pag_EventManagement.aspx?MasterType=pop&IdBL=' + document.getElementById('txtIdDocumento').value, null, 'width=1000,height=300,location=no,menubar=no,status=no,toolbar=no,scrollbars=yes,resizable=yes'); return false;" />
     <uc:ManualException ID="exception" runat="server" />
@@ -109,7 +109,7 @@
     <table><tr id="trContacto1" runat="server"><td></td></tr></table>
     <div id="lblContactoEmisor" runat="server"></div>
     <asp:UpdatePanel ID="udpShipperContact" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    Contacto emisor <asp:DropDownList ID="cmbContactoEmisor" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ShipperContact %>" /> <asp:DropDownList ID="cmbContactoEmisor" runat="server" />
     <asp:UpdatePanel ID="udpReceivers" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <input type="text" id="txtUbicacionRec" runat="server" />
     <asp:Button ID="btnValUbicacionRec" CausesValidation="false" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" OnClick="btnValUbicacionRec_Click" />
@@ -123,14 +123,14 @@
     <table><tr id="trContacto2" runat="server"><td></td></tr></table>
     <div id="lblContactoReceptor" runat="server"></div>
     <asp:UpdatePanel ID="udpReceiverContact" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    Contacto receptor <asp:DropDownList ID="cmbContactoReceptor" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ReceiverContact %>" /> <asp:DropDownList ID="cmbContactoReceptor" runat="server" />
     <asp:Button ID="btnSiguienteDG" Text="<%$ Resources:SupplyTrack, Continue %>" runat="server" />
     <table><tr id="EncabezadoDI" runat="server"><td></td></tr></table>
     <img id="btnDatosInformativos" runat="server" alt="" />
     <asp:Label ID="lblDtInformativos" runat="server" />
     Preembarcado por <asp:TextBox ID="txtPreembarcadoPor" runat="server" />
-    Lugar recepcion <asp:TextBox ID="txtLugarRecepcion" runat="server" />
-    Lugar entrega <asp:TextBox ID="txtLugarEntrega" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PlaceOfReceipt %>" /> <asp:TextBox ID="txtLugarRecepcion" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PlaceOfDelivery %>" /> <asp:TextBox ID="txtLugarEntrega" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NotifyParty1 %>" /> <asp:TextBox ID="txtNotificar1" runat="server" />
     <input type="button" id="btnNotificar_1" value="<%$ Resources:SupplyTrack, NotifyParty1 %>" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NotifyParty2 %>" /> <asp:TextBox ID="txtNotificar2" runat="server" />
@@ -141,7 +141,7 @@
     Filtrar por <asp:RadioButtonList ID="radFiltrarPor" runat="server" AutoPostBack="true" OnSelectedIndexChanged="radFiltrarPor_SelectedIndexChanged" />
     <input type="hidden" id="txtDesplegarFiltrarPor" runat="server" />
     <asp:UpdatePanel ID="udpCarrier" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    Proveedores transporte <asp:DropDownList ID="cmbProveedoresTransporte" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbProveedoresTransporte_SelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TransportSupplier %>" /> <asp:DropDownList ID="cmbProveedoresTransporte" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbProveedoresTransporte_SelectedIndexChanged" />
     <input type="button" id="btnTransportista" value="Transportista" runat="server" />
     <asp:Label ID="lblGuia1" runat="server" />
     <asp:TextBox ID="txtGuia1" runat="server" />
@@ -156,7 +156,7 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NumberOfOriginals %>" /> <asp:TextBox ID="txtNumOriginal" runat="server" />
     <input type="button" id="btnImagen" value="Imagen" runat="server" onclick="window.open('../Web/Forms/Pag_AttachFile.aspx?DocType=DocumentoTransporte&Id=' + document.getElementById('txtIdDocumento').value, null, 'width=800,height=600,location=no,menubar=no,status=no,toolbar=no,scrollbars=yes,resizable=yes');" />
     <table><tr id="trIsMaster" runat="server"><td></td></tr></table>
-    Is master <asp:CheckBox ID="chkIsMaster" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, IsBLMaster %>" /> <asp:CheckBox ID="chkIsMaster" runat="server" />
     <table><tr id="trMaster" runat="server"><td></td></tr></table>
     <asp:Label ID="lblMaster" runat="server" />
     Master <asp:TextBox ID="txtMaster" runat="server" />
@@ -176,7 +176,7 @@
     <asp:UpdatePanel ID="udpFinalReceiver" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <input type="text" id="txtUbicacionFinal" runat="server" />
     <asp:Button ID="btnValUbicacionFinal" CausesValidation="false" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" OnClick="btnValUbicacionFinal_Click" />
-    <input type="button" id="btnUbicacionFinal" value="Ubicacion final" runat="server" />
+    <input type="button" id="btnUbicacionFinal" value="<%$ Resources:SupplyTrack, FinalLocation %>" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SameAsFinalReceiver %>" /> <asp:CheckBox ID="ckbSameLocation" runat="server" AutoPostBack="true" OnCheckedChanged="ckbSameLocation_CheckedChanged" />
     <asp:Label ID="lblErrorUbicacionFinal" runat="server" />
     <asp:UpdatePanel ID="udpGrdFinalReceiver" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -187,11 +187,11 @@
     <table><tr><td id="trPatentes" runat="server"></td></tr></table>
     <asp:UpdatePanel ID="udpPatents" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="lblPatentesExportacion" runat="server"></div>
-    Patentes exportacion <asp:DropDownList ID="cmbPatentesExportacion" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbPatentesExportacion_SelectedIndexChanged"><asp:ListItem Value="-1" /></asp:DropDownList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExportPatent %>" /> <asp:DropDownList ID="cmbPatentesExportacion" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbPatentesExportacion_SelectedIndexChanged"><asp:ListItem Value="-1" /></asp:DropDownList>
     <div id="lblAduanasExportacion" runat="server"></div>
-    Aduanas exportacion <asp:DropDownList ID="cmbAduanasExportacion" runat="server"><asp:ListItem Value="-1" /></asp:DropDownList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExportCustoms %>" /> <asp:DropDownList ID="cmbAduanasExportacion" runat="server"><asp:ListItem Value="-1" /></asp:DropDownList>
     <div id="lblPatentesImportacion" runat="server"></div>
-    Patentes importacion <asp:DropDownList ID="cmbPatentesImportacion" runat="server"><asp:ListItem Value="-1" /></asp:DropDownList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ImportPatent %>" /> <asp:DropDownList ID="cmbPatentesImportacion" runat="server"><asp:ListItem Value="-1" /></asp:DropDownList>
     <asp:UpdatePanel ID="udpBtnRuta" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <input type="button" id="btnRuta" runat="server" />
     <asp:Button ID="btnRefreshRoute" runat="server" />
@@ -218,22 +218,22 @@
     <asp:DropDownList ID="cmbEquipos" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PaymentType %>" /> <asp:DropDownList ID="cmbTipoPago" runat="server"><asp:ListItem Value="-1" /><asp:ListItem Value="C" /><asp:ListItem Value="P" /></asp:DropDownList>
     <table><tr id="trImportes" runat="server"><td></td></tr></table>
-    Importe declarado equipo <asp:TextBox ID="txtImporteDeclaradoEquipo" runat="server" />
-    Importe declarado USD equipo <asp:TextBox ID="txtImporteDeclaradoUSDEquipo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EquipmentDeclaredAmount %>" /> <asp:TextBox ID="txtImporteDeclaradoEquipo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EquipmentDeclaredAmountUSD %>" /> <asp:TextBox ID="txtImporteDeclaradoUSDEquipo" runat="server" />
     <table><tr id="trEquipos" runat="server"><td></td></tr></table>
-    Total importe equipo <asp:TextBox ID="txtTotalImporteEquipo" runat="server" />
-    Monedas <asp:DropDownList ID="cmbMonedas" runat="server" />
-    Total importe USD equipo <asp:TextBox ID="txtTotalImporteUSDEquipo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EquipmentTotalAmount %>" /> <asp:TextBox ID="txtTotalImporteEquipo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Currency %>" /> <asp:DropDownList ID="cmbMonedas" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EquipmentTotalAmountUSD %>" /> <asp:TextBox ID="txtTotalImporteUSDEquipo" runat="server" />
     <table><tr id="trTotal" runat="server"><td></td></tr></table>
-    Numero equipo <asp:TextBox ID="txtNumeroEquipo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EquipmentNumber %>" /> <asp:TextBox ID="txtNumeroEquipo" runat="server" />
     <asp:Label ID="lblNumeroSerie" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SerialNumber %>" /> <asp:TextBox ID="txtNumeroSerie" runat="server" />
     <table><tr id="trTiposCarga" runat="server"><td></td></tr></table>
-    Tipos carga <asp:DropDownList ID="cmbTiposCarga" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CargoType %>" /> <asp:DropDownList ID="cmbTiposCarga" runat="server" />
     <asp:Label ID="lblEntidadFederativa" runat="server" />
     Entidad federativa <asp:TextBox ID="txtEntidadFederativa" runat="server" />
     <table><tr id="trTiposCarga2" runat="server"><td></td></tr></table>
-    Tipos servicios <asp:DropDownList ID="cmbTiposServicios" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ServiceType %>" /> <asp:DropDownList ID="cmbTiposServicios" runat="server" />
     <asp:Label ID="lblBultos" runat="server" />
     Bultos <asp:TextBox ID="txtBultos" runat="server" />
     <asp:RangeValidator ID="ranBultos" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtBultos" MinimumValue="0" MaximumValue="999999999" Type="Double" />
@@ -316,7 +316,7 @@
     <table><tr id="trLigarFactura0" runat="server"><td></td></tr></table>
     <asp:DropDownList ID="cmbUbicacionOrigen" runat="server" />
     <table><tr id="trLigarFactura" runat="server"><td></td></tr></table>
-    Ubicaciones entrega <asp:DropDownList ID="cmbUbicacionesEntrega" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DeliveryLocation %>" /> <asp:DropDownList ID="cmbUbicacionesEntrega" runat="server" />
     <asp:Button ID="btnLigarFactura" runat="server" OnClick="btnLigarFactura_Click" />
     <table><tr id="trLigarFacturaDestinationData" runat="server"><td></td></tr></table>
     <div id="lblUbicacionEntrega" runat="server"></div>
@@ -333,7 +333,7 @@
             <asp:BoundColumn DataField="Proveedor" />
             <asp:BoundColumn DataField="Orden" />
             <asp:TemplateColumn><ItemTemplate> <a id="aRelease" runat="server" href="#"></a> <asp:Label ID="lblNoRelease" runat="server" Visible="false" /> </ItemTemplate></asp:TemplateColumn>
-            <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbMaxMinEvent" Text="Max min event" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbMaxMinEvent" Text="<%$ Resources:SupplyTrack, MaxMinEvent %>" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="NumeroFactura" />
             <asp:BoundColumn DataField="NumeroParte" />
             <asp:BoundColumn DataField="Descripcion" />
@@ -425,7 +425,7 @@
     <asp:Button ID="btnRefreshInsurances" Text="Refresh insurances" runat="server" OnClick="btnRefresh_Click" />
     <table id="tblInsurances" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdInsurances" runat="server" AutoGenerateColumns="false" DataKeyNames="IdInsuranceXBillLading"><Columns><asp:BoundField DataField="IdInsurance" HeaderText="<%$ Resources:SupplyTrack, Insurance %>" /><asp:BoundField DataField="InsuranceType" HeaderText="<%$ Resources:SupplyTrack, Type %>" /><asp:TemplateField><ItemTemplate><a href="#" onclick="DeleteInsurance(<%# Eval("IdInsuranceXBillLading") %>); return false;"><%# GetGlobalResourceObject("SupplyTrack", "Delete") %></a></ItemTemplate></asp:TemplateField></Columns></asp:GridView>
-    Datos embarque <asp:TextBox ID="txtDatosEmbarque" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ShipmentData %>" /> <asp:TextBox ID="txtDatosEmbarque" runat="server" />
     Activo <asp:CheckBox ID="cheActivo" runat="server" />
     <asp:UpdatePanel ID="udpShipmentDataTotals" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     Total prepaid <asp:TextBox ID="txtTotalPrepaid" runat="server" />
@@ -434,10 +434,10 @@
     <table><tr id="tblMostrarOcultarTodo" runat="server"><td></td></tr></table>
     <asp:UpdatePanel ID="udpButtons2" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
-    <asp:Button ID="btnCloseSend" Text="Close send" runat="server" OnClick="btnCloseSend_Click" />
+    <asp:Button ID="btnCloseSend" Text="<%$ Resources:SupplyTrack, CloseSendNotification %>" runat="server" OnClick="btnCloseSend_Click" />
     <asp:Button ID="btnRecepción" runat="server" OnClick="btnRecepción_Click" />
-    <input type="button" id="btnRegresarAFactura" value="Regresar a factura" runat="server" />
-    <input type="button" id="btnCartaInstrucciones" value="Carta instrucciones" runat="server" />
+    <input type="button" id="btnRegresarAFactura" value="<%$ Resources:SupplyTrack, BackToInvoice %>" runat="server" />
+    <input type="button" id="btnCartaInstrucciones" value="<%$ Resources:SupplyTrack, InstructionLetter %>" runat="server" />
     <asp:Button ID="ButtonCancelBL" Text="Cancel BL" runat="server" />
     <asp:Button ID="btnEEI" Text="EEI" runat="server" />
     <asp:Button ID="btnIssues" Text="Issues" runat="server" OnClick="btnIssues_Click" />

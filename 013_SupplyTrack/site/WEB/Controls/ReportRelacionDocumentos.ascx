@@ -12,7 +12,7 @@
     <tr>
         <td><asp:Label ID="Label1" Text="Folio" runat="server" /></td>
         <td><asp:TextBox ID="txtFolio" runat="server" /> <asp:Label ID="lblInvoiceNumberAuto" runat="server" /> <asp:Label ID="lblFolioConfiguration" runat="server" /></td>
-        <td id="tdAutogenerate" runat="server">Autogenerate <asp:CheckBox ID="chkAutogenerate" runat="server" AutoPostBack="true" OnCheckedChanged="AutogenerateInvoiceNumber_OnClick" /></td>
+        <td id="tdAutogenerate" runat="server"><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Autogenerate %>" /> <asp:CheckBox ID="chkAutogenerate" runat="server" AutoPostBack="true" OnCheckedChanged="AutogenerateInvoiceNumber_OnClick" /></td>
     </tr>
 </table>
 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, IssueDate %>" /> <uc:DateTimePicker ID="dtpFechaEmision" runat="server" />
@@ -40,7 +40,7 @@ Patente <asp:DropDownList ID="ddlPatente" runat="server" AutoPostBack="true" OnS
         <input type="text" id="txtFiltroPedimentos" runat="server" />
         Select all <asp:CheckBox ID="chkSelectAll" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Pedimentos %>" /> <asp:CheckBoxList ID="chlPedimentos" runat="server" />
-        <asp:Button ID="btnChangeVehiclesNumbers" Text="Change vehicles numbers" runat="server" OnClick="btnChangeVehiclesNumbers_Click" CausesValidation="false" />
+        <asp:Button ID="btnChangeVehiclesNumbers" Text="<%$ Resources:SupplyTrack, ChangeVehicleNumbers %>" runat="server" OnClick="btnChangeVehiclesNumbers_Click" CausesValidation="false" />
     </asp:PlaceHolder>
     <asp:PlaceHolder ID="phRemesas" runat="server" Visible="false">
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Remesas %>" /> <asp:CheckBoxList ID="chlRemesas" runat="server" />
@@ -59,5 +59,5 @@ Patente <asp:DropDownList ID="ddlPatente" runat="server" AutoPostBack="true" OnS
 </dramwind:Dialog>
 <dramwind:Dialog ID="dlgConfirmarLiberarMercancia" runat="server">
     <asp:Button ID="btnNo" Text="No" runat="server" OnClick="btnConfirmarLiberarMercanciaNo_OnClick" CausesValidation="false" />
-    <asp:Button ID="btnYes" Text="Yes" runat="server" OnClick="btnConfirmarLiberarMercanciaYes_OnClick" CausesValidation="false" />
+    <asp:Button ID="btnYes" Text="<%$ Resources:SupplyTrack, Yes %>" runat="server" OnClick="btnConfirmarLiberarMercanciaYes_OnClick" CausesValidation="false" />
 </dramwind:Dialog>

@@ -197,8 +197,8 @@
             <asp:BoundField DataField="Accumulated" DataFormatString="{0:N3}" ReadOnly="true" />
             <asp:BoundField DataField="Variation" DataFormatString="{0:N3}" ReadOnly="true" />
             <asp:TemplateField />
-            <asp:TemplateField><ItemTemplate><asp:Button ID="btnEditFirmEvent" Text="Edit firm event" runat="server" CommandName="Edit" CausesValidation="false" /><asp:Button ID="btnDeleteFirmEvent" Text="Delete firm event" runat="server" CommandName="Delete" CausesValidation="false" /></ItemTemplate>
-                <EditItemTemplate><asp:Button ID="btnUpdateFirmEvent" Text="Update firm event" runat="server" CommandName="Update" /><asp:Button ID="btnCancelFirmEvent" Text="Cancel firm event" runat="server" CommandName="Cancel" CausesValidation="false" /></EditItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Button ID="btnEditFirmEvent" Text="<%$ Resources:SupplyTrack, Edit %>" runat="server" CommandName="Edit" CausesValidation="false" /><asp:Button ID="btnDeleteFirmEvent" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" CommandName="Delete" CausesValidation="false" /></ItemTemplate>
+                <EditItemTemplate><asp:Button ID="btnUpdateFirmEvent" Text="<%$ Resources:SupplyTrack, Update %>" runat="server" CommandName="Update" /><asp:Button ID="btnCancelFirmEvent" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" CommandName="Cancel" CausesValidation="false" /></EditItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate>Select <asp:CheckBox ID="chkSelect" runat="server" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
@@ -228,8 +228,8 @@
                 </asp:GridView></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="Accumulated" DataFormatString="{0:N3}" ReadOnly="true" />
             <asp:BoundField DataField="Variation" DataFormatString="{0:N3}" ReadOnly="true" />
-            <asp:TemplateField><ItemTemplate><asp:Button ID="btnEditForecastEvent" Text="Edit forecast event" runat="server" CommandName="Edit" CausesValidation="false" /><asp:Button ID="btnDeleteForecastEvent" Text="Delete forecast event" runat="server" CommandName="Delete" CausesValidation="false" /></ItemTemplate>
-                <EditItemTemplate><asp:Button ID="btnUpdateForecastEvent" Text="Update forecast event" runat="server" CommandName="Update" /><asp:Button ID="btnCancelForecastEvent" Text="Cancel forecast event" runat="server" CommandName="Cancel" CausesValidation="false" /></EditItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Button ID="btnEditForecastEvent" Text="<%$ Resources:SupplyTrack, Edit %>" runat="server" CommandName="Edit" CausesValidation="false" /><asp:Button ID="btnDeleteForecastEvent" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" CommandName="Delete" CausesValidation="false" /></ItemTemplate>
+                <EditItemTemplate><asp:Button ID="btnUpdateForecastEvent" Text="<%$ Resources:SupplyTrack, Update %>" runat="server" CommandName="Update" /><asp:Button ID="btnCancelForecastEvent" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" CommandName="Cancel" CausesValidation="false" /></EditItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkSelect" runat="server" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
@@ -243,11 +243,11 @@
     <asp:Button ID="btnCloseRelease" Text="Close release" runat="server" />
     <asp:Button ID="btnConfirm" Text="Confirm" runat="server" OnClick="btnConfirm_Click" />
     <input type="button" id="btnAuthorizeReject" value="<%$ Resources:SupplyTrack, AuthorizeReject %>" runat="server" />
-    <asp:Button ID="btnFinalConfirm" Text="Final confirm" runat="server" OnClick="btnFinalConfirm_Click" />
+    <asp:Button ID="btnFinalConfirm" Text="<%$ Resources:SupplyTrack, FinalConfirmation %>" runat="server" OnClick="btnFinalConfirm_Click" />
     <input type="button" id="btnAuthorizeRejectFinal" value="<%$ Resources:SupplyTrack, FinalAuthorization %>" runat="server" />
     <asp:Button ID="btnCancelShip" Text="<%$ Resources:SupplyTrack, CancelShipment %>" runat="server" OnClick="btnCancelShip_Click" />
     <asp:Label ID="lblCancelShip" runat="server" />
-    <asp:Button ID="btnPrePacking" Text="Pre packing" runat="server" />
+    <asp:Button ID="btnPrePacking" Text="<%$ Resources:SupplyTrack, PrePacking %>" runat="server" />
     <asp:Button ID="BtnUploadFile2" Text="<%$ Resources:SupplyTrack, LoadFile %>" runat="server" OnClientClick="stOpenWindow('Pop_LoadReleaseFromFile.aspx', 600, 400); return false;" />
     <dramflyo:Flyout ID="flyAuthorizeReject" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AuthorizeRejectRemarks %>" /> <asp:TextBox ID="txtAuthorizeRejectRemarks" runat="server" />

@@ -154,10 +154,10 @@
         <asp:UpdatePanel ID="UpdatePanel7" runat="server" UpdateMode="Conditional"><ContentTemplate>
         <iframe id="ifReportRemesa" runat="server"></iframe>
         </ContentTemplate><Triggers><asp:AsyncPostBackTrigger ControlID="btnEnviar" /></Triggers></asp:UpdatePanel>
-        Confirmation send <asp:CheckBox ID="chkConfirmationSend" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SendConfirmation %>" /> <asp:CheckBox ID="chkConfirmationSend" runat="server" />
         <asp:Label ID="lblConfirmation" runat="server" />
         <asp:Button ID="btnSendConfirmation" Text="Send confirmation" runat="server" CausesValidation="false" OnClientClick="dlgConfirmationData.Close(); dlgWS.Open();" OnClick="btnSendConfirmation_OnClick" />
-        <asp:Button ID="btnCancelSend" Text="Cancel send" runat="server" CausesValidation="false" OnClientClick="dlgConfirmationData.Close(); return false;" />
+        <asp:Button ID="btnCancelSend" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" CausesValidation="false" OnClientClick="dlgConfirmationData.Close(); return false;" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgReview" runat="server" />
     <asp:Label ID="lbldlgReview" runat="server" />
@@ -165,14 +165,14 @@
     <asp:UpdatePanel ID="UpdatePanelTotals" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblPrecioPagadoTotal" runat="server" />
     <div id="spMoneda" runat="server"></div>
-    Precio pagado total <asp:TextBox ID="txtPrecioPagadoTotal" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PricePaidTotal %>" /> <asp:TextBox ID="txtPrecioPagadoTotal" runat="server" />
     <asp:RequiredFieldValidator ID="rfvtxtPrecioPagadoTotal" runat="server" ControlToValidate="txtPrecioPagadoTotal" Text="*" />
     <asp:Button ID="btnEditTotals" Text="Edit totals" runat="server" OnClick="btnEditTotals_OnClick" />
     <asp:Button ID="btnAcceptTotals" Text="Accept totals" runat="server" OnClick="btnAcceptTotals_OnClick" />
     <asp:Button ID="btnCancelTotals" Text="Cancel totals" runat="server" OnClick="btnCancelTotals_OnClick" />
     <asp:Label ID="lblPrecioPorPagarTotal" runat="server" />
     <div id="spMoneda2" runat="server"></div>
-    Precio por pagar total <asp:TextBox ID="txtPrecioPorPagarTotal" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PriceToBePaidTotal %>" /> <asp:TextBox ID="txtPrecioPorPagarTotal" runat="server" />
     <asp:RequiredFieldValidator ID="rfvtxtPrecioPorPagarTotal" runat="server" ControlToValidate="txtPrecioPorPagarTotal" Text="*" />
     <asp:Label ID="lblIncrementablesTotal" runat="server" />
     <div id="spMoneda3" runat="server"></div>
@@ -228,9 +228,9 @@
     <asp:UpdatePanel ID="UpdatePanelFiles" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Button ID="btnEnviar" Text="Enviar" runat="server" CausesValidation="false" OnClientClick="dlgConfirmationData.Open();" OnClick="btnEnviar_OnClick" />
     <asp:Button ID="btnUpdateStatus" Text="Update status" runat="server" OnClick="btnUpdateStatus_OnClick" />
-    <asp:Button ID="btnXMLRegistro" Text="XML registro" runat="server" CausesValidation="false" OnClientClick="window.open('Pag_DownloadFile.aspx?Tipo=ValueManifestRequest&amp;Id=' + stControl('hdnIdNManifestacionValor').value); return false;" />
-    <asp:Button ID="btnXMLConsulta" Text="XML consulta" runat="server" CausesValidation="false" OnClientClick="window.open('Pag_DownloadFile.aspx?Tipo=ValueManifestResponse&amp;Id=' + stControl('hdnIdNManifestacionValor').value); return false;" />
-    <asp:Button ID="btnXMLAcuse" Text="XML acuse" runat="server" CausesValidation="false" OnClientClick="window.open('Pag_DownloadFile.aspx?Tipo=ValueManifestAcuse&amp;Id=' + stControl('hdnIdNManifestacionValor').value); return false;" />
+    <asp:Button ID="btnXMLRegistro" Text="<%$ Resources:SupplyTrack, RegistrationXML %>" runat="server" CausesValidation="false" OnClientClick="window.open('Pag_DownloadFile.aspx?Tipo=ValueManifestRequest&amp;Id=' + stControl('hdnIdNManifestacionValor').value); return false;" />
+    <asp:Button ID="btnXMLConsulta" Text="<%$ Resources:SupplyTrack, QueryXML %>" runat="server" CausesValidation="false" OnClientClick="window.open('Pag_DownloadFile.aspx?Tipo=ValueManifestResponse&amp;Id=' + stControl('hdnIdNManifestacionValor').value); return false;" />
+    <asp:Button ID="btnXMLAcuse" Text="<%$ Resources:SupplyTrack, AcknowledgmentXML %>" runat="server" CausesValidation="false" OnClientClick="window.open('Pag_DownloadFile.aspx?Tipo=ValueManifestAcuse&amp;Id=' + stControl('hdnIdNManifestacionValor').value); return false;" />
     <dramwind:Dialog ID="dlgWS" runat="server">
         <asp:UpdatePanel ID="UpdatePanel8" runat="server" UpdateMode="Conditional"><ContentTemplate>
         <asp:Image ID="imgLoading" runat="server" />
