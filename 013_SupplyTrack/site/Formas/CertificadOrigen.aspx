@@ -103,7 +103,7 @@
     <table><tr id="trOriginCertificate_02" runat="server"><td>
     Cargo <asp:TextBox ID="txtCargo" runat="server" />
     <asp:RequiredFieldValidator ID="reqCargo" runat="server" ControlToValidate="txtCargo" />
-    Telefono <asp:TextBox ID="txtTelefono" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Telephone %>" /> <asp:TextBox ID="txtTelefono" runat="server" />
     </td></tr></table>
     
     <table><tr><td id="tdOriginCertificate_01" runat="server"></td></tr></table>

@@ -17,7 +17,7 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CertificateType %>" /> <asp:RadioButtonList ID="rbtnTipoCertif" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rbtnTipoCertif_SelectedIndexChanged"><asp:ListItem Value="Exp" Selected="True" /><asp:ListItem Value="Imp" /></asp:RadioButtonList>
     <input type="text" id="txtReferencia" runat="server" />
     <asp:Label ID="lblTypeOfDocument" runat="server" />
-    Tipo documento <asp:RadioButtonList ID="rbtnTipoDocumento" runat="server"><asp:ListItem Value="Afi" /><asp:ListItem Value="Cer" Selected="True" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DocumentType %>" /> <asp:RadioButtonList ID="rbtnTipoDocumento" runat="server"><asp:ListItem Value="Afi" /><asp:ListItem Value="Cer" Selected="True" /></asp:RadioButtonList>
     <asp:Label ID="lblFechaInicial" runat="server" />
     <asp:TextBox ID="txtInitialDate" runat="server" />
     <dramcale:Calendar ID="cldOrderDate" runat="server" DatePickerMode="true" TextBoxId="txtInitialDate" />
@@ -33,15 +33,15 @@
     <asp:RangeValidator ID="ranTratado" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="cmbTratados" MinimumValue="-1" MaximumValue="999999999" Type="Integer" />
     <div id="divProductores" runat="server"></div>
     <asp:DataGrid ID="grdProductores" runat="server" AutoGenerateColumns="false"><Columns><asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkSeleccionado" runat="server" /></ItemTemplate></asp:TemplateColumn><asp:BoundColumn DataField="Pais" /><asp:BoundColumn DataField="RazonSocial" /><asp:BoundColumn DataField="IdEntidad" Visible="false" /></Columns></asp:DataGrid>
-    Pais operacion <asp:DropDownList ID="cmbPaisOperacion" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbPaisOperacion_SelectedIndexChanged" />
-    <input type="button" id="btnPaisOperacion" value="Pais operacion" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OperationCountry %>" /> <asp:DropDownList ID="cmbPaisOperacion" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbPaisOperacion_SelectedIndexChanged" />
+    <input type="button" id="btnPaisOperacion" value="<%$ Resources:SupplyTrack, OperationCountry %>" runat="server" />
     <input type="hidden" id="txtIdCertificadoOrigen" runat="server" />
     <input type="hidden" id="txtNuevo" runat="server" />
     <input type="hidden" id="txtCertificadoVigencia" runat="server" />
     <input type="hidden" id="txtExportador" runat="server" />
     <input type="hidden" id="txtEnumCertificadoOrigen" runat="server" />
-    Pais importacion <asp:DropDownList ID="cmbPaisImportacion" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbPaisImportacion_SelectedIndexChanged" />
-    <input type="button" id="btnPaisImportacion" value="Pais importacion" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ImportCountry %>" /> <asp:DropDownList ID="cmbPaisImportacion" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbPaisImportacion_SelectedIndexChanged" />
+    <input type="button" id="btnPaisImportacion" value="<%$ Resources:SupplyTrack, ImportCountry %>" runat="server" />
     Exportador <asp:DropDownList ID="cmbExportador" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbExportador_SelectedIndexChanged" />
     <input type="button" id="btnExportador" value="Exportador" runat="server" />
     Importador <asp:DropDownList ID="cmbImportador" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbImportador_SelectedIndexChanged" />

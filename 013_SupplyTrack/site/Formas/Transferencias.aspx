@@ -37,10 +37,10 @@
     <div id="lblDatosEmisor" runat="server"></div>
     <asp:Label ID="lblCuentaCompania" runat="server" />
     <asp:TextBox ID="txtCuentaCliente" runat="server" />
-    <input type="button" id="btnAbrirCuentaCliente" value="Abrir cuenta cliente" runat="server" />
+    <input type="button" id="btnAbrirCuentaCliente" value="<%$ Resources:SupplyTrack, OpenCustomerAccount %>" runat="server" />
     <asp:Label ID="lblCuentaProveedor" runat="server" />
     <asp:TextBox ID="txtCuentaProveedor" runat="server" />
-    <input type="button" id="btnAbrirCuentaProveedor" value="Abrir cuenta proveedor" runat="server" />
+    <input type="button" id="btnAbrirCuentaProveedor" value="<%$ Resources:SupplyTrack, OpenSupplierAccount %>" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator3" runat="server" ControlToValidate="txtCuentaProveedor" />
     <asp:Label ID="lblBancoCompania" runat="server" />
     <asp:DropDownList ID="cmbBancoCompania" runat="server" />

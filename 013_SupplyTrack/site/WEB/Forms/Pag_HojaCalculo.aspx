@@ -21,7 +21,7 @@
     <asp:Button ID="btnPrint" Text="Print" runat="server" OnClick="btnPrint_Click" CausesValidation="false" Visible="false" />
     <asp:HiddenField ID="hdnIdOrder" runat="server" />
     <div id="lblRegimen" runat="server"></div>
-    Regimen <asp:DropDownList ID="ddlRegimen" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlRegimen_SelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Regimen %>" /> <asp:DropDownList ID="ddlRegimen" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlRegimen_SelectedIndexChanged" />
     <asp:RequiredFieldValidator ID="RFVRegimen" runat="server" ControlToValidate="ddlRegimen" Text="*" />
     <div id="lblReview" runat="server"></div>
     <table id="tblDatosImportadorExportador" runat="server"><tr><td></td></tr></table>

@@ -122,9 +122,9 @@
     <uc:ShipmentTraficoPDADF ID="ShipmentTraficoPDADF" runat="server" />
     <dramwind:Dialog ID="dlgTraficoUrgente" runat="server">
     <asp:Label ID="lblComentarioUrgente" runat="server" />
-    Comment urgent <asp:TextBox ID="txtCommentUrgent" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UrgentComment %>" /> <asp:TextBox ID="txtCommentUrgent" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredCommentUrgent" runat="server" ValidationGroup="Urgent" ControlToValidate="txtCommentUrgent" Text="*" />
-    Notificacion <asp:CheckBox ID="chkNotificacion" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Notification %>" /> <asp:CheckBox ID="chkNotificacion" runat="server" />
     <asp:Label ID="lblAsunto" runat="server" />
     Asunto <asp:TextBox ID="txtAsunto" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredSubjectUrgent" runat="server" ValidationGroup="Urgent" ControlToValidate="txtAsunto" Text="*" />
