@@ -156,7 +156,7 @@
         </ContentTemplate><Triggers><asp:AsyncPostBackTrigger ControlID="btnEnviar" /></Triggers></asp:UpdatePanel>
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SendConfirmation %>" /> <asp:CheckBox ID="chkConfirmationSend" runat="server" />
         <asp:Label ID="lblConfirmation" runat="server" />
-        <asp:Button ID="btnSendConfirmation" Text="Send confirmation" runat="server" CausesValidation="false" OnClientClick="dlgConfirmationData.Close(); dlgWS.Open();" OnClick="btnSendConfirmation_OnClick" />
+        <asp:Button ID="btnSendConfirmation" Text="<%$ Resources:SupplyTrack, SendConfirmation %>" runat="server" CausesValidation="false" OnClientClick="dlgConfirmationData.Close(); dlgWS.Open();" OnClick="btnSendConfirmation_OnClick" />
         <asp:Button ID="btnCancelSend" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" CausesValidation="false" OnClientClick="dlgConfirmationData.Close(); return false;" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgReview" runat="server" />
