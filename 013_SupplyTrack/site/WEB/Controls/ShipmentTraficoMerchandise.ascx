@@ -159,7 +159,7 @@
 <asp:UpdatePanel ID="UpdatePanel6" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <asp:Label ID="lblErrorMerchandise" runat="server" />
     <asp:Button ID="btnApplyMerchandise" Text="Apply merchandise" runat="server" ValidationGroup="Merchandise" OnClick="btnApplyMerchandise_Click" />
-    <asp:Button ID="btnGestionEntrada" Text="Gestion entrada" runat="server" OnClick="btnGestionEntrada_Click" />
+    <asp:Button ID="btnGestionEntrada" Text="<%$ Resources:SupplyTrack, InboundManagement %>" runat="server" OnClick="btnGestionEntrada_Click" />
     <asp:Button ID="btnDocumentaryAudit" Text="Documentary audit" runat="server" OnClientClick="OpenDocumentaryAudit(this); return false;" />
     <asp:Button ID="btnSendNotification" Text="Send notification" runat="server" OnClientClick="dlgEnvioEmail.Open(); return false;" />
     <asp:Label ID="lblErrorUpdate" runat="server" />
@@ -250,9 +250,9 @@
     </dramwind:Dialog>
 </ContentTemplate></asp:UpdatePanel>
 <asp:UpdatePanel ID="updConfirmacionNot" runat="server" UpdateMode="Conditional"><ContentTemplate>
-    <asp:Button ID="btnAceptarEnvioEmail" Text="Aceptar envio email" runat="server" OnClick="btnAceptarEnvioEmail_OnClick" />
+    <asp:Button ID="btnAceptarEnvioEmail" Text="<%$ Resources:SupplyTrack, AcceptSendEmail %>" runat="server" OnClick="btnAceptarEnvioEmail_OnClick" />
     <asp:HiddenField ID="HiddenField1" runat="server" />
-    <asp:Button ID="btnCancelarEnvioEmail" Text="Cancelar envio email" runat="server" />
+    <asp:Button ID="btnCancelarEnvioEmail" Text="<%$ Resources:SupplyTrack, CancelSendEmail %>" runat="server" />
     <dramwind:Dialog ID="dlgAlert" runat="server">
         <asp:Label ID="Label3" runat="server" />
         <asp:Button ID="btnAlertUpdate" Text="Alert update" runat="server" OnClick="ActualizaInfo_OnClick" />
