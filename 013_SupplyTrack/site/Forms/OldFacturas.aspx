@@ -257,7 +257,7 @@
     <input type="button" id="btnNuevoDetalle" value="Nuevo detalle" runat="server" />
     <asp:Button ID="btnDesligar" Text="Desligar" runat="server" CausesValidation="false" OnClick="btnDesligar_Click" />
     <input type="button" id="btnImprimir" value="Imprimir" runat="server" />
-    <asp:Button ID="btnEnviarNotificacion" Text="Enviar notificacion" runat="server" OnClick="btnEnviarNotificacion_Click" />
+    <asp:Button ID="btnEnviarNotificacion" Text="<%$ Resources:SupplyTrack, SendNotification %>" runat="server" OnClick="btnEnviarNotificacion_Click" CausesValidation="false" />
     <input type="button" id="btnCerrar" value="Cerrar" runat="server" />
     <asp:LinkButton ID="lnkConsultar" Text="Consultar" runat="server" OnClick="lnkConsultar_Click" CausesValidation="false" />
     <input type="button" id="btnRegresarRU" runat="server" />
