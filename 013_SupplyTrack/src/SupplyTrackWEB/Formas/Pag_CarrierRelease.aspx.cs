@@ -1248,20 +1248,17 @@ namespace SupplyTrack.WEB.Forms
 
         protected void btnValUbicacion_Click(object sender, EventArgs e)
         {
+            ValidarUbicacion(txtUbicacion, hdnIdUbicacionDestino, lblDestinyLocationDesc);
+        }
+
+        // the location typed in txt looked up as the load does for a picked one: its id, description and number, or -1
+        private void ValidarUbicacion(TextBox txt, HiddenField hdnId, Label lblDesc)
+        {
             UbicacionBLL ubicacionBLL = new UbicacionBLL(SupplyTrackPage.getLoginInfo());
-            Ubicacion ubi = ubicacionBLL.Select(ubicacionBLL.SelectLocationByNumber(txtUbicacion.Text.Trim()));
-            if (ubi != null)
-            {
-                hdnIdUbicacionDestino.Value = ubi.IdUbicacion.ToString();
-                lblDestinyLocationDesc.Text = ubi.Descripcion;
-                txtUbicacion.Text = ubi.NumeroUbicacion;
-            }
-            else
-            {
-                hdnIdUbicacionDestino.Value = "-1";
-                lblDestinyLocationDesc.Text = "-1";
-                txtUbicacion.Text = string.Empty;
-            }
+            Ubicacion ubi = ubicacionBLL.Select(ubicacionBLL.SelectLocationByNumber(txt.Text.Trim()));
+            hdnId.Value = ubi != null ? ubi.IdUbicacion.ToString() : "-1";
+            lblDesc.Text = ubi != null ? ubi.Descripcion : "-1";
+            txt.Text = ubi != null ? ubi.NumeroUbicacion : string.Empty;
         }
 
         protected void scCargoRelease_Validated(object sender, WEB.UserControls.SupplyTrackSearchControlEventArgs<SupplyTrack.Objects.CargoRelease> e)
@@ -1284,20 +1281,7 @@ namespace SupplyTrack.WEB.Forms
 
         protected void btnValUbicacionCargoRelease_Click(object sender, EventArgs e)
         {
-            UbicacionBLL ubicacionBLL = new UbicacionBLL(SupplyTrackPage.getLoginInfo());
-            Ubicacion ubi = ubicacionBLL.Select(ubicacionBLL.SelectLocationByNumber(txtUbicacionCargoRelease.Text.Trim()));
-            if (ubi != null)
-            {
-                hdnIdUbicacionDestinoCargoRelease.Value = ubi.IdUbicacion.ToString();
-                lblDestinyLocationDescCargoRelease.Text = ubi.Descripcion;
-                txtUbicacionCargoRelease.Text = ubi.NumeroUbicacion;
-            }
-            else
-            {
-                hdnIdUbicacionDestinoCargoRelease.Value = "-1";
-                lblDestinyLocationDescCargoRelease.Text = "-1";
-                txtUbicacionCargoRelease.Text = string.Empty;
-            }
+            ValidarUbicacion(txtUbicacionCargoRelease, hdnIdUbicacionDestinoCargoRelease, lblDestinyLocationDescCargoRelease);
         }
 
         protected void btnApplyFilterCargoRelease_OnClick(object sender, EventArgs e)
