@@ -217,7 +217,7 @@ namespace SupplyTrack.Tests.Modules
             c.Get("/WEB/Forms/Pag_AddCargoRelease.aspx?IdCargoRelease=17503");
             Assert.Contains("value=\"Enviar a externo\"", c.Html);
             c.Post(new Dictionary<string, string> { { "btnSendToExternal", "Enviar a externo" } });
-            Assert.Contains("value=\"Re enviar a externo\"", c.Html);
+            Assert.Contains("value=\"Reenviar a externo\"", c.Html);
             Assert.True(Convert.ToBoolean(Scalar("SELECT SentToExternal FROM CargoRelease WHERE IdCargoRelease = 17503")));
             Assert.NotNull(Scalar("SELECT SentToExternalDate FROM CargoRelease WHERE IdCargoRelease = 17503"));
             Assert.Contains(site.InboxRequests, r => r.Contains("<orderNumber>CR-17503</orderNumber>"));

@@ -91,17 +91,17 @@
     <asp:CustomValidator ID="custProductores" runat="server" />
     <textarea id="txtObserv" runat="server"></textarea>
     <input type="button" id="btnObserv" value="<%$ Resources:SupplyTrack, Observations %>" runat="server" />
-    Same as supplier <asp:CheckBox ID="chkSameAsSupplier" runat="server" />
-    Transport type <asp:DropDownList ID="cmbTransportType" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SameAsSupplier %>" /> <asp:CheckBox ID="chkSameAsSupplier" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TransportType %>" /> <asp:DropDownList ID="cmbTransportType" runat="server" />
     <table><tr id="trOriginCertificate_01" runat="server"><td>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, LegalRepresentative %>" /> <asp:TextBox ID="txtRepresLegal" runat="server" />
     <asp:RequiredFieldValidator ID="reqRepresLegal" runat="server" ControlToValidate="txtRepresLegal" />
-    Empresa <asp:TextBox ID="txtEmpresa" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Company %>" /> <asp:TextBox ID="txtEmpresa" runat="server" />
     <asp:RequiredFieldValidator ID="reqEmpresa" runat="server" ControlToValidate="txtEmpresa" />
     </td></tr></table>
     
     <table><tr id="trOriginCertificate_02" runat="server"><td>
-    Cargo <asp:TextBox ID="txtCargo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, JobPosition %>" /> <asp:TextBox ID="txtCargo" runat="server" />
     <asp:RequiredFieldValidator ID="reqCargo" runat="server" ControlToValidate="txtCargo" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Telephone %>" /> <asp:TextBox ID="txtTelefono" runat="server" />
     </td></tr></table>

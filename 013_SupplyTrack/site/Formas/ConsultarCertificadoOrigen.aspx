@@ -12,7 +12,7 @@
     <div id="Encabezado" runat="server"></div>
     <input type="hidden" id="txtCatalogo" runat="server" />
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
-    <asp:Button ID="btnCleanFields" Text="Clean fields" runat="server" OnClick="btnCleanFields_Click" />
+    <asp:Button ID="btnCleanFields" Text="<%$ Resources:SupplyTrack, Clear %>" runat="server" OnClick="btnCleanFields_Click" />
     <asp:RadioButtonList ID="rbtnTipoCertifShow" runat="server" Enabled="false" Visible="false"><asp:ListItem Value="Exp" Selected="True" /><asp:ListItem Value="Imp" /></asp:RadioButtonList>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CertificateType %>" /> <asp:RadioButtonList ID="rbtnTipoCertif" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rbtnTipoCertif_SelectedIndexChanged"><asp:ListItem Value="Exp" Selected="True" /><asp:ListItem Value="Imp" /></asp:RadioButtonList>
     <input type="text" id="txtReferencia" runat="server" />

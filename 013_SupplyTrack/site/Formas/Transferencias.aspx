@@ -97,7 +97,7 @@
     <asp:CompareValidator ID="compFecha" runat="server" ControlToValidate="txtFecha" Operator="DataTypeCheck" Type="Date" />
     <asp:Label ID="lblHoras" runat="server" />
     <asp:TextBox ID="txtHoras" runat="server" />
-    Minutos <asp:TextBox ID="txtMinutos" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Minutes %>" /> <asp:TextBox ID="txtMinutos" runat="server" />
     <asp:RangeValidator ID="RangeValidator1" runat="server" ControlToValidate="txtHoras" MinimumValue="0" MaximumValue="23" Type="Integer" />
     <asp:RangeValidator ID="RangeValidator2" runat="server" ControlToValidate="txtMinutos" MinimumValue="0" MaximumValue="59" Type="Integer" />
     <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
