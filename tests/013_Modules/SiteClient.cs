@@ -94,19 +94,21 @@ namespace SupplyTrack.Tests.Modules
         string Send(string url, string post)
         {
             var watch = System.Diagnostics.Stopwatch.StartNew();
-            HttpStatusCode status = SendOnce(url, post);
+            HttpStatusCode status = SendOnce(ref url, ref post);
             for (int again = 0; again < 3 && Html.Contains("<title>Error 500</title>") && Array.Exists(MonoAbortFailures, Html.Contains); again++)
-                status = SendOnce(url, post);
+                status = SendOnce(ref url, ref post); // the request that failed: the page a POST redirected to is asked again, not posted to
             if (watch.Elapsed.TotalSeconds > 60) Console.WriteLine("slow answer (" + (int)watch.Elapsed.TotalSeconds + " s): " + url);
             Assert.True(status == HttpStatusCode.OK && !Html.Contains("<title>Error 500</title>"),
                 url + ": " + (int)status + " " + Regex.Match(Html, "<h2[^>]*>(.*?)</h2>", RegexOptions.Singleline).Groups[1].Value);
             return Html;
         }
 
-        HttpStatusCode SendOnce(string url, string post)
+        /// <summary>Sends one request and follows its redirects; url and post end as the last request's.</summary>
+        HttpStatusCode SendOnce(ref string url, ref string post)
         {
             var request = (HttpWebRequest)WebRequest.Create(url);
             request.CookieContainer = cookies;
+            request.AllowAutoRedirect = false;
             request.Timeout = request.ReadWriteTimeout = 600000; // as nginx waits for the site: a loaded machine's page can take minutes
             if (post != null)
             {
@@ -123,8 +125,12 @@ namespace SupplyTrack.Tests.Modules
             {
                 Url = response.ResponseUri.ToString();
                 Html = reader.ReadToEnd();
-                return response.StatusCode;
+                string location = response.Headers["Location"];
+                if ((int)response.StatusCode / 100 != 3 || location == null) return response.StatusCode;
+                url = new Uri(response.ResponseUri, location).ToString();
+                post = null;
             }
+            return SendOnce(ref url, ref post);
         }
     }
 }
