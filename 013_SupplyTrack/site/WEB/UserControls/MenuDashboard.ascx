@@ -10,13 +10,13 @@
                 <td id="tdopcion2" runat="server">
                     <table>
                         <tr>
-                            <td id="tdoptionMap" runat="server"><asp:ImageButton ID="btnVistaMapa" runat="server" /></td>
-                            <td id="tdoptionSat" runat="server"><asp:ImageButton ID="btnVistaSatelite" runat="server" /></td>
-                            <td id="tdoptionList" runat="server"><asp:ImageButton ID="btnVistaListado" runat="server" OnClick="btnVistaListado_onClick" /></td>
+                            <td id="tdoptionMap" runat="server"><asp:ImageButton ID="btnVistaMapa" runat="server" AlternateText="<%$ Resources:SupplyTrack, MapView %>" ToolTip="<%$ Resources:SupplyTrack, MapView %>" /></td>
+                            <td id="tdoptionSat" runat="server"><asp:ImageButton ID="btnVistaSatelite" runat="server" AlternateText="<%$ Resources:SupplyTrack, SatelliteView %>" ToolTip="<%$ Resources:SupplyTrack, SatelliteView %>" /></td>
+                            <td id="tdoptionList" runat="server"><asp:ImageButton ID="btnVistaListado" runat="server" AlternateText="<%$ Resources:SupplyTrack, ListView %>" ToolTip="<%$ Resources:SupplyTrack, ListView %>" OnClick="btnVistaListado_onClick" /></td>
                         </tr>
                     </table>
                 </td>
-                <td id="tdopcion3" runat="server"><asp:ImageButton ID="ImageButton1" runat="server" /></td>
+                <td id="tdopcion3" runat="server"><asp:ImageButton ID="ImageButton1" runat="server" ImageUrl="~/WEB/Images/SVG_Dashboard/ImageButton1.svg" /></td>
             </tr>
         </table>
         <asp:Label ID="lblError" runat="server" ForeColor="Red" />
