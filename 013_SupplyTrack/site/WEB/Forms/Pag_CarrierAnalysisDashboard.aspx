@@ -8,7 +8,9 @@
     <asp:ScriptManager ID="scriptManager" runat="server" />
     <script type="text/javascript">function equalEquipmentRouteRowsHeights() { }</script>
     <h1 id="h1" runat="server"></h1>
-    <input type="button" id="btnFullScreen" value="Full screen" runat="server" onclick="location.href = location.pathname + '?fullscreen=1';" />
+    <%-- Full screen: the page shown as it is (its carrier, month and totals: the code reads no query string), without the menu; Esc leaves it --%>
+    <style type="text/css">:fullscreen .Header, :fullscreen .Menu, :fullscreen #<%= btnFullScreen.ClientID %> { display: none; }</style>
+    <input type="button" id="btnFullScreen" value="Full screen" runat="server" onclick="document.documentElement.requestFullscreen();" />
     <input type="button" id="btnExitFullScreen" runat="server" visible="false" onclick="location.href = location.pathname;" />
     <asp:UpdatePanel ID="udpTransportSupplier" runat="server"><ContentTemplate>
         <uc:SupplyTrackSearchEntity ID="seTransportSupplier" runat="server" ReferenceNumberLabelText="<%$ Resources:SupplyTrack, Carrier %>" />
