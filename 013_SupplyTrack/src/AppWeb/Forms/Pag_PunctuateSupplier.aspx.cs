@@ -54,7 +54,7 @@ namespace SupplyTrack.WEB.Forms
 
                 objBLL.Culture = objLogin.Culture;
                 string culture = objLogin.Culture;
-                if (culture.Equals("es"))
+                if (culture.StartsWith("es"))
                 {
                     culture = culture + "-MX";
                     causa.Culture = "es-MX";

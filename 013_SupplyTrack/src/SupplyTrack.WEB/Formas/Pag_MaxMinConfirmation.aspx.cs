@@ -860,7 +860,7 @@ namespace SupplyTrack.WEB.Forms
                 Causa causa = new Causa();
                 causaBLL.Culture = loginInfo.Culture;
                 String culture = SupplyTrackPage.getLoginInfo().Culture;
-                if (culture.Equals("es"))
+                if (culture.StartsWith("es"))
                 {
                     culture += "-MX";
                     causa.Culture = "es-MX";

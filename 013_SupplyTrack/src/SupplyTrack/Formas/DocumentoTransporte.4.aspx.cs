@@ -521,7 +521,7 @@ namespace SupplyTrack.Formas
                 cause.Culture = oLogin.Culture;
 
                 string codigoISO = getLoginInfo().Culture;
-                if (codigoISO.Equals("es")) { codigoISO += "-MX"; causaFinder.Culture = "es-MX"; } else { causaFinder.Culture = "en-US"; }
+                if (codigoISO.StartsWith("es")) { codigoISO += "-MX"; causaFinder.Culture = "es-MX"; } else { causaFinder.Culture = "en-US"; }
 
                 causaFinder.IdModule = "DT";
 

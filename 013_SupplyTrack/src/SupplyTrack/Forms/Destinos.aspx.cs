@@ -366,7 +366,7 @@ namespace SupplyTrack.Forms {
 
                 //Para obtener datos para la agenda cuando se manda a llamar con popup
                 hdnIdPais.Value = cboPais.SelectedValue;
-                hdnPuerto.Value = objLogin.Culture == "es" ? txtNombre.Text : txtName.Text;
+                hdnPuerto.Value = objLogin.Culture.StartsWith("es") ? txtNombre.Text : txtName.Text;
 
                 //Reinicializar funciones oficiales y no oficiales
                 foreach (ListItem itemFuncionesOficiales in chklFuncionesOficiales.Items) { itemFuncionesOficiales.Selected = false; }
@@ -427,7 +427,7 @@ namespace SupplyTrack.Forms {
 
                 //Para obtener datos para la agenda cuando se manda a llamar con popup
                 hdnIdPais.Value = cboPais.SelectedValue;
-                if (objLogin.Culture == "es") hdnPuerto.Value = txtNombre.Text; else hdnPuerto.Value = txtName.Text;
+                if (objLogin.Culture.StartsWith("es")) hdnPuerto.Value = txtNombre.Text; else hdnPuerto.Value = txtName.Text;
 
                 clsDestinos.EliminarFuncionesLOCODEXOrigenDestino(ApplicationSettings.ConnectionString, idDestino);
                 

@@ -488,7 +488,7 @@ namespace SupplyTrack.WEB.Forms
                 causaBLL.Culture = info.Culture;
                 string culture = getLoginInfo().Culture;
 
-                if (culture.Equals("es"))
+                if (culture.StartsWith("es"))
                 {
                     culture = culture + "-MX";
                     causa.Culture = "es-MX" ;

@@ -577,7 +577,7 @@ namespace SupplyTrack.WEB.Forms
 
                 string idioma = getLoginInfo().Culture;
 
-                if (idioma.Equals("es"))
+                if (idioma.StartsWith("es"))
                 {
                     idioma = idioma + "-MX";
                     objCausa.Culture = "es-MX";
