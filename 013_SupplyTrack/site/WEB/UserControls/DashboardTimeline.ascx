@@ -27,13 +27,13 @@
         <asp:Label ID="lblEntidadUbicacionPEPOSV" runat="server" />
         <asp:Label ID="lblGuiaPEPOSV" runat="server" />
         <asp:Label ID="lblEquipoPEPOSV" runat="server" />
-        <asp:ImageButton ID="imgbtnEquipoPEPOS" runat="server" />
+        <asp:ImageButton ID="imgbtnEquipoPEPOS" runat="server" ImageUrl="~/WEB/Images/SVG_Dashboard/icono_equipo.svg" ToolTip="<%$ Resources:SupplyTrack, Equipment %>" />
         <asp:Label ID="lblEmbarcadoPEPOS" runat="server" />
         <asp:Label ID="lblEmbarcadoPEPOSV" runat="server" />
         <asp:Label ID="lblUbicacionGeoPOSV" runat="server" />
         <asp:Label ID="lblEntidadUbicacionPOSPDAV" runat="server" />
         <asp:Label ID="lblEquipoPOSPDAV" runat="server" />
-        <asp:ImageButton ID="imgbtnEquiposPOSPDA" runat="server" />
+        <asp:ImageButton ID="imgbtnEquiposPOSPDA" runat="server" ImageUrl="~/WEB/Images/SVG_Dashboard/icono_equipo.svg" ToolTip="<%$ Resources:SupplyTrack, Equipment %>" />
         <asp:Label ID="lblArriboPOSPDA" runat="server" />
         <asp:Label ID="lblArriboPOSPDAV" runat="server" />
         <asp:Label ID="lblEntidadUbicacionPDAV" runat="server" />
@@ -43,21 +43,21 @@
         <asp:Label ID="lblFechaBodegaPDAV" runat="server" />
         <asp:Label ID="lblPedimentoPDA" runat="server" />
         <asp:LinkButton ID="lbtnPedimentoPDAV" runat="server" />
-        <asp:ImageButton ID="imgbtnPedimentosPDA" runat="server" />
+        <asp:ImageButton ID="imgbtnPedimentosPDA" runat="server" ImageUrl="~/WEB/Images/SVG_Dashboard/icono_pedimento.svg" ToolTip="<%$ Resources:SupplyTrack, Pedimentos %>" />
         <asp:Label ID="lblEventosPDA" runat="server" />
         <asp:Label ID="lblEventosPDAV" runat="server" />
-        <asp:ImageButton ID="imgbtnEventosPDA" runat="server" />
+        <asp:ImageButton ID="imgbtnEventosPDA" runat="server" ImageUrl="~/WEB/Images/SVG_Dashboard/icono_eventos.svg" ToolTip="<%$ Resources:SupplyTrack, Events %>" />
         <asp:Label ID="lblNumeroOrdenPDADF" runat="server" />
         <asp:LinkButton ID="lblNumeroOrdenPDADFV" runat="server" />
         <asp:Label ID="lblOrdenCargaPDADFV" runat="server" />
-        <asp:ImageButton ID="imgbtnOrdenCargaPDADF" runat="server" />
+        <asp:ImageButton ID="imgbtnOrdenCargaPDADF" runat="server" ImageUrl="~/WEB/Images/SVG_Dashboard/icono_orden_carga.svg" ToolTip="<%$ Resources:SupplyTrack, CargoOrder %>" />
         <asp:Label ID="lblEquipoPDADFV" runat="server" />
-        <asp:ImageButton ID="imgbtnEquipoPDADF" runat="server" />
+        <asp:ImageButton ID="imgbtnEquipoPDADF" runat="server" ImageUrl="~/WEB/Images/SVG_Dashboard/icono_equipo.svg" ToolTip="<%$ Resources:SupplyTrack, Equipment %>" />
         <asp:Label ID="lblETAPDADFV" runat="server" />
         <asp:Label ID="lblRecibioV" runat="server" />
         <asp:Label ID="lblEntidadUbicacionDFV" runat="server" />
         <asp:Label ID="lblUbicacionGeoDFV" runat="server" />
         <asp:Label ID="lblOrdenCargaDFV" runat="server" />
-        <asp:ImageButton ID="imgbtnOrdenCargaDFV" runat="server" />
+        <asp:ImageButton ID="imgbtnOrdenCargaDFV" runat="server" ImageUrl="~/WEB/Images/SVG_Dashboard/icono_orden_carga.svg" ToolTip="<%$ Resources:SupplyTrack, CargoOrder %>" />
     </ContentTemplate>
 </asp:UpdatePanel>

@@ -10,9 +10,9 @@
                 <td id="tdopcion2" runat="server">
                     <table>
                         <tr>
-                            <td id="tdoptionMap" runat="server"><asp:ImageButton ID="btnVistaMapa" runat="server" AlternateText="<%$ Resources:SupplyTrack, MapView %>" ToolTip="<%$ Resources:SupplyTrack, MapView %>" /></td>
-                            <td id="tdoptionSat" runat="server"><asp:ImageButton ID="btnVistaSatelite" runat="server" AlternateText="<%$ Resources:SupplyTrack, SatelliteView %>" ToolTip="<%$ Resources:SupplyTrack, SatelliteView %>" /></td>
-                            <td id="tdoptionList" runat="server"><asp:ImageButton ID="btnVistaListado" runat="server" AlternateText="<%$ Resources:SupplyTrack, ListView %>" ToolTip="<%$ Resources:SupplyTrack, ListView %>" OnClick="btnVistaListado_onClick" /></td>
+                            <td id="tdoptionMap" runat="server"><asp:ImageButton ID="btnVistaMapa" runat="server" ImageUrl="~/WEB/Images/SVG_Dashboard/vista_mapa.svg" AlternateText="<%$ Resources:SupplyTrack, MapView %>" ToolTip="<%$ Resources:SupplyTrack, MapView %>" /></td>
+                            <td id="tdoptionSat" runat="server"><asp:ImageButton ID="btnVistaSatelite" runat="server" ImageUrl="~/WEB/Images/SVG_Dashboard/vista_satelite.svg" AlternateText="<%$ Resources:SupplyTrack, SatelliteView %>" ToolTip="<%$ Resources:SupplyTrack, SatelliteView %>" /></td>
+                            <td id="tdoptionList" runat="server"><asp:ImageButton ID="btnVistaListado" runat="server" ImageUrl="~/WEB/Images/SVG_Dashboard/vista_lista.svg" AlternateText="<%$ Resources:SupplyTrack, ListView %>" ToolTip="<%$ Resources:SupplyTrack, ListView %>" OnClick="btnVistaListado_onClick" /></td>
                         </tr>
                     </table>
                 </td>

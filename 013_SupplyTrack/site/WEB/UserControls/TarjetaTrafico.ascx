@@ -6,9 +6,9 @@
     <asp:HiddenField ID="hdnIsUrgent" runat="server" />
     <asp:HiddenField ID="hdnIdShipment" runat="server" />
     <asp:HiddenField ID="hdnSendNotification" runat="server" />
-    <asp:ImageButton ID="imgbtnMensajes" runat="server" OnClick="imgbtnMensajes_Click" />
-    <asp:ImageButton ID="imgbtnRiesgos" runat="server" />
-    <asp:ImageButton ID="imgbtnUrgente" runat="server" />
+    <asp:ImageButton ID="imgbtnMensajes" runat="server" ImageUrl="~/WEB/Images/icons/DashboardNotificaciones-mensajes.png" OnClick="imgbtnMensajes_Click" />
+    <asp:ImageButton ID="imgbtnRiesgos" runat="server" ImageUrl="~/WEB/Images/icons/DashboardNotificaciones-riesgos-inactivo.png" />
+    <asp:ImageButton ID="imgbtnUrgente" runat="server" ImageUrl="~/WEB/Images/icono - urgente-inactivo.png" />
     <asp:LinkButton ID="lkbTrafico" Text="Trafico" runat="server" />
     <div id="DivPO" runat="server"></div>
     <asp:LinkButton ID="lblPOValue" Text="PO value" runat="server" />
@@ -30,7 +30,7 @@
     <asp:Label ID="lblGuiaPEPOS" runat="server" />
     <asp:Label ID="lblGuiaPEPOSV" runat="server" />
     <asp:Label ID="lblEquipoPEPOSV" runat="server" />
-    <asp:ImageButton ID="imgbtnEquipoPEPOS" runat="server" />
+    <asp:ImageButton ID="imgbtnEquipoPEPOS" runat="server" ImageUrl="~/WEB/Images/SVG_Dashboard/icono_equipo.svg" ToolTip="<%$ Resources:SupplyTrack, Equipment %>" />
     <asp:Label ID="lblEmbarcadoPEPOS" runat="server" />
     <asp:Label ID="lblEmbarcadoPEPOSV" runat="server" />
     <asp:Image ID="imgIconoEstatusTrafico3" runat="server" />
@@ -42,7 +42,7 @@
     <asp:Image ID="imgTramoPOSPDA" runat="server" />
     <asp:Label ID="lblEntidadUbicacionPOSPDAV" runat="server" />
     <asp:Label ID="lblEquipoPOSPDAV" runat="server" />
-    <asp:ImageButton ID="imgbtnEquiposPOSPDA" runat="server" />
+    <asp:ImageButton ID="imgbtnEquiposPOSPDA" runat="server" ImageUrl="~/WEB/Images/SVG_Dashboard/icono_equipo.svg" ToolTip="<%$ Resources:SupplyTrack, Equipment %>" />
     <asp:Label ID="lblArriboPOSPDA" runat="server" />
     <asp:Label ID="lblArriboPOSPDAV" runat="server" />
     <asp:Image ID="imgIconoEstatusTrafico5" runat="server" />
@@ -55,19 +55,19 @@
     <asp:Label ID="lblFechaBodegaPDAV" runat="server" />
     <asp:Label ID="lblPedimentoPDA" runat="server" />
     <asp:LinkButton ID="lbtnPedimentoPDAV" runat="server" />
-    <asp:ImageButton ID="imgbtnPedimentosPDA" runat="server" />
+    <asp:ImageButton ID="imgbtnPedimentosPDA" runat="server" ImageUrl="~/WEB/Images/SVG_Dashboard/icono_pedimento.svg" ToolTip="<%$ Resources:SupplyTrack, Pedimentos %>" />
     <asp:Label ID="lblEventosPDA" runat="server" />
     <asp:Label ID="lblEventosPDAV" runat="server" />
-    <asp:ImageButton ID="imgbtnEventosPDA" runat="server" />
+    <asp:ImageButton ID="imgbtnEventosPDA" runat="server" ImageUrl="~/WEB/Images/SVG_Dashboard/icono_eventos.svg" ToolTip="<%$ Resources:SupplyTrack, Events %>" />
     <asp:Image ID="imgIconoEstatusTrafico6" runat="server" />
     <asp:Image ID="imgJointPDADF" runat="server" />
     <asp:Image ID="imgTramoPDAPDF" runat="server" />
     <asp:Label ID="lblNumeroOrdenPDADF" runat="server" />
     <asp:LinkButton ID="lblNumeroOrdenPDADFV" runat="server" />
     <asp:Label ID="lblOrdenCargaPDADFV" runat="server" />
-    <asp:ImageButton ID="imgbtnOrdenCargaPDADF" runat="server" />
+    <asp:ImageButton ID="imgbtnOrdenCargaPDADF" runat="server" ImageUrl="~/WEB/Images/SVG_Dashboard/icono_orden_carga.svg" ToolTip="<%$ Resources:SupplyTrack, CargoOrder %>" />
     <asp:Label ID="lblEquipoPDADFV" runat="server" />
-    <asp:ImageButton ID="imgbtnEquipoPDADF" runat="server" />
+    <asp:ImageButton ID="imgbtnEquipoPDADF" runat="server" ImageUrl="~/WEB/Images/SVG_Dashboard/icono_equipo.svg" ToolTip="<%$ Resources:SupplyTrack, Equipment %>" />
     <asp:Label ID="lblETAPDADFV" runat="server" />
     <asp:Label ID="lblRecibioV" runat="server" />
     <asp:Image ID="imgIconoEstatusTrafico7" runat="server" />
@@ -75,7 +75,7 @@
     <asp:Label ID="lblEntidadUbicacionDFV" runat="server" />
     <asp:Label ID="lblUbicacionGeoDFV" runat="server" />
     <asp:Label ID="lblOrdenCargaDFV" runat="server" />
-    <asp:ImageButton ID="imgbtnOrdenCargaDFV" runat="server" />
+    <asp:ImageButton ID="imgbtnOrdenCargaDFV" runat="server" ImageUrl="~/WEB/Images/SVG_Dashboard/icono_orden_carga.svg" ToolTip="<%$ Resources:SupplyTrack, CargoOrder %>" />
 </ContentTemplate></asp:UpdatePanel>
 <asp:Panel ID="pnlPopup" runat="server" style="display:none" />
 <ajax:ModalPopupExtender ID="ModalProgressTarjeta" runat="server" TargetControlID="pnlPopup" />
