@@ -616,6 +616,8 @@ ALTER TABLE ST_PackingList ADD COLUMN IF NOT EXISTS IdTipoCarga INT NULL, ADD CO
 -- and the rate table its freight comes from (PackingList.IdTabulator: DocumentoTransporteBLL.UpdateTransportSupplier, the
 -- update BL window's rate table of each equipment)
 ALTER TABLE ST_PackingList ADD COLUMN IF NOT EXISTS IdTabulador INT NULL;
+-- and its freight (AplicarPackingList's Flete: the equipment's own amount, which its charges add to; PackingList.Freight)
+ALTER TABLE ST_PackingList ADD COLUMN IF NOT EXISTS Flete DOUBLE NULL;
 ALTER TABLE ST_DocumentoTransporte ADD COLUMN IF NOT EXISTS RutaAceptada TINYINT(1) NULL;
 -- The document's logistic route, final location (its entity and location) and arrival by route, which the transport
 -- document and packing list forms save (clsDocumentoTransporte.Aplicar) and read back (Consultar); the third carrier and
@@ -635,9 +637,9 @@ CREATE OR REPLACE PROCEDURE ST_AplicarPackingList(IN IdPackingList INT, IN IdDoc
 BEGIN
   IF IdPackingList IS NULL OR IdPackingList <= 0 THEN
     INSERT INTO ST_PackingList (IdCompany, IdTransportDocument, PackingListNumber, IdEquipmentType, EquipmentNumber, SerialNumber,
-      TipoPago, IdMoneda, TotalImporte, EntidadFederativa, Bultos, IdTipoCarga, IdTipoServicio)
+      TipoPago, IdMoneda, TotalImporte, EntidadFederativa, Bultos, IdTipoCarga, IdTipoServicio, Flete)
     SELECT d.IdCompania, d.IdDocumentoTransporte, NumeroEquipo, IdEquipo, NumeroEquipo, NumeroSerie, TipoPago, IdMoneda,
-      TotalImporte, EntidadFederativa, Bultos, NULLIF(idCargoType, -1), NULLIF(idServiceType, -1)
+      TotalImporte, EntidadFederativa, Bultos, NULLIF(idCargoType, -1), NULLIF(idServiceType, -1), Flete
     FROM ST_DocumentoTransporte d WHERE d.IdDocumentoTransporte = IdDocumentoTransporte;
     SELECT LAST_INSERT_ID();
   ELSE
@@ -645,7 +647,8 @@ BEGIN
       p.EquipmentNumber = COALESCE(NumeroEquipo, p.EquipmentNumber), p.SerialNumber = COALESCE(NumeroSerie, p.SerialNumber),
       p.TipoPago = COALESCE(TipoPago, p.TipoPago), p.IdMoneda = COALESCE(IdMoneda, p.IdMoneda), p.TotalImporte = COALESCE(TotalImporte, p.TotalImporte),
       p.EntidadFederativa = COALESCE(EntidadFederativa, p.EntidadFederativa), p.Bultos = COALESCE(Bultos, p.Bultos),
-      p.IdTipoCarga = COALESCE(NULLIF(idCargoType, -1), p.IdTipoCarga), p.IdTipoServicio = COALESCE(NULLIF(idServiceType, -1), p.IdTipoServicio)
+      p.IdTipoCarga = COALESCE(NULLIF(idCargoType, -1), p.IdTipoCarga), p.IdTipoServicio = COALESCE(NULLIF(idServiceType, -1), p.IdTipoServicio),
+      p.Flete = COALESCE(Flete, p.Flete)
     WHERE p.IdPackingList = IdPackingList;
     SELECT IdPackingList;
   END IF;
@@ -666,14 +669,16 @@ BEGIN
 END //
 
 -- clsDocumentoTransporte.ConsultarPackingListXDocumentoQuoted (DocumentoTransporte's equipment grid): the same (an amount
--- not typed: 0, which the page's totals add up), with the cargo and service type of each equipment (the grid's last columns, which selecting an equipment puts back in its lists)
+-- not typed: 0), with its freight (Flete: the equipment's own amount, which CalcularTotales adds to its charges, each
+-- counted once in the services grid; TotalImporte already holds the charges, recalcularMontoEquipo), the cargo and service type of each equipment (the grid's last columns, which selecting an equipment puts back in its lists)
 CREATE OR REPLACE PROCEDURE ST_ConsultarPackingListXDocumentoQuoted(IN IdDocumentoTransporte INT, IN culture VARCHAR(10))
 BEGIN
   SELECT p.IdPackingList, p.IdEquipmentType AS IdEquipo, p.EquipmentNumber AS NumeroEquipo,
          CASE WHEN culture LIKE 'en%' THEN COALESCE(e.Name, e.Nombre) ELSE e.Nombre END AS Equipo,
          NULL AS ImporteDeclarado, NULL AS ImporteDeclaradoUSD, COALESCE(p.TotalImporte, 0) AS TotalImporte, m.Nombre AS Moneda, NULL AS TotalImporteUSD,
          COALESCE(p.IdMoneda, -1) AS IdMoneda, NULL AS IdTabulador, p.TipoPago, p.SerialNumber AS NumeroSerie,
-         p.EntidadFederativa, p.Bultos, COALESCE(p.IdTipoCarga, -1) AS IdTipoCarga, COALESCE(p.IdTipoServicio, -1) AS IdTipoServicio
+         p.EntidadFederativa, p.Bultos, COALESCE(p.IdTipoCarga, -1) AS IdTipoCarga, COALESCE(p.IdTipoServicio, -1) AS IdTipoServicio,
+         COALESCE(p.Flete, 0) AS Flete
   FROM ST_PackingList p LEFT JOIN GT_CATALOGOS e ON e.IdCatalogo = p.IdEquipmentType LEFT JOIN GT_CATALOGOS m ON m.IdCatalogo = p.IdMoneda
   WHERE p.IdTransportDocument = IdDocumentoTransporte AND p.Active = 1
   ORDER BY p.IdPackingList;

@@ -266,7 +266,7 @@
             <asp:BoundColumn DataField="IdTabulador" />
             <asp:TemplateColumn><ItemTemplate> <asp:HyperLink ID="hlkImporte" runat="server" /> </ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate> <asp:Label ID="lblImporteUSD" runat="server" Text='<%# Eval("TotalImporteUSD") %>' /> </ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn DataField="TotalImporte" />
+            <asp:BoundColumn DataField="Flete" />
             <asp:BoundColumn DataField="TotalImporteUSD" />
             <asp:BoundColumn DataField="TipoPago" />
             <asp:BoundColumn DataField="NumeroSerie" />
