@@ -32,45 +32,45 @@
         </td></tr>
         <tr><td></td><td><asp:UpdatePanel ID="udpPartModelSearch" runat="server"><ContentTemplate><uc:SupplyTrackSearchPartModel ID="searchPartModelNo" runat="server" /></ContentTemplate></asp:UpdatePanel></td></tr>
         <tr><td></td><td><asp:UpdatePanel ID="udpSupplier" runat="server"><ContentTemplate><uc:SupplyTrackSearchEntity ID="searchSupplier" runat="server" /></ContentTemplate></asp:UpdatePanel></td></tr>
-        <tr><td></td><td><asp:UpdatePanel ID="udpDestinationLocation" runat="server"><ContentTemplate>Destination location <uc:SupplyTrackSearchLocation ID="searchDestinationLocation" runat="server" /></ContentTemplate></asp:UpdatePanel></td></tr>
-        <tr><td></td><td><asp:UpdatePanel ID="udpLastYMS" runat="server"><ContentTemplate>Last YMS <uc:SupplyTrackSearchYMSReception ID="searchLastYMS" runat="server" /></ContentTemplate></asp:UpdatePanel></td></tr>
-        <tr><td></td><td><asp:UpdatePanel ID="udpNextInvoice" runat="server"><ContentTemplate>Next invoice <uc:SupplyTrackSearchInvoice ID="SearchNextInvoice" runat="server" /></ContentTemplate></asp:UpdatePanel></td></tr>
-        <tr><td></td><td><asp:UpdatePanel ID="udpLastWMS" runat="server"><ContentTemplate>Last WMS <uc:SupplyTrackSearchWMSReception ID="searchLastWMS" runat="server" /></ContentTemplate></asp:UpdatePanel></td></tr>
-        <tr><td></td><td><asp:UpdatePanel ID="udpNextBL" runat="server"><ContentTemplate>Next BL no <uc:SupplyTrackSearchBL ID="searchNextBLNo" runat="server" /></ContentTemplate></asp:UpdatePanel></td></tr>
-        <tr><td>Initial last delivery YMS date</td><td>
+        <tr><td></td><td><asp:UpdatePanel ID="udpDestinationLocation" runat="server"><ContentTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DestinationLocation %>" /> <uc:SupplyTrackSearchLocation ID="searchDestinationLocation" runat="server" /></ContentTemplate></asp:UpdatePanel></td></tr>
+        <tr><td></td><td><asp:UpdatePanel ID="udpLastYMS" runat="server"><ContentTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, LastYMSReception %>" /> <uc:SupplyTrackSearchYMSReception ID="searchLastYMS" runat="server" /></ContentTemplate></asp:UpdatePanel></td></tr>
+        <tr><td></td><td><asp:UpdatePanel ID="udpNextInvoice" runat="server"><ContentTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NextInvoice %>" /> <uc:SupplyTrackSearchInvoice ID="SearchNextInvoice" runat="server" /></ContentTemplate></asp:UpdatePanel></td></tr>
+        <tr><td></td><td><asp:UpdatePanel ID="udpLastWMS" runat="server"><ContentTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, LastWMSReception %>" /> <uc:SupplyTrackSearchWMSReception ID="searchLastWMS" runat="server" /></ContentTemplate></asp:UpdatePanel></td></tr>
+        <tr><td></td><td><asp:UpdatePanel ID="udpNextBL" runat="server"><ContentTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NextBLNumber %>" /> <uc:SupplyTrackSearchBL ID="searchNextBLNo" runat="server" /></ContentTemplate></asp:UpdatePanel></td></tr>
+        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, LastYMSDeliveryDate %>" /></td><td>
             <asp:TextBox ID="txtInitialLastDeliveryYMSDate" runat="server" />
             <ajaxToolkit:MaskedEditExtender ID="mskInitialLastDeliveryYMSDate" runat="server" TargetControlID="txtInitialLastDeliveryYMSDate" Mask="99/99/9999" MaskType="Date" />
             <ajaxToolkit:MaskedEditValidator ID="vldInitialLastDeliveryYMSDate" runat="server" ControlExtender="mskInitialLastDeliveryYMSDate" ControlToValidate="txtInitialLastDeliveryYMSDate" Text="*" />
             <dramcale:Calendar ID="cldrInitialLastDeliveryYMSDate" runat="server" DatePickerMode="true" TextBoxId="txtInitialLastDeliveryYMSDate" />
-            Final last delivery YMS date <asp:TextBox ID="txtFinalLastDeliveryYMSDate" runat="server" />
+            <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, To %>" /> <asp:TextBox ID="txtFinalLastDeliveryYMSDate" runat="server" />
             <ajaxToolkit:MaskedEditExtender ID="mskFinalLastDeliveryYMSDate" runat="server" TargetControlID="txtFinalLastDeliveryYMSDate" Mask="99/99/9999" MaskType="Date" />
             <ajaxToolkit:MaskedEditValidator ID="vldFinalLastDeliveryYMSDate" runat="server" ControlExtender="mskFinalLastDeliveryYMSDate" ControlToValidate="txtFinalLastDeliveryYMSDate" Text="*" />
             <dramcale:Calendar ID="cldrFinalLastDeliveryYMSDate" runat="server" DatePickerMode="true" TextBoxId="txtFinalLastDeliveryYMSDate" />
         </td></tr>
-        <tr><td>Initial next date</td><td>
+        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NextShipmentDate %>" /></td><td>
             <asp:TextBox ID="txtInitialNextDate" runat="server" />
             <ajaxToolkit:MaskedEditExtender ID="mskInitialNextDate" runat="server" TargetControlID="txtInitialNextDate" Mask="99/99/9999" MaskType="Date" />
             <ajaxToolkit:MaskedEditValidator ID="vldInitialNextDate" runat="server" ControlExtender="mskInitialNextDate" ControlToValidate="txtInitialNextDate" Text="*" />
             <dramcale:Calendar ID="cldrInitialNextDate" runat="server" DatePickerMode="true" TextBoxId="txtInitialNextDate" />
-            Final next date <asp:TextBox ID="txtFinalNextDate" runat="server" />
+            <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, To %>" /> <asp:TextBox ID="txtFinalNextDate" runat="server" />
             <ajaxToolkit:MaskedEditExtender ID="mskFinalNextDate" runat="server" TargetControlID="txtFinalNextDate" Mask="99/99/9999" MaskType="Date" />
             <ajaxToolkit:MaskedEditValidator ID="vldFinalNextDate" runat="server" ControlExtender="mskFinalNextDate" ControlToValidate="txtFinalNextDate" Text="*" />
             <dramcale:Calendar ID="cldrFinalNextDate" runat="server" DatePickerMode="true" TextBoxId="txtFinalNextDate" />
         </td></tr>
-        <tr><td>Initial last delivery WMS date</td><td>
+        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, LastWMSDeliveryDate %>" /></td><td>
             <asp:TextBox ID="txtInitialLastDeliveryWMSDate" runat="server" />
             <ajaxToolkit:MaskedEditExtender ID="mskInitialLastDeliveryWMSDate" runat="server" TargetControlID="txtInitialLastDeliveryWMSDate" Mask="99/99/9999" MaskType="Date" />
             <ajaxToolkit:MaskedEditValidator ID="vldInitialLastDeliveryWMSDate" runat="server" ControlExtender="mskInitialLastDeliveryWMSDate" ControlToValidate="txtInitialLastDeliveryWMSDate" Text="*" />
             <dramcale:Calendar ID="cldInitialLastDeliveryWMSDate" runat="server" DatePickerMode="true" TextBoxId="txtInitialLastDeliveryWMSDate" />
-            Final last delivery WMS date <asp:TextBox ID="txtFinalLastDeliveryWMSDate" runat="server" />
+            <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, To %>" /> <asp:TextBox ID="txtFinalLastDeliveryWMSDate" runat="server" />
             <ajaxToolkit:MaskedEditExtender ID="mskFinalLastDeliveryWMSDate" runat="server" TargetControlID="txtFinalLastDeliveryWMSDate" Mask="99/99/9999" MaskType="Date" />
             <ajaxToolkit:MaskedEditValidator ID="vldFinalLastDeliveryWMSDate" runat="server" ControlExtender="mskFinalLastDeliveryWMSDate" ControlToValidate="txtFinalLastDeliveryWMSDate" Text="*" />
             <dramcale:Calendar ID="cldFinalLastDeliveryWMSDate" runat="server" DatePickerMode="true" TextBoxId="txtFinalLastDeliveryWMSDate" />
         </td></tr>
         <tr><td></td><td>
             <dramcomb:Combobox ID="cmbStatus" runat="server"><dramcomb:Option Value="" Text="(---)" /><dramcomb:Option Value="0" Text="<%$ Resources:SupplyTrack, UnderStock %>" /><dramcomb:Option Value="1" Text="<%$ Resources:SupplyTrack, UnderSafetyStock %>" /><dramcomb:Option Value="2" Text="<%$ Resources:SupplyTrack, Ok %>" /><dramcomb:Option Value="3" Text="<%$ Resources:SupplyTrack, OverStock %>" /></dramcomb:Combobox>
-            Order by <asp:DropDownList ID="cmbOrderBy" runat="server" />
-            Order by <asp:RadioButtonList ID="rblOrderBy" runat="server" RepeatDirection="Horizontal" />
+            <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OrderBy %>" /> <asp:DropDownList ID="cmbOrderBy" runat="server" />
+            <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OrderBy %>" /> <asp:RadioButtonList ID="rblOrderBy" runat="server" RepeatDirection="Horizontal" />
             <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Confirmation %>" /> <asp:RadioButtonList ID="rblWithConf" runat="server" RepeatDirection="Horizontal">
                 <asp:ListItem Value="" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" />
                 <asp:ListItem Value="true" Text="<%$ Resources:SupplyTrack, WithConfirmation %>" />
@@ -88,8 +88,8 @@
                 <Columns>
                     <asp:TemplateField><ItemTemplate><%# Eval("PartModelNumber") %> <%# Eval("PartModelDescription") %></ItemTemplate></asp:TemplateField>
                     <asp:BoundField DataField="SupplierCustomer" />
-                    <asp:TemplateField><ItemTemplate><%# Eval("Location") %><asp:Label ID="IdLocation" runat="server" Text='<%# Eval("IdLocation") %>' style="display: none" /></ItemTemplate></asp:TemplateField>
-                    <asp:TemplateField><ItemTemplate>
+                    <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Location %>"><ItemTemplate><%# Eval("Location") %><asp:Label ID="IdLocation" runat="server" Text='<%# Eval("IdLocation") %>' style="display: none" /></ItemTemplate></asp:TemplateField>
+                    <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Stock %>"><ItemTemplate>
                         <asp:Label ID="lblStockQty" runat="server" Text='<%# Eval("StockQty") %>' />
                         <asp:Label ID="StockQty" runat="server" Text='<%# Eval("StockQty") %>' style="display: none" />
                         <asp:Label ID="Total" runat="server" Text='<%# Eval("Total") %>' style="display: none" />
@@ -102,7 +102,7 @@
                         <asp:Label ID="lblYMS" runat="server" Text='<%# Eval("IdYMS") %>' style="display: none" />
                         <asp:Label ID="lblWMSNumber" runat="server" Text='<%# Eval("WMSNumber") %>' style="display: none" />
                     </ItemTemplate></asp:TemplateField>
-                    <asp:TemplateField><ItemTemplate>
+                    <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, InventoryLevel %>"><ItemTemplate>
                         <div id="divGaugeContainer" runat="server">
                         <dg:GaugeContainer ID="InvGaugeContainer" runat="server" Width="300" Height="60">
                             <LinearGauges><dg:LinearGauge Name="InventoryGauge"><Pointers><dg:Pointer Name="Min" /><dg:Pointer Name="Max" /><dg:Pointer Name="Safety" /><dg:Pointer Name="YMS" /><dg:Pointer Name="Transit" /><dg:Pointer Name="InvOK" /><dg:Pointer Name="YMSMarker" /><dg:Pointer Name="TransitMarker" /><dg:Pointer Name="InvOKMarker" /></Pointers></dg:LinearGauge></LinearGauges>
@@ -121,7 +121,7 @@
             <asp:GridView ID="grdConsole2" runat="server" AutoGenerateColumns="false" ShowFooter="false"
                 OnRowDataBound="grdConsole2_RowDataBound" OnPreRender="grdConsole2_PreRender">
                 <Columns>
-                    <asp:BoundField DataField="RequiredQty" />
+                    <asp:BoundField DataField="RequiredQty" HeaderText="<%$ Resources:SupplyTrack, RequiredQuantity %>" />
                     <asp:BoundField DataField="PackageQty" />
                     <asp:BoundField DataField="LastLocationStockQty" />
                     <asp:BoundField DataField="ConfirmedQty" />
