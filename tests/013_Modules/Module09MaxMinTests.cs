@@ -167,5 +167,35 @@ namespace SupplyTrack.Tests.Modules
             Assert.Equal(11702, System.Convert.ToInt32(Scalar("SELECT IdPreviousLocation FROM ST_RelMaxMinConfigLocation WHERE IdRelMaxMinConfigLocation = 9004"))); // PLANTA01 after ALM01
             Scalar("DELETE FROM ST_RelMaxMinConfigLocation WHERE IdMaxMinConfig = 9002 AND IdRelMaxMinConfigLocation NOT IN (9003, 9004); UPDATE ST_RelMaxMinConfigLocation SET IdPreviousLocation = 9002 WHERE IdRelMaxMinConfigLocation = 9004");
         }
+
+        // Pag_MaxMinConsole's next shipment dates: a confirmed request of PN-1001 (supplier 9001) on its way to
+        // PLANTA01, shipped on 15/06/2030; the range 01/01/2030-31/12/2030 lists PN-1001's row and not PN-1002's (no request
+        // on its way), the range of 2020 lists neither; with no dates every row is listed.
+        [Fact]
+        public void TheNextShipmentDatesListOnlyTheRowsShippedInRange()
+        {
+            Scalar("DELETE FROM ST_MaxMinEvent WHERE IdMaxMinEvent = 9190; INSERT INTO ST_MaxMinEvent (IdMaxMinEvent, IdCompany, IdPartModel, IdSupplierCustomer, "
+                + "IdOriginLocation, IdDestinationLocation, Date, DeliveryDate, ShippingDate, RequiredQty, ConfirmedQty, PackingLot, Status, IdTransportSupplier, "
+                + "IdRelMaxMinConfigLocation) VALUES (9190, 1, 9001, 9001, 9091, 9003, '2030-06-01', '2030-06-20', '2030-06-15', 380, 350, 50, 'C', 9003, 9001)");
+            try
+            {
+                var c = new SiteClient(site);
+                c.Get("/WEB/Forms/Pag_MaxMinConsole.aspx");
+                Assert.Matches("<td>\\s*PN-1001 ", c.Html);
+                Assert.Matches("<td>\\s*PN-1002 ", c.Html);
+
+                c.Post(new Dictionary<string, string> { { "txtInitialNextDate", "01/01/2030" }, { "txtFinalNextDate", "31/12/2030" }, { "btnSearch", "OK" } });
+                Assert.Matches("<td>\\s*PN-1001 ", c.Html);
+                Assert.DoesNotMatch("<td>\\s*PN-1002 ", c.Html);
+
+                c.Post(new Dictionary<string, string> { { "txtInitialNextDate", "01/01/2020" }, { "txtFinalNextDate", "31/12/2020" }, { "btnSearch", "OK" } });
+                Assert.DoesNotMatch("<td>\\s*PN-1001 ", c.Html);
+                Assert.DoesNotMatch("<td>\\s*PN-1002 ", c.Html);
+            }
+            finally
+            {
+                Scalar("DELETE FROM ST_MaxMinEvent WHERE IdMaxMinEvent = 9190");
+            }
+        }
     }
 }

@@ -362,5 +362,29 @@ namespace SupplyTrack.Tests.Modules
                     + " UPDATE ST_PackingList SET ReShipped = 0, IdEquipmentType = NULL WHERE IdPackingList = 54400");
             }
         }
+
+        // DocumentoTransporte's prepaid total: two charges typed on BL-13002's prepaid equipment CAJA-13-002,
+        // 312.80 USD and 575 MXN (33.3333 USD at the seeded rate), make its prepaid total 346.1333 USD: each charge once
+        // (before, the equipment's amount, which recalcularMontoEquipo makes its charges' sum, was added to the charges again).
+        [Fact]
+        public void ChargesInTwoCurrenciesCountOnceInThePrepaidTotal()
+        {
+            Scalar("DELETE FROM ST_CargoExtraDocumento WHERE IdDocumentoTransporte = 13002; UPDATE ST_PackingList SET TotalImporte = NULL WHERE IdPackingList = 13002");
+            var c = new SiteClient(site);
+            c.Get("/Formas/DocumentoTransporte.aspx?IdDocumentoTransporte=13002");
+            foreach (var charge in new[] { new[] { "312.80", "1902" }, new[] { "575", "1901" } }) // USD, MXN
+            {
+                c.Post(new Dictionary<string, string> { { "btnNuevoCargo", "Nuevo cargo" } });
+                c.Post(new Dictionary<string, string> { { "ddlService", "1101" } }, "ddlService"); // Maniobras: its annexes
+                string update = System.Text.RegularExpressions.Regex.Match(c.Html, "name=\"([^\"]*grdCargosExtra[^\"]*\\$btnUpdate)\"").Groups[1].Value;
+                c.Post(new Dictionary<string, string> { { "ddlAnexo", "10301" }, { "txtMontoCargo", charge[0] }, { "ddlSurchargeType", "T" },
+                    { "cmbMoneda", charge[1] }, { "ddlEquipment", "13002" }, { update, "Actualizar" } });
+            }
+            Assert.Equal(346.1333m, System.Math.Round(System.Convert.ToDecimal(Scalar("SELECT SUM(Total) FROM ST_CargoExtraDocumento WHERE IdDocumentoTransporte = 13002 AND Activo = 1")), 4));
+            string totals = System.Text.RegularExpressions.Regex.Replace(System.Text.RegularExpressions.Regex.Match(c.Html, "id=\"[^\"]*lblCostoTotal\"[^>]*>(.*?)</span>",
+                System.Text.RegularExpressions.RegexOptions.Singleline).Groups[1].Value, "<[^>]*>", "");
+            Assert.Contains("Prepagado: 346.1333", totals);
+            Assert.Contains("Total collect: 0.0000", totals);
+        }
     }
 }
