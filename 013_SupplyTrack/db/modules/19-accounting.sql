@@ -900,8 +900,11 @@ INSERT IGNORE INTO GT_ContribucionesXPedimentoSAAIM3 (IdContribucionesXPedimento
 DELIMITER //
 -- clsCuentasBancarias.ConsultarDatosImpresionConciliacionBancaria: an account's statement of a month (or, with day, from
 -- the day after that day of the month before to that day; the page passes the month's last day): the heading with the
--- opening balance, the lines (the opening balance first, then each movement's amount, deposits less withdrawals; an
--- empty one is stored as -1), and their patents and customs offices
+-- opening balance, the lines (the opening balance first, with no type, then each movement's amount, deposits less
+-- withdrawals; an empty one is stored as -1), and their patents and customs offices. A line's type (ConciliacionBancaria's
+-- grid): D deposit, R withdrawal, I or E the payment of the company's import or export pedimento it matched, with that
+-- pedimento's contributions (IGI, IVA, DTA, PRV, CNT, the others) and id; IdMovimiento the account's movement of that day,
+-- type and amount that Depositos edits
 CREATE OR REPLACE PROCEDURE ST_ConsultarDatosImpresionConciliacionBancaria(IN idCuenta INT, IN mes INT, IN anio INT,
   IN idCompania INT, IN culture VARCHAR(10), IN day INT)
 BEGIN
@@ -915,13 +918,26 @@ BEGIN
   FROM ST_CuentasBancarias c LEFT JOIN GT_CATALOGOS b ON b.IdCatalogo = c.IdBanco LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = c.IdEntidad
   WHERE c.IdCuenta = idCuenta;
   SELECT desde AS Fecha, NULL AS Referencia, CASE WHEN culture LIKE 'en%' THEN 'Opening balance' ELSE 'Saldo inicial' END AS Descripcion,
-         saldo AS Importe, NULL AS Pedimento, NULL AS Patente, NULL AS Aduana, saldo AS Saldo
+         saldo AS Importe, NULL AS Pedimento, NULL AS Patente, NULL AS Aduana, saldo AS Saldo, NULL AS Tipo, NULL AS IGI, NULL AS IVA,
+         NULL AS DTA, NULL AS PRV, NULL AS CNT, NULL AS Otros, NULL AS IdPedimento, NULL AS IdMovimiento, 0 AS Orden
   UNION ALL
   SELECT s.OperationDate, s.ReferenceNumber, s.Description, GREATEST(COALESCE(s.Deposits, 0), 0) - GREATEST(COALESCE(s.Withdrawal, 0), 0),
-         s.ImportExportNumber, s.Patent, s.CustomOffice, s.Balance
+         s.ImportExportNumber, s.Patent, s.CustomOffice, s.Balance,
+         CASE WHEN p.IdPrepedimento IS NOT NULL THEN IF(p.TipoOperacion = 1, 'I', 'E') WHEN s.Deposits > 0 THEN 'D' ELSE 'R' END,
+         NULLIF(SUM(IF(q.Clave IN ('IGI', 'IGE'), x.Importe, 0)), 0), NULLIF(SUM(IF(q.Clave = 'IVA', x.Importe, 0)), 0),
+         NULLIF(SUM(IF(q.Clave = 'DTA', x.Importe, 0)), 0), NULLIF(SUM(IF(q.Clave = 'PRV', x.Importe, 0)), 0),
+         NULLIF(SUM(IF(q.Clave = 'CNT', x.Importe, 0)), 0),
+         NULLIF(SUM(IF(q.Clave IN ('IGI', 'IGE', 'IVA', 'DTA', 'PRV', 'CNT'), 0, COALESCE(x.Importe, 0))), 0), p.IdPrepedimento,
+         (SELECT MIN(m.IdMovimiento) FROM ST_Movimiento m WHERE m.IdCuenta = idCuenta AND m.Activo = 1 AND DATE(m.Fecha) = s.OperationDate
+            AND m.Tipo = IF(s.Deposits > 0, 'D', 'R') AND ABS(m.Importe) = GREATEST(COALESCE(s.Deposits, 0), COALESCE(s.Withdrawal, 0))),
+         s.IdBankStatement
   FROM ST_BankStatement s JOIN ST_BankStatementFile f ON f.IdFile = s.IdFile
+  LEFT JOIN GT_Prepedimento p ON p.IdPrepedimento = s.IdImportExportForm
+  LEFT JOIN GT_ContribucionesXPedimentoSAAIM3 x ON x.IdPrepedimento = p.IdPrepedimento AND x.IdPartida IS NULL
+  LEFT JOIN GT_Cuotas q ON q.IdCuota = x.IdCuota
   WHERE f.IdAccount = idCuenta AND s.OperationDate >= desde AND s.OperationDate < hasta + INTERVAL 1 DAY
-  ORDER BY 1;
+  GROUP BY s.IdBankStatement
+  ORDER BY Fecha, Orden;
   SELECT s.Patent AS Patente, COUNT(*) AS Pagos, SUM(GREATEST(COALESCE(s.Withdrawal, 0), 0)) AS Importe
   FROM ST_BankStatement s JOIN ST_BankStatementFile f ON f.IdFile = s.IdFile
   WHERE f.IdAccount = idCuenta AND s.OperationDate >= desde AND s.OperationDate < hasta + INTERVAL 1 DAY AND s.Patent IS NOT NULL
