@@ -9,7 +9,7 @@
     <asp:HiddenField ID="hdnMessageId" runat="server" />
     <asp:HiddenField ID="hdnImageUpload" runat="server" />
     <div id="lblTitulo" runat="server"></div>
-    <input type="button" id="btnNew" value="New" runat="server" CausesValidation="false" onserverclick="btnNew_Click" />
+    <input type="button" id="btnNew" value="<%$ Resources:SupplyTrack, New %>" runat="server" CausesValidation="false" onserverclick="btnNew_Click" />
     <asp:Label ID="lblError" runat="server" />
     <table><tr id="trLoad" runat="server"><td>
     <div id="divLoad" runat="server" visible="false">
@@ -26,9 +26,9 @@
     <asp:DropDownList ID="ddlDocumentType" runat="server" />
     <asp:CompareValidator ID="cvDocumentType" runat="server" ControlToValidate="ddlDocumentType" Operator="NotEqual" ValueToCompare="-1" Text="*" />
     <asp:Label ID="lblCompartir" runat="server" />
-    Compartir <asp:RadioButtonList ID="rblCompartir" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Share %>" /> <asp:RadioButtonList ID="rblCompartir" runat="server" />
     <asp:Label ID="lblComentario" runat="server" />
-    Comentario <asp:TextBox ID="txtComentario" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Comment %>" /> <asp:TextBox ID="txtComentario" runat="server" />
     </div>
     </td></tr></table>
     <asp:Label ID="lblMessageAvailableDocuments" runat="server" />
@@ -37,23 +37,23 @@
     <asp:HiddenField ID="hdnDocumentType" runat="server" />
     <asp:GridView ID="grdFiles" runat="server" AutoGenerateColumns="false" DataKeyNames="FileGUID" OnRowCommand="grdFiles_RowCommand" OnSelectedIndexChanged="grdFiles_SelectedIndexChanged" OnRowDataBound="grdFiles_RowDataBound">
         <Columns>
-            <asp:BoundField DataField="AttachedType_String" />
-            <asp:BoundField DataField="Description" />
-            <asp:TemplateField><ItemTemplate><a id="idFile" runat="server" href='<%# "Pag_DownloadFile.aspx?GUID=" + Eval("FileGUID") %>'><%# Eval("FileName") %></a></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:CheckBox ID="cbDelete" runat="server" /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Button ID="btnRelatedInvoice" Text="Related invoice" runat="server" CommandName="RelatedInvoice" CommandArgument='<%# Eval("FileGUID") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Image ID="imgCompartir" runat="server" /><asp:HiddenField ID="hdnImageData" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="AttachedType_String" HeaderText="<%$ Resources:SupplyTrack, DocumentType %>" />
+            <asp:BoundField DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, File %>"><ItemTemplate><a id="idFile" runat="server" href='<%# "Pag_DownloadFile.aspx?GUID=" + Eval("FileGUID") %>'><%# Eval("FileName") %></a></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Delete %>"><ItemTemplate><asp:CheckBox ID="cbDelete" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, RelatedInvoices %>"><ItemTemplate><asp:Button ID="btnRelatedInvoice" Text="<%$ Resources:SupplyTrack, RelatedInvoices %>" runat="server" CommandName="RelatedInvoice" CommandArgument='<%# Eval("FileGUID") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Share %>"><ItemTemplate><asp:Image ID="imgCompartir" runat="server" /><asp:HiddenField ID="hdnImageData" runat="server" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
-    <asp:Button ID="btnApply" Text="Apply" runat="server" Visible="false" OnClick="btnApply_Click" />
-    <asp:Button ID="btnDelete" Text="Delete" runat="server" OnClick="btnDelete_Click" />
+    <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" Visible="false" OnClick="btnApply_Click" />
+    <asp:Button ID="btnDelete" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" OnClick="btnDelete_Click" />
     <dramwind:Dialog ID="dlgRlatedInvoice" runat="server">
     <asp:Label ID="lblRIDT" runat="server" />
     <asp:GridView ID="grdRlatedInvoice" runat="server" AutoGenerateColumns="false" ShowFooter="true" OnPageIndexChanging="grdRlatedInvoiceIndexChanged" OnRowUpdating="grdRlatedInvoiceRowUpdating" OnRowDeleting="grdRlatedInvoiceRowDeleting" OnRowCancelingEdit="grdRlatedInvoiceCancelCommand">
         <Columns>
-            <asp:TemplateField>
-                <ItemTemplate><asp:Label ID="lblAttFI" runat="server" Text='<%# Eval("NumeroFactura") %>' /><asp:Button ID="btnDeleteAT" Text="Delete AT" runat="server" CommandName="Delete" /></ItemTemplate>
-                <FooterTemplate><uc:SupplyTrackAutocompleteInvoiceByPedimento ID="idFacturaByPedimento" runat="server" WebServiceType="SelectInvoiceByPedimentoWS" /><asp:Button ID="btnAddAT" Text="Add AT" runat="server" OnClick="On_clickBtnAddAT" /><asp:Button ID="btnApplyAT" Text="Apply AT" runat="server" OnClick="On_clickBtnApplyAT" /><asp:Button ID="btnCancelAT" Text="Cancel AT" runat="server" OnClick="On_clickBtnCancel" /></FooterTemplate>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Invoice %>">
+                <ItemTemplate><asp:Label ID="lblAttFI" runat="server" Text='<%# Eval("NumeroFactura") %>' /><asp:Button ID="btnDeleteAT" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" CommandName="Delete" /></ItemTemplate>
+                <FooterTemplate><uc:SupplyTrackAutocompleteInvoiceByPedimento ID="idFacturaByPedimento" runat="server" WebServiceType="SelectInvoiceByPedimentoWS" /><asp:Button ID="btnAddAT" Text="<%$ Resources:SupplyTrack, Add %>" runat="server" OnClick="On_clickBtnAddAT" /><asp:Button ID="btnApplyAT" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="On_clickBtnApplyAT" /><asp:Button ID="btnCancelAT" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" OnClick="On_clickBtnCancel" /></FooterTemplate>
             </asp:TemplateField>
         </Columns>
     </asp:GridView>
