@@ -85,7 +85,7 @@ namespace SupplyTrack.Tests.Modules
         }
 
         [Fact]
-        public void CoveOfInvoiceIsRequestedThroughVucem()
+        public void CoveOfInvoiceIsRequestedThroughVucemAndDeleted()
         {
             var free = new TcpListener(IPAddress.Loopback, 0);
             free.Start();
@@ -113,6 +113,15 @@ namespace SupplyTrack.Tests.Modules
             Assert.StartsWith("COVE", cove);
             Assert.Contains(cove, c.Html);
             Assert.Equal(cove, Scalar("SELECT NumeroCOVE FROM ST_AcuseCOVE WHERE IdFactura = 10912 ORDER BY IdAcuseCOVE DESC LIMIT 1"));
+
+            // "Delete COVE" on its row clears the invoice's COVE and takes its acknowledgment off
+            c.Post(new Dictionary<string, string>
+            {
+                { "grdAsignarAgenteAduanal$ctl02$chkDeleteCOVE", "on" }, { "ddlAgenteAduanal", "3901" }, { "ddlFiel", "403" }, { "btnDeleteCOVE", "Delete" }
+            });
+            Assert.DoesNotContain(cove, c.Html);
+            Assert.Null(Scalar("SELECT EDocument FROM Factura WHERE IdFactura = 10912") as string);
+            Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM ST_AcuseCOVE WHERE IdFactura = 10912"));
         }
 
         [Fact]
