@@ -40,8 +40,10 @@ services=$STATE-services
 mkdir -p "$services"
 "$root/scripts/stop-services.sh" "$services"
 i=1
+# the tariff services answer from the fracciones of the seed's parts and lines (stubs/TariffServer/fracciones.json)
 for s in VucemServer AnamServer TariffServer; do
-  nohup mono "stubs/$s/bin/Debug/$s.exe" --port $((PORT + i)) >"$services/$s.log" 2>&1 &
+  data=(); [ $s = TariffServer ] && data=(--data stubs/TariffServer/fracciones.json)
+  nohup mono "stubs/$s/bin/Debug/$s.exe" --port $((PORT + i)) "${data[@]}" >"$services/$s.log" 2>&1 &
   echo $! >"$services/$s.pid"
   i=$((i + 1))
 done
