@@ -12,35 +12,35 @@
     <asp:HiddenField ID="HiddenFieldTPSID" runat="server" />
     <asp:HiddenField ID="HiddenFieldCerrar" runat="server" />
     <asp:Label ID="lblMessage" runat="server" />
-    Item <asp:TextBox ID="txtItem" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Item %>" /> <asp:TextBox ID="txtItem" runat="server" />
     <asp:RegularExpressionValidator ID="revItem" runat="server" ControlToValidate="txtItem" ValidationExpression=".*" Text="*" />
-    Quantity <asp:TextBox ID="txtQuantity" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Quantity %>" /> <asp:TextBox ID="txtQuantity" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidatorQuantity" runat="server" ControlToValidate="txtQuantity" Text="*" />
     <asp:RegularExpressionValidator ID="revQuantity" runat="server" ControlToValidate="txtQuantity" ValidationExpression=".*" Text="*" />
-    Service number <asp:TextBox ID="txtServiceNumber" runat="server" onchange="ValidateService(-1)" /><input type="button" value="..." onclick="OpenWindowSearchService()" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ServiceNumber %>" /> <asp:TextBox ID="txtServiceNumber" runat="server" onchange="ValidateService(-1)" /><input type="button" value="..." onclick="OpenWindowSearchService()" />
     <asp:HiddenField ID="hdnIdService" runat="server" />
-    Unit price <asp:TextBox ID="txtUnitPrice" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UnitPrice %>" /> <asp:TextBox ID="txtUnitPrice" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidatorUnitPrice" runat="server" ControlToValidate="txtUnitPrice" Text="*" />
     <asp:RegularExpressionValidator ID="revUnitaryPrice" runat="server" ControlToValidate="txtUnitPrice" ValidationExpression=".*" Text="*" />
     <asp:HiddenField ID="hdnIdAnnex" runat="server" Value="0" />
-    National <input type="radio" id="rdbNational" name="Origin" runat="server" checked="true" onclick="SelectAnnex()" />
-    International <input type="radio" id="rdbInternational" name="Origin" runat="server" onclick="SelectAnnex()" />
-    Own <input type="radio" id="rdbOwn" name="Owner" runat="server" checked="true" onclick="SelectAnnex()" />
-    Third <input type="radio" id="rdbThird" name="Owner" runat="server" onclick="SelectAnnex()" />
-    Comments <asp:TextBox ID="txtComments" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, National %>" /> <input type="radio" id="rdbNational" name="Origin" runat="server" checked="true" onclick="SelectAnnex()" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, International %>" /> <input type="radio" id="rdbInternational" name="Origin" runat="server" onclick="SelectAnnex()" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Own %>" /> <input type="radio" id="rdbOwn" name="Owner" runat="server" checked="true" onclick="SelectAnnex()" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Third %>" /> <input type="radio" id="rdbThird" name="Owner" runat="server" onclick="SelectAnnex()" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Comments %>" /> <asp:TextBox ID="txtComments" runat="server" />
     <asp:Label ID="lblInfoAnnexDescription" runat="server" />
     <asp:Label ID="lblInfoServiceDescripcion" runat="server" />
     <div id="divContract" runat="server"></div>
-    Add contract <asp:TextBox ID="txtAddContract" runat="server" /><input type="button" value="..." onclick="OpenWindowSearchContract()" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Contract %>" /> <asp:TextBox ID="txtAddContract" runat="server" /><input type="button" value="..." onclick="OpenWindowSearchContract()" />
     <asp:HiddenField ID="hdnAddIdContract" runat="server" Value="0" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Buyer %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
     <obougrid:Grid ID="grdTaxes" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdTaxes_update">
       <Columns>
         <obougrid:Column DataField="IdTax" Visible="false" />
-        <obougrid:Column DataField=""><TemplateSettings TemplateId="SelectTax" /></obougrid:Column>
-        <obougrid:Column DataField="Name" />
-        <obougrid:Column DataField="Rate"><TemplateSettings TemplateId="RateNormalView" /></obougrid:Column>
-        <obougrid:Column DataField="TaxOverTax"><TemplateSettings TemplateId="TaxOverTaxNormalView" /></obougrid:Column>
+        <obougrid:Column DataField="" HeaderText="<%$ Resources:SupplyTrack, Select %>"><TemplateSettings TemplateId="SelectTax" /></obougrid:Column>
+        <obougrid:Column DataField="Name" HeaderText="<%$ Resources:SupplyTrack, Tax %>" />
+        <obougrid:Column DataField="Rate" HeaderText="<%$ Resources:SupplyTrack, TaxRate %>"><TemplateSettings TemplateId="RateNormalView" /></obougrid:Column>
+        <obougrid:Column DataField="TaxOverTax" HeaderText="<%$ Resources:SupplyTrack, TaxOverTax %>"><TemplateSettings TemplateId="TaxOverTaxNormalView" /></obougrid:Column>
         <obougrid:Column DataField="Rounding" Visible="false" />
         <obougrid:Column DataField="InitialEffectiveDate" Visible="false" />
         <obougrid:Column DataField="FinalEffectiveDate" Visible="false" />
@@ -51,10 +51,10 @@
         <obougrid:GridTemplate ID="TaxOverTaxNormalView" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
       </Templates>
     </obougrid:Grid>
-    <asp:Button ID="ButtonAdd" Text="Add" runat="server" OnClick="ButtonAdd_Click" />
+    <asp:Button ID="ButtonAdd" Text="<%$ Resources:SupplyTrack, Add %>" runat="server" OnClick="ButtonAdd_Click" />
     <asp:UpdatePanel ID="udpAuxiliar" runat="server"><ContentTemplate>
-    <asp:Button ID="btnValidateService" Text="Validate service" runat="server" OnClick="btnValidateService_Click" CausesValidation="false" />
-    <asp:Button ID="btnContract" Text="Contract" runat="server" OnClick="btnContract_Click" />
+    <asp:Button ID="btnValidateService" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" OnClick="btnValidateService_Click" CausesValidation="false" />
+    <asp:Button ID="btnContract" Text="<%$ Resources:SupplyTrack, Contract %>" runat="server" OnClick="btnContract_Click" />
     </ContentTemplate></asp:UpdatePanel>
 <script type="text/javascript">
 // the service typed or picked (Pop_SearchServices) and its annex of the origin and owner ticked (P/T own or third, N/I

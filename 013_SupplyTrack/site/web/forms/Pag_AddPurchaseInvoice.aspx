@@ -23,28 +23,28 @@
     <asp:HiddenField ID="hdnReleaseDetails" runat="server" />
     <asp:HiddenField ID="hdnHabilitarCamposCOVE" runat="server" />
     <div id="lblTitulo" runat="server"></div>
-    <asp:Button ID="btnNew" Text="New" runat="server" CausesValidation="false" OnClick="btnNew_Click" />
-    <input type="button" id="btnSearch" value="Search" runat="server" />
-    <input type="button" id="btnPrint" value="Print" runat="server" onclick="OpenPrintInvoice()" />
-    <asp:Button ID="btnSameInvoiceNew" Text="Same invoice new" runat="server" OnClick="btnSameInvoiceNew_Click" />
-    <input type="button" id="btnCreateOrder" value="Create order" runat="server" />
-    <input type="button" id="btnCarrierDocumentNew" value="Carrier document new" runat="server" onclick="OpenCarrierDocumentNew()" />
-    <input type="button" id="btnCarrierDocumentExist" value="Carrier document exist" runat="server" onclick="OpenCarrierDocumentExist()" />
-    <asp:Button ID="ButtonGenerateInvoiceFromCanceled" Text="Generate invoice from canceled" runat="server" OnClick="ButtonGenerateInvoiceFromCanceled_Click" />
-    <input type="button" id="btnLandedCost" value="Landed cost" runat="server" />
-    <asp:Button ID="btnEventManagement" Text="Event management" runat="server" />
-    <asp:Button ID="btnSCMInvoice" Text="SCM invoice" runat="server" style="display:none" OnClientClick="var p = stControl('pnlSCMInvoice'); p.style.display = p.style.display == 'none' ? '' : 'none'; return false;" />
+    <asp:Button ID="btnNew" Text="<%$ Resources:SupplyTrack, New %>" runat="server" CausesValidation="false" OnClick="btnNew_Click" />
+    <input type="button" id="btnSearch" value="<%$ Resources:SupplyTrack, Search %>" runat="server" />
+    <input type="button" id="btnPrint" value="<%$ Resources:SupplyTrack, Print %>" runat="server" onclick="OpenPrintInvoice()" />
+    <asp:Button ID="btnSameInvoiceNew" Text="<%$ Resources:SupplyTrack, SameInvoiceNew %>" runat="server" OnClick="btnSameInvoiceNew_Click" />
+    <input type="button" id="btnCreateOrder" value="<%$ Resources:SupplyTrack, CreateOrder %>" runat="server" />
+    <input type="button" id="btnCarrierDocumentNew" value="<%$ Resources:SupplyTrack, CarrierDocumentNew %>" runat="server" onclick="OpenCarrierDocumentNew()" />
+    <input type="button" id="btnCarrierDocumentExist" value="<%$ Resources:SupplyTrack, CarrierDocumentExist %>" runat="server" onclick="OpenCarrierDocumentExist()" />
+    <asp:Button ID="ButtonGenerateInvoiceFromCanceled" Text="<%$ Resources:SupplyTrack, GenerateInvoiceFromCanceled %>" runat="server" OnClick="ButtonGenerateInvoiceFromCanceled_Click" />
+    <input type="button" id="btnLandedCost" value="<%$ Resources:SupplyTrack, LandedCost %>" runat="server" />
+    <asp:Button ID="btnEventManagement" Text="<%$ Resources:SupplyTrack, EventManagement %>" runat="server" />
+    <asp:Button ID="btnSCMInvoice" Text="<%$ Resources:SupplyTrack, SCMInvoice %>" runat="server" style="display:none" OnClientClick="var p = stControl('pnlSCMInvoice'); p.style.display = p.style.display == 'none' ? '' : 'none'; return false;" />
     <ajax:HoverMenuExtender ID="hmeSCMInvoice" runat="server" />
     <asp:Panel ID="pnlSCMInvoice" runat="server" style="display:none">
     <asp:GridView ID="grdSCMInvoice" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdSCMInvoice_RowDataBound">
       <Columns>
-        <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbInvoice" runat="server" Text='<%# Eval("NumeroFactura") %>' /></ItemTemplate></asp:TemplateField>
-        <asp:BoundField DataField="FechaFactura" />
-        <asp:BoundField DataField="Total" />
+        <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>"><ItemTemplate><asp:LinkButton ID="lkbInvoice" runat="server" Text='<%# Eval("NumeroFactura") %>' /></ItemTemplate></asp:TemplateField>
+        <asp:BoundField DataField="FechaFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceDate %>" />
+        <asp:BoundField DataField="Total" HeaderText="<%$ Resources:SupplyTrack, Total %>" />
       </Columns>
     </asp:GridView>
     </asp:Panel>
-    <input type="button" id="btnClose" value="Close" runat="server" />
+    <input type="button" id="btnClose" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <table><tr><td id="tdException" runat="server"></td></tr></table>
     <uc:ManualException ID="exception" runat="server" />
     <asp:Image ID="imgWarningCurrencyPurchase" runat="server" />
@@ -66,11 +66,11 @@
     <div id="lblInvoiceStatusHeaderData" runat="server"></div>
     <asp:Label ID="lblHeaderInfo" runat="server" />
     <asp:UpdatePanel ID="udpGeneral" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="ButtonLastInvoice" Text="Last invoice" runat="server" CausesValidation="false" OnClick="ButtonLastInvoice_Click" />
-    <asp:Button ID="btnReload" Text="Reload" runat="server" CausesValidation="false" OnClick="btnReload_Click" />
+    <asp:Button ID="ButtonLastInvoice" Text="<%$ Resources:SupplyTrack, LastInvoice %>" runat="server" CausesValidation="false" OnClick="ButtonLastInvoice_Click" />
+    <asp:Button ID="btnReload" Text="<%$ Resources:SupplyTrack, Reload %>" runat="server" CausesValidation="false" OnClick="btnReload_Click" />
     <asp:Label ID="lblHeaderMessagesInvoiceData" runat="server" />
     <asp:Label ID="lblMessages" runat="server" />
-    <input type="button" id="btnPendingSerialNumbers" value="Pending serial numbers" runat="server" />
+    <input type="button" id="btnPendingSerialNumbers" value="<%$ Resources:SupplyTrack, PendingSerialNumbers %>" runat="server" />
     <div id="divAuthorized" runat="server"></div>
     <div id="divReject" runat="server"></div>
     <asp:RadioButton ID="rdbFiscalInvoice" runat="server" AutoPostBack="true" OnCheckedChanged="temporary_CheckedChanged" />
@@ -81,7 +81,7 @@
     <asp:DropDownList ID="ddlInvoiceTemplate" runat="server" DataTextField="TemplateName" DataValueField="IdInvoiceTemplate" />
     <asp:HiddenField ID="hdnIdInvoiceTemplate" runat="server" Value="-1" />
     <asp:Label ID="lblSerie" runat="server" />
-    Serie <asp:TextBox ID="txtSerie" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Series %>" /> <asp:TextBox ID="txtSerie" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator1" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ValidationGroup="Other" ControlToValidate="txtCurrencyFactor" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidator1" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ValidationGroup="Other" ControlToValidate="txtNumeroExportadorAutorizado" ValidationExpression=".*" />
     <asp:Label ID="lblFechaLiberacion" runat="server" />
@@ -92,7 +92,7 @@
     <asp:Label ID="lblFolioConfiguration" runat="server" />
     <asp:RequiredFieldValidator ID="requiredtxtInvoiceNumber" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ValidationGroup="Invoice" ControlToValidate="txtInvoiceNumber" />
     <asp:RegularExpressionValidator ID="revInvoiceNumber" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ValidationGroup="Invoice" ControlToValidate="txtInvoiceNumber" ValidationExpression=".*" />
-    Autogenerate <asp:CheckBox ID="chkAutogenerate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Autogenerate %>" /> <asp:CheckBox ID="chkAutogenerate" runat="server" />
     <asp:Label ID="lblReInvoiceNumber" runat="server" />
     <asp:Label ID="lblInvoiceType" runat="server" />
     <asp:DropDownList ID="ddlInvoiceType" runat="server" />
@@ -103,7 +103,7 @@
     <asp:Label ID="lblTemporaryNumber" runat="server" />
     <uc:SupplyTrackInvoiceUUID ID="txtUUID" runat="server" />
     <asp:Image ID="imgWarningUUID" runat="server" />
-    Invoice date <asp:TextBox ID="txtInvoiceDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceDate %>" /> <asp:TextBox ID="txtInvoiceDate" runat="server" />
     <dramcale:Calendar ID="dteInvoice" runat="server" DatePickerMode="true" TextBoxId="txtInvoiceDate" OnDateChanged="dteInvoice_DateChanged1" />
     <asp:RequiredFieldValidator ID="vldRequieredInvoiceDate" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ValidationGroup="Invoice" ControlToValidate="txtInvoiceDate" />
     <ajax:MaskedEditExtender ID="mskInvoiceDate" runat="server" TargetControlID="txtInvoiceDate" Mask="99/99/9999" MaskType="Date" />
@@ -112,41 +112,41 @@
     <asp:TextBox ID="txtControlNumber" runat="server" />
     <asp:Label ID="lblDeliveryNumber" runat="server" />
     <asp:Label ID="lblRefServicioAlmacen" runat="server" />
-    Delivery number <asp:TextBox ID="txtDeliveryNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DeliveryNumber %>" /> <asp:TextBox ID="txtDeliveryNumber" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WarehouseServiceReference %>" /> <asp:TextBox ID="txtRefServicioAlmacen" runat="server" />
     <table><tr id="trTransitControl" runat="server"><td></td></tr></table>
-    Transit control <asp:TextBox ID="txtTransitControl" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TransitControl %>" /> <asp:TextBox ID="txtTransitControl" runat="server" />
     <asp:Label ID="lbleDocument" runat="server" />
-    eDocument <asp:TextBox ID="txteDocument" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EDocument %>" /> <asp:TextBox ID="txteDocument" runat="server" />
     <asp:HyperLink ID="hlkVUCEM" runat="server" />
     <table><tr id="trNumeroAuditoria" runat="server"><td></td></tr></table>
     <asp:Label ID="lblNumeroAuditoria" runat="server" />
-    Numero auditoria <asp:TextBox ID="txbNumeroAuditoria" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NumeroAuditoria %>" /> <asp:TextBox ID="txbNumeroAuditoria" runat="server" />
     <asp:RegularExpressionValidator ID="revNumeroAuditoria" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ValidationGroup="Other" ControlToValidate="txbNumeroAuditoria" ValidationExpression=".*" />
     <table><tr id="tr1" runat="server"><td></td></tr></table>
     <asp:Label ID="lblFungeCertificadoOrigen" runat="server" />
-    Funge certificado origen <asp:CheckBox ID="chkFungeCertificadoOrigen" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ActsAsCertificateOfOrigin %>" /> <asp:CheckBox ID="chkFungeCertificadoOrigen" runat="server" />
     <asp:Label ID="lblNumeroExportadorAutorizado" runat="server" />
-    Numero exportador autorizado <asp:TextBox ID="txtNumeroExportadorAutorizado" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AuthorizedExporterNumber %>" /> <asp:TextBox ID="txtNumeroExportadorAutorizado" runat="server" />
     <asp:HiddenField ID="hdnSupplierLocationId" runat="server" />
     <asp:HiddenField ID="hdnSupplierId" runat="server" />
     <asp:HiddenField ID="hdnCustomerLocationId" runat="server" />
     <asp:HiddenField ID="hdnCustomerId" runat="server" />
-    Supplier location <asp:TextBox ID="txtSupplierLocation" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SupplierLocation %>" /> <asp:TextBox ID="txtSupplierLocation" runat="server" />
     <asp:HiddenField ID="hdnSupplierLocationNumber" runat="server" />
     <asp:HiddenField ID="hdnIdContract" runat="server" />
-    <asp:Button ID="btnValidateSupplierLocation" Text="Validate supplier location" runat="server" CausesValidation="false" OnClick="btnValidateSupplierLocation_Click" />
-    <input type="button" id="btnOpenSearchSupplierLocation" value="Open search supplier location" runat="server" onclick="OpenWindowSearchSupplierLocation()" />
-    <asp:Button ID="btnEditSupplierLocation" Text="Edit supplier location" runat="server" CausesValidation="false" />
+    <asp:Button ID="btnValidateSupplierLocation" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" CausesValidation="false" OnClick="btnValidateSupplierLocation_Click" />
+    <input type="button" id="btnOpenSearchSupplierLocation" value="<%$ Resources:SupplyTrack, Search %>" runat="server" onclick="OpenWindowSearchSupplierLocation()" />
+    <asp:Button ID="btnEditSupplierLocation" Text="<%$ Resources:SupplyTrack, Edit %>" runat="server" CausesValidation="false" />
     <asp:Button ID="btnDeleteSupplier" runat="server" CausesValidation="false" OnClick="btnDeletesupplier_Click" />
     <asp:RequiredFieldValidator ID="rfvSupplierLocation" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ValidationGroup="Invoice" ControlToValidate="txtSupplierLocation" />
-    Customer location <asp:TextBox ID="txtCustomerLocation" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CustomerLocation %>" /> <asp:TextBox ID="txtCustomerLocation" runat="server" />
     <asp:HiddenField ID="hdnCustomerLocationNumber" runat="server" />
     <asp:HiddenField ID="hdnInvoiceId" runat="server" />
     <asp:HiddenField ID="hdnIdTipoMaterial" runat="server" />
     <asp:HiddenField ID="hdnInvoiceType" runat="server" />
     <asp:HiddenField ID="hdnIdInvoiceForRedirect" runat="server" Value="-1" />
-    <asp:Button ID="btnValidateCustomerLocation" Text="Validate customer location" runat="server" CausesValidation="false" OnClick="btnValidateCustomerLocation_Click1" />
+    <asp:Button ID="btnValidateCustomerLocation" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" CausesValidation="false" OnClick="btnValidateCustomerLocation_Click1" />
     <input type="button" id="btnOpenSearchCustomerLocation" runat="server" value="..." onclick="OpenWindowSearchCustomerLocation()" />
     <asp:RequiredFieldValidator ID="rfvCustomerLocation" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ValidationGroup="Invoice" ControlToValidate="txtCustomerLocation" />
     <asp:Label ID="lblInfoSupplierEntityNumber" runat="server" />
@@ -208,7 +208,7 @@
     <table><tr id="trBehalfTo" runat="server"><td></td></tr></table>
     <asp:TextBox ID="txtAutoBehalfCompany" runat="server" />
     <asp:HiddenField ID="hdnIdCompanyShipper" runat="server" Value="-1" OnValueChanged="hdnCompanyChange_event" />
-    <asp:Button ID="btnEditCompanyShipperLocation" Text="Edit company shipper location" runat="server" CausesValidation="false" />
+    <asp:Button ID="btnEditCompanyShipperLocation" Text="<%$ Resources:SupplyTrack, Edit %>" runat="server" CausesValidation="false" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DeliverTo %>" /> <asp:TextBox ID="txtAutoDeliverTo" runat="server" />
     <asp:HiddenField ID="hdnDeliverTo" runat="server" Value="-1" />
     <asp:HiddenField ID="hdnDeliverToRazonSocial" runat="server" />
@@ -248,11 +248,11 @@
     <asp:HiddenField ID="hdnDestinationLocationId" runat="server" />
     <asp:HiddenField ID="hdnDestinationId" runat="server" />
     <asp:Label ID="lblCarrierNumber" runat="server" />
-    Carrier location <asp:TextBox ID="txtCarrierLocation" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CarrierLocation %>" /> <asp:TextBox ID="txtCarrierLocation" runat="server" />
     <asp:HiddenField ID="hdnCarrierLocationNumber" runat="server" />
-    <asp:Button ID="btnValidateCarrier" Text="Validate carrier" runat="server" CausesValidation="false" OnClick="btnValidateCarrier_Click" />
-    <input type="button" id="btnOpenSearchCarrier" value="Open search carrier" runat="server" onclick="OpenWindowSearchCarrierLocation()" />
-    <asp:Button ID="btnEditCarrierLocation" Text="Edit carrier location" runat="server" CausesValidation="false" />
+    <asp:Button ID="btnValidateCarrier" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" CausesValidation="false" OnClick="btnValidateCarrier_Click" />
+    <input type="button" id="btnOpenSearchCarrier" value="<%$ Resources:SupplyTrack, Search %>" runat="server" onclick="OpenWindowSearchCarrierLocation()" />
+    <asp:Button ID="btnEditCarrierLocation" Text="<%$ Resources:SupplyTrack, Edit %>" runat="server" CausesValidation="false" />
     <asp:HiddenField ID="hdnCarrierRazonSocial" runat="server" />
     <asp:HiddenField ID="hdnCarrierTaxId" runat="server" />
     <asp:HiddenField ID="hdnCarrierDireccion" runat="server" />
@@ -262,10 +262,10 @@
     <asp:HiddenField ID="hdnCarrierIdCiudad" runat="server" Value="-1" />
     <asp:HiddenField ID="hdnCarrierCiudad" runat="server" />
     <asp:HiddenField ID="hdnCarrierCodigoPostal" runat="server" />
-    Destination location <asp:TextBox ID="txtDestinationLocation" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DestinationLocation %>" /> <asp:TextBox ID="txtDestinationLocation" runat="server" />
     <asp:HiddenField ID="hdnDestinationLocationNumber" runat="server" />
-    <asp:Button ID="btnValidateDestination" Text="Validate destination" runat="server" CausesValidation="false" OnClick="btnValidateDestination_Click1" />
-    <input type="button" id="btnSearchDestinationLocation" value="Search destination location" runat="server" onclick="OpenWindowSearchDestinationLocation()" />
+    <asp:Button ID="btnValidateDestination" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" CausesValidation="false" OnClick="btnValidateDestination_Click1" />
+    <input type="button" id="btnSearchDestinationLocation" value="<%$ Resources:SupplyTrack, Search %>" runat="server" onclick="OpenWindowSearchDestinationLocation()" />
     <asp:RequiredFieldValidator ID="rfvDestinationLocation" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ValidationGroup="Invoice" ControlToValidate="txtDestinationLocation" />
     <asp:Label ID="lblCarrierName" runat="server" />
     <asp:Label ID="lblInfoCarrierName" runat="server" />
@@ -305,17 +305,17 @@
     <table id="tblOrderSelector" runat="server"><tr><td></td></tr></table>
     <asp:TextBox ID="txtOrder" runat="server" />
     <asp:HiddenField ID="hdnOrderId" runat="server" />
-    <asp:Button ID="btnValidateOrder" Text="Validate order" runat="server" CausesValidation="false" OnClick="btnValidateOrder_Click" />
-    <input type="button" id="btnOpenSearchOrder" value="Open search order" runat="server" onclick="OpenWindowSearchOrder()" />
+    <asp:Button ID="btnValidateOrder" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" CausesValidation="false" OnClick="btnValidateOrder_Click" />
+    <input type="button" id="btnOpenSearchOrder" value="<%$ Resources:SupplyTrack, Search %>" runat="server" onclick="OpenWindowSearchOrder()" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Buyer %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
     <webc:DropDownListEx ID="cmbCurrency" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbCurrency_SelectedIndexChanged" />
-    <asp:Button ID="btnValidateCurrency" Text="Validate currency" runat="server" CausesValidation="false" OnClick="btnValidateCurrency_Click" />
-    <input type="button" id="btnOpenSearchCurrency" value="Open search currency" runat="server" onclick="OpenWindowSearchCurrency()" />
+    <asp:Button ID="btnValidateCurrency" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" CausesValidation="false" OnClick="btnValidateCurrency_Click" />
+    <input type="button" id="btnOpenSearchCurrency" value="<%$ Resources:SupplyTrack, Search %>" runat="server" onclick="OpenWindowSearchCurrency()" />
     <asp:CompareValidator ID="vldCurrency" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ValidationGroup="Invoice" ControlToValidate="cmbCurrency" Operator="NotEqual" ValueToCompare="-1" />
     <asp:Label ID="lblPaymentTerms" runat="server" />
     <webc:DropDownListEx ID="cmbPaymentTerms" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbPaymentTerms_SelectedIndexChanged" />
-    <asp:Button ID="btnValidatePayment" Text="Validate payment" runat="server" CausesValidation="false" OnClick="btnValidatePayment_Click" />
-    <input type="button" id="btnOpenSearchPayment" value="Open search payment" runat="server" onclick="OpenWindowSearchPayment()" />
+    <asp:Button ID="btnValidatePayment" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" CausesValidation="false" OnClick="btnValidatePayment_Click" />
+    <input type="button" id="btnOpenSearchPayment" value="<%$ Resources:SupplyTrack, Search %>" runat="server" onclick="OpenWindowSearchPayment()" />
     <asp:CompareValidator ID="vldPaymentTerms" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ValidationGroup="Invoice" ControlToValidate="cmbPaymentTerms" Operator="NotEqual" ValueToCompare="-1" />
     <table><tr id="columnPaymentDate" runat="server"><td></td></tr></table>
     <asp:Label ID="lbPaymentD" runat="server" />
@@ -331,8 +331,8 @@
     <table><tr><td id="TDlblIcoterm" runat="server"></td></tr></table>
     <table id="tableIcoterm" runat="server"><tr><td></td></tr></table>
     <webc:DropDownListEx ID="cmbIncoterm" runat="server" />
-    <asp:Button ID="btnValidateIncoterm" Text="Validate incoterm" runat="server" CausesValidation="false" OnClick="btnValidateIncoterm_Click" />
-    <input type="button" id="btnOpenSearchIncoterm" value="Open search incoterm" runat="server" onclick="OpenWindowSearchIncoterm()" />
+    <asp:Button ID="btnValidateIncoterm" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" CausesValidation="false" OnClick="btnValidateIncoterm_Click" />
+    <input type="button" id="btnOpenSearchIncoterm" value="<%$ Resources:SupplyTrack, Search %>" runat="server" onclick="OpenWindowSearchIncoterm()" />
     <asp:CompareValidator ID="vldIncoterms" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ValidationGroup="Invoice" ControlToValidate="cmbIncoterm" Operator="NotEqual" ValueToCompare="-1" />
     <asp:Label ID="lblUSDExchangeRate" runat="server" />
     <asp:TextBox ID="txtCurrencyChange" runat="server" />
@@ -343,23 +343,23 @@
     <asp:Label ID="lblBank" runat="server" />
     <table id="tblBank" runat="server"><tr><td></td></tr></table>
     <webc:DropDownListEx ID="cmbBank" runat="server" />
-    <asp:Button ID="btnValidateBank" Text="Validate bank" runat="server" CausesValidation="false" OnClick="btnValidateBank_Click" />
-    <input type="button" id="btnOpenSearchBank" value="Open search bank" runat="server" onclick="OpenWindowSearchBank()" />
+    <asp:Button ID="btnValidateBank" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" CausesValidation="false" OnClick="btnValidateBank_Click" />
+    <input type="button" id="btnOpenSearchBank" value="<%$ Resources:SupplyTrack, Search %>" runat="server" onclick="OpenWindowSearchBank()" />
     <asp:TextBox ID="txtContract" runat="server" />
-    <asp:Button ID="btnValidateContract" Text="Validate contract" runat="server" CausesValidation="false" OnClick="btnValidateContract_Click" />
-    <input type="button" id="btnSearchContract" value="Search contract" runat="server" onclick="OpenWindowSearchContract()" />
+    <asp:Button ID="btnValidateContract" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" CausesValidation="false" OnClick="btnValidateContract_Click" />
+    <input type="button" id="btnSearchContract" value="<%$ Resources:SupplyTrack, Search %>" runat="server" onclick="OpenWindowSearchContract()" />
     <asp:Label ID="lblChkActive" runat="server" />
-    Active <asp:CheckBox ID="chkActive" runat="server" Checked="true" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:CheckBox ID="chkActive" runat="server" Checked="true" />
     <asp:HiddenField ID="hdnChkActive" runat="server" />
-    Observations <asp:TextBox ID="txtObservations" runat="server" />
-    <input type="button" id="btnSearchObservations" value="Search observations" runat="server" onclick="OpenWindowSearchObservations()" />
-    <asp:Button ID="btnValidateObservations" Text="Validate observations" runat="server" CausesValidation="false" OnClick="btnValidateObservations_Click" />
-    <input type="button" id="btnAttachedFiles" value="Attached files" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Observations %>" /> <asp:TextBox ID="txtObservations" runat="server" />
+    <input type="button" id="btnSearchObservations" value="<%$ Resources:SupplyTrack, Search %>" runat="server" onclick="OpenWindowSearchObservations()" />
+    <asp:Button ID="btnValidateObservations" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" CausesValidation="false" OnClick="btnValidateObservations_Click" />
+    <input type="button" id="btnAttachedFiles" value="<%$ Resources:SupplyTrack, AttachedFiles %>" runat="server" />
     <asp:Label ID="lblFlexField1" runat="server" />
     <asp:TextBox ID="txtFlexField1" runat="server" />
     <table><tr id="trLinkInvoiceToPedimentoConsolidated" runat="server"><td></td></tr></table>
     <div id="divLinkConsolidated" runat="server"></div>
-    Pedimento consolidated <asp:TextBox ID="txtPedimentoConsolidated" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ConsolidatedPedimento %>" /> <asp:TextBox ID="txtPedimentoConsolidated" runat="server" />
     <div id="divShowConsolidated" runat="server"></div>
     <asp:HyperLink ID="lnkPedimentoConsolidated" runat="server" />
     <asp:HiddenField ID="hdnPedimentoConsolidated" runat="server" />
@@ -382,7 +382,7 @@
     </obougrid:Grid>
     <asp:Label ID="lblCanceledRejected" runat="server" />
     <asp:Button ID="btnAply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnAply_Click" ValidationGroup="Invoice" />
-    <asp:Button ID="btnSaveAnyway" Text="Save anyway" runat="server" OnClick="btnSaveAnyway_Click" />
+    <asp:Button ID="btnSaveAnyway" Text="<%$ Resources:SupplyTrack, SaveAnyway %>" runat="server" OnClick="btnSaveAnyway_Click" />
     <asp:Label ID="lblHeaderMessages" runat="server" />
     <asp:Label ID="lblDetalles" runat="server" />
     <asp:Label ID="lblErrorDetail" runat="server" />
@@ -395,47 +395,47 @@
     <obougrid:Grid ID="grdPurchaseInvoiceItems" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdPurchaseInvoiceItems_Update" OnDeleteCommand="grdPurchaseInvoiceItems_Delete" Onrebind="grdPurchaseInvoiceItems_rebind" OnRowDataBound="grdPurchaseInvoiceItems_RowDataBound">
       <Columns>
         <obougrid:Column DataField="IdParte" Visible="false" />
-        <obougrid:Column><TemplateSettings TemplateId="ExceptionTemplate" /></obougrid:Column>
+        <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, Exception %>"><TemplateSettings TemplateId="ExceptionTemplate" /></obougrid:Column>
         <obougrid:Column Visible="false" />
         <obougrid:Column Visible="false" />
         <obougrid:Column DataField="IdDetalleFactura" Visible="false" />
-        <obougrid:Column DataField="Item"><TemplateSettings TemplateId="ItemTemplate" /></obougrid:Column>
-        <obougrid:Column DataField="ReferenceNumber" />
-        <obougrid:Column><TemplateSettings TemplateId="OrderTemplate" /></obougrid:Column>
-        <obougrid:Column DataField="NumeroParteCompania"><TemplateSettings TemplateId="PartTemplate" /></obougrid:Column>
-        <obougrid:Column DataField="ReleaseReference"><TemplateSettings TemplateId="lnkReleaseTemplate" /></obougrid:Column>
-        <obougrid:Column DataField="Fraccion"><TemplateSettings TemplateId="FraccionTemplate" /></obougrid:Column>
-        <obougrid:Column><TemplateSettings TemplateId="SupplierPartTemplate" /></obougrid:Column>
-        <obougrid:Column DataField="Descripcion"><TemplateSettings TemplateId="DescripcionTemplate" /></obougrid:Column>
-        <obougrid:Column><TemplateSettings TemplateId="USFraccionTemplate" /></obougrid:Column>
-        <obougrid:Column><TemplateSettings TemplateId="Hazmat" /></obougrid:Column>
-        <obougrid:Column DataField="CantidadUMP"><TemplateSettings TemplateId="CantidadUMPTemplate" /></obougrid:Column>
-        <obougrid:Column DataField="UMP"><TemplateSettings TemplateId="UMPTemplate" /></obougrid:Column>
-        <obougrid:Column DataField="eDocument"><TemplateSettings TemplateId="eDocumentTemplate" /></obougrid:Column>
-        <obougrid:Column DataField="Bulks" />
-        <obougrid:Column DataField="NetWeight" />
-        <obougrid:Column DataField="TotalWeight" />
-        <obougrid:Column DataField="UMT"><TemplateSettings TemplateId="UMTTemplate" /></obougrid:Column>
-        <obougrid:Column DataField="CantidadUMC"><TemplateSettings TemplateId="CantidadUMCTemplate" /></obougrid:Column>
-        <obougrid:Column DataField="UMC"><TemplateSettings TemplateId="UMCTemplate" /></obougrid:Column>
-        <obougrid:Column DataField="CantidadUMT" />
-        <obougrid:Column DataField="PrecioUnitario"><TemplateSettings TemplateId="PrecioUnitarioTemplate" /></obougrid:Column>
-        <obougrid:Column DataField="Importe"><TemplateSettings TemplateId="ImporteTemplate" /></obougrid:Column>
-        <obougrid:Column DataField="Impuesto"><TemplateSettings TemplateId="ImpuestoTemplate" /></obougrid:Column>
+        <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, Item %>" DataField="Item"><TemplateSettings TemplateId="ItemTemplate" /></obougrid:Column>
+        <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, ReferenceNumber %>" DataField="ReferenceNumber" />
+        <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, PurchaseOrder %>"><TemplateSettings TemplateId="OrderTemplate" /></obougrid:Column>
+        <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, PartNumber %>" DataField="NumeroParteCompania"><TemplateSettings TemplateId="PartTemplate" /></obougrid:Column>
+        <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, ReleaseReference %>" DataField="ReleaseReference"><TemplateSettings TemplateId="lnkReleaseTemplate" /></obougrid:Column>
+        <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, Fraction %>" DataField="Fraccion"><TemplateSettings TemplateId="FraccionTemplate" /></obougrid:Column>
+        <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, SupplierPartNumber %>"><TemplateSettings TemplateId="SupplierPartTemplate" /></obougrid:Column>
+        <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, Description %>" DataField="Descripcion"><TemplateSettings TemplateId="DescripcionTemplate" /></obougrid:Column>
+        <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, USFraction %>"><TemplateSettings TemplateId="USFraccionTemplate" /></obougrid:Column>
+        <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, Hazmat %>"><TemplateSettings TemplateId="Hazmat" /></obougrid:Column>
+        <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, QuantityUMP %>" DataField="CantidadUMP"><TemplateSettings TemplateId="CantidadUMPTemplate" /></obougrid:Column>
+        <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, UMP %>" DataField="UMP"><TemplateSettings TemplateId="UMPTemplate" /></obougrid:Column>
+        <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, EDocument %>" DataField="eDocument"><TemplateSettings TemplateId="eDocumentTemplate" /></obougrid:Column>
+        <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, Bulks %>" DataField="Bulks" />
+        <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, NetWeight %>" DataField="NetWeight" />
+        <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, TotalWeight %>" DataField="TotalWeight" />
+        <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, UMT %>" DataField="UMT"><TemplateSettings TemplateId="UMTTemplate" /></obougrid:Column>
+        <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, QuantityUMC %>" DataField="CantidadUMC"><TemplateSettings TemplateId="CantidadUMCTemplate" /></obougrid:Column>
+        <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, UMC %>" DataField="UMC"><TemplateSettings TemplateId="UMCTemplate" /></obougrid:Column>
+        <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, QuantityUMT %>" DataField="CantidadUMT" />
+        <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, UnitPrice %>" DataField="PrecioUnitario"><TemplateSettings TemplateId="PrecioUnitarioTemplate" /></obougrid:Column>
+        <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, Amount %>" DataField="Importe"><TemplateSettings TemplateId="ImporteTemplate" /></obougrid:Column>
+        <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, Tax %>" DataField="Impuesto"><TemplateSettings TemplateId="ImpuestoTemplate" /></obougrid:Column>
         <obougrid:Column DataField="IdCountryOfOrigin" Visible="false"><TemplateSettings TemplateId="PaisOrigen" /></obougrid:Column>
         <obougrid:Column Visible="false"><TemplateSettings TemplateId="CategoriaItem" /></obougrid:Column>
-        <obougrid:Column><TemplateSettings TemplateId="NotesTemplate" /></obougrid:Column>
-        <obougrid:Column><TemplateSettings TemplateId="EditMode" /></obougrid:Column>
-        <obougrid:Column><TemplateSettings TemplateId="DeleteMode" /></obougrid:Column>
-        <obougrid:Column />
-        <obougrid:Column />
-        <obougrid:Column DataField="StatusERPDescription" />
-        <obougrid:Column DataField="Total"><TemplateSettings TemplateId="TotalColumnTemplate" /></obougrid:Column>
+        <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, Notes %>"><TemplateSettings TemplateId="NotesTemplate" /></obougrid:Column>
+        <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, Edit %>"><TemplateSettings TemplateId="EditMode" /></obougrid:Column>
+        <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, Delete %>"><TemplateSettings TemplateId="DeleteMode" /></obougrid:Column>
+        <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, PromiseDate %>" />
+        <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, PromiseDateChange %>" />
+        <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, ERPStatus %>" DataField="StatusERPDescription" />
+        <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, Total %>" DataField="Total"><TemplateSettings TemplateId="TotalColumnTemplate" /></obougrid:Column>
         <obougrid:Column DataField="IdFactura" Visible="false" />
         <obougrid:Column DataField="AcronymStatusInvoiceDetailERP" Visible="false" />
-        <obougrid:Column><TemplateSettings TemplateId="showDetailMode" /></obougrid:Column>
+        <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, Details %>"><TemplateSettings TemplateId="showDetailMode" /></obougrid:Column>
         <obougrid:Column DataField="IdDetalleFactura" Visible="false"><TemplateSettings TemplateId="IdDetalleFacturaMultiDelete" /></obougrid:Column>
-        <obougrid:Column><TemplateSettings TemplateId="MultiDeleteMode" /></obougrid:Column>
+        <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, Select %>"><TemplateSettings TemplateId="MultiDeleteMode" /></obougrid:Column>
       </Columns>
       <Templates>
         <obougrid:GridTemplate ID="ExceptionTemplate" runat="server"><Template><asp:Button ID="exceptionDetail" Text="<%$ Resources:SupplyTrack, Exception %>" runat="server" /></Template></obougrid:GridTemplate>
@@ -457,13 +457,13 @@
         <obougrid:GridTemplate ID="PartTemplate" runat="server"><Template><input type="button" id="lnkPart" runat="server" value="<%# Container.Value %>" /></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="ItemTemplate" runat="server"><Template><input type="button" id="btnItem" value="Item" runat="server" /></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="OrderTemplate" runat="server"><Template><input type="button" id="btnOrder" value="Order" runat="server" /><input type="button" id="grid_link" value="<%$ Resources:SupplyTrack, PurchaseOrders %>" runat="server" /></Template></obougrid:GridTemplate>
-        <obougrid:GridTemplate ID="EditMode" runat="server"><Template><asp:Button ID="btnEdit" Text="Edit" runat="server" CausesValidation="false" OnClientClick='<%# "editInvoiceItem(" + Eval("IdFactura") + ", " + Eval("IdDetalleFactura") + "); return false;" %>' /></Template></obougrid:GridTemplate>
-        <obougrid:GridTemplate ID="DeleteMode" runat="server"><Template><asp:Button ID="btnDelete" Text="Delete" runat="server" CausesValidation="false" OnClientClick='<%# "deleteInvoiceItem(" + Eval("IdDetalleFactura") + ");" %>' /></Template></obougrid:GridTemplate>
-        <obougrid:GridTemplate ID="showDetailMode" runat="server"><Template><asp:Button ID="btnDetailMode" Text="Detail mode" runat="server" /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="EditMode" runat="server"><Template><asp:Button ID="btnEdit" Text="<%$ Resources:SupplyTrack, Edit %>" runat="server" CausesValidation="false" OnClientClick='<%# "editInvoiceItem(" + Eval("IdFactura") + ", " + Eval("IdDetalleFactura") + "); return false;" %>' /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="DeleteMode" runat="server"><Template><asp:Button ID="btnDelete" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" CausesValidation="false" OnClientClick='<%# "deleteInvoiceItem(" + Eval("IdDetalleFactura") + ");" %>' /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="showDetailMode" runat="server"><Template><asp:Button ID="btnDetailMode" Text="<%$ Resources:SupplyTrack, Details %>" runat="server" /></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="MultiDeleteMode" runat="server"><Template><asp:CheckBox ID="chkMultiDelete" runat="server" /></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="IdDetalleFacturaMultiDelete" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
-        <obougrid:GridTemplate ID="lnkReleaseTemplate" runat="server"><Template><%# Container.Value %><img id="imgWarning" runat="server" alt="" /><input type="button" id="lnkRelease" value="Release" runat="server" /><asp:Button ID="btnRelease" Text="Release" runat="server" /><input type="button" id="lnkMaxMinEvent" value="Max min event" runat="server" /><asp:Button ID="btnMaxMinEvent" Text="Max min event" runat="server" /><asp:Panel ID="pnlRelease" runat="server"><asp:GridView ID="grdRelease" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdRelease_RowDataBound"><Columns><asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbRelease" runat="server" Text='<%# Eval("Number") %>' /></ItemTemplate></asp:TemplateField></Columns></asp:GridView><asp:GridView ID="grdMaxMinEvent" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdMaxMinEvent_RowDataBound"><Columns><asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbMaxMinEvent" runat="server" Text='<%# Eval("IdMaxMinEvent") %>' /></ItemTemplate></asp:TemplateField></Columns></asp:GridView></asp:Panel></Template></obougrid:GridTemplate>
-        <obougrid:GridTemplate ID="NotesTemplate" runat="server"><Template><asp:Button ID="lnkNotesDetail" Text="Notes detail" runat="server" /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="lnkReleaseTemplate" runat="server"><Template><%# Container.Value %><img id="imgWarning" runat="server" alt="" /><input type="button" id="lnkRelease" value="<%$ Resources:SupplyTrack, Release %>" runat="server" /><asp:Button ID="btnRelease" Text="<%$ Resources:SupplyTrack, Release %>" runat="server" /><input type="button" id="lnkMaxMinEvent" value="<%$ Resources:SupplyTrack, MaxMinEvent %>" runat="server" /><asp:Button ID="btnMaxMinEvent" Text="<%$ Resources:SupplyTrack, MaxMinEvent %>" runat="server" /><asp:Panel ID="pnlRelease" runat="server"><asp:GridView ID="grdRelease" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdRelease_RowDataBound"><Columns><asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbRelease" runat="server" Text='<%# Eval("Number") %>' /></ItemTemplate></asp:TemplateField></Columns></asp:GridView><asp:GridView ID="grdMaxMinEvent" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdMaxMinEvent_RowDataBound"><Columns><asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbMaxMinEvent" runat="server" Text='<%# Eval("IdMaxMinEvent") %>' /></ItemTemplate></asp:TemplateField></Columns></asp:GridView></asp:Panel></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="NotesTemplate" runat="server"><Template><asp:Button ID="lnkNotesDetail" Text="<%$ Resources:SupplyTrack, Notes %>" runat="server" /></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="eDocumentTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="Hazmat" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
       </Templates>
@@ -471,13 +471,13 @@
     <div id="tblPartDetail2" runat="server"></div>
     <asp:Button ID="btnAddNewItem" runat="server" OnClientClick="OpenWindowAddInvoicePartDetails(); return false;" />
     <asp:Button ID="btnAddDetailsFromOrderDetails" runat="server" OnClientClick="AddDetailsFromOrder(); return false;" />
-    <asp:Button ID="btnDeleteSelectedItems" Text="Delete selected items" runat="server" OnClick="btnDeleteSelectedItems_Click" />
-    <asp:Button ID="btnDeleteAllDetails" Text="Delete all details" runat="server" OnClick="btnDeleteAllDetails_Click" />
+    <asp:Button ID="btnDeleteSelectedItems" Text="<%$ Resources:SupplyTrack, DeleteSelectedItems %>" runat="server" OnClick="btnDeleteSelectedItems_Click" />
+    <asp:Button ID="btnDeleteAllDetails" Text="<%$ Resources:SupplyTrack, DeleteAllDetails %>" runat="server" OnClick="btnDeleteAllDetails_Click" />
     <asp:UpdatePanel ID="udpTotalsSummary" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:UpdatePanel ID="udpTotales" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="Label14" runat="server" />
     <asp:Label ID="lblPesoNeto" runat="server" />
-    Peso neto total <asp:TextBox ID="txtPesoNetoTotal" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TotalNetWeight %>" /> <asp:TextBox ID="txtPesoNetoTotal" runat="server" />
     <asp:Label ID="lblTotalMateriales" runat="server" />
     <asp:Label ID="lblTotalMaterialesValor" runat="server" />
     <asp:Label ID="lblPesoBrutoTotal" runat="server" />
@@ -487,9 +487,9 @@
     <input type="button" id="Button4" runat="server" />
     <asp:Label ID="lblAnticipos" runat="server" />
     <asp:TextBox ID="txtAdvances" runat="server" Text="0" />
-    <input type="button" id="btnAnticipo" value="Anticipo" runat="server" onclick="OpenWindowAddAdvances()" />
+    <input type="button" id="btnAnticipo" value="<%$ Resources:SupplyTrack, Advance %>" runat="server" onclick="OpenWindowAddAdvances()" />
     <asp:Label ID="lblValorSeguros" runat="server" />
-    Valor seguros <asp:TextBox ID="txtValorSeguros" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InsuranceValue %>" /> <asp:TextBox ID="txtValorSeguros" runat="server" />
     <asp:Label ID="lblMonedaValorSeguros" runat="server" />
     <asp:Label ID="lblSeguros" runat="server" />
     <asp:TextBox ID="txtSeguros" runat="server" />
@@ -514,29 +514,29 @@
     <input type="button" id="btnAuthorizeReject" runat="server" />
     <asp:Button ID="btnGoBackRU" Text="<%$ Resources:SupplyTrack, Back %>" runat="server" OnClick="btnGoBackRU_Click" Visible="false" />
     <asp:Button ID="btnSendNotification" runat="server" OnClick="btnSendNotification_Click" />
-    <asp:Button ID="btnOpenInvoice" Text="Open invoice" runat="server" OnClick="btnOpenInvoice_Click" />
+    <asp:Button ID="btnOpenInvoice" Text="<%$ Resources:SupplyTrack, OpenInvoice %>" runat="server" OnClick="btnOpenInvoice_Click" />
     <asp:Button ID="ButtonCancelInvoice" runat="server" OnClick="ButtonCancelInvoice_Click" />
-    <asp:Button ID="btnRebilling" runat="server" />
-    <asp:Button ID="btnPrePacking" Text="Pre packing" runat="server" OnClick="btnPrePacking_Click" />
-    <asp:Button ID="btnPackingRelease" Text="Packing release" runat="server" OnClick="btnPackingRelease_Click" />
+    <asp:Button ID="btnRebilling" runat="server" CausesValidation="false" OnClientClick="stControl('hdnReinvoiceType').value = 'Rebilling'; __doPostBack('reinvoicePostBack', ''); return false;" />
+    <asp:Button ID="btnPrePacking" Text="<%$ Resources:SupplyTrack, PrePacking %>" runat="server" OnClick="btnPrePacking_Click" />
+    <asp:Button ID="btnPackingRelease" Text="<%$ Resources:SupplyTrack, PackingRelease %>" runat="server" OnClick="btnPackingRelease_Click" />
     <input type="button" id="btnBarCodeLabel" runat="server" onclick="OpenBarCodePrint()" />
     <input type="button" id="btnInvoiceDetailsCC" runat="server" />
     <asp:Button ID="btnMainx30" Text="<%$ Resources:SupplyTrack, SendMAINX30 %>" runat="server" OnClientClick="SendMainx30(); return false;" />
-    <asp:Button ID="btnLinkInvoice" Text="Link invoice" runat="server" OnClientClick="stOpenWindow('../../WEB/Forms/Pop_LinkInvoicePedimento.aspx?IdInvoice=' + stControl('hdnInvoiceId').value); return false;" />
-    <asp:Button ID="btnCopyInvoice" Text="Copy invoice" runat="server" CausesValidation="false" OnClick="btnCopyInvoice_OnClick" />
-    <asp:Button ID="btnFirmarFactura" Text="Firmar factura" runat="server" />
+    <asp:Button ID="btnLinkInvoice" Text="<%$ Resources:SupplyTrack, LinkInvoice %>" runat="server" OnClientClick="stOpenWindow('../../WEB/Forms/Pop_LinkInvoicePedimento.aspx?IdInvoice=' + stControl('hdnInvoiceId').value); return false;" />
+    <asp:Button ID="btnCopyInvoice" Text="<%$ Resources:SupplyTrack, CopyInvoice %>" runat="server" CausesValidation="false" OnClick="btnCopyInvoice_OnClick" />
+    <asp:Button ID="btnFirmarFactura" Text="<%$ Resources:SupplyTrack, SignInvoice %>" runat="server" />
     <dramflyo:Flyout ID="Flyout1" runat="server" />
     <asp:TextBox ID="txtComments" runat="server" />
     <asp:RequiredFieldValidator ID="vldTxtComents" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ValidationGroup="Other" ControlToValidate="txtComments" />
     <asp:Button ID="btnAuthorize" runat="server" OnClick="btnAuthorize_Click" />
-    <asp:Button ID="btnReject" Text="Reject" runat="server" OnClick="btnReject_Click" />
+    <asp:Button ID="btnReject" Text="<%$ Resources:SupplyTrack, Reject %>" runat="server" OnClick="btnReject_Click" />
     <dramflyo:Flyout ID="flyCreateOrder" runat="server" />
-    New order number <asp:TextBox ID="txtNewOrderNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NewOrderNumber %>" /> <asp:TextBox ID="txtNewOrderNumber" runat="server" />
     <asp:RequiredFieldValidator ID="vldNewOrderNumber" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ValidationGroup="Other" ControlToValidate="txtNewOrderNumber" />
-    <asp:Button ID="btnAcceptNewOrder" Text="Accept new order" runat="server" OnClick="btnAcceptNewOrder_Click" />
+    <asp:Button ID="btnAcceptNewOrder" Text="<%$ Resources:SupplyTrack, AcceptNewOrder %>" runat="server" OnClick="btnAcceptNewOrder_Click" />
     <dramwind:Dialog ID="DlgConfirmClose" runat="server">
-    <asp:Button ID="btnCancelCloseInv" Text="Cancel close inv" runat="server" OnClick="btnCancelCloseInv_Click" />
-    <asp:Button ID="btnContinueCloseInv" Text="Continue close inv" runat="server" OnClick="btnContinueCloseInv_Click" />
+    <asp:Button ID="btnCancelCloseInv" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" OnClick="btnCancelCloseInv_Click" />
+    <asp:Button ID="btnContinueCloseInv" Text="<%$ Resources:SupplyTrack, Continue %>" runat="server" OnClick="btnContinueCloseInv_Click" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgRechazo" runat="server">
     <asp:Label ID="lblRejectMessage" runat="server" />
@@ -546,10 +546,10 @@
     <asp:UpdatePanel ID="updCriticalForumCreate" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:DropDownList ID="ddlCausa" runat="server" />
     <asp:CompareValidator ID="cmvCausa" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ValidationGroup="Other" ControlToValidate="ddlCausa" Operator="DataTypeCheck" Type="String" />
-    Cause factor <asp:DropDownList ID="DropDownCauseFactor" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CauseFactor %>" /> <asp:DropDownList ID="DropDownCauseFactor" runat="server" />
     <asp:CompareValidator ID="CmvCauseFactor" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ValidationGroup="Other" ControlToValidate="DropDownCauseFactor" Operator="DataTypeCheck" Type="String" />
     <asp:UpdatePanel ID="UpdForumCreate" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    Forum create <asp:CheckBox ID="chkForumCreate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ForumCreate %>" /> <asp:CheckBox ID="chkForumCreate" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Observations %>" /> <asp:TextBox ID="txtObsException" runat="server" />
     <asp:HiddenField ID="hdnReinvoiceType" runat="server" />
     <asp:Label ID="lblMessageCritical" runat="server" />
@@ -562,18 +562,18 @@
     <webc:DropDownListEx ID="ddlRetention" runat="server" />
     <asp:CompareValidator ID="cvRetention" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="ddlRetention" Operator="NotEqual" ValueToCompare="-1" ValidationGroup="Retention" />
     <asp:CustomValidator ID="cuvRepeatedRetention" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="ddlRetention" OnServerValidate="cuvRepeatedRetention_ServerValidate" ValidationGroup="Retention" />
-    Amount retention <asp:TextBox ID="txtAmountRetention" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, RetentionAmount %>" /> <asp:TextBox ID="txtAmountRetention" runat="server" />
     <asp:RequiredFieldValidator ID="rfvAmount" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtAmountRetention" ValidationGroup="Retention" />
     <asp:CompareValidator ID="cvAmount" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtAmountRetention" Operator="DataTypeCheck" Type="Double" ValidationGroup="Retention" />
-    <asp:Button ID="btnAddRetention" Text="Add retention" runat="server" OnClick="btnAddRetention_Click" ValidationGroup="Retention" />
+    <asp:Button ID="btnAddRetention" Text="<%$ Resources:SupplyTrack, AddRetention %>" runat="server" OnClick="btnAddRetention_Click" ValidationGroup="Retention" />
     <table id="tblGridDetalle" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdRetentions" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdRetentions_RowDataBound" OnRowEditing="grdRetentions_RowEditing" OnRowCancelingEdit="grdRetentions_RowCancelingEdit" OnRowUpdating="grdRetentions_RowUpdating" OnRowDeleting="grdRetentions_RowDeleting">
       <Columns>
-        <asp:TemplateField><ItemTemplate><asp:Label ID="lblGrdRetention" runat="server" Text='<%# Eval("RetentionName") %>' /></ItemTemplate>
+        <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Retention %>"><ItemTemplate><asp:Label ID="lblGrdRetention" runat="server" Text='<%# Eval("RetentionName") %>' /></ItemTemplate>
           <EditItemTemplate><asp:DropDownList ID="ddlGrdRetention" runat="server" /></EditItemTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><asp:Label ID="lblGrdAmountRetention" runat="server" Text='<%# Eval("Amount") %>' /></ItemTemplate>
+        <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, RetentionAmount %>"><ItemTemplate><asp:Label ID="lblGrdAmountRetention" runat="server" Text='<%# Eval("Amount") %>' /></ItemTemplate>
           <EditItemTemplate><asp:TextBox ID="txtGrdAmountRetention" runat="server" Text='<%# Eval("Amount") %>' /></EditItemTemplate></asp:TemplateField>
-        <asp:BoundField DataField="IdRetention" ReadOnly="true" />
+        <asp:BoundField DataField="IdRetention" ReadOnly="true" Visible="false" />
         <asp:CommandField ShowEditButton="true" />
         <asp:CommandField ShowDeleteButton="true" />
       </Columns>
@@ -606,9 +606,9 @@
     <obougrid:Grid ID="grdProformaInvoices" runat="server" AutoGenerateColumns="false" AutoPostBackOnSelect="true" OnSelect="grdProformaInvoices_Select">
       <Columns>
         <obougrid:Column DataField="IdFactura" Visible="false" />
-        <obougrid:Column DataField="NumeroFactura" />
-        <obougrid:Column DataField="FechaFactura"><TemplateSettings TemplateId="DateTemplateDlg" /></obougrid:Column>
-        <obougrid:Column DataField="Total" />
+        <obougrid:Column DataField="NumeroFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>" />
+        <obougrid:Column DataField="FechaFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceDate %>"><TemplateSettings TemplateId="DateTemplateDlg" /></obougrid:Column>
+        <obougrid:Column DataField="Total" HeaderText="<%$ Resources:SupplyTrack, Total %>" />
       </Columns>
       <Templates>
         <obougrid:GridTemplate ID="DateTemplateDlg" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
@@ -617,7 +617,7 @@
     <asp:Button ID="btnAcceptDlg" Text="<%$ Resources:SupplyTrack, Accept %>" runat="server" OnClientClick="dlgMessageProformas.Close(); return false;" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgMessageDifferencePrePackinglist" runat="server">
-    <asp:Button ID="btnShowPrePackingList" Text="Show pre packing list" runat="server" OnClick="btnShowPrePackingList_Click" />
+    <asp:Button ID="btnShowPrePackingList" Text="<%$ Resources:SupplyTrack, ShowPrePackingList %>" runat="server" OnClick="btnShowPrePackingList_Click" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgNoCoded" runat="server">
     <obougrid:Grid ID="grdNoCoded" runat="server" AutoGenerateColumns="false">
@@ -634,30 +634,30 @@
     <asp:Label ID="lblMessage" runat="server" />
     <asp:Label ID="lblInvoiceTemplatedlg" runat="server" />
     <asp:DropDownList ID="ddlInvoiceTemplatedlg" runat="server" DataTextField="TemplateName" DataValueField="IdInvoiceTemplate" />
-    <asp:Button ID="btnContinue" Text="Continue" runat="server" OnClientClick="ContinueInvoiceTemplate(); return false;" />
+    <asp:Button ID="btnContinue" Text="<%$ Resources:SupplyTrack, Continue %>" runat="server" OnClientClick="ContinueInvoiceTemplate(); return false;" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgCopyInvoice" runat="server">
     <asp:Button ID="btnCancelRedirectInvoiceCopy" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" CausesValidation="false" OnClick="btnCancelRedirectInvoiceCopy_OnClick" />
     <asp:Button ID="btnContinueRedirectInvoiceCopy" Text="<%$ Resources:SupplyTrack, Continue %>" runat="server" CausesValidation="false" OnClick="btnContinueRedirectInvoiceCopy_OnClick" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgFirmarFactura" runat="server" />
-    Custom broker for related invoices <asp:DropDownList ID="ddlCustomBrokerForRelatedInvoices" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CustomBrokerForRelatedInvoices %>" /> <asp:DropDownList ID="ddlCustomBrokerForRelatedInvoices" runat="server" />
     <asp:RangeValidator ID="CompareValidatorCBForRelatedInvoices" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ValidationGroup="Other" ControlToValidate="ddlCustomBrokerForRelatedInvoices" MinimumValue="0" MaximumValue="999999999" Type="Double" />
-    RFC fiel for related invoices <asp:DropDownList ID="ddlRFCFielForRelatedInvoices" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FielRFCForRelatedInvoices %>" /> <asp:DropDownList ID="ddlRFCFielForRelatedInvoices" runat="server" />
     <asp:RangeValidator ID="CompareValidatorRFCFielForRelatedInvoices" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ValidationGroup="Other" ControlToValidate="ddlRFCFielForRelatedInvoices" MinimumValue="0" MaximumValue="999999999" Type="Double" />
-    <asp:Button ID="btnCancelarFirma" Text="Cancelar firma" runat="server" />
-    <asp:Button ID="btnContinuarFirma" Text="Continuar firma" runat="server" />
+    <asp:Button ID="btnCancelarFirma" Text="<%$ Resources:SupplyTrack, CancelSignature %>" runat="server" />
+    <asp:Button ID="btnContinuarFirma" Text="<%$ Resources:SupplyTrack, ContinueSignature %>" runat="server" />
     <asp:UpdatePanel ID="UdpLocationModify" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgEditLocationInfo" runat="server" />
     <asp:Label ID="lblRazonSocial" runat="server" />
-    Razon social <asp:TextBox ID="txtRazonSocial" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BusinessName %>" /> <asp:TextBox ID="txtRazonSocial" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator4" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ValidationGroup="Other" ControlToValidate="txtCurrencyFactor" />
     <asp:Label ID="lblRFC" runat="server" />
-    RFC <asp:TextBox ID="txtRFC" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, RFC %>" /> <asp:TextBox ID="txtRFC" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator3" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ValidationGroup="Other" ControlToValidate="txtCurrencyFactor" />
     <table><tr id="trEditarDireccion" runat="server"><td></td></tr></table>
     <asp:Label ID="lblAddress" runat="server" />
-    Address <asp:TextBox ID="txtAddress" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Address %>" /> <asp:TextBox ID="txtAddress" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator2" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ValidationGroup="Other" ControlToValidate="txtCurrencyFactor" />
     <table><tr id="trEditarStreet" runat="server"><td></td></tr></table>
     <asp:Label ID="lblEditarStreet" runat="server" />
@@ -673,15 +673,15 @@
     <asp:Label ID="lblEditarNeighborhood" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Neighborhood %>" /> <asp:TextBox ID="txtEditarNeighborhood" runat="server" />
     <asp:Label ID="lblCountry" runat="server" />
-    Country <asp:DropDownList ID="dropCountry" runat="server" AutoPostBack="true" OnSelectedIndexChanged="dropCountry_SelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Country %>" /> <asp:DropDownList ID="dropCountry" runat="server" AutoPostBack="true" OnSelectedIndexChanged="dropCountry_SelectedIndexChanged" />
     <asp:CompareValidator ID="rfvCountry" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ValidationGroup="Other" ControlToValidate="dropCountry" Operator="DataTypeCheck" Type="String" />
     <asp:Label ID="lblState" runat="server" />
-    State <asp:DropDownList ID="dropState" runat="server" AutoPostBack="true" OnSelectedIndexChanged="dropState_SelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, State %>" /> <asp:DropDownList ID="dropState" runat="server" AutoPostBack="true" OnSelectedIndexChanged="dropState_SelectedIndexChanged" />
     <asp:Label ID="lblCity" runat="server" />
-    City <asp:DropDownList ID="dropCity" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, City %>" /> <asp:DropDownList ID="dropCity" runat="server" />
     <asp:Label ID="lblCP" runat="server" />
-    CP <asp:TextBox ID="txtCP" runat="server" />
-    <asp:Button ID="btnCloseDialog" Text="Close dialog" runat="server" OnClientClick="__doPostBack('closeDlgEditLocation', ''); return false;" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ZipCode %>" /> <asp:TextBox ID="txtCP" runat="server" />
+    <asp:Button ID="btnCloseDialog" Text="<%$ Resources:SupplyTrack, Close %>" runat="server" OnClientClick="__doPostBack('closeDlgEditLocation', ''); return false;" />
     <dramflyo:Flyout ID="flyOrder" runat="server" />
     <dramflyo:Flyout ID="flyLogisticOrder" runat="server" />
     <dramflyo:Flyout ID="flyOrderDate" runat="server" />
