@@ -799,25 +799,35 @@ DELIMITER ;
 
 -- Pag_GenerateRKDocumentsForHistoricOperations: the paid pedimentos (GT_Prepedimento) and the invoices whose record keeping
 -- files are still to be generated: those with no active attached file of that kind (ST_AttachedFile, GALDARIO as the page
--- attaches them, by the attachment type's key; INV by the attachment type's id)
+-- attaches them, DODA its DODA XML files, by the attachment type's key the page attaches), among those that have what the
+-- page makes the file from (a consolidated pedimento's remittances for its consolidated notices, one COVE file each; a list
+-- of documents, a DODA, digitalization files, DODA files); the invoices: INV by the attachment type's id
 DELIMITER //
 CREATE OR REPLACE PROCEDURE ST_PedimentosSinArchivoRK(IN TypeKey VARCHAR(50))
 BEGIN
   SELECT p.IdPrepedimento, p.NumeroPedimento, p.FechaPago FROM GT_Prepedimento p
   WHERE p.FechaPago <= NOW()
     AND (TypeKey IS NULL OR NOT EXISTS (SELECT 1 FROM ST_AttachedFile a JOIN ST_AttachmentType t ON t.IdAttachmentType = a.IdAttachmentType
-                     WHERE a.DocumentType = 'GALDARIO' AND a.DocumentID = p.IdPrepedimento AND a.Active = 1 AND t.TypeKey = TypeKey))
+                     WHERE a.DocumentType = IF(TypeKey LIKE 'DODAXML%', 'DODA', 'GALDARIO') AND a.DocumentID = p.IdPrepedimento AND a.Active = 1 AND t.TypeKey = TypeKey))
+    AND CASE TypeKey WHEN 'COVE' THEN p.Consolidated = 1
+      WHEN 'ListOfDocuments' THEN EXISTS (SELECT 1 FROM ST_ListDocumentDetail l WHERE l.IdPrepedimento = p.IdPrepedimento)
+      WHEN 'DODA' THEN EXISTS (SELECT 1 FROM DODADetail x WHERE x.IdPrepedimento = p.IdPrepedimento AND x.Active = 1)
+      WHEN 'DigitalXMLResponse' THEN EXISTS (SELECT 1 FROM ST_DigitalizationFiles g WHERE g.IdPrepedimento = p.IdPrepedimento)
+      WHEN 'DODAXMLRequest' THEN EXISTS (SELECT 1 FROM DODADetail x JOIN ST_DODA d ON d.IdDoda = x.IdDODA JOIN DODAFiles f ON f.IdDODA = x.IdDODA
+                                          WHERE x.IdPrepedimento = p.IdPrepedimento AND x.Active = 1 AND d.Active = 1)
+      WHEN 'DODAXMLResponse' THEN EXISTS (SELECT 1 FROM DODADetail x JOIN DODAFiles f ON f.IdDODA = x.IdDODA WHERE x.IdPrepedimento = p.IdPrepedimento AND x.Active = 1)
+      ELSE TRUE END
   ORDER BY p.IdPrepedimento;
 END //
 -- Step 0: every kind (0 the paid pedimentos, 1 complete pedimento, 2 simplified pedimento, 3 consolidated notice, 4 list
 -- of documents, 5 DODA, 6 calculation sheet, 7 value manifest, 8 digital XML response, 9 DODA XML request, 10 DODA
--- response); step n: kind n alone
+-- response); step n: kind n alone (11 the AVC)
 CREATE OR REPLACE PROCEDURE ST_GetDocumentsRKForHistoricOperations(IN Step INT)
 BEGIN
   DECLARE i INT DEFAULT CASE WHEN COALESCE(Step, 0) = 0 THEN 0 ELSE Step END;
   WHILE i <= CASE WHEN COALESCE(Step, 0) = 0 THEN 10 ELSE Step END DO
-    CALL ST_PedimentosSinArchivoRK(ELT(i + 1, NULL, 'ImportExportForm', 'ImportExportFormSimplified', 'AvisoConsolidado', 'ListaDocumentos',
-      'DODA', 'HojaCalculo', 'ManifestacionValor', 'AcuseDigitalizacion', 'XMLSolicitudDODA', 'XMLRespuestaDODA'));
+    CALL ST_PedimentosSinArchivoRK(ELT(i + 1, NULL, 'ImportExportForm', 'ImportExportFormSimplified', 'COVE', 'ListOfDocuments',
+      'DODA', 'SpreadSheet', 'ValueManifest', 'DigitalXMLResponse', 'DODAXMLRequest', 'DODAXMLResponse', 'AVC'));
     SET i = i + 1;
   END WHILE;
 END //
@@ -863,6 +873,9 @@ INSERT IGNORE INTO ST_AttachmentType (IdAttachmentType, TypeKey, DisplayName, Di
   (22923, 'TransportDocument', 'Documento de transporte', 'Transport document', 0),
   (22924, 'CrossDockDocument', 'Documento de cross dock', 'Cross dock document', 0),
   (22925, 'SAAIM3DeleteSignature', 'Archivo de firma de eliminación SAAI M3', 'SAAI M3 delete signature file', 0);
+-- the document type a pedimento's DODA XML requests and answers are attached under (the page's XML req DODA and Respuesta
+-- DODA: AttachFile with DocumentGeneralType.DODA, which stores nothing for a type no row holds)
+INSERT IGNORE INTO ST_DocumentType (IdDocumentType, Code, Nombre, Name) VALUES (133, 'DODA', 'DODA', 'DODA');
 -- Report 74 (Recursos/xmlReportes.xml: the complete pedimento in the customs broker's format, Reportes.LoadReport for
 -- AttachedFileBLL.GetPedimentoComplete and ImpresionDocumentos PAA): the 22 data sets of its layout in the order
 -- clsPrepedimento.ST_GetPedimentoAgenteAduanal names them: the pedimento (Encabezado, with the barcode texts whose URLs the
