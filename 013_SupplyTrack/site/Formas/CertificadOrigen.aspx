@@ -64,7 +64,6 @@
     <asp:Label ID="lblPaisExportador" runat="server" />
     <table id="tbImportadoresImportacion" runat="server"><tr><td>
     <asp:DropDownList ID="cmbImportador" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbImportador_SelectedIndexChanged"><asp:ListItem Value="-1">(---)</asp:ListItem></asp:DropDownList>
-    <input type="button" id="btnImportador" value="Importador" runat="server" />
     <asp:CompareValidator ID="compImportador" runat="server" ControlToValidate="cmbImportador" Operator="NotEqual" ValueToCompare="-1" />
     <asp:Label ID="lblNumeroImportador" runat="server" />
     <asp:Label ID="lblRazonSocialImportador" runat="server" />
@@ -75,7 +74,7 @@
     <asp:Label ID="lblEstadoImportador" runat="server" />
     <asp:Label ID="lblPaisImportador" runat="server" />
     </td></tr></table>
-    
+    <input type="button" id="btnImportador" value="Importador" runat="server" onclick="window.open('Entidades.aspx?ActCatalogo=1&amp;Tipo=L', 'Entidades', 'width=800,height=600,scrollbars=yes,resizable=yes');" />
     <table id="tbImportadoresExportacion" runat="server"><tr><td>
     <asp:CheckBoxList ID="chkImportadores" runat="server" />
     <asp:CustomValidator ID="custImportadores" runat="server" />
@@ -87,7 +86,7 @@
     <asp:Label ID="lblParticipant" runat="server" />
     <div id="divProductores" runat="server"></div>
     <asp:CheckBoxList ID="ChkListProducers" runat="server" />
-    <input type="button" id="btnProductores" value="Productores" runat="server" OnServerClick="btnProductores_ServerClick" CausesValidation="false" />
+    <input type="button" id="btnProductores" value="Productores" runat="server" onclick="document.getElementById('txtCatalogo').value = 'P'; window.open('Entidades.aspx?ActCatalogo=1&amp;Tipo=P', 'Entidades', 'width=800,height=600,scrollbars=yes,resizable=yes');" />
     <asp:CustomValidator ID="custProductores" runat="server" />
     <textarea id="txtObserv" runat="server"></textarea>
     <input type="button" id="btnObserv" value="<%$ Resources:SupplyTrack, Observations %>" runat="server" />
