@@ -14,11 +14,18 @@
             System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo((string)Session["culture"]);
         }
     }
+    // the code titles the page in Spanish (mostrarPlantilla): the title in the user's language
+    protected override void OnPreRender(EventArgs e)
+    {
+        base.OnPreRender(e);
+        if (lblTitleHojaCalculo.Text != string.Empty)
+            lblTitleHojaCalculo.Text = (string)GetGlobalResourceObject("SupplyTrack", Request.QueryString["IdPrepedimento"] == null && Request.QueryString["Template"] != null ? "WorksheetTemplate" : "Worksheet");
+    }
 </script>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Label ID="lblTitleHojaCalculo" runat="server" />
-    <asp:Button ID="btnPrint" Text="Print" runat="server" OnClick="btnPrint_Click" CausesValidation="false" Visible="false" />
+    <asp:Button ID="btnPrint" Text="<%$ Resources:SupplyTrack, btnPrint %>" runat="server" OnClick="btnPrint_Click" CausesValidation="false" Visible="false" />
     <asp:HiddenField ID="hdnIdOrder" runat="server" />
     <div id="lblRegimen" runat="server"></div>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Regimen %>" /> <asp:DropDownList ID="ddlRegimen" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlRegimen_SelectedIndexChanged" />
@@ -109,7 +116,7 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WorksheetExportedToNationalTerritory %>" /> <asp:CheckBox ID="chkExpoTerrNac" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WorksheetExistsLinkage %>" /> <asp:CheckBox ID="chkVinculacionPrecio" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WorksheetExistsRestriction %>" /> <asp:CheckBox ID="chkRestriccionesEnajenacion" runat="server" />
-    Contraprestaciones <asp:CheckBox ID="chkContraprestaciones" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WorksheetConsiderations %>" /> <asp:CheckBox ID="chkContraprestaciones" runat="server" />
     <table id="tblDeterminacionValorAduana" runat="server"><tr><td></td></tr></table>
     <div id="divDeterminacionValorAduana" runat="server"></div>
     <input type="hidden" id="txtDeterminacionValorAduana" runat="server" />
@@ -125,12 +132,12 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WorksheetDeclarationRFC %>" /> <asp:TextBox ID="txtDeclaracionVeridicaRFC" runat="server" />
     <div id="lblDeclaracionVeridicaPatAgAd" runat="server"></div>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WorksheetDeclarationCustomsBrokerPatent %>" /> <asp:TextBox ID="txtDeclaracionVeridicaPatAgAd" runat="server" />
-    <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnApply_Click" />
-    <asp:Button ID="btnRestablecer" Text="Restablecer" runat="server" OnClick="btnRestablecer_Click" CausesValidation="false" />
+    <asp:Button ID="btnAplicar" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnRestablecer" Text="<%$ Resources:SupplyTrack, Reset %>" runat="server" OnClick="btnRestablecer_Click" CausesValidation="false" />
     <dramwind:Dialog ID="dlgPrint" runat="server">
         <asp:RadioButton ID="rdbPDF" runat="server" GroupName="format" />
         <asp:RadioButton ID="rdbWord" runat="server" GroupName="format" />
-        <asp:Button ID="btnContinuar" Text="Continuar" runat="server" OnClick="btnDlgPrintContinue_Click" CausesValidation="false" />
+        <asp:Button ID="btnContinuar" Text="<%$ Resources:SupplyTrack, Continue %>" runat="server" OnClick="btnDlgPrintContinue_Click" CausesValidation="false" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgConfirmHC" runat="server">
         <asp:Button ID="btnDlgConfirmHCAceptar" Text="<%$ Resources:SupplyTrack, Accept %>" runat="server" OnClick="btnDlgConfirmHCAceptar_Click" />
