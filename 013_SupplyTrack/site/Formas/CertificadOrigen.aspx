@@ -176,7 +176,7 @@
             <asp:BoundColumn DataField="OtrasInstancias" />
             <asp:TemplateColumn><ItemTemplate><asp:DataGrid ID="grdLstOtrosPaises" runat="server" ShowHeader="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="RazonSocial" />
-            <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblTraceValue" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, TraceValue %>"><ItemTemplate><asp:Label ID="lblTraceValue" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate>Eliminar <asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
         </Columns>
     </asp:DataGrid>

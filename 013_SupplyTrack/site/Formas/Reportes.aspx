@@ -88,10 +88,10 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AuthorizedRejectedCargoRelease %>" /> <asp:DropDownList ID="cmbAuthorizedRejectedCargoRelease" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BillingYear %>" /> <asp:DropDownList ID="ddlYearsBilling" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Purchase %>" /> <asp:DropDownList ID="cmbPurchase" runat="server" />
-    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceStatus %>" /> <asp:DropDownList ID="ddlStatusInvoice" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceStatus %>" /> <asp:DropDownList ID="ddlStatusInvoice" runat="server" DataTextField="Description" DataValueField="IdStatusInvoicesERP" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:DropDownList ID="cmbActive" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PrimaryAffidavitOriginCountry %>" /> <asp:DropDownList ID="ddlOriginCountryPrimaryAffidavit" runat="server" />
-    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SpotBuyCause %>" /> <asp:DropDownList ID="ddlCauseSpotBuy" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SpotBuyCause %>" /> <asp:DropDownList ID="ddlCauseSpotBuy" runat="server" DataTextField="Description" DataValueField="IdCause" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Currency %>" /> <asp:DropDownList ID="ddlCurrency" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CriticalException %>" /> <asp:DropDownList ID="ddlCriticoException" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, RejectedParts %>" /> <asp:DropDownList ID="ddlBandRejectedParts" runat="server"><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" Selected="True" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /></asp:DropDownList>
@@ -228,7 +228,7 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExchangeRateRangeTo %>" /> <asp:TextBox ID="txtExchangeRateRangeTo" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExchangeRateRangeFrom %>" /> <asp:TextBox ID="txtExchangeRateRangeFrom" runat="server" />
     <table><tr><td id="tdParametros" runat="server"></td></tr></table>
-    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AsperaSupplier %>" /> <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplierASP" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Supplier %>" /> <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplierASP" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Supplier %>" /> <uc:SupplyTrackSearchEntity ID="sseSupplierCriticalRejectedParts" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Carrier %>" /> <uc:SupplyTrackSearchEntity ID="sseCarrierBLIncomming" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SupplierRating %>" /> <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplierRating" runat="server" />
@@ -254,7 +254,7 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Importer %>" /> <uc:SupplyTrackSearchEntity ID="SupplyTrackSearchEntityCOImporter" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Exporter %>" /> <uc:SupplyTrackSearchEntity ID="SupplyTrackSearchEntityCOExporter" runat="server" />
     <uc:SupplyTrackSearchPartModel ID="spmPartModelAffidavit" runat="server" ReferenceNumberLabelText="<%$ Resources:SupplyTrack, CompanyPartNumber %>" />
-    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AsperaPart %>" /> <uc:SupplyTrackSearchPartModel ID="CtrlSearchPartASP" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Part %>" /> <uc:SupplyTrackSearchPartModel ID="CtrlSearchPartASP" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PartNumber %>" /> <uc:SupplyTrackSearchPartModel ID="sspPartModelBLIncomming" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ReleasePartModel %>" /> <uc:SupplyTrackSearchPartModel ID="spmReleasePartModel" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PartNumber %>" /> <uc:SupplyTrackSearchPartModel ID="sspTransitLogPartSearch" runat="server" />

@@ -166,7 +166,7 @@
                     <asp:BoundField DataField="ShippedQuantity" />
                     <asp:TemplateField><ItemTemplate><asp:Label ID="lblPendingQuantity" runat="server" Text='<%# Eval("PendingQuantity") %>' /></ItemTemplate></asp:TemplateField>
                     <asp:BoundField DataField="EquipmentNumber" />
-                    <asp:TemplateField><ItemTemplate><asp:HiddenField ID="hdnIdCargoReleaseDetail" runat="server" Value='<%# Eval("IdCargoReleaseDetail") %>' /><asp:Label ID="lblReleaseNumber" runat="server" Visible="false" /><asp:Label ID="lblMaxMinEvent" runat="server" Visible="false" /><asp:DropDownList ID="ddlMerchandiseRequest" runat="server" Visible="false" DataValueField="IdMaxMinEvent" AutoPostBack="true" OnSelectedIndexChanged="ddlMerchandiseRequest_SelectedIndexChanged" /></ItemTemplate></asp:TemplateField>
+                    <asp:TemplateField><ItemTemplate><asp:HiddenField ID="hdnIdCargoReleaseDetail" runat="server" Value='<%# Eval("IdCargoReleaseDetail") %>' /><asp:Label ID="lblReleaseNumber" runat="server" Visible="false" /><asp:Label ID="lblMaxMinEvent" runat="server" Visible="false" /><asp:DropDownList ID="ddlMerchandiseRequest" runat="server" Visible="false" DataTextField="FullDescription" DataValueField="IdMaxMinEvent" AutoPostBack="true" OnSelectedIndexChanged="ddlMerchandiseRequest_SelectedIndexChanged" /></ItemTemplate></asp:TemplateField>
                     <asp:BoundField DataField="Status" />
                     <asp:TemplateField><ItemTemplate>Authorized <asp:CheckBox ID="chkAuthorized" runat="server" /><asp:Label ID="lbStatus" runat="server" Visible="false" Text='<%# Eval("Status") %>' /></ItemTemplate></asp:TemplateField>
                     <asp:BoundField DataField="Remarks" />

@@ -22,8 +22,8 @@
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CostCenter %>" /> <asp:DropDownList ID="ddlCostCenter" runat="server" />
         <asp:GridView ID="grdCostCenter" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnPageIndexChanging="grdCostCenter_PageIndexChanging" OnSelectedIndexChanged="grdCostCenter_SelectedIndexChanged">
             <Columns>
-                <asp:CommandField ShowSelectButton="true" />
-                <asp:TemplateField><ItemTemplate><asp:CheckBox ID="cbDelete" runat="server" /><asp:Label ID="lblIdCostCenter" runat="server" Text='<%# Eval("IdCostCenter") %>' /></ItemTemplate></asp:TemplateField>
+                <asp:CommandField ShowSelectButton="true" SelectText="<%$ Resources:SupplyTrack, Select %>" />
+                <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Delete %>"><ItemTemplate><asp:CheckBox ID="cbDelete" runat="server" /><asp:Label ID="lblIdCostCenter" runat="server" Text='<%# Eval("IdCostCenter") %>' Visible="false" /></ItemTemplate></asp:TemplateField>
                 <asp:BoundField DataField="LimitMonth" HeaderText="<%$ Resources:SupplyTrack, FiscalClosingLimitMonth %>" />
                 <asp:BoundField DataField="LimitDay" HeaderText="<%$ Resources:SupplyTrack, FiscalClosingLimitDay %>" />
                 <asp:BoundField DataField="CostCenterNumber" HeaderText="<%$ Resources:SupplyTrack, CostCenterNumber %>" />
@@ -43,8 +43,8 @@
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Currency %>" /> <asp:DropDownList ID="ddlCurrency" runat="server" />
         <asp:GridView ID="grdTolerances" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnPageIndexChanging="grdTolerances_PageIndexChanging" OnSelectedIndexChanged="grdTolerances_SelectedIndexChanged">
             <Columns>
-                <asp:CommandField ShowSelectButton="true" />
-                <asp:TemplateField><ItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Delete %>" /> <asp:CheckBox ID="cbDelete" runat="server" /><asp:Label ID="lblIdCurrency" runat="server" Text='<%# Eval("IdCurrency") %>' /></ItemTemplate></asp:TemplateField>
+                <asp:CommandField ShowSelectButton="true" SelectText="<%$ Resources:SupplyTrack, Select %>" />
+                <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Delete %>"><ItemTemplate><asp:CheckBox ID="cbDelete" runat="server" /><asp:Label ID="lblIdCurrency" runat="server" Text='<%# Eval("IdCurrency") %>' Visible="false" /></ItemTemplate></asp:TemplateField>
                 <asp:BoundField DataField="TolerancePriceValue" HeaderText="<%$ Resources:SupplyTrack, PriceTolerance %>" />
                 <asp:BoundField DataField="CurrencyName" HeaderText="<%$ Resources:SupplyTrack, Currency %>" />
             </Columns>
@@ -318,7 +318,7 @@
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CompanyShipperDefault %>" /> <asp:TextBox ID="txtAutoBehalfCompany" runat="server" />
         <asp:HiddenField ID="hdnIdCompanyShipper" runat="server" />
         <asp:Label ID="lblDefaultInvoiceTemplateSale" runat="server" />
-        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DefaultInvoiceTemplateSale %>" /> <asp:DropDownList ID="ddlDefaultInvoiceTemplateSale" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DefaultInvoiceTemplateSale %>" /> <asp:DropDownList ID="ddlDefaultInvoiceTemplateSale" runat="server" DataTextField="TemplateName" DataValueField="IdInvoiceTemplate" />
         <asp:Label ID="lblShowAutogenerateSaleInvoiceNumberLite" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ShowAutogenerateSaleInvoiceNumberLite %>" /> <asp:CheckBox ID="chkShowAutogenerateSaleInvoiceNumberLite" runat="server" />
         <asp:Label ID="lblAutogenerateSaleInvoiceNumberLite" runat="server" />
@@ -372,7 +372,7 @@
         <asp:Label ID="Label5" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ValidationPICustomBrokerLocation %>" /> <asp:CheckBox ID="chkValidationPICustomBrokerLocation" runat="server" />
         <asp:Label ID="lblDefaultInvoiceTemplatePurchase" runat="server" />
-        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DefaultInvoiceTemplatePurchase %>" /> <asp:DropDownList ID="ddlDefaultInvoiceTemplatePurchase" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DefaultInvoiceTemplatePurchase %>" /> <asp:DropDownList ID="ddlDefaultInvoiceTemplatePurchase" runat="server" DataTextField="TemplateName" DataValueField="IdInvoiceTemplate" />
         <asp:Label ID="lblCompanyReceiverDefault" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DeliverTo %>" /> <asp:TextBox ID="txtAutoDeliverTo" runat="server" />
         <asp:HiddenField ID="hdnDeliverTo" runat="server" />
@@ -754,7 +754,7 @@
         <asp:Label ID="Label13" runat="server" />
         <asp:GridView ID="grdAttachmentManager" runat="server" AutoGenerateColumns="false" ShowFooter="true" OnPageIndexChanging="grdAttachmentManagerPageIndexChanged" OnRowUpdating="grdAttachmentManagerRowUpdating" OnRowDeleting="grdAttachmentManagerRowDeleting" OnRowCancelingEdit="grdAttachmentManagerCancelCommand">
             <Columns>
-                <asp:TemplateField>
+                <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, AttachmentType %>">
                     <ItemTemplate><asp:Label ID="lblAttFI" runat="server" Text='<%# Eval("AttachmentFileInvoice") %>' /><asp:Button ID="btnDeleteAT" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" CommandName="Delete" ValidationGroup="AttachmentManager" /></ItemTemplate>
                     <FooterTemplate><asp:DropDownList ID="ddlAttachmentManager" runat="server" /><asp:Button ID="btnAddAT" Text="<%$ Resources:SupplyTrack, Add %>" runat="server" OnClick="On_clickBtnAddAT" ValidationGroup="AttachmentManager" /><asp:Button ID="btnApplyAT" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="On_clickBtnApplyAT" ValidationGroup="AttachmentManager" /><asp:Button ID="btnCancelAT" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" CommandName="Cancel" ValidationGroup="AttachmentManager" /></FooterTemplate>
                 </asp:TemplateField>

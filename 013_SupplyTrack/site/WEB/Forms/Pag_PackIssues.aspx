@@ -9,7 +9,7 @@
     <div id="divLabelInvoice" runat="server"></div>
     <asp:Label ID="Label1" runat="server" />
     <div id="divDrop" runat="server"></div>
-    Invoice <asp:DropDownList ID="ddlInvoice" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlInvoice_SelectedIndexChanged" />
+    Invoice <asp:DropDownList ID="ddlInvoice" runat="server" DataTextField="NumeroFactura" DataValueField="IdFactura" AutoPostBack="true" OnSelectedIndexChanged="ddlInvoice_SelectedIndexChanged" />
     <div id="divCtrolInvoice" runat="server"></div>
     <asp:Label ID="lblInvoiceNumber" runat="server" />
     Invoice number <asp:TextBox ID="txtInvoiceNumber" runat="server" />

@@ -34,7 +34,7 @@
     <asp:RegularExpressionValidator ID="revUnitaryPrice" runat="server" ControlToValidate="txtUnitaryPrice" ValidationExpression=".*" Text="*" />
     PIN <asp:TextBox ID="txtPIN" runat="server" />
     Title <asp:TextBox ID="txtTitle" runat="server" />
-    State <asp:DropDownList ID="ddlState" runat="server" />
+    State <asp:DropDownList ID="ddlState" runat="server" DataTextField="Name" DataValueField="IdCatalog" />
     Series <asp:TextBox ID="TxtSeries" runat="server" />
     <asp:Button ID="ButtonAddSerie" Text="<%$ Resources:SupplyTrack, AddSerialNumber %>" runat="server" OnClick="ButtonAddSerie_Click" CausesValidation="false" />
     <asp:Button ID="ButtonDeleteAllSerie" Text="<%$ Resources:SupplyTrack, DeleteAllSerialNumbers %>" runat="server" OnClick="ButtonDeleteAllSerie_Click" CausesValidation="false" />
