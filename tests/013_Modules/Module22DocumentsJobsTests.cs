@@ -166,5 +166,36 @@ namespace SupplyTrack.Tests.Modules
             c.Post(new Dictionary<string, string> { { "txtFolio", "RD-90" }, { "ddlDispatch", "10" }, { "btnSearch", "OK" } });
             Assert.DoesNotContain("RD-901", c.Html); // patent 3945's office 10 holds no list
         }
+
+        static int Pending(string html, string label)
+        {
+            return int.Parse(Regex.Match(html, "id=\"[^\"]*" + label + "\"[^>]*>(\\d+)</span>").Groups[1].Value);
+        }
+
+        // Pag_GenerateRKDocumentsForHistoricOperations: the pending count of a kind drops once that kind is generated and
+        // attached for a pedimento, and stays dropped on reopening
+        [Fact]
+        public void AListOfDocumentsGeneratedForAPedimentoLeavesOneLessPending()
+        {
+            long lastFile = System.Convert.ToInt64(Scalar("SELECT COALESCE(MAX(IdAttachedFile), 0) FROM ST_AttachedFile"));
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_GenerateRKDocumentsForHistoricOperations.aspx");
+            int before = Pending(c.Html, "lblNumeroListaDocumento");
+            Assert.True(before > 0, "a pedimento of a list of documents has its list still to generate");
+            try
+            {
+                c.Post(new Dictionary<string, string> { { "txtNumeroListaDocumento", "1" }, { "btnGenerarListaDocumentos", "Generar relación de documentos" } });
+                Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_AttachedFile a JOIN ST_AttachmentType t ON t.IdAttachmentType = a.IdAttachmentType "
+                    + "WHERE a.IdAttachedFile > " + lastFile + " AND a.DocumentType = 'GALDARIO' AND t.TypeKey = 'ListOfDocuments' AND a.Active = 1")));
+                Assert.Equal(before - 1, Pending(c.Html, "lblNumeroListaDocumento"));
+
+                c.Get("/WEB/Forms/Pag_GenerateRKDocumentsForHistoricOperations.aspx");
+                Assert.Equal(before - 1, Pending(c.Html, "lblNumeroListaDocumento"));
+            }
+            finally
+            {
+                Scalar("DELETE FROM ST_AttachedFileRK WHERE IdAttachedFile > " + lastFile + "; DELETE FROM ST_AttachedFile WHERE IdAttachedFile > " + lastFile);
+            }
+        }
     }
 }
