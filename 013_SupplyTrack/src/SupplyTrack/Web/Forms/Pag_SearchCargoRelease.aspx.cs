@@ -578,8 +578,6 @@ namespace SupplyTrack.WEB.Forms
 
                     if (lstCustomers.Count > 0)
                     {
-                        this.txtSupplier.Text = lstCustomers[0].NumeroEntidad;
-                        this.hdnSupplier.Value = lstCustomers[0].IdEntidad.ToString();
                         this.txtCustomer.Text = lstCustomers[0].NumeroEntidad;
                         this.lblCustomerDescription.Text = lstCustomers[0].RazonSocial;
                         this.hdnCustomer.Value = lstCustomers[0].IdEntidad.ToString();
