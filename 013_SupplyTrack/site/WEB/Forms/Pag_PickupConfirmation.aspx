@@ -48,7 +48,7 @@
     Description cargo release <asp:TextBox ID="txtDescriptionCargoRelease" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Location %>" /> <asp:TextBox ID="txtUbicacionCargoRelease" runat="server" />
     <asp:Button ID="btnValUbicacionCargoRelease" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" OnClick="btnValUbicacionCargoRelease_Click" />
-    <input type="button" id="btnUbicacionEmbCargoRelease" value="<%$ Resources:SupplyTrack, Search %>" runat="server" />
+    <input type="button" id="btnUbicacionEmbCargoRelease" value="<%$ Resources:SupplyTrack, Search %>" runat="server" onclick="stOpenWindow('../../Formas/ConsultarUbicaciones.aspx?SearchDestinyForCarrierRelease=true&amp;Funcion=' + encodeURIComponent(document.querySelector('[id$=btnValUbicacionCargoRelease]').name), 800, 500)" />
     <asp:Label ID="lblDestinyLocationDescCargoRelease" runat="server" />
     <asp:HiddenField ID="hdnIdUbicacionDestinoCargoRelease" runat="server" Value="-1" />
     Only editable cargo release <asp:CheckBox ID="chkOnlyEditableCargoRelease" runat="server" />

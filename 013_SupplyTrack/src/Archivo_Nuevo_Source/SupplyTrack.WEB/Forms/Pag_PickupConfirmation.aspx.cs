@@ -530,6 +530,15 @@ namespace SupplyTrack.WEB.Forms
 
         protected void btnValUbicacionCargoRelease_Click(object sender, EventArgs e)
         {
+            // the location picked in ConsultarUbicaciones (its id posted as the argument), else the number typed in the box
+            UbicacionBLL ubicacionBLL = new UbicacionBLL(getLoginInfo());
+            int idUbicacion;
+            if (!int.TryParse(Request.Params[postEventArgumentID], out idUbicacion))
+                idUbicacion = ubicacionBLL.SelectLocationByNumber(txtUbicacionCargoRelease.Text.Trim());
+            Ubicacion ubi = ubicacionBLL.Select(idUbicacion);
+            hdnIdUbicacionDestinoCargoRelease.Value = ubi != null ? ubi.IdUbicacion.ToString() : "-1";
+            lblDestinyLocationDescCargoRelease.Text = ubi != null ? ubi.Descripcion : "-1";
+            txtUbicacionCargoRelease.Text = ubi != null ? ubi.NumeroUbicacion : string.Empty;
         }
 
         protected void btnApplyFilterCargoRelease_OnClick(object sender, EventArgs e)
