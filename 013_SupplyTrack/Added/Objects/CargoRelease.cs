@@ -44,6 +44,8 @@ namespace SupplyTrack.Objects
         public double? Weight { get; set; }
         public string IdentificadorTransporte { get; set; }
         public string Location { get; set; }
+        // the entity of the release's location (Pag_SearchCargoRelease's Entidad column)
+        public string Entity { get; set; }
         public int? IdPackageType { get; set; }
         public string LstIdInvoiceDetails { get; set; }
         public int? UnitOfMeasure { get; set; }

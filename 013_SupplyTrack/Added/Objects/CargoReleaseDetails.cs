@@ -56,5 +56,8 @@ namespace SupplyTrack.Objects
         public bool ToConfirm { get; set; }
         public string Authorized { get; set; }
         public bool HasMaxMinConfig { get; set; }
+        // shown by Pag_CarrierRelease's cargo release lines: the release's number and the destination location's description
+        public string CargoReleaseNumber { get; set; }
+        public string DestinationLocation { get; set; }
     }
 }

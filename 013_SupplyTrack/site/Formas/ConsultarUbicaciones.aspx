@@ -5,17 +5,17 @@
     <asp:ScriptManager ID="scriptManager" runat="server" />
     <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
     <asp:UpdatePanel ID="updParameters" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    Numero <asp:TextBox ID="txtNumero" runat="server" />
-    Razon social <asp:TextBox ID="txtRazonSocial" runat="server" />
-    Descripcion <asp:TextBox ID="txtDescripcion" runat="server" />
-    Ciudad <asp:TextBox ID="txtCiudad" runat="server" />
-    Estado <asp:TextBox ID="txtEstado" runat="server" />
-    Pais <asp:TextBox ID="txtPais" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Number %>" /> <asp:TextBox ID="txtNumero" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BusinessName %>" /> <asp:TextBox ID="txtRazonSocial" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Description %>" /> <asp:TextBox ID="txtDescripcion" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, City %>" /> <asp:TextBox ID="txtCiudad" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, State %>" /> <asp:TextBox ID="txtEstado" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Country %>" /> <asp:TextBox ID="txtPais" runat="server" />
     <asp:UpdatePanel ID="updResults" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:CustomValidator ID="custError" runat="server" />
     <asp:ValidationSummary ID="ValidationSummary1" runat="server" />
     <asp:Label ID="lblMensajes" runat="server" />
-    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" />
+    <asp:Button ID="btnBuscar" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnBuscar_Click" />
     <script type="text/javascript">
     function onSelectRecordGridObout(records) { var id; for (var i = 0; i < records.length; i++) id = records[i].IdUbicacion;
         window.opener.__doPostBack('<%= HttpUtility.JavaScriptStringEncode(Request.QueryString["Funcion"] ?? "") %>', id); window.close(); }
@@ -23,12 +23,12 @@
     <obougrid:Grid ID="grdUbicaciones" runat="server" AutoGenerateColumns="false" ClientSideEvents-OnClientSelect="onSelectRecordGridObout">
       <Columns>
         <obougrid:Column DataField="IdUbicacion" Visible="false" />
-        <obougrid:Column DataField="NumeroEntidad" />
-        <obougrid:Column DataField="RazonSocial" />
-        <obougrid:Column DataField="TipoEntidad" />
-        <obougrid:Column DataField="NumeroUbicacion" />
-        <obougrid:Column DataField="Descripcion" />
-        <obougrid:Column DataField="CiudadEstadoPais" />
+        <obougrid:Column DataField="NumeroEntidad" HeaderText="<%$ Resources:SupplyTrack, EntityNumber %>" />
+        <obougrid:Column DataField="RazonSocial" HeaderText="<%$ Resources:SupplyTrack, BusinessName %>" />
+        <obougrid:Column DataField="TipoEntidad" HeaderText="<%$ Resources:SupplyTrack, EntityType %>" />
+        <obougrid:Column DataField="NumeroUbicacion" HeaderText="<%$ Resources:SupplyTrack, LocationNumber %>" />
+        <obougrid:Column DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
+        <obougrid:Column DataField="CiudadEstadoPais" HeaderText="<%$ Resources:SupplyTrack, CityStateCountry %>" />
       </Columns>
     </obougrid:Grid>
 </asp:Content>

@@ -158,19 +158,19 @@
             <asp:TemplateField><ItemTemplate><asp:GridView ID="grdDetails" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstCargoReleaseDetails") %>' OnRowDataBound="grdDetails_RowDataBound">
                 <Columns>
                     <asp:BoundField DataField="IdCargoReleaseDetail" />
-                    <asp:BoundField DataField="Item" />
-                    <asp:BoundField DataField="PartModelNumber" />
-                    <asp:BoundField DataField="PartModelDescription" />
-                    <asp:BoundField DataField="SupplierCustomer" />
-                    <asp:TemplateField><ItemTemplate><asp:Label ID="lblRequiredQuantity" runat="server" Text='<%# Eval("RequiredQuantity") %>' /><asp:TextBox ID="txtRequiredQuantity" runat="server" Visible="false" Text='<%# Eval("RequiredQuantity") %>' /></ItemTemplate></asp:TemplateField>
-                    <asp:BoundField DataField="ShippedQuantity" />
-                    <asp:TemplateField><ItemTemplate><asp:Label ID="lblPendingQuantity" runat="server" Text='<%# Eval("PendingQuantity") %>' /></ItemTemplate></asp:TemplateField>
-                    <asp:BoundField DataField="EquipmentNumber" />
-                    <asp:TemplateField><ItemTemplate><asp:HiddenField ID="hdnIdCargoReleaseDetail" runat="server" Value='<%# Eval("IdCargoReleaseDetail") %>' /><asp:Label ID="lblReleaseNumber" runat="server" Visible="false" /><asp:Label ID="lblMaxMinEvent" runat="server" Visible="false" /><asp:DropDownList ID="ddlMerchandiseRequest" runat="server" Visible="false" DataValueField="IdMaxMinEvent" AutoPostBack="true" OnSelectedIndexChanged="ddlMerchandiseRequest_SelectedIndexChanged" /></ItemTemplate></asp:TemplateField>
-                    <asp:BoundField DataField="Status" />
-                    <asp:TemplateField><ItemTemplate>Authorized <asp:CheckBox ID="chkAuthorized" runat="server" /><asp:Label ID="lbStatus" runat="server" Visible="false" Text='<%# Eval("Status") %>' /></ItemTemplate></asp:TemplateField>
-                    <asp:BoundField DataField="Remarks" />
-                    <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkDeleteDetail" runat="server" /></ItemTemplate></asp:TemplateField>
+                    <asp:BoundField DataField="Item" HeaderText="<%$ Resources:SupplyTrack, Item %>" />
+                    <asp:BoundField DataField="PartModelNumber" HeaderText="<%$ Resources:SupplyTrack, PartModelNumber %>" />
+                    <asp:BoundField DataField="PartModelDescription" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
+                    <asp:BoundField DataField="SupplierCustomer" HeaderText="<%$ Resources:SupplyTrack, SupplierCustomer %>" />
+                    <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, RequiredQuantity %>"><ItemTemplate><asp:Label ID="lblRequiredQuantity" runat="server" Text='<%# Eval("RequiredQuantity") %>' /><asp:TextBox ID="txtRequiredQuantity" runat="server" Visible="false" Text='<%# Eval("RequiredQuantity") %>' /></ItemTemplate></asp:TemplateField>
+                    <asp:BoundField DataField="ShippedQuantity" HeaderText="<%$ Resources:SupplyTrack, QuantityShipped %>" />
+                    <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, PendingQuantity %>"><ItemTemplate><asp:Label ID="lblPendingQuantity" runat="server" Text='<%# Eval("PendingQuantity") %>' /></ItemTemplate></asp:TemplateField>
+                    <asp:BoundField DataField="EquipmentNumber" HeaderText="<%$ Resources:SupplyTrack, EquipmentNumber %>" />
+                    <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, ReleaseMaxMinEvent %>"><ItemTemplate><asp:HiddenField ID="hdnIdCargoReleaseDetail" runat="server" Value='<%# Eval("IdCargoReleaseDetail") %>' /><asp:Label ID="lblReleaseNumber" runat="server" Visible="false" /><asp:Label ID="lblMaxMinEvent" runat="server" Visible="false" /><asp:DropDownList ID="ddlMerchandiseRequest" runat="server" Visible="false" DataValueField="IdMaxMinEvent" AutoPostBack="true" OnSelectedIndexChanged="ddlMerchandiseRequest_SelectedIndexChanged" /></ItemTemplate></asp:TemplateField>
+                    <asp:BoundField DataField="Status" HeaderText="<%$ Resources:SupplyTrack, Status %>" />
+                    <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Authorized %>"><ItemTemplate><asp:CheckBox ID="chkAuthorized" runat="server" /><asp:Label ID="lbStatus" runat="server" Visible="false" Text='<%# Eval("Status") %>' /></ItemTemplate></asp:TemplateField>
+                    <asp:BoundField DataField="Remarks" HeaderText="<%$ Resources:SupplyTrack, Observations %>" />
+                    <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Delete %>"><ItemTemplate><asp:CheckBox ID="chkDeleteDetail" runat="server" /></ItemTemplate></asp:TemplateField>
                 </Columns>
             </asp:GridView></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Button ID="btnSeeDetails" Text="See details" runat="server" /></ItemTemplate></asp:TemplateField>

@@ -9,7 +9,7 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Label ID="lblErrors" runat="server" />
-    <asp:RadioButtonList ID="rblSelectReleaseCargo" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblSelectReleaseCargo_OnSelectedIndexChanged"><asp:ListItem Value="Release" Text="Release" Selected="True" /><asp:ListItem Value="CargoRelease" Text="CargoRelease" /></asp:RadioButtonList>
+    <asp:RadioButtonList ID="rblSelectReleaseCargo" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblSelectReleaseCargo_OnSelectedIndexChanged"><asp:ListItem Value="Release" Text="<%$ Resources:SupplyTrack, Release %>" Selected="True" /><asp:ListItem Value="CargoRelease" Text="<%$ Resources:SupplyTrack, CargoRelease %>" /></asp:RadioButtonList>
     <table id="tbl_Release" runat="server"><tr><td></td></tr></table>
     Release <uc:SupplyTrackSearchRelease ID="ctrlSearchRelease" runat="server" />
     Release date <asp:TextBox ID="txtReleaseDate" runat="server" />
@@ -24,12 +24,12 @@
     <dramcale:Calendar ID="calConfirmationDate" runat="server" />
     <ajax:MaskedEditExtender ID="meeConfirmationDate" runat="server" TargetControlID="txtPickupConfirmationDate" Mask="99/99/9999" MaskType="Date" />
     Description <asp:TextBox ID="txtDescription" runat="server" />
-    Ubicacion <asp:TextBox ID="txtUbicacion" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Location %>" /> <asp:TextBox ID="txtUbicacion" runat="server" />
     <asp:Button ID="btnValUbicacion" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" OnClick="btnValUbicacion_Click" />
     <input type="button" id="btnUbicacionEmb" value="<%$ Resources:SupplyTrack, Search %>" runat="server" onclick="stOpenWindow('../../Formas/ConsultarUbicaciones.aspx?SearchDestinyForCarrierRelease=true&amp;Funcion=getDestinyLocation', 800, 500)" />
     <asp:Label ID="lblDestinyLocationDesc" runat="server" />
     <asp:HiddenField ID="hdnIdUbicacionDestino" runat="server" Value="-1" />
-    <asp:CheckBox ID="chkOnlyEditable" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OnlyEditable %>" /> <asp:CheckBox ID="chkOnlyEditable" runat="server" />
     <asp:Button ID="btnApplyFilter" Text="Apply filter" runat="server" OnClick="btnApllyFilter_OnClick" />
     <asp:Button ID="btnClearFilter" Text="Clear filter" runat="server" OnClick="btnClearFilter_OnClick" />
     <table id="tbl_CargoRelease" runat="server"><tr><td></td></tr></table>
@@ -37,82 +37,82 @@
     Cargo release date <asp:TextBox ID="txtCargoReleaseDate" runat="server" />
     <dramcale:Calendar ID="dteCargoRelease" runat="server" DatePickerMode="true" TextBoxId="txtCargoReleaseDate" />
     <ajax:MaskedEditExtender ID="meeCargoRelease" runat="server" TargetControlID="txtCargoReleaseDate" Mask="99/99/9999" MaskType="Date" />
-    Supplier cargo release <uc:SupplyTrackSearchEntity ID="ctrlSearchSupplierCargoRelease" runat="server" />
-    Confirmed date cargo release <asp:TextBox ID="txtConfirmedDateCargoRelease" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Supplier %>" /> <uc:SupplyTrackSearchEntity ID="ctrlSearchSupplierCargoRelease" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ConfirmedDate %>" /> <asp:TextBox ID="txtConfirmedDateCargoRelease" runat="server" />
     <dramcale:Calendar ID="dteConfirmedCargoRelease" runat="server" DatePickerMode="true" TextBoxId="txtConfirmedDateCargoRelease" />
     <ajax:MaskedEditExtender ID="meeConfirmedCargoRelease" runat="server" TargetControlID="txtConfirmedDateCargoRelease" Mask="99/99/9999" MaskType="Date" />
-    Part model cargo release <uc:SupplyTrackSearchPartModel ID="ctrlSearchPartModelCargoRelease" runat="server" />
-    Pickup confirmation date cargo release <asp:TextBox ID="txtPickupConfirmationDateCargoRelease" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PartModel %>" /> <uc:SupplyTrackSearchPartModel ID="ctrlSearchPartModelCargoRelease" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PickupConfirmationDate %>" /> <asp:TextBox ID="txtPickupConfirmationDateCargoRelease" runat="server" />
     <dramcale:Calendar ID="calConfirmationDateCargoRelease" runat="server" />
     <ajax:MaskedEditExtender ID="meeConfirmationDateCargoRelease" runat="server" TargetControlID="txtPickupConfirmationDateCargoRelease" Mask="99/99/9999" MaskType="Date" />
-    Description cargo release <asp:TextBox ID="txtDescriptionCargoRelease" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Description %>" /> <asp:TextBox ID="txtDescriptionCargoRelease" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Location %>" /> <asp:TextBox ID="txtUbicacionCargoRelease" runat="server" />
     <asp:Button ID="btnValUbicacionCargoRelease" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" OnClick="btnValUbicacionCargoRelease_Click" />
     <input type="button" id="btnUbicacionEmbCargoRelease" value="<%$ Resources:SupplyTrack, Search %>" runat="server" onclick="stOpenWindow('../../Formas/ConsultarUbicaciones.aspx?SearchDestinyForCarrierRelease=true&amp;Funcion=' + encodeURIComponent(document.querySelector('[id$=btnValUbicacionCargoRelease]').name), 800, 500)" />
     <asp:Label ID="lblDestinyLocationDescCargoRelease" runat="server" />
     <asp:HiddenField ID="hdnIdUbicacionDestinoCargoRelease" runat="server" Value="-1" />
-    Only editable cargo release <asp:CheckBox ID="chkOnlyEditableCargoRelease" runat="server" />
-    <asp:Button ID="btnApplyFilterCargoRelease" Text="Apply filter cargo release" runat="server" OnClick="btnApplyFilterCargoRelease_OnClick" />
-    <asp:Button ID="btnClearFilterCargoRelease" Text="Clear filter cargo release" runat="server" OnClick="btnClearFilterCargoRelease_OnClick" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OnlyEditable %>" /> <asp:CheckBox ID="chkOnlyEditableCargoRelease" runat="server" />
+    <asp:Button ID="btnApplyFilterCargoRelease" Text="<%$ Resources:SupplyTrack, ApplyFilter %>" runat="server" OnClick="btnApplyFilterCargoRelease_OnClick" />
+    <asp:Button ID="btnClearFilterCargoRelease" Text="<%$ Resources:SupplyTrack, ClearFilter %>" runat="server" OnClick="btnClearFilterCargoRelease_OnClick" />
     <table><tr id="trGrdRelease" runat="server"><td></td></tr></table>
     <asp:GridView ID="grdCarrierRelease" runat="server" AutoGenerateColumns="false" OnPageIndexChanging="grdCarrierRelease_PageIndexChanging" OnRowCancelingEdit="grdCarrierRelease_RowCancelingEdit" OnRowCommand="grdCarrierRelease_RowCommand" OnRowDataBound="grdCarrierRelease_RowDataBound" OnRowEditing="grdCarrierRelease_RowEditing" OnRowUpdating="grdCarrierRelease_RowUpdating" >
         <Columns>
-            <asp:TemplateField><ItemTemplate><%# Eval("IdPickupConfirmation") %></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><%# Eval("IdPreBLPackage") %><asp:Label ID="lblPreBL" runat="server" Text='<%# Eval("IdPreBLPackage") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><%# Eval("IdPackType") %></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><%# Eval("IdReleaseDetail") %></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><%# Eval("IdRelease") %></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><%# Eval("IdCarrier") %></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><%# Eval("PickupConfirmationDate") %><asp:Label ID="lblPickConfirmationDate" runat="server" Text='<%# Eval("PickupConfirmationDate") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Button ID="BtnEx" Text="<%$ Resources:SupplyTrack, Exception %>" runat="server" /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Label ID="lblPickupNumber" runat="server" /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Label ID="LabelLinkRelease" runat="server" /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="IntNumeroFactura" runat="server" Text='<%# Eval("IntNumeroFactura") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><%# Eval("ReleaseDate") %></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><%# Eval("NumeroParteCompania") %></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><%# Eval("PartSupplier") %></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><%# Eval("DescParte") %></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><%# Eval("Proveedor") %></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><%# Eval("CompaniaDestino") %></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><%# Eval("ConfirmedDate") %></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><%# Eval("PackQty") %></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><%# Eval("PackType") %></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><%# Eval("PickupConfirmationDate") %></ItemTemplate><EditItemTemplate><asp:TextBox ID="txtConfirmation" runat="server" /></EditItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Label ID="lblQtyPackConfirmation" runat="server" Text='<%# Eval("ConfirmedQty") %>' /></ItemTemplate><EditItemTemplate><asp:TextBox ID="txtQtyPackConfirmation" runat="server" Text='<%# Eval("ConfirmedQty") %>' /></EditItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><%# Eval("PackTypeConfirmed") %></ItemTemplate><EditItemTemplate><asp:DropDownList ID="ddlPackageType" runat="server" DataSource='<%# LoadPackageType() %>' DataTextField="Name" DataValueField="IdCatalog" /></EditItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Button ID="btnEdit" Text="Edit" runat="server" CommandName="Edit" /><asp:Label ID="lblMessageEdit" runat="server" Visible="false" /></ItemTemplate><EditItemTemplate><asp:Button ID="btnUpdate" Text="Update" runat="server" CommandName="Update" /><asp:Button ID="btnCancelEdit" Text="Cancel edit" runat="server" CommandName="Cancel" /></EditItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:CheckBox ID="cbConfirm" runat="server" /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Label ID="lblPackType" runat="server" Text='<%# Eval("IdPackTypeConfirmed") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Label ID="lblPickupRequest" runat="server" Text='<%# Eval("IdPickupRequest") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><%# Eval("IdInvoice") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField Visible="false"><ItemTemplate><%# Eval("IdPickupConfirmation") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField Visible="false"><ItemTemplate><%# Eval("IdPreBLPackage") %><asp:Label ID="lblPreBL" runat="server" Text='<%# Eval("IdPreBLPackage") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField Visible="false"><ItemTemplate><%# Eval("IdPackType") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField Visible="false"><ItemTemplate><%# Eval("IdReleaseDetail") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField Visible="false"><ItemTemplate><%# Eval("IdRelease") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField Visible="false"><ItemTemplate><%# Eval("IdCarrier") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField Visible="false"><ItemTemplate><%# Eval("PickupConfirmationDate") %><asp:Label ID="lblPickConfirmationDate" runat="server" Text='<%# Eval("PickupConfirmationDate") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Exception %>"><ItemTemplate><asp:Button ID="BtnEx" Text="<%$ Resources:SupplyTrack, Exception %>" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, PickupRequest %>"><ItemTemplate><asp:Label ID="lblPickupNumber" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, ReleaseNumber %>"><ItemTemplate><asp:Label ID="LabelLinkRelease" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>"><ItemTemplate><asp:LinkButton ID="IntNumeroFactura" runat="server" Text='<%# Eval("IntNumeroFactura") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, ReleaseDate %>"><ItemTemplate><%# Eval("ReleaseDate") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, PartNumber %>"><ItemTemplate><%# Eval("NumeroParteCompania") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, PartSupplier %>"><ItemTemplate><%# Eval("PartSupplier") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Description %>"><ItemTemplate><%# Eval("DescParte") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Supplier %>"><ItemTemplate><%# Eval("Proveedor") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Destination %>"><ItemTemplate><%# Eval("CompaniaDestino") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, ConfirmedDate %>"><ItemTemplate><%# Eval("ConfirmedDate") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Quantity %>"><ItemTemplate><%# Eval("PackQty") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, PackageType %>"><ItemTemplate><%# Eval("PackType") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, PickupConfirmationDate %>"><ItemTemplate><%# Eval("PickupConfirmationDate") %></ItemTemplate><EditItemTemplate><asp:TextBox ID="txtConfirmation" runat="server" /></EditItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, ConfirmedQuantity %>"><ItemTemplate><asp:Label ID="lblQtyPackConfirmation" runat="server" Text='<%# Eval("ConfirmedQty") %>' /></ItemTemplate><EditItemTemplate><asp:TextBox ID="txtQtyPackConfirmation" runat="server" Text='<%# Eval("ConfirmedQty") %>' /></EditItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, ConfirmedPackageType %>"><ItemTemplate><%# Eval("PackTypeConfirmed") %></ItemTemplate><EditItemTemplate><asp:DropDownList ID="ddlPackageType" runat="server" DataSource='<%# LoadPackageType() %>' DataTextField="Name" DataValueField="IdCatalog" /></EditItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Edit %>"><ItemTemplate><asp:Button ID="btnEdit" Text="Edit" runat="server" CommandName="Edit" /><asp:Label ID="lblMessageEdit" runat="server" Visible="false" /></ItemTemplate><EditItemTemplate><asp:Button ID="btnUpdate" Text="Update" runat="server" CommandName="Update" /><asp:Button ID="btnCancelEdit" Text="Cancel edit" runat="server" CommandName="Cancel" /></EditItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Confirm %>"><ItemTemplate><asp:CheckBox ID="cbConfirm" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField Visible="false"><ItemTemplate><asp:Label ID="lblPackType" runat="server" Text='<%# Eval("IdPackTypeConfirmed") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField Visible="false"><ItemTemplate><asp:Label ID="lblPickupRequest" runat="server" Text='<%# Eval("IdPickupRequest") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField Visible="false"><ItemTemplate><%# Eval("IdInvoice") %></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
     <table><tr id="trGrdCargoRelease" runat="server"><td></td></tr></table>
     <asp:GridView ID="grdCarrierCargoRelease" runat="server" AutoGenerateColumns="false" OnRowCancelingEdit="grdCarrierCargoRelease_RowCancelingEdit" OnRowEditing="grdCarrierCargoRelease_RowEditing" OnRowUpdating="grdCarrierCargoRelease_RowUpdating" OnPageIndexChanging="grdCarrierCargoRelease_PageIndexChanging" OnRowCommand="grdCarrierCargoRelease_RowCommand" OnRowDataBound="grdCarrierCargoRelease_RowDataBound" >
         <Columns>
-            <asp:TemplateField><ItemTemplate><%# Eval("IdPickupConfirmation") %></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><%# Eval("IdBLPackage") %><asp:Label ID="lblPreBL" runat="server" Text='<%# Eval("IdBLPackage") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><%# Eval("IdPackType") %></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><%# Eval("IdCargoReleaseDetail") %></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><%# Eval("PickConfirmationDate", "{0:d}") %><asp:Label ID="lblPickConfirmationDate" runat="server" Text='<%# Eval("PickConfirmationDate", "{0:d}") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Button ID="BtnEx" Text="<%$ Resources:SupplyTrack, Exception %>" runat="server" /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Label ID="lblPickupNumber" runat="server" /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><%# Eval("IdCargoRelease") %></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><%# Eval("Item") %></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><%# Eval("PartModelNumber") %></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><%# Eval("PartModelDescription") %></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><%# Eval("SupplierCustomer") %></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><%# Eval("EquipmentNumber") %></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><%# Eval("Description") %></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><%# Eval("PackQty") %></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><%# Eval("ShippedQuantity") %></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><%# Eval("PickConfirmationDate", "{0:d}") %></ItemTemplate><EditItemTemplate><asp:TextBox ID="txtConfirmationCargo" runat="server" /></EditItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Label ID="lblQtyPackConfirmation" runat="server" Text='<%# Eval("ConfirmedQty") %>' /></ItemTemplate><EditItemTemplate><asp:TextBox ID="txtQtyPackConfirmationCargo" runat="server" Text='<%# Eval("ConfirmedQty") %>' /></EditItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><%# Eval("PackTypeConfirmed") %></ItemTemplate><EditItemTemplate><asp:DropDownList ID="ddlPackageTypeCargo" runat="server" DataSource='<%# LoadPackageType() %>' DataTextField="Name" DataValueField="IdCatalog" /></EditItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Button ID="btnEditCargo" Text="Edit" runat="server" CommandName="Edit" /><asp:Label ID="lblMessageEditCargo" runat="server" Visible="false" /></ItemTemplate><EditItemTemplate><asp:Button ID="btnUpdateCargo" Text="Update" runat="server" CommandName="Update" /><asp:Button ID="btnCancelEditCargo" Text="Cancel edit" runat="server" CommandName="Cancel" /></EditItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:CheckBox ID="cbConfirmCargo" runat="server" /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Label ID="lblPackType" runat="server" Text='<%# Eval("IdPackTypeConfirmed") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Label ID="lblPickupRequest" runat="server" Text='<%# Eval("IdPickupRequest") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField Visible="false"><ItemTemplate><%# Eval("IdPickupConfirmation") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField Visible="false"><ItemTemplate><%# Eval("IdBLPackage") %><asp:Label ID="lblPreBL" runat="server" Text='<%# Eval("IdBLPackage") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField Visible="false"><ItemTemplate><%# Eval("IdPackType") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField Visible="false"><ItemTemplate><%# Eval("IdCargoReleaseDetail") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField Visible="false"><ItemTemplate><%# Eval("PickConfirmationDate", "{0:d}") %><asp:Label ID="lblPickConfirmationDate" runat="server" Text='<%# Eval("PickConfirmationDate", "{0:d}") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Exception %>"><ItemTemplate><asp:Button ID="BtnEx" Text="<%$ Resources:SupplyTrack, Exception %>" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, PickupRequest %>"><ItemTemplate><asp:Label ID="lblPickupNumber" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, CargoReleaseNumber %>"><ItemTemplate><%# Eval("CargoReleaseNumber") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Item %>"><ItemTemplate><%# Eval("Item") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, PartNumber %>"><ItemTemplate><%# Eval("PartModelNumber") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, PartDescription %>"><ItemTemplate><%# Eval("PartModelDescription") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, SupplierCustomer %>"><ItemTemplate><%# Eval("SupplierCustomer") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, EquipmentNumber %>"><ItemTemplate><%# Eval("EquipmentNumber") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Description %>"><ItemTemplate><%# Eval("Description") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Quantity %>"><ItemTemplate><%# Eval("PackQty") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, QuantityShipped %>"><ItemTemplate><%# Eval("ShippedQuantity") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, PickupConfirmationDate %>"><ItemTemplate><%# Eval("PickConfirmationDate", "{0:d}") %></ItemTemplate><EditItemTemplate><asp:TextBox ID="txtConfirmationCargo" runat="server" /></EditItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, ConfirmedQuantity %>"><ItemTemplate><asp:Label ID="lblQtyPackConfirmation" runat="server" Text='<%# Eval("ConfirmedQty") %>' /></ItemTemplate><EditItemTemplate><asp:TextBox ID="txtQtyPackConfirmationCargo" runat="server" Text='<%# Eval("ConfirmedQty") %>' /></EditItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, ConfirmedPackageType %>"><ItemTemplate><%# Eval("PackTypeConfirmed") %></ItemTemplate><EditItemTemplate><asp:DropDownList ID="ddlPackageTypeCargo" runat="server" DataSource='<%# LoadPackageType() %>' DataTextField="Name" DataValueField="IdCatalog" /></EditItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Edit %>"><ItemTemplate><asp:Button ID="btnEditCargo" Text="Edit" runat="server" CommandName="Edit" /><asp:Label ID="lblMessageEditCargo" runat="server" Visible="false" /></ItemTemplate><EditItemTemplate><asp:Button ID="btnUpdateCargo" Text="Update" runat="server" CommandName="Update" /><asp:Button ID="btnCancelEditCargo" Text="Cancel edit" runat="server" CommandName="Cancel" /></EditItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Confirm %>"><ItemTemplate><asp:CheckBox ID="cbConfirmCargo" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField Visible="false"><ItemTemplate><asp:Label ID="lblPackType" runat="server" Text='<%# Eval("IdPackTypeConfirmed") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField Visible="false"><ItemTemplate><asp:Label ID="lblPickupRequest" runat="server" Text='<%# Eval("IdPickupRequest") %>' /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
     <asp:Button ID="btnConfirm" Text="Confirm" runat="server" OnClick="btnConfirm_OnClick" />

@@ -15,26 +15,26 @@
     <asp:GridView ID="grdExceptions" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdExceptions_RowDataBound"
         OnRowEditing="grdException_RowEditing" OnRowUpdating="grdException_RowUpdating" OnRowCancelingEdit="grdException_RowCancelingEdit" OnSelectedIndexChanging="grdException_SelectedIndexChanging">
         <Columns>
-            <asp:TemplateField><ItemTemplate><asp:Image ID="ExceptionStatus" runat="server" /><asp:Label ID="lblException" runat="server" Text='<%# Eval("IdException") %>' /><asp:Label ID="lblGUID" runat="server" Text='<%# Eval("GUIDString") %>' /></ItemTemplate>
-                <EditItemTemplate><asp:Label ID="lblException" runat="server" Text='<%# Eval("IdException") %>' /><asp:Label ID="lblGUID" runat="server" Text='<%# Eval("GUIDString") %>' /></EditItemTemplate></asp:TemplateField>
-            <asp:BoundField DataField="Fecha" ReadOnly="true" />
-            <asp:TemplateField><ItemTemplate><%# Eval("Description") %></ItemTemplate>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Exception %>"><ItemTemplate><asp:Image ID="ExceptionStatus" runat="server" /><asp:Label ID="lblException" runat="server" style="display:none" Text='<%# Eval("IdException") %>' /><asp:Label ID="lblGUID" runat="server" style="display:none" Text='<%# Eval("GUIDString") %>' /></ItemTemplate>
+                <EditItemTemplate><asp:Label ID="lblException" runat="server" style="display:none" Text='<%# Eval("IdException") %>' /><asp:Label ID="lblGUID" runat="server" style="display:none" Text='<%# Eval("GUIDString") %>' /></EditItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="Fecha" ReadOnly="true" HeaderText="<%$ Resources:SupplyTrack, Date %>" />
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Description %>"><ItemTemplate><%# Eval("Description") %></ItemTemplate>
                 <EditItemTemplate><asp:HiddenField ID="hdfIdCausa" runat="server" Value='<%# Eval("IdCausa") %>' /><asp:DropDownList ID="ddlCausa" runat="server" />
-                    <asp:HiddenField ID="hdfIdFactorActor" runat="server" Value='<%# Eval("IdFactorActor") %>' />Causa factor <asp:DropDownList ID="ddlCausaFactor" runat="server" AutoPostBack="true" OnSelectedIndexChanged="OnSelectedIndexChanged_ddlCausaFactor" />
-                    <asp:HiddenField ID="hdfIdFactorUser" runat="server" Value='<%# Eval("IdFactorUser") %>' />User factor <uc:SupplyTrackAutocompleteAdd ID="txtUserFactor" runat="server" OnSelect="txtUserFactor_SelectedIndexChanged" WebServiceType="UsersUserName" />
-                    <asp:HiddenField ID="hdfIdFactorEntity" runat="server" Value='<%# Eval("IdFactorEntity") %>' />Entity factor <asp:DropDownList ID="ddlEntityFactor" runat="server" /></EditItemTemplate></asp:TemplateField>
-            <asp:BoundField DataField="Observaciones" ReadOnly="true" />
-            <asp:BoundField DataField="Status" ReadOnly="true" />
-            <asp:BoundField DataField="Critico" ReadOnly="true" />
-            <asp:BoundField DataField="Actor" ReadOnly="true" />
-            <asp:BoundField DataField="Login" ReadOnly="true" />
-            <asp:BoundField DataField="CreatedBy" ReadOnly="true" />
-            <asp:BoundField DataField="DisputeReason" ReadOnly="true" />
-            <asp:BoundField DataField="ReviewComment" ReadOnly="true" />
-            <asp:TemplateField><ItemTemplate><input type="button" id="btnPKYK" value="PKYK" runat="server" /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><input type="button" id="lnkView" value="View" runat="server" /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><input type="button" id="lnkViewDispute" value="View dispute" runat="server" /></ItemTemplate></asp:TemplateField>
-            <asp:CommandField ShowEditButton="true" />
+                    <asp:HiddenField ID="hdfIdFactorActor" runat="server" Value='<%# Eval("IdFactorActor") %>' /><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CauseFactor %>" /> <asp:DropDownList ID="ddlCausaFactor" runat="server" AutoPostBack="true" OnSelectedIndexChanged="OnSelectedIndexChanged_ddlCausaFactor" />
+                    <asp:HiddenField ID="hdfIdFactorUser" runat="server" Value='<%# Eval("IdFactorUser") %>' /><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CausativeUser %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtUserFactor" runat="server" OnSelect="txtUserFactor_SelectedIndexChanged" WebServiceType="UsersUserName" />
+                    <asp:HiddenField ID="hdfIdFactorEntity" runat="server" Value='<%# Eval("IdFactorEntity") %>' /><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CausativeEntity %>" /> <asp:DropDownList ID="ddlEntityFactor" runat="server" /></EditItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="Observaciones" ReadOnly="true" HeaderText="<%$ Resources:SupplyTrack, Observations %>" />
+            <asp:BoundField DataField="Status" ReadOnly="true" HeaderText="<%$ Resources:SupplyTrack, Status %>" />
+            <asp:BoundField DataField="Critico" ReadOnly="true" HeaderText="<%$ Resources:SupplyTrack, Critical %>" />
+            <asp:BoundField DataField="Actor" ReadOnly="true" HeaderText="<%$ Resources:SupplyTrack, Actor %>" />
+            <asp:BoundField DataField="Login" ReadOnly="true" HeaderText="<%$ Resources:SupplyTrack, User %>" />
+            <asp:BoundField DataField="CreatedBy" ReadOnly="true" HeaderText="<%$ Resources:SupplyTrack, Createdby %>" />
+            <asp:BoundField DataField="DisputeReason" ReadOnly="true" HeaderText="<%$ Resources:SupplyTrack, DisputeReason %>" />
+            <asp:BoundField DataField="ReviewComment" ReadOnly="true" HeaderText="<%$ Resources:SupplyTrack, ReviewComment %>" />
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, SixSPKYK %>"><ItemTemplate><input type="button" id="btnPKYK" value="PKYK" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, View %>"><ItemTemplate><input type="button" id="lnkView" value="<%$ Resources:SupplyTrack, View %>" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Dispute %>"><ItemTemplate><input type="button" id="lnkViewDispute" value="<%$ Resources:SupplyTrack, View %>" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:CommandField ShowEditButton="true" HeaderText="<%$ Resources:SupplyTrack, Action %>" EditText="<%$ Resources:SupplyTrack, Edit %>" UpdateText="<%$ Resources:SupplyTrack, Update %>" CancelText="<%$ Resources:SupplyTrack, Cancel %>" />
         </Columns>
     </asp:GridView>
     <%-- ReloadGrid: the dispute form (Pag_ExceptionDispute) calls it on its opener once a dispute is saved: the list is read again. --%>
