@@ -19,7 +19,8 @@ namespace SupplyTrack.Objects
         public int IdDestination { get; set; }
         public int IdOrder { get; set; }
         public int IdSupplier { get; set; }
-        // shown by Pag_CarrierRelease's closed orders: the order's number, its supplier's and destination's names, an invoice line's part
+        // shown by Pag_CarrierRelease's closed orders: the invoice's and the order's number, its supplier's and destination's names, an invoice line's part
+        public string InvoiceNumber { get; set; }
         public string OrderNumber { get; set; }
         public string Supplier { get; set; }
         public string Destination { get; set; }

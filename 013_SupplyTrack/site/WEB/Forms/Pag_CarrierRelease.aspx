@@ -138,7 +138,7 @@
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Supplier %>"><ItemTemplate><%# Eval("Supplier") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:GridView ID="grdDetails" runat="server" AutoGenerateColumns="false" ShowHeader="false"><Columns><asp:BoundField DataField="PartNumber" ItemStyle-Width="35%" /><asp:BoundField DataField="Description" ItemStyle-Width="65%" /></Columns></asp:GridView></ItemTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Destination %>"><ItemTemplate><%# Eval("Destination") %></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField Visible="false" />
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>"><ItemTemplate><%# Eval("InvoiceNumber") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField Visible="false" />
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Carrier %>"><ItemTemplate><asp:DropDownList ID="cmbSelectCarrier" runat="server" DataSource='<%# FillCarriers(false) %>' DataTextField="RazonSocial" DataValueField="IdEntidad" SelectedValue='<%# Eval("IdCarrier") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Edit %>"><ItemTemplate><asp:Button ID="btnEdit" Text="Edit" runat="server" CommandName="Edit" /><asp:Label ID="lblMessageEdit" runat="server" Visible="false" /></ItemTemplate><EditItemTemplate><asp:Button ID="btnUpdate" Text="Update" runat="server" CommandName="Update" /><asp:Button ID="btnCancelEdit" Text="Cancel edit" runat="server" CommandName="Cancel" /></EditItemTemplate></asp:TemplateField>
