@@ -176,7 +176,7 @@ namespace SupplyTrack.Tests.Modules
             c.Get("/WEB/Forms/Pag_CarrierRelease.aspx");
             c.Post(new Dictionary<string, string> { { "rblPickupType", "Warehouse" } }, "rblPickupType");
             c.Post(new Dictionary<string, string> { { "btnApplyFilterCargoRelease", "" } });
-            string row = Regex.Match(c.Html, "<tr[^>]*>\\s*<td>\\s*54900\\s*</td>(?:(?!</tr>).)*</tr>", RegexOptions.Singleline).Value;
+            string row = Regex.Match(c.Html, "<tr[^>]*>(?:(?!</tr>).)*>CR-54900<(?:(?!</tr>).)*</tr>", RegexOptions.Singleline).Value;
             Assert.DoesNotContain("La liberación no está autorizada.", row);
             string carrier = Regex.Match(row, "<select name=\"([^\"]*cmbSelectCarrierCargoRelease)\"").Groups[1].Value;
             string check = Regex.Match(row, "name=\"([^\"]*CheckBoxSelect)\"").Groups[1].Value;
@@ -186,6 +186,28 @@ namespace SupplyTrack.Tests.Modules
             Assert.Equal(9003, Convert.ToInt32(Scalar("SELECT q.IdCarrier FROM ST_PickupRequest q JOIN ST_PickupRequestDetail qd ON qd.IdPickupRequest = q.IdPickupRequest WHERE qd.IdCargoReleaseDetail = 54900 AND q.Active = 1")));
             Assert.Contains("Pop_PickupRequest.aspx?", c.Html);
             Scalar("DELETE q, qd FROM ST_PickupRequest q JOIN ST_PickupRequestDetail qd ON qd.IdPickupRequest = q.IdPickupRequest WHERE qd.IdCargoReleaseDetail = 54900");
+        }
+
+        // Pag_SearchCargoRelease by a typed customer: the customer's button fills the customer alone, and the search lists its releases
+        [Fact]
+        public void TheCargoReleaseSearchByATypedCustomerListsThatCustomersReleases()
+        {
+            Scalar("UPDATE CargoRelease SET IdCustomer = 901 WHERE IdCargoRelease = 54600");
+            try
+            {
+                var c = new SiteClient(site);
+                c.Get("/WEB/Forms/Pag_SearchCargoRelease.aspx");
+                c.Post(new Dictionary<string, string> { { "txtCustomer", "CL901" }, { "btnCustomer", "" } });
+                Assert.Contains("Cliente Norte", c.Html);
+                Assert.DoesNotMatch("name=\"[^\"]*txtSupplier\"[^>]*value=\"CL901\"", c.Html);
+                c.Post(new Dictionary<string, string> { { "btnSearch", "" } });
+                Assert.Contains("Pag_AddCargoRelease.aspx?idCargoRelease=54600", c.Html);
+                Assert.DoesNotContain("CR-16901", c.Html);
+            }
+            finally
+            {
+                Scalar("UPDATE CargoRelease SET IdCustomer = NULL WHERE IdCargoRelease = 54600");
+            }
         }
     }
 }

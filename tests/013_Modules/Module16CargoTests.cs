@@ -123,7 +123,7 @@ namespace SupplyTrack.Tests.Modules
             var c = new SiteClient(site);
             c.Get("/WEB/Forms/Pag_CarrierRelease.aspx");
             c.Post(new Dictionary<string, string> { { "rblOptions", "OrderClosed" } }, "rblOptions");
-            string row = Regex.Match(c.Html, "<td>16012</td><td>9003</td><td><input type=\"submit\" name=\"([^\"]*\\$)BtnEx\"").Groups[1].Value;
+            string row = Regex.Match(c.Html, ">FAC-16012</td><td><select name=\"([^\"]*\\$)cmbSelectCarrier\"").Groups[1].Value;
             Assert.NotEqual("", row);
             c.Post(new Dictionary<string, string> { { row + "btnEdit", "Edit" } });
             c.Post(new Dictionary<string, string> { { row + "cmbSelectCarrier", "902" }, { row + "btnUpdate", "Update" } });
