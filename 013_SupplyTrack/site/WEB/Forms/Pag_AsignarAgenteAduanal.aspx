@@ -18,7 +18,7 @@
     <asp:RequiredFieldValidator ID="CompareValidatorRFCFiel" runat="server" ControlToValidate="ddlFiel" InitialValue="-1" Text="*" />
     <asp:Label ID="lblRFCConsulta" runat="server" />
     <asp:Button ID="btnRFCs" Text="<%$ Resources:SupplyTrack, RFCsConsulta %>" runat="server" OnClientClick="dlgRFcsConsulta.Open(); return false;" />
-    <asp:Label ID="idlabel" runat="server" />
+    <asp:Label ID="idlabel" runat="server" Visible="false" />
     <asp:Label ID="Label14" runat="server" />
     <asp:PlaceHolder ID="phOptionsFilters" runat="server" />
     <asp:RadioButtonList ID="radioImpExp" runat="server"><asp:ListItem Value="5" Selected="True" Text="<%$ Resources:SupplyTrack, Import %>" /><asp:ListItem Value="4" Text="<%$ Resources:SupplyTrack, Export %>" /></asp:RadioButtonList>
