@@ -25,7 +25,7 @@
     <asp:RequiredFieldValidator ID="reqName" runat="server" ControlToValidate="txtName" />
     <asp:DataGrid ID="grdPuertos" runat="server" AutoGenerateColumns="false" OnItemCreated="grdPuertos_ItemCreated">
         <Columns>
-            <asp:BoundColumn DataField="Codigos" />
+            <asp:BoundColumn DataField="Codigos" HeaderText="<%$ Resources:SupplyTrack, Codes %>" />
             <asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtPais" runat="server" Text='<%# Eval("Pais") %>' /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtEdo" runat="server" Text='<%# Eval("Estado") %>' /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtCd" runat="server" Text='<%# Eval("Ciudad") %>' /></ItemTemplate></asp:TemplateColumn>
@@ -45,11 +45,11 @@
         <Columns>
             <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="IdPais" />
-            <asp:BoundColumn DataField="Pais" SortExpression="Pais" />
-            <asp:BoundColumn DataField="Clave" SortExpression="Clave" />
-            <asp:BoundColumn DataField="Nombre" SortExpression="Nombre" />
-            <asp:BoundColumn DataField="Name" SortExpression="Name" />
-            <asp:BoundColumn DataField="Activo" />
+            <asp:BoundColumn DataField="Pais" HeaderText="<%$ Resources:SupplyTrack, Country %>" SortExpression="Pais" />
+            <asp:BoundColumn DataField="Clave" HeaderText="<%$ Resources:SupplyTrack, Clave %>" SortExpression="Clave" />
+            <asp:BoundColumn DataField="Nombre" HeaderText="<%$ Resources:SupplyTrack, Name %>" SortExpression="Nombre" />
+            <asp:BoundColumn DataField="Name" HeaderText="<%$ Resources:SupplyTrack, Name %>" SortExpression="Name" />
+            <asp:BoundColumn DataField="Activo" HeaderText="<%$ Resources:SupplyTrack, Active %>" />
             <asp:HyperLinkColumn DataNavigateUrlField="IdAduana" DataNavigateUrlFormatString="Aduanas.aspx?Aduana={0}" />
         </Columns>
     </asp:DataGrid>

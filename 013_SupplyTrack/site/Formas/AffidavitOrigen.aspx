@@ -74,16 +74,16 @@
             <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" Text="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="IdCompania" Visible="false" />
             <asp:BoundColumn DataField="IdCertificadoOrigen" Visible="false" />
-            <asp:BoundColumn DataField="TipoCertificado" />
-            <asp:BoundColumn DataField="Referencia" />
+            <asp:BoundColumn DataField="TipoCertificado" HeaderText="<%$ Resources:SupplyTrack, CertificateType %>" />
+            <asp:BoundColumn DataField="Referencia" HeaderText="<%$ Resources:SupplyTrack, Reference %>" />
             <asp:BoundColumn DataField="Vigencia" Visible="false" />
-            <asp:BoundColumn DataField="Exportador" />
-            <asp:BoundColumn DataField="PaisOperacion" />
-            <asp:BoundColumn DataField="Importador" />
-            <asp:BoundColumn DataField="PaisImportacion" />
+            <asp:BoundColumn DataField="Exportador" HeaderText="<%$ Resources:SupplyTrack, Exporter %>" />
+            <asp:BoundColumn DataField="PaisOperacion" HeaderText="<%$ Resources:SupplyTrack, OperationCountry %>" />
+            <asp:BoundColumn DataField="Importador" HeaderText="<%$ Resources:SupplyTrack, Importer %>" />
+            <asp:BoundColumn DataField="PaisImportacion" HeaderText="<%$ Resources:SupplyTrack, ImportCountry %>" />
             <asp:BoundColumn DataField="Tratado" />
             <asp:BoundColumn DataField="FechaIni" />
-            <asp:BoundColumn DataField="FechaFin" />
+            <asp:BoundColumn DataField="FechaFin" HeaderText="<%$ Resources:SupplyTrack, EndDate %>" />
         </Columns>
     </asp:DataGrid>
     <div id="divDetalleAffidavit" runat="server"></div>
@@ -93,10 +93,10 @@
             <asp:BoundColumn DataField="IdAffidavitOriginDetail" />
             <asp:TemplateColumn><ItemTemplate><%# Eval("CompanyPartNumber") %></ItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PartNumber %>" /> <asp:TextBox ID="txtNumParte" runat="server" /> <input type="button" value="Buscar" onclick="__doPostBack('ShowPartsXPart', 'Part')" /></FooterTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><%# Eval("SupplierPartNumber") %></ItemTemplate><FooterTemplate>Factura <asp:TextBox ID="txtFactura" runat="server" /> <input type="button" value="Buscar" onclick="__doPostBack('ShowPartsXPart', 'Invoice')" /></FooterTemplate></asp:TemplateColumn>
-            <asp:BoundColumn DataField="PartDescription" />
-            <asp:BoundColumn DataField="PartDescriptionEng" />
-            <asp:BoundColumn DataField="HTSOrigin" />
-            <asp:BoundColumn DataField="HTSDestiny" />
+            <asp:BoundColumn DataField="PartDescription" HeaderText="<%$ Resources:SupplyTrack, PartDescription %>" />
+            <asp:BoundColumn DataField="PartDescriptionEng" HeaderText="<%$ Resources:SupplyTrack, PartDescriptionEng %>" />
+            <asp:BoundColumn DataField="HTSOrigin" HeaderText="<%$ Resources:SupplyTrack, HTSOrigin %>" />
+            <asp:BoundColumn DataField="HTSDestiny" HeaderText="<%$ Resources:SupplyTrack, HTSDestiny %>" />
             <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblOriginCountryPrimary" runat="server" /> <asp:Label ID="lblPercentageOriginCountryPrimary" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><st:StyleStateDataGrid ID="grdLstOtrosPaises" runat="server" AutoGenerateColumns="false" ShowHeader="false"><Columns><asp:BoundColumn DataField="CountryOrigin" /><asp:BoundColumn DataField="PercentageString" /></Columns></st:StyleStateDataGrid></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate>Eliminar <asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
@@ -115,10 +115,10 @@
     <obougrid:Grid ID="grdHistory" runat="server" AutoGenerateColumns="false" AutoPostBackOnSelect="true" OnSelect="grdHistory_Select" OnRowDataBound="grdHistory_OnRowDataBound">
         <Columns>
             <obougrid:Column DataField="IdAffidavitOrigin" Visible="false" />
-            <obougrid:Column DataField="StartDate" />
-            <obougrid:Column DataField="EndDate" />
+            <obougrid:Column DataField="StartDate" HeaderText="<%$ Resources:SupplyTrack, StartDate %>" />
+            <obougrid:Column DataField="EndDate" HeaderText="<%$ Resources:SupplyTrack, EndDate %>" />
             <obougrid:Column DataField="SignDate" />
-            <obougrid:Column DataField="CreationDate" />
+            <obougrid:Column DataField="CreationDate" HeaderText="<%$ Resources:SupplyTrack, CreationDate %>" />
             <obougrid:Column DataField="IdAffidavitValid" Visible="false" />
         </Columns>
     </obougrid:Grid>

@@ -6,8 +6,8 @@
     <table id="tblCustoms" runat="server"><tr><td></td></tr></table>
     <asp:DataGrid ID="grdAduanas" runat="server" DataKeyField="IdAduana" AutoGenerateColumns="false">
         <Columns>
-            <asp:BoundColumn DataField="Clave" />
-            <asp:BoundColumn DataField="Nombre" />
+            <asp:BoundColumn DataField="Clave" HeaderText="<%$ Resources:SupplyTrack, Clave %>" />
+            <asp:BoundColumn DataField="Nombre" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
             <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkAgregar" runat="server" /></ItemTemplate></asp:TemplateColumn>
         </Columns>
     </asp:DataGrid>

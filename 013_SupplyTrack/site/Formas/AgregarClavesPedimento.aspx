@@ -4,8 +4,8 @@
     <input type="button" id="btnClose" value="Close" runat="server" />
     <asp:DataGrid ID="grdClaves" runat="server" DataKeyField="IdClave" AutoGenerateColumns="false">
         <Columns>
-            <asp:BoundColumn DataField="Clave" />
-            <asp:BoundColumn DataField="Nombre" />
+            <asp:BoundColumn DataField="Clave" HeaderText="<%$ Resources:SupplyTrack, Clave %>" />
+            <asp:BoundColumn DataField="Nombre" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
             <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkAgregar" runat="server" /></ItemTemplate></asp:TemplateColumn>
         </Columns>
     </asp:DataGrid>

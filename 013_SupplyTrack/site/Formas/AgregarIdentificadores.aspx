@@ -9,10 +9,10 @@
     <input type="button" id="btnClose" value="Close" runat="server" />
     <asp:DataGrid ID="grdIdentificadores" runat="server" DataKeyField="IdIdentificador" AutoGenerateColumns="false">
         <Columns>
-            <asp:BoundColumn DataField="Clave" />
-            <asp:BoundColumn DataField="Descripcion" />
-            <asp:BoundColumn DataField="Nivel" />
-            <asp:BoundColumn DataField="Complemento" />
+            <asp:BoundColumn DataField="Clave" HeaderText="<%$ Resources:SupplyTrack, Clave %>" />
+            <asp:BoundColumn DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
+            <asp:BoundColumn DataField="Nivel" HeaderText="<%$ Resources:SupplyTrack, Level %>" />
+            <asp:BoundColumn DataField="Complemento" HeaderText="<%$ Resources:SupplyTrack, Complement %>" />
             <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkImportacion" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate>Exportacion <asp:CheckBox ID="chkExportacion" runat="server" /></ItemTemplate></asp:TemplateColumn>
         </Columns>

@@ -7,12 +7,12 @@
     <asp:DataGrid ID="grdPatentes" runat="server" AutoGenerateColumns="false" DataKeyField="IdPatent">
         <Columns>
             <asp:BoundColumn DataField="IdPatent" Visible="false" />
-            <asp:BoundColumn DataField="CountryName" />
-            <asp:BoundColumn DataField="Number" />
-            <asp:BoundColumn DataField="Name" />
+            <asp:BoundColumn DataField="CountryName" HeaderText="<%$ Resources:SupplyTrack, Country %>" />
+            <asp:BoundColumn DataField="Number" HeaderText="<%$ Resources:SupplyTrack, Number %>" />
+            <asp:BoundColumn DataField="Name" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
             <asp:BoundColumn DataField="IdEntity" Visible="false" />
-            <asp:BoundColumn DataField="RFC" />
-            <asp:BoundColumn DataField="CURP" />
+            <asp:BoundColumn DataField="RFC" HeaderText="<%$ Resources:SupplyTrack, RFC %>" />
+            <asp:BoundColumn DataField="CURP" HeaderText="<%$ Resources:SupplyTrack, Curp %>" />
             <asp:TemplateColumn><ItemTemplate><asp:DropDownList ID="cboTipo" runat="server" DataSource='<%# DescripcionTipo() %>' DataValueField="Code" DataTextField="Description" /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkAgregar" runat="server" /></ItemTemplate></asp:TemplateColumn>
         </Columns>

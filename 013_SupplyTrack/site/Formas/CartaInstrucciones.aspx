@@ -24,9 +24,9 @@
         <asp:DataGrid ID="grdUsuariosUbicacion" runat="server" AutoGenerateColumns="false">
             <Columns>
                 <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkEnviar" runat="server" Checked='<%# Convert.ToBoolean(Eval("Enviar")) %>' /></ItemTemplate></asp:TemplateColumn>
-                <asp:BoundColumn DataField="Login" />
-                <asp:BoundColumn DataField="UserName" />
-                <asp:BoundColumn DataField="Email" />
+                <asp:BoundColumn DataField="Login" HeaderText="<%$ Resources:SupplyTrack, User %>" />
+                <asp:BoundColumn DataField="UserName" HeaderText="<%$ Resources:SupplyTrack, UserName %>" />
+                <asp:BoundColumn DataField="Email" HeaderText="<%$ Resources:SupplyTrack, EMail %>" />
             </Columns>
         </asp:DataGrid>
     </div>
@@ -38,7 +38,7 @@
         <asp:DataGrid ID="grdDetalleCI" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyField="IdInstruccion">
             <Columns>
                 <asp:BoundColumn DataField="IdInstruccion" ReadOnly="true" Visible="false" />
-                <asp:BoundColumn DataField="Numero" ReadOnly="true" />
+                <asp:BoundColumn DataField="Numero" HeaderText="<%$ Resources:SupplyTrack, Number %>" ReadOnly="true" />
                 <asp:TemplateColumn>
                     <ItemTemplate><%# Eval("Instruccion") %></ItemTemplate>
                     <EditItemTemplate><asp:TextBox ID="txtInstruccion" runat="server" TextMode="MultiLine" Text='<%# Eval("Instruccion") %>' /></EditItemTemplate>

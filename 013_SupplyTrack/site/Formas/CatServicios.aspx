@@ -34,14 +34,14 @@
     <asp:DataGrid ID="grdServicios" runat="server" OnItemCreated="grdServicios_ItemCreated" OnSelectedIndexChanged="grdServicios_SelectedIndexChanged" OnItemDataBound="grdServicios_ItemDataBound" OnPageIndexChanged="grdServicios_PageIndexChanged" AutoGenerateColumns="false">
         <Columns>
             <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn DataField="IdCatalog" />
-            <asp:BoundColumn DataField="ServiceNumber" />
-            <asp:BoundColumn DataField="Name" />
-            <asp:BoundColumn DataField="Description" />
+            <asp:BoundColumn Visible="false" DataField="IdCatalog" />
+            <asp:BoundColumn DataField="ServiceNumber" HeaderText="<%$ Resources:SupplyTrack, ServiceNumber %>" />
+            <asp:BoundColumn DataField="Name" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
+            <asp:BoundColumn DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
             <asp:BoundColumn DataField="AnnexType" />
-            <asp:BoundColumn DataField="IdAnnex" />
-            <asp:BoundColumn DataField="Active" />
-            <asp:BoundColumn DataField="Classification" />
+            <asp:BoundColumn Visible="false" DataField="IdAnnex" />
+            <asp:BoundColumn DataField="Active" HeaderText="<%$ Resources:SupplyTrack, Active %>" />
+            <asp:BoundColumn DataField="Classification" HeaderText="<%$ Resources:SupplyTrack, Classification %>" />
         </Columns>
     </asp:DataGrid>
     <asp:ValidationSummary ID="valCatalogos" runat="server" />

@@ -43,15 +43,15 @@
     <asp:UpdatePanel ID="updIdentificadores" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:DataGrid ID="grdIdentificadores" runat="server" OnItemCreated="grdIdentificadores_ItemCreated" OnEditCommand="grdIdentificadores_EditCommand" OnCancelCommand="grdIdentificadores_CancelCommand" OnUpdateCommand="grdIdentificadores_UpdateCommand" OnDeleteCommand="grdIdentificadores_DeleteCommand" AutoGenerateColumns="false">
         <Columns>
-            <asp:BoundColumn DataField="IdClave" ReadOnly="true" />
-            <asp:BoundColumn DataField="IdIdentificador" ReadOnly="true" />
-            <asp:BoundColumn DataField="Clave" ReadOnly="true" />
-            <asp:BoundColumn DataField="Descripcion" ReadOnly="true" />
+            <asp:BoundColumn Visible="false" DataField="IdClave" ReadOnly="true" />
+            <asp:BoundColumn Visible="false" DataField="IdIdentificador" ReadOnly="true" />
+            <asp:BoundColumn DataField="Clave" HeaderText="<%$ Resources:SupplyTrack, Clave %>" ReadOnly="true" />
+            <asp:BoundColumn DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" ReadOnly="true" />
             <asp:TemplateColumn><ItemTemplate><%# Eval("Complemento1") %></ItemTemplate><EditItemTemplate><asp:TextBox ID="txtComplemento1" runat="server" Text='<%# Eval("Complemento1") %>' /></EditItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><%# Eval("Complemento2") %></ItemTemplate><EditItemTemplate><asp:TextBox ID="txtComplemento2" runat="server" Text='<%# Eval("Complemento2") %>' /></EditItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><%# Eval("Complemento3") %></ItemTemplate><EditItemTemplate><asp:TextBox ID="txtComplemento3" runat="server" Text='<%# Eval("Complemento3") %>' /></EditItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="TipoOperacion" ReadOnly="true" Visible="false" />
-            <asp:BoundColumn DataField="TipoOperacion" ReadOnly="true" />
+            <asp:BoundColumn DataField="TipoOperacion" HeaderText="<%$ Resources:SupplyTrack, TypeOperation %>" ReadOnly="true" />
             <asp:EditCommandColumn EditText="Edit" UpdateText="Update" CancelText="Cancel" />
             <asp:ButtonColumn CommandName="Delete" Text="Delete" />
         </Columns>
@@ -73,22 +73,22 @@
         <Columns>
             <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="IdPais" />
-            <asp:BoundColumn DataField="Pais" />
-            <asp:BoundColumn DataField="Clave" />
-            <asp:BoundColumn DataField="TipoOperacion" />
-            <asp:BoundColumn DataField="Descripcion" />
-            <asp:BoundColumn DataField="Description" />
+            <asp:BoundColumn DataField="Pais" HeaderText="<%$ Resources:SupplyTrack, Country %>" />
+            <asp:BoundColumn DataField="Clave" HeaderText="<%$ Resources:SupplyTrack, Clave %>" />
+            <asp:BoundColumn DataField="TipoOperacion" HeaderText="<%$ Resources:SupplyTrack, TypeOperation %>" />
+            <asp:BoundColumn DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
+            <asp:BoundColumn DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
             <asp:BoundColumn DataField="CantidadTemporalidad" />
             <asp:BoundColumn DataField="PeriodoTemporalidad" />
-            <asp:BoundColumn DataField="FechaInicial" />
-            <asp:BoundColumn DataField="FechaFinal" />
+            <asp:BoundColumn DataField="FechaInicial" HeaderText="<%$ Resources:SupplyTrack, InitialDate %>" />
+            <asp:BoundColumn DataField="FechaFinal" HeaderText="<%$ Resources:SupplyTrack, FinalDate %>" />
             <asp:BoundColumn DataField="Fundamento" />
             <asp:BoundColumn DataField="FundamentoEn" />
-            <asp:BoundColumn DataField="Activo" />
-            <asp:BoundColumn DataField="National" />
-            <asp:BoundColumn DataField="Consolidated" />
+            <asp:BoundColumn DataField="Activo" HeaderText="<%$ Resources:SupplyTrack, Active %>" />
+            <asp:BoundColumn DataField="National" HeaderText="<%$ Resources:SupplyTrack, National %>" />
+            <asp:BoundColumn DataField="Consolidated" HeaderText="<%$ Resources:SupplyTrack, Consolidated %>" />
             <asp:BoundColumn DataField="Virtual" />
-            <asp:BoundColumn DataField="ActivoFijo" />
+            <asp:BoundColumn DataField="ActivoFijo" HeaderText="<%$ Resources:SupplyTrack, ActivoFijo %>" />
         </Columns>
     </asp:DataGrid>
     <div id="btnPerfilesAduaneros" runat="server"></div>

@@ -40,13 +40,13 @@
         <Columns>
             <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="IdPais" />
-            <asp:BoundColumn DataField="Pais" />
-            <asp:BoundColumn DataField="Codigo" />
-            <asp:BoundColumn DataField="Nombre" />
-            <asp:BoundColumn DataField="Descripcion" />
-            <asp:BoundColumn DataField="Name" />
-            <asp:BoundColumn DataField="Description" />
-            <asp:BoundColumn DataField="Activo" />
+            <asp:BoundColumn DataField="Pais" HeaderText="<%$ Resources:SupplyTrack, Country %>" />
+            <asp:BoundColumn DataField="Codigo" HeaderText="<%$ Resources:SupplyTrack, Code %>" />
+            <asp:BoundColumn DataField="Nombre" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
+            <asp:BoundColumn DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
+            <asp:BoundColumn DataField="Name" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
+            <asp:BoundColumn DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
+            <asp:BoundColumn DataField="Activo" HeaderText="<%$ Resources:SupplyTrack, Active %>" />
             <asp:BoundColumn DataField="OfficialAnnex22" />
         </Columns>
     </asp:DataGrid>

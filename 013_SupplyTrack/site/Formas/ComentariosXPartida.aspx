@@ -17,7 +17,7 @@
     <table id="tblGrid" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdComentarios" runat="server" AutoGenerateColumns="false">
         <Columns>
-            <asp:BoundField DataField="NumeroPartida" />
+            <asp:BoundField DataField="NumeroPartida" HeaderText="<%$ Resources:SupplyTrack, ItemNumber %>" />
             <asp:TemplateField><ItemTemplate>
                 <asp:HiddenField ID="hdIdPartida" runat="server" Value='<%# Eval("IdPartida") %>' />
                 <asp:UpdatePanel ID="updAddNote" runat="server"><ContentTemplate>

@@ -33,11 +33,11 @@
             <asp:TemplateColumn><ItemTemplate><asp:LinkButton Text="Select" runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="StringVar1" />
             <asp:TemplateColumn><ItemTemplate><%# DescripcionTipo(Eval("StringVar1")) %></ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn DataField="Nombre" />
-            <asp:BoundColumn DataField="Name" />
-            <asp:BoundColumn DataField="Descripcion" />
-            <asp:BoundColumn DataField="Description" />
-            <asp:BoundColumn DataField="Activo" />
+            <asp:BoundColumn DataField="Nombre" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
+            <asp:BoundColumn DataField="Name" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
+            <asp:BoundColumn DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
+            <asp:BoundColumn DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
+            <asp:BoundColumn DataField="Activo" HeaderText="<%$ Resources:SupplyTrack, Active %>" />
         </Columns>
     </asp:DataGrid>
     <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>

@@ -28,8 +28,8 @@
     <table id="tblGrid" runat="server"><tr><td></td></tr></table>
     <asp:DataGrid ID="grdBitacora" runat="server" AutoGenerateColumns="false">
         <Columns>
-            <asp:BoundColumn DataField="Fecha" /><asp:BoundColumn DataField="Usuario" /><asp:BoundColumn DataField="Archivo" />
-            <asp:BoundColumn DataField="Tipo" /><asp:BoundColumn DataField="Pedimento" />
+            <asp:BoundColumn DataField="Fecha" HeaderText="<%$ Resources:SupplyTrack, Date %>" /><asp:BoundColumn DataField="Usuario" HeaderText="<%$ Resources:SupplyTrack, User %>" /><asp:BoundColumn DataField="Archivo" HeaderText="<%$ Resources:SupplyTrack, File %>" />
+            <asp:BoundColumn DataField="Tipo" HeaderText="<%$ Resources:SupplyTrack, Type %>" /><asp:BoundColumn DataField="Pedimento" />
         </Columns>
     </asp:DataGrid>
     <asp:ValidationSummary ID="ValidationSummary1" runat="server" />

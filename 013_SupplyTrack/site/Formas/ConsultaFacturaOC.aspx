@@ -10,15 +10,15 @@
     <asp:DataGrid ID="grdOrdenCompra" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanged="grdOrdenCompra_SelectedIndexChanged">
         <Columns>
             <asp:ButtonColumn CommandName="Select" DataTextField="Numero" />
-            <asp:BoundColumn DataField="IdOrden" />
-            <asp:BoundColumn DataField="Numero" />
-            <asp:BoundColumn DataField="FechaOrden" />
-            <asp:BoundColumn DataField="FechaEntrega" />
-            <asp:BoundColumn DataField="Moneda" />
-            <asp:BoundColumn DataField="FormaPago" />
-            <asp:BoundColumn DataField="Ubicacion" />
-            <asp:BoundColumn DataField="Incoterm" />
-            <asp:BoundColumn DataField="Comprador" />
+            <asp:BoundColumn Visible="false" DataField="IdOrden" />
+            <asp:BoundColumn DataField="Numero" HeaderText="<%$ Resources:SupplyTrack, Number %>" />
+            <asp:BoundColumn DataField="FechaOrden" HeaderText="<%$ Resources:SupplyTrack, OrderDate %>" />
+            <asp:BoundColumn DataField="FechaEntrega" HeaderText="<%$ Resources:SupplyTrack, DeliveryDate %>" />
+            <asp:BoundColumn DataField="Moneda" HeaderText="<%$ Resources:SupplyTrack, Currency %>" />
+            <asp:BoundColumn DataField="FormaPago" HeaderText="<%$ Resources:SupplyTrack, PaymentForm %>" />
+            <asp:BoundColumn DataField="Ubicacion" HeaderText="<%$ Resources:SupplyTrack, Location %>" />
+            <asp:BoundColumn DataField="Incoterm" HeaderText="<%$ Resources:SupplyTrack, Incoterm %>" />
+            <asp:BoundColumn DataField="Comprador" HeaderText="<%$ Resources:SupplyTrack, Buyer %>" />
         </Columns>
     </asp:DataGrid>
     <asp:Label ID="lblMensajes" runat="server" />

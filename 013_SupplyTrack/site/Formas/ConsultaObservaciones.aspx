@@ -17,9 +17,9 @@
     <asp:DataGrid ID="grdObservaciones" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanged="grdObservaciones_SelectedIndexChanged">
         <Columns>
             <asp:ButtonColumn CommandName="Select" Text="&gt;" />
-            <asp:BoundColumn DataField="IdCatalogo" />
-            <asp:BoundColumn DataField="Nombre" />
-            <asp:BoundColumn DataField="Descripcion" />
+            <asp:BoundColumn Visible="false" DataField="IdCatalogo" />
+            <asp:BoundColumn DataField="Nombre" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
+            <asp:BoundColumn DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
         </Columns>
     </asp:DataGrid>
     <asp:Button ID="Nuevo" runat="server" CausesValidation="false" OnClick="Nuevo_Click" />

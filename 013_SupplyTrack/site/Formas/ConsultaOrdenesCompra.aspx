@@ -96,16 +96,16 @@
         <Columns>
             <asp:BoundColumn DataField="IdOrden" Visible="false" />
             <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnImage" Text="Image" runat="server" /></ItemTemplate></asp:TemplateColumn>
-            <asp:HyperLinkColumn DataTextField="Numero" DataNavigateUrlField="IdOrden" DataNavigateUrlFormatString="DetalleOrdenCompra.aspx?IdOrden={0}" SortExpression="Numero" />
-            <asp:BoundColumn DataField="Tipo" />
-            <asp:BoundColumn DataField="FechaOrden" DataFormatString="{0:d}" SortExpression="FechaOrden" />
-            <asp:BoundColumn DataField="Comprador" />
-            <asp:BoundColumn DataField="NumComprador" />
-            <asp:BoundColumn DataField="Proveedor" />
-            <asp:BoundColumn DataField="NumProveedor" />
-            <asp:BoundColumn DataField="FechaEntrega" DataFormatString="{0:d}" />
-            <asp:BoundColumn DataField="Comprador" />
-            <asp:BoundColumn DataField="Clave" />
+            <asp:HyperLinkColumn DataTextField="Numero" HeaderText="<%$ Resources:SupplyTrack, Number %>" DataNavigateUrlField="IdOrden" DataNavigateUrlFormatString="DetalleOrdenCompra.aspx?IdOrden={0}" SortExpression="Numero" />
+            <asp:BoundColumn DataField="Tipo" HeaderText="<%$ Resources:SupplyTrack, Type %>" />
+            <asp:BoundColumn DataField="FechaOrden" HeaderText="<%$ Resources:SupplyTrack, OrderDate %>" DataFormatString="{0:d}" SortExpression="FechaOrden" />
+            <asp:BoundColumn DataField="Comprador" HeaderText="<%$ Resources:SupplyTrack, Buyer %>" />
+            <asp:BoundColumn DataField="NumComprador" HeaderText="<%$ Resources:SupplyTrack, Buyer %>" />
+            <asp:BoundColumn DataField="Proveedor" HeaderText="<%$ Resources:SupplyTrack, Vendor %>" />
+            <asp:BoundColumn DataField="NumProveedor" HeaderText="<%$ Resources:SupplyTrack, Vendor %>" />
+            <asp:BoundColumn DataField="FechaEntrega" HeaderText="<%$ Resources:SupplyTrack, DeliveryDate %>" DataFormatString="{0:d}" />
+            <asp:BoundColumn DataField="Comprador" HeaderText="<%$ Resources:SupplyTrack, Buyer %>" />
+            <asp:BoundColumn DataField="Clave" HeaderText="<%$ Resources:SupplyTrack, Clave %>" />
             <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnInvoice" Text="Invoice" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:ButtonColumn CommandName="Select" DataTextField="Numero" />
         </Columns>

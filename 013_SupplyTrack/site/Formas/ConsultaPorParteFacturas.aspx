@@ -6,15 +6,15 @@
     <asp:DataGrid ID="grdParte" runat="server" AutoGenerateColumns="false">
         <Columns>
             <asp:BoundColumn DataField="IdDetalleFactura" Visible="false" />
-            <asp:BoundColumn DataField="Factura" />
+            <asp:BoundColumn DataField="Factura" HeaderText="<%$ Resources:SupplyTrack, Bill %>" />
             <asp:BoundColumn DataField="IdParte" Visible="false" />
             <asp:BoundColumn DataField="NumeroPartePlanta" />
-            <asp:BoundColumn DataField="NumeroParte" />
-            <asp:BoundColumn DataField="Descripcion" />
-            <asp:BoundColumn DataField="Cantidad" />
-            <asp:BoundColumn DataField="UMC" />
+            <asp:BoundColumn DataField="NumeroParte" HeaderText="<%$ Resources:SupplyTrack, PartNumber %>" />
+            <asp:BoundColumn DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
+            <asp:BoundColumn DataField="Cantidad" HeaderText="<%$ Resources:SupplyTrack, Quantity %>" />
+            <asp:BoundColumn DataField="UMC" HeaderText="<%$ Resources:SupplyTrack, UMC %>" />
             <asp:BoundColumn DataField="IdFraccion" Visible="false" />
-            <asp:BoundColumn DataField="Fraccion" />
+            <asp:BoundColumn DataField="Fraccion" HeaderText="<%$ Resources:SupplyTrack, Fraction %>" />
             <asp:TemplateColumn><ItemTemplate><asp:DropDownList ID="cboCriterioPreferencial" runat="server" DataSource='<%# dtCatalogo(0) %>' DataTextField="Nombre" DataValueField="IdCatalogoCOP" /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><asp:DropDownList ID="cboProductor" runat="server" DataSource='<%# dtCatalogo(1) %>' DataTextField="Nombre" DataValueField="IdCatalogoCOP" /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><asp:DropDownList ID="cboMetodoCalculo" runat="server" DataSource='<%# dtCatalogo(2) %>' DataTextField="Nombre" DataValueField="IdCatalogoCOP" OnSelectedIndexChanged="cboMetodoCalculo_SelectedIndexChanged" />

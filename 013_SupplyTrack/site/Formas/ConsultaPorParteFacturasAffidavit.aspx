@@ -14,15 +14,15 @@
         <Columns>
             <asp:BoundColumn DataField="IdParte" Visible="false" />
             <asp:BoundColumn DataField="IdFraccion" Visible="false" />
-            <asp:BoundColumn DataField="NumeroParteCompania" />
-            <asp:BoundColumn DataField="NumeroParteProveedor" />
+            <asp:BoundColumn DataField="NumeroParteCompania" HeaderText="<%$ Resources:SupplyTrack, CompanyPartNumber %>" />
+            <asp:BoundColumn DataField="NumeroParteProveedor" HeaderText="<%$ Resources:SupplyTrack, SupplierPartNumber %>" />
             <asp:TemplateColumn><ItemTemplate>
                 <asp:TextBox ID="txtDescParte" runat="server" />
                 <asp:RequiredFieldValidator ID="reqTxtDescParte" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtDescParte" Enabled="false" />
                 <asp:TextBox ID="txtDescParteIngles" runat="server" />
                 <asp:RequiredFieldValidator ID="reqTxtDescParteIngles" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtDescParteIngles" Enabled="false" />
             </ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn DataField="Fraccion" />
+            <asp:BoundColumn DataField="Fraccion" HeaderText="<%$ Resources:SupplyTrack, Fraction %>" />
             <asp:TemplateColumn><ItemTemplate>
                 <asp:TextBox ID="txtHtsOrigin" runat="server" Text='<%# Eval("Fraccion") %>' />
                 <asp:RequiredFieldValidator ID="reqHtsOrigin" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtHtsOrigin" Enabled="false" />

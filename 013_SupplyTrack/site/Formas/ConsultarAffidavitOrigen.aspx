@@ -31,7 +31,7 @@
     <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlExtender="MaskedEditExtender1" ControlToValidate="txtFinalDate" />
     <asp:CompareValidator ID="comFechas" runat="server" ControlToValidate="txtFinalDate" ControlToCompare="txtInitialDate" Operator="GreaterThanEqual" Type="Date" />
     <div id="divProductores" runat="server"></div>
-    <asp:DataGrid ID="grdProductores" runat="server" AutoGenerateColumns="false"><Columns><asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkSeleccionado" runat="server" /></ItemTemplate></asp:TemplateColumn><asp:BoundColumn DataField="Pais" /><asp:BoundColumn DataField="RazonSocial" /></Columns></asp:DataGrid>
+    <asp:DataGrid ID="grdProductores" runat="server" AutoGenerateColumns="false"><Columns><asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkSeleccionado" runat="server" /></ItemTemplate></asp:TemplateColumn><asp:BoundColumn DataField="Pais" HeaderText="<%$ Resources:SupplyTrack, Country %>" /><asp:BoundColumn DataField="RazonSocial" HeaderText="<%$ Resources:SupplyTrack, BusinessName %>" /></Columns></asp:DataGrid>
     <input type="text" id="txtEntidad" runat="server" />
     <asp:Button ID="btnDetalleProveedor" Text="Detalle proveedor" runat="server" OnClick="btnDetalleProveedor_Click" />
     <asp:Button ID="lnkProveedores" Text="Proveedores" runat="server" OnClick="lnkProveedores_Click" />
@@ -62,10 +62,10 @@
         <Columns>
             <asp:BoundField DataField="IdAffidavitOrigin" Visible="false" />
             <asp:HyperLinkField DataNavigateUrlFields="IdAffidavitOrigin" DataNavigateUrlFormatString="AffidavitOrigen.aspx?IdAffidavitOrigen={0}" DataTextField="IdAffidavitOrigin" />
-            <asp:BoundField DataField="Reference" />
+            <asp:BoundField DataField="Reference" HeaderText="<%$ Resources:SupplyTrack, Reference %>" />
             <asp:BoundField DataField="OriginEntityName" />
-            <asp:BoundField DataField="StartDate" DataFormatString="{0:d}" />
-            <asp:BoundField DataField="EndDate" DataFormatString="{0:d}" />
+            <asp:BoundField DataField="StartDate" HeaderText="<%$ Resources:SupplyTrack, StartDate %>" DataFormatString="{0:d}" />
+            <asp:BoundField DataField="EndDate" HeaderText="<%$ Resources:SupplyTrack, EndDate %>" DataFormatString="{0:d}" />
         </Columns>
     </asp:GridView>
     <div id="divDetalleCertificado" runat="server"></div>
@@ -74,15 +74,15 @@
         <Columns>
             <asp:TemplateColumn><ItemTemplate><%# Eval("Factura") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtFactura" runat="server" /></FooterTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><%# Eval("PartePlanta") %></ItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PartNumber %>" /> <asp:TextBox ID="txtNumParte" runat="server" /></FooterTemplate></asp:TemplateColumn>
-            <asp:BoundColumn DataField="ParteProveedor" />
-            <asp:BoundColumn DataField="Descripcion" />
-            <asp:BoundColumn DataField="Cantidad" />
-            <asp:BoundColumn DataField="UMC" />
-            <asp:BoundColumn DataField="Fraccion" />
+            <asp:BoundColumn DataField="ParteProveedor" HeaderText="<%$ Resources:SupplyTrack, PartSupplier %>" />
+            <asp:BoundColumn DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
+            <asp:BoundColumn DataField="Cantidad" HeaderText="<%$ Resources:SupplyTrack, Quantity %>" />
+            <asp:BoundColumn DataField="UMC" HeaderText="<%$ Resources:SupplyTrack, UMC %>" />
+            <asp:BoundColumn DataField="Fraccion" HeaderText="<%$ Resources:SupplyTrack, Fraction %>" />
             <asp:BoundColumn DataField="CriterioPreferencial" />
-            <asp:BoundColumn DataField="Productor" />
+            <asp:BoundColumn DataField="Productor" HeaderText="<%$ Resources:SupplyTrack, Producer %>" />
             <asp:BoundColumn DataField="MetodoUtilizado" />
-            <asp:BoundColumn DataField="PaisOrigen" />
+            <asp:BoundColumn DataField="PaisOrigen" HeaderText="<%$ Resources:SupplyTrack, OriginCountry %>" />
             <asp:BoundColumn DataField="OtrasInstancias" />
             <asp:TemplateColumn><ItemTemplate>Eliminar <asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="IdCertificadoOrigenDetalle" Visible="false" />

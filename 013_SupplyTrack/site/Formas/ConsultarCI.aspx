@@ -43,8 +43,8 @@
                     </asp:Repeater>
                 </ItemTemplate>
             </asp:TemplateColumn>
-            <asp:BoundColumn DataField="Numero" />
-            <asp:BoundColumn DataField="Estatus" />
+            <asp:BoundColumn DataField="Numero" HeaderText="<%$ Resources:SupplyTrack, Number %>" />
+            <asp:BoundColumn DataField="Estatus" HeaderText="<%$ Resources:SupplyTrack, Status %>" />
         </Columns>
     </asp:DataGrid>
     <asp:DataGrid ID="grdInstruccionesGeneradas" runat="server" AutoGenerateColumns="false" DataKeyField="IdInstruccion">
@@ -57,8 +57,8 @@
                     </asp:Repeater>
                 </ItemTemplate>
             </asp:TemplateColumn>
-            <asp:BoundColumn DataField="Numero" />
-            <asp:BoundColumn DataField="Estatus" />
+            <asp:BoundColumn DataField="Numero" HeaderText="<%$ Resources:SupplyTrack, Number %>" />
+            <asp:BoundColumn DataField="Estatus" HeaderText="<%$ Resources:SupplyTrack, Status %>" />
         </Columns>
     </asp:DataGrid>
     <asp:ValidationSummary ID="val" runat="server" />

@@ -32,7 +32,7 @@
     Tratados <asp:DropDownList ID="cmbTratados" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbTratados_SelectedIndexChanged" />
     <asp:RangeValidator ID="ranTratado" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="cmbTratados" MinimumValue="-1" MaximumValue="999999999" Type="Integer" />
     <div id="divProductores" runat="server"></div>
-    <asp:DataGrid ID="grdProductores" runat="server" AutoGenerateColumns="false"><Columns><asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkSeleccionado" runat="server" /></ItemTemplate></asp:TemplateColumn><asp:BoundColumn DataField="Pais" /><asp:BoundColumn DataField="RazonSocial" /><asp:BoundColumn DataField="IdEntidad" Visible="false" /></Columns></asp:DataGrid>
+    <asp:DataGrid ID="grdProductores" runat="server" AutoGenerateColumns="false"><Columns><asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkSeleccionado" runat="server" /></ItemTemplate></asp:TemplateColumn><asp:BoundColumn DataField="Pais" HeaderText="<%$ Resources:SupplyTrack, Country %>" /><asp:BoundColumn DataField="RazonSocial" HeaderText="<%$ Resources:SupplyTrack, BusinessName %>" /><asp:BoundColumn DataField="IdEntidad" Visible="false" /></Columns></asp:DataGrid>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OperationCountry %>" /> <asp:DropDownList ID="cmbPaisOperacion" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbPaisOperacion_SelectedIndexChanged" />
     <input type="button" id="btnPaisOperacion" value="<%$ Resources:SupplyTrack, OperationCountry %>" runat="server" />
     <input type="hidden" id="txtIdCertificadoOrigen" runat="server" />
@@ -62,16 +62,16 @@
             <asp:ButtonColumn CommandName="Select" Text="Select" />
             <asp:BoundColumn DataField="IdCompania" Visible="false" />
             <asp:BoundColumn DataField="IdCertificadoOrigen" Visible="false" />
-            <asp:BoundColumn DataField="TipoCertificado" />
-            <asp:BoundColumn DataField="Referencia" />
+            <asp:BoundColumn DataField="TipoCertificado" HeaderText="<%$ Resources:SupplyTrack, CertificateType %>" />
+            <asp:BoundColumn DataField="Referencia" HeaderText="<%$ Resources:SupplyTrack, Reference %>" />
             <asp:BoundColumn DataField="Vigencia" Visible="false" />
-            <asp:BoundColumn DataField="Exportador" />
-            <asp:BoundColumn DataField="PaisOperacion" />
-            <asp:BoundColumn DataField="Importador" />
-            <asp:BoundColumn DataField="PaisImportacion" />
+            <asp:BoundColumn DataField="Exportador" HeaderText="<%$ Resources:SupplyTrack, Exporter %>" />
+            <asp:BoundColumn DataField="PaisOperacion" HeaderText="<%$ Resources:SupplyTrack, OperationCountry %>" />
+            <asp:BoundColumn DataField="Importador" HeaderText="<%$ Resources:SupplyTrack, Importer %>" />
+            <asp:BoundColumn DataField="PaisImportacion" HeaderText="<%$ Resources:SupplyTrack, ImportCountry %>" />
             <asp:BoundColumn DataField="Tratado" />
             <asp:BoundColumn DataField="FechaIni" />
-            <asp:BoundColumn DataField="FechaFin" />
+            <asp:BoundColumn DataField="FechaFin" HeaderText="<%$ Resources:SupplyTrack, EndDate %>" />
             <asp:BoundColumn DataField="IdPaisOperacion" Visible="false" />
             <asp:BoundColumn DataField="IdPaisImportacion" Visible="false" />
             <asp:BoundColumn DataField="culture" Visible="false" />
@@ -87,15 +87,15 @@
         <Columns>
             <asp:TemplateColumn><ItemTemplate><%# Eval("Factura") %></ItemTemplate><FooterTemplate>Factura <asp:TextBox ID="txtFactura" runat="server" /></FooterTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><%# Eval("PartePlanta") %></ItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PartNumber %>" /> <asp:TextBox ID="txtNumParte" runat="server" /></FooterTemplate></asp:TemplateColumn>
-            <asp:BoundColumn DataField="ParteProveedor" />
-            <asp:BoundColumn DataField="Descripcion" />
-            <asp:BoundColumn DataField="Cantidad" />
-            <asp:BoundColumn DataField="UMC" />
-            <asp:BoundColumn DataField="Fraccion" />
+            <asp:BoundColumn DataField="ParteProveedor" HeaderText="<%$ Resources:SupplyTrack, PartSupplier %>" />
+            <asp:BoundColumn DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
+            <asp:BoundColumn DataField="Cantidad" HeaderText="<%$ Resources:SupplyTrack, Quantity %>" />
+            <asp:BoundColumn DataField="UMC" HeaderText="<%$ Resources:SupplyTrack, UMC %>" />
+            <asp:BoundColumn DataField="Fraccion" HeaderText="<%$ Resources:SupplyTrack, Fraction %>" />
             <asp:BoundColumn DataField="CriterioPreferencial" />
-            <asp:BoundColumn DataField="Productor" />
+            <asp:BoundColumn DataField="Productor" HeaderText="<%$ Resources:SupplyTrack, Producer %>" />
             <asp:BoundColumn DataField="MetodoUtilizado" />
-            <asp:BoundColumn DataField="PaisOrigen" />
+            <asp:BoundColumn DataField="PaisOrigen" HeaderText="<%$ Resources:SupplyTrack, OriginCountry %>" />
             <asp:BoundColumn DataField="OtrasInstancias" />
             <asp:TemplateColumn><ItemTemplate>Eliminar <asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="IdCertificadoOrigenDetalle" Visible="false" />

@@ -13,10 +13,10 @@
     <asp:DataGrid ID="grdCuentas" runat="server" AutoGenerateColumns="false" DataKeyField="IdCuenta">
         <Columns>
             <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lnkCuenta" runat="server" CommandName="SeleccionarCuenta" CausesValidation="false" Text='<%# Eval("NumeroCuenta") %>' /></ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn DataField="Banco" />
-            <asp:BoundColumn DataField="Sucursal" />
-            <asp:BoundColumn DataField="RazonSocial" />
-            <asp:BoundColumn DataField="Moneda" />
+            <asp:BoundColumn DataField="Banco" HeaderText="<%$ Resources:SupplyTrack, Bank %>" />
+            <asp:BoundColumn DataField="Sucursal" HeaderText="<%$ Resources:SupplyTrack, Branch %>" />
+            <asp:BoundColumn DataField="RazonSocial" HeaderText="<%$ Resources:SupplyTrack, BusinessName %>" />
+            <asp:BoundColumn DataField="Moneda" HeaderText="<%$ Resources:SupplyTrack, Currency %>" />
             <asp:BoundColumn DataField="TaxID" Visible="false" />
         </Columns>
     </asp:DataGrid>

@@ -19,7 +19,7 @@
         <Columns>
             <asp:BoundColumn DataField="IDREFERENCIA" />
             <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" Text='<%# Eval("REFERENCIA") %>' CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn DataField="DESCRIPCION" />
+            <asp:BoundColumn DataField="DESCRIPCION" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
         </Columns>
     </asp:DataGrid>
 </form>

@@ -12,10 +12,10 @@
     <table id="tblGrid" runat="server"><tr><td></td></tr></table>
     <asp:DataGrid ID="grdFacturas" runat="server" AutoGenerateColumns="false" DataKeyField="IdFactura" OnItemDataBound="grdFacturas_ItemDataBound" OnSelectedIndexChanged="grdFacturas_SelectedIndexChanged">
         <Columns>
-            <asp:BoundColumn DataField="NumeroFactura" />
-            <asp:BoundColumn DataField="FechaFactura" DataFormatString="{0:dd/MM/yyyy}" />
-            <asp:BoundColumn DataField="Entidad" />
-            <asp:BoundColumn DataField="Trafico" />
+            <asp:BoundColumn DataField="NumeroFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>" />
+            <asp:BoundColumn DataField="FechaFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceDate %>" DataFormatString="{0:dd/MM/yyyy}" />
+            <asp:BoundColumn DataField="Entidad" HeaderText="<%$ Resources:SupplyTrack, Entity %>" />
+            <asp:BoundColumn DataField="Trafico" HeaderText="<%$ Resources:SupplyTrack, Trafico %>" />
             <asp:TemplateColumn><ItemTemplate>
                 <asp:Label ID="lblStatusCOVE" runat="server" Visible="false" Text='<%# Eval("StatusCOVE") %>' />
                 <asp:Label ID="lblRequestCOVE" runat="server" Visible="false" Text='<%# Eval("RequestCOVE") %>' />

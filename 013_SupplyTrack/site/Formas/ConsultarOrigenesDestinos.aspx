@@ -6,14 +6,14 @@
     <table id="EncabezadoGrid" runat="server"><tr><td></td></tr></table>
     <asp:DataGrid ID="grdOrigenesDestinos" runat="server" OnSelectedIndexChanged="grdOrigenesDestinos_SelectedIndexChanged" DataKeyField="IdDestino" AutoGenerateColumns="false">
         <Columns>
-            <asp:BoundColumn DataField="LOCODE" />
-            <asp:BoundColumn DataField="Pais" />
-            <asp:BoundColumn DataField="Estado" />
-            <asp:BoundColumn DataField="Ciudad" />
+            <asp:BoundColumn DataField="LOCODE" HeaderText="<%$ Resources:SupplyTrack, LOCODE %>" />
+            <asp:BoundColumn DataField="Pais" HeaderText="<%$ Resources:SupplyTrack, Country %>" />
+            <asp:BoundColumn DataField="Estado" HeaderText="<%$ Resources:SupplyTrack, State %>" />
+            <asp:BoundColumn DataField="Ciudad" HeaderText="<%$ Resources:SupplyTrack, City %>" />
             <asp:ButtonColumn DataTextField="Puerto" CommandName="Select" />
             <asp:BoundColumn DataField="Funciones" />
             <asp:BoundColumn DataField="IATA" />
-            <asp:BoundColumn DataField="ID" />
+            <asp:BoundColumn DataField="ID" HeaderText="<%$ Resources:SupplyTrack, ID %>" />
         </Columns>
     </asp:DataGrid>
     <asp:CustomValidator ID="cust" runat="server" />

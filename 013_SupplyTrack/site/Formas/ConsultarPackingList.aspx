@@ -75,27 +75,27 @@
     <asp:Label ID="lblMensaje" runat="server" />
     <asp:DataGrid ID="grdDocumentos" runat="server" OnSelectedIndexChanged="grdDocumentos_SelectedIndexChanged"  AutoGenerateColumns="false">
         <Columns>
-            <asp:BoundColumn DataField="TipoTransporte" />
-            <asp:HyperLinkColumn DataTextField="Guia1" DataNavigateUrlField="Liga" DataNavigateUrlFormatString="DocumentoTransporte.aspx?IdDocumentoTransporte={0}" />
-            <asp:BoundColumn DataField="Embarcador" />
-            <asp:BoundColumn DataField="Operacion" />
-            <asp:BoundColumn DataField="FechaSalida" />
-            <asp:BoundColumn DataField="Transportista" />
-            <asp:BoundColumn DataField="Carrier" />
-            <asp:BoundColumn DataField="Origen" />
-            <asp:BoundColumn DataField="Destino" />
-            <asp:BoundColumn DataField="FechaETA" />
-            <asp:BoundColumn DataField="FechaRTA" />
-            <asp:BoundColumn DataField="UbicacionDestino" />
-            <asp:BoundColumn DataField="Receptor" />
-            <asp:BoundColumn DataField="TotalCollect" />
-            <asp:BoundColumn DataField="TotalPrepaid" />
-            <asp:BoundColumn DataField="Equipo" />
-            <asp:BoundColumn DataField="UMC" />
+            <asp:BoundColumn DataField="TipoTransporte" HeaderText="<%$ Resources:SupplyTrack, TransportType %>" />
+            <asp:HyperLinkColumn DataTextField="Guia1" HeaderText="<%$ Resources:SupplyTrack, WayBillNumber %>" DataNavigateUrlField="Liga" DataNavigateUrlFormatString="DocumentoTransporte.aspx?IdDocumentoTransporte={0}" />
+            <asp:BoundColumn DataField="Embarcador" HeaderText="<%$ Resources:SupplyTrack, Shipper %>" />
+            <asp:BoundColumn DataField="Operacion" HeaderText="<%$ Resources:SupplyTrack, Operation %>" />
+            <asp:BoundColumn DataField="FechaSalida" HeaderText="<%$ Resources:SupplyTrack, DepartureDate %>" />
+            <asp:BoundColumn DataField="Transportista" HeaderText="<%$ Resources:SupplyTrack, Carrier %>" />
+            <asp:BoundColumn DataField="Carrier" HeaderText="<%$ Resources:SupplyTrack, Carrier %>" />
+            <asp:BoundColumn DataField="Origen" HeaderText="<%$ Resources:SupplyTrack, Origin %>" />
+            <asp:BoundColumn DataField="Destino" HeaderText="<%$ Resources:SupplyTrack, Destination %>" />
+            <asp:BoundColumn DataField="FechaETA" HeaderText="<%$ Resources:SupplyTrack, ETA %>" />
+            <asp:BoundColumn DataField="FechaRTA" HeaderText="<%$ Resources:SupplyTrack, RTA %>" />
+            <asp:BoundColumn DataField="UbicacionDestino" HeaderText="<%$ Resources:SupplyTrack, DestinationLocation %>" />
+            <asp:BoundColumn DataField="Receptor" HeaderText="<%$ Resources:SupplyTrack, Receiver %>" />
+            <asp:BoundColumn DataField="TotalCollect" HeaderText="<%$ Resources:SupplyTrack, TotalCollect %>" />
+            <asp:BoundColumn DataField="TotalPrepaid" HeaderText="<%$ Resources:SupplyTrack, TotalPrepaid %>" />
+            <asp:BoundColumn DataField="Equipo" HeaderText="<%$ Resources:SupplyTrack, Equipment %>" />
+            <asp:BoundColumn DataField="UMC" HeaderText="<%$ Resources:SupplyTrack, UMC %>" />
             <asp:BoundColumn DataField="IdDocumentoTransporte" />
             <asp:HyperLinkColumn DataNavigateUrlField="Liga" DataNavigateUrlFormatString="DocumentoTransporte.aspx?IdDocumentoTransporte={0}" />
-            <asp:BoundColumn DataField="Plantilla" />
-            <asp:BoundColumn DataField="BLMasterNumber" />
+            <asp:BoundColumn DataField="Plantilla" HeaderText="<%$ Resources:SupplyTrack, Template %>" />
+            <asp:BoundColumn DataField="BLMasterNumber" HeaderText="<%$ Resources:SupplyTrack, BLMasterNumber %>" />
         </Columns>
     </asp:DataGrid>
     <asp:CustomValidator ID="custError" runat="server" />

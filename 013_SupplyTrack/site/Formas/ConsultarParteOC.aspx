@@ -12,13 +12,13 @@
         <Columns>
             <asp:ButtonColumn CommandName="Select" DataTextField="NumeroParteCompania" />
             <asp:BoundColumn DataField="IdParte" />
-            <asp:BoundColumn DataField="DescParte" />
+            <asp:BoundColumn DataField="DescParte" HeaderText="<%$ Resources:SupplyTrack, PartDescription %>" />
             <asp:BoundColumn DataField="FraccionPlanta" />
-            <asp:BoundColumn DataField="NumeroParteXProveedor" />
+            <asp:BoundColumn DataField="NumeroParteXProveedor" HeaderText="<%$ Resources:SupplyTrack, SupplierPartNumber %>" />
             <asp:BoundColumn DataField="IdUMC" />
             <asp:BoundColumn DataField="IdUMP" />
-            <asp:BoundColumn DataField="PrecioUnitario" />
-            <asp:BoundColumn DataField="Item" />
+            <asp:BoundColumn DataField="PrecioUnitario" HeaderText="<%$ Resources:SupplyTrack, UnitPrice %>" />
+            <asp:BoundColumn DataField="Item" HeaderText="<%$ Resources:SupplyTrack, Item %>" />
         </Columns>
     </asp:DataGrid>
     <asp:Button ID="btnNueva" Text="Nueva" runat="server" OnClick="btnNueva_Click" />

@@ -55,10 +55,10 @@
             <asp:DataGrid ID="grdPartes" runat="server" AutoGenerateColumns="false" DataKeyField="IdParte" OnSelectedIndexChanged="grdPartes_SelectedIndexChanged">
                 <Columns>
                     <asp:ButtonColumn CommandName="Select" />
-                    <asp:BoundColumn DataField="IdParte" />
-                    <asp:BoundColumn DataField="NumeroParteCompania" />
-                    <asp:BoundColumn DataField="DescParte" />
-                    <asp:BoundColumn DataField="DescParteIngles" />
+                    <asp:BoundColumn Visible="false" DataField="IdParte" />
+                    <asp:BoundColumn DataField="NumeroParteCompania" HeaderText="<%$ Resources:SupplyTrack, CompanyPartNumber %>" />
+                    <asp:BoundColumn DataField="DescParte" HeaderText="<%$ Resources:SupplyTrack, PartDescription %>" />
+                    <asp:BoundColumn DataField="DescParteIngles" HeaderText="<%$ Resources:SupplyTrack, PartDescriptionEng %>" />
                     <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnImage" Text="Image" runat="server" /></ItemTemplate></asp:TemplateColumn>
                 </Columns>
             </asp:DataGrid>

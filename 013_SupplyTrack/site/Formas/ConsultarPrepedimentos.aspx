@@ -111,15 +111,15 @@
                 <a id="aReferenceNumber" runat="server" href='<%# "Prepedimento.aspx?IdPrepedimento=" + Eval("IDPREPEDIMENTO") + "&IdTipoOperacion=" + Eval("IDTIPOOPERACION") %>'><%# Eval("REFERENCIA") %></a>
                 <asp:LinkButton ID="lkbReferenceNumber" runat="server" CommandName="SCM" CommandArgument='<%# Eval("IDPREPEDIMENTO") %>' Text='<%# Eval("REFERENCIA") %>' />
             </ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn DataField="NUMERO" SortExpression="NUMERO" />
-            <asp:BoundColumn DataField="OPERACION" SortExpression="OPERACION" />
+            <asp:BoundColumn DataField="NUMERO" HeaderText="<%$ Resources:SupplyTrack, Number %>" SortExpression="NUMERO" />
+            <asp:BoundColumn DataField="OPERACION" HeaderText="<%$ Resources:SupplyTrack, Operation %>" SortExpression="OPERACION" />
             <asp:BoundColumn DataField="ENTIDADOPERACION" SortExpression="ENTIDADOPERACION" />
             <asp:BoundColumn DataField="ENTIDADDESPACHO" SortExpression="ENTIDADDESPACHO" />
             <asp:BoundColumn DataField="FECHAPAGO" SortExpression="FECHAPAGO" />
             <asp:BoundColumn DataField="FECHAPRESENTACION" SortExpression="FECHAPRESENTACION" />
             <asp:BoundColumn DataField="CLAVEPEDIMENTO" SortExpression="CLAVEPEDIMENTO" />
-            <asp:BoundColumn DataField="ADUANA" SortExpression="ADUANA" />
-            <asp:BoundColumn DataField="REGIMEN" SortExpression="REGIMEN" />
+            <asp:BoundColumn DataField="ADUANA" HeaderText="<%$ Resources:SupplyTrack, Custom %>" SortExpression="ADUANA" />
+            <asp:BoundColumn DataField="REGIMEN" HeaderText="<%$ Resources:SupplyTrack, Regimen %>" SortExpression="REGIMEN" />
             <asp:ButtonColumn DataTextField="REFERENCIA" CommandName="Select" Visible="false" />
             <asp:BoundColumn DataField="IDPREPEDIMENTO" Visible="false" />
             <asp:TemplateColumn Visible="false"><ItemTemplate><asp:LinkButton ID="lkbAddSCM" runat="server" CommandName="AddSCM" CommandArgument='<%# Eval("IDPREPEDIMENTO") %>' Text="+" /></ItemTemplate></asp:TemplateColumn>
@@ -129,7 +129,7 @@
     <asp:GridView ID="grdSelectedPeds" runat="server" AutoGenerateColumns="false" OnRowDeleting="grdSelectedPeds_RowDeleting">
         <Columns>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdPrepedimento" runat="server" Text='<%# Eval("IdPrepedimento") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:BoundField DataField="Referencia" />
+            <asp:BoundField DataField="Referencia" HeaderText="<%$ Resources:SupplyTrack, Reference %>" />
             <asp:CommandField ShowDeleteButton="true" />
         </Columns>
     </asp:GridView>

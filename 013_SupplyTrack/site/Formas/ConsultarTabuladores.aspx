@@ -14,13 +14,13 @@
     <asp:Label ID="lblDistancia" runat="server" />
     <asp:DataGrid ID="grdRuta" runat="server" AutoGenerateColumns="false">
         <Columns>
-            <asp:BoundColumn DataField="Tipo" />
-            <asp:BoundColumn DataField="Codigos" />
-            <asp:BoundColumn DataField="Pais" />
-            <asp:BoundColumn DataField="Estado" />
-            <asp:BoundColumn DataField="Ciudad" />
-            <asp:BoundColumn DataField="Puerto" />
-            <asp:BoundColumn DataField="CP" />
+            <asp:BoundColumn DataField="Tipo" HeaderText="<%$ Resources:SupplyTrack, Type %>" />
+            <asp:BoundColumn DataField="Codigos" HeaderText="<%$ Resources:SupplyTrack, Codes %>" />
+            <asp:BoundColumn DataField="Pais" HeaderText="<%$ Resources:SupplyTrack, Country %>" />
+            <asp:BoundColumn DataField="Estado" HeaderText="<%$ Resources:SupplyTrack, State %>" />
+            <asp:BoundColumn DataField="Ciudad" HeaderText="<%$ Resources:SupplyTrack, City %>" />
+            <asp:BoundColumn DataField="Puerto" HeaderText="<%$ Resources:SupplyTrack, Port %>" />
+            <asp:BoundColumn DataField="CP" HeaderText="<%$ Resources:SupplyTrack, CP %>" />
         </Columns>
     </asp:DataGrid>
     Tipo entidad <asp:DropDownList ID="cboTipoEntidad" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboTipoEntidad_SelectedIndexChanged" />
@@ -48,9 +48,9 @@
     <asp:DataGrid ID="grdTabuladores" runat="server" AutoGenerateColumns="false" DataKeyField="IdTabulador" AllowPaging="true" OnSelectedIndexChanged="grdTabuladores_SelectedIndexChanged">
         <Columns>
             <asp:ButtonColumn CommandName="Select" DataTextField="NumReferencia" />
-            <asp:BoundColumn DataField="ProveedorTransporte" />
-            <asp:BoundColumn DataField="Equipo" />
-            <asp:BoundColumn DataField="Moneda" />
+            <asp:BoundColumn DataField="ProveedorTransporte" HeaderText="<%$ Resources:SupplyTrack, TransportSupplier %>" />
+            <asp:BoundColumn DataField="Equipo" HeaderText="<%$ Resources:SupplyTrack, Equipment %>" />
+            <asp:BoundColumn DataField="Moneda" HeaderText="<%$ Resources:SupplyTrack, Currency %>" />
             <asp:BoundColumn DataField="MontoMinimo" />
         </Columns>
     </asp:DataGrid>

@@ -12,8 +12,8 @@
         <Columns>
             <asp:BoundColumn DataField="Trafico" Visible="false" />
             <asp:ButtonColumn DataTextField="NumeroFactura" CommandName="Select" />
-            <asp:BoundColumn DataField="FechaFactura" DataFormatString="{0:dd/MM/yyyy}" />
-            <asp:BoundColumn DataField="Entidad" />
+            <asp:BoundColumn DataField="FechaFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceDate %>" DataFormatString="{0:dd/MM/yyyy}" />
+            <asp:BoundColumn DataField="Entidad" HeaderText="<%$ Resources:SupplyTrack, Entity %>" />
         </Columns>
     </asp:DataGrid>
     <table id="Table" runat="server"><tr><td></td></tr></table>

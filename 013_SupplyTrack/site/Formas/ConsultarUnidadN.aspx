@@ -8,7 +8,7 @@
     <asp:DataGrid ID="grdUnidadN" runat="server" AutoGenerateColumns="false">
         <Columns>
             <asp:TemplateColumn><ItemTemplate><a href="#" onclick="SetValue(this); return false;"><%# Eval("Nombre") %></a></ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn DataField="IdCatalogo" />
+            <asp:BoundColumn Visible="false" DataField="IdCatalogo" />
         </Columns>
     </asp:DataGrid>
 <script type="text/javascript">

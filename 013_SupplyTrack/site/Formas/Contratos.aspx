@@ -62,15 +62,15 @@
     <asp:DataGrid ID="grdContratos" runat="server" OnSelectedIndexChanged="grdContratos_SelectedIndexChanged" OnItemCreated="grdContratos_ItemCreated" AutoGenerateColumns="false" DataKeyField="IdContrato">
         <Columns>
             <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn DataField="Numero" />
-            <asp:BoundColumn DataField="FechaInicial" />
-            <asp:BoundColumn DataField="FechaFinal" />
+            <asp:BoundColumn DataField="Numero" HeaderText="<%$ Resources:SupplyTrack, Number %>" />
+            <asp:BoundColumn DataField="FechaInicial" HeaderText="<%$ Resources:SupplyTrack, InitialDate %>" />
+            <asp:BoundColumn DataField="FechaFinal" HeaderText="<%$ Resources:SupplyTrack, FinalDate %>" />
             <asp:BoundColumn />
-            <asp:BoundColumn DataField="Activo" />
-            <asp:BoundColumn DataField="Comprador" />
-            <asp:BoundColumn DataField="IdIncoterm" />
-            <asp:BoundColumn DataField="IdFormaPago" />
-            <asp:BoundColumn DataField="IdMoneda" />
+            <asp:BoundColumn DataField="Activo" HeaderText="<%$ Resources:SupplyTrack, Active %>" />
+            <asp:BoundColumn DataField="Comprador" HeaderText="<%$ Resources:SupplyTrack, Buyer %>" />
+            <asp:BoundColumn Visible="false" DataField="IdIncoterm" />
+            <asp:BoundColumn Visible="false" DataField="IdFormaPago" />
+            <asp:BoundColumn Visible="false" DataField="IdMoneda" />
         </Columns>
     </asp:DataGrid>
 </form>

@@ -29,21 +29,21 @@
             <asp:DataGrid ID="grdConversionesUM" runat="server" AutoGenerateColumns="false" DataKeyField="IdConversion" OnSelectedIndexChanged="grdConversionesUM_SelectedIndexChanged">
                 <Columns>
                     <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
-                    <asp:BoundColumn DataField="IdUMOrigen" />
+                    <asp:BoundColumn Visible="false" DataField="IdUMOrigen" />
                     <asp:BoundColumn DataField="UMOrigen" />
-                    <asp:BoundColumn DataField="IdUMDestino" />
+                    <asp:BoundColumn Visible="false" DataField="IdUMDestino" />
                     <asp:BoundColumn DataField="UMDestino" />
                     <asp:BoundColumn DataField="Factor" />
-                    <asp:BoundColumn DataField="IdParteProveedor" />
+                    <asp:BoundColumn Visible="false" DataField="IdParteProveedor" />
                     <asp:TemplateColumn><ItemTemplate>
                         <asp:Label ID="lblParte" runat="server" Text='<%# Eval("ParteProveedor") %>' />
                         <asp:Label ID="lblDescripcionParte" runat="server" Text='<%# Eval("Descripcion") %>' />
                     </ItemTemplate></asp:TemplateColumn>
-                    <asp:BoundColumn DataField="Activo" />
+                    <asp:BoundColumn DataField="Activo" HeaderText="<%$ Resources:SupplyTrack, Active %>" />
                     <asp:BoundColumn DataField="Editable" />
-                    <asp:BoundColumn DataField="Fecha" />
-                    <asp:BoundColumn DataField="NumeroParteCompania" />
-                    <asp:BoundColumn DataField="IdParte" />
+                    <asp:BoundColumn DataField="Fecha" HeaderText="<%$ Resources:SupplyTrack, Date %>" />
+                    <asp:BoundColumn DataField="NumeroParteCompania" HeaderText="<%$ Resources:SupplyTrack, CompanyPartNumber %>" />
+                    <asp:BoundColumn Visible="false" DataField="IdParte" />
                 </Columns>
             </asp:DataGrid>
         </td></tr></table>

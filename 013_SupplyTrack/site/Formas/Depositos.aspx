@@ -77,20 +77,20 @@
     <asp:DataGrid ID="grdDepositos" runat="server" OnSelectedIndexChanged="grdDepositos_SelectedIndexChanged" OnItemCreated="grdDepositos_ItemCreated" AutoGenerateColumns="false" DataKeyField="IdMovimiento">
         <Columns>
             <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn DataField="NumeroCuenta" />
-            <asp:BoundColumn DataField="Banco" />
-            <asp:BoundColumn DataField="Entidad" />
-            <asp:BoundColumn DataField="TipoMovimiento" />
-            <asp:BoundColumn DataField="Referencia" />
-            <asp:BoundColumn DataField="Fecha" />
-            <asp:BoundColumn DataField="Importe" />
-            <asp:BoundColumn DataField="Moneda" />
+            <asp:BoundColumn DataField="NumeroCuenta" HeaderText="<%$ Resources:SupplyTrack, AccountNumber %>" />
+            <asp:BoundColumn DataField="Banco" HeaderText="<%$ Resources:SupplyTrack, Bank %>" />
+            <asp:BoundColumn DataField="Entidad" HeaderText="<%$ Resources:SupplyTrack, Entity %>" />
+            <asp:BoundColumn DataField="TipoMovimiento" HeaderText="<%$ Resources:SupplyTrack, MovementTypeNotice %>" />
+            <asp:BoundColumn DataField="Referencia" HeaderText="<%$ Resources:SupplyTrack, Reference %>" />
+            <asp:BoundColumn DataField="Fecha" HeaderText="<%$ Resources:SupplyTrack, Date %>" />
+            <asp:BoundColumn DataField="Importe" HeaderText="<%$ Resources:SupplyTrack, Amount %>" />
+            <asp:BoundColumn DataField="Moneda" HeaderText="<%$ Resources:SupplyTrack, Currency %>" />
             <asp:BoundColumn DataField="Imagen" />
-            <asp:BoundColumn DataField="IdCuenta" />
-            <asp:BoundColumn DataField="Sucursal" />
-            <asp:BoundColumn DataField="RazonSocial" />
-            <asp:BoundColumn DataField="Tipo" />
-            <asp:BoundColumn DataField="Concepto" />
+            <asp:BoundColumn Visible="false" DataField="IdCuenta" />
+            <asp:BoundColumn DataField="Sucursal" HeaderText="<%$ Resources:SupplyTrack, Branch %>" />
+            <asp:BoundColumn DataField="RazonSocial" HeaderText="<%$ Resources:SupplyTrack, BusinessName %>" />
+            <asp:BoundColumn DataField="Tipo" HeaderText="<%$ Resources:SupplyTrack, Type %>" />
+            <asp:BoundColumn DataField="Concepto" HeaderText="<%$ Resources:SupplyTrack, Concept %>" />
         </Columns>
     </asp:DataGrid>
     <asp:Label ID="lblMessage" runat="server" />

@@ -21,18 +21,18 @@
     <div id="EncabezadoGrid" runat="server"></div>
     <asp:DataGrid ID="grdDetalle" runat="server" AutoGenerateColumns="false">
         <Columns>
-            <asp:BoundColumn DataField="Item" />
-            <asp:BoundColumn DataField="NumeroParteCompania" />
+            <asp:BoundColumn DataField="Item" HeaderText="<%$ Resources:SupplyTrack, Item %>" />
+            <asp:BoundColumn DataField="NumeroParteCompania" HeaderText="<%$ Resources:SupplyTrack, CompanyPartNumber %>" />
             <asp:BoundColumn DataField="FraccionPlanta" />
             <asp:BoundColumn DataField="FraccionProveedor" />
-            <asp:BoundColumn DataField="Descripcion" />
-            <asp:BoundColumn DataField="CantidadUMP" />
-            <asp:BoundColumn DataField="CantidadUMC" />
-            <asp:BoundColumn DataField="PrecioUnitario" />
+            <asp:BoundColumn DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
+            <asp:BoundColumn DataField="CantidadUMP" HeaderText="<%$ Resources:SupplyTrack, QuantityUMP %>" />
+            <asp:BoundColumn DataField="CantidadUMC" HeaderText="<%$ Resources:SupplyTrack, QuantityUMC %>" />
+            <asp:BoundColumn DataField="PrecioUnitario" HeaderText="<%$ Resources:SupplyTrack, UnitPrice %>" />
             <asp:BoundColumn DataField="UnidadM" />
             <asp:BoundColumn DataField="Departamento" />
-            <asp:BoundColumn DataField="Proveedor" />
-            <asp:BoundColumn DataField="ParteProv" />
+            <asp:BoundColumn DataField="Proveedor" HeaderText="<%$ Resources:SupplyTrack, Vendor %>" />
+            <asp:BoundColumn DataField="ParteProv" HeaderText="<%$ Resources:SupplyTrack, PartSupplier %>" />
         </Columns>
     </asp:DataGrid>
     <asp:Label ID="lblError" runat="server" />

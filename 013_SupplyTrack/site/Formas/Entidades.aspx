@@ -161,9 +161,9 @@
     <asp:DataGrid ID="grdEntidades" runat="server" OnSelectedIndexChanged="grdEntidades_SelectedIndexChanged" OnItemCreated="grdEntidades_ItemCreated" AutoGenerateColumns="false" DataKeyField="IDENTIDAD">
         <Columns>
             <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" CausesValidation="false" Text="Select" /></ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn DataField="NumeroEntidad" />
-            <asp:BoundColumn DataField="NumeroCorporativo" />
-            <asp:BoundColumn DataField="RazonSocial" />
+            <asp:BoundColumn DataField="NumeroEntidad" HeaderText="<%$ Resources:SupplyTrack, EntityNumber %>" />
+            <asp:BoundColumn DataField="NumeroCorporativo" HeaderText="<%$ Resources:SupplyTrack, CorporateNumber %>" />
+            <asp:BoundColumn DataField="RazonSocial" HeaderText="<%$ Resources:SupplyTrack, BusinessName %>" />
             <asp:BoundColumn DataField="URLLogo" />
             <asp:HyperLinkColumn DataNavigateUrlField="IDENTIDAD" DataNavigateUrlFormatString="Ubicaciones.aspx?IdEntidad={0}&amp;Refresh=0" />
             <asp:HyperLinkColumn DataNavigateUrlField="IDENTIDAD" DataNavigateUrlFormatString="Contratos.aspx?IdEntidad={0}" />
@@ -173,32 +173,32 @@
             <asp:BoundColumn DataField="Dir1" />
             <asp:BoundColumn DataField="Dir2" />
             <asp:BoundColumn DataField="IdPais" />
-            <asp:BoundColumn DataField="Pais" />
-            <asp:BoundColumn DataField="Ciudad" />
-            <asp:BoundColumn DataField="CP" />
+            <asp:BoundColumn DataField="Pais" HeaderText="<%$ Resources:SupplyTrack, Country %>" />
+            <asp:BoundColumn DataField="Ciudad" HeaderText="<%$ Resources:SupplyTrack, City %>" />
+            <asp:BoundColumn DataField="CP" HeaderText="<%$ Resources:SupplyTrack, CP %>" />
             <asp:BoundColumn DataField="Telefono1" />
             <asp:BoundColumn DataField="Telefono2" />
-            <asp:BoundColumn DataField="Fax" />
-            <asp:BoundColumn DataField="RFC" />
-            <asp:BoundColumn DataField="Contacto" />
-            <asp:BoundColumn DataField="Email" />
+            <asp:BoundColumn DataField="Fax" HeaderText="<%$ Resources:SupplyTrack, Fax %>" />
+            <asp:BoundColumn DataField="RFC" HeaderText="<%$ Resources:SupplyTrack, RFC %>" />
+            <asp:BoundColumn DataField="Contacto" HeaderText="<%$ Resources:SupplyTrack, Contact %>" />
+            <asp:BoundColumn DataField="Email" HeaderText="<%$ Resources:SupplyTrack, EMail %>" />
             <asp:BoundColumn DataField="pgWeb1" />
             <asp:BoundColumn DataField="pgWeb2" />
-            <asp:BoundColumn DataField="Activo" />
+            <asp:BoundColumn DataField="Activo" HeaderText="<%$ Resources:SupplyTrack, Active %>" />
             <asp:BoundColumn DataField="Siglas" />
-            <asp:BoundColumn DataField="Estado" />
-            <asp:BoundColumn DataField="CURP" />
+            <asp:BoundColumn DataField="Estado" HeaderText="<%$ Resources:SupplyTrack, State %>" />
+            <asp:BoundColumn DataField="CURP" HeaderText="<%$ Resources:SupplyTrack, Curp %>" />
             <asp:BoundColumn DataField="IdGiro" />
             <asp:HyperLinkColumn DataNavigateUrlField="IDENTIDAD" DataNavigateUrlFormatString="Patentes.aspx?IdEntidad={0}" />
             <asp:HyperLinkColumn />
             <asp:HyperLinkColumn DataNavigateUrlField="IDENTIDAD" DataNavigateUrlFormatString="PerfilAduaneroEntidad.aspx?IdEntidad={0}" />
             <asp:HyperLinkColumn />
             <asp:BoundColumn />
-            <asp:BoundColumn DataField="Productor" />
-            <asp:BoundColumn DataField="NombreCorto" />
+            <asp:BoundColumn DataField="Productor" HeaderText="<%$ Resources:SupplyTrack, Producer %>" />
+            <asp:BoundColumn DataField="NombreCorto" HeaderText="<%$ Resources:SupplyTrack, ShortName %>" />
             <asp:BoundColumn />
-            <asp:BoundColumn DataField="RepresentanteLegal" />
-            <asp:BoundColumn DataField="RFCRepresentanteLegal" />
+            <asp:BoundColumn DataField="RepresentanteLegal" HeaderText="<%$ Resources:SupplyTrack, LegalRepresentative %>" />
+            <asp:BoundColumn DataField="RFCRepresentanteLegal" HeaderText="<%$ Resources:SupplyTrack, TaxIDLegalRepresentative %>" />
             <asp:BoundColumn />
             <asp:BoundColumn />
             <asp:BoundColumn />
@@ -208,7 +208,7 @@
             <asp:BoundColumn DataField="IdDefaultInvoiceType" />
             <asp:BoundColumn />
             <asp:BoundColumn />
-            <asp:BoundColumn DataField="CAAT" />
+            <asp:BoundColumn DataField="CAAT" HeaderText="<%$ Resources:SupplyTrack, CAAT %>" />
             <asp:BoundColumn />
             <asp:BoundColumn DataField="IsDummy" />
         </Columns>

@@ -9,11 +9,11 @@
     <asp:DataGrid ID="grdEstructuraCostos" runat="server" AutoGenerateColumns="false" DataKeyField="IdEstructuraCostos" OnSelectedIndexChanged="grdEstructuraCostos_SelectedIndexChanged">
         <Columns>
             <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn DataField="Tipo" />
-            <asp:BoundColumn DataField="IdConcepto" />
-            <asp:BoundColumn DataField="Concepto" />
-            <asp:BoundColumn DataField="ValorMateriales" DataFormatString="{0:0.00000}" />
-            <asp:BoundColumn DataField="ValorAgregado" DataFormatString="{0:0.00000}" />
+            <asp:BoundColumn DataField="Tipo" HeaderText="<%$ Resources:SupplyTrack, Type %>" />
+            <asp:BoundColumn Visible="false" DataField="IdConcepto" />
+            <asp:BoundColumn DataField="Concepto" HeaderText="<%$ Resources:SupplyTrack, Concept %>" />
+            <asp:BoundColumn DataField="ValorMateriales" HeaderText="<%$ Resources:SupplyTrack, MaterialsValue %>" DataFormatString="{0:0.00000}" />
+            <asp:BoundColumn DataField="ValorAgregado" HeaderText="<%$ Resources:SupplyTrack, ValueAdded %>" DataFormatString="{0:0.00000}" />
             <asp:BoundColumn DataField="ValorModelo" DataFormatString="{0:0.00000}" />
             <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
         </Columns>

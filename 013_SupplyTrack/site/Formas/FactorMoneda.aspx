@@ -37,10 +37,10 @@
         <Columns>
             <asp:TemplateColumn><ItemTemplate><asp:LinkButton Text="Select" runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="IdMoneda" Visible="false" />
-            <asp:BoundColumn DataField="Moneda" />
+            <asp:BoundColumn DataField="Moneda" HeaderText="<%$ Resources:SupplyTrack, Currency %>" />
             <asp:BoundColumn DataField="Factor" />
-            <asp:BoundColumn DataField="FechaInicial" />
-            <asp:BoundColumn DataField="FechaFinal" />
+            <asp:BoundColumn DataField="FechaInicial" HeaderText="<%$ Resources:SupplyTrack, InitialDate %>" />
+            <asp:BoundColumn DataField="FechaFinal" HeaderText="<%$ Resources:SupplyTrack, FinalDate %>" />
         </Columns>
     </asp:DataGrid>
     <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>

@@ -10,17 +10,17 @@
     <table id="tblGrid" runat="server"><tr><td></td></tr></table>
     <asp:DataGrid ID="grdFacturas" runat="server" AutoGenerateColumns="false" ShowFooter="true" OnItemDataBound="grdFacturas_ItemDataBound">
         <Columns>
-            <asp:HyperLinkColumn DataTextField="NumeroFactura" DataNavigateUrlField="IdFactura" DataNavigateUrlFormatString="Facturas.aspx?IdFactura={0}&amp;TipoFactura=TipoFactura" Target="_blank" />
-            <asp:BoundColumn DataField="RazonSocial" />
-            <asp:BoundColumn DataField="RFC" />
-            <asp:BoundColumn DataField="FechaFactura" DataFormatString="{0:d}" />
-            <asp:BoundColumn DataField="Incoterm" />
-            <asp:BoundColumn DataField="Moneda" />
-            <asp:BoundColumn DataField="ValorFactura" />
-            <asp:BoundColumn DataField="FactorMoneda" />
+            <asp:HyperLinkColumn DataTextField="NumeroFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>" DataNavigateUrlField="IdFactura" DataNavigateUrlFormatString="Facturas.aspx?IdFactura={0}&amp;TipoFactura=TipoFactura" Target="_blank" />
+            <asp:BoundColumn DataField="RazonSocial" HeaderText="<%$ Resources:SupplyTrack, BusinessName %>" />
+            <asp:BoundColumn DataField="RFC" HeaderText="<%$ Resources:SupplyTrack, RFC %>" />
+            <asp:BoundColumn DataField="FechaFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceDate %>" DataFormatString="{0:d}" />
+            <asp:BoundColumn DataField="Incoterm" HeaderText="<%$ Resources:SupplyTrack, Incoterm %>" />
+            <asp:BoundColumn DataField="Moneda" HeaderText="<%$ Resources:SupplyTrack, Currency %>" />
+            <asp:BoundColumn DataField="ValorFactura" HeaderText="<%$ Resources:SupplyTrack, ValorFactura %>" />
+            <asp:BoundColumn DataField="FactorMoneda" HeaderText="<%$ Resources:SupplyTrack, CurrencyFactor %>" />
             <asp:BoundColumn DataField="ValorUSD" />
-            <asp:BoundColumn DataField="ValorComercial" />
-            <asp:BoundColumn DataField="ValorAduana" />
+            <asp:BoundColumn DataField="ValorComercial" HeaderText="<%$ Resources:SupplyTrack, ValueCommercial %>" />
+            <asp:BoundColumn DataField="ValorAduana" HeaderText="<%$ Resources:SupplyTrack, CustomValue %>" />
             <asp:BoundColumn DataField="TipoFactura" Visible="false" />
         </Columns>
     </asp:DataGrid>

@@ -36,16 +36,16 @@
     <asp:DataGrid ID="grdFormasAduaneras" runat="server" DataKeyField="IdFormaAduanera" OnSelectedIndexChanged="grdFormasAduaneras_SelectedIndexChanged" OnItemCreated="grdFormasAduaneras_ItemCreated1" AutoGenerateColumns="false">
         <Columns>
             <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn DataField="IdPais" />
-            <asp:BoundColumn DataField="Pais" />
-            <asp:BoundColumn DataField="Nombre" />
-            <asp:BoundColumn DataField="TipoOperacion" />
+            <asp:BoundColumn Visible="false" DataField="IdPais" />
+            <asp:BoundColumn DataField="Pais" HeaderText="<%$ Resources:SupplyTrack, Country %>" />
+            <asp:BoundColumn DataField="Nombre" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
+            <asp:BoundColumn DataField="TipoOperacion" HeaderText="<%$ Resources:SupplyTrack, TypeOperation %>" />
             <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblTipoOperacion" runat="server" Text='<%# Eval("TipoOperacionTexto") %>' /></ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn DataField="Descripcion" />
-            <asp:BoundColumn DataField="Description" />
+            <asp:BoundColumn DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
+            <asp:BoundColumn DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
             <asp:BoundColumn DataField="FechaEntradaVigencia" />
             <asp:TemplateColumn><ItemTemplate><asp:HyperLink ID="hypURL" runat="server" Text='<%# Eval("URL") %>' NavigateUrl='<%# Eval("URL") %>' /></ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn DataField="Activo" />
+            <asp:BoundColumn DataField="Activo" HeaderText="<%$ Resources:SupplyTrack, Active %>" />
             <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnImage" Text="Image" runat="server" /></ItemTemplate></asp:TemplateColumn>
         </Columns>
     </asp:DataGrid>

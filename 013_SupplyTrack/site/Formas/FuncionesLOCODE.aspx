@@ -26,11 +26,11 @@
     <asp:DataGrid ID="grdFunciones" runat="server" OnSelectedIndexChanged="grdFunciones_SelectedIndexChanged" OnItemCreated="grdFunciones_ItemCreated1" AutoGenerateColumns="false">
         <Columns>
             <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn DataField="Codigo" />
+            <asp:BoundColumn DataField="Codigo" HeaderText="<%$ Resources:SupplyTrack, Code %>" />
             <asp:BoundColumn DataField="DescripcionEs" />
-            <asp:BoundColumn DataField="Description" />
+            <asp:BoundColumn DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
             <asp:BoundColumn DataField="IdTipoTransporte" />
-            <asp:BoundColumn DataField="TipoTransporte" />
+            <asp:BoundColumn DataField="TipoTransporte" HeaderText="<%$ Resources:SupplyTrack, TransportType %>" />
             <asp:BoundColumn DataField="ActivoTexto" />
         </Columns>
     </asp:DataGrid>

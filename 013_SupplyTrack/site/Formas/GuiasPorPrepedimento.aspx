@@ -10,13 +10,13 @@
     <table id="tblGrid" runat="server"><tr><td></td></tr></table>
     <asp:DataGrid ID="grdTraficos" runat="server" AutoGenerateColumns="false">
         <Columns>
-            <asp:BoundColumn DataField="Trafico" />
-            <asp:BoundColumn DataField="Factura" />
-            <asp:BoundColumn DataField="Proveedor" />
-            <asp:BoundColumn DataField="Guia" />
-            <asp:BoundColumn DataField="TipoTransporte" />
-            <asp:BoundColumn DataField="Codigo" />
-            <asp:BoundColumn DataField="ProveedorTransporte" />
+            <asp:BoundColumn DataField="Trafico" HeaderText="<%$ Resources:SupplyTrack, Trafico %>" />
+            <asp:BoundColumn DataField="Factura" HeaderText="<%$ Resources:SupplyTrack, Bill %>" />
+            <asp:BoundColumn DataField="Proveedor" HeaderText="<%$ Resources:SupplyTrack, Vendor %>" />
+            <asp:BoundColumn DataField="Guia" HeaderText="<%$ Resources:SupplyTrack, WaybillNo %>" />
+            <asp:BoundColumn DataField="TipoTransporte" HeaderText="<%$ Resources:SupplyTrack, TransportType %>" />
+            <asp:BoundColumn DataField="Codigo" HeaderText="<%$ Resources:SupplyTrack, Code %>" />
+            <asp:BoundColumn DataField="ProveedorTransporte" HeaderText="<%$ Resources:SupplyTrack, TransportSupplier %>" />
         </Columns>
     </asp:DataGrid>
     <asp:Label ID="lblMensajes" runat="server" />

@@ -46,19 +46,19 @@
         <Columns>
             <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="IdPais" />
-            <asp:BoundColumn DataField="Pais" />
-            <asp:BoundColumn DataField="Clave" />
-            <asp:BoundColumn DataField="Tipo" />
-            <asp:BoundColumn DataField="Descripcion" />
-            <asp:BoundColumn DataField="Description" />
-            <asp:BoundColumn DataField="Nivel" />
-            <asp:BoundColumn DataField="Complemento" />
-            <asp:BoundColumn DataField="ComplementoEn" />
-            <asp:BoundColumn DataField="FechaInicial" />
-            <asp:BoundColumn DataField="FechaFinal" />
+            <asp:BoundColumn DataField="Pais" HeaderText="<%$ Resources:SupplyTrack, Country %>" />
+            <asp:BoundColumn DataField="Clave" HeaderText="<%$ Resources:SupplyTrack, Clave %>" />
+            <asp:BoundColumn DataField="Tipo" HeaderText="<%$ Resources:SupplyTrack, Type %>" />
+            <asp:BoundColumn DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
+            <asp:BoundColumn DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
+            <asp:BoundColumn DataField="Nivel" HeaderText="<%$ Resources:SupplyTrack, Level %>" />
+            <asp:BoundColumn DataField="Complemento" HeaderText="<%$ Resources:SupplyTrack, Complement %>" />
+            <asp:BoundColumn DataField="ComplementoEn" HeaderText="<%$ Resources:SupplyTrack, Complement %>" />
+            <asp:BoundColumn DataField="FechaInicial" HeaderText="<%$ Resources:SupplyTrack, InitialDate %>" />
+            <asp:BoundColumn DataField="FechaFinal" HeaderText="<%$ Resources:SupplyTrack, FinalDate %>" />
             <asp:BoundColumn DataField="Fundamento" />
             <asp:BoundColumn DataField="FundamentoEn" />
-            <asp:BoundColumn DataField="Activo" />
+            <asp:BoundColumn DataField="Activo" HeaderText="<%$ Resources:SupplyTrack, Active %>" />
         </Columns>
     </asp:DataGrid>
     <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>

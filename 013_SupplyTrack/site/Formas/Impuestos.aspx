@@ -34,14 +34,14 @@
     <asp:DataGrid ID="grdImpuestos" runat="server" OnSelectedIndexChanged="grdImpuestos_SelectedIndexChanged" OnPageIndexChanged="grdImpuestos_PageIndexChanged" OnItemDataBound="grdImpuestos_ItemDataBound" OnItemCreated="grdImpuestos_ItemCreated" AutoGenerateColumns="false">
         <Columns>
             <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn DataField="IdTax" />
-            <asp:BoundColumn DataField="Name" />
-            <asp:BoundColumn DataField="Rate" />
+            <asp:BoundColumn Visible="false" DataField="IdTax" />
+            <asp:BoundColumn DataField="Name" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
+            <asp:BoundColumn DataField="Rate" HeaderText="<%$ Resources:SupplyTrack, Rate %>" />
             <asp:BoundColumn DataField="Rounding" />
             <asp:BoundColumn DataField="InitialEffectiveDate" />
             <asp:BoundColumn DataField="FinalEffectiveDate" />
-            <asp:BoundColumn DataField="TaxOverTax" />
-            <asp:BoundColumn DataField="Active" />
+            <asp:BoundColumn DataField="TaxOverTax" HeaderText="<%$ Resources:SupplyTrack, TaxOverTax %>" />
+            <asp:BoundColumn DataField="Active" HeaderText="<%$ Resources:SupplyTrack, Active %>" />
         </Columns>
     </asp:DataGrid>
     <asp:CustomValidator ID="custError" runat="server" Text="*" />

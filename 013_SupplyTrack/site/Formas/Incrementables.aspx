@@ -63,19 +63,19 @@
     <asp:DataGrid ID="grdIncrementables" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyField="Id" OnSelectedIndexChanged="grdIncrementables_SelectedIndexChanged">
         <Columns>
             <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn DataField="Incrementable" />
+            <asp:BoundColumn DataField="Incrementable" HeaderText="<%$ Resources:SupplyTrack, Incremental %>" />
             <asp:BoundColumn DataField="NombreIncrementable" />
-            <asp:BoundColumn DataField="Descripcion" />
-            <asp:BoundColumn DataField="Factura" />
-            <asp:BoundColumn DataField="Fecha" />
-            <asp:BoundColumn DataField="IdMoneda" />
-            <asp:BoundColumn DataField="Moneda" />
-            <asp:BoundColumn DataField="Importe" />
-            <asp:BoundColumn DataField="FactorMoneda" />
-            <asp:BoundColumn DataField="ImporteUSD" />
+            <asp:BoundColumn DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
+            <asp:BoundColumn DataField="Factura" HeaderText="<%$ Resources:SupplyTrack, Bill %>" />
+            <asp:BoundColumn DataField="Fecha" HeaderText="<%$ Resources:SupplyTrack, Date %>" />
+            <asp:BoundColumn Visible="false" DataField="IdMoneda" />
+            <asp:BoundColumn DataField="Moneda" HeaderText="<%$ Resources:SupplyTrack, Currency %>" />
+            <asp:BoundColumn DataField="Importe" HeaderText="<%$ Resources:SupplyTrack, Amount %>" />
+            <asp:BoundColumn DataField="FactorMoneda" HeaderText="<%$ Resources:SupplyTrack, CurrencyFactor %>" />
+            <asp:BoundColumn DataField="ImporteUSD" HeaderText="<%$ Resources:SupplyTrack, AmountUSD %>" />
             <asp:BoundColumn DataField="ImporteMN" />
             <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn DataField="IdInsurance" />
+            <asp:BoundColumn Visible="false" DataField="IdInsurance" />
         </Columns>
     </asp:DataGrid>
     <asp:Label ID="lblModifiedWarning" runat="server" />

@@ -51,10 +51,10 @@
     <asp:DataGrid ID="grdMonedas" runat="server" AutoGenerateColumns="false" DataKeyField="IdCatalogo" OnSelectedIndexChanged="grdMonedas_SelectedIndexChanged" OnItemCreated="grdMonedas_ItemCreated">
         <Columns>
             <asp:TemplateColumn><ItemTemplate><asp:LinkButton Text="Select" runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn DataField="Nombre" />
-            <asp:BoundColumn DataField="Name" />
-            <asp:BoundColumn DataField="Descripcion" />
-            <asp:BoundColumn DataField="Description" />
+            <asp:BoundColumn DataField="Nombre" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
+            <asp:BoundColumn DataField="Name" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
+            <asp:BoundColumn DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
+            <asp:BoundColumn DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
             <asp:BoundColumn DataField="ISONumerico" />
             <asp:BoundColumn DataField="ISO3" />
             <asp:BoundColumn DataField="ISO2" />

@@ -21,8 +21,8 @@
         <asp:DataGrid ID="grdObservaciones" runat="server" AutoGenerateColumns="false" DataKeyField="IdAuditoria">
             <Columns>
                 <asp:BoundColumn DataField="NombreCampo" />
-                <asp:BoundColumn DataField="Fecha" />
-                <asp:BoundColumn DataField="Usuario" />
+                <asp:BoundColumn DataField="Fecha" HeaderText="<%$ Resources:SupplyTrack, Date %>" />
+                <asp:BoundColumn DataField="Usuario" HeaderText="<%$ Resources:SupplyTrack, User %>" />
                 <asp:TemplateColumn><ItemTemplate><%# Eval("Observaciones") %>
                     <asp:TextBox ID="txtJustificacion" runat="server" TextMode="MultiLine" Visible="false" />
                     <asp:RequiredFieldValidator ID="reqJustificacion" runat="server" ControlToValidate="txtJustificacion" Enabled="false" Text="*" /></ItemTemplate></asp:TemplateColumn>

@@ -30,11 +30,11 @@
         <asp:Button ID="btnAgregar" Text="Agregar" runat="server" OnClick="btnAgregar_Click" />
         <asp:DataGrid ID="grdDetalle" runat="server" AutoGenerateColumns="false" DataKeyField="IdPartesXOrdenCompra" OnDeleteCommand="grdDetalle_DeleteCommand">
             <Columns>
-                <asp:BoundColumn DataField="Item" />
-                <asp:BoundColumn DataField="NumeroParte" />
-                <asp:BoundColumn DataField="Descripcion" />
-                <asp:BoundColumn DataField="CantidadOrdenada" />
-                <asp:BoundColumn DataField="PrecioUnitario" />
+                <asp:BoundColumn DataField="Item" HeaderText="<%$ Resources:SupplyTrack, Item %>" />
+                <asp:BoundColumn DataField="NumeroParte" HeaderText="<%$ Resources:SupplyTrack, PartNumber %>" />
+                <asp:BoundColumn DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
+                <asp:BoundColumn DataField="CantidadOrdenada" HeaderText="<%$ Resources:SupplyTrack, OrderedQuantity %>" />
+                <asp:BoundColumn DataField="PrecioUnitario" HeaderText="<%$ Resources:SupplyTrack, UnitPrice %>" />
                 <asp:ButtonColumn CommandName="Delete" Text="<%$ Resources:SupplyTrack, Delete %>" />
             </Columns>
         </asp:DataGrid>

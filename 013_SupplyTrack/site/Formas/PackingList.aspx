@@ -62,7 +62,7 @@
     <input type="button" id="btnUbicacionEmb" value="<%$ Resources:SupplyTrack, Shipper %>" runat="server" />
     <asp:Label ID="lblErrorUbicacionEmb" runat="server" />
     <asp:DataGrid ID="grdEmbarcadores" runat="server" OnItemCommand="grdEmbarcadores_ItemCommand"  AutoGenerateColumns="false">
-        <Columns><asp:BoundColumn DataField="NumeroEntidad" /><asp:BoundColumn DataField="TipoEntidad" /><asp:BoundColumn DataField="RazonSocial" /><asp:BoundColumn DataField="NumeroUbicacion" /><asp:BoundColumn DataField="Descripcion" /><asp:BoundColumn DataField="Domicilio" /><asp:BoundColumn DataField="CP" /><asp:BoundColumn DataField="Ciudad" /><asp:BoundColumn DataField="Estado" /><asp:BoundColumn DataField="Pais" /><asp:BoundColumn DataField="IdEntidad" /><asp:BoundColumn DataField="IdUbicacion" /><asp:BoundColumn DataField="TipoEntidad" /><asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn></Columns>
+        <Columns><asp:BoundColumn DataField="NumeroEntidad" HeaderText="<%$ Resources:SupplyTrack, EntityNumber %>" /><asp:BoundColumn DataField="TipoEntidad" HeaderText="<%$ Resources:SupplyTrack, EntityType %>" /><asp:BoundColumn DataField="RazonSocial" HeaderText="<%$ Resources:SupplyTrack, BusinessName %>" /><asp:BoundColumn DataField="NumeroUbicacion" HeaderText="<%$ Resources:SupplyTrack, LocationNumber %>" /><asp:BoundColumn DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" /><asp:BoundColumn DataField="Domicilio" HeaderText="<%$ Resources:SupplyTrack, Address %>" /><asp:BoundColumn DataField="CP" HeaderText="<%$ Resources:SupplyTrack, CP %>" /><asp:BoundColumn DataField="Ciudad" HeaderText="<%$ Resources:SupplyTrack, City %>" /><asp:BoundColumn DataField="Estado" HeaderText="<%$ Resources:SupplyTrack, State %>" /><asp:BoundColumn DataField="Pais" HeaderText="<%$ Resources:SupplyTrack, Country %>" /><asp:BoundColumn DataField="IdEntidad" /><asp:BoundColumn DataField="IdUbicacion" /><asp:BoundColumn DataField="TipoEntidad" HeaderText="<%$ Resources:SupplyTrack, EntityType %>" /><asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn></Columns>
     </asp:DataGrid>
     <table><tr id="trContacto1" runat="server"><td></td></tr></table>
     Contacto emisor <asp:DropDownList ID="cmbContactoEmisor" runat="server" />
@@ -71,7 +71,7 @@
     <input type="button" id="btnUbicacionRec" value="<%$ Resources:SupplyTrack, Receiver %>" runat="server" />
     <asp:Label ID="lblErrorUbicacionRec" runat="server" />
     <asp:DataGrid ID="grdReceptores" runat="server" OnItemCommand="grdReceptores_ItemCommand"  AutoGenerateColumns="false">
-        <Columns><asp:BoundColumn DataField="NumeroEntidad" /><asp:BoundColumn DataField="TipoEntidad" /><asp:BoundColumn DataField="RazonSocial" /><asp:BoundColumn DataField="NumeroUbicacion" /><asp:BoundColumn DataField="Descripcion" /><asp:BoundColumn DataField="Domicilio" /><asp:BoundColumn DataField="CP" /><asp:BoundColumn DataField="Ciudad" /><asp:BoundColumn DataField="Estado" /><asp:BoundColumn DataField="Pais" /><asp:BoundColumn DataField="IdEntidad" /><asp:BoundColumn DataField="IdUbicacion" /><asp:BoundColumn DataField="TipoEntidad" /><asp:TemplateColumn><ItemTemplate>Eliminar receptor <asp:CheckBox ID="chkEliminarReceptor" runat="server" /></ItemTemplate></asp:TemplateColumn></Columns>
+        <Columns><asp:BoundColumn DataField="NumeroEntidad" HeaderText="<%$ Resources:SupplyTrack, EntityNumber %>" /><asp:BoundColumn DataField="TipoEntidad" HeaderText="<%$ Resources:SupplyTrack, EntityType %>" /><asp:BoundColumn DataField="RazonSocial" HeaderText="<%$ Resources:SupplyTrack, BusinessName %>" /><asp:BoundColumn DataField="NumeroUbicacion" HeaderText="<%$ Resources:SupplyTrack, LocationNumber %>" /><asp:BoundColumn DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" /><asp:BoundColumn DataField="Domicilio" HeaderText="<%$ Resources:SupplyTrack, Address %>" /><asp:BoundColumn DataField="CP" HeaderText="<%$ Resources:SupplyTrack, CP %>" /><asp:BoundColumn DataField="Ciudad" HeaderText="<%$ Resources:SupplyTrack, City %>" /><asp:BoundColumn DataField="Estado" HeaderText="<%$ Resources:SupplyTrack, State %>" /><asp:BoundColumn DataField="Pais" HeaderText="<%$ Resources:SupplyTrack, Country %>" /><asp:BoundColumn DataField="IdEntidad" /><asp:BoundColumn DataField="IdUbicacion" /><asp:BoundColumn DataField="TipoEntidad" HeaderText="<%$ Resources:SupplyTrack, EntityType %>" /><asp:TemplateColumn><ItemTemplate>Eliminar receptor <asp:CheckBox ID="chkEliminarReceptor" runat="server" /></ItemTemplate></asp:TemplateColumn></Columns>
     </asp:DataGrid>
     <table><tr id="trContacto2" runat="server"><td></td></tr></table>
     Contacto receptor <asp:DropDownList ID="cmbContactoReceptor" runat="server" />
@@ -116,7 +116,7 @@
     <asp:CheckBox ID="ckbSameLocation" runat="server" AutoPostBack="true" OnCheckedChanged="ckbSameLocation_CheckedChanged" />
     <asp:Label ID="lblErrorUbicacionFinal" runat="server" />
     <asp:DataGrid ID="grdUbicacionFinal" runat="server"  AutoGenerateColumns="false">
-        <Columns><asp:BoundColumn DataField="NumeroEntidad" /><asp:BoundColumn DataField="TipoEntidad" /><asp:BoundColumn DataField="RazonSocial" /><asp:BoundColumn DataField="NumeroUbicacion" /><asp:BoundColumn DataField="Descripcion" /><asp:BoundColumn DataField="Domicilio" /><asp:BoundColumn DataField="CP" /><asp:BoundColumn DataField="Ciudad" /><asp:BoundColumn DataField="Estado" /><asp:BoundColumn DataField="Pais" /><asp:BoundColumn DataField="IdEntidad" /><asp:BoundColumn DataField="IdUbicacion" /></Columns>
+        <Columns><asp:BoundColumn DataField="NumeroEntidad" HeaderText="<%$ Resources:SupplyTrack, EntityNumber %>" /><asp:BoundColumn DataField="TipoEntidad" HeaderText="<%$ Resources:SupplyTrack, EntityType %>" /><asp:BoundColumn DataField="RazonSocial" HeaderText="<%$ Resources:SupplyTrack, BusinessName %>" /><asp:BoundColumn DataField="NumeroUbicacion" HeaderText="<%$ Resources:SupplyTrack, LocationNumber %>" /><asp:BoundColumn DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" /><asp:BoundColumn DataField="Domicilio" HeaderText="<%$ Resources:SupplyTrack, Address %>" /><asp:BoundColumn DataField="CP" HeaderText="<%$ Resources:SupplyTrack, CP %>" /><asp:BoundColumn DataField="Ciudad" HeaderText="<%$ Resources:SupplyTrack, City %>" /><asp:BoundColumn DataField="Estado" HeaderText="<%$ Resources:SupplyTrack, State %>" /><asp:BoundColumn DataField="Pais" HeaderText="<%$ Resources:SupplyTrack, Country %>" /><asp:BoundColumn Visible="false" DataField="IdEntidad" /><asp:BoundColumn DataField="IdUbicacion" /></Columns>
     </asp:DataGrid>
     <table><tr><td id="trPatentes" runat="server"></td></tr></table>
     Patentes exportacion <asp:DropDownList ID="cmbPatentesExportacion" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbPatentesExportacion_SelectedIndexChanged"><asp:ListItem Value="-1" /></asp:DropDownList>
@@ -178,12 +178,12 @@
             <asp:ButtonColumn CommandName="Select" />
             <asp:BoundColumn DataField="IdPackingList" />
             <asp:BoundColumn DataField="IdEquipo" />
-            <asp:BoundColumn DataField="NumeroEquipo" />
-            <asp:BoundColumn DataField="Equipo" />
+            <asp:BoundColumn DataField="NumeroEquipo" HeaderText="<%$ Resources:SupplyTrack, EquipmentNumber %>" />
+            <asp:BoundColumn DataField="Equipo" HeaderText="<%$ Resources:SupplyTrack, Equipment %>" />
             <asp:BoundColumn DataField="ImporteDeclarado" />
             <asp:BoundColumn DataField="ImporteDeclaradoUSD" />
             <asp:TemplateColumn><ItemTemplate> <asp:Label ID="lblTotalImporte" runat="server" Text='<%# Eval("TotalImporte") %>' /> <asp:HyperLink ID="hlkTotalImporte" runat="server" /> </ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn DataField="Moneda" />
+            <asp:BoundColumn DataField="Moneda" HeaderText="<%$ Resources:SupplyTrack, Currency %>" />
             <asp:BoundColumn DataField="TotalImporteUSD" />
             <asp:BoundColumn DataField="IdMoneda" />
             <asp:BoundColumn DataField="IdTabulador" />
@@ -191,10 +191,10 @@
             <asp:TemplateColumn><ItemTemplate> <asp:Label ID="lblImporteUSD" runat="server" Text='<%# Eval("TotalImporteUSD") %>' /> </ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="TotalImporte" />
             <asp:BoundColumn DataField="TotalImporteUSD" />
-            <asp:BoundColumn DataField="TipoPago" />
-            <asp:BoundColumn DataField="NumeroSerie" />
+            <asp:BoundColumn DataField="TipoPago" HeaderText="<%$ Resources:SupplyTrack, PaymentType %>" />
+            <asp:BoundColumn DataField="NumeroSerie" HeaderText="<%$ Resources:SupplyTrack, SerialNumber %>" />
             <asp:BoundColumn DataField="EntidadFederativa" />
-            <asp:BoundColumn DataField="Bultos" />
+            <asp:BoundColumn DataField="Bultos" HeaderText="<%$ Resources:SupplyTrack, Bulks %>" />
             <asp:BoundColumn />
             <asp:TemplateColumn><ItemTemplate><asp:HyperLink ID="hlkEmpaques" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn />
@@ -208,7 +208,7 @@
     <table><tr id="trGridFacturas" runat="server"><td></td></tr></table>
     <asp:Label ID="lblMensajesFactura" runat="server" />
     <asp:DataGrid ID="grdDetalleFactura" runat="server" OnItemDataBound="grdDetalleFactura_ItemDataBound"  AutoGenerateColumns="false">
-        <Columns><asp:BoundColumn DataField="IdDetalleFactura" /><asp:BoundColumn DataField="Orden" /><asp:BoundColumn DataField="Parte" /><asp:BoundColumn DataField="CantidadFacturada" /><asp:BoundColumn DataField="UMC" /><asp:BoundColumn DataField="CantidadEmbarcada" /><asp:BoundColumn DataField="CantidadPorEmbarcar" /><asp:TemplateColumn><ItemTemplate> <asp:TextBox ID="txtPesoNeto" runat="server" Text='<%# Eval("CantidadPorEmbarcar") %>' /></ItemTemplate></asp:TemplateColumn><asp:BoundColumn DataField="Empaque" /><asp:BoundColumn DataField="CantXEmpaque" /><asp:TemplateColumn><ItemTemplate> <asp:TextBox ID="txtCantidad" runat="server" Text='<%# Eval("Empaques") %>' /></ItemTemplate></asp:TemplateColumn><asp:BoundColumn DataField="IdUMP" /><asp:BoundColumn DataField="Descripcion" /><asp:BoundColumn DataField="IdFactura" /><asp:BoundColumn DataField="CantidadUMP" /><asp:BoundColumn DataField="CostoTotal" /><asp:BoundColumn DataField="PrecioUnitario" /><asp:TemplateColumn><ItemTemplate> <asp:TextBox ID="txtLargo" runat="server" Text='<%# Eval("PesoNeto") %>' /></ItemTemplate></asp:TemplateColumn><asp:TemplateColumn><ItemTemplate> <asp:TextBox ID="txtAncho" runat="server" Text='<%# Eval("PesoBruto") %>' /></ItemTemplate></asp:TemplateColumn><asp:BoundColumn DataField="IdZona" /><asp:TemplateColumn><ItemTemplate> <asp:TextBox ID="txtValorMercancia" runat="server" Text='<%# Eval("PesoUnitario") %>' /></ItemTemplate></asp:TemplateColumn><asp:TemplateColumn><ItemTemplate> <asp:CheckBox ID="chkOk" runat="server" /></ItemTemplate></asp:TemplateColumn><asp:BoundColumn DataField="IdUMC" /><asp:BoundColumn DataField="GrossWeight" /><asp:BoundColumn DataField="TareaEquipo" /><asp:BoundColumn DataField="PesoBrutoEquipo" /><asp:BoundColumn DataField="VolumenEquipo" /></Columns>
+        <Columns><asp:BoundColumn Visible="false" DataField="IdDetalleFactura" /><asp:BoundColumn DataField="Orden" HeaderText="<%$ Resources:SupplyTrack, Order %>" /><asp:BoundColumn DataField="Parte" HeaderText="<%$ Resources:SupplyTrack, Part %>" /><asp:BoundColumn DataField="CantidadFacturada" /><asp:BoundColumn DataField="UMC" HeaderText="<%$ Resources:SupplyTrack, UMC %>" /><asp:BoundColumn DataField="CantidadEmbarcada" HeaderText="<%$ Resources:SupplyTrack, QuantityShipped %>" /><asp:BoundColumn DataField="CantidadPorEmbarcar" HeaderText="<%$ Resources:SupplyTrack, QuantityToShip %>" /><asp:TemplateColumn><ItemTemplate> <asp:TextBox ID="txtPesoNeto" runat="server" Text='<%# Eval("CantidadPorEmbarcar") %>' /></ItemTemplate></asp:TemplateColumn><asp:BoundColumn DataField="Empaque" /><asp:BoundColumn DataField="CantXEmpaque" /><asp:TemplateColumn><ItemTemplate> <asp:TextBox ID="txtCantidad" runat="server" Text='<%# Eval("Empaques") %>' /></ItemTemplate></asp:TemplateColumn><asp:BoundColumn Visible="false" DataField="IdUMP" /><asp:BoundColumn DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" /><asp:BoundColumn Visible="false" DataField="IdFactura" /><asp:BoundColumn DataField="CantidadUMP" HeaderText="<%$ Resources:SupplyTrack, QuantityUMP %>" /><asp:BoundColumn DataField="CostoTotal" /><asp:BoundColumn DataField="PrecioUnitario" HeaderText="<%$ Resources:SupplyTrack, UnitPrice %>" /><asp:TemplateColumn><ItemTemplate> <asp:TextBox ID="txtLargo" runat="server" Text='<%# Eval("PesoNeto") %>' /></ItemTemplate></asp:TemplateColumn><asp:TemplateColumn><ItemTemplate> <asp:TextBox ID="txtAncho" runat="server" Text='<%# Eval("PesoBruto") %>' /></ItemTemplate></asp:TemplateColumn><asp:BoundColumn Visible="false" DataField="IdZona" /><asp:TemplateColumn><ItemTemplate> <asp:TextBox ID="txtValorMercancia" runat="server" Text='<%# Eval("PesoUnitario") %>' /></ItemTemplate></asp:TemplateColumn><asp:TemplateColumn><ItemTemplate> <asp:CheckBox ID="chkOk" runat="server" /></ItemTemplate></asp:TemplateColumn><asp:BoundColumn Visible="false" DataField="IdUMC" /><asp:BoundColumn DataField="GrossWeight" HeaderText="<%$ Resources:SupplyTrack, GrossWeight %>" /><asp:BoundColumn DataField="TareaEquipo" /><asp:BoundColumn DataField="PesoBrutoEquipo" /><asp:BoundColumn DataField="VolumenEquipo" /></Columns>
     </asp:DataGrid>
     <table><tr id="trLigarFactura0" runat="server"><td></td></tr></table>
     Ubicacion origen <asp:DropDownList ID="cmbUbicacionOrigen" runat="server" />
@@ -222,22 +222,22 @@
     <asp:DataGrid ID="grdPackingList" runat="server" OnDeleteCommand="grdPackingList_DeleteCommand" OnSelectedIndexChanged="grdPackingList_SelectedIndexChanged" OnItemDataBound="grdPackingList_ItemDataBound"  AutoGenerateColumns="false">
         <Columns>
             <asp:BoundColumn DataField="IdPackingListDetail" />
-            <asp:BoundColumn DataField="EntregarEn" />
-            <asp:BoundColumn DataField="NumeroEquipo" />
-            <asp:BoundColumn DataField="CargoRelease" />
-            <asp:BoundColumn DataField="Proveedor" />
-            <asp:BoundColumn DataField="Orden" />
-            <asp:BoundColumn DataField="NumeroFactura" />
-            <asp:BoundColumn DataField="NumeroParte" />
+            <asp:BoundColumn DataField="EntregarEn" HeaderText="<%$ Resources:SupplyTrack, DeliverTo %>" />
+            <asp:BoundColumn DataField="NumeroEquipo" HeaderText="<%$ Resources:SupplyTrack, EquipmentNumber %>" />
+            <asp:BoundColumn DataField="CargoRelease" HeaderText="<%$ Resources:SupplyTrack, CargoRelease %>" />
+            <asp:BoundColumn DataField="Proveedor" HeaderText="<%$ Resources:SupplyTrack, Vendor %>" />
+            <asp:BoundColumn DataField="Orden" HeaderText="<%$ Resources:SupplyTrack, Order %>" />
+            <asp:BoundColumn DataField="NumeroFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>" />
+            <asp:BoundColumn DataField="NumeroParte" HeaderText="<%$ Resources:SupplyTrack, PartNumber %>" />
             <asp:TemplateColumn><ItemTemplate><asp:HyperLink ID="hlkImagen" runat="server" /></ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn DataField="Cantidad" />
-            <asp:BoundColumn DataField="UMC" />
-            <asp:BoundColumn DataField="Descripcion" />
+            <asp:BoundColumn DataField="Cantidad" HeaderText="<%$ Resources:SupplyTrack, Quantity %>" />
+            <asp:BoundColumn DataField="UMC" HeaderText="<%$ Resources:SupplyTrack, UMC %>" />
+            <asp:BoundColumn DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
             <asp:BoundColumn DataField="IdPackingList" />
             <asp:BoundColumn DataField="IdProveedor" />
-            <asp:BoundColumn DataField="Importe" />
-            <asp:BoundColumn DataField="Moneda" />
-            <asp:BoundColumn DataField="PesoNeto" />
+            <asp:BoundColumn DataField="Importe" HeaderText="<%$ Resources:SupplyTrack, Amount %>" />
+            <asp:BoundColumn DataField="Moneda" HeaderText="<%$ Resources:SupplyTrack, Currency %>" />
+            <asp:BoundColumn DataField="PesoNeto" HeaderText="<%$ Resources:SupplyTrack, NetWeight %>" />
             <asp:ButtonColumn CommandName="Select" />
             <asp:BoundColumn />
             <asp:BoundColumn DataField="IdPartesXOrdenCompra" />

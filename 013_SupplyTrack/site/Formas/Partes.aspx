@@ -180,51 +180,51 @@
     <asp:DataGrid ID="grdPartes" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanged="grdPartes_SelectedIndexChanged">
       <Columns>
         <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" Text="&gt;" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
-        <asp:BoundColumn DataField="IdParte" />
-        <asp:BoundColumn DataField="NumeroParteCompania" />
-        <asp:BoundColumn DataField="DescParte" />
-        <asp:BoundColumn DataField="DescParteIngles" />
-        <asp:BoundColumn DataField="IdUMP" />
-        <asp:BoundColumn DataField="UMP" />
-        <asp:BoundColumn DataField="Fraccion" />
-        <asp:BoundColumn DataField="IdAnexo" />
-        <asp:BoundColumn DataField="NumeroSerie" />
-        <asp:BoundColumn DataField="Activo" />
+        <asp:BoundColumn Visible="false" DataField="IdParte" />
+        <asp:BoundColumn DataField="NumeroParteCompania" HeaderText="<%$ Resources:SupplyTrack, CompanyPartNumber %>" />
+        <asp:BoundColumn DataField="DescParte" HeaderText="<%$ Resources:SupplyTrack, PartDescription %>" />
+        <asp:BoundColumn DataField="DescParteIngles" HeaderText="<%$ Resources:SupplyTrack, PartDescriptionEng %>" />
+        <asp:BoundColumn Visible="false" DataField="IdUMP" />
+        <asp:BoundColumn DataField="UMP" HeaderText="<%$ Resources:SupplyTrack, UMP %>" />
+        <asp:BoundColumn DataField="Fraccion" HeaderText="<%$ Resources:SupplyTrack, Fraction %>" />
+        <asp:BoundColumn Visible="false" DataField="IdAnexo" />
+        <asp:BoundColumn DataField="NumeroSerie" HeaderText="<%$ Resources:SupplyTrack, SerialNumber %>" />
+        <asp:BoundColumn DataField="Activo" HeaderText="<%$ Resources:SupplyTrack, Active %>" />
         <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnImage" Text="Image" runat="server" /></ItemTemplate></asp:TemplateColumn>
-        <asp:BoundColumn DataField="Anexo" />
+        <asp:BoundColumn DataField="Anexo" HeaderText="<%$ Resources:SupplyTrack, Annex %>" />
         <asp:BoundColumn DataField="TipoP" />
-        <asp:BoundColumn DataField="IdProyecto" />
-        <asp:BoundColumn DataField="IdTipoMaterial" />
-        <asp:BoundColumn DataField="DescripcionMaterial" />
-        <asp:BoundColumn DataField="IdPais" />
-        <asp:BoundColumn DataField="DescripcionFraccion" />
+        <asp:BoundColumn Visible="false" DataField="IdProyecto" />
+        <asp:BoundColumn Visible="false" DataField="IdTipoMaterial" />
+        <asp:BoundColumn DataField="DescripcionMaterial" HeaderText="<%$ Resources:SupplyTrack, MaterialDescription %>" />
+        <asp:BoundColumn Visible="false" DataField="IdPais" />
+        <asp:BoundColumn DataField="DescripcionFraccion" HeaderText="<%$ Resources:SupplyTrack, FractionDescription %>" />
         <asp:BoundColumn DataField="TIGI" />
         <asp:BoundColumn DataField="TIGE" />
-        <asp:BoundColumn DataField="Peso" />
-        <asp:BoundColumn DataField="IdModeloEquivalente" />
-        <asp:BoundColumn DataField="NumerosSerie" />
-        <asp:BoundColumn DataField="Vehiculo" />
+        <asp:BoundColumn DataField="Peso" HeaderText="<%$ Resources:SupplyTrack, Weight %>" />
+        <asp:BoundColumn Visible="false" DataField="IdModeloEquivalente" />
+        <asp:BoundColumn DataField="NumerosSerie" HeaderText="<%$ Resources:SupplyTrack, SerialNumbers %>" />
+        <asp:BoundColumn DataField="Vehiculo" HeaderText="<%$ Resources:SupplyTrack, Vehicle %>" />
         <asp:BoundColumn DataField="AGranel" />
         <asp:BoundColumn DataField="Commodity" />
-        <asp:BoundColumn DataField="Alto" />
-        <asp:BoundColumn DataField="Ancho" />
+        <asp:BoundColumn DataField="Alto" HeaderText="<%$ Resources:SupplyTrack, Height %>" />
+        <asp:BoundColumn DataField="Ancho" HeaderText="<%$ Resources:SupplyTrack, Width %>" />
         <asp:BoundColumn DataField="Largo" />
         <asp:BoundColumn DataField="NivelCritico" />
         <asp:BoundColumn DataField="LineStopper" />
         <asp:BoundColumn DataField="Grupo" />
         <asp:BoundColumn DataField="Familia" />
-        <asp:BoundColumn DataField="Nombre" />
-        <asp:BoundColumn DataField="Clasificacion" />
-        <asp:BoundColumn DataField="TipoTransporte" />
-        <asp:BoundColumn DataField="IdServicio" />
+        <asp:BoundColumn DataField="Nombre" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
+        <asp:BoundColumn DataField="Clasificacion" HeaderText="<%$ Resources:SupplyTrack, Classification %>" />
+        <asp:BoundColumn DataField="TipoTransporte" HeaderText="<%$ Resources:SupplyTrack, TransportType %>" />
+        <asp:BoundColumn Visible="false" DataField="IdServicio" />
         <asp:BoundColumn DataField="SensitiveMaterial" />
-        <asp:BoundColumn DataField="ECCN" />
+        <asp:BoundColumn DataField="ECCN" HeaderText="<%$ Resources:SupplyTrack, ECCN %>" />
         <asp:BoundColumn DataField="TipoLicencia" />
         <asp:BoundColumn DataField="HTSNonDutiable" />
         <asp:BoundColumn DataField="ValorNonDutiable" />
         <asp:BoundColumn DataField="ValorDutiable" />
-        <asp:BoundColumn DataField="Hazmat" />
-        <asp:BoundColumn DataField="PesoNeto" />
+        <asp:BoundColumn DataField="Hazmat" HeaderText="<%$ Resources:SupplyTrack, Hazmat %>" />
+        <asp:BoundColumn DataField="PesoNeto" HeaderText="<%$ Resources:SupplyTrack, NetWeight %>" />
       </Columns>
     </asp:DataGrid>
     <input type="hidden" id="txtDesplegarUMT" runat="server" />

@@ -34,14 +34,14 @@
         <Columns>
             <asp:ButtonColumn CommandName="Select" Text="&gt;" />
             <asp:BoundColumn DataField="IdPais" Visible="false" />
-            <asp:BoundColumn DataField="Pais" />
-            <asp:BoundColumn DataField="Numero" />
-            <asp:BoundColumn DataField="Nombre" />
+            <asp:BoundColumn DataField="Pais" HeaderText="<%$ Resources:SupplyTrack, Country %>" />
+            <asp:BoundColumn DataField="Numero" HeaderText="<%$ Resources:SupplyTrack, Number %>" />
+            <asp:BoundColumn DataField="Nombre" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
             <asp:BoundColumn DataField="Tipo" Visible="false" />
             <asp:TemplateColumn><ItemTemplate><%# DescripcionTipo(Eval("Tipo")) %></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="IdPatente" Visible="false" />
-            <asp:BoundColumn DataField="RFC" />
-            <asp:BoundColumn DataField="CURP" />
+            <asp:BoundColumn DataField="RFC" HeaderText="<%$ Resources:SupplyTrack, RFC %>" />
+            <asp:BoundColumn DataField="CURP" HeaderText="<%$ Resources:SupplyTrack, Curp %>" />
             <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
         </Columns>
     </asp:DataGrid>

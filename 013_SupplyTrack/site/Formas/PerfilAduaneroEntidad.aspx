@@ -31,7 +31,7 @@
         <Columns>
             <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="IdPerfil" Visible="false" />
-            <asp:BoundColumn DataField="Perfil" SortExpression="Perfil" />
+            <asp:BoundColumn DataField="Perfil" HeaderText="<%$ Resources:SupplyTrack, Profile %>" SortExpression="Perfil" />
             <asp:BoundColumn DataField="Autorizacion" />
             <asp:BoundColumn DataField="FechaAutorizacion" DataFormatString="{0:d}" />
             <asp:BoundColumn DataField="IdSector" Visible="false" />

@@ -27,8 +27,8 @@
     <asp:GridView ID="grdSCMInvoice" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdSCMInvoice_RowDataBound">
       <Columns>
         <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbInvoice" runat="server" Text='<%# Eval("NumeroFactura") %>' /></ItemTemplate></asp:TemplateField>
-        <asp:BoundField DataField="FechaFactura" />
-        <asp:BoundField DataField="Total" />
+        <asp:BoundField DataField="FechaFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceDate %>" />
+        <asp:BoundField DataField="Total" HeaderText="<%$ Resources:SupplyTrack, Total %>" />
       </Columns>
     </asp:GridView>
     </asp:Panel>
@@ -366,22 +366,22 @@
     <table id="tblGrdDetalleTrafico" runat="server"><tr><td></td></tr></table>
     <asp:DataGrid ID="grdDetalleTrafico" runat="server" AutoGenerateColumns="false">
       <Columns>
-        <asp:BoundColumn DataField="Trafico" />
-        <asp:BoundColumn DataField="Item" />
+        <asp:BoundColumn DataField="Trafico" HeaderText="<%$ Resources:SupplyTrack, Trafico %>" />
+        <asp:BoundColumn DataField="Item" HeaderText="<%$ Resources:SupplyTrack, Item %>" />
         <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbInvoiceTrafico" runat="server" Text='<%# Eval("NumeroFactura") %>' /><asp:Label ID="lblIdFacturaTrafico" runat="server" Visible="false" Text='<%# Eval("IdFactura") %>' /><asp:Label ID="lbleDocumentTrafico" runat="server" Visible="false" Text='<%# Eval("EDocument") %>' /><asp:Label ID="lblShowEDocumentTrafico" runat="server" /></ItemTemplate></asp:TemplateColumn>
         <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbShipmentTrafico" runat="server" Text='<%# Eval("IdPartialShipment") %>' /><asp:Label ID="lblIdShipmentTrafico" runat="server" Visible="false" Text='<%# Eval("IdPartialShipment") %>' /></ItemTemplate></asp:TemplateColumn>
-        <asp:HyperLinkColumn DataTextField="Fraccion" />
+        <asp:HyperLinkColumn DataTextField="Fraccion" HeaderText="<%$ Resources:SupplyTrack, Fraction %>" />
         <asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtFraccion" runat="server" Text='<%# Eval("Fraccion") %>' /></ItemTemplate></asp:TemplateColumn>
         <asp:BoundColumn DataField="IdDetalleFactura" />
-        <asp:HyperLinkColumn DataTextField="NumeroParte" />
+        <asp:HyperLinkColumn DataTextField="NumeroParte" HeaderText="<%$ Resources:SupplyTrack, PartNumber %>" />
         <asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtCantidadUMC" runat="server" Text='<%# Eval("CantidadUMC") %>' /></ItemTemplate></asp:TemplateColumn>
-        <asp:BoundColumn DataField="Descripcion" />
+        <asp:BoundColumn DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
         <asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtCantidadUMCPedimento" runat="server" /></ItemTemplate></asp:TemplateColumn>
         <asp:TemplateColumn><ItemTemplate>UMC predimento <asp:DropDownList ID="cmbUMCPredimento" runat="server" DataSource='<%# ConsultarUnidadesMedida() %>' DataValueField="IdCatalogo" DataTextField="Nombre" /></ItemTemplate></asp:TemplateColumn>
         <asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtCantidadUMT" runat="server" Text='<%# Eval("CantidadUMT") %>' /></ItemTemplate></asp:TemplateColumn>
         <asp:TemplateColumn><HeaderTemplate><asp:DropDownList ID="ddlUMTAll" runat="server" Enabled="false" DataSource='<%# ConsultarUnidadesMedida() %>' DataValueField="IdCatalogo" DataTextField="Nombre" /></HeaderTemplate><ItemTemplate><asp:DropDownList ID="cmbUnidadesMedida" runat="server" DataSource='<%# ConsultarUnidadesMedida() %>' DataValueField="IdCatalogo" DataTextField="Nombre" /></ItemTemplate></asp:TemplateColumn>
         <asp:TemplateColumn><ItemTemplate><asp:DropDownList ID="cmbPaises" runat="server" DataSource='<%# ConsultarPaises() %>' DataValueField="IdCatalogo" DataTextField="StringVar2" /></ItemTemplate></asp:TemplateColumn>
-        <asp:HyperLinkColumn DataTextField="CertificadoOrigen" />
+        <asp:HyperLinkColumn DataTextField="CertificadoOrigen" HeaderText="<%$ Resources:SupplyTrack, CertificateOfOrigin %>" />
         <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblIGI_IGE" runat="server" /><input type="radio" id="radIGI_IGE" runat="server" name="radTasa" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, IGI_IGE %>" /><input type="text" id="txtIGI" runat="server" /><input type="radio" id="radTL" runat="server" name="radTasa" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TL %>" /><input type="text" id="txtTL" runat="server" /><input type="radio" id="radAL" runat="server" name="radTasa" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AL %>" /><input type="text" id="txtAL" runat="server" /><input type="radio" id="radPS" runat="server" name="radTasa" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PS %>" /><input type="text" id="txtPS" runat="server" /><asp:DropDownList ID="cmbSectores" runat="server" DataSource='<%# ConsultarSectores() %>' DataValueField="IdCatalogo" DataTextField="StringVar1" /></ItemTemplate></asp:TemplateColumn>
         <asp:BoundColumn DataField="IdUMT" />
         <asp:BoundColumn DataField="IdPaisOrigen" />
@@ -390,19 +390,19 @@
         <asp:BoundColumn DataField="IdParte" />
         <asp:BoundColumn DataField="IdDocumento" />
         <asp:BoundColumn DataField="FactorUMCaUMP" />
-        <asp:BoundColumn DataField="FactorMoneda" />
+        <asp:BoundColumn DataField="FactorMoneda" HeaderText="<%$ Resources:SupplyTrack, CurrencyFactor %>" />
         <asp:BoundColumn DataField="IdPaisVendedor" />
         <asp:BoundColumn DataField="IdTratado" />
         <asp:BoundColumn DataField="IdSector" />
         <asp:BoundColumn DataField="IdCertificadoOrigen" />
         <asp:BoundColumn DataField="IdParteProveedor" />
-        <asp:BoundColumn DataField="NumeroPartida" />
+        <asp:BoundColumn DataField="NumeroPartida" HeaderText="<%$ Resources:SupplyTrack, ItemNumber %>" />
         <asp:BoundColumn DataField="IdUMC" />
-        <asp:BoundColumn DataField="PrecioUnitario" />
+        <asp:BoundColumn DataField="PrecioUnitario" HeaderText="<%$ Resources:SupplyTrack, UnitPrice %>" />
         <asp:BoundColumn DataField="IdProveedor" />
-        <asp:BoundColumn DataField="ValorAgregadoUnitario" />
-        <asp:BoundColumn DataField="NumeroFactura" />
-        <asp:BoundColumn DataField="TipoFactura" />
+        <asp:BoundColumn DataField="ValorAgregadoUnitario" HeaderText="<%$ Resources:SupplyTrack, UnitValueAdded %>" />
+        <asp:BoundColumn DataField="NumeroFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>" />
+        <asp:BoundColumn DataField="TipoFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceType %>" />
         <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblOriginalIdUnit" runat="server" /><asp:Label ID="lblOriginalQty" runat="server" /><asp:Label ID="lblUnitSuggested" runat="server" /><asp:Label ID="lblIdParte" runat="server" /><asp:Label ID="lblIdFacturaParaId" runat="server" /><asp:HiddenField ID="hdUpdateSuggested" runat="server" /></ItemTemplate></asp:TemplateColumn>
         <asp:TemplateColumn><HeaderTemplate><input type="button" id="btnMetodoValoracionAll" value="<%$ Resources:SupplyTrack, ApplyValuationMethodToAll %>" runat="server" /></HeaderTemplate><ItemTemplate><asp:DropDownList ID="cmbMetodoValoracion" runat="server" DataSource='<%# ConsultarMetodoValoracion() %>' DataValueField="IdMetodoValoracion" DataTextField="Nombre" /></ItemTemplate></asp:TemplateColumn>
         <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkDetalleFactura" runat="server" /></ItemTemplate></asp:TemplateColumn>
@@ -481,31 +481,31 @@
         <asp:BoundColumn DataField="IdDetallePrepedimento" />
         <asp:BoundColumn DataField="IdFactura" />
         <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbInvoice" runat="server" Text='<%# Eval("NumeroFactura") %>' /><asp:Label ID="lblIdFactura" runat="server" Visible="false" Text='<%# Eval("IdFactura") %>' /><asp:Label ID="lbleDocument" runat="server" Visible="false" Text='<%# Eval("EDocument") %>' /><asp:Label ID="lblShowEDocument" runat="server" /></ItemTemplate></asp:TemplateColumn>
-        <asp:BoundColumn DataField="Item" />
-        <asp:BoundColumn DataField="Fraccion" />
-        <asp:HyperLinkColumn DataTextField="Parte" />
-        <asp:BoundColumn DataField="Descripcion" />
-        <asp:BoundColumn DataField="PaisOrigen" />
-        <asp:HyperLinkColumn DataTextField="CertificadoOrigen" />
-        <asp:BoundColumn DataField="CantidadUMC" />
-        <asp:BoundColumn DataField="UMC" />
-        <asp:BoundColumn DataField="CantidadUMCPedimento" />
+        <asp:BoundColumn DataField="Item" HeaderText="<%$ Resources:SupplyTrack, Item %>" />
+        <asp:BoundColumn DataField="Fraccion" HeaderText="<%$ Resources:SupplyTrack, Fraction %>" />
+        <asp:HyperLinkColumn DataTextField="Parte" HeaderText="<%$ Resources:SupplyTrack, Part %>" />
+        <asp:BoundColumn DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
+        <asp:BoundColumn DataField="PaisOrigen" HeaderText="<%$ Resources:SupplyTrack, OriginCountry %>" />
+        <asp:HyperLinkColumn DataTextField="CertificadoOrigen" HeaderText="<%$ Resources:SupplyTrack, CertificateOfOrigin %>" />
+        <asp:BoundColumn DataField="CantidadUMC" HeaderText="<%$ Resources:SupplyTrack, QuantityUMC %>" />
+        <asp:BoundColumn DataField="UMC" HeaderText="<%$ Resources:SupplyTrack, UMC %>" />
+        <asp:BoundColumn DataField="CantidadUMCPedimento" HeaderText="<%$ Resources:SupplyTrack, CantidadUMCPedimento %>" />
         <asp:BoundColumn DataField="UMCPedimento" />
-        <asp:BoundColumn DataField="CantidadUMT" />
-        <asp:BoundColumn DataField="UMT" />
-        <asp:BoundColumn DataField="PrecioUnitario" />
-        <asp:BoundColumn DataField="ImporteUSD" />
-        <asp:BoundColumn DataField="ValorComercial" />
-        <asp:BoundColumn DataField="ValorAduana" />
-        <asp:BoundColumn DataField="ValorAgregado" />
-        <asp:BoundColumn DataField="Tasa" />
-        <asp:BoundColumn DataField="Seccion" />
-        <asp:BoundColumn DataField="BlockDischarge" />
+        <asp:BoundColumn DataField="CantidadUMT" HeaderText="<%$ Resources:SupplyTrack, QtyUMT %>" />
+        <asp:BoundColumn DataField="UMT" HeaderText="<%$ Resources:SupplyTrack, UMT %>" />
+        <asp:BoundColumn DataField="PrecioUnitario" HeaderText="<%$ Resources:SupplyTrack, UnitPrice %>" />
+        <asp:BoundColumn DataField="ImporteUSD" HeaderText="<%$ Resources:SupplyTrack, AmountUSD %>" />
+        <asp:BoundColumn DataField="ValorComercial" HeaderText="<%$ Resources:SupplyTrack, ValueCommercial %>" />
+        <asp:BoundColumn DataField="ValorAduana" HeaderText="<%$ Resources:SupplyTrack, CustomValue %>" />
+        <asp:BoundColumn DataField="ValorAgregado" HeaderText="<%$ Resources:SupplyTrack, ValueAdded %>" />
+        <asp:BoundColumn DataField="Tasa" HeaderText="<%$ Resources:SupplyTrack, TaxRate %>" />
+        <asp:BoundColumn DataField="Seccion" HeaderText="<%$ Resources:SupplyTrack, Section %>" />
+        <asp:BoundColumn DataField="BlockDischarge" HeaderText="<%$ Resources:SupplyTrack, BlockDischarge %>" />
         <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnEmbarques" Text="Embarques" runat="server" OnClick="btnEmbarques_Click" CommandArgument='<%# Eval("IdDetallePrepedimento") %>' /></ItemTemplate></asp:TemplateColumn>
         <asp:BoundColumn DataField="FraccionFactura" />
-        <asp:BoundColumn DataField="FraccionPartida" />
+        <asp:BoundColumn DataField="FraccionPartida" HeaderText="<%$ Resources:SupplyTrack, FraccionPartida %>" />
         <asp:BoundColumn DataField="IdProveedor" />
-        <asp:BoundColumn DataField="TipoFactura" />
+        <asp:BoundColumn DataField="TipoFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceType %>" />
         <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="cheEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
       </Columns>
     </asp:DataGrid>
@@ -578,7 +578,7 @@
         <asp:BoundColumn DataField="IdPrepedimento" ReadOnly="true" Visible="false" />
         <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblRemesaNumber" runat="server" Text='<%# Eval("Number") %>' /></ItemTemplate>
           <EditItemTemplate><asp:TextBox ID="txtRemesaNumber" runat="server" Text='<%# Eval("Number") %>' /></EditItemTemplate></asp:TemplateColumn>
-        <asp:BoundColumn DataField="DateCreation" ReadOnly="true" />
+        <asp:BoundColumn DataField="DateCreation" HeaderText="<%$ Resources:SupplyTrack, CreationDate %>" ReadOnly="true" />
         <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblContainerRemesa" runat="server" Text='<%# Eval("Containers") %>' /></ItemTemplate></asp:TemplateColumn>
         <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblTransportIDRemesa" runat="server" Text='<%# Eval("IdentificadorTransporte") %>' /></ItemTemplate>
           <EditItemTemplate><asp:Label ID="lblTransportIDRemesaEdit" runat="server" Text='<%# Eval("IdentificadorTransporte") %>' /></EditItemTemplate></asp:TemplateColumn>
@@ -589,11 +589,11 @@
         <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblRecintoFiscalizado" runat="server" Text='<%# Eval("RecintoFiscalizado") %>' /></ItemTemplate>
           <EditItemTemplate><asp:DropDownList ID="ddlRecintoFiscalizadoRemesa" runat="server" /></EditItemTemplate></asp:TemplateColumn>
         <asp:BoundColumn DataField="SentCustomBroker" ReadOnly="true" />
-        <asp:BoundColumn DataField="EDocument" ReadOnly="true" />
+        <asp:BoundColumn DataField="EDocument" HeaderText="<%$ Resources:SupplyTrack, EDocument %>" ReadOnly="true" />
         <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnRequestCOVERemesa" Text="<%$ Resources:SupplyTrack, RequestCOVE %>" runat="server" /></ItemTemplate></asp:TemplateColumn>
         <asp:TemplateColumn><ItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Select %>" /> <asp:CheckBox ID="chBoxSelectRemesa" runat="server" /><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AddInvoiceComment %>" /> <asp:CheckBox ID="chBoxSelectComentarioFactura" runat="server" Enabled="false" Checked='<%# Eval("AgregarComentarioFactura").Equals(true) %>' /></ItemTemplate>
           <EditItemTemplate><asp:CheckBox ID="chBoxSelectRemesa" runat="server" /><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AddInvoiceComment %>" /> <asp:CheckBox ID="chBoxSelectComentarioFactura" runat="server" Checked='<%# Eval("AgregarComentarioFactura").Equals(true) %>' /></EditItemTemplate></asp:TemplateColumn>
-        <asp:BoundColumn DataField="Comments" ReadOnly="true" />
+        <asp:BoundColumn DataField="Comments" HeaderText="<%$ Resources:SupplyTrack, Comments %>" ReadOnly="true" />
         <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnPrintRemesa" Text="<%$ Resources:SupplyTrack, btnPrint %>" runat="server" /><asp:Button ID="btnRemesaComments" Text="<%$ Resources:SupplyTrack, Comments %>" runat="server" /><asp:HiddenField ID="hdnRemesaComment" runat="server" Value='<%# Eval("Comments") %>' />
             <asp:Button ID="btnBrandsNumbersBulks" Text="Brands numbers bulks" runat="server" /><asp:HiddenField ID="hdnBrandsNumbersBulks" runat="server" Value='<%# Eval("BrandsNumbersBulks") %>' />
             <asp:Button ID="btnEmbarquesRemesas" Text="<%$ Resources:SupplyTrack, RemesasEmbarques %>" runat="server" CommandName="Embarques" CommandArgument='<%# Eval("IdRemesa") %>' /></ItemTemplate>
@@ -624,13 +624,13 @@
           <EditItemTemplate><uc:SupplyTrackAutoCompleteRemesas ID="txtRemesasNumber" runat="server" WebServiceType="RemesasNumber" /></EditItemTemplate></asp:TemplateColumn>
         <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbInvoiceRemesa" runat="server" Text='<%# Eval("NumeroFactura") %>' /></ItemTemplate>
           <EditItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Invoice %>" /> <uc:SupplyTrackAutoCompleteRemesas ID="txtInvoiceRemesa" runat="server" WebServiceType="RemesaInvoiceNumber" /></EditItemTemplate></asp:TemplateColumn>
-        <asp:BoundColumn DataField="eDocument" ReadOnly="true" />
-        <asp:BoundColumn DataField="FechaFactura" ReadOnly="true" />
-        <asp:BoundColumn DataField="Name" ReadOnly="true" />
-        <asp:BoundColumn DataField="FactorMoneda" ReadOnly="true" />
+        <asp:BoundColumn DataField="eDocument" HeaderText="<%$ Resources:SupplyTrack, EDocument %>" ReadOnly="true" />
+        <asp:BoundColumn DataField="FechaFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceDate %>" ReadOnly="true" />
+        <asp:BoundColumn DataField="Name" HeaderText="<%$ Resources:SupplyTrack, Name %>" ReadOnly="true" />
+        <asp:BoundColumn DataField="FactorMoneda" HeaderText="<%$ Resources:SupplyTrack, CurrencyFactor %>" ReadOnly="true" />
         <asp:BoundColumn DataField="Vinculo" ReadOnly="true" />
-        <asp:BoundColumn DataField="ComercialValue" ReadOnly="true" />
-        <asp:BoundColumn DataField="CurrencyName" ReadOnly="true" />
+        <asp:BoundColumn DataField="ComercialValue" HeaderText="<%$ Resources:SupplyTrack, ComercialValue %>" ReadOnly="true" />
+        <asp:BoundColumn DataField="CurrencyName" HeaderText="<%$ Resources:SupplyTrack, Currency %>" ReadOnly="true" />
         <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnEditRemesaDetail" Text="<%$ Resources:SupplyTrack, Edit %>" runat="server" CommandName="Edit" Visible="false" /></ItemTemplate>
           <EditItemTemplate><asp:Button ID="btnUpdateRemesaDetail" Text="<%$ Resources:SupplyTrack, Update %>" runat="server" CommandName="Update" /><asp:Button ID="btnCancelRemesaDetail" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" CommandName="Cancel" /></EditItemTemplate></asp:TemplateColumn>
         <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnDeleteRemesaDetail" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" CommandName="Delete" Visible="false" /></ItemTemplate></asp:TemplateColumn>
@@ -892,8 +892,8 @@
     <asp:GridView ID="grdEmbarques" runat="server" AutoGenerateColumns="false">
       <Columns>
         <asp:BoundField DataField="IdPartialShipment" />
-        <asp:BoundField DataField="ShipmentNumber" />
-        <asp:BoundField DataField="PlateNumber" />
+        <asp:BoundField DataField="ShipmentNumber" HeaderText="<%$ Resources:SupplyTrack, ShipmentNumber %>" />
+        <asp:BoundField DataField="PlateNumber" HeaderText="<%$ Resources:SupplyTrack, PlateNumber %>" />
         <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkSelect" runat="server" /></ItemTemplate></asp:TemplateField>
       </Columns>
     </asp:GridView>
@@ -905,8 +905,8 @@
     <asp:GridView ID="grdEmbarquesRemesas" runat="server" AutoGenerateColumns="false">
       <Columns>
         <asp:BoundField DataField="IdPartialShipment" />
-        <asp:BoundField DataField="ShipmentNumber" />
-        <asp:BoundField DataField="PlateNumber" />
+        <asp:BoundField DataField="ShipmentNumber" HeaderText="<%$ Resources:SupplyTrack, ShipmentNumber %>" />
+        <asp:BoundField DataField="PlateNumber" HeaderText="<%$ Resources:SupplyTrack, PlateNumber %>" />
         <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkSelect" runat="server" /></ItemTemplate></asp:TemplateField>
       </Columns>
     </asp:GridView>
@@ -918,8 +918,8 @@
     <asp:GridView ID="grdShipments" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanged="grdShipments_SelectedIndexChanged" OnRowDataBound="grdShipments_RowDataBound">
       <Columns>
         <asp:TemplateField><ItemTemplate><asp:HyperLink ID="ShipmentNumber" runat="server" Text='<%# Eval("IdPartialShipment") %>' /><asp:HiddenField ID="IdPartialShipment" runat="server" Value='<%# Eval("IdPartialShipment") %>' /></ItemTemplate></asp:TemplateField>
-        <asp:BoundField DataField="ShipmentNumber" />
-        <asp:BoundField DataField="PlateNumber" />
+        <asp:BoundField DataField="ShipmentNumber" HeaderText="<%$ Resources:SupplyTrack, ShipmentNumber %>" />
+        <asp:BoundField DataField="PlateNumber" HeaderText="<%$ Resources:SupplyTrack, PlateNumber %>" />
         <asp:CommandField ShowSelectButton="true" CausesValidation="false" />
       </Columns>
     </asp:GridView>

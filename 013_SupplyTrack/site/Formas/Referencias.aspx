@@ -5,18 +5,18 @@
         <Columns>
             <asp:ButtonColumn DataTextField="Referencia" CommandName="Select" />
             <asp:BoundColumn DataField="IdReferencia" />
-            <asp:BoundColumn DataField="Referencia" />
-            <asp:BoundColumn DataField="Fecha" DataFormatString="{0:d}" />
-            <asp:BoundColumn DataField="Tipo" />
-            <asp:BoundColumn DataField="Proveedor" />
-            <asp:BoundColumn DataField="Cliente" />
+            <asp:BoundColumn DataField="Referencia" HeaderText="<%$ Resources:SupplyTrack, Reference %>" />
+            <asp:BoundColumn DataField="Fecha" HeaderText="<%$ Resources:SupplyTrack, Date %>" DataFormatString="{0:d}" />
+            <asp:BoundColumn DataField="Tipo" HeaderText="<%$ Resources:SupplyTrack, Type %>" />
+            <asp:BoundColumn DataField="Proveedor" HeaderText="<%$ Resources:SupplyTrack, Vendor %>" />
+            <asp:BoundColumn DataField="Cliente" HeaderText="<%$ Resources:SupplyTrack, Client %>" />
         </Columns>
     </asp:DataGrid>
     <asp:DataGrid ID="grdDocumentosTransporte" runat="server" AutoGenerateColumns="False" DataKeyField="IdReferencia" OnSelectedIndexChanged="grdDocumentosTransporte_SelectedIndexChanged">
         <Columns>
             <asp:ButtonColumn DataTextField="Referencia" CommandName="Select" />
-            <asp:BoundColumn DataField="Fecha" DataFormatString="{0:d}" />
-            <asp:BoundColumn DataField="TipoTransporte" />
+            <asp:BoundColumn DataField="Fecha" HeaderText="<%$ Resources:SupplyTrack, Date %>" DataFormatString="{0:d}" />
+            <asp:BoundColumn DataField="TipoTransporte" HeaderText="<%$ Resources:SupplyTrack, TransportType %>" />
             <asp:TemplateColumn><ItemTemplate><asp:Repeater runat="server" DataSource='<%# GetChildView(Container.DataItem, "EmbarcadoresXDocumentoTransporte") %>'><ItemTemplate><%# Eval("RazonSocial") %><br /></ItemTemplate></asp:Repeater></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><asp:Repeater runat="server" DataSource='<%# GetChildView(Container.DataItem, "ReceptoresXDocumentoTransporte") %>'><ItemTemplate><%# Eval("RazonSocial") %><br /></ItemTemplate></asp:Repeater></ItemTemplate></asp:TemplateColumn>
         </Columns>

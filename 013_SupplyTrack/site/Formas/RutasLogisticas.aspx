@@ -18,7 +18,7 @@
     <div id="EncabezadoGrid" runat="server"></div>
     <asp:DataGrid ID="grdRuta" runat="server" AutoGenerateColumns="false">
         <Columns>
-            <asp:BoundColumn DataField="Tipo" />
+            <asp:BoundColumn DataField="Tipo" HeaderText="<%$ Resources:SupplyTrack, Type %>" />
             <asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtCodigos" runat="server" Text='<%# Eval("Codigos") %>' /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtPais" runat="server" Text='<%# Eval("Pais") %>' /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtEdo" runat="server" Text='<%# Eval("Estado") %>' /></ItemTemplate></asp:TemplateColumn>

@@ -33,13 +33,13 @@
     <asp:DataGrid ID="grdServicios" runat="server" OnSelectedIndexChanged="grdServicios_SelectedIndexChanged" AutoGenerateColumns="false" AllowPaging="true">
         <Columns>
             <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn DataField="TipoTransporte" />
-            <asp:BoundColumn DataField="Ejecutivo" />
-            <asp:BoundColumn DataField="Telefono" />
-            <asp:BoundColumn DataField="Email" />
-            <asp:BoundColumn DataField="IdServicio" />
-            <asp:BoundColumn DataField="IdTipoTransporte" />
-            <asp:BoundColumn DataField="Activo" />
+            <asp:BoundColumn DataField="TipoTransporte" HeaderText="<%$ Resources:SupplyTrack, TransportType %>" />
+            <asp:BoundColumn DataField="Ejecutivo" HeaderText="<%$ Resources:SupplyTrack, Ejecutivo %>" />
+            <asp:BoundColumn DataField="Telefono" HeaderText="<%$ Resources:SupplyTrack, Telephone %>" />
+            <asp:BoundColumn DataField="Email" HeaderText="<%$ Resources:SupplyTrack, EMail %>" />
+            <asp:BoundColumn Visible="false" DataField="IdServicio" />
+            <asp:BoundColumn Visible="false" DataField="IdTipoTransporte" />
+            <asp:BoundColumn DataField="Activo" HeaderText="<%$ Resources:SupplyTrack, Active %>" />
         </Columns>
     </asp:DataGrid>
 </form>

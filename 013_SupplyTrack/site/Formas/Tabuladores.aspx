@@ -25,13 +25,13 @@
     <table id="tblRuta" runat="server"><tr><td></td></tr></table>
     <asp:DataGrid ID="grdRuta" runat="server" AutoGenerateColumns="false">
         <Columns>
-            <asp:BoundColumn DataField="Tipo" />
-            <asp:BoundColumn DataField="Codigos" />
-            <asp:BoundColumn DataField="Pais" />
-            <asp:BoundColumn DataField="Estado" />
-            <asp:BoundColumn DataField="Ciudad" />
-            <asp:BoundColumn DataField="Puerto" />
-            <asp:BoundColumn DataField="CP" />
+            <asp:BoundColumn DataField="Tipo" HeaderText="<%$ Resources:SupplyTrack, Type %>" />
+            <asp:BoundColumn DataField="Codigos" HeaderText="<%$ Resources:SupplyTrack, Codes %>" />
+            <asp:BoundColumn DataField="Pais" HeaderText="<%$ Resources:SupplyTrack, Country %>" />
+            <asp:BoundColumn DataField="Estado" HeaderText="<%$ Resources:SupplyTrack, State %>" />
+            <asp:BoundColumn DataField="Ciudad" HeaderText="<%$ Resources:SupplyTrack, City %>" />
+            <asp:BoundColumn DataField="Puerto" HeaderText="<%$ Resources:SupplyTrack, Port %>" />
+            <asp:BoundColumn DataField="CP" HeaderText="<%$ Resources:SupplyTrack, CP %>" />
         </Columns>
     </asp:DataGrid>
     <table><tr id="trTabulador" runat="server"><td></td></tr></table>
@@ -119,7 +119,7 @@
             </ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtCargoExtra" runat="server" Text='<%# Eval("Costo") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:DropDownList ID="cboTipo" runat="server" AppendDataBoundItems="true" DataSource='<%# dtTiposCargo() %>' DataTextField="Nombre" DataValueField="Clave"><asp:ListItem Value="-1" Text="(------)" /></asp:DropDownList></ItemTemplate></asp:TemplateField>
-            <asp:BoundField DataField="Total" />
+            <asp:BoundField DataField="Total" HeaderText="<%$ Resources:SupplyTrack, Total %>" />
             <asp:TemplateField><ItemTemplate><asp:Button ID="btnDelete" runat="server" CommandName="Delete" CausesValidation="false" Text="X" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>

@@ -49,9 +49,9 @@
             <asp:BoundColumn DataField="MonedaOrigen" />
             <asp:BoundColumn DataField="IdMonedaDestino" Visible="false" />
             <asp:BoundColumn DataField="MonedaDestino" />
-            <asp:BoundColumn DataField="FechaInicial" />
-            <asp:BoundColumn DataField="FechaFinal" />
-            <asp:BoundColumn DataField="TipoCambio" />
+            <asp:BoundColumn DataField="FechaInicial" HeaderText="<%$ Resources:SupplyTrack, InitialDate %>" />
+            <asp:BoundColumn DataField="FechaFinal" HeaderText="<%$ Resources:SupplyTrack, FinalDate %>" />
+            <asp:BoundColumn DataField="TipoCambio" HeaderText="<%$ Resources:SupplyTrack, ExchangeRate %>" />
             <asp:BoundColumn DataField="IdCompania" Visible="false" />
         </Columns>
     </asp:DataGrid>

@@ -69,16 +69,16 @@
     <asp:Label ID="lblMensajeProveedor" runat="server" />
     <asp:DataGrid ID="grdClientes" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanged="grdClientes_SelectedIndexChanged">
         <Columns>
-            <asp:BoundColumn DataField="IdCuenta" /><asp:BoundColumn DataField="NumeroCuenta" /><asp:BoundColumn DataField="Banco" />
-            <asp:BoundColumn DataField="Sucursal" /><asp:BoundColumn DataField="RazonSocial" /><asp:BoundColumn DataField="Saldo" />
-            <asp:BoundColumn DataField="Moneda" /><asp:BoundColumn DataField="IdBanco" /><asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lnkSeleccionar" Text="Seleccionar" runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
+            <asp:BoundColumn Visible="false" DataField="IdCuenta" /><asp:BoundColumn DataField="NumeroCuenta" HeaderText="<%$ Resources:SupplyTrack, AccountNumber %>" /><asp:BoundColumn DataField="Banco" HeaderText="<%$ Resources:SupplyTrack, Bank %>" />
+            <asp:BoundColumn DataField="Sucursal" HeaderText="<%$ Resources:SupplyTrack, Branch %>" /><asp:BoundColumn DataField="RazonSocial" HeaderText="<%$ Resources:SupplyTrack, BusinessName %>" /><asp:BoundColumn DataField="Saldo" HeaderText="<%$ Resources:SupplyTrack, Saldo %>" />
+            <asp:BoundColumn DataField="Moneda" HeaderText="<%$ Resources:SupplyTrack, Currency %>" /><asp:BoundColumn DataField="IdBanco" /><asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lnkSeleccionar" Text="Seleccionar" runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
         </Columns>
     </asp:DataGrid>
     <asp:DataGrid ID="grdProveedores" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanged="grdProveedores_SelectedIndexChanged">
         <Columns>
-            <asp:BoundColumn DataField="IdCuenta" /><asp:BoundColumn DataField="NumeroCuenta" /><asp:BoundColumn DataField="Banco" />
-            <asp:BoundColumn DataField="Sucursal" /><asp:BoundColumn DataField="RazonSocial" /><asp:BoundColumn DataField="Saldo" />
-            <asp:BoundColumn DataField="Moneda" /><asp:BoundColumn DataField="IdBanco" /><asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lnkSeleccionar" Text="Seleccionar" runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
+            <asp:BoundColumn DataField="IdCuenta" /><asp:BoundColumn DataField="NumeroCuenta" HeaderText="<%$ Resources:SupplyTrack, AccountNumber %>" /><asp:BoundColumn DataField="Banco" HeaderText="<%$ Resources:SupplyTrack, Bank %>" />
+            <asp:BoundColumn DataField="Sucursal" HeaderText="<%$ Resources:SupplyTrack, Branch %>" /><asp:BoundColumn DataField="RazonSocial" HeaderText="<%$ Resources:SupplyTrack, BusinessName %>" /><asp:BoundColumn DataField="Saldo" HeaderText="<%$ Resources:SupplyTrack, Saldo %>" />
+            <asp:BoundColumn DataField="Moneda" HeaderText="<%$ Resources:SupplyTrack, Currency %>" /><asp:BoundColumn DataField="IdBanco" /><asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lnkSeleccionar" Text="Seleccionar" runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
         </Columns>
     </asp:DataGrid>
     <asp:Label ID="lblImporteDeclarado" runat="server" />

@@ -76,36 +76,36 @@
     <asp:DataGrid ID="grdUbicaciones" runat="server" OnSelectedIndexChanged="grdUbicaciones_SelectedIndexChanged" AutoGenerateColumns="false">
         <Columns>
             <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn DataField="NumeroUbicacion" />
+            <asp:BoundColumn DataField="NumeroUbicacion" HeaderText="<%$ Resources:SupplyTrack, LocationNumber %>" />
             <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblActive" runat="server" Text='<%# Eval("Activo").ToString() == "1" || Eval("Activo").ToString() == "True" %>' /><asp:Label ID="lblAutoFinalConfirmation" runat="server" Text="False" /><asp:Label ID="lblNational" runat="server" /></ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn DataField="Descripcion" />
+            <asp:BoundColumn DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
             <asp:BoundColumn />
             <asp:BoundColumn />
-            <asp:BoundColumn DataField="IdUbicacion" />
-            <asp:BoundColumn DataField="IdTipoUbicacion" />
-            <asp:BoundColumn DataField="Domicilio" />
-            <asp:BoundColumn DataField="IdPais" />
-            <asp:BoundColumn DataField="Estado" />
-            <asp:BoundColumn DataField="IdCiudad" />
-            <asp:BoundColumn DataField="CP" />
+            <asp:BoundColumn Visible="false" DataField="IdUbicacion" />
+            <asp:BoundColumn Visible="false" DataField="IdTipoUbicacion" />
+            <asp:BoundColumn DataField="Domicilio" HeaderText="<%$ Resources:SupplyTrack, Address %>" />
+            <asp:BoundColumn Visible="false" DataField="IdPais" />
+            <asp:BoundColumn DataField="Estado" HeaderText="<%$ Resources:SupplyTrack, State %>" />
+            <asp:BoundColumn Visible="false" DataField="IdCiudad" />
+            <asp:BoundColumn DataField="CP" HeaderText="<%$ Resources:SupplyTrack, CP %>" />
             <asp:BoundColumn />
-            <asp:BoundColumn DataField="IdEstado" />
+            <asp:BoundColumn Visible="false" DataField="IdEstado" />
             <asp:BoundColumn />
-            <asp:BoundColumn DataField="IdAduana" />
-            <asp:BoundColumn DataField="YMS" />
+            <asp:BoundColumn Visible="false" DataField="IdAduana" />
+            <asp:BoundColumn DataField="YMS" HeaderText="<%$ Resources:SupplyTrack, YMSAbbreviation %>" />
             <asp:BoundColumn DataField="WMS" />
             <asp:BoundColumn />
             <asp:BoundColumn />
             <asp:BoundColumn />
             <asp:BoundColumn />
-            <asp:HyperLinkColumn DataNavigateUrlField="IdUbicacion" DataNavigateUrlFormatString="UbicacionesAlmacenamientoXUbicacion.aspx?IdUbicacion={0}" DataTextField="NumeroUbicacion" Target="_blank" />
+            <asp:HyperLinkColumn DataNavigateUrlField="IdUbicacion" DataNavigateUrlFormatString="UbicacionesAlmacenamientoXUbicacion.aspx?IdUbicacion={0}" DataTextField="NumeroUbicacion" HeaderText="<%$ Resources:SupplyTrack, LocationNumber %>" Target="_blank" />
             <asp:HyperLinkColumn DataNavigateUrlField="IdUbicacion" DataNavigateUrlFormatString="UbicacionesImpuestos.aspx?IdUbicacion={0}" Target="_blank" />
-            <asp:BoundColumn DataField="TimeLimit" />
-            <asp:BoundColumn DataField="Bank" />
+            <asp:BoundColumn DataField="TimeLimit" HeaderText="<%$ Resources:SupplyTrack, TimeLimit %>" />
+            <asp:BoundColumn DataField="Bank" HeaderText="<%$ Resources:SupplyTrack, Bank %>" />
             <asp:BoundColumn DataField="CanReceive" />
             <asp:BoundColumn />
-            <asp:BoundColumn DataField="IdTimeZone" />
-            <asp:BoundColumn DataField="Inspection" />
+            <asp:BoundColumn Visible="false" DataField="IdTimeZone" />
+            <asp:BoundColumn DataField="Inspection" HeaderText="<%$ Resources:SupplyTrack, Inspection %>" />
         </Columns>
     </asp:DataGrid>
     <asp:CheckBox ID="Checkbox1" runat="server" />

@@ -17,6 +17,6 @@
     <input type="button" id="btnCerrar" value="Cerrar" runat="server" />
     <asp:Label ID="lblResultado" runat="server" />
     <asp:DataGrid ID="grdUbicacionesAlmacenamiento" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanged="grdUbicacionesAlmacenamiento_SelectedIndexChanged">
-      <Columns><asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" Text='<%# Eval("IdUbicacionAlmacenamiento") %>' CausesValidation="false" /></ItemTemplate></asp:TemplateColumn><asp:BoundColumn DataField="Clave" /><asp:BoundColumn DataField="Descripcion" /><asp:BoundColumn DataField="Description" /></Columns>
+      <Columns><asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" Text='<%# Eval("IdUbicacionAlmacenamiento") %>' CausesValidation="false" /></ItemTemplate></asp:TemplateColumn><asp:BoundColumn DataField="Clave" HeaderText="<%$ Resources:SupplyTrack, Clave %>" /><asp:BoundColumn DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" /><asp:BoundColumn DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" /></Columns>
     </asp:DataGrid>
 </asp:Content>

@@ -22,9 +22,9 @@
     <asp:DataGrid ID="grdImpuestoUbicacion" runat="server" OnPageIndexChanged="grdImpuestoUbicacion_PageIndexChanged" OnItemDataBound="grdImpuestoUbicacion_ItemDataBound" OnSelectedIndexChanged="grdImpuestoUbicacion_SelectedIndexChanged" OnUpdateCommand="grdImpuestoUbicacion_UpdateCommand" AutoGenerateColumns="false">
         <Columns>
             <asp:ButtonColumn CommandName="Select" Text="&gt;" />
-            <asp:BoundColumn DataField="IdTax" />
-            <asp:BoundColumn DataField="Name" />
-            <asp:BoundColumn DataField="Rate" />
+            <asp:BoundColumn Visible="false" DataField="IdTax" />
+            <asp:BoundColumn DataField="Name" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
+            <asp:BoundColumn DataField="Rate" HeaderText="<%$ Resources:SupplyTrack, Rate %>" />
             <asp:BoundColumn DataField="TaxOverTax" Visible="false" />
             <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkTaxOverTax" runat="server" Enabled="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate>Default <asp:CheckBox ID="chkDefault" runat="server" Enabled="false" /></ItemTemplate></asp:TemplateColumn>

@@ -78,7 +78,7 @@
                 <EditItemTemplate><asp:TextBox ID="txtTelefonoGrid" runat="server" Text='<%# Eval("Telefono") %>' /></EditItemTemplate>
                 <FooterTemplate><asp:TextBox ID="txtTelefono" runat="server" /></FooterTemplate>
             </asp:TemplateColumn>
-            <asp:BoundColumn DataField="IdiomaNotificacion" />
+            <asp:BoundColumn DataField="IdiomaNotificacion" HeaderText="<%$ Resources:SupplyTrack, NotificationLanguage %>" />
             <asp:TemplateColumn>
                 <ItemTemplate><%# Eval("IdiomaNotificacion") %></ItemTemplate>
                 <EditItemTemplate>Idioma notificacion <asp:DropDownList ID="cboIdiomaNotificacion" runat="server"><asp:ListItem Value="es" Text="Español" /><asp:ListItem Value="en" Text="English" /></asp:DropDownList></EditItemTemplate>

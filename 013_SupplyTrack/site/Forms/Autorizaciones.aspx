@@ -36,10 +36,10 @@
             OnSelectedIndexChanged="grdAutorizaciones_SelectedIndexChanged" OnItemCreated="grdAutorizaciones_ItemCreated">
             <Columns>
                 <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
-                <asp:BoundColumn DataField="EntidadDespacho" />
-                <asp:BoundColumn DataField="Patente" />
-                <asp:BoundColumn DataField="FechaInicial" DataFormatString="{0:d}" />
-                <asp:BoundColumn DataField="FechaFinal" DataFormatString="{0:d}" />
+                <asp:BoundColumn DataField="EntidadDespacho" HeaderText="<%$ Resources:SupplyTrack, EntidadDespacho %>" />
+                <asp:BoundColumn DataField="Patente" HeaderText="<%$ Resources:SupplyTrack, Patente %>" />
+                <asp:BoundColumn DataField="FechaInicial" HeaderText="<%$ Resources:SupplyTrack, InitialDate %>" DataFormatString="{0:d}" />
+                <asp:BoundColumn DataField="FechaFinal" HeaderText="<%$ Resources:SupplyTrack, FinalDate %>" DataFormatString="{0:d}" />
                 <asp:BoundColumn DataField="IdPatente" Visible="false" />
             </Columns>
         </asp:DataGrid>

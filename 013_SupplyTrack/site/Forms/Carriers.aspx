@@ -33,14 +33,14 @@
     <asp:DataGrid ID="grdCarriers" runat="server" OnSelectedIndexChanged="grdCarriers_SelectedIndexChanged" AutoGenerateColumns="false">
         <Columns>
             <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn DataField="IdCatalogo" />
-            <asp:BoundColumn DataField="Nombre" />
+            <asp:BoundColumn Visible="false" DataField="IdCatalogo" />
+            <asp:BoundColumn DataField="Nombre" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
             <asp:BoundColumn DataField="StringVar1" />
             <asp:BoundColumn DataField="StringVar2" />
             <asp:BoundColumn DataField="StringVar3" />
             <asp:BoundColumn />
-            <asp:BoundColumn DataField="Activo" />
-            <asp:BoundColumn DataField="Descripcion" />
+            <asp:BoundColumn DataField="Activo" HeaderText="<%$ Resources:SupplyTrack, Active %>" />
+            <asp:BoundColumn DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
         </Columns>
     </asp:DataGrid>
     <div id="Div1" runat="server"></div>

@@ -15,8 +15,8 @@
     <asp:Label ID="lblMensajes" runat="server" />
     <asp:DataGrid ID="grdCatalogos" runat="server" AutoGenerateColumns="false">
         <Columns>
-            <asp:BoundColumn DataField="IdCatalogo" />
-            <asp:BoundColumn DataField="Nombre" />
+            <asp:BoundColumn Visible="false" DataField="IdCatalogo" />
+            <asp:BoundColumn DataField="Nombre" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
         </Columns>
     </asp:DataGrid>
 </form>

@@ -45,12 +45,12 @@
     <asp:DataGrid ID="grdCostosEstandar" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanged="grdCostosEstandar_SelectedIndexChanged">
         <Columns>
             <asp:TemplateColumn><ItemTemplate><asp:LinkButton Text="Select" runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn DataField="IdCostoEstandar" />
+            <asp:BoundColumn Visible="false" DataField="IdCostoEstandar" />
             <asp:BoundColumn DataField="CostoEstandar" />
             <asp:BoundColumn DataField="VigenciaIni" />
             <asp:BoundColumn DataField="VigenciaFin" />
             <asp:BoundColumn DataField="IdMoneda" Visible="false" />
-            <asp:BoundColumn DataField="Moneda" />
+            <asp:BoundColumn DataField="Moneda" HeaderText="<%$ Resources:SupplyTrack, Currency %>" />
             <asp:TemplateColumn><ItemTemplate> Eliminar <asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
         </Columns>
     </asp:DataGrid>

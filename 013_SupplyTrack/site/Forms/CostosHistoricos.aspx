@@ -41,13 +41,13 @@
         <Columns>
             <asp:TemplateColumn><ItemTemplate><asp:LinkButton Text="Select" runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="IdCostoHistorico" />
-            <asp:BoundColumn DataField="Entidad" />
+            <asp:BoundColumn DataField="Entidad" HeaderText="<%$ Resources:SupplyTrack, Entity %>" />
             <asp:BoundColumn DataField="VigenciaIni" />
             <asp:BoundColumn DataField="VigenciaFin" />
-            <asp:BoundColumn DataField="Costo" />
-            <asp:BoundColumn DataField="ValorMateriales" />
-            <asp:BoundColumn DataField="ValorAgregado" />
-            <asp:BoundColumn DataField="Moneda" />
+            <asp:BoundColumn DataField="Costo" HeaderText="<%$ Resources:SupplyTrack, Cost %>" />
+            <asp:BoundColumn DataField="ValorMateriales" HeaderText="<%$ Resources:SupplyTrack, MaterialsValue %>" />
+            <asp:BoundColumn DataField="ValorAgregado" HeaderText="<%$ Resources:SupplyTrack, ValueAdded %>" />
+            <asp:BoundColumn DataField="Moneda" HeaderText="<%$ Resources:SupplyTrack, Currency %>" />
             <asp:TemplateColumn><ItemTemplate> Eliminar <asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="IdEntidad" />
             <asp:BoundColumn DataField="IdMoneda" />

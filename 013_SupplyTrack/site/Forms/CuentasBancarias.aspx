@@ -64,9 +64,9 @@
             <Columns>
                 <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" Text="&gt;" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
                 <asp:BoundColumn DataField="IdBanco" Visible="false" />
-                <asp:BoundColumn DataField="Banco" />
-                <asp:BoundColumn DataField="Sucursal" />
-                <asp:BoundColumn DataField="NumeroCuenta" />
+                <asp:BoundColumn DataField="Banco" HeaderText="<%$ Resources:SupplyTrack, Bank %>" />
+                <asp:BoundColumn DataField="Sucursal" HeaderText="<%$ Resources:SupplyTrack, Branch %>" />
+                <asp:BoundColumn DataField="NumeroCuenta" HeaderText="<%$ Resources:SupplyTrack, AccountNumber %>" />
                 <asp:BoundColumn DataField="ABA" />
                 <asp:BoundColumn DataField="SWIFT" />
                 <asp:BoundColumn DataField="Ejecutivo" Visible="false" />

@@ -49,18 +49,18 @@
         <Columns>
             <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="IdCuota" />
-            <asp:BoundColumn DataField="Clave" />
+            <asp:BoundColumn DataField="Clave" HeaderText="<%$ Resources:SupplyTrack, Clave %>" />
             <asp:BoundColumn DataField="CodigoAduana" />
             <asp:BoundColumn DataField="CodigoNumerico" />
-            <asp:BoundColumn DataField="Nivel" />
-            <asp:BoundColumn DataField="Descripcion" />
-            <asp:BoundColumn DataField="Description" />
+            <asp:BoundColumn DataField="Nivel" HeaderText="<%$ Resources:SupplyTrack, Level %>" />
+            <asp:BoundColumn DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
+            <asp:BoundColumn DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
             <asp:BoundColumn DataField="TipoAplicacion" />
             <asp:BoundColumn DataField="Aplicacion" />
             <asp:BoundColumn DataField="IdMoneda" />
-            <asp:BoundColumn DataField="TipoOperacion" />
+            <asp:BoundColumn DataField="TipoOperacion" HeaderText="<%$ Resources:SupplyTrack, TypeOperation %>" />
             <asp:BoundColumn DataField="IdPais" />
-            <asp:BoundColumn DataField="Activo" />
+            <asp:BoundColumn DataField="Activo" HeaderText="<%$ Resources:SupplyTrack, Active %>" />
         </Columns>
     </asp:DataGrid>
     <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />

@@ -48,18 +48,18 @@
         <Columns>
             <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="IdPais" />
-            <asp:BoundColumn DataField="Pais" />
+            <asp:BoundColumn DataField="Pais" HeaderText="<%$ Resources:SupplyTrack, Country %>" />
             <asp:BoundColumn DataField="IdEstado" />
-            <asp:BoundColumn DataField="Estado" />
+            <asp:BoundColumn DataField="Estado" HeaderText="<%$ Resources:SupplyTrack, State %>" />
             <asp:BoundColumn DataField="IdCiudad" />
-            <asp:BoundColumn DataField="Ciudad" />
-            <asp:BoundColumn DataField="LOCODE" />
+            <asp:BoundColumn DataField="Ciudad" HeaderText="<%$ Resources:SupplyTrack, City %>" />
+            <asp:BoundColumn DataField="LOCODE" HeaderText="<%$ Resources:SupplyTrack, LOCODE %>" />
             <asp:BoundColumn DataField="IATA" />
-            <asp:BoundColumn DataField="Nombre" />
-            <asp:BoundColumn DataField="Name" />
-            <asp:BoundColumn DataField="Activo" />
-            <asp:BoundColumn DataField="Latitud" />
-            <asp:BoundColumn DataField="Longitud" />
+            <asp:BoundColumn DataField="Nombre" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
+            <asp:BoundColumn DataField="Name" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
+            <asp:BoundColumn DataField="Activo" HeaderText="<%$ Resources:SupplyTrack, Active %>" />
+            <asp:BoundColumn DataField="Latitud" HeaderText="<%$ Resources:SupplyTrack, Latitud %>" />
+            <asp:BoundColumn DataField="Longitud" HeaderText="<%$ Resources:SupplyTrack, Longitud %>" />
         </Columns>
     </asp:DataGrid>
     <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>

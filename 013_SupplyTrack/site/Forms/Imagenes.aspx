@@ -14,10 +14,10 @@
     <asp:Label ID="lbMessageError" runat="server" />
     <asp:DataGrid ID="grdImagenes" runat="server" AutoGenerateColumns="false">
         <Columns>
-            <asp:BoundColumn DataField="Descripcion" />
+            <asp:BoundColumn DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
             <asp:BoundColumn DataField="IdImagen" />
             <asp:TemplateColumn><ItemTemplate> <asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
-            <asp:HyperLinkColumn DataTextField="Archivo" DataNavigateUrlField="IdImagen" DataNavigateUrlFormatString="VisorImagenes.aspx?IdImagen={0}" Target="_blank" />
+            <asp:HyperLinkColumn DataTextField="Archivo" HeaderText="<%$ Resources:SupplyTrack, File %>" DataNavigateUrlField="IdImagen" DataNavigateUrlFormatString="VisorImagenes.aspx?IdImagen={0}" Target="_blank" />
         </Columns>
     </asp:DataGrid>
     <asp:Label ID="lblMensajes" runat="server" />

@@ -145,7 +145,7 @@
     <asp:DataGrid ID="grdCargosAdicionales" runat="server" AutoGenerateColumns="false">
         <Columns>
             <asp:BoundColumn DataField="IdCatalogo" Visible="false" />
-            <asp:BoundColumn DataField="Nombre" />
+            <asp:BoundColumn DataField="Nombre" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
             <asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtImporteCargo" runat="server" Text="0" /></ItemTemplate></asp:TemplateColumn>
         </Columns>
     </asp:DataGrid>
@@ -168,16 +168,16 @@
     <asp:DataGrid ID="grdDetallesAAgregar" runat="server" AutoGenerateColumns="false">
         <Columns>
             <asp:BoundColumn DataField="IdPartesXOrdenCompra" Visible="false" />
-            <asp:BoundColumn DataField="NumeroOrden" />
-            <asp:BoundColumn DataField="Item" />
-            <asp:BoundColumn DataField="NumeroParte" />
-            <asp:BoundColumn DataField="Descripcion" />
-            <asp:BoundColumn DataField="FechaEntrega" DataFormatString="{0:d}" />
-            <asp:BoundColumn DataField="CantidadOrdenada" />
-            <asp:BoundColumn DataField="CantidadPendiente" />
-            <asp:BoundColumn DataField="UMP" />
+            <asp:BoundColumn DataField="NumeroOrden" HeaderText="<%$ Resources:SupplyTrack, OrderNumber %>" />
+            <asp:BoundColumn DataField="Item" HeaderText="<%$ Resources:SupplyTrack, Item %>" />
+            <asp:BoundColumn DataField="NumeroParte" HeaderText="<%$ Resources:SupplyTrack, PartNumber %>" />
+            <asp:BoundColumn DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
+            <asp:BoundColumn DataField="FechaEntrega" HeaderText="<%$ Resources:SupplyTrack, DeliveryDate %>" DataFormatString="{0:d}" />
+            <asp:BoundColumn DataField="CantidadOrdenada" HeaderText="<%$ Resources:SupplyTrack, OrderedQuantity %>" />
+            <asp:BoundColumn DataField="CantidadPendiente" HeaderText="<%$ Resources:SupplyTrack, PendingQuantity %>" />
+            <asp:BoundColumn DataField="UMP" HeaderText="<%$ Resources:SupplyTrack, UMP %>" />
             <asp:TemplateColumn><ItemTemplate>Facturar <asp:TextBox ID="txtFacturar" runat="server" /></ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn DataField="UMC" />
+            <asp:BoundColumn DataField="UMC" HeaderText="<%$ Resources:SupplyTrack, UMC %>" />
             <asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtPrecioUnitario" runat="server" Text='<%# DataBinder.Eval(Container.DataItem, "PrecioUnitario") %>' /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtValorAgregadoGrid" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtReleseNumber" runat="server" Text='<%# DataBinder.Eval(Container.DataItem, "ReleaseNumber") %>' /></ItemTemplate></asp:TemplateColumn>
@@ -194,26 +194,26 @@
     <asp:DataGrid ID="grdDetalleFactura" runat="server" AutoGenerateColumns="false">
         <Columns>
             <asp:BoundColumn DataField="IdDetalleFactura" Visible="false" />
-            <asp:BoundColumn DataField="Item" />
-            <asp:BoundColumn DataField="NumeroOrden" />
-            <asp:BoundColumn DataField="Fraccion" />
-            <asp:BoundColumn DataField="NumeroParte" />
-            <asp:BoundColumn DataField="Descripcion" />
-            <asp:BoundColumn DataField="CantidadUMP" />
-            <asp:BoundColumn DataField="UMP" />
-            <asp:BoundColumn DataField="CantidadUMC" />
-            <asp:BoundColumn DataField="UMC" />
-            <asp:BoundColumn DataField="PrecioUnitario" />
-            <asp:BoundColumn DataField="ValorMateriales" />
-            <asp:BoundColumn DataField="ValorAgregado" />
+            <asp:BoundColumn DataField="Item" HeaderText="<%$ Resources:SupplyTrack, Item %>" />
+            <asp:BoundColumn DataField="NumeroOrden" HeaderText="<%$ Resources:SupplyTrack, OrderNumber %>" />
+            <asp:BoundColumn DataField="Fraccion" HeaderText="<%$ Resources:SupplyTrack, Fraction %>" />
+            <asp:BoundColumn DataField="NumeroParte" HeaderText="<%$ Resources:SupplyTrack, PartNumber %>" />
+            <asp:BoundColumn DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
+            <asp:BoundColumn DataField="CantidadUMP" HeaderText="<%$ Resources:SupplyTrack, QuantityUMP %>" />
+            <asp:BoundColumn DataField="UMP" HeaderText="<%$ Resources:SupplyTrack, UMP %>" />
+            <asp:BoundColumn DataField="CantidadUMC" HeaderText="<%$ Resources:SupplyTrack, QuantityUMC %>" />
+            <asp:BoundColumn DataField="UMC" HeaderText="<%$ Resources:SupplyTrack, UMC %>" />
+            <asp:BoundColumn DataField="PrecioUnitario" HeaderText="<%$ Resources:SupplyTrack, UnitPrice %>" />
+            <asp:BoundColumn DataField="ValorMateriales" HeaderText="<%$ Resources:SupplyTrack, MaterialsValue %>" />
+            <asp:BoundColumn DataField="ValorAgregado" HeaderText="<%$ Resources:SupplyTrack, ValueAdded %>" />
             <asp:BoundColumn DataField="Importe" Visible="false" />
             <asp:TemplateColumn>
                 <ItemTemplate>
                     <asp:CheckBox ID="chkSeleccionado" runat="server" />
                 </ItemTemplate>
             </asp:TemplateColumn>
-            <asp:BoundColumn DataField="Total" />
-            <asp:BoundColumn DataField="ReleaseNumber" />
+            <asp:BoundColumn DataField="Total" HeaderText="<%$ Resources:SupplyTrack, Total %>" />
+            <asp:BoundColumn DataField="ReleaseNumber" HeaderText="<%$ Resources:SupplyTrack, ReleaseNumber %>" />
             <asp:BoundColumn DataField="IdParte" Visible="false" />
             <asp:BoundColumn DataField="IdPartesXOrdenCompra" Visible="false" />
             <asp:ButtonColumn CommandName="Delete" />
@@ -271,12 +271,12 @@
     <asp:DataGrid ID="grdFacturas" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanged="grdFacturas_SelectedIndexChanged">
         <Columns>
             <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lnkSeleccionar" Text="Seleccionar" runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn DataField="NumeroFactura" />
-            <asp:BoundColumn DataField="Proveedor" />
-            <asp:BoundColumn DataField="FechaFactura" DataFormatString="{0:d}" />
-            <asp:BoundColumn DataField="Moneda" />
-            <asp:BoundColumn DataField="Incoterm" />
-            <asp:BoundColumn DataField="ValorFactura" />
+            <asp:BoundColumn DataField="NumeroFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>" />
+            <asp:BoundColumn DataField="Proveedor" HeaderText="<%$ Resources:SupplyTrack, Vendor %>" />
+            <asp:BoundColumn DataField="FechaFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceDate %>" DataFormatString="{0:d}" />
+            <asp:BoundColumn DataField="Moneda" HeaderText="<%$ Resources:SupplyTrack, Currency %>" />
+            <asp:BoundColumn DataField="Incoterm" HeaderText="<%$ Resources:SupplyTrack, Incoterm %>" />
+            <asp:BoundColumn DataField="ValorFactura" HeaderText="<%$ Resources:SupplyTrack, ValorFactura %>" />
             <asp:BoundColumn DataField="FleteOtros" />
             <asp:BoundColumn DataField="ValorTotal" />
             <asp:BoundColumn DataField="IdProveedor" Visible="false" />

@@ -33,10 +33,10 @@
     <div id="EncabezadoGrid" runat="server"></div>
     <asp:DataGrid ID="grdCatalogos" runat="server" AutoGenerateColumns="false">
         <Columns>
-            <asp:BoundColumn DataField="IdCatalogo" />
-            <asp:BoundColumn DataField="Codigo" />
+            <asp:BoundColumn Visible="false" DataField="IdCatalogo" />
+            <asp:BoundColumn DataField="Codigo" HeaderText="<%$ Resources:SupplyTrack, Code %>" />
             <asp:BoundColumn DataField="Siglas" />
-            <asp:BoundColumn DataField="Nombre" />
+            <asp:BoundColumn DataField="Nombre" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
             <asp:TemplateColumn><ItemTemplate> <asp:CheckBox ID="chkSeleccionar" runat="server" /></ItemTemplate></asp:TemplateColumn>
         </Columns>
     </asp:DataGrid>

@@ -36,14 +36,14 @@
         <asp:DataGrid ID="grdPartesFracciones" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanged="grdPartesFracciones_SelectedIndexChanged">
             <Columns>
                 <asp:HyperLinkColumn />
-                <asp:BoundColumn DataField="Anexo" />
-                <asp:BoundColumn DataField="NumParte" />
-                <asp:BoundColumn DataField="DescParte" />
-                <asp:BoundColumn DataField="Tipo" />
-                <asp:BoundColumn DataField="UMP" />
-                <asp:BoundColumn DataField="Fraccion" />
-                <asp:BoundColumn DataField="DescripcionFraccion" />
-                <asp:BoundColumn DataField="UMT" />
+                <asp:BoundColumn DataField="Anexo" HeaderText="<%$ Resources:SupplyTrack, Annex %>" />
+                <asp:BoundColumn DataField="NumParte" HeaderText="<%$ Resources:SupplyTrack, Part %>" />
+                <asp:BoundColumn DataField="DescParte" HeaderText="<%$ Resources:SupplyTrack, PartDescription %>" />
+                <asp:BoundColumn DataField="Tipo" HeaderText="<%$ Resources:SupplyTrack, Type %>" />
+                <asp:BoundColumn DataField="UMP" HeaderText="<%$ Resources:SupplyTrack, UMP %>" />
+                <asp:BoundColumn DataField="Fraccion" HeaderText="<%$ Resources:SupplyTrack, Fraction %>" />
+                <asp:BoundColumn DataField="DescripcionFraccion" HeaderText="<%$ Resources:SupplyTrack, FractionDescription %>" />
+                <asp:BoundColumn DataField="UMT" HeaderText="<%$ Resources:SupplyTrack, UMT %>" />
                 <asp:BoundColumn DataField="DefaultDuty" />
                 <asp:BoundColumn DataField="CCode" />
                 <asp:BoundColumn Visible="false" />

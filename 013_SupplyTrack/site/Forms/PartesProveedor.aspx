@@ -206,41 +206,41 @@
         <Columns>
             <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="IdParteProveedor" />
-            <asp:BoundColumn DataField="Entidad" />
-            <asp:BoundColumn DataField="NumeroEntidad" />
-            <asp:BoundColumn DataField="NumeroParteProveedor" />
-            <asp:BoundColumn DataField="Fraccion" />
-            <asp:BoundColumn DataField="Pais" />
-            <asp:BoundColumn DataField="UMC" />
+            <asp:BoundColumn DataField="Entidad" HeaderText="<%$ Resources:SupplyTrack, Entity %>" />
+            <asp:BoundColumn DataField="NumeroEntidad" HeaderText="<%$ Resources:SupplyTrack, EntityNumber %>" />
+            <asp:BoundColumn DataField="NumeroParteProveedor" HeaderText="<%$ Resources:SupplyTrack, SupplierPartNumber %>" />
+            <asp:BoundColumn DataField="Fraccion" HeaderText="<%$ Resources:SupplyTrack, Fraction %>" />
+            <asp:BoundColumn DataField="Pais" HeaderText="<%$ Resources:SupplyTrack, Country %>" />
+            <asp:BoundColumn DataField="UMC" HeaderText="<%$ Resources:SupplyTrack, UMC %>" />
             <asp:BoundColumn DataField="Precio" />
-            <asp:BoundColumn DataField="Moneda" />
-            <asp:BoundColumn DataField="Alto" />
-            <asp:BoundColumn DataField="Ancho" />
+            <asp:BoundColumn DataField="Moneda" HeaderText="<%$ Resources:SupplyTrack, Currency %>" />
+            <asp:BoundColumn DataField="Alto" HeaderText="<%$ Resources:SupplyTrack, Height %>" />
+            <asp:BoundColumn DataField="Ancho" HeaderText="<%$ Resources:SupplyTrack, Width %>" />
             <asp:BoundColumn DataField="Largo" />
             <asp:BoundColumn DataField="IdEntidad" />
             <asp:TemplateColumn><ItemTemplate> <asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="IdPais" />
             <asp:BoundColumn DataField="IdUMC" />
-            <asp:BoundColumn DataField="DescripcionFraccion" />
-            <asp:BoundColumn DataField="Planner" />
-            <asp:BoundColumn DataField="Buyer" />
+            <asp:BoundColumn DataField="DescripcionFraccion" HeaderText="<%$ Resources:SupplyTrack, FractionDescription %>" />
+            <asp:BoundColumn DataField="Planner" HeaderText="<%$ Resources:SupplyTrack, Planner %>" />
+            <asp:BoundColumn DataField="Buyer" HeaderText="<%$ Resources:SupplyTrack, Buyer %>" />
             <asp:BoundColumn DataField="IdTipoTransporte" />
             <asp:BoundColumn DataField="IdEquipo" />
-            <asp:BoundColumn DataField="Porcentaje" />
+            <asp:BoundColumn DataField="Porcentaje" HeaderText="<%$ Resources:SupplyTrack, Percentage %>" />
             <asp:BoundColumn DataField="DiasAntesNotificacion" />
             <asp:BoundColumn DataField="IdCarrier" />
             <asp:BoundColumn DataField="VencimientoCarrier" />
             <asp:BoundColumn DataField="IdAgenteAduanal" />
             <asp:BoundColumn DataField="VencimientoAgenteAduanal" />
-            <asp:BoundColumn DataField="MetodoValoracion" />
-            <asp:BoundColumn DataField="Peso" />
+            <asp:BoundColumn DataField="MetodoValoracion" HeaderText="<%$ Resources:SupplyTrack, ValuationMethod %>" />
+            <asp:BoundColumn DataField="Peso" HeaderText="<%$ Resources:SupplyTrack, Weight %>" />
             <asp:BoundColumn DataField="SOLMEREN" />
             <asp:BoundColumn DataField="REV" />
-            <asp:BoundColumn DataField="Status" />
+            <asp:BoundColumn DataField="Status" HeaderText="<%$ Resources:SupplyTrack, Status %>" />
             <asp:BoundColumn DataField="SupplierData" />
             <asp:BoundColumn DataField="IdSpecialProgram" />
             <asp:BoundColumn DataField="IdEligibilityStatus" />
-            <asp:BoundColumn DataField="CertificateNumber" />
+            <asp:BoundColumn DataField="CertificateNumber" HeaderText="<%$ Resources:SupplyTrack, CertificateNumber %>" />
             <asp:BoundColumn DataField="EligibilityStartDate" />
             <asp:BoundColumn DataField="EligibilityEndDate" />
         </Columns>

@@ -11,14 +11,14 @@
         <Columns>
             <asp:BoundColumn DataField="IdParte" />
             <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnImage" Text="Image" runat="server" /></ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn DataField="NumParte" SortExpression="NumParte" />
-            <asp:BoundColumn DataField="DescParte" SortExpression="DescParte" />
-            <asp:BoundColumn DataField="UMP" SortExpression="UMP" />
-            <asp:BoundColumn DataField="Fraccion" SortExpression="Fraccion" />
-            <asp:BoundColumn DataField="DescripcionFraccion" SortExpression="DescripcionFraccion" />
-            <asp:BoundColumn DataField="UMT" SortExpression="UMT" />
+            <asp:BoundColumn DataField="NumParte" HeaderText="<%$ Resources:SupplyTrack, Part %>" SortExpression="NumParte" />
+            <asp:BoundColumn DataField="DescParte" HeaderText="<%$ Resources:SupplyTrack, PartDescription %>" SortExpression="DescParte" />
+            <asp:BoundColumn DataField="UMP" HeaderText="<%$ Resources:SupplyTrack, UMP %>" SortExpression="UMP" />
+            <asp:BoundColumn DataField="Fraccion" HeaderText="<%$ Resources:SupplyTrack, Fraction %>" SortExpression="Fraccion" />
+            <asp:BoundColumn DataField="DescripcionFraccion" HeaderText="<%$ Resources:SupplyTrack, FractionDescription %>" SortExpression="DescripcionFraccion" />
+            <asp:BoundColumn DataField="UMT" HeaderText="<%$ Resources:SupplyTrack, UMT %>" SortExpression="UMT" />
             <asp:BoundColumn DataField="Certificados" SortExpression="Certificados" />
-            <asp:BoundColumn DataField="Permisos" SortExpression="Permisos" />
+            <asp:BoundColumn DataField="Permisos" HeaderText="<%$ Resources:SupplyTrack, Permissions %>" SortExpression="Permisos" />
             <asp:BoundColumn DataField="Normas" SortExpression="Normas" />
             <asp:BoundColumn DataField="Cupos" SortExpression="Cupos" />
             <asp:BoundColumn DataField="Prohibiciones" SortExpression="Prohibiciones" />
