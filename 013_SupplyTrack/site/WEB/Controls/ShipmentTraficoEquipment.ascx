@@ -35,10 +35,10 @@
         <Columns>
             <asp:ButtonField CommandName="Select" Text="&raquo;" />
             <asp:TemplateField><ItemTemplate><asp:Button ID="btnDeleteEquipment" Text="Delete equipment" runat="server" CommandName="ParaEliminar" CommandArgument='<%# Eval("IdShipmentEquipment") %>' OnClick="btnDeleteEquipment_Click" CausesValidation="false" /></ItemTemplate></asp:TemplateField>
-            <asp:BoundField DataField="EquipmentNumber" />
-            <asp:BoundField DataField="EquipmentType" />
-            <asp:BoundField DataField="CargoType" />
-            <asp:BoundField DataField="BoxType" />
+            <asp:BoundField DataField="EquipmentNumber" HeaderText="<%$ Resources:SupplyTrack, EquipmentNumber %>" />
+            <asp:BoundField DataField="EquipmentType" HeaderText="<%$ Resources:SupplyTrack, EquipmentType %>" />
+            <asp:BoundField DataField="CargoType" HeaderText="<%$ Resources:SupplyTrack, CargoType %>" />
+            <asp:BoundField DataField="BoxType" HeaderText="<%$ Resources:SupplyTrack, BoxType %>" />
         </Columns>
     </asp:GridView>
 </ContentTemplate><Triggers><asp:AsyncPostBackTrigger ControlID="btnApplyEquipment" EventName="Click" /><asp:AsyncPostBackTrigger ControlID="btnCancel" EventName="Click" /><asp:AsyncPostBackTrigger ControlID="btnContinue" EventName="Click" /><asp:AsyncPostBackTrigger ControlID="rblTransbordoEquipment" EventName="SelectedIndexChanged" /></Triggers></asp:UpdatePanel>

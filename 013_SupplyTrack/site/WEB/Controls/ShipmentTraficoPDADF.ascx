@@ -12,12 +12,12 @@
     <asp:DataGrid ID="grdPDADFPreAduanas" runat="server" AutoGenerateColumns="false" OnItemDataBound="grdPDADFPreAduanas_ItemDataBound" OnItemCommand="grdPDADFPreAduanas_Command">
         <Columns>
             <asp:TemplateColumn></asp:TemplateColumn>
-            <asp:BoundColumn DataField="IdShipmentTraficoPDADF" />
-            <asp:BoundColumn DataField="IdPortEntryDetail" />
+            <asp:BoundColumn Visible="false" DataField="IdShipmentTraficoPDADF" />
+            <asp:BoundColumn Visible="false" DataField="IdPortEntryDetail" />
             <asp:TemplateColumn></asp:TemplateColumn>
             <asp:TemplateColumn></asp:TemplateColumn>
-            <asp:BoundColumn DataField="IdCargoOrder" />
-            <asp:BoundColumn DataField="Bulks" />
+            <asp:BoundColumn Visible="false" DataField="IdCargoOrder" />
+            <asp:BoundColumn DataField="Bulks" HeaderText="<%$ Resources:SupplyTrack, Bulks %>" />
             <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbEntryItem" runat="server" Text='<%# Eval("PortEntry") %>' /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbInvoice" Text="Invoice" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn></asp:TemplateColumn>
@@ -25,7 +25,7 @@
             <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblPedimentoPaymentDate" runat="server" /><asp:Button ID="btnPedimentosPayment" Text="Pedimentos payment" runat="server" CommandName="PedimentosPre" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbCargoOrder" runat="server" Text='<%# Eval("CargoOrder") %>' /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn></asp:TemplateColumn>
-            <asp:BoundColumn DataField="SpecialInstructions" />
+            <asp:BoundColumn DataField="SpecialInstructions" HeaderText="<%$ Resources:SupplyTrack, SpecialInstructions %>" />
             <asp:TemplateColumn></asp:TemplateColumn>
             <asp:TemplateColumn></asp:TemplateColumn>
         </Columns>
@@ -35,12 +35,12 @@
     <asp:DataGrid ID="grdPDADFDes" runat="server" AutoGenerateColumns="false" OnItemDataBound="grdPDADFDes_ItemDataBound" OnItemCommand="grdPDADFDes_Command">
         <Columns>
             <asp:TemplateColumn><ItemTemplate><asp:HiddenField ID="IdShipmentTraficoPDADFHidden" runat="server" Value='<%# Eval("IdShipmentTraficoPDADF") %>' /></ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn DataField="IdShipmentTraficoPDADF" />
-            <asp:BoundColumn DataField="IdPortEntryDetail" />
+            <asp:BoundColumn Visible="false" DataField="IdShipmentTraficoPDADF" />
+            <asp:BoundColumn Visible="false" DataField="IdPortEntryDetail" />
             <asp:TemplateColumn></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbEntryItem" runat="server" Text='<%# Eval("PortEntry") %>' /></ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn DataField="Bulks" />
-            <asp:BoundColumn DataField="CargoOrder" />
+            <asp:BoundColumn DataField="Bulks" HeaderText="<%$ Resources:SupplyTrack, Bulks %>" />
+            <asp:BoundColumn DataField="CargoOrder" HeaderText="<%$ Resources:SupplyTrack, CargoOrder %>" />
             <asp:BoundColumn DataField="QuantityBundlesScanned" />
             <asp:TemplateColumn></asp:TemplateColumn>
             <asp:TemplateColumn></asp:TemplateColumn>
@@ -48,7 +48,7 @@
             <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblDesaduanamiento" runat="server" /><asp:Button ID="btnPedimentos" Text="Pedimentos" runat="server" CommandName="PedimentosDes" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><asp:Image ID="imgStatus" runat="server" /><asp:Label ID="lblReceiptDate" runat="server" Text='<%# Eval("ReceiptDate") %>' /><asp:HiddenField ID="hdnModulated" runat="server" /></ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn DataField="ReceivedBy" />
+            <asp:BoundColumn DataField="ReceivedBy" HeaderText="<%$ Resources:SupplyTrack, ReceivedBy %>" />
             <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbEIR" runat="server" Text='<%# Eval("EIRNumber") %>' /><asp:HiddenField ID="hdnEIRNumber" runat="server" Value='<%# Eval("EIRNumber") %>' /><asp:HiddenField ID="hdnEIRDate" runat="server" Value='<%# Eval("EIRDate") %>' /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkSeleccion" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnEIA" Text="EIA" runat="server" CausesValidation="false" /><asp:HiddenField ID="hdnEIA" runat="server" Value='<%# Eval("SpecialInstructions") %>' /></ItemTemplate></asp:TemplateColumn>
@@ -85,9 +85,9 @@
         <asp:GridView ID="grdPedimento" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdPedimento_RowDataBound">
             <Columns>
                 <asp:TemplateField><ItemTemplate><asp:Label ID="grdlblIdPrepedimento" runat="server" Text='<%# Eval("IdPrepedimento") %>' style="display:none" /><asp:Label ID="grdlblTipoOperacion" runat="server" Text='<%# Eval("TipoOperacion") %>' style="display:none" /><asp:LinkButton ID="grdlkbPedimento" runat="server" Text='<%# Eval("Pedimento") %>' /></ItemTemplate></asp:TemplateField>
-                <asp:BoundField DataField="Factura" />
+                <asp:BoundField DataField="Factura" HeaderText="<%$ Resources:SupplyTrack, Bill %>" />
                 <asp:TemplateField><ItemTemplate><asp:Label ID="grdlblFechaPago" runat="server" Text='<%# Eval("FechaPago") %>' /></ItemTemplate></asp:TemplateField>
-                <asp:BoundField DataField="Remesa" />
+                <asp:BoundField DataField="Remesa" HeaderText="<%$ Resources:SupplyTrack, NumRemesa %>" />
                 <asp:TemplateField><ItemTemplate><asp:Label ID="grdlblDesaduanamiento" runat="server" Text='<%# Eval("FechaDesaduanamiento") %>' /></ItemTemplate></asp:TemplateField>
             </Columns>
         </asp:GridView>
@@ -98,12 +98,12 @@
     <table id="tblgrdCargoOrderDates" runat="server"><tr><td></td></tr></table>
     <asp:DataGrid ID="grdCargoOrderDates" runat="server" AutoGenerateColumns="false" OnItemDataBound="grdCargoOrderDates_ItemDataBound" OnUpdateCommand="grdCargoOrderDates_UpdateCommand" OnCancelCommand="grdCargoOrderDates_CancelCommand" OnEditCommand="grdCargoOrderDates_EditCommand">
         <Columns>
-            <asp:BoundColumn DataField="IdCargoOrder" />
+            <asp:BoundColumn Visible="false" DataField="IdCargoOrder" />
             <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbNumeroOrden" runat="server" Text='<%# Eval("CargoOrderNumber") %>' /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtFechaRecibo" runat="server" Text='<%# Eval("ReceiptDate") %>' /><dramcale:Calendar ID="calFechaRecibo" runat="server" DatePickerMode="true" TextBoxId="txtFechaRecibo" Visible="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtFechaFechaSalidaTransportista" runat="server" Text='<%# Eval("CarrierOutDate") %>' /><dramcale:Calendar ID="calFechaSalidaTransportista" runat="server" DatePickerMode="true" TextBoxId="txtFechaFechaSalidaTransportista" Visible="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><asp:ImageButton ID="imgbtnEditarGrid" runat="server" CommandName="Edit" Visible="false" CausesValidation="false" /><asp:ImageButton ID="imgbtnUpdateGrid" runat="server" CommandName="Update" Visible="false" /><asp:ImageButton ID="imgbtnCancelGrid" runat="server" CommandName="Cancel" Visible="false" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn DataField="OperationType" />
+            <asp:BoundColumn DataField="OperationType" HeaderText="<%$ Resources:SupplyTrack, OperationType %>" />
             <asp:BoundColumn DataField="Editable" />
         </Columns>
     </asp:DataGrid>

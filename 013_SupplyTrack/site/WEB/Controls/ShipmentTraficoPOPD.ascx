@@ -81,10 +81,10 @@
         <Columns>
             <asp:ButtonField CommandName="Select" Text="&raquo;" />
             <asp:TemplateField><ItemTemplate><input type="button" id="btnDeleteEquipmentPOPD" value="Delete equipment POPD" runat="server" onclick='<%# "document.getElementById(\"" + hdnIdSEDeletePOPD.ClientID + "\").value=\"" + Eval("IdShipmentEquipment") + "\";dlgEliminarEquipmentPOPD.Open();" %>' /></ItemTemplate></asp:TemplateField>
-            <asp:BoundField DataField="EquipmentNumber" />
-            <asp:BoundField DataField="EquipmentType" />
-            <asp:BoundField DataField="CargoType" />
-            <asp:BoundField DataField="BoxType" />
+            <asp:BoundField DataField="EquipmentNumber" HeaderText="<%$ Resources:SupplyTrack, EquipmentNumber %>" />
+            <asp:BoundField DataField="EquipmentType" HeaderText="<%$ Resources:SupplyTrack, EquipmentType %>" />
+            <asp:BoundField DataField="CargoType" HeaderText="<%$ Resources:SupplyTrack, CargoType %>" />
+            <asp:BoundField DataField="BoxType" HeaderText="<%$ Resources:SupplyTrack, BoxType %>" />
         </Columns>
     </asp:GridView>
 </ContentTemplate><Triggers><asp:AsyncPostBackTrigger ControlID="btnApply" EventName="Click" /><asp:AsyncPostBackTrigger ControlID="btnApplyEquipmentPOPD" EventName="Click" /><asp:AsyncPostBackTrigger ControlID="btnContinueEliminarEquipmentPOPD" EventName="Click" /></Triggers></asp:UpdatePanel>

@@ -8,12 +8,12 @@
         <ContentTemplate>
             <asp:GridView ID="grdStocksUnderMinimum" runat="server" AutoGenerateColumns="false" DataKeyNames="IdInventory">
                 <Columns>
-                    <asp:BoundField DataField="PartModel" />
-                    <asp:BoundField DataField="Description" />
-                    <asp:BoundField DataField="Stock" />
-                    <asp:BoundField DataField="Total" />
+                    <asp:BoundField DataField="PartModel" HeaderText="<%$ Resources:SupplyTrack, PartModel %>" />
+                    <asp:BoundField DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
+                    <asp:BoundField DataField="Stock" HeaderText="<%$ Resources:SupplyTrack, Stock %>" />
+                    <asp:BoundField DataField="Total" HeaderText="<%$ Resources:SupplyTrack, Total %>" />
                     <asp:BoundField DataField="StrLocation" />
-                    <asp:BoundField DataField="Email" />
+                    <asp:BoundField DataField="Email" HeaderText="<%$ Resources:SupplyTrack, EMail %>" />
                     <asp:TemplateField>
                         <ItemTemplate>
                             <asp:HiddenField ID="hdnIdRelMaxMinConfigLocation" runat="server" Value='<%# Eval("IdRelMaxMinConfigLocation") %>' />

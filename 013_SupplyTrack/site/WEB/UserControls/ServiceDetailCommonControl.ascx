@@ -59,9 +59,9 @@
     <asp:GridView ID="grdTPSInvoice" runat="server" AutoGenerateColumns="false" OnRowCommand="grdTPSInvoice_RowCommand" OnRowCreated="grdTPSInvoice_RowCreated">
         <Columns>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdTPS" runat="server" Text='<%# Eval("IdTPSInvoice") %>' style="display:none" /><%# Eval("NumeroFactura") %></ItemTemplate></asp:TemplateField>
-            <asp:BoundField DataField="FechaFactura" />
-            <asp:BoundField DataField="ProveedorNombre" />
-            <asp:BoundField DataField="ValorServicios" />
+            <asp:BoundField DataField="FechaFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceDate %>" />
+            <asp:BoundField DataField="ProveedorNombre" HeaderText="<%$ Resources:SupplyTrack, SupplierName %>" />
+            <asp:BoundField DataField="ValorServicios" HeaderText="<%$ Resources:SupplyTrack, ServicesValue %>" />
             <asp:TemplateField><ItemTemplate><asp:Button ID="btnTPSDelete" Text="TPS delete" runat="server" CommandName="deleteTPS" CausesValidation="false" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>

@@ -5,12 +5,12 @@
   <ContentTemplate>
     <ogrid:Grid ID="grdPartModel" runat="server" AutoGenerateColumns="false" OnRowDataBound="grd_RowDataBound">
       <Columns>
-        <ogrid:Column DataField="IdParte">
+        <ogrid:Column Visible="false" DataField="IdParte">
           <TemplateSettings TemplateId="SelectPartModel" />
         </ogrid:Column>
-        <ogrid:Column DataField="NumeroCompania" />
-        <ogrid:Column DataField="DescParte" />
-        <ogrid:Column DataField="DescParteIngles" />
+        <ogrid:Column DataField="NumeroCompania" HeaderText="<%$ Resources:SupplyTrack, CompanyPartNumber %>" />
+        <ogrid:Column DataField="DescParte" HeaderText="<%$ Resources:SupplyTrack, PartDescription %>" />
+        <ogrid:Column DataField="DescParteIngles" HeaderText="<%$ Resources:SupplyTrack, PartDescriptionEng %>" />
       </Columns>
       <Templates>
         <ogrid:GridTemplate ID="SelectPartModel" runat="server">
