@@ -67,8 +67,8 @@
     <asp:Label ID="lblA" runat="server" />
     <obougrid:Grid ID="grdProveedor" runat="server" AutoGenerateColumns="false">
       <Columns>
-        <obougrid:Column DataField="IdManifestacionValor"><TemplateSettings TemplateId="IdManifestacionValor" /></obougrid:Column>
-        <obougrid:Column DataField="IdProveedor"><TemplateSettings TemplateId="IdProveedor" /></obougrid:Column>
+        <obougrid:Column Visible="false" DataField="IdManifestacionValor"><TemplateSettings TemplateId="IdManifestacionValor" /></obougrid:Column>
+        <obougrid:Column Visible="false" DataField="IdProveedor"><TemplateSettings TemplateId="IdProveedor" /></obougrid:Column>
         <obougrid:Column DataField="ProveedorIdCiudad"><TemplateSettings TemplateId="ProveedorIdCiudad" /></obougrid:Column>
         <obougrid:Column DataField="ProveedorIdEstado"><TemplateSettings TemplateId="ProveedorIdEstado" /></obougrid:Column>
         <obougrid:Column DataField="ProveedorIdPais"><TemplateSettings TemplateId="ProveedorIdPais" /></obougrid:Column>
@@ -294,10 +294,10 @@
     <div id="divManifestaciones" runat="server"></div>
     <obougrid:Grid ID="GrdManifestaciones" runat="server" AutoGenerateColumns="false">
       <Columns>
-        <obougrid:Column DataField="IdManifestacionValorXPeriodo" />
-        <obougrid:Column DataField="FechaInicial" />
-        <obougrid:Column DataField="FechaFinal" />
-        <obougrid:Column DataField="Regimen" />
+        <obougrid:Column Visible="false" DataField="IdManifestacionValorXPeriodo" />
+        <obougrid:Column DataField="FechaInicial" HeaderText="<%$ Resources:SupplyTrack, InitialDate %>" />
+        <obougrid:Column DataField="FechaFinal" HeaderText="<%$ Resources:SupplyTrack, FinalDate %>" />
+        <obougrid:Column DataField="Regimen" HeaderText="<%$ Resources:SupplyTrack, Regimen %>" />
         <obougrid:Column DataField="ProveedorRazonSocial" />
       </Columns>
     </obougrid:Grid>

@@ -10,14 +10,14 @@
     <asp:GridView ID="grdFacturas" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnRowDataBound="grdFacturas_RowDataBound" OnPageIndexChanging="indexChangingFacturas">
         <Columns>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdFactura" runat="server" Text='<%# Eval("IdFactura") %>' Visible="false" /><asp:LinkButton ID="lkbInvoice" runat="server" Text='<%# Eval("NumeroFactura") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:BoundField DataField="Estatus" />
-            <asp:BoundField DataField="FechaFactura" DataFormatString="{0:d}" />
-            <asp:BoundField DataField="Proveedor" />
-            <asp:BoundField DataField="Cliente" />
-            <asp:BoundField DataField="Moneda" />
-            <asp:BoundField DataField="Total" />
+            <asp:BoundField DataField="Estatus" HeaderText="<%$ Resources:SupplyTrack, Status %>" />
+            <asp:BoundField DataField="FechaFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceDate %>" DataFormatString="{0:d}" />
+            <asp:BoundField DataField="Proveedor" HeaderText="<%$ Resources:SupplyTrack, Vendor %>" />
+            <asp:BoundField DataField="Cliente" HeaderText="<%$ Resources:SupplyTrack, Client %>" />
+            <asp:BoundField DataField="Moneda" HeaderText="<%$ Resources:SupplyTrack, Currency %>" />
+            <asp:BoundField DataField="Total" HeaderText="<%$ Resources:SupplyTrack, Total %>" />
             <asp:BoundField DataField="ValorUSD" />
-            <asp:BoundField DataField="Cove" />
+            <asp:BoundField DataField="Cove" HeaderText="<%$ Resources:SupplyTrack, COVE %>" />
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdPedimento" runat="server" Text='<%# Eval("IdPedimento") %>' Visible="false" /><asp:Label ID="lblIdTipoOperacion" runat="server" Text='<%# Eval("IdTipoOperacion") %>' Visible="false" /><asp:LinkButton ID="lkbPedimento" runat="server" Text='<%# Eval("NumeroPedimento") %>' /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>

@@ -15,11 +15,11 @@
     <dundcharwebc:Chart ID="Chart2" runat="server" />
     <asp:Label ID="lblCantidadOperaciones" runat="server" />
     <asp:GridView ID="grdCantidadOperaciones" runat="server" AutoGenerateColumns="false">
-        <Columns><asp:BoundField DataField="Month" /><asp:BoundField DataField="Import" /><asp:BoundField DataField="Export" /></Columns>
+        <Columns><asp:BoundField DataField="Month" HeaderText="<%$ Resources:SupplyTrack, Month %>" /><asp:BoundField DataField="Import" HeaderText="<%$ Resources:SupplyTrack, Import %>" /><asp:BoundField DataField="Export" HeaderText="<%$ Resources:SupplyTrack, Export %>" /></Columns>
     </asp:GridView>
     <asp:Label ID="lblValorOperaciones" runat="server" />
     <asp:GridView ID="grdValoresOperaciones" runat="server" AutoGenerateColumns="false">
-        <Columns><asp:BoundField DataField="Month" /><asp:BoundField DataField="Import" /><asp:BoundField DataField="Export" /></Columns>
+        <Columns><asp:BoundField DataField="Month" HeaderText="<%$ Resources:SupplyTrack, Month %>" /><asp:BoundField DataField="Import" HeaderText="<%$ Resources:SupplyTrack, Import %>" /><asp:BoundField DataField="Export" HeaderText="<%$ Resources:SupplyTrack, Export %>" /></Columns>
     </asp:GridView>
     </td></tr></table>
 </asp:Content>

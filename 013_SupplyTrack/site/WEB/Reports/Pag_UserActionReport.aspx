@@ -14,13 +14,13 @@
         <asp:GridView ID="grdUserAction" runat="server" AutoGenerateColumns="false" AllowPaging="true" PageSize="50"
             OnPageIndexChanging="indexChangingRemesas">
             <Columns>
-                <asp:BoundField DataField="EMail" />
-                <asp:BoundField DataField="Action" />
-                <asp:BoundField DataField="ActionDate" />
-                <asp:BoundField DataField="UserIP" />
-                <asp:BoundField DataField="FormName" />
-                <asp:BoundField DataField="Document" />
-                <asp:BoundField DataField="Description" />
+                <asp:BoundField DataField="EMail" HeaderText="<%$ Resources:SupplyTrack, EMail %>" />
+                <asp:BoundField DataField="Action" HeaderText="<%$ Resources:SupplyTrack, Action %>" />
+                <asp:BoundField DataField="ActionDate" HeaderText="<%$ Resources:SupplyTrack, ActionDate %>" />
+                <asp:BoundField DataField="UserIP" HeaderText="<%$ Resources:SupplyTrack, UserIP %>" />
+                <asp:BoundField DataField="FormName" HeaderText="<%$ Resources:SupplyTrack, FormName %>" />
+                <asp:BoundField DataField="Document" HeaderText="<%$ Resources:SupplyTrack, Document %>" />
+                <asp:BoundField DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
             </Columns>
         </asp:GridView>
     </ContentTemplate></asp:UpdatePanel>

@@ -52,7 +52,7 @@
     <asp:GridView ID="grdSchedule" runat="server" AutoGenerateColumns="false" DataKeyNames="IdScheduledReportConfig" AllowPaging="true" OnRowCommand="grdSchedule_RowCommand" OnPageIndexChanging="grdSchedule_PageIndexChanging">
         <Columns>
             <asp:ButtonField CommandName="select" DataTextField="report" CausesValidation="false" />
-            <asp:BoundField DataField="time" />
+            <asp:BoundField DataField="time" HeaderText="<%$ Resources:SupplyTrack, Time %>" />
             <asp:BoundField DataField="frequency" />
             <asp:BoundField DataField="parameters" HtmlEncode="false" />
         </Columns>
