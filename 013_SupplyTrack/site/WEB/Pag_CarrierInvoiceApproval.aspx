@@ -42,11 +42,11 @@
       <Columns>
         <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdSCM" runat="server" Text='<%# Eval("IdSCMInvoice") %>' /></ItemTemplate></asp:TemplateField>
         <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbInvoice" runat="server" Text='<%# Eval("SCMInvoiceNumber") %>' /></ItemTemplate></asp:TemplateField>
-        <asp:BoundField DataField="Supplier" />
+        <asp:BoundField DataField="Supplier" HeaderText="<%$ Resources:SupplyTrack, Supplier %>" />
         <asp:BoundField DataField="SCMDate" DataFormatString="{0:d}" />
         <asp:BoundField DataField="SCMTotal" />
         <asp:BoundField DataField="BLEstimatedTotal" />
-        <asp:BoundField DataField="Difference" />
+        <asp:BoundField DataField="Difference" HeaderText="<%$ Resources:SupplyTrack, Difference %>" />
         <asp:TemplateField>
           <ItemTemplate>
             <asp:GridView ID="grdBls" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstSCMRelatedDocument") %>' OnRowDataBound="grdBls_RowDataBound">

@@ -36,9 +36,9 @@
         <asp:DataGrid ID="grdResults" runat="server" AutoGenerateColumns="false" AllowPaging="true">
             <Columns>
                 <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
-                <asp:BoundColumn DataField="IdMaterial" />
-                <asp:BoundColumn DataField="Name" />
-                <asp:BoundColumn DataField="Description" />
+                <asp:BoundColumn Visible="false" DataField="IdMaterial" />
+                <asp:BoundColumn DataField="Name" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
+                <asp:BoundColumn DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
             </Columns>
         </asp:DataGrid>
     </ContentTemplate></asp:UpdatePanel>

@@ -24,13 +24,13 @@
     <table id="tblGrid" runat="server"><tr><td></td></tr></table>
     <obougrid:Grid ID="grdPurchaseOrders" runat="server" AutoGenerateColumns="false" ClientSideEvents-OnClientSelect="grdPurchaseOrders_OnClientSelect">
       <Columns>
-        <obougrid:Column DataField="IdOrden" />
-        <obougrid:Column DataField="NumeroOrden" />
-        <obougrid:Column DataField="Proveedor" />
-        <obougrid:Column DataField="FechaCreacion" />
-        <obougrid:Column DataField="FechaEntrega" />
-        <obougrid:Column DataField="Ubicacion" />
-        <obougrid:Column DataField="Moneda" />
+        <obougrid:Column Visible="false" DataField="IdOrden" />
+        <obougrid:Column DataField="NumeroOrden" HeaderText="<%$ Resources:SupplyTrack, OrderNumber %>" />
+        <obougrid:Column DataField="Proveedor" HeaderText="<%$ Resources:SupplyTrack, Vendor %>" />
+        <obougrid:Column DataField="FechaCreacion" HeaderText="<%$ Resources:SupplyTrack, CreationDate %>" />
+        <obougrid:Column DataField="FechaEntrega" HeaderText="<%$ Resources:SupplyTrack, DeliveryDate %>" />
+        <obougrid:Column DataField="Ubicacion" HeaderText="<%$ Resources:SupplyTrack, Location %>" />
+        <obougrid:Column DataField="Moneda" HeaderText="<%$ Resources:SupplyTrack, Currency %>" />
       </Columns>
       <Templates>
         <obougrid:GridTemplate ID="DateTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
@@ -45,19 +45,19 @@
         <obougrid:Column><TemplateSettings TemplateId="SelectTemplate" /></obougrid:Column>
         <obougrid:Column DataField="IdOrden" Visible="false" />
         <obougrid:Column DataField="IdPartesXOrdenCompra" Visible="false" />
-        <obougrid:Column DataField="NumeroOrden" />
-        <obougrid:Column DataField="ReleaseNumber" />
+        <obougrid:Column DataField="NumeroOrden" HeaderText="<%$ Resources:SupplyTrack, OrderNumber %>" />
+        <obougrid:Column DataField="ReleaseNumber" HeaderText="<%$ Resources:SupplyTrack, ReleaseNumber %>" />
         <obougrid:Column DataField="LstReleaseDetail"><TemplateSettings TemplateId="SelectEventTemplate" /></obougrid:Column>
-        <obougrid:Column DataField="Item" />
-        <obougrid:Column DataField="NumeroParte" />
-        <obougrid:Column DataField="NumeroParteXProveedor" />
-        <obougrid:Column DataField="Descripcion" />
-        <obougrid:Column DataField="FechaEntrega" />
-        <obougrid:Column DataField="CantidadUMC" />
+        <obougrid:Column DataField="Item" HeaderText="<%$ Resources:SupplyTrack, Item %>" />
+        <obougrid:Column DataField="NumeroParte" HeaderText="<%$ Resources:SupplyTrack, PartNumber %>" />
+        <obougrid:Column DataField="NumeroParteXProveedor" HeaderText="<%$ Resources:SupplyTrack, SupplierPartNumber %>" />
+        <obougrid:Column DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
+        <obougrid:Column DataField="FechaEntrega" HeaderText="<%$ Resources:SupplyTrack, DeliveryDate %>" />
+        <obougrid:Column DataField="CantidadUMC" HeaderText="<%$ Resources:SupplyTrack, QuantityUMC %>" />
         <obougrid:Column DataField="CantidadPorFacturarUMC" />
-        <obougrid:Column DataField="ReleaseQuantity" />
-        <obougrid:Column DataField="UMC" />
-        <obougrid:Column DataField="PrecioUnitario" />
+        <obougrid:Column DataField="ReleaseQuantity" HeaderText="<%$ Resources:SupplyTrack, ReleaseQuantity %>" />
+        <obougrid:Column DataField="UMC" HeaderText="<%$ Resources:SupplyTrack, UMC %>" />
+        <obougrid:Column DataField="PrecioUnitario" HeaderText="<%$ Resources:SupplyTrack, UnitPrice %>" />
         <obougrid:Column DataField="CantidadUMP" Visible="false" />
         <obougrid:Column><TemplateSettings TemplateId="MaxMinEvent" /></obougrid:Column>
         <obougrid:Column DataField="MaxMinEvent" Visible="false" />
@@ -74,17 +74,17 @@
     <table id="Table2" runat="server"><tr><td></td></tr></table>
     <obougrid:Grid ID="grdPurchaseInvoiceItems" runat="server" AutoGenerateColumns="false">
       <Columns>
-        <obougrid:Column DataField="NumeroOrden" />
-        <obougrid:Column DataField="Item" />
-        <obougrid:Column DataField="NumeroParte" />
-        <obougrid:Column DataField="Descripcion" />
-        <obougrid:Column DataField="FechaEntrega" />
+        <obougrid:Column DataField="NumeroOrden" HeaderText="<%$ Resources:SupplyTrack, OrderNumber %>" />
+        <obougrid:Column DataField="Item" HeaderText="<%$ Resources:SupplyTrack, Item %>" />
+        <obougrid:Column DataField="NumeroParte" HeaderText="<%$ Resources:SupplyTrack, PartNumber %>" />
+        <obougrid:Column DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
+        <obougrid:Column DataField="FechaEntrega" HeaderText="<%$ Resources:SupplyTrack, DeliveryDate %>" />
         <obougrid:Column DataField="CantidadPorFacturarUMC" />
-        <obougrid:Column DataField="CantidadUMC" />
-        <obougrid:Column DataField="UMC" />
-        <obougrid:Column DataField="PrecioUnitario" />
-        <obougrid:Column DataField="ReleaseNumber" />
-        <obougrid:Column DataField="ReleaseQuantity" />
+        <obougrid:Column DataField="CantidadUMC" HeaderText="<%$ Resources:SupplyTrack, QuantityUMC %>" />
+        <obougrid:Column DataField="UMC" HeaderText="<%$ Resources:SupplyTrack, UMC %>" />
+        <obougrid:Column DataField="PrecioUnitario" HeaderText="<%$ Resources:SupplyTrack, UnitPrice %>" />
+        <obougrid:Column DataField="ReleaseNumber" HeaderText="<%$ Resources:SupplyTrack, ReleaseNumber %>" />
+        <obougrid:Column DataField="ReleaseQuantity" HeaderText="<%$ Resources:SupplyTrack, ReleaseQuantity %>" />
         <obougrid:Column DataField="LstMaxMinEvent" />
       </Columns>
       <Templates>

@@ -11,17 +11,17 @@
     <asp:Button ID="btnReload" Text="Reload" runat="server" OnClick="btnReload_Click" />
     <obougrid:Grid ID="grdPurchaseInvoiceItems" runat="server" AutoGenerateColumns="false" Onrebind="grdPurchaseInvoiceItems_rebind">
       <Columns>
-        <obougrid:Column DataField="Item" />
+        <obougrid:Column DataField="Item" HeaderText="<%$ Resources:SupplyTrack, Item %>" />
         <obougrid:Column DataField="DescFraccion" />
-        <obougrid:Column DataField="NumeroParteCompania" />
-        <obougrid:Column DataField="Descripcion" />
-        <obougrid:Column DataField="CantidadUMP" />
-        <obougrid:Column DataField="UMP" />
-        <obougrid:Column DataField="CantidadUMC" />
-        <obougrid:Column DataField="UMC" />
-        <obougrid:Column DataField="PrecioUnitario" />
-        <obougrid:Column DataField="Total" />
-        <obougrid:Column DataField="ReleaseNumber" />
+        <obougrid:Column DataField="NumeroParteCompania" HeaderText="<%$ Resources:SupplyTrack, CompanyPartNumber %>" />
+        <obougrid:Column DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
+        <obougrid:Column DataField="CantidadUMP" HeaderText="<%$ Resources:SupplyTrack, QuantityUMP %>" />
+        <obougrid:Column DataField="UMP" HeaderText="<%$ Resources:SupplyTrack, UMP %>" />
+        <obougrid:Column DataField="CantidadUMC" HeaderText="<%$ Resources:SupplyTrack, QuantityUMC %>" />
+        <obougrid:Column DataField="UMC" HeaderText="<%$ Resources:SupplyTrack, UMC %>" />
+        <obougrid:Column DataField="PrecioUnitario" HeaderText="<%$ Resources:SupplyTrack, UnitPrice %>" />
+        <obougrid:Column DataField="Total" HeaderText="<%$ Resources:SupplyTrack, Total %>" />
+        <obougrid:Column DataField="ReleaseNumber" HeaderText="<%$ Resources:SupplyTrack, ReleaseNumber %>" />
       </Columns>
       <Templates>
         <obougrid:GridTemplate ID="newRecord" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
@@ -32,15 +32,15 @@
     <input type="button" id="btnAddNewItemOrderDetail" runat="server" />
     <obougrid:Grid ID="grdRelatedPurchaseItems" runat="server" AutoGenerateColumns="false">
       <Columns>
-        <obougrid:Column DataField="NumeroOrden" />
-        <obougrid:Column DataField="Item" />
-        <obougrid:Column DataField="NumeroParte" />
-        <obougrid:Column DataField="Descripcion" />
-        <obougrid:Column DataField="FechaEntrega" />
-        <obougrid:Column DataField="CantidadUMC" />
+        <obougrid:Column DataField="NumeroOrden" HeaderText="<%$ Resources:SupplyTrack, OrderNumber %>" />
+        <obougrid:Column DataField="Item" HeaderText="<%$ Resources:SupplyTrack, Item %>" />
+        <obougrid:Column DataField="NumeroParte" HeaderText="<%$ Resources:SupplyTrack, PartNumber %>" />
+        <obougrid:Column DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
+        <obougrid:Column DataField="FechaEntrega" HeaderText="<%$ Resources:SupplyTrack, DeliveryDate %>" />
+        <obougrid:Column DataField="CantidadUMC" HeaderText="<%$ Resources:SupplyTrack, QuantityUMC %>" />
         <obougrid:Column DataField="CantidadPorFacturarUMC" />
-        <obougrid:Column DataField="UMC" />
-        <obougrid:Column DataField="PrecioUnitario" />
+        <obougrid:Column DataField="UMC" HeaderText="<%$ Resources:SupplyTrack, UMC %>" />
+        <obougrid:Column DataField="PrecioUnitario" HeaderText="<%$ Resources:SupplyTrack, UnitPrice %>" />
       </Columns>
       <Templates>
         <obougrid:GridTemplate ID="newRelatedPurchaseItem" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>

@@ -57,10 +57,10 @@
     Comments <asp:TextBox ID="txtComments" runat="server" />
     <obougrid:Grid ID="grdSupplierTaxes" runat="server" AutoGenerateColumns="false">
       <Columns>
-        <obougrid:Column DataField="IdTax"><TemplateSettings TemplateId="SelectTax" /></obougrid:Column>
-        <obougrid:Column DataField="Name"><TemplateSettings TemplateId="NameNormalView" /></obougrid:Column>
-        <obougrid:Column DataField="Rate"><TemplateSettings TemplateId="RateNormalView" /></obougrid:Column>
-        <obougrid:Column DataField="TaxOverTax"><TemplateSettings TemplateId="TaxOverTaxNormalView" /></obougrid:Column>
+        <obougrid:Column Visible="false" DataField="IdTax"><TemplateSettings TemplateId="SelectTax" /></obougrid:Column>
+        <obougrid:Column DataField="Name" HeaderText="<%$ Resources:SupplyTrack, Name %>"><TemplateSettings TemplateId="NameNormalView" /></obougrid:Column>
+        <obougrid:Column DataField="Rate" HeaderText="<%$ Resources:SupplyTrack, Rate %>"><TemplateSettings TemplateId="RateNormalView" /></obougrid:Column>
+        <obougrid:Column DataField="TaxOverTax" HeaderText="<%$ Resources:SupplyTrack, TaxOverTax %>"><TemplateSettings TemplateId="TaxOverTaxNormalView" /></obougrid:Column>
         <obougrid:Column DataField="InitialEffectiveDate" DataFormatString="{0:d}" />
       </Columns>
       <Templates>
@@ -85,9 +85,9 @@
     <asp:Label ID="lblEditSum" runat="server" />
     <obougrid:Grid ID="grdEditTaxes" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdEditTaxes_update" OnDeleteCommand="grdEditTaxes_delete">
       <Columns>
-        <obougrid:Column DataField="Name" />
-        <obougrid:Column DataField="Rate" />
-        <obougrid:Column DataField="TaxOverTax" />
+        <obougrid:Column DataField="Name" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
+        <obougrid:Column DataField="Rate" HeaderText="<%$ Resources:SupplyTrack, Rate %>" />
+        <obougrid:Column DataField="TaxOverTax" HeaderText="<%$ Resources:SupplyTrack, TaxOverTax %>" />
       </Columns>
       <Templates>
         <obougrid:GridTemplate ID="EditTaxOverTaxNormalView" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
@@ -111,12 +111,12 @@
     <asp:Label ID="lblAddImpoTotal" runat="server" />
     <obougrid:Grid ID="grdEditImpoDoc" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdEditImpoDoc_update" OnDeleteCommand="grdEditImpoDoc_delete">
       <Columns>
-        <obougrid:Column DataField="Referencia" />
-        <obougrid:Column DataField="NumeroPedimento" />
-        <obougrid:Column DataField="EntidadDespacho" />
-        <obougrid:Column DataField="FechaPago" />
-        <obougrid:Column DataField="FechaPresentacion" />
-        <obougrid:Column DataField="AduanaDespacho" />
+        <obougrid:Column DataField="Referencia" HeaderText="<%$ Resources:SupplyTrack, Reference %>" />
+        <obougrid:Column DataField="NumeroPedimento" HeaderText="<%$ Resources:SupplyTrack, PedimentNumber %>" />
+        <obougrid:Column DataField="EntidadDespacho" HeaderText="<%$ Resources:SupplyTrack, EntidadDespacho %>" />
+        <obougrid:Column DataField="FechaPago" HeaderText="<%$ Resources:SupplyTrack, FechaPago %>" />
+        <obougrid:Column DataField="FechaPresentacion" HeaderText="<%$ Resources:SupplyTrack, FechaPresentacion %>" />
+        <obougrid:Column DataField="AduanaDespacho" HeaderText="<%$ Resources:SupplyTrack, AduanaDespacho %>" />
       </Columns>
       <Templates>
         <obougrid:GridTemplate ID="PedimentNumberNormalView" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
@@ -141,12 +141,12 @@
     <asp:Label ID="lblAddExpoTotal" runat="server" />
     <obougrid:Grid ID="grdEditExpoDoc" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdEditExpoDoc_update" OnDeleteCommand="grdEditExpoDoc_delete">
       <Columns>
-        <obougrid:Column DataField="Referencia" />
-        <obougrid:Column DataField="NumeroPedimento" />
-        <obougrid:Column DataField="EntidadDespacho" />
-        <obougrid:Column DataField="FechaPago" />
-        <obougrid:Column DataField="FechaPresentacion" />
-        <obougrid:Column DataField="AduanaDespacho" />
+        <obougrid:Column DataField="Referencia" HeaderText="<%$ Resources:SupplyTrack, Reference %>" />
+        <obougrid:Column DataField="NumeroPedimento" HeaderText="<%$ Resources:SupplyTrack, PedimentNumber %>" />
+        <obougrid:Column DataField="EntidadDespacho" HeaderText="<%$ Resources:SupplyTrack, EntidadDespacho %>" />
+        <obougrid:Column DataField="FechaPago" HeaderText="<%$ Resources:SupplyTrack, FechaPago %>" />
+        <obougrid:Column DataField="FechaPresentacion" HeaderText="<%$ Resources:SupplyTrack, FechaPresentacion %>" />
+        <obougrid:Column DataField="AduanaDespacho" HeaderText="<%$ Resources:SupplyTrack, AduanaDespacho %>" />
       </Columns>
       <Templates>
         <obougrid:GridTemplate ID="PedimentExpoNumberNormalView" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
@@ -170,12 +170,12 @@
     <asp:Label ID="lblAddInvoiceTotal" runat="server" />
     <obougrid:Grid ID="grdEditInvoiceDoc" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdEditInvoiceDoc_update" OnDeleteCommand="grdEditInvoiceDoc_delete">
       <Columns>
-        <obougrid:Column DataField="NumeroFactura" />
-        <obougrid:Column DataField="DProveedor" />
+        <obougrid:Column DataField="NumeroFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>" />
+        <obougrid:Column DataField="DProveedor" HeaderText="<%$ Resources:SupplyTrack, Supplier %>" />
         <obougrid:Column DataField="DUbicacionProveedor" />
         <obougrid:Column DataField="DUbicacionCliente" />
-        <obougrid:Column DataField="FechaFactura" />
-        <obougrid:Column DataField="Total" />
+        <obougrid:Column DataField="FechaFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceDate %>" />
+        <obougrid:Column DataField="Total" HeaderText="<%$ Resources:SupplyTrack, Total %>" />
       </Columns>
       <Templates>
         <obougrid:GridTemplate ID="ReferenceInvoiceNumberNormalView" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
@@ -199,12 +199,12 @@
     <asp:Label ID="lblAddCarrierTotal" runat="server" />
     <obougrid:Grid ID="grdEditCarrierDoc" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdEditCarrierDoc_update" OnDeleteCommand="grdEditCarrierDoc_delete">
       <Columns>
-        <obougrid:Column DataField="TipoTransporte" />
-        <obougrid:Column DataField="Guia1" />
-        <obougrid:Column DataField="ProveedorTransporte" />
-        <obougrid:Column DataField="TotalCollect" />
-        <obougrid:Column DataField="TotalPrepaid" />
-        <obougrid:Column DataField="FechaSalida" />
+        <obougrid:Column DataField="TipoTransporte" HeaderText="<%$ Resources:SupplyTrack, TransportType %>" />
+        <obougrid:Column DataField="Guia1" HeaderText="<%$ Resources:SupplyTrack, WayBillNumber %>" />
+        <obougrid:Column DataField="ProveedorTransporte" HeaderText="<%$ Resources:SupplyTrack, TransportSupplier %>" />
+        <obougrid:Column DataField="TotalCollect" HeaderText="<%$ Resources:SupplyTrack, TotalCollect %>" />
+        <obougrid:Column DataField="TotalPrepaid" HeaderText="<%$ Resources:SupplyTrack, TotalPrepaid %>" />
+        <obougrid:Column DataField="FechaSalida" HeaderText="<%$ Resources:SupplyTrack, DepartureDate %>" />
       </Columns>
       <Templates>
         <obougrid:GridTemplate ID="ReferenceCarrierNumberNormalView" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
@@ -219,16 +219,16 @@
     <asp:Label ID="lblGralMessage" runat="server" />
     <obougrid:Grid ID="grdPurchaseInvoiceItems" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdPurchaseInvoiceItems_update" OnDeleteCommand="grdPurchaseInvoiceItems_delete" OnRowDataBound="grdPurchaseInvoiceItems_RowDataBound">
       <Columns>
-        <obougrid:Column DataField="IdDetalleFacturaServicio"><TemplateSettings TemplateId="EditMode" /></obougrid:Column>
-        <obougrid:Column DataField="Item" />
-        <obougrid:Column DataField="Anexo" />
-        <obougrid:Column DataField="NumeroServicio" />
-        <obougrid:Column DataField="Contrato" />
-        <obougrid:Column DataField="Descripcion" />
-        <obougrid:Column DataField="Cantidad" />
-        <obougrid:Column DataField="PrecioUnitario" />
-        <obougrid:Column DataField="Importe" />
-        <obougrid:Column DataField="Observaciones" />
+        <obougrid:Column Visible="false" DataField="IdDetalleFacturaServicio"><TemplateSettings TemplateId="EditMode" /></obougrid:Column>
+        <obougrid:Column DataField="Item" HeaderText="<%$ Resources:SupplyTrack, Item %>" />
+        <obougrid:Column DataField="Anexo" HeaderText="<%$ Resources:SupplyTrack, Annex %>" />
+        <obougrid:Column DataField="NumeroServicio" HeaderText="<%$ Resources:SupplyTrack, ServiceNumber %>" />
+        <obougrid:Column DataField="Contrato" HeaderText="<%$ Resources:SupplyTrack, Contract %>" />
+        <obougrid:Column DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
+        <obougrid:Column DataField="Cantidad" HeaderText="<%$ Resources:SupplyTrack, Quantity %>" />
+        <obougrid:Column DataField="PrecioUnitario" HeaderText="<%$ Resources:SupplyTrack, UnitPrice %>" />
+        <obougrid:Column DataField="Importe" HeaderText="<%$ Resources:SupplyTrack, Amount %>" />
+        <obougrid:Column DataField="Observaciones" HeaderText="<%$ Resources:SupplyTrack, Observations %>" />
         <obougrid:Column DataField="IdServicio" Visible="false" />
         <obougrid:Column DataField="IdAnexo" Visible="false" />
         <obougrid:Column DataField="IdContrato" Visible="false" />

@@ -28,7 +28,7 @@
     <asp:Button ID="btnAddBL" Text="Add BL" runat="server" OnClick="btnAddBL_OnClick" CausesValidation="false" />
     <table><tr id="trGrdBL" runat="server"><td></td></tr></table>
     <asp:GridView ID="grdBls" runat="server" AutoGenerateColumns="false" OnRowCreated="GrdBls_RowCreated">
-        <Columns><asp:BoundField DataField="Guia1" /><asp:TemplateField /></Columns>
+        <Columns><asp:BoundField DataField="Guia1" HeaderText="<%$ Resources:SupplyTrack, WayBillNumber %>" /><asp:TemplateField /></Columns>
     </asp:GridView>
     <asp:Label ID="Label1" runat="server" />
     <asp:Label ID="lblTotal" runat="server" Text="0" />

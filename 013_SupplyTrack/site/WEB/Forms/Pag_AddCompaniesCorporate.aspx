@@ -46,7 +46,7 @@
     <asp:GridView ID="grdCompanies" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnRowDeleting="gridDelete" OnPageIndexChanging="OnPageIndexChanging">
         <Columns>
             <asp:TemplateField><ItemTemplate><asp:HiddenField ID="HFIdCorpCompany" runat="server" Value='<%# Eval("ID") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:BoundField DataField="Value" />
+            <asp:BoundField DataField="Value" HeaderText="<%$ Resources:SupplyTrack, Value %>" />
             <asp:CommandField ShowDeleteButton="true" />
         </Columns>
     </asp:GridView>

@@ -36,24 +36,24 @@
     <obougrid:Grid ID="grdCoveredInvoices" runat="server" AutoGenerateColumns="false">
       <Columns>
         <obougrid:Column DataField="IdFactura" Visible="false" />
-        <obougrid:Column DataField="NumeroFactura" />
-        <obougrid:Column DataField="Serie" />
-        <obougrid:Column DataField="FechaFactura" />
+        <obougrid:Column DataField="NumeroFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>" />
+        <obougrid:Column DataField="Serie" HeaderText="<%$ Resources:SupplyTrack, Series %>" />
+        <obougrid:Column DataField="FechaFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceDate %>" />
       </Columns>
     </obougrid:Grid>
     <obougrid:Grid ID="grdNotCoveredInvoices" runat="server" AutoGenerateColumns="false">
       <Columns>
         <obougrid:Column DataField="IdFactura" Visible="false" />
-        <obougrid:Column DataField="NumeroFactura" />
-        <obougrid:Column DataField="Serie" />
-        <obougrid:Column DataField="FechaFactura" />
+        <obougrid:Column DataField="NumeroFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>" />
+        <obougrid:Column DataField="Serie" HeaderText="<%$ Resources:SupplyTrack, Series %>" />
+        <obougrid:Column DataField="FechaFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceDate %>" />
       </Columns>
     </obougrid:Grid>
     <asp:GridView ID="grdSCMInvoice" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdSCMInvoice_RowDataBound">
       <Columns>
         <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbInvoice" runat="server" Text='<%# Eval("NumeroFactura") %>' /></ItemTemplate></asp:TemplateField>
-        <asp:BoundField DataField="FechaFactura" />
-        <asp:BoundField DataField="Total" />
+        <asp:BoundField DataField="FechaFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceDate %>" />
+        <asp:BoundField DataField="Total" HeaderText="<%$ Resources:SupplyTrack, Total %>" />
       </Columns>
     </asp:GridView>
     <asp:HiddenField ID="hdnIdInsuranceSupplier" runat="server" />

@@ -13,8 +13,8 @@
             <Columns>
                 <asp:CommandField ShowSelectButton="true" CausesValidation="false" />
                 <asp:TemplateField><ItemTemplate><asp:Label ID="lblLogin" runat="server" Text='<%# Eval("Login") %>' /></ItemTemplate></asp:TemplateField>
-                <asp:BoundField DataField="UserName" />
-                <asp:BoundField DataField="Email" />
+                <asp:BoundField DataField="UserName" HeaderText="<%$ Resources:SupplyTrack, UserName %>" />
+                <asp:BoundField DataField="Email" HeaderText="<%$ Resources:SupplyTrack, EMail %>" />
             </Columns>
         </asp:GridView>
     </ContentTemplate></asp:UpdatePanel>

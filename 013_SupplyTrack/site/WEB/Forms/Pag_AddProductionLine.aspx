@@ -18,8 +18,8 @@
         <asp:GridView ID="grdLines" runat="server" AutoGenerateColumns="false" DataKeyNames="IdLine" AllowPaging="true" OnRowDataBound="grdLines_OnRowDataBound" OnSelectedIndexChanged="grdLines_SelectedIndexChanged" OnPageIndexChanging="grdLines_PageIndexChanging">
             <Columns>
                 <asp:CommandField ShowSelectButton="true" CausesValidation="false" />
-                <asp:BoundField DataField="Number" />
-                <asp:BoundField DataField="Description" />
+                <asp:BoundField DataField="Number" HeaderText="<%$ Resources:SupplyTrack, Number %>" />
+                <asp:BoundField DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
             </Columns>
         </asp:GridView>
     </ContentTemplate></asp:UpdatePanel>

@@ -61,14 +61,14 @@
         OnRowDataBound="grdHistoricServiceRates_RowDataBound" OnSelectedIndexChanged="grdHistoricServiceRates_SelectedIndexChanged" OnPageIndexChanging="grdHistoricServiceRates_PageIndexChanging">
         <Columns>
             <asp:CommandField ShowSelectButton="true" CausesValidation="false" />
-            <asp:BoundField DataField="IdServiceRate" />
-            <asp:BoundField DataField="IdService" />
-            <asp:BoundField DataField="Cost" DataFormatString="{0:F5}" />
-            <asp:BoundField DataField="Type" />
-            <asp:BoundField DataField="IdEquipment" />
-            <asp:BoundField DataField="InitialDate" DataFormatString="{0:d}" />
+            <asp:BoundField Visible="false" DataField="IdServiceRate" />
+            <asp:BoundField Visible="false" DataField="IdService" />
+            <asp:BoundField DataField="Cost" HeaderText="<%$ Resources:SupplyTrack, Cost %>" DataFormatString="{0:F5}" />
+            <asp:BoundField DataField="Type" HeaderText="<%$ Resources:SupplyTrack, Type %>" />
+            <asp:BoundField Visible="false" DataField="IdEquipment" />
+            <asp:BoundField DataField="InitialDate" HeaderText="<%$ Resources:SupplyTrack, InitialDate %>" DataFormatString="{0:d}" />
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblEndDate" runat="server" /></ItemTemplate></asp:TemplateField>
-            <asp:BoundField DataField="IdCountry" />
+            <asp:BoundField Visible="false" DataField="IdCountry" />
         </Columns>
     </asp:GridView>
     </td></tr></table>

@@ -46,38 +46,38 @@
     <asp:Panel ID="PanelColumns" runat="server" />
     <obougrid:Grid ID="grdResults" runat="server" AutoGenerateColumns="false" AllowAddingRecords="false" OnRowDataBound="onRowDataBound" OnUpdateCommand="EditShippingNotice" OnInsertCommand="InsertShippingNotice">
       <Columns>
-        <obougrid:Column DataField="IdShippingNoticeDetail"><TemplateSettings TemplateId="ShippedMode" /></obougrid:Column>
-        <obougrid:Column DataField="IdShippingNoticeDetail" />
+        <obougrid:Column Visible="false" DataField="IdShippingNoticeDetail"><TemplateSettings TemplateId="ShippedMode" /></obougrid:Column>
+        <obougrid:Column Visible="false" DataField="IdShippingNoticeDetail" />
         <obougrid:Column DataField="SalesOrderNumber" />
-        <obougrid:Column DataField="LineNumber" />
-        <obougrid:Column DataField="QuantityRequest" />
-        <obougrid:Column DataField="CustomerPO" />
-        <obougrid:Column DataField="Project" />
-        <obougrid:Column DataField="SKID" />
-        <obougrid:Column DataField="SKIDNumber" />
-        <obougrid:Column DataField="QuantityShipped" />
+        <obougrid:Column DataField="LineNumber" HeaderText="<%$ Resources:SupplyTrack, LineNumber %>" />
+        <obougrid:Column DataField="QuantityRequest" HeaderText="<%$ Resources:SupplyTrack, QuantityRequest %>" />
+        <obougrid:Column DataField="CustomerPO" HeaderText="<%$ Resources:SupplyTrack, CustomerPO %>" />
+        <obougrid:Column DataField="Project" HeaderText="<%$ Resources:SupplyTrack, Project %>" />
+        <obougrid:Column DataField="SKID" HeaderText="<%$ Resources:SupplyTrack, Skid %>" />
+        <obougrid:Column DataField="SKIDNumber" HeaderText="<%$ Resources:SupplyTrack, SKIDNumber %>" />
+        <obougrid:Column DataField="QuantityShipped" HeaderText="<%$ Resources:SupplyTrack, QuantityShipped %>" />
         <obougrid:Column DataField="QuantityPiecesPerBox" />
         <obougrid:Column DataField="QuantityBoxesPerSKID" />
-        <obougrid:Column DataField="QuantityOfBundles" />
-        <obougrid:Column DataField="TotalWeight" />
-        <obougrid:Column DataField="WeightPerBox" />
-        <obougrid:Column DataField="PackagePercentWeight" />
-        <obougrid:Column DataField="SKIDHeight" />
-        <obougrid:Column DataField="SKIDWidth" />
-        <obougrid:Column DataField="SKIDLength" />
-        <obougrid:Column DataField="TrackingNumber" />
-        <obougrid:Column DataField="Comments" />
+        <obougrid:Column DataField="QuantityOfBundles" HeaderText="<%$ Resources:SupplyTrack, QtyBundles %>" />
+        <obougrid:Column DataField="TotalWeight" HeaderText="<%$ Resources:SupplyTrack, TotalWeight %>" />
+        <obougrid:Column DataField="WeightPerBox" HeaderText="<%$ Resources:SupplyTrack, WeightPerBox %>" />
+        <obougrid:Column DataField="PackagePercentWeight" HeaderText="<%$ Resources:SupplyTrack, PackagePercentWeight %>" />
+        <obougrid:Column DataField="SKIDHeight" HeaderText="<%$ Resources:SupplyTrack, SKIDHeight %>" />
+        <obougrid:Column DataField="SKIDWidth" HeaderText="<%$ Resources:SupplyTrack, SKIDWidth %>" />
+        <obougrid:Column DataField="SKIDLength" HeaderText="<%$ Resources:SupplyTrack, SKIDLength %>" />
+        <obougrid:Column DataField="TrackingNumber" HeaderText="<%$ Resources:SupplyTrack, TrackingNumber %>" />
+        <obougrid:Column DataField="Comments" HeaderText="<%$ Resources:SupplyTrack, Comments %>" />
         <obougrid:Column DataField="CarriersShippingInstructions" />
         <obougrid:Column DataField="PackingListNumber" />
-        <obougrid:Column DataField="IdShippingNoticeDetail"><TemplateSettings TemplateId="deleteEditTemplate" /></obougrid:Column>
-        <obougrid:Column DataField="IdShippingNoticeDetail"><TemplateSettings TemplateId="templateHistory" /></obougrid:Column>
-        <obougrid:Column DataField="IdShippingNoticeDetail"><TemplateSettings TemplateId="templateModification" /></obougrid:Column>
-        <obougrid:Column DataField="Comments"><TemplateSettings TemplateId="tmpltComment" /></obougrid:Column>
+        <obougrid:Column Visible="false" DataField="IdShippingNoticeDetail"><TemplateSettings TemplateId="deleteEditTemplate" /></obougrid:Column>
+        <obougrid:Column Visible="false" DataField="IdShippingNoticeDetail"><TemplateSettings TemplateId="templateHistory" /></obougrid:Column>
+        <obougrid:Column Visible="false" DataField="IdShippingNoticeDetail"><TemplateSettings TemplateId="templateModification" /></obougrid:Column>
+        <obougrid:Column DataField="Comments" HeaderText="<%$ Resources:SupplyTrack, Comments %>"><TemplateSettings TemplateId="tmpltComment" /></obougrid:Column>
         <obougrid:Column DataField="SalesOrderNumber"><TemplateSettings TemplateId="templateSalesOrder" /></obougrid:Column>
-        <obougrid:Column DataField="IdParte"><TemplateSettings TemplateId="TemplateParte" /></obougrid:Column>
+        <obougrid:Column Visible="false" DataField="IdParte"><TemplateSettings TemplateId="TemplateParte" /></obougrid:Column>
         <obougrid:Column DataField="CustomerInvoice" />
-        <obougrid:Column DataField="DeliveryTime" />
-        <obougrid:Column DataField="IdSalesOrderDetail" />
+        <obougrid:Column DataField="DeliveryTime" HeaderText="<%$ Resources:SupplyTrack, DeliveryTime %>" />
+        <obougrid:Column Visible="false" DataField="IdSalesOrderDetail" />
       </Columns>
       <Templates>
         <obougrid:GridTemplate ID="ShippedMode" runat="server"><Template><img id="ImgShippedIndicator" runat="server" /></Template></obougrid:GridTemplate>

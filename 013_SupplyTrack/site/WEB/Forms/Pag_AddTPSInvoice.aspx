@@ -15,8 +15,8 @@
     <asp:GridView ID="grdSCMInvoice" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdSCMInvoice_RowDataBound">
       <Columns>
         <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbInvoice" runat="server" Text='<%# Eval("NumeroFactura") %>' /></ItemTemplate></asp:TemplateField>
-        <asp:BoundField DataField="FechaFactura" />
-        <asp:BoundField DataField="Total" />
+        <asp:BoundField DataField="FechaFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceDate %>" />
+        <asp:BoundField DataField="Total" HeaderText="<%$ Resources:SupplyTrack, Total %>" />
       </Columns>
     </asp:GridView>
     </asp:Panel>
@@ -80,10 +80,10 @@
     <obougrid:Grid ID="gridTPSInvoiceDetails" runat="server" AutoGenerateColumns="false">
       <Columns>
         <obougrid:Column DataField="IdTPSInvoiceDetail" Visible="false" />
-        <obougrid:Column DataField="Servicio" />
-        <obougrid:Column DataField="Total" />
-        <obougrid:Column DataField="Impuesto"><TemplateSettings TemplateId="TaxesTemplate" /></obougrid:Column>
-        <obougrid:Column DataField="IdTPSInvoiceDetail"><TemplateSettings TemplateId="DeleteMode" /></obougrid:Column>
+        <obougrid:Column DataField="Servicio" HeaderText="<%$ Resources:SupplyTrack, Service %>" />
+        <obougrid:Column DataField="Total" HeaderText="<%$ Resources:SupplyTrack, Total %>" />
+        <obougrid:Column DataField="Impuesto" HeaderText="<%$ Resources:SupplyTrack, Tax %>"><TemplateSettings TemplateId="TaxesTemplate" /></obougrid:Column>
+        <obougrid:Column Visible="false" DataField="IdTPSInvoiceDetail"><TemplateSettings TemplateId="DeleteMode" /></obougrid:Column>
       </Columns>
       <Templates>
         <obougrid:GridTemplate ID="TaxesTemplate" runat="server"><Template><a href="#" onclick="event.stopPropagation(); return ShowTaxes(this);"><%# Container.Value %></a></Template></obougrid:GridTemplate>
@@ -97,9 +97,9 @@
     <obougrid:Grid ID="grdTaxes" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdTaxes_update" OnDeleteCommand="grdTaxes_DeleteCommand" OnRebind="grdTaxes_Rebind">
       <Columns>
         <obougrid:Column DataField="IdTax" Visible="false" />
-        <obougrid:Column DataField="Name" />
-        <obougrid:Column DataField="Rate" />
-        <obougrid:Column DataField="TaxOverTax" />
+        <obougrid:Column DataField="Name" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
+        <obougrid:Column DataField="Rate" HeaderText="<%$ Resources:SupplyTrack, Rate %>" />
+        <obougrid:Column DataField="TaxOverTax" HeaderText="<%$ Resources:SupplyTrack, TaxOverTax %>" />
         <obougrid:Column DataField="Rounding" Visible="false" />
         <obougrid:Column DataField="InitialEffectiveDate" Visible="false" />
         <obougrid:Column DataField="FinalEffectiveDate" Visible="false" />

@@ -27,8 +27,8 @@
     <asp:DataGrid ID="grdRates" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnSelectedIndexChanged="grdRates_SelectedIndexChanged" OnPageIndexChanged="grdRates_PageIndexChanged">
         <Columns>
             <asp:ButtonColumn CommandName="Select" Text="&gt;" />
-            <asp:BoundColumn DataField="Id_SalesInvoiceRate" />
-            <asp:BoundColumn DataField="Rate" />
+            <asp:BoundColumn Visible="false" DataField="Id_SalesInvoiceRate" />
+            <asp:BoundColumn DataField="Rate" HeaderText="<%$ Resources:SupplyTrack, Rate %>" />
             <asp:BoundColumn DataField="dateStart1" />
             <asp:BoundColumn DataField="dateEnd1" />
         </Columns>

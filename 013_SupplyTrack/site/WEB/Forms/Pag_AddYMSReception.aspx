@@ -93,12 +93,12 @@
       <Columns>
         <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdYMSReceptionDetail" runat="server" Text='<%# Eval("IdYMSReceptionDetail") %>' /><asp:Label ID="lblIdPackingList" runat="server" Text='<%# Eval("IdPackingList") %>' /><asp:Label ID="lblIdBLMaster" runat="server" Text='<%# Eval("IdBLMaster") %>' /><asp:HiddenField ID="hdnValid" runat="server" /><div id="divLink" runat="server"></div><asp:Label ID="lblPending" runat="server" /></ItemTemplate></asp:TemplateField>
         <asp:TemplateField><ItemTemplate><uc:ManualException ID="exception" runat="server" /></ItemTemplate></asp:TemplateField>
-        <asp:BoundField DataField="TransportType" />
-        <asp:BoundField DataField="TransportSupplier" />
-        <asp:BoundField DataField="TrackingNumber" />
-        <asp:BoundField DataField="BlMaster" />
-        <asp:BoundField DataField="ETA" />
-        <asp:BoundField DataField="EquipmentNumber" />
+        <asp:BoundField DataField="TransportType" HeaderText="<%$ Resources:SupplyTrack, TransportType %>" />
+        <asp:BoundField DataField="TransportSupplier" HeaderText="<%$ Resources:SupplyTrack, TransportSupplier %>" />
+        <asp:BoundField DataField="TrackingNumber" HeaderText="<%$ Resources:SupplyTrack, TrackingNumber %>" />
+        <asp:BoundField DataField="BlMaster" HeaderText="<%$ Resources:SupplyTrack, BLMaster %>" />
+        <asp:BoundField DataField="ETA" HeaderText="<%$ Resources:SupplyTrack, ETA %>" />
+        <asp:BoundField DataField="EquipmentNumber" HeaderText="<%$ Resources:SupplyTrack, EquipmentNumber %>" />
         <asp:BoundField DataField="EquipmentDescription" />
         <asp:TemplateField><ItemTemplate><table><tr id="trLblBrand" runat="server"><td></td></tr><tr id="trTxtBrand" runat="server"><td><asp:TextBox ID="txtBrand" runat="server" Text='<%# Eval("Brand") %>' /></td></tr></table></ItemTemplate></asp:TemplateField>
         <asp:TemplateField><ItemTemplate><table><tr id="trLblSerialNumber" runat="server"><td></td></tr><tr id="trTxtSerialNumber" runat="server"><td><asp:TextBox ID="txtSerialNumber" runat="server" Text='<%# Eval("SerialNumber") %>' /></td></tr></table></ItemTemplate></asp:TemplateField>

@@ -26,7 +26,7 @@
     <asp:GridView ID="grdTransportDocuments" runat="server" AutoGenerateColumns="false" DataSource="<%# TransportDocuments %>" OnRowCommand="grdResults_RowCommand" OnRowDataBound="grdTransportDocuments_RowDataBound">
         <Columns>
             <asp:TemplateField><ItemTemplate><a id="aNumber" runat="server" href="#"><%# Eval("Guia1") %></a></ItemTemplate></asp:TemplateField>
-            <asp:BoundField DataField="ProveedorTransporte" />
+            <asp:BoundField DataField="ProveedorTransporte" HeaderText="<%$ Resources:SupplyTrack, TransportSupplier %>" />
             <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbUpdate" runat="server" CommandName="UpdateBL" CommandArgument='<%# Eval("IdDocumentoTransporte") %>' Text="<%$ Resources:SupplyTrack, Edit %>" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
@@ -35,7 +35,7 @@
             <asp:TemplateField Visible="false"><ItemTemplate><asp:LinkButton ID="lkbSelect" runat="server" CommandName="SelectBLMaster" CommandArgument='<%# Eval("IdBLMaster") %>' Text="<%$ Resources:SupplyTrack, Select %>" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><a id="aNumber" runat="server"><%# Eval("BLMasterNumber") %></a></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbUpdate" runat="server" CommandName="UpdateBLMaster" CommandArgument='<%# Eval("IdBLMaster") %>' Text="<%$ Resources:SupplyTrack, Edit %>" /></ItemTemplate></asp:TemplateField>
-            <asp:BoundField DataField="CarrierName" />
+            <asp:BoundField DataField="CarrierName" HeaderText="<%$ Resources:SupplyTrack, CarrierName %>" />
             <asp:TemplateField><ItemTemplate><asp:Button ID="btnBL" Text="BL" runat="server" OnClientClick="return false;" /><dramflyo:Flyout ID="flyoutLstBls" runat="server">
                 <asp:GridView ID="grdFlyOutBL" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstBL") %>' OnRowDataBound="grdFlyOutBL_RowDataBound">
                     <Columns><asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbDocument" runat="server" Text='<%# Eval("Guia1") %>' /></ItemTemplate></asp:TemplateField></Columns>

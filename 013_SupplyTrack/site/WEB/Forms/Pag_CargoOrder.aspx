@@ -213,11 +213,11 @@
                 <HeaderTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SelectAll %>" /> <asp:CheckBox ID="chkSelTodos" runat="server" AutoPostBack="true" OnCheckedChanged="chkSelTodos_CheckedChanged" /></HeaderTemplate>
                 <ItemTemplate>Seleccion <asp:CheckBox ID="chkSeleccion" runat="server" AutoPostBack="true" OnCheckedChanged="chkSeleccion_CheckedChanged" /><asp:Label ID="lblIdCargoOrderDetail" runat="server" Text='<%# Eval("IdPortEntryDetail") %>' Visible="false" /></ItemTemplate>
             </asp:TemplateField>
-            <asp:BoundField DataField="Entrada" />
-            <asp:BoundField DataField="Trafico" />
+            <asp:BoundField DataField="Entrada" HeaderText="<%$ Resources:SupplyTrack, Entry %>" />
+            <asp:BoundField DataField="Trafico" HeaderText="<%$ Resources:SupplyTrack, Trafico %>" />
             <asp:BoundField DataField="TipoEmpaque" />
-            <asp:BoundField DataField="Quantity" />
-            <asp:BoundField DataField="GrossWeightKg" />
+            <asp:BoundField DataField="Quantity" HeaderText="<%$ Resources:SupplyTrack, Quantity %>" />
+            <asp:BoundField DataField="GrossWeightKg" HeaderText="<%$ Resources:SupplyTrack, GrossWeightKg %>" />
         </Columns>
     </asp:GridView>
     <table><tr id="Tr2" runat="server"><td></td></tr></table>

@@ -10,16 +10,16 @@
     <input type="button" id="btnExitFullScreen" value="Exit full screen" runat="server" />
     <asp:DataGrid ID="grdCOM" runat="server" AutoGenerateColumns="false" OnItemDataBound="grdCOM_ItemDataBound">
         <Columns>
-            <asp:BoundColumn DataField="Office" />
+            <asp:BoundColumn DataField="Office" HeaderText="<%$ Resources:SupplyTrack, Office %>" />
             <asp:BoundColumn DataField="IdCargoOrder" />
             <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbCargoOrderNumber" runat="server" Text='<%# Eval("CargoOrderNumber") %>' /></ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn DataField="Carrier" />
-            <asp:BoundColumn DataField="Customer" />
-            <asp:BoundColumn DataField="FinalDestination" />
-            <asp:BoundColumn DataField="TotalBulks" />
+            <asp:BoundColumn DataField="Carrier" HeaderText="<%$ Resources:SupplyTrack, Carrier %>" />
+            <asp:BoundColumn DataField="Customer" HeaderText="<%$ Resources:SupplyTrack, Customer %>" />
+            <asp:BoundColumn DataField="FinalDestination" HeaderText="<%$ Resources:SupplyTrack, FinalDestination %>" />
+            <asp:BoundColumn DataField="TotalBulks" HeaderText="<%$ Resources:SupplyTrack, TotalBulks %>" />
             <asp:BoundColumn DataField="PendingBulks" />
-            <asp:BoundColumn DataField="GrossWeightKg" />
-            <asp:BoundColumn DataField="GrossWeightLb" />
+            <asp:BoundColumn DataField="GrossWeightKg" HeaderText="<%$ Resources:SupplyTrack, GrossWeightKg %>" />
+            <asp:BoundColumn DataField="GrossWeightLb" HeaderText="<%$ Resources:SupplyTrack, GrossWeightLb %>" />
             <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblDepartureDate" runat="server" Text='<%# Eval("DepartureDate") %>' /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="Customer" Visible="false" />
             <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnScan" runat="server" Text='<%# Eval("CargoOrderNumber") %>' /></ItemTemplate></asp:TemplateColumn>
@@ -29,16 +29,16 @@
     <asp:Label ID="lblLastOrders" runat="server" />
     <asp:DataGrid ID="grdScan" runat="server" AutoGenerateColumns="false" OnItemDataBound="grdScan_ItemDataBound">
         <Columns>
-            <asp:BoundColumn DataField="Office" />
+            <asp:BoundColumn DataField="Office" HeaderText="<%$ Resources:SupplyTrack, Office %>" />
             <asp:BoundColumn DataField="IdCargoOrder" />
             <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbCargoOrderNumber" runat="server" Text='<%# Eval("CargoOrderNumber") %>' /></ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn DataField="Carrier" />
-            <asp:BoundColumn DataField="Customer" />
-            <asp:BoundColumn DataField="FinalDestination" />
-            <asp:BoundColumn DataField="TotalBulks" />
+            <asp:BoundColumn DataField="Carrier" HeaderText="<%$ Resources:SupplyTrack, Carrier %>" />
+            <asp:BoundColumn DataField="Customer" HeaderText="<%$ Resources:SupplyTrack, Customer %>" />
+            <asp:BoundColumn DataField="FinalDestination" HeaderText="<%$ Resources:SupplyTrack, FinalDestination %>" />
+            <asp:BoundColumn DataField="TotalBulks" HeaderText="<%$ Resources:SupplyTrack, TotalBulks %>" />
             <asp:BoundColumn DataField="PendingBulks" />
-            <asp:BoundColumn DataField="GrossWeightKg" />
-            <asp:BoundColumn DataField="GrossWeightLb" />
+            <asp:BoundColumn DataField="GrossWeightKg" HeaderText="<%$ Resources:SupplyTrack, GrossWeightKg %>" />
+            <asp:BoundColumn DataField="GrossWeightLb" HeaderText="<%$ Resources:SupplyTrack, GrossWeightLb %>" />
             <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblDepartureDate" runat="server" Text='<%# Eval("DepartureDate") %>' /></ItemTemplate></asp:TemplateColumn>
         </Columns>
     </asp:DataGrid>

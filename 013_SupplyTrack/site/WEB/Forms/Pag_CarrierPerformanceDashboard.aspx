@@ -42,19 +42,19 @@
             <dundcharwebc:Chart ID="crtCarrierPerformance" runat="server" />
             <asp:GridView ID="grdFreightAnalysis" runat="server" AutoGenerateColumns="false" DataKeyNames="Indicator" OnRowDataBound="grdFreightAnalysis_RowDataBound">
                 <Columns>
-                    <asp:BoundField DataField="January" HeaderText="Jan" />
-                    <asp:BoundField DataField="February" HeaderText="Feb" />
-                    <asp:BoundField DataField="March" HeaderText="Mar" />
-                    <asp:BoundField DataField="April" HeaderText="Apr" />
-                    <asp:BoundField DataField="May" HeaderText="May" />
-                    <asp:BoundField DataField="June" HeaderText="Jun" />
-                    <asp:BoundField DataField="July" HeaderText="Jul" />
-                    <asp:BoundField DataField="August" HeaderText="Aug" />
-                    <asp:BoundField DataField="September" HeaderText="Sep" />
-                    <asp:BoundField DataField="October" HeaderText="Oct" />
-                    <asp:BoundField DataField="November" HeaderText="Nov" />
-                    <asp:BoundField DataField="December" HeaderText="Dec" />
-                    <asp:BoundField DataField="Indicator" />
+                    <asp:BoundField DataField="January" HeaderText="<%$ Resources:SupplyTrack, ShortJanuary %>" />
+                    <asp:BoundField DataField="February" HeaderText="<%$ Resources:SupplyTrack, ShortFebruary %>" />
+                    <asp:BoundField DataField="March" HeaderText="<%$ Resources:SupplyTrack, ShortMarch %>" />
+                    <asp:BoundField DataField="April" HeaderText="<%$ Resources:SupplyTrack, ShortApril %>" />
+                    <asp:BoundField DataField="May" HeaderText="<%$ Resources:SupplyTrack, May %>" />
+                    <asp:BoundField DataField="June" HeaderText="<%$ Resources:SupplyTrack, ShortJune %>" />
+                    <asp:BoundField DataField="July" HeaderText="<%$ Resources:SupplyTrack, ShortJuly %>" />
+                    <asp:BoundField DataField="August" HeaderText="<%$ Resources:SupplyTrack, ShortAugust %>" />
+                    <asp:BoundField DataField="September" HeaderText="<%$ Resources:SupplyTrack, ShortSeptember %>" />
+                    <asp:BoundField DataField="October" HeaderText="<%$ Resources:SupplyTrack, ShortOctober %>" />
+                    <asp:BoundField DataField="November" HeaderText="<%$ Resources:SupplyTrack, ShortNovember %>" />
+                    <asp:BoundField DataField="December" HeaderText="<%$ Resources:SupplyTrack, ShortDecember %>" />
+                    <asp:BoundField DataField="Indicator" HeaderText="<%$ Resources:SupplyTrack, Indicator %>" />
                 </Columns>
             </asp:GridView>
         </td></tr></table>

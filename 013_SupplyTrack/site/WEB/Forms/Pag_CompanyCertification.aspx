@@ -23,7 +23,7 @@
     <dramcale:Calendar ID="dteEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" DateFormat="MM/dd/yyyy" />
     <asp:GridView ID="grdCodes" runat="server" AutoGenerateColumns="false">
         <Columns>
-            <asp:BoundField DataField="Code" />
+            <asp:BoundField DataField="Code" HeaderText="<%$ Resources:SupplyTrack, Code %>" />
             <asp:TemplateField><ItemTemplate><asp:HiddenField ID="IdClave" runat="server" Value='<%# Eval("IdClave") %>' /><asp:TextBox ID="Temporality" runat="server" Text='<%# Eval("Temporality") %>' /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
@@ -33,9 +33,9 @@
     <asp:GridView ID="grdCompanyCertification" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanged="grdCompanyCertification_OnSelectedIndexChanged">
         <Columns>
             <asp:CommandField ShowSelectButton="true" CausesValidation="false" />
-            <asp:BoundField DataField="Code" />
-            <asp:BoundField DataField="StartDate" DataFormatString="{0:d}" />
-            <asp:BoundField DataField="EndDate" DataFormatString="{0:d}" />
+            <asp:BoundField DataField="Code" HeaderText="<%$ Resources:SupplyTrack, Code %>" />
+            <asp:BoundField DataField="StartDate" HeaderText="<%$ Resources:SupplyTrack, StartDate %>" DataFormatString="{0:d}" />
+            <asp:BoundField DataField="EndDate" HeaderText="<%$ Resources:SupplyTrack, EndDate %>" DataFormatString="{0:d}" />
         </Columns>
     </asp:GridView>
 </asp:Content>

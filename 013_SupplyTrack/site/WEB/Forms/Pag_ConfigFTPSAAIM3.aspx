@@ -33,13 +33,13 @@
         OnPageIndexChanging="grdConfigFTP_PageIndexChanged" OnSelectedIndexChanged="grdConfigFTP_SelectedIndexChanged" OnRowDeleting="grdConfigFTP_OnRowDeletingClick">
         <Columns>
             <asp:CommandField ShowSelectButton="true" SelectText="&gt;" />
-            <asp:BoundField DataField="EntidadDespacho" />
+            <asp:BoundField DataField="EntidadDespacho" HeaderText="<%$ Resources:SupplyTrack, EntidadDespacho %>" />
             <asp:BoundField DataField="UserFTP" />
             <asp:BoundField DataField="URLServerFTP" />
-            <asp:BoundField DataField="Protocolo" />
+            <asp:BoundField DataField="Protocolo" HeaderText="<%$ Resources:SupplyTrack, Protocol %>" />
             <asp:BoundField DataField="Recipients" />
             <asp:TemplateField><ItemTemplate><%# ConvertBool(Eval("SendLog").ToString()) %></ItemTemplate></asp:TemplateField>
-            <asp:BoundField DataField="FileName" />
+            <asp:BoundField DataField="FileName" HeaderText="<%$ Resources:SupplyTrack, FileName %>" />
             <asp:CommandField ShowDeleteButton="true" DeleteText="X" />
         </Columns>
     </asp:GridView>

@@ -27,10 +27,10 @@
     <asp:GridView ID="grdFreightQuotation" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdFreightQuotation_RowDataBound">
         <Columns>
             <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkSelect" runat="server" /><asp:Label ID="lblIdTabulador" runat="server" Visible="false" Text='<%# Eval("IdTabulador") %>' /><asp:Label ID="lblIdRutaLogistica" runat="server" Visible="false" Text='<%# Eval("IdRutaLogistica") %>' /><asp:Label ID="lblIdEntidad" runat="server" Visible="false" Text='<%# Eval("IdEntidad") %>' /><asp:Label ID="lblIdProveedorTransporte" runat="server" Visible="false" Text='<%# Eval("IdProveedorTransporte") %>' /><asp:Label ID="lblIdEquipo" runat="server" Visible="false" Text='<%# Eval("IdEquipo") %>' /><asp:Label ID="lblIdTipoCarga" runat="server" Visible="false" Text='<%# Eval("IdTipoCarga") %>' /><asp:Label ID="lblIdUC" runat="server" Visible="false" Text='<%# Eval("IdUC") %>' /><asp:Label ID="lblIdTipoRuta" runat="server" Visible="false" Text='<%# Eval("IdTipoRuta") %>' /><asp:Label ID="lblTiempoTransito" runat="server" Visible="false" Text='<%# Eval("TiempoTransito") %>' /><asp:Label ID="lblUMTiempo" runat="server" Visible="false" Text='<%# Eval("UMTiempo") %>' /><asp:Label ID="lblIdMoneda" runat="server" Visible="false" Text='<%# Eval("IdMoneda") %>' /><asp:Label ID="lblIdContrato" runat="server" Visible="false" Text='<%# Eval("IdContrato") %>' /><asp:Label ID="lblMontoMinimo" runat="server" Visible="false" Text='<%# Eval("MontoMinimo") %>' /><asp:Label ID="lblTipoRango" runat="server" Visible="false" Text='<%# Eval("TipoRango") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:BoundField DataField="Proveedor" />
-            <asp:BoundField DataField="NumReferencia" />
+            <asp:BoundField DataField="Proveedor" HeaderText="<%$ Resources:SupplyTrack, Vendor %>" />
+            <asp:BoundField DataField="NumReferencia" HeaderText="<%$ Resources:SupplyTrack, Reference %>" />
             <asp:BoundField DataField="NumeroRuta" />
-            <asp:BoundField DataField="TipoEquipo" />
+            <asp:BoundField DataField="TipoEquipo" HeaderText="<%$ Resources:SupplyTrack, TipoDeEquipo %>" />
             <asp:TemplateField><ItemTemplate>
                 <asp:Label ID="lblDistance" runat="server" Text='<%# Eval("Distance") %>' />
                 <div id="divCostsHeader" runat="server"></div>
@@ -38,7 +38,7 @@
                     <Columns>
                         <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdServicio" runat="server" Visible="false" Text='<%# Eval("IdServicio") %>' /><asp:Label ID="lblIdAnexo" runat="server" Visible="false" Text='<%# Eval("IdAnexo") %>' /></ItemTemplate></asp:TemplateField>
                         <asp:BoundField DataField="De" />
-                        <asp:BoundField DataField="Hasta" />
+                        <asp:BoundField DataField="Hasta" HeaderText="<%$ Resources:SupplyTrack, To %>" />
                         <asp:TemplateField><ItemTemplate><asp:Label ID="lblCurrentCost" runat="server" Text='<%# Eval("Costo") %>' /><asp:TextBox ID="txtCost" runat="server" /></ItemTemplate></asp:TemplateField>
                     </Columns>
                 </asp:GridView>

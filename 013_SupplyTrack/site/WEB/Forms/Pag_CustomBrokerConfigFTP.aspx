@@ -29,11 +29,11 @@
         OnPageIndexChanging="grdCBConfigFTP_PageIndexChanged" OnSelectedIndexChanged="grdCBConfigFTP_SelectedIndexChanged" OnRowDeleting="grdCBConfigFTP_OnRowDeletingClick">
         <Columns>
             <asp:CommandField ShowSelectButton="true" SelectText="&gt;" />
-            <asp:BoundField DataField="EntidadDespacho" />
+            <asp:BoundField DataField="EntidadDespacho" HeaderText="<%$ Resources:SupplyTrack, EntidadDespacho %>" />
             <asp:BoundField DataField="UserFTP" />
             <asp:BoundField DataField="URLServerFTP" />
-            <asp:BoundField DataField="Protocolo" />
-            <asp:BoundField DataField="UploadDirectory" />
+            <asp:BoundField DataField="Protocolo" HeaderText="<%$ Resources:SupplyTrack, Protocol %>" />
+            <asp:BoundField DataField="UploadDirectory" HeaderText="<%$ Resources:SupplyTrack, UploadDirectory %>" />
             <asp:BoundField DataField="ResponseDirectory" />
             <asp:CommandField ShowDeleteButton="true" DeleteText="X" />
         </Columns>

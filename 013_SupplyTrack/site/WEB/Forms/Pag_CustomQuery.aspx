@@ -33,9 +33,9 @@
         <Columns>
             <asp:BoundField DataField="IdCustomQuery" />
             <asp:BoundField DataField="DisplayName" />
-            <asp:BoundField DataField="Description" />
-            <asp:BoundField DataField="ModifiedBy" />
-            <asp:BoundField DataField="ModifiedDate" />
+            <asp:BoundField DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
+            <asp:BoundField DataField="ModifiedBy" HeaderText="<%$ Resources:SupplyTrack, ModifiedBy %>" />
+            <asp:BoundField DataField="ModifiedDate" HeaderText="<%$ Resources:SupplyTrack, ModifiedDate %>" />
             <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lbExecute" runat="server" Text='<%# Eval("DisplayName") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Button ID="btnEdit" runat="server" OnClick="btnEdit_Click" CommandArgument='<%# Eval("IdCustomQuery") %>' Text="Edit" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Button ID="btnCustomQuery" runat="server" CommandName="DeleteQuery" CommandArgument='<%# Eval("IdCustomQuery") %>' Text="Delete" /></ItemTemplate></asp:TemplateField>

@@ -41,7 +41,7 @@
                         <asp:LinkButton ID="lnkModel" runat="server" CommandName="Edit" CommandArgument='<%# Container.DataItemIndex %>' Text='<%# Eval("ModelNumber") %>' /></ItemTemplate>
                     <FooterTemplate><uc:SupplyTrackAutocompleteAdd ID="txtModelFooter" runat="server" WebServiceType="Modelo" /></FooterTemplate>
                 </asp:TemplateField>
-                <asp:BoundField DataField="ModelDescription" />
+                <asp:BoundField DataField="ModelDescription" HeaderText="<%$ Resources:SupplyTrack, ModelDescription %>" />
                 <asp:TemplateField>
                     <ItemTemplate><%# Eval("QuantityText") %> <%# Eval("UnitName") %></ItemTemplate>
                     <FooterTemplate>Quantity footer <asp:TextBox ID="txtQuantityFooter" runat="server" /></FooterTemplate>

@@ -28,7 +28,7 @@
         <asp:GridView ID="tblItems" runat="server" AutoGenerateColumns="false" OnRowDataBound="tblItems_RowDataBound">
             <Columns>
                 <asp:TemplateField><ItemTemplate><asp:Label ID="IdCustomerInventorySettling" runat="server" Text='<%# Eval("IdCustomerInventorySettling") %>' style="display: none" /></ItemTemplate></asp:TemplateField>
-                <asp:BoundField DataField="InvoiceNumber" />
+                <asp:BoundField DataField="InvoiceNumber" HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>" />
                 <asp:BoundField DataField="InvoiceDateText" />
                 <asp:BoundField DataField="InvoiceCustomerName" />
                 <asp:BoundField DataField="InvoiceQuantityText" />

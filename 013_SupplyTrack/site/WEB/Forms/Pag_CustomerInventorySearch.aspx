@@ -38,10 +38,10 @@
         <asp:GridView ID="tblResult" runat="server" AutoGenerateColumns="false" AllowPaging="true" PageSize="20" Visible="false"
             OnPageIndexChanging="OnPageIndexChanging_tblResult">
             <Columns>
-                <asp:HyperLinkField DataTextField="Number" DataNavigateUrlFields="ObjectGuid" DataNavigateUrlFormatString="Pag_CustomerInventory.aspx?inventory={0}" />
+                <asp:HyperLinkField DataTextField="Number" HeaderText="<%$ Resources:SupplyTrack, Number %>" DataNavigateUrlFields="ObjectGuid" DataNavigateUrlFormatString="Pag_CustomerInventory.aspx?inventory={0}" />
                 <asp:BoundField DataField="IssueDateText" />
-                <asp:BoundField DataField="CustomerName" />
-                <asp:CheckBoxField DataField="Closed" />
+                <asp:BoundField DataField="CustomerName" HeaderText="<%$ Resources:SupplyTrack, CustomerName %>" />
+                <asp:CheckBoxField DataField="Closed" HeaderText="<%$ Resources:SupplyTrack, Closed %>" />
             </Columns>
         </asp:GridView>
     </ContentTemplate></asp:UpdatePanel>

@@ -16,14 +16,14 @@
     <table id="tblGrdDesaduanamiento" runat="server"><tr><td></td></tr></table>
     <asp:DataGrid ID="grdDesaduanamiento" runat="server" AutoGenerateColumns="false" OnEditCommand="grdDesaduanamiento_EditCommand" OnUpdateCommand="grdDesaduanamiento_UpdateCommand" OnCancelCommand="grdDesaduanamiento_CancelCommand" OnDeleteCommand="grdDesaduanamiento_DeleteCommand" OnItemDataBound="grdDesaduanamiento_ItemDataBound" OnPageIndexChanged="grdDesaduanamiento_IndexChanged">
         <Columns>
-            <asp:BoundColumn DataField="IdRemesa" />
-            <asp:BoundColumn DataField="IdPrepedimento" />
-            <asp:BoundColumn DataField="IdDODA" />
+            <asp:BoundColumn Visible="false" DataField="IdRemesa" />
+            <asp:BoundColumn Visible="false" DataField="IdPrepedimento" />
+            <asp:BoundColumn Visible="false" DataField="IdDODA" />
             <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbPedimento" runat="server" Text='<%# Eval("Pedimento") %>' /></ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn DataField="Remesa" />
+            <asp:BoundColumn DataField="Remesa" HeaderText="<%$ Resources:SupplyTrack, NumRemesa %>" />
             <asp:BoundColumn DataField="TransactionNumber" />
-            <asp:BoundColumn DataField="TrackingNumber" />
-            <asp:BoundColumn DataField="IdDesaduanamiento" />
+            <asp:BoundColumn DataField="TrackingNumber" HeaderText="<%$ Resources:SupplyTrack, TrackingNumber %>" />
+            <asp:BoundColumn Visible="false" DataField="IdDesaduanamiento" />
             <asp:TemplateColumn><ItemTemplate>
                 <asp:TextBox ID="txtFechaDesaduanamiento" runat="server" Text='<%# Eval("FechaDesaduanamiento") %>' />
                 <dramcale:Calendar ID="calFechaDesaduanamiento" runat="server" DatePickerMode="true" TextBoxId="txtFechaDesaduanamiento" Visible="false" />
@@ -40,10 +40,10 @@
                 <HeaderTemplate><asp:CheckBox ID="chkAllSeleccion" runat="server" /></HeaderTemplate>
                 <ItemTemplate>Seleccion <asp:CheckBox ID="chkSeleccion" runat="server" /></ItemTemplate>
             </asp:TemplateColumn>
-            <asp:BoundColumn DataField="TipoOperacion" />
+            <asp:BoundColumn DataField="TipoOperacion" HeaderText="<%$ Resources:SupplyTrack, TypeOperation %>" />
             <asp:BoundColumn DataField="idDodaDes" />
             <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbDODA" runat="server" Text='<%# Eval("IntegrationNumber") %>' /></ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn DataField="IdPartialShipment" />
+            <asp:BoundColumn Visible="false" DataField="IdPartialShipment" />
         </Columns>
     </asp:DataGrid>
     <asp:Button ID="btnDesaduanamiento" Text="Desaduanamiento" runat="server" OnClientClick="dlgDesaduanarSeleccion.Open(); return false;" />

@@ -16,11 +16,11 @@
     <asp:Label ID="lblSelectColumns" runat="server" />
     <asp:GridView ID="grdSelectColumns" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdSelectColumns_RowDataBound">
         <Columns>
-            <asp:BoundField DataField="TableName" />
-            <asp:BoundField DataField="ColumnName" />
+            <asp:BoundField DataField="TableName" HeaderText="<%$ Resources:SupplyTrack, TableName %>" />
+            <asp:BoundField DataField="ColumnName" HeaderText="<%$ Resources:SupplyTrack, ColumnName %>" />
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblSelect" runat="server" Text='<%# Eval("CanSelect") %>' Visible="false" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:CheckBox ID="cbSelect" runat="server" /></ItemTemplate></asp:TemplateField>
-            <asp:BoundField DataField="Message" />
+            <asp:BoundField DataField="Message" HeaderText="<%$ Resources:SupplyTrack, Message %>" />
             <asp:TemplateField Visible="false"><ItemTemplate><asp:Label ID="lblIDTable" runat="server" Text='<%# Eval("TableRef.IdDDTable") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField Visible="false"><ItemTemplate></ItemTemplate></asp:TemplateField>
             <asp:TemplateField Visible="false"><ItemTemplate><asp:Label ID="lblIDColumn" runat="server" Text='<%# Eval("ColumnRef.IdDDColumn") %>' /></ItemTemplate></asp:TemplateField>

@@ -25,7 +25,7 @@
     <asp:GridView ID="grdMaterialsForDestruction" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdMaterialsForDestruction_RowDataBound"
         OnRowUpdating="grdMaterialsForDestruction_RowUpdating" OnRowDeleting="grdMaterialsForDestruction_RowDeleting">
         <Columns>
-            <asp:BoundField DataField="Number" ReadOnly="true" />
+            <asp:BoundField DataField="Number" HeaderText="<%$ Resources:SupplyTrack, Number %>" ReadOnly="true" />
             <asp:TemplateField>
                 <ItemTemplate>
                     <asp:LinkButton ID="lkbInvoiceNumber" runat="server" Text='<%# Eval("IdInvoice") %>' />

@@ -19,13 +19,13 @@
             <asp:Label ID="lblResults" runat="server" />
             <ogrid:Grid ID="tblResults" runat="server" AutoGenerateColumns="false" Visible="false">
                 <Columns>
-                    <ogrid:Column DataField="IdPrepedimento"><TemplateSettings TemplateId="griTempTPAction" /></ogrid:Column>
-                    <ogrid:Column DataField="NumeroPatente" />
-                    <ogrid:Column DataField="NumeroPedimento" />
-                    <ogrid:Column DataField="NumeroAduana" />
-                    <ogrid:Column DataField="ClaveDocumento" />
-                    <ogrid:Column DataField="AvailableQuantity" />
-                    <ogrid:Column DataField="Status" />
+                    <ogrid:Column Visible="false" DataField="IdPrepedimento"><TemplateSettings TemplateId="griTempTPAction" /></ogrid:Column>
+                    <ogrid:Column DataField="NumeroPatente" HeaderText="<%$ Resources:SupplyTrack, PatentNumber %>" />
+                    <ogrid:Column DataField="NumeroPedimento" HeaderText="<%$ Resources:SupplyTrack, PedimentNumber %>" />
+                    <ogrid:Column DataField="NumeroAduana" HeaderText="<%$ Resources:SupplyTrack, CustomNumber %>" />
+                    <ogrid:Column DataField="ClaveDocumento" HeaderText="<%$ Resources:SupplyTrack, ClaveDocumento %>" />
+                    <ogrid:Column DataField="AvailableQuantity" HeaderText="<%$ Resources:SupplyTrack, AvaiableQuantity %>" />
+                    <ogrid:Column DataField="Status" HeaderText="<%$ Resources:SupplyTrack, Status %>" />
                 </Columns>
                 <Templates>
                     <ogrid:GridTemplate ID="griTempTPAction" runat="server"><Template><%# Container.Value %></Template></ogrid:GridTemplate>

@@ -21,9 +21,9 @@
         <Columns>
             <asp:TemplateField><ItemTemplate><asp:CheckBox ID="cbDischarge" runat="server" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblInvoice" runat="server" Text='<%# Eval("IdFactura") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:BoundField DataField="NumeroFactura" />
-            <asp:BoundField DataField="FechaFactura" DataFormatString="{0:d}" />
-            <asp:BoundField DataField="CurrentQuantity" />
+            <asp:BoundField DataField="NumeroFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>" />
+            <asp:BoundField DataField="FechaFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceDate %>" DataFormatString="{0:d}" />
+            <asp:BoundField DataField="CurrentQuantity" HeaderText="<%$ Resources:SupplyTrack, CurrentQty %>" />
             <asp:TemplateField><ItemTemplate>
                 <asp:RadioButtonList ID="rblDestinyType" runat="server" RepeatDirection="Horizontal">
                     <asp:ListItem Value="N" Text="<%$ Resources:SupplyTrack, National %>" /><asp:ListItem Value="F" Text="<%$ Resources:SupplyTrack, Foreign %>" />

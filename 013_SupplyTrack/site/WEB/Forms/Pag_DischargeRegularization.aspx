@@ -22,16 +22,16 @@
     <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
     <asp:GridView ID="grdRegItems" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnPageIndexChanging="OnPageIndexChanging_grdRegItems">
         <Columns>
-            <asp:BoundField DataField="Customs" /><asp:BoundField DataField="Patent" /><asp:BoundField DataField="Document" />
-            <asp:BoundField DataField="Code" /><asp:BoundField DataField="Invoice" /><asp:BoundField DataField="Part" />
-            <asp:BoundField DataField="HTSCode" /><asp:TemplateField /><asp:TemplateField><ItemTemplate><asp:Label ID="PendingQuantity" runat="server" Text='<%# Eval("PendingQuantity") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="Customs" HeaderText="<%$ Resources:SupplyTrack, Customs %>" /><asp:BoundField DataField="Patent" HeaderText="<%$ Resources:SupplyTrack, Patent %>" /><asp:BoundField DataField="Document" HeaderText="<%$ Resources:SupplyTrack, Document %>" />
+            <asp:BoundField DataField="Code" HeaderText="<%$ Resources:SupplyTrack, Code %>" /><asp:BoundField DataField="Invoice" HeaderText="<%$ Resources:SupplyTrack, Invoice %>" /><asp:BoundField DataField="Part" HeaderText="<%$ Resources:SupplyTrack, Part %>" />
+            <asp:BoundField DataField="HTSCode" HeaderText="<%$ Resources:SupplyTrack, HTSCode %>" /><asp:TemplateField /><asp:TemplateField><ItemTemplate><asp:Label ID="PendingQuantity" runat="server" Text='<%# Eval("PendingQuantity") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField />
             <asp:TemplateField><ItemTemplate><asp:RadioButton ID="rbtnSeleccionar" runat="server" GroupName="RegItem" />
                 <asp:GridView ID="grdRegSubitems" runat="server" AutoGenerateColumns="false" ShowFooter="true" OnRowDataBound="RowDataBound" DataSource='<%# Eval("Details") %>'>
                     <Columns>
-                        <asp:BoundField DataField="Invoice" /><asp:BoundField DataField="Part" /><asp:BoundField DataField="InputDocument" />
+                        <asp:BoundField DataField="Invoice" HeaderText="<%$ Resources:SupplyTrack, Invoice %>" /><asp:BoundField DataField="Part" HeaderText="<%$ Resources:SupplyTrack, Part %>" /><asp:BoundField DataField="InputDocument" />
                         <asp:TemplateField><ItemTemplate><asp:Label ID="TakenQuantity" runat="server" Text='<%# Eval("TakenQuantity") %>' /></ItemTemplate></asp:TemplateField>
-                        <asp:BoundField DataField="ModifiedDate" />
+                        <asp:BoundField DataField="ModifiedDate" HeaderText="<%$ Resources:SupplyTrack, ModifiedDate %>" />
                         <asp:TemplateField><ItemTemplate><asp:HiddenField ID="IdResultDischargeDetail" runat="server" Value='<%# Eval("IdResultDischargeDetail") %>' />
                             <asp:LinkButton ID="btnDelete" runat="server" Text="X" OnClick="btnDelete_Click" CausesValidation="false" /></ItemTemplate></asp:TemplateField>
                     </Columns>
@@ -64,7 +64,7 @@
     <asp:Button ID="btnResSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnSearchRecon_Click" />
     <asp:GridView ID="grdResItems" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnPageIndexChanging="OnPageIndexChanging_grdResItems">
         <Columns>
-            <asp:BoundField DataField="InputDocument" /><asp:BoundField DataField="OutputInvoice" /><asp:BoundField DataField="Part" />
+            <asp:BoundField DataField="InputDocument" /><asp:BoundField DataField="OutputInvoice" /><asp:BoundField DataField="Part" HeaderText="<%$ Resources:SupplyTrack, Part %>" />
             <asp:TemplateField><ItemTemplate><asp:Label ID="AvailableQuantity" runat="server" Text='<%# Eval("AvailableQuantity") %>' /></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="OutputDocument" />
             <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtCantidadSeleccionada" runat="server" /></ItemTemplate></asp:TemplateField>

@@ -21,7 +21,7 @@
                     <asp:GridView ID="grdScenarios" runat="server" AutoGenerateColumns="false" DataKeyNames="IdScenario" OnSelectedIndexChanged="grdScenarios_SelectIndexChanged">
                         <Columns>
                             <asp:CommandField ShowSelectButton="true" />
-                            <asp:BoundField DataField="Name" />
+                            <asp:BoundField DataField="Name" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
                             <asp:TemplateField><ItemTemplate>
                                 <asp:Button ID="btnScenarioDelete" runat="server" Text="X" OnClick="btnScenarioDelete_Click" CausesValidation="false" CommandArgument='<%# Eval("IdScenario") %>' />
                             </ItemTemplate></asp:TemplateField>
@@ -36,8 +36,8 @@
                 <tr id="trGrdDischargeScenarioItems" runat="server"><td>
                     <asp:GridView ID="grdScenarioItems" runat="server" AutoGenerateColumns="false" DataKeyNames="IdScenarioItem">
                         <Columns>
-                            <asp:BoundField DataField="IdScenarioItem" />
-                            <asp:BoundField DataField="IdCode" />
+                            <asp:BoundField Visible="false" DataField="IdScenarioItem" />
+                            <asp:BoundField Visible="false" DataField="IdCode" />
                             <asp:BoundField DataField="CodeView" />
                             <asp:TemplateField><ItemTemplate>Scenario item delete <asp:CheckBox ID="chkScenarioItemDelete" runat="server" /></ItemTemplate></asp:TemplateField>
                         </Columns>

@@ -39,7 +39,7 @@
                         <asp:HiddenField ID="hdfIdInvoice" runat="server" Value='<%# Eval("IdFactura") %>' />
                     </ItemTemplate></asp:TemplateField>
                     <asp:TemplateField><ItemTemplate><a id="lknInvoice" runat="server"><%# Eval("NumeroFactura") %></a></ItemTemplate></asp:TemplateField>
-                    <asp:BoundField DataField="FechaFactura" DataFormatString="{0:d}" />
+                    <asp:BoundField DataField="FechaFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceDate %>" DataFormatString="{0:d}" />
                 </Columns>
             </asp:GridView>
         </td></tr>

@@ -24,8 +24,8 @@
                         DataKeyNames="IdDistributionList" OnRowDataBound="grdDistributionLists_DataBound"
                         OnPageIndexChanging="grdDistributionLists_PageIndexChanging" OnRowCommand="grdDistributionLists_RowCommand">
                         <Columns>
-                            <asp:BoundField DataField="Name" />
-                            <asp:BoundField DataField="Description" />
+                            <asp:BoundField DataField="Name" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
+                            <asp:BoundField DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
                             <asp:TemplateField><ItemTemplate><asp:Label ID="lblActive" runat="server" /></ItemTemplate></asp:TemplateField>
                             <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lnkEdit" runat="server" CommandName="EditDistributionList"
                                 CommandArgument='<%# Eval("IdDistributionList") %>' CausesValidation="false" Text='<%# Eval("Name") %>' /></ItemTemplate></asp:TemplateField>

@@ -52,7 +52,7 @@
     <asp:Label ID="lblNotRelatedDocuments" runat="server" />
     <obougrid:Grid ID="obgDocuments" runat="server" AutoGenerateColumns="false" OnRowDataBound="obgDocuments_RowDataBound">
       <Columns>
-        <obougrid:Column DataField="DocumentNumber"><TemplateSettings TemplateId="DocNumber" /></obougrid:Column>
+        <obougrid:Column DataField="DocumentNumber" HeaderText="<%$ Resources:SupplyTrack, DocumentNumber %>"><TemplateSettings TemplateId="DocNumber" /></obougrid:Column>
         <obougrid:Column DataField="DocumentString"><TemplateSettings TemplateId="DocType" /></obougrid:Column>
         <obougrid:Column DataField="DocumentID"><TemplateSettings TemplateId="Remove" /></obougrid:Column>
         <obougrid:Column DataField="DocumentID"><TemplateSettings TemplateId="IdDocument" /></obougrid:Column>
@@ -75,9 +75,9 @@
     <asp:GridView ID="grdDocumentsFiles" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdDocumentsFiles_RowDataBound">
         <Columns>
             <asp:BoundField DataField="AttachedType_String" />
-            <asp:BoundField DataField="Description" />
+            <asp:BoundField DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
             <asp:TemplateField><ItemTemplate><asp:Button ID="btnFile" runat="server" Text='<%# Eval("FileName") %>' OnClientClick="return false;" /></ItemTemplate></asp:TemplateField>
-            <asp:BoundField DataField="DocumentNumber" />
+            <asp:BoundField DataField="DocumentNumber" HeaderText="<%$ Resources:SupplyTrack, DocumentNumber %>" />
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblId" runat="server" Text='<%# Eval("IdAttachedFile") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblFileGUID" runat="server" Text='<%# Eval("FileGUID") %>' /></ItemTemplate></asp:TemplateField>
         </Columns>
@@ -87,18 +87,18 @@
     <obougrid:Grid ID="grdDocFiles" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdDocFiles_RowDataBound">
       <Columns>
         <obougrid:Column DataField="AttachedType_String"><TemplateSettings TemplateId="Clasification" /></obougrid:Column>
-        <obougrid:Column DataField="Description"><TemplateSettings TemplateId="Description" /></obougrid:Column>
-        <obougrid:Column DataField="FileName"><TemplateSettings TemplateId="FileName" /></obougrid:Column>
-        <obougrid:Column DataField="NumeroDocumento"><TemplateSettings TemplateId="NumeroDocumento" /></obougrid:Column>
-        <obougrid:Column DataField="eDocument"><TemplateSettings TemplateId="eDocument" /></obougrid:Column>
+        <obougrid:Column DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>"><TemplateSettings TemplateId="Description" /></obougrid:Column>
+        <obougrid:Column DataField="FileName" HeaderText="<%$ Resources:SupplyTrack, FileName %>"><TemplateSettings TemplateId="FileName" /></obougrid:Column>
+        <obougrid:Column DataField="NumeroDocumento" HeaderText="<%$ Resources:SupplyTrack, DocumentNumber %>"><TemplateSettings TemplateId="NumeroDocumento" /></obougrid:Column>
+        <obougrid:Column DataField="eDocument" HeaderText="<%$ Resources:SupplyTrack, EDocument %>"><TemplateSettings TemplateId="eDocument" /></obougrid:Column>
         <obougrid:Column DataField="StatusDigitalization"><TemplateSettings TemplateId="StatusVUCEM" /></obougrid:Column>
-        <obougrid:Column DataField="IdAttachedFile"><TemplateSettings TemplateId="XMLDownloadRequest" /></obougrid:Column>
-        <obougrid:Column DataField="IdAttachedFile"><TemplateSettings TemplateId="XMLDownload" /></obougrid:Column>
-        <obougrid:Column DataField="IdAttachedFile"><TemplateSettings TemplateId="AcuseDownload" /></obougrid:Column>
+        <obougrid:Column Visible="false" DataField="IdAttachedFile"><TemplateSettings TemplateId="XMLDownloadRequest" /></obougrid:Column>
+        <obougrid:Column Visible="false" DataField="IdAttachedFile"><TemplateSettings TemplateId="XMLDownload" /></obougrid:Column>
+        <obougrid:Column Visible="false" DataField="IdAttachedFile"><TemplateSettings TemplateId="AcuseDownload" /></obougrid:Column>
         <obougrid:Column DataField="FileGUID"><TemplateSettings TemplateId="Select" /></obougrid:Column>
-        <obougrid:Column DataField="IdAttachedFile"><TemplateSettings TemplateId="IdAttachedFile" /></obougrid:Column>
+        <obougrid:Column Visible="false" DataField="IdAttachedFile"><TemplateSettings TemplateId="IdAttachedFile" /></obougrid:Column>
         <obougrid:Column DataField="FileGUID"><TemplateSettings TemplateId="FileGUID" /></obougrid:Column>
-        <obougrid:Column DataField="Code"><TemplateSettings TemplateId="Code" /></obougrid:Column>
+        <obougrid:Column DataField="Code" HeaderText="<%$ Resources:SupplyTrack, Code %>"><TemplateSettings TemplateId="Code" /></obougrid:Column>
         <obougrid:Column DataField="DocumentID"><TemplateSettings TemplateId="DocumentID" /></obougrid:Column>
       </Columns>
       <Templates>

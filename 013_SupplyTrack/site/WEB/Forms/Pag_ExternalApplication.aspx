@@ -11,7 +11,7 @@
                 <asp:BoundField DataField="ApplicationName" />
                 <asp:BoundField DataField="StartDateUTC" />
                 <asp:BoundField DataField="EndDateUTC" />
-                <asp:CheckBoxField DataField="Active" />
+                <asp:CheckBoxField DataField="Active" HeaderText="<%$ Resources:SupplyTrack, Active %>" />
                 <asp:TemplateField><ItemTemplate><asp:Button ID="btnAppEdit" runat="server" OnClick="btnAppEdit_Click" CommandArgument='<%# Eval("IdExternalApplication") %>' Text="Edit" /></ItemTemplate></asp:TemplateField>
             </Columns>
         </asp:GridView>
@@ -30,11 +30,11 @@
         <asp:Button ID="btnAppCancel" runat="server" OnClick="btnAppCancel_Click" Text="Cancel" />
         <asp:GridView ID="grdUsers" runat="server" AutoGenerateColumns="false">
             <Columns>
-                <asp:BoundField DataField="UserName" />
-                <asp:BoundField DataField="IdUser" />
+                <asp:BoundField DataField="UserName" HeaderText="<%$ Resources:SupplyTrack, UserName %>" />
+                <asp:BoundField Visible="false" DataField="IdUser" />
                 <asp:BoundField DataField="StartDateUTC" />
                 <asp:BoundField DataField="EndDateUTC" />
-                <asp:CheckBoxField DataField="Active" />
+                <asp:CheckBoxField DataField="Active" HeaderText="<%$ Resources:SupplyTrack, Active %>" />
                 <asp:TemplateField><ItemTemplate><asp:Button ID="btnUserEdit" runat="server" OnClick="btnUserEdit_Click" CommandArgument='<%# Eval("IdExternalUser") %>' Text="Edit" /></ItemTemplate></asp:TemplateField>
             </Columns>
         </asp:GridView>

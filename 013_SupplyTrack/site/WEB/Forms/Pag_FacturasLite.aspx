@@ -170,27 +170,27 @@
     <table id="tblInvoiceDetails" runat="server"><tr><td></td></tr></table>
     <obougrid:Grid ID="grdInvoiceDetails" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdInvoiceDetails_OnRowDataBound">
       <Columns>
-        <obougrid:Column DataField="IdDetalleFactura"><TemplateSettings TemplateId="IdDetalleFactura" /></obougrid:Column>
-        <obougrid:Column DataField="Hazmat"><TemplateSettings TemplateId="Hazmat" /></obougrid:Column>
+        <obougrid:Column Visible="false" DataField="IdDetalleFactura"><TemplateSettings TemplateId="IdDetalleFactura" /></obougrid:Column>
+        <obougrid:Column DataField="Hazmat" HeaderText="<%$ Resources:SupplyTrack, Hazmat %>"><TemplateSettings TemplateId="Hazmat" /></obougrid:Column>
         <obougrid:Column DataField=""><TemplateSettings TemplateId="Exception" /></obougrid:Column>
-        <obougrid:Column DataField="Item"></obougrid:Column>
+        <obougrid:Column DataField="Item" HeaderText="<%$ Resources:SupplyTrack, Item %>"></obougrid:Column>
         <obougrid:Column DataField="NumeroOrdenCompra"><TemplateSettings TemplateId="NumeroOrdenCompra" /></obougrid:Column>
-        <obougrid:Column DataField="Fraccion"><TemplateSettings TemplateId="Fraccion" /></obougrid:Column>
+        <obougrid:Column DataField="Fraccion" HeaderText="<%$ Resources:SupplyTrack, Fraction %>"><TemplateSettings TemplateId="Fraccion" /></obougrid:Column>
         <obougrid:Column DataField="USFraccion"></obougrid:Column>
-        <obougrid:Column DataField="CantidadUMT"></obougrid:Column>
-        <obougrid:Column DataField="UMT"></obougrid:Column>
-        <obougrid:Column DataField="NumeroParteCompania"><TemplateSettings TemplateId="NumeroParteCompania" /></obougrid:Column>
-        <obougrid:Column DataField="Descripcion"></obougrid:Column>
-        <obougrid:Column DataField="DescripcionEN"></obougrid:Column>
-        <obougrid:Column DataField="TotalWeight"></obougrid:Column>
-        <obougrid:Column DataField="NetWeight"></obougrid:Column>
-        <obougrid:Column DataField="CantidadUMC"></obougrid:Column>
-        <obougrid:Column DataField="UMC"></obougrid:Column>
-        <obougrid:Column DataField="Impuesto"></obougrid:Column>
-        <obougrid:Column DataField="PrecioUnitario"></obougrid:Column>
-        <obougrid:Column DataField="Importe"></obougrid:Column>
-        <obougrid:Column DataField="ValorAgregadoUnitario"></obougrid:Column>
-        <obougrid:Column DataField="Total"></obougrid:Column>
+        <obougrid:Column DataField="CantidadUMT" HeaderText="<%$ Resources:SupplyTrack, QtyUMT %>"></obougrid:Column>
+        <obougrid:Column DataField="UMT" HeaderText="<%$ Resources:SupplyTrack, UMT %>"></obougrid:Column>
+        <obougrid:Column DataField="NumeroParteCompania" HeaderText="<%$ Resources:SupplyTrack, CompanyPartNumber %>"><TemplateSettings TemplateId="NumeroParteCompania" /></obougrid:Column>
+        <obougrid:Column DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>"></obougrid:Column>
+        <obougrid:Column DataField="DescripcionEN" HeaderText="<%$ Resources:SupplyTrack, Description %>"></obougrid:Column>
+        <obougrid:Column DataField="TotalWeight" HeaderText="<%$ Resources:SupplyTrack, TotalWeight %>"></obougrid:Column>
+        <obougrid:Column DataField="NetWeight" HeaderText="<%$ Resources:SupplyTrack, NetWeight %>"></obougrid:Column>
+        <obougrid:Column DataField="CantidadUMC" HeaderText="<%$ Resources:SupplyTrack, QuantityUMC %>"></obougrid:Column>
+        <obougrid:Column DataField="UMC" HeaderText="<%$ Resources:SupplyTrack, UMC %>"></obougrid:Column>
+        <obougrid:Column DataField="Impuesto" HeaderText="<%$ Resources:SupplyTrack, Tax %>"></obougrid:Column>
+        <obougrid:Column DataField="PrecioUnitario" HeaderText="<%$ Resources:SupplyTrack, UnitPrice %>"></obougrid:Column>
+        <obougrid:Column DataField="Importe" HeaderText="<%$ Resources:SupplyTrack, Amount %>"></obougrid:Column>
+        <obougrid:Column DataField="ValorAgregadoUnitario" HeaderText="<%$ Resources:SupplyTrack, UnitValueAdded %>"></obougrid:Column>
+        <obougrid:Column DataField="Total" HeaderText="<%$ Resources:SupplyTrack, Total %>"></obougrid:Column>
       </Columns>
       <Templates>
         <obougrid:GridTemplate ID="IdDetalleFactura" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>

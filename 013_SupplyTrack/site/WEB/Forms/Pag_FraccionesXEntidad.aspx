@@ -12,13 +12,13 @@
     <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
     <asp:GridView ID="grdFraccionesXEntidad" runat="server" AutoGenerateColumns="false" DataKeyNames="IdFraccionesXEntidad,IdFraccion" OnPageIndexChanging="grdFraccionesXEntidad_PageIndexChanging" OnRowEditing="grdFraccionesXEntidad_RowEditing" OnRowUpdating="grdFraccionesXEntidad_RowUpdating" OnRowCancelingEdit="grdFraccionesXEntidad_RowCancelingEdit" OnRowDeleting="grdFraccionesXEntidad_RowDeleting">
         <Columns>
-            <asp:BoundField DataField="Fraccion" HeaderText="Fraccion" ReadOnly="true" />
-            <asp:BoundField DataField="Pais" HeaderText="Pais" ReadOnly="true" />
-            <asp:TemplateField HeaderText="Descripcion">
+            <asp:BoundField DataField="Fraccion" HeaderText="<%$ Resources:SupplyTrack, Fraction %>" ReadOnly="true" />
+            <asp:BoundField DataField="Pais" HeaderText="<%$ Resources:SupplyTrack, Country %>" ReadOnly="true" />
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Description %>">
                 <ItemTemplate><%# Eval("Descripcion") %></ItemTemplate>
                 <EditItemTemplate><asp:TextBox ID="txbDescription" runat="server" Text='<%# Eval("Descripcion") %>' /></EditItemTemplate>
             </asp:TemplateField>
-            <asp:TemplateField HeaderText="Active">
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Active %>">
                 <ItemTemplate><asp:CheckBox ID="chkActive" runat="server" Enabled="false" Checked='<%# Convert.ToBoolean(Eval("Active")) %>' /></ItemTemplate>
                 <EditItemTemplate><asp:CheckBox ID="chkActiveE" runat="server" Checked='<%# Convert.ToBoolean(Eval("Active")) %>' /></EditItemTemplate>
             </asp:TemplateField>

@@ -12,8 +12,8 @@
     <asp:GridView ID="grdFraccionesXSector" runat="server" AutoGenerateColumns="false" AllowPaging="true" DataKeyNames="IdFraccionesXSectoresEsp"
         OnPageIndexChanging="grdFraccionesXSector_PageIndexChanging" OnRowDeleting="grdFraccionesXSector_RowDeleting">
       <Columns>
-        <asp:BoundField DataField="Fraccion" />
-        <asp:BoundField DataField="CreationDate" />
+        <asp:BoundField DataField="Fraccion" HeaderText="<%$ Resources:SupplyTrack, Fraction %>" />
+        <asp:BoundField DataField="CreationDate" HeaderText="<%$ Resources:SupplyTrack, CreationDate %>" />
         <asp:TemplateField>
           <ItemTemplate><asp:LinkButton ID="lnkDelete" runat="server" CommandName="Delete" Text="X" /></ItemTemplate>
           <FooterTemplate>

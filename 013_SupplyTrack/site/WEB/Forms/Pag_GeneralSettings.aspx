@@ -38,7 +38,7 @@
         <Columns>
             <asp:TemplateField><ItemTemplate><asp:LinkButton ID="grdlblSelectPN" runat="server" CommandName="SelectPN" CommandArgument='<%# Eval("IdPedimentoNumberPattern") %>' Text='<%# Eval("UseDML").Equals(true) ? GetGlobalResourceObject("SupplyTrack", "NumeroPedimento_DML") : Eval("Prefix") %>' CausesValidation="false" /></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="SecuenceLength" />
-            <asp:BoundField DataField="InitialValue" />
+            <asp:BoundField DataField="InitialValue" HeaderText="<%$ Resources:SupplyTrack, InitialValue %>" />
             <asp:TemplateField><ItemTemplate><%# GetGlobalResourceObject("SupplyTrack", Eval("UseDML").Equals(true) ? "Yes" : "No") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Button ID="grdbtnDeletePN" runat="server" CommandName="DeletePN" CommandArgument='<%# Eval("IdPedimentoNumberPattern") %>' Text="X" CausesValidation="false" /></ItemTemplate></asp:TemplateField>
         </Columns>
@@ -70,7 +70,7 @@
         <Columns>
             <asp:TemplateField><ItemTemplate><asp:LinkButton ID="grdlblSelectPR" runat="server" CommandName="SelectPR" CommandArgument='<%# Eval("IdPedimentoNumberPattern") %>' Text='<%# Eval("Prefix") %>' CausesValidation="false" /></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="SecuenceLength" />
-            <asp:BoundField DataField="InitialValue" />
+            <asp:BoundField DataField="InitialValue" HeaderText="<%$ Resources:SupplyTrack, InitialValue %>" />
             <asp:TemplateField><ItemTemplate><asp:Button ID="grdbtnDeletePR" runat="server" CommandName="DeletePR" CommandArgument='<%# Eval("IdPedimentoNumberPattern") %>' Text="X" CausesValidation="false" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
@@ -117,12 +117,12 @@
     <table><tr id="Tr9" runat="server"><td></td></tr></table>
     <obougrid:Grid ID="grdInvoiceSequenceResults" runat="server">
       <Columns>
-        <obougrid:Column DataField="IdInvoiceNumberPattern"><TemplateSettings TemplateId="tplSelect" /></obougrid:Column>
+        <obougrid:Column Visible="false" DataField="IdInvoiceNumberPattern"><TemplateSettings TemplateId="tplSelect" /></obougrid:Column>
         <obougrid:Column DataField="PatternPrefix" />
-        <obougrid:Column DataField="Length" />
+        <obougrid:Column DataField="Length" HeaderText="<%$ Resources:SupplyTrack, Length %>" />
         <obougrid:Column DataField="StartNumber" />
-        <obougrid:Column DataField="OperationType"><TemplateSettings TemplateId="tplOperationType" /></obougrid:Column>
-        <obougrid:Column DataField="Active"><TemplateSettings TemplateId="tplActive" /></obougrid:Column>
+        <obougrid:Column DataField="OperationType" HeaderText="<%$ Resources:SupplyTrack, OperationType %>"><TemplateSettings TemplateId="tplOperationType" /></obougrid:Column>
+        <obougrid:Column DataField="Active" HeaderText="<%$ Resources:SupplyTrack, Active %>"><TemplateSettings TemplateId="tplActive" /></obougrid:Column>
       </Columns>
       <Templates>
         <obougrid:GridTemplate ID="tplSelect" runat="server"><Template><asp:LinkButton ID="lkbSelectIN" Text="<%$ Resources:SupplyTrack, Select %>" runat="server" OnCommand="grdInvoiceSequence_SelectRow" CommandArgument='<%# Container.Value %>' /><asp:LinkButton ID="lkbDeleteIN" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" OnCommand="grdInvoiceSequence_DeleteRow" CommandArgument='<%# Container.Value %>' /></Template></obougrid:GridTemplate>
@@ -184,9 +184,9 @@
     <asp:GridView ID="grdFolioDocuments" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdFolioDocuments_RowDataBound" OnRowCommand="grdFolioDocuments_RowCommand" OnPageIndexChanging="grdFolioDocuments_PageIndexChanging">
         <Columns>
             <asp:TemplateField><ItemTemplate><asp:LinkButton ID="grdlblSelectFD" runat="server" CommandName="SelectFD" CommandArgument='<%# Eval("IdListDocNumberPattern") %>' Text='<%# Eval("Prefix") %>' CausesValidation="false" /></ItemTemplate></asp:TemplateField>
-            <asp:BoundField DataField="CAAT" />
-            <asp:BoundField DataField="SequenceLength" />
-            <asp:BoundField DataField="InitialValue" />
+            <asp:BoundField DataField="CAAT" HeaderText="<%$ Resources:SupplyTrack, CAAT %>" />
+            <asp:BoundField DataField="SequenceLength" HeaderText="<%$ Resources:SupplyTrack, SequenceLength %>" />
+            <asp:BoundField DataField="InitialValue" HeaderText="<%$ Resources:SupplyTrack, InitialValue %>" />
             <asp:TemplateField><ItemTemplate><asp:CheckBox ID="cbActiveLD" runat="server" Enabled="false" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Button ID="grdbtnDeleteFD" runat="server" CommandName="DeleteFD" CommandArgument='<%# Eval("IdListDocNumberPattern") %>' Text="X" CausesValidation="false" /></ItemTemplate></asp:TemplateField>
         </Columns>
@@ -223,9 +223,9 @@
     <asp:GridView ID="grdCargoOrder" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdCargoOrder_RowDataBound" OnRowCommand="grdCargoOrder_RowCommand" OnPageIndexChanging="grdCargoOrder_PageIndexChanging">
         <Columns>
             <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbSelectCO" runat="server" CommandName="SelectCO" CommandArgument='<%# Eval("IdCargoOrderNumberPattern") %>' Text='<%# Eval("Prefix") %>' CausesValidation="false" /></ItemTemplate></asp:TemplateField>
-            <asp:BoundField DataField="OperationType" />
-            <asp:BoundField DataField="SequenceLength" />
-            <asp:BoundField DataField="InitialValue" />
+            <asp:BoundField DataField="OperationType" HeaderText="<%$ Resources:SupplyTrack, OperationType %>" />
+            <asp:BoundField DataField="SequenceLength" HeaderText="<%$ Resources:SupplyTrack, SequenceLength %>" />
+            <asp:BoundField DataField="InitialValue" HeaderText="<%$ Resources:SupplyTrack, InitialValue %>" />
             <asp:TemplateField><ItemTemplate><asp:CheckBox ID="cbActiveCO" runat="server" Enabled="false" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Button ID="lkbDeleteCO" runat="server" CommandName="DeleteCO" CommandArgument='<%# Eval("IdCargoOrderNumberPattern") %>' Text="X" CausesValidation="false" /></ItemTemplate></asp:TemplateField>
         </Columns>
@@ -262,10 +262,10 @@
     <asp:GridView ID="grdTrafico" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnRowDataBound="grdTrafico_RowDataBound" OnRowCommand="grdTrafico_RowCommand" OnPageIndexChanging="grdTrafico_PageIndexChanging">
         <Columns>
             <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbSelectTrafico" runat="server" CommandName="SelectTrafico" CommandArgument='<%# Eval("IdTraficoNumberPattern") %>' Text='<%# Eval("OfficeTrafico") %>' CausesValidation="false" /></ItemTemplate></asp:TemplateField>
-            <asp:BoundField DataField="OperationType" />
-            <asp:BoundField DataField="Prefix" />
-            <asp:BoundField DataField="SequenceLength" />
-            <asp:BoundField DataField="InitialValue" />
+            <asp:BoundField DataField="OperationType" HeaderText="<%$ Resources:SupplyTrack, OperationType %>" />
+            <asp:BoundField DataField="Prefix" HeaderText="<%$ Resources:SupplyTrack, Prefix %>" />
+            <asp:BoundField DataField="SequenceLength" HeaderText="<%$ Resources:SupplyTrack, SequenceLength %>" />
+            <asp:BoundField DataField="InitialValue" HeaderText="<%$ Resources:SupplyTrack, InitialValue %>" />
             <asp:TemplateField><ItemTemplate><asp:CheckBox ID="cbActiveTrafico" runat="server" Enabled="false" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Button ID="lkbDeleteTrafico" runat="server" CommandName="DeleteTrafico" CommandArgument='<%# Eval("IdTraficoNumberPattern") %>' Text="X" CausesValidation="false" /></ItemTemplate></asp:TemplateField>
         </Columns>

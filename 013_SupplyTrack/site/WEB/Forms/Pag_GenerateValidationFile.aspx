@@ -31,11 +31,11 @@
         OnRowDataBound="grdResults_RowDataBound" OnPageIndexChanging="grdResults_PageIndexChanging">
         <Columns>
             <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbPedimento" runat="server" Text='<%# Eval("NumeroPedimento") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:BoundField DataField="Patente" />
-            <asp:BoundField DataField="ClavePedimento" />
-            <asp:BoundField DataField="TipoOperacion" />
-            <asp:BoundField DataField="Referencia" />
-            <asp:BoundField DataField="FechaPago" DataFormatString="{0:dd/MM/yyyy}" />
+            <asp:BoundField DataField="Patente" HeaderText="<%$ Resources:SupplyTrack, Patente %>" />
+            <asp:BoundField DataField="ClavePedimento" HeaderText="<%$ Resources:SupplyTrack, ClavePedimento %>" />
+            <asp:BoundField DataField="TipoOperacion" HeaderText="<%$ Resources:SupplyTrack, TypeOperation %>" />
+            <asp:BoundField DataField="Referencia" HeaderText="<%$ Resources:SupplyTrack, Reference %>" />
+            <asp:BoundField DataField="FechaPago" HeaderText="<%$ Resources:SupplyTrack, FechaPago %>" DataFormatString="{0:dd/MM/yyyy}" />
             <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkPedimento" runat="server" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>

@@ -40,7 +40,7 @@
                     <asp:Button ID="btnAddMaterial" Text="Add material" runat="server" OnClick="btnAddMaterial_Click" CausesValidation="false" />
                 </FooterTemplate>
             </asp:TemplateField>
-            <asp:BoundField DataField="DescParte" />
+            <asp:BoundField DataField="DescParte" HeaderText="<%$ Resources:SupplyTrack, PartDescription %>" />
             <asp:CommandField ShowDeleteButton="true" />
         </Columns>
     </asp:GridView>

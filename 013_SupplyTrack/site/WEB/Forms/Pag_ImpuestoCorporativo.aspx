@@ -23,32 +23,32 @@
     <asp:Label ID="lblMessage" runat="server" />
     <asp:GridView ID="grdPedimentos" runat="server" AutoGenerateColumns="false">
         <Columns>
-            <asp:BoundField DataField="ClaveCompania" />
-            <asp:BoundField DataField="Patente" />
-            <asp:BoundField DataField="Pedimento" />
-            <asp:BoundField DataField="Aduana" />
-            <asp:BoundField DataField="Seccion" />
+            <asp:BoundField DataField="ClaveCompania" HeaderText="<%$ Resources:SupplyTrack, CompanyKey %>" />
+            <asp:BoundField DataField="Patente" HeaderText="<%$ Resources:SupplyTrack, Patente %>" />
+            <asp:BoundField DataField="Pedimento" HeaderText="<%$ Resources:SupplyTrack, Pediment %>" />
+            <asp:BoundField DataField="Aduana" HeaderText="<%$ Resources:SupplyTrack, Aduana %>" />
+            <asp:BoundField DataField="Seccion" HeaderText="<%$ Resources:SupplyTrack, Section %>" />
             <asp:BoundField DataField="FechaPagoReal" DataFormatString="{0:d}" />
-            <asp:BoundField DataField="ValorAduana" DataFormatString="{0:N2}" />
-            <asp:BoundField DataField="IGI" DataFormatString="{0:N2}" />
-            <asp:BoundField DataField="DTA" DataFormatString="{0:N2}" />
-            <asp:BoundField DataField="IVA" DataFormatString="{0:N2}" />
+            <asp:BoundField DataField="ValorAduana" HeaderText="<%$ Resources:SupplyTrack, CustomValue %>" DataFormatString="{0:N2}" />
+            <asp:BoundField DataField="IGI" HeaderText="<%$ Resources:SupplyTrack, IGI %>" DataFormatString="{0:N2}" />
+            <asp:BoundField DataField="DTA" HeaderText="<%$ Resources:SupplyTrack, DTA %>" DataFormatString="{0:N2}" />
+            <asp:BoundField DataField="IVA" HeaderText="<%$ Resources:SupplyTrack, IVA %>" DataFormatString="{0:N2}" />
             <asp:BoundField DataField="WebIVA" DataFormatString="{0:N2}" />
             <asp:BoundField DataField="BrimelorIVA" DataFormatString="{0:N2}" />
             <asp:BoundField DataField="TotalContribuciones" DataFormatString="{0:N2}" />
-            <asp:BoundField DataField="Proveedor" />
+            <asp:BoundField DataField="Proveedor" HeaderText="<%$ Resources:SupplyTrack, Vendor %>" />
         </Columns>
     </asp:GridView>
     <asp:GridView ID="grdRectificaciones" runat="server" AutoGenerateColumns="false">
         <Columns>
-            <asp:BoundField DataField="Patente" />
-            <asp:BoundField DataField="Pedimento" />
-            <asp:BoundField DataField="SeccionAduanera" />
+            <asp:BoundField DataField="Patente" HeaderText="<%$ Resources:SupplyTrack, Patente %>" />
+            <asp:BoundField DataField="Pedimento" HeaderText="<%$ Resources:SupplyTrack, Pediment %>" />
+            <asp:BoundField DataField="SeccionAduanera" HeaderText="<%$ Resources:SupplyTrack, CustomsSectio %>" />
             <asp:BoundField DataField="PatenteAduanalAnterior" />
             <asp:BoundField DataField="PedimentoAnterior" />
             <asp:BoundField DataField="SeccionAduaneraAnterior" />
             <asp:BoundField DataField="FechaPagoReal" DataFormatString="{0:d}" />
-            <asp:BoundField DataField="IVA" DataFormatString="{0:N2}" />
+            <asp:BoundField DataField="IVA" HeaderText="<%$ Resources:SupplyTrack, IVA %>" DataFormatString="{0:N2}" />
         </Columns>
     </asp:GridView>
     <asp:Label ID="lblSumIVAGLOSAWeb" runat="server" /><br />

@@ -56,8 +56,8 @@
                     <Columns>
                         <asp:TemplateField><ItemTemplate><a id="aLocation" runat="server" href="#"><%# Eval("LocationNumber") %></a></ItemTemplate></asp:TemplateField>
                         <asp:BoundField DataField="LocationDescription" />
-                        <asp:BoundField DataField="Stock" DataFormatString="{0:N3}" />
-                        <asp:BoundField DataField="CUM" />
+                        <asp:BoundField DataField="Stock" HeaderText="<%$ Resources:SupplyTrack, Stock %>" DataFormatString="{0:N3}" />
+                        <asp:BoundField DataField="CUM" HeaderText="<%$ Resources:SupplyTrack, CUM %>" />
                     </Columns>
                 </asp:GridView>
             </ContentTemplate></asp:UpdatePanel>
@@ -72,8 +72,8 @@
                 <asp:GridView ID="grdDashboardLocation" runat="server" AutoGenerateColumns="false">
                     <Columns>
                         <asp:BoundField DataField="StatusWMS" />
-                        <asp:BoundField DataField="Stock" DataFormatString="{0:N3}" />
-                        <asp:BoundField DataField="CUM" />
+                        <asp:BoundField DataField="Stock" HeaderText="<%$ Resources:SupplyTrack, Stock %>" DataFormatString="{0:N3}" />
+                        <asp:BoundField DataField="CUM" HeaderText="<%$ Resources:SupplyTrack, CUM %>" />
                     </Columns>
                 </asp:GridView>
             </ContentTemplate></asp:UpdatePanel>

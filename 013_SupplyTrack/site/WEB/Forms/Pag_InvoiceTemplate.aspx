@@ -107,7 +107,7 @@
             <asp:CommandField ShowSelectButton="true" CausesValidation="false" />
             <asp:BoundField DataField="TemplateName" />
             <asp:BoundField DataField="SupplierClientLocation" />
-            <asp:BoundField DataField="DestinationLocation" />
+            <asp:BoundField DataField="DestinationLocation" HeaderText="<%$ Resources:SupplyTrack, DestinationLocation %>" />
             <asp:BoundField DataField="PatternPrefix" />
             <asp:CommandField ShowDeleteButton="true" Visible="false" />
         </Columns>

@@ -26,7 +26,7 @@
     <asp:GridView ID="grdAnnualSummary" runat="server" AutoGenerateColumns="false" OnRowCreated="grdAnnualSummary_RowCreated" OnRowDataBound="grdAnnualSummary_RowDataBound">
         <Columns>
             <asp:TemplateField><ItemTemplate><%# Eval("Description") %> <asp:Button ID="btnCharts" Text="Charts" runat="server" CausesValidation="false" /></ItemTemplate></asp:TemplateField>
-            <asp:BoundField DataField="Cost" />
+            <asp:BoundField DataField="Cost" HeaderText="<%$ Resources:SupplyTrack, Cost %>" />
         </Columns>
     </asp:GridView>
     <asp:HiddenField ID="hdnTotalParts" runat="server" />

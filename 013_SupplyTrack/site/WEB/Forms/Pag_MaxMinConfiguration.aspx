@@ -92,9 +92,9 @@
                     <asp:GridView ID="grdLocationContacts" runat="server" AutoGenerateColumns="false" DataSource='<%# LocationContacts %>' OnRowDataBound="grdLocationContacts_RowDataBound">
                         <Columns>
                             <asp:TemplateField><ItemTemplate><asp:CheckBox ID="ckbSelectContact" runat="server" /></ItemTemplate></asp:TemplateField>
-                            <asp:BoundField DataField="Name" />
-                            <asp:BoundField DataField="Login" />
-                            <asp:BoundField DataField="Email" />
+                            <asp:BoundField DataField="Name" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
+                            <asp:BoundField DataField="Login" HeaderText="<%$ Resources:SupplyTrack, User %>" />
+                            <asp:BoundField DataField="Email" HeaderText="<%$ Resources:SupplyTrack, EMail %>" />
                         </Columns>
                     </asp:GridView>
                     Also notify <asp:TextBox ID="txtAlsoNotify" runat="server" />
@@ -106,8 +106,8 @@
                     Transport supplier <uc:SupplyTrackSearchEntity ID="seTransportSupplier" runat="server" OnValidated="seTransportSupplier_Validated" />
                     <asp:GridView ID="grdTransportSuppliers" runat="server" AutoGenerateColumns="false" DataSource='<%# LocationTransportSuppliers %>' OnRowDeleting="grdTransportSuppliers_RowDeleting">
                         <Columns>
-                            <asp:BoundField DataField="Number" />
-                            <asp:BoundField DataField="Name" />
+                            <asp:BoundField DataField="Number" HeaderText="<%$ Resources:SupplyTrack, Number %>" />
+                            <asp:BoundField DataField="Name" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
                             <asp:CommandField ShowDeleteButton="true" DeleteText="X" />
                         </Columns>
                     </asp:GridView>

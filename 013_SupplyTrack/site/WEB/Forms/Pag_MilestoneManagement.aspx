@@ -48,7 +48,7 @@
                 <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkRowProgram" runat="server" /></ItemTemplate></asp:TemplateField>
                 <asp:TemplateField><ItemTemplate><asp:Label ID="lblSource" runat="server" Text='<%# Eval("ConfigSourceString") %>' /></ItemTemplate></asp:TemplateField>
                 <asp:TemplateField><ItemTemplate><asp:Label ID="lblTarget" runat="server" Text='<%# Eval("ConfigTargetString") %>' /></ItemTemplate></asp:TemplateField>
-                <asp:BoundField DataField="Description" />
+                <asp:BoundField DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
             </Columns>
         </asp:GridView>
         <asp:Label ID="lblStartDate" runat="server" /><asp:TextBox ID="txtStartDate" runat="server" /><dramcale:Calendar ID="cldrStartDate" runat="server" DatePickerMode="true" TextBoxId="txtStartDate" />

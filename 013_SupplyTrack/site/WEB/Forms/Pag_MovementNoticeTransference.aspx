@@ -18,8 +18,8 @@
     <dramwind:Dialog ID="dlgAduanas" runat="server">
     <asp:GridView ID="grdCustoms" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnRowDataBound="grdCustoms_RowDataBound" OnPageIndexChanging="grdCustoms_PageIndexChanging">
         <Columns>
-            <asp:BoundField DataField="Folio" />
-            <asp:BoundField DataField="Patente" />
+            <asp:BoundField DataField="Folio" HeaderText="<%$ Resources:SupplyTrack, Folio %>" />
+            <asp:BoundField DataField="Patente" HeaderText="<%$ Resources:SupplyTrack, Patente %>" />
             <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlCustoms" runat="server" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>

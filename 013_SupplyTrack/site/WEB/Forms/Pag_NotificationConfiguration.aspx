@@ -7,11 +7,11 @@
     <div id="lblTitle" runat="server"></div>
     <obougrid:Grid ID="obgrdEvents" runat="server" AutoGenerateColumns="false" OnRowDataBound="obgrdEvents_DataBound">
       <Columns>
-        <obougrid:Column DataField="IdBusinessEvent" />
+        <obougrid:Column Visible="false" DataField="IdBusinessEvent" />
         <obougrid:Column DataField="HasNotification" />
-        <obougrid:Column DataField="Description" />
-        <obougrid:Column DataField="DocumentType" />
-        <obougrid:Column DataField="IdBusinessEvent"><TemplateSettings TemplateId="Notification" /></obougrid:Column>
+        <obougrid:Column DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
+        <obougrid:Column DataField="DocumentType" HeaderText="<%$ Resources:SupplyTrack, DocumentType %>" />
+        <obougrid:Column Visible="false" DataField="IdBusinessEvent"><TemplateSettings TemplateId="Notification" /></obougrid:Column>
       </Columns>
       <Templates>
         <obougrid:GridTemplate ID="Notification" runat="server"><Template><asp:Button ID="btnNotification" Text="Notification" runat="server" /></Template></obougrid:GridTemplate>

@@ -21,11 +21,11 @@
     <asp:UpdatePanel ID="upGrdInvoice" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:GridView ID="grdInvoice" runat="server" AutoGenerateColumns="false" DataKeyNames="NumeroFactura" OnSelectedIndexChanged="grdInvoice_SelectedIndexChanged">
         <Columns>
-            <asp:BoundField DataField="NumeroFactura" />
-            <asp:BoundField DataField="Supplier" />
-            <asp:BoundField DataField="RazonSocial" />
-            <asp:BoundField DataField="FechaFactura" />
-            <asp:BoundField DataField="Total" />
+            <asp:BoundField DataField="NumeroFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>" />
+            <asp:BoundField DataField="Supplier" HeaderText="<%$ Resources:SupplyTrack, Supplier %>" />
+            <asp:BoundField DataField="RazonSocial" HeaderText="<%$ Resources:SupplyTrack, BusinessName %>" />
+            <asp:BoundField DataField="FechaFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceDate %>" />
+            <asp:BoundField DataField="Total" HeaderText="<%$ Resources:SupplyTrack, Total %>" />
         </Columns>
     </asp:GridView>
     <asp:UpdatePanel ID="upLblDetail" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -33,14 +33,14 @@
     <asp:UpdatePanel ID="upDetails" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:GridView ID="grdInvoiceDetail" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdInvoiceDetail_RowDataBound">
         <Columns>
-            <asp:BoundField DataField="Item" />
-            <asp:BoundField DataField="IdParte" />
-            <asp:BoundField DataField="NumeroParteCompania" />
-            <asp:BoundField DataField="Descripcion" />
-            <asp:BoundField DataField="CantidadUMC" />
-            <asp:BoundField DataField="IdFactura" />
+            <asp:BoundField DataField="Item" HeaderText="<%$ Resources:SupplyTrack, Item %>" />
+            <asp:BoundField Visible="false" DataField="IdParte" />
+            <asp:BoundField DataField="NumeroParteCompania" HeaderText="<%$ Resources:SupplyTrack, CompanyPartNumber %>" />
+            <asp:BoundField DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
+            <asp:BoundField DataField="CantidadUMC" HeaderText="<%$ Resources:SupplyTrack, QuantityUMC %>" />
+            <asp:BoundField Visible="false" DataField="IdFactura" />
             <asp:TemplateField><ItemTemplate><asp:CheckBox ID="NotifiedColum" runat="server" /></ItemTemplate></asp:TemplateField>
-            <asp:BoundField DataField="IdDetalleFactura" />
+            <asp:BoundField Visible="false" DataField="IdDetalleFactura" />
         </Columns>
     </asp:GridView>
     <asp:Label ID="lblComments" runat="server" />

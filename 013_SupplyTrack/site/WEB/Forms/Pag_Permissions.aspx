@@ -22,9 +22,9 @@
         OnSelectedIndexChanged="SelectPermission" OnPageIndexChanging="grdPermissions_PageIndexChanging">
         <Columns>
             <asp:CommandField ShowSelectButton="true" />
-            <asp:BoundField DataField="ClavePermiso" />
+            <asp:BoundField DataField="ClavePermiso" HeaderText="<%$ Resources:SupplyTrack, KeyPermission %>" />
             <asp:BoundField DataField="ProporcionadPor" />
-            <asp:BoundField DataField="Descripcion" />
+            <asp:BoundField DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
         </Columns>
     </asp:GridView>
 </asp:Content>

@@ -186,9 +186,9 @@
     <asp:GridView ID="grdServiceDetails" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdServiceDetails_RowDataBound" OnPreRender="grdServiceDetails_PreRender">
       <Columns>
         <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdService" runat="server" Visible="false" Text='<%# Eval("IdServicio") %>' /><asp:HiddenField ID="hdnIdService" runat="server" Value='<%# Eval("IdServicio") %>' /></ItemTemplate></asp:TemplateField>
-        <asp:BoundField DataField="NumeroServicio" />
-        <asp:BoundField DataField="Descripcion" />
-        <asp:BoundField DataField="Cantidad" />
+        <asp:BoundField DataField="NumeroServicio" HeaderText="<%$ Resources:SupplyTrack, ServiceNumber %>" />
+        <asp:BoundField DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
+        <asp:BoundField DataField="Cantidad" HeaderText="<%$ Resources:SupplyTrack, Quantity %>" />
         <asp:TemplateField><ItemTemplate>
           <asp:GridView ID="grdInfo" runat="server" AutoGenerateColumns="false" ShowHeader="false" OnRowDataBound="grdInfo_RowDataBound">
             <Columns>
@@ -224,7 +224,7 @@
           <EditItemTemplate><asp:DropDownList ID="ddlGrdRetention" runat="server" /></EditItemTemplate></asp:TemplateField>
         <asp:TemplateField><ItemTemplate><asp:Label ID="lblGrdAmountRetention" runat="server" Text='<%# Eval("Amount") %>' /></ItemTemplate>
           <EditItemTemplate><asp:TextBox ID="txtGrdAmountRetention" runat="server" Text='<%# Eval("Amount") %>' /></EditItemTemplate></asp:TemplateField>
-        <asp:BoundField DataField="IdRetention" ReadOnly="true" />
+        <asp:BoundField Visible="false" DataField="IdRetention" ReadOnly="true" />
         <asp:CommandField ShowEditButton="true" />
         <asp:CommandField ShowDeleteButton="true" />
       </Columns>

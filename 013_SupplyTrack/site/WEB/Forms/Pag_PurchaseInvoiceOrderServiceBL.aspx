@@ -183,8 +183,8 @@
       <Columns>
         <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkSelected" runat="server" Checked="true" /></ItemTemplate></asp:TemplateField>
         <asp:TemplateField><ItemTemplate><asp:Label ID="lblItem" runat="server" Text='<%# Eval("Item") %>' /></ItemTemplate></asp:TemplateField>
-        <asp:BoundField DataField="NumeroServicio" />
-        <asp:BoundField DataField="Descripcion" />
+        <asp:BoundField DataField="NumeroServicio" HeaderText="<%$ Resources:SupplyTrack, ServiceNumber %>" />
+        <asp:BoundField DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
         <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtQuantity" runat="server" Text='<%# Eval("Cantidad") %>' /></ItemTemplate></asp:TemplateField>
         <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtUnitaryPrice" runat="server" Text='<%# Eval("PrecioUnitario") %>' /></ItemTemplate></asp:TemplateField>
         <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtComments" runat="server" Text='<%# Eval("Observaciones") %>' /></ItemTemplate></asp:TemplateField>

@@ -5,11 +5,11 @@
     <asp:GridView ID="grdQuote" runat="server" AutoGenerateColumns="false" DataKeyNames="IdQuoteDetail" OnRowDataBound="grdQuoteDataBound">
         <Columns>
             <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkSelect" runat="server" /></ItemTemplate></asp:TemplateField>
-            <asp:BoundField DataField="QuoteNumber" />
-            <asp:BoundField DataField="Item" />
-            <asp:BoundField DataField="Proveedor" />
-            <asp:BoundField DataField="Quantity" />
-            <asp:BoundField DataField="Cost" />
+            <asp:BoundField DataField="QuoteNumber" HeaderText="<%$ Resources:SupplyTrack, QuoteNumber %>" />
+            <asp:BoundField DataField="Item" HeaderText="<%$ Resources:SupplyTrack, Item %>" />
+            <asp:BoundField DataField="Proveedor" HeaderText="<%$ Resources:SupplyTrack, Vendor %>" />
+            <asp:BoundField DataField="Quantity" HeaderText="<%$ Resources:SupplyTrack, Quantity %>" />
+            <asp:BoundField DataField="Cost" HeaderText="<%$ Resources:SupplyTrack, Cost %>" />
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblPremium" runat="server" Text='<%# Eval("Premium") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdDetail" runat="server" Text='<%# Eval("IdQuoteDetail") %>' /></ItemTemplate></asp:TemplateField>
         </Columns>

@@ -94,16 +94,16 @@
     <asp:UpdatePanel ID="UpdateGrdiDetails" runat="server" UpdateMode="Always"><ContentTemplate>
     <asp:GridView ID="grdListDetail" runat="server" AutoGenerateColumns="false" AllowPaging="true" PageSize="20" DataKeyNames="IdQuoteDetail" OnRowDataBound="grdListDetail_RowDataBound" OnPageIndexChanging="grdListDetail_PageIndexChanging"><Columns>
         <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lbVariance" Text="Variance" runat="server" Visible="false" /><asp:Label ID="lblVariance" runat="server" Visible="false" /></ItemTemplate></asp:TemplateField>
-        <asp:BoundField DataField="Item" />
+        <asp:BoundField DataField="Item" HeaderText="<%$ Resources:SupplyTrack, Item %>" />
         <asp:BoundField DataField="NumberLibrary" />
-        <asp:BoundField DataField="Service" />
-        <asp:BoundField DataField="Origin" />
-        <asp:BoundField DataField="Destination" />
-        <asp:BoundField DataField="LogisticRoute" />
-        <asp:BoundField DataField="Equipment" />
+        <asp:BoundField DataField="Service" HeaderText="<%$ Resources:SupplyTrack, Service %>" />
+        <asp:BoundField DataField="Origin" HeaderText="<%$ Resources:SupplyTrack, Origin %>" />
+        <asp:BoundField DataField="Destination" HeaderText="<%$ Resources:SupplyTrack, Destination %>" />
+        <asp:BoundField DataField="LogisticRoute" HeaderText="<%$ Resources:SupplyTrack, LogisticRoute %>" />
+        <asp:BoundField DataField="Equipment" HeaderText="<%$ Resources:SupplyTrack, Equipment %>" />
         <asp:BoundField DataField="ChargeType" />
         <asp:BoundField DataField="MeasureType" />
-        <asp:BoundField DataField="Cost" />
+        <asp:BoundField DataField="Cost" HeaderText="<%$ Resources:SupplyTrack, Cost %>" />
         <asp:TemplateField><ItemTemplate><asp:Label ID="lblPremium" runat="server" /><asp:Image ID="imgSupplier" runat="server" /></ItemTemplate></asp:TemplateField>
         <asp:TemplateField><ItemTemplate><asp:Button ID="btnEdit" Text="Edit" runat="server" CausesValidation="false" CommandArgument='<%# Eval("IdQuoteDetail") %>' OnClick="btnEdit_Click" /><asp:Label ID="LabelEdit" runat="server" /><asp:LinkButton ID="lnkCopy" Text="Copy" runat="server" CausesValidation="false" CommandArgument='<%# Eval("IdQuoteDetail") %>' OnClick="btnSameItem_Click" /></ItemTemplate></asp:TemplateField>
     </Columns></asp:GridView>

@@ -40,12 +40,12 @@
                     <asp:Button ID="btnCopy" runat="server" OnClick="btnCopy_Click" CausesValidation="false" Text="Copy" CommandArgument='<%# Eval("IdQuote") %>' />
                     <asp:GridView ID="grdServices" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdServices_RowDataBound">
                         <Columns>
-                            <asp:BoundField DataField="Service" />
-                            <asp:BoundField DataField="Range" />
-                            <asp:BoundField DataField="UnitPrice" />
+                            <asp:BoundField DataField="Service" HeaderText="<%$ Resources:SupplyTrack, Service %>" />
+                            <asp:BoundField DataField="Range" HeaderText="<%$ Resources:SupplyTrack, Range %>" />
+                            <asp:BoundField DataField="UnitPrice" HeaderText="<%$ Resources:SupplyTrack, UnitPrice %>" />
                             <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lbVariance" Text="Variance" runat="server" Visible="false" /><asp:Label ID="lblVariance" runat="server" Visible="false" /></ItemTemplate></asp:TemplateField>
-                            <asp:BoundField DataField="Minimum" />
-                            <asp:BoundField DataField="SubTotal" />
+                            <asp:BoundField DataField="Minimum" HeaderText="<%$ Resources:SupplyTrack, Minimum %>" />
+                            <asp:BoundField DataField="SubTotal" HeaderText="<%$ Resources:SupplyTrack, SubTotal %>" />
                         </Columns>
                     </asp:GridView>
                 </ItemTemplate>
@@ -60,11 +60,11 @@
                     <asp:Button ID="btnCopy" runat="server" OnClick="btnCopy_Click" CausesValidation="false" Text="Copy" CommandArgument='<%# Eval("IdQuote") %>' />
                     <asp:GridView ID="grdServices" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdServices_RowDataBound">
                         <Columns>
-                            <asp:BoundField DataField="Service" />
-                            <asp:BoundField DataField="Range" />
+                            <asp:BoundField DataField="Service" HeaderText="<%$ Resources:SupplyTrack, Service %>" />
+                            <asp:BoundField DataField="Range" HeaderText="<%$ Resources:SupplyTrack, Range %>" />
                             <asp:TemplateField><ItemTemplate><asp:Label ID="hdnIdQuoteDetail" runat="server" Visible="false" Text='<%# Eval("IdQuoteDetail") %>' /><asp:TextBox ID="txtUnitPrice" runat="server" Text='<%# Eval("UnitPrice") %>' /><asp:LinkButton ID="lbVariance" Text="Variance" runat="server" Visible="false" /><asp:Label ID="lblVariance" runat="server" Visible="false" /></ItemTemplate></asp:TemplateField>
-                            <asp:BoundField DataField="Minimum" />
-                            <asp:BoundField DataField="SubTotal" />
+                            <asp:BoundField DataField="Minimum" HeaderText="<%$ Resources:SupplyTrack, Minimum %>" />
+                            <asp:BoundField DataField="SubTotal" HeaderText="<%$ Resources:SupplyTrack, SubTotal %>" />
                         </Columns>
                     </asp:GridView>
                 </EditItemTemplate>

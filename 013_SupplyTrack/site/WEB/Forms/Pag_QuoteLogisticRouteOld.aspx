@@ -40,11 +40,11 @@
                     <asp:Button ID="btnCopy" runat="server" OnClick="btnCopy_Click" CausesValidation="false" Text="Copy" CommandArgument='<%# Eval("IdQuote") %>' />
                     <asp:GridView ID="grdServices" runat="server" AutoGenerateColumns="false">
                         <Columns>
-                            <asp:BoundField DataField="Service" />
-                            <asp:BoundField DataField="Range" />
-                            <asp:BoundField DataField="UnitPrice" />
-                            <asp:BoundField DataField="Minimum" />
-                            <asp:BoundField DataField="SubTotal" />
+                            <asp:BoundField DataField="Service" HeaderText="<%$ Resources:SupplyTrack, Service %>" />
+                            <asp:BoundField DataField="Range" HeaderText="<%$ Resources:SupplyTrack, Range %>" />
+                            <asp:BoundField DataField="UnitPrice" HeaderText="<%$ Resources:SupplyTrack, UnitPrice %>" />
+                            <asp:BoundField DataField="Minimum" HeaderText="<%$ Resources:SupplyTrack, Minimum %>" />
+                            <asp:BoundField DataField="SubTotal" HeaderText="<%$ Resources:SupplyTrack, SubTotal %>" />
                         </Columns>
                     </asp:GridView>
                 </ItemTemplate>
@@ -59,11 +59,11 @@
                     <asp:Button ID="btnCopy" runat="server" OnClick="btnCopy_Click" CausesValidation="false" Text="Copy" CommandArgument='<%# Eval("IdQuote") %>' />
                     <asp:GridView ID="grdServices" runat="server" AutoGenerateColumns="false">
                         <Columns>
-                            <asp:BoundField DataField="Service" />
-                            <asp:BoundField DataField="Range" />
+                            <asp:BoundField DataField="Service" HeaderText="<%$ Resources:SupplyTrack, Service %>" />
+                            <asp:BoundField DataField="Range" HeaderText="<%$ Resources:SupplyTrack, Range %>" />
                             <asp:TemplateField><ItemTemplate><asp:Label ID="hdnIdQuoteDetail" runat="server" Visible="false" Text='<%# Eval("IdQuoteDetail") %>' /><asp:TextBox ID="txtUnitPrice" runat="server" Text='<%# Eval("UnitPrice") %>' /></ItemTemplate></asp:TemplateField>
-                            <asp:BoundField DataField="Minimum" />
-                            <asp:BoundField DataField="SubTotal" />
+                            <asp:BoundField DataField="Minimum" HeaderText="<%$ Resources:SupplyTrack, Minimum %>" />
+                            <asp:BoundField DataField="SubTotal" HeaderText="<%$ Resources:SupplyTrack, SubTotal %>" />
                         </Columns>
                     </asp:GridView>
                 </EditItemTemplate>

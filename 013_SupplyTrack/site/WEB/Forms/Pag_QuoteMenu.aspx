@@ -46,12 +46,12 @@
     <asp:GridView ID="grdQuote" runat="server" AutoGenerateColumns="false" DataKeyNames="IdQuote" AllowPaging="true" OnPageIndexChanging="grdQuote_PageIndexChanging" OnSelectedIndexChanged="grdQuote_SelectedIndexChanged" OnRowDataBound="grdQuote_DataBound">
         <Columns>
             <asp:CommandField ShowSelectButton="true" />
-            <asp:BoundField DataField="QuoteNumber" />
-            <asp:BoundField DataField="SupplierQuoteNumber" />
-            <asp:BoundField DataField="SupplierName" />
-            <asp:BoundField DataField="Date" DataFormatString="{0:d}" />
-            <asp:BoundField DataField="DateStart" DataFormatString="{0:d}" />
-            <asp:BoundField DataField="DateEnd" DataFormatString="{0:d}" />
+            <asp:BoundField DataField="QuoteNumber" HeaderText="<%$ Resources:SupplyTrack, QuoteNumber %>" />
+            <asp:BoundField DataField="SupplierQuoteNumber" HeaderText="<%$ Resources:SupplyTrack, SupplierQuoteNumber %>" />
+            <asp:BoundField DataField="SupplierName" HeaderText="<%$ Resources:SupplyTrack, SupplierName %>" />
+            <asp:BoundField DataField="Date" HeaderText="<%$ Resources:SupplyTrack, Date %>" DataFormatString="{0:d}" />
+            <asp:BoundField DataField="DateStart" HeaderText="<%$ Resources:SupplyTrack, DateStart %>" DataFormatString="{0:d}" />
+            <asp:BoundField DataField="DateEnd" HeaderText="<%$ Resources:SupplyTrack, DateEnd %>" DataFormatString="{0:d}" />
             <asp:BoundField />
         </Columns>
     </asp:GridView>

@@ -22,8 +22,8 @@
         OnPageIndexChanging="grdRFC_PageIndexChanging" OnRowCommand="grdRFC_RowCommand" OnRowDeleting="grdRFC_RowDeleting">
         <Columns>
             <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lnkSelect" runat="server" CommandName="SelectSetting" CommandArgument='<%# Eval("IdRFCConsultXUser") %>' Text='<%# Eval("RFC") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:BoundField DataField="Name" />
-            <asp:CheckBoxField DataField="Active" />
+            <asp:BoundField DataField="Name" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
+            <asp:CheckBoxField DataField="Active" HeaderText="<%$ Resources:SupplyTrack, Active %>" />
             <asp:BoundField DataField="UserLogin" />
             <asp:CommandField ShowDeleteButton="true" />
         </Columns>

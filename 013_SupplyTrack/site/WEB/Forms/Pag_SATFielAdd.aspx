@@ -66,9 +66,9 @@
     <asp:Button ID="btnAgregarComp" Text="<%$ Resources:SupplyTrack, Add %>" runat="server" OnClick="btnAgregarComp_OnClick" CausesValidation="false" />
     <asp:GridView ID="gvCompanies" runat="server" AutoGenerateColumns="false" DataKeyNames="IdEntidad" AllowPaging="true" OnPageIndexChanging="gvCompanies_PageIndexChanging">
         <Columns>
-            <asp:BoundField DataField="NumeroEntidad" />
-            <asp:BoundField DataField="RazonSocial" />
-            <asp:BoundField DataField="RFC" />
+            <asp:BoundField DataField="NumeroEntidad" HeaderText="<%$ Resources:SupplyTrack, EntityNumber %>" />
+            <asp:BoundField DataField="RazonSocial" HeaderText="<%$ Resources:SupplyTrack, BusinessName %>" />
+            <asp:BoundField DataField="RFC" HeaderText="<%$ Resources:SupplyTrack, RFC %>" />
             <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chbDelComp" runat="server" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>

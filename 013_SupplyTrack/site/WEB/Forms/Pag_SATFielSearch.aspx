@@ -18,11 +18,11 @@
     <asp:Panel ID="PanelColumns" runat="server" />
     <obougrid:Grid ID="tblDetails" runat="server" AutoGenerateColumns="false" AutoPostBackOnSelect="true" OnSelect="grdPurchaseInvoice_Select">
       <Columns>
-        <obougrid:Column DataField="IdFIEL"><TemplateSettings TemplateId="tplIdFIEL" /></obougrid:Column>
-        <obougrid:Column DataField="Code" />
-        <obougrid:Column DataField="RFC" />
-        <obougrid:Column DataField="Name" />
-        <obougrid:Column DataField="Active" />
+        <obougrid:Column Visible="false" DataField="IdFIEL"><TemplateSettings TemplateId="tplIdFIEL" /></obougrid:Column>
+        <obougrid:Column DataField="Code" HeaderText="<%$ Resources:SupplyTrack, Code %>" />
+        <obougrid:Column DataField="RFC" HeaderText="<%$ Resources:SupplyTrack, RFC %>" />
+        <obougrid:Column DataField="Name" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
+        <obougrid:Column DataField="Active" HeaderText="<%$ Resources:SupplyTrack, Active %>" />
       </Columns>
       <Templates>
         <obougrid:GridTemplate ID="tplIdFIEL" runat="server"><Template><a href='Pag_SATFielAdd.aspx?IdFIEL=<%# Eval("IdFIEL") %>'><%# Eval("IdFIEL") %></a></Template></obougrid:GridTemplate>

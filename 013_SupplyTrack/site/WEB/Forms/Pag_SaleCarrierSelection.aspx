@@ -70,14 +70,14 @@
             <asp:TemplateField><ItemTemplate><%# Eval("IdRelease") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("IdCarrier") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Button ID="BtnEx" Text="<%$ Resources:SupplyTrack, Exception %>" runat="server" /></ItemTemplate></asp:TemplateField>
-            <asp:BoundField DataField="ReleaseNumber" ReadOnly="true" />
+            <asp:BoundField DataField="ReleaseNumber" HeaderText="<%$ Resources:SupplyTrack, ReleaseNumber %>" ReadOnly="true" />
             <asp:TemplateField><ItemTemplate><%# Eval("ReleaseDate") %></ItemTemplate></asp:TemplateField>
-            <asp:BoundField DataField="NumeroParteCompania" ReadOnly="true" />
-            <asp:BoundField DataField="DescParte" ReadOnly="true" />
-            <asp:BoundField DataField="Proveedor" ReadOnly="true" />
+            <asp:BoundField DataField="NumeroParteCompania" HeaderText="<%$ Resources:SupplyTrack, CompanyPartNumber %>" ReadOnly="true" />
+            <asp:BoundField DataField="DescParte" HeaderText="<%$ Resources:SupplyTrack, PartDescription %>" ReadOnly="true" />
+            <asp:BoundField DataField="Proveedor" HeaderText="<%$ Resources:SupplyTrack, Vendor %>" ReadOnly="true" />
             <asp:BoundField DataField="CompaniaDestino" ReadOnly="true" />
             <asp:TemplateField><ItemTemplate><%# Eval("CarrierName") %></ItemTemplate><EditItemTemplate>Select carrier <asp:DropDownList ID="cmbSelectCarrier" runat="server" DataSource='<%# FillCarriers(false) %>' DataTextField="RazonSocial" DataValueField="IdEntidad" /></EditItemTemplate></asp:TemplateField>
-            <asp:BoundField DataField="ConfirmedDate" DataFormatString="{0:d}" ReadOnly="true" />
+            <asp:BoundField DataField="ConfirmedDate" HeaderText="<%$ Resources:SupplyTrack, ConfirmedDate %>" DataFormatString="{0:d}" ReadOnly="true" />
             <asp:TemplateField><ItemTemplate><%# Eval("PackQty") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Button ID="btnEdit" Text="Edit" runat="server" CommandName="Edit" /><asp:Label ID="lblMessageEdit" runat="server" Visible="false" /></ItemTemplate><EditItemTemplate><asp:Button ID="btnUpdate" Text="Update" runat="server" CommandName="Update" /><asp:Button ID="btnCancelEdit" Text="Cancel edit" runat="server" CommandName="Cancel" /></EditItemTemplate></asp:TemplateField>
         </Columns>
@@ -90,11 +90,11 @@
             <asp:TemplateField><ItemTemplate><%# Eval("IdCarrier") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Button ID="BtnEx" Text="<%$ Resources:SupplyTrack, Exception %>" runat="server" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("CargoReleaseDate", "{0:d}") %></ItemTemplate></asp:TemplateField>
-            <asp:BoundField DataField="CargoReleaseNumber" ReadOnly="true" />
-            <asp:BoundField DataField="NumeroParteCompania" ReadOnly="true" />
-            <asp:BoundField DataField="DescParte" ReadOnly="true" />
-            <asp:BoundField DataField="Proveedor" ReadOnly="true" />
-            <asp:BoundField DataField="Customer" ReadOnly="true" />
+            <asp:BoundField DataField="CargoReleaseNumber" HeaderText="<%$ Resources:SupplyTrack, CargoReleaseNumber %>" ReadOnly="true" />
+            <asp:BoundField DataField="NumeroParteCompania" HeaderText="<%$ Resources:SupplyTrack, CompanyPartNumber %>" ReadOnly="true" />
+            <asp:BoundField DataField="DescParte" HeaderText="<%$ Resources:SupplyTrack, PartDescription %>" ReadOnly="true" />
+            <asp:BoundField DataField="Proveedor" HeaderText="<%$ Resources:SupplyTrack, Vendor %>" ReadOnly="true" />
+            <asp:BoundField DataField="Customer" HeaderText="<%$ Resources:SupplyTrack, Customer %>" ReadOnly="true" />
             <asp:BoundField DataField="CompaniaDestino" ReadOnly="true" />
             <asp:TemplateField><ItemTemplate><%# Eval("CarrierName") %></ItemTemplate><EditItemTemplate>Select carrier cargo release <asp:DropDownList ID="cmbSelectCarrierCargoRelease" runat="server" DataSource='<%# FillCarriers(false) %>' DataTextField="RazonSocial" DataValueField="IdEntidad" /></EditItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="AuthorizationcargoReleaseDate" DataFormatString="{0:d}" ReadOnly="true" />

@@ -29,11 +29,11 @@
     <asp:GridView ID="grdScannedItems" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdScannedItems_OnRowDataBound" OnRowCommand="grdScannedItems_RowCommand">
         <Columns>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdPortEntryDetail" runat="server" Text='<%# Eval("IdPortEntryDetail") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:BoundField DataField="NumeroEntrada" />
+            <asp:BoundField DataField="NumeroEntrada" HeaderText="<%$ Resources:SupplyTrack, EntryNumber %>" />
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblItem" runat="server" Text='<%# Eval("Item") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblBulto" runat="server" Text='<%# Eval("NoBulto") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:BoundField DataField="NumeroFactura" />
-            <asp:BoundField DataField="GrossWeightKg" />
+            <asp:BoundField DataField="NumeroFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>" />
+            <asp:BoundField DataField="GrossWeightKg" HeaderText="<%$ Resources:SupplyTrack, GrossWeightKg %>" />
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblBultoEsc" runat="server" Text='<%# Eval("Escaneado") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbScan" runat="server" CommandName="Scan" Text='<%# Eval("NoBulto") %>' /></ItemTemplate></asp:TemplateField>
         </Columns>

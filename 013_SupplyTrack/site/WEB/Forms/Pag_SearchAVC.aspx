@@ -58,13 +58,13 @@
     <asp:UpdatePanel ID="udpGrdAVC" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <obougrid:Grid ID="grdAVC" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdAVC_OnRowDataBound">
       <Columns>
-        <obougrid:Column DataField="IdAVC" />
-        <obougrid:Column DataField="NumeroAVC"><TemplateSettings TemplateId="NumAVC" /></obougrid:Column>
-        <obougrid:Column DataField="NumeroPedimento"><TemplateSettings TemplateId="NumePedimento" /></obougrid:Column>
-        <obougrid:Column DataField="IdAduana"><TemplateSettings TemplateId="IdAduana" /></obougrid:Column>
-        <obougrid:Column DataField="TipoOperacion"><TemplateSettings TemplateId="TipoOperacion" /></obougrid:Column>
-        <obougrid:Column DataField="IdLastStatusANAMAVC"><TemplateSettings TemplateId="IdLastStatusANAMAVC" /></obougrid:Column>
-        <obougrid:Column DataField="IdLastStatusAVCML"><TemplateSettings TemplateId="IdLastStatusAVCML" /></obougrid:Column>
+        <obougrid:Column Visible="false" DataField="IdAVC" />
+        <obougrid:Column DataField="NumeroAVC" HeaderText="<%$ Resources:SupplyTrack, NumberAVC %>"><TemplateSettings TemplateId="NumAVC" /></obougrid:Column>
+        <obougrid:Column DataField="NumeroPedimento" HeaderText="<%$ Resources:SupplyTrack, PedimentNumber %>"><TemplateSettings TemplateId="NumePedimento" /></obougrid:Column>
+        <obougrid:Column Visible="false" DataField="IdAduana"><TemplateSettings TemplateId="IdAduana" /></obougrid:Column>
+        <obougrid:Column DataField="TipoOperacion" HeaderText="<%$ Resources:SupplyTrack, TypeOperation %>"><TemplateSettings TemplateId="TipoOperacion" /></obougrid:Column>
+        <obougrid:Column Visible="false" DataField="IdLastStatusANAMAVC"><TemplateSettings TemplateId="IdLastStatusANAMAVC" /></obougrid:Column>
+        <obougrid:Column Visible="false" DataField="IdLastStatusAVCML"><TemplateSettings TemplateId="IdLastStatusAVCML" /></obougrid:Column>
       </Columns>
       <Templates>
         <obougrid:GridTemplate ID="NumAVC" runat="server"><Template><asp:LinkButton ID="lnkNumAVC" runat="server" Text='<%# Eval("NumeroAVC") %>' OnClientClick='<%# string.Format("document.getElementById(&#39;{0}&#39;).value=&#39;{1}&#39;; document.getElementById(&#39;{2}&#39;).click(); return false;", hdnIdAVC.ClientID, Eval("IdAVC"), btnSelectedRecord.ClientID) %>' /></Template></obougrid:GridTemplate>

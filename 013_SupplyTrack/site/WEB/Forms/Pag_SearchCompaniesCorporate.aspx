@@ -20,8 +20,8 @@
     <asp:GridView ID="grdCorporateResult" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnRowCommand="grdCorporateResult_ItemCommand" OnPageIndexChanging="OnPageIndexChanging">
         <Columns>
             <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lnkCorporate" runat="server" CommandName="ViewCorp" CommandArgument='<%# Eval("IdCorporate") %>' Text='<%# Eval("CorporateNumber") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:BoundField DataField="CorporateName" />
-            <asp:CheckBoxField DataField="Active" />
+            <asp:BoundField DataField="CorporateName" HeaderText="<%$ Resources:SupplyTrack, CorporateName %>" />
+            <asp:CheckBoxField DataField="Active" HeaderText="<%$ Resources:SupplyTrack, Active %>" />
         </Columns>
     </asp:GridView>
 </asp:Content>

@@ -25,7 +25,7 @@
         <Columns>
             <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbSelect" runat="server" OnClick="lkbSelect_Click" CausesValidation="false" Text='<%# Eval("Folio") %>' CommandArgument='<%# Eval("IdDestruction") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblDate" runat="server" /></ItemTemplate></asp:TemplateField>
-            <asp:BoundField DataField="User" />
+            <asp:BoundField DataField="User" HeaderText="<%$ Resources:SupplyTrack, User %>" />
             <asp:CheckBoxField DataField="Discharged" />
         </Columns>
     </asp:GridView>

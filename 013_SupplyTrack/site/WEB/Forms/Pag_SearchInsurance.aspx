@@ -6,10 +6,10 @@
     <obougrid:Grid ID="gridInsurances" runat="server" AutoGenerateColumns="false">
         <Columns>
             <obougrid:Column DataField="IdInsurance" Visible="false" />
-            <obougrid:Column DataField="InsuranceNumber" />
-            <obougrid:Column DataField="Description" />
-            <obougrid:Column DataField="SupplierName" />
-            <obougrid:Column DataField="InsuranceType" />
+            <obougrid:Column DataField="InsuranceNumber" HeaderText="<%$ Resources:SupplyTrack, InsuranceNumber %>" />
+            <obougrid:Column DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
+            <obougrid:Column DataField="SupplierName" HeaderText="<%$ Resources:SupplyTrack, SupplierName %>" />
+            <obougrid:Column DataField="InsuranceType" HeaderText="<%$ Resources:SupplyTrack, InsuranceType %>" />
             <obougrid:Column DataField="StartValidityDate" />
             <obougrid:Column DataField="EndValidityDate" />
         </Columns>

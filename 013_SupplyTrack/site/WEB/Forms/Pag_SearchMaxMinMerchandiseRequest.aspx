@@ -72,15 +72,15 @@
             <asp:GridView ID="grdMaxMinEvents" runat="server" AutoGenerateColumns="false" AllowPaging="true" PageSize="20" DataKeyNames="IdMaxMinEvent"
                 OnPageIndexChanging="grdMaxMinEvents_PageIndexChanging" OnRowDataBound="grdMaxMinEvents_RowDataBound">
                 <Columns>
-                    <asp:HyperLinkField DataTextField="IdMaxMinEvent" DataNavigateUrlFields="IdMaxMinEvent" DataNavigateUrlFormatString="Pag_MaxMinConfirmation.aspx?Id={0}" />
-                    <asp:BoundField DataField="Date" DataFormatString="{0:d}" />
+                    <asp:HyperLinkField Visible="false" DataTextField="IdMaxMinEvent" DataNavigateUrlFields="IdMaxMinEvent" DataNavigateUrlFormatString="Pag_MaxMinConfirmation.aspx?Id={0}" />
+                    <asp:BoundField DataField="Date" HeaderText="<%$ Resources:SupplyTrack, Date %>" DataFormatString="{0:d}" />
                     <asp:BoundField DataField="SupplierCustomerDescription" />
-                    <asp:BoundField DataField="PartModelDescription" />
+                    <asp:BoundField DataField="PartModelDescription" HeaderText="<%$ Resources:SupplyTrack, PartModelDescription %>" />
                     <asp:BoundField DataField="OriginLocationDescription" />
                     <asp:BoundField DataField="DestinationLocationDescription" />
-                    <asp:BoundField DataField="RequiredQty" />
-                    <asp:BoundField DataField="ConfirmedQty" />
-                    <asp:BoundField DataField="DeliveryDate" DataFormatString="{0:d}" />
+                    <asp:BoundField DataField="RequiredQty" HeaderText="<%$ Resources:SupplyTrack, RequiredQty %>" />
+                    <asp:BoundField DataField="ConfirmedQty" HeaderText="<%$ Resources:SupplyTrack, ConfirmedQuantity %>" />
+                    <asp:BoundField DataField="DeliveryDate" HeaderText="<%$ Resources:SupplyTrack, DeliveryDate %>" DataFormatString="{0:d}" />
                     <asp:TemplateField><ItemTemplate><asp:Label ID="lblStatus" runat="server" /></ItemTemplate></asp:TemplateField>
                 </Columns>
             </asp:GridView>

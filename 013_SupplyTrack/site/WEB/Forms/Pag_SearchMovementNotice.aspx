@@ -22,13 +22,13 @@
     <asp:Label ID="lblRecords" runat="server" />
     <asp:GridView ID="grdMovementNotices" runat="server" AutoGenerateColumns="false" AllowPaging="true" DataKeyNames="IdMovementNotice" OnRowDataBound="grdMovementNotices_OnRowDataBound" OnPageIndexChanging="grdMovementNotice_PageIndexChange">
         <Columns>
-            <asp:BoundField DataField="Folio" />
-            <asp:BoundField DataField="ControlNumber" />
-            <asp:BoundField DataField="CreationDate" />
-            <asp:BoundField DataField="TipoOperacion" />
+            <asp:BoundField DataField="Folio" HeaderText="<%$ Resources:SupplyTrack, Folio %>" />
+            <asp:BoundField DataField="ControlNumber" HeaderText="<%$ Resources:SupplyTrack, ControlNumber %>" />
+            <asp:BoundField DataField="CreationDate" HeaderText="<%$ Resources:SupplyTrack, CreationDate %>" />
+            <asp:BoundField DataField="TipoOperacion" HeaderText="<%$ Resources:SupplyTrack, TypeOperation %>" />
             <asp:BoundField DataField="TipoTraslado" />
-            <asp:BoundField DataField="UbicacionOrigen" />
-            <asp:BoundField DataField="UbicacionDestino" />
+            <asp:BoundField DataField="UbicacionOrigen" HeaderText="<%$ Resources:SupplyTrack, OriginLocation %>" />
+            <asp:BoundField DataField="UbicacionDestino" HeaderText="<%$ Resources:SupplyTrack, DestinationLocation %>" />
             <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkSelect" runat="server" Checked='<%# Eval("chk") %>' /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
@@ -41,8 +41,8 @@
     <dramwind:Dialog ID="dlgMovementType" runat="server">
     <asp:GridView ID="grdMovementType" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnRowDataBound="grdMovementType_RowDataBound" OnPageIndexChanging="grdMovementType_PageIndexChange">
         <Columns>
-            <asp:BoundField DataField="Folio" />
-            <asp:BoundField DataField="ControlNumber" />
+            <asp:BoundField DataField="Folio" HeaderText="<%$ Resources:SupplyTrack, Folio %>" />
+            <asp:BoundField DataField="ControlNumber" HeaderText="<%$ Resources:SupplyTrack, ControlNumber %>" />
             <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlMovementType" runat="server" DataSource='<%# getMovementType() %>' DataValueField="IdMovementNoticeLng" DataTextField="Description" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>

@@ -11,8 +11,8 @@
     <asp:GridView ID="grdCustomerSupplier" runat="server" AutoGenerateColumns="false" OnPageIndexChanging="grdCustomerSupplier_PageIndexChanging" OnRowDataBound="grdCustomerSupplier_RowDataBound">
         <Columns>
             <asp:TemplateField><ItemTemplate><asp:Button ID="btnSelect" runat="server" Text="<%$ Resources:SupplyTrack, Select %>" /><asp:Label ID="lblIdEntidad" runat="server" Text='<%# Eval("IdEntidad") %>' style="display: none" /></ItemTemplate></asp:TemplateField>
-            <asp:BoundField DataField="NumeroEntidad" />
-            <asp:BoundField DataField="RazonSocial" />
+            <asp:BoundField DataField="NumeroEntidad" HeaderText="<%$ Resources:SupplyTrack, EntityNumber %>" />
+            <asp:BoundField DataField="RazonSocial" HeaderText="<%$ Resources:SupplyTrack, BusinessName %>" />
         </Columns>
     </asp:GridView>
     <asp:Label ID="lblErrors" runat="server" />

@@ -96,12 +96,12 @@
             <asp:GridView ID="grdRelease" runat="server" AutoGenerateColumns="false" AllowPaging="true" PageSize="20" DataKeyNames="IdRelease"
                 OnPageIndexChanging="grdRelease_PageIndexChanging">
                 <Columns>
-                    <asp:HyperLinkField DataTextField="Number" DataNavigateUrlFields="IdRelease,Type" DataNavigateUrlFormatString="Pag_AddRelease.aspx?IdRelease={0}&Tipo={1}" />
-                    <asp:BoundField DataField="Date" />
-                    <asp:BoundField DataField="Type" />
-                    <asp:BoundField DataField="Status" />
-                    <asp:BoundField DataField="OrderQuantity" />
-                    <asp:BoundField DataField="Accumulated" />
+                    <asp:HyperLinkField DataTextField="Number" HeaderText="<%$ Resources:SupplyTrack, Number %>" DataNavigateUrlFields="IdRelease,Type" DataNavigateUrlFormatString="Pag_AddRelease.aspx?IdRelease={0}&Tipo={1}" />
+                    <asp:BoundField DataField="Date" HeaderText="<%$ Resources:SupplyTrack, Date %>" />
+                    <asp:BoundField DataField="Type" HeaderText="<%$ Resources:SupplyTrack, Type %>" />
+                    <asp:BoundField DataField="Status" HeaderText="<%$ Resources:SupplyTrack, Status %>" />
+                    <asp:BoundField DataField="OrderQuantity" HeaderText="<%$ Resources:SupplyTrack, OrderQuantity %>" />
+                    <asp:BoundField DataField="Accumulated" HeaderText="<%$ Resources:SupplyTrack, Accumulated %>" />
                 </Columns>
             </asp:GridView>
         </td></tr></table>

@@ -26,15 +26,15 @@
     <table id="tblSearchResults"><tr><td>
     <asp:GridView ID="grdReleaseConfigurations" runat="server" AutoGenerateColumns="false" AllowPaging="true" PageSize="20" DataSource='<%# SearchResults %>' DataKeyNames="IdReleaseConfiguration" OnDataBound="grdReleaseConfigurations_DataBound" OnPageIndexChanging="grdReleaseConfigurations_PageIndexChanging">
         <Columns>
-            <asp:HyperLinkField DataTextField="IdReleaseConfiguration" DataNavigateUrlFields="IdReleaseConfiguration,Type" DataNavigateUrlFormatString="Pop_ReleaseConfiguration.aspx?Id={0}&amp;Type={1}" />
-            <asp:BoundField DataField="IdSupplierLocation" />
-            <asp:BoundField DataField="IdCustomerLocation" />
-            <asp:BoundField DataField="IdOriginLocation" />
-            <asp:BoundField DataField="IdDestinationLocation" />
-            <asp:BoundField DataField="IdPartModel" />
-            <asp:BoundField DataField="InitialDate" DataFormatString="{0:d}" />
-            <asp:BoundField DataField="FinalDate" DataFormatString="{0:d}" />
-            <asp:BoundField DataField="NumberFirmEvents" />
+            <asp:HyperLinkField Visible="false" DataTextField="IdReleaseConfiguration" DataNavigateUrlFields="IdReleaseConfiguration,Type" DataNavigateUrlFormatString="Pop_ReleaseConfiguration.aspx?Id={0}&amp;Type={1}" />
+            <asp:BoundField Visible="false" DataField="IdSupplierLocation" />
+            <asp:BoundField Visible="false" DataField="IdCustomerLocation" />
+            <asp:BoundField Visible="false" DataField="IdOriginLocation" />
+            <asp:BoundField Visible="false" DataField="IdDestinationLocation" />
+            <asp:BoundField Visible="false" DataField="IdPartModel" />
+            <asp:BoundField DataField="InitialDate" HeaderText="<%$ Resources:SupplyTrack, InitialDate %>" DataFormatString="{0:d}" />
+            <asp:BoundField DataField="FinalDate" HeaderText="<%$ Resources:SupplyTrack, FinalDate %>" DataFormatString="{0:d}" />
+            <asp:BoundField DataField="NumberFirmEvents" HeaderText="<%$ Resources:SupplyTrack, NumberFirmEvents %>" />
             <asp:BoundField DataField="QuantityPerEvent" />
         </Columns>
     </asp:GridView>

@@ -81,12 +81,12 @@
     <obougrid:Grid ID="grdPurchaseInvoice" runat="server" AutoGenerateColumns="false" AutoPostBackOnSelect="true" OnSelect="grdPurchaseInvoice_Select" OnRowDataBound="grdPurchaseInvoice_RowDataBound">
       <Columns>
         <obougrid:Column DataField="IdFactura" Visible="false" />
-        <obougrid:Column DataField="NumeroFactura" />
-        <obougrid:Column DataField="DProveedor" />
-        <obougrid:Column DataField="DCliente" />
-        <obougrid:Column DataField="FechaFactura"><TemplateSettings TemplateId="DateTemplate" /></obougrid:Column>
-        <obougrid:Column DataField="ValorServicios" />
-        <obougrid:Column DataField="Total" />
+        <obougrid:Column DataField="NumeroFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>" />
+        <obougrid:Column DataField="DProveedor" HeaderText="<%$ Resources:SupplyTrack, Supplier %>" />
+        <obougrid:Column DataField="DCliente" HeaderText="<%$ Resources:SupplyTrack, Customer %>" />
+        <obougrid:Column DataField="FechaFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceDate %>"><TemplateSettings TemplateId="DateTemplate" /></obougrid:Column>
+        <obougrid:Column DataField="ValorServicios" HeaderText="<%$ Resources:SupplyTrack, ServicesValue %>" />
+        <obougrid:Column DataField="Total" HeaderText="<%$ Resources:SupplyTrack, Total %>" />
         <obougrid:Column DataField=""><TemplateSettings TemplateId="lnkImageTemplate" /></obougrid:Column>
       </Columns>
       <Templates>

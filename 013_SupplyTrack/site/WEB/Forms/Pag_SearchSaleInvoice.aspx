@@ -77,7 +77,7 @@
     <obougrid:Grid ID="grdPurchaseInvoice" runat="server" AutoGenerateColumns="false" AutoPostBackOnSelect="true" OnSelect="grdPurchaseInvoice_Select" OnRowDataBound="grdPurchaseInvoice_RowDataBound">
         <Columns>
             <obougrid:Column DataField="IdFactura" Visible="false" />
-            <obougrid:Column HeaderText="Hazmat"><TemplateSettings TemplateId="Hazmat" /></obougrid:Column>
+            <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, Hazmat %>"><TemplateSettings TemplateId="Hazmat" /></obougrid:Column>
             <obougrid:Column DataField="NumeroFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>" />
             <obougrid:Column DataField="FechaFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceDate %>"><TemplateSettings TemplateId="DateTemplate" /></obougrid:Column>
             <obougrid:Column DataField="DCliente" HeaderText="<%$ Resources:SupplyTrack, Customer %>" />

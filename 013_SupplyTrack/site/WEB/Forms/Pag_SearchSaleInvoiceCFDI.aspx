@@ -40,10 +40,10 @@
     <obougrid:Grid ID="grdFacturasVenta" runat="server" AutoGenerateColumns="false" AutoPostBackOnSelect="true" OnSelect="grdFacturasVenta_Select">
       <Columns>
         <obougrid:Column DataField="IdFactura" Visible="false" />
-        <obougrid:Column DataField="NumeroFactura" />
+        <obougrid:Column DataField="NumeroFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>" />
         <obougrid:Column DataField="NoControl" />
-        <obougrid:Column DataField="FechaFactura" />
-        <obougrid:Column DataField="UUID" />
+        <obougrid:Column DataField="FechaFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceDate %>" />
+        <obougrid:Column DataField="UUID" HeaderText="<%$ Resources:SupplyTrack, UUID %>" />
       </Columns>
     </obougrid:Grid>
     <obougrid:GridTemplate ID="IdFacturaVenta" runat="server" />

@@ -28,17 +28,17 @@
     <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="Search" />
     <obougrid:Grid ID="grdResults" runat="server" AutoGenerateColumns="false" OnRowDataBound="onRowDataBound" OnDeleteCommand="DeleteShippingNotice">
       <Columns>
-        <obougrid:Column DataField="IdShippingNotice" />
-        <obougrid:Column DataField="Folio"><TemplateSettings TemplateId="lnkFolio" /></obougrid:Column>
+        <obougrid:Column Visible="false" DataField="IdShippingNotice" />
+        <obougrid:Column DataField="Folio" HeaderText="<%$ Resources:SupplyTrack, Folio %>"><TemplateSettings TemplateId="lnkFolio" /></obougrid:Column>
         <obougrid:Column DataField="ShippingDate" />
-        <obougrid:Column DataField="IdCustomer" />
-        <obougrid:Column DataField="EntryNumber" />
-        <obougrid:Column DataField="DriverName" />
-        <obougrid:Column DataField="TrailerNumber" />
-        <obougrid:Column DataField="SealNumber" />
-        <obougrid:Column DataField="Closed" />
+        <obougrid:Column Visible="false" DataField="IdCustomer" />
+        <obougrid:Column DataField="EntryNumber" HeaderText="<%$ Resources:SupplyTrack, EntryNumber %>" />
+        <obougrid:Column DataField="DriverName" HeaderText="<%$ Resources:SupplyTrack, DriverName %>" />
+        <obougrid:Column DataField="TrailerNumber" HeaderText="<%$ Resources:SupplyTrack, TrailerNumber %>" />
+        <obougrid:Column DataField="SealNumber" HeaderText="<%$ Resources:SupplyTrack, SealNumber %>" />
+        <obougrid:Column DataField="Closed" HeaderText="<%$ Resources:SupplyTrack, Closed %>" />
         <obougrid:Column><TemplateSettings TemplateId="DeleteMode" /></obougrid:Column>
-        <obougrid:Column DataField="IdDestinationLocation" />
+        <obougrid:Column Visible="false" DataField="IdDestinationLocation" />
       </Columns>
       <Templates>
         <obougrid:GridTemplate ID="DeleteMode" runat="server"><Template></Template></obougrid:GridTemplate>

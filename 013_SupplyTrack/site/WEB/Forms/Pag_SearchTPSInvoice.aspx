@@ -46,12 +46,12 @@
     <obougrid:Grid ID="gridTPSInvoices" runat="server" AutoGenerateColumns="false" AutoPostBackOnSelect="true" OnSelect="OnRecordSelected">
       <Columns>
         <obougrid:Column DataField="IdTPSInvoice" Visible="false" />
-        <obougrid:Column DataField="NumeroFactura" />
+        <obougrid:Column DataField="NumeroFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>" />
         <obougrid:Column DataField="NoControl" />
-        <obougrid:Column DataField="FechaFactura"><TemplateSettings TemplateId="DateTemplate" /></obougrid:Column>
-        <obougrid:Column DataField="ProveedorNombre" />
-        <obougrid:Column DataField="ValorServicios" />
-        <obougrid:Column DataField="Comentarios" />
+        <obougrid:Column DataField="FechaFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceDate %>"><TemplateSettings TemplateId="DateTemplate" /></obougrid:Column>
+        <obougrid:Column DataField="ProveedorNombre" HeaderText="<%$ Resources:SupplyTrack, SupplierName %>" />
+        <obougrid:Column DataField="ValorServicios" HeaderText="<%$ Resources:SupplyTrack, ServicesValue %>" />
+        <obougrid:Column DataField="Comentarios" HeaderText="<%$ Resources:SupplyTrack, Comments %>" />
       </Columns>
       <Templates>
         <obougrid:GridTemplate ID="DateTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>

@@ -9,10 +9,10 @@
     <asp:Label ID="lblMessages" runat="server" />
     <asp:GridView ID="grdReceptions" runat="server" AutoGenerateColumns="false" AllowPaging="true" PageSize="20" DataKeyNames="IdReception" OnPageIndexChanging="grdReceptions_PageIndexChanging">
       <Columns>
-        <asp:HyperLinkField DataTextField="Number" DataNavigateUrlFields="IdLocation,IdReception" DataNavigateUrlFormatString="Pag_WMSReception.aspx?idLocation={0}&idReception={1}" />
-        <asp:BoundField DataField="LocationNumber" />
-        <asp:BoundField DataField="Date" />
-        <asp:BoundField DataField="Login" />
+        <asp:HyperLinkField DataTextField="Number" HeaderText="<%$ Resources:SupplyTrack, Number %>" DataNavigateUrlFields="IdLocation,IdReception" DataNavigateUrlFormatString="Pag_WMSReception.aspx?idLocation={0}&idReception={1}" />
+        <asp:BoundField DataField="LocationNumber" HeaderText="<%$ Resources:SupplyTrack, LocationNumber %>" />
+        <asp:BoundField DataField="Date" HeaderText="<%$ Resources:SupplyTrack, Date %>" />
+        <asp:BoundField DataField="Login" HeaderText="<%$ Resources:SupplyTrack, User %>" />
       </Columns>
     </asp:GridView>
 </asp:Content>

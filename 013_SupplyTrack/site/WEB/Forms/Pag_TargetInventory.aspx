@@ -20,7 +20,7 @@
                 <asp:Label ID="lblIdParte" runat="server" Text='<%# Eval("IdParte") %>' style="display: none" />
                 <asp:Label ID="lblParteNumber" runat="server" Text='<%# Eval("PartNumber") %>' />
             </ItemTemplate></asp:TemplateField>
-            <asp:BoundField DataField="PartDescription" ReadOnly="true" />
+            <asp:BoundField DataField="PartDescription" HeaderText="<%$ Resources:SupplyTrack, PartDescription %>" ReadOnly="true" />
             <asp:BoundField DataField="UMPDescription" ReadOnly="true" />
             <asp:TemplateField>
                 <ItemTemplate><%# Eval("TargetQuantity") %></ItemTemplate>

@@ -20,8 +20,8 @@
     <asp:UpdatePanel ID="upTracking" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:GridView ID="grdTracking" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnRowDataBound="grdTracking_RowDataBound" OnPageIndexChanging="grdTracking_PageIndexChanging">
       <Columns>
-        <asp:BoundField DataField="WayBillNumber" />
-        <asp:BoundField DataField="Date" />
+        <asp:BoundField DataField="WayBillNumber" HeaderText="<%$ Resources:SupplyTrack, WayBillNumber %>" />
+        <asp:BoundField DataField="Date" HeaderText="<%$ Resources:SupplyTrack, Date %>" />
         <asp:TemplateField>
           <ItemTemplate>
             <asp:HiddenField ID="hdnIdEntity" runat="server" Value="0" />
@@ -29,8 +29,8 @@
             <asp:Label ID="lblLocation" runat="server" Text='<%# Eval("Destination") %>' />
           </ItemTemplate>
         </asp:TemplateField>
-        <asp:BoundField DataField="Origin" />
-        <asp:BoundField DataField="Status" />
+        <asp:BoundField DataField="Origin" HeaderText="<%$ Resources:SupplyTrack, Origin %>" />
+        <asp:BoundField DataField="Status" HeaderText="<%$ Resources:SupplyTrack, Status %>" />
       </Columns>
     </asp:GridView>
 <script type="text/javascript">

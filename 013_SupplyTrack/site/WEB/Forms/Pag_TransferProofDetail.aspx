@@ -29,7 +29,7 @@
     <asp:GridView ID="grdResult" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnRowDataBound="grdResult_RowDataBound" OnRowDeleting="grdResult_RowDeleting" OnPageIndexChanging="grdResult_PageIndexChanging">
         <Columns>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdTransferProofSettling" runat="server" Text='<%# Eval("IdTransferProofSettling") %>' Visible="false" /><a id="tpInvoice" runat="server"><%# Eval("InvoiceNumber") %></a></ItemTemplate></asp:TemplateField>
-            <asp:BoundField DataField="InvoiceItem" />
+            <asp:BoundField DataField="InvoiceItem" HeaderText="<%$ Resources:SupplyTrack, InvoiceItem %>" />
             <asp:BoundField DataField="SettledQuantity" />
             <asp:CommandField ShowDeleteButton="true" />
         </Columns>

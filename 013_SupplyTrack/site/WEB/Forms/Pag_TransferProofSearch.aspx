@@ -58,12 +58,12 @@
     <table><tr id="trHeaderResult" runat="server"><td></td></tr></table>
     <obougrid:Grid ID="grdHeader" runat="server" AutoGenerateColumns="false">
       <Columns>
-        <obougrid:Column DataField="Number"><TemplateSettings TemplateId="griTempTPFolio" /></obougrid:Column>
-        <obougrid:Column DataField="CustomerName" />
+        <obougrid:Column DataField="Number" HeaderText="<%$ Resources:SupplyTrack, Number %>"><TemplateSettings TemplateId="griTempTPFolio" /></obougrid:Column>
+        <obougrid:Column DataField="CustomerName" HeaderText="<%$ Resources:SupplyTrack, CustomerName %>" />
         <obougrid:Column DataField="IssueDateText" />
         <obougrid:Column DataField="PeriodText" />
         <obougrid:Column DataField="ProofType" />
-        <obougrid:Column DataField="IdTransferProof"><TemplateSettings TemplateId="griTempActions" /></obougrid:Column>
+        <obougrid:Column Visible="false" DataField="IdTransferProof"><TemplateSettings TemplateId="griTempActions" /></obougrid:Column>
       </Columns>
       <Templates>
         <obougrid:GridTemplate ID="griTempTPFolio" runat="server"><Template><a href='<%# DataBinder.Eval(Container.DataItem, "EditURL") %>'><%# Container.Value %></a></Template></obougrid:GridTemplate>

@@ -13,14 +13,14 @@
         <Columns>
             <ogrid:Column DataField="IdOperationData" Visible="false" />
             <ogrid:Column DataField="StatusOperationData" />
-            <ogrid:Column DataField="DocumentNumber" />
-            <ogrid:Column DataField="ModelNumber" />
-            <ogrid:Column DataField="Description" />
-            <ogrid:Column DataField="Qty" />
-            <ogrid:Column DataField="PUM" />
-            <ogrid:Column DataField="Requirement" />
+            <ogrid:Column DataField="DocumentNumber" HeaderText="<%$ Resources:SupplyTrack, DocumentNumber %>" />
+            <ogrid:Column DataField="ModelNumber" HeaderText="<%$ Resources:SupplyTrack, ModelNumber %>" />
+            <ogrid:Column DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
+            <ogrid:Column DataField="Qty" HeaderText="<%$ Resources:SupplyTrack, Quantity %>" />
+            <ogrid:Column DataField="PUM" HeaderText="<%$ Resources:SupplyTrack, PUM %>" />
+            <ogrid:Column DataField="Requirement" HeaderText="<%$ Resources:SupplyTrack, Requirement %>" />
             <ogrid:Column DataField="LockDate" />
-            <ogrid:Column DataField="IdOperationData" />
+            <ogrid:Column Visible="false" DataField="IdOperationData" />
             <ogrid:Column DataField="StatusOperationData">
                 <TemplateSettings TemplateId="StatusOperationData" />
             </ogrid:Column>

@@ -75,13 +75,13 @@
     <obougrid:Grid ID="grdPurchaseInvoice" runat="server" AutoGenerateColumns="false" AutoPostBackOnSelect="true" OnSelect="grdPurchaseInvoice_Select">
       <Columns>
         <obougrid:Column DataField="IdFactura" Visible="false" />
-        <obougrid:Column DataField="IdFactura" HeaderText="Select"><TemplateSettings TemplateId="cbSelect" /></obougrid:Column>
-        <obougrid:Column DataField="NumeroFactura" HeaderText="Invoice" />
-        <obougrid:Column DataField="FechaFactura" HeaderText="Invoice date" DataFormatString="{0:d}"><TemplateSettings TemplateId="DateTemplate" /></obougrid:Column>
-        <obougrid:Column DataField="DCliente" HeaderText="Customer" />
-        <obougrid:Column DataField="NoControl" HeaderText="Control number" />
-        <obougrid:Column DataField="Total" HeaderText="Total" />
-        <obougrid:Column DataField="FechaEstimadaPago" HeaderText="Payment date" DataFormatString="{0:d}"><TemplateSettings TemplateId="DateTemplate" /></obougrid:Column>
+        <obougrid:Column Visible="false" DataField="IdFactura" HeaderText="Select"><TemplateSettings TemplateId="cbSelect" /></obougrid:Column>
+        <obougrid:Column DataField="NumeroFactura" HeaderText="<%$ Resources:SupplyTrack, Invoice %>" />
+        <obougrid:Column DataField="FechaFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceDate %>" DataFormatString="{0:d}"><TemplateSettings TemplateId="DateTemplate" /></obougrid:Column>
+        <obougrid:Column DataField="DCliente" HeaderText="<%$ Resources:SupplyTrack, Customer %>" />
+        <obougrid:Column DataField="NoControl" HeaderText="<%$ Resources:SupplyTrack, ControlNumber %>" />
+        <obougrid:Column DataField="Total" HeaderText="<%$ Resources:SupplyTrack, Total %>" />
+        <obougrid:Column DataField="FechaEstimadaPago" HeaderText="<%$ Resources:SupplyTrack, FechaPago %>" DataFormatString="{0:d}"><TemplateSettings TemplateId="DateTemplate" /></obougrid:Column>
         <obougrid:Column DataField="FechaEstimadaPago" HeaderText="New payment date" DataFormatString="{0:d}"><TemplateSettings TemplateId="txtPaymentTemplate" /></obougrid:Column>
       </Columns>
       <Templates>

@@ -41,7 +41,7 @@
                 <Columns>
                     <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lnkLoadFile" runat="server" CommandName="LoadFile" CommandArgument='<%# Eval("IdFile") %>' Text='<%# Eval("FileName") %>' /></ItemTemplate></asp:TemplateField>
                     <asp:BoundField DataField="LoadDate" />
-                    <asp:BoundField DataField="Login" />
+                    <asp:BoundField DataField="Login" HeaderText="<%$ Resources:SupplyTrack, User %>" />
                 </Columns>
             </asp:GridView>
         </td></tr>

@@ -97,16 +97,16 @@
         <asp:TemplateField />
         <asp:TemplateField />
         <asp:TemplateField />
-        <asp:BoundField DataField="SupplierCustomer" />
+        <asp:BoundField DataField="SupplierCustomer" HeaderText="<%$ Resources:SupplyTrack, SupplierCustomer %>" />
         <asp:TemplateField />
         <asp:TemplateField />
-        <asp:BoundField DataField="InvoiceNumber" />
-        <asp:BoundField DataField="PartModelNumber" />
-        <asp:BoundField DataField="PartModelDescription" />
+        <asp:BoundField DataField="InvoiceNumber" HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>" />
+        <asp:BoundField DataField="PartModelNumber" HeaderText="<%$ Resources:SupplyTrack, PartModelNumber %>" />
+        <asp:BoundField DataField="PartModelDescription" HeaderText="<%$ Resources:SupplyTrack, PartModelDescription %>" />
         <asp:TemplateField />
         <asp:TemplateField />
         <asp:BoundField DataField="QuantityCUM" />
-        <asp:BoundField DataField="Difference" />
+        <asp:BoundField DataField="Difference" HeaderText="<%$ Resources:SupplyTrack, Difference %>" />
         <asp:BoundField DataField="StorehouseName" />
         <asp:TemplateField />
         <asp:TemplateField />

@@ -87,20 +87,20 @@
       <Columns>
         <asp:TemplateField><HeaderTemplate><asp:TreeView ID="tvWMSLocationAll" runat="server" /><asp:HiddenField ID="hdnWMSLocationAll" runat="server" />WMS location all <asp:TextBox ID="txtWMSLocationAll" runat="server" /></HeaderTemplate><ItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Assign %>" /> <asp:CheckBox ID="cbAsign" runat="server" />Quantity <asp:TextBox ID="txtQuantity" runat="server" /><asp:Label ID="lblIdReceptionDetail" runat="server" Text='<%# Eval("IdReceptionDetail") %>' /><asp:Label ID="lblIdStorageWMS" runat="server" Text='<%# Eval("IdStorageWMS") %>' /><asp:HiddenField ID="hdnWMSLocation" runat="server" /><asp:Label ID="lblIdParte" runat="server" Text='<%# Eval("IdPart") %>' /><asp:Label ID="lblIdBLPackage" runat="server" /><asp:Label ID="lblIdWMSLocation" runat="server" /><asp:Label ID="lblIdYMSLocation" runat="server" /><asp:Label ID="lblInEquipment" runat="server" /><asp:Label ID="lblIdStatusWMS" runat="server" /><asp:Label ID="lblIdReception" runat="server" /><asp:Label ID="lblIdPackageIdentifier" runat="server" /><asp:CheckBox ID="ckbUnpack" runat="server" /><asp:HiddenField ID="hdnWMSLocationAll" runat="server" />WMS location all <asp:TextBox ID="txtWMSLocationAll" runat="server" /><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UnpackAll %>" /> <asp:CheckBox ID="ckbUnpackAll" runat="server" />WMS location <asp:TextBox ID="txtWMSLocation" runat="server" /><asp:Label ID="lblLORMETOComplete" runat="server" /><asp:Label ID="lblReceptionNumber" runat="server" /><asp:Button ID="btnFilter" Text="Filter" runat="server" /><asp:Button ID="btnUnpack" Text="Unpack" runat="server" /><asp:Button ID="btnStorageIdentifier" Text="Storage identifier" runat="server" /><asp:Panel ID="pnlData" runat="server" /><asp:Button ID="btnSee" Text="See" runat="server" /><asp:Panel ID="pnlIdentifier" runat="server" />Number <asp:TextBox ID="txtNumber" runat="server" />Serial number <asp:TextBox ID="txtSerialNumber" runat="server" /><asp:TreeView ID="tvWMSLocation" runat="server" /></ItemTemplate></asp:TemplateField>
         <asp:TemplateField />
-        <asp:BoundField DataField="SupplierCustomer" />
+        <asp:BoundField DataField="SupplierCustomer" HeaderText="<%$ Resources:SupplyTrack, SupplierCustomer %>" />
         <asp:TemplateField />
         <asp:TemplateField />
         <asp:TemplateField />
-        <asp:BoundField DataField="InvoiceNumber" />
+        <asp:BoundField DataField="InvoiceNumber" HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>" />
         <asp:TemplateField />
-        <asp:BoundField DataField="PartModelNumber" />
-        <asp:BoundField DataField="PartModelDescription" />
-        <asp:BoundField DataField="ReceivedQuantity" />
+        <asp:BoundField DataField="PartModelNumber" HeaderText="<%$ Resources:SupplyTrack, PartModelNumber %>" />
+        <asp:BoundField DataField="PartModelDescription" HeaderText="<%$ Resources:SupplyTrack, PartModelDescription %>" />
+        <asp:BoundField DataField="ReceivedQuantity" HeaderText="<%$ Resources:SupplyTrack, ReceivedQuantity %>" />
         <asp:TemplateField />
         <asp:TemplateField />
         <asp:BoundField DataField="StorehouseName" />
         <asp:BoundField DataField="STCode" />
-        <asp:BoundField DataField="IdWMSLocation" />
+        <asp:BoundField Visible="false" DataField="IdWMSLocation" />
         <asp:TemplateField />
         <asp:TemplateField />
       </Columns>

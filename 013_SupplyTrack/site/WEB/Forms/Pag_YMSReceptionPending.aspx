@@ -8,17 +8,17 @@
     <asp:Label ID="lblHeaderMessages" runat="server" />
     <obougrid:Grid ID="grdYMSReceptionPending" runat="server" AutoGenerateColumns="false">
       <Columns>
-        <obougrid:Column DataField="NumeroEntidad" />
-        <obougrid:Column DataField="TipoEntidad" />
-        <obougrid:Column DataField="RazonSocial" />
-        <obougrid:Column DataField="NumeroUbicacion" />
-        <obougrid:Column DataField="Descripcion" />
-        <obougrid:Column DataField="Domicilio" />
-        <obougrid:Column DataField="CP" />
-        <obougrid:Column DataField="Ciudad" />
-        <obougrid:Column DataField="Estado" />
-        <obougrid:Column DataField="Pais" />
-        <obougrid:Column DataField="IdUbicacion"><TemplateSettings TemplateId="LinkTemplate" /></obougrid:Column>
+        <obougrid:Column DataField="NumeroEntidad" HeaderText="<%$ Resources:SupplyTrack, EntityNumber %>" />
+        <obougrid:Column DataField="TipoEntidad" HeaderText="<%$ Resources:SupplyTrack, EntityType %>" />
+        <obougrid:Column DataField="RazonSocial" HeaderText="<%$ Resources:SupplyTrack, BusinessName %>" />
+        <obougrid:Column DataField="NumeroUbicacion" HeaderText="<%$ Resources:SupplyTrack, LocationNumber %>" />
+        <obougrid:Column DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
+        <obougrid:Column DataField="Domicilio" HeaderText="<%$ Resources:SupplyTrack, Address %>" />
+        <obougrid:Column DataField="CP" HeaderText="<%$ Resources:SupplyTrack, CP %>" />
+        <obougrid:Column DataField="Ciudad" HeaderText="<%$ Resources:SupplyTrack, City %>" />
+        <obougrid:Column DataField="Estado" HeaderText="<%$ Resources:SupplyTrack, State %>" />
+        <obougrid:Column DataField="Pais" HeaderText="<%$ Resources:SupplyTrack, Country %>" />
+        <obougrid:Column Visible="false" DataField="IdUbicacion"><TemplateSettings TemplateId="LinkTemplate" /></obougrid:Column>
       </Columns>
       <Templates>
         <obougrid:GridTemplate ID="LinkTemplate" runat="server"><Template><a href="Pag_AddYMSReception.aspx?IdLocation=<%# Container.Value %>"><%# Container.Value %></a></Template></obougrid:GridTemplate>

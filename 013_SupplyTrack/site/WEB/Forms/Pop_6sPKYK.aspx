@@ -23,10 +23,10 @@
         <asp:TemplateField><ItemTemplate><%# Eval("Risk") %></ItemTemplate><EditItemTemplate><asp:Image ID="imgSemaphore" runat="server" /></EditItemTemplate><FooterTemplate><asp:Image ID="imgSemaphore" runat="server" /></FooterTemplate></asp:TemplateField>
         <asp:TemplateField><ItemTemplate><%# Eval("UserName") %></ItemTemplate><EditItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ProcessOwner %>" /> <uc:UserName ID="txtProceOw" runat="server" WebServiceType="User" /></EditItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ProcessOwner %>" /> <uc:UserName ID="txtProceOw" runat="server" WebServiceType="User" /></FooterTemplate></asp:TemplateField>
         <asp:TemplateField><ItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Involved %>" /> <uc:UserNameList ID="AutoComInvolvedProcess" runat="server" /></ItemTemplate><EditItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Involved %>" /> <uc:UserNameList ID="AutoComInvolvedProcess" runat="server" Edit="true" /></EditItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Involved %>" /> <uc:UserNameList ID="AutoComInvolvedProcess" runat="server" Edit="true" /></FooterTemplate></asp:TemplateField>
-        <asp:BoundField DataField="Happened" />
+        <asp:BoundField DataField="Happened" HeaderText="<%$ Resources:SupplyTrack, ProcessHappened %>" />
         <asp:BoundField DataField="Afected" />
         <asp:BoundField DataField="Actor" />
-        <asp:BoundField DataField="Date" />
+        <asp:BoundField DataField="Date" HeaderText="<%$ Resources:SupplyTrack, Date %>" />
       </Columns>
     </asp:GridView>
     <asp:Button ID="btnNewProcess" Text="New process" runat="server" OnClick="btnNewProcess_Click" CausesValidation="false" />

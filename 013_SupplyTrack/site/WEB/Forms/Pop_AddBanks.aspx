@@ -14,8 +14,8 @@
     <obougrid:Grid ID="grdBanks" runat="server" ClientSideEvents-OnClientSelect="onSelectRecordGridObout" OnUpdateCommand="grdBanks_UpdateCommand" OnInsertCommand="grdBanks_InsertCommand" OnRebind="grdBanks_Rebind" AutoGenerateColumns="false">
         <Columns>
             <obougrid:Column DataField="IdCatalog" Visible="false" />
-            <obougrid:Column DataField="Name" />
-            <obougrid:Column DataField="Description" />
+            <obougrid:Column DataField="Name" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
+            <obougrid:Column DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
         </Columns>
     </obougrid:Grid>
 </asp:Content>

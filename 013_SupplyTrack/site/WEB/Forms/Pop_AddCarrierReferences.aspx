@@ -14,12 +14,12 @@
     <webc:DropDownListEx ID="cmbCarrierType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbCarrierType_IndexChanged" />
     <obougrid:Grid ID="grdCarrierDoc" runat="server" AutoGenerateColumns="false">
       <Columns>
-        <obougrid:Column DataField="Guia1" />
-        <obougrid:Column DataField="FechaSalida" />
-        <obougrid:Column DataField="ProveedorTransporte" />
-        <obougrid:Column DataField="TipoTransporte" />
-        <obougrid:Column DataField="TotalCollect" />
-        <obougrid:Column DataField="TotalPrepaid" />
+        <obougrid:Column DataField="Guia1" HeaderText="<%$ Resources:SupplyTrack, WayBillNumber %>" />
+        <obougrid:Column DataField="FechaSalida" HeaderText="<%$ Resources:SupplyTrack, DepartureDate %>" />
+        <obougrid:Column DataField="ProveedorTransporte" HeaderText="<%$ Resources:SupplyTrack, TransportSupplier %>" />
+        <obougrid:Column DataField="TipoTransporte" HeaderText="<%$ Resources:SupplyTrack, TransportType %>" />
+        <obougrid:Column DataField="TotalCollect" HeaderText="<%$ Resources:SupplyTrack, TotalCollect %>" />
+        <obougrid:Column DataField="TotalPrepaid" HeaderText="<%$ Resources:SupplyTrack, TotalPrepaid %>" />
       </Columns>
     </obougrid:Grid>
     <obougrid:GridTemplate ID="DateTemplate" runat="server" />

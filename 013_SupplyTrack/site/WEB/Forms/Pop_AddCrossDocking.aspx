@@ -9,17 +9,17 @@
     <div id="lblTitulo" runat="server"></div>
     <obougrid:Grid ID="grdCrossDocking" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdCrossDocking_RowDataBound">
       <Columns>
-        <obougrid:Column DataField="EquipmentNumber" />
-        <obougrid:Column DataField="EquipmentType" />
-        <obougrid:Column DataField="TrackingNumber" />
-        <obougrid:Column DataField="BlMaster" />
-        <obougrid:Column DataField="TransportSupplier" />
+        <obougrid:Column DataField="EquipmentNumber" HeaderText="<%$ Resources:SupplyTrack, EquipmentNumber %>" />
+        <obougrid:Column DataField="EquipmentType" HeaderText="<%$ Resources:SupplyTrack, EquipmentType %>" />
+        <obougrid:Column DataField="TrackingNumber" HeaderText="<%$ Resources:SupplyTrack, TrackingNumber %>" />
+        <obougrid:Column DataField="BlMaster" HeaderText="<%$ Resources:SupplyTrack, BLMaster %>" />
+        <obougrid:Column DataField="TransportSupplier" HeaderText="<%$ Resources:SupplyTrack, TransportSupplier %>" />
         <obougrid:Column DataField="YMSLocation" />
-        <obougrid:Column DataField="Origin" />
-        <obougrid:Column DataField="Destination" />
-        <obougrid:Column DataField="Pedimento" />
+        <obougrid:Column DataField="Origin" HeaderText="<%$ Resources:SupplyTrack, Origin %>" />
+        <obougrid:Column DataField="Destination" HeaderText="<%$ Resources:SupplyTrack, Destination %>" />
+        <obougrid:Column DataField="Pedimento" HeaderText="<%$ Resources:SupplyTrack, Pediment %>" />
         <obougrid:Column DataField="NewEquipmentNumber"><TemplateSettings TemplateId="equipmentNumberTemplate" /></obougrid:Column>
-        <obougrid:Column DataField="IdPackingList"><TemplateSettings TemplateId="AddTemplate" /></obougrid:Column>
+        <obougrid:Column Visible="false" DataField="IdPackingList"><TemplateSettings TemplateId="AddTemplate" /></obougrid:Column>
         <obougrid:Column DataField="IdBLMaster" Visible="false" />
       </Columns>
       <Templates>

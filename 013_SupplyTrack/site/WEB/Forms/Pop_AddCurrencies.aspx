@@ -13,8 +13,8 @@
     <obougrid:Grid ID="grdCurrencies" runat="server" ClientSideEvents-OnClientSelect="onSelectRecordGridObout" OnRebind="grdPaymentPeriods_Rebind" OnInsertCommand="grdPaymentPeriods_InsertCommand" OnUpdateCommand="grdPaymentPeriods_UpdateCommand" AutoGenerateColumns="false">
         <Columns>
             <obougrid:Column DataField="IdCatalog" Visible="false" />
-            <obougrid:Column DataField="Name" />
-            <obougrid:Column DataField="Description" />
+            <obougrid:Column DataField="Name" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
+            <obougrid:Column DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
             <obougrid:Column DataField="CodigoISONum" />
             <obougrid:Column DataField="CodigoISO2" />
             <obougrid:Column DataField="CodigoISO3" />

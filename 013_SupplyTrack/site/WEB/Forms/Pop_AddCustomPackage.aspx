@@ -79,7 +79,7 @@
     <asp:Label ID="lblPackagelessMercancy" runat="server" />
     <table id="PackagelessTable" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdPackageMercancy" runat="server" AutoGenerateColumns="false">
-        <Columns><asp:BoundField /><asp:BoundField DataField="InvoiceNumber" /><asp:BoundField /><asp:BoundField DataField="PartModelNumber" /><asp:BoundField DataField="PartModelDescription" /><asp:BoundField /><asp:BoundField DataField="QtyWhitoutPackage" /><asp:BoundField />
+        <Columns><asp:BoundField /><asp:BoundField DataField="InvoiceNumber" HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>" /><asp:BoundField /><asp:BoundField DataField="PartModelNumber" HeaderText="<%$ Resources:SupplyTrack, PartModelNumber %>" /><asp:BoundField DataField="PartModelDescription" HeaderText="<%$ Resources:SupplyTrack, PartModelDescription %>" /><asp:BoundField /><asp:BoundField DataField="QtyWhitoutPackage" /><asp:BoundField />
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdPackingListDetail" runat="server" Text='<%# Eval("IdPackingListDetail") %>' style="display: none" /><asp:TextBox ID="txtPackingTemplate" runat="server" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate>Package quantity template <asp:TextBox ID="txtPackageQuantityTemplate" runat="server" /></ItemTemplate></asp:TemplateField></Columns>
     </asp:GridView>

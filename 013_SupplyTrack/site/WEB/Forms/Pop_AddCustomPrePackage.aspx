@@ -79,9 +79,9 @@
     <table id="PackagelessTable" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdPackageMercancy" runat="server" AutoGenerateColumns="false" DataKeyNames="IdSupplier,IdInvoiceDetail,IdReleaseDetail,IdPrePackageDetail">
         <Columns>
-            <asp:BoundField DataField="Destiny" /><asp:BoundField DataField="InvoiceNumber" /><asp:BoundField DataField="Item" />
-            <asp:BoundField DataField="ReleaseNumber" /><asp:BoundField DataField="FinalConfirmedReleaseDate" /><asp:BoundField DataField="PartModel" />
-            <asp:BoundField DataField="Description" /><asp:BoundField DataField="NetWeight" /><asp:BoundField DataField="Quantity" />
+            <asp:BoundField DataField="Destiny" HeaderText="<%$ Resources:SupplyTrack, Destination %>" /><asp:BoundField DataField="InvoiceNumber" HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>" /><asp:BoundField DataField="Item" HeaderText="<%$ Resources:SupplyTrack, Item %>" />
+            <asp:BoundField DataField="ReleaseNumber" HeaderText="<%$ Resources:SupplyTrack, ReleaseNumber %>" /><asp:BoundField DataField="FinalConfirmedReleaseDate" /><asp:BoundField DataField="PartModel" HeaderText="<%$ Resources:SupplyTrack, PartModel %>" />
+            <asp:BoundField DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" /><asp:BoundField DataField="NetWeight" HeaderText="<%$ Resources:SupplyTrack, NetWeight %>" /><asp:BoundField DataField="Quantity" HeaderText="<%$ Resources:SupplyTrack, Quantity %>" />
             <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtPackingTemplate" runat="server" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate>Package quantity template <asp:TextBox ID="txtPackageQuantityTemplate" runat="server" /></ItemTemplate></asp:TemplateField>
         </Columns>

@@ -22,8 +22,8 @@
                     <HeaderTemplate><asp:CheckBox ID="chkHeaderSelect" runat="server" /></HeaderTemplate>
                     <ItemTemplate><asp:CheckBox ID="cbSelect" runat="server" /><asp:Label ID="lblLogin" runat="server" Text='<%# Eval("Login") %>' /></ItemTemplate>
                 </asp:TemplateField>
-                <asp:BoundField DataField="Name" />
-                <asp:BoundField DataField="Email" />
+                <asp:BoundField DataField="Name" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
+                <asp:BoundField DataField="Email" HeaderText="<%$ Resources:SupplyTrack, EMail %>" />
                 <asp:BoundField DataField="UserGroup" />
             </Columns>
         </asp:GridView>

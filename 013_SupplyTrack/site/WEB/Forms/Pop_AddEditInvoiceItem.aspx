@@ -99,8 +99,8 @@
     <obougrid:Grid ID="grdSerialNumbers" runat="server" AutoGenerateColumns="false" OnDeleteCommand="grdSerialNumbers_delete">
       <Columns>
         <obougrid:Column DataField="IdSerialNumber" Visible="false"></obougrid:Column>
-        <obougrid:Column DataField="SerialNumber"></obougrid:Column>
-        <obougrid:Column DataField="TagNumber"><TemplateSettings TemplateId="ReadOnlyMode" /></obougrid:Column>
+        <obougrid:Column DataField="SerialNumber" HeaderText="<%$ Resources:SupplyTrack, SerialNumber %>"></obougrid:Column>
+        <obougrid:Column DataField="TagNumber" HeaderText="<%$ Resources:SupplyTrack, NumeroTAG %>"><TemplateSettings TemplateId="ReadOnlyMode" /></obougrid:Column>
       </Columns>
       <Templates>
         <obougrid:GridTemplate ID="ReadOnlyMode" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
@@ -115,9 +115,9 @@
       <Columns>
         <obougrid:Column DataField=""></obougrid:Column>
         <obougrid:Column DataField="IdTax" Visible="false"></obougrid:Column>
-        <obougrid:Column DataField="Name"></obougrid:Column>
-        <obougrid:Column DataField="Rate"></obougrid:Column>
-        <obougrid:Column DataField="TaxOverTax"></obougrid:Column>
+        <obougrid:Column DataField="Name" HeaderText="<%$ Resources:SupplyTrack, Name %>"></obougrid:Column>
+        <obougrid:Column DataField="Rate" HeaderText="<%$ Resources:SupplyTrack, Rate %>"></obougrid:Column>
+        <obougrid:Column DataField="TaxOverTax" HeaderText="<%$ Resources:SupplyTrack, TaxOverTax %>"></obougrid:Column>
         <obougrid:Column DataField="InitialEffectiveDate" Visible="false" DataFormatString="{0:d}"></obougrid:Column>
       </Columns>
     </obougrid:Grid>

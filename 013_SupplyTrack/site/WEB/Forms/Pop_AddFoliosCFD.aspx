@@ -51,7 +51,7 @@
     <asp:UpdatePanel ID="updateGrid" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:GridView ID="grdFolios" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnPageIndexChanging="grdFolios_PageIndexChanging" OnRowUpdating="grd_RowUpdating">
         <Columns>
-            <asp:BoundField DataField="RazonSocial" />
+            <asp:BoundField DataField="RazonSocial" HeaderText="<%$ Resources:SupplyTrack, BusinessName %>" />
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblSerie" runat="server" Text='<%# Eval("Serie") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblInitialFolio" runat="server" Text='<%# Eval("InitialFolio") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblFinalFolio" runat="server" Text='<%# Eval("FinalFolio") %>' /></ItemTemplate></asp:TemplateField>

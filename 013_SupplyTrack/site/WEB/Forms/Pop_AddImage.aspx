@@ -22,7 +22,7 @@
     <asp:Label ID="lblMessages" runat="server" />
     <asp:GridView ID="grdImage" runat="server" AutoGenerateColumns="false" DataKeyNames="IdCatalog">
         <Columns>
-            <asp:BoundField DataField="Description" />
+            <asp:BoundField DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
             <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lnkArchivo" runat="server" Text='<%# Eval("Archivo") %>' CommandArgument='<%# Eval("IdCatalog") %>' OnClick="DescargarDocumento_Click" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:CheckBox ID="cbDelete" runat="server" /></ItemTemplate></asp:TemplateField>
         </Columns>

@@ -7,14 +7,14 @@
     <input type="button" id="btnAddPrepedimentNumbersToGrid" runat="server" />
     <obougrid:Grid ID="grdPedimentImpo" runat="server" AutoGenerateColumns="false">
       <Columns>
-        <obougrid:Column DataField="Referencia" />
-        <obougrid:Column DataField="NumeroPedimento" />
-        <obougrid:Column DataField="ClavePedimento" />
-        <obougrid:Column DataField="Regimen" />
-        <obougrid:Column DataField="AduanaDespacho" />
-        <obougrid:Column DataField="EntidadDespacho" />
-        <obougrid:Column DataField="FechaPago" />
-        <obougrid:Column DataField="FechaPresentacion" />
+        <obougrid:Column DataField="Referencia" HeaderText="<%$ Resources:SupplyTrack, Reference %>" />
+        <obougrid:Column DataField="NumeroPedimento" HeaderText="<%$ Resources:SupplyTrack, PedimentNumber %>" />
+        <obougrid:Column DataField="ClavePedimento" HeaderText="<%$ Resources:SupplyTrack, ClavePedimento %>" />
+        <obougrid:Column DataField="Regimen" HeaderText="<%$ Resources:SupplyTrack, Regimen %>" />
+        <obougrid:Column DataField="AduanaDespacho" HeaderText="<%$ Resources:SupplyTrack, AduanaDespacho %>" />
+        <obougrid:Column DataField="EntidadDespacho" HeaderText="<%$ Resources:SupplyTrack, EntidadDespacho %>" />
+        <obougrid:Column DataField="FechaPago" HeaderText="<%$ Resources:SupplyTrack, FechaPago %>" />
+        <obougrid:Column DataField="FechaPresentacion" HeaderText="<%$ Resources:SupplyTrack, FechaPresentacion %>" />
       </Columns>
     </obougrid:Grid>
     <obougrid:GridTemplate ID="DateTemplate" runat="server" />

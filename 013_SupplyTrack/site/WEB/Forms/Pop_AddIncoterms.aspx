@@ -13,8 +13,8 @@
     <obougrid:Grid ID="grdIncoterms" runat="server" ClientSideEvents-OnClientSelect="onSelectRecordGridObout" OnRebind="grdIncoterms_Rebind" OnUpdateCommand="grdIncoterms_UpdateCommand" OnInsertCommand="grdIncoterms_InsertCommand" AutoGenerateColumns="false">
       <Columns>
         <obougrid:Column DataField="IdCatalog" Visible="false" />
-        <obougrid:Column DataField="Name" />
-        <obougrid:Column DataField="Description" />
+        <obougrid:Column DataField="Name" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
+        <obougrid:Column DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
       </Columns>
     </obougrid:Grid>
 </asp:Content>

@@ -15,12 +15,12 @@
           <asp:CheckBox ID="cbSelect_grdPurchaseOrderDetails" runat="server" AutoPostBack="true" OnCheckedChanged="cbSelect_grdPurchaseOrderDetails_OnCheckedChanged" Text='<%# Eval("IdOrderDetail") %>' />
           <asp:Label ID="lblIdOrderDetail" runat="server" Text='<%# Eval("IdOrderDetail") %>' />
         </ItemTemplate></asp:TemplateField>
-        <asp:BoundField DataField="OrderNumber" />
-        <asp:BoundField DataField="Item" />
-        <asp:BoundField DataField="NumeroParteCompania" />
-        <asp:BoundField DataField="Description" />
-        <asp:BoundField DataField="PendingQuantity" />
-        <asp:BoundField DataField="PrecioUnitario" />
+        <asp:BoundField DataField="OrderNumber" HeaderText="<%$ Resources:SupplyTrack, OrderNumber %>" />
+        <asp:BoundField DataField="Item" HeaderText="<%$ Resources:SupplyTrack, Item %>" />
+        <asp:BoundField DataField="NumeroParteCompania" HeaderText="<%$ Resources:SupplyTrack, CompanyPartNumber %>" />
+        <asp:BoundField DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
+        <asp:BoundField DataField="PendingQuantity" HeaderText="<%$ Resources:SupplyTrack, PendingQuantity %>" />
+        <asp:BoundField DataField="PrecioUnitario" HeaderText="<%$ Resources:SupplyTrack, UnitPrice %>" />
       </Columns>
     </asp:GridView>
     <asp:GridView ID="grdPurchaseOrderDetailsSelected" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdPurchaseOrderDetailsSelected_OnRowDataBound">
@@ -37,9 +37,9 @@
           <asp:Label ID="lblTaxes" runat="server" Text='<%# Eval("Tax") %>' />
           <asp:Label ID="lblDate" runat="server" Text='<%# Eval("Date") %>' />
         </ItemTemplate></asp:TemplateField>
-        <asp:BoundField DataField="OrderNumber" />
-        <asp:BoundField DataField="NumeroParteCompania" />
-        <asp:BoundField DataField="Description" />
+        <asp:BoundField DataField="OrderNumber" HeaderText="<%$ Resources:SupplyTrack, OrderNumber %>" />
+        <asp:BoundField DataField="NumeroParteCompania" HeaderText="<%$ Resources:SupplyTrack, CompanyPartNumber %>" />
+        <asp:BoundField DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
         <asp:TemplateField><ItemTemplate>
           <asp:TextBox ID="txtAmount" runat="server" />
           <asp:Label ID="lblAmmount" runat="server" />
@@ -62,8 +62,8 @@
     <obougrid:Grid ID="grdPurchaseOrders" runat="server" AutoGenerateColumns="false" AutoPostBackOnSelect="true" OnSelect="grdPurchaseOrders_Select">
       <Columns>
         <obougrid:Column DataField="IdOrder" Visible="false" />
-        <obougrid:Column DataField="OrderNumber" />
-        <obougrid:Column DataField="Date" />
+        <obougrid:Column DataField="OrderNumber" HeaderText="<%$ Resources:SupplyTrack, OrderNumber %>" />
+        <obougrid:Column DataField="Date" HeaderText="<%$ Resources:SupplyTrack, Date %>" />
       </Columns>
     </obougrid:Grid>
     <asp:HiddenField ID="hdnOptOrderService" runat="server" />

@@ -9,9 +9,9 @@
     <asp:UpdatePanel ID="upOrders" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <obougrid:Grid ID="grdOrders" runat="server" AutoGenerateColumns="false" AutoPostBackOnSelect="true" OnSelect="grdOrders_Select">
       <Columns>
-        <obougrid:Column DataField="OrderNumber" />
+        <obougrid:Column DataField="OrderNumber" HeaderText="<%$ Resources:SupplyTrack, OrderNumber %>" />
         <obougrid:Column DataField="DateCreated" />
-        <obougrid:Column DataField="Supplier" />
+        <obougrid:Column DataField="Supplier" HeaderText="<%$ Resources:SupplyTrack, Supplier %>" />
       </Columns>
     </obougrid:Grid>
     <asp:GridView ID="grdDetails" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdDetails_OnRowDataBound">
@@ -24,10 +24,10 @@
         <asp:TemplateField Visible="false"><ItemTemplate><asp:Label ID="lblIdOrderDetail" runat="server" Text='<%# Eval("IdOrderDetail") %>' /></ItemTemplate></asp:TemplateField>
         <asp:TemplateField Visible="false"><ItemTemplate><asp:Label ID="lblDate" runat="server" Text='<%# Eval("Date") %>' /></ItemTemplate></asp:TemplateField>
         <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Quantity %>"><ItemTemplate><asp:Label ID="lblQuantity" runat="server" Text='<%# Eval("Quantity") %>' /></ItemTemplate></asp:TemplateField>
-        <asp:BoundField DataField="OrderNumber" />
+        <asp:BoundField DataField="OrderNumber" HeaderText="<%$ Resources:SupplyTrack, OrderNumber %>" />
         <asp:TemplateField><ItemTemplate><asp:Label ID="lblItem" runat="server" Visible="false" Text='<%# Eval("Item") %>' /><%# Eval("NumeroParteCompania") %></ItemTemplate></asp:TemplateField>
-        <asp:BoundField DataField="Description" />
-        <asp:BoundField DataField="Date" DataFormatString="{0:d}" />
+        <asp:BoundField DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
+        <asp:BoundField DataField="Date" HeaderText="<%$ Resources:SupplyTrack, Date %>" DataFormatString="{0:d}" />
         <asp:TemplateField><ItemTemplate><asp:Label ID="lblAmount" runat="server" Text='<%# Eval("Amount") %>' /></ItemTemplate></asp:TemplateField>
         <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Contract %>"><ItemTemplate><asp:TextBox ID="txtAddContract" runat="server" /><asp:HiddenField ID="hdnEnableBtns" runat="server" Value="true" /></ItemTemplate></asp:TemplateField>
         <asp:TemplateField Visible="false"><ItemTemplate><asp:TextBox ID="txtIdContract" runat="server" Text='<%# Eval("IdContract") %>' /></ItemTemplate></asp:TemplateField>

@@ -8,13 +8,13 @@
     <obougrid:Grid ID="grdInvoiceDoc" runat="server" AutoGenerateColumns="false">
       <Columns>
         <obougrid:Column DataField="IdFactura" Visible="false"></obougrid:Column>
-        <obougrid:Column DataField="NumeroFactura"></obougrid:Column>
-        <obougrid:Column DataField="DProveedor"></obougrid:Column>
+        <obougrid:Column DataField="NumeroFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>"></obougrid:Column>
+        <obougrid:Column DataField="DProveedor" HeaderText="<%$ Resources:SupplyTrack, Supplier %>"></obougrid:Column>
         <obougrid:Column DataField="DUbicacionProveedor"></obougrid:Column>
         <obougrid:Column DataField="DUbicacionCliente"></obougrid:Column>
-        <obougrid:Column DataField="FechaFactura"><TemplateSettings TemplateId="DateTemplate" /></obougrid:Column>
+        <obougrid:Column DataField="FechaFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceDate %>"><TemplateSettings TemplateId="DateTemplate" /></obougrid:Column>
         <obougrid:Column DataField="DIncoterm"></obougrid:Column>
-        <obougrid:Column DataField="Total"></obougrid:Column>
+        <obougrid:Column DataField="Total" HeaderText="<%$ Resources:SupplyTrack, Total %>"></obougrid:Column>
         <obougrid:Column DataField="DMoneda"></obougrid:Column>
       </Columns>
       <Templates>

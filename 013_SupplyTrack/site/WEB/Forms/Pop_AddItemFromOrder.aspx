@@ -23,17 +23,17 @@
     <table id="tblgriddetalle" runat="server"><tr><td></td></tr></table>
     <obougrid:Grid ID="grdOrderItems" runat="server" AutoGenerateColumns="false">
       <Columns>
-        <obougrid:Column DataField="IdDetaileOrderLite" />
-        <obougrid:Column DataField="NumeroOrden" />
-        <obougrid:Column DataField="Item" />
-        <obougrid:Column DataField="NumeroParteCompania" />
-        <obougrid:Column DataField="Descripcion" />
-        <obougrid:Column DataField="CantidadOrdenada" />
-        <obougrid:Column DataField="CantidadPendiente" />
+        <obougrid:Column Visible="false" DataField="IdDetaileOrderLite" />
+        <obougrid:Column DataField="NumeroOrden" HeaderText="<%$ Resources:SupplyTrack, OrderNumber %>" />
+        <obougrid:Column DataField="Item" HeaderText="<%$ Resources:SupplyTrack, Item %>" />
+        <obougrid:Column DataField="NumeroParteCompania" HeaderText="<%$ Resources:SupplyTrack, CompanyPartNumber %>" />
+        <obougrid:Column DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
+        <obougrid:Column DataField="CantidadOrdenada" HeaderText="<%$ Resources:SupplyTrack, OrderedQuantity %>" />
+        <obougrid:Column DataField="CantidadPendiente" HeaderText="<%$ Resources:SupplyTrack, PendingQuantity %>" />
         <obougrid:Column DataField="CantidadPorFacturar" />
-        <obougrid:Column DataField="PrecioUnitario" />
-        <obougrid:Column DataField="UMC" />
-        <obougrid:Column DataField="Hazmat" />
+        <obougrid:Column DataField="PrecioUnitario" HeaderText="<%$ Resources:SupplyTrack, UnitPrice %>" />
+        <obougrid:Column DataField="UMC" HeaderText="<%$ Resources:SupplyTrack, UMC %>" />
+        <obougrid:Column DataField="Hazmat" HeaderText="<%$ Resources:SupplyTrack, Hazmat %>" />
       </Columns>
     </obougrid:Grid>
     <obougrid:GridTemplate ID="temIdDetaileOrder" runat="server" />

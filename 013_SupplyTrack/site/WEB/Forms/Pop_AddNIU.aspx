@@ -9,7 +9,7 @@
     <asp:GridView ID="grdNIU" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnRowEditing="grdNIU_RowEditing" OnRowUpdating="grdNIU_RowUpdating" OnRowCancelingEdit="grdNIU_RowCancelingEdit" OnPageIndexChanging="grdNIU_PageIndexChanging">
         <Columns>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdDODADetail" runat="server" Text='<%# Eval("IdDODADetail") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:BoundField DataField="PedimentNumber" ReadOnly="true" />
+            <asp:BoundField DataField="PedimentNumber" HeaderText="<%$ Resources:SupplyTrack, PedimentNumber %>" ReadOnly="true" />
             <asp:TemplateField>
                 <ItemTemplate><%# Eval("DTANIU") %></ItemTemplate>
                 <EditItemTemplate><asp:TextBox ID="txtNIU" runat="server" Text='<%# Eval("DTANIU") %>' /></EditItemTemplate>

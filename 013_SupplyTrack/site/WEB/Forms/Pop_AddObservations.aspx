@@ -13,8 +13,8 @@
     <obougrid:Grid ID="grdObservations" runat="server" ClientSideEvents-OnClientSelect="onSelectRecordGridObout" AutoGenerateColumns="false" OnRebind="grdObservations_Rebind" OnInsertCommand="grdObservations_InsertCommand" OnUpdateCommand="grdObservations_UpdateCommand" OnDeleteCommand="grdObservations_DeleteCommand">
       <Columns>
         <obougrid:Column DataField="IdCatalog" Visible="false" />
-        <obougrid:Column DataField="Name" />
-        <obougrid:Column DataField="Description" />
+        <obougrid:Column DataField="Name" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
+        <obougrid:Column DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
       </Columns>
       <Templates>
         <obougrid:GridTemplate ID="EditNameTemplate" runat="server"><Template>Name <asp:TextBox ID="txtName" runat="server" /></Template></obougrid:GridTemplate>

@@ -7,16 +7,16 @@
     <input type="button" id="btnClose" value="Close" runat="server" />
     <asp:GridView ID="grdPackages" runat="server" AutoGenerateColumns="false">
         <Columns>
-            <asp:BoundField DataField="PartModelNumber" />
+            <asp:BoundField DataField="PartModelNumber" HeaderText="<%$ Resources:SupplyTrack, PartModelNumber %>" />
             <asp:BoundField DataField="PackQuantity" />
             <asp:TemplateField><ItemTemplate><asp:GridView ID="GridView2" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("lstpackagesettings") %>' OnRowDataBound="GridView2_RowDataBound">
                 <Columns>
-                    <asp:BoundField DataField="Level" />
-                    <asp:BoundField DataField="PackageType" />
-                    <asp:BoundField DataField="Capacity" />
-                    <asp:BoundField DataField="CUM" />
-                    <asp:BoundField DataField="Total" />
-                    <asp:BoundField DataField="CUM" />
+                    <asp:BoundField DataField="Level" HeaderText="<%$ Resources:SupplyTrack, Level %>" />
+                    <asp:BoundField DataField="PackageType" HeaderText="<%$ Resources:SupplyTrack, PackageType %>" />
+                    <asp:BoundField DataField="Capacity" HeaderText="<%$ Resources:SupplyTrack, Capacity %>" />
+                    <asp:BoundField DataField="CUM" HeaderText="<%$ Resources:SupplyTrack, CUM %>" />
+                    <asp:BoundField DataField="Total" HeaderText="<%$ Resources:SupplyTrack, Total %>" />
+                    <asp:BoundField DataField="CUM" HeaderText="<%$ Resources:SupplyTrack, CUM %>" />
                     <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtPrefix" runat="server" Text='<%# Eval("Prefix") %>' /></ItemTemplate></asp:TemplateField>
                     <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtStartsIn" runat="server" Text='<%# Eval("StartsIn") %>' /><asp:Label ID="lblIdPackageSetting" runat="server" Text='<%# Eval("IdPackageSetting") %>' /></ItemTemplate></asp:TemplateField>
                 </Columns>

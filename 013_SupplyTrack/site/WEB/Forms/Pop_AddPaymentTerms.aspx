@@ -13,10 +13,10 @@
     <obougrid:Grid ID="grdPaymentTerms" runat="server" ClientSideEvents-OnClientSelect="onSelectRecordGridObout" OnRebind="grdPaymentTerms_Rebind" OnInsertCommand="grdPaymentTerms_InsertCommand" OnUpdateCommand="grdPaymentTerms_UpdateCommand" AutoGenerateColumns="false">
         <Columns>
             <obougrid:Column DataField="IdCatalog" Visible="false" />
-            <obougrid:Column DataField="Name" />
-            <obougrid:Column DataField="Description" />
-            <obougrid:Column DataField="RequiredQuantity" />
-            <obougrid:Column DataField="IdPeriod"><TemplateSettings TemplateId="PeriodTemplate" EditTemplateId="EditPeriodTemplate" /></obougrid:Column>
+            <obougrid:Column DataField="Name" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
+            <obougrid:Column DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
+            <obougrid:Column DataField="RequiredQuantity" HeaderText="<%$ Resources:SupplyTrack, RequiredQuantity %>" />
+            <obougrid:Column Visible="false" DataField="IdPeriod"><TemplateSettings TemplateId="PeriodTemplate" EditTemplateId="EditPeriodTemplate" /></obougrid:Column>
         </Columns>
         <Templates>
             <obougrid:GridTemplate ID="PeriodTemplate" runat="server"><Template><%# Eval("PeriodDescription") %></Template></obougrid:GridTemplate>

@@ -5,11 +5,11 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:GridView ID="grdPedimentos" runat="server" AutoGenerateColumns="false">
         <Columns>
-            <asp:BoundField DataField="Patente" />
-            <asp:BoundField DataField="CustomSection" />
-            <asp:BoundField DataField="Pedimento" />
+            <asp:BoundField DataField="Patente" HeaderText="<%$ Resources:SupplyTrack, Patente %>" />
+            <asp:BoundField DataField="CustomSection" HeaderText="<%$ Resources:SupplyTrack, CustomSection %>" />
+            <asp:BoundField DataField="Pedimento" HeaderText="<%$ Resources:SupplyTrack, Pediment %>" />
             <asp:BoundField DataField="RFC" HeaderText="RFC" />
-            <asp:BoundField DataField="Status" />
+            <asp:BoundField DataField="Status" HeaderText="<%$ Resources:SupplyTrack, Status %>" />
         </Columns>
     </asp:GridView>
     <asp:Button ID="btnCreate" runat="server" OnClick="btnCreate_Click" />

@@ -5,8 +5,8 @@
     <asp:GridView ID="grdPedimentos" runat="server" AutoGenerateColumns="false">
         <Columns>
             <asp:BoundField DataField="NumeroPedimentoCompleto" />
-            <asp:BoundField DataField="ClaveDocumento" />
-            <asp:BoundField DataField="FechaPago" DataFormatString="{0:d}" />
+            <asp:BoundField DataField="ClaveDocumento" HeaderText="<%$ Resources:SupplyTrack, ClaveDocumento %>" />
+            <asp:BoundField DataField="FechaPago" HeaderText="<%$ Resources:SupplyTrack, FechaPago %>" DataFormatString="{0:d}" />
             <asp:BoundField DataField="RfcContribuyente" HeaderText="RFC" />
         </Columns>
     </asp:GridView>

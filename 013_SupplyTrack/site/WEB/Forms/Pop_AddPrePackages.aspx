@@ -12,14 +12,14 @@
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Packages %>"><ItemTemplate>
                 <asp:GridView ID="GridView2" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("lstpackagesettings") %>' OnRowDataBound="GridView2_RowDataBound">
                     <Columns>
-                        <asp:BoundField DataField="Level" />
-                        <asp:BoundField DataField="PackageType" />
-                        <asp:BoundField DataField="Capacity" />
-                        <asp:BoundField DataField="CUM" />
-                        <asp:BoundField DataField="Total" />
-                        <asp:BoundField DataField="CUM" />
-                        <asp:BoundField DataField="Prefix" />
-                        <asp:BoundField DataField="StartsIn" />
+                        <asp:BoundField DataField="Level" HeaderText="<%$ Resources:SupplyTrack, Level %>" />
+                        <asp:BoundField DataField="PackageType" HeaderText="<%$ Resources:SupplyTrack, PackageType %>" />
+                        <asp:BoundField DataField="Capacity" HeaderText="<%$ Resources:SupplyTrack, Capacity %>" />
+                        <asp:BoundField DataField="CUM" HeaderText="<%$ Resources:SupplyTrack, CUM %>" />
+                        <asp:BoundField DataField="Total" HeaderText="<%$ Resources:SupplyTrack, Total %>" />
+                        <asp:BoundField DataField="CUM" HeaderText="<%$ Resources:SupplyTrack, CUM %>" />
+                        <asp:BoundField DataField="Prefix" HeaderText="<%$ Resources:SupplyTrack, Prefix %>" />
+                        <asp:BoundField DataField="StartsIn" HeaderText="<%$ Resources:SupplyTrack, StartsIn %>" />
                         <asp:BoundField DataField="IdPackageSetting" Visible="false" />
                     </Columns>
                 </asp:GridView>

@@ -16,14 +16,14 @@
     <asp:Label ID="lblMovements" runat="server" />
     <obougrid:Grid ID="grdMovements" runat="server" OnRebind="grdMovements_Rebind" AutoGenerateColumns="false">
       <Columns>
-        <obougrid:Column DataField="IdMovimiento" />
-        <obougrid:Column DataField="Referencia" />
-        <obougrid:Column DataField="NumeroCuenta" />
-        <obougrid:Column DataField="Banco" />
-        <obougrid:Column DataField="Fecha" DataFormatString="{0:d}" />
-        <obougrid:Column DataField="Importe" />
-        <obougrid:Column DataField="Saldo" />
-        <obougrid:Column DataField="Moneda" />
+        <obougrid:Column Visible="false" DataField="IdMovimiento" />
+        <obougrid:Column DataField="Referencia" HeaderText="<%$ Resources:SupplyTrack, Reference %>" />
+        <obougrid:Column DataField="NumeroCuenta" HeaderText="<%$ Resources:SupplyTrack, AccountNumber %>" />
+        <obougrid:Column DataField="Banco" HeaderText="<%$ Resources:SupplyTrack, Bank %>" />
+        <obougrid:Column DataField="Fecha" HeaderText="<%$ Resources:SupplyTrack, Date %>" DataFormatString="{0:d}" />
+        <obougrid:Column DataField="Importe" HeaderText="<%$ Resources:SupplyTrack, Amount %>" />
+        <obougrid:Column DataField="Saldo" HeaderText="<%$ Resources:SupplyTrack, Saldo %>" />
+        <obougrid:Column DataField="Moneda" HeaderText="<%$ Resources:SupplyTrack, Currency %>" />
       </Columns>
       <Templates>
         <obougrid:GridTemplate ID="CheckTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
@@ -32,12 +32,12 @@
     <asp:Label ID="lblAdvances" runat="server" />
     <obougrid:Grid ID="grdAdvance" runat="server" OnDeleteCommand="grdAdvance_DeleteCommand" OnInsertCommand="grdAdvance_InsertCommand" OnUpdateCommand="grdAdvance_UpdateCommand" OnRebind="grdAdvance_Rebind" AutoGenerateColumns="false">
       <Columns>
-        <obougrid:Column DataField="IdMovimiento" />
-        <obougrid:Column DataField="Referencia" />
-        <obougrid:Column DataField="NumeroCuenta" />
-        <obougrid:Column DataField="Banco" />
-        <obougrid:Column DataField="Entidad" />
-        <obougrid:Column DataField="Cantidad" />
+        <obougrid:Column Visible="false" DataField="IdMovimiento" />
+        <obougrid:Column DataField="Referencia" HeaderText="<%$ Resources:SupplyTrack, Reference %>" />
+        <obougrid:Column DataField="NumeroCuenta" HeaderText="<%$ Resources:SupplyTrack, AccountNumber %>" />
+        <obougrid:Column DataField="Banco" HeaderText="<%$ Resources:SupplyTrack, Bank %>" />
+        <obougrid:Column DataField="Entidad" HeaderText="<%$ Resources:SupplyTrack, Entity %>" />
+        <obougrid:Column DataField="Cantidad" HeaderText="<%$ Resources:SupplyTrack, Quantity %>" />
       </Columns>
       <Templates>
         <obougrid:GridTemplate ID="EditIdMovimientoTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>

@@ -14,47 +14,47 @@
                 <EditItemTemplate><asp:TextBox ID="txtAnioPedimento" runat="server" Text='<%# Eval("AnioPedimentoOriginal") %>' /></EditItemTemplate>
                 <FooterTemplate><asp:TextBox ID="txtAnioPedimentoN" runat="server" /></FooterTemplate>
             </asp:TemplateField>
-            <asp:TemplateField HeaderText="Numero pedimento">
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, PedimentNumber %>">
                 <ItemTemplate><%# Eval("NumeroPedimentoOriginal") %></ItemTemplate>
                 <EditItemTemplate><asp:TextBox ID="txtNumeroPedimento" runat="server" /></EditItemTemplate>
                 <FooterTemplate><asp:TextBox ID="txtNumeroPedimentoN" runat="server" /></FooterTemplate>
             </asp:TemplateField>
-            <asp:TemplateField HeaderText="Patente">
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Patent %>">
                 <ItemTemplate><%# Eval("NumeroPatenteOriginal") %></ItemTemplate>
                 <EditItemTemplate><asp:TextBox ID="txtPatente" runat="server" /></EditItemTemplate>
                 <FooterTemplate><asp:TextBox ID="txtPatenteN" runat="server" /></FooterTemplate>
             </asp:TemplateField>
-            <asp:TemplateField HeaderText="Aduana">
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Aduana %>">
                 <ItemTemplate><%# Eval("NumeroAduanaOriginal") %></ItemTemplate>
                 <EditItemTemplate><asp:TextBox ID="txtAduana" runat="server" /></EditItemTemplate>
                 <FooterTemplate><asp:TextBox ID="txtAduanaN" runat="server" /></FooterTemplate>
             </asp:TemplateField>
-            <asp:TemplateField HeaderText="Clave">
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Clave %>">
                 <ItemTemplate><%# Eval("NombreClaveOriginal") %></ItemTemplate>
                 <EditItemTemplate><asp:TextBox ID="txtClave" runat="server" /></EditItemTemplate>
                 <FooterTemplate><asp:TextBox ID="txtClaveN" runat="server" /></FooterTemplate>
             </asp:TemplateField>
-            <asp:TemplateField HeaderText="Fecha operacion">
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, OperationDate %>">
                 <ItemTemplate><%# Eval("TextFechaOperacionOriginal") %></ItemTemplate>
                 <EditItemTemplate><uc:DateTimePicker ID="dtpFechaOp" runat="server" /></EditItemTemplate>
                 <FooterTemplate><uc:DateTimePicker ID="dtpFechaOpN" runat="server" /></FooterTemplate>
             </asp:TemplateField>
-            <asp:TemplateField HeaderText="Fraccion">
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Fraction %>">
                 <ItemTemplate><%# Eval("NumeroFraccionOriginal") %></ItemTemplate>
                 <EditItemTemplate><asp:TextBox ID="txtHTSCode" runat="server" /></EditItemTemplate>
                 <FooterTemplate><asp:TextBox ID="txtHTSCodeN" runat="server" /></FooterTemplate>
             </asp:TemplateField>
-            <asp:TemplateField HeaderText="Unidad medida">
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, UnitMeasure %>">
                 <ItemTemplate><%# Eval("NombreUnidadMedidaOriginal") %></ItemTemplate>
                 <EditItemTemplate><asp:DropDownList ID="ddlUM" runat="server" DataSource='<%# fillDdl() %>' DataTextField="Descripcion" DataValueField="Codigo" AppendDataBoundItems="true"><asp:ListItem Value="-1" Text="(---)" /></asp:DropDownList></EditItemTemplate>
                 <FooterTemplate><asp:DropDownList ID="ddlUMN" runat="server" DataSource='<%# fillDdl() %>' DataTextField="Descripcion" DataValueField="Codigo" AppendDataBoundItems="true"><asp:ListItem Value="-1" Text="(---)" /></asp:DropDownList></FooterTemplate>
             </asp:TemplateField>
-            <asp:TemplateField HeaderText="Cantidad">
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Quantity %>">
                 <ItemTemplate><%# Eval("CantidadDescargada") %></ItemTemplate>
                 <EditItemTemplate><asp:TextBox ID="txtCantidad" runat="server" /></EditItemTemplate>
                 <FooterTemplate><asp:TextBox ID="txtCantidadN" runat="server" /></FooterTemplate>
             </asp:TemplateField>
-            <asp:TemplateField HeaderText="Activo">
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Active %>">
                 <ItemTemplate><%# Eval("Active") %></ItemTemplate>
                 <EditItemTemplate><asp:CheckBox ID="chkActivo" runat="server" /></EditItemTemplate>
                 <FooterTemplate><asp:CheckBox ID="chkActivoN" runat="server" Checked="true" /></FooterTemplate>

@@ -45,20 +45,20 @@
     <asp:Panel ID="pnlGrdProvsParte" runat="server" />
     <asp:GridView ID="grdPartsSupplier" runat="server" AutoGenerateColumns="false">
         <Columns>
-            <asp:BoundField DataField="NumberPart" />
-            <asp:BoundField DataField="DescriptionPart" />
-            <asp:BoundField DataField="NumberSupplier" />
-            <asp:BoundField DataField="Supplier" />
+            <asp:BoundField DataField="NumberPart" HeaderText="<%$ Resources:SupplyTrack, NumberPart %>" />
+            <asp:BoundField DataField="DescriptionPart" HeaderText="<%$ Resources:SupplyTrack, PartDescription %>" />
+            <asp:BoundField DataField="NumberSupplier" HeaderText="<%$ Resources:SupplyTrack, SupplierNumber %>" />
+            <asp:BoundField DataField="Supplier" HeaderText="<%$ Resources:SupplyTrack, Supplier %>" />
             <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtFrequencyParts" runat="server" /><asp:Label ID="idPart" runat="server" Visible="false" Text='<%# Eval("IdPart") %>' /><asp:Label ID="idSupplier" runat="server" Visible="false" Text='<%# Eval("IdSupplier") %>' /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
     <asp:Panel ID="pnlGrdClientsModelo" runat="server" />
     <asp:GridView ID="grdModelCustomer" runat="server" AutoGenerateColumns="false">
         <Columns>
-            <asp:BoundField DataField="NumberModel" />
-            <asp:BoundField DataField="DescriptionModel" />
-            <asp:BoundField DataField="NumberCustomer" />
-            <asp:BoundField DataField="Customer" />
+            <asp:BoundField DataField="NumberModel" HeaderText="<%$ Resources:SupplyTrack, ModelNumber %>" />
+            <asp:BoundField DataField="DescriptionModel" HeaderText="<%$ Resources:SupplyTrack, ModelDescription %>" />
+            <asp:BoundField DataField="NumberCustomer" HeaderText="<%$ Resources:SupplyTrack, CustomerNumber %>" />
+            <asp:BoundField DataField="Customer" HeaderText="<%$ Resources:SupplyTrack, Customer %>" />
             <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtFrequencyModels" runat="server" /><asp:Label ID="idModel" runat="server" /><asp:Label ID="idCustomer" runat="server" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
@@ -67,11 +67,11 @@
     <asp:Panel ID="pnlGridParteUbicacion" runat="server" />
     <asp:GridView ID="grdPartLocation" runat="server" AutoGenerateColumns="false">
         <Columns>
-            <asp:BoundField DataField="NumberLocation" />
-            <asp:BoundField DataField="NumberPart" />
-            <asp:BoundField DataField="DescriptionPart" />
-            <asp:BoundField DataField="NumberSupplier" />
-            <asp:BoundField DataField="Supplier" />
+            <asp:BoundField DataField="NumberLocation" HeaderText="<%$ Resources:SupplyTrack, LocationNumber %>" />
+            <asp:BoundField DataField="NumberPart" HeaderText="<%$ Resources:SupplyTrack, NumberPart %>" />
+            <asp:BoundField DataField="DescriptionPart" HeaderText="<%$ Resources:SupplyTrack, PartDescription %>" />
+            <asp:BoundField DataField="NumberSupplier" HeaderText="<%$ Resources:SupplyTrack, SupplierNumber %>" />
+            <asp:BoundField DataField="Supplier" HeaderText="<%$ Resources:SupplyTrack, Supplier %>" />
             <asp:BoundField DataField="Frequency" />
             <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkDeletePart" runat="server" /><asp:Label ID="idPartLocation" runat="server" Visible="false" Text='<%# Eval("IdPart") %>' /><asp:Label ID="idSupplierLocation" runat="server" Visible="false" Text='<%# Eval("IdSupplier") %>' /></ItemTemplate></asp:TemplateField>
         </Columns>
@@ -79,11 +79,11 @@
     <asp:Panel ID="pnlGridModeloUbicacion" runat="server" />
     <asp:GridView ID="grdModelLocation" runat="server" AutoGenerateColumns="false">
         <Columns>
-            <asp:BoundField DataField="NumberLocation" />
-            <asp:BoundField DataField="NumberModel" />
-            <asp:BoundField DataField="DescriptionModel" />
-            <asp:BoundField DataField="NumberCustomer" />
-            <asp:BoundField DataField="Customer" />
+            <asp:BoundField DataField="NumberLocation" HeaderText="<%$ Resources:SupplyTrack, LocationNumber %>" />
+            <asp:BoundField DataField="NumberModel" HeaderText="<%$ Resources:SupplyTrack, ModelNumber %>" />
+            <asp:BoundField DataField="DescriptionModel" HeaderText="<%$ Resources:SupplyTrack, ModelDescription %>" />
+            <asp:BoundField DataField="NumberCustomer" HeaderText="<%$ Resources:SupplyTrack, CustomerNumber %>" />
+            <asp:BoundField DataField="Customer" HeaderText="<%$ Resources:SupplyTrack, Customer %>" />
             <asp:BoundField DataField="Frequency" />
             <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkDeleteModel" runat="server" /><asp:Label ID="idModelLocation" runat="server" Visible="false" Text='<%# Eval("IdModel") %>' /><asp:Label ID="idCustomerLocation" runat="server" Visible="false" Text='<%# Eval("IdCustomer") %>' /></ItemTemplate></asp:TemplateField>
         </Columns>

@@ -5,9 +5,9 @@
     <asp:Label ID="lblMsgError" runat="server" />
     <obougrid:Grid ID="grdAddSupplierTaxes" runat="server" AutoGenerateColumns="false">
       <Columns>
-        <obougrid:Column DataField="Name" />
-        <obougrid:Column DataField="Rate" />
-        <obougrid:Column DataField="TaxOverTax" />
+        <obougrid:Column DataField="Name" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
+        <obougrid:Column DataField="Rate" HeaderText="<%$ Resources:SupplyTrack, Rate %>" />
+        <obougrid:Column DataField="TaxOverTax" HeaderText="<%$ Resources:SupplyTrack, TaxOverTax %>" />
       </Columns>
     </obougrid:Grid>
     <obougrid:GridTemplate ID="SelectTax" runat="server" />

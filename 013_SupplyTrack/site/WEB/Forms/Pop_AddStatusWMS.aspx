@@ -11,7 +11,7 @@
     <asp:Label ID="lblLanguage" runat="server" />
     <webc:DropDownListEx ID="cmbLanguage" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbLanguage_SelectedIndexChanged" />
     <obougrid:Grid ID="grdStatusWMS" runat="server" OnInsertCommand="grdStatusWMS_InsertCommand" OnRebind="grdStatusWMS_Rebind" OnUpdateCommand="grdStatusWMS_UpdateCommand" OnSelect="grdStatusWMS_SelectedIndexChanged" OnDeleteCommand="grdStatusWMS_DeleteCommand" AutoGenerateColumns="false">
-      <Columns><obougrid:Column DataField="IdCatalog" Visible="false" /><obougrid:Column DataField="Description" /><obougrid:Column DataField="Name" /></Columns>
+      <Columns><obougrid:Column DataField="IdCatalog" Visible="false" /><obougrid:Column DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" /><obougrid:Column DataField="Name" HeaderText="<%$ Resources:SupplyTrack, Name %>" /></Columns>
     </obougrid:Grid>
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />

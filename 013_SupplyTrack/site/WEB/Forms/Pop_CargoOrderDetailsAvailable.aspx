@@ -8,11 +8,11 @@
     <asp:DataGrid ID="grdPDADFDes" runat="server" AutoGenerateColumns="false" OnItemDataBound="grdPDADFDes_ItemDataBound">
         <Columns>
             <asp:TemplateColumn><ItemTemplate><asp:HiddenField ID="IdShipmentTraficoHidden" runat="server" Value='<%# Eval("IdShipmentTrafico") %>' /></ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn DataField="IdShipmentTraficoPDADF" />
-            <asp:BoundColumn DataField="IdPortEntryDetail" />
+            <asp:BoundColumn Visible="false" DataField="IdShipmentTraficoPDADF" />
+            <asp:BoundColumn Visible="false" DataField="IdPortEntryDetail" />
             <asp:TemplateColumn></asp:TemplateColumn>
             <asp:TemplateColumn></asp:TemplateColumn>
-            <asp:BoundColumn DataField="IdCargoOrderDetail" />
+            <asp:BoundColumn Visible="false" DataField="IdCargoOrderDetail" />
             <asp:BoundColumn DataField="QuantityBundlesScanned" />
             <asp:TemplateColumn></asp:TemplateColumn>
             <asp:TemplateColumn></asp:TemplateColumn>
@@ -21,8 +21,8 @@
             <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbInvoice" Text="Invoice" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbPedimento" Text="Pedimento" runat="server" /></ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn DataField="ReceiptDate" />
-            <asp:BoundColumn DataField="ReceivedBy" />
+            <asp:BoundColumn DataField="ReceiptDate" HeaderText="<%$ Resources:SupplyTrack, ReceiptDate %>" />
+            <asp:BoundColumn DataField="ReceivedBy" HeaderText="<%$ Resources:SupplyTrack, ReceivedBy %>" />
             <asp:TemplateColumn></asp:TemplateColumn>
             <asp:TemplateColumn></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkSeleccion" runat="server" /></ItemTemplate></asp:TemplateColumn>

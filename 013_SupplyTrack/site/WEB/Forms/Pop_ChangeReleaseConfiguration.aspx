@@ -26,9 +26,9 @@
     <asp:GridView ID="grdReleaseConfigurations" runat="server" AutoGenerateColumns="false" AllowPaging="true" PageSize="10" DataSource='<%# SearchResults %>' OnSelectedIndexChanged="grdReleaseConfiguration_SelectedIndexChanged" OnPageIndexChanging="grdReleaseConfigurations_PageIndexChanging">
         <Columns>
             <asp:CommandField ShowSelectButton="true" />
-            <asp:BoundField DataField="IdReleaseConfiguration" />
-            <asp:BoundField DataField="InitialDate" DataFormatString="{0:d}" />
-            <asp:BoundField DataField="NumberFirmEvents" />
+            <asp:BoundField Visible="false" DataField="IdReleaseConfiguration" />
+            <asp:BoundField DataField="InitialDate" HeaderText="<%$ Resources:SupplyTrack, InitialDate %>" DataFormatString="{0:d}" />
+            <asp:BoundField DataField="NumberFirmEvents" HeaderText="<%$ Resources:SupplyTrack, NumberFirmEvents %>" />
             <asp:BoundField DataField="QuantityPerEvent" />
         </Columns>
     </asp:GridView>

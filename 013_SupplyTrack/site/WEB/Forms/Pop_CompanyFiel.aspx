@@ -16,10 +16,10 @@
     <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" />
     <asp:GridView ID="gvFieles" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnPageIndexChanging="gvFieles_PageIndexChanging">
         <Columns>
-            <asp:BoundField DataField="Code" />
-            <asp:BoundField DataField="RFC" />
-            <asp:BoundField DataField="Name" />
-            <asp:CheckBoxField DataField="Active" />
+            <asp:BoundField DataField="Code" HeaderText="<%$ Resources:SupplyTrack, Code %>" />
+            <asp:BoundField DataField="RFC" HeaderText="<%$ Resources:SupplyTrack, RFC %>" />
+            <asp:BoundField DataField="Name" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
+            <asp:CheckBoxField DataField="Active" HeaderText="<%$ Resources:SupplyTrack, Active %>" />
         </Columns>
     </asp:GridView>
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />

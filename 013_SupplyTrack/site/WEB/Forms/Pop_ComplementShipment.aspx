@@ -37,10 +37,10 @@
     <asp:GridView ID="grdMerchandise" runat="server" AutoGenerateColumns="false" AllowPaging="true" DataKeyNames="IdPartialShipmentDetail" OnPageIndexChanging="grdMerchandise_PageIndexChanging" OnRowDataBound="grdMerchandise_RowDataBound">
       <Columns>
         <asp:TemplateField><ItemTemplate><asp:CheckBox ID="grdchkActive" runat="server" /></ItemTemplate></asp:TemplateField>
-        <asp:BoundField DataField="Item" />
-        <asp:BoundField DataField="NumeroParte" />
-        <asp:BoundField DataField="Descripcion" />
-        <asp:BoundField DataField="CantidadUMC" />
+        <asp:BoundField DataField="Item" HeaderText="<%$ Resources:SupplyTrack, Item %>" />
+        <asp:BoundField DataField="NumeroParte" HeaderText="<%$ Resources:SupplyTrack, PartNumber %>" />
+        <asp:BoundField DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
+        <asp:BoundField DataField="CantidadUMC" HeaderText="<%$ Resources:SupplyTrack, QuantityUMC %>" />
         <asp:TemplateField><ItemTemplate><asp:TextBox ID="grdtxtTUMQuantity" runat="server" Text='<%# Eval("CantidadUMT2") %>' /></ItemTemplate></asp:TemplateField>
         <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlUMT" runat="server" DataSource='<%# unidadesMedida() %>' DataTextField="Nombre" DataValueField="IdCatalogo" /><asp:Label ID="lblIdUMT2" runat="server" Visible="false" Text='<%# Eval("IdUMT2") %>' /></ItemTemplate></asp:TemplateField>
       </Columns>

@@ -72,18 +72,18 @@
     <div id="EncabezadoGrid" runat="server"></div>
     <asp:DataGrid ID="grdOrdenesCompra" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanged="grdOrdenesCompra_SelectedIndexChanged" OnPageIndexChanged="grdOrdenesCompra_PageIndexChanged">
       <Columns>
-        <asp:BoundColumn DataField="IdOrden" />
+        <asp:BoundColumn Visible="false" DataField="IdOrden" />
         <asp:ButtonColumn CommandName="Select" />
-        <asp:BoundColumn DataField="Numero" />
-        <asp:BoundColumn DataField="Tipo" />
-        <asp:BoundColumn DataField="FechaOrden" />
-        <asp:BoundColumn DataField="Comprador" />
-        <asp:BoundColumn DataField="NumComprador" />
-        <asp:BoundColumn DataField="Proveedor" />
-        <asp:BoundColumn DataField="NumProveedor" />
-        <asp:BoundColumn DataField="FechaEntrega" />
-        <asp:BoundColumn DataField="Comprador" />
-        <asp:BoundColumn DataField="Clave" />
+        <asp:BoundColumn DataField="Numero" HeaderText="<%$ Resources:SupplyTrack, Number %>" />
+        <asp:BoundColumn DataField="Tipo" HeaderText="<%$ Resources:SupplyTrack, Type %>" />
+        <asp:BoundColumn DataField="FechaOrden" HeaderText="<%$ Resources:SupplyTrack, OrderDate %>" />
+        <asp:BoundColumn DataField="Comprador" HeaderText="<%$ Resources:SupplyTrack, Buyer %>" />
+        <asp:BoundColumn DataField="NumComprador" HeaderText="<%$ Resources:SupplyTrack, Buyer %>" />
+        <asp:BoundColumn DataField="Proveedor" HeaderText="<%$ Resources:SupplyTrack, Vendor %>" />
+        <asp:BoundColumn DataField="NumProveedor" HeaderText="<%$ Resources:SupplyTrack, Vendor %>" />
+        <asp:BoundColumn DataField="FechaEntrega" HeaderText="<%$ Resources:SupplyTrack, DeliveryDate %>" />
+        <asp:BoundColumn DataField="Comprador" HeaderText="<%$ Resources:SupplyTrack, Buyer %>" />
+        <asp:BoundColumn DataField="Clave" HeaderText="<%$ Resources:SupplyTrack, Clave %>" />
         <asp:TemplateColumn />
       </Columns>
     </asp:DataGrid>
@@ -91,20 +91,20 @@
     <table id="tblgrdDetalle" runat="server"><tr><td></td></tr></table>
     <asp:DataGrid ID="grdDetalleOrden" runat="server" AutoGenerateColumns="false">
       <Columns>
-        <asp:BoundColumn DataField="IdPartesXOrdenCompra" />
-        <asp:BoundColumn DataField="Item" />
+        <asp:BoundColumn Visible="false" DataField="IdPartesXOrdenCompra" />
+        <asp:BoundColumn DataField="Item" HeaderText="<%$ Resources:SupplyTrack, Item %>" />
         <asp:TemplateColumn />
-        <asp:BoundColumn DataField="NumeroParteCompania" />
-        <asp:BoundColumn DataField="DescParte" />
+        <asp:BoundColumn DataField="NumeroParteCompania" HeaderText="<%$ Resources:SupplyTrack, CompanyPartNumber %>" />
+        <asp:BoundColumn DataField="DescParte" HeaderText="<%$ Resources:SupplyTrack, PartDescription %>" />
         <asp:TemplateColumn />
-        <asp:BoundColumn DataField="CantidadUMC" DataFormatString="{0:N2}" />
-        <asp:TemplateColumn />
-        <asp:TemplateColumn />
+        <asp:BoundColumn DataField="CantidadUMC" HeaderText="<%$ Resources:SupplyTrack, QuantityUMC %>" DataFormatString="{0:N2}" />
         <asp:TemplateColumn />
         <asp:TemplateColumn />
         <asp:TemplateColumn />
-        <asp:BoundColumn DataField="PrecioUnitario" DataFormatString="{0:N2}" />
-        <asp:BoundColumn DataField="Importe" DataFormatString="{0:N2}" />
+        <asp:TemplateColumn />
+        <asp:TemplateColumn />
+        <asp:BoundColumn DataField="PrecioUnitario" HeaderText="<%$ Resources:SupplyTrack, UnitPrice %>" DataFormatString="{0:N2}" />
+        <asp:BoundColumn DataField="Importe" HeaderText="<%$ Resources:SupplyTrack, Amount %>" DataFormatString="{0:N2}" />
         <asp:TemplateColumn />
         <asp:TemplateColumn />
         <asp:TemplateColumn />

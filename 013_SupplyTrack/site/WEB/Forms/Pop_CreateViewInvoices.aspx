@@ -14,8 +14,8 @@
                 <asp:HiddenField ID="hdnIdCliente" runat="server" Value='<%# Eval("IdCliente") %>' />
                 <asp:HiddenField ID="hdnIsPurchase" runat="server" Value='<%# Eval("Compra") %>' />
                 <asp:HiddenField ID="hdnIdCompania" runat="server" Value='<%# Eval("IdCompania") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:BoundField DataField="DProveedor" />
-            <asp:BoundField DataField="DCliente" />
+            <asp:BoundField DataField="DProveedor" HeaderText="<%$ Resources:SupplyTrack, Supplier %>" />
+            <asp:BoundField DataField="DCliente" HeaderText="<%$ Resources:SupplyTrack, Customer %>" />
         </Columns>
     </asp:GridView>
     </ContentTemplate></asp:UpdatePanel>

@@ -23,8 +23,8 @@
     <asp:Label ID="lblError" runat="server" />
     <asp:GridView ID="grdAudit" runat="server" AutoGenerateColumns="false" DataKeyNames="IdAttachmentType">
         <Columns>
-            <asp:BoundField DataField="IdAttachmentType" />
-            <asp:BoundField DataField="IdDocumentType" />
+            <asp:BoundField Visible="false" DataField="IdAttachmentType" />
+            <asp:BoundField Visible="false" DataField="IdDocumentType" />
             <asp:BoundField DataField="DisplayName" />
             <asp:BoundField DataField="DocumentName" />
             <asp:TemplateField>

@@ -38,14 +38,14 @@
     <asp:Button ID="btnApplyProveedorComprador" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" ValidationGroup="ProveedorComprador" OnClick="btnApplyProveedorComprador_OnClick" />
     <obougrid:Grid ID="grdProveedorComprador" runat="server" AutoGenerateColumns="false" OnDeleteCommand="grdProveedorComprador_Delete" AutoPostBackOnSelect="true" OnSelect="grdProveedorComprador_Select">
       <Columns>
-        <obougrid:Column DataField="IdPrepedimentoProveedorComprador" />
-        <obougrid:Column DataField="RazonSocial" />
-        <obougrid:Column DataField="TaxId" />
-        <obougrid:Column DataField="Direccion" />
+        <obougrid:Column Visible="false" DataField="IdPrepedimentoProveedorComprador" />
+        <obougrid:Column DataField="RazonSocial" HeaderText="<%$ Resources:SupplyTrack, BusinessName %>" />
+        <obougrid:Column DataField="TaxId" HeaderText="<%$ Resources:SupplyTrack, TaxId %>" />
+        <obougrid:Column DataField="Direccion" HeaderText="<%$ Resources:SupplyTrack, Address %>" />
         <obougrid:Column DataField="ExtNumber" />
         <obougrid:Column DataField="IntNumber" />
-        <obougrid:Column DataField="Neighborhood" />
-        <obougrid:Column DataField="CP" />
+        <obougrid:Column DataField="Neighborhood" HeaderText="<%$ Resources:SupplyTrack, Neighborhood %>" />
+        <obougrid:Column DataField="CP" HeaderText="<%$ Resources:SupplyTrack, CP %>" />
         <obougrid:Column DataField="VinculacionText" />
       </Columns>
     </obougrid:Grid>
@@ -84,15 +84,15 @@
     <asp:Button ID="btnApplyDestinatario" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" ValidationGroup="Destinatario" OnClick="btnApplyDestinatario_OnClick" />
     <obougrid:Grid ID="grdDestinatario" runat="server" AutoGenerateColumns="false" OnDeleteCommand="grdDestinatario_Delete" AutoPostBackOnSelect="true" OnSelect="grdDestinatario_Select">
       <Columns>
-        <obougrid:Column DataField="IdPrepedimentoDatosDestinatario" />
-        <obougrid:Column DataField="RazonSocial" />
-        <obougrid:Column DataField="RFC" />
-        <obougrid:Column DataField="Direccion" />
+        <obougrid:Column Visible="false" DataField="IdPrepedimentoDatosDestinatario" />
+        <obougrid:Column DataField="RazonSocial" HeaderText="<%$ Resources:SupplyTrack, BusinessName %>" />
+        <obougrid:Column DataField="RFC" HeaderText="<%$ Resources:SupplyTrack, RFC %>" />
+        <obougrid:Column DataField="Direccion" HeaderText="<%$ Resources:SupplyTrack, Address %>" />
         <obougrid:Column DataField="ExtNumber" />
         <obougrid:Column DataField="IntNumber" />
-        <obougrid:Column DataField="Neighborhood" />
-        <obougrid:Column DataField="CP" />
-        <obougrid:Column DataField="Pais" />
+        <obougrid:Column DataField="Neighborhood" HeaderText="<%$ Resources:SupplyTrack, Neighborhood %>" />
+        <obougrid:Column DataField="CP" HeaderText="<%$ Resources:SupplyTrack, CP %>" />
+        <obougrid:Column DataField="Pais" HeaderText="<%$ Resources:SupplyTrack, Country %>" />
       </Columns>
     </obougrid:Grid>
     <obougrid:GridTemplate ID="IdPrepedimentoDatosDestinatario" runat="server" />

@@ -12,7 +12,7 @@
         <asp:GridView ID="grdErrorsResultsReleaseEvents" runat="server" AutoGenerateColumns="false" AllowPaging="true"
             OnPageIndexChanging="grdErrorsResultsReleaseEvents_PageIndexChanging" OnRowDataBound="grdErrorsResultsReleaseEvents_RowDataBound">
             <Columns>
-                <asp:BoundField DataField="ReleaseNumber" />
+                <asp:BoundField DataField="ReleaseNumber" HeaderText="<%$ Resources:SupplyTrack, ReleaseNumber %>" />
                 <asp:TemplateField><ItemTemplate>
                     <asp:Label ID="lblIsValidDate" runat="server" Visible="false" Text='<%# Eval("IsValidDate") %>' />
                     <asp:Label ID="lblIsValidQuantity" runat="server" Visible="false" Text='<%# Eval("IsValidQuantity") %>' />

@@ -17,20 +17,20 @@
     <asp:GridView ID="grdAddPremiumException" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdAddPremiumException_RowDataBound">
         <Columns>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdQuoteDetail" runat="server" Text='<%# Eval("IdQuoteDetail") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:BoundField DataField="QuoteNumber" />
-            <asp:BoundField DataField="Item" />
-            <asp:BoundField DataField="Proveedor" />
-            <asp:BoundField DataField="Service" />
-            <asp:BoundField DataField="Origin" />
-            <asp:BoundField DataField="Destination" />
+            <asp:BoundField DataField="QuoteNumber" HeaderText="<%$ Resources:SupplyTrack, QuoteNumber %>" />
+            <asp:BoundField DataField="Item" HeaderText="<%$ Resources:SupplyTrack, Item %>" />
+            <asp:BoundField DataField="Proveedor" HeaderText="<%$ Resources:SupplyTrack, Vendor %>" />
+            <asp:BoundField DataField="Service" HeaderText="<%$ Resources:SupplyTrack, Service %>" />
+            <asp:BoundField DataField="Origin" HeaderText="<%$ Resources:SupplyTrack, Origin %>" />
+            <asp:BoundField DataField="Destination" HeaderText="<%$ Resources:SupplyTrack, Destination %>" />
             <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
-            <asp:BoundField DataField="TransitTime" />
+            <asp:BoundField DataField="TransitTime" HeaderText="<%$ Resources:SupplyTrack, TransitTime %>" />
             <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
-            <asp:BoundField DataField="Cost" />
+            <asp:BoundField DataField="Cost" HeaderText="<%$ Resources:SupplyTrack, Cost %>" />
             <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkSelect" runat="server" /></ItemTemplate></asp:TemplateField>
         </Columns>
@@ -40,16 +40,16 @@
         <Columns>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdQuoteDetail" runat="server" Text='<%# Eval("IdQuoteDetail") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
-            <asp:BoundField DataField="QuoteNumber" />
-            <asp:BoundField DataField="Item" />
-            <asp:BoundField DataField="Proveedor" />
-            <asp:BoundField DataField="Service" />
-            <asp:BoundField DataField="Origin" />
-            <asp:BoundField DataField="Destination" />
+            <asp:BoundField DataField="QuoteNumber" HeaderText="<%$ Resources:SupplyTrack, QuoteNumber %>" />
+            <asp:BoundField DataField="Item" HeaderText="<%$ Resources:SupplyTrack, Item %>" />
+            <asp:BoundField DataField="Proveedor" HeaderText="<%$ Resources:SupplyTrack, Vendor %>" />
+            <asp:BoundField DataField="Service" HeaderText="<%$ Resources:SupplyTrack, Service %>" />
+            <asp:BoundField DataField="Origin" HeaderText="<%$ Resources:SupplyTrack, Origin %>" />
+            <asp:BoundField DataField="Destination" HeaderText="<%$ Resources:SupplyTrack, Destination %>" />
             <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
-            <asp:BoundField DataField="TransitTime" />
+            <asp:BoundField DataField="TransitTime" HeaderText="<%$ Resources:SupplyTrack, TransitTime %>" />
             <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>

@@ -15,8 +15,8 @@
     <asp:DataGrid ID="grdFDACode" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanged="grdFDACode_SelectedIndexChanged" OnDeleteCommand="grdFDACode_DeleteCommand" OnItemDataBound="grdFDACode_ItemDataBound">
       <Columns>
         <asp:ButtonColumn CommandName="Select" Text="Select" />
-        <asp:BoundColumn DataField="IdCatalogo" />
-        <asp:BoundColumn DataField="Description" />
+        <asp:BoundColumn Visible="false" DataField="IdCatalogo" />
+        <asp:BoundColumn DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
         <asp:ButtonColumn CommandName="Delete" Text="Delete" />
       </Columns>
     </asp:DataGrid>

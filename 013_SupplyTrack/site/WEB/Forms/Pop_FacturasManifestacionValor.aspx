@@ -5,16 +5,16 @@
     <asp:Label ID="lblTitle" runat="server" />
     <obougrid:Grid ID="grdDatosFacturas" runat="server" AutoGenerateColumns="false">
       <Columns>
-        <obougrid:Column DataField="NumeroFactura" />
-        <obougrid:Column DataField="FechaFactura" />
-        <obougrid:Column DataField="Moneda" />
+        <obougrid:Column DataField="NumeroFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>" />
+        <obougrid:Column DataField="FechaFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceDate %>" />
+        <obougrid:Column DataField="Moneda" HeaderText="<%$ Resources:SupplyTrack, Currency %>" />
       </Columns>
     </obougrid:Grid>
     <obougrid:Grid ID="grdTotales" runat="server" AutoGenerateColumns="false">
       <Columns>
-        <obougrid:Column DataField="NumeroFactura" />
-        <obougrid:Column DataField="Moneda" />
-        <obougrid:Column DataField="Total" />
+        <obougrid:Column DataField="NumeroFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>" />
+        <obougrid:Column DataField="Moneda" HeaderText="<%$ Resources:SupplyTrack, Currency %>" />
+        <obougrid:Column DataField="Total" HeaderText="<%$ Resources:SupplyTrack, Total %>" />
         <obougrid:Column DataField="TotalLetra" />
       </Columns>
     </obougrid:Grid>

@@ -4,9 +4,9 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:GridView ID="grdFiles" runat="server" AutoGenerateColumns="false">
         <Columns>
-            <asp:BoundField DataField="FileName" />
+            <asp:BoundField DataField="FileName" HeaderText="<%$ Resources:SupplyTrack, FileName %>" />
             <asp:BoundField DataField="UploadDate" />
-            <asp:BoundField DataField="FileRegisters" />
+            <asp:BoundField DataField="FileRegisters" HeaderText="<%$ Resources:SupplyTrack, FileRegisters %>" />
             <asp:BoundField DataField="ProcessedRegisters" />
         </Columns>
     </asp:GridView>

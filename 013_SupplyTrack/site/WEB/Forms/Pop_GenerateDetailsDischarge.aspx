@@ -22,18 +22,18 @@
          rate's identifier, 17 the rate) --%>
     <asp:DataGrid ID="tblDetalles" runat="server" AutoGenerateColumns="false" OnItemDataBound="tblDetalles_ItemDataBound">
         <Columns>
-            <asp:BoundColumn DataField="NumeroFactura" HeaderText="Factura" />
-            <asp:BoundColumn DataField="NumeroParte" HeaderText="Parte" />
-            <asp:BoundColumn DataField="Partida" HeaderText="Partida" />
-            <asp:TemplateColumn HeaderText="Fracción"><ItemTemplate><asp:TextBox ID="txtFraccion" runat="server" Text='<%# Eval("NumeroFraccionReal") %>' /></ItemTemplate></asp:TemplateColumn>
-            <asp:TemplateColumn HeaderText="Cantidad UMP"><ItemTemplate><asp:TextBox ID="txtCantidadUMP" runat="server" Text='<%# Eval("CantidadUMP") %>' /></ItemTemplate></asp:TemplateColumn>
+            <asp:BoundColumn DataField="NumeroFactura" HeaderText="<%$ Resources:SupplyTrack, Bill %>" />
+            <asp:BoundColumn DataField="NumeroParte" HeaderText="<%$ Resources:SupplyTrack, Part %>" />
+            <asp:BoundColumn DataField="Partida" HeaderText="<%$ Resources:SupplyTrack, Item %>" />
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, Fraction %>"><ItemTemplate><asp:TextBox ID="txtFraccion" runat="server" Text='<%# Eval("NumeroFraccionReal") %>' /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, QuantityUMP %>"><ItemTemplate><asp:TextBox ID="txtCantidadUMP" runat="server" Text='<%# Eval("CantidadUMP") %>' /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="UMP" HeaderText="UMP" />
-            <asp:TemplateColumn HeaderText="Cantidad UMC"><ItemTemplate><asp:TextBox ID="txtCantidadUMC" runat="server" Text='<%# Eval("CantidadUMC") %>' /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, QuantityUMC %>"><ItemTemplate><asp:TextBox ID="txtCantidadUMC" runat="server" Text='<%# Eval("CantidadUMC") %>' /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn HeaderText="UMC"><ItemTemplate><asp:DropDownList ID="cmbUMCPredimento" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" AppendDataBoundItems="true"><asp:ListItem Value="-1" Text="(---)" /></asp:DropDownList></ItemTemplate></asp:TemplateColumn>
-            <asp:TemplateColumn HeaderText="Cantidad UMT"><ItemTemplate><asp:TextBox ID="CantidadUMT" runat="server" Text='<%# Eval("CantidadUMT") %>' /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, QtyUMT %>"><ItemTemplate><asp:TextBox ID="CantidadUMT" runat="server" Text='<%# Eval("CantidadUMT") %>' /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn HeaderText="UMT"><ItemTemplate><asp:DropDownList ID="cmbUMTPredimento" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" AppendDataBoundItems="true"><asp:ListItem Value="-1" Text="(---)" /></asp:DropDownList></ItemTemplate></asp:TemplateColumn>
-            <asp:TemplateColumn HeaderText="País origen"><ItemTemplate><asp:DropDownList ID="cmbPaises" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" AppendDataBoundItems="true"><asp:ListItem Value="-1" Text="(---)" /></asp:DropDownList></ItemTemplate></asp:TemplateColumn>
-            <asp:TemplateColumn HeaderText="Tasa"><ItemTemplate>
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, OriginCountry %>"><ItemTemplate><asp:DropDownList ID="cmbPaises" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" AppendDataBoundItems="true"><asp:ListItem Value="-1" Text="(---)" /></asp:DropDownList></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, TaxRate %>"><ItemTemplate>
                 <input type="radio" id="radIGI_IGE" name="Tasa" runat="server" />IGI/IGE <input type="text" id="txtIGI" runat="server" size="4" />
                 <input type="radio" id="radAL" name="Tasa" runat="server" />AL <input type="text" id="txtAL" runat="server" size="4" />
                 <input type="radio" id="radTL" name="Tasa" runat="server" />TL <input type="text" id="txtTL" runat="server" size="4" />
@@ -44,7 +44,7 @@
             <asp:TemplateColumn><ItemTemplate><asp:HiddenField ID="idDetallePrepedimento" runat="server" Value='<%# Eval("IdDetallePedimento") %>' /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><asp:HiddenField ID="idParte" runat="server" Value='<%# Eval("IdParte") %>' /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="UMC" HeaderText="UMC" />
-            <asp:BoundColumn DataField="Identificador" HeaderText="Identificador" />
+            <asp:BoundColumn DataField="Identificador" HeaderText="<%$ Resources:SupplyTrack, Identifier %>" />
             <asp:TemplateColumn><ItemTemplate><asp:HiddenField ID="tasa" runat="server" Value='<%# Eval("Tasa") %>' /></ItemTemplate></asp:TemplateColumn>
         </Columns>
     </asp:DataGrid>

@@ -6,7 +6,7 @@
     <asp:Button ID="btnClose" Text="Close" runat="server" OnClientClick="window.close(); return false;" />
     <asp:UpdatePanel ID="udpGeneral" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <obougrid:Grid ID="grdPrepedimentosForPartialShipmentReport" runat="server" AutoPostBackOnSelect="true" OnSelect="grdPrepedimentosForPartialShipmentReport_Select">
-      <Columns><obougrid:Column DataField="IdPrepedimento" Visible="false" /><obougrid:Column DataField="NumeroPedimento" /><obougrid:Column DataField="TipoOperacion" /><obougrid:Column DataField="FechaPago" /></Columns>
+      <Columns><obougrid:Column DataField="IdPrepedimento" Visible="false" /><obougrid:Column DataField="NumeroPedimento" HeaderText="<%$ Resources:SupplyTrack, PedimentNumber %>" /><obougrid:Column DataField="TipoOperacion" HeaderText="<%$ Resources:SupplyTrack, TypeOperation %>" /><obougrid:Column DataField="FechaPago" HeaderText="<%$ Resources:SupplyTrack, FechaPago %>" /></Columns>
     </obougrid:Grid>
     <obougrid:GridTemplate ID="IdPrepedimento" runat="server" />
 </asp:Content>

@@ -9,7 +9,7 @@
         <input type="button" id="btnClose" value="Close" runat="server" onclick="window.close();" />
         <asp:GridView ID="grdHTSSummary" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnPageIndexChanging="grdHTSSummary_PageIndexChanging">
             <Columns>
-                <asp:BoundField DataField="Country" />
+                <asp:BoundField DataField="Country" HeaderText="<%$ Resources:SupplyTrack, Country %>" />
                 <asp:BoundField DataField="HTS" />
                 <asp:BoundField DataField="HTSDescription" />
                 <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkBlocked" runat="server" Checked='<%# Eval("Blocked") %>' AutoPostBack="true" OnCheckedChanged="chkBlocked_OnCheckedChanged" /></ItemTemplate></asp:TemplateField>

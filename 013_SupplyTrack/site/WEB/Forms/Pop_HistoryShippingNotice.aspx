@@ -4,9 +4,9 @@
     <asp:Button ID="btnPrint" Text="Print" runat="server" OnClick="Print" />
     <obougrid:Grid ID="grdHistory" runat="server">
       <Columns>
-        <obougrid:Column DataField="Date" />
-        <obougrid:Column DataField="Login" />
-        <obougrid:Column DataField="Description" />
+        <obougrid:Column DataField="Date" HeaderText="<%$ Resources:SupplyTrack, Date %>" />
+        <obougrid:Column DataField="Login" HeaderText="<%$ Resources:SupplyTrack, User %>" />
+        <obougrid:Column DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
       </Columns>
     </obougrid:Grid>
 </asp:Content>

@@ -34,28 +34,28 @@
                     </ItemTemplate>
                 </asp:TemplateField>
                 <asp:BoundField DataField="CostByPrice" DataFormatString="{0:N2}" />
-                <asp:BoundField DataField="Value" DataFormatString="{0:N2}" />
+                <asp:BoundField DataField="Value" HeaderText="<%$ Resources:SupplyTrack, Value %>" DataFormatString="{0:N2}" />
                 <asp:BoundField DataField="AccumulatedValue" DataFormatString="{0:N2}" />
                 <asp:BoundField DataField="DocumentName" />
                 <asp:BoundField DataField="OriginCharge" />
-                <asp:BoundField DataField="Supplier" />
+                <asp:BoundField DataField="Supplier" HeaderText="<%$ Resources:SupplyTrack, Supplier %>" />
                 <asp:BoundField DataField="CostByWeight" DataFormatString="{0:N2}" />
                 <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbBill" runat="server" Text='<%# Eval("InvoiceNumber") %>' /></ItemTemplate></asp:TemplateField>
-                <asp:BoundField DataField="PaymentType" />
+                <asp:BoundField DataField="PaymentType" HeaderText="<%$ Resources:SupplyTrack, PaymentType %>" />
             </Columns>
         </st:LiveRowsGridView>
         <asp:GridView ID="grdFreightAnalysis" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdFreightAnalysis_RowDataBound">
-            <Columns><asp:BoundField DataField="Type" /></Columns>
+            <Columns><asp:BoundField DataField="Type" HeaderText="<%$ Resources:SupplyTrack, Type %>" /></Columns>
         </asp:GridView>
     </td></tr></table>
     <table id="tblPartLevel" runat="server"><tr><td>
         <asp:GridView ID="grdInvoiceDetails" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdInvoiceDetails_RowDataBound">
             <Columns>
-                <asp:BoundField DataField="PartNumber" />
-                <asp:BoundField DataField="UnitPrice" DataFormatString="{0:N5}" />
+                <asp:BoundField DataField="PartNumber" HeaderText="<%$ Resources:SupplyTrack, PartNumber %>" />
+                <asp:BoundField DataField="UnitPrice" HeaderText="<%$ Resources:SupplyTrack, UnitPrice %>" DataFormatString="{0:N5}" />
                 <asp:BoundField DataField="FinalUnitPrice" DataFormatString="{0:N5}" />
                 <asp:BoundField DataField="PercentageIncrease" DataFormatString="{0:P2}" />
-                <asp:BoundField DataField="Currency" />
+                <asp:BoundField DataField="Currency" HeaderText="<%$ Resources:SupplyTrack, Currency %>" />
                 <asp:TemplateField><ItemTemplate><asp:Button ID="btnChart" Text="Chart" runat="server" /></ItemTemplate></asp:TemplateField>
             </Columns>
         </asp:GridView>

@@ -42,9 +42,9 @@
     <asp:Button ID="btnNewlink" Text="<%$ Resources:SupplyTrack, NewLink %>" runat="server" OnClick="btnNewLink_OnClick" CausesValidation="false" />
     <asp:GridView ID="grdLinkedForms" runat="server" AutoGenerateColumns="false" DataKeyNames="IdFacturaXPrepedimento,IdPrepedimento">
         <Columns>
-            <asp:BoundField DataField="NumeroPedimento" />
+            <asp:BoundField DataField="NumeroPedimento" HeaderText="<%$ Resources:SupplyTrack, PedimentNumber %>" />
             <asp:BoundField DataField="AAduanal" />
-            <asp:BoundField DataField="Seals" />
+            <asp:BoundField DataField="Seals" HeaderText="<%$ Resources:SupplyTrack, Seals %>" />
             <asp:TemplateField><ItemTemplate>
                 <asp:LinkButton ID="lkbSelect" runat="server" Text="&gt;" OnCommand="grdLinkedForms_SelectedIndexChanging" CausesValidation="false" CommandArgument='<%# Eval("IdFacturaXPrepedimento") %>' />
                 <asp:LinkButton ID="lkbDelete" runat="server" Text="x" OnCommand="grdLinkedForms_RowDeleting" CausesValidation="false" CommandArgument='<%# Eval("IdFacturaXPrepedimento") %>' />

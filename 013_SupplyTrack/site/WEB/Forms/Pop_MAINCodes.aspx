@@ -14,8 +14,8 @@
     <asp:DataGrid ID="grdMainCode" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanged="grdMainCode_SelectedIndexChanged" OnDeleteCommand="grdMainCode_DeleteCommand" OnItemDataBound="grdMainCode_ItemDataBound">
       <Columns>
         <asp:ButtonColumn CommandName="Select" ButtonType="PushButton" />
-        <asp:BoundColumn DataField="IdCatalogo" />
-        <asp:BoundColumn DataField="Description" />
+        <asp:BoundColumn Visible="false" DataField="IdCatalogo" />
+        <asp:BoundColumn DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
         <asp:ButtonColumn CommandName="Delete" ButtonType="PushButton" />
       </Columns>
     </asp:DataGrid>

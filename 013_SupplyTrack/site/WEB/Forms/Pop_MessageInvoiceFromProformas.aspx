@@ -5,11 +5,11 @@
     <asp:Label ID="lblDlgMessagetext" runat="server" />
     <asp:GridView ID="grdProformaInvoices" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdProformaInvoices_RowDataBound">
         <Columns>
-            <asp:BoundField DataField="NumeroFactura" />
-            <asp:BoundField DataField="FechaFactura" DataFormatString="{0:d}" />
-            <asp:BoundField DataField="DProveedor" />
-            <asp:BoundField DataField="ValorMateriales" />
-            <asp:BoundField DataField="Total" />
+            <asp:BoundField DataField="NumeroFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>" />
+            <asp:BoundField DataField="FechaFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceDate %>" DataFormatString="{0:d}" />
+            <asp:BoundField DataField="DProveedor" HeaderText="<%$ Resources:SupplyTrack, Supplier %>" />
+            <asp:BoundField DataField="ValorMateriales" HeaderText="<%$ Resources:SupplyTrack, MaterialsValue %>" />
+            <asp:BoundField DataField="Total" HeaderText="<%$ Resources:SupplyTrack, Total %>" />
         </Columns>
     </asp:GridView>
 </asp:Content>

@@ -22,10 +22,10 @@
     <table id="MerchandiseTable" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdMerchandise" runat="server" AutoGenerateColumns="false" DataKeyNames="IdSupplier,IdPart,IdPrePackageDetail,IdInvoiceDetail,IdReleaseDetail,IdInvoice" OnRowDataBound="grdMerchandise_RowDataBound">
         <Columns>
-            <asp:BoundField DataField="Destiny" /><asp:BoundField DataField="InvoiceNumber" /><asp:BoundField DataField="Item" />
-            <asp:BoundField DataField="ReleaseNumber" /><asp:BoundField DataField="FinalConfirmedReleaseDate" /><asp:BoundField DataField="PartModel" />
-            <asp:BoundField /><asp:BoundField DataField="Description" /><asp:BoundField DataField="NetWeight" />
-            <asp:BoundField DataField="Quantity" /><asp:BoundField DataField="CUM" />
+            <asp:BoundField DataField="Destiny" HeaderText="<%$ Resources:SupplyTrack, Destination %>" /><asp:BoundField DataField="InvoiceNumber" HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>" /><asp:BoundField DataField="Item" HeaderText="<%$ Resources:SupplyTrack, Item %>" />
+            <asp:BoundField DataField="ReleaseNumber" HeaderText="<%$ Resources:SupplyTrack, ReleaseNumber %>" /><asp:BoundField DataField="FinalConfirmedReleaseDate" /><asp:BoundField DataField="PartModel" HeaderText="<%$ Resources:SupplyTrack, PartModel %>" />
+            <asp:BoundField /><asp:BoundField DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" /><asp:BoundField DataField="NetWeight" HeaderText="<%$ Resources:SupplyTrack, NetWeight %>" />
+            <asp:BoundField DataField="Quantity" HeaderText="<%$ Resources:SupplyTrack, Quantity %>" /><asp:BoundField DataField="CUM" HeaderText="<%$ Resources:SupplyTrack, CUM %>" />
             <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlPackage" runat="server" DataTextField="Description" DataValueField="IdPackage" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtAdjust" runat="server" Text='<%# Eval("Quantity", "{0:0.#####}") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:CheckBox ID="cbPack" runat="server" /></ItemTemplate></asp:TemplateField>
@@ -39,11 +39,11 @@
     <table id="PackagesTable" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdPackages" runat="server" AutoGenerateColumns="false" DataKeyNames="IdPreBLPackage,IdPackage,IdPrePackageDetail,IdInvoice,IdRelease" OnRowDataBound="grdPackages_RowDataBound">
         <Columns>
-            <asp:BoundField DataField="PackageQty" /><asp:BoundField DataField="Description" /><asp:BoundField DataField="InvoiceNumber" />
-            <asp:BoundField DataField="Capacity" /><asp:BoundField DataField="NetWeight" /><asp:BoundField DataField="GrossWeight" />
+            <asp:BoundField DataField="PackageQty" /><asp:BoundField DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" /><asp:BoundField DataField="InvoiceNumber" HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>" />
+            <asp:BoundField DataField="Capacity" HeaderText="<%$ Resources:SupplyTrack, Capacity %>" /><asp:BoundField DataField="NetWeight" HeaderText="<%$ Resources:SupplyTrack, NetWeight %>" /><asp:BoundField DataField="GrossWeight" HeaderText="<%$ Resources:SupplyTrack, GrossWeight %>" />
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdPrepackage" runat="server" Text='<%# Eval("IdPrePackage") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:GridView ID="grdContent" runat="server" AutoGenerateColumns="false">
-                <Columns><asp:BoundField DataField="Description" /><asp:BoundField DataField="QtyCUM" /></Columns></asp:GridView></ItemTemplate></asp:TemplateField>
+                <Columns><asp:BoundField DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" /><asp:BoundField DataField="QtyCUM" /></Columns></asp:GridView></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblClosed" runat="server" Text='<%# Eval("Closed") %>' /><asp:Label ID="lblInvoice" runat="server" Text='<%# Eval("IdInvoice") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:CheckBox ID="cbSelectPackage" runat="server" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate>Delete <asp:CheckBox ID="cbDelete" runat="server" /></ItemTemplate></asp:TemplateField>

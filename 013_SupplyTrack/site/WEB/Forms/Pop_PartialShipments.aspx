@@ -124,7 +124,7 @@
         <asp:TemplateField>
           <ItemTemplate><asp:Label ID="grdlblCMUQuantity" runat="server" Text='<%# Eval("CantidadUMC") %>' /><asp:TextBox ID="grdtxtCMUQuantity" runat="server" Text='<%# Eval("CantidadUMC") %>' /><asp:RegularExpressionValidator ID="ReggrdtxtCMUQuantity" runat="server" ValidationGroup="Shipment" ControlToValidate="grdtxtCMUQuantity" ValidationExpression="^\d+(\.\d+)?$" Text="*" /></ItemTemplate>
         </asp:TemplateField>
-        <asp:BoundField DataField="NumeroParte" />
+        <asp:BoundField DataField="NumeroParte" HeaderText="<%$ Resources:SupplyTrack, PartNumber %>" />
         <asp:TemplateField>
           <ItemTemplate><asp:Label ID="grdlblTUMQuantity" runat="server" Text='<%# Eval("CantidadUMT") %>' /><asp:TextBox ID="grdtxtTUMQuantity" runat="server" Text='<%# Eval("CantidadUMT") %>' /><asp:RegularExpressionValidator ID="ReggrdtxtTUMQuantity" runat="server" ValidationGroup="Shipment" ControlToValidate="grdtxtTUMQuantity" ValidationExpression="^\d+(\.\d+)?$" Text="*" /></ItemTemplate>
         </asp:TemplateField>
@@ -261,8 +261,8 @@
     <dramwind:Dialog ID="dlgPedimentos" runat="server">
     <asp:GridView ID="grdPedimentos" runat="server" AutoGenerateColumns="false">
         <Columns>
-            <asp:BoundField DataField="IdDetallePrepedimento" />
-            <asp:BoundField DataField="IdRemesa" />
+            <asp:BoundField Visible="false" DataField="IdDetallePrepedimento" />
+            <asp:BoundField Visible="false" DataField="IdRemesa" />
             <asp:BoundField DataField="NumeroPedimento" HeaderText="<%$ Resources:SupplyTrack, NumPedimento %>" />
             <asp:BoundField DataField="NumeroPartida" HeaderText="<%$ Resources:SupplyTrack, Item %>" />
             <asp:BoundField DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
@@ -279,9 +279,9 @@
     <asp:GridView ID="grdShipments" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanged="grdShipments_SelectedIndexChanged" OnRowDataBound="grdShipments_RowDataBound">
         <Columns>
             <asp:TemplateField><ItemTemplate><asp:HyperLink ID="NumeroPedimento" runat="server" Text='<%# Eval("NumeroPedimento") %>' /><asp:HiddenField ID="IdPrepedimento" runat="server" Value='<%# Eval("IdPrepedimento") %>' /><asp:HiddenField ID="IdRemesa" runat="server" Value='<%# Eval("IdRemesa") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:BoundField DataField="AduanaDespacho" />
-            <asp:BoundField DataField="Patente" />
-            <asp:BoundField DataField="ClavePedimento" />
+            <asp:BoundField DataField="AduanaDespacho" HeaderText="<%$ Resources:SupplyTrack, AduanaDespacho %>" />
+            <asp:BoundField DataField="Patente" HeaderText="<%$ Resources:SupplyTrack, Patente %>" />
+            <asp:BoundField DataField="ClavePedimento" HeaderText="<%$ Resources:SupplyTrack, ClavePedimento %>" />
             <asp:CommandField ShowSelectButton="true" CausesValidation="false" />
         </Columns>
     </asp:GridView>

@@ -29,12 +29,12 @@
         <asp:TemplateColumn><ItemTemplate><%# Eval("TipoTasa") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtTasaFoot" runat="server" /></FooterTemplate></asp:TemplateColumn>
         <asp:TemplateColumn><ItemTemplate><%# Eval("TotalADV") %></ItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TotalADV %>" /> <asp:TextBox ID="txtTotalADVFoot" runat="server" /></FooterTemplate></asp:TemplateColumn>
         <asp:TemplateColumn><ItemTemplate>Formas pago <asp:DropDownList ID="cmbFormasPago" runat="server" DataSource='<%# ConsultarFormasPago() %>' DataTextField="Codigo" DataValueField="IdCodigo" /></ItemTemplate><EditItemTemplate><asp:DropDownList ID="cmbFormasPago" runat="server" DataSource='<%# ConsultarFormasPago() %>' DataTextField="Codigo" DataValueField="IdCodigo" /></EditItemTemplate><FooterTemplate><asp:DropDownList ID="cmbFormasPagoFoot" runat="server" DataSource='<%# ConsultarFormasPago() %>' DataTextField="Codigo" DataValueField="IdCodigo" /></FooterTemplate></asp:TemplateColumn>
-        <asp:BoundColumn DataField="Identificadores" />
+        <asp:BoundColumn DataField="Identificadores" HeaderText="<%$ Resources:SupplyTrack, Identifiers %>" />
         <asp:TemplateColumn><ItemTemplate><%# Eval("IVA") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtIVAFoot" runat="server" /></FooterTemplate></asp:TemplateColumn>
         <asp:TemplateColumn><ItemTemplate><%# Eval("DTA") %></ItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DTA %>" /> <asp:TextBox ID="txtDTAFoot" runat="server" /></FooterTemplate></asp:TemplateColumn>
         <asp:TemplateColumn><ItemTemplate><%# Eval("CC") %></ItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CC %>" /> <asp:TextBox ID="txtCCFoot" runat="server" /></FooterTemplate></asp:TemplateColumn>
         <asp:TemplateColumn><ItemTemplate><%# Eval("Otros") %></ItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Others %>" /> <asp:TextBox ID="txtOtrosFoot" runat="server" /></FooterTemplate></asp:TemplateColumn>
-        <asp:HyperLinkColumn DataTextField="Transferencia" />
+        <asp:HyperLinkColumn DataTextField="Transferencia" HeaderText="<%$ Resources:SupplyTrack, Transfer %>" />
         <asp:BoundColumn DataField="IdPrePedimento" Visible="false" />
         <asp:BoundColumn DataField="IdFormaPago" Visible="false" />
         <asp:BoundColumn DataField="FraccionValida" Visible="false" />

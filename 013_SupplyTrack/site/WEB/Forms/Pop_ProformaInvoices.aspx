@@ -80,14 +80,14 @@
     <asp:GridView ID="grdInvoices" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnPageIndexChanging="grdInvoices_PageIndexChanging" OnRowCommand="grdInvoices_ItemCommand" OnRowDataBound="grdInvoices_RowDataBound">
         <Columns>
             <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lnkAddInvoice" runat="server" CommandName="AddInvoice" CommandArgument='<%# Eval("IdFactura") %>' Text='<%# Eval("NumeroFactura") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:BoundField DataField="Serie" />
-            <asp:BoundField DataField="NumeroFactura" />
-            <asp:BoundField DataField="DProveedor" />
-            <asp:BoundField DataField="DCliente" />
-            <asp:BoundField DataField="FechaFactura" DataFormatString="{0:d}" />
-            <asp:BoundField DataField="ValorMateriales" />
-            <asp:BoundField DataField="ValorServicios" />
-            <asp:BoundField DataField="Total" />
+            <asp:BoundField DataField="Serie" HeaderText="<%$ Resources:SupplyTrack, Series %>" />
+            <asp:BoundField DataField="NumeroFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>" />
+            <asp:BoundField DataField="DProveedor" HeaderText="<%$ Resources:SupplyTrack, Supplier %>" />
+            <asp:BoundField DataField="DCliente" HeaderText="<%$ Resources:SupplyTrack, Customer %>" />
+            <asp:BoundField DataField="FechaFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceDate %>" DataFormatString="{0:d}" />
+            <asp:BoundField DataField="ValorMateriales" HeaderText="<%$ Resources:SupplyTrack, MaterialsValue %>" />
+            <asp:BoundField DataField="ValorServicios" HeaderText="<%$ Resources:SupplyTrack, ServicesValue %>" />
+            <asp:BoundField DataField="Total" HeaderText="<%$ Resources:SupplyTrack, Total %>" />
         </Columns>
     </asp:GridView>
     <asp:Label ID="lblMessageGrid" runat="server" />
@@ -95,10 +95,10 @@
     <asp:GridView ID="grdInvoiceSelected" runat="server" AutoGenerateColumns="false" OnRowDeleting="grdInvoiceSelected_RowDeleting" OnRowDataBound="grdInvoiceSelected_RowDataBound">
         <Columns>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdInvoice" runat="server" Text='<%# Eval("IdFactura") %>' Visible="false" /></ItemTemplate></asp:TemplateField>
-            <asp:BoundField DataField="NumeroFactura" />
-            <asp:BoundField DataField="ValorMateriales" />
-            <asp:BoundField DataField="ValorServicios" />
-            <asp:BoundField DataField="Total" />
+            <asp:BoundField DataField="NumeroFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>" />
+            <asp:BoundField DataField="ValorMateriales" HeaderText="<%$ Resources:SupplyTrack, MaterialsValue %>" />
+            <asp:BoundField DataField="ValorServicios" HeaderText="<%$ Resources:SupplyTrack, ServicesValue %>" />
+            <asp:BoundField DataField="Total" HeaderText="<%$ Resources:SupplyTrack, Total %>" />
             <asp:CommandField ShowDeleteButton="true" />
         </Columns>
     </asp:GridView>

@@ -5,14 +5,14 @@
     <asp:Label ID="lblMessages" runat="server" />
     <obougrid:Grid ID="grdReleases" runat="server" AutoGenerateColumns="false">
       <Columns>
-        <obougrid:Column DataField="ReleaseNumber" />
-        <obougrid:Column DataField="Item" />
-        <obougrid:Column DataField="Date" />
-        <obougrid:Column DataField="Quantity" />
-        <obougrid:Column DataField="Accumulated" />
+        <obougrid:Column DataField="ReleaseNumber" HeaderText="<%$ Resources:SupplyTrack, ReleaseNumber %>" />
+        <obougrid:Column DataField="Item" HeaderText="<%$ Resources:SupplyTrack, Item %>" />
+        <obougrid:Column DataField="Date" HeaderText="<%$ Resources:SupplyTrack, Date %>" />
+        <obougrid:Column DataField="Quantity" HeaderText="<%$ Resources:SupplyTrack, Quantity %>" />
+        <obougrid:Column DataField="Accumulated" HeaderText="<%$ Resources:SupplyTrack, Accumulated %>" />
         <obougrid:Column DataField="Firm" />
-        <obougrid:Column DataField="ConfirmedQuantity" />
-        <obougrid:Column DataField="ReceivedQuantity" />
+        <obougrid:Column DataField="ConfirmedQuantity" HeaderText="<%$ Resources:SupplyTrack, ConfirmedQuantity %>" />
+        <obougrid:Column DataField="ReceivedQuantity" HeaderText="<%$ Resources:SupplyTrack, ReceivedQuantity %>" />
       </Columns>
     </obougrid:Grid>
 </asp:Content>

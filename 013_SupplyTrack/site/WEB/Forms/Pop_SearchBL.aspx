@@ -5,9 +5,9 @@
     <obougrid:Grid ID="grdBLs" runat="server" AutoGenerateColumns="false" ClientSideEvents-OnClientSelect="onSelectRecordGridObout">
       <Columns>
         <obougrid:Column DataField="IdDocumentoTransporte" Visible="false" />
-        <obougrid:Column DataField="Guia1" />
-        <obougrid:Column DataField="TipoTransporte" />
-        <obougrid:Column DataField="FechaSalida" />
+        <obougrid:Column DataField="Guia1" HeaderText="<%$ Resources:SupplyTrack, WayBillNumber %>" />
+        <obougrid:Column DataField="TipoTransporte" HeaderText="<%$ Resources:SupplyTrack, TransportType %>" />
+        <obougrid:Column DataField="FechaSalida" HeaderText="<%$ Resources:SupplyTrack, DepartureDate %>" />
       </Columns>
     </obougrid:Grid>
 </asp:Content>

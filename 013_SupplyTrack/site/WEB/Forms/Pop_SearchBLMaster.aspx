@@ -12,8 +12,8 @@
     <obougrid:Grid ID="grdBLMaster" runat="server" ClientSideEvents-OnClientSelect="onSelectRecordGridObout" AutoGenerateColumns="false">
       <Columns>
         <obougrid:Column DataField="IdBLMaster" Visible="false" />
-        <obougrid:Column DataField="BLMasterNumber" />
-        <obougrid:Column DataField="Carrier" />
+        <obougrid:Column DataField="BLMasterNumber" HeaderText="<%$ Resources:SupplyTrack, BLMasterNumber %>" />
+        <obougrid:Column DataField="Carrier" HeaderText="<%$ Resources:SupplyTrack, Carrier %>" />
       </Columns>
     </obougrid:Grid>
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />

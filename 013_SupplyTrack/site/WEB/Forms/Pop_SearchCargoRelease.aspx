@@ -7,9 +7,9 @@
     <obougrid:Grid ID="grdReception" runat="server" ClientSideEvents-OnClientSelect="onSelectRecordGridObout" AutoGenerateColumns="false">
         <Columns>
             <obougrid:Column DataField="IdCargoRelease" Visible="false" />
-            <obougrid:Column DataField="Number" />
-            <obougrid:Column DataField="Date" />
-            <obougrid:Column DataField="Location" />
+            <obougrid:Column DataField="Number" HeaderText="<%$ Resources:SupplyTrack, Number %>" />
+            <obougrid:Column DataField="Date" HeaderText="<%$ Resources:SupplyTrack, Date %>" />
+            <obougrid:Column DataField="Location" HeaderText="<%$ Resources:SupplyTrack, Location %>" />
         </Columns>
     </obougrid:Grid>
 </asp:Content>

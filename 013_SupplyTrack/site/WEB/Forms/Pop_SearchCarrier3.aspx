@@ -7,8 +7,8 @@
     <obougrid:Grid ID="grdCarrier3" runat="server" ClientSideEvents-OnClientSelect="onSelectRecordGridObout" AutoGenerateColumns="false">
       <Columns>
         <obougrid:Column DataField="IdCarrier3" Visible="false" />
-        <obougrid:Column DataField="NombreCorto" />
-        <obougrid:Column DataField="UrlPage" />
+        <obougrid:Column DataField="NombreCorto" HeaderText="<%$ Resources:SupplyTrack, ShortName %>" />
+        <obougrid:Column DataField="UrlPage" HeaderText="<%$ Resources:SupplyTrack, UrlPage %>" />
       </Columns>
     </obougrid:Grid>
 </asp:Content>

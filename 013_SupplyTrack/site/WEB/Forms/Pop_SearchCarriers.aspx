@@ -6,8 +6,8 @@
     <obougrid:Grid ID="grdResults" runat="server" AutoGenerateColumns="false" ClientSideEvents-OnClientSelect="onSelectRecordGridObout">
       <Columns>
         <obougrid:Column DataField="IdEntidad" Visible="false" />
-        <obougrid:Column DataField="NumeroEntidad" />
-        <obougrid:Column DataField="RazonSocial" />
+        <obougrid:Column DataField="NumeroEntidad" HeaderText="<%$ Resources:SupplyTrack, EntityNumber %>" />
+        <obougrid:Column DataField="RazonSocial" HeaderText="<%$ Resources:SupplyTrack, BusinessName %>" />
       </Columns>
     </obougrid:Grid>
 </asp:Content>

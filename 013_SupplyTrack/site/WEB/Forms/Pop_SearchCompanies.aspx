@@ -7,16 +7,16 @@
     <obougrid:Grid ID="grdLocations" runat="server" AutoGenerateColumns="false" ClientSideEvents-OnClientSelect="onSelectRecordGridObout">
       <Columns>
         <obougrid:Column DataField="IdUbicacion" Visible="false" />
-        <obougrid:Column DataField="NumeroEntidad" />
-        <obougrid:Column DataField="RazonSocial" />
-        <obougrid:Column DataField="TipoEntidad" />
-        <obougrid:Column DataField="NumeroUbicacion" />
-        <obougrid:Column DataField="Descripcion" />
-        <obougrid:Column DataField="Domicilio" />
-        <obougrid:Column DataField="Ciudad" />
-        <obougrid:Column DataField="Estado" />
-        <obougrid:Column DataField="Pais" />
-        <obougrid:Column DataField="CP" />
+        <obougrid:Column DataField="NumeroEntidad" HeaderText="<%$ Resources:SupplyTrack, EntityNumber %>" />
+        <obougrid:Column DataField="RazonSocial" HeaderText="<%$ Resources:SupplyTrack, BusinessName %>" />
+        <obougrid:Column DataField="TipoEntidad" HeaderText="<%$ Resources:SupplyTrack, EntityType %>" />
+        <obougrid:Column DataField="NumeroUbicacion" HeaderText="<%$ Resources:SupplyTrack, LocationNumber %>" />
+        <obougrid:Column DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
+        <obougrid:Column DataField="Domicilio" HeaderText="<%$ Resources:SupplyTrack, Address %>" />
+        <obougrid:Column DataField="Ciudad" HeaderText="<%$ Resources:SupplyTrack, City %>" />
+        <obougrid:Column DataField="Estado" HeaderText="<%$ Resources:SupplyTrack, State %>" />
+        <obougrid:Column DataField="Pais" HeaderText="<%$ Resources:SupplyTrack, Country %>" />
+        <obougrid:Column DataField="CP" HeaderText="<%$ Resources:SupplyTrack, CP %>" />
       </Columns>
     </obougrid:Grid>
 </asp:Content>

@@ -7,11 +7,11 @@
     <obougrid:Grid ID="grdContract" runat="server" ClientSideEvents-OnClientSelect="onSelectRecordGridObout" AutoGenerateColumns="false">
       <Columns>
         <obougrid:Column DataField="IdContrato" Visible="false" />
-        <obougrid:Column DataField="Numero" />
-        <obougrid:Column DataField="FechaInicial" />
-        <obougrid:Column DataField="FechaFinal" />
-        <obougrid:Column DataField="Comprador" />
-        <obougrid:Column DataField="Ubicacion" />
+        <obougrid:Column DataField="Numero" HeaderText="<%$ Resources:SupplyTrack, Number %>" />
+        <obougrid:Column DataField="FechaInicial" HeaderText="<%$ Resources:SupplyTrack, InitialDate %>" />
+        <obougrid:Column DataField="FechaFinal" HeaderText="<%$ Resources:SupplyTrack, FinalDate %>" />
+        <obougrid:Column DataField="Comprador" HeaderText="<%$ Resources:SupplyTrack, Buyer %>" />
+        <obougrid:Column DataField="Ubicacion" HeaderText="<%$ Resources:SupplyTrack, Location %>" />
       </Columns>
     </obougrid:Grid>
     <obougrid:GridTemplate ID="DateTemplate" runat="server" />

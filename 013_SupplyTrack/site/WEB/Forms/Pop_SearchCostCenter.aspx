@@ -9,8 +9,8 @@
     <obougrid:Grid ID="grdCostCenter" runat="server" OnRebind="grdCostCenter_Rebind" OnUpdateCommand="grdCostCenter_UpdateCommand" OnInsertCommand="grdCostCenter_InsertCommand" AutoGenerateColumns="false" ClientSideEvents-OnClientSelect="onSelectRecordGridObout">
       <Columns>
         <obougrid:Column DataField="IdCatalog" Visible="false" />
-        <obougrid:Column DataField="Name" />
-        <obougrid:Column DataField="Description" />
+        <obougrid:Column DataField="Name" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
+        <obougrid:Column DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
       </Columns>
     </obougrid:Grid>
 </asp:Content>

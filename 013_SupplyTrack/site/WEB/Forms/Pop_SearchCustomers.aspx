@@ -6,11 +6,11 @@
     <obougrid:Grid ID="grdResults" runat="server" AutoGenerateColumns="false" ClientSideEvents-OnClientSelect="onSelectRecordGridObout">
       <Columns>
         <obougrid:Column DataField="IdUbicacion" Visible="false" />
-        <obougrid:Column DataField="NumeroEntidad" />
-        <obougrid:Column DataField="RazonSocial" />
-        <obougrid:Column DataField="NumeroUbicacion" />
-        <obougrid:Column DataField="Descripcion" />
-        <obougrid:Column DataField="Domicilio" />
+        <obougrid:Column DataField="NumeroEntidad" HeaderText="<%$ Resources:SupplyTrack, EntityNumber %>" />
+        <obougrid:Column DataField="RazonSocial" HeaderText="<%$ Resources:SupplyTrack, BusinessName %>" />
+        <obougrid:Column DataField="NumeroUbicacion" HeaderText="<%$ Resources:SupplyTrack, LocationNumber %>" />
+        <obougrid:Column DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
+        <obougrid:Column DataField="Domicilio" HeaderText="<%$ Resources:SupplyTrack, Address %>" />
       </Columns>
     </obougrid:Grid>
 </asp:Content>

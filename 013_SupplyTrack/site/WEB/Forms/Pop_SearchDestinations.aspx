@@ -9,11 +9,11 @@
     <asp:Label ID="lblMessages" runat="server" />
     <obougrid:Grid ID="grdOriginsDestinations" runat="server" AutoGenerateColumns="false">
       <Columns>
-        <obougrid:Column DataField="Locode" />
-        <obougrid:Column DataField="Country" />
-        <obougrid:Column DataField="State" />
-        <obougrid:Column DataField="City" />
-        <obougrid:Column DataField="Name" />
+        <obougrid:Column DataField="Locode" HeaderText="<%$ Resources:SupplyTrack, LOCODE %>" />
+        <obougrid:Column DataField="Country" HeaderText="<%$ Resources:SupplyTrack, Country %>" />
+        <obougrid:Column DataField="State" HeaderText="<%$ Resources:SupplyTrack, State %>" />
+        <obougrid:Column DataField="City" HeaderText="<%$ Resources:SupplyTrack, City %>" />
+        <obougrid:Column DataField="Name" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
         <obougrid:Column DataField="Iata" />
       </Columns>
     </obougrid:Grid>

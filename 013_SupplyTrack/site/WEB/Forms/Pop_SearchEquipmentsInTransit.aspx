@@ -19,12 +19,12 @@
     <asp:UpdatePanel ID="udpGrdPaymentTerms" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <obougrid:Grid ID="grdEquipmentsInTransit" runat="server" AutoGenerateColumns="false" ClientSideEvents-OnClientSelect="SelectEquipment">
       <Columns>
-        <obougrid:Column DataField="IdPackingList" />
-        <obougrid:Column DataField="TransportType" />
-        <obougrid:Column DataField="TransportSupplier" />
-        <obougrid:Column DataField="TrackingNumber" />
-        <obougrid:Column DataField="EquipmentNumber" />
-        <obougrid:Column DataField="EquipmentType" />
+        <obougrid:Column Visible="false" DataField="IdPackingList" />
+        <obougrid:Column DataField="TransportType" HeaderText="<%$ Resources:SupplyTrack, TransportType %>" />
+        <obougrid:Column DataField="TransportSupplier" HeaderText="<%$ Resources:SupplyTrack, TransportSupplier %>" />
+        <obougrid:Column DataField="TrackingNumber" HeaderText="<%$ Resources:SupplyTrack, TrackingNumber %>" />
+        <obougrid:Column DataField="EquipmentNumber" HeaderText="<%$ Resources:SupplyTrack, EquipmentNumber %>" />
+        <obougrid:Column DataField="EquipmentType" HeaderText="<%$ Resources:SupplyTrack, EquipmentType %>" />
       </Columns>
     </obougrid:Grid>
     <obougrid:GridTemplate ID="tmpTransportType" runat="server" />

@@ -57,11 +57,11 @@
     <asp:DataGrid ID="grdRutas" runat="server" AutoGenerateColumns="false" DataKeyField="IdRutaLogistica" AllowPaging="true" OnSelectedIndexChanged="grdRutas_SelectedIndexChanged">
         <Columns>
             <asp:ButtonColumn CommandName="Select" Text="&gt;" />
-            <asp:BoundColumn DataField="Numero" />
-            <asp:BoundColumn DataField="TipoTransporte" />
-            <asp:BoundColumn DataField="Origen" />
+            <asp:BoundColumn DataField="Numero" HeaderText="<%$ Resources:SupplyTrack, Number %>" />
+            <asp:BoundColumn DataField="TipoTransporte" HeaderText="<%$ Resources:SupplyTrack, TransportType %>" />
+            <asp:BoundColumn DataField="Origen" HeaderText="<%$ Resources:SupplyTrack, Origin %>" />
             <asp:BoundColumn DataField="Via" />
-            <asp:BoundColumn DataField="Destino" />
+            <asp:BoundColumn DataField="Destino" HeaderText="<%$ Resources:SupplyTrack, Destination %>" />
             <asp:TemplateColumn><ItemTemplate> <asp:Button ID="btnQuotation" Text="Quotation" runat="server" CommandName="Quotation" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="IdRutaLogistica" />
             <asp:BoundColumn DataField="Tabuladores" />

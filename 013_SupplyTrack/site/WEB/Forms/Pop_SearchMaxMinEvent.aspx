@@ -11,7 +11,7 @@
     </script>
     <obougrid:Grid ID="grdMaxMinEvent" runat="server" AutoGenerateColumns="false" ClientSideEvents-OnClientSelect="onSelectRecordGridObout">
         <Columns>
-            <obougrid:Column DataField="IdMaxMinEvent" HeaderText="<%$ Resources:SupplyTrack, Event %>" />
+            <obougrid:Column Visible="false" DataField="IdMaxMinEvent" HeaderText="<%$ Resources:SupplyTrack, Event %>" />
             <obougrid:Column DataField="Date" HeaderText="<%$ Resources:SupplyTrack, Date %>" />
             <obougrid:Column DataField="PartModelDescription" HeaderText="<%$ Resources:SupplyTrack, PartModel %>" />
             <obougrid:Column DataField="RequiredQty" HeaderText="<%$ Resources:SupplyTrack, RequiredQuantity %>" />

@@ -11,10 +11,10 @@
     </script>
     <obougrid:Grid ID="grdMaxMinEvent" runat="server" AutoGenerateColumns="false" ClientSideEvents-OnClientSelect="onSelectRecordGridObout">
         <Columns>
-            <obougrid:Column DataField="IdMaxMinEvent" />
-            <obougrid:Column DataField="Date" />
-            <obougrid:Column DataField="PartModelDescription" />
-            <obougrid:Column DataField="RequiredQty" />
+            <obougrid:Column Visible="false" DataField="IdMaxMinEvent" />
+            <obougrid:Column DataField="Date" HeaderText="<%$ Resources:SupplyTrack, Date %>" />
+            <obougrid:Column DataField="PartModelDescription" HeaderText="<%$ Resources:SupplyTrack, PartModelDescription %>" />
+            <obougrid:Column DataField="RequiredQty" HeaderText="<%$ Resources:SupplyTrack, RequiredQty %>" />
         </Columns>
     </obougrid:Grid>
 </asp:Content>

@@ -7,35 +7,35 @@
     <table id="First" runat="server"><tr><td>
     <ogrid:Grid ID="grdModels" runat="server" AutoGenerateColumns="false">
       <Columns>
-        <ogrid:Column DataField="IdCatalog" />
-        <ogrid:Column DataField="NumeroCompania" />
-        <ogrid:Column DataField="Description" />
-        <ogrid:Column DataField="NumeroModeloCliente" />
+        <ogrid:Column Visible="false" DataField="IdCatalog" />
+        <ogrid:Column DataField="NumeroCompania" HeaderText="<%$ Resources:SupplyTrack, CompanyPartNumber %>" />
+        <ogrid:Column DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
+        <ogrid:Column DataField="NumeroModeloCliente" HeaderText="<%$ Resources:SupplyTrack, ModelCustomerNumber %>" />
       </Columns>
     </ogrid:Grid>
     </td></tr></table>
     <table id="Second" runat="server"><tr><td>
     <ogrid:Grid ID="grdModelCustomers" runat="server" AutoGenerateColumns="false">
       <Columns>
-        <ogrid:Column DataField="IdParte" />
-        <ogrid:Column DataField="IdCliente" />
-        <ogrid:Column DataField="NumeroCompania" />
-        <ogrid:Column DataField="Description" />
-        <ogrid:Column DataField="NumeroCliente" />
-        <ogrid:Column DataField="Cliente" />
+        <ogrid:Column Visible="false" DataField="IdParte" />
+        <ogrid:Column Visible="false" DataField="IdCliente" />
+        <ogrid:Column DataField="NumeroCompania" HeaderText="<%$ Resources:SupplyTrack, CompanyPartNumber %>" />
+        <ogrid:Column DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
+        <ogrid:Column DataField="NumeroCliente" HeaderText="<%$ Resources:SupplyTrack, CustomerNumber %>" />
+        <ogrid:Column DataField="Cliente" HeaderText="<%$ Resources:SupplyTrack, Client %>" />
       </Columns>
     </ogrid:Grid>
     </td></tr></table>
     <table id="Third" runat="server"><tr><td>
     <ogrid:Grid ID="grdModels2" runat="server" AutoGenerateColumns="false">
       <Columns>
-        <ogrid:Column DataField="IdCatalog" />
-        <ogrid:Column DataField="NumeroCompania" />
-        <ogrid:Column DataField="Description" />
-        <ogrid:Column DataField="FraccionMX" />
-        <ogrid:Column DataField="proveedor" />
-        <ogrid:Column DataField="numeroModeloCliente" />
-        <ogrid:Column DataField="Hazmat" />
+        <ogrid:Column Visible="false" DataField="IdCatalog" />
+        <ogrid:Column DataField="NumeroCompania" HeaderText="<%$ Resources:SupplyTrack, CompanyPartNumber %>" />
+        <ogrid:Column DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
+        <ogrid:Column DataField="FraccionMX" HeaderText="<%$ Resources:SupplyTrack, FraccionMX %>" />
+        <ogrid:Column DataField="proveedor" HeaderText="<%$ Resources:SupplyTrack, Vendor %>" />
+        <ogrid:Column DataField="numeroModeloCliente" HeaderText="<%$ Resources:SupplyTrack, ModelCustomerNumber %>" />
+        <ogrid:Column DataField="Hazmat" HeaderText="<%$ Resources:SupplyTrack, Hazmat %>" />
       </Columns>
       <Templates>
         <ogrid:GridTemplate ID="Hazmat" runat="server"><Template><%# Container.Value %></Template></ogrid:GridTemplate>

@@ -11,11 +11,11 @@
     </script>
     <obougrid:Grid ID="grdOrderDetails" runat="server" AutoGenerateColumns="false" ClientSideEvents-OnClientSelect="onSelectRecordGridObout">
       <Columns>
-        <obougrid:Column DataField="IdPartesXOrdenCompra" />
-        <obougrid:Column DataField="Item" />
-        <obougrid:Column DataField="NumeroParte" />
-        <obougrid:Column DataField="Descripcion" />
-        <obougrid:Column DataField="CantidadUMC" />
+        <obougrid:Column Visible="false" DataField="IdPartesXOrdenCompra" />
+        <obougrid:Column DataField="Item" HeaderText="<%$ Resources:SupplyTrack, Item %>" />
+        <obougrid:Column DataField="NumeroParte" HeaderText="<%$ Resources:SupplyTrack, PartNumber %>" />
+        <obougrid:Column DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
+        <obougrid:Column DataField="CantidadUMC" HeaderText="<%$ Resources:SupplyTrack, QuantityUMC %>" />
       </Columns>
     </obougrid:Grid>
 </asp:Content>

@@ -6,9 +6,9 @@
     <obougrid:Grid ID="grdOrders" runat="server" AutoGenerateColumns="false" ClientSideEvents-OnClientSelect="onSelectRecordGridObout">
       <Columns>
         <obougrid:Column DataField="IdOrden" Visible="false" />
-        <obougrid:Column DataField="NumeroOrden" />
-        <obougrid:Column DataField="Tipo" />
-        <obougrid:Column DataField="Incoterm" />
+        <obougrid:Column DataField="NumeroOrden" HeaderText="<%$ Resources:SupplyTrack, OrderNumber %>" />
+        <obougrid:Column DataField="Tipo" HeaderText="<%$ Resources:SupplyTrack, Type %>" />
+        <obougrid:Column DataField="Incoterm" HeaderText="<%$ Resources:SupplyTrack, Incoterm %>" />
       </Columns>
     </obougrid:Grid>
 </asp:Content>

@@ -6,35 +6,35 @@
     <table id="First" runat="server"><tr><td>
     <ogrid:Grid ID="grdParts" runat="server" AutoGenerateColumns="false">
       <Columns>
-        <ogrid:Column DataField="IdCatalog" />
-        <ogrid:Column DataField="NumeroCompania" />
-        <ogrid:Column DataField="Description" />
-        <ogrid:Column DataField="NumeroParteProveedor" />
+        <ogrid:Column Visible="false" DataField="IdCatalog" />
+        <ogrid:Column DataField="NumeroCompania" HeaderText="<%$ Resources:SupplyTrack, CompanyPartNumber %>" />
+        <ogrid:Column DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
+        <ogrid:Column DataField="NumeroParteProveedor" HeaderText="<%$ Resources:SupplyTrack, SupplierPartNumber %>" />
       </Columns>
     </ogrid:Grid>
     </td></tr></table>
     <table id="Second" runat="server"><tr><td>
     <ogrid:Grid ID="grdPartsSuppliers" runat="server" AutoGenerateColumns="false">
       <Columns>
-        <ogrid:Column DataField="IdParte" />
-        <ogrid:Column DataField="IdProveedor" />
-        <ogrid:Column DataField="NumeroCompania" />
-        <ogrid:Column DataField="Description" />
-        <ogrid:Column DataField="NumeroProveedor" />
-        <ogrid:Column DataField="Proveedor" />
+        <ogrid:Column Visible="false" DataField="IdParte" />
+        <ogrid:Column Visible="false" DataField="IdProveedor" />
+        <ogrid:Column DataField="NumeroCompania" HeaderText="<%$ Resources:SupplyTrack, CompanyPartNumber %>" />
+        <ogrid:Column DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
+        <ogrid:Column DataField="NumeroProveedor" HeaderText="<%$ Resources:SupplyTrack, SupplierNumber %>" />
+        <ogrid:Column DataField="Proveedor" HeaderText="<%$ Resources:SupplyTrack, Vendor %>" />
       </Columns>
     </ogrid:Grid>
     </td></tr></table>
     <table id="Third" runat="server"><tr><td>
     <ogrid:Grid ID="grdParts2" runat="server" AutoGenerateColumns="false">
       <Columns>
-        <ogrid:Column DataField="IdCatalog" />
-        <ogrid:Column DataField="NumeroCompania" />
-        <ogrid:Column DataField="Description" />
-        <ogrid:Column DataField="FraccionMX" />
-        <ogrid:Column DataField="proveedor" />
+        <ogrid:Column Visible="false" DataField="IdCatalog" />
+        <ogrid:Column DataField="NumeroCompania" HeaderText="<%$ Resources:SupplyTrack, CompanyPartNumber %>" />
+        <ogrid:Column DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
+        <ogrid:Column DataField="FraccionMX" HeaderText="<%$ Resources:SupplyTrack, FraccionMX %>" />
+        <ogrid:Column DataField="proveedor" HeaderText="<%$ Resources:SupplyTrack, Vendor %>" />
         <ogrid:Column DataField="numeroParteProveedor" />
-        <ogrid:Column DataField="Hazmat" />
+        <ogrid:Column DataField="Hazmat" HeaderText="<%$ Resources:SupplyTrack, Hazmat %>" />
       </Columns>
       <Templates>
         <ogrid:GridTemplate ID="Hazmat" runat="server"><Template><%# Container.Value %></Template></ogrid:GridTemplate>
@@ -44,19 +44,19 @@
     <table id="tblPartService" runat="server"><tr><td>
     <ogrid:Grid ID="grdPartsAndServices" runat="server" AutoGenerateColumns="false">
       <Columns>
-        <ogrid:Column DataField="IdCatalog" />
-        <ogrid:Column DataField="NumeroCompania" />
-        <ogrid:Column DataField="Description" />
+        <ogrid:Column Visible="false" DataField="IdCatalog" />
+        <ogrid:Column DataField="NumeroCompania" HeaderText="<%$ Resources:SupplyTrack, CompanyPartNumber %>" />
+        <ogrid:Column DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
       </Columns>
     </ogrid:Grid>
     </td></tr></table>
     <table id="fourth" runat="server"><tr><td>
     <ogrid:Grid ID="grdParts4" runat="server" AutoGenerateColumns="false">
       <Columns>
-        <ogrid:Column DataField="IdCatalog" />
-        <ogrid:Column DataField="NumeroCompania" />
-        <ogrid:Column DataField="Description" />
-        <ogrid:Column DataField="NumeroParteProveedor" />
+        <ogrid:Column Visible="false" DataField="IdCatalog" />
+        <ogrid:Column DataField="NumeroCompania" HeaderText="<%$ Resources:SupplyTrack, CompanyPartNumber %>" />
+        <ogrid:Column DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
+        <ogrid:Column DataField="NumeroParteProveedor" HeaderText="<%$ Resources:SupplyTrack, SupplierPartNumber %>" />
       </Columns>
     </ogrid:Grid>
     </td></tr></table>

@@ -6,32 +6,32 @@
     <table id="First" runat="server"><tr><td>
     <ogrid:Grid ID="grdPartsModels" runat="server" AutoGenerateColumns="false">
       <Columns>
-        <ogrid:Column DataField="IdCatalog" />
-        <ogrid:Column DataField="NumeroCompania" />
-        <ogrid:Column DataField="Description" />
-        <ogrid:Column DataField="NumeroParteProveedor" />
+        <ogrid:Column Visible="false" DataField="IdCatalog" />
+        <ogrid:Column DataField="NumeroCompania" HeaderText="<%$ Resources:SupplyTrack, CompanyPartNumber %>" />
+        <ogrid:Column DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
+        <ogrid:Column DataField="NumeroParteProveedor" HeaderText="<%$ Resources:SupplyTrack, SupplierPartNumber %>" />
       </Columns>
     </ogrid:Grid>
     </td></tr></table>
     <table id="Second" runat="server"><tr><td>
     <ogrid:Grid ID="grdPartsModelsSuppliers" runat="server" AutoGenerateColumns="false">
       <Columns>
-        <ogrid:Column DataField="IdParte" />
-        <ogrid:Column DataField="IdProveedor" />
-        <ogrid:Column DataField="NumeroCompania" />
-        <ogrid:Column DataField="Description" />
-        <ogrid:Column DataField="NumeroProveedor" />
-        <ogrid:Column DataField="Proveedor" />
+        <ogrid:Column Visible="false" DataField="IdParte" />
+        <ogrid:Column Visible="false" DataField="IdProveedor" />
+        <ogrid:Column DataField="NumeroCompania" HeaderText="<%$ Resources:SupplyTrack, CompanyPartNumber %>" />
+        <ogrid:Column DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
+        <ogrid:Column DataField="NumeroProveedor" HeaderText="<%$ Resources:SupplyTrack, SupplierNumber %>" />
+        <ogrid:Column DataField="Proveedor" HeaderText="<%$ Resources:SupplyTrack, Vendor %>" />
       </Columns>
     </ogrid:Grid>
     </td></tr></table>
     <table id="Third" runat="server"><tr><td>
     <ogrid:Grid ID="grdPartsModels2" runat="server" AutoGenerateColumns="false">
       <Columns>
-        <ogrid:Column DataField="IdCatalog" />
-        <ogrid:Column DataField="NumeroCompania" />
-        <ogrid:Column DataField="Description" />
-        <ogrid:Column DataField="Tipo" />
+        <ogrid:Column Visible="false" DataField="IdCatalog" />
+        <ogrid:Column DataField="NumeroCompania" HeaderText="<%$ Resources:SupplyTrack, CompanyPartNumber %>" />
+        <ogrid:Column DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
+        <ogrid:Column DataField="Tipo" HeaderText="<%$ Resources:SupplyTrack, Type %>" />
       </Columns>
       <Templates>
         <ogrid:GridTemplate ID="TypeTemplate" runat="server"><Template><%# Container.Value %></Template></ogrid:GridTemplate>

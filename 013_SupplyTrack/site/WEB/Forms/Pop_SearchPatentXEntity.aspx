@@ -6,10 +6,10 @@
     <asp:Label ID="lblMessages" runat="server" />
     <obougrid:Grid ID="grdPatents" runat="server" AutoGenerateColumns="false">
       <Columns>
-        <obougrid:Column DataField="IdPatent" />
-        <obougrid:Column DataField="Number" />
-        <obougrid:Column DataField="Name" />
-        <obougrid:Column DataField="CountryName" />
+        <obougrid:Column Visible="false" DataField="IdPatent" />
+        <obougrid:Column DataField="Number" HeaderText="<%$ Resources:SupplyTrack, Number %>" />
+        <obougrid:Column DataField="Name" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
+        <obougrid:Column DataField="CountryName" HeaderText="<%$ Resources:SupplyTrack, Country %>" />
       </Columns>
     </obougrid:Grid>
 </asp:Content>

@@ -6,8 +6,8 @@
     <obougrid:Grid ID="grdResults" runat="server" AutoGenerateColumns="false" ClientSideEvents-OnClientSelect="onSelectRecordGridObout">
       <Columns>
         <obougrid:Column DataField="IdPrepedimento" Visible="false" />
-        <obougrid:Column DataField="NumeroPedimento" />
-        <obougrid:Column DataField="FechaPago" />
+        <obougrid:Column DataField="NumeroPedimento" HeaderText="<%$ Resources:SupplyTrack, PedimentNumber %>" />
+        <obougrid:Column DataField="FechaPago" HeaderText="<%$ Resources:SupplyTrack, FechaPago %>" />
       </Columns>
     </obougrid:Grid>
 </asp:Content>

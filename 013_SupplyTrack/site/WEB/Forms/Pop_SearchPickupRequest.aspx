@@ -9,9 +9,9 @@
     </script>
     <obougrid:Grid ID="grdPickupRequest" runat="server" ClientSideEvents-OnClientSelect="onSelectRecordGridObout" AutoGenerateColumns="false">
         <Columns>
-            <obougrid:Column DataField="IdPickupRequest" />
-            <obougrid:Column DataField="Carrier" />
-            <obougrid:Column DataField="Supplier" />
+            <obougrid:Column Visible="false" DataField="IdPickupRequest" />
+            <obougrid:Column DataField="Carrier" HeaderText="<%$ Resources:SupplyTrack, Carrier %>" />
+            <obougrid:Column DataField="Supplier" HeaderText="<%$ Resources:SupplyTrack, Supplier %>" />
         </Columns>
     </obougrid:Grid>
 </asp:Content>

@@ -10,11 +10,11 @@
     <obougrid:Grid ID="grdPorts" runat="server" ClientSideEvents-OnClientSelect="onSelectRecordGridObout" AutoGenerateColumns="false">
       <Columns>
         <obougrid:Column DataField="IdPort" Visible="false" />
-        <obougrid:Column DataField="LOCODE" />
-        <obougrid:Column DataField="Name" />
-        <obougrid:Column DataField="City" />
-        <obougrid:Column DataField="State" />
-        <obougrid:Column DataField="Country" />
+        <obougrid:Column DataField="LOCODE" HeaderText="<%$ Resources:SupplyTrack, LOCODE %>" />
+        <obougrid:Column DataField="Name" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
+        <obougrid:Column DataField="City" HeaderText="<%$ Resources:SupplyTrack, City %>" />
+        <obougrid:Column DataField="State" HeaderText="<%$ Resources:SupplyTrack, State %>" />
+        <obougrid:Column DataField="Country" HeaderText="<%$ Resources:SupplyTrack, Country %>" />
       </Columns>
     </obougrid:Grid>
 </asp:Content>

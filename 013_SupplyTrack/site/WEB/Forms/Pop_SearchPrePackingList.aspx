@@ -10,7 +10,7 @@
       <Columns>
         <obougrid:Column DataField="IdPrePackingList" Visible="false" />
         <obougrid:Column DataField="PrePackingListNumber" />
-        <obougrid:Column DataField="CreationDate" />
+        <obougrid:Column DataField="CreationDate" HeaderText="<%$ Resources:SupplyTrack, CreationDate %>" />
       </Columns>
     </obougrid:Grid>
     <obougrid:GridTemplate ID="part" runat="server" />

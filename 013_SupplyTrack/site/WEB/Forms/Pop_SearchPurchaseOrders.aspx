@@ -8,15 +8,15 @@
     <asp:Label ID="lblMessages" runat="server" />
     <obougrid:Grid ID="grdPurchaseOrders" runat="server" ClientSideEvents-OnClientSelect="onSelectRecordGridObout" AutoGenerateColumns="false">
       <Columns>
-        <obougrid:Column DataField="IdOrden" />
-        <obougrid:Column DataField="NumeroOrden" />
-        <obougrid:Column DataField="FechaCreacion" />
-        <obougrid:Column DataField="FechaEntrega" />
-        <obougrid:Column DataField="Moneda" />
-        <obougrid:Column DataField="FormaPago" />
-        <obougrid:Column DataField="Ubicacion" />
-        <obougrid:Column DataField="Incoterm" />
-        <obougrid:Column DataField="Comprador" />
+        <obougrid:Column Visible="false" DataField="IdOrden" />
+        <obougrid:Column DataField="NumeroOrden" HeaderText="<%$ Resources:SupplyTrack, OrderNumber %>" />
+        <obougrid:Column DataField="FechaCreacion" HeaderText="<%$ Resources:SupplyTrack, CreationDate %>" />
+        <obougrid:Column DataField="FechaEntrega" HeaderText="<%$ Resources:SupplyTrack, DeliveryDate %>" />
+        <obougrid:Column DataField="Moneda" HeaderText="<%$ Resources:SupplyTrack, Currency %>" />
+        <obougrid:Column DataField="FormaPago" HeaderText="<%$ Resources:SupplyTrack, PaymentForm %>" />
+        <obougrid:Column DataField="Ubicacion" HeaderText="<%$ Resources:SupplyTrack, Location %>" />
+        <obougrid:Column DataField="Incoterm" HeaderText="<%$ Resources:SupplyTrack, Incoterm %>" />
+        <obougrid:Column DataField="Comprador" HeaderText="<%$ Resources:SupplyTrack, Buyer %>" />
       </Columns>
       <Templates>
         <obougrid:GridTemplate ID="DateTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>

@@ -10,8 +10,8 @@
     </script>
     <obougrid:Grid ID="grdQuotations" runat="server" ClientSideEvents-OnClientSelect="onSelectRecordGridObout" AutoGenerateColumns="false">
         <Columns>
-            <obougrid:Column DataField="IdTabulador" />
-            <obougrid:Column DataField="NumReferencia" />
+            <obougrid:Column Visible="false" DataField="IdTabulador" />
+            <obougrid:Column DataField="NumReferencia" HeaderText="<%$ Resources:SupplyTrack, Reference %>" />
         </Columns>
     </obougrid:Grid>
 </asp:Content>

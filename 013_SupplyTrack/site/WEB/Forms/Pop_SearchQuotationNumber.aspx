@@ -6,9 +6,9 @@
     <obougrid:Grid ID="grdResults" runat="server" AutoGenerateColumns="false" ClientSideEvents-OnClientSelect="onSelectRecordGridObout">
       <Columns>
         <obougrid:Column DataField="IdQuote" Visible="false" />
-        <obougrid:Column DataField="SupplierQuoteNumber" />
-        <obougrid:Column DataField="SupplierName" />
-        <obougrid:Column DataField="Date" />
+        <obougrid:Column DataField="SupplierQuoteNumber" HeaderText="<%$ Resources:SupplyTrack, SupplierQuoteNumber %>" />
+        <obougrid:Column DataField="SupplierName" HeaderText="<%$ Resources:SupplyTrack, SupplierName %>" />
+        <obougrid:Column DataField="Date" HeaderText="<%$ Resources:SupplyTrack, Date %>" />
       </Columns>
     </obougrid:Grid>
 </asp:Content>

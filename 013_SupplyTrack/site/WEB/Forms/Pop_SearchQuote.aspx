@@ -18,11 +18,11 @@
     <obougrid:Grid ID="grdQuote" runat="server" AutoGenerateColumns="false">
         <Columns>
             <obougrid:Column DataField="IdQuote" />
-            <obougrid:Column DataField="QuoteNumber" />
-            <obougrid:Column DataField="SupplierName" />
-            <obougrid:Column DataField="SupplierQuoteNumber" />
-            <obougrid:Column DataField="DateStart" />
-            <obougrid:Column DataField="DateEnd" />
+            <obougrid:Column DataField="QuoteNumber" HeaderText="<%$ Resources:SupplyTrack, QuoteNumber %>" />
+            <obougrid:Column DataField="SupplierName" HeaderText="<%$ Resources:SupplyTrack, SupplierName %>" />
+            <obougrid:Column DataField="SupplierQuoteNumber" HeaderText="<%$ Resources:SupplyTrack, SupplierQuoteNumber %>" />
+            <obougrid:Column DataField="DateStart" HeaderText="<%$ Resources:SupplyTrack, DateStart %>" />
+            <obougrid:Column DataField="DateEnd" HeaderText="<%$ Resources:SupplyTrack, DateEnd %>" />
         </Columns>
     </obougrid:Grid>
 </asp:Content>

@@ -8,10 +8,10 @@
     <obougrid:Grid ID="grdReception" runat="server" AutoGenerateColumns="false" ClientSideEvents-OnClientSelect="onSelectRecordGridObout">
       <Columns>
         <obougrid:Column DataField="IdReception" Visible="false" />
-        <obougrid:Column DataField="Number" />
-        <obougrid:Column DataField="Entity" />
-        <obougrid:Column DataField="LocationNumber" />
-        <obougrid:Column DataField="Login" />
+        <obougrid:Column DataField="Number" HeaderText="<%$ Resources:SupplyTrack, Number %>" />
+        <obougrid:Column DataField="Entity" HeaderText="<%$ Resources:SupplyTrack, Entity %>" />
+        <obougrid:Column DataField="LocationNumber" HeaderText="<%$ Resources:SupplyTrack, LocationNumber %>" />
+        <obougrid:Column DataField="Login" HeaderText="<%$ Resources:SupplyTrack, User %>" />
       </Columns>
     </obougrid:Grid>
 </asp:Content>

@@ -9,11 +9,11 @@
     </script>
     <obougrid:Grid ID="grdReleaseDetails" runat="server" ClientSideEvents-OnClientSelect="onSelectRecordGridObout" AutoGenerateColumns="false">
       <Columns>
-        <obougrid:Column DataField="IdReleaseDetail" />
-        <obougrid:Column DataField="ReleaseNumber" />
-        <obougrid:Column DataField="Date" />
-        <obougrid:Column DataField="Quantity" />
-        <obougrid:Column DataField="PartNumber" />
+        <obougrid:Column Visible="false" DataField="IdReleaseDetail" />
+        <obougrid:Column DataField="ReleaseNumber" HeaderText="<%$ Resources:SupplyTrack, ReleaseNumber %>" />
+        <obougrid:Column DataField="Date" HeaderText="<%$ Resources:SupplyTrack, Date %>" />
+        <obougrid:Column DataField="Quantity" HeaderText="<%$ Resources:SupplyTrack, Quantity %>" />
+        <obougrid:Column DataField="PartNumber" HeaderText="<%$ Resources:SupplyTrack, PartNumber %>" />
       </Columns>
     </obougrid:Grid>
 </asp:Content>

@@ -9,11 +9,11 @@
     </script>
     <obougrid:Grid ID="grdReleases" runat="server" ClientSideEvents-OnClientSelect="onSelectRecordGridObout" AutoGenerateColumns="false">
       <Columns>
-        <obougrid:Column DataField="IdRelease" />
-        <obougrid:Column DataField="Number" />
-        <obougrid:Column DataField="Date" />
-        <obougrid:Column DataField="PartModelNumber" />
-        <obougrid:Column DataField="OrderNumber" />
+        <obougrid:Column Visible="false" DataField="IdRelease" />
+        <obougrid:Column DataField="Number" HeaderText="<%$ Resources:SupplyTrack, Number %>" />
+        <obougrid:Column DataField="Date" HeaderText="<%$ Resources:SupplyTrack, Date %>" />
+        <obougrid:Column DataField="PartModelNumber" HeaderText="<%$ Resources:SupplyTrack, PartModelNumber %>" />
+        <obougrid:Column DataField="OrderNumber" HeaderText="<%$ Resources:SupplyTrack, OrderNumber %>" />
       </Columns>
     </obougrid:Grid>
 </asp:Content>

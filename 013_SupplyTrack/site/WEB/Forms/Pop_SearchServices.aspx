@@ -9,9 +9,9 @@
     <obougrid:Grid ID="grdServices" runat="server" ClientSideEvents-OnClientSelect="onSelectRecordGridObout" AutoGenerateColumns="false">
       <Columns>
         <obougrid:Column DataField="IdCatalog" Visible="false" />
-        <obougrid:Column DataField="ServiceNumber" />
-        <obougrid:Column DataField="Name" />
-        <obougrid:Column DataField="Description" />
+        <obougrid:Column DataField="ServiceNumber" HeaderText="<%$ Resources:SupplyTrack, ServiceNumber %>" />
+        <obougrid:Column DataField="Name" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
+        <obougrid:Column DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
       </Columns>
     </obougrid:Grid>
 </asp:Content>

@@ -9,7 +9,7 @@
     <obougrid:Grid ID="grdShip" runat="server" ClientSideEvents-OnClientSelect="onSelectRecordGridObout" AutoGenerateColumns="false">
       <Columns>
         <obougrid:Column DataField="IdShip" Visible="false" />
-        <obougrid:Column DataField="ShipName" />
+        <obougrid:Column DataField="ShipName" HeaderText="<%$ Resources:SupplyTrack, ShipName %>" />
       </Columns>
     </obougrid:Grid>
 </asp:Content>

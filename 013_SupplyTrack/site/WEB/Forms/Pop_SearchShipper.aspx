@@ -6,7 +6,7 @@
     <obougrid:Grid ID="grdResults" runat="server" AutoGenerateColumns="false" ClientSideEvents-OnClientSelect="onSelectRecordGridObout">
       <Columns>
         <obougrid:Column DataField="IdShipper" Visible="false" />
-        <obougrid:Column DataField="Number" />
+        <obougrid:Column DataField="Number" HeaderText="<%$ Resources:SupplyTrack, Number %>" />
       </Columns>
     </obougrid:Grid>
 </asp:Content>

@@ -6,10 +6,10 @@
     <obougrid:Grid ID="grdResults" runat="server" AutoGenerateColumns="false" ClientSideEvents-OnClientSelect="onSelectRecordGridObout">
       <Columns>
         <obougrid:Column DataField="IdDocumentoTransporte" Visible="false" />
-        <obougrid:Column DataField="Guia1" />
-        <obougrid:Column DataField="FechaSalida" />
-        <obougrid:Column DataField="TipoTransporte" />
-        <obougrid:Column DataField="ProveedorTransporte" />
+        <obougrid:Column DataField="Guia1" HeaderText="<%$ Resources:SupplyTrack, WayBillNumber %>" />
+        <obougrid:Column DataField="FechaSalida" HeaderText="<%$ Resources:SupplyTrack, DepartureDate %>" />
+        <obougrid:Column DataField="TipoTransporte" HeaderText="<%$ Resources:SupplyTrack, TransportType %>" />
+        <obougrid:Column DataField="ProveedorTransporte" HeaderText="<%$ Resources:SupplyTrack, TransportSupplier %>" />
       </Columns>
     </obougrid:Grid>
 </asp:Content>

@@ -7,8 +7,8 @@
     <ogrid:Grid ID="grdUsers" runat="server" AutoGenerateColumns="false">
         <Columns>
             <ogrid:Column DataField="Login" Visible="false" />
-            <ogrid:Column DataField="Name" />
-            <ogrid:Column DataField="GroupName" />
+            <ogrid:Column DataField="Name" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
+            <ogrid:Column DataField="GroupName" HeaderText="<%$ Resources:SupplyTrack, GroupName %>" />
         </Columns>
     </ogrid:Grid>
 </asp:Content>

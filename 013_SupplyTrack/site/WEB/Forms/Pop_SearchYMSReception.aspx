@@ -5,10 +5,10 @@
     <asp:Label ID="lblMessages" runat="server" />
     <obougrid:Grid ID="grdResults" runat="server" AutoGenerateColumns="false" ClientSideEvents-OnClientSelect="onSelectRecordGridObout">
       <Columns>
-        <obougrid:Column DataField="IdYMSReception" />
-        <obougrid:Column DataField="Date" />
-        <obougrid:Column DataField="Receiver" />
-        <obougrid:Column DataField="DriverName" />
+        <obougrid:Column Visible="false" DataField="IdYMSReception" />
+        <obougrid:Column DataField="Date" HeaderText="<%$ Resources:SupplyTrack, Date %>" />
+        <obougrid:Column DataField="Receiver" HeaderText="<%$ Resources:SupplyTrack, Receiver %>" />
+        <obougrid:Column DataField="DriverName" HeaderText="<%$ Resources:SupplyTrack, DriverName %>" />
       </Columns>
     </obougrid:Grid>
 </asp:Content>

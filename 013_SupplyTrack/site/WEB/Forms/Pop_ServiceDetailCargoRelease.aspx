@@ -23,18 +23,18 @@
     <asp:UpdatePanel ID="udpGrdCargoReleases" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <obougrid:Grid ID="grdCargoReleases" runat="server" AutoGenerateColumns="false">
       <Columns>
-        <obougrid:Column DataField="IdCargoRelease" />
-        <obougrid:Column DataField="Number" />
-        <obougrid:Column DataField="Date" DataFormatString="{0:d}" />
-        <obougrid:Column DataField="Location" />
+        <obougrid:Column Visible="false" DataField="IdCargoRelease" />
+        <obougrid:Column DataField="Number" HeaderText="<%$ Resources:SupplyTrack, Number %>" />
+        <obougrid:Column DataField="Date" HeaderText="<%$ Resources:SupplyTrack, Date %>" DataFormatString="{0:d}" />
+        <obougrid:Column DataField="Location" HeaderText="<%$ Resources:SupplyTrack, Location %>" />
       </Columns>
     </obougrid:Grid>
     <obougrid:Grid ID="grdSelectedCargoReleases" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdSelectedCargoReleases_UpdateCommand">
       <Columns>
-        <obougrid:Column DataField="IdCargoRelease"><TemplateSettings TemplateId="deleteSelectedCargoRelease" /></obougrid:Column>
-        <obougrid:Column DataField="Number"><TemplateSettings TemplateId="tplCargoReleaseNumber" /></obougrid:Column>
-        <obougrid:Column DataField="Date" DataFormatString="{0:d}" />
-        <obougrid:Column DataField="Location" />
+        <obougrid:Column Visible="false" DataField="IdCargoRelease"><TemplateSettings TemplateId="deleteSelectedCargoRelease" /></obougrid:Column>
+        <obougrid:Column DataField="Number" HeaderText="<%$ Resources:SupplyTrack, Number %>"><TemplateSettings TemplateId="tplCargoReleaseNumber" /></obougrid:Column>
+        <obougrid:Column DataField="Date" HeaderText="<%$ Resources:SupplyTrack, Date %>" DataFormatString="{0:d}" />
+        <obougrid:Column DataField="Location" HeaderText="<%$ Resources:SupplyTrack, Location %>" />
       </Columns>
       <Templates>
         <obougrid:GridTemplate ID="tplCargoReleaseNumber" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>

@@ -15,9 +15,9 @@
     <asp:UpdatePanel ID="udpReceptions" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <obougrid:Grid ID="grdWHRToRelate" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdWHRToRelate_update" OnDeleteCommand="grdWHRToRelate_delete" ClientSideEvents-OnClientCallbackError="grdWHRToRelate_OnCallbackError">
       <Columns>
-        <obougrid:Column DataField="IdReception"><TemplateSettings TemplateId="tmpDeleteInvoiceDetail" /></obougrid:Column>
-        <obougrid:Column DataField="Number"><TemplateSettings TemplateId="tplReceptionNumber" /></obougrid:Column>
-        <obougrid:Column DataField="Date" DataFormatString="{0:d}" />
+        <obougrid:Column Visible="false" DataField="IdReception"><TemplateSettings TemplateId="tmpDeleteInvoiceDetail" /></obougrid:Column>
+        <obougrid:Column DataField="Number" HeaderText="<%$ Resources:SupplyTrack, Number %>"><TemplateSettings TemplateId="tplReceptionNumber" /></obougrid:Column>
+        <obougrid:Column DataField="Date" HeaderText="<%$ Resources:SupplyTrack, Date %>" DataFormatString="{0:d}" />
       </Columns>
       <Templates>
         <obougrid:GridTemplate ID="tplReceptionNumber" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>

@@ -13,10 +13,10 @@
     <obougrid:Grid ID="grdRelatedTPSInvoice" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdRelatedTPSInvoice_update" OnDeleteCommand="grdRelatedTPSInvoice_delete">
       <Columns>
         <obougrid:Column DataField="IdTPSInvoice" Visible="false" />
-        <obougrid:Column DataField="NumeroFactura" HeaderText="Factura" />
-        <obougrid:Column DataField="FechaFactura" HeaderText="Fecha" />
-        <obougrid:Column DataField="ProveedorNombre" HeaderText="Proveedor" />
-        <obougrid:Column DataField="ValorServicios" HeaderText="Valor servicios" />
+        <obougrid:Column DataField="NumeroFactura" HeaderText="<%$ Resources:SupplyTrack, Bill %>" />
+        <obougrid:Column DataField="FechaFactura" HeaderText="<%$ Resources:SupplyTrack, Date %>" />
+        <obougrid:Column DataField="ProveedorNombre" HeaderText="<%$ Resources:SupplyTrack, Vendor %>" />
+        <obougrid:Column DataField="ValorServicios" HeaderText="<%$ Resources:SupplyTrack, ServicesValue %>" />
       </Columns>
       <Templates>
         <obougrid:GridTemplate ID="tplInvoiceNumber" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>

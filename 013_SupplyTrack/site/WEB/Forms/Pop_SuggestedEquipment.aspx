@@ -5,9 +5,9 @@
     <asp:GridView ID="grdSuggestions" runat="server" AutoGenerateColumns="false">
         <Columns>
             <asp:BoundField DataField="Option" HeaderText="#" />
-            <asp:BoundField DataField="Equipment" />
-            <asp:BoundField DataField="IdPrePackage" />
-            <asp:BoundField DataField="Quantity" />
+            <asp:BoundField DataField="Equipment" HeaderText="<%$ Resources:SupplyTrack, Equipment %>" />
+            <asp:BoundField Visible="false" DataField="IdPrePackage" />
+            <asp:BoundField DataField="Quantity" HeaderText="<%$ Resources:SupplyTrack, Quantity %>" />
             <asp:BoundField DataField="WastedVolume" DataFormatString="{0:0.##}" HeaderText="m3" />
             <asp:BoundField DataField="WastedWeight" DataFormatString="{0:0.##}" HeaderText="kg" />
         </Columns>

@@ -8,7 +8,7 @@
     <asp:GridView ID="grdReceivedWithoutPackage" runat="server" AutoGenerateColumns="false"><Columns><asp:BoundField DataField="InvoiceNumber" HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>" /><asp:BoundField DataField="PartModelNumber" HeaderText="<%$ Resources:SupplyTrack, PartNumber %>" /><asp:BoundField DataField="PartModelDescription" HeaderText="<%$ Resources:SupplyTrack, Description %>" /><asp:BoundField DataField="ReceivedQuantity" HeaderText="<%$ Resources:SupplyTrack, ReceivedQuantity %>" /></Columns></asp:GridView>
     <asp:GridView ID="grdReceivedPackages" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdReceivedPackages_RowDataBound">
         <Columns>
-            <asp:BoundField DataField="IdBLPackage" HeaderText="<%$ Resources:SupplyTrack, Package %>" />
+            <asp:BoundField Visible="false" DataField="IdBLPackage" HeaderText="<%$ Resources:SupplyTrack, Package %>" />
             <asp:BoundField DataField="Quantity" HeaderText="<%$ Resources:SupplyTrack, Quantity %>" />
             <asp:BoundField DataField="GrossWeight" HeaderText="<%$ Resources:SupplyTrack, GrossWeight %>" />
             <asp:BoundField DataField="NetWeight" HeaderText="<%$ Resources:SupplyTrack, NetWeight %>" />

@@ -49,9 +49,9 @@
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdRelPartModelSupplierCustomerLocation" runat="server" Text='<%# Eval("IdRelPartModelSupplierCustomerLocation") %>' /></ItemTemplate></asp:TemplateField>
             <asp:ButtonField CommandName="Select" DataTextField="LocationDescription" CausesValidation="false" />
             <asp:BoundField DataField="PiecesPerDay" />
-            <asp:BoundField DataField="RequiredStock" />
-            <asp:BoundField DataField="InitialDate" DataFormatString="{0:d}" />
-            <asp:BoundField DataField="FinalDate" DataFormatString="{0:d}" />
+            <asp:BoundField DataField="RequiredStock" HeaderText="<%$ Resources:SupplyTrack, RequiredStock %>" />
+            <asp:BoundField DataField="InitialDate" HeaderText="<%$ Resources:SupplyTrack, InitialDate %>" DataFormatString="{0:d}" />
+            <asp:BoundField DataField="FinalDate" HeaderText="<%$ Resources:SupplyTrack, FinalDate %>" DataFormatString="{0:d}" />
             <asp:CommandField ShowDeleteButton="true" />
         </Columns>
     </asp:GridView>

@@ -43,13 +43,13 @@
     <asp:Label ID="lblMessages" runat="server" />
     <obougrid:Grid ID="grdPartialShipment" runat="server" AutoGenerateColumns="false" AutoPostBackOnSelect="true" OnSelect="grdPartialShipment_Select">
       <Columns>
-        <obougrid:Column DataField="IdPartialShipment"><TemplateSettings TemplateId="IdPartialShipment" /></obougrid:Column>
-        <obougrid:Column DataField="ShipmentNumber" />
-        <obougrid:Column DataField="PlateNumber" />
+        <obougrid:Column Visible="false" DataField="IdPartialShipment"><TemplateSettings TemplateId="IdPartialShipment" /></obougrid:Column>
+        <obougrid:Column DataField="ShipmentNumber" HeaderText="<%$ Resources:SupplyTrack, ShipmentNumber %>" />
+        <obougrid:Column DataField="PlateNumber" HeaderText="<%$ Resources:SupplyTrack, PlateNumber %>" />
         <obougrid:Column DataField="Containers" />
         <obougrid:Column DataField="IdentificadorTransporte" />
-        <obougrid:Column DataField="EntryNumber" />
-        <obougrid:Column DataField="ITN" />
+        <obougrid:Column DataField="EntryNumber" HeaderText="<%$ Resources:SupplyTrack, EntryNumber %>" />
+        <obougrid:Column DataField="ITN" HeaderText="<%$ Resources:SupplyTrack, ITN %>" />
       </Columns>
       <Templates>
         <obougrid:GridTemplate ID="IdPartialShipment" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>

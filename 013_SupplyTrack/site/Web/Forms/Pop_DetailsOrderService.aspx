@@ -8,9 +8,9 @@
         <asp:TemplateField><ItemTemplate><asp:CheckBox ID="cbSelect" runat="server" />
           <asp:Label ID="lblIdOrder" runat="server" Text='<%# Eval("IdOrder") %>' /><asp:Label ID="lblIdOrderDetail" runat="server" Text='<%# Eval("IdOrderDetail") %>' />
           <asp:Label ID="lblIdQuote" runat="server" Text='<%# Eval("IdQuote") %>' /><asp:Label ID="lblIdQuoteDetail" runat="server" Text='<%# Eval("IdQuoteDetail") %>' /></ItemTemplate></asp:TemplateField>
-        <asp:BoundField DataField="QuoteNumber" />
-        <asp:BoundField DataField="Service" />
-        <asp:BoundField DataField="Cost" />
+        <asp:BoundField DataField="QuoteNumber" HeaderText="<%$ Resources:SupplyTrack, QuoteNumber %>" />
+        <asp:BoundField DataField="Service" HeaderText="<%$ Resources:SupplyTrack, Service %>" />
+        <asp:BoundField DataField="Cost" HeaderText="<%$ Resources:SupplyTrack, Cost %>" />
       </Columns>
     </asp:GridView>
     <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />

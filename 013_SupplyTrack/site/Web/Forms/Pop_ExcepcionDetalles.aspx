@@ -3,12 +3,12 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:GridView ID="grdExceptions" runat="server" AutoGenerateColumns="false">
         <Columns>
-            <asp:BoundField DataField="IdException" />
-            <asp:BoundField DataField="Fecha" />
-            <asp:BoundField DataField="Description" />
-            <asp:BoundField DataField="Observaciones" />
-            <asp:BoundField DataField="Status" />
-            <asp:BoundField DataField="Login" />
+            <asp:BoundField Visible="false" DataField="IdException" />
+            <asp:BoundField DataField="Fecha" HeaderText="<%$ Resources:SupplyTrack, Date %>" />
+            <asp:BoundField DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
+            <asp:BoundField DataField="Observaciones" HeaderText="<%$ Resources:SupplyTrack, Observations %>" />
+            <asp:BoundField DataField="Status" HeaderText="<%$ Resources:SupplyTrack, Status %>" />
+            <asp:BoundField DataField="Login" HeaderText="<%$ Resources:SupplyTrack, User %>" />
         </Columns>
     </asp:GridView>
 </asp:Content>

@@ -45,11 +45,11 @@
             OnSelectedIndexChanged="grdResult_SelectedIndexChanged" OnRowDeleting="grdResult_OnRowDeleting">
             <Columns>
                 <asp:CommandField ShowSelectButton="true" CausesValidation="false" />
-                <asp:BoundField DataField="RFC" />
-                <asp:BoundField DataField="Name" />
+                <asp:BoundField DataField="RFC" HeaderText="<%$ Resources:SupplyTrack, RFC %>" />
+                <asp:BoundField DataField="Name" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
                 <asp:BoundField DataField="KeyFileName" />
                 <asp:BoundField DataField="CertificateFileName" />
-                <asp:CheckBoxField DataField="Active" />
+                <asp:CheckBoxField DataField="Active" HeaderText="<%$ Resources:SupplyTrack, Active %>" />
                 <asp:CommandField ShowDeleteButton="true" />
             </Columns>
         </asp:GridView>

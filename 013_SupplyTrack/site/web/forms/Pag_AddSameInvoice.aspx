@@ -242,15 +242,15 @@
     <asp:DataGrid ID="grdPurchaseInvoiceItems1" runat="server" AutoGenerateColumns="false" OnItemDataBound="grdPurchaseInvoiceItems1_ItemDataBound">
         <Columns>
             <asp:BoundColumn DataField="IdPartesXOrdenCompra" Visible="false" />
-            <asp:BoundColumn DataField="NumeroOrden" />
+            <asp:BoundColumn DataField="NumeroOrden" HeaderText="<%$ Resources:SupplyTrack, OrderNumber %>" />
             <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lnkOrden" runat="server" Text='<%# Eval("ReleaseNumber") %>' /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lnkParte" runat="server" Text='<%# Eval("NumeroParte") %>' /></ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn DataField="NumeroParte" />
-            <asp:BoundColumn DataField="Descripcion" />
-            <asp:BoundColumn DataField="FechaEntrega" DataFormatString="{0:d}" />
-            <asp:BoundColumn DataField="CantidadOrden" />
-            <asp:BoundColumn DataField="QuantityRest" />
-            <asp:BoundColumn DataField="ReleaseQuantity" />
+            <asp:BoundColumn DataField="NumeroParte" HeaderText="<%$ Resources:SupplyTrack, PartNumber %>" />
+            <asp:BoundColumn DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
+            <asp:BoundColumn DataField="FechaEntrega" HeaderText="<%$ Resources:SupplyTrack, DeliveryDate %>" DataFormatString="{0:d}" />
+            <asp:BoundColumn DataField="CantidadOrden" HeaderText="<%$ Resources:SupplyTrack, OrderQuantity %>" />
+            <asp:BoundColumn DataField="QuantityRest" HeaderText="<%$ Resources:SupplyTrack, RemainingQuantity %>" />
+            <asp:BoundColumn DataField="ReleaseQuantity" HeaderText="<%$ Resources:SupplyTrack, ReleaseQuantity %>" />
             <asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtCantidadPorFacturarUMC" runat="server" Text='<%# Eval("CantidadPorFacturarUMC") %>' /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><%# Eval("UMC") %><asp:CheckBox ID="chkSeleccionado" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtPrecioUnitario" runat="server" Text='<%# Eval("PrecioUnitario") %>' /></ItemTemplate></asp:TemplateColumn>
@@ -263,9 +263,9 @@
         <Columns>
             <asp:BoundColumn DataField="IdDetalleFacturaServicio" Visible="false" />
             <asp:BoundColumn DataField="IdServicio" Visible="false" />
-            <asp:BoundColumn DataField="IdDetalleFacturaServicio" />
-            <asp:BoundColumn DataField="NumeroServicio" />
-            <asp:BoundColumn DataField="Descripcion" />
+            <asp:BoundColumn Visible="false" DataField="IdDetalleFacturaServicio" />
+            <asp:BoundColumn DataField="NumeroServicio" HeaderText="<%$ Resources:SupplyTrack, ServiceNumber %>" />
+            <asp:BoundColumn DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
             <asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtObservaciones" runat="server" Text='<%# Eval("Observaciones") %>' /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtCantidad" runat="server" Text='<%# Eval("Cantidad") %>' /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtPrecioUnitario" runat="server" Text='<%# Eval("PrecioUnitario") %>' /></ItemTemplate></asp:TemplateColumn>

@@ -62,11 +62,11 @@
     <asp:Label ID="lblTitle1" runat="server" />
     <table><tr id="trModel" runat="server"><td></td></tr></table>
     <asp:GridView ID="grdModel" runat="server" AutoGenerateColumns="false">
-      <Columns><asp:BoundField DataField="IdParte" /><asp:BoundField DataField="NumeroParteCompania" /><asp:BoundField DataField="DescParte" /><asp:TemplateField><ItemTemplate><asp:CheckBox ID="chk" runat="server" /></ItemTemplate></asp:TemplateField></Columns>
+      <Columns><asp:BoundField DataField="IdParte" /><asp:BoundField DataField="NumeroParteCompania" HeaderText="<%$ Resources:SupplyTrack, CompanyPartNumber %>" /><asp:BoundField DataField="DescParte" HeaderText="<%$ Resources:SupplyTrack, PartDescription %>" /><asp:TemplateField><ItemTemplate><asp:CheckBox ID="chk" runat="server" /></ItemTemplate></asp:TemplateField></Columns>
     </asp:GridView>
     <table><tr id="trParts" runat="server"><td></td></tr></table>
     <asp:GridView ID="grdPart" runat="server" AutoGenerateColumns="false">
-      <Columns><asp:BoundField DataField="IdParte" /><asp:BoundField DataField="NumeroParteCompania" /><asp:BoundField DataField="DescParte" /><asp:TemplateField><ItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Select %>" /> <asp:CheckBox ID="chk" runat="server" /></ItemTemplate></asp:TemplateField></Columns>
+      <Columns><asp:BoundField DataField="IdParte" /><asp:BoundField DataField="NumeroParteCompania" HeaderText="<%$ Resources:SupplyTrack, CompanyPartNumber %>" /><asp:BoundField DataField="DescParte" HeaderText="<%$ Resources:SupplyTrack, PartDescription %>" /><asp:TemplateField><ItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Select %>" /> <asp:CheckBox ID="chk" runat="server" /></ItemTemplate></asp:TemplateField></Columns>
     </asp:GridView>
     <asp:Button ID="btnApplyRel" runat="server" OnClick="btnApplyRel_Click" />
     <asp:Button ID="btnDeleteRel" runat="server" OnClick="btnDeleteRel_Click" />

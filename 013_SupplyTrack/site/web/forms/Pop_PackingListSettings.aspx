@@ -26,11 +26,11 @@
     <asp:GridView ID="grdPackagelessMerchandise" runat="server" AutoGenerateColumns="false" OnPageIndexChanging="grdPackagelessMerchandise_PageIndexChanging" OnRowDataBound="grdPackagelessMerchandise_RowDataBound" OnRowUpdating="grdPackagelessMerchandise_RowUpdating">
         <Columns>
             <asp:BoundField />
-            <asp:BoundField DataField="InvoiceNumber" />
+            <asp:BoundField DataField="InvoiceNumber" HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>" />
             <asp:BoundField />
-            <asp:BoundField DataField="PartModelNumber" />
-            <asp:BoundField DataField="PartModelDescription" />
-            <asp:BoundField DataField="NetWeight" />
+            <asp:BoundField DataField="PartModelNumber" HeaderText="<%$ Resources:SupplyTrack, PartModelNumber %>" />
+            <asp:BoundField DataField="PartModelDescription" HeaderText="<%$ Resources:SupplyTrack, PartModelDescription %>" />
+            <asp:BoundField DataField="NetWeight" HeaderText="<%$ Resources:SupplyTrack, NetWeight %>" />
             <asp:BoundField DataField="QtyWhitoutPackage" />
             <asp:BoundField />
             <asp:TemplateField><ItemTemplate><webc:DropDownListEx ID="ddlPack" runat="server" /></ItemTemplate></asp:TemplateField>
@@ -46,18 +46,18 @@
     <table id="PackagesTable" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdPackages" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdPackages_RowDataBound" OnRowCommand="grdPackages_RowCommand" OnPageIndexChanging="grdPackages_PageIndexChanging" OnRowUpdating="grdPackages_RowUpdating">
         <Columns>
-            <asp:BoundField DataField="Quantity" />
+            <asp:BoundField DataField="Quantity" HeaderText="<%$ Resources:SupplyTrack, Quantity %>" />
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblSee" runat="server" /><asp:Image ID="btnIdentifiers" runat="server" Visible="false" /><asp:Label ID="lblIdentSerial" runat="server" Visible="false" /><asp:GridView ID="grdIdentifierSerial" runat="server" AutoGenerateColumns="false" ShowFooter="true" OnRowDataBound="grdIdentifierSerial_RowDataBound" OnRowCommand="grdIdentifierSerial_RowCommand" OnPageIndexChanging="grdIdentifierSerial_PageIndexChanging">
                 <Columns><asp:TemplateField><ItemTemplate><%# Eval("Number") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtIdentifier" runat="server" /></FooterTemplate></asp:TemplateField>
                 <asp:TemplateField><ItemTemplate><%# Eval("SerialNumber") %></ItemTemplate><FooterTemplate>Serial number <asp:TextBox ID="txtSerialNumber" runat="server" /><asp:Button ID="btnFilter" Text="Filter" runat="server" CommandName="FilterIdentifier" /></FooterTemplate></asp:TemplateField>
                 <asp:TemplateField><ItemTemplate>Delete <asp:CheckBox ID="chkDelete" runat="server" /><asp:Label ID="lblIdPackageIdentifier" runat="server" Text='<%# Eval("IdPackageIdentifier") %>' /></ItemTemplate></asp:TemplateField></Columns>
             </asp:GridView></ItemTemplate></asp:TemplateField>
-            <asp:BoundField DataField="PackageType" />
+            <asp:BoundField DataField="PackageType" HeaderText="<%$ Resources:SupplyTrack, PackageType %>" />
             <asp:BoundField DataField="Large" DataFormatString="{0:0.##}" />
-            <asp:BoundField DataField="Width" DataFormatString="{0:0.##}" />
-            <asp:BoundField DataField="Height" DataFormatString="{0:0.##}" />
-            <asp:BoundField DataField="NetWeight" />
-            <asp:BoundField DataField="GrossWeight" />
+            <asp:BoundField DataField="Width" HeaderText="<%$ Resources:SupplyTrack, Width %>" DataFormatString="{0:0.##}" />
+            <asp:BoundField DataField="Height" HeaderText="<%$ Resources:SupplyTrack, Height %>" DataFormatString="{0:0.##}" />
+            <asp:BoundField DataField="NetWeight" HeaderText="<%$ Resources:SupplyTrack, NetWeight %>" />
+            <asp:BoundField DataField="GrossWeight" HeaderText="<%$ Resources:SupplyTrack, GrossWeight %>" />
             <asp:BoundField />
             <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlFinalLocation" runat="server" DataTextField="FullDescription" DataValueField="IdUbicacion" /><asp:Label ID="lblIdFinalLocation" runat="server" Text='<%# Eval("IdFinalLocation") %>' /><asp:Label ID="lblIdPackingListDetail" runat="server" Text='<%# Eval("IdPackingListDetail") %>' /><asp:Button ID="btnUpdateRow" Text="Update row" runat="server" CommandName="Update" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblBLPackage" runat="server" Text='<%# Eval("IdBLPackage") %>' /></ItemTemplate></asp:TemplateField>

@@ -9,12 +9,12 @@
     <asp:GridView ID="grdValidatorResponses" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdValidatorResponses_RowDataBound">
         <Columns>
             <asp:TemplateField><ItemTemplate><asp:Image ID="imgException" runat="server" /></ItemTemplate></asp:TemplateField>
-            <asp:BoundField DataField="PedimentoNumber" />
+            <asp:BoundField DataField="PedimentoNumber" HeaderText="<%$ Resources:SupplyTrack, NumberPedimento %>" />
             <asp:BoundField DataField="RegisterNumber" />
-            <asp:BoundField DataField="LineNumber" />
+            <asp:BoundField DataField="LineNumber" HeaderText="<%$ Resources:SupplyTrack, LineNumber %>" />
             <asp:BoundField DataField="RegisterField" />
-            <asp:BoundField DataField="ErrorCode" />
-            <asp:BoundField DataField="ErrorDescription" />
+            <asp:BoundField DataField="ErrorCode" HeaderText="<%$ Resources:SupplyTrack, ErrorCode %>" />
+            <asp:BoundField DataField="ErrorDescription" HeaderText="<%$ Resources:SupplyTrack, ErrorDescription %>" />
         </Columns>
     </asp:GridView>
     <asp:Label ID="lblErrorMessage" runat="server" />
