@@ -44,7 +44,7 @@
                     <EditItemTemplate><asp:TextBox ID="txtInstruccion" runat="server" TextMode="MultiLine" Text='<%# Eval("Instruccion") %>' /></EditItemTemplate>
                     <FooterTemplate><asp:TextBox ID="txtInstruccionNueva" runat="server" TextMode="MultiLine" /></FooterTemplate>
                 </asp:TemplateColumn>
-                <asp:TemplateColumn>
+                <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, Status %>">
                     <ItemTemplate><%# DescripcionEstatus(Eval("Estatus")) %> <asp:LinkButton ID="lnkEditar" Text="Editar" runat="server" CommandName="Edit" CausesValidation="false" /></ItemTemplate>
                     <EditItemTemplate><asp:LinkButton ID="lnkActualizar" Text="Actualizar" runat="server" CommandName="Update" CausesValidation="false" /><asp:LinkButton ID="lnkCancelar" Text="Cancelar" runat="server" CommandName="Cancel" CausesValidation="false" /></EditItemTemplate>
                     <FooterTemplate><asp:LinkButton ID="lnkAgregar" Text="Agregar" runat="server" CommandName="Agregar" /></FooterTemplate>

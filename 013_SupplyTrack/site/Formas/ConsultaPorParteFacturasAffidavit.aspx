@@ -23,7 +23,7 @@
                 <asp:RequiredFieldValidator ID="reqTxtDescParteIngles" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtDescParteIngles" Enabled="false" />
             </ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="Fraccion" HeaderText="<%$ Resources:SupplyTrack, Fraction %>" />
-            <asp:TemplateColumn><ItemTemplate>
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, Fraction %>"><ItemTemplate>
                 <asp:TextBox ID="txtHtsOrigin" runat="server" Text='<%# Eval("Fraccion") %>' />
                 <asp:RequiredFieldValidator ID="reqHtsOrigin" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtHtsOrigin" Enabled="false" />
             </ItemTemplate></asp:TemplateColumn>
@@ -31,7 +31,7 @@
                 <asp:DropDownList ID="cboPaisOrigen" runat="server" DataSource='<%# getLstPaises() %>' DataTextField="Nombre" DataValueField="IdCatalogo" />
                 <asp:TextBox ID="txtAssignedPercentagePC" runat="server" Text="100" />
             </ItemTemplate></asp:TemplateColumn>
-            <asp:TemplateColumn><ItemTemplate>
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, Name %>"><ItemTemplate>
                 Otros paises <asp:DropDownList ID="cboOtrosPaises" runat="server" DataSource='<%# getLstPaises() %>' DataTextField="Nombre" DataValueField="IdCatalogo" />
                 <asp:Button ID="btnAddOtherCountry" runat="server" Text="+" OnCommand="btnAddOtherCountry_OnCommand" />
                 <asp:GridView ID="grdDynamicCheckBoxList" runat="server" AutoGenerateColumns="false" ShowHeader="false">

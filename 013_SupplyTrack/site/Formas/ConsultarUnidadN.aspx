@@ -7,7 +7,7 @@
 <form id="ConsultaUnidadN" runat="server">
     <asp:DataGrid ID="grdUnidadN" runat="server" AutoGenerateColumns="false">
         <Columns>
-            <asp:TemplateColumn><ItemTemplate><a href="#" onclick="SetValue(this); return false;"><%# Eval("Nombre") %></a></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, Name %>"><ItemTemplate><a href="#" onclick="SetValue(this); return false;"><%# Eval("Nombre") %></a></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn Visible="false" DataField="IdCatalogo" />
         </Columns>
     </asp:DataGrid>

@@ -40,19 +40,19 @@
     <asp:Label ID="lblMsg" runat="server" />
     <asp:GridView ID="grdIdentificadores" runat="server" AutoGenerateColumns="false" DataKeyNames="IdIdentificadoresXPedimento" OnPageIndexChanging="grdIdentificadores_PageIndexChanging" OnRowEditing="grdIdentificadores_RowEditing" OnRowUpdating="grdIdentificadores_RowUpdating" OnRowCancelingEdit="grdIdentificadores_RowCancelingEdit" OnRowDataBound="grdIdentificadores_RowDataBound">
       <Columns>
-        <asp:TemplateField>
+        <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Item %>">
           <ItemTemplate><%# Eval("Partida") %></ItemTemplate>
           <EditItemTemplate>Item level <asp:DropDownList ID="ddlItemLevel" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPartida_SelectedIndexChanged" DataSource='<%# lstPartidasXPedimentos() %>' DataTextField="Value" DataValueField="ID" /></EditItemTemplate>
         </asp:TemplateField>
-        <asp:TemplateField>
+        <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Fraction %>">
           <ItemTemplate><asp:HyperLink ID="Fraccion" runat="server" Text='<%# Eval("Fraccion") %>' /></ItemTemplate>
           <EditItemTemplate><asp:Label ID="lblHTSCode" runat="server" Text='<%# Eval("Fraccion") %>' /></EditItemTemplate>
         </asp:TemplateField>
-        <asp:TemplateField>
+        <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Identifier %>">
           <ItemTemplate><%# Eval("Identificador") %></ItemTemplate>
           <EditItemTemplate><asp:DropDownList ID="ddlIdentificador" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlIdentificadorGrd_SelectedIndexChanged" DataSource='<%# lstIdentificadores() %>' DataTextField="Identificador" DataValueField="IdIdentificador" /></EditItemTemplate>
         </asp:TemplateField>
-        <asp:TemplateField>
+        <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Description %>">
           <ItemTemplate><asp:Label ID="lblDescripcion" runat="server" Text='<%# Eval("Descripcion") %>' /></ItemTemplate>
         </asp:TemplateField>
         <asp:TemplateField>

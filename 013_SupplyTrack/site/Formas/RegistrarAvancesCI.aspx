@@ -12,12 +12,12 @@
     <asp:Label ID="lblInstruccion" runat="server" />
     <asp:DataGrid ID="grdAvances" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyField="IdAvance">
         <Columns>
-            <asp:TemplateColumn>
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, Date %>">
                 <ItemTemplate><%# Eval("Fecha") %></ItemTemplate>
                 <EditItemTemplate><asp:TextBox ID="txtFecha" runat="server" Text='<%# Eval("FechaCorta") %>' /><asp:TextBox ID="txtHora" runat="server" Text='<%# Eval("Hora") %>' /></EditItemTemplate>
                 <FooterTemplate><asp:TextBox ID="txtFechaNueva" runat="server" />Hora nueva <asp:TextBox ID="txtHoraNueva" runat="server" /></FooterTemplate>
             </asp:TemplateColumn>
-            <asp:TemplateColumn>
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, Register %>">
                 <ItemTemplate><%# Eval("Registro") %></ItemTemplate>
                 <EditItemTemplate><%# Eval("Registro") %></EditItemTemplate>
                 <FooterTemplate><asp:Label ID="lblRegistroNuevo" runat="server" /></FooterTemplate>

@@ -77,7 +77,7 @@
         <Columns>
             <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="NumeroUbicacion" HeaderText="<%$ Resources:SupplyTrack, LocationNumber %>" />
-            <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblActive" runat="server" Text='<%# Eval("Activo").ToString() == "1" || Eval("Activo").ToString() == "True" %>' /><asp:Label ID="lblAutoFinalConfirmation" runat="server" Text="False" /><asp:Label ID="lblNational" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, Active %>"><ItemTemplate><asp:Label ID="lblActive" runat="server" Text='<%# Eval("Activo").ToString() == "1" || Eval("Activo").ToString() == "True" %>' /><asp:Label ID="lblAutoFinalConfirmation" runat="server" Text="False" /><asp:Label ID="lblNational" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
             <asp:BoundColumn />
             <asp:BoundColumn />

@@ -36,13 +36,13 @@
         OnSelectedIndexChanged="grdItems_SelectedIndexChanged">
         <Columns>
             <asp:BoundColumn DataField="mId" Visible="false" ReadOnly="true" />
-            <asp:TemplateColumn>
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, Name %>">
                 <ItemTemplate><asp:Label ID="Label1" runat="server" Text='<%# Eval("nombre") %>' /></ItemTemplate>
                 <EditItemTemplate><asp:TextBox ID="txtNombreGrid" runat="server" Text='<%# Eval("nombre") %>' />
                     <asp:RequiredFieldValidator ID="reqNombreGrid" runat="server" ControlToValidate="txtNombreGrid" ErrorMessage="*" /></EditItemTemplate>
                 <FooterTemplate><asp:TextBox ID="txtusername" runat="server" /></FooterTemplate>
             </asp:TemplateColumn>
-            <asp:TemplateColumn>
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, EMail %>">
                 <ItemTemplate><%# Eval("Email") %></ItemTemplate>
                 <EditItemTemplate><asp:TextBox ID="txtEmailGrid" runat="server" Text='<%# Eval("Email") %>' />
                     <asp:RequiredFieldValidator ID="reqEmail" runat="server" ControlToValidate="txtEmailGrid" ErrorMessage="*" />
@@ -52,34 +52,34 @@
             <asp:TemplateColumn>
                 <EditItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Profile %>" /> <asp:DropDownList ID="drpProfiles" runat="server" /></EditItemTemplate>
             </asp:TemplateColumn>
-            <asp:TemplateColumn>
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, Description %>">
                 <ItemTemplate><%# Eval("descripcion") %></ItemTemplate>
                 <EditItemTemplate><asp:TextBox ID="txtDescripcionGrid" runat="server" Text='<%# Eval("descripcion") %>' /></EditItemTemplate>
                 <FooterTemplate><asp:TextBox ID="txtnombre" runat="server" /></FooterTemplate>
             </asp:TemplateColumn>
-            <asp:TemplateColumn>
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, Name %>">
                 <ItemTemplate><%# Eval("Name") %></ItemTemplate>
                 <EditItemTemplate><asp:TextBox ID="txtNombreGridEn" runat="server" Text='<%# Eval("Name") %>' />
                     <asp:RequiredFieldValidator ID="reqNombreGridEn" runat="server" ControlToValidate="txtNombreGridEn" ErrorMessage="*" /></EditItemTemplate>
                 <FooterTemplate><asp:TextBox ID="txtusernameEn" runat="server" /></FooterTemplate>
             </asp:TemplateColumn>
-            <asp:TemplateColumn>
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, Description %>">
                 <ItemTemplate><%# Eval("Description") %></ItemTemplate>
                 <EditItemTemplate><asp:TextBox ID="txtDescripcionGridEn" runat="server" Text='<%# Eval("Description") %>' /></EditItemTemplate>
                 <FooterTemplate><asp:TextBox ID="txtnombreEn" runat="server" /></FooterTemplate>
             </asp:TemplateColumn>
-            <asp:TemplateColumn>
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, Code %>">
                 <ItemTemplate><%# Eval("Code") %></ItemTemplate>
                 <EditItemTemplate><asp:TextBox ID="txtCodeGrid" runat="server" Text='<%# Eval("Code") %>' /></EditItemTemplate>
                 <FooterTemplate><asp:TextBox ID="txtCode" runat="server" /></FooterTemplate>
             </asp:TemplateColumn>
-            <asp:TemplateColumn>
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, Telephone %>">
                 <ItemTemplate><%# Eval("Telefono") %></ItemTemplate>
                 <EditItemTemplate><asp:TextBox ID="txtTelefonoGrid" runat="server" Text='<%# Eval("Telefono") %>' /></EditItemTemplate>
                 <FooterTemplate><asp:TextBox ID="txtTelefono" runat="server" /></FooterTemplate>
             </asp:TemplateColumn>
             <asp:BoundColumn DataField="IdiomaNotificacion" HeaderText="<%$ Resources:SupplyTrack, NotificationLanguage %>" />
-            <asp:TemplateColumn>
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, NotificationLanguage %>">
                 <ItemTemplate><%# Eval("IdiomaNotificacion") %></ItemTemplate>
                 <EditItemTemplate>Idioma notificacion <asp:DropDownList ID="cboIdiomaNotificacion" runat="server"><asp:ListItem Value="es" Text="Español" /><asp:ListItem Value="en" Text="English" /></asp:DropDownList></EditItemTemplate>
                 <FooterTemplate>Idioma notificacion <asp:DropDownList ID="ddlIdiomaNotificacion" runat="server"><asp:ListItem Value="" Text="(---)" /><asp:ListItem Value="es" Text="Español" /><asp:ListItem Value="en" Text="English" /></asp:DropDownList></FooterTemplate>

@@ -41,7 +41,7 @@
         OnPageIndexChanging="grdSCMInvoces_PageIndexChanging" OnRowDataBound="grdSCMInvoces_RowDataBound" OnDataBound="grdSCMInvoices_DataBound">
       <Columns>
         <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdSCM" runat="server" Text='<%# Eval("IdSCMInvoice") %>' /></ItemTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbInvoice" runat="server" Text='<%# Eval("SCMInvoiceNumber") %>' /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, SCMInvoiceNumber %>"><ItemTemplate><asp:LinkButton ID="lkbInvoice" runat="server" Text='<%# Eval("SCMInvoiceNumber") %>' /></ItemTemplate></asp:TemplateField>
         <asp:BoundField DataField="Supplier" HeaderText="<%$ Resources:SupplyTrack, Supplier %>" />
         <asp:BoundField DataField="SCMDate" DataFormatString="{0:d}" />
         <asp:BoundField DataField="SCMTotal" />
@@ -74,7 +74,7 @@
             </asp:DropDownList>
           </ItemTemplate>
         </asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtRemarks" runat="server" Text='<%# Eval("Remarks") %>' /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Observations %>"><ItemTemplate><asp:TextBox ID="txtRemarks" runat="server" Text='<%# Eval("Remarks") %>' /></ItemTemplate></asp:TemplateField>
       </Columns>
     </asp:GridView>
     <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />

@@ -32,12 +32,12 @@ Sys.Application.add_load(function () {
 <asp:UpdatePanel ID="updInvoice" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <asp:GridView ID="grdFacturas" runat="server" AutoGenerateColumns="false" DataKeyNames="IdInvoiceXShipmentTrafico" AllowPaging="true" PageSize="20" OnPageIndexChanging="grdFacturas_PageIndexChanging" OnRowDeleting="grdFacturas_RowDeleting" OnRowEditing="grdFacturas_RowEditing" OnRowCancelingEdit="grdFacturas_RowCCancelingEdit" OnRowUpdating="grdFacturas_RowUpdating" OnRowDataBound="grdFacturas_RowDataBound">
         <Columns>
-            <asp:TemplateField><ItemTemplate><%# Eval("NumeroFactura") %><asp:Button ID="grid_link" runat="server" Visible="false" CausesValidation="false" /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>"><ItemTemplate><%# Eval("NumeroFactura") %><asp:Button ID="grid_link" runat="server" Visible="false" CausesValidation="false" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, OrderNumber %>">
                 <ItemTemplate><asp:TextBox ID="txtOrderNumber" runat="server" ReadOnly="true" Text='<%# Eval("OrderNumber") %>' /><asp:Button ID="btnOrderNumber" Text="Order number" runat="server" CausesValidation="false" OnClientClick="return false;" /></ItemTemplate>
                 <EditItemTemplate><asp:TextBox ID="txtOrderNumberEdit" runat="server" Text='<%# Eval("OrderNumber") %>' /></EditItemTemplate>
             </asp:TemplateField>
-            <asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, OrderDate %>">
                 <ItemTemplate><asp:TextBox ID="txtOrderDate" runat="server" ReadOnly="true" Text='<%# Eval("OrderDate") %>' /><asp:Button ID="btnOrderDate" Text="Order date" runat="server" CausesValidation="false" OnClientClick="return false;" /></ItemTemplate>
                 <EditItemTemplate><asp:TextBox ID="txtOrderDateEdit" runat="server" Text='<%# Eval("OrderDate") %>' /></EditItemTemplate>
             </asp:TemplateField>

@@ -18,12 +18,12 @@
             <asp:TemplateColumn></asp:TemplateColumn>
             <asp:BoundColumn Visible="false" DataField="IdCargoOrder" />
             <asp:BoundColumn DataField="Bulks" HeaderText="<%$ Resources:SupplyTrack, Bulks %>" />
-            <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbEntryItem" runat="server" Text='<%# Eval("PortEntry") %>' /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, PortEntry %>"><ItemTemplate><asp:LinkButton ID="lkbEntryItem" runat="server" Text='<%# Eval("PortEntry") %>' /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbInvoice" Text="Invoice" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbPedimento" Text="Pedimento" runat="server" /><asp:Button ID="btnPedimentos" Text="Pedimentos" runat="server" CommandName="PedimentosPre" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblPedimentoPaymentDate" runat="server" /><asp:Button ID="btnPedimentosPayment" Text="Pedimentos payment" runat="server" CommandName="PedimentosPre" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
-            <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbCargoOrder" runat="server" Text='<%# Eval("CargoOrder") %>' /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, CargoOrder %>"><ItemTemplate><asp:LinkButton ID="lkbCargoOrder" runat="server" Text='<%# Eval("CargoOrder") %>' /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn></asp:TemplateColumn>
             <asp:BoundColumn DataField="SpecialInstructions" HeaderText="<%$ Resources:SupplyTrack, SpecialInstructions %>" />
             <asp:TemplateColumn></asp:TemplateColumn>
@@ -38,7 +38,7 @@
             <asp:BoundColumn Visible="false" DataField="IdShipmentTraficoPDADF" />
             <asp:BoundColumn Visible="false" DataField="IdPortEntryDetail" />
             <asp:TemplateColumn></asp:TemplateColumn>
-            <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbEntryItem" runat="server" Text='<%# Eval("PortEntry") %>' /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, PortEntry %>"><ItemTemplate><asp:LinkButton ID="lkbEntryItem" runat="server" Text='<%# Eval("PortEntry") %>' /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="Bulks" HeaderText="<%$ Resources:SupplyTrack, Bulks %>" />
             <asp:BoundColumn DataField="CargoOrder" HeaderText="<%$ Resources:SupplyTrack, CargoOrder %>" />
             <asp:BoundColumn DataField="QuantityBundlesScanned" />
@@ -47,7 +47,7 @@
             <asp:TemplateColumn></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblDesaduanamiento" runat="server" /><asp:Button ID="btnPedimentos" Text="Pedimentos" runat="server" CommandName="PedimentosDes" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn></asp:TemplateColumn>
-            <asp:TemplateColumn><ItemTemplate><asp:Image ID="imgStatus" runat="server" /><asp:Label ID="lblReceiptDate" runat="server" Text='<%# Eval("ReceiptDate") %>' /><asp:HiddenField ID="hdnModulated" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, ReceiptDate %>"><ItemTemplate><asp:Image ID="imgStatus" runat="server" /><asp:Label ID="lblReceiptDate" runat="server" Text='<%# Eval("ReceiptDate") %>' /><asp:HiddenField ID="hdnModulated" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="ReceivedBy" HeaderText="<%$ Resources:SupplyTrack, ReceivedBy %>" />
             <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbEIR" runat="server" Text='<%# Eval("EIRNumber") %>' /><asp:HiddenField ID="hdnEIRNumber" runat="server" Value='<%# Eval("EIRNumber") %>' /><asp:HiddenField ID="hdnEIRDate" runat="server" Value='<%# Eval("EIRDate") %>' /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkSeleccion" runat="server" /></ItemTemplate></asp:TemplateColumn>
@@ -86,9 +86,9 @@
             <Columns>
                 <asp:TemplateField><ItemTemplate><asp:Label ID="grdlblIdPrepedimento" runat="server" Text='<%# Eval("IdPrepedimento") %>' style="display:none" /><asp:Label ID="grdlblTipoOperacion" runat="server" Text='<%# Eval("TipoOperacion") %>' style="display:none" /><asp:LinkButton ID="grdlkbPedimento" runat="server" Text='<%# Eval("Pedimento") %>' /></ItemTemplate></asp:TemplateField>
                 <asp:BoundField DataField="Factura" HeaderText="<%$ Resources:SupplyTrack, Bill %>" />
-                <asp:TemplateField><ItemTemplate><asp:Label ID="grdlblFechaPago" runat="server" Text='<%# Eval("FechaPago") %>' /></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, FechaPago %>"><ItemTemplate><asp:Label ID="grdlblFechaPago" runat="server" Text='<%# Eval("FechaPago") %>' /></ItemTemplate></asp:TemplateField>
                 <asp:BoundField DataField="Remesa" HeaderText="<%$ Resources:SupplyTrack, NumRemesa %>" />
-                <asp:TemplateField><ItemTemplate><asp:Label ID="grdlblDesaduanamiento" runat="server" Text='<%# Eval("FechaDesaduanamiento") %>' /></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, CustomsClearanceDate %>"><ItemTemplate><asp:Label ID="grdlblDesaduanamiento" runat="server" Text='<%# Eval("FechaDesaduanamiento") %>' /></ItemTemplate></asp:TemplateField>
             </Columns>
         </asp:GridView>
         <asp:Label ID="lblErrorPDADF" runat="server" />
@@ -99,9 +99,9 @@
     <asp:DataGrid ID="grdCargoOrderDates" runat="server" AutoGenerateColumns="false" OnItemDataBound="grdCargoOrderDates_ItemDataBound" OnUpdateCommand="grdCargoOrderDates_UpdateCommand" OnCancelCommand="grdCargoOrderDates_CancelCommand" OnEditCommand="grdCargoOrderDates_EditCommand">
         <Columns>
             <asp:BoundColumn Visible="false" DataField="IdCargoOrder" />
-            <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbNumeroOrden" runat="server" Text='<%# Eval("CargoOrderNumber") %>' /></ItemTemplate></asp:TemplateColumn>
-            <asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtFechaRecibo" runat="server" Text='<%# Eval("ReceiptDate") %>' /><dramcale:Calendar ID="calFechaRecibo" runat="server" DatePickerMode="true" TextBoxId="txtFechaRecibo" Visible="false" /></ItemTemplate></asp:TemplateColumn>
-            <asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtFechaFechaSalidaTransportista" runat="server" Text='<%# Eval("CarrierOutDate") %>' /><dramcale:Calendar ID="calFechaSalidaTransportista" runat="server" DatePickerMode="true" TextBoxId="txtFechaFechaSalidaTransportista" Visible="false" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, CargoOrderNumber %>"><ItemTemplate><asp:LinkButton ID="lkbNumeroOrden" runat="server" Text='<%# Eval("CargoOrderNumber") %>' /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, ReceiptDate %>"><ItemTemplate><asp:TextBox ID="txtFechaRecibo" runat="server" Text='<%# Eval("ReceiptDate") %>' /><dramcale:Calendar ID="calFechaRecibo" runat="server" DatePickerMode="true" TextBoxId="txtFechaRecibo" Visible="false" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, CarrierOutDate %>"><ItemTemplate><asp:TextBox ID="txtFechaFechaSalidaTransportista" runat="server" Text='<%# Eval("CarrierOutDate") %>' /><dramcale:Calendar ID="calFechaSalidaTransportista" runat="server" DatePickerMode="true" TextBoxId="txtFechaFechaSalidaTransportista" Visible="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><asp:ImageButton ID="imgbtnEditarGrid" runat="server" CommandName="Edit" Visible="false" CausesValidation="false" /><asp:ImageButton ID="imgbtnUpdateGrid" runat="server" CommandName="Update" Visible="false" /><asp:ImageButton ID="imgbtnCancelGrid" runat="server" CommandName="Cancel" Visible="false" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="OperationType" HeaderText="<%$ Resources:SupplyTrack, OperationType %>" />
             <asp:BoundColumn DataField="Editable" />

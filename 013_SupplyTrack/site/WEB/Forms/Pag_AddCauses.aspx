@@ -26,8 +26,8 @@
             <Columns>
                 <asp:CommandField ShowSelectButton="true" />
                 <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdCausa" runat="server" Text='<%# Eval("IdCausa") %>' /></ItemTemplate></asp:TemplateField>
-                <asp:TemplateField><ItemTemplate><asp:Label ID="lblName" runat="server" Text='<%# Eval("Name") %>' /></ItemTemplate></asp:TemplateField>
-                <asp:TemplateField><ItemTemplate><asp:Label ID="lblDescription" runat="server" Text='<%# Eval("Description") %>' /></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Name %>"><ItemTemplate><asp:Label ID="lblName" runat="server" Text='<%# Eval("Name") %>' /></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Description %>"><ItemTemplate><asp:Label ID="lblDescription" runat="server" Text='<%# Eval("Description") %>' /></ItemTemplate></asp:TemplateField>
                 <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdEvaluationCriteria" runat="server" Text='<%# Eval("IdCriterioEvaluacion") %>' /></ItemTemplate></asp:TemplateField>
                 <asp:TemplateField><ItemTemplate><asp:Label ID="lblLanguage" runat="server" Text='<%# ddlLanguage.Items.FindByValue((string)Eval("CultureCausa")).Text %>' /></ItemTemplate></asp:TemplateField>
                 <asp:TemplateField><ItemTemplate><asp:CheckBox ID="cbCauseActive" runat="server" Enabled="false" /></ItemTemplate></asp:TemplateField>

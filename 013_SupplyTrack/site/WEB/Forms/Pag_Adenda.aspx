@@ -62,7 +62,7 @@
                     <asp:TableRow><asp:TableCell>
                         <asp:GridView ID="grdConfigurarRelacion" runat="server" AutoGenerateColumns="false" ShowFooter="true" OnRowDeleting="grdConfigurarRelacion_RowDeleting">
                             <Columns>
-                                <asp:TemplateField>
+                                <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>">
                                     <ItemTemplate><%# Eval("NumeroFactura") %></ItemTemplate>
                                     <FooterTemplate>
                                         <asp:TextBox ID="txtGrdNumeroFactura" runat="server" />
@@ -141,17 +141,17 @@
                 <asp:GridView ID="grdMercancia" runat="server" AutoGenerateColumns="false" OnRowEditing="grdMercancia_RowEditing" OnRowCancelingEdit="grdMercancia_RowCancelingEdit" OnRowUpdating="grdMercancia_RowUpdating">
                   <Columns>
                     <asp:TemplateField><ItemTemplate><asp:Label ID="lblGrdIdDetalleFactura" runat="server" Text='<%# Eval("IdDetalleFactura") %>' Visible="false" /><asp:Label ID="lblGrdIdAdendaInvoiceDetail" runat="server" Text='<%# Eval("IdAdendaInvoiceDetail") %>' Visible="false" /><%# Eval("NumeroParte") %></ItemTemplate></asp:TemplateField>
-                    <asp:TemplateField><ItemTemplate><%# Eval("Descripcion") %></ItemTemplate><EditItemTemplate><asp:TextBox ID="txtGrdDescripcion" runat="server" Text='<%# Eval("Descripcion") %>' /></EditItemTemplate></asp:TemplateField>
-                    <asp:TemplateField><ItemTemplate><%# Eval("Cantidad") %></ItemTemplate><EditItemTemplate><asp:TextBox ID="txtGrdCantidad" runat="server" Text='<%# Eval("Cantidad") %>' /></EditItemTemplate></asp:TemplateField>
+                    <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Description %>"><ItemTemplate><%# Eval("Descripcion") %></ItemTemplate><EditItemTemplate><asp:TextBox ID="txtGrdDescripcion" runat="server" Text='<%# Eval("Descripcion") %>' /></EditItemTemplate></asp:TemplateField>
+                    <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Quantity %>"><ItemTemplate><%# Eval("Cantidad") %></ItemTemplate><EditItemTemplate><asp:TextBox ID="txtGrdCantidad" runat="server" Text='<%# Eval("Cantidad") %>' /></EditItemTemplate></asp:TemplateField>
                     <asp:TemplateField><ItemTemplate><%# Eval("UM") %></ItemTemplate><EditItemTemplate><asp:DropDownList ID="ddlGrdUnidadMedida" runat="server" /></EditItemTemplate></asp:TemplateField>
-                    <asp:TemplateField><ItemTemplate><%# Eval("ValorUnitario") %></ItemTemplate><EditItemTemplate><asp:TextBox ID="txtGrdPrecioUnitario" runat="server" Text='<%# Eval("ValorUnitario") %>' /></EditItemTemplate></asp:TemplateField>
+                    <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, UnitValue %>"><ItemTemplate><%# Eval("ValorUnitario") %></ItemTemplate><EditItemTemplate><asp:TextBox ID="txtGrdPrecioUnitario" runat="server" Text='<%# Eval("ValorUnitario") %>' /></EditItemTemplate></asp:TemplateField>
                     <asp:TemplateField><ItemTemplate><%# Eval("ValorTotal") %></ItemTemplate><EditItemTemplate><asp:TextBox ID="txtGrdValorTotal" runat="server" Text='<%# Eval("ValorTotal") %>' /></EditItemTemplate></asp:TemplateField>
-                    <asp:TemplateField><ItemTemplate><%# Eval("ValorDolares") %></ItemTemplate><EditItemTemplate><asp:TextBox ID="txtGrdValorDolar" runat="server" Text='<%# Eval("ValorDolares") %>' /></EditItemTemplate></asp:TemplateField>
+                    <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, ValorDolares %>"><ItemTemplate><%# Eval("ValorDolares") %></ItemTemplate><EditItemTemplate><asp:TextBox ID="txtGrdValorDolar" runat="server" Text='<%# Eval("ValorDolares") %>' /></EditItemTemplate></asp:TemplateField>
                     <asp:TemplateField><ItemTemplate><%# Eval("Accesorios") %></ItemTemplate><EditItemTemplate><asp:TextBox ID="txtGrdAccesorios" runat="server" Text='<%# Eval("Accesorios") %>' /></EditItemTemplate></asp:TemplateField>
-                    <asp:TemplateField><ItemTemplate><%# Eval("Marca") %></ItemTemplate><EditItemTemplate><asp:TextBox ID="txtGrdMarca" runat="server" Text='<%# Eval("Marca") %>' /></EditItemTemplate></asp:TemplateField>
-                    <asp:TemplateField><ItemTemplate><%# Eval("Modelo") %></ItemTemplate><EditItemTemplate><asp:TextBox ID="txtGrdModelo" runat="server" Text='<%# Eval("Modelo") %>' /></EditItemTemplate></asp:TemplateField>
-                    <asp:TemplateField><ItemTemplate><%# Eval("Submodelo") %></ItemTemplate><EditItemTemplate><asp:TextBox ID="txtGrdSubmodelo" runat="server" Text='<%# Eval("Submodelo") %>' /></EditItemTemplate></asp:TemplateField>
-                    <asp:TemplateField><ItemTemplate><%# Eval("SerialNumber") %></ItemTemplate><EditItemTemplate><asp:TextBox ID="txtGrdSerie" runat="server" Text='<%# Eval("SerialNumber") %>' /></EditItemTemplate></asp:TemplateField>
+                    <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Brand %>"><ItemTemplate><%# Eval("Marca") %></ItemTemplate><EditItemTemplate><asp:TextBox ID="txtGrdMarca" runat="server" Text='<%# Eval("Marca") %>' /></EditItemTemplate></asp:TemplateField>
+                    <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Model %>"><ItemTemplate><%# Eval("Modelo") %></ItemTemplate><EditItemTemplate><asp:TextBox ID="txtGrdModelo" runat="server" Text='<%# Eval("Modelo") %>' /></EditItemTemplate></asp:TemplateField>
+                    <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Submodel %>"><ItemTemplate><%# Eval("Submodelo") %></ItemTemplate><EditItemTemplate><asp:TextBox ID="txtGrdSubmodelo" runat="server" Text='<%# Eval("Submodelo") %>' /></EditItemTemplate></asp:TemplateField>
+                    <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, SerialNumber %>"><ItemTemplate><%# Eval("SerialNumber") %></ItemTemplate><EditItemTemplate><asp:TextBox ID="txtGrdSerie" runat="server" Text='<%# Eval("SerialNumber") %>' /></EditItemTemplate></asp:TemplateField>
                     <asp:CommandField ShowEditButton="true" CausesValidation="false" />
                   </Columns>
                 </asp:GridView>

@@ -22,26 +22,26 @@
                 <ItemTemplate><%# Eval("Category") %></ItemTemplate>
                 <FooterTemplate><asp:TextBox ID="txtAddCategory" runat="server" Visible="false" /></FooterTemplate>
             </asp:TemplateField>
-            <asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Clave %>">
                 <ItemTemplate><%# Eval("Key") %></ItemTemplate>
                 <FooterTemplate><asp:TextBox ID="txtAddKey" runat="server" Visible="false" /></FooterTemplate>
             </asp:TemplateField>
-            <asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Type %>">
                 <ItemTemplate><%# Eval("Type") %></ItemTemplate>
                 <FooterTemplate><asp:DropDownList ID="ddlAddType" runat="server" Visible="false">
                     <asp:ListItem Value="System.String" Text="<%$ Resources:SupplyTrack, String %>" /><asp:ListItem Value="System.Int32" Text="<%$ Resources:SupplyTrack, Integer %>" /><asp:ListItem Value="System.Boolean" Text="<%$ Resources:SupplyTrack, Boolean %>" /><asp:ListItem Value="System.Decimal" Text="<%$ Resources:SupplyTrack, Decimal %>" />
                 </asp:DropDownList></FooterTemplate>
             </asp:TemplateField>
-            <asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Description %>">
                 <ItemTemplate><%# Eval("Description") %></ItemTemplate>
                 <FooterTemplate><asp:TextBox ID="txtAddDescription" runat="server" Visible="false" /></FooterTemplate>
             </asp:TemplateField>
-            <asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Value %>">
                 <ItemTemplate><%# Eval("Value") %></ItemTemplate>
                 <EditItemTemplate><asp:TextBox ID="txtValue" runat="server" Text='<%# Bind("Value") %>' /><asp:Label ID="lblValueError" runat="server" Visible="false" /></EditItemTemplate>
                 <FooterTemplate><asp:Label ID="lblAddError" runat="server" Visible="false" /></FooterTemplate>
             </asp:TemplateField>
-            <asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Active %>">
                 <ItemTemplate><asp:CheckBox ID="chkActive" runat="server" Checked='<%# Eval("Active") %>' Enabled="false" /></ItemTemplate>
                 <EditItemTemplate><asp:CheckBox ID="chkActive" runat="server" Checked='<%# Bind("Active") %>' /></EditItemTemplate>
             </asp:TemplateField>

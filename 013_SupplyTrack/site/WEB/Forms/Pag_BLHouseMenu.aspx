@@ -25,7 +25,7 @@
     <table id="tblResultGrids" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdTransportDocuments" runat="server" AutoGenerateColumns="false" DataSource="<%# TransportDocuments %>" OnRowCommand="grdResults_RowCommand" OnRowDataBound="grdTransportDocuments_RowDataBound">
         <Columns>
-            <asp:TemplateField><ItemTemplate><a id="aNumber" runat="server" href="#"><%# Eval("Guia1") %></a></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, WayBillNumber %>"><ItemTemplate><a id="aNumber" runat="server" href="#"><%# Eval("Guia1") %></a></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="ProveedorTransporte" HeaderText="<%$ Resources:SupplyTrack, TransportSupplier %>" />
             <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbUpdate" runat="server" CommandName="UpdateBL" CommandArgument='<%# Eval("IdDocumentoTransporte") %>' Text="<%$ Resources:SupplyTrack, Edit %>" /></ItemTemplate></asp:TemplateField>
         </Columns>
@@ -33,7 +33,7 @@
     <asp:GridView ID="grdBLMaster" runat="server" AutoGenerateColumns="false" DataSource="<%# BLMasters %>" OnRowCommand="grdResults_RowCommand" OnRowDataBound="grdBLMaster_RowDataBound">
         <Columns>
             <asp:TemplateField Visible="false"><ItemTemplate><asp:LinkButton ID="lkbSelect" runat="server" CommandName="SelectBLMaster" CommandArgument='<%# Eval("IdBLMaster") %>' Text="<%$ Resources:SupplyTrack, Select %>" /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><a id="aNumber" runat="server"><%# Eval("BLMasterNumber") %></a></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, BLMasterNumber %>"><ItemTemplate><a id="aNumber" runat="server"><%# Eval("BLMasterNumber") %></a></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbUpdate" runat="server" CommandName="UpdateBLMaster" CommandArgument='<%# Eval("IdBLMaster") %>' Text="<%$ Resources:SupplyTrack, Edit %>" /></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="CarrierName" HeaderText="<%$ Resources:SupplyTrack, CarrierName %>" />
             <asp:TemplateField><ItemTemplate><asp:Button ID="btnBL" Text="BL" runat="server" OnClientClick="return false;" /><dramflyo:Flyout ID="flyoutLstBls" runat="server">

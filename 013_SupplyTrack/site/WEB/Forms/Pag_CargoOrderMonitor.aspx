@@ -12,7 +12,7 @@
         <Columns>
             <asp:BoundColumn DataField="Office" HeaderText="<%$ Resources:SupplyTrack, Office %>" />
             <asp:BoundColumn DataField="IdCargoOrder" />
-            <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbCargoOrderNumber" runat="server" Text='<%# Eval("CargoOrderNumber") %>' /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, CargoOrderNumber %>"><ItemTemplate><asp:LinkButton ID="lkbCargoOrderNumber" runat="server" Text='<%# Eval("CargoOrderNumber") %>' /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="Carrier" HeaderText="<%$ Resources:SupplyTrack, Carrier %>" />
             <asp:BoundColumn DataField="Customer" HeaderText="<%$ Resources:SupplyTrack, Customer %>" />
             <asp:BoundColumn DataField="FinalDestination" HeaderText="<%$ Resources:SupplyTrack, FinalDestination %>" />
@@ -20,9 +20,9 @@
             <asp:BoundColumn DataField="PendingBulks" />
             <asp:BoundColumn DataField="GrossWeightKg" HeaderText="<%$ Resources:SupplyTrack, GrossWeightKg %>" />
             <asp:BoundColumn DataField="GrossWeightLb" HeaderText="<%$ Resources:SupplyTrack, GrossWeightLb %>" />
-            <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblDepartureDate" runat="server" Text='<%# Eval("DepartureDate") %>' /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, DepartureDate %>"><ItemTemplate><asp:Label ID="lblDepartureDate" runat="server" Text='<%# Eval("DepartureDate") %>' /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="Customer" Visible="false" />
-            <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnScan" runat="server" Text='<%# Eval("CargoOrderNumber") %>' /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, CargoOrderNumber %>"><ItemTemplate><asp:Button ID="btnScan" runat="server" Text='<%# Eval("CargoOrderNumber") %>' /></ItemTemplate></asp:TemplateColumn>
         </Columns>
     </asp:DataGrid>
     <asp:Label ID="lblNoCOM" runat="server" />
@@ -31,7 +31,7 @@
         <Columns>
             <asp:BoundColumn DataField="Office" HeaderText="<%$ Resources:SupplyTrack, Office %>" />
             <asp:BoundColumn DataField="IdCargoOrder" />
-            <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbCargoOrderNumber" runat="server" Text='<%# Eval("CargoOrderNumber") %>' /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, CargoOrderNumber %>"><ItemTemplate><asp:LinkButton ID="lkbCargoOrderNumber" runat="server" Text='<%# Eval("CargoOrderNumber") %>' /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="Carrier" HeaderText="<%$ Resources:SupplyTrack, Carrier %>" />
             <asp:BoundColumn DataField="Customer" HeaderText="<%$ Resources:SupplyTrack, Customer %>" />
             <asp:BoundColumn DataField="FinalDestination" HeaderText="<%$ Resources:SupplyTrack, FinalDestination %>" />
@@ -39,7 +39,7 @@
             <asp:BoundColumn DataField="PendingBulks" />
             <asp:BoundColumn DataField="GrossWeightKg" HeaderText="<%$ Resources:SupplyTrack, GrossWeightKg %>" />
             <asp:BoundColumn DataField="GrossWeightLb" HeaderText="<%$ Resources:SupplyTrack, GrossWeightLb %>" />
-            <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblDepartureDate" runat="server" Text='<%# Eval("DepartureDate") %>' /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, DepartureDate %>"><ItemTemplate><asp:Label ID="lblDepartureDate" runat="server" Text='<%# Eval("DepartureDate") %>' /></ItemTemplate></asp:TemplateColumn>
         </Columns>
     </asp:DataGrid>
     <asp:Label ID="lblNoPend" runat="server" />

@@ -31,7 +31,7 @@
             <asp:BoundField DataField="NumReferencia" HeaderText="<%$ Resources:SupplyTrack, Reference %>" />
             <asp:BoundField DataField="NumeroRuta" />
             <asp:BoundField DataField="TipoEquipo" HeaderText="<%$ Resources:SupplyTrack, TipoDeEquipo %>" />
-            <asp:TemplateField><ItemTemplate>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Distance %>"><ItemTemplate>
                 <asp:Label ID="lblDistance" runat="server" Text='<%# Eval("Distance") %>' />
                 <div id="divCostsHeader" runat="server"></div>
                 <asp:GridView ID="grdCosts" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("Costos") %>'>
@@ -39,14 +39,14 @@
                         <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdServicio" runat="server" Visible="false" Text='<%# Eval("IdServicio") %>' /><asp:Label ID="lblIdAnexo" runat="server" Visible="false" Text='<%# Eval("IdAnexo") %>' /></ItemTemplate></asp:TemplateField>
                         <asp:BoundField DataField="De" />
                         <asp:BoundField DataField="Hasta" HeaderText="<%$ Resources:SupplyTrack, To %>" />
-                        <asp:TemplateField><ItemTemplate><asp:Label ID="lblCurrentCost" runat="server" Text='<%# Eval("Costo") %>' /><asp:TextBox ID="txtCost" runat="server" /></ItemTemplate></asp:TemplateField>
+                        <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Cost %>"><ItemTemplate><asp:Label ID="lblCurrentCost" runat="server" Text='<%# Eval("Costo") %>' /><asp:TextBox ID="txtCost" runat="server" /></ItemTemplate></asp:TemplateField>
                     </Columns>
                 </asp:GridView>
                 <div id="divSurchargesHeader" runat="server"></div>
                 <asp:GridView ID="grdSurcharges" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("Surcharges") %>'>
                     <Columns>
                         <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdServicio" runat="server" Visible="false" Text='<%# Eval("IdServicio") %>' /><asp:Label ID="lblIdAnexo" runat="server" Visible="false" Text='<%# Eval("IdAnexo") %>' /><asp:Label ID="lblSurchargeType" runat="server" Text='<%# Eval("Tipo") %>' /></ItemTemplate></asp:TemplateField>
-                        <asp:TemplateField><ItemTemplate><asp:Label ID="lblCurrentCost" runat="server" Text='<%# Eval("Costo") %>' /><asp:TextBox ID="txtCost" runat="server" /></ItemTemplate></asp:TemplateField>
+                        <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Cost %>"><ItemTemplate><asp:Label ID="lblCurrentCost" runat="server" Text='<%# Eval("Costo") %>' /><asp:TextBox ID="txtCost" runat="server" /></ItemTemplate></asp:TemplateField>
                     </Columns>
                 </asp:GridView>
             </ItemTemplate></asp:TemplateField>

@@ -19,12 +19,12 @@
             <asp:BoundColumn Visible="false" DataField="IdRemesa" />
             <asp:BoundColumn Visible="false" DataField="IdPrepedimento" />
             <asp:BoundColumn Visible="false" DataField="IdDODA" />
-            <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbPedimento" runat="server" Text='<%# Eval("Pedimento") %>' /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, Pediment %>"><ItemTemplate><asp:LinkButton ID="lkbPedimento" runat="server" Text='<%# Eval("Pedimento") %>' /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="Remesa" HeaderText="<%$ Resources:SupplyTrack, NumRemesa %>" />
             <asp:BoundColumn DataField="TransactionNumber" />
             <asp:BoundColumn DataField="TrackingNumber" HeaderText="<%$ Resources:SupplyTrack, TrackingNumber %>" />
             <asp:BoundColumn Visible="false" DataField="IdDesaduanamiento" />
-            <asp:TemplateColumn><ItemTemplate>
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, CustomsClearanceDate %>"><ItemTemplate>
                 <asp:TextBox ID="txtFechaDesaduanamiento" runat="server" Text='<%# Eval("FechaDesaduanamiento") %>' />
                 <dramcale:Calendar ID="calFechaDesaduanamiento" runat="server" DatePickerMode="true" TextBoxId="txtFechaDesaduanamiento" Visible="false" />
                 <asp:Image ID="imgFechaDesVal" runat="server" Visible="false" />
@@ -42,7 +42,7 @@
             </asp:TemplateColumn>
             <asp:BoundColumn DataField="TipoOperacion" HeaderText="<%$ Resources:SupplyTrack, TypeOperation %>" />
             <asp:BoundColumn DataField="idDodaDes" />
-            <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbDODA" runat="server" Text='<%# Eval("IntegrationNumber") %>' /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, IntegrationNumber %>"><ItemTemplate><asp:LinkButton ID="lkbDODA" runat="server" Text='<%# Eval("IntegrationNumber") %>' /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn Visible="false" DataField="IdPartialShipment" />
         </Columns>
     </asp:DataGrid>

@@ -24,9 +24,9 @@
         <Columns>
             <asp:BoundField DataField="Customs" HeaderText="<%$ Resources:SupplyTrack, Customs %>" /><asp:BoundField DataField="Patent" HeaderText="<%$ Resources:SupplyTrack, Patent %>" /><asp:BoundField DataField="Document" HeaderText="<%$ Resources:SupplyTrack, Document %>" />
             <asp:BoundField DataField="Code" HeaderText="<%$ Resources:SupplyTrack, Code %>" /><asp:BoundField DataField="Invoice" HeaderText="<%$ Resources:SupplyTrack, Invoice %>" /><asp:BoundField DataField="Part" HeaderText="<%$ Resources:SupplyTrack, Part %>" />
-            <asp:BoundField DataField="HTSCode" HeaderText="<%$ Resources:SupplyTrack, HTSCode %>" /><asp:TemplateField /><asp:TemplateField><ItemTemplate><asp:Label ID="PendingQuantity" runat="server" Text='<%# Eval("PendingQuantity") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="HTSCode" HeaderText="<%$ Resources:SupplyTrack, HTSCode %>" /><asp:TemplateField /><asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, PendingQuantity %>"><ItemTemplate><asp:Label ID="PendingQuantity" runat="server" Text='<%# Eval("PendingQuantity") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField />
-            <asp:TemplateField><ItemTemplate><asp:RadioButton ID="rbtnSeleccionar" runat="server" GroupName="RegItem" />
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Details %>"><ItemTemplate><asp:RadioButton ID="rbtnSeleccionar" runat="server" GroupName="RegItem" />
                 <asp:GridView ID="grdRegSubitems" runat="server" AutoGenerateColumns="false" ShowFooter="true" OnRowDataBound="RowDataBound" DataSource='<%# Eval("Details") %>'>
                     <Columns>
                         <asp:BoundField DataField="Invoice" HeaderText="<%$ Resources:SupplyTrack, Invoice %>" /><asp:BoundField DataField="Part" HeaderText="<%$ Resources:SupplyTrack, Part %>" /><asp:BoundField DataField="InputDocument" />
@@ -65,7 +65,7 @@
     <asp:GridView ID="grdResItems" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnPageIndexChanging="OnPageIndexChanging_grdResItems">
         <Columns>
             <asp:BoundField DataField="InputDocument" /><asp:BoundField DataField="OutputInvoice" /><asp:BoundField DataField="Part" HeaderText="<%$ Resources:SupplyTrack, Part %>" />
-            <asp:TemplateField><ItemTemplate><asp:Label ID="AvailableQuantity" runat="server" Text='<%# Eval("AvailableQuantity") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, AvaiableQuantity %>"><ItemTemplate><asp:Label ID="AvailableQuantity" runat="server" Text='<%# Eval("AvailableQuantity") %>' /></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="OutputDocument" />
             <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtCantidadSeleccionada" runat="server" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate>Factor <asp:TextBox ID="txtFactor" runat="server" /></ItemTemplate></asp:TemplateField>

@@ -38,7 +38,7 @@
                         <asp:CheckBox ID="chkSelectItem" runat="server" />
                         <asp:HiddenField ID="hdfIdInvoice" runat="server" Value='<%# Eval("IdFactura") %>' />
                     </ItemTemplate></asp:TemplateField>
-                    <asp:TemplateField><ItemTemplate><a id="lknInvoice" runat="server"><%# Eval("NumeroFactura") %></a></ItemTemplate></asp:TemplateField>
+                    <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>"><ItemTemplate><a id="lknInvoice" runat="server"><%# Eval("NumeroFactura") %></a></ItemTemplate></asp:TemplateField>
                     <asp:BoundField DataField="FechaFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceDate %>" DataFormatString="{0:d}" />
                 </Columns>
             </asp:GridView>

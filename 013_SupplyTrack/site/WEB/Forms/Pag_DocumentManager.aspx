@@ -76,7 +76,7 @@
         <Columns>
             <asp:BoundField DataField="AttachedType_String" />
             <asp:BoundField DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
-            <asp:TemplateField><ItemTemplate><asp:Button ID="btnFile" runat="server" Text='<%# Eval("FileName") %>' OnClientClick="return false;" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, FileName %>"><ItemTemplate><asp:Button ID="btnFile" runat="server" Text='<%# Eval("FileName") %>' OnClientClick="return false;" /></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="DocumentNumber" HeaderText="<%$ Resources:SupplyTrack, DocumentNumber %>" />
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblId" runat="server" Text='<%# Eval("IdAttachedFile") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblFileGUID" runat="server" Text='<%# Eval("FileGUID") %>' /></ItemTemplate></asp:TemplateField>

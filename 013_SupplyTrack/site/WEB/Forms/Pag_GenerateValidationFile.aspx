@@ -30,7 +30,7 @@
     <asp:GridView ID="grdResults" runat="server" AutoGenerateColumns="false" DataKeyNames="IdPrepedimento" AllowPaging="true" PageSize="50" Visible="false"
         OnRowDataBound="grdResults_RowDataBound" OnPageIndexChanging="grdResults_PageIndexChanging">
         <Columns>
-            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbPedimento" runat="server" Text='<%# Eval("NumeroPedimento") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, NumPedimento %>"><ItemTemplate><asp:LinkButton ID="lkbPedimento" runat="server" Text='<%# Eval("NumeroPedimento") %>' /></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="Patente" HeaderText="<%$ Resources:SupplyTrack, Patente %>" />
             <asp:BoundField DataField="ClavePedimento" HeaderText="<%$ Resources:SupplyTrack, ClavePedimento %>" />
             <asp:BoundField DataField="TipoOperacion" HeaderText="<%$ Resources:SupplyTrack, TypeOperation %>" />

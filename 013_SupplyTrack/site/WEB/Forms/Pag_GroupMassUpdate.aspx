@@ -33,7 +33,7 @@
     <asp:GridView ID="grdRelatedParts" runat="server" AutoGenerateColumns="false" DataKeyNames="IdParte" AllowPaging="true"
         OnRowDeleting="grdRelatedParts_RowDeleting" OnPageIndexChanging="grdRelatedParts_PageIndexChanging">
         <Columns>
-            <asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, CompanyPartNumber %>">
                 <ItemTemplate><%# Eval("NumeroParteCompania") %></ItemTemplate>
                 <FooterTemplate>
                     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MaterialNumber %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtAutoMaterialNumber" runat="server" WebServiceType="Part" />

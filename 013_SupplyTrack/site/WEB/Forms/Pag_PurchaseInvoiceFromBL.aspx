@@ -189,11 +189,11 @@
         <asp:BoundField DataField="NumeroServicio" HeaderText="<%$ Resources:SupplyTrack, ServiceNumber %>" />
         <asp:BoundField DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
         <asp:BoundField DataField="Cantidad" HeaderText="<%$ Resources:SupplyTrack, Quantity %>" />
-        <asp:TemplateField><ItemTemplate>
+        <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Item %>"><ItemTemplate>
           <asp:GridView ID="grdInfo" runat="server" AutoGenerateColumns="false" ShowHeader="false" OnRowDataBound="grdInfo_RowDataBound">
             <Columns>
               <asp:TemplateField><ItemTemplate><asp:Label ID="lblItem" runat="server" Text='<%# Eval("Item") %>' /> <asp:TextBox ID="txtComments" runat="server" Text='<%# Eval("Observaciones") %>' /></ItemTemplate></asp:TemplateField>
-              <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtQuantity" runat="server" Text='<%# Eval("Cantidad") %>' /></ItemTemplate></asp:TemplateField>
+              <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Quantity %>"><ItemTemplate><asp:TextBox ID="txtQuantity" runat="server" Text='<%# Eval("Cantidad") %>' /></ItemTemplate></asp:TemplateField>
               <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtUnitaryPrice" runat="server" /></ItemTemplate></asp:TemplateField>
               <asp:TemplateField><ItemTemplate>
                 <asp:Button ID="btnRelatedBLs" Text="Related BLs" runat="server" OnClientClick="return false;" /><asp:Panel ID="pnlRelatedBLs" runat="server" style="display:none"><asp:GridView ID="grdRelatedBLs" runat="server" /></asp:Panel>
@@ -222,7 +222,7 @@
       <Columns>
         <asp:TemplateField><ItemTemplate><asp:Label ID="lblGrdRetention" runat="server" Text='<%# Eval("RetentionName") %>' /></ItemTemplate>
           <EditItemTemplate><asp:DropDownList ID="ddlGrdRetention" runat="server" /></EditItemTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><asp:Label ID="lblGrdAmountRetention" runat="server" Text='<%# Eval("Amount") %>' /></ItemTemplate>
+        <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Amount %>"><ItemTemplate><asp:Label ID="lblGrdAmountRetention" runat="server" Text='<%# Eval("Amount") %>' /></ItemTemplate>
           <EditItemTemplate><asp:TextBox ID="txtGrdAmountRetention" runat="server" Text='<%# Eval("Amount") %>' /></EditItemTemplate></asp:TemplateField>
         <asp:BoundField Visible="false" DataField="IdRetention" ReadOnly="true" />
         <asp:CommandField ShowEditButton="true" />

@@ -29,7 +29,7 @@
     <table><tr id="trGrdQuotes" runat="server"><td></td></tr></table>
     <asp:GridView ID="grdQuotes" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnRowDataBound="grdQuotes_RowDataBound" OnPageIndexChanging="grdQuotes_PageIndexChanging" OnRowCancelingEdit="grdQuotes_RowCancelingEdit" OnRowEditing="grdQuotes_RowEditing" OnRowUpdating="grdQuotes_RowUpdating">
         <Columns>
-            <asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, QuoteNumber %>">
                 <ItemTemplate>
                     <asp:HiddenField ID="hdnIdQuote" runat="server" Value='<%# Eval("IdQuote") %>' />
                     <%# Eval("QuoteNumber") %> <%# Eval("Supplier") %> <%# Eval("LogisticRoute") %> <%# Eval("Equipment") %>

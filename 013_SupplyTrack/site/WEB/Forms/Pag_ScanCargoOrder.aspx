@@ -30,7 +30,7 @@
         <Columns>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdPortEntryDetail" runat="server" Text='<%# Eval("IdPortEntryDetail") %>' /></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="NumeroEntrada" HeaderText="<%$ Resources:SupplyTrack, EntryNumber %>" />
-            <asp:TemplateField><ItemTemplate><asp:Label ID="lblItem" runat="server" Text='<%# Eval("Item") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Item %>"><ItemTemplate><asp:Label ID="lblItem" runat="server" Text='<%# Eval("Item") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblBulto" runat="server" Text='<%# Eval("NoBulto") %>' /></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="NumeroFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>" />
             <asp:BoundField DataField="GrossWeightKg" HeaderText="<%$ Resources:SupplyTrack, GrossWeightKg %>" />

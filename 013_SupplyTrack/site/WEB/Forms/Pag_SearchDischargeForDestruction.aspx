@@ -23,7 +23,7 @@
     <asp:Label ID="lblExceptions" runat="server" />
     <asp:GridView ID="grdDischargeForDestruction" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdDischargeForDestruction_RowDataBound">
         <Columns>
-            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbSelect" runat="server" OnClick="lkbSelect_Click" CausesValidation="false" Text='<%# Eval("Folio") %>' CommandArgument='<%# Eval("IdDestruction") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Folio %>"><ItemTemplate><asp:LinkButton ID="lkbSelect" runat="server" OnClick="lkbSelect_Click" CausesValidation="false" Text='<%# Eval("Folio") %>' CommandArgument='<%# Eval("IdDestruction") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblDate" runat="server" /></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="User" HeaderText="<%$ Resources:SupplyTrack, User %>" />
             <asp:CheckBoxField DataField="Discharged" />

@@ -34,15 +34,15 @@
         OnRowDeleting="GridSurchargeRate_RowDeleting" OnPageIndexChanging="GridSurchargeRate_PageIndexChanging" OnRowEditing="GridSurchargeRate_RowEditing"
         OnRowCancelingEdit="GridSurchargeRate_RowCancelingEditing" OnRowUpdating="GridSurchargeRate_RowUpdating">
         <Columns>
-            <asp:TemplateField><ItemTemplate><asp:Label ID="lblYear" runat="server" Text='<%# Eval("Year") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Year %>"><ItemTemplate><asp:Label ID="lblYear" runat="server" Text='<%# Eval("Year") %>' /></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="StrgMonth" ReadOnly="true" />
-            <asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, TaxRate %>">
                 <ItemTemplate><%# Eval("Tasa") %></ItemTemplate>
                 <EditItemTemplate><asp:TextBox ID="txtRate" runat="server" Text='<%# Eval("Tasa") %>' /></EditItemTemplate>
             </asp:TemplateField>
             <asp:CommandField ShowEditButton="true" CausesValidation="false" />
             <asp:CommandField ShowDeleteButton="true" CausesValidation="false" />
-            <asp:TemplateField><ItemTemplate><asp:Label ID="lblMonthNumber" runat="server" Text='<%# Eval("Month") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Month %>"><ItemTemplate><asp:Label ID="lblMonthNumber" runat="server" Text='<%# Eval("Month") %>' /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
     <asp:HiddenField ID="hdnIdSurchargeRateDelete" runat="server" />

@@ -22,7 +22,7 @@
             </ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="PartDescription" HeaderText="<%$ Resources:SupplyTrack, PartDescription %>" ReadOnly="true" />
             <asp:BoundField DataField="UMPDescription" ReadOnly="true" />
-            <asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, TargetQuantity %>">
                 <ItemTemplate><%# Eval("TargetQuantity") %></ItemTemplate>
                 <EditItemTemplate><asp:TextBox ID="txtTargetQuantity" runat="server" Text='<%# Eval("TargetQuantity") %>' /></EditItemTemplate>
             </asp:TemplateField>

@@ -13,7 +13,7 @@
             <asp:TemplateField><ItemTemplate><%# last_execution((DateTime?)Eval("LastExecutionDateUTC")) %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# last_result((string)Eval("LastExecutionMessage"), (bool?)Eval("LastExecutionError")) %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# status((string)Eval("StatusText"), (char)Eval("StatusSemaphore")) %></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><%# format_bool((bool)Eval("Active")) %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Active %>"><ItemTemplate><%# format_bool((bool)Eval("Active")) %></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
 </asp:Content>

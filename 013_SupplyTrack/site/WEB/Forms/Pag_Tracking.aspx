@@ -22,7 +22,7 @@
       <Columns>
         <asp:BoundField DataField="WayBillNumber" HeaderText="<%$ Resources:SupplyTrack, WayBillNumber %>" />
         <asp:BoundField DataField="Date" HeaderText="<%$ Resources:SupplyTrack, Date %>" />
-        <asp:TemplateField>
+        <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Destination %>">
           <ItemTemplate>
             <asp:HiddenField ID="hdnIdEntity" runat="server" Value="0" />
             <asp:Panel ID="pnlCompanyName" runat="server"><a id="hrefCompany" runat="server"><asp:Label ID="lblCompanyName" runat="server" /></a><asp:Label ID="lblLocationComp" runat="server" /></asp:Panel>

@@ -46,7 +46,7 @@
                 <ItemTemplate><asp:CheckBox ID="cbSettle" runat="server" /><asp:Label ID="lblIdTransferProofDetail" runat="server" Text='<%# Eval("IdTransferProofDetail") %>' /><a id="btnEditD" runat="server"><%# Eval("Item") %></a></ItemTemplate>
                 <FooterTemplate><asp:Button ID="btnAddD" Text="<%$ Resources:SupplyTrack, Add %>" runat="server" CommandName="Select" CausesValidation="false" /></FooterTemplate>
             </asp:TemplateField>
-            <asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, PartNumber %>">
                 <ItemTemplate><a id="tpPartModel" runat="server"><%# Eval("PartNumber") %></a></ItemTemplate>
                 <FooterTemplate><uc:SupplyTrackAutocompleteNoRequired ID="txtPartModel" runat="server" WebServiceType="Part" /></FooterTemplate>
             </asp:TemplateField>

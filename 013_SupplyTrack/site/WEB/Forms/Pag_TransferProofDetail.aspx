@@ -39,10 +39,10 @@
     <asp:GridView ID="grdReferences" runat="server" AutoGenerateColumns="false" AllowPaging="true" ShowFooter="true" OnPageIndexChanging="grdReferences_PageIndexChanging" OnRowCommand="grdReferences_RowCommand" OnRowDeleting="grdReferences_RowDeleting">
         <Columns>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdTransferProofReference" runat="server" Text='<%# Eval("IdTransferProofReference") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><%# Eval("Document") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtDocument" runat="server" /></FooterTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><%# Eval("Patente") %></ItemTemplate><FooterTemplate>Patent <asp:TextBox ID="txtPatent" runat="server" /></FooterTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><%# Eval("Pedimento") %></ItemTemplate><FooterTemplate>Pedimento <asp:TextBox ID="txtPedimento" runat="server" /></FooterTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><%# Eval("AduanaSeccion") %></ItemTemplate><FooterTemplate>Aduana seccion <asp:TextBox ID="txtAduanaSeccion" runat="server" /></FooterTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Document %>"><ItemTemplate><%# Eval("Document") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtDocument" runat="server" /></FooterTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Patente %>"><ItemTemplate><%# Eval("Patente") %></ItemTemplate><FooterTemplate>Patent <asp:TextBox ID="txtPatent" runat="server" /></FooterTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Pediment %>"><ItemTemplate><%# Eval("Pedimento") %></ItemTemplate><FooterTemplate>Pedimento <asp:TextBox ID="txtPedimento" runat="server" /></FooterTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, AduanaSeccion %>"><ItemTemplate><%# Eval("AduanaSeccion") %></ItemTemplate><FooterTemplate>Aduana seccion <asp:TextBox ID="txtAduanaSeccion" runat="server" /></FooterTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("FechaPedimento", "{0:d}") %></ItemTemplate><FooterTemplate><dramcale:Calendar ID="calPedDate" runat="server" /></FooterTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Button ID="btnDeleteReference" runat="server" CommandName="Delete" CausesValidation="false" Text="&#10007;" /></ItemTemplate>
                 <FooterTemplate><asp:Button ID="btnAddReference" runat="server" CommandName="Insert" CausesValidation="false" Text="+" /></FooterTemplate></asp:TemplateField>

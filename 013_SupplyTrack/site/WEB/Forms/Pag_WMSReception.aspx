@@ -22,7 +22,7 @@
     <%-- the SCM invoices of the document (shown with the button, which the code makes visible when there are): each opens its invoice --%>
     <asp:Panel ID="pnlSCMInvoice" runat="server" style="display:none">
         <asp:GridView ID="grdSCMInvoice" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdSCMInvoice_RowDataBound">
-            <Columns><asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbInvoice" runat="server" Text='<%# Eval("NumeroFactura") %>' /></ItemTemplate></asp:TemplateField></Columns>
+            <Columns><asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>"><ItemTemplate><asp:LinkButton ID="lkbInvoice" runat="server" Text='<%# Eval("NumeroFactura") %>' /></ItemTemplate></asp:TemplateField></Columns>
         </asp:GridView>
     </asp:Panel>
     <input type="button" id="btnClose" value="Close" runat="server" />

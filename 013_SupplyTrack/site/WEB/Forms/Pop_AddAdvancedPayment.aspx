@@ -9,17 +9,17 @@
     <asp:GridView ID="grdAdvancedPayments" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdAdvancedPayment"
         OnRowEditing="grdAdvancedPayments_RowEditing" OnRowCancelingEdit="grdAdvancedPayments_RowCancelingEdit" OnRowCommand="grdAdvancedPayments_RowCommand">
         <Columns>
-            <asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Reference %>">
                 <ItemTemplate><%# Eval("Reference") %></ItemTemplate>
                 <EditItemTemplate><asp:TextBox ID="txtEditReference" runat="server" Text='<%# Eval("Reference") %>' /></EditItemTemplate>
                 <FooterTemplate><asp:TextBox ID="txtAddReference" runat="server" /></FooterTemplate>
             </asp:TemplateField>
-            <asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Quantity %>">
                 <ItemTemplate><%# Eval("Quantity") %></ItemTemplate>
                 <EditItemTemplate><asp:TextBox ID="txtEditQuantity" runat="server" Text='<%# Eval("Quantity") %>' /></EditItemTemplate>
                 <FooterTemplate><asp:TextBox ID="txtAddQuantity" runat="server" /></FooterTemplate>
             </asp:TemplateField>
-            <asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Date %>">
                 <ItemTemplate><%# Eval("Date", "{0:d}") %></ItemTemplate>
             </asp:TemplateField>
             <asp:TemplateField>

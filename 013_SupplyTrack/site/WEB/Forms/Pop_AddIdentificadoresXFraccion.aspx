@@ -11,7 +11,7 @@
         <Columns>
             <asp:TemplateField><HeaderTemplate><asp:CheckBox ID="grdChbAll" runat="server" /></HeaderTemplate><ItemTemplate><asp:CheckBox ID="grdChbItem" runat="server" /></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="ClaveIdentificador" HeaderText="<%$ Resources:SupplyTrack, ClaveIdentificador %>" />
-            <asp:TemplateField><ItemTemplate><asp:HyperLink ID="Fraccion" runat="server" Text='<%# Eval("Fraccion") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Fraction %>"><ItemTemplate><asp:HyperLink ID="Fraccion" runat="server" Text='<%# Eval("Fraccion") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:TextBox ID="grdTxtComplemento1" runat="server" Text='<%# Eval("Complemento1") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:TextBox ID="grdTxtComplemento2" runat="server" Text='<%# Eval("Complemento2") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:TextBox ID="grdTxtComplemento3" runat="server" Text='<%# Eval("Complemento3") %>' /></ItemTemplate></asp:TemplateField>

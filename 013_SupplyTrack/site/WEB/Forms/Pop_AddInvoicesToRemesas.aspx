@@ -44,7 +44,7 @@
     <asp:HiddenField ID="rowSelectedIndex" runat="server" />
     <asp:GridView ID="grdFacturas" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdFacturas_RowDataBound">
       <Columns>
-        <asp:TemplateField><ItemTemplate>
+        <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>"><ItemTemplate>
           <asp:HiddenField ID="hdnIdFactura" runat="server" Value='<%# Eval("IdFactura") %>' />
           <asp:LinkButton ID="lblInvoiceNumber" runat="server" Text='<%# Eval("NumeroFactura") %>' />
           <asp:LinkButton ID="lblShipmentNumber" runat="server" Text='<%# Eval("PartialShipmentNumber") %>' />
@@ -64,11 +64,11 @@
                 <asp:Label ID="lblIdParte" runat="server" Visible="false" Text='<%# Eval("IdParte") %>' />
                 <asp:DropDownList ID="ddlRemesaDetail" runat="server" onchange="this.nextSibling.value=this.value;" /><asp:HiddenField ID="hdnSelectedIdRemesa" runat="server" />
               </ItemTemplate></asp:TemplateField>
-              <asp:TemplateField><ItemTemplate><asp:Label ID="lblItem" runat="server" Text='<%# Eval("Item") %>' /></ItemTemplate></asp:TemplateField>
-              <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbNumeroParteCompania" runat="server" Text='<%# Eval("NumeroParteCompania") %>' /></ItemTemplate></asp:TemplateField>
-              <asp:TemplateField><ItemTemplate><asp:Label ID="lblDescParteIngles" runat="server" Text='<%# Eval("DescParteIngles") %>' /></ItemTemplate></asp:TemplateField>
-              <asp:TemplateField><ItemTemplate><asp:Label ID="lblCantidadUMP" runat="server" Text='<%# Eval("CantidadUMP") %>' /><asp:Label ID="lblPUM" runat="server" Text='<%# Eval("PUM") %>' /></ItemTemplate></asp:TemplateField>
-              <asp:TemplateField><ItemTemplate>
+              <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Item %>"><ItemTemplate><asp:Label ID="lblItem" runat="server" Text='<%# Eval("Item") %>' /></ItemTemplate></asp:TemplateField>
+              <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, CompanyPartNumber %>"><ItemTemplate><asp:LinkButton ID="lkbNumeroParteCompania" runat="server" Text='<%# Eval("NumeroParteCompania") %>' /></ItemTemplate></asp:TemplateField>
+              <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, PartDescriptionEng %>"><ItemTemplate><asp:Label ID="lblDescParteIngles" runat="server" Text='<%# Eval("DescParteIngles") %>' /></ItemTemplate></asp:TemplateField>
+              <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, QuantityUMP %>"><ItemTemplate><asp:Label ID="lblCantidadUMP" runat="server" Text='<%# Eval("CantidadUMP") %>' /><asp:Label ID="lblPUM" runat="server" Text='<%# Eval("PUM") %>' /></ItemTemplate></asp:TemplateField>
+              <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, QuantityUMC %>"><ItemTemplate>
                 <asp:Label ID="lblCantidadUMC" runat="server" Text='<%# Eval("CantidadUMC") %>' />
                 <asp:TextBox ID="txtCantidadUMCFactura" runat="server" Visible="false" />
                 <asp:RequiredFieldValidator ID="rfvCantidadUMCFactura" runat="server" ControlToValidate="txtCantidadUMCFactura" Enabled="false" Text="*" />
@@ -83,7 +83,7 @@
                 <asp:RequiredFieldValidator ID="rfv2UMC" runat="server" ControlToValidate="ddlUMC" InitialValue="-1" Enabled="false" Text="*" />
                 <asp:Button ID="btnException" Text="Exception" runat="server" />
               </ItemTemplate></asp:TemplateField>
-              <asp:TemplateField><ItemTemplate><asp:Label ID="lblTotal" runat="server" Text='<%# Eval("Total") %>' /></ItemTemplate></asp:TemplateField>
+              <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Total %>"><ItemTemplate><asp:Label ID="lblTotal" runat="server" Text='<%# Eval("Total") %>' /></ItemTemplate></asp:TemplateField>
               <asp:TemplateField><ItemTemplate>
                 <asp:Button ID="btnDeleteRelInvoiceDetailToRemesa" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" CommandName="DeleteInvoiceDetail" Visible="false" />
                 <asp:Button ID="btnEdit" Text="Edit" runat="server" CommandName="Edit" />

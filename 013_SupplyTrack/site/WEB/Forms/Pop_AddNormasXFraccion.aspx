@@ -11,14 +11,14 @@
     <asp:GridView ID="grdNormasXFraccion" runat="server" AutoGenerateColumns="false" DataKeyNames="IdNormaXFraccion" OnRowDataBound="grdNormasXFraccion_RowDataBound">
         <Columns>
             <asp:TemplateField><HeaderTemplate><asp:CheckBox ID="grdChbAll" runat="server" /></HeaderTemplate><ItemTemplate><asp:CheckBox ID="grdChbItem" runat="server" /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:HyperLink ID="Fraccion" runat="server" Text='<%# Eval("Fraccion") %>' />
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Fraction %>"><ItemTemplate><asp:HyperLink ID="Fraccion" runat="server" Text='<%# Eval("Fraccion") %>' />
                 <asp:HiddenField ID="IdPartida" runat="server" Value='<%# Eval("IdPartida") %>' />
                 <asp:HiddenField ID="IdPermiso" runat="server" Value='<%# Eval("IdPermiso") %>' />
                 <asp:HiddenField ID="IdIdentificador" runat="server" Value='<%# Eval("IdIdentificador") %>' />
                 <asp:HiddenField ID="Complemento2" runat="server" Value='<%# Eval("Complemento2") %>' />
                 <asp:HiddenField ID="Complemento3" runat="server" Value='<%# Eval("Complemento3") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Label ID="lblNumeroPermiso" runat="server" Text='<%# Eval("NumeroPermiso") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Label ID="lblClaveIdentificador" runat="server" Text='<%# Eval("ClaveIdentificador") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, PermissionNumber %>"><ItemTemplate><asp:Label ID="lblNumeroPermiso" runat="server" Text='<%# Eval("NumeroPermiso") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, ClaveIdentificador %>"><ItemTemplate><asp:Label ID="lblClaveIdentificador" runat="server" Text='<%# Eval("ClaveIdentificador") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:TextBox ID="grdTxtExcepcion" runat="server" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>

@@ -127,7 +127,7 @@
         <Columns>
             <asp:TemplateField><ItemTemplate><asp:HiddenField ID="hdfIdMercanciasCFDI" runat="server" Value='<%# Eval("IdMercanciasCFDI") %>' /><asp:Label ID="lblIdMercanciasCFDI" runat="server" Text='<%# Eval("IdMercanciasCFDI") %>' /></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="NoIdentificacion" />
-            <asp:TemplateField><ItemTemplate>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Brand %>"><ItemTemplate>
                 <asp:Repeater ID="RptDescripciones" runat="server"><ItemTemplate><%# Eval("Marca") %> <%# Eval("Modelo") %> <%# Eval("SubModelo") %> <%# Eval("NumeroSerie") %></ItemTemplate></asp:Repeater>
                 <asp:TextBox ID="txtMarcaN" runat="server" /><asp:RequiredFieldValidator ID="reqMarca" runat="server" ControlToValidate="txtMarcaN" ValidationGroup="Descripciones" Text="*" />
                 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Model %>" /> <asp:TextBox ID="txtModeloN" runat="server" /><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Submodel %>" /> <asp:TextBox ID="txtSubModeloN" runat="server" /><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SerialNumber %>" /> <asp:TextBox ID="txtNumSerieN" runat="server" />

@@ -8,17 +8,17 @@
     <div id="EncabezadoGrid" runat="server"></div>
     <asp:GridView ID="grdContribucionesXPedimento" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdCuota,IdContribucionesXPedimento,IdTasasXPedimentoSAAIM3" OnPageIndexChanging="grdContribucionesXPedimento_PageIndexChanging" OnRowEditing="grdContribucionesXPedimento_RowEditing" OnRowUpdating="grdContribucionesXPedimento_RowUpdating" OnRowCancelingEdit="grdContribucionesXPedimento_RowCancelingEdit" OnRowDeleting="grdContribucionesXPedimento_RowDeleting" OnRowCommand="grdContribucionesXPedimento_RowCommand">
         <Columns>
-            <asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Contribution %>">
                 <ItemTemplate><%# Eval("Contribucion") %></ItemTemplate>
                 <EditItemTemplate>Taxes <asp:DropDownList ID="ddlTaxes" runat="server" /></EditItemTemplate>
                 <FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Tax %>" /> <asp:DropDownList ID="ddlTaxesN" runat="server" DataSource='<%# lstTaxesNivelPartida() %>' DataTextField="Value" DataValueField="ID" /></FooterTemplate>
             </asp:TemplateField>
-            <asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, PaymentForm %>">
                 <ItemTemplate><%# Eval("FormaPago") %></ItemTemplate>
                 <EditItemTemplate><asp:DropDownList ID="ddlPaymentsForms" runat="server" /></EditItemTemplate>
                 <FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PaymentForm %>" /> <asp:DropDownList ID="ddlPaymentsFormsN" runat="server" DataSource='<%# lstPaymentForm() %>' DataTextField="Value" DataValueField="ID" /></FooterTemplate>
             </asp:TemplateField>
-            <asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Amount %>">
                 <ItemTemplate><%# Eval("Importe") %></ItemTemplate>
                 <EditItemTemplate><asp:TextBox ID="txtAmount" runat="server" Text='<%# Bind("Importe") %>' /></EditItemTemplate>
                 <FooterTemplate><asp:TextBox ID="txtAmountN" runat="server" /></FooterTemplate>
@@ -28,7 +28,7 @@
                 <EditItemTemplate><asp:TextBox ID="txtRateType" runat="server" Text='<%# Bind("TipoTasa") %>' /></EditItemTemplate>
                 <FooterTemplate><asp:TextBox ID="txtRateTypeN" runat="server" /></FooterTemplate>
             </asp:TemplateField>
-            <asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, TaxRate %>">
                 <ItemTemplate><%# Eval("Tasa") %></ItemTemplate>
                 <EditItemTemplate><asp:TextBox ID="txtTaxValue" runat="server" Text='<%# Bind("Tasa") %>' /></EditItemTemplate>
                 <FooterTemplate><asp:TextBox ID="txtTaxValueN" runat="server" /></FooterTemplate>

@@ -7,7 +7,7 @@
     <asp:UpdatePanel ID="updatePanel1" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <asp:GridView ID="grdInvoices" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnRowDataBound="grdInvoices_DataBound" OnPageIndexChanging="grdInvoices_PageIndexChanging">
         <Columns>
-            <asp:TemplateField><ItemTemplate><a id="hrefLink" runat="server"><%# Eval("NumeroFactura") %></a>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>"><ItemTemplate><a id="hrefLink" runat="server"><%# Eval("NumeroFactura") %></a>
                 <asp:Button ID="btnAddInvoice" Text="Add invoice" runat="server" OnClick="btnAddInvoice_Click" />
                 <asp:HiddenField ID="hdnIdFactura" runat="server" Value='<%# Eval("IdFactura") %>' />
                 <asp:HiddenField ID="hdnIdProveedor" runat="server" Value='<%# Eval("IdProveedor") %>' />

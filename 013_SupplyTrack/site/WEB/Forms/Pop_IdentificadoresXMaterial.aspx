@@ -8,11 +8,11 @@
     <asp:Label ID="lblMsg" runat="server" />
     <asp:GridView ID="grdIdentificadores" runat="server" AutoGenerateColumns="false" ShowFooter="true" OnPageIndexChanging="grdIdentificadores_PageIndexChanging" OnRowUpdating="grdIdentificadores_RowUpdating" OnRowEditing="grdIdentificadores_RowEditing" OnRowCancelingEdit="grdIdentificadores_RowCancelingEdit" OnRowCommand="grdIdentificadores_RowCommand" OnRowDeleting="grdIdentificadores_RowDeleting" OnRowDataBound="grdIdentificadores_RowDataBound">
         <Columns>
-            <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdentificador" runat="server" Text='<%# Eval("Identificador") %>' />
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Identifier %>"><ItemTemplate><asp:Label ID="lblIdentificador" runat="server" Text='<%# Eval("Identificador") %>' />
                 <asp:Label ID="lblClavePedimento" runat="server" /><asp:HiddenField ID="hdnIdClavePedimento" runat="server" Value='<%# Eval("IdClavePedimento") %>' /></ItemTemplate>
                 <FooterTemplate><asp:DropDownList ID="ddlIdentificadorN" runat="server" DataSource='<%# identificadores() %>' DataTextField="Identificador" DataValueField="IdIdentificador" />
                 <asp:DropDownList ID="ddlAddClavePedimento" runat="server" /></FooterTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Label ID="lblDescripcion" runat="server" Text='<%# Eval("Descripcion") %>' /></ItemTemplate>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Description %>"><ItemTemplate><asp:Label ID="lblDescripcion" runat="server" Text='<%# Eval("Descripcion") %>' /></ItemTemplate>
                 <FooterTemplate><asp:Label ID="lblDescripcionN" runat="server" /></FooterTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtComplemento1" runat="server" Text='<%# Eval("Complemento1") %>' /></ItemTemplate>
                 <FooterTemplate><asp:TextBox ID="txtComplemento1N" runat="server" /></FooterTemplate></asp:TemplateField>

@@ -19,7 +19,7 @@
     <table id="tblInvoiceLevel" runat="server"><tr><td>
         <st:LiveRowsGridView ID="grdInvoiceLevel" runat="server" AutoGenerateColumns="false" ShowFooter="true" OnPreRender="grdInvoiceLevel_PreRender" OnRowDataBound="grdInvoiceLevel_RowDataBound">
             <Columns>
-                <asp:TemplateField>
+                <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Number %>">
                     <ItemTemplate>
                         <asp:LinkButton ID="lkbDocument" runat="server" Text='<%# Eval("Number") %>' />
                         <asp:Panel ID="foBL" runat="server">
@@ -38,7 +38,7 @@
                 <asp:BoundField DataField="OriginCharge" />
                 <asp:BoundField DataField="AmountByOrigin" DataFormatString="{0:N2}" />
                 <asp:BoundField DataField="Supplier" HeaderText="<%$ Resources:SupplyTrack, Supplier %>" />
-                <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbBill" runat="server" Text='<%# Eval("InvoiceNumber") %>' /></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>"><ItemTemplate><asp:LinkButton ID="lkbBill" runat="server" Text='<%# Eval("InvoiceNumber") %>' /></ItemTemplate></asp:TemplateField>
                 <asp:BoundField DataField="PaymentType" HeaderText="<%$ Resources:SupplyTrack, PaymentType %>" />
             </Columns>
         </st:LiveRowsGridView>

@@ -20,7 +20,7 @@
         <st:LiveRowsGridView ID="grdInvoiceLevel" runat="server" AutoGenerateColumns="false" ShowFooter="true" OnPreRender="grdInvoiceLevel_PreRender" OnRowDataBound="grdInvoiceLevel_RowDataBound">
             <Columns>
                 <asp:BoundField DataField="ServiceName" />
-                <asp:TemplateField>
+                <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Number %>">
                     <ItemTemplate>
                         <asp:LinkButton ID="lkbDocument" runat="server" Text='<%# Eval("Number") %>' />
                         <asp:Panel ID="foBL" runat="server">
@@ -40,7 +40,7 @@
                 <asp:BoundField DataField="OriginCharge" />
                 <asp:BoundField DataField="Supplier" HeaderText="<%$ Resources:SupplyTrack, Supplier %>" />
                 <asp:BoundField DataField="CostByWeight" DataFormatString="{0:N2}" />
-                <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbBill" runat="server" Text='<%# Eval("InvoiceNumber") %>' /></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>"><ItemTemplate><asp:LinkButton ID="lkbBill" runat="server" Text='<%# Eval("InvoiceNumber") %>' /></ItemTemplate></asp:TemplateField>
                 <asp:BoundField DataField="PaymentType" HeaderText="<%$ Resources:SupplyTrack, PaymentType %>" />
             </Columns>
         </st:LiveRowsGridView>

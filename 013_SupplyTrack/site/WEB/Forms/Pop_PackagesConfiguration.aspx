@@ -27,7 +27,7 @@
             <asp:BoundField /><asp:BoundField DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" /><asp:BoundField DataField="NetWeight" HeaderText="<%$ Resources:SupplyTrack, NetWeight %>" />
             <asp:BoundField DataField="Quantity" HeaderText="<%$ Resources:SupplyTrack, Quantity %>" /><asp:BoundField DataField="CUM" HeaderText="<%$ Resources:SupplyTrack, CUM %>" />
             <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlPackage" runat="server" DataTextField="Description" DataValueField="IdPackage" /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtAdjust" runat="server" Text='<%# Eval("Quantity", "{0:0.#####}") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Quantity %>"><ItemTemplate><asp:TextBox ID="txtAdjust" runat="server" Text='<%# Eval("Quantity", "{0:0.#####}") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:CheckBox ID="cbPack" runat="server" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
@@ -44,7 +44,7 @@
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdPrepackage" runat="server" Text='<%# Eval("IdPrePackage") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:GridView ID="grdContent" runat="server" AutoGenerateColumns="false">
                 <Columns><asp:BoundField DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" /><asp:BoundField DataField="QtyCUM" /></Columns></asp:GridView></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Label ID="lblClosed" runat="server" Text='<%# Eval("Closed") %>' /><asp:Label ID="lblInvoice" runat="server" Text='<%# Eval("IdInvoice") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Closed %>"><ItemTemplate><asp:Label ID="lblClosed" runat="server" Text='<%# Eval("Closed") %>' /><asp:Label ID="lblInvoice" runat="server" Text='<%# Eval("IdInvoice") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:CheckBox ID="cbSelectPackage" runat="server" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate>Delete <asp:CheckBox ID="cbDelete" runat="server" /></ItemTemplate></asp:TemplateField>
         </Columns>

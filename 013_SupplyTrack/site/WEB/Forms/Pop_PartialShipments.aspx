@@ -119,13 +119,13 @@
           <HeaderTemplate><asp:Label ID="grdlblInvoiceNumberHeader" runat="server" Text="<%$ Resources:SupplyTrack, InvoiceNumber %>" /></HeaderTemplate>
           <ItemTemplate><asp:Label ID="grdlblNumero" runat="server" Text='<%# Eval("NumeroPedimento") ?? Eval("NumeroFactura") %>' /></ItemTemplate>
         </asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><asp:Label ID="grdlblItem" runat="server" Text='<%# Eval("Item") %>' /></ItemTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><asp:Label ID="grdlblDescripcion" runat="server" Text='<%# Eval("Descripcion") %>' /></ItemTemplate></asp:TemplateField>
-        <asp:TemplateField>
+        <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Item %>"><ItemTemplate><asp:Label ID="grdlblItem" runat="server" Text='<%# Eval("Item") %>' /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Description %>"><ItemTemplate><asp:Label ID="grdlblDescripcion" runat="server" Text='<%# Eval("Descripcion") %>' /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, QuantityUMC %>">
           <ItemTemplate><asp:Label ID="grdlblCMUQuantity" runat="server" Text='<%# Eval("CantidadUMC") %>' /><asp:TextBox ID="grdtxtCMUQuantity" runat="server" Text='<%# Eval("CantidadUMC") %>' /><asp:RegularExpressionValidator ID="ReggrdtxtCMUQuantity" runat="server" ValidationGroup="Shipment" ControlToValidate="grdtxtCMUQuantity" ValidationExpression="^\d+(\.\d+)?$" Text="*" /></ItemTemplate>
         </asp:TemplateField>
         <asp:BoundField DataField="NumeroParte" HeaderText="<%$ Resources:SupplyTrack, PartNumber %>" />
-        <asp:TemplateField>
+        <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, QtyUMT %>">
           <ItemTemplate><asp:Label ID="grdlblTUMQuantity" runat="server" Text='<%# Eval("CantidadUMT") %>' /><asp:TextBox ID="grdtxtTUMQuantity" runat="server" Text='<%# Eval("CantidadUMT") %>' /><asp:RegularExpressionValidator ID="ReggrdtxtTUMQuantity" runat="server" ValidationGroup="Shipment" ControlToValidate="grdtxtTUMQuantity" ValidationExpression="^\d+(\.\d+)?$" Text="*" /></ItemTemplate>
         </asp:TemplateField>
       </Columns>
@@ -149,12 +149,12 @@
     <dramwind:Dialog ID="dlgContainer" runat="server">
         <asp:GridView ID="grdContainers" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdContainer" OnRowCommand="grdContainers_RowCommand" OnRowEditing="grdContainers_RowEditing" OnRowCancelingEdit="grdContainers_RowCancelingEdit" OnRowUpdating="grdContainers_RowUpdating">
           <Columns>
-            <asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Name %>">
               <ItemTemplate><asp:Label ID="lblddlContainers" runat="server" Text='<%# Eval("Nombre") %>' /></ItemTemplate>
               <EditItemTemplate><asp:DropDownList ID="ddlEquipmentTypeDlgE" runat="server" /></EditItemTemplate>
               <FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EquipmentType %>" /> <asp:DropDownList ID="ddlEquipmentTypeDlg" runat="server" /></FooterTemplate>
             </asp:TemplateField>
-            <asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Container %>">
               <ItemTemplate><asp:Label ID="grdlblContainers" runat="server" Text='<%# Eval("container") %>' /></ItemTemplate>
               <EditItemTemplate><asp:TextBox ID="grdtxtContainersE" runat="server" /></EditItemTemplate>
               <FooterTemplate>Containers <asp:TextBox ID="grdtxtContainers" runat="server" /></FooterTemplate>
@@ -278,7 +278,7 @@
     <asp:HiddenField ID="hdnShowDlgShipments" runat="server" Value="0" />
     <asp:GridView ID="grdShipments" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanged="grdShipments_SelectedIndexChanged" OnRowDataBound="grdShipments_RowDataBound">
         <Columns>
-            <asp:TemplateField><ItemTemplate><asp:HyperLink ID="NumeroPedimento" runat="server" Text='<%# Eval("NumeroPedimento") %>' /><asp:HiddenField ID="IdPrepedimento" runat="server" Value='<%# Eval("IdPrepedimento") %>' /><asp:HiddenField ID="IdRemesa" runat="server" Value='<%# Eval("IdRemesa") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, NumPedimento %>"><ItemTemplate><asp:HyperLink ID="NumeroPedimento" runat="server" Text='<%# Eval("NumeroPedimento") %>' /><asp:HiddenField ID="IdPrepedimento" runat="server" Value='<%# Eval("IdPrepedimento") %>' /><asp:HiddenField ID="IdRemesa" runat="server" Value='<%# Eval("IdRemesa") %>' /></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="AduanaDespacho" HeaderText="<%$ Resources:SupplyTrack, AduanaDespacho %>" />
             <asp:BoundField DataField="Patente" HeaderText="<%$ Resources:SupplyTrack, Patente %>" />
             <asp:BoundField DataField="ClavePedimento" HeaderText="<%$ Resources:SupplyTrack, ClavePedimento %>" />

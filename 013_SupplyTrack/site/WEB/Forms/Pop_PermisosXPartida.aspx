@@ -10,22 +10,22 @@
         OnRowEditing="grdItemPermissions_RowEditing" OnRowUpdating="grdItemPermissions_RowUpdating"
         OnRowCancelingEdit="grdItemPermissions_RowCancelingEdit" OnRowDeleting="grdItemPermissions_RowDeleting" OnRowCommand="gridView_RowCommand">
         <Columns>
-            <asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, ItemNumber %>">
                 <ItemTemplate><%# Eval("NumeroPartida") %></ItemTemplate>
                 <EditItemTemplate><asp:DropDownList ID="ddlItemLevel" runat="server" DataSource='<%# lstPartidasXPedimentos() %>' DataValueField="ID" DataTextField="Value" AutoPostBack="true" OnSelectedIndexChanged="ddlItemLevel_SelectedIndexChanged" /></EditItemTemplate>
                 <FooterTemplate><asp:DropDownList ID="ddlItemLevelN" runat="server" DataSource='<%# lstPartidasXPedimentos() %>' DataValueField="ID" DataTextField="Value" AutoPostBack="true" OnSelectedIndexChanged="ddlItemLevelFooterRow_SelectedIndexChanged" /></FooterTemplate>
             </asp:TemplateField>
-            <asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Fraction %>">
                 <ItemTemplate><asp:HyperLink ID="Fraccion" runat="server" Text='<%# Eval("Fraccion") %>' /></ItemTemplate>
                 <EditItemTemplate><asp:Label ID="lblHTSCode" runat="server" Text='<%# Eval("Fraccion") %>' /></EditItemTemplate>
                 <FooterTemplate><asp:Label ID="lblHTSCodeN" runat="server" /></FooterTemplate>
             </asp:TemplateField>
-            <asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, KeyPermission %>">
                 <ItemTemplate><%# Eval("ClavePermiso") %></ItemTemplate>
                 <EditItemTemplate><asp:DropDownList ID="ddlPermissionCode" runat="server" DataSource='<%# lstPermisos() %>' DataValueField="IdPermiso" DataTextField="ClavePermiso" /></EditItemTemplate>
                 <FooterTemplate><asp:DropDownList ID="ddlPermissionCodeN" runat="server" DataSource='<%# lstPermisos() %>' DataValueField="IdPermiso" DataTextField="ClavePermiso" /></FooterTemplate>
             </asp:TemplateField>
-            <asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, PermissionNumber %>">
                 <ItemTemplate><%# Eval("NumeroPermiso") %></ItemTemplate>
                 <EditItemTemplate><asp:TextBox ID="txtPermissionNumber" runat="server" Text='<%# Bind("NumeroPermiso") %>' /></EditItemTemplate>
                 <FooterTemplate><asp:TextBox ID="txtPermissionNumberN" runat="server" /></FooterTemplate>
@@ -35,7 +35,7 @@
                 <EditItemTemplate><asp:TextBox ID="txtDischargeSignature" runat="server" Text='<%# Bind("FirmaDescargo") %>' /></EditItemTemplate>
                 <FooterTemplate><asp:TextBox ID="txtDischargeSignatureN" runat="server" /></FooterTemplate>
             </asp:TemplateField>
-            <asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, ValueCommercialDollars %>">
                 <ItemTemplate><%# Eval("ValorComercialDolares") %></ItemTemplate>
                 <EditItemTemplate><asp:TextBox ID="txtComercialValue" runat="server" Text='<%# Bind("ValorComercialDolares") %>' /></EditItemTemplate>
                 <FooterTemplate><asp:TextBox ID="txtComercialValueN" runat="server" /></FooterTemplate>

@@ -11,19 +11,19 @@
                 OnRowDataBound="grdPickRequest_RowDataBound" OnRowEditing="grdPickRequest_RowEditing" OnRowCancelingEdit="grdPickRequest_RowCancelingEdit"
                 OnRowUpdating="grdPickRequest_RowUpdating" OnPageIndexChanging="grdPickRequest_PageIndexChanging" OnRowCommand="grdPickRequest_RowCommand">
                 <Columns>
-                    <asp:TemplateField>
+                    <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Date %>">
                         <ItemTemplate><%# Eval("Date") %></ItemTemplate>
                     </asp:TemplateField>
-                    <asp:TemplateField>
+                    <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Carrier %>">
                         <ItemTemplate><%# Eval("Carrier") %></ItemTemplate>
                     </asp:TemplateField>
-                    <asp:TemplateField>
+                    <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Supplier %>">
                         <ItemTemplate><%# Eval("Supplier") %></ItemTemplate>
                     </asp:TemplateField>
-                    <asp:TemplateField>
+                    <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, User %>">
                         <ItemTemplate><%# Eval("Login") %></ItemTemplate>
                     </asp:TemplateField>
-                    <asp:TemplateField>
+                    <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, SpecialInstructions %>">
                         <ItemTemplate>
                             <asp:LinkButton ID="lblSpecialInstructions" runat="server" CommandName="Edit" Visible="false" Text='<%# Eval("SpecialInstructions") %>' />
                             <asp:LinkButton ID="btnAddInstructions" runat="server" CommandName="Edit" Visible="false" Text="+" />
@@ -41,7 +41,7 @@
                             <asp:LinkButton ID="lbtViewPDF" runat="server" CommandArgument='<%# Eval("IdPickupRequest") %>' Text="PDF" />
                         </ItemTemplate>
                     </asp:TemplateField>
-                    <asp:TemplateField>
+                    <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Sent %>">
                         <ItemTemplate>
                             <asp:CheckBox ID="cbSelect" runat="server" Checked='<%# Eval("Sent") %>' />
                             <asp:Label ID="lblSent" runat="server" Visible="false" Text="&#10003;" />

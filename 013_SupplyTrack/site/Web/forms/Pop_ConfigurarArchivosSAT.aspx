@@ -59,11 +59,11 @@
             <asp:GridView ID="grddlgRFC" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdFIELXUserRFCConsult"
                 OnRowCommand="grddlgRFC_RowCommand" OnRowDeleting="grddlgRFC_OnRowDeleting" OnRowDataBound="grddlgRFC_RowDataBound">
                 <Columns>
-                    <asp:TemplateField>
+                    <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, RFC %>">
                         <ItemTemplate><%# Eval("RFC") %></ItemTemplate>
                         <FooterTemplate><asp:TextBox ID="txtdlggrdRFC" runat="server" /></FooterTemplate>
                     </asp:TemplateField>
-                    <asp:TemplateField>
+                    <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Name %>">
                         <ItemTemplate><%# Eval("Nombre") %></ItemTemplate>
                         <FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Name %>" /> <asp:TextBox ID="txtdlggrdNombre" runat="server" /></FooterTemplate>
                     </asp:TemplateField>

@@ -8,13 +8,13 @@
     <div id="EncabezadoGrid" runat="server"></div>
     <asp:GridView ID="grdContribucionesXPedimento" runat="server" AutoGenerateColumns="false" DataKeyNames="IdCuota,IdFormaPago" OnPageIndexChanging="grdContribucionesXPedimento_PageIndexChanging" OnRowEditing="grdContribucionesXPedimento_RowEditing" OnRowUpdating="grdContribucionesXPedimento_RowUpdating" OnRowCancelingEdit="grdContribucionesXPedimento_RowCancelingEdit" OnRowDeleting="grdContribucionesXPedimento_RowDeleting" OnRowCommand="grdContribucionesXPedimento_RowCommand">
         <Columns>
-            <asp:TemplateField><ItemTemplate><%# Eval("Contribucion") %></ItemTemplate>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Contribution %>"><ItemTemplate><%# Eval("Contribucion") %></ItemTemplate>
                 <EditItemTemplate>Taxes <asp:DropDownList ID="ddlTaxes" runat="server" DataSource='<%# lstTaxesNivelPartida() %>' DataTextField="Value" DataValueField="ID" /></EditItemTemplate>
                 <FooterTemplate><asp:DropDownList ID="ddlTaxesN" runat="server" DataSource='<%# lstTaxesNivelPartida() %>' DataTextField="Value" DataValueField="ID" /></FooterTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><%# Eval("FormaPago") %></ItemTemplate>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, PaymentForm %>"><ItemTemplate><%# Eval("FormaPago") %></ItemTemplate>
                 <EditItemTemplate><asp:DropDownList ID="ddlPaymentsForms" runat="server" DataSource='<%# lstPaymentForm() %>' DataTextField="Value" DataValueField="ID" /></EditItemTemplate>
                 <FooterTemplate><asp:DropDownList ID="ddlPaymentsFormsN" runat="server" DataSource='<%# lstPaymentForm() %>' DataTextField="Value" DataValueField="ID" /></FooterTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><%# Eval("Importe") %></ItemTemplate>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Amount %>"><ItemTemplate><%# Eval("Importe") %></ItemTemplate>
                 <EditItemTemplate><asp:TextBox ID="txtAmount" runat="server" Text='<%# Eval("Importe") %>' /></EditItemTemplate>
                 <FooterTemplate><asp:TextBox ID="txtAmountN" runat="server" /></FooterTemplate></asp:TemplateField>
             <asp:BoundField DataField="ImporteSAAIM3" ReadOnly="true" />
