@@ -82,8 +82,8 @@
             <asp:BoundColumn DataField="PeriodoTemporalidad" />
             <asp:BoundColumn DataField="FechaInicial" HeaderText="<%$ Resources:SupplyTrack, InitialDate %>" />
             <asp:BoundColumn DataField="FechaFinal" HeaderText="<%$ Resources:SupplyTrack, FinalDate %>" />
-            <asp:BoundColumn DataField="Fundamento" />
-            <asp:BoundColumn DataField="FundamentoEn" />
+            <asp:BoundColumn DataField="Fundamento" HeaderText="<%$ Resources:SupplyTrack, LegalBasis %>" />
+            <asp:BoundColumn DataField="FundamentoEn" HeaderText="<%$ Resources:SupplyTrack, LegalBasis %>" />
             <asp:BoundColumn DataField="Activo" HeaderText="<%$ Resources:SupplyTrack, Active %>" />
             <asp:BoundColumn DataField="National" HeaderText="<%$ Resources:SupplyTrack, National %>" />
             <asp:BoundColumn DataField="Consolidated" HeaderText="<%$ Resources:SupplyTrack, Consolidated %>" />

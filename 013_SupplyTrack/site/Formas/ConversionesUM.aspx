@@ -40,7 +40,7 @@
                         <asp:Label ID="lblDescripcionParte" runat="server" Text='<%# Eval("Descripcion") %>' />
                     </ItemTemplate></asp:TemplateColumn>
                     <asp:BoundColumn DataField="Activo" HeaderText="<%$ Resources:SupplyTrack, Active %>" />
-                    <asp:BoundColumn DataField="Editable" />
+                    <asp:BoundColumn DataField="Editable" HeaderText="<%$ Resources:SupplyTrack, Editable %>" />
                     <asp:BoundColumn DataField="Fecha" HeaderText="<%$ Resources:SupplyTrack, Date %>" />
                     <asp:BoundColumn DataField="NumeroParteCompania" HeaderText="<%$ Resources:SupplyTrack, CompanyPartNumber %>" />
                     <asp:BoundColumn Visible="false" DataField="IdParte" />

@@ -170,13 +170,13 @@
             <asp:HyperLinkColumn />
             <asp:HyperLinkColumn DataNavigateUrlField="IDENTIDAD" DataNavigateUrlFormatString="Servicios.aspx?IdEntidad={0}" />
             <asp:BoundColumn DataField="IDENTIDAD" />
-            <asp:BoundColumn DataField="Dir1" />
+            <asp:BoundColumn DataField="Dir1" HeaderText="<%$ Resources:SupplyTrack, Address %>" />
             <asp:BoundColumn DataField="Dir2" />
             <asp:BoundColumn DataField="IdPais" />
             <asp:BoundColumn DataField="Pais" HeaderText="<%$ Resources:SupplyTrack, Country %>" />
             <asp:BoundColumn DataField="Ciudad" HeaderText="<%$ Resources:SupplyTrack, City %>" />
             <asp:BoundColumn DataField="CP" HeaderText="<%$ Resources:SupplyTrack, CP %>" />
-            <asp:BoundColumn DataField="Telefono1" />
+            <asp:BoundColumn DataField="Telefono1" HeaderText="<%$ Resources:SupplyTrack, Telephone %>" />
             <asp:BoundColumn DataField="Telefono2" />
             <asp:BoundColumn DataField="Fax" HeaderText="<%$ Resources:SupplyTrack, Fax %>" />
             <asp:BoundColumn DataField="RFC" HeaderText="<%$ Resources:SupplyTrack, RFC %>" />

@@ -56,8 +56,8 @@
             <asp:BoundColumn DataField="ComplementoEn" HeaderText="<%$ Resources:SupplyTrack, Complement %>" />
             <asp:BoundColumn DataField="FechaInicial" HeaderText="<%$ Resources:SupplyTrack, InitialDate %>" />
             <asp:BoundColumn DataField="FechaFinal" HeaderText="<%$ Resources:SupplyTrack, FinalDate %>" />
-            <asp:BoundColumn DataField="Fundamento" />
-            <asp:BoundColumn DataField="FundamentoEn" />
+            <asp:BoundColumn DataField="Fundamento" HeaderText="<%$ Resources:SupplyTrack, LegalBasis %>" />
+            <asp:BoundColumn DataField="FundamentoEn" HeaderText="<%$ Resources:SupplyTrack, LegalBasis %>" />
             <asp:BoundColumn DataField="Activo" HeaderText="<%$ Resources:SupplyTrack, Active %>" />
         </Columns>
     </asp:DataGrid>

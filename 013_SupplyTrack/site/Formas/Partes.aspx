@@ -208,11 +208,11 @@
         <asp:BoundColumn DataField="Commodity" />
         <asp:BoundColumn DataField="Alto" HeaderText="<%$ Resources:SupplyTrack, Height %>" />
         <asp:BoundColumn DataField="Ancho" HeaderText="<%$ Resources:SupplyTrack, Width %>" />
-        <asp:BoundColumn DataField="Largo" />
+        <asp:BoundColumn DataField="Largo" HeaderText="<%$ Resources:SupplyTrack, Length %>" />
         <asp:BoundColumn DataField="NivelCritico" />
         <asp:BoundColumn DataField="LineStopper" />
-        <asp:BoundColumn DataField="Grupo" />
-        <asp:BoundColumn DataField="Familia" />
+        <asp:BoundColumn DataField="Grupo" HeaderText="<%$ Resources:SupplyTrack, Group %>" />
+        <asp:BoundColumn DataField="Familia" HeaderText="<%$ Resources:SupplyTrack, Family %>" />
         <asp:BoundColumn DataField="Nombre" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
         <asp:BoundColumn DataField="Clasificacion" HeaderText="<%$ Resources:SupplyTrack, Classification %>" />
         <asp:BoundColumn DataField="TipoTransporte" HeaderText="<%$ Resources:SupplyTrack, TransportType %>" />

@@ -318,10 +318,10 @@
     <table id="tblGrdHistorialRectification" runat="server"><tr><td></td></tr></table>
     <asp:DataGrid ID="grdHistorialRectificacion" runat="server" AutoGenerateColumns="false">
       <Columns>
-        <asp:HyperLinkColumn DataTextField="Pedimento1" DataNavigateUrlField="IdPedimento1" DataNavigateUrlFormatString="Prepedimento.aspx?IdPrepedimento={0}" />
-        <asp:BoundColumn DataField="ClavePedimento1" />
-        <asp:HyperLinkColumn DataTextField="Pedimento2" DataNavigateUrlField="IdPedimento2" DataNavigateUrlFormatString="Prepedimento.aspx?IdPrepedimento={0}" />
-        <asp:BoundColumn DataField="FechaPago2" />
+        <asp:HyperLinkColumn DataTextField="Pedimento1" HeaderText="<%$ Resources:SupplyTrack, Pediment %>" DataNavigateUrlField="IdPedimento1" DataNavigateUrlFormatString="Prepedimento.aspx?IdPrepedimento={0}" />
+        <asp:BoundColumn DataField="ClavePedimento1" HeaderText="<%$ Resources:SupplyTrack, ClavePedimento %>" />
+        <asp:HyperLinkColumn DataTextField="Pedimento2" HeaderText="<%$ Resources:SupplyTrack, Pediment %>" DataNavigateUrlField="IdPedimento2" DataNavigateUrlFormatString="Prepedimento.aspx?IdPrepedimento={0}" />
+        <asp:BoundColumn DataField="FechaPago2" HeaderText="<%$ Resources:SupplyTrack, FechaPago %>" />
         <asp:TemplateColumn><ItemTemplate><asp:DropDownList ID="cmbClavesPedimentosRectificado" runat="server" /></ItemTemplate></asp:TemplateColumn>
         <asp:BoundColumn DataField="IdPedimento1" Visible="false" />
         <asp:BoundColumn DataField="IdPedimento2" Visible="false" />
@@ -400,7 +400,7 @@
         <asp:BoundColumn DataField="IdDetFactConsol" />
         <asp:BoundColumn DataField="IdParte" />
         <asp:BoundColumn DataField="IdDocumento" />
-        <asp:BoundColumn DataField="FactorUMCaUMP" />
+        <asp:BoundColumn DataField="FactorUMCaUMP" HeaderText="<%$ Resources:SupplyTrack, FactorUMCToUMP %>" />
         <asp:BoundColumn DataField="FactorMoneda" HeaderText="<%$ Resources:SupplyTrack, CurrencyFactor %>" />
         <asp:BoundColumn DataField="IdPaisVendedor" />
         <asp:BoundColumn DataField="IdTratado" />
@@ -501,7 +501,7 @@
         <asp:BoundColumn DataField="CantidadUMC" HeaderText="<%$ Resources:SupplyTrack, QuantityUMC %>" />
         <asp:BoundColumn DataField="UMC" HeaderText="<%$ Resources:SupplyTrack, UMC %>" />
         <asp:BoundColumn DataField="CantidadUMCPedimento" HeaderText="<%$ Resources:SupplyTrack, CantidadUMCPedimento %>" />
-        <asp:BoundColumn DataField="UMCPedimento" />
+        <asp:BoundColumn DataField="UMCPedimento" HeaderText="<%$ Resources:SupplyTrack, UMCPedimento %>" />
         <asp:BoundColumn DataField="CantidadUMT" HeaderText="<%$ Resources:SupplyTrack, QtyUMT %>" />
         <asp:BoundColumn DataField="UMT" HeaderText="<%$ Resources:SupplyTrack, UMT %>" />
         <asp:BoundColumn DataField="PrecioUnitario" HeaderText="<%$ Resources:SupplyTrack, UnitPrice %>" />
@@ -590,8 +590,8 @@
         <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, Number %>"><ItemTemplate><asp:Label ID="lblRemesaNumber" runat="server" Text='<%# Eval("Number") %>' /></ItemTemplate>
           <EditItemTemplate><asp:TextBox ID="txtRemesaNumber" runat="server" Text='<%# Eval("Number") %>' /></EditItemTemplate></asp:TemplateColumn>
         <asp:BoundColumn DataField="DateCreation" HeaderText="<%$ Resources:SupplyTrack, CreationDate %>" ReadOnly="true" />
-        <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblContainerRemesa" runat="server" Text='<%# Eval("Containers") %>' /></ItemTemplate></asp:TemplateColumn>
-        <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblTransportIDRemesa" runat="server" Text='<%# Eval("IdentificadorTransporte") %>' /></ItemTemplate>
+        <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, Containers %>"><ItemTemplate><asp:Label ID="lblContainerRemesa" runat="server" Text='<%# Eval("Containers") %>' /></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, TransportIdentifier %>"><ItemTemplate><asp:Label ID="lblTransportIDRemesa" runat="server" Text='<%# Eval("IdentificadorTransporte") %>' /></ItemTemplate>
           <EditItemTemplate><asp:Label ID="lblTransportIDRemesaEdit" runat="server" Text='<%# Eval("IdentificadorTransporte") %>' /></EditItemTemplate></asp:TemplateColumn>
         <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, Bundles %>"><ItemTemplate><asp:Label ID="lblBundles" runat="server" Text='<%# Eval("Bundles") %>' /></ItemTemplate>
           <EditItemTemplate><asp:TextBox ID="txtBundles" runat="server" Text='<%# Eval("Bundles") %>' /></EditItemTemplate></asp:TemplateColumn>
@@ -599,7 +599,7 @@
           <EditItemTemplate><asp:TextBox ID="txtGrossWeight" runat="server" Text='<%# Eval("PesoBruto") %>' /></EditItemTemplate></asp:TemplateColumn>
         <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblRecintoFiscalizado" runat="server" Text='<%# Eval("RecintoFiscalizado") %>' /></ItemTemplate>
           <EditItemTemplate><asp:DropDownList ID="ddlRecintoFiscalizadoRemesa" runat="server" /></EditItemTemplate></asp:TemplateColumn>
-        <asp:BoundColumn DataField="SentCustomBroker" ReadOnly="true" />
+        <asp:BoundColumn DataField="SentCustomBroker" HeaderText="<%$ Resources:SupplyTrack, SentToCustomsBroker %>" ReadOnly="true" />
         <asp:BoundColumn DataField="EDocument" HeaderText="<%$ Resources:SupplyTrack, EDocument %>" ReadOnly="true" />
         <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnRequestCOVERemesa" Text="<%$ Resources:SupplyTrack, RequestCOVE %>" runat="server" /></ItemTemplate></asp:TemplateColumn>
         <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, AddInvoiceComment %>"><ItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Select %>" /> <asp:CheckBox ID="chBoxSelectRemesa" runat="server" /><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AddInvoiceComment %>" /> <asp:CheckBox ID="chBoxSelectComentarioFactura" runat="server" Enabled="false" Checked='<%# Eval("AgregarComentarioFactura").Equals(true) %>' /></ItemTemplate>
@@ -639,7 +639,7 @@
         <asp:BoundColumn DataField="FechaFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceDate %>" ReadOnly="true" />
         <asp:BoundColumn DataField="Name" HeaderText="<%$ Resources:SupplyTrack, Name %>" ReadOnly="true" />
         <asp:BoundColumn DataField="FactorMoneda" HeaderText="<%$ Resources:SupplyTrack, CurrencyFactor %>" ReadOnly="true" />
-        <asp:BoundColumn DataField="Vinculo" ReadOnly="true" />
+        <asp:BoundColumn DataField="Vinculo" HeaderText="<%$ Resources:SupplyTrack, Relationship %>" ReadOnly="true" />
         <asp:BoundColumn DataField="ComercialValue" HeaderText="<%$ Resources:SupplyTrack, ComercialValue %>" ReadOnly="true" />
         <asp:BoundColumn DataField="CurrencyName" HeaderText="<%$ Resources:SupplyTrack, Currency %>" ReadOnly="true" />
         <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnEditRemesaDetail" Text="<%$ Resources:SupplyTrack, Edit %>" runat="server" CommandName="Edit" Visible="false" /></ItemTemplate>

@@ -41,7 +41,7 @@
             <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, PortEntry %>"><ItemTemplate><asp:LinkButton ID="lkbEntryItem" runat="server" Text='<%# Eval("PortEntry") %>' /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="Bulks" HeaderText="<%$ Resources:SupplyTrack, Bulks %>" />
             <asp:BoundColumn DataField="CargoOrder" HeaderText="<%$ Resources:SupplyTrack, CargoOrder %>" />
-            <asp:BoundColumn DataField="QuantityBundlesScanned" />
+            <asp:BoundColumn DataField="QuantityBundlesScanned" HeaderText="<%$ Resources:SupplyTrack, ScannedBundles %>" />
             <asp:TemplateColumn></asp:TemplateColumn>
             <asp:TemplateColumn></asp:TemplateColumn>
             <asp:TemplateColumn></asp:TemplateColumn>
@@ -104,7 +104,7 @@
             <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, CarrierOutDate %>"><ItemTemplate><asp:TextBox ID="txtFechaFechaSalidaTransportista" runat="server" Text='<%# Eval("CarrierOutDate") %>' /><dramcale:Calendar ID="calFechaSalidaTransportista" runat="server" DatePickerMode="true" TextBoxId="txtFechaFechaSalidaTransportista" Visible="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><asp:ImageButton ID="imgbtnEditarGrid" runat="server" CommandName="Edit" Visible="false" CausesValidation="false" /><asp:ImageButton ID="imgbtnUpdateGrid" runat="server" CommandName="Update" Visible="false" /><asp:ImageButton ID="imgbtnCancelGrid" runat="server" CommandName="Cancel" Visible="false" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="OperationType" HeaderText="<%$ Resources:SupplyTrack, OperationType %>" />
-            <asp:BoundColumn DataField="Editable" />
+            <asp:BoundColumn DataField="Editable" HeaderText="<%$ Resources:SupplyTrack, Editable %>" />
         </Columns>
     </asp:DataGrid>
     <asp:Label ID="lblBultosTotales" runat="server" />

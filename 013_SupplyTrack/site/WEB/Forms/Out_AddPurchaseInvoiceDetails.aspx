@@ -54,7 +54,7 @@
         <obougrid:Column DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
         <obougrid:Column DataField="FechaEntrega" HeaderText="<%$ Resources:SupplyTrack, DeliveryDate %>" />
         <obougrid:Column DataField="CantidadUMC" HeaderText="<%$ Resources:SupplyTrack, QuantityUMC %>" />
-        <obougrid:Column DataField="CantidadPorFacturarUMC" />
+        <obougrid:Column DataField="CantidadPorFacturarUMC" HeaderText="<%$ Resources:SupplyTrack, QuantityToInvoiceUMC %>" />
         <obougrid:Column DataField="ReleaseQuantity" HeaderText="<%$ Resources:SupplyTrack, ReleaseQuantity %>" />
         <obougrid:Column DataField="UMC" HeaderText="<%$ Resources:SupplyTrack, UMC %>" />
         <obougrid:Column DataField="PrecioUnitario" HeaderText="<%$ Resources:SupplyTrack, UnitPrice %>" />
@@ -79,7 +79,7 @@
         <obougrid:Column DataField="NumeroParte" HeaderText="<%$ Resources:SupplyTrack, PartNumber %>" />
         <obougrid:Column DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
         <obougrid:Column DataField="FechaEntrega" HeaderText="<%$ Resources:SupplyTrack, DeliveryDate %>" />
-        <obougrid:Column DataField="CantidadPorFacturarUMC" />
+        <obougrid:Column DataField="CantidadPorFacturarUMC" HeaderText="<%$ Resources:SupplyTrack, QuantityToInvoiceUMC %>" />
         <obougrid:Column DataField="CantidadUMC" HeaderText="<%$ Resources:SupplyTrack, QuantityUMC %>" />
         <obougrid:Column DataField="UMC" HeaderText="<%$ Resources:SupplyTrack, UMC %>" />
         <obougrid:Column DataField="PrecioUnitario" HeaderText="<%$ Resources:SupplyTrack, UnitPrice %>" />

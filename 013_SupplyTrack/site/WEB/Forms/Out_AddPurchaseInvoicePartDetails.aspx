@@ -38,7 +38,7 @@
         <obougrid:Column DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
         <obougrid:Column DataField="FechaEntrega" HeaderText="<%$ Resources:SupplyTrack, DeliveryDate %>" />
         <obougrid:Column DataField="CantidadUMC" HeaderText="<%$ Resources:SupplyTrack, QuantityUMC %>" />
-        <obougrid:Column DataField="CantidadPorFacturarUMC" />
+        <obougrid:Column DataField="CantidadPorFacturarUMC" HeaderText="<%$ Resources:SupplyTrack, QuantityToInvoiceUMC %>" />
         <obougrid:Column DataField="UMC" HeaderText="<%$ Resources:SupplyTrack, UMC %>" />
         <obougrid:Column DataField="PrecioUnitario" HeaderText="<%$ Resources:SupplyTrack, UnitPrice %>" />
       </Columns>

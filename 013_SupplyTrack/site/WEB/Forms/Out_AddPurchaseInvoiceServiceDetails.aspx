@@ -172,8 +172,8 @@
       <Columns>
         <obougrid:Column DataField="NumeroFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>" />
         <obougrid:Column DataField="DProveedor" HeaderText="<%$ Resources:SupplyTrack, Supplier %>" />
-        <obougrid:Column DataField="DUbicacionProveedor" />
-        <obougrid:Column DataField="DUbicacionCliente" />
+        <obougrid:Column DataField="DUbicacionProveedor" HeaderText="<%$ Resources:SupplyTrack, SupplierLocation %>" />
+        <obougrid:Column DataField="DUbicacionCliente" HeaderText="<%$ Resources:SupplyTrack, CustomerLocation %>" />
         <obougrid:Column DataField="FechaFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceDate %>" />
         <obougrid:Column DataField="Total" HeaderText="<%$ Resources:SupplyTrack, Total %>" />
       </Columns>

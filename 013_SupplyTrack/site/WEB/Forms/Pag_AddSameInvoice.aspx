@@ -251,7 +251,7 @@
             <asp:BoundColumn DataField="CantidadOrden" HeaderText="<%$ Resources:SupplyTrack, OrderQuantity %>" />
             <asp:BoundColumn DataField="QuantityRest" HeaderText="<%$ Resources:SupplyTrack, RemainingQuantity %>" />
             <asp:BoundColumn DataField="ReleaseQuantity" HeaderText="<%$ Resources:SupplyTrack, ReleaseQuantity %>" />
-            <asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtCantidadPorFacturarUMC" runat="server" Text='<%# Eval("CantidadPorFacturarUMC") %>' /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, QuantityToInvoiceUMC %>"><ItemTemplate><asp:TextBox ID="txtCantidadPorFacturarUMC" runat="server" Text='<%# Eval("CantidadPorFacturarUMC") %>' /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, UMC %>"><ItemTemplate><%# Eval("UMC") %><asp:CheckBox ID="chkSeleccionado" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, UnitPrice %>"><ItemTemplate><asp:TextBox ID="txtPrecioUnitario" runat="server" Text='<%# Eval("PrecioUnitario") %>' /></ItemTemplate></asp:TemplateColumn>
         </Columns>

@@ -48,7 +48,7 @@
       <Columns>
         <obougrid:Column Visible="false" DataField="IdShippingNoticeDetail"><TemplateSettings TemplateId="ShippedMode" /></obougrid:Column>
         <obougrid:Column Visible="false" DataField="IdShippingNoticeDetail" />
-        <obougrid:Column DataField="SalesOrderNumber" />
+        <obougrid:Column DataField="SalesOrderNumber" HeaderText="<%$ Resources:SupplyTrack, SalesOrderNumber %>" />
         <obougrid:Column DataField="LineNumber" HeaderText="<%$ Resources:SupplyTrack, LineNumber %>" />
         <obougrid:Column DataField="QuantityRequest" HeaderText="<%$ Resources:SupplyTrack, QuantityRequest %>" />
         <obougrid:Column DataField="CustomerPO" HeaderText="<%$ Resources:SupplyTrack, CustomerPO %>" />
@@ -73,7 +73,7 @@
         <obougrid:Column Visible="false" DataField="IdShippingNoticeDetail"><TemplateSettings TemplateId="templateHistory" /></obougrid:Column>
         <obougrid:Column Visible="false" DataField="IdShippingNoticeDetail"><TemplateSettings TemplateId="templateModification" /></obougrid:Column>
         <obougrid:Column DataField="Comments" HeaderText="<%$ Resources:SupplyTrack, Comments %>"><TemplateSettings TemplateId="tmpltComment" /></obougrid:Column>
-        <obougrid:Column DataField="SalesOrderNumber"><TemplateSettings TemplateId="templateSalesOrder" /></obougrid:Column>
+        <obougrid:Column DataField="SalesOrderNumber" HeaderText="<%$ Resources:SupplyTrack, SalesOrderNumber %>"><TemplateSettings TemplateId="templateSalesOrder" /></obougrid:Column>
         <obougrid:Column Visible="false" DataField="IdParte"><TemplateSettings TemplateId="TemplateParte" /></obougrid:Column>
         <obougrid:Column DataField="CustomerInvoice" />
         <obougrid:Column DataField="DeliveryTime" HeaderText="<%$ Resources:SupplyTrack, DeliveryTime %>" />

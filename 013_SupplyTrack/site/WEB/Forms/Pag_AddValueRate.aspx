@@ -29,8 +29,8 @@
             <asp:ButtonColumn CommandName="Select" Text="&gt;" />
             <asp:BoundColumn Visible="false" DataField="Id_SalesInvoiceRate" />
             <asp:BoundColumn DataField="Rate" HeaderText="<%$ Resources:SupplyTrack, Rate %>" />
-            <asp:BoundColumn DataField="dateStart1" />
-            <asp:BoundColumn DataField="dateEnd1" />
+            <asp:BoundColumn DataField="dateStart1" HeaderText="<%$ Resources:SupplyTrack, DateStart %>" />
+            <asp:BoundColumn DataField="dateEnd1" HeaderText="<%$ Resources:SupplyTrack, DateEnd %>" />
         </Columns>
     </asp:DataGrid>
     </ContentTemplate></asp:UpdatePanel>

@@ -52,7 +52,7 @@
             OnRowDataBound="grdResultSearch_RowDataBound" OnRowCommand="grdResultSearch_RowCommand" OnPageIndexChanging="grdResultSearch_PageIndexChanging">
             <Columns>
                 <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lnkLoadFile" runat="server" CommandName="LoadFile" CommandArgument='<%# Eval("IdFile") %>' Text='<%# Eval("FileName") %>' /></ItemTemplate></asp:TemplateField>
-                <asp:BoundField DataField="LoadDate" />
+                <asp:BoundField DataField="LoadDate" HeaderText="<%$ Resources:SupplyTrack, LoadDate %>" />
                 <asp:BoundField DataField="Login" HeaderText="<%$ Resources:SupplyTrack, User %>" />
             </Columns>
         </asp:GridView>

@@ -17,7 +17,7 @@
             <asp:BoundColumn DataField="Customer" HeaderText="<%$ Resources:SupplyTrack, Customer %>" />
             <asp:BoundColumn DataField="FinalDestination" HeaderText="<%$ Resources:SupplyTrack, FinalDestination %>" />
             <asp:BoundColumn DataField="TotalBulks" HeaderText="<%$ Resources:SupplyTrack, TotalBulks %>" />
-            <asp:BoundColumn DataField="PendingBulks" />
+            <asp:BoundColumn DataField="PendingBulks" HeaderText="<%$ Resources:SupplyTrack, PendingBulks %>" />
             <asp:BoundColumn DataField="GrossWeightKg" HeaderText="<%$ Resources:SupplyTrack, GrossWeightKg %>" />
             <asp:BoundColumn DataField="GrossWeightLb" HeaderText="<%$ Resources:SupplyTrack, GrossWeightLb %>" />
             <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, DepartureDate %>"><ItemTemplate><asp:Label ID="lblDepartureDate" runat="server" Text='<%# Eval("DepartureDate") %>' /></ItemTemplate></asp:TemplateColumn>
@@ -36,7 +36,7 @@
             <asp:BoundColumn DataField="Customer" HeaderText="<%$ Resources:SupplyTrack, Customer %>" />
             <asp:BoundColumn DataField="FinalDestination" HeaderText="<%$ Resources:SupplyTrack, FinalDestination %>" />
             <asp:BoundColumn DataField="TotalBulks" HeaderText="<%$ Resources:SupplyTrack, TotalBulks %>" />
-            <asp:BoundColumn DataField="PendingBulks" />
+            <asp:BoundColumn DataField="PendingBulks" HeaderText="<%$ Resources:SupplyTrack, PendingBulks %>" />
             <asp:BoundColumn DataField="GrossWeightKg" HeaderText="<%$ Resources:SupplyTrack, GrossWeightKg %>" />
             <asp:BoundColumn DataField="GrossWeightLb" HeaderText="<%$ Resources:SupplyTrack, GrossWeightLb %>" />
             <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, DepartureDate %>"><ItemTemplate><asp:Label ID="lblDepartureDate" runat="server" Text='<%# Eval("DepartureDate") %>' /></ItemTemplate></asp:TemplateColumn>

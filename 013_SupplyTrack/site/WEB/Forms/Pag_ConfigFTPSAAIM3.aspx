@@ -34,8 +34,8 @@
         <Columns>
             <asp:CommandField ShowSelectButton="true" SelectText="&gt;" />
             <asp:BoundField DataField="EntidadDespacho" HeaderText="<%$ Resources:SupplyTrack, EntidadDespacho %>" />
-            <asp:BoundField DataField="UserFTP" />
-            <asp:BoundField DataField="URLServerFTP" />
+            <asp:BoundField DataField="UserFTP" HeaderText="<%$ Resources:SupplyTrack, FTPUser %>" />
+            <asp:BoundField DataField="URLServerFTP" HeaderText="<%$ Resources:SupplyTrack, FTPServerURL %>" />
             <asp:BoundField DataField="Protocolo" HeaderText="<%$ Resources:SupplyTrack, Protocol %>" />
             <asp:BoundField DataField="Recipients" />
             <asp:TemplateField><ItemTemplate><%# ConvertBool(Eval("SendLog").ToString()) %></ItemTemplate></asp:TemplateField>

@@ -37,7 +37,7 @@
                 <asp:GridView ID="grdCosts" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("Costos") %>'>
                     <Columns>
                         <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdServicio" runat="server" Visible="false" Text='<%# Eval("IdServicio") %>' /><asp:Label ID="lblIdAnexo" runat="server" Visible="false" Text='<%# Eval("IdAnexo") %>' /></ItemTemplate></asp:TemplateField>
-                        <asp:BoundField DataField="De" />
+                        <asp:BoundField DataField="De" HeaderText="<%$ Resources:SupplyTrack, From %>" />
                         <asp:BoundField DataField="Hasta" HeaderText="<%$ Resources:SupplyTrack, To %>" />
                         <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Cost %>"><ItemTemplate><asp:Label ID="lblCurrentCost" runat="server" Text='<%# Eval("Costo") %>' /><asp:TextBox ID="txtCost" runat="server" /></ItemTemplate></asp:TemplateField>
                     </Columns>

@@ -46,7 +46,7 @@
                     <ItemTemplate><%# Eval("QuantityText") %> <%# Eval("UnitName") %></ItemTemplate>
                     <FooterTemplate>Quantity footer <asp:TextBox ID="txtQuantityFooter" runat="server" /></FooterTemplate>
                 </asp:TemplateField>
-                <asp:BoundField DataField="SettledQuantityText" />
+                <asp:BoundField DataField="SettledQuantityText" HeaderText="<%$ Resources:SupplyTrack, SettledQuantity %>" />
                 <asp:BoundField DataField="PendingQuantityText" />
                 <asp:TemplateField><ItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Select %>" /> <asp:CheckBox ID="ckdSeleccionado" runat="server" /></ItemTemplate></asp:TemplateField>
                 <asp:TemplateField><FooterTemplate><asp:Button ID="btnAddNew" runat="server" Text="+" OnClick="btnAddNew_Click" /></FooterTemplate></asp:TemplateField>

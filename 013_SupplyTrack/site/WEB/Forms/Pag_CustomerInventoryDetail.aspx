@@ -33,7 +33,7 @@
                 <asp:BoundField DataField="InvoiceCustomerName" />
                 <asp:BoundField DataField="InvoiceQuantityText" />
                 <asp:BoundField DataField="InvoiceCurrentQuantityText" />
-                <asp:BoundField DataField="SettledQuantityText" />
+                <asp:BoundField DataField="SettledQuantityText" HeaderText="<%$ Resources:SupplyTrack, SettledQuantity %>" />
                 <asp:BoundField DataField="UnitName" />
                 <asp:TemplateField><ItemTemplate><asp:CheckBox ID="ckdSeleccionado" runat="server" /></ItemTemplate></asp:TemplateField>
             </Columns>

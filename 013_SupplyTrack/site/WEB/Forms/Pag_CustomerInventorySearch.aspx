@@ -39,7 +39,7 @@
             OnPageIndexChanging="OnPageIndexChanging_tblResult">
             <Columns>
                 <asp:HyperLinkField DataTextField="Number" HeaderText="<%$ Resources:SupplyTrack, Number %>" DataNavigateUrlFields="ObjectGuid" DataNavigateUrlFormatString="Pag_CustomerInventory.aspx?inventory={0}" />
-                <asp:BoundField DataField="IssueDateText" />
+                <asp:BoundField DataField="IssueDateText" HeaderText="<%$ Resources:SupplyTrack, IssueDate %>" />
                 <asp:BoundField DataField="CustomerName" HeaderText="<%$ Resources:SupplyTrack, CustomerName %>" />
                 <asp:CheckBoxField DataField="Closed" HeaderText="<%$ Resources:SupplyTrack, Closed %>" />
             </Columns>

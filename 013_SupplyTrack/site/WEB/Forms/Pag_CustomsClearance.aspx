@@ -21,7 +21,7 @@
             <asp:BoundColumn Visible="false" DataField="IdDODA" />
             <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, Pediment %>"><ItemTemplate><asp:LinkButton ID="lkbPedimento" runat="server" Text='<%# Eval("Pedimento") %>' /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="Remesa" HeaderText="<%$ Resources:SupplyTrack, NumRemesa %>" />
-            <asp:BoundColumn DataField="TransactionNumber" />
+            <asp:BoundColumn DataField="TransactionNumber" HeaderText="<%$ Resources:SupplyTrack, TransactionNumber %>" />
             <asp:BoundColumn DataField="TrackingNumber" HeaderText="<%$ Resources:SupplyTrack, TrackingNumber %>" />
             <asp:BoundColumn Visible="false" DataField="IdDesaduanamiento" />
             <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, CustomsClearanceDate %>"><ItemTemplate>

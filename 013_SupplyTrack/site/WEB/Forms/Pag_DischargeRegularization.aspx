@@ -29,7 +29,7 @@
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Details %>"><ItemTemplate><asp:RadioButton ID="rbtnSeleccionar" runat="server" GroupName="RegItem" />
                 <asp:GridView ID="grdRegSubitems" runat="server" AutoGenerateColumns="false" ShowFooter="true" OnRowDataBound="RowDataBound" DataSource='<%# Eval("Details") %>'>
                     <Columns>
-                        <asp:BoundField DataField="Invoice" HeaderText="<%$ Resources:SupplyTrack, Invoice %>" /><asp:BoundField DataField="Part" HeaderText="<%$ Resources:SupplyTrack, Part %>" /><asp:BoundField DataField="InputDocument" />
+                        <asp:BoundField DataField="Invoice" HeaderText="<%$ Resources:SupplyTrack, Invoice %>" /><asp:BoundField DataField="Part" HeaderText="<%$ Resources:SupplyTrack, Part %>" /><asp:BoundField DataField="InputDocument" HeaderText="<%$ Resources:SupplyTrack, InputDocument %>" />
                         <asp:TemplateField><ItemTemplate><asp:Label ID="TakenQuantity" runat="server" Text='<%# Eval("TakenQuantity") %>' /></ItemTemplate></asp:TemplateField>
                         <asp:BoundField DataField="ModifiedDate" HeaderText="<%$ Resources:SupplyTrack, ModifiedDate %>" />
                         <asp:TemplateField><ItemTemplate><asp:HiddenField ID="IdResultDischargeDetail" runat="server" Value='<%# Eval("IdResultDischargeDetail") %>' />
@@ -64,9 +64,9 @@
     <asp:Button ID="btnResSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnSearchRecon_Click" />
     <asp:GridView ID="grdResItems" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnPageIndexChanging="OnPageIndexChanging_grdResItems">
         <Columns>
-            <asp:BoundField DataField="InputDocument" /><asp:BoundField DataField="OutputInvoice" /><asp:BoundField DataField="Part" HeaderText="<%$ Resources:SupplyTrack, Part %>" />
+            <asp:BoundField DataField="InputDocument" HeaderText="<%$ Resources:SupplyTrack, InputDocument %>" /><asp:BoundField DataField="OutputInvoice" /><asp:BoundField DataField="Part" HeaderText="<%$ Resources:SupplyTrack, Part %>" />
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, AvaiableQuantity %>"><ItemTemplate><asp:Label ID="AvailableQuantity" runat="server" Text='<%# Eval("AvailableQuantity") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:BoundField DataField="OutputDocument" />
+            <asp:BoundField DataField="OutputDocument" HeaderText="<%$ Resources:SupplyTrack, OutputDocument %>" />
             <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtCantidadSeleccionada" runat="server" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate>Factor <asp:TextBox ID="txtFactor" runat="server" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Select %>" /> <asp:CheckBox ID="ckdSeleccionado" runat="server" /></ItemTemplate></asp:TemplateField>

@@ -74,7 +74,7 @@
     <asp:UpdatePanel ID="upControls" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:GridView ID="grdDocumentsFiles" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdDocumentsFiles_RowDataBound">
         <Columns>
-            <asp:BoundField DataField="AttachedType_String" />
+            <asp:BoundField DataField="AttachedType_String" HeaderText="<%$ Resources:SupplyTrack, AttachmentType %>" />
             <asp:BoundField DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, FileName %>"><ItemTemplate><asp:Button ID="btnFile" runat="server" Text='<%# Eval("FileName") %>' OnClientClick="return false;" /></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="DocumentNumber" HeaderText="<%$ Resources:SupplyTrack, DocumentNumber %>" />
@@ -86,7 +86,7 @@
     <asp:Label ID="lblTransferenceMessages" runat="server" />
     <obougrid:Grid ID="grdDocFiles" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdDocFiles_RowDataBound">
       <Columns>
-        <obougrid:Column DataField="AttachedType_String"><TemplateSettings TemplateId="Clasification" /></obougrid:Column>
+        <obougrid:Column DataField="AttachedType_String" HeaderText="<%$ Resources:SupplyTrack, AttachmentType %>"><TemplateSettings TemplateId="Clasification" /></obougrid:Column>
         <obougrid:Column DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>"><TemplateSettings TemplateId="Description" /></obougrid:Column>
         <obougrid:Column DataField="FileName" HeaderText="<%$ Resources:SupplyTrack, FileName %>"><TemplateSettings TemplateId="FileName" /></obougrid:Column>
         <obougrid:Column DataField="NumeroDocumento" HeaderText="<%$ Resources:SupplyTrack, DocumentNumber %>"><TemplateSettings TemplateId="NumeroDocumento" /></obougrid:Column>

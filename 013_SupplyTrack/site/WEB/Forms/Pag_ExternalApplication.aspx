@@ -9,8 +9,8 @@
             <Columns>
                 <asp:BoundField DataField="ApplicationID" />
                 <asp:BoundField DataField="ApplicationName" />
-                <asp:BoundField DataField="StartDateUTC" />
-                <asp:BoundField DataField="EndDateUTC" />
+                <asp:BoundField DataField="StartDateUTC" HeaderText="<%$ Resources:SupplyTrack, StartDate %>" />
+                <asp:BoundField DataField="EndDateUTC" HeaderText="<%$ Resources:SupplyTrack, EndDate %>" />
                 <asp:CheckBoxField DataField="Active" HeaderText="<%$ Resources:SupplyTrack, Active %>" />
                 <asp:TemplateField><ItemTemplate><asp:Button ID="btnAppEdit" runat="server" OnClick="btnAppEdit_Click" CommandArgument='<%# Eval("IdExternalApplication") %>' Text="Edit" /></ItemTemplate></asp:TemplateField>
             </Columns>
@@ -32,8 +32,8 @@
             <Columns>
                 <asp:BoundField DataField="UserName" HeaderText="<%$ Resources:SupplyTrack, UserName %>" />
                 <asp:BoundField Visible="false" DataField="IdUser" />
-                <asp:BoundField DataField="StartDateUTC" />
-                <asp:BoundField DataField="EndDateUTC" />
+                <asp:BoundField DataField="StartDateUTC" HeaderText="<%$ Resources:SupplyTrack, StartDate %>" />
+                <asp:BoundField DataField="EndDateUTC" HeaderText="<%$ Resources:SupplyTrack, EndDate %>" />
                 <asp:CheckBoxField DataField="Active" HeaderText="<%$ Resources:SupplyTrack, Active %>" />
                 <asp:TemplateField><ItemTemplate><asp:Button ID="btnUserEdit" runat="server" OnClick="btnUserEdit_Click" CommandArgument='<%# Eval("IdExternalUser") %>' Text="Edit" /></ItemTemplate></asp:TemplateField>
             </Columns>

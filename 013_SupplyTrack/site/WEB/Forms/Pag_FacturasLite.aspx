@@ -174,7 +174,7 @@
         <obougrid:Column DataField="Hazmat" HeaderText="<%$ Resources:SupplyTrack, Hazmat %>"><TemplateSettings TemplateId="Hazmat" /></obougrid:Column>
         <obougrid:Column DataField=""><TemplateSettings TemplateId="Exception" /></obougrid:Column>
         <obougrid:Column DataField="Item" HeaderText="<%$ Resources:SupplyTrack, Item %>"></obougrid:Column>
-        <obougrid:Column DataField="NumeroOrdenCompra"><TemplateSettings TemplateId="NumeroOrdenCompra" /></obougrid:Column>
+        <obougrid:Column DataField="NumeroOrdenCompra" HeaderText="<%$ Resources:SupplyTrack, PurchaseOrderNumber %>"><TemplateSettings TemplateId="NumeroOrdenCompra" /></obougrid:Column>
         <obougrid:Column DataField="Fraccion" HeaderText="<%$ Resources:SupplyTrack, Fraction %>"><TemplateSettings TemplateId="Fraccion" /></obougrid:Column>
         <obougrid:Column DataField="USFraccion"></obougrid:Column>
         <obougrid:Column DataField="CantidadUMT" HeaderText="<%$ Resources:SupplyTrack, QtyUMT %>"></obougrid:Column>

@@ -37,7 +37,7 @@
     <asp:GridView ID="grdPedimentoNumber" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdPedimentoNumber_RowDataBound" OnRowCommand="grdPedimentoNumber_RowCommand" OnPageIndexChanging="grdPedimentoNumber_PageIndexChanging">
         <Columns>
             <asp:TemplateField><ItemTemplate><asp:LinkButton ID="grdlblSelectPN" runat="server" CommandName="SelectPN" CommandArgument='<%# Eval("IdPedimentoNumberPattern") %>' Text='<%# Eval("UseDML").Equals(true) ? GetGlobalResourceObject("SupplyTrack", "NumeroPedimento_DML") : Eval("Prefix") %>' CausesValidation="false" /></ItemTemplate></asp:TemplateField>
-            <asp:BoundField DataField="SecuenceLength" />
+            <asp:BoundField DataField="SecuenceLength" HeaderText="<%$ Resources:SupplyTrack, SequenceLength %>" />
             <asp:BoundField DataField="InitialValue" HeaderText="<%$ Resources:SupplyTrack, InitialValue %>" />
             <asp:TemplateField><ItemTemplate><%# GetGlobalResourceObject("SupplyTrack", Eval("UseDML").Equals(true) ? "Yes" : "No") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Button ID="grdbtnDeletePN" runat="server" CommandName="DeletePN" CommandArgument='<%# Eval("IdPedimentoNumberPattern") %>' Text="X" CausesValidation="false" /></ItemTemplate></asp:TemplateField>
@@ -69,7 +69,7 @@
     <asp:GridView ID="grdPedimentoReference" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdPedimentoReference_RowDataBound" OnRowCommand="grdPedimentoReference_RowCommand" OnPageIndexChanging="grdPedimentoReference_PageIndexChanging">
         <Columns>
             <asp:TemplateField><ItemTemplate><asp:LinkButton ID="grdlblSelectPR" runat="server" CommandName="SelectPR" CommandArgument='<%# Eval("IdPedimentoNumberPattern") %>' Text='<%# Eval("Prefix") %>' CausesValidation="false" /></ItemTemplate></asp:TemplateField>
-            <asp:BoundField DataField="SecuenceLength" />
+            <asp:BoundField DataField="SecuenceLength" HeaderText="<%$ Resources:SupplyTrack, SequenceLength %>" />
             <asp:BoundField DataField="InitialValue" HeaderText="<%$ Resources:SupplyTrack, InitialValue %>" />
             <asp:TemplateField><ItemTemplate><asp:Button ID="grdbtnDeletePR" runat="server" CommandName="DeletePR" CommandArgument='<%# Eval("IdPedimentoNumberPattern") %>' Text="X" CausesValidation="false" /></ItemTemplate></asp:TemplateField>
         </Columns>
@@ -118,7 +118,7 @@
     <obougrid:Grid ID="grdInvoiceSequenceResults" runat="server">
       <Columns>
         <obougrid:Column Visible="false" DataField="IdInvoiceNumberPattern"><TemplateSettings TemplateId="tplSelect" /></obougrid:Column>
-        <obougrid:Column DataField="PatternPrefix" />
+        <obougrid:Column DataField="PatternPrefix" HeaderText="<%$ Resources:SupplyTrack, Prefix %>" />
         <obougrid:Column DataField="Length" HeaderText="<%$ Resources:SupplyTrack, Length %>" />
         <obougrid:Column DataField="StartNumber" />
         <obougrid:Column DataField="OperationType" HeaderText="<%$ Resources:SupplyTrack, OperationType %>"><TemplateSettings TemplateId="tplOperationType" /></obougrid:Column>

@@ -28,7 +28,7 @@
             <asp:BoundField DataField="Pedimento" HeaderText="<%$ Resources:SupplyTrack, Pediment %>" />
             <asp:BoundField DataField="Aduana" HeaderText="<%$ Resources:SupplyTrack, Aduana %>" />
             <asp:BoundField DataField="Seccion" HeaderText="<%$ Resources:SupplyTrack, Section %>" />
-            <asp:BoundField DataField="FechaPagoReal" DataFormatString="{0:d}" />
+            <asp:BoundField DataField="FechaPagoReal" HeaderText="<%$ Resources:SupplyTrack, ActualPaymentDate %>" DataFormatString="{0:d}" />
             <asp:BoundField DataField="ValorAduana" HeaderText="<%$ Resources:SupplyTrack, CustomValue %>" DataFormatString="{0:N2}" />
             <asp:BoundField DataField="IGI" HeaderText="<%$ Resources:SupplyTrack, IGI %>" DataFormatString="{0:N2}" />
             <asp:BoundField DataField="DTA" HeaderText="<%$ Resources:SupplyTrack, DTA %>" DataFormatString="{0:N2}" />
@@ -47,7 +47,7 @@
             <asp:BoundField DataField="PatenteAduanalAnterior" />
             <asp:BoundField DataField="PedimentoAnterior" />
             <asp:BoundField DataField="SeccionAduaneraAnterior" />
-            <asp:BoundField DataField="FechaPagoReal" DataFormatString="{0:d}" />
+            <asp:BoundField DataField="FechaPagoReal" HeaderText="<%$ Resources:SupplyTrack, ActualPaymentDate %>" DataFormatString="{0:d}" />
             <asp:BoundField DataField="IVA" HeaderText="<%$ Resources:SupplyTrack, IVA %>" DataFormatString="{0:N2}" />
         </Columns>
     </asp:GridView>

@@ -71,7 +71,7 @@
             <asp:UpdatePanel ID="udbDashboardLocationGrid" runat="server"><ContentTemplate>
                 <asp:GridView ID="grdDashboardLocation" runat="server" AutoGenerateColumns="false">
                     <Columns>
-                        <asp:BoundField DataField="StatusWMS" />
+                        <asp:BoundField DataField="StatusWMS" HeaderText="<%$ Resources:SupplyTrack, Status %>" />
                         <asp:BoundField DataField="Stock" HeaderText="<%$ Resources:SupplyTrack, Stock %>" DataFormatString="{0:N3}" />
                         <asp:BoundField DataField="CUM" HeaderText="<%$ Resources:SupplyTrack, CUM %>" />
                     </Columns>

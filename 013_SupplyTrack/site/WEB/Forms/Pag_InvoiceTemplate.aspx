@@ -105,10 +105,10 @@
     <asp:GridView ID="grdResults" runat="server" AutoGenerateColumns="false" DataKeyNames="IdInvoiceTemplate" AllowPaging="true" OnRowDeleting="grdResults_OnRowDeletingClick" OnPageIndexChanging="grdResults_PageIndexChanging" OnSelectedIndexChanged="grdResults_SelectedIndexChanged">
         <Columns>
             <asp:CommandField ShowSelectButton="true" CausesValidation="false" />
-            <asp:BoundField DataField="TemplateName" />
+            <asp:BoundField DataField="TemplateName" HeaderText="<%$ Resources:SupplyTrack, Template %>" />
             <asp:BoundField DataField="SupplierClientLocation" />
             <asp:BoundField DataField="DestinationLocation" HeaderText="<%$ Resources:SupplyTrack, DestinationLocation %>" />
-            <asp:BoundField DataField="PatternPrefix" />
+            <asp:BoundField DataField="PatternPrefix" HeaderText="<%$ Resources:SupplyTrack, Prefix %>" />
             <asp:CommandField ShowDeleteButton="true" Visible="false" />
         </Columns>
     </asp:GridView>

@@ -15,7 +15,7 @@
     <asp:Button ID="btnSave" Text="Save" runat="server" OnClick="btnSave_OnClick" />
     <asp:GridView ID="grdPedimentosUSA" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnPageIndexChanging="grdPedimentosUSA_PageIndexChanging" OnRowDataBound="grdPedimentosUSA_RowDataBound">
       <Columns>
-        <asp:BoundField DataField="DescripcionPedType" />
+        <asp:BoundField DataField="DescripcionPedType" HeaderText="<%$ Resources:SupplyTrack, PedimentoType %>" />
         <asp:BoundField DataField="Value" HeaderText="<%$ Resources:SupplyTrack, Value %>" />
         <asp:TemplateField><ItemTemplate><asp:Button ID="btnDelete" Text="Delete" runat="server" CausesValidation="false" CommandArgument='<%# Eval("IdPedimentoUSA") %>' OnClick="btnDelete_Click" /></ItemTemplate></asp:TemplateField>
       </Columns>

@@ -24,7 +24,7 @@
             <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lnkSelect" runat="server" CommandName="SelectSetting" CommandArgument='<%# Eval("IdRFCConsultXUser") %>' Text='<%# Eval("RFC") %>' /></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="Name" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
             <asp:CheckBoxField DataField="Active" HeaderText="<%$ Resources:SupplyTrack, Active %>" />
-            <asp:BoundField DataField="UserLogin" />
+            <asp:BoundField DataField="UserLogin" HeaderText="<%$ Resources:SupplyTrack, User %>" />
             <asp:CommandField ShowDeleteButton="true" />
         </Columns>
     </asp:GridView>

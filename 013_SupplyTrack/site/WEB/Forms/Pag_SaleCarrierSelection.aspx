@@ -75,10 +75,10 @@
             <asp:BoundField DataField="NumeroParteCompania" HeaderText="<%$ Resources:SupplyTrack, CompanyPartNumber %>" ReadOnly="true" />
             <asp:BoundField DataField="DescParte" HeaderText="<%$ Resources:SupplyTrack, PartDescription %>" ReadOnly="true" />
             <asp:BoundField DataField="Proveedor" HeaderText="<%$ Resources:SupplyTrack, Vendor %>" ReadOnly="true" />
-            <asp:BoundField DataField="CompaniaDestino" ReadOnly="true" />
+            <asp:BoundField DataField="CompaniaDestino" HeaderText="<%$ Resources:SupplyTrack, DestinationCompany %>" ReadOnly="true" />
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, CarrierName %>"><ItemTemplate><%# Eval("CarrierName") %></ItemTemplate><EditItemTemplate>Select carrier <asp:DropDownList ID="cmbSelectCarrier" runat="server" DataSource='<%# FillCarriers(false) %>' DataTextField="RazonSocial" DataValueField="IdEntidad" /></EditItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="ConfirmedDate" HeaderText="<%$ Resources:SupplyTrack, ConfirmedDate %>" DataFormatString="{0:d}" ReadOnly="true" />
-            <asp:TemplateField><ItemTemplate><%# Eval("PackQty") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, PackQuantity %>"><ItemTemplate><%# Eval("PackQty") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Button ID="btnEdit" Text="Edit" runat="server" CommandName="Edit" /><asp:Label ID="lblMessageEdit" runat="server" Visible="false" /></ItemTemplate><EditItemTemplate><asp:Button ID="btnUpdate" Text="Update" runat="server" CommandName="Update" /><asp:Button ID="btnCancelEdit" Text="Cancel edit" runat="server" CommandName="Cancel" /></EditItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
@@ -95,10 +95,10 @@
             <asp:BoundField DataField="DescParte" HeaderText="<%$ Resources:SupplyTrack, PartDescription %>" ReadOnly="true" />
             <asp:BoundField DataField="Proveedor" HeaderText="<%$ Resources:SupplyTrack, Vendor %>" ReadOnly="true" />
             <asp:BoundField DataField="Customer" HeaderText="<%$ Resources:SupplyTrack, Customer %>" ReadOnly="true" />
-            <asp:BoundField DataField="CompaniaDestino" ReadOnly="true" />
+            <asp:BoundField DataField="CompaniaDestino" HeaderText="<%$ Resources:SupplyTrack, DestinationCompany %>" ReadOnly="true" />
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, CarrierName %>"><ItemTemplate><%# Eval("CarrierName") %></ItemTemplate><EditItemTemplate>Select carrier cargo release <asp:DropDownList ID="cmbSelectCarrierCargoRelease" runat="server" DataSource='<%# FillCarriers(false) %>' DataTextField="RazonSocial" DataValueField="IdEntidad" /></EditItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="AuthorizationcargoReleaseDate" DataFormatString="{0:d}" ReadOnly="true" />
-            <asp:TemplateField><ItemTemplate><%# Eval("PackQty") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, PackQuantity %>"><ItemTemplate><%# Eval("PackQty") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Button ID="btnEdit" Text="Edit" runat="server" CommandName="Edit" /><asp:Label ID="lblMessageEdit" runat="server" Visible="false" /></ItemTemplate><EditItemTemplate><asp:Button ID="btnUpdate" Text="Update" runat="server" CommandName="Update" /><asp:Button ID="btnCancelEdit" Text="Cancel edit" runat="server" CommandName="Cancel" /></EditItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
@@ -114,8 +114,8 @@
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, CompanyPartNumber %>"><ItemTemplate><%# Eval("NumeroParteCompania") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, PartDescription %>"><ItemTemplate><%# Eval("DescParte") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, CarrierName %>"><ItemTemplate><%# Eval("CarrierName") %></ItemTemplate><EditItemTemplate>Select carrier <asp:DropDownList ID="cmbSelectCarrier" runat="server" /></EditItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><%# Eval("CompaniaDestino") %></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><%# Eval("PackQty") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, DestinationCompany %>"><ItemTemplate><%# Eval("CompaniaDestino") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, PackQuantity %>"><ItemTemplate><%# Eval("PackQty") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, CarrierName %>"><ItemTemplate><%# Eval("CarrierName") %></ItemTemplate></asp:TemplateField>
             <asp:CommandField ShowEditButton="true" />
         </Columns>

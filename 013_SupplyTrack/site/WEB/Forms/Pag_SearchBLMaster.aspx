@@ -28,7 +28,7 @@
     <asp:GridView ID="grdBlMasters" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnPageIndexChanging="grdBlMasters_PageIndexChanging">
         <Columns>
             <asp:HyperLinkField DataTextField="BLMasterNumber" HeaderText="<%$ Resources:SupplyTrack, BLMasterNumber %>" DataNavigateUrlFields="IdBLMaster" DataNavigateUrlFormatString="Pag_AddBLMaster.aspx?IdBlMaster={0}" />
-            <asp:BoundField DataField="CarrierNumber" /><asp:BoundField DataField="CarrierName" HeaderText="<%$ Resources:SupplyTrack, CarrierName %>" /><asp:BoundField DataField="TransportType" HeaderText="<%$ Resources:SupplyTrack, TransportType %>" />
+            <asp:BoundField DataField="CarrierNumber" HeaderText="<%$ Resources:SupplyTrack, CarrierNumber %>" /><asp:BoundField DataField="CarrierName" HeaderText="<%$ Resources:SupplyTrack, CarrierName %>" /><asp:BoundField DataField="TransportType" HeaderText="<%$ Resources:SupplyTrack, TransportType %>" />
         </Columns>
     </asp:GridView>
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />

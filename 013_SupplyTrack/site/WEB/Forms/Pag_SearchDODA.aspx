@@ -43,7 +43,7 @@
         OnRowCommand="grdDODA_RowCommand" OnSelectedIndexChanged="grdDODA_SelectedIndexChanged" OnRowDataBound="grdDODA_RowDataBound" OnPageIndexChanging="grdDODA_PageIndexChanging">
         <Columns>
             <asp:TemplateField><ItemTemplate><asp:Label ID="grdLblIdDODA" runat="server" Text='<%# Eval("IdDoda") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="grdLblTransactionNumber" runat="server" CommandName="Select" Text='<%# Eval("TransactionNumber") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, TransactionNumber %>"><ItemTemplate><asp:LinkButton ID="grdLblTransactionNumber" runat="server" CommandName="Select" Text='<%# Eval("TransactionNumber") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, IntegrationNumber %>"><ItemTemplate><asp:Label ID="grdLblIntegrationNumber" runat="server" Text='<%# Eval("IntegrationNumber") %>' /></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="NumeroPedimento" HeaderText="<%$ Resources:SupplyTrack, PedimentNumber %>" />
             <asp:BoundField DataField="CAAT" HeaderText="<%$ Resources:SupplyTrack, CAAT %>" />

@@ -53,13 +53,13 @@
                     DataNavigateUrlFormatString="~/WEB/forms/Pag_DataMassLoading.aspx?IdProcessingFile={0}&amp;idTableXProcessType={1}" />
                 <asp:BoundField DataField="ProcessType" HeaderText="<%$ Resources:SupplyTrack, ProcessType %>" />
                 <asp:BoundField DataField="Company" HeaderText="<%$ Resources:SupplyTrack, Company %>" />
-                <asp:BoundField DataField="UploaderUser" />
-                <asp:BoundField DataField="ProcessStatusDescription" />
-                <asp:BoundField DataField="TotalRecords" />
-                <asp:BoundField DataField="ProcessedRecords" />
-                <asp:BoundField DataField="Hits" />
-                <asp:BoundField DataField="Fails" />
-                <asp:BoundField DataField="LastModificationDateUTC" />
+                <asp:BoundField DataField="UploaderUser" HeaderText="<%$ Resources:SupplyTrack, User %>" />
+                <asp:BoundField DataField="ProcessStatusDescription" HeaderText="<%$ Resources:SupplyTrack, Status %>" />
+                <asp:BoundField DataField="TotalRecords" HeaderText="<%$ Resources:SupplyTrack, TotalRecords %>" />
+                <asp:BoundField DataField="ProcessedRecords" HeaderText="<%$ Resources:SupplyTrack, ProcessedRecords %>" />
+                <asp:BoundField DataField="Hits" HeaderText="<%$ Resources:SupplyTrack, Successful %>" />
+                <asp:BoundField DataField="Fails" HeaderText="<%$ Resources:SupplyTrack, Failed %>" />
+                <asp:BoundField DataField="LastModificationDateUTC" HeaderText="<%$ Resources:SupplyTrack, ModifiedDate %>" />
             </Columns>
         </asp:GridView>
     </ContentTemplate></asp:UpdatePanel>

@@ -35,7 +35,7 @@
             <asp:BoundField DataField="InitialDate" HeaderText="<%$ Resources:SupplyTrack, InitialDate %>" DataFormatString="{0:d}" />
             <asp:BoundField DataField="FinalDate" HeaderText="<%$ Resources:SupplyTrack, FinalDate %>" DataFormatString="{0:d}" />
             <asp:BoundField DataField="NumberFirmEvents" HeaderText="<%$ Resources:SupplyTrack, NumberFirmEvents %>" />
-            <asp:BoundField DataField="QuantityPerEvent" />
+            <asp:BoundField DataField="QuantityPerEvent" HeaderText="<%$ Resources:SupplyTrack, QuantityPerEvent %>" />
         </Columns>
     </asp:GridView>
     </td></tr></table>

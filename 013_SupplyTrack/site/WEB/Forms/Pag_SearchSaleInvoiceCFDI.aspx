@@ -41,7 +41,7 @@
       <Columns>
         <obougrid:Column DataField="IdFactura" Visible="false" />
         <obougrid:Column DataField="NumeroFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>" />
-        <obougrid:Column DataField="NoControl" />
+        <obougrid:Column DataField="NoControl" HeaderText="<%$ Resources:SupplyTrack, ControlNumber %>" />
         <obougrid:Column DataField="FechaFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceDate %>" />
         <obougrid:Column DataField="UUID" HeaderText="<%$ Resources:SupplyTrack, UUID %>" />
       </Columns>

@@ -47,7 +47,7 @@
       <Columns>
         <obougrid:Column DataField="IdTPSInvoice" Visible="false" />
         <obougrid:Column DataField="NumeroFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>" />
-        <obougrid:Column DataField="NoControl" />
+        <obougrid:Column DataField="NoControl" HeaderText="<%$ Resources:SupplyTrack, ControlNumber %>" />
         <obougrid:Column DataField="FechaFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceDate %>"><TemplateSettings TemplateId="DateTemplate" /></obougrid:Column>
         <obougrid:Column DataField="ProveedorNombre" HeaderText="<%$ Resources:SupplyTrack, SupplierName %>" />
         <obougrid:Column DataField="ValorServicios" HeaderText="<%$ Resources:SupplyTrack, ServicesValue %>" />

@@ -21,7 +21,7 @@
                 <asp:Label ID="lblParteNumber" runat="server" Text='<%# Eval("PartNumber") %>' />
             </ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="PartDescription" HeaderText="<%$ Resources:SupplyTrack, PartDescription %>" ReadOnly="true" />
-            <asp:BoundField DataField="UMPDescription" ReadOnly="true" />
+            <asp:BoundField DataField="UMPDescription" HeaderText="<%$ Resources:SupplyTrack, UMP %>" ReadOnly="true" />
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, TargetQuantity %>">
                 <ItemTemplate><%# Eval("TargetQuantity") %></ItemTemplate>
                 <EditItemTemplate><asp:TextBox ID="txtTargetQuantity" runat="server" Text='<%# Eval("TargetQuantity") %>' /></EditItemTemplate>

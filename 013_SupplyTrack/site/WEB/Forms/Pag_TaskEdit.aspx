@@ -28,8 +28,8 @@
         <asp:TextBox ID="lblLastExecutionMessage" runat="server" TextMode="MultiLine" ReadOnly="true" />
         <asp:GridView ID="grdLog" runat="server" AutoGenerateColumns="false">
             <Columns>
-                <asp:BoundField DataField="ExecutionDateUTC" />
-                <asp:TemplateField><ItemTemplate><%# time((DateTime)Eval("ExecutionDateUTC"), (DateTime?)Eval("EndDateUTC")) %></ItemTemplate></asp:TemplateField>
+                <asp:BoundField DataField="ExecutionDateUTC" HeaderText="<%$ Resources:SupplyTrack, ExecutionDate %>" />
+                <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, ExecutionDate %>"><ItemTemplate><%# time((DateTime)Eval("ExecutionDateUTC"), (DateTime?)Eval("EndDateUTC")) %></ItemTemplate></asp:TemplateField>
                 <asp:TemplateField><ItemTemplate><%# format(Eval("Error")) %></ItemTemplate></asp:TemplateField>
                 <asp:TemplateField><ItemTemplate><%# format(Eval("ResultMessage")) %></ItemTemplate></asp:TemplateField>
             </Columns>

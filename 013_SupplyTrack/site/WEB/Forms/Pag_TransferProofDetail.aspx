@@ -30,7 +30,7 @@
         <Columns>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdTransferProofSettling" runat="server" Text='<%# Eval("IdTransferProofSettling") %>' Visible="false" /><a id="tpInvoice" runat="server"><%# Eval("InvoiceNumber") %></a></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="InvoiceItem" HeaderText="<%$ Resources:SupplyTrack, InvoiceItem %>" />
-            <asp:BoundField DataField="SettledQuantity" />
+            <asp:BoundField DataField="SettledQuantity" HeaderText="<%$ Resources:SupplyTrack, SettledQuantity %>" />
             <asp:CommandField ShowDeleteButton="true" />
         </Columns>
     </asp:GridView>

@@ -60,7 +60,7 @@
       <Columns>
         <obougrid:Column DataField="Number" HeaderText="<%$ Resources:SupplyTrack, Number %>"><TemplateSettings TemplateId="griTempTPFolio" /></obougrid:Column>
         <obougrid:Column DataField="CustomerName" HeaderText="<%$ Resources:SupplyTrack, CustomerName %>" />
-        <obougrid:Column DataField="IssueDateText" />
+        <obougrid:Column DataField="IssueDateText" HeaderText="<%$ Resources:SupplyTrack, IssueDate %>" />
         <obougrid:Column DataField="PeriodText" />
         <obougrid:Column DataField="ProofType" />
         <obougrid:Column Visible="false" DataField="IdTransferProof"><TemplateSettings TemplateId="griTempActions" /></obougrid:Column>

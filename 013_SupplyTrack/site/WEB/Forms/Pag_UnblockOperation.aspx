@@ -12,7 +12,7 @@
     <ogrid:Grid ID="grdOperation" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdOperationData_DataBound">
         <Columns>
             <ogrid:Column DataField="IdOperationData" Visible="false" />
-            <ogrid:Column DataField="StatusOperationData" />
+            <ogrid:Column DataField="StatusOperationData" HeaderText="<%$ Resources:SupplyTrack, Status %>" />
             <ogrid:Column DataField="DocumentNumber" HeaderText="<%$ Resources:SupplyTrack, DocumentNumber %>" />
             <ogrid:Column DataField="ModelNumber" HeaderText="<%$ Resources:SupplyTrack, ModelNumber %>" />
             <ogrid:Column DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
@@ -21,7 +21,7 @@
             <ogrid:Column DataField="Requirement" HeaderText="<%$ Resources:SupplyTrack, Requirement %>" />
             <ogrid:Column DataField="LockDate" />
             <ogrid:Column Visible="false" DataField="IdOperationData" />
-            <ogrid:Column DataField="StatusOperationData">
+            <ogrid:Column DataField="StatusOperationData" HeaderText="<%$ Resources:SupplyTrack, Status %>">
                 <TemplateSettings TemplateId="StatusOperationData" />
             </ogrid:Column>
         </Columns>

@@ -107,7 +107,7 @@
         <asp:TemplateField />
         <asp:BoundField DataField="QuantityCUM" />
         <asp:BoundField DataField="Difference" HeaderText="<%$ Resources:SupplyTrack, Difference %>" />
-        <asp:BoundField DataField="StorehouseName" />
+        <asp:BoundField DataField="StorehouseName" HeaderText="<%$ Resources:SupplyTrack, Warehouse %>" />
         <asp:TemplateField />
         <asp:TemplateField />
         <asp:TemplateField />

@@ -10,7 +10,7 @@
     <obougrid:Grid ID="grdOrders" runat="server" AutoGenerateColumns="false" AutoPostBackOnSelect="true" OnSelect="grdOrders_Select">
       <Columns>
         <obougrid:Column DataField="OrderNumber" HeaderText="<%$ Resources:SupplyTrack, OrderNumber %>" />
-        <obougrid:Column DataField="DateCreated" />
+        <obougrid:Column DataField="DateCreated" HeaderText="<%$ Resources:SupplyTrack, CreationDate %>" />
         <obougrid:Column DataField="Supplier" HeaderText="<%$ Resources:SupplyTrack, Supplier %>" />
       </Columns>
     </obougrid:Grid>

@@ -10,12 +10,12 @@
         <obougrid:Column DataField="IdFactura" Visible="false"></obougrid:Column>
         <obougrid:Column DataField="NumeroFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>"></obougrid:Column>
         <obougrid:Column DataField="DProveedor" HeaderText="<%$ Resources:SupplyTrack, Supplier %>"></obougrid:Column>
-        <obougrid:Column DataField="DUbicacionProveedor"></obougrid:Column>
-        <obougrid:Column DataField="DUbicacionCliente"></obougrid:Column>
+        <obougrid:Column DataField="DUbicacionProveedor" HeaderText="<%$ Resources:SupplyTrack, SupplierLocation %>"></obougrid:Column>
+        <obougrid:Column DataField="DUbicacionCliente" HeaderText="<%$ Resources:SupplyTrack, CustomerLocation %>"></obougrid:Column>
         <obougrid:Column DataField="FechaFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceDate %>"><TemplateSettings TemplateId="DateTemplate" /></obougrid:Column>
-        <obougrid:Column DataField="DIncoterm"></obougrid:Column>
+        <obougrid:Column DataField="DIncoterm" HeaderText="<%$ Resources:SupplyTrack, Incoterm %>"></obougrid:Column>
         <obougrid:Column DataField="Total" HeaderText="<%$ Resources:SupplyTrack, Total %>"></obougrid:Column>
-        <obougrid:Column DataField="DMoneda"></obougrid:Column>
+        <obougrid:Column DataField="DMoneda" HeaderText="<%$ Resources:SupplyTrack, Currency %>"></obougrid:Column>
       </Columns>
       <Templates>
         <obougrid:GridTemplate ID="DateTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>

@@ -30,7 +30,7 @@
         <obougrid:Column DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
         <obougrid:Column DataField="CantidadOrdenada" HeaderText="<%$ Resources:SupplyTrack, OrderedQuantity %>" />
         <obougrid:Column DataField="CantidadPendiente" HeaderText="<%$ Resources:SupplyTrack, PendingQuantity %>" />
-        <obougrid:Column DataField="CantidadPorFacturar" />
+        <obougrid:Column DataField="CantidadPorFacturar" HeaderText="<%$ Resources:SupplyTrack, QuantityToInvoice %>" />
         <obougrid:Column DataField="PrecioUnitario" HeaderText="<%$ Resources:SupplyTrack, UnitPrice %>" />
         <obougrid:Column DataField="UMC" HeaderText="<%$ Resources:SupplyTrack, UMC %>" />
         <obougrid:Column DataField="Hazmat" HeaderText="<%$ Resources:SupplyTrack, Hazmat %>" />

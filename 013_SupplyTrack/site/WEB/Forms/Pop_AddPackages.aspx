@@ -8,7 +8,7 @@
     <asp:GridView ID="grdPackages" runat="server" AutoGenerateColumns="false">
         <Columns>
             <asp:BoundField DataField="PartModelNumber" HeaderText="<%$ Resources:SupplyTrack, PartModelNumber %>" />
-            <asp:BoundField DataField="PackQuantity" />
+            <asp:BoundField DataField="PackQuantity" HeaderText="<%$ Resources:SupplyTrack, PackQuantity %>" />
             <asp:TemplateField><ItemTemplate><asp:GridView ID="GridView2" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("lstpackagesettings") %>' OnRowDataBound="GridView2_RowDataBound">
                 <Columns>
                     <asp:BoundField DataField="Level" HeaderText="<%$ Resources:SupplyTrack, Level %>" />

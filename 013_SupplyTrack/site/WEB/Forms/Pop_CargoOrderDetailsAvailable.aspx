@@ -13,7 +13,7 @@
             <asp:TemplateColumn></asp:TemplateColumn>
             <asp:TemplateColumn></asp:TemplateColumn>
             <asp:BoundColumn Visible="false" DataField="IdCargoOrderDetail" />
-            <asp:BoundColumn DataField="QuantityBundlesScanned" />
+            <asp:BoundColumn DataField="QuantityBundlesScanned" HeaderText="<%$ Resources:SupplyTrack, ScannedBundles %>" />
             <asp:TemplateColumn></asp:TemplateColumn>
             <asp:TemplateColumn></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbCargoOrder" Text="Cargo order" runat="server" /></ItemTemplate></asp:TemplateColumn>

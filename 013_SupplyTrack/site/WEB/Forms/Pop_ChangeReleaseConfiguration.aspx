@@ -29,7 +29,7 @@
             <asp:BoundField Visible="false" DataField="IdReleaseConfiguration" />
             <asp:BoundField DataField="InitialDate" HeaderText="<%$ Resources:SupplyTrack, InitialDate %>" DataFormatString="{0:d}" />
             <asp:BoundField DataField="NumberFirmEvents" HeaderText="<%$ Resources:SupplyTrack, NumberFirmEvents %>" />
-            <asp:BoundField DataField="QuantityPerEvent" />
+            <asp:BoundField DataField="QuantityPerEvent" HeaderText="<%$ Resources:SupplyTrack, QuantityPerEvent %>" />
         </Columns>
     </asp:GridView>
     <ajaxToolkit:ModalPopupExtender ID="ModalProgress" runat="server" TargetControlID="pnlPopup" />

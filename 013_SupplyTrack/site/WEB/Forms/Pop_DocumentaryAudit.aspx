@@ -25,8 +25,8 @@
         <Columns>
             <asp:BoundField Visible="false" DataField="IdAttachmentType" />
             <asp:BoundField Visible="false" DataField="IdDocumentType" />
-            <asp:BoundField DataField="DisplayName" />
-            <asp:BoundField DataField="DocumentName" />
+            <asp:BoundField DataField="DisplayName" HeaderText="<%$ Resources:SupplyTrack, DisplayName %>" />
+            <asp:BoundField DataField="DocumentName" HeaderText="<%$ Resources:SupplyTrack, DocumentName %>" />
             <asp:TemplateField>
                 <ItemTemplate>
                     <asp:TextBox ID="txtDocumentName" runat="server" Visible="false" />

@@ -42,11 +42,11 @@
         <obougrid:Column DataField="RazonSocial" HeaderText="<%$ Resources:SupplyTrack, BusinessName %>" />
         <obougrid:Column DataField="TaxId" HeaderText="<%$ Resources:SupplyTrack, TaxId %>" />
         <obougrid:Column DataField="Direccion" HeaderText="<%$ Resources:SupplyTrack, Address %>" />
-        <obougrid:Column DataField="ExtNumber" />
-        <obougrid:Column DataField="IntNumber" />
+        <obougrid:Column DataField="ExtNumber" HeaderText="<%$ Resources:SupplyTrack, ExteriorNumber %>" />
+        <obougrid:Column DataField="IntNumber" HeaderText="<%$ Resources:SupplyTrack, InteriorNumber %>" />
         <obougrid:Column DataField="Neighborhood" HeaderText="<%$ Resources:SupplyTrack, Neighborhood %>" />
         <obougrid:Column DataField="CP" HeaderText="<%$ Resources:SupplyTrack, CP %>" />
-        <obougrid:Column DataField="VinculacionText" />
+        <obougrid:Column DataField="VinculacionText" HeaderText="<%$ Resources:SupplyTrack, Relationship %>" />
       </Columns>
     </obougrid:Grid>
     <obougrid:GridTemplate ID="IdPrepedimentoProveedorComprador" runat="server" />
@@ -88,8 +88,8 @@
         <obougrid:Column DataField="RazonSocial" HeaderText="<%$ Resources:SupplyTrack, BusinessName %>" />
         <obougrid:Column DataField="RFC" HeaderText="<%$ Resources:SupplyTrack, RFC %>" />
         <obougrid:Column DataField="Direccion" HeaderText="<%$ Resources:SupplyTrack, Address %>" />
-        <obougrid:Column DataField="ExtNumber" />
-        <obougrid:Column DataField="IntNumber" />
+        <obougrid:Column DataField="ExtNumber" HeaderText="<%$ Resources:SupplyTrack, ExteriorNumber %>" />
+        <obougrid:Column DataField="IntNumber" HeaderText="<%$ Resources:SupplyTrack, InteriorNumber %>" />
         <obougrid:Column DataField="Neighborhood" HeaderText="<%$ Resources:SupplyTrack, Neighborhood %>" />
         <obougrid:Column DataField="CP" HeaderText="<%$ Resources:SupplyTrack, CP %>" />
         <obougrid:Column DataField="Pais" HeaderText="<%$ Resources:SupplyTrack, Country %>" />

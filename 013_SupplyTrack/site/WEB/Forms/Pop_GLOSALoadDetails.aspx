@@ -5,18 +5,18 @@
     <asp:GridView ID="grdFiles" runat="server" AutoGenerateColumns="false">
         <Columns>
             <asp:BoundField DataField="FileName" HeaderText="<%$ Resources:SupplyTrack, FileName %>" />
-            <asp:BoundField DataField="UploadDate" />
+            <asp:BoundField DataField="UploadDate" HeaderText="<%$ Resources:SupplyTrack, UploadDate %>" />
             <asp:BoundField DataField="FileRegisters" HeaderText="<%$ Resources:SupplyTrack, FileRegisters %>" />
-            <asp:BoundField DataField="ProcessedRegisters" />
+            <asp:BoundField DataField="ProcessedRegisters" HeaderText="<%$ Resources:SupplyTrack, ProcessedRecords %>" />
         </Columns>
     </asp:GridView>
     <asp:GridView ID="grdErrors" runat="server" AutoGenerateColumns="false">
         <Columns>
             <asp:BoundField DataField="DetailTypeCode" />
-            <asp:BoundField DataField="RegisterIndex" />
-            <asp:BoundField DataField="FieldName" />
-            <asp:BoundField DataField="FieldValue" />
-            <asp:BoundField DataField="ErrorMessage" />
+            <asp:BoundField DataField="RegisterIndex" HeaderText="<%$ Resources:SupplyTrack, RecordNumber %>" />
+            <asp:BoundField DataField="FieldName" HeaderText="<%$ Resources:SupplyTrack, FieldName %>" />
+            <asp:BoundField DataField="FieldValue" HeaderText="<%$ Resources:SupplyTrack, FieldValue %>" />
+            <asp:BoundField DataField="ErrorMessage" HeaderText="<%$ Resources:SupplyTrack, ErrorMessage %>" />
         </Columns>
     </asp:GridView>
 </asp:Content>

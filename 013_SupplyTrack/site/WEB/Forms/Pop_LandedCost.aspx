@@ -31,7 +31,7 @@
                         </asp:Panel>
                     </ItemTemplate>
                 </asp:TemplateField>
-                <asp:BoundField DataField="DocumentName" />
+                <asp:BoundField DataField="DocumentName" HeaderText="<%$ Resources:SupplyTrack, DocumentName %>" />
                 <asp:BoundField DataField="Value" HeaderText="<%$ Resources:SupplyTrack, Value %>" DataFormatString="{0:N2}" />
                 <asp:BoundField DataField="AccumulatedValue" DataFormatString="{0:N2}" />
                 <asp:BoundField DataField="Participant" />
@@ -51,8 +51,8 @@
             <Columns>
                 <asp:BoundField DataField="PartNumber" HeaderText="<%$ Resources:SupplyTrack, PartNumber %>" />
                 <asp:BoundField DataField="UnitPrice" HeaderText="<%$ Resources:SupplyTrack, UnitPrice %>" DataFormatString="{0:N5}" />
-                <asp:BoundField DataField="FinalUnitPrice" DataFormatString="{0:N5}" />
-                <asp:BoundField DataField="PercentageIncrease" DataFormatString="{0:P2}" />
+                <asp:BoundField DataField="FinalUnitPrice" HeaderText="<%$ Resources:SupplyTrack, FinalUnitPrice %>" DataFormatString="{0:N5}" />
+                <asp:BoundField DataField="PercentageIncrease" HeaderText="<%$ Resources:SupplyTrack, PercentageIncrease %>" DataFormatString="{0:P2}" />
                 <asp:BoundField DataField="Currency" HeaderText="<%$ Resources:SupplyTrack, Currency %>" />
                 <asp:TemplateField><ItemTemplate><asp:Button ID="btnChart" Text="Chart" runat="server" /></ItemTemplate></asp:TemplateField>
             </Columns>

@@ -39,7 +39,7 @@
     <table id="PackagesTable" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdPackages" runat="server" AutoGenerateColumns="false" DataKeyNames="IdPreBLPackage,IdPackage,IdPrePackageDetail,IdInvoice,IdRelease" OnRowDataBound="grdPackages_RowDataBound">
         <Columns>
-            <asp:BoundField DataField="PackageQty" /><asp:BoundField DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" /><asp:BoundField DataField="InvoiceNumber" HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>" />
+            <asp:BoundField DataField="PackageQty" HeaderText="<%$ Resources:SupplyTrack, PackQuantity %>" /><asp:BoundField DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" /><asp:BoundField DataField="InvoiceNumber" HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>" />
             <asp:BoundField DataField="Capacity" HeaderText="<%$ Resources:SupplyTrack, Capacity %>" /><asp:BoundField DataField="NetWeight" HeaderText="<%$ Resources:SupplyTrack, NetWeight %>" /><asp:BoundField DataField="GrossWeight" HeaderText="<%$ Resources:SupplyTrack, GrossWeight %>" />
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdPrepackage" runat="server" Text='<%# Eval("IdPrePackage") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:GridView ID="grdContent" runat="server" AutoGenerateColumns="false">

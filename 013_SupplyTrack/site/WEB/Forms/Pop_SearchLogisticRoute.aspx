@@ -64,8 +64,8 @@
             <asp:BoundColumn DataField="Destino" HeaderText="<%$ Resources:SupplyTrack, Destination %>" />
             <asp:TemplateColumn><ItemTemplate> <asp:Button ID="btnQuotation" Text="Quotation" runat="server" CommandName="Quotation" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="IdRutaLogistica" />
-            <asp:BoundColumn DataField="Tabuladores" />
-            <asp:BoundColumn DataField="Tabuladores" />
+            <asp:BoundColumn DataField="Tabuladores" HeaderText="<%$ Resources:SupplyTrack, RateTables %>" />
+            <asp:BoundColumn DataField="Tabuladores" HeaderText="<%$ Resources:SupplyTrack, RateTables %>" />
             <asp:BoundColumn DataField="IdRutaLogistica" />
         </Columns>
     </asp:DataGrid>

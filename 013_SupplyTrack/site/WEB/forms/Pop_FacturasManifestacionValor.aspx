@@ -15,7 +15,7 @@
         <obougrid:Column DataField="NumeroFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>" />
         <obougrid:Column DataField="Moneda" HeaderText="<%$ Resources:SupplyTrack, Currency %>" />
         <obougrid:Column DataField="Total" HeaderText="<%$ Resources:SupplyTrack, Total %>" />
-        <obougrid:Column DataField="TotalLetra" />
+        <obougrid:Column DataField="TotalLetra" HeaderText="<%$ Resources:SupplyTrack, TotalInWords %>" />
       </Columns>
     </obougrid:Grid>
 </asp:Content>

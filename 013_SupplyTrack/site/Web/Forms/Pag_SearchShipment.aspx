@@ -46,8 +46,8 @@
         <obougrid:Column Visible="false" DataField="IdPartialShipment"><TemplateSettings TemplateId="IdPartialShipment" /></obougrid:Column>
         <obougrid:Column DataField="ShipmentNumber" HeaderText="<%$ Resources:SupplyTrack, ShipmentNumber %>" />
         <obougrid:Column DataField="PlateNumber" HeaderText="<%$ Resources:SupplyTrack, PlateNumber %>" />
-        <obougrid:Column DataField="Containers" />
-        <obougrid:Column DataField="IdentificadorTransporte" />
+        <obougrid:Column DataField="Containers" HeaderText="<%$ Resources:SupplyTrack, Containers %>" />
+        <obougrid:Column DataField="IdentificadorTransporte" HeaderText="<%$ Resources:SupplyTrack, TransportIdentifier %>" />
         <obougrid:Column DataField="EntryNumber" HeaderText="<%$ Resources:SupplyTrack, EntryNumber %>" />
         <obougrid:Column DataField="ITN" HeaderText="<%$ Resources:SupplyTrack, ITN %>" />
       </Columns>

@@ -10,9 +10,9 @@
         <Columns>
             <asp:TemplateField><ItemTemplate><asp:Image ID="imgException" runat="server" /></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="PedimentoNumber" HeaderText="<%$ Resources:SupplyTrack, NumberPedimento %>" />
-            <asp:BoundField DataField="RegisterNumber" />
+            <asp:BoundField DataField="RegisterNumber" HeaderText="<%$ Resources:SupplyTrack, RecordNumber %>" />
             <asp:BoundField DataField="LineNumber" HeaderText="<%$ Resources:SupplyTrack, LineNumber %>" />
-            <asp:BoundField DataField="RegisterField" />
+            <asp:BoundField DataField="RegisterField" HeaderText="<%$ Resources:SupplyTrack, FieldName %>" />
             <asp:BoundField DataField="ErrorCode" HeaderText="<%$ Resources:SupplyTrack, ErrorCode %>" />
             <asp:BoundField DataField="ErrorDescription" HeaderText="<%$ Resources:SupplyTrack, ErrorDescription %>" />
         </Columns>
