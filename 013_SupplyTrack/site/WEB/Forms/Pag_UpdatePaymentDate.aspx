@@ -82,7 +82,7 @@
         <obougrid:Column DataField="NoControl" HeaderText="<%$ Resources:SupplyTrack, ControlNumber %>" />
         <obougrid:Column DataField="Total" HeaderText="<%$ Resources:SupplyTrack, Total %>" />
         <obougrid:Column DataField="FechaEstimadaPago" HeaderText="<%$ Resources:SupplyTrack, FechaPago %>" DataFormatString="{0:d}"><TemplateSettings TemplateId="DateTemplate" /></obougrid:Column>
-        <obougrid:Column DataField="FechaEstimadaPago" HeaderText="New payment date" DataFormatString="{0:d}"><TemplateSettings TemplateId="txtPaymentTemplate" /></obougrid:Column>
+        <obougrid:Column DataField="FechaEstimadaPago" HeaderText="<%$ Resources:SupplyTrack, NewPaymentDate %>" DataFormatString="{0:d}"><TemplateSettings TemplateId="txtPaymentTemplate" /></obougrid:Column>
       </Columns>
       <Templates>
         <obougrid:GridTemplate ID="DateTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>

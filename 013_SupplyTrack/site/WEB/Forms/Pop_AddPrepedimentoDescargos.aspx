@@ -9,7 +9,7 @@
     <input type="button" id="btnClose" value="Close" runat="server" />
     <asp:GridView ID="grdDescargos" runat="server" AutoGenerateColumns="false" DataKeyNames="IdPrepedimentoDescargo" AllowPaging="true" OnPageIndexChanging="grdDescargos_PageIndexChanging" OnRowEditing="grdDescargos_RowEditing" OnRowUpdating="grdDescargos_RowUpdating" OnRowCancelingEdit="grdDescargos_RowCancelingEdit" OnRowDeleting="grdDescargos_RowDeleting" OnRowCommand="grdDescargos_RowCommand">
         <Columns>
-            <asp:TemplateField HeaderText="Año pedimento">
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, PedimentoYear %>">
                 <ItemTemplate><%# Eval("AnioPedimentoOriginal") %></ItemTemplate>
                 <EditItemTemplate><asp:TextBox ID="txtAnioPedimento" runat="server" Text='<%# Eval("AnioPedimentoOriginal") %>' /></EditItemTemplate>
                 <FooterTemplate><asp:TextBox ID="txtAnioPedimentoN" runat="server" /></FooterTemplate>

@@ -40,7 +40,7 @@
                 <input type="radio" id="radPS" name="Tasa" runat="server" />PS <input type="text" id="txtPS" runat="server" size="4" />
                 <asp:DropDownList ID="cmbSectores" runat="server"><asp:ListItem Value="-1" Text="(---)" /></asp:DropDownList>
             </ItemTemplate></asp:TemplateColumn>
-            <asp:TemplateColumn HeaderText="Seleccionar"><ItemTemplate><asp:CheckBox ID="chkSelect" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, Select %>"><ItemTemplate><asp:CheckBox ID="chkSelect" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><asp:HiddenField ID="idDetallePrepedimento" runat="server" Value='<%# Eval("IdDetallePedimento") %>' /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><asp:HiddenField ID="idParte" runat="server" Value='<%# Eval("IdParte") %>' /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="UMC" HeaderText="UMC" />

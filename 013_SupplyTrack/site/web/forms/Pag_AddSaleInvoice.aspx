@@ -394,10 +394,10 @@
             <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, Total %>" DataField="Total" />
             <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, OriginCountry %>" />
             <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, ItemCategory %>" />
-            <obougrid:Column HeaderText="Notes"><TemplateSettings TemplateId="NotesTemplate" /></obougrid:Column>
+            <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, Notes %>"><TemplateSettings TemplateId="NotesTemplate" /></obougrid:Column>
             <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, Edit %>"><TemplateSettings TemplateId="EditMode" /></obougrid:Column>
             <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, Delete %>"><TemplateSettings TemplateId="DeleteMode" /></obougrid:Column>
-            <obougrid:Column HeaderText="See"><TemplateSettings TemplateId="showDetailMode" /></obougrid:Column>
+            <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, See %>"><TemplateSettings TemplateId="showDetailMode" /></obougrid:Column>
             <obougrid:Column HeaderText="" />
             <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, Select %>" />
             <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, Comments %>" />
