@@ -42,15 +42,15 @@
     <asp:UpdatePanel ID="udpGridPediments" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <obougrid:Grid ID="grdSelectedPeds" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdSelectedPeds_OnRowDataBound" OnDeleteCommand="grdSelectedPeds_delete">
       <Columns>
-        <obougrid:Column Visible="false" DataField="IdPrepedimento"><TemplateSettings TemplateId="IdPrepedimento" /></obougrid:Column>
+        <obougrid:Column DataField="IdPrepedimento" HeaderText=""><TemplateSettings TemplateId="IdPrepedimento" /></obougrid:Column>
         <obougrid:Column DataField="NumeroPedimento" HeaderText="<%$ Resources:SupplyTrack, PedimentNumber %>" />
         <obougrid:Column DataField="Patente" HeaderText="<%$ Resources:SupplyTrack, Patente %>" />
         <obougrid:Column DataField="Referencia" HeaderText="<%$ Resources:SupplyTrack, Reference %>" />
         <obougrid:Column DataField="TipoOperacion" HeaderText="<%$ Resources:SupplyTrack, TypeOperation %>"><TemplateSettings TemplateId="TO" /></obougrid:Column>
         <obougrid:Column DataField="ClavePedimento" HeaderText="<%$ Resources:SupplyTrack, ClavePedimento %>" />
         <obougrid:Column DataField="FechaPago" HeaderText="<%$ Resources:SupplyTrack, FechaPago %>" />
-        <obougrid:Column Visible="false" DataField="IdAduanaDespacho"><TemplateSettings TemplateId="AduanaDespacho" /></obougrid:Column>
-        <obougrid:Column Visible="false" DataField="IdPrepedimento"><TemplateSettings TemplateId="Delete" /></obougrid:Column>
+        <obougrid:Column DataField="IdAduanaDespacho" HeaderText="<%$ Resources:SupplyTrack, AduanaDespacho %>"><TemplateSettings TemplateId="AduanaDespacho" /></obougrid:Column>
+        <obougrid:Column DataField="IdPrepedimento" HeaderText="<%$ Resources:SupplyTrack, Delete %>"><TemplateSettings TemplateId="Delete" /></obougrid:Column>
       </Columns>
       <Templates>
         <obougrid:GridTemplate ID="IdPrepedimento" runat="server"><Template><asp:Label ID="lblIdPrepedimento" runat="server" Text="<%# Container.Value %>" /></Template></obougrid:GridTemplate>

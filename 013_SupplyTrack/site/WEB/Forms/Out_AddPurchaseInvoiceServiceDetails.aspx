@@ -219,7 +219,7 @@
     <asp:Label ID="lblGralMessage" runat="server" />
     <obougrid:Grid ID="grdPurchaseInvoiceItems" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdPurchaseInvoiceItems_update" OnDeleteCommand="grdPurchaseInvoiceItems_delete" OnRowDataBound="grdPurchaseInvoiceItems_RowDataBound">
       <Columns>
-        <obougrid:Column Visible="false" DataField="IdDetalleFacturaServicio"><TemplateSettings TemplateId="EditMode" /></obougrid:Column>
+        <obougrid:Column DataField="IdDetalleFacturaServicio" HeaderText="<%$ Resources:SupplyTrack, Edit %>"><TemplateSettings TemplateId="EditMode" /></obougrid:Column>
         <obougrid:Column DataField="Item" HeaderText="<%$ Resources:SupplyTrack, Item %>" />
         <obougrid:Column DataField="Anexo" HeaderText="<%$ Resources:SupplyTrack, Annex %>" />
         <obougrid:Column DataField="NumeroServicio" HeaderText="<%$ Resources:SupplyTrack, ServiceNumber %>" />

@@ -46,7 +46,7 @@
     <asp:Panel ID="PanelColumns" runat="server" />
     <obougrid:Grid ID="grdResults" runat="server" AutoGenerateColumns="false" AllowAddingRecords="false" OnRowDataBound="onRowDataBound" OnUpdateCommand="EditShippingNotice" OnInsertCommand="InsertShippingNotice">
       <Columns>
-        <obougrid:Column Visible="false" DataField="IdShippingNoticeDetail"><TemplateSettings TemplateId="ShippedMode" /></obougrid:Column>
+        <obougrid:Column DataField="IdShippingNoticeDetail" HeaderText="<%$ Resources:SupplyTrack, Shipped %>"><TemplateSettings TemplateId="ShippedMode" /></obougrid:Column>
         <obougrid:Column Visible="false" DataField="IdShippingNoticeDetail" />
         <obougrid:Column DataField="SalesOrderNumber" HeaderText="<%$ Resources:SupplyTrack, SalesOrderNumber %>" />
         <obougrid:Column DataField="LineNumber" HeaderText="<%$ Resources:SupplyTrack, LineNumber %>" />
@@ -69,9 +69,9 @@
         <obougrid:Column DataField="Comments" HeaderText="<%$ Resources:SupplyTrack, Comments %>" />
         <obougrid:Column DataField="CarriersShippingInstructions" />
         <obougrid:Column DataField="PackingListNumber" />
-        <obougrid:Column Visible="false" DataField="IdShippingNoticeDetail"><TemplateSettings TemplateId="deleteEditTemplate" /></obougrid:Column>
-        <obougrid:Column Visible="false" DataField="IdShippingNoticeDetail"><TemplateSettings TemplateId="templateHistory" /></obougrid:Column>
-        <obougrid:Column Visible="false" DataField="IdShippingNoticeDetail"><TemplateSettings TemplateId="templateModification" /></obougrid:Column>
+        <obougrid:Column DataField="IdShippingNoticeDetail" HeaderText="<%$ Resources:SupplyTrack, Delete %>"><TemplateSettings TemplateId="deleteEditTemplate" /></obougrid:Column>
+        <obougrid:Column DataField="IdShippingNoticeDetail" HeaderText="<%$ Resources:SupplyTrack, History %>"><TemplateSettings TemplateId="templateHistory" /></obougrid:Column>
+        <obougrid:Column DataField="IdShippingNoticeDetail" HeaderText=""><TemplateSettings TemplateId="templateModification" /></obougrid:Column>
         <obougrid:Column DataField="Comments" HeaderText="<%$ Resources:SupplyTrack, Comments %>"><TemplateSettings TemplateId="tmpltComment" /></obougrid:Column>
         <obougrid:Column DataField="SalesOrderNumber" HeaderText="<%$ Resources:SupplyTrack, SalesOrderNumber %>"><TemplateSettings TemplateId="templateSalesOrder" /></obougrid:Column>
         <obougrid:Column Visible="false" DataField="IdParte"><TemplateSettings TemplateId="TemplateParte" /></obougrid:Column>

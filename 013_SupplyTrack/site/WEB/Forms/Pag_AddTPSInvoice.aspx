@@ -83,7 +83,7 @@
         <obougrid:Column DataField="Servicio" HeaderText="<%$ Resources:SupplyTrack, Service %>" />
         <obougrid:Column DataField="Total" HeaderText="<%$ Resources:SupplyTrack, Total %>" />
         <obougrid:Column DataField="Impuesto" HeaderText="<%$ Resources:SupplyTrack, Tax %>"><TemplateSettings TemplateId="TaxesTemplate" /></obougrid:Column>
-        <obougrid:Column Visible="false" DataField="IdTPSInvoiceDetail"><TemplateSettings TemplateId="DeleteMode" /></obougrid:Column>
+        <obougrid:Column DataField="IdTPSInvoiceDetail" HeaderText="<%$ Resources:SupplyTrack, Delete %>"><TemplateSettings TemplateId="DeleteMode" /></obougrid:Column>
       </Columns>
       <Templates>
         <obougrid:GridTemplate ID="TaxesTemplate" runat="server"><Template><a href="#" onclick="event.stopPropagation(); return ShowTaxes(this);"><%# Container.Value %></a></Template></obougrid:GridTemplate>

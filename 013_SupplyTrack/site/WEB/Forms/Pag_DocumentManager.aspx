@@ -92,11 +92,11 @@
         <obougrid:Column DataField="NumeroDocumento" HeaderText="<%$ Resources:SupplyTrack, DocumentNumber %>"><TemplateSettings TemplateId="NumeroDocumento" /></obougrid:Column>
         <obougrid:Column DataField="eDocument" HeaderText="<%$ Resources:SupplyTrack, EDocument %>"><TemplateSettings TemplateId="eDocument" /></obougrid:Column>
         <obougrid:Column DataField="StatusDigitalization"><TemplateSettings TemplateId="StatusVUCEM" /></obougrid:Column>
-        <obougrid:Column Visible="false" DataField="IdAttachedFile"><TemplateSettings TemplateId="XMLDownloadRequest" /></obougrid:Column>
-        <obougrid:Column Visible="false" DataField="IdAttachedFile"><TemplateSettings TemplateId="XMLDownload" /></obougrid:Column>
-        <obougrid:Column Visible="false" DataField="IdAttachedFile"><TemplateSettings TemplateId="AcuseDownload" /></obougrid:Column>
+        <obougrid:Column DataField="IdAttachedFile" HeaderText=""><TemplateSettings TemplateId="XMLDownloadRequest" /></obougrid:Column>
+        <obougrid:Column DataField="IdAttachedFile" HeaderText=""><TemplateSettings TemplateId="XMLDownload" /></obougrid:Column>
+        <obougrid:Column DataField="IdAttachedFile" HeaderText=""><TemplateSettings TemplateId="AcuseDownload" /></obougrid:Column>
         <obougrid:Column DataField="FileGUID"><TemplateSettings TemplateId="Select" /></obougrid:Column>
-        <obougrid:Column Visible="false" DataField="IdAttachedFile"><TemplateSettings TemplateId="IdAttachedFile" /></obougrid:Column>
+        <obougrid:Column DataField="IdAttachedFile" HeaderText=""><TemplateSettings TemplateId="IdAttachedFile" /></obougrid:Column>
         <obougrid:Column DataField="FileGUID"><TemplateSettings TemplateId="FileGUID" /></obougrid:Column>
         <obougrid:Column DataField="Code" HeaderText="<%$ Resources:SupplyTrack, Code %>"><TemplateSettings TemplateId="Code" /></obougrid:Column>
         <obougrid:Column DataField="DocumentID"><TemplateSettings TemplateId="DocumentID" /></obougrid:Column>

@@ -117,7 +117,7 @@
     <table><tr id="Tr9" runat="server"><td></td></tr></table>
     <obougrid:Grid ID="grdInvoiceSequenceResults" runat="server">
       <Columns>
-        <obougrid:Column Visible="false" DataField="IdInvoiceNumberPattern"><TemplateSettings TemplateId="tplSelect" /></obougrid:Column>
+        <obougrid:Column DataField="IdInvoiceNumberPattern" HeaderText="<%$ Resources:SupplyTrack, Select %>"><TemplateSettings TemplateId="tplSelect" /></obougrid:Column>
         <obougrid:Column DataField="PatternPrefix" HeaderText="<%$ Resources:SupplyTrack, Prefix %>" />
         <obougrid:Column DataField="Length" HeaderText="<%$ Resources:SupplyTrack, Length %>" />
         <obougrid:Column DataField="StartNumber" />

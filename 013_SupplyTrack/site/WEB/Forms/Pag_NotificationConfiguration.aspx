@@ -11,7 +11,7 @@
         <obougrid:Column DataField="HasNotification" />
         <obougrid:Column DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
         <obougrid:Column DataField="DocumentType" HeaderText="<%$ Resources:SupplyTrack, DocumentType %>" />
-        <obougrid:Column Visible="false" DataField="IdBusinessEvent"><TemplateSettings TemplateId="Notification" /></obougrid:Column>
+        <obougrid:Column DataField="IdBusinessEvent" HeaderText="<%$ Resources:SupplyTrack, Notification %>"><TemplateSettings TemplateId="Notification" /></obougrid:Column>
       </Columns>
       <Templates>
         <obougrid:GridTemplate ID="Notification" runat="server"><Template><asp:Button ID="btnNotification" Text="Notification" runat="server" /></Template></obougrid:GridTemplate>

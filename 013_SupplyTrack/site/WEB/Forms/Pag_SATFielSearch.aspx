@@ -18,7 +18,7 @@
     <asp:Panel ID="PanelColumns" runat="server" />
     <obougrid:Grid ID="tblDetails" runat="server" AutoGenerateColumns="false" AutoPostBackOnSelect="true" OnSelect="grdPurchaseInvoice_Select">
       <Columns>
-        <obougrid:Column Visible="false" DataField="IdFIEL"><TemplateSettings TemplateId="tplIdFIEL" /></obougrid:Column>
+        <obougrid:Column DataField="IdFIEL" HeaderText=""><TemplateSettings TemplateId="tplIdFIEL" /></obougrid:Column>
         <obougrid:Column DataField="Code" HeaderText="<%$ Resources:SupplyTrack, Code %>" />
         <obougrid:Column DataField="RFC" HeaderText="<%$ Resources:SupplyTrack, RFC %>" />
         <obougrid:Column DataField="Name" HeaderText="<%$ Resources:SupplyTrack, Name %>" />

@@ -61,10 +61,10 @@
         <obougrid:Column Visible="false" DataField="IdAVC" />
         <obougrid:Column DataField="NumeroAVC" HeaderText="<%$ Resources:SupplyTrack, NumberAVC %>"><TemplateSettings TemplateId="NumAVC" /></obougrid:Column>
         <obougrid:Column DataField="NumeroPedimento" HeaderText="<%$ Resources:SupplyTrack, PedimentNumber %>"><TemplateSettings TemplateId="NumePedimento" /></obougrid:Column>
-        <obougrid:Column Visible="false" DataField="IdAduana"><TemplateSettings TemplateId="IdAduana" /></obougrid:Column>
+        <obougrid:Column DataField="IdAduana" HeaderText="<%$ Resources:SupplyTrack, Aduana %>"><TemplateSettings TemplateId="IdAduana" /></obougrid:Column>
         <obougrid:Column DataField="TipoOperacion" HeaderText="<%$ Resources:SupplyTrack, TypeOperation %>"><TemplateSettings TemplateId="TipoOperacion" /></obougrid:Column>
-        <obougrid:Column Visible="false" DataField="IdLastStatusANAMAVC"><TemplateSettings TemplateId="IdLastStatusANAMAVC" /></obougrid:Column>
-        <obougrid:Column Visible="false" DataField="IdLastStatusAVCML"><TemplateSettings TemplateId="IdLastStatusAVCML" /></obougrid:Column>
+        <obougrid:Column DataField="IdLastStatusANAMAVC" HeaderText="<%$ Resources:SupplyTrack, Status %>"><TemplateSettings TemplateId="IdLastStatusANAMAVC" /></obougrid:Column>
+        <obougrid:Column DataField="IdLastStatusAVCML" HeaderText="<%$ Resources:SupplyTrack, Status %>"><TemplateSettings TemplateId="IdLastStatusAVCML" /></obougrid:Column>
       </Columns>
       <Templates>
         <obougrid:GridTemplate ID="NumAVC" runat="server"><Template><asp:LinkButton ID="lnkNumAVC" runat="server" Text='<%# Eval("NumeroAVC") %>' OnClientClick='<%# string.Format("document.getElementById(&#39;{0}&#39;).value=&#39;{1}&#39;; document.getElementById(&#39;{2}&#39;).click(); return false;", hdnIdAVC.ClientID, Eval("IdAVC"), btnSelectedRecord.ClientID) %>' /></Template></obougrid:GridTemplate>

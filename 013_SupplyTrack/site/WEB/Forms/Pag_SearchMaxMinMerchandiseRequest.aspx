@@ -72,7 +72,7 @@
             <asp:GridView ID="grdMaxMinEvents" runat="server" AutoGenerateColumns="false" AllowPaging="true" PageSize="20" DataKeyNames="IdMaxMinEvent"
                 OnPageIndexChanging="grdMaxMinEvents_PageIndexChanging" OnRowDataBound="grdMaxMinEvents_RowDataBound">
                 <Columns>
-                    <asp:HyperLinkField Visible="false" DataTextField="IdMaxMinEvent" DataNavigateUrlFields="IdMaxMinEvent" DataNavigateUrlFormatString="Pag_MaxMinConfirmation.aspx?Id={0}" />
+                    <asp:HyperLinkField DataTextField="IdMaxMinEvent" DataNavigateUrlFields="IdMaxMinEvent" DataNavigateUrlFormatString="Pag_MaxMinConfirmation.aspx?Id={0}" />
                     <asp:BoundField DataField="Date" HeaderText="<%$ Resources:SupplyTrack, Date %>" DataFormatString="{0:d}" />
                     <asp:BoundField DataField="SupplierCustomerDescription" />
                     <asp:BoundField DataField="PartModelDescription" HeaderText="<%$ Resources:SupplyTrack, PartModelDescription %>" />

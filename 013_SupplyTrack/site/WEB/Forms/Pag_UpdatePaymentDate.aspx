@@ -75,7 +75,7 @@
     <obougrid:Grid ID="grdPurchaseInvoice" runat="server" AutoGenerateColumns="false" AutoPostBackOnSelect="true" OnSelect="grdPurchaseInvoice_Select">
       <Columns>
         <obougrid:Column DataField="IdFactura" Visible="false" />
-        <obougrid:Column Visible="false" DataField="IdFactura" HeaderText="Select"><TemplateSettings TemplateId="cbSelect" /></obougrid:Column>
+        <obougrid:Column DataField="IdFactura" HeaderText="<%$ Resources:SupplyTrack, Select %>"><TemplateSettings TemplateId="cbSelect" /></obougrid:Column>
         <obougrid:Column DataField="NumeroFactura" HeaderText="<%$ Resources:SupplyTrack, Invoice %>" />
         <obougrid:Column DataField="FechaFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceDate %>" DataFormatString="{0:d}"><TemplateSettings TemplateId="DateTemplate" /></obougrid:Column>
         <obougrid:Column DataField="DCliente" HeaderText="<%$ Resources:SupplyTrack, Customer %>" />

@@ -18,7 +18,7 @@
         <obougrid:Column DataField="Ciudad" HeaderText="<%$ Resources:SupplyTrack, City %>" />
         <obougrid:Column DataField="Estado" HeaderText="<%$ Resources:SupplyTrack, State %>" />
         <obougrid:Column DataField="Pais" HeaderText="<%$ Resources:SupplyTrack, Country %>" />
-        <obougrid:Column Visible="false" DataField="IdUbicacion"><TemplateSettings TemplateId="LinkTemplate" /></obougrid:Column>
+        <obougrid:Column DataField="IdUbicacion" HeaderText="<%$ Resources:SupplyTrack, Location %>"><TemplateSettings TemplateId="LinkTemplate" /></obougrid:Column>
       </Columns>
       <Templates>
         <obougrid:GridTemplate ID="LinkTemplate" runat="server"><Template><a href="Pag_AddYMSReception.aspx?IdLocation=<%# Container.Value %>"><%# Container.Value %></a></Template></obougrid:GridTemplate>

@@ -19,7 +19,7 @@
         <obougrid:Column DataField="Destination" HeaderText="<%$ Resources:SupplyTrack, Destination %>" />
         <obougrid:Column DataField="Pedimento" HeaderText="<%$ Resources:SupplyTrack, Pediment %>" />
         <obougrid:Column DataField="NewEquipmentNumber"><TemplateSettings TemplateId="equipmentNumberTemplate" /></obougrid:Column>
-        <obougrid:Column Visible="false" DataField="IdPackingList"><TemplateSettings TemplateId="AddTemplate" /></obougrid:Column>
+        <obougrid:Column DataField="IdPackingList" HeaderText="<%$ Resources:SupplyTrack, Add %>"><TemplateSettings TemplateId="AddTemplate" /></obougrid:Column>
         <obougrid:Column DataField="IdBLMaster" Visible="false" />
       </Columns>
       <Templates>

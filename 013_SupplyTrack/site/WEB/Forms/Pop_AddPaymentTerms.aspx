@@ -16,7 +16,7 @@
             <obougrid:Column DataField="Name" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
             <obougrid:Column DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
             <obougrid:Column DataField="RequiredQuantity" HeaderText="<%$ Resources:SupplyTrack, RequiredQuantity %>" />
-            <obougrid:Column Visible="false" DataField="IdPeriod"><TemplateSettings TemplateId="PeriodTemplate" EditTemplateId="EditPeriodTemplate" /></obougrid:Column>
+            <obougrid:Column DataField="IdPeriod" HeaderText="<%$ Resources:SupplyTrack, Period %>"><TemplateSettings TemplateId="PeriodTemplate" EditTemplateId="EditPeriodTemplate" /></obougrid:Column>
         </Columns>
         <Templates>
             <obougrid:GridTemplate ID="PeriodTemplate" runat="server"><Template><%# Eval("PeriodDescription") %></Template></obougrid:GridTemplate>

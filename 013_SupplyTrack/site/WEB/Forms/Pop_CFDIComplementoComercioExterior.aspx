@@ -95,10 +95,10 @@
     <asp:TextBox ID="txtObservaciones" runat="server" />
     <obougrid:Grid ID="grdMercancias" runat="server" AutoGenerateColumns="false" OnDeleteCommand="grdPurchaseInvoiceItems_Delete">
         <Columns>
-            <obougrid:Column Visible="false" DataField="IdMercanciasCFDI" HeaderText=""><TemplateSettings TemplateId="IdMercanciasCFDI" /></obougrid:Column>
-            <obougrid:Column Visible="false" DataField="IdParte" HeaderText=""><TemplateSettings TemplateId="IdParte" /></obougrid:Column>
+            <obougrid:Column DataField="IdMercanciasCFDI" HeaderText=""><TemplateSettings TemplateId="IdMercanciasCFDI" /></obougrid:Column>
+            <obougrid:Column DataField="IdParte" HeaderText=""><TemplateSettings TemplateId="IdParte" /></obougrid:Column>
             <obougrid:Column DataField="NumeroParte" HeaderText="<%$ Resources:SupplyTrack, PartNumber %>" />
-            <obougrid:Column Visible="false" DataField="IdFraccion" HeaderText=""><TemplateSettings TemplateId="IdFraccion" /></obougrid:Column>
+            <obougrid:Column DataField="IdFraccion" HeaderText=""><TemplateSettings TemplateId="IdFraccion" /></obougrid:Column>
             <obougrid:Column DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
             <obougrid:Column DataField="CantidadUMC" HeaderText="<%$ Resources:SupplyTrack, QuantityUMC %>" />
             <obougrid:Column DataField="UMC" HeaderText="UMC" />

@@ -5,7 +5,7 @@
   <ContentTemplate>
     <ogrid:Grid ID="grdPartModel" runat="server" AutoGenerateColumns="false" OnRowDataBound="grd_RowDataBound">
       <Columns>
-        <ogrid:Column Visible="false" DataField="IdParte">
+        <ogrid:Column DataField="IdParte" HeaderText="<%$ Resources:SupplyTrack, Select %>">
           <TemplateSettings TemplateId="SelectPartModel" />
         </ogrid:Column>
         <ogrid:Column DataField="NumeroCompania" HeaderText="<%$ Resources:SupplyTrack, CompanyPartNumber %>" />
