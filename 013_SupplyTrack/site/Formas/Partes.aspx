@@ -184,24 +184,24 @@
         <asp:BoundColumn DataField="NumeroParteCompania" HeaderText="<%$ Resources:SupplyTrack, CompanyPartNumber %>" />
         <asp:BoundColumn DataField="DescParte" HeaderText="<%$ Resources:SupplyTrack, PartDescription %>" />
         <asp:BoundColumn DataField="DescParteIngles" HeaderText="<%$ Resources:SupplyTrack, PartDescriptionEng %>" />
-        <asp:BoundColumn Visible="false" DataField="IdUMP" />
+        <asp:BoundColumn DataField="IdUMP" HeaderText="<%$ Resources:SupplyTrack, UMP %>" />
         <asp:BoundColumn DataField="UMP" HeaderText="<%$ Resources:SupplyTrack, UMP %>" />
         <asp:BoundColumn DataField="Fraccion" HeaderText="<%$ Resources:SupplyTrack, Fraction %>" />
-        <asp:BoundColumn Visible="false" DataField="IdAnexo" />
+        <asp:BoundColumn DataField="IdAnexo" HeaderText="<%$ Resources:SupplyTrack, Annex %>" />
         <asp:BoundColumn DataField="NumeroSerie" HeaderText="<%$ Resources:SupplyTrack, SerialNumber %>" />
         <asp:BoundColumn DataField="Activo" HeaderText="<%$ Resources:SupplyTrack, Active %>" />
         <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnImage" Text="Image" runat="server" /></ItemTemplate></asp:TemplateColumn>
         <asp:BoundColumn DataField="Anexo" HeaderText="<%$ Resources:SupplyTrack, Annex %>" />
         <asp:BoundColumn DataField="TipoP" />
-        <asp:BoundColumn Visible="false" DataField="IdProyecto" />
-        <asp:BoundColumn Visible="false" DataField="IdTipoMaterial" />
+        <asp:BoundColumn DataField="IdProyecto" HeaderText="<%$ Resources:SupplyTrack, Project %>" />
+        <asp:BoundColumn DataField="IdTipoMaterial" HeaderText="<%$ Resources:SupplyTrack, MaterialType %>" />
         <asp:BoundColumn DataField="DescripcionMaterial" HeaderText="<%$ Resources:SupplyTrack, MaterialDescription %>" />
-        <asp:BoundColumn Visible="false" DataField="IdPais" />
+        <asp:BoundColumn DataField="IdPais" HeaderText="<%$ Resources:SupplyTrack, Country %>" />
         <asp:BoundColumn DataField="DescripcionFraccion" HeaderText="<%$ Resources:SupplyTrack, FractionDescription %>" />
         <asp:BoundColumn DataField="TIGI" />
         <asp:BoundColumn DataField="TIGE" />
         <asp:BoundColumn DataField="Peso" HeaderText="<%$ Resources:SupplyTrack, Weight %>" />
-        <asp:BoundColumn Visible="false" DataField="IdModeloEquivalente" />
+        <asp:BoundColumn DataField="IdModeloEquivalente" />
         <asp:BoundColumn DataField="NumerosSerie" HeaderText="<%$ Resources:SupplyTrack, SerialNumbers %>" />
         <asp:BoundColumn DataField="Vehiculo" HeaderText="<%$ Resources:SupplyTrack, Vehicle %>" />
         <asp:BoundColumn DataField="AGranel" />

@@ -31,7 +31,7 @@
         <obougrid:Column Visible="false" DataField="IdShippingNotice" />
         <obougrid:Column DataField="Folio" HeaderText="<%$ Resources:SupplyTrack, Folio %>"><TemplateSettings TemplateId="lnkFolio" /></obougrid:Column>
         <obougrid:Column DataField="ShippingDate" HeaderText="<%$ Resources:SupplyTrack, ShippingDate %>" />
-        <obougrid:Column Visible="false" DataField="IdCustomer" />
+        <obougrid:Column DataField="IdCustomer" HeaderText="<%$ Resources:SupplyTrack, Customer %>" />
         <obougrid:Column DataField="EntryNumber" HeaderText="<%$ Resources:SupplyTrack, EntryNumber %>" />
         <obougrid:Column DataField="DriverName" HeaderText="<%$ Resources:SupplyTrack, DriverName %>" />
         <obougrid:Column DataField="TrailerNumber" HeaderText="<%$ Resources:SupplyTrack, TrailerNumber %>" />

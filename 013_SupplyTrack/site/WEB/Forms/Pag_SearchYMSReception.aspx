@@ -109,7 +109,7 @@
     <table><tr id="trGridYMSReception" runat="server"><td></td></tr></table>
     <asp:UpdatePanel ID="udpAddYMSReception" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:GridView ID="grdReceptionFC" runat="server" AutoGenerateColumns="false" OnPageIndexChanging="grdReceptionFC_PageIndexChanging">
-      <Columns><asp:BoundField Visible="false" DataField="IdYMSReception" /></Columns>
+      <Columns><asp:BoundField DataField="IdYMSReception" HeaderText="<%$ Resources:SupplyTrack, Reception %>" /></Columns>
     </asp:GridView>
     <asp:GridView ID="grdReception" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanging="grdReception_SelectedIndexChanging" OnRowDataBound="grdReception_RowDataBound" OnPreRender="grdReception_PreRender">
       <Columns>

@@ -100,7 +100,7 @@
         <asp:TemplateField />
         <asp:BoundField DataField="StorehouseName" />
         <asp:BoundField DataField="STCode" />
-        <asp:BoundField Visible="false" DataField="IdWMSLocation" />
+        <asp:BoundField DataField="IdWMSLocation" HeaderText="<%$ Resources:SupplyTrack, Location %>" />
         <asp:TemplateField />
         <asp:TemplateField />
       </Columns>
