@@ -27,10 +27,10 @@
     <asp:DataGrid ID="grdRates" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnSelectedIndexChanged="grdRates_SelectedIndexChanged" OnPageIndexChanged="grdRates_PageIndexChanged">
         <Columns>
             <asp:ButtonColumn CommandName="Select" Text="&gt;" />
-            <asp:BoundColumn DataField="Id_SalesInvoiceRate" />
-            <asp:BoundColumn DataField="Rate" />
-            <asp:BoundColumn DataField="dateStart1" />
-            <asp:BoundColumn DataField="dateEnd1" />
+            <asp:BoundColumn Visible="false" DataField="Id_SalesInvoiceRate" />
+            <asp:BoundColumn DataField="Rate" HeaderText="<%$ Resources:SupplyTrack, Rate %>" />
+            <asp:BoundColumn DataField="dateStart1" HeaderText="<%$ Resources:SupplyTrack, DateStart %>" />
+            <asp:BoundColumn DataField="dateEnd1" HeaderText="<%$ Resources:SupplyTrack, DateEnd %>" />
         </Columns>
     </asp:DataGrid>
     </ContentTemplate></asp:UpdatePanel>

@@ -93,15 +93,15 @@
       <Columns>
         <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdYMSReceptionDetail" runat="server" Text='<%# Eval("IdYMSReceptionDetail") %>' /><asp:Label ID="lblIdPackingList" runat="server" Text='<%# Eval("IdPackingList") %>' /><asp:Label ID="lblIdBLMaster" runat="server" Text='<%# Eval("IdBLMaster") %>' /><asp:HiddenField ID="hdnValid" runat="server" /><div id="divLink" runat="server"></div><asp:Label ID="lblPending" runat="server" /></ItemTemplate></asp:TemplateField>
         <asp:TemplateField><ItemTemplate><uc:ManualException ID="exception" runat="server" /></ItemTemplate></asp:TemplateField>
-        <asp:BoundField DataField="TransportType" />
-        <asp:BoundField DataField="TransportSupplier" />
-        <asp:BoundField DataField="TrackingNumber" />
-        <asp:BoundField DataField="BlMaster" />
-        <asp:BoundField DataField="ETA" />
-        <asp:BoundField DataField="EquipmentNumber" />
+        <asp:BoundField DataField="TransportType" HeaderText="<%$ Resources:SupplyTrack, TransportType %>" />
+        <asp:BoundField DataField="TransportSupplier" HeaderText="<%$ Resources:SupplyTrack, TransportSupplier %>" />
+        <asp:BoundField DataField="TrackingNumber" HeaderText="<%$ Resources:SupplyTrack, TrackingNumber %>" />
+        <asp:BoundField DataField="BlMaster" HeaderText="<%$ Resources:SupplyTrack, BLMaster %>" />
+        <asp:BoundField DataField="ETA" HeaderText="<%$ Resources:SupplyTrack, ETA %>" />
+        <asp:BoundField DataField="EquipmentNumber" HeaderText="<%$ Resources:SupplyTrack, EquipmentNumber %>" />
         <asp:BoundField DataField="EquipmentDescription" />
-        <asp:TemplateField><ItemTemplate><table><tr id="trLblBrand" runat="server"><td></td></tr><tr id="trTxtBrand" runat="server"><td><asp:TextBox ID="txtBrand" runat="server" Text='<%# Eval("Brand") %>' /></td></tr></table></ItemTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><table><tr id="trLblSerialNumber" runat="server"><td></td></tr><tr id="trTxtSerialNumber" runat="server"><td><asp:TextBox ID="txtSerialNumber" runat="server" Text='<%# Eval("SerialNumber") %>' /></td></tr></table></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Brand %>"><ItemTemplate><table><tr id="trLblBrand" runat="server"><td></td></tr><tr id="trTxtBrand" runat="server"><td><asp:TextBox ID="txtBrand" runat="server" Text='<%# Eval("Brand") %>' /></td></tr></table></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, SerialNumber %>"><ItemTemplate><table><tr id="trLblSerialNumber" runat="server"><td></td></tr><tr id="trTxtSerialNumber" runat="server"><td><asp:TextBox ID="txtSerialNumber" runat="server" Text='<%# Eval("SerialNumber") %>' /></td></tr></table></ItemTemplate></asp:TemplateField>
         <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkReceived" runat="server" AutoPostBack="true" OnCheckedChanged="chkReceived_CheckedChanged" /></ItemTemplate></asp:TemplateField>
         <asp:TemplateField><HeaderTemplate><table><tr id="trDdlYMSLocation" runat="server"><td>YMS location all <asp:DropDownList ID="ddlYMSLocationAll" runat="server" DataTextField="Code" DataValueField="IdYMSLocation" /></td></tr></table></HeaderTemplate><ItemTemplate><table><tr id="trLblYMSLocation" runat="server"><td></td></tr><tr id="trDdlYMSLocation" runat="server"><td><webc:DropDownListEx ID="ddlYMSLocation" runat="server" /><asp:RequiredFieldValidator ID="rfvYMSLocation" runat="server" ControlToValidate="ddlYMSLocation" Text="*" /><asp:CompareValidator ID="cmvYMSLocation" runat="server" ControlToValidate="ddlYMSLocation" ValueToCompare="-1" Operator="NotEqual" /></td></tr></table></ItemTemplate></asp:TemplateField>
         <asp:TemplateField><ItemTemplate>Delete <asp:CheckBox ID="chkDelete" runat="server" /></ItemTemplate></asp:TemplateField>

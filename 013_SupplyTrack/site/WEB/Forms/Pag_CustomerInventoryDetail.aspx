@@ -28,12 +28,12 @@
         <asp:GridView ID="tblItems" runat="server" AutoGenerateColumns="false" OnRowDataBound="tblItems_RowDataBound">
             <Columns>
                 <asp:TemplateField><ItemTemplate><asp:Label ID="IdCustomerInventorySettling" runat="server" Text='<%# Eval("IdCustomerInventorySettling") %>' style="display: none" /></ItemTemplate></asp:TemplateField>
-                <asp:BoundField DataField="InvoiceNumber" />
+                <asp:BoundField DataField="InvoiceNumber" HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>" />
                 <asp:BoundField DataField="InvoiceDateText" />
                 <asp:BoundField DataField="InvoiceCustomerName" />
                 <asp:BoundField DataField="InvoiceQuantityText" />
                 <asp:BoundField DataField="InvoiceCurrentQuantityText" />
-                <asp:BoundField DataField="SettledQuantityText" />
+                <asp:BoundField DataField="SettledQuantityText" HeaderText="<%$ Resources:SupplyTrack, SettledQuantity %>" />
                 <asp:BoundField DataField="UnitName" />
                 <asp:TemplateField><ItemTemplate><asp:CheckBox ID="ckdSeleccionado" runat="server" /></ItemTemplate></asp:TemplateField>
             </Columns>

@@ -33,14 +33,14 @@
     <asp:GridView ID="grdRelatedParts" runat="server" AutoGenerateColumns="false" DataKeyNames="IdParte" AllowPaging="true"
         OnRowDeleting="grdRelatedParts_RowDeleting" OnPageIndexChanging="grdRelatedParts_PageIndexChanging">
         <Columns>
-            <asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, CompanyPartNumber %>">
                 <ItemTemplate><%# Eval("NumeroParteCompania") %></ItemTemplate>
                 <FooterTemplate>
                     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MaterialNumber %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtAutoMaterialNumber" runat="server" WebServiceType="Part" />
                     <asp:Button ID="btnAddMaterial" Text="Add material" runat="server" OnClick="btnAddMaterial_Click" CausesValidation="false" />
                 </FooterTemplate>
             </asp:TemplateField>
-            <asp:BoundField DataField="DescParte" />
+            <asp:BoundField DataField="DescParte" HeaderText="<%$ Resources:SupplyTrack, PartDescription %>" />
             <asp:CommandField ShowDeleteButton="true" />
         </Columns>
     </asp:GridView>

@@ -186,14 +186,14 @@
     <asp:GridView ID="grdServiceDetails" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdServiceDetails_RowDataBound" OnPreRender="grdServiceDetails_PreRender">
       <Columns>
         <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdService" runat="server" Visible="false" Text='<%# Eval("IdServicio") %>' /><asp:HiddenField ID="hdnIdService" runat="server" Value='<%# Eval("IdServicio") %>' /></ItemTemplate></asp:TemplateField>
-        <asp:BoundField DataField="NumeroServicio" />
-        <asp:BoundField DataField="Descripcion" />
-        <asp:BoundField DataField="Cantidad" />
-        <asp:TemplateField><ItemTemplate>
+        <asp:BoundField DataField="NumeroServicio" HeaderText="<%$ Resources:SupplyTrack, ServiceNumber %>" />
+        <asp:BoundField DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
+        <asp:BoundField DataField="Cantidad" HeaderText="<%$ Resources:SupplyTrack, Quantity %>" />
+        <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Item %>"><ItemTemplate>
           <asp:GridView ID="grdInfo" runat="server" AutoGenerateColumns="false" ShowHeader="false" OnRowDataBound="grdInfo_RowDataBound">
             <Columns>
               <asp:TemplateField><ItemTemplate><asp:Label ID="lblItem" runat="server" Text='<%# Eval("Item") %>' /> <asp:TextBox ID="txtComments" runat="server" Text='<%# Eval("Observaciones") %>' /></ItemTemplate></asp:TemplateField>
-              <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtQuantity" runat="server" Text='<%# Eval("Cantidad") %>' /></ItemTemplate></asp:TemplateField>
+              <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Quantity %>"><ItemTemplate><asp:TextBox ID="txtQuantity" runat="server" Text='<%# Eval("Cantidad") %>' /></ItemTemplate></asp:TemplateField>
               <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtUnitaryPrice" runat="server" /></ItemTemplate></asp:TemplateField>
               <asp:TemplateField><ItemTemplate>
                 <asp:Button ID="btnRelatedBLs" Text="Related BLs" runat="server" OnClientClick="return false;" /><asp:Panel ID="pnlRelatedBLs" runat="server" style="display:none"><asp:GridView ID="grdRelatedBLs" runat="server" /></asp:Panel>
@@ -222,9 +222,9 @@
       <Columns>
         <asp:TemplateField><ItemTemplate><asp:Label ID="lblGrdRetention" runat="server" Text='<%# Eval("RetentionName") %>' /></ItemTemplate>
           <EditItemTemplate><asp:DropDownList ID="ddlGrdRetention" runat="server" /></EditItemTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><asp:Label ID="lblGrdAmountRetention" runat="server" Text='<%# Eval("Amount") %>' /></ItemTemplate>
+        <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Amount %>"><ItemTemplate><asp:Label ID="lblGrdAmountRetention" runat="server" Text='<%# Eval("Amount") %>' /></ItemTemplate>
           <EditItemTemplate><asp:TextBox ID="txtGrdAmountRetention" runat="server" Text='<%# Eval("Amount") %>' /></EditItemTemplate></asp:TemplateField>
-        <asp:BoundField DataField="IdRetention" ReadOnly="true" />
+        <asp:BoundField Visible="false" DataField="IdRetention" ReadOnly="true" />
         <asp:CommandField ShowEditButton="true" />
         <asp:CommandField ShowDeleteButton="true" />
       </Columns>

@@ -32,9 +32,9 @@
                 <Columns>
                     <asp:HyperLinkField DataTextField="IdMaxMinConfig" DataNavigateUrlFields="IdMaxMinConfig" DataNavigateUrlFormatString="Pag_MaxMinConfiguration.aspx?IdMaxMinConfiguration={0}" />
                     <asp:BoundField DataField="SupplierCustomerDescription" />
-                    <asp:BoundField DataField="DescParte" />
-                    <asp:BoundField DataField="StartDate" DataFormatString="{0:d}" />
-                    <asp:BoundField DataField="EndDate" DataFormatString="{0:d}" />
+                    <asp:BoundField DataField="DescParte" HeaderText="<%$ Resources:SupplyTrack, PartDescription %>" />
+                    <asp:BoundField DataField="StartDate" HeaderText="<%$ Resources:SupplyTrack, StartDate %>" DataFormatString="{0:d}" />
+                    <asp:BoundField DataField="EndDate" HeaderText="<%$ Resources:SupplyTrack, EndDate %>" DataFormatString="{0:d}" />
                 </Columns>
             </asp:GridView>
         </td></tr></table>

@@ -58,12 +58,12 @@
     <table><tr id="trHeaderResult" runat="server"><td></td></tr></table>
     <obougrid:Grid ID="grdHeader" runat="server" AutoGenerateColumns="false">
       <Columns>
-        <obougrid:Column DataField="Number"><TemplateSettings TemplateId="griTempTPFolio" /></obougrid:Column>
-        <obougrid:Column DataField="CustomerName" />
-        <obougrid:Column DataField="IssueDateText" />
+        <obougrid:Column DataField="Number" HeaderText="<%$ Resources:SupplyTrack, Number %>"><TemplateSettings TemplateId="griTempTPFolio" /></obougrid:Column>
+        <obougrid:Column DataField="CustomerName" HeaderText="<%$ Resources:SupplyTrack, CustomerName %>" />
+        <obougrid:Column DataField="IssueDateText" HeaderText="<%$ Resources:SupplyTrack, IssueDate %>" />
         <obougrid:Column DataField="PeriodText" />
         <obougrid:Column DataField="ProofType" />
-        <obougrid:Column DataField="IdTransferProof"><TemplateSettings TemplateId="griTempActions" /></obougrid:Column>
+        <obougrid:Column Visible="false" DataField="IdTransferProof"><TemplateSettings TemplateId="griTempActions" /></obougrid:Column>
       </Columns>
       <Templates>
         <obougrid:GridTemplate ID="griTempTPFolio" runat="server"><Template><a href='<%# DataBinder.Eval(Container.DataItem, "EditURL") %>'><%# Container.Value %></a></Template></obougrid:GridTemplate>
@@ -74,8 +74,8 @@
     <asp:GridView ID="grdDetail" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdDetail_RowDataBound" OnRowDeleting="grdDetail_RowDeleting" OnPageIndexChanging="grdDetail_PageIndexChanging">
         <Columns>
             <asp:TemplateField><ItemTemplate><a id="tpNumber" runat="server"><%# Eval("TransferProofNumber") %></a></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><a id="btnEditD" runat="server"><%# Eval("Item") %></a><asp:Label ID="lblIdTransferProofDetail" runat="server" Text='<%# Eval("IdTransferProofDetail") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><a id="tpPartModel" runat="server"><%# Eval("PartNumber") %></a></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Item %>"><ItemTemplate><a id="btnEditD" runat="server"><%# Eval("Item") %></a><asp:Label ID="lblIdTransferProofDetail" runat="server" Text='<%# Eval("IdTransferProofDetail") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, PartNumber %>"><ItemTemplate><a id="tpPartModel" runat="server"><%# Eval("PartNumber") %></a></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="DestinationCode" />
             <asp:BoundField DataField="QuantityText" />
             <asp:CommandField ShowDeleteButton="true" />

@@ -22,7 +22,7 @@
     <%-- the SCM invoices of the document (shown with the button, which the code makes visible when there are): each opens its invoice --%>
     <asp:Panel ID="pnlSCMInvoice" runat="server" style="display:none">
         <asp:GridView ID="grdSCMInvoice" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdSCMInvoice_RowDataBound">
-            <Columns><asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbInvoice" runat="server" Text='<%# Eval("NumeroFactura") %>' /></ItemTemplate></asp:TemplateField></Columns>
+            <Columns><asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>"><ItemTemplate><asp:LinkButton ID="lkbInvoice" runat="server" Text='<%# Eval("NumeroFactura") %>' /></ItemTemplate></asp:TemplateField></Columns>
         </asp:GridView>
     </asp:Panel>
     <input type="button" id="btnClose" value="Close" runat="server" />
@@ -97,17 +97,17 @@
         <asp:TemplateField />
         <asp:TemplateField />
         <asp:TemplateField />
-        <asp:BoundField DataField="SupplierCustomer" />
+        <asp:BoundField DataField="SupplierCustomer" HeaderText="<%$ Resources:SupplyTrack, SupplierCustomer %>" />
         <asp:TemplateField />
         <asp:TemplateField />
-        <asp:BoundField DataField="InvoiceNumber" />
-        <asp:BoundField DataField="PartModelNumber" />
-        <asp:BoundField DataField="PartModelDescription" />
+        <asp:BoundField DataField="InvoiceNumber" HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>" />
+        <asp:BoundField DataField="PartModelNumber" HeaderText="<%$ Resources:SupplyTrack, PartModelNumber %>" />
+        <asp:BoundField DataField="PartModelDescription" HeaderText="<%$ Resources:SupplyTrack, PartModelDescription %>" />
         <asp:TemplateField />
         <asp:TemplateField />
         <asp:BoundField DataField="QuantityCUM" />
-        <asp:BoundField DataField="Difference" />
-        <asp:BoundField DataField="StorehouseName" />
+        <asp:BoundField DataField="Difference" HeaderText="<%$ Resources:SupplyTrack, Difference %>" />
+        <asp:BoundField DataField="StorehouseName" HeaderText="<%$ Resources:SupplyTrack, Warehouse %>" />
         <asp:TemplateField />
         <asp:TemplateField />
         <asp:TemplateField />

@@ -7,15 +7,15 @@
     <asp:UpdatePanel ID="updatePanel1" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <asp:GridView ID="grdInvoices" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnRowDataBound="grdInvoices_DataBound" OnPageIndexChanging="grdInvoices_PageIndexChanging">
         <Columns>
-            <asp:TemplateField><ItemTemplate><a id="hrefLink" runat="server"><%# Eval("NumeroFactura") %></a>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>"><ItemTemplate><a id="hrefLink" runat="server"><%# Eval("NumeroFactura") %></a>
                 <asp:Button ID="btnAddInvoice" Text="Add invoice" runat="server" OnClick="btnAddInvoice_Click" />
                 <asp:HiddenField ID="hdnIdFactura" runat="server" Value='<%# Eval("IdFactura") %>' />
                 <asp:HiddenField ID="hdnIdProveedor" runat="server" Value='<%# Eval("IdProveedor") %>' />
                 <asp:HiddenField ID="hdnIdCliente" runat="server" Value='<%# Eval("IdCliente") %>' />
                 <asp:HiddenField ID="hdnIsPurchase" runat="server" Value='<%# Eval("Compra") %>' />
                 <asp:HiddenField ID="hdnIdCompania" runat="server" Value='<%# Eval("IdCompania") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:BoundField DataField="DProveedor" />
-            <asp:BoundField DataField="DCliente" />
+            <asp:BoundField DataField="DProveedor" HeaderText="<%$ Resources:SupplyTrack, Supplier %>" />
+            <asp:BoundField DataField="DCliente" HeaderText="<%$ Resources:SupplyTrack, Customer %>" />
         </Columns>
     </asp:GridView>
     </ContentTemplate></asp:UpdatePanel>

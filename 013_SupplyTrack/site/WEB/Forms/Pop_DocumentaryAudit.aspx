@@ -23,10 +23,10 @@
     <asp:Label ID="lblError" runat="server" />
     <asp:GridView ID="grdAudit" runat="server" AutoGenerateColumns="false" DataKeyNames="IdAttachmentType">
         <Columns>
-            <asp:BoundField DataField="IdAttachmentType" />
-            <asp:BoundField DataField="IdDocumentType" />
-            <asp:BoundField DataField="DisplayName" />
-            <asp:BoundField DataField="DocumentName" />
+            <asp:BoundField Visible="false" DataField="IdAttachmentType" />
+            <asp:BoundField Visible="false" DataField="IdDocumentType" />
+            <asp:BoundField DataField="DisplayName" HeaderText="<%$ Resources:SupplyTrack, DisplayName %>" />
+            <asp:BoundField DataField="DocumentName" HeaderText="<%$ Resources:SupplyTrack, DocumentName %>" />
             <asp:TemplateField>
                 <ItemTemplate>
                     <asp:TextBox ID="txtDocumentName" runat="server" Visible="false" />

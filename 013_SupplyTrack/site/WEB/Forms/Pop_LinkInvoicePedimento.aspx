@@ -42,9 +42,9 @@
     <asp:Button ID="btnNewlink" Text="<%$ Resources:SupplyTrack, NewLink %>" runat="server" OnClick="btnNewLink_OnClick" CausesValidation="false" />
     <asp:GridView ID="grdLinkedForms" runat="server" AutoGenerateColumns="false" DataKeyNames="IdFacturaXPrepedimento,IdPrepedimento">
         <Columns>
-            <asp:BoundField DataField="NumeroPedimento" />
+            <asp:BoundField DataField="NumeroPedimento" HeaderText="<%$ Resources:SupplyTrack, PedimentNumber %>" />
             <asp:BoundField DataField="AAduanal" />
-            <asp:BoundField DataField="Seals" />
+            <asp:BoundField DataField="Seals" HeaderText="<%$ Resources:SupplyTrack, Seals %>" />
             <asp:TemplateField><ItemTemplate>
                 <asp:LinkButton ID="lkbSelect" runat="server" Text="&gt;" OnCommand="grdLinkedForms_SelectedIndexChanging" CausesValidation="false" CommandArgument='<%# Eval("IdFacturaXPrepedimento") %>' />
                 <asp:LinkButton ID="lkbDelete" runat="server" Text="x" OnCommand="grdLinkedForms_RowDeleting" CausesValidation="false" CommandArgument='<%# Eval("IdFacturaXPrepedimento") %>' />
@@ -69,12 +69,12 @@
     <dramwind:Dialog ID="dlgContainer" runat="server">
         <asp:GridView ID="grdContainers" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdContainer" OnRowDeleting="grdContainers_RowDeleting" OnRowCommand="grdContainers_RowCommand" OnPageIndexChanging="grdContainers_PageIndexChanging" OnRowEditing="grdContainers_RowEditing" OnRowCancelingEdit="grdContainers_RowCancelingEdit" OnRowUpdating="grdContainers_RowUpdating">
           <Columns>
-            <asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Name %>">
               <ItemTemplate><asp:Label ID="lblddlContainers" runat="server" Text='<%# Eval("Nombre") %>' /></ItemTemplate>
               <EditItemTemplate><asp:DropDownList ID="ddlEquipmentTypeDlgE" runat="server" /></EditItemTemplate>
               <FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EquipmentType %>" /> <asp:DropDownList ID="ddlEquipmentTypeDlg" runat="server" /></FooterTemplate>
             </asp:TemplateField>
-            <asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Container %>">
               <ItemTemplate><asp:Label ID="grdlblContainers" runat="server" Text='<%# Eval("container") %>' /></ItemTemplate>
               <EditItemTemplate><asp:TextBox ID="grdtxtContainersE" runat="server" /></EditItemTemplate>
               <FooterTemplate>Containers <asp:TextBox ID="grdtxtContainers" runat="server" /></FooterTemplate>

@@ -47,9 +47,9 @@
     <asp:GridView ID="grdTaxes" runat="server" AutoGenerateColumns="false">
         <Columns>
             <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkSelect" runat="server" Checked="true" /><asp:Label ID="lblIdTax" runat="server" Text='<%# Eval("IdTax") %>' style="display:none" /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtName" runat="server" Text='<%# Eval("Name") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtRate" runat="server" Text='<%# Eval("Rate") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkTaxOverTax" runat="server" Checked='<%# Eval("TaxOverTax") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Name %>"><ItemTemplate><asp:TextBox ID="txtName" runat="server" Text='<%# Eval("Name") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Rate %>"><ItemTemplate><asp:TextBox ID="txtRate" runat="server" Text='<%# Eval("Rate") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, TaxOverTax %>"><ItemTemplate><asp:CheckBox ID="chkTaxOverTax" runat="server" Checked='<%# Eval("TaxOverTax") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblInitialEffectiveDate" runat="server" Text='<%# Eval("InitialEffectiveDate") %>' /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
@@ -59,9 +59,9 @@
     <asp:GridView ID="grdTPSInvoice" runat="server" AutoGenerateColumns="false" OnRowCommand="grdTPSInvoice_RowCommand" OnRowCreated="grdTPSInvoice_RowCreated">
         <Columns>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdTPS" runat="server" Text='<%# Eval("IdTPSInvoice") %>' style="display:none" /><%# Eval("NumeroFactura") %></ItemTemplate></asp:TemplateField>
-            <asp:BoundField DataField="FechaFactura" />
-            <asp:BoundField DataField="ProveedorNombre" />
-            <asp:BoundField DataField="ValorServicios" />
+            <asp:BoundField DataField="FechaFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceDate %>" />
+            <asp:BoundField DataField="ProveedorNombre" HeaderText="<%$ Resources:SupplyTrack, SupplierName %>" />
+            <asp:BoundField DataField="ValorServicios" HeaderText="<%$ Resources:SupplyTrack, ServicesValue %>" />
             <asp:TemplateField><ItemTemplate><asp:Button ID="btnTPSDelete" Text="TPS delete" runat="server" CommandName="deleteTPS" CausesValidation="false" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>

@@ -45,11 +45,11 @@
             OnSelectedIndexChanged="grdResult_SelectedIndexChanged" OnRowDeleting="grdResult_OnRowDeleting">
             <Columns>
                 <asp:CommandField ShowSelectButton="true" CausesValidation="false" />
-                <asp:BoundField DataField="RFC" />
-                <asp:BoundField DataField="Name" />
+                <asp:BoundField DataField="RFC" HeaderText="<%$ Resources:SupplyTrack, RFC %>" />
+                <asp:BoundField DataField="Name" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
                 <asp:BoundField DataField="KeyFileName" />
                 <asp:BoundField DataField="CertificateFileName" />
-                <asp:CheckBoxField DataField="Active" />
+                <asp:CheckBoxField DataField="Active" HeaderText="<%$ Resources:SupplyTrack, Active %>" />
                 <asp:CommandField ShowDeleteButton="true" />
             </Columns>
         </asp:GridView>
@@ -59,11 +59,11 @@
             <asp:GridView ID="grddlgRFC" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdFIELXUserRFCConsult"
                 OnRowCommand="grddlgRFC_RowCommand" OnRowDeleting="grddlgRFC_OnRowDeleting" OnRowDataBound="grddlgRFC_RowDataBound">
                 <Columns>
-                    <asp:TemplateField>
+                    <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, RFC %>">
                         <ItemTemplate><%# Eval("RFC") %></ItemTemplate>
                         <FooterTemplate><asp:TextBox ID="txtdlggrdRFC" runat="server" /></FooterTemplate>
                     </asp:TemplateField>
-                    <asp:TemplateField>
+                    <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Name %>">
                         <ItemTemplate><%# Eval("Nombre") %></ItemTemplate>
                         <FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Name %>" /> <asp:TextBox ID="txtdlggrdNombre" runat="server" /></FooterTemplate>
                     </asp:TemplateField>
