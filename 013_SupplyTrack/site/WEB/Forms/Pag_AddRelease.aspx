@@ -19,7 +19,7 @@
     <uc:ManualException ID="exception" runat="server" />
     <dramwind:Window ID="wdwInvalidDates" runat="server" />
     <asp:UpdatePanel ID="udpDates" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:GridView ID="grdDates" runat="server" AutoGenerateColumns="false"><Columns><asp:BoundField DataField="ConfirmedDate" DataFormatString="{0:d}" HeaderText="<%$ Resources:SupplyTrack, ConfirmedDate %>" /><asp:BoundField DataField="FinalConfirmedDate" DataFormatString="{0:d}" HeaderText="<%$ Resources:SupplyTrack, FinalConfirmedDate %>" /><asp:BoundField DataField="ConfirmedQuantity" DataFormatString="{0:N3}" HeaderText="<%$ Resources:SupplyTrack, ConfirmedQuantity %>" /></Columns></asp:GridView>
+    <asp:GridView ID="grdDates" runat="server" AutoGenerateColumns="false"><Columns><asp:BoundField DataField="ConfirmedDate" DataFormatString="{0:d}" HeaderText="<%$ Resources:SupplyTrack, ConfirmedDate %>" /><asp:BoundField DataField="FinalConfirmedDate" DataFormatString="{0:d}" HeaderText="<%$ Resources:SupplyTrack, FinalConfirmedDate %>" /><asp:BoundField DataField="ConfirmedQuantity" DataFormatString="{0:N3}" HeaderText="<%$ Resources:SupplyTrack, ConfirmedQuantity %>" /><asp:BoundField DataField="FinalConfirmedQuantity" DataFormatString="{0:N3}" HeaderText="<%$ Resources:SupplyTrack, FinalConfirmedQuantity %>" /></Columns></asp:GridView>
     <asp:Button ID="btnContinue" Text="<%$ Resources:SupplyTrack, Continue %>" runat="server" OnClick="btnContinue_Click" />
     <dramwind:Window ID="wdwInvalidFinalDates" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel3" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
