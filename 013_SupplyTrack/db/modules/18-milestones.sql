@@ -284,6 +284,16 @@ INSERT IGNORE INTO ST_Causa (IdCausa, IdDocumentType, Nombre, Name, IsDefault, A
   (1802, 53300, 'Fracción arancelaria equivocada', 'Wrong tariff item', 0, 1);
 INSERT IGNORE INTO ST_DynamicActorsXDocumentType (IdDynamicActor, IdDocumentType, IsDefault) VALUES (1, 33, 1), (2, 33, 0);
 
+-- The causes and causatives a warehouse reception line's exception (DocumentType RecepcionDetalle, 315: the line's
+-- exception button of Pag_WMSReception opens Pop_ViewExceptions?DocType=RecepcionDetalle, whose "Nuevo" raises one):
+-- missing or damaged merchandise; the supplier (the default) or the carrier
+INSERT IGNORE INTO ST_DocumentType (IdDocumentType, Code, Nombre, Name) VALUES
+  (315, 'RecepcionDetalle', 'Detalle de recepcion de almacen', 'Warehouse reception line');
+INSERT IGNORE INTO ST_Causa (IdCausa, IdDocumentType, Nombre, Name, IsDefault, Activo) VALUES
+  (1803, 315, 'Mercancía faltante', 'Missing merchandise', 1, 1),
+  (1804, 315, 'Mercancía dañada', 'Damaged merchandise', 0, 1);
+INSERT IGNORE INTO ST_DynamicActorsXDocumentType (IdDynamicActor, IdDocumentType, IsDefault) VALUES (1, 315, 1), (2, 315, 0);
+
 -- The service windows announced to the users (Pag_ServiceWindow): from when to when the service stops, and the further
 -- addresses told
 CREATE TABLE IF NOT EXISTS ST_ServiceWindow (

@@ -37,6 +37,17 @@
             <asp:CommandField ShowEditButton="true" HeaderText="<%$ Resources:SupplyTrack, Action %>" EditText="<%$ Resources:SupplyTrack, Edit %>" UpdateText="<%$ Resources:SupplyTrack, Update %>" CancelText="<%$ Resources:SupplyTrack, Cancel %>" />
         </Columns>
     </asp:GridView>
+    <%-- "Nuevo" (bNew) calls openException___Page(): it shows the new exception of the popup's document (its cause, cause factor,
+         observations, critical), which Save raises and lists (Pop_ViewExceptions.NewException.cs). --%>
+    <asp:Panel ID="pnlNewException" runat="server" style="display:none" OnLoad="pnlNewException_Load">
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Cause %>" /> <asp:DropDownList ID="ddlNewCausa" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CauseFactor %>" /> <asp:DropDownList ID="ddlNewCausaFactor" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Observations %>" /> <asp:TextBox ID="txtNewObservations" runat="server" TextMode="MultiLine" />
+        <asp:CheckBox ID="chkNewCritical" runat="server" Text="<%$ Resources:SupplyTrack, Critical %>" />
+        <asp:Button ID="btnSaveException" runat="server" Text="<%$ Resources:SupplyTrack, Save %>" OnClick="btnSaveException_Click" />
+        <asp:Label ID="lblNewExceptionMessage" runat="server" Visible="false" Text="<%$ Resources:SupplyTrack, RequiredFieldsHaveNoValue %>" />
+    </asp:Panel>
+    <script type="text/javascript">window['openException_<%= ClientID %>'] = function () { document.getElementById('<%= pnlNewException.ClientID %>').style.display = ''; };</script>
     <%-- ReloadGrid: the dispute form (Pag_ExceptionDispute) calls it on its opener once a dispute is saved: the list is read again. --%>
     <script type="text/javascript">function ReloadGrid() { window.location.href = window.location.href; }</script>
 </asp:Content>
