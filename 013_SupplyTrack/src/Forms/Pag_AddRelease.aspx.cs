@@ -347,7 +347,7 @@ namespace SupplyTrack.WEB.Forms
                         }
 
                         String script =
-                        "window.open('../Forms/Pop_ViewExceptions.aspx?IdDocument=" + IdRelease.ToString() + "&DocType=" + docType + "', "
+                        "window.open('../Forms/Pop_ViewExceptions.aspx?Id=" + IdRelease.ToString() + "&DocType=" + docType + "', "
                             + "null, "
                             + "'width=1000,height=400,top=20,left=100,"
                             + "location=no,"
