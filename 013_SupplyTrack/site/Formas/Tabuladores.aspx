@@ -8,9 +8,9 @@
     <uc:PageLayout ID="pageContent" runat="server" />
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
     <asp:UpdatePanel ID="udpPage" runat="server" UpdateMode="Conditional" OnLoad="udpPage_Load"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <input type="button" id="btnNuevo" value="Nuevo" runat="server" />
-    <input type="button" id="btnConsultar" value="Consultar" runat="server" />
-    <input type="button" id="btnClose" value="Close" runat="server" />
+    <input type="button" id="btnNuevo" value="<%$ Resources:SupplyTrack, New %>" runat="server" />
+    <input type="button" id="btnConsultar" value="<%$ Resources:SupplyTrack, Query %>" runat="server" />
+    <input type="button" id="btnClose" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <table><tr id="trRuta" runat="server"><td></td></tr></table>
     <img id="btnRuta" runat="server" alt="" />
     <div id="divRuta" runat="server"></div>
@@ -40,18 +40,18 @@
     <input type="hidden" id="txtIdEntidad" runat="server" />
     <asp:Label ID="lblEntidad" runat="server" />
     <input type="hidden" id="txtIdProveedor" runat="server" />
-    Proveedor transporte <asp:DropDownList ID="cboProveedorTransporte" runat="server" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="cboProveedorTransporte_SelectedIndexChanged" />
-    <input type="button" id="btnProveedores" value="Proveedores" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TransportSupplier %>" /> <asp:DropDownList ID="cboProveedorTransporte" runat="server" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="cboProveedorTransporte_SelectedIndexChanged" />
+    <input type="button" id="btnProveedores" value="<%$ Resources:SupplyTrack, Suppliers %>" runat="server" />
     <asp:CustomValidator ID="custProveedor" runat="server" ValidationGroup="Tabulador" OnServerValidate="custProveedor_ServerValidate" Text="*" />
-    Equipo <asp:DropDownList ID="cboEquipo" runat="server" OnSelectedIndexChanged="cboEquipo_SelectedIndexChanged" />
-    <input type="button" id="btnEquipos" value="Equipos" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Equipment %>" /> <asp:DropDownList ID="cboEquipo" runat="server" OnSelectedIndexChanged="cboEquipo_SelectedIndexChanged" />
+    <input type="button" id="btnEquipos" value="<%$ Resources:SupplyTrack, Equipments %>" runat="server" />
     <asp:CompareValidator ID="cmvEquipo" runat="server" ValidationGroup="Tabulador" ControlToValidate="cboEquipo" Operator="NotEqual" ValueToCompare="-1" ErrorMessage="*" />
-    Tipo carga <asp:DropDownList ID="cboTipoCarga" runat="server" />
-    <input type="button" id="btnCarga" value="Carga" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CargoType %>" /> <asp:DropDownList ID="cboTipoCarga" runat="server" />
+    <input type="button" id="btnCarga" value="<%$ Resources:SupplyTrack, Load %>" runat="server" />
     <asp:CompareValidator ID="cmvTipoCarga" runat="server" ValidationGroup="Tabulador" ControlToValidate="cboTipoCarga" Operator="NotEqual" ValueToCompare="-1" ErrorMessage="*" />
     Tipo unidad medida <asp:DropDownList ID="cboTipoUnidadMedida" runat="server" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="cboTipoUnidadMedida_SelectedIndexChanged" />
     <asp:CompareValidator ID="cmvTipoUnidadMedida" runat="server" ValidationGroup="Tabulador" ControlToValidate="cboTipoUnidadMedida" Operator="NotEqual" ValueToCompare="-1" ErrorMessage="*" />
-    Tipo ruta <asp:DropDownList ID="cboTipoRuta" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, RouteType %>" /> <asp:DropDownList ID="cboTipoRuta" runat="server" />
     <asp:CompareValidator ID="cmvTipoRuta" runat="server" ValidationGroup="Tabulador" ControlToValidate="cboTipoRuta" Operator="NotEqual" ValueToCompare="-1" ErrorMessage="*" />
     UC <asp:DropDownList ID="cboUC" runat="server" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="cboUC_SelectedIndexChanged" />
     <asp:CompareValidator ID="cmvUM" runat="server" ValidationGroup="Tabulador" ControlToValidate="cboUC" Operator="NotEqual" ValueToCompare="-1" ErrorMessage="*" />
@@ -59,22 +59,22 @@
     <table><tr id="trCostos" runat="server"><td></td></tr></table>
     <div id="divCostos" runat="server"></div>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ReferenceNumber %>" /> <asp:TextBox ID="txtNumReferencia" runat="server" />
-    Fecha <asp:TextBox ID="txtFecha" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Date %>" /> <asp:TextBox ID="txtFecha" runat="server" />
     <ajax:MaskedEditExtender ID="meeDate" runat="server" TargetControlID="txtFecha" Mask="99/99/9999" MaskType="Date" />
     <dramcale:Calendar ID="cldOrderDate" runat="server" DatePickerMode="true" TextBoxId="txtFecha" />
     <ajax:MaskedEditValidator ID="mevDate" runat="server" ControlExtender="meeDate" ControlToValidate="txtFecha" Text="*" />
     <asp:RequiredFieldValidator ID="reqFecha" runat="server" Enabled="false" ControlToValidate="txtFecha" Text="*" />
     <asp:CompareValidator ID="compFecha" runat="server" ControlToValidate="txtFecha" Operator="DataTypeCheck" Type="Date" ErrorMessage="*" />
-    Tiempo transito <asp:TextBox ID="txtTiempoTransito" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TransitTime %>" /> <asp:TextBox ID="txtTiempoTransito" runat="server" />
     UM tiempo <asp:DropDownList ID="cboUMTiempo" runat="server" />
     <asp:CustomValidator ID="custTiempoTransito" runat="server" OnServerValidate="custTiempoTransito_ServerValidate" Text="*" />
-    Tipo servicio <asp:DropDownList ID="cboTipoServicio" runat="server" />
-    <input type="button" id="btnServicio" value="Servicio" runat="server" />
-    Contrato <asp:DropDownList ID="cboContrato" runat="server" />
-    <input type="button" id="btnContrato" value="Contrato" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ServiceType %>" /> <asp:DropDownList ID="cboTipoServicio" runat="server" />
+    <input type="button" id="btnServicio" value="<%$ Resources:SupplyTrack, Service %>" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Contract %>" /> <asp:DropDownList ID="cboContrato" runat="server" />
+    <input type="button" id="btnContrato" value="<%$ Resources:SupplyTrack, Contract %>" runat="server" />
     <asp:CustomValidator ID="custContrato" runat="server" OnServerValidate="custContrato_ServerValidate" Text="*" />
-    Moneda <asp:DropDownList ID="cboMoneda" runat="server" />
-    <input type="button" id="btnMoneda" value="Moneda" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Currency %>" /> <asp:DropDownList ID="cboMoneda" runat="server" />
+    <input type="button" id="btnMoneda" value="<%$ Resources:SupplyTrack, Currency %>" runat="server" />
     <asp:CompareValidator ID="cmvMoneda" runat="server" ControlToValidate="cboMoneda" Operator="NotEqual" ValueToCompare="-1" ErrorMessage="*" />
     Tipo rango <asp:DropDownList ID="cboTipoRango" runat="server" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="cboTipoRango_SelectedIndexChanged" />
     <asp:CustomValidator ID="cuvTipoRango" runat="server" OnServerValidate="cuvTipoRango_ServerValidate" Text="*" />
@@ -129,11 +129,11 @@
     Valida <asp:CheckBox ID="chkValida" runat="server" />
     <asp:Label ID="lblTotalCargosExtra" runat="server" />
     <asp:Label ID="lblTotal" runat="server" />
-    <asp:Button ID="btnCalcularTotal" Text="Calcular total" runat="server" OnClick="btnCalcularTotal_Click" />
+    <asp:Button ID="btnCalcularTotal" Text="<%$ Resources:SupplyTrack, CalculateTotal %>" runat="server" OnClick="btnCalcularTotal_Click" />
     <table><tr id="trMostrarOcultarTodo" runat="server"><td></td></tr></table>
     <asp:CustomValidator ID="cust" runat="server" />
-    <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
-    <input type="button" id="btnRutas" value="Rutas" runat="server" />
+    <asp:Button ID="btnAplicar" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnAplicar_Click" />
+    <input type="button" id="btnRutas" value="<%$ Resources:SupplyTrack, Routes %>" runat="server" />
     <input type="hidden" id="txtDesplegarTab" runat="server" />
     <input type="hidden" id="txtDesplegarRutas" runat="server" />
     <input type="hidden" id="txtDesplegarCostos" runat="server" />

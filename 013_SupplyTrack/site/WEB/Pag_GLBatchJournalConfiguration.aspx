@@ -5,34 +5,34 @@
      btnStartSearch raise the code's new and search-mode handlers. --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <suppcont:Form ID="form" runat="server" />
-    Patent <asp:TextBox ID="txtPatent" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Patent %>" /> <asp:TextBox ID="txtPatent" runat="server" />
     <asp:RequiredFieldValidator ID="rfvPatent" runat="server" ControlToValidate="txtPatent" Text="*" />
-    Operation <asp:DropDownList ID="ddlOperation" runat="server">
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Operation %>" /> <asp:DropDownList ID="ddlOperation" runat="server">
         <asp:ListItem Value="" Text="<%$ Resources:SupplyTrack, All %>" />
         <asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Import %>" />
         <asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Export %>" />
     </asp:DropDownList>
     <asp:RequiredFieldValidator ID="rfvOperation" runat="server" ControlToValidate="ddlOperation" Text="*" />
-    Company <asp:TextBox ID="txtCompany" runat="server" />
-    Paying company <asp:TextBox ID="txtPayingCompany" runat="server" />
-    Currency code <asp:TextBox ID="txtCurrencyCode" runat="server" />
-    Vendor <asp:TextBox ID="txtVendor" runat="server" />
-    Document type <asp:TextBox ID="txtDocumentType" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Company %>" /> <asp:TextBox ID="txtCompany" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PayingCompany %>" /> <asp:TextBox ID="txtPayingCompany" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CurrencyCode %>" /> <asp:TextBox ID="txtCurrencyCode" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Vendor %>" /> <asp:TextBox ID="txtVendor" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DocumentType %>" /> <asp:TextBox ID="txtDocumentType" runat="server" />
     GL account 1 <asp:TextBox ID="txtGLAccount1" runat="server" />
     Debit credit 1 <asp:TextBox ID="txtDebitCredit1" runat="server" />
-    Item text <asp:TextBox ID="txtItemText" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ItemText %>" /> <asp:TextBox ID="txtItemText" runat="server" />
     GL account 2 <asp:TextBox ID="txtGLAccount2" runat="server" />
     Debit credit 2 <asp:TextBox ID="txtDebitCredit2" runat="server" />
-    Tax code <asp:TextBox ID="txtTaxCode" runat="server" />
-    Cost center <asp:TextBox ID="txtCostCenter" runat="server" />
-    Vat tax code <asp:TextBox ID="txtVatTaxCode" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TaxCode %>" /> <asp:TextBox ID="txtTaxCode" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CostCenter %>" /> <asp:TextBox ID="txtCostCenter" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, VATTaxCode %>" /> <asp:TextBox ID="txtVatTaxCode" runat="server" />
     Debit credit 3 <asp:TextBox ID="txtDebitCredit3" runat="server" />
-    Sales tax code <asp:TextBox ID="txtSalesTaxCode" runat="server" />
-    <asp:Button ID="btnNew" Text="New" runat="server" CausesValidation="false" OnClick="btnNew_Click" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SalesTaxCode %>" /> <asp:TextBox ID="txtSalesTaxCode" runat="server" />
+    <asp:Button ID="btnNew" Text="<%$ Resources:SupplyTrack, New %>" runat="server" CausesValidation="false" OnClick="btnNew_Click" />
     <asp:Button ID="btnStartSearch" Text="Start search" runat="server" CausesValidation="false" OnClick="btnStartSearch_Click" />
-    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
-    <asp:Button ID="btnSearch" Text="Search" runat="server" CausesValidation="false" OnClick="btnSearch_Click" />
-    <asp:Button ID="btnDelete" Text="Delete" runat="server" CausesValidation="false" OnClick="btnDelete_Click" />
+    <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" CausesValidation="false" OnClick="btnSearch_Click" />
+    <asp:Button ID="btnDelete" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" CausesValidation="false" OnClick="btnDelete_Click" />
     <asp:GridView ID="grdItems" runat="server" AutoGenerateColumns="false" DataKeyNames="IdRow" AutoGenerateSelectButton="true" AllowPaging="true" OnSelectedIndexChanged="grdItems_SelectedIndexChanged" OnPageIndexChanging="grdItems_PageIndexChanging">
         <Columns>
             <asp:BoundField DataField="Patente" HeaderText="<%$ Resources:SupplyTrack, Patent %>" />

@@ -45,29 +45,29 @@
     <ajax:MaskedEditValidator ID="mskGlosaExpediente" runat="server" ControlExtender="meeGlosaExpediente" ControlToValidate="txtGlosaExpediente" Text="*" />
     <input type="button" id="btnGlosaExpediente" value="Glosa expediente" runat="server" />
     <asp:Label ID="lblAdvanceExpenseRequirement" runat="server" />
-    Application date advance <asp:TextBox ID="txtApplicationDateAdvance" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ApplicationDateAdvance %>" /> <asp:TextBox ID="txtApplicationDateAdvance" runat="server" />
     <dramcale:Calendar ID="calApplicationDateAdvance" runat="server" DatePickerMode="true" TextBoxId="txtApplicationDateAdvance" />
     <ajax:MaskedEditExtender ID="meeApplicationDateAdvance" runat="server" TargetControlID="txtApplicationDateAdvance" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mskApplicationDateAdvance" runat="server" ControlExtender="meeApplicationDateAdvance" ControlToValidate="txtApplicationDateAdvance" Text="*" />
     <input type="button" id="btnSolAnt" value="<%$ Resources:SupplyTrack, Advance %>" runat="server" />
     <asp:Label ID="lblCitaDespacho" runat="server" />
-    Cita despacho <asp:TextBox ID="txtCitaDespacho" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DispatchAppoiment %>" /> <asp:TextBox ID="txtCitaDespacho" runat="server" />
     <dramcale:Calendar ID="calCitaDespacho" runat="server" DatePickerMode="true" TextBoxId="txtCitaDespacho" />
     <ajax:MaskedEditExtender ID="meeCitaDespacho" runat="server" TargetControlID="txtCitaDespacho" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mskCitaDespacho" runat="server" ControlExtender="meeCitaDespacho" ControlToValidate="txtCitaDespacho" Text="*" />
-    <input type="button" id="btnCitaDespacho" value="Cita despacho" runat="server" />
+    <input type="button" id="btnCitaDespacho" value="<%$ Resources:SupplyTrack, DispatchAppoiment %>" runat="server" />
     <asp:Label ID="lblDesconsolidacion" runat="server" />
-    Desconsolidacion <asp:TextBox ID="txtDesconsolidacion" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Desconsolidacion %>" /> <asp:TextBox ID="txtDesconsolidacion" runat="server" />
     <dramcale:Calendar ID="calDesconsolidacion" runat="server" DatePickerMode="true" TextBoxId="txtDesconsolidacion" />
     <ajax:MaskedEditExtender ID="meeDesconsolidacion" runat="server" TargetControlID="txtDesconsolidacion" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mskDesconsolidacion" runat="server" ControlExtender="meeDesconsolidacion" ControlToValidate="txtDesconsolidacion" Text="*" />
-    <input type="button" id="btnDesconsolidacion" value="Desconsolidacion" runat="server" />
+    <input type="button" id="btnDesconsolidacion" value="<%$ Resources:SupplyTrack, Desconsolidacion %>" runat="server" />
     <asp:Label ID="lblRequerimientoTransporte" runat="server" />
-    Requerimiento transporte <asp:TextBox ID="txtRequerimientoTransporte" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TransportRequirement %>" /> <asp:TextBox ID="txtRequerimientoTransporte" runat="server" />
     <dramcale:Calendar ID="calRequerimientoTransporte" runat="server" DatePickerMode="true" TextBoxId="txtRequerimientoTransporte" />
     <ajax:MaskedEditExtender ID="meeRequerimientoTransporte" runat="server" TargetControlID="txtRequerimientoTransporte" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mskRequerimientoTransporte" runat="server" ControlExtender="meeRequerimientoTransporte" ControlToValidate="txtRequerimientoTransporte" Text="*" />
-    <input type="button" id="btnRequerimientoTransporte" value="Requerimiento transporte" runat="server" />
+    <input type="button" id="btnRequerimientoTransporte" value="<%$ Resources:SupplyTrack, TransportRequirement %>" runat="server" />
     <asp:Label ID="lblErrorPDADesp" runat="server" />
-    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_Click" />
 </ContentTemplate></asp:UpdatePanel>

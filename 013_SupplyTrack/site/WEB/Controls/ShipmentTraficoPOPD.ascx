@@ -8,31 +8,31 @@
 <asp:UpdatePanel ID="updPOPD" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <asp:HiddenField ID="hdnIdShipmentTrafico" runat="server" />
     <asp:Label ID="lblDestinationPort" runat="server" />
-    Destination port <uc:SupplyTrackAutocompleteAdd ID="txtDestinationPort" runat="server" WebServiceType="OriginDestination" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DestinationPort %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtDestinationPort" runat="server" WebServiceType="OriginDestination" />
     <asp:Label ID="lblETA" runat="server" />
     ETA <asp:TextBox ID="txtETA" runat="server" />
     <dramcale:Calendar ID="calETA" runat="server" DatePickerMode="true" TextBoxId="txtETA" />
     <ajax:MaskedEditExtender ID="meeETA" runat="server" TargetControlID="txtETA" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevETA" runat="server" ValidationGroup="POPD" ControlExtender="meeETA" ControlToValidate="txtETA" Text="*" />
     <asp:Label ID="lblDateArrivalPort" runat="server" />
-    Date arrival port <asp:TextBox ID="txtDateArrivalPort" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DateArrivalPort %>" /> <asp:TextBox ID="txtDateArrivalPort" runat="server" />
     <dramcale:Calendar ID="calDateArrivalPort" runat="server" DatePickerMode="true" TextBoxId="txtDateArrivalPort" />
     <ajax:MaskedEditExtender ID="meeDateArrivalPort" runat="server" TargetControlID="txtDateArrivalPort" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevDateArrivalPort" runat="server" ValidationGroup="POPD" ControlExtender="meeDateArrivalPort" ControlToValidate="txtDateArrivalPort" Text="*" />
     <asp:Label ID="lblETAPreAlert" runat="server" />
-    ETA pre alert <asp:TextBox ID="txtETAPreAlert" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ETAPreAlert %>" /> <asp:TextBox ID="txtETAPreAlert" runat="server" />
     <dramcale:Calendar ID="calETAPreAlert" runat="server" DatePickerMode="true" TextBoxId="txtETAPreAlert" />
     <ajax:MaskedEditExtender ID="meeETAPreAlert" runat="server" TargetControlID="txtETAPreAlert" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevETAPreAlert" runat="server" ValidationGroup="POPD" ControlExtender="meeETAPreAlert" ControlToValidate="txtETAPreAlert" Text="*" />
     <input type="button" id="btnImagenPreAlert" value="<%$ Resources:SupplyTrack, PreAlertImage %>" runat="server" />
     <asp:Label ID="lblTransportType" runat="server" />
-    Transport type <asp:DropDownList ID="ddlTransportType" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TransportType %>" /> <asp:DropDownList ID="ddlTransportType" runat="server" />
     <asp:Label ID="lblTranshipmentPOPD" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Transhipment %>" /> <asp:RadioButtonList ID="rblTranshipmentPOPD" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Selected="True" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
     <asp:HiddenField ID="rblTranshipmentPOPDstatus" runat="server" />
     <table><tr id="trTransbordo2" runat="server"><td></td></tr></table>
     <asp:Label ID="lblDepartureDate" runat="server" />
-    Departure date <asp:TextBox ID="txtDepartureDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DepartureDate %>" /> <asp:TextBox ID="txtDepartureDate" runat="server" />
     <dramcale:Calendar ID="calDepartureDate" runat="server" DatePickerMode="true" TextBoxId="txtDepartureDate" />
     <ajax:MaskedEditExtender ID="meeDepartureDate" runat="server" TargetControlID="txtDepartureDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevDepartureDate" runat="server" ValidationGroup="POPD" ControlExtender="meeDepartureDate" ControlToValidate="txtDepartureDate" Text="*" />
@@ -50,7 +50,7 @@
     <asp:Label ID="lblLinea2POPD" runat="server" />
     <asp:TextBox ID="txtLinea2POPD" runat="server" />
     <asp:Label ID="lblErrorPOPD" runat="server" />
-    <asp:Button ID="btnApply" Text="Apply" runat="server" ValidationGroup="POPD" OnClick="btnApply_OnClick" />
+    <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" ValidationGroup="POPD" OnClick="btnApply_OnClick" />
     <asp:Button ID="btnUpdatelbls" Text="<%$ Resources:SupplyTrack, Update %>" runat="server" OnClick="btnUpdatelbls_OnClick" />
     <asp:Label ID="lblSubTitlePOPD" runat="server" />
     <table><tr id="trImageViewer" runat="server"><td></td></tr></table>
@@ -58,7 +58,7 @@
 <asp:UpdatePanel ID="updVisorPOPD" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <asp:PlaceHolder ID="PlaceHolderPOPD" runat="server" />
     <uc:VisorImagenes ID="ImageViewerPOPD" runat="server" />
-    <input type="button" id="btnImage" value="Image" runat="server" />
+    <input type="button" id="btnImage" value="<%$ Resources:SupplyTrack, Image %>" runat="server" />
     <asp:HiddenField ID="hdnIdSTEPOPD" runat="server" />
     <asp:HiddenField ID="hdnIdSEDeletePOPD" runat="server" />
     <table><tr id="trEquipment" runat="server"><td></td></tr></table>

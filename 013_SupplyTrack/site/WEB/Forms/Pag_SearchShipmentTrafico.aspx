@@ -5,23 +5,23 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Label ID="lblTitle" runat="server" />
-    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" />
-    <asp:Button ID="btnClear" Text="Clear" runat="server" OnClick="btnClear_Click" />
+    <asp:Button ID="btnNew" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNew_Click" />
+    <asp:Button ID="btnClear" Text="<%$ Resources:SupplyTrack, Clear %>" runat="server" OnClick="btnClear_Click" />
     <asp:Label ID="lblTipoTrafico" runat="server" />
     <asp:Label ID="lblTrackingNumber" runat="server" />
-    Tracking number <asp:TextBox ID="txtTrackingNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TrackingNumber %>" /> <asp:TextBox ID="txtTrackingNumber" runat="server" />
     <asp:Label ID="lblCustomsBroker" runat="server" />
-    Customs broker <asp:TextBox ID="txtCustomsBroker" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CustomsBroker %>" /> <asp:TextBox ID="txtCustomsBroker" runat="server" />
     <input type="hidden" id="hdnIdCustomsBroker" runat="server" />
     <asp:Label ID="lblOperationType" runat="server" />
-    Operation type <asp:RadioButtonList ID="rblOperationType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblOperationType_SelectedIndexChanged"><asp:ListItem Value="A" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="I" Text="<%$ Resources:SupplyTrack, Import %>" /><asp:ListItem Value="O" Text="<%$ Resources:SupplyTrack, Export %>" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OperationType %>" /> <asp:RadioButtonList ID="rblOperationType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblOperationType_SelectedIndexChanged"><asp:ListItem Value="A" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="I" Text="<%$ Resources:SupplyTrack, Import %>" /><asp:ListItem Value="O" Text="<%$ Resources:SupplyTrack, Export %>" /></asp:RadioButtonList>
     <asp:Label ID="lblOffice" runat="server" />
-    Office <asp:TextBox ID="txtOffice" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Office %>" /> <asp:TextBox ID="txtOffice" runat="server" />
     <input type="hidden" id="hdnIdOffice" runat="server" />
     <asp:Label ID="lblInbound" runat="server" />
-    Inbound <asp:RadioButtonList ID="rblInbound" runat="server"><asp:ListItem Value="A" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="I" Text="<%$ Resources:SupplyTrack, Inbound %>" /><asp:ListItem Value="E" Text="<%$ Resources:SupplyTrack, Outbound %>" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Inbound %>" /> <asp:RadioButtonList ID="rblInbound" runat="server"><asp:ListItem Value="A" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="I" Text="<%$ Resources:SupplyTrack, Inbound %>" /><asp:ListItem Value="E" Text="<%$ Resources:SupplyTrack, Outbound %>" /></asp:RadioButtonList>
     <asp:Label ID="lblCreatedDate" runat="server" />
-    Fecha <asp:TextBox ID="txtFecha" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Date %>" /> <asp:TextBox ID="txtFecha" runat="server" />
     <dramcale:Calendar ID="calStartDate" runat="server" DatePickerMode="true" TextBoxId="txtFecha" />
     <ajax:MaskedEditExtender ID="meeStartDate" runat="server" TargetControlID="txtFecha" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblFechaA" runat="server" />
@@ -32,26 +32,26 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Buyer %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
     <asp:Label ID="lblDatosPEPO" runat="server" />
     <asp:Label ID="lblCarrier" runat="server" />
-    Carrier <uc:SupplyTrackAutocompleteAdd ID="txtCarrier" runat="server" WebServiceType="Carrier" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Carrier %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtCarrier" runat="server" WebServiceType="Carrier" />
     <asp:Label ID="lblTransportTypePEPO" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TransportType %>" /> <asp:DropDownList ID="ddlTransportTypePEPO" runat="server" />
     <asp:Label ID="lblBLHouseGuide" runat="server" />
     BL house guide <asp:TextBox ID="txtBLHouseGuide" runat="server" />
     <asp:Label ID="lblBLMasterGuide" runat="server" />
-    Master guide <asp:TextBox ID="txtMasterGuide" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MasterGuide %>" /> <asp:TextBox ID="txtMasterGuide" runat="server" />
     <asp:Label ID="lblCargoType" runat="server" />
-    Cargo type <asp:DropDownList ID="ddlCargoType" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CargoType %>" /> <asp:DropDownList ID="ddlCargoType" runat="server" />
     <asp:Label ID="lblEquipmentNumber" runat="server" />
-    Equipment number <asp:TextBox ID="txtEquipmentNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EquipmentNumber %>" /> <asp:TextBox ID="txtEquipmentNumber" runat="server" />
     <asp:Label ID="lblEquipmentType" runat="server" />
-    Equipment type <asp:DropDownList ID="ddlEquipmentType" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EquipmentType %>" /> <asp:DropDownList ID="ddlEquipmentType" runat="server" />
     <asp:Label ID="lblBoxType" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BoxType %>" /> <asp:DropDownList ID="ddlBoxType" runat="server" />
     <asp:Label ID="lblRutaPEPO" runat="server" />
     <asp:Label ID="lblShippingPoint" runat="server" />
-    Shipping point <uc:SupplyTrackAutocompleteAdd ID="txtShippingPoint" runat="server" WebServiceType="OriginDestination" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ShippingPoint %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtShippingPoint" runat="server" WebServiceType="OriginDestination" />
     <asp:Label ID="lblOriginPort" runat="server" />
-    Origin port <uc:SupplyTrackAutocompleteAdd ID="txtOriginPort" runat="server" WebServiceType="OriginDestination" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OriginPort %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtOriginPort" runat="server" WebServiceType="OriginDestination" />
     <asp:Label ID="lblDepartureDate" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DepartureDateFrom %>" /> <asp:TextBox ID="txtDepertureDate" runat="server" />
     <dramcale:Calendar ID="Calendar1" runat="server" DatePickerMode="true" TextBoxId="txtDepertureDate" />
@@ -61,7 +61,7 @@
     <dramcale:Calendar ID="Calendar2" runat="server" DatePickerMode="true" TextBoxId="txtDepertureDateTo" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" TargetControlID="txtDepertureDateTo" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblShipmentDate" runat="server" />
-    Shipment date <asp:TextBox ID="txtShipmentDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ShipmentDate %>" /> <asp:TextBox ID="txtShipmentDate" runat="server" />
     <dramcale:Calendar ID="Calendar3" runat="server" DatePickerMode="true" TextBoxId="txtShipmentDate" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender3" runat="server" TargetControlID="txtShipmentDate" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="Label1" runat="server" />
@@ -72,17 +72,17 @@
     <asp:Label ID="lblTransportTypePOPD" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TransportType %>" /> <asp:DropDownList ID="ddlTransportTypePOPD" runat="server" />
     <asp:Label ID="lblDestinationPort" runat="server" />
-    Destination port <uc:SupplyTrackAutocompleteAdd ID="txtDestinationPort" runat="server" WebServiceType="OriginDestination" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DestinationPort %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtDestinationPort" runat="server" WebServiceType="OriginDestination" />
     <asp:Label ID="lblDateArrivalPort" runat="server" />
-    Date arrival port <asp:TextBox ID="txtDateArrivalPort" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DateArrivalPort %>" /> <asp:TextBox ID="txtDateArrivalPort" runat="server" />
     <dramcale:Calendar ID="Calendar5" runat="server" DatePickerMode="true" TextBoxId="txtDateArrivalPort" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender5" runat="server" TargetControlID="txtDateArrivalPort" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblDateArrivalPortTo" runat="server" />
-    Date arrival port to <asp:TextBox ID="txtDateArrivalPortTo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DateArrivalPortTo %>" /> <asp:TextBox ID="txtDateArrivalPortTo" runat="server" />
     <dramcale:Calendar ID="Calendar6" runat="server" DatePickerMode="true" TextBoxId="txtDateArrivalPortTo" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender6" runat="server" TargetControlID="txtDateArrivalPortTo" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblWarehouseDate" runat="server" />
-    Warehouse date <asp:TextBox ID="txtWarehouseDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WarehouseDate %>" /> <asp:TextBox ID="txtWarehouseDate" runat="server" />
     <dramcale:Calendar ID="Calendar7" runat="server" DatePickerMode="true" TextBoxId="txtWarehouseDate" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender7" runat="server" TargetControlID="txtWarehouseDate" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblWarehouseDateTo" runat="server" />
@@ -90,14 +90,14 @@
     <dramcale:Calendar ID="Calendar8" runat="server" DatePickerMode="true" TextBoxId="txtWarehouseDateTo" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender8" runat="server" TargetControlID="txtWarehouseDateTo" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblCargoOrderNumber" runat="server" />
-    Cargo order number <asp:TextBox ID="txtCargoOrderNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CargoOrderNumber %>" /> <asp:TextBox ID="txtCargoOrderNumber" runat="server" />
     <asp:Label ID="lblPortEntryNumber" runat="server" />
     Port entry number <asp:TextBox ID="txtPortEntryNumber" runat="server" />
     <asp:Label ID="lblDatosMercancia" runat="server" />
     <asp:Label ID="lblOrdenCompraVenta" runat="server" />
-    Orden compra venta <asp:TextBox ID="txtOrdenCompraVenta" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OrdenCompraVenta %>" /> <asp:TextBox ID="txtOrdenCompraVenta" runat="server" />
     <asp:Label ID="lblSearchInvioceFormat" runat="server" />
-    Search invoice <uc:SupplyTrackAutocompleteAdd ID="txtSearchInvoice" runat="server" WebServiceType="InvoicesSearchTrafico" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SearchInvoice %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtSearchInvoice" runat="server" WebServiceType="InvoicesSearchTrafico" />
     <asp:Label ID="lblProveedor" runat="server" />
     <asp:UpdatePanel ID="updProveedor" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Supplier %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtAutoProveedor" runat="server" WebServiceType="Supplier" />
@@ -108,12 +108,12 @@
     <asp:UpdatePanel ID="updCliente" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Customer %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtAutoCliente" runat="server" WebServiceType="Customer" />
     <asp:Label ID="lblShipmentOf" runat="server" />
-    Shipment of <asp:TextBox ID="txtShipmentOf" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ShipmentOf %>" /> <asp:TextBox ID="txtShipmentOf" runat="server" />
     <input type="hidden" id="hdnIdShipmentOf" runat="server" />
     <asp:Label ID="lblEstatus" runat="server" />
-    Estatus <asp:RadioButtonList ID="rblEstatus" runat="server"><asp:ListItem Value="0" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, PendingShipmentSP %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, InTransitSPOP %>" /><asp:ListItem Value="3" Text="<%$ Resources:SupplyTrack, InPOS %>" /><asp:ListItem Value="4" Text="<%$ Resources:SupplyTrack, InTransitOPDAP %>" /><asp:ListItem Value="5" Text="<%$ Resources:SupplyTrack, InDAP %>" /><asp:ListItem Value="6" Text="<%$ Resources:SupplyTrack, DispatchProcess %>" /><asp:ListItem Value="7.a" Text="<%$ Resources:SupplyTrack, InTransitToFinalDestination %>" /><asp:ListItem Value="7.b" Text="<%$ Resources:SupplyTrack, InTransitPartiallyDelivered %>" /><asp:ListItem Value="8" Text="<%$ Resources:SupplyTrack, ShipmentsDelivered %>" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Status %>" /> <asp:RadioButtonList ID="rblEstatus" runat="server"><asp:ListItem Value="0" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, PendingShipmentSP %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, InTransitSPOP %>" /><asp:ListItem Value="3" Text="<%$ Resources:SupplyTrack, InPOS %>" /><asp:ListItem Value="4" Text="<%$ Resources:SupplyTrack, InTransitOPDAP %>" /><asp:ListItem Value="5" Text="<%$ Resources:SupplyTrack, InDAP %>" /><asp:ListItem Value="6" Text="<%$ Resources:SupplyTrack, DispatchProcess %>" /><asp:ListItem Value="7.a" Text="<%$ Resources:SupplyTrack, InTransitToFinalDestination %>" /><asp:ListItem Value="7.b" Text="<%$ Resources:SupplyTrack, InTransitPartiallyDelivered %>" /><asp:ListItem Value="8" Text="<%$ Resources:SupplyTrack, ShipmentsDelivered %>" /></asp:RadioButtonList>
     <asp:Label ID="lblError" runat="server" />
-    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnBuscar_OnClick" />
+    <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnBuscar_OnClick" />
     <table><tr id="Tr29" runat="server"><td></td></tr></table>
     <asp:Panel ID="pnlResults" runat="server">
     <asp:GridView ID="grdBusqueda" runat="server" AutoGenerateColumns="false" OnPageIndexChanging="grdBusqueda_OnPageIndexChanging">
