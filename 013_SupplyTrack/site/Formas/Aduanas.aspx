@@ -11,17 +11,17 @@
     <uc:PageLayout ID="pageContent" runat="server" />
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
     <asp:UpdatePanel ID="udpPage" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
-    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" CausesValidation="false" />
-    <input type="button" id="btnClose" value="Close" runat="server" />
-    Pais <asp:DropDownList ID="cboPais" runat="server" />
+    <asp:Button ID="btnNuevo" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
+    <asp:Button ID="btnClearFields" Text="<%$ Resources:SupplyTrack, ClearFields %>" runat="server" CausesValidation="false" />
+    <input type="button" id="btnClose" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Country %>" /> <asp:DropDownList ID="cboPais" runat="server" />
     <asp:CompareValidator ID="compPais" runat="server" ControlToValidate="cboPais" Operator="NotEqual" ValueToCompare="-1" />
     <input type="hidden" id="txtIdAduana" runat="server" />
-    Clave <asp:TextBox ID="txtClave" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Clave %>" /> <asp:TextBox ID="txtClave" runat="server" />
     <asp:RequiredFieldValidator ID="reqClave" runat="server" ControlToValidate="txtClave" />
-    Nombre <asp:TextBox ID="txtNombre" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Name %>" /> <asp:TextBox ID="txtNombre" runat="server" />
     <asp:RequiredFieldValidator ID="reqNombre" runat="server" ControlToValidate="txtNombre" />
-    Name <asp:TextBox ID="txtName" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Name %>" /> <asp:TextBox ID="txtName" runat="server" />
     <asp:RequiredFieldValidator ID="reqName" runat="server" ControlToValidate="txtName" />
     <asp:DataGrid ID="grdPuertos" runat="server" AutoGenerateColumns="false" OnItemCreated="grdPuertos_ItemCreated">
         <Columns>
@@ -33,12 +33,12 @@
             <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnDelete" Text="Delete" runat="server" CommandName="Delete" /></ItemTemplate></asp:TemplateColumn>
         </Columns>
     </asp:DataGrid>
-    <asp:LinkButton ID="lnkAgregar" Text="Agregar" runat="server" OnClick="lnkAgregar_Click" CausesValidation="false" />
-    Activo <asp:CheckBox ID="chkActivo" runat="server" />
+    <asp:LinkButton ID="lnkAgregar" Text="<%$ Resources:SupplyTrack, Add %>" runat="server" OnClick="lnkAgregar_Click" CausesValidation="false" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:CheckBox ID="chkActivo" runat="server" />
     <asp:ValidationSummary ID="valError" runat="server" />
     <asp:CustomValidator ID="cust" runat="server" />
-    <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
-    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
+    <asp:Button ID="btnAplicar" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnBuscar" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
     <asp:Label ID="lblResultado" runat="server" />
     <table id="tblAduanas" runat="server"><tr><td></td></tr></table>
     <asp:DataGrid ID="grdAduanas" runat="server" AutoGenerateColumns="false" DataKeyField="IdAduana" AllowPaging="true" AllowSorting="true" OnSelectedIndexChanged="grdAduanas_SelectedIndexChanged" OnItemCreated="grdAduanas_ItemCreated">

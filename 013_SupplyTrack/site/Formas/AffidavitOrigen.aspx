@@ -16,16 +16,16 @@
     <input type="hidden" id="txtCatalogo" runat="server" />
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
     <div id="h1TypeOfDocument" runat="server"></div>
-    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
-    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
-    <input type="button" id="btnImprimir" value="Imprimir" runat="server" />
-    <asp:Button ID="btnSendNotification" Text="Send notification" runat="server" OnClick="btnSendNotification_Click" />
-    <input type="button" id="btnCerrar" value="Cerrar" runat="server" />
+    <asp:Button ID="btnNuevo" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
+    <asp:Button ID="btnBuscar" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
+    <input type="button" id="btnImprimir" value="<%$ Resources:SupplyTrack, btnPrint %>" runat="server" />
+    <asp:Button ID="btnSendNotification" Text="<%$ Resources:SupplyTrack, SendNotification %>" runat="server" OnClick="btnSendNotification_Click" />
+    <input type="button" id="btnCerrar" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <asp:CheckBox ID="chkActivo" runat="server" Checked="true" />
     <asp:Label ID="lblHistorial" runat="server" />
     <input type="text" id="txtReferencia" runat="server" />
     <asp:RequiredFieldValidator ID="reqReferencia" runat="server" ControlToValidate="txtReferencia" />
-    Vigencia <asp:CheckBox ID="chkVigencia" runat="server" AutoPostBack="true" OnCheckedChanged="chkVigencia_CheckedChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Validity %>" /> <asp:CheckBox ID="chkVigencia" runat="server" AutoPostBack="true" OnCheckedChanged="chkVigencia_CheckedChanged" />
     <input type="hidden" id="txtIdAffidavitOrigen" runat="server" />
     <input type="hidden" id="txtNuevo" runat="server" />
     <input type="hidden" id="txtAffidavitVigencia" runat="server" />
@@ -46,8 +46,8 @@
     <ajax:MaskedEditValidator ID="mevFinalDate" runat="server" ControlExtender="meeFinalDate" ControlToValidate="txtFechaFin" />
     <asp:RequiredFieldValidator ID="reqFechaFin" runat="server" ControlToValidate="txtFechaFin" />
     <input type="text" id="txtEntidad" runat="server" />
-    <asp:Button ID="btnDetalleProveedor" Text="Detalle proveedor" runat="server" OnClick="btnDetalleProveedor_Click" />
-    <asp:Button ID="lnkProveedores" Text="Proveedores" runat="server" OnClick="lnkProveedores_Click" />
+    <asp:Button ID="btnDetalleProveedor" Text="<%$ Resources:SupplyTrack, SupplierDetail %>" runat="server" OnClick="btnDetalleProveedor_Click" />
+    <asp:Button ID="lnkProveedores" Text="<%$ Resources:SupplyTrack, Suppliers %>" runat="server" OnClick="lnkProveedores_Click" />
     <asp:RequiredFieldValidator ID="reqEntidad" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtEntidad" />
     <input type="hidden" id="txtIdEntidad" runat="server" />
     <div id="lblSupplierName" runat="server"></div>
@@ -60,14 +60,14 @@
     <asp:Label ID="lblCPExportador" runat="server" />
     <asp:Label ID="lblEstadoExportador" runat="server" />
     <asp:Label ID="lblPaisExportador" runat="server" />
-    Fecha firma <asp:TextBox ID="txtFechaFirma" runat="server" />
-    <asp:Button ID="btnSign" Text="Sign" runat="server" OnClick="btSign_click_ok" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SignatureDate %>" /> <asp:TextBox ID="txtFechaFirma" runat="server" />
+    <asp:Button ID="btnSign" Text="<%$ Resources:SupplyTrack, Sign %>" runat="server" OnClick="btSign_click_ok" />
     <asp:Label ID="lblImagen" runat="server" />
-    <input type="button" id="btnImagen" value="Imagen" runat="server" />
+    <input type="button" id="btnImagen" value="<%$ Resources:SupplyTrack, Image %>" runat="server" />
     <asp:ValidationSummary ID="valError" runat="server" />
     <asp:CustomValidator ID="cusError" runat="server" />
     <asp:Label ID="lblMensajes2" runat="server" />
-    <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnAplicar" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnAplicar_Click" />
     <asp:Button ID="btnDetalle" Text="Detalle" runat="server" OnClick="btnDetalle_Click" />
     <asp:DataGrid ID="grdCertificadOrigen" runat="server" AutoGenerateColumns="false">
         <Columns>
@@ -99,13 +99,13 @@
             <asp:BoundColumn DataField="HTSDestiny" />
             <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblOriginCountryPrimary" runat="server" /> <asp:Label ID="lblPercentageOriginCountryPrimary" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><st:StyleStateDataGrid ID="grdLstOtrosPaises" runat="server" AutoGenerateColumns="false" ShowHeader="false"><Columns><asp:BoundColumn DataField="CountryOrigin" /><asp:BoundColumn DataField="PercentageString" /></Columns></st:StyleStateDataGrid></ItemTemplate></asp:TemplateColumn>
-            <asp:TemplateColumn><ItemTemplate>Eliminar <asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Delete %>" /> <asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
         </Columns>
     </asp:DataGrid>
-    <asp:Button ID="btnNuevoDetalle" Text="Nuevo detalle" runat="server" OnClientClick="__doPostBack('ShowPartsXPart', 'Part'); return false;" />
-    <asp:Button ID="btnEliminarDetalle" Text="Eliminar detalle" runat="server" OnClick="btnEliminarDetalle_Click" />
-    <asp:Button ID="btnVerTodos" Text="Ver todos" runat="server" />
-    <asp:Button ID="btnCerrarDetalle" Text="Cerrar detalle" runat="server" OnClick="btnCerrarDetalle_Click" />
+    <asp:Button ID="btnNuevoDetalle" Text="<%$ Resources:SupplyTrack, NewDetail %>" runat="server" OnClientClick="__doPostBack('ShowPartsXPart', 'Part'); return false;" />
+    <asp:Button ID="btnEliminarDetalle" Text="<%$ Resources:SupplyTrack, DeleteDetail %>" runat="server" OnClick="btnEliminarDetalle_Click" />
+    <asp:Button ID="btnVerTodos" Text="<%$ Resources:SupplyTrack, ViewAll %>" runat="server" />
+    <asp:Button ID="btnCerrarDetalle" Text="<%$ Resources:SupplyTrack, CloseDetail %>" runat="server" OnClick="btnCerrarDetalle_Click" />
     <input type="hidden" id="txtDesplegar" runat="server" />
     <table id="Table1" runat="server"><tr><td></td></tr></table>
     <table><tr id="trExpander" runat="server"><td></td></tr></table>

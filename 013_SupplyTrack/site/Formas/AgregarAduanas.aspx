@@ -2,7 +2,7 @@
 <%-- AgregarAduanas (module 20): customs catalogue page --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="scriptManagr" runat="server" />
-    <input type="button" id="btnCerrar" value="Cerrar" runat="server" />
+    <input type="button" id="btnCerrar" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <table id="tblCustoms" runat="server"><tr><td></td></tr></table>
     <asp:DataGrid ID="grdAduanas" runat="server" DataKeyField="IdAduana" AutoGenerateColumns="false">
         <Columns>
@@ -12,5 +12,5 @@
         </Columns>
     </asp:DataGrid>
     <asp:CustomValidator ID="cust" runat="server" />
-    <asp:Button ID="btnAgregar" Text="Agregar" runat="server" OnClick="btnAgregar_Click" />
+    <asp:Button ID="btnAgregar" Text="<%$ Resources:SupplyTrack, Add %>" runat="server" OnClick="btnAgregar_Click" />
 </asp:Content>

@@ -1,7 +1,7 @@
 <%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.Formas.AgregarClavesPedimento" %>
 <%-- AgregarClavesPedimento (module 20): customs catalogue page --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
-    <input type="button" id="btnClose" value="Close" runat="server" />
+    <input type="button" id="btnClose" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <asp:DataGrid ID="grdClaves" runat="server" DataKeyField="IdClave" AutoGenerateColumns="false">
         <Columns>
             <asp:BoundColumn DataField="Clave" />
@@ -10,5 +10,5 @@
         </Columns>
     </asp:DataGrid>
     <asp:CustomValidator ID="cust" runat="server" />
-    <asp:Button ID="btnAgregar" Text="Agregar" runat="server" OnClick="btnAgregar_Click" />
+    <asp:Button ID="btnAgregar" Text="<%$ Resources:SupplyTrack, Add %>" runat="server" OnClick="btnAgregar_Click" />
 </asp:Content>

@@ -6,7 +6,7 @@
 <body>
 <form id="Form1" runat="server">
 <script src="../WEB/Resources/Scripts/SupplyTrack.js" type="text/javascript"></script>
-    <input type="button" id="btnClose" value="Close" runat="server" />
+    <input type="button" id="btnClose" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <asp:DataGrid ID="grdIdentificadores" runat="server" DataKeyField="IdIdentificador" AutoGenerateColumns="false">
         <Columns>
             <asp:BoundColumn DataField="Clave" />
@@ -18,7 +18,7 @@
         </Columns>
     </asp:DataGrid>
     <asp:CustomValidator ID="cust" runat="server" />
-    <asp:Button ID="btnAgregar" Text="Agregar" runat="server" OnClick="btnAgregar_Click" />
+    <asp:Button ID="btnAgregar" Text="<%$ Resources:SupplyTrack, Add %>" runat="server" OnClick="btnAgregar_Click" />
 </form>
 </body>
 </html>

@@ -2,7 +2,7 @@
 <%-- AgregarPatentes (module 20): customs catalogue page --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="scriptManagr" runat="server" />
-    <input type="button" id="btnCerrar" value="Cerrar" runat="server" />
+    <input type="button" id="btnCerrar" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <table id="tblCustoms" runat="server"><tr><td></td></tr></table>
     <asp:DataGrid ID="grdPatentes" runat="server" AutoGenerateColumns="false" DataKeyField="IdPatent">
         <Columns>

@@ -4,7 +4,7 @@
      (M3) and as SupplyTrack computed them (ST), each accepted when they differ by 2 or less. --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <table id="Table2" runat="server"><tr><td></td></tr></table>
-    <input type="button" id="btnClose" value="Close" runat="server" />
+    <input type="button" id="btnClose" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <asp:Label ID="lblSegurosM3" runat="server" />
     <asp:Label ID="lblSegurosST" runat="server" />
     <asp:Label ID="lblSegurosOK" runat="server" />

@@ -6,16 +6,16 @@
     <asp:ScriptManager ID="scriptManager1" runat="server" />
     <asp:UpdatePanel ID="udpPagina" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
-    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
-    <input type="button" id="btnConsultar" value="Consultar" runat="server" />
+    <asp:Button ID="btnNuevo" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
+    <input type="button" id="btnConsultar" value="<%$ Resources:SupplyTrack, Query %>" runat="server" />
     <asp:Label ID="lblMessage" runat="server" />
-    Tipo entidad <asp:DropDownList ID="cboTipoEntidad" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboTipoEntidad_SelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EntityType %>" /> <asp:DropDownList ID="cboTipoEntidad" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboTipoEntidad_SelectedIndexChanged" />
     <asp:Label ID="lblNumero" runat="server" />
-    Entidad <asp:DropDownList ID="cboEntidad" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboEntidad_SelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Entity %>" /> <asp:DropDownList ID="cboEntidad" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboEntidad_SelectedIndexChanged" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Date %>" /> <uc:SupplyTrackTimeZoneControl ID="tzcDate" runat="server" />
-    Ubicacion <asp:DropDownList ID="cboUbicacion" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboUbicacion_SelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Location %>" /> <asp:DropDownList ID="cboUbicacion" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboUbicacion_SelectedIndexChanged" />
     <asp:CompareValidator ID="compUbicacion" runat="server" ControlToValidate="cboUbicacion" Operator="NotEqual" ValueToCompare="-1" />
-    Tipo <asp:DropDownList ID="cboTipo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Type %>" /> <asp:DropDownList ID="cboTipo" runat="server" />
     <asp:CompareValidator ID="compTipo" runat="server" ControlToValidate="cboTipo" Operator="NotEqual" ValueToCompare="-1" />
     <div id="lblDatosUbicacion" runat="server"></div>
     <input type="hidden" id="txtElaboro" runat="server" />
@@ -54,8 +54,8 @@
             </Columns>
         </asp:DataGrid>
     </td></tr></table>
-    <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
-    <asp:Button ID="btnEliminar" Text="Eliminar" runat="server" OnClick="btnEliminar_Click" CausesValidation="false" />
+    <asp:Button ID="btnAplicar" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnEliminar" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" OnClick="btnEliminar_Click" CausesValidation="false" />
     <div id="lblProceso" runat="server"></div>
     <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
 </asp:Content>

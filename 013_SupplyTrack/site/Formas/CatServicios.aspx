@@ -11,22 +11,22 @@
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:HiddenField ID="hiddenIdServicio" runat="server" />
-    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
-    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
-    <asp:Button ID="btnCerrar" Text="Cerrar" runat="server" Visible="false" OnClientClick="window.close(); return false;" />
-    Numero servicio <asp:TextBox ID="txtNumeroServicio" runat="server" />
+    <asp:Button ID="btnNuevo" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
+    <asp:Button ID="btnClearFields" Text="<%$ Resources:SupplyTrack, ClearFields %>" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
+    <asp:Button ID="btnCerrar" Text="<%$ Resources:SupplyTrack, Close %>" runat="server" Visible="false" OnClientClick="window.close(); return false;" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ServiceNumber %>" /> <asp:TextBox ID="txtNumeroServicio" runat="server" />
     <asp:RequiredFieldValidator ID="reqNumeroServicio" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtNumeroServicio" />
     Lenguaje <asp:DropDownList ID="cmbLenguaje" runat="server" />
-    Name <asp:TextBox ID="txtName" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Name %>" /> <asp:TextBox ID="txtName" runat="server" />
     <asp:RequiredFieldValidator ID="rfvName" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtName" />
     Descripcion es <asp:TextBox ID="txtDescripcionEs" runat="server" />
     <asp:RequiredFieldValidator ID="reqDescripcion" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtDescripcionEs" />
-    Anexo <asp:DropDownList ID="cmbAnexo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Annex %>" /> <asp:DropDownList ID="cmbAnexo" runat="server" />
     <asp:CompareValidator ID="compAnexo" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="cmbAnexo" Operator="DataTypeCheck" Type="String" />
-    Clasificacion <asp:DropDownList ID="cmbClasificacion" runat="server" />
-    Tipo transporte <asp:DropDownList ID="cmbTipoTransporte" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Classification %>" /> <asp:DropDownList ID="cmbClasificacion" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TypeTransport %>" /> <asp:DropDownList ID="cmbTipoTransporte" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DocumentsToReconcile %>" /> <asp:CheckBoxList ID="chkDocConciliar" runat="server" />
-    Activo <asp:CheckBox ID="chkActivo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:CheckBox ID="chkActivo" runat="server" />
     <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
     <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
     <asp:Label ID="lblMensajes" runat="server" />

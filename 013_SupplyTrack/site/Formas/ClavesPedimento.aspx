@@ -7,35 +7,35 @@
     <asp:ScriptManager ID="scriptManager1" runat="server" />
     <uc:PageLayout ID="pageContent" runat="server" />
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
-    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
-    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" CausesValidation="false" />
-    <input type="button" id="btnClose" value="Close" runat="server" />
-    Pais <asp:DropDownList ID="cboPais" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboPais_SelectedIndexChanged" />
+    <asp:Button ID="btnNuevo" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
+    <asp:Button ID="btnClearFields" Text="<%$ Resources:SupplyTrack, ClearFields %>" runat="server" CausesValidation="false" />
+    <input type="button" id="btnClose" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Country %>" /> <asp:DropDownList ID="cboPais" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboPais_SelectedIndexChanged" />
     <asp:CompareValidator ID="compPais" runat="server" ControlToValidate="cboPais" Operator="DataTypeCheck" Type="String" />
     <input type="hidden" id="txtIdClave" runat="server" />
-    Clave <asp:TextBox ID="txtClave" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Clave %>" /> <asp:TextBox ID="txtClave" runat="server" />
     <asp:RequiredFieldValidator ID="reqClave" runat="server" ControlToValidate="txtClave" />
-    Tipo operacion <asp:DropDownList ID="cboTipoOperacion" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TypeOperation %>" /> <asp:DropDownList ID="cboTipoOperacion" runat="server" />
     <asp:CompareValidator ID="compTipoOperacion" runat="server" ControlToValidate="cboTipoOperacion" Operator="DataTypeCheck" Type="String" />
-    Descripcion <asp:TextBox ID="txtDescripcion" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Description %>" /> <asp:TextBox ID="txtDescripcion" runat="server" />
     <asp:RequiredFieldValidator ID="reqDescripcion" runat="server" ControlToValidate="txtDescripcion" />
-    Description <asp:TextBox ID="txtDescription" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Description %>" /> <asp:TextBox ID="txtDescription" runat="server" />
     <asp:RequiredFieldValidator ID="reqDescription" runat="server" ControlToValidate="txtDescription" />
     <input type="text" id="txtCantidadTemporalidad" runat="server" />
     Periodo temporalidad <asp:DropDownList ID="cboPeriodoTemporalidad" runat="server" />
-    Fecha inicial <asp:TextBox ID="txtFechaInicial" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DateInitial %>" /> <asp:TextBox ID="txtFechaInicial" runat="server" />
     <ajax:MaskedEditExtender ID="meeDate" runat="server" TargetControlID="txtFechaInicial" Mask="99/99/9999" MaskType="Date" />
     <dramcale:Calendar ID="calFechaInicial" runat="server" />
     <asp:RequiredFieldValidator ID="reqFechaInicial" runat="server" ControlToValidate="txtFechaInicial" />
     <asp:CompareValidator ID="compFechaInicial" runat="server" ControlToValidate="txtFechaInicial" Operator="DataTypeCheck" Type="String" />
     <ajax:MaskedEditValidator ID="mevDate" runat="server" ControlToValidate="txtFechaInicial" ControlExtender="meeDate" />
-    Fecha final <asp:TextBox ID="txtFechaFinal" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FinalDate %>" /> <asp:TextBox ID="txtFechaFinal" runat="server" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtFechaFinal" Mask="99/99/9999" MaskType="Date" />
     <dramcale:Calendar ID="Calendar1" runat="server" />
     <asp:CompareValidator ID="compFechaFinal" runat="server" ControlToValidate="txtFechaFinal" Operator="DataTypeCheck" Type="String" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" TargetControlID="txtFechaFinal" Mask="99/99/9999" MaskType="Date" ControlToValidate="txtFechaFinal" ControlExtender="MaskedEditExtender1" />
-    Fundamento <asp:TextBox ID="txtFundamento" runat="server" />
-    Fundamento en <asp:TextBox ID="txtFundamentoEn" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, LegalBasis %>" /> <asp:TextBox ID="txtFundamento" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, LegalBasisIn %>" /> <asp:TextBox ID="txtFundamentoEn" runat="server" />
     Regimenes <asp:CheckBoxList ID="chklRegimenes" runat="server" />
     <asp:CustomValidator ID="custRegimenes" runat="server" />
     Anexos <asp:CheckBoxList ID="chklAnexos" runat="server" />
@@ -56,15 +56,15 @@
             <asp:ButtonColumn CommandName="Delete" Text="Delete" />
         </Columns>
     </asp:DataGrid>
-    <input type="button" id="btnIdentificadores" value="Identificadores" runat="server" onclick="window.open('AgregarIdentificadores.aspx?IdPais=' + document.getElementById('ctl00_ContentPlaceHolder1_cboPais').value + '&IdClave=' + document.getElementById('ctl00_ContentPlaceHolder1_txtIdClave').value + '&TipoOperacion=' + document.getElementById('ctl00_ContentPlaceHolder1_cboTipoOperacion').value, '_blank', 'width=800,height=600,scrollbars=yes,resizable=yes');" />
+    <input type="button" id="btnIdentificadores" value="<%$ Resources:SupplyTrack, Identifiers %>" runat="server" onclick="window.open('AgregarIdentificadores.aspx?IdPais=' + document.getElementById('ctl00_ContentPlaceHolder1_cboPais').value + '&IdClave=' + document.getElementById('ctl00_ContentPlaceHolder1_txtIdClave').value + '&TipoOperacion=' + document.getElementById('ctl00_ContentPlaceHolder1_cboTipoOperacion').value, '_blank', 'width=800,height=600,scrollbars=yes,resizable=yes');" />
     <asp:CheckBox ID="IdChkNational" runat="server" />
-    Activo <asp:CheckBox ID="chkActivo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:CheckBox ID="chkActivo" runat="server" />
     <asp:ValidationSummary ID="valError" runat="server" />
     <asp:CustomValidator ID="cust" runat="server" />
     Virtual <asp:CheckBox ID="chkVirtual" runat="server" />
     Fixed asset <asp:CheckBox ID="chkFixedAsset" runat="server" />
-    <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
-    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
+    <asp:Button ID="btnAplicar" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnBuscar" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
     <asp:Button ID="CargarIdentificadores" Text="Cargar identificadores" runat="server" />
     <input type="hidden" id="txtCerrar" runat="server" />
     <asp:Label ID="lblResultado" runat="server" />

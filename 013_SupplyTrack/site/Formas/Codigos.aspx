@@ -8,32 +8,32 @@
 <script src="../WEB/Resources/Scripts/SupplyTrack.js" type="text/javascript"></script>
     <asp:ScriptManager ID="scriptManager1" runat="server" />
     <asp:Label ID="lblCodigos" runat="server" />
-    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
-    <input type="button" id="btnCerrar" value="Cerrar" runat="server" />
+    <asp:Button ID="btnNuevo" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
+    <input type="button" id="btnCerrar" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <asp:UpdatePanel ID="udpFields" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblCatalogo" runat="server" />
     <asp:Label ID="lblNombreCatalogo" runat="server" />
     <table><tr id="trPais" runat="server"><td></td></tr></table>
     <asp:DropDownList ID="cboPais" runat="server" />
     <asp:CompareValidator ID="compPais" runat="server" ControlToValidate="cboPais" Operator="DataTypeCheck" Type="String" />
-    Codigo <asp:TextBox ID="txtCodigo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Code %>" /> <asp:TextBox ID="txtCodigo" runat="server" />
     <asp:RequiredFieldValidator ID="reqCodigo" runat="server" ControlToValidate="txtCodigo" />
-    Nombre <asp:TextBox ID="txtNombre" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Name %>" /> <asp:TextBox ID="txtNombre" runat="server" />
     <asp:RequiredFieldValidator ID="reqNombre" runat="server" ControlToValidate="txtNombre" />
-    Descripcion <asp:TextBox ID="txtDescripcion" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Description %>" /> <asp:TextBox ID="txtDescripcion" runat="server" />
     <asp:RequiredFieldValidator ID="reqDescripcion" runat="server" ControlToValidate="txtDescripcion" />
-    Name <asp:TextBox ID="txtName" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Name %>" /> <asp:TextBox ID="txtName" runat="server" />
     <asp:RequiredFieldValidator ID="reqName" runat="server" ControlToValidate="txtName" />
-    Description <asp:TextBox ID="txtDescription" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Description %>" /> <asp:TextBox ID="txtDescription" runat="server" />
     <asp:RequiredFieldValidator ID="reqDescription" runat="server" ControlToValidate="txtDescription" />
-    Activo <asp:CheckBox ID="chkActivo" runat="server" Checked="true" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:CheckBox ID="chkActivo" runat="server" Checked="true" />
     <asp:Label ID="lblOfficialAnnex22" runat="server" />
     Official annex 22 <asp:CheckBox ID="chkOfficialAnnex22" runat="server" />
     <asp:UpdatePanel ID="udpMessages" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:ValidationSummary ID="valCatalogos" runat="server" />
     <asp:CustomValidator ID="cust" runat="server" />
-    <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
-    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
+    <asp:Button ID="btnAplicar" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnBuscar" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
     <asp:UpdatePanel ID="udpGrid" runat="server" OnLoad="udpGrid_Load"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblResultado" runat="server" />
     <asp:DataGrid ID="grdCodigos" runat="server" OnSelectedIndexChanged="grdCodigos_SelectedIndexChanged" OnItemCreated="grdCodigos_ItemCreated" DataKeyField="IdCodigo" AutoGenerateColumns="false" AllowPaging="true">

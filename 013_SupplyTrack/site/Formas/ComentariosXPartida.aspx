@@ -13,7 +13,7 @@
     <asp:Button ID="btnContinueDelComm" Text="<%$ Resources:SupplyTrack, Continue %>" runat="server" OnClick="btnContinueDelComm_OnClick" />
     </dramwind:Dialog>
     <table id="Table2" runat="server"><tr><td></td></tr></table>
-    <input type="button" id="btnClose" value="Close" runat="server" />
+    <input type="button" id="btnClose" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <table id="tblGrid" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdComentarios" runat="server" AutoGenerateColumns="false">
         <Columns>

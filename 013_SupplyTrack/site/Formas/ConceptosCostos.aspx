@@ -8,23 +8,23 @@
     <asp:ScriptManager ID="scriptManager1" runat="server" />
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
     <asp:UpdatePanel ID="UpdatePanel1" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" CausesValidation="false" OnClick="btnNuevo_Click" />
-    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" CausesValidation="false" OnClick="btnClearFields_Click" />
+    <asp:Button ID="btnNuevo" Text="<%$ Resources:SupplyTrack, New %>" runat="server" CausesValidation="false" OnClick="btnNuevo_Click" />
+    <asp:Button ID="btnClearFields" Text="<%$ Resources:SupplyTrack, ClearFields %>" runat="server" CausesValidation="false" OnClick="btnClearFields_Click" />
     <asp:DropDownList ID="cboTipo" runat="server" />
     <asp:CompareValidator ID="compTipo" runat="server" ControlToValidate="cboTipo" ValueToCompare="-1" Operator="NotEqual" Text="*" />
-    Nombre <asp:TextBox ID="txtNombre" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Name %>" /> <asp:TextBox ID="txtNombre" runat="server" />
     <asp:RequiredFieldValidator ID="reqNombre" runat="server" ControlToValidate="txtNombre" Text="*" />
-    Name <asp:TextBox ID="txtName" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Name %>" /> <asp:TextBox ID="txtName" runat="server" />
     <asp:RequiredFieldValidator ID="reqName" runat="server" ControlToValidate="txtName" Text="*" />
-    Descripcion <asp:TextBox ID="txtDescripcion" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Description %>" /> <asp:TextBox ID="txtDescripcion" runat="server" />
     <asp:RequiredFieldValidator ID="reqDescripcion" runat="server" ControlToValidate="txtDescripcion" Text="*" />
-    Description <asp:TextBox ID="txtDescription" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Description %>" /> <asp:TextBox ID="txtDescription" runat="server" />
     <asp:RequiredFieldValidator ID="reqDescription" runat="server" ControlToValidate="txtDescription" Text="*" />
-    Activo <asp:CheckBox ID="chkActivo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:CheckBox ID="chkActivo" runat="server" />
     <asp:ValidationSummary ID="ValidationSummary" runat="server" />
     <asp:CustomValidator ID="cust" runat="server" />
-    <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
-    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" CausesValidation="false" OnClick="btnBuscar_Click" />
+    <asp:Button ID="btnAplicar" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnBuscar" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" CausesValidation="false" OnClick="btnBuscar_Click" />
     <asp:Label ID="lblResultado" runat="server" />
     <div id="lblProceso" runat="server"></div>
     <table id="tblEncabezado" runat="server"><tr><td></td></tr></table>

@@ -12,18 +12,18 @@
     <asp:UpdatePanel ID="UpdatePanel1" runat="server" OnLoad="UpdatePanel1_Load"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
     <asp:DropDownList ID="cboTipo" runat="server" />
-    Archivo <asp:TextBox ID="txtArchivo" runat="server" />
-    Fecha inicial <asp:TextBox ID="txtFechaInicial" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, File %>" /> <asp:TextBox ID="txtArchivo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DateInitial %>" /> <asp:TextBox ID="txtFechaInicial" runat="server" />
     <dramcale:Calendar ID="CalendarFecIni" runat="server" DatePickerMode="true" TextBoxId="txtFechaInicial" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtFechaInicial" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlToValidate="txtFechaInicial" ControlExtender="MaskedEditExtender1" />
     <asp:CompareValidator ID="compFechaInicial" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtFechaInicial" Operator="DataTypeCheck" Type="Date" />
-    Fecha final <asp:TextBox ID="txtFechaFinal" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FinalDate %>" /> <asp:TextBox ID="txtFechaFinal" runat="server" />
     <dramcale:Calendar ID="CalendarFecFinal" runat="server" DatePickerMode="true" TextBoxId="txtFechaFinal" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" TargetControlID="txtFechaFinal" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator2" runat="server" ControlToValidate="txtFechaFinal" ControlExtender="MaskedEditExtender2" />
     <asp:CompareValidator ID="compFechaFinal" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtFechaFinal" Operator="DataTypeCheck" Type="Date" />
-    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" />
+    <asp:Button ID="btnBuscar" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnBuscar_Click" />
     <asp:Label ID="lblResultado" runat="server" />
     <table id="tblGrid" runat="server"><tr><td></td></tr></table>
     <asp:DataGrid ID="grdBitacora" runat="server" AutoGenerateColumns="false">

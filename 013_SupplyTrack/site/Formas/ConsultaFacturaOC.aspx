@@ -5,7 +5,7 @@
 <head runat="server"><title>SupplyTrack</title></head>
 <body>
 <form id="ConsultaPorParte" runat="server">
-    <input type="button" id="btnClose" value="Close" runat="server" />
+    <input type="button" id="btnClose" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <table id="tblGrid" runat="server"><tr><td></td></tr></table>
     <asp:DataGrid ID="grdOrdenCompra" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanged="grdOrdenCompra_SelectedIndexChanged">
         <Columns>

@@ -8,8 +8,8 @@
     <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
     <div id="lblProceso" runat="server"></div>
     <table><tr id="trInterface" runat="server"><td></td></tr></table>
-    <input type="button" id="lnkNuevo" value="Nuevo" runat="server" />
-    <input type="button" id="lnkConsultar" value="Consultar" runat="server" />
+    <input type="button" id="lnkNuevo" value="<%$ Resources:SupplyTrack, New %>" runat="server" />
+    <input type="button" id="lnkConsultar" value="<%$ Resources:SupplyTrack, Query %>" runat="server" />
     <table><tr id="trTitulo" runat="server"><td></td></tr></table>
     <asp:Label ID="lblTitulo" runat="server" />
     <asp:Button ID="ButtonNuevo" Text="Nuevo" runat="server" OnClick="ButtonNuevo_Click" />
@@ -18,20 +18,20 @@
     <asp:UpdatePanel ID="udpFields" runat="server" OnLoad="udpFields_Load"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblOrdenesCompraVenta" runat="server" />
     <asp:Button ID="ButtonNew" Text="New" runat="server" />
-    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" />
-    Tipo orden <asp:RadioButtonList ID="rbtnTipoOrden" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rbtnTipoOrden_SelectedIndexChanged"><asp:ListItem Value="Venta" /><asp:ListItem Value="Compra" /></asp:RadioButtonList>
+    <asp:Button ID="btnNuevo" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNuevo_Click" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OrderType %>" /> <asp:RadioButtonList ID="rbtnTipoOrden" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rbtnTipoOrden_SelectedIndexChanged"><asp:ListItem Value="Venta" /><asp:ListItem Value="Compra" /></asp:RadioButtonList>
     <input type="hidden" id="txtTipoOrden" runat="server" />
-    Activo <asp:CheckBox ID="chkActivo" runat="server" Checked="true" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:CheckBox ID="chkActivo" runat="server" Checked="true" />
     <table><tr id="tdProveedor" runat="server"><td></td></tr></table>
     <asp:Label ID="lblProveedorCliente" runat="server" />
     <input type="hidden" id="txtIdProveedorCliente" runat="server" value="-1" />
     <input type="text" id="txtProveedor" runat="server" />
-    <input type="button" id="btnProveedores" value="Proveedores" runat="server" />
+    <input type="button" id="btnProveedores" value="<%$ Resources:SupplyTrack, Suppliers %>" runat="server" />
     <asp:Label ID="lblCompradorVendedor" runat="server" />
     <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
     <table><tr id="tdRangoOrdenD" runat="server"><td></td></tr></table>
-    Orden compra <asp:TextBox ID="txtOrdenCompra" runat="server" />
-    <input type="button" id="btnOrdenCompra" value="Orden compra" runat="server" CausesValidation="false" OnServerClick="btnOrdenCompra_ServerClick" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PurchaseOrder %>" /> <asp:TextBox ID="txtOrdenCompra" runat="server" />
+    <input type="button" id="btnOrdenCompra" value="<%$ Resources:SupplyTrack, PurchaseOrder %>" runat="server" CausesValidation="false" OnServerClick="btnOrdenCompra_ServerClick" />
     <input type="hidden" id="txtIdOrdenCompra" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CreatedFrom %>" /> <asp:DropDownList ID="cmbModCreacion" runat="server"><asp:ListItem Value="-1" Text="<%$ Resources:SupplyTrack, All %>" /></asp:DropDownList>
     <table><tr id="tdFecOrdenIni" runat="server"><td></td></tr></table>
@@ -45,25 +45,25 @@
     <asp:CompareValidator ID="CompareFecOrden" runat="server" ControlToValidate="txtFecOrdenFin" ControlToCompare="txtFecOrdenIni" Operator="GreaterThanEqual" Type="Date" Text="*" />
     <ajaxToolkit:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtFecOrdenFin" Mask="99/99/9999" MaskType="Date" />
     <ajaxToolkit:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlExtender="MaskedEditExtender1" ControlToValidate="txtFecOrdenFin" Text="*" />
-    Ubicaciones compania <asp:DropDownList ID="cmbUbicacionesCompania" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CompanyLocations %>" /> <asp:DropDownList ID="cmbUbicacionesCompania" runat="server" />
     <table><tr id="tdTipoOrden" runat="server"><td></td></tr></table>
-    Tipo orden <asp:RadioButtonList ID="rbTipoOrden" runat="server"><asp:ListItem Value="T" Selected="True" /><asp:ListItem Value="A" /><asp:ListItem Value="C" /></asp:RadioButtonList>
-    Saldo <asp:RadioButtonList ID="rblSaldo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OrderType %>" /> <asp:RadioButtonList ID="rbTipoOrden" runat="server"><asp:ListItem Value="T" Selected="True" /><asp:ListItem Value="A" /><asp:ListItem Value="C" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Saldo %>" /> <asp:RadioButtonList ID="rblSaldo" runat="server" />
     <table><tr id="Tr1" runat="server"><td></td></tr></table>
     <asp:Label ID="lblByPartServiceModel" runat="server" />
-    Partes <asp:RadioButtonList ID="rbPartes" runat="server"><asp:ListItem Value="Pr" Selected="True" /><asp:ListItem Value="Pl" /></asp:RadioButtonList>
-    Release number <asp:TextBox ID="txtReleaseNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Parts %>" /> <asp:RadioButtonList ID="rbPartes" runat="server"><asp:ListItem Value="Pr" Selected="True" /><asp:ListItem Value="Pl" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ReleaseNumber %>" /> <asp:TextBox ID="txtReleaseNumber" runat="server" />
     <table><tr id="tdOptParteProv" runat="server"><td></td></tr></table>
     <asp:Label ID="lblPartServiceModel" runat="server" />
     <asp:TextBox ID="txtNumParte" runat="server" />
-    <input type="button" id="btnPartes" value="Partes" runat="server" CausesValidation="false" OnServerClick="btnPartes_ServerClick" />
+    <input type="button" id="btnPartes" value="<%$ Resources:SupplyTrack, Parts %>" runat="server" CausesValidation="false" OnServerClick="btnPartes_ServerClick" />
     <asp:Label ID="lblRequisition" runat="server" />
     Requisition <asp:TextBox ID="txtRequisition" runat="server" />
     <table><tr id="tdUnidadN" runat="server"><td></td></tr></table>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BusinessUnit %>" /> <asp:TextBox ID="txtUnidadN" runat="server" />
     <input type="button" id="btnUnidadN" value="<%$ Resources:SupplyTrack, Search %>" runat="server" CausesValidation="false" OnServerClick="btnUnidadN_ServerClick" />
     <input type="hidden" id="txtIdUnidadN" runat="server" />
-    Cost center <asp:DropDownList ID="ddlCostCenter" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlCostCenter_SelectedIndexChanged"><asp:ListItem Value="-1" /></asp:DropDownList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CostCenter %>" /> <asp:DropDownList ID="ddlCostCenter" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlCostCenter_SelectedIndexChanged"><asp:ListItem Value="-1" /></asp:DropDownList>
     <table><tr id="tdFecEntIni" runat="server"><td></td></tr></table>
     <asp:Label ID="lbPorFecEnt" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DeliveryDate %>" /> <asp:TextBox ID="txtFecEntIni" runat="server" />
@@ -77,10 +77,10 @@
     <ajaxToolkit:MaskedEditExtender ID="MaskedEditExtenderFecEntFin" runat="server" TargetControlID="txtFecEntFin" Mask="99/99/9999" MaskType="Date" />
     <ajaxToolkit:MaskedEditValidator ID="MaskedEditValidator3" runat="server" ControlExtender="MaskedEditExtenderFecEntFin" ControlToValidate="txtFecEntFin" Text="*" />
     <asp:CompareValidator ID="CompareFecEntrada" runat="server" ControlToValidate="txtFecEntFin" ControlToCompare="txtFecEntIni" Operator="GreaterThanEqual" Type="Date" />
-    Account <asp:DropDownList ID="ddlAccount" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlAccount_SelectedIndexChanged"><asp:ListItem Value="-1" /></asp:DropDownList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Account %>" /> <asp:DropDownList ID="ddlAccount" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlAccount_SelectedIndexChanged"><asp:ListItem Value="-1" /></asp:DropDownList>
     <asp:Label ID="lblMaterials_Services" runat="server" />
     Materials services <asp:RadioButtonList ID="rblMaterials_Services" runat="server"><asp:ListItem Value="M" Text="<%$ Resources:SupplyTrack, Materials %>" /><asp:ListItem Value="S" Text="<%$ Resources:SupplyTrack, Services %>" /></asp:RadioButtonList>
-    Sub account <asp:DropDownList ID="ddlSubAccount" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SubAccount %>" /> <asp:DropDownList ID="ddlSubAccount" runat="server" />
     <asp:Label ID="Label1" runat="server" />
     Area <asp:TextBox ID="txtArea" runat="server" />
     <asp:Label ID="lblPetitioner" runat="server" />
@@ -89,7 +89,7 @@
     Flex field <asp:TextBox ID="txtFlexField" runat="server" />
     <table><tr id="tdModoCreacion" runat="server"><td></td></tr></table>
     <asp:CustomValidator ID="custValidator" runat="server" />
-    <asp:Button ID="btnBusqueda" Text="Busqueda" runat="server" OnClick="btnBusqueda_Click" />
+    <asp:Button ID="btnBusqueda" Text="<%$ Resources:SupplyTrack, SearchFem %>" runat="server" OnClick="btnBusqueda_Click" />
     <asp:UpdatePanel ID="udpGrid" runat="server" OnLoad="udpGrid_Load"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblMensajes" runat="server" />
     <asp:DataGrid ID="grdOrdenesCompra" runat="server" AutoGenerateColumns="false" AllowPaging="true" AllowSorting="true" PageSize="20" OnSelectedIndexChanged="grdOrdenesCompra_SelectedIndexChanged">

@@ -2,7 +2,7 @@
 <%-- ConsultaPorParteFacturas (module 10): invoices by part for a certificate of origin (opened from CertificadOrigen). --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
-    <input type="button" id="btnClose" value="Close" runat="server" />
+    <input type="button" id="btnClose" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <asp:DataGrid ID="grdParte" runat="server" AutoGenerateColumns="false">
         <Columns>
             <asp:BoundColumn DataField="IdDetalleFactura" Visible="false" />
@@ -32,6 +32,6 @@
     </asp:DataGrid>
     <asp:ValidationSummary ID="ValidationSummary1" runat="server" />
     <asp:CustomValidator ID="cust" runat="server" />
-    <asp:Button ID="btnAgregar" Text="Agregar" runat="server" OnClick="btnAgregar_Click" />
+    <asp:Button ID="btnAgregar" Text="<%$ Resources:SupplyTrack, Add %>" runat="server" OnClick="btnAgregar_Click" />
     <asp:Table ID="Table1" runat="server" />
 </asp:Content>

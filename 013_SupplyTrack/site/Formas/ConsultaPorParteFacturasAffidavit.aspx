@@ -9,7 +9,7 @@
 <form id="form1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Table ID="Table1" runat="server" />
-    <input type="button" id="btnClose" value="Close" runat="server" onclick="window.close();" />
+    <input type="button" id="btnClose" value="<%$ Resources:SupplyTrack, Close %>" runat="server" onclick="window.close();" />
     <asp:DataGrid ID="grdParte" runat="server" AutoGenerateColumns="false">
         <Columns>
             <asp:BoundColumn DataField="IdParte" Visible="false" />
@@ -44,13 +44,13 @@
                     </Columns>
                 </asp:GridView>
             </ItemTemplate></asp:TemplateColumn>
-            <asp:TemplateColumn><ItemTemplate>Agregar <asp:CheckBox ID="chkAgregar" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Add %>" /> <asp:CheckBox ID="chkAgregar" runat="server" /></ItemTemplate></asp:TemplateColumn>
         </Columns>
     </asp:DataGrid>
     <asp:ValidationSummary ID="ValidationSummary1" runat="server" />
     <asp:CustomValidator ID="cust" runat="server" />
     <asp:Label ID="lblMessage" runat="server" />
-    <asp:Button ID="btnAgregar" Text="Agregar" runat="server" OnClick="btnAgregar_Click" />
+    <asp:Button ID="btnAgregar" Text="<%$ Resources:SupplyTrack, Add %>" runat="server" OnClick="btnAgregar_Click" />
 </form>
 </body>
 </html>

@@ -10,7 +10,7 @@
 <form id="AffidavitOrigen" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <input type="button" id="btnfechafirma" value="<%$ Resources:SupplyTrack, SignatureDate %>" runat="server" />
-    <input type="button" id="btnImagen" value="Imagen" runat="server" />
+    <input type="button" id="btnImagen" value="<%$ Resources:SupplyTrack, Image %>" runat="server" />
     <img id="imgFechaInicial" runat="server" alt="" />
     <img id="imgFechaFinal" runat="server" alt="" />
     <div id="Encabezado" runat="server"></div>
@@ -33,8 +33,8 @@
     <div id="divProductores" runat="server"></div>
     <asp:DataGrid ID="grdProductores" runat="server" AutoGenerateColumns="false"><Columns><asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkSeleccionado" runat="server" /></ItemTemplate></asp:TemplateColumn><asp:BoundColumn DataField="Pais" /><asp:BoundColumn DataField="RazonSocial" /></Columns></asp:DataGrid>
     <input type="text" id="txtEntidad" runat="server" />
-    <asp:Button ID="btnDetalleProveedor" Text="Detalle proveedor" runat="server" OnClick="btnDetalleProveedor_Click" />
-    <asp:Button ID="lnkProveedores" Text="Proveedores" runat="server" OnClick="lnkProveedores_Click" />
+    <asp:Button ID="btnDetalleProveedor" Text="<%$ Resources:SupplyTrack, SupplierDetail %>" runat="server" OnClick="btnDetalleProveedor_Click" />
+    <asp:Button ID="lnkProveedores" Text="<%$ Resources:SupplyTrack, Suppliers %>" runat="server" OnClick="lnkProveedores_Click" />
     <asp:RequiredFieldValidator ID="reqEntidad" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtEntidad" Enabled="false" />
     <asp:Label ID="lblRazonSocialExportador" runat="server" />
     <asp:Label ID="lblRFCExportador" runat="server" />
@@ -88,7 +88,7 @@
             <asp:BoundColumn DataField="IdCertificadoOrigenDetalle" Visible="false" />
         </Columns>
     </asp:DataGrid>
-    <asp:Button ID="btnNuevoDetalle" Text="Nuevo detalle" runat="server" />
+    <asp:Button ID="btnNuevoDetalle" Text="<%$ Resources:SupplyTrack, NewDetail %>" runat="server" />
     <asp:Button ID="btnEliminarDetalle" runat="server" OnClick="btnEliminarDetalle_Click" />
     <asp:Button ID="btnVerTodos" runat="server" />
     <asp:Button ID="btnCerrarDetalle" runat="server" OnClick="btnCerrarDetalle_Click" />

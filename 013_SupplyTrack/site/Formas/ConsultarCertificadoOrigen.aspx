@@ -42,10 +42,10 @@
     <input type="hidden" id="txtEnumCertificadoOrigen" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ImportCountry %>" /> <asp:DropDownList ID="cmbPaisImportacion" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbPaisImportacion_SelectedIndexChanged" />
     <input type="button" id="btnPaisImportacion" value="<%$ Resources:SupplyTrack, ImportCountry %>" runat="server" />
-    Exportador <asp:DropDownList ID="cmbExportador" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbExportador_SelectedIndexChanged" />
-    <input type="button" id="btnExportador" value="Exportador" runat="server" />
-    Importador <asp:DropDownList ID="cmbImportador" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbImportador_SelectedIndexChanged" />
-    <input type="button" id="btnImportador" value="Importador" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Exporter %>" /> <asp:DropDownList ID="cmbExportador" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbExportador_SelectedIndexChanged" />
+    <input type="button" id="btnExportador" value="<%$ Resources:SupplyTrack, Exporter %>" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Importer %>" /> <asp:DropDownList ID="cmbImportador" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbImportador_SelectedIndexChanged" />
+    <input type="button" id="btnImportador" value="<%$ Resources:SupplyTrack, Importer %>" runat="server" />
     <div id="lstRZExport" runat="server"></div>
     Productores <asp:DropDownList ID="DropDownListProductores" runat="server" />
     <input type="button" id="btnProductores" value="Productores" runat="server" />
@@ -54,7 +54,7 @@
     <asp:ValidationSummary ID="valError" runat="server" />
     <asp:CustomValidator ID="cusError" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" />
+    <asp:Button ID="btnBuscar" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnBuscar_Click" />
     <asp:Label ID="lblMensajes2" runat="server" />
     <table id="tblCertificadoOrigen" runat="server"><tr><td></td></tr></table>
     <asp:DataGrid ID="grdCertificadOrigen" runat="server" AutoGenerateColumns="false" AllowPaging="true" PageSize="20" AllowSorting="true" OnSelectedIndexChanged="grdCertificadOrigen_SelectedIndexChanged">
@@ -101,14 +101,14 @@
             <asp:BoundColumn DataField="IdCertificadoOrigenDetalle" Visible="false" />
         </Columns>
     </asp:DataGrid>
-    <asp:Button ID="btnNuevoDetalle" Text="Nuevo detalle" runat="server" />
-    <asp:Button ID="btnEliminarDetalle" Text="Eliminar detalle" runat="server" OnClick="btnEliminarDetalle_Click" />
-    <asp:Button ID="btnVerTodos" Text="Ver todos" runat="server" />
-    <asp:Button ID="btnCerrarDetalle" Text="Cerrar detalle" runat="server" OnClick="btnCerrarDetalle_Click" />
+    <asp:Button ID="btnNuevoDetalle" Text="<%$ Resources:SupplyTrack, NewDetail %>" runat="server" />
+    <asp:Button ID="btnEliminarDetalle" Text="<%$ Resources:SupplyTrack, DeleteDetail %>" runat="server" OnClick="btnEliminarDetalle_Click" />
+    <asp:Button ID="btnVerTodos" Text="<%$ Resources:SupplyTrack, ViewAll %>" runat="server" />
+    <asp:Button ID="btnCerrarDetalle" Text="<%$ Resources:SupplyTrack, CloseDetail %>" runat="server" OnClick="btnCerrarDetalle_Click" />
     <div id="lblProceso" runat="server"></div>
     <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
     <input type="button" id="btnfechafirma" value="<%$ Resources:SupplyTrack, SignatureDate %>" runat="server" />
-    <input type="button" id="btnImagen" value="Imagen" runat="server" />
+    <input type="button" id="btnImagen" value="<%$ Resources:SupplyTrack, Image %>" runat="server" />
     <img id="imgFechaInicial" runat="server" alt="" />
     <img id="imgFechaFinal" runat="server" alt="" />
 <script type="text/javascript">

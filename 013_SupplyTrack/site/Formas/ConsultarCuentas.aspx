@@ -2,10 +2,10 @@
 <%-- ConsultarCuentas (?Cuenta=n[&Login=x]): the bank accounts whose number starts with the one typed in the opener; the
      account picked is written back into the opener's fields. The grid's item command is wired in the code. --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
-    <input type="button" id="btnCerrar" value="Cerrar" runat="server" />
-    Cuenta <asp:TextBox ID="txtCuenta" runat="server" />
-    Banco <asp:TextBox ID="txtBanco" runat="server" />
-    Razon social <asp:TextBox ID="txtRazonSocial" runat="server" />
+    <input type="button" id="btnCerrar" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Account %>" /> <asp:TextBox ID="txtCuenta" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Bank %>" /> <asp:TextBox ID="txtBanco" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BusinessName %>" /> <asp:TextBox ID="txtRazonSocial" runat="server" />
     <asp:ValidationSummary ID="ValidationSummary1" runat="server" />
     <asp:CustomValidator ID="cust" runat="server" />
     <asp:Button ID="btnBuscar" runat="server" CausesValidation="false" OnClick="btnBuscar_Click" />

@@ -7,11 +7,11 @@
 <form id="Form1" runat="server">
     <table id="Table1" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblTitulo" runat="server" />
-    <input type="button" id="btnClose" value="Close" runat="server" />
+    <input type="button" id="btnClose" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <asp:Label ID="lblNumero" runat="server" />
     <asp:TextBox ID="txtClave" runat="server" />
     <asp:RequiredFieldValidator ID="reqEstado" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtClave" />
-    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
+    <asp:Button ID="btnBuscar" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
     <asp:ValidationSummary ID="valError" runat="server" />
     <asp:CustomValidator ID="custError" runat="server" />
     <asp:Label ID="lblMensajes" runat="server" />

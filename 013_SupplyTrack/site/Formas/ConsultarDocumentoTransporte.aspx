@@ -19,15 +19,15 @@
     <input type="button" id="btnConsultar3" value="<%$ Resources:SupplyTrack, Search %>" runat="server" />
     <asp:DropDownList ID="cmbTiposDocumentoN" runat="server" OnSelectedIndexChanged="cmbTiposDocumentoN_SelectedIndexChanged" />
     <asp:CompareValidator ID="cmvDocumentType" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="cmbTiposDocumentoN" Operator="DataTypeCheck" Type="String" />
-    <asp:Button ID="btnLinkCargoRelease" Text="Link cargo release" runat="server" OnClick="btnLinkCargoRelease_Click" />
-    <asp:Button ID="lnkCreate" Text="Create" runat="server" OnClick="lnkCreate_Click" />
+    <asp:Button ID="btnLinkCargoRelease" Text="<%$ Resources:SupplyTrack, LinkCargoRelease %>" runat="server" OnClick="btnLinkCargoRelease_Click" />
+    <asp:Button ID="lnkCreate" Text="<%$ Resources:SupplyTrack, Create %>" runat="server" OnClick="lnkCreate_Click" />
     <table><tr id="trConsultar1" runat="server"><td></td></tr></table>
     <asp:Label ID="lblDocumentoTransporte" runat="server" />
     <asp:UpdatePanel ID="udpMenu" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <input type="button" id="btnNuevo2" value="<%$ Resources:SupplyTrack, New %>" runat="server" />
     <input type="button" id="btnNuevoPlantilla2" value="<%$ Resources:SupplyTrack, NewFromTemplate %>" runat="server" />
     <input type="button" id="btnSearch2" value="<%$ Resources:SupplyTrack, Search %>" runat="server" />
-    <asp:Button ID="btnNueva" Text="Nueva" runat="server" OnClick="btnNueva_Click" />
+    <asp:Button ID="btnNueva" Text="<%$ Resources:SupplyTrack, NewFem %>" runat="server" OnClick="btnNueva_Click" />
     <table><tr id="trConsultar" runat="server"><td></td></tr></table>
     <asp:UpdatePanel ID="udpGrid" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="lblExplicacion" runat="server"></div>
@@ -44,41 +44,41 @@
     <table><tr><td id="ConsultaMaster2" runat="server"></td></tr></table>
     <input type="text" id="txtNumeroMaster" runat="server" />
     <table><tr id="Consulta1" runat="server"><td></td></tr></table>
-    Tipos transporte <asp:DropDownList ID="cmbTiposTransporte" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbTiposTransporte_SelectedIndexChanged" />
-    Tipos operacion <asp:DropDownList ID="cmbTiposOperacion" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TransportTypes %>" /> <asp:DropDownList ID="cmbTiposTransporte" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbTiposTransporte_SelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OperationTypes %>" /> <asp:DropDownList ID="cmbTiposOperacion" runat="server" />
     <table><tr id="Consulta3" runat="server"><td></td></tr></table>
     <div id="lblTipoEntidadE" runat="server"></div>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EntityType %>" /> <asp:RadioButtonList ID="radTiposEntidadesE" runat="server" AutoPostBack="true" OnSelectedIndexChanged="radTiposEntidadesE_SelectedIndexChanged" />
     <input type="hidden" id="txtDesplegarEntidadE" runat="server" />
     <input type="hidden" id="txtIdProveedorCliente" runat="server" />
     <input type="text" id="txtEntidad" runat="server" />
-    <input type="button" id="btnEntidades" value="Entidades" runat="server" CausesValidation="false" OnServerClick="btnEntidades_ServerClick" />
+    <input type="button" id="btnEntidades" value="<%$ Resources:SupplyTrack, Entities %>" runat="server" CausesValidation="false" OnServerClick="btnEntidades_ServerClick" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Carrier %>" /> <asp:DropDownList ID="cmbProveedoresTrans" runat="server" />
     <table><tr id="Consulta4" runat="server"><td></td></tr></table>
     <div id="lblParte" runat="server"></div>
-    Parte <asp:TextBox ID="txtParte" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Part %>" /> <asp:TextBox ID="txtParte" runat="server" />
     <asp:Label ID="lblFactura" runat="server" />
     <asp:TextBox ID="txtFactura" runat="server" />
     <table><tr id="Consulta11" runat="server"><td></td></tr></table>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceSeries %>" /> <asp:TextBox ID="txtSerieInvoice" runat="server" />
-    Invoice date <asp:TextBox ID="txtInvoiceDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceDate %>" /> <asp:TextBox ID="txtInvoiceDate" runat="server" />
     <dramcale:Calendar ID="calInvoiceDate" runat="server" DatePickerMode="true" TextBoxId="txtInvoiceDate" />
     <ajax:MaskedEditExtender ID="meeInvoiceDate" runat="server" TargetControlID="txtInvoiceDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevInvoiceDate" runat="server" ControlToValidate="txtInvoiceDate" ControlExtender="meeInvoiceDate" />
     <table><tr id="Consulta5" runat="server"><td></td></tr></table>
-    Equipos <asp:DropDownList ID="cmbEquipos" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Equipments %>" /> <asp:DropDownList ID="cmbEquipos" runat="server" />
     <asp:Label ID="lblEstatus" runat="server" />
     <asp:DropDownList ID="cmbEstatus" runat="server" />
     <table><tr id="Consulta6" runat="server"><td></td></tr></table>
     <input type="text" id="txtOrigen" runat="server" />
-    <input type="button" id="btnOrigen" value="Origen" runat="server" />
+    <input type="button" id="btnOrigen" value="<%$ Resources:SupplyTrack, Origin %>" runat="server" />
     <input type="text" id="txtDestino" runat="server" />
-    <input type="button" id="btnDestino" value="Destino" runat="server" />
+    <input type="button" id="btnDestino" value="<%$ Resources:SupplyTrack, Destination %>" runat="server" />
     <table><tr id="Consulta7" runat="server"><td></td></tr></table>
     <input type="text" id="txtOrden" runat="server" />
-    Release number <asp:TextBox ID="txtReleaseNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ReleaseNumber %>" /> <asp:TextBox ID="txtReleaseNumber" runat="server" />
     <table><tr id="ConsultaReleaseReference" runat="server"><td></td></tr></table>
-    Release reference <asp:TextBox ID="txtReleaseReference" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ReleaseReference %>" /> <asp:TextBox ID="txtReleaseReference" runat="server" />
     <table><tr id="Consulta9" runat="server"><td></td></tr></table>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DepartureDateFrom %>" /> <asp:TextBox ID="txtFecSalidaIni" runat="server" />
     <dramcale:Calendar ID="CalendarFecSalidaIni" runat="server" DatePickerMode="true" TextBoxId="txtFecSalidaIni" />
@@ -102,7 +102,7 @@
     <asp:CheckBox ID="cheArribanHoy" runat="server" />
     <input type="hidden" id="txtIdOrigen" runat="server" value="-1" />
     <input type="hidden" id="txtIdDestino" runat="server" value="-1" />
-    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" />
+    <asp:Button ID="btnBuscar" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnBuscar_Click" />
     <div id="divGrdDT" runat="server"></div>
     <asp:Label ID="lblMensaje" runat="server" />
     <asp:DataGrid ID="grdDocumentos" runat="server" OnSelectedIndexChanged="grdDocumentos_SelectedIndexChanged"  AutoGenerateColumns="false">
@@ -138,10 +138,10 @@
     <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
     <asp:ValidationSummary ID="valError" runat="server" />
     <table id="Table3" runat="server"><tr><td></td></tr></table>
-    <input type="button" id="btnNuevo" value="Nuevo" runat="server" />
-    <input type="button" id="btnConsultar" value="Consultar" runat="server" />
-    Carriers <asp:DropDownList ID="cmbCarriers" runat="server" />
-    <input type="button" id="btnNuevoPlantilla" value="Nuevo plantilla" runat="server" />
+    <input type="button" id="btnNuevo" value="<%$ Resources:SupplyTrack, New %>" runat="server" />
+    <input type="button" id="btnConsultar" value="<%$ Resources:SupplyTrack, Query %>" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Carriers %>" /> <asp:DropDownList ID="cmbCarriers" runat="server" />
+    <input type="button" id="btnNuevoPlantilla" value="<%$ Resources:SupplyTrack, NewTemplate %>" runat="server" />
 <script type="text/javascript">
 function Consultar() { document.getElementById('ButtonConsultar').click(); }
 </script>

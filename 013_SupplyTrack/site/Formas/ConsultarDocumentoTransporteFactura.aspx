@@ -19,15 +19,15 @@
     <asp:LinkButton ID="lnkCreate" runat="server" OnClick="lnkCreate_Click" />
     <input type="button" id="btnNuevoPlantilla2" runat="server" />
     <input type="button" id="btnNuevo2" value="<%$ Resources:SupplyTrack, New %>" runat="server" />
-    <asp:Button ID="btnNueva" Text="Nueva" runat="server" />
+    <asp:Button ID="btnNueva" Text="<%$ Resources:SupplyTrack, NewFem %>" runat="server" />
     <div id="lblExplicacion" runat="server"></div>
     <input type="radio" id="radGuia" runat="server" name="radBusqueda" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BLGuiaHouse %>" />
     <input type="radio" id="radMaster" runat="server" name="radBusqueda" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BLGuiaMaster %>" />
     <input type="text" id="txtNumeroGuia" runat="server" />
     <input type="text" id="txtNumeroMaster" runat="server" />
     <asp:UpdatePanel ID="udpTipoTransporte" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    Tipos transporte <asp:DropDownList ID="cmbTiposTransporte" runat="server" />
-    Tipos operacion <asp:DropDownList ID="cmbTiposOperacion" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TransportTypes %>" /> <asp:DropDownList ID="cmbTiposTransporte" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OperationTypes %>" /> <asp:DropDownList ID="cmbTiposOperacion" runat="server" />
     <asp:UpdatePanel ID="updEntity" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="Table1" runat="server"><tr><td></td></tr></table>
     <div id="lblTipoEntidadE" runat="server"></div>
@@ -37,23 +37,23 @@
     <asp:UpdatePanel ID="updEnt" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <input type="text" id="txtEntidad" runat="server" />
     <asp:UpdatePanel ID="udpEntidades" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnEntidades" Text="Entidades" runat="server" />
+    <asp:Button ID="btnEntidades" Text="<%$ Resources:SupplyTrack, Entities %>" runat="server" />
     <asp:Button ID="ConsultarEntidad1" Text="<%$ Resources:SupplyTrack, ConsultEntity %>" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Carrier %>" /> <asp:DropDownList ID="cmbProveedoresTrans" runat="server" />
     <div id="lblParte" runat="server"></div>
-    Parte <asp:TextBox ID="txtParte" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Part %>" /> <asp:TextBox ID="txtParte" runat="server" />
     <div id="lblFactura" runat="server"></div>
-    Factura <asp:TextBox ID="txtFactura" runat="server" />
-    Equipos <asp:DropDownList ID="cmbEquipos" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Bill %>" /> <asp:TextBox ID="txtFactura" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Equipments %>" /> <asp:DropDownList ID="cmbEquipos" runat="server" />
     <div id="lblEstatus" runat="server"></div>
-    Estatus <asp:DropDownList ID="cmbEstatus" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Status %>" /> <asp:DropDownList ID="cmbEstatus" runat="server" />
     <asp:UpdatePanel ID="updOrigen" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <input type="text" id="txtOrigen" runat="server" />
-    <input type="button" id="btnOrigen" value="Origen" runat="server" />
+    <input type="button" id="btnOrigen" value="<%$ Resources:SupplyTrack, Origin %>" runat="server" />
     <input type="text" id="txtDestino" runat="server" />
-    <input type="button" id="btnDestino" value="Destino" runat="server" />
+    <input type="button" id="btnDestino" value="<%$ Resources:SupplyTrack, Destination %>" runat="server" />
     <input type="text" id="txtOrden" runat="server" />
-    Release number <asp:TextBox ID="txtReleaseNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ReleaseNumber %>" /> <asp:TextBox ID="txtReleaseNumber" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DepartureDateFrom %>" /> <asp:TextBox ID="txtFecSalidaIni" runat="server" />
     <dramcale:Calendar ID="CalendarFecSalidaIni" runat="server" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtFecSalidaIni" Mask="99/99/9999" MaskType="Date" />

@@ -8,7 +8,7 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="Table1" runat="server"><tr><td></td></tr></table>
-    <input type="button" id="btnClose" value="Close" runat="server" />
+    <input type="button" id="btnClose" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <table id="tblGrid" runat="server"><tr><td></td></tr></table>
     <asp:DataGrid ID="grdFacturas" runat="server" AutoGenerateColumns="false" DataKeyField="IdFactura" OnItemDataBound="grdFacturas_ItemDataBound" OnSelectedIndexChanged="grdFacturas_SelectedIndexChanged">
         <Columns>

@@ -1,7 +1,7 @@
 <%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.Formas.ConsultarOrigenesDestinos" %>
 <%-- ConsultarOrigenesDestinos (module 21). --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
-    <input type="button" id="btnNuevo" value="Nuevo" runat="server" />
+    <input type="button" id="btnNuevo" value="<%$ Resources:SupplyTrack, New %>" runat="server" />
     <asp:Label ID="lblMensajes" runat="server" />
     <table id="EncabezadoGrid" runat="server"><tr><td></td></tr></table>
     <asp:DataGrid ID="grdOrigenesDestinos" runat="server" OnSelectedIndexChanged="grdOrigenesDestinos_SelectedIndexChanged" DataKeyField="IdDestino" AutoGenerateColumns="false">

@@ -10,45 +10,45 @@
     <asp:ScriptManager ID="scriptManager1" runat="server" />
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
     <asp:DropDownList ID="cmbTiposDocumentoN" runat="server" OnSelectedIndexChanged="cmbTiposDocumentoN_SelectedIndexChanged" />
-    <asp:Button ID="btnLinkCargoRelease" Text="Link cargo release" runat="server" OnClick="btnLinkCargoRelease_Click" />
-    <asp:LinkButton ID="lnkCreate" Text="Create" runat="server" OnClick="lnkCreate_Click" />
+    <asp:Button ID="btnLinkCargoRelease" Text="<%$ Resources:SupplyTrack, LinkCargoRelease %>" runat="server" OnClick="btnLinkCargoRelease_Click" />
+    <asp:LinkButton ID="lnkCreate" Text="<%$ Resources:SupplyTrack, Create %>" runat="server" OnClick="lnkCreate_Click" />
     <input type="button" id="btnConsultar2" runat="server" />
     <input type="button" id="btnNuevoPlantilla2" runat="server" />
-    <asp:Button ID="btnNueva" Text="Nueva" runat="server" OnClick="btnNueva_Click" />
+    <asp:Button ID="btnNueva" Text="<%$ Resources:SupplyTrack, NewFem %>" runat="server" OnClick="btnNueva_Click" />
     <div id="lblExplicacion" runat="server"></div>
     <input type="radio" id="radGuia" runat="server" name="radBusqueda" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BLGuiaHouse %>" />
     <input type="radio" id="radMaster" runat="server" name="radBusqueda" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BLGuiaMaster %>" />
     <input type="text" id="txtNumeroGuia" runat="server" />
     <input type="text" id="txtNumeroMaster" runat="server" />
-    Tipos transporte <asp:DropDownList ID="cmbTiposTransporte" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbTiposTransporte_SelectedIndexChanged" />
-    Tipos operacion <asp:DropDownList ID="cmbTiposOperacion" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TransportTypes %>" /> <asp:DropDownList ID="cmbTiposTransporte" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbTiposTransporte_SelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OperationTypes %>" /> <asp:DropDownList ID="cmbTiposOperacion" runat="server" />
     <div id="lblTipoEntidadE" runat="server"></div>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EntityType %>" /> <asp:RadioButtonList ID="radTiposEntidadesE" runat="server" AutoPostBack="true" OnSelectedIndexChanged="radTiposEntidadesE_SelectedIndexChanged" />
     <input type="hidden" id="txtDesplegarEntidadE" runat="server" />
     <input type="hidden" id="txtIdProveedorCliente" runat="server" value="-1" />
     <input type="text" id="txtEntidad" runat="server" />
-    <input type="button" id="btnEntidades" value="Entidades" runat="server" CausesValidation="false" OnServerClick="btnEntidades_ServerClick" />
+    <input type="button" id="btnEntidades" value="<%$ Resources:SupplyTrack, Entities %>" runat="server" CausesValidation="false" OnServerClick="btnEntidades_ServerClick" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Carrier %>" /> <asp:DropDownList ID="cmbProveedoresTrans" runat="server" />
     <div id="lblParte" runat="server"></div>
-    Parte <asp:TextBox ID="txtParte" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Part %>" /> <asp:TextBox ID="txtParte" runat="server" />
     <div id="Div1" runat="server"></div>
     <div id="lblFactura" runat="server"></div>
-    Factura <asp:TextBox ID="txtFactura" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Bill %>" /> <asp:TextBox ID="txtFactura" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceSeries %>" /> <asp:TextBox ID="txtSerieInvoice" runat="server" />
-    Invoice date <asp:TextBox ID="txtInvoiceDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceDate %>" /> <asp:TextBox ID="txtInvoiceDate" runat="server" />
     <dramcale:Calendar ID="calInvoiceDate" runat="server" DatePickerMode="true" TextBoxId="txtInvoiceDate" />
     <ajax:MaskedEditExtender ID="meeInvoiceDate" runat="server" TargetControlID="txtInvoiceDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevInvoiceDate" runat="server" ControlToValidate="txtInvoiceDate" ControlExtender="meeInvoiceDate" />
-    Equipos <asp:DropDownList ID="cmbEquipos" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Equipments %>" /> <asp:DropDownList ID="cmbEquipos" runat="server" />
     <div id="Div2" runat="server"></div>
     <div id="lblEstatus" runat="server"></div>
-    Estatus <asp:DropDownList ID="cmbEstatus" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Status %>" /> <asp:DropDownList ID="cmbEstatus" runat="server" />
     <input type="text" id="txtOrigen" runat="server" />
-    <input type="button" id="btnOrigen" value="Origen" runat="server" />
+    <input type="button" id="btnOrigen" value="<%$ Resources:SupplyTrack, Origin %>" runat="server" />
     <input type="text" id="txtDestino" runat="server" />
-    <input type="button" id="btnDestino" value="Destino" runat="server" />
+    <input type="button" id="btnDestino" value="<%$ Resources:SupplyTrack, Destination %>" runat="server" />
     <input type="text" id="txtOrden" runat="server" />
-    Release number <asp:TextBox ID="txtReleaseNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ReleaseNumber %>" /> <asp:TextBox ID="txtReleaseNumber" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DepartureDateFrom %>" /> <asp:TextBox ID="txtFecSalidaIni" runat="server" />
     <dramcale:Calendar ID="CalendarFecSalidaIni" runat="server" DatePickerMode="true" TextBoxId="txtFecSalidaIni" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtFecSalidaIni" Mask="99/99/9999" MaskType="Date" />
@@ -70,7 +70,7 @@
     <input type="hidden" id="txtIdOrigen" runat="server" value="-1" />
     <input type="hidden" id="txtIdDestino" runat="server" value="-1" />
     <input type="button" id="btnNuevo2" runat="server" />
-    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" />
+    <asp:Button ID="btnBuscar" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnBuscar_Click" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblMensaje" runat="server" />
     <asp:DataGrid ID="grdDocumentos" runat="server" OnSelectedIndexChanged="grdDocumentos_SelectedIndexChanged"  AutoGenerateColumns="false">
@@ -107,10 +107,10 @@
     <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
     <asp:ValidationSummary ID="valError" runat="server" />
     <table id="Table3" runat="server"><tr><td></td></tr></table>
-    <input type="button" id="btnNuevo" value="Nuevo" runat="server" />
-    <input type="button" id="btnConsultar" value="Consultar" runat="server" />
-    Carriers <asp:DropDownList ID="cmbCarriers" runat="server" />
-    <input type="button" id="btnNuevoPlantilla" value="Nuevo plantilla" runat="server" />
+    <input type="button" id="btnNuevo" value="<%$ Resources:SupplyTrack, New %>" runat="server" />
+    <input type="button" id="btnConsultar" value="<%$ Resources:SupplyTrack, Query %>" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Carriers %>" /> <asp:DropDownList ID="cmbCarriers" runat="server" />
+    <input type="button" id="btnNuevoPlantilla" value="<%$ Resources:SupplyTrack, NewTemplate %>" runat="server" />
     <input type="button" id="ButtonNuevo" value="Nuevo" runat="server" />
     <input type="button" id="ButtonConsultar" value="Consultar" runat="server" />
     <input type="button" id="ButtonNuevoPlantilla" value="Nuevo plantilla" runat="server" />

@@ -21,7 +21,7 @@
             <asp:BoundColumn DataField="Item" />
         </Columns>
     </asp:DataGrid>
-    <asp:Button ID="btnNueva" Text="Nueva" runat="server" OnClick="btnNueva_Click" />
+    <asp:Button ID="btnNueva" Text="<%$ Resources:SupplyTrack, NewFem %>" runat="server" OnClick="btnNueva_Click" />
 <script type="text/javascript">
 // The chosen part back in the opener's box named by the query's Ctl (the supplier's number for Pr, the plant's for Pl, as its row shows them) and its id in Ctl2's
 function SetValue(idParte, descParte, fraccion, numParteProveedor, idUMC, idUMP, vacio, tipoParte) {

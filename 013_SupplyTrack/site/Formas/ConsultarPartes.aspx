@@ -11,8 +11,8 @@
 <script src="../WEB/Resources/Scripts/SupplyTrack.js" type="text/javascript"></script>
     <asp:ScriptManager ID="scriptManager" runat="server" />
     <uc:PageLayout ID="pageContent" runat="server" />
-    <asp:LinkButton ID="lnkNuevo" Text="Nuevo" runat="server" />
-    <asp:LinkButton ID="lnkConsulta" Text="Consulta" runat="server" />
+    <asp:LinkButton ID="lnkNuevo" Text="<%$ Resources:SupplyTrack, New %>" runat="server" />
+    <asp:LinkButton ID="lnkConsulta" Text="<%$ Resources:SupplyTrack, Query %>" runat="server" />
     <table><tr><td id="tdCeldaIzq" runat="server"></td><td id="tdCeldaDer" runat="server"></td></tr></table>
     <table id="trInterface" runat="server"><tr><td>
         <asp:Label ID="lblTitulo" runat="server" />
@@ -20,33 +20,33 @@
         <asp:Button ID="ButtonConsultar" Text="Consultar" runat="server" OnClick="ButtonConsultar_Click" CausesValidation="false" />
     </td></tr></table>
     <table id="tblContenido" runat="server"><tr><td></td></tr></table>
-        <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="ButtonNuevo_Click" CausesValidation="false" />
-        <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
+        <asp:Button ID="btnNuevo" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="ButtonNuevo_Click" CausesValidation="false" />
+        <asp:Button ID="btnClearFields" Text="<%$ Resources:SupplyTrack, ClearFields %>" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
         <asp:UpdatePanel ID="udpFields" runat="server" OnLoad="udpFields_Load"><ContentTemplate>
-            Tipo <asp:RadioButtonList ID="radTipo" runat="server" AutoPostBack="true" OnSelectedIndexChanged="radTipo_SelectedIndexChanged">
+            <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Type %>" /> <asp:RadioButtonList ID="radTipo" runat="server" AutoPostBack="true" OnSelectedIndexChanged="radTipo_SelectedIndexChanged">
                 <asp:ListItem Value="Parte" Selected="True" /><asp:ListItem Value="Modelo" /><asp:ListItem Value="Servicio" />
             </asp:RadioButtonList>
             <asp:Label ID="lblNumeroParte" runat="server" />
             <input type="text" id="txtNumeroParte" runat="server" />
             <input type="text" id="txtNumeroParteProvedor" runat="server" />
-            Descripcion espanol <asp:TextBox ID="txtDescripcionEspanol" runat="server" />
-            Descripcion ingles <asp:TextBox ID="txtDescripcionIngles" runat="server" />
+            <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DescriptionSpanish %>" /> <asp:TextBox ID="txtDescripcionEspanol" runat="server" />
+            <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DescriptionEnglish %>" /> <asp:TextBox ID="txtDescripcionIngles" runat="server" />
             <div id="lbl1" runat="server"></div>
             Fraccion planta <asp:TextBox ID="txtFraccionPlanta" runat="server" />
             <div id="lbl2" runat="server"></div>
-            Pais <asp:DropDownList ID="cboPais" runat="server" />
+            <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Country %>" /> <asp:DropDownList ID="cboPais" runat="server" />
             <asp:Label ID="lblProveedorCliente" runat="server" />
             <input type="hidden" id="txtIdProveedorCliente" runat="server" />
-            Proveedor <asp:TextBox ID="txtProveedor" runat="server" />
+            <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Supplier %>" /> <asp:TextBox ID="txtProveedor" runat="server" />
             <asp:Label ID="lblProveedorNombre" runat="server" />
-            <asp:Button ID="btnValidarProveedor" Text="Validar proveedor" runat="server" OnClick="buttonValidarEntidad_Click" CausesValidation="false" />
-            <input type="button" id="btnProveedores" value="Proveedores" runat="server" />
-            Activo <asp:CheckBox ID="chkActivo" runat="server" Checked="true" />
+            <asp:Button ID="btnValidarProveedor" Text="<%$ Resources:SupplyTrack, ValidateSupplier %>" runat="server" OnClick="buttonValidarEntidad_Click" CausesValidation="false" />
+            <input type="button" id="btnProveedores" value="<%$ Resources:SupplyTrack, Suppliers %>" runat="server" />
+            <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:CheckBox ID="chkActivo" runat="server" Checked="true" />
         </ContentTemplate></asp:UpdatePanel>
         <asp:UpdatePanel ID="udpMessages" runat="server"><ContentTemplate>
             <asp:Label ID="lblMensajesEntidad" runat="server" />
         </ContentTemplate></asp:UpdatePanel>
-        <asp:Button ID="btnBusqueda" Text="Busqueda" runat="server" OnClick="btnBusqueda_Click" />
+        <asp:Button ID="btnBusqueda" Text="<%$ Resources:SupplyTrack, SearchFem %>" runat="server" OnClick="btnBusqueda_Click" />
         <asp:CustomValidator ID="custValidator" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" />
         <asp:CustomValidator ID="cusError" runat="server" />
         <asp:ValidationSummary ID="valError" runat="server" />

@@ -7,10 +7,10 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <div id="lblProceso" runat="server"></div>
-    Entidades <asp:DropDownList ID="cmbEntidades" runat="server" />
-    <input type="button" id="btnConsultar" value="Consultar" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Entities %>" /> <asp:DropDownList ID="cmbEntidades" runat="server" />
+    <input type="button" id="btnConsultar" value="<%$ Resources:SupplyTrack, Query %>" runat="server" />
     <div id="Encabezado" runat="server"></div>
-    <input type="button" id="btnNuevo" value="Nuevo" runat="server" />
+    <input type="button" id="btnNuevo" value="<%$ Resources:SupplyTrack, New %>" runat="server" />
     <uc:PageLayout ID="pageContent" runat="server" />
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
     <asp:Label ID="lblTitulo" runat="server" />
@@ -21,7 +21,7 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Type %>" /> <asp:RadioButtonList ID="rblNuevoRectificacion" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblNuevoRectificacion_OnSelectedIndexChanged"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, New %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, Rectification %>" /></asp:RadioButtonList>
     <asp:UpdatePanel ID="udpNuevo" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="lblConsolidado" runat="server"></div>
-    Consolidated <asp:CheckBox ID="chkConsolidated" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Consolidated %>" /> <asp:CheckBox ID="chkConsolidated" runat="server" />
     <asp:Label ID="lblTipoOperacion" runat="server" Text="<%$ Resources:SupplyTrack, OperationType %>" />
     <asp:DropDownList ID="cmbTipoOperacionNuevo" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbTipoOperacionNuevo_SelectedIndexChanged"><asp:ListItem Value="-1" Text="<%$ Resources:SupplyTrack, Select %>" /><asp:ListItem Value="1" /><asp:ListItem Value="2" /></asp:DropDownList>
     <asp:UpdatePanel ID="udpRectificacion" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -34,17 +34,17 @@
     <asp:Label ID="lblAduanaR1" runat="server" Text="<%$ Resources:SupplyTrack, Aduana %>" />
     <asp:TextBox ID="txtAduanaR1" runat="server" />
     <asp:RequiredFieldValidator ID="reqTxtAduanaR1" runat="server" ControlToValidate="txtAduanaR1" ValidationGroup="R1" Text="*" />
-    <asp:Button ID="btnRectificar" Text="Rectificar" runat="server" OnClick="btnRectificar_OnClick" ValidationGroup="R1" />
+    <asp:Button ID="btnRectificar" Text="<%$ Resources:SupplyTrack, Rectify %>" runat="server" OnClick="btnRectificar_OnClick" ValidationGroup="R1" />
     <asp:HiddenField ID="hdfIdPrepedimentoToR1" runat="server" />
     <asp:HiddenField ID="hdfTipoOperacionToR1" runat="server" />
     <asp:Label ID="lblErrorR1" runat="server" />
     <input type="button" id="btnNuevo2" value="<%$ Resources:SupplyTrack, New %>" runat="server" />
-    <asp:Button ID="btnNueva" Text="Nueva" runat="server" OnClick="btnNueva_Click" CausesValidation="false" />
+    <asp:Button ID="btnNueva" Text="<%$ Resources:SupplyTrack, NewFem %>" runat="server" OnClick="btnNueva_Click" CausesValidation="false" />
     <input type="radio" id="radReferencia" name="radBusqueda" runat="server" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Reference %>" />
     <input type="text" id="txtReferencia" runat="server" />
     <table><tr id="trCampos6" runat="server"><td></td></tr></table>
-    Numero pedimento <asp:TextBox ID="txtNumeroPedimento" runat="server" />
-    Aduana despacho <asp:TextBox ID="txtAduanaDespacho" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NumberPedimento %>" /> <asp:TextBox ID="txtNumeroPedimento" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AduanaDespacho %>" /> <asp:TextBox ID="txtAduanaDespacho" runat="server" />
     <asp:UpdatePanel ID="udpTipoEntidadD" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="Table3" runat="server"><tr><td></td></tr></table>
     <div id="lblTipoEntidadD" runat="server"></div>
@@ -53,7 +53,7 @@
     <asp:UpdatePanel ID="UpdatePanel4" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <input type="text" id="txtEntidad" runat="server" />
     <asp:UpdatePanel ID="udpEntidades" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnEntidades" Text="Entidades" runat="server" />
+    <asp:Button ID="btnEntidades" Text="<%$ Resources:SupplyTrack, Entities %>" runat="server" />
     <asp:Button ID="ConsultarEntidad1" Text="<%$ Resources:SupplyTrack, ConsultEntity %>" runat="server" />
     <asp:UpdatePanel ID="udpTipoEntidadO" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="Table2" runat="server"><tr><td></td></tr></table>
@@ -63,28 +63,28 @@
     <asp:UpdatePanel ID="udpTipoEntidadO_1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:DropDownList ID="cmbEntidadesO" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbEntidadesO_SelectedIndexChanged" />
     <asp:UpdatePanel ID="udpTiposOperación" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    Tipos operacion <asp:DropDownList ID="cmbTiposOperacion" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbTiposOperacion_SelectedIndexChanged"><asp:ListItem Value="1" /><asp:ListItem Value="2" /><asp:ListItem Value="-1" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /></asp:DropDownList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OperationTypes %>" /> <asp:DropDownList ID="cmbTiposOperacion" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbTiposOperacion_SelectedIndexChanged"><asp:ListItem Value="1" /><asp:ListItem Value="2" /><asp:ListItem Value="-1" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /></asp:DropDownList>
     <asp:UpdatePanel ID="udpClavesPedimentos" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    Claves pedimentos <asp:DropDownList ID="cmbClavesPedimentos" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbClavesPedimentos_SelectedIndexChanged"><asp:ListItem Value="-1" /></asp:DropDownList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PedimentoKeys %>" /> <asp:DropDownList ID="cmbClavesPedimentos" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbClavesPedimentos_SelectedIndexChanged"><asp:ListItem Value="-1" /></asp:DropDownList>
     <table><tr id="trCampos7" runat="server"><td></td></tr></table>
     <asp:UpdatePanel ID="udpRegimenes" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    Regimenes <asp:DropDownList ID="cmbRegimenes" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbRegimenes_SelectedIndexChanged" />
-    Patente <asp:TextBox ID="txtPatente" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Regimes %>" /> <asp:DropDownList ID="cmbRegimenes" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbRegimenes_SelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Patente %>" /> <asp:TextBox ID="txtPatente" runat="server" />
     <asp:CheckBox ID="cheActivo" runat="server" Checked="true" />
-    Fecha inicial <asp:TextBox ID="txtFechaInicial" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DateInitial %>" /> <asp:TextBox ID="txtFechaInicial" runat="server" />
     <ajax:MaskedEditExtender ID="meeDate" runat="server" TargetControlID="txtFechaInicial" Mask="99/99/9999" MaskType="Date" />
     <dramcale:Calendar ID="calFechaInicial" runat="server" DatePickerMode="true" TextBoxId="txtFechaInicial" />
     <ajax:MaskedEditValidator ID="mevDate" runat="server" ControlExtender="meeDate" ControlToValidate="txtFechaInicial" Text="*" />
-    Fecha final <asp:TextBox ID="txtFechaFinal" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FinalDate %>" /> <asp:TextBox ID="txtFechaFinal" runat="server" />
     <ajax:MaskedEditExtender ID="meeFechaFinal" runat="server" TargetControlID="txtFechaFinal" Mask="99/99/9999" MaskType="Date" />
     <dramcale:Calendar ID="calFechaFinal" runat="server" DatePickerMode="true" TextBoxId="txtFechaFinal" />
     <asp:CompareValidator ID="compFechaFinal" runat="server" ControlToValidate="txtFechaFinal" ControlToCompare="txtFechaInicial" Operator="GreaterThanEqual" Type="Date" Text="*" />
     <ajax:MaskedEditValidator ID="mevFechaFinal" runat="server" ControlExtender="meeFechaFinal" ControlToValidate="txtFechaFinal" Text="*" />
-    Estatus <asp:DropDownList ID="cmbEstatus" runat="server"><asp:ListItem Value="-1" Text="<%$ Resources:SupplyTrack, All %>" /></asp:DropDownList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Status %>" /> <asp:DropDownList ID="cmbEstatus" runat="server"><asp:ListItem Value="-1" Text="<%$ Resources:SupplyTrack, All %>" /></asp:DropDownList>
     SAAIM3 <asp:DropDownList ID="ddlSAAIM3" runat="server" />
-    Autorizado <asp:DropDownList ID="cboAutorizado" runat="server" />
-    Created by <asp:DropDownList ID="ddlCreatedBy" runat="server" />
-    Invoice details <asp:DropDownList ID="ddlInvoiceDetails" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Authorized %>" /> <asp:DropDownList ID="cboAutorizado" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Createdby %>" /> <asp:DropDownList ID="ddlCreatedBy" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceDetails %>" /> <asp:DropDownList ID="ddlInvoiceDetails" runat="server" />
     <asp:UpdatePanel ID="udpUbicacionMerc" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <input type="text" id="txtNumUbicacionMerc" runat="server" />
     <input type="hidden" id="txtIdUbicacionMerc" runat="server" />
@@ -92,7 +92,7 @@
     <asp:Button ID="DesplegarDatosUbicacionMerc" Text="<%$ Resources:SupplyTrack, ShowMerchandiseLocationData %>" runat="server" />
     <input type="button" id="btnUbicacionMercancia" value="<%$ Resources:SupplyTrack, MerchandiseLocation %>" runat="server" />
     Multi location <asp:RadioButtonList ID="rdbMultiLocation" runat="server"><asp:ListItem Value="0" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
-    Tracking number <asp:TextBox ID="txtTrackingNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TrackingNumber %>" /> <asp:TextBox ID="txtTrackingNumber" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TipoPedimento %>" /> <asp:RadioButtonList ID="rdbTypePedimento" runat="server"><asp:ListItem Value="0" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Consolidated %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Individual_ %>" /></asp:RadioButtonList>
     Sent to custom broker <asp:CheckBox ID="chkSentToCustomBroker" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel2" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -100,7 +100,7 @@
     <asp:UpdatePanel ID="UpdatePanel3" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="lblInfoDatosUbicacion" runat="server"></div>
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" />
+    <asp:Button ID="btnBuscar" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnBuscar_Click" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
     <asp:UpdatePanel ID="udpGrdResult" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>

@@ -15,8 +15,8 @@
 <form id="Form1" runat="server">
     <asp:ScriptManager ID="scriptManager" runat="server" />
     <asp:CompareValidator ID="compFechaInicial" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtFechaInicial" Operator="DataTypeCheck" Type="String" />
-    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
-    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
+    <asp:Button ID="btnNuevo" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
+    <asp:Button ID="btnClearFields" Text="<%$ Resources:SupplyTrack, ClearFields %>" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
     <asp:UpdatePanel ID="updData" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblTipoEntidad" runat="server" />
     <asp:Label ID="lblRazonSocial" runat="server" />
@@ -26,28 +26,28 @@
     Incoterm <asp:DropDownList ID="cmbIncoterm" runat="server" />
     <table><tr id="trEntregado" runat="server"><td></td></tr></table>
     <table><tr id="trTipoEntidad" runat="server"><td></td></tr></table>
-    Tipo entidad <asp:DropDownList ID="cmbTipoEntidad" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EntityType %>" /> <asp:DropDownList ID="cmbTipoEntidad" runat="server" />
     <table><tr id="trEntidad" runat="server"><td></td></tr></table>
     <asp:Label ID="lblEntidad" runat="server" />
     <input type="text" id="txtProveedor" runat="server" />
-    <asp:Button ID="btnDetalleProveedor" Text="Detalle proveedor" runat="server" />
-    <input type="button" id="btnProveedores" value="Proveedores" runat="server" />
+    <asp:Button ID="btnDetalleProveedor" Text="<%$ Resources:SupplyTrack, SupplierDetail %>" runat="server" />
+    <input type="button" id="btnProveedores" value="<%$ Resources:SupplyTrack, Suppliers %>" runat="server" />
     <table><tr id="trUbicaciones" runat="server"><td></td></tr></table>
-    Ubicaciones compania <asp:DropDownList ID="cmbUbicacionesCompania" runat="server" />
-    Forma pago <asp:DropDownList ID="cmbFormaPago" runat="server" />
-    Moneda <asp:DropDownList ID="cmbMoneda" runat="server" />
-    Fecha inicial <asp:TextBox ID="txtFechaInicial" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CompanyLocations %>" /> <asp:DropDownList ID="cmbUbicacionesCompania" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PaymentForm %>" /> <asp:DropDownList ID="cmbFormaPago" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Currency %>" /> <asp:DropDownList ID="cmbMoneda" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DateInitial %>" /> <asp:TextBox ID="txtFechaInicial" runat="server" />
     <dramcale:Calendar ID="cldInitialDate" runat="server" DatePickerMode="true" TextBoxId="txtFechaInicial" />
     <ajax:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="txtFechaInicial" Mask="99/99/9999" MaskType="Date" />
     <asp:RequiredFieldValidator ID="reqFechaInicial" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtFechaInicial" />
     <ajax:MaskedEditValidator ID="mevInitialDate" runat="server" ControlToValidate="txtFechaInicial" ControlExtender="meeInitialDate" />
-    Fecha final <asp:TextBox ID="txtFechaFinal" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FinalDate %>" /> <asp:TextBox ID="txtFechaFinal" runat="server" />
     <dramcale:Calendar ID="cldFinalDate" runat="server" DatePickerMode="true" TextBoxId="txtFechaFinal" />
     <ajax:MaskedEditExtender ID="meeFinalDate" runat="server" TargetControlID="txtFechaFinal" Mask="99/99/9999" MaskType="Date" />
     <asp:RequiredFieldValidator ID="reqFechaFinal" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtFechaFinal" />
     <ajax:MaskedEditValidator ID="mevFinalDate" runat="server" ControlToValidate="txtFechaFinal" ControlExtender="meeFinalDate" />
     <asp:CompareValidator ID="compFechaFinal" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtFechaFinal" Operator="DataTypeCheck" Type="String" />
-    Activo <asp:CheckBox ID="chkActivo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:CheckBox ID="chkActivo" runat="server" />
     <asp:Label ID="lbltype" runat="server" />
     <asp:RadioButton ID="rdbBusinnes" runat="server" />
     <asp:RadioButton ID="rdbCorporate" runat="server" />

@@ -6,8 +6,8 @@
 <body>
 <form id="ContribucionesPorPrepedimento" runat="server">
 <script src="../WEB/Resources/Scripts/SupplyTrack.js" type="text/javascript"></script>
-    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="New_Contribucion" />
-    <input type="button" id="btnCerrar" value="Cerrar" runat="server" />
+    <asp:Button ID="btnNew" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="New_Contribucion" />
+    <input type="button" id="btnCerrar" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <div id="EncabezadoGrid" runat="server"></div>
     <asp:GridView ID="grdContribuciones" runat="server" AutoGenerateColumns="false" DataKeyNames="IdContribucionesXPedimento,IdPartida,IdCuota,IdTasasXPedimentoSAAIM3" OnPageIndexChanging="grdContribuciones_PageIndexChanging" OnRowEditing="grdContribuciones_RowEditing" OnRowUpdating="grdContribuciones_RowUpdating" OnRowCancelingEdit="grdContribuciones_RowCancelingEdit" OnRowDeleting="grdContribuciones_RowDeleting" OnRowCommand="grdContribuciones_RowCommand">
       <Columns>

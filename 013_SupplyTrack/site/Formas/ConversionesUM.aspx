@@ -6,24 +6,24 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <table><tr><td id="tdCeldaIzq" runat="server"></td><td>
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate>
-        <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
-        <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
-        Unidad origen <asp:DropDownList ID="cboUnidadOrigen" runat="server" />
+        <asp:Button ID="btnNuevo" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
+        <asp:Button ID="btnClearFields" Text="<%$ Resources:SupplyTrack, ClearFields %>" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UnitOrigin %>" /> <asp:DropDownList ID="cboUnidadOrigen" runat="server" />
         <asp:CompareValidator ID="compUnidadOrigen" runat="server" ControlToValidate="cboUnidadOrigen" Operator="NotEqual" ValueToCompare="-1" />
-        Unidad destino <asp:DropDownList ID="cboUnidadDestino" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UnitDestiny %>" /> <asp:DropDownList ID="cboUnidadDestino" runat="server" />
         <asp:CompareValidator ID="compUnidadDestino" runat="server" ControlToValidate="cboUnidadDestino" Operator="NotEqual" ValueToCompare="-1" />
         Factor <asp:TextBox ID="txtFactor" runat="server" />
         <asp:RequiredFieldValidator ID="reqFactor" runat="server" ControlToValidate="txtFactor" />
         <asp:CompareValidator ID="compFactor" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtFactor" Operator="DataTypeCheck" Type="Double" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SupplierPartNumber %>" /> <uc:SupplyTrackAutocompleteAdd ID="acNumParteProveedor" runat="server" WebServiceType="NumeroParteProveedor" />
         <input type="hidden" id="txtIdParteProveedor" runat="server" />
-        Part <uc:SupplyTrackAutocompleteAdd ID="acPart" runat="server" WebServiceType="Part" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Part %>" /> <uc:SupplyTrackAutocompleteAdd ID="acPart" runat="server" WebServiceType="Part" />
         <input type="hidden" id="txtIdParte" runat="server" />
-        Activo <asp:CheckBox ID="chkActivo" runat="server" Checked="true" />
-        Descripcion <asp:TextBox ID="txtDescripcion" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:CheckBox ID="chkActivo" runat="server" Checked="true" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Description %>" /> <asp:TextBox ID="txtDescripcion" runat="server" />
         <asp:CustomValidator ID="cust" runat="server" />
-        <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
-        <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
+        <asp:Button ID="btnAplicar" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnAplicar_Click" />
+        <asp:Button ID="btnBuscar" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
         <asp:Label ID="lblResultado" runat="server" />
         <table id="tblGrid" runat="server"><tr><td>
             <asp:DataGrid ID="grdConversionesUM" runat="server" AutoGenerateColumns="false" DataKeyField="IdConversion" OnSelectedIndexChanged="grdConversionesUM_SelectedIndexChanged">

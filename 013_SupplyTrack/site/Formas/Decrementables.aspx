@@ -13,8 +13,8 @@
     <asp:Panel ID="pnlPopup" runat="server" />
     <asp:UpdatePanel ID="udpTitle" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblTitle" runat="server" />
-    <asp:Button ID="btnClear" Text="Clear" runat="server" CausesValidation="false" OnClick="btnClear_OnClick" />
-    <asp:Button ID="btnClose" Text="Close" runat="server" CausesValidation="false" OnClientClick="window.close(); return false;" />
+    <asp:Button ID="btnClear" Text="<%$ Resources:SupplyTrack, Clear %>" runat="server" CausesValidation="false" OnClick="btnClear_OnClick" />
+    <asp:Button ID="btnClose" Text="<%$ Resources:SupplyTrack, Close %>" runat="server" CausesValidation="false" OnClientClick="window.close(); return false;" />
     <asp:UpdatePanel ID="udpHeader" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblHeader" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblDecrementablesXFletes" runat="server" />
@@ -33,7 +33,7 @@
     Otros decrementables <asp:TextBox ID="txtOtrosDecrementables" runat="server" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidator4" runat="server" ControlToValidate="txtOtrosDecrementables" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblInvoiceDate" runat="server" />
-    Date <asp:TextBox ID="txtDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Date %>" /> <asp:TextBox ID="txtDate" runat="server" />
     <dramcale:Calendar ID="calDate" runat="server" DatePickerMode="true" TextBoxId="txtDate" />
     <ajax:MaskedEditExtender ID="meeDate" runat="server" TargetControlID="txtDate" Mask="99/99/9999" MaskType="Date" />
     <asp:RequiredFieldValidator ID="reqFecha" runat="server" ControlToValidate="txtDate" Text="*" />
@@ -42,11 +42,11 @@
     <webc:DropDownListEx ID="cmbCurrency" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbCurrency_SelectedIndexChanged" />
     <asp:CompareValidator ID="compMoneda" runat="server" ControlToValidate="cmbCurrency" Operator="NotEqual" ValueToCompare="-1" Text="*" />
     <asp:Label ID="lblCurrencyConversion" runat="server" />
-    Currency conversion <asp:TextBox ID="txtCurrencyConversion" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CurrencyConversion %>" /> <asp:TextBox ID="txtCurrencyConversion" runat="server" />
     <asp:RequiredFieldValidator ID="reqFactorMoneda" runat="server" ControlToValidate="txtCurrencyConversion" Text="*" />
     <asp:CompareValidator ID="compFactorMoneda" runat="server" ControlToValidate="txtCurrencyConversion" Operator="DataTypeCheck" Type="Double" Text="*" />
-    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_OnClick" />
-    <asp:Button ID="btnDelete" Text="Delete" runat="server" CausesValidation="false" OnClick="btnDelete_OnClick" />
+    <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_OnClick" />
+    <asp:Button ID="btnDelete" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" CausesValidation="false" OnClick="btnDelete_OnClick" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblExceptions" runat="server" />
     <asp:Label ID="lblEjecutivo" runat="server" />
@@ -54,7 +54,7 @@
     <asp:Label ID="lblUserName" runat="server" />
     <asp:Label ID="lblViewLogin" runat="server" />
     <asp:Label ID="lblGuardado" runat="server" />
-    View login <asp:DropDownList ID="ddlViewLogin" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ViewLogin %>" /> <asp:DropDownList ID="ddlViewLogin" runat="server" />
 </form>
 </body>
 </html>

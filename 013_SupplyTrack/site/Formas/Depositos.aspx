@@ -18,38 +18,38 @@
     <asp:ScriptManager ID="scriptManager1" runat="server" />
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
     <asp:UpdatePanel ID="udpFields" runat="server" UpdateMode="Conditional" OnLoad="udpFields_Load"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" CausesValidation="false" OnClick="btnNuevo_Click" />
+    <asp:Button ID="btnNuevo" Text="<%$ Resources:SupplyTrack, New %>" runat="server" CausesValidation="false" OnClick="btnNuevo_Click" />
     <asp:Button ID="ButtonConsultar" Text="Consultar" runat="server" OnClick="ButtonConsultar_Click" CausesValidation="false" />
-    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
+    <asp:Button ID="btnClearFields" Text="<%$ Resources:SupplyTrack, ClearFields %>" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
     <input type="hidden" id="txtIdCuenta" runat="server" />
     <input type="text" id="txtCuenta" runat="server" />
-    <asp:Button ID="btnConsultarCuenta" Text="Consultar cuenta" runat="server" CausesValidation="false" OnClick="btnConsultarCuenta_Click" />
+    <asp:Button ID="btnConsultarCuenta" Text="<%$ Resources:SupplyTrack, CheckAccount %>" runat="server" CausesValidation="false" OnClick="btnConsultarCuenta_Click" />
     <input type="button" id="btnConsultarCuentas" value="Consultar cuentas" runat="server" />
     <asp:RequiredFieldValidator ID="reqCuenta" runat="server" ControlToValidate="txtCuenta" />
-    Tipo <asp:DropDownList ID="cboTipo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Type %>" /> <asp:DropDownList ID="cboTipo" runat="server" />
     <asp:CompareValidator ID="compTipo" runat="server" ControlToValidate="cboTipo" Operator="DataTypeCheck" Type="String" />
     <asp:Label ID="lblBanco" runat="server" />
-    Referencia <asp:TextBox ID="txtReferencia" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Reference %>" /> <asp:TextBox ID="txtReferencia" runat="server" />
     <asp:RequiredFieldValidator ID="reqReferencia" runat="server" ControlToValidate="txtReferencia" />
     <asp:Label ID="lblSucursal" runat="server" />
     <table id="tblFechaHora" runat="server"><tr><td>
-    Fecha <asp:TextBox ID="txtFecha" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Date %>" /> <asp:TextBox ID="txtFecha" runat="server" />
     <dramcale:Calendar ID="calFecha" runat="server" DatePickerMode="true" TextBoxId="txtFecha" />
     <ajax:MaskedEditExtender ID="meeDate" runat="server" TargetControlID="txtFecha" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevDate" runat="server" ControlToValidate="txtFecha" ControlExtender="meeDate" />
-    Hora <asp:TextBox ID="txtHora" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Hour %>" /> <asp:TextBox ID="txtHora" runat="server" />
     <asp:RequiredFieldValidator ID="reqFecha" runat="server" ControlToValidate="txtFecha" />
     <asp:CompareValidator ID="compFecha" runat="server" ControlToValidate="txtFecha" Operator="DataTypeCheck" Type="String" />
     <asp:RequiredFieldValidator ID="reqHora" runat="server" ControlToValidate="txtHora" />
     <asp:RegularExpressionValidator ID="regHora" runat="server" ControlToValidate="txtHora" ValidationExpression=".*" />
     </td></tr></table>
     <table id="tblRangoFechas" runat="server"><tr><td>
-    From date <asp:TextBox ID="txtFromDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FromDate %>" /> <asp:TextBox ID="txtFromDate" runat="server" />
     <dramcale:Calendar ID="CalendarFromDate" runat="server" DatePickerMode="true" TextBoxId="txtFromDate" />
     <asp:CompareValidator ID="CompareFromDate" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtFromDate" Operator="DataTypeCheck" Type="String" />
     <ajax:MaskedEditExtender ID="MaskEditFromDate" runat="server" TargetControlID="txtFromDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidFromDate" runat="server" ControlToValidate="txtFromDate" ControlExtender="MaskEditFromDate" />
-    To date <asp:TextBox ID="txtToDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ToDate %>" /> <asp:TextBox ID="txtToDate" runat="server" />
     <dramcale:Calendar ID="CalendarToDate" runat="server" DatePickerMode="true" TextBoxId="txtToDate" />
     <asp:CompareValidator ID="CompareToDate" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtToDate" Operator="DataTypeCheck" Type="String" />
     <ajax:MaskedEditExtender ID="MaskedEditToDate" runat="server" TargetControlID="txtToDate" Mask="99/99/9999" MaskType="Date" />
@@ -57,19 +57,19 @@
     </td></tr></table>
     <asp:Label ID="lblRazonSocial" runat="server" />
     <asp:Label ID="lblTaxID" runat="server" />
-    Importe <asp:TextBox ID="txtImporte" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Amount %>" /> <asp:TextBox ID="txtImporte" runat="server" />
     <asp:Label ID="lblMoneda" runat="server" />
     <asp:RequiredFieldValidator ID="reqImporte" runat="server" ControlToValidate="txtImporte" />
     <asp:CompareValidator ID="compImporte" runat="server" ControlToValidate="txtImporte" Operator="DataTypeCheck" Type="String" />
-    Concepto <asp:TextBox ID="txtConcepto" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Concept %>" /> <asp:TextBox ID="txtConcepto" runat="server" />
     <asp:RequiredFieldValidator ID="reqConcepto" runat="server" ControlToValidate="txtConcepto" />
     <table><tr id="trImagen" runat="server"><td></td></tr></table>
-    <input type="button" id="btnImagen" value="Imagen" runat="server" />
+    <input type="button" id="btnImagen" value="<%$ Resources:SupplyTrack, Image %>" runat="server" />
     <asp:ValidationSummary ID="ValidationSummary" runat="server" />
     <asp:CustomValidator ID="cust" runat="server" />
-    <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
-    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
-    <asp:Button ID="btnEliminar" Text="Eliminar" runat="server" OnClick="btnEliminar_Click" />
+    <asp:Button ID="btnAplicar" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnBuscar" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
+    <asp:Button ID="btnEliminar" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" OnClick="btnEliminar_Click" />
     <asp:UpdatePanel ID="udpGrid" runat="server" OnLoad="udpGrid_Load"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblResultado" runat="server" />
     <asp:Label ID="lblidmovimiento" runat="server" />

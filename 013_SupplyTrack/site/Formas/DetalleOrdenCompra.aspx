@@ -6,7 +6,7 @@
 <body>
 <form id="Form1" runat="server">
     <asp:Label ID="lblNumeroOrden" runat="server" />
-    <input type="button" id="btnCerrar" value="Cerrar" runat="server" />
+    <input type="button" id="btnCerrar" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <asp:Label ID="lblProveedor" runat="server" />
     <asp:Label ID="lblCliente" runat="server" />
     <asp:Label ID="lblFechaCreacion" runat="server" />

@@ -6,7 +6,7 @@
 <body>
 <form id="Form1" runat="server">
 <script src="../WEB/Resources/Scripts/SupplyTrack.js" type="text/javascript"></script>
-    <input type="button" id="btnCerrar" value="Cerrar" runat="server" />
+    <input type="button" id="btnCerrar" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <div id="EncabezadoGrid" runat="server"></div>
     <asp:DataGrid ID="grdDetalles" runat="server" AutoGenerateColumns="false" ShowFooter="true" OnItemDataBound="grdDetalles_ItemDataBound">
       <Columns>

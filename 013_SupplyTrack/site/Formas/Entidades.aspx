@@ -21,28 +21,28 @@
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
     <asp:Label ID="lblEntidad" runat="server" />
     <input type="hidden" id="txtConectando" runat="server" />
-    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
-    <asp:Button ID="btnConsultar" Text="Consultar" runat="server" OnClick="btnConsultar_Click" CausesValidation="false" />
+    <asp:Button ID="btnNuevo" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
+    <asp:Button ID="btnConsultar" Text="<%$ Resources:SupplyTrack, Query %>" runat="server" OnClick="btnConsultar_Click" CausesValidation="false" />
     <asp:Button ID="bntNuevaBusqueda" Text="<%$ Resources:SupplyTrack, NewSearch %>" runat="server" OnClick="bntNuevaBusqueda_Click" CausesValidation="false" />
-    <input type="button" id="btnClose" value="Close" runat="server" />
+    <input type="button" id="btnClose" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <asp:Label ID="lblError" runat="server" />
     <table><tr id="trTipos" runat="server"><td>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EntityType %>" /> <asp:RadioButtonList ID="radlTiposEntidades" runat="server" AutoPostBack="true" OnSelectedIndexChanged="radlTiposEntidades_SelectedIndexChanged">
         <asp:ListItem Value="U" Text="<%$ Resources:SupplyTrack, UENS %>" />
     </asp:RadioButtonList>
     </td></tr></table>
-    Numero entidad <asp:TextBox ID="txtNumeroEntidad" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EntityNumber %>" /> <asp:TextBox ID="txtNumeroEntidad" runat="server" />
     <asp:Label ID="lblNumeroEntidad" runat="server" />
     <asp:RequiredFieldValidator ID="reqNumeroEntidad" runat="server" ControlToValidate="txtNumeroEntidad" />
-    Numero corporativo <asp:TextBox ID="txtNumeroCorporativo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CorporateNumber %>" /> <asp:TextBox ID="txtNumeroCorporativo" runat="server" />
     <table><tr id="trNombreCorto" runat="server"><td></td></tr></table>
-    Nombre corto <asp:TextBox ID="txtNombreCorto" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ShortName %>" /> <asp:TextBox ID="txtNombreCorto" runat="server" />
     <asp:RequiredFieldValidator ID="reqNombreCorto" runat="server" ControlToValidate="txtNombreCorto" />
     <input type="text" id="txtRazonSocial" runat="server" />
     <asp:RequiredFieldValidator ID="reqRazonSocial" runat="server" ControlToValidate="txtRazonSocial" />
     <table><tr id="tr1" runat="server"><td></td></tr></table>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Address %>" /> <asp:TextBox ID="txtDir1" runat="server" />
-    Street <asp:TextBox ID="txtStreet" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Street %>" /> <asp:TextBox ID="txtStreet" runat="server" />
     <asp:RequiredFieldValidator ID="rfvStreet" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtStreet" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExteriorNumber %>" /> <asp:TextBox ID="txtNumExt" runat="server" />
     <asp:RequiredFieldValidator ID="rfvNumExt" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtNumExt" />
@@ -52,17 +52,17 @@
     <table><tr id="tr2" runat="server"><td></td></tr></table>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Address2 %>" /> <asp:TextBox ID="txtDir2" runat="server" />
     <table><tr id="tr3" runat="server"><td></td></tr></table>
-    Pais <asp:DropDownList ID="cboPais" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboPais_SelectedIndexChanged" />
-    <input type="button" id="btnPais" value="Pais" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Country %>" /> <asp:DropDownList ID="cboPais" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboPais_SelectedIndexChanged" />
+    <input type="button" id="btnPais" value="<%$ Resources:SupplyTrack, Country %>" runat="server" />
     <asp:CompareValidator ID="compPais" runat="server" ControlToValidate="cboPais" Operator="DataTypeCheck" Type="String" />
     <asp:UpdatePanel ID="updStates" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    Estado <asp:DropDownList ID="cboEstado" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboEstado_SelectedIndexChanged" />
-    <input type="button" id="btnEstado" value="Estado" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, State %>" /> <asp:DropDownList ID="cboEstado" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboEstado_SelectedIndexChanged" />
+    <input type="button" id="btnEstado" value="<%$ Resources:SupplyTrack, State %>" runat="server" />
     <asp:CompareValidator ID="compEstado" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="cboEstado" Operator="DataTypeCheck" Type="String" />
     <table><tr id="tr4" runat="server"><td></td></tr></table>
     <asp:UpdatePanel ID="updCities" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    Ciudad <asp:DropDownList ID="cboCiudad" runat="server" />
-    <input type="button" id="btnCiudad" value="Ciudad" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, City %>" /> <asp:DropDownList ID="cboCiudad" runat="server" />
+    <input type="button" id="btnCiudad" value="<%$ Resources:SupplyTrack, City %>" runat="server" />
     <asp:CompareValidator ID="compCiudad" runat="server" ControlToValidate="cboCiudad" Operator="DataTypeCheck" Type="String" />
     CP <asp:TextBox ID="txtCP" runat="server" />
     <table><tr id="tr5" runat="server"><td></td></tr></table>
@@ -76,19 +76,19 @@
     <asp:RegularExpressionValidator ID="RegularExpressionValidator1" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtRepresentanteLegal" ValidationExpression=".*" />
     <table><tr id="tr7" runat="server"><td></td></tr></table>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, User %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompContacto" runat="server" WebServiceType="UsersUserName" />
-    Contacto <asp:TextBox ID="txtContacto" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Contact %>" /> <asp:TextBox ID="txtContacto" runat="server" />
     <asp:RequiredFieldValidator ID="reqContacto" runat="server" ControlToValidate="txtContacto" />
-    Email <asp:TextBox ID="txtEmail" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EMail %>" /> <asp:TextBox ID="txtEmail" runat="server" />
     <asp:RequiredFieldValidator ID="reqEmail" runat="server" ControlToValidate="txtEmail" />
     <asp:RegularExpressionValidator ID="regEmail" runat="server" ControlToValidate="txtEmail" ValidationExpression=".*" />
     <table><tr id="tr13" runat="server"><td></td></tr></table>
-    Representante legal <asp:TextBox ID="txtRepresentanteLegal" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, LegalRepresentative %>" /> <asp:TextBox ID="txtRepresentanteLegal" runat="server" />
     <table><tr id="tr14" runat="server"><td></td></tr></table>
     RFC representante legal <asp:TextBox ID="txtRFCRepresentanteLegal" runat="server" />
     <asp:RegularExpressionValidator ID="RegExpRFCReplegal" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtRFCRepresentanteLegal" ValidationExpression=".*" />
     <table><tr><td id="tdVinculacion1" runat="server"></td></tr></table>
     <table><tr><td id="tdVinculacion2" runat="server"></td></tr></table>
-    Vinculacion <asp:DropDownList ID="cboVinculacion" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Vinculacion %>" /> <asp:DropDownList ID="cboVinculacion" runat="server" />
     <asp:CompareValidator ID="compVinculacion" runat="server" ControlToValidate="cboVinculacion" Operator="DataTypeCheck" Type="String" />
     <table><tr id="tr8" runat="server"><td></td></tr></table>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WebPage1 %>" /> <asp:TextBox ID="txtPgWeb1" runat="server" />
@@ -121,17 +121,17 @@
     TAXID <asp:TextBox ID="txtTAXID" runat="server" />
     <div id="lblNEEC" runat="server"></div>
     NEEC <asp:TextBox ID="txtNEEC" runat="server" />
-    Activo <asp:CheckBox ID="chkActivo" runat="server" Checked="true" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:CheckBox ID="chkActivo" runat="server" Checked="true" />
     <div id="lblDUNS" runat="server"></div>
-    DUNS number <asp:TextBox ID="txtDUNSNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DUNSNumber %>" /> <asp:TextBox ID="txtDUNSNumber" runat="server" />
     Is dummy <asp:CheckBox ID="chkIsDummy" runat="server" />
     <table><tr id="tr11" runat="server"><td></td></tr></table>
     <div id="lblLocation" runat="server"></div>
-    Ubicacion <asp:CheckBox ID="chkUbicacion" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Location %>" /> <asp:CheckBox ID="chkUbicacion" runat="server" />
     CTPAT <asp:TextBox ID="txtCTPAT" runat="server" />
     <table><tr id="trEntityType" runat="server"><td></td></tr></table>
     <div id="Label2" runat="server"></div>
-    Entity type <asp:DropDownList ID="ddlEntityType" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EntityType %>" /> <asp:DropDownList ID="ddlEntityType" runat="server" />
     <asp:CompareValidator ID="ddlEntity" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="ddlEntityType" Operator="DataTypeCheck" Type="String" />
     <table><tr id="tr16" runat="server"><td></td></tr></table>
     <div id="lblProducer" runat="server"></div>
@@ -145,14 +145,14 @@
     <table><tr id="tr20" runat="server"><td></td></tr></table>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MaterialAndTransportSupplier %>" /> <asp:CheckBox ID="chkMaterialAndTrasportSupplier" runat="server" />
     <asp:Label ID="lblUniqueBadgeNumber" runat="server" />
-    Unique badge number <asp:TextBox ID="txtUniqueBadgeNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UniqueBadgeNumber %>" /> <asp:TextBox ID="txtUniqueBadgeNumber" runat="server" />
     <asp:UpdatePanel ID="udpMensajes2" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:ValidationSummary ID="valEntidad" runat="server" />
     <asp:CustomValidator ID="cust" runat="server" />
     <input type="hidden" id="txtIdEntidad" runat="server" />
-    <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
-    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" CausesValidation="false" OnClick="btnBuscar_Click" />
-    <input type="button" id="btnCerrar" value="Cerrar" runat="server" />
+    <asp:Button ID="btnAplicar" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnBuscar" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" CausesValidation="false" OnClick="btnBuscar_Click" />
+    <input type="button" id="btnCerrar" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <asp:UpdatePanel ID="udpMensajes" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblMensajes" runat="server" />
     <div id="lblProceso" runat="server"></div>

@@ -6,7 +6,7 @@
 <body>
 <form id="Form1" runat="server">
     <table id="Table2" runat="server"><tr><td></td></tr></table>
-    <input type="button" id="btnClose" value="Close" runat="server" />
+    <input type="button" id="btnClose" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <table id="tblGrid" runat="server"><tr><td></td></tr></table>
     <asp:DataGrid ID="grdFacturas" runat="server" AutoGenerateColumns="false" ShowFooter="true" OnItemDataBound="grdFacturas_ItemDataBound">
         <Columns>

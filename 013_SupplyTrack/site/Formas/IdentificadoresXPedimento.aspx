@@ -6,11 +6,11 @@
 <body>
 <form id="Form1" runat="server">
     <table id="Table2" runat="server"><tr><td></td></tr></table>
-    <asp:Button ID="btnClear" Text="Clear" runat="server" OnClick="btnClear_Click" />
-    <input type="button" id="btnClose" value="Close" runat="server" />
+    <asp:Button ID="btnClear" Text="<%$ Resources:SupplyTrack, Clear %>" runat="server" OnClick="btnClear_Click" />
+    <input type="button" id="btnClose" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <div id="divItemControls" runat="server"></div>
     <asp:Label ID="lblItemTitle" runat="server" />
-    <asp:LinkButton ID="lnkSelectAll" Text="Select all" runat="server" OnClientClick="return selectAllItems();" />
+    <asp:LinkButton ID="lnkSelectAll" Text="<%$ Resources:SupplyTrack, SelectAll %>" runat="server" OnClientClick="return selectAllItems();" />
     <asp:HiddenField ID="hdnChkUnchk" runat="server" Value="unCheck" />
     <script type="text/javascript">
     // the items all checked, or all unchecked when they are; hdnChkUnchk keeps which, and the postback shows the link's
@@ -36,7 +36,7 @@
     Complemento 2 <asp:TextBox ID="txtComplemento2" runat="server" />
     <asp:Label ID="lblComplemento3" runat="server" />
     Complemento 3 <asp:TextBox ID="txtComplemento3" runat="server" />
-    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_Click" />
     <asp:Label ID="lblMsg" runat="server" />
     <asp:GridView ID="grdIdentificadores" runat="server" AutoGenerateColumns="false" DataKeyNames="IdIdentificadoresXPedimento" OnPageIndexChanging="grdIdentificadores_PageIndexChanging" OnRowEditing="grdIdentificadores_RowEditing" OnRowUpdating="grdIdentificadores_RowUpdating" OnRowCancelingEdit="grdIdentificadores_RowCancelingEdit" OnRowDataBound="grdIdentificadores_RowDataBound">
       <Columns>
@@ -74,7 +74,7 @@
       </Columns>
     </asp:GridView>
     <asp:CustomValidator ID="cust" runat="server" />
-    <asp:Button ID="btnDelete" Text="Delete" runat="server" OnClick="btnDelete_Click" />
+    <asp:Button ID="btnDelete" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" OnClick="btnDelete_Click" />
     <asp:Label ID="lblModifiedWarning" runat="server" />
 </form>
 </body>

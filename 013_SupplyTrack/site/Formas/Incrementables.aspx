@@ -13,51 +13,51 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblTitle" runat="server" />
-    <asp:Button ID="btnApply" Text="Apply" runat="server" />
+    <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" />
     <asp:Label ID="lblExceptions" runat="server" />
     <asp:Label ID="lblEjecutivo" runat="server" />
     <asp:Label ID="lblUser" runat="server" />
     <asp:Label ID="lblUserName" runat="server" />
     <asp:Label ID="lblViewLogin" runat="server" />
     <asp:Label ID="lblGuardado" runat="server" />
-    View login <asp:DropDownList ID="ddlViewLogin" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ViewLogin %>" /> <asp:DropDownList ID="ddlViewLogin" runat="server" />
     <asp:UpdatePanel ID="udpPage" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="Table2" runat="server"><tr><td></td></tr></table>
-    <asp:Button ID="btnNew" Text="New" runat="server" CausesValidation="false" OnClick="btnNew_Click" />
-    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" CausesValidation="false" OnClick="btnClearFields_Click" />
-    <input type="button" id="btnClose" value="Close" runat="server" />
-    Incrementable <asp:DropDownList ID="cboIncrementable" runat="server" />
+    <asp:Button ID="btnNew" Text="<%$ Resources:SupplyTrack, New %>" runat="server" CausesValidation="false" OnClick="btnNew_Click" />
+    <asp:Button ID="btnClearFields" Text="<%$ Resources:SupplyTrack, ClearFields %>" runat="server" CausesValidation="false" OnClick="btnClearFields_Click" />
+    <input type="button" id="btnClose" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Incremental %>" /> <asp:DropDownList ID="cboIncrementable" runat="server" />
     <asp:CompareValidator ID="compIncrementable" runat="server" ControlToValidate="cboIncrementable" ValueToCompare="-1" Operator="NotEqual" Text="*" />
-    Insurance number <asp:TextBox ID="txtInsuranceNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InsuranceNumber %>" /> <asp:TextBox ID="txtInsuranceNumber" runat="server" />
     <asp:Button ID="btnInsuranceValidation" Text="Insurance validation" runat="server" />
-    Descripcion <asp:TextBox ID="txtDescripcion" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Description %>" /> <asp:TextBox ID="txtDescripcion" runat="server" />
     <asp:Label ID="lblInsuranceDescription" runat="server" />
     <asp:Label ID="lblInsuranceSupplier" runat="server" />
     <asp:Label ID="lblInsuranceType" runat="server" />
     <asp:HiddenField ID="hdnIdIsurance" runat="server" Value="-1" />
-    Factura <asp:TextBox ID="txtFactura" runat="server" />
-    Fecha <asp:TextBox ID="txtFecha" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Bill %>" /> <asp:TextBox ID="txtFactura" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Date %>" /> <asp:TextBox ID="txtFecha" runat="server" />
     <dramcale:Calendar ID="CalendarFecOrdenIni" runat="server" DatePickerMode="true" TextBoxId="txtFecha" />
     <asp:RequiredFieldValidator ID="reqFecha" runat="server" ControlToValidate="txtFecha" Text="*" />
     <asp:CompareValidator ID="compFecha" runat="server" ControlToValidate="txtFecha" Operator="DataTypeCheck" Type="String" Text="*" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtFecha" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlExtender="MaskedEditExtender1" ControlToValidate="txtFecha" />
-    Importe <asp:TextBox ID="txtImporte" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Amount %>" /> <asp:TextBox ID="txtImporte" runat="server" />
     <asp:RequiredFieldValidator ID="reqImporte" runat="server" ControlToValidate="txtImporte" Text="*" />
     <asp:CompareValidator ID="compImporte" runat="server" ControlToValidate="txtImporte" Operator="DataTypeCheck" Type="String" Text="*" />
-    Moneda <asp:DropDownList ID="cboMoneda" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Currency %>" /> <asp:DropDownList ID="cboMoneda" runat="server" />
     <asp:CompareValidator ID="compMoneda" runat="server" ControlToValidate="cboMoneda" ValueToCompare="-1" Operator="NotEqual" Text="*" />
-    Factor moneda <asp:TextBox ID="txtFactorMoneda" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CurrencyFactor %>" /> <asp:TextBox ID="txtFactorMoneda" runat="server" />
     <asp:RequiredFieldValidator ID="reqFactorMoneda" runat="server" ControlToValidate="txtFactorMoneda" Text="*" />
     <asp:CompareValidator ID="compFactorMoneda" runat="server" ControlToValidate="txtFactorMoneda" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Label ID="lblImporteUSD" runat="server" />
     <asp:Label ID="lblImporteMN" runat="server" />
     <asp:CustomValidator ID="cust" runat="server" />
     <asp:ValidationSummary ID="valError" runat="server" />
-    <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
-    <asp:Button ID="btnEliminar" Text="Eliminar" runat="server" CausesValidation="false" OnClick="btnEliminar_Click" />
-    <asp:Button ID="btnRegresar" Text="Regresar" runat="server" OnClick="btnRegresar_Click" />
-    <asp:Button ID="btnImagen" Text="Imagen" runat="server" OnClick="btnImagen_Click" />
+    <asp:Button ID="btnAplicar" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnEliminar" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" CausesValidation="false" OnClick="btnEliminar_Click" />
+    <asp:Button ID="btnRegresar" Text="<%$ Resources:SupplyTrack, Back %>" runat="server" OnClick="btnRegresar_Click" />
+    <asp:Button ID="btnImagen" Text="<%$ Resources:SupplyTrack, Image %>" runat="server" OnClick="btnImagen_Click" />
     <table id="tblGrid" runat="server"><tr><td></td></tr></table>
     <div id="EncabezadoGrid" runat="server"></div>
     <asp:DataGrid ID="grdIncrementables" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyField="Id" OnSelectedIndexChanged="grdIncrementables_SelectedIndexChanged">

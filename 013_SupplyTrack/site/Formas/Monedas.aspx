@@ -18,33 +18,33 @@
     <div id="lblProceso" runat="server"></div>
     <uc:PageLayout ID="pageContent" runat="server" />
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
-    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" CausesValidation="false" OnClick="btnNuevo_Click" />
-    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" CausesValidation="false" OnClick="btnClearFields_Click" />
-    <input type="button" id="btnCerrar" value="Cerrar" runat="server" />
+    <asp:Button ID="btnNuevo" Text="<%$ Resources:SupplyTrack, New %>" runat="server" CausesValidation="false" OnClick="btnNuevo_Click" />
+    <asp:Button ID="btnClearFields" Text="<%$ Resources:SupplyTrack, ClearFields %>" runat="server" CausesValidation="false" OnClick="btnClearFields_Click" />
+    <input type="button" id="btnCerrar" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <asp:UpdatePanel ID="udpFields" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    Nombre <asp:TextBox ID="txtNombre" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Name %>" /> <asp:TextBox ID="txtNombre" runat="server" />
     <asp:RequiredFieldValidator ID="reqNombre" runat="server" ControlToValidate="txtNombre" Text="*" />
-    Descripcion <asp:TextBox ID="txtDescripcion" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Description %>" /> <asp:TextBox ID="txtDescripcion" runat="server" />
     <asp:RequiredFieldValidator ID="reqDescripcion" runat="server" ControlToValidate="txtDescripcion" Text="*" />
-    Name <asp:TextBox ID="txtName" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Name %>" /> <asp:TextBox ID="txtName" runat="server" />
     <asp:RequiredFieldValidator ID="reqName" runat="server" ControlToValidate="txtName" Text="*" />
-    Description <asp:TextBox ID="txtDescription" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Description %>" /> <asp:TextBox ID="txtDescription" runat="server" />
     <asp:RequiredFieldValidator ID="reqDescription" runat="server" ControlToValidate="txtDescription" Text="*" />
     ISO numerico <asp:TextBox ID="txtISONumerico" runat="server" />
     ISO2 <asp:TextBox ID="txtISO2" runat="server" />
     ISO3 <asp:TextBox ID="txtISO3" runat="server" />
-    Activo <asp:CheckBox ID="chkActivo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:CheckBox ID="chkActivo" runat="server" />
     <asp:UpdatePanel ID="udpCountries" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <oboulist:ListBox ID="lstPaises" runat="server" />
-    <asp:Button ID="btnAgregarPais" Text="Agregar pais" runat="server" CausesValidation="false" OnClick="btnAgregarPais_Click" />
-    <asp:Button ID="btnQuitarPais" Text="Quitar pais" runat="server" CausesValidation="false" OnClick="btnQuitarPais_Click" />
-    <asp:Button ID="btnQuitarPaises" Text="Quitar paises" runat="server" CausesValidation="false" OnClick="btnQuitarPaises_Click" />
+    <asp:Button ID="btnAgregarPais" Text="<%$ Resources:SupplyTrack, AddCountry %>" runat="server" CausesValidation="false" OnClick="btnAgregarPais_Click" />
+    <asp:Button ID="btnQuitarPais" Text="<%$ Resources:SupplyTrack, RemoveCountry %>" runat="server" CausesValidation="false" OnClick="btnQuitarPais_Click" />
+    <asp:Button ID="btnQuitarPaises" Text="<%$ Resources:SupplyTrack, RemoveCountries %>" runat="server" CausesValidation="false" OnClick="btnQuitarPaises_Click" />
     <oboulist:ListBox ID="lstPaisesMoneda" runat="server" />
     <asp:UpdatePanel ID="udpMessages" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:ValidationSummary ID="ValidationSummary" runat="server" />
     <asp:CustomValidator ID="cust" runat="server" />
-    <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
-    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" CausesValidation="false" OnClick="btnBuscar_Click" />
+    <asp:Button ID="btnAplicar" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnBuscar" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" CausesValidation="false" OnClick="btnBuscar_Click" />
     <asp:UpdatePanel ID="udpGrdMonedas" runat="server" UpdateMode="Conditional" OnLoad="udpGrdMonedas_Load"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblResultado" runat="server" />
     <div id="EncabezadoGrid" runat="server"></div>

@@ -35,7 +35,7 @@
             </Columns>
         </asp:DataGrid>
     </td></tr></table>
-    <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnAplicar" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnAplicar_Click" />
     <asp:Button ID="btnApplyNotClosed" runat="server" OnClick="btnAplicar_Click" Visible="false" />
     <asp:CustomValidator ID="cust" runat="server" />
     <asp:ValidationSummary ID="ValidationSummary1" runat="server" />

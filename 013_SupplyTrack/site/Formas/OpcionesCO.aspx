@@ -8,7 +8,7 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:UpdatePanel ID="udpPage" runat="server"><ContentTemplate>
     <asp:LinkButton ID="lnkModificar" Text="Modificar" runat="server" OnClick="lnkModificar_Click" />
-    <asp:LinkButton ID="lnkImprimir" Text="Imprimir" runat="server" OnClick="lnkImprimir_Click" />
+    <asp:LinkButton ID="lnkImprimir" Text="<%$ Resources:SupplyTrack, btnPrint %>" runat="server" OnClick="lnkImprimir_Click" />
     <asp:LinkButton ID="lnkImagenes" Text="Imagenes" runat="server" OnClick="lnkImagenes_Click" />
     <asp:CustomValidator ID="cust" runat="server" />
     </ContentTemplate></asp:UpdatePanel>

@@ -16,7 +16,7 @@
         <tr><td><%= LocRM.GetString("Ubicacion") %></td><td><asp:DropDownList ID="cmbUbicacion" runat="server" /></td></tr>
         <tr><td><%= LocRM.GetString("Observaciones") %></td><td><asp:TextBox ID="txtObservaciones" runat="server" TextMode="MultiLine" /></td></tr>
     </table>
-    <asp:Button ID="btnGuardar" Text="Guardar" runat="server" OnClick="btnGuardar_Click" />
+    <asp:Button ID="btnGuardar" Text="<%$ Resources:SupplyTrack, Save %>" runat="server" OnClick="btnGuardar_Click" />
     <asp:Panel ID="pnlDetalle" runat="server">
         <table>
             <tr><td><%= LocRM.GetString("Item") %></td><td><asp:TextBox ID="txtItem" runat="server" /></td></tr>
@@ -27,7 +27,7 @@
             <tr><td><%= LocRM.GetString("Cantidad") %></td><td><asp:TextBox ID="txtCantidad" runat="server" /></td></tr>
             <tr><td><%= LocRM.GetString("PrecioUnitario") %></td><td><asp:TextBox ID="txtPrecioUnitario" runat="server" /></td></tr>
         </table>
-        <asp:Button ID="btnAgregar" Text="Agregar" runat="server" OnClick="btnAgregar_Click" />
+        <asp:Button ID="btnAgregar" Text="<%$ Resources:SupplyTrack, Add %>" runat="server" OnClick="btnAgregar_Click" />
         <asp:DataGrid ID="grdDetalle" runat="server" AutoGenerateColumns="false" DataKeyField="IdPartesXOrdenCompra" OnDeleteCommand="grdDetalle_DeleteCommand">
             <Columns>
                 <asp:BoundColumn DataField="Item" />

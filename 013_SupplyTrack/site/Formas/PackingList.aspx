@@ -11,18 +11,18 @@
     <table><tr id="trUbiciones" runat="server"><td></td></tr></table>
     <div id="lblDatosCarrier" runat="server"></div>
     <div id="DIV1" runat="server"></div>
-    <input type="button" id="btnCarrier" value="Carrier" runat="server" />
+    <input type="button" id="btnCarrier" value="<%$ Resources:SupplyTrack, Carrier %>" runat="server" />
     <asp:DropDownList ID="DropDownList1" runat="server" />
     <asp:DataGrid ID="grdReceptoreses" runat="server" />
     <uc:PageLayout ID="pageContent" runat="server" />
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
     <div id="lblLogoTipoTransporte" runat="server"></div>
-    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" />
-    <asp:Button ID="btnConsultar" Text="Consultar" runat="server" />
+    <asp:Button ID="btnNuevo" Text="<%$ Resources:SupplyTrack, New %>" runat="server" />
+    <asp:Button ID="btnConsultar" Text="<%$ Resources:SupplyTrack, Query %>" runat="server" />
     <asp:Button ID="btnEnviarNotificacionEquipos" Text="Enviar notificacion equipos" runat="server" OnClick="btnEnviarNotificacionEquipos_Click" />
-    <input type="button" id="btnImprimir" value="Imprimir" runat="server" />
-    <asp:Button ID="btnCreateSCMInvoice" Text="Create SCM invoice" runat="server" OnClick="btnCreateSCMInvoice_Click" />
-    <asp:Button ID="btnEnviarNotificacion" Text="Enviar notificacion" runat="server" OnClick="btnEnviarNotificacion_Click" />
+    <input type="button" id="btnImprimir" value="<%$ Resources:SupplyTrack, btnPrint %>" runat="server" />
+    <asp:Button ID="btnCreateSCMInvoice" Text="<%$ Resources:SupplyTrack, CreateSCMInvoice %>" runat="server" OnClick="btnCreateSCMInvoice_Click" />
+    <asp:Button ID="btnEnviarNotificacion" Text="<%$ Resources:SupplyTrack, SendNotification %>" runat="server" OnClick="btnEnviarNotificacion_Click" />
     <div id="lblGuias" runat="server"></div>
     <div id="Resumen" runat="server"></div>
     <asp:Label ID="lblDGE" runat="server" />
@@ -74,7 +74,7 @@
         <Columns><asp:BoundColumn DataField="NumeroEntidad" /><asp:BoundColumn DataField="TipoEntidad" /><asp:BoundColumn DataField="RazonSocial" /><asp:BoundColumn DataField="NumeroUbicacion" /><asp:BoundColumn DataField="Descripcion" /><asp:BoundColumn DataField="Domicilio" /><asp:BoundColumn DataField="CP" /><asp:BoundColumn DataField="Ciudad" /><asp:BoundColumn DataField="Estado" /><asp:BoundColumn DataField="Pais" /><asp:BoundColumn DataField="IdEntidad" /><asp:BoundColumn DataField="IdUbicacion" /><asp:BoundColumn DataField="TipoEntidad" /><asp:TemplateColumn><ItemTemplate>Eliminar receptor <asp:CheckBox ID="chkEliminarReceptor" runat="server" /></ItemTemplate></asp:TemplateColumn></Columns>
     </asp:DataGrid>
     <table><tr id="trContacto2" runat="server"><td></td></tr></table>
-    Contacto receptor <asp:DropDownList ID="cmbContactoReceptor" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ReceiverContact %>" /> <asp:DropDownList ID="cmbContactoReceptor" runat="server" />
     <input type="hidden" id="txtTipoTransporte" runat="server" />
     <input type="hidden" id="txtPrimer" runat="server" />
     <asp:Button ID="btnSiguienteDG" runat="server" />
@@ -82,8 +82,8 @@
     <img id="btnDatosInformativos" runat="server" alt="" />
     <asp:Label ID="lblDtInformativos" runat="server" />
     <asp:TextBox ID="txtPreembarcadoPor" runat="server" />
-    Lugar recepcion <asp:TextBox ID="txtLugarRecepcion" runat="server" />
-    Lugar entrega <asp:TextBox ID="txtLugarEntrega" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PlaceOfReceipt %>" /> <asp:TextBox ID="txtLugarRecepcion" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PlaceOfDelivery %>" /> <asp:TextBox ID="txtLugarEntrega" runat="server" />
     Notificar 1 <asp:TextBox ID="txtNotificar1" runat="server" />
     <input type="button" id="btnNotificar_1" value="Notificar 1" runat="server" />
     Notificar 2 <asp:TextBox ID="txtNotificar2" runat="server" />
@@ -93,15 +93,15 @@
     <div id="lblFiltrarPor" runat="server"></div>
     Filtrar por <asp:RadioButtonList ID="radFiltrarPor" runat="server" AutoPostBack="true" OnSelectedIndexChanged="radFiltrarPor_SelectedIndexChanged" />
     <input type="hidden" id="txtDesplegarFiltrarPor" runat="server" />
-    Proveedores transporte <asp:DropDownList ID="cmbProveedoresTransporte" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbProveedoresTransporte_SelectedIndexChanged" />
-    <input type="button" id="btnTransportista" value="Transportista" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TransportSuppliers %>" /> <asp:DropDownList ID="cmbProveedoresTransporte" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbProveedoresTransporte_SelectedIndexChanged" />
+    <input type="button" id="btnTransportista" value="<%$ Resources:SupplyTrack, Carrier %>" runat="server" />
     <div id="lblDatosTransportista" runat="server"></div>
     <asp:Label ID="lblGuia1" runat="server" />
     <asp:TextBox ID="txtGuia1" runat="server" />
     <asp:Label ID="lblGuia2" runat="server" />
     <input type="hidden" id="txtIdTransportista" runat="server" />
     <asp:TextBox ID="txtGuia2" runat="server" />
-    <input type="button" id="btnImagen" value="Imagen" runat="server" onclick="window.open('../Web/Forms/Pag_AttachFile.aspx?DocType=DocumenteTransporte&Id=' + document.getElementById('txtIdDocumento').value, null, 'width=800,height=600,location=no,menubar=no,status=no,toolbar=no,scrollbars=yes,resizable=yes');" />
+    <input type="button" id="btnImagen" value="<%$ Resources:SupplyTrack, Image %>" runat="server" onclick="window.open('../Web/Forms/Pag_AttachFile.aspx?DocType=DocumenteTransporte&Id=' + document.getElementById('txtIdDocumento').value, null, 'width=800,height=600,location=no,menubar=no,status=no,toolbar=no,scrollbars=yes,resizable=yes');" />
     <asp:Label ID="lblGuia3" runat="server" />
     <asp:TextBox ID="txtGuia3" runat="server" />
     <input type="hidden" id="txtIdCarrier" runat="server" />
@@ -112,7 +112,7 @@
     <img id="btnRutaTransito" runat="server" alt="" />
     <input type="text" id="txtUbicacionFinal" runat="server" />
     <asp:Button ID="btnValUbicacionFinal" CausesValidation="false" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" OnClick="btnValUbicacionFinal_Click" />
-    <input type="button" id="btnUbicacionFinal" value="Ubicacion final" runat="server" />
+    <input type="button" id="btnUbicacionFinal" value="<%$ Resources:SupplyTrack, FinalLocation %>" runat="server" />
     <asp:CheckBox ID="ckbSameLocation" runat="server" AutoPostBack="true" OnCheckedChanged="ckbSameLocation_CheckedChanged" />
     <asp:Label ID="lblErrorUbicacionFinal" runat="server" />
     <asp:DataGrid ID="grdUbicacionFinal" runat="server"  AutoGenerateColumns="false">
@@ -138,16 +138,16 @@
     <input type="hidden" id="txtIdEquipo" runat="server" />
     <table><tr id="trEquipos0" runat="server"><td></td></tr></table>
     <asp:DropDownList ID="cmbEquipos" runat="server" />
-    Tipo pago <asp:DropDownList ID="cmbTipoPago" runat="server"><asp:ListItem Value="-1" /><asp:ListItem Value="C" /><asp:ListItem Value="P" /></asp:DropDownList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PaymentType %>" /> <asp:DropDownList ID="cmbTipoPago" runat="server"><asp:ListItem Value="-1" /><asp:ListItem Value="C" /><asp:ListItem Value="P" /></asp:DropDownList>
     <table><tr id="trImportes" runat="server"><td></td></tr></table>
-    Importe declarado equipo <asp:TextBox ID="txtImporteDeclaradoEquipo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EquipmentDeclaredAmount %>" /> <asp:TextBox ID="txtImporteDeclaradoEquipo" runat="server" />
     Importe declarado USD equipo <asp:TextBox ID="txtImporteDeclaradoUSDEquipo" runat="server" />
     <table><tr id="trEquipos" runat="server"><td></td></tr></table>
     Total importe equipo <asp:TextBox ID="txtTotalImporteEquipo" runat="server" />
-    Monedas <asp:DropDownList ID="cmbMonedas" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Currencies %>" /> <asp:DropDownList ID="cmbMonedas" runat="server" />
     Total importe USD equipo <asp:TextBox ID="txtTotalImporteUSDEquipo" runat="server" />
     <table><tr id="trTotal" runat="server"><td></td></tr></table>
-    Numero equipo <asp:TextBox ID="txtNumeroEquipo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EquipmentNumber %>" /> <asp:TextBox ID="txtNumeroEquipo" runat="server" />
     <asp:Label ID="lblNumeroSerie" runat="server" />
     <asp:TextBox ID="txtNumeroSerie" runat="server" />
     <table><tr id="trTiposCarga" runat="server"><td></td></tr></table>
@@ -211,7 +211,7 @@
         <Columns><asp:BoundColumn DataField="IdDetalleFactura" /><asp:BoundColumn DataField="Orden" /><asp:BoundColumn DataField="Parte" /><asp:BoundColumn DataField="CantidadFacturada" /><asp:BoundColumn DataField="UMC" /><asp:BoundColumn DataField="CantidadEmbarcada" /><asp:BoundColumn DataField="CantidadPorEmbarcar" /><asp:TemplateColumn><ItemTemplate> <asp:TextBox ID="txtPesoNeto" runat="server" Text='<%# Eval("CantidadPorEmbarcar") %>' /></ItemTemplate></asp:TemplateColumn><asp:BoundColumn DataField="Empaque" /><asp:BoundColumn DataField="CantXEmpaque" /><asp:TemplateColumn><ItemTemplate> <asp:TextBox ID="txtCantidad" runat="server" Text='<%# Eval("Empaques") %>' /></ItemTemplate></asp:TemplateColumn><asp:BoundColumn DataField="IdUMP" /><asp:BoundColumn DataField="Descripcion" /><asp:BoundColumn DataField="IdFactura" /><asp:BoundColumn DataField="CantidadUMP" /><asp:BoundColumn DataField="CostoTotal" /><asp:BoundColumn DataField="PrecioUnitario" /><asp:TemplateColumn><ItemTemplate> <asp:TextBox ID="txtLargo" runat="server" Text='<%# Eval("PesoNeto") %>' /></ItemTemplate></asp:TemplateColumn><asp:TemplateColumn><ItemTemplate> <asp:TextBox ID="txtAncho" runat="server" Text='<%# Eval("PesoBruto") %>' /></ItemTemplate></asp:TemplateColumn><asp:BoundColumn DataField="IdZona" /><asp:TemplateColumn><ItemTemplate> <asp:TextBox ID="txtValorMercancia" runat="server" Text='<%# Eval("PesoUnitario") %>' /></ItemTemplate></asp:TemplateColumn><asp:TemplateColumn><ItemTemplate> <asp:CheckBox ID="chkOk" runat="server" /></ItemTemplate></asp:TemplateColumn><asp:BoundColumn DataField="IdUMC" /><asp:BoundColumn DataField="GrossWeight" /><asp:BoundColumn DataField="TareaEquipo" /><asp:BoundColumn DataField="PesoBrutoEquipo" /><asp:BoundColumn DataField="VolumenEquipo" /></Columns>
     </asp:DataGrid>
     <table><tr id="trLigarFactura0" runat="server"><td></td></tr></table>
-    Ubicacion origen <asp:DropDownList ID="cmbUbicacionOrigen" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OriginLocation %>" /> <asp:DropDownList ID="cmbUbicacionOrigen" runat="server" />
     <table><tr id="trLigarFactura" runat="server"><td></td></tr></table>
     Ubicaciones entrega <asp:DropDownList ID="cmbUbicacionesEntrega" runat="server" />
     <div id="lblUbicacionEntrega" runat="server"></div>
@@ -260,7 +260,7 @@
     <asp:DataGrid ID="grdCargosExtra" runat="server" OnUpdateCommand="grdCargosExtra_UpdateCommand" OnEditCommand="grdCargosExtra_EditCommand" OnDeleteCommand="grdCargosExtra_DeleteCommand" OnCancelCommand="grdCargosExtra_CancelCommand" OnItemDataBound="grdCargosExtra_ItemDataBound"  AutoGenerateColumns="false">
         <Columns><asp:BoundColumn /><asp:TemplateColumn><EditItemTemplate>Service <asp:DropDownList ID="ddlService" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlService_SelectedIndexChanged" /></EditItemTemplate></asp:TemplateColumn><asp:TemplateColumn><EditItemTemplate>Anexo <asp:DropDownList ID="ddlAnexo" runat="server" /></EditItemTemplate></asp:TemplateColumn><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:TemplateColumn><ItemTemplate><asp:Button ID="btnDelete" Text="Delete" runat="server" CommandName="Delete" /></ItemTemplate><EditItemTemplate><asp:Button ID="btnDelete" Text="Delete" runat="server" CommandName="Delete" /></EditItemTemplate></asp:TemplateColumn></Columns>
     </asp:DataGrid>
-    Datos embarque <asp:TextBox ID="txtDatosEmbarque" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ShipmentData %>" /> <asp:TextBox ID="txtDatosEmbarque" runat="server" />
     Activo <asp:CheckBox ID="cheActivo" runat="server" />
     Total prepaid <asp:TextBox ID="txtTotalPrepaid" runat="server" />
     Total collect <asp:TextBox ID="txtTotalCollect" runat="server" />
@@ -269,7 +269,7 @@
     <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
     <asp:Button ID="btnRecepción" runat="server" OnClick="btnRecepción_Click" />
     <input type="button" id="btnRegresarAFactura" runat="server" />
-    <input type="button" id="btnCartaInstrucciones" value="Carta instrucciones" runat="server" />
+    <input type="button" id="btnCartaInstrucciones" value="<%$ Resources:SupplyTrack, InstructionLetter %>" runat="server" />
     <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
     <input type="hidden" id="txtDesplegarDG" runat="server" />
     <input type="hidden" id="txtDesplegarDI" runat="server" />
@@ -278,7 +278,7 @@
     <input type="hidden" id="txtDesplegarPL" runat="server" />
     <input type="hidden" id="txtUbicacionPagina" runat="server" />
     <input type="hidden" id="txtDesplegarCargosExtra" runat="server" />
-    <asp:Button ID="btnRefresh" Text="Refresh" runat="server" OnClick="btnRefresh_Click" />
+    <asp:Button ID="btnRefresh" Text="<%$ Resources:SupplyTrack, Refresh %>" runat="server" OnClick="btnRefresh_Click" />
     <asp:ValidationSummary ID="valError2" runat="server" />
 </form>
 </body>

@@ -33,16 +33,16 @@
     <asp:Button ID="btnOK" Text="OK" runat="server" OnClick="btnOK_Click" />
     <asp:Label ID="lblMensajes" runat="server" />
     <asp:Label ID="lblFormType" runat="server" />
-    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
-    <asp:Button ID="btnConsultar" Text="Consultar" runat="server" OnClick="lnkConsultar_Click" CausesValidation="false" />
+    <asp:Button ID="btnNuevo" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
+    <asp:Button ID="btnConsultar" Text="<%$ Resources:SupplyTrack, Query %>" runat="server" OnClick="lnkConsultar_Click" CausesValidation="false" />
     <asp:Label ID="lblMessageError" runat="server" />
     <asp:Label ID="lblPartNumberMesssage" runat="server" />
     <asp:Label ID="lblNumeroParteCompania" runat="server" />
     <input type="text" id="txtNumeroParte" runat="server" />
     <asp:RequiredFieldValidator ID="reqParte" runat="server" ControlToValidate="txtNumeroParte" Text="*" />
-    Descripcion espanol <asp:TextBox ID="txtDescripcionEspanol" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DescriptionSpanish %>" /> <asp:TextBox ID="txtDescripcionEspanol" runat="server" />
     <asp:RequiredFieldValidator ID="reqDesEs" runat="server" ControlToValidate="txtDescripcionEspanol" Text="*" />
-    Descripcion ingles <asp:TextBox ID="txtDescripcionIngles" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DescriptionEnglish %>" /> <asp:TextBox ID="txtDescripcionIngles" runat="server" />
     <asp:RequiredFieldValidator ID="reqDesIngles" runat="server" ControlToValidate="txtDescripcionIngles" Text="*" />
     <table><tr id="tr1" runat="server"><td>
     UMP <asp:DropDownList ID="cmbUMP" runat="server" />
@@ -50,8 +50,8 @@
     <asp:RangeValidator ID="ranUMP" runat="server" ControlToValidate="cmbUMP" MinimumValue="0" MaximumValue="999999999" Type="Double" Text="*" />
     </td></tr></table>
     <table><tr id="tr2" runat="server"><td></td></tr></table>
-    Paises <asp:DropDownList ID="cmbPaises" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbPaises_SelectedIndexChanged" />
-    <input type="button" id="btnPaises" value="Paises" runat="server" CausesValidation="false" OnServerClick="btnPaises_Click" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Countries %>" /> <asp:DropDownList ID="cmbPaises" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbPaises_SelectedIndexChanged" />
+    <input type="button" id="btnPaises" value="<%$ Resources:SupplyTrack, Countries %>" runat="server" CausesValidation="false" OnServerClick="btnPaises_Click" />
     <table><tr id="tr3" runat="server"><td></td></tr></table>
     <input type="text" id="txtFraccion" runat="server" />
     <a id="lnkSummaryHTS" runat="server">Summary HTS</a>
@@ -61,20 +61,20 @@
     <table><tr id="tr5" runat="server"><td></td></tr></table>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FractionDescription %>" /> <asp:TextBox ID="txtDescFraccion" runat="server" />
     <table><tr id="tr15" runat="server"><td></td></tr></table>
-    Height <asp:TextBox ID="txtHeight" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Height %>" /> <asp:TextBox ID="txtHeight" runat="server" />
     <asp:RangeValidator ID="Rangevalidator1" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtHeight" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <input type="radio" id="rdbInches" runat="server" name="rdbInches" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, inches %>" />
-    Width <asp:TextBox ID="txtWidth" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Width %>" /> <asp:TextBox ID="txtWidth" runat="server" />
     <asp:RangeValidator ID="Rangevalidator2" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtWidth" MinimumValue="0" MaximumValue="999999999" Type="Double" />
-    Length <asp:TextBox ID="txtLength" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Length %>" /> <asp:TextBox ID="txtLength" runat="server" />
     <asp:RangeValidator ID="Rangevalidator3" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtLength" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <table><tr id="tr6" runat="server"><td></td></tr></table>
-    Peso <asp:TextBox ID="txtPeso" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Weight %>" /> <asp:TextBox ID="txtPeso" runat="server" />
     <asp:RangeValidator ID="ranPeso" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtPeso" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <input type="hidden" id="txtUnidadPeso" runat="server" />
     Pesos <asp:RadioButtonList ID="radPesos" runat="server" AutoPostBack="true" OnSelectedIndexChanged="radPesos_SelectedIndexChanged"><asp:ListItem Value="K" Selected="True" Text="<%$ Resources:SupplyTrack, Kilograms %>" /><asp:ListItem Value="L" Text="<%$ Resources:SupplyTrack, Pounds %>" /></asp:RadioButtonList>
     <table><tr id="trPesoNeto" runat="server"><td></td></tr></table>
-    Peso neto <asp:TextBox ID="txtPesoNeto" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NetWeight %>" /> <asp:TextBox ID="txtPesoNeto" runat="server" />
     <asp:RangeValidator ID="RangeValidator4" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtPesoNeto" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <table><tr id="trMaterialNonDutiable" runat="server"><td></td></tr></table>
     HTS non dutiable <asp:TextBox ID="txtHTSNonDutiable" runat="server" />
@@ -83,7 +83,7 @@
     Dutiable unit value <asp:TextBox ID="txtDutiableUnitValue" runat="server" />
     <asp:RangeValidator ID="rngDutiableUnitValue" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtDutiableUnitValue" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <table><tr id="tr7" runat="server"><td></td></tr></table>
-    Anexo <asp:DropDownList ID="cmbAnexo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Annex %>" /> <asp:DropDownList ID="cmbAnexo" runat="server" />
     <input type="button" id="btnAnexos" value="Anexos" runat="server" CausesValidation="false" OnServerClick="btnAnexos_Click" />
     <table><tr id="tr8" runat="server"><td></td></tr></table>
     Tipos materiales <asp:DropDownList ID="cmbTiposMateriales" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbTiposMateriales_SelectedIndexChanged" />
@@ -94,10 +94,10 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SerialNumber %>" /> <asp:TextBox ID="txtNumeroSerie" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SerialNumbers %>" /> <asp:CheckBox ID="chkNumerosSeries" runat="server" />
     <table><tr id="tr17" runat="server"><td></td></tr></table>
-    Vehiculo <asp:CheckBox ID="chkVehiculo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Vehicle %>" /> <asp:CheckBox ID="chkVehiculo" runat="server" />
     <table><tr id="tr11" runat="server"><td></td></tr></table>
-    Proyectos <asp:DropDownList ID="cmbProyectos" runat="server" />
-    <input type="button" id="btnProyectos" value="Proyectos" runat="server" CausesValidation="false" OnServerClick="btnProyectos_Click" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Projects %>" /> <asp:DropDownList ID="cmbProyectos" runat="server" />
+    <input type="button" id="btnProyectos" value="<%$ Resources:SupplyTrack, Projects %>" runat="server" CausesValidation="false" OnServerClick="btnProyectos_Click" />
     <input type="hidden" id="txtModelo" runat="server" />
     <table><tr id="tr12" runat="server"><td></td></tr></table>
     Lineas produccion <asp:CheckBoxList ID="chklLineasProduccion" runat="server" />
@@ -105,7 +105,7 @@
     Familias <asp:CheckBoxList ID="chklFamilias" runat="server" />
     <table><tr id="trGroup" runat="server"><td></td></tr></table>
     <asp:Literal ID="ltlGroup" runat="server" />
-    Group <asp:DropDownList ID="ddlGroup" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Group %>" /> <asp:DropDownList ID="ddlGroup" runat="server" />
     <table><tr id="trFamily" runat="server"><td></td></tr></table>
     <asp:Literal ID="ltlFamily" runat="server" />
     Family <asp:DropDownList ID="ddlFamily" runat="server" />
@@ -123,7 +123,7 @@
     US material type <asp:DropDownList ID="ddlUSMaterialType" runat="server" />
     <table><tr id="ProcurementType" runat="server"><td></td></tr></table>
     <asp:Literal ID="ltlProcurementType" runat="server" />
-    Procurement type <asp:DropDownList ID="ddlProcurementType" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ProcurementType %>" /> <asp:DropDownList ID="ddlProcurementType" runat="server" />
     <table><tr id="tr19" runat="server"><td></td></tr></table>
     A granel <asp:CheckBox ID="chkAGranel" runat="server" />
     <table><tr id="tr16" runat="server"><td></td></tr></table>
@@ -132,15 +132,15 @@
     <asp:Literal ID="Literal2" runat="server" />
     Line stopper <asp:CheckBox ID="chkLineStopper" runat="server" />
     <table><tr id="trService" runat="server" visible="false"><td>
-    Name <asp:TextBox ID="txtName" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Name %>" /> <asp:TextBox ID="txtName" runat="server" />
     <asp:RequiredFieldValidator ID="rfvName" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtName" />
     Anexo servicio <asp:DropDownList ID="cmbAnexoServicio" runat="server" />
     <asp:CompareValidator ID="compAnexoServicio" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="cmbAnexoServicio" Operator="DataTypeCheck" Type="String" />
-    Clasificacion <asp:DropDownList ID="cmbClasificacion" runat="server"><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, OtherCharges %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Fees %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Taxes %>" /></asp:DropDownList>
-    Tipo transporte <asp:DropDownList ID="cmbTipoTransporte" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Classification %>" /> <asp:DropDownList ID="cmbClasificacion" runat="server"><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, OtherCharges %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Fees %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Taxes %>" /></asp:DropDownList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TypeTransport %>" /> <asp:DropDownList ID="cmbTipoTransporte" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DocumentsToReconcile %>" /> <asp:CheckBoxList ID="chkDocConciliar" runat="server" />
     </td></tr></table>
-    Activo <asp:CheckBox ID="chkActivo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:CheckBox ID="chkActivo" runat="server" />
     <asp:Label ID="lblSensitiveMaterial" runat="server" />
     Sensitive material <asp:CheckBox ID="chkSensitiveMaterial" runat="server" />
     <asp:Label ID="lblRouteLogistic" runat="server" />
@@ -148,26 +148,26 @@
     <asp:Label ID="lblInfoRouteLogistic" runat="server" />
     <table><tr id="trReplicateAsModel" runat="server"><td></td></tr></table>
     <asp:Literal ID="ltlReplicateAsModel" runat="server" />
-    Replicate as model <asp:CheckBox ID="chkReplicateAsModel" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ReplicateAsModel %>" /> <asp:CheckBox ID="chkReplicateAsModel" runat="server" />
     <asp:Literal ID="lblHazmat" runat="server" />
-    Hazmat <asp:CheckBox ID="chkHazmat" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Hazmat %>" /> <asp:CheckBox ID="chkHazmat" runat="server" />
     <table><tr id="tr14" runat="server"><td></td></tr></table>
-    Tipo <asp:RadioButtonList ID="radTipo" runat="server" AutoPostBack="true" OnSelectedIndexChanged="radTipo_SelectedIndexChanged"><asp:ListItem Value="Part" Selected="True" /><asp:ListItem Value="Model" /><asp:ListItem Value="Service" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Type %>" /> <asp:RadioButtonList ID="radTipo" runat="server" AutoPostBack="true" OnSelectedIndexChanged="radTipo_SelectedIndexChanged"><asp:ListItem Value="Part" Selected="True" /><asp:ListItem Value="Model" /><asp:ListItem Value="Service" /></asp:RadioButtonList>
     <asp:CheckBox ID="cheEquivaleAModelo" runat="server" AutoPostBack="true" OnCheckedChanged="cheEquivaleAModelo_CheckedChanged" />
     Model <uc:SupplyTrackSearchPartModel ID="searchModel" runat="server" />
     <table id="tblRelaciones" runat="server"><tr><td></td></tr></table>
-    <asp:Button ID="btnProveedor" Text="Proveedor" runat="server" OnClick="btnProveedor_Click" />
+    <asp:Button ID="btnProveedor" Text="<%$ Resources:SupplyTrack, Supplier %>" runat="server" OnClick="btnProveedor_Click" />
     <input type="button" id="btnProveedorClon" runat="server" />
     <asp:Button ID="btnUNegocios" runat="server" OnClick="btnUNegocios_Click" />
-    <asp:Button ID="btnCostoEstandar" Text="Costo estandar" runat="server" OnClick="btnCostoEstandar_Click" />
+    <asp:Button ID="btnCostoEstandar" Text="<%$ Resources:SupplyTrack, StandardCost %>" runat="server" OnClick="btnCostoEstandar_Click" />
     <asp:Button ID="btnCostoHistorico" Text="Costo historico" runat="server" OnClick="btnCostoHistorico_Click" />
-    <asp:Button ID="btnInspeccion" Text="Inspeccion" runat="server" OnClick="btnInspeccion_Click" />
+    <asp:Button ID="btnInspeccion" Text="<%$ Resources:SupplyTrack, Inspection %>" runat="server" OnClick="btnInspeccion_Click" />
     <asp:Button ID="btnHistoricHTS" Text="Historic HTS" runat="server" OnClick="btnHistoricHTS_Click" />
     <asp:Button ID="btnPemissions" Text="<%$ Resources:SupplyTrack, Permissions %>" runat="server" OnClick="btnPermissions_Click" CausesValidation="false" />
-    <asp:Button ID="btnIdentifiers" Text="Identifiers" runat="server" OnClick="btnIdentifiers_Click" />
+    <asp:Button ID="btnIdentifiers" Text="<%$ Resources:SupplyTrack, Identifiers %>" runat="server" OnClick="btnIdentifiers_Click" />
     <asp:Button ID="btnFDA" Text="FDA" runat="server" OnClick="btnFDA_Click" />
-    <input type="button" id="btnAlmacen" value="Almacen" runat="server" />
-    <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
+    <input type="button" id="btnAlmacen" value="<%$ Resources:SupplyTrack, Warehouse %>" runat="server" />
+    <asp:Button ID="btnAplicar" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnAplicar_Click" />
     <input type="hidden" id="txtIdParte" runat="server" />
     <input type="hidden" id="txtIdServicio" runat="server" />
     <asp:CustomValidator ID="cusError" runat="server" />

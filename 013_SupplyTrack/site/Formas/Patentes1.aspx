@@ -21,17 +21,17 @@
     <uc:PageLayout ID="pageContent" runat="server" />
     <div id="Content1" runat="server"></div>
     <asp:Label ID="lblTitulo" runat="server" />
-    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
-    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
+    <asp:Button ID="btnNuevo" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
+    <asp:Button ID="btnClearFields" Text="<%$ Resources:SupplyTrack, ClearFields %>" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
     <asp:UpdatePanel ID="updData" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <input type="hidden" id="txtIdPatente" runat="server" />
-    Numero <asp:TextBox ID="txtNumero" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Number %>" /> <asp:TextBox ID="txtNumero" runat="server" />
     <asp:RequiredFieldValidator ID="reqNumero" runat="server" ControlToValidate="txtNumero" />
     <asp:CompareValidator ID="compNumero" runat="server" ControlToValidate="txtNumero" Operator="DataTypeCheck" Type="String" />
-    Pais <asp:DropDownList ID="cboPais" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Country %>" /> <asp:DropDownList ID="cboPais" runat="server" />
     <asp:CompareValidator ID="compPais" runat="server" ControlToValidate="cboPais" Operator="DataTypeCheck" Type="String" />
     <input type="hidden" id="txtIdCatalogo" runat="server" />
-    Activo <asp:CheckBox ID="chkActivo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:CheckBox ID="chkActivo" runat="server" />
     <asp:Label ID="lblAduanas" runat="server" />
     <table id="tblAduanas" runat="server"><tr><td></td></tr></table>
     <asp:DataGrid ID="grdAduanas" runat="server" DataKeyField="IdAduana" AutoGenerateColumns="false">
@@ -42,10 +42,10 @@
             <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
         </Columns>
     </asp:DataGrid>
-    <input type="button" id="btnAduanas" value="Aduanas" runat="server" onclick="window.open('AgregarAduanas.aspx?IdPais=' + document.getElementById('cboPais').value + '&IdPatente=' + document.getElementById('txtIdPatente').value, '_blank', 'width=800,height=600,scrollbars=yes,resizable=yes');" />
+    <input type="button" id="btnAduanas" value="<%$ Resources:SupplyTrack, CustomsOffices %>" runat="server" onclick="window.open('AgregarAduanas.aspx?IdPais=' + document.getElementById('cboPais').value + '&IdPatente=' + document.getElementById('txtIdPatente').value, '_blank', 'width=800,height=600,scrollbars=yes,resizable=yes');" />
     <asp:Button ID="btnDelete" runat="server" OnClick="btnDelete_Click" />
     <asp:Label ID="lblSendToCustomBroker" runat="server" />
-    Send to custom broker <asp:CheckBox ID="chkSendToCustomBroker" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SendToCustomsBroker %>" /> <asp:CheckBox ID="chkSendToCustomBroker" runat="server" />
     <asp:Label ID="lblConsecutiveNumbersSAAIM3" runat="server" />
     <asp:Button ID="btnConsecutiveNumbersSAAIM3" Text="Consecutive numbers SAAIM3" runat="server" OnClick="btnConsecutiveNumbersSAAIM3_OnClick" />
     <asp:Label ID="lblConsecutiveNumbersAvisoTraslado" runat="server" />

@@ -8,22 +8,22 @@
 <form id="PatentesEntidad" runat="server">
     <asp:ScriptManager ID="scriptManagr" runat="server" />
     <asp:TextBox ID="TextBox1" runat="server" />
-    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
-    <input type="button" id="btnCerrar" value="Cerrar" runat="server" />
+    <asp:Button ID="btnClearFields" Text="<%$ Resources:SupplyTrack, ClearFields %>" runat="server" OnClick="btnClearFields_Click" />
+    <input type="button" id="btnCerrar" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <asp:UpdatePanel ID="updData" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblEntidad" runat="server" />
     <input type="hidden" id="txtIdEntidad" runat="server" />
     <input type="hidden" id="txtIdPatente" runat="server" />
     <asp:TextBox ID="txtNumero" runat="server" />
-    Nombre <asp:TextBox ID="txtNombre" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Name %>" /> <asp:TextBox ID="txtNombre" runat="server" />
     RFC <asp:TextBox ID="txtRFC" runat="server" />
     CURP <asp:TextBox ID="txtCURP" runat="server" />
-    Tipo <asp:DropDownList ID="cboTipo" runat="server" />
-    Pais <asp:DropDownList ID="cboPais" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Type %>" /> <asp:DropDownList ID="cboTipo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Country %>" /> <asp:DropDownList ID="cboPais" runat="server" />
     <input type="hidden" id="txtIdCatalogo" runat="server" />
-    Activo <asp:CheckBox ID="chkActivo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:CheckBox ID="chkActivo" runat="server" />
     <asp:Label ID="lblSendToCustomBroker" runat="server" />
-    Send to custom broker <asp:CheckBox ID="chkSendToCustomBroker" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SendToCustomsBroker %>" /> <asp:CheckBox ID="chkSendToCustomBroker" runat="server" />
     <asp:UpdatePanel ID="udpMessages" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:ValidationSummary ID="valError" runat="server" />
     <asp:CustomValidator ID="cust" runat="server" />

@@ -6,11 +6,11 @@
     <asp:ScriptManager ID="scriptManager" runat="server" />
     <asp:Label ID="lblEntidad" runat="server" />
     <asp:Label ID="lblPaisEntidad" runat="server" />
-    <input type="button" id="btnCerrar" value="Cerrar" runat="server" />
-    Perfil aduanero <asp:DropDownList ID="cboPerfilAduanero" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboPerfilAduanero_SelectedIndexChanged" />
+    <input type="button" id="btnCerrar" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CustomsProfile %>" /> <asp:DropDownList ID="cboPerfilAduanero" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboPerfilAduanero_SelectedIndexChanged" />
     Autorizacion <asp:TextBox ID="txtAutorizacion" runat="server" />
     <asp:RequiredFieldValidator ID="reqAutorizacion" runat="server" ControlToValidate="txtAutorizacion" />
-    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
+    <asp:Button ID="btnNuevo" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
     Fecha autorizacion <asp:TextBox ID="txtFechaAutorizacion" runat="server" />
     <dramcale:Calendar ID="cldAuthorizationDate" runat="server" DatePickerMode="true" TextBoxId="txtFechaAutorizacion" />
     <ajax:MaskedEditExtender ID="meeAuthorizationDate" runat="server" TargetControlID="txtFechaAutorizacion" Mask="99/99/9999" MaskType="Date" />
@@ -18,12 +18,12 @@
     <ajax:MaskedEditValidator ID="mevAuthorizationDate" runat="server" ControlToValidate="txtFechaAutorizacion" ControlExtender="meeAuthorizationDate" />
     <table><tr id="trSector" runat="server"><td></td></tr></table>
     Sector <asp:DropDownList ID="cboSector" runat="server" />
-    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
+    <asp:Button ID="btnClearFields" Text="<%$ Resources:SupplyTrack, ClearFields %>" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
     <asp:ValidationSummary ID="valError" runat="server" />
     <asp:CustomValidator ID="cust" runat="server" />
-    <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
-    <asp:Button ID="btnEliminar" Text="Eliminar" runat="server" OnClick="btnEliminar_Click" />
-    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" CausesValidation="false" />
+    <asp:Button ID="btnAplicar" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnEliminar" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" OnClick="btnEliminar_Click" />
+    <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnSearch_Click" CausesValidation="false" />
     <asp:UpdatePanel ID="updData" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:UpdatePanel ID="updSector" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:UpdatePanel ID="updGrid" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>

@@ -15,12 +15,12 @@
     <uc:PageLayout ID="pageContent" runat="server" />
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
     <asp:Label ID="lblTitulo" runat="server" />
-    <asp:Button ID="lnkNuevo" Text="Nuevo" runat="server" OnClick="lnkNuevo_Click" />
-    <asp:Button ID="lnkConsultar" Text="Consultar" runat="server" OnClick="lnkConsultar_Click" />
-    <asp:Button ID="btnSendNotification" Text="Send notification" runat="server" OnClick="btnSendNotification_Click" />
+    <asp:Button ID="lnkNuevo" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="lnkNuevo_Click" />
+    <asp:Button ID="lnkConsultar" Text="<%$ Resources:SupplyTrack, Query %>" runat="server" OnClick="lnkConsultar_Click" />
+    <asp:Button ID="btnSendNotification" Text="<%$ Resources:SupplyTrack, SendNotification %>" runat="server" OnClick="btnSendNotification_Click" />
     <asp:Button ID="btnCreateSCM" Text="Create SCM" runat="server" OnClick="btnCreateSCM_Click" />
-    <asp:Button ID="btnEventManagement" Text="Event management" runat="server" OnClientClick="window.open('../WEB/Forms/Pag_EventManagement.aspx?MasterType=pop&IdPrepediment=' + Prepedimento.txtIdPrepedimento.value, null, 'width=790,height=600,location=no,menubar=no,status=yes,toolbar=no,scrollbars=yes,resizable=yes'); return false;" />
-    <asp:Button ID="btnSCMInvoice" Text="SCM invoice" runat="server" OnClientClick="var p = Prepedimento.pnlSCMInvoice; p.style.display = p.style.display == 'none' ? '' : 'none'; return false;" />
+    <asp:Button ID="btnEventManagement" Text="<%$ Resources:SupplyTrack, EventManagement %>" runat="server" OnClientClick="window.open('../WEB/Forms/Pag_EventManagement.aspx?MasterType=pop&IdPrepediment=' + Prepedimento.txtIdPrepedimento.value, null, 'width=790,height=600,location=no,menubar=no,status=yes,toolbar=no,scrollbars=yes,resizable=yes'); return false;" />
+    <asp:Button ID="btnSCMInvoice" Text="<%$ Resources:SupplyTrack, SCMInvoice %>" runat="server" OnClientClick="var p = Prepedimento.pnlSCMInvoice; p.style.display = p.style.display == 'none' ? '' : 'none'; return false;" />
     <ajax:HoverMenuExtender ID="hmeSCMInvoice" runat="server" TargetControlID="btnSCMInvoice" />
     <asp:Panel ID="pnlSCMInvoice" runat="server" style="display: none">
     <asp:GridView ID="grdSCMInvoice" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdSCMInvoice_RowDataBound">
@@ -31,7 +31,7 @@
       </Columns>
     </asp:GridView>
     </asp:Panel>
-    <input type="button" id="btnClose" value="Close" runat="server" />
+    <input type="button" id="btnClose" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <uc:ManualException ID="exception" runat="server" />
     <table><tr id="trMsgeErrorGLOSA" runat="server"><td></td></tr></table>
     <asp:Label ID="lblMsgErrorFromGLOSA" runat="server" />
@@ -48,13 +48,13 @@
     <asp:Label ID="lblEstatus" runat="server" />
     <asp:UpdatePanel ID="UpdatePaneLink" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <input type="button" id="lnkAutorizadoONo" runat="server" />
-    <input type="button" id="btnImagen" value="Imagen" runat="server" onclick="window.open('../Web/Forms/Pag_AttachFile.aspx?DocType=GALDARIO&Id=' + Prepedimento.txtIdPrepedimento.value, null, 'width=800,height=600,location=no,menubar=no,status=no,toolbar=no,scrollbars=yes,resizable=yes');" />
+    <input type="button" id="btnImagen" value="<%$ Resources:SupplyTrack, Image %>" runat="server" onclick="window.open('../Web/Forms/Pag_AttachFile.aspx?DocType=GALDARIO&Id=' + Prepedimento.txtIdPrepedimento.value, null, 'width=800,height=600,location=no,menubar=no,status=no,toolbar=no,scrollbars=yes,resizable=yes');" />
     <asp:Label ID="lblDatosAutorizacion" runat="server" />
     <table id="tblDatosRectificacion" runat="server"><tr><td></td></tr></table>
     <asp:HyperLink ID="lnkRectificadoPor" runat="server" />
     <asp:HyperLink ID="lnkPedimentoActual" runat="server" />
     <asp:CheckBox ID="chkMultiLocation" runat="server" />
-    <input type="button" id="btnViewAttachedDocs" value="View attached docs" runat="server" />
+    <input type="button" id="btnViewAttachedDocs" value="<%$ Resources:SupplyTrack, ViewAttachedDocs %>" runat="server" />
     <asp:Label ID="lblConsolidado" runat="server" />
     <input type="button" id="btnViewViewDocumentaryAuditReport" value="<%$ Resources:SupplyTrack, ViewDocumentaryAuditReport %>" runat="server" />
     <input type="button" id="btnOpenViewResponseValidator" value="Open view response validator" runat="server" />
@@ -154,37 +154,37 @@
     <asp:HiddenField ID="hdTransporteSalida" runat="server" />
     <asp:HiddenField ID="hdAduanaES" runat="server" />
     <asp:HiddenField ID="hdnCopyContainer" runat="server" />
-    Aduanas <asp:DropDownList ID="cmbAduanas" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbAduanas_SelectedIndexChanged" />
-    <input type="button" id="btnAduanaDespacho" value="Aduana despacho" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CustomsOffices %>" /> <asp:DropDownList ID="cmbAduanas" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbAduanas_SelectedIndexChanged" />
+    <input type="button" id="btnAduanaDespacho" value="<%$ Resources:SupplyTrack, AduanaDespacho %>" runat="server" />
     <asp:CompareValidator ID="compAduana" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="cmbAduanas" Operator="DataTypeCheck" Type="String" ValidationGroup="Encabezado" />
-    Patentes <asp:DropDownList ID="cmbPatentes" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbPatentes_SelectedIndexChanged" />
-    <input type="button" id="btnPatente" value="Patente" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Patents %>" /> <asp:DropDownList ID="cmbPatentes" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbPatentes_SelectedIndexChanged" />
+    <input type="button" id="btnPatente" value="<%$ Resources:SupplyTrack, Patente %>" runat="server" />
     <asp:Button ID="btnEditarAgente" Text="Editar agente" runat="server" OnClick="btnEditAgente_Click" />
     <asp:HiddenField ID="hdfAgenteNombre" runat="server" />
     <asp:HiddenField ID="hdfAgenteRFC" runat="server" />
     <asp:HiddenField ID="hdfAgenteCurp" runat="server" />
     <asp:CompareValidator ID="compPatente" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="cmbPatentes" Operator="DataTypeCheck" Type="String" ValidationGroup="Encabezado" />
     <div id="lblNumero" runat="server"></div>
-    Numero <asp:TextBox ID="txtNumero" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Number %>" /> <asp:TextBox ID="txtNumero" runat="server" />
     <asp:RequiredFieldValidator ID="reqNumero" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtNumero" ValidationGroup="Encabezado" />
     <asp:RegularExpressionValidator ID="regNumeroPedimento" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtNumeroShipmentTrafico" ValidationExpression=".*" ValidationGroup="Encabezado" />
-    Claves pedimentos <st:RebindableDropDownList ID="cmbClavesPedimentos" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbClavesPedimentos_SelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PedimentoKeys %>" /> <st:RebindableDropDownList ID="cmbClavesPedimentos" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbClavesPedimentos_SelectedIndexChanged" />
     <asp:CompareValidator ID="compClave" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtEditCommercialValue" Operator="DataTypeCheck" Type="String" ValidationGroup="Encabezado" />
     <asp:Label ID="lblRecintoFiscalizado" runat="server" />
-    Recinto fiscalizado <asp:DropDownList ID="ddlRecintoFiscalizado" runat="server" />
-    Destino <asp:TextBox ID="txtDestino" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BondedWarehouse %>" /> <asp:DropDownList ID="ddlRecintoFiscalizado" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Destination %>" /> <asp:TextBox ID="txtDestino" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DestinyMerchandise %>" /> <asp:DropDownList ID="ddlComDestino" runat="server" />
-    <input type="button" id="btnDestinoA" value="Destino a" runat="server" />
+    <input type="button" id="btnDestinoA" value="<%$ Resources:SupplyTrack, Destination %>" runat="server" />
     <asp:CompareValidator ID="compddlComDestino" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="ddlComDestino" Operator="DataTypeCheck" Type="String" ValidationGroup="Encabezado" />
     <asp:Label ID="lblExchangeRate" runat="server" />
-    Tipo cambio <asp:TextBox ID="txtTipoCambio" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExchangeRate %>" /> <asp:TextBox ID="txtTipoCambio" runat="server" />
     <asp:RequiredFieldValidator ID="reqTipoCambio" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtTipoCambio" ValidationGroup="Encabezado" />
     <asp:CompareValidator ID="compTxtTipoCambio" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtTipoCambio" Operator="DataTypeCheck" Type="String" ValidationGroup="Encabezado" />
     <asp:Label ID="lblPesoBruto" runat="server" />
     Peso bruto <asp:TextBox ID="txtPesoBrutoTxt" runat="server" />
     <asp:Label ID="lblRegimen" runat="server" />
-    Regimenes <asp:DropDownList ID="cmbRegimenes" runat="server" />
-    <input type="button" id="btnRegimen" value="Regimen" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Regimes %>" /> <asp:DropDownList ID="cmbRegimenes" runat="server" />
+    <input type="button" id="btnRegimen" value="<%$ Resources:SupplyTrack, Regimen %>" runat="server" />
     <asp:Label ID="lblBulks" runat="server" />
     Bulks <asp:TextBox ID="txtBulksTxt" runat="server" />
     <asp:Label ID="lblAduanas" runat="server" />
@@ -195,10 +195,10 @@
     <asp:Label ID="lblValoresSAAI" runat="server" />
     <input type="button" id="btnFacturasXPrepedimento" value="<%$ Resources:SupplyTrack, Invoices %>" runat="server" />
     <asp:Label ID="lblEntradaSalida" runat="server" />
-    Transporte entrada <asp:TextBox ID="txtTransporteEntrada" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InboundTransport %>" /> <asp:TextBox ID="txtTransporteEntrada" runat="server" />
     Claves transporte entrada <asp:DropDownList ID="cmbClavesTransporteEntrada" runat="server" />
-    <asp:Button ID="btnEntradaSalida" Text="Entrada salida" runat="server" OnClick="btnEntradaSalida_Click" />
-    <input type="button" id="btnGuias" value="Guias" runat="server" />
+    <asp:Button ID="btnEntradaSalida" Text="<%$ Resources:SupplyTrack, InboundOutbound %>" runat="server" OnClick="btnEntradaSalida_Click" />
+    <input type="button" id="btnGuias" value="<%$ Resources:SupplyTrack, Guides %>" runat="server" />
     <asp:Label ID="lblFechas" runat="server" />
     <div id="lblSeguros" runat="server"></div>
     <asp:Label ID="lblSegurosTxt" runat="server" />
@@ -207,10 +207,10 @@
     <asp:Label ID="lblValorDolarTxt" runat="server" />
     <asp:TextBox ID="txtTransporteArribo" runat="server" />
     Claves transporte arribo <asp:DropDownList ID="cmbClavesTransporteArribo" runat="server" />
-    <asp:Button ID="btnArribo" Text="Arribo" runat="server" OnClick="btnArribo_Click" />
+    <asp:Button ID="btnArribo" Text="<%$ Resources:SupplyTrack, Arrival %>" runat="server" OnClick="btnArribo_Click" />
     <asp:CompareValidator ID="compClaTransArribo" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="cmbClavesTransporteArribo" Operator="DataTypeCheck" Type="String" ValidationGroup="Encabezado" />
     <asp:Label ID="lblEntrada" runat="server" />
-    Fecha entrada <asp:TextBox ID="txtFechaEntrada" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DateEntry %>" /> <asp:TextBox ID="txtFechaEntrada" runat="server" />
     <dramcale:Calendar ID="calFechaEntrada" runat="server" DatePickerMode="true" TextBoxId="txtFechaEntrada" />
     <ajax:MaskedEditExtender ID="meeFechaEntrada" runat="server" TargetControlID="txtFechaEntrada" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevFechaEntrada" runat="server" ControlExtender="meeFechaEntrada" ControlToValidate="txtFechaEntrada" ValidationGroup="Encabezado" />
@@ -223,9 +223,9 @@
     <asp:Label ID="lblSalida" runat="server" />
     <asp:TextBox ID="txtTransporteSalida" runat="server" />
     Claves transporte salida <asp:DropDownList ID="cmbClavesTransporteSalida" runat="server" />
-    <asp:Button ID="btnSalida" Text="Salida" runat="server" OnClick="btnSalida_Click" />
+    <asp:Button ID="btnSalida" Text="<%$ Resources:SupplyTrack, Outbound %>" runat="server" OnClick="btnSalida_Click" />
     <asp:Label ID="lblFPago" runat="server" />
-    Fecha pago <asp:TextBox ID="txtFechaPago" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FechaPago %>" /> <asp:TextBox ID="txtFechaPago" runat="server" />
     <dramcale:Calendar ID="CalendarFecSalidaIni" runat="server" DatePickerMode="true" TextBoxId="txtFechaPago" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtFechaPago" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlExtender="MaskedEditExtender1" ControlToValidate="txtFechaPago" ValidationGroup="Encabezado" />
@@ -251,11 +251,11 @@
     <ajax:MaskedEditValidator ID="validatorDateOriginal" runat="server" ControlExtender="mskDateOriginal" ControlToValidate="txtDateOriginal" ValidationGroup="Encabezado" />
     <asp:Label ID="lblValorSeguros" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InsuranceValue %>" /> <asp:TextBox ID="txtValorSegurosValue" runat="server" />
-    <asp:LinkButton ID="lnkEditHeaderValues" Text="Edit header values" runat="server" OnClientClick="dlgEditHeaderValues.Open(); return false;" />
+    <asp:LinkButton ID="lnkEditHeaderValues" Text="<%$ Resources:SupplyTrack, EditHeaderValues %>" runat="server" OnClientClick="dlgEditHeaderValues.Open(); return false;" />
     <asp:Image ID="imgWarningCurrency" runat="server" />
     <asp:Label ID="lblFechaPagoPedimentoOriginal" runat="server" />
     <table id="tbFechaPagoPedimentoOriginal" runat="server"><tr><td></td></tr></table>
-    Fecha pago pedimento original <asp:TextBox ID="txtFechaPagoPedimentoOriginal" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OriginalPedimentoPaymentDate %>" /> <asp:TextBox ID="txtFechaPagoPedimentoOriginal" runat="server" />
     <dramcale:Calendar ID="cldFechaPagoPedimentoOriginal" runat="server" DatePickerMode="true" TextBoxId="txtFechaPagoPedimentoOriginal" />
     <ajax:MaskedEditExtender ID="mskFechaPagoPedimentoOriginal" runat="server" TargetControlID="txtFechaPagoPedimentoOriginal" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="validatorFechaPagoPedimentoOriginal" runat="server" ControlExtender="mskFechaPagoPedimentoOriginal" ControlToValidate="txtFechaPagoPedimentoOriginal" ValidationGroup="Encabezado" />
@@ -264,7 +264,7 @@
     <div id="hrBarra" runat="server"></div>
     <div id="lblDateExtraction" runat="server"></div>
     <table id="tblDateExtraction" runat="server"><tr><td></td></tr></table>
-    Date extraction <asp:TextBox ID="txtDateExtraction" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExtractionDate %>" /> <asp:TextBox ID="txtDateExtraction" runat="server" />
     <dramcale:Calendar ID="CalendarExtraction" runat="server" DatePickerMode="true" TextBoxId="txtDateExtraction" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" TargetControlID="txtDateExtraction" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator2" runat="server" ControlExtender="MaskedEditExtender2" ControlToValidate="txtDateExtraction" ValidationGroup="Encabezado" />
@@ -272,7 +272,7 @@
     <asp:Label ID="lblIncrementablesM3Txt" runat="server" />
     <div id="lblTotalesIncrementablesML" runat="server"></div>
     <asp:Label ID="lblIncrementablesSTTxt" runat="server" />
-    <input type="button" id="btnIncrementables" value="Incrementables" runat="server" />
+    <input type="button" id="btnIncrementables" value="<%$ Resources:SupplyTrack, Incrementables %>" runat="server" />
     <table><tr id="DecrementalsSection" runat="server"><td></td></tr></table>
     <asp:Label ID="lblTotalDecrementablesM3Value" runat="server" />
     <asp:Label ID="lblTotalDecrementablesMLValue" runat="server" />
@@ -282,7 +282,7 @@
     <div id="lblFactorIncML" runat="server"></div>
     <asp:Label ID="lblFactorIncST" runat="server" />
     <asp:HiddenField ID="hdCreatedBy" runat="server" />
-    <asp:Button ID="btnTrackingNumber" Text="Tracking number" runat="server" CausesValidation="false" OnClick="btnTrackingNumber_Click" />
+    <asp:Button ID="btnTrackingNumber" Text="<%$ Resources:SupplyTrack, TrackingNumber %>" runat="server" CausesValidation="false" OnClick="btnTrackingNumber_Click" />
     <table><tr id="trNumeroAcuse" runat="server"><td></td></tr></table>
     <asp:TextBox ID="txtNumAcuseValor" runat="server" />
     <asp:RequiredFieldValidator ID="reqTxtNumAcuseValor" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtNumAcuseValor" Enabled="false" ValidationGroup="Encabezado" />
@@ -293,28 +293,28 @@
     <asp:Label ID="lblPartnerPedimentoNumber" runat="server" />
     <asp:TextBox ID="txtPartnerPedimentoNumber" runat="server" />
     Activo <asp:CheckBox ID="cheActivo" runat="server" />
-    <input type="button" id="btnHeaderIdentifiers" value="Header identifiers" runat="server" />
-    <input type="button" id="btnContribucionesEncabezado" value="Contribuciones encabezado" runat="server" />
+    <input type="button" id="btnHeaderIdentifiers" value="<%$ Resources:SupplyTrack, HeaderIdentifiers %>" runat="server" />
+    <input type="button" id="btnContribucionesEncabezado" value="<%$ Resources:SupplyTrack, HeaderContributions %>" runat="server" />
     <table id="Table7" runat="server"><tr><td></td></tr></table>
     <div id="divComentarios" runat="server"></div>
-    Observaciones <asp:TextBox ID="txtObservaciones" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Observations %>" /> <asp:TextBox ID="txtObservaciones" runat="server" />
     <input type="hidden" id="txtDesplegarComentarios" runat="server" />
     <div id="div7" runat="server"></div>
-    <asp:Button ID="btnAplicarEncabezado" Text="Aplicar encabezado" runat="server" OnClick="btnAplicarEncabezado_Click" ValidationGroup="Encabezado" />
+    <asp:Button ID="btnAplicarEncabezado" Text="<%$ Resources:SupplyTrack, ApplyHeader %>" runat="server" OnClick="btnAplicarEncabezado_Click" ValidationGroup="Encabezado" />
     <table id="Table4" runat="server"><tr><td></td></tr></table>
     <input type="hidden" id="txtDesplegarContribuciones" runat="server" />
     <table id="tblGrdTasasContribuciones" runat="server"><tr><td></td></tr></table>
     <asp:DataGrid ID="grdTasasContribuciones" runat="server" />
     <table id="tblGrdTotalesContribuciones" runat="server"><tr><td></td></tr></table>
     <asp:DataGrid ID="grdTotalesContribuciones" runat="server" />
-    Electronic payment <asp:CheckBox ID="chkElectronicPayment" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ElectronicPayment %>" /> <asp:CheckBox ID="chkElectronicPayment" runat="server" />
     <asp:Label ID="lblUseElectronicPayment" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel2" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <input type="button" id="btnCalcularContribuciones" value="Calcular contribuciones" runat="server" OnServerClick="btnCalcularContribuciones_Click" CausesValidation="false" />
+    <input type="button" id="btnCalcularContribuciones" value="<%$ Resources:SupplyTrack, CalculateContributions %>" runat="server" OnServerClick="btnCalcularContribuciones_Click" CausesValidation="false" />
     <table id="Table6" runat="server"><tr><td></td></tr></table>
     <img id="btnRectificacion" runat="server" alt="" />
     <input type="hidden" id="txtDesplegarRectificacion" runat="server" />
-    <input type="button" id="btnViewTaxesDifferences" value="View taxes differences" runat="server" />
+    <input type="button" id="btnViewTaxesDifferences" value="<%$ Resources:SupplyTrack, ViewTaxesDifferences %>" runat="server" />
     <table id="tblGrdHistorialRectification" runat="server"><tr><td></td></tr></table>
     <asp:DataGrid ID="grdHistorialRectificacion" runat="server" AutoGenerateColumns="false">
       <Columns>
@@ -330,8 +330,8 @@
     <table id="tblGrdDiferencias" runat="server"><tr><td></td></tr></table>
     <asp:DataGrid ID="grdDiferencias" runat="server" />
     <table><tr id="trMotivoRectificacion" runat="server"><td></td></tr></table>
-    Motivo rectificacion <asp:TextBox ID="txtMotivoRectificacion" runat="server" />
-    <asp:Button ID="btnAplicarRectificacion" Text="Aplicar rectificacion" runat="server" OnClick="btnAplicarRectificacion_Click" ValidationGroup="Rectificacion" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, RectificationReason %>" /> <asp:TextBox ID="txtMotivoRectificacion" runat="server" />
+    <asp:Button ID="btnAplicarRectificacion" Text="<%$ Resources:SupplyTrack, ApplyRectification %>" runat="server" OnClick="btnAplicarRectificacion_Click" ValidationGroup="Rectificacion" />
     <table id="tblDescargos" runat="server"><tr><td></td></tr></table>
     <input type="hidden" id="txtDesplegarDescargos" runat="server" />
     <asp:Label ID="txtsinDescargos" runat="server" />
@@ -359,17 +359,17 @@
     <input type="text" id="txtNumeroTrafico" runat="server" />
     <asp:Button ID="btnAddShipmentTrafico" Text="<%$ Resources:SupplyTrack, Add %>" runat="server" OnClick="btnAddShipmentTrafico_Click" />
     <asp:Button ID="btnValNumeroTrafico" CausesValidation="false" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" OnClick="btnValNumeroTrafico_Click" />
-    <input type="button" id="btnNumeroTrafico" value="Numero trafico" runat="server" />
+    <input type="button" id="btnNumeroTrafico" value="<%$ Resources:SupplyTrack, NumeroTrafico %>" runat="server" />
     <input type="hidden" id="txtIdRecepcion" runat="server" />
     <input type="hidden" id="txtIdNumeroTrafico" runat="server" />
     <asp:HiddenField ID="hdnIdPrepedimento" runat="server" />
     <div id="lblFacturas" runat="server"></div>
     <input type="text" id="txtNumeroFactura" runat="server" />
     <asp:Button ID="btnValFactura" CausesValidation="false" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" OnClick="btnValFactura_Click" />
-    <input type="button" id="btnFactura" value="Factura" runat="server" />
+    <input type="button" id="btnFactura" value="<%$ Resources:SupplyTrack, Bill %>" runat="server" />
     <input type="hidden" id="txtIdFactura" runat="server" />
     <div id="lblNumeroEmbarque" runat="server"></div>
-    Numero embarque <asp:TextBox ID="txtNumeroEmbarque" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ShipmentNumber %>" /> <asp:TextBox ID="txtNumeroEmbarque" runat="server" />
     <asp:Button ID="btnAddEmbarque" Text="<%$ Resources:SupplyTrack, Add %>" runat="server" OnClick="btnAddEmbarque_Click" />
     <asp:HiddenField ID="hdnIdEmbarque" runat="server" Value="-1" />
     <asp:HiddenField ID="hdnIdParteMetodoVal" runat="server" />
@@ -423,7 +423,7 @@
     </asp:DataGrid>
     <asp:Label ID="lblerrorMessagesGrid" runat="server" />
     <asp:Label ID="lblLeyendaPS" runat="server" />
-    <asp:Button ID="btnActualizarTasas" Text="Actualizar tasas" runat="server" OnClick="btnActualizarTasas_Click" />
+    <asp:Button ID="btnActualizarTasas" Text="<%$ Resources:SupplyTrack, UpdateRates %>" runat="server" OnClick="btnActualizarTasas_Click" />
     <asp:Button ID="btnActualizarUMCPedimento" Text="Actualizar UMC pedimento" runat="server" OnClick="btnActualizarUMCPedimento_Click" />
     <asp:Label ID="lblMessageConversion" runat="server" />
     <table><tr><td id="tdPartidas" runat="server"></td></tr></table>
@@ -466,22 +466,22 @@
         <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
       </Columns>
     </asp:DataGrid>
-    <input type="button" id="btnVerPartidas" value="Ver partidas" runat="server" onclick="window.open('../WEB/Forms/Pop_PartidasXPedimento.aspx?IdPrepedimento=' + Prepedimento.txtIdPrepedimento.value, null, 'width=790,height=600,location=no,menubar=no,status=yes,toolbar=no,scrollbars=yes,resizable=yes');" />
-    <input type="button" id="btnDetallesContribuciones" value="Detalles contribuciones" runat="server" onclick="window.open('ContribucionesPorPartida.aspx?IdPrepedimento=' + Prepedimento.txtIdPrepedimento.value, null, 'width=790,height=600,location=no,menubar=no,status=yes,toolbar=no,scrollbars=yes,resizable=yes');" />
+    <input type="button" id="btnVerPartidas" value="<%$ Resources:SupplyTrack, ViewItems %>" runat="server" onclick="window.open('../WEB/Forms/Pop_PartidasXPedimento.aspx?IdPrepedimento=' + Prepedimento.txtIdPrepedimento.value, null, 'width=790,height=600,location=no,menubar=no,status=yes,toolbar=no,scrollbars=yes,resizable=yes');" />
+    <input type="button" id="btnDetallesContribuciones" value="<%$ Resources:SupplyTrack, ContributionDetails %>" runat="server" onclick="window.open('ContribucionesPorPartida.aspx?IdPrepedimento=' + Prepedimento.txtIdPrepedimento.value, null, 'width=790,height=600,location=no,menubar=no,status=yes,toolbar=no,scrollbars=yes,resizable=yes');" />
     <input type="button" id="btnAddIdentificadoresXFraccion" value="<%$ Resources:SupplyTrack, AddIdentifiersByTariffItem %>" runat="server" onclick="window.open('../WEB/Forms/Pop_AddIdentificadoresXFraccion.aspx?IdPrepedimento=' + Prepedimento.txtIdPrepedimento.value, null, 'width=790,height=600,location=no,menubar=no,status=yes,toolbar=no,scrollbars=yes,resizable=yes');" />
-    <input type="button" id="btnItemIdentifier" value="Item identifier" runat="server" />
+    <input type="button" id="btnItemIdentifier" value="<%$ Resources:SupplyTrack, ItemIdentifier %>" runat="server" />
     <input type="button" id="Button9" runat="server" />
-    <input type="button" id="btnItemPermissions" value="Item permissions" runat="server" onclick="window.open('../WEB/Forms/Pop_PermisosXPartida.aspx?IdPrepedimento=' + Prepedimento.txtIdPrepedimento.value, null, 'width=790,height=600,location=no,menubar=no,status=yes,toolbar=no,scrollbars=yes,resizable=yes');" />
+    <input type="button" id="btnItemPermissions" value="<%$ Resources:SupplyTrack, ItemPermissions %>" runat="server" onclick="window.open('../WEB/Forms/Pop_PermisosXPartida.aspx?IdPrepedimento=' + Prepedimento.txtIdPrepedimento.value, null, 'width=790,height=600,location=no,menubar=no,status=yes,toolbar=no,scrollbars=yes,resizable=yes');" />
     <input type="button" id="btnComentariosXPartida" value="<%$ Resources:SupplyTrack, CommentsByItem %>" runat="server" />
     <asp:Label ID="lblErrorPartida" runat="server" />
-    <asp:Button ID="btnVerDetalles" Text="Ver detalles" runat="server" OnClick="btnVerDetalles_Click" />
-    <asp:Button ID="btnGroupItems" Text="Group items" runat="server" OnClick="btnAgruparPartida_Click" />
-    <asp:Button ID="btnAgregarDetalle" Text="Agregar detalle" runat="server" OnClick="btnAgregarDetalle_Click" />
-    <asp:Button ID="btnApplyLink" Text="Apply link" runat="server" OnClick="btnApplyLink_Click" />
+    <asp:Button ID="btnVerDetalles" Text="<%$ Resources:SupplyTrack, ViewDetails %>" runat="server" OnClick="btnVerDetalles_Click" />
+    <asp:Button ID="btnGroupItems" Text="<%$ Resources:SupplyTrack, GroupItems %>" runat="server" OnClick="btnAgruparPartida_Click" />
+    <asp:Button ID="btnAgregarDetalle" Text="<%$ Resources:SupplyTrack, AddDetail %>" runat="server" OnClick="btnAgregarDetalle_Click" />
+    <asp:Button ID="btnApplyLink" Text="<%$ Resources:SupplyTrack, ApplyLink %>" runat="server" OnClick="btnApplyLink_Click" />
     <input type="hidden" id="hiddenSave" runat="server" />
-    <asp:Button ID="btnAplicarPartida" Text="Aplicar partida" runat="server" OnClick="btnAplicarPartida_Click" />
+    <asp:Button ID="btnAplicarPartida" Text="<%$ Resources:SupplyTrack, ApplyItem %>" runat="server" OnClick="btnAplicarPartida_Click" />
     <asp:Button ID="btnCreatePartidas" Text="<%$ Resources:SupplyTrack, CreateItems %>" runat="server" OnClick="btnCreatePartidas_Click" />
-    <asp:Button ID="btnLigarFacturas" Text="Ligar facturas" runat="server" OnClick="btnLigarFacturas_Click" />
+    <asp:Button ID="btnLigarFacturas" Text="<%$ Resources:SupplyTrack, LinkInvoices %>" runat="server" OnClick="btnLigarFacturas_Click" />
     <asp:Button ID="btnShowGridPartidas" Text="<%$ Resources:SupplyTrack, ShowItems %>" runat="server" OnClick="btnShowGridPartidas_OnClick" />
     <asp:HiddenField ID="hdnResults" runat="server" />
     <asp:HiddenField ID="hdnPedimentoDataStatus" runat="server" />
@@ -521,11 +521,11 @@
       </Columns>
     </asp:DataGrid>
     <asp:Label ID="lblErrorDischarge" runat="server" />
-    <asp:Button ID="btnEliminar" Text="Eliminar" runat="server" OnClick="btnEliminar_Click" />
-    <asp:Button ID="btnLinkInvoices" Text="Link invoices" runat="server" OnClientClick="window.open('../Web/Forms/Pop_LinkInvoiceImportExport.aspx?IdPrepedimento=' + Prepedimento.txtIdPrepedimento.value, null, 'width=790,height=600,location=no,menubar=no,status=yes,toolbar=no,scrollbars=yes,resizable=yes'); return false;" />
+    <asp:Button ID="btnEliminar" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" OnClick="btnEliminar_Click" />
+    <asp:Button ID="btnLinkInvoices" Text="<%$ Resources:SupplyTrack, LinkInvoices %>" runat="server" OnClientClick="window.open('../Web/Forms/Pop_LinkInvoiceImportExport.aspx?IdPrepedimento=' + Prepedimento.txtIdPrepedimento.value, null, 'width=790,height=600,location=no,menubar=no,status=yes,toolbar=no,scrollbars=yes,resizable=yes'); return false;" />
     <asp:Button ID="btnUnLinkInvoices" Text="<%$ Resources:SupplyTrack, UnlinkInvoices %>" runat="server" OnClientClick="window.open('../Web/Forms/Pop_LinkInvoiceImportExport.aspx?Unlink=1&IdPrepedimento=' + Prepedimento.txtIdPrepedimento.value, null, 'width=790,height=600,location=no,menubar=no,status=yes,toolbar=no,scrollbars=yes,resizable=yes'); return false;" />
-    <asp:Button ID="btnBlockDischarge" Text="Block discharge" runat="server" OnClick="btnBlockDischarge_Click" />
-    <asp:Button ID="btnUnblockDischarge" Text="Unblock discharge" runat="server" OnClick="btnUnblockDischarge_Click" />
+    <asp:Button ID="btnBlockDischarge" Text="<%$ Resources:SupplyTrack, BlockDischarge %>" runat="server" OnClick="btnBlockDischarge_Click" />
+    <asp:Button ID="btnUnblockDischarge" Text="<%$ Resources:SupplyTrack, UnblockDischarge %>" runat="server" OnClick="btnUnblockDischarge_Click" />
     <asp:UpdatePanel ID="updAuditoriaBrimelor" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblAuditoria" runat="server"><tr><td></td></tr></table>
     <div id="Div1" runat="server"></div>
@@ -535,17 +535,17 @@
     <asp:Label ID="lblValorUSDST" runat="server" />
     <asp:Label ID="lblValorComercialST" runat="server" />
     <asp:Label ID="lblIncrementablesST" runat="server" />
-    <input type="button" id="btnAuditoriaIncrementables" value="Auditoria incrementables" runat="server" onclick="window.open('AuditoriaIncrementables.aspx?IdPrepedimento=' + Prepedimento.txtIdPrepedimento.value, null, 'width=790,height=600,location=no,menubar=no,status=yes,toolbar=no,scrollbars=yes,resizable=yes');" />
+    <input type="button" id="btnAuditoriaIncrementables" value="<%$ Resources:SupplyTrack, IncrementablesAudit %>" runat="server" onclick="window.open('AuditoriaIncrementables.aspx?IdPrepedimento=' + Prepedimento.txtIdPrepedimento.value, null, 'width=790,height=600,location=no,menubar=no,status=yes,toolbar=no,scrollbars=yes,resizable=yes');" />
     <asp:Label ID="lblValorAduanaST" runat="server" />
     <asp:Label ID="lblAdaValoremST" runat="server" />
-    <asp:Button ID="btnReporteAuditoria" Text="Reporte auditoria" runat="server" OnClick="btnReporteAuditoria_Click" />
+    <asp:Button ID="btnReporteAuditoria" Text="<%$ Resources:SupplyTrack, AuditReport %>" runat="server" OnClick="btnReporteAuditoria_Click" />
     <asp:Label ID="lblValorUSDM3" runat="server" />
     <asp:Label ID="lblValorComercialM3" runat="server" />
     <asp:Label ID="lblIncrementablesM3" runat="server" />
     <asp:Label ID="lblValorAduanaM3" runat="server" />
     <asp:Label ID="lblAdaValoremM3" runat="server" />
-    <input type="button" id="btnAuditoriaTotal" value="Auditoria total" runat="server" />
-    <input type="button" id="btnAuditoriaPartidas" value="Auditoria partidas" runat="server" />
+    <input type="button" id="btnAuditoriaTotal" value="<%$ Resources:SupplyTrack, TotalAudit %>" runat="server" />
+    <input type="button" id="btnAuditoriaPartidas" value="<%$ Resources:SupplyTrack, ItemsAudit %>" runat="server" />
     <table id="Table5" runat="server"><tr><td></td></tr></table>
     <div id="Div2" runat="server"></div>
     <input type="hidden" id="txtDesplegarCertificaciones" runat="server" />
@@ -555,7 +555,7 @@
     <asp:Label ID="lblCaja" runat="server" />
     <input type="button" id="btnPaymentRequsition" value="<%$ Resources:SupplyTrack, PaymentRequisition %>" runat="server" />
     <asp:Button ID="btnGeneratePaymentRequsition" Text="<%$ Resources:SupplyTrack, GeneratePaymentRequisition %>" runat="server" OnClick="btnGeneratePaymentRequsition_Click" />
-    <asp:Button ID="btnPaymentResponse" Text="Payment response" runat="server" OnClick="btnPaymentResponse_Click" />
+    <asp:Button ID="btnPaymentResponse" Text="<%$ Resources:SupplyTrack, PaymentResponse %>" runat="server" OnClick="btnPaymentResponse_Click" />
     <asp:Label ID="lblOperacion" runat="server" />
     <asp:Label ID="lblRFC" runat="server" />
     <asp:Label ID="lblFechaPBanco" runat="server" />
@@ -569,7 +569,7 @@
     <asp:TextBox ID="txtLineaCaptura" runat="server" />
     <asp:RegularExpressionValidator ID="revLineaCaptura" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtLineaCaptura" ValidationExpression=".*" ValidationGroup="BankFields" />
     <asp:Label ID="lblImportePago" runat="server" />
-    Importe pago <asp:TextBox ID="txtImportePago" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PaymentAmount %>" /> <asp:TextBox ID="txtImportePago" runat="server" />
     <asp:RegularExpressionValidator ID="revImportePago" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtImportePago" ValidationExpression=".*" ValidationGroup="BankFields" />
     <asp:Button ID="btnSaveBankFields" Text="Save bank fields" runat="server" OnClick="btnSaveBankFields_Click" ValidationGroup="BankFields" />
     <dramwind:Dialog ID="dlgSaveBankFields" runat="server">
@@ -649,36 +649,36 @@
       </Columns>
     </asp:DataGrid>
     <asp:Label ID="lblNoDataRemesasDetail" runat="server" />
-    <asp:Button ID="btnAddInvoice" Text="Add invoice" runat="server" OnClick="btnAddInvoice_Click" />
+    <asp:Button ID="btnAddInvoice" Text="<%$ Resources:SupplyTrack, AddInvoice %>" runat="server" OnClick="btnAddInvoice_Click" />
     <uc:SupplyTrackAutocompleteAdd ID="txtAutocomplete2" runat="server" Visible="false" />
     <asp:UpdatePanel ID="udpBotones" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table><tr><td id="tdAutorizar" runat="server"></td></tr></table>
     <input type="button" id="btnGenerateSAAIM3" value="Generate SAAIM3" runat="server" OnServerClick="GenerateSAAIM3_Click" CausesValidation="false" />
     <asp:Button ID="btnEspejoSAAIM3" Text="Espejo SAAIM3" runat="server" OnClick="GenerateEspejoSAAIM3_Click" />
     <input type="button" id="btnSendSAAIM3" runat="server" />
-    <asp:Button ID="btnGenerateDesist" Text="Generate desist" runat="server" OnClick="GenerateDesist_Click" />
-    <input type="button" id="btnDesistPedimento" value="Desist pedimento" runat="server" />
-    <asp:Button ID="btnGenerateDeleteSignature" Text="Generate delete signature" runat="server" OnClick="GenerateDeleteSignature_Click" />
-    <input type="button" id="btnDeleteSignature" value="Delete signature" runat="server" />
-    <input type="button" id="btnRectificate" value="Rectificate" runat="server" />
+    <asp:Button ID="btnGenerateDesist" Text="<%$ Resources:SupplyTrack, GenerateDesist %>" runat="server" OnClick="GenerateDesist_Click" />
+    <input type="button" id="btnDesistPedimento" value="<%$ Resources:SupplyTrack, DesistPedimento %>" runat="server" />
+    <asp:Button ID="btnGenerateDeleteSignature" Text="<%$ Resources:SupplyTrack, GenerateDeleteSignature %>" runat="server" OnClick="GenerateDeleteSignature_Click" />
+    <input type="button" id="btnDeleteSignature" value="<%$ Resources:SupplyTrack, DeleteSignature %>" runat="server" />
+    <input type="button" id="btnRectificate" value="<%$ Resources:SupplyTrack, Rectify %>" runat="server" />
     <input type="button" id="btnAuthorizeOpenFlyout" value="<%$ Resources:SupplyTrack, Authorize %>" runat="server" />
     <input type="button" id="btnRechazar" runat="server" />
     <input type="button" id="btnHojaCalculo" value="Hoja calculo" runat="server" />
-    <input type="button" id="btnManifestacionValor" value="Manifestacion valor" runat="server" />
-    <input type="button" id="btnComplemento" value="Complemento" runat="server" />
-    <input type="button" id="btnDocument" value="Document" runat="server" />
-    <input type="button" id="btnRemesaSimplificada" value="Remesa simplificada" runat="server" />
-    <input type="button" id="btnSimplified" value="Simplified" runat="server" />
+    <input type="button" id="btnManifestacionValor" value="<%$ Resources:SupplyTrack, ValueManifest %>" runat="server" />
+    <input type="button" id="btnComplemento" value="<%$ Resources:SupplyTrack, Complement %>" runat="server" />
+    <input type="button" id="btnDocument" value="<%$ Resources:SupplyTrack, Document %>" runat="server" />
+    <input type="button" id="btnRemesaSimplificada" value="<%$ Resources:SupplyTrack, SimplifiedRemittance %>" runat="server" />
+    <input type="button" id="btnSimplified" value="<%$ Resources:SupplyTrack, Simplified %>" runat="server" />
     <input type="button" id="btnPAA" value="PAA" runat="server" />
-    <asp:Button ID="btnRelacionDocumentos" Text="Relacion documentos" runat="server" />
+    <asp:Button ID="btnRelacionDocumentos" Text="<%$ Resources:SupplyTrack, DocumentsRelation %>" runat="server" />
     <uc:SupplyTrackURLDocument ID="btnInegi" runat="server" />
-    <input type="button" id="btnEliminarPrepedimento" value="Eliminar prepedimento" runat="server" />
-    <asp:Button ID="btnClosePedimento" Text="Close pedimento" runat="server" OnClick="CerrarPedimento_Click" />
-    <asp:Button ID="btnOpenPedimento" Text="Open pedimento" runat="server" />
+    <input type="button" id="btnEliminarPrepedimento" value="<%$ Resources:SupplyTrack, DeletePrepedimento %>" runat="server" />
+    <asp:Button ID="btnClosePedimento" Text="<%$ Resources:SupplyTrack, ClosePedimento %>" runat="server" OnClick="CerrarPedimento_Click" />
+    <asp:Button ID="btnOpenPedimento" Text="<%$ Resources:SupplyTrack, OpenPedimento %>" runat="server" />
     <asp:Button ID="btnSTCBPedimentoCompleto" Text="STCB pedimento completo" runat="server" OnClick="btnSTCBPedimentoCompleto_Click" />
     <asp:Button ID="btnSTCBPedimentoConsolidado" Text="STCB pedimento consolidado" runat="server" OnClick="btnSTCBPedimentoConsolidado_Click" />
-    <input type="button" id="btnPagarPedimento" value="Pagar pedimento" runat="server" />
-    <input type="button" id="btnModularPedimento" value="Modular pedimento" runat="server" OnServerClick="btnModular_OnClick" CausesValidation="false" />
+    <input type="button" id="btnPagarPedimento" value="<%$ Resources:SupplyTrack, PayPedimento %>" runat="server" />
+    <input type="button" id="btnModularPedimento" value="<%$ Resources:SupplyTrack, ModulatePedimento %>" runat="server" OnServerClick="btnModular_OnClick" CausesValidation="false" />
     <asp:Button ID="btnEditarProveedorCompradorDestinatario" Text="Editar proveedor comprador destinatario" runat="server" OnClientClick="window.open('../WEB/Forms/Pop_EditarProveedorCompradorDestinatario.aspx?IdPrepedimento=' + Prepedimento.txtIdPrepedimento.value, null, 'width=790,height=600,location=no,menubar=no,status=yes,toolbar=no,scrollbars=yes,resizable=yes'); return false;" />
     <asp:Label ID="lblError" runat="server" />
     <input type="hidden" id="txtIdPrepedimento" runat="server" />
@@ -688,22 +688,22 @@
     <dramflyo:Flyout ID="foComments" runat="server" />
     <asp:TextBox ID="txtAuthorizedComments" runat="server" />
     <dramflyo:Flyout ID="Flyout1" runat="server" />
-    Comments <asp:TextBox ID="txtComments" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Comments %>" /> <asp:TextBox ID="txtComments" runat="server" />
     <asp:RequiredFieldValidator ID="vldTxtComents" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtComments" ValidationGroup="Autorizar" />
-    <asp:Button ID="btnAuthorizeNotClosed" Text="Authorize not closed" runat="server" ValidationGroup="Autorizar" />
-    <asp:Button ID="btnAutorizar" Text="Autorizar" runat="server" OnClick="btnAutorizar_Click" ValidationGroup="Autorizar" />
+    <asp:Button ID="btnAuthorizeNotClosed" Text="<%$ Resources:SupplyTrack, AuthorizeNotClosed %>" runat="server" ValidationGroup="Autorizar" />
+    <asp:Button ID="btnAutorizar" Text="<%$ Resources:SupplyTrack, Authorize %>" runat="server" OnClick="btnAutorizar_Click" ValidationGroup="Autorizar" />
     <dramwind:Dialog ID="dlgPagoPedimento" runat="server" />
-    Firma pago <asp:TextBox ID="txtFirmaPago" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PaymentSignature %>" /> <asp:TextBox ID="txtFirmaPago" runat="server" />
     <asp:RegularExpressionValidator ID="REGEXFirmaPago" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtFirmaPago" ValidationExpression=".*" ValidationGroup="PagoPedimento" />
-    Fecha modulacion <asp:TextBox ID="txtFechaModulacion" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FechaModulacion %>" /> <asp:TextBox ID="txtFechaModulacion" runat="server" />
     <dramcale:Calendar ID="calModulacionDate" runat="server" DatePickerMode="true" TextBoxId="txtFechaModulacion" />
     <ajax:MaskedEditExtender ID="meeModulacionDate" runat="server" TargetControlID="txtFechaModulacion" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevModulacionDate" runat="server" ControlExtender="meeModulacionDate" ControlToValidate="txtFechaModulacion" ValidationGroup="PagoPedimento" />
     <asp:Button ID="btnContinuarFP" Text="<%$ Resources:SupplyTrack, Continue %>" runat="server" OnClick="btnContinuarFP_Click" ValidationGroup="PagoPedimento" />
     <dramwind:Dialog ID="dlgIncompleteDocumentation" runat="server" />
     <asp:UpdatePanel ID="upnlIncompleteDocumentation" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnAcceptToClose" Text="Accept to close" runat="server" />
-    <asp:Button ID="btnCancelToClose" Text="Cancel to close" runat="server" />
+    <asp:Button ID="btnAcceptToClose" Text="<%$ Resources:SupplyTrack, AcceptToClose %>" runat="server" />
+    <asp:Button ID="btnCancelToClose" Text="<%$ Resources:SupplyTrack, CancelToClose %>" runat="server" />
     <dramwind:Dialog ID="dlgTopeFraccionAutorizada" runat="server">
     <asp:UpdatePanel ID="UpdatePanel1" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Button ID="Button1" Text="Cerrar pedimento" runat="server" OnClick="CerrarPedimento_Click" />
@@ -726,7 +726,7 @@
     <input type="button" id="btnCancelSendSAAIM3" value="Cancel send SAAIM3" runat="server" />
     <dramwind:Dialog ID="dlgConfirmDesistPedimento" runat="server" />
     <asp:Label ID="lblMessageConfirmDesistPedimento" runat="server" />
-    <asp:Button ID="btnConfirmDesistPedimento" Text="Confirm desist pedimento" runat="server" OnClick="btnConfirmDesistPedimento_Click" />
+    <asp:Button ID="btnConfirmDesistPedimento" Text="<%$ Resources:SupplyTrack, ConfirmDesistPedimento %>" runat="server" OnClick="btnConfirmDesistPedimento_Click" />
     <input type="button" id="Button4" runat="server" />
     <dramwind:Dialog ID="dlgConfirmSignatureDelete" runat="server" />
     <asp:Label ID="Label3" runat="server" />
@@ -734,7 +734,7 @@
     <input type="button" id="Button8" runat="server" />
     <dramwind:Dialog ID="dlgConfirmPaymentRequisition" runat="server" />
     <asp:Label ID="dlgMsgConfirmPaymentRequisition" runat="server" />
-    <asp:Button ID="btnConfirmPaymentRequisition" Text="Confirm payment requisition" runat="server" OnClick="btnConfirmPaymentRequisition_Click" />
+    <asp:Button ID="btnConfirmPaymentRequisition" Text="<%$ Resources:SupplyTrack, ConfirmPaymentRequisition %>" runat="server" OnClick="btnConfirmPaymentRequisition_Click" />
     <input type="button" id="btnCancelPaymentRequsition" value="<%$ Resources:SupplyTrack, Cancel %>" runat="server" />
     <dramwind:Dialog ID="dlgRemesaComments" runat="server">
     <asp:Label ID="lblNumeroRemesa_dlg" runat="server" />
@@ -747,7 +747,7 @@
     <asp:Label ID="Label4" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PrevalidatorCode %>" /> <asp:TextBox ID="txtPrevalidatorCode" runat="server" />
     <asp:RequiredFieldValidator ID="reqtxtPrevalidatorCode" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtPrevalidatorCode" ValidationGroup="PrevalidatorCode" />
-    <asp:Button ID="btnGeneratePrevalidatorCode" Text="Generate prevalidator code" runat="server" ValidationGroup="PrevalidatorCode" OnClick="GenerateSAAIM3_Click" />
+    <asp:Button ID="btnGeneratePrevalidatorCode" Text="<%$ Resources:SupplyTrack, GeneratePrevalidatorCode %>" runat="server" ValidationGroup="PrevalidatorCode" OnClick="GenerateSAAIM3_Click" />
     <asp:Button ID="btnClosedlgPrevalidatorCode" Text="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <dramwind:Dialog ID="dlgConfirmModulatePedimento" runat="server">
     <asp:Label ID="ModulatePedimentoMsg" runat="server" />
@@ -757,11 +757,11 @@
     <ajax:MaskedEditExtender ID="meeModulacionDate2" runat="server" TargetControlID="txtFechaModulacion2" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevModulacionDate2" runat="server" ControlExtender="meeModulacionDate2" ControlToValidate="txtFechaModulacion2" ValidationGroup="ModularPedimento" />
     <asp:Button ID="btnYesPedimento" Text="Yes pedimento" runat="server" OnClick="btnYesPedimento_Click" ValidationGroup="ModularPedimento" />
-    <input type="button" id="btnNoPedimento" value="No pedimento" runat="server" OnServerClick="btnNoPedimento_Click" CausesValidation="false" />
+    <input type="button" id="btnNoPedimento" value="<%$ Resources:SupplyTrack, NumberPedimento %>" runat="server" OnServerClick="btnNoPedimento_Click" CausesValidation="false" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgGeneratePaymentRequesition" runat="server" />
     <asp:Label ID="lblCuentasBancarias" runat="server" />
-    Cuentas bancarias <asp:DropDownList ID="ddlCuentasBancarias" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BankAccounts %>" /> <asp:DropDownList ID="ddlCuentasBancarias" runat="server" />
     <asp:CompareValidator ID="compDdlCuentasBancarias" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="ddlCuentasBancarias" Operator="DataTypeCheck" Type="String" ValidationGroup="PaymentRequisition" />
     <asp:Button ID="btnAceptarPaymentRequisition" Text="<%$ Resources:SupplyTrack, Accept %>" runat="server" ValidationGroup="PaymentRequisition" OnClick="btnGeneratePaymentRequsition_Click" />
     <asp:Button ID="btnCancelarPaymentRequisition" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" />
@@ -856,30 +856,30 @@
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgBrandsNumbersBulks" runat="server">
     <asp:Label ID="lblNumeroRemesa_dlgBNB" runat="server" />
-    Brands numbers bulks <asp:TextBox ID="txtBrandsNumbersBulks" runat="server" TextMode="MultiLine" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BrandsNumbersBulks %>" /> <asp:TextBox ID="txtBrandsNumbersBulks" runat="server" TextMode="MultiLine" />
     <asp:HiddenField ID="hdnIdRemesaBNB" runat="server" />
     <asp:Button ID="btnAplyRemesaBNB" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnAplyRemesaBNB_Click" />
     <input type="button" id="btnCancelRemesaBNB" value="<%$ Resources:SupplyTrack, Cancel %>" runat="server" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgEditHeaderValues" runat="server">
     <asp:Label ID="lblEditCommercialValue" runat="server" />
-    Edit commercial value <asp:TextBox ID="txtEditCommercialValue" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EditCommercialValue %>" /> <asp:TextBox ID="txtEditCommercialValue" runat="server" />
     <asp:HiddenField ID="hdnEditCommercialValue" runat="server" />
     <asp:RequiredFieldValidator ID="rfvEditCommercialValue" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtEditCommercialValue" ValidationGroup="EditHeaderValues" />
     <asp:CompareValidator ID="cvEditCommercialValue" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtEditCommercialValue" Operator="DataTypeCheck" Type="String" ValidationGroup="EditHeaderValues" />
     <asp:Label ID="lblEditCustomsValue" runat="server" />
-    Edit customs value <asp:TextBox ID="txtEditCustomsValue" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EditCustomsValue %>" /> <asp:TextBox ID="txtEditCustomsValue" runat="server" />
     <asp:HiddenField ID="hdnEditCustomsValue" runat="server" />
     <asp:RequiredFieldValidator ID="rfvEditCustomsValue" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtEditCustomsValue" ValidationGroup="EditHeaderValues" />
     <asp:CompareValidator ID="cvEditCustomsValue" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtEditCustomsValue" Operator="DataTypeCheck" Type="String" ValidationGroup="EditHeaderValues" />
     <asp:Label ID="lblEditUSDValue" runat="server" />
-    Edit USD value <asp:TextBox ID="txtEditUSDValue" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EditUSDValue %>" /> <asp:TextBox ID="txtEditUSDValue" runat="server" />
     <asp:HiddenField ID="hdnEditUSDValue" runat="server" />
     <asp:RequiredFieldValidator ID="rfvEditUSDValue" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtEditUSDValue" ValidationGroup="EditHeaderValues" />
     <asp:CompareValidator ID="cvEditUSDValue" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtEditUSDValue" Operator="DataTypeCheck" Type="String" ValidationGroup="EditHeaderValues" />
-    <asp:Button ID="btnAcceptEditHeader" Text="Accept edit header" runat="server" OnClick="btnAcceptEditHeader_Click" ValidationGroup="EditHeaderValues" OnClientClick="Prepedimento.hdnEditCommercialValue.value = Prepedimento.txtEditCommercialValue.value; Prepedimento.hdnEditCustomsValue.value = Prepedimento.txtEditCustomsValue.value; Prepedimento.hdnEditUSDValue.value = Prepedimento.txtEditUSDValue.value;" />
-    <asp:Button ID="btnCancelEditHeader" Text="Cancel edit header" runat="server" OnClientClick="dlgEditHeaderValues.Close(); return false;" />
-    <asp:Button ID="btnResetHeader" Text="Reset header" runat="server" OnClick="btnResetHeader_Click" />
+    <asp:Button ID="btnAcceptEditHeader" Text="<%$ Resources:SupplyTrack, AcceptEditHeader %>" runat="server" OnClick="btnAcceptEditHeader_Click" ValidationGroup="EditHeaderValues" OnClientClick="Prepedimento.hdnEditCommercialValue.value = Prepedimento.txtEditCommercialValue.value; Prepedimento.hdnEditCustomsValue.value = Prepedimento.txtEditCustomsValue.value; Prepedimento.hdnEditUSDValue.value = Prepedimento.txtEditUSDValue.value;" />
+    <asp:Button ID="btnCancelEditHeader" Text="<%$ Resources:SupplyTrack, CancelEditHeader %>" runat="server" OnClientClick="dlgEditHeaderValues.Close(); return false;" />
+    <asp:Button ID="btnResetHeader" Text="<%$ Resources:SupplyTrack, ResetHeader %>" runat="server" OnClick="btnResetHeader_Click" />
     </dramwind:Dialog>
     <asp:UpdatePanel ID="UpdTrackingNumber" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgTrackingNumber" runat="server">
@@ -908,7 +908,7 @@
         <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkSelect" runat="server" /></ItemTemplate></asp:TemplateField>
       </Columns>
     </asp:GridView>
-    <asp:Button ID="btnAplicarEmbarques" Text="Aplicar embarques" runat="server" OnClick="btnAplicarEmbarques_OnClick" />
+    <asp:Button ID="btnAplicarEmbarques" Text="<%$ Resources:SupplyTrack, ApplyShipments %>" runat="server" OnClick="btnAplicarEmbarques_OnClick" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgEmbarquesRemesas" runat="server" />
     <asp:UpdatePanel ID="UpdEmbarquesRemesas" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -921,7 +921,7 @@
         <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkSelect" runat="server" /></ItemTemplate></asp:TemplateField>
       </Columns>
     </asp:GridView>
-    <asp:Button ID="btnAplicarEmbarquesRemesas" Text="Aplicar embarques remesas" runat="server" OnClick="btnAplicarEmbarquesRemesas_OnClick" />
+    <asp:Button ID="btnAplicarEmbarquesRemesas" Text="<%$ Resources:SupplyTrack, ApplyShipmentsRemittances %>" runat="server" OnClick="btnAplicarEmbarquesRemesas_OnClick" />
     <asp:UpdatePanel ID="UpdShipments" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgShipments" runat="server">
     <asp:Label ID="Label5" runat="server" />

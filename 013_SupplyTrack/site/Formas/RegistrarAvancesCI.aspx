@@ -45,8 +45,8 @@
             <asp:BoundColumn DataField="TipoReferencia" ReadOnly="true" Visible="false" />
         </Columns>
     </asp:DataGrid>
-    <asp:Button ID="btnEliminar" Text="Eliminar" runat="server" OnClick="btnEliminar_Click" />
-    <input type="button" id="btnCerrar" value="Cerrar" runat="server" onclick="window.close();" />
+    <asp:Button ID="btnEliminar" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" OnClick="btnEliminar_Click" />
+    <input type="button" id="btnCerrar" value="<%$ Resources:SupplyTrack, Close %>" runat="server" onclick="window.close();" />
     <asp:CustomValidator ID="cust" runat="server" />
     <asp:ValidationSummary ID="ValidationSummary" runat="server" />
 </asp:Content>

@@ -5,13 +5,13 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
-    Tipo operacion <asp:DropDownList ID="cboTipoOperacion" runat="server" />
-    Patente <asp:TextBox ID="txtPatente" runat="server" />
-    Aduana despacho <asp:TextBox ID="txtAduanaDespacho" runat="server" />
-    Regimen <asp:TextBox ID="txtRegimen" runat="server" />
-    Clave pedimento <asp:TextBox ID="txtClavePedimento" runat="server" />
-    Estatus <asp:DropDownList ID="cboEstatus" runat="server" />
-    Autorizado <asp:DropDownList ID="cboAutorizado" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TypeOperation %>" /> <asp:DropDownList ID="cboTipoOperacion" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Patente %>" /> <asp:TextBox ID="txtPatente" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AduanaDespacho %>" /> <asp:TextBox ID="txtAduanaDespacho" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Regimen %>" /> <asp:TextBox ID="txtRegimen" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ClavePedimento %>" /> <asp:TextBox ID="txtClavePedimento" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Status %>" /> <asp:DropDownList ID="cboEstatus" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Authorized %>" /> <asp:DropDownList ID="cboAutorizado" runat="server" />
     Fecha pago inicial <asp:TextBox ID="txtFechaPagoInicial" runat="server" />
     <dramcale:Calendar ID="CalendarFecIni" runat="server" DatePickerMode="true" TextBoxId="txtFechaPagoInicial" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtFechaPagoInicial" Mask="99/99/9999" MaskType="Date" />

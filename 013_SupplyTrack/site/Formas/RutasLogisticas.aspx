@@ -9,8 +9,8 @@
     <td id="tdCeldaIzq" runat="server"></td>
     <td id="tdbtnclose" runat="server" visible="false"></td>
     <td>
-    <input type="button" id="btnNuevo" value="Nuevo" runat="server" onclick="location.href='ConsultarRutaLogistica.aspx'" />
-    <input type="button" id="btnConsultar" value="Consultar" runat="server" onclick="location.href='ConsultarRutaLogistica.aspx'" />
+    <input type="button" id="btnNuevo" value="<%$ Resources:SupplyTrack, New %>" runat="server" onclick="location.href='ConsultarRutaLogistica.aspx'" />
+    <input type="button" id="btnConsultar" value="<%$ Resources:SupplyTrack, Query %>" runat="server" onclick="location.href='ConsultarRutaLogistica.aspx'" />
     <asp:UpdatePanel ID="udpPage" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <asp:Label ID="lblTipoTransporte" runat="server" />
     <input type="hidden" id="txtIdTipoTransporte" runat="server" />
@@ -36,13 +36,13 @@
     <asp:CompareValidator ID="compDistancia" runat="server" ControlToValidate="txtDistancia" Operator="DataTypeCheck" Type="Double" ErrorMessage="*" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DistanceUnit %>" /> <asp:DropDownList ID="cboUMDistancia" runat="server" />
     <asp:CompareValidator ID="compUMDistancia" runat="server" ControlToValidate="cboUMDistancia" Operator="NotEqual" ValueToCompare="-1" ErrorMessage="*" />
-    Transit time <asp:TextBox ID="txtTransitTime" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TransitTime %>" /> <asp:TextBox ID="txtTransitTime" runat="server" />
     <select id="ddlTimeUnit" runat="server"></select>
     <asp:HiddenField ID="hdnTimeUnit" runat="server" />
     <asp:CheckBox ID="chkActivo" runat="server" Checked="true" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, VisibleForEveryone %>" /> <asp:CheckBox ID="ckbVisibleForEveryone" runat="server" />
     <asp:CustomValidator ID="cust" runat="server" />
-    <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnAplicar" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnAplicar_Click" />
     <asp:Label ID="lblMessage" runat="server" />
     <asp:ValidationSummary ID="ValidationSummary" runat="server" />
     </ContentTemplate></asp:UpdatePanel>

@@ -14,19 +14,19 @@
     <div id="lblDatosEntidadDespacho" runat="server"></div>
     <asp:UpdatePanel ID="udpPatenteAduana" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblPatente" runat="server" />
-    Patente <asp:DropDownList ID="ddlPatente" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPatente_OnSelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Patente %>" /> <asp:DropDownList ID="ddlPatente" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPatente_OnSelectedIndexChanged" />
     <asp:CompareValidator ID="cmpDdlPatente" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" Enabled="false" ControlToValidate="ddlPatente" Operator="DataTypeCheck" Type="String" />
     <asp:RequiredFieldValidator ID="reqDdlPatente" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" Enabled="false" ControlToValidate="ddlPatente" />
     <asp:Label ID="lblAduana" runat="server" />
-    Aduana <asp:DropDownList ID="ddlAduana" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Aduana %>" /> <asp:DropDownList ID="ddlAduana" runat="server" />
     <asp:CompareValidator ID="cmpDdlAduana" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" Enabled="false" ControlToValidate="ddlAduana" Operator="DataTypeCheck" Type="String" />
     <asp:RequiredFieldValidator ID="reqDdlAduana" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" Enabled="false" ControlToValidate="ddlAduana" />
-    Upload file <asp:FileUpload ID="txtUploadFile" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UploadFile %>" /> <asp:FileUpload ID="txtUploadFile" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidatorUpload" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtUploadFile" />
     <asp:Label ID="lblAttachmentType" runat="server" />
     <asp:DropDownList ID="ddlAttachmentType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlAttachmentType_OnSelectedIndexChanged" />
     <asp:CompareValidator ID="cvAttachmentType" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="ddlAttachmentType" Operator="DataTypeCheck" Type="String" />
-    <asp:Button ID="btnSubirArchivo" Text="Subir archivo" runat="server" OnClick="btnSubirArchivo_Click" />
+    <asp:Button ID="btnSubirArchivo" Text="<%$ Resources:SupplyTrack, UploadFile %>" runat="server" OnClick="btnSubirArchivo_Click" />
     <asp:Button ID="btnClearList" Text="Clear list" runat="server" OnClick="btnClearList_Click" CausesValidation="false" />
     <asp:ValidationSummary ID="ValidationSummary1" runat="server" />
     <asp:CustomValidator ID="cust" runat="server" />

@@ -4,7 +4,7 @@
 <%@ Register TagPrefix="uc" TagName="PageLayout" Src="~/WEB/Sections/PageLayout.ascx" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ValidationSummary ID="valError" runat="server" />
-    <asp:Button ID="btnCancelar" Text="Cancelar" runat="server" CausesValidation="false" />
+    <asp:Button ID="btnCancelar" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" CausesValidation="false" />
     <asp:Label ID="Label7" runat="server" />
     <asp:Label ID="Label8" runat="server" />
     <asp:RadioButtonList ID="Radiobuttonlist1" runat="server" />
@@ -32,7 +32,7 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Shipper %>" /> <asp:RadioButtonList ID="radlTiposEntidadesE" runat="server" AutoPostBack="true" OnSelectedIndexChanged="radlTiposEntidadesE_SelectedIndexChanged" />
     <table><tr id="CombosSeleccion" runat="server"><td></td></tr></table>
     Receptores <asp:DropDownList ID="cmbReceptores" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbReceptores_SelectedIndexChanged" />
-    Embarcadores <asp:DropDownList ID="cmbEmbarcadores" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbEmbarcadores_SelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Shippers %>" /> <asp:DropDownList ID="cmbEmbarcadores" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbEmbarcadores_SelectedIndexChanged" />
     <div id="lblDatosReceptor" runat="server"></div>
     <div id="lblDatosEmisor" runat="server"></div>
     <asp:Label ID="lblCuentaCompania" runat="server" />
@@ -100,7 +100,7 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Minutes %>" /> <asp:TextBox ID="txtMinutos" runat="server" />
     <asp:RangeValidator ID="RangeValidator1" runat="server" ControlToValidate="txtHoras" MinimumValue="0" MaximumValue="23" Type="Integer" />
     <asp:RangeValidator ID="RangeValidator2" runat="server" ControlToValidate="txtMinutos" MinimumValue="0" MaximumValue="59" Type="Integer" />
-    <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnAplicar" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnAplicar_Click" />
     <asp:Label ID="lblComentarios" runat="server" />
     <asp:TextBox ID="txtComentarios" runat="server" />
     <asp:RequiredFieldValidator ID="custError" runat="server" ControlToValidate="txtCuentaProveedor" />

@@ -4,70 +4,70 @@
 <%-- Ubicaciones (module 21). --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
-    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
-    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
-    <input type="button" id="btnCerrar" value="Cerrar" runat="server" />
+    <asp:Button ID="btnNuevo" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
+    <asp:Button ID="btnClearFields" Text="<%$ Resources:SupplyTrack, ClearFields %>" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
+    <input type="button" id="btnCerrar" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <asp:UpdatePanel ID="updData" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="workdiv1" runat="server"></div>
     <div id="lblIndicacion" runat="server"></div>
     <asp:Label ID="lblMensaje" runat="server" />
     <asp:Label ID="lblTipoEntidad" runat="server" />
     <asp:Label ID="lblRazonSocial" runat="server" />
-    Tipo ubicacion <asp:DropDownList ID="cboTipoUbicacion" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, LocationType %>" /> <asp:DropDownList ID="cboTipoUbicacion" runat="server" />
     <asp:CompareValidator ID="compTipoUbicacion" runat="server" ControlToValidate="cboTipoUbicacion" Operator="DataTypeCheck" Type="String" Text="*" />
-    Numero <asp:TextBox ID="txtNumero" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Number %>" /> <asp:TextBox ID="txtNumero" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtDomicilio" Text="*" />
     Consecutivo <asp:CheckBox ID="chkConsecutivo" runat="server" />
-    Descripcion <asp:TextBox ID="txtDescripcion" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Description %>" /> <asp:TextBox ID="txtDescripcion" runat="server" />
     <asp:RequiredFieldValidator ID="reqDescripcion" runat="server" ControlToValidate="txtDescripcion" Text="*" />
-    Domicilio <asp:TextBox ID="txtDomicilio" runat="server" />
-    Street <asp:TextBox ID="txtStreet" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Address %>" /> <asp:TextBox ID="txtDomicilio" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Street %>" /> <asp:TextBox ID="txtStreet" runat="server" />
     <asp:RequiredFieldValidator ID="rfvStreet" runat="server" ControlToValidate="txtStreet" Text="*" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExteriorNumber %>" /> <asp:TextBox ID="txtNumExt" runat="server" />
     <asp:RequiredFieldValidator ID="rfvNumExt" runat="server" ControlToValidate="txtNumExt" Text="*" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InteriorNumber %>" /> <asp:TextBox ID="txtNumInt" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Neighborhood %>" /> <asp:TextBox ID="txtNeighbord" runat="server" />
-    Pais <asp:DropDownList ID="cboPais" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboPais_SelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Country %>" /> <asp:DropDownList ID="cboPais" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboPais_SelectedIndexChanged" />
     <asp:CompareValidator ID="compPais" runat="server" ControlToValidate="cboPais" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:UpdatePanel ID="updStates" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    Estado <asp:TextBox ID="txtEstado" runat="server" />
-    Estado <asp:DropDownList ID="cboEstado" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboEstado_SelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, State %>" /> <asp:TextBox ID="txtEstado" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, State %>" /> <asp:DropDownList ID="cboEstado" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboEstado_SelectedIndexChanged" />
     <asp:RequiredFieldValidator ID="reqEstado" runat="server" ControlToValidate="txtEstado" Text="*" />
     <asp:UpdatePanel ID="updCities" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    Ciudad <asp:DropDownList ID="cboCiudad" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, City %>" /> <asp:DropDownList ID="cboCiudad" runat="server" />
     <asp:CompareValidator ID="compCiudad" runat="server" ControlToValidate="cboCiudad" Operator="DataTypeCheck" Type="String" Text="*" />
     CP <asp:TextBox ID="txtCP" runat="server" />
-    Aduana <asp:DropDownList ID="cboAduana" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Aduana %>" /> <asp:DropDownList ID="cboAduana" runat="server" />
     <webc:DropDownListEx ID="ddlTimeZone" runat="server" />
     Can receive <asp:CheckBox ID="chkCanReceive" runat="server" AutoPostBack="true" OnCheckedChanged="chkCanReceive_CheckedChanged" />
-    Nacional <asp:CheckBox ID="chkNacional" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, National %>" /> <asp:CheckBox ID="chkNacional" runat="server" />
     <table><tr id="trActivateYMS" runat="server"><td></td></tr></table>
     Activate YMS <asp:CheckBox ID="chkActivateYMS" runat="server" />
     <div id="timelimit"><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TimeLimit %>" /> <asp:TextBox ID="txtTimeLimit" runat="server" />
     <ajax:MaskedEditExtender ID="meeHour" runat="server" TargetControlID="txtTimeLimit" Mask="99:99" MaskType="Time" />
     <ajax:MaskedEditValidator ID="mevHour" runat="server" ControlToValidate="txtTimeLimit" ControlExtender="meeHour" Text="*" /></div>
-    Bank <asp:CheckBox ID="chkBank" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Bank %>" /> <asp:CheckBox ID="chkBank" runat="server" />
     <table><tr id="trActivateWMS" runat="server"><td></td></tr></table>
     Activate WMS <asp:CheckBox ID="chkActivateWMS" runat="server" AutoPostBack="true" OnCheckedChanged="chkActivateWMS_CheckedChanged" />
-    Activo <asp:CheckBox ID="chkActivo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:CheckBox ID="chkActivo" runat="server" />
     <table><tr id="trAutomaticRelease" runat="server"><td></td></tr></table>
     <asp:Label ID="lblRecintoFiscal" runat="server" />
     Recinto fiscal <asp:CheckBox ID="chkRecintoFiscal" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AutoReleaseConfirmation %>" /> <asp:CheckBox ID="chkAutoReleaseConfirmation" runat="server" />
     <table><tr id="trInspection" runat="server"><td></td></tr></table>
-    Inspection <asp:CheckBox ID="chkInspection" runat="server" AutoPostBack="true" OnCheckedChanged="chkInspection_CheckedChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Inspection %>" /> <asp:CheckBox ID="chkInspection" runat="server" AutoPostBack="true" OnCheckedChanged="chkInspection_CheckedChanged" />
     <input type="hidden" id="txtIdUbicacion" runat="server" />
     <input type="hidden" id="paisentidad" runat="server" />
-    <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
-    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" CausesValidation="false" />
-    <asp:Button ID="btnInspection" Text="Inspection" runat="server" OnClick="btnInspection_Click" CausesValidation="false" />
+    <asp:Button ID="btnAplicar" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnSearch_Click" CausesValidation="false" />
+    <asp:Button ID="btnInspection" Text="<%$ Resources:SupplyTrack, Inspection %>" runat="server" OnClick="btnInspection_Click" CausesValidation="false" />
     <asp:Button ID="btnYMS" Text="YMS" runat="server" OnClick="btnYMS_Click" />
     <asp:Button ID="btnWMS" Text="WMS" runat="server" OnClick="btnWMS_Click" />
-    <asp:Button ID="btnStorehouse" Text="Storehouse" runat="server" OnClick="btnStorehouse_Click" />
+    <asp:Button ID="btnStorehouse" Text="<%$ Resources:SupplyTrack, Storehouse %>" runat="server" OnClick="btnStorehouse_Click" />
     <asp:Button ID="btnAdministradores" Text="Administradores" runat="server" OnClick="btnAdministradores_Click" />
     <input type="button" id="btnCaseta" value="Caseta" runat="server" />
-    <asp:Button ID="btnMovementNotice" Text="Movement notice" runat="server" />
-    <asp:Button ID="btnShipmentType" Text="Shipment type" runat="server" />
+    <asp:Button ID="btnMovementNotice" Text="<%$ Resources:SupplyTrack, MovementNotice %>" runat="server" />
+    <asp:Button ID="btnShipmentType" Text="<%$ Resources:SupplyTrack, ShipmentType %>" runat="server" />
     <div id="lblLinkRegreso" runat="server"></div>
     <asp:Label ID="lblMensajes1" runat="server" />
     <asp:CustomValidator ID="cust" runat="server" />
@@ -111,10 +111,10 @@
     <asp:CheckBox ID="Checkbox1" runat="server" />
     <input type="text" id="txtFechaFactura" runat="server" />
     <div id="divmain" runat="server"></div>
-    Nombre <asp:TextBox ID="txtNombre" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Name %>" /> <asp:TextBox ID="txtNombre" runat="server" />
     Tipo administrador <asp:DropDownList ID="cboTipoAdministrador" runat="server" />
-    Telefono <asp:TextBox ID="txtTelefono" runat="server" />
-    Email <asp:TextBox ID="txtEmail" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Telephone %>" /> <asp:TextBox ID="txtTelefono" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EMail %>" /> <asp:TextBox ID="txtEmail" runat="server" />
     <asp:RequiredFieldValidator ID="reqFechaInicial" runat="server" ControlToValidate="txtFechaInicial" Visible="false" Text="*" />
     <asp:CompareValidator ID="compFechaFinal" runat="server" ControlToValidate="txtFechaFinal" Operator="DataTypeCheck" Type="String" Text="*" />
     <table><tr><td id="tdMenu" runat="server"></td></tr></table>

@@ -8,15 +8,15 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:UpdatePanel ID="udpGrid" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblTitulo" runat="server" />
-    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" />
-    <asp:Button ID="btnCerrar" Text="Cerrar" runat="server" />
+    <asp:Button ID="btnNuevo" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNuevo_Click" />
+    <asp:Button ID="btnCerrar" Text="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <input type="hidden" id="txtDatosGenerales" runat="server" />
     <asp:Label ID="lblUbicacion" runat="server" />
     <asp:DropDownList ID="cmbAnexos" runat="server" OnSelectedIndexChanged="cmbAnexos_SelectedIndexChanged" />
-    <asp:Button ID="btnEditTaxes" Text="Edit taxes" runat="server" OnClick="Unnamed1_Click" />
-    Default <asp:CheckBox ID="chkDefault" runat="server" />
-    <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
-    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" />
+    <asp:Button ID="btnEditTaxes" Text="<%$ Resources:SupplyTrack, EditTaxes %>" runat="server" OnClick="Unnamed1_Click" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Default %>" /> <asp:CheckBox ID="chkDefault" runat="server" />
+    <asp:Button ID="btnAplicar" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnBuscar" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnBuscar_Click" />
     <asp:Label ID="lblMensajes" runat="server" />
     <table id="tblEncabezado" runat="server"><tr><td></td></tr></table>
     <asp:DataGrid ID="grdImpuestoUbicacion" runat="server" OnPageIndexChanged="grdImpuestoUbicacion_PageIndexChanged" OnItemDataBound="grdImpuestoUbicacion_ItemDataBound" OnSelectedIndexChanged="grdImpuestoUbicacion_SelectedIndexChanged" OnUpdateCommand="grdImpuestoUbicacion_UpdateCommand" AutoGenerateColumns="false">
@@ -41,7 +41,7 @@
     <asp:TextBox ID="Textbox3" runat="server" />
     <asp:TextBox ID="Textbox4" runat="server" />
     <asp:CheckBox ID="Checkdbox2" runat="server" />
-    <input type="button" id="btnImpuestos" value="Impuestos" runat="server" />
+    <input type="button" id="btnImpuestos" value="<%$ Resources:SupplyTrack, Taxes %>" runat="server" />
     <asp:CustomValidator ID="cusError" runat="server" />
 </form>
 </body>

@@ -13,15 +13,15 @@
     <td id="tdCeldaIzq" runat="server" valign="top"></td>
     <td valign="top">
     <asp:Label ID="lblTitulo" runat="server" />
-    <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" CausesValidation="false" />
-    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
-    <input type="button" id="btnCerrar" value="Cerrar" runat="server" />
+    <asp:Button ID="btnAplicar" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnAplicar_Click" CausesValidation="false" />
+    <asp:Button ID="btnClearFields" Text="<%$ Resources:SupplyTrack, ClearFields %>" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
+    <input type="button" id="btnCerrar" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <input type="button" id="btnInviteCollaborate" value="Invite collaborate" runat="server" />
     List <asp:RadioButtonList ID="rbList" runat="server" AutoPostBack="true" RepeatDirection="Horizontal" OnSelectedIndexChanged="rbList_SelectedIndexChanged" />
     Activo <asp:CheckBox ID="cheActivo" runat="server" AutoPostBack="true" Checked="true" OnCheckedChanged="cheActivo_CheckedChanged" />
     <asp:Button ID="btnShowFilter" Text="Show filter" runat="server" OnClick="btnShowFilter_Click" CausesValidation="false" />
     <asp:Button ID="btnUndoFilter" Text="Undo filter" runat="server" OnClick="btnUndoFilter_Click" CausesValidation="false" />
-    <asp:Button ID="btnVerTodos" Text="Ver todos" runat="server" OnClick="lnkVerTodos_Click" CausesValidation="false" />
+    <asp:Button ID="btnVerTodos" Text="<%$ Resources:SupplyTrack, ViewAll %>" runat="server" OnClick="lnkVerTodos_Click" CausesValidation="false" />
     <asp:Button ID="btnVerUsuariosEntidad" Text="Ver usuarios entidad" runat="server" OnClick="lnkVerUsuariosEntidad_Click" CausesValidation="false" />
     <asp:Button ID="btnRegresarUbicacion" Text="Regresar ubicacion" runat="server" OnClick="lnkRegresarUbicacion_Click" CausesValidation="false" />
     <input type="hidden" id="txtDesplegar" runat="server" />
@@ -137,7 +137,7 @@
         <tr id="trAtributos5" runat="server"><td>
             <asp:UpdatePanel ID="updPermissions" runat="server"><ContentTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Permissions %>" /> <asp:CheckBoxList ID="chelPermisos" runat="server" AutoPostBack="true" OnSelectedIndexChanged="chelPermisos_SelectedIndexChanged" /></ContentTemplate></asp:UpdatePanel></td></tr>
         <tr id="trAtributos11" runat="server">
-            <td>Type transport <asp:ListBox ID="lstTypeTransport" runat="server" /></td>
+            <td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TypeTransport %>" /> <asp:ListBox ID="lstTypeTransport" runat="server" /></td>
             <td><asp:Button ID="AgregarUsuarioTipoTransporte" runat="server" Text="&#8594;" OnClick="btnAgregaUsuarioTransporte_Click" CausesValidation="false" />
                 <asp:CustomValidator ID="CustomValidator1" runat="server" />
                 <asp:Button ID="EliminarUsuerioTipoTransporte" runat="server" Text="&#8592;" OnClick="btnEliminaUsuarioTransporte_Click" CausesValidation="false" />

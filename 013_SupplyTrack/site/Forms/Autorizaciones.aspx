@@ -4,7 +4,7 @@
      account, with their validity dates (rights 968-973 by the account's entity type) --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="scriptManagr" runat="server" />
-    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
+    <asp:Button ID="btnNuevo" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
     <input type="button" id="btnCerrar" runat="server" onclick="window.close();" value="&#10007;" />
     <asp:UpdatePanel ID="updData" runat="server"><ContentTemplate>
     <table>
@@ -12,16 +12,16 @@
         <tr><td><asp:Label ID="lblBanco" runat="server" /></td><td><asp:Label ID="lblNumeroCuenta" runat="server" /></td></tr>
         <tr><td colspan="2"><asp:DropDownList ID="cboPatente" runat="server" />
             <asp:CompareValidator ID="compPatente" runat="server" ControlToValidate="cboPatente" ValueToCompare="-1" Operator="NotEqual" Text="*" /></td></tr>
-        <tr><td>Fecha inicial <asp:TextBox ID="txtFechaInicial" runat="server" />
+        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DateInitial %>" /> <asp:TextBox ID="txtFechaInicial" runat="server" />
                 <dramcale:Calendar ID="cldInitialDate" runat="server" DatePickerMode="true" TextBoxId="txtFechaInicial" />
                 <ajaxToolkit:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="txtFechaInicial" Mask="99/99/9999" MaskType="Date" />
                 <asp:RequiredFieldValidator ID="reqFechaInicial" runat="server" ControlToValidate="txtFechaInicial" Text="*" />
                 <ajaxToolkit:MaskedEditValidator ID="mevInitialDate" runat="server" ControlExtender="meeInitialDate" ControlToValidate="txtFechaInicial" /></td>
-            <td>Fecha final <asp:TextBox ID="txtFechaFinal" runat="server" />
+            <td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FinalDate %>" /> <asp:TextBox ID="txtFechaFinal" runat="server" />
                 <dramcale:Calendar ID="cldFinalDate" runat="server" DatePickerMode="true" TextBoxId="txtFechaFinal" />
                 <ajaxToolkit:MaskedEditExtender ID="meeFinalDate" runat="server" TargetControlID="txtFechaFinal" Mask="99/99/9999" MaskType="Date" />
                 <ajaxToolkit:MaskedEditValidator ID="mevFinalDate" runat="server" ControlExtender="meeFinalDate" ControlToValidate="txtFechaFinal" /></td></tr>
-        <tr><td><asp:Label ID="lblIsDefault" Text="Is default" runat="server" AssociatedControlID="chkIsDefault" /></td><td><asp:CheckBox ID="chkIsDefault" runat="server" /></td></tr>
+        <tr><td><asp:Label ID="lblIsDefault" Text="<%$ Resources:SupplyTrack, IsDefault %>" runat="server" AssociatedControlID="chkIsDefault" /></td><td><asp:CheckBox ID="chkIsDefault" runat="server" /></td></tr>
     </table>
     <asp:ValidationSummary ID="ValidationSummary" runat="server" />
     <asp:CustomValidator ID="cust" runat="server" />

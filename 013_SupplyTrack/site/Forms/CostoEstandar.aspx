@@ -5,13 +5,13 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Label ID="lblPartePlanta" runat="server" />
-    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" CausesValidation="false" OnClick="btnNuevo_Click" />
-    <input type="button" id="btnCerrar" value="Cerrar" runat="server" />
+    <asp:Button ID="btnNuevo" Text="<%$ Resources:SupplyTrack, New %>" runat="server" CausesValidation="false" OnClick="btnNuevo_Click" />
+    <input type="button" id="btnCerrar" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server" UpdateMode="Conditional" OnLoad="UpdatePanel1_Load"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    Costo estandar <asp:TextBox ID="txtCostoEstandar" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, StandardCost %>" /> <asp:TextBox ID="txtCostoEstandar" runat="server" />
     <asp:RequiredFieldValidator ID="recCostoEstandar" runat="server" ControlToValidate="txtCostoEstandar" Text="*" />
     <asp:CompareValidator ID="cvCost" runat="server" ControlToValidate="txtCostoEstandar" Operator="DataTypeCheck" Type="Double" Text="*" />
-    Monedas <asp:DropDownList ID="cmbMonedas" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Currencies %>" /> <asp:DropDownList ID="cmbMonedas" runat="server" />
     <input type="hidden" id="txtIdCatalogo" runat="server" />
     <asp:CompareValidator ID="cvCurrency" runat="server" ControlToValidate="cmbMonedas" ValueToCompare="-1" Operator="NotEqual" Text="*" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ValidFrom %>" /> <asp:TextBox ID="txtVigenciaIni" runat="server" />
@@ -27,8 +27,8 @@
     <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlExtender="MaskedEditExtender1" ControlToValidate="txtVigenciaFin" />
     <asp:Label ID="lblPeriodo" runat="server" />
     <input type="text" id="txtIdCostoEstandar" runat="server" />
-    <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
-    <asp:Button ID="btnEliminar" Text="Eliminar" runat="server" CausesValidation="false" OnClick="btnEliminar_Click" />
+    <asp:Button ID="btnAplicar" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnEliminar" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" CausesValidation="false" OnClick="btnEliminar_Click" />
     <asp:CustomValidator ID="custError" runat="server" />
     <div id="divCatalogos" runat="server">
     <div id="lblNombreCat" runat="server"></div>

@@ -6,14 +6,14 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblPartePlanta" runat="server" />
-    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" CausesValidation="false" OnClick="btnNuevo_Click" />
-    <input type="button" id="btnCerrar" value="Cerrar" runat="server" />
+    <asp:Button ID="btnNuevo" Text="<%$ Resources:SupplyTrack, New %>" runat="server" CausesValidation="false" OnClick="btnNuevo_Click" />
+    <input type="button" id="btnCerrar" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <asp:Label ID="lblTipoEntidad" runat="server" />
     <asp:DropDownList ID="cmbProveedores" runat="server" />
     <asp:CompareValidator ID="compEntidad" runat="server" ControlToValidate="cmbProveedores" ValueToCompare="-1" Operator="NotEqual" Text="*" />
-    Monedas <asp:DropDownList ID="cmbMonedas" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Currencies %>" /> <asp:DropDownList ID="cmbMonedas" runat="server" />
     <asp:CompareValidator ID="compMoneda" runat="server" ControlToValidate="cmbMonedas" ValueToCompare="-1" Operator="NotEqual" Text="*" />
-    Costo estandar <asp:TextBox ID="txtCostoEstandar" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, StandardCost %>" /> <asp:TextBox ID="txtCostoEstandar" runat="server" />
     <asp:RequiredFieldValidator ID="recCostoEstandar" runat="server" ControlToValidate="txtCostoEstandar" Text="*" />
     <asp:CompareValidator ID="compCostoEstandar" runat="server" ControlToValidate="txtCostoEstandar" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ValidFrom %>" /> <asp:TextBox ID="txtVigenciaIni" runat="server" />
@@ -30,10 +30,10 @@
     <asp:Label ID="lblPeriodo" runat="server" />
     <asp:ValidationSummary ID="valErrores" runat="server" />
     <asp:CustomValidator ID="custError" runat="server" />
-    <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
-    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" CausesValidation="false" OnClick="btnBuscar_Click" />
+    <asp:Button ID="btnAplicar" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnBuscar" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" CausesValidation="false" OnClick="btnBuscar_Click" />
     <input type="button" id="btnEstructura" value="Estructura" runat="server" />
-    <asp:Button ID="btnEliminar" Text="Eliminar" runat="server" CausesValidation="false" OnClick="btnEliminar_Click" />
+    <asp:Button ID="btnEliminar" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" CausesValidation="false" OnClick="btnEliminar_Click" />
     <asp:Label ID="lblResultado" runat="server" />
     <table id="tblEncabezado" runat="server"><tr><td></td></tr></table>
     <div id="EncabezadoGrid" runat="server"></div>

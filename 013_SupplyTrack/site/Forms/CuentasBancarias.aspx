@@ -12,37 +12,37 @@
 <form id="Form1" runat="server">
     <asp:ScriptManager ID="ScriptManager" runat="server" />
     <uc:PageLayout ID="pageContent" runat="server" />
-    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
-    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
-    <input type="button" id="btnCerrar" value="Cerrar" runat="server" />
+    <asp:Button ID="btnNuevo" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
+    <asp:Button ID="btnClearFields" Text="<%$ Resources:SupplyTrack, ClearFields %>" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
+    <input type="button" id="btnCerrar" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <asp:UpdatePanel ID="updData" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <table>
         <tr><td><asp:Label ID="lblTipoEntidad" runat="server" /></td><td><asp:Label ID="lblRazonSocial" runat="server" /></td></tr>
-        <tr><td colspan="2">Banco <asp:DropDownList ID="cboBanco" runat="server" />
+        <tr><td colspan="2"><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Bank %>" /> <asp:DropDownList ID="cboBanco" runat="server" />
             <asp:CompareValidator ID="compBanco" runat="server" ControlToValidate="cboBanco" ValueToCompare="-1" Operator="NotEqual" Text="*" /></td></tr>
-        <tr><td colspan="2">Sucursal <asp:TextBox ID="txtSucursal" runat="server" />
+        <tr><td colspan="2"><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Branch %>" /> <asp:TextBox ID="txtSucursal" runat="server" />
             <asp:RequiredFieldValidator ID="reqSucursal" runat="server" ControlToValidate="txtSucursal" Text="*" /></td></tr>
-        <tr><td>Numero cuenta <asp:TextBox ID="txtNumeroCuenta" runat="server" /></td><td>ABA <asp:TextBox ID="txtABA" runat="server" /></td></tr>
-        <tr><td>SWIFT <asp:TextBox ID="txtSWIFT" runat="server" /></td><td>Ejecutivo <asp:TextBox ID="txtEjecutivo" runat="server" /></td></tr>
-        <tr><td colspan="2">Domicilio <asp:TextBox ID="txtDomicilio" runat="server" /></td></tr>
-        <tr><td colspan="2">Pais <asp:DropDownList ID="cboPais" runat="server" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="cboPais_SelectedIndexChanged" />
+        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AccountNumber %>" /> <asp:TextBox ID="txtNumeroCuenta" runat="server" /></td><td>ABA <asp:TextBox ID="txtABA" runat="server" /></td></tr>
+        <tr><td>SWIFT <asp:TextBox ID="txtSWIFT" runat="server" /></td><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Ejecutivo %>" /> <asp:TextBox ID="txtEjecutivo" runat="server" /></td></tr>
+        <tr><td colspan="2"><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Address %>" /> <asp:TextBox ID="txtDomicilio" runat="server" /></td></tr>
+        <tr><td colspan="2"><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Country %>" /> <asp:DropDownList ID="cboPais" runat="server" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="cboPais_SelectedIndexChanged" />
             <asp:UpdatePanel ID="updStates" runat="server"><ContentTemplate>
-                Estado <asp:DropDownList ID="cboEstado" runat="server" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="cboEstado_SelectedIndexChanged" />
+                <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, State %>" /> <asp:DropDownList ID="cboEstado" runat="server" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="cboEstado_SelectedIndexChanged" />
             </ContentTemplate></asp:UpdatePanel>
             <asp:UpdatePanel ID="updCities" runat="server"><ContentTemplate>
-                Ciudad <asp:DropDownList ID="cboCiudad" runat="server" />
+                <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, City %>" /> <asp:DropDownList ID="cboCiudad" runat="server" />
             </ContentTemplate></asp:UpdatePanel></td></tr>
-        <tr><td>Telefono <asp:TextBox ID="txtTelefono" runat="server" /></td><td>Fax <asp:TextBox ID="txtFax" runat="server" /></td></tr>
-        <tr><td>Email <asp:TextBox ID="txtEmail" runat="server" /></td><td>Responsable cuenta <asp:TextBox ID="txtResponsableCuenta" runat="server" /></td></tr>
-        <tr><td colspan="2">Moneda <asp:DropDownList ID="cmbMoneda" runat="server" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="cmbMoneda_SelectedIndexChanged" />
+        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Telephone %>" /> <asp:TextBox ID="txtTelefono" runat="server" /></td><td>Fax <asp:TextBox ID="txtFax" runat="server" /></td></tr>
+        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EMail %>" /> <asp:TextBox ID="txtEmail" runat="server" /></td><td>Responsable cuenta <asp:TextBox ID="txtResponsableCuenta" runat="server" /></td></tr>
+        <tr><td colspan="2"><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Currency %>" /> <asp:DropDownList ID="cmbMoneda" runat="server" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="cmbMoneda_SelectedIndexChanged" />
             <asp:CompareValidator ID="compMoneda" runat="server" ControlToValidate="cmbMoneda" ValueToCompare="-1" Operator="NotEqual" Text="*" /></td></tr>
         <tr><td><asp:Label ID="lblMinimumBalance" Text="<%$ Resources:SupplyTrack, MinimumBalance %>" runat="server" /></td><td><uc:SupplyTrackCurrencyField ID="SupplyTrackCurrencyField" runat="server" /></td></tr>
-        <tr><td colspan="2">Day <asp:DropDownList ID="ddlDay" runat="server" />
+        <tr><td colspan="2"><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Day %>" /> <asp:DropDownList ID="ddlDay" runat="server" />
             <asp:CompareValidator ID="cvDay" runat="server" ControlToValidate="ddlDay" ValueToCompare="-1" Operator="NotEqual" Text="*" /></td></tr>
         <tr><td><asp:Label ID="lblClaveBanco" Text="Clave banco" runat="server" /></td><td><asp:TextBox ID="txtClaveBanco" runat="server" /></td></tr>
         <tr><td colspan="2"><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PECE %>" /> <asp:TextBox ID="txtPece" runat="server" /></td></tr>
         <tr><td colspan="2"><input type="hidden" id="txtIdCuenta" runat="server" />
-            Activo <asp:CheckBox ID="chkActivo" runat="server" Checked="true" />
+            <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:CheckBox ID="chkActivo" runat="server" Checked="true" />
             <input type="hidden" id="Hidden1" runat="server" />
             <asp:LinkButton ID="lkbReportStatementsAccount" Text="Report statements account" runat="server" Visible="false" /></td></tr>
     </table>
@@ -52,8 +52,8 @@
         <asp:CustomValidator ID="cust" runat="server" />
         <asp:Label ID="lblerrorcuentaduplicada" runat="server" />
     </ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
-    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
+    <asp:Button ID="btnAplicar" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnBuscar" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
     <input type="button" id="btnAutorizaciones" value="Autorizaciones" runat="server" />
     <asp:UpdatePanel ID="updGrid" runat="server"><ContentTemplate>
     <asp:Label ID="lblResultado" runat="server" />

@@ -4,11 +4,11 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server" OnLoad="UpdatePanel1_Load"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
-    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" CausesValidation="false" />
-    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
+    <asp:Button ID="btnNew" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNew_Click" CausesValidation="false" />
+    <asp:Button ID="btnClearFields" Text="<%$ Resources:SupplyTrack, ClearFields %>" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
     <select id="cboPais" runat="server"></select>
     <asp:CompareValidator ID="compPais" runat="server" ControlToValidate="cboPais" Operator="DataTypeCheck" Type="String" />
-    Clave <asp:TextBox ID="txtClave" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Clave %>" /> <asp:TextBox ID="txtClave" runat="server" />
     <asp:RequiredFieldValidator ID="reqClave" runat="server" ControlToValidate="txtClave" />
     Codigo aduana <asp:TextBox ID="txtCodigoAduana" runat="server" />
     <asp:RequiredFieldValidator ID="reqCodigoAduana" runat="server" ControlToValidate="txtCodigoAduana" />
@@ -16,9 +16,9 @@
     <asp:RequiredFieldValidator ID="reqCodigoNumerico" runat="server" ControlToValidate="txtCodigoNumerico" />
     <asp:CompareValidator ID="compCodigoNumerico" runat="server" ControlToValidate="txtCodigoNumerico" Operator="DataTypeCheck" Type="String" />
     Nivel <asp:CheckBoxList ID="chklNivel" runat="server" />
-    Descripcion <asp:TextBox ID="txtDescripcion" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Description %>" /> <asp:TextBox ID="txtDescripcion" runat="server" />
     <asp:RequiredFieldValidator ID="reqDescripcion" runat="server" ControlToValidate="txtDescripcion" />
-    Description <asp:TextBox ID="txtDescription" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Description %>" /> <asp:TextBox ID="txtDescription" runat="server" />
     <asp:RequiredFieldValidator ID="reqDescription" runat="server" ControlToValidate="txtDescription" />
     <asp:Label ID="lblVariablesAplicacion" runat="server" />
     Tipo aplicacion <asp:DropDownList ID="cboTipoAplicacion" runat="server"><asp:ListItem Value="P">P</asp:ListItem><asp:ListItem Value="E">E</asp:ListItem></asp:DropDownList>
@@ -27,18 +27,18 @@
     <select id="cboMoneda" runat="server"></select>
     <asp:CompareValidator ID="compMoneda" runat="server" ControlToValidate="cboMoneda" Operator="DataTypeCheck" Type="String" />
     <asp:CompareValidator ID="compAplicacion" runat="server" ControlToValidate="cboTipoAplicacion" Operator="DataTypeCheck" Type="String" />
-    Tipo operacion <asp:DropDownList ID="cboTipoOperacion" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TypeOperation %>" /> <asp:DropDownList ID="cboTipoOperacion" runat="server" />
     <asp:CompareValidator ID="compTipoOperacion" runat="server" ControlToValidate="cboTipoOperacion" Operator="DataTypeCheck" Type="String" />
     <asp:Label ID="lblVariablesOperacion" runat="server" />
-    <input type="button" id="btnPerfilAduanero" value="Perfil aduanero" runat="server" />
+    <input type="button" id="btnPerfilAduanero" value="<%$ Resources:SupplyTrack, CustomsProfile %>" runat="server" />
     <input type="button" id="btnBaseCalculo" value="Base calculo" runat="server" />
-    <input type="button" id="btnTipoTransporte" value="Tipo transporte" runat="server" />
+    <input type="button" id="btnTipoTransporte" value="<%$ Resources:SupplyTrack, TypeTransport %>" runat="server" />
     <input type="button" id="btnTratado" value="Tratado" runat="server" />
     <input type="button" id="btnHTS" value="HTS" runat="server" />
     <input type="button" id="btnZonaAduanera" value="Zona aduanera" runat="server" />
-    <input type="button" id="btnAnexo" value="Anexo" runat="server" />
-    <input type="button" id="btnMaxMin" value="Max min" runat="server" />
-    Activo <asp:CheckBox ID="chkActivo" runat="server" />
+    <input type="button" id="btnAnexo" value="<%$ Resources:SupplyTrack, Annex %>" runat="server" />
+    <input type="button" id="btnMaxMin" value="<%$ Resources:SupplyTrack, MaxMin %>" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:CheckBox ID="chkActivo" runat="server" />
     <asp:ValidationSummary ID="valError" runat="server" />
     <asp:CustomValidator ID="cust" runat="server" />
     <input type="hidden" id="txtIdCuota" runat="server" />
@@ -63,7 +63,7 @@
             <asp:BoundColumn DataField="Activo" />
         </Columns>
     </asp:DataGrid>
-    <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
-    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
+    <asp:Button ID="btnAplicar" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnBuscar" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
     <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
 </asp:Content>

@@ -18,19 +18,19 @@
             <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
         </Columns>
     </asp:DataGrid>
-    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" CausesValidation="false" OnClick="btnNuevo_Click" />
-    <input type="button" id="btnCerrar" value="Cerrar" runat="server" />
-    Tipo <asp:DropDownList ID="cboTipo" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboTipo_SelectedIndexChanged" />
+    <asp:Button ID="btnNuevo" Text="<%$ Resources:SupplyTrack, New %>" runat="server" CausesValidation="false" OnClick="btnNuevo_Click" />
+    <input type="button" id="btnCerrar" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Type %>" /> <asp:DropDownList ID="cboTipo" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboTipo_SelectedIndexChanged" />
     <asp:CompareValidator ID="compTipo" runat="server" ControlToValidate="cboTipo" ValueToCompare="-1" Operator="NotEqual" Text="*" />
-    Concepto <asp:DropDownList ID="cboConcepto" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Concept %>" /> <asp:DropDownList ID="cboConcepto" runat="server" />
     <asp:CompareValidator ID="compConcepto" runat="server" ControlToValidate="cboConcepto" ValueToCompare="-1" Operator="NotEqual" Text="*" />
-    Importe <asp:TextBox ID="txtImporte" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Amount %>" /> <asp:TextBox ID="txtImporte" runat="server" />
     <asp:RequiredFieldValidator ID="reqImporte" runat="server" ControlToValidate="txtImporte" Text="*" />
     <asp:CompareValidator ID="compImporte" runat="server" ControlToValidate="txtImporte" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:ValidationSummary ID="ValidationSummary" runat="server" />
     <asp:CustomValidator ID="cust" runat="server" />
-    <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
-    <asp:Button ID="btnEliminar" Text="Eliminar" runat="server" CausesValidation="false" OnClick="btnEliminar_Click" />
+    <asp:Button ID="btnAplicar" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnEliminar" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" CausesValidation="false" OnClick="btnEliminar_Click" />
     <table id="tblEncabezado" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblNumeroParte" runat="server" />
     <asp:Label ID="lblVigencia" runat="server" />

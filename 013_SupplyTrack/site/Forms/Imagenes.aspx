@@ -1,14 +1,14 @@
 <%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.Forms.Imagenes" %>
 <%-- Imagenes (module 22): documents, images and record keeping page --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
-    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
-    <input type="button" id="btnCerrar" value="Cerrar" runat="server" />
+    <asp:Button ID="btnNuevo" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
+    <input type="button" id="btnCerrar" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <asp:Label ID="lblSelectFile" runat="server" />
     Image <asp:FileUpload ID="FileUploadImage" runat="server" />
     <asp:RequiredFieldValidator ID="rfvFileUploadImage" runat="server" ControlToValidate="FileUploadImage" />
     <asp:Label ID="lblFormato" runat="server" />
     <asp:Label ID="lblDescripcion" runat="server" />
-    Descripcion <asp:TextBox ID="txtDescripcion" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Description %>" /> <asp:TextBox ID="txtDescripcion" runat="server" />
     <asp:RequiredFieldValidator ID="reqDescripcion" runat="server" ControlToValidate="txtDescripcion" />
     <asp:ValidationSummary ID="valError" runat="server" />
     <asp:Label ID="lbMessageError" runat="server" />
@@ -21,8 +21,8 @@
         </Columns>
     </asp:DataGrid>
     <asp:Label ID="lblMensajes" runat="server" />
-    <asp:Button ID="btnGuardar" Text="Guardar" runat="server" OnClick="btnGuardar_Click" />
-    <asp:Button ID="btnEliminar" Text="Eliminar" runat="server" OnClick="btnEliminar_Click" />
+    <asp:Button ID="btnGuardar" Text="<%$ Resources:SupplyTrack, Save %>" runat="server" OnClick="btnGuardar_Click" />
+    <asp:Button ID="btnEliminar" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" OnClick="btnEliminar_Click" />
     <input type="hidden" id="txtRuta" runat="server" />
     <input type="hidden" id="txtDesplegar" runat="server" />
     <asp:CustomValidator ID="cusError" runat="server" />

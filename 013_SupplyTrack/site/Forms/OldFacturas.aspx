@@ -14,8 +14,8 @@
     <asp:CustomValidator ID="CusValidator" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" />
     <asp:Label ID="lblOrden" runat="server" />
     <div id="lblMensajeDetalleOrdenOrden" runat="server"></div>
-    <asp:LinkButton ID="lnkNuevo" Text="Nuevo" runat="server" />
-    <asp:LinkButton ID="lnkConsulta" Text="Consulta" runat="server" />
+    <asp:LinkButton ID="lnkNuevo" Text="<%$ Resources:SupplyTrack, New %>" runat="server" />
+    <asp:LinkButton ID="lnkConsulta" Text="<%$ Resources:SupplyTrack, Query %>" runat="server" />
     <asp:RequiredFieldValidator ID="reqItem" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ValidationGroup="Detalle" ControlToValidate="txtItem" />
     <asp:RequiredFieldValidator ID="reqPartePlanta" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" Enabled="false" ValidationGroup="Detalle" ControlToValidate="txtPartePlanta" />
     <asp:RequiredFieldValidator ID="reqParteproveedor" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" Enabled="false" ValidationGroup="Detalle" ControlToValidate="txtParteProveedor" />
@@ -33,7 +33,7 @@
     <asp:Label ID="lblFacturasCompraVenta" runat="server" />
     <asp:ValidationSummary ID="ValidationSummary1" runat="server" />
     <table><tr id="trTipoFactura" runat="server"><td></td></tr></table>
-    Tipo factura <asp:RadioButtonList ID="rbtnTipoFactura" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rbtnTipoFactura_SelectedIndexChanged"><asp:ListItem Value="Venta" /><asp:ListItem Value="Compra" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceType %>" /> <asp:RadioButtonList ID="rbtnTipoFactura" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rbtnTipoFactura_SelectedIndexChanged"><asp:ListItem Value="Venta" /><asp:ListItem Value="Compra" /></asp:RadioButtonList>
     <input type="hidden" id="txtIdFactura" runat="server" />
     <input type="hidden" id="txtTipoFactura" runat="server" />
     <input type="hidden" id="txtNuevo" runat="server" />
@@ -44,7 +44,7 @@
     Folio <asp:TextBox ID="txtFolio" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="cmbUbicacionProveedor" />
     <asp:RegularExpressionValidator ID="revFolio" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtFolio" ValidationExpression=".*" />
-    Fecha factura <asp:TextBox ID="txtFechaFactura" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceDate %>" /> <asp:TextBox ID="txtFechaFactura" runat="server" />
     <dramcale:Calendar ID="Calendar1" runat="server" />
     <asp:CompareValidator ID="compFechaFactura" runat="server" ControlToValidate="txtFechaFactura" Operator="DataTypeCheck" Type="String" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator2" runat="server" ControlToValidate="cmbUbicacionProveedor" />
@@ -54,8 +54,8 @@
     <asp:Label ID="lblProveedorCliente" runat="server" />
     <input type="hidden" id="txtIdProveedorCliente" runat="server" />
     <input type="text" id="txtProveedor" runat="server" />
-    <asp:Button ID="btnDetalleProveedor" Text="Detalle proveedor" runat="server" OnClick="btnDetalleProveedor_Click" CausesValidation="false" />
-    <input type="button" id="btnProveedores" value="Proveedores" runat="server" />
+    <asp:Button ID="btnDetalleProveedor" Text="<%$ Resources:SupplyTrack, SupplierDetail %>" runat="server" OnClick="btnDetalleProveedor_Click" CausesValidation="false" />
+    <input type="button" id="btnProveedores" value="<%$ Resources:SupplyTrack, Suppliers %>" runat="server" />
     <asp:RequiredFieldValidator ID="reqProveedor" runat="server" ControlToValidate="txtProveedor" />
     <asp:Label ID="lblEmpresa" runat="server" />
     <input type="text" id="txtCompania" runat="server" />
@@ -74,7 +74,7 @@
     <table><tr><td id="tdOrdenCompra" runat="server"></td></tr></table>
     <asp:TextBox ID="txtOrdenCompra" runat="server" />
     <asp:Button ID="btnDetalleOrden" Text="Detalle orden" runat="server" OnClick="btnDetalleOrden_Click" CausesValidation="false" />
-    <input type="button" id="btnOrdenCompra" value="Orden compra" runat="server" />
+    <input type="button" id="btnOrdenCompra" value="<%$ Resources:SupplyTrack, PurchaseOrder %>" runat="server" />
     <table><tr><td id="tdOCEspacio" runat="server"></td></tr></table>
     <table><tr><td id="tdCompradorVendedor" runat="server"></td></tr></table>
     <img id="imgCompradorVendedor" runat="server" alt="" />
@@ -83,21 +83,21 @@
     <asp:CompareValidator ID="CompareValidator2" runat="server" ControlToValidate="cmbEntidad" Operator="DataTypeCheck" Type="String" />
     <table><tr id="trMoneda" runat="server"><td></td></tr></table>
     <img id="imgMoneda" runat="server" alt="" />
-    Moneda <asp:DropDownList ID="cboMoneda" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboMoneda_SelectedIndexChanged" />
-    <input type="button" id="btnMonedas" value="Monedas" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Currency %>" /> <asp:DropDownList ID="cboMoneda" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboMoneda_SelectedIndexChanged" />
+    <input type="button" id="btnMonedas" value="<%$ Resources:SupplyTrack, Currencies %>" runat="server" />
     <asp:RangeValidator ID="RangeValidator5" runat="server" ControlToValidate="cboMoneda" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <img id="imgCondicionPago" runat="server" alt="" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PaymentTerms %>" /> <asp:DropDownList ID="cmoCondicionesPago" runat="server" />
     <input type="button" id="btnCondiciones" value="Condiciones" runat="server" />
     <table><tr id="trFactorMoneda" runat="server"><td></td></tr></table>
-    Factor moneda <asp:TextBox ID="txtFactorMoneda" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CurrencyFactor %>" /> <asp:TextBox ID="txtFactorMoneda" runat="server" />
     <asp:RangeValidator ID="RangeValidator1" runat="server" ControlToValidate="txtFactorMoneda" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Bank %>" /> <asp:DropDownList ID="cmoBancos" runat="server" />
     <input type="button" id="btnBancos" value="Bancos" runat="server" />
     <table><tr id="trTipoCambio" runat="server"><td></td></tr></table>
     <table><tr><td id="tdTipoCambio" runat="server"></td></tr></table>
     <table><tr><td id="tdTipoCambioText" runat="server"></td></tr></table>
-    Tipo cambio <asp:TextBox ID="txtTipoCambio" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExchangeRate %>" /> <asp:TextBox ID="txtTipoCambio" runat="server" />
     <asp:RangeValidator ID="RangeValidator2" runat="server" ControlToValidate="txtTipoCambio" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <table><tr><td id="tdEspacio" runat="server"></td></tr></table>
     <table><tr><td id="tdIncoterm" runat="server"></td></tr></table>
@@ -106,22 +106,22 @@
     <input type="button" id="btnIncoterms" value="Incoterms" runat="server" />
     <asp:RangeValidator ID="RangeValidator4" runat="server" ControlToValidate="cboIncoterm" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <table><tr id="trValorFactura" runat="server"><td></td></tr></table>
-    Valor factura <asp:TextBox ID="txtValorFactura" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ValorFactura %>" /> <asp:TextBox ID="txtValorFactura" runat="server" />
     <table><tr id="trTipoEntidad" runat="server"><td></td></tr></table>
-    Tipo entidad <asp:DropDownList ID="cmbTipoEntidad" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbTipoEntidad_SelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EntityType %>" /> <asp:DropDownList ID="cmbTipoEntidad" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbTipoEntidad_SelectedIndexChanged" />
     <asp:CompareValidator ID="cmpTipEntidad" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="cmbTipoEntidad" Operator="DataTypeCheck" Type="String" />
     <input type="text" id="txtTransportista" runat="server" />
     <asp:Button ID="btnDesplegarTransportista" Text="Desplegar transportista" runat="server" OnClick="btnDesplegarTransportista_Click" CausesValidation="false" />
     <asp:Label ID="lblTransportista" runat="server" />
     <input type="hidden" id="txtIdTransportista" runat="server" />
     <asp:HyperLink ID="lnkGuia" runat="server" />
-    <input type="button" id="btnTransportista" value="Transportista" runat="server" />
+    <input type="button" id="btnTransportista" value="<%$ Resources:SupplyTrack, Carrier %>" runat="server" />
     <table><tr id="trEntidad" runat="server"><td></td></tr></table>
-    Entidad <asp:DropDownList ID="cmbEntidad" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbEntidad_SelectedIndexChanged"><asp:ListItem Value="-1" /></asp:DropDownList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Entity %>" /> <asp:DropDownList ID="cmbEntidad" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbEntidad_SelectedIndexChanged"><asp:ListItem Value="-1" /></asp:DropDownList>
     <asp:CompareValidator ID="cmpEntidad" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="cmbEntidad" Operator="DataTypeCheck" Type="String" />
     Valor total <asp:TextBox ID="txtValorTotal" runat="server" />
     <table><tr id="trUbicacion" runat="server"><td></td></tr></table>
-    Ubicacion <asp:DropDownList ID="cmbUbicacion" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbUbicacion_SelectedIndexChanged"><asp:ListItem Value="-1" /></asp:DropDownList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Location %>" /> <asp:DropDownList ID="cmbUbicacion" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbUbicacion_SelectedIndexChanged"><asp:ListItem Value="-1" /></asp:DropDownList>
     <asp:CompareValidator ID="CompareValidator6" runat="server" ControlToValidate="cmbEntidad" Operator="DataTypeCheck" Type="String" />
     Valor dolar <asp:TextBox ID="txtValorDolar" runat="server" />
     <table><tr id="trFletes" runat="server"><td></td></tr></table>
@@ -133,13 +133,13 @@
     <table><tr id="trParte" runat="server"><td></td></tr></table>
     <img id="imgNumeroParteCompania" runat="server" alt="" />
     Parte compania <asp:TextBox ID="txtParteCompania" runat="server" />
-    Numero orden <asp:TextBox ID="txtNumeroOrden" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OrderNumber %>" /> <asp:TextBox ID="txtNumeroOrden" runat="server" />
     <table><tr id="trObservaciones" runat="server"><td></td></tr></table>
     <table><tr><td id="tdlblObservaciones" runat="server"></td></tr></table>
     <div id="divObservaciones" runat="server"></div>
     <textarea id="txtObserv" runat="server"></textarea>
     <img id="imgActivo" runat="server" alt="" />
-    Activo <asp:CheckBox ID="chkActivo" runat="server" Checked="true" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:CheckBox ID="chkActivo" runat="server" Checked="true" />
     <table><tr><td id="tdObsBoton" runat="server"></td></tr></table>
     <table><tr><td id="tdCargosAdicionales" runat="server"></td></tr></table>
     <asp:DataGrid ID="grdCargosAdicionales" runat="server" AutoGenerateColumns="false">
@@ -150,7 +150,7 @@
         </Columns>
     </asp:DataGrid>
     <table><tr id="trImagen" runat="server"><td></td></tr></table>
-    <input type="button" id="btnImagen" value="Imagen" runat="server" onclick="window.open('Imagenes.aspx?Tipo=2&IdFactura=' + Facturas.txtIdFactura.value,null,'width=800,height=400,location=no,menubar=no,status=no,toolbar=no,scrollbars=yes,resizable=yes')" />
+    <input type="button" id="btnImagen" value="<%$ Resources:SupplyTrack, Image %>" runat="server" onclick="window.open('Imagenes.aspx?Tipo=2&IdFactura=' + Facturas.txtIdFactura.value,null,'width=800,height=400,location=no,menubar=no,status=no,toolbar=no,scrollbars=yes,resizable=yes')" />
     <asp:ValidationSummary ID="valErrores" runat="server" />
     <div id="divAgregarParte"></div>
     <asp:Label ID="lblVentanaBuscarPartOrdenes" runat="server" />
@@ -227,42 +227,42 @@
     <table><tr id="trNuevoDetalle"><td></td></tr></table>
     <table><tr><td id="tdValorAgregadoEncabezado" runat="server"></td></tr></table>
     <table><tr><td id="tdReleaseNumberHeader" runat="server"></td></tr></table>
-    Item <asp:TextBox ID="txtItem" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Item %>" /> <asp:TextBox ID="txtItem" runat="server" />
     <asp:RegularExpressionValidator ID="regItem" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ValidationGroup="Detalle" ControlToValidate="txtItem" ValidationExpression=".*" />
     Parte planta <asp:TextBox ID="txtPartePlanta" runat="server" />
-    Parte proveedor <asp:TextBox ID="txtParteProveedor" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PartSupplier %>" /> <asp:TextBox ID="txtParteProveedor" runat="server" />
     <input type="text" id="txtDescripcionParte" runat="server" />
-    Cantidad UMP <asp:TextBox ID="txtCantidadUMP" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, QuantityUMP %>" /> <asp:TextBox ID="txtCantidadUMP" runat="server" />
     <asp:RangeValidator ID="ranCantidadUMP" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ValidationGroup="Detalle" ControlToValidate="txtCantidadUMP" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <input type="text" id="txtUMP" runat="server" />
-    Cantidad UMC <asp:TextBox ID="txtCantidadUMC" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, QuantityUMC %>" /> <asp:TextBox ID="txtCantidadUMC" runat="server" />
     <asp:RangeValidator ID="ranCantidadUMC" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ValidationGroup="Detalle" ControlToValidate="txtCantidadUMC" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <input type="text" id="txtUMC" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UnitPrice %>" /> <asp:TextBox ID="txtPrecioUnitarioN" runat="server" />
     <asp:RangeValidator ID="ranPrecioUnitarioN" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ValidationGroup="Detalle" ControlToValidate="txtPrecioUnitarioN" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <table><tr><td id="tdValorAgregadoTexto" runat="server"></td></tr></table>
-    Valor agregado <asp:TextBox ID="txtValorAgregado" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ValueAdded %>" /> <asp:TextBox ID="txtValorAgregado" runat="server" />
     <table><tr><td id="tdReleaseNumberData" runat="server"></td></tr></table>
-    Release number <asp:TextBox ID="txtReleaseNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ReleaseNumber %>" /> <asp:TextBox ID="txtReleaseNumber" runat="server" />
     <input type="button" id="btnCancelarDetalle" value="Cancelar detalle" runat="server" />
     <asp:Button ID="btnAplicarDetalle" Text="Aplicar detalle" runat="server" ValidationGroup="Detalle" OnClick="btnAplicarDetalle_Click" />
     <asp:CustomValidator ID="custError" runat="server" />
     <table id="tblBotones" runat="server"><tr><td></td></tr></table>
     Factura similar <asp:CheckBox ID="cheFacturaSimilar" runat="server" />
     Misma orden <asp:CheckBox ID="cheMismaOrden" runat="server" />
-    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
-    <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
-    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" CausesValidation="false" OnClick="btnBuscar_Click" />
-    <asp:Button ID="btnNuevaBusqueda" Text="Nueva busqueda" runat="server" OnClick="btnNuevaBusqueda_Click" CausesValidation="false" />
-    <input type="button" id="btnNuevoDetalle" value="Nuevo detalle" runat="server" />
+    <asp:Button ID="btnNuevo" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
+    <asp:Button ID="btnAplicar" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnBuscar" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" CausesValidation="false" OnClick="btnBuscar_Click" />
+    <asp:Button ID="btnNuevaBusqueda" Text="<%$ Resources:SupplyTrack, NewSearch %>" runat="server" OnClick="btnNuevaBusqueda_Click" CausesValidation="false" />
+    <input type="button" id="btnNuevoDetalle" value="<%$ Resources:SupplyTrack, NewDetail %>" runat="server" />
     <asp:Button ID="btnDesligar" Text="Desligar" runat="server" CausesValidation="false" OnClick="btnDesligar_Click" />
-    <input type="button" id="btnImprimir" value="Imprimir" runat="server" />
+    <input type="button" id="btnImprimir" value="<%$ Resources:SupplyTrack, btnPrint %>" runat="server" />
     <asp:Button ID="btnEnviarNotificacion" Text="<%$ Resources:SupplyTrack, SendNotification %>" runat="server" OnClick="btnEnviarNotificacion_Click" CausesValidation="false" />
-    <input type="button" id="btnCerrar" value="Cerrar" runat="server" />
-    <asp:LinkButton ID="lnkConsultar" Text="Consultar" runat="server" OnClick="lnkConsultar_Click" CausesValidation="false" />
+    <input type="button" id="btnCerrar" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
+    <asp:LinkButton ID="lnkConsultar" Text="<%$ Resources:SupplyTrack, Query %>" runat="server" OnClick="lnkConsultar_Click" CausesValidation="false" />
     <input type="button" id="btnRegresarRU" runat="server" />
     <asp:Button ID="btnOrdenAutomatica" Text="Orden automatica" runat="server" OnClick="btnOrdenAutomatica_Click" />
-    <asp:Button ID="btnDocumentoTransporte" Text="Documento transporte" runat="server" OnClick="btnDocumentoTransporte_Click" />
+    <asp:Button ID="btnDocumentoTransporte" Text="<%$ Resources:SupplyTrack, TransportDocument %>" runat="server" OnClick="btnDocumentoTransporte_Click" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TransportDocument %>" /> <asp:RadioButtonList ID="radlDocumentoTransporte" runat="server"><asp:ListItem Value="N" /><asp:ListItem Value="E" /></asp:RadioButtonList>
     <div id="divLinea" runat="server"></div>
     <asp:Label ID="lblMensajes" runat="server" />

@@ -7,8 +7,8 @@
 <body>
 <form id="Form1" runat="server">
     <asp:Label ID="lblEncabezado" runat="server" />
-    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
-    <input type="button" id="btnCerrar" value="Cerrar" runat="server" onclick="window.close();" />
+    <asp:Button ID="btnNuevo" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
+    <input type="button" id="btnCerrar" value="<%$ Resources:SupplyTrack, Close %>" runat="server" onclick="window.close();" />
     <div id="divCatalogos" runat="server">
         <div id="lblNombreCat" runat="server"></div>
         <asp:Button ID="btnCerrarCat" Text="<%$ Resources:SupplyTrack, Close %>" runat="server" OnClick="btnCerrarCat_Click" CausesValidation="false" />
@@ -21,15 +21,15 @@
     </div>
     <asp:Label ID="lblCatalogo" runat="server" />
     <asp:DropDownList ID="cmbCatalogos" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbCatalogos_SelectedIndexChanged" />
-    <input type="button" id="btnCatalogos" value="Catalogos" runat="server" />
+    <input type="button" id="btnCatalogos" value="<%$ Resources:SupplyTrack, Catalogs %>" runat="server" />
     <asp:RangeValidator ID="ranCatalogo" runat="server" ControlToValidate="cmbCatalogos" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <input type="hidden" id="txtIdCatalogo" runat="server" />
     <asp:Label ID="lblCodigo" runat="server" />
     <asp:Label ID="lblSiglas" runat="server" />
     <asp:CustomValidator ID="cusError" runat="server" />
     <asp:ValidationSummary ID="valErrores" runat="server" />
-    <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
-    <asp:Button ID="btnEliminar" Text="Eliminar" runat="server" OnClick="btnEliminar_Click" CausesValidation="false" />
+    <asp:Button ID="btnAplicar" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnEliminar" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" OnClick="btnEliminar_Click" CausesValidation="false" />
     <div id="EncabezadoGrid" runat="server"></div>
     <asp:DataGrid ID="grdCatalogos" runat="server" AutoGenerateColumns="false">
         <Columns>

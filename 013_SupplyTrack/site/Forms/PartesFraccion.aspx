@@ -14,23 +14,23 @@
     <div id="Principal" runat="server">
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ImportCountry %>" /> <asp:DropDownList ID="cmbPaisImpo" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExportCountry %>" /> <asp:DropDownList ID="cmbPaisExpo" runat="server" />
-        Pais origen <asp:DropDownList ID="cmbPaisOrigen" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OriginCountry %>" /> <asp:DropDownList ID="cmbPaisOrigen" runat="server" />
         <asp:CheckBox ID="chkTodasPartes" runat="server" AutoPostBack="true" OnCheckedChanged="chkTodasPartes_CheckedChanged" />
-        Partes <asp:RadioButtonList ID="rbPartes" runat="server">
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Parts %>" /> <asp:RadioButtonList ID="rbPartes" runat="server">
             <asp:ListItem Value="Pr" /><asp:ListItem Value="Pl" Selected="True" />
         </asp:RadioButtonList>
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PartNumber %>" /> <asp:TextBox ID="txtNumParte" runat="server" />
-        <input type="button" id="btnPartes" value="Partes" runat="server" CausesValidation="false" onserverclick="btnPartes_ServerClick" />
-        Fraccion <asp:TextBox ID="txtFraccion" runat="server" />
+        <input type="button" id="btnPartes" value="<%$ Resources:SupplyTrack, Parts %>" runat="server" CausesValidation="false" onserverclick="btnPartes_ServerClick" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Fraction %>" /> <asp:TextBox ID="txtFraccion" runat="server" />
         Ver <asp:DropDownList ID="cmbVer" runat="server">
             <asp:ListItem Value="1" /><asp:ListItem Value="2" /><asp:ListItem Value="3" />
         </asp:DropDownList>
-        <asp:Button ID="btnAceptar" Text="Aceptar" runat="server" OnClick="btnAceptar_Click" />
+        <asp:Button ID="btnAceptar" Text="<%$ Resources:SupplyTrack, Accept %>" runat="server" OnClick="btnAceptar_Click" />
         <asp:CustomValidator ID="custError" runat="server" />
         <asp:ValidationSummary ID="ValError" runat="server" />
     </div>
     <div id="Consulta" runat="server">
-        <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" />
+        <asp:Button ID="btnNuevo" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNuevo_Click" />
         <asp:Label ID="lblMensajes" runat="server" />
         <div id="EncabezadoGrid" runat="server"></div>
         <asp:DataGrid ID="grdPartesFracciones" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanged="grdPartesFracciones_SelectedIndexChanged">

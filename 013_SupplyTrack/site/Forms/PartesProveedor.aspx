@@ -7,15 +7,15 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Label ID="lblPartePlanta" runat="server" />
-    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
-    <input type="button" id="btnCerrar" value="Cerrar" runat="server" />
+    <asp:Button ID="btnNuevo" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
+    <input type="button" id="btnCerrar" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <asp:UpdatePanel ID="udpGeneral" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblMensajes" runat="server" />
     <table id="Principal" runat="server"><tr><td></td></tr></table>
     <table><tr id="Cuerpo" runat="server"><td></td></tr></table>
     <input type="text" id="txtEntidad" runat="server" />
-    <asp:Button ID="btnDetalleProveedor" Text="Detalle proveedor" runat="server" OnClick="btnDetalleProveedor_Click" />
-    <asp:Button ID="lnkProveedores" Text="Proveedores" runat="server" OnClick="lnkProveedores_Click" />
+    <asp:Button ID="btnDetalleProveedor" Text="<%$ Resources:SupplyTrack, SupplierDetail %>" runat="server" OnClick="btnDetalleProveedor_Click" />
+    <asp:Button ID="lnkProveedores" Text="<%$ Resources:SupplyTrack, Suppliers %>" runat="server" OnClick="lnkProveedores_Click" />
     <asp:RequiredFieldValidator ID="reqEntidad" runat="server" ControlToValidate="txtEntidad" Text="*" />
     <input type="hidden" id="txtIdEntidad" runat="server" />
     <table><tr id="tr18" runat="server"><td></td></tr></table>
@@ -46,9 +46,9 @@
     <asp:Label ID="lblSupplierData" runat="server" />
     <asp:TextBox ID="txtSupplierData" runat="server" />
     <table><tr id="tr7" runat="server"><td></td></tr></table>
-    Metodo valoracion <asp:DropDownList ID="cboMetodoValoracion" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ValorationMethod %>" /> <asp:DropDownList ID="cboMetodoValoracion" runat="server" />
     <table><tr id="tr8" runat="server"><td></td></tr></table>
-    Paises <asp:DropDownList ID="cmbPaises" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Countries %>" /> <asp:DropDownList ID="cmbPaises" runat="server" />
     <table><tr id="tr9" runat="server"><td></td></tr></table>
     <asp:Label ID="lblPrice" runat="server" />
     <asp:TextBox ID="txtPrice" runat="server" />
@@ -56,29 +56,29 @@
     <asp:Label ID="lblCurrency" runat="server" />
     <asp:DropDownList ID="ddlCurrency" runat="server" />
     <table><tr id="tr10" runat="server"><td></td></tr></table>
-    Fraccion <asp:TextBox ID="txtFraccion" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Fraction %>" /> <asp:TextBox ID="txtFraccion" runat="server" />
     <table><tr id="tr11" runat="server"><td></td></tr></table>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Description %>" /> <asp:TextBox ID="txtDescFraccion" runat="server" />
     <table><tr id="tr12" runat="server"><td></td></tr></table>
     <div id="lbl_UMT" runat="server"></div>
     Unidades medida <asp:CheckBoxList ID="chkUnidadesMedida" runat="server" />
     <table><tr id="tr13" runat="server"><td></td></tr></table>
-    Height <asp:TextBox ID="txtHeight" runat="server" OnTextChanged="txtHeight_TextChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Height %>" /> <asp:TextBox ID="txtHeight" runat="server" OnTextChanged="txtHeight_TextChanged" />
     <asp:RangeValidator ID="Rangevalidator1" runat="server" ControlToValidate="txtWidth" MinimumValue="0" MaximumValue="999999999" Type="Double" Text="*" />
     <input type="radio" id="rdbInches" runat="server" name="rdbInches" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, inches %>" />
-    Width <asp:TextBox ID="txtWidth" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Width %>" /> <asp:TextBox ID="txtWidth" runat="server" />
     <asp:RangeValidator ID="Rangevalidator2" runat="server" ControlToValidate="txtWidth" MinimumValue="0" MaximumValue="999999999" Type="Double" Text="*" />
-    Length <asp:TextBox ID="txtLength" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Length %>" /> <asp:TextBox ID="txtLength" runat="server" />
     <asp:RangeValidator ID="Rangevalidator3" runat="server" ControlToValidate="txtWidth" MinimumValue="0" MaximumValue="999999999" Type="Double" Text="*" />
     <table><tr id="tr14" runat="server"><td></td></tr></table>
-    Weight <asp:TextBox ID="txtWeight" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Weight %>" /> <asp:TextBox ID="txtWeight" runat="server" />
     <asp:RequiredFieldValidator ID="reqWeight" runat="server" ControlToValidate="txtWeight" Text="*" />
     <asp:RegularExpressionValidator ID="regexpWeight" runat="server" ControlToValidate="txtWeight" ValidationExpression=".*" Text="*" />
     <input type="radio" id="rdbPounds" runat="server" name="rdbPounds" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Pounds %>" />
     <table><tr id="tr15" runat="server"><td></td></tr></table>
     <table><tr id="tr16" runat="server"><td></td></tr></table>
     <asp:Label ID="lblLine" runat="server" />
-    Line <asp:RadioButtonList ID="rblLine" runat="server" OnSelectedIndexChanged="rblLine_SelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Line %>" /> <asp:RadioButtonList ID="rblLine" runat="server" OnSelectedIndexChanged="rblLine_SelectedIndexChanged" />
     <table><tr id="tr17" runat="server"><td></td></tr></table>
     <table><tr id="tr19" runat="server"><td></td></tr></table>
     <table><tr id="trSeller" runat="server"><td></td></tr></table>
@@ -89,7 +89,7 @@
     <table><tr id="trAssignedPercentage" runat="server"><td></td></tr></table>
     <asp:Label ID="lblAssignedPercentage" runat="server" />
     <asp:Literal ID="Literal1" runat="server" />
-    Assigned percentage <asp:TextBox ID="txtAssignedPercentage" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AssignedPercentage %>" /> <asp:TextBox ID="txtAssignedPercentage" runat="server" />
     <asp:Label ID="Label7" runat="server" />
     <asp:Label ID="lblValidPercentage" runat="server" />
     <asp:RegularExpressionValidator ID="revAssignedPercentage" runat="server" ControlToValidate="txtAssignedPercentage" ValidationExpression=".*" Text="*" />
@@ -106,7 +106,7 @@
     <asp:Label ID="lblTransitTime" runat="server" />
     <asp:Literal ID="Literal3" runat="server" />
     <asp:UpdatePanel ID="updateTransit" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    Transit <asp:TextBox ID="txtTransit" runat="server" AutoPostBack="true" OnTextChanged="txtTransit_TextChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Transit %>" /> <asp:TextBox ID="txtTransit" runat="server" AutoPostBack="true" OnTextChanged="txtTransit_TextChanged" />
     <asp:Label ID="Label1" runat="server" />
     <asp:Label ID="lblRequiredTransit" runat="server" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidator1" runat="server" ControlToValidate="txtParteProveedor" ValidationExpression=".*" Text="*" />
@@ -127,7 +127,7 @@
     <table><tr id="tr30" runat="server"><td></td></tr></table>
     <asp:Label ID="lblDaysNotification" runat="server" />
     <asp:Literal ID="Literal8" runat="server" />
-    Days <asp:TextBox ID="txtDays" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Days %>" /> <asp:TextBox ID="txtDays" runat="server" />
     <asp:Label ID="Label8" runat="server" />
     <asp:Label ID="lblRequiredDays" runat="server" />
     <table><tr id="tr24" runat="server"><td></td></tr></table>
@@ -150,12 +150,12 @@
     <table><tr id="tr29" runat="server"><td></td></tr></table>
     <asp:Label ID="lblEquipment" runat="server" />
     <asp:Literal ID="Literal6" runat="server" />
-    Equipment <asp:DropDownList ID="cmbEquipment" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Equipment %>" /> <asp:DropDownList ID="cmbEquipment" runat="server" />
     <asp:Label ID="Label4" runat="server" />
     <asp:Literal ID="lblSpecialProgram" runat="server" />
     Special program <asp:DropDownList ID="ddlSpecialProgram" runat="server" />
     <asp:Literal ID="lblCertificateNumber" runat="server" />
-    Certificate number <asp:TextBox ID="txtCertificateNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CertificateNumber %>" /> <asp:TextBox ID="txtCertificateNumber" runat="server" />
     <asp:Literal ID="lblEligibilityStatus" runat="server" />
     Eligibility status <asp:DropDownList ID="ddlEligibilityStatus" runat="server" />
     <asp:Label ID="lblEligibilityPeriod" runat="server" />
@@ -187,7 +187,7 @@
     Default custom broker <asp:DropDownList ID="ddlDefaultCustomBroker" runat="server" />
     <asp:Label ID="ltCustomBrokerExpiration" runat="server" />
     <asp:Literal ID="literal10" runat="server" />
-    Custom broker expiration <asp:TextBox ID="txtCustomBrokerExpiration" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CustomBrokerExpiration %>" /> <asp:TextBox ID="txtCustomBrokerExpiration" runat="server" />
     <dramcale:Calendar ID="dteCustomBrokerExpiration" runat="server" DatePickerMode="true" TextBoxId="txtCustomBrokerExpiration" />
     <ajax:MaskedEditExtender ID="meeCustomBrokerExpiration" runat="server" TargetControlID="txtCustomBrokerExpiration" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevCustomBrokerExpiration" runat="server" ControlExtender="meeCustomBrokerExpiration" ControlToValidate="txtCustomBrokerExpiration" Text="*" />
@@ -198,7 +198,7 @@
     <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
     <asp:Button ID="btnEliminar" runat="server" OnClick="btnEliminar_Click" />
     <input type="button" id="btnEmpaques" runat="server" />
-    <asp:Button ID="btnManufacturingTime" Text="Manufacturing time" runat="server" />
+    <asp:Button ID="btnManufacturingTime" Text="<%$ Resources:SupplyTrack, ManufacturingTime %>" runat="server" />
     <input type="button" id="btnExcepciones" runat="server" />
     <asp:Label ID="lblMensajes2" runat="server" />
     <div id="EncabezadoGrid" runat="server"></div>

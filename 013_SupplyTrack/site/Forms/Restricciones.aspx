@@ -5,7 +5,7 @@
     <uc:PageLayout ID="pageContent" runat="server" />
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
     <table id="Table2" runat="server"><tr><td></td></tr></table>
-    <input type="button" id="btnClose" value="Close" runat="server" />
+    <input type="button" id="btnClose" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <div id="EncabezadoGrid" runat="server"></div>
     <asp:DataGrid ID="grdRestricciones" runat="server" AutoGenerateColumns="false" AllowSorting="true">
         <Columns>

@@ -6,30 +6,30 @@
     <uc:PageLayout ID="pageContent" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
-    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" CausesValidation="false" />
-    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
-    <input type="button" id="btnClose" value="Close" runat="server" />
+    <asp:Button ID="btnNew" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNew_Click" CausesValidation="false" />
+    <asp:Button ID="btnClearFields" Text="<%$ Resources:SupplyTrack, ClearFields %>" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
+    <input type="button" id="btnClose" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <select id="cboPaisOperacion" runat="server"></select>
     <asp:CompareValidator ID="compPaisOPeracion" runat="server" ControlToValidate="cboPaisOperacion" Operator="DataTypeCheck" Type="String" />
-    Nombre <asp:TextBox ID="txtNombre" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Name %>" /> <asp:TextBox ID="txtNombre" runat="server" />
     <asp:RequiredFieldValidator ID="reqNombreEs" runat="server" ControlToValidate="txtNombre" />
-    Descripcion <asp:TextBox ID="txtDescripcion" runat="server" />
-    Name <asp:TextBox ID="txtName" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Description %>" /> <asp:TextBox ID="txtDescripcion" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Name %>" /> <asp:TextBox ID="txtName" runat="server" />
     <asp:RequiredFieldValidator ID="reqNombreEn" runat="server" ControlToValidate="txtName" />
-    Description <asp:TextBox ID="txtDescription" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Description %>" /> <asp:TextBox ID="txtDescription" runat="server" />
     <asp:Label ID="lblPaises" runat="server" />
     <asp:ListBox ID="lstPaises" runat="server" />
-    <asp:Button ID="btnAgregarPais" Text="Agregar pais" runat="server" OnClick="btnAgregarPais_Click" />
+    <asp:Button ID="btnAgregarPais" Text="<%$ Resources:SupplyTrack, AddCountry %>" runat="server" OnClick="btnAgregarPais_Click" />
     <asp:Button ID="btnAgregarPaises" Text="Agregar paises" runat="server" OnClick="btnAgregarPaises_Click" />
-    <asp:Button ID="btnQuitarPais" Text="Quitar pais" runat="server" OnClick="btnQuitarPais_Click" />
-    <asp:Button ID="btnQuitarPaises" Text="Quitar paises" runat="server" OnClick="btnQuitarPaises_Click" />
+    <asp:Button ID="btnQuitarPais" Text="<%$ Resources:SupplyTrack, RemoveCountry %>" runat="server" OnClick="btnQuitarPais_Click" />
+    <asp:Button ID="btnQuitarPaises" Text="<%$ Resources:SupplyTrack, RemoveCountries %>" runat="server" OnClick="btnQuitarPaises_Click" />
     Paises tratado <asp:ListBox ID="lstPaisesTratado" runat="server" />
-    Activo <asp:CheckBox ID="chkActivo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:CheckBox ID="chkActivo" runat="server" />
     <asp:ValidationSummary ID="valError" runat="server" />
     <asp:CustomValidator ID="cust" runat="server" />
     <input type="hidden" id="txtIdTratado" runat="server" />
-    <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
-    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
+    <asp:Button ID="btnAplicar" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnBuscar" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
     <asp:Button ID="btnSalir" Text="Salir" runat="server" OnClick="btnSalir_Click" />
     <asp:Label ID="lblResultado" runat="server" />
     <table id="tblGrid" runat="server"><tr><td></td></tr></table>

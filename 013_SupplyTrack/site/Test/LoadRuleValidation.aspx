@@ -7,7 +7,7 @@
 <body>
 <form id="form1" runat="server">
     <asp:FileUpload ID="fupInputFile" runat="server" />
-    <asp:Button ID="btnApply" Text="Apply" runat="server" />
+    <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" />
     <asp:Literal ID="litOutput" runat="server" />
 </form>
 </body>

@@ -4,8 +4,8 @@
 <%@ Register TagPrefix="uc" TagName="BusinessEvent_DDL_Autocomplete_Relations" Src="~/WEB/UserControls/BusinessEvent_DDL_Autocomplete_Relations.ascx" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="Manager" runat="server" />
-    Test <asp:TextBox ID="txtTest" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Test %>" /> <asp:TextBox ID="txtTest" runat="server" />
     <uc:NotificationBody ID="nbTest" runat="server" />
-    <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="Aplicar" />
+    <asp:Button ID="btnAplicar" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="Aplicar" />
     Le <uc:BusinessEvent_DDL_Autocomplete_Relations ID="le" runat="server" />
 </asp:Content>

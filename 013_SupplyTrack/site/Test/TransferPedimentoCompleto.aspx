@@ -6,9 +6,9 @@
 <form id="form1" runat="server">
     <asp:TextBox ID="Pedimento" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="Pedimento" Text="*" />
-    Patente <asp:TextBox ID="Patente" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Patente %>" /> <asp:TextBox ID="Patente" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator2" runat="server" ControlToValidate="Pedimento" Text="*" />
-    Aduana <asp:TextBox ID="Aduana" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Aduana %>" /> <asp:TextBox ID="Aduana" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator3" runat="server" ControlToValidate="Pedimento" Text="*" />
     <asp:Label ID="Label1" runat="server" />
     <asp:Label ID="lbltransferencia" runat="server" />
