@@ -4,7 +4,7 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:UpdatePanel ID="udpTitle" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblTitle" runat="server" />
-    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_OnClick" />
+    <asp:Button ID="btnNew" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNew_OnClick" />
     <asp:UpdatePanel ID="udpSearchPedimentos" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:HiddenField ID="hdnIdEntidadDespacho" runat="server" />
     <asp:HiddenField ID="hdfIdPrepedimento" runat="server" />
@@ -64,7 +64,7 @@
     <asp:UpdateProgress ID="UpdateProgress1" runat="server"><ProgressTemplate></ProgressTemplate></asp:UpdateProgress>
     <asp:UpdatePanel ID="UdpButons" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblErrorGrid" runat="server" />
-    <asp:Button ID="btnGenerate" Text="Generate" runat="server" OnClick="btnGenerate_OnClick" />
+    <asp:Button ID="btnGenerate" Text="<%$ Resources:SupplyTrack, Generate %>" runat="server" OnClick="btnGenerate_OnClick" />
     <asp:Label ID="lblErrorDowload" runat="server" />
     <asp:Button ID="btnDownload" Text="Download" runat="server" OnClick="btnDownload_OnClick" />
 <script type="text/javascript">

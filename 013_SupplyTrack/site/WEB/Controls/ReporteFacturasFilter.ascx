@@ -5,7 +5,7 @@
 <%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
 <asp:ScriptManager ID="ScriptManager1" runat="server" />
 <asp:Label ID="lblFechaFacturaIntervalo" runat="server" />
-Fecha factura <asp:DropDownList ID="ddlFechaFactura" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceDate %>" /> <asp:DropDownList ID="ddlFechaFactura" runat="server" />
 <table><tr id="BusquedaAvanzada" runat="server"><td></td></tr></table>
 <table id="Table3" runat="server"><tr><td></td></tr></table>
 <table><tr id="tr1" runat="server"><td></td></tr></table>
@@ -16,7 +16,7 @@ Fecha factura <asp:DropDownList ID="ddlFechaFactura" runat="server" />
 <div id="divBusquedaAvanzada" style="display:none">
 <asp:Label ID="lblFiltrosFactura" runat="server" />
 <asp:Label ID="lblNumeroFactura" runat="server" />
-Numero factura <asp:TextBox ID="txtNumeroFactura" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceNumber %>" /> <asp:TextBox ID="txtNumeroFactura" runat="server" />
 <asp:Label ID="lblCove" runat="server" />
 Cove <asp:TextBox ID="txtCove" runat="server" />
 <asp:Label ID="lblProveedor" runat="server" />
@@ -46,13 +46,13 @@ function pageLoad() {
 }
 </script>
 <asp:Label ID="lblEstatus" runat="server" />
-Estatus <asp:RadioButtonList ID="rblEstatus" runat="server" RepeatDirection="Horizontal">
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Status %>" /> <asp:RadioButtonList ID="rblEstatus" runat="server" RepeatDirection="Horizontal">
   <asp:ListItem Value="0" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" />
   <asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Abierta %>" />
   <asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Cerrada %>" />
 </asp:RadioButtonList>
 <asp:Label ID="lblNumeroParte" runat="server" />
-Numero parte <asp:TextBox ID="txtNumeroParte" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NumberPart %>" /> <asp:TextBox ID="txtNumeroParte" runat="server" />
 <asp:Label ID="lblFechaCove" runat="server" />
 Cove inicial <asp:TextBox ID="txtCoveInicial" runat="server" />
 <dramcale:Calendar ID="cldCoveInicial" runat="server" DatePickerMode="true" TextBoxId="txtCoveInicial" />
@@ -79,27 +79,27 @@ Facturas pedimentos <asp:RadioButtonList ID="rblFacturasPedimentos" runat="serve
   <asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, InvoicesWithoutPedimento %>" />
 </asp:RadioButtonList>
 <asp:Label ID="lblNumeroPedimento" runat="server" />
-Numero pedimento <asp:TextBox ID="txtNumeroPedimento" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NumberPedimento %>" /> <asp:TextBox ID="txtNumeroPedimento" runat="server" />
 <asp:Label ID="lblPatente" runat="server" />
-Patente <asp:DropDownList ID="ddlPatente" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPatentes_SelectedIndexChanged" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Patente %>" /> <asp:DropDownList ID="ddlPatente" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPatentes_SelectedIndexChanged" />
 <asp:Label ID="lblAduanaDespacho" runat="server" />
-Aduana despacho <asp:DropDownList ID="ddlAduanaDespacho" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AduanaDespacho %>" /> <asp:DropDownList ID="ddlAduanaDespacho" runat="server" />
 <asp:Label ID="lblAduanaES" runat="server" />
 Aduana ES <asp:DropDownList ID="ddlAduanaES" runat="server" />
 <asp:Label ID="lblTransportista" runat="server" />
 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Carrier %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompTransportista" runat="server" WebServiceType="Carrier" />
 <asp:Label ID="lblContenedor" runat="server" />
-Contenedor <asp:TextBox ID="txtContenedor" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Container %>" /> <asp:TextBox ID="txtContenedor" runat="server" />
 <asp:Label ID="lblTransporteEntrada" runat="server" />
-Transporte entrada <asp:DropDownList ID="ddlTransporteEntrada" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InboundTransport %>" /> <asp:DropDownList ID="ddlTransporteEntrada" runat="server" />
 <asp:Label ID="lblTransporteSalida" runat="server" />
-Transporte salida <asp:DropDownList ID="ddlTransporteSalida" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OutboundTransport %>" /> <asp:DropDownList ID="ddlTransporteSalida" runat="server" />
 <asp:Label ID="lblRegimen" runat="server" />
-Regimen <asp:DropDownList ID="ddlRegimen" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Regimen %>" /> <asp:DropDownList ID="ddlRegimen" runat="server" />
 <asp:Label ID="lblClavePedimento" runat="server" />
-Clave pedimento <asp:DropDownList ID="ddlClavePedimento" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ClavePedimento %>" /> <asp:DropDownList ID="ddlClavePedimento" runat="server" />
 <asp:Label ID="lblTipoPedimento" runat="server" />
-Tipo pedimento <asp:RadioButtonList ID="rblTipoPedimento" runat="server" RepeatDirection="Horizontal">
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TipoPedimento %>" /> <asp:RadioButtonList ID="rblTipoPedimento" runat="server" RepeatDirection="Horizontal">
   <asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, Individual_ %>" />
   <asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Consolidated %>" />
   <asp:ListItem Value="2" Selected="True" Text="<%$ Resources:SupplyTrack, Ambos %>" />

@@ -11,11 +11,11 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Transhipment %>" /> <asp:RadioButtonList ID="rblTransbordoEquipment" runat="server" RepeatDirection="Horizontal" AutoPostBack="true" OnSelectedIndexChanged="rblTransbordoEquipment_OnSelectedIndexChanged"><asp:ListItem Value="Y" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="N" Selected="True" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
     <table id="tblEquipment" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblCargoType" runat="server" />
-    Cargo type <asp:DropDownList ID="ddlCargoType" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CargoType %>" /> <asp:DropDownList ID="ddlCargoType" runat="server" />
     <asp:Label ID="lblEquipmentType" runat="server" />
-    Equipment type <uc:SupplyTrackAutocompleteAdd ID="txtEquipmentType" runat="server" OnSelect="ddlEquipmentType_OnSelectedIndexChanged" WebServiceType="Equipment" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EquipmentType %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtEquipmentType" runat="server" OnSelect="ddlEquipmentType_OnSelectedIndexChanged" WebServiceType="Equipment" />
     <asp:Label ID="lblEquipmentNumber" runat="server" />
-    Equipment number <asp:TextBox ID="txtEquipmentNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EquipmentNumber %>" /> <asp:TextBox ID="txtEquipmentNumber" runat="server" />
     <asp:RequiredFieldValidator ID="rfvTxtEquipmentNumber" runat="server" ValidationGroup="Equipment" ControlToValidate="txtEquipmentNumber" Text="*" />
     <asp:Label ID="lblBoxType" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BoxType %>" /> <asp:DropDownList ID="ddlBoxType" runat="server" />
@@ -25,9 +25,9 @@
 <asp:UpdatePanel ID="updVisorEquipment" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <asp:PlaceHolder ID="PlaceHolderEquipment" runat="server" />
     <uc:VisorImagenes ID="ImageViewerEquipment" runat="server" />
-    <input type="button" id="btnImage" value="Image" runat="server" />
+    <input type="button" id="btnImage" value="<%$ Resources:SupplyTrack, Image %>" runat="server" />
     <table id="tblApplyEquip" runat="server"><tr><td></td></tr></table>
-    <asp:Button ID="btnApplyEquipment" Text="Apply equipment" runat="server" ValidationGroup="Equipment" OnClick="btnApplyEquipment_OnClick" />
+    <asp:Button ID="btnApplyEquipment" Text="<%$ Resources:SupplyTrack, ApplyEquipment %>" runat="server" ValidationGroup="Equipment" OnClick="btnApplyEquipment_OnClick" />
     <div id="br1E" runat="server"></div>
 </ContentTemplate></asp:UpdatePanel>
 <asp:UpdatePanel ID="UpdatePanel1" runat="server" UpdateMode="Conditional"><ContentTemplate>
@@ -44,7 +44,7 @@
 </ContentTemplate><Triggers><asp:AsyncPostBackTrigger ControlID="btnApplyEquipment" EventName="Click" /><asp:AsyncPostBackTrigger ControlID="btnCancel" EventName="Click" /><asp:AsyncPostBackTrigger ControlID="btnContinue" EventName="Click" /><asp:AsyncPostBackTrigger ControlID="rblTransbordoEquipment" EventName="SelectedIndexChanged" /></Triggers></asp:UpdatePanel>
 <asp:UpdatePanel ID="UpdConfirmaEliminacion" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <dramwind:Dialog ID="dlgConfirmarEliminar" runat="server">
-        <asp:Button ID="btnCancel" Text="Cancel" runat="server" OnClick="btnCancel_Click" />
-        <asp:Button ID="btnContinue" Text="Continue" runat="server" OnClick="btnContinue_Click" />
+        <asp:Button ID="btnCancel" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" OnClick="btnCancel_Click" />
+        <asp:Button ID="btnContinue" Text="<%$ Resources:SupplyTrack, Continue %>" runat="server" OnClick="btnContinue_Click" />
     </dramwind:Dialog>
 </ContentTemplate><Triggers><asp:AsyncPostBackTrigger ControlID="grdEquipment" EventName="RowCommand" /></Triggers></asp:UpdatePanel>

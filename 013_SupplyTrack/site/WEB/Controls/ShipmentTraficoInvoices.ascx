@@ -24,7 +24,7 @@ Sys.Application.add_load(function () {
     <asp:HiddenField ID="hdnTipoOperacion" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceNumber %>" /> <asp:TextBox ID="txtSearchInvoicesAutoComplete" runat="server" />
     <asp:HiddenField ID="hdfIdFacturaAutoComplete" runat="server" />
-    <asp:Button ID="btnSelectInvoice" Text="Select invoice" runat="server" OnClick="btnAddInvoice_OnClick" />
+    <asp:Button ID="btnSelectInvoice" Text="<%$ Resources:SupplyTrack, SelectInvoice %>" runat="server" OnClick="btnAddInvoice_OnClick" />
 </ContentTemplate></asp:UpdatePanel>
 <asp:UpdatePanel ID="updMje" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <asp:Label ID="lblMessagesInvoiceData" runat="server" />

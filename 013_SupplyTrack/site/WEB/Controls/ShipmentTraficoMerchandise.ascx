@@ -47,7 +47,7 @@
     <asp:Label ID="lblRecibidoPor" runat="server" />
     <uc:SupplyTrackAutocompleteAdd ID="txtAutoUser" runat="server" WebServiceType="UsersUserName" />
     <asp:Label ID="lblFecha" runat="server" />
-    Fecha <asp:TextBox ID="txtFecha" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Date %>" /> <asp:TextBox ID="txtFecha" runat="server" />
     <dramcale:Calendar ID="calStartDate" runat="server" DatePickerMode="true" TextBoxId="txtFecha" />
     <asp:CompareValidator ID="compFecha" runat="server" ValidationGroup="Header" ControlToValidate="txtFecha" Operator="DataTypeCheck" Type="Date" Text="*" />
     <ajax:MaskedEditExtender ID="meeDate" runat="server" TargetControlID="txtFecha" Mask="99/99/9999" MaskType="Date" />
@@ -55,7 +55,7 @@
     <asp:Label ID="lblMaterialQtyDiscr" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MaterialQtyDiscr %>" /> <asp:RadioButtonList ID="rblMaterialQtyDiscr" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="Y" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="N" Selected="True" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
     <asp:Label ID="lblReferencia" runat="server" />
-    Referencia <asp:TextBox ID="txtReferencia" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Reference %>" /> <asp:TextBox ID="txtReferencia" runat="server" />
     <asp:Label ID="lblDescripcionMercancia" runat="server" />
     <textarea id="txaDescripcionMercancia" runat="server"></textarea>
     <asp:Label ID="lblComentariosGenerales" runat="server" />
@@ -68,9 +68,9 @@
     <asp:Label ID="lblInvoicesHeader" runat="server" />
     <asp:Label ID="lblEquipmentHeader" runat="server" />
     <asp:Label ID="lblInvoiceNumber" runat="server" />
-    Invoices <asp:DropDownList ID="ddlInvoices" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlInvoices_SelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Invoices %>" /> <asp:DropDownList ID="ddlInvoices" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlInvoices_SelectedIndexChanged" />
     <asp:Label ID="lblEquipmentNumber" runat="server" />
-    Equipment <asp:DropDownList ID="ddlEquipment" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlEquipment_SelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Equipment %>" /> <asp:DropDownList ID="ddlEquipment" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlEquipment_SelectedIndexChanged" />
     <asp:Label ID="lblInvoiceDate" runat="server" />
     <asp:Label ID="lblInvoiceDateV" runat="server" />
     <asp:Label ID="lblEquipmentType" runat="server" />
@@ -117,7 +117,7 @@
     <asp:Label ID="lblGrossWeightLbV" runat="server" />
     <asp:Label ID="lblReceivedBulks" runat="server" />
     <asp:TextBox ID="txtReceivedBulks" runat="server" />
-    Tipo empaque <asp:DropDownList ID="ddlTipoEmpaque" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PackageType %>" /> <asp:DropDownList ID="ddlTipoEmpaque" runat="server" />
     <asp:RequiredFieldValidator ID="ReqTipoEmpaque" runat="server" ValidationGroup="Merchandise" ControlToValidate="ddlTipoEmpaque" InitialValue="-1" Text="*" />
     <asp:RequiredFieldValidator ID="rfvReceivedBulks" runat="server" ValidationGroup="Merchandise" ControlToValidate="txtReceivedBulks" Text="*" />
     <asp:RegularExpressionValidator ID="REV1" runat="server" ValidationGroup="Merchandise" ControlToValidate="txtGrossWeightReceived" ValidationExpression="^\d+(\.\d+)?$" Text="*" />
@@ -127,7 +127,7 @@
     <input type="radio" id="rdbKilos" runat="server" name="PesoBruto" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Kilograms %>" />
     <input type="radio" id="rdbLibras" runat="server" name="PesoBruto" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Pounds %>" />
     <asp:Label ID="lblLocation" runat="server" />
-    Location <asp:DropDownList ID="ddlLocation" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Location %>" /> <asp:DropDownList ID="ddlLocation" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredLocation" runat="server" ValidationGroup="Merchandise" ControlToValidate="ddlLocation" InitialValue="-1" Text="*" />
     <asp:Label ID="lblHazMat" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Hazmat %>" /> <asp:CheckBox ID="chkHazMat" runat="server" AutoPostBack="true" OnCheckedChanged="ChkMatPeligroso_CheckedChanged" />
@@ -137,7 +137,7 @@
     <asp:Label ID="lblHazMatComments" runat="server" />
     <textarea id="txaHazMatComments" runat="server"></textarea>
     <asp:Label ID="lblTransfer" runat="server" />
-    Transfer <asp:DropDownList ID="ddlTransfer" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlTransfer_SelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Transfer %>" /> <asp:DropDownList ID="ddlTransfer" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlTransfer_SelectedIndexChanged" />
     <asp:Label ID="lblDamegedMaterial" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DamagedMaterial %>" /> <asp:CheckBox ID="chkDamagedMat" runat="server" AutoPostBack="true" OnCheckedChanged="ChkDañado_CheckedChanged" />
     <input type="hidden" id="hdnHazMat" runat="server" />
@@ -161,7 +161,7 @@
     <asp:Button ID="btnApplyMerchandise" Text="Apply merchandise" runat="server" ValidationGroup="Merchandise" OnClick="btnApplyMerchandise_Click" />
     <asp:Button ID="btnGestionEntrada" Text="<%$ Resources:SupplyTrack, InboundManagement %>" runat="server" OnClick="btnGestionEntrada_Click" />
     <asp:Button ID="btnDocumentaryAudit" Text="Documentary audit" runat="server" OnClientClick="OpenDocumentaryAudit(this); return false;" />
-    <asp:Button ID="btnSendNotification" Text="Send notification" runat="server" OnClientClick="dlgEnvioEmail.Open(); return false;" />
+    <asp:Button ID="btnSendNotification" Text="<%$ Resources:SupplyTrack, SendNotification %>" runat="server" OnClientClick="dlgEnvioEmail.Open(); return false;" />
     <asp:Label ID="lblErrorUpdate" runat="server" />
 </ContentTemplate></asp:UpdatePanel>
 <asp:UpdatePanel ID="UpdatePanel1" runat="server" UpdateMode="Conditional"><ContentTemplate>
@@ -232,11 +232,11 @@
         <asp:HiddenField ID="hdnNumFilesAttachment" runat="server" />
         <asp:HiddenField ID="hdnNumFilesRequired" runat="server" />
         <asp:Label ID="lblTipoXML" runat="server" />
-        <asp:LinkButton ID="lblSelectAll" Text="Select all" runat="server" />
+        <asp:LinkButton ID="lblSelectAll" Text="<%$ Resources:SupplyTrack, SelectAll %>" runat="server" />
         <asp:CheckBoxList ID="chkAdjuntos" runat="server" />
         <asp:Label ID="lblAssunto" runat="server" />
-        Asunto <asp:TextBox ID="txtAsunto" runat="server" />
-        Recipients <uc:Autocomplete_Recipients ID="Recipients" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Subject %>" /> <asp:TextBox ID="txtAsunto" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Recipients %>" /> <uc:Autocomplete_Recipients ID="Recipients" runat="server" />
         <asp:Label ID="lblEnvioCorreoMsj" runat="server" />
         <asp:Button ID="btnContinuarEnvioEmailXMLITN" Text="<%$ Resources:SupplyTrack, Continue %>" runat="server" OnClick="btnContinuarEnvioEmail_OnClick" />
         <asp:Button ID="btnClosedlgEnvioEmail" Text="<%$ Resources:SupplyTrack, Close %>" runat="server" OnClientClick="dlgEnvioEmail.Close(); return false;" />

@@ -55,7 +55,7 @@
         </Columns>
     </asp:DataGrid>
     <asp:Label ID="lblNoDataDes" runat="server" />
-    <asp:Button ID="btnCustomsClearance" Text="Customs clearance" runat="server" />
+    <asp:Button ID="btnCustomsClearance" Text="<%$ Resources:SupplyTrack, CustomsClearance %>" runat="server" />
     <asp:Button ID="btnRecepit" Text="<%$ Resources:SupplyTrack, Reception %>" runat="server" OnClick="btnRecepit_OnClick" />
     <asp:Button ID="btnChangeReceipt" Text="Change receipt" runat="server" OnClick="btnChangeReceipt_OnClick" />
     <asp:Button ID="btnEIR" Text="EIR" runat="server" OnClick="btnEIR_OnClick" />
@@ -76,7 +76,7 @@
         <ajax:MaskedEditValidator ID="mevdlgEIRDate" runat="server" ValidationGroup="EIR" ControlExtender="meedlgEIRDate" ControlToValidate="txtdlgEIRDate" Text="*" />
         <asp:HiddenField ID="hdnIdShipmentTraficoPDADFdlgEIR" runat="server" />
         <asp:Label ID="lblDocAdjuntos" runat="server" />
-        <input type="button" id="btnImagen" value="Imagen" runat="server" />
+        <input type="button" id="btnImagen" value="<%$ Resources:SupplyTrack, Image %>" runat="server" />
         <asp:Label ID="lblAllEIRDisplayed" runat="server" />
         <asp:Button ID="btnAplyEIR" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" ValidationGroup="EIR" OnClick="btnAplyEIR_Click" />
         <input type="button" id="btnCancelEIR" value="Cancel EIR" runat="server" onclick="dlgEIR.Close();" />

@@ -9,38 +9,38 @@
     <asp:HiddenField ID="hdnIdST" runat="server" />
     <asp:Label ID="lblEjecutivo" runat="server" />
     <asp:Label ID="lblCarrier" runat="server" />
-    Carrier <uc:SupplyTrackAutocompleteAdd ID="txtCarrier" runat="server" WebServiceType="Carrier" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Carrier %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtCarrier" runat="server" WebServiceType="Carrier" />
     <asp:Label ID="lblBLMasterGuide" runat="server" />
-    Master guide <asp:TextBox ID="txtMasterGuide" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MasterGuide %>" /> <asp:TextBox ID="txtMasterGuide" runat="server" />
     <asp:Label ID="lblBLHouseGuide" runat="server" />
     BL house guide <asp:TextBox ID="txtBLHouseGuide" runat="server" />
     <asp:Label ID="lblFreightPaidUntil" runat="server" />
     Freight paid until <uc:SupplyTrackAutocompleteAdd ID="txtFreightPaidUntil" runat="server" WebServiceType="OriginDestination" />
     <asp:Label ID="lblFreightCost" runat="server" />
-    Freight cost <asp:TextBox ID="txtFreightCost" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FreightCost %>" /> <asp:TextBox ID="txtFreightCost" runat="server" />
     <asp:Label ID="lblCurrency" runat="server" />
-    Currency <asp:DropDownList ID="ddlCurrency" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Currency %>" /> <asp:DropDownList ID="ddlCurrency" runat="server" />
     <asp:RegularExpressionValidator ID="ValidaCostoFlete" runat="server" ValidationGroup="PEPO" ControlToValidate="txtFreightCost" ValidationExpression="^[\d,]+(\.\d+)?$" Text="*" />
     <asp:Label ID="lblFreightType" runat="server" />
-    Freight type <asp:DropDownList ID="ddlFreightType" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FreightType %>" /> <asp:DropDownList ID="ddlFreightType" runat="server" />
     <asp:Label ID="lblTransportType" runat="server" />
-    Transport type <asp:DropDownList ID="ddlTransportType" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TransportType %>" /> <asp:DropDownList ID="ddlTransportType" runat="server" />
     <asp:Label ID="lblSubtitle2" runat="server" />
     <asp:Label ID="lblBulks" runat="server" />
-    Bulks <asp:TextBox ID="txtBulks" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Bulks %>" /> <asp:TextBox ID="txtBulks" runat="server" />
     <asp:RegularExpressionValidator ID="ValidaBultos" runat="server" ValidationGroup="PEPO" ControlToValidate="txtBulks" ValidationExpression="^[\d,]+$" Text="*" />
     <asp:Label ID="lblGenericDescription" runat="server" />
-    Generic description <asp:TextBox ID="txtGenericDescription" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, GenericDescription %>" /> <asp:TextBox ID="txtGenericDescription" runat="server" />
     <asp:Label ID="lblSubtitule3" runat="server" />
     <asp:Label ID="lblShippingPoint" runat="server" />
-    Shipping point <uc:SupplyTrackAutocompleteAdd ID="txtShippingPoint" runat="server" WebServiceType="OriginDestination" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ShippingPoint %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtShippingPoint" runat="server" WebServiceType="OriginDestination" />
     <asp:Label ID="lblShipmentDate" runat="server" />
-    Shipment date <asp:TextBox ID="txtShipmentDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ShipmentDate %>" /> <asp:TextBox ID="txtShipmentDate" runat="server" />
     <dramcale:Calendar ID="calShipmentDate" runat="server" DatePickerMode="true" TextBoxId="txtShipmentDate" />
     <ajax:MaskedEditExtender ID="meeShipmentDate" runat="server" TargetControlID="txtShipmentDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevShipmentDate" runat="server" ValidationGroup="PEPO" ControlExtender="meeShipmentDate" ControlToValidate="txtShipmentDate" Text="*" />
     <asp:Label ID="lblOriginPort" runat="server" />
-    Origin port <uc:SupplyTrackAutocompleteAdd ID="txtOriginPort" runat="server" WebServiceType="OriginDestination" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OriginPort %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtOriginPort" runat="server" WebServiceType="OriginDestination" />
     <asp:Label ID="lblLinea1" runat="server" />
     <asp:TextBox ID="txtLinea1" runat="server" />
     <asp:Label ID="lblPOSArrivalDate" runat="server" />
@@ -55,13 +55,13 @@
     <input type="hidden" id="hdnShipperReference" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredShipperReference" runat="server" ValidationGroup="PEPO" ControlToValidate="txtShipperReference" Text="*" />
     <asp:Label ID="lblErrorPEPO" runat="server" />
-    <asp:Button ID="btnApply" Text="Apply" runat="server" ValidationGroup="PEPO" OnClientClick="return ApplyPEPO(this);" />
+    <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" ValidationGroup="PEPO" OnClientClick="return ApplyPEPO(this);" />
     <asp:Label ID="lblSubTitlePEPO" runat="server" />
 </ContentTemplate></asp:UpdatePanel>
 <asp:UpdatePanel ID="updVisorPEPO" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <asp:PlaceHolder ID="PlaceHolderPEPO" runat="server" />
     <uc:VisorImagenes ID="ImageViewerPEPO" runat="server" />
-    <input type="button" id="btnImage" value="Image" runat="server" />
+    <input type="button" id="btnImage" value="<%$ Resources:SupplyTrack, Image %>" runat="server" />
     <asp:HiddenField ID="hdnIdSTEPEPO" runat="server" />
     <asp:HiddenField ID="hdnIdSEDeletePEPO" runat="server" />
     <asp:Label ID="lblCargoTypePEPO" runat="server" />

@@ -9,25 +9,25 @@
     <asp:Label ID="lblCompany" runat="server" />
     <asp:Label ID="lblCompanyText" runat="server" />
     <asp:Label ID="PedimentoNumber" runat="server" />
-    Pedimento number <asp:TextBox ID="txtPedimentoNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Pedimento_Number %>" /> <asp:TextBox ID="txtPedimentoNumber" runat="server" />
     <asp:Label ID="lblPatente" runat="server" />
-    Patente <asp:DropDownList ID="ddlPatente" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPatente_SelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Patente %>" /> <asp:DropDownList ID="ddlPatente" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPatente_SelectedIndexChanged" />
     <asp:Label ID="lblCustoms" runat="server" />
-    Customs <asp:DropDownList ID="ddlCustoms" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Customs %>" /> <asp:DropDownList ID="ddlCustoms" runat="server" />
     <asp:Label ID="lblPedimentoCode" runat="server" />
-    Pedimento code <asp:DropDownList ID="ddlPedimentoCode" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PedimentoCode %>" /> <asp:DropDownList ID="ddlPedimentoCode" runat="server" />
     <asp:Label ID="lblPaymentDate" runat="server" />
-    Payment date <asp:TextBox ID="txtPaymentDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PaymentDate %>" /> <asp:TextBox ID="txtPaymentDate" runat="server" />
     <dramcale:Calendar ID="calStartDate" runat="server" DatePickerMode="true" TextBoxId="txtPaymentDate" />
     <ajax:MaskedEditExtender ID="meeStartDate" runat="server" TargetControlID="txtPaymentDate" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblToPaymentDate" runat="server" />
-    End date <asp:TextBox ID="txtEndDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EndDate %>" /> <asp:TextBox ID="txtEndDate" runat="server" />
     <dramcale:Calendar ID="calEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" />
     <ajax:MaskedEditExtender ID="meeEndDate" runat="server" TargetControlID="txtEndDate" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblType" runat="server" />
-    Type <asp:RadioButtonList ID="rblType" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Import %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Export %>" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Type %>" /> <asp:RadioButtonList ID="rblType" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Import %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Export %>" /></asp:RadioButtonList>
     <asp:Label ID="lblExchangeRate" runat="server" />
-    Exchange rate <asp:TextBox ID="txtExchangeRate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExchangeRate %>" /> <asp:TextBox ID="txtExchangeRate" runat="server" />
     <asp:Label ID="lblToExchangeRate" runat="server" />
     To exchange rate <asp:TextBox ID="txtToExchangeRate" runat="server" />
     <asp:Label ID="lblAddedValue" runat="server" />
@@ -35,19 +35,19 @@
     <asp:Label ID="lblToAddedValue" runat="server" />
     To added value <asp:TextBox ID="txtToAddedValue" runat="server" />
     <asp:Label ID="lblDollarValue" runat="server" />
-    Dollar value <asp:TextBox ID="txtDollarValue" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DollarValue %>" /> <asp:TextBox ID="txtDollarValue" runat="server" />
     <asp:Label ID="lblToDollarValue" runat="server" />
     To dollar value <asp:TextBox ID="txtToDollarValue" runat="server" />
     <asp:Label ID="lblCommercialValue" runat="server" />
-    Commercial value <asp:TextBox ID="txtCommercialValue" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CommercialValue %>" /> <asp:TextBox ID="txtCommercialValue" runat="server" />
     <asp:Label ID="lblToCommercialValue" runat="server" />
     To commercial value <asp:TextBox ID="txtToCommercialValue" runat="server" />
     <asp:Label ID="lblCustomsValue" runat="server" />
-    Customs value <asp:TextBox ID="txtCustomsValue" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CustomsValue %>" /> <asp:TextBox ID="txtCustomsValue" runat="server" />
     <asp:Label ID="txtToCustomsValues" runat="server" />
     To customs value <asp:TextBox ID="lblToCustomsValue" runat="server" />
     <asp:Label ID="lblTaxesPaid" runat="server" />
-    Taxes paid <asp:TextBox ID="txtTaxesPaid" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TaxesPaid %>" /> <asp:TextBox ID="txtTaxesPaid" runat="server" />
     <asp:Label ID="lblToTaxesPaid" runat="server" />
     To taxes paid <asp:TextBox ID="txtToTaxesPaid" runat="server" />
     <asp:GridView ID="gvSummary" runat="server" AutoGenerateColumns="false"><Columns><asp:BoundField DataField="TotalUSDValue" HeaderText="<%$ Resources:SupplyTrack, TotalUSDValue %>" /><asp:BoundField DataField="TotalCommercialValue" HeaderText="<%$ Resources:SupplyTrack, TotalCommercialValue %>" /><asp:BoundField DataField="TotalTaxesPaid" HeaderText="<%$ Resources:SupplyTrack, TotalTaxesPaid %>" /><asp:BoundField DataField="TotalAddedValue" HeaderText="<%$ Resources:SupplyTrack, TotalAddedValue %>" /><asp:BoundField DataField="TotalCustomsValue" HeaderText="<%$ Resources:SupplyTrack, TotalCustomsValue %>" /></Columns></asp:GridView>

@@ -7,15 +7,15 @@
     <table id="Table1" runat="server"><tr><td></td></tr></table>
     <input type="hidden" id="txtWeb" runat="server" />
     <input type="hidden" id="txtPreInventory" runat="server" />
-    <input type="button" id="btnSummary" value="Summary" runat="server" onclick="stOpenWindow('AuditoriaPreDescarga.aspx')" />
+    <input type="button" id="btnSummary" value="<%$ Resources:SupplyTrack, Resumen %>" runat="server" onclick="stOpenWindow('AuditoriaPreDescarga.aspx')" />
     <input type="button" id="btnInt1" runat="server" value="?" onclick="MostrarAyuda('Pre-Inventory reconciliation audit')" />
-    <input type="button" id="btnTransferProof" value="Transfer proof" runat="server" onclick="stOpenWindow('TransferProofReport.aspx')" />
+    <input type="button" id="btnTransferProof" value="<%$ Resources:SupplyTrack, TransferProof %>" runat="server" onclick="stOpenWindow('TransferProofReport.aspx')" />
     <input type="button" id="btnInt2" runat="server" value="?" onclick="MostrarAyuda('Transfer proof report')" />
     <input type="button" id="btnImportExportOperations" value="Import export operations" runat="server" onclick="stOpenWindow('Pag_ReportePedimentos.aspx')" />
     <input type="button" id="btnInt3" runat="server" value="?" onclick="MostrarAyuda('Import-Export Operations Report Manager')" />
-    <input type="button" id="btnAuditSatMl" value="Audit sat ml" runat="server" onclick="stOpenWindow('../Forms/Pag_AuditGLOSA.aspx')" />
+    <input type="button" id="btnAuditSatMl" value="<%$ Resources:SupplyTrack, AuditSatMl %>" runat="server" onclick="stOpenWindow('../Forms/Pag_AuditGLOSA.aspx')" />
     <input type="button" id="btnInt4" runat="server" value="?" onclick="MostrarAyuda('SAT Audit - ML')" />
-    <input type="button" id="btnOperacionesSinBOM" value="Operaciones sin BOM" runat="server" onclick="stOpenWindow('OperacionesSinBOM.aspx')" />
+    <input type="button" id="btnOperacionesSinBOM" value="<%$ Resources:SupplyTrack, OperacionesSinBOM %>" runat="server" onclick="stOpenWindow('OperacionesSinBOM.aspx')" />
     <input type="button" id="btnInt5" runat="server" value="?" onclick="MostrarAyuda('Operations without BOM')" />
     <table id="Table2" runat="server"><tr><td></td></tr></table>
     <input type="hidden" id="txtInventoryEngine" runat="server" />

@@ -3,9 +3,9 @@
 <%-- InventoryReport (module 17). --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <uc:AbstractReport ID="AbstractReport1" runat="server" />
-    Month <asp:DropDownList ID="ddl_month" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Month %>" /> <asp:DropDownList ID="ddl_month" runat="server" />
     <input type="radio" id="rdFromSAP" runat="server" name="rdFromSAP" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FromSAP %>" />
-    Year <asp:TextBox ID="txtYear" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Year %>" /> <asp:TextBox ID="txtYear" runat="server" />
     <input type="radio" id="rdRawMaterial" runat="server" name="rdFromSAP" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, RawMaterial %>" />
-    Number part <asp:TextBox ID="txtNumberPart" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NumberPart %>" /> <asp:TextBox ID="txtNumberPart" runat="server" />
 </asp:Content>

@@ -3,5 +3,5 @@
 <%-- MaterialReport (module 07): the material report (type picked) through the report frame. --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <uc:AbstractReport ID="AbstractReport1" runat="server" />
-    Type <asp:DropDownList ID="ddl_type" runat="server"><asp:ListItem Value="-1" Text="<%$ Resources:SupplyTrack, PartModel %>" /><asp:ListItem Value="P" Text="<%$ Resources:SupplyTrack, Part %>" /><asp:ListItem Value="M" Text="<%$ Resources:SupplyTrack, Model %>" /></asp:DropDownList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Type %>" /> <asp:DropDownList ID="ddl_type" runat="server"><asp:ListItem Value="-1" Text="<%$ Resources:SupplyTrack, PartModel %>" /><asp:ListItem Value="P" Text="<%$ Resources:SupplyTrack, Part %>" /><asp:ListItem Value="M" Text="<%$ Resources:SupplyTrack, Model %>" /></asp:DropDownList>
 </asp:Content>

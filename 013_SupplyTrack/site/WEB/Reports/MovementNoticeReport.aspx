@@ -7,10 +7,10 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <uc:AbstractReport ID="AbstractReport1" runat="server" />
-    Folio aviso <asp:TextBox ID="txtFolioAviso" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FolioOfNotice %>" /> <asp:TextBox ID="txtFolioAviso" runat="server" />
     No control <asp:TextBox ID="txtNoControl" runat="server" />
-    Ubicacion origen <uc:SupplyTrackAutocompleteAdd ID="txtUbicacionOrigen" runat="server" WebServiceType="Locations" />
-    Ubicacion destino <uc:SupplyTrackAutocompleteAdd ID="txtUbicacionDestino" runat="server" WebServiceType="Locations" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OriginLocation %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtUbicacionOrigen" runat="server" WebServiceType="Locations" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DestinationLocation %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtUbicacionDestino" runat="server" WebServiceType="Locations" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NotificationDateFrom %>" /> <asp:TextBox ID="dtpFechaInicioN" runat="server" />
     <dramcale:Calendar ID="calInitialDateN" runat="server" DatePickerMode="true" TextBoxId="dtpFechaInicioN" />
     <ajax:MaskedEditExtender ID="meeInitialDateN" runat="server" TargetControlID="dtpFechaInicioN" Mask="99/99/9999" MaskType="Date" />

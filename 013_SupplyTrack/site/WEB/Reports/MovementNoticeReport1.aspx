@@ -6,7 +6,7 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <uc:AbstractReport ID="AbstractReport1" runat="server" />
-    Operation type <asp:DropDownList ID="ddlOperationType" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OperationType %>" /> <asp:DropDownList ID="ddlOperationType" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, StartDate %>" /> <asp:TextBox ID="dtpFechaInicio" runat="server" />
     <dramcale:Calendar ID="calInitialDate" runat="server" DatePickerMode="true" TextBoxId="dtpFechaInicio" />
     <ajax:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="dtpFechaInicio" Mask="99/99/9999" MaskType="Date" />
@@ -15,7 +15,7 @@
     <dramcale:Calendar ID="calEndDate" runat="server" DatePickerMode="true" TextBoxId="dtpFechaFinal" />
     <ajax:MaskedEditExtender ID="meeEndDate" runat="server" TargetControlID="dtpFechaFinal" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevEndDate" runat="server" ControlToValidate="dtpFechaFinal" ControlExtender="meeEndDate" Text="*" />
-    Transfer type <asp:DropDownList ID="ddlTransferType" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TransferType %>" /> <asp:DropDownList ID="ddlTransferType" runat="server" />
 <script type="text/javascript">
 function MyFunction(title) { document.title = title; }
 </script>

@@ -10,11 +10,11 @@
     <asp:Label ID="lblPedimentoNumber" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NumberPedimento %>" /> <asp:TextBox ID="txtPedimentoNumner" runat="server" />
     <asp:Label ID="lblPedimentoCode" runat="server" />
-    Pedimento code <asp:DropDownList ID="ddlPedimentoCode" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PedimentoCode %>" /> <asp:DropDownList ID="ddlPedimentoCode" runat="server" />
     <asp:Label ID="lblRegimen" runat="server" />
-    Regimen <asp:DropDownList ID="ddlRegimen" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Regimen %>" /> <asp:DropDownList ID="ddlRegimen" runat="server" />
     <asp:Label ID="lblAduanaDespacho" runat="server" />
-    Aduana despacho <asp:DropDownList ID="ddlAduanaDespacho" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AduanaDespacho %>" /> <asp:DropDownList ID="ddlAduanaDespacho" runat="server" />
     <asp:Label ID="lblTaxConcept" runat="server" />
     Tax concept <asp:DropDownList ID="ddlTaxConcept" runat="server" />
     <div id="lblFlagShowDivRango" runat="server"></div>
@@ -23,11 +23,11 @@
     <asp:Label ID="lblOriginalPCode" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OriginalPedimentoKey %>" /> <asp:DropDownList ID="ddlOriginalPCode" runat="server" />
     <asp:Label ID="lblPaymentType" runat="server" />
-    Payment type <asp:DropDownList ID="ddlPaymentType" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PaymentType %>" /> <asp:DropDownList ID="ddlPaymentType" runat="server" />
     <asp:Label ID="lblOperationType" runat="server" />
-    Operation type <asp:RadioButtonList ID="rblOperationType" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="B" Text="<%$ Resources:SupplyTrack, Ambos %>" /><asp:ListItem Value="I" Text="<%$ Resources:SupplyTrack, Import %>" /><asp:ListItem Value="E" Text="<%$ Resources:SupplyTrack, Export %>" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OperationType %>" /> <asp:RadioButtonList ID="rblOperationType" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="B" Text="<%$ Resources:SupplyTrack, Ambos %>" /><asp:ListItem Value="I" Text="<%$ Resources:SupplyTrack, Import %>" /><asp:ListItem Value="E" Text="<%$ Resources:SupplyTrack, Export %>" /></asp:RadioButtonList>
     <asp:Label ID="lblPedimentoType" runat="server" />
-    Pedimento type <asp:RadioButtonList ID="rblPedimentoType" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="B" Text="<%$ Resources:SupplyTrack, Ambos %>" /><asp:ListItem Value="I" Text="<%$ Resources:SupplyTrack, Individual_ %>" /><asp:ListItem Value="C" Text="<%$ Resources:SupplyTrack, Consolidated %>" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PedimentoType %>" /> <asp:RadioButtonList ID="rblPedimentoType" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="B" Text="<%$ Resources:SupplyTrack, Ambos %>" /><asp:ListItem Value="I" Text="<%$ Resources:SupplyTrack, Individual_ %>" /><asp:ListItem Value="C" Text="<%$ Resources:SupplyTrack, Consolidated %>" /></asp:RadioButtonList>
     <asp:RadioButton ID="rdbIntervalo" runat="server" GroupName="PaymentDates" Text="<%$ Resources:SupplyTrack, Interval %>" />
     <asp:RadioButton ID="rdbRango" runat="server" GroupName="PaymentDates" Text="<%$ Resources:SupplyTrack, Range %>" />
     <asp:Label ID="lblPaymentDateIntervalo" runat="server" />
@@ -35,11 +35,11 @@
     <asp:Label ID="lblPDPOriginalIntervalo" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Interval %>" /> <asp:DropDownList ID="ddlPDPOriginalIntervalo" runat="server" />
     <asp:Label ID="lblPaymentDate" runat="server" />
-    Payment date <asp:TextBox ID="txtPaymentDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PaymentDate %>" /> <asp:TextBox ID="txtPaymentDate" runat="server" />
     <dramcale:Calendar ID="calStartDate" runat="server" DatePickerMode="true" TextBoxId="txtPaymentDate" />
     <ajax:MaskedEditExtender ID="meeStartDate" runat="server" TargetControlID="txtPaymentDate" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblToPaymentDate" runat="server" />
-    End date <asp:TextBox ID="txtEndDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EndDate %>" /> <asp:TextBox ID="txtEndDate" runat="server" />
     <dramcale:Calendar ID="calEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" />
     <ajax:MaskedEditExtender ID="meeEndDate" runat="server" TargetControlID="txtEndDate" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblOriginalPPaymentDate" runat="server" />

@@ -8,35 +8,35 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Label ID="lblTitle" runat="server" />
-    <asp:Button ID="btnPrint" Text="Print" runat="server" OnClick="btnPrint_OnClick" />
-    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_OnClick" CausesValidation="false" />
-    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_OnClick" CausesValidation="false" />
-    <asp:Button ID="btnClean" Text="Clean" runat="server" OnClick="btnClean_OnClick" />
+    <asp:Button ID="btnPrint" Text="<%$ Resources:SupplyTrack, btnPrint %>" runat="server" OnClick="btnPrint_OnClick" />
+    <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnSearch_OnClick" CausesValidation="false" />
+    <asp:Button ID="btnNew" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNew_OnClick" CausesValidation="false" />
+    <asp:Button ID="btnClean" Text="<%$ Resources:SupplyTrack, ClearFields %>" runat="server" OnClick="btnClean_OnClick" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Option %>" /> <asp:RadioButtonList ID="rblOpcion" runat="server" AutoPostBack="true" RepeatDirection="Horizontal" OnSelectedIndexChanged="rblOpcion_OnSelectedIndexChanged"><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, ValueManifest %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Annex %>" /></asp:RadioButtonList>
     <asp:UpdatePanel ID="udpFiltros" runat="server" UpdateMode="Conditional"><ContentTemplate>
-    Fecha inicial <asp:TextBox ID="txtFechaInicial" runat="server" AutoPostBack="true" OnTextChanged="BuscarProveedorPatente" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DateInitial %>" /> <asp:TextBox ID="txtFechaInicial" runat="server" AutoPostBack="true" OnTextChanged="BuscarProveedorPatente" />
     <dramcale:Calendar ID="cldtxtFechaInicial" runat="server" DatePickerMode="true" TextBoxId="txtFechaInicial" />
     <ajax:MaskedEditExtender ID="msktxtFechaInicial" runat="server" TargetControlID="txtFechaInicial" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="vldtxtFechaInicial" runat="server" ControlExtender="msktxtFechaInicial" ControlToValidate="txtFechaInicial" Text="*" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator5" runat="server" ControlToValidate="txtFechaInicial" Text="*" />
-    Fecha final <asp:TextBox ID="txtFechaFinal" runat="server" AutoPostBack="true" OnTextChanged="BuscarProveedorPatente" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FinalDate %>" /> <asp:TextBox ID="txtFechaFinal" runat="server" AutoPostBack="true" OnTextChanged="BuscarProveedorPatente" />
     <dramcale:Calendar ID="cldtxtFechaFinal" runat="server" DatePickerMode="true" TextBoxId="txtFechaFinal" />
     <ajax:MaskedEditExtender ID="msktxtFechaFinal" runat="server" TargetControlID="txtFechaFinal" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="vldtxtFechaFinal" runat="server" ControlExtender="msktxtFechaFinal" ControlToValidate="txtFechaFinal" Text="*" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator6" runat="server" ControlToValidate="txtFechaFinal" Text="*" />
     <asp:Label ID="lblRegimen" runat="server" />
-    Regimen <asp:DropDownList ID="ddlRegimen" runat="server" AutoPostBack="true" OnSelectedIndexChanged="BuscarProveedorPatente" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Regimen %>" /> <asp:DropDownList ID="ddlRegimen" runat="server" AutoPostBack="true" OnSelectedIndexChanged="BuscarProveedorPatente" />
     <asp:RequiredFieldValidator ID="RFVddlRegimen" runat="server" ControlToValidate="ddlRegimen" InitialValue="-1" Text="*" />
     <asp:Label ID="lblProveedor" runat="server" />
-    Proveedor <asp:DropDownList ID="ddlProveedor" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Supplier %>" /> <asp:DropDownList ID="ddlProveedor" runat="server" />
     <asp:RequiredFieldValidator ID="RFVddlProveedor" runat="server" ControlToValidate="ddlProveedor" InitialValue="-1" Text="*" />
     <asp:Label ID="lblNumeroPedimento" runat="server" />
-    Numero pedimento <asp:TextBox ID="txtNumeroPedimento" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NumberPedimento %>" /> <asp:TextBox ID="txtNumeroPedimento" runat="server" />
     <asp:Label ID="lblNumeroFactura" runat="server" />
-    Numero factura <asp:TextBox ID="txtNumeroFactura" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceNumber %>" /> <asp:TextBox ID="txtNumeroFactura" runat="server" />
     <asp:Label ID="lblPatente" runat="server" />
-    Patente <asp:DropDownList ID="ddlPatente" runat="server" />
-    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_OnClick" CausesValidation="false" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Patente %>" /> <asp:DropDownList ID="ddlPatente" runat="server" />
+    <asp:Button ID="btnBuscar" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnBuscar_OnClick" CausesValidation="false" />
     <asp:Button ID="btnBuscarInformacion" Text="Buscar informacion" runat="server" OnClick="btnBuscarInformacion_OnClick" CausesValidation="false" />
     </ContentTemplate></asp:UpdatePanel>
     <uc:AbstractReport ID="AbstractReport1" runat="server"><Fields>
@@ -96,12 +96,12 @@
     <asp:Label ID="lblNombreImportador" runat="server" />
     Nombre importador <asp:TextBox ID="txtNombreImportador" runat="server" />
     <asp:Label ID="lblApellidoPaternoImportador" runat="server" />
-    Apellido paterno importador <asp:TextBox ID="txtApellidoPaternoImportador" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WorksheetImporterLastName %>" /> <asp:TextBox ID="txtApellidoPaternoImportador" runat="server" />
     <table><tr id="c4" runat="server"><td></td></tr></table>
     <asp:Label ID="lblApellidoMaternoImportador" runat="server" />
-    Apellido materno importador <asp:TextBox ID="txtApellidoMaternoImportador" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WorksheetImporterMothersLastName %>" /> <asp:TextBox ID="txtApellidoMaternoImportador" runat="server" />
     <asp:Label ID="lblRFCImportador" runat="server" />
-    RFC importador <asp:TextBox ID="txtRFCImportador" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WorksheetImporterRFC %>" /> <asp:TextBox ID="txtRFCImportador" runat="server" />
     <table><tr id="c5" runat="server"><td></td></tr></table>
     <asp:Label ID="lblDir" runat="server" />
     <asp:Label ID="lblDireccionImportador" runat="server" />
@@ -116,14 +116,14 @@
     <asp:Label ID="lblCPImportador" runat="server" />
     CP importador <asp:TextBox ID="txtCPImportador" runat="server" />
     <asp:Label ID="lblPais" runat="server" />
-    Pais <asp:DropDownList ID="cboPais" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboPais_SelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Country %>" /> <asp:DropDownList ID="cboPais" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboPais_SelectedIndexChanged" />
     <table><tr id="c7" runat="server"><td></td></tr></table>
     <asp:Label ID="lblMunicipioDelegacionImportador" runat="server" />
     <asp:UpdatePanel ID="updCities" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    Ciudad <asp:DropDownList ID="cboCiudad" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, City %>" /> <asp:DropDownList ID="cboCiudad" runat="server" />
     <asp:Label ID="lblEntidadFederativaImportador" runat="server" />
     <asp:UpdatePanel ID="updStates" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    Estado <asp:DropDownList ID="cboEstado" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboEstado_SelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, State %>" /> <asp:DropDownList ID="cboEstado" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboEstado_SelectedIndexChanged" />
     <table><tr id="c8" runat="server"><td></td></tr></table>
     <asp:Label ID="lblTelefonoImportador" runat="server" />
     Telefono importador <asp:TextBox ID="txtTelefonoImportador" runat="server" />
@@ -145,7 +145,7 @@
     <table><tr id="e2" runat="server"><td></td></tr></table>
     <asp:Button ID="btnVerFactura" Text="Ver factura" runat="server" />
     <asp:Label ID="lblMetodoValoracion" runat="server" />
-    Metodo valoracion <asp:CheckBoxList ID="rblMetodoValoracion" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, UnMetodoValoracion %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, MasDeUnMetodoValoracion %>" /></asp:CheckBoxList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ValorationMethod %>" /> <asp:CheckBoxList ID="rblMetodoValoracion" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, UnMetodoValoracion %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, MasDeUnMetodoValoracion %>" /></asp:CheckBoxList>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AppliedValuationMethod %>" /> <asp:CheckBox ID="cblMetodoValoracionAplicado1" runat="server" />
     <asp:TextBox ID="txtMetodoValoracionAplicado1" runat="server" />
     <asp:CheckBox ID="cblMetodoValoracionAplicado2" runat="server" />
@@ -282,13 +282,13 @@
     <asp:Label ID="lblRepresentanteLegalRFC" runat="server" />
     Representante legal RFC <asp:TextBox ID="txtRepresentanteLegalRFC" runat="server" />
     <asp:Label ID="lblRepresentanteLegalFecha" runat="server" />
-    Fecha <asp:TextBox ID="txtFecha" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Date %>" /> <asp:TextBox ID="txtFecha" runat="server" />
     <asp:HiddenField ID="hdfRepresentanteLegalFecha" runat="server" />
     <dramcale:Calendar ID="calFecha" runat="server" DatePickerMode="true" TextBoxId="txtFecha" OnDateChanged="calFecha_OnDateChanged" />
     <ajax:MaskedEditExtender ID="meeFecha" runat="server" TargetControlID="txtFecha" Mask="99/99/9999" MaskType="Date" />
     Representante legal nombre <asp:TextBox ID="txtRepresentanteLegalNombre" runat="server" />
     <asp:Label ID="lblRepresentanteLegalNombre" runat="server" />
-    <asp:Button ID="btnAceptar" Text="Aceptar" runat="server" OnClick="btnAceptar_OnClick" />
+    <asp:Button ID="btnAceptar" Text="<%$ Resources:SupplyTrack, Accept %>" runat="server" OnClick="btnAceptar_OnClick" />
     </ContentTemplate></asp:UpdatePanel>
     <asp:UpdatePanel ID="UdpGrdManifestaciones" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <div id="divManifestaciones" runat="server"></div>

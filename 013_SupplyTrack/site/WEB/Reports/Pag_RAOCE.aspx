@@ -7,11 +7,11 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <uc:AbstractReport ID="AbstractReport1" runat="server" />
     <asp:Label ID="lblStartDate" runat="server" />
-    Start date <asp:TextBox ID="txtStartDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, StartDate %>" /> <asp:TextBox ID="txtStartDate" runat="server" />
     <dramcale:Calendar ID="calStartDate" runat="server" DatePickerMode="true" TextBoxId="txtStartDate" />
     <ajax:MaskedEditExtender ID="meeStartDate" runat="server" TargetControlID="txtStartDate" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblEndDate" runat="server" />
-    End date <asp:TextBox ID="txtEndDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EndDate %>" /> <asp:TextBox ID="txtEndDate" runat="server" />
     <dramcale:Calendar ID="calEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" />
     <ajax:MaskedEditExtender ID="meeEndDate" runat="server" TargetControlID="txtEndDate" Mask="99/99/9999" MaskType="Date" />
     <asp:GridView ID="gvSummary" runat="server" AutoGenerateColumns="false"><Columns><asp:BoundField DataField="TotalUSDValue" HeaderText="<%$ Resources:SupplyTrack, TotalUSDValue %>" /><asp:BoundField DataField="TotalCommercialValue" HeaderText="<%$ Resources:SupplyTrack, TotalCommercialValue %>" /><asp:BoundField DataField="TotalTaxesPaid" HeaderText="<%$ Resources:SupplyTrack, TotalTaxesPaid %>" /><asp:BoundField DataField="TotalAddedValue" HeaderText="<%$ Resources:SupplyTrack, TotalAddedValue %>" /></Columns></asp:GridView>

@@ -7,8 +7,8 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <uc:AbstractReport ID="AbstractReport1" runat="server" />
-    Numero pedimento <asp:TextBox ID="txtNumeroPedimento" runat="server" />
-    Clave pedimento <asp:DropDownList ID="ddlClavePedimento" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NumberPedimento %>" /> <asp:TextBox ID="txtNumeroPedimento" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ClavePedimento %>" /> <asp:DropDownList ID="ddlClavePedimento" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DateStart %>" /> <asp:TextBox ID="dtpFechaInicio" runat="server" />
     <dramcale:Calendar ID="calInitialDate" runat="server" DatePickerMode="true" TextBoxId="dtpFechaInicio" />
     <ajax:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="dtpFechaInicio" Mask="99/99/9999" MaskType="Date" />
@@ -19,8 +19,8 @@
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="dtpFechaFinal" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlToValidate="dtpFechaFinal" ControlExtender="MaskedEditExtender1" Text="*" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator2" runat="server" ControlToValidate="dtpFechaFinal" Text="*" />
-    Aduana seccion <asp:TextBox ID="txtAduanaSeccion" runat="server" />
-    Patente <asp:TextBox ID="txtPatente" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AduanaSeccion %>" /> <asp:TextBox ID="txtAduanaSeccion" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Patente %>" /> <asp:TextBox ID="txtPatente" runat="server" />
     <asp:RadioButton ID="rdbImpo" runat="server" GroupName="TipoOp" />
     <asp:RadioButton ID="rdbExpo" runat="server" GroupName="TipoOp" />
     <asp:RadioButton ID="rdbAll" runat="server" GroupName="TipoOp" Checked="true" />

@@ -9,13 +9,13 @@
     <div id="lblOtrosFiltros" runat="server"></div>
     <input type="hidden" id="txtShowOtrosFiltros" runat="server" />
     <asp:Label ID="lblMaterialNumber" runat="server" />
-    Material number <asp:TextBox ID="txtMaterialNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MaterialNumber %>" /> <asp:TextBox ID="txtMaterialNumber" runat="server" />
     <table><tr id="Tr2" runat="server"><td></td></tr></table>
     <asp:Label ID="lblDescriptionSpanish" runat="server" />
-    Description spanish <asp:TextBox ID="txtDescriptionSpanish" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DescriptionSpanish %>" /> <asp:TextBox ID="txtDescriptionSpanish" runat="server" />
     <table><tr id="Tr3" runat="server"><td></td></tr></table>
     <asp:Label ID="lblDescriptionEnglish" runat="server" />
-    Description english <asp:TextBox ID="txtDescriptionEnglish" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DescriptionEnglish %>" /> <asp:TextBox ID="txtDescriptionEnglish" runat="server" />
     <table><tr id="Tr4" runat="server"><td></td></tr></table>
     <asp:Label ID="lblAmericanHTS" runat="server" />
     American HTS <asp:TextBox ID="txtAmericanHTS" runat="server" />
@@ -24,12 +24,12 @@
     Mexican HTS <asp:TextBox ID="txtMexicanHTS" runat="server" />
     <table><tr id="Tr6" runat="server"><td></td></tr></table>
     <asp:Label ID="lblTypeMaterial" runat="server" />
-    Material type <asp:DropDownList ID="ddlMaterialType" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MaterialType %>" /> <asp:DropDownList ID="ddlMaterialType" runat="server" />
     <table><tr id="Tr7" runat="server"><td></td></tr></table>
     <asp:Label ID="lblDescriptionMaterial" runat="server" />
     Description material <asp:TextBox ID="txtDescriptionMaterial" runat="server" />
     <table><tr id="Tr8" runat="server"><td></td></tr></table>
-    Active <asp:RadioButtonList ID="rblActive" runat="server"><asp:ListItem Value="1" Selected="True" Text="<%$ Resources:SupplyTrack, Active %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, Inactive %>" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:RadioButtonList ID="rblActive" runat="server"><asp:ListItem Value="1" Selected="True" Text="<%$ Resources:SupplyTrack, Active %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, Inactive %>" /></asp:RadioButtonList>
     <table><tr id="Tr1" runat="server"><td></td></tr></table>
     <asp:Label ID="lblPUM" runat="server" />
     PUM <asp:DropDownList ID="ddlPUM" runat="server" />
@@ -47,10 +47,10 @@
     UMC <asp:DropDownList ID="ddlUMC" runat="server" />
     <table><tr id="Tr13" runat="server"><td></td></tr></table>
     <asp:Label ID="lblCUMDescription" runat="server" />
-    CUM description <asp:TextBox ID="txtCUMDescription" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CUMDescription %>" /> <asp:TextBox ID="txtCUMDescription" runat="server" />
     <table><tr id="Tr14" runat="server"><td></td></tr></table>
     <asp:Label ID="lblNetWeight" runat="server" />
-    Net weight <asp:TextBox ID="txtNetWeight" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NetWeight %>" /> <asp:TextBox ID="txtNetWeight" runat="server" />
     <asp:RegularExpressionValidator ID="regNetWeight" runat="server" ControlToValidate="txtNetWeight" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblToNetweight" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, To %>" /> <asp:TextBox ID="txtToNetweight" runat="server" />
@@ -58,7 +58,7 @@
     <table><tr id="Tr15" runat="server"><td></td></tr></table>
     <asp:Label ID="lblGrossWeight" runat="server" />
     <table><tr id="Tr16" runat="server"><td></td></tr></table>
-    Gross weight <asp:TextBox ID="txtGrossWeight" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, GrossWeight %>" /> <asp:TextBox ID="txtGrossWeight" runat="server" />
     <asp:RegularExpressionValidator ID="regGrossWeight" runat="server" ControlToValidate="txtGrossWeight" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblToGrossWeight" runat="server" />
     To gross weight <asp:TextBox ID="txtToGrossWeight" runat="server" />

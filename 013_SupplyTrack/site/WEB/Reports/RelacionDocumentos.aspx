@@ -6,5 +6,5 @@
     <div id="lblTitulo" runat="server"></div>
     <uc:ReportRelacionDocumentos ID="ctrlReportRelacionDocumentos" runat="server" />
     <asp:Label ID="lblErrorGenerarReporte" runat="server" />
-    <asp:Button ID="btnGenerarReporte" Text="Generar reporte" runat="server" OnClick="btnGenerarReporte_Click" />
+    <asp:Button ID="btnGenerarReporte" Text="<%$ Resources:SupplyTrack, GenerarReporte %>" runat="server" OnClick="btnGenerarReporte_Click" />
 </asp:Content>

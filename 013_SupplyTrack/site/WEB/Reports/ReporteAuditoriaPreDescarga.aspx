@@ -8,13 +8,13 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <uc:AbstractReport ID="AbstractReport1" runat="server" />
     <asp:RadioButton ID="rdbCompany" runat="server" GroupName="CompanyOrRFC" Checked="true" AutoPostBack="true" OnCheckedChanged="on_rdnBtnChangeC" />
-    Company <asp:DropDownList ID="ddlCompany" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Company %>" /> <asp:DropDownList ID="ddlCompany" runat="server" />
     <asp:RadioButton ID="rdbRFC" runat="server" GroupName="CompanyOrRFC" AutoPostBack="true" OnCheckedChanged="on_rdnBtnChangeR" />
-    From status date <asp:TextBox ID="txtFromStatusDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FromStatusDate %>" /> <asp:TextBox ID="txtFromStatusDate" runat="server" />
     <dramcale:Calendar ID="calFromStatusInvoice" runat="server" />
     <ajax:MaskedEditExtender ID="meeFromStatusDate" runat="server" TargetControlID="txtFromStatusDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevFromStatusDate" runat="server" ControlToValidate="txtFromStatusDate" ControlExtender="meeFromStatusDate" IsValidEmpty="false" Text="*" />
-    To status date <asp:TextBox ID="txtToStatusDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ToStatusDate %>" /> <asp:TextBox ID="txtToStatusDate" runat="server" />
     <dramcale:Calendar ID="calStatusInvoice" runat="server" />
     <ajax:MaskedEditExtender ID="meeToStatusDate" runat="server" TargetControlID="txtToStatusDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevToStatusDate" runat="server" ControlToValidate="txtToStatusDate" ControlExtender="meeToStatusDate" IsValidEmpty="false" Text="*" />
@@ -26,7 +26,7 @@
     <dramcale:Calendar ID="Calendar2" runat="server" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" TargetControlID="txtToStatusDateExp" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator2" runat="server" ControlToValidate="txtToStatusDateExp" ControlExtender="MaskedEditExtender2" IsValidEmpty="false" Text="*" />
-    Import form <asp:RadioButtonList ID="rdbImportForm" runat="server">
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ImportForm %>" /> <asp:RadioButtonList ID="rdbImportForm" runat="server">
         <asp:ListItem Value="1" Selected="True" Text="<%$ Resources:SupplyTrack, Import %>" />
         <asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Export %>" />
     </asp:RadioButtonList>

@@ -9,7 +9,7 @@
     <asp:RadioButton ID="rdbGeneral" runat="server" GroupName="DischargeType" Checked="true" AutoPostBack="true" OnCheckedChanged="rdbGeneral_OnCheckedChanged" />
     <asp:RadioButton ID="rdbSistema" runat="server" GroupName="DischargeType" AutoPostBack="true" OnCheckedChanged="rdbSistema_OnCheckedChanged" />
     <asp:RadioButton ID="rdbRegularizacion" runat="server" GroupName="DischargeType" />
-    Discharge name <asp:DropDownList ID="ddlDischargeName" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DischargeName %>" /> <asp:DropDownList ID="ddlDischargeName" runat="server" />
     <asp:RequiredFieldValidator ID="reqddlDischargeName" runat="server" Text="*" ControlToValidate="ddlDischargeName" InitialValue="-1" Enabled="false" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, StartDate %>" /> <asp:TextBox ID="dtpFechaInicio" runat="server" />
     <dramcale:Calendar ID="calInitialDate" runat="server" DatePickerMode="true" TextBoxId="dtpFechaInicio" />

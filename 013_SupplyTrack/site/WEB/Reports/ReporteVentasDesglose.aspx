@@ -5,11 +5,11 @@
 <%-- ReporteVentasDesglose (module 12): the sales breakdown report by status date. --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
-    From status date <asp:TextBox ID="txtFromStatusDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FromStatusDate %>" /> <asp:TextBox ID="txtFromStatusDate" runat="server" />
     <dramcale:Calendar ID="calFromStatusInvoice" runat="server" />
     <ajax:MaskedEditExtender ID="meeFromStatusDate" runat="server" TargetControlID="txtFromStatusDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevFromStatusDate" runat="server" ControlExtender="meeFromStatusDate" ControlToValidate="txtFromStatusDate" Text="*" />
-    To status date <asp:TextBox ID="txtToStatusDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ToStatusDate %>" /> <asp:TextBox ID="txtToStatusDate" runat="server" />
     <dramcale:Calendar ID="calStatusInvoice" runat="server" />
     <ajax:MaskedEditExtender ID="meeToStatusDate" runat="server" TargetControlID="txtToStatusDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevToStatusDate" runat="server" ControlExtender="meeToStatusDate" ControlToValidate="txtToStatusDate" Text="*" />

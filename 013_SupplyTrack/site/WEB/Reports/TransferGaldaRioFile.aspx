@@ -10,13 +10,13 @@
     <asp:Label ID="lblIDTransaccion" runat="server" />
     ID transaccion <asp:TextBox ID="txtIDTransaccion" runat="server" />
     <asp:Label ID="lblPatente" runat="server" />
-    Patente <asp:TextBox ID="txtPatente" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Patente %>" /> <asp:TextBox ID="txtPatente" runat="server" />
     <asp:Label ID="lblAduana" runat="server" />
-    Aduana <asp:TextBox ID="txtAduana" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Aduana %>" /> <asp:TextBox ID="txtAduana" runat="server" />
     <asp:Label ID="lblEstado" runat="server" />
-    Estado <asp:TextBox ID="txtEstado" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, State %>" /> <asp:TextBox ID="txtEstado" runat="server" />
     <asp:Label ID="lblEnviado" runat="server" />
-    Enviado <asp:DropDownList ID="ddlEnviado" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Sent %>" /> <asp:DropDownList ID="ddlEnviado" runat="server" />
     <asp:Label ID="lblFechaEnvio" runat="server" />
     Fecha envio <uc:DateTimePicker ID="dpFechaEnvio" runat="server" />
     <asp:Label ID="lblFechaEnvioF" runat="server" />

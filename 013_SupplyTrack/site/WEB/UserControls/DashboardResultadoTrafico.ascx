@@ -11,7 +11,7 @@
         <td><st:DashboardNotificaciones ID="DashboardNotificacion" runat="server" /></td>
     </tr>
     <tr>
-        <td><div id="DivPOLista" runat="server"><asp:LinkButton ID="lblPOValue" Text="PO value" runat="server" /></div></td>
+        <td><div id="DivPOLista" runat="server"><asp:LinkButton ID="lblPOValue" Text="<%$ Resources:SupplyTrack, POValue %>" runat="server" /></div></td>
         <td><div id="DivFactLista" runat="server"><asp:LinkButton ID="lbtnFacturasV" runat="server" /></div></td>
     </tr>
     <tr>

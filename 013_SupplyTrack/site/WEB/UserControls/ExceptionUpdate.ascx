@@ -4,19 +4,19 @@
 <%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
 <div id="divExceptionUpdate" runat="server">
     <asp:UpdatePanel ID="udpException" runat="server" UpdateMode="Conditional"><ContentTemplate>
-        Cause <asp:DropDownList ID="ddlCause" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Cause %>" /> <asp:DropDownList ID="ddlCause" runat="server" />
         <asp:RequiredFieldValidator ID="RequiredFieldValidator" runat="server" ControlToValidate="ddlCause" InitialValue="-1" ValidationGroup="Exception" Text="*" />
         Factor <asp:DropDownList ID="ddlFactor" runat="server" AutoPostBack="true" OnSelectedIndexChanged="OnSelectedIndexChanged_ddlFactor" />
         <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="ddlFactor" InitialValue="-1" ValidationGroup="Exception" Text="*" />
         User factor <uc:SupplyTrackAutocompleteAdd ID="txtUserFactor" runat="server" OnSelect="txtUserFactor_SelectedIndexChanged" WebServiceType="UsersUserName" />
         <asp:Label ID="lblMsgUser" runat="server" />
         <span id="lblEntity" runat="server"></span>
-        Entity <asp:DropDownList ID="ddlEntity" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Entity %>" /> <asp:DropDownList ID="ddlEntity" runat="server" />
         <asp:RequiredFieldValidator ID="RequiredFieldValidator2" runat="server" ControlToValidate="ddlEntity" InitialValue="-1" ValidationGroup="Exception" Text="*" />
-        Critical <asp:CheckBox ID="chkCritical" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Critical %>" /> <asp:CheckBox ID="chkCritical" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Observations %>" /> <asp:TextBox ID="txtObs" runat="server" TextMode="MultiLine" />
         <asp:Button ID="btnApplyException" Text="Apply exception" runat="server" ValidationGroup="Exception" />
-        <asp:Button ID="btnCancel" Text="Cancel" runat="server" CausesValidation="false" OnClick="btnCancel_Click" />
+        <asp:Button ID="btnCancel" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" CausesValidation="false" OnClick="btnCancel_Click" />
     </ContentTemplate></asp:UpdatePanel>
 </div>
 <asp:Panel ID="pnlPopup" runat="server" style="display:none" />

@@ -4,7 +4,7 @@
 <table>
   <tr>
     <td><asp:Label ID="lblFile" Text="File name" runat="server" /></td><td><asp:TextBox ID="txtFileName" runat="server" /></td>
-    <td><asp:Label ID="lblPartNumber" Text="Part number" runat="server" /></td><td><asp:TextBox ID="txtPartNumber" runat="server" /></td>
+    <td><asp:Label ID="lblPartNumber" Text="<%$ Resources:SupplyTrack, PartNumber %>" runat="server" /></td><td><asp:TextBox ID="txtPartNumber" runat="server" /></td>
   </tr>
   <tr>
     <td>Start date</td><td><asp:TextBox ID="txtStartDate" runat="server" /><dramcale:Calendar ID="CalendarStartDate" runat="server" DatePickerMode="true" TextBoxId="txtStartDate" /></td>
@@ -15,7 +15,7 @@
     <td><asp:Label ID="lblPartDescriptionEng" Text="<%$ Resources:SupplyTrack, DescriptionEnglish %>" runat="server" /></td><td><asp:TextBox ID="txtPartDescriptionEng" runat="server" /></td>
   </tr>
   <tr>
-    <td><asp:Label ID="lblUnitOfMeasurement" Text="Unit of measurement" runat="server" /></td><td><asp:TextBox ID="txtUnitOfMeasurement" runat="server" /></td>
+    <td><asp:Label ID="lblUnitOfMeasurement" Text="<%$ Resources:SupplyTrack, UnitOfMeasurement %>" runat="server" /></td><td><asp:TextBox ID="txtUnitOfMeasurement" runat="server" /></td>
     <td><asp:Label ID="lblUSHTSCode" Text="<%$ Resources:SupplyTrack, USHTSCode %>" runat="server" /></td><td><asp:TextBox ID="txtUSHTSCode" runat="server" /></td>
   </tr>
   <tr>

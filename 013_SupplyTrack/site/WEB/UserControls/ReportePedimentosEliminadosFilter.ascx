@@ -10,12 +10,12 @@ Pedimento <asp:TextBox ID="txtPedimento" runat="server" />
 <asp:Label ID="lblAmbos" runat="server" />
 <asp:RadioButton ID="rbAmbos" runat="server" Checked="true" GroupName="Operacion" />
 <asp:Label ID="lblPatente" runat="server" />
-Patente <asp:DropDownList ID="ddlPatente" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlBrokerNumber_SelectedIndexChange" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Patente %>" /> <asp:DropDownList ID="ddlPatente" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlBrokerNumber_SelectedIndexChange" />
 <asp:HiddenField ID="hdnBrokerNumberValue" runat="server" />
 <asp:Label ID="lblAduana" runat="server" />
-Aduana <asp:DropDownList ID="ddlAduana" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Aduana %>" /> <asp:DropDownList ID="ddlAduana" runat="server" />
 <asp:Label ID="lblClave" runat="server" />
-Clave <asp:DropDownList ID="ddlClave" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Clave %>" /> <asp:DropDownList ID="ddlClave" runat="server" />
 <asp:Label ID="lblConsolidado" runat="server" />
 <asp:RadioButton ID="rbConsolidado" runat="server" GroupName="Consolidado" />
 <asp:Label ID="lblIndividual" runat="server" />
@@ -28,7 +28,7 @@ Clave <asp:DropDownList ID="ddlClave" runat="server" />
 <asp:Label ID="Label1" runat="server" />
 <asp:RadioButton ID="invisible" runat="server" GroupName="Visibilidad" AutoPostBack="true" OnCheckedChanged="OnCheckChanged" />
 <asp:Label ID="lblDateType" runat="server" />
-Date type <asp:DropDownList ID="ddlDateType" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DateType %>" /> <asp:DropDownList ID="ddlDateType" runat="server" />
 <asp:Label ID="lblDateInterval" runat="server" />
 Date interval <asp:DropDownList ID="ddlDateInterval" runat="server" />
 <asp:Label ID="lblOpeningDate" runat="server" />

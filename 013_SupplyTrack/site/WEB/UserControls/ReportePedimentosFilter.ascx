@@ -4,14 +4,14 @@
 <%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
 <asp:ScriptManager ID="ScriptManager1" runat="server" />
 <div id="lblFlagShowDivRango" runat="server" style="display:none"></div>
-Regimen <asp:DropDownList ID="ddlRegimen" runat="server" />
-Aduana despacho <asp:DropDownList ID="ddlAduanaDespacho" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Regimen %>" /> <asp:DropDownList ID="ddlRegimen" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AduanaDespacho %>" /> <asp:DropDownList ID="ddlAduanaDespacho" runat="server" />
 Numero factura <asp:TextBox ID="tbNumeroFactura" runat="server" />
-Tipo operacion <asp:DropDownList ID="ddlTipoOperacion" runat="server" />
-Transporte salida <asp:DropDownList ID="ddlTransporteSalida" runat="server" />
-Patente <asp:DropDownList ID="ddlPatente" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TypeOperation %>" /> <asp:DropDownList ID="ddlTipoOperacion" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OutboundTransport %>" /> <asp:DropDownList ID="ddlTransporteSalida" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Patente %>" /> <asp:DropDownList ID="ddlPatente" runat="server" />
 Numero pedimento <asp:TextBox ID="tbNumeroPedimento" runat="server" />
-Clave pedimento <asp:DropDownList ID="ddlClavePedimento" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ClavePedimento %>" /> <asp:DropDownList ID="ddlClavePedimento" runat="server" />
 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EntryExitTransport %>" /> <asp:DropDownList ID="ddlTransportEntSal" runat="server" />
 Transporte arribo <asp:DropDownList ID="ddlTransporteArribo" runat="server" />
 <asp:RadioButton ID="rbPedPagados" runat="server" GroupName="Pagados" />
@@ -28,8 +28,8 @@ Transporte arribo <asp:DropDownList ID="ddlTransporteArribo" runat="server" />
 <asp:RadioButton ID="rbConsolidadosAmbos" runat="server" GroupName="Consolidados" />
 <asp:RadioButton ID="rbVisibilidad" runat="server" GroupName="Visibilidad" />
 <asp:RadioButton ID="rbRango" runat="server" GroupName="Visibilidad" />
-Tipo fecha <asp:DropDownList ID="ddlTipoFecha" runat="server" />
-Intervalo <asp:DropDownList ID="ddlIntervalo" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DateType %>" /> <asp:DropDownList ID="ddlTipoFecha" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Interval %>" /> <asp:DropDownList ID="ddlIntervalo" runat="server" />
 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ValidationDate %>" /> <asp:TextBox ID="tbFechaIniValidacion" runat="server" />
 <dramcale:Calendar ID="CalendarFecIniValidacion" runat="server" DatePickerMode="true" TextBoxId="tbFechaIniValidacion" />
 <ajax:MaskedEditExtender ID="meeFecIniValidacion" runat="server" TargetControlID="tbFechaIniValidacion" Mask="99/99/9999" MaskType="Date" />

@@ -10,17 +10,17 @@ Pedimento <asp:TextBox ID="txtPedimento" runat="server" />
 <asp:Label ID="lblAmbos" runat="server" />
 <asp:RadioButton ID="rbAmbos" runat="server" GroupName="Operacion" Checked="true" />
 <asp:Label ID="lblPatente" runat="server" />
-Patente <asp:DropDownList ID="ddlPatente" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlBrokerNumber_SelectedIndexChange" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Patente %>" /> <asp:DropDownList ID="ddlPatente" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlBrokerNumber_SelectedIndexChange" />
 <asp:HiddenField ID="hdnBrokerNumberValue" runat="server" />
 <asp:Label ID="lblAduana" runat="server" />
-Aduana <asp:DropDownList ID="ddlAduana" runat="server" AutoPostBack="true" OnSelectedIndexChanged="SelectedValueChange" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Aduana %>" /> <asp:DropDownList ID="ddlAduana" runat="server" AutoPostBack="true" OnSelectedIndexChanged="SelectedValueChange" />
 <asp:HiddenField ID="HiddenField1" runat="server" />
 <asp:Label ID="lblClavePedimento" runat="server" />
-Clave pedimento <asp:DropDownList ID="ddlClavePedimento" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ClavePedimento %>" /> <asp:DropDownList ID="ddlClavePedimento" runat="server" />
 <asp:Label ID="lblRemesa" runat="server" />
-Remesa <asp:TextBox ID="txtRemesa" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Remittance %>" /> <asp:TextBox ID="txtRemesa" runat="server" />
 <asp:Label ID="lblFactura" runat="server" />
-Factura <asp:TextBox ID="txtFactura" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Bill %>" /> <asp:TextBox ID="txtFactura" runat="server" />
 <asp:Label ID="lblCOVE" runat="server" />
 COVE <asp:TextBox ID="txtCOVE" runat="server" />
 <asp:Label ID="Label3" runat="server" />

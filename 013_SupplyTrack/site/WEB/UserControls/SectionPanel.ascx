@@ -3,7 +3,7 @@
 <div style="<%= BorderStyle %>">
     <div id="<%= TitleClientID %>" style="<%= TitleStyle %>">
         <input type="hidden" id="hdnContent" runat="server" />
-        <asp:Button ID="btnContent" Text="Content" runat="server" OnClick="btnContent_Click" />
+        <asp:Button ID="btnContent" Text="<%$ Resources:SupplyTrack, Content %>" runat="server" OnClick="btnContent_Click" />
         <asp:PlaceHolder ID="phTitle" runat="server" />
     </div>
     <asp:UpdatePanel ID="upContent" runat="server" UpdateMode="Conditional" ClientIDMode="AutoID">

@@ -13,17 +13,17 @@
 <asp:HiddenField ID="hdnIdCountrySup" runat="server" Value="-1" />
 <asp:HiddenField ID="hdnLstIdImages" runat="server" />
 <asp:UpdatePanel ID="udpService" runat="server" UpdateMode="Conditional"><ContentTemplate>
-    Item <asp:TextBox ID="txtItem" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Item %>" /> <asp:TextBox ID="txtItem" runat="server" />
     <asp:RegularExpressionValidator ID="revItem" runat="server" ControlToValidate="txtItem" ValidationExpression="^\d+$" Text="*" />
-    Quantity <asp:TextBox ID="txtQuantity" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Quantity %>" /> <asp:TextBox ID="txtQuantity" runat="server" />
     <asp:RequiredFieldValidator ID="rfvQuantity" runat="server" ControlToValidate="txtQuantity" Text="*" />
     <asp:RegularExpressionValidator ID="revQuantity" runat="server" ControlToValidate="txtQuantity" ValidationExpression="^\d+(\.\d+)?$" Text="*" />
-    Service number <asp:TextBox ID="txtServiceNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ServiceNumber %>" /> <asp:TextBox ID="txtServiceNumber" runat="server" />
     <asp:Button ID="btnValidateService" runat="server" CausesValidation="false" OnClick="btnValidateService_Click" style="display:none" />
     <asp:TextBox ID="txtIdService" runat="server" Visible="false" />
     <asp:HiddenField ID="hdnIdService" runat="server" Value="-1" />
     <asp:CustomValidator ID="cusIdService" runat="server" Text="*" />
-    Unit price <asp:TextBox ID="txtUnitPrice" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UnitPrice %>" /> <asp:TextBox ID="txtUnitPrice" runat="server" />
     <asp:RequiredFieldValidator ID="rfvUnitaryPrice" runat="server" ControlToValidate="txtUnitPrice" Text="*" />
     <asp:RegularExpressionValidator ID="revUnitaryPrice" runat="server" ControlToValidate="txtUnitPrice" ValidationExpression="^\d+(\.\d+)?$" Text="*" />
     <asp:Label ID="lblInfoServiceDescripcion" runat="server" />
@@ -33,13 +33,13 @@
     <asp:HiddenField ID="hdnIdAnnex" runat="server" Value="-1" />
     <input type="radio" id="rdbOwn" name="Ownership" runat="server" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Own %>" />
     <input type="radio" id="rdbThird" name="Ownership" runat="server" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Third %>" />
-    Comments <asp:TextBox ID="txtComments" runat="server" TextMode="MultiLine" />
-    Currency <asp:DropDownList ID="ddlCurrency" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Comments %>" /> <asp:TextBox ID="txtComments" runat="server" TextMode="MultiLine" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Currency %>" /> <asp:DropDownList ID="ddlCurrency" runat="server" />
     <asp:CompareValidator ID="cvCurrency" runat="server" ControlToValidate="ddlCurrency" ValueToCompare="-1" Operator="NotEqual" Text="*" />
-    Currency conversion <asp:TextBox ID="txtCurrencyConversion" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CurrencyConversion %>" /> <asp:TextBox ID="txtCurrencyConversion" runat="server" />
     <asp:RequiredFieldValidator ID="rfvCurrencyConversion" runat="server" ControlToValidate="txtCurrencyConversion" Text="*" />
     <asp:RegularExpressionValidator ID="revCurrencyConversion" runat="server" ControlToValidate="txtCurrencyConversion" ValidationExpression="^\d+(\.\d+)?$" Text="*" />
-    Exchange rate <asp:TextBox ID="txtExchangeRate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExchangeRate %>" /> <asp:TextBox ID="txtExchangeRate" runat="server" />
     <asp:RequiredFieldValidator ID="rfvExchangeRate" runat="server" ControlToValidate="txtExchangeRate" Text="*" />
     <asp:RegularExpressionValidator ID="revExchangeRate" runat="server" ControlToValidate="txtExchangeRate" ValidationExpression="^\d+(\.\d+)?$" Text="*" />
     <asp:Label ID="lblTPSText" runat="server" />

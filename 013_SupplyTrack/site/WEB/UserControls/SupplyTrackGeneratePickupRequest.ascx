@@ -55,5 +55,5 @@
         </td>
     </tr>
 </table>
-<asp:Button ID="btnSend" Text="Send" runat="server" OnClick="btnSend_Click" />
+<asp:Button ID="btnSend" Text="<%$ Resources:SupplyTrack, Send %>" runat="server" OnClick="btnSend_Click" />
 <asp:Label ID="lblcaracteres" runat="server" />

@@ -11,7 +11,7 @@
     <asp:ImageButton ID="imgbtnUrgente" runat="server" />
     <asp:LinkButton ID="lkbTrafico" Text="Trafico" runat="server" />
     <div id="DivPO" runat="server"></div>
-    <asp:LinkButton ID="lblPOValue" Text="PO value" runat="server" />
+    <asp:LinkButton ID="lblPOValue" Text="<%$ Resources:SupplyTrack, POValue %>" runat="server" />
     <asp:LinkButton ID="lbtnFacturasV" runat="server" />
     <asp:Label ID="lblEstatusTrafico" runat="server" />
     <div id="DivETA" runat="server"></div>

@@ -5,7 +5,7 @@
 <asp:ScriptManager ID="ScriptManager1" runat="server" />
 <table>
   <tr><td><asp:Label ID="lblUserEmail" Text="User email" runat="server" /></td><td><asp:TextBox ID="txtUserEmail" runat="server" /></td>
-      <td><asp:Label ID="lblAction" Text="Action" runat="server" /></td><td><asp:DropDownList ID="ddlAction" runat="server" /></td></tr>
+      <td><asp:Label ID="lblAction" Text="<%$ Resources:SupplyTrack, Action %>" runat="server" /></td><td><asp:DropDownList ID="ddlAction" runat="server" /></td></tr>
   <tr><td><asp:Label ID="lblActionDate" Text="Action date start" runat="server" /></td>
       <td><asp:TextBox ID="txtActionDateStart" runat="server" /><dramcale:Calendar ID="dteActionDateStart" runat="server" DatePickerMode="true" TextBoxId="txtActionDateStart" />
           <ajax:MaskedEditExtender ID="meeActionDateStart" runat="server" TargetControlID="txtActionDateStart" Mask="99/99/9999" MaskType="Date" />
@@ -14,6 +14,6 @@
       <td><asp:TextBox ID="txtActionDateEnd" runat="server" /><dramcale:Calendar ID="dteActionDateEnd" runat="server" DatePickerMode="true" TextBoxId="txtActionDateEnd" />
           <ajax:MaskedEditExtender ID="meeActionDateEnd" runat="server" TargetControlID="txtActionDateEnd" Mask="99/99/9999" MaskType="Date" />
           <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlExtender="meeActionDateEnd" ControlToValidate="txtActionDateEnd" Text="*" /></td></tr>
-  <tr><td><asp:Label ID="lblFormName" Text="Form name" runat="server" /></td><td><asp:DropDownList ID="ddlFormName" runat="server" /></td>
-      <td><asp:Label ID="lblDocument" Text="Document" runat="server" /></td><td><asp:TextBox ID="txtDocument" runat="server" /></td></tr>
+  <tr><td><asp:Label ID="lblFormName" Text="<%$ Resources:SupplyTrack, FormName %>" runat="server" /></td><td><asp:DropDownList ID="ddlFormName" runat="server" /></td>
+      <td><asp:Label ID="lblDocument" Text="<%$ Resources:SupplyTrack, Document %>" runat="server" /></td><td><asp:TextBox ID="txtDocument" runat="server" /></td></tr>
 </table>

@@ -3,9 +3,9 @@
 <%@ Control Language="C#" AutoEventWireup="true" Inherits="SupplyTrack.WEB.UserControls.ValoresTipoOperacionFilter" %>
 <%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
 <table>
-  <tr><td><asp:Label ID="lblOperationType" Text="Operation type" runat="server" /></td><td><asp:DropDownList ID="ddlOperationType" runat="server" /></td></tr>
-  <tr><td><asp:Label ID="lblStartDate" Text="Start date" runat="server" /></td>
+  <tr><td><asp:Label ID="lblOperationType" Text="<%$ Resources:SupplyTrack, OperationType %>" runat="server" /></td><td><asp:DropDownList ID="ddlOperationType" runat="server" /></td></tr>
+  <tr><td><asp:Label ID="lblStartDate" Text="<%$ Resources:SupplyTrack, StartDate %>" runat="server" /></td>
       <td><asp:TextBox ID="txtStartDate" runat="server" /><dramcale:Calendar ID="dteStart" runat="server" DatePickerMode="true" TextBoxId="txtStartDate" /></td></tr>
-  <tr><td><asp:Label ID="lblEndDate" Text="End date" runat="server" /></td>
+  <tr><td><asp:Label ID="lblEndDate" Text="<%$ Resources:SupplyTrack, EndDate %>" runat="server" /></td>
       <td><asp:TextBox ID="txtEndDate" runat="server" /><dramcale:Calendar ID="dteEnd" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" /></td></tr>
 </table>

@@ -19,7 +19,7 @@ Part model WMS reception <uc:SupplyTrackSearchPartModel ID="CtrlSearchPartModelW
 BLWMS reception <uc:SupplyTrackSearchBL ID="CtrlSearchBLWMSReception" runat="server" />
 WMS reception <uc:SupplyTrackSearchWMSReception ID="CtrlSearchWMSReception" runat="server" />
 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceSeries %>" /> <asp:TextBox ID="txtSerieInvoiceWMSReception" runat="server" />
-Invoice date WMS reception <asp:TextBox ID="txtInvoiceDateWMSReception" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WMSReceptionInvoiceDate %>" /> <asp:TextBox ID="txtInvoiceDateWMSReception" runat="server" />
 <dramcale:Calendar ID="calInvoiceDateWMSReception" runat="server" DatePickerMode="true" TextBoxId="txtInvoiceDateWMSReception" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
 <ajax:MaskedEditExtender ID="meeInvoiceDateWMSReception" runat="server" TargetControlID="txtInvoiceDateWMSReception" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="mevInvoiceDateWMSReception" runat="server" ControlExtender="meeInvoiceDateWMSReception" ControlToValidate="txtInvoiceDateWMSReception" Text="*" />
@@ -35,23 +35,23 @@ To WMS reception <asp:TextBox ID="txtToWMSReception" runat="server" />
 <asp:RequiredFieldValidator ID="reqTxtToWMSReception" runat="server" ControlToValidate="txtToWMSReception" Text="*" />
 Invoice temporary WMS reception <uc:SupplyTrackSearchInvoice ID="CtrlSearchInvoiceTemporaryWMSReception" runat="server" />
 <asp:Label ID="lblStatus" runat="server" />
-Status <asp:RadioButtonList ID="rblStatus" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="All" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /></asp:RadioButtonList>
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Status %>" /> <asp:RadioButtonList ID="rblStatus" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="All" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /></asp:RadioButtonList>
 <asp:Label ID="lblVehicle" runat="server" />
-Vehicle <asp:TextBox ID="txtVehicle" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Vehicle %>" /> <asp:TextBox ID="txtVehicle" runat="server" />
 <asp:Label ID="lblSupplier" runat="server" />
-Supplier <uc:SupplyTrackAutocompleteAdd ID="txtSupplier" runat="server" WebServiceType="Supplier" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Supplier %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtSupplier" runat="server" WebServiceType="Supplier" />
 <asp:Label ID="lblCDNumber" runat="server" />
 CD number <asp:TextBox ID="txtCDNumber" runat="server" />
 <asp:Label ID="lblGALDARIONumber" runat="server" />
-GALDARIO number <asp:TextBox ID="txtGALDARIONumber" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, GALDARIONumber %>" /> <asp:TextBox ID="txtGALDARIONumber" runat="server" />
 <asp:Label ID="lblCustom" runat="server" />
-Custom <asp:TextBox ID="txtCustom" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Custom %>" /> <asp:TextBox ID="txtCustom" runat="server" />
 <asp:Label ID="lblPatent" runat="server" />
-Patent <asp:TextBox ID="txtPatent" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Patent %>" /> <asp:TextBox ID="txtPatent" runat="server" />
 <asp:Label ID="lblCode" runat="server" />
-Code <asp:TextBox ID="txtCode" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Code %>" /> <asp:TextBox ID="txtCode" runat="server" />
 <asp:Label ID="lblDispatchDate" runat="server" />
-Dispatch date <asp:TextBox ID="txtDispatchDate" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DispatchDate %>" /> <asp:TextBox ID="txtDispatchDate" runat="server" />
 <dramcale:Calendar ID="CalendarDispatchDate" runat="server" DatePickerMode="true" TextBoxId="txtDispatchDate" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
 <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtDispatchDate" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlExtender="MaskedEditExtender1" ControlToValidate="txtDispatchDate" Text="*" />
