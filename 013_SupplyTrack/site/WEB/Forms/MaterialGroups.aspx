@@ -4,23 +4,23 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Label ID="lblTitle" runat="server" />
-    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_OnClick" CausesValidation="false" />
-    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnclearFields_OnClick" CausesValidation="false" />
+    <asp:Button ID="btnNew" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNew_OnClick" CausesValidation="false" />
+    <asp:Button ID="btnClearFields" Text="<%$ Resources:SupplyTrack, ClearFields %>" runat="server" OnClick="btnclearFields_OnClick" CausesValidation="false" />
     <asp:UpdatePanel ID="udpResults" runat="server"><ContentTemplate>
         <asp:Label ID="lblName" runat="server" />
-        Name <asp:TextBox ID="txtName" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Name %>" /> <asp:TextBox ID="txtName" runat="server" />
         <asp:RequiredFieldValidator ID="reqTxtName" runat="server" ControlToValidate="txtName" Text="*" />
         <asp:Label ID="lblDescriptionES" runat="server" />
         Description ES <asp:TextBox ID="txtDescriptionES" runat="server" />
         <asp:RequiredFieldValidator ID="reqTxtDescriptionES" runat="server" ControlToValidate="txtDescriptionES" Text="*" />
         <asp:Label ID="lblDescriptionEN" runat="server" />
-        Description EN <asp:TextBox ID="txtDescriptionEN" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Description %>" /> <asp:TextBox ID="txtDescriptionEN" runat="server" />
         <asp:RequiredFieldValidator ID="reqTxtDescriptionEN" runat="server" ControlToValidate="txtDescriptionEN" Text="*" />
-        Same as english <asp:CheckBox ID="chkSameAsEnglish" runat="server" AutoPostBack="true" OnCheckedChanged="chkSameAsEnglish_CheckedChanged" />
-        Same as spanish <asp:CheckBox ID="chkSameAsSpanish" runat="server" AutoPostBack="true" OnCheckedChanged="chkSameAsSpanish_CheckedChanged" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SameAsEnglish %>" /> <asp:CheckBox ID="chkSameAsEnglish" runat="server" AutoPostBack="true" OnCheckedChanged="chkSameAsEnglish_CheckedChanged" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SameAsSpanish %>" /> <asp:CheckBox ID="chkSameAsSpanish" runat="server" AutoPostBack="true" OnCheckedChanged="chkSameAsSpanish_CheckedChanged" />
         <asp:Label ID="lblActive" runat="server" />
-        Active <asp:CheckBox ID="chkActive" runat="server" Checked="true" />
-        Material type <asp:RadioButtonList ID="rdbMaterialType" runat="server">
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:CheckBox ID="chkActive" runat="server" Checked="true" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MaterialType %>" /> <asp:RadioButtonList ID="rdbMaterialType" runat="server">
             <asp:ListItem Value="1" Selected="True" Text="<%$ Resources:SupplyTrack, Part %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, Model %>" />
         </asp:RadioButtonList>
         <asp:HiddenField ID="hdnIdMaterial" runat="server" Value="-1" />
@@ -28,8 +28,8 @@
         <asp:HiddenField ID="hdnDescES" runat="server" />
         <asp:HiddenField ID="hdnDescEN" runat="server" />
         <asp:HiddenField ID="hdnActive" runat="server" />
-        <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_OnClick" />
-        <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_OnClick" CausesValidation="false" />
+        <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_OnClick" />
+        <asp:Button ID="btnBuscar" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnBuscar_OnClick" CausesValidation="false" />
     </ContentTemplate></asp:UpdatePanel>
     <asp:UpdatePanel ID="udpGrid" runat="server"><ContentTemplate>
         <asp:Label ID="lblMensajes" runat="server" />

@@ -6,7 +6,7 @@
     <asp:HiddenField ID="HiddenTotal" runat="server" />
     <asp:HiddenField ID="HiddenCount" runat="server" />
     <asp:HiddenField ID="HiddenNotFound" runat="server" />
-    <asp:Button ID="btnGuardar" Text="Guardar" runat="server" OnClick="btnGuardar_Click" />
+    <asp:Button ID="btnGuardar" Text="<%$ Resources:SupplyTrack, Save %>" runat="server" OnClick="btnGuardar_Click" />
     <asp:Label ID="lbNumRegister" runat="server" />
     <asp:Label ID="LbNotFound" runat="server" />
 <script type="text/javascript">

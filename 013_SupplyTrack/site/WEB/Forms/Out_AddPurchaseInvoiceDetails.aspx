@@ -18,7 +18,7 @@
     <asp:TextBox ID="txtSearchPart" runat="server" />
     <input type="button" id="btnOpenSearchPart" value="Open search part" runat="server" />
     <asp:Button ID="ButtonValidarPart" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" OnClick="btnValidarPart_Click" />
-    <input type="button" id="btnClose" value="Close" runat="server" />
+    <input type="button" id="btnClose" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <dramspli:HorizontalSplitter ID="splOrders" runat="server" />
     <div id="ordersTitle" runat="server"></div>
     <table id="tblGrid" runat="server"><tr><td></td></tr></table>
@@ -66,8 +66,8 @@
       </Columns>
       <Templates>
         <obougrid:GridTemplate ID="SelectTemplate" runat="server"><Template><asp:HiddenField ID="hdnEnableSelection" runat="server" Value="true" /><input type="checkbox" name="chkSelect" /> Quantity <input type="text" name="txtQuantity" value='<%# Eval("CantidadPorFacturarUMC") %>' /> Unitary price <input type="text" name="txtUnitaryPrice" value='<%# Eval("PrecioUnitario") %>' /></Template></obougrid:GridTemplate>
-        <obougrid:GridTemplate ID="MaxMinEvent" runat="server"><Template>Max min event <asp:DropDownList ID="cmbMaxMinEvent" runat="server" /></Template></obougrid:GridTemplate>
-        <obougrid:GridTemplate ID="SelectEventTemplate" runat="server"><Template>Release event <asp:DropDownList ID="cmbReleaseEvent" runat="server" /><asp:Label ID="lblMaxMinEventDate" runat="server" /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="MaxMinEvent" runat="server"><Template><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MaxMinEvent %>" /> <asp:DropDownList ID="cmbMaxMinEvent" runat="server" /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="SelectEventTemplate" runat="server"><Template><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ReleaseEvent %>" /> <asp:DropDownList ID="cmbReleaseEvent" runat="server" /><asp:Label ID="lblMaxMinEventDate" runat="server" /></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="Hazmat" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
       </Templates>
     </obougrid:Grid>

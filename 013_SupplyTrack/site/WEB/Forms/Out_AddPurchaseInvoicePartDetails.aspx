@@ -8,7 +8,7 @@
     <asp:UpdatePanel ID="udpMessages" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblMessages" runat="server" />
     <asp:Button ID="btnShowMessages" Text="Show messages" runat="server" OnClick="btnShowMessages_Click" />
-    <asp:Button ID="btnReload" Text="Reload" runat="server" OnClick="btnReload_Click" />
+    <asp:Button ID="btnReload" Text="<%$ Resources:SupplyTrack, Reload %>" runat="server" OnClick="btnReload_Click" />
     <obougrid:Grid ID="grdPurchaseInvoiceItems" runat="server" AutoGenerateColumns="false" Onrebind="grdPurchaseInvoiceItems_rebind">
       <Columns>
         <obougrid:Column DataField="Item" />

@@ -54,7 +54,7 @@
     <asp:RegularExpressionValidator ID="revAddQuantity" runat="server" ControlToValidate="txtAddQuantity" ValidationExpression=".*" Text="*" />
     Add unit price <asp:TextBox ID="txtAddUnitPrice" runat="server" />
     <asp:RegularExpressionValidator ID="revAddUnitPrice" runat="server" ControlToValidate="txtAddUnitPrice" ValidationExpression=".*" Text="*" />
-    Comments <asp:TextBox ID="txtComments" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Comments %>" /> <asp:TextBox ID="txtComments" runat="server" />
     <obougrid:Grid ID="grdSupplierTaxes" runat="server" AutoGenerateColumns="false">
       <Columns>
         <obougrid:Column DataField="IdTax"><TemplateSettings TemplateId="SelectTax" /></obougrid:Column>
@@ -215,7 +215,7 @@
     <asp:Button ID="btnLoadCarrierDoc" Text="Load carrier doc" runat="server" OnClick="btnLoadCarrierDoc_Click" />
     <input type="button" id="btnCloseLoadCarrier" value="Close load carrier" runat="server" />
     <div id="lblTitle" runat="server"></div>
-    <input type="button" id="btnClose" value="Close" runat="server" />
+    <input type="button" id="btnClose" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <asp:Label ID="lblGralMessage" runat="server" />
     <obougrid:Grid ID="grdPurchaseInvoiceItems" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdPurchaseInvoiceItems_update" OnDeleteCommand="grdPurchaseInvoiceItems_delete" OnRowDataBound="grdPurchaseInvoiceItems_RowDataBound">
       <Columns>

@@ -7,8 +7,8 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:UpdatePanel ID="udpTitle" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblTitle" runat="server" />
-    <asp:Button ID="btnSearch" Text="Search" runat="server" CausesValidation="false" OnClick="btnSearch_OnClick" />
-    <asp:Button ID="btnClear" Text="Clear" runat="server" CausesValidation="false" OnClick="btnClear_OnClick" />
+    <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" CausesValidation="false" OnClick="btnSearch_OnClick" />
+    <asp:Button ID="btnClear" Text="<%$ Resources:SupplyTrack, Clear %>" runat="server" CausesValidation="false" OnClick="btnClear_OnClick" />
     <asp:UpdatePanel ID="udpSearchInvoices" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblSearchInvoicesTitle" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblSearchInvoicesTitle" runat="server" />
@@ -39,7 +39,7 @@
         select: function (event, ui) { $('#<%= hdfIdSerialNumberAutoComplete.ClientID %>').val(ui.item.id); }
     });
     </script>
-    <asp:Button ID="btnSelectInvoice" Text="Select invoice" runat="server" OnClick="btnSelectInvoice_OnClick" />
+    <asp:Button ID="btnSelectInvoice" Text="<%$ Resources:SupplyTrack, SelectInvoice %>" runat="server" OnClick="btnSelectInvoice_OnClick" />
     <asp:Button ID="btnSelectSerialTagNumber" Text="Select serial tag number" runat="server" OnClick="btnSelectSerialTagNumber_OnClick" />
     <asp:Label ID="lblFactura" runat="server" />
     <asp:LinkButton ID="lkbInvoice" runat="server" />
@@ -49,7 +49,7 @@
     <table id="tblInvoiceDetailsTitle" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblInvoiceDetailsTitle" runat="server" />
     <table id="tblInvoiceDetails" runat="server"><tr><td></td></tr></table>
-    Invoice details <asp:DropDownList ID="ddlInvoiceDetails" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlInvoiceDetails_OnSelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceDetails %>" /> <asp:DropDownList ID="ddlInvoiceDetails" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlInvoiceDetails_OnSelectedIndexChanged" />
     <table id="tblLabels" runat="server"><tr><td></td></tr></table>
     <table id="tblPedimento" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblModel" runat="server" />
@@ -79,15 +79,15 @@
     <asp:TextBox ID="txtSerialNumber" runat="server" />
     <asp:HiddenField ID="hdfIdSerialNumber" runat="server" />
     <asp:Label ID="lblTagNumber" runat="server" />
-    Tag number <asp:TextBox ID="txtTagNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NumeroTAG %>" /> <asp:TextBox ID="txtTagNumber" runat="server" />
     <asp:HiddenField ID="hdfIdTagNumberXSerialNumber" runat="server" />
     <asp:Label ID="lblLocation" runat="server" />
-    Location <asp:TextBox ID="txtLocation" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Location %>" /> <asp:TextBox ID="txtLocation" runat="server" />
     <asp:Label ID="lblComments" runat="server" />
-    Comments <asp:TextBox ID="txtComments" runat="server" />
-    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_OnClick" />
-    <asp:Button ID="btnNewDetail" Text="New detail" runat="server" CausesValidation="false" OnClick="btnNewDetail_OnClick" />
-    <asp:Button ID="btnDelete" Text="Delete" runat="server" CausesValidation="false" OnClick="btnDelete_OnClick" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Comments %>" /> <asp:TextBox ID="txtComments" runat="server" />
+    <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_OnClick" />
+    <asp:Button ID="btnNewDetail" Text="<%$ Resources:SupplyTrack, NewDetail %>" runat="server" CausesValidation="false" OnClick="btnNewDetail_OnClick" />
+    <asp:Button ID="btnDelete" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" CausesValidation="false" OnClick="btnDelete_OnClick" />
     <asp:Label ID="lblMessage" runat="server" />
     <asp:UpdatePanel ID="udpImages" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblUploadImages" runat="server"><tr><td></td></tr></table>

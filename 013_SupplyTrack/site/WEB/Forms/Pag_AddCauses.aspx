@@ -4,7 +4,7 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="scm1" runat="server" />
     <div id="lblTitle" runat="server"></div>
-    <asp:Button ID="btnNew" runat="server" Text="New" OnClick="btnNew_Click" CausesValidation="false" />
+    <asp:Button ID="btnNew" runat="server" Text="<%$ Resources:SupplyTrack, New %>" OnClick="btnNew_Click" CausesValidation="false" />
     <asp:Button ID="btnClearFields" runat="server" Text="Clear" OnClick="btnClearFields_Click" CausesValidation="false" />
     <asp:HiddenField ID="hfIdCausa" runat="server" />
     <asp:HiddenField ID="hfIdCriteria" runat="server" />
@@ -19,8 +19,8 @@
         <tr><td>Language</td><td><asp:DropDownList ID="ddlLanguage" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlLanguage_Change"><asp:ListItem Value="es-MX" Text="<%$ Resources:SupplyTrack, Spanish %>" /><asp:ListItem Value="en-US" Text="<%$ Resources:SupplyTrack, English %>" /></asp:DropDownList></td></tr>
         <tr><td>Active</td><td><asp:CheckBox ID="cbActive" runat="server" Checked="true" /></td></tr>
     </table>
-    <asp:Button ID="btnApply" runat="server" Text="Apply" OnClick="btnApply_Click" ValidationGroup="Apply" />
-    <asp:Button ID="btnSearch" runat="server" Text="Search" OnClick="btnSearch_Click" CausesValidation="false" />
+    <asp:Button ID="btnApply" runat="server" Text="<%$ Resources:SupplyTrack, Apply %>" OnClick="btnApply_Click" ValidationGroup="Apply" />
+    <asp:Button ID="btnSearch" runat="server" Text="<%$ Resources:SupplyTrack, Search %>" OnClick="btnSearch_Click" CausesValidation="false" />
     <table><tr id="trCausesResults" runat="server" visible="false"><td>
         <asp:GridView ID="grdCausesResult" runat="server" AutoGenerateColumns="false" AllowPaging="true" PageSize="20" OnPageIndexChanging="grdCausesResult_PageIndexChanging" OnSelectedIndexChanged="grdCausesResult_SelectedIndexChanged" OnRowDataBound="grdCausesResult_RowDataBound">
             <Columns>

@@ -9,21 +9,21 @@
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:HiddenField ID="HFIdCorporate" runat="server" />
     <asp:Label ID="lblTitle" runat="server" />
-    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" CausesValidation="false" />
-    <asp:Button ID="btnNewSearch" Text="New search" runat="server" OnClick="btnNewSearch_Click" CausesValidation="false" />
-    <asp:Button ID="btnClear" Text="Clear" runat="server" OnClick="btnClear_Click" CausesValidation="false" />
+    <asp:Button ID="btnNew" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNew_Click" CausesValidation="false" />
+    <asp:Button ID="btnNewSearch" Text="<%$ Resources:SupplyTrack, NewSearch %>" runat="server" OnClick="btnNewSearch_Click" CausesValidation="false" />
+    <asp:Button ID="btnClear" Text="<%$ Resources:SupplyTrack, Clear %>" runat="server" OnClick="btnClear_Click" CausesValidation="false" />
     <asp:Label ID="lblCorporateNumber" runat="server" />
-    Corporate number <asp:TextBox ID="txtCorporateNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CorporateNumber %>" /> <asp:TextBox ID="txtCorporateNumber" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredCorporateNumber" runat="server" ControlToValidate="txtCorporateNumber" Text="*" />
     <asp:Label ID="lblCorporateName" runat="server" />
-    Corporate name <asp:TextBox ID="txtCorporateName" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CorporateName %>" /> <asp:TextBox ID="txtCorporateName" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredCorporateName" runat="server" ControlToValidate="txtCorporateName" Text="*" />
     <asp:Label ID="lblActive" runat="server" />
-    Active <asp:CheckBox ID="chkActive" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:CheckBox ID="chkActive" runat="server" />
     <asp:Label ID="lblCompanies" runat="server" />
-    <asp:Button ID="btnCompanies" Text="Companies" runat="server" OnClick="btnCompanies_Click" />
+    <asp:Button ID="btnCompanies" Text="<%$ Resources:SupplyTrack, Companies %>" runat="server" OnClick="btnCompanies_Click" />
     <asp:Label ID="lblExceptions" runat="server" />
-    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_Click" />
     <dramwind:Dialog ID="dlgCompanies" runat="server">
     <asp:Label ID="lblNumberNameCompany" runat="server" />
     <asp:TextBox ID="txtNumberNameCompany" runat="server" />
@@ -40,7 +40,7 @@
     });
     </script>
     <asp:RequiredFieldValidator ID="RequiredNumberNameCompany" runat="server" ControlToValidate="txtNumberNameCompany" Text="*" ValidationGroup="Companies" />
-    <asp:Button ID="btnAdd" Text="Add" runat="server" OnClick="btnAdd_Click" ValidationGroup="Companies" />
+    <asp:Button ID="btnAdd" Text="<%$ Resources:SupplyTrack, Add %>" runat="server" OnClick="btnAdd_Click" ValidationGroup="Companies" />
     <asp:Label ID="lblError" runat="server" />
     <table><tr id="Tr1" runat="server"><td></td></tr></table>
     <asp:GridView ID="grdCompanies" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnRowDeleting="gridDelete" OnPageIndexChanging="OnPageIndexChanging">

@@ -7,12 +7,12 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:UpdatePanel ID="UpdateTexts" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblTitulo" runat="server" />
-    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
+    <asp:Button ID="btnClearFields" Text="<%$ Resources:SupplyTrack, ClearFields %>" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
     <table><tr id="trSupplier" runat="server"><td></td></tr></table>
     Supplier <uc:SupplyTrackSearchEntity ID="searchSupplier" runat="server" />
-    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" CausesValidation="false" />
+    <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnSearch_Click" CausesValidation="false" />
     <asp:Label ID="lblinicialFolio" runat="server" />
-    Inicial folio <asp:TextBox ID="txtInicialFolio" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InitialFolio %>" /> <asp:TextBox ID="txtInicialFolio" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtInicialFolio" Text="*" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidator1" runat="server" ControlToValidate="txtInicialFolio" ValidationExpression="\d+" Text="*" />
     <asp:Label ID="lblFinalFolio" runat="server" />
@@ -20,7 +20,7 @@
     <asp:RequiredFieldValidator ID="RequiredFieldValidator4" runat="server" ControlToValidate="txtFinalFolio" Text="*" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidator2" runat="server" ControlToValidate="txtFinalFolio" ValidationExpression="\d+" Text="*" />
     <asp:Label ID="lblSerie" runat="server" />
-    Serie <asp:TextBox ID="txtSerie" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Series %>" /> <asp:TextBox ID="txtSerie" runat="server" />
     <asp:Label ID="lblApDate" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ApprovalDate %>" /> <asp:TextBox ID="txtApprov" runat="server" />
     <ajax:MaskedEditExtender ID="mskTxtApprov" runat="server" TargetControlID="txtApprov" Mask="99/99/9999" MaskType="Date" />
@@ -38,7 +38,7 @@
     <asp:RegularExpressionValidator ID="RegularExpressionValidator4" runat="server" ControlToValidate="txtAppNumber" ValidationExpression="\d+" Text="*" />
     <asp:Label ID="lblFormatDate" runat="server" />
     <asp:Label ID="lblVigencia" runat="server" />
-    Validity <asp:TextBox ID="txtValidity" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Validity %>" /> <asp:TextBox ID="txtValidity" runat="server" />
     <ajax:MaskedEditExtender ID="mskTxtValidity" runat="server" TargetControlID="txtValidity" Mask="99/99/9999" MaskType="Date" />
     <dramcale:Calendar ID="calendar1" runat="server" DatePickerMode="true" TextBoxId="txtValidity" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator3" runat="server" ControlToValidate="txtValidity" Text="*" />
@@ -46,7 +46,7 @@
     <asp:CompareValidator ID="cmptxtValidity" runat="server" ControlToValidate="txtValidity" Operator="DataTypeCheck" Type="Date" Text="*" />
     <asp:Label ID="lblFormatDate0" runat="server" />
     <asp:Label ID="lblMessages" runat="server" />
-    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_Click" />
     <asp:UpdatePanel ID="updateGrid" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:GridView ID="grdFolios" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnPageIndexChanging="grdFolios_PageIndexChanging" OnRowUpdating="grd_RowUpdating">
         <Columns>

@@ -17,15 +17,15 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Minimum %>" /> <asp:TextBox ID="TextBoxMinimum" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Supplier %>" /> <asp:TextBox ID="TextBoxSupplier" runat="server" />
     <asp:Button ID="btnAddToCoverage" Text="Add to coverage" runat="server" OnClick="btnAddToCoverage_Click" />
-    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="ButtonSave_Click" />
-    <asp:Button ID="btnCreateSCMInvoice" Text="Create SCM invoice" runat="server" />
-    <asp:Button ID="btnDelete" Text="Delete" runat="server" OnClick="btnDelete_Click" />
-    <asp:Button ID="btnNew" Text="New" runat="server" OnClientClick="location.href = 'Pag_AddInsurance.aspx'; return false;" />
-    <input type="button" id="btnOpenSearchSupplier" value="Open search supplier" runat="server" />
+    <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="ButtonSave_Click" />
+    <asp:Button ID="btnCreateSCMInvoice" Text="<%$ Resources:SupplyTrack, CreateSCMInvoice %>" runat="server" />
+    <asp:Button ID="btnDelete" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" OnClick="btnDelete_Click" />
+    <asp:Button ID="btnNew" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClientClick="location.href = 'Pag_AddInsurance.aspx'; return false;" />
+    <input type="button" id="btnOpenSearchSupplier" value="<%$ Resources:SupplyTrack, SearchSupplier %>" runat="server" />
     <asp:Button ID="btnRemoveFromCoverage" Text="Remove from coverage" runat="server" OnClick="btnRemoveFromCoverage_Click" />
-    <asp:Button ID="btnSCMInvoice" Text="SCM invoice" runat="server" />
-    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClientClick="location.href = 'Pag_SearchInsurance.aspx'; return false;" />
-    <asp:Button ID="btnValidateSupplier" Text="Validate supplier" runat="server" OnClick="btnValidateSupplier_Click" />
+    <asp:Button ID="btnSCMInvoice" Text="<%$ Resources:SupplyTrack, SCMInvoice %>" runat="server" />
+    <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClientClick="location.href = 'Pag_SearchInsurance.aspx'; return false;" />
+    <asp:Button ID="btnValidateSupplier" Text="<%$ Resources:SupplyTrack, ValidateSupplier %>" runat="server" OnClick="btnValidateSupplier_Click" />
     <dramcale:Calendar ID="calendarDateFrom" runat="server" DatePickerMode="true" TextBoxId="TextBoxDateFrom" />
     <dramcale:Calendar ID="calendarDateTo" runat="server" DatePickerMode="true" TextBoxId="TextBoxDateTo" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Incoterm %>" /> <asp:CheckBoxList ID="cklIncoterms" runat="server" DataTextField="Name" DataValueField="IdCatalog" />

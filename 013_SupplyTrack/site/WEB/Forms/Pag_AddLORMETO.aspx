@@ -5,7 +5,7 @@
     <asp:UpdatePanel ID="udpAddLORMETO" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="lblTitle" runat="server"></div>
     <asp:HiddenField ID="idReceptionDetail" runat="server" />
-    <asp:Button ID="btnClose" Text="Close" runat="server" OnClientClick="window.close(); return false;" />
+    <asp:Button ID="btnClose" Text="<%$ Resources:SupplyTrack, Close %>" runat="server" OnClientClick="window.close(); return false;" />
     <asp:Label ID="lblPartModel" runat="server" />
     <asp:Label ID="lblPartModelData" runat="server" />
     <asp:Label ID="lblType" runat="server" />

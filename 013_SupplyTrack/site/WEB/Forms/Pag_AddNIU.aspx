@@ -4,7 +4,7 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <div id="lbltle" runat="server"></div>
-    <asp:Button ID="btnClose" Text="Close" runat="server" OnClientClick="window.close(); return false;" />
+    <asp:Button ID="btnClose" Text="<%$ Resources:SupplyTrack, Close %>" runat="server" OnClientClick="window.close(); return false;" />
     <asp:GridView ID="grdNIU" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnRowEditing="grdNIU_RowEditing" OnRowUpdating="grdNIU_RowUpdating" OnRowCancelingEdit="grdNIU_RowCancelingEdit" OnPageIndexChanging="grdNIU_PageIndexChanging">
         <Columns>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdDODADetail" runat="server" Text='<%# Eval("IdDODADetail") %>' /></ItemTemplate></asp:TemplateField>

@@ -21,7 +21,7 @@
     <asp:TextBox ID="txtEmails" runat="server" />
     <asp:RequiredFieldValidator ID="rfv_txtEmails" runat="server" ControlToValidate="txtEmails" Text="*" />
     <asp:RegularExpressionValidator ID="rev_txtEmails" runat="server" ControlToValidate="txtEmails" Text="*" ValidationExpression="^\s*[\w.+-]+@[\w-]+(\.[\w-]+)+\s*([;,]\s*[\w.+-]+@[\w-]+(\.[\w-]+)+\s*)*$" />
-    Activo <asp:CheckBox ID="chkActivo" runat="server" Checked="true" />
-    <asp:Button ID="btnApply" runat="server" Text="Apply" OnClick="btnApply_Click" />
-    <asp:Button ID="btnClean" runat="server" Text="Clean" OnClick="btnClean_Click" CausesValidation="false" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:CheckBox ID="chkActivo" runat="server" Checked="true" />
+    <asp:Button ID="btnApply" runat="server" Text="<%$ Resources:SupplyTrack, Apply %>" OnClick="btnApply_Click" />
+    <asp:Button ID="btnClean" runat="server" Text="<%$ Resources:SupplyTrack, ClearFields %>" OnClick="btnClean_Click" CausesValidation="false" />
 </asp:Content>

@@ -23,23 +23,23 @@
     <asp:HiddenField ID="hdnIdInvoiceForRedirect" runat="server" />
     <asp:HiddenField ID="hdnHabilitarCamposCOVE" runat="server" />
     <div id="lblTitulo" runat="server"></div>
-    <asp:Button ID="btnNew" Text="New" runat="server" CausesValidation="false" OnClick="btnNew_Click" />
-    <input type="button" id="btnSearch" value="Search" runat="server" />
-    <input type="button" id="btnPrint" value="Print" runat="server" onclick="OpenPrintInvoice()" />
+    <asp:Button ID="btnNew" Text="<%$ Resources:SupplyTrack, New %>" runat="server" CausesValidation="false" OnClick="btnNew_Click" />
+    <input type="button" id="btnSearch" value="<%$ Resources:SupplyTrack, Search %>" runat="server" />
+    <input type="button" id="btnPrint" value="<%$ Resources:SupplyTrack, btnPrint %>" runat="server" onclick="OpenPrintInvoice()" />
     <asp:Button ID="btnSameInvoiceNew" Text="Same invoice new" runat="server" OnClick="btnSameInvoiceNew_Click" CausesValidation="false" />
-    <input type="button" id="btnCreateOrder" value="Create order" runat="server" />
+    <input type="button" id="btnCreateOrder" value="<%$ Resources:SupplyTrack, CreateOrder %>" runat="server" />
     <input type="button" id="btnCarrierDocumentNew" value="Carrier document new" runat="server" onclick="OpenCarrierDocumentNew()" />
     <input type="button" id="btnCarrierDocumentExist" value="Carrier document exist" runat="server" onclick="OpenCarrierDocumentExist()" />
     <asp:Button ID="ButtonGenerateInvoiceFromCanceled" Text="Generate invoice from canceled" runat="server" OnClick="ButtonGenerateInvoiceFromCanceled_Click" />
-    <input type="button" id="btnLandedCost" value="Landed cost" runat="server" />
-    <asp:Button ID="btnEventManagement" Text="Event management" runat="server" />
-    <input type="button" id="btnClose" value="Close" runat="server" />
+    <input type="button" id="btnLandedCost" value="<%$ Resources:SupplyTrack, LandedCost %>" runat="server" />
+    <asp:Button ID="btnEventManagement" Text="<%$ Resources:SupplyTrack, EventManagement %>" runat="server" />
+    <input type="button" id="btnClose" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <uc:ManualException ID="exception" runat="server" />
     <asp:Image ID="imgWarningCurrency" runat="server" />
     <asp:Label ID="lblHazmat" runat="server" />
     <asp:UpdatePanel ID="udpGeneral" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Button ID="ButtonLastInvoice" Text="Last invoice" runat="server" CausesValidation="false" OnClick="ButtonLastInvoice_Click" />
-    <asp:Button ID="btnReload" Text="Reload" runat="server" OnClick="btnReload_Click" />
+    <asp:Button ID="btnReload" Text="<%$ Resources:SupplyTrack, Reload %>" runat="server" OnClick="btnReload_Click" />
     <asp:Label ID="lblExceptions" runat="server" />
     <div id="labelInvoiceState" runat="server"></div>
     <table id="tblGeneralInformation" runat="server"><tr><td></td></tr></table>
@@ -70,13 +70,13 @@
     <table><tr><td id="tdAutogenerate" runat="server"></td></tr></table>
     <asp:CheckBox ID="chkAutogenerate" runat="server" AutoPostBack="true" OnCheckedChanged="AutogenerateInvoiceNumber_OnClick" />
     <asp:Label ID="lblInvoiceType" runat="server" />
-    Invoice type <asp:DropDownList ID="ddlInvoiceType" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceType %>" /> <asp:DropDownList ID="ddlInvoiceType" runat="server" />
     <asp:CompareValidator ID="cmvInvoiceType" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="ddlInvoiceType" Operator="DataTypeCheck" Type="String" />
     <asp:Literal ID="Literal1" runat="server" />
     <asp:Label ID="lblInvoiceERPType" runat="server" />
     <uc:SupplyTrackInvoiceUUID ID="txtUUID" runat="server" />
     <asp:Image ID="imgWarningUUID" runat="server" />
-    Invoice date <asp:TextBox ID="txtInvoiceDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceDate %>" /> <asp:TextBox ID="txtInvoiceDate" runat="server" />
     <dramcale:Calendar ID="dteInvoice" runat="server" DatePickerMode="true" TextBoxId="txtInvoiceDate" OnDateChanged="dteInvoice_DateChanged1" />
     <asp:RequiredFieldValidator ID="vldRequieredInvoiceDate" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtInvoiceDate" />
     <ajax:MaskedEditExtender ID="mskInvoiceDate" runat="server" TargetControlID="txtInvoiceDate" Mask="99/99/9999" MaskType="Date" />
@@ -85,7 +85,7 @@
     <asp:TextBox ID="txtControlNumber" runat="server" />
     <asp:Label ID="lblDeliveryNumber" runat="server" />
     <asp:Label ID="lblRefServicioAlmacen" runat="server" />
-    Delivery number <asp:TextBox ID="txtDeliveryNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DeliveryNumber %>" /> <asp:TextBox ID="txtDeliveryNumber" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WarehouseServiceReference %>" /> <asp:TextBox ID="txtRefServicioAlmacen" runat="server" />
     <asp:Label ID="lbleDocument" runat="server" />
     eDocument <asp:TextBox ID="txteDocument" runat="server" />
@@ -94,9 +94,9 @@
     Numero auditoria <asp:TextBox ID="txbNumeroAuditoria" runat="server" />
     <asp:RegularExpressionValidator ID="revNumeroAuditoria" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txbNumeroAuditoria" ValidationExpression=".*" />
     <asp:Label ID="lblFungeCertificadoOrigen" runat="server" />
-    Funge certificado origen <asp:CheckBox ID="chkFungeCertificadoOrigen" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FungeCertificadoOrigen %>" /> <asp:CheckBox ID="chkFungeCertificadoOrigen" runat="server" />
     <asp:Label ID="lblNumeroExportadorAutorizado" runat="server" />
-    Numero exportador autorizado <asp:TextBox ID="txtNumeroExportadorAutorizado" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NumeroExportadorAutorizado %>" /> <asp:TextBox ID="txtNumeroExportadorAutorizado" runat="server" />
     <table><tr id="trPaymentDate" runat="server"><td></td></tr></table>
     <asp:Label ID="lblPaymentDate" runat="server" />
     <asp:HiddenField ID="hdnSupplierLocationId" runat="server" />
@@ -119,11 +119,11 @@
     <asp:HiddenField ID="hdnEmisorExtNumber" runat="server" />
     <asp:HiddenField ID="hdnEmisorIntNumber" runat="server" />
     <asp:HiddenField ID="hdnEmisorNeighborhood" runat="server" />
-    <asp:Button ID="btnValidateSupplierLocation" Text="Validate supplier location" runat="server" CausesValidation="false" OnClick="btnValidateSupplierLocation_Click" />
-    <input type="button" id="btnOpenSearchSupplierLocation" value="Open search supplier location" runat="server" onclick="OpenWindowSearchSupplierLocation()" />
+    <asp:Button ID="btnValidateSupplierLocation" Text="<%$ Resources:SupplyTrack, ValidateSupplierLocation %>" runat="server" CausesValidation="false" OnClick="btnValidateSupplierLocation_Click" />
+    <input type="button" id="btnOpenSearchSupplierLocation" value="<%$ Resources:SupplyTrack, SearchSupplierLocation %>" runat="server" onclick="OpenWindowSearchSupplierLocation()" />
     <asp:Button ID="btnDeleteSupplier" runat="server" OnClick="btnDeletesupplier_Click" />
     <asp:RequiredFieldValidator ID="rfvSupplierLocation" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtSupplierLocation" />
-    Customer location <asp:TextBox ID="txtCustomerLocation" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CustomerLocation %>" /> <asp:TextBox ID="txtCustomerLocation" runat="server" />
     <asp:HiddenField ID="hdnCustomerLocationNumber" runat="server" />
     <asp:HiddenField ID="hdnReceptorRazonSocial" runat="server" />
     <asp:HiddenField ID="hdnReceptorTaxId" runat="server" />
@@ -137,9 +137,9 @@
     <asp:HiddenField ID="hdnReceptorExtNumber" runat="server" />
     <asp:HiddenField ID="hdnReceptorIntNumber" runat="server" />
     <asp:HiddenField ID="hdnReceptorNeighborhood" runat="server" />
-    <asp:Button ID="btnValidateCustomerLocation" Text="Validate customer location" runat="server" CausesValidation="false" OnClick="btnValidateCustomerLocation_Click" />
-    <input type="button" id="btnOpenSearchCustomerLocation" value="Open search customer location" runat="server" onclick="OpenWindowSearchCustomerLocation()" />
-    <asp:Button ID="btnEditCustomerLocation" Text="Edit customer location" runat="server" OnClick="btnEditLocationCustomer_Click" />
+    <asp:Button ID="btnValidateCustomerLocation" Text="<%$ Resources:SupplyTrack, ValidateCustomerLocation %>" runat="server" CausesValidation="false" OnClick="btnValidateCustomerLocation_Click" />
+    <input type="button" id="btnOpenSearchCustomerLocation" value="<%$ Resources:SupplyTrack, SearchCustomerLocation %>" runat="server" onclick="OpenWindowSearchCustomerLocation()" />
+    <asp:Button ID="btnEditCustomerLocation" Text="<%$ Resources:SupplyTrack, EditCustomerLocation %>" runat="server" OnClick="btnEditLocationCustomer_Click" />
     <asp:HiddenField ID="hdnCompanyShipperRazonSocial" runat="server" />
     <asp:HiddenField ID="hdnCompanyShipperTaxId" runat="server" />
     <asp:HiddenField ID="hdnCompanyShipperIdPais" runat="server" Value="-1" />
@@ -188,7 +188,7 @@
     <table><tr id="trBehalfTo" runat="server"><td></td></tr></table>
     <asp:TextBox ID="txtAutoBehalfCompany" runat="server" />
     <asp:HiddenField ID="hdnIdCompanyShipper" runat="server" Value="-1" />
-    Deliver to <asp:TextBox ID="txtDeliverTo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DeliverTo %>" /> <asp:TextBox ID="txtDeliverTo" runat="server" />
     <asp:HiddenField ID="hdnDeliverTo" runat="server" Value="-1" OnValueChanged="hdnDeliverToChange_event" />
 <script type="text/javascript">
 // Deliver to: the company's customer locations (Customer.asmx GetListCustomerLocation, its id the location's) by customer
@@ -214,7 +214,7 @@
     });
 })();
 </script>
-    <asp:Button ID="btnEditDeliverToLocation" Text="Edit deliver to location" runat="server" OnClick="btnEditLocationDeliverTo_Click" />
+    <asp:Button ID="btnEditDeliverToLocation" Text="<%$ Resources:SupplyTrack, EditDeliverToLocation %>" runat="server" OnClick="btnEditLocationDeliverTo_Click" />
     <asp:HiddenField ID="hdnDeliverToRazonSocial" runat="server" />
     <asp:HiddenField ID="hdnDeliverToTaxId" runat="server" />
     <asp:HiddenField ID="hdnDeliverToIdPais" runat="server" Value="-1" />
@@ -254,11 +254,11 @@
     <asp:HiddenField ID="hdnDestinationLocationId" runat="server" />
     <asp:HiddenField ID="hdnDestinationId" runat="server" />
     <asp:Label ID="lblCarrierNumber" runat="server" />
-    Carrier location <asp:TextBox ID="txtCarrierLocation" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CarrierLocation %>" /> <asp:TextBox ID="txtCarrierLocation" runat="server" />
     <asp:HiddenField ID="hdnCarrierLocationNumber" runat="server" />
-    <asp:Button ID="btnValidateCarrier" Text="Validate carrier" runat="server" CausesValidation="false" OnClick="btnValidateCarrier_Click" />
-    <input type="button" id="btnOpenSearchCarrier" value="Open search carrier" runat="server" onclick="OpenWindowSearchCarrierLocation()" />
-    <asp:Button ID="btnEditCarrierLocation" Text="Edit carrier location" runat="server" OnClick="btnEditLocationCarrier_Click" />
+    <asp:Button ID="btnValidateCarrier" Text="<%$ Resources:SupplyTrack, ValidateCarrier %>" runat="server" CausesValidation="false" OnClick="btnValidateCarrier_Click" />
+    <input type="button" id="btnOpenSearchCarrier" value="<%$ Resources:SupplyTrack, SearchCarrier %>" runat="server" onclick="OpenWindowSearchCarrierLocation()" />
+    <asp:Button ID="btnEditCarrierLocation" Text="<%$ Resources:SupplyTrack, EditCarrierLocation %>" runat="server" OnClick="btnEditLocationCarrier_Click" />
     <asp:HiddenField ID="hdnCarrierRazonSocial" runat="server" />
     <asp:HiddenField ID="hdnCarrierTaxId" runat="server" />
     <asp:HiddenField ID="hdnCarrierDireccion" runat="server" />
@@ -268,10 +268,10 @@
     <asp:HiddenField ID="hdnCarrierIdCiudad" runat="server" Value="-1" />
     <asp:HiddenField ID="hdnCarrierCiudad" runat="server" />
     <asp:HiddenField ID="hdnCarrierCodigoPostal" runat="server" />
-    Destination location <asp:TextBox ID="txtDestinationLocation" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DestinationLocation %>" /> <asp:TextBox ID="txtDestinationLocation" runat="server" />
     <asp:HiddenField ID="hdnDestinationLocationNumber" runat="server" />
-    <asp:Button ID="btnValidateDestination" Text="Validate destination" runat="server" CausesValidation="false" OnClick="btnValidateDestination_Click" />
-    <input type="button" id="btnSearchDestinationLocation" value="Search destination location" runat="server" onclick="OpenWindowSearchDestinationLocation()" />
+    <asp:Button ID="btnValidateDestination" Text="<%$ Resources:SupplyTrack, ValidateDestination %>" runat="server" CausesValidation="false" OnClick="btnValidateDestination_Click" />
+    <input type="button" id="btnSearchDestinationLocation" value="<%$ Resources:SupplyTrack, SearchDestinationLocation %>" runat="server" onclick="OpenWindowSearchDestinationLocation()" />
     <asp:RequiredFieldValidator ID="rfvDestinationLocation" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtDestinationLocation" />
     <asp:Label ID="lblCarrierName" runat="server" />
     <asp:Label ID="lblInfoCarrierName" runat="server" />
@@ -299,17 +299,17 @@
     <table id="tblOrderSelector" runat="server"><tr><td></td></tr></table>
     <asp:TextBox ID="txtOrder" runat="server" />
     <asp:HiddenField ID="hdnOrderId" runat="server" />
-    <asp:Button ID="btnValidateOrder" Text="Validate order" runat="server" CausesValidation="false" OnClick="btnValidateOrder_Click" />
-    <input type="button" id="btnOpenSearchOrder" value="Open search order" runat="server" />
+    <asp:Button ID="btnValidateOrder" Text="<%$ Resources:SupplyTrack, ValidateOrder %>" runat="server" CausesValidation="false" OnClick="btnValidateOrder_Click" />
+    <input type="button" id="btnOpenSearchOrder" value="<%$ Resources:SupplyTrack, SearchOrder %>" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Seller %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompSeller" runat="server" WebServiceType="UsersUserName" />
     <webc:DropDownListEx ID="cmbCurrency" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbCurrency_SelectedIndexChanged" />
-    <asp:Button ID="btnValidateCurrency" Text="Validate currency" runat="server" CausesValidation="false" OnClick="btnValidateCurrency_Click" />
-    <input type="button" id="btnOpenSearchCurrency" value="Open search currency" runat="server" onclick="OpenWindowSearchCurrency()" />
+    <asp:Button ID="btnValidateCurrency" Text="<%$ Resources:SupplyTrack, ValidateCurrency %>" runat="server" CausesValidation="false" OnClick="btnValidateCurrency_Click" />
+    <input type="button" id="btnOpenSearchCurrency" value="<%$ Resources:SupplyTrack, SearchCurrency %>" runat="server" onclick="OpenWindowSearchCurrency()" />
     <asp:CompareValidator ID="vldCurrency" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="cmbCurrency" Operator="NotEqual" ValueToCompare="-1" />
     <asp:Label ID="lblPaymentTerms" runat="server" />
     <webc:DropDownListEx ID="cmbPaymentTerms" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbPaymentTerms_SelectedIndexChanged" />
-    <asp:Button ID="btnValidatePayment" Text="Validate payment" runat="server" CausesValidation="false" OnClick="btnValidatePayment_Click" />
-    <input type="button" id="btnOpenSearchPayment" value="Open search payment" runat="server" onclick="OpenWindowSearchPayment()" />
+    <asp:Button ID="btnValidatePayment" Text="<%$ Resources:SupplyTrack, ValidatePayment %>" runat="server" CausesValidation="false" OnClick="btnValidatePayment_Click" />
+    <input type="button" id="btnOpenSearchPayment" value="<%$ Resources:SupplyTrack, SearchPayment %>" runat="server" onclick="OpenWindowSearchPayment()" />
     <asp:CompareValidator ID="vldPaymentTerms" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="cmbPaymentTerms" Operator="NotEqual" ValueToCompare="-1" />
     <table><tr id="columnPaymentDate" runat="server"><td></td></tr></table>
     <asp:Label ID="lbPaymentD" runat="server" />
@@ -318,29 +318,29 @@
     <asp:Label ID="lblEstimatePayment" runat="server" />
     <asp:TextBox ID="txtEstimatePayment" runat="server" />
     <dramcale:Calendar ID="CalendarEstimatePayment" runat="server" DatePickerMode="true" TextBoxId="txtEstimatePayment" />
-    Currency factor <asp:TextBox ID="txtCurrencyFactor" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CurrencyFactor %>" /> <asp:TextBox ID="txtCurrencyFactor" runat="server" />
     <asp:RegularExpressionValidator ID="revCurrencyFactor" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtCurrencyFactor" ValidationExpression="\d+(\.\d+)?" />
     <asp:RequiredFieldValidator ID="vldCurrencyFactor" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtCurrencyFactor" />
     <webc:DropDownListEx ID="cmbIncoterm" runat="server" />
-    <asp:Button ID="btnValidateIncoterm" Text="Validate incoterm" runat="server" CausesValidation="false" OnClick="btnValidateIncoterm_Click" />
-    <input type="button" id="btnOpenSearchIncoterm" value="Open search incoterm" runat="server" onclick="OpenWindowSearchIncoterm()" />
+    <asp:Button ID="btnValidateIncoterm" Text="<%$ Resources:SupplyTrack, ValidateIncoterm %>" runat="server" CausesValidation="false" OnClick="btnValidateIncoterm_Click" />
+    <input type="button" id="btnOpenSearchIncoterm" value="<%$ Resources:SupplyTrack, SearchIncoterm %>" runat="server" onclick="OpenWindowSearchIncoterm()" />
     <asp:CompareValidator ID="vldIncoterms" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="cmbIncoterm" Operator="NotEqual" ValueToCompare="-1" />
-    Currency change <asp:TextBox ID="txtCurrencyChange" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CurrencyChange %>" /> <asp:TextBox ID="txtCurrencyChange" runat="server" />
     <asp:RegularExpressionValidator ID="revCurrencyChange" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtCurrencyChange" ValidationExpression="\d+(\.\d+)?" />
     <asp:RequiredFieldValidator ID="rfvCurrencyChange" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtCurrencyChange" />
     <asp:Label ID="lblBank" runat="server" />
     <table id="tblBank" runat="server"><tr><td></td></tr></table>
     <webc:DropDownListEx ID="cmbBank" runat="server" />
-    <asp:Button ID="btnValidateBank" Text="Validate bank" runat="server" CausesValidation="false" OnClick="btnValidateBank_Click" />
-    <input type="button" id="btnOpenSearchBank" value="Open search bank" runat="server" onclick="OpenWindowSearchBank()" />
-    Contract <asp:TextBox ID="txtContract" runat="server" />
-    <asp:Button ID="btnValidateContract" Text="Validate contract" runat="server" CausesValidation="false" OnClick="btnValidateContract_Click" />
-    <input type="button" id="btnSearchContract" value="Search contract" runat="server" onclick="OpenWindowSearchContract()" />
-    Active <asp:CheckBox ID="chkActive" runat="server" Checked="true" />
-    Observations <asp:TextBox ID="txtObservations" runat="server" />
-    <input type="button" id="btnSearchObservations" value="Search observations" runat="server" onclick="OpenWindowSearchObservations()" />
-    <asp:Button ID="btnValidateObservations" Text="Validate observations" runat="server" CausesValidation="false" OnClick="btnValidateObservations_Click" />
-    <input type="button" id="btnAttachedFiles" value="Attached files" runat="server" onclick="OpenAddImages()" />
+    <asp:Button ID="btnValidateBank" Text="<%$ Resources:SupplyTrack, ValidateBank %>" runat="server" CausesValidation="false" OnClick="btnValidateBank_Click" />
+    <input type="button" id="btnOpenSearchBank" value="<%$ Resources:SupplyTrack, SearchBank %>" runat="server" onclick="OpenWindowSearchBank()" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Contract %>" /> <asp:TextBox ID="txtContract" runat="server" />
+    <asp:Button ID="btnValidateContract" Text="<%$ Resources:SupplyTrack, ValidateContract %>" runat="server" CausesValidation="false" OnClick="btnValidateContract_Click" />
+    <input type="button" id="btnSearchContract" value="<%$ Resources:SupplyTrack, SearchContract %>" runat="server" onclick="OpenWindowSearchContract()" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:CheckBox ID="chkActive" runat="server" Checked="true" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Observations %>" /> <asp:TextBox ID="txtObservations" runat="server" />
+    <input type="button" id="btnSearchObservations" value="<%$ Resources:SupplyTrack, SearchObservations %>" runat="server" onclick="OpenWindowSearchObservations()" />
+    <asp:Button ID="btnValidateObservations" Text="<%$ Resources:SupplyTrack, ValidateObservations %>" runat="server" CausesValidation="false" OnClick="btnValidateObservations_Click" />
+    <input type="button" id="btnAttachedFiles" value="<%$ Resources:SupplyTrack, AttachedFiles %>" runat="server" onclick="OpenAddImages()" />
     <table><tr id="trLinkInvoiceToPedimentoConsolidated" runat="server"><td></td></tr></table>
     <div id="divLinkConsolidated" runat="server"></div>
     Pedimento consolidated <asp:TextBox ID="txtPedimentoConsolidated" runat="server" />
@@ -349,7 +349,7 @@
     <asp:HiddenField ID="hdnPedimentoConsolidated" runat="server" />
     <asp:Label ID="lblFlexField1" runat="server" />
     <asp:TextBox ID="txtFlexField1" runat="server" />
-    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_Click" />
     <asp:Label ID="lblHeaderMessages" runat="server" />
     <ajax:CollapsiblePanelExtender ID="cllPartstails" runat="server" />
     <table id="tblPartsDetails" runat="server"><tr><td></td></tr></table>
@@ -408,11 +408,11 @@
             <obougrid:GridTemplate ID="FraccionTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
             <obougrid:GridTemplate ID="USFraccionTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
             <obougrid:GridTemplate ID="PartTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
-            <obougrid:GridTemplate ID="OrderTemplate" runat="server"><Template><input type="button" id="btnOrder" value="Order" runat="server" /><input type="button" id="grid_link" value="<%$ Resources:SupplyTrack, Order %>" runat="server" /></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="OrderTemplate" runat="server"><Template><input type="button" id="btnOrder" value="<%$ Resources:SupplyTrack, Order %>" runat="server" /><input type="button" id="grid_link" value="<%$ Resources:SupplyTrack, Order %>" runat="server" /></Template></obougrid:GridTemplate>
             <obougrid:GridTemplate ID="EditMode" runat="server"><Template><asp:Button ID="btnEdit" Text="Edit" runat="server" CausesValidation="false" OnClientClick='<%# "editInvoiceItem(" + Eval("IdFactura") + ", " + Eval("IdDetalleFactura") + "); return false;" %>' /></Template></obougrid:GridTemplate>
             <obougrid:GridTemplate ID="DeleteMode" runat="server"><Template><asp:Button ID="btnDelete" Text="Delete" runat="server" CausesValidation="false" OnClientClick='<%# "deleteInvoiceItem(" + Eval("IdDetalleFactura") + ");" %>' /></Template></obougrid:GridTemplate>
-            <obougrid:GridTemplate ID="showDetailMode" runat="server"><Template><asp:Button ID="btnDetailMode" Text="Detail mode" runat="server" /></Template></obougrid:GridTemplate>
-            <obougrid:GridTemplate ID="lnkReleaseTemplate" runat="server"><Template><input type="button" id="lnkRelease" value="Release" runat="server" /><asp:Button ID="btnRelease" Text="Release" runat="server" /><input type="button" id="lnkMaxMinEvent" value="Max min event" runat="server" /><asp:Button ID="btnMaxMinEvent" Text="Max min event" runat="server" /><asp:Panel ID="pnlRelease" runat="server"><asp:GridView ID="grdRelease" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdRelease_RowDataBound"><Columns><asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbRelease" runat="server" Text='<%# Eval("Number") %>' /></ItemTemplate></asp:TemplateField></Columns></asp:GridView><asp:GridView ID="grdMaxMinEvent" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdMaxMinEvent_RowDataBound"><Columns><asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbMaxMinEvent" runat="server" Text='<%# Eval("IdMaxMinEvent") %>' /></ItemTemplate></asp:TemplateField></Columns></asp:GridView></asp:Panel></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="showDetailMode" runat="server"><Template><asp:Button ID="btnDetailMode" Text="<%$ Resources:SupplyTrack, DetailMode %>" runat="server" /></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="lnkReleaseTemplate" runat="server"><Template><input type="button" id="lnkRelease" value="<%$ Resources:SupplyTrack, Release %>" runat="server" /><asp:Button ID="btnRelease" Text="<%$ Resources:SupplyTrack, Release %>" runat="server" /><input type="button" id="lnkMaxMinEvent" value="<%$ Resources:SupplyTrack, MaxMinEvent %>" runat="server" /><asp:Button ID="btnMaxMinEvent" Text="<%$ Resources:SupplyTrack, MaxMinEvent %>" runat="server" /><asp:Panel ID="pnlRelease" runat="server"><asp:GridView ID="grdRelease" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdRelease_RowDataBound"><Columns><asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbRelease" runat="server" Text='<%# Eval("Number") %>' /></ItemTemplate></asp:TemplateField></Columns></asp:GridView><asp:GridView ID="grdMaxMinEvent" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdMaxMinEvent_RowDataBound"><Columns><asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbMaxMinEvent" runat="server" Text='<%# Eval("IdMaxMinEvent") %>' /></ItemTemplate></asp:TemplateField></Columns></asp:GridView></asp:Panel></Template></obougrid:GridTemplate>
             <obougrid:GridTemplate ID="PaisOrigen" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
             <obougrid:GridTemplate ID="CategoriaItem" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
             <obougrid:GridTemplate ID="NotesTemplate" runat="server"><Template><asp:Button ID="lnkNotesDetail" Text="Notes detail" runat="server" /></Template></obougrid:GridTemplate>
@@ -427,14 +427,14 @@
     <div id="tblPartDetail2" runat="server"></div>
     <asp:Button ID="btnAddNewItem" runat="server" OnClientClick="OpenWindowAddInvoicePartDetails(); return false;" />
     <asp:Button ID="btnAddDetailsFromOrderDetails" runat="server" OnClientClick="OpenWindowAddDetails(); return false;" />
-    <asp:Button ID="btnBlockPTG" Text="Block PTG" runat="server" OnClick="OnClick_btnBlockPTG" />
-    <asp:Button ID="btnUnblockPTG" Text="Unblock PTG" runat="server" OnClick="OnClick_btnUnblockPTG" />
-    <asp:Button ID="btnDeleteSelectedItems" Text="Delete selected items" runat="server" OnClick="btnDeleteSelectedItems_Click" />
-    <asp:Button ID="btnDeleteAllDetails" Text="Delete all details" runat="server" OnClick="btnDeleteAllDetails_Click" />
+    <asp:Button ID="btnBlockPTG" Text="<%$ Resources:SupplyTrack, BlockPTG %>" runat="server" OnClick="OnClick_btnBlockPTG" />
+    <asp:Button ID="btnUnblockPTG" Text="<%$ Resources:SupplyTrack, UnblockPTG %>" runat="server" OnClick="OnClick_btnUnblockPTG" />
+    <asp:Button ID="btnDeleteSelectedItems" Text="<%$ Resources:SupplyTrack, DeleteSelectedItems %>" runat="server" OnClick="btnDeleteSelectedItems_Click" />
+    <asp:Button ID="btnDeleteAllDetails" Text="<%$ Resources:SupplyTrack, DeleteAllDetails %>" runat="server" OnClick="btnDeleteAllDetails_Click" />
     <asp:UpdatePanel ID="udpTotales" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="Label14" runat="server" />
     <asp:Label ID="lblPesoNeto" runat="server" />
-    Peso neto total <asp:TextBox ID="txtPesoNetoTotal" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TotalNetWeight %>" /> <asp:TextBox ID="txtPesoNetoTotal" runat="server" />
     <asp:Label ID="lblTotalMateriales" runat="server" />
     <asp:Label ID="lblTotalMaterialesValor" runat="server" />
     <asp:Label ID="lblPesoBrutoTotal" runat="server" />
@@ -446,9 +446,9 @@
     <input type="button" id="Button4" runat="server" />
     <asp:Label ID="lblAnticipos" runat="server" />
     <asp:TextBox ID="txtAdvances" runat="server" Text="0.0000" />
-    <input type="button" id="btnAnticipo" value="Anticipo" runat="server" onclick="OpenWindowAddAdvances()" />
+    <input type="button" id="btnAnticipo" value="<%$ Resources:SupplyTrack, Advance %>" runat="server" onclick="OpenWindowAddAdvances()" />
     <asp:Label ID="lblValorSeguros" runat="server" />
-    Valor seguros <asp:TextBox ID="txtValorSeguros" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InsuranceValue %>" /> <asp:TextBox ID="txtValorSeguros" runat="server" />
     <asp:Label ID="lblMonedaValorSeguros" runat="server" />
     <asp:Label ID="lblSeguros" runat="server" />
     <asp:TextBox ID="txtSeguros" runat="server" />
@@ -473,30 +473,30 @@
     <input type="button" id="btnAuthorizeReject" runat="server" />
     <asp:Button ID="btnGoBackRU" Text="<%$ Resources:SupplyTrack, Back %>" runat="server" OnClick="btnGoBackRU_Click" Visible="false" />
     <asp:Button ID="btnSendNotification" runat="server" OnClick="btnSendNotification_Click" />
-    <asp:Button ID="btnOpenInvoice" Text="Open invoice" runat="server" OnClick="btnOpenInvoice_Click" />
-    <asp:Button ID="btnPrePacking" Text="Pre packing" runat="server" OnClick="btnPrePacking_Click" />
+    <asp:Button ID="btnOpenInvoice" Text="<%$ Resources:SupplyTrack, OpenInvoice %>" runat="server" OnClick="btnOpenInvoice_Click" />
+    <asp:Button ID="btnPrePacking" Text="<%$ Resources:SupplyTrack, PrePacking %>" runat="server" OnClick="btnPrePacking_Click" />
     <asp:Button ID="ButtonCancelInvoice" runat="server" OnClick="ButtonCancelInvoice_Click" />
-    <input type="button" id="btnInvoiceDetailsCC" value="Invoice details CC" runat="server" />
-    <asp:Button ID="btnDischargeManual" Text="Discharge manual" runat="server" OnClick="btnDischargeManual_Click" />
+    <input type="button" id="btnInvoiceDetailsCC" value="<%$ Resources:SupplyTrack, InvoiceDetailsCC %>" runat="server" />
+    <asp:Button ID="btnDischargeManual" Text="<%$ Resources:SupplyTrack, ManualDischarge %>" runat="server" OnClick="btnDischargeManual_Click" />
     <asp:Button ID="btnMainx30" Text="<%$ Resources:SupplyTrack, SendMAINX30 %>" runat="server" OnClientClick="sendMainx30(); return false;" />
-    <asp:Button ID="btnLinkInvoice" Text="Link invoice" runat="server" OnClientClick="openLinkInvoice(); return false;" />
-    <asp:Button ID="btnCopyInvoice" Text="Copy invoice" runat="server" OnClick="btnCopyInvoice_OnClick" />
-    <asp:Button ID="btnFirmarFactura" Text="Firmar factura" runat="server" OnClick="btnFirmarFactura_OnClick" />
-    <asp:Button ID="btnUpdateUUID" Text="Update UUID" runat="server" OnClientClick="openUpdateUUID(); return false;" />
+    <asp:Button ID="btnLinkInvoice" Text="<%$ Resources:SupplyTrack, LinkInvoice %>" runat="server" OnClientClick="openLinkInvoice(); return false;" />
+    <asp:Button ID="btnCopyInvoice" Text="<%$ Resources:SupplyTrack, CopyInvoice %>" runat="server" OnClick="btnCopyInvoice_OnClick" />
+    <asp:Button ID="btnFirmarFactura" Text="<%$ Resources:SupplyTrack, SignInvoice %>" runat="server" OnClick="btnFirmarFactura_OnClick" />
+    <asp:Button ID="btnUpdateUUID" Text="<%$ Resources:SupplyTrack, UpdateUUID %>" runat="server" OnClientClick="openUpdateUUID(); return false;" />
     <dramflyo:Flyout ID="FlyoutLandedCost" runat="server" />
     <asp:UpdatePanel ID="UpdatePanelLandedCost" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <input type="radio" id="rdbLandedCostPerWeight" runat="server" name="rdbLandedCost" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Weight %>" />
     <input type="radio" id="rdbLandedCostPerCost" runat="server" name="rdbLandedCost" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Cost %>" />
-    <asp:Button ID="btnLandedCostReport" Text="Landed cost report" runat="server" />
+    <asp:Button ID="btnLandedCostReport" Text="<%$ Resources:SupplyTrack, LandedCostReport %>" runat="server" />
     <dramflyo:Flyout ID="Flyout1" runat="server" />
     <asp:TextBox ID="txtComments" runat="server" />
     <asp:RequiredFieldValidator ID="vldTxtComents" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtComments" ValidationGroup="Reject" />
     <asp:Button ID="btnAuthorize" runat="server" OnClick="btnAuthorize_Click" />
-    <asp:Button ID="btnReject" Text="Reject" runat="server" OnClick="btnReject_Click" ValidationGroup="Reject" />
+    <asp:Button ID="btnReject" Text="<%$ Resources:SupplyTrack, Reject %>" runat="server" OnClick="btnReject_Click" ValidationGroup="Reject" />
     <dramflyo:Flyout ID="flyCreateOrder" runat="server" />
-    New order number <asp:TextBox ID="txtNewOrderNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NewOrderNumber %>" /> <asp:TextBox ID="txtNewOrderNumber" runat="server" />
     <asp:RequiredFieldValidator ID="vldNewOrderNumber" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtNewOrderNumber" ValidationGroup="NewOrder" />
-    <asp:Button ID="btnAcceptNewOrder" Text="Accept new order" runat="server" OnClick="btnAcceptNewOrder_Click" ValidationGroup="NewOrder" />
+    <asp:Button ID="btnAcceptNewOrder" Text="<%$ Resources:SupplyTrack, AcceptNewOrder %>" runat="server" OnClick="btnAcceptNewOrder_Click" ValidationGroup="NewOrder" />
     <dramwind:Dialog ID="dlgRechazo" runat="server">
     <asp:Label ID="lblRejectMessage" runat="server" />
     <asp:Label ID="lblRejectComment" runat="server" />
@@ -513,7 +513,7 @@
     <asp:TextBox ID="txtAmountRetention" runat="server" />
     <asp:RequiredFieldValidator ID="rfvAmount" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtAmountRetention" ValidationGroup="Retention" />
     <asp:CompareValidator ID="cvAmount" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtAmountRetention" Operator="DataTypeCheck" Type="Double" ValidationGroup="Retention" />
-    <asp:Button ID="btnAddRetention" Text="Add retention" runat="server" ValidationGroup="Retention" OnClick="btnAdd_Click" />
+    <asp:Button ID="btnAddRetention" Text="<%$ Resources:SupplyTrack, AddRetention %>" runat="server" ValidationGroup="Retention" OnClick="btnAdd_Click" />
     <table id="tblGridDetalle" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdRetentions" runat="server" AutoGenerateColumns="false" OnRowEditing="grdRetentions_RowEditing" OnRowCancelingEdit="grdRetentions_RowCancelingEdit" OnRowUpdating="grdRetentions_RowUpdating" OnRowDeleting="grdRetentions_RowDeleting" OnRowDataBound="grdRetentions_RowDataBound">
       <Columns>
@@ -558,7 +558,7 @@
     <asp:Label ID="lblMessage" runat="server" />
     <asp:Label ID="lblInvoiceTemplatedlg" runat="server" />
     <asp:DropDownList ID="ddlInvoiceTemplatedlg" runat="server" DataTextField="TemplateName" DataValueField="IdInvoiceTemplate" />
-    <asp:Button ID="btnContinue" Text="Continue" runat="server" CausesValidation="false" OnClick="btnContinue_Click" />
+    <asp:Button ID="btnContinue" Text="<%$ Resources:SupplyTrack, Continue %>" runat="server" CausesValidation="false" OnClick="btnContinue_Click" />
     </dramwind:Dialog>
     <input type="button" id="Button1" runat="server" />
     <dramwind:Dialog ID="dlgCopyInvoice" runat="server">
@@ -569,7 +569,7 @@
     <asp:GridView ID="grdDischarges" runat="server" AutoGenerateColumns="true" />
     <asp:GridView ID="grdNoDischarges" runat="server" AutoGenerateColumns="true" />
     <asp:Label ID="lblAlert" runat="server" />
-    <input type="button" id="btnAccept" value="Accept" runat="server" CausesValidation="false" OnServerClick="dialogDischarges_Click" />
+    <input type="button" id="btnAccept" value="<%$ Resources:SupplyTrack, Accept %>" runat="server" CausesValidation="false" OnServerClick="dialogDischarges_Click" />
     <asp:Button ID="btnAcceptRollac" Text="<%$ Resources:SupplyTrack, Accept %>" runat="server" Visible="false" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgFirmarFactura" runat="server">
@@ -577,20 +577,20 @@
     <asp:RangeValidator ID="CompareValidatorCBForRelatedInvoices" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="ddlCustomBrokerForRelatedInvoices" MinimumValue="0" MaximumValue="999999999" Type="Double" ValidationGroup="RelatedInvoices" />
     RFC fiel for related invoices <asp:DropDownList ID="ddlRFCFielForRelatedInvoices" runat="server" />
     <asp:RangeValidator ID="CompareValidatorRFCFielForRelatedInvoices" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="ddlRFCFielForRelatedInvoices" MinimumValue="0" MaximumValue="999999999" Type="Double" ValidationGroup="RelatedInvoices" />
-    <asp:Button ID="btnCancelarFirma" Text="Cancelar firma" runat="server" OnClick="btnCancelarFirma_OnClick" />
-    <asp:Button ID="btnContinuarFirma" Text="Continuar firma" runat="server" OnClick="btnContinuarFirma_OnClick" />
+    <asp:Button ID="btnCancelarFirma" Text="<%$ Resources:SupplyTrack, CancelSignature %>" runat="server" OnClick="btnCancelarFirma_OnClick" />
+    <asp:Button ID="btnContinuarFirma" Text="<%$ Resources:SupplyTrack, ContinueSignature %>" runat="server" OnClick="btnContinuarFirma_OnClick" />
     </dramwind:Dialog>
     <asp:UpdatePanel ID="UdpLocationModify" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgEditLocationInfo" runat="server">
     <asp:Label ID="lblRazonSocial" runat="server" />
-    Razon social <asp:TextBox ID="txtRazonSocial" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BusinessName %>" /> <asp:TextBox ID="txtRazonSocial" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator4" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtRazonSocial" ValidationGroup="EditLocation" />
     <asp:Label ID="lblRFC" runat="server" />
     RFC <asp:TextBox ID="txtRFC" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator3" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtRFC" ValidationGroup="EditLocation" />
     <table><tr id="trEditarDireccion" runat="server"><td></td></tr></table>
     <asp:Label ID="lblAddress" runat="server" />
-    Address <asp:TextBox ID="txtAddress" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Address %>" /> <asp:TextBox ID="txtAddress" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator2" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtAddress" ValidationGroup="EditLocation" />
     <table><tr id="trEditarStreet" runat="server"><td></td></tr></table>
     <asp:Label ID="lblEditarStreet" runat="server" />
@@ -614,7 +614,7 @@
     City <asp:DropDownList ID="dropCity" runat="server" />
     <asp:Label ID="lblCP" runat="server" />
     CP <asp:TextBox ID="txtCP" runat="server" />
-    <asp:Button ID="btnCloseDialog" Text="Close dialog" runat="server" OnClick="btnEditLocationClose_OnClick" />
+    <asp:Button ID="btnCloseDialog" Text="<%$ Resources:SupplyTrack, CloseDialog %>" runat="server" OnClick="btnEditLocationClose_OnClick" />
     </dramwind:Dialog>
     <dramflyo:Flyout ID="flyOrder" runat="server" />
     <dramflyo:Flyout ID="flyReception" runat="server" />

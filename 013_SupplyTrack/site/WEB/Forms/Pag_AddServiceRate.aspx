@@ -4,11 +4,11 @@
 <%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="scriptManager" runat="server" />
-    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" CausesValidation="false" />
-    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
+    <asp:Button ID="btnNew" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNew_Click" CausesValidation="false" />
+    <asp:Button ID="btnClearFields" Text="<%$ Resources:SupplyTrack, ClearFields %>" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
     <asp:UpdatePanel ID="udpServices" runat="server"><ContentTemplate>
     <asp:Label ID="lblService" runat="server" />
-    Services <asp:DropDownList ID="ddlServices" runat="server" DataSourceID="odsServices" DataTextField="Name" DataValueField="IdCatalog" AppendDataBoundItems="true">
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Services %>" /> <asp:DropDownList ID="ddlServices" runat="server" DataSourceID="odsServices" DataTextField="Name" DataValueField="IdCatalog" AppendDataBoundItems="true">
         <asp:ListItem Value="-1">(---)</asp:ListItem>
     </asp:DropDownList>
     <asp:CompareValidator ID="cmvServices" runat="server" ControlToValidate="ddlServices" Operator="NotEqual" ValueToCompare="-1" ErrorMessage="*" />
@@ -21,7 +21,7 @@
     <asp:CompareValidator ID="cmvCost" runat="server" ControlToValidate="txtCost" Operator="DataTypeCheck" Type="Double" ErrorMessage="*" />
     <asp:RegularExpressionValidator ID="revCost" runat="server" ControlToValidate="txtCost" ValidationExpression="\d+(\.\d{1,5})?" ErrorMessage="*" />
     <asp:Label ID="lblType" runat="server" />
-    Type <asp:DropDownList ID="ddlType" runat="server">
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Type %>" /> <asp:DropDownList ID="ddlType" runat="server">
         <asp:ListItem Value="X">(---)</asp:ListItem>
         <asp:ListItem Value="F">F</asp:ListItem>
         <asp:ListItem Value="V">V</asp:ListItem>
@@ -47,13 +47,13 @@
     <asp:RequiredFieldValidator ID="rfvInitialDate" runat="server" ControlToValidate="txtInitialDate" ErrorMessage="*" />
     <ajax:MaskedEditValidator ID="mevDate" runat="server" ControlExtender="meeInitialDate" ControlToValidate="txtInitialDate" Text="*" />
     <asp:Label ID="lblToDate" runat="server" />
-    End date <asp:TextBox ID="txtEndDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EndDate %>" /> <asp:TextBox ID="txtEndDate" runat="server" />
     <ajax:MaskedEditExtender ID="meeEndDate" runat="server" TargetControlID="txtEndDate" Mask="99/99/9999" MaskType="Date" />
     <dramcale:Calendar ID="calEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" />
     <ajax:MaskedEditValidator ID="mevEndDate" runat="server" ControlExtender="meeEndDate" ControlToValidate="txtEndDate" Text="*" />
     <asp:Label ID="lblExceptions" runat="server" />
-    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
-    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" CausesValidation="false" />
+    <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnSearch_Click" CausesValidation="false" />
     </ContentTemplate></asp:UpdatePanel>
     <asp:UpdatePanel ID="udpHistoricServices" runat="server"><ContentTemplate>
     <table id="tblHistoricServiceRates" runat="server"><tr><td>

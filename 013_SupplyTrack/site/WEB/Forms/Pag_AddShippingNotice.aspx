@@ -7,10 +7,10 @@
 <%@ Register TagPrefix="dramwind" Namespace="DrameTec.Window" Assembly="DrameTec" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="scm1" runat="server" />
-    <input type="button" id="btnNew" value="New" runat="server" />
-    <input type="button" id="btnSearch" value="Search" runat="server" CausesValidation="false" onserverclick="Search" />
+    <input type="button" id="btnNew" value="<%$ Resources:SupplyTrack, New %>" runat="server" />
+    <input type="button" id="btnSearch" value="<%$ Resources:SupplyTrack, Search %>" runat="server" CausesValidation="false" onserverclick="Search" />
     <asp:Button ID="btnImprime" Text="<%$ Resources:SupplyTrack, btnPrint %>" runat="server" OnClientClick="printShippingNotice(); return false;" />
-    <input type="button" id="btnClear" value="Clear" runat="server" />
+    <input type="button" id="btnClear" value="<%$ Resources:SupplyTrack, Clear %>" runat="server" />
     <table><tr><td id="tdCreateInvoice" runat="server"></td></tr></table>
     <asp:Button ID="btnCreateInvoiceFromSNO" Text="Create invoice from SNO" runat="server" OnClick="btnCreateInvoice_Click" />
     <asp:UpdatePanel ID="Mainupdate" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -23,26 +23,26 @@
     <dramcale:Calendar ID="dteInitialDate" runat="server" DatePickerMode="true" TextBoxId="txtDateFrom" />
     <div id="lblAttachedFile" runat="server"></div>
     <asp:HiddenField ID="hdnIdShippingNotice" runat="server" />
-    <asp:Button ID="btnAttachedFiles" Text="Attached files" runat="server" OnClick="btnAttachedFiles_Click" />
+    <asp:Button ID="btnAttachedFiles" Text="<%$ Resources:SupplyTrack, AttachedFiles %>" runat="server" OnClick="btnAttachedFiles_Click" />
     Folio <asp:TextBox ID="txtFolio" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldFolio" runat="server" ControlToValidate="txtFolio" Text="*" />
     <div id="lblTransportType" runat="server"></div>
     <asp:HiddenField ID="hdnIdTransportType" runat="server" />
-    Transport type <asp:DropDownList ID="txtTransportType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="txtTransportType_SelectedIndexChanged" />
-    Destination <uc:SupplyTrackAutocompleteAdd ID="txtDestination" runat="server" WebServiceType="CustomerLocation" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TransportType %>" /> <asp:DropDownList ID="txtTransportType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="txtTransportType_SelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Destination %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtDestination" runat="server" WebServiceType="CustomerLocation" />
     <div id="lblContainer" runat="server"></div>
-    <asp:Button ID="btnContainers" Text="Containers" runat="server" CausesValidation="false" OnClick="btnContainer_Click" />
+    <asp:Button ID="btnContainers" Text="<%$ Resources:SupplyTrack, Containers %>" runat="server" CausesValidation="false" OnClick="btnContainer_Click" />
     <asp:Label ID="lblTransportID" runat="server" />
-    Transport ID <asp:TextBox ID="txtTransportID" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TransportId %>" /> <asp:TextBox ID="txtTransportID" runat="server" />
     <div id="lblEntryNumber" runat="server"></div>
-    Entry number <asp:TextBox ID="txtEntryNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EntryNumber %>" /> <asp:TextBox ID="txtEntryNumber" runat="server" />
     <asp:RequiredFieldValidator ID="requiredtxtEntryNumber" runat="server" ControlToValidate="txtEntryNumber" Text="*" />
     <div id="lblDriverName" runat="server"></div>
-    Driver name <asp:TextBox ID="txtDriverName" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DriverName %>" /> <asp:TextBox ID="txtDriverName" runat="server" />
     <div id="lblComment" runat="server"></div>
-    Comment <asp:TextBox ID="txtComment" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Comment %>" /> <asp:TextBox ID="txtComment" runat="server" />
     <asp:Label ID="lblMessage" runat="server" />
-    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="Apply" />
+    <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="Apply" />
     <asp:Panel ID="PanelColumns" runat="server" />
     <obougrid:Grid ID="grdResults" runat="server" AutoGenerateColumns="false" AllowAddingRecords="false" OnRowDataBound="onRowDataBound" OnUpdateCommand="EditShippingNotice" OnInsertCommand="InsertShippingNotice">
       <Columns>
@@ -82,7 +82,7 @@
       <Templates>
         <obougrid:GridTemplate ID="ShippedMode" runat="server"><Template><img id="ImgShippedIndicator" runat="server" /></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="addTemplate" runat="server"><Template></Template></obougrid:GridTemplate>
-        <obougrid:GridTemplate ID="deleteEditTemplate" runat="server"><Template><asp:Button ID="btnDelete" Text="Delete" runat="server" /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="deleteEditTemplate" runat="server"><Template><asp:Button ID="btnDelete" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" /></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="EditSNDTemplate" runat="server"><Template></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="templateHistory" runat="server"><Template><a href="#" onclick="event.stopPropagation(); window.open('Pop_HistoryShippingNotice.aspx?IdDetail=<%# Container.Value %>', 'MyOpenWindowHistory', 'location=0,status=0,scrollbars=1,menubar=0,resizable=1,toolbar=0,width=800,height=400'); return false;">History</a></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="templateModification" runat="server"><Template></Template></obougrid:GridTemplate>
@@ -92,57 +92,57 @@
       </Templates>
     </obougrid:Grid>
     <asp:HyperLink ID="lnkExportExcel" runat="server" />
-    <asp:Button ID="btnAddDetail" Text="Add detail" runat="server" OnClientClick="addPanel.Open(); return false;" />
-    <asp:Button ID="btnConfirm" Text="Confirm" runat="server" OnClick="Confirm" />
+    <asp:Button ID="btnAddDetail" Text="<%$ Resources:SupplyTrack, AddDetail %>" runat="server" OnClientClick="addPanel.Open(); return false;" />
+    <asp:Button ID="btnConfirm" Text="<%$ Resources:SupplyTrack, Confirm %>" runat="server" OnClick="Confirm" />
     <asp:Button ID="btnAddDetailByModel" Text="Add detail by model" runat="server" />
-    <asp:Button ID="btnClose" Text="Close" runat="server" OnClick="Close" />
+    <asp:Button ID="btnClose" Text="<%$ Resources:SupplyTrack, Close %>" runat="server" OnClick="Close" />
     <asp:Label ID="Error" runat="server" />
     <uc:ModalProgress ID="ModalProgress2" runat="server" />
     <dramwind:Dialog ID="addPanel" runat="server">
-    Sales order <asp:TextBox ID="txtSalesOrder" runat="server" onchange="findSalesOrder();" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SalesOrder %>" /> <asp:TextBox ID="txtSalesOrder" runat="server" onchange="findSalesOrder();" />
     <asp:HiddenField ID="hfdIdSalesOrder" runat="server" />
     <asp:CustomValidator ID="ValidatorFieldSalesOrder" runat="server" ValidationGroup="Detail" Text="*" />
-    Customer PO <asp:TextBox ID="txtCustomerPO" runat="server" />
-    Customs invoice <asp:TextBox ID="txtCustomsInvoice" runat="server" />
-    Line number <asp:TextBox ID="txtLineNumber" runat="server" onchange="findSalesOrderLine();" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CustomerPO %>" /> <asp:TextBox ID="txtCustomerPO" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CustomsInvoice %>" /> <asp:TextBox ID="txtCustomsInvoice" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, LineNumber %>" /> <asp:TextBox ID="txtLineNumber" runat="server" onchange="findSalesOrderLine();" />
     <asp:HiddenField ID="hfdIdSalesOrderItem" runat="server" />
     <span id="lblPartNumber"></span>
     <asp:CustomValidator ID="customtxtLineNumber" runat="server" ValidationGroup="Detail" Text="*" />
-    Quantity request <asp:TextBox ID="txtQuantityRequest" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, QuantityRequest %>" /> <asp:TextBox ID="txtQuantityRequest" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ValidationGroup="Detail" ControlToValidate="requiredQtyByModel" Text="*" />
-    Carrier instructions <asp:TextBox ID="txtCarrierInstructions" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CarrierInstructions %>" /> <asp:TextBox ID="txtCarrierInstructions" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldCarrierInstructions" runat="server" ValidationGroup="Detail" ControlToValidate="txtCarrierInstructions" Text="*" />
-    Project <asp:TextBox ID="txtProject" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Project %>" /> <asp:TextBox ID="txtProject" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldProject" runat="server" ValidationGroup="Detail" ControlToValidate="txtProject" Text="*" />
     Qty per SKID <asp:TextBox ID="txtQtyPerSKID" runat="server" />
     <asp:RangeValidator ID="RgvQtyPerSKID" runat="server" ValidationGroup="Detail" ControlToValidate="txtQtyPerSKID" MinimumValue="0" MaximumValue="999999999" Type="Double" Text="*" />
     PL number <asp:TextBox ID="txtPLNumber" runat="server" />
-    Total weight <asp:TextBox ID="txtTotalWeight" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TotalWeight %>" /> <asp:TextBox ID="txtTotalWeight" runat="server" />
     <asp:RangeValidator ID="RgvTotalWeight" runat="server" ValidationGroup="Detail" ControlToValidate="txtTotalWeight" MinimumValue="0" MaximumValue="999999999" Type="Double" Text="*" />
     <asp:RequiredFieldValidator ID="RequiredFieldWeight" runat="server" ValidationGroup="Detail" ControlToValidate="txtSKIDHeight" Text="*" />
     Qty bundles <asp:TextBox ID="txtQtyBundles" runat="server" />
     <asp:RangeValidator ID="RgvQtyBundles" runat="server" ValidationGroup="Detail" ControlToValidate="txtQtyBundles" MinimumValue="0" MaximumValue="999999999" Type="Double" Text="*" />
-    Package percent weight <asp:TextBox ID="txtPackagePercentWeight" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PackagePercentWeight %>" /> <asp:TextBox ID="txtPackagePercentWeight" runat="server" />
     <asp:RangeValidator ID="RgvPackagePercentWeight" runat="server" ValidationGroup="Detail" ControlToValidate="txtPackagePercentWeight" MinimumValue="0" MaximumValue="999999999" Type="Double" Text="*" />
     Qty per box <asp:TextBox ID="txtQtyPerBox" runat="server" />
     <asp:RangeValidator ID="RgvQtyPerBox" runat="server" ValidationGroup="Detail" ControlToValidate="txtQtyPerBox" MinimumValue="0" MaximumValue="999999999" Type="Double" Text="*" />
-    Quantity shipped <asp:TextBox ID="txtQuantityShipped" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, QuantityShipped %>" /> <asp:TextBox ID="txtQuantityShipped" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldQuantityShipped" runat="server" ValidationGroup="Detail" ControlToValidate="txtQuantityShipped" Text="*" />
-    Weight per box <asp:TextBox ID="txtWeightPerBox" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WeightPerBox %>" /> <asp:TextBox ID="txtWeightPerBox" runat="server" />
     <asp:RangeValidator ID="RgvWeightPerBox" runat="server" ValidationGroup="Detail" ControlToValidate="txtWeightPerBox" MinimumValue="0" MaximumValue="999999999" Type="Double" Text="*" />
-    SKID number <asp:TextBox ID="txtSKIDNumber" runat="server" />
-    Tracking number <asp:TextBox ID="txtTrackingNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SKIDNumber %>" /> <asp:TextBox ID="txtSKIDNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TrackingNumber %>" /> <asp:TextBox ID="txtTrackingNumber" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldTrackingNumber" runat="server" ValidationGroup="Detail" ControlToValidate="txtTrackingNumber" Text="*" />
     BXSSKID <asp:RadioButtonList ID="radBXSSKID" runat="server" />
-    Comments <asp:TextBox ID="txtComments" runat="server" />
-    SKID height <asp:TextBox ID="txtSKIDHeight" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Comments %>" /> <asp:TextBox ID="txtComments" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SKIDHeight %>" /> <asp:TextBox ID="txtSKIDHeight" runat="server" />
     <asp:RangeValidator ID="RgvSKIDHeight" runat="server" ValidationGroup="Detail" ControlToValidate="txtSKIDHeight" MinimumValue="0" MaximumValue="999999999" Type="Double" Text="*" />
-    SKID width <asp:TextBox ID="txtSKIDWidth" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SKIDWidth %>" /> <asp:TextBox ID="txtSKIDWidth" runat="server" />
     <asp:RangeValidator ID="RgvSKIDWidth" runat="server" ValidationGroup="Detail" ControlToValidate="txtSKIDWidth" MinimumValue="0" MaximumValue="999999999" Type="Double" Text="*" />
-    SKID length <asp:TextBox ID="txtSKIDLength" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SKIDLength %>" /> <asp:TextBox ID="txtSKIDLength" runat="server" />
     <asp:RangeValidator ID="RgvSKIDLength" runat="server" ValidationGroup="Detail" ControlToValidate="txtSKIDLength" MinimumValue="0" MaximumValue="999999999" Type="Double" Text="*" />
-    <asp:Button ID="btnUpdate" Text="Update" runat="server" CausesValidation="false" OnClientClick="if (!insertShippingNoticeDetail()) { this.disabled = false; return false; }" />
-    <asp:Button ID="btnCancel" Text="Cancel" runat="server" OnClientClick="addPanel.Close(); return false;" />
+    <asp:Button ID="btnUpdate" Text="<%$ Resources:SupplyTrack, Update %>" runat="server" CausesValidation="false" OnClientClick="if (!insertShippingNoticeDetail()) { this.disabled = false; return false; }" />
+    <asp:Button ID="btnCancel" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" OnClientClick="addPanel.Close(); return false;" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="DialogDetailByModel" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Model %>" /> <asp:TextBox ID="txtAutoModel" runat="server" />
@@ -158,7 +158,7 @@
     <asp:Button ID="Button2" runat="server" />
     <asp:HiddenField ID="hdfResult" runat="server" />
     <dramwind:Dialog ID="owdAutogenerateInvoiceNumber" runat="server" />
-    Invoice number <asp:TextBox ID="txtInvoiceNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceNumber %>" /> <asp:TextBox ID="txtInvoiceNumber" runat="server" />
     <asp:Label ID="lblInvoiceErrorMessage" runat="server" />
     <input type="button" id="inpCancelAutogenerate" value="<%$ Resources:SupplyTrack, Cancel %>" runat="server" />
     <input type="button" id="inpAcceptAutogenerate" value="<%$ Resources:SupplyTrack, Accept %>" runat="server" />
@@ -184,7 +184,7 @@
           </Columns>
         </asp:GridView>
         <span id="lblErrorTextCont"></span>
-        <asp:Button ID="btnApplyContainer" Text="Apply container" runat="server" CausesValidation="false" OnClick="btnApplyContainer_Click" />
+        <asp:Button ID="btnApplyContainer" Text="<%$ Resources:SupplyTrack, ApplyContainer %>" runat="server" CausesValidation="false" OnClick="btnApplyContainer_Click" />
     </dramwind:Dialog>
     <asp:HiddenField ID="hdnLstContainers" runat="server" />
     <asp:UpdatePanel ID="udpSeals" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -203,7 +203,7 @@
           </Columns>
         </asp:GridView>
         <span id="lblErrorText"></span>
-        <asp:Button ID="btnApplySeal" Text="Apply seal" runat="server" CausesValidation="false" OnClick="btnApplySeal_Click" />
+        <asp:Button ID="btnApplySeal" Text="<%$ Resources:SupplyTrack, ApplySeal %>" runat="server" CausesValidation="false" OnClick="btnApplySeal_Click" />
     </dramwind:Dialog>
     <asp:HiddenField ID="hdnRegistroContenedor" runat="server" />
     <asp:HiddenField ID="hdnIdContainer" runat="server" />

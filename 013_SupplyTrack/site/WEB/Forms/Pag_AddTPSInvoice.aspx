@@ -9,7 +9,7 @@
     <ajax:ToolkitScriptManager ID="ToolkitScriptManager1" runat="server" />
     <asp:Button ID="ButtonNew" Text="New" runat="server" OnClick="ButtonNew_Click" CausesValidation="false" />
     <asp:Button ID="ButtonSearch" Text="Search" runat="server" OnClick="ButtonSearch_Click" CausesValidation="false" />
-    <asp:Button ID="btnSCMInvoice" Text="SCM invoice" runat="server" Visible="false" OnClientClick="var p = stControl('pnlSCMInvoice'); p.style.display = p.style.display == 'none' ? '' : 'none'; return false;" />
+    <asp:Button ID="btnSCMInvoice" Text="<%$ Resources:SupplyTrack, SCMInvoice %>" runat="server" Visible="false" OnClientClick="var p = stControl('pnlSCMInvoice'); p.style.display = p.style.display == 'none' ? '' : 'none'; return false;" />
     <ajax:HoverMenuExtender ID="hmeSCMInvoice" runat="server" />
     <asp:Panel ID="pnlSCMInvoice" runat="server" style="display:none">
     <asp:GridView ID="grdSCMInvoice" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdSCMInvoice_RowDataBound">
@@ -33,8 +33,8 @@
     <ajax:MaskedEditExtender ID="maskedEditExtenderDate" runat="server" TargetControlID="TextBoxDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="maskedEditValidatorDate" runat="server" ControlExtender="maskedEditExtenderDate" ControlToValidate="TextBoxDate" Text="*" />
     <asp:UpdatePanel ID="UpdatePanelSupplier" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    Supplier location <asp:TextBox ID="txtSupplierLocation" runat="server" />
-    <asp:Button ID="btnValidateSupplier" Text="Validate supplier" runat="server" OnClick="btnValidateSupplier_Click" CausesValidation="false" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SupplierLocation %>" /> <asp:TextBox ID="txtSupplierLocation" runat="server" />
+    <asp:Button ID="btnValidateSupplier" Text="<%$ Resources:SupplyTrack, ValidateSupplier %>" runat="server" OnClick="btnValidateSupplier_Click" CausesValidation="false" />
     <asp:Button ID="btnSearchSupplier" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClientClick="OpenWindowSearchSupplier(); return false;" />
     <asp:HiddenField ID="hdnIdSupplierLocation" runat="server" />
     <asp:RequiredFieldValidator ID="rfvSupplier" runat="server" ControlToValidate="txtSupplierLocation" Text="*" />
@@ -47,8 +47,8 @@
     <div id="lblStateSupplier" runat="server"></div>
     <div id="lblCountrySupplier" runat="server"></div>
     <asp:UpdatePanel ID="UpdatePanelCustomer" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    Customer location <asp:TextBox ID="txtCustomerLocation" runat="server" />
-    <asp:Button ID="btnValidateCustomer" Text="Validate customer" runat="server" OnClick="btnValidateCustomer_Click" CausesValidation="false" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CustomerLocation %>" /> <asp:TextBox ID="txtCustomerLocation" runat="server" />
+    <asp:Button ID="btnValidateCustomer" Text="<%$ Resources:SupplyTrack, ValidateCustomer %>" runat="server" OnClick="btnValidateCustomer_Click" CausesValidation="false" />
     <asp:HiddenField ID="hdnIdCustomerLocation" runat="server" />
     <asp:RequiredFieldValidator ID="rfvCustomerLocation" runat="server" ControlToValidate="txtCustomerLocation" Text="*" />
     <div id="lblNumberCustomer" runat="server"></div>
@@ -107,7 +107,7 @@
     </obougrid:Grid>
     <input type="hidden" id="HiddenIDTPSDetail" runat="server" />
     <asp:UpdatePanel ID="udpLoading" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnSave" Text="Save" runat="server" OnClick="ButtonSave_Click" />
+    <asp:Button ID="btnSave" Text="<%$ Resources:SupplyTrack, Save %>" runat="server" OnClick="ButtonSave_Click" />
 <script type="text/javascript">
 // a line's Delete: the page method DeleteDetail removes it, then Refresh details lists the lines and totals again
 function DeleteDetail(idDetail) { stPageMethod('DeleteDetail', { idDetail: idDetail }, function (deleted) { if (deleted) stControl('ButtonRefreshDetails').click(); }); }

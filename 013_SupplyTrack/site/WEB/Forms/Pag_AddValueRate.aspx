@@ -6,8 +6,8 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:UpdatePanel ID="updValueRate" runat="server"><ContentTemplate>
     <div id="lblTitulo" runat="server"></div>
-    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" CausesValidation="false" />
-    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
+    <asp:Button ID="btnNew" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNew_Click" CausesValidation="false" />
+    <asp:Button ID="btnClearFields" Text="<%$ Resources:SupplyTrack, ClearFields %>" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
     <asp:Label ID="lblErrors" runat="server" />
     <asp:HiddenField ID="hdnRate" runat="server" Value="-1" />
     <asp:Label ID="startDate" runat="server" />
@@ -16,14 +16,14 @@
     <ajax:MaskedEditExtender ID="mskStartDate" runat="server" TargetControlID="txtStartDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="vldStartDate" runat="server" ControlToValidate="txtStartDate" ControlExtender="mskStartDate" Text="*" />
     <asp:Label ID="lblEndDate" runat="server" />
-    End date <asp:TextBox ID="txtEndDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EndDate %>" /> <asp:TextBox ID="txtEndDate" runat="server" />
     <dramcale:Calendar ID="dteEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" />
     <ajax:MaskedEditExtender ID="mskEndDate" runat="server" TargetControlID="txtEndDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="vldEndDate" runat="server" ControlToValidate="txtEndDate" ControlExtender="mskEndDate" Text="*" />
     <asp:Label ID="lblRate" runat="server" />
     <asp:TextBox ID="txtRate" runat="server" />
-    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
-    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" CausesValidation="false" />
+    <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnSearch_Click" CausesValidation="false" />
     <asp:DataGrid ID="grdRates" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnSelectedIndexChanged="grdRates_SelectedIndexChanged" OnPageIndexChanged="grdRates_PageIndexChanged">
         <Columns>
             <asp:ButtonColumn CommandName="Select" Text="&gt;" />

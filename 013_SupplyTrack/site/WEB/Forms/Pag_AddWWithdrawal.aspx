@@ -31,16 +31,16 @@
     <asp:Label ID="lblAmountAvailableAfterDataF" runat="server" />
     <asp:Label ID="lblRemarks" runat="server" />
     <asp:TextBox ID="txtRemarks" runat="server" />
-    <asp:Button ID="btnContinue" Text="Continue" runat="server" OnClick="btnContinue_Click" />
-    <input type="button" id="btnCancel" value="Cancel" runat="server" />
+    <asp:Button ID="btnContinue" Text="<%$ Resources:SupplyTrack, Continue %>" runat="server" OnClick="btnContinue_Click" />
+    <input type="button" id="btnCancel" value="<%$ Resources:SupplyTrack, Cancel %>" runat="server" />
     <asp:UpdatePanel ID="udpWWithdrawal" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="lblTitle" runat="server"></div>
     <asp:HiddenField ID="idWWithdrawal" runat="server" />
-    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" CausesValidation="false" />
-    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" CausesValidation="false" />
-    <input type="button" id="btnPrint" value="Print" runat="server" />
-    <asp:Button ID="btnSendNotification" Text="Send notification" runat="server" OnClick="btnSendNotification_Click" />
-    <asp:Button ID="btnEventManagement" Text="Event management" runat="server" />
+    <asp:Button ID="btnNew" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNew_Click" CausesValidation="false" />
+    <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnSearch_Click" CausesValidation="false" />
+    <input type="button" id="btnPrint" value="<%$ Resources:SupplyTrack, btnPrint %>" runat="server" />
+    <asp:Button ID="btnSendNotification" Text="<%$ Resources:SupplyTrack, SendNotification %>" runat="server" OnClick="btnSendNotification_Click" />
+    <asp:Button ID="btnEventManagement" Text="<%$ Resources:SupplyTrack, EventManagement %>" runat="server" />
     <asp:Label ID="lblEntity" runat="server" />
     <asp:Label ID="lblEntityData" runat="server" />
     <asp:Label ID="lblCompanyName" runat="server" />
@@ -48,8 +48,8 @@
     <asp:Label ID="lblLocationNumber" runat="server" />
     <asp:TextBox ID="txtLocationNumber" runat="server" />
     <asp:HiddenField ID="hdnLocationNumber" runat="server" />
-    <asp:Button ID="btnLocationNumber" Text="Location number" runat="server" OnClick="btnLocationNumber_Click" ValidationGroup="Location" />
-    <input type="button" id="btnSearchLocationNumber" value="Search location number" runat="server" onclick="OpenWindowSearchLocationNumber()" />
+    <asp:Button ID="btnLocationNumber" Text="<%$ Resources:SupplyTrack, LocationNumber %>" runat="server" OnClick="btnLocationNumber_Click" ValidationGroup="Location" />
+    <input type="button" id="btnSearchLocationNumber" value="<%$ Resources:SupplyTrack, SearchLocationNumber %>" runat="server" onclick="OpenWindowSearchLocationNumber()" />
     <asp:RequiredFieldValidator ID="rfvLocationNumber" runat="server" ControlToValidate="txtLocationNumber" ValidationGroup="Location" Text="*" />
     <asp:RequiredFieldValidator ID="rfvLocation" runat="server" ControlToValidate="txtLocationNumber" Text="*" />
     <asp:Label ID="lblType" runat="server" />
@@ -77,7 +77,7 @@
     <asp:Label ID="lblComments" runat="server" />
     <asp:TextBox ID="txtComments" runat="server" />
     <asp:Label ID="lblExceptions" runat="server" />
-    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_Click" />
     <input type="button" id="btnAddMerchandiseWarehouse" value="Add merchandise warehouse" runat="server" />
     <div id="div1" runat="server"></div>
     <asp:Label ID="lblDetails" runat="server" />
@@ -87,13 +87,13 @@
         <asp:BoundField DataField="IdPackinglist" />
         <asp:BoundField DataField="EquipmentNumber" />
         <asp:TemplateField><ItemTemplate><asp:GridView ID="grdDetails" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstWWithdrawalDetails") %>' OnRowDataBound="grdDetails_RowDataBound"><Columns><asp:BoundField DataField="IdWWithdrawalDetail" /><asp:BoundField DataField="PartModelNumber" /><asp:BoundField DataField="PartModelDescription" /><asp:BoundField DataField="SupplierCustomer" /><asp:TemplateField><ItemTemplate><asp:Label ID="lblRequiredQuantity" runat="server" Text='<%# Eval("RequiredQuantity") %>' /><asp:TextBox ID="txtRequiredQuantity" runat="server" Text='<%# Eval("RequiredQuantity") %>' Visible="false" /></ItemTemplate></asp:TemplateField><asp:BoundField DataField="ShippedQuantity" /><asp:TemplateField><ItemTemplate><asp:Label ID="lblPendingQuantity" runat="server" Text='<%# Eval("PendingQuantity") %>' /></ItemTemplate></asp:TemplateField></Columns></asp:GridView></ItemTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkDelete" runat="server" /><asp:Button ID="btnSeeDetails" Text="See details" runat="server" /><asp:Label ID="lblContentComments" runat="server" /><asp:Label ID="lblComments" runat="server" /><asp:Button ID="btnComments" Text="Comments" runat="server" /><asp:Panel ID="pnlComments" runat="server" /><asp:Label ID="lblPendingQuantity" runat="server" /><asp:GridView ID="grdDelete" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstWWithdrawalDetails") %>'><Columns><asp:BoundField DataField="IdWWithdrawalDetail" /><asp:TemplateField><ItemTemplate>Delete <asp:CheckBox ID="chkDelete" runat="server" /></ItemTemplate></asp:TemplateField></Columns></asp:GridView></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkDelete" runat="server" /><asp:Button ID="btnSeeDetails" Text="See details" runat="server" /><asp:Label ID="lblContentComments" runat="server" /><asp:Label ID="lblComments" runat="server" /><asp:Button ID="btnComments" Text="<%$ Resources:SupplyTrack, Comments %>" runat="server" /><asp:Panel ID="pnlComments" runat="server" /><asp:Label ID="lblPendingQuantity" runat="server" /><asp:GridView ID="grdDelete" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstWWithdrawalDetails") %>'><Columns><asp:BoundField DataField="IdWWithdrawalDetail" /><asp:TemplateField><ItemTemplate>Delete <asp:CheckBox ID="chkDelete" runat="server" /></ItemTemplate></asp:TemplateField></Columns></asp:GridView></ItemTemplate></asp:TemplateField>
         <asp:TemplateField />
         <asp:TemplateField><ItemTemplate><asp:GridView ID="grdSeeComments" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdSeeComments_RowDataBound"><Columns><asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField></Columns></asp:GridView></ItemTemplate></asp:TemplateField>
         <asp:TemplateField><ItemTemplate><asp:GridView ID="grdSee" runat="server" AutoGenerateColumns="false"><Columns><asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField></Columns></asp:GridView><asp:GridView ID="grdEditar" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstWWithdrawalDetails") %>' OnRowDataBound="grdEditar_RowDataBound"><Columns><asp:BoundField DataField="IdWWithdrawalDetail" /><asp:TemplateField><ItemTemplate><asp:Button ID="btnEdit" Text="<%$ Resources:SupplyTrack, Edit %>" runat="server" OnClick="btnEdit_Click" CausesValidation="false" /><asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" CommandArgument='<%# Eval("IdWWithdrawalDetail") %>' OnClick="btnApplyDetails_Click" CausesValidation="false" /><asp:Button ID="btnDelete" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" OnClick="btnCancelEdit_Click" CausesValidation="false" /></ItemTemplate></asp:TemplateField></Columns></asp:GridView></ItemTemplate></asp:TemplateField>
       </Columns>
     </asp:GridView>
-    <asp:Button ID="btnDeleteDetail" Text="Delete detail" runat="server" OnClick="btnDeleteDetail_Click" />
+    <asp:Button ID="btnDeleteDetail" Text="<%$ Resources:SupplyTrack, DeleteDetail %>" runat="server" OnClick="btnDeleteDetail_Click" />
     <asp:Button ID="btnDeleteWWithdrawal" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" OnClick="btnDeleteWWithdrawal_Click" />
     <asp:Button ID="btnCloseWWithdrawal" Text="<%$ Resources:SupplyTrack, Close %>" runat="server" OnClick="btnCloseWWithdrawal_Click" />
     <asp:Button ID="btnApplyDetails" Text="Apply details" runat="server" OnClick="btnApplyDetails_Click" />

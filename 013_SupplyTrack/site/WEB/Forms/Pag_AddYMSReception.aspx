@@ -15,10 +15,10 @@
     <asp:HiddenField ID="IdReception" runat="server" />
     <asp:HiddenField ID="ReceivedWMS" runat="server" />
     <asp:HiddenField ID="ClosedYMS" runat="server" />
-    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" CausesValidation="false" />
-    <asp:Button ID="btnConsult" Text="Consult" runat="server" OnClick="btnConsult_Click" CausesValidation="false" />
-    <asp:Button ID="btnSendNotification" Text="Send notification" runat="server" OnClick="btnSendNotification_Click" />
-    <input type="button" id="btnClose" value="Close" runat="server" />
+    <asp:Button ID="btnNew" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNew_Click" CausesValidation="false" />
+    <asp:Button ID="btnConsult" Text="<%$ Resources:SupplyTrack, Query %>" runat="server" OnClick="btnConsult_Click" CausesValidation="false" />
+    <asp:Button ID="btnSendNotification" Text="<%$ Resources:SupplyTrack, SendNotification %>" runat="server" OnClick="btnSendNotification_Click" />
+    <input type="button" id="btnClose" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <asp:Label ID="lblLocation" runat="server" />
     <asp:TextBox ID="txtUbicacion" runat="server" />
     <asp:Button ID="btnValUbicacion" CausesValidation="false" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" OnClick="btnValUbicacion_Click" />

@@ -38,7 +38,7 @@
         <asp:HiddenField ID="hdnLstDetalleFactura" runat="server" />
         <asp:Table ID="tblSearchInvoice" runat="server">
             <asp:TableRow><asp:TableCell>
-                Agente aduanal <asp:DropDownList ID="ddlAgenteAduanal" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlAgenteAduanal_SelectedIndexChanged" />
+                <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CustomsBroker %>" /> <asp:DropDownList ID="ddlAgenteAduanal" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlAgenteAduanal_SelectedIndexChanged" />
                 FIEL <asp:DropDownList ID="ddlFIEL" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlFIEL_SelectedIndexChanged" />
                 <asp:RadioButton ID="rbIndividual" Text="Individual" GroupName="TipoAdenda" AutoPostBack="true" runat="server" OnCheckedChanged="rbIndividual_CheckedChanged" />
                 <asp:RadioButton ID="rbRelacion" Text="Relacion" GroupName="TipoAdenda" AutoPostBack="true" runat="server" OnCheckedChanged="rbIndividual_CheckedChanged" />
@@ -46,15 +46,15 @@
             <asp:TableRow><asp:TableCell>
                 <asp:Table ID="tblBuscarFactura" runat="server" Visible="false">
                     <asp:TableRow><asp:TableCell>
-                        Buscar factura <asp:TextBox ID="txtBuscarFactura" runat="server" />
-                        <asp:Button ID="btnBuscarFactura" Text="Buscar factura" runat="server" OnClick="btnBuscarFactura_Click" />
+                        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SearchInvoice %>" /> <asp:TextBox ID="txtBuscarFactura" runat="server" />
+                        <asp:Button ID="btnBuscarFactura" Text="<%$ Resources:SupplyTrack, SearchInvoice %>" runat="server" OnClick="btnBuscarFactura_Click" />
                         <asp:Label ID="lblErrorFactura" runat="server" />
                     </asp:TableCell></asp:TableRow>
                 </asp:Table>
                 <asp:Table ID="tblBuscarRelacion" runat="server" Visible="false">
                     <asp:TableRow><asp:TableCell>
-                        Buscar relacion <asp:TextBox ID="txtBuscarRelacion" runat="server" />
-                        <asp:Button ID="btnBuscarRelacion" Text="Buscar relacion" runat="server" OnClick="btnBuscarRelacion_Click" />
+                        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SearchRelation %>" /> <asp:TextBox ID="txtBuscarRelacion" runat="server" />
+                        <asp:Button ID="btnBuscarRelacion" Text="<%$ Resources:SupplyTrack, SearchRelation %>" runat="server" OnClick="btnBuscarRelacion_Click" />
                         <asp:Label ID="lblErrorRelacion" runat="server" />
                     </asp:TableCell></asp:TableRow>
                 </asp:Table>
@@ -84,16 +84,16 @@
         <asp:Table ID="tblAdendaHeader" runat="server">
             <asp:TableRow><asp:TableCell>
                 <table><tr id="trNumeroRelacion" runat="server"><td>Numero relacion <asp:TextBox ID="txtNumeroRelacion" runat="server" /></td></tr></table>
-                Numero factura <asp:DropDownList ID="ddlNumeroFactura" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlNumeroFactura_SelectedIndexChanged" />
+                <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceNumber %>" /> <asp:DropDownList ID="ddlNumeroFactura" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlNumeroFactura_SelectedIndexChanged" />
                 <asp:TextBox ID="txtNumeroFactura" runat="server" />
-                Tipo moneda <asp:DropDownList ID="ddlTipoMoneda" runat="server" />
-                Factor moneda <asp:TextBox ID="txtFactorMoneda" runat="server" />
-                Subdivision <asp:CheckBox ID="chkSubdivision" runat="server" />
+                <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CurrencyType %>" /> <asp:DropDownList ID="ddlTipoMoneda" runat="server" />
+                <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CurrencyFactor %>" /> <asp:TextBox ID="txtFactorMoneda" runat="server" />
+                <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Subdivision %>" /> <asp:CheckBox ID="chkSubdivision" runat="server" />
                 COVE <asp:TextBox ID="txtCOVE" runat="server" />
-                Email <asp:TextBox ID="txtEmail" runat="server" />
-                Tipo operacion <asp:TextBox ID="txtTipoOperacion" runat="server" />
-                RFC consulta <asp:TextBox ID="txtRFCConsulta" runat="server" />
-                Observaciones <asp:TextBox ID="txtObservaciones" runat="server" />
+                <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EMail %>" /> <asp:TextBox ID="txtEmail" runat="server" />
+                <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TypeOperation %>" /> <asp:TextBox ID="txtTipoOperacion" runat="server" />
+                <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, RFCsConsulta %>" /> <asp:TextBox ID="txtRFCConsulta" runat="server" />
+                <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Observations %>" /> <asp:TextBox ID="txtObservaciones" runat="server" />
                 Numero adenda <asp:TextBox ID="txtAdendaNumber" runat="server" />
                 <asp:Label ID="lblEstatusAdendaValue" runat="server" />
                 <asp:LinkButton ID="lnkEstatusAdenda" Text="Estatus adenda" runat="server" OnClick="lnkEstatusAdenda_Click" />
@@ -127,10 +127,10 @@
                 Identificacion destinatario <asp:TextBox ID="txtIdentificacionDestinatario" runat="server" />
                 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExteriorNumber %>" /> <asp:TextBox ID="txtNumExtDestinatario" runat="server" />
                 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InteriorNumber %>" /> <asp:TextBox ID="txtNumIntDestinatario" runat="server" />
-                Pais destinatario <asp:DropDownList ID="ddlPaisDestinatario" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPaisDestinatario_SelectedIndexChanged" />
-                Estado destinatario <asp:DropDownList ID="ddlEstadoDestinatario" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlEstadoDestinatario_SelectedIndexChanged" />
+                <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, RecipientCountry %>" /> <asp:DropDownList ID="ddlPaisDestinatario" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPaisDestinatario_SelectedIndexChanged" />
+                <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, RecipientState %>" /> <asp:DropDownList ID="ddlEstadoDestinatario" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlEstadoDestinatario_SelectedIndexChanged" />
                 Municipio destinatario <asp:DropDownList ID="ddlMunicipioDestinatario" runat="server" />
-                Colonia destinatario <asp:TextBox ID="txtColoniaDestinatario" runat="server" />
+                <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, RecipientNeighborhood %>" /> <asp:TextBox ID="txtColoniaDestinatario" runat="server" />
                 Codigo postal destinatario <asp:TextBox ID="txtCodigoPostalDestinatario" runat="server" />
             </asp:TableCell></asp:TableRow>
         </asp:Table>
@@ -161,7 +161,7 @@
     <asp:UpdatePanel ID="udpBotones" runat="server" UpdateMode="Conditional"><ContentTemplate>
         <asp:Table ID="tblBotones" runat="server">
             <asp:TableRow><asp:TableCell>
-                <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
+                <asp:Button ID="btnAplicar" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnAplicar_Click" />
                 <asp:Button ID="btnAplicarEnviar" Text="Aplicar enviar" runat="server" OnClick="btnAplicarEnviar_Click" />
             </asp:TableCell></asp:TableRow>
         </asp:Table>

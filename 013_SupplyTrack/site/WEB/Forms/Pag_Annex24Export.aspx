@@ -7,13 +7,13 @@
     <asp:Label ID="lblTitle" runat="server" />
     <asp:Button ID="btnClear" runat="server" Text="X" OnClick="ClearFilters" CausesValidation="false" />
     <table>
-        <tr><td><asp:Label ID="lblStartDate" Text="Start date" runat="server" /></td><td>
+        <tr><td><asp:Label ID="lblStartDate" Text="<%$ Resources:SupplyTrack, StartDate %>" runat="server" /></td><td>
             <asp:TextBox ID="txtStartDate" runat="server" />
             <dramcale:Calendar ID="dteStartDate" runat="server" DatePickerMode="true" TextBoxId="txtStartDate" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
             <ajaxToolkit:MaskedEditExtender ID="mskStartDate" runat="server" TargetControlID="txtStartDate" Mask="99/99/9999" MaskType="Date" />
             <ajaxToolkit:MaskedEditValidator ID="vldStartDate" runat="server" ControlExtender="mskStartDate" ControlToValidate="txtStartDate" Text="*" />
             <asp:RequiredFieldValidator ID="reqStartDate" runat="server" ControlToValidate="txtStartDate" Text="*" /></td></tr>
-        <tr><td><asp:Label ID="lblEndDate" Text="End date" runat="server" /></td><td>
+        <tr><td><asp:Label ID="lblEndDate" Text="<%$ Resources:SupplyTrack, EndDate %>" runat="server" /></td><td>
             <asp:TextBox ID="txtEndDate" runat="server" />
             <dramcale:Calendar ID="dteEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
             <ajaxToolkit:MaskedEditExtender ID="mskEndDate" runat="server" TargetControlID="txtEndDate" Mask="99/99/9999" MaskType="Date" />
@@ -26,9 +26,9 @@
         <tr><td>GALDARIO header <asp:CheckBox ID="chkGALDARIOHeader" runat="server" Checked="true" /></td><td><asp:Label ID="lblGALDARIOHeader" runat="server" AssociatedControlID="chkGALDARIOHeader" /></td></tr>
         <tr><td>Invoice header <asp:CheckBox ID="chkInvoiceHeader" runat="server" Checked="true" /></td><td><asp:Label ID="lblInvoiceHeader" runat="server" AssociatedControlID="chkInvoiceHeader" /></td></tr>
         <tr><td>Partidas <asp:CheckBox ID="chkPartidas" runat="server" Checked="true" /></td><td><asp:Label ID="lblPartidas" runat="server" AssociatedControlID="chkPartidas" /></td></tr>
-        <tr><td>Invoice details <asp:CheckBox ID="chkInvoiceDetails" runat="server" Checked="true" /></td><td><asp:Label ID="lblInvoiceDetails" runat="server" AssociatedControlID="chkInvoiceDetails" /></td></tr>
+        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceDetails %>" /> <asp:CheckBox ID="chkInvoiceDetails" runat="server" Checked="true" /></td><td><asp:Label ID="lblInvoiceDetails" runat="server" AssociatedControlID="chkInvoiceDetails" /></td></tr>
         <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ItemsDetail %>" /> <asp:CheckBox ID="chkPartidaDetail" runat="server" Checked="true" /></td><td><asp:Label ID="lblPartidaDetail" runat="server" AssociatedControlID="chkPartidaDetail" /></td></tr>
-        <tr><td>Materials <asp:CheckBox ID="chkMaterials" runat="server" Checked="true" /></td><td><asp:Label ID="lblMaterials" runat="server" AssociatedControlID="chkMaterials" /></td></tr>
+        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Materials %>" /> <asp:CheckBox ID="chkMaterials" runat="server" Checked="true" /></td><td><asp:Label ID="lblMaterials" runat="server" AssociatedControlID="chkMaterials" /></td></tr>
         <tr><td>CTM header <asp:CheckBox ID="chkCTMHeader" runat="server" Checked="true" /></td><td><asp:Label ID="lblCTMHeader" runat="server" AssociatedControlID="chkCTMHeader" /></td></tr>
         <tr><td>CTM detail <asp:CheckBox ID="chkCTMDetail" runat="server" Checked="true" /></td><td><asp:Label ID="lblCTMDetail" runat="server" AssociatedControlID="chkCTMDetail" /></td></tr>
     </table>

@@ -4,14 +4,14 @@
     <asp:ScriptManager ID="scmPrincipal" runat="server" />
     <asp:Label ID="lblTitle" runat="server" />
     <asp:Label ID="lblSearch" runat="server" />
-    Search <asp:TextBox ID="txtSearch" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Search %>" /> <asp:TextBox ID="txtSearch" runat="server" />
     <asp:Label ID="lblCategory" runat="server" />
     Category <asp:DropDownList ID="ddlCategory" runat="server" />
     <asp:Label ID="lblActive" runat="server" />
-    Active <asp:RadioButtonList ID="rblActive" runat="server">
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:RadioButtonList ID="rblActive" runat="server">
         <asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Active %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, Inactive %>" /><asp:ListItem Value="-1" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" />
     </asp:RadioButtonList>
-    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
+    <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnSearch_Click" />
     <asp:UpdatePanel ID="udpGrdResults" runat="server"><ContentTemplate>
     <asp:Label ID="lblResults" runat="server" />
     <asp:GridView ID="grdResults" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdAppSettings" AllowPaging="true"

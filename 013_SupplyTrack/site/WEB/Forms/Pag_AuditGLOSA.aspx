@@ -7,8 +7,8 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" EnablePageMethods="true" />
     <asp:Label ID="lblTitle" runat="server" />
-    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" CausesValidation="false" />
-    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
+    <asp:Button ID="btnNew" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNew_Click" CausesValidation="false" />
+    <asp:Button ID="btnBuscar" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
     <table><tr id="trBody" runat="server"><td>
         <asp:Label ID="lblReference" runat="server" />
         <input type="text" id="txtReference" runat="server" />
@@ -33,7 +33,7 @@
             <ajax:MaskedEditExtender ID="meeDateFrom" runat="server" TargetControlID="txtDateFrom" Mask="99/99/9999" MaskType="Date" />
             <ajax:MaskedEditValidator ID="mevDateFrom" runat="server" ControlToValidate="txtDateFrom" ControlExtender="meeDateFrom" ValidationGroup="Dates" Text="*" />
             <asp:RequiredFieldValidator ID="rfvtxtDateFrom" runat="server" ControlToValidate="txtDateFrom" ValidationGroup="Dates" Text="*" />
-            Date to <asp:TextBox ID="txtDateTo" runat="server" />
+            <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DateTo %>" /> <asp:TextBox ID="txtDateTo" runat="server" />
             <dramcale:Calendar ID="calTo" runat="server" />
             <ajax:MaskedEditExtender ID="meeDateTo" runat="server" TargetControlID="txtDateTo" Mask="99/99/9999" MaskType="Date" />
             <asp:RequiredFieldValidator ID="rfvtxtDateTo" runat="server" ControlToValidate="txtDateTo" ValidationGroup="Dates" Text="*" />
@@ -41,12 +41,12 @@
         </td></tr></table>
         <table><tr id="trSearchByReference" runat="server"><td id="tdByReference" runat="server">
             <asp:Label ID="lblSearchReference" runat="server" />
-            Search reference <asp:TextBox ID="txtSearchReference" runat="server" />
+            <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SearchReference %>" /> <asp:TextBox ID="txtSearchReference" runat="server" />
             <asp:RequiredFieldValidator ID="rfvSearchReference" runat="server" ControlToValidate="txtSearchReference" ValidationGroup="Reference" Text="*" />
         </td></tr></table>
         </ContentTemplate></asp:UpdatePanel>
         <img id="imgSearch" runat="server" alt="" />
-        <asp:Button ID="btnSearchReference" Text="Search reference" runat="server" OnClick="btnSearchReference_Click" />
+        <asp:Button ID="btnSearchReference" Text="<%$ Resources:SupplyTrack, SearchReference %>" runat="server" OnClick="btnSearchReference_Click" />
         <asp:Label ID="lblMessageSearch" runat="server" />
         <asp:GridView ID="grdResultSearch" runat="server" AutoGenerateColumns="false" AllowPaging="true"
             OnRowDataBound="grdResultSearch_RowDataBound" OnRowCommand="grdResultSearch_RowCommand" OnPageIndexChanging="grdResultSearch_PageIndexChanging">

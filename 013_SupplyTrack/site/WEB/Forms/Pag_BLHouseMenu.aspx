@@ -6,10 +6,10 @@
     <asp:ScriptManager ID="scriptManager1" runat="server" />
     <div id="h1Title" runat="server"></div>
     <asp:Button ID="ButtonNuevo" Text="Nuevo" runat="server" OnClick="ButtonNuevo_Click" />
-    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
+    <asp:Button ID="btnClearFields" Text="<%$ Resources:SupplyTrack, ClearFields %>" runat="server" OnClick="btnClearFields_Click" />
     <asp:UpdatePanel ID="udpSearchControls" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:UpdatePanel ID="udpDocumentSearchType" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    Document search type <asp:RadioButtonList ID="rblDocumentSearchType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblDocumentSearchType_SelectedIndexChanged">
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DocumentSearchType %>" /> <asp:RadioButtonList ID="rblDocumentSearchType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblDocumentSearchType_SelectedIndexChanged">
         <asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, BLNumber %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, BLMasterNumber %>" />
     </asp:RadioButtonList>
     <asp:UpdatePanel ID="udpNumberText" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -17,8 +17,8 @@
     <asp:TextBox ID="txtNumber" runat="server" />
     <asp:UpdatePanel ID="udpTransportSupplier" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     Transport supplier <uc:SupplyTrackSearchEntity ID="seTransportSupplier" runat="server" />
-    Transport type <asp:DropDownList ID="ddlTransportType" runat="server" />
-    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TransportType %>" /> <asp:DropDownList ID="ddlTransportType" runat="server" />
+    <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnSearch_Click" />
     <asp:UpdatePanel ID="udpMessages" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblMessages" runat="server" />
     <asp:UpdatePanel ID="udpResults" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -78,8 +78,8 @@
         </Columns>
     </asp:GridView>
     <asp:UpdatePanel ID="udpApply" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
-    <input type="button" id="btnCancel" value="Cancel" runat="server" />
+    <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_Click" />
+    <input type="button" id="btnCancel" value="<%$ Resources:SupplyTrack, Cancel %>" runat="server" />
     </ContentTemplate></asp:UpdatePanel>
     </dramwind:Window>
     <dramflyo:Flyout ID="Flyout" runat="server" />

@@ -15,7 +15,7 @@
         <asp:Label ID="lblError" runat="server" />
     </ContentTemplate></asp:UpdatePanel>
     <dted:Editor ID="editor" runat="server" />
-    <asp:Button ID="btnSendNotification" Text="Send notification" runat="server" OnClick="editor_ClickSubmit" />
+    <asp:Button ID="btnSendNotification" Text="<%$ Resources:SupplyTrack, SendNotification %>" runat="server" OnClick="editor_ClickSubmit" />
     <dtwin:Dialog ID="dlgSendMail" runat="server" VisibleOnLoad="false">
         <div id="divMessageSendMail" runat="server"></div>
     </dtwin:Dialog>

@@ -9,10 +9,10 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:UpdatePanel ID="updCabecera" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblTitulo" runat="server" />
-    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" />
-    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNew_Click" />
-    <asp:Button ID="btnLimpiarCampos" Text="Limpiar campos" runat="server" CausesValidation="false" OnClick="btnClear_Click" />
-    <asp:Button ID="btnImprimir" Text="Imprimir" runat="server" CausesValidation="false" OnClick="btnPrint_Click" />
+    <asp:Button ID="btnBuscar" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnBuscar_Click" />
+    <asp:Button ID="btnNuevo" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNew_Click" />
+    <asp:Button ID="btnLimpiarCampos" Text="<%$ Resources:SupplyTrack, ClearFields %>" runat="server" CausesValidation="false" OnClick="btnClear_Click" />
+    <asp:Button ID="btnImprimir" Text="<%$ Resources:SupplyTrack, btnPrint %>" runat="server" CausesValidation="false" OnClick="btnPrint_Click" />
     <asp:HiddenField ID="hdnIdCargoOrder" runat="server" />
     <asp:HiddenField ID="hdnLineaTransporte" runat="server" />
     <asp:HiddenField ID="hdnPlacas" runat="server" />
@@ -20,11 +20,11 @@
     <asp:Label ID="lblNumeroOrdenCarga" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel2" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:TextBox ID="txtNumeroOrdenCarga" runat="server" />
-    Orden carga <asp:CheckBox ID="chkOrdenCarga" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CargoOrder %>" /> <asp:CheckBox ID="chkOrdenCarga" runat="server" />
     <asp:Label ID="lblOrdenCarga" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFolio" runat="server" ControlToValidate="txtNumeroOrdenCarga" ValidationGroup="CargoOrder" Text="*" />
     <asp:Label ID="lblOficina" runat="server" />
-    Oficina <asp:TextBox ID="txtOficina" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Office %>" /> <asp:TextBox ID="txtOficina" runat="server" />
     <input type="hidden" id="txtIdOficina" runat="server" />
     <script type="text/javascript">
     $('#<%= txtOficina.ClientID %>').autocomplete({
@@ -38,9 +38,9 @@
     });
     </script>
     <asp:RequiredFieldValidator ID="RequiredOficina" runat="server" ControlToValidate="txtOficina" ValidationGroup="CargoOrder" Text="*" />
-    <asp:Button ID="btnOficina" Text="Oficina" runat="server" CausesValidation="false" OnChange="btnOficina_Change" OnClick="btnOficina_Click" />
+    <asp:Button ID="btnOficina" Text="<%$ Resources:SupplyTrack, Office %>" runat="server" CausesValidation="false" OnChange="btnOficina_Change" OnClick="btnOficina_Click" />
     <asp:Label ID="lblTipoOperacion" runat="server" />
-    Operacion <asp:RadioButtonList ID="rblOperacion" runat="server"><asp:ListItem Value="I" Text="<%$ Resources:SupplyTrack, Import %>" /><asp:ListItem Value="O" Text="<%$ Resources:SupplyTrack, Export %>" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Operation %>" /> <asp:RadioButtonList ID="rblOperacion" runat="server"><asp:ListItem Value="I" Text="<%$ Resources:SupplyTrack, Import %>" /><asp:ListItem Value="O" Text="<%$ Resources:SupplyTrack, Export %>" /></asp:RadioButtonList>
     <asp:Label ID="lblOficinaRazonSocial" runat="server" />
     <asp:Label ID="lblDOficinaRazonSocial" runat="server" />
     <asp:Label ID="lblDestinoFinal" runat="server" />
@@ -77,7 +77,7 @@
     <asp:Label ID="lblTransportista" runat="server" />
     <asp:TextBox ID="txtCarrier" runat="server" />
     <asp:Label ID="lblTipoTransporte" runat="server" />
-    Tipo transporte <asp:DropDownList ID="ddlTipoTransporte" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TypeTransport %>" /> <asp:DropDownList ID="ddlTipoTransporte" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtCPEditarDestino" ValidationGroup="EditarDestino" Text="*" />
     <asp:Label ID="lblPlacasVehiculo" runat="server" />
     <asp:TextBox ID="txtPlacasVehiculo" runat="server" />
@@ -87,53 +87,53 @@
     <div id="lblWarning1" runat="server"></div>
     <asp:Button ID="btnComparaDestinoFlete" Text="<%$ Resources:SupplyTrack, CompareFreightDestination %>" runat="server" OnClick="btnComparaDestinoFlete_Click" />
     <asp:Label ID="lblTransbordo" runat="server" />
-    Transbordo <asp:RadioButtonList ID="rblTransbordo" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblTransbordo_OnSelectedIndexChanged"><asp:ListItem Value="Y" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="N" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Transhipment %>" /> <asp:RadioButtonList ID="rblTransbordo" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblTransbordo_OnSelectedIndexChanged"><asp:ListItem Value="Y" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="N" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
     <asp:HiddenField ID="rblTransbordoStatus" runat="server" />
     <asp:Label ID="lblCostoFlete" runat="server" />
-    Costo flete <asp:TextBox ID="txtCostoFlete" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FreightCost %>" /> <asp:TextBox ID="txtCostoFlete" runat="server" />
     <asp:Label ID="lblMonedaFlete" runat="server" />
-    Moneda flete <asp:DropDownList ID="ddlMonedaFlete" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FreightCurrency %>" /> <asp:DropDownList ID="ddlMonedaFlete" runat="server" />
     <asp:RegularExpressionValidator ID="ValidaCostoFlete" runat="server" ControlToValidate="txtCostoFlete" ValidationExpression=".*" ValidationGroup="CargoOrder" Text="*" />
     <asp:Label ID="lblCargoType" runat="server" />
-    Cargo type <asp:DropDownList ID="ddlCargoType" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CargoType %>" /> <asp:DropDownList ID="ddlCargoType" runat="server" />
     <asp:Label ID="lblTipoFlete" runat="server" />
-    Tipo flete <asp:DropDownList ID="ddlTipoFlete" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FreightType %>" /> <asp:DropDownList ID="ddlTipoFlete" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredTipoFlete" runat="server" ControlToValidate="ddlTipoFlete" ValidationGroup="CargoOrder" Text="*" />
     <asp:Label ID="lblEquipo" runat="server" />
-    Equipment <uc:SupplyTrackAutocompleteAdd ID="txtEquipment" runat="server" WebServiceType="Equipment" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Equipment %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtEquipment" runat="server" WebServiceType="Equipment" />
     <asp:Label ID="lblFacturarA" runat="server" />
     Facturar a <asp:RadioButtonList ID="rdlFacturarA" runat="server"><asp:ListItem Value="C" Text="<%$ Resources:SupplyTrack, Company %>" /><asp:ListItem Value="A" Text="<%$ Resources:SupplyTrack, CustomsBroker %>" /></asp:RadioButtonList>
     <asp:Label ID="lblNumeroEquipo" runat="server" />
-    Numero equipo <asp:TextBox ID="txtNumeroEquipo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EquipmentNumber %>" /> <asp:TextBox ID="txtNumeroEquipo" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredNumeroEquipo" runat="server" ControlToValidate="txtNumeroEquipo" ValidationGroup="CargoOrder" Text="*" />
     <asp:Label ID="lblEntregarA" runat="server" />
     Entregar a <asp:RadioButtonList ID="rdlEntregarA" runat="server"><asp:ListItem Value="C" Text="<%$ Resources:SupplyTrack, Company %>" /><asp:ListItem Value="A" Text="<%$ Resources:SupplyTrack, CustomsBroker %>" /></asp:RadioButtonList>
     <asp:Label ID="lblBoxType" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BoxType %>" /> <asp:DropDownList ID="ddlBoxType" runat="server" />
     <asp:Label ID="lblTransfer" runat="server" />
-    Transfer <asp:TextBox ID="txtTransfer" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Transfer %>" /> <asp:TextBox ID="txtTransfer" runat="server" />
     <asp:Label ID="lblSellos" runat="server" />
-    <asp:Button ID="btnSellos" Text="Sellos" runat="server" CausesValidation="false" OnClick="btnSellos_Click" />
+    <asp:Button ID="btnSellos" Text="<%$ Resources:SupplyTrack, Seals %>" runat="server" CausesValidation="false" OnClick="btnSellos_Click" />
     <asp:Label ID="lblFechaSalida" runat="server" />
-    Fecha <asp:TextBox ID="txtFecha" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Date %>" /> <asp:TextBox ID="txtFecha" runat="server" />
     <dramcale:Calendar ID="calStartDate" runat="server" DatePickerMode="true" TextBoxId="txtFecha" />
     <ajax:MaskedEditExtender ID="meeCreatedDate" runat="server" TargetControlID="txtFecha" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevETA" runat="server" ControlExtender="meeCreatedDate" ControlToValidate="txtFecha" ValidationGroup="CargoOrder" Text="*" />
     <asp:RequiredFieldValidator ID="RequiredFechaSalida" runat="server" ControlToValidate="txtFecha" ValidationGroup="CargoOrder" Text="*" />
     <asp:Label ID="lblOperador" runat="server" />
-    Operador <asp:TextBox ID="txtOperador" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Operador %>" /> <asp:TextBox ID="txtOperador" runat="server" />
     <asp:Label ID="lblETA" runat="server" />
     ETA <asp:TextBox ID="txtETA" runat="server" />
     <dramcale:Calendar ID="calETA" runat="server" DatePickerMode="true" TextBoxId="txtETA" />
     <ajax:MaskedEditExtender ID="mskETA" runat="server" TargetControlID="txtETA" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="vldETA" runat="server" ControlExtender="mskETA" ControlToValidate="txtETA" ValidationGroup="CargoOrder" Text="*" />
     <asp:Label ID="lblDocAdjuntos" runat="server" />
-    <input type="button" id="btnImagen" value="Imagen" runat="server" />
+    <input type="button" id="btnImagen" value="<%$ Resources:SupplyTrack, Image %>" runat="server" />
     <asp:Label ID="lblInstrucciones" runat="server" />
     <textarea id="txaInstrucciones" runat="server"></textarea>
     <asp:Label ID="lblErrorCO" runat="server" />
     <table><tr id="Tr28" runat="server"><td></td></tr></table>
-    <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_OnClick" ValidationGroup="CargoOrder" />
+    <asp:Button ID="btnAplicar" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnAplicar_OnClick" ValidationGroup="CargoOrder" />
     <asp:HiddenField ID="hdnIdSTEPOPD" runat="server" />
     <asp:UpdatePanel ID="updEquiposPOPD" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <%-- the shipment's equipments to pick from: 0 select, 1 the id (the code hides it) --%>
@@ -165,8 +165,8 @@
     <asp:Button ID="btnAddEntryDetail" Text="Add entry detail" runat="server" OnClick="btnAddEntryDetail_Click" />
     <asp:Label ID="lblAddEntryDetail" runat="server" />
     <table><tr id="Tr1" runat="server"><td></td></tr></table>
-    <asp:Button ID="btnCerrar" Text="Cerrar" runat="server" CausesValidation="false" OnClick="btnCerrar_Click" />
-    <asp:Button ID="btnAbrir" Text="Abrir" runat="server" CausesValidation="false" OnClick="btnAbrir_Click" />
+    <asp:Button ID="btnCerrar" Text="<%$ Resources:SupplyTrack, Close %>" runat="server" CausesValidation="false" OnClick="btnCerrar_Click" />
+    <asp:Button ID="btnAbrir" Text="<%$ Resources:SupplyTrack, Open %>" runat="server" CausesValidation="false" OnClick="btnAbrir_Click" />
     <asp:Button ID="btnCloseWindow" Text="Close window" runat="server" OnClick="btnCloseWindow_Click" />
     <dramwind:Dialog ID="dlgEditarDestinoFinal" runat="server">
         <asp:UpdatePanel ID="UpdEditarDestinoFinal" runat="server" UpdateMode="Conditional"><ContentTemplate>
@@ -198,7 +198,7 @@
             </Columns>
         </asp:GridView>
         <span id="lblErrorText"></span>
-        <asp:Button ID="btnApplySeal" Text="Apply seal" runat="server" CausesValidation="false" OnClick="btnApplySeal_Click" />
+        <asp:Button ID="btnApplySeal" Text="<%$ Resources:SupplyTrack, ApplySeal %>" runat="server" CausesValidation="false" OnClick="btnApplySeal_Click" />
     </dramwind:Dialog>
     <asp:HiddenField ID="hdnRegistroContenedor" runat="server" Value="-1" />
     <asp:HiddenField ID="hdnIdContainer" runat="server" Value="-1" />
@@ -236,7 +236,7 @@
         <asp:Label ID="lblCargoOrderDelete_dlg" runat="server" />
         <asp:HiddenField ID="hdnIdCargoOrderDetail" runat="server" />
         <asp:Button ID="btnApplyCD" Text="<%$ Resources:SupplyTrack, Accept %>" runat="server" CausesValidation="false" OnClick="btnApplyConfirmDelete_Click" />
-        <input type="button" id="btnCancelDelete" value="Cancel delete" runat="server" onclick="dlgConfirmDeleteDetail.Close();" />
+        <input type="button" id="btnCancelDelete" value="<%$ Resources:SupplyTrack, CancelDelete %>" runat="server" onclick="dlgConfirmDeleteDetail.Close();" />
     </dramwind:Dialog>
     <uc:ModalProgress ID="ModalProgress1" runat="server" />
 <script type="text/javascript">

@@ -6,8 +6,8 @@
     <asp:Timer ID="ctlTimer" runat="server" OnTick="OnTimerIntervalElapse" />
     <asp:UpdatePanel ID="pnlUpdate" runat="server"><ContentTemplate>
     <asp:Label ID="Label1" runat="server" />
-    <input type="button" id="btnFullScreen" value="Full screen" runat="server" />
-    <input type="button" id="btnExitFullScreen" value="Exit full screen" runat="server" />
+    <input type="button" id="btnFullScreen" value="<%$ Resources:SupplyTrack, FullScreen %>" runat="server" />
+    <input type="button" id="btnExitFullScreen" value="<%$ Resources:SupplyTrack, ExitFullScreen %>" runat="server" />
     <asp:DataGrid ID="grdCOM" runat="server" AutoGenerateColumns="false" OnItemDataBound="grdCOM_ItemDataBound">
         <Columns>
             <asp:BoundColumn DataField="Office" />

@@ -16,18 +16,18 @@
     </script>
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate>
     <h1 id="h1Title" runat="server"></h1>
-    <input type="button" id="btnFullScreen" value="Full screen" runat="server" onclick="openFullScreen();" />
-    <input type="button" id="btnExitFullScreen" value="Exit full screen" runat="server" onclick="location.href = location.pathname;" />
+    <input type="button" id="btnFullScreen" value="<%$ Resources:SupplyTrack, FullScreen %>" runat="server" onclick="openFullScreen();" />
+    <input type="button" id="btnExitFullScreen" value="<%$ Resources:SupplyTrack, ExitFullScreen %>" runat="server" onclick="location.href = location.pathname;" />
     <asp:UpdatePanel ID="udpType" runat="server"><ContentTemplate>
-        Type <asp:RadioButtonList ID="rblType" runat="server" AutoPostBack="true" RepeatDirection="Horizontal" OnSelectedIndexChanged="rblType_SelectedIndexChanged">
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Type %>" /> <asp:RadioButtonList ID="rblType" runat="server" AutoPostBack="true" RepeatDirection="Horizontal" OnSelectedIndexChanged="rblType_SelectedIndexChanged">
             <asp:ListItem Value="P">P</asp:ListItem>
             <asp:ListItem Value="S">S</asp:ListItem>
             <asp:ListItem Value="X">P + S</asp:ListItem>
         </asp:RadioButtonList>
     </ContentTemplate></asp:UpdatePanel>
     <asp:DropDownList ID="ddlTransportSupplier" runat="server" AutoPostBack="true" DataTextField="RazonSocial" DataValueField="IdTransportSupplier" OnSelectedIndexChanged="ddlTransportSupplier_SelectedIndexChanged" />
-    Year <asp:DropDownList ID="ddlYear" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlYear_SelectedIndexChanged" />
-    Location <asp:DropDownList ID="ddlLocation" runat="server" AutoPostBack="true" AppendDataBoundItems="true" DataTextField="UbicacionText" DataValueField="IdLocation" OnSelectedIndexChanged="ddlLocation_SelectedIndexChanged">
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Year %>" /> <asp:DropDownList ID="ddlYear" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlYear_SelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Location %>" /> <asp:DropDownList ID="ddlLocation" runat="server" AutoPostBack="true" AppendDataBoundItems="true" DataTextField="UbicacionText" DataValueField="IdLocation" OnSelectedIndexChanged="ddlLocation_SelectedIndexChanged">
         <asp:ListItem Value="-1" Text="<%$ Resources:SupplyTrack, All %>" />
     </asp:DropDownList>
     <asp:ListView ID="lvLoadTypes" runat="server">

@@ -7,42 +7,42 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Label ID="lblAuthorization8Rule" runat="server" />
-    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" CausesValidation="false" />
-    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
+    <asp:Button ID="btnNew" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNew_Click" CausesValidation="false" />
+    <asp:Button ID="btnClearFields" Text="<%$ Resources:SupplyTrack, ClearFields %>" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
     <asp:UpdatePanel ID="udpForm" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblAuthorizationNumber" runat="server" />
-    Authorization number <asp:TextBox ID="txtAuthorizationNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AuthorizationNumber %>" /> <asp:TextBox ID="txtAuthorizationNumber" runat="server" />
     <asp:RequiredFieldValidator ID="reqtxtAuthorizationNumber" runat="server" ControlToValidate="txtAuthorizationNumber" Text="*" />
     <asp:Label ID="lblStartDate" runat="server" />
-    Start date <asp:TextBox ID="txtStartDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, StartDate %>" /> <asp:TextBox ID="txtStartDate" runat="server" />
     <dramcale:Calendar ID="CalendarFromDate" runat="server" DatePickerMode="true" TextBoxId="txtStartDate" />
     <ajax:MaskedEditExtender ID="mmeFromDate" runat="server" TargetControlID="txtStartDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevFromDate" runat="server" ControlToValidate="txtStartDate" ControlExtender="mmeFromDate" Text="*" />
     <asp:RequiredFieldValidator ID="reqtxtStartDate" runat="server" ControlToValidate="txtStartDate" Text="*" />
     <asp:Label ID="lblCountry" runat="server" />
-    Country <asp:DropDownList ID="ddlCountry" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlCountry_SelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Country %>" /> <asp:DropDownList ID="ddlCountry" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlCountry_SelectedIndexChanged" />
     <asp:CompareValidator ID="cmpCountry" runat="server" ControlToValidate="ddlCountry" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Label ID="lblEndDate" runat="server" />
-    End date <asp:TextBox ID="txtEndDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EndDate %>" /> <asp:TextBox ID="txtEndDate" runat="server" />
     <dramcale:Calendar ID="CalendarEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" />
     <ajax:MaskedEditExtender ID="mmeToDate" runat="server" TargetControlID="txtEndDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevToDate" runat="server" ControlToValidate="txtEndDate" ControlExtender="mmeToDate" Text="*" />
     <asp:RequiredFieldValidator ID="reqtxtEndDate" runat="server" ControlToValidate="txtEndDate" Text="*" />
     <asp:Label ID="lblHTSCode" runat="server" />
-    HTS code <asp:TextBox ID="txtHTSCode" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, HTSCode %>" /> <asp:TextBox ID="txtHTSCode" runat="server" />
     <asp:Label ID="lblHTSCodeValue" runat="server" />
     <a id="lnkFraccion" runat="server"></a>
-    <input type="button" id="btnTarifa" value="Tarifa" runat="server" CausesValidation="false" OnServerClick="btnTarifa_ServerClick" />
+    <input type="button" id="btnTarifa" value="<%$ Resources:SupplyTrack, Rate %>" runat="server" CausesValidation="false" OnServerClick="btnTarifa_ServerClick" />
     <asp:RequiredFieldValidator ID="reqtxtHTSCode" runat="server" ControlToValidate="txtHTSCode" Text="*" />
     <asp:Label ID="lblCUM" runat="server" />
     CUM <asp:DropDownList ID="ddlCUM" runat="server" />
     <asp:CompareValidator ID="comCUM" runat="server" ControlToValidate="ddlCUM" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Label ID="lblQuantity" runat="server" />
-    Quantity <asp:TextBox ID="txtQuantity" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Quantity %>" /> <asp:TextBox ID="txtQuantity" runat="server" />
     <asp:RegularExpressionValidator ID="RegQuantity" runat="server" ControlToValidate="txtQuantity" ValidationExpression=".*" Text="*" />
     <asp:RequiredFieldValidator ID="reqtxtQuantity" runat="server" ControlToValidate="txtQuantity" Text="*" />
     <asp:Label ID="lblDollarValue" runat="server" />
-    Dollar value <asp:TextBox ID="txtDollarValue" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DollarValue %>" /> <asp:TextBox ID="txtDollarValue" runat="server" />
     <asp:RegularExpressionValidator ID="RegtxtDollarValue" runat="server" ControlToValidate="txtDollarValue" ValidationExpression=".*" Text="*" />
     <asp:RequiredFieldValidator ID="reqtxtDollarValue" runat="server" ControlToValidate="txtDollarValue" Text="*" />
     <asp:Label ID="LblDescripcion" runat="server" />
@@ -61,8 +61,8 @@
     <asp:HiddenField ID="hdnDescFraccion" runat="server" />
     <asp:HiddenField ID="hdnDescription" runat="server" />
     <asp:Label ID="lblError" runat="server" />
-    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_OnClick" />
-    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_OnClick" CausesValidation="false" />
+    <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_OnClick" />
+    <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnSearch_OnClick" CausesValidation="false" />
     <asp:UpdatePanel ID="udpGrid" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table><tr id="Tr1" runat="server"><td></td></tr></table>
     <st:RowIndexGridView ID="grdFraccionAutorizada" runat="server" AutoGenerateColumns="false" DataKeyNames="IdFraccionAutorizada" OnRowDataBound="grdFraccionAutorizada_RowDataBound" OnRowCommand="grdFraccionAutorizada_RowCommand">
@@ -78,6 +78,6 @@
         </Columns>
     </st:RowIndexGridView>
     <dramwind:Dialog ID="dlgDelete" runat="server" />
-    <asp:Button ID="btnCancelDelete" Text="Cancel delete" runat="server" OnClick="btnCancelDelete_Click" />
-    <asp:Button ID="btnAcceptDelete" Text="Accept delete" runat="server" OnClick="btnAcceptDelete_Click" />
+    <asp:Button ID="btnCancelDelete" Text="<%$ Resources:SupplyTrack, CancelDelete %>" runat="server" OnClick="btnCancelDelete_Click" />
+    <asp:Button ID="btnAcceptDelete" Text="<%$ Resources:SupplyTrack, AcceptDelete %>" runat="server" OnClick="btnAcceptDelete_Click" />
 </asp:Content>

@@ -15,10 +15,10 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:UpdatePanel ID="udpComment" runat="server" OnLoad="udpComment_Load"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
-    <asp:Button ID="btnFullScreen" Text="Full screen" runat="server" OnClick="btnFullScreen_Click" />
-    <input type="button" id="btnExitFullScreen" value="Exit full screen" runat="server" />
-    <input type="button" id="btnClose" value="Close" runat="server" />
+    <asp:Button ID="btnClearFields" Text="<%$ Resources:SupplyTrack, ClearFields %>" runat="server" OnClick="btnClearFields_Click" />
+    <asp:Button ID="btnFullScreen" Text="<%$ Resources:SupplyTrack, FullScreen %>" runat="server" OnClick="btnFullScreen_Click" />
+    <input type="button" id="btnExitFullScreen" value="<%$ Resources:SupplyTrack, ExitFullScreen %>" runat="server" />
+    <input type="button" id="btnClose" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <table id="tblCtl" runat="server"><tr><td></td></tr></table>
     <dramcomb:Combobox ID="cmbDocumentType" runat="server" OnChange="cmbDocumentType_Change">
         <dramcomb:Option ID="Option1" runat="server" Value="-1" Text="<%$ Resources:SupplyTrack, Select %>" />
@@ -45,10 +45,10 @@
     Withdrawal <uc:SupplyTrackSearchWWithdrawal ID="swWithdrawal" runat="server" OnValidated="swWithdrawal_Validated" />
     BL master <uc:SupplyTrackSearchBLMaster ID="sbBLMaster" runat="server" OnValidated="sbBLMaster_Validated" />
     <asp:Label ID="lblComment" runat="server" />
-    Comment <asp:TextBox ID="txtComment" runat="server" />
-    Outdated packaging <asp:CheckBox ID="chbOutdatedPackaging" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Comment %>" /> <asp:TextBox ID="txtComment" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OutdatedPackaging %>" /> <asp:CheckBox ID="chbOutdatedPackaging" runat="server" />
     <asp:Button ID="btnAddComment" Text="Add comment" runat="server" OnClick="btnAddComment_Click" />
-    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" />
+    <asp:Button ID="btnBuscar" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnBuscar_Click" />
     <div id="divHere" runat="server"></div>
     <asp:GridView ID="grdComments" runat="server" AutoGenerateColumns="false" OnRowCommand="grdComments_RowCommand" OnRowDataBound="grdComment_RowDataBound">
         <Columns><asp:TemplateField><ItemTemplate><asp:Button ID="btnDeleteComment" runat="server" Text="<%$ Resources:SupplyTrack, Delete %>" CommandArgument='<%# Eval("IdComment") %>' OnClick="btnDeleteComment_Click" CausesValidation="false" /></ItemTemplate></asp:TemplateField>

@@ -5,21 +5,21 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Label ID="lblTitle" runat="server" />
-    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="OnClicK_New" CausesValidation="false" />
-    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="OnClicK_Clear" CausesValidation="false" />
+    <asp:Button ID="btnNew" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="OnClicK_New" CausesValidation="false" />
+    <asp:Button ID="btnClearFields" Text="<%$ Resources:SupplyTrack, ClearFields %>" runat="server" OnClick="OnClicK_Clear" CausesValidation="false" />
     <asp:HiddenField ID="hdnIdCompanyCertification" runat="server" Value="-1" />
     <asp:Label ID="lblCertification" runat="server" />
     Certification <asp:DropDownList ID="ddlCertification" runat="server" />
     <asp:RequiredFieldValidator ID="rfvCertification" runat="server" ControlToValidate="ddlCertification" InitialValue="-1" Text="*" />
     <asp:Label ID="lblActive" runat="server" />
-    Active <asp:CheckBox ID="chkActive" runat="server" Checked="true" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:CheckBox ID="chkActive" runat="server" Checked="true" />
     <asp:Label ID="Label1" runat="server" />
-    Start date <asp:TextBox ID="txtStartDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, StartDate %>" /> <asp:TextBox ID="txtStartDate" runat="server" />
     <dramcale:Calendar ID="dteStartDate" runat="server" DatePickerMode="true" TextBoxId="txtStartDate" DateFormat="MM/dd/yyyy" />
     <ajax:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="txtStartDate" Mask="99/99/9999" MaskType="Date" />
     <asp:RequiredFieldValidator ID="rfvStartDate" runat="server" ControlToValidate="txtStartDate" Text="*" />
     <asp:Label ID="lblEndDate" runat="server" />
-    End date <asp:TextBox ID="txtEndDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EndDate %>" /> <asp:TextBox ID="txtEndDate" runat="server" />
     <dramcale:Calendar ID="dteEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" DateFormat="MM/dd/yyyy" />
     <asp:GridView ID="grdCodes" runat="server" AutoGenerateColumns="false">
         <Columns>

@@ -13,8 +13,8 @@
     <asp:Label ID="lblP" runat="server" />
     <div id="lblTitulo" runat="server"></div>
     <asp:Label ID="lblExceptions" runat="server" />
-    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" />
-    <input type="button" id="btnSearch" value="Search" runat="server" />
+    <asp:Button ID="btnNew" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNew_Click" />
+    <input type="button" id="btnSearch" value="<%$ Resources:SupplyTrack, Search %>" runat="server" />
     <asp:UpdatePanel ID="udpSummary" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="labelInvoiceState" runat="server"></div>
     <div id="lblInvoiceNumberHeaderData" runat="server"></div>

@@ -20,8 +20,8 @@
     <asp:HiddenField ID="hdnIdInvoiceDetailCFD" runat="server" />
     <asp:HiddenField ID="hdnIdInvoiceCFD" runat="server" />
     <div id="lblTitulo" runat="server"></div>
-    <input type="button" id="btnPrint" value="Print" runat="server" />
-    <input type="button" id="btnClose" value="Close" runat="server" />
+    <input type="button" id="btnPrint" value="<%$ Resources:SupplyTrack, btnPrint %>" runat="server" />
+    <input type="button" id="btnClose" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <asp:UpdatePanel ID="udpMesages" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblExceptions" runat="server" />
     <asp:UpdatePanel ID="udpSummary" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -44,13 +44,13 @@
     <asp:RequiredFieldValidator ID="requiredtxtInvoiceNumber" runat="server" ControlToValidate="txtInvoiceNumber" Text="*" />
     <asp:RegularExpressionValidator ID="revInvoiceNumber" runat="server" ControlToValidate="txtInvoiceNumber" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblInvoiceType" runat="server" />
-    Invoice type <asp:DropDownList ID="ddlInvoiceType" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceType %>" /> <asp:DropDownList ID="ddlInvoiceType" runat="server" />
     <asp:CompareValidator ID="cmvInvoiceType" runat="server" ControlToValidate="ddlInvoiceType" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Literal ID="Literal1" runat="server" />
     <asp:Label ID="lblInvoiceERPType" runat="server" />
     <asp:Label ID="lblControlNumber" runat="server" />
     <asp:TextBox ID="txtControlNumber" runat="server" />
-    Invoice date <asp:TextBox ID="txtInvoiceDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceDate %>" /> <asp:TextBox ID="txtInvoiceDate" runat="server" />
     <dramcale:Calendar ID="dteInvoice" runat="server" DatePickerMode="true" TextBoxId="txtInvoiceDate" OnDateChanged="dteInvoice_DateChanged1" />
     <asp:RequiredFieldValidator ID="vldRequieredInvoiceDate" runat="server" ControlToValidate="txtInvoiceDate" Text="*" />
     <ajax:MaskedEditExtender ID="mskInvoiceDate" runat="server" TargetControlID="txtInvoiceDate" Mask="99/99/9999" MaskType="Date" />
@@ -59,15 +59,15 @@
     <asp:HiddenField ID="hdnSupplierId" runat="server" />
     <asp:HiddenField ID="hdnCustomerLocationId" runat="server" />
     <asp:HiddenField ID="hdnCustomerId" runat="server" />
-    Supplier location <asp:TextBox ID="txtSupplierLocation" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SupplierLocation %>" /> <asp:TextBox ID="txtSupplierLocation" runat="server" />
     <asp:HiddenField ID="hdnSupplierLocationNumber" runat="server" />
-    <asp:Button ID="btnValidateSupplierLocation" Text="Validate supplier location" runat="server" CausesValidation="false" OnClick="btnValidateSupplierLocation_Click" />
-    <input type="button" id="btnOpenSearchSupplierLocation" value="Open search supplier location" runat="server" onclick="OpenWindowSearchSupplierLocation()" />
-    <asp:Button ID="btnDeleteSupplier" Text="Delete supplier" runat="server" OnClick="btnDeletesupplier_Click" />
+    <asp:Button ID="btnValidateSupplierLocation" Text="<%$ Resources:SupplyTrack, ValidateSupplierLocation %>" runat="server" CausesValidation="false" OnClick="btnValidateSupplierLocation_Click" />
+    <input type="button" id="btnOpenSearchSupplierLocation" value="<%$ Resources:SupplyTrack, SearchSupplierLocation %>" runat="server" onclick="OpenWindowSearchSupplierLocation()" />
+    <asp:Button ID="btnDeleteSupplier" Text="<%$ Resources:SupplyTrack, DeleteSupplier %>" runat="server" OnClick="btnDeletesupplier_Click" />
     <asp:RequiredFieldValidator ID="rfvSupplierLocation" runat="server" ControlToValidate="txtSupplierLocation" Text="*" />
-    Customer location <asp:TextBox ID="txtCustomerLocation" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CustomerLocation %>" /> <asp:TextBox ID="txtCustomerLocation" runat="server" />
     <asp:HiddenField ID="hdnCustomerLocationNumber" runat="server" />
-    <asp:Button ID="btnValidateCustomerLocation" Text="Validate customer location" runat="server" CausesValidation="false" OnClick="btnValidateCustomerLocation_Click1" />
+    <asp:Button ID="btnValidateCustomerLocation" Text="<%$ Resources:SupplyTrack, ValidateCustomerLocation %>" runat="server" CausesValidation="false" OnClick="btnValidateCustomerLocation_Click1" />
     <input type="button" id="btnOpenSearchCustomerLocation" runat="server" value="..." onclick="OpenWindowSearchCustomerLocation()" />
     <asp:RequiredFieldValidator ID="rfvCustomerLocation" runat="server" ControlToValidate="txtCustomerLocation" Text="*" />
     <asp:Label ID="lblInfoSupplierEntityNumber" runat="server" />
@@ -105,14 +105,14 @@
     <asp:HiddenField ID="hdnDestinationLocationId" runat="server" />
     <asp:HiddenField ID="hdnDestinationId" runat="server" />
     <asp:Label ID="lblCarrierNumber" runat="server" />
-    Carrier location <asp:TextBox ID="txtCarrierLocation" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CarrierLocation %>" /> <asp:TextBox ID="txtCarrierLocation" runat="server" />
     <asp:HiddenField ID="hdnCarrierLocationNumber" runat="server" />
-    <asp:Button ID="btnValidateCarrier" Text="Validate carrier" runat="server" CausesValidation="false" OnClick="btnValidateCarrier_Click" />
-    <input type="button" id="btnOpenSearchCarrier" value="Open search carrier" runat="server" onclick="OpenWindowSearchCarrierLocation()" />
-    Destination location <asp:TextBox ID="txtDestinationLocation" runat="server" />
+    <asp:Button ID="btnValidateCarrier" Text="<%$ Resources:SupplyTrack, ValidateCarrier %>" runat="server" CausesValidation="false" OnClick="btnValidateCarrier_Click" />
+    <input type="button" id="btnOpenSearchCarrier" value="<%$ Resources:SupplyTrack, SearchCarrier %>" runat="server" onclick="OpenWindowSearchCarrierLocation()" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DestinationLocation %>" /> <asp:TextBox ID="txtDestinationLocation" runat="server" />
     <asp:HiddenField ID="hdnDestinationLocationNumber" runat="server" />
-    <asp:Button ID="btnValidateDestination" Text="Validate destination" runat="server" CausesValidation="false" OnClick="btnValidateDestination_Click1" />
-    <input type="button" id="btnSearchDestinationLocation" value="Search destination location" runat="server" onclick="OpenWindowSearchDestinationLocation()" />
+    <asp:Button ID="btnValidateDestination" Text="<%$ Resources:SupplyTrack, ValidateDestination %>" runat="server" CausesValidation="false" OnClick="btnValidateDestination_Click1" />
+    <input type="button" id="btnSearchDestinationLocation" value="<%$ Resources:SupplyTrack, SearchDestinationLocation %>" runat="server" onclick="OpenWindowSearchDestinationLocation()" />
     <asp:RequiredFieldValidator ID="rfvDestinationLocation" runat="server" ControlToValidate="txtDestinationLocation" Text="*" />
     <asp:Label ID="lblCarrierName" runat="server" />
     <asp:Label ID="lblInfoCarrierName" runat="server" />
@@ -137,42 +137,42 @@
     <asp:Label ID="lblOrder" runat="server" />
     <asp:TextBox ID="txtOrder" runat="server" />
     <asp:HiddenField ID="hdnOrderId" runat="server" />
-    <asp:Button ID="btnValidateOrder" Text="Validate order" runat="server" CausesValidation="false" OnClick="btnValidateOrder_Click" />
-    <input type="button" id="btnOpenSearchOrder" value="Open search order" runat="server" onclick="OpenWindowSearchOrder()" />
+    <asp:Button ID="btnValidateOrder" Text="<%$ Resources:SupplyTrack, ValidateOrder %>" runat="server" CausesValidation="false" OnClick="btnValidateOrder_Click" />
+    <input type="button" id="btnOpenSearchOrder" value="<%$ Resources:SupplyTrack, SearchOrder %>" runat="server" onclick="OpenWindowSearchOrder()" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Buyer %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
     <webc:DropDownListEx ID="cmbCurrency" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbCurrency_SelectedIndexChanged" />
-    <asp:Button ID="btnValidateCurrency" Text="Validate currency" runat="server" CausesValidation="false" OnClick="btnValidateCurrency_Click" />
-    <input type="button" id="btnOpenSearchCurrency" value="Open search currency" runat="server" onclick="OpenWindowSearchCurrency()" />
+    <asp:Button ID="btnValidateCurrency" Text="<%$ Resources:SupplyTrack, ValidateCurrency %>" runat="server" CausesValidation="false" OnClick="btnValidateCurrency_Click" />
+    <input type="button" id="btnOpenSearchCurrency" value="<%$ Resources:SupplyTrack, SearchCurrency %>" runat="server" onclick="OpenWindowSearchCurrency()" />
     <asp:CompareValidator ID="vldCurrency" runat="server" ControlToValidate="cmbCurrency" Operator="NotEqual" ValueToCompare="-1" Text="*" />
     <asp:Label ID="lblPaymentTerms" runat="server" />
     <webc:DropDownListEx ID="cmbPaymentTerms" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbPaymentTerms_SelectedIndexChanged" />
-    <asp:Button ID="btnValidatePayment" Text="Validate payment" runat="server" CausesValidation="false" OnClick="btnValidatePayment_Click" />
-    <input type="button" id="btnOpenSearchPayment" value="Open search payment" runat="server" onclick="OpenWindowSearchPayment()" />
+    <asp:Button ID="btnValidatePayment" Text="<%$ Resources:SupplyTrack, ValidatePayment %>" runat="server" CausesValidation="false" OnClick="btnValidatePayment_Click" />
+    <input type="button" id="btnOpenSearchPayment" value="<%$ Resources:SupplyTrack, SearchPayment %>" runat="server" onclick="OpenWindowSearchPayment()" />
     <asp:CompareValidator ID="vldPaymentTerms" runat="server" ControlToValidate="cmbPaymentTerms" Operator="NotEqual" ValueToCompare="-1" Text="*" />
     <asp:Label ID="lblPaymentTermsDescription" runat="server" />
     <asp:TextBox ID="txtCurrencyFactor" runat="server" />
     <asp:RegularExpressionValidator ID="revCurrencyFactor" runat="server" ControlToValidate="txtCurrencyFactor" ValidationExpression="\d+(\.\d+)?" Text="*" />
     <asp:RequiredFieldValidator ID="vldCurrencyFactor" runat="server" ControlToValidate="txtCurrencyFactor" Text="*" />
     <webc:DropDownListEx ID="cmbIncoterm" runat="server" />
-    <asp:Button ID="btnValidateIncoterm" Text="Validate incoterm" runat="server" CausesValidation="false" OnClick="btnValidateIncoterm_Click" />
-    <input type="button" id="btnOpenSearchIncoterm" value="Open search incoterm" runat="server" onclick="OpenWindowSearchIncoterm()" />
+    <asp:Button ID="btnValidateIncoterm" Text="<%$ Resources:SupplyTrack, ValidateIncoterm %>" runat="server" CausesValidation="false" OnClick="btnValidateIncoterm_Click" />
+    <input type="button" id="btnOpenSearchIncoterm" value="<%$ Resources:SupplyTrack, SearchIncoterm %>" runat="server" onclick="OpenWindowSearchIncoterm()" />
     <asp:CompareValidator ID="vldIncoterms" runat="server" ControlToValidate="cmbIncoterm" Operator="NotEqual" ValueToCompare="-1" Text="*" />
-    Currency change <asp:TextBox ID="txtCurrencyChange" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CurrencyChange %>" /> <asp:TextBox ID="txtCurrencyChange" runat="server" />
     <asp:Image ID="imgWarningCurrency" runat="server" />
     <asp:RegularExpressionValidator ID="revCurrencyChange" runat="server" ControlToValidate="txtCurrencyChange" ValidationExpression="\d+(\.\d+)?" Text="*" />
     <asp:RequiredFieldValidator ID="rfvCurrencyChange" runat="server" ControlToValidate="txtCurrencyChange" Text="*" />
     <asp:Label ID="lblBank" runat="server" />
     <table id="tblBank" runat="server"><tr><td></td></tr></table>
     <webc:DropDownListEx ID="cmbBank" runat="server" />
-    <asp:Button ID="btnValidateBank" Text="Validate bank" runat="server" CausesValidation="false" OnClick="btnValidateBank_Click" />
-    <input type="button" id="btnOpenSearchBank" value="Open search bank" runat="server" onclick="OpenWindowSearchBank()" />
-    Contract <asp:TextBox ID="txtContract" runat="server" />
-    <asp:Button ID="btnValidateContract" Text="Validate contract" runat="server" CausesValidation="false" OnClick="btnValidateContract_Click" />
-    <input type="button" id="btnSearchContract" value="Search contract" runat="server" onclick="OpenWindowSearchContract()" />
-    Active <asp:CheckBox ID="chkActive" runat="server" />
-    Observations <asp:TextBox ID="txtObservations" runat="server" />
-    <input type="button" id="btnSearchObservations" value="Search observations" runat="server" onclick="OpenWindowSearchObservations()" />
-    <asp:Button ID="btnValidateObservations" Text="Validate observations" runat="server" CausesValidation="false" OnClick="btnValidateObservations_Click" />
+    <asp:Button ID="btnValidateBank" Text="<%$ Resources:SupplyTrack, ValidateBank %>" runat="server" CausesValidation="false" OnClick="btnValidateBank_Click" />
+    <input type="button" id="btnOpenSearchBank" value="<%$ Resources:SupplyTrack, SearchBank %>" runat="server" onclick="OpenWindowSearchBank()" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Contract %>" /> <asp:TextBox ID="txtContract" runat="server" />
+    <asp:Button ID="btnValidateContract" Text="<%$ Resources:SupplyTrack, ValidateContract %>" runat="server" CausesValidation="false" OnClick="btnValidateContract_Click" />
+    <input type="button" id="btnSearchContract" value="<%$ Resources:SupplyTrack, SearchContract %>" runat="server" onclick="OpenWindowSearchContract()" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:CheckBox ID="chkActive" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Observations %>" /> <asp:TextBox ID="txtObservations" runat="server" />
+    <input type="button" id="btnSearchObservations" value="<%$ Resources:SupplyTrack, SearchObservations %>" runat="server" onclick="OpenWindowSearchObservations()" />
+    <asp:Button ID="btnValidateObservations" Text="<%$ Resources:SupplyTrack, ValidateObservations %>" runat="server" CausesValidation="false" OnClick="btnValidateObservations_Click" />
     <asp:RegularExpressionValidator ID="vldtxtObservations" runat="server" ControlToValidate="txtObservations" ValidationExpression=".*" Text="*" />
     <table id="tblTotals" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblSubTotal" runat="server" />
@@ -180,17 +180,17 @@
     <asp:Label ID="lblInfoTaxes" runat="server" Text="0" />
     <asp:Label ID="lblRetention" runat="server" />
     <asp:Label ID="lblRetentionValue" runat="server" />
-    <input type="button" id="btnRetentions" value="Retentions" runat="server" />
+    <input type="button" id="btnRetentions" value="<%$ Resources:SupplyTrack, Retentions %>" runat="server" />
     <asp:Label ID="lblAdvances" runat="server" />
     <asp:TextBox ID="txtAdvances" runat="server" />
-    <input type="button" id="btnAddAdvances" value="Add advances" runat="server" onclick="OpenWindowAddAdvances()" />
+    <input type="button" id="btnAddAdvances" value="<%$ Resources:SupplyTrack, AddAdvances %>" runat="server" onclick="OpenWindowAddAdvances()" />
     <asp:RequiredFieldValidator ID="vldAdvances" runat="server" ControlToValidate="txtAdvances" Text="*" />
     <asp:RegularExpressionValidator ID="revAdvances" runat="server" ControlToValidate="txtAdvances" ValidationExpression="\d+(\.\d+)?" Text="*" />
     <asp:Label ID="lblInfoTotalValue" runat="server" />
     <asp:Label ID="lblSubTotalUSD" runat="server" />
     <asp:Label ID="lblInfoSubtotalUSD" runat="server" Text="0" />
-    <input type="button" id="btnAttachedFiles" value="Attached files" runat="server" />
-    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
+    <input type="button" id="btnAttachedFiles" value="<%$ Resources:SupplyTrack, AttachedFiles %>" runat="server" />
+    <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_Click" />
     <asp:Label ID="lblHeaderMessages" runat="server" />
     <table id="tblDetails" runat="server"><tr><td></td></tr></table>
     <div id="divInvoiceDetails" runat="server"></div>
@@ -223,9 +223,9 @@
         </Columns>
         <Templates>
             <obougrid:GridTemplate ID="PartTemplate" runat="server"><Template><input type="button" id="lnkPart" value="<%$ Resources:SupplyTrack, Select %>" runat="server" /><asp:Image ID="imgWarningPart" runat="server" /></Template></obougrid:GridTemplate>
-            <obougrid:GridTemplate ID="ReleaseTemplate" runat="server"><Template><asp:Button ID="btnRelease" Text="Release" runat="server" /><input type="button" id="lnkRelease" value="Release" runat="server" /><input type="button" id="btnSearchRelease" value="Search release" runat="server" /><asp:Button ID="btnDeleteRelease" Text="Delete release" runat="server" OnClick="btnDeleteRelease_Click" /><asp:Panel ID="pnlRelease" runat="server"><asp:GridView ID="grdRelease" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdRelease_RowDataBound"><Columns><asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbRelease" runat="server" Text='<%# Eval("ReleaseNumber") %>' /></ItemTemplate></asp:TemplateField></Columns></asp:GridView></asp:Panel></Template></obougrid:GridTemplate>
-            <obougrid:GridTemplate ID="MaxMinEventTemplate" runat="server"><Template><input type="button" id="lnkMaxMinEvent" value="Max min event" runat="server" /><asp:Button ID="btnMaxMinEvent" Text="Max min event" runat="server" /><input type="button" id="btnSearchMaxMinEvent" value="Search max min event" runat="server" /><asp:Button ID="btnDeleteMaxMinEvent" Text="Delete max min event" runat="server" OnClick="btnDeleteMaxMinEvent_Click" /><asp:Panel ID="pnlRelease" runat="server"><asp:GridView ID="grdMaxMinEvent" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdMaxMinEvent_RowDataBound"><Columns><asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbMaxMinEvent" runat="server" Text='<%# Eval("IdMaxMinEvent") %>' /></ItemTemplate></asp:TemplateField></Columns></asp:GridView></asp:Panel></Template></obougrid:GridTemplate>
-            <obougrid:GridTemplate ID="OrderTemplate2" runat="server"><Template><asp:Button ID="btnOrder" Text="Order" runat="server" /><input type="button" id="lnkOrder" value="Order" runat="server" /><input type="button" id="btnSearchOrderDetail" value="Search order detail" runat="server" /><input type="button" id="btnSearchOrderServiceDetail" value="Search order service detail" runat="server" /><asp:Button ID="btnDeleteOrder" Text="Delete order" runat="server" OnClick="btnDeleteOrder_Click" /><asp:Image ID="imgWarningOrder" runat="server" /><asp:Panel ID="pnlOrder" runat="server"><asp:GridView ID="grdOrder" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdOrder_RowDataBound"><Columns><asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbOrder" runat="server" Text='<%# Eval("OrderNumber") %>' /></ItemTemplate></asp:TemplateField></Columns></asp:GridView></asp:Panel></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="ReleaseTemplate" runat="server"><Template><asp:Button ID="btnRelease" Text="<%$ Resources:SupplyTrack, Release %>" runat="server" /><input type="button" id="lnkRelease" value="<%$ Resources:SupplyTrack, Release %>" runat="server" /><input type="button" id="btnSearchRelease" value="Search release" runat="server" /><asp:Button ID="btnDeleteRelease" Text="Delete release" runat="server" OnClick="btnDeleteRelease_Click" /><asp:Panel ID="pnlRelease" runat="server"><asp:GridView ID="grdRelease" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdRelease_RowDataBound"><Columns><asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbRelease" runat="server" Text='<%# Eval("ReleaseNumber") %>' /></ItemTemplate></asp:TemplateField></Columns></asp:GridView></asp:Panel></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="MaxMinEventTemplate" runat="server"><Template><input type="button" id="lnkMaxMinEvent" value="<%$ Resources:SupplyTrack, MaxMinEvent %>" runat="server" /><asp:Button ID="btnMaxMinEvent" Text="<%$ Resources:SupplyTrack, MaxMinEvent %>" runat="server" /><input type="button" id="btnSearchMaxMinEvent" value="Search max min event" runat="server" /><asp:Button ID="btnDeleteMaxMinEvent" Text="Delete max min event" runat="server" OnClick="btnDeleteMaxMinEvent_Click" /><asp:Panel ID="pnlRelease" runat="server"><asp:GridView ID="grdMaxMinEvent" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdMaxMinEvent_RowDataBound"><Columns><asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbMaxMinEvent" runat="server" Text='<%# Eval("IdMaxMinEvent") %>' /></ItemTemplate></asp:TemplateField></Columns></asp:GridView></asp:Panel></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="OrderTemplate2" runat="server"><Template><asp:Button ID="btnOrder" Text="<%$ Resources:SupplyTrack, Order %>" runat="server" /><input type="button" id="lnkOrder" value="<%$ Resources:SupplyTrack, Order %>" runat="server" /><input type="button" id="btnSearchOrderDetail" value="Search order detail" runat="server" /><input type="button" id="btnSearchOrderServiceDetail" value="Search order service detail" runat="server" /><asp:Button ID="btnDeleteOrder" Text="Delete order" runat="server" OnClick="btnDeleteOrder_Click" /><asp:Image ID="imgWarningOrder" runat="server" /><asp:Panel ID="pnlOrder" runat="server"><asp:GridView ID="grdOrder" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdOrder_RowDataBound"><Columns><asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbOrder" runat="server" Text='<%# Eval("OrderNumber") %>' /></ItemTemplate></asp:TemplateField></Columns></asp:GridView></asp:Panel></Template></obougrid:GridTemplate>
             <obougrid:GridTemplate ID="EditTemplate" runat="server"><Template><input type="button" id="btnEdit2" value="<%$ Resources:SupplyTrack, Edit %>" runat="server" /><asp:Image ID="imgWarningEdit" runat="server" /></Template></obougrid:GridTemplate>
         </Templates>
     </obougrid:Grid>
@@ -243,7 +243,7 @@
     <asp:TextBox ID="txtAmountRetention" runat="server" />
     <asp:RequiredFieldValidator ID="rfvAmount" runat="server" ControlToValidate="txtAmountRetention" ValidationGroup="Retention" Text="*" />
     <asp:CompareValidator ID="cvAmount" runat="server" ControlToValidate="txtAmountRetention" Operator="DataTypeCheck" Type="Double" ValidationGroup="Retention" Text="*" />
-    <asp:Button ID="btnAddRetention" Text="Add retention" runat="server" ValidationGroup="Retention" OnClick="btnAddRetention_Click" />
+    <asp:Button ID="btnAddRetention" Text="<%$ Resources:SupplyTrack, AddRetention %>" runat="server" ValidationGroup="Retention" OnClick="btnAddRetention_Click" />
     <table id="tblGridDetalle" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdRetentions" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdRetentions_RowDataBound" OnRowEditing="grdRetentions_RowEditing" OnRowCancelingEdit="grdRetentions_RowCancelingEdit" OnRowUpdating="grdRetentions_RowUpdating" OnRowDeleting="grdRetentions_RowDeleting">
         <Columns>

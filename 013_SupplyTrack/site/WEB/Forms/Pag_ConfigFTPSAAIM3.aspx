@@ -12,7 +12,7 @@
             <asp:RequiredFieldValidator ID="rfvUserFTP" runat="server" ControlToValidate="txtUserFTP" ValidationGroup="Apply" Text="*" /></td></tr>
         <tr><td><asp:Label ID="lblPasswordFTP" Text="<%$ Resources:SupplyTrack, FTPPassword %>" runat="server" /></td><td><asp:TextBox ID="txtPasswordFTP" runat="server" />
             <asp:RequiredFieldValidator ID="rfvPasswordFTP" runat="server" ControlToValidate="txtPasswordFTP" ValidationGroup="Apply" Text="*" /></td></tr>
-        <tr><td><asp:Label ID="lblProtocolo" Text="Protocolo" runat="server" /></td><td>
+        <tr><td><asp:Label ID="lblProtocolo" Text="<%$ Resources:SupplyTrack, Protocol %>" runat="server" /></td><td>
             <asp:DropDownList ID="ddlProtocolo" runat="server">
                 <asp:ListItem Value="-1" Text="(---)" /><asp:ListItem Value="1" Text="FTP" /><asp:ListItem Value="2" Text="SFTP" /><asp:ListItem Value="3" Text="FTPS" />
             </asp:DropDownList>
@@ -21,14 +21,14 @@
             <asp:RequiredFieldValidator ID="rfvURLFTP" runat="server" ControlToValidate="txtURLFTP" ValidationGroup="Apply" Text="*" /></td></tr>
         <tr><td><asp:Label ID="lblRecipients" runat="server" /></td><td>
             <asp:UpdatePanel ID="updRecipients" runat="server" UpdateMode="Conditional"><ContentTemplate>
-            Recipients <asp:TextBox ID="txtRecipients" runat="server" />
+            <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Recipients %>" /> <asp:TextBox ID="txtRecipients" runat="server" />
             <asp:RequiredFieldValidator ID="rfvTxtRecipients" runat="server" ControlToValidate="txtRecipients" ValidationGroup="Apply" Enabled="false" Text="*" />
             </ContentTemplate></asp:UpdatePanel></td></tr>
         <tr><td><asp:Label ID="lblSendLog" Text="Send log" runat="server" /></td><td><asp:CheckBox ID="chkSendLog" runat="server" AutoPostBack="true" OnCheckedChanged="chkSendLog_OnCheckedChanged" /></td></tr>
         <tr><td><asp:Label ID="Label2" Text="File name" runat="server" /></td><td><asp:TextBox ID="txtFileName" runat="server" /></td></tr>
     </table>
-    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_OnClick" CausesValidation="false" />
-    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_OnClick" ValidationGroup="Apply" />
+    <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnSearch_OnClick" CausesValidation="false" />
+    <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_OnClick" ValidationGroup="Apply" />
     <asp:GridView ID="grdConfigFTP" runat="server" AutoGenerateColumns="false" DataKeyNames="IdSAAIM3ConfigFTP" AllowPaging="true" PageSize="20"
         OnPageIndexChanging="grdConfigFTP_PageIndexChanged" OnSelectedIndexChanged="grdConfigFTP_SelectedIndexChanged" OnRowDeleting="grdConfigFTP_OnRowDeletingClick">
         <Columns>

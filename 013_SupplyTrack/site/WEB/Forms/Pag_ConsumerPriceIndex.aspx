@@ -4,11 +4,11 @@
 <%-- Pag_ConsumerPriceIndex (module 19): the plainest markup binding the controls and handlers its code-behind uses. --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:Label ID="lblTitle" runat="server" />
-    <asp:Button ID="btnNew" Text="New" runat="server" CausesValidation="false" OnClick="action_go_new" />
+    <asp:Button ID="btnNew" Text="<%$ Resources:SupplyTrack, New %>" runat="server" CausesValidation="false" OnClick="action_go_new" />
     <asp:Button ID="btnGoSearch" Text="Go search" runat="server" Visible="false" CausesValidation="false" OnClick="action_go_search" />
-    <asp:Button ID="btnClear" Text="Clear" runat="server" CausesValidation="false" OnClick="action_clear" />
+    <asp:Button ID="btnClear" Text="<%$ Resources:SupplyTrack, Clear %>" runat="server" CausesValidation="false" OnClick="action_clear" />
     <asp:Label ID="lblCountry" runat="server" />
-    Country <asp:DropDownList ID="cmbCountry" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Country %>" /> <asp:DropDownList ID="cmbCountry" runat="server" />
     <asp:RequiredFieldValidator ID="rfvCmbCountry" runat="server" ControlToValidate="cmbCountry" Text="*" />
     <asp:Label ID="lblValue" runat="server" />
     Value <uc:NumberField ID="ctlValue" runat="server" />
@@ -18,10 +18,10 @@
     Surcharge <uc:NumberField ID="ctlSurcharge" runat="server" />
     <asp:Label ID="lblExtension" runat="server" />
     Extension <uc:NumberField ID="ctlExtension" runat="server" />
-    <asp:Button ID="btnSearch" Text="Search" runat="server" CausesValidation="false" OnClick="action_search" />
-    <asp:Button ID="btnApply" Text="Apply" runat="server" Visible="false" OnClick="action_apply" />
+    <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" CausesValidation="false" OnClick="action_search" />
+    <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" Visible="false" OnClick="action_apply" />
     <asp:Button ID="btnApply2" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" Visible="false" OnClick="action_apply2" />
-    <asp:Button ID="btnDelete" Text="Delete" runat="server" Visible="false" CausesValidation="false" OnClientClick="__doPostBack('', 'action_delete'); return false;" />
+    <asp:Button ID="btnDelete" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" Visible="false" CausesValidation="false" OnClientClick="__doPostBack('', 'action_delete'); return false;" />
     <asp:Panel ID="pnlResults" runat="server" Visible="false">
     <asp:Label ID="lblResultsCount" runat="server" />
     <asp:GridView ID="grdResults" runat="server" AutoGenerateColumns="false" OnRowCommand="grdResults_RowCommand">

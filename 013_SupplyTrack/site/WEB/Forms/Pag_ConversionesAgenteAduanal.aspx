@@ -5,26 +5,26 @@
     <asp:ScriptManager ID="sm1" runat="server" />
     <asp:UpdatePanel ID="udpTitle" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblTitle" runat="server" />
-    <asp:Button ID="btnClear" Text="Clear" runat="server" OnClick="btnClear_Click" CausesValidation="false" />
+    <asp:Button ID="btnClear" Text="<%$ Resources:SupplyTrack, Clear %>" runat="server" OnClick="btnClear_Click" CausesValidation="false" />
     <asp:UpdatePanel ID="udpForm" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:HiddenField ID="hdnIdConversion" runat="server" Value="-1" />
     <asp:Label ID="lblOrigen" runat="server" />
-    Origen <asp:DropDownList ID="ddlOrigen" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Origin %>" /> <asp:DropDownList ID="ddlOrigen" runat="server" />
     <asp:RequiredFieldValidator ID="rfvOrigen" runat="server" ControlToValidate="ddlOrigen" InitialValue="-1" Text="*" />
     <asp:Label ID="lblDestino" runat="server" />
-    Destino <asp:DropDownList ID="ddlDestino" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Destination %>" /> <asp:DropDownList ID="ddlDestino" runat="server" />
     <asp:RequiredFieldValidator ID="rfvDestino" runat="server" ControlToValidate="ddlDestino" InitialValue="-1" Text="*" />
     <asp:Label ID="lblFactor" runat="server" />
     Factor <asp:TextBox ID="txtFactor" runat="server" />
     <asp:RequiredFieldValidator ID="rfvFactor" runat="server" ControlToValidate="txtFactor" Text="*" />
     <asp:CompareValidator ID="cvFactor" runat="server" ControlToValidate="txtFactor" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Label ID="lblAgenteAduanal" runat="server" />
-    Agente aduanal <asp:TextBox ID="txtAgenteAduanal" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CustomsBroker %>" /> <asp:TextBox ID="txtAgenteAduanal" runat="server" />
     <asp:HiddenField ID="hdnIdAgenteAduanal" runat="server" Value="-1" />
     <asp:RequiredFieldValidator ID="rfvAgenteAduanal" runat="server" ControlToValidate="txtAgenteAduanal" Text="*" />
     <asp:CustomValidator ID="cvAgenteAduanal" runat="server" Text="*" />
     <asp:Label ID="lblParte" runat="server" />
-    Parte <asp:TextBox ID="txtParte" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Part %>" /> <asp:TextBox ID="txtParte" runat="server" />
     <asp:HiddenField ID="hdnIdParte" runat="server" Value="-1" />
     <asp:RequiredFieldValidator ID="rfvParte" runat="server" ControlToValidate="txtParte" Text="*" />
     <asp:CustomValidator ID="cvParte" runat="server" Text="*" />
@@ -49,11 +49,11 @@
     });
     </script>
     <asp:Label ID="lblActivo" runat="server" />
-    Active <asp:CheckBox ID="chkActive" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:CheckBox ID="chkActive" runat="server" />
     <asp:Label ID="lblDefault" runat="server" />
-    Default <asp:CheckBox ID="chkDefault" runat="server" />
-    <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
-    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Default %>" /> <asp:CheckBox ID="chkDefault" runat="server" />
+    <asp:Button ID="btnAplicar" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnBuscar" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
     <asp:Label ID="lblErrorConversiones" runat="server" />
     <asp:GridView ID="grdConversiones" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdConversiones_RowDataBound" OnSelectedIndexChanged="grdConversiones_SelectedIndexChanged">
         <Columns>

@@ -9,20 +9,20 @@
     <asp:UpdatePanel ID="udpTransportSupplier" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     Transport supplier <uc:SupplyTrackSearchEntity ID="seTransportSupplier" runat="server" />
     <asp:CompareValidator ID="cvtTransportSupplier" runat="server" ControlToValidate="txtQuotationNumber" Operator="DataTypeCheck" Type="String" Text="*" />
-    Quotation number <asp:TextBox ID="txtQuotationNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, QuotationNumber %>" /> <asp:TextBox ID="txtQuotationNumber" runat="server" />
     <webc:DropDownListEx ID="ddlTransportType" runat="server" />
     <webc:DropDownListEx ID="ddlEquipmentType" runat="server" />
-    Initial date <asp:TextBox ID="txtInitialDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InitialDate %>" /> <asp:TextBox ID="txtInitialDate" runat="server" />
     <dramcale:Calendar ID="calInitialDate" runat="server" DatePickerMode="true" TextBoxId="txtInitialDate" />
     <ajax:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="txtInitialDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevInitialDate" runat="server" ControlExtender="meeInitialDate" ControlToValidate="txtInitialDate" Text="*" />
-    Final date <asp:TextBox ID="txtFinalDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FinalDate %>" /> <asp:TextBox ID="txtFinalDate" runat="server" />
     <dramcale:Calendar ID="calFinalDate" runat="server" DatePickerMode="true" TextBoxId="txtFinalDate" />
     <ajax:MaskedEditExtender ID="meeFinalDate" runat="server" TargetControlID="txtFinalDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevFinalDate" runat="server" ControlExtender="meeFinalDate" ControlToValidate="txtFinalDate" Text="*" />
     Status <asp:RadioButtonList ID="rdlStatus" runat="server"><asp:ListItem Value="0" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Active %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Inactive %>" /></asp:RadioButtonList>
     <asp:UpdatePanel ID="udpSearch" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
+    <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnSearch_Click" />
     <asp:UpdatePanel ID="udpGrid" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:GridView ID="grdFreightQuotation" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdFreightQuotation_RowDataBound">
         <Columns>

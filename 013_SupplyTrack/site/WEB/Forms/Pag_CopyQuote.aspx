@@ -15,7 +15,7 @@
     <asp:RequiredFieldValidator ID="rfvnumberQuote" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtSupplierNumberQuote" />
     <asp:Label ID="lblValidity" runat="server" />
     <asp:Label ID="lblSupplierDateQuote" runat="server" />
-    Order date <asp:TextBox ID="txtOrderDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OrderDate %>" /> <asp:TextBox ID="txtOrderDate" runat="server" />
     <dramcale:Calendar ID="calSupplierQuoteDate" runat="server" />
     <ajax:MaskedEditExtender ID="meeSupplierQuoteDate" runat="server" TargetControlID="txtOrderDate" Mask="99/99/9999" MaskType="Date" />
     <asp:RequiredFieldValidator ID="rfvtxtOrderDate" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtOrderDate" />
@@ -27,25 +27,25 @@
     <asp:RequiredFieldValidator ID="rfvtxtOrderDateV" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtOrderDateV" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlExtender="MaskedEditExtender1" ControlToValidate="txtOrderDateV" />
     <asp:Label ID="lblbNumber" runat="server" />
-    Number <asp:TextBox ID="txtNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Number %>" /> <asp:TextBox ID="txtNumber" runat="server" />
     <asp:RequiredFieldValidator ID="rfvtxtNumber" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtNumber" />
     <asp:Label ID="lblFromatV" runat="server" />
     <asp:Label ID="lblComments" runat="server" />
-    Comments <asp:TextBox ID="txtComments" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Comments %>" /> <asp:TextBox ID="txtComments" runat="server" />
     <asp:Label ID="lblTo" runat="server" />
-    Order date to <asp:TextBox ID="txtOrderDateTo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OrderDateTo %>" /> <asp:TextBox ID="txtOrderDateTo" runat="server" />
     <dramcale:Calendar ID="calendarDateTo" runat="server" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" TargetControlID="txtOrderDateTo" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblFormatTo" runat="server" />
     <table><tr id="trImage" runat="server"><td></td></tr></table>
-    <input type="button" id="btnAttachedFiles" value="Attached files" runat="server" />
+    <input type="button" id="btnAttachedFiles" value="<%$ Resources:SupplyTrack, AttachedFiles %>" runat="server" />
     <asp:RequiredFieldValidator ID="rfvtxtOrderDateTo" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtOrderDateTo" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator2" runat="server" ControlExtender="MaskedEditExtender2" ControlToValidate="txtOrderDateTo" />
     <asp:Label ID="lblvalidatortxtOrderDateTo" runat="server" />
     <asp:Label ID="lblSupplierTitle" runat="server" />
     <asp:Label ID="lblCustomerTitle" runat="server" />
     <asp:Label ID="lblNameSupplier" runat="server" />
-    Supplier <asp:DropDownList ID="ddlSupplier" runat="server" AutoPostBack="true" CausesValidation="false" DataTextField="RazonSocial" DataValueField="IdEntidad" OnSelectedIndexChanged="ddlSupplier_selectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Supplier %>" /> <asp:DropDownList ID="ddlSupplier" runat="server" AutoPostBack="true" CausesValidation="false" DataTextField="RazonSocial" DataValueField="IdEntidad" OnSelectedIndexChanged="ddlSupplier_selectedIndexChanged" />
     <asp:CompareValidator ID="vldSupplier" runat="server" ControlToValidate="ddlSupplier" Operator="NotEqual" ValueToCompare="-1" ErrorMessage="*" />
     <asp:Label ID="lblCompradorVendedor" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Buyer %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompLogin" runat="server" WebServiceType="UsersUserName" />
@@ -59,7 +59,7 @@
     <asp:Label ID="lblCustomerTaxDesc" runat="server" />
     <asp:DropDownList ID="cmbUbicacionesProveedor" runat="server" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="cmbUbicacionesProveedor_SelectedIndexChanged1" />
     <asp:CompareValidator ID="vldUbicacionProv" runat="server" ControlToValidate="cmbUbicacionesProveedor" Operator="NotEqual" ValueToCompare="-1" ErrorMessage="*" />
-    Ubicaciones compania <asp:DropDownList ID="cmbUbicacionesCompania" runat="server" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="cmbUbicacionesCompania_SelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CompanyLocations %>" /> <asp:DropDownList ID="cmbUbicacionesCompania" runat="server" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="cmbUbicacionesCompania_SelectedIndexChanged" />
     <asp:CompareValidator ID="vldUbicacionComp" runat="server" ControlToValidate="cmbUbicacionesCompania" Operator="NotEqual" ValueToCompare="-1" ErrorMessage="*" />
     <asp:Label ID="lblSupplierlocation" runat="server" />
     <asp:Label ID="lblSupplierlocationN" runat="server" />
@@ -70,7 +70,7 @@
     <asp:Label ID="lblCustomerAddress" runat="server" />
     <asp:Label ID="lblCustomerAddressD" runat="server" />
     <asp:Label ID="lblMessages" runat="server" />
-    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click_DateValid" />
+    <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_Click_DateValid" />
     <input type="hidden" id="txtIdOriginalQuote" runat="server" />
     <input type="hidden" id="txtIdQuote" runat="server" />
     <asp:Label ID="lblMess" runat="server" />
@@ -112,10 +112,10 @@
     <asp:Label ID="lblTotalS" runat="server" />
     <asp:Label ID="lblPremium" runat="server" />
     <asp:Label ID="lblPremiumS" runat="server" />
-    <asp:Button ID="btnAddDetail" Text="Add detail" runat="server" OnClick="btnAddDetail_Click" />
-    <asp:Button ID="btnDelete" Text="Delete" runat="server" OnClick="btnDelete_Click" />
+    <asp:Button ID="btnAddDetail" Text="<%$ Resources:SupplyTrack, AddDetail %>" runat="server" OnClick="btnAddDetail_Click" />
+    <asp:Button ID="btnDelete" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" OnClick="btnDelete_Click" />
     <asp:Button ID="btnCancelAdd" Text="Cancel add" runat="server" OnClick="btnCancelAdd_Click" />
-    <asp:Button ID="btnClose" Text="Close" runat="server" Visible="false" OnClick="btnClose_Click" />
+    <asp:Button ID="btnClose" Text="<%$ Resources:SupplyTrack, Close %>" runat="server" Visible="false" OnClick="btnClose_Click" />
 <script type="text/javascript">
 function RepeatDetail() { var box = document.querySelector('table[id*="grd"] input[type="text"]'); if (box) box.focus(); }
 </script>

@@ -12,7 +12,7 @@
             <asp:RequiredFieldValidator ID="rfvUserFTP" runat="server" ControlToValidate="txtUserFTP" ValidationGroup="Apply" Text="*" /></td></tr>
         <tr><td><asp:Label ID="lblPasswordFTP" Text="<%$ Resources:SupplyTrack, FTPPassword %>" runat="server" /></td><td><asp:TextBox ID="txtPasswordFTP" runat="server" />
             <asp:RequiredFieldValidator ID="rfvPasswordFTP" runat="server" ControlToValidate="txtPasswordFTP" ValidationGroup="Apply" Text="*" /></td></tr>
-        <tr><td><asp:Label ID="lblProtocolo" Text="Protocolo" runat="server" /></td><td>
+        <tr><td><asp:Label ID="lblProtocolo" Text="<%$ Resources:SupplyTrack, Protocol %>" runat="server" /></td><td>
             <asp:DropDownList ID="ddlProtocolo" runat="server">
                 <asp:ListItem Value="-1" Text="(---)" /><asp:ListItem Value="1" Text="FTP" /><asp:ListItem Value="2" Text="SFTP" /><asp:ListItem Value="3" Text="FTPS" />
             </asp:DropDownList>
@@ -22,8 +22,8 @@
         <tr><td><asp:Label ID="lblUploadDir" Text="<%$ Resources:SupplyTrack, UploadDirectory %>" runat="server" /></td><td><asp:TextBox ID="txtUploadDir" runat="server" /></td></tr>
         <tr><td><asp:Label ID="lblDownloadDir" Text="<%$ Resources:SupplyTrack, DownloadDirectory %>" runat="server" /></td><td><asp:TextBox ID="txtDownloadDir" runat="server" /></td></tr>
     </table>
-    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_OnClick" CausesValidation="false" />
-    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_OnClick" ValidationGroup="Apply" />
+    <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnSearch_OnClick" CausesValidation="false" />
+    <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_OnClick" ValidationGroup="Apply" />
     <asp:Panel ID="pnlResults" runat="server">
     <asp:GridView ID="grdCBConfigFTP" runat="server" AutoGenerateColumns="false" DataKeyNames="IdCustomBrokerConfigFTP" AllowPaging="true" PageSize="20"
         OnPageIndexChanging="grdCBConfigFTP_PageIndexChanged" OnSelectedIndexChanged="grdCBConfigFTP_SelectedIndexChanged" OnRowDeleting="grdCBConfigFTP_OnRowDeletingClick">

@@ -5,9 +5,9 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <div id="lblTitulo" runat="server"></div>
-    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" />
+    <asp:Button ID="btnNew" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNew_Click" />
     <asp:Label ID="lblName" runat="server" />
-    Name <asp:TextBox ID="txtName" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Name %>" /> <asp:TextBox ID="txtName" runat="server" />
     <asp:Label ID="lblModifiedDate" runat="server" />
     Modified from <asp:TextBox ID="txtModifiedFrom" runat="server" />
     <dramcale:Calendar ID="calModFrom" runat="server" />
@@ -16,7 +16,7 @@
     <dramcale:Calendar ID="calModTo" runat="server" />
     <ajax:MaskedEditExtender ID="meeModTo" runat="server" TargetControlID="txtModifiedTo" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblDescription" runat="server" />
-    Description <asp:TextBox ID="txtDescription" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Description %>" /> <asp:TextBox ID="txtDescription" runat="server" />
     <asp:Label ID="lblCreationDate" runat="server" />
     Creation from <asp:TextBox ID="txtCreationFrom" runat="server" />
     <dramcale:Calendar ID="calCreaFrom" runat="server" />
@@ -24,7 +24,7 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DateTo %>" /> <asp:TextBox ID="txtCreaTo" runat="server" />
     <dramcale:Calendar ID="calCreaTo" runat="server" />
     <ajax:MaskedEditExtender ID="meeCreaTo" runat="server" TargetControlID="txtCreaTo" Mask="99/99/9999" MaskType="Date" />
-    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
+    <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnSearch_Click" />
     <asp:Label ID="lblExceptions" runat="server" />
     <asp:UpdatePanel ID="upResult" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblResoultsCounts" runat="server" />

@@ -4,8 +4,8 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <div id="lblTitulo" runat="server"></div>
-    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" CausesValidation="false" />
-    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" CausesValidation="false" />
+    <asp:Button ID="btnNew" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNew_Click" CausesValidation="false" />
+    <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnSearch_Click" CausesValidation="false" />
     <asp:HiddenField ID="hdnIdCustomQuery" runat="server" />
     <asp:Label ID="lblError" runat="server" />
     <asp:Label ID="lblName" runat="server" />
@@ -19,5 +19,5 @@
     <asp:Literal ID="trvTables" runat="server" />
     <asp:UpdatePanel ID="upSQLEditor" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <uc:EditorSQL ID="ctrlSQL" runat="server" />
-    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_Click" />
 </asp:Content>

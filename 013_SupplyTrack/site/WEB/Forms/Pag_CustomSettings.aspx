@@ -1,10 +1,10 @@
 <%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_CustomSettings" %>
 <%-- Pag_CustomSettings (module 25): a developer's page (the login "desarrollo" alone; any other user goes to the welcome page): a user's e-mail, unlock, password. --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
-    Email <asp:TextBox ID="txtEmail" runat="server" />
-    <asp:Button ID="btnUpdate" Text="Update" runat="server" OnClick="btnUpdate_Click" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EMail %>" /> <asp:TextBox ID="txtEmail" runat="server" />
+    <asp:Button ID="btnUpdate" Text="<%$ Resources:SupplyTrack, Update %>" runat="server" OnClick="btnUpdate_Click" />
     <input type="hidden" id="hdnChecked" runat="server" />
-    User <asp:TextBox ID="txtUser" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, User %>" /> <asp:TextBox ID="txtUser" runat="server" />
     <asp:Button ID="btnUnlock" Text="Unlock" runat="server" OnClick="btnUnlock_Click" />
     <asp:Button ID="btnAddPasswordTime" Text="Add password time" runat="server" OnClick="btnAddPasswordTime_Click" />
     <asp:Button ID="btnUpdatePassword" Text="Update password" runat="server" OnClick="btnUpdatePassword_Click" />

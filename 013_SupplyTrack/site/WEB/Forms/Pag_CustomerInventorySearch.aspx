@@ -10,7 +10,7 @@
     <asp:Button ID="btnNuevo" runat="server" Text="+" OnClick="btnNueva_Click" />
     <asp:Button ID="btnClear" runat="server" Text="X" OnClick="btnClear_Click" />
     <table>
-        <tr><td><asp:Label ID="lblNumber" Text="Number" runat="server" /></td><td><asp:TextBox ID="txtNumber" runat="server" /></td></tr>
+        <tr><td><asp:Label ID="lblNumber" Text="<%$ Resources:SupplyTrack, Number %>" runat="server" /></td><td><asp:TextBox ID="txtNumber" runat="server" /></td></tr>
         <tr><td><asp:Label ID="lblIssueDate" runat="server" /></td><td>
             <asp:Label ID="lblIssueDateFrom" runat="server" />
             Issue date start <asp:TextBox ID="txtIssueDateStart" runat="server" />
@@ -25,7 +25,7 @@
             <asp:Label ID="lblIssueDateError" runat="server" Visible="false" />
         </td></tr>
         <tr><td><asp:Label ID="lblCustomer" runat="server" /></td><td><uc:SupplyTrackAutocompleteAdd ID="txtCustomer" runat="server" WebServiceType="Customer" /></td></tr>
-        <tr><td><asp:Label ID="lblModel" Text="Model" runat="server" /></td><td><uc:SupplyTrackAutocompleteAdd ID="txtModel" runat="server" WebServiceType="Modelo" /></td></tr>
+        <tr><td><asp:Label ID="lblModel" Text="<%$ Resources:SupplyTrack, Model %>" runat="server" /></td><td><uc:SupplyTrackAutocompleteAdd ID="txtModel" runat="server" WebServiceType="Modelo" /></td></tr>
         <tr><td><asp:Label ID="lblStatus" runat="server" /></td><td>
             <asp:RadioButton ID="rdbStatusAll" runat="server" GroupName="status" Checked="true" />
             <asp:RadioButton ID="rdbStatusOpen" runat="server" GroupName="status" />

@@ -5,10 +5,10 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:UpdatePanel ID="udpDODA" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnPrint" Text="Print" runat="server" OnClientClick="OpenPrintInvoice(); return false;" />
-    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" CausesValidation="false" />
-    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" CausesValidation="false" />
-    <asp:Button ID="btnClear" Text="Clear" runat="server" CausesValidation="false" OnClick="ClearFilters" />
+    <asp:Button ID="btnPrint" Text="<%$ Resources:SupplyTrack, btnPrint %>" runat="server" OnClientClick="OpenPrintInvoice(); return false;" />
+    <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnSearch_Click" CausesValidation="false" />
+    <asp:Button ID="btnNew" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNew_Click" CausesValidation="false" />
+    <asp:Button ID="btnClear" Text="<%$ Resources:SupplyTrack, Clear %>" runat="server" CausesValidation="false" OnClick="ClearFilters" />
     <asp:Panel ID="Panel1" runat="server" />
     <asp:Label ID="lblError" runat="server" />
     <asp:HiddenField ID="hdnIdDODA" runat="server" />
@@ -19,7 +19,7 @@
     <asp:HiddenField ID="hdnCarrier" runat="server" />
     <asp:HiddenField ID="hdnPedimentoSelection" runat="server" />
     <asp:Label ID="lblTransactionNumber" runat="server" />
-    Transaction number <asp:TextBox ID="txtTransactionNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TransactionNumber %>" /> <asp:TextBox ID="txtTransactionNumber" runat="server" />
     <asp:LinkButton ID="aLinkEdit" Text="<%$ Resources:SupplyTrack, Edit %>" runat="server" OnClick="aLinkEdit_Click" />
     <asp:Label ID="lblMLStatus" runat="server" />
     <asp:Label ID="lblMLStatusValue" runat="server" />
@@ -29,47 +29,47 @@
     <asp:Label ID="lblSATStatus" runat="server" />
     <asp:Label ID="lblSATStatusValue" runat="server" />
     <asp:Label ID="lblOperationType" runat="server" />
-    Operation type <asp:RadioButtonList ID="rdbOperationType" runat="server"><asp:ListItem Value="1" Selected="True" Text="<%$ Resources:SupplyTrack, Import %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Export %>" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OperationType %>" /> <asp:RadioButtonList ID="rdbOperationType" runat="server"><asp:ListItem Value="1" Selected="True" Text="<%$ Resources:SupplyTrack, Import %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Export %>" /></asp:RadioButtonList>
     <asp:Label ID="lblFastId" runat="server" />
     Fast id <asp:TextBox ID="txtFastId" runat="server" />
     <asp:Label ID="lblDocumentType" runat="server" />
-    Document type <asp:RadioButtonList ID="rdbDocumentType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rdbDocumentType_SelectedIndexChanged"><asp:ListItem Value="DODA" Selected="True" Text="<%$ Resources:SupplyTrack, DODA %>" /><asp:ListItem Value="PITA" Text="<%$ Resources:SupplyTrack, PITA %>" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DocumentType %>" /> <asp:RadioButtonList ID="rdbDocumentType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rdbDocumentType_SelectedIndexChanged"><asp:ListItem Value="DODA" Selected="True" Text="<%$ Resources:SupplyTrack, DODA %>" /><asp:ListItem Value="PITA" Text="<%$ Resources:SupplyTrack, PITA %>" /></asp:RadioButtonList>
     <asp:Label ID="lblCarrier" runat="server" />
-    Carrier <uc:SupplyTrackAutocompleteAdd ID="txtCarrier" runat="server" OnSelect="txtCarrier_Select" WebServiceType="Carrier" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Carrier %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtCarrier" runat="server" OnSelect="txtCarrier_Select" WebServiceType="Carrier" />
     <asp:Label ID="lblCustoms" runat="server" />
-    Customs <asp:DropDownList ID="ddlCustoms" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlCustoms_SelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Customs %>" /> <asp:DropDownList ID="ddlCustoms" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlCustoms_SelectedIndexChanged" />
     <asp:RequiredFieldValidator ID="requiredDdlCustoms" runat="server" ControlToValidate="ddlCustoms" Text="*" />
     <asp:Label ID="FacturasSinTransportista" runat="server" />
     Facturas sin transportista <asp:CheckBox ID="chkFacturasSinTransportista" runat="server" />
     <asp:HiddenField ID="hdnFacturasSinTransportista" runat="server" />
     <asp:Label ID="lblPatentNumber" runat="server" />
-    Patent number <asp:DropDownList ID="ddlPatentNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PatentNumber %>" /> <asp:DropDownList ID="ddlPatentNumber" runat="server" />
     <asp:RequiredFieldValidator ID="requiredDdlPatentNumber" runat="server" ControlToValidate="ddlPatentNumber" Text="*" />
     <asp:Label ID="lblCAAT" runat="server" />
     <asp:Label ID="lblCAATValue" runat="server" />
     <asp:Label ID="lblCustomsSection" runat="server" />
-    Customs section <asp:DropDownList ID="ddlCustomsSection" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CustomsSection %>" /> <asp:DropDownList ID="ddlCustomsSection" runat="server" />
     <asp:RequiredFieldValidator ID="requiredDdlCustomsSection" runat="server" ControlToValidate="ddlCustomsSection" Text="*" />
     <asp:Label ID="lblTransportType" runat="server" />
-    Transport type <asp:DropDownList ID="ddlTransportType" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TransportType %>" /> <asp:DropDownList ID="ddlTransportType" runat="server" />
     <asp:RequiredFieldValidator ID="requiredDdlTransportType" runat="server" ControlToValidate="ddlTransportType" Text="*" />
     <asp:Label ID="lblRFC" runat="server" />
     RFC <asp:DropDownList ID="ddlRFC" runat="server" />
     <asp:RequiredFieldValidator ID="requiredDdlRFC" runat="server" ControlToValidate="ddlRFC" Text="*" />
     <asp:Label ID="lblTransportId" runat="server" />
-    Transport id <asp:TextBox ID="txtTransportId" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TransportId %>" /> <asp:TextBox ID="txtTransportId" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredtxtTransportId" runat="server" ControlToValidate="txtTransportId" Text="*" />
     <asp:Label ID="lblCartaPorteE" runat="server" />
-    <asp:Button ID="btnCartaPorte" Text="Carta porte" runat="server" OnClick="btnCartaPorte_Click" />
+    <asp:Button ID="btnCartaPorte" Text="<%$ Resources:SupplyTrack, Waybill %>" runat="server" OnClick="btnCartaPorte_Click" />
     <asp:Label ID="lblUniqueBadgeNumber" runat="server" />
-    Unique badge number <asp:TextBox ID="txtUniqueBadgeNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UniqueBadgeNumber %>" /> <asp:TextBox ID="txtUniqueBadgeNumber" runat="server" />
     <asp:RequiredFieldValidator ID="requiredUniqueBadgeNumber" runat="server" ControlToValidate="txtUniqueBadgeNumber" Text="*" />
     <asp:RegularExpressionValidator ID="regexUniqueBadgeNumber" runat="server" ControlToValidate="txtUniqueBadgeNumber" ValidationExpression=".*" Text="*" />
-    <asp:Button ID="btnEditHeader" Text="Edit header" runat="server" OnClick="btnEditHeader_Click" />
-    <asp:Button ID="btnContinue" Text="Continue" runat="server" OnClick="btnContinue_Click" />
+    <asp:Button ID="btnEditHeader" Text="<%$ Resources:SupplyTrack, EditHeader %>" runat="server" OnClick="btnEditHeader_Click" />
+    <asp:Button ID="btnContinue" Text="<%$ Resources:SupplyTrack, Continue %>" runat="server" OnClick="btnContinue_Click" />
     <dramwind:Dialog ID="dlgEditHeader" runat="server">
-        <asp:Button ID="btnContinueEdit" Text="Continue edit" runat="server" OnClick="btnContinueEdit_Click" />
-        <asp:Button ID="btnCancelEdit" Text="Cancel edit" runat="server" OnClick="btnCancelEdit_Click" />
+        <asp:Button ID="btnContinueEdit" Text="<%$ Resources:SupplyTrack, ContinueEdit %>" runat="server" OnClick="btnContinueEdit_Click" />
+        <asp:Button ID="btnCancelEdit" Text="<%$ Resources:SupplyTrack, CancelEdit %>" runat="server" OnClick="btnCancelEdit_Click" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgCartaPorte" runat="server">
         <asp:UpdatePanel ID="upCartaPorte" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -88,7 +88,7 @@
     <asp:UpdatePanel ID="udpCheckList" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Panel ID="Panel2" runat="server" />
     <asp:Label ID="lblContainer" runat="server" />
-    Container <asp:TextBox ID="txtContainer" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Container %>" /> <asp:TextBox ID="txtContainer" runat="server" />
     <asp:CustomValidator ID="requiredTxtContainer" runat="server" Text="*" />
     <asp:Label ID="lblPedimentos" runat="server" />
     <asp:Label ID="lblInvoices" runat="server" />
@@ -105,17 +105,17 @@
     <asp:LinkButton ID="alinkPedimentosUSA" Text="<%$ Resources:SupplyTrack, ImpoExportFormUSA %>" runat="server" OnClick="alinkPedimentosUSA_Click" />
     <asp:LinkButton ID="aLinkNIU" runat="server" Text="NIU" OnClick="aLinkNIU_Click" />
     <asp:Panel ID="Panel4" runat="server" />
-    <asp:Button ID="btnDownloadLayout" Text="Download layout" runat="server" OnClick="btnDownloadLayout_Click" />
-    <asp:Button ID="btnSave" Text="Save" runat="server" OnClick="btnSave_Click" />
-    <asp:Button ID="btnDelete" Text="Delete" runat="server" OnClick="btnDelete_Click" />
-    <asp:Button ID="btnSend" Text="Send" runat="server" OnClick="btnSend_Click" />
-    <asp:Button ID="btnUpdateSATStatus" Text="Update SAT status" runat="server" OnClick="btnUpdateSATStatus_Click" />
+    <asp:Button ID="btnDownloadLayout" Text="<%$ Resources:SupplyTrack, DownloadLayout %>" runat="server" OnClick="btnDownloadLayout_Click" />
+    <asp:Button ID="btnSave" Text="<%$ Resources:SupplyTrack, Save %>" runat="server" OnClick="btnSave_Click" />
+    <asp:Button ID="btnDelete" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" OnClick="btnDelete_Click" />
+    <asp:Button ID="btnSend" Text="<%$ Resources:SupplyTrack, Send %>" runat="server" OnClick="btnSend_Click" />
+    <asp:Button ID="btnUpdateSATStatus" Text="<%$ Resources:SupplyTrack, UpdateSATStatus %>" runat="server" OnClick="btnUpdateSATStatus_Click" />
     <asp:Button ID="btnDownloadXMLRequest" Text="Download XML request" runat="server" OnClick="btnDownloadXMLRequest_Click" />
     <asp:Button ID="btnDownloadXMLResponse" Text="Download XML response" runat="server" OnClick="btnDownloadXMLResponse_Click" />
-    <input type="button" id="btnLiberacionMercancia" value="Liberacion mercancia" runat="server" CausesValidation="false" OnServerClick="btnLiberacionMercancia_OnClick" />
+    <input type="button" id="btnLiberacionMercancia" value="<%$ Resources:SupplyTrack, MerchandiseRelease %>" runat="server" CausesValidation="false" OnServerClick="btnLiberacionMercancia_OnClick" />
     <dramwind:Dialog ID="dlgDeleteDoda" runat="server">
         <asp:Label ID="lblDodaPitaDelete" runat="server" />
-        <asp:Button ID="btnDeleteDoda" Text="Delete doda" runat="server" OnClick="btnDeleteDoda_Click" />
+        <asp:Button ID="btnDeleteDoda" Text="<%$ Resources:SupplyTrack, DeleteDODA %>" runat="server" OnClick="btnDeleteDoda_Click" />
         <asp:Button ID="CloseDeleteDoda" Text="<%$ Resources:SupplyTrack, Close %>" runat="server" OnClick="CloseDeleteDoda_Click" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgSave" runat="server">
@@ -134,7 +134,7 @@
     <dramwind:Dialog ID="dlgConfirmarLiberarMercancia" runat="server">
         <asp:Label ID="ModulateRemesaMsg" runat="server" />
         <asp:HiddenField ID="HiddenField1" runat="server" />
-        <asp:Button ID="btnYes" Text="Yes" runat="server" OnClick="btnConfirmarLiberarMercanciaYes_OnClick" />
+        <asp:Button ID="btnYes" Text="<%$ Resources:SupplyTrack, Yes %>" runat="server" OnClick="btnConfirmarLiberarMercanciaYes_OnClick" />
         <input type="button" id="btnNo" value="No" runat="server" CausesValidation="false" OnServerClick="btnConfirmarLiberarMercanciaNo_OnClick" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgConfirmarEliminarNumeroIntegracion" runat="server">

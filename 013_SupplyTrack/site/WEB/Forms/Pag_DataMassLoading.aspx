@@ -28,8 +28,8 @@ function SelectAllChkBox() {
 }
 </script>
     <asp:Label ID="lblTitle" runat="server" />
-    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="BtnNew_Onclick" />
-    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="BtnSearch_OnClick" />
+    <asp:Button ID="btnNuevo" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="BtnNew_Onclick" />
+    <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="BtnSearch_OnClick" />
     <asp:UpdatePanel ID="udpProcessingFile" runat="server"><ContentTemplate>
         <asp:Label ID="lblProcessType" runat="server" />
         <asp:DropDownList ID="ddlProcessType" runat="server" AutoPostBack="true" AppendDataBoundItems="true"
@@ -46,8 +46,8 @@ function SelectAllChkBox() {
         <asp:Label ID="lblModificationTime" runat="server" />
         <asp:Label ID="lblModification" runat="server" />
         <asp:Button ID="btnSart" Text="<%$ Resources:SupplyTrack, Start %>" runat="server" OnClick="Start_OnClick" />
-        <asp:Button ID="btnPause" Text="Pause" runat="server" OnClick="Paused_OnClick" />
-        <asp:Button ID="btnCancel" Text="Cancel" runat="server" OnClick="Cancel_OnClick" />
+        <asp:Button ID="btnPause" Text="<%$ Resources:SupplyTrack, Pause %>" runat="server" OnClick="Paused_OnClick" />
+        <asp:Button ID="btnCancel" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" OnClick="Cancel_OnClick" />
         <asp:Label ID="lblError" runat="server" />
     </ContentTemplate></asp:UpdatePanel>
     <asp:UpdatePanel ID="udpFilter" runat="server"><ContentTemplate>
@@ -71,15 +71,15 @@ function SelectAllChkBox() {
             <asp:Label ID="lblSearch" runat="server" />
             <asp:TextBox ID="txbSearch" runat="server" />
             <asp:ImageButton ID="btnSearchTables" runat="server" OnClick="Search_Onclick" />
-            <asp:Button ID="btnRefresh" Text="Refresh" runat="server" OnClick="Refresh_OnClick" />
+            <asp:Button ID="btnRefresh" Text="<%$ Resources:SupplyTrack, Refresh %>" runat="server" OnClick="Refresh_OnClick" />
         </div>
     </ContentTemplate></asp:UpdatePanel>
     <asp:UpdatePanel ID="UpdatePanelGrdDataMassLoading" runat="server"><ContentTemplate>
         <asp:GridView ID="grdDataMassLoading" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnPageIndexChanging="grdDataMassLoading_PageIndexChanging" />
-        <asp:Button ID="btnDelete" Text="Delete" runat="server" OnClick="btnDelete_onClick" OnClientClick="return DeleteCheckedRows(this);" />
+        <asp:Button ID="btnDelete" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" OnClick="btnDelete_onClick" OnClientClick="return DeleteCheckedRows(this);" />
     </ContentTemplate></asp:UpdatePanel>
     <uc:ModalProgress ID="ModalProgress1" runat="server" />
-    Session <asp:DropDownList ID="ddl_Session" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Session %>" /> <asp:DropDownList ID="ddl_Session" runat="server" />
     <asp:GridView ID="gridCUM" runat="server" />
     <asp:GridView ID="gridCXP" runat="server" />
     <asp:GridView ID="gridEN" runat="server" />
@@ -120,8 +120,8 @@ function SelectAllChkBox() {
     <asp:Label ID="lblcount_UOM" runat="server" />
     <asp:Label ID="lblrecord" runat="server" />
     <asp:TextBox ID="txtSearchIdentifiers" runat="server" />
-    Search materials <asp:TextBox ID="txtSearchMaterials" runat="server" />
-    Search norms <asp:TextBox ID="txtSearchNorms" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SearchMaterials %>" /> <asp:TextBox ID="txtSearchMaterials" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SearchNorms %>" /> <asp:TextBox ID="txtSearchNorms" runat="server" />
     <asp:HiddenField ID="rutaSistemaClientes" runat="server" />
     <asp:HiddenField ID="tenant" runat="server" />
 </asp:Content>

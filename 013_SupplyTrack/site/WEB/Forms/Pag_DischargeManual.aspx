@@ -9,10 +9,10 @@
         <tr id="trControlsPage" runat="server"><td>
             <table>
                 <tr><td><asp:Label ID="lblPatente" runat="server" /></td><td><asp:TextBox ID="txtPatente" runat="server" /></td>
-                    <td><asp:Label ID="lblClaveDocumento" Text="Clave documento" runat="server" /></td><td><asp:TextBox ID="txtClaveDocumento" runat="server" /></td></tr>
+                    <td><asp:Label ID="lblClaveDocumento" Text="<%$ Resources:SupplyTrack, ClaveDocumento %>" runat="server" /></td><td><asp:TextBox ID="txtClaveDocumento" runat="server" /></td></tr>
                 <tr><td><asp:Label ID="lblPedimento" Text="Pedimento" runat="server" /></td><td><asp:TextBox ID="txtPedimento" runat="server" /></td>
-                    <td><asp:Label ID="lblStatus" Text="Status" runat="server" /></td><td><asp:DropDownList ID="ddlStatus" runat="server" /></td></tr>
-                <tr><td><asp:Label ID="lblAduana" Text="Aduana" runat="server" /></td><td><asp:TextBox ID="txtAduana" runat="server" /></td></tr>
+                    <td><asp:Label ID="lblStatus" Text="<%$ Resources:SupplyTrack, Status %>" runat="server" /></td><td><asp:DropDownList ID="ddlStatus" runat="server" /></td></tr>
+                <tr><td><asp:Label ID="lblAduana" Text="<%$ Resources:SupplyTrack, Aduana %>" runat="server" /></td><td><asp:TextBox ID="txtAduana" runat="server" /></td></tr>
             </table>
             <asp:Button ID="btnSearch" runat="server" Text="?" OnClick="btnSearch_Click" />
             <asp:Label ID="lblSearchError" runat="server" />

@@ -19,7 +19,7 @@
     <asp:Label ID="lblRegPart" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Part %>" /> <asp:TextBox ID="txtRegPart" runat="server" />
     <asp:Label ID="lblError" runat="server" />
-    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
+    <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnSearch_Click" />
     <asp:GridView ID="grdRegItems" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnPageIndexChanging="OnPageIndexChanging_grdRegItems">
         <Columns>
             <asp:BoundField DataField="Customs" /><asp:BoundField DataField="Patent" /><asp:BoundField DataField="Document" />
@@ -77,7 +77,7 @@
             <asp:TemplateField><ItemTemplate><asp:HiddenField ID="AvailableScrap" runat="server" Value='<%# Eval("AvailableScrap") %>' /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
-    <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" Visible="false" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnAplicar" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" Visible="false" OnClick="btnAplicar_Click" />
 <script type="text/javascript">
 function SelectAndVisible() {
     var boxes = document.querySelectorAll('input[id$="ckdSeleccionado"]');

@@ -17,17 +17,17 @@
             <asp:CompareValidator ID="CompareFromDate" runat="server" ControlToValidate="txtFromDate" Operator="DataTypeCheck" Type="Date" Text="*" />
             <ajaxToolkit:MaskedEditExtender ID="MaskEditFromDate" runat="server" TargetControlID="txtFromDate" Mask="99/99/9999" MaskType="Date" />
             <ajaxToolkit:MaskedEditValidator ID="MaskedEditValidFromDate" runat="server" ControlExtender="MaskEditFromDate" ControlToValidate="txtFromDate" Text="*" />
-            To date <asp:TextBox ID="txtToDate" runat="server" />
+            <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ToDate %>" /> <asp:TextBox ID="txtToDate" runat="server" />
             <dramcale:Calendar ID="CalendarToDate" runat="server" DatePickerMode="true" TextBoxId="txtToDate" />
             <asp:CompareValidator ID="CompareToDate" runat="server" ControlToValidate="txtToDate" ControlToCompare="txtFromDate" Operator="GreaterThanEqual" Type="Date" Text="*" />
             <ajaxToolkit:MaskedEditExtender ID="MaskedEditToDate" runat="server" TargetControlID="txtToDate" Mask="99/99/9999" MaskType="Date" />
             <ajaxToolkit:MaskedEditValidator ID="MaskedEditValidToDate" runat="server" ControlExtender="MaskedEditToDate" ControlToValidate="txtToDate" Text="*" /></td></tr>
-        <tr><td>Customer <uc:SupplyTrackAutocompleteAdd ID="txtCustomer" runat="server" WebServiceType="CustomerLocation" OnSelect="txtCustomer_Select" /></td>
-            <td>Supplier <uc:SupplyTrackAutocompleteAdd ID="txtSupplier" runat="server" OnSelect="txtSupplier_Select" WebServiceType="SupplierLocations" /></td></tr>
+        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Customer %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtCustomer" runat="server" WebServiceType="CustomerLocation" OnSelect="txtCustomer_Select" /></td>
+            <td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Supplier %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtSupplier" runat="server" OnSelect="txtSupplier_Select" WebServiceType="SupplierLocations" /></td></tr>
         <tr><td><asp:Label ID="lblNameCustomer" runat="server" /></td><td><asp:Label ID="lblNameSupplier" runat="server" /></td></tr>
         <tr><td><asp:Label ID="lblAddressCustomer" runat="server" /></td><td><asp:Label ID="lblAddressSupplier" runat="server" /></td></tr>
         <tr><td><asp:Label ID="lblLocationCustomer" runat="server" /></td><td><asp:Label ID="lblLocationSupplier" runat="server" /></td></tr>
-        <tr><td>Type invoice <asp:DropDownList ID="ddlTypeInvoice" runat="server" /></td><td>Currency <asp:DropDownList ID="ddlCurrency" runat="server" /></td></tr>
+        <tr><td>Type invoice <asp:DropDownList ID="ddlTypeInvoice" runat="server" /></td><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Currency %>" /> <asp:DropDownList ID="ddlCurrency" runat="server" /></td></tr>
     </table>
     <asp:Button ID="btnSearch" runat="server" Text="?" OnClick="btnSearch_Click" />
     <table id="tblInvoice" runat="server" visible="false">

@@ -7,18 +7,18 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Label ID="lblTitle" runat="server" />
-    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" CausesValidation="false" />
-    <asp:Button ID="btnSearchDistributionLists" Text="Search distribution lists" runat="server" OnClick="btnSearchDistributionLists_Click" CausesValidation="false" Visible="false" />
+    <asp:Button ID="btnNew" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNew_Click" CausesValidation="false" />
+    <asp:Button ID="btnSearchDistributionLists" Text="<%$ Resources:SupplyTrack, SearchDistributionLists %>" runat="server" OnClick="btnSearchDistributionLists_Click" CausesValidation="false" Visible="false" />
     <asp:Button ID="btnReload" runat="server" OnClick="btnReload_Click" CausesValidation="false" Visible="false" />
     <table width="100%">
         <tr id="trSearch" runat="server"><td>
             <asp:UpdatePanel ID="UpdatePanelSearch" runat="server"><ContentTemplate>
                 <asp:TextBox ID="txtName" runat="server" />
-                Description <asp:TextBox ID="txtDescription" runat="server" />
+                <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Description %>" /> <asp:TextBox ID="txtDescription" runat="server" />
                 <input type="radio" id="rdbYes" runat="server" name="rdbActive" checked="true" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Yes %>" />
                 <input type="radio" id="rdbNo" runat="server" name="rdbActive" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, No %>" />
                 <input type="radio" id="rdbAll" runat="server" name="rdbActive" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, All %>" />
-                <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" CausesValidation="false" />
+                <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnSearch_Click" CausesValidation="false" />
                 <table><tr id="trGridResults" runat="server" visible="false"><td>
                     <asp:GridView ID="grdDistributionLists" runat="server" AutoGenerateColumns="false" AllowPaging="true" PageSize="20"
                         DataKeyNames="IdDistributionList" OnRowDataBound="grdDistributionLists_DataBound"
@@ -53,7 +53,7 @@
                 <asp:RequiredFieldValidator ID="rfvtxtEditName" runat="server" ControlToValidate="txtEditName" Text="*" ValidationGroup="Edit" />
                 <asp:Label ID="lblValidEditName" runat="server" />
                 <asp:TextBox ID="txtEditDescription" runat="server" />
-                Active <asp:CheckBox ID="chkActive" runat="server" />
+                <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:CheckBox ID="chkActive" runat="server" />
                 <asp:Button ID="btnApplyEdit" Text="Apply edit" runat="server" OnClick="btnApplyEdit_Click" ValidationGroup="Edit" />
             </ContentTemplate></asp:UpdatePanel>
         </td></tr>

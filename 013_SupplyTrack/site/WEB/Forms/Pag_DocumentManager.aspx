@@ -10,29 +10,29 @@
     <asp:ScriptManager ID="scm1" runat="server" />
     <dramwind:Dialog ID="dlgAlreadySent" runat="server">
     <asp:Label ID="Label2" runat="server" />
-    <asp:Button ID="btnContinue" Text="Continue" runat="server" OnClick="btnContinue_Click" />
+    <asp:Button ID="btnContinue" Text="<%$ Resources:SupplyTrack, Continue %>" runat="server" OnClick="btnContinue_Click" />
     <input type="button" id="Button1" runat="server" />
     </dramwind:Dialog>
     <div id="lblTitulo" runat="server"></div>
     <asp:Label ID="lblMessage" runat="server" />
     <asp:DropDownList ID="ddlDocType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlDocType_SelectedIndexChanged" />
     <div id="lblDocs" runat="server"></div>
-    Purchase invoice <uc:SupplyTrackAutocompleteAdd ID="acPurchaseInvoice" runat="server" OnSelect="Document_Select" WebServiceType="PurchaseInvoice" />
-    Purchase order <uc:SupplyTrackAutocompleteAdd ID="acPurchaseOrder" runat="server" OnSelect="Document_Select" WebServiceType="PurchaseOrder" />
-    Transport document <uc:SupplyTrackAutocompleteAdd ID="acTransportDocument" runat="server" OnSelect="Document_Select" WebServiceType="TransportDocument" />
-    YMS reception <uc:SupplyTrackAutocompleteAdd ID="acYMSReception" runat="server" OnSelect="Document_Select" WebServiceType="YMSReception" />
-    WMS reception <uc:SupplyTrackAutocompleteAdd ID="acWMSReception" runat="server" OnSelect="Document_Select" WebServiceType="WMSReception" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PurchaseInvoice %>" /> <uc:SupplyTrackAutocompleteAdd ID="acPurchaseInvoice" runat="server" OnSelect="Document_Select" WebServiceType="PurchaseInvoice" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PurchaseOrder %>" /> <uc:SupplyTrackAutocompleteAdd ID="acPurchaseOrder" runat="server" OnSelect="Document_Select" WebServiceType="PurchaseOrder" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TransportDocument %>" /> <uc:SupplyTrackAutocompleteAdd ID="acTransportDocument" runat="server" OnSelect="Document_Select" WebServiceType="TransportDocument" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, YMSReception %>" /> <uc:SupplyTrackAutocompleteAdd ID="acYMSReception" runat="server" OnSelect="Document_Select" WebServiceType="YMSReception" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WMSReception %>" /> <uc:SupplyTrackAutocompleteAdd ID="acWMSReception" runat="server" OnSelect="Document_Select" WebServiceType="WMSReception" />
     Purchase quote <uc:SupplyTrackAutocompleteAdd ID="acPurchaseQuote" runat="server" OnSelect="Document_Select" WebServiceType="PurchaseQuotation" />
-    Logistic purchase order <uc:SupplyTrackAutocompleteAdd ID="acLogisticPurchaseOrder" runat="server" OnSelect="Document_Select" WebServiceType="LogisticPurchaseOrder" />
-    Cargo release <uc:SupplyTrackAutocompleteAdd ID="acCargoRelease" runat="server" OnSelect="Document_Select" WebServiceType="CargoRelease" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, LogisticPurchaseOrder %>" /> <uc:SupplyTrackAutocompleteAdd ID="acLogisticPurchaseOrder" runat="server" OnSelect="Document_Select" WebServiceType="LogisticPurchaseOrder" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CargoRelease %>" /> <uc:SupplyTrackAutocompleteAdd ID="acCargoRelease" runat="server" OnSelect="Document_Select" WebServiceType="CargoRelease" />
     Logistic billing <uc:SupplyTrackAutocompleteAdd ID="acLogisticBilling" runat="server" OnSelect="Document_Select" WebServiceType="LogisticBilling" />
-    Import export <uc:SupplyTrackAutocompleteAdd ID="acImportExport" runat="server" OnSelect="Document_Select" WebServiceType="ImportExport" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ImportExport %>" /> <uc:SupplyTrackAutocompleteAdd ID="acImportExport" runat="server" OnSelect="Document_Select" WebServiceType="ImportExport" />
     Origin certificate <uc:SupplyTrackAutocompleteAdd ID="acOriginCertificate" runat="server" OnSelect="Document_Select" WebServiceType="CertificateOrigin" />
-    Sale order <uc:SupplyTrackAutocompleteAdd ID="acSaleOrder" runat="server" OnSelect="Document_Select" WebServiceType="SaleOrder" />
-    Sale invoice <uc:SupplyTrackAutocompleteAdd ID="acSaleInvoice" runat="server" OnSelect="Document_Select" WebServiceType="SaleInvoice" />
-    Affidavit origin <uc:SupplyTrackAutocompleteAdd ID="acAffidavitOrigin" runat="server" OnSelect="Document_Select" WebServiceType="AffidavitOrigin" />
-    Extra charges <uc:SupplyTrackAutocompleteAdd ID="acExtraCharges" runat="server" OnSelect="Document_Select" WebServiceType="LogisticBillingExtraCharges" />
-    Value manifest <uc:SupplyTrackAutocompleteAdd ID="acValueManifest" runat="server" OnSelect="Document_Select" WebServiceType="ValueManifest" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SaleOrder %>" /> <uc:SupplyTrackAutocompleteAdd ID="acSaleOrder" runat="server" OnSelect="Document_Select" WebServiceType="SaleOrder" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SaleInvoice %>" /> <uc:SupplyTrackAutocompleteAdd ID="acSaleInvoice" runat="server" OnSelect="Document_Select" WebServiceType="SaleInvoice" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AffidavitOrigin %>" /> <uc:SupplyTrackAutocompleteAdd ID="acAffidavitOrigin" runat="server" OnSelect="Document_Select" WebServiceType="AffidavitOrigin" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExtraCharges %>" /> <uc:SupplyTrackAutocompleteAdd ID="acExtraCharges" runat="server" OnSelect="Document_Select" WebServiceType="LogisticBillingExtraCharges" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ValueManifest %>" /> <uc:SupplyTrackAutocompleteAdd ID="acValueManifest" runat="server" OnSelect="Document_Select" WebServiceType="ValueManifest" />
     Attachments <asp:DropDownList ID="ddlAttachments" runat="server" />
     <asp:Label ID="lblInvoiceNumber" runat="server" Text="<%$ Resources:SupplyTrack, InvoiceNumber %>" />
     <uc:SupplyTrackAutocompleteAdd ID="aInv" runat="server" />
@@ -40,7 +40,7 @@
     <uc:SupplyTrackAutocompleteAdd ID="aInvAFI" runat="server" WebServiceType="SelectInvoiceByAFIWS" />
     All docs <asp:RadioButtonList ID="rblAllDocs" runat="server"><asp:ListItem Value="N" Selected="True" Text="<%$ Resources:SupplyTrack, No %>" /><asp:ListItem Value="S" Text="<%$ Resources:SupplyTrack, Yes %>" /></asp:RadioButtonList>
     <asp:Label ID="lblInvoiceDate" runat="server" />
-    Fecha inicial <asp:TextBox ID="txtFechaInicial" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DateInitial %>" /> <asp:TextBox ID="txtFechaInicial" runat="server" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtFechaInicial" Mask="99/99/9999" MaskType="Date" />
         <dramcale:Calendar ID="CalendarFecSalidaIni" runat="server" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlToValidate="txtFechaInicial" ControlExtender="MaskedEditExtender1" Text="*" />
@@ -122,7 +122,7 @@
     <asp:Button ID="btnZip" Text="Zip" runat="server" OnClick="btnZip_Click" />
     <asp:Button ID="btnDigitalizar" Text="Digitalizar" runat="server" OnClick="btnDigitalizar_Click" />
     <asp:Button ID="btnDigitalizarFielPedimento" runat="server" OnClick="btnDigitalizarFielPedimento_Click" />
-    <asp:Button ID="btnActualizarEstatus" Text="Actualizar estatus" runat="server" OnClick="btnActualizarEstatus_Click" />
+    <asp:Button ID="btnActualizarEstatus" Text="<%$ Resources:SupplyTrack, UpdateStatus %>" runat="server" OnClick="btnActualizarEstatus_Click" />
     <asp:Button ID="btnZipandSend" Text="<%$ Resources:SupplyTrack, ZipAndSend %>" runat="server" OnClick="btnZipandSend_Click" />
     <asp:HiddenField ID="hdnAux" runat="server" />
     <ajax:ModalPopupExtender ID="MP" runat="server" />

@@ -12,9 +12,9 @@
     <asp:Panel ID="pnlPopup" runat="server" />
     <asp:UpdatePanel ID="udpTitle" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblTitle" runat="server" />
-    <asp:Button ID="btnNew" Text="New" runat="server" CausesValidation="false" OnClick="btnNew_OnClick" />
-    <asp:Button ID="btnSearch" Text="Search" runat="server" CausesValidation="false" OnClick="btnSearch_OnClick" />
-    <asp:Button ID="btnPrint" Text="Print" runat="server" OnClientClick="return OpenPrintInvoice();" />
+    <asp:Button ID="btnNew" Text="<%$ Resources:SupplyTrack, New %>" runat="server" CausesValidation="false" OnClick="btnNew_OnClick" />
+    <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" CausesValidation="false" OnClick="btnSearch_OnClick" />
+    <asp:Button ID="btnPrint" Text="<%$ Resources:SupplyTrack, btnPrint %>" runat="server" OnClientClick="return OpenPrintInvoice();" />
     <asp:UpdatePanel ID="udpSearchInvoices" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblSearchInvoicesTitle" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblSearchInvoicesTitle" runat="server" />
@@ -33,7 +33,7 @@
         select: function (event, ui) { $('#<%= hdfIdFacturaAutoComplete.ClientID %>').val(ui.item.id); }
     });
     </script>
-    <asp:Button ID="btnSelectInvoice" Text="Select invoice" runat="server" CausesValidation="false" OnClick="btnSelectInvoice_OnClick" />
+    <asp:Button ID="btnSelectInvoice" Text="<%$ Resources:SupplyTrack, SelectInvoice %>" runat="server" CausesValidation="false" OnClick="btnSelectInvoice_OnClick" />
     <asp:Label ID="lblHeaderMessagesInvoiceData" runat="server" />
     <asp:UpdatePanel ID="udpInvoiceHeader" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblInvoiceHeaderTitle" runat="server"><tr><td></td></tr></table>
@@ -41,30 +41,30 @@
     <table id="tblInvoiceHeader" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblInvoiceNumber" runat="server" />
     <asp:UpdatePanel ID="udpAutocomplete" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    Invoice number <asp:TextBox ID="txtInvoiceNumber" runat="server" />
-    Autogenerate invoice number <asp:CheckBox ID="chkAutogenerateInvoiceNumber" runat="server" AutoPostBack="true" OnCheckedChanged="chkAutogenerateInvoiceNumber_OnCheckedChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceNumber %>" /> <asp:TextBox ID="txtInvoiceNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AutogenerateInvoiceNumber %>" /> <asp:CheckBox ID="chkAutogenerateInvoiceNumber" runat="server" AutoPostBack="true" OnCheckedChanged="chkAutogenerateInvoiceNumber_OnCheckedChanged" />
     <asp:RequiredFieldValidator ID="rfvTxtInvoiceNumber" runat="server" ControlToValidate="txtInvoiceNumber" Text="*" />
     <asp:RegularExpressionValidator ID="revInvoiceNumber" runat="server" ControlToValidate="txtInvoiceNumber" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblTypeOfInvoice" runat="server" />
     Type of invoice <asp:DropDownList ID="ddlTypeOfInvoice" runat="server" />
     <asp:CompareValidator ID="cmvInvoiceType" runat="server" ControlToValidate="ddlTypeOfInvoice" Operator="NotEqual" ValueToCompare="-1" Text="*" />
     <asp:Label ID="lblInvoiceDate" runat="server" />
-    Invoice date <asp:TextBox ID="txtInvoiceDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceDate %>" /> <asp:TextBox ID="txtInvoiceDate" runat="server" />
     <dramcale:Calendar ID="calInvoiceDate" runat="server" DatePickerMode="true" TextBoxId="txtInvoiceDate" />
     <ajax:MaskedEditExtender ID="meeInvoiceDate" runat="server" TargetControlID="txtInvoiceDate" Mask="99/99/9999" MaskType="Date" />
     <asp:RequiredFieldValidator ID="rfvtxtInvoiceDate" runat="server" ControlToValidate="txtInvoiceDate" Text="*" />
     <asp:Label ID="lblUUID" runat="server" />
     UUID <asp:TextBox ID="txtUUID" runat="server" />
     <asp:Label ID="lblControlNumber" runat="server" />
-    Control number <asp:TextBox ID="txtControlNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ControlNumber %>" /> <asp:TextBox ID="txtControlNumber" runat="server" />
     <asp:Label ID="lblCOVE" runat="server" />
     COVE <asp:TextBox ID="txtCOVE" runat="server" />
     <asp:Label ID="lblRefServicioAlmacen" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WarehouseServiceReference %>" /> <asp:TextBox ID="txtRefServicioAlmacen" runat="server" />
     <asp:Label ID="lblNumeroExportadorAutorizado" runat="server" />
-    Numero exportador autorizado <asp:TextBox ID="txtNumeroExportadorAutorizado" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NumeroExportadorAutorizado %>" /> <asp:TextBox ID="txtNumeroExportadorAutorizado" runat="server" />
     <asp:Label ID="lblFungeCertificadoOrigen" runat="server" />
-    Funge certificado origen <asp:CheckBox ID="chkFungeCertificadoOrigen" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FungeCertificadoOrigen %>" /> <asp:CheckBox ID="chkFungeCertificadoOrigen" runat="server" />
     <table id="tblSupplierCustomerLocationTitle" runat="server"><tr><td></td></tr></table>
     <table id="tblSupplierLocationTitle" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblSupplierLocationTitle" runat="server" />
@@ -83,10 +83,10 @@
     <asp:Label ID="lblSupplierAddress" runat="server" />
     <asp:Label ID="lblSupplierCityZipCode" runat="server" />
     <asp:Label ID="lblCity" runat="server" />
-    City <asp:CheckBox ID="chkCity" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, City %>" /> <asp:CheckBox ID="chkCity" runat="server" />
     <asp:Label ID="lblSupplierState" runat="server" />
     <asp:Label ID="lblState" runat="server" />
-    State <asp:CheckBox ID="chkState" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, State %>" /> <asp:CheckBox ID="chkState" runat="server" />
     <asp:Label ID="lblSupplierCountry" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Shipper %>" /> <asp:TextBox ID="txtCompanyShipperAuto" runat="server" />
     <asp:HiddenField ID="hdnIdCompanyShipper" runat="server" />
@@ -113,7 +113,7 @@
     <asp:Label ID="lblStateImpor2" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, State %>" /> <asp:CheckBox ID="chkStateImpor2" runat="server" />
     <asp:Label ID="lblCustomerCountry" runat="server" />
-    Deliver to <asp:TextBox ID="txtDeliverTo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DeliverTo %>" /> <asp:TextBox ID="txtDeliverTo" runat="server" />
     <asp:HiddenField ID="hdnIdDeliverTo" runat="server" />
     <asp:Label ID="lblDeliverToCorporateName" runat="server" />
     <asp:Label ID="lblDeliverToAddress" runat="server" />
@@ -133,11 +133,11 @@
     <webc:DropDownListEx ID="cmbCurrency" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbCurrency_SelectedIndexChanged" />
     <asp:CompareValidator ID="cvcmbCurrency" runat="server" ControlToValidate="cmbCurrency" Operator="NotEqual" ValueToCompare="-1" Text="*" />
     <asp:Label ID="lblCurrencyConversion" runat="server" />
-    Currency conversion <asp:TextBox ID="txtCurrencyConversion" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CurrencyConversion %>" /> <asp:TextBox ID="txtCurrencyConversion" runat="server" />
     <asp:RegularExpressionValidator ID="revCurrencyFactor" runat="server" ControlToValidate="txtCurrencyConversion" ValidationExpression=".*" Text="*" />
     <asp:RequiredFieldValidator ID="vldCurrencyFactor" runat="server" ControlToValidate="txtCurrencyConversion" Text="*" />
     <asp:Label ID="lblUSDExchangeRate" runat="server" />
-    Exchange rate <asp:TextBox ID="txtExchangeRate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExchangeRate %>" /> <asp:TextBox ID="txtExchangeRate" runat="server" />
     <asp:Label ID="lblExchangeCurrency" runat="server" />
     <asp:Image ID="imgWarningCurrency" runat="server" />
     <asp:RegularExpressionValidator ID="revCurrencyChange" runat="server" ControlToValidate="txtExchangeRate" ValidationExpression=".*" Text="*" />
@@ -146,11 +146,11 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Buyer %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
     <webc:DropDownListEx ID="cmbIncoterm" runat="server" />
     <asp:CompareValidator ID="CompareValidator1" runat="server" ControlToValidate="txtInvoiceDate" Operator="DataTypeCheck" Type="String" Text="*" />
-    Observations <asp:TextBox ID="txtObservations" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Observations %>" /> <asp:TextBox ID="txtObservations" runat="server" />
     <table><tr id="trAttachedFiles" runat="server"><td></td></tr></table>
-    <asp:Button ID="btnAttachedFiles" Text="Attached files" runat="server" OnClientClick="openWindowImages(stControl('hdfIdFacturaAutoComplete').value, docTypeAttachedFiles); return false;" />
+    <asp:Button ID="btnAttachedFiles" Text="<%$ Resources:SupplyTrack, AttachedFiles %>" runat="server" OnClientClick="openWindowImages(stControl('hdfIdFacturaAutoComplete').value, docTypeAttachedFiles); return false;" />
     <table id="tblPort" runat="server"><tr><td></td></tr></table>
-    Destination <asp:TextBox ID="txtDestination" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Destination %>" /> <asp:TextBox ID="txtDestination" runat="server" />
     <asp:HiddenField ID="hdnDestinationLocationId" runat="server" />
     <asp:HiddenField ID="hdnDestinationId" runat="server" />
     <asp:RequiredFieldValidator ID="rfvtxtDestination" runat="server" ControlToValidate="txtDestination" Text="*" />
@@ -161,7 +161,7 @@
     <asp:Label ID="lblDestinationCityZipCode" runat="server" />
     <asp:Label ID="lblDestinationState" runat="server" />
     <asp:Label ID="lblDestinationCountry" runat="server" />
-    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_OnClick" />
+    <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_OnClick" />
     <asp:Label ID="lblMessageSupplierCostumerRequired" runat="server" />
     <asp:Label ID="lblMesaggeOfbtnApply" runat="server" />
     <asp:UpdatePanel ID="udpInvoiceDetails" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -204,13 +204,13 @@
     <asp:UpdatePanel ID="udpButtonsAdd" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblButtonsAdd" runat="server"><tr><td></td></tr></table>
     <asp:Button ID="btnAddEditItems" Text="Add edit items" runat="server" OnClientClick="return openItemsLite();" />
-    <asp:Button ID="btnAdd" Text="Add" runat="server" OnClientClick="return openItemsLite();" />
+    <asp:Button ID="btnAdd" Text="<%$ Resources:SupplyTrack, Add %>" runat="server" OnClientClick="return openItemsLite();" />
     <asp:UpdatePanel ID="udpTotales" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblTotalesTitle" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="Label1" runat="server" />
     <table id="tblTotales" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblPesoNeto" runat="server" />
-    Peso neto total <asp:TextBox ID="txtPesoNetoTotal" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TotalNetWeight %>" /> <asp:TextBox ID="txtPesoNetoTotal" runat="server" />
     <asp:Label ID="lblTotalMateriales" runat="server" />
     <asp:Label ID="lblTotalMaterialesValor" runat="server" />
     <asp:Label ID="lblPesoBrutoTotal" runat="server" />
@@ -222,21 +222,21 @@
     <input type="button" id="Button4" runat="server" />
     <asp:Label ID="lblAnticipos" runat="server" />
     Advances <asp:TextBox ID="txtAdvances" runat="server" />
-    <input type="button" id="btnAnticipo" value="Anticipo" runat="server" onclick="OpenWindowAddAdvances()" />
+    <input type="button" id="btnAnticipo" value="<%$ Resources:SupplyTrack, Advance %>" runat="server" onclick="OpenWindowAddAdvances()" />
     <asp:Label ID="lblValorSeguros" runat="server" />
-    Valor seguros <asp:TextBox ID="txtValorSeguros" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InsuranceValue %>" /> <asp:TextBox ID="txtValorSeguros" runat="server" />
     <asp:Label ID="lblMonedaValorSeguros" runat="server" />
     <asp:Label ID="lblSeguros" runat="server" />
     Seguros <asp:TextBox ID="txtSeguros" runat="server" />
     <asp:Label ID="lblMonedaSeguros" runat="server" />
     <asp:Label ID="lblFletes" runat="server" />
-    Flete <asp:TextBox ID="txtFlete" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Freight %>" /> <asp:TextBox ID="txtFlete" runat="server" />
     <asp:Label ID="lblMonedaFlete" runat="server" />
     <asp:Label ID="lblEmbalajes" runat="server" />
     Embalajes <asp:TextBox ID="txtEmbalajes" runat="server" />
     <asp:Label ID="lblMonedaEmbalajes" runat="server" />
     <asp:Label ID="lblOtros" runat="server" />
-    Otros <asp:TextBox ID="txtOtros" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Others %>" /> <asp:TextBox ID="txtOtros" runat="server" />
     <asp:Label ID="lblMonedaOtros" runat="server" />
     <asp:Label ID="lblImpuestos" runat="server" />
     <asp:Label ID="lblImpuestosTotales" runat="server" />
@@ -246,10 +246,10 @@
     <asp:Label ID="lblTotalDolares" runat="server" />
     <asp:UpdatePanel ID="udpButtons" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblButtons" runat="server"><tr><td></td></tr></table>
-    <asp:Button ID="btnOpenInvoice" Text="Open invoice" runat="server" CausesValidation="false" OnClick="btnOpenInvoice_OnClick" />
+    <asp:Button ID="btnOpenInvoice" Text="<%$ Resources:SupplyTrack, OpenInvoice %>" runat="server" CausesValidation="false" OnClick="btnOpenInvoice_OnClick" />
     <asp:Button ID="btnCancelInvoice" Text="Cancel invoice" runat="server" CausesValidation="false" OnClick="btnCancelInvoice_OnClick" />
     <asp:Button ID="btnCloseAuthorizeInvoice" Text="Close authorize invoice" runat="server" CausesValidation="false" OnClick="btnCloseAuthorizeInvoice_OnClick" />
-    <asp:Button ID="btnAuthorize" Text="Authorize" runat="server" CausesValidation="false" OnClick="btnAuthorize_OnClick" />
+    <asp:Button ID="btnAuthorize" Text="<%$ Resources:SupplyTrack, Authorize %>" runat="server" CausesValidation="false" OnClick="btnAuthorize_OnClick" />
     <asp:Label ID="lblMessage" runat="server" />
     <asp:Button ID="btnShowInvoiceDetali" Text="<%$ Resources:SupplyTrack, InvoiceDetails %>" runat="server" OnClick="btnShowInvoiceDetails_OnClick" />
     <dramwind:Dialog ID="dlgRetention" runat="server" />
@@ -258,10 +258,10 @@
     <webc:DropDownListEx ID="ddlRetention" runat="server" />
     <asp:CompareValidator ID="cvRetention" runat="server" ControlToValidate="ddlRetention" Operator="NotEqual" ValueToCompare="-1" ValidationGroup="Retention" Text="*" />
     <asp:CustomValidator ID="cuvRepeatedRetention" runat="server" ControlToValidate="ddlRetention" OnServerValidate="cuvRepeatedRetention_ServerValidate" ValidationGroup="Retention" Text="*" />
-    Amount retention <asp:TextBox ID="txtAmountRetention" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AmountRetention %>" /> <asp:TextBox ID="txtAmountRetention" runat="server" />
     <asp:RequiredFieldValidator ID="rfvAmount" runat="server" ControlToValidate="txtAmountRetention" ValidationGroup="Retention" Text="*" />
     <asp:CompareValidator ID="cvAmount" runat="server" ControlToValidate="txtAmountRetention" Operator="DataTypeCheck" Type="Double" ValidationGroup="Retention" Text="*" />
-    <asp:Button ID="btnAddRetention" Text="Add retention" runat="server" OnClick="btnAddRetention_Click" ValidationGroup="Retention" />
+    <asp:Button ID="btnAddRetention" Text="<%$ Resources:SupplyTrack, AddRetention %>" runat="server" OnClick="btnAddRetention_Click" ValidationGroup="Retention" />
     <table id="tblGridDetalle" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdRetentions" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdRetentions_RowDataBound" OnRowEditing="grdRetentions_RowEditing" OnRowCancelingEdit="grdRetentions_RowCancelingEdit" OnRowUpdating="grdRetentions_RowUpdating" OnRowDeleting="grdRetentions_RowDeleting">
         <Columns>

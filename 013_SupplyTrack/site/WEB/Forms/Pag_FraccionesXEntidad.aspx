@@ -3,13 +3,13 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="scriptManager" runat="server" />
     <asp:Label ID="lblTitle" runat="server" />
-    <asp:Button ID="btnClear" Text="Clear" runat="server" OnClick="btnClear_OnClick" />
+    <asp:Button ID="btnClear" Text="<%$ Resources:SupplyTrack, Clear %>" runat="server" OnClick="btnClear_OnClick" />
     <asp:UpdatePanel ID="udpSchedule" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblFraccion" runat="server" />
-    Fraccion <asp:TextBox ID="txtFraccion" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Fraction %>" /> <asp:TextBox ID="txtFraccion" runat="server" />
     <asp:Label ID="lblPais" runat="server" />
-    Pais <asp:DropDownList ID="ddlPais" runat="server" />
-    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Country %>" /> <asp:DropDownList ID="ddlPais" runat="server" />
+    <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnSearch_Click" />
     <asp:GridView ID="grdFraccionesXEntidad" runat="server" AutoGenerateColumns="false" DataKeyNames="IdFraccionesXEntidad,IdFraccion" OnPageIndexChanging="grdFraccionesXEntidad_PageIndexChanging" OnRowEditing="grdFraccionesXEntidad_RowEditing" OnRowUpdating="grdFraccionesXEntidad_RowUpdating" OnRowCancelingEdit="grdFraccionesXEntidad_RowCancelingEdit" OnRowDeleting="grdFraccionesXEntidad_RowDeleting">
         <Columns>
             <asp:BoundField DataField="Fraccion" HeaderText="Fraccion" ReadOnly="true" />

@@ -18,22 +18,22 @@
     </asp:RadioButtonList>
     <uc:ReportFormatSelector ID="reportFromatSelector" runat="server" />
     <asp:Label ID="LabelInitialDate" runat="server" />
-    Fecha inicial <asp:TextBox ID="txtFechaInicial" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DateInitial %>" /> <asp:TextBox ID="txtFechaInicial" runat="server" />
     <dramcale:Calendar ID="CalendarFechaInicial" runat="server" DatePickerMode="true" TextBoxId="txtFechaInicial" />
     <ajax:MaskedEditExtender ID="MaskedEditExtenderFechaInicial" runat="server" TargetControlID="txtFechaInicial" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidatorFechaInicial" runat="server" ControlExtender="MaskedEditExtenderFechaInicial" ControlToValidate="txtFechaInicial" Text="*" />
     <asp:RequiredFieldValidator ID="reqFecha" runat="server" ControlToValidate="txtFechaFinal" Text="*" />
     <asp:CompareValidator ID="compFecha" runat="server" ControlToValidate="txtFechaFinal" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Label ID="LabelFinalDate" runat="server" />
-    Fecha final <asp:TextBox ID="txtFechaFinal" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FinalDate %>" /> <asp:TextBox ID="txtFechaFinal" runat="server" />
     <dramcale:Calendar ID="CalendarFechaFinal" runat="server" DatePickerMode="true" TextBoxId="txtFechaFinal" />
     <ajax:MaskedEditExtender ID="MaskedEditExtenderFechaFinal" runat="server" TargetControlID="txtFechaFinal" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidatorFechaFinal" runat="server" ControlExtender="MaskedEditExtenderFechaFinal" ControlToValidate="txtFechaFinal" Text="*" />
     <asp:RequiredFieldValidator ID="Requiredfieldvalidator1" runat="server" ControlToValidate="txtFechaFinal" Text="*" />
     <asp:CompareValidator ID="Comparevalidator1" runat="server" ControlToValidate="txtFechaFinal" Operator="DataTypeCheck" Type="String" Text="*" />
-    <asp:Button ID="btnSearch" Text="Search" runat="server" CausesValidation="false" OnClick="btnSearch_Click" />
+    <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" CausesValidation="false" OnClick="btnSearch_Click" />
     <uc:EditableGrid ID="EditableGrid" runat="server" />
-    <asp:Button ID="btnGenerate" Text="Generate" runat="server" OnClick="btnGenerate_Click" />
+    <asp:Button ID="btnGenerate" Text="<%$ Resources:SupplyTrack, Generate %>" runat="server" OnClick="btnGenerate_Click" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
 </asp:Content>

@@ -15,7 +15,7 @@
     <table><tr id="trPedimentoNum" runat="server"><td></td></tr></table>
     <div id="lblSecPedimentoNumber" runat="server"></div>
     <input type="hidden" id="txtShowPedimentosNumber" runat="server" />
-    Pedimento number <asp:RadioButtonList ID="rblPedimentoNumber" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblPedimentoNumber_IndexChanged"><asp:ListItem Value="true" Text="<%$ Resources:SupplyTrack, NumeroPedimento_DML %>" /><asp:ListItem Value="false" Selected="True" Text="<%$ Resources:SupplyTrack, NumeroPedimento_Sequence %>" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Pedimento_Number %>" /> <asp:RadioButtonList ID="rblPedimentoNumber" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblPedimentoNumber_IndexChanged"><asp:ListItem Value="true" Text="<%$ Resources:SupplyTrack, NumeroPedimento_DML %>" /><asp:ListItem Value="false" Selected="True" Text="<%$ Resources:SupplyTrack, NumeroPedimento_Sequence %>" /></asp:RadioButtonList>
     <asp:Label ID="lblPatentPN" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Patent %>" /> <asp:DropDownList ID="ddlPatentPN" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPatentPN_SelectedIndexChanged" />
     <asp:RequiredFieldValidator ID="rfvddlPatentPN" runat="server" ControlToValidate="ddlPatentPN" ValidationGroup="PN" InitialValue="-1" Text="*" />
@@ -85,7 +85,7 @@
     <asp:DropDownList ID="ddlMaterialType" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="ddlMaterialType" ValidationGroup="IN" InitialValue="-1" Text="*" />
     <asp:Label ID="lblOperationType" runat="server" />
-    Operation type <asp:RadioButtonList ID="rblOperationType" runat="server"><asp:ListItem Value="1" Selected="True" Text="<%$ Resources:SupplyTrack, Purchase %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Sale %>" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OperationType %>" /> <asp:RadioButtonList ID="rblOperationType" runat="server"><asp:ListItem Value="1" Selected="True" Text="<%$ Resources:SupplyTrack, Purchase %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Sale %>" /></asp:RadioButtonList>
     <table><tr id="Tr5" runat="server"><td></td></tr></table>
     <table><tr id="Tr6" runat="server"><td></td></tr></table>
     <asp:Label ID="lblSequenceLengthIN" runat="server" />
@@ -146,7 +146,7 @@
     <asp:Label ID="lblInitialValueMovN" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InitialValue %>" /> <asp:TextBox ID="txtInitialValueMovN" runat="server" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidator6" runat="server" ControlToValidate="txtInitialValueMovN" ValidationGroup="MovN" ValidationExpression="\d*" Text="*" />
-    <asp:Button ID="btnMovementNotice" Text="Movement notice" runat="server" ValidationGroup="MovN" OnClick="btnApplyMovementNoticeNumberPattern_OnClick" />
+    <asp:Button ID="btnMovementNotice" Text="<%$ Resources:SupplyTrack, MovementNotice %>" runat="server" ValidationGroup="MovN" OnClick="btnApplyMovementNoticeNumberPattern_OnClick" />
     <table><tr id="FoliosDoc" runat="server"><td></td></tr></table>
     <table id="Table4" runat="server"><tr><td></td></tr></table>
     <table><tr id="tr13" runat="server"><td></td></tr></table>

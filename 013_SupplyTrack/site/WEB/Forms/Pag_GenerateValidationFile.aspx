@@ -13,19 +13,19 @@
     <asp:HiddenField ID="hdnBrokerNumberValue" runat="server" />
     <asp:CompareValidator ID="cvBrokerNumber" runat="server" ControlToValidate="ddlBrokerNumber" Operator="NotEqual" ValueToCompare="-1" ValidationGroup="Search" Text="*" />
     <asp:Label ID="lblCustomNumber" runat="server" />
-    Custom number <asp:DropDownList ID="ddlCustomNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CustomNumber %>" /> <asp:DropDownList ID="ddlCustomNumber" runat="server" />
     <asp:CompareValidator ID="cvCustomNumber" runat="server" ControlToValidate="ddlCustomNumber" Operator="NotEqual" ValueToCompare="-1" ValidationGroup="Search" Text="*" Enabled="false" />
     <asp:Label ID="lblGALDARIONumber" runat="server" />
-    GALDARIO number <asp:TextBox ID="txtGALDARIONumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, GALDARIONumber %>" /> <asp:TextBox ID="txtGALDARIONumber" runat="server" />
     <asp:Label ID="lblOperationType" runat="server" />
-    Operation type <asp:RadioButtonList ID="rblOperationType" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="0" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Import %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Export %>" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OperationType %>" /> <asp:RadioButtonList ID="rblOperationType" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="0" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Import %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Export %>" /></asp:RadioButtonList>
     <asp:Label ID="lblGALDARIOCode" runat="server" />
     GALDARIO code <asp:DropDownList ID="ddlGALDARIOCode" runat="server" />
     <asp:Label ID="lblRegime" runat="server" />
-    Regime <asp:DropDownList ID="ddlRegime" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Regimen %>" /> <asp:DropDownList ID="ddlRegime" runat="server" />
     <asp:Label ID="lblConsolidated" runat="server" Visible="false" />
     <asp:RadioButtonList ID="rblConsolidated" runat="server" RepeatDirection="Horizontal" Visible="false"><asp:ListItem Value="0" Selected="True" Text="<%$ Resources:SupplyTrack, Ambos %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Consolidated %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Individual_ %>" /></asp:RadioButtonList>
-    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" ValidationGroup="Search" />
+    <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnSearch_Click" ValidationGroup="Search" />
     <asp:Label ID="lblErrorMessage" runat="server" />
     <asp:GridView ID="grdResults" runat="server" AutoGenerateColumns="false" DataKeyNames="IdPrepedimento" AllowPaging="true" PageSize="50" Visible="false"
         OnRowDataBound="grdResults_RowDataBound" OnPageIndexChanging="grdResults_PageIndexChanging">
@@ -43,9 +43,9 @@
     <asp:UpdatePanel ID="udpPanel" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgPrevalidatorCode" runat="server">
         <asp:Label ID="lblPrevalidadorCode" runat="server" />
-        Prevalidator code <asp:TextBox ID="txtPrevalidatorCode" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PrevalidatorCode %>" /> <asp:TextBox ID="txtPrevalidatorCode" runat="server" />
         <asp:RequiredFieldValidator ID="reqtxtPrevalidatorCode" runat="server" ControlToValidate="txtPrevalidatorCode" ValidationGroup="Generate" Text="*" />
-        <asp:Button ID="btnGenerateValidationFile" Text="Generate validation file" runat="server" OnClick="btnGenerateValidationFile_Click" ValidationGroup="Generate" />
+        <asp:Button ID="btnGenerateValidationFile" Text="<%$ Resources:SupplyTrack, GenerateValidationFile %>" runat="server" OnClick="btnGenerateValidationFile_Click" ValidationGroup="Generate" />
         <asp:Button ID="btnClosedlg" Text="<%$ Resources:SupplyTrack, Close %>" runat="server" CausesValidation="false" OnClientClick="dlgPrevalidatorCode.Close(); return false;" />
     </dramwind:Dialog>
 </asp:Content>

@@ -10,7 +10,7 @@
     Supplier <asp:FileUpload ID="uplSupplier" runat="server" />
     <asp:RequiredFieldValidator ID="rfvUplSupplier" runat="server" ControlToValidate="uplSupplier" Text="*" />
     <asp:Label ID="lblMessage" runat="server" />
-    <asp:Button ID="btnUploadFile" Text="Upload file" runat="server" OnClick="btnUploadFile_Click" />
+    <asp:Button ID="btnUploadFile" Text="<%$ Resources:SupplyTrack, UploadFile %>" runat="server" OnClick="btnUploadFile_Click" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
 </asp:Content>

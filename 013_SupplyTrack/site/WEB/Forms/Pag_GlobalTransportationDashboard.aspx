@@ -11,8 +11,8 @@
                 '&Year=' + document.getElementById('<%= DropDownListYear.ClientID %>').value + '&Type=' + type;
         }
     </script>
-    <input type="button" id="btnFullScreen" value="Full screen" runat="server" onclick="openFullScreen();" />
-    <input type="button" id="btnExitFullScreen" value="Exit full screen" runat="server" visible="false" onclick="location.href = location.pathname;" />
+    <input type="button" id="btnFullScreen" value="<%$ Resources:SupplyTrack, FullScreen %>" runat="server" onclick="openFullScreen();" />
+    <input type="button" id="btnExitFullScreen" value="<%$ Resources:SupplyTrack, ExitFullScreen %>" runat="server" visible="false" onclick="location.href = location.pathname;" />
     Month <asp:DropDownList ID="DropDownListMonth" runat="server" />
     Year <asp:DropDownList ID="DropDownListYear" runat="server">
         <asp:ListItem>2026</asp:ListItem>

@@ -7,19 +7,19 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Label ID="lblTitle" runat="server" />
     <asp:Label ID="lblGroup" runat="server" />
-    Group <asp:DropDownList ID="ddlGroup" runat="server" AutoPostBack="true" OnSelectedIndexChanged="Group_OnSelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Group %>" /> <asp:DropDownList ID="ddlGroup" runat="server" AutoPostBack="true" OnSelectedIndexChanged="Group_OnSelectedIndexChanged" />
     <asp:CompareValidator ID="comGroup" runat="server" ControlToValidate="ddlGroup" Operator="NotEqual" ValueToCompare="-1" Text="*" />
     <asp:HiddenField ID="hdnIdGroup" runat="server" />
     <asp:Label ID="lblCountry" runat="server" />
-    Country <asp:DropDownList ID="ddlCountry" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlCountry_SelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Country %>" /> <asp:DropDownList ID="ddlCountry" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlCountry_SelectedIndexChanged" />
     <asp:CompareValidator ID="CompareValidatorCountry" runat="server" ControlToValidate="ddlCountry" Operator="NotEqual" ValueToCompare="-1" Text="*" />
     <asp:Label ID="lblTypeOfMaterialML" runat="server" />
     Type of material ML <asp:DropDownList ID="ddlTypeOfMaterialML" runat="server" />
     <asp:Label ID="lblHTSCode" runat="server" />
-    HTS code <asp:TextBox ID="txtHTSCode" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, HTSCode %>" /> <asp:TextBox ID="txtHTSCode" runat="server" />
     <asp:Label ID="lblHTSCodeValue" runat="server" />
     <a id="lnkFraccion" runat="server"></a>
-    <input type="button" id="btnTarifa" value="Tarifa" runat="server" onserverclick="btnTarifa_ServerClick" CausesValidation="false" />
+    <input type="button" id="btnTarifa" value="<%$ Resources:SupplyTrack, Rate %>" runat="server" onserverclick="btnTarifa_ServerClick" CausesValidation="false" />
     <a id="lnkSummaryHTS" runat="server">Summary HTS</a>
     <script type="text/javascript">function OpenPopHTSSummary(id) { window.open('Pop_HTSSummary.aspx?IdGroup=' + id, 'HTSSummary', 'width=800,height=600,scrollbars=yes,resizable=yes'); }</script>
     <asp:Label ID="lblTypeOfMaterial" runat="server" />
@@ -45,9 +45,9 @@
         </Columns>
     </asp:GridView>
     <asp:Label ID="lblMessages" runat="server" />
-    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_OnClick" />
-    <asp:Button ID="btnPermissions" Text="Permissions" runat="server" CausesValidation="false" OnClientClick="stOpenWindow('Pop_PermisosXMaterial.aspx?IdGroup=' + stControl('ddlGroup').value); return false;" />
-    <asp:Button ID="btnIdentifiers" Text="Identifiers" runat="server" CausesValidation="false" OnClientClick="stOpenWindow('Pop_IdentificadoresXMaterial.aspx?IdGroup=' + stControl('ddlGroup').value); return false;" />
+    <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_OnClick" />
+    <asp:Button ID="btnPermissions" Text="<%$ Resources:SupplyTrack, Permissions %>" runat="server" CausesValidation="false" OnClientClick="stOpenWindow('Pop_PermisosXMaterial.aspx?IdGroup=' + stControl('ddlGroup').value); return false;" />
+    <asp:Button ID="btnIdentifiers" Text="<%$ Resources:SupplyTrack, Identifiers %>" runat="server" CausesValidation="false" OnClientClick="stOpenWindow('Pop_IdentificadoresXMaterial.aspx?IdGroup=' + stControl('ddlGroup').value); return false;" />
     <dramwind:Dialog ID="dlgUpdateMaterials" runat="server">
         <asp:Button ID="btnCancelUpdateMaterials" Text="Cancel update materials" runat="server" OnClick="btnCancelUpdateMaterials_OnClick" CausesValidation="false" />
         <asp:Button ID="btnAcceptUpdateMaterials" Text="Accept update materials" runat="server" OnClick="btnAcceptUpdateMaterials_OnClick" CausesValidation="false" />

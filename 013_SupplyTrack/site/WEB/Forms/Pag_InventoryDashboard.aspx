@@ -21,8 +21,8 @@
     </script>
     <h1 id="h1" runat="server"></h1>
     <asp:Button ID="btnClearFields" runat="server" Text="X" OnClick="btnClearFields_Click" CausesValidation="false" />
-    <input type="button" id="btnFullScreen" value="Full screen" runat="server" onclick="openFullScreen();" />
-    <input type="button" id="btnExitFullScreen" value="Exit full screen" runat="server" visible="false" onclick="location.href = location.pathname;" />
+    <input type="button" id="btnFullScreen" value="<%$ Resources:SupplyTrack, FullScreen %>" runat="server" onclick="openFullScreen();" />
+    <input type="button" id="btnExitFullScreen" value="<%$ Resources:SupplyTrack, ExitFullScreen %>" runat="server" visible="false" onclick="location.href = location.pathname;" />
     <asp:UpdatePanel ID="udpPartSupplierModelCustomer" runat="server"><ContentTemplate>
         <asp:RadioButtonList ID="rblPartSupplierModelCustomer" runat="server" AutoPostBack="true" RepeatDirection="Horizontal" OnSelectedIndexChanged="rblPartSupplierModelCustomer_SelectedIndexChanged">
             <asp:ListItem Value="0" Selected="True">0</asp:ListItem>

@@ -4,8 +4,8 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Label ID="lblTitle" runat="server" />
-    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" CausesValidation="false" />
-    <asp:Button ID="btnClear" Text="Clear" runat="server" OnClick="btnClear_Click" CausesValidation="false" />
+    <asp:Button ID="btnNew" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNew_Click" CausesValidation="false" />
+    <asp:Button ID="btnClear" Text="<%$ Resources:SupplyTrack, Clear %>" runat="server" OnClick="btnClear_Click" CausesValidation="false" />
     <asp:Panel ID="Panel1" runat="server" />
     <asp:Label ID="lblError" runat="server" />
     <asp:HiddenField ID="hdnCustomerSupplierLocationId" runat="server" />
@@ -15,7 +15,7 @@
     <asp:TextBox ID="txtTemplateName" runat="server" />
     <asp:RequiredFieldValidator ID="rfvTemplateName" runat="server" ControlToValidate="txtTemplateName" Text="*" />
     <asp:Label ID="lblOperationType" runat="server" />
-    Operation type <asp:RadioButtonList ID="rdbOperationType" runat="server" RepeatDirection="Horizontal" AutoPostBack="true" OnSelectedIndexChanged="rdbOperationType_OnSelectedIndexChanged"><asp:ListItem Value="1" Selected="True" Text="<%$ Resources:SupplyTrack, Purchase %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Sale %>" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OperationType %>" /> <asp:RadioButtonList ID="rdbOperationType" runat="server" RepeatDirection="Horizontal" AutoPostBack="true" OnSelectedIndexChanged="rdbOperationType_OnSelectedIndexChanged"><asp:ListItem Value="1" Selected="True" Text="<%$ Resources:SupplyTrack, Purchase %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Sale %>" /></asp:RadioButtonList>
     <asp:Label ID="lblSupplierClientLocation" runat="server" />
     <asp:TextBox ID="txtSupplierClientLocation" runat="server" />
     <asp:HiddenField ID="hdnSupplierLocationNumber" runat="server" />
@@ -23,7 +23,7 @@
     <asp:Button ID="btnSearchSupplierLocation" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClientClick="OpenWindowSearchSupplier(); return false;" />
     <asp:Button ID="btnSearchClientLocation" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClientClick="OpenWindowSearchCustomer(); return false;" />
     <asp:Label ID="lblLocation" runat="server" />
-    Location <asp:TextBox ID="txtLocation" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Location %>" /> <asp:TextBox ID="txtLocation" runat="server" />
     <asp:HiddenField ID="hdnDestinationLocationId" runat="server" />
     <asp:HiddenField ID="hdnDestinationLocationNumber" runat="server" />
     <asp:Button ID="btnValLocation" CausesValidation="false" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" OnClick="btnValLocation_Click" />
@@ -65,25 +65,25 @@
     <input type="text" id="inpInfoBehalfCountry" runat="server" />
     <input type="text" id="inpDeliverToCountry" runat="server" />
     <asp:Label ID="lblSequence" runat="server" />
-    Sequence <asp:TextBox ID="txtSequence" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Secuencia %>" /> <asp:TextBox ID="txtSequence" runat="server" />
     <asp:RequiredFieldValidator ID="rfvSequence" runat="server" ControlToValidate="txtSequence" Text="*" />
     <asp:CompareValidator ID="cvSequence" runat="server" ControlToValidate="txtSequence" Operator="DataTypeCheck" Type="Integer" Text="*" />
     <asp:Label ID="lblPrefix" runat="server" />
-    Prefix <asp:TextBox ID="txtPrefix" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Prefix %>" /> <asp:TextBox ID="txtPrefix" runat="server" />
     <asp:Label ID="lblInitialValue" runat="server" />
-    Initial value <asp:TextBox ID="txtInitialValue" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InitialValue %>" /> <asp:TextBox ID="txtInitialValue" runat="server" />
     <asp:Label ID="lblIncoterm" runat="server" />
     Incoterm <asp:DropDownList ID="ddlIncoterm" runat="server" DataTextField="Name" DataValueField="IdCatalog" />
     <asp:Label ID="lblCurrency" runat="server" />
-    Currency <asp:DropDownList ID="ddlCurrency" runat="server" DataTextField="Name" DataValueField="IdCatalog" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Currency %>" /> <asp:DropDownList ID="ddlCurrency" runat="server" DataTextField="Name" DataValueField="IdCatalog" />
     <asp:Label ID="lblCarrier" runat="server" />
-    Carrier <asp:TextBox ID="txtCarrier" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Carrier %>" /> <asp:TextBox ID="txtCarrier" runat="server" />
     <asp:HiddenField ID="hdnCarrierLocationId" runat="server" />
     <asp:HiddenField ID="hdnCarrierLocationNumber" runat="server" />
     <asp:Button ID="btnValCarrier" CausesValidation="false" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" OnClick="btnValCarrier_Click" />
     <asp:Button ID="btnSearchCarrier" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClientClick="OpenWindowSearchCarrierLocation(); return false;" OnClick="btnSearchCarrier_Click" />
     <asp:Label ID="lblPaymentTerms" runat="server" />
-    Payment terms <asp:DropDownList ID="ddlPaymentTerms" runat="server" DataTextField="Name" DataValueField="IdCatalog" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PaymentTerms %>" /> <asp:DropDownList ID="ddlPaymentTerms" runat="server" DataTextField="Name" DataValueField="IdCatalog" />
     <asp:Label ID="lblCarrierName" runat="server" />
     <asp:Label ID="lblInfoCarrierName" runat="server" />
     <asp:Label ID="lblCarrierAdress" runat="server" />
@@ -100,8 +100,8 @@
     <asp:Label ID="lblLegendES" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, LegendSpanish %>" /> <asp:TextBox ID="txtLegendES" runat="server" />
     <asp:HiddenField ID="hdnIdInvoiceTemplate" runat="server" />
-    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
-    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" CausesValidation="false" />
+    <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnSearch_Click" CausesValidation="false" />
     <asp:GridView ID="grdResults" runat="server" AutoGenerateColumns="false" DataKeyNames="IdInvoiceTemplate" AllowPaging="true" OnRowDeleting="grdResults_OnRowDeletingClick" OnPageIndexChanging="grdResults_PageIndexChanging" OnSelectedIndexChanged="grdResults_SelectedIndexChanged">
         <Columns>
             <asp:CommandField ShowSelectButton="true" CausesValidation="false" />
@@ -115,7 +115,7 @@
     <dramwind:Dialog ID="dlgInvoiceTemplate" runat="server">
     <asp:Label ID="lblInvoiceTemplatedlg" runat="server" Text="<%$ Resources:SupplyTrack, DeleteCurrentRegister %>" />
     <asp:HiddenField ID="hdnIdInvoiceTemplateDlg" runat="server" />
-    <asp:Button ID="btnContinue" Text="Continue" runat="server" OnClick="btnContinue_Click" CausesValidation="false" />
-    <asp:Button ID="btnCancel" Text="Cancel" runat="server" OnClick="btnCancel_Click" CausesValidation="false" />
+    <asp:Button ID="btnContinue" Text="<%$ Resources:SupplyTrack, Continue %>" runat="server" OnClick="btnContinue_Click" CausesValidation="false" />
+    <asp:Button ID="btnCancel" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" OnClick="btnCancel_Click" CausesValidation="false" />
     </dramwind:Dialog>
 </asp:Content>

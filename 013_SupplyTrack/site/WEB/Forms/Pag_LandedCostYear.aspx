@@ -7,20 +7,20 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="scm1" runat="server" />
     <div id="lblTitle" runat="server"></div>
-    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" CausesValidation="false" OnClick="btnClearFields_Click" />
+    <asp:Button ID="btnClearFields" Text="<%$ Resources:SupplyTrack, ClearFields %>" runat="server" CausesValidation="false" OnClick="btnClearFields_Click" />
     <asp:Label ID="lblPart" runat="server" />
-    Part <uc:SupplyTrackAutocompleteAdd ID="acPart" runat="server" WebServiceType="Part" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Part %>" /> <uc:SupplyTrackAutocompleteAdd ID="acPart" runat="server" WebServiceType="Part" />
     <asp:Label ID="lblVendor" runat="server" />
-    Supplier <uc:SupplyTrackAutocompleteNoRequired ID="acSupplier" runat="server" WebServiceType="Supplier" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Supplier %>" /> <uc:SupplyTrackAutocompleteNoRequired ID="acSupplier" runat="server" WebServiceType="Supplier" />
     <asp:Label ID="lblOrigin" runat="server" />
-    Origin <uc:SupplyTrackAutocompleteNoRequired ID="acOrigin" runat="server" WebServiceType="SupplierLocations" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Origin %>" /> <uc:SupplyTrackAutocompleteNoRequired ID="acOrigin" runat="server" WebServiceType="SupplierLocations" />
     <asp:Label ID="lblYear" runat="server" />
-    Year <asp:DropDownList ID="ddlYear" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Year %>" /> <asp:DropDownList ID="ddlYear" runat="server" />
     <asp:CompareValidator ID="cvYear" runat="server" ControlToValidate="ddlYear" ValueToCompare="-1" Operator="NotEqual" Text="*" />
-    <asp:Button ID="btnSearch" Text="Search" runat="server" CausesValidation="false" OnClick="btnSearch_Click" />
+    <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" CausesValidation="false" OnClick="btnSearch_Click" />
     <asp:Panel ID="pnlResult" runat="server" />
     <asp:GridView ID="grdLandedCost" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdLandedCost_RowDataBound" />
-    <asp:Button ID="btnExport" Text="Export" runat="server" OnClick="btnExport_Click" />
+    <asp:Button ID="btnExport" Text="<%$ Resources:SupplyTrack, Export %>" runat="server" OnClick="btnExport_Click" />
     <table><tr id="trCharts" runat="server"><td></td></tr></table>
     <dundcharwebc:Chart ID="chLandedCostYear" runat="server" />
     <asp:GridView ID="grdAnnualSummary" runat="server" AutoGenerateColumns="false" OnRowCreated="grdAnnualSummary_RowCreated" OnRowDataBound="grdAnnualSummary_RowDataBound">

@@ -12,14 +12,14 @@
     <asp:HiddenField ID="hdnCompany" runat="server" />
     <asp:HiddenField ID="hdnSupplier" runat="server" />
     <asp:Label ID="lblCfdi" runat="server" />
-    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
+    <asp:Button ID="btnClearFields" Text="<%$ Resources:SupplyTrack, ClearFields %>" runat="server" OnClick="btnClearFields_Click" />
     <div id="lblDatosEntidadDespacho" runat="server"></div>
     <input type="hidden" id="txtIdEntidadDespacho" runat="server" />
-    Upload file <asp:FileUpload ID="txtUploadFile" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UploadFile %>" /> <asp:FileUpload ID="txtUploadFile" runat="server" />
     <asp:Label ID="lblAttachmentType" runat="server" />
     <asp:DropDownList ID="ddlAttachmentType" runat="server" />
     <asp:CompareValidator ID="cvAttachmentType" runat="server" ControlToValidate="ddlAttachmentType" Operator="DataTypeCheck" Type="String" Text="*" />
-    <asp:Button ID="btnLoadFile" Text="Load file" runat="server" OnClick="btnLoadFile_Click" />
+    <asp:Button ID="btnLoadFile" Text="<%$ Resources:SupplyTrack, LoadFile %>" runat="server" OnClick="btnLoadFile_Click" />
     <asp:GridView ID="grdPdf" runat="server" AutoGenerateColumns="false">
         <Columns>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Invoice %>"><ItemTemplate><asp:Label ID="lblInvoice" runat="server" Text='<%# Eval("invoice") %>' /></ItemTemplate></asp:TemplateField>
@@ -52,6 +52,6 @@
             <asp:CommandField ShowEditButton="true" />
         </Columns>
     </asp:GridView>
-    <asp:Button ID="btnDelete" Text="Delete" runat="server" OnClick="btnDelete_Click" />
+    <asp:Button ID="btnDelete" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" OnClick="btnDelete_Click" />
     <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
 </asp:Content>

@@ -21,10 +21,10 @@
         <tr><td><asp:Label ID="lblCBM" Text="CBM" runat="server" /></td><td>
             <asp:DropDownList ID="ddlCBM" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlCBM_SelectedIndexChanged" />
             <asp:RequiredFieldValidator ID="requiredDdlCBM" runat="server" ControlToValidate="ddlCBM" InitialValue="-1" Text="*" /></td></tr>
-        <tr><td><asp:Label ID="lblCustoms" Text="Customs" runat="server" /></td><td>
+        <tr><td><asp:Label ID="lblCustoms" Text="<%$ Resources:SupplyTrack, Customs %>" runat="server" /></td><td>
             <asp:DropDownList ID="ddlCustoms" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlCustoms_SelectedIndexChanged" />
             <asp:RequiredFieldValidator ID="requiredDdlCustoms" runat="server" ControlToValidate="ddlCustoms" InitialValue="-1" Text="*" /></td></tr>
-        <tr><td><asp:Label ID="lblNumber" Text="Number" runat="server" /></td><td><uc:SupplyTrackAutocompleteAdd ID="txtNumber" runat="server" WebServiceType="ImportExportFilter" /></td></tr>
+        <tr><td><asp:Label ID="lblNumber" Text="<%$ Resources:SupplyTrack, Number %>" runat="server" /></td><td><uc:SupplyTrackAutocompleteAdd ID="txtNumber" runat="server" WebServiceType="ImportExportFilter" /></td></tr>
     </table>
     <table id="tableDestruction" runat="server" visible="false">
         <tr><td><asp:Label ID="lblFolio" Text="Folio" runat="server" /></td><td><uc:SupplyTrackAutocompleteAdd ID="txtFolio" runat="server" WebServiceType="DestructionFolio" /></td></tr>

@@ -46,7 +46,7 @@
             <ajaxToolkit:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="txtInitialDate" Mask="99/99/9999" MaskType="Date" />
             <ajaxToolkit:MaskedEditValidator ID="mevInitialDate" runat="server" ControlExtender="meeInitialDate" ControlToValidate="txtInitialDate" ValidationGroup="Header" Text="*" />
             <asp:RequiredFieldValidator ID="rfvInitialDate" runat="server" ControlToValidate="txtInitialDate" Text="*" ValidationGroup="Header" />
-            End date <asp:TextBox ID="txtEndDate" runat="server" />
+            <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EndDate %>" /> <asp:TextBox ID="txtEndDate" runat="server" />
             <dramcale:Calendar ID="calEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" />
             <ajaxToolkit:MaskedEditExtender ID="meeEndDate" runat="server" TargetControlID="txtEndDate" Mask="99/99/9999" MaskType="Date" />
             <ajaxToolkit:MaskedEditValidator ID="mevEndDate" runat="server" ControlExtender="meeEndDate" ControlToValidate="txtEndDate" ValidationGroup="Header" Text="*" />
@@ -117,7 +117,7 @@
             <tr><td></td><td>
                 <asp:UpdatePanel ID="udpPackingLot" runat="server" UpdateMode="Conditional"><ContentTemplate>
                     Packing lot <asp:TextBox ID="txtPackingLot" runat="server" />
-                    Package settings <asp:DropDownList ID="ddlPackageSettings" runat="server" AppendDataBoundItems="true" DataTextField="PackageType" DataValueField="IdPackageSetting"><asp:ListItem Value="-1" /></asp:DropDownList>
+                    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PackageSettings %>" /> <asp:DropDownList ID="ddlPackageSettings" runat="server" AppendDataBoundItems="true" DataTextField="PackageType" DataValueField="IdPackageSetting"><asp:ListItem Value="-1" /></asp:DropDownList>
                     <asp:HiddenField ID="hdnIdCUM" runat="server" Value="-1" />
                     <asp:CompareValidator ID="cmvPackingLot" runat="server" ControlToValidate="txtPackingLot" Operator="DataTypeCheck" Type="Double" Text="*" ValidationGroup="Location" />
                     <a id="aShippingSchedule" runat="server"></a>

@@ -154,8 +154,8 @@
     Insert document type <asp:DropDownList ID="ddpInsertDocumentType" runat="server" />
     Insert login responsible <uc:SupplyTrackAutoCompleteUserName ID="txtInsertLoginResponsible" runat="server" WebServiceType="User" />
     <asp:ImageButton ID="btnInsert" runat="server" OnClick="btnInsert_OnClick" />
-    <asp:Button ID="btnDownloadLayout" Text="Download layout" runat="server" OnClick="btnDownloadLayout_Click" />
-    Upload file <asp:FileUpload ID="btnUploadFile" runat="server" />
+    <asp:Button ID="btnDownloadLayout" Text="<%$ Resources:SupplyTrack, DownloadLayout %>" runat="server" OnClick="btnDownloadLayout_Click" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UploadFile %>" /> <asp:FileUpload ID="btnUploadFile" runat="server" />
     <asp:Button ID="btnUploadLayout" Text="Upload layout" runat="server" OnClick="btnUploadLayout_Click" />
     <asp:Label ID="lblMessage" runat="server" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />

@@ -26,7 +26,7 @@
         <asp:ListItem Value="SendApprovals" Text="<%$ Resources:SupplyTrack, SendApprovals %>" /><asp:ListItem Value="CreateMilestones" Text="<%$ Resources:SupplyTrack, CreateMilestones %>" /><asp:ListItem Value="ProgramMilestones" Text="<%$ Resources:SupplyTrack, ProgramMilestones %>" />
         <asp:ListItem Value="QueryMilestones" Text="<%$ Resources:SupplyTrack, QueryMilestones %>" /><asp:ListItem Value="QueryProgramMilestones" Text="<%$ Resources:SupplyTrack, QueryProgramMilestones %>" /><asp:ListItem Value="QueryMilestonesApprovals" Text="<%$ Resources:SupplyTrack, QueryMilestonesApprovals %>" />
     </asp:RadioButtonList>
-    <asp:Button ID="btnSearch" runat="server" Text="Search" OnClick="btnSearch_Click" />
+    <asp:Button ID="btnSearch" runat="server" Text="<%$ Resources:SupplyTrack, Search %>" OnClick="btnSearch_Click" />
     <asp:Label ID="lblMensajesEntidad" runat="server" />
     <div id="divMilestones" runat="server" visible="false"><asp:Label ID="lblQueryMilestones" runat="server" />
         <asp:GridView ID="grdQueryMilestones" runat="server" AutoGenerateColumns="false"><Columns><asp:BoundField DataField="MilestoneCode" HeaderText="<%$ Resources:SupplyTrack, Code %>" /><asp:BoundField DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" /><asp:BoundField DataField="DocumentNumber" HeaderText="<%$ Resources:SupplyTrack, DocumentNumber %>" /><asp:BoundField DataField="ExecutionDate" HeaderText="<%$ Resources:SupplyTrack, ExecutionDate %>" /><asp:BoundField DataField="Status" HeaderText="<%$ Resources:SupplyTrack, Status %>" /><asp:BoundField DataField="Responsible" HeaderText="<%$ Resources:SupplyTrack, Responsible %>" /></Columns></asp:GridView></div>
@@ -68,7 +68,7 @@
         <asp:ListBox ID="lstAddedDocuments" runat="server" SelectionMode="Multiple" />
         <asp:Label ID="lblDocsMessage" runat="server" /></div>
     </ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnApply" runat="server" Text="Apply" OnClick="btnApply_Click" />
+    <asp:Button ID="btnApply" runat="server" Text="<%$ Resources:SupplyTrack, Apply %>" OnClick="btnApply_Click" />
     <asp:Label ID="lblResults" runat="server" />
     </ContentTemplate></asp:UpdatePanel>
 </asp:Content>

@@ -12,8 +12,8 @@
           <td><asp:TextBox ID="txtCreationDate" runat="server" /><asp:RequiredFieldValidator ID="rfvCreationDate" runat="server" ControlToValidate="txtCreationDate" Text="*" ErrorMessage="Creation date" /></td></tr>
       <tr><td><asp:Label ID="lblMovementDate" runat="server" AssociatedControlID="txtMovementDate" Text="Movement date" /></td><td><asp:TextBox ID="txtMovementDate" runat="server" /></td></tr>
       <tr><td><asp:Label ID="lblOperationType" runat="server" AssociatedControlID="ddlOperationType" /></td><td><asp:DropDownList ID="ddlOperationType" runat="server" /></td></tr>
-      <tr><td><asp:Label ID="lblTransferType" runat="server" AssociatedControlID="ddlTransferType" Text="Transfer type" /></td><td><asp:DropDownList ID="ddlTransferType" runat="server" /></td></tr>
-      <tr><td><asp:Label ID="lblMovementType" runat="server" AssociatedControlID="ddlMovementType" Text="Movement type" /></td><td><asp:DropDownList ID="ddlMovementType" runat="server" /></td></tr>
+      <tr><td><asp:Label ID="lblTransferType" runat="server" AssociatedControlID="ddlTransferType" Text="<%$ Resources:SupplyTrack, TransferType %>" /></td><td><asp:DropDownList ID="ddlTransferType" runat="server" /></td></tr>
+      <tr><td><asp:Label ID="lblMovementType" runat="server" AssociatedControlID="ddlMovementType" Text="<%$ Resources:SupplyTrack, MovementTypeNotice %>" /></td><td><asp:DropDownList ID="ddlMovementType" runat="server" /></td></tr>
       <tr><td><asp:Label ID="lblOriginLocation" runat="server" AssociatedControlID="ddlOriginLocation" /></td><td><asp:DropDownList ID="ddlOriginLocation" runat="server" /></td></tr>
       <tr><td><asp:Label ID="lblDestinationLocation" runat="server" AssociatedControlID="ddlDestinationLocation" /></td><td><asp:DropDownList ID="ddlDestinationLocation" runat="server" /></td></tr>
       <tr><td><asp:Label ID="lblPatente" runat="server" AssociatedControlID="ddlPatente" /></td><td><asp:DropDownList ID="ddlPatente" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPatente_SelectedIndexChanged" /></td></tr>

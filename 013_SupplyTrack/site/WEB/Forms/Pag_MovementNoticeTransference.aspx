@@ -4,10 +4,10 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:Label ID="lblTitleDischargeForDestruction" runat="server" />
     <asp:Label ID="Label1" runat="server" />
-    Upload file <asp:FileUpload ID="txtUploadFile" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UploadFile %>" /> <asp:FileUpload ID="txtUploadFile" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidatorUpload" runat="server" ControlToValidate="txtUploadFile" Text="*" />
     <asp:Label ID="Label2" runat="server" />
-    File type <asp:DropDownList ID="ddlFileType" runat="server">
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FileType %>" /> <asp:DropDownList ID="ddlFileType" runat="server">
         <asp:ListItem Value="AvisoTraslado" Text="<%$ Resources:SupplyTrack, AvisoTraslado %>" />
         <asp:ListItem Value="AcuseValidacion" Text="<%$ Resources:SupplyTrack, AcuseValidacion %>" />
     </asp:DropDownList>

@@ -14,7 +14,7 @@
         <obougrid:Column DataField="IdBusinessEvent"><TemplateSettings TemplateId="Notification" /></obougrid:Column>
       </Columns>
       <Templates>
-        <obougrid:GridTemplate ID="Notification" runat="server"><Template><asp:Button ID="btnNotification" Text="Notification" runat="server" /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="Notification" runat="server"><Template><asp:Button ID="btnNotification" Text="<%$ Resources:SupplyTrack, Notification %>" runat="server" /></Template></obougrid:GridTemplate>
       </Templates>
     </obougrid:Grid>
 </asp:Content>

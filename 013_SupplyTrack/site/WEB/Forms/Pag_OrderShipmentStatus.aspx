@@ -5,7 +5,7 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Label ID="lblTitle" runat="server" />
-    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="ClearFields_Click" />
+    <asp:Button ID="btnClearFields" Text="<%$ Resources:SupplyTrack, ClearFields %>" runat="server" OnClick="ClearFields_Click" />
     <asp:Label ID="lblCompany" runat="server" />
     <asp:Label ID="lblCompanyName" runat="server" />
     <asp:Label ID="lblOrderNumber" runat="server" />
@@ -26,8 +26,8 @@
     <asp:Label ID="lblShipmentStatus" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ShipmentStatus %>" /> <asp:TextBox ID="txtShipmentstatus" runat="server" />
     <asp:Label ID="lblModel" runat="server" />
-    Model <uc:SupplyTrackAutocompleteAdd ID="txtModel" runat="server" WebServiceType="PartModel" />
-    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="Search_Click" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Model %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtModel" runat="server" WebServiceType="PartModel" />
+    <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="Search_Click" />
     <asp:Label ID="lblError" runat="server" />
     <asp:Label ID="lblRecordsFound" runat="server" />
     <asp:GridView ID="grdOrders" runat="server" AutoGenerateColumns="false" AllowPaging="true" PageSize="20" OnRowUpdating="grdOrders_RowUpdating" OnRowEditing="grdOrders_RowEditing" OnRowCancelingEdit="grdOrders_RowCancelingEdit" OnRowDataBound="grdOrders_RowDataBound" OnPageIndexChanging="grdOrders_PageIndexChanging">

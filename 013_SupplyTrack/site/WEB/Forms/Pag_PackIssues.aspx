@@ -3,16 +3,16 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Label ID="lblTitulo" runat="server" />
-    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
+    <asp:Button ID="btnClearFields" Text="<%$ Resources:SupplyTrack, ClearFields %>" runat="server" OnClick="btnClearFields_Click" />
     <asp:RadioButton ID="rdbCollFailed" runat="server" />
     <asp:RadioButton ID="rdbIssues" runat="server" />
     <div id="divLabelInvoice" runat="server"></div>
     <asp:Label ID="Label1" runat="server" />
     <div id="divDrop" runat="server"></div>
-    Invoice <asp:DropDownList ID="ddlInvoice" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlInvoice_SelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Invoice %>" /> <asp:DropDownList ID="ddlInvoice" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlInvoice_SelectedIndexChanged" />
     <div id="divCtrolInvoice" runat="server"></div>
     <asp:Label ID="lblInvoiceNumber" runat="server" />
-    Invoice number <asp:TextBox ID="txtInvoiceNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceNumber %>" /> <asp:TextBox ID="txtInvoiceNumber" runat="server" />
     <asp:HiddenField ID="hdnIdInvoice" runat="server" />
     <asp:Button ID="btnValidateInvoice" Text="Validate invoice" runat="server" OnClick="btnValidateInvoice_Click" />
     <asp:Label ID="lblDate" runat="server" />
@@ -44,9 +44,9 @@
         </Columns>
     </asp:GridView>
     <asp:Label ID="lblComments" runat="server" />
-    Comments <asp:TextBox ID="txtComments" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Comments %>" /> <asp:TextBox ID="txtComments" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnSend" Text="Send" runat="server" OnClick="btnSend_Click" />
+    <asp:Button ID="btnSend" Text="<%$ Resources:SupplyTrack, Send %>" runat="server" OnClick="btnSend_Click" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
 <script type="text/javascript">

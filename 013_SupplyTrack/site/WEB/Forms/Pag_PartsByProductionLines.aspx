@@ -4,14 +4,14 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Label ID="lblProductionLine" runat="server" />
     <asp:Label ID="lblparts" runat="server" />
-    Production line <asp:TextBox ID="txtProductionLine" runat="server" />
-    Parts <asp:TextBox ID="txtParts" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ProductionLine %>" /> <asp:TextBox ID="txtProductionLine" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Parts %>" /> <asp:TextBox ID="txtParts" runat="server" />
     <asp:Image ID="imgLoading" runat="server" />
     <asp:UpdatePanel ID="udpBoxes" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    Production line <asp:ListBox ID="lstProductionLine" runat="server" />
-    Parts <asp:CheckBoxList ID="chkParts" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ProductionLine %>" /> <asp:ListBox ID="lstProductionLine" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Parts %>" /> <asp:CheckBoxList ID="chkParts" runat="server" />
     <asp:Label ID="lblCount" runat="server" />
-    <asp:Button ID="btnDownloadLayout" Text="Download layout" runat="server" OnClick="btnDownloadLayout_OnClick" />
+    <asp:Button ID="btnDownloadLayout" Text="<%$ Resources:SupplyTrack, DownloadLayout %>" runat="server" OnClick="btnDownloadLayout_OnClick" />
     <script type="text/javascript">
         // The calls the code-behind wires (LoadParts on each line, SavePart on each part's box) to its page methods.
         function pageMethod(name, param, done) {

@@ -2,7 +2,7 @@
 <%-- Pag_PedimentosUSA (module 03). --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:Label ID="lblTitle" runat="server" />
-    <asp:Button ID="btnClose" Text="Close" runat="server" OnClientClick="window.close(); return false;" />
+    <asp:Button ID="btnClose" Text="<%$ Resources:SupplyTrack, Close %>" runat="server" OnClientClick="window.close(); return false;" />
     <asp:Label ID="lblOperationTypeUSA" runat="server" />
     <asp:DropDownList ID="ddlOperationTypeUSA" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlOperationType_SelectedIndexChanged" />
     <asp:RequiredFieldValidator ID="rfvddl" runat="server" ControlToValidate="txtValue" Text="*" />
@@ -12,7 +12,7 @@
     <asp:CustomValidator ID="cusError" runat="server" />
     <asp:Label ID="lblMjeError" runat="server" />
     <asp:Label ID="lblError" runat="server" />
-    <asp:Button ID="btnSave" Text="Save" runat="server" OnClick="btnSave_OnClick" />
+    <asp:Button ID="btnSave" Text="<%$ Resources:SupplyTrack, Save %>" runat="server" OnClick="btnSave_OnClick" />
     <asp:GridView ID="grdPedimentosUSA" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnPageIndexChanging="grdPedimentosUSA_PageIndexChanging" OnRowDataBound="grdPedimentosUSA_RowDataBound">
       <Columns>
         <asp:BoundField DataField="DescripcionPedType" />

@@ -2,16 +2,16 @@
 <%-- Pag_Permissions: the permits (code, the entity that grants it, description): search, pick one in the grid, add or change it (right 843) --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:Label ID="lblTitle" runat="server" />
-    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="New_Permision" CausesValidation="false" />
-    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="Clear_Fields" CausesValidation="false" />
+    <asp:Button ID="btnNew" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="New_Permision" CausesValidation="false" />
+    <asp:Button ID="btnClearFields" Text="<%$ Resources:SupplyTrack, ClearFields %>" runat="server" OnClick="Clear_Fields" CausesValidation="false" />
     <table>
-        <tr><td><asp:Label ID="lblCode" Text="Code" runat="server" AssociatedControlID="txtCode" /></td>
+        <tr><td><asp:Label ID="lblCode" Text="<%$ Resources:SupplyTrack, Code %>" runat="server" AssociatedControlID="txtCode" /></td>
             <td><asp:TextBox ID="txtCode" runat="server" />
                 <asp:RequiredFieldValidator ID="vldTxtCode" runat="server" ControlToValidate="txtCode" ErrorMessage="*" ValidationGroup="Apply" /></td></tr>
         <tr><td><asp:Label ID="lblentityGrants" Text="Entity grants" runat="server" AssociatedControlID="ddlEntityGrants" /></td>
             <td><asp:DropDownList ID="ddlEntityGrants" runat="server" DataTextField="ProporcionadPor" DataValueField="ProporcionadPor" />
                 <asp:RequiredFieldValidator ID="vlddlEntityGrants" runat="server" ControlToValidate="ddlEntityGrants" InitialValue="(---)" ErrorMessage="*" ValidationGroup="Apply" /></td></tr>
-        <tr><td><asp:Label ID="lblDescription" Text="Description" runat="server" AssociatedControlID="txtDescription" /></td>
+        <tr><td><asp:Label ID="lblDescription" Text="<%$ Resources:SupplyTrack, Description %>" runat="server" AssociatedControlID="txtDescription" /></td>
             <td><asp:TextBox ID="txtDescription" runat="server" />
                 <asp:RequiredFieldValidator ID="vldTxtDescription" runat="server" ControlToValidate="txtDescription" ErrorMessage="*" ValidationGroup="Apply" /></td></tr>
     </table>

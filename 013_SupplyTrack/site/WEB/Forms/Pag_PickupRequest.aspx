@@ -6,7 +6,7 @@
 <%-- Pag_PickupRequest (module 16): the pickup requests found by carrier, request, supplier, dates and sent status --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
-    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
+    <asp:Button ID="btnNuevo" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
     <asp:Label ID="lblCarrier" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Carrier %>" /> <uc:SupplyTrackAutocompleteNoRequired ID="autoCarrier" runat="server" WebServiceType="Carrier" />
     <asp:Label ID="lblPickUpRequest" runat="server" />
@@ -14,7 +14,7 @@
     <asp:Label ID="lblSupplier" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Supplier %>" /> <uc:SupplyTrackAutocompleteNoRequired ID="autoSupplier" runat="server" WebServiceType="Supplier" />
     <asp:Label ID="lblEventsD" runat="server" />
-    From <asp:TextBox ID="txtFrom" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, From %>" /> <asp:TextBox ID="txtFrom" runat="server" />
     <dramcale:Calendar ID="CalendarFrom" runat="server" />
     <asp:CompareValidator ID="compFechaOrdenInicial" runat="server" ControlToValidate="txtFrom" Operator="DataTypeCheck" Type="Date" Text="*" />
     <ajax:MaskedEditExtender ID="meeOrderDate" runat="server" TargetControlID="txtFrom" Mask="99/99/9999" MaskType="Date" />
@@ -30,6 +30,6 @@
         <asp:ListItem Value="S" Text="<%$ Resources:SupplyTrack, Sent %>" />
         <asp:ListItem Value="U" Text="<%$ Resources:SupplyTrack, Unsent %>" />
     </asp:RadioButtonList>
-    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
+    <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnSearch_Click" />
     <uc:SupplyTrackGeneratePickupRequest ID="grdPickUpRequest" runat="server" />
 </asp:Content>

@@ -11,11 +11,11 @@
         <asp:Button ID="btnContinueCreation" Text="Continue creation" runat="server" OnClick="btnContinueCreation_Click" />
         <asp:Label ID="lblErrorCreation" runat="server" />
     </div>
-    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" />
+    <asp:Button ID="btnNew" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNew_Click" />
     <asp:Button ID="btnApplyCabecera" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApplyCabecera_Click" />
     <asp:Button ID="btnEtiquetas" Text="Etiquetas" runat="server" />
-    <input type="button" id="btnImagen" value="Imagen" runat="server" />
-    <input type="button" id="btnImprimir" value="Imprimir" runat="server" CausesValidation="false" onserverclick="btnPrint_Click" />
+    <input type="button" id="btnImagen" value="<%$ Resources:SupplyTrack, Image %>" runat="server" />
+    <input type="button" id="btnImprimir" value="<%$ Resources:SupplyTrack, btnPrint %>" runat="server" CausesValidation="false" onserverclick="btnPrint_Click" />
     <dramcale:Calendar ID="calStartDate" runat="server" DatePickerMode="true" TextBoxId="txtFecha" />
     <asp:HiddenField ID="hdnIdPOE" runat="server" />
     <asp:HiddenField ID="hdnIdTrafico" runat="server" />
@@ -56,13 +56,13 @@
     <asp:Label ID="lblTitulo" runat="server" />
     <div id="lblTransportTypeIcon" runat="server"></div>
     <asp:Label ID="lblTransportistaV" runat="server" />
-    Material qty discr <asp:RadioButtonList ID="rblMaterialQtyDiscr" runat="server"><asp:ListItem Value="Y" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="N" Selected="True" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MaterialQtyDiscr %>" /> <asp:RadioButtonList ID="rblMaterialQtyDiscr" runat="server"><asp:ListItem Value="Y" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="N" Selected="True" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
     <textarea id="txaComentariosGenerales" runat="server"></textarea>
     <textarea id="txaDescripcionMercancia" runat="server"></textarea>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ReceivedBy %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtAutoRecibidoPor" runat="server" WebServiceType="UsersUserName" />
     <input type="hidden" id="txtDesplegarDetalles" runat="server" />
-    Fecha <asp:TextBox ID="txtFecha" runat="server" />
-    Referencia <asp:TextBox ID="txtReferencia" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Date %>" /> <asp:TextBox ID="txtFecha" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Reference %>" /> <asp:TextBox ID="txtReferencia" runat="server" />
 <script type="text/javascript">
 // a shipment continued to that has no port entry yet (IdTrafico without Id): the page's GenerarNuevaEntrada creates it
 // (or gives the one it has) and the page opens on it

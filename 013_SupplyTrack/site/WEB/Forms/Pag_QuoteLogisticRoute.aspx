@@ -8,23 +8,23 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:UpdatePanel ID="pnlQuote" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="lblTitulo" runat="server"></div>
-    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
+    <asp:Button ID="btnClearFields" Text="<%$ Resources:SupplyTrack, ClearFields %>" runat="server" OnClick="btnClearFields_Click" />
     <asp:UpdatePanel ID="upResult" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblLogRoute" runat="server" />
     Route <uc:SupplyTrackAutoCompleteRoutes ID="ctrlRoute" runat="server" />
     <asp:Label ID="lblEquipment" runat="server" />
-    Equipment <asp:DropDownList ID="ddlEquipment" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Equipment %>" /> <asp:DropDownList ID="ddlEquipment" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList>
     <uc:SupplyTrackSearchEntity ID="searchSupplier" runat="server" ReferenceNumberLabelText="<%$ Resources:SupplyTrack, Supplier %>" />
     <asp:Label ID="lblEfectiveDate" runat="server" />
-    From <asp:TextBox ID="txtFrom" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, From %>" /> <asp:TextBox ID="txtFrom" runat="server" />
     <dramcale:Calendar ID="calFrom" runat="server" DatePickerMode="true" TextBoxId="txtFrom" />
     <ajax:MaskedEditExtender ID="mmeFrom" runat="server" TargetControlID="txtFrom" Mask="99/99/9999" MaskType="Date" />
     To <asp:TextBox ID="txtTo" runat="server" />
     <dramcale:Calendar ID="calTo" runat="server" DatePickerMode="true" TextBoxId="txtTo" />
     <ajax:MaskedEditExtender ID="meeTo" runat="server" TargetControlID="txtTo" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblInForce" runat="server" />
-    In force <asp:RadioButtonList ID="rbInForce" runat="server"><asp:ListItem Value="0" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, InForce %>" /></asp:RadioButtonList>
-    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InForce %>" /> <asp:RadioButtonList ID="rbInForce" runat="server"><asp:ListItem Value="0" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, InForce %>" /></asp:RadioButtonList>
+    <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnSearch_Click" />
     <asp:Label ID="lblMessage" runat="server" />
     <table><tr id="trGrdQuotes" runat="server"><td></td></tr></table>
     <asp:GridView ID="grdQuotes" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnRowDataBound="grdQuotes_RowDataBound" OnPageIndexChanging="grdQuotes_PageIndexChanging" OnRowCancelingEdit="grdQuotes_RowCancelingEdit" OnRowEditing="grdQuotes_RowEditing" OnRowUpdating="grdQuotes_RowUpdating">
@@ -55,8 +55,8 @@
                     <asp:TextBox ID="txtQuoteStartDate" runat="server" Text='<%# Eval("StartQuoteDate", "{0:d}") %>' />
                     <asp:TextBox ID="txtQuoteEndDate" runat="server" Text='<%# Eval("EndQuoteDate", "{0:d}") %>' />
                     <asp:Label ID="lblTotalHeader" runat="server" />
-                    <asp:Button ID="btnUpdate" runat="server" CommandName="Update" CausesValidation="false" Text="Update" />
-                    <asp:Button ID="btnCancel" runat="server" CommandName="Cancel" CausesValidation="false" Text="Cancel" />
+                    <asp:Button ID="btnUpdate" runat="server" CommandName="Update" CausesValidation="false" Text="<%$ Resources:SupplyTrack, Update %>" />
+                    <asp:Button ID="btnCancel" runat="server" CommandName="Cancel" CausesValidation="false" Text="<%$ Resources:SupplyTrack, Cancel %>" />
                     <asp:Button ID="btnCopy" runat="server" OnClick="btnCopy_Click" CausesValidation="false" Text="Copy" CommandArgument='<%# Eval("IdQuote") %>' />
                     <asp:GridView ID="grdServices" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdServices_RowDataBound">
                         <Columns>

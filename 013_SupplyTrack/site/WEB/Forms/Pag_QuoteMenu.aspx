@@ -12,7 +12,7 @@
     <asp:Label ID="lblTitulo" runat="server" />
     <asp:Button ID="ButtonNuevo" Text="Nuevo" runat="server" OnClick="ButtonNuevo_Click" CausesValidation="false" />
     <asp:Button ID="ButtonConsultar" Text="Consultar" runat="server" OnClick="ButtonConsultar_Click" />
-    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" Visible="false" OnClick="btnClearFields_Click" />
+    <asp:Button ID="btnClearFields" Text="<%$ Resources:SupplyTrack, ClearFields %>" runat="server" Visible="false" OnClick="btnClearFields_Click" />
     <uc:SupplyTrackSearchQuotationNumber ID="ctrlQuote" runat="server" ReferenceNumberLabelText="<%$ Resources:SupplyTrack, QuotationNumber %>" Visible="false" />
     <uc:SupplyTrackSearchQuote ID="ctrlReference" runat="server" ReferenceNumberLabelText="<%$ Resources:SupplyTrack, Quote %>" Visible="false" />
     <uc:SupplyTrackSearchPartModel ID="sspService" runat="server" ReferenceNumberLabelText="<%$ Resources:SupplyTrack, Service %>" Visible="false" />
@@ -42,7 +42,7 @@
     <asp:RadioButtonList ID="rblStatus" runat="server" Visible="false"><asp:ListItem Value="O">O</asp:ListItem><asp:ListItem Value="C">C</asp:ListItem><asp:ListItem Value="A">A</asp:ListItem></asp:RadioButtonList>
     <asp:Label ID="lblPremium" runat="server" Visible="false" />
     <asp:RadioButtonList ID="rblPremium" runat="server" Visible="false"><asp:ListItem Value="Y">Y</asp:ListItem><asp:ListItem Value="N">N</asp:ListItem><asp:ListItem Value="A">A</asp:ListItem></asp:RadioButtonList>
-    <asp:Button ID="btnSearch" Text="Search" runat="server" Visible="false" OnClick="btnSearch_Click" />
+    <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" Visible="false" OnClick="btnSearch_Click" />
     <asp:GridView ID="grdQuote" runat="server" AutoGenerateColumns="false" DataKeyNames="IdQuote" AllowPaging="true" OnPageIndexChanging="grdQuote_PageIndexChanging" OnSelectedIndexChanged="grdQuote_SelectedIndexChanged" OnRowDataBound="grdQuote_DataBound">
         <Columns>
             <asp:CommandField ShowSelectButton="true" />

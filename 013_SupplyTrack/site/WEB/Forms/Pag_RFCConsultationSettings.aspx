@@ -4,7 +4,7 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Label ID="Label1" runat="server" />
-    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" />
+    <asp:Button ID="btnNew" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNew_Click" />
     <asp:UpdatePanel ID="udpDatos" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <asp:HiddenField ID="hdnIdRFCConsult" runat="server" Value="-1" />
     <asp:Label ID="lblSearchRFCName" runat="server" />
@@ -12,7 +12,7 @@
     <asp:Label ID="lblSearchRFC" runat="server" />
     RFC <asp:TextBox ID="txtRFC" runat="server" />
     <asp:Label ID="Label2" runat="server" />
-    Active <asp:CheckBox ID="chkActive" runat="server" Checked="true" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:CheckBox ID="chkActive" runat="server" Checked="true" />
     <asp:Label ID="lblError" runat="server" />
     <asp:Button ID="btnAplicarRFC" Text="Aplicar RFC" runat="server" OnClick="btnApplyRFC_Click" />
     <asp:Button ID="btnSearchRFC" Text="Search RFC" runat="server" OnClick="btnSearchRFC_Click" />

@@ -9,13 +9,13 @@
     <asp:HiddenField ID="hdfPasswordANAM" runat="server" />
     <asp:Label ID="lblTitle" runat="server" />
     <asp:Button ID="ButtonConsultar" Text="Consultar" runat="server" OnClick="ButtonConsultar_Click" CausesValidation="false" />
-    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNueva_Click" CausesValidation="false" />
+    <asp:Button ID="btnNuevo" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNueva_Click" CausesValidation="false" />
     <asp:Label ID="lblMessages" runat="server" />
-    Code <asp:TextBox ID="txtCode" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Code %>" /> <asp:TextBox ID="txtCode" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator4" runat="server" ControlToValidate="txtCode" Text="*" />
     RFC <asp:TextBox ID="txtRFC" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtRFC" Text="*" />
-    Name <asp:TextBox ID="txtName" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Name %>" /> <asp:TextBox ID="txtName" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator2" runat="server" ControlToValidate="txtName" Text="*" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CIECUser %>" /> <asp:TextBox ID="txtUserCeic" runat="server" />
     <asp:RequiredFieldValidator ID="rfvUserCeic" runat="server" ControlToValidate="txtUserCeic" Text="*" />
@@ -38,7 +38,7 @@
     Password <asp:TextBox ID="textPassword" runat="server" TextMode="Password" />
     <asp:Label ID="lblPassword" runat="server" />
     Password web service SAT <asp:TextBox ID="TextPasswordWebServiceSAT" runat="server" TextMode="Password" />
-    Active <asp:CheckBox ID="chkActive" runat="server" Checked="true" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:CheckBox ID="chkActive" runat="server" Checked="true" />
     Automotive industry <asp:CheckBox ID="chkAutomotiveIndustry" runat="server" />
     Import kind <asp:DropDownList ID="ddlImportKind" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidatorImport" runat="server" ControlToValidate="ddlImportKind" InitialValue="-1" Text="*" />
@@ -61,7 +61,7 @@
     </script>
     <asp:UpdatePanel ID="upCompXFiel" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <input type="hidden" id="txtDesplegarCompXFiel" runat="server" />
-    Compañia <asp:TextBox ID="txtCompañia" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Company %>" /> <asp:TextBox ID="txtCompañia" runat="server" />
     <asp:HiddenField ID="hdnIdCompany" runat="server" />
     <asp:Button ID="btnAgregarComp" Text="<%$ Resources:SupplyTrack, Add %>" runat="server" OnClick="btnAgregarComp_OnClick" CausesValidation="false" />
     <asp:GridView ID="gvCompanies" runat="server" AutoGenerateColumns="false" DataKeyNames="IdEntidad" AllowPaging="true" OnPageIndexChanging="gvCompanies_PageIndexChanging">
@@ -74,8 +74,8 @@
     </asp:GridView>
     <asp:Button ID="btnDelComp" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" OnClick="btnDelComp_OnClick" CausesValidation="false" />
     </ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
-    <asp:Button ID="btnDelete" Text="Delete" runat="server" OnClick="btnDelete_Click" CausesValidation="false" />
+    <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnDelete" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" OnClick="btnDelete_Click" CausesValidation="false" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
 </asp:Content>

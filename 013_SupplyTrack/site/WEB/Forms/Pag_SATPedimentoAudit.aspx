@@ -8,7 +8,7 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Label ID="lblTitle" runat="server" />
-    <asp:Button ID="btnClean" Text="Clean" runat="server" OnClick="btnClean_Click" CausesValidation="false" />
+    <asp:Button ID="btnClean" Text="<%$ Resources:SupplyTrack, ClearFields %>" runat="server" OnClick="btnClean_Click" CausesValidation="false" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="Label1" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PaymentDateFrom %>" /> <asp:TextBox ID="calFechaPagoInicio" runat="server" />
@@ -26,12 +26,12 @@
     <asp:Label ID="Label4" runat="server" />
     Patente aduanal <asp:TextBox ID="txtPatenteAduanal" runat="server" />
     <asp:Label ID="Label6" runat="server" />
-    Numero pedimento <asp:TextBox ID="txtNumeroPedimento" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NumberPedimento %>" /> <asp:TextBox ID="txtNumeroPedimento" runat="server" />
     <asp:Label ID="Label7" runat="server" />
-    Aduana despacho <asp:TextBox ID="txtAduanaDespacho" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AduanaDespacho %>" /> <asp:TextBox ID="txtAduanaDespacho" runat="server" />
     <asp:Label ID="Label8" runat="server" />
-    Origen <asp:DropDownList ID="cmbOrigen" runat="server" />
-    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnBuscar_Click" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Origin %>" /> <asp:DropDownList ID="cmbOrigen" runat="server" />
+    <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnBuscar_Click" />
     <asp:Label ID="lblSearchError" runat="server" />
     <table><tr id="trSearchSummary" runat="server"><td></td></tr></table>
     <asp:Label ID="lblResum" runat="server" />

@@ -5,20 +5,20 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:UpdatePanel ID="udpAVCTitle" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
-    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" />
+    <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnSearch_Click" />
+    <asp:Button ID="btnNew" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNew_Click" />
     <asp:Button ID="btnClear" runat="server" Text="X" OnClick="ClearFilters" />
     <asp:UpdatePanel ID="UdpAVC" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:HiddenField ID="hdnAduana" runat="server" />
     <asp:HiddenField ID="hdnIdAVC" runat="server" />
     <table id="tblNumbersAVC" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblNumberAVC" runat="server" />
-    Number AVC <asp:TextBox ID="txtNumberAVC" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NumberAVC %>" /> <asp:TextBox ID="txtNumberAVC" runat="server" />
     <asp:Label ID="lblStatusML" runat="server" />
     Status ML <asp:DropDownList ID="ddlStatusML" runat="server" />
     <table id="tblDates" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblDateEmision" runat="server" />
-    Fecha emision <asp:TextBox ID="txtFechaEmision" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, IssueDate %>" /> <asp:TextBox ID="txtFechaEmision" runat="server" />
     <ajax:MaskedEditExtender ID="meeDate" runat="server" TargetControlID="txtFechaEmision" Mask="99/99/9999" MaskType="Date" />
     <dramcale:Calendar ID="calFechaInicial" runat="server" DatePickerMode="true" TextBoxId="txtFechaEmision" />
     <asp:Label ID="lblDateValidity" runat="server" />
@@ -26,12 +26,12 @@
     <ajax:MaskedEditExtender ID="meeDateVigenci" runat="server" TargetControlID="txtFechaVigencia" Mask="99/99/9999" MaskType="Date" />
     <dramcale:Calendar ID="calFechaVigencia" runat="server" DatePickerMode="true" TextBoxId="txtFechaVigencia" />
     <asp:Label ID="lblConsolidated" runat="server" />
-    Consolidated <asp:CheckBox ID="chkConsolidated" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Consolidated %>" /> <asp:CheckBox ID="chkConsolidated" runat="server" />
     <table id="tblCruceCartaPorte" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblAduanaCruce" runat="server" />
     Aduana cruce <asp:DropDownList ID="ddlAduanaCruce" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlAduanaCruce_OnSelectedIndexChanged" />
     <asp:Label ID="lblCartaPorte" runat="server" />
-    Carta porte <asp:TextBox ID="txtCartaPorte" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Waybill %>" /> <asp:TextBox ID="txtCartaPorte" runat="server" />
     <asp:HiddenField ID="HiddenField1" runat="server" />
     <table id="tblNumPatFastID" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblNumPatente" runat="server" />
@@ -41,7 +41,7 @@
     <asp:HiddenField ID="hdfGafete" runat="server" />
     <table id="tblOperacionGafete" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblOperationType" runat="server" />
-    Operation type <asp:RadioButtonList ID="rdbOperationType" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="1" Selected="True" Text="<%$ Resources:SupplyTrack, Import %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Export %>" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OperationType %>" /> <asp:RadioButtonList ID="rdbOperationType" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="1" Selected="True" Text="<%$ Resources:SupplyTrack, Import %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Export %>" /></asp:RadioButtonList>
     <asp:Label ID="lblTag" runat="server" />
     TAG <asp:TextBox ID="txtTAG" runat="server" />
     <table id="Table1" runat="server"><tr><td></td></tr></table>
@@ -51,7 +51,7 @@
     Gafete <asp:TextBox ID="txtGafete" runat="server" />
     <table id="tblNUmPedimento" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblNumeroPedimento" runat="server" />
-    Numero pedimento <asp:TextBox ID="txtNumeroPedimento" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NumberPedimento %>" /> <asp:TextBox ID="txtNumeroPedimento" runat="server" />
     <asp:Button ID="btnSearchAVC" Text="Search AVC" runat="server" OnClick="btnSearchAVC_OnClick" />
     <asp:Label ID="lblErrorAVC" runat="server" />
     <asp:UpdatePanel ID="udpAVCTable" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>

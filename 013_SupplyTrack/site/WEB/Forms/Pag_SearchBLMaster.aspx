@@ -3,8 +3,8 @@
 <%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
-    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" />
-    <asp:Button ID="btnNewSearch" Text="New search" runat="server" OnClick="btnNewSearch_Click" />
+    <asp:Button ID="btnNew" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNew_Click" />
+    <asp:Button ID="btnNewSearch" Text="<%$ Resources:SupplyTrack, NewSearch %>" runat="server" OnClick="btnNewSearch_Click" />
     <asp:UpdatePanel ID="udpMessage" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblMessage" runat="server" />
     <asp:UpdatePanel ID="udpTransportType" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -15,15 +15,15 @@
     <asp:UpdatePanel ID="udpLogisticRoute" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:TextBox ID="txtLogisticRouteNumber" runat="server" />
     <asp:HiddenField ID="hdnIdLogisticRoute" runat="server" Value="-1" />
-    Bl master number <asp:TextBox ID="txtBlMasterNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BLMasterNumber %>" /> <asp:TextBox ID="txtBlMasterNumber" runat="server" />
     <asp:UpdatePanel ID="udpCarrier" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    Carrier <asp:TextBox ID="txtCarrier" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Carrier %>" /> <asp:TextBox ID="txtCarrier" runat="server" />
     <asp:HiddenField ID="hdnCarrier" runat="server" Value="-1" />
-    <asp:Button ID="btnCarrier" Text="Carrier" runat="server" OnClick="btnValidateCarrier_Click" />
-    <input type="button" id="btnSearchCarrier" value="Search carrier" runat="server" onclick="OpenWindowSearchCarrier()" />
+    <asp:Button ID="btnCarrier" Text="<%$ Resources:SupplyTrack, Carrier %>" runat="server" OnClick="btnValidateCarrier_Click" />
+    <input type="button" id="btnSearchCarrier" value="<%$ Resources:SupplyTrack, SearchCarrier %>" runat="server" onclick="OpenWindowSearchCarrier()" />
     <asp:Label ID="lblCarrierDescription" runat="server" />
     <asp:UpdatePanel ID="udpButtons" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
+    <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnSearch_Click" />
     <asp:UpdatePanel ID="udpGrid" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:GridView ID="grdBlMasters" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnPageIndexChanging="grdBlMasters_PageIndexChanging">
         <Columns>

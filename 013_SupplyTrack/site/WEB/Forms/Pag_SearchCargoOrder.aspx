@@ -6,12 +6,12 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Label ID="lblTitulo" runat="server" />
-    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNew_Click" />
-    <asp:Button ID="btnLimpiarCampos" Text="Limpiar campos" runat="server" OnClick="btnClear_Click" />
+    <asp:Button ID="btnNuevo" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNew_Click" />
+    <asp:Button ID="btnLimpiarCampos" Text="<%$ Resources:SupplyTrack, ClearFields %>" runat="server" OnClick="btnClear_Click" />
     <asp:Label ID="lblNumeroOrdenCarga" runat="server" />
     <asp:TextBox ID="txtNumeroOrdenCarga" runat="server" />
     <asp:Label ID="lblOficina" runat="server" />
-    Oficina <asp:TextBox ID="txtOficina" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Office %>" /> <asp:TextBox ID="txtOficina" runat="server" />
     <input type="hidden" id="txtIdOficina" runat="server" />
     <script type="text/javascript">
     $('#<%= txtOficina.ClientID %>').autocomplete({
@@ -25,37 +25,37 @@
     });
     </script>
     <asp:Label ID="lblNumeroTrafico" runat="server" />
-    Numero trafico <asp:TextBox ID="txtNumeroTrafico" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NumeroTrafico %>" /> <asp:TextBox ID="txtNumeroTrafico" runat="server" />
     <asp:Label ID="lblNumeroTalonGuia" runat="server" />
     Numero talon guia <asp:TextBox ID="txtNumeroTalonGuia" runat="server" />
     <asp:Label ID="lblNumeroEntrada" runat="server" />
-    Numero entrada <asp:TextBox ID="txtNumeroEntrada" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EntryNumber %>" /> <asp:TextBox ID="txtNumeroEntrada" runat="server" />
     <asp:Label ID="lblTipoTransporte" runat="server" />
-    Tipo transporte <asp:DropDownList ID="ddlTipoTransporte" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TypeTransport %>" /> <asp:DropDownList ID="ddlTipoTransporte" runat="server" />
     <asp:Label ID="lblTransportista" runat="server" />
-    Carrier <asp:TextBox ID="txtCarrier" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Carrier %>" /> <asp:TextBox ID="txtCarrier" runat="server" />
     <asp:Label ID="lblFleteGuiaPagadoHasta" runat="server" />
     Flete guia pagado hasta <uc:SupplyTrackAutocompleteAdd ID="txtFleteGuiaPagadoHasta" runat="server" WebServiceType="OriginDestination" />
     <asp:Label ID="lblNumeroEquipo" runat="server" />
-    Numero equipo <asp:TextBox ID="txtNumeroEquipo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EquipmentNumber %>" /> <asp:TextBox ID="txtNumeroEquipo" runat="server" />
     <asp:Label ID="lblCostoFlete" runat="server" />
     Costo limite inferior <asp:TextBox ID="txtCostoLimiteInferior" runat="server" />
     <asp:Label ID="lblHasta" runat="server" />
     Costo limite superior <asp:TextBox ID="txtCostoLimiteSuperior" runat="server" />
     <asp:Label ID="lblEquipo" runat="server" />
-    Equipment <uc:SupplyTrackAutocompleteAdd ID="txtEquipment" runat="server" WebServiceType="Equipment" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Equipment %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtEquipment" runat="server" WebServiceType="Equipment" />
     <asp:Label ID="lblMonedaFlete" runat="server" />
-    Moneda flete <asp:DropDownList ID="ddlMonedaFlete" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FreightCurrency %>" /> <asp:DropDownList ID="ddlMonedaFlete" runat="server" />
     <asp:Label ID="lblPlacasVehiculo" runat="server" />
-    Placas vehiculo <asp:TextBox ID="txtPlacasVehiculo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PlatesVehicle %>" /> <asp:TextBox ID="txtPlacasVehiculo" runat="server" />
     <asp:Label ID="lblTipoFlete" runat="server" />
-    Tipo flete <asp:DropDownList ID="ddlTipoFlete" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FreightType %>" /> <asp:DropDownList ID="ddlTipoFlete" runat="server" />
     <asp:Label ID="lblOperador" runat="server" />
-    Operador <asp:TextBox ID="txtOperador" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Operador %>" /> <asp:TextBox ID="txtOperador" runat="server" />
     <asp:Label ID="lblFacturarA" runat="server" />
     Facturar a <asp:RadioButtonList ID="rdlFacturarA" runat="server"><asp:ListItem Value="C" Text="<%$ Resources:SupplyTrack, Company %>" /><asp:ListItem Value="A" Text="<%$ Resources:SupplyTrack, CustomsBroker %>" /><asp:ListItem Value="T" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /></asp:RadioButtonList>
     <asp:Label ID="lblFechaSalida" runat="server" />
-    Fecha <asp:TextBox ID="txtFecha" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Date %>" /> <asp:TextBox ID="txtFecha" runat="server" />
     <dramcale:Calendar ID="calStartDate" runat="server" />
     <ajax:MaskedEditExtender ID="meeStartDate" runat="server" TargetControlID="txtFecha" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblFechaA" runat="server" />
@@ -70,15 +70,15 @@
     <ajax:MaskedEditExtender ID="mskETA" runat="server" TargetControlID="txtETA" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="vldETA" runat="server" ControlExtender="mskETA" ControlToValidate="txtETA" Text="*" />
     <asp:Label ID="lblTransfer" runat="server" />
-    Transfer <asp:TextBox ID="txtTransfer" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Transfer %>" /> <asp:TextBox ID="txtTransfer" runat="server" />
     <asp:Label ID="lblTransbordo" runat="server" />
-    Transbordo <asp:RadioButtonList ID="rblTransbordo" runat="server"><asp:ListItem Value="Y" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="N" Text="<%$ Resources:SupplyTrack, No %>" /><asp:ListItem Value="T" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Transhipment %>" /> <asp:RadioButtonList ID="rblTransbordo" runat="server"><asp:ListItem Value="Y" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="N" Text="<%$ Resources:SupplyTrack, No %>" /><asp:ListItem Value="T" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /></asp:RadioButtonList>
     <asp:Label ID="lblSearchInvioceFormat" runat="server" />
-    Search invoice <uc:SupplyTrackAutocompleteAdd ID="txtSearchInvoice" runat="server" WebServiceType="InvoicesSearchTrafico" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SearchInvoice %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtSearchInvoice" runat="server" WebServiceType="InvoicesSearchTrafico" />
     <asp:Label ID="lblInstruccionesEntrega" runat="server" />
     <textarea id="txaInstruccionesEntrega" runat="server"></textarea>
     <asp:Label ID="lblErrorOC" runat="server" />
-    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="bntBuscar_OnClick" />
+    <asp:Button ID="btnBuscar" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="bntBuscar_OnClick" />
     <table><tr id="Tr29" runat="server"><td></td></tr></table>
     <asp:GridView ID="grdBusqueda" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnPageIndexChanging="grdBusqueda_OnPageIndexChanging">
         <Columns>

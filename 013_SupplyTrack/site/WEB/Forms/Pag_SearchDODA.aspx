@@ -9,34 +9,34 @@
     <asp:UpdatePanel ID="udpDODA" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Panel ID="Panel1" runat="server" />
     <asp:Label ID="lblTransactionNumber" runat="server" />
-    Transaction number <asp:TextBox ID="txtTransactionNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TransactionNumber %>" /> <asp:TextBox ID="txtTransactionNumber" runat="server" />
     <asp:Label ID="lblMLStatus" runat="server" />
-    ML status <asp:DropDownList ID="ddlMLStatus" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MLStatus %>" /> <asp:DropDownList ID="ddlMLStatus" runat="server" />
     <asp:Label ID="lblIntegrationNumber" runat="server" />
-    Integration number <asp:TextBox ID="txtIntegrationNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, IntegrationNumber %>" /> <asp:TextBox ID="txtIntegrationNumber" runat="server" />
     <asp:Label ID="lblSATStatus" runat="server" />
-    SAT status <asp:DropDownList ID="ddlSATStatus" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SATStatus %>" /> <asp:DropDownList ID="ddlSATStatus" runat="server" />
     <asp:Label ID="lblOperationType" runat="server" />
-    Operation type <asp:RadioButtonList ID="rdbOperationType" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="1" Selected="True" Text="<%$ Resources:SupplyTrack, Import %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Export %>" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OperationType %>" /> <asp:RadioButtonList ID="rdbOperationType" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="1" Selected="True" Text="<%$ Resources:SupplyTrack, Import %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Export %>" /></asp:RadioButtonList>
     <asp:Label ID="lblFastId" runat="server" />
     Fast id <asp:TextBox ID="txtFastId" runat="server" />
     <asp:Label ID="lblCustoms" runat="server" />
-    Customs <asp:DropDownList ID="ddlCustoms" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlCustoms_SelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Customs %>" /> <asp:DropDownList ID="ddlCustoms" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlCustoms_SelectedIndexChanged" />
     <asp:Label ID="lblCAAT" runat="server" />
     CAAT <asp:TextBox ID="txtCAAT" runat="server" />
     <asp:Label ID="lblPatentNumber" runat="server" />
-    Patent number <asp:DropDownList ID="ddlPatentNumber" runat="server"><asp:ListItem Value="-1" Text="(---)" /></asp:DropDownList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PatentNumber %>" /> <asp:DropDownList ID="ddlPatentNumber" runat="server"><asp:ListItem Value="-1" Text="(---)" /></asp:DropDownList>
     <asp:Label ID="lblTransportId" runat="server" />
-    Transport id <asp:TextBox ID="txtTransportId" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TransportId %>" /> <asp:TextBox ID="txtTransportId" runat="server" />
     <asp:Label ID="lblCustomsSection" runat="server" />
-    Customs section <asp:DropDownList ID="ddlCustomsSection" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CustomsSection %>" /> <asp:DropDownList ID="ddlCustomsSection" runat="server" />
     <asp:Label ID="lblUniqueBadgeNumber" runat="server" />
-    Unique badge number <asp:TextBox ID="txtUniqueBadgeNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UniqueBadgeNumber %>" /> <asp:TextBox ID="txtUniqueBadgeNumber" runat="server" />
     <asp:Label ID="Label2" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DocumentType %>" /> <asp:RadioButtonList ID="SelectDP" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, DODA %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, PITA %>" /><asp:ListItem Value="2" Selected="True" Text="<%$ Resources:SupplyTrack, Ambos %>" /></asp:RadioButtonList>
     <asp:Label ID="Label1" runat="server" />
-    Numero pedimento <asp:TextBox ID="txtNumeroPedimento" runat="server" />
-    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NumberPedimento %>" /> <asp:TextBox ID="txtNumeroPedimento" runat="server" />
+    <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnSearch_Click" />
     <asp:Label ID="lblError" runat="server" />
     <asp:Panel ID="pnlGrdDODA" runat="server" />
     <asp:GridView ID="grdDODA" runat="server" AutoGenerateColumns="false" AllowPaging="true" PageSize="20" DataKeyNames="IdDoda"

@@ -2,10 +2,10 @@
 <%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <ajax:ToolkitScriptManager ID="ToolkitScriptManager1" runat="server" />
-    <asp:Button ID="btnClear" Text="Clear" runat="server" OnClick="ClearFilters" />
+    <asp:Button ID="btnClear" Text="<%$ Resources:SupplyTrack, Clear %>" runat="server" OnClick="ClearFilters" />
     <table id="tblSearchFilter" runat="server"><tr><td></td></tr></table>
-    Content <asp:TextBox ID="txtContent" runat="server" />
-    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Content %>" /> <asp:TextBox ID="txtContent" runat="server" />
+    <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnSearch_Click" />
     <asp:GridView ID="grdResultEEIs" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanged="grdResultEEIs_SelectedIndexChanged">
       <Columns><asp:CommandField ShowSelectButton="true" SelectText="<%$ Resources:SupplyTrack, Select %>" /><asp:TemplateField><ItemTemplate><asp:HiddenField ID="hdnIdEEI" runat="server" Value='<%# Eval("IdEEI") %>' /></ItemTemplate></asp:TemplateField><asp:BoundField DataField="ShipmentReferenceNumber" HeaderText="<%$ Resources:SupplyTrack, ShipmentReferenceNumber %>" /><asp:BoundField DataField="InternalTransactionNumber" HeaderText="<%$ Resources:SupplyTrack, ITN %>" /><asp:BoundField DataField="EntryNumber" HeaderText="<%$ Resources:SupplyTrack, EntryNumber %>" /><asp:BoundField DataField="CarrierName" HeaderText="<%$ Resources:SupplyTrack, CarrierName %>" /></Columns>
     </asp:GridView>

@@ -6,20 +6,20 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Label ID="lblTitleSearchListDocuments" runat="server" />
-    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" />
-    <asp:Button ID="btnNewSearch" Text="New search" runat="server" OnClick="btnNewSearch_Click" />
+    <asp:Button ID="btnNew" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNew_Click" />
+    <asp:Button ID="btnNewSearch" Text="<%$ Resources:SupplyTrack, NewSearch %>" runat="server" OnClick="btnNewSearch_Click" />
     <asp:HiddenField ID="hdnIdOrder" runat="server" />
     Folio <asp:TextBox ID="txtFolio" runat="server" />
-    Release date <asp:TextBox ID="txtReleaseDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ReleaseDate %>" /> <asp:TextBox ID="txtReleaseDate" runat="server" />
     <dramcale:Calendar ID="dteInvoiceDate" runat="server" />
     <ajax:MaskedEditExtender ID="mskInvoiceDate" runat="server" TargetControlID="txtReleaseDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="vldInvoiceDate" runat="server" ControlToValidate="txtReleaseDate" ControlExtender="mskInvoiceDate" Text="*" />
     Broker <asp:DropDownList ID="ddlBroker" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlCustomBrokerNumber_SelectedIndexChanged" />
-    Clearance <asp:TextBox ID="txtClearance" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Clearance %>" /> <asp:TextBox ID="txtClearance" runat="server" />
     Dispatch <asp:DropDownList ID="ddlDispatch" runat="server" />
-    Carrier <uc:SupplyTrackAutocompleteAdd ID="txtCarrier" runat="server" WebServiceType="Carrier" />
-    Operation type <asp:DropDownList ID="ddlOperationType" runat="server" />
-    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Carrier %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtCarrier" runat="server" WebServiceType="Carrier" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OperationType %>" /> <asp:DropDownList ID="ddlOperationType" runat="server" />
+    <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnSearch_Click" />
     <table><tr id="Tr20" runat="server"><td></td></tr></table>
     <asp:GridView ID="grdListDocument" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdListDocument_RowDataBound" OnRowCommand="grdListDocument_RowCommand" OnPageIndexChanging="grdListDocument_PageIndexChanging">
         <Columns><asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Folio %>"><ItemTemplate><asp:LinkButton ID="grdlblSelectFD" runat="server" CommandName="SelectLD" CommandArgument='<%# Eval("IdListDocument") %>' Text='<%# Eval("Folio") %>' CausesValidation="false" /></ItemTemplate></asp:TemplateField>

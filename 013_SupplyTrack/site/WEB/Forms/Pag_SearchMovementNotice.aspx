@@ -6,19 +6,19 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager" runat="server" />
     <asp:Label ID="lblTitleDischargeForDestruction" runat="server" />
-    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" />
-    <asp:Button ID="btnClear" Text="Clear" runat="server" OnClick="btnClear_Click" />
-    Folio of notice <asp:TextBox ID="txtFolioOfNotice" runat="server" />
+    <asp:Button ID="btnNew" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNew_Click" />
+    <asp:Button ID="btnClear" Text="<%$ Resources:SupplyTrack, Clear %>" runat="server" OnClick="btnClear_Click" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FolioOfNotice %>" /> <asp:TextBox ID="txtFolioOfNotice" runat="server" />
     <asp:Label ID="Label2" runat="server" />
-    Creation date <asp:TextBox ID="txtCreationDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CreationDate %>" /> <asp:TextBox ID="txtCreationDate" runat="server" />
     <dramcale:Calendar ID="calCreationDate" runat="server" DatePickerMode="true" TextBoxId="txtCreationDate" />
     <ajax:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="txtCreationDate" Mask="99/99/9999" MaskType="Date" />
-    Operation type <asp:DropDownList ID="ddlOperationType" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OperationType %>" /> <asp:DropDownList ID="ddlOperationType" runat="server" />
     <asp:Label ID="Label3" runat="server" />
-    Transfer type <asp:DropDownList ID="ddlTransferType" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TransferType %>" /> <asp:DropDownList ID="ddlTransferType" runat="server" />
     <asp:Label ID="Label1" runat="server" />
-    Control number <asp:TextBox ID="txtControlNumber" runat="server" />
-    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ControlNumber %>" /> <asp:TextBox ID="txtControlNumber" runat="server" />
+    <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnSearch_Click" />
     <asp:Label ID="lblRecords" runat="server" />
     <asp:GridView ID="grdMovementNotices" runat="server" AutoGenerateColumns="false" AllowPaging="true" DataKeyNames="IdMovementNotice" OnRowDataBound="grdMovementNotices_OnRowDataBound" OnPageIndexChanging="grdMovementNotice_PageIndexChange">
         <Columns>
@@ -36,7 +36,7 @@
     <asp:Timer ID="timerRespuesta" runat="server" Ontick="timerRespuesta_tick" />
     <table id="tblValidateGenerateFile" runat="server"><tr><td></td></tr></table>
     <asp:CustomValidator ID="custError" runat="server" />
-    <asp:Button ID="btnValidate" Text="Validate" runat="server" OnClick="btnValidate_Click" />
+    <asp:Button ID="btnValidate" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" OnClick="btnValidate_Click" />
     <asp:Button ID="btnGenerateFile" Text="Generate file" runat="server" OnClick="btnGenerateFile_Click" />
     <dramwind:Dialog ID="dlgMovementType" runat="server">
     <asp:GridView ID="grdMovementType" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnRowDataBound="grdMovementType_RowDataBound" OnPageIndexChanging="grdMovementType_PageIndexChange">

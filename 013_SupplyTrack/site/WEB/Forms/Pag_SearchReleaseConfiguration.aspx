@@ -5,8 +5,8 @@
 <%-- Pag_SearchReleaseConfiguration (module 08) --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="scriptManager1" runat="server" />
-    <input type="button" id="btnNew" value="New" runat="server" onclick="window.open('Pop_ReleaseConfiguration.aspx?Create=true&Type=' + (location.search.match(/[?&]Tipo=(\w)/) || [0, 'P'])[1])" />
-    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
+    <input type="button" id="btnNew" value="<%$ Resources:SupplyTrack, New %>" runat="server" onclick="window.open('Pop_ReleaseConfiguration.aspx?Create=true&Type=' + (location.search.match(/[?&]Tipo=(\w)/) || [0, 'P'])[1])" />
+    <asp:Button ID="btnClearFields" Text="<%$ Resources:SupplyTrack, ClearFields %>" runat="server" OnClick="btnClearFields_Click" />
     <asp:UpdatePanel ID="udpSupplier" runat="server"><ContentTemplate>Supplier location <uc:SupplyTrackSearchLocation ID="slSupplierLocation" runat="server" /></ContentTemplate></asp:UpdatePanel>
     <asp:UpdatePanel ID="udpCustomer" runat="server"><ContentTemplate>Customer location <uc:SupplyTrackSearchLocation ID="slCustomerLocation" runat="server" /></ContentTemplate></asp:UpdatePanel>
     <asp:UpdatePanel ID="udpOrigin" runat="server"><ContentTemplate>Origin location <uc:SupplyTrackSearchLocation ID="slOriginLocation" runat="server" /></ContentTemplate></asp:UpdatePanel>
@@ -20,7 +20,7 @@
     <dramcale:Calendar ID="calEndDate1" runat="server" DatePickerMode="true" TextBoxId="txtEndDate1" />
     <ajaxToolkit:MaskedEditExtender ID="meeEndDate1" runat="server" TargetControlID="txtEndDate1" Mask="99/99/9999" MaskType="Date" />
     <ajaxToolkit:MaskedEditValidator ID="mevEndDate1" runat="server" ControlExtender="meeEndDate1" ControlToValidate="txtEndDate1" Text="*" />
-    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
+    <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnSearch_Click" />
     <asp:UpdatePanel ID="udpMessages" runat="server"><ContentTemplate><asp:Label ID="lblError" runat="server" /></ContentTemplate></asp:UpdatePanel>
     <asp:UpdatePanel ID="udpSearchResults" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblSearchResults"><tr><td>

@@ -8,8 +8,8 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <div id="lblTitulo" runat="server"></div>
-    <asp:Button ID="btnNew" Text="New" runat="server" />
-    <asp:Button ID="btnNewSearch" Text="New search" runat="server" OnClick="btnNewSearch_Click" />
+    <asp:Button ID="btnNew" Text="<%$ Resources:SupplyTrack, New %>" runat="server" />
+    <asp:Button ID="btnNewSearch" Text="<%$ Resources:SupplyTrack, NewSearch %>" runat="server" OnClick="btnNewSearch_Click" />
     <asp:HiddenField ID="hdnIdOrder" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblInvoiceSerie" runat="server" />
@@ -21,20 +21,20 @@
     <dramcale:Calendar ID="dteInvoiceDate" runat="server" DatePickerMode="true" TextBoxId="txtInvoiceDate" />
     <ajax:MaskedEditExtender ID="mskInvoiceDate" runat="server" TargetControlID="txtInvoiceDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="vldInvoiceDate" runat="server" ControlExtender="mskInvoiceDate" ControlToValidate="txtInvoiceDate" Text="*" />
-    Invoice number <asp:TextBox ID="txtInvoiceNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceNumber %>" /> <asp:TextBox ID="txtInvoiceNumber" runat="server" />
     <asp:Label ID="lblSupplier" runat="server" />
     <asp:TextBox ID="txtSupplierNumber" runat="server" />
     <asp:HiddenField ID="hdnIdSupplier" runat="server" />
     <asp:HiddenField ID="hdnIdSupplierLocation" runat="server" />
-    <asp:Button ID="btnValidateSupplier" CausesValidation="false" Text="Validate supplier" runat="server" OnClick="btnValidateSupplier_Click" />
+    <asp:Button ID="btnValidateSupplier" CausesValidation="false" Text="<%$ Resources:SupplyTrack, ValidateSupplier %>" runat="server" OnClick="btnValidateSupplier_Click" />
     <asp:Button ID="btnSearchSupplier" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClientClick="OpenWindowSearchSupplier(); return false;" />
     <asp:Label ID="lblCustomer" runat="server" />
     <asp:TextBox ID="txtCustomerNumber" runat="server" />
     <asp:HiddenField ID="hdnIdCustomer" runat="server" />
     <asp:HiddenField ID="hdnIdCustomerLocation" runat="server" />
-    <asp:Button ID="btnValidateCustomer" CausesValidation="false" Text="Validate customer" runat="server" OnClick="btnValidateCustomer_Click" />
+    <asp:Button ID="btnValidateCustomer" CausesValidation="false" Text="<%$ Resources:SupplyTrack, ValidateCustomer %>" runat="server" OnClick="btnValidateCustomer_Click" />
     <input type="button" id="btnSearchCustomer" value="..." onclick="OpenWindowSearchCustomer()" />
-    BL master <asp:TextBox ID="txtBLMaster" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BLMaster %>" /> <asp:TextBox ID="txtBLMaster" runat="server" />
     <asp:Label ID="lblSupplierName" runat="server" />
     <asp:Label ID="lblInfoSupplierName" runat="server" />
     <asp:Label ID="lblCustomerName" runat="server" />
@@ -44,7 +44,7 @@
     <asp:Label ID="lblInfoSupplierAdress" runat="server" />
     <asp:Label ID="lblCustomerAdress" runat="server" />
     <asp:Label ID="lblInfoCustomerAdress" runat="server" />
-    Import export form <asp:TextBox ID="txtImportExportForm" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ImportExportForm %>" /> <asp:TextBox ID="txtImportExportForm" runat="server" />
     <asp:Label ID="lblSupplierLocation" runat="server" />
     <asp:Label ID="lblInfoSupplierLocation" runat="server" />
     <asp:Label ID="lblCustomerLocation" runat="server" />
@@ -54,17 +54,17 @@
     <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
     <asp:Label ID="lblControlNumber" runat="server" />
     <asp:TextBox ID="txtCotrolNumber" runat="server" />
-    Reception <asp:TextBox ID="txtReception" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Reception %>" /> <asp:TextBox ID="txtReception" runat="server" />
     <asp:Label ID="lblCurrency" runat="server" />
     <webc:DropDownListEx ID="cmbCurrency" runat="server" />
     <asp:Label ID="lblCreationMode" runat="server" />
     <webc:DropDownListEx ID="cmbCreationMode" runat="server" />
-    Insurance <asp:TextBox ID="txtInsurance" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Insurance %>" /> <asp:TextBox ID="txtInsurance" runat="server" />
     <asp:Label ID="lblPaymentTerms" runat="server" />
     <webc:DropDownListEx ID="cmbPaymentTerms" runat="server" />
     <asp:Label ID="lblServiceNumber" runat="server" />
     <asp:TextBox ID="txtServiceNumber" runat="server" />
-    Cargo release <asp:TextBox ID="txtCargoRelease" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CargoRelease %>" /> <asp:TextBox ID="txtCargoRelease" runat="server" />
     <asp:Label ID="lblService" runat="server" />
     <webc:DropDownListEx ID="cmbService" runat="server" />
     <input type="radio" id="RadioInvoiceStateAll" runat="server" name="RadioInvoiceState" checked="true" onclick="stControl('HiddenFieldInvoiceState').value = ''" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, All %>" />
@@ -74,7 +74,7 @@
     <asp:HiddenField ID="HiddenFieldInvoiceState" runat="server" />
     <asp:Label ID="lblActive" runat="server" />
     <asp:CheckBox ID="chkActive" runat="server" Checked="true" />
-    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
+    <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnSearch_Click" />
     <asp:UpdatePanel ID="udpMessages" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblMessages" runat="server" />
     <asp:UpdatePanel ID="udpGrdPurchaseInvoice" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -91,7 +91,7 @@
       </Columns>
       <Templates>
         <obougrid:GridTemplate ID="DateTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
-        <obougrid:GridTemplate ID="lnkImageTemplate" runat="server"><Template><asp:Panel runat="server"><asp:Panel runat="server" onclick="stopEventPropagation(event)"><input type="button" id="lnkImage" value="Image" runat="server" /></asp:Panel></asp:Panel></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="lnkImageTemplate" runat="server"><Template><asp:Panel runat="server"><asp:Panel runat="server" onclick="stopEventPropagation(event)"><input type="button" id="lnkImage" value="<%$ Resources:SupplyTrack, Image %>" runat="server" /></asp:Panel></asp:Panel></Template></obougrid:GridTemplate>
       </Templates>
     </obougrid:Grid>
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />

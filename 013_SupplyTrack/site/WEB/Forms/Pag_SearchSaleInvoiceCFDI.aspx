@@ -8,16 +8,16 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Label ID="lblSearchSaleInvoices" runat="server" />
     <asp:Label ID="lblLoadCFDI" runat="server" />
-    <asp:Button ID="btnClear" Text="Clear" runat="server" OnClick="btnClear_Click" />
+    <asp:Button ID="btnClear" Text="<%$ Resources:SupplyTrack, Clear %>" runat="server" OnClick="btnClear_Click" />
     <asp:Button ID="ButtonConsultar" Text="Consultar" runat="server" OnClick="btnClear_Click" />
     <asp:HiddenField ID="hdnIdFactura" runat="server" />
     <asp:HiddenField ID="hdnUUID" runat="server" />
     <asp:Label ID="lblNumeroFactura" runat="server" />
-    Numero factura <asp:TextBox ID="txtNumeroFactura" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceNumber %>" /> <asp:TextBox ID="txtNumeroFactura" runat="server" />
     <asp:Label ID="lblInitDate" runat="server" />
     <asp:Label ID="lblInvoiceDate" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InitialDate %>" /> <asp:TextBox ID="txtInitDate" runat="server" />
-    Invoice date <asp:TextBox ID="txtInvoiceDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceDate %>" /> <asp:TextBox ID="txtInvoiceDate" runat="server" />
     <dramcale:Calendar ID="cldInitDate" runat="server" />
     <ajax:MaskedEditExtender ID="mskInvoiceDate" runat="server" TargetControlID="txtInvoiceDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="vldInvoiceDate" runat="server" ControlExtender="mskInvoiceDate" ControlToValidate="txtInvoiceDate" Text="*" />
@@ -25,16 +25,16 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ControlNumber %>" /> <asp:TextBox ID="txtNoControl" runat="server" />
     <asp:Label ID="lblEndDate" runat="server" />
     <asp:Label ID="lblUUID" runat="server" />
-    End date <asp:TextBox ID="txtEndDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EndDate %>" /> <asp:TextBox ID="txtEndDate" runat="server" />
     UUID <asp:TextBox ID="txtUUID" runat="server" />
     <dramcale:Calendar ID="cldEndtDate" runat="server" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtEndDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlExtender="MaskedEditExtender1" ControlToValidate="txtEndDate" Text="*" />
     <asp:Label ID="lblUploadFile" runat="server" />
-    Upload file <asp:FileUpload ID="fupUploadFile" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UploadFile %>" /> <asp:FileUpload ID="fupUploadFile" runat="server" />
     <asp:Label ID="lblMensaje" runat="server" />
-    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
-    <asp:Button ID="btnUpload" Text="Upload" runat="server" OnClick="btnUpload_OnClick" />
+    <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnSearch_Click" />
+    <asp:Button ID="btnUpload" Text="<%$ Resources:SupplyTrack, Upload %>" runat="server" OnClick="btnUpload_OnClick" />
     <asp:UpdatePanel ID="udpGeneral" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblMessages" runat="server" />
     <obougrid:Grid ID="grdFacturasVenta" runat="server" AutoGenerateColumns="false" AutoPostBackOnSelect="true" OnSelect="grdFacturasVenta_Select">
@@ -52,7 +52,7 @@
         <asp:Label ID="Label4" runat="server" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgUpdateUUID" Title="Update UUID" runat="server">
-        <asp:Button ID="btnCancel" Text="Cancel" runat="server" OnClick="btnCancelUpdate" />
-        <asp:Button ID="btnContinue" Text="Continue" runat="server" OnClick="btnContinueUpdate" />
+        <asp:Button ID="btnCancel" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" OnClick="btnCancelUpdate" />
+        <asp:Button ID="btnContinue" Text="<%$ Resources:SupplyTrack, Continue %>" runat="server" OnClick="btnContinueUpdate" />
     </dramwind:Dialog>
 </asp:Content>

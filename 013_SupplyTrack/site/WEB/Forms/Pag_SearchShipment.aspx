@@ -5,41 +5,41 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <div id="lblTitulo" runat="server"></div>
-    <asp:Button ID="btnNew" Text="New" runat="server" />
-    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
+    <asp:Button ID="btnNew" Text="<%$ Resources:SupplyTrack, New %>" runat="server" />
+    <asp:Button ID="btnClearFields" Text="<%$ Resources:SupplyTrack, ClearFields %>" runat="server" OnClick="btnClearFields_Click" />
     <asp:UpdatePanel ID="udpGeneral" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblShipmentNumber" runat="server" />
-    Shipment number <asp:TextBox ID="txtShipmentNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ShipmentNumber %>" /> <asp:TextBox ID="txtShipmentNumber" runat="server" />
     <asp:Label ID="lblEntryNumber_ITN" runat="server" />
     <asp:TextBox ID="txtEntryNumber_ITN" runat="server" />
     <asp:Label ID="lblShipmentsStatus" runat="server" />
-    Shipments status <asp:DropDownList ID="ddlShipmentsStatus" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ShipmentsStatus %>" /> <asp:DropDownList ID="ddlShipmentsStatus" runat="server" />
     <asp:Label ID="lblInvoiceNumber" runat="server" />
-    Invoice number <asp:TextBox ID="txtInvoiceNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceNumber %>" /> <asp:TextBox ID="txtInvoiceNumber" runat="server" />
     <asp:Label ID="lblNumeroPedimento" runat="server" />
-    Numero pedimento <asp:TextBox ID="txtNumeroPedimento" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NumberPedimento %>" /> <asp:TextBox ID="txtNumeroPedimento" runat="server" />
     <asp:Label ID="lblPartIINumber" runat="server" />
     Part II number <asp:TextBox ID="txtPartIINumber" runat="server" />
     <asp:Label ID="lblVehicleInfo" runat="server" />
     <asp:Label ID="lblPlateNumber" runat="server" />
-    Plate number <asp:TextBox ID="txtPlateNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PlateNumber %>" /> <asp:TextBox ID="txtPlateNumber" runat="server" />
     <asp:Label ID="lblModel" runat="server" />
-    Model <asp:TextBox ID="txtModel" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Model %>" /> <asp:TextBox ID="txtModel" runat="server" />
     <asp:Label ID="lblSerialNumber" runat="server" />
-    Serial number <asp:TextBox ID="txtSerialNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SerialNumber %>" /> <asp:TextBox ID="txtSerialNumber" runat="server" />
     <asp:Label ID="lblEquipmentType" runat="server" />
-    Equipment type <asp:DropDownList ID="ddlEquipmentType" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EquipmentType %>" /> <asp:DropDownList ID="ddlEquipmentType" runat="server" />
     <asp:Label ID="lblContainerNumber" runat="server" />
-    Container number <asp:TextBox ID="txtContainerNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ContainerNumber %>" /> <asp:TextBox ID="txtContainerNumber" runat="server" />
     <asp:Label ID="lblCarrier" runat="server" />
-    Carrier <uc:SupplyTrackAutocompleteAdd ID="txtCarrier" runat="server" WebServiceType="Carrier" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Carrier %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtCarrier" runat="server" WebServiceType="Carrier" />
     <asp:Label ID="lblTransportIdentifier" runat="server" />
-    Transport identifier <asp:TextBox ID="txtTransportIdentifier" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TransportIdentifier %>" /> <asp:TextBox ID="txtTransportIdentifier" runat="server" />
     <asp:Label ID="lblCountryOrigin" runat="server" />
-    Country origin <asp:DropDownList ID="ddlCountryOrigin" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CountryOrigin %>" /> <asp:DropDownList ID="ddlCountryOrigin" runat="server" />
     <asp:Label ID="Label1" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Comments %>" /> <asp:TextBox ID="txtBoxComentarios" runat="server" />
-    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
+    <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnSearch_Click" />
     <asp:Label ID="lblMessages" runat="server" />
     <obougrid:Grid ID="grdPartialShipment" runat="server" AutoGenerateColumns="false" AutoPostBackOnSelect="true" OnSelect="grdPartialShipment_Select">
       <Columns>

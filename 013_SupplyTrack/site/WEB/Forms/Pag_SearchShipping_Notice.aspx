@@ -5,27 +5,27 @@
 <%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="scm1" runat="server" />
-    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="AddNewShippingNotice" />
-    <asp:Button ID="btnClear" Text="Clear" runat="server" OnClick="ClearFilters" />
+    <asp:Button ID="btnNew" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="AddNewShippingNotice" />
+    <asp:Button ID="btnClear" Text="<%$ Resources:SupplyTrack, Clear %>" runat="server" OnClick="ClearFilters" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Panel ID="Panel1" runat="server" />
-    Date from <asp:TextBox ID="txtDateFrom" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DateFrom %>" /> <asp:TextBox ID="txtDateFrom" runat="server" />
     <ajax:MaskedEditExtender ID="mskInitialDate" runat="server" TargetControlID="txtDateFrom" Mask="99/99/9999" MaskType="Date" />
     <dramcale:Calendar ID="dteInitialDate" runat="server" DatePickerMode="true" TextBoxId="txtDateFrom" />
-    Date to <asp:TextBox ID="txtDateTo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DateTo %>" /> <asp:TextBox ID="txtDateTo" runat="server" />
     <ajax:MaskedEditExtender ID="mskFinalDate" runat="server" TargetControlID="txtDateTo" Mask="99/99/9999" MaskType="Date" />
     <dramcale:Calendar ID="dteFinalDate" runat="server" DatePickerMode="true" TextBoxId="txtDateTo" />
-    Entry number <asp:TextBox ID="txtEntryNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EntryNumber %>" /> <asp:TextBox ID="txtEntryNumber" runat="server" />
     Folio <asp:TextBox ID="txtFolio" runat="server" />
-    Driver name <asp:TextBox ID="txtDriverName" runat="server" />
-    Trailer number <asp:TextBox ID="txtTrailerNumber" runat="server" />
-    Seal number <asp:TextBox ID="txtSealNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DriverName %>" /> <asp:TextBox ID="txtDriverName" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TrailerNumber %>" /> <asp:TextBox ID="txtTrailerNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SealNumber %>" /> <asp:TextBox ID="txtSealNumber" runat="server" />
     <div id="lblSalesOrder" runat="server"></div>
-    Sales order <uc:SupplyTrackAutocompleteAdd ID="txtSalesOrder" runat="server" WebServiceType="SaleOrder" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SalesOrder %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtSalesOrder" runat="server" WebServiceType="SaleOrder" />
     <div id="lblTransportType" runat="server"></div>
-    Transport type <asp:DropDownList ID="txtTransportType" runat="server" />
-    Status <asp:RadioButtonList ID="radStatus" runat="server"><asp:ListItem Value="Open" Selected="True" Text="<%$ Resources:SupplyTrack, Abierta %>" /><asp:ListItem Value="Closed" Text="<%$ Resources:SupplyTrack, Cerrada %>" /><asp:ListItem Value="All" Text="<%$ Resources:SupplyTrack, All %>" /></asp:RadioButtonList>
-    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="Search" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TransportType %>" /> <asp:DropDownList ID="txtTransportType" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Status %>" /> <asp:RadioButtonList ID="radStatus" runat="server"><asp:ListItem Value="Open" Selected="True" Text="<%$ Resources:SupplyTrack, Abierta %>" /><asp:ListItem Value="Closed" Text="<%$ Resources:SupplyTrack, Cerrada %>" /><asp:ListItem Value="All" Text="<%$ Resources:SupplyTrack, All %>" /></asp:RadioButtonList>
+    <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="Search" />
     <obougrid:Grid ID="grdResults" runat="server" AutoGenerateColumns="false" OnRowDataBound="onRowDataBound" OnDeleteCommand="DeleteShippingNotice">
       <Columns>
         <obougrid:Column DataField="IdShippingNotice" />

@@ -2,31 +2,31 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Label ID="lblTitle" runat="server" />
-    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_OnClick" />
-    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_OnClick" />
+    <asp:Button ID="btnNew" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNew_OnClick" />
+    <asp:Button ID="btnClearFields" Text="<%$ Resources:SupplyTrack, ClearFields %>" runat="server" OnClick="btnClearFields_OnClick" />
     <asp:Label ID="lblOperationNumber" runat="server" />
-    Operation number <asp:TextBox ID="txtOperationNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OperationNumber %>" /> <asp:TextBox ID="txtOperationNumber" runat="server" />
     <asp:Label ID="lbleDocument" runat="server" />
     eDocument <asp:TextBox ID="txteDocument" runat="server" />
     <asp:Label ID="lblSupplier" runat="server" />
-    Supplier <asp:TextBox ID="txtSupplier" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Supplier %>" /> <asp:TextBox ID="txtSupplier" runat="server" />
     <input type="hidden" id="hdnIdSupplier" runat="server" />
     <asp:Label ID="lblSATStatus" runat="server" />
-    SAT status <asp:TextBox ID="txtSATStatus" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SATStatus %>" /> <asp:TextBox ID="txtSATStatus" runat="server" />
     <asp:Label ID="Label1" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Relationship %>" /> <asp:RadioButtonList ID="rblExistVinculation" runat="server"><asp:ListItem Value="-1" Text="<%$ Resources:SupplyTrack, All %>" Selected="True" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
     <asp:Label ID="lblPedimento" runat="server" />
     Pedimento <asp:TextBox ID="txtPedimento" runat="server" />
     <input type="hidden" id="hdnIdPedimento" runat="server" />
     <asp:Label ID="lblFactura" runat="server" />
-    Factura <asp:TextBox ID="txtFactura" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Bill %>" /> <asp:TextBox ID="txtFactura" runat="server" />
     <asp:Label ID="lblValorationMethod" runat="server" />
-    Valoration method <asp:DropDownList ID="ddlValorationMethod" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ValorationMethod %>" /> <asp:DropDownList ID="ddlValorationMethod" runat="server" />
     <asp:Label ID="lblCOVE" runat="server" />
     COVE <asp:TextBox ID="txtCOVE" runat="server" />
     <input type="hidden" id="hdnIdFactura" runat="server" />
     <asp:Label ID="lblError" runat="server" />
-    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_OnClick" />
+    <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnSearch_OnClick" />
     <table><tr id="Tr1" runat="server"><td></td></tr></table>
     <asp:GridView ID="grdResult" runat="server" AutoGenerateColumns="false" OnPageIndexChanging="grdResult_OnPageIndexChanging">
         <Columns>

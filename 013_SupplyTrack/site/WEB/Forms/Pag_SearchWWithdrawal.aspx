@@ -7,16 +7,16 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="lblTitle" runat="server"></div>
-    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" />
-    <asp:Button ID="btnNewSearch" Text="New search" runat="server" OnClick="btnNewSearch_Click" />
+    <asp:Button ID="btnNew" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNew_Click" />
+    <asp:Button ID="btnNewSearch" Text="<%$ Resources:SupplyTrack, NewSearch %>" runat="server" OnClick="btnNewSearch_Click" />
     <asp:Label ID="lblEntity" runat="server" />
     <asp:Label ID="lblEntityData" runat="server" />
     <asp:Label ID="lblWWithdrawalNumber" runat="server" />
     <asp:TextBox ID="txtWWithdrawalNumber" runat="server" />
     <asp:Label ID="lblPart" runat="server" />
     <asp:TextBox ID="txtPart" runat="server" />
-    <asp:Button ID="btnPartNumber" Text="Part number" runat="server" OnClick="btnPart_Click" ValidationGroup="Part" />
-    <input type="button" id="btnSearchPartNumber" value="Search part number" runat="server" onclick="OpenWindowSearchPart()" />
+    <asp:Button ID="btnPartNumber" Text="<%$ Resources:SupplyTrack, PartNumber %>" runat="server" OnClick="btnPart_Click" ValidationGroup="Part" />
+    <input type="button" id="btnSearchPartNumber" value="<%$ Resources:SupplyTrack, SearchPartNumber %>" runat="server" onclick="OpenWindowSearchPart()" />
     <asp:RequiredFieldValidator ID="rfvPartNumber" runat="server" ControlToValidate="txtPart" ValidationGroup="Part" Text="*" />
     <asp:Label ID="lblPartDescription" runat="server" />
     <asp:HiddenField ID="hdnPart" runat="server" />
@@ -26,15 +26,15 @@
     <asp:TextBox ID="txtCreatedBy" runat="server" />
     <asp:Label ID="lblModel" runat="server" />
     <asp:TextBox ID="txtModel" runat="server" />
-    <asp:Button ID="btnModel" Text="Model" runat="server" OnClick="btnModel_Click" ValidationGroup="Model" />
-    <input type="button" id="btnSearchModel" value="Search model" runat="server" onclick="OpenWindowSearchModel()" />
+    <asp:Button ID="btnModel" Text="<%$ Resources:SupplyTrack, Model %>" runat="server" OnClick="btnModel_Click" ValidationGroup="Model" />
+    <input type="button" id="btnSearchModel" value="<%$ Resources:SupplyTrack, SearchModel %>" runat="server" onclick="OpenWindowSearchModel()" />
     <asp:RequiredFieldValidator ID="rfvModel" runat="server" ControlToValidate="txtModel" ValidationGroup="Model" Text="*" />
     <asp:Label ID="lblModelDescription" runat="server" />
     <asp:HiddenField ID="hdnModel" runat="server" />
     <asp:Label ID="lblLocationNumber" runat="server" />
     <asp:TextBox ID="txtLocationNumber" runat="server" />
-    <asp:Button ID="btnLocationNumber" Text="Location number" runat="server" OnClick="btnLocationNumber_Click" ValidationGroup="Location" />
-    <input type="button" id="btnSearchLocationNumber" value="Search location number" runat="server" onclick="OpenWindowSearchLocationNumber()" />
+    <asp:Button ID="btnLocationNumber" Text="<%$ Resources:SupplyTrack, LocationNumber %>" runat="server" OnClick="btnLocationNumber_Click" ValidationGroup="Location" />
+    <input type="button" id="btnSearchLocationNumber" value="<%$ Resources:SupplyTrack, SearchLocationNumber %>" runat="server" onclick="OpenWindowSearchLocationNumber()" />
     <asp:RequiredFieldValidator ID="rfvLocation" runat="server" ControlToValidate="txtLocationNumber" ValidationGroup="Location" Text="*" />
     <asp:RequiredFieldValidator ID="rfvLocationNumber" runat="server" ControlToValidate="txtLocationNumber" ValidationGroup="Location" Text="*" />
     <asp:HiddenField ID="hdnLocationNumber" runat="server" />
@@ -42,8 +42,8 @@
     <asp:TextBox ID="txtEquipment" runat="server" />
     <asp:Label ID="lblSupplier" runat="server" />
     <asp:TextBox ID="txtSupplier" runat="server" />
-    <asp:Button ID="btnSupplier" Text="Supplier" runat="server" OnClick="btnSupplier_Click" ValidationGroup="Supplier" />
-    <input type="button" id="btnSearchSupplier" value="Search supplier" runat="server" onclick="OpenWindowSearchSupplier()" />
+    <asp:Button ID="btnSupplier" Text="<%$ Resources:SupplyTrack, Supplier %>" runat="server" OnClick="btnSupplier_Click" ValidationGroup="Supplier" />
+    <input type="button" id="btnSearchSupplier" value="<%$ Resources:SupplyTrack, SearchSupplier %>" runat="server" onclick="OpenWindowSearchSupplier()" />
     <asp:RequiredFieldValidator ID="rfvSupplier" runat="server" ControlToValidate="txtSupplier" ValidationGroup="Supplier" Text="*" />
     <asp:Label ID="lblSupplierDescription" runat="server" />
     <asp:HiddenField ID="hdnSupplier" runat="server" />
@@ -53,14 +53,14 @@
     <asp:TextBox ID="txtOrder" runat="server" />
     <asp:Label ID="lblCustomer" runat="server" />
     <asp:TextBox ID="txtCustomer" runat="server" />
-    <asp:Button ID="btnCustomer" Text="Customer" runat="server" OnClick="btnCustomer_Click" ValidationGroup="Customer" />
-    <input type="button" id="btnSearchCustomer" value="Search customer" runat="server" onclick="OpenWindowSearchCustomer()" />
+    <asp:Button ID="btnCustomer" Text="<%$ Resources:SupplyTrack, Customer %>" runat="server" OnClick="btnCustomer_Click" ValidationGroup="Customer" />
+    <input type="button" id="btnSearchCustomer" value="<%$ Resources:SupplyTrack, SearchCustomer %>" runat="server" onclick="OpenWindowSearchCustomer()" />
     <asp:RequiredFieldValidator ID="RrfvCustomer" runat="server" ControlToValidate="txtCustomer" ValidationGroup="Customer" Text="*" />
     <asp:Label ID="lblCustomerDescription" runat="server" />
     <asp:HiddenField ID="hdnCustomer" runat="server" />
     <asp:Label ID="lblAdress" runat="server" />
     <asp:Label ID="lblAdressData" runat="server" />
-    Release <asp:TextBox ID="txtRelease" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Release %>" /> <asp:TextBox ID="txtRelease" runat="server" />
     <asp:Label ID="lblDate" runat="server" />
     <asp:TextBox ID="txtInitialDate" runat="server" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtInitialDate" Mask="99/99/9999" MaskType="Date" />
@@ -86,8 +86,8 @@
     <asp:CheckBox ID="chkWarehouseRelation" runat="server" />
     <asp:Label ID="lblCountry" runat="server" />
     <asp:Label ID="lblCountryData" runat="server" />
-    Status <asp:RadioButtonList ID="rdbStatus" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="O" Text="<%$ Resources:SupplyTrack, Abierta %>" /><asp:ListItem Value="F" Text="<%$ Resources:SupplyTrack, Cerrada %>" /></asp:RadioButtonList>
-    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Status %>" /> <asp:RadioButtonList ID="rdbStatus" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="O" Text="<%$ Resources:SupplyTrack, Abierta %>" /><asp:ListItem Value="F" Text="<%$ Resources:SupplyTrack, Cerrada %>" /></asp:RadioButtonList>
+    <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnSearch_Click" />
     <asp:UpdatePanel ID="udpSearchWWithdrawal" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblWWithdrawal" runat="server"><tr><td></td></tr></table>
     <table><tr id="trGridWWithdrawal" runat="server"><td></td></tr></table>
@@ -106,12 +106,12 @@
         <asp:TemplateField><ItemTemplate><asp:GridView ID="grdWWithdrawalDetails" runat="server" AutoGenerateColumns="false" ShowHeader="false" DataSource='<%# Eval("LstWWithdrawalDetailGroup") %>' OnRowDataBound="grdWWithdrawalDetails_OnRowDataBound"><Columns>
 <asp:BoundField DataField="EquipmentNumber" />
 <asp:TemplateField><ItemTemplate><asp:Label ID="lblSupplier" runat="server" /><asp:Button ID="btnSupplier" Text="Supplier" runat="server" /><asp:Panel ID="pnlSupplier" runat="server" style="display:none"><asp:GridView ID="grdSupplier" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstSupplier") %>' OnRowDataBound="grdSupplier_OnRowDataBound"><Columns><asp:TemplateField><ItemTemplate><asp:Label ID="lblSupplierNC" runat="server" Text='<%# Eval("NombreCorto") %>' /><asp:Label ID="lblSupplierRS" runat="server" Text='<%# Eval("RazonSocial") %>' /></ItemTemplate></asp:TemplateField></Columns></asp:GridView></asp:Panel></ItemTemplate></asp:TemplateField>
-<asp:TemplateField><ItemTemplate><asp:Label ID="lblCustomer" runat="server" /><asp:Button ID="btnCustomer" Text="Customer" runat="server" /><asp:Panel ID="pnlCustomer" runat="server" style="display:none"><asp:GridView ID="grdCustomer" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstCustomer") %>' OnRowDataBound="grdCustomer_OnRowDataBound"><Columns><asp:TemplateField><ItemTemplate><asp:Label ID="lblCustomerNC" runat="server" Text='<%# Eval("NombreCorto") %>' /><asp:Label ID="lblCustomerRS" runat="server" Text='<%# Eval("RazonSocial") %>' /></ItemTemplate></asp:TemplateField></Columns></asp:GridView></asp:Panel></ItemTemplate></asp:TemplateField>
-<asp:TemplateField><ItemTemplate><asp:Label ID="lblPurchaseOrders" runat="server" /><asp:Button ID="btnPurchaseOrders" Text="Purchase orders" runat="server" /><asp:Panel ID="pnlPurchaseOrders" runat="server" style="display:none"><asp:GridView ID="grdPurchaseOrders" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstPurcharseOrder") %>' OnRowDataBound="grdPurchaseOrders_OnRowDataBound"><Columns><asp:HyperLinkField DataTextField="NumeroOrden" /><asp:BoundField DataField="FechaCreacion" DataFormatString="{0:d}" /></Columns></asp:GridView></asp:Panel></ItemTemplate></asp:TemplateField>
-<asp:TemplateField><ItemTemplate><asp:Label ID="lblSaleOrders" runat="server" /><asp:Button ID="btnSaleOrders" Text="Sale orders" runat="server" /><asp:Panel ID="pnlSaleOrders" runat="server" style="display:none"><asp:GridView ID="grdSaleOrders" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstSalesOrder") %>' OnRowDataBound="grdSaleOrders_OnRowDataBound"><Columns><asp:HyperLinkField DataTextField="NumeroOrden" /><asp:BoundField DataField="FechaCreacion" DataFormatString="{0:d}" /></Columns></asp:GridView></asp:Panel></ItemTemplate></asp:TemplateField>
-<asp:TemplateField><ItemTemplate><asp:Label ID="lblRelease" runat="server" /><asp:Button ID="btnRelease" Text="Release" runat="server" /><asp:Panel ID="pnlRelease" runat="server" style="display:none"><asp:GridView ID="grdRelease" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstRelease") %>' OnRowDataBound="grdRelease_OnRowDataBound"><Columns><asp:HyperLinkField DataTextField="Number" /></Columns></asp:GridView></asp:Panel></ItemTemplate></asp:TemplateField>
+<asp:TemplateField><ItemTemplate><asp:Label ID="lblCustomer" runat="server" /><asp:Button ID="btnCustomer" Text="<%$ Resources:SupplyTrack, Customer %>" runat="server" /><asp:Panel ID="pnlCustomer" runat="server" style="display:none"><asp:GridView ID="grdCustomer" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstCustomer") %>' OnRowDataBound="grdCustomer_OnRowDataBound"><Columns><asp:TemplateField><ItemTemplate><asp:Label ID="lblCustomerNC" runat="server" Text='<%# Eval("NombreCorto") %>' /><asp:Label ID="lblCustomerRS" runat="server" Text='<%# Eval("RazonSocial") %>' /></ItemTemplate></asp:TemplateField></Columns></asp:GridView></asp:Panel></ItemTemplate></asp:TemplateField>
+<asp:TemplateField><ItemTemplate><asp:Label ID="lblPurchaseOrders" runat="server" /><asp:Button ID="btnPurchaseOrders" Text="<%$ Resources:SupplyTrack, PurchaseOrders %>" runat="server" /><asp:Panel ID="pnlPurchaseOrders" runat="server" style="display:none"><asp:GridView ID="grdPurchaseOrders" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstPurcharseOrder") %>' OnRowDataBound="grdPurchaseOrders_OnRowDataBound"><Columns><asp:HyperLinkField DataTextField="NumeroOrden" /><asp:BoundField DataField="FechaCreacion" DataFormatString="{0:d}" /></Columns></asp:GridView></asp:Panel></ItemTemplate></asp:TemplateField>
+<asp:TemplateField><ItemTemplate><asp:Label ID="lblSaleOrders" runat="server" /><asp:Button ID="btnSaleOrders" Text="<%$ Resources:SupplyTrack, SaleOrders %>" runat="server" /><asp:Panel ID="pnlSaleOrders" runat="server" style="display:none"><asp:GridView ID="grdSaleOrders" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstSalesOrder") %>' OnRowDataBound="grdSaleOrders_OnRowDataBound"><Columns><asp:HyperLinkField DataTextField="NumeroOrden" /><asp:BoundField DataField="FechaCreacion" DataFormatString="{0:d}" /></Columns></asp:GridView></asp:Panel></ItemTemplate></asp:TemplateField>
+<asp:TemplateField><ItemTemplate><asp:Label ID="lblRelease" runat="server" /><asp:Button ID="btnRelease" Text="<%$ Resources:SupplyTrack, Release %>" runat="server" /><asp:Panel ID="pnlRelease" runat="server" style="display:none"><asp:GridView ID="grdRelease" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstRelease") %>' OnRowDataBound="grdRelease_OnRowDataBound"><Columns><asp:HyperLinkField DataTextField="Number" /></Columns></asp:GridView></asp:Panel></ItemTemplate></asp:TemplateField>
 <asp:TemplateField><ItemTemplate><asp:Label ID="lblPurchaseInvoices" runat="server" /><asp:Button ID="btnPurchaseInvoices" Text="Purchase invoices" runat="server" /><asp:Panel ID="pnlPurchaseInvoices" runat="server" style="display:none"><asp:GridView ID="grdPurchaseInvoices" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstPurcharseInvoice") %>' OnRowDataBound="grdPurchaseInvoices_OnRowDataBound"><Columns><asp:HyperLinkField DataTextField="NumeroFactura" /><asp:BoundField DataField="FechaFactura" DataFormatString="{0:d}" /></Columns></asp:GridView></asp:Panel></ItemTemplate></asp:TemplateField>
-<asp:TemplateField><ItemTemplate><asp:Label ID="lblSaleInvoices" runat="server" /><asp:Button ID="btnSaleInvoices" Text="Sale invoices" runat="server" /><asp:Panel ID="pnlSaleInvoices" runat="server" style="display:none"><asp:GridView ID="grdSaleInvoices" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstSalesInvoice") %>' OnRowDataBound="grdSaleInvoices_OnRowDataBound"><Columns><asp:HyperLinkField DataTextField="NumeroFactura" /><asp:BoundField DataField="FechaFactura" DataFormatString="{0:d}" /></Columns></asp:GridView></asp:Panel></ItemTemplate></asp:TemplateField>
+<asp:TemplateField><ItemTemplate><asp:Label ID="lblSaleInvoices" runat="server" /><asp:Button ID="btnSaleInvoices" Text="<%$ Resources:SupplyTrack, SaleInvoices %>" runat="server" /><asp:Panel ID="pnlSaleInvoices" runat="server" style="display:none"><asp:GridView ID="grdSaleInvoices" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstSalesInvoice") %>' OnRowDataBound="grdSaleInvoices_OnRowDataBound"><Columns><asp:HyperLinkField DataTextField="NumeroFactura" /><asp:BoundField DataField="FechaFactura" DataFormatString="{0:d}" /></Columns></asp:GridView></asp:Panel></ItemTemplate></asp:TemplateField>
 </Columns></asp:GridView></ItemTemplate></asp:TemplateField>
         <asp:TemplateField><ItemTemplate><asp:Label ID="lblStatus" runat="server" Text='<%# Eval("Status") %>' /></ItemTemplate></asp:TemplateField>
       </Columns>

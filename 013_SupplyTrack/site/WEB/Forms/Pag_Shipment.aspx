@@ -31,36 +31,36 @@
     <button id="btnMarkUrgent" runat="server" onclick="openUrgent(); return false;">Mark urgent</button>
     <img id="imgurgent" runat="server" alt="" />
     <button id="btnMarkUrgentInactive" runat="server"></button>
-    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" CausesValidation="false" />
-    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" CausesValidation="false" />
-    <asp:Button ID="btnClear" Text="Clear" runat="server" OnClick="btnClear_Click" CausesValidation="false" />
-    <asp:Button ID="btnPrintReport" Text="Print report" runat="server" OnClientClick="printShipment(); return false;" />
-    <asp:Button ID="btnImprimir" Text="Imprimir" runat="server" OnClientClick="printShipment(); return false;" />
+    <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnSearch_Click" CausesValidation="false" />
+    <asp:Button ID="btnNew" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNew_Click" CausesValidation="false" />
+    <asp:Button ID="btnClear" Text="<%$ Resources:SupplyTrack, Clear %>" runat="server" OnClick="btnClear_Click" CausesValidation="false" />
+    <asp:Button ID="btnPrintReport" Text="<%$ Resources:SupplyTrack, PrintReport %>" runat="server" OnClientClick="printShipment(); return false;" />
+    <asp:Button ID="btnImprimir" Text="<%$ Resources:SupplyTrack, btnPrint %>" runat="server" OnClientClick="printShipment(); return false;" />
     <asp:HiddenField ID="hdnIdShipment" runat="server" />
     <asp:Label ID="lblTrackingNumber" runat="server" />
     <asp:UpdatePanel ID="updTrackingNumber" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    Tracking number <asp:TextBox ID="txtTrackingNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TrackingNumber %>" /> <asp:TextBox ID="txtTrackingNumber" runat="server" />
     Autogenerate tracking number <asp:CheckBox ID="chkAutogenerateTrackingNumber" runat="server" AutoPostBack="true" OnCheckedChanged="GetTrackingNumberCheck" />
     <asp:RequiredFieldValidator ID="rfvTxtTrackingNumber" runat="server" ControlToValidate="txtTrackingNumber" Text="*" />
     <asp:Label ID="lblOperationType" runat="server" />
-    Operation type <asp:RadioButtonList ID="rblOperationType" runat="server"><asp:ListItem Value="I" Selected="True" Text="<%$ Resources:SupplyTrack, Import %>" /><asp:ListItem Value="E" Text="<%$ Resources:SupplyTrack, Export %>" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OperationType %>" /> <asp:RadioButtonList ID="rblOperationType" runat="server"><asp:ListItem Value="I" Selected="True" Text="<%$ Resources:SupplyTrack, Import %>" /><asp:ListItem Value="E" Text="<%$ Resources:SupplyTrack, Export %>" /></asp:RadioButtonList>
     <asp:Label ID="lblInbound" runat="server" />
-    Inbound <asp:RadioButtonList ID="rblInbound" runat="server"><asp:ListItem Value="I" Selected="True" Text="<%$ Resources:SupplyTrack, Inbound %>" /><asp:ListItem Value="E" Text="<%$ Resources:SupplyTrack, Outbound %>" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Inbound %>" /> <asp:RadioButtonList ID="rblInbound" runat="server"><asp:ListItem Value="I" Selected="True" Text="<%$ Resources:SupplyTrack, Inbound %>" /><asp:ListItem Value="E" Text="<%$ Resources:SupplyTrack, Outbound %>" /></asp:RadioButtonList>
     <asp:Label ID="lblEjecutivo" runat="server" />
     <asp:Label ID="lblReceivedBy" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Buyer %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
     <asp:Label ID="lblCreatedDate" runat="server" />
-    Fecha <asp:TextBox ID="txtFecha" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Date %>" /> <asp:TextBox ID="txtFecha" runat="server" />
     <dramcale:Calendar ID="calCreatedDate" runat="server" DatePickerMode="true" TextBoxId="txtFecha" />
     <ajax:MaskedEditExtender ID="meeCreatedDate" runat="server" TargetControlID="txtFecha" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevETA" runat="server" ControlExtender="meeCreatedDate" ControlToValidate="txtFecha" Text="*" />
     <asp:Label ID="lblAttachedDocuments" runat="server" />
-    <input type="button" id="btnImagen" value="Imagen" runat="server" />
+    <input type="button" id="btnImagen" value="<%$ Resources:SupplyTrack, Image %>" runat="server" />
     <input type="button" id="lkbAudit" value="Audit" runat="server" />
     <asp:Label ID="lblOficinaMacroHeader" runat="server" />
     <asp:Label ID="lblCustomsBroker" runat="server" />
     <input type="hidden" id="hdnIdCustomsBroker" runat="server" value="-1" />
-    Customs broker <asp:TextBox ID="txtCustomsBroker" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CustomsBroker %>" /> <asp:TextBox ID="txtCustomsBroker" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredCustomsBroker" runat="server" ControlToValidate="txtCustomsBroker" Text="*" />
     <asp:Label ID="lblCorporateName" runat="server" />
     <asp:Label ID="lblCorporateNameD" runat="server" />
@@ -79,11 +79,11 @@
     <asp:TextBox ID="txtOffice" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredOffice" runat="server" ControlToValidate="txtOffice" Text="*" />
     <asp:Label ID="lblShipmentOf" runat="server" />
-    Shipment of <asp:TextBox ID="txtShipmentOf" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ShipmentOf %>" /> <asp:TextBox ID="txtShipmentOf" runat="server" />
     <input type="hidden" id="hdnIdShipmentOf" runat="server" value="-1" />
     <input type="hidden" id="hdnTextShipmentOf" runat="server" />
     <asp:Label ID="lblError" runat="server" />
-    <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_OnClick" />
+    <asp:Button ID="btnAplicar" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnAplicar_OnClick" />
     <asp:Button ID="btnCargoOrderRefresh" Text="<%$ Resources:SupplyTrack, RefreshCargoOrder %>" runat="server" OnClick="btnCargoOrderRefresh_Click" />
     <div id="AreaShipmentTraficoPEPO" runat="server"></div>
     <table id="Table1" runat="server"><tr><td></td></tr></table>
@@ -126,14 +126,14 @@
     <asp:RequiredFieldValidator ID="RequiredCommentUrgent" runat="server" ValidationGroup="Urgent" ControlToValidate="txtCommentUrgent" Text="*" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Notification %>" /> <asp:CheckBox ID="chkNotificacion" runat="server" />
     <asp:Label ID="lblAsunto" runat="server" />
-    Asunto <asp:TextBox ID="txtAsunto" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Subject %>" /> <asp:TextBox ID="txtAsunto" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredSubjectUrgent" runat="server" ValidationGroup="Urgent" ControlToValidate="txtAsunto" Text="*" />
     <asp:Label ID="lblDestintario" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Recipient %>" /> <uc:Autocomplete_Recipients ID="RecipientsDash" runat="server" />
     Recipients <asp:TextBox ID="TextRecipients" runat="server" />
     <asp:CompareValidator ID="ValidatorRecipients" runat="server" ValidationGroup="Urgent" ControlToValidate="TextRecipients" Operator="DataTypeCheck" Type="String" Text="*" />
-    <asp:Button ID="btnAceptar" Text="Aceptar" runat="server" ValidationGroup="Urgent" OnClientClick="markUrgent(); return false;" />
-    <asp:Button ID="btnCancelar" Text="Cancelar" runat="server" OnClientClick="window['dlgTraficoUrgente'].Close(); return false;" />
+    <asp:Button ID="btnAceptar" Text="<%$ Resources:SupplyTrack, Accept %>" runat="server" ValidationGroup="Urgent" OnClientClick="markUrgent(); return false;" />
+    <asp:Button ID="btnCancelar" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" OnClientClick="window['dlgTraficoUrgente'].Close(); return false;" />
     </dramwind:Dialog>
     <ajax:ModalPopupExtender ID="ModalProgressShipment" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />

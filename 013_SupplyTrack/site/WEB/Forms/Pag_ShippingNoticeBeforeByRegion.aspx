@@ -3,7 +3,7 @@
 <%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="miScriptManager" runat="server" />
-    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
+    <asp:Button ID="btnClearFields" Text="<%$ Resources:SupplyTrack, ClearFields %>" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
     Region <asp:RadioButtonList ID="rblRegion" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblRegion_SelectedIndexChanged" />
     <asp:Label ID="Label1" runat="server" />
     <asp:Label ID="lblDaysNotification" runat="server" />
@@ -40,7 +40,7 @@
         <asp:BoundField DataField="DaysNotification" HeaderText="<%$ Resources:SupplyTrack, Days %>" />
       </Columns>
     </asp:GridView>
-    <asp:Button ID="btnApply" Text="Apply" runat="server" Visible="false" OnClick="btnApply_Click" />
+    <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" Visible="false" OnClick="btnApply_Click" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
 <script type="text/javascript">

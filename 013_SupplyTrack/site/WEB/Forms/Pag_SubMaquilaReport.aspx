@@ -5,18 +5,18 @@
     <div id="lblTitulo" runat="server"></div>
     <%-- Clear empties the boxes on the page, the hidden ids back to -1 and the storehouse to (---), which Apply parses (the
          server's Clear left them empty and the storehouse list bare: Apply then failed on int.Parse("")) --%>
-    <asp:Button ID="btnClear" Text="Clear" runat="server" OnClick="btnClear_Click" CausesValidation="false" OnClientClick="stControl('txtSupplier').value = stControl('txtPart').value = ''; stControl('hdnIdInsuranceSupplier').value = stControl('hdnPartId').value = '-1'; stControl('ddlStoreHouse').selectedIndex = 0; return false;" />
+    <asp:Button ID="btnClear" Text="<%$ Resources:SupplyTrack, Clear %>" runat="server" OnClick="btnClear_Click" CausesValidation="false" OnClientClick="stControl('txtSupplier').value = stControl('txtPart').value = ''; stControl('hdnIdInsuranceSupplier').value = stControl('hdnPartId').value = '-1'; stControl('ddlStoreHouse').selectedIndex = 0; return false;" />
     <asp:UpdatePanel ID="udpControls" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblSupplier" runat="server" />
     <asp:TextBox ID="txtSupplier" runat="server" />
-    <asp:Button ID="btnValidateSupplier" Text="Validate supplier" runat="server" OnClick="btnValidateSupplier_Click" CausesValidation="false" />
-    <input type="button" id="btnSearchSupplier" value="Search supplier" runat="server" />
+    <asp:Button ID="btnValidateSupplier" Text="<%$ Resources:SupplyTrack, ValidateSupplier %>" runat="server" OnClick="btnValidateSupplier_Click" CausesValidation="false" />
+    <input type="button" id="btnSearchSupplier" value="<%$ Resources:SupplyTrack, SearchSupplier %>" runat="server" />
     <asp:RequiredFieldValidator ID="rfvSupplier" runat="server" Text="*" ControlToValidate="txtSupplier" />
     <asp:HiddenField ID="hdnIdInsuranceSupplier" runat="server" Value="-1" />
     <asp:Label ID="lblPart" runat="server" />
     <asp:TextBox ID="txtPart" runat="server" />
-    <asp:Button ID="btnValidatePart" Text="Validate part" runat="server" OnClick="btnValidatePart_Click" CausesValidation="false" />
-    <input type="button" id="btnSearchPart" value="Search part" runat="server" onclick="OpenWindowSearchPart()" />
+    <asp:Button ID="btnValidatePart" Text="<%$ Resources:SupplyTrack, ValidatePart %>" runat="server" OnClick="btnValidatePart_Click" CausesValidation="false" />
+    <input type="button" id="btnSearchPart" value="<%$ Resources:SupplyTrack, SearchPart %>" runat="server" onclick="OpenWindowSearchPart()" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" Text="*" ControlToValidate="txtSupplier" />
     <asp:HiddenField ID="hdnPartId" runat="server" Value="-1" />
     <asp:Label ID="lblStoreHouse" runat="server" />

@@ -10,7 +10,7 @@
     <asp:Label ID="lblTitle" runat="server" />
     <asp:Button ID="btnNewPage" Text="New page" runat="server" OnClick="BtnNewPage_Click" CausesValidation="false" />
     <asp:Button ID="btnSearchPage" Text="Search page" runat="server" OnClick="BtnSearchPage_Click" CausesValidation="false" />
-    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="BtnClearFields_Click" CausesValidation="false" />
+    <asp:Button ID="btnClearFields" Text="<%$ Resources:SupplyTrack, ClearFields %>" runat="server" OnClick="BtnClearFields_Click" CausesValidation="false" />
     </ContentTemplate></asp:UpdatePanel>
     <asp:UpdatePanel ID="UdpErrors" runat="server" UpdateMode="Always"><ContentTemplate>
     <asp:Label ID="lblError" runat="server" />
@@ -19,15 +19,15 @@
     <asp:Label ID="lblMonthYear" runat="server" />
     <asp:DropDownList ID="ddlMonths" runat="server" />
     <asp:CompareValidator ID="cvddlMonths" runat="server" ControlToValidate="ddlMonths" Operator="NotEqual" ValueToCompare="-1" ErrorMessage="*" />
-    Year <asp:TextBox ID="txtYear" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Year %>" /> <asp:TextBox ID="txtYear" runat="server" />
     <asp:RequiredFieldValidator ID="rfvtxtYear" runat="server" ControlToValidate="txtYear" ErrorMessage="*" />
     <asp:RegularExpressionValidator ID="revtxtYear" runat="server" ControlToValidate="txtYear" ValidationExpression="\d{4}" ErrorMessage="*" />
     <asp:Label ID="lblRateValue" runat="server" />
     Rate value <asp:TextBox ID="txtRateValue" runat="server" />
     <asp:RequiredFieldValidator ID="rfvtxtRateValue" runat="server" ControlToValidate="txtRateValue" ErrorMessage="*" />
     <asp:RegularExpressionValidator ID="revtxtRateValue" runat="server" ControlToValidate="txtRateValue" ValidationExpression="\d+(\.\d+)?" ErrorMessage="*" />
-    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="BtnApply_Click" />
-    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="BtnSearch_Click" CausesValidation="false" />
+    <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="BtnApply_Click" />
+    <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="BtnSearch_Click" CausesValidation="false" />
     </ContentTemplate></asp:UpdatePanel>
     <asp:UpdatePanel ID="UpdGridSurchargeRate" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <asp:GridView ID="GridSurchargeRate" runat="server" AutoGenerateColumns="false" DataKeyNames="IdTasaRecargos" AllowPaging="true"

@@ -17,7 +17,7 @@
         <tr><td>MaxErrors</td><td><uc:NumberField ID="valMaxErrors" runat="server" /></td></tr>
         <tr><td>Active</td><td><asp:CheckBox ID="valActive" runat="server" /></td></tr>
     </table>
-    <asp:Button ID="btnApply" runat="server" Text="Apply" OnClick="btnApply_Click" />
+    <asp:Button ID="btnApply" runat="server" Text="<%$ Resources:SupplyTrack, Apply %>" OnClick="btnApply_Click" />
     <asp:Button ID="btnExecute" runat="server" Text="Execute" OnClick="btnExecute_Click" />
     <asp:Label ID="lblActionError" runat="server" />
     <asp:PlaceHolder ID="phDetails" runat="server">

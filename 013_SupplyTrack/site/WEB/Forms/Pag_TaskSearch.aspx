@@ -3,7 +3,7 @@
      last run and status, linked to its edit page. --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     Only active tasks <asp:CheckBox ID="chkOnlyActiveTasks" runat="server" />
-    <asp:Button ID="btnSearch" runat="server" Text="Search" OnClick="btnSearch_Click" />
+    <asp:Button ID="btnSearch" runat="server" Text="<%$ Resources:SupplyTrack, Search %>" OnClick="btnSearch_Click" />
     <asp:GridView ID="grdTasks" runat="server" AutoGenerateColumns="false" DataKeyNames="IdTask">
         <Columns>
             <asp:HyperLinkField DataTextField="TaskCode" DataNavigateUrlFields="IdTask" DataNavigateUrlFormatString="~/WEB/Forms/Pag_TaskEdit.aspx?IdTask={0}" />

@@ -17,7 +17,7 @@
         <tr><td><asp:Label ID="lblToken" runat="server" /></td><td colspan="3"><asp:TextBox ID="txtToken" runat="server" TextMode="MultiLine" ReadOnly="true" /></td></tr>
     </table>
     <table id="Table3" runat="server"><tr><td>
-        <asp:Button ID="btnGetToken" Text="Get token" runat="server" OnClientClick="document.getElementById('dlgConfirmGetTokenBox').style.display = 'block'; return false;" />
+        <asp:Button ID="btnGetToken" Text="<%$ Resources:SupplyTrack, GetToken %>" runat="server" OnClientClick="document.getElementById('dlgConfirmGetTokenBox').style.display = 'block'; return false;" />
     </td></tr></table>
     </ContentTemplate></asp:UpdatePanel>
     <div id="dlgConfirmGetTokenBox" style="display:none">

@@ -16,7 +16,7 @@
     <dramcale:Calendar ID="CalendarToDateTracking" runat="server" />
     <ajax:MaskedEditExtender ID="meeToDateTracking" runat="server" TargetControlID="txtToDateTracking" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevToDateTracking" runat="server" ControlExtender="meeToDateTracking" ControlToValidate="txtToDateTracking" Text="*" />
-    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
+    <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnSearch_Click" />
     <asp:UpdatePanel ID="upTracking" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:GridView ID="grdTracking" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnRowDataBound="grdTracking_RowDataBound" OnPageIndexChanging="grdTracking_PageIndexChanging">
       <Columns>

@@ -8,18 +8,18 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     Glosa <asp:FileUpload ID="uplGlosa" runat="server" />
-    <asp:Button ID="btnUpload" Text="Upload" runat="server" CausesValidation="false" OnClick="btnUpload_Click" />
+    <asp:Button ID="btnUpload" Text="<%$ Resources:SupplyTrack, Upload %>" runat="server" CausesValidation="false" OnClick="btnUpload_Click" />
     <asp:Label ID="lblError" runat="server" />
-    Initial date <asp:TextBox ID="txtInitialDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InitialDate %>" /> <asp:TextBox ID="txtInitialDate" runat="server" />
     <ajax:MaskedEditExtender ID="mskInitialDate" runat="server" TargetControlID="txtInitialDate" Mask="99/99/9999" MaskType="Date" />
     <dramcale:Calendar ID="dteInitialDate" runat="server" DatePickerMode="true" TextBoxId="txtInitialDate" />
     <asp:RequiredFieldValidator ID="vldRequieredInvoiceDate" runat="server" ControlToValidate="txtInitialDate" Text="*" />
-    Final date <asp:TextBox ID="txtFinalDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FinalDate %>" /> <asp:TextBox ID="txtFinalDate" runat="server" />
     <ajax:MaskedEditExtender ID="mskFinalDate" runat="server" TargetControlID="txtFinalDate" Mask="99/99/9999" MaskType="Date" />
     <dramcale:Calendar ID="dteFinalDate" runat="server" DatePickerMode="true" TextBoxId="txtFinalDate" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtFinalDate" Text="*" />
-    <asp:Button ID="btnCreateReport" Text="Create report" runat="server" OnClick="btnCreateReport_Click" />
-    <asp:Button ID="btnPrintReport" Text="Print report" runat="server" OnClick="btnPrintReport_Click" />
+    <asp:Button ID="btnCreateReport" Text="<%$ Resources:SupplyTrack, CreateReport %>" runat="server" OnClick="btnCreateReport_Click" />
+    <asp:Button ID="btnPrintReport" Text="<%$ Resources:SupplyTrack, PrintReport %>" runat="server" OnClick="btnPrintReport_Click" />
     <table><tr id="panelGraphics" runat="server"><td></td></tr></table>
     <asp:Literal ID="lblOprInc" runat="server" />
     <asp:Literal ID="lblOprNot" runat="server" />

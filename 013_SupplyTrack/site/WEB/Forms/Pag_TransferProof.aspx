@@ -8,7 +8,7 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <div id="lblTitulo" runat="server"></div>
     <asp:Button ID="btnSearchTransfer" Text="Search transfer" runat="server" OnClick="btnNew_Click" CausesValidation="false" />
-    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
+    <asp:Button ID="btnClearFields" Text="<%$ Resources:SupplyTrack, ClearFields %>" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
     <asp:HiddenField ID="hdnIdTransfer" runat="server" />
     <asp:Label ID="lblFolio" runat="server" />
     Folio <asp:TextBox ID="txtFolio" runat="server" />
@@ -19,13 +19,13 @@
     <asp:RequiredFieldValidator ID="rfvArace" runat="server" ControlToValidate="txtArace" Text="*" />
     <asp:RegularExpressionValidator ID="revArace" runat="server" ControlToValidate="txtArace" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblPeriod" runat="server" />
-    Month <asp:DropDownList ID="ddlMonth" runat="server"><asp:ListItem Value="1">1</asp:ListItem><asp:ListItem Value="2">2</asp:ListItem><asp:ListItem Value="3">3</asp:ListItem><asp:ListItem Value="4">4</asp:ListItem><asp:ListItem Value="5">5</asp:ListItem><asp:ListItem Value="6">6</asp:ListItem><asp:ListItem Value="7">7</asp:ListItem><asp:ListItem Value="8">8</asp:ListItem><asp:ListItem Value="9">9</asp:ListItem><asp:ListItem Value="10">10</asp:ListItem><asp:ListItem Value="11">11</asp:ListItem><asp:ListItem Value="12">12</asp:ListItem></asp:DropDownList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Month %>" /> <asp:DropDownList ID="ddlMonth" runat="server"><asp:ListItem Value="1">1</asp:ListItem><asp:ListItem Value="2">2</asp:ListItem><asp:ListItem Value="3">3</asp:ListItem><asp:ListItem Value="4">4</asp:ListItem><asp:ListItem Value="5">5</asp:ListItem><asp:ListItem Value="6">6</asp:ListItem><asp:ListItem Value="7">7</asp:ListItem><asp:ListItem Value="8">8</asp:ListItem><asp:ListItem Value="9">9</asp:ListItem><asp:ListItem Value="10">10</asp:ListItem><asp:ListItem Value="11">11</asp:ListItem><asp:ListItem Value="12">12</asp:ListItem></asp:DropDownList>
     <asp:CompareValidator ID="cvMonth" runat="server" ControlToValidate="ddlMonth" Operator="DataTypeCheck" Type="Integer" Text="*" />
     <asp:TextBox ID="txtYear" runat="server" />
     <asp:RequiredFieldValidator ID="rfvYear" runat="server" ControlToValidate="txtYear" Text="*" />
     <asp:RegularExpressionValidator ID="revYear" runat="server" ControlToValidate="txtYear" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblIssueDate" runat="server" />
-    Expedition date <asp:TextBox ID="txtExpeditionDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExpeditionDate %>" /> <asp:TextBox ID="txtExpeditionDate" runat="server" />
     <dramcale:Calendar ID="calExpDate" runat="server" DatePickerMode="true" TextBoxId="txtExpeditionDate" />
     <asp:RequiredFieldValidator ID="rfvDate" runat="server" ControlToValidate="txtExpeditionDate" Text="*" />
     <ajax:MaskedEditExtender ID="meeExpDate" runat="server" TargetControlID="txtExpeditionDate" Mask="99/99/9999" MaskType="Date" />
@@ -33,10 +33,10 @@
     <asp:Label ID="lblCustomer" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Customer %>" /> <uc:SupplyTrackAutocompleteAdd ID="acCustomerReq" runat="server" WebServiceType="Customer" />
     <asp:Label ID="lblType" runat="server" />
-    Type <asp:RadioButtonList ID="rblType" runat="server"><asp:ListItem Value="O" Selected="True">O</asp:ListItem><asp:ListItem Value="C">C</asp:ListItem></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Type %>" /> <asp:RadioButtonList ID="rblType" runat="server"><asp:ListItem Value="O" Selected="True">O</asp:ListItem><asp:ListItem Value="C">C</asp:ListItem></asp:RadioButtonList>
     <asp:Label ID="lblImage" runat="server" />
-    <asp:Button ID="btnAttachedFiles" Text="Attached files" runat="server" />
-    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnAttachedFiles" Text="<%$ Resources:SupplyTrack, AttachedFiles %>" runat="server" />
+    <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_Click" />
     <asp:Label ID="lblMessageError" runat="server" />
     <asp:Label ID="lblCountResults" runat="server" />
     <table><tr id="trDetailResult" runat="server"><td></td></tr></table>
@@ -60,7 +60,7 @@
             </asp:TemplateField>
             <asp:CommandField ShowDeleteButton="true" />
         </Columns>
-        <EmptyDataTemplate>Destiny <asp:DropDownList ID="ddlDestiny" runat="server" />Part model <uc:SupplyTrackAutocompleteNoRequired ID="txtPartModel" runat="server" WebServiceType="Part" />Qty <asp:TextBox ID="txtQty" runat="server" /><asp:Button ID="btnAddNewItem" Text="Add new item" runat="server" OnClick="btnAddNewItem_Click" CausesValidation="false" /></EmptyDataTemplate>
+        <EmptyDataTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Destiny %>" /> <asp:DropDownList ID="ddlDestiny" runat="server" /><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PartModel %>" /> <uc:SupplyTrackAutocompleteNoRequired ID="txtPartModel" runat="server" WebServiceType="Part" /><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Quantity %>" /> <asp:TextBox ID="txtQty" runat="server" /><asp:Button ID="btnAddNewItem" Text="Add new item" runat="server" OnClick="btnAddNewItem_Click" CausesValidation="false" /></EmptyDataTemplate>
     </asp:GridView>
     <asp:Button ID="btnSaldar" Text="Saldar" runat="server" OnClick="btnSaldar_Click" />
     <asp:Label ID="lblMessage" runat="server" />

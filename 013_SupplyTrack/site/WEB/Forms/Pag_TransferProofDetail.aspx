@@ -5,8 +5,8 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <div id="lblTitulo" runat="server"></div>
-    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" CausesValidation="false" />
-    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" CausesValidation="false" />
+    <asp:Button ID="btnNew" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNew_Click" CausesValidation="false" />
+    <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnSearch_Click" CausesValidation="false" />
     <asp:HiddenField ID="hdnIdTransfer" runat="server" />
     <asp:HiddenField ID="hdnIdDetail" runat="server" />
     <asp:Label ID="lblFolio" runat="server" />
@@ -14,16 +14,16 @@
     <asp:Label ID="lblPeriod" runat="server" />
     <asp:Label ID="lblDatePeriod" runat="server" />
     <asp:Label ID="lblDestiny" runat="server" />
-    Destiny <asp:DropDownList ID="ddlDestiny" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Destiny %>" /> <asp:DropDownList ID="ddlDestiny" runat="server" />
     <asp:CompareValidator ID="cvDestiny" runat="server" ControlToValidate="ddlDestiny" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Label ID="lblCantidad" runat="server" />
-    Quantity <asp:TextBox ID="txtQuantity" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Quantity %>" /> <asp:TextBox ID="txtQuantity" runat="server" />
     <asp:RequiredFieldValidator ID="rfvQty" runat="server" ControlToValidate="txtQuantity" Text="*" />
     <asp:Label ID="lblPartModel" runat="server" />
-    Part <uc:SupplyTrackAutocompleteAdd ID="acPart" runat="server" WebServiceType="Part" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Part %>" /> <uc:SupplyTrackAutocompleteAdd ID="acPart" runat="server" WebServiceType="Part" />
     <asp:Label ID="lblQuantity" runat="server" />
     <asp:Label ID="lblQuantityResult" runat="server" />
-    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_Click" />
     <asp:Label ID="lblMessageError" runat="server" />
     <asp:Label ID="lblCountResults" runat="server" />
     <asp:GridView ID="grdResult" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnRowDataBound="grdResult_RowDataBound" OnRowDeleting="grdResult_RowDeleting" OnPageIndexChanging="grdResult_PageIndexChanging">

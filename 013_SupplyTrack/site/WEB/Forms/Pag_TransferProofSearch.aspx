@@ -8,12 +8,12 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <div id="lblTitulo" runat="server"></div>
-    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" />
-    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
+    <asp:Button ID="btnNew" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNew_Click" />
+    <asp:Button ID="btnClearFields" Text="<%$ Resources:SupplyTrack, ClearFields %>" runat="server" OnClick="btnClearFields_Click" />
     <asp:Label ID="lblFolio" runat="server" />
     Folio <asp:TextBox ID="txtFolio" runat="server" />
     <asp:Label ID="lblExpeditionDate" runat="server" />
-    From <asp:TextBox ID="txtFrom" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, From %>" /> <asp:TextBox ID="txtFrom" runat="server" />
     <dramcale:Calendar ID="calFrom" runat="server" />
     <ajax:MaskedEditExtender ID="mmeFrom" runat="server" TargetControlID="txtFrom" Mask="99/99/9999" MaskType="Date" />
     To <asp:TextBox ID="txtTo" runat="server" />
@@ -27,11 +27,11 @@
     <dramcale:Calendar ID="calToPeriod" runat="server" />
     <ajax:MaskedEditExtender ID="meeToPeriod" runat="server" TargetControlID="txtToPeriod" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblType" runat="server" />
-    Type <asp:RadioButtonList ID="rblType" runat="server"><asp:ListItem Value="A" Selected="True">A</asp:ListItem><asp:ListItem Value="O">O</asp:ListItem><asp:ListItem Value="C">C</asp:ListItem></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Type %>" /> <asp:RadioButtonList ID="rblType" runat="server"><asp:ListItem Value="A" Selected="True">A</asp:ListItem><asp:ListItem Value="O">O</asp:ListItem><asp:ListItem Value="C">C</asp:ListItem></asp:RadioButtonList>
     <asp:Label ID="lblCustomer" runat="server" />
     <uc:SupplyTrackAutocompleteNoRequired ID="acCustomer" runat="server" WebServiceType="Customer" />
     <asp:Label ID="lblSearch" runat="server" />
-    Search <asp:RadioButtonList ID="rblSearch" runat="server"><asp:ListItem Value="C" Selected="True">C</asp:ListItem><asp:ListItem Value="D">D</asp:ListItem></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Search %>" /> <asp:RadioButtonList ID="rblSearch" runat="server"><asp:ListItem Value="C" Selected="True">C</asp:ListItem><asp:ListItem Value="D">D</asp:ListItem></asp:RadioButtonList>
     <table><tr id="trDetails" runat="server"><td></td></tr></table>
     <asp:Label ID="lblDestino" runat="server" />
     <asp:DropDownList ID="ddlDestiny" runat="server" />
@@ -40,10 +40,10 @@
     <asp:Label ID="lblToQuantity" runat="server" />
     Quantity end <asp:TextBox ID="txtQuantityEnd" runat="server" />
     <asp:Label ID="lblPartModel" runat="server" />
-    Part <uc:SupplyTrackAutocompleteAdd ID="acPart" runat="server" WebServiceType="Part" />
-    Quantity <asp:RadioButtonList ID="rblQuantity" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Part %>" /> <uc:SupplyTrackAutocompleteAdd ID="acPart" runat="server" WebServiceType="Part" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Quantity %>" /> <asp:RadioButtonList ID="rblQuantity" runat="server" />
     <asp:Label ID="lblDocument" runat="server" />
-    Document <asp:TextBox ID="txtDocument" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Document %>" /> <asp:TextBox ID="txtDocument" runat="server" />
     <asp:Button ID="btnTool" Text="Tool" runat="server" />
     <asp:Label ID="lblImpoExpoDate" runat="server" />
     From pedimento <asp:TextBox ID="txtFromPedimento" runat="server" />
@@ -52,7 +52,7 @@
     To pedimento <asp:TextBox ID="txtToPedimento" runat="server" />
     <dramcale:Calendar ID="calToPedimento" runat="server" />
     <ajax:MaskedEditExtender ID="mmeToPedimento" runat="server" TargetControlID="txtToPedimento" Mask="99/99/9999" MaskType="Date" />
-    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
+    <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnSearch_Click" />
     <asp:Label ID="lblMessageError" runat="server" />
     <asp:Label ID="lblCountResults" runat="server" />
     <table><tr id="trHeaderResult" runat="server"><td></td></tr></table>

@@ -6,9 +6,9 @@
      (no field in the code: its handler btnUpdate_Click) reads the month, year and type of load again. --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     Transport supplier <uc:SupplyTrackSearchEntity ID="seTransportSupplier" runat="server" />
-    Months <asp:DropDownList ID="ddlMonths" runat="server" />
-    Year <asp:TextBox ID="txtYear" runat="server" />
-    Operation type <asp:RadioButtonList ID="rblOperationType" runat="server" AppendDataBoundItems="true" DataTextField="Name" DataValueField="IdCatalog" RepeatDirection="Horizontal">
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Months %>" /> <asp:DropDownList ID="ddlMonths" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Year %>" /> <asp:TextBox ID="txtYear" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OperationType %>" /> <asp:RadioButtonList ID="rblOperationType" runat="server" AppendDataBoundItems="true" DataTextField="Name" DataValueField="IdCatalog" RepeatDirection="Horizontal">
         <asp:ListItem Value="-1" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" />
     </asp:RadioButtonList>
     <asp:Button ID="btnUpdate" runat="server" Text="OK" OnClick="btnUpdate_Click" />

@@ -32,7 +32,7 @@
         </Templates>
     </ogrid:Grid>
     <asp:Label ID="lblErrors" runat="server" />
-    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_OnClick" Enabled="false" />
+    <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_OnClick" Enabled="false" />
     <asp:HiddenField ID="hdnSelected" runat="server" />
     <asp:HiddenField ID="hdnMaxSelected" runat="server" />
     </ContentTemplate></asp:UpdatePanel>

@@ -5,7 +5,7 @@
     File <asp:FileUpload ID="uplFile" runat="server" />
     <asp:RequiredFieldValidator ID="rfvuplFile" runat="server" ControlToValidate="uplFile" Text="*" />
     <asp:Label ID="lblMessage" runat="server" />
-    <asp:Button ID="btnUpload" Text="Upload" runat="server" OnClick="btnUpload_Click" />
+    <asp:Button ID="btnUpload" Text="<%$ Resources:SupplyTrack, Upload %>" runat="server" OnClick="btnUpload_Click" />
     <asp:Label ID="lblCount" runat="server" />
     <asp:Label ID="lblUpdated" runat="server" />
     <asp:Label ID="lblViewUpdated" runat="server" />

@@ -7,9 +7,9 @@
     <table>
         <tr><td><asp:Label ID="lblUser" runat="server" /></td><td><asp:Label ID="lblUserName" runat="server" /></td></tr>
         <tr><td><asp:Label ID="lblEjecutivo" runat="server" /></td><td><asp:Label ID="lblExceptions" runat="server" /></td></tr>
-        <tr><td><asp:Label ID="lblViewLogin" Text="View login" runat="server" AssociatedControlID="ddlViewLogin" /></td><td><asp:DropDownList ID="ddlViewLogin" runat="server" /></td></tr>
+        <tr><td><asp:Label ID="lblViewLogin" Text="<%$ Resources:SupplyTrack, ViewLogin %>" runat="server" AssociatedControlID="ddlViewLogin" /></td><td><asp:DropDownList ID="ddlViewLogin" runat="server" /></td></tr>
     </table>
-    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_Click" />
     <asp:Label ID="lblGuardado" runat="server" />
     </ContentTemplate></asp:UpdatePanel>
 </asp:Content>

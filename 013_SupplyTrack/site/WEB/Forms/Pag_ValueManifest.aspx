@@ -14,10 +14,10 @@
     <asp:Button ID="btnOpenIncrementables" Text="<%$ Resources:SupplyTrack, Open %>" runat="server" CausesValidation="false" style="display:none" OnClick="btnOpenIncrementables_Click" />
     <asp:Button ID="btnOpenDecrementables" Text="Open decrementables" runat="server" CausesValidation="false" style="display:none" OnClick="btnOpenDecrementables_Click" />
     <asp:Label ID="lblTitle" runat="server" />
-    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_OnClick" CausesValidation="false" />
-    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_OnClick" CausesValidation="false" />
-    <asp:Button ID="btnPrint" Text="Print" runat="server" OnClick="btnPrint_OnClick" />
-    <asp:Button ID="btnSearch" Text="Search" runat="server" />
+    <asp:Button ID="btnNew" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNew_OnClick" CausesValidation="false" />
+    <asp:Button ID="btnClearFields" Text="<%$ Resources:SupplyTrack, ClearFields %>" runat="server" OnClick="btnClearFields_OnClick" CausesValidation="false" />
+    <asp:Button ID="btnPrint" Text="<%$ Resources:SupplyTrack, btnPrint %>" runat="server" OnClick="btnPrint_OnClick" />
+    <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" />
     <asp:UpdatePanel ID="updHeader" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblRFCFirmar" runat="server" />
     RFC firmar <asp:DropDownList ID="ddlRFCFirmar" runat="server" />
@@ -57,21 +57,21 @@
     <ajax:MaskedEditExtender ID="meeInvoiceDate" runat="server" TargetControlID="txtFPP" Mask="99/99/9999" MaskType="Date" />
     <asp:RequiredFieldValidator ID="rfvtxtFFP" runat="server" ControlToValidate="txtTCP" Text="*" />
     <asp:Label ID="lblAttachedDocuments" runat="server" />
-    <input type="button" id="btnAttachedDocs" value="Attached docs" runat="server" />
+    <input type="button" id="btnAttachedDocs" value="<%$ Resources:SupplyTrack, AttachedDocs %>" runat="server" />
     <asp:Label ID="lblConfirmationUser" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel4" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblConfirmationUserV" runat="server" />
     <asp:UpdatePanel ID="upConfirmationHistory" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <asp:LinkButton ID="lkbConfirmationHistory" Text="Confirmation history" runat="server" CausesValidation="false" OnClientClick="dlgConfirmationHistory.Open();" OnClick="bindDataConfirmationHistory" />
     </ContentTemplate></asp:UpdatePanel>
-    <input type="button" id="btnViewAttachedDocs" value="View attached docs" runat="server" />
+    <input type="button" id="btnViewAttachedDocs" value="<%$ Resources:SupplyTrack, ViewAttachedDocs %>" runat="server" />
     <asp:Label ID="lblConfirmationDate" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel5" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblConfirmationDateV" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel6" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:LinkButton ID="lkbErrorLogs" Text="Error logs" runat="server" OnClick="lkbErrorLogs_OnClick" />
     <asp:Label ID="lblError" runat="server" />
-    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_OnClick" />
+    <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_OnClick" />
     <dramwind:Dialog ID="dlgPrecioPagado" runat="server">
         <asp:UpdatePanel ID="UpdatePanelPrecioPagado" runat="server" UpdateMode="Conditional"><ContentTemplate>
         <asp:GridView ID="grddlgPrecioPagado" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdMVPrecioPagado" OnPageIndexChanging="grddlgPrecioPagado_OnPageIndexChanging" OnRowCommand="grddlgPrecioPagado_RowCommand" OnRowDeleting="grddlgPrecioPagado_OnRowDeleting">
@@ -158,8 +158,8 @@
         </ContentTemplate><Triggers><asp:AsyncPostBackTrigger ControlID="btnEnviar" /></Triggers></asp:UpdatePanel>
         Confirmation send <asp:CheckBox ID="chkConfirmationSend" runat="server" />
         <asp:Label ID="lblConfirmation" runat="server" />
-        <asp:Button ID="btnSendConfirmation" Text="Send confirmation" runat="server" CausesValidation="false" OnClientClick="dlgConfirmationData.Close(); dlgWS.Open();" OnClick="btnSendConfirmation_OnClick" />
-        <asp:Button ID="btnCancelSend" Text="Cancel send" runat="server" CausesValidation="false" OnClientClick="dlgConfirmationData.Close(); return false;" />
+        <asp:Button ID="btnSendConfirmation" Text="<%$ Resources:SupplyTrack, SendConfirmation %>" runat="server" CausesValidation="false" OnClientClick="dlgConfirmationData.Close(); dlgWS.Open();" OnClick="btnSendConfirmation_OnClick" />
+        <asp:Button ID="btnCancelSend" Text="<%$ Resources:SupplyTrack, CancelSend %>" runat="server" CausesValidation="false" OnClientClick="dlgConfirmationData.Close(); return false;" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgReview" runat="server" />
     <asp:Label ID="lbldlgReview" runat="server" />
@@ -167,27 +167,27 @@
     <asp:UpdatePanel ID="UpdatePanelTotals" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblPrecioPagadoTotal" runat="server" />
     <div id="spMoneda" runat="server"></div>
-    Precio pagado total <asp:TextBox ID="txtPrecioPagadoTotal" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TotalPricePaid %>" /> <asp:TextBox ID="txtPrecioPagadoTotal" runat="server" />
     <asp:RequiredFieldValidator ID="rfvtxtPrecioPagadoTotal" runat="server" ControlToValidate="txtPrecioPagadoTotal" Text="*" />
-    <asp:Button ID="btnEditTotals" Text="Edit totals" runat="server" OnClick="btnEditTotals_OnClick" />
-    <asp:Button ID="btnAcceptTotals" Text="Accept totals" runat="server" OnClick="btnAcceptTotals_OnClick" />
-    <asp:Button ID="btnCancelTotals" Text="Cancel totals" runat="server" OnClick="btnCancelTotals_OnClick" />
+    <asp:Button ID="btnEditTotals" Text="<%$ Resources:SupplyTrack, EditTotals %>" runat="server" OnClick="btnEditTotals_OnClick" />
+    <asp:Button ID="btnAcceptTotals" Text="<%$ Resources:SupplyTrack, AcceptTotals %>" runat="server" OnClick="btnAcceptTotals_OnClick" />
+    <asp:Button ID="btnCancelTotals" Text="<%$ Resources:SupplyTrack, CancelTotals %>" runat="server" OnClick="btnCancelTotals_OnClick" />
     <asp:Label ID="lblPrecioPorPagarTotal" runat="server" />
     <div id="spMoneda2" runat="server"></div>
-    Precio por pagar total <asp:TextBox ID="txtPrecioPorPagarTotal" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TotalPriceToPay %>" /> <asp:TextBox ID="txtPrecioPorPagarTotal" runat="server" />
     <asp:RequiredFieldValidator ID="rfvtxtPrecioPorPagarTotal" runat="server" ControlToValidate="txtPrecioPorPagarTotal" Text="*" />
     <asp:Label ID="lblIncrementablesTotal" runat="server" />
     <div id="spMoneda3" runat="server"></div>
-    Incrementables total <asp:TextBox ID="txtIncrementablesTotal" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, IncrementablesTotal %>" /> <asp:TextBox ID="txtIncrementablesTotal" runat="server" />
     <asp:RequiredFieldValidator ID="rfvtxtIncrementablesTotal" runat="server" ControlToValidate="txtIncrementablesTotal" Text="*" />
     <asp:Label ID="lblDecrementablesTotal" runat="server" />
     <div id="spMoneda4" runat="server"></div>
-    Decrementables total <asp:TextBox ID="txtDecrementablesTotal" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DecrementablesTotal %>" /> <asp:TextBox ID="txtDecrementablesTotal" runat="server" />
     <asp:RequiredFieldValidator ID="rfvtxtDecrementablesTotal" runat="server" ControlToValidate="txtDecrementablesTotal" Text="*" />
     <asp:HiddenField ID="hdnValorAduanaTotalPed" runat="server" />
     <asp:Label ID="lblValorAduanaTotal" runat="server" />
     <div id="spMoneda5" runat="server"></div>
-    Valor aduana total <asp:TextBox ID="txtValorAduanaTotal" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TotalCustomsValue %>" /> <asp:TextBox ID="txtValorAduanaTotal" runat="server" />
     <img id="imgValidation" runat="server" alt="" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtPedimento" Text="*" />
     <asp:UpdatePanel ID="UpdatePanelAuditoria" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -228,11 +228,11 @@
     <asp:Label ID="lblDifValorAduana" runat="server" />
     <input type="hidden" id="txtDesplegarAuditoria" runat="server" />
     <asp:UpdatePanel ID="UpdatePanelFiles" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnEnviar" Text="Enviar" runat="server" CausesValidation="false" OnClientClick="dlgConfirmationData.Open();" OnClick="btnEnviar_OnClick" />
-    <asp:Button ID="btnUpdateStatus" Text="Update status" runat="server" OnClick="btnUpdateStatus_OnClick" />
-    <asp:Button ID="btnXMLRegistro" Text="XML registro" runat="server" CausesValidation="false" OnClientClick="window.open('Pag_DownloadFile.aspx?Tipo=ValueManifestRequest&amp;Id=' + stControl('hdnIdNManifestacionValor').value); return false;" />
-    <asp:Button ID="btnXMLConsulta" Text="XML consulta" runat="server" CausesValidation="false" OnClientClick="window.open('Pag_DownloadFile.aspx?Tipo=ValueManifestResponse&amp;Id=' + stControl('hdnIdNManifestacionValor').value); return false;" />
-    <asp:Button ID="btnXMLAcuse" Text="XML acuse" runat="server" CausesValidation="false" OnClientClick="window.open('Pag_DownloadFile.aspx?Tipo=ValueManifestAcuse&amp;Id=' + stControl('hdnIdNManifestacionValor').value); return false;" />
+    <asp:Button ID="btnEnviar" Text="<%$ Resources:SupplyTrack, Send %>" runat="server" CausesValidation="false" OnClientClick="dlgConfirmationData.Open();" OnClick="btnEnviar_OnClick" />
+    <asp:Button ID="btnUpdateStatus" Text="<%$ Resources:SupplyTrack, UpdateStatus %>" runat="server" OnClick="btnUpdateStatus_OnClick" />
+    <asp:Button ID="btnXMLRegistro" Text="<%$ Resources:SupplyTrack, RegistrationXML %>" runat="server" CausesValidation="false" OnClientClick="window.open('Pag_DownloadFile.aspx?Tipo=ValueManifestRequest&amp;Id=' + stControl('hdnIdNManifestacionValor').value); return false;" />
+    <asp:Button ID="btnXMLConsulta" Text="<%$ Resources:SupplyTrack, QueryXML %>" runat="server" CausesValidation="false" OnClientClick="window.open('Pag_DownloadFile.aspx?Tipo=ValueManifestResponse&amp;Id=' + stControl('hdnIdNManifestacionValor').value); return false;" />
+    <asp:Button ID="btnXMLAcuse" Text="<%$ Resources:SupplyTrack, AcknowledgmentXML %>" runat="server" CausesValidation="false" OnClientClick="window.open('Pag_DownloadFile.aspx?Tipo=ValueManifestAcuse&amp;Id=' + stControl('hdnIdNManifestacionValor').value); return false;" />
     <dramwind:Dialog ID="dlgWS" runat="server">
         <asp:UpdatePanel ID="UpdatePanel8" runat="server" UpdateMode="Conditional"><ContentTemplate>
         <asp:Image ID="imgLoading" runat="server" />

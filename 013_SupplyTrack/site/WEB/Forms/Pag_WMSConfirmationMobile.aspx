@@ -28,8 +28,8 @@
     <asp:Label ID="lblMessage" runat="server" />
     <asp:Button ID="btnAddItem" Text="Add item" runat="server" />
     <asp:Button ID="btnDeleteItem" Text="Delete item" runat="server" OnClick="btnDeleteItem_Click" />
-    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
-    <asp:Button ID="btnCancel" Text="Cancel" runat="server" />
+    <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnCancel" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" />
 </form>
 </body>
 </html>

@@ -12,11 +12,11 @@
     <uc:MerchandiseRequestNotificationWindow ID="stwMerchandiseRequest" runat="server" />
     <div id="lblTitulo" runat="server"></div>
     <asp:UpdatePanel ID="udpButtons" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" CausesValidation="false" />
-    <asp:Button ID="btnConsult" Text="Consult" runat="server" OnClick="btnConsult_Click" CausesValidation="false" />
-    <asp:Button ID="btnSendNotification" Text="Send notification" runat="server" OnClick="btnSendNotification_Click" />
-    <asp:Button ID="btnEventManagement" Text="Event management" runat="server" />
-    <asp:Button ID="btnSCMInvoice" Text="SCM invoice" runat="server" Visible="false" OnClientClick="var p = stControl('pnlSCMInvoice'); p.style.display = p.style.display == 'none' ? '' : 'none'; return false;" />
+    <asp:Button ID="btnNew" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNew_Click" CausesValidation="false" />
+    <asp:Button ID="btnConsult" Text="<%$ Resources:SupplyTrack, Query %>" runat="server" OnClick="btnConsult_Click" CausesValidation="false" />
+    <asp:Button ID="btnSendNotification" Text="<%$ Resources:SupplyTrack, SendNotification %>" runat="server" OnClick="btnSendNotification_Click" />
+    <asp:Button ID="btnEventManagement" Text="<%$ Resources:SupplyTrack, EventManagement %>" runat="server" />
+    <asp:Button ID="btnSCMInvoice" Text="<%$ Resources:SupplyTrack, SCMInvoice %>" runat="server" Visible="false" OnClientClick="var p = stControl('pnlSCMInvoice'); p.style.display = p.style.display == 'none' ? '' : 'none'; return false;" />
     <uc:ManualException ID="btnHeaderException" runat="server" />
     <ajax:HoverMenuExtender ID="hmeSCMInvoice" runat="server" TargetControlID="btnSCMInvoice" />
     <%-- the SCM invoices of the document (shown with the button, which the code makes visible when there are): each opens its invoice --%>
@@ -25,7 +25,7 @@
             <Columns><asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbInvoice" runat="server" Text='<%# Eval("NumeroFactura") %>' /></ItemTemplate></asp:TemplateField></Columns>
         </asp:GridView>
     </asp:Panel>
-    <input type="button" id="btnClose" value="Close" runat="server" />
+    <input type="button" id="btnClose" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <asp:UpdatePanel ID="udpMessage" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblMessage" runat="server" />
     <asp:UpdatePanel ID="udpHeader" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -66,14 +66,14 @@
     <asp:TextBox ID="txtBroker" runat="server" />
     <asp:Label ID="lblImportExportForm" runat="server" />
     <asp:TextBox ID="txtImportExportForm" runat="server" />
-    Payment date <asp:TextBox ID="txtPaymentDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PaymentDate %>" /> <asp:TextBox ID="txtPaymentDate" runat="server" />
     <dramcale:Calendar ID="calPaymentDate" runat="server" />
     <ajax:MaskedEditExtender ID="meePaymentDate" runat="server" TargetControlID="txtPaymentDate" Mask="99/99/9999" MaskType="Date" />
     <table><tr id="trImage" runat="server"><td></td></tr></table>
-    <input type="button" id="btnAttachedFiles" value="Attached files" runat="server" />
+    <input type="button" id="btnAttachedFiles" value="<%$ Resources:SupplyTrack, AttachedFiles %>" runat="server" />
     <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
     <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" CausesValidation="false" />
-    <asp:Button ID="btnSearchInOrders" Text="Search in orders" runat="server" OnClick="btnSearchInOrders_Click" CausesValidation="false" />
+    <asp:Button ID="btnSearchInOrders" Text="<%$ Resources:SupplyTrack, SearchInOrders %>" runat="server" OnClick="btnSearchInOrders_Click" CausesValidation="false" />
     <asp:UpdatePanel ID="udpReception" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="divWRP" runat="server"></div>
     <asp:Label ID="lblReceivedTitle" runat="server" />
@@ -145,9 +145,9 @@
     <input type="hidden" id="hdnApplyReverse" />
     <asp:Button ID="btnRelocation" runat="server" OnClick="btnRelocation_Click" />
     <asp:Button ID="btnCloseReception" Text="Close reception" runat="server" OnClick="btnCloseReception_Click" />
-    <asp:Button ID="btnOpenReception" Text="Open reception" runat="server" OnClick="btnOpenReception_Click" />
+    <asp:Button ID="btnOpenReception" Text="<%$ Resources:SupplyTrack, OpenReception %>" runat="server" OnClick="btnOpenReception_Click" />
     <asp:Button ID="btnApplyReception" Text="Apply reception" runat="server" OnClick="btnApplyReception_Click" />
-    <asp:Button ID="btnReload" Text="Reload" runat="server" OnClick="btnReload_Click" />
+    <asp:Button ID="btnReload" Text="<%$ Resources:SupplyTrack, Reload %>" runat="server" OnClick="btnReload_Click" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
     <dramwind:Dialog ID="dlgSubMaquila" runat="server">

@@ -3,7 +3,7 @@
 <%-- Pag_WMSReceptionPending (module 17): the warehouse locations the user receives at, each opening a new warehouse reception there. --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <div id="lblTitle" runat="server"></div>
-    <asp:Button ID="btnConsult" Text="Consult" runat="server" OnClick="btnConsult_Click" />
+    <asp:Button ID="btnConsult" Text="<%$ Resources:SupplyTrack, Query %>" runat="server" OnClick="btnConsult_Click" />
     <asp:Label ID="lblMessage" runat="server" />
     <obougrid:Grid ID="grdWMSReceptionPending" runat="server" AutoGenerateColumns="false">
       <Columns>

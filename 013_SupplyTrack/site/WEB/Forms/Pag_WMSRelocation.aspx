@@ -8,31 +8,31 @@
     <uc:MerchandiseRequestNotificationWindow ID="stwMerchandiseRequest" runat="server" />
     <asp:UpdatePanel ID="UdPWMSRelocation" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="lblTitle" runat="server"></div>
-    <asp:Button ID="btnCargoRelease" Text="Cargo release" runat="server" OnClick="btnCargoRelease_Click" />
+    <asp:Button ID="btnCargoRelease" Text="<%$ Resources:SupplyTrack, CargoRelease %>" runat="server" OnClick="btnCargoRelease_Click" />
     <asp:Button ID="btnWWithdrawal" Text="<%$ Resources:SupplyTrack, Withdrawal %>" runat="server" OnClick="btnCargoRelease_Click" />
     <asp:Label ID="lblNumber" runat="server" />
     <asp:Label ID="lbl_Number" runat="server" />
     <asp:Label ID="lblPart" runat="server" />
     <asp:TextBox ID="txtPart" runat="server" />
-    <asp:Button ID="btnValidatePart" Text="Validate part" runat="server" OnClick="btnValidatePart_Click" />
-    <input type="button" id="btnSearchPart" value="Search part" runat="server" disabled="disabled" onclick="OpenWindowSearchPart()" />
+    <asp:Button ID="btnValidatePart" Text="<%$ Resources:SupplyTrack, ValidatePart %>" runat="server" OnClick="btnValidatePart_Click" />
+    <input type="button" id="btnSearchPart" value="<%$ Resources:SupplyTrack, SearchPart %>" runat="server" disabled="disabled" onclick="OpenWindowSearchPart()" />
     <asp:HiddenField ID="hdnPartId" runat="server" />
     <asp:Label ID="lblCompanyName" runat="server" />
     <asp:Label ID="lbl_CompanyName" runat="server" />
     <asp:Label ID="lblModel" runat="server" />
     <asp:TextBox ID="txtModel" runat="server" />
-    <asp:Button ID="btnValidateModel" Text="Validate model" runat="server" OnClick="btnValidateModel_Click" />
-    <input type="button" id="btnSearchModel" value="Search model" runat="server" disabled="disabled" onclick="OpenWindowSearchModel()" />
+    <asp:Button ID="btnValidateModel" Text="<%$ Resources:SupplyTrack, ValidateModel %>" runat="server" OnClick="btnValidateModel_Click" />
+    <input type="button" id="btnSearchModel" value="<%$ Resources:SupplyTrack, SearchModel %>" runat="server" disabled="disabled" onclick="OpenWindowSearchModel()" />
     <asp:HiddenField ID="hdnModelId" runat="server" />
     <asp:Label ID="lblLocationNumber" runat="server" />
     <asp:TextBox ID="txtLocationNumber" runat="server" />
-    <asp:Button ID="btnValidateLocation" Text="Validate location" runat="server" OnClick="btnValidateLocation_Click" />
-    <input type="button" id="btnSearchLocation" value="Search location" runat="server" onclick="OpenWindowSearchLocation()" />
+    <asp:Button ID="btnValidateLocation" Text="<%$ Resources:SupplyTrack, ValidateLocation %>" runat="server" OnClick="btnValidateLocation_Click" />
+    <input type="button" id="btnSearchLocation" value="<%$ Resources:SupplyTrack, SearchLocation %>" runat="server" onclick="OpenWindowSearchLocation()" />
     <asp:HiddenField ID="hdnDestinationId" runat="server" />
     <asp:Label ID="lblReception" runat="server" />
     <asp:TextBox ID="txtReception" runat="server" />
-    <asp:Button ID="btnValidateReception" Text="Validate reception" runat="server" OnClick="btnValidateReception_Click" />
-    <input type="button" id="btnSearchReception" value="Search reception" runat="server" disabled="disabled" onclick="OpenWindowSearchReception()" />
+    <asp:Button ID="btnValidateReception" Text="<%$ Resources:SupplyTrack, ValidateReception %>" runat="server" OnClick="btnValidateReception_Click" />
+    <input type="button" id="btnSearchReception" value="<%$ Resources:SupplyTrack, SearchReception %>" runat="server" disabled="disabled" onclick="OpenWindowSearchReception()" />
     <asp:HiddenField ID="hdnReceptionId" runat="server" />
     <asp:Label ID="lblType" runat="server" />
     <asp:Label ID="lbl_Type" runat="server" />

@@ -3,7 +3,7 @@
 <%-- Pag_YMSReceptionPending (module 17): the yard locations the user receives at, each opening a new yard reception there. --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <div id="lblTitle" runat="server"></div>
-    <asp:Button ID="btnConsult" Text="Consult" runat="server" OnClick="btnConsult_Click" />
+    <asp:Button ID="btnConsult" Text="<%$ Resources:SupplyTrack, Query %>" runat="server" OnClick="btnConsult_Click" />
     <asp:Button ID="btnReceive" Text="Receive" runat="server" OnClick="btnReceive_OnClick" />
     <asp:Label ID="lblHeaderMessages" runat="server" />
     <obougrid:Grid ID="grdYMSReceptionPending" runat="server" AutoGenerateColumns="false">

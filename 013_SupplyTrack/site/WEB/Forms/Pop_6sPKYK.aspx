@@ -6,7 +6,7 @@
 <%@ Register TagPrefix="uc" TagName="AutocompleteAdd" Src="~/WEB/UserControls/SupplyTrackAutocompleteAdd.ascx" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="scriptM" runat="server" />
-    <input type="button" id="btnClose" value="Close" runat="server" />
+    <input type="button" id="btnClose" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <asp:Label ID="lblCause" runat="server" />
     <asp:Label ID="lblDescription" runat="server" />
     <asp:Label ID="lblCauseFactor" runat="server" />
@@ -47,7 +47,7 @@
         <asp:BoundField DataField="Currency" ReadOnly="true" Visible="false" />
       </Columns>
     </asp:GridView>
-    <asp:Button ID="btnUpdate" Text="Update" runat="server" OnClick="btnUpdate_Click" CausesValidation="false" />
+    <asp:Button ID="btnUpdate" Text="<%$ Resources:SupplyTrack, Update %>" runat="server" OnClick="btnUpdate_Click" CausesValidation="false" />
     <asp:Button ID="btnCloseCase" Text="Close case" runat="server" OnClick="btnCloseCase_Click" CausesValidation="false" />
     <table id="tblCloseCase" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblTilteCloseCase" runat="server" />
@@ -83,7 +83,7 @@
     </asp:GridView>
     </td></tr></table>
     <asp:Label ID="lblExceptions" runat="server" />
-    <asp:Button ID="btnBack" Text="Back" runat="server" OnClick="btnBack_Click" />
+    <asp:Button ID="btnBack" Text="<%$ Resources:SupplyTrack, Back %>" runat="server" OnClick="btnBack_Click" />
     <asp:Button ID="btnNext" Text="Next" runat="server" OnClick="btnNext_Click" CausesValidation="false" />
     <asp:Button ID="btnFinish" Text="Finish" runat="server" OnClick="btnFinish_Click" ValidationGroup="CloseCase" />
     <table id="tblCloseCaseSolved" runat="server"><tr><td></td></tr></table>

@@ -33,13 +33,13 @@
             </asp:TemplateField>
         </Columns>
         <EmptyDataTemplate>
-            First reference <asp:TextBox ID="txtFirstReference" runat="server" />
-            First quantity <asp:TextBox ID="txtFirstQuantity" runat="server" />
+            <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FirstReference %>" /> <asp:TextBox ID="txtFirstReference" runat="server" />
+            <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FirstQuantity %>" /> <asp:TextBox ID="txtFirstQuantity" runat="server" />
             <asp:Button ID="btnAddFirstRecord" runat="server" Text="Add" OnClick="btnAddFirstRecord_OnClick" />
         </EmptyDataTemplate>
     </asp:GridView>
     <asp:Label ID="lblTotalAdvancedPayment" runat="server" />
-    <asp:Button ID="btnApply" Text="Apply" runat="server" />
+    <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" />
 <script type="text/javascript">
 function ApplyAdvancedPayment() {
     var doc = window.opener && window.opener.document;

@@ -5,7 +5,7 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="Manager" runat="server" />
     <div id="lblTitulo" runat="server"></div>
-    <input type="button" id="btnCerrar" value="Cerrar" runat="server" />
+    <input type="button" id="btnCerrar" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <asp:UpdateProgress ID="pgsGrdPaymentPeriods" runat="server"><ProgressTemplate></ProgressTemplate></asp:UpdateProgress>
     <asp:UpdatePanel ID="udpGrdPaymentPeriods" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblMessages" runat="server" />

@@ -6,11 +6,11 @@
     <asp:Label ID="lblMessages" runat="server" />
     <asp:TextBox ID="lblName" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="lblShortName" Text="*" />
-    Short name <asp:TextBox ID="lblShortName" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ShortName %>" /> <asp:TextBox ID="lblShortName" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator2" runat="server" ControlToValidate="lblShortName" Text="*" />
-    Url page <asp:TextBox ID="lblUrlPage" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UrlPage %>" /> <asp:TextBox ID="lblUrlPage" runat="server" />
     <asp:RegularExpressionValidator ID="regPgWeb1" runat="server" ControlToValidate="lblUrlPage" ValidationExpression=".*" Text="*" />
-    <asp:Button ID="Apply" Text="Apply" runat="server" OnClick="Apply_Click" />
+    <asp:Button ID="Apply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="Apply_Click" />
     <obougrid:Grid ID="grdCarrier3" runat="server" ClientSideEvents-OnClientSelect="onSelectRecordGridObout" AutoGenerateColumns="false">
       <Columns>
         <obougrid:Column DataField="IdCarrier3" Visible="false" />

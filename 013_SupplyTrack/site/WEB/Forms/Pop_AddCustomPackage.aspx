@@ -7,10 +7,10 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:UpdatePanel ID="udpCustomPackage" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="lblTitulo" runat="server"></div>
-    <input type="button" id="btnClose" value="Close" runat="server" />
+    <input type="button" id="btnClose" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <asp:Label ID="lblPrefix" runat="server" />
     <asp:TextBox ID="txtPrefix" runat="server" />
-    Part model <asp:RadioButtonList ID="rblPartModel" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblPartModel_SelectedIndexChanged"><asp:ListItem Value="P" Text="<%$ Resources:SupplyTrack, Part %>" Selected="True" /><asp:ListItem Value="M" Text="<%$ Resources:SupplyTrack, Model %>" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PartModel %>" /> <asp:RadioButtonList ID="rblPartModel" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblPartModel_SelectedIndexChanged"><asp:ListItem Value="P" Text="<%$ Resources:SupplyTrack, Part %>" Selected="True" /><asp:ListItem Value="M" Text="<%$ Resources:SupplyTrack, Model %>" /></asp:RadioButtonList>
     <asp:Label ID="lblStartIn" runat="server" />
     <asp:TextBox ID="txtStartIn" runat="server" />
     <asp:RequiredFieldValidator ID="rfvStartsIn" runat="server" ControlToValidate="txtStartIn" Text="*" />
@@ -20,11 +20,11 @@
     <asp:TextBox ID="txtSKU" runat="server" />
     <asp:Label ID="lblPackageType" runat="server" />
     <webc:DropDownListEx ID="ddlPackageType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPackageType_SelectedIndexChanged" />
-    <asp:Button ID="btnPackage" Text="Package" runat="server" OnClientClick="OpenWindowPackaging(); return false;" />
+    <asp:Button ID="btnPackage" Text="<%$ Resources:SupplyTrack, Package %>" runat="server" OnClientClick="OpenWindowPackaging(); return false;" />
     <asp:CompareValidator ID="cvPackageType" runat="server" ControlToValidate="txtPackagekg" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Label ID="lblUseType" runat="server" />
     <webc:DropDownListEx ID="ddlUseType" runat="server" />
-    <asp:Button ID="btnUse" Text="Use" runat="server" OnClientClick="OpenWindowUse(); return false;" />
+    <asp:Button ID="btnUse" Text="<%$ Resources:SupplyTrack, Use %>" runat="server" OnClientClick="OpenWindowUse(); return false;" />
     <asp:CompareValidator ID="cvUseType" runat="server" ControlToValidate="txtStartIn" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Label ID="lblPackageTypeTemplate" runat="server" />
     <webc:DropDownListEx ID="ddlPackageTypeTemplate" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPackageTypeTemplate_SelectedIndexChanged" />
@@ -32,7 +32,7 @@
     <asp:CheckBox ID="ckbSerialNumber" runat="server" />
     <asp:Label ID="lblMaterialType" runat="server" />
     <webc:DropDownListEx ID="ddlMaterialType" runat="server" />
-    <asp:Button ID="btnMaterials" Text="Materials" runat="server" OnClientClick="OpenWindowMaterials(); return false;" />
+    <asp:Button ID="btnMaterials" Text="<%$ Resources:SupplyTrack, Materials %>" runat="server" OnClientClick="OpenWindowMaterials(); return false;" />
     <asp:CompareValidator ID="cvMaterialType" runat="server" ControlToValidate="txtStartIn" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Label ID="lblDimentions" runat="server" />
     <asp:Label ID="lblWeight" runat="server" />
@@ -90,7 +90,7 @@
         <Columns><asp:TemplateField><ItemTemplate><asp:Label ID="lblIdBLPackage" runat="server" Text='<%# Eval("IdBLPackage") %>' /></ItemTemplate></asp:TemplateField><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:TemplateField><ItemTemplate><asp:TextBox ID="txtPackingTemp" runat="server" />Package quantity temp <asp:TextBox ID="txtPackageQuantityTemp" runat="server" /></ItemTemplate></asp:TemplateField><asp:BoundField /><asp:TemplateField><ItemTemplate><asp:Label ID="lblSee" runat="server" /><asp:Label ID="lblIdentifierSerial" runat="server" Visible="false" /><asp:Button ID="btnIdentifiers" Text="Identifiers" runat="server" Visible="false" /><dramflyo:Flyout ID="FlyoutVer" runat="server" AttachTo="btnIdentifiers"><asp:Button ID="btnFilter" Text="Filter" runat="server" CommandName="FilterIdentifier" CausesValidation="false" /><asp:GridView ID="grdIdentifier" runat="server" AutoGenerateColumns="false" AllowPaging="true" ShowFooter="true" OnRowDataBound="grdIdentifier_RowDataBound" OnPageIndexChanging="grdIdentifier_PageIndexChanging"><Columns><asp:TemplateField><ItemTemplate><%# Eval("Number") %></ItemTemplate><FooterTemplate>Number <asp:TextBox ID="txtNumber" runat="server" /></FooterTemplate></asp:TemplateField><asp:TemplateField><ItemTemplate><%# Eval("SerialNumber") %></ItemTemplate><FooterTemplate>Serial number <asp:TextBox ID="txtSerialNumber" runat="server" /></FooterTemplate></asp:TemplateField></Columns></asp:GridView></dramflyo:Flyout></ItemTemplate></asp:TemplateField></Columns>
     </asp:GridView>
     <asp:Label ID="lblMessage" runat="server" />
-    <asp:Button ID="btnCatalogs" Text="Catalogs" runat="server" OnClick="btnCatalogs_Click" />
+    <asp:Button ID="btnCatalogs" Text="<%$ Resources:SupplyTrack, Catalogs %>" runat="server" OnClick="btnCatalogs_Click" />
     <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />

@@ -6,10 +6,10 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:UpdatePanel ID="udpCustomPrePackage" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="lblTitulo" runat="server"></div>
-    <input type="button" id="btnClose" value="Close" runat="server" />
+    <input type="button" id="btnClose" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <asp:Label ID="lblPrefix" runat="server" />
     <asp:TextBox ID="txtPrefix" runat="server" />
-    Part model <asp:RadioButtonList ID="rblPartModel" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblPartModel_SelectedIndexChanged"><asp:ListItem Value="P" Text="<%$ Resources:SupplyTrack, Part %>" Selected="True" /><asp:ListItem Value="M" Text="<%$ Resources:SupplyTrack, Model %>" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PartModel %>" /> <asp:RadioButtonList ID="rblPartModel" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblPartModel_SelectedIndexChanged"><asp:ListItem Value="P" Text="<%$ Resources:SupplyTrack, Part %>" Selected="True" /><asp:ListItem Value="M" Text="<%$ Resources:SupplyTrack, Model %>" /></asp:RadioButtonList>
     <asp:Label ID="lblStartIn" runat="server" />
     <asp:TextBox ID="txtStartIn" runat="server" />
     <asp:RequiredFieldValidator ID="rfvStartsIn" runat="server" ControlToValidate="txtStartIn" />
@@ -19,11 +19,11 @@
     <asp:TextBox ID="txtSKU" runat="server" />
     <asp:Label ID="lblPackageType" runat="server" />
     <webc:DropDownListEx ID="ddlPackageType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPackageType_SelectedIndexChanged" />
-    <asp:Button ID="btnPackage" Text="Package" runat="server" />
+    <asp:Button ID="btnPackage" Text="<%$ Resources:SupplyTrack, Package %>" runat="server" />
     <asp:CompareValidator ID="cvPackageType" runat="server" ControlToValidate="txtPackagekg" Operator="DataTypeCheck" Type="String" />
     <asp:Label ID="lblUseType" runat="server" />
     <webc:DropDownListEx ID="ddlUseType" runat="server" />
-    <asp:Button ID="btnUse" Text="Use" runat="server" />
+    <asp:Button ID="btnUse" Text="<%$ Resources:SupplyTrack, Use %>" runat="server" />
     <asp:CompareValidator ID="cvUseType" runat="server" ControlToValidate="txtStartIn" Operator="DataTypeCheck" Type="String" />
     <asp:Label ID="lblPackageTypeTemplate" runat="server" />
     <webc:DropDownListEx ID="ddlPackageTypeTemplate" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPackageTypeTemplate_SelectedIndexChanged" />
@@ -31,7 +31,7 @@
     <asp:CheckBox ID="ckbSerialNumber" runat="server" />
     <asp:Label ID="lblMaterialType" runat="server" />
     <webc:DropDownListEx ID="ddlMaterialType" runat="server" />
-    <asp:Button ID="btnMaterials" Text="Materials" runat="server" />
+    <asp:Button ID="btnMaterials" Text="<%$ Resources:SupplyTrack, Materials %>" runat="server" />
     <asp:CompareValidator ID="cvMaterialType" runat="server" ControlToValidate="txtStartIn" Operator="DataTypeCheck" Type="String" />
     <asp:Label ID="lblDimentions" runat="server" />
     <asp:Label ID="lblWeight" runat="server" />

@@ -6,11 +6,11 @@
     <asp:ScriptManager ID="Manager" runat="server" />
     <span id="lblTitle" runat="server"></span>
     <table>
-        <tr><td><asp:Label ID="lblCompany" Text="Company" runat="server" /></td>
+        <tr><td><asp:Label ID="lblCompany" Text="<%$ Resources:SupplyTrack, Company %>" runat="server" /></td>
             <td><uc:SupplyTrackAutocompleteAdd ID="acCompany" runat="server" WebServiceType="Company" OnSelect="acCompany_Select" /></td></tr>
         <tr><td><asp:Label ID="lblProfile" runat="server" /></td>
             <td><asp:UpdatePanel ID="upProfile" runat="server"><ContentTemplate>
-                Profile <asp:DropDownList ID="ddlProfile" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlProfile_Change" />
+                <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Profile %>" /> <asp:DropDownList ID="ddlProfile" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlProfile_Change" />
             </ContentTemplate></asp:UpdatePanel></td></tr>
     </table>
     <asp:UpdatePanel ID="upResults" runat="server"><ContentTemplate>
@@ -28,6 +28,6 @@
             </Columns>
         </asp:GridView>
         <asp:Label ID="lblQtyUsers" runat="server" />
-        <asp:Button ID="btnAdd" Text="Add" runat="server" OnClick="btnAdd_Click" Visible="false" CausesValidation="false" />
+        <asp:Button ID="btnAdd" Text="<%$ Resources:SupplyTrack, Add %>" runat="server" OnClick="btnAdd_Click" Visible="false" CausesValidation="false" />
     </ContentTemplate></asp:UpdatePanel>
 </asp:Content>

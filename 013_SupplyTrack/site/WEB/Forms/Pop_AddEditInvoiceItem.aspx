@@ -29,11 +29,11 @@
     <asp:TextBox ID="txtItem" runat="server" />
     <asp:RegularExpressionValidator ID="revItem" runat="server" ControlToValidate="txtItem" ValidationExpression=".*" Text="*" />
     Part model supplier <asp:TextBox ID="txtPartModelSupplier" runat="server" />
-    Reference number <asp:TextBox ID="txtReferenceNumber" runat="server" />
-    Part model <asp:TextBox ID="txtPartModel" runat="server" onchange="ValidatePartModel()" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ReferenceNumber %>" /> <asp:TextBox ID="txtReferenceNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PartModel %>" /> <asp:TextBox ID="txtPartModel" runat="server" onchange="ValidatePartModel()" />
     <asp:HiddenField ID="hdnIdPartModel" runat="server" Value="-1" />
     <div id="lblItemCategory" runat="server"></div>
-    Item category <asp:DropDownList ID="ddlItemCategory" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ItemCategory %>" /> <asp:DropDownList ID="ddlItemCategory" runat="server" />
     <asp:HiddenField ID="hdnItemCategory" runat="server" Value="-1" />
     Part model description <asp:TextBox ID="txtPartModelDescription" runat="server" />
     <asp:HiddenField ID="hdnPartModelDescription" runat="server" />
@@ -42,52 +42,52 @@
     CMU <asp:DropDownList ID="ddlCMU" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlCMU_SelectedIndexChanged" />
     <asp:Label ID="lblCMU" runat="server" />
     <asp:HiddenField ID="hdnIdCMU" runat="server" />
-    CMU quantity <asp:TextBox ID="txtCMUQuantity" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CMUQuantity %>" /> <asp:TextBox ID="txtCMUQuantity" runat="server" />
     <asp:RegularExpressionValidator ID="revCMUQuantity" runat="server" ControlToValidate="txtCMUQuantity" ValidationExpression=".*" Text="*" />
     PMU <asp:DropDownList ID="ddlPMU" runat="server" />
     <asp:Label ID="lblPMU" runat="server" />
     <asp:HiddenField ID="hdnIdPMU" runat="server" />
-    PMU quantity <asp:TextBox ID="txtPMUQuantity" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PMUQuantity %>" /> <asp:TextBox ID="txtPMUQuantity" runat="server" />
     <asp:RegularExpressionValidator ID="revPMUQuantity" runat="server" ControlToValidate="txtPMUQuantity" ValidationExpression=".*" Text="*" />
-    Unitary price <asp:TextBox ID="txtUnitaryPrice" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UnitaryPrice %>" /> <asp:TextBox ID="txtUnitaryPrice" runat="server" />
     <asp:RegularExpressionValidator ID="revUnitaryPrice" runat="server" ControlToValidate="txtUnitaryPrice" ValidationExpression=".*" Text="*" />
     PIN <asp:TextBox ID="txtPIN" runat="server" />
     <table><tr><td id="ValueAddOrRate" runat="server"></td></tr></table>
-    Rate <asp:RadioButtonList ID="rbl_Rate" runat="server" RepeatDirection="Horizontal" AutoPostBack="true" OnSelectedIndexChanged="rbl_Rate_OnSelectedIndexChanged"><asp:ListItem Value="0" Selected="True" Text="<%$ Resources:SupplyTrack, Rate %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, ValueAdded %>" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Rate %>" /> <asp:RadioButtonList ID="rbl_Rate" runat="server" RepeatDirection="Horizontal" AutoPostBack="true" OnSelectedIndexChanged="rbl_Rate_OnSelectedIndexChanged"><asp:ListItem Value="0" Selected="True" Text="<%$ Resources:SupplyTrack, Rate %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, ValueAdded %>" /></asp:RadioButtonList>
     <asp:HiddenField ID="hddValueAddOrRate" runat="server" />
-    Rate <asp:TextBox ID="txtRate" runat="server" />
-    Value added <asp:TextBox ID="txtValueAdded" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Rate %>" /> <asp:TextBox ID="txtRate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ValueAdded %>" /> <asp:TextBox ID="txtValueAdded" runat="server" />
     <asp:RegularExpressionValidator ID="rexpValueAdded" runat="server" ControlToValidate="txtValueAdded" ValidationExpression=".*" Text="*" />
     <asp:RegularExpressionValidator ID="rexpRate" runat="server" ControlToValidate="txtRate" ValidationExpression=".*" Text="*" />
     Notas <asp:TextBox ID="txtNotas" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, HTSCode %>" /> <asp:TextBox ID="txtHtscode" runat="server" AutoPostBack="true" OnTextChanged="txtHtscode_TextChanged" />
     <asp:HiddenField ID="hdnIdFraction" runat="server" Value="-1" />
-    Cantidad UMT <asp:TextBox ID="txtCantidadUMT" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, QuantityUMT %>" /> <asp:TextBox ID="txtCantidadUMT" runat="server" />
     <asp:HiddenField ID="hdnUMTObligatorio" runat="server" />
     UMT <asp:DropDownList ID="cmbUMT" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbUMT_SelectedIndexChanged" />
-    Brand <asp:TextBox ID="txtBrand" runat="server" />
-    Title <asp:TextBox ID="txtTitle" runat="server" />
-    State <asp:DropDownList ID="ddlState" runat="server" DataTextField="Name" DataValueField="IdCatalog" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Brand %>" /> <asp:TextBox ID="txtBrand" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Title %>" /> <asp:TextBox ID="txtTitle" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, State %>" /> <asp:DropDownList ID="ddlState" runat="server" DataTextField="Name" DataValueField="IdCatalog" />
     <obougrid:Grid ID="grdReleases" runat="server" />
-    Model <asp:TextBox ID="txtModel" runat="server" />
-    Submodel <asp:TextBox ID="txtSubmodel" runat="server" />
-    Bundles <asp:TextBox ID="txtBundles" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Model %>" /> <asp:TextBox ID="txtModel" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Submodel %>" /> <asp:TextBox ID="txtSubmodel" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Bundles %>" /> <asp:TextBox ID="txtBundles" runat="server" />
     <asp:RegularExpressionValidator ID="revTxtBundles" runat="server" ControlToValidate="txtBundles" ValidationExpression=".*" Text="*" />
     <table><tr><td id="tdrblshowweight" runat="server"></td></tr></table>
     Show weight <asp:RadioButtonList ID="rblShowWeight" runat="server"><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, NetWeight %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, PercentWeight %>" /></asp:RadioButtonList>
     <asp:HiddenField ID="hdnShowWeight" runat="server" />
-    Weight <asp:TextBox ID="txtWeight" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Weight %>" /> <asp:TextBox ID="txtWeight" runat="server" />
     <asp:RegularExpressionValidator ID="revTxtWeight" runat="server" ControlToValidate="txtWeight" ValidationExpression=".*" Text="*" />
     <table><tr id="TrNetWeight" runat="server"><td></td></tr></table>
-    Net weight <asp:TextBox ID="txtNetWeight" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NetWeight %>" /> <asp:TextBox ID="txtNetWeight" runat="server" />
     <asp:RegularExpressionValidator ID="revTxtNetWeight" runat="server" ControlToValidate="txtNetWeight" ValidationExpression=".*" Text="*" />
     <table><tr id="TrPercentWeight" runat="server"><td></td></tr></table>
-    Package percent weight <asp:TextBox ID="txtPackagePercentWeight" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PackagePercentWeight %>" /> <asp:TextBox ID="txtPackagePercentWeight" runat="server" />
     <asp:RegularExpressionValidator ID="revTxtPackagePercentWeight" runat="server" ControlToValidate="txtPackagePercentWeight" ValidationExpression=".*" Text="*" />
     COO <asp:DropDownList ID="ddlCOO" runat="server" />
     <asp:Label ID="lblCOO" runat="server" />
     <asp:HiddenField ID="hdnIdCOO" runat="server" />
-    Package <asp:DropDownList ID="ddlPackage" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Package %>" /> <asp:DropDownList ID="ddlPackage" runat="server" />
     <div id="lblSerialNumbersTittle" runat="server"></div>
     <table id="tblServices" runat="server"><tr><td></td></tr></table>
     <asp:UpdatePanel ID="UpdatePanelTxtSeries" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>

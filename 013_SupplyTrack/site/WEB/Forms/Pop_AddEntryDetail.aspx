@@ -2,8 +2,8 @@
 <%@ Register TagPrefix="uc" TagName="PortEntryDetail" Src="~/WEB/UserControls/PortEntryDetail.ascx" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
-    <asp:Button ID="btnClose" Text="Close" runat="server" OnClientClick="window.close(); return false;" />
+    <asp:Button ID="btnClose" Text="<%$ Resources:SupplyTrack, Close %>" runat="server" OnClientClick="window.close(); return false;" />
     <div id="divDetalles" runat="server"></div>
     <uc:PortEntryDetail ID="WEB" runat="server" />
-    <asp:Button ID="btnAddDetail" Text="Add detail" runat="server" OnClick="bntAddDetail_Click" />
+    <asp:Button ID="btnAddDetail" Text="<%$ Resources:SupplyTrack, AddDetail %>" runat="server" OnClick="bntAddDetail_Click" />
 </asp:Content>

@@ -6,17 +6,17 @@
     <asp:UpdatePanel ID="udpAddYMSReception" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="lblTitle" runat="server"></div>
     <asp:HiddenField ID="idLocation" runat="server" />
-    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" />
-    <asp:Button ID="btnClose" Text="Close" runat="server" OnClientClick="window.close(); return false;" />
+    <asp:Button ID="btnNew" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNew_Click" />
+    <asp:Button ID="btnClose" Text="<%$ Resources:SupplyTrack, Close %>" runat="server" OnClientClick="window.close(); return false;" />
     <asp:Label ID="lblDescriptionEspanish" runat="server" />
     <asp:TextBox ID="txtDescriptionEspanish" runat="server" />
     <asp:RequiredFieldValidator ID="rfvDescriptionEspanish" runat="server" ControlToValidate="txtDescriptionEspanish" ValidationGroup="Apply" />
     <asp:Label ID="lblDescriptionEnglish" runat="server" />
     <asp:TextBox ID="txtDescriptionEnglish" runat="server" />
     <asp:RequiredFieldValidator ID="rfvDescriptionEnglish" runat="server" ControlToValidate="txtDescriptionEnglish" ValidationGroup="Apply" />
-    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
-    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" ValidationGroup="Apply" />
-    <asp:Button ID="btnDelete" Text="Delete" runat="server" OnClick="btnDelete_Click" />
+    <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnSearch_Click" />
+    <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_Click" ValidationGroup="Apply" />
+    <asp:Button ID="btnDelete" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" OnClick="btnDelete_Click" />
     <table><tr id="trGridStatus" runat="server"><td></td></tr></table>
     <asp:Label ID="lblTransportEquipment" runat="server" />
     <asp:GridView ID="grdGuardHouse" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanging="grdGuardHouse_SelectedIndexChanging">

@@ -4,7 +4,7 @@
     <asp:ScriptManager ID="scriptManager1" runat="server" />
     <table id="tblGrdPartidas" runat="server"><tr><td></td></tr></table>
     <div id="lblTitle" runat="server"></div>
-    <input type="button" id="btnClose" value="Close" runat="server" />
+    <input type="button" id="btnClose" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <asp:Label ID="lblMensajes" runat="server" />
     <asp:UpdatePanel ID="upGrdIdentificadoresXFraccion" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <asp:GridView ID="grdIdentifiersXFraccion" runat="server" AutoGenerateColumns="false" DataKeyNames="IdIdentificador" OnRowDataBound="grdIdentifiersXFraccion_RowDataBound">
@@ -20,5 +20,5 @@
     </ContentTemplate></asp:UpdatePanel>
     <asp:HyperLink ID="Fraccion" runat="server" />
     <asp:Label ID="lblMessage" runat="server" />
-    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_Click" />
 </asp:Content>

@@ -4,7 +4,7 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:HiddenField ID="hdnIdRecord" runat="server" />
     <div id="lblTitulo" runat="server"></div>
-    <input type="button" id="btnNew" value="New" runat="server" onserverclick="btnNew_Click" />
+    <input type="button" id="btnNew" value="<%$ Resources:SupplyTrack, New %>" runat="server" onserverclick="btnNew_Click" />
     <table><tr id="trLoad" runat="server"><td></td></tr></table>
     <div id="divEditPopUp" runat="server"></div>
     <asp:Label ID="lblFileUploadImage" runat="server" />
@@ -13,7 +13,7 @@
     <asp:Label ID="lblDescription" runat="server" />
     <asp:TextBox ID="txtDescription" runat="server" />
     <asp:Button ID="btnCargar" Text="Cargar" runat="server" OnClick="btnCargar_Click" />
-    <input type="button" id="btnCancel" value="Cancel" runat="server" onserverclick="btnCancel_Click" />
+    <input type="button" id="btnCancel" value="<%$ Resources:SupplyTrack, Cancel %>" runat="server" onserverclick="btnCancel_Click" />
     <asp:Label ID="lbMessageError" runat="server" />
     <asp:HiddenField ID="hdnIdDocument" runat="server" />
     <asp:HiddenField ID="hdnIdDocumentType" runat="server" />
@@ -27,5 +27,5 @@
             <asp:TemplateField><ItemTemplate><asp:CheckBox ID="cbDelete" runat="server" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
-    <asp:Button ID="btnDelete" Text="Delete" runat="server" OnClick="btnDelete_Click" />
+    <asp:Button ID="btnDelete" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" OnClick="btnDelete_Click" />
 </asp:Content>

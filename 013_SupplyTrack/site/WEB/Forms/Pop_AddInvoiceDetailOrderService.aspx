@@ -5,7 +5,7 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:UpdatePanel ID="udpPage" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblErrorMessage" runat="server" />
-    <input type="button" id="btnClose" value="Close" runat="server" />
+    <input type="button" id="btnClose" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <asp:UpdatePanel ID="upOrders" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <obougrid:Grid ID="grdOrders" runat="server" AutoGenerateColumns="false" AutoPostBackOnSelect="true" OnSelect="grdOrders_Select">
       <Columns>
@@ -36,7 +36,7 @@
     </asp:GridView>
     <asp:HiddenField ID="hdnInvoiceDate" runat="server" />
     <asp:HiddenField ID="hdnIdSupplier" runat="server" />
-    <asp:Button ID="btnContract" Text="Contract" runat="server" OnClick="btnContract_Click" />
+    <asp:Button ID="btnContract" Text="<%$ Resources:SupplyTrack, Contract %>" runat="server" OnClick="btnContract_Click" />
     <asp:HiddenField ID="hdnRowDetailClientName" runat="server" />
     <asp:Button ID="btnAddService" Text="Add service" runat="server" OnClick="btnAddService_Click" />
     <dramwind:Dialog ID="dlgForumCreate" runat="server">
@@ -44,7 +44,7 @@
     <asp:CompareValidator ID="cmvCausa" runat="server" ControlToValidate="ddlCausa" Operator="DataTypeCheck" Type="String" Text="*" />
     Cause factor <asp:DropDownList ID="DropDownCauseFactor" runat="server" />
     <asp:CompareValidator ID="CmvCauseFactor" runat="server" ControlToValidate="DropDownCauseFactor" Operator="DataTypeCheck" Type="String" Text="*" />
-    Observations <asp:TextBox ID="txtObservations" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Observations %>" /> <asp:TextBox ID="txtObservations" runat="server" />
     <asp:Button ID="btnApplyEx" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApplyEx_Click" />
     <asp:Label ID="lblMessageCritical" runat="server" />
     </dramwind:Dialog>

@@ -6,18 +6,18 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Button ID="btnCloseGeneric" Text="Close generic" runat="server" />
-    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
+    <asp:Button ID="btnClearFields" Text="<%$ Resources:SupplyTrack, ClearFields %>" runat="server" OnClick="btnClearFields_Click" />
     <div id="lblTitulo" runat="server"></div>
     <asp:HiddenField ID="hdnIdPrepedimento" runat="server" />
     <asp:Label ID="lblBusqueda" runat="server" />
     Tipo busqueda <asp:RadioButtonList ID="rblTipoBusqueda" runat="server" AutoPostBack="true" RepeatDirection="Horizontal" OnSelectedIndexChanged="rblTipoBusqueda_SelectedIndexChanged"><asp:ListItem Value="F" Selected="True" Text="<%$ Resources:SupplyTrack, Invoice %>" /><asp:ListItem Value="T" Text="<%$ Resources:SupplyTrack, Traffic %>" /><asp:ListItem Value="E" Text="<%$ Resources:SupplyTrack, Shipment %>" /></asp:RadioButtonList>
     <div id="BuscarPorFactura" runat="server"></div>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NumRemesa %>" /> <uc:SupplyTrackAutoCompleteRemesasWebFormFolder ID="txtRemesasNumber" runat="server" WebServiceType="RemesasNumber" />
-    Invoice number <asp:TextBox ID="txtInvoiceNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceNumber %>" /> <asp:TextBox ID="txtInvoiceNumber" runat="server" />
     Supplier customer <asp:TextBox ID="txtSupplierCustomer" runat="server" />
     eDocument <asp:TextBox ID="txteDocument" runat="server" />
     <div id="BuscarPorTrafico" runat="server"></div>
-    Numero trafico <asp:TextBox ID="txtNumeroTrafico" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NumeroTrafico %>" /> <asp:TextBox ID="txtNumeroTrafico" runat="server" />
     <input type="hidden" id="txtIdNumeroTrafico" runat="server" />
     <script type="text/javascript">
     $('#<%= txtNumeroTrafico.ClientID %>').autocomplete({
@@ -31,12 +31,12 @@
     });
     </script>
     <div id="BuscarPorEmbarque" runat="server"></div>
-    Numero embarque <asp:TextBox ID="txtNumeroEmbarque" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ShipmentNumber %>" /> <asp:TextBox ID="txtNumeroEmbarque" runat="server" />
     <input type="hidden" id="txtIdNumeroEmbarque" runat="server" />
     <asp:PlaceHolder ID="phBotones" runat="server" />
-    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
-    <asp:Button ID="btnAddAndClose" Text="Add and close" runat="server" OnClick="btnAddAndClose_Click" />
-    <asp:Button ID="btnCancel" Text="Cancel" runat="server" OnClick="btnCancel_Click" />
+    <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnSearch_Click" />
+    <asp:Button ID="btnAddAndClose" Text="<%$ Resources:SupplyTrack, AddAndClose %>" runat="server" OnClick="btnAddAndClose_Click" />
+    <asp:Button ID="btnCancel" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" OnClick="btnCancel_Click" />
     <asp:UpdatePanel ID="IdMEssageError" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <asp:CustomValidator ID="custError" runat="server" />
     </ContentTemplate></asp:UpdatePanel>

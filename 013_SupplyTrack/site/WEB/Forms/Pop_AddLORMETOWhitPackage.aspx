@@ -6,7 +6,7 @@
     <asp:UpdatePanel ID="udpAddLORMETO" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="lblTitle" runat="server"></div>
     <asp:HiddenField ID="idRelReceptionPackageContent" runat="server" />
-    <asp:Button ID="btnClose" Text="Close" runat="server" OnClientClick="window.close(); return false;" />
+    <asp:Button ID="btnClose" Text="<%$ Resources:SupplyTrack, Close %>" runat="server" OnClientClick="window.close(); return false;" />
     <asp:Label ID="lblPartModel" runat="server" />
     <asp:Label ID="lblPartModelData" runat="server" />
     <asp:Label ID="lblType" runat="server" />
@@ -34,7 +34,7 @@
                 </asp:GridView></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Difference %>" /> <asp:TextBox ID="txtGrdDifference" runat="server" /></ItemTemplate></asp:TemplateField></Columns>
     </asp:GridView>
-    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_Click" />
     <asp:Label ID="lblEquipmentInTransit" runat="server" />
     <asp:GridView ID="grdLORMETO" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdLORMETO_RowDataBound">
         <Columns><asp:BoundField DataField="IdPackageIdentifier" /><asp:BoundField DataField="IdPackingListDetail" /><asp:BoundField DataField="Number" /><asp:BoundField DataField="PackageType" /><asp:BoundField DataField="InvoiceNumber" /><asp:BoundField DataField="Item" /><asp:BoundField DataField="Quantity" /><asp:BoundField DataField="CUM" />
@@ -42,7 +42,7 @@
                 <Columns><asp:BoundField DataField="IdLORMETO" /><asp:BoundField DataField="IdSerialNumber" /><asp:BoundField DataField="Quantity" /><asp:BoundField DataField="IdCatLORMETOConcept" /><asp:BoundField DataField="Remarks" /><asp:BoundField DataField="Forward" /><asp:TemplateField><ItemTemplate>Delete <asp:CheckBox ID="chkDelete" runat="server" /></ItemTemplate></asp:TemplateField></Columns>
             </asp:GridView></ItemTemplate></asp:TemplateField></Columns>
     </asp:GridView>
-    <asp:Button ID="btnDelete" Text="Delete" runat="server" OnClick="btnDelete_Click" />
+    <asp:Button ID="btnDelete" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" OnClick="btnDelete_Click" />
     <asp:Label ID="lblExceptions" runat="server" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />

@@ -5,7 +5,7 @@
     <asp:ScriptManager ID="scriptManager1" runat="server" />
     <table id="tblGrdNormas" runat="server"><tr><td></td></tr></table>
     <div id="lblTitle" runat="server"></div>
-    <input type="button" id="btnClose" value="Close" runat="server" />
+    <input type="button" id="btnClose" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <asp:Label ID="lblMensajes" runat="server" />
     <asp:UpdatePanel ID="upGrdNormasXFraccion" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <asp:GridView ID="grdNormasXFraccion" runat="server" AutoGenerateColumns="false" DataKeyNames="IdNormaXFraccion" OnRowDataBound="grdNormasXFraccion_RowDataBound">
@@ -25,7 +25,7 @@
     </ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblMessage" runat="server" />
     <asp:UpdateProgress ID="UpdateProgress1" runat="server"><ProgressTemplate></ProgressTemplate></asp:UpdateProgress>
-    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_Click" />
     <dramwind:Dialog ID="dlgAddPermiso" runat="server" />
     <asp:Label ID="lblFracionD" runat="server" />
     <asp:Label ID="lblFraccionV" runat="server" />
@@ -33,11 +33,11 @@
     <asp:DropDownList ID="ddlPermisoCode" runat="server" DataTextField="ClavePermiso" DataValueField="IdPermiso" />
     <asp:CompareValidator ID="cvPermisoCode" runat="server" ControlToValidate="ddlPermisoCode" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Label ID="lblNumeroPermiso" runat="server" />
-    Numero permiso <asp:TextBox ID="txtNumeroPermiso" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PermissionNumber %>" /> <asp:TextBox ID="txtNumeroPermiso" runat="server" />
     <asp:Label ID="lblFirmaDescargo" runat="server" />
     Firma descargo <asp:TextBox ID="txtFirmaDescargo" runat="server" />
     <asp:Label ID="lblValorComercialDolares" runat="server" />
-    Valor comercial dolares <asp:TextBox ID="txtValorComercialDolares" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ValueCommercialDollars %>" /> <asp:TextBox ID="txtValorComercialDolares" runat="server" />
     <asp:Label ID="lblCantidadUMTUMC" runat="server" />
     Cantidad UMTUMC <asp:TextBox ID="txtCantidadUMTUMC" runat="server" />
     <asp:Label ID="lblAddToConfig" runat="server" />

@@ -17,8 +17,8 @@
         <obougrid:Column DataField="Description" />
       </Columns>
       <Templates>
-        <obougrid:GridTemplate ID="EditNameTemplate" runat="server"><Template>Name <asp:TextBox ID="txtName" runat="server" /></Template></obougrid:GridTemplate>
-        <obougrid:GridTemplate ID="EditDescriptionTemplate" runat="server"><Template>Description <asp:TextBox ID="txtDescription" runat="server" /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="EditNameTemplate" runat="server"><Template><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Name %>" /> <asp:TextBox ID="txtName" runat="server" /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="EditDescriptionTemplate" runat="server"><Template><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Description %>" /> <asp:TextBox ID="txtDescription" runat="server" /></Template></obougrid:GridTemplate>
       </Templates>
     </obougrid:Grid>
 </asp:Content>

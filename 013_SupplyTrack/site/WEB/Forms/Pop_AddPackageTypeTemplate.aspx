@@ -3,17 +3,17 @@
 <%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="scriptManager" runat="server" />
-    <input type="button" id="btnNew" value="New" runat="server" />
-    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
+    <input type="button" id="btnNew" value="<%$ Resources:SupplyTrack, New %>" runat="server" />
+    <asp:Button ID="btnClearFields" Text="<%$ Resources:SupplyTrack, ClearFields %>" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
     <asp:UpdatePanel ID="udpData" runat="server" OnLoad="udpData_Load"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblPackageType" runat="server" />
     <asp:RadioButtonList ID="rblPartModel" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblPartModel_SelectedIndexChanged"><asp:ListItem Value="P" Text="<%$ Resources:SupplyTrack, Part %>" Selected="True" /><asp:ListItem Value="M" Text="<%$ Resources:SupplyTrack, Model %>" /></asp:RadioButtonList>
     <uc:SupplyTrackSearchPartModel ID="sePartModel" runat="server" ReferenceNumberLabelText="<%$ Resources:SupplyTrack, PartNumber %>" />
-    Name <asp:TextBox ID="txtName" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Name %>" /> <asp:TextBox ID="txtName" runat="server" />
     <asp:RequiredFieldValidator ID="rfvName" runat="server" ControlToValidate="txtName" Text="*" />
     <asp:RadioButton ID="rdbKilograms" runat="server" />
     <asp:RadioButton ID="rdbPounds" runat="server" />
-    Language <asp:DropDownList ID="ddlLanguage" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Language %>" /> <asp:DropDownList ID="ddlLanguage" runat="server" />
     Weight kg <asp:TextBox ID="txtWeightKg" runat="server" />
     <asp:Label ID="lblWeightKg" runat="server" />
     <asp:TextBox ID="txtWeightLb" runat="server" />
@@ -26,7 +26,7 @@
     <asp:CompareValidator ID="cmvUseType" runat="server" ControlToValidate="ddlUseType" Operator="DataTypeCheck" Type="String" Text="*" EnableClientScript="false" />
     <asp:RadioButton ID="rdbCm" runat="server" />
     <asp:RadioButton ID="rdbIn" runat="server" />
-    Active <asp:CheckBox ID="chkActive" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:CheckBox ID="chkActive" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, LengthCm %>" /> <asp:TextBox ID="txtLenghtCm" runat="server" />
     <asp:Label ID="lblLenghtCm" runat="server" />
     <asp:TextBox ID="txtLenghtIn" runat="server" />
@@ -52,8 +52,8 @@
     <asp:RegularExpressionValidator ID="revHeightCm" runat="server" ControlToValidate="txtHeightCm" ValidationExpression=".*" Text="*" />
     <asp:RegularExpressionValidator ID="revHeightIn" runat="server" ControlToValidate="txtHeightIn" ValidationExpression=".*" Text="*" />
     <asp:UpdatePanel ID="udpButtons" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
-    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" CausesValidation="false" />
+    <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnSearch_Click" CausesValidation="false" />
     <asp:UpdatePanel ID="udpErrors" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblErrors" runat="server" />
     <asp:UpdatePanel ID="udpGrid" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>

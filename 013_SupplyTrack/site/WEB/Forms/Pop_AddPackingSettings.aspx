@@ -12,7 +12,7 @@
     <asp:HiddenField ID="configuration" runat="server" />
     <asp:HiddenField ID="hdnCanAuthorize" runat="server" />
     <asp:HiddenField ID="hdnshowbtnAuthorize" runat="server" />
-    <input type="button" id="btnClose" value="Close" runat="server" />
+    <input type="button" id="btnClose" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <asp:Label ID="lblPartModel" runat="server" />
     <asp:Label ID="lbl_PartModel" runat="server" />
     <asp:Label ID="lblSupplierCustomer" runat="server" />
@@ -32,15 +32,15 @@
     <asp:TextBox ID="txtPrefix" runat="server" />
     <asp:Label ID="lblMaterial" runat="server" />
     <webc:DropDownListEx ID="ddlMaterial" runat="server" />
-    <asp:Button ID="btnMaterials" Text="Materials" runat="server" OnClientClick="OpenWindowMaterials(); return false;" />
+    <asp:Button ID="btnMaterials" Text="<%$ Resources:SupplyTrack, Materials %>" runat="server" OnClientClick="OpenWindowMaterials(); return false;" />
     <asp:CompareValidator ID="cvMaterialType" runat="server" ControlToValidate="txtCapacity" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Label ID="lblPackageType" runat="server" />
     <webc:DropDownListEx ID="ddlPackageType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPackageType_SelectedIndexChanged" />
-    <asp:Button ID="btnPackage" Text="Package" runat="server" OnClientClick="OpenWindowPackaging(); return false;" />
+    <asp:Button ID="btnPackage" Text="<%$ Resources:SupplyTrack, Package %>" runat="server" OnClientClick="OpenWindowPackaging(); return false;" />
     <asp:CompareValidator ID="cvPackageType" runat="server" ControlToValidate="txtPackagekg" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Label ID="lblUseType" runat="server" />
     <webc:DropDownListEx ID="ddlUseType" runat="server" />
-    <asp:Button ID="btnUse" Text="Use" runat="server" OnClientClick="OpenWindowUse(); return false;" />
+    <asp:Button ID="btnUse" Text="<%$ Resources:SupplyTrack, Use %>" runat="server" OnClientClick="OpenWindowUse(); return false;" />
     <asp:CompareValidator ID="cvUsetype" runat="server" ControlToValidate="txtEndDate" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Label ID="lblPackageTypeTemplate" runat="server" />
     <webc:DropDownListEx ID="ddlPackageTypeTemplate" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPackageTypeTemplate_SelectedIndexChanged" />
@@ -150,7 +150,7 @@
     <asp:Button ID="btnActivateConfiguration" Text="Activate configuration" runat="server" OnClick="btnActivateConfiguration_Click" />
     <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
     <asp:Button ID="btnDelete" runat="server" OnClick="btnDelete_Click" />
-    <input type="button" id="btnAuthorize" value="Authorize" runat="server" />
+    <input type="button" id="btnAuthorize" value="<%$ Resources:SupplyTrack, Authorize %>" runat="server" />
     <dramflyo:Flyout ID="Flyout1" runat="server" />
     <asp:TextBox ID="txtComments" runat="server" />
     <asp:RequiredFieldValidator ID="vldTxtComents" runat="server" ControlToValidate="txtComments" ValidationGroup="Authorize" Text="*" />
@@ -159,7 +159,7 @@
     <asp:Panel ID="pnlTrvLocation" runat="server" />
     <asp:Literal ID="ctrlTreeView" runat="server" />
     <asp:HiddenField ID="children" runat="server" />
-    <asp:Button ID="btnCatalogs" Text="Catalogs" runat="server" OnClick="btnCatalogs_Click" />
+    <asp:Button ID="btnCatalogs" Text="<%$ Resources:SupplyTrack, Catalogs %>" runat="server" OnClick="btnCatalogs_Click" />
     <asp:Button ID="btnLoadTree" Text="Load tree" runat="server" OnClick="btnLoadTree_Click" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />

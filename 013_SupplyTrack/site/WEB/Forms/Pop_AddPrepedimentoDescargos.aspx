@@ -5,8 +5,8 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <div id="lbltle" runat="server"></div>
     <asp:CustomValidator ID="custError" runat="server" />
-    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="NewDescargo" />
-    <input type="button" id="btnClose" value="Close" runat="server" />
+    <asp:Button ID="btnNew" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="NewDescargo" />
+    <input type="button" id="btnClose" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <asp:GridView ID="grdDescargos" runat="server" AutoGenerateColumns="false" DataKeyNames="IdPrepedimentoDescargo" AllowPaging="true" OnPageIndexChanging="grdDescargos_PageIndexChanging" OnRowEditing="grdDescargos_RowEditing" OnRowUpdating="grdDescargos_RowUpdating" OnRowCancelingEdit="grdDescargos_RowCancelingEdit" OnRowDeleting="grdDescargos_RowDeleting" OnRowCommand="grdDescargos_RowCommand">
         <Columns>
             <asp:TemplateField HeaderText="Año pedimento">

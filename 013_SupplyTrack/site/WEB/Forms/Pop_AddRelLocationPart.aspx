@@ -10,16 +10,16 @@
     <asp:HiddenField ID="idSupplier" runat="server" />
     <asp:HiddenField ID="idCustomer" runat="server" />
     <asp:HiddenField ID="idLocation" runat="server" />
-    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" />
-    <input type="button" id="btnCerrar" value="Cerrar" runat="server" />
+    <asp:Button ID="btnNew" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNew_Click" />
+    <input type="button" id="btnCerrar" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <asp:Label ID="lblNumero" runat="server" />
     <asp:Label ID="lblRNum" runat="server" />
     <asp:Label ID="lblRazonSoc" runat="server" />
     <asp:Label ID="lblRRazonSoc" runat="server" />
     <asp:Label ID="lblNumUbicacion" runat="server" />
     <asp:TextBox ID="txtNumUbicacion" runat="server" />
-    <asp:Button ID="btnValidateLocation" Text="Validate location" runat="server" OnClick="btnValidateLocation_Click" />
-    <input type="button" id="btnSearchDestinationLocation" value="Search destination location" runat="server" onclick="OpenWindowSearchDestinationLocation()" />
+    <asp:Button ID="btnValidateLocation" Text="<%$ Resources:SupplyTrack, ValidateLocation %>" runat="server" OnClick="btnValidateLocation_Click" />
+    <input type="button" id="btnSearchDestinationLocation" value="<%$ Resources:SupplyTrack, SearchDestinationLocation %>" runat="server" onclick="OpenWindowSearchDestinationLocation()" />
     <asp:Label ID="lblTipo" runat="server" />
     <asp:Label ID="lblRTipo" runat="server" />
     <asp:Label ID="lblDomicilio" runat="server" />
@@ -37,8 +37,8 @@
     <asp:RadioButton ID="rdbModelo" runat="server" GroupName="rdbParteModelo" AutoPostBack="true" OnCheckedChanged="rdbModelo_CheckedChanged" />
     <asp:TextBox ID="txtNumParteModelo" runat="server" />
     <asp:Button ID="btnValidatePartClient" Text="Validate part client" runat="server" OnClick="btnValidatePartClient_Click" />
-    <input type="button" id="btnSearchPart" value="Search part" runat="server" onclick="OpenWindowSearchPart()" />
-    <input type="button" id="btnSearchModel" value="Search model" runat="server" onclick="OpenWindowSearchModel()" />
+    <input type="button" id="btnSearchPart" value="<%$ Resources:SupplyTrack, SearchPart %>" runat="server" onclick="OpenWindowSearchPart()" />
+    <input type="button" id="btnSearchModel" value="<%$ Resources:SupplyTrack, SearchModel %>" runat="server" onclick="OpenWindowSearchModel()" />
     <asp:Button ID="btnValidatePartServer" Text="Validate part server" runat="server" OnClick="btnValidatePartServer_Click" />
     <asp:Label ID="lblMessage" runat="server" />
     <asp:Label ID="lblTitle1" runat="server" />

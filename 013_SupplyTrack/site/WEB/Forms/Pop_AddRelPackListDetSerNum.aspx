@@ -5,11 +5,11 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:UpdatePanel ID="udpAddPackingList" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="lblTitle" runat="server"></div>
-    <input type="button" id="btnClose" value="Close" runat="server" />
+    <input type="button" id="btnClose" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <asp:Label ID="lblSerNum" runat="server" />
     <asp:TextBox ID="txtSerNum" runat="server" />
     <asp:RequiredFieldValidator ID="rfvSerNum" runat="server" ControlToValidate="txtSerNum" Text="*" />
-    <asp:Button ID="btnAdd" Text="Add" runat="server" OnClick="btnAdd_Click" />
+    <asp:Button ID="btnAdd" Text="<%$ Resources:SupplyTrack, Add %>" runat="server" OnClick="btnAdd_Click" />
     <asp:Label ID="lblItemtoRelate" runat="server" />
     <asp:Label ID="lblItemRelated" runat="server" />
     <asp:Label ID="lblSerialNumberRelate" runat="server" />
@@ -20,8 +20,8 @@
     <asp:Button ID="btnAddAllRelation" Text="Add all relation" runat="server" OnClick="btnAddAllRelation_Click" />
     <asp:Button ID="btndeleteAllRelation" Text="<%$ Resources:SupplyTrack, DeleteAllRelations %>" runat="server" OnClick="btndeleteAllRelation_Click" />
     <oboulist:ListBox ID="lsbItemRelated" runat="server" />
-    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
-    <asp:Button ID="btnDelete" Text="Delete" runat="server" OnClick="btnDelete_Click" />
+    <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnDelete" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" OnClick="btnDelete_Click" />
     <asp:Label ID="lblExceptions" runat="server" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />

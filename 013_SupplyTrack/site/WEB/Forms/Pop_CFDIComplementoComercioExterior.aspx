@@ -5,7 +5,7 @@
      locations in the query string): header, issuer, receiver, owner, addressee and goods. --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
-    <input type="button" id="btnClose" value="Close" runat="server" />
+    <input type="button" id="btnClose" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <asp:Label ID="lblEtiquetaInvoiceNumber" runat="server" />
     <asp:Label ID="lblInvoiceNumber" runat="server" />
     <asp:Label ID="lblEtiquetaTipoOperacion" runat="server" />
@@ -15,17 +15,17 @@
     <asp:Label ID="lblEtiquetaFungeCertificadoOrigen" runat="server" />
     <asp:CheckBox ID="chkFungeCertificadoOrigen" runat="server" />
     <asp:Label ID="lblEtiquetaClavePedimento" runat="server" />
-    Clave pedimento <asp:DropDownList ID="ddlClavePedimento" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ClavePedimento %>" /> <asp:DropDownList ID="ddlClavePedimento" runat="server" />
     <asp:Label ID="lblEtiquetaNumeroExportadorconfiable" runat="server" />
-    Numero exportador confiable <asp:TextBox ID="txtNumeroExportadorConfiable" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NumeroExportadorConfiable %>" /> <asp:TextBox ID="txtNumeroExportadorConfiable" runat="server" />
     <asp:Label ID="lblEtiquetaTipoCambio" runat="server" />
-    Tipo cambio <asp:TextBox ID="txtTipoCambio" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExchangeRate %>" /> <asp:TextBox ID="txtTipoCambio" runat="server" />
     <asp:Label ID="lblEtiquetaMotivoTraslado" runat="server" />
     Motivo traslado <asp:DropDownList ID="ddlMotivoTraslado" runat="server" />
     <asp:Label ID="lblEtiquetaSubDivision" runat="server" />
-    Sub division <asp:CheckBox ID="chkSubDivision" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Subdivision %>" /> <asp:CheckBox ID="chkSubDivision" runat="server" />
     <asp:Label ID="lblEtiquetaCertificadoOrigen" runat="server" />
-    Certificado origen <asp:TextBox ID="txtCertificadoOrigen" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CertificateOfOrigin %>" /> <asp:TextBox ID="txtCertificadoOrigen" runat="server" />
     <asp:Label ID="lblEtiquetaNumeroEmisor" runat="server" />
     <asp:Label ID="lblNumeroEmisor" runat="server" />
     <asp:Label ID="lblEtiquetaNumeroReceptor" runat="server" />
@@ -135,5 +135,5 @@
             </ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
-    <asp:Button ID="btnGuardar" Text="Guardar" runat="server" OnClick="btnGuardar_Click" />
+    <asp:Button ID="btnGuardar" Text="<%$ Resources:SupplyTrack, Save %>" runat="server" OnClick="btnGuardar_Click" />
 </asp:Content>

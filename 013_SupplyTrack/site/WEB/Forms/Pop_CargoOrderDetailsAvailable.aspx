@@ -3,8 +3,8 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Label ID="lblTitulo" runat="server" />
-    <asp:Button ID="btnNew" Text="New" runat="server" />
-    <asp:Button ID="btnClose" Text="Close" runat="server" OnClientClick="window.close(); return false;" />
+    <asp:Button ID="btnNew" Text="<%$ Resources:SupplyTrack, New %>" runat="server" />
+    <asp:Button ID="btnClose" Text="<%$ Resources:SupplyTrack, Close %>" runat="server" OnClientClick="window.close(); return false;" />
     <asp:DataGrid ID="grdPDADFDes" runat="server" AutoGenerateColumns="false" OnItemDataBound="grdPDADFDes_ItemDataBound">
         <Columns>
             <asp:TemplateColumn><ItemTemplate><asp:HiddenField ID="IdShipmentTraficoHidden" runat="server" Value='<%# Eval("IdShipmentTrafico") %>' /></ItemTemplate></asp:TemplateColumn>
@@ -30,6 +30,6 @@
     </asp:DataGrid>
     <asp:Label ID="lblNoDataDes" runat="server" />
     <asp:Label ID="lblErrorPDADF" runat="server" />
-    <asp:Button ID="btnAdd" Text="Add" runat="server" OnClick="btnAdd_Click" />
-    <asp:Button ID="btnRefresh" Text="Refresh" runat="server" OnClick="btnRefresh_Click" />
+    <asp:Button ID="btnAdd" Text="<%$ Resources:SupplyTrack, Add %>" runat="server" OnClick="btnAdd_Click" />
+    <asp:Button ID="btnRefresh" Text="<%$ Resources:SupplyTrack, Refresh %>" runat="server" OnClick="btnRefresh_Click" />
 </asp:Content>

@@ -5,15 +5,15 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:UpdatePanel ID="upFieles" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="lblTitulo" runat="server"></div>
-    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
-    <input type="button" id="btnClose" value="Close" runat="server" />
+    <asp:Button ID="btnClearFields" Text="<%$ Resources:SupplyTrack, ClearFields %>" runat="server" OnClick="btnClearFields_Click" />
+    <input type="button" id="btnClose" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <asp:Label ID="lblClave" runat="server" />
-    Clave <asp:TextBox ID="txtClave" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Clave %>" /> <asp:TextBox ID="txtClave" runat="server" />
     <asp:Label ID="lblRFC" runat="server" />
     RFC <asp:TextBox ID="txtRFC" runat="server" />
-    Activo <asp:CheckBox ID="chbActivo" runat="server" Checked="true" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:CheckBox ID="chbActivo" runat="server" Checked="true" />
     <asp:Label ID="lblActivo" runat="server" />
-    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" />
+    <asp:Button ID="btnBuscar" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnBuscar_Click" />
     <asp:GridView ID="gvFieles" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnPageIndexChanging="gvFieles_PageIndexChanging">
         <Columns>
             <asp:BoundField DataField="Code" />

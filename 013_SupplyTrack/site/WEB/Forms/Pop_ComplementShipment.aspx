@@ -6,8 +6,8 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:HiddenField ID="chkHeader" runat="server" />
     <asp:Label ID="lblInfoExtra" runat="server" />
-    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
-    <asp:Button ID="btnCerrar" Text="Cerrar" runat="server" OnClientClick="window.close(); return false;" />
+    <asp:Button ID="btnClearFields" Text="<%$ Resources:SupplyTrack, ClearFields %>" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
+    <asp:Button ID="btnCerrar" Text="<%$ Resources:SupplyTrack, Close %>" runat="server" OnClientClick="window.close(); return false;" />
     <asp:HiddenField ID="hdnIdComplementShipment" runat="server" />
     <asp:Label ID="lblExportador" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Exporter %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompExportador" runat="server" WebServiceType="AllEntities" />
@@ -24,15 +24,15 @@
     <ajax:MaskedEditValidator ID="mevFechaExpo" runat="server" ControlExtender="meeFechaExpo" ControlToValidate="txtFechaExpo" Text="*" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtFilingOption" Text="*" />
     <asp:Label ID="lblTipoTransporte" runat="server" />
-    Tipo transporte <asp:DropDownList ID="ddlTipoTransporte" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TypeTransport %>" /> <asp:DropDownList ID="ddlTipoTransporte" runat="server" />
     <asp:Label ID="lblPortUnloading" runat="server" />
-    Port unloading <asp:TextBox ID="txtPortUnloading" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PortUnloading %>" /> <asp:TextBox ID="txtPortUnloading" runat="server" />
     <asp:RegularExpressionValidator ID="revPortUnloading" runat="server" ControlToValidate="txtPortUnloading" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblFilingOption" runat="server" />
-    Filing option <asp:TextBox ID="txtFilingOption" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FilingOption %>" /> <asp:TextBox ID="txtFilingOption" runat="server" />
     <asp:RegularExpressionValidator ID="revFilingOption" runat="server" ControlToValidate="txtFilingOption" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblSEDLabel" runat="server" />
-    SED label <asp:TextBox ID="txtSEDLabel" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SEDLabel %>" /> <asp:TextBox ID="txtSEDLabel" runat="server" />
     <asp:RegularExpressionValidator ID="revSEDLabel" runat="server" ControlToValidate="txtSEDLabel" ValidationExpression=".*" Text="*" />
     <asp:GridView ID="grdMerchandise" runat="server" AutoGenerateColumns="false" AllowPaging="true" DataKeyNames="IdPartialShipmentDetail" OnPageIndexChanging="grdMerchandise_PageIndexChanging" OnRowDataBound="grdMerchandise_RowDataBound">
       <Columns>
@@ -45,5 +45,5 @@
         <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlUMT" runat="server" DataSource='<%# unidadesMedida() %>' DataTextField="Nombre" DataValueField="IdCatalogo" /><asp:Label ID="lblIdUMT2" runat="server" Visible="false" Text='<%# Eval("IdUMT2") %>' /></ItemTemplate></asp:TemplateField>
       </Columns>
     </asp:GridView>
-    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_OnClick" />
+    <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_OnClick" />
 </asp:Content>

@@ -35,5 +35,5 @@
         <asp:BoundColumn DataField="TipoFactura" />
       </Columns>
     </asp:DataGrid>
-    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_Click" />
 </asp:Content>

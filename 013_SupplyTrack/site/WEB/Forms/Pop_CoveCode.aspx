@@ -2,14 +2,14 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="scriptManager1" runat="server" />
     <asp:Label ID="lblTitleCoveMap" runat="server" />
-    <input type="button" id="btnClose" value="Close" runat="server" />
+    <input type="button" id="btnClose" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <asp:Label ID="lblUnitMeasurement" runat="server" />
     <asp:Label ID="lblUnit" runat="server" />
     <asp:Label ID="lblCodeCove" runat="server" />
-    Cove code <asp:TextBox ID="txtCoveCode" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CoveCode %>" /> <asp:TextBox ID="txtCoveCode" runat="server" />
     <asp:RequiredFieldValidator ID="reqCoveCode" runat="server" ControlToValidate="txtCoveCode" Text="*" />
-    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_OnClick" />
-    <asp:Button ID="btnUpdate" Text="Update" runat="server" OnClick="btnUpdate_OnClick" />
+    <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_OnClick" />
+    <asp:Button ID="btnUpdate" Text="<%$ Resources:SupplyTrack, Update %>" runat="server" OnClick="btnUpdate_OnClick" />
     <asp:Label ID="lblErrorMessage" runat="server" />
     <asp:Label ID="lblRecordsNotFound" runat="server" />
     <asp:DataGrid ID="grdCoveCode" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanged="grdCoveCode_SelectedIndexChanged" OnDeleteCommand="grdCoveCode_DeleteCommand">

@@ -2,11 +2,11 @@
 <%-- Pop_CustomsFormCodes (module 20): customs catalogue page --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <div id="h1Title" runat="server"></div>
-    <input type="button" id="btnClose" value="Close" runat="server" />
+    <input type="button" id="btnClose" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <asp:GridView ID="grdCodes" runat="server" AutoGenerateColumns="false">
         <Columns>
             <asp:BoundField DataField="CodeView" HeaderText="<%$ Resources:SupplyTrack, ClavePedimento %>" />
         </Columns>
     </asp:GridView>
-    <input type="button" id="btnCancel" value="Cancel" runat="server" />
+    <input type="button" id="btnCancel" value="<%$ Resources:SupplyTrack, Cancel %>" runat="server" />
 </asp:Content>

@@ -2,7 +2,7 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="sm" runat="server" />
     <asp:UpdatePanel ID="upGeneral" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <input type="button" id="btnClose" value="Close" runat="server" />
+    <input type="button" id="btnClose" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <asp:GridView ID="grdOrdersService" runat="server" AutoGenerateColumns="false">
       <Columns>
         <asp:TemplateField><ItemTemplate><asp:CheckBox ID="cbSelect" runat="server" />
@@ -13,7 +13,7 @@
         <asp:BoundField DataField="Cost" />
       </Columns>
     </asp:GridView>
-    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_Click" />
 <script type="text/javascript">
 function OpenPurchaseInvoice(idBL) { stOpenWindow('../../WEB/Forms/Pag_PurchaseInvoiceFromBL.aspx?idBl=' + idBL, 900, 600); }
 function OpenPurchaseInvoiceIdsBL(ids) { stOpenWindow('Pag_PurchaseInvoiceFromBL.aspx?selectedIdsBL=' + ids, 900, 600); }

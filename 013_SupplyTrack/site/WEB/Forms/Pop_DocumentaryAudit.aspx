@@ -6,11 +6,11 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <div id="lblTitulo" runat="server"></div>
-    <input type="button" id="btnClose" value="Close" runat="server" />
+    <input type="button" id="btnClose" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <asp:HiddenField ID="hdnIdAuditXDocumenType" runat="server" />
     <asp:HiddenField ID="hdnIdDocumentType" runat="server" />
     <asp:Label ID="lblDocumentType" runat="server" />
-    Document type <asp:DropDownList ID="ddlDocumentType" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DocumentType %>" /> <asp:DropDownList ID="ddlDocumentType" runat="server" />
     <asp:Label ID="lblDocumentNumber" runat="server" />
     <asp:Label ID="lblDDocumentNumber" runat="server" />
     <asp:Label ID="lblCreationDate" runat="server" />
@@ -40,7 +40,7 @@
             </asp:TemplateField>
         </Columns>
     </asp:GridView>
-    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_OnClick" />
+    <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_OnClick" />
 <script type="text/javascript">
 function cargar() { stRefreshOpener(); }
 </script>

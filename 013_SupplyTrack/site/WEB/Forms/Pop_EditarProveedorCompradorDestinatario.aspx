@@ -6,7 +6,7 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:UpdatePanel ID="SendNow" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblTitle" runat="server" />
-    <asp:Button ID="btnClose" Text="Close" runat="server" OnClientClick="window.close(); return false;" />
+    <asp:Button ID="btnClose" Text="<%$ Resources:SupplyTrack, Close %>" runat="server" OnClientClick="window.close(); return false;" />
     <asp:UpdatePanel ID="udpProveedorComprador" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:HiddenField ID="hdfIdProveedorComprador" runat="server" />
     <asp:Label ID="lblRazonSocialProveedorComprador" runat="server" />
@@ -25,7 +25,7 @@
     <asp:Label ID="lblColoniaProveedor" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Neighborhood %>" /> <asp:TextBox ID="txtColoniaProveedor" runat="server" />
     <asp:Label ID="lblPaisProveedor" runat="server" />
-    Pais proveedor <asp:DropDownList ID="ddlPaisProveedor" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPaisProveedor_SelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SupplierCountry %>" /> <asp:DropDownList ID="ddlPaisProveedor" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPaisProveedor_SelectedIndexChanged" />
     <asp:CompareValidator ID="cvrPaisPC" runat="server" ValidationGroup="ProveedorComprador" ControlToValidate="ddlPaisProveedor" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Label ID="lblEstadoProveedor" runat="server" />
     Estado proveedor <asp:DropDownList ID="ddlEstadoProveedor" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlEstadoProveedor_SelectedIndexChanged" />
@@ -69,12 +69,12 @@
     <asp:Label ID="lblExtNumDestinatario" runat="server" />
     Ext num destinatario <asp:TextBox ID="txtExtNumDestinatario" runat="server" />
     <asp:Label ID="lblColoniaDestinatario" runat="server" />
-    Colonia destinatario <asp:TextBox ID="txtColoniaDestinatario" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, RecipientNeighborhood %>" /> <asp:TextBox ID="txtColoniaDestinatario" runat="server" />
     <asp:Label ID="lblPaisDestinatario" runat="server" />
-    Pais destinatario <asp:DropDownList ID="ddlPaisDestinatario" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPaisDestinatario_SelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, RecipientCountry %>" /> <asp:DropDownList ID="ddlPaisDestinatario" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPaisDestinatario_SelectedIndexChanged" />
     <asp:CompareValidator ID="cvrPaisD" runat="server" ValidationGroup="Destinatario" ControlToValidate="ddlPaisDestinatario" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Label ID="lblEstadoDestinatario" runat="server" />
-    Estado destinatario <asp:DropDownList ID="ddlEstadoDestinatario" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlEstadoDestinatario_SelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, RecipientState %>" /> <asp:DropDownList ID="ddlEstadoDestinatario" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlEstadoDestinatario_SelectedIndexChanged" />
     <asp:CompareValidator ID="cvrEstadoD" runat="server" ValidationGroup="Destinatario" ControlToValidate="ddlEstadoDestinatario" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Label ID="lblCiudadDestinatario" runat="server" />
     Ciudad destinatario <asp:DropDownList ID="ddlCiudadDestinatario" runat="server" />

@@ -6,14 +6,14 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="scriptManager" runat="server" />
     <asp:Label ID="lblEncabezado" runat="server" />
-    <input type="button" id="btnCerrar" value="Cerrar" runat="server" />
+    <input type="button" id="btnCerrar" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <asp:Label ID="lblServiceValue" runat="server" />
     <asp:Label ID="lblAnexo" runat="server" />
     <asp:UpdatePanel ID="updFilds" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     Supplier <uc:SupplyTrackSearchEntity ID="STSupplier" runat="server" OnValidated="STSupplierValidated_Control" OnCleared="STSupplierCleared_Control" />
     Quote <uc:SupplyTrackSearchQuote ID="STQuote" runat="server" OnValidated="STQuoteValidated_Control" OnCleared="STQuoteCleared_Control" />
     <table id="tablemiss" runat="server"><tr><td></td></tr></table>
-    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
+    <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnSearch_Click" />
     <asp:GridView ID="grdAddPremiumException" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdAddPremiumException_RowDataBound">
         <Columns>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdQuoteDetail" runat="server" Text='<%# Eval("IdQuoteDetail") %>' /></ItemTemplate></asp:TemplateField>
@@ -35,7 +35,7 @@
             <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkSelect" runat="server" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
-    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_clicked" />
+    <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_clicked" />
     <asp:GridView ID="grdQuoteDetail" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanged="grdQuoteDetail_SelectedIndexChanged" OnRowDataBound="RowDataBounded">
         <Columns>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdQuoteDetail" runat="server" Text='<%# Eval("IdQuoteDetail") %>' /></ItemTemplate></asp:TemplateField>
@@ -58,7 +58,7 @@
             <asp:TemplateField><ItemTemplate>Delete <asp:CheckBox ID="chkDelete" runat="server" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
-    <asp:Button ID="btnDelete" Text="Delete" runat="server" OnClick="btnDelete_Click" />
+    <asp:Button ID="btnDelete" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" OnClick="btnDelete_Click" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
 </asp:Content>

@@ -30,8 +30,8 @@
             </asp:TemplateField>
         </Columns>
         <EmptyDataTemplate>
-            Cause <asp:DropDownList ID="ddlCause" runat="server" />Cause factor <asp:DropDownList ID="ddlCauseFactor" runat="server" />
-            Is default <asp:DropDownList ID="ddlIsDefault" runat="server"><asp:ListItem Value="False" Text="<%$ Resources:SupplyTrack, No %>" /><asp:ListItem Value="True" Text="<%$ Resources:SupplyTrack, Yes %>" /></asp:DropDownList>
+            <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Cause %>" /> <asp:DropDownList ID="ddlCause" runat="server" /><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CauseFactor %>" /> <asp:DropDownList ID="ddlCauseFactor" runat="server" />
+            <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, IsDefault %>" /> <asp:DropDownList ID="ddlIsDefault" runat="server"><asp:ListItem Value="False" Text="<%$ Resources:SupplyTrack, No %>" /><asp:ListItem Value="True" Text="<%$ Resources:SupplyTrack, Yes %>" /></asp:DropDownList>
             <asp:Button ID="btnAddNewItem" runat="server" Text="+" OnClick="btnAddNewItem_Click" />
         </EmptyDataTemplate>
     </st:RowIndexGridView>

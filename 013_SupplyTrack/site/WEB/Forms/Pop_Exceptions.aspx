@@ -8,5 +8,5 @@
     <asp:Label ID="lblMessageCause" runat="server" />
     <asp:DropDownList ID="ddlCauses" runat="server" DataSourceID="odsCauses" DataTextField="Description" DataValueField="IdCausa" />
     <asp:ObjectDataSource ID="odsCauses" runat="server" TypeName="SupplyTrack.DAL.CausaDAL" SelectMethod="SelectCausaAll" />
-    <asp:Button ID="btnApply" runat="server" Text="Apply" OnClick="btnApply_Click" />
+    <asp:Button ID="btnApply" runat="server" Text="<%$ Resources:SupplyTrack, Apply %>" OnClick="btnApply_Click" />
 </asp:Content>

@@ -2,7 +2,7 @@
 <%-- Pop_FDAClassification (module 07): the FDA classification of a material (IdParte) and its affirmations. --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:Label ID="lblTitle" runat="server" />
-    <asp:Button ID="btnClose" Text="Close" runat="server" OnClientClick="window.close(); return false;" />
+    <asp:Button ID="btnClose" Text="<%$ Resources:SupplyTrack, Close %>" runat="server" OnClientClick="window.close(); return false;" />
     <asp:Label ID="lblProductCode" runat="server" />
     Product code <asp:TextBox ID="txtProductCode" runat="server" />
     <asp:RequiredFieldValidator ID="rfvProductCode" runat="server" ControlToValidate="txtProductCode" Text="*" />
@@ -13,7 +13,7 @@
     Storage <asp:DropDownList ID="ddlStorage" runat="server" />
     <asp:RangeValidator ID="rfvStorage" runat="server" ControlToValidate="ddlStorage" MinimumValue="0" MaximumValue="999999999" Type="Double" Text="*" />
     <asp:Label ID="lblCountry" runat="server" />
-    Country <asp:DropDownList ID="ddlCountry" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Country %>" /> <asp:DropDownList ID="ddlCountry" runat="server" />
     <asp:RangeValidator ID="rfvCountry" runat="server" ControlToValidate="ddlCountry" MinimumValue="0" MaximumValue="999999999" Type="Double" Text="*" />
     <asp:Label ID="lblAffirmations" runat="server" />
     <asp:GridView ID="grdAffirmations" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdFDAAffirmation" OnRowEditing="grdAffirmationsRowEdit" OnRowCancelingEdit="grdAffirmationsCancelCommand" OnRowUpdating="grdAffirmationsRowUpdating" OnRowDeleting="grdAffirmationsRowDeleting">

@@ -3,7 +3,7 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <table id="tblGrdPartidas" runat="server"><tr><td></td></tr></table>
     <div id="lblTitle" runat="server"></div>
-    <input type="button" id="btnClose" value="Close" runat="server" />
+    <input type="button" id="btnClose" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <asp:Label ID="lblMensajes" runat="server" />
     <asp:PlaceHolder ID="phTariffAccessInfo" runat="server" />
 </asp:Content>

@@ -3,7 +3,7 @@
     <asp:HiddenField ID="hdnIdStatus" runat="server" />
     <asp:Label ID="lblTitle" runat="server" />
     <asp:Image ID="imgGeneralStatus" runat="server" />
-    <input type="button" id="btnClose" value="Close" runat="server" />
+    <input type="button" id="btnClose" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <asp:Label ID="lblError" runat="server" />
     <asp:Label ID="lblPatente" runat="server" />
     <asp:Label ID="lblPedimento" runat="server" />

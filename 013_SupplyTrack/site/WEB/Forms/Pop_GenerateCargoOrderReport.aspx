@@ -8,5 +8,5 @@
         <asp:ListItem Value="RM" Text="RM" />
     </asp:CheckBoxList>
     <asp:Label ID="lblError" runat="server" />
-    <asp:Button ID="btnContinuar" Text="Continuar" runat="server" OnClick="btnContinuar_Click" />
+    <asp:Button ID="btnContinuar" Text="<%$ Resources:SupplyTrack, Continue %>" runat="server" OnClick="btnContinuar_Click" />
 </form></body></html>

@@ -4,7 +4,7 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:HiddenField ID="hdnIdStatus" runat="server" />
     <asp:Label ID="lblTitle" runat="server" />
-    <input type="button" id="btnClose" value="Close" runat="server" />
+    <input type="button" id="btnClose" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <asp:Label ID="PedimentoOriginal" runat="server" />
     <asp:Label ID="lblPedimentoOriginal" runat="server" />
     <asp:Label ID="FraccionOriginal" runat="server" />
@@ -49,7 +49,7 @@
         </Columns>
     </asp:DataGrid>
     <asp:CheckBox ID="chkFiltrarFraccionOriginal" runat="server" AutoPostBack="true" OnCheckedChanged="chkFiltrarFraccionOriginal_CheckedChanged" />
-    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_Click" />
     <asp:HiddenField ID="idPrepedimento_Descargo" runat="server" />
     <asp:HiddenField ID="idUnidadMedida_Descargo" runat="server" />
 </asp:Content>

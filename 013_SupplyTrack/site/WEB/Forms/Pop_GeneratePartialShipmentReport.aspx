@@ -3,7 +3,7 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <div id="lblTitulo" runat="server"></div>
-    <asp:Button ID="btnClose" Text="Close" runat="server" OnClientClick="window.close(); return false;" />
+    <asp:Button ID="btnClose" Text="<%$ Resources:SupplyTrack, Close %>" runat="server" OnClientClick="window.close(); return false;" />
     <asp:UpdatePanel ID="udpGeneral" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <obougrid:Grid ID="grdPrepedimentosForPartialShipmentReport" runat="server" AutoPostBackOnSelect="true" OnSelect="grdPrepedimentosForPartialShipmentReport_Select">
       <Columns><obougrid:Column DataField="IdPrepedimento" Visible="false" /><obougrid:Column DataField="NumeroPedimento" /><obougrid:Column DataField="TipoOperacion" /><obougrid:Column DataField="FechaPago" /></Columns>

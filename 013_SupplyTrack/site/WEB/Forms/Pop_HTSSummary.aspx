@@ -6,7 +6,7 @@
     <asp:ScriptManager ID="SM1" runat="server" />
     <asp:UpdatePanel ID="udpMain" runat="server"><ContentTemplate>
         <h1 id="h1Title" runat="server"></h1>
-        <input type="button" id="btnClose" value="Close" runat="server" onclick="window.close();" />
+        <input type="button" id="btnClose" value="<%$ Resources:SupplyTrack, Close %>" runat="server" onclick="window.close();" />
         <asp:GridView ID="grdHTSSummary" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnPageIndexChanging="grdHTSSummary_PageIndexChanging">
             <Columns>
                 <asp:BoundField DataField="Country" />

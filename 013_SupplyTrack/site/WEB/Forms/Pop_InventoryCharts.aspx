@@ -6,8 +6,8 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="scriptManager" runat="server" />
     <div id="h1" runat="server"></div>
-    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
-    <input type="button" id="btnClose" value="Close" runat="server" />
+    <asp:Button ID="btnClearFields" Text="<%$ Resources:SupplyTrack, ClearFields %>" runat="server" OnClick="btnClearFields_Click" />
+    <input type="button" id="btnClose" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <asp:UpdatePanel ID="udpMessages" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblMessages" runat="server" />
     <asp:Label ID="lblSupplierCustomerText" runat="server" />
@@ -20,17 +20,17 @@
     <ajax:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="txtInitialDate" Mask="99/99/9999" MaskType="Date" />
     <dramcale:Calendar ID="calInitialDate" runat="server" DatePickerMode="true" TextBoxId="txtInitialDate" />
     <ajax:MaskedEditValidator ID="mevInitialDate" runat="server" ControlToValidate="txtInitialDate" ControlExtender="meeInitialDate" Text="*" />
-    End date <asp:TextBox ID="txtEndDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EndDate %>" /> <asp:TextBox ID="txtEndDate" runat="server" />
     <ajax:MaskedEditExtender ID="meeEndDate" runat="server" TargetControlID="txtEndDate" Mask="99/99/9999" MaskType="Date" />
     <dramcale:Calendar ID="calEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" />
     <ajax:MaskedEditValidator ID="mevEndDate" runat="server" ControlToValidate="txtEndDate" ControlExtender="meeEndDate" Text="*" />
-    Initial time <asp:TextBox ID="txtInitialTime" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InitialTime %>" /> <asp:TextBox ID="txtInitialTime" runat="server" />
     <ajax:MaskedEditExtender ID="meeInitialTime" runat="server" TargetControlID="txtInitialTime" Mask="99:99" MaskType="Time" />
     <ajax:MaskedEditValidator ID="mevInitialTime" runat="server" ControlToValidate="txtInitialTime" ControlExtender="meeInitialTime" Text="*" />
-    End time <asp:TextBox ID="txtEndTime" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EndTime %>" /> <asp:TextBox ID="txtEndTime" runat="server" />
     <ajax:MaskedEditExtender ID="meeEndTime" runat="server" TargetControlID="txtEndTime" Mask="99:99" MaskType="Time" />
     <ajax:MaskedEditValidator ID="mevEndTime" runat="server" ControlToValidate="txtEndTime" ControlExtender="meeEndTime" Text="*" />
-    <asp:Button ID="btnUpdate" Text="Update" runat="server" OnClick="btnUpdate_Click" />
+    <asp:Button ID="btnUpdate" Text="<%$ Resources:SupplyTrack, Update %>" runat="server" OnClick="btnUpdate_Click" />
     <asp:UpdatePanel ID="udpChartType" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     Chart type <asp:RadioButtonList ID="rblChartType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblChartType_SelectedIndexChanged"><asp:ListItem Value="InventoryBehavior" Text="<%$ Resources:SupplyTrack, InventoryBehavior %>" Selected="True" /><asp:ListItem Value="ReleaseInventory" Text="<%$ Resources:SupplyTrack, Release %>" Enabled="false" /></asp:RadioButtonList>
     <asp:UpdatePanel ID="udpChart" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>

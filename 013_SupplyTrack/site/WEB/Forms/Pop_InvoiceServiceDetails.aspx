@@ -4,7 +4,7 @@
 <%@ Register TagPrefix="dramwind" Namespace="DrameTec.Window" Assembly="DrameTec" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="sm" runat="server" />
-    <input type="button" id="btnClose" value="Close" runat="server" />
+    <input type="button" id="btnClose" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <asp:Label ID="lblMessage" runat="server" />
     <obougrid:Grid ID="grdServiceItems" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdServiceItems_update" OnDeleteCommand="grdServiceItems_delete" OnRowDataBound="grdServiceItems_OnRowDataBound">
       <Columns>
@@ -24,7 +24,7 @@
     <asp:HiddenField ID="hdnIdSupplier" runat="server" />
     <asp:HiddenField ID="hdnIdCustomer" runat="server" />
     <asp:UpdatePanel ID="udpEditTaxes" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnEditTaxes" Text="Edit taxes" runat="server" OnClick="btnEditTaxes_Click" />
+    <asp:Button ID="btnEditTaxes" Text="<%$ Resources:SupplyTrack, EditTaxes %>" runat="server" OnClick="btnEditTaxes_Click" />
     <asp:DropDownList ID="ddl" runat="server" />
     <dramwind:Window ID="wdwTaxes" runat="server" />
     <asp:UpdatePanel ID="udpTaxes" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>

@@ -5,25 +5,25 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Label ID="lblTitle" runat="server" />
-    <input type="button" id="btnClose" value="Close" runat="server" />
+    <input type="button" id="btnClose" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <asp:Label ID="lbl" runat="server" />
     <asp:Label ID="lblInvoice" runat="server" />
     <asp:Label ID="lblGALDARIONumber" runat="server" />
-    GALDARIO number <asp:TextBox ID="txtGALDARIONumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, GALDARIONumber %>" /> <asp:TextBox ID="txtGALDARIONumber" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtGALDARIONumber" Text="*" />
     <asp:RegularExpressionValidator ID="revGALDARIONumber" runat="server" ControlToValidate="txtGALDARIONumber" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblPatentNumber" runat="server" />
-    Patent number <asp:DropDownList ID="ddlPatentNumber" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPatentNumber_SelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PatentNumber %>" /> <asp:DropDownList ID="ddlPatentNumber" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPatentNumber_SelectedIndexChanged" />
     <asp:CompareValidator ID="vldPatentNumber" runat="server" ControlToValidate="ddlPatentNumber" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Label ID="lblCustomCode" runat="server" />
     Custom code <asp:DropDownList ID="ddlCustomCode" runat="server" />
     <asp:CompareValidator ID="CompareValidator1" runat="server" ControlToValidate="txtGALDARIONumber" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Label ID="lblTransportID" runat="server" />
-    Transport ID <asp:TextBox ID="txtTransportID" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TransportId %>" /> <asp:TextBox ID="txtTransportID" runat="server" />
     <asp:RegularExpressionValidator ID="revTransportID" runat="server" ControlToValidate="txtTransportID" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblContainers" runat="server" />
-    <asp:Button ID="btnContainers" Text="Containers" runat="server" CausesValidation="false" OnClick="btnContainer_Click" />
-    Seals <asp:TextBox ID="txtSeals" runat="server" />
+    <asp:Button ID="btnContainers" Text="<%$ Resources:SupplyTrack, Containers %>" runat="server" CausesValidation="false" OnClick="btnContainer_Click" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Seals %>" /> <asp:TextBox ID="txtSeals" runat="server" />
     <asp:Label ID="lblCarrier" runat="server" />
     <asp:HiddenField ID="hdnIdCarrier" runat="server" Value="-1" />
     <asp:Label ID="lblCarrierValue" runat="server" />
@@ -31,14 +31,14 @@
     <asp:Label ID="lblRegimen" runat="server" />
     <asp:DropDownList ID="ddlRegimen" runat="server" />
     <asp:Label ID="lblAduana" runat="server" />
-    Aduana <asp:TextBox ID="txtAduana" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Aduana %>" /> <asp:TextBox ID="txtAduana" runat="server" />
     <table><tr id="trConsolidatedRemesa" runat="server"><td></td></tr></table>
     <asp:Label ID="lblConsolidated" runat="server" />
-    Consolidated <asp:CheckBox ID="chkConsolidated" runat="server" AutoPostBack="true" OnCheckedChanged="CheckConsolidated_Clicked" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Consolidated %>" /> <asp:CheckBox ID="chkConsolidated" runat="server" AutoPostBack="true" OnCheckedChanged="CheckConsolidated_Clicked" />
     <asp:Label ID="lblNumRemesa" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NumRemesa %>" /> <asp:TextBox ID="txtNumRemesa" runat="server" />
     <asp:Label ID="lblError" runat="server" />
-    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_OnClick" />
+    <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_OnClick" />
     <asp:Button ID="btnNewlink" Text="<%$ Resources:SupplyTrack, NewLink %>" runat="server" OnClick="btnNewLink_OnClick" CausesValidation="false" />
     <asp:GridView ID="grdLinkedForms" runat="server" AutoGenerateColumns="false" DataKeyNames="IdFacturaXPrepedimento,IdPrepedimento">
         <Columns>
@@ -62,8 +62,8 @@
     <asp:Button ID="btnAcceptOverride" Text="Accept override" runat="server" OnClick="btnAcceptOverride_Click" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgDelete" runat="server">
-    <asp:Button ID="btnCancelDelete" Text="Cancel delete" runat="server" OnClick="btnCancelDelete_Click" />
-    <asp:Button ID="btnAcceptDelete" Text="Accept delete" runat="server" OnClick="btnAcceptDelete_Click" />
+    <asp:Button ID="btnCancelDelete" Text="<%$ Resources:SupplyTrack, CancelDelete %>" runat="server" OnClick="btnCancelDelete_Click" />
+    <asp:Button ID="btnAcceptDelete" Text="<%$ Resources:SupplyTrack, AcceptDelete %>" runat="server" OnClick="btnAcceptDelete_Click" />
     </dramwind:Dialog>
     <asp:UpdatePanel ID="UpdContainers" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgContainer" runat="server">
@@ -91,7 +91,7 @@
           </Columns>
         </asp:GridView>
         <span id="lblErrorTextCont"></span>
-        <asp:Button ID="btnApplyContainer" Text="Apply container" runat="server" CausesValidation="false" OnClick="btnApplyContainer_Click" />
+        <asp:Button ID="btnApplyContainer" Text="<%$ Resources:SupplyTrack, ApplyContainer %>" runat="server" CausesValidation="false" OnClick="btnApplyContainer_Click" />
     </dramwind:Dialog>
     <asp:HiddenField ID="hdnLstContainers" runat="server" />
     <asp:UpdatePanel ID="udpSeals" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -110,7 +110,7 @@
           </Columns>
         </asp:GridView>
         <span id="lblErrorText"></span>
-        <asp:Button ID="btnApplySeal" Text="Apply seal" runat="server" CausesValidation="false" OnClick="btnApplySeal_Click" />
+        <asp:Button ID="btnApplySeal" Text="<%$ Resources:SupplyTrack, ApplySeal %>" runat="server" CausesValidation="false" OnClick="btnApplySeal_Click" />
     </dramwind:Dialog>
     <asp:HiddenField ID="hdnRegistroContenedor" runat="server" />
     <asp:HiddenField ID="hdnIdContainer" runat="server" Value="-1" />

@@ -5,7 +5,7 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Label ID="lblNotificationConfiguration" runat="server" />
-    <input type="button" id="btnCerrar" value="Cerrar" runat="server" />
+    <input type="button" id="btnCerrar" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <asp:UpdatePanel ID="udpForm" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblDateForNotification" runat="server" />
     Date for notification <asp:TextBox ID="txtDateForNotification" runat="server" />
@@ -20,9 +20,9 @@
     Value dollars notification <asp:TextBox ID="txtValueDollarsNotification" runat="server" />
     <asp:RegularExpressionValidator ID="RegtxtDollarValue" runat="server" ControlToValidate="txtValueDollarsNotification" Text="*" ValidationExpression="^\d+(\.\d+)?$" />
     <asp:Label ID="lblActive" runat="server" />
-    Active <asp:CheckBox ID="chkActive" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:CheckBox ID="chkActive" runat="server" />
     <asp:HiddenField ID="hdnIdFraccionAutorizada" runat="server" />
     <asp:Label ID="lblError" runat="server" />
-    <asp:Button ID="btnApply" runat="server" Text="Apply" OnClick="btnApply_OnClick" />
+    <asp:Button ID="btnApply" runat="server" Text="<%$ Resources:SupplyTrack, Apply %>" OnClick="btnApply_OnClick" />
     <script type="text/javascript">function WindowClose() { window.close(); }</script>
 </asp:Content>

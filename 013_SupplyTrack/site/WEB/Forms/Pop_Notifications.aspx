@@ -10,14 +10,14 @@
     <asp:HiddenField ID="hfCountNotificationsTabAdded" runat="server" />
     <asp:HiddenField ID="hfNotificationsToDelete" runat="server" />
     <asp:HiddenField ID="hfNotificationContentToDelete" runat="server" />
-    <asp:Button ID="btnReload" Text="Reload" runat="server" OnClick="btnRefresh_Click" />
+    <asp:Button ID="btnReload" Text="<%$ Resources:SupplyTrack, Reload %>" runat="server" OnClick="btnRefresh_Click" />
     <table><tr id="trMsgeError" runat="server"><td></td></tr></table>
     <asp:Label ID="lblError" runat="server" />
     <div id="dvMainTabs" runat="server"><ul id="ulNotifications" runat="server"></ul></div>
     <asp:Label ID="lblEmptyNotifications" runat="server" />
-    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClientClick="SaveNotifications(false); return false;" />
-    <asp:Button ID="btnAddAndClose" Text="Add and close" runat="server" OnClientClick="SaveNotifications(true); return false;" />
-    <asp:Button ID="btnCancel" Text="Cancel" runat="server" OnClientClick="window.close(); return false;" />
+    <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClientClick="SaveNotifications(false); return false;" />
+    <asp:Button ID="btnAddAndClose" Text="<%$ Resources:SupplyTrack, AddAndClose %>" runat="server" OnClientClick="SaveNotifications(true); return false;" />
+    <asp:Button ID="btnCancel" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" OnClientClick="window.close(); return false;" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
 <script type="text/javascript">

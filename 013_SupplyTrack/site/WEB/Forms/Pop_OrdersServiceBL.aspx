@@ -8,7 +8,7 @@
     </script>
     <asp:ScriptManager ID="sm" runat="server" />
     <asp:UpdatePanel ID="upGeneral" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <input type="button" id="btnClose" value="Close" runat="server" onclick="window.close();" />
+    <input type="button" id="btnClose" value="<%$ Resources:SupplyTrack, Close %>" runat="server" onclick="window.close();" />
     <asp:GridView ID="grdOrdersService" runat="server" AutoGenerateColumns="false">
       <Columns>
         <asp:TemplateField><ItemTemplate><asp:CheckBox ID="cbSelect" runat="server" /></ItemTemplate></asp:TemplateField>
@@ -19,5 +19,5 @@
         <asp:BoundField DataField="Cost" />
       </Columns>
     </asp:GridView>
-    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_Click" />
 </asp:Content>

@@ -31,7 +31,7 @@
             <asp:TemplateField><ItemTemplate><asp:CheckBox ID="cbPack" runat="server" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
-    <asp:Button ID="btnGeneratePackages" Text="Generate packages" runat="server" OnClick="btnGeneratePackages_Click" />
+    <asp:Button ID="btnGeneratePackages" Text="<%$ Resources:SupplyTrack, GeneratePackages %>" runat="server" OnClick="btnGeneratePackages_Click" />
     <asp:Button ID="btnAddSelectPackage" Text="Add select package" runat="server" OnClick="btnAddSelectPackage_Click" />
     <asp:Button ID="btnNewPackage" Text="New package" runat="server" OnClick="btnNewPackage_Click" />
     <asp:Label ID="lblPackages" runat="server" />
@@ -46,13 +46,13 @@
                 <Columns><asp:BoundField DataField="Description" /><asp:BoundField DataField="QtyCUM" /></Columns></asp:GridView></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblClosed" runat="server" Text='<%# Eval("Closed") %>' /><asp:Label ID="lblInvoice" runat="server" Text='<%# Eval("IdInvoice") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:CheckBox ID="cbSelectPackage" runat="server" /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate>Delete <asp:CheckBox ID="cbDelete" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Delete %>" /> <asp:CheckBox ID="cbDelete" runat="server" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
-    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
-    <asp:Button ID="btnDelete" Text="Delete" runat="server" OnClick="btnDelete_Click" />
-    <asp:Button ID="btnClose" Text="Close" runat="server" OnClick="btnClose_Click" />
-    <asp:Button ID="btnReload" Text="Reload" runat="server" OnClick="btnReload_Click" />
+    <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnDelete" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" OnClick="btnDelete_Click" />
+    <asp:Button ID="btnClose" Text="<%$ Resources:SupplyTrack, Close %>" runat="server" OnClick="btnClose_Click" />
+    <asp:Button ID="btnReload" Text="<%$ Resources:SupplyTrack, Reload %>" runat="server" OnClick="btnReload_Click" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
 </asp:Content>

@@ -7,10 +7,10 @@
     <asp:HiddenField ID="chkHeader" runat="server" />
     <asp:Label ID="lblTitle" runat="server" />
     <asp:UpdatePanel ID="udpButtons" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnNew" Text="New" runat="server" />
-    <asp:Button ID="btnPrint" Text="Print" runat="server" OnClientClick="printParteII(); return false;" />
-    <asp:Button ID="btnSearch" Text="Search" runat="server" />
-    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
+    <asp:Button ID="btnNew" Text="<%$ Resources:SupplyTrack, New %>" runat="server" />
+    <asp:Button ID="btnPrint" Text="<%$ Resources:SupplyTrack, btnPrint %>" runat="server" OnClientClick="printParteII(); return false;" />
+    <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" />
+    <asp:Button ID="btnClearFields" Text="<%$ Resources:SupplyTrack, ClearFields %>" runat="server" OnClick="btnClearFields_Click" />
     <asp:UpdatePanel ID="upCreatedBy" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table><tr id="trCreatedBy" runat="server"><td></td></tr></table>
     <asp:Label ID="lblCreatedBy" runat="server" />
@@ -25,26 +25,26 @@
     <asp:Label ID="lblEntryNumber" runat="server" />
     <asp:Label ID="lblITN" runat="server" />
     <asp:TextBox ID="txtEntryNumber" runat="server" />
-    ITN value <asp:TextBox ID="txtITNValue" runat="server" />
-    <asp:Button ID="btnSearchEntryNumber" Text="Search entry number" runat="server" OnClientClick="searchEntryNumber(); return false;" />
-    <asp:LinkButton ID="lnkEditEntryNumber" Text="Edit entry number" runat="server" OnClick="lnkEditEntryNumber_OnClick" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ITNValue %>" /> <asp:TextBox ID="txtITNValue" runat="server" />
+    <asp:Button ID="btnSearchEntryNumber" Text="<%$ Resources:SupplyTrack, SearchEntryNumber %>" runat="server" OnClientClick="searchEntryNumber(); return false;" />
+    <asp:LinkButton ID="lnkEditEntryNumber" Text="<%$ Resources:SupplyTrack, EditEntryNumber %>" runat="server" OnClick="lnkEditEntryNumber_OnClick" />
     <asp:Label ID="lblITNStatus" runat="server" />
     <asp:Label ID="lblITNStatusValue" runat="server" />
     <asp:Label ID="lblTransportInformation" runat="server" />
     <asp:Label ID="lblPlateNumber" runat="server" />
     <asp:TextBox ID="txtPlateNumber" runat="server" />
     <asp:Label ID="lblVehicleModel" runat="server" />
-    Vehicle model <asp:TextBox ID="txtVehicleModel" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, VehicleModel %>" /> <asp:TextBox ID="txtVehicleModel" runat="server" />
     <asp:RequiredFieldValidator ID="reqtxtVehicleModel" runat="server" ValidationGroup="Shipment" ControlToValidate="txtVehicleModel" Text="*" />
     <asp:Label ID="lblSerieNo" runat="server" />
     Serie no <asp:TextBox ID="txtSerieNo" runat="server" />
     <asp:RequiredFieldValidator ID="reqtxtSerieNo" runat="server" ValidationGroup="Shipment" ControlToValidate="txtSerieNo" Text="*" />
     <asp:Label ID="lblDatosVehiculo" runat="server" />
-    Datos vehiculo <asp:TextBox ID="txtDatosVehiculo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, VehicleData %>" /> <asp:TextBox ID="txtDatosVehiculo" runat="server" />
     <asp:Label ID="lblContainers" runat="server" />
-    <asp:Button ID="btnContainers" Text="Containers" runat="server" CausesValidation="false" OnClientClick="dlgContainer.Open(); return false;" />
+    <asp:Button ID="btnContainers" Text="<%$ Resources:SupplyTrack, Containers %>" runat="server" CausesValidation="false" OnClientClick="dlgContainer.Open(); return false;" />
     <asp:Label ID="lblCarrier" runat="server" />
-    Carrier <uc:SupplyTrackAutocompleteAdd ID="txtCarrier" runat="server" WebServiceType="Carrier" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Carrier %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtCarrier" runat="server" WebServiceType="Carrier" />
     <asp:HiddenField ID="hdfIdTransportista" runat="server" />
     <asp:HiddenField ID="hdfTransportistaRazonSocial" runat="server" />
     <asp:HiddenField ID="hdfTransportistaDireccion" runat="server" />
@@ -53,7 +53,7 @@
     <asp:HiddenField ID="hdfTransportistaIdEstado" runat="server" />
     <asp:HiddenField ID="hdfTransportistaIdCiudad" runat="server" />
     <asp:HiddenField ID="hdfTransportistaCAAT" runat="server" />
-    <asp:Button ID="btnEditarUbicacionTransportista" Text="Editar ubicacion transportista" runat="server" OnClientClick="editCarrierLocation(); return false;" />
+    <asp:Button ID="btnEditarUbicacionTransportista" Text="<%$ Resources:SupplyTrack, EditCarrierLocation %>" runat="server" OnClientClick="editCarrierLocation(); return false;" />
     <asp:Label ID="lblCorporateName" runat="server" />
     <asp:Label ID="lblAddressEntityCarrier" runat="server" />
     <asp:Label ID="lblTransportID" runat="server" />
@@ -65,7 +65,7 @@
     <asp:Button ID="btnV" Text="V" runat="server" OnClientClick="searchInvoice(); return false;" />
     <asp:Button ID="btnID" Text="ID" runat="server" />
     <asp:Label ID="lblCountryOrigin" runat="server" />
-    Country origin <asp:DropDownList ID="ddlCountryOrigin" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CountryOrigin %>" /> <asp:DropDownList ID="ddlCountryOrigin" runat="server" />
     <asp:CompareValidator ID="compDdlCountryOrigin" runat="server" ValidationGroup="Shipment" ControlToValidate="ddlCountryOrigin" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Label ID="Label1" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Comments %>" /> <asp:TextBox ID="txtBoxComentarios" runat="server" />
@@ -78,7 +78,7 @@
     <asp:HiddenField ID="hdIsParteII" runat="server" />
     <asp:Button ID="btnPedimento" Text="Pedimento" runat="server" OnClick="btnPedimento_OnClick" />
     <asp:Label ID="lblRemesa" runat="server" />
-    Remesa <asp:DropDownList ID="ddlRemesa" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlRemesa_SelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Remittance %>" /> <asp:DropDownList ID="ddlRemesa" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlRemesa_SelectedIndexChanged" />
     <asp:HiddenField ID="hdnIdRemesaSelected" runat="server" Value="-1" />
     <asp:CompareValidator ID="cvDdlRemesa" runat="server" ValidationGroup="Shipment" ControlToValidate="ddlRemesa" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:HiddenField ID="hdnIdPartialShipment" runat="server" Value="-1" />
@@ -103,7 +103,7 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, City %>" /> <asp:DropDownList ID="ddlEditTransportistaIdCiudad" runat="server" />
     <asp:Label ID="lblEditTransportistaCAAT" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CAAT %>" /> <asp:TextBox ID="txtEditTransportistaCAAT" runat="server" />
-    <asp:Button ID="btnAceptar" Text="Aceptar" runat="server" OnClientClick="applyCarrierLocation(); return false;" />
+    <asp:Button ID="btnAceptar" Text="<%$ Resources:SupplyTrack, Accept %>" runat="server" OnClientClick="applyCarrierLocation(); return false;" />
     </dramwind:Dialog>
     <asp:UpdatePanel ID="udpMerchandises" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblMerchandise" runat="server" />
@@ -132,16 +132,16 @@
     </asp:GridView>
     <asp:UpdateProgress ID="UpdateProgress1" runat="server"><ProgressTemplate><span></span></ProgressTemplate></asp:UpdateProgress>
     <asp:UpdatePanel ID="UdpBtns" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnApply" Text="Apply" runat="server" ValidationGroup="Shipment" OnClick="btnApply_OnClick" />
-    <asp:Button ID="btnDelete" Text="Delete" runat="server" OnClick="btnDelete_OnClick" />
-    <asp:Button ID="btnUSAShipment" Text="USA shipment" runat="server" OnClientClick="window.open('Pop_USAShipment.aspx?IdPartialShipment=' + document.getElementById('ctl00_ContentPlaceHolder1_hdnIdPartialShipment').value,'USAShipment','width=800,height=600,scrollbars=yes,resizable=yes'); return false;" />
-    <asp:Button ID="btnSendToBroker" Text="Send to broker" runat="server" OnClick="btnSendToBroker_OnClick" />
-    <asp:Button ID="btnRequestITN" Text="Request ITN" runat="server" OnClick="btnRequestITN_OnClick" />
-    <asp:Button ID="btnOpenShipment" Text="Open shipment" runat="server" OnClick="btnOpenShipment_Click" />
-    <asp:Button ID="btnITNLog" Text="ITN log" runat="server" OnClick="btnITNLog_OnClick" />
-    <asp:Button ID="btnLiberacionMercancia" Text="Liberacion mercancia" runat="server" />
+    <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" ValidationGroup="Shipment" OnClick="btnApply_OnClick" />
+    <asp:Button ID="btnDelete" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" OnClick="btnDelete_OnClick" />
+    <asp:Button ID="btnUSAShipment" Text="<%$ Resources:SupplyTrack, USAShipment %>" runat="server" OnClientClick="window.open('Pop_USAShipment.aspx?IdPartialShipment=' + document.getElementById('ctl00_ContentPlaceHolder1_hdnIdPartialShipment').value,'USAShipment','width=800,height=600,scrollbars=yes,resizable=yes'); return false;" />
+    <asp:Button ID="btnSendToBroker" Text="<%$ Resources:SupplyTrack, SendToCustomsBroker %>" runat="server" OnClick="btnSendToBroker_OnClick" />
+    <asp:Button ID="btnRequestITN" Text="<%$ Resources:SupplyTrack, RequestITN %>" runat="server" OnClick="btnRequestITN_OnClick" />
+    <asp:Button ID="btnOpenShipment" Text="<%$ Resources:SupplyTrack, OpenShipment %>" runat="server" OnClick="btnOpenShipment_Click" />
+    <asp:Button ID="btnITNLog" Text="<%$ Resources:SupplyTrack, ITNLog %>" runat="server" OnClick="btnITNLog_OnClick" />
+    <asp:Button ID="btnLiberacionMercancia" Text="<%$ Resources:SupplyTrack, MerchandiseRelease %>" runat="server" />
     <asp:Button ID="btnSentToOPTIMA" Text="Sent to OPTIMA" runat="server" />
-    <asp:Button ID="btnComplementShipment" Text="Complement shipment" runat="server" OnClientClick="window.open('Pop_ComplementShipment.aspx?IdPartialShipment=' + document.getElementById('ctl00_ContentPlaceHolder1_hdnIdPartialShipment').value + (location.search.indexOf('Compra=1') &gt;= 0 ? '&amp;Compra=1' : ''),'ComplementShipment','width=800,height=600,scrollbars=yes,resizable=yes'); return false;" />
+    <asp:Button ID="btnComplementShipment" Text="<%$ Resources:SupplyTrack, ComplementShipment %>" runat="server" OnClientClick="window.open('Pop_ComplementShipment.aspx?IdPartialShipment=' + document.getElementById('ctl00_ContentPlaceHolder1_hdnIdPartialShipment').value + (location.search.indexOf('Compra=1') &gt;= 0 ? '&amp;Compra=1' : ''),'ComplementShipment','width=800,height=600,scrollbars=yes,resizable=yes'); return false;" />
     <asp:Button ID="btnDescargarXMLITN" Text="Descargar XMLITN" runat="server" OnClick="btnDescargarXMLITN_OnClick" />
     <asp:Button ID="btnDescargarXMLRBS" Text="Descargar XMLRBS" runat="server" OnClick="btnDescargarRBSXMLITN_OnClick" />
     <asp:Button ID="btnEnvioEmailXMLITN" Text="Envio email XMLITN" runat="server" OnClientClick="dlgEnvioEmailXMLITN.Open(); return false;" />
@@ -167,7 +167,7 @@
           </Columns>
         </asp:GridView>
         <span id="lblErrorTextCont"></span>
-        <asp:Button ID="btnApplyContainer" Text="Apply container" runat="server" CausesValidation="false" OnClientClick="dlgContainer.Close(); return false;" />
+        <asp:Button ID="btnApplyContainer" Text="<%$ Resources:SupplyTrack, ApplyContainer %>" runat="server" CausesValidation="false" OnClientClick="dlgContainer.Close(); return false;" />
     </dramwind:Dialog>
     <asp:HiddenField ID="hdnLstContainers" runat="server" />
     <asp:UpdatePanel ID="udpSeals" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -186,28 +186,28 @@
           </Columns>
         </asp:GridView>
         <span id="lblErrorText"></span>
-        <asp:Button ID="btnApplySeal" Text="Apply seal" runat="server" CausesValidation="false" OnClick="btnApplySeal_Click" />
+        <asp:Button ID="btnApplySeal" Text="<%$ Resources:SupplyTrack, ApplySeal %>" runat="server" CausesValidation="false" OnClick="btnApplySeal_Click" />
     </dramwind:Dialog>
     <asp:HiddenField ID="hdnRegistroContenedor" runat="server" Value="-1" />
     <asp:HiddenField ID="hdnIdContainer" runat="server" Value="-1" />
     <asp:UpdatePanel ID="UdpSendShipment" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgSendShipment" runat="server">
     <asp:Label ID="lblMissigFields" runat="server" />
-    Datos faltantes <asp:TextBox ID="txtDatosFaltantes" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MissingData %>" /> <asp:TextBox ID="txtDatosFaltantes" runat="server" />
     <asp:Label ID="lblCustomBrokers" runat="server" />
-    Custom brokers <asp:DropDownList ID="ddlCustomBrokers" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CustomsBrokers %>" /> <asp:DropDownList ID="ddlCustomBrokers" runat="server" />
     <asp:CompareValidator ID="CompareValidatorCB" runat="server" ValidationGroup="SendShipment" ControlToValidate="txtDatosVehiculo" Operator="DataTypeCheck" Type="String" Text="*" />
-    <asp:Button ID="btnAcceptSend" Text="Accept send" runat="server" ValidationGroup="SendShipment" OnClick="btnAcceptSend_OnClick" />
-    <asp:Button ID="btnCancelSend" Text="Cancel send" runat="server" OnClick="btnCancelSend_OnClick" />
+    <asp:Button ID="btnAcceptSend" Text="<%$ Resources:SupplyTrack, AcceptSend %>" runat="server" ValidationGroup="SendShipment" OnClick="btnAcceptSend_OnClick" />
+    <asp:Button ID="btnCancelSend" Text="<%$ Resources:SupplyTrack, CancelSend %>" runat="server" OnClick="btnCancelSend_OnClick" />
     </dramwind:Dialog>
     <asp:UpdatePanel ID="udpEditEntryNumber" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgEditEntryNumber" runat="server">
-    <asp:Button ID="btnAcceptEdit" Text="Accept edit" runat="server" OnClick="btnAcceptEdit_OnClick" />
-    <asp:Button ID="btnCancelEdit" Text="Cancel edit" runat="server" OnClick="btnCancelEdit_OnClick" />
+    <asp:Button ID="btnAcceptEdit" Text="<%$ Resources:SupplyTrack, AcceptEdit %>" runat="server" OnClick="btnAcceptEdit_OnClick" />
+    <asp:Button ID="btnCancelEdit" Text="<%$ Resources:SupplyTrack, CancelEdit %>" runat="server" OnClick="btnCancelEdit_OnClick" />
     </dramwind:Dialog>
     <asp:UpdatePanel ID="UdpITNLog" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgITNLog" runat="server">
-    ITN log <asp:TextBox ID="txtITNLog" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ITNLog %>" /> <asp:TextBox ID="txtITNLog" runat="server" />
     </dramwind:Dialog>
     <asp:UpdatePanel ID="UdpITNProcess" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgITNProcess" runat="server" />
@@ -218,7 +218,7 @@
     <asp:UpdatePanel ID="UdpModulEmbarque" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgConfirmarLiberarMercancia" runat="server">
     <asp:Button ID="btnNo" Text="No" runat="server" OnClientClick="dlgConfirmarLiberarMercancia.Close(); return false;" />
-    <asp:Button ID="btnYes" Text="Yes" runat="server" />
+    <asp:Button ID="btnYes" Text="<%$ Resources:SupplyTrack, Yes %>" runat="server" />
     </dramwind:Dialog>
     <asp:UpdatePanel ID="udpOPTIMA" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgSendToOPTIMA" runat="server">
@@ -230,19 +230,19 @@
     <asp:Label ID="lblMissingInfo" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Message %>" /> <asp:TextBox ID="txtMsg" runat="server" />
     <asp:Label ID="lblGenerarXML" runat="server" />
-    <asp:Button ID="btnCancelar" Text="Cancelar" runat="server" OnClick="btnClosedlgXMLDownload_OnClick" />
-    <asp:Button ID="btnContinuar" Text="Continuar" runat="server" OnClick="btnContinueXMLDownload_OnClick" />
+    <asp:Button ID="btnCancelar" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" OnClick="btnClosedlgXMLDownload_OnClick" />
+    <asp:Button ID="btnContinuar" Text="<%$ Resources:SupplyTrack, Continue %>" runat="server" OnClick="btnContinueXMLDownload_OnClick" />
     </dramwind:Dialog>
     <asp:UpdatePanel ID="udpEnvioEmailXMLITN" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgEnvioEmailXMLITN" runat="server">
     <asp:Label ID="lblTipoXML" runat="server" />
-    Tipo XML <asp:RadioButtonList ID="rblTipoXML" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblTipoXML_OnSelectedIndexChanged"><asp:ListItem Value="1" Text="ITN" Selected="True" /><asp:ListItem Value="0" Text="RBS" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, XMLType %>" /> <asp:RadioButtonList ID="rblTipoXML" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblTipoXML_OnSelectedIndexChanged"><asp:ListItem Value="1" Text="ITN" Selected="True" /><asp:ListItem Value="0" Text="RBS" /></asp:RadioButtonList>
     <asp:Label ID="lblAssunto" runat="server" />
-    Asunto <asp:TextBox ID="txtAsunto" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Subject %>" /> <asp:TextBox ID="txtAsunto" runat="server" />
     <asp:Label ID="lblEmails" runat="server" />
-    Emails <asp:TextBox ID="txtEmails" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Emails %>" /> <asp:TextBox ID="txtEmails" runat="server" />
     <asp:Label ID="lblMensaje" runat="server" />
-    Mensaje <asp:TextBox ID="txtMensaje" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Message %>" /> <asp:TextBox ID="txtMensaje" runat="server" />
     <asp:Label ID="lblEnvioCorreoMsj" runat="server" />
     <asp:Button ID="btnContinuarEnvioEmailXMLITN" Text="<%$ Resources:SupplyTrack, Continue %>" runat="server" OnClick="btnContinuarEnvioEmailXMLITN_OnClick" />
     <asp:HiddenField ID="hdnEnvioXMLCorreo" runat="server" />
@@ -270,7 +270,7 @@
             <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkSelect" runat="server" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
-    <asp:Button ID="btnAplicarPedimentos" Text="Aplicar pedimentos" runat="server" OnClick="btnAplicarPedimentos_OnClick" />
+    <asp:Button ID="btnAplicarPedimentos" Text="<%$ Resources:SupplyTrack, ApplyPedimentos %>" runat="server" OnClick="btnAplicarPedimentos_OnClick" />
     </dramwind:Dialog>
     <asp:UpdatePanel ID="UpdShipments" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgShipments" runat="server">

@@ -4,7 +4,7 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <table id="tblGrdPartidas" runat="server"><tr><td></td></tr></table>
     <div id="lblTitle" runat="server"></div>
-    <input type="button" id="btnClose" value="Close" runat="server" />
+    <input type="button" id="btnClose" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <asp:Label ID="lblMensajes" runat="server" />
     <asp:DataGrid ID="grdPartidas" runat="server" AutoGenerateColumns="false" ShowFooter="true" OnEditCommand="grdPartidas_EditCommand" OnCancelCommand="grdPartidas_CancelCommand" OnUpdateCommand="grdPartidas_UpdateCommand" OnDeleteCommand="grdPartidas_DeleteCommand" OnItemCommand="grdPartidas_ItemCommand">
       <Columns>

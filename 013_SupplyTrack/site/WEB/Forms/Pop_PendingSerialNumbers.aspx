@@ -18,7 +18,7 @@
     <asp:HiddenField ID="hdnSerialNumberRequired" runat="server" />
     <asp:TextBox ID="txtItem" runat="server" />
     <asp:RegularExpressionValidator ID="revItem" runat="server" ControlToValidate="txtItem" ValidationExpression=".*" Text="*" />
-    Part model <asp:TextBox ID="txtPartModel" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PartModel %>" /> <asp:TextBox ID="txtPartModel" runat="server" />
     <asp:HiddenField ID="hdnIdPartModel" runat="server" />
     <asp:Label ID="lblPartModelDescription" runat="server" />
     <asp:HiddenField ID="hdnPartModelDescription" runat="server" />
@@ -30,11 +30,11 @@
     <asp:HiddenField ID="hdnIdPMU" runat="server" />
     <asp:TextBox ID="txtPMUQuantity" runat="server" />
     <asp:RegularExpressionValidator ID="revPMUQuantity" runat="server" ControlToValidate="txtPMUQuantity" ValidationExpression=".*" Text="*" />
-    Unitary price <asp:TextBox ID="txtUnitaryPrice" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UnitaryPrice %>" /> <asp:TextBox ID="txtUnitaryPrice" runat="server" />
     <asp:RegularExpressionValidator ID="revUnitaryPrice" runat="server" ControlToValidate="txtUnitaryPrice" ValidationExpression=".*" Text="*" />
     PIN <asp:TextBox ID="txtPIN" runat="server" />
-    Title <asp:TextBox ID="txtTitle" runat="server" />
-    State <asp:DropDownList ID="ddlState" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Title %>" /> <asp:TextBox ID="txtTitle" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, State %>" /> <asp:DropDownList ID="ddlState" runat="server" />
     Series <asp:TextBox ID="TxtSeries" runat="server" />
     <asp:Button ID="ButtonAddSerie" Text="<%$ Resources:SupplyTrack, AddSerialNumber %>" runat="server" OnClick="ButtonAddSerie_Click" CausesValidation="false" />
     <asp:Button ID="ButtonDeleteAllSerie" Text="<%$ Resources:SupplyTrack, DeleteAllSerialNumbers %>" runat="server" OnClick="ButtonDeleteAllSerie_Click" CausesValidation="false" />

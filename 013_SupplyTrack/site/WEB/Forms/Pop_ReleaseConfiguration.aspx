@@ -5,18 +5,18 @@
 <%-- Pop_ReleaseConfiguration (module 08) --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
-    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
-    <input type="button" id="btnGenerateRelease" value="Generate release" runat="server" />
-    <input type="button" id="btnNew" value="New" runat="server" />
-    <input type="button" id="btnSearch" value="Search" runat="server" />
+    <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_Click" />
+    <input type="button" id="btnGenerateRelease" value="<%$ Resources:SupplyTrack, GenerateRelease %>" runat="server" />
+    <input type="button" id="btnNew" value="<%$ Resources:SupplyTrack, New %>" runat="server" />
+    <input type="button" id="btnSearch" value="<%$ Resources:SupplyTrack, Search %>" runat="server" />
     <dramcale:Calendar ID="calEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" />
     <dramcale:Calendar ID="calInitialDate" runat="server" DatePickerMode="true" TextBoxId="txtInitialDate" />
     <asp:Label ID="lblGenerateInvoice" runat="server" /> <asp:CheckBox ID="ckbGenerateAutomatically" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, GenerateConsecutiveReleaseNumbers %>" /> <asp:CheckBox ID="ckbGenerateNumberConsecutives" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SameAsCustomer %>" /> <asp:CheckBox ID="ckbSameAsCustomer" runat="server" AutoPostBack="true" OnCheckedChanged="ckbSameAsCustomer_CheckedChanged" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SameAsSupplier %>" /> <asp:CheckBox ID="ckbSameAsSupplier" runat="server" AutoPostBack="true" OnCheckedChanged="ckbSameAsSupplier_CheckedChanged" />
-    Package settings <asp:DropDownList ID="ddlPackageSettings" runat="server"><asp:ListItem Value="-1" /></asp:DropDownList>
-    Time unit <asp:DropDownList ID="ddlTimeUnit" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PackageSettings %>" /> <asp:DropDownList ID="ddlPackageSettings" runat="server"><asp:ListItem Value="-1" /></asp:DropDownList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TimeUnit %>" /> <asp:DropDownList ID="ddlTimeUnit" runat="server" />
     <div id="h1Title" runat="server"></div>
     <asp:Label ID="lblErrors" runat="server" />
     <uc:SupplyTrackSearchLocation ID="slCustomerLocation" runat="server" ReferenceNumberLabelText="<%$ Resources:SupplyTrack, CustomerLocation %>" OnCleared="slCustomerLocation_Cleared" />
@@ -24,11 +24,11 @@
     Origin location <uc:SupplyTrackSearchLocation ID="slOriginLocation" runat="server" />
     Supplier location <uc:SupplyTrackSearchLocation ID="slSupplierLocation" runat="server" OnCleared="slSupplierLocation_Cleared" />
     <uc:SupplyTrackSearchPartModel ID="spmPartModel" runat="server" OnCleared="spmPartModel_Cleared" />
-    End date <asp:TextBox ID="txtEndDate" runat="server" />
-    Event quantity <asp:TextBox ID="txtEventQuantity" runat="server" />
-    Firm events <asp:TextBox ID="txtFirmEvents" runat="server" />
-    Forecast events <asp:TextBox ID="txtForecastEvents" runat="server" />
-    Initial date <asp:TextBox ID="txtInitialDate" runat="server" />
-    Max time <asp:TextBox ID="txtMaxTime" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EndDate %>" /> <asp:TextBox ID="txtEndDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EventQuantity %>" /> <asp:TextBox ID="txtEventQuantity" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FirmEvents %>" /> <asp:TextBox ID="txtFirmEvents" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ForecastEvents %>" /> <asp:TextBox ID="txtForecastEvents" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InitialDate %>" /> <asp:TextBox ID="txtInitialDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MaxTime %>" /> <asp:TextBox ID="txtMaxTime" runat="server" />
     <asp:UpdatePanel ID="udpButtons" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
 </asp:Content>

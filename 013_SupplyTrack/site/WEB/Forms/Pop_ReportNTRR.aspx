@@ -3,7 +3,7 @@
 <%-- Pop_ReportNTRR (module 03). --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <div id="lblTitulo" runat="server"></div>
-    <input type="button" id="btnClose" value="Close" runat="server" />
+    <input type="button" id="btnClose" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <asp:Label ID="lblMessages" runat="server" />
     <obougrid:Grid ID="GridNTRRDescrip" runat="server" />
     <obougrid:GridTemplate ID="GridTemplate3" runat="server" />

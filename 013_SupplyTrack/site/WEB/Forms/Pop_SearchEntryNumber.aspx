@@ -4,10 +4,10 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Label ID="lblTitle" runat="server" />
     <asp:Label ID="lblEntryNumber" runat="server" />
-    Entry number <asp:TextBox ID="txtEntryNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EntryNumber %>" /> <asp:TextBox ID="txtEntryNumber" runat="server" />
     <asp:Label ID="lblPatent" runat="server" />
-    Patent <asp:DropDownList ID="ddlPatent" runat="server" />
-    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Patent %>" /> <asp:DropDownList ID="ddlPatent" runat="server" />
+    <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnSearch_Click" />
     <asp:Label ID="lblMessage" runat="server" />
     <st:RowIndexGridView ID="grdEntryNumbers" runat="server" AutoGenerateColumns="false" OnPageIndexChanging="grdEntryNumbers_PageIndexChanging" OnRowCommand="grdEntryNumbers_RowCommand">
         <Columns>

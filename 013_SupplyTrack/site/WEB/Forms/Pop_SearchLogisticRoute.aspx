@@ -9,15 +9,15 @@
     <asp:Label ID="lblTitulo" runat="server" />
     <input type="button" id="ButtonNuevo" value="Nuevo" runat="server" />
     <input type="button" id="ButtonConsultar" value="Consultar" runat="server" />
-    Tipo transporte <asp:DropDownList ID="cboTipoTransporte" runat="server" />
-    <input type="button" id="btnContinuar" value="Continuar" runat="server" onclick="var c = document.querySelector('select[id$=cboTipoTransporte]'); location.href = '../../Formas/RutasLogisticas.aspx?IdTipoTransporte=' + c.value + '&amp;TipoTransporte=' + encodeURIComponent(c.options[c.selectedIndex].text);" />
-    <input type="button" id="btnCancelarNuevo" value="Cancelar nuevo" runat="server" />
-    <input type="button" id="btnNuevaRuta" value="Nueva ruta" runat="server" />
-    <asp:Button ID="btnNuevaBusqueda" Text="Nueva busqueda" runat="server" OnClick="btnNuevaBusqueda_Click" CausesValidation="false" />
-    <input type="button" id="btnClose" value="Close" runat="server" visible="false" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TypeTransport %>" /> <asp:DropDownList ID="cboTipoTransporte" runat="server" />
+    <input type="button" id="btnContinuar" value="<%$ Resources:SupplyTrack, Continue %>" runat="server" onclick="var c = document.querySelector('select[id$=cboTipoTransporte]'); location.href = '../../Formas/RutasLogisticas.aspx?IdTipoTransporte=' + c.value + '&amp;TipoTransporte=' + encodeURIComponent(c.options[c.selectedIndex].text);" />
+    <input type="button" id="btnCancelarNuevo" value="<%$ Resources:SupplyTrack, CancelNew %>" runat="server" />
+    <input type="button" id="btnNuevaRuta" value="<%$ Resources:SupplyTrack, NewRoute %>" runat="server" />
+    <asp:Button ID="btnNuevaBusqueda" Text="<%$ Resources:SupplyTrack, NewSearch %>" runat="server" OnClick="btnNuevaBusqueda_Click" CausesValidation="false" />
+    <input type="button" id="btnClose" value="<%$ Resources:SupplyTrack, Close %>" runat="server" visible="false" />
     <asp:UpdatePanel ID="udpPage" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    Tipos transporte <asp:DropDownList ID="cboTiposTransporte" runat="server" />
-    Numero <asp:TextBox ID="txtNumero" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TransportTypes %>" /> <asp:DropDownList ID="cboTiposTransporte" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Number %>" /> <asp:TextBox ID="txtNumero" runat="server" />
     <table><tr id="trPaises" runat="server"><td></td></tr></table>
     <input type="hidden" id="txtIdPaisOrigen" runat="server" />
     <asp:Label ID="lblPaisOrigen" runat="server" />
@@ -46,13 +46,13 @@
     </script>
     Origin <uc:SupplyTrackSearchPort ID="spOrigin" runat="server" OnValidated="ports_Validated" />
     Destination <uc:SupplyTrackSearchPort ID="spDestination" runat="server" OnValidated="ports_Validated" />
-    CP origen <asp:TextBox ID="txtCPOrigen" runat="server" />
-    CP destino <asp:TextBox ID="txtCPDestino" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OriginZipCode %>" /> <asp:TextBox ID="txtCPOrigen" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DestinationZipCode %>" /> <asp:TextBox ID="txtCPDestino" runat="server" />
     <asp:CustomValidator ID="cust" runat="server" />
     <asp:ValidationSummary ID="valError" runat="server" />
     <input type="hidden" id="txtAreaVisible" runat="server" />
-    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" />
-    <input type="button" id="btnCerrar" value="Cerrar" runat="server" />
+    <asp:Button ID="btnBuscar" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnBuscar_Click" />
+    <input type="button" id="btnCerrar" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <asp:Label ID="lblResultado" runat="server" />
     <asp:DataGrid ID="grdRutas" runat="server" AutoGenerateColumns="false" DataKeyField="IdRutaLogistica" AllowPaging="true" OnSelectedIndexChanged="grdRutas_SelectedIndexChanged">
         <Columns>
@@ -72,21 +72,21 @@
     <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
     <asp:Label ID="lblTipoTransporte" runat="server" />
     <asp:DataGrid ID="grdRuta" runat="server" Visible="false" />
-    Tipo entidad <asp:DropDownList ID="cboTipoEntidad" runat="server" />
-    Entidad <asp:DropDownList ID="cboEntidad" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EntityType %>" /> <asp:DropDownList ID="cboTipoEntidad" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Entity %>" /> <asp:DropDownList ID="cboEntidad" runat="server" />
     <asp:CustomValidator ID="custEntidad" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" />
-    Numero referencia <asp:TextBox ID="txtNumeroReferencia" runat="server" />
-    Tipos entidad <asp:DropDownList ID="cboTiposEntidad" runat="server" />
-    Entidades <asp:DropDownList ID="cboEntidades" runat="server" />
-    Proveedores transporte <asp:DropDownList ID="cboProveedoresTransporte" runat="server" />
-    Equipos <asp:DropDownList ID="cboEquipos" runat="server" />
-    Tipo carga <asp:DropDownList ID="cboTipoCarga" runat="server" />
-    Servicio <asp:DropDownList ID="cboServicio" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ReferenceNumber %>" /> <asp:TextBox ID="txtNumeroReferencia" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EntityTypes %>" /> <asp:DropDownList ID="cboTiposEntidad" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Entities %>" /> <asp:DropDownList ID="cboEntidades" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TransportSuppliers %>" /> <asp:DropDownList ID="cboProveedoresTransporte" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Equipments %>" /> <asp:DropDownList ID="cboEquipos" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CargoType %>" /> <asp:DropDownList ID="cboTipoCarga" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Service %>" /> <asp:DropDownList ID="cboServicio" runat="server" />
     <asp:DataGrid ID="grdTabuladores" runat="server" Visible="false" />
     <table id="tblEncabezado" runat="server"><tr><td></td></tr></table>
     <input type="radio" id="radReferencia" runat="server" name="radReferencia" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Reference %>" />
-    <input type="button" id="btnNuevoTabulador" value="Nuevo tabulador" runat="server" />
+    <input type="button" id="btnNuevoTabulador" value="<%$ Resources:SupplyTrack, NewTabulator %>" runat="server" />
     <input type="hidden" id="txtTipoConsulta" runat="server" />
-    <input type="button" id="btnNuevo" value="Nuevo" runat="server" />
-    <input type="button" id="btnConsultar" value="Consultar" runat="server" />
+    <input type="button" id="btnNuevo" value="<%$ Resources:SupplyTrack, New %>" runat="server" />
+    <input type="button" id="btnConsultar" value="<%$ Resources:SupplyTrack, Query %>" runat="server" />
 </asp:Content>

@@ -9,15 +9,15 @@
     <asp:RadioButton ID="rdbPart" runat="server" GroupName="partModel" Checked="true" />
     <asp:RadioButton ID="rdbModel" runat="server" GroupName="partModel" />
     <asp:HiddenField ID="hdnPartModelId" runat="server" />
-    Part model <asp:TextBox ID="txtPartModel" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PartModel %>" /> <asp:TextBox ID="txtPartModel" runat="server" />
     <div id="divValidatePart" runat="server"></div>
-    <asp:Button ID="btnValidatePart" CausesValidation="false" Text="Validate part" runat="server" OnClick="btnValidatePart_Click" />
+    <asp:Button ID="btnValidatePart" CausesValidation="false" Text="<%$ Resources:SupplyTrack, ValidatePart %>" runat="server" OnClick="btnValidatePart_Click" />
     <div id="divValidateModel" runat="server"></div>
-    <asp:Button ID="btnValidateModel" CausesValidation="false" Text="Validate model" runat="server" OnClick="btnValidateModel_Click" />
+    <asp:Button ID="btnValidateModel" CausesValidation="false" Text="<%$ Resources:SupplyTrack, ValidateModel %>" runat="server" OnClick="btnValidateModel_Click" />
     <div id="divSearchPart" runat="server"></div>
-    <input type="button" id="btnSearchPart" value="Search part" runat="server" onclick="OpenWindowSearchPart()" />
+    <input type="button" id="btnSearchPart" value="<%$ Resources:SupplyTrack, SearchPart %>" runat="server" onclick="OpenWindowSearchPart()" />
     <div id="divSearchModel" runat="server"></div>
-    <input type="button" id="btnSearchModel" value="Search model" runat="server" onclick="OpenWindowSearchModel()" />
+    <input type="button" id="btnSearchModel" value="<%$ Resources:SupplyTrack, SearchModel %>" runat="server" onclick="OpenWindowSearchModel()" />
     <asp:Label ID="lblPartModelDescription" runat="server" />
     <asp:Label ID="lblReception" runat="server" />
     <asp:TextBox ID="txtReception" runat="server" />
@@ -29,13 +29,13 @@
     <asp:HiddenField ID="hdnIdCustomer" runat="server" />
     <asp:TextBox ID="txtSupplierCustomer" runat="server" />
     <div id="divValidateSupplier" runat="server"></div>
-    <asp:Button ID="btnValidateSupplier" CausesValidation="false" Text="Validate supplier" runat="server" OnClick="btnValidateSupplier_Click" />
+    <asp:Button ID="btnValidateSupplier" CausesValidation="false" Text="<%$ Resources:SupplyTrack, ValidateSupplier %>" runat="server" OnClick="btnValidateSupplier_Click" />
     <div id="divValidateCustomer" runat="server"></div>
-    <asp:Button ID="btnValidateCustomer" CausesValidation="false" Text="Validate customer" runat="server" OnClick="btnValidateCustomer_Click" />
+    <asp:Button ID="btnValidateCustomer" CausesValidation="false" Text="<%$ Resources:SupplyTrack, ValidateCustomer %>" runat="server" OnClick="btnValidateCustomer_Click" />
     <div id="divSearchSupplier" runat="server"></div>
-    <input type="button" id="btnSearchSupplier" value="Search supplier" runat="server" onclick="OpenWindowSearchSupplier()" />
+    <input type="button" id="btnSearchSupplier" value="<%$ Resources:SupplyTrack, SearchSupplier %>" runat="server" onclick="OpenWindowSearchSupplier()" />
     <div id="divSearchCustomer" runat="server"></div>
-    <input type="button" id="btnSearchCustomer" value="Search customer" runat="server" onclick="OpenWindowSearchCustomer()" />
+    <input type="button" id="btnSearchCustomer" value="<%$ Resources:SupplyTrack, SearchCustomer %>" runat="server" onclick="OpenWindowSearchCustomer()" />
     <asp:Label ID="lblSupplierCustomerDescription" runat="server" />
     <asp:Label ID="lblDate" runat="server" />
     <asp:TextBox ID="txtDate" runat="server" />
@@ -115,7 +115,7 @@
       </Columns>
     </asp:GridView>
     <asp:Button ID="btnAdd" runat="server" OnClick="btnAdd_Click" />
-    <asp:Button ID="btnAddAndClose" Text="Add and close" runat="server" OnClick="btnAdd_Click" />
+    <asp:Button ID="btnAddAndClose" Text="<%$ Resources:SupplyTrack, AddAndClose %>" runat="server" OnClick="btnAdd_Click" />
     <asp:HiddenField ID="hdnMercanciaAgregada" runat="server" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />

@@ -9,20 +9,20 @@
     <asp:HiddenField ID="IdCustomerHeader" runat="server" />
     <asp:HiddenField ID="TxtCustomerHeader" runat="server" />
     <div id="lblTitle" runat="server"></div>
-    <asp:Button ID="btnNewSearch" Text="New search" runat="server" OnClick="btnNewSearch_Click" />
+    <asp:Button ID="btnNewSearch" Text="<%$ Resources:SupplyTrack, NewSearch %>" runat="server" OnClick="btnNewSearch_Click" />
     <asp:UpdatePanel ID="udpHeader" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:RadioButton ID="rdbPart" runat="server" GroupName="partModel" Checked="true" />
     <asp:RadioButton ID="rdbModel" runat="server" GroupName="partModel" />
     <asp:HiddenField ID="hdnPartModelId" runat="server" />
-    Part model <asp:TextBox ID="txtPartModel" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PartModel %>" /> <asp:TextBox ID="txtPartModel" runat="server" />
     <div id="divValidatePart" runat="server"></div>
-    <asp:Button ID="btnValidatePart" CausesValidation="false" Text="Validate part" runat="server" OnClick="btnValidatePart_Click" />
+    <asp:Button ID="btnValidatePart" CausesValidation="false" Text="<%$ Resources:SupplyTrack, ValidatePart %>" runat="server" OnClick="btnValidatePart_Click" />
     <div id="divValidateModel" runat="server"></div>
-    <asp:Button ID="btnValidateModel" CausesValidation="false" Text="Validate model" runat="server" OnClick="btnValidateModel_Click" />
+    <asp:Button ID="btnValidateModel" CausesValidation="false" Text="<%$ Resources:SupplyTrack, ValidateModel %>" runat="server" OnClick="btnValidateModel_Click" />
     <div id="divSearchPart" runat="server"></div>
-    <input type="button" id="btnSearchPart" value="Search part" runat="server" onclick="OpenWindowSearchPart()" />
+    <input type="button" id="btnSearchPart" value="<%$ Resources:SupplyTrack, SearchPart %>" runat="server" onclick="OpenWindowSearchPart()" />
     <div id="divSearchModel" runat="server"></div>
-    <input type="button" id="btnSearchModel" value="Search model" runat="server" onclick="OpenWindowSearchModel()" />
+    <input type="button" id="btnSearchModel" value="<%$ Resources:SupplyTrack, SearchModel %>" runat="server" onclick="OpenWindowSearchModel()" />
     <asp:Label ID="lblPartModelDescription" runat="server" />
     <asp:Label ID="lblReception" runat="server" />
     <asp:TextBox ID="txtReception" runat="server" />
@@ -34,13 +34,13 @@
     <asp:HiddenField ID="hdnIdCustomer" runat="server" />
     <asp:TextBox ID="txtSupplierCustomer" runat="server" />
     <div id="divValidateSupplier" runat="server"></div>
-    <asp:Button ID="btnValidateSupplier" CausesValidation="false" Text="Validate supplier" runat="server" OnClick="btnValidateSupplier_Click" />
+    <asp:Button ID="btnValidateSupplier" CausesValidation="false" Text="<%$ Resources:SupplyTrack, ValidateSupplier %>" runat="server" OnClick="btnValidateSupplier_Click" />
     <div id="divValidateCustomer" runat="server"></div>
-    <asp:Button ID="btnValidateCustomer" CausesValidation="false" Text="Validate customer" runat="server" OnClick="btnValidateCustomer_Click" />
+    <asp:Button ID="btnValidateCustomer" CausesValidation="false" Text="<%$ Resources:SupplyTrack, ValidateCustomer %>" runat="server" OnClick="btnValidateCustomer_Click" />
     <div id="divSearchSupplier" runat="server"></div>
-    <input type="button" id="btnSearchSupplier" value="Search supplier" runat="server" onclick="OpenWindowSearchSupplier()" />
+    <input type="button" id="btnSearchSupplier" value="<%$ Resources:SupplyTrack, SearchSupplier %>" runat="server" onclick="OpenWindowSearchSupplier()" />
     <div id="divSearchCustomer" runat="server"></div>
-    <input type="button" id="btnSearchCustomer" value="Search customer" runat="server" onclick="OpenWindowSearchCustomer()" />
+    <input type="button" id="btnSearchCustomer" value="<%$ Resources:SupplyTrack, SearchCustomer %>" runat="server" onclick="OpenWindowSearchCustomer()" />
     <asp:Label ID="lblSupplierCustomerDescription" runat="server" />
     <asp:Label ID="lblDate" runat="server" />
     <asp:TextBox ID="txtDate" runat="server" />
@@ -54,11 +54,11 @@
     <asp:TextBox ID="txtInvoice" runat="server" />
     <asp:Label ID="lblOrder" runat="server" />
     <asp:TextBox ID="txtOrder" runat="server" />
-    Release <asp:TextBox ID="txtRelease" runat="server" />
-    Import export form <asp:TextBox ID="txtImportExportForm" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Release %>" /> <asp:TextBox ID="txtRelease" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ImportExportForm %>" /> <asp:TextBox ID="txtImportExportForm" runat="server" />
     <asp:Label ID="lblTrackingNumber" runat="server" />
     <asp:TextBox ID="txtTrackingNumber" runat="server" />
-    BL master number <asp:TextBox ID="txtBLMasterNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BLMasterNumber %>" /> <asp:TextBox ID="txtBLMasterNumber" runat="server" />
     <asp:Label ID="lblStatus" runat="server" />
     <webc:DropDownListEx ID="ddlStatus" runat="server" />
     <asp:Label ID="lblWMSLocation" runat="server" />
@@ -96,10 +96,10 @@
             <asp:TemplateField><ItemTemplate><asp:Button ID="btnSee" Text="See" runat="server" /><asp:GridView ID="grdSerialNumbers" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstRPISerialNumber") %>' OnRowDataBound="grdSerialNumbers_RowDataBound"><Columns><asp:BoundField DataField="SerialNumber" /><asp:TemplateField><ItemTemplate><asp:CheckBox ID="ckbSerialNumber" runat="server" /><asp:Label ID="lblIdSerialNumber" runat="server" Text='<%# Eval("IdSerialNumber") %>' /></ItemTemplate></asp:TemplateField></Columns></asp:GridView></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("ReceivedQuantity") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField />
-            <asp:TemplateField><ItemTemplate><asp:Button ID="btnSeeImportExportForm" Text="See import export form" runat="server" /><asp:GridView ID="grdImportExportForm" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstPedimento") %>'><Columns><asp:BoundField DataField="NumeroPedimento" /></Columns></asp:GridView></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Button ID="btnSeeImportExportForm" Text="<%$ Resources:SupplyTrack, SeeImportExportForm %>" runat="server" /><asp:GridView ID="grdImportExportForm" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstPedimento") %>'><Columns><asp:BoundField DataField="NumeroPedimento" /></Columns></asp:GridView></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("TrackingNumber") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtQuantity" runat="server" /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><HeaderTemplate>Add all <asp:CheckBox ID="chkAddAll" runat="server" AutoPostBack="true" OnCheckedChanged="chkAddAll_CheckedChanged" /></HeaderTemplate><ItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Add %>" /> <asp:CheckBox ID="ckbAdd" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><HeaderTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AddAll %>" /> <asp:CheckBox ID="chkAddAll" runat="server" AutoPostBack="true" OnCheckedChanged="chkAddAll_CheckedChanged" /></HeaderTemplate><ItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Add %>" /> <asp:CheckBox ID="ckbAdd" runat="server" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
     <asp:Label ID="lblPackagesTitle" runat="server" />
@@ -114,7 +114,7 @@
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdBLPackage" runat="server" Text='<%# Eval("IdBLPackage") %>' /><asp:Label ID="lblIdReception" runat="server" Text='<%# Eval("IdReception") %>' /><asp:Label ID="lblIdWMSLocation" runat="server" Text='<%# Eval("IdWMSLocation") %>' /><asp:Label ID="lblIdStatusWMS" runat="server" Text='<%# Eval("IdStatusWMS") %>' /><asp:Label ID="lblIdYMSLocation" runat="server" Text='<%# Eval("IdYMSLocation") %>' /><asp:Label ID="lblInEquipment" runat="server" Text='<%# Eval("InEquipment") %>' /><asp:Label ID="lblIdPackageSetting" runat="server" Text='<%# Eval("IdPackageSetting") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField />
             <asp:TemplateField><ItemTemplate><asp:Button ID="btnSee" Text="See" runat="server" /><asp:Button ID="btnFilter" Text="Filter" runat="server" CommandName="FilterIdentifier" /><asp:GridView ID="grdIdentifiers" runat="server" AutoGenerateColumns="false" AllowPaging="true" ShowFooter="true" OnRowDataBound="grdIdentifiers_RowDataBound" OnPageIndexChanging="grdIdentifiers_PageIndexChanging"><Columns><asp:TemplateField><ItemTemplate><%# Eval("Number") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtNumberFilter" runat="server" /></FooterTemplate></asp:TemplateField><asp:TemplateField><ItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Identifier %>" /> <asp:CheckBox ID="ckbIdentifier" runat="server" /><asp:Label ID="lblIdPackageIdentifier" runat="server" Text='<%# Eval("IdPackageIdentifier") %>' /></ItemTemplate></asp:TemplateField></Columns></asp:GridView></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:GridView ID="grdPackageContent" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstPackageContent") %>' OnRowDataBound="grdPackageContent_RowDataBound"><Columns><asp:BoundField DataField="PartModelDescription" /><asp:TemplateField><ItemTemplate><asp:GridView ID="grdOrders" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstOrder") %>' OnRowDataBound="grdOrders_RowDataBound"><Columns><asp:BoundField DataField="NumeroOrden" /></Columns></asp:GridView></ItemTemplate></asp:TemplateField><asp:TemplateField><ItemTemplate><asp:Button ID="btnRelease" Text="Release" runat="server" Visible="false" /><asp:GridView ID="grdRelease" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstRelease") %>'><Columns><asp:BoundField DataField="Number" /></Columns></asp:GridView></ItemTemplate></asp:TemplateField><asp:TemplateField><ItemTemplate><asp:Button ID="btnSeeInvoices" Text="See invoices" runat="server" Visible="false" /><asp:GridView ID="grdInvoices" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstInvoices") %>' OnRowDataBound="grdInvoices_RowDataBound"><Columns><asp:BoundField DataField="NumeroFactura" /></Columns></asp:GridView></ItemTemplate></asp:TemplateField><asp:TemplateField /><asp:TemplateField /><asp:TemplateField /><asp:TemplateField /><asp:TemplateField /><asp:TemplateField /><asp:TemplateField><ItemTemplate><asp:Button ID="btnSeeImportExportForm" Text="See import export form" runat="server" Visible="false" /><asp:GridView ID="grdImportExportForm" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstPedimento") %>'><Columns><asp:BoundField DataField="NumeroPedimento" /></Columns></asp:GridView></ItemTemplate></asp:TemplateField></Columns></asp:GridView></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:GridView ID="grdPackageContent" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstPackageContent") %>' OnRowDataBound="grdPackageContent_RowDataBound"><Columns><asp:BoundField DataField="PartModelDescription" /><asp:TemplateField><ItemTemplate><asp:GridView ID="grdOrders" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstOrder") %>' OnRowDataBound="grdOrders_RowDataBound"><Columns><asp:BoundField DataField="NumeroOrden" /></Columns></asp:GridView></ItemTemplate></asp:TemplateField><asp:TemplateField><ItemTemplate><asp:Button ID="btnRelease" Text="<%$ Resources:SupplyTrack, Release %>" runat="server" Visible="false" /><asp:GridView ID="grdRelease" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstRelease") %>'><Columns><asp:BoundField DataField="Number" /></Columns></asp:GridView></ItemTemplate></asp:TemplateField><asp:TemplateField><ItemTemplate><asp:Button ID="btnSeeInvoices" Text="<%$ Resources:SupplyTrack, SeeInvoices %>" runat="server" Visible="false" /><asp:GridView ID="grdInvoices" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstInvoices") %>' OnRowDataBound="grdInvoices_RowDataBound"><Columns><asp:BoundField DataField="NumeroFactura" /></Columns></asp:GridView></ItemTemplate></asp:TemplateField><asp:TemplateField /><asp:TemplateField /><asp:TemplateField /><asp:TemplateField /><asp:TemplateField /><asp:TemplateField /><asp:TemplateField><ItemTemplate><asp:Button ID="btnSeeImportExportForm" Text="<%$ Resources:SupplyTrack, SeeImportExportForm %>" runat="server" Visible="false" /><asp:GridView ID="grdImportExportForm" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstPedimento") %>'><Columns><asp:BoundField DataField="NumeroPedimento" /></Columns></asp:GridView></ItemTemplate></asp:TemplateField></Columns></asp:GridView></ItemTemplate></asp:TemplateField>
             <asp:TemplateField />
             <asp:TemplateField />
             <asp:TemplateField />
@@ -122,7 +122,7 @@
         </Columns>
     </asp:GridView>
     <asp:Button ID="btnAdd" runat="server" OnClick="btnAdd_Click" />
-    <asp:Button ID="btnAddAndClose" Text="Add and close" runat="server" OnClick="btnAdd_Click" />
+    <asp:Button ID="btnAddAndClose" Text="<%$ Resources:SupplyTrack, AddAndClose %>" runat="server" OnClick="btnAdd_Click" />
     <uc:SupplyTrackAutocompleteAdd ID="txtAutocomplete2" runat="server" Visible="false" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" TargetControlID="pnlPopup" />
     <asp:Panel ID="pnlPopup" runat="server" />

@@ -24,6 +24,6 @@
     </obougrid:Grid>
     <asp:HiddenField ID="hdnBLsToRelate" runat="server" />
     <asp:UpdatePanel ID="udpApply" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnAddAndClose" Text="Add and close" runat="server" OnClick="btnAdd_Click" />
-    <asp:Button ID="btnAddAndClearFields" Text="Add and clear fields" runat="server" OnClick="btnAdd_Click" />
+    <asp:Button ID="btnAddAndClose" Text="<%$ Resources:SupplyTrack, AddAndClose %>" runat="server" OnClick="btnAdd_Click" />
+    <asp:Button ID="btnAddAndClearFields" Text="<%$ Resources:SupplyTrack, AddAndClearFields %>" runat="server" OnClick="btnAdd_Click" />
 </asp:Content>

@@ -20,9 +20,9 @@
     </obougrid:Grid>
     <asp:HiddenField ID="hdnPurchaseInvoices" runat="server" />
     <asp:HiddenField ID="hdnPurchaseInvoicesCount" runat="server" />
-    Purchase invoices count <asp:TextBox ID="txtPurchaseInvoicesCount" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PurchaseInvoicesCount %>" /> <asp:TextBox ID="txtPurchaseInvoicesCount" runat="server" />
     <asp:CustomValidator ID="cusPurchaseInvoicesCount" runat="server" Text="*" />
     <asp:UpdatePanel ID="udpApply" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnAddAndClose" Text="Add and close" runat="server" OnClick="btnAdd_Click" />
-    <asp:Button ID="btnAddAndClearFields" Text="Add and clear fields" runat="server" OnClick="btnAdd_Click" />
+    <asp:Button ID="btnAddAndClose" Text="<%$ Resources:SupplyTrack, AddAndClose %>" runat="server" OnClick="btnAdd_Click" />
+    <asp:Button ID="btnAddAndClearFields" Text="<%$ Resources:SupplyTrack, AddAndClearFields %>" runat="server" OnClick="btnAdd_Click" />
 </asp:Content>

@@ -5,7 +5,7 @@
 <%@ Register TagPrefix="uc" TagName="SupplyTrackSearchQuotation" Src="~/WEB/UserControls/SupplyTrackSearchQuotation.ascx" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
-    <asp:Button ID="btnAddAndClose" Text="Add and close" runat="server" OnClick="btnAdd_Click" />
+    <asp:Button ID="btnAddAndClose" Text="<%$ Resources:SupplyTrack, AddAndClose %>" runat="server" OnClick="btnAdd_Click" />
     <uc:ServiceDetailCommonControl ID="common" runat="server" />
     <asp:CompareValidator ID="cvPedimento" runat="server" ControlToValidate="ddlContribuciones" Operator="DataTypeCheck" Type="String" Text="*" />
     Contribuciones <asp:DropDownList ID="ddlContribuciones" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlContribuciones_SelectedIndexChanged" />

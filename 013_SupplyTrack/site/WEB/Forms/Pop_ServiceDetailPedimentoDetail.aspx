@@ -11,26 +11,26 @@
     <asp:HiddenField ID="hdnIdSupplier" runat="server" />
     <asp:TextBox ID="txtItem" runat="server" />
     <asp:RegularExpressionValidator ID="revItem" runat="server" ControlToValidate="txtItem" ValidationExpression=".*" Text="*" />
-    Quantity <asp:TextBox ID="txtQuantity" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Quantity %>" /> <asp:TextBox ID="txtQuantity" runat="server" />
     <asp:RegularExpressionValidator ID="revQuantity" runat="server" ControlToValidate="txtQuantity" ValidationExpression=".*" Text="*" />
     <asp:UpdatePanel ID="udpPedimento" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:HiddenField ID="hdnIdPedimento" runat="server" />
     Pedimento <uc:SupplyTrackSearchPedimento ID="ssPedimento" runat="server" OnCleared="ssPedimento_Cleared" OnValidated="ssPedimento_Validated" />
     <asp:Image ID="imgDocumentRelatedToAnotherInvoice" runat="server" />
     <asp:CompareValidator ID="cvPedimento" runat="server" ControlToValidate="txtComments" Operator="DataTypeCheck" Type="String" Text="*" />
-    Unit price <asp:TextBox ID="txtUnitPrice" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UnitPrice %>" /> <asp:TextBox ID="txtUnitPrice" runat="server" />
     <asp:RegularExpressionValidator ID="revUnitaryPrice" runat="server" ControlToValidate="txtUnitPrice" ValidationExpression=".*" Text="*" />
     <asp:UpdatePanel ID="udpService" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <select id="ddlContributions" runat="server"></select>
     <asp:HiddenField ID="hdnIdContribution" runat="server" />
     <asp:HiddenField ID="hdnIdService" runat="server" />
     <asp:HiddenField ID="hdnIdAnnex" runat="server" />
-    Currency <asp:DropDownList ID="ddlCurrency" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Currency %>" /> <asp:DropDownList ID="ddlCurrency" runat="server" />
     <asp:CompareValidator ID="cvCurrency" runat="server" ControlToValidate="ddlCurrency" Operator="DataTypeCheck" Type="String" Text="*" />
-    Currency conversion <asp:TextBox ID="txtCurrencyConversion" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CurrencyConversion %>" /> <asp:TextBox ID="txtCurrencyConversion" runat="server" />
     <asp:RequiredFieldValidator ID="rfvCurrencyConversion" runat="server" ControlToValidate="txtCurrencyConversion" Text="*" />
     <asp:RegularExpressionValidator ID="revCurrencyConversion" runat="server" ControlToValidate="txtCurrencyConversion" ValidationExpression=".*" Text="*" />
-    Exchange rate <asp:TextBox ID="txtExchangeRate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExchangeRate %>" /> <asp:TextBox ID="txtExchangeRate" runat="server" />
     <asp:RequiredFieldValidator ID="rfvExchangeRate" runat="server" ControlToValidate="txtExchangeRate" Text="*" />
     <asp:RegularExpressionValidator ID="revExchangeRate" runat="server" ControlToValidate="txtExchangeRate" ValidationExpression=".*" Text="*" />
     <obougrid:Grid ID="grdTaxes" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdTaxes_update">
@@ -43,5 +43,5 @@
         <obougrid:GridTemplate ID="TaxOverTaxNormalView" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
       </Templates>
     </obougrid:Grid>
-    Comments <asp:TextBox ID="txtComments" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Comments %>" /> <asp:TextBox ID="txtComments" runat="server" />
 </asp:Content>

@@ -41,8 +41,8 @@
     </obougrid:Grid>
     <asp:ObjectDataSource ID="odsReceivedPackages" runat="server" OnSelecting="odsReceivedPackages_Selecting" />
     <asp:UpdatePanel ID="udpAdd" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnAddAndClose" Text="Add and close" runat="server" OnClick="btnAdd_Click" />
-    <asp:Button ID="btnAddAndClearFields" Text="Add and clear fields" runat="server" OnClick="btnAdd_Click" />
+    <asp:Button ID="btnAddAndClose" Text="<%$ Resources:SupplyTrack, AddAndClose %>" runat="server" OnClick="btnAdd_Click" />
+    <asp:Button ID="btnAddAndClearFields" Text="<%$ Resources:SupplyTrack, AddAndClearFields %>" runat="server" OnClick="btnAdd_Click" />
     <asp:HiddenField ID="hdnWP" runat="server" />
     <asp:HiddenField ID="hdnP" runat="server" />
     <asp:HiddenField ID="hdnCWP" runat="server" />

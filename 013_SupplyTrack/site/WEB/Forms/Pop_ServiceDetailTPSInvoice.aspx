@@ -29,8 +29,8 @@
     <asp:HiddenField ID="hdnTPSInvoicesCount" runat="server" />
     <asp:CustomValidator ID="cusTPSInvoicesCount" runat="server" Text="*" />
     <asp:UpdatePanel ID="udpApply" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnAddAndClose" Text="Add and close" runat="server" OnClick="btnAdd_Click" />
-    <asp:Button ID="btnAddAndClearFields" Text="Add and clear fields" runat="server" OnClick="btnAdd_Click" />
+    <asp:Button ID="btnAddAndClose" Text="<%$ Resources:SupplyTrack, AddAndClose %>" runat="server" OnClick="btnAdd_Click" />
+    <asp:Button ID="btnAddAndClearFields" Text="<%$ Resources:SupplyTrack, AddAndClearFields %>" runat="server" OnClick="btnAdd_Click" />
     <asp:Button ID="btnTPSNationality" Text="TPS nationality" runat="server" OnClick="btnTPSNationality_Click" />
 <script type="text/javascript">
 function adjustNationality(value) {

@@ -7,6 +7,6 @@
     <asp:Label ID="lblLocationNumber" runat="server" />
     <asp:Label ID="lblDLocationNumber" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ShipmentType %>" /> <asp:CheckBoxList ID="chlShipmentType" runat="server" />
-    <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_OnClick" />
+    <asp:Button ID="btnAplicar" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnAplicar_OnClick" />
     <uc:ModalProgress ID="ModalProgress1" runat="server" />
 </asp:Content>

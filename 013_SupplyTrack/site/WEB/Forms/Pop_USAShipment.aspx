@@ -10,15 +10,15 @@
     <asp:Label ID="lblEntryPort" runat="server" />
     Entry port <asp:DropDownList ID="ddlEntryPort" runat="server" />
     <asp:Label ID="lblArrivalDate" runat="server" />
-    Arrival date <asp:TextBox ID="txtArrivalDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ArrivalDate %>" /> <asp:TextBox ID="txtArrivalDate" runat="server" />
     <dramcale:Calendar ID="calArrivalDate" runat="server" DatePickerMode="true" TextBoxId="txtArrivalDate" />
     <ajax:MaskedEditExtender ID="meeArrivalDate" runat="server" TargetControlID="txtArrivalDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevArrivalDate" runat="server" ControlExtender="meeArrivalDate" ControlToValidate="txtArrivalDate" Text="*" />
     <asp:RequiredFieldValidator ID="reqArrivalDate" runat="server" ControlToValidate="txtArrivalDate" Text="*" />
     <asp:Label ID="lblArrivalPort" runat="server" />
-    Arrival port <asp:DropDownList ID="ddlArrivalPort" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ArrivalPort %>" /> <asp:DropDownList ID="ddlArrivalPort" runat="server" />
     <asp:Label ID="lblTransportType" runat="server" />
-    Transport type <asp:DropDownList ID="ddlTransportType" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TransportType %>" /> <asp:DropDownList ID="ddlTransportType" runat="server" />
     <asp:Label ID="lblManifestDate" runat="server" />
     Manifest date <asp:TextBox ID="txtManifestDate" runat="server" />
     <dramcale:Calendar ID="calManifestDate" runat="server" DatePickerMode="true" TextBoxId="txtManifestDate" />
@@ -28,15 +28,15 @@
     <asp:Label ID="lblLadingPort" runat="server" />
     Lading port <asp:DropDownList ID="ddlLadingPort" runat="server" />
     <asp:Label ID="lblDestinationPort" runat="server" />
-    Destination port <asp:DropDownList ID="ddlDestinationPort" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DestinationPort %>" /> <asp:DropDownList ID="ddlDestinationPort" runat="server" />
     <asp:Label ID="lblEntryType" runat="server" />
     Entry type <asp:DropDownList ID="ddlEntryType" runat="server" />
     <asp:Label ID="lblInvoiceType" runat="server" />
-    Invoice type <asp:DropDownList ID="ddlInvoiceType" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceType %>" /> <asp:DropDownList ID="ddlInvoiceType" runat="server" />
     <asp:Label ID="lblConsignee" runat="server" />
-    Consignee <uc:SupplyTrackAutocompleteAdd ID="txtConsignee" runat="server" WebServiceType="Consignee" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Consignee %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtConsignee" runat="server" WebServiceType="Consignee" />
     <asp:Label ID="lblPersonInCharge" runat="server" />
     Person in charge <asp:TextBox ID="txtPersonInCharge" runat="server" />
-    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_OnClick" />
+    <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_OnClick" />
     <asp:Button ID="btnDefaults" Text="Defaults" runat="server" OnClick="btnDefaults_OnClick" />
 </asp:Content>

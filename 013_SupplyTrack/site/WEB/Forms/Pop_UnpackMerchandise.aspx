@@ -10,25 +10,25 @@
     <asp:Label ID="lbl_Number" runat="server" />
     <asp:Label ID="lblPart" runat="server" />
     <asp:TextBox ID="txtPart" runat="server" />
-    <asp:Button ID="btnValidatePart" Text="Validate part" runat="server" OnClick="btnValidatePart_Click" />
-    <input type="button" id="btnSearchPart" value="Search part" runat="server" onclick="OpenWindowSearchPart()" />
+    <asp:Button ID="btnValidatePart" Text="<%$ Resources:SupplyTrack, ValidatePart %>" runat="server" OnClick="btnValidatePart_Click" />
+    <input type="button" id="btnSearchPart" value="<%$ Resources:SupplyTrack, SearchPart %>" runat="server" onclick="OpenWindowSearchPart()" />
     <asp:HiddenField ID="hdnPartId" runat="server" />
     <asp:Label ID="lblCompanyName" runat="server" />
     <asp:Label ID="lbl_CompanyName" runat="server" />
     <asp:Label ID="lblModel" runat="server" />
     <asp:TextBox ID="txtModel" runat="server" />
-    <asp:Button ID="btnValidateModel" Text="Validate model" runat="server" OnClick="btnValidateModel_Click" />
-    <input type="button" id="btnSearchModel" value="Search model" runat="server" onclick="OpenWindowSearchModel()" />
+    <asp:Button ID="btnValidateModel" Text="<%$ Resources:SupplyTrack, ValidateModel %>" runat="server" OnClick="btnValidateModel_Click" />
+    <input type="button" id="btnSearchModel" value="<%$ Resources:SupplyTrack, SearchModel %>" runat="server" onclick="OpenWindowSearchModel()" />
     <asp:HiddenField ID="hdnModelId" runat="server" />
     <asp:Label ID="lblLocationNumber" runat="server" />
     <asp:TextBox ID="txtLocationNumber" runat="server" />
-    <asp:Button ID="btnValidateLocation" Text="Validate location" runat="server" OnClick="btnValidateLocation_Click" />
-    <input type="button" id="btnSearchLocation" value="Search location" runat="server" onclick="OpenWindowSearchLocation()" />
+    <asp:Button ID="btnValidateLocation" Text="<%$ Resources:SupplyTrack, ValidateLocation %>" runat="server" OnClick="btnValidateLocation_Click" />
+    <input type="button" id="btnSearchLocation" value="<%$ Resources:SupplyTrack, SearchLocation %>" runat="server" onclick="OpenWindowSearchLocation()" />
     <asp:HiddenField ID="hdnDestinationId" runat="server" />
     <asp:Label ID="lblReception" runat="server" />
     <asp:TextBox ID="txtReception" runat="server" />
-    <asp:Button ID="btnValidateReception" Text="Validate reception" runat="server" OnClick="btnValidateReception_Click" />
-    <input type="button" id="btnSearchReception" value="Search reception" runat="server" onclick="OpenWindowSearchReception()" />
+    <asp:Button ID="btnValidateReception" Text="<%$ Resources:SupplyTrack, ValidateReception %>" runat="server" OnClick="btnValidateReception_Click" />
+    <input type="button" id="btnSearchReception" value="<%$ Resources:SupplyTrack, SearchReception %>" runat="server" onclick="OpenWindowSearchReception()" />
     <asp:HiddenField ID="hdnReceptionId" runat="server" />
     <asp:Label ID="lblType" runat="server" />
     <asp:Label ID="lbl_Type" runat="server" />
@@ -40,7 +40,7 @@
     <asp:Label ID="lbl_Estate" runat="server" />
     <asp:Label ID="lblCountry" runat="server" />
     <asp:Label ID="lbl_Country" runat="server" />
-    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
+    <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnSearch_Click" />
     <asp:Label ID="lblMessage" runat="server" />
     <asp:Panel ID="pnlFirst" runat="server" />
     <asp:Label ID="lblGoodsWithoutPackageTitle" runat="server" />

@@ -6,9 +6,9 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="scm1" runat="server" />
     <div id="lblTitle" runat="server"></div>
-    <input type="button" id="btnNew" value="New" runat="server" OnServerClick="btnNew_Click" CausesValidation="false" />
+    <input type="button" id="btnNew" value="<%$ Resources:SupplyTrack, New %>" runat="server" OnServerClick="btnNew_Click" CausesValidation="false" />
     <table><tr id="trControls" runat="server"><td></td></tr></table>
-    Date start <asp:TextBox ID="txtDateStart" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DateStart %>" /> <asp:TextBox ID="txtDateStart" runat="server" />
     <dramcale:Calendar ID="calStart" runat="server" DatePickerMode="true" TextBoxId="txtDateStart" />
     <ajax:MaskedEditExtender ID="meeStart" runat="server" TargetControlID="txtDateStart" Mask="99/99/9999" MaskType="Date" />
     <asp:RequiredFieldValidator ID="rfvStart" runat="server" ControlToValidate="txtDateStart" Text="*" />
@@ -16,13 +16,13 @@
     <dramcale:Calendar ID="calTo" runat="server" DatePickerMode="true" TextBoxId="txtTo" />
     <ajax:MaskedEditExtender ID="meeTo" runat="server" TargetControlID="txtTo" Mask="99/99/9999" MaskType="Date" />
     <asp:RequiredFieldValidator ID="rfvTo" runat="server" ControlToValidate="txtTo" Text="*" />
-    Cost <asp:TextBox ID="txtCost" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Cost %>" /> <asp:TextBox ID="txtCost" runat="server" />
     <asp:RequiredFieldValidator ID="rfvCost" runat="server" ControlToValidate="txtCost" Text="*" />
     <asp:HiddenField ID="hdnIdQuoteDetail" runat="server" />
     <asp:HiddenField ID="hdnIdCostVariance" runat="server" />
     <asp:HiddenField ID="hdnIdTemp" runat="server" />
     <asp:Label ID="lblMessage" runat="server" />
-    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_Click" />
     <asp:Button ID="btnTempApply" Text="Temp apply" runat="server" OnClick="btnTempApply_Click" />
     <table><tr id="trHistory" runat="server"><td></td></tr></table>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, StartDate %>" /> <asp:TextBox ID="txtSearchIni" runat="server" />
@@ -35,7 +35,7 @@
     <ajax:MaskedEditValidator ID="mevSearchEnd" runat="server" ControlExtender="meeSearchEnd" ControlToValidate="txtSearchEnd" Text="*" />
     <asp:Button ID="btnSearchHistory" Text="Search history" runat="server" OnClick="btnSearchHistory_Click" CausesValidation="false" />
     <asp:GridView ID="grdCost" runat="server" AutoGenerateColumns="false" DataKeyNames="IdServiceQuoteDetailCostVariance" OnSelectedIndexChanged="grdCost_SelectedIndexChanged"><Columns><asp:BoundField DataField="DateStart" /><asp:BoundField DataField="DateEnd" /><asp:BoundField DataField="Cost" /><asp:TemplateField><ItemTemplate><asp:CheckBox ID="cbDelete" runat="server" /></ItemTemplate></asp:TemplateField><asp:CommandField ShowSelectButton="true" CausesValidation="false" /></Columns></asp:GridView>
-    <asp:Button ID="btnDelete" Text="Delete" runat="server" OnClick="btnDelete_Click" />
+    <asp:Button ID="btnDelete" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" OnClick="btnDelete_Click" />
     <table><tr id="trGridTemp" runat="server"><td></td></tr></table>
     <asp:GridView ID="grdTemp" runat="server" AutoGenerateColumns="false" DataKeyNames="IdTemp" OnSelectedIndexChanged="grdTemp_SelectedIndexChanged"><Columns><asp:BoundField DataField="DateStart" /><asp:BoundField DataField="DateEnd" /><asp:BoundField DataField="Cost" /><asp:TemplateField><ItemTemplate>Delete <asp:CheckBox ID="cbDelete" runat="server" /></ItemTemplate></asp:TemplateField><asp:CommandField ShowSelectButton="true" CausesValidation="false" /></Columns></asp:GridView>
     <asp:Button ID="btnDeleteTemp" Text="Delete temp" runat="server" OnClick="btnDeleteTemp_Click" />

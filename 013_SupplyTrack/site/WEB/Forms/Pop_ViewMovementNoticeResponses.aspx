@@ -2,7 +2,7 @@
 <%-- Pop_ViewMovementNoticeResponses (module 21). --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:Label ID="lblTitleViewResponseValidator" runat="server" />
-    <input type="button" id="btnClose" value="Close" runat="server" />
+    <input type="button" id="btnClose" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <asp:Label ID="lblViewResponseValidatorFileName" runat="server" />
     <asp:Label ID="lblViewResponseValidatorSendDate" runat="server" />
     <asp:GridView ID="grdValidatorResponses" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdValidatorResponses_RowDataBound">

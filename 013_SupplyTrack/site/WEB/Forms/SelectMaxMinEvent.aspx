@@ -17,7 +17,7 @@
             <dramcale:Calendar ID="InitialDate" runat="server" DatePickerMode="true" TextBoxId="txtInitialDate" />
             <ajaxToolkit:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="txtInitialDate" Mask="99/99/9999" MaskType="Date" />
             <ajaxToolkit:MaskedEditValidator ID="mevInitialDate" runat="server" ControlExtender="meeInitialDate" ControlToValidate="txtInitialDate" Text="*" />
-            End date <asp:TextBox ID="txtEndDate" runat="server" />
+            <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EndDate %>" /> <asp:TextBox ID="txtEndDate" runat="server" />
         </td></tr>
         <tr><td></td><td>
             <input type="radio" id="partSupplier" runat="server" name="type" checked="true" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PartSupplier %>" />

@@ -7,18 +7,18 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="sm" runat="server" />
     <asp:UpdatePanel ID="udpManufacturingTime" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
-    <input type="button" id="btnClose" value="Close" runat="server" />
+    <asp:Button ID="btnClearFields" Text="<%$ Resources:SupplyTrack, ClearFields %>" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
+    <input type="button" id="btnClose" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <asp:Label ID="lblMessage" runat="server" />
     <asp:RadioButtonList ID="rdblManufacturingTime" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rdblManufacturingTime_SelectedIndexChanged"><asp:ListItem Value="C" Selected="True" Text="<%$ Resources:SupplyTrack, Calculated %>" /><asp:ListItem Value="S" Text="<%$ Resources:SupplyTrack, Specified %>" /></asp:RadioButtonList>
     Location <uc:SupplyTrackSearchLocation ID="searchLocation" runat="server" />
     <asp:CustomValidator ID="cvLocation" runat="server" Text="*" />
-    Initial date <asp:TextBox ID="txtInitialDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InitialDate %>" /> <asp:TextBox ID="txtInitialDate" runat="server" />
     <dramcale:Calendar ID="calInitialDate" runat="server" DatePickerMode="true" TextBoxId="txtInitialDate" />
     <ajax:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="txtInitialDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevInitialDate" runat="server" ControlExtender="meeInitialDate" ControlToValidate="txtInitialDate" Text="*" />
     <asp:RequiredFieldValidator ID="rfvInitialDate" runat="server" ControlToValidate="txtInitialDate" Text="*" />
-    Final date <asp:TextBox ID="txtFinalDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FinalDate %>" /> <asp:TextBox ID="txtFinalDate" runat="server" />
     <dramcale:Calendar ID="calFinalDate" runat="server" DatePickerMode="true" TextBoxId="txtFinalDate" />
     <ajax:MaskedEditExtender ID="meeFinalDate" runat="server" TargetControlID="txtFinalDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevFinalDate" runat="server" ControlExtender="meeFinalDate" ControlToValidate="txtFinalDate" Text="*" />
@@ -38,11 +38,11 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TotalCycleTime %>" /> <asp:TextBox ID="txtCicleTimeTotal" runat="server" />
     <asp:RegularExpressionValidator ID="revCicleTimeTotal" runat="server" ControlToValidate="txtCicleTimeTotal" ValidationExpression="^\d+(\.\d+)?$" Text="*" />
     <asp:CustomValidator ID="cvCicleTimeTotal" runat="server" Text="*" />
-    Required stock <asp:TextBox ID="txtRequiredStock" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, RequiredStock %>" /> <asp:TextBox ID="txtRequiredStock" runat="server" />
     <asp:RegularExpressionValidator ID="revRequiredStock" runat="server" ControlToValidate="txtRequiredStock" ValidationExpression="^\d+(\.\d+)?$" Text="*" />
     <asp:RequiredFieldValidator ID="rfvRequiredStock" runat="server" ControlToValidate="txtRequiredStock" Text="*" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WorkDays %>" /> <asp:CheckBoxList ID="cklWorkDays" runat="server"><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, Sunday %>" /><asp:ListItem Value="1" Selected="True" Text="<%$ Resources:SupplyTrack, Monday %>" /><asp:ListItem Value="2" Selected="True" Text="<%$ Resources:SupplyTrack, Tuesday %>" /><asp:ListItem Value="3" Selected="True" Text="<%$ Resources:SupplyTrack, Wednesday %>" /><asp:ListItem Value="4" Selected="True" Text="<%$ Resources:SupplyTrack, Thursday %>" /><asp:ListItem Value="5" Selected="True" Text="<%$ Resources:SupplyTrack, Friday %>" /><asp:ListItem Value="6" Text="<%$ Resources:SupplyTrack, Saturday %>" /></asp:CheckBoxList>
-    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_Click" />
     <asp:HiddenField ID="hdnIdRelPartModelSupplierCustomer" runat="server" Value="-1" />
     <asp:GridView ID="grdMT" runat="server" AutoGenerateColumns="false" OnRowDeleting="grdMT_RowDeleting" OnRowCommand="grdMT_RowCommand">
         <Columns>

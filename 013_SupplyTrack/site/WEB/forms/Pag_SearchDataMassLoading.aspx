@@ -8,15 +8,15 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="scriptManager" runat="server" EnablePageMethods="true" />
     <asp:Label ID="lblTitle" runat="server" />
-    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="BtnNew_Onclick" />
-    <asp:Button ID="btnClear" Text="Clear" runat="server" OnClick="BtnClear_OnClick" />
+    <asp:Button ID="btnNew" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="BtnNew_Onclick" />
+    <asp:Button ID="btnClear" Text="<%$ Resources:SupplyTrack, Clear %>" runat="server" OnClick="BtnClear_OnClick" />
     <asp:UpdatePanel ID="udpFilter" runat="server"><ContentTemplate>
         <asp:Label ID="lblProcessType" runat="server" />
-        Process type <asp:DropDownList ID="ddlProcessType" runat="server" AppendDataBoundItems="true" DataTextField="ProcessParentDescription" DataValueField="IdProcessParent">
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ProcessType %>" /> <asp:DropDownList ID="ddlProcessType" runat="server" AppendDataBoundItems="true" DataTextField="ProcessParentDescription" DataValueField="IdProcessParent">
             <asp:ListItem Value="-1" Text="" />
         </asp:DropDownList>
         <asp:Label ID="lblCompany" runat="server" />
-        Companies <asp:DropDownList ID="ddlCompanies" runat="server" AppendDataBoundItems="true" DataTextField="Value" DataValueField="Key">
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Companies %>" /> <asp:DropDownList ID="ddlCompanies" runat="server" AppendDataBoundItems="true" DataTextField="Value" DataValueField="Key">
             <asp:ListItem Value="-1" Text="" />
         </asp:DropDownList>
         <asp:Label ID="lblDataLengthKB" runat="server" />
@@ -24,10 +24,10 @@
         <asp:Label ID="lblTo" runat="server" />
         Data length to <asp:TextBox ID="txtDataLengthTo" runat="server" />
         <asp:Label ID="lblUploaderUser" runat="server" />
-        Uploader user <uc:SupplyTrackAutocompleteAdd ID="txtUploaderUser" runat="server" WebServiceType="UsersUserName" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UploaderUser %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtUploaderUser" runat="server" WebServiceType="UsersUserName" />
         <asp:Label ID="lblStatus" runat="server" />
-        Completed <asp:CheckBox ID="chkCompleted" runat="server" Checked="true" />
-        Processing <asp:CheckBox ID="chkProcessing" runat="server" Checked="true" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Completed %>" /> <asp:CheckBox ID="chkCompleted" runat="server" Checked="true" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Processing %>" /> <asp:CheckBox ID="chkProcessing" runat="server" Checked="true" />
         <asp:Label ID="lblModificationTime" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, From %>" /> <asp:TextBox ID="textboxFrom" runat="server" />
         <ajax:MaskedEditExtender ID="mask" runat="server" TargetControlID="textboxFrom" Mask="99/99/9999" MaskType="Date" />
@@ -38,11 +38,11 @@
         <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="textboxTo" Mask="99/99/9999" MaskType="Date" />
         <dramcale:Calendar ID="dtpModifTimeTo" runat="server" DatePickerMode="true" TextBoxId="textboxTo" />
         <asp:CustomValidator ID="CustomValidator1" runat="server" Text="*" />
-        Paused <asp:CheckBox ID="chkPaused" runat="server" Checked="true" />
-        Queued <asp:CheckBox ID="chkQueued" runat="server" Checked="true" />
-        Not started <asp:CheckBox ID="chkNotStarted" runat="server" Checked="true" />
-        Cancelled <asp:CheckBox ID="chkCancelled" runat="server" />
-        <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="Search_Click" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Paused %>" /> <asp:CheckBox ID="chkPaused" runat="server" Checked="true" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Queued %>" /> <asp:CheckBox ID="chkQueued" runat="server" Checked="true" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NotStarted %>" /> <asp:CheckBox ID="chkNotStarted" runat="server" Checked="true" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Cancelled %>" /> <asp:CheckBox ID="chkCancelled" runat="server" />
+        <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="Search_Click" />
     </ContentTemplate></asp:UpdatePanel>
     <asp:UpdatePanel ID="udpGrid" runat="server"><ContentTemplate>
         <asp:Label ID="lblrecords" runat="server" />

@@ -4,7 +4,7 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:UpdatePanel ID="udpSearchParams" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="lblTitle" runat="server"></div>
-    <input type="button" id="btnClose" value="Close" runat="server" />
+    <input type="button" id="btnClose" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <asp:HiddenField ID="idDocumentoTransporte" runat="server" />
     <asp:HiddenField ID="idPackingList" runat="server" />
     <asp:HiddenField ID="idCargoRelease" runat="server" />
@@ -15,8 +15,8 @@
     <asp:TextBox ID="txtCargoReleaseNumber" runat="server" />
     <asp:Label ID="lblPart" runat="server" />
     <asp:TextBox ID="txtPart" runat="server" />
-    <asp:Button ID="btnPartNumber" Text="Part number" runat="server" OnClick="btnPart_Click" />
-    <input type="button" id="btnSearchPartNumber" value="Search part number" runat="server" onclick="OpenWindowSearchPart()" />
+    <asp:Button ID="btnPartNumber" Text="<%$ Resources:SupplyTrack, PartNumber %>" runat="server" OnClick="btnPart_Click" />
+    <input type="button" id="btnSearchPartNumber" value="<%$ Resources:SupplyTrack, SearchPartNumber %>" runat="server" onclick="OpenWindowSearchPart()" />
     <asp:HiddenField ID="hdnPart" runat="server" />
     <asp:Label ID="lblPartDescription" runat="server" />
     <asp:Label ID="lblCompanyName" runat="server" />
@@ -25,21 +25,21 @@
     <asp:TextBox ID="txtPRONumber" runat="server" />
     <asp:Label ID="lblModel" runat="server" />
     <asp:TextBox ID="txtModel" runat="server" />
-    <asp:Button ID="btnModel" Text="Model" runat="server" OnClick="btnModel_Click" />
-    <input type="button" id="btnSearchModel" value="Search model" runat="server" onclick="OpenWindowSearchModel()" />
+    <asp:Button ID="btnModel" Text="<%$ Resources:SupplyTrack, Model %>" runat="server" OnClick="btnModel_Click" />
+    <input type="button" id="btnSearchModel" value="<%$ Resources:SupplyTrack, SearchModel %>" runat="server" onclick="OpenWindowSearchModel()" />
     <asp:HiddenField ID="hdnModel" runat="server" />
     <asp:Label ID="lblModelDescription" runat="server" />
     <asp:Label ID="lblLocationNumber" runat="server" />
     <asp:TextBox ID="txtLocationNumber" runat="server" />
-    <asp:Button ID="btnLocationNumber" Text="Location number" runat="server" OnClick="btnLocationNumber_Click" />
+    <asp:Button ID="btnLocationNumber" Text="<%$ Resources:SupplyTrack, LocationNumber %>" runat="server" OnClick="btnLocationNumber_Click" />
     <input type="button" id="btnSearchLocationNumber1" value="<%$ Resources:SupplyTrack, Search %>" runat="server" onclick="OpenWindowSearchLocationNumber()" />
     <asp:HiddenField ID="hdnLocationNumber" runat="server" />
     <asp:Label ID="lblTrackingNumber" runat="server" />
     <asp:TextBox ID="txtTrackingNumber" runat="server" />
     <asp:Label ID="lblCarrier" runat="server" />
     <asp:TextBox ID="txtCarrier" runat="server" />
-    <asp:Button ID="btnCarrier" Text="Carrier" runat="server" OnClick="btnValidateCarrier_Click" />
-    <input type="button" id="btnSearchCarrier" value="Search carrier" runat="server" onclick="OpenWindowSearchCarrier()" />
+    <asp:Button ID="btnCarrier" Text="<%$ Resources:SupplyTrack, Carrier %>" runat="server" OnClick="btnValidateCarrier_Click" />
+    <input type="button" id="btnSearchCarrier" value="<%$ Resources:SupplyTrack, SearchCarrier %>" runat="server" onclick="OpenWindowSearchCarrier()" />
     <asp:HiddenField ID="hdnCarrier" runat="server" />
     <asp:Label ID="lblCarrierDescription" runat="server" />
     <asp:Label ID="lblType" runat="server" />
@@ -48,8 +48,8 @@
     <asp:TextBox ID="txtEquipment" runat="server" />
     <asp:Label ID="lblSupplier" runat="server" />
     <asp:TextBox ID="txtSupplier" runat="server" />
-    <asp:Button ID="btnSupplier" Text="Supplier" runat="server" OnClick="btnSupplier_Click" />
-    <input type="button" id="btnSearchSupplier" value="Search supplier" runat="server" onclick="OpenWindowSearchSupplier()" />
+    <asp:Button ID="btnSupplier" Text="<%$ Resources:SupplyTrack, Supplier %>" runat="server" OnClick="btnSupplier_Click" />
+    <input type="button" id="btnSearchSupplier" value="<%$ Resources:SupplyTrack, SearchSupplier %>" runat="server" onclick="OpenWindowSearchSupplier()" />
     <asp:HiddenField ID="hdnSupplier" runat="server" />
     <asp:Label ID="lblSupplierDescription" runat="server" />
     <asp:Label ID="lblAdress" runat="server" />
@@ -58,13 +58,13 @@
     <asp:TextBox ID="txtOrder" runat="server" />
     <asp:Label ID="lblCustomer" runat="server" />
     <asp:TextBox ID="txtCustomer" runat="server" />
-    <asp:Button ID="btnCustomer" Text="Customer" runat="server" OnClick="btnCustomer_Click" />
-    <input type="button" id="btnSearchCustomer" value="Search customer" runat="server" onclick="OpenWindowSearchCustomer()" />
+    <asp:Button ID="btnCustomer" Text="<%$ Resources:SupplyTrack, Customer %>" runat="server" OnClick="btnCustomer_Click" />
+    <input type="button" id="btnSearchCustomer" value="<%$ Resources:SupplyTrack, SearchCustomer %>" runat="server" onclick="OpenWindowSearchCustomer()" />
     <asp:HiddenField ID="hdnCustomer" runat="server" />
     <asp:Label ID="lblCustomerDescription" runat="server" />
     <asp:Label ID="lblCity" runat="server" />
     <asp:Label ID="lblCityData" runat="server" />
-    Release number <asp:TextBox ID="txtReleaseNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ReleaseNumber %>" /> <asp:TextBox ID="txtReleaseNumber" runat="server" />
     <asp:Label ID="lblInvoice" runat="server" />
     <asp:TextBox ID="txtInvoice" runat="server" />
     <asp:Label ID="lblState" runat="server" />
@@ -74,7 +74,7 @@
     <asp:UpdatePanel ID="udpMessage" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblMessage" runat="server" />
     <asp:UpdatePanel ID="udpGrids" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
+    <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnSearch_Click" />
     <asp:Label ID="lblWithoutPackageTitle" runat="server" />
     <table id="CrossDockingTable" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdCrossDocking" runat="server" AutoGenerateColumns="false"><Columns><asp:BoundField DataField="CargoReleaseNumber" /><asp:BoundField DataField="PackingListNumber" /><asp:BoundField DataField="TrackingNumber" /><asp:BoundField DataField="CargoReleaseDate" /><asp:BoundField DataField="Destination" /><asp:BoundField DataField="EquipmentNumber" /><asp:BoundField DataField="TransportSupplier" /><asp:BoundField DataField="Pedimento" /><asp:BoundField DataField="BlMaster" /><asp:BoundField DataField="State" /><asp:TemplateField><ItemTemplate><asp:CheckBox ID="ckbAdd" runat="server" /><asp:Label ID="lblIdPackingList" runat="server" Text='<%# Eval("IdPackingList") %>' /><asp:Label ID="lblIdCargoRelease" runat="server" Text='<%# Eval("IdCargoRelease") %>' /><asp:Label ID="lblNewEquipmentNumber" runat="server" Text='<%# Eval("NewEquipmentNumber") %>' /><asp:Label ID="lblNewPaymentType" runat="server" Text='<%# Eval("PaymentType") %>' /><asp:Label ID="lblIdBLMaster" runat="server" Text='<%# Eval("IdBLMaster") %>' /><asp:Label ID="lblOldEquipmentNumber" runat="server" Text='<%# Eval("EquipmentNumber") %>' /></ItemTemplate></asp:TemplateField></Columns></asp:GridView>
@@ -85,7 +85,7 @@
     <table id="PackagesTable" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdPackagesFC" runat="server" AutoGenerateColumns="false" OnPageIndexChanging="grdPackagesFC_PageIndexChanging"><Columns><asp:BoundField DataField="IdCargoRelease" /></Columns></asp:GridView>
     <asp:GridView ID="grdPackages" runat="server" AutoGenerateColumns="false" OnRowCommand="grdPackages_RowCommand"><Columns><asp:BoundField DataField="IdReception" /><asp:BoundField DataField="IdDestinationLocation" /><asp:BoundField DataField="Quantity" /><asp:BoundField DataField="Identifier" /><asp:BoundField DataField="IdPackageType" /><asp:BoundField DataField="SerialNumber" /><asp:BoundField DataField="IdStatusWMS" /><asp:BoundField DataField="PackageQuantity" /><asp:TemplateField><ItemTemplate><asp:CheckBox ID="ckbAdd" runat="server" />Quantity <asp:TextBox ID="txtQuantity" runat="server" /><asp:Label ID="lblIdBLPackage" runat="server" Text='<%# Eval("IdBLPackage") %>' /><asp:Label ID="lblIdWMSLocation" runat="server" Text='<%# Eval("IdWMSLocation") %>' /><asp:Label ID="lblIdCargoRelease" runat="server" Text='<%# Eval("IdCargoRelease") %>' /><asp:Label ID="lblIdDestinationLocation" runat="server" Text='<%# Eval("IdDestinationLocation") %>' /><asp:Label ID="lblIdStatusWMS" runat="server" Text='<%# Eval("IdStatusWMS") %>' /><asp:GridView ID="grdIdentifiers" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstPackageIdentifier") %>'><Columns><asp:BoundField DataField="Number" /><asp:TemplateField><ItemTemplate><asp:CheckBox ID="ckbIdentifier" runat="server" /><asp:Label ID="lblIdPackageIdentifier" runat="server" Text='<%# Eval("IdPackageIdentifier") %>' /></ItemTemplate></asp:TemplateField></Columns></asp:GridView></ItemTemplate></asp:TemplateField></Columns></asp:GridView>
-    <asp:Button ID="btnAdd" Text="Add" runat="server" OnClick="btnAdd_Click" />
+    <asp:Button ID="btnAdd" Text="<%$ Resources:SupplyTrack, Add %>" runat="server" OnClick="btnAdd_Click" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
 </asp:Content>

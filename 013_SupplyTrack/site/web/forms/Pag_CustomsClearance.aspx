@@ -4,12 +4,12 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <div id="lblTitulo" runat="server"></div>
-    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
-    Numero trafico <asp:TextBox ID="txtNumeroTrafico" runat="server" />
+    <asp:Button ID="btnClearFields" Text="<%$ Resources:SupplyTrack, ClearFields %>" runat="server" OnClick="btnClearFields_Click" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NumeroTrafico %>" /> <asp:TextBox ID="txtNumeroTrafico" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PedimentNumber %>" /> <asp:TextBox ID="txtPedimentNumber" runat="server" />
-    Integration number <asp:TextBox ID="txtIntegrationNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, IntegrationNumber %>" /> <asp:TextBox ID="txtIntegrationNumber" runat="server" />
     <asp:PlaceHolder ID="phBotones" runat="server" />
-    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" />
+    <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnSearch_Click" />
     <asp:HiddenField ID="hdnIdSEDeletePOPD" runat="server" />
     <table id="tblResult" runat="server"><tr><td></td></tr></table>
     <div id="lblResult" runat="server"></div>
@@ -46,16 +46,16 @@
             <asp:BoundColumn DataField="IdPartialShipment" />
         </Columns>
     </asp:DataGrid>
-    <asp:Button ID="btnDesaduanamiento" Text="Desaduanamiento" runat="server" OnClientClick="dlgDesaduanarSeleccion.Open(); return false;" />
+    <asp:Button ID="btnDesaduanamiento" Text="<%$ Resources:SupplyTrack, CustomsClearing %>" runat="server" OnClientClick="dlgDesaduanarSeleccion.Open(); return false;" />
     <dramwind:Dialog ID="dlgConfirmDelete" runat="server">
     <asp:Label ID="lblAnswer" runat="server" />
-    <asp:Button ID="btnDelete" Text="Delete" runat="server" OnClick="btnDelete_Click" />
+    <asp:Button ID="btnDelete" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" OnClick="btnDelete_Click" />
     <asp:Button ID="btnClosedlgDelete" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" OnClientClick="dlgConfirmDelete.Close(); return false;" />
     </dramwind:Dialog>
     <asp:HiddenField ID="hdnFechaDesaduanamiento" runat="server" />
     <dramwind:Dialog ID="dlgDesaduanarSeleccion" runat="server">
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CustomsClearanceDate %>" /> <asp:TextBox ID="txtFechaDesaduanamientoDlg" runat="server" />
     <dramcale:Calendar ID="calFechaDesaduanamiento" runat="server" DatePickerMode="true" TextBoxId="txtFechaDesaduanamientoDlg" />
-    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_Click" />
     </dramwind:Dialog>
 </asp:Content>

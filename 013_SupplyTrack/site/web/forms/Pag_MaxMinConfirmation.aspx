@@ -71,7 +71,7 @@
         <tr><td></td><td><dramcale:Calendar ID="calConfig" runat="server" /></td></tr>
     </table>
     <div id="divInventoryLevel" runat="server" style="display: none">
-        Actual inventory level <asp:TextBox ID="txtActualInventoryLevel" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ActualInventoryLevel %>" /> <asp:TextBox ID="txtActualInventoryLevel" runat="server" />
         <asp:RequiredFieldValidator ID="rfvActualInventoryLevel" runat="server" ControlToValidate="txtActualInventoryLevel" Enabled="false" Text="*" ValidationGroup="Confirm" />
         <asp:RegularExpressionValidator ID="revActualInventoryLevel" runat="server" ControlToValidate="txtActualInventoryLevel" ValidationExpression="^\d+(\.\d+)?$" Text="*" ValidationGroup="Confirm" />
     </div>
@@ -80,7 +80,7 @@
         <asp:Button ID="btnConfirm" runat="server" Text="OK" OnClick="btnConfirm_Click" ValidationGroup="Confirm" />
         <input type="button" id="btnAuthorizeReject" runat="server" value="..." />
         <dramflyo:Flyout ID="flyAuthorizeReject" runat="server" AttachTo="btnAuthorizeReject">
-            Authorize reject remarks <asp:TextBox ID="txtAuthorizeRejectRemarks" runat="server" TextMode="MultiLine" />
+            <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AuthorizeRejectRemarks %>" /> <asp:TextBox ID="txtAuthorizeRejectRemarks" runat="server" TextMode="MultiLine" />
             <asp:Button ID="btnAuthorize" runat="server" Text="A" CommandName="Authorize" OnCommand="btnAuthorizeReject_Command" ValidationGroup="Authorize" />
             <asp:Button ID="btnReject" runat="server" Text="R" CommandName="Reject" OnCommand="btnAuthorizeReject_Command" />
         </dramflyo:Flyout>
@@ -92,14 +92,14 @@
     <asp:Panel ID="pnlPopup" runat="server" style="display: none" />
     <dramwind:Dialog ID="dlgForumCreate" runat="server">
         <asp:UpdatePanel ID="updCriticalForumCreate" runat="server"><ContentTemplate>
-            Causa <asp:DropDownList ID="ddlCausa" runat="server" />
+            <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Cause %>" /> <asp:DropDownList ID="ddlCausa" runat="server" />
             <asp:CompareValidator ID="cmvCausa" runat="server" ControlToValidate="ddlCausa" Operator="NotEqual" ValueToCompare="-1" Text="*" ValidationGroup="Exception" />
-            Cause factor <asp:DropDownList ID="ddlCauseFactor" runat="server" />
+            <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CauseFactor %>" /> <asp:DropDownList ID="ddlCauseFactor" runat="server" />
             <asp:CompareValidator ID="CmvCauseFactor" runat="server" ControlToValidate="ddlCauseFactor" Operator="NotEqual" ValueToCompare="-1" Text="*" ValidationGroup="Exception" />
         </ContentTemplate></asp:UpdatePanel>
         <asp:UpdatePanel ID="UpdForumCreate" runat="server"><ContentTemplate>
-            Forum create <asp:CheckBox ID="chkForumCreate" runat="server" />
-            Observations <asp:TextBox ID="txtObservations" runat="server" TextMode="MultiLine" />
+            <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ForumCreate %>" /> <asp:CheckBox ID="chkForumCreate" runat="server" />
+            <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Observations %>" /> <asp:TextBox ID="txtObservations" runat="server" TextMode="MultiLine" />
             <asp:Button ID="btnAddException" runat="server" Text="OK" OnClick="btnAddException_Click" ValidationGroup="Exception" />
             <asp:Label ID="lblMessageCritical" runat="server" />
         </ContentTemplate></asp:UpdatePanel>

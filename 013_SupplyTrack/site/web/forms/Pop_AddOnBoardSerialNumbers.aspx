@@ -2,7 +2,7 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <div id="lblTitulo" runat="server"></div>
     <asp:HiddenField ID="idTransportDocument" runat="server" />
-    <input type="button" id="btnClose" value="Close" runat="server" />
+    <input type="button" id="btnClose" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <asp:Label ID="lblEquipmentNo" runat="server" />
     <asp:Label ID="lbl_EquipmentNo" runat="server" />
     <asp:Label ID="lblEquipment" runat="server" />
@@ -13,5 +13,5 @@
             <asp:TemplateField><ItemTemplate><asp:GridView ID="grdSerialNumber" runat="server" AutoGenerateColumns="false" ShowHeader="false" DataSource='<%# Eval("LstRelPackageIdentifierSerialNumber") %>'><Columns><asp:TemplateField><ItemTemplate><asp:Label ID="lblSerialNumber" runat="server" Text='<%# Eval("IdSerialNumber") %>' style="display: none" /><asp:TextBox ID="txtSerialNumber" runat="server" Text='<%# Eval("SerialNumber") %>' /></ItemTemplate></asp:TemplateField></Columns></asp:GridView></ItemTemplate></asp:TemplateField></Columns>
     </asp:GridView>
     <asp:Label ID="lblMessage" runat="server" />
-    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApplicar_Click" />
+    <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApplicar_Click" />
 </asp:Content>

@@ -7,8 +7,8 @@
     <div id="lblTitle" runat="server"></div>
     <asp:HiddenField ID="idLocation" runat="server" />
     <asp:HiddenField ID="lstWMSLocation" runat="server" />
-    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" />
-    <asp:Button ID="btnClose" Text="Close" runat="server" OnClientClick="window.close(); return false;" />
+    <asp:Button ID="btnNew" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNew_Click" />
+    <asp:Button ID="btnClose" Text="<%$ Resources:SupplyTrack, Close %>" runat="server" OnClientClick="window.close(); return false;" />
     <asp:Label ID="lblParentLocation" runat="server" />
     <asp:TextBox ID="txtParentLocation" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredtxtLocation" runat="server" ControlToValidate="txtParentLocation" ValidationGroup="Apply" Text="*" />
@@ -50,12 +50,12 @@
     <asp:Panel ID="pnlTrvLocation" runat="server" />
     <asp:Literal ID="treYMSLocation" runat="server" />
     <table id="tblPartModel" runat="server"><tr><td></td></tr></table>
-    <asp:RadioButton ID="rdbParte" Text="Parte" GroupName="PartModel" runat="server" AutoPostBack="true" OnCheckedChanged="rdbParte_Click" />
-    <asp:RadioButton ID="rdbModelo" Text="Modelo" GroupName="PartModel" runat="server" AutoPostBack="true" OnCheckedChanged="rdbModelo_Click" />
+    <asp:RadioButton ID="rdbParte" Text="<%$ Resources:SupplyTrack, Part %>" GroupName="PartModel" runat="server" AutoPostBack="true" OnCheckedChanged="rdbParte_Click" />
+    <asp:RadioButton ID="rdbModelo" Text="<%$ Resources:SupplyTrack, Model %>" GroupName="PartModel" runat="server" AutoPostBack="true" OnCheckedChanged="rdbModelo_Click" />
     <asp:TextBox ID="txtNumParteModelo" runat="server" />
     <asp:Button ID="btnValidatePartClient" Text="Validate part client" runat="server" OnClick="btnValidatePartClient_Click" />
-    <input type="button" id="btnSearchPart" value="Search part" runat="server" onclick="OpenWindowSearchPart()" />
-    <input type="button" id="btnSearchModel" value="Search model" runat="server" onclick="OpenWindowSearchModel()" />
+    <input type="button" id="btnSearchPart" value="<%$ Resources:SupplyTrack, SearchPart %>" runat="server" onclick="OpenWindowSearchPart()" />
+    <input type="button" id="btnSearchModel" value="<%$ Resources:SupplyTrack, SearchModel %>" runat="server" onclick="OpenWindowSearchModel()" />
     <asp:Button ID="btnValidatePartServer" Text="Validate part server" runat="server" OnClick="btnValidatePartServer_Click" />
     <asp:Label ID="lblNumParteModelo" runat="server" />
     <asp:Label ID="lblHorrors" runat="server" />

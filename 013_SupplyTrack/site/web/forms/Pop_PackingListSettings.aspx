@@ -12,7 +12,7 @@
     </script>
     <asp:UpdatePanel ID="udpPage" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="lblTitulo" runat="server"></div>
-    <input type="button" id="btnClose" value="Close" runat="server" />
+    <input type="button" id="btnClose" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <asp:Label ID="lblPackingListNumber" runat="server" />
     <asp:Label ID="lblTransportDocument" runat="server" />
     <asp:TextBox ID="txtPackingListNumber" runat="server" />
@@ -59,11 +59,11 @@
             <asp:BoundField DataField="NetWeight" />
             <asp:BoundField DataField="GrossWeight" />
             <asp:BoundField />
-            <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlFinalLocation" runat="server" DataTextField="FullDescription" DataValueField="IdUbicacion" /><asp:Label ID="lblIdFinalLocation" runat="server" Text='<%# Eval("IdFinalLocation") %>' /><asp:Label ID="lblIdPackingListDetail" runat="server" Text='<%# Eval("IdPackingListDetail") %>' /><asp:Button ID="btnUpdateRow" Text="Update row" runat="server" CommandName="Update" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlFinalLocation" runat="server" DataTextField="FullDescription" DataValueField="IdUbicacion" /><asp:Label ID="lblIdFinalLocation" runat="server" Text='<%# Eval("IdFinalLocation") %>' /><asp:Label ID="lblIdPackingListDetail" runat="server" Text='<%# Eval("IdPackingListDetail") %>' /><asp:Button ID="btnUpdateRow" Text="<%$ Resources:SupplyTrack, UpdateRow %>" runat="server" CommandName="Update" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblBLPackage" runat="server" Text='<%# Eval("IdBLPackage") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkDelete" runat="server" /><asp:Button ID="btnDeleteIdentifier" Text="Delete identifier" runat="server" CommandName="DeleteIdentifier" /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Button ID="btnUndoSearch" Text="Undo search" runat="server" CommandName="UndoSearch" Visible="false" /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate>Select <asp:CheckBox ID="chkSelect" runat="server" />Pack <asp:CheckBox ID="chkPack" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkDelete" runat="server" /><asp:Button ID="btnDeleteIdentifier" Text="<%$ Resources:SupplyTrack, DeleteIdentifier %>" runat="server" CommandName="DeleteIdentifier" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Button ID="btnUndoSearch" Text="<%$ Resources:SupplyTrack, UndoSearch %>" runat="server" CommandName="UndoSearch" Visible="false" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Select %>" /> <asp:CheckBox ID="chkSelect" runat="server" />Pack <asp:CheckBox ID="chkPack" runat="server" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
     <asp:Button ID="btnUpdate" runat="server" OnClick="btnUpdate_Click" />
@@ -72,7 +72,7 @@
     <input type="button" id="btnPackageSeries" value="Package series" onclick="OpenWindowSerialNumbers();" />
     <input type="button" id="btnOnBoardSeries" value="On board series" onclick="OpenWindowOnBoardSerialNumbers();" />
     <asp:DropDownList ID="ddl" runat="server" Visible="false" />
-    <asp:Button ID="btnReload" Text="Reload" runat="server" OnClick="btnReload_Click" />
+    <asp:Button ID="btnReload" Text="<%$ Resources:SupplyTrack, Reload %>" runat="server" OnClick="btnReload_Click" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
     <dramflyo:Flyout ID="Flyout" runat="server" />
