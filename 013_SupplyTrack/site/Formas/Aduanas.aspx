@@ -19,9 +19,9 @@
     <input type="hidden" id="txtIdAduana" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Clave %>" /> <asp:TextBox ID="txtClave" runat="server" />
     <asp:RequiredFieldValidator ID="reqClave" runat="server" ControlToValidate="txtClave" />
-    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Name %>" /> <asp:TextBox ID="txtNombre" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NameSpanish %>" /> <asp:TextBox ID="txtNombre" runat="server" />
     <asp:RequiredFieldValidator ID="reqNombre" runat="server" ControlToValidate="txtNombre" />
-    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Name %>" /> <asp:TextBox ID="txtName" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NameEnglish %>" /> <asp:TextBox ID="txtName" runat="server" />
     <asp:RequiredFieldValidator ID="reqName" runat="server" ControlToValidate="txtName" />
     <asp:DataGrid ID="grdPuertos" runat="server" AutoGenerateColumns="false" OnItemCreated="grdPuertos_ItemCreated">
         <Columns>

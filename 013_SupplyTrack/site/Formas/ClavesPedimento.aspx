@@ -17,9 +17,9 @@
     <asp:RequiredFieldValidator ID="reqClave" runat="server" ControlToValidate="txtClave" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TypeOperation %>" /> <asp:DropDownList ID="cboTipoOperacion" runat="server" />
     <asp:CompareValidator ID="compTipoOperacion" runat="server" ControlToValidate="cboTipoOperacion" Operator="DataTypeCheck" Type="String" />
-    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Description %>" /> <asp:TextBox ID="txtDescripcion" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DescriptionSpanish %>" /> <asp:TextBox ID="txtDescripcion" runat="server" />
     <asp:RequiredFieldValidator ID="reqDescripcion" runat="server" ControlToValidate="txtDescripcion" />
-    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Description %>" /> <asp:TextBox ID="txtDescription" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DescriptionEnglish %>" /> <asp:TextBox ID="txtDescription" runat="server" />
     <asp:RequiredFieldValidator ID="reqDescription" runat="server" ControlToValidate="txtDescription" />
     <input type="text" id="txtCantidadTemporalidad" runat="server" />
     Periodo temporalidad <asp:DropDownList ID="cboPeriodoTemporalidad" runat="server" />
@@ -36,7 +36,7 @@
     <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" TargetControlID="txtFechaFinal" Mask="99/99/9999" MaskType="Date" ControlToValidate="txtFechaFinal" ControlExtender="MaskedEditExtender1" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, LegalBasis %>" /> <asp:TextBox ID="txtFundamento" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, LegalBasisIn %>" /> <asp:TextBox ID="txtFundamentoEn" runat="server" />
-    Regimenes <asp:CheckBoxList ID="chklRegimenes" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Regimes %>" /> <asp:CheckBoxList ID="chklRegimenes" runat="server" />
     <asp:CustomValidator ID="custRegimenes" runat="server" />
     Anexos <asp:CheckBoxList ID="chklAnexos" runat="server" />
     <asp:CustomValidator ID="custAnexos" runat="server" />

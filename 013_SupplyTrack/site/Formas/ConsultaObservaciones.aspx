@@ -5,13 +5,13 @@
     <div id="h1Titulo" runat="server"></div>
     <input type="button" id="btnCerrar" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <table id="tblNuevo" runat="server"><tr><td></td></tr></table>
-    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Name %>" /> <asp:TextBox ID="txtNombre" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NameSpanish %>" /> <asp:TextBox ID="txtNombre" runat="server" />
     <asp:RequiredFieldValidator ID="reqNombre" runat="server" ValidationGroup="Nuevo" ControlToValidate="txtNombre" />
-    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Description %>" /> <asp:TextBox ID="txtDescripcion" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DescriptionSpanish %>" /> <asp:TextBox ID="txtDescripcion" runat="server" />
     <asp:RequiredFieldValidator ID="reqDescripcion" runat="server" ValidationGroup="Nuevo" ControlToValidate="txtDescripcion" />
-    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Name %>" /> <asp:TextBox ID="txtName" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NameEnglish %>" /> <asp:TextBox ID="txtName" runat="server" />
     <asp:RequiredFieldValidator ID="reqName" runat="server" ValidationGroup="Nuevo" ControlToValidate="txtName" />
-    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Description %>" /> <asp:TextBox ID="txtDescription" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DescriptionEnglish %>" /> <asp:TextBox ID="txtDescription" runat="server" />
     <asp:RequiredFieldValidator ID="reqDescription" runat="server" ValidationGroup="Nuevo" ControlToValidate="txtDescription" />
     <asp:Button ID="btnAplicar" runat="server" ValidationGroup="Nuevo" OnClick="btnAplicar_Click" />
     <asp:DataGrid ID="grdObservaciones" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanged="grdObservaciones_SelectedIndexChanged">

@@ -44,8 +44,8 @@
     rutaCiudad('<%= txtCdOrigen.ClientID %>', '<%= txtIdCdOrigen.ClientID %>');
     rutaCiudad('<%= txtCdDestino.ClientID %>', '<%= txtIdCdDestino.ClientID %>');
     </script>
-    Origin <uc:SupplyTrackSearchPort ID="spOrigin" runat="server" OnValidated="ports_Validated" />
-    Destination <uc:SupplyTrackSearchPort ID="spDestination" runat="server" OnValidated="ports_Validated" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Origin %>" /> <uc:SupplyTrackSearchPort ID="spOrigin" runat="server" OnValidated="ports_Validated" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Destination %>" /> <uc:SupplyTrackSearchPort ID="spDestination" runat="server" OnValidated="ports_Validated" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OriginZipCode %>" /> <asp:TextBox ID="txtCPOrigen" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DestinationZipCode %>" /> <asp:TextBox ID="txtCPDestino" runat="server" />
     <asp:CustomValidator ID="cust" runat="server" />

@@ -261,7 +261,7 @@
         <Columns><asp:BoundColumn /><asp:TemplateColumn><EditItemTemplate>Service <asp:DropDownList ID="ddlService" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlService_SelectedIndexChanged" /></EditItemTemplate></asp:TemplateColumn><asp:TemplateColumn><EditItemTemplate>Anexo <asp:DropDownList ID="ddlAnexo" runat="server" /></EditItemTemplate></asp:TemplateColumn><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:TemplateColumn><ItemTemplate><asp:Button ID="btnDelete" Text="Delete" runat="server" CommandName="Delete" /></ItemTemplate><EditItemTemplate><asp:Button ID="btnDelete" Text="Delete" runat="server" CommandName="Delete" /></EditItemTemplate></asp:TemplateColumn></Columns>
     </asp:DataGrid>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ShipmentData %>" /> <asp:TextBox ID="txtDatosEmbarque" runat="server" />
-    Activo <asp:CheckBox ID="cheActivo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:CheckBox ID="cheActivo" runat="server" />
     Total prepaid <asp:TextBox ID="txtTotalPrepaid" runat="server" />
     Total collect <asp:TextBox ID="txtTotalCollect" runat="server" />
     <asp:Label ID="lblMoneda" runat="server" />

@@ -154,7 +154,7 @@
     <table><tr id="tr14" runat="server"><td></td></tr></table>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Type %>" /> <asp:RadioButtonList ID="radTipo" runat="server" AutoPostBack="true" OnSelectedIndexChanged="radTipo_SelectedIndexChanged"><asp:ListItem Value="Part" Selected="True" /><asp:ListItem Value="Model" /><asp:ListItem Value="Service" /></asp:RadioButtonList>
     <asp:CheckBox ID="cheEquivaleAModelo" runat="server" AutoPostBack="true" OnCheckedChanged="cheEquivaleAModelo_CheckedChanged" />
-    Model <uc:SupplyTrackSearchPartModel ID="searchModel" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Model %>" /> <uc:SupplyTrackSearchPartModel ID="searchModel" runat="server" />
     <table id="tblRelaciones" runat="server"><tr><td></td></tr></table>
     <asp:Button ID="btnProveedor" Text="<%$ Resources:SupplyTrack, Supplier %>" runat="server" OnClick="btnProveedor_Click" />
     <input type="button" id="btnProveedorClon" runat="server" />

@@ -293,7 +293,7 @@
     <asp:TextBox ID="txtMarcBult" runat="server" />
     <asp:Label ID="lblPartnerPedimentoNumber" runat="server" />
     <asp:TextBox ID="txtPartnerPedimentoNumber" runat="server" />
-    Activo <asp:CheckBox ID="cheActivo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:CheckBox ID="cheActivo" runat="server" />
     <input type="button" id="btnHeaderIdentifiers" value="<%$ Resources:SupplyTrack, HeaderIdentifiers %>" runat="server" />
     <input type="button" id="btnContribucionesEncabezado" value="<%$ Resources:SupplyTrack, HeaderContributions %>" runat="server" />
     <table id="Table7" runat="server"><tr><td></td></tr></table>

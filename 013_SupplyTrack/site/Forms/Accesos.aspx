@@ -18,7 +18,7 @@
     <input type="button" id="btnCerrar" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <input type="button" id="btnInviteCollaborate" value="Invite collaborate" runat="server" />
     List <asp:RadioButtonList ID="rbList" runat="server" AutoPostBack="true" RepeatDirection="Horizontal" OnSelectedIndexChanged="rbList_SelectedIndexChanged" />
-    Activo <asp:CheckBox ID="cheActivo" runat="server" AutoPostBack="true" Checked="true" OnCheckedChanged="cheActivo_CheckedChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:CheckBox ID="cheActivo" runat="server" AutoPostBack="true" Checked="true" OnCheckedChanged="cheActivo_CheckedChanged" />
     <asp:Button ID="btnShowFilter" Text="Show filter" runat="server" OnClick="btnShowFilter_Click" CausesValidation="false" />
     <asp:Button ID="btnUndoFilter" Text="Undo filter" runat="server" OnClick="btnUndoFilter_Click" CausesValidation="false" />
     <asp:Button ID="btnVerTodos" Text="<%$ Resources:SupplyTrack, ViewAll %>" runat="server" OnClick="lnkVerTodos_Click" CausesValidation="false" />

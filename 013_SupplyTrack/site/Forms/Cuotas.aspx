@@ -15,10 +15,10 @@
     Codigo numerico <asp:TextBox ID="txtCodigoNumerico" runat="server" />
     <asp:RequiredFieldValidator ID="reqCodigoNumerico" runat="server" ControlToValidate="txtCodigoNumerico" />
     <asp:CompareValidator ID="compCodigoNumerico" runat="server" ControlToValidate="txtCodigoNumerico" Operator="DataTypeCheck" Type="String" />
-    Nivel <asp:CheckBoxList ID="chklNivel" runat="server" />
-    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Description %>" /> <asp:TextBox ID="txtDescripcion" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Level %>" /> <asp:CheckBoxList ID="chklNivel" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DescriptionSpanish %>" /> <asp:TextBox ID="txtDescripcion" runat="server" />
     <asp:RequiredFieldValidator ID="reqDescripcion" runat="server" ControlToValidate="txtDescripcion" />
-    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Description %>" /> <asp:TextBox ID="txtDescription" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DescriptionEnglish %>" /> <asp:TextBox ID="txtDescription" runat="server" />
     <asp:RequiredFieldValidator ID="reqDescription" runat="server" ControlToValidate="txtDescription" />
     <asp:Label ID="lblVariablesAplicacion" runat="server" />
     Tipo aplicacion <asp:DropDownList ID="cboTipoAplicacion" runat="server"><asp:ListItem Value="P">P</asp:ListItem><asp:ListItem Value="E">E</asp:ListItem></asp:DropDownList>

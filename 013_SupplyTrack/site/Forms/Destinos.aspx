@@ -17,9 +17,9 @@
     LOCODE <asp:TextBox ID="txtLOCODE" runat="server" />
     <div id="Label1" runat="server"></div>
     IATA <asp:TextBox ID="txtIATA" runat="server" />
-    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Name %>" /> <asp:TextBox ID="txtNombre" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NameSpanish %>" /> <asp:TextBox ID="txtNombre" runat="server" />
     <asp:RequiredFieldValidator ID="reqNombre" runat="server" ControlToValidate="txtNombre" />
-    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Name %>" /> <asp:TextBox ID="txtName" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NameEnglish %>" /> <asp:TextBox ID="txtName" runat="server" />
     <asp:RequiredFieldValidator ID="reqName" runat="server" ControlToValidate="txtName" />
     <asp:Label ID="lblLatitud" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Latitud %>" /> <asp:TextBox ID="txtLatitud" runat="server" />

@@ -16,7 +16,7 @@
       <tr><td><asp:Label ID="lblTipoOperacion" runat="server" AssociatedControlID="rdbTipoOperacion" Text="<%$ Resources:SupplyTrack, TypeOperation %>" /></td>
           <td><asp:RadioButtonList ID="rdbTipoOperacion" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="1" Selected="True" /><asp:ListItem Value="2" /></asp:RadioButtonList></td></tr>
       <tr><td><asp:Label ID="lblTipoDocumento" runat="server" AssociatedControlID="ddlTipoDocumento" Text="<%$ Resources:SupplyTrack, DocumentType %>" /></td>
-          <td><asp:DropDownList ID="ddlTipoDocumento" runat="server"><asp:ListItem Value="1" Text="Pedimento" /><asp:ListItem Value="2" Text="Aviso consolidado" /></asp:DropDownList></td></tr>
+          <td><asp:DropDownList ID="ddlTipoDocumento" runat="server"><asp:ListItem Value="1" Text="Pedimento" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, ConsolidatedNotice %>" /></asp:DropDownList></td></tr>
       <tr><td><asp:Label ID="lblModalidadCruce" runat="server" AssociatedControlID="ddlModalidadCruce" Text="Modalidad Cruce" /></td>
           <td><asp:DropDownList ID="ddlModalidadCruce" runat="server" /></td></tr>
       <tr><td><asp:Label ID="lblTAG" runat="server" AssociatedControlID="txtTAG" Text="<%$ Resources:SupplyTrack, NumeroTAG %>" /></td><td><asp:TextBox ID="txtTAG" runat="server" MaxLength="30" /></td></tr>

@@ -9,7 +9,7 @@
     <asp:Label ID="lblTitulo" runat="server" />
     <asp:Button ID="btnClearFields" Text="<%$ Resources:SupplyTrack, ClearFields %>" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
     <table><tr id="trSupplier" runat="server"><td></td></tr></table>
-    Supplier <uc:SupplyTrackSearchEntity ID="searchSupplier" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Supplier %>" /> <uc:SupplyTrackSearchEntity ID="searchSupplier" runat="server" />
     <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnSearch_Click" CausesValidation="false" />
     <asp:Label ID="lblinicialFolio" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InitialFolio %>" /> <asp:TextBox ID="txtInicialFolio" runat="server" />

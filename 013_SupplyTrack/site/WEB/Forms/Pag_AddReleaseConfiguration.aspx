@@ -21,9 +21,9 @@
     <div id="h1Title" runat="server"></div>
     <asp:Label ID="lblErrors" runat="server" />
     <uc:SupplyTrackSearchLocation ID="slCustomerLocation" runat="server" ReferenceNumberLabelText="<%$ Resources:SupplyTrack, CustomerLocation %>" OnCleared="slCustomerLocation_Cleared" />
-    Destination location <uc:SupplyTrackSearchLocation ID="slDestinationLocation" runat="server" />
-    Origin location <uc:SupplyTrackSearchLocation ID="slOriginLocation" runat="server" />
-    Supplier location <uc:SupplyTrackSearchLocation ID="slSupplierLocation" runat="server" OnCleared="slSupplierLocation_Cleared" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DestinationLocation %>" /> <uc:SupplyTrackSearchLocation ID="slDestinationLocation" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OriginLocation %>" /> <uc:SupplyTrackSearchLocation ID="slOriginLocation" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SupplierLocation %>" /> <uc:SupplyTrackSearchLocation ID="slSupplierLocation" runat="server" OnCleared="slSupplierLocation_Cleared" />
     <uc:SupplyTrackSearchPartModel ID="spmPartModel" runat="server" OnCleared="spmPartModel_Cleared" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EndDate %>" /> <asp:TextBox ID="txtEndDate" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EventQuantity %>" /> <asp:TextBox ID="txtEventQuantity" runat="server" />

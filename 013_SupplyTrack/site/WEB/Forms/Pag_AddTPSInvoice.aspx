@@ -74,7 +74,7 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Advance %>" /> <asp:TextBox ID="TextBoxAdvancePayment" runat="server" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidatorAnticipo" runat="server" ControlToValidate="TextBoxAdvancePayment" ValidationExpression="^\d+(\.\d+)?$" Text="*" />
     <div id="labelTotalTotals" runat="server"></div>
-    <input type="button" id="buttonAttachedFiles" value="Attached files" runat="server" onclick="OpenAddImages()" />
+    <input type="button" id="buttonAttachedFiles" value="<%$ Resources:SupplyTrack, AttachedFiles %>" runat="server" onclick="OpenAddImages()" />
     <asp:UpdatePanel ID="UpdatePanelDetails" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="divTPSDetails" runat="server"><a href="#" onclick="stOpenWindow('Pop_TPSInvoiceDetail.aspx?TPSID=' + stControl('HiddenFieldIdTPSInvoice').value, 750, 550); return false;">Add detail</a></div>
     <obougrid:Grid ID="gridTPSInvoiceDetails" runat="server" AutoGenerateColumns="false">

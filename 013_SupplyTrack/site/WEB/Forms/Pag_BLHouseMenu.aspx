@@ -16,7 +16,7 @@
     <asp:Label ID="lblNumber" runat="server" />
     <asp:TextBox ID="txtNumber" runat="server" />
     <asp:UpdatePanel ID="udpTransportSupplier" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    Transport supplier <uc:SupplyTrackSearchEntity ID="seTransportSupplier" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TransportSupplier %>" /> <uc:SupplyTrackSearchEntity ID="seTransportSupplier" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TransportType %>" /> <asp:DropDownList ID="ddlTransportType" runat="server" />
     <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnSearch_Click" />
     <asp:UpdatePanel ID="udpMessages" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>

@@ -11,7 +11,7 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Country %>" /> <asp:DropDownList ID="cmbCountry" runat="server" />
     <asp:RequiredFieldValidator ID="rfvCmbCountry" runat="server" ControlToValidate="cmbCountry" Text="*" />
     <asp:Label ID="lblValue" runat="server" />
-    Value <uc:NumberField ID="ctlValue" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Value %>" /> <uc:NumberField ID="ctlValue" runat="server" />
     <asp:Label ID="lblMonthYear" runat="server" />
     Month year <uc:MonthYearSelector ID="ctlMonthYear" runat="server" />
     <asp:Label ID="lblSurchargeValue" runat="server" />

@@ -48,7 +48,7 @@
     <uc:SupplyTrackAutocompleteAdd ID="aContainers" runat="server" WebServiceType="SelectContainerWS" />
     <table><tr id="trCheckBoxFilter" runat="server"><td></td></tr></table>
     <asp:Label ID="lblGetAttachments" runat="server" />
-    Filters <asp:CheckBoxList ID="cblFilters" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cblFilters_SelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Filters %>" /> <asp:CheckBoxList ID="cblFilters" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cblFilters_SelectedIndexChanged" />
     <asp:Label ID="lblNotRelatedDocuments" runat="server" />
     <obougrid:Grid ID="obgDocuments" runat="server" AutoGenerateColumns="false" OnRowDataBound="obgDocuments_RowDataBound">
       <Columns>

@@ -7,7 +7,7 @@
     Layout <asp:DropDownList ID="ddLayout" runat="server" />
     <asp:CompareValidator ID="vldLayout" runat="server" ControlToValidate="ddLayout" Operator="NotEqual" ValueToCompare="-1" Text="*" />
     <asp:LinkButton ID="lnkLayout" Text="Layout" runat="server" OnClick="lnkLayout_OnClick" CausesValidation="false" />
-    Supplier <asp:FileUpload ID="uplSupplier" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Supplier %>" /> <asp:FileUpload ID="uplSupplier" runat="server" />
     <asp:RequiredFieldValidator ID="rfvUplSupplier" runat="server" ControlToValidate="uplSupplier" Text="*" />
     <asp:Label ID="lblMessage" runat="server" />
     <asp:Button ID="btnUploadFile" Text="<%$ Resources:SupplyTrack, UploadFile %>" runat="server" OnClick="btnUploadFile_Click" />

@@ -38,7 +38,7 @@
         <asp:CompareValidator ID="cmvPartModel" runat="server" ControlToValidate="spmPartModel$hdnObjectId" Operator="GreaterThan" ValueToCompare="0" Type="Integer" Text="*" />
     </ContentTemplate></asp:UpdatePanel>
     <asp:UpdatePanel ID="udpEntity" runat="server"><ContentTemplate>
-        Entity <uc:SupplyTrackSearchEntity ID="seEntity" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Entity %>" /> <uc:SupplyTrackSearchEntity ID="seEntity" runat="server" />
         <asp:CompareValidator ID="cmvEntity" runat="server" ControlToValidate="seEntity$hdnObjectId" Operator="GreaterThan" ValueToCompare="0" Type="Integer" Text="*" />
     </ContentTemplate></asp:UpdatePanel>
     <asp:Button ID="btnUpdate" runat="server" Text="OK" OnClick="btnUpdate_Click" />

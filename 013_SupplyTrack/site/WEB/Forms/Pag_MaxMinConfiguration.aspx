@@ -82,7 +82,7 @@
             </td></tr>
             <tr><td></td><td>
                 <asp:UpdatePanel ID="udpDestination" runat="server" UpdateMode="Conditional"><ContentTemplate>
-                    Destination <uc:SupplyTrackSearchLocation ID="slDestination" runat="server" OnValidated="slDestination_Validated" OnCleared="slDestination_Cleared" />
+                    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Destination %>" /> <uc:SupplyTrackSearchLocation ID="slDestination" runat="server" OnValidated="slDestination_Validated" OnCleared="slDestination_Cleared" />
                     <asp:CompareValidator ID="cmvLocation" runat="server" ControlToValidate="slDestination$hdnObjectId" Operator="NotEqual" ValueToCompare="-1" Text="*" ValidationGroup="Location" />
                 </ContentTemplate></asp:UpdatePanel>
             </td></tr>
@@ -103,7 +103,7 @@
             </td></tr>
             <tr><td></td><td>
                 <asp:UpdatePanel ID="udpTransportSuppliers" runat="server" UpdateMode="Conditional"><ContentTemplate>
-                    Transport supplier <uc:SupplyTrackSearchEntity ID="seTransportSupplier" runat="server" OnValidated="seTransportSupplier_Validated" />
+                    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TransportSupplier %>" /> <uc:SupplyTrackSearchEntity ID="seTransportSupplier" runat="server" OnValidated="seTransportSupplier_Validated" />
                     <asp:GridView ID="grdTransportSuppliers" runat="server" AutoGenerateColumns="false" DataSource='<%# LocationTransportSuppliers %>' OnRowDeleting="grdTransportSuppliers_RowDeleting">
                         <Columns>
                             <asp:BoundField DataField="Number" />

@@ -83,7 +83,7 @@
     <table><tr id="trFilterControls" runat="server"><td></td></tr></table>
     <asp:DropDownList ID="ddlFilterService" runat="server" DataTextField="Service" DataValueField="IdService" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList>
     <uc:SupplyTrackAutocompleteNoRequired ID="acOrigin" runat="server" WebServiceType="OriginDestination" />
-    Route <uc:SupplyTrackAutoCompleteRoutes ID="ctrlRoute" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Route %>" /> <uc:SupplyTrackAutoCompleteRoutes ID="ctrlRoute" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Destination %>" /> <uc:SupplyTrackAutocompleteNoRequired ID="acDestination" runat="server" WebServiceType="OriginDestination" />
     Filter equipment <asp:DropDownList ID="ddlFilterEquipment" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList>
     <asp:DropDownList ID="ddlFilterRouteType" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList>

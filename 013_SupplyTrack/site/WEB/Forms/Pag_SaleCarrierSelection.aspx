@@ -32,7 +32,7 @@
     Only editable <asp:CheckBox ID="chkOnlyEditable" runat="server" />
     <asp:Button ID="btnApplyFilter" Text="Apply filter" runat="server" OnClick="btnApplyFilter_OnClick" />
     <table><tr id="trFiltersWarehouse" runat="server"><td></td></tr></table>
-    Cargo release <uc:SupplyTrackSearchCargoRelease ID="scCargoRelease" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CargoRelease %>" /> <uc:SupplyTrackSearchCargoRelease ID="scCargoRelease" runat="server" />
     Cargo release date <asp:TextBox ID="txtCargoReleaseDate" runat="server" />
     <dramcale:Calendar ID="dteCargoRelease" runat="server" DatePickerMode="true" TextBoxId="txtCargoReleaseDate" />
     <ajax:MaskedEditExtender ID="meeCargoReleaseDate" runat="server" TargetControlID="txtCargoReleaseDate" Mask="99/99/9999" MaskType="Date" />

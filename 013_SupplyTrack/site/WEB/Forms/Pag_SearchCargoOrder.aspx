@@ -53,7 +53,7 @@
     <asp:Label ID="lblOperador" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Operador %>" /> <asp:TextBox ID="txtOperador" runat="server" />
     <asp:Label ID="lblFacturarA" runat="server" />
-    Facturar a <asp:RadioButtonList ID="rdlFacturarA" runat="server"><asp:ListItem Value="C" Text="<%$ Resources:SupplyTrack, Company %>" /><asp:ListItem Value="A" Text="<%$ Resources:SupplyTrack, CustomsBroker %>" /><asp:ListItem Value="T" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BilllTo %>" /> <asp:RadioButtonList ID="rdlFacturarA" runat="server"><asp:ListItem Value="C" Text="<%$ Resources:SupplyTrack, Company %>" /><asp:ListItem Value="A" Text="<%$ Resources:SupplyTrack, CustomsBroker %>" /><asp:ListItem Value="T" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /></asp:RadioButtonList>
     <asp:Label ID="lblFechaSalida" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Date %>" /> <asp:TextBox ID="txtFecha" runat="server" />
     <dramcale:Calendar ID="calStartDate" runat="server" />
@@ -63,7 +63,7 @@
     <dramcale:Calendar ID="calEndDate" runat="server" />
     <ajax:MaskedEditExtender ID="meeEndDate" runat="server" TargetControlID="txtFechaA" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblEntregarA" runat="server" />
-    Entregar a <asp:RadioButtonList ID="rdlEntregarA" runat="server"><asp:ListItem Value="C" Text="<%$ Resources:SupplyTrack, Company %>" /><asp:ListItem Value="A" Text="<%$ Resources:SupplyTrack, CustomsBroker %>" /><asp:ListItem Value="T" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DeliverTo %>" /> <asp:RadioButtonList ID="rdlEntregarA" runat="server"><asp:ListItem Value="C" Text="<%$ Resources:SupplyTrack, Company %>" /><asp:ListItem Value="A" Text="<%$ Resources:SupplyTrack, CustomsBroker %>" /><asp:ListItem Value="T" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /></asp:RadioButtonList>
     <asp:Label ID="lblETA" runat="server" />
     ETA <asp:TextBox ID="txtETA" runat="server" />
     <dramcale:Calendar ID="dteETA" runat="server" DatePickerMode="true" TextBoxId="txtETA" />

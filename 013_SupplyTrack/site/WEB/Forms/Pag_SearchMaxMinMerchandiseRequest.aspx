@@ -44,12 +44,12 @@
         </td></tr>
         <tr><td></td><td>
             <asp:UpdatePanel ID="udpOriginLocation" runat="server"><ContentTemplate>
-                Origin location <uc:SupplyTrackSearchLocation ID="slOriginLocation" runat="server" OnValidated="locations_Validated" />
+                <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OriginLocation %>" /> <uc:SupplyTrackSearchLocation ID="slOriginLocation" runat="server" OnValidated="locations_Validated" />
             </ContentTemplate></asp:UpdatePanel>
         </td></tr>
         <tr><td></td><td>
             <asp:UpdatePanel ID="udpDestinationLocation" runat="server"><ContentTemplate>
-                Destination location <uc:SupplyTrackSearchLocation ID="slDestinationLocation" runat="server" OnValidated="locations_Validated" />
+                <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DestinationLocation %>" /> <uc:SupplyTrackSearchLocation ID="slDestinationLocation" runat="server" OnValidated="locations_Validated" />
             </ContentTemplate></asp:UpdatePanel>
         </td></tr>
         <tr><td>Status</td><td>

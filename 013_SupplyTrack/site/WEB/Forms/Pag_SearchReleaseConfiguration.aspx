@@ -7,10 +7,10 @@
     <asp:ScriptManager ID="scriptManager1" runat="server" />
     <input type="button" id="btnNew" value="<%$ Resources:SupplyTrack, New %>" runat="server" onclick="window.open('Pop_ReleaseConfiguration.aspx?Create=true&Type=' + (location.search.match(/[?&]Tipo=(\w)/) || [0, 'P'])[1])" />
     <asp:Button ID="btnClearFields" Text="<%$ Resources:SupplyTrack, ClearFields %>" runat="server" OnClick="btnClearFields_Click" />
-    <asp:UpdatePanel ID="udpSupplier" runat="server"><ContentTemplate>Supplier location <uc:SupplyTrackSearchLocation ID="slSupplierLocation" runat="server" /></ContentTemplate></asp:UpdatePanel>
-    <asp:UpdatePanel ID="udpCustomer" runat="server"><ContentTemplate>Customer location <uc:SupplyTrackSearchLocation ID="slCustomerLocation" runat="server" /></ContentTemplate></asp:UpdatePanel>
-    <asp:UpdatePanel ID="udpOrigin" runat="server"><ContentTemplate>Origin location <uc:SupplyTrackSearchLocation ID="slOriginLocation" runat="server" /></ContentTemplate></asp:UpdatePanel>
-    <asp:UpdatePanel ID="udpDestination" runat="server"><ContentTemplate>Destination location <uc:SupplyTrackSearchLocation ID="slDestinationLocation" runat="server" /></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpSupplier" runat="server"><ContentTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SupplierLocation %>" /> <uc:SupplyTrackSearchLocation ID="slSupplierLocation" runat="server" /></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpCustomer" runat="server"><ContentTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CustomerLocation %>" /> <uc:SupplyTrackSearchLocation ID="slCustomerLocation" runat="server" /></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpOrigin" runat="server"><ContentTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OriginLocation %>" /> <uc:SupplyTrackSearchLocation ID="slOriginLocation" runat="server" /></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpDestination" runat="server"><ContentTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DestinationLocation %>" /> <uc:SupplyTrackSearchLocation ID="slDestinationLocation" runat="server" /></ContentTemplate></asp:UpdatePanel>
     <asp:UpdatePanel ID="udpPartModel" runat="server"><ContentTemplate><uc:SupplyTrackSearchPartModel ID="spmPartModel" runat="server" /></ContentTemplate></asp:UpdatePanel>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InitialDate %>" /> <asp:TextBox ID="txtInitialDate1" runat="server" />
     <dramcale:Calendar ID="calInitialDate1" runat="server" DatePickerMode="true" TextBoxId="txtInitialDate1" />

@@ -56,7 +56,7 @@
     <ajax:MaskedEditValidator ID="mevETA" runat="server" ControlExtender="meeCreatedDate" ControlToValidate="txtFecha" Text="*" />
     <asp:Label ID="lblAttachedDocuments" runat="server" />
     <input type="button" id="btnImagen" value="<%$ Resources:SupplyTrack, Image %>" runat="server" />
-    <input type="button" id="lkbAudit" value="Audit" runat="server" />
+    <input type="button" id="lkbAudit" value="<%$ Resources:SupplyTrack, Audit %>" runat="server" />
     <asp:Label ID="lblOficinaMacroHeader" runat="server" />
     <asp:Label ID="lblCustomsBroker" runat="server" />
     <input type="hidden" id="hdnIdCustomsBroker" runat="server" value="-1" />

@@ -2,7 +2,7 @@
 <%-- Pag_UploadPedimentoFromLayout (module 03). --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:Label ID="lblTitle" runat="server" />
-    File <asp:FileUpload ID="uplFile" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, File %>" /> <asp:FileUpload ID="uplFile" runat="server" />
     <asp:RequiredFieldValidator ID="rfvuplFile" runat="server" ControlToValidate="uplFile" Text="*" />
     <asp:Label ID="lblMessage" runat="server" />
     <asp:Button ID="btnUpload" Text="<%$ Resources:SupplyTrack, Upload %>" runat="server" OnClick="btnUpload_Click" />

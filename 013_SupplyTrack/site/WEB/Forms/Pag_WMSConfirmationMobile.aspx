@@ -17,13 +17,13 @@
     <asp:Label ID="lblBroker" runat="server" />
     <asp:TextBox ID="txbBroker" runat="server" />
     <asp:Label ID="lblImportExportForm" runat="server" />
-    Import export form <asp:TextBox ID="txbImportExportForm" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ImportExportForm %>" /> <asp:TextBox ID="txbImportExportForm" runat="server" />
     <asp:Label ID="lblPaymentDay" runat="server" />
     <asp:Label ID="lblDateFormat" runat="server" />
-    Payment date <asp:TextBox ID="txbPaymentDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PaymentDate %>" /> <asp:TextBox ID="txbPaymentDate" runat="server" />
     <asp:Label ID="lblIncorrectDate" runat="server" />
     <asp:Label ID="lblExchangeRate" runat="server" />
-    Exchange rate <asp:TextBox ID="txbExchangeRate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExchangeRate %>" /> <asp:TextBox ID="txbExchangeRate" runat="server" />
     <asp:Label ID="lblInvalidExchangeRate" runat="server" />
     <asp:Label ID="lblMessage" runat="server" />
     <asp:Button ID="btnAddItem" Text="Add item" runat="server" />

@@ -152,7 +152,7 @@
     <asp:Panel ID="pnlPopup" runat="server" />
     <dramwind:Dialog ID="dlgSubMaquila" runat="server">
     <asp:UpdatePanel ID="upnlSubMaquila" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    Supplier <uc:SupplyTrackSearchEntity ID="stSupplier" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Supplier %>" /> <uc:SupplyTrackSearchEntity ID="stSupplier" runat="server" />
     <asp:Label ID="lblProcessDescription" runat="server" />
     <asp:TextBox ID="txtProcessDescription" runat="server" />
     <asp:Button ID="btnApplySubMaquila" Text="Apply sub maquila" runat="server" OnClick="btnApplySubMaquila_Click" CausesValidation="false" />

@@ -8,7 +8,7 @@
     <table><tr id="trPrePackingOptions" runat="server"><td></td></tr></table>
     Package search <asp:RadioButtonList ID="rblPackageSearch" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblPackageSearch_SelectedIndexChanged"><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, New %>" Selected="True" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Search %>" /></asp:RadioButtonList>
     <table><tr id="trPrePackingSearch" runat="server"><td></td></tr></table>
-    Pre packing list <uc:SupplyTrackSearchPrePackingList ID="stsPrePackingList" runat="server" OnValidated="stsPrePackingList_Validated" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PrePackingList %>" /> <uc:SupplyTrackSearchPrePackingList ID="stsPrePackingList" runat="server" OnValidated="stsPrePackingList_Validated" />
     <table><tr id="trPrePackingNumber" runat="server"><td></td></tr></table>
     <asp:Label ID="lblPrePackingList" runat="server" />
     <asp:Literal ID="Literal1" runat="server" />

@@ -8,7 +8,7 @@
     <asp:Label ID="lblMessage" runat="server" />
     <uc:ServiceDetailCommonControl ID="common" runat="server" />
     <asp:UpdatePanel ID="udpInvoice" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    Invoice <uc:SupplyTrackSearchInvoice ID="ssInvoice" runat="server" OnValidated="ssInvoice_Validated" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Invoice %>" /> <uc:SupplyTrackSearchInvoice ID="ssInvoice" runat="server" OnValidated="ssInvoice_Validated" />
     <asp:UpdatePanel ID="udpInvoices" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <obougrid:Grid ID="grdPIToRelate" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdPIToRelate_update" OnDeleteCommand="grdPIToRelate_delete">
       <Columns>

@@ -8,7 +8,7 @@
     <asp:Label ID="lblMessage" runat="server" />
     <uc:ServiceDetailCommonControl ID="common" runat="server" />
     <asp:UpdatePanel ID="udpInvoice" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    Invoice <uc:SupplyTrackSearchInvoice ID="ssInvoice" runat="server" OnCleared="ssInvoice_Cleared" OnValidated="ssInvoice_Validated" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Invoice %>" /> <uc:SupplyTrackSearchInvoice ID="ssInvoice" runat="server" OnCleared="ssInvoice_Cleared" OnValidated="ssInvoice_Validated" />
     <asp:Image ID="imgDocumentRelatedToAnotherInvoice" runat="server" />
     <asp:UpdatePanel ID="udpInvoices" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <obougrid:Grid ID="grdPIParts" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdPIParts_update" OnDeleteCommand="grdPIParts_delete">

@@ -11,7 +11,7 @@
     <input type="button" id="btnClose" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <asp:Label ID="lblMessage" runat="server" />
     <asp:RadioButtonList ID="rdblManufacturingTime" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rdblManufacturingTime_SelectedIndexChanged"><asp:ListItem Value="C" Selected="True" Text="<%$ Resources:SupplyTrack, Calculated %>" /><asp:ListItem Value="S" Text="<%$ Resources:SupplyTrack, Specified %>" /></asp:RadioButtonList>
-    Location <uc:SupplyTrackSearchLocation ID="searchLocation" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Location %>" /> <uc:SupplyTrackSearchLocation ID="searchLocation" runat="server" />
     <asp:CustomValidator ID="cvLocation" runat="server" Text="*" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InitialDate %>" /> <asp:TextBox ID="txtInitialDate" runat="server" />
     <dramcale:Calendar ID="calInitialDate" runat="server" DatePickerMode="true" TextBoxId="txtInitialDate" />

@@ -4,6 +4,6 @@
 <%-- ConsumptionOrderBatchCases (module 08) --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <uc:AbstractReport ID="AbstractReport1" runat="server" />
-    Start date <uc:DateTimePicker ID="dtpStartDate" runat="server" />
-    End date <uc:DateTimePicker ID="dtpEndDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, StartDate %>" /> <uc:DateTimePicker ID="dtpStartDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EndDate %>" /> <uc:DateTimePicker ID="dtpEndDate" runat="server" />
 </asp:Content>

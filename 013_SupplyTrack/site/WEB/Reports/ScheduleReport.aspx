@@ -26,9 +26,9 @@
     <asp:DropDownList ID="ddlTimeZone" runat="server" DataTextField="DisplayName" DataValueField="Id" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator3" runat="server" ControlToValidate="ddlTimeZone" Text="*" />
     <asp:Label ID="lblStartDate" runat="server" />
-    Start date <uc:DateTimePicker ID="dtpStartDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, StartDate %>" /> <uc:DateTimePicker ID="dtpStartDate" runat="server" />
     <asp:Label ID="lblEndDate" runat="server" />
-    End date <uc:DateTimePicker ID="dtpEndDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EndDate %>" /> <uc:DateTimePicker ID="dtpEndDate" runat="server" />
     <uc:FrequencyReport ID="fqReport" runat="server" />
     <asp:Label ID="lblAttachment" runat="server" />
     Attachment <asp:RadioButtonList ID="rblAttachment" runat="server"><asp:ListItem Value="1">PDF</asp:ListItem><asp:ListItem Value="2">EXCEL</asp:ListItem></asp:RadioButtonList>

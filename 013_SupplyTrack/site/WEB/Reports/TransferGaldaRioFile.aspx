@@ -18,7 +18,7 @@
     <asp:Label ID="lblEnviado" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Sent %>" /> <asp:DropDownList ID="ddlEnviado" runat="server" />
     <asp:Label ID="lblFechaEnvio" runat="server" />
-    Fecha envio <uc:DateTimePicker ID="dpFechaEnvio" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SendingDate %>" /> <uc:DateTimePicker ID="dpFechaEnvio" runat="server" />
     <asp:Label ID="lblFechaEnvioF" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, To %>" /> <uc:DateTimePicker ID="dpFechaEnvioF" runat="server" />
 </asp:Content>

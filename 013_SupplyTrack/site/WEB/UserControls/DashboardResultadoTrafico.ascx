@@ -4,7 +4,7 @@
 <table>
     <tr>
         <td>
-            <asp:LinkButton ID="lbtnTrafico" Text="Trafico" runat="server" />
+            <asp:LinkButton ID="lbtnTrafico" Text="<%$ Resources:SupplyTrack, Trafico %>" runat="server" />
             <asp:Label ID="lblIdshipmenttrafico" runat="server" style="display:none" />
             <asp:Button ID="btnCambioCompaniaDRT" runat="server" style="display:none" />
         </td>

@@ -6,11 +6,11 @@
 <div id="lblFlagShowDivRango" runat="server" style="display:none"></div>
 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Regimen %>" /> <asp:DropDownList ID="ddlRegimen" runat="server" />
 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AduanaDespacho %>" /> <asp:DropDownList ID="ddlAduanaDespacho" runat="server" />
-Numero factura <asp:TextBox ID="tbNumeroFactura" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceNumber %>" /> <asp:TextBox ID="tbNumeroFactura" runat="server" />
 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TypeOperation %>" /> <asp:DropDownList ID="ddlTipoOperacion" runat="server" />
 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OutboundTransport %>" /> <asp:DropDownList ID="ddlTransporteSalida" runat="server" />
 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Patente %>" /> <asp:DropDownList ID="ddlPatente" runat="server" />
-Numero pedimento <asp:TextBox ID="tbNumeroPedimento" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NumberPedimento %>" /> <asp:TextBox ID="tbNumeroPedimento" runat="server" />
 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ClavePedimento %>" /> <asp:DropDownList ID="ddlClavePedimento" runat="server" />
 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EntryExitTransport %>" /> <asp:DropDownList ID="ddlTransportEntSal" runat="server" />
 Transporte arribo <asp:DropDownList ID="ddlTransporteArribo" runat="server" />

@@ -9,7 +9,7 @@
     <asp:ImageButton ID="imgbtnMensajes" runat="server" OnClick="imgbtnMensajes_Click" />
     <asp:ImageButton ID="imgbtnRiesgos" runat="server" />
     <asp:ImageButton ID="imgbtnUrgente" runat="server" />
-    <asp:LinkButton ID="lkbTrafico" Text="Trafico" runat="server" />
+    <asp:LinkButton ID="lkbTrafico" Text="<%$ Resources:SupplyTrack, Trafico %>" runat="server" />
     <div id="DivPO" runat="server"></div>
     <asp:LinkButton ID="lblPOValue" Text="<%$ Resources:SupplyTrack, POValue %>" runat="server" />
     <asp:LinkButton ID="lbtnFacturasV" runat="server" />

@@ -91,7 +91,7 @@
     eDocument <asp:TextBox ID="txteDocument" runat="server" />
     <asp:HyperLink ID="hlkVUCEM" runat="server" />
     <asp:Label ID="lblNumeroAuditoria" runat="server" />
-    Numero auditoria <asp:TextBox ID="txbNumeroAuditoria" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NumeroAuditoria %>" /> <asp:TextBox ID="txbNumeroAuditoria" runat="server" />
     <asp:RegularExpressionValidator ID="revNumeroAuditoria" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txbNumeroAuditoria" ValidationExpression=".*" />
     <asp:Label ID="lblFungeCertificadoOrigen" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FungeCertificadoOrigen %>" /> <asp:CheckBox ID="chkFungeCertificadoOrigen" runat="server" />
@@ -606,12 +606,12 @@
     <asp:Label ID="lblEditarNeighborhood" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Neighborhood %>" /> <asp:TextBox ID="txtEditarNeighborhood" runat="server" />
     <asp:Label ID="lblCountry" runat="server" />
-    Country <asp:DropDownList ID="dropCountry" runat="server" AutoPostBack="true" OnSelectedIndexChanged="dropCountry_SelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Country %>" /> <asp:DropDownList ID="dropCountry" runat="server" AutoPostBack="true" OnSelectedIndexChanged="dropCountry_SelectedIndexChanged" />
     <asp:CompareValidator ID="rfvCountry" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="dropCountry" Operator="NotEqual" ValueToCompare="-1" ValidationGroup="EditLocation" />
     <asp:Label ID="lblState" runat="server" />
-    State <asp:DropDownList ID="dropState" runat="server" AutoPostBack="true" OnSelectedIndexChanged="dropState_SelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, State %>" /> <asp:DropDownList ID="dropState" runat="server" AutoPostBack="true" OnSelectedIndexChanged="dropState_SelectedIndexChanged" />
     <asp:Label ID="lblCity" runat="server" />
-    City <asp:DropDownList ID="dropCity" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, City %>" /> <asp:DropDownList ID="dropCity" runat="server" />
     <asp:Label ID="lblCP" runat="server" />
     CP <asp:TextBox ID="txtCP" runat="server" />
     <asp:Button ID="btnCloseDialog" Text="<%$ Resources:SupplyTrack, CloseDialog %>" runat="server" OnClick="btnEditLocationClose_OnClick" />

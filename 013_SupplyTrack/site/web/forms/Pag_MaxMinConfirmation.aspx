@@ -54,7 +54,7 @@
             <asp:DropDownList ID="ddlTransportSupplier" runat="server" />
             <asp:CustomValidator ID="cvTransportSupplierDefault" runat="server" OnServerValidate="cvTransportSupplierDefault_ServerValidate" Text="*" ValidationGroup="Confirm" />
             <asp:UpdatePanel ID="udpTransportSupplier" runat="server"><ContentTemplate>
-                Transport supplier <uc:SupplyTrackSearchEntity ID="seTransportSupplier" runat="server" OnValidated="seTransportSupplier_Validated" />
+                <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TransportSupplier %>" /> <uc:SupplyTrackSearchEntity ID="seTransportSupplier" runat="server" OnValidated="seTransportSupplier_Validated" />
                 <asp:CustomValidator ID="cvTransportSupplier" runat="server" OnServerValidate="cvTransportSupplier_ServerValidate" Text="*" ValidationGroup="Confirm" />
             </ContentTemplate></asp:UpdatePanel>
         </td></tr>
@@ -62,7 +62,7 @@
             <uc:SupplyTrackSearchOrder ID="soOrder" runat="server" OnValidated="soOrder_Validated" OnCleared="soOrder_Cleared" />
             <asp:CompareValidator ID="cmvOrder" runat="server" ControlToValidate="soOrder$hdnObjectId" Operator="NotEqual" ValueToCompare="-1" Text="*" ValidationGroup="Authorize" />
             <asp:UpdatePanel ID="udpOrderItem" runat="server"><ContentTemplate>
-                Order item <uc:SupplyTrackSearchOrderItem ID="soiOrderItem" runat="server" OnValidated="soiOrderItem_Validated" />
+                <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OrderItem %>" /> <uc:SupplyTrackSearchOrderItem ID="soiOrderItem" runat="server" OnValidated="soiOrderItem_Validated" />
                 <asp:CompareValidator ID="cmvOrderItem" runat="server" ControlToValidate="soiOrderItem$hdnObjectId" Operator="NotEqual" ValueToCompare="-1" Text="*" ValidationGroup="Authorize" />
             </ContentTemplate></asp:UpdatePanel>
         </td></tr>
