@@ -29,7 +29,7 @@
     Debit credit 3 <asp:TextBox ID="txtDebitCredit3" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SalesTaxCode %>" /> <asp:TextBox ID="txtSalesTaxCode" runat="server" />
     <asp:Button ID="btnNew" Text="<%$ Resources:SupplyTrack, New %>" runat="server" CausesValidation="false" OnClick="btnNew_Click" />
-    <asp:Button ID="btnStartSearch" Text="Start search" runat="server" CausesValidation="false" OnClick="btnStartSearch_Click" />
+    <asp:Button ID="btnStartSearch" Text="<%$ Resources:SupplyTrack, StartSearch %>" runat="server" CausesValidation="false" OnClick="btnStartSearch_Click" />
     <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_Click" />
     <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" CausesValidation="false" OnClick="btnSearch_Click" />
     <asp:Button ID="btnDelete" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" CausesValidation="false" OnClick="btnDelete_Click" />

@@ -20,9 +20,9 @@
             <asp:ListItem Value="-1" Text="" />
         </asp:DropDownList>
         <asp:Label ID="lblDataLengthKB" runat="server" />
-        Data length from <asp:TextBox ID="txtDataLengthFrom" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DataLengthFrom %>" /> <asp:TextBox ID="txtDataLengthFrom" runat="server" />
         <asp:Label ID="lblTo" runat="server" />
-        Data length to <asp:TextBox ID="txtDataLengthTo" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DataLengthTo %>" /> <asp:TextBox ID="txtDataLengthTo" runat="server" />
         <asp:Label ID="lblUploaderUser" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UploaderUser %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtUploaderUser" runat="server" WebServiceType="UsersUserName" />
         <asp:Label ID="lblStatus" runat="server" />
