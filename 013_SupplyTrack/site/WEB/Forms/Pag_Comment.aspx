@@ -15,10 +15,10 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:UpdatePanel ID="udpComment" runat="server" OnLoad="udpComment_Load"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_Click" />
-    <asp:Button ID="btnFullScreen" Text="Full screen" runat="server" OnClick="btnFullScreen_Click" />
-    <input type="button" id="btnExitFullScreen" value="Exit full screen" runat="server" />
-    <input type="button" id="btnClose" value="Close" runat="server" />
+    <asp:Button ID="btnClearFields" Text="<%$ Resources:SupplyTrack, ClearFields %>" runat="server" OnClick="btnClearFields_Click" />
+    <asp:Button ID="btnFullScreen" Text="<%$ Resources:SupplyTrack, FullScreen %>" runat="server" OnClick="btnFullScreen_Click" />
+    <input type="button" id="btnExitFullScreen" value="<%$ Resources:SupplyTrack, ExitFullScreen %>" runat="server" />
+    <input type="button" id="btnClose" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <table id="tblCtl" runat="server"><tr><td></td></tr></table>
     <dramcomb:Combobox ID="cmbDocumentType" runat="server" OnChange="cmbDocumentType_Change">
         <dramcomb:Option ID="Option1" runat="server" Value="-1" Text="<%$ Resources:SupplyTrack, Select %>" />
@@ -34,21 +34,21 @@
         <dramcomb:Option ID="Option11" runat="server" Value="10" Text="<%$ Resources:SupplyTrack, SCMInvoice %>" />
         <dramcomb:Option ID="Option12" runat="server" Value="11" Text="<%$ Resources:SupplyTrack, BLMaster %>" />
     </dramcomb:Combobox>
-    Order <uc:SupplyTrackSearchOrder ID="soOrder" runat="server" OnValidated="soOrder_Validated" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Order %>" /> <uc:SupplyTrackSearchOrder ID="soOrder" runat="server" OnValidated="soOrder_Validated" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Invoice %>" /> <uc:SupplyTrackSearchInvoice ID="siInvoice" runat="server" OnValidated="siInvoice_Validated" />
     BL <uc:SupplyTrackSearchBL ID="sbBL" runat="server" OnValidated="sbBL_Validated" />
-    Reception <uc:SupplyTrackSearchWMSReception ID="srReception" runat="server" OnValidated="srReception_Validated" />
-    YMS reception <uc:SupplyTrackSearchYMSReception ID="syYMSReception" runat="server" OnValidated="syYMSReception_Validated" />
-    Cargo release <uc:SupplyTrackSearchCargoRelease ID="scCargoRelease" runat="server" OnValidated="scCargoRelease_Validated" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Reception %>" /> <uc:SupplyTrackSearchWMSReception ID="srReception" runat="server" OnValidated="srReception_Validated" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, YMSReception %>" /> <uc:SupplyTrackSearchYMSReception ID="syYMSReception" runat="server" OnValidated="syYMSReception_Validated" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CargoRelease %>" /> <uc:SupplyTrackSearchCargoRelease ID="scCargoRelease" runat="server" OnValidated="scCargoRelease_Validated" />
     Pedimento <uc:SupplyTrackSearchPedimento ID="spPedimento" runat="server" OnValidated="spPedimento_Validated" />
-    Release <uc:SupplyTrackSearchRelease ID="srRelease" runat="server" OnValidated="srRelease_Validated" />
-    Withdrawal <uc:SupplyTrackSearchWWithdrawal ID="swWithdrawal" runat="server" OnValidated="swWithdrawal_Validated" />
-    BL master <uc:SupplyTrackSearchBLMaster ID="sbBLMaster" runat="server" OnValidated="sbBLMaster_Validated" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Release %>" /> <uc:SupplyTrackSearchRelease ID="srRelease" runat="server" OnValidated="srRelease_Validated" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Withdrawal %>" /> <uc:SupplyTrackSearchWWithdrawal ID="swWithdrawal" runat="server" OnValidated="swWithdrawal_Validated" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BLMaster %>" /> <uc:SupplyTrackSearchBLMaster ID="sbBLMaster" runat="server" OnValidated="sbBLMaster_Validated" />
     <asp:Label ID="lblComment" runat="server" />
-    Comment <asp:TextBox ID="txtComment" runat="server" />
-    Outdated packaging <asp:CheckBox ID="chbOutdatedPackaging" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Comment %>" /> <asp:TextBox ID="txtComment" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OutdatedPackaging %>" /> <asp:CheckBox ID="chbOutdatedPackaging" runat="server" />
     <asp:Button ID="btnAddComment" Text="Add comment" runat="server" OnClick="btnAddComment_Click" />
-    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" />
+    <asp:Button ID="btnBuscar" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnBuscar_Click" />
     <div id="divHere" runat="server"></div>
     <asp:GridView ID="grdComments" runat="server" AutoGenerateColumns="false" OnRowCommand="grdComments_RowCommand" OnRowDataBound="grdComment_RowDataBound">
         <Columns><asp:TemplateField><ItemTemplate><asp:Button ID="btnDeleteComment" runat="server" Text="<%$ Resources:SupplyTrack, Delete %>" CommandArgument='<%# Eval("IdComment") %>' OnClick="btnDeleteComment_Click" CausesValidation="false" /></ItemTemplate></asp:TemplateField>

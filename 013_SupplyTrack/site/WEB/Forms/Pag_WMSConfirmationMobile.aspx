@@ -17,19 +17,19 @@
     <asp:Label ID="lblBroker" runat="server" />
     <asp:TextBox ID="txbBroker" runat="server" />
     <asp:Label ID="lblImportExportForm" runat="server" />
-    Import export form <asp:TextBox ID="txbImportExportForm" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ImportExportForm %>" /> <asp:TextBox ID="txbImportExportForm" runat="server" />
     <asp:Label ID="lblPaymentDay" runat="server" />
     <asp:Label ID="lblDateFormat" runat="server" />
-    Payment date <asp:TextBox ID="txbPaymentDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PaymentDate %>" /> <asp:TextBox ID="txbPaymentDate" runat="server" />
     <asp:Label ID="lblIncorrectDate" runat="server" />
     <asp:Label ID="lblExchangeRate" runat="server" />
-    Exchange rate <asp:TextBox ID="txbExchangeRate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExchangeRate %>" /> <asp:TextBox ID="txbExchangeRate" runat="server" />
     <asp:Label ID="lblInvalidExchangeRate" runat="server" />
     <asp:Label ID="lblMessage" runat="server" />
     <asp:Button ID="btnAddItem" Text="Add item" runat="server" />
     <asp:Button ID="btnDeleteItem" Text="Delete item" runat="server" OnClick="btnDeleteItem_Click" />
-    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
-    <asp:Button ID="btnCancel" Text="Cancel" runat="server" />
+    <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnCancel" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" />
 </form>
 </body>
 </html>

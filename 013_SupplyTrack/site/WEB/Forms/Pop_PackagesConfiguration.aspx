@@ -8,7 +8,7 @@
     <table><tr id="trPrePackingOptions" runat="server"><td></td></tr></table>
     Package search <asp:RadioButtonList ID="rblPackageSearch" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblPackageSearch_SelectedIndexChanged"><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, New %>" Selected="True" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Search %>" /></asp:RadioButtonList>
     <table><tr id="trPrePackingSearch" runat="server"><td></td></tr></table>
-    Pre packing list <uc:SupplyTrackSearchPrePackingList ID="stsPrePackingList" runat="server" OnValidated="stsPrePackingList_Validated" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PrePackingList %>" /> <uc:SupplyTrackSearchPrePackingList ID="stsPrePackingList" runat="server" OnValidated="stsPrePackingList_Validated" />
     <table><tr id="trPrePackingNumber" runat="server"><td></td></tr></table>
     <asp:Label ID="lblPrePackingList" runat="server" />
     <asp:Literal ID="Literal1" runat="server" />
@@ -31,7 +31,7 @@
             <asp:TemplateField><ItemTemplate><asp:CheckBox ID="cbPack" runat="server" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
-    <asp:Button ID="btnGeneratePackages" Text="Generate packages" runat="server" OnClick="btnGeneratePackages_Click" />
+    <asp:Button ID="btnGeneratePackages" Text="<%$ Resources:SupplyTrack, GeneratePackages %>" runat="server" OnClick="btnGeneratePackages_Click" />
     <asp:Button ID="btnAddSelectPackage" Text="Add select package" runat="server" OnClick="btnAddSelectPackage_Click" />
     <asp:Button ID="btnNewPackage" Text="New package" runat="server" OnClick="btnNewPackage_Click" />
     <asp:Label ID="lblPackages" runat="server" />
@@ -46,13 +46,13 @@
                 <Columns><asp:BoundField DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" /><asp:BoundField DataField="QtyCUM" /></Columns></asp:GridView></ItemTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Closed %>"><ItemTemplate><asp:Label ID="lblClosed" runat="server" Text='<%# Eval("Closed") %>' /><asp:Label ID="lblInvoice" runat="server" Text='<%# Eval("IdInvoice") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:CheckBox ID="cbSelectPackage" runat="server" /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate>Delete <asp:CheckBox ID="cbDelete" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Delete %>" /> <asp:CheckBox ID="cbDelete" runat="server" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
-    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
-    <asp:Button ID="btnDelete" Text="Delete" runat="server" OnClick="btnDelete_Click" />
-    <asp:Button ID="btnClose" Text="Close" runat="server" OnClick="btnClose_Click" />
-    <asp:Button ID="btnReload" Text="Reload" runat="server" OnClick="btnReload_Click" />
+    <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnDelete" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" OnClick="btnDelete_Click" />
+    <asp:Button ID="btnClose" Text="<%$ Resources:SupplyTrack, Close %>" runat="server" OnClick="btnClose_Click" />
+    <asp:Button ID="btnReload" Text="<%$ Resources:SupplyTrack, Reload %>" runat="server" OnClick="btnReload_Click" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
 </asp:Content>

@@ -4,14 +4,14 @@
 <table>
     <tr>
         <td>
-            <asp:LinkButton ID="lbtnTrafico" Text="Trafico" runat="server" />
+            <asp:LinkButton ID="lbtnTrafico" Text="<%$ Resources:SupplyTrack, Trafico %>" runat="server" />
             <asp:Label ID="lblIdshipmenttrafico" runat="server" style="display:none" />
             <asp:Button ID="btnCambioCompaniaDRT" runat="server" style="display:none" />
         </td>
         <td><st:DashboardNotificaciones ID="DashboardNotificacion" runat="server" /></td>
     </tr>
     <tr>
-        <td><div id="DivPOLista" runat="server"><asp:LinkButton ID="lblPOValue" Text="PO value" runat="server" /></div></td>
+        <td><div id="DivPOLista" runat="server"><asp:LinkButton ID="lblPOValue" Text="<%$ Resources:SupplyTrack, POValue %>" runat="server" /></div></td>
         <td><div id="DivFactLista" runat="server"><asp:LinkButton ID="lbtnFacturasV" runat="server" /></div></td>
     </tr>
     <tr>

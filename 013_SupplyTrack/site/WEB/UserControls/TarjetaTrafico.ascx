@@ -9,9 +9,9 @@
     <asp:ImageButton ID="imgbtnMensajes" runat="server" ImageUrl="~/WEB/Images/icons/DashboardNotificaciones-mensajes.png" OnClick="imgbtnMensajes_Click" />
     <asp:ImageButton ID="imgbtnRiesgos" runat="server" ImageUrl="~/WEB/Images/icons/DashboardNotificaciones-riesgos-inactivo.png" />
     <asp:ImageButton ID="imgbtnUrgente" runat="server" ImageUrl="~/WEB/Images/icono - urgente-inactivo.png" />
-    <asp:LinkButton ID="lkbTrafico" Text="Trafico" runat="server" />
+    <asp:LinkButton ID="lkbTrafico" Text="<%$ Resources:SupplyTrack, Trafico %>" runat="server" />
     <div id="DivPO" runat="server"></div>
-    <asp:LinkButton ID="lblPOValue" Text="PO value" runat="server" />
+    <asp:LinkButton ID="lblPOValue" Text="<%$ Resources:SupplyTrack, POValue %>" runat="server" />
     <asp:LinkButton ID="lbtnFacturasV" runat="server" />
     <asp:Label ID="lblEstatusTrafico" runat="server" />
     <div id="DivETA" runat="server"></div>
