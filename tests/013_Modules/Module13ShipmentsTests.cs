@@ -110,7 +110,7 @@ namespace SupplyTrack.Tests.Modules
             var c = new SiteClient(site);
             c.Get("/WEB/Forms/Pag_CustomsClearance.aspx");
             c.Post(new Dictionary<string, string> { { "txtNumeroTrafico", "TR-0001" }, { "btnSearch", "" } });
-            Assert.Contains("<td>10301</td>", c.Html);
+            Assert.Contains("$ctl01$chkSeleccion\"", c.Html); // the remesa's row (its ids are hidden cells the page reads)
             c.Post(new Dictionary<string, string> { { "ctl01$chkSeleccion", "on" }, { "txtFechaDesaduanamientoDlg", "10/12/2026" }, { "btnApply", "" } });
             Assert.Equal("2026-12-10", ((System.DateTime)Scalar("SELECT FechaDesaduanamiento FROM ST_Desaduanamiento WHERE IdRemesa = 10301")).ToString("yyyy-MM-dd"));
             Assert.Contains("value=\"10/12/2026 00:00\"", c.Html);
