@@ -384,7 +384,7 @@ namespace SupplyTrack.Tests.Modules
             string totals = System.Text.RegularExpressions.Regex.Replace(System.Text.RegularExpressions.Regex.Match(c.Html, "id=\"[^\"]*lblCostoTotal\"[^>]*>(.*?)</span>",
                 System.Text.RegularExpressions.RegexOptions.Singleline).Groups[1].Value, "<[^>]*>", "");
             Assert.Contains("Prepagado: 346.1333", totals);
-            Assert.Contains("Total collect: 0.0000", totals);
+            Assert.Contains("Total por cobrar: 0.0000", totals);
         }
     }
 }

@@ -137,7 +137,8 @@ namespace SupplyTrack.Tests.Modules
             c.Post(new Dictionary<string, string> { { "txtCuenta", "9876543210" }, { "btnConsultarCuenta", "x" } });
             c.Post(new Dictionary<string, string> { { "rblType", "M" }, { "cboMes", "02" }, { "txtA\u00f1o", "2026" }, { "btnReport", "x" } });
             Assert.Contains("25,000.00", c.Html);   // the balance the month opens with
-            Assert.Matches("PECE-6000902</td><td>[^<]*</td><td>-4800.00</td><td>6000902</td>", c.Html);
+            // the payment's row: its pedimento, and the withdrawal and amount cells the grid's row binding writes
+            Assert.Matches("PECE-6000902</td><td>[^<]*</td><td>6000902</td>(?:(?!</tr>).)*lblWithdrawal[^>]*>\\$ 4,800.00<(?:(?!</tr>).)*lblImporte[^>]*>-4800.00<", c.Html);
 
             c.Get("/WEB/Forms/Pag_BankConciliation.aspx");
             c.Post(new Dictionary<string, string> { { "ddlAccount", "1902" } }, "ddlAccount");
